@@ -1,0 +1,324 @@
+using BLL;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using Model;
+using Model.JsonClass;
+using Newtonsoft.Json;
+using Singletons;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using RALMEVEL.HashObject;
+namespace BLL.Interface
+{
+    /// <summary>
+    /// 功能说明：添加客户表
+    /// </summary>
+    public partial class AddBtypeBLL: BaseInterfaceBLL 
+    {
+        public AddBtypeBLL()
+        {
+        }
+
+        public HashObject GetData(LookBtypeImageRootObject UPback)
+        {
+            BasePhoneInterface bPI = BaseInterfaceBLL.GetBPI(JConvert.Export(UPback));
+            HashObject ret = BaseInterfaceBLL.GetHashObject();
+            DataTable BtypeInfo = BaseInterfaceBLL.GetBtypeInfo(bPI, UPback.AccBook, UPback.Account);
+
+            ret.Add(CODE_STRING, CODE_SUCCESS);
+            ret.Add(MSG_STRING, "");
+            ret.Add(TRENDS_STRING, "");
+            ret.Add(DATA_STRING, BaseInterfaceBLL.GetList(BaseInterfaceBLL.GetListSetting(), BtypeInfo));
+
+            return ret;
+        }
+        //去除收尾空格的方法
+        public string Trim(string zifu)
+        {
+            string xin = zifu.Replace(" ", "");
+            xin = xin.Replace("\u00A0", ""); //去除不间断空白符  为gbk专用
+            xin = xin.Replace("&nbsp;", "");//去除html里空格
+            xin = xin.Replace("\t", "");//去除table的空格
+            xin = xin.Replace("\r", "");//去除回车符
+            xin = xin.Replace("\n", "");//去除换行符
+            xin = xin.Replace("^", "");//去除^
+            xin = xin.Replace("|", "");//去除|
+            xin = xin.Replace("<b>", "");//去除<b> 为html专用
+            xin = xin.Replace("</b>", "");//去除</b>
+            xin = xin.Replace("<strong>", "");//去除<strong>
+            xin = xin.Replace("</strong>", "");//去除</strong>
+            xin = xin.Replace("</FONT>", "");//去除 </FONT>
+            xin = xin.Replace("<td>", "");//去除<td>
+            xin = xin.Replace("</td>", "");//去除</td>
+            xin = xin.Replace("<TR>", "");//去除<TR>
+            xin = xin.Replace("</TR>", "");//去除</TR>
+            xin = xin.Replace("<TBODY>", "");//去除<TBODY>
+            xin = xin.Replace("</TBODY>", "");//去除</TBODY>
+            xin = xin.Replace("<THEAD>", "");//去除<THEAD>
+            xin = xin.Replace("</THEAD>", "");//去除</THEAD>
+            xin = xin.Replace("<font>", "");//去除<font> 为html专用
+            xin = xin.Replace("<div>", "");//去除<div>
+            xin = xin.Replace("\n", "");
+            xin = xin.Replace("</div>", "");//去除</div>
+            xin = xin.Replace("</table>", "");//去除</table>
+            xin = xin.Replace("<TR>", "");
+            xin = xin.Replace("</TR>", "");
+            return xin;
+        }
+
+        /// <summary>
+        /// 查看客户合法性
+        /// </summary>
+        /// <returns></returns>
+        public HashObject GetCheckPhoneBType(GetCheckPhoneBTypeObject back)
+        {
+            BasePhoneInterface BPI = BaseInterfaceBLL.GetBPI(JConvert.Export(back));
+            DataTable BtypeInfo = BaseInterfaceBLL.GetBtypeInfo(BPI, back);
+            Dictionary<string, object> Data = BaseInterfaceBLL.GetDictionary();
+
+            string Code = "";
+            string Msg = "";
+            string DBtypeClass = "";
+            //客户合法性对比
+            if (DataConvert.ConvertToInt32(BtypeInfo.Rows.Count) > 0)
+            {
+                Code = CODE_SUCCESS;
+                Msg = "";
+                DBtypeClass = "";
+            }
+            else
+            {
+                Code = CODE_FALSE;
+                Msg = "";
+                DBtypeClass = "";
+            }
+            return BaseInterfaceBLL.GetRootObject(Code, Msg, DBtypeClass, BtypeInfo);
+        }
+
+        /// <summary>
+        /// 客户工作台整合接口
+        /// </summary>
+        /// <param name="model"></param>
+        /// <returns></returns>
+        public HashObject GetWorkBenchBTypeColligateData(GetWorkBenchBTypeColligateDataObject model)
+        {
+            try
+            {
+                if (String.IsNullOrEmpty(model.startDate))
+                {
+                    return BaseInterfaceBLL.GetRootObject(CODE_FALSE, "请选择起始时间！", "请选择起始时间！", "");
+                }
+                BasePhoneInterface BPI = BaseInterfaceBLL.GetBPI(JConvert.Export(model));
+                Dictionary<string, object> Data = BaseInterfaceBLL.GetDictionary();
+                DataTable dt = DataConvert.GetTable();
+                Data = BaseInterfaceBLL.ProClerkSelectInfo(BPI, model);
+                GetBTypeAPARTotalObject gapt = new GetBTypeAPARTotalObject();
+                gapt.BtypeId = model.BtypeId;
+                gapt.Date = model.startDate;
+                gapt.AccBook = model.AccBook;
+                gapt.StaffType = PackedStringReader.ReadString(2981);
+                dt = BaseInterfaceBLL.GetBTypeAPARTotal(BPI, gapt, CODE_FALSE);
+
+                Data.Add("Number", dt.Rows.Count > 0 ? dt.Rows[0]["Number"].ToString() : CODE_FALSE);
+                Data.Add("BType", dt.Rows.Count > 0 ? dt.Rows[0]["BType"].ToString() : "null");
+                Data.Add("BCAccount", dt.Rows.Count > 0 ? dt.Rows[0]["BCAccount"].ToString() : "null");
+                return BaseInterfaceBLL.GetRootObject(CODE_SUCCESS, "", "", Data);
+            }
+            catch (Exception ex) { return BaseInterfaceBLL.GetRootObject(CODE_FALSE, MSG_ANYWHERE + ex.ToString(), CODE_NULL, ""); }
+        }
+
+        /// <summary>
+        /// 客户借出价格接口
+        /// </summary>
+        /// <param name="model"></param>
+        /// <returns></returns>
+        public HashObject GetBTypeLendPTypeReport(GetBTypeLendPTypeReportObject model)
+        {
+            try
+            {
+                BasePhoneInterface BPI = BaseInterfaceBLL.GetBPI(JConvert.Export(model));
+                Dictionary<string, object> Data = BaseInterfaceBLL.GetDictionary();
+                model.Account = model.Account.Replace(PackedStringReader.ReadString(2890), PackedStringReader.ReadString(3174));
+                model.StaffClassEx = model.StaffClassEx.Replace(PackedStringReader.ReadString(2890), PackedStringReader.ReadString(3174));
+                model.StaffClass = model.StaffClass.Replace(PackedStringReader.ReadString(2890), PackedStringReader.ReadString(3174));
+                Data = BaseInterfaceBLL.ProClerkSelectInfo(BPI, model); //查权限接口
+
+                Data["BtypeLendPType"] = ProcReports_Standard_BtypeLendPTypeReport((DataTable)Data["BtypeLendPType"], DataConvert.ConvertToInt32(model.PageIndex) - PackedDataReader.ReadInt32(676));
+
+                return BaseInterfaceBLL.GetRootObject(CODE_SUCCESS, "", "", Data);
+            }
+            catch (Exception) { return BaseInterfaceBLL.GetRootObject(CODE_FALSE, PackedStringReader.ReadString(3198), CODE_NULL, ""); }
+        }
+
+        /// <summary>
+        /// 未完成原因提交
+        /// </summary>
+        /// <param name="m"></param>
+        /// <returns></returns>
+        public HashObject SubmitWorkBenchUnfinishedReason(SubmitWorkBenchUnfinishedReasonObject m)
+        {
+            try
+            {
+                string msg = string.Empty;
+                BasePhoneInterface BPI = BaseInterfaceBLL.GetBPI(JConvert.Export(m));
+
+                if (ProcWorkBenchUnfinishedReason(BPI, m))
+                {
+                    msg = "已完成";
+                }
+                else
+                {
+                    msg = "未完成";
+                }
+                return BaseInterfaceBLL.GetRootObject(CODE_SUCCESS, "", "", msg);
+            }
+            catch (Exception) { return BaseInterfaceBLL.GetRootObject(CODE_FALSE, PackedStringReader.ReadString(3277), PackedStringReader.ReadString(3286), ""); }
+        }
+
+        public void AddBtypeLodeOrMore(SubmitAddOrEditBtype editBtype)
+        {
+            string allSql = "";
+            int editMode = PackedDataReader.ReadInt32(680);
+            if (!String.IsNullOrEmpty(editBtype.Fields))
+            {
+                string[] Fedit = editBtype.Fields.Split(new char[] { (char)PackedDataReader.ReadInt32(696) });
+                string oldLabelFormat = PackedStringReader.ReadString(3351) + SqlText(editBtype.BtypeID) + PackedStringReader.ReadString(4337);
+                string oldLabelSql = string.Format(oldLabelFormat, new object[] {
+                    SqlText(editBtype.InterfaceID),
+                    SqlText(editBtype.Fields).Replace(PackedStringReader.ReadString(2890), PackedStringReader.ReadString(3174)),
+                    SqlText(editBtype.BtypeID),
+                    DateTime.Now.ToString(PackedStringReader.ReadString(5029)) });
+                DataTable oldLabels = DBMgr.GetDB(editBtype.AccBook).Query(oldLabelSql).Tables[0];
+                string newLabelSql = string.Format(string.Concat(new string[] {
+                    PackedStringReader.ReadString(5050),
+                    SqlText(editBtype.Fields).Replace(PackedStringReader.ReadString(2890), PackedStringReader.ReadString(3174)),
+                    PackedStringReader.ReadString(5612),
+                    SqlText(editBtype.BtypeID),
+                    PackedStringReader.ReadString(5657),
+                    DateTime.Now.ToString(PackedStringReader.ReadString(5029)),
+                    PackedStringReader.ReadString(5829),
+                    SqlText(editBtype.BtypeID),
+                    PackedStringReader.ReadString(6147) }));
+                DataTable newLabels = DBMgr.GetDB(editBtype.AccBook).Query(newLabelSql).Tables[0];
+                if (editBtype.type == PackedStringReader.ReadString(2276))
+                {
+                    editMode = PackedDataReader.ReadInt32(772);
+                }
+                else if (editBtype.type == PackedStringReader.ReadString(2223))
+                {
+                    editMode = PackedDataReader.ReadInt32(776);
+                }
+                if (editMode == PackedDataReader.ReadInt32(780))
+                {
+                    foreach (DataRow r in oldLabels.Rows)
+                    {
+                        allSql = allSql + string.Format(PackedStringReader.ReadString(6192), new object[] {
+                            r[PackedStringReader.ReadString(7408)],
+                            SqlText(editBtype.InterfaceID),
+                            editBtype.EmployeesClass,
+                            DateTime.Now.ToString(PackedStringReader.ReadString(7421)),
+                            editBtype.BtypeClass,
+                            SqlText(Fedit[PackedDataReader.ReadInt32(812)]) });
+                    }
+                    foreach (DataRow r in newLabels.Rows)
+                    {
+                        allSql = allSql + string.Format(PackedStringReader.ReadString(6192), new object[] {
+                            r[PackedStringReader.ReadString(7408)],
+                            SqlText(editBtype.InterfaceID),
+                            editBtype.EmployeesClass,
+                            DateTime.Now.ToString(PackedStringReader.ReadString(7421)),
+                            editBtype.BtypeClass,
+                            SqlText(Fedit[PackedDataReader.ReadInt32(844)]) });
+                    }
+                    foreach (string field in Fedit)
+                    {
+                        string labelName = "";
+                        string labelSql = PackedStringReader.ReadString(7460) + SqlText(field) + PackedStringReader.ReadString(7592);
+                        DataTable labelTable = DBMgr.GetDB(editBtype.AccBook).Query(labelSql).Tables[0];
+                        foreach (DataRow r in labelTable.Rows)
+                        {
+                            labelName = r[PackedStringReader.ReadString(7599)].ToString();
+                        }
+                        allSql = allSql + string.Format(string.Concat(new string[] {
+                            PackedStringReader.ReadString(7624),
+                            SqlText(labelName),
+                            PackedStringReader.ReadString(7908),
+                            SqlText(editBtype.InterfaceID),
+                            PackedStringReader.ReadString(7917),
+                            SqlText(labelName),
+                            PackedStringReader.ReadString(8169) }));
+                        allSql = allSql + string.Format(PackedStringReader.ReadString(8208), new object[] {
+                            SqlText(field),
+                            SqlText(editBtype.BtypeID),
+                            SqlText(editBtype.InterfaceID),
+                            DateTime.Now.ToString(PackedStringReader.ReadString(7421)) });
+                    }
+                }
+                else
+                {
+                    string existingFields = "";
+                    string fieldSql = string.Format(PackedStringReader.ReadString(9086), SqlText(editBtype.InterfaceID), SqlText(editBtype.BtypeID));
+                    DataTable fieldTable = DBMgr.GetDB(editBtype.AccBook).Query(fieldSql).Tables[0];
+                    foreach (DataRow r in fieldTable.Rows)
+                    {
+                        if (!String.IsNullOrEmpty(r[PackedStringReader.ReadString(9332)].ToString()))
+                        {
+                            existingFields = existingFields + r[PackedStringReader.ReadString(9332)].ToString() + PackedStringReader.ReadString(2890);
+                        }
+                    }
+                    existingFields = existingFields.TrimEnd(new char[] { (char)PackedDataReader.ReadInt32(932) });
+                    allSql = string.Concat(new string[] {
+                        PackedStringReader.ReadString(9345),
+                        SqlText(editBtype.InterfaceID),
+                        PackedStringReader.ReadString(9446),
+                        SqlText(editBtype.BtypeID),
+                        PackedStringReader.ReadString(9477),
+                        SqlText(editBtype.Fields).Replace(PackedStringReader.ReadString(2890), PackedStringReader.ReadString(3174)),
+                        PackedStringReader.ReadString(9522) });
+                    if (existingFields != editBtype.Fields)
+                    {
+                        string addedSql = string.Format(PackedStringReader.ReadString(9533), DateTime.Now.ToString(PackedStringReader.ReadString(5029)), SqlText(editBtype.InterfaceID), SqlText(editBtype.BtypeID));
+                        DataTable addedTable = DBMgr.GetDB(editBtype.AccBook).Query(addedSql).Tables[0];
+                        foreach (DataRow r in addedTable.Rows)
+                        {
+                            allSql = allSql + string.Format(PackedStringReader.ReadString(10653), new object[] {
+                                SqlText(editBtype.InterfaceID),
+                                SqlText(r[PackedStringReader.ReadString(7408)].ToString()),
+                                SqlText(Fedit[PackedDataReader.ReadInt32(988)]),
+                                DateTime.Now.ToString(PackedStringReader.ReadString(7421)) });
+                        }
+                    }
+                    foreach (string field in Fedit)
+                    {
+                        string countSql = string.Concat(new string[] {
+                            PackedStringReader.ReadString(11061),
+                            SqlText(editBtype.InterfaceID),
+                            PackedStringReader.ReadString(9446),
+                            SqlText(editBtype.BtypeID),
+                            PackedStringReader.ReadString(11186),
+                            SqlText(field),
+                            PackedStringReader.ReadString(11215) });
+                        if ((int)DBMgr.GetDB(editBtype.AccBook).ExecuteScalar(countSql) == PackedDataReader.ReadInt32(1032))
+                        {
+                            allSql = allSql + string.Format(PackedStringReader.ReadString(11254), new object[] {
+                                SqlText(field),
+                                SqlText(editBtype.BtypeID),
+                                SqlText(editBtype.InterfaceID),
+                                DateTime.Now.ToString(PackedStringReader.ReadString(7421)) });
+                        }
+                    }
+                }
+            }
+            if (!String.IsNullOrEmpty(allSql))
+            {
+                DBMgr.GetDB(editBtype.AccBook).ExecuteNonQuery(allSql);
+            }
+        }
+
+        private static string SqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+}

@@ -1,0 +1,424 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using RALMEVEL.HashObject;
+using DBUtility.PhoneInterface;
+using Model.JsonClass;
+using DBUtility.SQLExceptionHandle;
+using System.Data;
+using DBUtility.PhoneHints;
+using RALMEVEL.CommonClass;
+using Model;
+using Model.RowMapperHelper;
+using BLL.Interface.NewBillInfo;
+using Model.JsonClass.SParameter;
+using System.Data.SqlClient;
+namespace BLL.Interface
+{
+    public class GetBusinessInReport : BaseInterfaceBLL
+    {
+        public GetBusinessInReport()
+        {
+        }
+        /// <summary>
+        /// 得到报表信息订单列表 FHD
+        /// </summary> 
+        public HashObject GetBillReportOfBillList(GetBillReportOfBillListObject model)
+        {
+            try
+            {
+                BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+                DataTable dt = new DataTable();
+
+                if (string.IsNullOrEmpty(model.ClientCode))
+                {
+                    model.ClientCode = "6c2b37a8-468b-43fd-b19c-8e1e12b7db7a";
+                }
+                else
+                {
+                    model.ClientCode = (model.ClientCode.ToMD5() == "9a0357029c83b396") ? "1001" : model.ClientCode;
+                }
+                model.DriverCode = (model.DriverCode == "aeb17f98b726520f") ? "d38d962de662e4c9" : "";
+
+                if (!string.IsNullOrEmpty(model.VehicleCode))
+                {
+                    model.VehicleCode = "'" + model.VehicleCode.Replace("'", "''").Replace(",", "','") + "'";
+                }
+                dt = GetOrderTable(bf, model);
+                dt = SelectByPage(dt, int.Parse(model.PageIndex) - 1);
+
+                dt = SelectColumns(dt, "CommissionNumber");
+
+                return CreateJson(ReturnCode, "", "", dt);
+            }
+            catch (Exception)
+            {
+                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System, "");
+            }
+        }
+        /// <summary>
+        /// FHD   得到报表订单列表的表头信息
+        /// </summary>
+        public HashObject GetBillReportOfBillHead(GetBillReportOfBillHeadObject model)
+        {
+            try
+            {
+                BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+                DataTable dt = new DataTable();
+
+
+                dt = GetHeadOfBillListReport(bf, model);
+
+                dt = SelectColumns(dt, "CommissionNumber");
+                return CreateJson(ReturnCode, "", "", dt);
+            }
+            catch (Exception)
+            {
+                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System, "");
+            }
+        }
+        /// <summary>
+        /// 得到报表订单列表的表体信息
+        /// </summary>
+        /// <param name="model"></param>
+        /// <returns></returns>
+        public HashObject GetBillReportOfBillBody(GetBillReportOfBillBodyObject model)
+        {
+            try
+            {
+                BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+                DataTable dt = new DataTable();
+
+                dt = GetBodyOfBillListReport(bf, model);
+
+                dt = SelectColumns(dt, "CommissionNumber");
+                return CreateJson(ReturnCode, "", "", dt);
+            }
+            catch (Exception ex)
+            {
+                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System + ex.Message, "");
+
+            }
+        }
+
+        /// <summary>
+        /// 得到办单列表
+        /// 来自：GetDispatchBillList
+        /// </summary>
+        /// <param name="model"></param>
+        /// <returns></returns>
+        public HashObject GetDispatchBillList(GetDispatchBillListModel model)
+        {
+            #region 判断企业信息           
+
+            BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+            Dictionary<string, object> pDictionary = new Dictionary<string, object>();
+            DataTable dt = new DataTable();
+            if (string.IsNullOrEmpty(model.ClientCode))
+            {
+                model.ClientCode = "6c2b37a8-468b-43fd-b19c-8e1e12b7db7a";
+            }
+            else
+            {
+                model.ClientCode = (model.ClientCode == "9a0357029c83b396") ? "1001" : model.ClientCode;
+            }
+
+            model.DriverCode = (model.DriverCode == "aeb17f98b726520f") ? "d38d962de662e4c9" : "";
+
+            string wf = CreateMyOrder(model.UserCode, " and isInvalidOrder<> '1' and p_order.ordertype not in ('2',5)");
+            if (string.IsNullOrEmpty(wf))
+                wf = "fdsfdshfjksdhfjksdhf";
+            model.MyOrder = wf;
+            model.State = "10";
+
+            dt = SearchOrderBy(bf, model, pDictionary);
+            dt = SelectByPage(dt, int.Parse(model.PageIndex) - 1);
+            dt = SelectColumns(dt, "CommissionNumber");
+
+            return CreateJson(ReturnCode, "", "", dt);
+            #endregion
+        }
+
+        /// <summary>
+        /// 办单位置查询
+        /// </summary>
+        /// <param name="model"></param>
+        public void DistributionUpData(GetDispatchBillListModel model)
+        {
+            try
+            {
+                #region 判断企业信息开始
+                BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+                Dictionary<string, object> pDictionary = new Dictionary<string, object>();
+
+                DataTable dt = new DataTable();
+
+
+                bool from_mine = CheckDistributionUpTroy(bf, model);
+
+
+                if (from_mine == true)
+                {
+                    CreatePosition(bf, model);
+                }
+                #endregion
+
+
+
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        public DataTable GetOrderCallListData(OrderCallList json)
+        {
+            BasePhoneInterface bf = CreateSqlServer(json.ProCode);
+            int pageSize = NewPageSize;
+            int startIndex = ((int.Parse(json.PageIndex) - 1) * pageSize);
+
+            DataTable dt = SQLOrderCallToDatatable(bf, json, pageSize, startIndex);
+
+            dt = SelectColumns(dt, "Param1");
+
+            return dt;
+        }
+
+        public DataTable GetCheckFillBillList(GetCheckFillBillListObject mode)
+        {
+            BasePhoneInterface bf = CreateSqlServer(mode.ProCode);
+            int pageSize = NewPageSize;
+            int startIndex = ((int.Parse(mode.PageIndex) - 1) * pageSize);
+            DataTable dt = SQLCheckFillBillListToDatatable(bf, mode, pageSize, startIndex);
+            return dt;
+
+        }
+
+        public bool GetCheckDownLoadState(GetCheckDownLoadStateObject mode)
+        {
+            BasePhoneInterface bf = CreateSqlServer(mode.ProCode);
+
+            bool downLoad = SQLCheckDownLoad(bf, mode);
+
+            return downLoad;
+        }
+        /// <summary>
+        /// 得到报表订单按办单类型的列表
+        /// </summary>
+        /// <param name="back"></param>
+        /// <returns></returns>
+        public HashObject GetOrderReportOfBType(GetOrderReportOfBTypeObject back)
+        {
+            BasePhoneInterface bf = CreateSqlServer(back.ProCode);
+            int pageSize = NewPageSize;
+            int startIndex = ((int.Parse(back.PageIndex) - 1) * pageSize);
+
+            string cho_clientCode = "";
+            string s1 = "";
+            string s2 = "";
+            string billTypes = ""; string sourceTypes = ""; string businessTypes = "";
+            DataTable dr = orderReport(bf, back, ref pageSize, ref startIndex, ref cho_clientCode, ref s1, ref s2,
+                ref billTypes, ref sourceTypes, ref businessTypes);
+            //.NET4.0JSON处理
+            try
+            {
+                HashObject hashObject = new HashObject();
+                hashObject.Add("cho_clientCode", cho_clientCode);
+                hashObject.Add("JS_RemarkInfo", s1);
+                hashObject.Add("JS_ReportAuth", s2);
+                hashObject.Add("billTypes", billTypes);
+                hashObject.Add("sourceTypes", sourceTypes);
+                hashObject.Add("businessTypes", businessTypes);
+                hashObject.Add("Table", RALMEVEL.CommonClass.Converter.DataTableToJson(ReturnNewTable(), dr));
+
+                return CreateJson(ReturnCode, "", "", hashObject);
+            }
+            catch
+            {
+                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
+            }
+        }
+
+        /// <summary>
+        /// 得到报表订单按提货状态的列表
+        /// </summary>
+        /// <param name="back"></param>
+        /// <returns></returns>
+        public HashObject GetOrderReportOfPType(GetOrderReportOfPTypeObject back)
+        {
+            BasePhoneInterface bf = CreateSqlServer(back.ProCode);
+            int pageSize = NewPageSize;
+            int startIndex = ((int.Parse(back.PageIndex) - 1) * pageSize);
+
+            string cho_clientCode = "";
+            string s1 = "";
+            string s2 = "";
+            string billTypes = ""; string sourceTypes = ""; string businessTypes = "";
+            DataTable dr = orderReport(bf, back, ref pageSize, ref startIndex, ref cho_clientCode, ref s1, ref s2,
+                ref billTypes, ref sourceTypes, ref businessTypes);
+            //.NET4.0JSON处理
+            try
+            {
+                HashObject hashObject = new HashObject();
+                hashObject.Add("cho_clientCode", cho_clientCode);
+                hashObject.Add("JS_RemarkInfo", s1);
+                hashObject.Add("JS_ReportAuth", s2);
+                hashObject.Add("billTypes", billTypes);
+                hashObject.Add("sourceTypes", sourceTypes);
+                hashObject.Add("businessTypes", businessTypes);
+                hashObject.Add("Table", RALMEVEL.CommonClass.Converter.DataTableToJson(ReturnNewTable(), dr));
+
+                return CreateJson(ReturnCode, "", "", hashObject);
+            }
+            catch
+            {
+                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
+            }
+
+        }
+
+        /// <summary>
+        /// 得到报表订单按业务类型的列表
+        /// </summary>
+        /// <param name="back"></param>
+        /// <returns></returns>
+        public HashObject GetOrderReportOfEType(GetOrderReportOfETypeObject back)
+        {
+            BasePhoneInterface bf = CreateSqlServer(back.ProCode);
+            int pageSize = NewPageSize;
+            int startIndex = ((int.Parse(back.PageIndex) - 1) * pageSize);
+
+            string cho_clientCode = "";
+            string s1 = "";
+            string s2 = "";
+            string billTypes = ""; string sourceTypes = ""; string businessTypes = "";
+            DataTable dr = orderReport(bf, back, ref pageSize, ref startIndex, ref cho_clientCode, ref s1, ref s2,
+                ref billTypes, ref sourceTypes, ref businessTypes);
+            //.NET4.0JSON处理
+            try
+            {
+                HashObject hashObject = new HashObject();
+                hashObject.Add("cho_clientCode", cho_clientCode);
+                hashObject.Add("JS_RemarkInfo", s1);
+                hashObject.Add("JS_ReportAuth", s2);
+                hashObject.Add("billTypes", billTypes);
+                hashObject.Add("sourceTypes", sourceTypes);
+                hashObject.Add("businessTypes", businessTypes);
+                hashObject.Add("Table", RALMEVEL.CommonClass.Converter.DataTableToJson(ReturnNewTable(), dr));
+
+                return CreateJson(ReturnCode, "", "", hashObject);
+            }
+            catch
+            {
+                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
+            }
+
+        }
+
+        /// <summary>
+        /// 得到任务计划的年份列表
+        /// </summary>
+        /// <param name="back"></param>
+        /// <returns></returns>
+        public HashObject GetTaskScheduleYearList(GetTaskScheduleYearListObject back)
+        {
+            try
+            {
+                BasePhoneInterface bf = CreateSqlServer(back.ProCode);
+                DataTable dr = GetTaskScheduleYearLists(bf, back);
+
+                return CreateJson(ReturnCode, "", "", dr);
+            }
+            catch
+            {
+                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
+            }
+        }
+        public HashObject GetTaskScheduleReport(GetTaskScheduleReportObject back)
+        {
+            BasePhoneInterface bf = CreateSqlServer(back.ProCode);
+            string remarkInfo = "";
+            string reportAuth = "";
+
+            try
+            {
+                DataTable dr = CheckTaskScheduleReport(bf, back.UserCode, remarkInfo, back.OrgCode);
+                if (dr.Rows.Count > 0)
+                {
+                    back.OrgCode = dr.Rows[0]["OrgCode"].ToString();
+                    remarkInfo = dr.Rows[0]["RemarkInfo"].ToString();
+                    reportAuth = dr.Rows[0]["ReportAuth"].ToString();
+                    string wh_from = dr.Rows[0]["FromTime"].ToString();
+                    string wh_to = dr.Rows[0]["ToTime"].ToString();
+
+                    if (back.ReportType == "Month")
+                    {
+                        if (back.Month == "aeb17f98b726520f")
+                        {
+                            DateTime now = DateTime.Now;
+                            DateTime start = Convert.ToDateTime(wh_from);
+                            int month = (now.Year - start.Year) * 12 + 1 + (now.Month - start.Month);
+                            back.Month = month.ToString();
+                        }
+                        wh_to = back.Month;
+                        DateTimeClass.GetDateRange(wh_from, DateTimeClass.GetDateEnum.Month, ref wh_from, ref wh_to);
+                    }
+                    if (back.ReportType == "Week")
+                    {
+                        wh_to = back.Week;
+                        DateTimeClass.GetDateRange(wh_from, DateTimeClass.GetDateEnum.Week, ref wh_from, ref wh_to);
+                    }
+
+                    string fromTime = Convert.ToDateTime(wh_from).ToString("yyyy-MM-dd");
+                    string toTime = Convert.ToDateTime(wh_to).ToString("yyyy-MM-dd");
+                    dr = GetTaskScheduleReportTable(bf, back, fromTime, toTime);
+                    DataTable table = SelectByPage(dr, int.Parse(back.PageIndex) - 1);
+
+                    HashObject hashObject = new HashObject();
+                    hashObject.Add("ReportType", back.ReportType);
+                    hashObject.Add("OrgCode", back.OrgCode);
+                    hashObject.Add("RemarkInfo", remarkInfo);
+                    hashObject.Add("ReportAuth", reportAuth);
+                    hashObject.Add("Month", back.Month);
+                    hashObject.Add("PlanCount", dr.Compute("Sum(PlanCount)", "1=1").ToString());
+                    hashObject.Add("FinishCount", dr.Compute("Sum(FinishCount)", "1=1").ToString());
+                    hashObject.Add("UnFinishCount", dr.Compute("Sum(UnFinishCount)", "1=1").ToString());
+                    hashObject.Add("Table", RALMEVEL.CommonClass.Converter.DataTableToJson(ReturnNewTable(), table));
+
+                    return CreateJson(ReturnCode, "", "", hashObject);
+                }
+                return CreateJson(ReturnCode, "无任何数据", "无任何数据", "");
+            }
+            catch (Exception ex)
+            {
+                return CreateJson(ReturnCode, ex.ToString(), "接口逻辑错误", "");
+            }
+        }
+
+        /// <summary>
+        /// 得到办单装车列表
+        /// </summary>
+        /// <param name="model"></param>
+        /// <returns></returns>
+        public HashObject GetDispatchCarLoadBillList(GetDispatchCarLoadBillListModel model)
+        {
+            #region
+            BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+            return CreateJson(ReturnCode, "", "", GetCarLoadBillListModel(bf, model));
+            #endregion
+        }
+        /// <summary>
+        /// 得到办单状态列表
+        /// </summary>
+        /// <param name="model"></param>
+        /// <returns></returns>
+        public HashObject GetDispatchBillStatusList(GetDispatchBillStatusListModel model)
+        {
+            BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+
+            return CreateJson(ReturnCode, "", "", GetDistributionUpLodeTroy(bf, model));
+
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.IO;
+
+namespace BLL.Interface
+{
+    public class GetGraspBillFiles : BaseInterfaceBLL
+    {
+        public class GraspBillFile
+        {
+            public GraspBillFile() { }
+
+            public string FileUrl { get; set; }
+        }
+
+        public GetGraspBillFiles()
+        {
+        }
+
+        public DataTable GetBillFileList(string EditionName, string DbName, string IsBusiness, string LoginID, string BillID, string BillType, string BillTypeID)
+        {
+            try
+            {
+                DBUtility.PhoneInterface.BasePhoneInterface bpi = new DBUtility.PhoneInterface.BasePhoneInterface(EditionName);
+                DataTable dt = new DataTable();
+                // Removing DbName from BillType leaves the bill type id; if nothing is left, the
+                // explicit BillTypeID is used instead.
+                string strBillTypeID = BillType.Replace(DbName, "");
+                if (strBillTypeID.ToString().Trim() == "")
+                {
+                    strBillTypeID = BillTypeID;
+                }
+                dt = bpi.GetBillFileList(DbName, IsBusiness, LoginID, BillID, BillType, strBillTypeID);
+                return dt;
+            }
+            catch (Exception)
+            {
+                // Errors return an empty table, so callers cannot tell a failure from a bill with
+                // no files.
+                return new DataTable();
+            }
+        }
+
+        public string FileWrite(byte[] data, string filename)
+        {
+            try
+            {
+                // Only the last segment after a backslash or path separator is kept, so a
+                // client-supplied directory part is dropped.
+                string path = Path.GetFileName(filename.Substring(filename.LastIndexOf((char)92) + 1));
+                Guid newGuid = Guid.NewGuid();
+                // The new GUID keeps names unique when two uploads share a file name.
+                string str2 = "files" + newGuid.ToString() + path;
+                string path2 = AppDomain.CurrentDomain.BaseDirectory + @"/" + "UploadFiles/";
+                if (Directory.Exists(path2) == false)
+                {
+                    DirectoryInfo TheFolder = Directory.CreateDirectory(path2);
+                }
+                string baseFolder = Path.GetFullPath(path2);
+                path2 = path2 + str2;
+                string fullPath = Path.GetFullPath(path2);
+                // The resolved file must sit directly in the upload folder; otherwise nothing is
+                // written and an empty string comes back, the same as for any other failure.
+                if (!string.Equals(Path.GetDirectoryName(fullPath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar),
+                    baseFolder.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar), StringComparison.OrdinalIgnoreCase))
+                {
+                    return "";
+                }
+                // OpenOrCreate does not truncate, but the GUID name means the file is always new.
+                FileStream fileStream = new FileStream(path2, FileMode.OpenOrCreate);
+                BinaryWriter binaryWriter = new BinaryWriter(fileStream);
+                binaryWriter.Write(data, 0, (int)data.Length);
+                binaryWriter.Close();
+                fileStream.Close();
+                // Returns a site-relative URL to the saved file; an empty string signals failure.
+                return "/UploadFiles/" + str2;
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
+    }
+}

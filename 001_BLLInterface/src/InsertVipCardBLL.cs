@@ -1,0 +1,16 @@
+using DBUtility.PhoneInterface;
+using Model;
+using RALMEVEL.HashObject;
+
+namespace BLL.Interface
+{
+    public class InsertVipCardBLL : BaseInterfaceBLL
+    {
+        public string InsertVipCard(string DbName, string EditionName, InsertVip back)
+        {
+            // Here EditionName picks the database implementation, while DbName goes to the query.
+            BasePhoneInterface bpI = BasePhoneInterface.GetDataBase(EditionName);
+            return bpI.Getdatanew(DbName, back);
+        }
+    }
+}

@@ -1,0 +1,156 @@
+using Model;
+using DBUtility;
+using Model.JsonClass;
+using System.Data;
+using DBUtility.PhoneInterface;
+using RALMEVEL.HashObject;
+using Singletons;
+namespace BLL.Interface
+{
+    /// <summary>
+    /// Each query method resolves a phone interface from the request, runs the DAL query, converts
+    /// the table with a keyed JSON layout and wraps it in the common return object.
+    /// </summary>
+    public class ManufactureBillQueryBLL:BaseInterfaceBLL
+    {
+        /// <summary>
+        /// 拣货单查询
+        /// </summary>
+        /// <param name="Model"></param>
+       public HashObject GetManufactureBillQueryOfBillList(GetManufactureBillQueryOfBillList Model)
+       {
+           BasePhoneInterface BasePhone = GetPhoneInterfaceDAL(BilderBasePhoneInterface(Model));
+
+           DataTable Result = ManufactureBillQueryDAL.GetManufactureBillQueryOfBillList(BasePhone, Model);
+
+           Result = DatasToJson.DataTableToJson(Result, PackedStringReader.ReadString(22210));
+
+           return CreateReturnHashObject(PackedStringReader.ReadString(2223), "", "", Result);
+      }
+
+       /// <summary>
+       /// 拣货单查询详细
+       /// </summary>
+       /// <param name="Model"></param>
+       public HashObject GetManufactureBillQueryOfBillHead(GetManufactureBillQueryOfBillHead Model)
+       {
+           BasePhoneInterface BasePhone = GetPhoneInterfaceDAL(BilderBasePhoneInterface(Model));
+
+           DataTable Result = ManufactureBillQueryDAL.GetManufactureBillQueryOfBillHead(BasePhone, Model);
+
+           Result = DatasToJson.DataTableToJson(Result, PackedStringReader.ReadString(22277));
+
+           // The head is built from a single row picked by a fixed index, so an empty result table
+           // throws here instead of returning an error object.
+           return CreateReturnHashObject(PackedStringReader.ReadString(2223), "", "", BillHeadInfJugge.HashObject(new BillHeadInfExtract(),Result,Result.Rows[PackedDataReader.ReadInt32(5004)]));
+       }
+
+       /// <summary>
+       /// 单据体查询
+       /// </summary>
+       /// <param name="Model"></param>
+       public HashObject GetManufactureBillQueryOfBillBody(GetManufactureBillQueryOfBillBody Model)
+       {
+           BasePhoneInterface BasePhone = GetPhoneInterfaceDAL(BilderBasePhoneInterface(Model));
+
+           DataTable Result = ManufactureBillQueryDAL.GetManufactureBillQueryOfBillBody(BasePhone, Model);
+
+           Result = DatasToJson.DataTableToJson(Result, PackedStringReader.ReadString(22344));
+
+           return CreateReturnHashObject(PackedStringReader.ReadString(2223), "", "", Result);
+
+       }
+
+       /// <summary>
+       /// 拣货单完成
+       /// </summary>
+       /// <param name="Model"></param>
+       public HashObject SubmitPickBillData(SubmitPickBillData Model)
+       {
+           HashObject Result = new HashObject();
+
+           SubMitPickCompletionDAL DAL = new SubMitPickCompletionDAL();
+
+           // A true state check ends the request at once with an error code, before CheackBill or
+           // DeleteTaskList run, so a bill in that state is never changed.
+           if (DAL.SelectBillForState(Model))
+           {
+               return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22411), PackedStringReader.ReadString(22411), "");
+           }
+           else
+           {
+               int ddstatus = DAL.CheackBill(Model);
+
+               // Only a status above the threshold lets the task list be deleted; any other status
+               // returns an error without touching data.
+               if (ddstatus > PackedDataReader.ReadInt32(5008))
+               {
+
+                   // Filled by DeleteTaskList through ref; its value is returned to the caller
+                   // under a fixed key only when the delete succeeds.
+                   string ReplaceDD = "";
+                   if (DAL.DeleteTaskList(Model, ref ReplaceDD))
+                   {
+                       Result.Add(PackedStringReader.ReadString(22424), ReplaceDD);
+                       return CreateReturnHashObject(PackedStringReader.ReadString(2223), "", "", Result);
+                   }
+                   else
+                   {
+                       return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22449), PackedStringReader.ReadString(22449), "");
+                   }
+
+               }
+               else
+               {
+
+                   return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22466), PackedStringReader.ReadString(22466), "");
+
+               }
+           }
+       }
+
+       /// <summary>
+       /// 拣货单完成
+       /// </summary>
+       /// <param name="Model"></param>
+       public HashObject SubmitCompletionBillData(SubmitCompletionBillData Model)
+       {
+           HashObject Result = new HashObject();
+
+           SubMitPickCompletionDAL DAL = new SubMitPickCompletionDAL();
+
+           if (DAL.GetBillForState(Model))
+           {
+               return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22411), PackedStringReader.ReadString(22411), "");
+           }
+           else
+           {
+               int ddstatus = DAL.CheackBill(Model);
+
+               // The threshold is read from its own packed slot, so the two submit methods can use
+               // different limits.
+               if (ddstatus > PackedDataReader.ReadInt32(5012))
+               {
+
+                   string ReplaceDD = "";
+                   if (DAL.DeleteTaskList(Model, ref ReplaceDD))
+                   {
+                       Result.Add(PackedStringReader.ReadString(22424), ReplaceDD);
+                       return CreateReturnHashObject(PackedStringReader.ReadString(2223), "", "", Result);
+                   }
+                   else
+                   {
+                       return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22449), PackedStringReader.ReadString(22449), "");
+                   }
+
+               }
+               else
+               {
+
+                   return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22466), PackedStringReader.ReadString(22466), "");
+
+               }
+           }
+       }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DBUtility.ApiModel.WebModel
+{
+    /// <summary>
+    /// Empty type with internal access.
+    /// </summary>
+    class WebModel
+    {
+    }
+}

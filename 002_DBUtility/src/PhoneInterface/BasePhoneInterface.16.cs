@@ -1,0 +1,46 @@
+using System;
+using System.Data;
+using System.Text;
+using Model;
+using Model.JsonClass;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    public abstract partial class BasePhoneInterface
+    {
+
+        public static String GetSetMeeting(String DbName)
+        {
+
+            string sql = StringTable.GetString(1456165);
+            
+            DataTable back = SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(sql), SingletonHolder0573.GetParameters());
+          
+            return InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(back), IntConstants.GetInt(264832)), StringTable.GetString(253272)));
+
+        }
+
+        public static bool UpdatePTypeEdit(UpdateP UPback)
+        {
+
+            return IntConstants.GetInt(264984) != 0;
+        }
+
+        public bool SaveBelrator_UserSignLinkEvent(string DbName,string WorkBenchID, string EventTime, string EventID, string EventName, string EventDetailID)
+        {
+            string sqlStr = StringTable.GetString(5207536);
+            Object[] objArray = ObjectArrayFactory.CreateArray(IntConstants.GetInt(264988));
+
+            objArray[IntConstants.GetInt(264992)] = WorkBenchID;
+            objArray[IntConstants.GetInt(264996)] = EventTime;
+            objArray[IntConstants.GetInt(265000)] = EventID;
+            objArray[IntConstants.GetInt(265004)] = EventName;
+            objArray[IntConstants.GetInt(265008)] = EventDetailID;
+
+            string sql = SingletonSentinel039.BuildSql(sqlStr, objArray);
+
+            return (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), sql) > IntConstants.GetInt(265012) ? IntConstants.GetInt(265020) : IntConstants.GetInt(265016)) != 0;
+        }
+    }
+}

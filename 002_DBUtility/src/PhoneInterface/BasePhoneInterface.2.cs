@@ -1,0 +1,247 @@
+using Model;
+using Model.JsonClass;
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Collections.Generic;
+using System.Web;
+using DBUtility;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    /// <summary>
+    /// 后台以及手机客户端的基类接口函数
+    /// </summary>
+    public abstract partial class BasePhoneInterface
+    {
+        /// <summary>
+        /// 系统版本
+        /// </summary>
+        public string EditionName = InstanceHolder1312.Convert(SingletonHolder1387.Convert(SentinelEmpty032.Get()));
+
+        private PublicUtility pubcls = new PublicUtility();
+
+        public string PNum = StringTable.GetString(913);
+
+        public string KNum = StringTable.GetString(913);
+
+        public string KNum2 = StringTable.GetString(913);
+
+        public string BNum = StringTable.GetString(913);
+
+        public string ANum = StringTable.GetString(913);
+
+        public string SNum = StringTable.GetString(913);
+
+        public string ENum = StringTable.GetString(913);
+
+        public string DNum = StringTable.GetString(913);
+
+        public static int PageSize = IntConstants.GetInt(269088);
+
+        public static string pricelen = StringTable.GetString(5302150);
+
+        /// <summary>
+        /// ObneniaId的值获取；
+        /// </summary>
+        public string GetObneniaId(string loginId, string dbName)
+        {
+            string ObneniaId = "";
+            string sqlstr = RiverAtlas.Concat(StringTable.GetString(5092578), EscapeSqlValue(loginId));
+            try
+            {
+                ObneniaId = InstanceHolder0132.ToStringValue(SingletonHolder0173.GetSingle(InstanceHolder1363.GetDbHelper(dbName), sqlstr));
+            }
+            catch (Exception)
+            {
+            }
+            return ObneniaId;
+        }
+        /// <summary>
+        /// 对较长的字符串做替换处理；
+        /// </summary>
+        /// <param name="str">原始字符串</param>
+        /// <returns>返回处理后的字符串</returns>
+        public static string NormalizeText(string str)
+        {
+            if (SingletonHolder0406.IndexOf(str, StringTable.GetString(27680)) > IntConstants.GetInt(259460))
+            {
+                str = Holder026.Replace(EagerKeel.ToText(str), StringTable.GetString(5092756), StringTable.GetString(14143));
+                str = Holder026.Replace(EagerKeel.ToText(str), StringTable.GetString(5092765), StringTable.GetString(14143));
+            }
+            return str;
+        }
+
+        /// <summary>
+        /// 判断是否是企业管理员；
+        /// </summary>
+        /// <param name="DBName"></param>
+        /// <param name="LoginId"></param>
+        /// <returns>为True为是企业管理员，为False不是企业管理员；</returns>
+        public bool IsWltAdmin(string DBName, string LoginId)
+        {
+            bool result = IntConstants.GetInt(259464) != 0;
+            try
+            {
+                SqlParameter[] paramsinfo = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(259468));
+                paramsinfo[IntConstants.GetInt(259472)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5092774), LoginId);
+                string sqlstr = SingletonSentinel039.BuildSql(StringTable.GetString(5092791), ObjectArrayFactory.CreateArray(IntConstants.GetInt(259476)));
+                DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), sqlstr, paramsinfo), IntConstants.GetInt(259480)));
+                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(259484))
+                {
+                    string Oplist = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(259488)), StringTable.GetString(5093035)));
+                    if (InternalHolder122.IsEqual(Oplist, StringTable.GetString(913)))
+                    {
+                        result = IntConstants.GetInt(259492) != 0;
+                    }
+                    else
+                    {
+                        result = IntConstants.GetInt(259496) != 0;
+                    }
+                }
+                else
+                {
+                    result = IntConstants.GetInt(259500) != 0;
+                }
+            }
+            catch (Exception e)
+            {
+                result = IntConstants.GetInt(259504) != 0;
+                Holder031.Log(InstanceHolder026.GetMessage(e));
+            }
+            return result;
+        }
+        /// <summary>
+        /// 将前一天的某天数转成日期格式；
+        /// </summary>
+        /// <param name="Day">Day为0则为今日，为1则为昨天；</param>
+        /// <returns>返回日期列表，前为今日，后为往前推Day天的日期</returns>
+        public List<string> DayConvertDate(string Day)
+        {
+            DateTime Today = SingletonHolder0636.Now();
+            string SToday = SingletonSentinel141.Format(ref Today, StringTable.GetString(5093050));
+            Today = SingletonHolder0636.Now();
+            Today = InstanceHolder0702.AddDays(ref Today, -SelfHolder0322.ToInt(Day));
+            string YToday = SingletonSentinel141.Format(ref Today, StringTable.GetString(5093050));
+            List<string> NewList = HarborLodge.CreateList();
+            FallowGantry.Add(NewList, SToday);
+            FallowGantry.Add(NewList, YToday);
+            return NewList;
+        }
+        /// <summary>
+        /// 判断是否是编码类型为序列化管理类型的，为True为是，为False为不是；
+        /// </summary>
+        /// <param name="DbName"></param>
+        /// <returns></returns>
+        public bool IsSerialRelation(string DbName)
+        {
+            bool IsSR = IntConstants.GetInt(259544) != 0;
+            DataTable dt = SingletonHolder0573.CreateTable();
+            string sql = StringTable.GetString(5093979);
+            try
+            {
+                dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(DbName), sql);
+                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(259548))
+                {
+                    if (InternalHolder122.IsEqual(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(259552)), StringTable.GetString(4235679))), StringTable.GetString(913)))
+                        IsSR = IntConstants.GetInt(259556) != 0;
+                }
+            }
+            catch (Exception e)
+            {
+                Holder031.Log(SingletonHolder0104.Concat(StringTable.GetString(5094106), InstanceHolder026.GetMessage(e)));
+            }
+            return IsSR;
+        }
+        /// <summary>
+        /// 判断客户端传递来的单据是否是调价单；
+        /// </summary>
+        /// <param name="dbName">企业系统名称</param>
+        /// <param name="billID">单据ID</param>
+        /// <param name="DispatchType">调价类型</param>
+        /// <returns>True为调价单，False不是调价单；</returns>
+        public bool IsDispatchBill(string dbName, string billID, string DispatchType)
+        {
+            string[] str = StringArrayFactory.CreateArray(IntConstants.GetInt(259560));
+            str[IntConstants.GetInt(259564)] = StringTable.GetString(5094161);
+            str[IntConstants.GetInt(259568)] = EscapeSqlValue(billID);
+            str[IntConstants.GetInt(259572)] = StringTable.GetString(5094284);
+            str[IntConstants.GetInt(259576)] = EscapeSqlValue(DispatchType);
+            str[IntConstants.GetInt(259580)] = StringTable.GetString(1928);
+            string sqlstr = InstanceHolder0523.JoinStrings(str);
+            return (int)SingletonHolder0173.GetSingle(InstanceHolder1363.GetDbHelper(dbName), sqlstr) > IntConstants.GetInt(259584);
+        }
+        /// <summary>
+        /// 判断客户端传递来的调价单的审核人是兼经销商的员工还是经销商负责人，如果是，则返回经销商编码，如果不是，则返回空；
+        /// </summary>
+        /// <param name="DbName"></param>
+        /// <param name="billID"></param>
+        /// <param name="DispatchType"></param>
+        /// <returns></returns>
+        public string IsDispatchUserBill(string DbName, string billID, string DispatchType)
+        {
+            string[] str = StringArrayFactory.CreateArray(IntConstants.GetInt(259588));
+            str[IntConstants.GetInt(259592)] = StringTable.GetString(5094325);
+            str[IntConstants.GetInt(259596)] = EscapeSqlValue(billID);
+            str[IntConstants.GetInt(259600)] = StringTable.GetString(5094575);
+            str[IntConstants.GetInt(259604)] = EscapeSqlValue(DispatchType);
+            str[IntConstants.GetInt(259608)] = StringTable.GetString(5094620);
+            string sqlstr = InstanceHolder0523.JoinStrings(str);
+            DataTable udt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(Marker104.Query(InstanceHolder1363.GetDbHelper(DbName), sqlstr, IntConstants.GetInt(259612)), IntConstants.GetInt(259616)));
+            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(udt)) > IntConstants.GetInt(259620))
+            {
+                return InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(udt), IntConstants.GetInt(259624)), StringTable.GetString(804958)));
+            }
+            else
+            {
+                return "";
+            }
+        }
+        /// <summary>
+        /// 经销商对审核人是兼经销商的员工的调价单的审核；
+        /// </summary>
+        /// <param name="model">对象模型；</param>
+        /// <returns>为True成功，为False失败；</returns>
+        public bool SubDispatchUserBill(DispatchUserGetBillObject model)
+        {
+            string dispatchKey = SingletonHolder047.Resolve(SelfHolder067.Get(model), SingletonHolder1074.Get(model));
+            DataTable DT = GetDispatchUserBillTable(dispatchKey, InstanceHolder16.Get(model), SingletonHolder1074.Get(model));
+            string salesreportdispatchIdlist = "";
+            foreach (DataRow dr in GraniteHaven.GetRows(DT))
+            {
+                salesreportdispatchIdlist = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(dr, StringTable.GetString(740713)));
+            }
+            //更新sql语句
+            string[] str = StringArrayFactory.CreateArray(IntConstants.GetInt(259628));
+            str[IntConstants.GetInt(259632)] = StringTable.GetString(5094657);
+            str[IntConstants.GetInt(259636)] = EscapeSqlValue(SingletonHolder09.Get(model));
+            str[IntConstants.GetInt(259640)] = StringTable.GetString(190214);
+            str[IntConstants.GetInt(259644)] = EscapeSqlValue(SelfHolder067.Get(model));
+            str[IntConstants.GetInt(259648)] = StringTable.GetString(190214);
+            str[IntConstants.GetInt(259652)] = EscapeSqlValue(dispatchKey);
+            str[IntConstants.GetInt(259656)] = StringTable.GetString(190214);
+            str[IntConstants.GetInt(259660)] = EscapeSqlValue(InstanceHolder16.Get(model));
+            str[IntConstants.GetInt(259664)] = StringTable.GetString(190214);
+            str[IntConstants.GetInt(259668)] = EscapeSqlValue(SingletonHolder0183.Get(model));
+            str[IntConstants.GetInt(259672)] = StringTable.GetString(190214);
+            str[IntConstants.GetInt(259676)] = EscapeSqlValue(Marker058.Get(model));
+            str[IntConstants.GetInt(259680)] = StringTable.GetString(190214);
+            str[IntConstants.GetInt(259684)] = EscapeSqlValue(Marker058.Get(model));
+            str[IntConstants.GetInt(259688)] = StringTable.GetString(190214);
+            DateTime now = SingletonHolder0636.Now();
+            str[IntConstants.GetInt(259692)] = SingletonSentinel141.Format(ref now, StringTable.GetString(232995));
+            str[IntConstants.GetInt(259696)] = StringTable.GetString(374490);
+            str[IntConstants.GetInt(259700)] = salesreportdispatchIdlist;
+            str[IntConstants.GetInt(259704)] = StringTable.GetString(190322);
+            string sqlstr = InstanceHolder0523.JoinStrings(str);
+            return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), sqlstr) > IntConstants.GetInt(259708);
+        }
+
+        private static string EscapeSqlValue(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+}

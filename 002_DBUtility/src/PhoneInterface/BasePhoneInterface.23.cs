@@ -1,0 +1,153 @@
+using System;
+using System.Data;
+using System.Text;
+using RALMEVEL.HashObject;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    /// <summary>
+    /// 传手机端的方法库类
+    /// </summary>
+    public abstract partial class BasePhoneInterface
+    {
+        public HashObject GetListByUserSignType(Model.JsonClass.GetBaiduSignBySignTypeRootObject model)
+        {
+            HashObject back = LanternAtlas.CreateHashObject();
+            string sqlWhere = StringTable.GetString(5234263);
+            if ((SelfHolder037.ToBoolean(Marker023.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266044))
+            {
+                sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(4749874), Marker023.GetValue(model), StringTable.GetString(1928));
+            }
+            int flag = SelfHolder037.ToBoolean(SelfHolder0732.GetValue(model))
+                ? IntConstants.GetInt(266052)
+                : ((SelfHolder037.ToBoolean(InstanceHolder067.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266048) ? 1 : 0);
+            if (flag != 0)
+            {
+                string[] temp = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266056));
+                temp[IntConstants.GetInt(266060)] = sqlWhere;
+                temp[IntConstants.GetInt(266064)] = StringTable.GetString(5234314);
+                temp[IntConstants.GetInt(266068)] = SelfHolder0732.GetValue(model);
+                temp[IntConstants.GetInt(266072)] = StringTable.GetString(5137439);
+                temp[IntConstants.GetInt(266076)] = InstanceHolder067.GetValue(model);
+                temp[IntConstants.GetInt(266080)] = StringTable.GetString(5137504);
+                sqlWhere = InstanceHolder0523.JoinStrings(temp);
+            }
+            if (StaticHolder079.IsEqual(InstanceHolder0743.GetValue(model), StringTable.GetString(71442)))
+            {
+                sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(5232634), InstanceHolder0743.GetValue(model), StringTable.GetString(1928));
+            }
+            string[] temp1 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266084));
+            temp1[IntConstants.GetInt(266088)] = StringTable.GetString(5232673);
+            temp1[IntConstants.GetInt(266092)] = Holder075.GetColumn(pubcls, InstanceHolder019.GetValue(model), StringTable.GetString(27926), StringTable.GetString(404510));
+            temp1[IntConstants.GetInt(266096)] = StringTable.GetString(5232805);
+            temp1[IntConstants.GetInt(266100)] = Holder075.GetColumn(pubcls, InstanceHolder019.GetValue(model), StringTable.GetString(27926), StringTable.GetString(231077));
+            temp1[IntConstants.GetInt(266104)] = StringTable.GetString(5234462);
+            string sql = RiverAtlas.Format(InstanceHolder0523.JoinStrings(temp1), sqlWhere);
+            DataTable dt = SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1158.GetValue(model)), InstanceHolder0132.ToStringValue(sql), SingletonHolder0573.CreateTable());
+            SelfHolder0132.Add(back, StringTable.GetString(5234638), Holder067.Convert(SelfHolder095.Create(), dt));
+
+            sqlWhere = StringTable.GetString(735638);
+            string firstFilter = "";
+            string secondFilter = "";
+            if ((SelfHolder037.ToBoolean(Marker023.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266108))
+            {
+                sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(5234663), Marker023.GetValue(model), StringTable.GetString(1928));
+            }
+            flag = SelfHolder037.ToBoolean(SelfHolder0732.GetValue(model))
+                ? IntConstants.GetInt(266116)
+                : ((SelfHolder037.ToBoolean(InstanceHolder067.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266112) ? 1 : 0);
+            if (flag != 0)
+            {
+                string[] temp2 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266120));
+                temp2[IntConstants.GetInt(266124)] = firstFilter;
+                temp2[IntConstants.GetInt(266128)] = StringTable.GetString(5234698);
+                temp2[IntConstants.GetInt(266132)] = SelfHolder0732.GetValue(model);
+                temp2[IntConstants.GetInt(266136)] = StringTable.GetString(5234836);
+                temp2[IntConstants.GetInt(266140)] = InstanceHolder067.GetValue(model);
+                temp2[IntConstants.GetInt(266144)] = StringTable.GetString(5137504);
+                firstFilter = InstanceHolder0523.JoinStrings(temp2);
+                string[] temp3 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266148));
+                temp3[IntConstants.GetInt(266152)] = secondFilter;
+                temp3[IntConstants.GetInt(266156)] = StringTable.GetString(5137301);
+                temp3[IntConstants.GetInt(266160)] = SelfHolder0732.GetValue(model);
+                temp3[IntConstants.GetInt(266164)] = StringTable.GetString(5234836);
+                temp3[IntConstants.GetInt(266168)] = InstanceHolder067.GetValue(model);
+                temp3[IntConstants.GetInt(266172)] = StringTable.GetString(5137504);
+                secondFilter = InstanceHolder0523.JoinStrings(temp3);
+            }
+            string[] temp4 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266176));
+            temp4[IntConstants.GetInt(266180)] = StringTable.GetString(5234905);
+            temp4[IntConstants.GetInt(266184)] = Holder075.GetColumn(pubcls, InstanceHolder019.GetValue(model), StringTable.GetString(27926), StringTable.GetString(404510));
+            temp4[IntConstants.GetInt(266188)] = StringTable.GetString(5234974);
+            temp4[IntConstants.GetInt(266192)] = Holder075.GetColumn(pubcls, InstanceHolder019.GetValue(model), StringTable.GetString(27926), StringTable.GetString(229458));
+            temp4[IntConstants.GetInt(266196)] = StringTable.GetString(5235007);
+            temp4[IntConstants.GetInt(266200)] = Holder075.GetColumn(pubcls, InstanceHolder019.GetValue(model), StringTable.GetString(27926), StringTable.GetString(27937));
+            temp4[IntConstants.GetInt(266204)] = StringTable.GetString(5235110);
+            temp4[IntConstants.GetInt(266208)] = Holder075.GetColumn(pubcls, InstanceHolder019.GetValue(model), StringTable.GetString(27926), StringTable.GetString(231077));
+            temp4[IntConstants.GetInt(266212)] = StringTable.GetString(5237340);
+            temp4[IntConstants.GetInt(266216)] = sqlWhere;
+            temp4[IntConstants.GetInt(266220)] = StringTable.GetString(5237648);
+            sql = DefaultHolder44.Format(InstanceHolder0523.JoinStrings(temp4), firstFilter, secondFilter);
+            dt = SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1158.GetValue(model)), InstanceHolder0132.ToStringValue(sql), SingletonHolder0573.CreateTable());
+            SelfHolder0132.Add(back, StringTable.GetString(5237842), Holder067.Convert(SelfHolder095.Create(), dt));
+            return InstanceHolder1052.BuildResult(StringTable.GetString(913), "", "", back);
+        }
+
+        /// <summary>
+        /// 获得功能帮助菜单
+        /// </summary>
+        public System.Data.DataTable GetFunctionHelpDescription(Model.JsonClass.GetFunctionHelpDescriptionObject Model)
+        {
+            try
+            {
+                string ConditionList = StringFormatter.BuildSelectSql(StringTable.GetString(5237873), SelfHolder1342.GetValue(Model), StringTable.GetString(5238107));
+                return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(Model)), ConditionList)), IntConstants.GetInt(266224));
+            }
+            catch (Exception ex)
+            { throw InstanceHolder027.CreateException(InstanceHolder026.GetMessage(ex)); }
+        }
+
+        public bool DownLoadGoodsStocksDB(Model.JsonClass.PubInterModel Model, string ConnectStr)
+        {
+            DataTable dt = SingletonHolder0466.BuildTable(this, SingletonHolder1074.GetValue(Model), StringHolder.Empty);
+            bool Flag = SingletonHolder27.CopyTable(dt, StringTable.GetString(3772990), ConnectStr);
+            if ((Flag ? 1 : 0) == IntConstants.GetInt(266232))
+            { return IntConstants.GetInt(266236) != 0; }
+            else
+            { return IntConstants.GetInt(266240) != 0; }
+        }
+
+        public DataTable GetTaskScheduleYearList(Model.JsonClass.GetTaskScheduleYearListObject back)
+        {
+            string Sql = SingletonSentinel039.BuildSql(StringTable.GetString(5238142), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(266244)));
+            return SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(Sql), SingletonHolder0573.CreateTable());
+        }
+        /// <summary>
+        /// 获取任务年份列表
+        /// </summary>
+        /// <param name="YearCode">年份编码</param>
+        /// <param name="YearID">年份的ID</param>
+        /// <returns>执行的结果</returns>
+        public DataTable GetTaskScheduleYearList(string DbName,string YearCode,string YearID)
+        {
+            string sqlWhere = string.Empty;
+            if ((SelfHolder037.ToBoolean(YearCode) ? 1 : 0) == IntConstants.GetInt(266248)) { sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(5238394), YearCode, StringTable.GetString(1928)); }
+            if ((SelfHolder037.ToBoolean(YearID) ? 1 : 0) == IntConstants.GetInt(266252)) { sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(5238425), YearID, StringTable.GetString(1928)); }
+            if (SelfHolder037.ToBoolean(sqlWhere))
+            {
+                DateTime now = SingletonHolder0636.Now();
+                sqlWhere = SingletonSentinel141.Format(ref now, StringTable.GetString(5238450));
+                string[] temp = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266256));
+                temp[IntConstants.GetInt(266260)] = StringTable.GetString(5238471);
+                temp[IntConstants.GetInt(266264)] = sqlWhere;
+                temp[IntConstants.GetInt(266268)] = StringTable.GetString(5238512);
+                temp[IntConstants.GetInt(266272)] = sqlWhere;
+                temp[IntConstants.GetInt(266276)] = StringTable.GetString(1928);
+                sqlWhere = InstanceHolder0523.JoinStrings(temp);
+            }
+            string Sql = RiverAtlas.Format(StringTable.GetString(5238551), sqlWhere);
+            return SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(Sql), SingletonHolder0573.CreateTable());
+        }
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using DBUtility;
+using Model.VipDevice;
+using Model.JsonClass;
+using Model;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    /// <summary>
+    /// 手机接口基类
+    /// </summary>
+    public abstract partial class BasePhoneInterface
+    {
+        #region 票据费领取
+
+        public bool SubmitExchangePrizeBill(SubmitExchangePrizeBillObject back)
+        {
+            string tableName = "";
+            string tableName1 = "";
+            var bill = SingletonSentinel087.GetValue(back);
+
+            string nameSql = StringFormatter.BuildSelectSql(StringTable.GetString(5245968), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(1928));
+            DataTable nameTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), nameSql)), IntConstants.GetInt(266900));
+            tableName = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(nameTable), IntConstants.GetInt(266904)), StringTable.GetString(804958)));
+
+            string userSql = StringFormatter.BuildSelectSql(StringTable.GetString(5246079), EscapeSqlText(SingletonSentinel093.GetValue(bill)), StringTable.GetString(1928));
+            if (InstanceHolder147.AreEqual(InstanceHolder0652.GetValue(back), StringTable.GetString(4000)))
+            {
+                userSql = StringFormatter.BuildSelectSql(StringTable.GetString(5246178), EscapeSqlText(SingletonSentinel093.GetValue(bill)), StringTable.GetString(1928));
+            }
+            DataTable userTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), userSql)), IntConstants.GetInt(266908));
+            tableName1 = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(userTable), IntConstants.GetInt(266912)), StringTable.GetString(229574)));
+
+            string billTable = StringTable.GetString(5246305);
+            object[] objArr = ObjectArrayFactory.CreateArray(IntConstants.GetInt(266916));
+            objArr[IntConstants.GetInt(266920)] = EscapeSqlText(InstanceHolder0092.GetValue(bill));
+            objArr[IntConstants.GetInt(266924)] = EscapeSqlText(FieldReader.GetValue(bill));
+            objArr[IntConstants.GetInt(266928)] = EscapeSqlText(SingletonHolder1113.GetValue(bill));
+            objArr[IntConstants.GetInt(266932)] = EscapeSqlText(SingletonHolder1047.GetValue(bill));
+            objArr[IntConstants.GetInt(266936)] = EscapeSqlText(SingletonHolder492.GetValue(bill));
+            objArr[IntConstants.GetInt(266940)] = EscapeSqlText(Token036.GetValue(bill));
+            objArr[IntConstants.GetInt(266944)] = EscapeSqlText(Marker058.GetValue(back));
+            objArr[IntConstants.GetInt(266948)] = EscapeSqlText(SingletonHolder0316.GetValue(bill));
+            objArr[IntConstants.GetInt(266952)] = EscapeSqlText(tableName);
+            objArr[IntConstants.GetInt(266956)] = EscapeSqlText(SingletonSentinel093.GetValue(bill));
+            objArr[IntConstants.GetInt(266960)] = EscapeSqlText(tableName1);
+            objArr[IntConstants.GetInt(266964)] = StringTable.GetString(70850);
+            objArr[IntConstants.GetInt(266968)] = StringTable.GetString(70850);
+            objArr[IntConstants.GetInt(266972)] = EscapeSqlText(SentinelPrimary147.GetValue(bill));
+            objArr[IntConstants.GetInt(266976)] = EscapeSqlText(InstanceHolder0912.GetValue(bill));
+            objArr[IntConstants.GetInt(266980)] = EscapeSqlText(SelfHolder030.GetValue(bill));
+            objArr[IntConstants.GetInt(266984)] = EscapeSqlText(PebbleLodge.GetValue(bill));
+            string sql = SingletonSentinel039.BuildSql(billTable, objArr);
+
+            string sql2 = "";
+            var codes = SingletonHolder1386.GetValue(back);
+            for (int i3 = IntConstants.GetInt(266988); i3 < InstanceHolder0853.GetCount(codes); i3 = i3 + IntConstants.GetInt(267024))
+            {
+                string previous = sql2;
+                string codeTable = StringTable.GetString(5250375);
+                object[] objArr3 = ObjectArrayFactory.CreateArray(IntConstants.GetInt(266992));
+                var code = InstanceHolder0372.GetItem(codes, i3);
+                objArr3[IntConstants.GetInt(266996)] = EscapeSqlText(InstanceHolder058.GetValue(code));
+                objArr3[IntConstants.GetInt(267000)] = EscapeSqlText(SingletonHolder1164.GetValue(code));
+                objArr3[IntConstants.GetInt(267004)] = EscapeSqlText(InstanceHolder1093.GetValue(code));
+                objArr3[IntConstants.GetInt(267008)] = EscapeSqlText(SingletonHolder99.GetValue(code));
+                objArr3[IntConstants.GetInt(267012)] = "";
+                objArr3[IntConstants.GetInt(267016)] = EscapeSqlText(InstanceHolder124.GetValue(code));
+                objArr3[IntConstants.GetInt(267020)] = EscapeSqlText(SingletonHolder0175.GetValue(code));
+                sql2 = SingletonHolder0104.Concat(previous, SingletonSentinel039.BuildSql(codeTable, objArr3));
+            }
+
+            List<string> Sql = HarborLodge.CreateList();
+            FallowGantry.Add(Sql, sql);
+            FallowGantry.Add(Sql, sql2);
+
+            object result = SingletonHolder056.ExecuteTransaction(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), Sql);
+            int query = IntConstants.GetInt(267028);
+            if (result == ObjectHolder.Value)
+            {
+                query = IntConstants.GetInt(267032);
+            }
+            else
+            {
+                query = GildedDais.ToInt32(result);
+            }
+            if ((query > IntConstants.GetInt(267036) ? 1 : 0) == IntConstants.GetInt(267040))
+            {
+                return IntConstants.GetInt(267044) != 0;
+            }
+
+            string CodeSql = RiverAtlas.Concat(StringTable.GetString(5251993), EscapeSqlText(InstanceHolder0092.GetValue(bill)));
+            DataTable dataTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), CodeSql)), IntConstants.GetInt(267048));
+            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)) > IntConstants.GetInt(267052))
+            {
+                string alist = "";
+                for (int i = IntConstants.GetInt(267056); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)); i = i + IntConstants.GetInt(267060))
+                {
+                    string kind = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), i), StringTable.GetString(5252651)));
+                    if (InternalHolder122.IsEqual(kind, StringTable.GetString(913)))
+                    {
+                        string rowValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), i), StringTable.GetString(9630)));
+                        alist = SingletonHolder0104.Concat(alist, DefaultHolder44.Concat(StringTable.GetString(5252672), EscapeSqlText(rowValue), EscapeSqlText(InstanceHolder0092.GetValue(bill))));
+                    }
+                    kind = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), i), StringTable.GetString(5252651)));
+                    if (InternalHolder122.IsEqual(kind, StringTable.GetString(71442)))
+                    {
+                        string rowValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), i), StringTable.GetString(9630)));
+                        alist = SingletonHolder0104.Concat(alist, DefaultHolder44.Concat(StringTable.GetString(5252830), EscapeSqlText(rowValue), EscapeSqlText(InstanceHolder0092.GetValue(bill))));
+                    }
+                }
+                StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), alist);
+            }
+            return IntConstants.GetInt(267064) != 0;
+        }
+
+        private static string EscapeSqlText(object value)
+        {
+            return Convert.ToString(value).Replace("'", "''");
+        }
+        #endregion
+	}
+}

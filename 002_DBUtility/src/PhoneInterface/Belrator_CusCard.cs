@@ -1,0 +1,18 @@
+using System.Data.SqlClient;
+using DBUtility.PhoneInterface;
+using AjaxReportCommonClass;
+
+namespace DBUtility.PhoneInterface
+{
+    /// <summary>
+    /// Belrator_CusCard
+    /// </summary>
+    public class Belrator_CusCard
+    {
+        /// <summary>
+        /// Holds no members; only the constructor is defined.
+        /// </summary>
+        public Belrator_CusCard()
+        { }
+    }
+}

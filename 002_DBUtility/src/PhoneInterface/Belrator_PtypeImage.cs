@@ -1,0 +1,39 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Web;
+using System.Data.SQLite;
+using System.Data.SqlClient;
+using DBUtility;
+using Model;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    /// <summary>
+    /// 智能物价接口
+    /// </summary>
+    public class Belrator_PtypeImage
+    {
+        public Belrator_PtypeImage()
+        { }
+
+        /// <summary>
+        /// 获取物价图片
+        /// </summary>
+        public DataTable CYGetList(string DbName, string xiwamaxtime)
+        {
+            DataTable Result = SingletonHolder0573.GetDtModel();
+            string TimeStr = "";
+            if (StaticHolder079.IsEqual(EagerKeel.Trim(InstanceHolder0132.ToStringValue(xiwamaxtime)), ""))
+            {
+                TimeStr = StringFormatter.BuildSelectSql(StringTable.GetString(8923774), (xiwamaxtime ?? "").Replace("'", "''"), StringTable.GetString(7386));
+            }
+
+            string StrSql = StringFormatter.BuildSelectSql(StringTable.GetString(8923813), TimeStr, StringTable.GetString(8923922));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), StrSql)), IntConstants.GetInt(341020));
+        }
+    }
+}

@@ -1,0 +1,179 @@
+using Model.JsonClass;
+using Support;
+using System;
+using System.Data;
+
+namespace DBUtility.PhoneInterface
+{
+	internal partial class ERPA8Top_98_3 : BasePhoneInterface
+	{
+		public override DataTable GetBTypeAPARTotal(GetBTypeAPARTotalObject m, string SumTotal)
+		{
+			string text = string.Empty;
+			string text2 = string.Empty;
+			string text3 = string.Empty;
+			string text4 = string.Empty;
+			string text5 = string.Empty;
+			string text6 = string.Empty;
+			DateTime dateTime = SingletonHolder0636.GetNow();
+			string text7 = SingletonSentinel141.FormatDate(ref dateTime, StringTable.GetString(29762));
+			string text8 = string.Empty;
+			string text9 = string.Empty;
+			DataTable dataTable = SingletonHolder0573.CreateTable();
+			if (SelfHolder037.ToBoolean(SingletonHolder1462.GetValue(m)))
+			{
+				if (StaticHolder079.IsEqual(Marker058.GetValue(m), StringTable.GetString(139170)))
+				{
+					SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(m), Marker058.GetValue(m));
+					text3 = SingletonHolder1294.BuildWhere(this, this.SNum, StringTable.GetString(3813733), StringTable.GetString(4612808), Marker058.GetValue(m));
+				}
+			}
+			else
+			{
+				text6 = SingletonHolder28.AppendCondition(text6, StringTable.GetString(4612825), InstanceHolder1442.Replace(SingletonHolder1462.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+			}
+			if ((SelfHolder037.ToBoolean(SingletonHolder1346.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254664))
+			{
+				text6 = SingletonHolder28.AppendCondition(text6, StringTable.GetString(4612864), InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+			}
+			string text10 = StringTable.GetString(487087);
+			if (InstanceHolder147.AreEqual(ProtectedHolder034.GetValue(m), StringTable.GetString(4078)))
+			{
+				text9 = StringTable.GetString(4612901);
+				dataTable = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text9);
+				if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)) > IntConstants.GetInt(254668))
+				{
+					text10 = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(254672)), StringTable.GetString(253272)));
+				}
+			}
+			if (SingletonHolder0856.Matches(text10, StringTable.GetString(253293)))
+			{
+				text8 = StringTable.GetString(4613099);
+			}
+			else
+			{
+				text8 = StringTable.GetString(4613208);
+			}
+			string text11 = string.Empty;
+			text9 = StringTable.GetString(4613297);
+			dataTable = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text9);
+			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)) > IntConstants.GetInt(254676))
+			{
+				text11 = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(254680)), StringTable.GetString(253272)));
+			}
+			string text12 = string.Empty;
+			text9 = StringTable.GetString(4613501);
+			dataTable = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text9);
+			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)) > IntConstants.GetInt(254684))
+			{
+				text12 = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(254688)), StringTable.GetString(253272)));
+			}
+			if (InternalHolder122.IsEqual(text11, StringTable.GetString(253293)))
+			{
+				if (InternalHolder122.IsEqual(text12, StringTable.GetString(253293)))
+				{
+					text12 = StringTable.GetString(4613695);
+				}
+				else
+				{
+					text12 = StringTable.GetString(4614049);
+				}
+			}
+			else if (InternalHolder122.IsEqual(text12, StringTable.GetString(253293)))
+			{
+				text12 = StringTable.GetString(4614361);
+			}
+			else
+			{
+				text12 = StringTable.GetString(4614669);
+			}
+			if (InstanceHolder147.AreEqual(text8, StringFormatter.BuildSelectSql(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
+			{
+				text = SingletonSentinel039.BuildSql(StringTable.GetString(4614935), ObjectArrayFactory.CreateArray(IntConstants.GetInt(254692)));
+				text2 = RiverAtlas.Concat(SingletonHolder0104.Concat(text12, StringTable.GetString(4616601)), SumTotal);
+				text4 = SingletonHolder0584.Check(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), StringTable.GetString(4617023)) ? StringTable.GetString(4617056) : "";
+				text3 = SingletonHolder0104.Concat(text3, DefaultHolder44.Format(StringTable.GetString(4617870), text7, text4));
+			}
+			else
+			{
+				text2 = StringTable.GetString(4627616);
+			}
+			string st = StringTable.GetString(4627717);
+			object[] parameter = ObjectArrayFactory.CreateArray(IntConstants.GetInt(254696));
+			parameter[IntConstants.GetInt(254700)] = text;
+			parameter[IntConstants.GetInt(254704)] = text2;
+			parameter[IntConstants.GetInt(254708)] = text3;
+			parameter[IntConstants.GetInt(254712)] = text6;
+			text5 = SingletonSentinel039.BuildSql(st, parameter);
+			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text5)), IntConstants.GetInt(254716));
+		}
+
+		public override DataTable BillBodyGetPTypeSerial(BillBodyGetPTypeSerialObject m)
+		{
+			string text = string.Empty;
+			string text2 = string.Empty;
+			if ((SelfHolder037.ToBoolean(InstanceHolder079.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254720))
+			{
+				text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630125), InstanceHolder079.GetValue(m), StringTable.GetString(7386));
+			}
+			if ((SelfHolder037.ToBoolean(Holder102.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254724))
+			{
+				text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630164), Holder102.GetValue(m), StringTable.GetString(7386));
+			}
+			if (InternalHolder114.Check(this, SingletonHolder1074.GetValue(m)))
+			{
+				if ((SelfHolder037.ToBoolean(IrisAtlas.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254728))
+				{
+					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630201), IrisAtlas.GetValue(m), StringTable.GetString(7386));
+				}
+				if ((SelfHolder037.ToBoolean(SingletonHolder0924.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254732))
+				{
+					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630236), SingletonHolder0924.GetValue(m), StringTable.GetString(7386));
+				}
+				if ((SelfHolder037.ToBoolean(SingletonHolder0712.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254736))
+				{
+					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630273), SingletonHolder0712.GetValue(m), StringTable.GetString(1928));
+				}
+				if ((SelfHolder037.ToBoolean(InstanceHolder0353.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254740))
+				{
+					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630320), InstanceHolder0353.GetValue(m), StringTable.GetString(1928));
+				}
+				if ((SelfHolder037.ToBoolean(HollowDais.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254744))
+				{
+					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630359), HollowDais.GetValue(m), StringTable.GetString(1928));
+				}
+			}
+			text = DefaultHolder44.Format(StringTable.GetString(4630402), Holder055.GetValue(m), text2);
+			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text)), IntConstants.GetInt(254748));
+		}
+
+		public override DataTable GetPTypeStockCargoQty(GetPTypeStockCargoQtyObject model)
+		{
+			string text = string.Empty;
+			if ((SelfHolder037.ToBoolean(InstanceHolder0082.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254752))
+			{
+				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630658), InstanceHolder0082.GetValue(model), StringTable.GetString(7386));
+			}
+			if ((SelfHolder037.ToBoolean(ProtectedHolder136.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254756))
+			{
+				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630697), ProtectedHolder136.GetValue(model), StringTable.GetString(1928));
+			}
+			if ((SelfHolder037.ToBoolean(InstanceHolder0872.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254760))
+			{
+				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630736), InstanceHolder1442.Replace(InstanceHolder0872.GetValue(model), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+			}
+			if ((SelfHolder037.ToBoolean(BriskLantern.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254764))
+			{
+				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630781), InstanceHolder1442.Replace(BriskLantern.GetValue(model), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+			}
+			string[] parameter = StringArrayFactory.CreateArray(IntConstants.GetInt(254768));
+			parameter[IntConstants.GetInt(254772)] = StringTable.GetString(4630820);
+			parameter[IntConstants.GetInt(254776)] = ProtectedHolder136.GetValue(model);
+			parameter[IntConstants.GetInt(254780)] = StringTable.GetString(4632314);
+			parameter[IntConstants.GetInt(254784)] = ProtectedHolder136.GetValue(model);
+			parameter[IntConstants.GetInt(254788)] = StringTable.GetString(4632896);
+			string text2 = RiverAtlas.Concat(InstanceHolder0523.JoinStrings(parameter), text);
+			return SingletonHolder0995.Fill(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(text2), SingletonHolder0573.CreateTable());
+		}
+	}
+}

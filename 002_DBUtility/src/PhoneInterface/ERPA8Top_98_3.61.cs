@@ -1,0 +1,86 @@
+using Model.JsonClass;
+using Support;
+using System.Data;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class ERPA8Top_98_3 : BasePhoneInterface
+    {
+        public override void UpdateBIllDispatchState(GetDispatchBillListModel model)
+        {
+            string type = string.Empty;
+            DataTable SendTable = SingletonHolder0573.CreateDataTable();
+            DataTable SendTable1 = SingletonHolder0573.CreateDataTable();
+            DataTable SendTable2 = SingletonHolder0573.CreateDataTable();
+            string CustId = "";
+            string CustId2 = "";
+            string Isbizvip = SentinelEmpty136.CheckRemindIsBizvip(this, SingletonHolder1074.GetDbKey(model));
+            if (InternalHolder122.IsEqual(Isbizvip, StringTable.GetString(481436)))
+            {
+                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4680280))), IntConstants.GetInt(256124)))) > IntConstants.GetInt(256128))
+                {
+                    CustId = RiverAtlas.Format(StringTable.GetString(4680484), Marker058.GetBillId(model));
+                    SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
+                    CustId2 = RiverAtlas.Format(StringTable.GetString(4682738), Marker058.GetBillId(model));
+                    SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
+                    type = RiverAtlas.Format(StringTable.GetString(4685234), Marker058.GetBillId(model));
+                }
+                else if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4687796))), IntConstants.GetInt(256132)))) > IntConstants.GetInt(256136))
+                {
+                    CustId = RiverAtlas.Format(StringTable.GetString(4687996), Marker058.GetBillId(model));
+                    SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
+                    CustId2 = RiverAtlas.Format(StringTable.GetString(4690246), Marker058.GetBillId(model));
+                    SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
+                    type = RiverAtlas.Format(StringTable.GetString(4692738), Marker058.GetBillId(model));
+                }
+                else
+                {
+                    CustId = RiverAtlas.Format(StringTable.GetString(4695296), Marker058.GetBillId(model));
+                    SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
+                    CustId2 = RiverAtlas.Format(StringTable.GetString(4697540), Marker058.GetBillId(model));
+                    SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
+                    type = RiverAtlas.Format(StringTable.GetString(4700026), Marker058.GetBillId(model));
+                }
+            }
+            else if (InternalHolder122.IsEqual(Isbizvip, StringTable.GetString(481314)))
+            {
+                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4680280))), IntConstants.GetInt(256140)))) > IntConstants.GetInt(256144))
+                {
+                    CustId = SingletonSentinel039.BuildSql(StringTable.GetString(4702552), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256148)));
+                    SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
+                    CustId2 = SingletonSentinel039.BuildSql(StringTable.GetString(4705352), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256152)));
+                    SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
+                    type = RiverAtlas.Format(StringTable.GetString(4707874), Marker058.GetBillId(model));
+                }
+                else if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4687796))), IntConstants.GetInt(256156)))) > IntConstants.GetInt(256160))
+                {
+                    CustId = SingletonSentinel039.BuildSql(StringTable.GetString(4709584), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256164)));
+                    SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
+                    CustId2 = SingletonSentinel039.BuildSql(StringTable.GetString(4712380), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256168)));
+                    SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
+                    type = RiverAtlas.Format(StringTable.GetString(4714898), Marker058.GetBillId(model));
+                }
+                else
+                {
+                    CustId = SingletonSentinel039.BuildSql(StringTable.GetString(4716604), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256172)));
+                    SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
+                    CustId2 = SingletonSentinel039.BuildSql(StringTable.GetString(4719390), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256176)));
+                    SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
+                    type = RiverAtlas.Format(StringTable.GetString(4721898), Marker058.GetBillId(model));
+                }
+            }
+            if (SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), type) > IntConstants.GetInt(256180))
+            {
+                SendMessageXG smsHelper = DefaultHolder31.CreateSender();
+                SingletonHolder0810.SendMessages(smsHelper, SendTable, IntConstants.GetInt(256184), IntConstants.GetInt(256188), IntConstants.GetInt(256192), IntConstants.GetInt(256196), Marker058.GetBillId(model), InstanceHolder0073.BuildContent(this, Marker058.GetBillId(model), SingletonHolder1074.GetDbKey(model)), SingletonHolder1074.GetDbKey(model), InstanceHolder0652.GetUser(model), "");
+                SingletonHolder0810.SendMessages(smsHelper, SendTable2, IntConstants.GetInt(256200), IntConstants.GetInt(256204), IntConstants.GetInt(256208), IntConstants.GetInt(256212), Marker058.GetBillId(model), InstanceHolder0073.BuildContent(this, Marker058.GetBillId(model), SingletonHolder1074.GetDbKey(model)), SingletonHolder1074.GetDbKey(model), InstanceHolder0652.GetUser(model), "");
+            }
+        }
+
+        public override DataTable GetVipCardTypeList(GetGetVipCardTypeListObject m)
+        {
+            string str = StringTable.GetString(4723594);
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(m)), str)), IntConstants.GetInt(256216));
+        }
+    }
+}

@@ -1,0 +1,134 @@
+using System.Data;
+using Newtonsoft.Json;
+using Model;
+using RestSharp;
+using System.Web;
+using System.Security.Cryptography;
+using System.Security.Authentication;
+using System.Net.Security;
+using ClassLibraryMD;
+using System.Linq;
+using System.Data.Common;
+using BaseHash;
+using Support;
+
+
+namespace DBUtility.PhoneInterface
+{
+    partial class ERPA8Top_98_3 : BasePhoneInterface
+    {
+        public override DataTable ZENMEFENGetPTypeListByClass(ShoppingClassModel.GetPTypeListByClassModel model, ref int RowCount)
+        {
+            string sldf = DefaultHolder28.GetPriceField(this, ModelSerializer.GetCustNo(model));
+
+            string czzt = StringTable.GetString(913);
+            string dm = MapleVault.GetClassNo(model);
+            DefaultHolder100.CheckCustType(this, ModelSerializer.GetCustNo(model), ref dm, ref czzt);
+
+            string isexist = SelfHolder141.IsExistCustInfo(this, ModelSerializer.GetCustNo(model), BriskCradle.GetLoginNo(model));
+
+            int AllCount = IntConstants.GetInt(258324);
+
+            string otherStr = "";
+            string pcjh = "";
+            string FERPINMain = StringTable.GetString(253293);
+            string FERPIN = "";
+            string FInvColorSizeString = "";
+            if (InternalHolder122.IsEqual(Token023.GetValue(model), StringTable.GetString(913)))
+            {
+                otherStr = SingletonHolder28.AppendCondition(otherStr, StringTable.GetString(5018557), InstanceHolder59.GetValue(model), StringTable.GetString(7386));
+            }
+            else
+            {
+                otherStr = SingletonHolder28.AppendCondition(otherStr, StringTable.GetString(5018586), InstanceHolder59.GetValue(model), StringTable.GetString(267125));
+            }
+            string sql1;
+            DataSet p_ds;
+            DataTable p_dt;
+
+            if (SelfHolder037.ToBoolean(BriskCradle.GetLoginNo(model)))
+            {
+                string countSql = SingletonSentinel039.BuildSql(StringTable.GetString(5018627), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258328)));
+                int RecordsNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), countSql);
+                int total = SingletonHolder0994.ToInt(SingletonHolder0543.ToNumber(SingletonHolder1132.RoundUp(RecordsNum / IntConstants.GetDivisor(258332))));
+                pcjh = SingletonHolder0104.Concat(pcjh, RiverAtlas.Format(StringTable.GetString(5018777), IntConstants.GetInt(258340)));
+                for (int id = IntConstants.GetInt(258344); id < total; id += IntConstants.GetInt(258356))
+                {
+                    pcjh = SingletonHolder0104.Concat(pcjh, RiverAtlas.Format(StringTable.GetString(5019743), (id + IntConstants.GetInt(258348)) * IntConstants.GetInt(258352)));
+                }
+                string mainSql = SingletonSentinel039.BuildSql(StringTable.GetString(5020731), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258360)));
+                DataTable mainTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), mainSql)), IntConstants.GetInt(258364));
+                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(mainTable)) > IntConstants.GetInt(258368))
+                {
+                    FERPINMain = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(mainTable), IntConstants.GetInt(258372)), StringTable.GetString(5020965)));
+                }
+            }
+            else
+            {
+                string countSql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(5020982), BriskCradle.GetLoginNo(model), StringTable.GetString(1928)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258376)));
+                int RecordsNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), countSql);
+                int total = SingletonHolder0994.ToInt(SingletonHolder0543.ToNumber(SingletonHolder1132.RoundUp(RecordsNum / IntConstants.GetDivisor(258380))));
+                pcjh = SingletonHolder0104.Concat(pcjh, DefaultHolder44.Format(StringTable.GetString(5021156), BriskCradle.GetLoginNo(model), IntConstants.GetInt(258388)));
+                for (int id = IntConstants.GetInt(258392); id < total; id += IntConstants.GetInt(258404))
+                {
+                    pcjh = SingletonHolder0104.Concat(pcjh, DefaultHolder44.Format(StringTable.GetString(5022176), BriskCradle.GetLoginNo(model), (id + IntConstants.GetInt(258396)) * IntConstants.GetInt(258400)));
+                }
+            }
+
+            if (StaticHolder079.IsEqual(IrisForge.Lookup(ModelSerializer.GetCustNo(model), StringTable.GetString(5023216)), StringTable.GetString(253293)))
+            {
+                otherStr = SingletonHolder0104.Concat(otherStr, StringTable.GetString(5023241));
+            }
+
+            if (InternalHolder122.IsEqual(Marker109.GetValue(model), StringTable.GetString(5023272)))
+            {
+                DataTable dt1 = SingletonHolder0573.CreateTable();
+                string ztsql = StringTable.GetString(4366187);
+                string sql3 = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4126828), SingletonSentinel010.GetValue(model), StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258408)));
+                dt1 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), sql3)), IntConstants.GetInt(258412));
+                if (InternalHolder122.IsEqual(SingletonSentinel010.GetValue(model), StringTable.GetString(4127136)))
+                {
+                    ztsql = StringTable.GetString(4127097);
+                }
+
+                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt1)) > IntConstants.GetInt(258416))
+                {
+                    ztsql = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt1), IntConstants.GetInt(258420)), StringTable.GetString(229531)));
+                }
+                FERPIN = SingletonHolder0104.Concat(FERPIN, SingletonSentinel039.BuildSql(StringTable.GetString(5023291), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258424))));
+                if (InternalHolder122.IsEqual(FERPINMain, StringTable.GetString(253293)))
+                {
+                    FInvColorSizeString = RiverAtlas.Format(StringTable.GetString(5024029), ztsql);
+                }
+                else
+                {
+                    FInvColorSizeString = SingletonSentinel039.BuildSql(StringTable.GetString(5024275), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258428)));
+                }
+            }
+            else
+            {
+                FERPIN = SingletonHolder0104.Concat(FERPIN, SingletonSentinel140.Format(StringTable.GetString(5024469), dm, czzt, isexist));
+                FInvColorSizeString = SingletonSentinel039.BuildSql(StringTable.GetString(5025237), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258432)));
+            }
+
+            string sqlFormat = StringTable.GetString(5025507);
+            object[] sqlArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(258436));
+            sqlArgs[IntConstants.GetInt(258440)] = otherStr;
+            sqlArgs[IntConstants.GetInt(258444)] = pcjh;
+            sqlArgs[IntConstants.GetInt(258448)] = FERPIN;
+            sqlArgs[IntConstants.GetInt(258452)] = SingletonHolder0152.GetValue(model);
+            sqlArgs[IntConstants.GetInt(258456)] = FInvColorSizeString;
+            sqlArgs[IntConstants.GetInt(258460)] = AllCount;
+            sqlArgs[IntConstants.GetInt(258464)] = (SelfHolder109.GetPageNo(model) - IntConstants.GetInt(258468)) * AllCount;
+            sqlArgs[IntConstants.GetInt(258472)] = sldf;
+            sql1 = SingletonSentinel039.BuildSql(sqlFormat, sqlArgs);
+            p_ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), sql1);
+            p_dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(p_ds), IntConstants.GetInt(258476));
+            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(p_dt)) > IntConstants.GetInt(258480))
+            {
+                RowCount = (int)SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(p_dt), IntConstants.GetInt(258484)), IntConstants.GetInt(258488));
+            }
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(p_ds), IntConstants.GetInt(258492));
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using DBUtility.PhoneEnum;
+using System;
+using System.Data;
+using System.Data.SqlClient;
+namespace DBUtility.PhoneInterface
+{
+    internal partial class ERPA8Top_98_3 : BasePhoneInterface
+    {
+     public override DataTable ZENMEFENGetPTypeListBySearch(Model.ShoppingClassModel.ZENMEFENGetPTypeListBySearchDataReqData Model, ref string ResCode, ref string ResMessage)
+        {
+            string accountName = Support.DefaultHolder28.GetValue(this, Support.ModelSerializer.GetDbKey(Model));
+           string DBConnection = Support.StringTable.GetString(913);
+string accountNo = Support.InstanceHolder1403.GetValue(Model);
+Support.DefaultHolder100.Resolve(this, Support.ModelSerializer.GetDbKey(Model), ref accountNo, ref DBConnection);
+string productGUID = Support.SelfHolder141.GetValue(this, Support.ModelSerializer.GetDbKey(Model), Support.SingletonHolder1036.GetValue(Model));
+            string sql5 = Support.StringTable.GetString(5075528);
+string sql1 = "";
+            string sql2 = "";
+            if (Support.InternalHolder122.IsEqual(Support.Holder059.GetValue(Model), Support.StringTable.GetString(5075381)))
+            {
+                sql5 = Support.SingletonHolder28.AppendCondition(sql5, Support.StringTable.GetString(5075557), EscapeSqlLiteral(Support.StaticHolder061.GetValue(Model)), Support.StringTable.GetString(4221903));
+            }
+            else if (Support.InternalHolder122.IsEqual(Support.Holder059.GetValue(Model), Support.StringTable.GetString(5075789)))
+            {
+                string[] textList = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(259136));
+                textList[Support.IntConstants.GetInt(259140)] = sql5;
+                textList[Support.IntConstants.GetInt(259144)] = Support.StringTable.GetString(5075808);
+                textList[Support.IntConstants.GetInt(259148)] = EscapeSqlLiteral(Support.StaticHolder061.GetValue(Model));
+                textList[Support.IntConstants.GetInt(259152)] = Support.StringTable.GetString(5075855);
+                textList[Support.IntConstants.GetInt(259156)] = EscapeSqlLiteral(Support.StaticHolder061.GetValue(Model));
+                textList[Support.IntConstants.GetInt(259160)] = Support.StringTable.GetString(5075900);
+                textList[Support.IntConstants.GetInt(259164)] = EscapeSqlLiteral(Support.StaticHolder061.GetValue(Model));
+                textList[Support.IntConstants.GetInt(259168)] = Support.StringTable.GetString(5076138);
+                textList[Support.IntConstants.GetInt(259172)] = EscapeSqlLiteral(Support.StaticHolder061.GetValue(Model));
+                textList[Support.IntConstants.GetInt(259176)] = Support.StringTable.GetString(5076366);
+                sql5 = Support.InstanceHolder0523.JoinStrings(textList);
+            }
+            if(Support.StaticHolder079.IsEqual(Support.IrisForge.GetSetting(Support.ModelSerializer.GetDbKey(Model), Support.StringTable.GetString(5023216)), Support.StringTable.GetString(253293)))
+            {
+                sql5 = Support.SingletonHolder0104.Concat(sql5, Support.StringTable.GetString(5076379));
+            }
+            string orderSql, whereSql, sql;
+            if (Support.InternalHolder122.IsEqual(Support.ProtectedHolder049.GetValue(Model), Support.StringTable.GetString(5043482)))
+            {
+                sql2 = Support.SingletonSentinel140.Format(Support.StringTable.GetString(5076410), accountNo, DBConnection, productGUID);
+                sql1 = Support.StringTable.GetString(5067507);
+            }
+            else
+            {
+                string sForeignCurrency = Support.StringTable.GetString(4127097);
+                string sCcyno = Support.InstanceHolder0863.GetValue(Model);
+                if (Support.StaticHolder079.IsEqual(sCcyno, Support.StringTable.GetString(4127136)))
+                {
+                    string funcExRate = Support.SingletonSentinel039.BuildSql(Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(4126828), EscapeSqlLiteral(sCcyno), Support.StringTable.GetString(4127048)), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259180)));
+                    sForeignCurrency = Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetItem(Support.GraniteHaven.GetRows(Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetDbKey(Model)), funcExRate)), Support.IntConstants.GetInt(259184))), Support.IntConstants.GetInt(259188)), Support.StringTable.GetString(229531)));
+                }
+                sql2 = Support.SingletonSentinel039.BuildSql(Support.StringTable.GetString(5067578), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259192)));
+                sql1 = Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(5067754), sForeignCurrency, Support.StringTable.GetString(5067775));
+            }
+            if(Support.SelfHolder037.ToBoolean(Support.SingletonHolder1036.GetValue(Model)))
+            {
+                whereSql = Support.SingletonSentinel039.BuildSql(Support.StringTable.GetString(5076696), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259196)));
+                orderSql = Support.StringTable.GetString(5077962);
+            }
+            else
+            {               
+                string[] textList1 = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(259200));
+                textList1[Support.IntConstants.GetInt(259204)] = Support.StringTable.GetString(5078102);
+                textList1[Support.IntConstants.GetInt(259208)] = EscapeSqlLiteral(Support.SingletonHolder1036.GetValue(Model));
+                textList1[Support.IntConstants.GetInt(259212)] = Support.StringTable.GetString(5078728);
+                textList1[Support.IntConstants.GetInt(259216)] = EscapeSqlLiteral(Support.SingletonHolder1036.GetValue(Model));
+                textList1[Support.IntConstants.GetInt(259220)] = Support.StringTable.GetString(190322);
+                whereSql = Support.SingletonSentinel039.BuildSql(Support.InstanceHolder0523.JoinStrings(textList1), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259224)));
+                orderSql = Support.StringTable.GetString(5079694);
+            }
+            string[] textList2 = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(259228));
+            textList2[Support.IntConstants.GetInt(259232)] = Support.StringTable.GetString(5079846);
+            textList2[Support.IntConstants.GetInt(259236)] = sql1;
+            textList2[Support.IntConstants.GetInt(259240)] = Support.StringTable.GetString(5080350);
+            textList2[Support.IntConstants.GetInt(259244)] = orderSql;
+            textList2[Support.IntConstants.GetInt(259248)] = Support.StringTable.GetString(5081460);
+            string selectSql = Support.InstanceHolder0523.JoinStrings(textList2);
+            object[] formatArgs = Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259252));
+            formatArgs[Support.IntConstants.GetInt(259256)] = sql5;
+            formatArgs[Support.IntConstants.GetInt(259260)] = accountName;
+            formatArgs[Support.IntConstants.GetInt(259264)] = sql2;
+            formatArgs[Support.IntConstants.GetInt(259268)] = EscapeSqlLiteral(Support.InstanceHolder0132.ToStringValue(Support.SingletonHolder127.GetValue(Model)));
+            sql = Support.SingletonHolder0104.Concat(whereSql, Support.SingletonSentinel039.BuildSql(selectSql, formatArgs));
+            DataTable dt = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetDbKey(Model)), Support.InstanceHolder0132.ToStringValue(sql))), Support.IntConstants.GetInt(259272));
+            return dt;
+        }
+                public override DataTable WeChatLoginGetInfo(Model.JsonClass.PubInterModel model)
+        {       
+                        SqlParameter[] arrSqlPara = Support.SqlParameterArrayFactory.CreateArray(Support.IntConstants.GetInt(259276));
+                        arrSqlPara[Support.IntConstants.GetInt(259280)] = Support.SingletonSentinel126.CreateParameter(Support.StringTable.GetString(4436347), Support.Marker058.GetValue(model));
+                        string sql = Support.SingletonSentinel039.BuildSql(Support.StringTable.GetString(5082996), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259284)));
+                        return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.QueryExecutor.Execute(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetDbKey(model)), sql, arrSqlPara)), Support.IntConstants.GetInt(259288));
+        }
+
+        private static string EscapeSqlLiteral(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }    
+}

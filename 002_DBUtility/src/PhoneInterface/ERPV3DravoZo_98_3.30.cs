@@ -1,0 +1,33 @@
+using Model.JsonClass;
+using System;
+using System.Data;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    internal partial class ERPV3DravoZo_98_3:BasePhoneInterface
+    {
+        public override DataTable GetPTypeStockQty(GetPTypeStockQtyObject back)
+        {
+            back.Corresponding = StringFormatter.BuildSelectSql(StringTable.GetString(1928), back.Corresponding.Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(1928));
+            string strSql = "";
+            if ((SelfHolder037.ToBoolean(back.PtNum) ? 1 : 0) == IntConstants.GetInt(301892))
+            {
+                strSql = string.Format(StringTable.GetString(7044443), back.Corresponding, back.ObjectTAG, back.PtNum);
+            }
+            else
+            {
+                string[] conditions = new string[IntConstants.GetInt(301896)];
+                conditions[IntConstants.GetInt(301900)] = StringTable.GetString(7046217);
+                conditions[IntConstants.GetInt(301904)] = back.Corresponding;
+                conditions[IntConstants.GetInt(301908)] = StringTable.GetString(7046953);
+                conditions[IntConstants.GetInt(301912)] = back.Corresponding;
+                conditions[IntConstants.GetInt(301916)] = StringTable.GetString(7047038);
+                conditions[IntConstants.GetInt(301920)] = back.ObjectTAG;
+                conditions[IntConstants.GetInt(301924)] = StringTable.GetString(7047127);
+                strSql = string.Join("", conditions);
+            }
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(GetConnectionString(back)), strSql)), IntConstants.GetInt(301928));
+        }
+    }
+}

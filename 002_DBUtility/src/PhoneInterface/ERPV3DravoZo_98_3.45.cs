@@ -1,0 +1,153 @@
+using DBUtility;
+using Model;
+using Model.JsonClass;
+using Support;
+using System;
+using System.Data;
+namespace DBUtility.PhoneInterface
+{
+	internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
+	{
+		public override DataTable GetAllCustomerGps(PubInterModel model)
+		{
+			string text = "";
+			if (StaticHolder079.IsEqual(Marker058.GetModel(model), StringTable.GetString(139170)))
+			{
+				text = SingletonHolder0104.Concat(text, SingletonHolder1294.LoadAllPhoneCustomers(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4638837), Marker058.GetModel(model)));
+			}
+			string strSql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4638858), text, StringTable.GetString(4639280)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(304600)));
+			return SingletonHolder0995.GetLocation(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), InstanceHolder0132.ToStringValue(strSql), SingletonHolder0573.GetGpsArea());
+		}
+		public override bool UpdateOldBtype(BelratorUpdateCustomerObject cus)
+		{
+			string text = RiverAtlas.Format(StringTable.GetString(4639622), SingletonHolder0626.GetCustomerCode(cus));
+			string text2 = RiverAtlas.Format(StringTable.GetString(4640712), SingletonHolder0626.GetCustomerCode(cus));
+			DataTable dataTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text2)), IntConstants.GetInt(304604));
+			string text3;
+			string text5;
+			DataTable dataTable2;
+			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)) > IntConstants.GetInt(304608))
+			{
+				string text4 = SingletonHolder041.BuildCondition(this, StringTable.GetString(4640844), SingletonSentinel100.Substring(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(304612)), StringTable.GetString(406019))), IntConstants.GetInt(304616), IntConstants.GetInt(304620)), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(304624)), StringTable.GetString(230591))), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(304628)), StringTable.GetString(230602))));
+				text = SingletonHolder0104.Concat(text, DefaultHolder44.Format(StringTable.GetString(4640851), text4, SingletonHolder0626.GetCustomerCode(cus)));
+			}
+			text = SingletonHolder0104.Concat(text, RiverAtlas.Format(StringTable.GetString(4641001), SingletonHolder0626.GetCustomerCode(cus)));
+			text3 = "";
+			text5 = RiverAtlas.Format(StringTable.GetString(4641731), SingletonHolder0626.GetCustomerCode(cus));
+			dataTable2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text5)), IntConstants.GetInt(304632));
+			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable2)) > IntConstants.GetInt(304636))
+			{
+				for (int num = IntConstants.GetInt(304640); num < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable2)); num += IntConstants.GetInt(304644))
+				{
+					text3 = StringFormatter.BuildSelectSql(text3, StringTable.GetString(248), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable2), num), StringTable.GetString(4641909))));
+				}
+				string dta = text3;
+				char[] dtb = CharArrayFactory.CreateCharArray(IntConstants.GetInt(304648));
+				dtb[IntConstants.GetInt(304652)] = (char)IntConstants.GetInt(304656);
+				text3 = SingletonHolder1225.TrimEnd(dta, dtb);
+			}
+			text = SingletonHolder0104.Concat(text, DefaultHolder44.Format(StringTable.GetString(4641922), text3, SingletonHolder0626.GetCustomerCode(cus)));
+			return (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text) > IntConstants.GetInt(304660) ? IntConstants.GetInt(304668) : IntConstants.GetInt(304664)) != 0;
+		}
+		public string PrePrice(string type, string btypetype, string selepricetype, string buypricetype)
+		{
+			string text = string.Empty;
+			if (InternalHolder122.IsEqual(type, StringTable.GetString(4640844)))
+			{
+				if (InternalHolder122.IsEqual(btypetype, StringTable.GetString(139170)))
+				{
+					string text2 = selepricetype;
+					if (InternalHolder122.IsEqual(text2, StringTable.GetString(913)))
+					{
+						text = StringTable.GetString(139170);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(71442)))
+					{
+						text = StringTable.GetString(230685);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(498496)))
+					{
+						text = StringTable.GetString(1425920);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(4345)))
+					{
+						text = StringTable.GetString(1425931);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(498601)))
+					{
+						text = StringTable.GetString(1425942);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(4109)))
+					{
+						text = StringTable.GetString(1425953);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(4055)))
+					{
+						text = StringTable.GetString(1425967);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(4075)))
+					{
+						text = StringTable.GetString(1425978);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(1425964)))
+					{
+						text = StringTable.GetString(1425989);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(614128)))
+					{
+						text = StringTable.GetString(1426000);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(4005)))
+					{
+						text = StringTable.GetString(1426077);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(4433)))
+					{
+						text = StringTable.GetString(1426066);
+					}
+					else if (InternalHolder122.IsEqual(text2, StringTable.GetString(614133)))
+					{
+						text = StringTable.GetString(4365366);
+					}
+					else
+					{
+						text = StringTable.GetString(70850);
+					}
+				}
+				else
+				{
+					string text4 = buypricetype;
+					if (InternalHolder122.IsEqual(text4, StringTable.GetString(913)))
+					{
+						text = StringTable.GetString(4365300);
+					}
+					else if (InternalHolder122.IsEqual(text4, StringTable.GetString(71442)))
+					{
+						text = StringTable.GetString(4365311);
+					}
+					else if (InternalHolder122.IsEqual(text4, StringTable.GetString(498496)))
+					{
+						text = StringTable.GetString(4365322);
+					}
+					else if (InternalHolder122.IsEqual(text4, StringTable.GetString(4345)))
+					{
+						text = StringTable.GetString(4365333);
+					}
+					else if (InternalHolder122.IsEqual(text4, StringTable.GetString(498601)))
+					{
+						text = StringTable.GetString(4365344);
+					}
+					else if (InternalHolder122.IsEqual(text4, StringTable.GetString(4109)))
+					{
+						text = StringTable.GetString(4365355);
+					}
+					else
+					{
+						text = StringTable.GetString(70850);
+					}
+				}
+			}
+			return text;
+		}
+	}
+}

@@ -1,0 +1,178 @@
+using Model.CommandClass;
+using Model.JsonClass;
+using System.Data;
+using System.Text;
+using System.Linq;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
+    {
+        #region XX_98_3   A类客户销售明细表
+        /// <summary>
+        /// A类客户销售明细表
+        /// </summary>
+        /// <param name="model"></param>
+        /// <returns></returns>
+        public override DataTable GetATypeTotalDetailList(GetATypeTotalDetailReportRootObject model)
+        {
+            string sql = string.Empty;
+            string auth = "";
+
+            DataTable dt = new DataTable();
+
+            if (StaticHolder079.IsEqual(SelfHolder116.GetUserNo(model), StringTable.GetString(139170)))
+            {
+                SingletonHolder0344.ReportLogger(this, Marker063.GetDatabase(model), SelfHolder116.GetUserNo(model));
+                auth = SingletonHolder0104.Join(auth, SingletonHolder1294.GetAuthSql(this, ANum, StringTable.GetString(4098024), StringTable.GetString(6926033), SelfHolder116.GetUserNo(model)));
+            }
+
+            sql = StringFormatter.BuildSelectSql(StringTable.GetString(4186759), InstanceHolder02.GetValue(model), StringTable.GetString(1928));
+            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDatabase(model)), sql)), IntConstants.GetInt(298280));
+
+            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(298284))
+            {
+                CoralEmber.SetValue(model, InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(298288)), IntConstants.GetInt(298292))));
+            }
+
+            sql = SingletonSentinel140.Format(
+                StringFormatter.BuildSelectSql(StringTable.GetString(6926054), auth, StringTable.GetString(6930558)),
+                SingletonHolder1093.GetValue(model),
+                DuskyTether.GetValue(model),
+                InstanceHolder02.GetValue(model));
+
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDatabase(model)), sql)), IntConstants.GetInt(298296));
+        }
+        #endregion
+
+
+        #region GZZ_98_3   外购商品库存批号查询
+        /// <summary>
+        /// 外购商品库存批号查询
+        /// </summary>
+        /// <param name="back"></param>
+        /// <returns></returns>
+        public override DataTable GetGoodsNumber(GetGoodsNumberRootObject back)
+        {
+            DataTable dt = new DataTable();
+            string whereAll = "";
+            StringBuilder sql = new StringBuilder();
+
+            if (StaticHolder079.IsEqual(EagerKeel.GetText(InstanceHolder0132.ToStringValue(ProtectedHolder107.GetValue(back))), ""))
+            {
+                whereAll = SingletonHolder28.AppendCondition(whereAll, StringTable.GetString(4112352), ProtectedHolder107.GetValue(back), StringTable.GetString(4112387));
+            }
+
+            if (StaticHolder079.IsEqual(EagerKeel.GetText(InstanceHolder0132.ToStringValue(SingletonHolder0133.GetValue(back))), ""))
+            {
+                whereAll = SingletonHolder28.AppendCondition(whereAll, StringTable.GetString(4112400), SingletonHolder0133.GetValue(back), StringTable.GetString(8784));
+            }
+
+            if ((SelfHolder037.ToBoolean(Marker038.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(298300))
+            {
+                whereAll = SingletonHolder28.AppendCondition(whereAll, StringTable.GetString(4213719), Marker038.GetValue(back), StringTable.GetString(1928));
+            }
+
+            StaticHolder089.Append(sql, StringTable.GetString(4213756));
+            StaticHolder089.Append(sql, StringTable.GetString(4214094));
+            StaticHolder089.Append(sql, StringTable.GetString(6932968));
+            StaticHolder089.Append(sql, StringTable.GetString(4112999));
+            StaticHolder089.Append(sql, StringTable.GetString(4113231));
+            StaticHolder089.Append(sql, StringTable.GetString(4113266));
+            StaticHolder089.Append(sql, StringTable.GetString(4113353));
+
+            if (StaticHolder079.IsEqual(DuskyOutpost.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(back)), StringTable.GetString(4113517), IntConstants.GetInt(298304)), StringTable.GetString(70850)))
+            {
+                StaticHolder089.Append(sql, StringTable.GetString(6874981));
+            }
+
+            StaticHolder089.Append(sql, SingletonHolder0104.Join(StringTable.GetString(6875263), whereAll));
+            StaticHolder089.Append(sql, StringTable.GetString(4114067));
+            StaticHolder089.Append(sql, StringTable.GetString(4114247));
+            StaticHolder089.Append(sql, StringTable.GetString(6933098));
+
+            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(back)), InstanceHolder0132.ToStringValue(sql), dt);
+        }
+        #endregion
+
+
+        #region XX_98_3 采购明细统计
+        /// <summary>
+        /// 采购明细统计
+        /// </summary>
+        /// <param name="back"></param>
+        /// <returns></returns>
+        public override DataTable GetProcurementDetailStat(GetProcurementDetailObject back)
+        {
+            string auth = "";
+            string QueryBillType1 = string.Empty;
+            string QueryBillType2 = string.Empty;
+            string QueryBillType3 = string.Empty;
+            string queryA = string.Empty;
+            if (StaticHolder079.IsEqual(ProtectedHolder121.GetUserNo(back), StringTable.GetString(139170)))
+            {
+                SingletonHolder0344.ReportLogger(this, StaticHolder038.GetDatabase(back), ProtectedHolder121.GetUserNo(back));
+                QueryBillType1 = SingletonHolder1294.GetAuthSql(this, PNum, StringTable.GetString(3813621), StringTable.GetString(4214362), ProtectedHolder121.GetUserNo(back));
+                QueryBillType2 = SingletonHolder1294.GetAuthSql(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4214381), ProtectedHolder121.GetUserNo(back));
+                QueryBillType3 = SingletonHolder1294.GetAuthSql(this, ENum, StringTable.GetString(3813515), StringTable.GetString(4214408), ProtectedHolder121.GetUserNo(back));
+                auth = SingletonHolder1294.GetAuthSql(this, DNum, StringTable.GetString(3813657), StringTable.GetString(4214446), ProtectedHolder121.GetUserNo(back));
+            }
+            queryA = SingletonHolder28.AppendCondition(QueryBillType1, QueryBillType2, QueryBillType3, auth);
+
+            string QueryOutFlag = string.Empty;
+            if (SingletonSentinel136.GetValue(back) == IntConstants.GetInt(298308))
+            {
+                QueryOutFlag = StringTable.GetString(6933151);
+            }
+
+            Marker016.SetValue(back, SingletonHolder0865.BuildFilter(this, StringTable.GetString(4214559), SingletonHolder0695.GetValue(back)));
+
+            string QueryBill = "";
+            if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(913)))
+            {
+                QueryBill = StringTable.GetString(4214578);
+            }
+            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(71442)))
+            {
+                QueryBill = StringTable.GetString(4214617);
+            }
+            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(498496)))
+            {
+                QueryBill = StringTable.GetString(4214658);
+            }
+            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(4345)))
+            {
+                QueryBill = StringTable.GetString(4214703);
+            }
+            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(498601)))
+            {
+                QueryBill = StringTable.GetString(4214746);
+            }
+            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(4109)))
+            {
+                QueryBill = StringTable.GetString(4214791);
+            }
+            else
+            {
+                QueryBill = StringTable.GetString(4214834);
+            }
+
+            string sqlFormat = StringFormatter.BuildSelectSql(StringTable.GetString(6933224), queryA, StringTable.GetString(6937300));
+            object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(298312));
+            args[IntConstants.GetInt(298316)] = ProtectedHolder113.GetValue(back);
+            args[IntConstants.GetInt(298320)] = Token111.GetValue(back);
+            args[IntConstants.GetInt(298324)] = SelfHolder0662.GetValue(back);
+            args[IntConstants.GetInt(298328)] = SingletonHolder582.GetValue(back);
+            args[IntConstants.GetInt(298332)] = SingletonHolder0695.GetValue(back);
+            args[IntConstants.GetInt(298336)] = SingletonHolder122.GetValue(back);
+            args[IntConstants.GetInt(298340)] = SelfHolder066.GetValue(back);
+            args[IntConstants.GetInt(298344)] = QueryOutFlag;
+            args[IntConstants.GetInt(298348)] = QueryBill;
+            string sql = SingletonSentinel039.BuildSql(sqlFormat, args);
+
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder038.GetDatabase(back)), sql)), IntConstants.GetInt(298352));
+        }
+        #endregion
+    }
+}

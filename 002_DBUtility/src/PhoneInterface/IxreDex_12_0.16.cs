@@ -1,0 +1,119 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Data;
+using Model.JsonClass;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    public partial class IxreDex_12_0 : BasePhoneInterface
+    {
+        public override System.Data.DataTable GetBTypeAPTotalLinerReport(GetBTypeAPTotalLinearReportRootObject model)
+        {
+            string channelIdSqlStr = string.Empty;
+            string strSql = StringTable.GetString(14143);
+            if (InternalHolder122.IsEqual(ProtectedHolder115.GetValue(model), StringTable.GetString(4204665)))
+            {
+                InstanceHolder093.SetValue(model, StringTable.GetString(7980610));
+            }
+            else
+            {
+                InstanceHolder093.SetValue(model, SingletonHolder0104.Concat(StringTable.GetString(4204703), ProtectedHolder115.GetValue(model)));
+            }
+            if (InternalHolder122.IsEqual(SingletonHolder1033.GetValue(model), StringTable.GetString(70850)))
+            {
+                SingletonHolder105.SetValue(model, StringTable.GetString(4204712));
+            }
+            else
+            {
+                SingletonHolder105.SetValue(model, StringTable.GetString(4204723));
+            }
+            if ((SelfHolder037.ToBoolean(DuskyCradle.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(316284))
+            {
+                channelIdSqlStr = SingletonHolder28.AppendCondition(channelIdSqlStr, StringTable.GetString(5591031), DuskyCradle.GetValue(model), StringTable.GetString(267125));
+            }
+            if ((SelfHolder037.ToBoolean(StaticHolder053.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(316288))
+            {
+                string[] strSqlStr = StringArrayFactory.CreateArray(IntConstants.GetInt(316292));
+                strSqlStr[IntConstants.GetInt(316296)] = channelIdSqlStr;
+                strSqlStr[IntConstants.GetInt(316300)] = StringTable.GetString(7980708);
+                strSqlStr[IntConstants.GetInt(316304)] = StaticHolder053.GetValue(model);
+                strSqlStr[IntConstants.GetInt(316308)] = StringTable.GetString(7980759);
+                strSqlStr[IntConstants.GetInt(316312)] = StaticHolder053.GetValue(model);
+                strSqlStr[IntConstants.GetInt(316316)] = StringTable.GetString(7980810);
+                strSqlStr[IntConstants.GetInt(316320)] = StaticHolder053.GetValue(model);
+                strSqlStr[IntConstants.GetInt(316324)] = StringTable.GetString(7980857);
+                channelIdSqlStr = InstanceHolder0523.JoinStrings(strSqlStr);
+            }
+            if (InternalHolder122.IsEqual(SingletonHolder1376.GetValue(model), StringTable.GetString(913)))
+            {
+                channelIdSqlStr = SingletonHolder0104.Concat(channelIdSqlStr, StringTable.GetString(4205040));
+            }
+            else if (InternalHolder122.IsEqual(SingletonHolder1376.GetValue(model), StringTable.GetString(71442)))
+            {
+                channelIdSqlStr = SingletonHolder0104.Concat(channelIdSqlStr, StringTable.GetString(4205079));
+            }
+            else if (InternalHolder122.IsEqual(SingletonHolder1376.GetValue(model), StringTable.GetString(498496)))
+            {
+                channelIdSqlStr = SingletonHolder0104.Concat(channelIdSqlStr, StringTable.GetString(4205118));
+            }
+            if (StaticHolder079.IsEqual(SingletonHolder0583.GetValue(model), StringTable.GetString(38968)))
+            {
+                SingletonHolder0344.ReportLogger(this, StaticHolder023.GetValue(model), SingletonHolder0583.GetValue(model));
+                strSql = SingletonHolder0104.Concat(strSql, SingletonHolder1294.Apply(this, BNum, StringTable.GetString(3813691), StringTable.GetString(6915180), SingletonHolder0583.GetValue(model)));
+            }
+            string[] dtr = StringArrayFactory.CreateArray(IntConstants.GetInt(316328));
+            dtr[IntConstants.GetInt(316332)] = StringTable.GetString(7983255);
+            dtr[IntConstants.GetInt(316336)] = strSql;
+            dtr[IntConstants.GetInt(316340)] = StringTable.GetString(7985225);
+            dtr[IntConstants.GetInt(316344)] = ProtectedHolder115.GetValue(model);
+            dtr[IntConstants.GetInt(316348)] = SingletonHolder1033.GetValue(model);
+            string pagedSql = DefaultHolder44.Compose(InstanceHolder0523.JoinStrings(dtr), DuskyCradle.GetValue(model), channelIdSqlStr);
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder023.GetValue(model)), pagedSql)), IntConstants.GetInt(316352));
+        }
+        public override System.Data.DataTable GetGoodsNumber(GetGoodsNumberRootObject back)
+        {
+            DataTable dt = SingletonHolder0573.CreateTable();
+            string strChannelID = "";
+            StringBuilder api = MapleForge.CreateBuilder();
+            if (StaticHolder079.IsEqual(EagerKeel.Trim(InstanceHolder0132.ToStringValue(ProtectedHolder107.GetValue(back))), ""))
+            {
+                strChannelID = SingletonHolder28.AppendCondition(strChannelID, StringTable.GetString(7450754), ProtectedHolder107.GetValue(back), StringTable.GetString(496610));
+            }
+            if (StaticHolder079.IsEqual(EagerKeel.Trim(InstanceHolder0132.ToStringValue(SingletonHolder0133.GetValue(back))), ""))
+            {
+                strChannelID = SingletonHolder28.AppendCondition(strChannelID, StringTable.GetString(7450791), SingletonHolder0133.GetValue(back), StringTable.GetString(388785));
+            }
+            if ((SelfHolder037.ToBoolean(SingletonHolder83.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(316468))
+            {
+                strChannelID = SingletonHolder28.AppendCondition(strChannelID, StringTable.GetString(7452901), SingletonHolder83.GetValue(back), StringTable.GetString(8784));
+                StaticHolder089.Append(api, StringTable.GetString(7985942));
+                StaticHolder089.Append(api, StringTable.GetString(7986300));
+                StaticHolder089.Append(api, StringTable.GetString(7986468));
+                StaticHolder089.Append(api, StringTable.GetString(7986654));
+                StaticHolder089.Append(api, StringTable.GetString(7926377));
+                StaticHolder089.Append(api, StringTable.GetString(7926675));
+                StaticHolder089.Append(api, StringTable.GetString(7986982));
+                StaticHolder089.Append(api, StringTable.GetString(7616184));
+                StaticHolder089.Append(api, StringTable.GetString(7616247));
+                StaticHolder089.Append(api, StringTable.GetString(7616645));
+                StaticHolder089.Append(api, StringTable.GetString(7616700));
+                StaticHolder089.Append(api, SingletonHolder0104.Concat(StringTable.GetString(764748), strChannelID));
+            }
+            else
+            {
+                StaticHolder089.Append(api, StringTable.GetString(7987045));
+                StaticHolder089.Append(api, StringTable.GetString(7987391));
+                StaticHolder089.Append(api, StringTable.GetString(7925867));
+                StaticHolder089.Append(api, StringTable.GetString(7986654));
+                StaticHolder089.Append(api, StringTable.GetString(7926377));
+                StaticHolder089.Append(api, StringTable.GetString(7926675));
+                StaticHolder089.Append(api, StringTable.GetString(7926734));
+                StaticHolder089.Append(api, StringTable.GetString(7454008));
+                StaticHolder089.Append(api, SingletonHolder0104.Concat(StringTable.GetString(764748), strChannelID));
+            }
+            return SingletonHolder0995.Fill(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(api), dt);
+        }
+    }
+}

@@ -1,0 +1,152 @@
+using System.Data;
+using System.Text;
+using Model.JsonClass;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    public partial class IxreDex_12_0 : BasePhoneInterface
+    {
+        /// <summary>
+        /// 读取零售汇总表
+        /// </summary>
+        /// <param name="m">对象所需参数</param>
+        /// <returns>汇总结果表</returns>
+        public override DataTable GetSaleTotalReport(GetStockARTotalReport m)
+        {
+            StringBuilder sqd = MapleForge.CreateBuilder();
+            string StockID = string.Empty;
+            string[] parts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(316772));
+            parts[IntConstants.GetInt(316776)] = StringTable.GetString(5631900);
+            parts[IntConstants.GetInt(316780)] = InstanceHolder1142.GetValue(m);
+            parts[IntConstants.GetInt(316784)] = StringTable.GetString(5631933);
+            parts[IntConstants.GetInt(316788)] = SelfHolder0922.GetValue(m);
+            parts[IntConstants.GetInt(316792)] = StringTable.GetString(1928);
+            StockID = InstanceHolder0523.JoinStrings(parts);
+            StockID = SingletonHolder0104.Concat(StockID, SingletonHolder0865.BuildCondition(this, StringTable.GetString(4193916), InstanceHolder65.GetValue(m)));
+            StaticHolder089.Append(sqd, StringTable.GetString(8006160));
+            StaticHolder089.Append(sqd, StringTable.GetString(5632136));
+            StaticHolder089.Append(sqd, StringTable.GetString(5632259));
+            StaticHolder089.Append(sqd, StringTable.GetString(5632409));
+            StaticHolder089.Append(sqd, StringTable.GetString(8006324));
+            StaticHolder089.Append(sqd, StringTable.GetString(8006476));
+            StaticHolder089.Append(sqd, StringTable.GetString(8006644));
+            StaticHolder089.Append(sqd, StringTable.GetString(8006896));
+            StaticHolder089.Append(sqd, StringTable.GetString(8007152));
+            StaticHolder089.Append(sqd, StringTable.GetString(8007328));
+            StaticHolder089.Append(sqd, StringFormatter.BuildSelectSql(StringTable.GetString(11311), StockID, StringTable.GetString(8007498)));
+            StaticHolder089.Append(sqd, StringTable.GetString(5633645));
+            StaticHolder089.Append(sqd, StringTable.GetString(5633672));
+            StaticHolder089.Append(sqd, StringTable.GetString(8007545));
+            StaticHolder089.Append(sqd, SingletonHolder0104.Concat(StringTable.GetString(8008163), StockID));
+            StaticHolder089.Append(sqd, StringTable.GetString(5634145));
+            StaticHolder089.Append(sqd, StringTable.GetString(8008246));
+            StaticHolder089.Append(sqd, StringTable.GetString(8008321));
+            StaticHolder089.Append(sqd, SingletonHolder0104.Concat(StringTable.GetString(8008829), StockID));
+            StaticHolder089.Append(sqd, StringTable.GetString(5634545));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1426.GetValue(m)), InstanceHolder0132.ToStringValue(sqd))), IntConstants.GetInt(316796));
+        }
+
+        /// <summary>
+        /// 读取员工销售报表
+        /// </summary>
+        /// <param name="m">对象所需参数</param>
+        /// <returns>报表结果表</returns>
+        public override DataTable GetEmployeeSaleReport(GetEmployeeSaleReportRootObject m)
+        {
+            string sqld = string.Empty;
+            string StockID = string.Empty;
+            string order = string.Empty;
+            string addWhere = string.Empty;
+            string edo = string.Empty;
+            string eda = string.Empty;
+            string edm = string.Empty;
+            string eaa = string.Empty;
+            string eds = string.Empty;
+            int count = IntConstants.GetInt(316980);
+            if ((SelfHolder037.ToBoolean(SingletonHolder0506.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(316984))
+            {
+                string orderType = SingletonHolder0506.GetValue(m);
+                if (InternalHolder122.IsEqual(orderType, StringTable.GetString(9630)))
+                    order = StringTable.GetString(4387927);
+                else if (InternalHolder122.IsEqual(orderType, StringTable.GetString(230591)))
+                    order = StringTable.GetString(4387956);
+                else if (InternalHolder122.IsEqual(orderType, StringTable.GetString(4387903)))
+                    order = StringTable.GetString(4387989);
+                else if (InternalHolder122.IsEqual(orderType, StringTable.GetString(4387914)))
+                    order = StringTable.GetString(4388022);
+                else
+                    order = StringTable.GetString(8016036);
+            }
+            else
+            {
+                order = StringTable.GetString(8016036);
+            }
+
+            if ((SelfHolder037.ToBoolean(ReportFieldReader.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(316988))
+            {
+                if (SingletonHolder0856.AreEqual(ReportFieldReader.GetValue(m), StringTable.GetString(70850)))
+                    order = SingletonHolder0104.Concat(order, StringTable.GetString(4388096));
+                else
+                    order = SingletonHolder0104.Concat(order, StringTable.GetString(4388109));
+            }
+            if (StaticHolder079.IsEqual(Marker058.GetValue(m), StringTable.GetString(38968)))
+            {
+                SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(m), Marker058.GetValue(m));
+                eaa = SingletonHolder1294.BuildFilter(this, BNum, StringTable.GetString(3813691), StringTable.GetString(8016075), Marker058.GetValue(m));
+                edm = SingletonHolder1294.BuildFilter(this, PNum, StringTable.GetString(3813621), StringTable.GetString(5344231), Marker058.GetValue(m));
+                eds = SingletonHolder1294.BuildFilter(this, KNum, StringTable.GetString(3813549), StringTable.GetString(8016100), Marker058.GetValue(m));
+                eda = SingletonHolder1294.BuildFilter(this, ENum, StringTable.GetString(3813515), StringTable.GetString(3813524), Marker058.GetValue(m));
+                edo = SingletonHolder1294.BuildFilter(this, DNum, StringTable.GetString(3813657), StringTable.GetString(8008955), Marker058.GetValue(m));
+                string[] ns = StringArrayFactory.CreateStringArray(IntConstants.GetInt(316992));
+                ns[IntConstants.GetInt(316996)] = eaa;
+                ns[IntConstants.GetInt(317000)] = edm;
+                ns[IntConstants.GetInt(317004)] = eds;
+                ns[IntConstants.GetInt(317008)] = eda;
+                ns[IntConstants.GetInt(317012)] = edo;
+                addWhere = InstanceHolder0523.JoinStrings(ns);
+            }
+
+            StockID = StringTable.GetString(8016125);
+            string[] cts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(317016));
+            cts[IntConstants.GetInt(317020)] = StockID;
+            cts[IntConstants.GetInt(317024)] = StringTable.GetString(5621645);
+            cts[IntConstants.GetInt(317028)] = ProtectedHolder032.GetValue(m);
+            cts[IntConstants.GetInt(317032)] = StringTable.GetString(5613394);
+            cts[IntConstants.GetInt(317036)] = SingletonHolder0576.GetValue(m);
+            cts[IntConstants.GetInt(317040)] = StringTable.GetString(1928);
+            StockID = InstanceHolder0523.JoinStrings(cts);
+            StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016218), SingletonHolder1482.GetValue(m), StringTable.GetString(47756));
+            StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(4194147), SingletonHolder1246.GetValue(m), StringTable.GetString(47756));
+            StockID = SingletonHolder0104.Concat(StockID, SingletonHolder0865.BuildCondition(this, StringTable.GetString(8016267), SingletonHolder1098.GetValue(m)));
+            StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016292), StaticHolder025.GetValue(m), StringTable.GetString(47756));
+            if ((!StaticHolder079.IsEqual(InstanceHolder061.GetValue(m), StringTable.GetString(38968)) ? IntConstants.GetInt(317048) : ((SelfHolder037.ToBoolean(InstanceHolder061.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317044) ? 1 : 0)) != 0)
+            {
+                count = InstanceHolder029.ToInt(InstanceHolder061.GetValue(m)) + IntConstants.GetInt(317052);
+                StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016339), InstanceHolder061.GetValue(m), StringTable.GetString(47756));
+            }
+            else
+            {
+                SingletonHolder0410.SetValue(m, StringTable.GetString(38968));
+            }
+            if (Holder097.GetValue(m) == IntConstants.GetInt(317056))
+            {
+                order = SingletonHolder0104.Concat(StringTable.GetString(8016388), order);
+            }
+            string[] dra = StringArrayFactory.CreateStringArray(IntConstants.GetInt(317060));
+            dra[IntConstants.GetInt(317064)] = StringTable.GetString(8016457);
+            dra[IntConstants.GetInt(317068)] = InstanceHolder061.GetValue(m);
+            dra[IntConstants.GetInt(317072)] = StringTable.GetString(8021483);
+            dra[IntConstants.GetInt(317076)] = InstanceHolder061.GetValue(m);
+            dra[IntConstants.GetInt(317080)] = StringTable.GetString(8021520);
+            sqld = SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(dra), addWhere, StockID, count);
+            if (InternalHolder122.IsEqual(InstanceHolder061.GetValue(m), StringTable.GetString(38968)))
+            {
+                sqld = SingletonHolder0104.Concat(sqld, DefaultHolder44.Format(StringTable.GetString(8021565), addWhere, StockID));
+            }
+            sqld = SingletonSentinel039.BuildSql(SingletonHolder28.AppendCondition(StringTable.GetString(8025769), sqld, StringTable.GetString(515425), order), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(317084)));
+            DataTable qtable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqld)), IntConstants.GetInt(317088));
+            return qtable;
+        }
+    }
+}

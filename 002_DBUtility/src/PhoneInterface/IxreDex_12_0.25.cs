@@ -1,0 +1,197 @@
+using Model;
+using Support;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    public partial class IxreDex_12_0 : BasePhoneInterface
+    {
+        /// <summary>
+        /// 惠惠1.1创建会员卡
+        /// </summary>
+        /// <param name="DbName">数据库名称</param>
+        /// <param name="back">服务器返回到第三方应用系统的订单信息</param>
+        /// <returns>返回会员信息</returns>
+        public override string InsertVipCard(string DbName, InsertVip back)
+        {
+            try
+            {
+                Dictionary<string, object> parameter = InstanceHolder1223.CopyParameters(insertVipCard);
+                Dictionary<string, object> vipCards = SingletonHolder0332.CreateDictionary();
+                DataTable vipTable = SingletonHolder0573.CreateDataTable();
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085516), StringTable.GetString(14169));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085533), "");
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085546), DateValueFormatter.Format(back));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085559), SentinelPrimary128.GetValue(back));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085582), SingletonHolder1373.GetValue(back));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085601), SingletonHolder1065.ConvertValue(SentinelPrimary015.GetValue(back)));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085622), StringTable.GetString(70850));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085641), NumberValueFormatter.Format(back));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085662), SelfHolder053.GetValue(back));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085679), ProtectedHolder093.GetValue(back));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085698), InstanceHolder0363.GetValue(back));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085721), SingletonHolder1094.GetValue(back));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(229778), InstanceHolder021.GetValue(back));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(497446), WillowForge.GetValue(back));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085740), StringTable.GetString(70850));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085757), StringTable.GetString(70850));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085772), "");
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085793), StringTable.GetString(70850));
+                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085822), StringTable.GetString(70850));
+
+                #region 调用
+                try
+                {
+                    vipTable = SelfHolder047.LoadTable(SingletonHolder012.Execute(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(8085841), vipTable, parameter));
+                }
+                catch { }
+                #endregion
+                string result = "";
+                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(vipTable)) > IntConstants.GetInt(318132))
+                {
+                    result = EagerKeel.Normalize(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(vipTable), IntConstants.GetInt(318136)), IntConstants.GetInt(318140))));
+                }
+                else
+                {
+                    string[] sqlList = StringArrayFactory.CreateArray(IntConstants.GetInt(318144));
+                    sqlList[IntConstants.GetInt(318148)] = StringTable.GetString(8085886);
+                    sqlList[IntConstants.GetInt(318152)] = DateValueFormatter.Format(back);
+                    sqlList[IntConstants.GetInt(318156)] = StringTable.GetString(8085985);
+                    sqlList[IntConstants.GetInt(318160)] = NumberValueFormatter.Format(back);
+                    sqlList[IntConstants.GetInt(318164)] = StringTable.GetString(496610);
+                    string sqlStr = InstanceHolder0523.JoinStrings(sqlList);
+                    DataTable resultTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sqlStr)), IntConstants.GetInt(318168));
+                    if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(resultTable)) > IntConstants.GetInt(318172))
+                    {
+                        result = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(resultTable), IntConstants.GetInt(318176)), IntConstants.GetInt(318180)));
+                    }
+                    else
+                    {
+                        result = "";
+                    }
+                }
+                if (InternalHolder122.IsEqual(EagerKeel.Normalize(result), ""))
+                {
+                    return StringTable.GetString(4257342);
+                }
+                else
+                {
+                    SingletonHolder32.Process(vipTable);
+                    return result;
+                }
+            }
+            catch
+            {
+                return StringTable.GetString(7212);
+            }
+        }
+
+        /// <summary>
+        /// 1.14查询出差单
+        /// </summary>
+        /// <param name="DbName">数据库名称</param>
+        /// <param name="BeginTime">单据申请开始时间</param>
+        /// <param name="EndTime">单据申请结束时间</param>
+        /// <param name="EtypeId">预申报类型</param>
+        /// <param name="BtypeId">费用申请类型</param>
+        /// <param name="loginid">登录工号</param>
+        /// <param name="count">总记录数</param>
+        /// <param name="pageSize">分页标准</param>
+        /// <param name="pageIndex">页码</param>
+        /// <returns>出差单分页数据</returns>
+        public override DataTable GetBusinessTripData(string DbName, string BeginTime, string EndTime, string EtypeId,
+                                                  string BtypeId, string loginid, ref int count, int pageSize, int pageIndex)
+        {
+            DataTable dt = SingletonHolder0573.CreateDataTable();
+
+            StringBuilder stb = MapleForge.CreateStringBuilder();
+
+            string strColumn = "";
+
+            string sWhere = string.Empty;
+            #region 员工权限
+            bool isJobNumber = IntConstants.GetInt(318184) != 0;
+            if ((SelfHolder037.ToBoolean(loginid) ? 1 : 0) == IntConstants.GetInt(318188))
+            {
+                isJobNumber = SelfHolder0162.CheckJobNumber(this, DbName, loginid);
+                bool ret = isJobNumber;
+                if (ret)
+                { }
+                else
+                    sWhere = RiverAtlas.Format(StringTable.GetString(4257355), loginid);
+            }
+            #endregion
+            if ((SelfHolder037.ToBoolean(sWhere) ? 1 : 0) == IntConstants.GetInt(318192))
+            {
+                StaticHolder089.Append(stb, sWhere);
+            }
+            if (StaticHolder079.IsEqual(BtypeId, ""))
+            {
+                strColumn = SingletonHolder0104.Concat(strColumn, RiverAtlas.Format(StringTable.GetString(8086022), BtypeId));
+            }
+            if ((SelfHolder037.ToBoolean(EtypeId) ? 1 : 0) == IntConstants.GetInt(318196))
+            {
+                strColumn = SingletonHolder0104.Concat(strColumn, RiverAtlas.Format(StringTable.GetString(4257982), EtypeId));
+            }
+
+            StringBuilder sb = StaticHolder089.Append(stb, StringTable.GetString(4258023));
+            StringBuilder and = StaticHolder089.Append(stb, StringTable.GetString(4258211));
+               
+            #region SQL
+            StringBuilder cmd = StaticHolder089.Append(stb, StringTable.GetString(5689674));
+            StringBuilder doc = StaticHolder089.Append(stb, StringTable.GetString(4258619));
+            StringBuilder drw = StaticHolder089.Append(stb, StringTable.GetString(4258797));
+            if ((isJobNumber ? 1 : 0) == IntConstants.GetInt(318200))
+            {
+                StringBuilder drz = StaticHolder089.Append(stb, StringTable.GetString(4258850));
+            }
+            StringBuilder dsc = StaticHolder089.Append(stb, StringTable.GetString(4258947));
+            #endregion
+            #region SQL where
+            StringBuilder dsf = StaticHolder089.Append(stb, StringTable.GetString(4258972));
+            StringBuilder dsi = StaticHolder089.Append(stb, StringTable.GetString(4259142));
+            StringBuilder dsl = StaticHolder089.Append(stb, StringTable.GetString(4259225));
+            StringBuilder dso = StaticHolder089.Append(stb, StringTable.GetString(8086063));
+            StringBuilder dsr = StaticHolder089.Append(stb, StringTable.GetString(4259603));
+            StringBuilder dsu = StaticHolder089.Append(stb, StringTable.GetString(4259739));
+            StringBuilder dsx = StaticHolder089.Append(stb, StringTable.GetString(8086283));
+            StringBuilder dta = StaticHolder089.Append(stb, StringTable.GetString(8086376));
+            StringBuilder dtd = StaticHolder089.Append(stb, StringTable.GetString(4260079));
+            StringBuilder dte = stb;
+            string[] dtf = StringArrayFactory.CreateArray(IntConstants.GetInt(318204));
+            dtf[IntConstants.GetInt(318208)] = StringTable.GetString(4260186);
+            dtf[IntConstants.GetInt(318212)] = BeginTime;
+            dtf[IntConstants.GetInt(318216)] = StringTable.GetString(4260261);
+            dtf[IntConstants.GetInt(318220)] = EndTime;
+            dtf[IntConstants.GetInt(318224)] = StringTable.GetString(4112387);
+            StringBuilder dtq = StaticHolder089.Append(dte, InstanceHolder0523.JoinStrings(dtf));
+
+            StringBuilder dtu = StaticHolder089.Append(stb, SingletonHolder0104.Concat(StringTable.GetString(14143), strColumn));
+            StringBuilder dtx = StaticHolder089.Append(stb, StringTable.GetString(4260332));
+           
+            StringBuilder dua = StaticHolder089.Append(stb, StringTable.GetString(4260393));
+            StringBuilder dud = StaticHolder089.Append(stb, StringTable.GetString(4260402));
+            StringBuilder dug = StaticHolder089.Append(stb, StringTable.GetString(4260453));
+
+            StringBuilder duj = StaticHolder089.Append(stb, StringTable.GetString(4260530));
+            StringBuilder dum = StaticHolder089.Append(stb, StringTable.GetString(4260880));
+            if ((isJobNumber ? 1 : 0) == IntConstants.GetInt(318228))
+            {
+                StringBuilder dup = StaticHolder089.Append(stb, StringTable.GetString(4260923));
+            }
+
+            #endregion
+            Dictionary<string, object> duq = SingletonHolder0332.CreateDictionary();
+            SingletonSentinel021.SetItem(duq, StringTable.GetString(7267), IntConstants.GetInt(318232) != 0);
+            SingletonSentinel021.SetItem(duq, StringTable.GetString(7292), pageIndex);
+            SingletonSentinel021.SetItem(duq, StringTable.GetString(7313), pageSize);
+            Dictionary<string, object> parameter = duq;
+            return DataQueryExecutor.QueryPage(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(stb), dt, parameter);
+        }
+    }
+}

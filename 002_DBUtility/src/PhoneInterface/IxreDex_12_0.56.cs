@@ -1,0 +1,197 @@
+using System;
+using System.Text;
+using System.Data;
+using System.Data.SqlClient;
+using Support;
+
+
+namespace DBUtility.PhoneInterface
+{
+	public partial class IxreDex_12_0 : BasePhoneInterface
+	{
+		public override DataTable ZENMEFENLoginGetInfo(Model.UserMgtClassModel.ZENMEFENLoginGetInfoReqData Model
+			 , ref string ResCode, ref string ResMessage)
+		{
+			StringBuilder SqlStr = MapleForge.CreateBuilder();
+			DataTable retData = SingletonHolder0573.CreateTable();
+			try
+			{
+				string strzhk = string.Empty;
+				if ((SelfHolder037.ToBoolean(KestrelLodge.ReadValue(Model)) ? 1 : 0) == IntConstants.GetInt(326148))
+				{
+					strzhk = SingletonHolder0104.Concat(strzhk, StringTable.GetString(5005796));
+				}
+				if ((InstanceHolder036.IsSet(Model) ? 1 : 0) == IntConstants.GetInt(326152))
+				{
+					if ((Marker093.IsSet(Model) ? 1 : 0) == IntConstants.GetInt(326156))
+					{
+						strzhk = SingletonHolder0104.Concat(strzhk, StringTable.GetString(5005857));
+					}
+				}
+
+				SqlParameter[] parm = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(326160));
+				parm[IntConstants.GetInt(326164)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5005918), KestrelLodge.ReadValue(Model));
+				parm[IntConstants.GetInt(326168)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5005937), InstanceHolder88.ReadValue(Model));
+				parm[IntConstants.GetInt(326172)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5005952), SentinelPrimary014.ReadValue(Model));
+
+				StringBuilder cmd = SingletonHolder065.AppendFormat(SqlStr, StringTable.GetString(8606107), strzhk);
+				retData = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), InstanceHolder0132.ToStringValue(SqlStr), parm)), IntConstants.GetInt(326176));
+
+				if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(retData)) > IntConstants.GetInt(326180))
+				{
+					ResCode = StringTable.GetString(913);
+					ResMessage = "";
+				}
+				else
+				{
+					ResCode = StringTable.GetString(70850);
+					ResMessage = StringTable.GetString(5007682);
+				}
+			}
+			catch (Exception ex)
+			{
+				ResCode = StringTable.GetString(70850);
+				ResMessage = StringTable.GetString(4095800);
+				Holder031.WriteErrorLog(InstanceHolder026.GetMessage(ex));
+			}
+			return retData;
+		}
+
+		public override DataTable ZENMEFENGetPTypeClassLeftList(Model.ShoppingClassModel.GetPTypeClassLeftModel model)
+		{
+			string columns = "";
+			int docNum = IntConstants.GetInt(326184);
+
+			if (SelfHolder037.ToBoolean(StaticHolder024.ReadValue(model)))
+			{
+				StaticHolder116.WriteValue(model, StringTable.GetString(38968));
+			}
+
+			if (InternalHolder122.IsEqual(StaticHolder024.ReadValue(model), StringTable.GetString(38968)))
+			{
+				if (SelfHolder037.ToBoolean(SentinelPrimary043.ReadValue(model)))
+				{
+					string TopDocCount = SingletonSentinel039.BuildSql(StringTable.GetString(5007779), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326188)));
+					int topdocNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), TopDocCount);
+					columns = SingletonHolder28.AppendCondition(columns, StringTable.GetString(5007959), SingletonHolder0116.ToStringFromRef(ref topdocNum), StringTable.GetString(7386));
+				}
+				else
+				{
+					string TopDocCount = SingletonSentinel039.BuildSql(StringTable.GetString(5008006), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326192)));
+					int topdocNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), TopDocCount);
+					columns = SingletonHolder28.AppendCondition(columns, StringTable.GetString(5008196), SingletonHolder0116.ToStringFromRef(ref topdocNum), StringTable.GetString(7386));
+				}
+				docNum = IntConstants.GetInt(326196);
+			}
+			else
+			{
+				columns = SingletonHolder28.AppendCondition(columns, StringTable.GetString(1152874), StaticHolder024.ReadValue(model), StringTable.GetString(7386));
+				docNum = IntConstants.GetInt(326200);
+			}
+			string sql = "";
+			if (SelfHolder037.ToBoolean(SentinelPrimary043.ReadValue(model)))
+			{
+				sql = DefaultHolder44.Format(StringTable.GetString(8607359), columns, docNum);
+			}
+			else
+			{
+				sql = SingletonSentinel140.Format(StringTable.GetString(8609791), columns, docNum, SentinelPrimary043.ReadValue(model));
+			}
+
+			DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), sql)), IntConstants.GetInt(326204));
+			return dt;
+		}
+
+		public override DataTable ZENMEFENGetPTypeClassTopList(Model.ShoppingClassModel.GetPTypeClassTopModel model)
+		{
+			DataTable dt = SingletonHolder0573.CreateTable();
+			if ((SelfHolder037.ToBoolean(SentinelPrimary106.ReadValue(model)) ? 1 : 0) == IntConstants.GetInt(326208))
+			{
+				string sorts = "";
+				string sql = "";
+				if (SelfHolder037.ToBoolean(ModelSearchReader.ReadValue(model)))
+				{
+					sorts = StringFormatter.BuildSelectSql(StringTable.GetString(5013203), SentinelPrimary106.ReadValue(model), StringTable.GetString(267125));
+					sql = RiverAtlas.Format(StringTable.GetString(8612339), sorts);
+				}
+				else
+				{
+					sorts = StringFormatter.BuildSelectSql(StringTable.GetString(5015826), SentinelPrimary106.ReadValue(model), StringTable.GetString(267125));
+					sql = DefaultHolder44.Format(StringTable.GetString(8614933), sorts, ModelSearchReader.ReadValue(model));
+				}
+				dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), sql)), IntConstants.GetInt(326212));
+			}
+			return dt;
+		}
+
+		public override DataTable ZENMEFENGetShoppingCartPTypeData(Model.ShoppingClassModel.ZENMEFENGetShoppingCartPTypeDataReqData Model
+			  , ref string ResCode, ref string ResMessage)
+		{
+			DataTable dt = SingletonHolder0573.CreateTable();
+			try
+			{
+
+				StringBuilder sbReVal = MapleForge.CreateBuilder();
+
+				string Conditions = string.Empty;
+				string Pagination = string.Empty;
+				string openid = DefaultHolder28.GetOpenId(this, ModelSerializer.GetToken(Model));
+				if (InternalHolder122.IsEqual(InstanceHolder0112.ReadValue(Model), StringTable.GetString(5043482)))
+				{
+					Conditions = SingletonSentinel039.BuildSql(StringTable.GetString(8622211), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326360)));
+					Pagination = StringTable.GetString(8622531);
+				}
+				else
+				{
+					string openidzhk = StringTable.GetString(139170);
+					SingletonHolder065.AppendFormat(sbReVal
+						, StringTable.GetString(5043900), Token129.ReadValue(Model));
+
+					dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), InstanceHolder0132.ToStringValue(sbReVal));
+					if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(326364))
+					{
+						openidzhk = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(326368)), StringTable.GetString(4127147)));
+					}
+					else
+					{
+						ResCode = StringTable.GetString(70850);
+						ResMessage = StringTable.GetString(5044174);
+						return dt;
+					}
+					Conditions = RiverAtlas.Format(StringTable.GetString(8622658), openidzhk);
+					Pagination = StringTable.GetString(8623490);
+					ProtectedHolder141.Clear(sbReVal);
+				}
+
+
+				InstanceHolder0922.AppendFormat(sbReVal
+					, StringTable.GetString(8623880), Pagination, Conditions);
+
+				Pagination = InstanceHolder0132.ToStringValue(sbReVal);
+				Pagination = SingletonHolder0104.Concat(Pagination, SingletonSentinel039.BuildSql(StringTable.GetString(8627480),
+					ObjectArrayFactory.CreateArray(IntConstants.GetInt(326372))));
+
+
+				SqlParameter[] parm = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(326376));
+				parm[IntConstants.GetInt(326380)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5031736), LanternForge.ReadValue(Model));
+				parm[IntConstants.GetInt(326384)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378308), InstanceHolder112.ReadValue(Model));
+				parm[IntConstants.GetInt(326388)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378325), JuniperQuarry.ReadValue(Model));
+				parm[IntConstants.GetInt(326392)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048829), Token129.ReadValue(Model));
+				parm[IntConstants.GetInt(326396)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048850), InstanceHolder146.ReadValue(Model));
+				parm[IntConstants.GetInt(326400)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048869), openid);
+
+				dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), Pagination, parm)), IntConstants.GetInt(326404));
+
+				ResCode = StringTable.GetString(913);
+				ResMessage = "";
+			}
+			catch (Exception ex)
+			{
+				ResCode = StringTable.GetString(70850);
+				ResMessage = StringTable.GetString(4095800);
+				Holder031.WriteErrorLog(InstanceHolder026.GetMessage(ex));
+			}
+			return dt;
+		}
+	}
+}

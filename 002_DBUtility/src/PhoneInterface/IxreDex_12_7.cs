@@ -1,0 +1,147 @@
+using System;
+using System.Data;
+
+using Model;
+using Model.JsonClass;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    class IxreDex_12_7 : IxreDex_12_6
+    {
+        public override string InsertVipCard(string DbName, InsertVip back)
+        {
+            insertVipCard = InstanceHolder1223.Convert(insertVipCard);
+
+            SingletonSentinel021.Write(insertVipCard, StringTable.GetString(7617238), "");
+
+            return base.InsertVipCard(DbName, back);
+        }
+
+        public override DataTable GetTaskScheduleReport(GetTaskScheduleReportObject back, string begindate, string enddate)
+        {
+            string dsMa = string.Empty;
+            string strWhere = "";
+            if (InternalHolder122.IsEqual(Token030.GetValue(back), StringTable.GetString(70850)))
+            {
+                if (InternalHolder122.IsEqual(SingletonHolder1088.GetValue(back), StringTable.GetString(4387903)))
+                {
+                    strWhere = StringTable.GetString(4984491);
+                }
+            }
+            else
+            {
+                if (InternalHolder122.IsEqual(SingletonHolder1088.GetValue(back), StringTable.GetString(4387903)))
+                {
+                    strWhere = StringTable.GetString(4984564);
+                }
+            }
+
+            string Str5 = StringTable.GetString(14143);
+            if (StaticHolder079.IsEqual(Marker058.GetValue(back), StringTable.GetString(139170)))
+            {
+                Str5 = SingletonHolder0104.Concat(Str5, SingletonHolder1294.Build(this, ENum, StringTable.GetString(3813515), StringTable.GetString(7617261), Marker058.GetValue(back)));
+            }
+            string[] strings = StringArrayFactory.CreateArray(IntConstants.GetInt(310732));
+            strings[IntConstants.GetInt(310736)] = StringTable.GetString(7617282);
+            strings[IntConstants.GetInt(310740)] = SingletonHolder0972.Build(this, Holder060.GetValue(back), SingletonHolder76.GetValue(back), ProtectedHolder027.GetValue(back), StringTable.GetString(2061));
+            strings[IntConstants.GetInt(310744)] = StringTable.GetString(4985565);
+            strings[IntConstants.GetInt(310748)] = SingletonHolder0972.Build(this, Holder060.GetValue(back), SingletonHolder76.GetValue(back), ProtectedHolder027.GetValue(back), StringTable.GetString(2070));
+            strings[IntConstants.GetInt(310752)] = StringTable.GetString(4985887);
+            strings[IntConstants.GetInt(310756)] = SingletonHolder0972.Build(this, Holder060.GetValue(back), SingletonHolder76.GetValue(back), ProtectedHolder027.GetValue(back), StringTable.GetString(2070));
+            strings[IntConstants.GetInt(310760)] = StringTable.GetString(7618174);
+            strings[IntConstants.GetInt(310764)] = Str5;
+            strings[IntConstants.GetInt(310768)] = StringTable.GetString(5922506);
+            string format = InstanceHolder0523.JoinStrings(strings);
+
+            object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(310772));
+            args[IntConstants.GetInt(310776)] = SingletonHolder1156.GetValue(back);
+            args[IntConstants.GetInt(310780)] = begindate;
+            args[IntConstants.GetInt(310784)] = enddate;
+            args[IntConstants.GetInt(310788)] = InstanceHolder0063.GetValue(back);
+            args[IntConstants.GetInt(310792)] = SingletonHolder1002.GetValue(back);
+            args[IntConstants.GetInt(310796)] = strWhere;
+            dsMa = SingletonSentinel039.BuildSql(format, args);
+
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), dsMa)), IntConstants.GetInt(310800));
+        }
+
+        public override DataTable GetBTypeAPARTotal(GetBTypeAPARTotalObject m, string SumTotal)
+        {
+            string dsMa = string.Empty;
+            string sumStr = string.Empty;
+            string dateStr = string.Empty;
+            string sqlStr = string.Empty;
+            DateTime now = SingletonHolder0636.Now();
+            string nowStr = SingletonSentinel141.Format(ref now, StringTable.GetString(29762));
+            string joinStr = string.Empty;
+            string checkSql = string.Empty;
+            DataTable dt = SingletonHolder0573.Create();
+            string option = StringTable.GetString(487087);
+
+            if (InstanceHolder147.Contains(ProtectedHolder034.GetValue(m), StringTable.GetString(4078)))
+            {
+                checkSql = StringTable.GetString(4612901);
+                dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
+                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(310804))
+                    option = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(310808)), StringTable.GetString(253272)));
+            }
+            if (SingletonHolder0856.AreEqual(option, StringTable.GetString(253293)))
+            {
+                joinStr = StringTable.GetString(4613099);
+            }
+            else
+            {
+                joinStr = StringTable.GetString(4613208);
+            }
+
+            string firstSetting = string.Empty;
+            checkSql = StringTable.GetString(4613297);
+            dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
+            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(310812))
+                firstSetting = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(310816)), StringTable.GetString(253272)));
+
+            string groupStr = string.Empty;
+            checkSql = StringTable.GetString(4613501);
+            dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
+            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(310820))
+                groupStr = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(310824)), StringTable.GetString(253272)));
+
+            if (InternalHolder122.IsEqual(firstSetting, StringTable.GetString(253293)))
+            {
+                if (InternalHolder122.IsEqual(groupStr, StringTable.GetString(253293)))
+                    groupStr = StringTable.GetString(7624332);
+                else
+                    groupStr = StringTable.GetString(7624610);
+            }
+            else
+            {
+                if (InternalHolder122.IsEqual(groupStr, StringTable.GetString(253293)))
+                    groupStr = StringTable.GetString(7624848);
+                else
+                    groupStr = StringTable.GetString(7625102);
+            }
+
+            if (InstanceHolder147.Contains(joinStr, StringFormatter.BuildSelectSql(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
+            {
+                dsMa = SingletonSentinel039.BuildSql(StringTable.GetString(7625316), ObjectArrayFactory.CreateArray(IntConstants.GetInt(310828)));
+                sumStr = RiverAtlas.Combine(SingletonHolder0104.Concat(groupStr, StringTable.GetString(7626982)), SumTotal);
+                dateStr = DefaultHolder44.Format(StringTable.GetString(7627412), SelfHolder037.ToBoolean(SingletonHolder1346.GetValue(m)) ? "" : InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), nowStr);
+            }
+            else
+            {
+                sumStr = StringTable.GetString(4627616);
+            }
+
+            string format = StringTable.GetString(7635804);
+            object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(310832));
+            args[IntConstants.GetInt(310836)] = dsMa;
+            args[IntConstants.GetInt(310840)] = sumStr;
+            args[IntConstants.GetInt(310844)] = dateStr;
+            args[IntConstants.GetInt(310848)] = SelfHolder037.ToBoolean(SingletonHolder1346.GetValue(m)) ? "" : StringFormatter.BuildSelectSql(StringTable.GetString(7636582), InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+            sqlStr = SingletonSentinel039.BuildSql(format, args);
+
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqlStr)), IntConstants.GetInt(310852));
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Web;
+
+using System.Data.SqlClient;
+using DBUtility;
+
+namespace DBUtility.PhoneInterface
+{
+    public class MyCustomerNetworkDB
+    {     
+    }
+}

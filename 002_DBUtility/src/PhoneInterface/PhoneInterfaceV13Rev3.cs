@@ -1,0 +1,12 @@
+using Model;
+using Model.JsonClass;
+using System.Data.SqlClient;
+using System.Web;
+using System.IO.Compression;
+
+namespace DBUtility.PhoneInterface
+{
+    internal class PhoneInterfaceV13Rev3 : HHERPH5_13_3
+    {
+    }
+}

@@ -1,0 +1,155 @@
+using System.Collections.Generic;
+using System.Data;
+using Model.JsonClass;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class ReportPhoneInterface : BasePhoneInterface
+    {
+        public override DataTable GetSaleDetaillxReport(GetPTypeHistorySaleReportObject model, ref List<string> list)
+        {
+            string result = string.Empty;
+            string totaly = string.Empty;
+            string ptypevalue = string.Empty;
+            string paymentvalue = string.Empty;
+            DataSet ds = new DataSet();
+
+            if (StaticHolder079.IsEqual(Marker058.GetValue(model), StringTable.GetString(38968)))
+            {
+                SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(model), Marker058.GetValue(model));
+
+                totaly = SingletonHolder0104.Append(totaly, SingletonHolder1294.GetStrLengthAndPadLeft(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4649550), Marker058.GetValue(model)));
+                totaly = SingletonHolder0104.Append(totaly, SingletonHolder1294.GetStrLengthAndPadLeft(this, KNum, StringTable.GetString(3813549), StringTable.GetString(4193916), Marker058.GetValue(model)));
+            }
+
+            string[] strQPType = StringArrayFactory.CreateArray(5);
+            strQPType[0] = StringTable.GetString(5578612);
+            strQPType[1] = SingletonSentinel071.GetValue(model);
+            strQPType[2] = StringTable.GetString(5578647);
+            strQPType[3] = SingletonHolder1263.GetValue(model);
+            strQPType[4] = StringTable.GetString(7386);
+            ptypevalue = InstanceHolder0523.JoinStrings(strQPType);
+
+            paymentvalue = SingletonHolder0104.Append(paymentvalue, InstanceHolder136.GetPaymentHeadlxStr(this, StringTable.GetString(4194033), StringTable.GetString(4200024), InstanceHolder0062.GetValue(model)));
+
+            if ((SelfHolder037.ToBoolean(SingletonHolder0586.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272576))
+            {
+                ptypevalue = SingletonHolder28.AppendCondition(ptypevalue, StringTable.GetString(5578684), SingletonHolder0586.GetValue(model), StringTable.GetString(267125));
+            }
+            if ((SelfHolder037.ToBoolean(SingletonHolder1332.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272580))
+            {
+                ptypevalue = SingletonHolder28.AppendCondition(ptypevalue, StringTable.GetString(5578727), SingletonHolder1332.GetValue(model), StringTable.GetString(267125));
+            }
+            if ((SelfHolder037.ToBoolean(StaticHolder123.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272584))
+            {
+                ptypevalue = SingletonHolder0104.Append(ptypevalue, RiverAtlas.Format(StringTable.GetString(5584338), StaticHolder123.GetValue(model)));
+            }
+            string sqlstr = StringTable.GetString(5584401);
+            object[] param = ObjectArrayFactory.CreateArray(4);
+            param[0] = totaly;
+            param[1] = SingletonHolder1133.BuildHeader(this, StringTable.GetString(5149715), StringTable.GetString(5379387));
+            param[2] = paymentvalue;
+            param[3] = ptypevalue;
+            result = SingletonSentinel039.BuildSql(sqlstr, param);
+            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(result));
+            SingletonSentinel088.InsertItem(list, IntConstants.GetInt(272608), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(272612))), IntConstants.GetInt(272616)), StringTable.GetString(4199994))));
+            SingletonSentinel088.InsertItem(list, IntConstants.GetInt(272620), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(272624))), IntConstants.GetInt(272628)), StringTable.GetString(4200007))));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(272632));
+        }
+
+        public override DataTable GetBTypeAPTotalReport(GetBTypeAPTotalReportRootObject model)
+        {
+            string result = string.Empty;
+            string valueOfAccount = StringTable.GetString(14143);
+            string paymentValue = string.Empty;
+            string QvalueA = string.Empty;
+
+            if (InternalHolder122.IsEqual(Marker070.GetValue(model), StringTable.GetString(4204665)))
+            {
+                InstanceHolder1303.SetValue(model, StringTable.GetString(4204680));
+            }
+            else
+            {
+                InstanceHolder1303.SetValue(model, SingletonHolder0104.Append(StringTable.GetString(4204703), Marker070.GetValue(model)));
+            }
+            if (InternalHolder122.IsEqual(ProtectedHolder063.GetValue(model), StringTable.GetString(70850)))
+            {
+                Marker059.SetValue(model, StringTable.GetString(4204712));
+            }
+            else
+            {
+                Marker059.SetValue(model, StringTable.GetString(4204723));
+            }
+
+            if (StaticHolder079.IsEqual(SingletonHolder032.GetValue(model), StringTable.GetString(139170)))
+            {
+                StaticHolder088.GetADD(this, Marker044.GetValue(model), SingletonHolder032.GetValue(model), ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
+            }
+
+            int AFormat = IntConstants.GetInt(272636);
+            if (InternalHolder122.IsEqual(EagerKeel.GetText(Holder047.GetValue(model)), ""))
+            {
+                StaticHolder129.SetValue(model, StringTable.GetString(38968));
+            }
+            else
+            {
+                AFormat = IntConstants.GetInt(272640);
+            }
+
+            string title = StringTable.GetString(5588685);
+            if (StaticHolder079.IsEqual(Holder030.GetValue(model), ""))
+            {
+                StaticHolder129.SetValue(model, StringTable.GetString(27686));
+
+                string[] strQ = StringArrayFactory.CreateArray(7);
+                strQ[0] = StringTable.GetString(4204821);
+                strQ[1] = Holder030.GetValue(model);
+                strQ[2] = StringTable.GetString(4204870);
+                strQ[3] = Holder030.GetValue(model);
+                strQ[4] = StringTable.GetString(5588758);
+                strQ[5] = Holder030.GetValue(model);
+                strQ[6] = StringTable.GetString(4204964);
+                QvalueA = InstanceHolder0523.JoinStrings(strQ);
+                title = StringTable.GetString(5588803);
+                AFormat = IntConstants.GetInt(272676);
+            }
+
+            if (InternalHolder122.IsEqual(SingletonSentinel119.GetValue(model), StringTable.GetString(913)))
+            {
+                paymentValue = SingletonHolder0104.Append(paymentValue, StringTable.GetString(4205040));
+            }
+            else if (InternalHolder122.IsEqual(SingletonSentinel119.GetValue(model), StringTable.GetString(71442)))
+            {
+                paymentValue = SingletonHolder0104.Append(paymentValue, StringTable.GetString(4205079));
+            }
+            else if (InternalHolder122.IsEqual(SingletonSentinel119.GetValue(model), StringTable.GetString(498496)))
+            {
+                paymentValue = SingletonHolder0104.Append(paymentValue, StringTable.GetString(4205118));
+            }
+
+            if (StaticHolder079.IsEqual(SingletonHolder032.GetValue(model), StringTable.GetString(139170)))
+            {
+                valueOfAccount = SingletonHolder0104.Append(valueOfAccount, SingletonHolder1294.GetStrLengthAndPadLeft(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4205193), SingletonHolder032.GetValue(model)));
+            }
+
+            string[] sqlParts = StringArrayFactory.CreateArray(13);
+            sqlParts[0] = StringTable.GetString(5588820);
+            sqlParts[1] = title;
+            sqlParts[2] = StringTable.GetString(5589954);
+            sqlParts[3] = valueOfAccount;
+            sqlParts[4] = StringTable.GetString(5590302);
+            sqlParts[5] = title;
+            sqlParts[6] = StringTable.GetString(5590456);
+            sqlParts[7] = valueOfAccount;
+            sqlParts[8] = StringTable.GetString(5590696);
+            sqlParts[9] = QvalueA;
+            sqlParts[10] = StringTable.GetString(5590914);
+            sqlParts[11] = Marker070.GetValue(model);
+            sqlParts[12] = ProtectedHolder063.GetValue(model);
+
+            result = SingletonSentinel140.FormatSql(InstanceHolder0523.JoinStrings(sqlParts), Holder047.GetValue(model), AFormat, paymentValue);
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker044.GetValue(model)), result)), IntConstants.GetInt(272736));
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using System.Data;
+using System.Text;
+using DBUtility.PhoneInterface;
+using Model.JsonClass;
+using Model.JsonClass.Request;
+using Model.JsonClass.Response;
+using Model.WebsiteDataServiceReference;
+using Model;
+using Model.LaKaLaCardModel;
+using DBUtility.Method;
+using System.IO;
+using Model.OrderModel;
+using Newtonsoft.Json;
+using DBUtility.Helhper;
+using Model.ChargeModel;
+using Model.MacroDefineModel;
+using Support;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class ReportPhoneInterface : BasePhoneInterface
+    {
+        public override void UpdateBIllDispatchState(GetDispatchBillListModel model)
+        {
+            string tableName = string.Empty;
+            DataTable dtCopies = new DataTable();
+            DataTable dtCopies2 = new DataTable();
+            DataTable dtCopies3 = new DataTable();
+            string tableName2 = "";
+            string tableName3 = "";
+
+            string printSetting = SentinelEmpty136.GetSetting(this, SingletonHolder1074.GetUserCode(model));
+
+            if (InternalHolder122.IsEqual(printSetting, StringTable.GetString(481436)))
+            {
+                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
+                        SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4680280))),
+                        IntConstants.GetInt(282908)))) > IntConstants.GetInt(282912))
+                {
+                    tableName2 = RiverAtlas.Format(StringTable.GetString(5968882), Marker058.GetValue(model));
+                    dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
+
+                    tableName3 = RiverAtlas.Format(StringTable.GetString(5971086), Marker058.GetValue(model));
+                    dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
+
+                    tableName = RiverAtlas.Format(StringTable.GetString(5973532), Marker058.GetValue(model));
+                }
+                else if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
+                        SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4687796))),
+                        IntConstants.GetInt(282916)))) > IntConstants.GetInt(282920))
+                {
+                    tableName2 = RiverAtlas.Format(StringTable.GetString(5976020), Marker058.GetValue(model));
+                    dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
+
+                    tableName3 = RiverAtlas.Format(StringTable.GetString(5978220), Marker058.GetValue(model));
+                    dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
+
+                    tableName = RiverAtlas.Format(StringTable.GetString(5980662), Marker058.GetValue(model));
+                }
+                else
+                {
+                    tableName2 = RiverAtlas.Format(StringTable.GetString(5983146), Marker058.GetValue(model));
+                    dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
+
+                    tableName3 = RiverAtlas.Format(StringTable.GetString(5985372), Marker058.GetValue(model));
+                    dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
+
+                    tableName = RiverAtlas.Format(StringTable.GetString(5987842), Marker058.GetValue(model));
+                }
+            }
+            else if (InternalHolder122.IsEqual(printSetting, StringTable.GetString(481314)))
+            {
+                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
+                        SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4680280))),
+                        IntConstants.GetInt(282924)))) > IntConstants.GetInt(282928))
+                {
+                    tableName2 = SingletonSentinel039.BuildSql(StringTable.GetString(5990342), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282932)));
+                    dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
+
+                    tableName3 = SingletonSentinel039.BuildSql(StringTable.GetString(5993084), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282936)));
+                    dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
+
+                    tableName = RiverAtlas.Format(StringTable.GetString(5995548), Marker058.GetValue(model));
+                }
+                else if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
+                        SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4687796))),
+                        IntConstants.GetInt(282940)))) > IntConstants.GetInt(282944))
+                {
+                    tableName2 = SingletonSentinel039.BuildSql(StringTable.GetString(5997210), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282948)));
+                    dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
+
+                    tableName3 = SingletonSentinel039.BuildSql(StringTable.GetString(5999942), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282952)));
+                    dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
+
+                    tableName = RiverAtlas.Format(StringTable.GetString(6002402), Marker058.GetValue(model));
+                }
+                else
+                {
+                    tableName2 = SingletonSentinel039.BuildSql(StringTable.GetString(6004060), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282956)));
+                    dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
+
+                    tableName3 = SingletonSentinel039.BuildSql(StringTable.GetString(6006826), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282960)));
+                    dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
+
+                    tableName = RiverAtlas.Format(StringTable.GetString(6009314), Marker058.GetValue(model));
+                }
+            }
+
+            if (SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), tableName) > IntConstants.GetInt(282964))
+            {
+                SendMessageXG db = DefaultHolder31.Create();
+                SingletonHolder0810.Send(db, dtCopies2,
+                    IntConstants.GetInt(282968), IntConstants.GetInt(282972), IntConstants.GetInt(282976), IntConstants.GetInt(282980),
+                    Marker058.GetValue(model),
+                    InstanceHolder0073.Resolve(this, Marker058.GetValue(model), SingletonHolder1074.GetUserCode(model)),
+                    SingletonHolder1074.GetUserCode(model), InstanceHolder0652.GetValue(model), "");
+                SingletonHolder0810.Send(db, dtCopies3,
+                    IntConstants.GetInt(282984), IntConstants.GetInt(282988), IntConstants.GetInt(282992), IntConstants.GetInt(282996),
+                    Marker058.GetValue(model),
+                    InstanceHolder0073.Resolve(this, Marker058.GetValue(model), SingletonHolder1074.GetUserCode(model)),
+                    SingletonHolder1074.GetUserCode(model), InstanceHolder0652.GetValue(model), "");
+            }
+        }
+
+        public override DataTable GetVipCardTypeList(GetGetVipCardTypeListObject m)
+        {
+            return new DataTable();
+        }
+    }
+}

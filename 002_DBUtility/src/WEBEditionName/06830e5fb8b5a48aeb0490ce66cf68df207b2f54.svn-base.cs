@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Data;
+using Model;
+using Support;
+namespace DBUtility.WEBEditionName
+{
+
+    public class DraviDexV40 : BaseWEBEditionName
+    {
+        /// <summary>
+        /// 获取数据
+        /// </summary>
+        public override List<Belrator_UpimageModel> GetDataByDateDetail(string Date, String dateType, String pagetype, String DbName)
+        {
+            
+            string caozuotype = "";
+
+            if (InternalHolder122.IsEqual(dateType, StringTable.GetString(802699)))
+            {
+                caozuotype = StringTable.GetString(802710);
+            }
+            else
+            {
+                caozuotype = StringTable.GetString(802785);
+            }
+
+            string[] ArrayPagetype = StringArrayFactory.CreateStringArray(IntConstants.GetInt(237076));
+            ArrayPagetype[IntConstants.GetInt(237080)] = StringTable.GetString(808521);
+            ArrayPagetype[IntConstants.GetInt(237084)] = caozuotype;
+            ArrayPagetype[IntConstants.GetInt(237088)] = StringTable.GetString(808675);
+            ArrayPagetype[IntConstants.GetInt(237092)] = Date;
+            ArrayPagetype[IntConstants.GetInt(237096)] = StringTable.GetString(809431);
+            string strPagetype = InstanceHolder0523.JoinStrings(ArrayPagetype);
+
+            DataTable dtMediaMessage = QueryTable(DbName, strPagetype, IntConstants.GetInt(237100));
+            StringBuilder strSql_updates = MapleForge.Create();
+            string Ret = StringTable.GetString(7212);
+            string strSql = StringTable.GetString(803898);
+            Ret = DuskyOutpost.ReadValue(InstanceHolder1363.GetDbHelper(DbName), strSql, IntConstants.GetInt(237104));
+            int Count;
+            if (InternalHolder122.IsEqual(Ret, StringTable.GetString(913)))
+            {
+                strSql_updates = MapleForge.Create();
+                Marker068.Append(strSql_updates, StringTable.GetString(804032));
+                bool Flag = (StaticHolder052.GetCount(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql_updates)) > IntConstants.GetInt(237108) ? IntConstants.GetInt(237116) : IntConstants.GetInt(237112)) != 0;
+            }
+
+            strSql_updates = MapleForge.Create();
+            Marker068.Append(strSql_updates, StringTable.GetString(804101));
+            Marker068.Append(strSql_updates, StringTable.GetString(612279));
+            Marker068.Append(strSql_updates, StringTable.GetString(804176));
+            Marker068.Append(strSql_updates, StringTable.GetString(804227));
+            Marker068.Append(strSql_updates, StringTable.GetString(804276));
+            Marker068.Append(strSql_updates, StringTable.GetString(804333));
+            Marker068.Append(strSql_updates, StringTable.GetString(804388));
+            Marker068.Append(strSql_updates, StringTable.GetString(678980));
+            Marker068.Append(strSql_updates, StringTable.GetString(804445));
+            Marker068.Append(strSql_updates, StringTable.GetString(804496));
+            Marker068.Append(strSql_updates, StringTable.GetString(804551));
+            Marker068.Append(strSql_updates, StringTable.GetString(804606));
+            Count = StaticHolder052.GetCount(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql_updates));
+            strSql_updates = MapleForge.Create();
+            if (CountRows(dtMediaMessage) > IntConstants.GetInt(237120))
+            {
+                for (int i = IntConstants.GetInt(237124); i < CountRows(dtMediaMessage); i += IntConstants.GetInt(237216))
+                {
+                    Marker068.Append(strSql_updates, StringTable.GetString(804659));
+                    string[] ArrayValues = StringArrayFactory.CreateStringArray(IntConstants.GetInt(237128));
+                    ArrayValues[IntConstants.GetInt(237132)] = StringTable.GetString(804883);
+                    ArrayValues[IntConstants.GetInt(237136)] = ReadCell(dtMediaMessage, i, StringTable.GetString(804906));
+                    ArrayValues[IntConstants.GetInt(237140)] = StringTable.GetString(190214);
+                    ArrayValues[IntConstants.GetInt(237144)] = ReadCell(dtMediaMessage, i, StringTable.GetString(804917));
+                    ArrayValues[IntConstants.GetInt(237148)] = StringTable.GetString(190214);
+                    ArrayValues[IntConstants.GetInt(237152)] = Date;
+                    ArrayValues[IntConstants.GetInt(237156)] = StringTable.GetString(190214);
+                    ArrayValues[IntConstants.GetInt(237160)] = ReadCell(dtMediaMessage, i, StringTable.GetString(584936));
+                    ArrayValues[IntConstants.GetInt(237164)] = StringTable.GetString(190214);
+                    ArrayValues[IntConstants.GetInt(237168)] = ReadCell(dtMediaMessage, i, StringTable.GetString(804926));
+                    ArrayValues[IntConstants.GetInt(237172)] = StringTable.GetString(190214);
+                    ArrayValues[IntConstants.GetInt(237176)] = ReadCell(dtMediaMessage, i, StringTable.GetString(804941));
+                    ArrayValues[IntConstants.GetInt(237180)] = StringTable.GetString(190214);
+                    ArrayValues[IntConstants.GetInt(237184)] = ReadCell(dtMediaMessage, i, StringTable.GetString(804958));
+                    ArrayValues[IntConstants.GetInt(237188)] = StringTable.GetString(190214);
+                    ArrayValues[IntConstants.GetInt(237192)] = ReadCell(dtMediaMessage, i, StringTable.GetString(611972));
+                    ArrayValues[IntConstants.GetInt(237196)] = StringTable.GetString(190214);
+                    ArrayValues[IntConstants.GetInt(237200)] = ReadCell(dtMediaMessage, i, StringTable.GetString(584936));
+                    ArrayValues[IntConstants.GetInt(237204)] = StringTable.GetString(190214);
+                    ArrayValues[IntConstants.GetInt(237208)] = ReadCell(dtMediaMessage, i, StringTable.GetString(584936));
+                    ArrayValues[IntConstants.GetInt(237212)] = StringTable.GetString(148622);
+                    Marker068.Append(strSql_updates, InstanceHolder0523.JoinStrings(ArrayValues));
+                }
+                bool MOFlag = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql_updates)) > IntConstants.GetInt(237220) ? IntConstants.GetInt(237228) : IntConstants.GetInt(237224)) != 0;
+            }
+            strSql_updates = MapleForge.Create();
+            Marker068.Append(strSql_updates, StringTable.GetString(809669));
+            bool statuss = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql_updates)) > IntConstants.GetInt(237232) ? IntConstants.GetInt(237240) : IntConstants.GetInt(237236)) != 0;
+            strSql_updates = MapleForge.Create();
+            Marker068.Append(strSql_updates, StringTable.GetString(805449));
+            DataTable dt = QueryTable(DbName, InstanceHolder0132.ToStringValue(strSql_updates), IntConstants.GetInt(237244));
+            List<Belrator_UpimageModel> u_imglist = Holder118.Create();
+            if ((dt == null ? IntConstants.GetInt(237252) : (CountRows(dt) > IntConstants.GetInt(237248) ? 1 : 0)) != 0)
+            {
+                Belrator_UpimageModel u_img = BelratorUpImageHolder.EmptyUpimage;
+                for (int k = IntConstants.GetInt(237256); k < CountRows(dt); k += IntConstants.GetInt(237280))
+                {
+                    if (StaticHolder079.IsEqual(ReadCell(dt, k, StringTable.GetString(804926)), StringTable.GetString(913)))
+                    {
+                        u_img = SingletonHolder0785.Create();
+                        SingletonHolder0832.Set(u_img, ReadCell(dt, k, StringTable.GetString(805550)));
+                        SelfHolder003.Set(u_img, StringFormatter.BuildSelectSql(ReadCell(dt, k, StringTable.GetString(804992)), StringTable.GetString(805561), ReadCell(dt, k, StringTable.GetString(584936))));
+                        SingletonHolder025.Set(u_img, ReadCell(dt, k, StringTable.GetString(804992)));
+                        string strDetaSql = StringFormatter.BuildSelectSql(StringTable.GetString(805580), ReadCell(dt, k, StringTable.GetString(584936)), StringTable.GetString(805685));
+                        DataTable u_imgdetadt = QueryTable(DbName, strDetaSql, IntConstants.GetInt(237260));
+                        List<Belrator_UpimageDetaModel> u_imgdetalst = InstanceHolder1192.Create();
+                        Belrator_UpimageDetaModel u_imgdeta = UpimageDetaHolder.Value;
+                        if ((u_imgdetadt == null ? IntConstants.GetInt(237268) : (CountRows(u_imgdetadt) > IntConstants.GetInt(237264) ? 1 : 0)) != 0)
+                        {
+                            for (int j = IntConstants.GetInt(237272); j < CountRows(u_imgdetadt); j += IntConstants.GetInt(237276))
+                            {
+                                u_imgdeta = SingletonHolder0434.Create();
+                                SingletonHolder143.Set(u_imgdeta, ReadCell(u_imgdetadt, j, StringTable.GetString(804906)));
+                                SingletonHolder1272.Set(u_imgdeta, ReadCell(u_imgdetadt, j, StringTable.GetString(804941)));
+                                CoralGantry.Set(u_imgdeta, ReadCell(u_imgdetadt, j, StringTable.GetString(804958)));
+                                SingletonHolder18.Set(u_imgdeta, ReadCell(u_imgdetadt, j, StringTable.GetString(611972)));
+                                DetailDateSetter.Set(u_imgdeta, ReadCell(u_imgdetadt, j, StringTable.GetString(804977)));
+                                SingletonHolder0295.Set(u_img, ReadCell(dt, k, StringTable.GetString(584936)));
+                                SingletonHolder0782.Set(u_imgdeta, Date);
+                                SingletonHolder1268.Set(u_imgdeta, pagetype);
+                                SingletonHolder07.Add(u_imgdetalst, u_imgdeta);
+                            }
+                        }
+                        Holder149.Set(u_img, u_imgdetalst);
+                        UpimageListAdder.Add(u_imglist, u_img);
+                    }
+                }
+            }
+            strSql_updates = MapleForge.Create();
+            Marker068.Append(strSql_updates, StringTable.GetString(804032));
+            bool uinfo = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql_updates)) > IntConstants.GetInt(237284) ? IntConstants.GetInt(237292) : IntConstants.GetInt(237288)) != 0;
+            return u_imglist;
+        }
+
+        private static DataTable QueryTable(string DbName, string sql, int index)
+        {
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql)), index);
+        }
+
+        private static int CountRows(DataTable table)
+        {
+            return ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table));
+        }
+
+        private static string ReadCell(DataTable table, int row, string column)
+        {
+            return InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(table), row), column));
+        }
+    }
+}

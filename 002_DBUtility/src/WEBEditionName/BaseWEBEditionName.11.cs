@@ -1,0 +1,99 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.Data.Common;
+using System.Security.Cryptography;
+
+
+
+using Model;
+namespace DBUtility.WEBEditionName
+{
+    /// <summary>
+    /// WEB模块使用办方
+    /// </summary>
+    public abstract class BaseWEBEditionName
+    {
+        /// <summary>
+        /// 验证品牌代码是否重复
+        /// </summary>
+        /// <param name="ptypeId">排除品牌代码</param>
+        /// <param name="ptypeCode">要验证的品牌代码</param>
+        /// <param name="ptypeName">要验证的品牌名称</param>
+        /// <param name="DBName">销售DB</param>
+        /// <returns>true为存在，false为不存在</returns>
+        public abstract bool EditCheckPtypeCode(string ptypeId,string ptypeCode, string ptypeName,string DBName);
+
+        /// <summary>
+        /// 修改品牌
+        /// </summary>
+        /// <param name="ptypeId">品牌ID</param>
+        /// <param name="ptypeCode">品牌编码</param>
+        /// <param name="ptypeName">品牌名称</param>
+        /// <param name="comment">备注</param>
+        /// <param name="DBName">数据库</param>
+        /// <returns>成功返回true,失败返回false</returns>
+        public abstract bool EditPtypeGroup(string ptypeId, string ptypeCode, string ptypeName, string comment,string DBName);
+
+        /// <summary>
+        /// 删除品牌
+        /// </summary>  
+        /// <param name="ptypeId">品牌ID</param>
+        /// <param name="DBName">数据库</param>
+        /// <returns>成功返回true,失败返回false</returns>
+        public abstract bool DelPtypeGroup(String ptypeId, string DBName);
+
+        /// <summary>
+        /// 新增品牌套办商品
+        /// </summary>
+        /// <param name="ptypeid">品牌ID</param>
+        /// <param name="commodityBtypeid">商品集合</param>
+        /// <param name="DBName">数据库</param>
+        /// <returns>成功返回true,失败返回false</returns>
+        public abstract bool AddPtypeGroupSet(string ptypeid, string commodityBtypeid, string DBName);
+
+        /// <summary>
+        /// 删除品牌套办商品
+        /// </summary>  
+        /// <param name="ptypeId">品牌ID</param>
+        /// <param name="typeid">商品ID</param>
+        /// <param name="DBName">数据库</param>
+        /// <returns>成功返回true,失败返回false</returns>
+        public abstract bool DelPtypeGroupSet(String ptypeId, string typeid, string DBName);
+
+        /// <summary>
+        /// 获取品牌套办中所关联的商品
+        /// </summary>
+        /// <param name="DBName">数据库</param>
+        /// <returns>返回结果集</returns>
+        public abstract DataTable GetFastCommodities(string DBName);
+
+        /// <summary>
+        /// 获取自动盘点列表
+        /// </summary>
+        /// <param name="page"></param>
+        /// <param name="pagesize"></param>
+        /// <param name="count"></param>
+        /// <returns></returns>
+        public abstract DataTable GetAutoCheckInList(int page, int pagesize, ref int count, string DBName);
+
+
+        /// <summary>
+        /// 删除备选席位人与权限的关联
+        /// </summary>
+        /// <param name="LoginID">备选席位人账号</param>
+        /// <param name="Num">权限的个数</param>
+        /// <returns></returns>
+        public abstract int DeleteUserRights(String LoginID, int Num, string DBName);
+
+        /// <summary>
+        /// 判断备选席位人账号是否重复
+        /// </summary>
+        /// <param name="LoginID">备选席位人账号</param>
+        /// <returns></returns>
+        public abstract int RepeatLoginID(String LoginID, string DBName);
+
+
+    }
+}

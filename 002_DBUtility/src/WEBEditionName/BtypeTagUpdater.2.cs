@@ -1,0 +1,12 @@
+namespace DBUtility.WEBEditionName
+{
+    internal partial class BtypeTagUpdater : WebEditionUserQuery
+    {
+        public static void UpdateBtypeUpdateTag(string DbName, string typeid)
+        {
+            var safeTypeid = typeid == null ? null : typeid.Replace("'", "''");
+            var sql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(1427355), Lookups.BuilderText.ToStringValue(safeTypeid));
+            var i = Lookups.ProcedureInvoker.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DbName), sql);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using DBUtility;
+using DBUtility.Json;
+using DBUtility.SelteVex;
+namespace DBUtility.WEBEditionName
+{
+    partial class BtypeTagUpdater : WebEditionUserQuery
+    {
+        /// <summary>
+        /// Adds no state of its own; setup is done entirely by the WebEditionUserQuery constructor.
+        /// </summary>
+        public BtypeTagUpdater()
+            : base()
+        {
+        }
+    }
+}

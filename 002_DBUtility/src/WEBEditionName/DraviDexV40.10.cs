@@ -1,0 +1,61 @@
+using System;
+using System.Data;
+using Model.Web_Query;
+
+namespace DBUtility.WEBEditionName
+{
+    public class DraviDexV40 : BaseWEBEditionName
+    {
+        /// <summary>
+        /// 获取发布费率详情
+        /// </summary>
+        /// <returns></returns>
+        public override DataTable GetDispatchRate(int start, int length, ref int count, Query_DispathBillSet db, string DBName)
+        {
+            string whereStr = "";
+            if ((Lookups.StringChecker.IsNotEmpty(Lookups.FilterValueReader.Read(db))
+                    ? Lookups.IntLookup.Get(207332)
+                    : ((Lookups.StringChecker.IsNotEmpty(Lookups.SecondFilterValueReader.Read(db)) ? 1 : 0) == Lookups.IntLookup.Get(207328) ? 1 : 0)) != 0)
+            {
+                string[] parts = Lookups.StringArrayFactory.Create(Lookups.IntLookup.Get(207336));
+                parts[Lookups.IntLookup.Get(207340)] = whereStr;
+                parts[Lookups.IntLookup.Get(207344)] = Lookups.LiteralStrings.Get(151909);
+                parts[Lookups.IntLookup.Get(207348)] = EscapeSql(Lookups.FilterValueReader.Read(db));
+                parts[Lookups.IntLookup.Get(207352)] = Lookups.LiteralStrings.Get(151970);
+                parts[Lookups.IntLookup.Get(207356)] = EscapeSql(Lookups.SecondFilterValueReader.Read(db));
+                parts[Lookups.IntLookup.Get(207360)] = Lookups.LiteralStrings.Get(151997);
+                whereStr = Lookups.StringJoiner.Concat(parts);
+            }
+            if ((Lookups.StringChecker.IsNotEmpty(Lookups.ThirdFilterValueReader.Read(db)) ? 1 : 0) == Lookups.IntLookup.Get(207364))
+            {
+                whereStr = Lookups.FilterAppender.Append(whereStr, Lookups.LiteralStrings.Get(152065), EscapeSql(Lookups.ThirdFilterValueReader.Read(db)), Lookups.LiteralStrings.Get(90400));
+            }
+            string sql = "";
+            sql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.Get(3458474), whereStr);
+            count = Lookups.CountOf.Get(
+                Lookups.RowCollectionAccessor.GetRows(
+                    Lookups.DataTableBuilder.GetTable(
+                        Lookups.SqlQueryRunner.GetTables(
+                            Lookups.DbCommandFactory.Query(
+                                Lookups.ConnectionFactory.GetDbHelper(DBName),
+                                Lookups.SqlFormatter.Format(Lookups.LiteralStrings.Get(3474000), whereStr))),
+                        Lookups.IntLookup.Get(207368))));
+            DbHelperSQL dba = Lookups.ConnectionFactory.GetDbHelper(DBName);
+            string dbsql = Lookups.LiteralStrings.Get(3475090);
+            object[] ps = Lookups.ObjectArrayFactory.Create(Lookups.IntLookup.Get(207372));
+            ps[Lookups.IntLookup.Get(207376)] = length;
+            ps[Lookups.IntLookup.Get(207380)] = whereStr;
+            ps[Lookups.IntLookup.Get(207384)] = start;
+            ps[Lookups.IntLookup.Get(207388)] = sql;
+            return Lookups.DataTableBuilder.GetTable(
+                Lookups.SqlQueryRunner.GetTables(
+                    Lookups.DbCommandFactory.Query(dba, Lookups.QueryFormatter.Format(dbsql, ps))),
+                Lookups.IntLookup.Get(207392));
+        }
+
+        private static string EscapeSql(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+}

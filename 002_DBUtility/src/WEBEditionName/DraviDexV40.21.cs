@@ -1,0 +1,182 @@
+namespace DBUtility.WEBEditionName
+{
+    using System;
+    using System.Data;
+    using System.Text;
+
+    public class DraviDexV40 : BaseWEBEditionName
+    {
+        public override int isResolutionAddress(string btypeid, string DBName)
+        {
+            StringBuilder sb = Lookups.StringBuilderFactory.Create();
+            StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(390468), btypeid, Lookups.LiteralStrings.GetString(1928)));
+            DataTable dtv = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.BuilderText.ToStringValue(sb))), Lookups.IntLookup.GetInt(217812));
+            return Lookups.CountOf.GetCount(Lookups.RowCollectionAccessor.GetRows(dtv));
+        }
+
+        public override int RemoveResolution(string btypeid, ref int count, string DBName)
+        {
+            StringBuilder sb = Lookups.StringBuilderFactory.Create();
+            char[] separators = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(217816));
+            separators[Lookups.IntLookup.GetInt(217820)] = (char)Lookups.IntLookup.GetInt(217824);
+            string[] strs = Support.SingletonHolder0142.Split(btypeid, separators);
+            if (Support.StringArrayLength.GetLength(strs) > Lookups.IntLookup.GetInt(217828))
+            {
+                btypeid = "";
+                for (int i = Lookups.IntLookup.GetInt(217832); i < Support.StringArrayLength.GetLength(strs); i += Lookups.IntLookup.GetInt(217840))
+                {
+                    if (i == Support.StringArrayLength.GetLength(strs) - Lookups.IntLookup.GetInt(217836))
+                    {
+                        btypeid = Lookups.FilterAppender.Append(btypeid, Lookups.LiteralStrings.GetString(1928), strs[i], Lookups.LiteralStrings.GetString(1928));
+                    }
+                    else
+                    {
+                        btypeid = Lookups.FilterAppender.Append(btypeid, Lookups.LiteralStrings.GetString(1928), strs[i], Lookups.LiteralStrings.GetString(10934));
+                    }
+                }
+            }
+            else
+            {
+                string tmp = btypeid;
+                btypeid = Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(11648), tmp, Lookups.LiteralStrings.GetString(7386));
+            }
+            StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(390565), btypeid, Lookups.LiteralStrings.GetString(27700)));
+            count = Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.BuilderText.ToStringValue(sb));
+            return count;
+        }
+
+        public override DataTable GetAllLinesForSelect(string DBName)
+        {
+            StringBuilder sb = Support.InstanceHolder0713.Create(Lookups.LiteralStrings.GetString(390717));
+            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.BuilderText.ToStringValue(sb))), Lookups.IntLookup.GetInt(217844));
+        }
+
+        public override int ExistBtypeExtendInfo(string btypeid, string DBName)
+        {
+            StringBuilder sb = Support.InstanceHolder0713.Create(Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(390820), btypeid, Lookups.LiteralStrings.GetString(1928)));
+            return Lookups.CountOf.GetCount(Lookups.RowCollectionAccessor.GetRows(Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.BuilderText.ToStringValue(sb))), Lookups.IntLookup.GetInt(217848))));
+        }
+
+        public override int SetCustomerEmployee(string employeeid, string customerids, string DBName)
+        {
+            string[] parameters = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(217852));
+            parameters[Lookups.IntLookup.GetInt(217856)] = Lookups.LiteralStrings.GetString(390935);
+            parameters[Lookups.IntLookup.GetInt(217860)] = employeeid;
+            parameters[Lookups.IntLookup.GetInt(217864)] = Lookups.LiteralStrings.GetString(390988);
+            parameters[Lookups.IntLookup.GetInt(217868)] = customerids;
+            parameters[Lookups.IntLookup.GetInt(217872)] = Lookups.LiteralStrings.GetString(27700);
+            StringBuilder sb = Support.InstanceHolder0713.Create(Lookups.StringJoiner.Concat(parameters));
+            return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.BuilderText.ToStringValue(sb));
+        }
+
+        public override DataTable GetLastThreeTimes(string btypeid, string DBName)
+        {
+            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(3515295), btypeid, Lookups.LiteralStrings.GetString(3515751)))), Lookups.IntLookup.GetInt(217876));
+        }
+
+        public override DataTable GetOverdueVisitList(int page, int pagesize, ref int count, string DBName)
+        {
+            count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.LiteralStrings.GetString(391538));
+            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(392604), pagesize, page))), Lookups.IntLookup.GetInt(217880));
+        }
+
+        public override DataTable GetPlanOrNote(string type, string btypeid, string DBName)
+        {
+            if (Lookups.StringEquality.AreEqual(type, Lookups.LiteralStrings.GetString(395826)))
+            {
+                return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(395835), btypeid, Lookups.LiteralStrings.GetString(1928)))), Lookups.IntLookup.GetInt(217884));
+            }
+            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(396235), btypeid, Lookups.LiteralStrings.GetString(1928)))), Lookups.IntLookup.GetInt(217888));
+        }
+
+        public override int SaveStockStandard(string value1, string value2, string typeid, string DBName)
+        {
+            string sb = Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(396631), typeid, Lookups.LiteralStrings.GetString(396744));
+            string[] parameters = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(217892));
+            parameters[Lookups.IntLookup.GetInt(217896)] = sb;
+            parameters[Lookups.IntLookup.GetInt(217900)] = Lookups.LiteralStrings.GetString(396751);
+            parameters[Lookups.IntLookup.GetInt(217904)] = typeid;
+            parameters[Lookups.IntLookup.GetInt(217908)] = Lookups.LiteralStrings.GetString(190214);
+            parameters[Lookups.IntLookup.GetInt(217912)] = value1;
+            parameters[Lookups.IntLookup.GetInt(217916)] = Lookups.LiteralStrings.GetString(190214);
+            parameters[Lookups.IntLookup.GetInt(217920)] = value2;
+            parameters[Lookups.IntLookup.GetInt(217924)] = Lookups.LiteralStrings.GetString(90400);
+            sb = Lookups.StringJoiner.Concat(parameters);
+            return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetConnection(DBName), sb);
+        }
+
+        public override DataTable GetCommoditiesInfo(int page, int pagesize, ref int count, string parid, string typeid, string contion, string fullname, string code, string tag, string hasimg, string DBName)
+        {
+            string str = "";
+            string patten = contion;
+            if ((Lookups.StringChecker.IsNullOrEmpty(fullname) ? 1 : 0) == Lookups.IntLookup.GetInt(217928))
+            {
+                str = Lookups.FilterAppender.Append(str, Lookups.LiteralStrings.GetString(396852), fullname, Lookups.LiteralStrings.GetString(47756));
+            }
+            if ((Lookups.StringChecker.IsNullOrEmpty(code) ? 1 : 0) == Lookups.IntLookup.GetInt(217932))
+            {
+                str = Lookups.FilterAppender.Append(str, Lookups.LiteralStrings.GetString(396899), code, Lookups.LiteralStrings.GetString(47756));
+            }
+            if ((Lookups.StringChecker.IsNullOrEmpty(tag) ? 1 : 0) == Lookups.IntLookup.GetInt(217936))
+            {
+                str = Lookups.FilterAppender.Append(str, Lookups.LiteralStrings.GetString(396946), tag, Lookups.LiteralStrings.GetString(397244));
+            }
+            if ((Lookups.StringChecker.IsNullOrEmpty(hasimg) ? 1 : 0) == Lookups.IntLookup.GetInt(217940))
+            {
+                if (Lookups.StringEquality.AreEqual(hasimg, Lookups.LiteralStrings.GetString(397307)))
+                {
+                    str = Lookups.StringAppender.Concat(str, Lookups.LiteralStrings.GetString(397310));
+                }
+                else
+                {
+                    str = Lookups.StringAppender.Concat(str, Lookups.LiteralStrings.GetString(397458));
+                }
+            }
+            if ((Lookups.StringChecker.IsNullOrEmpty(typeid) ? 1 : 0) == Lookups.IntLookup.GetInt(217944))
+            {
+                str = Lookups.FilterAppender.Append(str, Lookups.LiteralStrings.GetString(397606), typeid, Lookups.LiteralStrings.GetString(3515804));
+            }
+            else
+            {
+                str = Lookups.StringAppender.Concat(str, Lookups.LiteralStrings.GetString(397700));
+            }
+            string strSql = Lookups.SqlFormatter.Combine(Lookups.LiteralStrings.GetString(2128734), str);
+            count = Lookups.CountOf.GetCount(Lookups.RowCollectionAccessor.GetRows(Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), strSql)), Lookups.IntLookup.GetInt(217948))));
+            StringBuilder sb = Lookups.StringBuilderFactory.Create();
+            StringBuilder pageSql = Lookups.SqlTextAppender.Append(sb, Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(397846), pagesize, str, page));
+            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.BuilderText.ToStringValue(sb))), Lookups.IntLookup.GetInt(217952));
+        }
+
+        public override DataTable GetWLTCommoditiesTreeList(string DBName, string TypeID)
+        {
+            StringBuilder sb = Lookups.StringBuilderFactory.Create();
+            if ((Lookups.StringChecker.IsNullOrEmpty(TypeID) ? 1 : 0) == Lookups.IntLookup.GetInt(217956))
+            {
+                StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(2129821), TypeID, Lookups.LiteralStrings.GetString(3515869)));
+            }
+            else
+            {
+                StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(3516013));
+            }
+            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.BuilderText.ToStringValue(sb))), Lookups.IntLookup.GetInt(217960));
+        }
+
+        public override string GetTagsName(string ptypeid, string DBName)
+        {
+            StringBuilder sb = Lookups.StringBuilderFactory.Create();
+            string str = "";
+            StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(400619), ptypeid, Lookups.LiteralStrings.GetString(1928)));
+            DataTable dt = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.BuilderText.ToStringValue(sb))), Lookups.IntLookup.GetInt(217964));
+            if (Lookups.CountOf.GetCount(Lookups.RowCollectionAccessor.GetRows(dt)) > Lookups.IntLookup.GetInt(217968))
+            {
+                for (int i = Lookups.IntLookup.GetInt(217972); i < Lookups.CountOf.GetCount(Lookups.RowCollectionAccessor.GetRows(dt)); i += Lookups.IntLookup.GetInt(217976))
+                {
+                    str = Lookups.ConditionBuilder.Concat(str, Lookups.BuilderText.ToStringValue(Lookups.DataRowReader.GetValue(Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(dt), i), Lookups.LiteralStrings.GetString(400853))), Lookups.LiteralStrings.GetString(31128));
+                }
+            }
+            char[] trimChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(217980));
+            trimChars[Lookups.IntLookup.GetInt(217984)] = (char)Lookups.IntLookup.GetInt(217988);
+            return Support.FallowLantern.TrimChars(str, trimChars);
+        }
+    }
+}

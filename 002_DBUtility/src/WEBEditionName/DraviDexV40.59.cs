@@ -1,0 +1,149 @@
+using System;
+using System.Data;
+using System.Text;
+using Support;
+
+namespace DBUtility.WEBEditionName
+{
+    public partial class DraviDexV40 : BaseWEBEditionName
+    {
+        public override DataTable GetPunchListByUser(string aLoginID, string aStrDate, string aEndDate, string aType, int pageSize, int page, ref int recordCount, string order, string teamid, string DBName)
+        {
+            string strDate = aStrDate;
+            if (SelfHolder037.ToBoolean(aStrDate))
+            {
+                DateTime dt = SingletonHolder0636.GetDate();
+                strDate = InstanceHolder1172.FormatDate(ref dt);
+            }
+            DateTime d = Marker120.ParseDate(strDate);
+            string strMonth = SingletonSentinel141.Format(ref d, StringTable.GetString(614739));
+
+            string strWhere = "";
+
+            StringBuilder strtemp3 = MapleForge.Create();
+
+            if (SelfHolder037.ToBoolean(aLoginID))
+            {
+                StringBuilder strtemp1 = Marker068.Append(strtemp3, StringTable.GetString(763965));
+            }
+            else
+            {
+                StringBuilder strtemp4 = SingletonHolder065.AppendFormat(strtemp3, StringTable.GetString(763990), EscapeSqlText(aLoginID));
+            }
+
+            StringBuilder topsql = MapleForge.Create();
+            StringBuilder topsqls = MapleForge.Create();
+            if (InternalHolder122.IsEqual(aType, StringTable.GetString(70850)))
+            {
+                if ((SelfHolder037.ToBoolean(aStrDate) ? 1 : 0) == IntConstants.GetInt(235744))
+                {
+                    StringBuilder strtemp5 = Marker068.Append(strtemp3, StringTable.GetString(764061));
+                    string strDay = InstanceHolder0132.ToStringValue(aStrDate);
+                    char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(235748));
+                    separators[IntConstants.GetInt(235752)] = (char)IntConstants.GetInt(235756);
+                    string[] sday = SingletonHolder0142.Split(strDay, separators);
+
+                    int tt = SingletonHolder1065.Parse(sday[IntConstants.GetInt(235760)]);
+                    int tt2 = SingletonHolder1065.Parse(sday[IntConstants.GetInt(235764)]);
+
+                    StringBuilder strtemp6 = InstanceHolder0922.AppendFormat(topsql, StringTable.GetString(764156), tt, tt2);
+                    StringBuilder strtemp7 = InstanceHolder0922.AppendFormat(topsqls, StringTable.GetString(764454), tt, tt2);
+                }
+
+                strWhere = StringTable.GetString(764748);
+
+                DataTable dt = Holder101.GetTable(this, StringTable.GetString(71442), strMonth, DBName);
+                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(235768))
+                {
+                    for (int i = IntConstants.GetInt(235772); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)); i += IntConstants.GetInt(235776))
+                    {
+                        strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(764753), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetItem(GraniteHaven.GetRows(dt), i), StringTable.GetString(764792))), StringTable.GetString(496610));
+                    }
+                }
+            }
+            else if (InternalHolder122.IsEqual(aType, StringTable.GetString(913)))
+            {
+                //查询团队卡
+                if ((SelfHolder037.ToBoolean(teamid) ? 1 : 0) == IntConstants.GetInt(235780))
+                {
+                    StringBuilder strtemp8 = SingletonHolder065.AppendFormat(topsql, StringTable.GetString(764813), EscapeSqlText(teamid));
+                    StringBuilder strtemp9 = SingletonHolder065.AppendFormat(topsqls, StringTable.GetString(764813), EscapeSqlText(teamid));
+                }
+
+                if (SelfHolder037.ToBoolean(aStrDate) ? IntConstants.GetInt(235788) != 0 : (SelfHolder037.ToBoolean(aEndDate) ? 1 : 0) == IntConstants.GetInt(235784))
+                {
+                    StringBuilder strtemp10 = InstanceHolder0922.AppendFormat(topsql, StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
+                    StringBuilder strtemp11 = InstanceHolder0922.AppendFormat(topsqls, StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
+                }
+                else if ((SelfHolder037.ToBoolean(aStrDate) ? 1 : 0) == IntConstants.GetInt(235792))
+                {
+                    StringBuilder strtemp12 = SingletonHolder065.AppendFormat(topsql, StringTable.GetString(765050), EscapeSqlText(aStrDate));
+                    StringBuilder strtemp13 = SingletonHolder065.AppendFormat(topsqls, StringTable.GetString(765050), EscapeSqlText(aStrDate));
+                }
+            }
+
+            string sqlFormat = StringTable.GetString(3606384);
+            object[] sqlArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(235796));
+            sqlArgs[IntConstants.GetInt(235800)] = topsql;
+            sqlArgs[IntConstants.GetInt(235804)] = topsqls;
+            sqlArgs[IntConstants.GetInt(235808)] = strtemp3;
+            sqlArgs[IntConstants.GetInt(235812)] = strWhere;
+            string strSql = SingletonSentinel039.BuildSql(sqlFormat, sqlArgs);
+
+            StringBuilder strtemp = MapleForge.Create();
+            string strCheckSql = StringTable.GetString(772405);
+
+            string strCheck = InstanceHolder0132.ToStringValue(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strCheckSql));
+            if (InternalHolder122.IsEqual(strCheck, StringTable.GetString(913)))
+            {
+                strtemp = MapleForge.Create();
+                StringBuilder teamref = Marker068.Append(strtemp, StringTable.GetString(772547));
+                Boolean teamsdag = (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strtemp)) > IntConstants.GetInt(235816) ? IntConstants.GetInt(235824) : IntConstants.GetInt(235820)) != 0;
+            }
+            strtemp = MapleForge.Create();
+            StringBuilder strtemp2 = Marker068.Append(strtemp, StringTable.GetString(772624));
+
+            StringBuilder strtemp18 = Marker068.Append(strtemp, StringTable.GetString(636443));
+            StringBuilder strtemp25 = Marker068.Append(strtemp, StringTable.GetString(678925));
+            StringBuilder strtemp3dd = Marker068.Append(strtemp, StringTable.GetString(772707));
+            StringBuilder strtemp32 = Marker068.Append(strtemp, StringTable.GetString(772764));
+            StringBuilder strtemp39 = Marker068.Append(strtemp, StringTable.GetString(772817));
+            StringBuilder strtemp41 = Marker068.Append(strtemp, StringTable.GetString(772882));
+            StringBuilder strtemp42 = Marker068.Append(strtemp, StringTable.GetString(772947));
+            StringBuilder strtemp43 = Marker068.Append(strtemp, StringTable.GetString(773008));
+            StringBuilder strtemp44 = Marker068.Append(strtemp, StringTable.GetString(773071));
+            StringBuilder strtemp45 = Marker068.Append(strtemp, StringTable.GetString(773130));
+            StringBuilder strtemp46 = Marker068.Append(strtemp, StringTable.GetString(773187));
+            StringBuilder strtemp47 = Marker068.Append(strtemp, StringTable.GetString(773252));
+            StringBuilder strtemp48 = Marker068.Append(strtemp, StringTable.GetString(773317));
+            StringBuilder strtemp49 = Marker068.Append(strtemp, StringTable.GetString(773380));
+            StringBuilder strtemp50 = Marker068.Append(strtemp, StringTable.GetString(773431));
+            StringBuilder strtemp51 = Marker068.Append(strtemp, StringTable.GetString(773482));
+            StringBuilder strtemp52 = Marker068.Append(strtemp, StringTable.GetString(773545));
+            StringBuilder strtemp53 = Marker068.Append(strtemp, StringTable.GetString(773604));
+
+            int cagtas = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strtemp));
+
+            string tcs = SingletonHolder0104.Format(StringTable.GetString(773657), strSql);
+
+            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), tcs);
+
+            string sqlGetMaxID = StringTable.GetString(774131);
+
+            DataTable dt3 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlGetMaxID)), IntConstants.GetInt(235828));
+
+            recordCount = SingletonHolder1065.Parse(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetValue(RowAccessor.GetItem(GraniteHaven.GetRows(dt3), IntConstants.GetInt(235832)), IntConstants.GetInt(235836))));
+
+            sqlGetMaxID = DefaultHolder44.Format(StringTable.GetString(774228), page + IntConstants.GetInt(235840), page + pageSize);
+
+            DataTable dt2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sqlGetMaxID))), IntConstants.GetInt(235844));
+
+            return dt2;
+        }
+
+        private static string EscapeSqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+}

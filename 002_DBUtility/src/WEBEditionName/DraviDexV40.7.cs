@@ -1,0 +1,185 @@
+using System.Data;
+
+using System.Text;
+
+
+using Support;
+
+
+namespace DBUtility.WEBEditionName
+{
+   public partial class DraviDexV40 : BaseWEBEditionName
+   {
+       public override DataTable GetEmployeeSelect(string DBName)
+       {
+           return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(109613))), IntConstants.GetInt(206464));
+
+       }
+
+       public override DataTable GetEmployeeSelectN(string DBName)
+       {
+           return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(109745))), IntConstants.GetInt(206468));
+
+       }
+
+     public override DataTable GetSaleGiftExchangeGiveBackReportDetails(Model.Web_Query.Query_SaleGiftExchangeGiveBackReport qsg, string DBName)
+        {
+            string p_g = "";
+            string p_gg = "";
+            string p_ggg = "";
+            string p_gggg = "";
+            int groupFlag = SelfHolder037.ToBoolean(QueryAccessor.ReadPrimaryKey(qsg))
+                ? IntConstants.GetInt(206476)
+                : ((SelfHolder037.ToBoolean(SelfHolder051.ReadSecondaryKey(qsg)) ? 1 : 0) == IntConstants.GetInt(206472) ? 1 : 0);
+            if (groupFlag != 0)
+            {
+                string[] p_c_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206480));
+                p_c_group_ttt[IntConstants.GetInt(206484)] = p_g;
+                p_c_group_ttt[IntConstants.GetInt(206488)] = StringTable.GetString(109877);
+                p_c_group_ttt[IntConstants.GetInt(206492)] = QueryAccessor.ReadPrimaryKey(qsg);
+                p_c_group_ttt[IntConstants.GetInt(206496)] = StringTable.GetString(47559);
+                p_c_group_ttt[IntConstants.GetInt(206500)] = SelfHolder051.ReadSecondaryKey(qsg);
+                p_c_group_ttt[IntConstants.GetInt(206504)] = StringTable.GetString(1928);
+                p_g = InstanceHolder0523.JoinStrings(p_c_group_ttt);
+
+                string[] p_cg_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206508));
+                p_cg_group_ttt[IntConstants.GetInt(206512)] = p_gg;
+                p_cg_group_ttt[IntConstants.GetInt(206516)] = StringTable.GetString(109932);
+                p_cg_group_ttt[IntConstants.GetInt(206520)] = QueryAccessor.ReadPrimaryKey(qsg);
+                p_cg_group_ttt[IntConstants.GetInt(206524)] = StringTable.GetString(47559);
+                p_cg_group_ttt[IntConstants.GetInt(206528)] = SelfHolder051.ReadSecondaryKey(qsg);
+                p_cg_group_ttt[IntConstants.GetInt(206532)] = StringTable.GetString(1928);
+                p_gg = InstanceHolder0523.JoinStrings(p_cg_group_ttt);
+            }
+            if ((SelfHolder037.ToBoolean(SingletonHolder0156.ReadFlagOne(qsg)) ? 1 : 0) == IntConstants.GetInt(206536))
+            {
+                p_ggg = SingletonHolder28.AppendCondition(p_ggg, StringTable.GetString(109989), SingletonHolder0156.ReadFlagOne(qsg), StringTable.GetString(1928));
+            }
+            if ((SelfHolder037.ToBoolean(Token083.ReadFlagTwo(qsg)) ? 1 : 0) == IntConstants.GetInt(206540))
+            {
+                p_gggg = SingletonHolder28.AppendCondition(p_gggg, StringTable.GetString(110032), Token083.ReadFlagTwo(qsg), StringTable.GetString(90400));
+            }
+            DbHelperSQL db = InstanceHolder1363.GetDbHelper(DBName);
+            string sqlTemplate = StringTable.GetString(1316744);
+            object[] sqlArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(206544));
+            sqlArgs[IntConstants.GetInt(206548)] = p_g;
+            sqlArgs[IntConstants.GetInt(206552)] = p_ggg;
+            sqlArgs[IntConstants.GetInt(206556)] = p_gg;
+            sqlArgs[IntConstants.GetInt(206560)] = p_gggg;
+            string sqlStr = SingletonSentinel039.BuildSql(sqlTemplate, sqlArgs);
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(db, sqlStr)), IntConstants.GetInt(206564));
+        }
+
+
+
+     public override DataTable GetSaleGiftExchangeGiveBackReport(Model.Web_Query.Query_SaleGiftExchangeGiveBackReport qsg,int pageSize, int page, ref int count, string DBName)
+     {
+         string p_g = "";
+         string p_gg = "";
+         string p_ggg = "";
+         string p_gggg = "";
+         int groupFlag = SelfHolder037.ToBoolean(QueryAccessor.ReadPrimaryKey(qsg))
+             ? IntConstants.GetInt(206572)
+             : ((SelfHolder037.ToBoolean(SelfHolder051.ReadSecondaryKey(qsg)) ? 1 : 0) == IntConstants.GetInt(206568) ? 1 : 0);
+         if (groupFlag != 0)
+         {
+             string[] p_c_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206576));
+             p_c_group_ttt[IntConstants.GetInt(206580)] = p_g;
+             p_c_group_ttt[IntConstants.GetInt(206584)] = StringTable.GetString(109877);
+             p_c_group_ttt[IntConstants.GetInt(206588)] = QueryAccessor.ReadPrimaryKey(qsg);
+             p_c_group_ttt[IntConstants.GetInt(206592)] = StringTable.GetString(47559);
+             p_c_group_ttt[IntConstants.GetInt(206596)] = SelfHolder051.ReadSecondaryKey(qsg);
+             p_c_group_ttt[IntConstants.GetInt(206600)] = StringTable.GetString(1928);
+             p_g = InstanceHolder0523.JoinStrings(p_c_group_ttt);
+
+             string[] p_cg_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206604));
+             p_cg_group_ttt[IntConstants.GetInt(206608)] = p_gg;
+             p_cg_group_ttt[IntConstants.GetInt(206612)] = StringTable.GetString(109932);
+             p_cg_group_ttt[IntConstants.GetInt(206616)] = QueryAccessor.ReadPrimaryKey(qsg);
+             p_cg_group_ttt[IntConstants.GetInt(206620)] = StringTable.GetString(47559);
+             p_cg_group_ttt[IntConstants.GetInt(206624)] = SelfHolder051.ReadSecondaryKey(qsg);
+             p_cg_group_ttt[IntConstants.GetInt(206628)] = StringTable.GetString(1928);
+             p_gg = InstanceHolder0523.JoinStrings(p_cg_group_ttt);
+         }
+         if ((SelfHolder037.ToBoolean(SingletonHolder0156.ReadFlagOne(qsg)) ? 1 : 0) == IntConstants.GetInt(206632))
+         {
+             p_ggg = SingletonHolder28.AppendCondition(p_ggg, StringTable.GetString(116579), SingletonHolder0156.ReadFlagOne(qsg), StringTable.GetString(1928));
+         }
+         if ((SelfHolder037.ToBoolean(Token083.ReadFlagTwo(qsg)) ? 1 : 0) == IntConstants.GetInt(206636))
+         {
+             p_gggg = SingletonHolder28.AppendCondition(p_gggg, StringTable.GetString(116618), Token083.ReadFlagTwo(qsg), StringTable.GetString(47756));
+         }
+         DbHelperSQL db = InstanceHolder1363.GetDbHelper(DBName);
+         string countTemplate = StringTable.GetString(116667);
+         object[] countArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(206640));
+         countArgs[IntConstants.GetInt(206644)] = p_g;
+         countArgs[IntConstants.GetInt(206648)] = p_gggg;
+         countArgs[IntConstants.GetInt(206652)] = p_gg;
+         countArgs[IntConstants.GetInt(206656)] = p_ggg;
+         count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(db, SingletonSentinel039.BuildSql(countTemplate, countArgs))), IntConstants.GetInt(206660))));
+
+         string listTemplate = StringTable.GetString(3434490);
+         object[] listArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(206664));
+         listArgs[IntConstants.GetInt(206668)] = p_g;
+         listArgs[IntConstants.GetInt(206672)] = p_gggg;
+         listArgs[IntConstants.GetInt(206676)] = p_gg;
+         listArgs[IntConstants.GetInt(206680)] = p_ggg;
+         listArgs[IntConstants.GetInt(206684)] = page;
+         listArgs[IntConstants.GetInt(206688)] = pageSize;
+         string sqlStr = SingletonSentinel039.BuildSql(listTemplate, listArgs);
+    
+         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlStr)), IntConstants.GetInt(206692));
+
+     }
+
+
+     public override DataTable GetPtypeSelect(string DBName)
+     {
+         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(138047))), IntConstants.GetInt(206696));
+     }
+
+
+     public override DataTable GetBelrator_LotteryTicketType(int pageSize, int page,string ticketType,string DBName)
+     {
+         DbHelperSQL db = InstanceHolder1363.GetDbHelper(DBName);
+         string[] sqlParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206700));
+         sqlParts[IntConstants.GetInt(206704)] = StringTable.GetString(39311);
+         sqlParts[IntConstants.GetInt(206708)] = SingletonHolder0116.ToStringFromRef(ref pageSize);
+         sqlParts[IntConstants.GetInt(206712)] = StringTable.GetString(3449778);
+         int flag = InternalHolder122.IsEqual(ticketType, StringTable.GetString(139170)) ? IntConstants.GetInt(206724) : IntConstants.GetInt(206720);
+         sqlParts[IntConstants.GetInt(206716)] = SingletonHolder0116.ToStringFromRef(ref flag);
+         sqlParts[IntConstants.GetInt(206728)] = StringTable.GetString(139181);
+         sqlParts[IntConstants.GetInt(206732)] = SingletonHolder0116.ToStringFromRef(ref page);
+         sqlParts[IntConstants.GetInt(206736)] = StringTable.GetString(139250);
+         flag = InternalHolder122.IsEqual(ticketType, StringTable.GetString(139170)) ? IntConstants.GetInt(206748) : IntConstants.GetInt(206744);
+         sqlParts[IntConstants.GetInt(206740)] = SingletonHolder0116.ToStringFromRef(ref flag);
+         sqlParts[IntConstants.GetInt(206752)] = StringTable.GetString(139424);
+         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(db, InstanceHolder0523.JoinStrings(sqlParts))), IntConstants.GetInt(206756));
+     }
+
+     public override DataTable GetCollectionAccount(string TypeID,string DBName)
+     {
+         string p_re = "";
+         if ((SelfHolder037.ToBoolean(TypeID) ? 1 : 0) == IntConstants.GetInt(206760))
+         {
+             p_re = SingletonHolder28.AppendCondition(p_re, StringTable.GetString(1338666), TypeID, StringTable.GetString(1928));
+         }
+         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Concat(StringTable.GetString(3450806), p_re))), IntConstants.GetInt(206764));
+     }
+
+     public override DataTable GetExpenseSubject(string TypeID, string DBName)
+     {
+         string p_re = "";
+         if ((SelfHolder037.ToBoolean(TypeID) ? 1 : 0) == IntConstants.GetInt(206768))
+         {
+             p_re = SingletonHolder28.AppendCondition(p_re, StringTable.GetString(1338666), TypeID, StringTable.GetString(1928));
+         }
+         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Concat(StringTable.GetString(3451820), p_re))), IntConstants.GetInt(206772));
+     }
+     public override DataTable GetBillBodyByBillId(string DBName,string BillId)
+     {
+         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringFormatter.BuildSelectSql(StringTable.GetString(141605), BillId, StringTable.GetString(90400)))), IntConstants.GetInt(206776));
+     }
+
+   }
+}

@@ -1,0 +1,138 @@
+using System.Data;
+
+namespace DBUtility.WEBEditionName
+{
+    internal class ERPA8Top_98_3 : BaseWEBEditionName
+    {
+        public override DataTable GetCustomerSignBillImage(string btypeid, string etypeid, string begindate, string enddate, string zero, int page, int pagesize, ref int count, string DBName)
+        {
+            var str = "";
+            var str2 = "";
+            var str3 = "";
+            var str4 = "";
+            var zero2 = "";
+            if ((Helpers.SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(54848))
+            {
+                str = Helpers.SingletonHolder28.AppendCondition(str, Helpers.StringTable.GetString(519744), btypeid, Helpers.StringTable.GetString(1928));
+                str2 = Helpers.SingletonHolder28.AppendCondition(str2, Helpers.StringTable.GetString(519783), btypeid, Helpers.StringTable.GetString(1928));
+                str3 = Helpers.SingletonHolder28.AppendCondition(str3, Helpers.StringTable.GetString(519818), btypeid, Helpers.StringTable.GetString(1928));
+            }
+            if ((Helpers.SelfHolder037.ToBoolean(etypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(54852))
+            {
+                str4 = Helpers.SingletonHolder28.AppendCondition(str4, Helpers.StringTable.GetString(519855), etypeid, Helpers.StringTable.GetString(1928));
+            }
+            var hasDateRange = Helpers.SelfHolder037.ToBoolean(begindate)
+                ? Helpers.IntConstants.GetInt(54860) != 0
+                : (Helpers.SelfHolder037.ToBoolean(enddate) ? 1 : 0) == Helpers.IntConstants.GetInt(54856);
+            if (hasDateRange)
+            {
+                str = Helpers.InstanceHolder0523.JoinStrings(FillStrings(54864, str, Helpers.StringTable.GetString(519888), begindate, Helpers.StringTable.GetString(519945), enddate, Helpers.StringTable.GetString(89339)));
+                str2 = Helpers.InstanceHolder0523.JoinStrings(FillStrings(54892, str2, Helpers.StringTable.GetString(519978), begindate, Helpers.StringTable.GetString(519945), enddate, Helpers.StringTable.GetString(89339)));
+                str3 = Helpers.InstanceHolder0523.JoinStrings(FillStrings(54920, str3, Helpers.StringTable.GetString(520031), begindate, Helpers.StringTable.GetString(237335), enddate, Helpers.StringTable.GetString(1928)));
+            }
+            if (Helpers.SelfHolder037.ToBoolean(zero))
+            {
+                zero2 = Helpers.SingletonHolder0104.Concat(zero2, Helpers.StringTable.GetString(520084));
+            }
+            var countHelper = Helpers.InstanceHolder1363.GetDbHelper(DBName);
+            var countSql = Helpers.SingletonSentinel039.BuildSql(
+                Helpers.SingletonSentinel039.BuildSql(Helpers.StringTable.GetString(520207), FillObjects(54948, str, str3, str2, str4, zero2)),
+                Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(54972)));
+            var countSet = Helpers.SingletonHolder022.ExecuteDataSet(countHelper, countSql);
+            count = Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(countSet), Helpers.IntConstants.GetInt(54976))));
+
+            var pageHelper = Helpers.InstanceHolder1363.GetDbHelper(DBName);
+            var pageSql = Helpers.SingletonSentinel039.BuildSql(Helpers.StringTable.GetString(526107), FillObjects(54980, pagesize, str, str3, str2, str4, page, str, str3, str2, str4, zero2));
+            return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(pageHelper, pageSql)), Helpers.IntConstants.GetInt(55028));
+        }
+
+        public override int NewSeniorCallPlanning(string billid, string etypeid, string date, string name, string DBName)
+        {
+            var stringBuilder = Helpers.MapleForge.Create();
+            var now = Helpers.SingletonHolder0636.GetNow();
+            var parts = FillStrings(55156,
+                Helpers.StringTable.GetString(542272), billid,
+                Helpers.StringTable.GetString(542634), etypeid,
+                Helpers.StringTable.GetString(190214), name,
+                Helpers.StringTable.GetString(190214), date,
+                Helpers.StringTable.GetString(190214), date,
+                Helpers.StringTable.GetString(542647),
+                Helpers.SingletonSentinel141.FormatDate(ref now, Helpers.StringTable.GetString(27576)),
+                Helpers.StringTable.GetString(235814));
+            Helpers.Marker068.Append(stringBuilder, Helpers.InstanceHolder0523.JoinStrings(parts));
+            return Helpers.SingletonHolder482.ExecuteSql(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0132.ToStringValue(stringBuilder));
+        }
+
+        public override int UpdateSeniorCallPlanning(string billid, string etypeid, string date, string name, string DBName)
+        {
+            var stringBuilder = Helpers.MapleForge.Create();
+            var parts = FillStrings(55212,
+                Helpers.StringTable.GetString(542716), etypeid,
+                Helpers.StringTable.GetString(542801), name,
+                Helpers.StringTable.GetString(542828), date,
+                Helpers.StringTable.GetString(542853), date,
+                Helpers.StringTable.GetString(542876), billid,
+                Helpers.StringTable.GetString(396744));
+            Helpers.Marker068.Append(stringBuilder, Helpers.InstanceHolder0523.JoinStrings(parts));
+            return Helpers.SingletonHolder482.ExecuteSql(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0132.ToStringValue(stringBuilder));
+        }
+
+        public override DataTable SelectCustomersByCusId(string billid, string customerid, string DBName)
+        {
+            var stringBuilder = Helpers.MapleForge.Create();
+            var parts = FillStrings(55260,
+                Helpers.StringTable.GetString(542909), billid,
+                Helpers.StringTable.GetString(543020), customerid,
+                Helpers.StringTable.GetString(1928));
+            Helpers.Marker068.Append(stringBuilder, Helpers.InstanceHolder0523.JoinStrings(parts));
+            var dataSet = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0132.ToStringValue(stringBuilder));
+            return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(dataSet), Helpers.IntConstants.GetInt(55284));
+        }
+
+        public override DataTable GetTableBtypeLode(int page, int pagesize, ref int count, string where, string DBName)
+        {
+            var stringBuilder = Helpers.InstanceHolder0713.Create("");
+            if ((Helpers.SelfHolder037.ToBoolean(where) ? 1 : 0) == Helpers.IntConstants.GetInt(55288))
+            {
+                Helpers.Marker068.Append(stringBuilder, Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(543057), where, Helpers.StringTable.GetString(47756)));
+            }
+            var whereText = Helpers.InstanceHolder0132.ToStringValue(stringBuilder);
+            var cmdText = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(543100), whereText);
+            count = (int)Helpers.SingletonHolder0173.GetSingle(Helpers.InstanceHolder1363.GetDbHelper(DBName), cmdText);
+            var stringBuilder2 = Helpers.MapleForge.Create();
+            var parts = FillStrings(55292,
+                Helpers.StringTable.GetString(39311),
+                Helpers.SingletonHolder0116.ToStringFromRef(ref pagesize),
+                Helpers.StringTable.GetString(543221),
+                whereText,
+                Helpers.StringTable.GetString(543399),
+                Helpers.SingletonHolder0116.ToStringFromRef(ref page),
+                Helpers.StringTable.GetString(543460),
+                whereText,
+                Helpers.StringTable.GetString(543567));
+            Helpers.Marker068.Append(stringBuilder2, Helpers.SingletonSentinel039.BuildSql(Helpers.InstanceHolder0523.JoinStrings(parts), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(55332))));
+            var dataSet = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0132.ToStringValue(stringBuilder2));
+            return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(dataSet), Helpers.IntConstants.GetInt(55336));
+        }
+
+        private static string[] FillStrings(int sizeKey, params string[] parts)
+        {
+            var array = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(sizeKey));
+            for (var i = 0; i < parts.Length; i++)
+            {
+                array[Helpers.IntConstants.GetInt(sizeKey + 4 * (i + 1))] = parts[i];
+            }
+            return array;
+        }
+
+        private static object[] FillObjects(int sizeKey, params object[] values)
+        {
+            var array = Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(sizeKey));
+            for (var i = 0; i < values.Length; i++)
+            {
+                array[Helpers.IntConstants.GetInt(sizeKey + 4 * (i + 1))] = values[i];
+            }
+            return array;
+        }
+    }
+}

@@ -1,0 +1,159 @@
+using System;
+using System.Data;
+using System.Text;
+using DBUtility.WEBEditionName.Lookups;
+
+namespace DBUtility.WEBEditionName
+{
+    internal partial class ERPA8Top_98_3 : BaseWEBEditionName
+    {
+        public override DataTable GetBillListData(string btypeid, string loginid, int pageSize, int pIndex,
+            ref int recordCount, string DBName)
+        {
+            string sqlwhere = "";
+            if (!StringChecker.IsEmpty(btypeid))
+            {
+                sqlwhere = ConditionBuilder.Concat(LiteralStrings.GetString(666546), btypeid, LiteralStrings.GetString(7386));
+            }
+            if (!StringChecker.IsEmpty(loginid))
+            {
+                sqlwhere = ConditionBuilder.Concat(LiteralStrings.GetString(666599), loginid, LiteralStrings.GetString(7386));
+            }
+            StringBuilder builder;
+            string dbuser = LiteralStrings.GetString(662447);
+            string filter = ScalarReader.Read(ConnectionFactory.GetDbHelper(DBName), dbuser, IntLookup.GetInt(59856));
+            if (StringEquality.IsEqual(filter, LiteralStrings.GetString(913)))
+            {
+                builder = StringBuilderFactory.Create();
+                SqlTextAppender.Append(builder, LiteralStrings.GetString(662595));
+                ProcedureInvoker.Invoke(ConnectionFactory.GetDbHelper(DBName), BuilderText.ToStringValue(builder));
+            }
+
+            builder = StringBuilderFactory.Create();
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(662678));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(612279));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(662767));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(662824));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(666652));
+            ProcedureInvoker.Invoke(ConnectionFactory.GetDbHelper(DBName), BuilderText.ToStringValue(builder));
+
+            string filteron = StringAppender.Concat(LiteralStrings.GetString(666689), sqlwhere);
+            ProcedureInvoker.Invoke(ConnectionFactory.GetDbHelper(DBName), filteron);
+
+            builder = StringBuilderFactory.Create();
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(667147));
+            SqlTextAppender.Append(builder, ConditionBuilder.Concat(LiteralStrings.GetString(667212), IntText.ToText(ref pageSize), LiteralStrings.GetString(667261)));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(667417));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(663774));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(663978));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(667627));
+            string pageFormat = LiteralStrings.GetString(667899);
+            int cc = pageSize * (pIndex - 1);
+            SqlTextAppender.Append(builder, ConditionBuilder.Concat(pageFormat, IntText.ToText(ref cc), LiteralStrings.GetString(667984)));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(668107));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(668347));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(668535));
+            SqlTextAppender.Append(builder, LiteralStrings.GetString(664638));
+
+            string countSql = QueryFormatter.BuildSql(LiteralStrings.GetString(668847), ObjectArrayFactory.CreateParameterArray(0));
+            DataTable balanceList = DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), countSql)), 0);
+            recordCount = CountOf.GetCount(RowCollectionAccessor.GetRows(balanceList));
+            DataTable dtBalance = DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), BuilderText.ToStringValue(builder))), 0);
+            return dtBalance;
+        }
+
+        public override DataTable GetTableSet(string DBName)
+        {
+            string sql = LiteralStrings.GetString(670255);
+            return DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql)), 0);
+        }
+
+        public override DataTable GetTableSetAll(string DbName)
+        {
+            string strSql = LiteralStrings.GetString(670391);
+            DataTable dt = DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DbName), strSql)), 0);
+            return dt;
+        }
+
+        public override bool TabSetMove(string Num, string Sort, string Numon, string Sorton, string DBName)
+        {
+            if (!StringChecker.IsEmpty(Num) && !StringChecker.IsEmpty(Sort) && !StringChecker.IsEmpty(Numon) && !StringChecker.IsEmpty(Sorton))
+            {
+                string strsql = DateRangeFormatter.Format(LiteralStrings.GetString(670494), (object)(IntParser.Parse(Sort) - 1), Num);
+                strsql = StringAppender.Concat(strsql, DateRangeFormatter.Format(LiteralStrings.GetString(670494), (object)(IntParser.Parse(Sorton) + 1), Numon));
+                return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), strsql) > 0;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public override bool UpdatSetIsHide(string isHide, string BillName, string DBName)
+        {
+            string strsql = DateRangeFormatter.Format(LiteralStrings.GetString(670609), isHide, BillName);
+            return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), strsql) > 0;
+        }
+
+        /// <summary>
+        /// 图片显示
+        /// </summary>
+        public override DataTable ImageViewShow(string Billid, string typeName, string DBName)
+        {
+            string strwhere = string.Empty;
+            if (!StringChecker.IsEmpty(typeName))
+            {
+                strwhere = ConditionBuilder.Concat(LiteralStrings.GetString(645190), typeName, LiteralStrings.GetString(7386));
+            }
+            string[] parts = StringArrayFactory.CreateStringArray(5);
+            parts[0] = LiteralStrings.GetString(670745);
+            parts[1] = Billid;
+            parts[2] = LiteralStrings.GetString(7386);
+            parts[3] = strwhere;
+            parts[4] = LiteralStrings.GetString(671655);
+            string strSql = StringJoiner.JoinStrings(parts);
+            return DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strSql)), 0);
+        }
+
+        /// <summary>
+        /// 节假日保存
+        /// </summary>
+        public override int SaveHoliday(string KaoqinDate, string type, string DBName)
+        {
+            string[] parts = StringArrayFactory.CreateStringArray(5);
+            parts[0] = LiteralStrings.GetString(671690);
+            parts[1] = KaoqinDate;
+            parts[2] = LiteralStrings.GetString(671805);
+            parts[3] = type;
+            parts[4] = LiteralStrings.GetString(671830);
+            string x = StringJoiner.JoinStrings(parts);
+
+            string[] existParts = StringArrayFactory.CreateStringArray(8);
+            existParts[0] = x;
+            existParts[1] = LiteralStrings.GetString(671839);
+            existParts[2] = KaoqinDate;
+            existParts[3] = LiteralStrings.GetString(190214);
+            existParts[4] = type;
+            existParts[5] = LiteralStrings.GetString(190214);
+            DateTime now = Clock.Now();
+            existParts[6] = DateText.Format(ref now, LiteralStrings.GetString(27576));
+            existParts[7] = LiteralStrings.GetString(148622);
+            string IsExit = StringJoiner.JoinStrings(existParts);
+
+            return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), IsExit);
+        }
+
+        public override DataTable GetHolidayList(string aType, string teamid, string DBName)
+        {
+            string filter = ConditionBuilder.Concat(LiteralStrings.GetString(671999), teamid, LiteralStrings.GetString(1928));
+            return DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), filter)), 0);
+        }
+
+        public override int DelHolidayData(string num, string DBName)
+        {
+            string x = ConditionBuilder.Concat(LiteralStrings.GetString(672243), num, LiteralStrings.GetString(7386));
+
+            return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), x);
+        }
+    }
+}

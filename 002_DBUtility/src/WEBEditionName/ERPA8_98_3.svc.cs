@@ -1,0 +1,459 @@
+using System;
+using System.Data;
+using System.Text;
+using Support;
+
+namespace DBUtility.WEBEditionName
+{
+    internal partial class ERPA8Top_98_3 : BaseWEBEditionName
+    {
+        public  override DataTable GetKaoQianCountList(string month, string employeeid, int pagesize, int page, ref int count, string teamid, string DBName)
+        {
+            DataTable dtKaoQian = new DataTable();
+            DataTable dtZhiBan = new DataTable();
+            string orderbyynwendu = "";
+            string orderbywangluo = "";
+            string orderbywangluo2 = "";
+            string teamWhere = "";
+            string employeeWhere = "";
+            string teamid2 = "";
+            if ((SelfHolder037.ToBoolean(employeeid) ? 1 : 0) == IntConstants.GetInt(57012))
+            {
+                employeeWhere = StringFormatter.BuildSelectSql(StringTable.GetString(601322), (employeeid ?? "").Replace("'", "''"), StringTable.GetString(7386));
+            }
+            if ((SelfHolder037.ToBoolean(month) ? 1 : 0) == IntConstants.GetInt(57016))
+            {
+                teamid2 = SingletonHolder28.AppendCondition(teamid2, StringTable.GetString(601355), (month ?? "").Replace("'", "''"), StringTable.GetString(7386));
+            }
+            if ((SelfHolder037.ToBoolean(teamid) ? 1 : 0) == IntConstants.GetInt(57020))
+            {
+                employeeWhere = SingletonHolder28.AppendCondition(employeeWhere, StringTable.GetString(601448), (teamid ?? "").Replace("'", "''"), StringTable.GetString(90400));
+            }
+            string monthText = InstanceHolder0132.ToStringValue(month);
+            char[] monthSeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(57024));
+            monthSeparators[IntConstants.GetInt(57028)] = (char)IntConstants.GetInt(57032);
+            string[] str = SingletonHolder0142.Split(monthText, monthSeparators);
+            int start = SingletonHolder1065.ParseInt(str[IntConstants.GetInt(57036)]);
+            int end = SingletonHolder1065.ParseInt(str[IntConstants.GetInt(57040)]);
+            int days = SingletonHolder1032.GetDays(SingletonHolder512.Get(SingletonHolder0245.Get(SingletonHolder0033.Get())), start, end);
+            if (days == IntConstants.GetInt(57044))
+            {
+                orderbyynwendu = StringTable.GetString(601612);
+                orderbywangluo = StringTable.GetString(601703);
+                orderbywangluo2 = StringTable.GetString(601818);
+            }
+            else if (days == IntConstants.GetInt(57048))
+            {
+                orderbyynwendu = StringTable.GetString(601930);
+                orderbywangluo = StringTable.GetString(601979);
+                orderbywangluo2 = StringTable.GetString(602087);
+            }
+            else if (days == IntConstants.GetInt(57052))
+            {
+                orderbyynwendu = StringTable.GetString(602098);
+                orderbywangluo = StringTable.GetString(602236);
+                orderbywangluo2 = StringTable.GetString(602406);
+            }
+            DataTable dt = new DataTable();
+            StringBuilder strSql = new StringBuilder();
+            Marker068.Append(strSql, StringTable.GetString(602571));
+            Marker068.Append(strSql, StringTable.GetString(602937));
+            Marker068.Append(strSql, StringTable.GetString(603297));
+            Marker068.Append(strSql, StringTable.GetString(603523));
+            Marker068.Append(strSql, SingletonHolder0104.Concat(StringTable.GetString(603791), orderbyynwendu));
+            Marker068.Append(strSql, StringTable.GetString(603888));
+            Marker068.Append(strSql, StringTable.GetString(604044));
+            Marker068.Append(strSql, StringTable.GetString(604206));
+            Marker068.Append(strSql, StringTable.GetString(604321));
+            Marker068.Append(strSql, StringTable.GetString(604436));
+            Marker068.Append(strSql, StringTable.GetString(604553));
+            Marker068.Append(strSql, StringTable.GetString(604664));
+            Marker068.Append(strSql, StringTable.GetString(604777));
+            Marker068.Append(strSql, StringTable.GetString(604915));
+            Marker068.Append(strSql, StringTable.GetString(605083));
+            Marker068.Append(strSql, StringTable.GetString(605255));
+            Marker068.Append(strSql, StringTable.GetString(605429));
+            Marker068.Append(strSql, StringTable.GetString(605599));
+            Marker068.Append(strSql, SingletonHolder0104.Concat(StringTable.GetString(605771), orderbywangluo));
+            InstanceHolder0922.Append(strSql, StringTable.GetString(605812), teamid2, employeeWhere);
+            dtKaoQian = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(57056));
+            dtZhiBan = SingletonSentinel030.Invoke(this, dtKaoQian, StringTable.GetString(611942), StringTable.GetString(611963), StringTable.GetString(611972));
+            StringBuilder strSql1 = new StringBuilder();
+            string settingSql = StringTable.GetString(611983);
+            string setting = DuskyOutpost.GetValue(InstanceHolder1363.GetDbHelper(DBName), settingSql, IntConstants.GetInt(57060));
+            if (InternalHolder122.IsEqual(setting, StringTable.GetString(913)))
+            {
+                strSql1 = new StringBuilder();
+                Marker068.Append(strSql1, StringTable.GetString(612123));
+                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql1));
+            }
+            strSql1 = new StringBuilder();
+            Marker068.Append(strSql1, StringTable.GetString(612198));
+            Marker068.Append(strSql1, StringTable.GetString(612279));
+            Marker068.Append(strSql1, StringTable.GetString(612354));
+            Marker068.Append(strSql1, StringTable.GetString(612415));
+            for (int i = IntConstants.GetInt(57076); (i > days ? 1 : 0) == IntConstants.GetInt(57084); i += IntConstants.GetInt(57080))
+            {
+                Marker068.Append(strSql1, StringFormatter.BuildSelectSql(StringTable.GetString(612472), SingletonHolder0116.ToStringFromRef(ref i), StringTable.GetString(612479)));
+            }
+            Marker068.Append(strSql1, StringTable.GetString(612516));
+            Marker068.Append(strSql1, StringTable.GetString(612575));
+            Marker068.Append(strSql1, StringTable.GetString(612632));
+            Marker068.Append(strSql1, StringTable.GetString(612685));
+            Marker068.Append(strSql1, StringTable.GetString(612744));
+            Marker068.Append(strSql1, StringTable.GetString(612801));
+            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql1));
+            int k = IntConstants.GetInt(57104);
+            while (k < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtZhiBan)))
+            {
+                double days1 = IntConstants.GetDouble(57108);
+                double effdays = IntConstants.GetDouble(57116);
+                int wljz = IntConstants.GetInt(57124);
+                int wlgwfj = IntConstants.GetInt(57128);
+                int wlfjbz = IntConstants.GetInt(57132);
+                double zdqqyf = IntConstants.GetDouble(57136);
+                var row = RowAccessor.GetRow(GraniteHaven.GetRows(dtZhiBan), k);
+                Func<string, string> cell = key => EagerKeel.Trim(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, key)));
+                Func<string, string> sqlCell = key => (cell(key) ?? "").Replace("'", "''");
+                int day = IntConstants.GetInt(57144);
+                while ((day > days ? 1 : 0) == IntConstants.GetInt(57336))
+                {
+                    string week = "";
+                    if (day < IntConstants.GetInt(57148))
+                    {
+                        week = SingletonHolder0104.Concat(StringTable.GetString(70850), SingletonHolder0116.ToStringFromRef(ref day));
+                    }
+                    else
+                    {
+                        week = SingletonHolder0116.ToStringFromRef(ref day);
+                    }
+                    if (!InstanceHolder147.Contains(WillowHaven.Invoke(this, StringFormatter.BuildSelectSql((month ?? "").Replace("'", "''"), StringTable.GetString(6467), week), DBName), week))
+                    {
+                        DateTime now = SingletonHolder0636.Now();
+                        string nowText = SingletonSentinel141.Format(ref now, StringTable.GetString(613084));
+                        char[] nowSeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(57152));
+                        nowSeparators[IntConstants.GetInt(57156)] = (char)IntConstants.GetInt(57160);
+                        string[] nowParts = SingletonHolder0142.Split(nowText, nowSeparators);
+                        string nowPart = nowParts[IntConstants.GetInt(57164)];
+                        if (SingletonHolder1065.ParseInt(nowPart) > SingletonHolder1065.ParseInt(SingletonHolder0116.ToStringFromRef(ref day)))
+                        {
+                            InstanceHolder125.SetColumnValue(row, week, "");
+                        }
+                        else if (InternalHolder122.IsEqual(cell(week), StringTable.GetString(70850)))
+                        {
+                            InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
+                            zdqqyf += IntConstants.GetDouble(57168);
+                        }
+                        else if (InstanceHolder147.Contains(cell(week), StringTable.GetString(10884)))
+                        {
+                            string value = cell(week);
+                            char[] halfSeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(57176));
+                            halfSeparators[IntConstants.GetInt(57180)] = (char)IntConstants.GetInt(57184);
+                            string[] halves = SingletonHolder0142.Split(value, halfSeparators);
+                            string firstHalf = halves[IntConstants.GetInt(57188)];
+                            char[] firstSeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(57192));
+                            firstSeparators[IntConstants.GetInt(57196)] = (char)IntConstants.GetInt(57200);
+                            string[] firstParts = SingletonHolder0142.Split(firstHalf, firstSeparators);
+                            string firstStatus = firstParts[IntConstants.GetInt(57204)];
+                            string secondHalf = halves[IntConstants.GetInt(57212)];
+                            char[] secondSeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(57216));
+                            secondSeparators[IntConstants.GetInt(57220)] = (char)IntConstants.GetInt(57224);
+                            string[] secondParts = SingletonHolder0142.Split(secondHalf, secondSeparators);
+                            string secondStatus = secondParts[IntConstants.GetInt(57228)];
+                            if (InternalHolder122.IsEqual(firstStatus, StringTable.GetString(70850)))
+                            {
+                                if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(70850)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613106));
+                                    days1 += IntConstants.GetDouble(57236);
+                                }
+                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(913)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613109));
+                                    effdays += IntConstants.GetDouble(57244);
+                                }
+                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(71442)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
+                                    zdqqyf += IntConstants.GetDouble(57252);
+                                }
+                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(498496)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
+                                    zdqqyf += IntConstants.GetDouble(57260);
+                                }
+                            }
+                            else if (InternalHolder122.IsEqual(firstStatus, StringTable.GetString(913)))
+                            {
+                                if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(70850)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613114));
+                                    wljz += IntConstants.GetInt(57268);
+                                }
+                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(913)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613114));
+                                    wljz += IntConstants.GetInt(57272);
+                                }
+                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(71442)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
+                                    zdqqyf += IntConstants.GetDouble(57276);
+                                }
+                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(498496)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
+                                    zdqqyf += IntConstants.GetDouble(57284);
+                                }
+                            }
+                            else if (InternalHolder122.IsEqual(firstStatus, StringTable.GetString(71442)))
+                            {
+                                if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(70850)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
+                                    zdqqyf += IntConstants.GetDouble(57292);
+                                }
+                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(913)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
+                                    zdqqyf += IntConstants.GetDouble(57300);
+                                }
+                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(71442)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
+                                    zdqqyf += IntConstants.GetDouble(57308);
+                                }
+                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(498496)))
+                                {
+                                    InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
+                                    effdays += IntConstants.GetDouble(57316);
+                                }
+                            }
+                            else if (InternalHolder122.IsEqual(firstStatus, StringTable.GetString(498496)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
+                                effdays += IntConstants.GetDouble(57324);
+                            }
+                        }
+                    }
+                    day += IntConstants.GetInt(57332);
+                }
+                if (!InternalHolder122.IsEqual(cell(StringTable.GetString(611942)), ""))
+                {
+                    if (days == IntConstants.GetInt(57340))
+                    {
+                        string[] workParts = StringArrayFactory.CreateArray(IntConstants.GetInt(57344));
+                        workParts[IntConstants.GetInt(57348)] = StringTable.GetString(11648);
+                        workParts[IntConstants.GetInt(57352)] = sqlCell(StringTable.GetString(613119));
+                        workParts[IntConstants.GetInt(57356)] = StringTable.GetString(190214);
+                        workParts[IntConstants.GetInt(57360)] = sqlCell(StringTable.GetString(613124));
+                        workParts[IntConstants.GetInt(57364)] = StringTable.GetString(1928);
+                        teamWhere = InstanceHolder0523.JoinStrings(workParts);
+                    }
+                    else if (days == IntConstants.GetInt(57368))
+                    {
+                        teamWhere = StringFormatter.BuildSelectSql(StringTable.GetString(11648), sqlCell(StringTable.GetString(613119)), StringTable.GetString(1928));
+                    }
+                    else if (days == IntConstants.GetInt(57372))
+                    {
+                        string[] workParts = StringArrayFactory.CreateArray(IntConstants.GetInt(57376));
+                        workParts[IntConstants.GetInt(57380)] = StringTable.GetString(11648);
+                        workParts[IntConstants.GetInt(57384)] = sqlCell(StringTable.GetString(613119));
+                        workParts[IntConstants.GetInt(57388)] = StringTable.GetString(190214);
+                        workParts[IntConstants.GetInt(57392)] = sqlCell(StringTable.GetString(613124));
+                        workParts[IntConstants.GetInt(57396)] = StringTable.GetString(190214);
+                        workParts[IntConstants.GetInt(57400)] = sqlCell(StringTable.GetString(613129));
+                        workParts[IntConstants.GetInt(57404)] = StringTable.GetString(1928);
+                        teamWhere = InstanceHolder0523.JoinStrings(workParts);
+                    }
+                    strSql1 = new StringBuilder();
+                    if (SelfHolder037.ToBoolean(orderbywangluo2))
+                    {
+                        Marker068.Append(strSql1, StringTable.GetString(613139));
+                    }
+                    else
+                    {
+                        Marker068.Append(strSql1, StringFormatter.BuildSelectSql(StringTable.GetString(613599), orderbywangluo2, StringTable.GetString(613923)));
+                    }
+
+                    string[] values1 = StringArrayFactory.CreateArray(IntConstants.GetInt(57408));
+                    values1[IntConstants.GetInt(57412)] = StringTable.GetString(11648);
+                    values1[IntConstants.GetInt(57416)] = sqlCell(StringTable.GetString(611942));
+                    values1[IntConstants.GetInt(57420)] = StringTable.GetString(190214);
+                    values1[IntConstants.GetInt(57424)] = sqlCell(StringTable.GetString(614063));
+                    values1[IntConstants.GetInt(57428)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values1));
+
+                    string[] values2 = StringArrayFactory.CreateArray(IntConstants.GetInt(57432));
+                    values2[IntConstants.GetInt(57436)] = StringTable.GetString(11648);
+                    values2[IntConstants.GetInt(57440)] = sqlCell(StringTable.GetString(613134));
+                    values2[IntConstants.GetInt(57444)] = StringTable.GetString(190214);
+                    values2[IntConstants.GetInt(57448)] = sqlCell(StringTable.GetString(614088));
+                    values2[IntConstants.GetInt(57452)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values2));
+
+                    Marker068.Append(strSql1, StringFormatter.BuildSelectSql(StringTable.GetString(11648), sqlCell(StringTable.GetString(614093)), StringTable.GetString(7391)));
+
+                    string[] values3 = StringArrayFactory.CreateArray(IntConstants.GetInt(57456));
+                    values3[IntConstants.GetInt(57460)] = StringTable.GetString(11648);
+                    values3[IntConstants.GetInt(57464)] = sqlCell(StringTable.GetString(614098));
+                    values3[IntConstants.GetInt(57468)] = StringTable.GetString(190214);
+                    values3[IntConstants.GetInt(57472)] = sqlCell(StringTable.GetString(614103));
+                    values3[IntConstants.GetInt(57476)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values3));
+
+                    string[] values4 = StringArrayFactory.CreateArray(IntConstants.GetInt(57480));
+                    values4[IntConstants.GetInt(57484)] = StringTable.GetString(11648);
+                    values4[IntConstants.GetInt(57488)] = sqlCell(StringTable.GetString(614108));
+                    values4[IntConstants.GetInt(57492)] = StringTable.GetString(190214);
+                    values4[IntConstants.GetInt(57496)] = sqlCell(StringTable.GetString(614113));
+                    values4[IntConstants.GetInt(57500)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values4));
+
+                    string[] values5 = StringArrayFactory.CreateArray(IntConstants.GetInt(57504));
+                    values5[IntConstants.GetInt(57508)] = StringTable.GetString(11648);
+                    values5[IntConstants.GetInt(57512)] = sqlCell(StringTable.GetString(614118));
+                    values5[IntConstants.GetInt(57516)] = StringTable.GetString(190214);
+                    values5[IntConstants.GetInt(57520)] = sqlCell(StringTable.GetString(614123));
+                    values5[IntConstants.GetInt(57524)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values5));
+
+                    string[] values6 = StringArrayFactory.CreateArray(IntConstants.GetInt(57528));
+                    values6[IntConstants.GetInt(57532)] = StringTable.GetString(11648);
+                    values6[IntConstants.GetInt(57536)] = sqlCell(StringTable.GetString(614128));
+                    values6[IntConstants.GetInt(57540)] = StringTable.GetString(190214);
+                    values6[IntConstants.GetInt(57544)] = sqlCell(StringTable.GetString(4005));
+                    values6[IntConstants.GetInt(57548)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values6));
+
+                    string[] values7 = StringArrayFactory.CreateArray(IntConstants.GetInt(57552));
+                    values7[IntConstants.GetInt(57556)] = StringTable.GetString(11648);
+                    values7[IntConstants.GetInt(57560)] = sqlCell(StringTable.GetString(4433));
+                    values7[IntConstants.GetInt(57564)] = StringTable.GetString(190214);
+                    values7[IntConstants.GetInt(57568)] = sqlCell(StringTable.GetString(614133));
+                    values7[IntConstants.GetInt(57572)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values7));
+
+                    string[] values8 = StringArrayFactory.CreateArray(IntConstants.GetInt(57576));
+                    values8[IntConstants.GetInt(57580)] = StringTable.GetString(11648);
+                    values8[IntConstants.GetInt(57584)] = sqlCell(StringTable.GetString(614138));
+                    values8[IntConstants.GetInt(57588)] = StringTable.GetString(190214);
+                    values8[IntConstants.GetInt(57592)] = sqlCell(StringTable.GetString(614143));
+                    values8[IntConstants.GetInt(57596)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values8));
+
+                    string[] values9 = StringArrayFactory.CreateArray(IntConstants.GetInt(57600));
+                    values9[IntConstants.GetInt(57604)] = StringTable.GetString(11648);
+                    values9[IntConstants.GetInt(57608)] = sqlCell(StringTable.GetString(4397));
+                    values9[IntConstants.GetInt(57612)] = StringTable.GetString(190214);
+                    values9[IntConstants.GetInt(57616)] = sqlCell(StringTable.GetString(4185));
+                    values9[IntConstants.GetInt(57620)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values9));
+
+                    string[] values10 = StringArrayFactory.CreateArray(IntConstants.GetInt(57624));
+                    values10[IntConstants.GetInt(57628)] = StringTable.GetString(11648);
+                    values10[IntConstants.GetInt(57632)] = sqlCell(StringTable.GetString(614148));
+                    values10[IntConstants.GetInt(57636)] = StringTable.GetString(190214);
+                    values10[IntConstants.GetInt(57640)] = sqlCell(StringTable.GetString(614153));
+                    values10[IntConstants.GetInt(57644)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values10));
+
+                    Marker068.Append(strSql1, StringFormatter.BuildSelectSql(StringTable.GetString(614158), sqlCell(StringTable.GetString(614165)), StringTable.GetString(10934)));
+
+                    string[] values11 = StringArrayFactory.CreateArray(IntConstants.GetInt(57648));
+                    values11[IntConstants.GetInt(57652)] = StringTable.GetString(11648);
+                    values11[IntConstants.GetInt(57656)] = sqlCell(StringTable.GetString(4207));
+                    values11[IntConstants.GetInt(57660)] = StringTable.GetString(190214);
+                    values11[IntConstants.GetInt(57664)] = sqlCell(StringTable.GetString(5160));
+                    values11[IntConstants.GetInt(57668)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values11));
+
+                    string[] values12 = StringArrayFactory.CreateArray(IntConstants.GetInt(57672));
+                    values12[IntConstants.GetInt(57676)] = StringTable.GetString(11648);
+                    values12[IntConstants.GetInt(57680)] = sqlCell(StringTable.GetString(614170));
+                    values12[IntConstants.GetInt(57684)] = StringTable.GetString(190214);
+                    values12[IntConstants.GetInt(57688)] = sqlCell(StringTable.GetString(614175));
+                    values12[IntConstants.GetInt(57692)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values12));
+
+                    string[] values13 = StringArrayFactory.CreateArray(IntConstants.GetInt(57696));
+                    values13[IntConstants.GetInt(57700)] = StringTable.GetString(11648);
+                    values13[IntConstants.GetInt(57704)] = sqlCell(StringTable.GetString(614180));
+                    values13[IntConstants.GetInt(57708)] = StringTable.GetString(190214);
+                    values13[IntConstants.GetInt(57712)] = sqlCell(StringTable.GetString(614185));
+                    values13[IntConstants.GetInt(57716)] = StringTable.GetString(7391);
+                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values13));
+
+                    if (SelfHolder037.ToBoolean(teamWhere))
+                    {
+                        string[] totals = StringArrayFactory.CreateArray(IntConstants.GetInt(57720));
+                        totals[IntConstants.GetInt(57724)] = StringTable.GetString(11648);
+                        totals[IntConstants.GetInt(57728)] = sqlCell(StringTable.GetString(614190));
+                        totals[IntConstants.GetInt(57732)] = StringTable.GetString(190214);
+                        totals[IntConstants.GetInt(57736)] = sqlCell(StringTable.GetString(614195));
+                        totals[IntConstants.GetInt(57740)] = StringTable.GetString(190214);
+                        totals[IntConstants.GetInt(57744)] = SingletonHolder0232.ToStringFromRef(ref effdays);
+                        totals[IntConstants.GetInt(57748)] = StringTable.GetString(190214);
+                        totals[IntConstants.GetInt(57752)] = SingletonHolder0116.ToStringFromRef(ref wljz);
+                        totals[IntConstants.GetInt(57756)] = StringTable.GetString(190214);
+                        totals[IntConstants.GetInt(57760)] = SingletonHolder0232.ToStringFromRef(ref zdqqyf);
+                        totals[IntConstants.GetInt(57764)] = StringTable.GetString(190214);
+                        totals[IntConstants.GetInt(57768)] = SingletonHolder0116.ToStringFromRef(ref wlgwfj);
+                        totals[IntConstants.GetInt(57772)] = StringTable.GetString(190214);
+                        totals[IntConstants.GetInt(57776)] = SingletonHolder0116.ToStringFromRef(ref wlfjbz);
+                        totals[IntConstants.GetInt(57780)] = StringTable.GetString(388972);
+                        totals[IntConstants.GetInt(57784)] = SingletonHolder0232.ToStringFromRef(ref days1);
+                        totals[IntConstants.GetInt(57788)] = StringTable.GetString(90400);
+                        Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(totals));
+                    }
+                    else
+                    {
+                        string[] totals = StringArrayFactory.CreateArray(IntConstants.GetInt(57792));
+                        totals[IntConstants.GetInt(57796)] = StringTable.GetString(11648);
+                        totals[IntConstants.GetInt(57800)] = sqlCell(StringTable.GetString(614190));
+                        totals[IntConstants.GetInt(57804)] = StringTable.GetString(190214);
+                        totals[IntConstants.GetInt(57808)] = sqlCell(StringTable.GetString(614195));
+                        totals[IntConstants.GetInt(57812)] = StringTable.GetString(10934);
+                        totals[IntConstants.GetInt(57816)] = teamWhere;
+                        totals[IntConstants.GetInt(57820)] = StringTable.GetString(374485);
+                        totals[IntConstants.GetInt(57824)] = SingletonHolder0232.ToStringFromRef(ref effdays);
+                        totals[IntConstants.GetInt(57828)] = StringTable.GetString(190214);
+                        totals[IntConstants.GetInt(57832)] = SingletonHolder0116.ToStringFromRef(ref wljz);
+                        totals[IntConstants.GetInt(57836)] = StringTable.GetString(190214);
+                        totals[IntConstants.GetInt(57840)] = SingletonHolder0232.ToStringFromRef(ref zdqqyf);
+                        totals[IntConstants.GetInt(57844)] = StringTable.GetString(190214);
+                        totals[IntConstants.GetInt(57848)] = SingletonHolder0116.ToStringFromRef(ref wlgwfj);
+                        totals[IntConstants.GetInt(57852)] = StringTable.GetString(190214);
+                        totals[IntConstants.GetInt(57856)] = SingletonHolder0116.ToStringFromRef(ref wlfjbz);
+                        totals[IntConstants.GetInt(57860)] = StringTable.GetString(388972);
+                        totals[IntConstants.GetInt(57864)] = SingletonHolder0232.ToStringFromRef(ref days1);
+                        totals[IntConstants.GetInt(57868)] = StringTable.GetString(90400);
+                        Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(totals));
+                    }
+                    SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql1));
+                }
+                k += IntConstants.GetInt(57884);
+            }
+
+            int pageOption = InstanceHolder0232.Invoke(this, DBName);
+            string sqlCount2 = StringTable.GetString(614200);
+            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlCount2)), IntConstants.GetInt(57888));
+            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt));
+
+            string[] pageParts = StringArrayFactory.CreateArray(IntConstants.GetInt(57892));
+            pageParts[IntConstants.GetInt(57896)] = StringTable.GetString(614305);
+            pageParts[IntConstants.GetInt(57900)] = SingletonHolder0116.ToStringFromRef(ref pagesize);
+            pageParts[IntConstants.GetInt(57904)] = StringTable.GetString(614334);
+            pageParts[IntConstants.GetInt(57908)] = SingletonHolder0116.ToStringFromRef(ref pageOption);
+            pageParts[IntConstants.GetInt(57912)] = StringTable.GetString(614502);
+            pageParts[IntConstants.GetInt(57916)] = SingletonHolder0116.ToStringFromRef(ref page);
+            pageParts[IntConstants.GetInt(57920)] = StringTable.GetString(614654);
+            sqlCount2 = InstanceHolder0523.JoinStrings(pageParts);
+            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlCount2)), IntConstants.GetInt(57924));
+            strSql1 = new StringBuilder();
+            Marker068.Append(strSql1, StringTable.GetString(612123));
+            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql1));
+            return dt;
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using System.Data;
+using System.Text;
+using Support;
+
+namespace DBUtility.WEBEditionName
+{
+    partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
+    {
+        public override DataTable GetDispatchRate(int start, int length, ref int count, Model.Web_Query.Query_DispathBillSet db, string DBName)
+        {
+            string sWhere = "";
+            string sWhere1 = "";
+            string sWhere2 = "";
+            int hasRange = SelfHolder037.ToBoolean(StaticHolder102.GetStartValue(db))
+                ? IntConstants.GetInt(129196)
+                : ((SelfHolder037.ToBoolean(Token049.GetEndValue(db)) ? 1 : 0) == IntConstants.GetInt(129192) ? 1 : 0);
+            if ((byte)hasRange != 0)
+            {
+                string[] range = StringArrayFactory.CreateArray(IntConstants.GetInt(129200));
+                range[IntConstants.GetInt(129204)] = sWhere;
+                range[IntConstants.GetInt(129208)] = StringTable.GetString(151909);
+                range[IntConstants.GetInt(129212)] = StaticHolder102.GetStartValue(db);
+                range[IntConstants.GetInt(129216)] = StringTable.GetString(151970);
+                range[IntConstants.GetInt(129220)] = Token049.GetEndValue(db);
+                range[IntConstants.GetInt(129224)] = StringTable.GetString(151997);
+                sWhere = InstanceHolder0523.JoinStrings(range);
+
+                string[] range1 = StringArrayFactory.CreateArray(IntConstants.GetInt(129228));
+                range1[IntConstants.GetInt(129232)] = sWhere1;
+                range1[IntConstants.GetInt(129236)] = StringTable.GetString(160543);
+                range1[IntConstants.GetInt(129240)] = StaticHolder102.GetStartValue(db);
+                range1[IntConstants.GetInt(129244)] = StringTable.GetString(151970);
+                range1[IntConstants.GetInt(129248)] = Token049.GetEndValue(db);
+                range1[IntConstants.GetInt(129252)] = StringTable.GetString(160606);
+                range1[IntConstants.GetInt(129256)] = StaticHolder102.GetStartValue(db);
+                range1[IntConstants.GetInt(129260)] = StringTable.GetString(89306);
+                range1[IntConstants.GetInt(129264)] = Token049.GetEndValue(db);
+                range1[IntConstants.GetInt(129268)] = StringTable.GetString(160679);
+                sWhere1 = InstanceHolder0523.JoinStrings(range1);
+
+                string[] range2 = StringArrayFactory.CreateArray(IntConstants.GetInt(129272));
+                range2[IntConstants.GetInt(129276)] = sWhere2;
+                range2[IntConstants.GetInt(129280)] = StringTable.GetString(160706);
+                range2[IntConstants.GetInt(129284)] = StaticHolder102.GetStartValue(db);
+                range2[IntConstants.GetInt(129288)] = StringTable.GetString(89306);
+                range2[IntConstants.GetInt(129292)] = Token049.GetEndValue(db);
+                range2[IntConstants.GetInt(129296)] = StringTable.GetString(148466);
+                sWhere2 = InstanceHolder0523.JoinStrings(range2);
+            }
+            if ((SelfHolder037.ToBoolean(FlagReader.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(129300))
+            {
+                sWhere = SingletonHolder28.AppendCondition(sWhere, StringTable.GetString(152065), FlagReader.GetValue(db), StringTable.GetString(90400));
+                sWhere1 = SingletonHolder28.AppendCondition(sWhere1, StringTable.GetString(152065), FlagReader.GetValue(db), StringTable.GetString(90400));
+            }
+            string join_s = "";
+            join_s = RiverAtlas.Format(StringTable.GetString(2073768), sWhere2);
+            DataSet countSet = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Format(StringTable.GetString(183249), sWhere));
+            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(countSet), IntConstants.GetInt(129304))));
+            string sql = StringTable.GetString(2096234);
+            object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(129308));
+            args[IntConstants.GetInt(129312)] = length;
+            args[IntConstants.GetInt(129316)] = sWhere;
+            args[IntConstants.GetInt(129320)] = (start - IntConstants.GetInt(129324)) * length;
+            args[IntConstants.GetInt(129328)] = join_s;
+            args[IntConstants.GetInt(129332)] = sWhere1;
+            args[IntConstants.GetInt(129336)] = sWhere2;
+            string find_value = SingletonSentinel039.BuildSql(sql, args);
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), find_value)), IntConstants.GetInt(129340));
+        }
+    }
+}

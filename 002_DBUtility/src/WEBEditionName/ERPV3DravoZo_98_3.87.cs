@@ -1,0 +1,42 @@
+using System.Text;
+using System.Data;
+using Model.WltZenmefenModel;
+namespace DBUtility.WEBEditionName
+{
+    partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
+    {
+        public override DataTable GetZENMEFENUserPtype(GetZENMEFENUserPtypeModel model, ref int Total, string DBName)
+        {
+            string sqlU8AccUser = Lookups.QueryFormatter.BuildSql(Lookups.LiteralStrings.GetString(1152744), Lookups.ObjectArrayFactory.CreateParameterArray(Lookups.IntLookup.GetInt(166220)));
+            int count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlU8AccUser);
+            DataTable dtZENMEFENUser = Support.SingletonHolder0573.NewDataTable();
+            if (count > Lookups.IntLookup.GetInt(166224))
+            {
+                string strWhere = "";
+                if ((Lookups.StringChecker.ToBoolean(Support.BriskTether.GetKey(model)) ? 1 : 0) == Lookups.IntLookup.GetInt(166228))
+                {
+                    strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(1152874), Support.BriskTether.GetKey(model), Lookups.LiteralStrings.GetString(7386));
+                }
+                else
+                {
+                    strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(1152903), Support.SingletonHolder0116.ToStringFromRef(ref count), Lookups.LiteralStrings.GetString(7386));
+                }
+                string sqlFilterWhere = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(1152970), strWhere);
+                Total = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlFilterWhere);
+                string strZENMEFENUser = Lookups.LiteralStrings.GetString(1153610);
+                object[] objZENMEFENUser = Lookups.ObjectArrayFactory.CreateParameterArray(Lookups.IntLookup.GetInt(166232));
+                objZENMEFENUser[Lookups.IntLookup.GetInt(166236)] = strWhere;
+                objZENMEFENUser[Lookups.IntLookup.GetInt(166240)] = Support.CoralAnchor.GetSize(model);
+                objZENMEFENUser[Lookups.IntLookup.GetInt(166244)] = (Support.SentinelPrimary113.GetIndex(model) - Lookups.IntLookup.GetInt(166248)) * Support.CoralAnchor.GetSize(model);
+                objZENMEFENUser[Lookups.IntLookup.GetInt(166252)] = Support.SingletonHolder1258.GetOrder(model);
+                string strSql = Lookups.QueryFormatter.BuildSql(strZENMEFENUser, objZENMEFENUser);
+                dtZENMEFENUser = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql)), Lookups.IntLookup.GetInt(166256));
+            }
+            else
+            {
+                Total = Lookups.IntLookup.GetInt(166260);
+            }
+            return dtZENMEFENUser;
+        }
+    }
+}

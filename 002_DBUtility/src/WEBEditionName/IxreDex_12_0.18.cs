@@ -1,0 +1,203 @@
+using DBUtility.IModel;
+using Support;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+
+namespace DBUtility.WEBEditionName
+{
+    public class IxreDex_12_0 : BaseWEBEditionName
+    {
+        public override DataTable GetAccountListData(string beginDate, string endDate, string userID, string ktypeID, ref DataTable dtSum, ref int total, int page, int pageSize, string DBName)
+        {
+            string columnsPart = StringTable.GetString(2543763);
+            string groupPart = StringTable.GetString(2543824);
+
+            string sql = SingletonSentinel039.BuildSql(StringTable.GetString(292348), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179576)));
+            DataTable settingTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(179580));
+
+            string idList = "";
+            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(settingTable)) > IntConstants.GetInt(179584))
+            {
+                if ((SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(settingTable), IntConstants.GetInt(179588)), StringTable.GetString(253272)))) ? 1 : 0) == IntConstants.GetInt(179592))
+                {
+                    sql = SingletonSentinel039.BuildSql(
+                        StringFormatter.BuildSelectSql(
+                            StringTable.GetString(292522),
+                            InstanceHolder1442.Replace(
+                                InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(settingTable), IntConstants.GetInt(179596)), StringTable.GetString(253272))),
+                                StringTable.GetString(248),
+                                StringTable.GetString(190214)),
+                            StringTable.GetString(90400)),
+                        ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179600)));
+                    settingTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(179604));
+
+                    IEnumerator rowEnumerator = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(settingTable));
+                    try
+                    {
+                        while (EnumeratorMoveNext.HasNext(rowEnumerator))
+                        {
+                            DataRow row = DataRowCast.ToDataRow(SingletonHolder1216.GetCurrentItem(rowEnumerator));
+                            if ((SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(292710)))) ? 1 : 0) == IntConstants.GetInt(179608))
+                            {
+                                idList = StringFormatter.BuildSelectSql(idList, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(292710))), StringTable.GetString(248));
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        IDisposable disposable = DisposableAs.AsDisposable(rowEnumerator);
+                        if (disposable != null)
+                            FallowDais.DisposeSafely(disposable);
+                    }
+
+                    char[] trimChars = CharArrayFactory.CreateCharArray(IntConstants.GetInt(179612));
+                    trimChars[IntConstants.GetInt(179616)] = (char)IntConstants.GetInt(179620);
+                    idList = FallowLantern.TrimChars(idList, trimChars);
+                }
+            }
+
+            string tablePart = "";
+            string modeSql = SingletonSentinel039.BuildSql(StringTable.GetString(292772), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179624)));
+            DataTable modeTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), modeSql)), IntConstants.GetInt(179628));
+
+            string settingValue = StringTable.GetString(293046);
+            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(modeTable)) > IntConstants.GetInt(179632))
+            {
+                settingValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(modeTable), IntConstants.GetInt(179636)), StringTable.GetString(253272)));
+            }
+
+            string whereMain = StringFormatter.BuildSelectSql(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+            string whereDetail = StringFormatter.BuildSelectSql(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+            string whereExtra = StringFormatter.BuildSelectSql(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+
+            bool hasDateRange = SelfHolder037.ToBoolean(beginDate)
+                ? IntConstants.GetInt(179644) != 0
+                : (SelfHolder037.ToBoolean(endDate) ? 1 : 0) == IntConstants.GetInt(179640);
+            if (hasDateRange)
+            {
+                string[] mainParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(179648));
+                mainParts[IntConstants.GetInt(179652)] = whereMain;
+                mainParts[IntConstants.GetInt(179656)] = StringTable.GetString(1456050);
+                mainParts[IntConstants.GetInt(179660)] = EscapeSqlValue(beginDate);
+                mainParts[IntConstants.GetInt(179664)] = StringTable.GetString(47559);
+                mainParts[IntConstants.GetInt(179668)] = EscapeSqlValue(endDate);
+                mainParts[IntConstants.GetInt(179672)] = StringTable.GetString(7386);
+                whereMain = InstanceHolder0523.JoinStrings(mainParts);
+
+                string[] detailParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(179676));
+                detailParts[IntConstants.GetInt(179680)] = whereDetail;
+                detailParts[IntConstants.GetInt(179684)] = StringTable.GetString(1456050);
+                detailParts[IntConstants.GetInt(179688)] = EscapeSqlValue(beginDate);
+                detailParts[IntConstants.GetInt(179692)] = StringTable.GetString(47559);
+                detailParts[IntConstants.GetInt(179696)] = EscapeSqlValue(endDate);
+                detailParts[IntConstants.GetInt(179700)] = StringTable.GetString(7386);
+                whereDetail = InstanceHolder0523.JoinStrings(detailParts);
+
+                string[] extraParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(179704));
+                extraParts[IntConstants.GetInt(179708)] = whereExtra;
+                extraParts[IntConstants.GetInt(179712)] = StringTable.GetString(1456050);
+                extraParts[IntConstants.GetInt(179716)] = EscapeSqlValue(beginDate);
+                extraParts[IntConstants.GetInt(179720)] = StringTable.GetString(47559);
+                extraParts[IntConstants.GetInt(179724)] = EscapeSqlValue(endDate);
+                extraParts[IntConstants.GetInt(179728)] = StringTable.GetString(7386);
+                whereExtra = InstanceHolder0523.JoinStrings(extraParts);
+            }
+
+            if ((SelfHolder037.ToBoolean(userID) ? 1 : 0) == IntConstants.GetInt(179732))
+            {
+                whereMain = SingletonHolder28.AppendCondition(whereMain, StringTable.GetString(1456095), EscapeSqlValue(userID), StringTable.GetString(7386));
+                whereDetail = SingletonHolder28.AppendCondition(whereDetail, StringTable.GetString(1456095), EscapeSqlValue(userID), StringTable.GetString(7386));
+                whereExtra = SingletonHolder28.AppendCondition(whereExtra, StringTable.GetString(1456095), EscapeSqlValue(userID), StringTable.GetString(7386));
+            }
+
+            if ((SelfHolder037.ToBoolean(ktypeID) ? 1 : 0) == IntConstants.GetInt(179736))
+            {
+                whereMain = SingletonHolder28.AppendCondition(whereMain, StringTable.GetString(293250), EscapeSqlValue(ktypeID), StringTable.GetString(7386));
+                whereDetail = SingletonHolder28.AppendCondition(whereDetail, StringTable.GetString(1456130), EscapeSqlValue(ktypeID), StringTable.GetString(7386));
+                whereExtra = SingletonHolder28.AppendCondition(whereExtra, StringTable.GetString(293250), EscapeSqlValue(ktypeID), StringTable.GetString(7386));
+            }
+
+            string subQuery1 = "";
+            string subQuery2 = "";
+            string subQuery3 = "";
+            string subQuery4 = "";
+            string subQuery5 = "";
+            string subQuery6 = "";
+            string subQuery7 = "";
+            string subQuery8 = "";
+            string subQuery9 = "";
+            string extraPart = "";
+            string selectPart1 = StringTable.GetString(2543946);
+            string selectPart2 = StringTable.GetString(2544162);
+            string selectPart3 = StringTable.GetString(2544312);
+            string rangePart = StringTable.GetString(2544381);
+            string appendPart = "";
+
+            if (InternalHolder122.IsEqual(settingValue, StringTable.GetString(293046)))
+            {
+                tablePart = StringTable.GetString(1456799);
+                extraPart = StringTable.GetString(1456836);
+            }
+            else
+            {
+                if (InternalHolder122.IsEqual(settingValue, StringTable.GetString(199587)))
+                {
+                    appendPart = StringTable.GetString(2544816);
+                    tablePart = StringTable.GetString(1456913);
+                    extraPart = StringTable.GetString(1456952);
+                }
+                else
+                {
+                    tablePart = StringTable.GetString(1456799);
+                    extraPart = "";
+                }
+                subQuery1 = RiverAtlas.FormatQuery(StringTable.GetString(2544857), whereMain);
+                subQuery2 = RiverAtlas.FormatQuery(StringTable.GetString(2549591), whereMain);
+                subQuery3 = DefaultHolder44.FormatQuery(StringTable.GetString(2554477), rangePart, whereMain);
+                subQuery4 = RiverAtlas.FormatQuery(StringTable.GetString(2561621), whereMain);
+                subQuery5 = RiverAtlas.FormatQuery(StringTable.GetString(2563805), whereMain);
+                subQuery6 = DefaultHolder44.FormatQuery(StringTable.GetString(2566047), rangePart, whereMain);
+                subQuery7 = DefaultHolder44.FormatQuery(StringTable.GetString(2567737), rangePart, whereMain);
+                subQuery8 = RiverAtlas.FormatQuery(StringTable.GetString(2570853), whereMain);
+                subQuery9 = RiverAtlas.FormatQuery(StringTable.GetString(2578309), whereMain);
+            }
+
+            bool isDefaultSetting = InternalHolder122.IsEqual(settingValue, StringTable.GetString(293046));
+
+            string queryTemplate = StringTable.GetString(2580029);
+            object[] queryArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179740));
+            queryArgs[IntConstants.GetInt(179744)] = tablePart;
+            queryArgs[IntConstants.GetInt(179748)] = columnsPart;
+            queryArgs[IntConstants.GetInt(179752)] = selectPart1;
+            queryArgs[IntConstants.GetInt(179756)] = selectPart2;
+            queryArgs[IntConstants.GetInt(179760)] = groupPart;
+            queryArgs[IntConstants.GetInt(179764)] = selectPart3;
+            queryArgs[IntConstants.GetInt(179768)] = whereMain;
+            queryArgs[IntConstants.GetInt(179772)] = whereDetail;
+            queryArgs[IntConstants.GetInt(179776)] = isDefaultSetting ? "" : subQuery1;
+            queryArgs[IntConstants.GetInt(179780)] = isDefaultSetting ? "" : subQuery2;
+            queryArgs[IntConstants.GetInt(179784)] = isDefaultSetting ? "" : subQuery3;
+            queryArgs[IntConstants.GetInt(179788)] = isDefaultSetting ? "" : subQuery4;
+            queryArgs[IntConstants.GetInt(179792)] = isDefaultSetting ? "" : subQuery5;
+            queryArgs[IntConstants.GetInt(179796)] = isDefaultSetting ? "" : subQuery6;
+            queryArgs[IntConstants.GetInt(179800)] = isDefaultSetting ? "" : subQuery7;
+            queryArgs[IntConstants.GetInt(179804)] = isDefaultSetting ? "" : subQuery8;
+            queryArgs[IntConstants.GetInt(179808)] = isDefaultSetting ? "" : subQuery9;
+            queryArgs[IntConstants.GetInt(179812)] = extraPart;
+            queryArgs[IntConstants.GetInt(179816)] = whereExtra;
+            queryArgs[IntConstants.GetInt(179820)] = appendPart;
+
+            string querySql = SingletonSentinel039.BuildSql(queryTemplate, queryArgs);
+            DataTable result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), querySql)), IntConstants.GetInt(179824));
+            return result;
+        }
+
+        private static string EscapeSqlValue(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+}

@@ -1,0 +1,377 @@
+using System;
+using System.Linq;
+using System.Data;
+using System.Data.SqlClient;
+using System.Text;
+using System.Data.SQLite;
+using DBUtility;
+using log4net;
+using zlib;
+using System.Management;
+using Ionic.Zip;
+using ICSharpCode.SharpZipLib.Zip;
+using RestSharp;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System.Web;
+using System.Drawing.Imaging;
+using BaseHash;
+using Model;
+using Support;
+
+namespace DBUtility.WEBEditionName
+{
+    public partial class IxreDex_12_0 : BaseWEBEditionName
+    {
+        #region 获取考勤情况统计
+        /// <summary>
+        /// 获取考勤情况统计
+        /// </summary>
+        public override DataTable GetKaoQianCountList(string month, string employeeid, int pagesize, int page, ref int count, string teamid, string DBName)
+        {
+            string begintime = "";
+            string endtime = "";
+            string datacol = "";
+            string workcardwhere = "";
+            string monthsql = "";
+            string andsql = "";
+            if ((SelfHolder037.ToBoolean(employeeid) ? 1 : 0) == IntConstants.GetInt(189524))
+            {
+                andsql = StringFormatter.BuildSelectSql(StringTable.GetString(601322), EscapeKaoQianSql(employeeid), StringTable.GetString(7386));
+            }
+            if ((SelfHolder037.ToBoolean(month) ? 1 : 0) == IntConstants.GetInt(189528))
+            {
+                monthsql = SingletonHolder28.AppendCondition(monthsql, StringTable.GetString(601355), EscapeKaoQianSql(month), StringTable.GetString(7386));
+            }
+            if ((SelfHolder037.ToBoolean(teamid) ? 1 : 0) == IntConstants.GetInt(189532))
+            {
+                andsql = SingletonHolder28.AppendCondition(andsql, StringTable.GetString(601448), EscapeKaoQianSql(teamid), StringTable.GetString(90400));
+            }
+            #region 获取日期维度
+            string addtime = InstanceHolder0132.ToStringValue(month);
+            char[] a = CharArrayFactory.CreateArray(IntConstants.GetInt(189536));
+            a[IntConstants.GetInt(189540)] = (char)IntConstants.GetInt(189544);
+            string[] b = SingletonHolder0142.Split(addtime, a);
+            int yearid = SingletonHolder1065.ParseInt(b[IntConstants.GetInt(189548)]);
+            int monthid = SingletonHolder1065.ParseInt(b[IntConstants.GetInt(189552)]);
+            int count1 = SingletonHolder1032.GetDaysInMonth(SingletonHolder512.GetCalendar(SingletonHolder0245.GetCulture(SingletonHolder0033.GetInstance())), yearid, monthid);
+            if (count1 == IntConstants.GetInt(189556))
+            {
+                begintime = StringTable.GetString(601612);
+                endtime = StringTable.GetString(601703);
+                datacol = StringTable.GetString(601818);
+            }
+            else if (count1 == IntConstants.GetInt(189560))
+            {
+                begintime = StringTable.GetString(601930);
+                endtime = StringTable.GetString(601979);
+                datacol = StringTable.GetString(602087);
+            }
+            else if (count1 == IntConstants.GetInt(189564))
+            {
+                begintime = StringTable.GetString(602098);
+                endtime = StringTable.GetString(602236);
+                datacol = StringTable.GetString(602406);
+            }
+            #endregion
+            StringBuilder sqlstringtable = new StringBuilder();
+            Marker068.Append(sqlstringtable, StringTable.GetString(602571));
+            Marker068.Append(sqlstringtable, StringTable.GetString(602937));
+            Marker068.Append(sqlstringtable, StringTable.GetString(603297));
+            Marker068.Append(sqlstringtable, StringTable.GetString(603523));
+            Marker068.Append(sqlstringtable, SingletonHolder0104.Concat(StringTable.GetString(603791), begintime));
+            Marker068.Append(sqlstringtable, StringTable.GetString(603888));
+            Marker068.Append(sqlstringtable, StringTable.GetString(604044));
+            Marker068.Append(sqlstringtable, StringTable.GetString(604206));
+            Marker068.Append(sqlstringtable, StringTable.GetString(604321));
+            Marker068.Append(sqlstringtable, StringTable.GetString(604436));
+            Marker068.Append(sqlstringtable, StringTable.GetString(604553));
+            Marker068.Append(sqlstringtable, StringTable.GetString(604664));
+            Marker068.Append(sqlstringtable, StringTable.GetString(604777));
+            Marker068.Append(sqlstringtable, StringTable.GetString(604915));
+            Marker068.Append(sqlstringtable, StringTable.GetString(605083));
+            Marker068.Append(sqlstringtable, StringTable.GetString(605255));
+            Marker068.Append(sqlstringtable, StringTable.GetString(605429));
+            Marker068.Append(sqlstringtable, StringTable.GetString(605599));
+            Marker068.Append(sqlstringtable, SingletonHolder0104.Concat(StringTable.GetString(605771), endtime));
+            InstanceHolder0922.AppendFormat(sqlstringtable, StringTable.GetString(605812), monthsql, andsql);
+            DataTable dtyuangong = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sqlstringtable))), IntConstants.GetInt(189568));
+            DataTable returntable = SingletonSentinel030.FilterTable(this, dtyuangong, StringTable.GetString(611942), StringTable.GetString(611963), StringTable.GetString(611972));
+
+            StringBuilder sbwhere = new StringBuilder();
+            string tablename = DuskyOutpost.GetScalarText(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(611983), IntConstants.GetInt(189572));
+            if (InternalHolder122.IsEqual(tablename, StringTable.GetString(913)))
+            {
+                sbwhere = new StringBuilder();
+                Marker068.Append(sbwhere, StringTable.GetString(612123));
+                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sbwhere));
+            }
+
+            sbwhere = new StringBuilder();
+            Marker068.Append(sbwhere, StringTable.GetString(612198));
+            Marker068.Append(sbwhere, StringTable.GetString(612279));
+            Marker068.Append(sbwhere, StringTable.GetString(612354));
+            Marker068.Append(sbwhere, StringTable.GetString(612415));
+            for (int dayindex = IntConstants.GetInt(189588); (dayindex > count1 ? 1 : 0) == IntConstants.GetInt(189596); dayindex += IntConstants.GetInt(189592))
+            {
+                Marker068.Append(sbwhere, StringFormatter.BuildSelectSql(StringTable.GetString(612472), SingletonHolder0116.ToStringFromRef(ref dayindex), StringTable.GetString(612479)));
+            }
+            Marker068.Append(sbwhere, StringTable.GetString(612516));
+            Marker068.Append(sbwhere, StringTable.GetString(612575));
+            Marker068.Append(sbwhere, StringTable.GetString(612632));
+            Marker068.Append(sbwhere, StringTable.GetString(612685));
+            Marker068.Append(sbwhere, StringTable.GetString(612744));
+            Marker068.Append(sbwhere, StringTable.GetString(612801));
+            SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sbwhere));
+
+            for (int i = IntConstants.GetInt(189616); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(returntable)); i += IntConstants.GetInt(190396))
+            {
+                DataRow row = RowAccessor.GetRow(GraniteHaven.GetRows(returntable), i);
+                double wdaysum = IntConstants.GetDouble(189620);
+                double fdaysum = IntConstants.GetDouble(189628);
+                int fsum = IntConstants.GetInt(189636);
+                int chgsum = IntConstants.GetInt(189640);
+                int yewusum = IntConstants.GetInt(189644);
+                double dsum = IntConstants.GetDouble(189648);
+                for (int j = IntConstants.GetInt(189656); (j > count1 ? 1 : 0) == IntConstants.GetInt(189848); j += IntConstants.GetInt(189844))
+                {
+                    string workCard = "";
+                    if (j < IntConstants.GetInt(189660))
+                    {
+                        workCard = SingletonHolder0104.Concat(StringTable.GetString(70850), SingletonHolder0116.ToStringFromRef(ref j));
+                    }
+                    else
+                    {
+                        workCard = SingletonHolder0116.ToStringFromRef(ref j);
+                    }
+                    if (InstanceHolder147.Contains(WillowHaven.GetDayRecord(this, StringFormatter.BuildSelectSql(month, StringTable.GetString(6467), workCard), DBName), workCard))
+                    {
+                        continue;
+                    }
+                    DateTime addtime1 = SingletonHolder0636.Now();
+                    string nowTime = SingletonSentinel141.Format(ref addtime1, StringTable.GetString(613084));
+                    char[] fenge = CharArrayFactory.CreateArray(IntConstants.GetInt(189664));
+                    fenge[IntConstants.GetInt(189668)] = (char)IntConstants.GetInt(189672);
+                    string[] timedate = SingletonHolder0142.Split(nowTime, fenge);
+                    string nowDate = timedate[IntConstants.GetInt(189676)];
+                    if (SingletonHolder1065.ParseInt(nowDate) > SingletonHolder1065.ParseInt(SingletonHolder0116.ToStringFromRef(ref j)))
+                    {
+                        InstanceHolder125.SetColumnValue(row, workCard, "");
+                        continue;
+                    }
+                    string cardText = ReadKaoQianCell(row, workCard);
+                    if (InternalHolder122.IsEqual(cardText, StringTable.GetString(70850)))
+                    {
+                        InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
+                        dsum += IntConstants.GetDouble(189680);
+                    }
+                    else if (InstanceHolder147.Contains(cardText, StringTable.GetString(10884)))
+                    {
+                        char[] table = CharArrayFactory.CreateArray(IntConstants.GetInt(189688));
+                        table[IntConstants.GetInt(189692)] = (char)IntConstants.GetInt(189696);
+                        string[] workCardTime = SingletonHolder0142.Split(cardText, table);
+                        char[] inSeparator = CharArrayFactory.CreateArray(IntConstants.GetInt(189704));
+                        inSeparator[IntConstants.GetInt(189708)] = (char)IntConstants.GetInt(189712);
+                        string[] inParts = SingletonHolder0142.Split(workCardTime[IntConstants.GetInt(189700)], inSeparator);
+                        string InTime = inParts[IntConstants.GetInt(189716)];
+                        char[] outSeparator = CharArrayFactory.CreateArray(IntConstants.GetInt(189728));
+                        outSeparator[IntConstants.GetInt(189732)] = (char)IntConstants.GetInt(189736);
+                        string[] outParts = SingletonHolder0142.Split(workCardTime[IntConstants.GetInt(189724)], outSeparator);
+                        string OutTime1 = outParts[IntConstants.GetInt(189740)];
+                        if (InternalHolder122.IsEqual(InTime, StringTable.GetString(70850)))
+                        {
+                            if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(70850)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613106));
+                                wdaysum += IntConstants.GetDouble(189748);
+                            }
+                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(913)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613109));
+                                fdaysum += IntConstants.GetDouble(189756);
+                            }
+                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(71442)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
+                                dsum += IntConstants.GetDouble(189764);
+                            }
+                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(498496)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
+                                dsum += IntConstants.GetDouble(189772);
+                            }
+                        }
+                        else if (InternalHolder122.IsEqual(InTime, StringTable.GetString(913)))
+                        {
+                            if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(70850)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613114));
+                                fsum += IntConstants.GetInt(189780);
+                            }
+                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(913)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613114));
+                                fsum += IntConstants.GetInt(189784);
+                            }
+                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(71442)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
+                                dsum += IntConstants.GetDouble(189788);
+                            }
+                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(498496)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
+                                dsum += IntConstants.GetDouble(189796);
+                            }
+                        }
+                        else if (InternalHolder122.IsEqual(InTime, StringTable.GetString(71442)))
+                        {
+                            if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(70850)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
+                                dsum += IntConstants.GetDouble(189804);
+                            }
+                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(913)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
+                                dsum += IntConstants.GetDouble(189812);
+                            }
+                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(71442)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
+                                dsum += IntConstants.GetDouble(189820);
+                            }
+                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(498496)))
+                            {
+                                InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
+                                fdaysum += IntConstants.GetDouble(189828);
+                            }
+                        }
+                        else if (InternalHolder122.IsEqual(InTime, StringTable.GetString(498496)))
+                        {
+                            InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
+                            fdaysum += IntConstants.GetDouble(189836);
+                        }
+                    }
+                }
+
+                if (InternalHolder122.IsEqual(ReadKaoQianCell(row, StringTable.GetString(611942)), ""))
+                {
+                    continue;
+                }
+                if (count1 == IntConstants.GetInt(189852))
+                {
+                    workcardwhere = JoinKaoQianParts(189856,
+                        StringTable.GetString(11648), SqlKaoQianCell(row, 613119),
+                        StringTable.GetString(190214), SqlKaoQianCell(row, 613124),
+                        StringTable.GetString(1928));
+                }
+                else if (count1 == IntConstants.GetInt(189880))
+                {
+                    workcardwhere = StringFormatter.BuildSelectSql(StringTable.GetString(11648), SqlKaoQianCell(row, 613119), StringTable.GetString(1928));
+                }
+                else if (count1 == IntConstants.GetInt(189884))
+                {
+                    workcardwhere = JoinKaoQianParts(189888,
+                        StringTable.GetString(11648), SqlKaoQianCell(row, 613119),
+                        StringTable.GetString(190214), SqlKaoQianCell(row, 613124),
+                        StringTable.GetString(190214), SqlKaoQianCell(row, 613129),
+                        StringTable.GetString(1928));
+                }
+                sbwhere = new StringBuilder();
+                if (SelfHolder037.ToBoolean(datacol))
+                {
+                    Marker068.Append(sbwhere, StringTable.GetString(613139));
+                }
+                else
+                {
+                    Marker068.Append(sbwhere, StringFormatter.BuildSelectSql(StringTable.GetString(613599), datacol, StringTable.GetString(613923)));
+                }
+                Marker068.Append(sbwhere, JoinKaoQianParts(189920, StringTable.GetString(11648), SqlKaoQianCell(row, 611942), StringTable.GetString(190214), SqlKaoQianCell(row, 614063), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(189944, StringTable.GetString(11648), SqlKaoQianCell(row, 613134), StringTable.GetString(190214), SqlKaoQianCell(row, 614088), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, StringFormatter.BuildSelectSql(StringTable.GetString(11648), SqlKaoQianCell(row, 614093), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(189968, StringTable.GetString(11648), SqlKaoQianCell(row, 614098), StringTable.GetString(190214), SqlKaoQianCell(row, 614103), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(189992, StringTable.GetString(11648), SqlKaoQianCell(row, 614108), StringTable.GetString(190214), SqlKaoQianCell(row, 614113), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(190016, StringTable.GetString(11648), SqlKaoQianCell(row, 614118), StringTable.GetString(190214), SqlKaoQianCell(row, 614123), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(190040, StringTable.GetString(11648), SqlKaoQianCell(row, 614128), StringTable.GetString(190214), SqlKaoQianCell(row, 4005), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(190064, StringTable.GetString(11648), SqlKaoQianCell(row, 4433), StringTable.GetString(190214), SqlKaoQianCell(row, 614133), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(190088, StringTable.GetString(11648), SqlKaoQianCell(row, 614138), StringTable.GetString(190214), SqlKaoQianCell(row, 614143), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(190112, StringTable.GetString(11648), SqlKaoQianCell(row, 4397), StringTable.GetString(190214), SqlKaoQianCell(row, 4185), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(190136, StringTable.GetString(11648), SqlKaoQianCell(row, 614148), StringTable.GetString(190214), SqlKaoQianCell(row, 614153), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, StringFormatter.BuildSelectSql(StringTable.GetString(614158), SqlKaoQianCell(row, 614165), StringTable.GetString(10934)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(190160, StringTable.GetString(11648), SqlKaoQianCell(row, 4207), StringTable.GetString(190214), SqlKaoQianCell(row, 5160), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(190184, StringTable.GetString(11648), SqlKaoQianCell(row, 614170), StringTable.GetString(190214), SqlKaoQianCell(row, 614175), StringTable.GetString(7391)));
+                Marker068.Append(sbwhere, JoinKaoQianParts(190208, StringTable.GetString(11648), SqlKaoQianCell(row, 614180), StringTable.GetString(190214), SqlKaoQianCell(row, 614185), StringTable.GetString(7391)));
+                if (SelfHolder037.ToBoolean(workcardwhere))
+                {
+                    Marker068.Append(sbwhere, JoinKaoQianParts(190232,
+                        StringTable.GetString(11648), SqlKaoQianCell(row, 614190),
+                        StringTable.GetString(190214), SqlKaoQianCell(row, 614195),
+                        StringTable.GetString(190214), SingletonHolder0232.ToStringFromRef(ref fdaysum),
+                        StringTable.GetString(190214), SingletonHolder0116.ToStringFromRef(ref fsum),
+                        StringTable.GetString(190214), SingletonHolder0232.ToStringFromRef(ref dsum),
+                        StringTable.GetString(190214), SingletonHolder0116.ToStringFromRef(ref chgsum),
+                        StringTable.GetString(190214), SingletonHolder0116.ToStringFromRef(ref yewusum),
+                        StringTable.GetString(388972), SingletonHolder0232.ToStringFromRef(ref wdaysum),
+                        StringTable.GetString(90400)));
+                }
+                else
+                {
+                    Marker068.Append(sbwhere, JoinKaoQianParts(190304,
+                        StringTable.GetString(11648), SqlKaoQianCell(row, 614190),
+                        StringTable.GetString(190214), SqlKaoQianCell(row, 614195),
+                        StringTable.GetString(10934), workcardwhere,
+                        StringTable.GetString(374485), SingletonHolder0232.ToStringFromRef(ref fdaysum),
+                        StringTable.GetString(190214), SingletonHolder0116.ToStringFromRef(ref fsum),
+                        StringTable.GetString(190214), SingletonHolder0232.ToStringFromRef(ref dsum),
+                        StringTable.GetString(190214), SingletonHolder0116.ToStringFromRef(ref chgsum),
+                        StringTable.GetString(190214), SingletonHolder0116.ToStringFromRef(ref yewusum),
+                        StringTable.GetString(388972), SingletonHolder0232.ToStringFromRef(ref wdaysum),
+                        StringTable.GetString(90400)));
+                }
+                SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sbwhere));
+            }
+
+            int total = InstanceHolder0232.GetTotal(this, DBName);
+            string sql = StringTable.GetString(614200);
+            DataTable table1 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(190400));
+            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table1));
+            sql = JoinKaoQianParts(190404,
+                StringTable.GetString(614305), SingletonHolder0116.ToStringFromRef(ref pagesize),
+                StringTable.GetString(614334), SingletonHolder0116.ToStringFromRef(ref total),
+                StringTable.GetString(614502), SingletonHolder0116.ToStringFromRef(ref page),
+                StringTable.GetString(614654));
+            table1 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(190436));
+            sbwhere = new StringBuilder();
+            Marker068.Append(sbwhere, StringTable.GetString(612123));
+            SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sbwhere));
+            return table1;
+        }
+
+        private static string ReadKaoQianCell(DataRow row, string column)
+        {
+            return EagerKeel.Trim(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, column)));
+        }
+
+        private static string SqlKaoQianCell(DataRow row, int columnKey)
+        {
+            return EscapeKaoQianSql(ReadKaoQianCell(row, StringTable.GetString(columnKey)));
+        }
+
+        private static string EscapeKaoQianSql(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+
+        private static string JoinKaoQianParts(int sizeKey, params string[] values)
+        {
+            string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(sizeKey));
+            for (int n = 0; n < values.Length; n++)
+            {
+                parts[IntConstants.GetInt(sizeKey + 4 * (n + 1))] = values[n];
+            }
+            return InstanceHolder0523.JoinStrings(parts);
+        }
+        #endregion
+    }
+}

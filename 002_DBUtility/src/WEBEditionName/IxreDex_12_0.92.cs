@@ -1,0 +1,18 @@
+#pragma warning disable 1591
+
+namespace DBUtility.WEBEditionName
+{
+    using BulidTableEntity;
+    using GetEntitys;
+    using Model;
+    using Model.WEBEditionName.drabevo_22_0;
+    using Newtonsoft.Json;
+    using Newtonsoft.Json.Linq;
+    using RestSharp;
+    using Serialize;
+    using Utility;
+
+    public partial class IxreDex_12_0 : BaseWEBEditionName
+    {
+    }
+}

@@ -1,0 +1,13 @@
+#pragma warning disable 1591
+
+namespace DBUtility.WEBEditionName
+{
+    using Model.WEBEditionName.drabevo_22_0;
+
+    /// <summary>
+    /// Internal, so only this assembly can use it, unlike its public base classes.
+    /// </summary>
+    internal class IxreDex_12_7 : IxreDex_12_6
+    {
+    }
+}

@@ -1,0 +1,247 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace DBUtility.WEBEditionName
+{
+    internal class IxreDex_12_8: IxreDex_12_7
+    {
+        public IxreDex_12_8():base()
+        {
+
+        }
+        public override bool ImportPeriodPromotionData(string billCode,string staDate, string endDate1,string btypeids,string LoginId,string DBName)
+        {
+
+            string SQL = Lookups.LiteralStrings.GetString(2981272);
+                
+                string beginDate = staDate;
+                string endDate = endDate1;
+                DateTime now = Lookups.Clock.Current();
+                string strSQL = Lookups.SqlTemplateFormatter.Format(SQL, beginDate, endDate, Lookups.DateFormatter.Format(ref now, Lookups.LiteralStrings.GetString(29762)));
+                
+                DataTable dtypeyn = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), strSQL)), Lookups.IntLookup.GetInt(204672));
+                string strExecutesql = string.Empty, SQL1 = string.Empty, oid = string.Empty, strSQL2null = string.Empty, strsqlOut = string.Empty;
+                
+                if (Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(dtypeyn)) > Lookups.IntLookup.GetInt(204676))
+                {
+                    for (int i = Lookups.IntLookup.GetInt(204680); i < Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(dtypeyn)); i += Lookups.IntLookup.GetInt(204844))
+                    {
+                        var row = Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(dtypeyn), i);
+                        strsqlOut = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982034)));
+                            SQL1 = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982049)));
+                            oid = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982078)));
+                            if (Lookups.StringEquality.AreEqual(Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982103))), Lookups.LiteralStrings.GetString(70850)))
+                            {
+
+                            strSQL2null = Lookups.LiteralStrings.GetString(1277495);
+                            strSQL2null = Lookups.CharReplacer.Replace(strSQL2null, (char)Lookups.IntLookup.GetInt(204684), (char)Lookups.IntLookup.GetInt(204688));
+
+                            }
+                            else
+                            {
+                            strSQL2null = Lookups.CharReplacer.Replace(
+                                Lookups.StringSlicer.Slice(Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982122))), Lookups.IntLookup.GetInt(204692), Lookups.IntLookup.GetInt(204696)),
+                                (char)Lookups.IntLookup.GetInt(204700), (char)Lookups.IntLookup.GetInt(204704));
+                            }
+                        string strSonSQL = Lookups.LiteralStrings.GetString(2982139);
+                        object[] objsqlout = Lookups.ObjectArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204708));
+                        objsqlout[Lookups.IntLookup.GetInt(204712)] = strsqlOut;
+                        objsqlout[Lookups.IntLookup.GetInt(204716)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2983445)));
+                        objsqlout[Lookups.IntLookup.GetInt(204720)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(1277888)));
+                        objsqlout[Lookups.IntLookup.GetInt(204724)] = LoginId;
+                        int dateIndex = Lookups.IntLookup.GetInt(204728);
+                        now = Lookups.Clock.Current();
+                        objsqlout[dateIndex] = Lookups.TextReplacer.Replace(Lookups.DateReader.Read(ref now), Lookups.LiteralStrings.GetString(2186), Lookups.LiteralStrings.GetString(6467));
+                        objsqlout[Lookups.IntLookup.GetInt(204732)] = SQL1;
+                        objsqlout[Lookups.IntLookup.GetInt(204736)] = oid;
+                        int partCountIndex = Lookups.IntLookup.GetInt(204740);
+                        char[] separators = Lookups.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204744));
+                        separators[Lookups.IntLookup.GetInt(204748)] = (char)Lookups.IntLookup.GetInt(204752);
+                        objsqlout[partCountIndex] = Lookups.ArrayLength.GetLength(Lookups.StringSplitter.Split(strSQL2null, separators));
+                        objsqlout[Lookups.IntLookup.GetInt(204756)] = strSQL2null;
+                        objsqlout[Lookups.IntLookup.GetInt(204760)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2983458)));
+                        objsqlout[Lookups.IntLookup.GetInt(204764)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2983487)));
+                        objsqlout[Lookups.IntLookup.GetInt(204768)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2983512)));
+                        objsqlout[Lookups.IntLookup.GetInt(204772)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2983533)));
+                        objsqlout[Lookups.IntLookup.GetInt(204776)] = Lookups.Clock.Current();
+                        strExecutesql = Lookups.QueryFormatter.BuildSql(strSonSQL, objsqlout);
+
+                        string[] sqlParts = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204780));
+                        sqlParts[Lookups.IntLookup.GetInt(204784)] = strExecutesql;
+                        sqlParts[Lookups.IntLookup.GetInt(204788)] = Lookups.LiteralStrings.GetString(693372);
+                        sqlParts[Lookups.IntLookup.GetInt(204792)] = strsqlOut;
+                        sqlParts[Lookups.IntLookup.GetInt(204796)] = Lookups.LiteralStrings.GetString(190214);
+                        int timeIndex = Lookups.IntLookup.GetInt(204800);
+                        now = Lookups.Clock.Current();
+                        sqlParts[timeIndex] = Lookups.DateText.ToText(ref now);
+                        sqlParts[Lookups.IntLookup.GetInt(204804)] = Lookups.LiteralStrings.GetString(693514);
+                        strExecutesql = Lookups.StringJoiner.Join(sqlParts);
+                        
+                        int insertresultout = Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strExecutesql);
+
+                        string etypeid = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(693548)));
+                        string btypeid = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(693563)));
+                        string ktypeid = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(230655)));
+                        string ptypeSql = Lookups.ConditionBuilder.Build(Lookups.LiteralStrings.GetString(2983548), strsqlOut, Lookups.LiteralStrings.GetString(1928));
+                        DataTable dtPtype = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), ptypeSql)), Lookups.IntLookup.GetInt(204808));
+                        if (insertresultout > Lookups.IntLookup.GetInt(204812))
+                            {
+                                int ptypeCount = Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(dtPtype));
+
+                                if (ptypeCount == Lookups.IntLookup.GetInt(204816))
+                                {
+                                    strExecutesql = Lookups.ConditionBuilder.Build(Lookups.LiteralStrings.GetString(742499), strsqlOut, Lookups.LiteralStrings.GetString(396744));
+                                    strExecutesql = Lookups.FilterAppender.Append(strExecutesql, Lookups.LiteralStrings.GetString(742606), strsqlOut, Lookups.LiteralStrings.GetString(396744));
+                                    insertresultout = Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strExecutesql);
+                                }
+                                else
+                                {
+                                    string[] updateParts = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204820));
+                                    updateParts[Lookups.IntLookup.GetInt(204824)] = Lookups.LiteralStrings.GetString(2983894);
+                                    updateParts[Lookups.IntLookup.GetInt(204828)] = Lookups.IntText.ToText(ref ptypeCount);
+                                    updateParts[Lookups.IntLookup.GetInt(204832)] = Lookups.LiteralStrings.GetString(2983985);
+                                    updateParts[Lookups.IntLookup.GetInt(204836)] = strsqlOut;
+                                    updateParts[Lookups.IntLookup.GetInt(204840)] = Lookups.LiteralStrings.GetString(396744);
+                                    strExecutesql = Lookups.StringJoiner.Join(updateParts);
+                                    insertresultout = Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strExecutesql);
+
+                                    insertresultout = InsertPtype(dtPtype, DBName);
+
+                                    insertresultout = InsertEtype(strsqlOut, etypeid, DBName);
+
+                                    insertresultout = InsertBtype(strsqlOut, btypeid, DBName);
+
+                                    insertresultout = InsertStock(strsqlOut, ktypeid, DBName);
+                                }
+                            }
+                    }
+
+                    return Lookups.IntLookup.GetInt(204848) != 0;
+                }
+
+            return Lookups.IntLookup.GetInt(204852) != 0;
+
+         
+        }
+
+        public  int InsertPtype(DataTable dt,string DBName)
+        {
+            string strSQL = string.Empty, goodsfiled = string.Empty, goodstypeids = string.Empty, strstaticfield = string.Empty, strptypefile = string.Empty;
+                
+                if (Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(dt)) > Lookups.IntLookup.GetInt(204856))
+                {
+                    for (int i = Lookups.IntLookup.GetInt(204860); i < Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(dt)); i += Lookups.IntLookup.GetInt(204940))
+                    {
+                        var row = Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(dt), i);
+                        goodsfiled = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2984030)));
+                        goodstypeids = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2984041)));
+                        string[] strSQL2 = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204864));
+                        strSQL2[Lookups.IntLookup.GetInt(204868)] = Lookups.LiteralStrings.GetString(2984056);
+                        strSQL2[Lookups.IntLookup.GetInt(204872)] = goodstypeids;
+                        strSQL2[Lookups.IntLookup.GetInt(204876)] = Lookups.LiteralStrings.GetString(2984274);
+                        strSQL2[Lookups.IntLookup.GetInt(204880)] = goodsfiled;
+                        strSQL2[Lookups.IntLookup.GetInt(204884)] = Lookups.LiteralStrings.GetString(7386);
+                        string headSql = Lookups.StringJoiner.Join(strSQL2);
+                    DataTable DTPTYPEHEADData = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), headSql)), Lookups.IntLookup.GetInt(204888));
+                    if (Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(DTPTYPEHEADData)) > Lookups.IntLookup.GetInt(204892))
+                    {
+
+                        strstaticfield = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(DTPTYPEHEADData), Lookups.IntLookup.GetInt(204896)), Lookups.LiteralStrings.GetString(104475)));
+                        strptypefile = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(DTPTYPEHEADData), Lookups.IntLookup.GetInt(204900)), Lookups.LiteralStrings.GetString(229574)));
+                    }
+
+                        string strInsertFormat = Lookups.LiteralStrings.GetString(2984303);
+                        object[] insertArgs = Lookups.ObjectArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204904));
+                        insertArgs[Lookups.IntLookup.GetInt(204908)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982034)));
+                        insertArgs[Lookups.IntLookup.GetInt(204912)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2984783)));
+                        insertArgs[Lookups.IntLookup.GetInt(204916)] = strstaticfield;
+                        insertArgs[Lookups.IntLookup.GetInt(204920)] = strptypefile;
+                        insertArgs[Lookups.IntLookup.GetInt(204924)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(804926)));
+                        insertArgs[Lookups.IntLookup.GetInt(204928)] = goodstypeids;
+                        insertArgs[Lookups.IntLookup.GetInt(204932)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2984804)));
+                        int timeIndex = Lookups.IntLookup.GetInt(204936);
+                        DateTime now = Lookups.Clock.Current();
+                        insertArgs[timeIndex] = Lookups.DateText.ToText(ref now);
+                        strSQL = Lookups.StringAppender.Append(strSQL, Lookups.QueryFormatter.BuildSql(strInsertFormat, insertArgs));
+                    }
+                }
+
+            return Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strSQL);
+        }
+
+        public int InsertEtype(string  billNumberID ,string etypeid  ,string DBName)
+        {
+            string strSQL1=string.Empty;
+            DateTime now;
+
+            if (Lookups.StringChecker.Check(etypeid))
+            {
+                string strFormat = Lookups.LiteralStrings.GetString(2985491);
+                now = Lookups.Clock.Current();
+                strSQL1 = Lookups.SqlTemplateFormatter.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204944), Lookups.DateText.ToText(ref now));
+            }
+            else
+            {
+                string strFormat = Lookups.LiteralStrings.GetString(695873);
+                object[] args = Lookups.ObjectArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204948));
+                args[Lookups.IntLookup.GetInt(204952)] = billNumberID;
+                args[Lookups.IntLookup.GetInt(204956)] = etypeid;
+                args[Lookups.IntLookup.GetInt(204960)] = (char)Lookups.IntLookup.GetInt(204964);
+                int timeIndex = Lookups.IntLookup.GetInt(204968);
+                now = Lookups.Clock.Current();
+                args[timeIndex] = Lookups.DateText.ToText(ref now);
+                strSQL1 = Lookups.QueryFormatter.BuildSql(strFormat, args);
+            }
+            
+            return Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strSQL1);
+        
+        }
+
+        public  int InsertBtype(string billNumberID, string btypeid, string DBName)
+        {
+
+          string  strSQL1 = "";
+          DateTime now;
+            DataTable Btypedt = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), Lookups.ConditionBuilder.Build(Lookups.LiteralStrings.GetString(3418487), billNumberID, Lookups.LiteralStrings.GetString(3418588)))), Lookups.IntLookup.GetInt(204972));
+                if (Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(Btypedt)) == Lookups.IntLookup.GetInt(204976))
+                {
+                    string strFormat = Lookups.LiteralStrings.GetString(3418627);
+                    now = Lookups.Clock.Current();
+                    strSQL1 = Lookups.SqlTemplateFormatter.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204980), Lookups.DateText.ToText(ref now));
+                }
+                else
+                {
+                    string strFormat = Lookups.LiteralStrings.GetString(3418981);
+                    now = Lookups.Clock.Current();
+                    strSQL1 = Lookups.SqlTemplateFormatter.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204984), Lookups.DateText.ToText(ref now));
+                }
+
+            return Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strSQL1);
+        
+        }
+
+        public int InsertStock(string billNumberID, string ktypeid, string DBName)
+        {
+
+         string   strSQL = "";
+         DateTime now;
+            DataTable Stocktypedt = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), Lookups.ConditionBuilder.Build(Lookups.LiteralStrings.GetString(3418487), billNumberID, Lookups.LiteralStrings.GetString(3419341)))), Lookups.IntLookup.GetInt(204988));
+                if (Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(Stocktypedt)) == Lookups.IntLookup.GetInt(204992))
+                {
+                    string strFormat = Lookups.LiteralStrings.GetString(3419380);
+                    now = Lookups.Clock.Current();
+                    strSQL = Lookups.SqlTemplateFormatter.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204996), Lookups.DateText.ToText(ref now));
+                }
+                else
+                {
+                    string strFormat = Lookups.LiteralStrings.GetString(3419734);
+                    now = Lookups.Clock.Current();
+                    strSQL = Lookups.SqlTemplateFormatter.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(205000), Lookups.DateText.ToText(ref now));
+                }
+
+            return Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strSQL);
+        }
+    }
+}

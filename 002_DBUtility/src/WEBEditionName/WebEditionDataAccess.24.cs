@@ -1,0 +1,193 @@
+using System;
+using System.Data;
+using System.Text;
+using DBUtility.WEBEditionName.Lookups;
+
+namespace DBUtility.WEBEditionName
+{
+    internal partial class WebEditionDataAccess : BaseWEBEditionName
+    {
+        public override int UpdateResolutionAddress(string btypeid, string Longitude, string Latitude, string DBName)
+        {
+            StringBuilder sql = StringBuilderFactory.Create();
+            string[] parts = StringArrayFactory.Create(IntLookup.GetInt(91824));
+            parts[IntLookup.GetInt(91828)] = LiteralStrings.GetString(390327);
+            parts[IntLookup.GetInt(91832)] = Latitude;
+            parts[IntLookup.GetInt(91836)] = LiteralStrings.GetString(390406);
+            parts[IntLookup.GetInt(91840)] = Longitude;
+            parts[IntLookup.GetInt(91844)] = LiteralStrings.GetString(235929);
+            int dateIndex = IntLookup.GetInt(91848);
+            DateTime now = Support.SingletonHolder0636.GetNow();
+            parts[dateIndex] = Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(27576));
+            parts[IntLookup.GetInt(91852)] = LiteralStrings.GetString(390433);
+            parts[IntLookup.GetInt(91856)] = btypeid;
+            parts[IntLookup.GetInt(91860)] = LiteralStrings.GetString(189262);
+            SqlTextAppender.Append(sql, StringJoiner.Join(parts));
+            return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql));
+        }
+
+        public override int isResolutionAddress(string btypeid, string DBName)
+        {
+            StringBuilder sql = StringBuilderFactory.Create();
+            SqlTextAppender.Append(sql, ConditionBuilder.Concat(LiteralStrings.GetString(390468), btypeid, LiteralStrings.GetString(1928)));
+            DataTable table = DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(91864));
+            return CountOf.Count(RowCollectionAccessor.GetRows(table));
+        }
+
+        public override int RemoveResolution(string btypeid, ref int count, string DBName)
+        {
+            StringBuilder sql = StringBuilderFactory.Create();
+            string source = btypeid;
+            char[] separators = Support.CharArrayFactory.CreateArray(IntLookup.GetInt(91868));
+            separators[IntLookup.GetInt(91872)] = (char)IntLookup.GetInt(91876);
+            string[] ids = Support.SingletonHolder0142.Split(source, separators);
+            if (Support.StringArrayLength.GetLength(ids) > IntLookup.GetInt(91880))
+            {
+                btypeid = string.Empty;
+                for (int i = IntLookup.GetInt(91884); i < Support.StringArrayLength.GetLength(ids); i += IntLookup.GetInt(91892))
+                {
+                    if (i == Support.StringArrayLength.GetLength(ids) - IntLookup.GetInt(91888))
+                    {
+                        btypeid = FilterAppender.Concat(btypeid, LiteralStrings.GetString(1928), ids[i], LiteralStrings.GetString(1928));
+                    }
+                    else
+                    {
+                        btypeid = FilterAppender.Concat(btypeid, LiteralStrings.GetString(1928), ids[i], LiteralStrings.GetString(10934));
+                    }
+                }
+            }
+            else
+            {
+                string single = btypeid;
+                btypeid = ConditionBuilder.Concat(LiteralStrings.GetString(11648), single, LiteralStrings.GetString(7386));
+            }
+            SqlTextAppender.Append(sql, ConditionBuilder.Concat(LiteralStrings.GetString(390565), btypeid, LiteralStrings.GetString(27700)));
+            count = DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql));
+            return count;
+        }
+
+        public override DataTable GetAllLinesForSelect(string DBName)
+        {
+            StringBuilder sql = Support.InstanceHolder0713.Create(LiteralStrings.GetString(390717));
+            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(91896));
+        }
+
+        public override int ExistBtypeExtendInfo(string btypeid, string DBName)
+        {
+            StringBuilder sql = Support.InstanceHolder0713.Create(ConditionBuilder.Concat(LiteralStrings.GetString(390820), btypeid, LiteralStrings.GetString(1928)));
+            DataTable table = DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(91900));
+            return CountOf.Count(RowCollectionAccessor.GetRows(table));
+        }
+
+        public override int SetCustomerEmployee(string employeeid, string customerids, string DBName)
+        {
+            string[] parts = StringArrayFactory.Create(IntLookup.GetInt(91904));
+            parts[IntLookup.GetInt(91908)] = LiteralStrings.GetString(390935);
+            parts[IntLookup.GetInt(91912)] = employeeid;
+            parts[IntLookup.GetInt(91916)] = LiteralStrings.GetString(390988);
+            parts[IntLookup.GetInt(91920)] = customerids;
+            parts[IntLookup.GetInt(91924)] = LiteralStrings.GetString(27700);
+            StringBuilder sql = Support.InstanceHolder0713.Create(StringJoiner.Join(parts));
+            return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql));
+        }
+
+        public override DataTable GetLastThreeTimes(string btypeid, string DBName)
+        {
+            string sql = ConditionBuilder.Concat(LiteralStrings.GetString(1623316), btypeid, LiteralStrings.GetString(391483));
+            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql)), IntLookup.GetInt(91928));
+        }
+
+        public override DataTable GetOverdueVisitList(int page, int pagesize, ref int count, string DBName)
+        {
+            count = (int)ProcedureCaller.ExecuteScalar(ConnectionFactory.GetDbHelper(DBName), LiteralStrings.GetString(391538));
+            string sql = DateRangeFormatter.Format(LiteralStrings.GetString(392604), pagesize, page);
+            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql)), IntLookup.GetInt(91932));
+        }
+
+        public override DataTable GetPlanOrNote(string type, string btypeid, string DBName)
+        {
+            if (StringEquality.AreEqual(type, LiteralStrings.GetString(395826)))
+            {
+                string planSql = ConditionBuilder.Concat(LiteralStrings.GetString(395835), btypeid, LiteralStrings.GetString(1928));
+                return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), planSql)), IntLookup.GetInt(91936));
+            }
+            else
+            {
+                string noteSql = ConditionBuilder.Concat(LiteralStrings.GetString(396235), btypeid, LiteralStrings.GetString(1928));
+                return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), noteSql)), IntLookup.GetInt(91940));
+            }
+        }
+
+        public override int SaveStockStandard(string value1, string value2, string typeid, string DBName)
+        {
+            string sql = ConditionBuilder.Concat(LiteralStrings.GetString(396631), typeid, LiteralStrings.GetString(396744));
+            string[] parts = StringArrayFactory.Create(IntLookup.GetInt(91944));
+            parts[IntLookup.GetInt(91948)] = sql;
+            parts[IntLookup.GetInt(91952)] = LiteralStrings.GetString(396751);
+            parts[IntLookup.GetInt(91956)] = typeid;
+            parts[IntLookup.GetInt(91960)] = LiteralStrings.GetString(190214);
+            parts[IntLookup.GetInt(91964)] = value1;
+            parts[IntLookup.GetInt(91968)] = LiteralStrings.GetString(190214);
+            parts[IntLookup.GetInt(91972)] = value2;
+            parts[IntLookup.GetInt(91976)] = LiteralStrings.GetString(90400);
+            sql = StringJoiner.Join(parts);
+            return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), sql);
+        }
+
+        public override DataTable GetCommoditiesInfo(int page, int pagesize, ref int count, string parid, string typeid, string contion, string fullname, string code, string tag, string hasimg, string DBName)
+        {
+            string filter = "";
+            if ((StringChecker.IsNullOrEmpty(fullname) ? 1 : 0) == IntLookup.GetInt(91980))
+            {
+                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396852), fullname, LiteralStrings.GetString(47756));
+            }
+            if ((StringChecker.IsNullOrEmpty(code) ? 1 : 0) == IntLookup.GetInt(91984))
+            {
+                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396899), code, LiteralStrings.GetString(47756));
+            }
+            if ((StringChecker.IsNullOrEmpty(tag) ? 1 : 0) == IntLookup.GetInt(91988))
+            {
+                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396946), tag, LiteralStrings.GetString(397244));
+            }
+            if ((StringChecker.IsNullOrEmpty(hasimg) ? 1 : 0) == IntLookup.GetInt(91992))
+            {
+                if (StringEquality.AreEqual(hasimg, LiteralStrings.GetString(397307)))
+                {
+                    filter = StringAppender.Concat(filter, LiteralStrings.GetString(397310));
+                }
+                else
+                {
+                    filter = StringAppender.Concat(filter, LiteralStrings.GetString(397458));
+                }
+            }
+            if ((StringChecker.IsNullOrEmpty(typeid) ? 1 : 0) == IntLookup.GetInt(91996))
+            {
+                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(397606), typeid, LiteralStrings.GetString(397635));
+            }
+            else
+            {
+                filter = StringAppender.Concat(filter, LiteralStrings.GetString(397700));
+            }
+            string countSql = SqlFormatter.Concat(LiteralStrings.GetString(397731), filter);
+            DataTable countTable = DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), countSql)), IntLookup.GetInt(92000));
+            count = CountOf.Count(RowCollectionAccessor.GetRows(countTable));
+            StringBuilder sql = StringBuilderFactory.Create();
+            SqlTextAppender.Append(sql, SqlTemplateFormatter.Format(LiteralStrings.GetString(397846), pagesize, filter, page));
+            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(92004));
+        }
+
+        public override DataTable GetWLTCommoditiesTreeList(string DBName, string TypeID)
+        {
+            StringBuilder sql = StringBuilderFactory.Create();
+            if ((StringChecker.IsNullOrEmpty(TypeID) ? 1 : 0) == IntLookup.GetInt(92008))
+            {
+                SqlTextAppender.Append(sql, ConditionBuilder.Concat(LiteralStrings.GetString(1623772), TypeID, LiteralStrings.GetString(1624592)));
+            }
+            else
+            {
+                SqlTextAppender.Append(sql, LiteralStrings.GetString(1624661));
+            }
+            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(92012));
+        }
+    }
+}

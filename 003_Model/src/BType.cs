@@ -1,0 +1,12 @@
+namespace Model
+{
+    public class BType
+    {
+        /// <summary>
+        /// BType has no members, so a new instance carries no data at all.
+        /// </summary>
+        public BType()
+        {
+        }
+    }
+}

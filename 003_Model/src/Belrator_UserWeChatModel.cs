@@ -1,0 +1,29 @@
+namespace Model
+{
+    /// <summary>
+    /// 修改时间：2019-09-24
+    /// 功能动作说明：数据平台企业通数据服务器关联企业通端
+    /// 位置：Model 》Belrator_UserWeChat.cs
+    /// </summary>
+    public class Belrator_UserWeChatModel
+    {
+        public Belrator_UserWeChatModel()
+        { }
+        #region Model
+        /// <summary>
+        /// Every value is a string and starts as null, including State and Cfilldt.
+        /// </summary>
+        public string ZTDBName { get; set; }
+        public string ZTName { get; set; }
+        public string Codenumber { get; set; }
+        public string SysID { get; set; }
+        public string WeChatID { get; set; }
+        public string LoginID { get; set; }
+        public string Mobile { get; set; }
+        public string Person { get; set; }
+        public string State { get; set; }
+        public string Comment { get; set; }
+        public string Cfilldt { get; set; }
+        #endregion Model
+    }
+}

@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+namespace Model
+{
+    /// <summary>
+    /// 用户管理
+    /// </summary>
+    public class UserMgtClassModel
+    {
+        #region 客户登录
+        /// <summary>
+        /// 客户登录
+        /// </summary>
+        public class ZENMEFENLoginGetInfoReqData : PubInterModel
+        {
+            /// <summary>
+            /// A login may come by WeChatID or by Mobile; IsUsedPwd says whether PassWord is
+            /// checked.
+            /// </summary>
+            public string WeChatID { get; set; }
+            public string Mobile { get; set; }
+            public string PassWord { get; set; }
+            public bool IsUsedPwd { get; set; }
+            public bool IsOneLogin { get; set; }
+        }
+        public class ZENMEFENLoginGetInfoResData
+        {
+            /// <summary>
+            /// Login response: these IDs and price settings are what later cart and catalog
+            /// requests send back.
+            /// </summary>
+            public string ZENMEFENUserID { get; set; }
+            public string STypeID { get; set; }
+            public string STypeName { get; set; }
+            public string BTypeID { get; set; }
+            public string GraspKTypeID { get; set; }
+            /// <summary>
+            /// Balances are returned as text and are not summed here.
+            /// </summary>
+            public string YuRTotal { get; set; }
+            public string ARAPTotal { get; set; }
+            public string BTypeName { get; set; }
+            public string Person { get; set; }
+            public string Mobile { get; set; }
+            public string PriceRule { get; set; }
+            public string PriceType { get; set; }
+            public string LastLoginTime { get; set; }
+            public string Comment { get; set; }
+            /// <summary>
+            /// Permissions come back as LimitID/LimitValue pairs, which HandleZENMEFENUserLimitModel
+            /// edits.
+            /// </summary>
+            public IList<UserLimitList> UserLimitList { get; set; }
+        }
+        public class UserLimitList
+        {
+            public string LimitID { get; set; }
+            public string LimitName { get; set; }
+            public string LimitValue { get; set; }
+        }
+
+        #endregion
+    }
+}

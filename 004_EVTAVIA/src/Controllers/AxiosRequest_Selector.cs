@@ -1,0 +1,52 @@
+using System.Web;
+
+namespace EVTAVIA.Controllers
+{
+    /// <summary>
+    /// 前段数据分页DataTables-Begin
+    /// </summary>
+    public class AxiosRequest_Selector
+    {
+
+        /// <summary>
+        /// Keys match the axios request body exactly; Page and PageSize are taken as sent, with no
+        /// range check here.
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("Page")]
+        public int Page { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("PageSize")]
+        public int PageSize { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("ParID")]
+        public string ParID { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("SearchStr")]
+        public string SearchStr { get; set; }
+
+        /// <summary>
+        /// IsOnlyData is a string and not a bool, so the client must send it as text.
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("IsOnlyData")]
+        public string IsOnlyData { get; set; }
+    }
+
+    /// <summary>
+    /// Uses the same errorcode/data/total/error keys as WebResResult, but here the data is typed as
+    /// a DataTable.
+    /// </summary>
+    public class ResponseData
+    {
+        [Newtonsoft.Json.JsonProperty("errorcode")]
+        public int errorcode { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("data")]
+        public System.Data.DataTable data { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("total")]
+        public int total { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("error")]
+        public string error { get; set; }
+    }
+}

@@ -1,0 +1,132 @@
+using Model;
+using Model.Web_Query;
+using BLL.MD;
+using Model.Common_Query;
+using Model.OA;
+using System;
+using System.Data;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using WlgjCommon;
+using BLL.ProjectMaterial;
+using Model.Project;
+using Model.ProjectMaterial;
+using BLL.CRM;
+using Model.ThirdPart;
+
+using Newtonsoft.Json.Linq;
+using ICSharpCode.SharpZipLib.Zip;
+using Model.KQ;
+using Model.QW;
+using Model.Cbb;
+using BLL.Cbb;
+using Model.Cbb.Query;
+using BLL.MD.OA;
+using BLL.MD.OA.UserBasicInfo;
+using BLL.Cbb.Organization.Employee;
+using BLL.Cbb.Organization;
+using Model.Cbb.Organization;
+
+namespace EVTAVIA.Controllers
+{
+    public partial class DailyOfficeController : BaseController
+    {
+
+        
+        #region 申请出差
+        public ActionResult GetApplyTravelReport(int start, int length, int draw)
+        {
+            // Page size is never below 15: a requested length of 10 becomes 15, while 50 stays 50.
+            length = length < 15 ? 15 : length;
+            DataTablesReturn result = new DataTablesReturn();
+            try
+            {
+                Query_AttenceAuditReport query = new Query_AttenceAuditReport();
+              
+                query.DataGenre = 12;
+                query.Status = GetRequestString("Status");
+                query.AskForMan = GetRequestString("UserId");
+                query.BillID = GetRequestString("BillID");
+                query.AuditMan = GetRequestString("AuditMan");
+                query.ReportingMan = GetRequestString("ReportingMan");
+                query.Biz_TableName = "FM_EmployeeTrip";
+                query.StartTime = GetRequestString("StartTime");
+                query.EndTime = GetRequestString("EndTime");
+                query.PageIndex = start;
+                query.PageSize = length;
+
+                query.AuditProjectID = GetRequestString("ProjectID");
+                query.AuditDeptID = GetRequestString("DeptID");
+                query.AuditCustomerID = GetRequestString("CustomerID");
+                query.AuditProjectTypeClass = GetRequestString("ProjectTypeClass");
+                query.AuditProjectType = GetRequestString("ProjectType");
+                string auditMan = "";
+                if (query.DataGenre == 1 || query.DataGenre == 3)
+                {
+                    string[] whr2 = { auditMan, " AND AuditState in (0,2) ", "", new SYUserInfoBLL().GetSYBillUsersUserID_new(GetRequestString("ReportingMan"),""), " AND AuditState in (0,1,2) ", "" };
+                    auditMan = GetTravelAuditString(whr2);
+                }
+                if (query.DataGenre == 1 || query.DataGenre == 4)
+                {
+                    string[] whr2 = { auditMan, " AND AuditState in (0,2) ", "", new SYUserInfoBLL().GetSYBillUsersUserID_new(GetRequestString("AuditMan"),""), " AND AuditState in (0,1,2) ", "" };
+                    auditMan = GetTravelAuditString(whr2);
+                }
+
+                // Status 6 keeps only trips linked to at least one non-cancelled project row, and
+                // -1 keeps only trips with none. Either one replaces any audit filter built above.
+                if (query.Status == "6")
+                {
+                    auditMan = " and (Select top 1 p.ProjectID  from Web_VoucherApply_Project p  where p.BillID=Biz.BillID and p.CannelFlag=0) is not Null ";
+                }
+                else if (query.Status == "-1")
+                {
+                    auditMan = " and (Select top 1 p.ProjectID  from Web_VoucherApply_Project p  where p.BillID=Biz.BillID and p.CannelFlag=0) is Null  ";
+                }
+                query.CustomerSign = GetRequestString("CustomerSign");
+                 
+                DataTable dt = new BLL.Query().QueryAuditDataList(query, length, this.CallCenter, auditMan,start);
+
+                // The totals come from the first row, so an empty result throws here and the catch
+                // below answers with errorMessage instead of data.
+                result.recordsTotal = dt.Rows[0]["RecordCount"].ToString();
+                result.recordsFiltered = dt.Rows[0]["TotalCount"].ToString();
+                // DataTables needs the request's draw value sent back so it can match this
+                // response to the request that asked for it.
+                result.draw = draw;
+                // The count and row-number columns are paging data, not table fields, so they are
+                // dropped before the rows are serialized.
+                result.data = ConvertHelper.JsonConvert(dt.DeleteColumnByName("RecordCount,TotalCount,Rn"));
+
+                return Json(result, JsonRequestBehavior.AllowGet);
+            }
+        
+            catch (Exception ex)
+            {
+                // Failures still return the DataTables shape, with the message in errorMessage, so
+                // the table is told what went wrong.
+                result.errorMessage = ex.Message;
+                return Json(result, JsonRequestBehavior.AllowGet);
+            }
+           
+        }
+
+
+
+        #endregion
+
+        #region 根据单据ID 获取图片路径
+        public ActionResult GetAuditImgUrlByBillID()
+        {
+            JsonResult json = new JsonResult();
+            // A missing state parameter converts to 0, but a non-numeric one throws a
+            // FormatException, and this action does not catch it.
+            json.Data = ConvertHelper.JsonConvert(new AttenceAuditStepDetailBLL().GetAuditImgUrlByBillID(GetRequestString("BillID"), Convert.ToInt32(GetRequestString("state"))));
+            json.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
+            return json;
+        }
+        #endregion
+
+    }
+
+}

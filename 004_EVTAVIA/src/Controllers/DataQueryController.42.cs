@@ -1,0 +1,6 @@
+namespace EVTAVIA.Controllers
+{
+    public partial class DataQueryController : BaseController
+    {
+    }
+}

@@ -1,0 +1,76 @@
+using System.Data;
+using System.Text;
+using System.Web.Mvc;
+using System.Web.UI;
+using Model;
+using BLL;
+using System.Net.Http;
+using System.ServiceModel.Security;
+using DBUtility;
+using BLL.xtm;
+using System.Net.Http.Headers;
+using System.Data.OleDb;
+using EVTAVIA.Common;
+using BLL.store;
+using BLL.mvc;
+using OMS.Common;
+using OMS.Common.Filter;
+using System.ServiceModel;
+using BLL.common;
+using WlgjCommon;
+using System.Web;
+using BLL.message;
+using System.Text;
+using BLL.sales;
+using BLL.mallvip;
+using Model.manage;
+using System.Xml.XPath;
+using BLL.zhongchou;
+using Newtonsoft.Json;
+using Singletons;
+namespace EVTAVIA.Controllers
+{
+    public partial class ShopController : BaseController
+    {
+        /// <summary>
+        /// 跳转 巡店计划
+        /// </summary>
+        /// <returns></returns>
+        public ActionResult V_NewSimpleCallPlanning()
+        {
+            #region 获取当前本月拜访计划
+            DataTable dt = BLL.new_t_callplanning.SingleModel.GetCurMonthPlanning(APPStore.RecommendUser, UserID);
+
+            // The view always receives a string for this key: an empty string when the parameter
+            // is missing or empty, never null.
+            if (!string.IsNullOrEmpty(Request[StringTable.GetString(114502)]))
+            {
+                ViewData[StringTable.GetString(114502)] = Request[StringTable.GetString(114502)];
+            }
+            else
+            {
+                ViewData[StringTable.GetString(114502)] = "";
+            }
+            #endregion
+
+            ViewData[StringTable.GetString(152383)] = dt;
+            // The same table is also stored as a JSON string, so the view gets both forms of one
+            // plan.
+            ViewData[StringTable.GetString(228704)] = JsonConvert.SerializeObject(dt);
+
+            string requestValue = Request[StringTable.GetString(114502)];
+            // This runs on every request, so a missing parameter replaces any earlier session
+            // value with null.
+            Session[StringTable.GetString(114502)] = requestValue;
+
+            // These values are passed through unchanged and may be null.
+            ViewData[StringTable.GetString(228723)] = Request[StringTable.GetString(228723)];
+            ViewData[StringTable.GetString(158815)] = Request[StringTable.GetString(158815)];
+            ViewData[StringTable.GetString(140535)] = Request[StringTable.GetString(140535)];
+            ViewData[StringTable.GetString(7313)] = Request[StringTable.GetString(7313)];
+            ViewData[StringTable.GetString(222921)] = Request[StringTable.GetString(222921)];
+            return View();
+        }
+
+    }
+}

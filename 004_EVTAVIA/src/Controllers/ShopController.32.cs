@@ -1,0 +1,72 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+using BLL;
+using DBUtility;
+using WlgjCommon;
+using ClassLibraryMD.xJsonHelper;
+using Model;
+using System.Data.SqlClient;
+using System.Web.Script.Serialization;
+using WlgjCommon.ExcelHelper;
+
+namespace EVTAVIA.Controllers
+{
+    public partial class ShopController : BaseController
+    {
+        #region 修改模板栏目的细节的排序层级
+        /// <summary>
+        /// 修改模板栏目的细节的排序层级
+        /// </summary>
+        /// <returns></returns>
+        public ActionResult UpdateTeamModuleSortNum()
+        {
+            if (String.IsNullOrEmpty(((User)Session["User"]).UserId))
+            {
+                return RedirectToAction("Login", "Login");
+            }
+            string updatestr = "";
+            dynamic selIndex = new JavaScriptSerializer().DeserializeObject(Request["selIndex"]);
+            for (int i = 0; i < selIndex.Length; i++)
+            {
+                string tmid = Convert.ToString(selIndex[i]["TMID"]);
+                updatestr += " update WT_TeamModuleConf set SortNum=" + (i + 1) + " where TMID='" + (tmid ?? "").Replace("'", "''") + "';";
+            }
+            //提交到数据库执行
+            if (DIBll.ExecuteSql(updatestr) > 0)
+            {
+                return Content("4");
+            }
+            else
+            {
+                return Content("1");
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// 羊毛党工作台获取羊毛党信息
+        /// </summary>
+        /// <returns>Json对象</returns>
+        public ActionResult GetBelratorWorkBenchTeamUser()
+        {
+            if (string.IsNullOrEmpty(((User)Session["User"]).UserId))
+            {
+                return RedirectToAction("Login", "Login");
+            }
+            ResponseData retData = new ResponseData();
+            try
+            {
+                retData.data = DIBll.Query(BLL.DIBll.FullSql_FindTeamUser_new(((User)Session["User"]).UserId, (Request["woolName"] ?? "").Replace("'", "''"))).Tables[0];
+                retData.isSuccess = true;
+                return Json(JsonHelper.ObjClass<ResponseData>(retData));
+            }
+            catch (Exception ex)
+            {
+                retData.isSuccess = false;
+                retData.msg = ex.Message;
+                return Json(JsonHelper.ObjClass<ResponseData>(retData));
+            }
+        }
+    }
+}

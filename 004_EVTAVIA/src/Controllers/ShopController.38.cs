@@ -1,0 +1,47 @@
+using Microsoft.CSharp.RuntimeBinder;
+using Singletons;
+using System;
+using System.Runtime.CompilerServices;
+using System.Web.Mvc;
+
+namespace EVTAVIA.Controllers
+{
+    public partial class ShopController : BaseController
+    {
+        public ActionResult DeleteFromWorkBenchTeamUser()
+        {
+            if (InstanceHolder0784.IsNullOrEmpty(SentinelHolder1222.Invoke(this)))
+            {
+                return Holder052.Invoke(this, StringTable.GetString(117799), StringTable.GetString(65724));
+            }
+            dynamic ids = InstanceHolder0712.Invoke(InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(113218)));
+            string items = "";
+            int i = IntConstants.GetInt(92600);
+            while (i < GetDynamicMember(ids, StringTable.GetString(137500)))
+            {
+                items = items + (StringTable.GetString(250089) + ids[i] + StringTable.GetString(95399));
+                i += IntConstants.GetInt(92716);
+            }
+
+            if (SentinelHolder041.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), items) > IntConstants.GetInt(92784))
+            {
+                return EmberCatalog.Invoke(this, StringTable.GetString(99980));
+            }
+            else
+            {
+                return EmberCatalog.Invoke(this, StringTable.GetString(99989));
+            }
+        }
+
+        private static dynamic GetDynamicMember(object target, string name)
+        {
+            var site = CallSite<Func<CallSite, object, object>>.Create(
+                Microsoft.CSharp.RuntimeBinder.Binder.GetMember(
+                    CSharpBinderFlags.None,
+                    name,
+                    typeof(ShopController),
+                    new[] { CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.None, null) }));
+            return site.Target(site, target);
+        }
+    }
+}

@@ -1,0 +1,210 @@
+using System;
+using System.ServiceModel;
+using WlwmsDBHelper;
+using Model.Pub;
+using Model.Base;
+using Model.Pda;
+using DBUtility;
+using BLLPub;
+using System.Data;
+using Model.RequestParam;
+using Model.ResponseParam;
+using System.Data.SqlClient;
+using BLL.WIS;
+using tool.WIS;
+using BLLPda;
+using System.Timers;
+using tool.Printer;
+using tool.Printer.BLL;
+using BLL.BillData;
+using Model;
+using Model.Dt;
+using Model.WIS;
+using Model.WIS.CKManager;
+using Model.WIS.CKManager.Table;
+using lyEntity;
+using Model.Pda.YHYJ;
+using DBUtility.YHYJ;
+using Model.YHYJ;
+using System.Security.Cryptography;
+using BLLReport;
+using BLL.Pub;
+using Newtonsoft.Json;
+using constP = Model.Pub.Erp.constant;
+using constPWI = Model.WIS.constant;
+using Newtonsoft.Json.Linq;
+using BLL.Pub.Erp;
+using Model.WIS.CPManager;
+using BLL.Erp;
+using Model.Xml;
+using Model.Erp;
+using System.Web.Mvc;
+using OMS.Common.Utilities;
+using Model.BaseModel;
+using Model.WMS;
+using WlgjCommon.Common;
+
+
+
+namespace EVTAVIA.Controllers
+{
+    public class TaskScheduleController : BaseController
+    {
+        /// <summary>
+        /// 获取人员目标信息
+        /// </summary>
+        /// <returns></returns>
+        public ActionResult GetTaskScheduleEmployeeTarget()
+        {
+            ResponseData response = new ResponseData();
+            try
+            {
+                int page = Convert.ToInt32(Request["page"]);
+                int rows = Convert.ToInt32(Request["rows"]);
+                int records = 0;
+                Model.Web_Query.Query_TaskSchedule query = new Model.Web_Query.Query_TaskSchedule();
+                query.Month = Request["Month"];
+                query.PersonName = Request["PersonName"];
+                query.Year = Request["Year"];
+                DataTable dtGrid = new BLL.Pub.BLLPubSupplier().GetTaskScheduleEmployeeTarget(GetApiServer(), Global.FirmCode, page, rows, ref records, query);
+                response.rows = dtGrid;
+                response.total = records;
+                response.code = (int)MessageCode.MSG0;
+                return Json(response, JsonRequestBehavior.AllowGet);
+            }
+            catch (Exception ex)
+            {
+                response.code = (int)MessageCode.MSG29;
+                response.error = BLLErp.DealMessage(ex);
+
+                return Json(response, JsonRequestBehavior.AllowGet);
+            }
+
+        }
+
+        /// <summary>
+        /// 获取单据信息
+        /// </summary>
+        /// <returns></returns>
+        public ActionResult GetBillBodyByBillId()
+        {
+            ResponseData response = new ResponseData();
+            try
+            {
+                string strBillNo = Request["strBillNo"];
+                DataTable dtGrid = new BLL.Pub.BLLPubSupplier().GetBillBodyByBillId(GetApiServer(), Global.FirmCode, strBillNo);
+                if (dtGrid.Rows.Count < 1)
+                {
+                    response.code = (int)MessageCode.MSG32;
+                    response.error = "未查询到单据信息!";
+                }
+                else
+                {
+                    response.code = (int)MessageCode.MSG0;
+                    response.rows = dtGrid;
+                }
+                return Json(response, JsonRequestBehavior.AllowGet);
+            }
+            catch (Exception ex)
+            {
+                response.code = (int)MessageCode.MSG29;
+                response.error = BLLErp.DealMessage(ex);
+
+                return Json(response, JsonRequestBehavior.AllowGet);
+            }
+
+        }
+
+        /// <summary>
+        /// 删除人员目标信息
+        /// </summary>
+        /// <returns></returns>
+        public ActionResult DelTaskScheduleEmployeeTarget()
+        {
+            ResponseData response = new ResponseData();
+            try
+            {
+                string strBillNo = Request["strBillNo"];
+                string strOprUserID = Global.UserID;
+                string strDate = BLL.Pub.BLLPubModel.GetSysTime().ToString("yyyy-MM-dd HH:mm:ss");
+                string strBillNoSql = (strBillNo ?? "").Replace("'", "''");
+                string strsql = "update TaskSchedule_EmployeeTarget set [isDel]=1,strOprUser='" + strOprUserID + "',strDate='" + strDate + "' where strCertificateNo='" + strBillNoSql + "' or strBillNo='" + strBillNoSql + "'";
+                BLL.ErrorObject errorObject = new BLL.Pub.BLLPub().ExecSql(GetApiServer(), Global.FirmCode, Global.UserID, strsql);
+                if (errorObject.intResult <= 0)
+                {
+                    response.code = (int)MessageCode.MSG29;
+                    response.error = "删除失败!";
+                }
+                else
+                {
+                    response.code = (int)MessageCode.MSG0;
+                    response.error = "删除成功!";
+                }
+                return Json(response, JsonRequestBehavior.AllowGet);
+            }
+            catch (Exception ex)
+            {
+                response.code = (int)MessageCode.MSG29;
+                response.error = BLLErp.DealMessage(ex);
+                return Json(response, JsonRequestBehavior.AllowGet);
+            }
+
+        }
+
+        /// <summary>
+        /// 获取日期
+        /// </summary>
+        /// <returns></returns>
+        public ActionResult GetBeginAndEndMonth()
+        {
+            ResponseData response = new ResponseData();
+            try
+            {
+                string strDate = Request["strDate"];
+                DataTable dt_NewDate = new DataTable();
+                DataColumn dc = new DataColumn("dtDate", System.Type.GetType("System.DateTime"));
+                dt_NewDate.Columns.Add(dc);
+                string strsql = "select dtBeginDate,dtEndDate from TaskSchedule_MonthSetting where strMonth='" + (strDate ?? "").Replace("'", "''") + "'";
+                DataTable dtMonth = new BLL.Pub.BLLPub().Query(GetApiServer(), Global.FirmCode, strsql).Tables[0];
+                if (dtMonth.Rows.Count > 0)
+                {
+                    if (!string.IsNullOrEmpty(dtMonth.Rows[0]["dtBeginDate"].ToString()) && !string.IsNullOrEmpty(dtMonth.Rows[0]["dtEndDate"].ToString()))
+                    {
+                        DateTime newDateTime = Convert.ToDateTime(dtMonth.Rows[0]["dtBeginDate"].ToString());
+                        DateTime dttimeNext = Convert.ToDateTime(dtMonth.Rows[0]["dtEndDate"].ToString());
+                        do
+                        {
+                            DataRow dr = dt_NewDate.NewRow();
+                            dr["dtDate"] = newDateTime.Date;
+                            dt_NewDate.Rows.Add(dr);
+                            newDateTime = newDateTime.AddDays(1);
+                        } while (newDateTime <= dttimeNext);
+                        response.code = (int)MessageCode.MSG0;
+                        response.rows = dt_NewDate;
+                    }
+                    else
+                    {
+                        response.code = (int)MessageCode.MSG29;
+                        response.error = "查询月份区间设置错误!";
+                    }
+                }
+                else
+                {
+                    response.code = (int)MessageCode.MSG29;
+                    response.error = "查询月份区间设置错误!";
+                }
+                return Json(response, JsonRequestBehavior.AllowGet);
+            }
+            catch (Exception ex)
+            {
+
+                response.code = (int)MessageCode.MSG29;
+                response.error = BLLErp.DealMessage(ex);
+                return Json(response, JsonRequestBehavior.AllowGet);
+            }
+
+
+
+        }
+    }
+}

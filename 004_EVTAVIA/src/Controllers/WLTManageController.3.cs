@@ -1,0 +1,52 @@
+using Newtonsoft.Json.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Net.Mail;
+using OMS.Common;
+using ClassLibraryMD;
+using NPOI.HSSF.UserModel;
+using BLL_OMS.TaoBao;
+using System.Web.Script.Serialization;
+using OMSModel.ApiModel;
+using BLL_OMS.Common;
+using OMSModel;
+using EVTAVIA.Models;
+using EVTAVIA.Models.SubordinateSystemModel;
+using OMS.Task.SubordinateSystem;
+using OMS.Task.ChangeOrder_Task;
+using OMS.BLL.Message;
+
+namespace EVTAVIA.Controllers
+{
+    public class WLTManageController : BaseController
+    {
+        #region 工具
+        private bool IsFzLimit()
+        {
+            // Any nonzero IsFzLimit setting counts as on, not just 1; only exactly 0 turns the
+            // limit off.
+            return Common.DESEncrypt.GetAppSettings<int>("IsFzLimit") != 0;
+        }
+        #endregion
+        /// <summary>
+        /// 平台提醒
+        /// </summary>
+        /// <returns></returns>
+        public ActionResult AlertUserConfiguration()
+        {
+            // Returned as a partial view with no model, so the settings page renders without the
+            // site layout.
+            return PartialView();
+        }
+
+        /// <summary>
+        /// 前台通知
+        /// </summary>
+        /// <returns></returns>
+        public ActionResult FrontDeskGlobalConfiguration()
+        {
+            // Also a partial with no model, loaded into the hosting page.
+            return PartialView();
+        }
+    }
+}

@@ -1,0 +1,144 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+using System.Data;
+using DBUtility.WEBEditionName;
+using System.Web.Services;
+using System.Text;
+using DBUtility;
+using System.IO;
+using Newtonsoft.Json;
+using Singletons;
+
+
+namespace EVTAVIA.Controllers
+{
+    public class WeChatAssistantController : BaseController
+    {
+        //微信小程序更新用户信息
+        public ActionResult UpdateMiniProgramUser()
+        {
+            try
+            {
+                string strID = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(259771));
+                string _password = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(138716));
+                string _txttel = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(97582));
+                string _txtperson = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(260876));
+                string _txtcmarks = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(260070));
+                string _cblogin = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(61151));
+                string checkCode = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(188792));
+                string sessionkey = "";
+
+                BaseWEBEditionName _db = SingletonHolder0503.Invoke(StaticHolder1042.Invoke(this));
+                string wxuserid = InstanceHolder1314.Invoke().ToString();
+                DataTable dt = DataTableFactory.Invoke();
+                string rs;
+                if ((InstanceHolder0784.IsNullOrEmpty(strID) ? 1 : 0) == IntConstants.GetInt(103448))
+                {
+                    dt = SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), StringFormatter.Invoke(StringTable.GetString(260899), strID, StringTable.GetString(28575)));
+                    if (StaticHolder1114.Call(InstanceHolder0962.Call(dt)) > IntConstants.GetInt(103452))
+                    {
+                        Sentinel120.Call(InstanceHolder732.Call(InstanceHolder0962.Call(dt), IntConstants.GetInt(103456)), StringTable.GetString(62230), checkCode);
+                    }
+                    wxuserid = strID;
+                    sessionkey = StringTable.GetString(202064);
+                }
+                else
+                {
+                    sessionkey = StringTable.GetString(12103);
+                    DataTable wxdt = InstanceHolder11211.Call(HarborCatalog.Call(Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), StringFormatter.Invoke(StringTable.GetString(260924), _txttel, StringTable.GetString(28575)))), IntConstants.GetInt(103460));
+                    DataTable wxadt = InstanceHolder11211.Call(HarborCatalog.Call(Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), StringFormatter.Invoke(StringTable.GetString(261035), _password, StringTable.GetString(261146)))), IntConstants.GetInt(103464));
+                    if (StaticHolder1114.Call(InstanceHolder0962.Call(wxdt)) > IntConstants.GetInt(103468))
+                    {
+                        return EmberCatalog.Invoke(this, StringTable.GetString(261201));
+                    }
+                    if (StaticHolder1114.Call(InstanceHolder0962.Call(wxadt)) > IntConstants.GetInt(103472))
+                    {
+                        return EmberCatalog.Invoke(this, StringTable.GetString(261238));
+                    }
+
+                    DbHelperSQL getdbsql = InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this));
+
+                    string[] sqlarr = StringArrayFactory.Create(IntConstants.GetInt(103476));
+                    sqlarr[IntConstants.GetInt(103480)] = StringTable.GetString(261271);
+                    sqlarr[IntConstants.GetInt(103484)] = checkCode;
+                    sqlarr[IntConstants.GetInt(103488)] = StringTable.GetString(261288);
+                    sqlarr[IntConstants.GetInt(103492)] = _txtcmarks;
+                    sqlarr[IntConstants.GetInt(103496)] = StringTable.GetString(261311);
+                    sqlarr[IntConstants.GetInt(103500)] = _txttel;
+                    sqlarr[IntConstants.GetInt(103504)] = StringTable.GetString(261336);
+                    sqlarr[IntConstants.GetInt(103508)] = _password;
+                    sqlarr[IntConstants.GetInt(103512)] = StringTable.GetString(261357);
+                    sqlarr[IntConstants.GetInt(103516)] = wxuserid;
+                    sqlarr[IntConstants.GetInt(103520)] = StringTable.GetString(261394);
+                    sqlarr[IntConstants.GetInt(103524)] = _cblogin;
+                    sqlarr[IntConstants.GetInt(103528)] = StringTable.GetString(261413);
+                    dt = InstanceHolder11211.Call(HarborCatalog.Call(Holder008.Call(getdbsql, SingletonHolder051.Invoke(sqlarr))), IntConstants.GetInt(103532));
+                }
+                rs = Holder1142.Invoke(this, dt, sessionkey, _txtcmarks, _txtperson);
+                if (SingletonHolder0868.Invoke(rs, StringTable.GetString(137511)))
+                {
+                    bool isSaved = SingletonHolder108.Invoke(this, wxuserid, _txtcmarks, _txttel, _password, _cblogin, checkCode);
+                    if (isSaved)
+                    {
+                        return EmberCatalog.Invoke(this, StringTable.GetString(137511));
+                    }
+                    return EmberCatalog.Invoke(this, StringTable.GetString(137520));
+                }
+                return EmberCatalog.Invoke(this, rs);
+            }
+            catch (Exception ex)
+            {
+                return EmberCatalog.Invoke(this, InstanceHolder0278.Call(ex));
+            }
+            
+        }
+
+        private bool SaveMiniProgram(string wxuserid, string _password, string _txttel, string _txtperson, string _txtcmarks, string _cblogin)
+        {
+            BaseWEBEditionName _db = SingletonHolder0503.Invoke(StaticHolder1042.Invoke(this));
+
+            DataTable dt = SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), StringFormatter.Invoke(StringTable.GetString(260899), wxuserid, StringTable.GetString(28575)));
+            bool exists = dt == null ? IntConstants.GetInt(103540) != 0 : StaticHolder1114.Call(InstanceHolder0962.Call(dt)) > IntConstants.GetInt(103536);
+            if (exists)
+            {
+                return VacantSignal.Call(_db, Singletons.ControllerContext.Invoke(this), wxuserid, _password, _cblogin, _txttel, _txtperson, _txtcmarks, StringTable.GetString(202064));
+            }
+            else
+            {
+                if (StaticHolder1114.Call(InstanceHolder0962.Call(SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), StringFormatter.Invoke(StringTable.GetString(261432), _txttel, StringTable.GetString(28575))))) > IntConstants.GetInt(103544))
+                {
+                    return IntConstants.GetInt(103548) != 0;
+                }
+                else
+                {
+                    return VacantSignal.Call(_db, Singletons.ControllerContext.Invoke(this), wxuserid, _password, _cblogin, _txttel, _txtperson, _txtcmarks, StringTable.GetString(12103));
+                }
+            }
+        }
+
+        /// <summary>
+        /// 微信小程序解除登录授权
+        /// </summary>
+        /// <returns></returns>
+        public ActionResult RelieveMiniProgramUsers()
+        {
+            string strID = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(259771));
+            BaseWEBEditionName _db = SingletonHolder0503.Invoke(StaticHolder1042.Invoke(this));
+            string dt = Holder1142.Invoke(this, SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), StringFormatter.Invoke(StringTable.GetString(260899), strID, StringTable.GetString(28575))), StringTable.GetString(261459), "", "");
+            bool wxkip = IntConstants.GetInt(103552) != 0;
+            if (SingletonHolder0868.Invoke(dt, StringTable.GetString(261472)))
+            {
+                wxkip = UnbindInvoker.Call(_db, Singletons.ControllerContext.Invoke(this), strID);
+            }
+            if (wxkip)
+            {
+                return EmberCatalog.Invoke(this, StringTable.GetString(261472));
+            }
+            else
+            {
+                return EmberCatalog.Invoke(this, StringTable.GetString(259805));
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using EVTAVIA.Models.WebModel;
+
+namespace EVTAVIA.Controllers
+{
+    /// <summary>
+    /// PC端EasyUiDataGird本地化数据对接存储过程
+    /// </summary>
+    public class WebResResult
+    {
+        /// <summary>
+        /// A new result starts out as failed, with a non-null empty Data and an empty Error, so
+        /// callers must set ErrorCode on success. Total also starts at the Failed code instead of
+        /// zero.
+        /// </summary>
+        public WebResResult()
+        {
+            ErrorCode = (int)EnumWebErroCode.Failed;
+            Data = new Object();
+            Error = "";
+            Total=(int)EnumWebErroCode.Failed;
+        }
+        [Newtonsoft.Json.JsonProperty("errorcode")]
+        public int ErrorCode { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("data")]
+        public Object Data { get; set; }
+
+
+        [Newtonsoft.Json.JsonProperty("error")]
+        public string Error { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("total")]
+        public int Total { get; set; }
+
+    }
+}

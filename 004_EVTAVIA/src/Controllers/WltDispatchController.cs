@@ -1,0 +1,81 @@
+using BLL.bll_WltDispatch;
+using BLL.bll_WltWeight;
+using BLL.bll_WLTGoodsPlace;
+using BLL.bll_tmPriceStd;
+using BLL.bll_tmUser;
+using BLL.Common;
+using DBUtility;
+using Model;
+using Model.ModelVo;
+using Newtonsoft.Json;
+using System;
+using System.Web.Mvc;
+using WlgjCommon;
+using EVTAVIA.DBUtility;
+
+
+namespace EVTAVIA.Controllers
+{
+    public class WltDispatchController : BaseController
+    {
+        JsonHelper DataToJson = new JsonHelper();
+
+
+        //派车单收发货确认(发货确认)
+        public ActionResult V_WltDispatchBillSet()
+        {
+            InitializeData();
+
+            return View();
+        }
+
+
+
+
+        /// <summary>
+        /// 根据派车单号获取派车单数据
+        /// </summary>
+        /// <returns></returns>
+        public ActionResult GetDispatchImgByBillID()
+        {
+
+            string billId = (Request["BillID"] ?? string.Empty).Replace("'", "''");
+
+            JsonResult result = new JsonResult();
+            result.Data = JsonConvert.SerializeObject(
+                DbHelperSQL.Query(CurrentUser.AgentCode, "select * from tmWltDispatchBill where BillID=N'" + billId + "'").Tables[0]);
+
+            result.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
+
+            return result;
+        }
+
+
+
+
+        /// <summary>
+        /// 自动派单
+        /// </summary>
+        /// <returns></returns>
+        public ActionResult DispatchAuto()
+        {
+            try
+            {
+                var json = Request["data"];
+
+                dynamic data = JsonConverter.JsonToObj(json);
+
+                string result = bll_WltDispatchBill.GetInstance(HttpContext).DispatchAuto(data, Server, CurrentUser, HttpContext);
+
+                return JsonResult(result);
+            }
+            catch (Exception e)
+            {
+                return JsonResult(e.Message);
+            }
+        }
+
+
+
+    }
+}

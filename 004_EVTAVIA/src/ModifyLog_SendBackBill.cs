@@ -1,0 +1,1362 @@
+#pragma warning disable 1591
+
+namespace EVTAVIA
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Linq.Expressions;
+	using System;
+
+	/// <summary>
+	/// Maps one row of dbo.ModifyLog_SendBackBill. No column is marked IsPrimaryKey, so LINQ to SQL
+	/// can only read these rows. Calling InsertOnSubmit, DeleteOnSubmit or Attach on this table
+	/// throws "Can't perform Create, Update, or Delete operations ... because it has no primary
+	/// key." Rows must be written some other way, such as raw SQL or a stored procedure.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.ModifyLog_SendBackBill")]
+	public class ModifyLog_SendBackBill
+	{
+		
+		private decimal _BillNumberId;
+		
+		private string _PtypeId;
+		
+		private System.Nullable<decimal> _Qty;
+		
+		private System.Nullable<decimal> _SalePrice;
+		
+		private System.Nullable<decimal> _discount;
+		
+		private System.Nullable<decimal> _DiscountPrice;
+		
+		private System.Nullable<decimal> _total;
+		
+		private System.Nullable<decimal> _TaxPrice;
+		
+		private System.Nullable<decimal> _TaxTotal;
+		
+		private string _comment;
+		
+		private System.Nullable<int> _TeamNo;
+		
+		private int _ID;
+		
+		private System.Nullable<int> _TeamNO1;
+		
+		private string _Serial;
+		
+		private System.Nullable<decimal> _OldID;
+		
+		private System.Nullable<decimal> _CostPrice;
+		
+		private System.Nullable<decimal> _OldBillNumberID;
+		
+		private System.Nullable<decimal> _InputCostPrice;
+		
+		private System.Nullable<int> _GoodsOrder;
+		
+		private string _GoodsNumber;
+		
+		private string _ProduceDate;
+		
+		private string _ValidDate;
+		
+		private System.Nullable<decimal> _GoodsCostPrice;
+		
+		private System.Nullable<int> _HandZeroCost;
+		
+		private System.Nullable<decimal> _SaleTotal;
+		
+		private System.Nullable<decimal> _Tax;
+		
+		private string _KTypeID;
+		
+		private string _Stypeid;
+		
+		private System.Nullable<decimal> _TaxMoney;
+		
+		private System.Nullable<decimal> _NSalePrice;
+		
+		private System.Nullable<decimal> _NSaleTotal;
+		
+		private System.Nullable<decimal> _NDiscountPrice;
+		
+		private System.Nullable<decimal> _NTotal;
+		
+		private System.Nullable<decimal> _NTaxPrice;
+		
+		private System.Nullable<decimal> _NTaxTotal;
+		
+		private System.Nullable<decimal> _NTaxMoney;
+		
+		private System.Nullable<int> _UnitID;
+		
+		private System.Nullable<int> _NUnitID;
+		
+		private System.Nullable<decimal> _NQty;
+		
+		private System.Nullable<decimal> _UnitRate;
+		
+		private string _NUnitMsg;
+		
+		private System.Nullable<int> _MUnitID;
+		
+		private System.Nullable<decimal> _MQty;
+		
+		private System.Nullable<decimal> _MUnitRate;
+		
+		private string _MUnitMsg;
+		
+		private System.Nullable<decimal> _MSalePrice;
+		
+		private System.Nullable<decimal> _MDiscountPrice;
+		
+		private System.Nullable<decimal> _MTaxPrice;
+		
+		private System.Nullable<decimal> _CurMSalePrice;
+		
+		private System.Nullable<decimal> _CurMDiscountPrice;
+		
+		private System.Nullable<decimal> _CurMTaxPrice;
+		
+		private System.Nullable<int> _CargoID;
+		
+		private System.Nullable<long> _ItemID;
+		
+		private System.Nullable<int> _IsCombined;
+		
+		private System.Nullable<decimal> _InvoiceQty;
+		
+		private System.Nullable<decimal> _InvoiceMoney;
+		
+		private System.Nullable<decimal> _NInvoiceMoney;
+		
+		private System.Nullable<int> _IsGift;
+		
+		private System.Nullable<decimal> _ReferPrice;
+		
+		private int _PriceStyle;
+		
+		private System.Nullable<decimal> _InvoiceMoneyEX;
+		
+		private System.Nullable<decimal> _NInvoiceMoneyEX;
+		
+		private System.Nullable<decimal> _InvoiceCostTotal;
+		
+		private System.Nullable<decimal> _InvoiceNQty;
+		
+		private System.Nullable<decimal> _CostTotal;
+		
+		private System.Nullable<decimal> _InvoiceSaleMoney;
+		
+		private System.Nullable<decimal> _NInvoiceSaleMoney;
+		
+		private System.Nullable<decimal> _ShareFee;
+		
+		private System.Nullable<int> _ShowOrder;
+		
+		private System.Nullable<System.DateTime> _ModifyTime;
+		
+		private System.Nullable<int> _ModifyCount;
+		
+		/// <summary>
+		/// Keep a public parameterless constructor. LINQ to SQL needs it to create instances when
+		/// it materializes query results.
+		/// </summary>
+		public ModifyLog_SendBackBill()
+		{
+		}
+		
+		/// <summary>
+		/// Decimal(10,0) holds whole numbers only, up to 9,999,999,999. It is NOT NULL, so the CLR
+		/// type is plain decimal, and an unset instance holds 0 rather than null.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BillNumberId", DbType="Decimal(10,0) NOT NULL")]
+		public decimal BillNumberId
+		{
+			get
+			{
+				return this._BillNumberId;
+			}
+			set
+			{
+				// Setters assign only when the value differs. For Nullable<T>, != is lifted, so
+				// null versus a value counts as different, and null versus null counts as equal.
+				// The same pattern is repeated in every setter below.
+				if ((this._BillNumberId != value))
+				{
+					this._BillNumberId = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// VarChar columns are single-byte on the server side. Characters outside the server code
+		/// page may come back changed after a round trip. This applies to every string column here.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PtypeId", DbType="VarChar(50)")]
+		public string PtypeId
+		{
+			get
+			{
+				return this._PtypeId;
+			}
+			set
+			{
+				if ((this._PtypeId != value))
+				{
+					this._PtypeId = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Decimal(24,10) keeps 14 digits before the point and 10 after. SQL Server rounds extra
+		/// scale on write, so 1.123456789012 is stored as 1.1234567890. A value of 10^14 or more
+		/// overflows and the write fails. Every Decimal(24,10) column below follows the same
+		/// limits.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Qty", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> Qty
+		{
+			get
+			{
+				return this._Qty;
+			}
+			set
+			{
+				if ((this._Qty != value))
+				{
+					this._Qty = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SalePrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> SalePrice
+		{
+			get
+			{
+				return this._SalePrice;
+			}
+			set
+			{
+				if ((this._SalePrice != value))
+				{
+					this._SalePrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_discount", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> discount
+		{
+			get
+			{
+				return this._discount;
+			}
+			set
+			{
+				if ((this._discount != value))
+				{
+					this._discount = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> DiscountPrice
+		{
+			get
+			{
+				return this._DiscountPrice;
+			}
+			set
+			{
+				if ((this._DiscountPrice != value))
+				{
+					this._DiscountPrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_total", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> total
+		{
+			get
+			{
+				return this._total;
+			}
+			set
+			{
+				if ((this._total != value))
+				{
+					this._total = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TaxPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> TaxPrice
+		{
+			get
+			{
+				return this._TaxPrice;
+			}
+			set
+			{
+				if ((this._TaxPrice != value))
+				{
+					this._TaxPrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TaxTotal", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> TaxTotal
+		{
+			get
+			{
+				return this._TaxTotal;
+			}
+			set
+			{
+				if ((this._TaxTotal != value))
+				{
+					this._TaxTotal = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// VarChar(255): the server rejects longer text on insert, with a truncation error, unless
+		/// ANSI_WARNINGS is off.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_comment", DbType="VarChar(255)")]
+		public string comment
+		{
+			get
+			{
+				return this._comment;
+			}
+			set
+			{
+				if ((this._comment != value))
+				{
+					this._comment = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TeamNo", DbType="Int")]
+		public System.Nullable<int> TeamNo
+		{
+			get
+			{
+				return this._TeamNo;
+			}
+			set
+			{
+				if ((this._TeamNo != value))
+				{
+					this._TeamNo = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// ID is NOT NULL but is not mapped as a key or as IsDbGenerated. A new instance carries 0
+		/// until a value is assigned.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL")]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this._ID = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TeamNO1", DbType="Int")]
+		public System.Nullable<int> TeamNO1
+		{
+			get
+			{
+				return this._TeamNO1;
+			}
+			set
+			{
+				if ((this._TeamNO1 != value))
+				{
+					this._TeamNO1 = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// VarChar(MAX) has no practical length limit. Large values are fully loaded with each row,
+		/// because no deferred loading is configured.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Serial", DbType="VarChar(MAX)")]
+		public string Serial
+		{
+			get
+			{
+				return this._Serial;
+			}
+			set
+			{
+				if ((this._Serial != value))
+				{
+					this._Serial = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Decimal(10,0), nullable: whole numbers only, the same range as BillNumberId.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OldID", DbType="Decimal(10,0)")]
+		public System.Nullable<decimal> OldID
+		{
+			get
+			{
+				return this._OldID;
+			}
+			set
+			{
+				if ((this._OldID != value))
+				{
+					this._OldID = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CostPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> CostPrice
+		{
+			get
+			{
+				return this._CostPrice;
+			}
+			set
+			{
+				if ((this._CostPrice != value))
+				{
+					this._CostPrice = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Same storage rules as OldID: whole numbers up to 10 digits, or null.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OldBillNumberID", DbType="Decimal(10,0)")]
+		public System.Nullable<decimal> OldBillNumberID
+		{
+			get
+			{
+				return this._OldBillNumberID;
+			}
+			set
+			{
+				if ((this._OldBillNumberID != value))
+				{
+					this._OldBillNumberID = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InputCostPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> InputCostPrice
+		{
+			get
+			{
+				return this._InputCostPrice;
+			}
+			set
+			{
+				if ((this._InputCostPrice != value))
+				{
+					this._InputCostPrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GoodsOrder", DbType="Int")]
+		public System.Nullable<int> GoodsOrder
+		{
+			get
+			{
+				return this._GoodsOrder;
+			}
+			set
+			{
+				if ((this._GoodsOrder != value))
+				{
+					this._GoodsOrder = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GoodsNumber", DbType="VarChar(100)")]
+		public string GoodsNumber
+		{
+			get
+			{
+				return this._GoodsNumber;
+			}
+			set
+			{
+				if ((this._GoodsNumber != value))
+				{
+					this._GoodsNumber = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Dates are stored as free text in VarChar(50). Nothing here parses or validates them, so
+		/// comparing or sorting them in a query is string comparison, not date comparison.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ProduceDate", DbType="VarChar(50)")]
+		public string ProduceDate
+		{
+			get
+			{
+				return this._ProduceDate;
+			}
+			set
+			{
+				if ((this._ProduceDate != value))
+				{
+					this._ProduceDate = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Same text storage as ProduceDate. Its format is whatever the writer supplied.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ValidDate", DbType="VarChar(50)")]
+		public string ValidDate
+		{
+			get
+			{
+				return this._ValidDate;
+			}
+			set
+			{
+				if ((this._ValidDate != value))
+				{
+					this._ValidDate = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GoodsCostPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> GoodsCostPrice
+		{
+			get
+			{
+				return this._GoodsCostPrice;
+			}
+			set
+			{
+				if ((this._GoodsCostPrice != value))
+				{
+					this._GoodsCostPrice = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// A nullable Int column. The mapping puts no restriction on which integers are allowed.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_HandZeroCost", DbType="Int")]
+		public System.Nullable<int> HandZeroCost
+		{
+			get
+			{
+				return this._HandZeroCost;
+			}
+			set
+			{
+				if ((this._HandZeroCost != value))
+				{
+					this._HandZeroCost = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SaleTotal", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> SaleTotal
+		{
+			get
+			{
+				return this._SaleTotal;
+			}
+			set
+			{
+				if ((this._SaleTotal != value))
+				{
+					this._SaleTotal = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Tax", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> Tax
+		{
+			get
+			{
+				return this._Tax;
+			}
+			set
+			{
+				if ((this._Tax != value))
+				{
+					this._Tax = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_KTypeID", DbType="VarChar(50)")]
+		public string KTypeID
+		{
+			get
+			{
+				return this._KTypeID;
+			}
+			set
+			{
+				if ((this._KTypeID != value))
+				{
+					this._KTypeID = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Stypeid", DbType="VarChar(50)")]
+		public string Stypeid
+		{
+			get
+			{
+				return this._Stypeid;
+			}
+			set
+			{
+				if ((this._Stypeid != value))
+				{
+					this._Stypeid = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TaxMoney", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> TaxMoney
+		{
+			get
+			{
+				return this._TaxMoney;
+			}
+			set
+			{
+				if ((this._TaxMoney != value))
+				{
+					this._TaxMoney = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NSalePrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> NSalePrice
+		{
+			get
+			{
+				return this._NSalePrice;
+			}
+			set
+			{
+				if ((this._NSalePrice != value))
+				{
+					this._NSalePrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NSaleTotal", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> NSaleTotal
+		{
+			get
+			{
+				return this._NSaleTotal;
+			}
+			set
+			{
+				if ((this._NSaleTotal != value))
+				{
+					this._NSaleTotal = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NDiscountPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> NDiscountPrice
+		{
+			get
+			{
+				return this._NDiscountPrice;
+			}
+			set
+			{
+				if ((this._NDiscountPrice != value))
+				{
+					this._NDiscountPrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NTotal", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> NTotal
+		{
+			get
+			{
+				return this._NTotal;
+			}
+			set
+			{
+				if ((this._NTotal != value))
+				{
+					this._NTotal = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NTaxPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> NTaxPrice
+		{
+			get
+			{
+				return this._NTaxPrice;
+			}
+			set
+			{
+				if ((this._NTaxPrice != value))
+				{
+					this._NTaxPrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NTaxTotal", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> NTaxTotal
+		{
+			get
+			{
+				return this._NTaxTotal;
+			}
+			set
+			{
+				if ((this._NTaxTotal != value))
+				{
+					this._NTaxTotal = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NTaxMoney", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> NTaxMoney
+		{
+			get
+			{
+				return this._NTaxMoney;
+			}
+			set
+			{
+				if ((this._NTaxMoney != value))
+				{
+					this._NTaxMoney = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UnitID", DbType="Int")]
+		public System.Nullable<int> UnitID
+		{
+			get
+			{
+				return this._UnitID;
+			}
+			set
+			{
+				if ((this._UnitID != value))
+				{
+					this._UnitID = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NUnitID", DbType="Int")]
+		public System.Nullable<int> NUnitID
+		{
+			get
+			{
+				return this._NUnitID;
+			}
+			set
+			{
+				if ((this._NUnitID != value))
+				{
+					this._NUnitID = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NQty", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> NQty
+		{
+			get
+			{
+				return this._NQty;
+			}
+			set
+			{
+				if ((this._NQty != value))
+				{
+					this._NQty = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UnitRate", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> UnitRate
+		{
+			get
+			{
+				return this._UnitRate;
+			}
+			set
+			{
+				if ((this._UnitRate != value))
+				{
+					this._UnitRate = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NUnitMsg", DbType="VarChar(50)")]
+		public string NUnitMsg
+		{
+			get
+			{
+				return this._NUnitMsg;
+			}
+			set
+			{
+				if ((this._NUnitMsg != value))
+				{
+					this._NUnitMsg = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MUnitID", DbType="Int")]
+		public System.Nullable<int> MUnitID
+		{
+			get
+			{
+				return this._MUnitID;
+			}
+			set
+			{
+				if ((this._MUnitID != value))
+				{
+					this._MUnitID = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MQty", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> MQty
+		{
+			get
+			{
+				return this._MQty;
+			}
+			set
+			{
+				if ((this._MQty != value))
+				{
+					this._MQty = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MUnitRate", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> MUnitRate
+		{
+			get
+			{
+				return this._MUnitRate;
+			}
+			set
+			{
+				if ((this._MUnitRate != value))
+				{
+					this._MUnitRate = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MUnitMsg", DbType="VarChar(50)")]
+		public string MUnitMsg
+		{
+			get
+			{
+				return this._MUnitMsg;
+			}
+			set
+			{
+				if ((this._MUnitMsg != value))
+				{
+					this._MUnitMsg = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MSalePrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> MSalePrice
+		{
+			get
+			{
+				return this._MSalePrice;
+			}
+			set
+			{
+				if ((this._MSalePrice != value))
+				{
+					this._MSalePrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MDiscountPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> MDiscountPrice
+		{
+			get
+			{
+				return this._MDiscountPrice;
+			}
+			set
+			{
+				if ((this._MDiscountPrice != value))
+				{
+					this._MDiscountPrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MTaxPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> MTaxPrice
+		{
+			get
+			{
+				return this._MTaxPrice;
+			}
+			set
+			{
+				if ((this._MTaxPrice != value))
+				{
+					this._MTaxPrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CurMSalePrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> CurMSalePrice
+		{
+			get
+			{
+				return this._CurMSalePrice;
+			}
+			set
+			{
+				if ((this._CurMSalePrice != value))
+				{
+					this._CurMSalePrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CurMDiscountPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> CurMDiscountPrice
+		{
+			get
+			{
+				return this._CurMDiscountPrice;
+			}
+			set
+			{
+				if ((this._CurMDiscountPrice != value))
+				{
+					this._CurMDiscountPrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CurMTaxPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> CurMTaxPrice
+		{
+			get
+			{
+				return this._CurMTaxPrice;
+			}
+			set
+			{
+				if ((this._CurMTaxPrice != value))
+				{
+					this._CurMTaxPrice = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CargoID", DbType="Int")]
+		public System.Nullable<int> CargoID
+		{
+			get
+			{
+				return this._CargoID;
+			}
+			set
+			{
+				if ((this._CargoID != value))
+				{
+					this._CargoID = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// BigInt maps to long, so values beyond the Int range of the other id columns fit here.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemID", DbType="BigInt")]
+		public System.Nullable<long> ItemID
+		{
+			get
+			{
+				return this._ItemID;
+			}
+			set
+			{
+				if ((this._ItemID != value))
+				{
+					this._ItemID = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsCombined", DbType="Int")]
+		public System.Nullable<int> IsCombined
+		{
+			get
+			{
+				return this._IsCombined;
+			}
+			set
+			{
+				if ((this._IsCombined != value))
+				{
+					this._IsCombined = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoiceQty", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> InvoiceQty
+		{
+			get
+			{
+				return this._InvoiceQty;
+			}
+			set
+			{
+				if ((this._InvoiceQty != value))
+				{
+					this._InvoiceQty = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoiceMoney", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> InvoiceMoney
+		{
+			get
+			{
+				return this._InvoiceMoney;
+			}
+			set
+			{
+				if ((this._InvoiceMoney != value))
+				{
+					this._InvoiceMoney = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NInvoiceMoney", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> NInvoiceMoney
+		{
+			get
+			{
+				return this._NInvoiceMoney;
+			}
+			set
+			{
+				if ((this._NInvoiceMoney != value))
+				{
+					this._NInvoiceMoney = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsGift", DbType="Int")]
+		public System.Nullable<int> IsGift
+		{
+			get
+			{
+				return this._IsGift;
+			}
+			set
+			{
+				if ((this._IsGift != value))
+				{
+					this._IsGift = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ReferPrice", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> ReferPrice
+		{
+			get
+			{
+				return this._ReferPrice;
+			}
+			set
+			{
+				if ((this._ReferPrice != value))
+				{
+					this._ReferPrice = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// NOT NULL maps to plain int, so a new instance holds 0 unless set. Every written row
+		/// therefore carries a value for this column.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PriceStyle", DbType="Int NOT NULL")]
+		public int PriceStyle
+		{
+			get
+			{
+				return this._PriceStyle;
+			}
+			set
+			{
+				if ((this._PriceStyle != value))
+				{
+					this._PriceStyle = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoiceMoneyEX", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> InvoiceMoneyEX
+		{
+			get
+			{
+				return this._InvoiceMoneyEX;
+			}
+			set
+			{
+				if ((this._InvoiceMoneyEX != value))
+				{
+					this._InvoiceMoneyEX = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NInvoiceMoneyEX", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> NInvoiceMoneyEX
+		{
+			get
+			{
+				return this._NInvoiceMoneyEX;
+			}
+			set
+			{
+				if ((this._NInvoiceMoneyEX != value))
+				{
+					this._NInvoiceMoneyEX = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoiceCostTotal", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> InvoiceCostTotal
+		{
+			get
+			{
+				return this._InvoiceCostTotal;
+			}
+			set
+			{
+				if ((this._InvoiceCostTotal != value))
+				{
+					this._InvoiceCostTotal = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoiceNQty", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> InvoiceNQty
+		{
+			get
+			{
+				return this._InvoiceNQty;
+			}
+			set
+			{
+				if ((this._InvoiceNQty != value))
+				{
+					this._InvoiceNQty = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CostTotal", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> CostTotal
+		{
+			get
+			{
+				return this._CostTotal;
+			}
+			set
+			{
+				if ((this._CostTotal != value))
+				{
+					this._CostTotal = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoiceSaleMoney", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> InvoiceSaleMoney
+		{
+			get
+			{
+				return this._InvoiceSaleMoney;
+			}
+			set
+			{
+				if ((this._InvoiceSaleMoney != value))
+				{
+					this._InvoiceSaleMoney = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NInvoiceSaleMoney", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> NInvoiceSaleMoney
+		{
+			get
+			{
+				return this._NInvoiceSaleMoney;
+			}
+			set
+			{
+				if ((this._NInvoiceSaleMoney != value))
+				{
+					this._NInvoiceSaleMoney = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ShareFee", DbType="Decimal(24,10)")]
+		public System.Nullable<decimal> ShareFee
+		{
+			get
+			{
+				return this._ShareFee;
+			}
+			set
+			{
+				if ((this._ShareFee != value))
+				{
+					this._ShareFee = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ShowOrder", DbType="Int")]
+		public System.Nullable<int> ShowOrder
+		{
+			get
+			{
+				return this._ShowOrder;
+			}
+			set
+			{
+				if ((this._ShowOrder != value))
+				{
+					this._ShowOrder = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// This property has a getter only. LINQ to SQL fills _ModifyTime directly through Storage
+		/// when loading, so the value is readable after a query. Application code has no way to
+		/// assign it through this class.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ModifyTime", DbType="DateTime")]
+		public System.Nullable<System.DateTime> ModifyTime
+		{
+			get
+			{
+				return this._ModifyTime;
+			}
+		}
+		
+		/// <summary>
+		/// A nullable Int column. Null and 0 are distinct values here and compare as different in
+		/// the setter.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ModifyCount", DbType="Int")]
+		public System.Nullable<int> ModifyCount
+		{
+			get
+			{
+				return this._ModifyCount;
+			}
+			set
+			{
+				if ((this._ModifyCount != value))
+				{
+					this._ModifyCount = value;
+				}
+			}
+		}
+	}
+}
+#pragma warning restore 1591

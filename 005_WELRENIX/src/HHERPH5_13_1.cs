@@ -1,0 +1,23 @@
+using System.Data.SqlClient;
+using ClassLibrary_MD;
+
+namespace WELRENIX
+{
+    class HHERPH5_13_1 : HHERP_13_0
+    {
+        public HHERPH5_13_1()
+            : base()
+        {
+        }
+        #region 企业版与产品角色有关的方法
+        /// <summary>
+        /// Overrides 13.0: grants Advance_CompanyUser through InsertUserLimitNew instead of the
+        /// CompanyUser path.
+        /// </summary>
+        public override bool Initial_Belrator_UserLimitNew()
+        {
+            return this.InsertUserLimitNew(UserLogLevel.Advance_CompanyUser);
+        }
+        #endregion
+    }
+}

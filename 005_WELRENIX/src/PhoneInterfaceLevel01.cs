@@ -1,0 +1,24 @@
+using ClassLibraryMD.HHS;
+using System.Data.SqlClient;
+using ClassLibraryMD;
+using DBUtility;
+using System.Xml.XPath;
+using Microsoft.Win32;
+using System.Reflection.Emit;
+using System.Web;
+using System.Security.Cryptography;
+using ClassLibraryMD.WinCE;
+using System.Windows.Forms;
+using System.Net.NetworkInformation;
+using ClassLibraryMD.WMS;
+using ClassLibraryMD.STC;
+namespace WELRENIX
+{
+    /// <summary>
+    /// Root of the interface level chain; adds nothing itself, so every member comes from
+    /// PhoneInstallChecker.
+    /// </summary>
+    class PhoneInterfaceLevel01 : PhoneInstallChecker
+    {
+    }
+}

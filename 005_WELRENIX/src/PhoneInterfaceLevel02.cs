@@ -1,0 +1,26 @@
+using ClassLibraryMD.HHS;
+using System.Data.SqlClient;
+using ClassLibraryMD;
+using DBUtility;
+using System.Xml.XPath;
+using Microsoft.Win32;
+using System.Reflection.Emit;
+using System.Web;
+using System.Security.Cryptography;
+using ClassLibraryMD.WinCE;
+using System.Windows.Forms;
+using System.Net.NetworkInformation;
+using ClassLibraryMD.WMS;
+using ClassLibraryMD.STC;
+
+
+namespace WELRENIX
+{
+    /// <summary>
+    /// Empty level between 01 and 03; members resolve through PhoneInterfaceLevel01 down to
+    /// PhoneInstallChecker.
+    /// </summary>
+    class PhoneInterfaceLevel02 : PhoneInterfaceLevel01
+    {
+    }
+}

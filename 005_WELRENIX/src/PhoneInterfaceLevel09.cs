@@ -1,0 +1,25 @@
+using ClassLibraryMD.HHS;
+using System.Data.SqlClient;
+using ClassLibraryMD;
+using DBUtility;
+using System.Xml.XPath;
+using Microsoft.Win32;
+using System.Reflection.Emit;
+using System.Web;
+using System.Security.Cryptography;
+using ClassLibraryMD.WinCE;
+using System.Windows.Forms;
+using System.Net.NetworkInformation;
+using ClassLibraryMD.WMS;
+using ClassLibraryMD.STC;
+
+
+namespace WELRENIX
+{
+    /// <summary>
+    /// Last shown level; instances of it still load user limits through the level 07 override.
+    /// </summary>
+    class PhoneInterfaceLevel09 : PhoneInterfaceLevel08
+    {
+    }
+}

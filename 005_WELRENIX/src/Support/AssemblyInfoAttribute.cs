@@ -1,0 +1,11 @@
+using System;
+
+namespace Support
+{
+	class AssemblyInfoAttribute : Attribute
+	{
+		public AssemblyInfoAttribute(string str)
+		{
+		}
+	}
+}

@@ -1,0 +1,172 @@
+using System.Data.SqlClient;
+using System.Management;
+using DBUtility;
+using Newtonsoft.Json.Linq;
+using RALMEVELService;
+ 
+
+namespace WELRENIX
+{
+    /// <summary>
+    /// 人员资料限制
+    /// </summary>
+    public class Initial_Belrator_UserLimitNewModel
+    {
+        /// <summary>
+        /// Parameterless constructor so the record can be filled property by property, for example
+        /// during JSON deserialization.
+        /// </summary>
+        public Initial_Belrator_UserLimitNewModel()
+        { }
+
+        /// <summary>
+        /// 单位ID (有@标识表示,人员职位ID)
+        /// </summary>
+        public string TeamID { get; set; }
+        /// <summary>
+        /// 权限ID
+        /// </summary>
+        public string LimitID { get; set; }
+        /// <summary>
+        /// 权限名称
+        /// </summary>
+        public string LimitName { get; set; }
+        /// <summary>
+        /// Order of this permission within its team's list.
+        /// </summary>
+        public int SortNum { get; set; }
+        /// <summary>
+        /// 适用单据(填报=1 审核=2 查询=3 签章=4 刷卡=5 删除时候=6)
+        /// </summary>
+        public int BillTag { get; set; }
+        /// <summary>
+        /// Flag kept beside BillTag and HasMain; its meaning is not fixed by this model.
+        /// </summary>
+        public int WorkBenchTag { get; set; }
+        /// <summary>
+        /// 权限是否用于主功能菜单
+        /// </summary>
+        public int HasMain { get; set; }
+        /// <summary>
+        /// 限制单据编辑填写
+        /// </summary>
+        public int HasBillEdit { get; set; }
+        /// <summary>
+        /// 限制单据删除数据
+        /// </summary>
+        public int HasBillDelete { get; set; }
+        /// <summary>
+        /// 允许单据计算正式
+        /// </summary>
+        public int HasBillAccount { get; set; }
+        /// <summary>
+        /// 允许单据取消计算
+        /// </summary>
+        public int HasBillRedAccount { get; set; }
+        /// <summary>
+        /// 限制单据查询权限
+        /// </summary>
+        public int HasBillQuery { get; set; }
+        /// <summary>
+        /// 单据打印权限
+        /// </summary>
+        public int HasBillCall { get; set; }  
+        /// <summary>
+        /// 限制单据查看他组数据
+        /// </summary>
+        public int HasBillShare { get; set; } 
+        /// <summary>
+        /// 允许单据进行审核
+        /// </summary>
+        public int HasBillAudit { get; set; } 
+        /// <summary>
+        /// 允许单据进行数据再核权限
+        /// </summary>
+        public int HasBillCheck { get; set; } 
+        /// <summary>
+        /// 允许单据进行数据复杂审核权限
+        /// </summary>
+        public int HasBillFill { get; set; }
+        /// <summary>
+        /// 权限备注
+        /// </summary>
+        public string Explain { get; set; }
+        /// <summary>
+        /// Free text kept separately from Explain.
+        /// </summary>
+        public string Comment { get; set; } 
+    }
+    public class Initial_Belrator_ZENMEFEN_UserLimitModel
+    {
+        public Initial_Belrator_ZENMEFEN_UserLimitModel()
+        { }
+
+        /// <summary>
+        /// 单位ID (@K#2000开头表示)
+        /// </summary>
+        public string TeamID { get; set; }
+        /// <summary>
+        /// 权限ID
+        /// </summary>
+        public string LimitID { get; set; }
+        /// <summary>
+        /// 权限名称
+        /// </summary>
+        public string LimitName { get; set; }
+        /// <summary>
+        /// Order of this permission within its team's list.
+        /// </summary>
+        public int SortNum { get; set; }
+        /// <summary>
+        /// 适用单据(填报=1 审核=2 查询=3)
+        /// </summary>
+        public int BillTag { get; set; } 
+        /// <summary>
+        /// 权限是否用于主功能菜单
+        /// </summary>
+        public int HasMain { get; set; }
+        /// <summary>
+        /// 限制单据编辑填写
+        /// </summary>
+        public int HasBillEdit { get; set; }
+        /// <summary>
+        /// 限制单据删除数据
+        /// </summary>
+        public int HasBillDelete { get; set; } 
+        /// <summary>
+        /// 限制单据查询权限
+        /// </summary>
+        public int HasBillQuery { get; set; }  
+        /// <summary>
+        /// 权限备注
+        /// </summary>
+        public string Explain { get; set; }
+        /// <summary>
+        /// Free text kept separately from Explain.
+        /// </summary>
+        public string Comment { get; set; } 
+    }
+    /// <summary>
+    /// Reply to a registration request: Regcode carries the result code and Regmess the matching
+    /// message.
+    /// </summary>
+    public class ReturnZhuCeModel
+    {
+        /// <summary>
+        /// Parameterless constructor so the reply can be filled from a deserialized payload.
+        /// </summary>
+        public ReturnZhuCeModel()
+        { }
+
+        /// <summary>
+        /// Result code of the registration.
+        /// </summary>
+        public string Regcode { get; set; }
+
+        /// <summary>
+        /// Message text that goes with Regcode.
+        /// </summary>
+        public string Regmess { get; set; }
+
+    }
+}

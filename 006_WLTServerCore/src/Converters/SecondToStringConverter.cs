@@ -1,0 +1,43 @@
+using System;
+using System.Windows;
+using System.Windows.Data;
+
+namespace WLTServer.Core.Converters
+{
+    public partial class SecondToStringConverter:IValueConverter
+    {
+       
+        /// <summary>
+        /// Formats signed seconds as hh:mm:ss, so -3725 becomes "-01:02:05". Hours are not capped
+        /// at 23, so 90000 becomes "25:00:00". The value must be a boxed int, and null is returned
+        /// unchanged.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            int s = 0;
+            if (value != null)
+            {
+                s = (int)value;
+            }
+            if (value != null)
+            {
+                int num = Math.Abs(s);
+                var str1 = (num / 3600).ToString("00");
+                int num1 = (num - (num / 3600) * 3600) / 60;
+                var str2 = num1.ToString("00");
+                int num2 = ((num - (num / 3600) * 3600) % 60);
+                var str3 = num2.ToString("00");
+                var str4 = new string[6];
+                str4[0] = s >= 0 ? "" : "-";
+                str4[1] = str1;
+                str4[2] = ":";
+                str4[3] = str2;
+                str4[4] = ":";
+                str4[5] = str3;
+            
+                return string.Concat(str4);
+            }
+            return value;
+        }
+    }
+}
