@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using JsonClass;
+using Model.JsonClass;
 namespace Model
 {
     /// <summary>
