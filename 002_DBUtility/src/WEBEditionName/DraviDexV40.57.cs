@@ -74,7 +74,7 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// 获取优惠周期
         /// </summary>
-        private string GetPromoCycle(string cycle)
+        internal string GetPromoCycle(string cycle)
         {
             string PHPEditionModule = string.Empty;
             if (cycle.Contains((char)Lookups.IntLookup.GetInt(235108)))

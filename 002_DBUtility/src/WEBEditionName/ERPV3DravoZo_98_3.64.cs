@@ -71,7 +71,7 @@ namespace DBUtility.WEBEditionName
             return IntLookup.GetInt(160400) != 0;
         }
 
-        private string GetPromoCycle(string cycle)
+        internal string GetPromoCycle(string cycle)
         {
             string str = string.Empty;
             if (cycle.Contains<char>((char)IntLookup.GetInt(160408)))
