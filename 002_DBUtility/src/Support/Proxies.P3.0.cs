@@ -105,7 +105,7 @@ namespace Support
 
     public class SingletonHolder011
     {
-        public static DataTable Load(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => ((DBUtility.PhoneInterface.ERPA8Top_98_3)phone).GetGroupSalePTypeCYList(dbName, where);
+        public static DataTable Load(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => phone.GetFeiYongCYList(dbName, where);
     }
 
     public class SingletonHolder0116
@@ -252,12 +252,12 @@ namespace Support
 
     public class SingletonHolder0263
     {
-        public static int GetLength<T>(IList<T> items) => items.Count;
+        public static int GetLength(System.Collections.IList items) => items.Count;
     }
 
     public class SingletonHolder0265
     {
-        public static string GetValue(Model.JsonClass.GetApprovedRootObject model) => model.FBillNo;
+        public static string GetValue(Model.JsonClass.GetApprovedRootObject model) => model.FStatus;
     }
 
     public class SingletonHolder027
@@ -374,7 +374,7 @@ namespace Support
 
     public class SingletonHolder0433
     {
-        public static string GetValue(Model.JsonClass.GetPTypeStockQtyObject back) => back.item_code;
+        public static string GetValue(Model.JsonClass.GetPTypeStockQtyObject back) => back.IFSQL;
     }
 
     public class SingletonHolder0434
@@ -645,8 +645,8 @@ namespace Support
 
     public class SingletonHolder0782
     {
-        public static void Assign(Model.Belrator_UpimageDetaModel model, string value) => model.Type = value;
-        public static void Set(Model.Belrator_UpimageDetaModel model, string value) => model.Type = value;
+        public static void Assign(Model.Belrator_UpimageDetaModel model, string value) => model.bTypeid = value;
+        public static void Set(Model.Belrator_UpimageDetaModel model, string value) => model.bTypeid = value;
         public static Dictionary<string, object> Invoke() => new Dictionary<string, object>();
     }
 
