@@ -46,7 +46,7 @@ namespace EVTAVIA
         public string GetUserSignDataUserList(string BelratorValue)
         {
             GetUserSignDataUserListObject BelratorObject = JsonConvert.DeserializeObject<GetUserSignDataUserListObject>(BelratorValue);
-            var _user = Extensions.IGetService<Belrator_UserSignData>();
+            var _user = Extensions.IGetService<BLL.Interface.Belrator_UserSignData>();
             return MMessage.JsonSerializerBySingleData(_user.GetUserSignDataUserList(BelratorObject));
         }
         #endregion
@@ -56,7 +56,7 @@ namespace EVTAVIA
         public string GetOneUserSignData(string BelratorValue)
         {
             GetOneUserSignDataObject BelratorObject = JsonConvert.DeserializeObject<GetOneUserSignDataObject>(BelratorValue);
-            var _user = Extensions.IGetService<Belrator_UserSignData>();
+            var _user = Extensions.IGetService<BLL.Interface.Belrator_UserSignData>();
             return MMessage.JsonSerializerBySingleData(_user.GetOneUserSignData(BelratorObject));
         }
         #endregion
@@ -66,7 +66,7 @@ namespace EVTAVIA
         public string GetAllCustomerGps(string BelratorValue)
         {
             PubInterModel BelratorObject = JsonConvert.DeserializeObject<PubInterModel>(BelratorValue);
-            var _user = Extensions.IGetService<Belrator_UserSignData>();
+            var _user = Extensions.IGetService<BLL.Interface.Belrator_UserSignData>();
             return MMessage.JsonSerializerBySingleData(_user.GetAllCustomerGps(BelratorObject));
         }
         #endregion

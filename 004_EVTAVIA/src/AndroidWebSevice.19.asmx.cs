@@ -25,14 +25,6 @@ namespace EVTAVIA
     {
 
         #region 单据3期
-        /// <summary>
-        /// Holder for a single string result; none of the web methods shown here return it.
-        /// </summary>
-        public class ReturnValue
-        {
-            public string ReturnValues { get; set; }
-        }
-
         #region 仓库发货：订单步骤单据
 
         /// <summary>

@@ -1,5 +1,5 @@
 using DBUtility.WEBEditionName;
-using Model.Belrator_Select_Model;
+using static Model.Belrator_Select_Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,7 +9,7 @@ using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Text;
 using WlgjCommon;
 using BaseHash;
@@ -124,7 +124,7 @@ namespace EVTAVIA.Controllers
                         if (string.IsNullOrEmpty(row[column].ToString()) == false)
                         {
                             string filePath = StringTable.GetString(63063) + row[column].ToString();
-                            if (File.Exists(Server.MapPath(filePath)))
+                            if (System.IO.File.Exists(Server.MapPath(filePath)))
                                 row[column] = Url.Content(filePath);
                         }
                     }

@@ -13,7 +13,7 @@ using System.Data.SqlClient;
 
 namespace EVTAVIA.Controllers
 {
-    public class DailyOfficeController : BaseController
+    public partial class DailyOfficeController : BaseController
     {
         #region 修改考勤
         /// <summary>

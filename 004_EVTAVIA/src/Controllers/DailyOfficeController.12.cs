@@ -1,7 +1,7 @@
 using DBUtility;
 using Model;
-using Model.Daily;
-using Model.Web_Query;
+using static Model.Daily;
+using static Model.Web_Query;
 using Model.EntityModel;
 using Model.Node;
 using Newtonsoft.Json;
@@ -18,7 +18,7 @@ using EVTAVIA.Common;
 
 namespace EVTAVIA.Controllers
 {
-    public class DailyOfficeController : BaseController
+    public partial class DailyOfficeController : BaseController
     {
         #region Controller  外出统计表
 

@@ -129,7 +129,7 @@ namespace EVTAVIA.Controllers
         public string ReadFile(string fileName)
         {
             StringBuilder json = new StringBuilder();
-            FileStream fs = File.OpenRead(fileName);
+            FileStream fs = System.IO.File.OpenRead(fileName);
             try
             {
                 long size = fs.Length;

@@ -23,7 +23,7 @@ namespace EVTAVIA.Controllers
     /// <summary>
     /// 发送消息给公司员工
     /// </summary>
-    public class DailyOfficeController : BaseController
+    public partial class DailyOfficeController : BaseController
     {
         #region 通讯录中删除参与人
         public ActionResult DelMailList()

@@ -1,5 +1,5 @@
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using BLL.MD;
 using Model.Common_Query;
 using Model.OA;

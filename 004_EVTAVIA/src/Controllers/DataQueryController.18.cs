@@ -10,7 +10,7 @@ using WlgjCommon.Common.Ajax;
 
 namespace EVTAVIA.Controllers
 {
-    public class DataQueryController : BaseController
+    public partial class DataQueryController : BaseController
     {
         public ViewResult ShowCusPhotoes()
         {

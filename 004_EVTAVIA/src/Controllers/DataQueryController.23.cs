@@ -25,7 +25,7 @@ namespace EVTAVIA.Controllers
             {
                 // Rows whose image file is missing on disk keep the bare name instead of a URL, so
                 // callers must handle both forms.
-                if (File.Exists(Server.MapPath("/Resources/BillIcon/" + dr["img"].ToString())))
+                if (System.IO.File.Exists(Server.MapPath("/Resources/BillIcon/" + dr["img"].ToString())))
                 {
                     dr["img"] = Url.Content("/Resources/BillIcon/" + dr["img"].ToString());
                 }

@@ -11,7 +11,7 @@ using Singletons;
 
 namespace EVTAVIA.Controllers
 {
-    public class DataQueryController : BaseController
+    public partial class DataQueryController : BaseController
     {
 
         #region 零售毛利详情导出

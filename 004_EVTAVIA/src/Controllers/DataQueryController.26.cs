@@ -14,7 +14,7 @@ namespace EVTAVIA.Controllers
     /// <summary>
     /// 数据查询服务
     /// </summary>
-    public class DataQueryController : BaseController
+    public partial class DataQueryController : BaseController
     {
         #region  客户往来账信息
 

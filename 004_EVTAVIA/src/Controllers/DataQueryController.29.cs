@@ -4,7 +4,7 @@ using System.Web.Mvc;
 
 namespace EVTAVIA.Controllers
 {
-    public class DataQueryController : BaseController
+    public partial class DataQueryController : BaseController
     {
         #region 对账申请===============
         /// <summary>

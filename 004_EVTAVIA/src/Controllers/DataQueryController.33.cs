@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using Newtonsoft.Json;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using BLL;
 using DBUtility;
 using System.Xml.XPath;
@@ -114,7 +114,7 @@ namespace EVTAVIA.Controllers
                             {
                                 // Only files found on disk are linked. If none of a description's
                                 // files exist, that row's cell is left unset.
-                                if (File.Exists(Server.MapPath("~" + imageTable.Rows[j]["ImageUrl"].ToString())))
+                                if (System.IO.File.Exists(Server.MapPath("~" + imageTable.Rows[j]["ImageUrl"].ToString())))
                                 {
                                     urls.Add(Url.Content("~" + imageTable.Rows[j]["ImageUrl"].ToString()));
                                     dt.Rows[i][columnName] = string.Join(",", urls.ToArray());
@@ -130,7 +130,7 @@ namespace EVTAVIA.Controllers
                                     dt.Columns.Add(nextColumn);
                                     dt.Columns[columnName].SetOrdinal(0);
                                 }
-                                if (File.Exists(Server.MapPath("~" + imageTable.Rows[j]["ImageUrl"].ToString())))
+                                if (System.IO.File.Exists(Server.MapPath("~" + imageTable.Rows[j]["ImageUrl"].ToString())))
                                 {
                                     urls.Add(Url.Content("~" + imageTable.Rows[j]["ImageUrl"].ToString()));
                                     dt.Rows[i][columnName] = string.Join(",", urls.ToArray());

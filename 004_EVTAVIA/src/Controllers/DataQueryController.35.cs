@@ -6,7 +6,7 @@ using Model;
 using Model.ManageModel;
 using Model.SPResult;
 using Model.SPModel;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Model.Web_Report;
 using BLL.Tools;
 using Utility;

@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq.Expressions;
 using BLL;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
@@ -13,7 +13,7 @@ using NPOI.SS.Util;
 
 namespace EVTAVIA.Controllers
 {
-    public class DataQueryController : BaseController
+    public partial class DataQueryController : BaseController
     {
         /// <summary>
         /// 获取销售赠品兑换兑赠报表导出Excel

@@ -38,7 +38,7 @@ using __Model__RoleRedirect = Model.System_Management.RoleRedirect;
 using  __BLL__RoleFunctionControlBLL = BLL.System_Management.RoleFunctionControlBLL;
 namespace EVTAVIA.Controllers
 {
-    public partial class DataQueryController : Maticsoft.Web.CTL.BaseController
+    public partial class DataQueryController : BaseController
     {
         #region --礼品兑回
         /// <summary>

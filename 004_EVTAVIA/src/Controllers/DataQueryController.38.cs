@@ -7,7 +7,7 @@ using System.Web;
 using System.Web.Mvc;
 using Model;
 using BLL.Web;
-using Model.Web_Query;
+using static Model.Web_Query;
 using WlgjCommon;
 using ClassLibraryMD;
 using DBUtility.PhoneInterface;

@@ -13,7 +13,7 @@ using System.Data;
 using System.IO;
 namespace EVTAVIA.Controllers
 {
-   public class DataQueryController : BaseController
+   public partial class DataQueryController : BaseController
     {
         //导出
         public System.Web.Mvc.FileResult GetExeclAttendanceList(string stardate, string enddate, string employeeId, int pagesize, int page)

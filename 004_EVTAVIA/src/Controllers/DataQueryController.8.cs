@@ -14,7 +14,7 @@ using WlgjCommon;
 
 namespace EVTAVIA.Controllers
 {
-    public class DataQueryController : BaseController
+    public partial class DataQueryController : BaseController
     {
         /// <summary>
         /// Loads the check-ins for one employee, business type and time. It then passes the table,

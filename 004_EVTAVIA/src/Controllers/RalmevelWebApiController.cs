@@ -5,7 +5,7 @@ using System.Web.Http;
 using EVTAVIA.Models;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using EVTAVIA.Models.RalmevelSystemDataModel;
+using static EVTAVIA.Models.RalmevelSystemDataModel;
 using EVTAVIA.Models.WebModel;
 /// <summary>
 /// 微信服务端接口（共用）

@@ -12,7 +12,7 @@ using System.Web.UI.WebControls.WebParts;
 using Newtonsoft.Json;
 using EVTAVIA.Models;
 using System.Net.Http;
-using Model.Web_Query;
+using static Model.Web_Query;
 
 namespace EVTAVIA.Controllers
 {
@@ -232,16 +232,6 @@ namespace EVTAVIA.Controllers
             return UTF8Coding(dt);
         }
         #endregion 得到每个表的探究项目的列表
-
-        public class FileInfo
-        {
-            public string Url { get; set; }
-            public string BFullName { get; set; }
-            public string UFullName { get; set; }
-            public string TFullName { get; set; }
-            public string Time { get; set; }
-            public string Times { get; set; }
-        }
 
         private bool IsFileAllowed(FileInfo f)
         {

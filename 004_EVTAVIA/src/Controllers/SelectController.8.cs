@@ -12,21 +12,6 @@ namespace EVTAVIA.Controllers
 {
     public partial class SelectController : BaseController
     {
-        public class FileInfo
-        {
-            public string Id { get; set; }
-
-            public string SubId { get; set; }
-
-            public string CorporationType { get; set; }
-
-            public string CorporationName { get; set; }
-
-            public string FileStorageType { get; set; }
-
-            public string FilePath { get; set; }
-        }
-
         internal sealed class ZipDownloadContext
         {
             public FileStream SourceStream;
@@ -41,7 +26,7 @@ namespace EVTAVIA.Controllers
                 // Path.Combine returns FilePath unchanged when it is rooted, so a row holding an
                 // absolute path is read from that location rather than under the file root.
                 string fullPath = Path.Combine(Controller.GetFileRootPath(), file.FilePath);
-                SourceStream = File.OpenRead(fullPath);
+                SourceStream = System.IO.File.OpenRead(fullPath);
                 // The whole file is held in memory; the CRC must be computed over the complete
                 // content before PutNextEntry is called.
                 byte[] buffer = new byte[SourceStream.Length];

@@ -143,6 +143,17 @@ namespace EVTAVIA.Controllers
             public string CameraCode { get; set; }
             public string ChannelID { get; set; }
             public string CaptureTime { get; set; }
+            public string Url { get; set; }
+            public string BFullName { get; set; }
+            public string UFullName { get; set; }
+            public string TFullName { get; set; }
+            public string Time { get; set; }
+            public string Times { get; set; }
+            public string Id { get; set; }
+            public string SubId { get; set; }
+            public string CorporationType { get; set; }
+            public string CorporationName { get; set; }
+            public string FileStorageType { get; set; }
         }
 
 

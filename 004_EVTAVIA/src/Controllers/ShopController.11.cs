@@ -115,14 +115,5 @@ namespace EVTAVIA.Controllers
                 return Json(webm.ErMsg(er));//保存失败，错误提示
             }
         }
-
-        private static string EscapeSqlValue(string value)
-        {
-            if (value == null)
-            {
-                return null;
-            }
-            return value.Replace("\\", "\\\\").Replace("'", "''");
-        }
     }
 }

@@ -123,11 +123,6 @@ namespace EVTAVIA.Controllers
             }
             return Failure(this, StringTable.GetString(221574));
         }
-
-        private static string EscapeSql(string value)
-        {
-            return value.Replace("'", "''");
-        }
         #endregion
     }
 }

@@ -13,7 +13,7 @@ using System.Text;
 using System.Security.Cryptography;
 namespace EVTAVIA.Controllers
 {
-    public class ShopController : BaseController
+    public partial class ShopController : BaseController
     {
         #region 店铺密码
 

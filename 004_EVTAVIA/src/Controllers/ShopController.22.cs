@@ -13,7 +13,7 @@ using Utils;
 
 namespace EVTAVIA.Controllers
 {
-    public class ShopController : BaseController
+    public partial class ShopController : BaseController
     {
 
 

@@ -9,7 +9,7 @@ using System;
 
 namespace EVTAVIA.Controllers
 {
-    public class ShopController : BaseController
+    public partial class ShopController : BaseController
     {
         /// <summary>
         /// 排班查询

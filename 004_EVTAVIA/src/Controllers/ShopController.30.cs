@@ -181,10 +181,5 @@ namespace EVTAVIA.Controllers
             }
             return Json(ReturnResult(response));
         }
-
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

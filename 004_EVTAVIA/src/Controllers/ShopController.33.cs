@@ -25,7 +25,7 @@ using WlgjCommon;
 using Singletons;
 namespace EVTAVIA.Controllers
 {
-    public class ShopController : BaseController
+    public partial class ShopController : BaseController
     {
         public ActionResult UpdateWorkBenchTeam()
         {

@@ -11,7 +11,7 @@ using Singletons;
 
 namespace EVTAVIA.Controllers
 {
-    public class ShopController : BaseController
+    public partial class ShopController : BaseController
     {
         public ActionResult UpdateMustSequence() {
 

@@ -58,7 +58,7 @@ namespace EVTAVIA.Controllers
 
         private static string EscapeSql(string value)
         {
-            return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "''");
+            return value == null ? null : value.Replace("'", "''");
         }
     }
 

@@ -6,7 +6,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using EVTAVIA.Common;
 using Model.Ralmevel;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data;
 
 namespace EVTAVIA.Controllers

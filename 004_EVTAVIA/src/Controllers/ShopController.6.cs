@@ -24,7 +24,7 @@ using Singletons;
 
 namespace EVTAVIA.Controllers
 {
-    public class ShopController : BaseController
+    public partial class ShopController : BaseController
     {
         public ActionResult SaveCusByLode()
         {

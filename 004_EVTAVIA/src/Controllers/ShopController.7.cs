@@ -198,10 +198,5 @@ namespace EVTAVIA.Controllers
 
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "''");
-        }
-
     }
 }

@@ -193,10 +193,5 @@ namespace EVTAVIA.Controllers
                 return Content(e.Message);
             }
         }
-
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -15,7 +15,7 @@ using Singletons;
 
 namespace EVTAVIA.Controllers
 {
-    public class TaskScheduleController : BaseController
+    public partial class TaskScheduleController : BaseController
     {
         public ActionResult NewTaskScheduleYear()
         {

@@ -6,7 +6,7 @@ using DBUtility;
 
 namespace EVTAVIA.Controllers
 {
-	public class TaskScheduleController : BaseController
+	public partial class TaskScheduleController : BaseController
 	{
 		public ActionResult DelTaskScheduleYear()
 		{

@@ -48,7 +48,7 @@ using WlgjCommon.Common;
 
 namespace EVTAVIA.Controllers
 {
-    public class TaskScheduleController : BaseController
+    public partial class TaskScheduleController : BaseController
     {
         /// <summary>
         /// 获取人员目标信息

@@ -10,7 +10,7 @@ namespace EVTAVIA.Controllers
     using DBUtility;
     using Newtonsoft.Json;
     
-    public class TaskScheduleController : BaseController   
+    public partial class TaskScheduleController : BaseController   
     {
         /// <summary>
         /// 方法名: defalut。

@@ -19,7 +19,7 @@ namespace EVTAVIA.Controllers
     /// <summary>
     /// 旺来通界面管理类
     /// </summary>
-    public class WLTManageController : BaseController
+    public partial class WLTManageController : BaseController
     {
         /// <summary>
         /// 补齐提交人员的打卡数据

@@ -16,7 +16,7 @@ using Model.Other;
 
 namespace EVTAVIA.Controllers
 {
-    public class WLTManageController : BaseController
+    public partial class WLTManageController : BaseController
     {
         #region 已审核订单的的赠品删除
 

@@ -16,7 +16,7 @@ using Dratanor.Util;
 /// </summary>
 namespace EVTAVIA.Controllers
 {
-    public class WLTManageController : BaseController
+    public partial class WLTManageController : BaseController
     {
         #region 拿到单据的类型
 

@@ -18,7 +18,7 @@ using OMS.BLL.Message;
 
 namespace EVTAVIA.Controllers
 {
-    public class WLTManageController : BaseController
+    public partial class WLTManageController : BaseController
     {
         #region 工具
         private bool IsFzLimit()

@@ -17,7 +17,7 @@ using NPOI.HPSF;
 
 namespace EVTAVIA.Controllers
 {
-    public class WLTManageController : BaseController
+    public partial class WLTManageController : BaseController
     {
         #region 标签信息操作
         public ActionResult UpdateTags()

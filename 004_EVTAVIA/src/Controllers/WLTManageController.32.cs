@@ -19,7 +19,7 @@ using ICSharpCode.SharpZipLib.Zip;
 
 namespace EVTAVIA.Controllers
 {
-    public class WLTManageController : BaseController
+    public partial class WLTManageController : BaseController
     {
         public FileResult GetExcelCustomerData()
         {  

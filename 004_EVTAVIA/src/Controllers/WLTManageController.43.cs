@@ -91,11 +91,6 @@ namespace EVTAVIA.Controllers
                 return JsonConvert.SerializeObject(BaseHandler.CatchExce("", 103, ex.Message));
             }
         }
-
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
         #endregion
 
         # region 显示 添加可佩戴终端类型 AddPtypeShow

@@ -57,10 +57,5 @@ namespace EVTAVIA.Controllers
                 return ReturnMsg(ex.Message);
             }
         }
-
-        private static string SqlText(object value)
-        {
-            return value == null ? "" : value.ToString().Replace("'", "''");
-        }
     }
 }

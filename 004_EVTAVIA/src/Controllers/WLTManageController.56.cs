@@ -24,7 +24,7 @@ using BNSFO.DataSource;
 
 namespace EVTAVIA.Controllers
 {
-    public class WLTManageController : BaseController
+    public partial class WLTManageController : BaseController
     {
    
         #region  抢单赔钱账号查询

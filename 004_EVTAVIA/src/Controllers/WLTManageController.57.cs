@@ -12,7 +12,7 @@ using Newtonsoft.Json;
 using Singletons;
 
 namespace EVTAVIA.Controllers {
-    public class WLTManageController : BaseController {
+    public partial class WLTManageController : BaseController {
         /// <summary>
         /// Query parameters are passed through unchanged to the export; the display names travel
         /// alongside the filter codes, so both forms reach the file builder.

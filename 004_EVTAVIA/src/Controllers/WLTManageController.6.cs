@@ -26,7 +26,7 @@ using WLTGJ.Common;
 
 
 namespace EVTAVIA.Controllers{
-        public class WLTManageController : BaseController
+        public partial class WLTManageController : BaseController
         {
 
             public ActionResult BluetoothSmallTicketPrintConfiguration()

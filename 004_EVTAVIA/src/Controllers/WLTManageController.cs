@@ -13,7 +13,7 @@ using EVTAVIA.DBUtility;
  
 namespace EVTAVIA.Controllers 
 { 
-    public class WLTManageController : BaseController 
+    public partial class WLTManageController : BaseController 
     { 
         private static readonly object objs = new object(); 
  

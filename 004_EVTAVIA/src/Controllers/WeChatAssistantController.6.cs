@@ -11,7 +11,7 @@ using ICSharpCode.SharpZipLib.Zip;
 
 namespace EVTAVIA.Controllers
 {
-    public class WeChatAssistantController : BaseController
+    public partial class WeChatAssistantController : BaseController
     {
         /// <summary>
         /// 保存数据

@@ -11,7 +11,7 @@ using BLL.OrderManage;
 
 namespace EVTAVIA.Controllers
 {
-    public class WeChatAssistantController : BaseController
+    public partial class WeChatAssistantController : BaseController
     {
         public ActionResult GetMiniProgramUsers(int page, int pagesize)
         {

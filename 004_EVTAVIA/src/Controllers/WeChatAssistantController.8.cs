@@ -13,7 +13,7 @@ using Singletons;
 
 namespace EVTAVIA.Controllers
 {
-    public class WeChatAssistantController : BaseController
+    public partial class WeChatAssistantController : BaseController
     {
         //微信小程序更新用户信息
         public ActionResult UpdateMiniProgramUser()

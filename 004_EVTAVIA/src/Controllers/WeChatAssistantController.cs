@@ -25,7 +25,7 @@ namespace EVTAVIA.Controllers
 {
 //*********************微助手管理系统*********************//
 
-    public class WeChatAssistantController : BaseController
+    public partial class WeChatAssistantController : BaseController
     {
 
 //*********************微信端信息设置*********************//

@@ -9,7 +9,6 @@ namespace EVTAVIA.Controllers
     using System.Web.Mvc;
     using System.Data;
     using Common;
-    using WebResResult = WltResource.WebResResult;
     using WLTServcieResource;
     using System.Net.Http.Headers;
     using DBUtility;

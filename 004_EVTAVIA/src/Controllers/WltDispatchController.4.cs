@@ -10,7 +10,7 @@ using System.Data;
 using DBUtility;
 using Singletons;
 namespace EVTAVIA.Controllers {
-    public class WltDispatchController : BaseController {
+    public partial class WltDispatchController : BaseController {
         public string SendNotificationMessage(string loginID, string carloadbillid, string billCode, string DBName, string EditionName) {
             string msgID = string.Empty;
             DataTable dtCarLoad = SingletonHolder0607.Invoke(SingletonHolder0437.Invoke(), DBName, loginID);

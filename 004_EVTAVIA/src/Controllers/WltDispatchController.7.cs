@@ -22,7 +22,7 @@ using Model.Basic;
 using Model.Basic.Factory;
 using BLL.Manage;
 using DBUtility.Manage;
-using Model.Web_Query;
+using static Model.Web_Query;
 using ClassLibraryMD.ViewModel;
 using DBUtility.Manage.Trans;
 using DataTable = System.Data.DataTable;

@@ -16,7 +16,7 @@ using EVTAVIA.DBUtility;
 
 namespace EVTAVIA.Controllers
 {
-    public class WltDispatchController : BaseController
+    public partial class WltDispatchController : BaseController
     {
         JsonHelper DataToJson = new JsonHelper();
 

@@ -5,7 +5,7 @@ using System.Web.Http;
 using Model;
 using BLL;
 using Newtonsoft.Json;
-using Model.WeChatModel;
+using static Model.WeChatModel;
 using System.Data.SqlClient;
 using Model.TrainingManage;
 using Model.EduOfferModel;
@@ -20,7 +20,7 @@ using System.Net.Http;
 
 namespace EVTAVIA.Controllers
 {
-    public class WltZenmefenWebController : BaseController
+    public partial class WltZenmefenWebController : BaseController
     {
         /// <summary>查询微信配置集合</summary>
         /// <param Name="Model"></param>

@@ -6,7 +6,7 @@ using System.Data;
 using System.Security.Cryptography;
 using System.Net.Http;
 using DBUtility;
-using Model.Web_Query;
+using static Model.Web_Query;
 using BLL;
 
 namespace EVTAVIA.PubClass.WEBClass
