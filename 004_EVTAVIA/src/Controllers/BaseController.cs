@@ -99,17 +99,17 @@ namespace EVTAVIA.Controllers
 
         public string AuthenticationType
         {
-            get { return _identity.AuthenticationType; }
+            get { return ((IIdentity)_identity).AuthenticationType; }
         }
 
         public bool IsAuthenticated
         {
-            get { return _identity.IsAuthenticated; }
+            get { return ((IIdentity)_identity).IsAuthenticated; }
         }
 
         public string Name
         {
-            get { return _identity.Name; }
+            get { return ((IIdentity)_identity).Name; }
         }
         public string id
         {

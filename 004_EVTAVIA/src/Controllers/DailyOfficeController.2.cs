@@ -87,7 +87,7 @@ namespace EVTAVIA.Controllers
                             return Json("文件格式不正确！");
                         }
 
-                        if (new DBUtility.WEBEditionName.BaseWEBEditionName(WebEditionNameBase).OperateType(fileType, "文件", "", "", parentId, UserName(), saveName, fileLength, fileUrl, "", f_name, "", WebEditionNameBase) > 0)
+                        if (new DBUtility.WEBEditionName.BaseWEBEditionName(WebEditionNameBase).OperateType(fileType, "文件", "", "", parentId, UserName, saveName, fileLength, fileUrl, "", f_name, "", WebEditionNameBase) > 0)
                         {
                             files[j].SaveAs(readSec + StringTable.GetString(40204) + saveName);
                         }

@@ -30,7 +30,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                if (new DbHelperSQL(this.ConnectionString()).ExecuteSql("delete from TB_DailyMailList where MAILLISTID = '" + EscapeSql(Request.Params["id"]) + "'") > 0)
+                if (new DbHelperSQL(this.ConnectionString).ExecuteSql("delete from TB_DailyMailList where MAILLISTID = '" + EscapeSql(Request.Params["id"]) + "'") > 0)
                 {
                     return Jsonp("删除成功");
                 }
@@ -66,7 +66,7 @@ namespace EVTAVIA.Controllers
                     }
                 }
 
-                if (DBHelper.ImportMailList(this.LogOnUnit(), sqlStr, this.ConnectionString()) > 0)
+                if (DBHelper.ImportMailList(this.LogOnUnit(), sqlStr, this.ConnectionString) > 0)
                 {
                     return Jsonp("同步成功");
                 }
@@ -249,7 +249,7 @@ namespace EVTAVIA.Controllers
                 }
                 #endregion
 
-                DbHelperSQL dbHelper = new DbHelperSQL(this.ConnectionString());
+                DbHelperSQL dbHelper = new DbHelperSQL(this.ConnectionString);
                 string sqlFormat = "SELECT TOP {0} * FROM (SELECT ROW_NUMBER() OVER (ORDER BY a.PUBLICDATE DESC) AS RowNumber, a.* FROM (SELECT DC_CITYID,DC_UNITID,PUBLICID,TITLENAME,DEPARTMENTID,DESCRIPTION,CREATEDATE,CREATOR,FJ,ENCLOSURE,PUBLICDATE,(CASE INITIAL WHEN 0 THEN  '' ELSE '√'  END)   INITIAL,REMOVECOUNT,level,(CASE INITIAL WHEN 0 THEN  '' ELSE '√'  END)  AS INITIAL1 FROM dbo.TB_DailyPublicMessage   WHERE dc_userid='{3}') as a WHERE 1=1  {1}) as t WHERE t.RowNumber > ({2} - 1) * {0}";
                 object[] args = new object[4];
                 args[0] = pagesize;
@@ -262,7 +262,7 @@ namespace EVTAVIA.Controllers
                 var ajaxTableResult = new AjaxTableResult<object>();
                 ajaxTableResult.rows = dt;
                 ajaxTableResult.hasNext = false;
-                ajaxTableResult.records = (int)new DbHelperSQL(this.ConnectionString()).GetSingle(string.Format("SELECT count(0) FROM (SELECT DC_CITYID,DC_UNITID,PUBLICID,TITLENAME,DEPARTMENTID,DESCRIPTION,CREATEDATE,CREATOR,FJ,ENCLOSURE,PUBLICDATE,(CASE INITIAL WHEN 0 THEN  '' ELSE '√'  END)   INITIAL,REMOVECOUNT,level,(CASE INITIAL WHEN 0 THEN  '' ELSE '√'  END)  AS INITIAL1 FROM dbo.TB_DailyPublicMessage   WHERE dc_userid='{1}') as a WHERE 1=1  {0}", str, this.LogOnUserId()));
+                ajaxTableResult.records = (int)new DbHelperSQL(this.ConnectionString).GetSingle(string.Format("SELECT count(0) FROM (SELECT DC_CITYID,DC_UNITID,PUBLICID,TITLENAME,DEPARTMENTID,DESCRIPTION,CREATEDATE,CREATOR,FJ,ENCLOSURE,PUBLICDATE,(CASE INITIAL WHEN 0 THEN  '' ELSE '√'  END)   INITIAL,REMOVECOUNT,level,(CASE INITIAL WHEN 0 THEN  '' ELSE '√'  END)  AS INITIAL1 FROM dbo.TB_DailyPublicMessage   WHERE dc_userid='{1}') as a WHERE 1=1  {0}", str, this.LogOnUserId()));
                 return Jsonp(AjaxResultBase.Success(ajaxTableResult));
             }
             catch (Exception ex)
@@ -304,7 +304,7 @@ namespace EVTAVIA.Controllers
                     }
                 }
                 sql += ",''";
-                if (new DbHelperSQL(this.ConnectionString()).ExecuteSql(string.Format("delete p from Tb_DailyPublicMessage p where p.PUBLICID in ({0})" + @"
+                if (new DbHelperSQL(this.ConnectionString).ExecuteSql(string.Format("delete p from Tb_DailyPublicMessage p where p.PUBLICID in ({0})" + @"
                         delete from s  from TB_DailyStatus s where NUMBER in ({0})", sql)) > 0)
                 {
                     return Jsonp("删除成功");

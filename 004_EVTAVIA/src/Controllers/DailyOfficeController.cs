@@ -52,7 +52,7 @@ namespace EVTAVIA.Controllers
                 datestyle = num.ToString();
             }
             DocumentList documentJson = new DocumentList();
-            DataTable dt = DocumentOperationHelper.BrowseDocuments(DBGetDocumentPath(), fileName, datestyle, CurrentUser(), curDirs);
+            DataTable dt = DocumentOperationHelper.BrowseDocuments(DBGetDocumentPath(), fileName, datestyle, CurrentUser, curDirs);
             int i = 1;
             foreach (DataRow row in dt.Rows)
             {
@@ -97,7 +97,7 @@ namespace EVTAVIA.Controllers
                         "",
                         "新建文件夹",
                         level.ToString(),
-                        this.CurrentUser());
+                        this.CurrentUser);
                 }
                 else
                 {
@@ -107,7 +107,7 @@ namespace EVTAVIA.Controllers
                         "",
                         curDirs[curDirs.Length - 1],
                         level.ToString(),
-                        this.CurrentUser());
+                        this.CurrentUser);
                 }
                 string dUUID = (dt.Rows[0]["D_UUID"]).ToString();
                 string currentHref = (dt.Rows[0]["C_HREF"]).ToString();
@@ -122,7 +122,7 @@ namespace EVTAVIA.Controllers
                 double docSize = 0;//文件大小
                 dirNum = Convert.ToInt32(dirCount) - 1;
                 //记录日志
-                if (DocumentOperationHelper.UpdateLog(this.DBGetDocumentPath(), CommonManage.SystemCode, previousHref, msg, "", CreateWebEditionName(), "", docSize, "", dirNum.ToString(), curDirs[curDirs.Length - 1], docName, this.CurrentUser()) > 0)
+                if (DocumentOperationHelper.UpdateLog(this.DBGetDocumentPath(), CommonManage.SystemCode, previousHref, msg, "", CreateWebEditionName(), "", docSize, "", dirNum.ToString(), curDirs[curDirs.Length - 1], docName, this.CurrentUser) > 0)
                 {
                     returnResult.isSuccess = true;
                     returnResult.msg = string.Empty;

@@ -1,0 +1,213 @@
+using System;
+using System.Data;
+using System.Web.Mvc;
+using System.Web.Routing;
+using System.Web.Security;
+using DBUtility;
+using Newtonsoft.Json;
+using Singletons;
+
+namespace EVTAVIA.Controllers
+{
+    public partial class BaseController
+    {
+        private WebLoginUser _currentUser;
+
+        /// <summary>
+        /// Fills the signed-in user from the forms ticket that LoginController.FormsAuthen wrote: UserData holds
+        /// the user id, the ticket name holds name, edition, database, account set, password, system type, limit
+        /// group and auto-sync, in that order and with that separator.
+        /// </summary>
+        protected override void Initialize(RequestContext requestContext)
+        {
+            base.Initialize(requestContext);
+            FormsIdentity identity = requestContext.HttpContext.User == null ? null : requestContext.HttpContext.User.Identity as FormsIdentity;
+            if (identity == null)
+            {
+                return;
+            }
+            CustomIdentity user = new CustomIdentity(identity);
+            if (!user.IsAuthenticated)
+            {
+                return;
+            }
+            string[] parts = user.Name.Split(new string[] { StringTable.GetString(28632) }, StringSplitOptions.None);
+            _loginId = user.id;
+            _loginName = TicketPart(parts, 0);
+            _editionName = TicketPart(parts, 1);
+            _dBName = TicketPart(parts, 2);
+            _ztcode = TicketPart(parts, 3);
+            _passWord = TicketPart(parts, 4);
+            _systype = TicketPart(parts, 5);
+            _LimitGroupID = TicketPart(parts, 6);
+            _LimitAutoSync = TicketPart(parts, 7);
+            _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName };
+        }
+
+        private static string TicketPart(string[] parts, int index)
+        {
+            return index < parts.Length ? parts[index] : "";
+        }
+
+        /// <summary>
+        /// True when no valid forms ticket came with the request (none, expired, or without a user id).
+        /// </summary>
+        protected bool IsOverdue()
+        {
+            return !Request.IsAuthenticated || string.IsNullOrEmpty(LoginId);
+        }
+
+        /// <summary>
+        /// The signed-in user; null when not signed in.
+        /// </summary>
+        public WebLoginUser CurrentUser
+        {
+            get { return _currentUser; }
+        }
+        public WebLoginUser LoginUserInfo
+        {
+            get { return _currentUser; }
+        }
+        public WebLoginUser UserIn
+        {
+            get { return _currentUser; }
+        }
+        public string LoginUserId
+        {
+            get { return LoginId; }
+        }
+        public string UserID
+        {
+            get { return LoginId; }
+        }
+        public string UserName
+        {
+            get { return LoginName; }
+        }
+
+        /// <summary>
+        /// What the database helpers take to reach the signed-in account set (the ticket's database field).
+        /// </summary>
+        public string ConnectionString
+        {
+            get { return DBName; }
+        }
+        public string ConnString
+        {
+            get { return DBName; }
+        }
+        public DbHelperSQL DALHelper
+        {
+            get { return new DbHelperSQL(DBName); }
+        }
+
+        protected string GetUserId()
+        {
+            return LoginId;
+        }
+        protected string GetCurrUserId()
+        {
+            return LoginId;
+        }
+        protected string LogOnUserId()
+        {
+            return LoginId;
+        }
+        protected string GetUserName()
+        {
+            return LoginName;
+        }
+        /// <summary>
+        /// The signed-in user id, or "" when nobody is signed in.
+        /// </summary>
+        protected string IsLogOn()
+        {
+            return IsOverdue() ? "" : LoginId;
+        }
+        protected string GetDbString()
+        {
+            return DBName;
+        }
+        protected string GetConStr()
+        {
+            return DBName;
+        }
+        protected string GetUserConnStr()
+        {
+            return DBName;
+        }
+        /// <summary>
+        /// The database the area's helper is asked for: the signed-in account set's.
+        /// </summary>
+        protected string AreaId()
+        {
+            return DBName;
+        }
+        /// <summary>
+        /// The shop the page works on, as the request names it.
+        /// </summary>
+        protected string GetShopId()
+        {
+            return Request["ShopID"];
+        }
+
+        protected string DataToJson(DataTable dt)
+        {
+            return JsonConvert.SerializeObject(dt);
+        }
+        protected static string ReturnJsonString(object data)
+        {
+            return JsonConvert.SerializeObject(data);
+        }
+        protected ActionResult ToJsonResult(string json)
+        {
+            return Content(json, "application/json");
+        }
+        protected ActionResult WLTGJJsonResult(string json)
+        {
+            return Content(json, "application/json");
+        }
+        protected JsonResult AjaxJson(object data)
+        {
+            return Json(data, JsonRequestBehavior.AllowGet);
+        }
+        /// <summary>
+        /// The data as JSON, wrapped in the request's callback function when it names one.
+        /// </summary>
+        protected ActionResult Jsonp(object data)
+        {
+            string json = JsonConvert.SerializeObject(data);
+            string callback = Request["callback"];
+            if (string.IsNullOrEmpty(callback))
+            {
+                return Content(json, "application/json");
+            }
+            return Content(callback + "(" + json + ")", "application/javascript");
+        }
+        protected static JsonResult SussesAjaxMessage(Controller controller, string message)
+        {
+            return new JsonResult { Data = new AjaxResult { Result = true, success = true, Message = message }, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
+        }
+        protected static ActionResult SussesAjaxTableResult(Controller controller, string json)
+        {
+            return new System.Web.Mvc.ContentResult { Content = json, ContentType = "application/json" };
+        }
+    }
+
+    /// <summary>
+    /// The signed-in user as the forms ticket carries it, under the names the controllers read it by.
+    /// </summary>
+    public class WebLoginUser
+    {
+        public string UserID { get; set; }
+        public string UserName { get; set; }
+        public string DBName { get; set; }
+        public string C_UserID { get { return UserID; } }
+        public string USER_ID { get { return UserID; } }
+        public string user_id { get { return UserID; } }
+        public string userid { get { return UserID; } }
+        public string CU_LoginID { get { return UserID; } }
+        public string C_UserName { get { return UserName; } }
+        public DbHelperSQL Db { get { return new DbHelperSQL(DBName); } }
+    }
+}
