@@ -1,0 +1,16 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Singletons
+{
+    public class BillNumberIdReader
+    {
+        public static string Call(Model.JsonClass.UpdateRalmevelCYDatabaseRootObject m) => m.BillNumberID;
+        public static string Call(Model.JsonClass.GetDifDloadInfoByPTypeObject m) => m.BillNumberID;
+        public static string Call(Model.JsonClass.GetDifDloadInfoByBTypeObject m) => m.BillNumberID;
+    }
+}
