@@ -8,7 +8,7 @@ namespace DBUtility
 {
     namespace PhoneInterface
     {
-        public class IxreDex_12_0 : BasePhoneInterface
+        public partial class IxreDex_12_0 : BasePhoneInterface
         {
             /// <summary>
             /// 修改配送单状态

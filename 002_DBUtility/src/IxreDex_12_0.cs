@@ -10,7 +10,7 @@ namespace DBUtility
 {
     namespace WEBEditionName
     {
-        public class IxreDex_12_0 : BaseWEBEditionName
+        public partial class IxreDex_12_0 : BaseWEBEditionName
         {
             /// <summary>
             /// 拍照需要修改的地方太多 查询重新写

@@ -3,7 +3,7 @@ using FENVENIA.Common;
 
 namespace DBUtility.PhoneInterface
 {
-    public abstract class BasePhoneInterface
+    public abstract partial class BasePhoneInterface
     {
         #region 更新表数据
         ///// <summary>

@@ -10,7 +10,7 @@ using Hands.BaseFramework.DataBase.PoolConfig;
 
 namespace DBUtility.PhoneInterface
 {
-    public abstract class BasePhoneInterface
+    public abstract partial class BasePhoneInterface
     {
         public DataTable GetData(string DbName, string BTypeID)
         {

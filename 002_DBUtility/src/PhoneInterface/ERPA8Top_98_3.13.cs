@@ -6,7 +6,7 @@ using System.Text;
 
 namespace DBUtility.PhoneInterface
 {
-    class ERPA8Top_98_3:BasePhoneInterface
+    partial class ERPA8Top_98_3:BasePhoneInterface
     {
         public override DataTable GetBTypeAPTotalLinerReport(GetBTypeAPTotalLinearReportRootObject model)
         {

@@ -7,7 +7,7 @@ using Model;
 
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPA8Top_98_3 : BasePhoneInterface
+    internal partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         /// <summary>
         /// 获取拜访用销售报表

@@ -4,7 +4,7 @@ using Support;
 
 namespace DBUtility.PhoneInterface
 {
-	internal class ERPA8Top_98_3 : BasePhoneInterface
+	internal partial class ERPA8Top_98_3 : BasePhoneInterface
 	{
 		public override DataTable GetCollectionTotalSumReport(GetCollectionTotalSumReportObj back)
 		{

@@ -8,7 +8,7 @@ using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    class ERPA8Top_98_3 : BasePhoneInterface
+    partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         public override DataTable GetPriceTrackOnLine(string DbName, string PTypeID, string BTypeID, string STYPEID) 
         {

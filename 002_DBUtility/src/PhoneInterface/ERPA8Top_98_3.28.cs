@@ -8,7 +8,7 @@ using DBUtility.Helpler;
 
 namespace DBUtility.PhoneInterface
 {
-    class ERPA8Top_98_3 : DBUtility.PhoneInterface.BasePhoneInterface
+    partial class ERPA8Top_98_3 : DBUtility.PhoneInterface.BasePhoneInterface
     {
         protected void SaveUnit(string PtypeType, string DbName, string UserCode, string FullName, List<Model.JsonClass.UnitList> unitList)
         {

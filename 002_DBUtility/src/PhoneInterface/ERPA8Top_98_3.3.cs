@@ -7,7 +7,7 @@ using BaseHash;
 using ClassLibraryMD;
 namespace DBUtility.PhoneInterface
 {
-	internal class ERPA8Top_98_3 : DBUtility.PhoneInterface.BasePhoneInterface
+	internal partial class ERPA8Top_98_3 : DBUtility.PhoneInterface.BasePhoneInterface
 	{
         public DataTable GetPTypeUnitCYList(string DbName, string IxverixMaxNumber, int? index)
         {

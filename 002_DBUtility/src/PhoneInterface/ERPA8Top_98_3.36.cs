@@ -29,7 +29,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// (98-3)
     /// </summary>
-    class ERPA8Top_98_3 : BasePhoneInterface
+    partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         public override bool SetDispatchAssignmentFJImg(DispatchBill model, List<ImageLists> DisImgeList)
         {

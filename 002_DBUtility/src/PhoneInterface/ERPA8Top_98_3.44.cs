@@ -9,7 +9,7 @@ using Util;
 
 namespace DBUtility.PhoneInterface
 {
-    class ERPA8Top_98_3: BasePhoneInterface
+    partial class ERPA8Top_98_3: BasePhoneInterface
     {
         public override DataTable GetOrderReportOfEType(GetOrderReportOfETypeObject back,ref int pageSize,ref int pageIndex, ref string SumOrderQty, ref string SumReachQty, ref string SumUnQty, ref string SumOrderTotal, ref string SumReachTotal, ref string SumUnTotal)
         {

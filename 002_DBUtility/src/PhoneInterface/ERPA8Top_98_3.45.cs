@@ -19,7 +19,7 @@ using System.Collections.Concurrent;
 
 namespace DBUtility.PhoneInterface
 {
-    class ERPA8Top_98_3 : BasePhoneInterface
+    partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         public override Dictionary<string, Object> GetStatsBoardOfInstantSumReports(GetStatsBoardOfInstantSumReportsObject model)
         {

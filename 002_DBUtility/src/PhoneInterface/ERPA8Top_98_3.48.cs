@@ -3,7 +3,7 @@ using System.Data;
 using Model.JsonClass;
 namespace DBUtility.PhoneInterface
 {
-    class ERPA8Top_98_3:BasePhoneInterface
+    partial class ERPA8Top_98_3:BasePhoneInterface
     {
         public override DataTable GetStatsBoardOfPTypeSaleTopReport(GetStatsBoardOfBuyReportObject model, string BeginTime, string EndTime)
         {

@@ -12,7 +12,7 @@ using DBUtility.QueryUtility;
 
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPA8Top_98_3 : BasePhoneInterface
+    internal partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         #region 交货单提货
         public override List<object> SubmitStockDeliveryByDelivery(SubmitStockDeliveryByDeliveryObject model)

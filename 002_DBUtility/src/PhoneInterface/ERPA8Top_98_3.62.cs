@@ -7,7 +7,7 @@ namespace DBUtility.PhoneInterface
 	/// <summary>
 	/// ERPA8手机接口
 	/// </summary>
-	internal class ERPA8Top_98_3 : BasePhoneInterface
+	internal partial class ERPA8Top_98_3 : BasePhoneInterface
 	{
 		/// <summary>
 		/// 顶设备 获取发布状态信息

@@ -4,7 +4,7 @@ using Support;
 
 namespace DBUtility.PhoneInterface
 {
-	internal class ERPA8Top_98_3 : BasePhoneInterface
+	internal partial class ERPA8Top_98_3 : BasePhoneInterface
 	{
 		private string Bill(string usebtype, string DbName, string @where, string kwhere, string whereatype1, string whereatype2, string whereatype3, string whereatype4, string whereatype5, string whereatype6, string whereatype7)
 		{

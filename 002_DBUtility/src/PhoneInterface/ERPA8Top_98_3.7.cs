@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPA8Top_98_3 : BasePhoneInterface
+    internal partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         public override DataTable GetBillDateorPerson(GetBillDateorPersonRootObject UPback)
         {

@@ -9,7 +9,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 实现IPhoneInterface接口，专属版3
     /// </summary>
-    class ERPA8Top_98_3 : BasePhoneInterface
+    partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         /// <summary>
         /// 构造函数

@@ -9,7 +9,7 @@ using Common;
 
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPV3DravoZo_98_3 : BasePhoneInterface
+    internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         // 检查不良 发送数据到99
         protected void PEntryCode(UpdateP Model)

@@ -6,7 +6,7 @@ using Support;
 
 namespace DBUtility.PhoneInterface
 {
-	internal class ERPV3DravoZo_98_3 : BasePhoneInterface
+	internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
 	{
 		public override DataTable TodayDataa(TodayDataaRootObject UPback)
 		{

@@ -10,7 +10,7 @@ using Support;
 //TOP报表98_3
 namespace DBUtility.PhoneInterface
 {
-    class ERPV3DravoZo_98_3: BasePhoneInterface
+    partial class ERPV3DravoZo_98_3: BasePhoneInterface
     {
         public override DataTable GetBTypeAPTotalReport(Model.JsonClass.GetBTypeAPTotalReportRootObject model)
         {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPV3DravoZo_98_3 : BasePhoneInterface
+    internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         public override DataTable GetSaleSummarylxReport(Model.JsonClass.GetPTypeHistorySaleReportObject m, ref List<string> list)
         {

@@ -10,7 +10,7 @@ namespace DBUtility.PhoneInterface
     /// Branch-office variant. Approval needs no password here, and standard VIP recharge is not
     /// supported.
     /// </summary>
-    internal class ERPV3DravoZo_98_3 : BasePhoneInterface
+    internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         /// <summary>
         /// 分支机构专用：单据审核不需要验证密码

@@ -7,7 +7,7 @@ using System.Text;
 
 namespace DBUtility.PhoneInterface
 {
-   internal class ERPV3DravoZo_98_3:BasePhoneInterface
+   internal partial class ERPV3DravoZo_98_3:BasePhoneInterface
     {
         #region 销售单位库存日期汇总表
         /// <summary>

@@ -7,7 +7,7 @@ using System.Data;
 
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPV3DravoZo_98_3 : BasePhoneInterface
+    internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         public override DataTable GetInventoryWarnReport(GetInventoryWarnReportObject model, int pageSize, int pageIndex)
         {

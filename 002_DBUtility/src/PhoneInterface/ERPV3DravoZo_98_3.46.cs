@@ -33,7 +33,7 @@ using DBUtility.DataAccess;
 using Support;
 namespace DBUtility.PhoneInterface
 {
-    class ERPV3DravoZo_98_3 : BasePhoneInterface
+    partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
 
         #region 获取大数据分析门店营业数据

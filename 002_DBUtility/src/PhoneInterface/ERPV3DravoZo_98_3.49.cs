@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace DBUtility.PhoneInterface
 {
-    class ERPV3DravoZo_98_3 : BasePhoneInterface
+    partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         public override object GetCloudARAPTotal(BillSubmitGraspCloudPrintModel.Root subModel)
         {

@@ -8,7 +8,7 @@ using Support;
 // 发货指派
 namespace DBUtility.PhoneInterface
 {
-    class ERPV3DravoZo_98_3 : BasePhoneInterface
+    partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         public override DataTable GetStockDeliveryOfAreaAllocatedBill(GetStockDeliveryOfAreaAllocatedBillObject m)
         {

@@ -9,7 +9,7 @@ using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPV3DravoZo_98_3 : BasePhoneInterface
+    internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         private string Bill(string usebtype, string DbName, string where, string kwhere,
             string whereatype1, string whereatype2, string whereatype3, string whereatype4,

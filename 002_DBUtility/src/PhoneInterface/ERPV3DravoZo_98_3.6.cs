@@ -9,7 +9,7 @@ using ClassLibraryMD;
 using DBUtility;
 namespace DBUtility.PhoneInterface
 {
-    class ERPV3DravoZo_98_3 : BasePhoneInterface
+    partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         public override DataTable GetStockDetailReport(GetStockDetailReportRootObject m, ref string BeforeData)
         {

@@ -6,7 +6,7 @@ using DBUtility.PhoneInterface.BaseClass.V3I;
 using Support;
 
 namespace DBUtility.PhoneInterface {
-    class ERPV3DravoZo_98_3 : BasePhoneInterface {
+    partial class ERPV3DravoZo_98_3 : BasePhoneInterface {
         public override DataTable ZENMEFENGetPTypeListByClass(GetPTypeListByClassModel model, ref int RowCount) {
             String strszdwUid = SelectszdwUid(model.ComId);
             String Top = StringTable.GetString(913);

@@ -7,7 +7,7 @@ using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPV3DravoZo_98_3 : BasePhoneInterface
+    internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         /// <summary>
         /// 客户通-获取客户未核销单据主数据-ZENMEFENGetAPARCheckBillDataOfATypeBill

@@ -7,7 +7,7 @@ using Model;
 using Model.JsonClass;
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override DataTable GetStockGoodsNumber(string DbName, string KTypeid, string PTypeid)
         {

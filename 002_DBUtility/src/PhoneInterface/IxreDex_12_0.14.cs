@@ -16,7 +16,7 @@ using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override DataTable GetReceivableList(GetReceivableListReportRootObject model, ref decimal beforedata)
         {

@@ -7,7 +7,7 @@ namespace DBUtility.PhoneInterface
     using System.Data;
     using System.Data.SqlClient;
 
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override DataTable GetStockAreaReport(GetStockAreaReportRootObject m, ref string SumAuxUnitQty)
         {

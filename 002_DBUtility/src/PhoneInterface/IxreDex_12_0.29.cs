@@ -20,7 +20,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 收菜单界面
     /// </summary>
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         /// <summary>
         /// 选择类型列表

@@ -20,7 +20,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 业务访问类
     /// </summary>
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         #region 查询待入账对账
         /// <summary>

@@ -11,7 +11,7 @@ using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override DataTable BillBodyPTypeCheckSerial(JsonClass.BillBodyPTypeCheckSerialObject back)
         {

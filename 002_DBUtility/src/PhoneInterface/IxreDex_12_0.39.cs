@@ -11,7 +11,7 @@ using DBUtility.InterfaceProcess;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
      
         //获取发货单订单完成度

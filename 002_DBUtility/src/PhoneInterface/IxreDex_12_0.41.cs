@@ -10,7 +10,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// I类综合商品燃料销售进销存报表-零售-TOP_12.0-完整版
     /// </summary>
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         /// <summary>
         /// 营销看板-卖出统计表

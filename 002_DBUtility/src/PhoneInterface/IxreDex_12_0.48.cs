@@ -15,7 +15,7 @@ using log4net;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override List<object> SubmitStockDeliveryByAllocated(Model.JsonClass.SubmitStockDeliveryByAllocatedObject model)
         {

@@ -12,7 +12,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// ARM终端(签稿或售后)机,主要用于订货.
     /// </summary>
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         #region --- 往来单位操作的方法
         /// <summary>

@@ -5,7 +5,7 @@ using DBUtility.COM;
 using DBUtility.WeighInterface;
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override DataTable GetDispatchBillStatusList(Model.JsonClass.GetDispatchBillStatusListModel model)
         {

@@ -10,7 +10,7 @@ using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    public  class IxreDex_12_0 : BasePhoneInterface
+    public  partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override Dictionary<string, object> ZENMEFENGetPTypeDetailInfoByID(ZENMEFENGetPTypeDetailInfoByIDModel Model, ref string ResCode, ref string ResMessage)
         {

@@ -6,7 +6,7 @@ using System.Data;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
 
         protected void MedifyPtypePrice(string DBName, string PtypeId, string UnitID, List<PriceData> PriceData, string UnitRate)

@@ -6,7 +6,7 @@ using System.Data;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public Dictionary<string, object> insertPtype = new Dictionary<string, object>();
         public Dictionary<string, object> insertVipCard = new Dictionary<string, object>();

@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace DBUtility.PhoneInterface
 {
-    public class PhoneInterfaceV40 : BasePhoneInterface
+    public partial class PhoneInterfaceV40 : BasePhoneInterface
     {
         public override DataTable TodayDataa(Model.JsonClass.TodayDataaRootObject UPback)
         {        

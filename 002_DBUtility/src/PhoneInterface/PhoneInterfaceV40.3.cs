@@ -9,7 +9,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 手机接口 v4.0
     /// </summary>
-    public class PhoneInterfaceV40 : BasePhoneInterface
+    public partial class PhoneInterfaceV40 : BasePhoneInterface
     {
         #region 流程跟踪
         public override DataTable GetListTrack(string DbName, string KTypeid, string PTypeid, string JobNumber, string BeginDate, string EndDate, string LoginId)

@@ -5,7 +5,7 @@ using System.Data;
 
 namespace DBUtility.PhoneInterface
 {
-    class ReportPhoneInterface : BasePhoneInterface
+    partial class ReportPhoneInterface : BasePhoneInterface
     {
 
         public override DataTable ZENMEFENGetPTypeListByClass(GetPTypeListByClassModel model, ref int RowCount)

@@ -4,7 +4,7 @@ using DBUtility;
 using System.Data;
 namespace DBUtility.PhoneInterface
 {
-    public class SendMessageXG
+    public partial class SendMessageXG
     {
         public void SendMoneyBillMessage(string billID, string billCode, string teamID, string submitUserID, string state, string allAudit, string DBName, string EditionName,string ZTCode)
         {

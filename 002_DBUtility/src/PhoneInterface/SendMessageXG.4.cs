@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace DBUtility.PhoneInterface
 {
-    public class SendMessageXG
+    public partial class SendMessageXG
     {
         /// <summary>
         /// 获取登陆人的用户名

@@ -4,7 +4,7 @@ using System.Data;
 
 namespace DBUtility.PhoneInterface
 {
-    public class UpdateWltCYDatabase
+    public partial class UpdateWltCYDatabase
     {
         /// <summary>
         /// Builds the local edition file and fills it table by table. Every step calls

@@ -7,7 +7,7 @@ using Support;
 namespace DBUtility.WEBEditionName
 {
 
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
         /// <summary>
         /// 获取数据

@@ -13,7 +13,7 @@ namespace DBUtility.WEBEditionName
     /// <summary>
     /// WEB模块使用办方
     /// </summary>
-    public abstract class BaseWEBEditionName
+    public abstract partial class BaseWEBEditionName
     {
         /// <summary>
         /// 验证品牌代码是否重复

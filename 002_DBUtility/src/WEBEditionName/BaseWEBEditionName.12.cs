@@ -11,7 +11,7 @@ namespace DBUtility.WEBEditionName
     /// 写这个类，是为了万一哪一个客户要用一个全新的数据库，表结构什么的变了,所有的业务操作也要变，这个类就是处理这些与之的
     /// 方法
     /// </summary>
-    internal abstract class BaseWEBEditionName
+    public abstract partial class BaseWEBEditionName
     {
         /// <summary>
         /// 判断指定产品，指定属性的单位能否修改，当该产品的该属性建立了有效的数量关系时，就不能修改了

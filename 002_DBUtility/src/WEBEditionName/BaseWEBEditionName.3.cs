@@ -5,7 +5,7 @@ using Model;
 
 namespace DBUtility.WEBEditionName
 {
-    public abstract class BaseWEBEditionName
+    public abstract partial class BaseWEBEditionName
     {
         /// <summary>
         /// 检查或者生成条码号

@@ -3,7 +3,7 @@ using System.Text;
 using System.Data;
 namespace DBUtility.WEBEditionName
 {
-    public abstract class BaseWEBEditionName
+    public abstract partial class BaseWEBEditionName
     {
         #region 保存基本信息
         public abstract int NewDocumentClassOrFiles(string type, string typeid, string parid, string classid, string loginid, string fileid, double filesize, string fileurl, string leveal, string fullname, string namepy,string DBName);

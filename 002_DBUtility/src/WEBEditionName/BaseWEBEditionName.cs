@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
     /// parameter rather than holding it as state, so one instance can serve several databases. The
     /// few members without that parameter are noted where they appear.
     /// </summary>
-    public abstract class BaseWEBEditionName
+    public abstract partial class BaseWEBEditionName
     {
         /// <summary>
         /// 获取用户的当前功能模块权限

@@ -23,7 +23,7 @@ namespace DBUtility.WEBEditionName
     /// <summary>
     /// 抽象类,该类不可以实例化
     /// </summary>
-    public abstract class BaseWEBEditionName
+    public abstract partial class BaseWEBEditionName
     {
         /// <summary>
         /// 转义SQL字符串中的单引号

@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 
 namespace DBUtility.WEBEditionName
 {
-    public class DraviDexV40: BaseWEBEditionName
+    public partial class DraviDexV40: BaseWEBEditionName
     {
         /// <summary>
         /// 获取历史交易账户

@@ -5,7 +5,7 @@ using System.Text;
 namespace DBUtility.WEBEditionName
 {
     //切换为This客户版本,大多数接口方法与基类（标准版）相同，只存在有差异的方法予以覆盖
-    public class DraviDexV40 : BaseWEBEditionName 
+    public partial class DraviDexV40 : BaseWEBEditionName 
     {
         #region 01.接口_员工数据导入.            
         /// <summary>

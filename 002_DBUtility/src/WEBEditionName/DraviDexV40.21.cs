@@ -4,7 +4,7 @@ namespace DBUtility.WEBEditionName
     using System.Data;
     using System.Text;
 
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
         public override int isResolutionAddress(string btypeid, string DBName)
         {

@@ -6,7 +6,7 @@ using System.Text;
 
 namespace DBUtility.WEBEditionName
 {
-    public class DraviDexV40:BaseWEBEditionName
+    public partial class DraviDexV40:BaseWEBEditionName
     {
         private static string Quote(string value)
         {

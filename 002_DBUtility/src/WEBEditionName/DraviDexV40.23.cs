@@ -18,7 +18,7 @@ namespace DBUtility.WEBEditionName
     /// <summary>
     /// 私库
     /// </summary>
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
 
         /// <summary>

@@ -1,6 +1,6 @@
 namespace DBUtility.WEBEditionName
 {
-	public class DraviDexV40 : BaseWEBEditionName
+	public partial class DraviDexV40 : BaseWEBEditionName
 	{
 		public override int GetStoreCount(string selType, string nameORcode, string parid, string DBName)
 		{

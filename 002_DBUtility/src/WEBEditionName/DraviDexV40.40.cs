@@ -16,7 +16,7 @@ using Support;
 
 namespace DBUtility.WEBEditionName
 {
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
         #region 获取工作日 int GetWorkDay
         /// <summary>

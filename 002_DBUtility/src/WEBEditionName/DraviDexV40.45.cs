@@ -1,7 +1,7 @@
 using System;
 namespace DBUtility.WEBEditionName
 {
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
         private static string EscapeSql(string value)
         {

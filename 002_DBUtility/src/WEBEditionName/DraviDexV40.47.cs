@@ -4,7 +4,7 @@ using System.Data;
 
 namespace DBUtility.WEBEditionName
 {
-    public class DraviDexV40:BaseWEBEditionName
+    public partial class DraviDexV40:BaseWEBEditionName
     {
         #region 基础档案
         public override DataTable GetTableSetAll(string DbName)

@@ -2,7 +2,7 @@ namespace DBUtility.WEBEditionName
 {
     using System.Data;
 
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
         public override bool IntoHttpBill(string staDate, string endDate, string btypeid, string billNid, string DBName, string TypeUseruuID)
         {

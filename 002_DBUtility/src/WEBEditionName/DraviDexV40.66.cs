@@ -8,7 +8,7 @@ using DBUtility;//SQlHelper数据库访问类
 
 namespace DBUtility.WEBEditionName
 {
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
         #region 照片详细信息获取图片网址
 

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace DBUtility.WEBEditionName
 {
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
         private static string SqlText(string value)
         {

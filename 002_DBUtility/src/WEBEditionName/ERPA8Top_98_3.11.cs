@@ -5,7 +5,7 @@ using System.Data.OleDb;
 
 namespace DBUtility.WEBEditionName
 {
-    class ERPA8Top_98_3 : BaseWEBEditionName
+    partial class ERPA8Top_98_3 : BaseWEBEditionName
     {
         public override int GetNewCustomerCount(string date, string DBName)
         {

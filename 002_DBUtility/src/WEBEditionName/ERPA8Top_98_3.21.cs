@@ -5,7 +5,7 @@ using System.Text;
 
 namespace DBUtility.WEBEditionName
 {
-    internal class ERPA8Top_98_3 : BaseWEBEditionName
+    internal partial class ERPA8Top_98_3 : BaseWEBEditionName
     {
         public override int NewDocumentClassOrFiles(string type, string typeid, string parid, string classid, string loginid, string fileid, double filesize, string fileurl, string leveal, string fullname, string namepy, string DBName)
         {

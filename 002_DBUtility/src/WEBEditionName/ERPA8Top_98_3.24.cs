@@ -4,7 +4,7 @@ namespace DBUtility.WEBEditionName
     using System.Data;
     using System.Text;
 
-    internal class ERPA8Top_98_3 : BaseWEBEditionName
+    internal partial class ERPA8Top_98_3 : BaseWEBEditionName
     {
         /// <summary>
         /// Lat goes to the Lat column and Long to LL. The method returns the number of rows

@@ -5,7 +5,7 @@ using System.Data;
 
 namespace DBUtility.WEBEditionName
 {
-    class ERPA8Top_98_3 : BaseWEBEditionName
+    partial class ERPA8Top_98_3 : BaseWEBEditionName
     { 
         /// <summary>
         /// 删除关系表

@@ -5,7 +5,7 @@ using System.Data.OleDb;
 
 namespace DBUtility.WEBEditionName
 {
-    internal class ERPA8Top_98_3 : BaseWEBEditionName
+    internal partial class ERPA8Top_98_3 : BaseWEBEditionName
     {
         private static string SqlText(string value)
         {

@@ -5,7 +5,7 @@ using System.Text;
 using DBUtility;
 
 namespace DBUtility.WEBEditionName{
-	internal class ERPA8Top_98_3:BaseWEBEditionName{
+	internal partial class ERPA8Top_98_3:BaseWEBEditionName{
 		private string  GetPromoCycle(string cycle)
 		{
 			string PromoCycle=string.Empty;

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace DBUtility.WEBEditionName
 {
-    internal class ERPA8Top_98_3 : BaseWEBEditionName
+    internal partial class ERPA8Top_98_3 : BaseWEBEditionName
     {
         public override DataTable GetPhotoSummaryDataList(string pagetype, string beginDate, string endDate, string btypeID, string imgType, string userID, int page, int pageSize, ref int count, string DBName)
         {

@@ -8,7 +8,7 @@ namespace DBUtility.WEBEditionName
     /// <summary>
     /// A8_Top(98.3)
     /// </summary>
-    class ERPA8Top_98_3 : BaseWEBEditionName
+    partial class ERPA8Top_98_3 : BaseWEBEditionName
     {
         /// <summary>
         /// Returns one page of the summary and sets count to the unpaged row total, so callers can

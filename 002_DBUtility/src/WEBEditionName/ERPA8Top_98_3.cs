@@ -7,7 +7,7 @@ using Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {
-    class ERPA8Top_98_3 : BaseWEBEditionName
+    partial class ERPA8Top_98_3 : BaseWEBEditionName
     {
         public ERPA8Top_98_3()
         {

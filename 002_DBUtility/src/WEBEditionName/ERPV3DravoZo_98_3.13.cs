@@ -9,7 +9,7 @@ namespace DBUtility.WEBEditionName
     /// Maps the caller's category names to ShareTreeView tree types. Each name becomes a TreeType
     /// filter with the "Atb" prefix, for example "Item" becomes 'AtbItem'.
     /// </summary>
-    class ERPV3DravoZo_98_3:BaseWEBEditionName
+    partial class ERPV3DravoZo_98_3:BaseWEBEditionName
     {
         /// <summary>
         /// 根据类型和节点获取树

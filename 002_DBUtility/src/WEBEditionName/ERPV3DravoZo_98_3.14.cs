@@ -11,7 +11,7 @@ using DBUtility;
 
 namespace DBUtility.WEBEditionName
 {
-    class ERPV3DravoZo_98_3 : BaseWEBEditionName
+    partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
     {
         public override DataTable GetBillCheckSourceList(int start, int length, out int count, Query_BillCheck qbc, string DBName)
         {

@@ -9,7 +9,7 @@ namespace DBUtility.WEBEditionName
     /// Keeps the links between a product category and its photo layout templates, and trims
     /// clothing photos to a template's photo count.
     /// </summary>
-    internal class ERPV3DravoZo_98_3 : BaseWEBEditionName
+    internal partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
     {
         
         /// <summary>

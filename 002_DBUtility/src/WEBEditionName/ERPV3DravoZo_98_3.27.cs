@@ -6,7 +6,7 @@ using Model;
 
 namespace DBUtility.WEBEditionName
 {
-    class ERPV3DravoZo_98_3 : BaseWEBEditionName
+    partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
     {
         private static string EscapeSql(string value)
         {

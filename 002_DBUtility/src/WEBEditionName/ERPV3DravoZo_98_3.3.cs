@@ -8,7 +8,7 @@ using System.Data.SqlTypes;
 using System.Linq;
 namespace DBUtility.WEBEditionName
 {
-	internal class ERPV3DravoZo_98_3 : BaseWEBEditionName
+	internal partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
 	{
 		public override DataTable GetBTypeByUserSelect(string btypeid, string DBName)
 		{

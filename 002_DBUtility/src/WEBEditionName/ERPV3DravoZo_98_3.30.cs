@@ -6,7 +6,7 @@ using System.Text;
 
 namespace DBUtility.WEBEditionName
 {
-	internal class ERPV3DravoZo_98_3 : BaseWEBEditionName
+	internal partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
 	{
 		public override DataTable GetWLTWarehousesRights(string sqlWhere, string order, string ParId, string UserId, string DBName, string search)
 		{

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 
 namespace DBUtility.WEBEditionName
 {
-    class ERPV3DravoZo_98_3 : BaseWEBEditionName
+    partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
     {
 
         #region 版权单位相关

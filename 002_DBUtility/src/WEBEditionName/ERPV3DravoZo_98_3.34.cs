@@ -5,7 +5,7 @@ using DBUtility;
 
 namespace DBUtility.WEBEditionName
 {
-   internal class ERPV3DravoZo_98_3 : BaseWEBEditionName
+   internal partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
    {
        public override int CopyWLTBasicRights(string _LoginID, string FromID, string DBName)
        {

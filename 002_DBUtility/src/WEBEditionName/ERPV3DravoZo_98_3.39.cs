@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 
 namespace DBUtility.WEBEditionName
 {
-    internal class ERPV3DravoZo_98_3:BaseWEBEditionName
+    internal partial class ERPV3DravoZo_98_3:BaseWEBEditionName
     {
 
         #region 客户查询

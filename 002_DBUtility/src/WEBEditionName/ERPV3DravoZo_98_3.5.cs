@@ -2,7 +2,7 @@ using System.Data;
 
 namespace DBUtility.WEBEditionName
 {
-    internal class ERPV3DravoZo_98_3 : BaseWEBEditionName
+    internal partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
     {
         public override DataTable GetDlySaleAndBakDlyOrder(string billtype, string vchcode, string DBName, string dispatchBillType)
         {

@@ -12,7 +12,7 @@ using Newtonsoft.Json;
 
 namespace DBUtility.WEBEditionName
 {
-    class ERPV3DravoZo_98_3 : BaseWEBEditionName
+    partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
     {
 
         private static string SqlValue(string value)

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 namespace DBUtility.WEBEditionName
 {
-    internal class ERPV3DravoZo_98_3 : BaseWEBEditionName
+    internal partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
     {
         public override DataTable GetPhotoQueryList(string bdate, string edate, string etypeid, string btypeid, string imagetype, string chk1, int pagesize, int page, ref int count, string DBName)
         {

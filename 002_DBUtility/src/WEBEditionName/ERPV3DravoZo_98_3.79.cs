@@ -8,7 +8,7 @@ using DBUtility;
 
 namespace DBUtility.WEBEditionName
 {
-    class ERPV3DravoZo_98_3: BaseWEBEditionName
+    partial class ERPV3DravoZo_98_3: BaseWEBEditionName
     {
 
         #region public override void SetDispatchField(string billID, string billType, string carLoadBillID, string DBName)

@@ -7,7 +7,7 @@ namespace DBUtility.WEBEditionName
     /// <summary>
     /// Supplies the tree queries for this edition through the BaseWEBEditionName overrides.
     /// </summary>
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         public override DataTable GetTreeSelect(string DBName, string TypeT, string id)
         {

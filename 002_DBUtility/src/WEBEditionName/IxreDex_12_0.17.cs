@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace DBUtility.WEBEditionName
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         public override DataTable GetAccountList(string sql, string beginDate, string endDate, string DBName)
         {

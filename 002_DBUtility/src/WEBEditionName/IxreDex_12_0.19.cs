@@ -4,7 +4,7 @@ using System.Data;
 using Support;
 namespace DBUtility.WEBEditionName
 {
-   public class IxreDex_12_0:BaseWEBEditionName
+   public partial class IxreDex_12_0:BaseWEBEditionName
     {
        public  override  DataTable GetCheckTableListData(string Date, string userID, string ktypeID, string DBName)
        {

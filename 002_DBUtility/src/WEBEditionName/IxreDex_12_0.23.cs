@@ -6,7 +6,7 @@ using System;
 
 namespace DBUtility.WEBEditionName
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         /// <summary>
         /// 车辆图片

@@ -4,7 +4,7 @@ namespace DBUtility.WEBEditionName
 	using System.Data;
 	using System.Text;
 	using DBUtility;
-	public class IxreDex_12_0 : BaseWEBEditionName
+	public partial class IxreDex_12_0 : BaseWEBEditionName
 	{
 		private static string SqlEscape(string value)
 		{

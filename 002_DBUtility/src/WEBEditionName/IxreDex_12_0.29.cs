@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
     /**
      * HH2.0IISyvoVio DBUtility.WEBEditionName.IxreDex_12_0
      **/
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         //转义SQL字符串中的单引号
         private static string SqlSafe(string value)

@@ -7,7 +7,7 @@ namespace DBUtility.WEBEditionName
     /// <summary>
     /// 影像
     /// </summary>
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         #region IWEBEditionName 成员
 

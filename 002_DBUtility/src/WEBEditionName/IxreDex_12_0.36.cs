@@ -7,7 +7,7 @@ using DBUtility.WEBEditionName;
 using System.Data.OleDb;
 namespace DBUtility.WEBEditionName
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
 
         /// <summary>

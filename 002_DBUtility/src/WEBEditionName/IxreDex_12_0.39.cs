@@ -4,7 +4,7 @@ using Support;
 
 namespace DBUtility.WEBEditionName 
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         public override bool PLTJData(string typeid, string DBName)
         {

@@ -10,7 +10,7 @@ using Support;
 
 namespace DBUtility.WEBEditionName
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         public override DataTable GetBtypeSelectN(string DBName)
         {

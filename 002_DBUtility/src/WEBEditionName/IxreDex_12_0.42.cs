@@ -8,7 +8,7 @@ namespace DBUtility.WEBEditionName
     /// <summary>
     /// HH版本2.0
     /// </summary>
-    public class IxreDex_12_0: BaseWEBEditionName
+    public partial class IxreDex_12_0: BaseWEBEditionName
     {
 
         #region 判断销售批次名以及编码是否存在

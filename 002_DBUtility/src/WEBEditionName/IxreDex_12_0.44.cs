@@ -5,7 +5,7 @@ using System.Data;
 
 namespace DBUtility.WEBEditionName
 {
-	public class IxreDex_12_0 : BaseWEBEditionName
+	public partial class IxreDex_12_0 : BaseWEBEditionName
 	{
 		/// <summary>
 		/// 删除拜访表中的客户，为拜访计划使用

@@ -8,7 +8,7 @@ using System.Web.UI;
 
 namespace DBUtility.WEBEditionName
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         #region 呼叫计划
         /// <summary>

@@ -6,7 +6,7 @@ using DBUtility;
 using System.Data.SQLite;
 namespace DBUtility.WEBEditionName
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         /// <summary>
         /// 获取顶级客户列表

@@ -4,7 +4,7 @@ using System.Data;
 
 namespace DBUtility.WEBEditionName
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         /// <summary>
         /// 出勤列表

@@ -6,7 +6,7 @@ namespace DBUtility.WEBEditionName
     using System.Data;
     using System.Text;
 
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         public override DataTable GetCustomerCardStat(string contion, ref DataTable dtTitle, string DBName)
         {

@@ -5,7 +5,7 @@ using System.Reflection;
 
 namespace DBUtility.WEBEditionName
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         public override bool TabSetMove(string Num, string Sort, string Numon, string Sorton, string DBName)
         {

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.Linq;
 namespace DBUtility.WEBEditionName
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         /// <summary>
         /// 上传电子发票

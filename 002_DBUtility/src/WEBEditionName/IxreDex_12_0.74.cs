@@ -5,7 +5,7 @@ using System.Text;
 
 namespace DBUtility.WEBEditionName
 {
-	public class IxreDex_12_0 : BaseWEBEditionName
+	public partial class IxreDex_12_0 : BaseWEBEditionName
 	{
 		public override List<Belrator_UpimageModel> GetDataByTypeDetail(string imgType, string dateType, string pagetype, string DbName)
 		{

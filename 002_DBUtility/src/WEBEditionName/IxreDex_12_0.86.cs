@@ -10,7 +10,7 @@ using System.Text;
 
 namespace DBUtility.WEBEditionName
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         #region 按销售渠道统计
         /// <summary>

@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
     /// Stock list lookup for an inventory check, returning one page of records and setting Total to
     /// the full matching count.
     /// </summary>
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         public override DataTable GetStockList(StockListModel data, ref int Total, string DBName)
         {

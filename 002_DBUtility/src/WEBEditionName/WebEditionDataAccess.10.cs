@@ -6,7 +6,7 @@ using Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {
-    internal class WebEditionDataAccess : BaseWEBEditionName
+    internal partial class WebEditionDataAccess : BaseWEBEditionName
     {
         public override DataTable GetPtypeByPtypeID(string PtypeID, string DBName)
         {

@@ -11,7 +11,7 @@ using Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {
-    class WebEditionDataAccess : BaseWEBEditionName
+    partial class WebEditionDataAccess : BaseWEBEditionName
     {
         /// <summary>
         ///     销售首页类别

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 
 namespace DBUtility.WEBEditionName
 {
-    internal class WebEditionDataAccess : BaseWEBEditionName
+    internal partial class WebEditionDataAccess : BaseWEBEditionName
     {
         public override DataTable GetTreeSelect(string DBName, string TypeT, string id)
         {

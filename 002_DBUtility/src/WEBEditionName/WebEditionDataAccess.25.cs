@@ -6,7 +6,7 @@ using System.Text;
 
 namespace DBUtility.WEBEditionName
 {
-    class WebEditionDataAccess : BaseWEBEditionName
+    partial class WebEditionDataAccess : BaseWEBEditionName
     {
         private static string Quote(string value)
         {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 namespace DBUtility.WEBEditionName
 {
-    internal class WebEditionDataAccess : BaseWEBEditionName
+    internal partial class WebEditionDataAccess : BaseWEBEditionName
     {
 
         #region 删除商品时删除时对应的图片

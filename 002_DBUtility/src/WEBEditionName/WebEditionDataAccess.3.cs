@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace DBUtility.WEBEditionName
 {
-    class WebEditionDataAccess : BaseWEBEditionName
+    partial class WebEditionDataAccess : BaseWEBEditionName
     {
         /// <summary>
         /// 获取单位的选择器的数据BaseInfo_007

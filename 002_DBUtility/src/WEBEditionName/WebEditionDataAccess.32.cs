@@ -4,7 +4,7 @@ using System.Text;
 using System.Data;
 namespace DBUtility.WEBEditionName
 {
-    class WebEditionDataAccess: BaseWEBEditionName
+    partial class WebEditionDataAccess: BaseWEBEditionName
     {
 		/// <summary>
 		/// 获取当前分组下所有的员工和所拥有的权限

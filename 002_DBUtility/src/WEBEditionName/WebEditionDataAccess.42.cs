@@ -8,7 +8,7 @@ using Model;
 
 namespace DBUtility.WEBEditionName
 {
-    class WebEditionDataAccess : BaseWEBEditionName
+    partial class WebEditionDataAccess : BaseWEBEditionName
     {
         private static string EscapeSql(string value)
         {

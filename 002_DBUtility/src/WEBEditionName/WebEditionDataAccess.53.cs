@@ -9,7 +9,7 @@ namespace DBUtility.WEBEditionName
     /// <summary>
     /// 银行版本——二期本
     /// </summary>
-    class WebEditionDataAccess : BaseWEBEditionName
+    partial class WebEditionDataAccess : BaseWEBEditionName
     {
         #region 获取影像列表[状态类型，开始时间，结束时间，业务类型，凭证类型，检查图片类型，是否只检查单据]
         /// <summary>

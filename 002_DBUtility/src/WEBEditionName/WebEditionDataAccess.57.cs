@@ -10,7 +10,7 @@ namespace DBUtility.WEBEditionName
 	/// <summary>
 	/// 实时库存的页面
 	/// </summary>
-	internal class WebEditionDataAccess : BaseWEBEditionName
+	internal partial class WebEditionDataAccess : BaseWEBEditionName
 	{
 		public override DataTable GetPtypeStock(string StartTime,string EndTime,string cusid,string empid,int pageSize,int page,ref int count,string DBName)
 		{

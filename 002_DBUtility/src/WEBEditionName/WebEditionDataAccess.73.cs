@@ -7,7 +7,7 @@ using Model;
 
 namespace DBUtility.WEBEditionName
 {
-    class WebEditionDataAccess : BaseWEBEditionName
+    partial class WebEditionDataAccess : BaseWEBEditionName
     {
         /// <summary>
         /// 根据图片类型查询图片信息为作用图册做准备
