@@ -4,10 +4,10 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using Model.UserMgtClassModel;
+using static Model.UserMgtClassModel;
 using EVTAVIA.DBUtility;
 using DBUtility;
-using Model.OrderClassModel;
+using static Model.OrderClassModel;
 using Model.WltZenmefenModel;
 //
 namespace DBUtility.PhoneInterface

@@ -2,7 +2,7 @@ using DBClassLib;
 using DBUtility.ShoppingClass;
 using DBUtility.TableVersion;
 using Model;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using System;
 using System.Collections.Generic;
 using System.Data;

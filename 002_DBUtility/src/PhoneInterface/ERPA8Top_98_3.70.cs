@@ -5,8 +5,8 @@ using System.Data.SqlClient;
 using System.Text;
 using DBUtility.LocalFileDB;
 using Model.JsonClass;
-using Model.UserMgtClassModel;
-using Model.ShoppingClassModel;
+using static Model.UserMgtClassModel;
+using static Model.ShoppingClassModel;
 
 namespace DBUtility.PhoneInterface
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using Model;
-using Model.GetAPARStrModel;
+using static Model.GetAPARStrModel;
 using DBUtility;
 using Support;
 

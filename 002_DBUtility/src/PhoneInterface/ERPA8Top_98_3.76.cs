@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using Support;
 
 namespace DBUtility.PhoneInterface {

@@ -3,8 +3,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using Model.JsonClass;
-using Model.ShoppingClassModel;
-using Model.UserMgtClassModel;
+using static Model.ShoppingClassModel;
+using static Model.UserMgtClassModel;
 using Support;
 
 namespace DBUtility.PhoneInterface

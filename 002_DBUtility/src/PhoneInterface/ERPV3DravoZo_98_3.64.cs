@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using DBUtility.PhoneInterface.RequestClass;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using DBUtility.PhoneInterface.BaseClass.V3I;
 using Support;
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using Model;
-using Model.GetAPARStrModel;
+using static Model.GetAPARStrModel;
 using Support;
 
 

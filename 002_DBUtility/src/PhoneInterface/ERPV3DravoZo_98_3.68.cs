@@ -4,7 +4,7 @@ using Model;
 using Model.AppModel;
 using Model.ConditionModel;
 using Model.ReturnModel;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using Newtonsoft.Json;
 using QCloud.Image;
 using QCloud.Video;

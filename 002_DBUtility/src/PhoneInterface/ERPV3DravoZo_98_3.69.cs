@@ -11,7 +11,7 @@ using Model.JsonClass;
 using Model.POSClass;
 using DBUtility.DataLogic;
 using Model.VIPClass;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using DBUtility.VIP;
 using Support;
 namespace DBUtility.PhoneInterface

@@ -1,5 +1,5 @@
 using System.Data.SqlClient;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using Model;
 using DBUtility.PhoneInterface;
 

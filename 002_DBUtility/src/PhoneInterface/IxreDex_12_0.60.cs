@@ -4,7 +4,7 @@ using System.Text;
 using Model;
 using ClassLibraryMD;
 using System.Data;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using Newtonsoft.Json.Linq;
 using Support;
 

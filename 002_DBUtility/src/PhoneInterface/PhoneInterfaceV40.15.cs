@@ -26,12 +26,12 @@ using RALMEVEL.HashObject;
 using Model.Entity.CommodityDistribution;
 using Model.UserManagement;
 using System.Text.RegularExpressions;
-using Model.UserMgtClassModel;
+using static Model.UserMgtClassModel;
 using Model.Task;
 using Model.WordDocumentObject;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using DBUtility.PhoneInterface;
-using Model.GetAPARStrModel;
+using static Model.GetAPARStrModel;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,6 +1,6 @@
 namespace DBUtility.PhoneInterface
 {
-    using Model.GetAPARStrModel;
+    using static Model.GetAPARStrModel;
     using Support;
     using System.Collections.Generic;
     using System.Data;

@@ -1,5 +1,5 @@
 using Model;
-using Model.GetAPARStrModel;
+using static Model.GetAPARStrModel;
 using Support;
 using System.Collections.Generic;
 using System.Data;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using Model;
 using DBUtility;
 using Model.ThrowServiceClass;

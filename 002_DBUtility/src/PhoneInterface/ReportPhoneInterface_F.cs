@@ -1,4 +1,4 @@
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using Support;
 using System.Collections.Generic;
 using System.Data;

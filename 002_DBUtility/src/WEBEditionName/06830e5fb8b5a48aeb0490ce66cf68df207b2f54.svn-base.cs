@@ -147,11 +147,6 @@ namespace DBUtility.WEBEditionName
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql)), index);
         }
 
-        private static int CountRows(DataTable table)
-        {
-            return ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table));
-        }
-
         private static string ReadCell(DataTable table, int row, string column)
         {
             return InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(table), row), column));

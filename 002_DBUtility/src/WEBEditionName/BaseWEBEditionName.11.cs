@@ -62,21 +62,7 @@ namespace DBUtility.WEBEditionName
         /// <returns>成功返回true,失败返回false</returns>
         public abstract bool DelPtypeGroupSet(String ptypeId, string typeid, string DBName);
 
-        /// <summary>
-        /// 获取品牌套办中所关联的商品
-        /// </summary>
-        /// <param name="DBName">数据库</param>
-        /// <returns>返回结果集</returns>
-        public abstract DataTable GetFastCommodities(string DBName);
 
-        /// <summary>
-        /// 获取自动盘点列表
-        /// </summary>
-        /// <param name="page"></param>
-        /// <param name="pagesize"></param>
-        /// <param name="count"></param>
-        /// <returns></returns>
-        public abstract DataTable GetAutoCheckInList(int page, int pagesize, ref int count, string DBName);
 
 
         /// <summary>
@@ -87,12 +73,6 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public abstract int DeleteUserRights(String LoginID, int Num, string DBName);
 
-        /// <summary>
-        /// 判断备选席位人账号是否重复
-        /// </summary>
-        /// <param name="LoginID">备选席位人账号</param>
-        /// <returns></returns>
-        public abstract int RepeatLoginID(String LoginID, string DBName);
 
 
     }

@@ -35,53 +35,9 @@ namespace DBUtility.WEBEditionName
             return 1;
         }
 
-        public virtual int NewDocumentClassOrFiles(string type, string typeid, string parid, string classid, string loginid, string fileid, double filesize, string fileurl, string leveal, string fullname, string namepy, string DBName)
-        {
-            return 1;
-        }
-        public virtual int UpdateDocumentClass(string type, string operation, string typeid, string newname, string DBName)
-        {
-            return 1;
-        }
-        public virtual DataTable GetDocumentBySrc(string type, string src, string fullname, string leveal, string DBName)
-        {
-            return new DataTable();
-        }
-        public virtual int RenameDocumentClassOrFile(string type, string fileid, string newname, string DBName)
-        {
-            return 1;
-        }
-        /// <summary>
-        /// 根据员工id，与部门id,删除部门下关联的员工
-        /// </summary>
-        /// <param name="num"></param>
-        /// <param name="DBName"></param>
-        /// <returns></returns>
-        public virtual int DelTeam(string num, string DBName)
-        {
-            return 1;
-        }
-        /// <summary>
-        /// 返回班次id，班次名称
-        /// </summary>
-        /// <param name="teamid"></param>
-        /// <param name="DBName"></param>
-        /// <returns></returns>
-        public virtual DataTable GetAttenIntervalList(string teamid, string DBName)
-        {
-            return new DataTable();
-        }
 
 
-        public virtual int IfCommoditiesImagesExists(string ptypeid, string nubcount, string DBName)
-        {
-            return 1;
-        }
 
-        public virtual int NewQRCodeImg(byte[] imageBytes, string DBName)
-        {
-            return 1;
-        }
     }
 
 

@@ -6,7 +6,6 @@ namespace DBUtility.WEBEditionName
     public abstract partial class BaseWEBEditionName
     {
         #region 保存基本信息
-        public abstract int NewDocumentClassOrFiles(string type, string typeid, string parid, string classid, string loginid, string fileid, double filesize, string fileurl, string leveal, string fullname, string namepy,string DBName);
 
 
         public int NewDocumentClassOrFiles(string fileExtension, string type, string typeid, string parid, string classid, string loginid, string fileid, double filesize, string fileurl, string leveal, string fullname, string namepy,string DBName)

@@ -8,7 +8,6 @@ namespace DBUtility.WEBEditionName
 {
     public abstract partial class BaseWEBEditionName
     {
-        public abstract DataTable GetUserList(string DBName);
 
         public DataTable GetUserList(string DBName, string weichatid)
         {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data;
 
 namespace DBUtility.WEBEditionName
@@ -933,30 +933,10 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public abstract bool InsertCheckPtypeCode(string ptypeCode, string ptypeName, string DBName);
 
-        /// <summary>
-        /// ptypeId comes first, ahead of the code and name used in the insert check.
-        /// </summary>
-        public abstract bool EditCheckPtypeCode(string ptypeId, string ptypeCode, string ptypeName, string DBName);
 
-        /// <summary>
-        /// ptypeId comes first, then code, name and comment.
-        /// </summary>
-        public abstract bool EditPtypeGroup(string ptypeId, string ptypeCode, string ptypeName, string comment, string DBName);
 
-        /// <summary>
-        /// This deletes by ptypeId and reports bool only.
-        /// </summary>
-        public abstract bool DelPtypeGroup(string ptypeId, string DBName);
 
-        /// <summary>
-        /// This links a product ID to a commodity customer ID.
-        /// </summary>
-        public abstract bool AddPtypeGroupSet(string ptypeid, string commodityBtypeid, string DBName);
 
-        /// <summary>
-        /// This removes the link identified by ptypeId and typeid.
-        /// </summary>
-        public abstract bool DelPtypeGroupSet(string ptypeId, string typeid, string DBName);
 
         /// <summary>
         /// This matches UpdateLimitGroupSet but has no Sort argument.
@@ -1345,10 +1325,6 @@ namespace DBUtility.WEBEditionName
         public abstract DataTable  GetBossOneTable(string beginDate, string endDate, string STypeID,string OperatorID, string DBName);
         #endregion
         #region 基础权限复制
-        /// <summary>
-        /// Num is an int here, while the similar DeleteAutoCheckInPerson takes Num as a string.
-        /// </summary>
-        public abstract int DeleteUserRights(string LoginID,int Num, string DBName);
         /// <summary>
         /// 重复登录账户
         /// </summary>
@@ -2532,10 +2508,6 @@ namespace DBUtility.WEBEditionName
         #endregion
 
         #region 员工离职
-        /// <summary>
-        /// The parameter is DbName here.
-        /// </summary>
-        public abstract DataTable GetLoginData(string imie, string name, string type, string tel, string virual, string DbName);
 
         /// <summary>
         /// This is keyed by imie and virtual name.
@@ -3625,16 +3597,6 @@ namespace DBUtility.WEBEditionName
         #endregion
 
         #region 表头维护
-        /// <summary>
-        /// 获取登录人表格
-        /// </summary>
-        /// <param name="searchUserName"></param>
-        /// <param name="page"></param>
-        /// <param name="pageSize"></param>
-        /// <param name="total"></param>
-        /// <param name="DBName"></param>
-        /// <returns></returns>
-        public abstract DataTable GetLoginData(string searchUserName, int page, int pageSize, ref int total, string DBName);
 
         #endregion
 

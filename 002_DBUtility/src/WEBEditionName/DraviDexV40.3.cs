@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Linq;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 namespace DBUtility.WEBEditionName
 {
     public partial class DraviDexV40 : BaseWEBEditionName

@@ -10,7 +10,7 @@ using System.Data.SQLite;
 using System.Data.SqlClient;
 using Model.Web_MD_OPEN;
 using Newtonsoft.Json;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Common.Encrypt;
 using System.Management;
 using MyDataGrid;

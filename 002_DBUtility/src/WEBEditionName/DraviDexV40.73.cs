@@ -5,7 +5,7 @@ using System.Text;
 using System.Data;
 
 using System.Data.SqlClient;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Model;
 using System.Data.OleDb;
 using Support;

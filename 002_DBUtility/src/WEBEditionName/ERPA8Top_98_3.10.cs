@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 
 using Model;
 using DBUtility;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data.SqlClient;
 using System.Data.SQLite;
 

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using DBUtility;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Support;
 
 namespace DBUtility.WEBEditionName

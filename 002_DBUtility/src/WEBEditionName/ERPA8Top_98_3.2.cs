@@ -1,6 +1,6 @@
 using Model;
 using Model.Sys;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Support;
 using System;
 using System.Collections.Generic;

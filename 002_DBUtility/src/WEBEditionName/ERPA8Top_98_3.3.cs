@@ -5,7 +5,7 @@ using Model;
 using Model.JsonResult;
 using System.Data;
 using System.Data.SqlClient;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Newtonsoft.Json;
 using BaseHash;
 using Ionic.Zip;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Data;
 using DBUtility;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data.SqlClient;
 using System.Data.Odbc;
 

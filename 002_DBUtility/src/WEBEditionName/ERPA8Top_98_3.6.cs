@@ -1,7 +1,7 @@
 using System.Data;
 using DBUtility.BaseName;
 using DBUtility.WEBEditionName.Lookups;
-using Model.Web_Query;
+using static Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {

@@ -1,5 +1,5 @@
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Support;
 using System;
 using System.Collections.Generic;

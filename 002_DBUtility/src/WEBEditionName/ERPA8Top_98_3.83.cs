@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Data;
 using System.Web;
 using Model;
-using Model.RalmevelZenmefenModel;
+using static Model.RalmevelZenmefenModel;
 
 namespace DBUtility.WEBEditionName
 {

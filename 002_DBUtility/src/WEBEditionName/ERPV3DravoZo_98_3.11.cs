@@ -16,7 +16,7 @@ using Aspose.Cells;
 using System.Net.Sockets;
 using zlib;
 using System.Xml.Serialization;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Runtime.InteropServices.ComTypes;
 
 using System.Security;

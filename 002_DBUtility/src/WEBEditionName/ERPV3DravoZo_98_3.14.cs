@@ -6,7 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using DBUtility;
 
 namespace DBUtility.WEBEditionName

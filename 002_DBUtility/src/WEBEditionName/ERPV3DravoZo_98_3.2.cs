@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Support;
 
 namespace DBUtility.WEBEditionName

@@ -12,7 +12,7 @@ using Model.Interface;
 using Model.Print.PrintEntiry;
 using Model.ResponseModel;
 using Model.Report.Output;
-using Model.Web_Query;
+using static Model.Web_Query;
 using DBUtility.EPSAutoPartInterface;
 
 namespace DBUtility.WEBEditionName

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
 using AidStrings;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Model.BaseSetting;
 using Model.Web_Bill;
 using Model;

@@ -7,7 +7,7 @@ using Model.ReportFormsOther;
 using Maticsoft.DBUtility;
 using DBUtility.Model;
 using TransApp;
-using Model.Belrator_Select_Model;
+using static Model.Belrator_Select_Model;
 using Model.ReportFormsSource;
 using Model.Additional;
 using Newtonsoft.Json;

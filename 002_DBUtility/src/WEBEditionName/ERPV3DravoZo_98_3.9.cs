@@ -2,7 +2,7 @@ using System.Data;
 using System.Linq;
 using DBUtility;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {

@@ -1,6 +1,6 @@
 using DBUtility;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System;
 using System.Data;
 using System.Text;

@@ -11,7 +11,7 @@ using RestSharp;
 using Model.Web_Result;
 using Model;
 using Newtonsoft.Json;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Model.Web_Result.I_Project.B_DB;
 using Model.Web_Query.I_Query_DB;
 using DBUtility.other;

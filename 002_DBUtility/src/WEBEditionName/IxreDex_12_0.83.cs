@@ -6,7 +6,7 @@ using Model;
 using System.Data;
 using DBUtility.DBRelated;
 using Maticsoft.Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using DBUtility.Replace;
 
 namespace DBUtility.WEBEditionName

@@ -9,7 +9,7 @@ using Model.View;
 using DBUtility.MessageEnum;
 using Model.Sys;
 using Newtonsoft.Json;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data.SQLite;
 
 namespace DBUtility.WEBEditionName

@@ -1,7 +1,7 @@
 using DBUtility.WEBEditionName;
 using Model;
-using Model.RalmevelZenmefenModel;
-using Model.Belrator_Select_Model;
+using static Model.RalmevelZenmefenModel;
+using static Model.Belrator_Select_Model;
 using System;
 using System.Collections.Generic;
 using System.Data;

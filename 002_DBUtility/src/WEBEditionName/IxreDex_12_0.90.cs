@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using DBUtility.WEBEditionName;
 using Model.Common;
-using Model.Belrator_Select_Model;
+using static Model.Belrator_Select_Model;
 using Model.WechatModels;
 using log4net;
 

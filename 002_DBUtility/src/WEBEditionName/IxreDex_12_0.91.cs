@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using DBUtility.ZTSystem;
 using Model.System;
-using Model.Web_Query;
+using static Model.Web_Query;
 using DBUtility;
 using System.Data.SQLite;
 using Newtonsoft.Json;

@@ -2,7 +2,7 @@ using DBUtility.LORRAREX;
 using DBUtility.IXVOVIO;
 using Model;
 using Model.IXVOVIO;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;

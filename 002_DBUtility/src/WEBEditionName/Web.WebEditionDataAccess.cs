@@ -4,7 +4,7 @@ using System.Linq;
 using System.Data.SQLite;
 using log4net;
 using System.Data.SqlClient;
-using Model.Web_Query;
+using static Model.Web_Query;
 using DBUtility;
 
 namespace DBUtility.WEBEditionName

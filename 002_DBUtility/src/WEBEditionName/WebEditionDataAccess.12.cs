@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using DBUtility;
 using DBUtility.WEBEditionName;
-using Model.Web_Query;
+using static Model.Web_Query;
 
 #endregion
 

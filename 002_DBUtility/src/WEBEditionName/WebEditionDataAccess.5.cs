@@ -1,6 +1,6 @@
 using DBUtility.ToolEditionName;
 using Dos.ORM;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System;
 using System.Data;
 using System.Linq;

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Support;
 
 namespace DBUtility.WEBEditionName

@@ -10,7 +10,7 @@ using DBUtility.WEBEditionName;
 
 using Model;
 
-using Model.Belrator_Select_Model;
+using static Model.Belrator_Select_Model;
 
 namespace DBUtility.WEBEditionName
 {

@@ -4,7 +4,7 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace DBUtility.WEBEditionName
