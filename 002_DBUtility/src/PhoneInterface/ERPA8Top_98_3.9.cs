@@ -118,7 +118,7 @@ namespace DBUtility.PhoneInterface
 		/// <param name="edate"></param>
 		/// <param name="ename"></param>
 		/// <returns></returns>
-		public override DataTable GetRalvetix(string ename, string edate, string DbName)
+		public override DataTable GetXuyifang(string ename, string edate, string DbName)
 		{
 			DataTable dt = new DataTable();
 			string SQL = "";

@@ -17,7 +17,7 @@ namespace DBUtility.PhoneInterface
         /// <param name="SumQty"></param>
         /// <param name="SumTotal"></param>
         /// <returns></returns>
-        public override DataTable GetCargoPTypeReport(GetCargoPTypeReportObject back, int pageSize, int pageIndex, out string SumQty, out string SumTotal)
+        public override DataTable GetCargoPTypeReport(GetCargoPTypeReportObject back, int pageSize, int pageIndex, ref string SumQty, ref string SumTotal)
         {
             string strSumColum = "";
             //总店管理员

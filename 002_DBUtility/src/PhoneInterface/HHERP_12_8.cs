@@ -766,7 +766,7 @@ where ISNULL(bpm.QtyStock,0) > 0 " + havingStr + "\r\n\t\t";
             return dt;
         }
 
-        public override DataTable Wlt_cusptype_bysalman_have(string DbName, string typeid)
+        public DataTable Wlt_cusptype_bysalman_have(string DbName, string typeid)
         {
             var sql = @"SELECT DISTINCT Bp.PID,Bp.GDsID,Bp.PBarCode
 		,Bp.PDate,Bp.CPlace,Bp.enddate,Bp.GSpec

@@ -164,7 +164,7 @@ namespace DBUtility.PhoneInterface
         /// <param name="ename"></param>
         /// <param name="edate"></param>
         /// <returns></returns>
-        public override DataTable GetAltaro(string ename, string edate, string DbName)
+        public override DataTable GetWeifang(string ename, string edate, string DbName)
         {
             ename = EscapeSql(ename);
             edate = EscapeSql(edate);

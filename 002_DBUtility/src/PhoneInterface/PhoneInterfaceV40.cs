@@ -406,7 +406,7 @@ namespace DBUtility.PhoneInterface
         /// 单据统计-业务拜访记录
         /// </summary>
         /// <param name="strGUID">拜访GUID</param>
-        public override DataTable GetAccessRecord(string DbName, string strGUID)
+        public DataTable GetAccessRecord(string DbName, string strGUID)
         {
             StringBuilder strSql = new StringBuilder();
             DataTable result = new DataTable();

@@ -598,7 +598,7 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// DBName comes first here and the TypeID second.
         /// </summary>
-        public abstract DataTable GetRALMEVELCommoditiesTreeList(string DBName, string TypeID);
+        public abstract DataTable GetWLTCommoditiesTreeList(string DBName, string TypeID);
         #endregion
 
         #region 标签管理
@@ -674,7 +674,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="typeid"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetRALMEVELCustomersTreeList(string DBName, string TypeID);
+        public abstract DataTable GetWLTCustomersTreeList(string DBName, string TypeID);
 
         /// <summary>
         /// All filters are strings, and the month bounds use String, which is the same type. Paging
@@ -768,7 +768,7 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// The where argument is a plain string, and paging is page then pagesize.
         /// </summary>
-        public abstract DataTable GetRALMEVELUserRightsList(int page, int pagesize, ref int count, string where, string DBName);
+        public abstract DataTable GetWLTUserRightsList(int page, int pagesize, ref int count, string where, string DBName);
 
         /// <summary>
         /// 用户登录验证，查看账号是否启用
@@ -946,16 +946,16 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// strWhere is passed through as a string.
         /// </summary>
-        public abstract DataTable GetRALMEVELRightsSetting(int page, int pagesize, ref int count, string strWhere, string DBName);
+        public abstract DataTable GetWLTRightsSetting(int page, int pagesize, ref int count, string strWhere, string DBName);
 
         /// <summary>
         /// Both tree lists take only DBName.
         /// </summary>
-        public abstract DataTable GetRALMEVELMobileTreeList(string DBName);
+        public abstract DataTable GetWLTMobileTreeList(string DBName);
         /// <summary>
         /// This takes only DBName.
         /// </summary>
-        public abstract DataTable GetRALMEVELServTreeList(string DBName);
+        public abstract DataTable GetWLTServTreeList(string DBName);
 
         /// <summary>
         /// 获取权限组
@@ -988,12 +988,12 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// This is keyed by a user ID.
         /// </summary>
-        public abstract DataTable GetRALMEVELPriceRightsList(string userid, string DBName);
+        public abstract DataTable GetWLTPriceRightsList(string userid, string DBName);
         /// <summary>
         /// This overload takes five strings and is separate from the three-string overload below.
         /// The compiler picks between them by argument count.
         /// </summary>
-        public abstract int UpdateRALMEVELPriceRights(string userid, string pricetypeid, string pricetypename, string operation, string DBName);
+        public abstract int UpdateWLTPriceRights(string userid, string pricetypeid, string pricetypename, string operation, string DBName);
         /// <summary>
         /// 批量获取商品权限下拉框数据
         /// </summary>
@@ -1008,7 +1008,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="aUserID"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetRALMEVELCommoditiesRightsList(string sqlWhere,string order,string ParId, string UserId, string DBName,string search);
+        public abstract DataTable GetWLTCommoditiesRightsList(string sqlWhere,string order,string ParId, string UserId, string DBName,string search);
         /// <summary>
         /// 根据商品类型查询
         /// </summary>
@@ -1032,7 +1032,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="aUserID"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetRALMEVELWarehousesRights(string sqlWhere,string order, string ParId, string UserId, string DBName, string search);
+        public abstract DataTable GetWLTWarehousesRights(string sqlWhere,string order, string ParId, string UserId, string DBName, string search);
         /// <summary>
         ///获取银行权限
         /// </summary>
@@ -1043,17 +1043,17 @@ namespace DBUtility.WEBEditionName
         /// <param name="DBName"></param>
         /// <param name="search"></param>
         /// <returns></returns>
-        public abstract DataTable GetRALMEVELBankRights(string typeId, string UserId, string aparidd, string type, string DBName,string search);
+        public abstract DataTable GetWLTBankRights(string typeId, string UserId, string aparidd, string type, string DBName,string search);
 
         /// <summary>
         /// Unlike its neighbours, there are no sqlWhere or order arguments.
         /// </summary>
-        public abstract DataTable GetRALMEVELStaffMemberRights(string ParId, string UserId, string DBName,string search);
+        public abstract DataTable GetWLTStaffMemberRights(string ParId, string UserId, string DBName,string search);
         /// <summary>
         /// This follows the same sqlWhere, order, ParId, UserId, DBName, search order as the other
         /// rights list methods.
         /// </summary>
-        public abstract DataTable GetRALMEVELBranchList(string sqlWhere,string order, string ParId, string UserId, string DBName, string search);
+        public abstract DataTable GetWLTBranchList(string sqlWhere,string order, string ParId, string UserId, string DBName, string search);
         /// <summary>
         /// 获取部门权限
         /// </summary>
@@ -1070,7 +1070,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="where"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetRALMEVELCopyRightsList(string where, string DBName);
+        public abstract DataTable GetWLTCopyRightsList(string where, string DBName);
         /// <summary>
         /// 执行删除
         /// </summary>
@@ -1078,21 +1078,21 @@ namespace DBUtility.WEBEditionName
         /// <param name="FromID"></param>
         /// <param name="DBName"></param>
         /// <returns>这里返回的是影响的行数</returns>
-        public abstract int DeleteRALMEVELRights(string _LoginID, string FromID, string DBName);
+        public abstract int DeleteWLTRights(string _LoginID, string FromID, string DBName);
         /// <summary>
         /// 复制基础权限
         /// </summary>
         /// <param name="_LoginID"></param>
         /// <param name="FromID"></param>
         /// <param name="DBName"></param>
-        public abstract int CopyRALMEVELBasicRights(string _LoginID, string FromID, string DBName);
+        public abstract int CopyWLTBasicRights(string _LoginID, string FromID, string DBName);
         /// <summary>
         /// 复制价格权限
         /// </summary>
         /// <param name="_LoginID"></param>
         /// <param name="FromID"></param>
         /// <param name="DBName"></param>
-        public abstract int UpdateRALMEVELPriceRights(string _LoginID, string FromID, string DBName);
+        public abstract int UpdateWLTPriceRights(string _LoginID, string FromID, string DBName);
         /// <summary>
         /// 批量设置商品权限下拉框
         /// </summary>

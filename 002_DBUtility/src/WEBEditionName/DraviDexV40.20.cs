@@ -154,7 +154,7 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// 获取徐州客户列表
         /// </summary>
-        public override DataTable GetRALMEVELCustomersTreeList(string DBName, string TypeID)
+        public override DataTable GetWLTCustomersTreeList(string DBName, string TypeID)
         {
             StringBuilder strSql = new StringBuilder();
             // An empty TypeID lists the fixed region with root code "0199"; any other value

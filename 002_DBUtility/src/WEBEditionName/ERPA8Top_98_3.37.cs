@@ -19,7 +19,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="FromID"></param>
         /// <param name="DBName"></param>
         /// <returns>大于0 成功 小于等于0 失败</returns>
-        public override int CopyRALMEVELBasicRights(string _LoginID, string FromID, string DBName)
+        public override int CopyWLTBasicRights(string _LoginID, string FromID, string DBName)
         {
             #region 2963 售前架构基表 权限复制
             StringBuilder strInsert = new StringBuilder();
@@ -75,7 +75,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="FromID"></param>
         /// <param name="DBName"></param>
         /// <returns>大于0 成功 小于等于0 失败</returns>
-        public override int UpdateRALMEVELPriceRights(string _LoginID, string FromID, string DBName)
+        public override int UpdateWLTPriceRights(string _LoginID, string FromID, string DBName)
         {
             #region 2963 售前架构基表 价格权限
             StringBuilder strInsert = new StringBuilder();

@@ -15,7 +15,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="employee">员工ID</param>
         /// <param name="zt">状态(1.正常，2.异常，3.漏签)</param>
         /// <param name="rg">范围：con1.当前关联的销售员，con2.关联的部门</param>
-        public override DataTable GetAttendanceList(string starttime,string endtime, string employee,string zt ,string rg,int pagesize,int page,out int count,string cusname,string DBName)
+        public override DataTable GetAttendanceList(string starttime,string endtime, string employee,string zt ,string rg,int pagesize,int page,ref int count,string cusname,string DBName)
         {
             string ltj = string.Empty;
             string ctj = string.Empty;
@@ -99,7 +99,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         /// <param name="loginid">客户ID</param>
         /// <param name="btypeid">公司名称</param>
-        public override DataTable ShowCusAttendanceList(string starttime, string endtime,string loginid, string btypeid, int pagesize, int page, out int count,string DBName)
+        public override DataTable ShowCusAttendanceList(string starttime, string endtime,string loginid, string btypeid, int pagesize, int page, ref int count,string DBName)
         {
             string strwhere = "";
             if (!string.IsNullOrEmpty(loginid))
@@ -143,7 +143,7 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// 客户调查照片查询
         /// </summary>
-        public override DataTable ShowCusPhotoList(int pagesize, int page, string begindate, string enddate, string btypeid,string loginid, out int count,string DBName)
+        public override DataTable ShowCusPhotoList(int pagesize, int page, string begindate, string enddate, string btypeid,string loginid, ref int count,string DBName)
         {
             string strwhere = "";
 

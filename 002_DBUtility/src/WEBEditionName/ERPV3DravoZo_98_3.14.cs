@@ -13,7 +13,7 @@ namespace DBUtility.WEBEditionName
 {
     partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
     {
-        public override DataTable GetBillCheckSourceList(int start, int length, out int count, Query_BillCheck qbc, string DBName)
+        public override DataTable GetBillCheckSourceList(int start, int length, ref int count, Query_BillCheck qbc, string DBName)
         {
             string strsql = "";
             string addstrsql = "";

@@ -42,7 +42,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="pagesize"></param>
         /// <param name="count"></param>
         /// <returns></returns>
-        public override DataTable GetWLTUserRightsList(int page, int pagesize, out int count, string where, string DBName)
+        public override DataTable GetWLTUserRightsList(int page, int pagesize, ref int count, string where, string DBName)
         {
             StringBuilder filterStr = new StringBuilder("");
             if (string.IsNullOrWhiteSpace(where) == false) //查询
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
         /// 查询权限分组
         /// </summary>
         /// <returns></returns>
-        public override DataTable GetRightsGroup(string DBName, int pagesize, int page, out int count)
+        public override DataTable GetRightsGroup(string DBName, int pagesize, int page, ref int count)
         {
             string sqlWhere = string.Format(@"select * from (select ROW_NUMBER() OVER (ORDER BY id) AS Row,* from limitGroup(NOLOCK) WHERE FlagDel=1) as A WHERE  A.Row >{0}  and A.Row<={1}", (page + 1), (page + pagesize));
 
@@ -122,7 +122,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         /// <param name="strWhere"></param>
         /// <returns></returns>
-        public override DataTable GetWLTRightsSetting(int page, int pagesize, out int count, string strWhere, string DBName)
+        public override DataTable GetWLTRightsSetting(int page, int pagesize, ref int count, string strWhere, string DBName)
         {
             string sqlcountStr = "select count(1) from Check_Menu where 1=1 " + strWhere;
             count = int.Parse(DbHelperSQL.GetSingle(DbHelperSQL.GetConnection(DBName), sqlcountStr).ToString());

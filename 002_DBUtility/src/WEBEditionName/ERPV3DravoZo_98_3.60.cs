@@ -70,7 +70,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="page">page</param>
         /// <param name="counts">查询总数</param>
         /// <returns>促销规则</returns>
-        public override DataTable GetPromoRule(string ptypeId, string strDateLD, string endDateLD, string strDateCX, string endDateCX, string name, int pageSize, int page, out int counts, string DBName)
+        public override DataTable GetPromoRule(string ptypeId, string strDateLD, string endDateLD, string strDateCX, string endDateCX, string name, int pageSize, int page, ref int counts, string DBName)
         {
             string condition = string.Empty;
             if (ptypeId.Length > 0)
@@ -185,7 +185,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="billNid">单据类型</param>  
         /// <param name="DBName">DBName</param>       
         /// <returns>能起作用的促销单</returns>
-        public override DataTable GetPromoBtype(string btypeid, string billNid, int pagesize, int page, out int count, string DBName, string BillType, string TypeUseruuID)
+        public override DataTable GetPromoBtype(string btypeid, string billNid, int pagesize, int page, ref int count, string DBName, string BillType, string TypeUseruuID)
         {
             //调用存储过程创建促销
             DBHelperSQL.QuerySP(DBName, "NF_VIP_CreatePromo");

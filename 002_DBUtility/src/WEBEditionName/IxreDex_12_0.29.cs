@@ -37,7 +37,7 @@ namespace DBUtility.WEBEditionName
         }
 
         //HH2.0IISyvoVio 获取移动模块列表
-        public override DataTable GetWLTUserRightsList(int page, int pagesize, out int count, string where, string DBName)
+        public override DataTable GetWLTUserRightsList(int page, int pagesize, ref int count, string where, string DBName)
         {
             StringBuilder strsql = new StringBuilder("");
             if (!string.IsNullOrEmpty(@where))
@@ -90,7 +90,7 @@ namespace DBUtility.WEBEditionName
         }
 
         //获取权限组
-        public override DataTable GetRightsGroup(string DBName, int pagesize, int page, out int count)
+        public override DataTable GetRightsGroup(string DBName, int pagesize, int page, ref int count)
         {
             string strSql = string.Format("select * from ( select row_number() over(order by ID) as ROWID,* from TD_Limit) t where ROWID>{0}*({1}-1) and ROWID<={0}*({1})", pagesize, page);
 
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="count"></param>
         /// <param name="strWhere"></param>
         /// <returns></returns>
-        public override DataTable GetWLTRightsSetting(int page, int pagesize, out int count, string strWhere, string DBName)
+        public override DataTable GetWLTRightsSetting(int page, int pagesize, ref int count, string strWhere, string DBName)
         {
             string strSql = string.Format(@"select
                                              ID,MultRightsTreeId,LimitId,a='权限树:'+ (select Name from V_MultRightsTree t where t.id =r.MultRightsTreeId),b='权限组:'+(select LimitName from TD_Limit l where l.Id =r.LimitId)

@@ -7,7 +7,7 @@ namespace DBUtility.WEBEditionName
     public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         #region  复制基础权限
-        public override int CopyRALMEVELBasicRights(string _LoginID, string FromID, string DBName) {
+        public override int CopyWLTBasicRights(string _LoginID, string FromID, string DBName) {
             StringBuilder builder = Lookups.StringBuilderFactory.Create();
             string[] parameters = Lookups.StringArrayFactory.CreateStringArray(Lookups.IntLookup.GetInt(184400));
             parameters[Lookups.IntLookup.GetInt(184404)] = Lookups.LiteralStrings.GetString(440535);
@@ -59,7 +59,7 @@ namespace DBUtility.WEBEditionName
         #endregion
 
         #region  复制价格权限
-        public override int UpdateRALMEVELPriceRights(string _LoginID, string FromID, string DBName)
+        public override int UpdateWLTPriceRights(string _LoginID, string FromID, string DBName)
         {
             StringBuilder builder = Lookups.StringBuilderFactory.Create();
             string[] parameters = Lookups.StringArrayFactory.CreateStringArray(Lookups.IntLookup.GetInt(184576));

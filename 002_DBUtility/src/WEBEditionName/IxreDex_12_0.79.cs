@@ -17,7 +17,7 @@ namespace DBUtility.WEBEditionName
         /// -----方法说明：JALRIVO：手工下班到家、应酬活动统计表，用作app中主营流失客户。
         /// -----返回内容：返回内容。
         /// </summary>
-        public override DataTable GetCustomerVisitData(string searchData, string cusData, string areaData, string levelData, string visitPersonData, string stateData, int page, int pageSize, out int count, string DBName, out DataTable dataTable, string loginid, string SysType)
+        public override DataTable GetCustomerVisitData(string searchData, string cusData, string areaData, string levelData, string visitPersonData, string stateData, int page, int pageSize, ref int count, string DBName, ref DataTable dataTable, string loginid, string SysType)
         {
             //定义变量列表
             string cusWhere = "";
@@ -138,7 +138,7 @@ namespace DBUtility.WEBEditionName
         /// -----方法说明：下拉列表的筛选。
         /// -----返回内容：返回内容。
         /// </summary>
-        public override DataTable GetBtypeSelect(string fullNameOrUserCode, string parid, out int count, int page, int pageSize, string DBName)
+        public override DataTable GetBtypeSelect(string fullNameOrUserCode, string parid, ref int count, int page, int pageSize, string DBName)
         {
             string where = "";
             string sql = "";

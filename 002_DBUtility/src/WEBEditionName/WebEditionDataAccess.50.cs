@@ -18,7 +18,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="count"></param>
         /// <param name="teamid"></param>
         /// <returns></returns>
-        public override DataTable GetKaoQianCountList(string month, string employeeid, int pagesize, int page, out int count, string teamid, string DBName)
+        public override DataTable GetKaoQianCountList(string month, string employeeid, int pagesize, int page, ref int count, string teamid, string DBName)
         {
             DataTable EmployeeDt = Support.SingletonHolder0573.CreateTable();
             DataTable ReturnDt = Support.SingletonHolder0573.CreateTable();

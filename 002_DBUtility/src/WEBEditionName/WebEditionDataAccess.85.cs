@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// 销售收款对账接口
         /// </summary>
-        public override DataTable GetGraspPayData(string Business_ID, string STypeID, string ATypeID, string UserID, int page, int pageSize, out int total, string DBName, string EditionName)
+        public override DataTable GetGraspPayData(string Business_ID, string STypeID, string ATypeID, string UserID, int page, int pageSize, ref int total, string DBName, string EditionName)
         {
             // i counts the conditions already added. The first condition opens with "where" and
             // each later one with "and", so the order of the blocks sets the text but not the
@@ -56,7 +56,7 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// 收款单对账接口
         /// </summary>
-        public override DataTable GetShareAccountData(string Business_ID, string BeginDate, string EndDate, string ShareUser, string BtypeID, string PayStatus, out int total, out DataTable dtSum, int page, int pageSize, string DBName)
+        public override DataTable GetShareAccountData(string Business_ID, string BeginDate, string EndDate, string ShareUser, string BtypeID, string PayStatus, ref int total, ref DataTable dtSum, int page, int pageSize, string DBName)
         {
             int i = 0;
             string query = "";
@@ -122,7 +122,7 @@ namespace DBUtility.WEBEditionName
         /// 根据日期、配送员、配送状态查询配送员明细接口
         /// </summary>
         public override DataTable GetDetailDispatchBillList(string dispatchDate_begin, string dispatchDate_end, string userid, string dispatchState, string dispatchUnCom
-, out int total, int page, int pageSize, string DBName)
+, ref int total, int page, int pageSize, string DBName)
         {
             int i = 0;
             string query = "";
@@ -154,7 +154,7 @@ namespace DBUtility.WEBEditionName
         /// 配送品种明细查询接口
         /// </summary>
         public override DataTable GetDetailDispatchPtypeList(string dispatchDate_begin, string dispatchDate_end, string userid, string dispatchState, string dispatchUnCom
-    , out int total, int page, int pageSize, string DBName)
+    , ref int total, int page, int pageSize, string DBName)
         {
             int i = 0;
             string query = "";
