@@ -8,7 +8,7 @@ using static Model.UserMgtClassModel;
 using EVTAVIA.DBUtility;
 using DBUtility;
 using static Model.OrderClassModel;
-using Model.WltZenmefenModel;
+using static Model.RalmevelZenmefenModel;
 //
 namespace DBUtility.PhoneInterface
 {
