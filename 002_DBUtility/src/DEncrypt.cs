@@ -4,8 +4,6 @@ using System.Security.Cryptography;
 using System.Web.Security;
 using System.IO;
 using Newtonsoft.Json;
-using Aspose.Cells;
-using Aspose.Cells.Charts;
 
 using System.Data;
 using Microsoft.Win32;

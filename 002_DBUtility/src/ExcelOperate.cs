@@ -29,17 +29,30 @@ namespace DBUtility
                 return ds;
             }
 
-            Aspose.Cells.Workbook workbook = new Aspose.Cells.Workbook(xlsFileName);
-            Aspose.Cells.WorksheetCollection sheets = workbook.Worksheets;
+            NPOI.SS.UserModel.IWorkbook workbook;
+            using (FileStream fs = new FileStream(xlsFileName, FileMode.Open, FileAccess.Read))
+            {
+                workbook = NPOI.SS.UserModel.WorkbookFactory.Create(fs);
+            }
+            NPOI.SS.UserModel.DataFormatter formatter = new NPOI.SS.UserModel.DataFormatter();
 
             ds = new DataSet();
-            foreach (Aspose.Cells.Worksheet sheet in sheets)
+            for (int s = 0; s < workbook.NumberOfSheets; s++)
             {
+                NPOI.SS.UserModel.ISheet sheet = workbook.GetSheetAt(s);
                 //读取一个sheet页
                 DataTable dt = new DataTable();
                 //获取行数和列数
-                int rows = sheet.Cells.MaxDataRow + 1;
-                int cols = sheet.Cells.MaxDataColumn + 1;
+                int rows = sheet.LastRowNum + 1;
+                int cols = 0;
+                for (int r = 0; r < rows; r++)
+                {
+                    NPOI.SS.UserModel.IRow row = sheet.GetRow(r);
+                    if (row != null && row.LastCellNum > cols)
+                    {
+                        cols = row.LastCellNum;
+                    }
+                }
                 if (rows <= 1 || cols <= 0)
                 {
                     continue;
@@ -47,8 +60,7 @@ namespace DBUtility
                 //第一行是列名，将列名生成构造DataTable
                 for (int j = 0; j < cols; j++)
                 {
-                    Aspose.Cells.Cell cell = sheet.Cells[0, j];
-                    string value = cell.Text;
+                    string value = formatter.FormatCellValue(sheet.GetRow(0)?.GetCell(j));
                     //字段名不允许有Null值或为空
                     if (string.IsNullOrEmpty(value))
                     {
@@ -62,8 +74,7 @@ namespace DBUtility
                     DataRow dr = dt.NewRow();
                     for (int j = 0; j < cols; j++)
                     {
-                        Aspose.Cells.Cell cell = sheet.Cells[i, j];
-                        string value = cell.Text;
+                        string value = formatter.FormatCellValue(sheet.GetRow(i)?.GetCell(j));
                         dr[j] = value;
                     }
                     dt.Rows.Add(dr);

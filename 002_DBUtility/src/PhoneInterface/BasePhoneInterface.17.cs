@@ -4,7 +4,6 @@ using Ionic.Zip;
 using System.Data;
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;
-using Aspose.Cells;
 using Model;
 using DBUtility.Export;
 using Model.HelperProcessers;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data;
 using System.Data.OleDb;
 using ICSharpCode.SharpZipLib.Zip;
-using RestSharp;
 using System.Security.Cryptography;
 
 namespace DBUtility.PhoneInterface

@@ -1,7 +1,6 @@
 using DBUtility.PhoneInterface;
 using DBUtility.PhoneInterface.ERP;
 using DBUtility.SaleInterface;
-using log4net;
 using Model.JsonClass;
 using System;
 using System.Data;

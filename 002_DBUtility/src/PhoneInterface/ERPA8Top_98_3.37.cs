@@ -4,7 +4,6 @@ using System.Data.SQLite;
 using Model;
 using Model.ServiceResult;
 using BaseHash;
-using RestSharp;
 using System.IO.Compression;
 using DBUtility;
 using ClassLibraryMD;

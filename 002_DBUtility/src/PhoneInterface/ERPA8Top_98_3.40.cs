@@ -4,12 +4,10 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using RestSharp.Extensions;
 
 using Newtonsoft.Json;
 using Model;
 using Newtonsoft.Json.Linq;
-using RestSharp;
 using Model.JsonClass;
 
 namespace DBUtility.PhoneInterface

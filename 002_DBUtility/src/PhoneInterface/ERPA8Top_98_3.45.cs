@@ -10,11 +10,8 @@ using Model.JsonClass;
 using Newtonsoft.Json;
 using Model.XmlClass;
 using Model;
-using log4net;
-using log4net.Appender;
 using ClassLibraryMD;
 using Ionic.Zip;
-using Aspose.Cells;
 using System.Collections.Concurrent;
 
 namespace DBUtility.PhoneInterface

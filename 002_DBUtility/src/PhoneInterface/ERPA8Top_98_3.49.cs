@@ -5,7 +5,6 @@ using DBUtility.CRConvert;
 using DBUtility.Entity;
 using DBUtility.Tools;
 using DBUtility.Tools.FormConvert;
-using log4net;
 using Model.BaseObject;
 using Model.JsonClass;
 using Model.TbModel;

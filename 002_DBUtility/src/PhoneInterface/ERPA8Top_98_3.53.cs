@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using Model;
 using Model.JsonClass;
-using log4net;
 using System.Data;
 using DataBase;
 using Support;

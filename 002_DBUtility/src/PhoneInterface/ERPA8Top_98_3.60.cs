@@ -14,14 +14,11 @@ using Model.StatisticalClass;
 using Model.EveryDayClass;
 using DBUtility.DBManager.OracleMethod.SQL;
 using ClassLibraryMD;
-using RestSharp;
-using log4net;
 
 using INIFileUtility;
 using DBUtility.HighAuthoritySearch;
 using DBUtility.ERP_U8;
 using DBUtility.DBManager.OracleMethod;
-using Aspose.Cells;
 using System.Security.Cryptography;
 using DBUtility.DBManager.SQLServerMethod;
 using DBUtility.PhoneInterface;

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using log4net;
 using Support;
 
 namespace DBUtility.PhoneInterface

@@ -1,7 +1,6 @@
 using System.Data;
 using Newtonsoft.Json;
 using Model;
-using RestSharp;
 using System.Web;
 using System.Security.Cryptography;
 using System.Security.Authentication;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Model;
 using System.Text;
-using log4net;
 using Model.Zkzy;
 using Newtonsoft.Json;
 

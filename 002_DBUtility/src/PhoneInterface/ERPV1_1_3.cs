@@ -1,8 +1,6 @@
 using ClassLibraryMD;
 using Model.JsonClass;
 using Newtonsoft.Json;
-using log4net;
-using RestSharp;
 using Model;
 using System.Timers;
 using System.Dynamic;

@@ -4,12 +4,10 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using Maticsoft.DBUtility;
 using Common;
-using log4net;
 using Model.JsonClass;
 using Newtonsoft.Json;
 using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json.Linq;
-using RestSharp;
 using System.Web;
 using Model;
 using ICSharpCode.SharpZipLib.Zip;
@@ -17,7 +15,6 @@ using ICSharpCode.SharpZipLib.GZip;
 using System.Management;
 using System.Data.SQLite;
 using ClassLibraryMD;
-using Aspose.Cells;
 
 namespace DBUtility.PhoneInterface
 {

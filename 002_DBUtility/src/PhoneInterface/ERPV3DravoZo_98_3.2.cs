@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 using Model.SqliteModel;
 using Util;
 using DBUtility.BaseHashAPI;
-using log4net;
 using DBUtility.BaseSQLliteDAL;
 using ClassLibraryMD;
 using Support;

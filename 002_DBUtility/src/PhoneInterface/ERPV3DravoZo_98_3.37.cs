@@ -10,8 +10,6 @@ using Model;
 using Model.JsonClass;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using RestSharp;
-using log4net;
 using Support;
 namespace DBUtility.PhoneInterface
 {

@@ -1,4 +1,3 @@
-using RestSharp;
 using Model;
 using System.Data.SqlClient;
 using System.Data;
@@ -11,7 +10,6 @@ using System.Linq;
 using DBUtility.Erps;
 using Model.Erps;
 using DBUtility.PhoneInterface;
-using log4net;
 using DBUtility;
 using Model.JsonClass;
 using Model.ShorTen;

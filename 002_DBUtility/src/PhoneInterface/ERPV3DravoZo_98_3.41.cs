@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using Maticsoft.DBUtility;
-using log4net;
 using Commons;
 namespace DBUtility.PhoneInterface
 {

@@ -10,7 +10,6 @@ using DBUtility;
 using VoucherAPI;
 using ICSharpCode.SharpZipLib.Zip;
 using ClassLibrary;
-using Aspose.Cells;
 
 namespace DBUtility.PhoneInterface
 {

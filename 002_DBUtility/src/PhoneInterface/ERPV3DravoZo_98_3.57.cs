@@ -1,11 +1,9 @@
 using System.Data;
 using System.Data.OleDb;
-using log4net;
 using MD.MDInterface;
 using Model;
 using Model.JsonClass;
 using Newtonsoft.Json;
-using RestSharp;
 
 namespace DBUtility.PhoneInterface
 {

@@ -38,7 +38,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Security.Cryptography;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Aspose.Cells;
 using System.Drawing.Imaging;
 using Utils.GreyXOSS;
 using System.Web;

@@ -4,7 +4,6 @@ using Model;
 using System.Collections;
 using Newtonsoft.Json.Linq;
 using DBUtility.BLL.SuperCodeVerify;
-using Aspose.Cells;
 
 namespace DBUtility.PhoneInterface
 {

@@ -10,7 +10,6 @@ using System.Runtime.Remoting.Messaging;
 using System.Net.Sockets;
 using Newtonsoft.Json;
 using System.Web;
-using RestSharp;
 using Model.JsonClass;
 using Support;
 

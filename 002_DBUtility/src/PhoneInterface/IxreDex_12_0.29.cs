@@ -9,7 +9,6 @@ using Model;
 using Model.JsonClass;
 using Model.Wap;
 using System.Web.Script.Serialization;
-using log4net;
 using Newtonsoft.Json;
 using Model.PL.PC.CK;
 using Model.PL.PC.BaseCommon;

@@ -8,7 +8,6 @@ using zlib;
 
 using Model;
 using DBUtility;
-using Aspose.Cells;
 using System.Management;
 using Ionic.Zip;
 

@@ -8,10 +8,8 @@ using System.Web.Security;
 using System.Web;
 
 using Newtonsoft.Json;
-using RestSharp;
 using Model;
 using Model.Transfer;
-using log4net;
 
 namespace DBUtility.PhoneInterface
 {

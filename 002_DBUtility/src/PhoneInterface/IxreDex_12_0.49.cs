@@ -8,7 +8,6 @@ using System.Data.Common;
 using Model;
 using Model.JsonClass;
 using DBUtility.PhoneInterface;
-using log4net;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,5 +1,4 @@
 using System.Text;
-using log4net;
 using System.Data.SqlClient;
 using System.Data;
 using Model;

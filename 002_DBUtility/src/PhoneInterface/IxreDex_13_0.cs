@@ -1,4 +1,3 @@
-using RestSharp;
 using Support;
 using System;
 using System.Collections;

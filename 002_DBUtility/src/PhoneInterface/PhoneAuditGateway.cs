@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Model;
-using log4net;
 using System.Text;
 using System.Web;
 using Newtonsoft.Json;

@@ -5,7 +5,6 @@ using Model;
 using Model.JsonClass;
 using Model.Interface;
 using System.Collections.Generic;
-using Aspose.Cells;
 using DBUtility.PhoneInterface;
 using ClassLibraryMD;
 using Support;

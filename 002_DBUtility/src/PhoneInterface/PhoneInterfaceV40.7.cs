@@ -11,7 +11,6 @@ using Model.Analysis;
 using Model.InstanceData;
 using Model.Finance;
 using ClassLibraryMD;
-using RestSharp;
 using Newtonsoft.Json;
 using Model;
 using Model.JsonClass;

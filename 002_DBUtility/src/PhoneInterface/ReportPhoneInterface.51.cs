@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using log4net;
 using DBUtility;
 using DBUtility.PhoneInterface;
 using System.Web;

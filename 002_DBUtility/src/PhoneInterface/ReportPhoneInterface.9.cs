@@ -17,7 +17,6 @@ using System.Data.OleDb;
 using System.Data.Common;
 using Model.JsonClass;
 using Model.JsonClass.PrintJson;
-using log4net;
 using Support;
 
 namespace DBUtility.PhoneInterface

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using System.Resources;
-using log4net;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,4 +1,3 @@
-using RestSharp;
 using System;
 using System.Data;
 using System.Linq;

@@ -12,10 +12,7 @@ using DBUtility;
 using conn = DBUtility.DbHelperOleDb;
 using Model;
 using System.Text;
-using log4net;
-using log4net.Config;
 using System.Web;
-using Aspose.Cells;
 
 
 namespace DBUtility.WEBEditionName

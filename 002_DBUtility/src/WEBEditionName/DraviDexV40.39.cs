@@ -12,7 +12,6 @@ using Ionic.Zip;
 using ICSharpCode.SharpZipLib.Zip;
 using Model;
 using DBUtility.ExcelCommon;
-using RestSharp;
 using Office_of_Letters_and_Calls;
 
 namespace DBUtility.WEBEditionName

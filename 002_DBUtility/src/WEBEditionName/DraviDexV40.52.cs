@@ -3,8 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using log4net;
-using Aspose.Cells;
 using ICSharpCode.SharpZipLib.Zip;
 using Support;
 

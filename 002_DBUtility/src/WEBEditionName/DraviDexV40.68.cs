@@ -1,4 +1,3 @@
-using log4net;
 using Model;
 using Model.WEBEditionModels;
 using Newtonsoft.Json.Linq;

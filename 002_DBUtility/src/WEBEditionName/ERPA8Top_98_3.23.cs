@@ -5,7 +5,6 @@ using System.IO;
 using System.Data;
 using Newtonsoft.Json;
 using DBUtility;
-using log4net;
 using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;

@@ -13,7 +13,6 @@ using Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Web;
-using RestSharp;
 using DBUtility.WEBEditionName.Lookups;
 
 

@@ -4,13 +4,11 @@ using System.Text;
 using System.Data;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using Aspose.Cells;
 
 using System.Web;
 using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Security.Cryptography;
-using log4net;
 
 
 namespace DBUtility.WEBEditionName

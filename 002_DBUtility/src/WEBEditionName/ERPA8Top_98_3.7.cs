@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using log4net;
 using DBUtility;
 using System.Data;
 using System.Data.SqlClient;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using Model;
-using Aspose.Cells;
 
 namespace DBUtility.WEBEditionName
 {

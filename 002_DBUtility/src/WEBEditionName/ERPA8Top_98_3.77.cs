@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SQLite;
 using Model;
 using DBUtility.JsonHelper;
-using RestSharp;
 using Newtonsoft.Json.Linq;
 using System.Web.Script.Serialization;
 

@@ -6,7 +6,6 @@ using static Model.Web_Query;
 using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using log4net;
 using Newtonsoft.Json;
 using Maticsoft.Common;
 using Newtonsoft.Json.Linq;

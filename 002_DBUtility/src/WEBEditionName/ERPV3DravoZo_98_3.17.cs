@@ -1,4 +1,3 @@
-using Aspose.Cells;
 using BaseHash;
 using Ionic.Zip;
 using Newtonsoft.Json;
@@ -16,7 +15,6 @@ using Object = System.Object;
 using CameraITop.WebProxy;
 using CameraITop.Device.BaseDevice;
 using DBUtility.RemoteAceessWebRef;
-using RestSharp;
 using Point = System.Drawing.Point;
 using System.Data.SqlClient;
 using System.Management;

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using log4net;
 using DBUtility;//Please add references
 using ClassLibraryMD.DB.SQL;
 

@@ -5,7 +5,6 @@ using System.Text;
 using DAL;
 using System.Data.SqlClient;
 using Model;
-using log4net;
 
 namespace DBUtility.WEBEditionName
 {

@@ -3,7 +3,6 @@ using ClassLibraryMD.EntityModel;
 using DBUtility.ERPV3IBLL;
 using DBUtility.ERPV3IDAL;
 using DBUtility.MD;
-using log4net;
 using Model;
 using System;
 using System.Data;

@@ -4,7 +4,6 @@ using System.Text;
 using System.Data.SqlClient;
 using System.Data;
 using Model;
-using RestSharp;
 using System.Web.Script.Serialization;
 using ClassLibraryMD.entitys;
 using ClassLibraryMD.entitys.wxcomponent;

@@ -7,7 +7,6 @@ using Model.Enume;
 using System.Linq;
 using DBUtility.util;
 using ClassLibraryMD;
-using RestSharp;
 using Model.Web_Result;
 using Model;
 using Newtonsoft.Json;
@@ -15,7 +14,6 @@ using static Model.Web_Query;
 using Model.Web_Result.I_Project.B_DB;
 using Model.Web_Query.I_Query_DB;
 using DBUtility.other;
-using Aspose.Cells;
 using System.Text;
 using DBUtility.util.Cache;
 

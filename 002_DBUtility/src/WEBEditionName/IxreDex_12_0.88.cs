@@ -26,7 +26,6 @@ using BaseHash;
 using DBUtility.OrLaw;
 using Model.ModelBC;
 
-using Aspose.Cells;
 using Model.ModelSaleStat;
 using DBUtility.Themedefinition;
 namespace DBUtility.WEBEditionName

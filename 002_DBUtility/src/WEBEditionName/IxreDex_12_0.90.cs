@@ -6,7 +6,6 @@ using DBUtility.WEBEditionName;
 using Model.Common;
 using static Model.Belrator_Select_Model;
 using Model.WechatModels;
-using log4net;
 
 namespace DBUtility.WEBEditionName
 {

@@ -8,7 +8,6 @@ namespace DBUtility.WEBEditionName
     using Model.WEBEditionName.drabevo_22_0;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using RestSharp;
     using Serialize;
     using Utility;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Data.SQLite;
-using log4net;
 using System.Data.SqlClient;
 using static Model.Web_Query;
 using DBUtility;

@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using System.Drawing.Imaging;
-using Aspose.Cells;
 using System.Data.OleDb;
 using Newtonsoft.Json.Linq;
 

@@ -4,7 +4,6 @@ using Model;
 using System.Data;
 using System.Data.SQLite;
 
-using Aspose.Cells;
 using ClassLibraryMD;
 
 namespace DBUtility.WEBEditionName

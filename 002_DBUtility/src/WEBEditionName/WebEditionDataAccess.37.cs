@@ -6,7 +6,6 @@ using Model;
 using DBUtility.WEBEditionModel;
 using EntityAbstract;
 using System.Data.OleDb;
-using Aspose.Cells;
 using System.Data.SqlClient;
 using ClassLibraryMD;
 using DBUtility;

@@ -4,10 +4,8 @@ using System.Web;
 using System.Data.SqlClient;
 using System.Text;
 using System.Web.SessionState;
-using Aspose.Cells;
 using System.Data.SqlTypes;
 using DBUtility.WEBEditionName;
-using log4net;
 namespace DBUtility.WEBEditionName
 {
     internal partial class WebEditionDataAccess : BaseWEBEditionName

@@ -6,8 +6,6 @@ using System.Data.SqlClient;
 using Common;
 using Model;
 using System.Linq;
-using Aspose.Cells;
-using log4net;
 using System.Resources;
 
 
