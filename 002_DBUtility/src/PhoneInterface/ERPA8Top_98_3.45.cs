@@ -10,16 +10,13 @@ using Model.JsonClass;
 using Newtonsoft.Json;
 using Model.XmlClass;
 using Model;
-using log4net;
-using log4net.Appender;
 using ClassLibraryMD;
 using Ionic.Zip;
-using Aspose.Cells;
 using System.Collections.Concurrent;
 
 namespace DBUtility.PhoneInterface
 {
-    class ERPA8Top_98_3 : BasePhoneInterface
+    partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         public override Dictionary<string, Object> GetStatsBoardOfInstantSumReports(GetStatsBoardOfInstantSumReportsObject model)
         {

@@ -1,11 +1,11 @@
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using Support;
 using System;
 using System.Data;
 
 namespace DBUtility.PhoneInterface
 {
-    class ReportPhoneInterface : BasePhoneInterface
+    partial class ReportPhoneInterface : BasePhoneInterface
     {
 
         public override DataTable ZENMEFENGetPTypeListByClass(GetPTypeListByClassModel model, ref int RowCount)

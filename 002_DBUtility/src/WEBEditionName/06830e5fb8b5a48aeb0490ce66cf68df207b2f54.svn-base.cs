@@ -7,7 +7,7 @@ using Support;
 namespace DBUtility.WEBEditionName
 {
 
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
         /// <summary>
         /// 获取数据
@@ -145,11 +145,6 @@ namespace DBUtility.WEBEditionName
         private static DataTable QueryTable(string DbName, string sql, int index)
         {
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql)), index);
-        }
-
-        private static int CountRows(DataTable table)
-        {
-            return ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table));
         }
 
         private static string ReadCell(DataTable table, int row, string column)

@@ -3,11 +3,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using DBUtility;
-using Model.Web_Query;
+using static Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {
-    class ERPA8Top_98_3 : BaseWEBEditionName
+    partial class ERPA8Top_98_3 : BaseWEBEditionName
     {
         public ERPA8Top_98_3()
         {

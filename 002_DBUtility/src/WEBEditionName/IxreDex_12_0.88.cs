@@ -26,7 +26,6 @@ using BaseHash;
 using DBUtility.OrLaw;
 using Model.ModelBC;
 
-using Aspose.Cells;
 using Model.ModelSaleStat;
 using DBUtility.Themedefinition;
 namespace DBUtility.WEBEditionName
@@ -205,7 +204,7 @@ WHERE B.OBJID='", EscapeSqlQuote(BillCode), "'");
         #region 医药型
         #region 获取成分订单列表接口
         public override DataTable GetZENMEFENPtype(
-           Model.WltZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName
+           Model.RalmevelZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName
           )
         {
             string where = "";
