@@ -4,11 +4,10 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using Maticsoft.DBUtility;
-using log4net;
 using Commons;
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPV3DravoZo_98_3 : BasePhoneInterface
+    internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         public override DataTable GetStatsBoardOfSaleReport(Model.JsonClass.GetStatsBoardOfBuyReportObject model, string BeginTime, string EndTime)
         {

@@ -9,7 +9,6 @@ using Model;
 using Model.JsonClass;
 using Model.Wap;
 using System.Web.Script.Serialization;
-using log4net;
 using Newtonsoft.Json;
 using Model.PL.PC.CK;
 using Model.PL.PC.BaseCommon;
@@ -20,7 +19,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 收菜单界面
     /// </summary>
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         /// <summary>
         /// 选择类型列表
