@@ -7,7 +7,7 @@ using System.Web.Script.Serialization;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.Services;
-using SOLTEVIK.Json;
+using Newtonsoft.Json;
 using WlgjCommon;
 
 namespace EVTAVIA
@@ -25,14 +25,14 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetBTypeBrandYSTotal(string BelratorValue)
         {
-            BTypeBrandYSTotal jsonModel = (BTypeBrandYSTotal)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSTotal));
+            BTypeBrandYSTotal jsonModel = (BTypeBrandYSTotal)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSTotal));
             if (RightManagement.ValidateCompanyUser(jsonModel.tokenID,jsonModel.userCode))
             {
                 return ReturnValue.NoLogin;
             }
             else
             {
-                return SOLTEVIK.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSTotal(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSTotal(jsonModel));
             }
         }
         #endregion
@@ -46,14 +46,14 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetBTypeBrandYSArApSumTotal(string BelratorValue)
         {
-            BTypeBrandYSArApSumTotal jsonModel = (BTypeBrandYSArApSumTotal)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApSumTotal));
+            BTypeBrandYSArApSumTotal jsonModel = (BTypeBrandYSArApSumTotal)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApSumTotal));
             if (RightManagement.ValidateCompanyUser(jsonModel.tokenID, jsonModel.userCode))
             {
                 return ReturnValue.NoLogin;
             }
             else
             {
-                return SOLTEVIK.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSArApSumTotal(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSArApSumTotal(jsonModel));
             }
         }
         #endregion
@@ -67,14 +67,14 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetBTypeBrandYSArApTotal(string BelratorValue)
         {
-            BTypeBrandYSArApSumTotal jsonModel = (BTypeBrandYSArApSumTotal)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApSumTotal));
+            BTypeBrandYSArApSumTotal jsonModel = (BTypeBrandYSArApSumTotal)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApSumTotal));
             if (RightManagement.ValidateCompanyUser(jsonModel.tokenID, jsonModel.userCode))
             {
                 return ReturnValue.NoLogin;
             }
             else
             {
-                return SOLTEVIK.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSArApTotal(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSArApTotal(jsonModel));
             }
         }
         #endregion
@@ -88,14 +88,14 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetBTypeBrandYSArApTotalDetail(string BelratorValue)
         {
-            BTypeBrandYSArApTotalDetail jsonModel = (BTypeBrandYSArApTotalDetail)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApTotalDetail));
+            BTypeBrandYSArApTotalDetail jsonModel = (BTypeBrandYSArApTotalDetail)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApTotalDetail));
             if (RightManagement.ValidateCompanyUser(jsonModel.tokenID, jsonModel.userCode))
             {
                 return ReturnValue.NoLogin;
             }
             else
             {
-                return SOLTEVIK.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSArApTotalDetail(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSArApTotalDetail(jsonModel));
             }
         }
         #endregion
@@ -109,14 +109,14 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetBTypeBrandArApSumTotal(string BelratorValue)
         {
-            BTypeBrandYSArApSumTotal jsonModel = (BTypeBrandYSArApSumTotal)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApSumTotal));
+            BTypeBrandYSArApSumTotal jsonModel = (BTypeBrandYSArApSumTotal)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApSumTotal));
             if (RightManagement.ValidateCompanyUser(jsonModel.tokenID, jsonModel.userCode))
             {
                 return ReturnValue.NoLogin;
             }
             else
             {
-                return SOLTEVIK.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandArApSumTotal(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandArApSumTotal(jsonModel));
             }
         }
         #endregion
@@ -130,14 +130,14 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetBTypeBrandArApTotal(string BelratorValue)
         {
-            BTypeBrandYSArApSumTotal jsonModel = (BTypeBrandYSArApSumTotal)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApSumTotal));
+            BTypeBrandYSArApSumTotal jsonModel = (BTypeBrandYSArApSumTotal)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApSumTotal));
             if (RightManagement.ValidateCompanyUser(jsonModel.tokenID, jsonModel.userCode))
             {
                 return ReturnValue.NoLogin;
             }
             else
             {
-                return SOLTEVIK.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandArApTotal(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandArApTotal(jsonModel));
             }
         }
         #endregion
@@ -151,12 +151,12 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetBTypeBrandArApTotalDetail(string BelratorValue)
         {
-            BTypeBrandYSArApTotalDetail jsonModel = (BTypeBrandYSArApTotalDetail)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApTotalDetail));
+            BTypeBrandYSArApTotalDetail jsonModel = (BTypeBrandYSArApTotalDetail)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BTypeBrandYSArApTotalDetail));
             if (RightManagement.ValidateCompanyUser(jsonModel.tokenID, jsonModel.userCode))
             {
                 return ReturnValue.NoLogin;
             }
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandArApTotalDetail(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandArApTotalDetail(jsonModel));
         }
         #endregion
         #endregion
@@ -171,9 +171,9 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetCheckFillBillList(string BelratorValue)
         {
-            GetCheckFillBillListObject jsonModel = (GetCheckFillBillListObject)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetCheckFillBillListObject));
+            GetCheckFillBillListObject jsonModel = (GetCheckFillBillListObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetCheckFillBillListObject));
             GetBusinessInReport BLL = new GetBusinessInReport();
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetCheckFillBillList(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetCheckFillBillList(jsonModel));
         }
         #endregion
         #region 获取（验货补录）单据表身明细(7.2+)
@@ -186,9 +186,9 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetCheckFillBillDetail(string BelratorValue)
         {
-            GetCheckFillBillDetailObject jsonModel = (GetCheckFillBillDetailObject)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetCheckFillBillDetailObject));
+            GetCheckFillBillDetailObject jsonModel = (GetCheckFillBillDetailObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetCheckFillBillDetailObject));
             GetBusinessBillReport BLL = new GetBusinessBillReport();
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetBillHead(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetBillHead(jsonModel));
         }
         #endregion
         #region 提交单据下载更新状态
@@ -201,7 +201,7 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetCheckDownLoadState(string BelratorValue)
         {
-            GetCheckDownLoadStateObject jsonModel = (GetCheckDownLoadStateObject)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetCheckDownLoadStateObject));
+            GetCheckDownLoadStateObject jsonModel = (GetCheckDownLoadStateObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetCheckDownLoadStateObject));
             GetBusinessInReport BLL = new GetBusinessInReport();
             bool isUpdate = BLL.GetCheckDownLoadState(jsonModel);
             string result = ReturnValue.OperationSucceed;
@@ -222,7 +222,7 @@ namespace EVTAVIA
             pk.Msg = "";
             pk.ErrorMsg = errorMsg;
             returnList.Add(pk);
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(returnList);
+            return Newtonsoft.Json.JsonConvert.SerializeObject(returnList);
         }
         #endregion
         #endregion
@@ -237,9 +237,9 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetBaseInfoAutoCode(string BelratorValue)
         {
-            GetBaseInfoAutoCodeObject jsonModel = (GetBaseInfoAutoCodeObject)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetBaseInfoAutoCodeObject));
+            GetBaseInfoAutoCodeObject jsonModel = (GetBaseInfoAutoCodeObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetBaseInfoAutoCodeObject));
             GetBaseInfoAutoCodeBLL BLL = new GetBaseInfoAutoCodeBLL();
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetBaseInfoAutoCode(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetBaseInfoAutoCode(jsonModel));
         }
         #endregion
         #region 获取库存报表
@@ -252,9 +252,9 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetStockCargoAreaReport(string BelratorValue)
         {
-            GetStockCargoAreaReportObject jsonModel = (GetStockCargoAreaReportObject)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetStockCargoAreaReportObject));
+            GetStockCargoAreaReportObject jsonModel = (GetStockCargoAreaReportObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetStockCargoAreaReportObject));
             GetStockReport BLL = new GetStockReport();
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetStockCargoAreaReport(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetStockCargoAreaReport(jsonModel));
         }
         /// <summary>
         /// 获取货位商品报表接口（7.3+）
@@ -265,9 +265,9 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetCargoPTypeReport(string BelratorValue)
         {
-            GetCargoPTypeReportObject jsonModel = (GetCargoPTypeReportObject)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetCargoPTypeReportObject));
+            GetCargoPTypeReportObject jsonModel = (GetCargoPTypeReportObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetCargoPTypeReportObject));
             GetStockReport BLL = new GetStockReport();
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetCargoPTypeReport(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetCargoPTypeReport(jsonModel));
         }
         #endregion
         #region 开单录入序列号校验接口
@@ -280,9 +280,9 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string BillBodyPTypeCheckSerial(string BelratorValue)
         {
-            BillBodyPTypeCheckSerialObject jsonModel = (BillBodyPTypeCheckSerialObject)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BillBodyPTypeCheckSerialObject));
+            BillBodyPTypeCheckSerialObject jsonModel = (BillBodyPTypeCheckSerialObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(BillBodyPTypeCheckSerialObject));
             GetSerialTrack BLL = new GetSerialTrack();
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.BillBodyPTypeCheckSerial(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.BillBodyPTypeCheckSerial(jsonModel));
         }
         #endregion
         #region 获取库存预警报表接口（7.3+）
@@ -295,9 +295,9 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetInventoryWarnReport(string BelratorValue)
         {
-            GetInventoryWarnReportObject jsonModel = (GetInventoryWarnReportObject)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetInventoryWarnReportObject));
+            GetInventoryWarnReportObject jsonModel = (GetInventoryWarnReportObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetInventoryWarnReportObject));
             GetStockReport BLL = new GetStockReport();
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetInventoryWarnReport(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetInventoryWarnReport(jsonModel));
         }
         #endregion
         #region 获取物联通单据编号
@@ -312,15 +312,15 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetBillCode(string BelratorValue)
         {
-            GetBillCodeModel jsonModel = SOLTEVIK.Json.JsonConvert.DeserializeObject<GetBillCodeModel>(BelratorValue);
+            GetBillCodeModel jsonModel = Newtonsoft.Json.JsonConvert.DeserializeObject<GetBillCodeModel>(BelratorValue);
             if (RightManagement.ValidateCompanyUser(jsonModel.tokenID, jsonModel.userCode))
             {
-                return SOLTEVIK.Json.JsonConvert.SerializeObject(ReturnValue.OperationFailure);
+                return Newtonsoft.Json.JsonConvert.SerializeObject(ReturnValue.OperationFailure);
             }
             else
             {
                 BillPosting BLL = new BillPosting();
-                return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetBillCode(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetBillCode(jsonModel));
             }
         }
         #endregion
@@ -338,9 +338,9 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetBTypeWaitBillGatherList(string BelratorValue)
         {
-            GetBTypeWaitBillGatherListModel jsonModel = (GetBTypeWaitBillGatherListModel)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetBTypeWaitBillGatherListModel));
+            GetBTypeWaitBillGatherListModel jsonModel = (GetBTypeWaitBillGatherListModel)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetBTypeWaitBillGatherListModel));
             Belrator_BTypeNoteBLL BLL = new Belrator_BTypeNoteBLL();
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetBTypeWaitBillGatherList(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetBTypeWaitBillGatherList(jsonModel));
         }
         #endregion
 
@@ -356,7 +356,7 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetOneReport(string BelratorValue)
         {
-            GetBossOneReport jsonModel = (GetBossOneReport)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetBossOneReport));
+            GetBossOneReport jsonModel = (GetBossOneReport)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetBossOneReport));
             if (RightManagement.ValidateCompanyUser(jsonModel.tokenID, jsonModel.userCode))
             {
                 return ReturnValue.NoLogin;
@@ -364,7 +364,7 @@ namespace EVTAVIA
             else
             {
                 GetOneBossReport BLL = new GetOneBossReport();
-                return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetOneReport(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetOneReport(jsonModel));
             }
         }
         #endregion
@@ -382,9 +382,9 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetOrderReportOfBType(string BelratorValue)
         {
-            GetOrderReportOfBTypeObject jsonModel = (GetOrderReportOfBTypeObject)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetOrderReportOfBTypeObject));
+            GetOrderReportOfBTypeObject jsonModel = (GetOrderReportOfBTypeObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetOrderReportOfBTypeObject));
             GetBusinessInReport BLL = new GetBusinessInReport();
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetOrderReportOfBType(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetOrderReportOfBType(jsonModel));
         }
         #endregion
         #region 商品订货统计接口（7.3+）
@@ -398,9 +398,9 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetOrderReportOfPType(string BelratorValue)
         {
-            GetOrderReportOfPTypeObject jsonModel = (GetOrderReportOfPTypeObject)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetOrderReportOfPTypeObject));
+            GetOrderReportOfPTypeObject jsonModel = (GetOrderReportOfPTypeObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetOrderReportOfPTypeObject));
             GetBusinessInReport BLL = new GetBusinessInReport();
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetOrderReportOfPType(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetOrderReportOfPType(jsonModel));
         }
         #endregion
         #region 职员订货统计接口（7.3+）
@@ -412,9 +412,9 @@ namespace EVTAVIA
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string GetOrderReportOfEType(string BelratorValue)
         {
-            GetOrderReportOfETypeObject jsonModel = (GetOrderReportOfETypeObject)SOLTEVIK.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetOrderReportOfETypeObject));
+            GetOrderReportOfETypeObject jsonModel = (GetOrderReportOfETypeObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetOrderReportOfETypeObject));
             GetBusinessInReport BLL = new GetBusinessInReport();
-            return SOLTEVIK.Json.JsonConvert.SerializeObject(BLL.GetOrderReportOfEType(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetOrderReportOfEType(jsonModel));
         }
         #endregion
 

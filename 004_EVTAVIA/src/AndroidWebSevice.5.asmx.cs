@@ -9,7 +9,7 @@ using BLLFactory;
 using Model;
 using Model.JsonClass;
 using Newtonsoft.Json;
-using SOLTEVIK.Json;
+using Newtonsoft.Json;
 using System.Data;
 using DBUtility;
 using ODataAndroidAPI.Common;
@@ -118,7 +118,7 @@ namespace EVTAVIA
         [WebMethod(Description = "获取商品在线综合数据接口（库存、售价、图片）（7.3+）")]
         public string GetPTypeOnlineColligateData(string BelratorValue)
         {
-            GetPTypeImageRootListObject seriallist = SOLTEVIK.Json.JsonConvert.DeserializeObject<GetPTypeImageRootListObject>(BelratorValue);
+            GetPTypeImageRootListObject seriallist = Newtonsoft.Json.JsonConvert.DeserializeObject<GetPTypeImageRootListObject>(BelratorValue);
             if (VeryToKenToList(seriallist.key_head.key_value, BusParam.ValidTicket))
             {
                 return "";

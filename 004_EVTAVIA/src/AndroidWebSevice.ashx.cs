@@ -5,6 +5,7 @@ using System.Web.Script.Serialization;
 using WLTNT;
 using WLTNT.Json;
 using BLL;
+using BLL.Factory;
 using System.Runtime.Serialization.Json;
 using BaseHash;
 using BLL.Interface;

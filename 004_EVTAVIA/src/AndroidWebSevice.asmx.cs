@@ -117,7 +117,7 @@ namespace EVTAVIA
         /// 写入日志
         /// </summary>
         /// <param name="content"></param>
-        private void WriteLog(bool firstflag, string content)
+        internal void WriteLog(bool firstflag, string content)
         {
             DateTime now = DateTime.Now;
             string logPath = Common.WLTGJ.CommonBase.LogPath;
