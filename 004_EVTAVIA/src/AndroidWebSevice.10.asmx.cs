@@ -180,7 +180,7 @@ namespace EVTAVIA
             }
 
             TestVersion TV = new TestVersion();
-            return ValidateParameters.ResultResponseOfOMS("false", "", "", TV.GetTestVersion(MakingUpTokenVerification.Decrypt(js.versionStr)));
+            return ValidateParameters.ResultResponseOfOMS("false", "", "", TV.GetList(MakingUpTokenVerification.Decrypt(js.versionStr)));
         }
 
         /// <summary>

@@ -98,18 +98,18 @@ namespace EVTAVIA
                 string JiamiHash = Reservedstr2.Substring(Index2 + 1);
                 if (JiamiData == "FSSfsdfs")
                 {
-                    return JsonHelper.SerializeObjectInJson(testzt.GetZTData());
+                    return JsonHelper.SerializeObjectInJson(testzt.GetListData());
                 }
                 else
                 {
                     if (Hash256(Hash(JiamiData)) == Hash256(Hash(JiamiHash)))
                     {
 
-                        return JsonHelper.SerializeObjectInJson(testzt.GetZTDataCodeWord(JiamiData));
+                        return JsonHelper.SerializeObjectInJson(testzt.GetListvirtualData(JiamiData));
                     }
                     else
                     {
-                        return JsonHelper.SerializeObjectInJson(testzt.GetZTData());
+                        return JsonHelper.SerializeObjectInJson(testzt.GetListData());
                     }
                 }
             }
@@ -140,19 +140,19 @@ namespace EVTAVIA
 
             if (JiamiData == "FSSfsdfs")
             {
-                return testzt.TestZTData(ZTCode);
+                return testzt.GetList(ZTCode);
 
             }
             else
             {
                 if (Hash256(Hash(JiamiData)) == Hash256(Hash(JiamiHash)))
                 {
-                    return testzt.TestZTCodeWordData(ZTCode, JiamiData);
+                    return testzt.GetListvirytual(ZTCode, JiamiData);
 
                 }
                 else
                 {
-                    return testzt.TestZTData(ZTCode);
+                    return testzt.GetList(ZTCode);
                 }
             }
         }
@@ -177,7 +177,7 @@ namespace EVTAVIA
             }
 
             var BelratorBTypeNoteBll = new BLL.Interface.Belrator_BTypeNoteBLL();
-            return JsonHelper.SerializeObjectInJson(BelratorBTypeNoteBll.InsertBTypeNote(InsertData));
+            return JsonHelper.SerializeObjectInJson(BelratorBTypeNoteBll.InsertData(InsertData));
 
 
             }
@@ -214,7 +214,7 @@ namespace EVTAVIA
             LookBTypeNoteRootObject LookData = JsonHelper.DeserializeObj<LookBTypeNoteRootObject>(BelratorValue);
             var BelratorBTypeNoteBll = new BLL.Interface.Belrator_BTypeNoteBLL();
 
-            return JsonHelper.SerializeObjectInJson(BelratorBTypeNoteBll.SelectBTypeNote(LookData));
+            return JsonHelper.SerializeObjectInJson(BelratorBTypeNoteBll.GetBelrator_BTypeNote(LookData));
          
 
         }

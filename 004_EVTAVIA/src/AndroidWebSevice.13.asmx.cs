@@ -3,6 +3,7 @@ using System.Web;
 using System.Web.Services;
 using Model.JsonClass;
 using BLL;
+using BLL.Interface;
 using Model;
 
 namespace EVTAVIA
@@ -135,7 +136,7 @@ namespace EVTAVIA
         {
             PBSGetObject getObject = (PBSGetObject)Belrator_Public.DeprivationObj(BelratorValue, typeof(PBSGetObject));
             WeChatBaseBll weChatBaseBll = new WeChatBaseBll();
-            return Belrator_Public.JsonSerializer(weChatBaseBll.GetWltUserC(getObject.UserName, getObject.UserKey, getObject.CompanyId, getObject.WarehouseId, getObject.IsStop, getObject.PageIndex, getObject.PageSize));
+            return Belrator_Public.JsonSerializer(weChatBaseBll.GetRalmevelUser(getObject.UserName, getObject.UserKey, getObject.CompanyId, getObject.PageIndex, ""));
         }
 
         [WebMethod(Description = "获取商品信息")]

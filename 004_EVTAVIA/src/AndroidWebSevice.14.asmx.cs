@@ -364,7 +364,7 @@ namespace EVTAVIA
             else
             {
                 GetOneBossReport BLL = new GetOneBossReport();
-                return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetOneReport(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetBTypeWaitBillGatherList(jsonModel));
             }
         }
         #endregion

@@ -72,7 +72,7 @@ namespace EVTAVIA {
 				return HttpUtil.E61639();
 			}
 			Belrator_StatsBoardReport entity = GetWlthttpUtilInstance().GetBelrator_StatsBoardReport();
-			return MdJsonClass.ConvertObjectToJsonString(entity.GetStatsBoardOfSaleReports(json));
+			return MdJsonClass.ConvertObjectToJsonString(entity.GetStatsBoardOfSaleReport(json));
 		}
 
 		/// <summary>
@@ -200,7 +200,7 @@ namespace EVTAVIA {
 				return HttpUtil.E61639();
 			}
 
-			UpdateWltDatabase entity = GetWlthttpUtilInstance().GetUpdateWltDatabase();
+			UpdateRalmevelDatabase entity = GetWlthttpUtilInstance().GetUpdateWltDatabase();
 			return MdJsonClass.ConvertObjectToJsonString(entity.GetDifDloadInfoByPType(json));
 		}
 
@@ -215,7 +215,7 @@ namespace EVTAVIA {
 				return HttpUtil.E61639();
 			}
 
-			UpdateWltDatabase entity = GetWlthttpUtilInstance().GetUpdateWltDatabase();
+			UpdateRalmevelDatabase entity = GetWlthttpUtilInstance().GetUpdateWltDatabase();
 			return MdJsonClass.ConvertObjectToJsonString(entity.GetDifDloadInfoByBType(json));
 		}
 
@@ -227,7 +227,7 @@ namespace EVTAVIA {
 		public string GetStockKWTypeAreaReport(String BelratorValue) {
 			var json = MdJsonClass.ConvertJsonStringToObject<GetStockKWTypeAreaReport>(BelratorValue);
 			GetStockReport entity = GetWlthttpUtilInstance().GetGetStockReport();
-			return MdJsonClass.ConvertObjectToJsonString(entity.Stock_GetStockKWTypeAreaReport(json));
+			return MdJsonClass.ConvertObjectToJsonString(entity.GetStockKWTypeAreaReport(json));
 		}
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace EVTAVIA
             BillBodyGetPTypeSerialObject BelratorObject = JsonConvert.DeserializeObject<BillBodyGetPTypeSerialObject>(BelratorValue);
 
             var GetSerialTrack = Extensions.IGetService<GetSerialTrack>();
-            return MMessage.JsonSerializerBySingleData(GetSerialTrack.GetWarehouseSerialType(BelratorObject));
+            return MMessage.JsonSerializerBySingleData(GetSerialTrack.BillBodyGetPTypeSerial(BelratorObject));
         }
         #endregion
 
@@ -204,7 +204,7 @@ namespace EVTAVIA
         public string GetAttendanceTeamList(string BelratorValue)
         {
             GetAttendanceTeamListModel BelratorObject = JsonConvert.DeserializeObject<GetAttendanceTeamListModel>(BelratorValue);
-            var _dal = Extensions.IGetService<Belrator_UserKaoQin>();
+            var _dal = Extensions.IGetService<BLL.Interface.Belrator_UserKaoQin>();
             return MMessage.JsonSerializerBySingleData(_dal.GetAttendanceTeamList(BelratorObject));
         }
         /// <summary>
@@ -217,7 +217,7 @@ namespace EVTAVIA
         public string GetAttendanceTeamSetAndTimeList(string BelratorValue)
         {
             GetAttendanceTeamSetAndTimeListModel BelratorObject = JsonConvert.DeserializeObject<GetAttendanceTeamSetAndTimeListModel>(BelratorValue);
-            var _dal = Extensions.IGetService<Belrator_UserKaoQin>();
+            var _dal = Extensions.IGetService<BLL.Interface.Belrator_UserKaoQin>();
             return MMessage.JsonSerializerBySingleData(_dal.GetAttendanceTeamSetAndTimeList(BelratorObject));
         }
         /// <summary>
@@ -230,7 +230,7 @@ namespace EVTAVIA
         public string GetAttendanceAuditVehicleList(string BelratorValue)
         {
             GetAttendanceAuditVehicleListModel BelratorObject = JsonConvert.DeserializeObject<GetAttendanceAuditVehicleListModel>(BelratorValue);
-            var _dal = Extensions.IGetService<Belrator_UserKaoQin>();
+            var _dal = Extensions.IGetService<BLL.Interface.Belrator_UserKaoQin>();
             return MMessage.JsonSerializerBySingleData(_dal.GetAttendanceAuditVehicleList(BelratorObject));
         }
 
@@ -244,7 +244,7 @@ namespace EVTAVIA
         public string GetMoneyTypeList(string BelratorValue)
         {
             GetMoneyTypeListModel BelratorObject = JsonConvert.DeserializeObject<GetMoneyTypeListModel>(BelratorValue);
-            var _dal = Extensions.IGetService<Belrator_UserKaoQin>();
+            var _dal = Extensions.IGetService<BLL.Interface.Belrator_UserKaoQin>();
             return MMessage.JsonSerializerBySingleData(_dal.GetMoneyTypeList(BelratorObject));
         }
         /// <summary>
@@ -257,7 +257,7 @@ namespace EVTAVIA
         public string GetMoneyTypeAuditUserList(string BelratorValue)
         {
             GetMoneyTypeAuditUserListModel BelratorObject = JsonConvert.DeserializeObject<GetMoneyTypeAuditUserListModel>(BelratorValue);
-            var _dal = Extensions.IGetService<Belrator_UserKaoQin>();
+            var _dal = Extensions.IGetService<BLL.Interface.Belrator_UserKaoQin>();
             return MMessage.JsonSerializerBySingleData(_dal.GetMoneyTypeAuditUserList(BelratorObject));
         }
         /// <summary>
@@ -270,7 +270,7 @@ namespace EVTAVIA
         public string GetAttendanceAuditTypeList(string BelratorValue)
         {
             GetAttendanceAuditTypeListModel BelratorObject = JsonConvert.DeserializeObject<GetAttendanceAuditTypeListModel>(BelratorValue);
-            var _dal = Extensions.IGetService<Belrator_UserKaoQin>();
+            var _dal = Extensions.IGetService<BLL.Interface.Belrator_UserKaoQin>();
             return MMessage.JsonSerializerBySingleData(_dal.GetAttendanceAuditTypeList(BelratorObject));
         }
         /// <summary>
@@ -283,7 +283,7 @@ namespace EVTAVIA
         public string GetAttendanceAuditTypeSet(string BelratorValue)
         {
             GetAttendanceAuditTypeSetModel BelratorObject = JsonConvert.DeserializeObject<GetAttendanceAuditTypeSetModel>(BelratorValue);
-            var _dal = Extensions.IGetService<Belrator_UserKaoQin>();
+            var _dal = Extensions.IGetService<BLL.Interface.Belrator_UserKaoQin>();
             return MMessage.JsonSerializerBySingleData(_dal.GetAttendanceAuditTypeSet(BelratorObject));
         }
         #endregion

@@ -191,7 +191,7 @@ namespace EVTAVIA
         {
             GetBaiduSignBySignTypeRootObject jobj = (GetBaiduSignBySignTypeRootObject)JsonClassSerialize.JsonToObject(BelratorValue, typeof(GetBaiduSignBySignTypeRootObject));
             BLL.Interface.Belrator_UserSignData sign = BelraTorSpring.GetBelrator_UserSignData();
-            return JsonClassSerialize.ToJson(sign.GetBaiduSignBySignType(jobj));
+            return JsonClassSerialize.ToJson(sign.GetListBySignType(jobj));
         }
 
         #endregion
@@ -259,7 +259,7 @@ namespace EVTAVIA
             else
             {
                 BLL.Interface.GetDaySaleList DaySale = BelraTorSpring.GetDaySaleList();
-                return JsonClassSerialize.ToJson(DaySale.GetDaySalePTypeList(jobj));
+                return JsonClassSerialize.ToJson(DaySale.GetPtypeList(jobj));
             }
 
 
@@ -281,7 +281,7 @@ namespace EVTAVIA
                 return "";
             }
             BLL.Interface.GetDaySaleList DaySale = BelraTorSpring.GetDaySaleList();
-            return JsonClassSerialize.ToJson(DaySale.GetDaySaleBTypeList(jobj));
+            return JsonClassSerialize.ToJson(DaySale.GetBTypeList(jobj));
         }
 
         /// <summary>

@@ -48,9 +48,9 @@ namespace EVTAVIA
             }
 
 
-            UpdateWltDatabase ServiceLayer = BLLFactory.Factory.GetUpdateWltDatabase();
+            UpdateRalmevelDatabase ServiceLayer = BLLFactory.Factory.GetUpdateWltDatabase();
             ErrorValue = BusParam.Success;
-            ErrorValue = ServiceLayer.GetUpdateWltDatabase(seriallist.orderindex, seriallist.key_head.ToKenid, seriallist.key_head.d_cur_datetime);
+            ErrorValue = ServiceLayer.UpdateRalmevelDatabases(seriallist.orderindex, seriallist.key_head.ToKenid, seriallist.key_head.d_cur_datetime);
 
 
             Successs Success1 = new Successs();
@@ -66,7 +66,7 @@ namespace EVTAVIA
         public string UpdateWltCYDatabase(string BelratorValue)
         {
 
-            UpdateWltCYDatabaseRootObject seriallist = Common.Common.ConvertJsonToModel(BelratorValue, typeof(UpdateWltCYDatabaseRootObject)) as UpdateWltCYDatabaseRootObject;
+            UpdateRalmevelCYDatabaseRootObject seriallist = Common.Common.ConvertJsonToModel(BelratorValue, typeof(UpdateRalmevelCYDatabaseRootObject)) as UpdateRalmevelCYDatabaseRootObject;
             if (VeryToKenToList(seriallist.key_head.key_value, BusParam.ValidTicket))
             {
                 return "";
@@ -78,11 +78,11 @@ namespace EVTAVIA
             }
               
 
-            UpdateWltDatabase ServiceLayer = BLLFactory.Factory.GetUpdateWltDatabase();
-            DataSet DsResult = ServiceLayer.GetUpdateWltCYDatabase(seriallist);
+            UpdateRalmevelDatabase ServiceLayer = BLLFactory.Factory.GetUpdateWltDatabase();
+            object DsResult = ServiceLayer.UpdateRalmevelCYDatabase(seriallist);
 
            
-            return  Common.Common.ConvertModelToJson(DsResult.Tables[0]);
+            return  Common.Common.ConvertModelToJson(DsResult);
 
         }    
                 
@@ -102,7 +102,7 @@ namespace EVTAVIA
             }
 
                 GetPtypeInfoBLL GetPtypeInfo = BLLFactory.Factory.GetPtypeInfoBLL();
-                DataSet DsResult = GetPtypeInfo.GetPTypeImageListBLL(seriallist);
+                var DsResult = GetPtypeInfo.GetPTypeImageList(seriallist);
 
 
             
@@ -125,7 +125,7 @@ namespace EVTAVIA
             }
 
             GetPtypeInfoBLL GetPtypeInfo = BLLFactory.Factory.GetPtypeInfoBLL();
-            DataSet DsResult = GetPtypeInfo.GetPTypeOnlineColligateDataBLL(seriallist);
+            var DsResult = GetPtypeInfo.GetPTypeOnlineColligateData(seriallist);
 
 
 

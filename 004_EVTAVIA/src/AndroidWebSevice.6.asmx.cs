@@ -127,7 +127,7 @@ namespace EVTAVIA
         {
             GetBillDateorPersonRootObject model = FJson.FormToClass<GetBillDateorPersonRootObject>(BelratorValue, typeof(GetBillDateorPersonRootObject));
             GetApproved BLL = FObject.CreateInterfaceObject<GetApproved>();
-            return FJson.ClassToJson(BLL.GetBillDateorPerson(model));
+            return FJson.ClassToJson(BLL.GetData(model));
         }
 
         #endregion

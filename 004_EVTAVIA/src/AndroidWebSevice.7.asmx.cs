@@ -30,7 +30,7 @@ namespace EVTAVIA
         {
             Model.JsonClass.GetSerialStockRootObject entity = JsonConvert.DeserializeObject<Model.JsonClass.GetSerialStockRootObject>(BelratorValue);
             BLL.Interface.GetSerialTrack Query = new BLL.Interface.GetSerialTrack();
-            return JsonConvert.SerializeObject(Query.GetSerialStockData(entity.CompID, entity.BillNumber, entity.DataType, entity.page, entity.pagesize));
+            return JsonConvert.SerializeObject(Query.GetSerialStock(entity.CompID, entity.BillNumber, entity.DataType, entity.page, entity.pagesize));
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace EVTAVIA
         {
             Model.JsonClass.GetSerialBillRootObject entity = JsonConvert.DeserializeObject<Model.JsonClass.GetSerialBillRootObject>(BelratorValue);
             BLL.Interface.GetSerialTrack Query = new BLL.Interface.GetSerialTrack();
-            return JsonConvert.SerializeObject(Query.GetSerialBillData(entity));
+            return JsonConvert.SerializeObject(Query.GetSerialBill(entity));
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace EVTAVIA
         {
             Model.JsonClass.GetGoodsNumberRootObject entity = JsonConvert.DeserializeObject<Model.JsonClass.GetGoodsNumberRootObject>(BelratorValue);
             BLL.Interface.GetGoodsNumber queryblancenumber = new BLL.Interface.GetGoodsNumber();
-            return JsonConvert.SerializeObject(queryblancenumber.GetGoodsNumberList(entity));
+            return JsonConvert.SerializeObject(queryblancenumber.GetList(entity));
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace EVTAVIA
         {
             Model.JsonClass.GetCheckPhoneBTypeObject entity = JsonConvert.DeserializeObject<Model.JsonClass.GetCheckPhoneBTypeObject>(BelratorValue);
             BLL.Interface.AddBtypeBLL lookwltimages = new BLL.Interface.AddBtypeBLL();
-            return JsonConvert.SerializeObject(lookwltimages.GetCheckPhone(entity));
+            return JsonConvert.SerializeObject(lookwltimages.GetCheckPhoneBType(entity));
         }
         #endregion
         #region 查看往来单位照片
@@ -158,7 +158,7 @@ namespace EVTAVIA
             try
             {
                 BLL.Interface.AddBtypeBLL lookBTypePhoto = new BLL.Interface.AddBtypeBLL();
-                return JsonConvert.SerializeObject(lookBTypePhoto.LookBtypeImage(entity));
+                return JsonConvert.SerializeObject(lookBTypePhoto.GetData(entity));
             }
             catch (Exception ex)
             {
@@ -203,7 +203,7 @@ namespace EVTAVIA
                 return JsonConvert.SerializeObject(WlgjCommon.Common.ConstUtil.DBERROR);
             }
             //计划保存的返回值，修改了之后返回对应的数字
-            return (theBLL.AddPlan(entity.CompID, tmpEntity) > 0) ? ConstUtil.SENDCODE : WlgjCommon.Common.ConstUtil.DBERROR;
+            return (theBLL.Add(entity.CompID, tmpEntity) > 0) ? ConstUtil.SENDCODE : WlgjCommon.Common.ConstUtil.DBERROR;
         }
         /// <summary>
         /// 添加计划
@@ -237,7 +237,7 @@ namespace EVTAVIA
             }
 
             //日报保存的返回值，修改了之后返回相对应的数字
-            return (theBLL.AddDaily(entity.CompID, tmpEntity) > 0) ? ConstUtil.SENDCODE : WlgjCommon.Common.ConstUtil.DBERROR;
+            return (theBLL.Add(entity.CompID, tmpEntity) > 0) ? ConstUtil.SENDCODE : WlgjCommon.Common.ConstUtil.DBERROR;
         }
     }
 }

@@ -87,7 +87,7 @@ namespace EVTAVIA
                 }
             }
             BLL.Interface.TodayData web = new BLL.Interface.TodayData();
-            return JSONhelper.ToJson(web.GetTodayData(obj));
+            return JSONhelper.ToJson(web.TodayyData(obj));
         }
 
         private string GenerateId()

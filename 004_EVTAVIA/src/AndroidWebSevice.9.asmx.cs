@@ -90,7 +90,7 @@ namespace EVTAVIA
             {
                 LoginIF U = BLL.Factory.BllFactory.ILoginIFIntance();
                 string sj = "";
-                ResultOperate resu = U.Login(Jsonmodel.UserName, Jsonmodel.PassWord, ref sj, Jsonmodel.Vod);
+                bool resu = U.GetLogin(Jsonmodel.Vod, Jsonmodel.UserName, Jsonmodel.PassWord);
                 return JsonConvert.SerializeObject(new { state = resu, date = sj, Message = "请求成功" });
             }
         }
@@ -111,7 +111,7 @@ namespace EVTAVIA
             else
             {
                 GetCostReport U = BLL.Factory.BllFactory.IGetCostReportIntance();
-                return JsonConvert.SerializeObject(U.GetData(Jsonmodel));
+                return JsonConvert.SerializeObject(U.GetDataTable(Jsonmodel));
             }
         }
         #endregion
@@ -145,13 +145,13 @@ namespace EVTAVIA
                 Model.Pigeon dt = pigeon;
                 dt.AddTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 BLL.Interface.Pigeon pi = BLL.Factory.BllFactory.IPigeonIntance();
-                if (pi.CheckIsnot(Jsonmodel.UserName, dt))
+                if (pi.Exists(Jsonmodel.UserName, dt))
                 {
-                    ss = pi.BindUpdate(Jsonmodel.UserName, dt);
+                    ss = pi.Update(Jsonmodel.UserName, dt);
                 }
                 else
                 {
-                    ss = pi.AddBind(Jsonmodel.UserName, dt);
+                    ss = pi.AddPigeon(Jsonmodel.UserName, dt);
                 }
                 return JsonConvert.SerializeObject(new { state = ss, Message = "请求成功" });
             }
@@ -165,7 +165,7 @@ namespace EVTAVIA
             PTypeRootObject Jsonmodel = JsonConvert.DeserializeObject<PTypeRootObject>(BelratorValue);//json数据转成对应的实体类
 
             BLL.Interface.InsertPtype PRTypeInfo = BLL.Factory.BllFactory.IInsertPtypeInstance();
-            return JsonConvert.SerializeObject(PRTypeInfo.AddPTypeInfo(Jsonmodel));
+            return JsonConvert.SerializeObject(PRTypeInfo.InsertPTypeInfo(Jsonmodel));
         }
         #endregion
         #region 修改商品信息
@@ -182,7 +182,7 @@ namespace EVTAVIA
             else
             {
                 BLL.Interface.InsertPtype PRTypeInfo = BLL.Factory.BllFactory.IInsertPtypeInstance();
-                return JsonConvert.SerializeObject(PRTypeInfo.UpPTypeInfo(Jsonmodel));
+                return JsonConvert.SerializeObject(PRTypeInfo.UpdatePTypeInfo(Jsonmodel));
             }
         }
 
@@ -195,7 +195,7 @@ namespace EVTAVIA
         {
             GetSaleTopDataListRootObject Jsonmodel = JsonConvert.DeserializeObject<GetSaleTopDataListRootObject>(BelratorValue);//json数据转成对应的实体类
             BLL.Interface.GetSaleInfo SaleInfo = BLL.Factory.BllFactory.IGetSaleInfoIntance();
-            return JsonConvert.SerializeObject(SaleInfo.GetSaleTopData(Jsonmodel));
+            return JsonConvert.SerializeObject(SaleInfo.GetSaleTopDataLists(Jsonmodel));
         }
         #endregion
         #region 修改密码
@@ -211,7 +211,7 @@ namespace EVTAVIA
             else
             {
                 LoginIF App = BLL.Factory.BllFactory.ILoginIFIntance();
-                string got = App.UpdatePwd(Jsonmodel.UserName, Jsonmodel.PassWord, Jsonmodel.NewPassWord, Jsonmodel.VoT);
+                string got = App.UpdatePassword(Jsonmodel.VoT, Jsonmodel.UserName, Jsonmodel.PassWord, Jsonmodel.NewPassWord);
                 return got;
             }
 
@@ -245,7 +245,7 @@ namespace EVTAVIA
                 MCN.KeyWord = Jsonmodel.KeyWord;//重点思路
                 MCN.UserName = Jsonmodel.ID;   //编号
                 MCN.Remark = Jsonmodel.Remark;  //备注
-                ss = MB.MyCustomerNetworkBLLExtance(MCN);
+                ss = MB.Add(Jsonmodel.UserName, MCN) > 0;
             }
             return ss;
 

@@ -104,7 +104,7 @@ namespace EVTAVIA
             }
 
             BLL.Interface.GetEmpSaleCollectionReport tBll = BllFactory.CreateGetEmpSaleCollectionReport();
-            return GetJsonArray(tBll.GetEmpSaleCollectionReport(tModle));
+            return GetJsonArray(tBll.GetList(tModle));
         }
 
         [WebMethod(Description = "提交费用申请单（7.2）"), ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
@@ -117,7 +117,7 @@ namespace EVTAVIA
                 tBll2.SubmitBill(tModle.AA, tModle.UID, tModle.appKey, "63405", tModle.Credential);
             }
             BLL.Interface.MoneyBill tBll = BllFactory.CreateMoneyBillBLL();
-            return GetJsonArray(tBll.SubmitMoneyBill(tModle));
+            return GetJsonArray(tBll.GetHandleResult(tModle));
         }
 
         [WebMethod(Description = "获取费用申请单列表（7.2）"), ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
@@ -169,7 +169,7 @@ namespace EVTAVIA
         {
             var tModle = (Model.JsonClass.GraspBillRedAccountModel)JsonAnalyzeHelper.GetJsonObject(BelratorValue, typeof(Model.JsonClass.GraspBillRedAccountModel));
             var tBll = BllFactory.CreateGraspBillRedAccount();
-            var result = tBll.GraspBillRedAccount(tModle);
+            var result = tBll.BillRedAccountMath(tModle);
             return GetJsonArray(result);
         }
 
@@ -178,7 +178,7 @@ namespace EVTAVIA
         {
             Model.JsonClass.OrderCallList tModle = (Model.JsonClass.OrderCallList)JsonAnalyzeHelper.GetJsonObject(BelratorValue, typeof(Model.JsonClass.OrderCallList));
             BLL.Interface.GetBusinessInReport tBll = BllFactory.CreateGetBusinessInReport();
-            return GetJsonArray(tBll.GetOrderCallList(tModle));
+            return GetJsonArray(tBll.GetOrderCallListData(tModle));
         }
 
         [WebMethod(Description = "订单调用的明细接口（7.3）"), ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]

@@ -79,3 +79,26 @@ namespace BLLFactory
         }
     }
 }
+
+namespace EVTAVIA
+{
+    /// <summary>
+    /// The business objects of the boss dashboard methods.
+    /// </summary>
+    public class WlthttpUtil
+    {
+        public Belrator_StatsBoardReport GetBelrator_StatsBoardReport() { return new Belrator_StatsBoardReport(); }
+        public GetStockReport GetGetStockReport() { return new GetStockReport(); }
+        public UpdateRalmevelDatabase GetUpdateWltDatabase() { return new UpdateRalmevelDatabase(); }
+        public GetBusinessInReport GetGetBusinessInReport() { return new GetBusinessInReport(); }
+        public Belrator_BTypeNoteBLL GetBelrator_BTypeNoteBLL() { return new Belrator_BTypeNoteBLL(); }
+    }
+
+    public partial class AndroidWebSevice
+    {
+        private WlthttpUtil GetWlthttpUtilInstance()
+        {
+            return new WlthttpUtil();
+        }
+    }
+}
