@@ -179,6 +179,38 @@ namespace EVTAVIA
         {
             return JsonConvert.SerializeObject(value);
         }
+
+        public static string ToJson(object value) { return JsonConvert.SerializeObject(value); }
+        public static string SerializeObject(object value) { return JsonConvert.SerializeObject(value); }
+        public static string EncodeToJsonString(object value) { return JsonConvert.SerializeObject(value); }
+        public static string ObjectToJSON(object value) { return JsonConvert.SerializeObject(value); }
+        public static string JsonStr(object value) { return JsonConvert.SerializeObject(value); }
+        public static string WriteJson(object value) { return JsonConvert.SerializeObject(value); }
+
+        public static object DeserializeJsonToObject(string json)
+        {
+            return JsonConvert.DeserializeObject(json);
+        }
+
+        public static T ObjClass<T>(object value)
+        {
+            return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(value));
+        }
+
+        public static string CreateStrJson(bool success, int code, string msg)
+        {
+            return JsonConvert.SerializeObject(new { success = success, code = code, msg = msg });
+        }
+
+        public static object GetErrorJson(Exception ex)
+        {
+            return new { success = false, msg = ex.Message };
+        }
+
+        public static string GetResultJson(Exception ex)
+        {
+            return JsonConvert.SerializeObject(GetErrorJson(ex));
+        }
     }
 
     public class FJson
