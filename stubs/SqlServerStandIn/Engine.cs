@@ -35,6 +35,8 @@ namespace SqlServerStandIn
                 + " FROM sysobjects o JOIN pragma_table_info(o.name) c",
         };
 
+        public static bool Trace;
+
         readonly string dataDir, schemaFile;
         readonly HashSet<string> attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         readonly HashSet<string> savepoints = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
@@ -191,6 +193,7 @@ namespace SqlServerStandIn
             {
                 return;
             }
+            if (Trace) Console.Error.WriteLine("stand-in: " + Database + ": " + r.Sql);
             var rows = Query(r.Sql, vars, out string[] names, out bool[] direct, out string[] decls, out long changes);
             byte done = inProc ? TokenWriter.DoneInProc : TokenWriter.Done;
             if (r.Assign != null)
@@ -434,7 +437,7 @@ namespace SqlServerStandIn
             var cols = new List<Column>();
             for (int c = 0; c < names.Length; c++)
             {
-                Column col = Column.FromDecl(decls[c]) ?? Infer(names[c], rows.Select(r => r[c]).Where(v => v != null).ToList());
+                Column col = Column.FromDecl(decls[c]) ?? Infer(rows.Select(r => r[c]).Where(v => v != null).ToList());
                 if (rows.Any(r => !col.TryConvert(r[c], out _)))
                 {
                     col = new Column(Kind.NVarChar);
@@ -452,9 +455,8 @@ namespace SqlServerStandIn
             return cols;
         }
 
-        static Column Infer(string name, List<object> values)
+        static Column Infer(List<object> values)
         {
-            if (name.Equals("last_insert_rowid()", StringComparison.OrdinalIgnoreCase)) return new Column(Kind.Decimal, 0, 0);
             if (values.Count == 0) return new Column(Kind.NVarChar);
             if (values.All(v => v is long)) return new Column(Kind.Int, values.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? 4 : 8);
             if (values.All(v => v is long || v is double d && Math.Abs(d) < 7.9e27))

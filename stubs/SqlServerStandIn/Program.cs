@@ -19,10 +19,11 @@ namespace SqlServerStandIn
                 if (args[i] == "--port" && i + 1 < args.Length) port = int.Parse(args[++i]);
                 else if (args[i] == "--data" && i + 1 < args.Length) data = args[++i];
                 else if (args[i] == "--schema" && i + 1 < args.Length) schema = Path.GetFullPath(args[++i]);
+                else if (args[i] == "--trace") Engine.Trace = true;
                 else if (!args[i].StartsWith("--") && data == null) data = args[i];
                 else
                 {
-                    Console.Error.WriteLine("usage: SqlServerStandIn [--port 1433] [--data <dir> | <dir>] [--schema <file.sql>]");
+                    Console.Error.WriteLine("usage: SqlServerStandIn [--port 1433] [--data <dir> | <dir>] [--schema <file.sql>] [--trace]");
                     return 2;
                 }
             }

@@ -31,6 +31,9 @@ namespace SqlServerStandIn
             "SPACE", "REPLICATE", "NEWID", "REVERSE", "STR", "STUFF",
         };
 
+        /// <summary>@@IDENTITY and SCOPE_IDENTITY(): numeric(38,0) as in SQL Server, so the client gets a decimal.</summary>
+        const string Identity = "convert('numeric(38,0)', last_insert_rowid())";
+
         /// <param name="isTextVariable">Tells which @variables hold text, so that + next to them joins strings.</param>
         public static Rewritten Rewrite(List<Token> input, string database, Func<string, bool> isTextVariable)
         {
@@ -115,7 +118,7 @@ namespace SqlServerStandIn
                 Token t = ts[i];
                 if (t.Type == Tok.Variable && t.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase))
                 {
-                    Replace(ts, i, i + 1, Tsql.Tokenize("last_insert_rowid()"));
+                    Replace(ts, i, i + 1, Tsql.Tokenize(Identity));
                 }
                 else if (t.Type == Tok.Variable && t.Text.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase))
                 {
@@ -133,7 +136,7 @@ namespace SqlServerStandIn
                         break;
                     case "SCOPE_IDENTITY":
                     case "IDENT_CURRENT":
-                        Replace(ts, i, close + 1, Tsql.Tokenize("last_insert_rowid()"));
+                        Replace(ts, i, close + 1, Tsql.Tokenize(Identity));
                         break;
                     case "DATEADD": case "DATEDIFF": case "DATEPART": case "DATENAME":
                         if (ts[i + 2].Type == Tok.Word) ts[i + 2] = new Token(Tok.String, Token.Literal(ts[i + 2].Text.ToLowerInvariant()), ts[i + 2].Space);
