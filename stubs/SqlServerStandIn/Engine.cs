@@ -158,6 +158,7 @@ namespace SqlServerStandIn
             }
             if (s is IfStmt f)
             {
+                current = "IF " + Tsql.Join(f.Condition);
                 var cond = Tsql.Tokenize("SELECT CASE WHEN");
                 cond.AddRange(f.Condition);
                 cond.AddRange(Tsql.Tokenize(" THEN 1 ELSE 0 END"));
@@ -311,7 +312,7 @@ namespace SqlServerStandIn
         public void Begin()
         {
             Sync();
-            if (tranCount++ == 0) Query("BEGIN", null, out _, out _, out _, out _);
+            if (tranCount++ == 0) Query("BEGIN IMMEDIATE", null, out _, out _, out _, out _);
         }
 
         public void Commit()
@@ -440,7 +441,7 @@ namespace SqlServerStandIn
                 Column col = Column.FromDecl(decls[c]) ?? Infer(rows.Select(r => r[c]).Where(v => v != null).ToList());
                 if (rows.Any(r => !col.TryConvert(r[c], out _)))
                 {
-                    col = new Column(Kind.NVarChar);
+                    col = col.Kind == Kind.Int && rows.All(r => r[c] == null || r[c] is long) ? new Column(Kind.Int, 8) : new Column(Kind.NVarChar);
                 }
                 foreach (object[] r in rows)
                 {

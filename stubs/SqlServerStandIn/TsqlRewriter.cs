@@ -179,7 +179,7 @@ namespace SqlServerStandIn
         }
 
         static Token TypeLiteral(List<Token> type) =>
-            new Token(Tok.String, Token.Literal(string.Concat(type.Select(x => x.IsName ? x.Value : x.Text))));
+            new Token(Tok.String, Token.Literal(string.Concat(type.Select(x => x.IsName ? x.Value : x.Text))), "");
 
         /// <summary>WITH (NOLOCK), (nolock) and the other table hints go; SQLite locks the whole file.</summary>
         static void TableHints(List<Token> ts)
