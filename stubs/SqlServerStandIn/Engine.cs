@@ -23,7 +23,7 @@ namespace SqlServerStandIn
         static readonly string[] CatalogViews =
         {
             "CREATE TEMP VIEW sysobjects AS SELECT rowid AS id, name COLLATE NOCASE AS name, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS xtype,"
-                + " CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type FROM main.sqlite_master WHERE type IN ('table', 'view')",
+                + " CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type FROM main.sqlite_master WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite%'",
             "CREATE TEMP VIEW syscolumns AS SELECT o.id AS id, c.name COLLATE NOCASE AS name, c.cid + 1 AS colid FROM sysobjects o JOIN pragma_table_info(o.name) c",
             "CREATE TEMP VIEW \"sys.objects\" AS SELECT id AS object_id, name, xtype AS type FROM sysobjects",
             "CREATE TEMP VIEW \"sys.tables\" AS SELECT id AS object_id, name FROM sysobjects WHERE xtype = 'U'",

@@ -65,6 +65,10 @@ namespace SqlServerStandIn
             catch (IOException)
             {
             }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("stand-in: session " + spid + " closed: " + e.Message);
+            }
             finally
             {
                 engine.Dispose();
