@@ -1,4 +1,4 @@
-#!/bin/sh
+#!/bin/bash
 # Back end: build, test, start and stop.
 #   ./run.sh test    build every part and the tests, run the tests under Mono
 #   ./run.sh start   build, start the SQL Server stand-in, the web app (fastcgi-mono-server4) and nginx; print the address
