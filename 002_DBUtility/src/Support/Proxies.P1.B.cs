@@ -30,8 +30,8 @@ namespace Support
 
     public class BillDetailReader
     {
-        public static string Get(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject m) => m.DeliveryBillCode;
-        public static string GetValue(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject m) => m.DeliveryBillCode;
+        public static string Get(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject m) => m.BillCode;
+        public static string GetValue(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject m) => m.BillCode;
     }
 
     public class BillHeadJsonReader
