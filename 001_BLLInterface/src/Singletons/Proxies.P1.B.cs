@@ -9,8 +9,8 @@ namespace Singletons
 {
     public class BillNumberIdReader
     {
-        public static string Call(Model.JsonClass.UpdateRalmevelCYDatabaseRootObject m) => m.BillNumberID;
-        public static string Call(Model.JsonClass.GetDifDloadInfoByPTypeObject m) => m.BillNumberID;
-        public static string Call(Model.JsonClass.GetDifDloadInfoByBTypeObject m) => m.BillNumberID;
+        public static string Call(Model.JsonClass.UpdateRalmevelCYDatabaseRootObject m) => m.LoginID;
+        public static string Call(Model.JsonClass.GetDifDloadInfoByPTypeObject m) => m.LoginID;
+        public static string Call(Model.JsonClass.GetDifDloadInfoByBTypeObject m) => m.LoginID;
     }
 }
