@@ -1,0 +1,19 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Singletons
+{
+    public class KestrelSlot
+    {
+        public static void Invoke(string funName, string[] messages) => global::DBUtility.Log.WriteLog(funName, messages);
+    }
+
+    public class KoshaHolder
+    {
+        public static string Call(object value) => value.ToString();
+    }
+}

@@ -1,0 +1,25 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class KestrelLodge
+    {
+        public static string Get(Model.UserMgtClassModel.ZENMEFENLoginGetInfoReqData model) => model.KestrelLodge;
+        public static string ReadValue(Model.UserMgtClassModel.ZENMEFENLoginGetInfoReqData model) => model.KestrelLodge;
+    }
+
+    public class KestrelQuarry
+    {
+        public static string GetValue(Model.JsonClass.LookBTypeNoteRootObject model) => model.KestrelQuarry;
+    }
+
+    public class KestrelVault
+    {
+        public static string Read(Model.JsonClass.AddNewBtypeRootObject model) => model.KestrelVault;
+    }
+}
