@@ -72,6 +72,8 @@ namespace Support
 
     public class Holder047
     {
+        public static string Get(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.Holder047;
+        public static string GetValue(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.Holder047;
         public static string Call(string value) => value.Trim();
     }
 
@@ -83,6 +85,7 @@ namespace Support
 
     public class Holder053
     {
+        public static string Invoke(Model.JsonClass.BarCodeData model) => model.Holder053;
         public static string Normalize(string value) => value.Trim();
     }
 
@@ -125,6 +128,9 @@ namespace Support
 
     public class Holder072
     {
+        public static string Get(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.UserCode;
+        public static string GetUserCode(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.UserCode;
+        public static string GetValue(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.UserCode;
         public static DataTable Invoke(DataTable dt, string[,] keyCells) => dt;
     }
 
