@@ -212,6 +212,7 @@ namespace Support
     public class Marker104
     {
         public static DataSet Query(global::DBUtility.DbHelperSQL helper, string sql, int times) => helper.Query(sql, times);
+        public static DataSet DataTableQuery(global::DBUtility.DbHelperSQL helper, string sql, int times) => helper.Query(sql, times);
     }
 
     public class Marker108
