@@ -7,8 +7,18 @@ using System.Text;
 
 namespace Singletons
 {
+    public class DataTableDictionaryHolder
+    {
+        public static Dictionary<string, DataTable> Tables => new Dictionary<string, DataTable>();
+    }
+
     public class DatabaseUpdateProxy
     {
         public static string Invoke(DBUtility.PhoneInterface.UpdateWltDatabase obj, string dbName, string editionName, string ztCode) => obj.UpdateWltDatabases(dbName, editionName, ztCode);
+    }
+
+    public class DictionaryHolder
+    {
+        public static Dictionary<string, object> Map => new Dictionary<string, object>();
     }
 }

@@ -18,6 +18,11 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetBTypeDaySaleModel back) => back.SpareField1;
     }
 
+    public class BelratorUpImageHolder
+    {
+        public static Model.Belrator_UpimageModel EmptyUpimage => null;
+    }
+
     public class BillCodesAccessor
     {
         public static string Get(Model.JsonClass.GetStockDeliveryOfUnallocatedBillObject model) => model.BillCode;
@@ -103,6 +108,11 @@ namespace Support
         public static byte[] Cast(object value) => (byte[])value;
     }
 
+    public class ByteArrayHolder
+    {
+        public static byte[] DefaultBytes => null;
+    }
+
     public class ByteArrayLength
     {
         public static int GetLength(byte[] value) => value.Length;
@@ -111,6 +121,8 @@ namespace Support
 
 namespace Helpers
 {
+    public class BelratorUpImageHolder : Support.BelratorUpImageHolder { }
+
     public class BillLabelField : Support.BillLabelField { }
 
     public class BriskGantry

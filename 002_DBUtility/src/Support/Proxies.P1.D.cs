@@ -39,10 +39,21 @@ namespace Support
         public static DataRow ToDataRow(object value) => (DataRow)value;
     }
 
+    public class DataRowHolder
+    {
+        public static DataRow Row => null;
+    }
+
     public class DataSetBuilder
     {
         public static DataTableCollection SelectFirstTable(DataSet ds) => ds.Tables;
         public static DataTable SelectFirstTable(DataSet ds, int index) => ds.Tables[index];
+    }
+
+    public class DataTableHolder
+    {
+        public static DataTable Empty => new DataTable();
+        public static DataTable Value => new DataTable();
     }
 
     public class DataTableTypeHandle

@@ -13,6 +13,17 @@ namespace Support
         public static object[] CreateArray(int length) => new object[length];
         public static object[] CreateParameterArray(int length) => new object[length];
     }
+
+    public class ObjectHolder
+    {
+        public static object Value => DBNull.Value;
+    }
+
+    public class ObjectListHolder
+    {
+        public static List<object> Empty => new List<object>();
+        public static List<object> Value => new List<object>();
+    }
 }
 
 namespace Helpers

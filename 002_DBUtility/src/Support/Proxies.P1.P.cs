@@ -12,6 +12,11 @@ namespace Support
         public static string GetValue(Model.JsonClass.ExchangePrizeBill bill) => bill.PebbleLodge;
     }
 
+    public class PrintARAPHolder
+    {
+        public static Model.PrintARAP Value => null;
+    }
+
     public class ProductCodeReader
     {
         public static string GetValue(Model.JsonClass.GetOrderReportOfETypeObject model) => model.ProductCode;

@@ -9,8 +9,8 @@ namespace Singletons
 {
     public class ControllerContext
     {
-        public static System.Web.Mvc.ControllerContext Get(System.Web.Mvc.Controller controller) => controller.ControllerContext;
-        public static System.Web.Mvc.ControllerContext Invoke(System.Web.Mvc.Controller controller) => controller.ControllerContext;
+        public static string Get(EVTAVIA.Controllers.BaseController controller) => controller.DBName;
+        public static string Invoke(EVTAVIA.Controllers.BaseController controller) => controller.DBName;
     }
 
     public static class ControllerContextExtensions
