@@ -52,13 +52,13 @@ namespace Support
 
     public class BillNumberSetter
     {
-        public static void Set(Model.PrintARAP m, string value) => m.BillNumberID = value;
-        public static void SetBillNumberID(Model.PrintARAP m, string value) => m.BillNumberID = value;
+        public static void Set(Model.PrintARAP m, string value) => m.BillNumber = value;
+        public static void SetBillNumberID(Model.PrintARAP m, string value) => m.BillNumber = value;
     }
 
     public class BirchHaven
     {
-        public static string Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.Data data) => data.BillNumberID;
+        public static string Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.PayProjectInfo info) => info.billNumber;
     }
 
     public class BirchVault

@@ -20,8 +20,8 @@ namespace Support
 
     public class CedarForge
     {
-        public static void Assign(Model.PrintARAP m, string value) => m.Phone = value;
-        public static void Set(Model.PrintARAP m, string value) => m.Phone = value;
+        public static void Assign(Model.PrintARAP m, string value) => m.SignDate = value;
+        public static void Set(Model.PrintARAP m, string value) => m.SignDate = value;
     }
 
     public class CharArrayFactory

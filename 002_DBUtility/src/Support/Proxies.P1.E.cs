@@ -41,8 +41,8 @@ namespace Support
 
     public class EagerSpire
     {
-        public static void Set(Model.PrintARAP m, string value) => m.WType = value;
-        public static void SetWType(Model.PrintARAP m, string value) => m.WType = value;
+        public static void Set(Model.PrintARAP m, string value) => m.Title = value;
+        public static void SetWType(Model.PrintARAP m, string value) => m.Title = value;
     }
 
     public class EmberForge

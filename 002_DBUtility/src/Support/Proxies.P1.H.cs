@@ -62,7 +62,7 @@ namespace Support
 
     public class Holder036
     {
-        public static string GetItems(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root model) => model.Items;
+        public static List<Model.JsonClass.BillSubmitGraspCloudPrintModel.BillDetail> GetItems(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root model) => model.billDetail;
     }
 
     public class Holder041
@@ -79,8 +79,8 @@ namespace Support
 
     public class Holder051
     {
-        public static void Assign(Model.PrintARAP model, string value) => model.Holder051 = value;
-        public static void Set(Model.PrintARAP model, string value) => model.Holder051 = value;
+        public static void Assign(Model.PrintARAP model, string value) => model.ChequeDate = value;
+        public static void Set(Model.PrintARAP model, string value) => model.ChequeDate = value;
     }
 
     public class Holder053
@@ -210,8 +210,8 @@ namespace Support
 
     public class Holder121
     {
-        public static void Set(Model.PrintARAP model, string value) => model.DBName = value;
-        public static void SetDbName(Model.PrintARAP model, string value) => model.DBName = value;
+        public static void Set(Model.PrintARAP model, string value) => model.EID = value;
+        public static void SetDbName(Model.PrintARAP model, string value) => model.EID = value;
     }
 
     public class Holder125

@@ -116,7 +116,7 @@ namespace Support
         public static string Get(Model.JsonClass.GetDaySalePTypeList model) => model.LoginID;
         public static string Get(Model.JsonClass.GetDaySaleBTypeList model) => model.LoginID;
         public static string GetActionUserName(Model.JsonClass.DispatchUserGetBillObject model) => model.ActionUserName;
-        public static string GetBillCode(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root model) => model.BillCode;
+        public static string GetBillCode(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root model) => model.contactId;
         public static string GetBillId(Model.JsonClass.GetDispatchBillListModel model) => model.BillId;
         public static string GetBillNo(Model.JsonClass.GetDispatchBillListModel model) => model.BillNo;
         public static string GetDbNameSub(Model.JsonClass.GetPTypeHistorySaleReportObject model) => model.DbNameSub;

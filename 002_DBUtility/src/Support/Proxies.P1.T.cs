@@ -66,8 +66,8 @@ namespace Support
 
     public class Token047
     {
-        public static string Get(Model.JsonClass.GetProcurementSupplierStatObject model) => model.Token047;
-        public static string GetValue(Model.JsonClass.GetProcurementSupplierStatObject model) => model.Token047;
+        public static int Get(Model.JsonClass.GetProcurementSupplierStatObject model) => model.Token047;
+        public static int GetValue(Model.JsonClass.GetProcurementSupplierStatObject model) => model.Token047;
     }
 
     public class Token049
@@ -129,8 +129,8 @@ namespace Support
 
     public class Token110
     {
-        public static void Assign(Model.PrintARAP model, string value) => model.Token110 = value;
-        public static void Set(Model.PrintARAP model, string value) => model.Token110 = value;
+        public static void Assign(Model.PrintARAP model, string value) => model.ARAPtotal = value;
+        public static void Set(Model.PrintARAP model, string value) => model.ARAPtotal = value;
     }
 
     public class Token111

@@ -9,7 +9,7 @@ namespace Support
 {
     public class UmberVault
     {
-        public static string Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root model) => model.UmberVault;
+        public static Model.JsonClass.BillSubmitGraspCloudPrintModel.PayProjectInfo Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root model) => model.PayProjectInfo;
     }
 
     public class UpdateCustomerAccessor

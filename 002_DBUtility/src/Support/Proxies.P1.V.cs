@@ -9,7 +9,7 @@ namespace Support
 {
     public class ValueAccessor
     {
-        public static string Get(Model.Web_Query.GetDispatchBillSetDataModel model) => model.ValueAccessor;
+        public static int Get(Model.Web_Query.GetDispatchBillSetDataModel model) => model.DispathState;
     }
 
     public class VelvetForge
