@@ -11,7 +11,7 @@ namespace DBUtility.PhoneInterface
 {
     internal class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
-        private string Bill(string usebtype, string DbName, string where, string kwhere,
+        internal string Bill(string usebtype, string DbName, string where, string kwhere,
             string whereatype1, string whereatype2, string whereatype3, string whereatype4,
             string whereatype5, string whereatype6, string whereatype7)
         {

@@ -107,7 +107,7 @@ namespace DBUtility.WEBEditionName
         /// 生成周期性促销单号
         /// </summary>
         /// <returns>新单号</returns>
-        private string GetNewBillCode(string DBName)
+        internal string GetNewBillCode(string DBName)
         {
             string newBillCode = string.Empty;
             DataTable dt = SingletonHolder1145.Invoke(this, StringTable.GetString(70850), DBName);
