@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Data.SQLite;
-using log4net;
 using System.Data.SqlClient;
-using Model.Web_Query;
+using static Model.Web_Query;
 using DBUtility;
 
 namespace DBUtility.WEBEditionName

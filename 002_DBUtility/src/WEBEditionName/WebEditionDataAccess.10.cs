@@ -2,11 +2,11 @@ using System;
 using System.Data;
 using System.Linq;
 using DBUtility;
-using Model.Web_Query;
+using static Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {
-    internal class WebEditionDataAccess : BaseWEBEditionName
+    internal partial class WebEditionDataAccess : BaseWEBEditionName
     {
         public override DataTable GetPtypeByPtypeID(string PtypeID, string DBName)
         {

@@ -5,13 +5,13 @@ using System.Data;
 using System.Linq;
 using DBUtility;
 using DBUtility.WEBEditionName;
-using Model.Web_Query;
+using static Model.Web_Query;
 
 #endregion
 
 namespace DBUtility.WEBEditionName
 {
-    class WebEditionDataAccess : BaseWEBEditionName
+    partial class WebEditionDataAccess : BaseWEBEditionName
     {
         /// <summary>
         ///     销售首页类别
