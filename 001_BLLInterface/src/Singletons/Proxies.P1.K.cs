@@ -9,7 +9,7 @@ namespace Singletons
 {
     public class KestrelSlot
     {
-        public static void Invoke(string funName, string[] messages) => global::DBUtility.Log.WriteLog(funName, messages);
+        public static void Invoke(string funName, string[] messages) => BLL.LogHelper.Error(funName + " " + string.Join(" ", messages));
     }
 
     public class KoshaHolder
