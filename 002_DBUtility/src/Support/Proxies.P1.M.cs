@@ -121,7 +121,7 @@ namespace Support
         public static string GetBillNo(Model.JsonClass.GetDispatchBillListModel model) => model.BillNo;
         public static string GetDbNameSub(Model.JsonClass.GetPTypeHistorySaleReportObject model) => model.DbNameSub;
         public static string GetFilterId(Model.JsonClass.GetCollectionTotalSumReportObj model) => model.FilterId;
-        public static string GetModel(Model.PubInterModel model) => model.Model;
+        public static string GetModel(Model.PubInterModel model) => model.LoginID;
         public static string GetModelValue(Model.JsonClass.SubmitStockDeliveryByAllocatedObject model) => model.ModelValue;
         public static string GetOwnerType(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.OwnerType;
         public static string GetPlatform(Model.JsonClass.GetBTypeLendPTypeReportObject model) => model.Platform;
