@@ -91,7 +91,7 @@ namespace DBUtility.PhoneInterface
         /// <param name="LoginId">权限人员(为空是不给人员权限判断)</param>
         /// <param name="TableName">权限Sqlite表名称</param>
         /// <returns></returns>
-        private static DataTable Belrator_Right(string DbName, string XW, string LoginId, string TableName)
+        internal static DataTable Belrator_Right(string DbName, string XW, string LoginId, string TableName)
         {
             // SqlStr is rebuilt before each query, so no text carries over from the job check into
             // the final select.
