@@ -444,7 +444,7 @@ namespace Support
 
     public class InstanceHolder0893
     {
-        public static string Get(Model.Web_Query.Query_BillCheck q) => q.BillType;
+        public static string Get(Model.Web_Query.Query_BillCheck q) => q.Btypeid;
     }
 
     public class InstanceHolder092
@@ -787,5 +787,98 @@ namespace Support
     {
         public static void InitData(DataTable dt) => dt.Clear();
         public static void InitTable(DataTable dt) => dt.Clear();
+    }
+
+    public class InstanceHolder34
+    {
+        public static string GetValue(PriceData m) => m.Price;
+    }
+
+    public class InstanceHolder36
+    {
+        public static string Get(GetDispatchBillStatusListModel m) => m.EndDate;
+        public static string GetValue(GetDispatchBillStatusListModel m) => m.EndDate;
+    }
+
+    public class InstanceHolder40
+    {
+        public static string GetValue(GetBTypeLendPTypeReportObject m) => m.DeliveryArea;
+        public static string GetDeliveryArea(GetBTypeLendPTypeReportObject m) => m.DeliveryArea;
+    }
+
+    public class InstanceHolder42
+    {
+        public static DataTable Query(DbHelperSQL db, string procedure, DataTable table, Dictionary<string, object> parameters) => db.RunProcedure(procedure, table, parameters);
+        public static DataTable RunProcedure(DbHelperSQL db, string procedure, DataTable table, Dictionary<string, object> parameters) => db.RunProcedure(procedure, table, parameters);
+    }
+
+    public class InstanceHolder47
+    {
+        public static string Get(Model.Web_Query.Query_BillCheck q) => q.ETypeID;
+    }
+
+    public class InstanceHolder54
+    {
+        public static SqlParameter[] ToArray(List<SqlParameter> list) => list.ToArray();
+    }
+
+    public class InstanceHolder56
+    {
+        public static string GetValue(Model.InsertVip m) => m.BillCode;
+    }
+
+    public class InstanceHolder57
+    {
+        public static int Get(Model.Web_Query.GetDispatchBillSetDataModel m) => m.DispathState;
+    }
+
+    public class InstanceHolder59
+    {
+        public static string GetValue(Model.ShoppingClassModel.GetPTypeListByClassModel m) => m.AreaCode;
+        public static string GetSelSort(Model.ShoppingClassModel.GetPTypeListByClassModel m) => m.AreaCode;
+    }
+
+    public class InstanceHolder62
+    {
+        public static string GetValue(GetStockDetailReportRootObject m) => m.EndDate;
+    }
+
+    public class InstanceHolder64
+    {
+        public static int ExecuteNonQuery(DbHelperSQL db, string sql, byte[] image) => db.ExecuteSqlInsertImg(sql, image);
+        public static int ExecuteWithBlob(DbHelperSQL db, string sql, byte[] image) => db.ExecuteSqlInsertImg(sql, image);
+        public static int ExecuteWithImage(DbHelperSQL db, string sql, byte[] image) => db.ExecuteSqlInsertImg(sql, image);
+    }
+
+    public class InstanceHolder65
+    {
+        public static string GetValue(GetStockARTotalReport m) => m.LoginID;
+    }
+
+    public class InstanceHolder75
+    {
+        public static string Get(Model.Web_Query.GetDispatchBillSetDataModel m) => m.OverdueDay;
+    }
+
+    public class InstanceHolder86
+    {
+        public static string GetValue(GetStockDeliveryOfAllocatedBillObject m) => m.EndDate;
+    }
+
+    public class InstanceHolder88
+    {
+        public static string Get(Model.UserMgtClassModel.ZENMEFENLoginGetInfoReqData m) => m.Mobile;
+        public static string ReadValue(Model.UserMgtClassModel.ZENMEFENLoginGetInfoReqData m) => m.Mobile;
+    }
+
+    public class InstanceHolder92
+    {
+        public static void SetValue(GetPTypeHistorySaleReportObject m, string value) => m.PValue = value;
+        public static void SetPValue(GetPTypeHistorySaleReportObject m, string value) => m.PValue = value;
+    }
+
+    public class InstanceHolder95
+    {
+        public static string GetValue(GetStockAreaReportRootObject m) => m.BillType;
     }
 }
