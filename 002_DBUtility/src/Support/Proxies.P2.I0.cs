@@ -221,11 +221,6 @@ namespace Support
         public static void Add(List<SqlParameter> list, SqlParameter p) => list.Add(p);
     }
 
-    public class InstanceHolder0372
-    {
-        public static ExchangePrizeBillCode GetItem(List<ExchangePrizeBillCode> codes, int i) => codes[i];
-    }
-
     public class InstanceHolder038
     {
         public static string GetInvcodes(GetATypeTotalDetailReportRootObject m) => m.invcodes;
@@ -422,7 +417,7 @@ namespace Support
 
     public partial class InstanceHolder087
     {
-        public static int Invoke(DBUtility.WEBEditionName.ERPA8Top_98_3 e, string billCode, string ktypeId, string dbName) => e.InsertPromotionKtype(billCode, ktypeId, dbName);
+        public static int Invoke(BaseWEBEditionName e, string billCode, string ktypeId, string dbName) => ((DBUtility.WEBEditionName.ERPA8Top_98_3)e).InsertPromotionKtype(billCode, ktypeId, dbName);
     }
 
     public class InstanceHolder0872
@@ -707,7 +702,7 @@ namespace Support
 
     public class InstanceHolder1393
     {
-        public static string GetValue(Model.Web_Query.Query_CarLoadSourceBillLoading q) => q.EndDate;
+        public static string GetValue(Model.Web_Query.Query_CarLoadSourceBillLoading q) => q.FState;
     }
 
     public class InstanceHolder1402

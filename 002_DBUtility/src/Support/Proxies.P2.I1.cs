@@ -34,6 +34,6 @@ namespace Support
 
     public class InternalHolder132
     {
-        public static int Invoke(DBUtility.WEBEditionName.ERPA8Top_98_3 e, string billNumberId, string ptypeId, string price, string dbName) => e.InsertPromotionPtype(billNumberId, ptypeId, price, dbName);
+        public static int Invoke(BaseWEBEditionName e, string billNumberId, string ptypeId, string price, string dbName) => ((DBUtility.WEBEditionName.ERPA8Top_98_3)e).InsertPromotionPtype(billNumberId, ptypeId, price, dbName);
     }
 }

@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
                 return Helpers.IntConstants.GetInt(60852) != 0;
         }
 
-        private string GetNewBillCode(string DBName)
+        internal string GetNewBillCode(string DBName)
         {
             string vjly = string.Empty;
             DataTable dtBill = Helpers.SingletonHolder1145.Invoke(this, Helpers.StringTable.GetString(70850), DBName);
