@@ -96,7 +96,7 @@ namespace DBUtility.PhoneInterface
         #endregion
 
         #region 计算时间差
-        private long TimeDiff(DateTime t, DateTime t2)
+        internal long TimeDiff(DateTime t, DateTime t2)
         {
             long Second = IntConstants.GetInt(262428);
             TimeSpan sp;

@@ -1,0 +1,224 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Data;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using Model.JsonClass;
+
+namespace Support
+{
+    public class StaticHolder006
+    {
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWarelocationWithQuery(p, dbName, where);
+    }
+
+    public class StaticHolder011
+    {
+        public static string GetValue(Model.Web_Query.Query_CarLoadBtypeSummary q) => q.BillBeginDate;
+        public static string GetBeginDate(Model.Web_Query.Query_CarLoadBtypeSummary q) => q.BillBeginDate;
+        public static string GetRangeStart(Model.Web_Query.Query_CarLoadBtypeSummary q) => q.BillBeginDate;
+    }
+
+    public class StaticHolder013
+    {
+        public static string Get(Model.OrderClassModel.ZENMEFENGetOrderOfBillBody m) => m.BillID;
+        public static string GetDateFlag(Model.OrderClassModel.ZENMEFENGetOrderOfBillBody m) => m.BillID;
+        public static string GetOrderId(Model.OrderClassModel.ZENMEFENGetOrderOfBillBody m) => m.BillID;
+    }
+
+    public class StaticHolder014
+    {
+        public static string Check(BasePhoneInterface p, string dbName) => p.GetSysDataCW(dbName);
+        public static string GetMode(BasePhoneInterface p, string dbName) => p.GetSysDataCW(dbName);
+        public static string GetOption(BasePhoneInterface p, string dbName) => p.GetSysDataCW(dbName);
+        public static string GetServe(BasePhoneInterface p, string dbName) => p.GetSysDataCW(dbName);
+        public static string GetSetting(BasePhoneInterface p, string dbName) => p.GetSysDataCW(dbName);
+        public static string GetTableSuffix(BasePhoneInterface p, string dbName) => p.GetSysDataCW(dbName);
+    }
+
+    public class StaticHolder015
+    {
+        public static string Get(BTypeBrandYSArApSumTotal m) => m.OverdueFlag;
+        public static string GetGroupField(BTypeBrandYSArApSumTotal m) => m.OverdueFlag;
+        public static string GetValue(BTypeBrandYSArApSumTotal m) => m.OverdueFlag;
+        public static string GetWhere(BTypeBrandYSArApSumTotal m) => m.OverdueFlag;
+    }
+
+    public class StaticHolder019
+    {
+        public static string GetValue(GetSaleDetailReportRootObject m) => m.EndDate;
+        public static string GetEndDate(GetSaleDetailReportRootObject m) => m.EndDate;
+    }
+
+    public class StaticHolder022
+    {
+        public static string GetGoodID(Model.ShoppingClassModel.ZENMEFENGetPTypeDetailInfoByIDModel m) => m.PTypeID;
+        public static string GetInterID(Model.ShoppingClassModel.ZENMEFENGetPTypeDetailInfoByIDModel m) => m.PTypeID;
+        public static string GetValue(Model.ShoppingClassModel.ZENMEFENGetPTypeDetailInfoByIDModel m) => m.PTypeID;
+        public static string ReadCode(Model.ShoppingClassModel.ZENMEFENGetPTypeDetailInfoByIDModel m) => m.PTypeID;
+    }
+
+    public class StaticHolder023
+    {
+        public static string Get(GetBTypeAPTotalLinearReportRootObject m) => m.DbName;
+        public static string GetValue(GetBTypeAPTotalLinearReportRootObject m) => m.DbName;
+    }
+
+    public class StaticHolder024
+    {
+        public static string Get(Model.ShoppingClassModel.GetPTypeClassLeftModel m) => m.ParID;
+        public static string ReadValue(Model.ShoppingClassModel.GetPTypeClassLeftModel m) => m.ParID;
+    }
+
+    public class StaticHolder025
+    {
+        public static string GetValue(GetEmployeeSaleReportRootObject m) => m.KTypeID;
+    }
+
+    public class StaticHolder026
+    {
+        public static long TimeDiff(BasePhoneInterface p, DateTime t, DateTime t2) => p.TimeDiff(t, t2);
+    }
+
+    public class StaticHolder032
+    {
+        public static string Get(Model.Web_Query.Query_CarLoadBillIndex q) => q.DistributeState;
+    }
+
+    public class StaticHolder033
+    {
+        public static string Read(AddNewBtypeRootObject m) => m.Address;
+    }
+
+    public class StaticHolder034
+    {
+        public static string GetInUid(GetReceivableListReportRootObject m) => m.DbName;
+    }
+
+    public class StaticHolder037
+    {
+        public static string Get(Model.Web_Query.Query_CarLoadBillIndex q) => q.KTypeID;
+    }
+
+    public class StaticHolder038
+    {
+        public static string GetValue(GetProcurementDetailObject m) => m.DbName;
+        public static string GetDatabase(GetProcurementDetailObject m) => m.DbName;
+    }
+
+    public class StaticHolder050
+    {
+        public static string Get(Model.Web_Query.Query_DispathBillSet q) => q.DispatchBillType;
+        public static string GetValue(Model.Web_Query.Query_DispathBillSet q) => q.DispatchBillType;
+    }
+
+    public class StaticHolder052
+    {
+        public static int ExecuteNonQuery(DbHelperSQL db, string sql) => db.ExecuteSql(sql);
+        public static int Execute(DbHelperSQL db, string sql) => db.ExecuteSql(sql);
+        public static int ExecuteCount(DbHelperSQL db, string sql) => db.ExecuteSql(sql);
+        public static int ExecuteSql(DbHelperSQL db, string sql) => db.ExecuteSql(sql);
+        public static int GetCount(DbHelperSQL db, string sql) => db.ExecuteSql(sql);
+        public static int Invoke(DbHelperSQL db, string sql) => db.ExecuteSql(sql);
+        public static int QueryInt(DbHelperSQL db, string sql) => db.ExecuteSql(sql);
+    }
+
+    public class StaticHolder053
+    {
+        public static string Get(GetBTypeAPTotalLinearReportRootObject m) => m.Bdat;
+        public static string GetValue(GetBTypeAPTotalLinearReportRootObject m) => m.Bdat;
+    }
+
+    public class StaticHolder061
+    {
+        public static string GetValue(Model.ShoppingClassModel.ZENMEFENGetPTypeListBySearchDataReqData m) => m.PJH;
+    }
+
+    public class StaticHolder066
+    {
+        public static string GetValue(GetBillCodeModel m) => m.BillType;
+    }
+
+    public class StaticHolder070
+    {
+        public static string Invoke(PTypeRootObject m) => m.PTypeName;
+    }
+
+    public class StaticHolder074
+    {
+        public static string Get(BTypeBrandYSArApTotalDetail m) => m.OverdueFlag;
+        public static string GetValue(BTypeBrandYSArApTotalDetail m) => m.OverdueFlag;
+    }
+
+    public class StaticHolder075
+    {
+        public static string Get(Model.Web_Query.GetDispatchBillSetDataModel m) => m.UserId;
+    }
+
+    public class StaticHolder076
+    {
+        public static string Get(Model.PrintARAP m) => m.BTypeName;
+    }
+
+    public class StaticHolder079
+    {
+        public static bool IsEqual(string a, string b) => string.Equals(a, b);
+    }
+
+    public class StaticHolder083
+    {
+        public static string GetValue(SubmitAddOrEditBtype m) => m.UserName;
+        public static string GetUserName(SubmitAddOrEditBtype m) => m.UserName;
+    }
+
+    public class StaticHolder084
+    {
+        public static string Get(Model.Web_Query.GetDispatchBillSetDataModel m) => m.SelWhere;
+    }
+
+    public class StaticHolder085
+    {
+        public static decimal GetBalance(BasePhoneInterface p, string dbName, string beginDate, string customerId, string select) => p.GetZENMEFENBeforeData(dbName, beginDate, customerId, select);
+    }
+
+    public class StaticHolder087
+    {
+        public static string Substring(string s, int start, int count) => s.Remove(start, count);
+        public static string Invoke(string s, int start, int count) => s.Remove(start, count);
+        public static string Remove(string s, int start, int count) => s.Remove(start, count);
+        public static string Slice(string s, int start, int count) => s.Remove(start, count);
+    }
+
+    public class StaticHolder088
+    {
+        public static void appendZero(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void FillNumbers(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void GetADD(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void GetBranchInfo(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void GetQXModel(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void Gettotal(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void InitParameter(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void Invoke(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void LoadModuleFlags(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void LoadNumbers(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void LoadPermissions(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void LoadRights(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+        public static void SetCommonWhere(BasePhoneInterface p, string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum) => p.getUserPower(dbName, loginId, ref pNum, ref bNum, ref kNum, ref aNum, ref sNum, ref eNum);
+    }
+
+    public class StaticHolder089
+    {
+        public static StringBuilder Append(StringBuilder sb, string value) => sb.Append(value);
+    }
+
+    public class StaticHolder091
+    {
+        public static string GetValue(LookBTypeNoteRootObject m) => m.BeginDate;
+    }
+
+    public class StaticHolder094
+    {
+        public static string GetValue(GetAuditBillQty m) => m.LoginID;
+    }
+}
