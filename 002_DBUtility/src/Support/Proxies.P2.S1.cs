@@ -1,5 +1,7 @@
 // Call-forwarding classes the obfuscated files call (group P2).
 using System;
+using System.Collections.Generic;
+using DBUtility.WEBEditionName;
 using System.Data;
 using System.Text;
 using DBUtility;
@@ -220,5 +222,211 @@ namespace Support
     public class StaticHolder094
     {
         public static string GetValue(GetAuditBillQty m) => m.LoginID;
+    }
+
+    public class StaticHolder100
+    {
+        public static string Get(GetDispatchBillStatusListModel m) => m.BTypeID;
+        public static string GetValue(GetDispatchBillStatusListModel m) => m.BTypeID;
+    }
+
+    public class StaticHolder102
+    {
+        public static string Get(Model.Web_Query.Query_DispathBillSet q) => q.DispatchDate_Begin;
+        public static string GetValue(Model.Web_Query.Query_DispathBillSet q) => q.DispatchDate_Begin;
+        public static string GetStartValue(Model.Web_Query.Query_DispathBillSet q) => q.DispatchDate_Begin;
+    }
+
+    public class StaticHolder103
+    {
+        public static string GetValue(Model.Web_Query.Query_UploadImages q) => q.ModuleID;
+    }
+
+    public class StaticHolder114
+    {
+        public static string GetBelongPlatForm(Model.Belrator_UserSignData m) => m.BelongPlatForm;
+    }
+
+    public class StaticHolder116
+    {
+        public static void Set(Model.ShoppingClassModel.GetPTypeClassLeftModel m, string value) => m.ParID = value;
+        public static void WriteValue(Model.ShoppingClassModel.GetPTypeClassLeftModel m, string value) => m.ParID = value;
+    }
+
+    public class StaticHolder120
+    {
+        public static string GetValue(GetOrderReportOfETypeObject m) => m.CusUid;
+    }
+
+    public class StaticHolder123
+    {
+        public static string GetValue(GetPTypeHistorySaleReportObject m) => m.isSF;
+        public static string GetPValue(GetPTypeHistorySaleReportObject m) => m.isSF;
+    }
+
+    public class StaticHolder129
+    {
+        public static void Set(GetBTypeAPTotalReportRootObject m, string value) => m.Bdat = value;
+        public static void SetValue(GetBTypeAPTotalReportRootObject m, string value) => m.Bdat = value;
+    }
+
+    public class StaticHolder133
+    {
+        public static string Get(DispatchBill m) => m.BillType;
+        public static string GetAreaId(DispatchBill m) => m.BillType;
+        public static string GetValue(DispatchBill m) => m.BillType;
+        public static string ReadSecondField(DispatchBill m) => m.BillType;
+    }
+
+    public class StaticHolder134
+    {
+        public static string Get(GetStockDeliveryOfAreaAllocatedBillObject m) => m.BillType;
+        public static string GetValue(GetStockDeliveryOfAreaAllocatedBillObject m) => m.BillType;
+    }
+
+    public class StaticHolder136
+    {
+        public static string Get(GetProcurementGoodsStatObject m) => m.KeyWord;
+        public static string GetValue(GetProcurementGoodsStatObject m) => m.KeyWord;
+    }
+
+    public class StaticHolder145
+    {
+        public static string GetValue(GetStockAreaReportRootObject m) => m.TableName;
+    }
+
+    public class SingletonSentinel010
+    {
+        public static string GetValue(Model.ShoppingClassModel.GetPTypeListByClassModel m) => m.PriceType;
+        public static string GetSortField(Model.ShoppingClassModel.GetPTypeListByClassModel m) => m.PriceType;
+    }
+
+    public class SingletonSentinel016
+    {
+        public static string Read(AddNewBtypeRootObject m) => m.Tel;
+    }
+
+    public class SingletonSentinel018
+    {
+        public static string GetValue(Model.Web_Query.Query_CarLoadBtypeSummary q) => q.BillStatus;
+        public static string GetState(Model.Web_Query.Query_CarLoadBtypeSummary q) => q.BillStatus;
+    }
+
+    public class SingletonSentinel021
+    {
+        public static void Add(Dictionary<string, object> d, string key, object value) => d.Add(key, value);
+        public static void AddEntry(Dictionary<string, object> d, string key, object value) => d.Add(key, value);
+        public static void AddItem(Dictionary<string, object> d, string key, object value) => d.Add(key, value);
+        public static void AddParameter(Dictionary<string, object> d, string key, object value) => d.Add(key, value);
+        public static void SetItem(Dictionary<string, object> d, string key, object value) => d.Add(key, value);
+        public static void SetValue(Dictionary<string, object> d, string key, object value) => d.Add(key, value);
+        public static void Write(Dictionary<string, object> d, string key, object value) => d.Add(key, value);
+    }
+
+    public class SingletonSentinel025
+    {
+        public static void Set(GetDaySalePTypeList m, string value) => m.OperatorID = value;
+        public static void SetValue(GetDaySalePTypeList m, string value) => m.OperatorID = value;
+    }
+
+    public class SingletonSentinel027
+    {
+        public static double GetDistance(double lat1, double lng1, double lat2, double lng2) => BasePhoneInterface.GetDistance(lat1, lng1, lat2, lng2);
+    }
+
+    public class SingletonSentinel030
+    {
+        public static DataTable Build(BaseWEBEditionName e, DataTable dt, string a, string b, string c) => e.GetCrossTable(dt, a, b, c);
+        public static DataTable FilterTable(BaseWEBEditionName e, DataTable dt, string a, string b, string c) => e.GetCrossTable(dt, a, b, c);
+        public static DataTable Invoke(BaseWEBEditionName e, DataTable dt, string a, string b, string c) => e.GetCrossTable(dt, a, b, c);
+        public static DataTable Transform(BaseWEBEditionName e, DataTable dt, string a, string b, string c) => e.GetCrossTable(dt, a, b, c);
+    }
+
+    public class SingletonSentinel031
+    {
+        public static string GetValue(Model.GetAPARStrModel.ZENMEFENGetAPARCheckBillDataOfATypeBill m) => m.BillType;
+        public static string GetTypeCode(Model.GetAPARStrModel.ZENMEFENGetAPARCheckBillDataOfATypeBill m) => m.BillType;
+    }
+
+    public class SingletonSentinel034
+    {
+        public static string GetValue(Model.Web_Query.Query_UploadImages q) => q.BeginDate;
+    }
+
+    public class SingletonSentinel035
+    {
+        public static Type GetTypeFromHandle(RuntimeTypeHandle handle) => Type.GetTypeFromHandle(handle);
+    }
+
+    public class SingletonSentinel037
+    {
+        public static string GetValue(Model.Web_Query.Query_UploadImages q) => q.TypeIDs;
+    }
+
+    public class SingletonSentinel039
+    {
+        public static string BuildSql(string format, object[] args) => string.Format(format, args);
+    }
+
+    public class SingletonSentinel063
+    {
+        public static List<PTypeImage> GetData(PTypeRootObject m) => m.ImageList;
+        public static List<PTypeImage> GetImageList(PTypeRootObject m) => m.ImageList;
+        public static List<PTypeImage> GetItems(PTypeRootObject m) => m.ImageList;
+        public static List<PTypeImage> Read(PTypeRootObject m) => m.ImageList;
+    }
+
+    public class SingletonSentinel071
+    {
+        public static string GetValue(GetPTypeHistorySaleReportObject m) => m.UserID;
+        public static string GetUser(GetPTypeHistorySaleReportObject m) => m.UserID;
+    }
+
+    public class SingletonSentinel072
+    {
+        public static string BuildBillTypeWhere(BaseWEBEditionName e, Model.Web_Query.Query_CarLoadBtypeSummary q, string dispatchBillType, ref string where, ref string where2, string dbName) => e.GetSearchMapPointBody(q, dispatchBillType, ref where, ref where2, dbName);
+    }
+
+    public class SingletonSentinel083
+    {
+        public static decimal ToDecimal(string value) => Convert.ToDecimal(value);
+    }
+
+    public class SingletonSentinel084
+    {
+        public static string Get(Model.Web_Query.Query_CarLoadBillIndex q) => q.LodeID;
+    }
+
+    public class SingletonSentinel087
+    {
+        public static ExchangePrizeBill GetValue(SubmitExchangePrizeBillObject m) => m.Bill;
+    }
+
+    public class SingletonSentinel088
+    {
+        public static void Insert(List<string> list, int index, string value) => list.Insert(index, value);
+        public static void InsertItem(List<string> list, int index, string value) => list.Insert(index, value);
+        public static void SetItem(List<string> list, int index, string value) => list.Insert(index, value);
+    }
+
+    public class SingletonSentinel092
+    {
+        public static void SetValue(GetCostReportRootObject m, string value) => m.SqlWhere = value;
+    }
+
+    public class SingletonSentinel093
+    {
+        public static string GetValue(ExchangePrizeBill bill) => bill.UserID;
+    }
+
+    public class SingletonSentinel096
+    {
+        public static string GetValue(GetInventoryWarnReportObject m) => m.Type;
+    }
+
+    public class SingletonSentinel097
+    {
+        public static string Get(BTypeBrandYSArApTotalDetail m) => m.DbName;
+        public static string GetValue(BTypeBrandYSArApTotalDetail m) => m.DbName;
     }
 }
