@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using DBUtility.WEBEditionName;
 using System.Data;
+using System.Data.SqlClient;
 using System.Text;
 using DBUtility;
 using DBUtility.PhoneInterface;
@@ -428,5 +429,83 @@ namespace Support
     {
         public static string Get(BTypeBrandYSArApTotalDetail m) => m.DbName;
         public static string GetValue(BTypeBrandYSArApTotalDetail m) => m.DbName;
+    }
+
+    public class SingletonSentinel100
+    {
+        public static string Cut(string s, int start, int length) => s.Substring(start, length);
+        public static string Substring(string s, int start, int length) => s.Substring(start, length);
+        public static string Slice(string s, int start, int length) => s.Substring(start, length);
+    }
+
+    public class SingletonSentinel102
+    {
+        public static string GetValue(GetSaleTopDataListRootObject m) => m.RequestFrom;
+    }
+
+    public class SingletonSentinel106
+    {
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetDefaultLoadWithQuery(p, dbName, where);
+    }
+
+    public class SingletonSentinel112
+    {
+        public static List<T>.Enumerator Invoke<T>(List<T> list) => list.GetEnumerator();
+    }
+
+    public class SingletonSentinel119
+    {
+        public static string Get(GetBTypeAPTotalReportRootObject m) => m.State;
+        public static string GetValue(GetBTypeAPTotalReportRootObject m) => m.State;
+    }
+
+    public class SingletonSentinel122
+    {
+        public static int Invoke(BaseWEBEditionName e, string billName, string dbName) => e.GetPromoGiftCount(billName, dbName);
+    }
+
+    public class SingletonSentinel126
+    {
+        public static SqlParameter Create(string name, object value) => new SqlParameter(name, value);
+        public static SqlParameter CreateParameter(string name, object value) => new SqlParameter(name, value);
+        public static SqlParameter Invoke(string name, object value) => new SqlParameter(name, value);
+        public static SqlParameter MakeInParam(string name, object value) => new SqlParameter(name, value);
+    }
+
+    public class SingletonSentinel136
+    {
+        public static string GetValue(GetProcurementDetailObject m) => m.StatWay;
+    }
+
+    public class SingletonSentinel139
+    {
+        public static void SetLength(StringBuilder sb, int length) => sb.Length = length;
+    }
+
+    public class SingletonSentinel140
+    {
+        public static string Format(string format, object a, object b, object c) => string.Format(format, a, b, c);
+        public static string BuildPacket(string format, object a, object b, object c) => string.Format(format, a, b, c);
+        public static string BuildProcedure(string format, object a, object b, object c) => string.Format(format, a, b, c);
+        public static string Combine(string format, object a, object b, object c) => string.Format(format, a, b, c);
+        public static string Concat(string format, object a, object b, object c) => string.Format(format, a, b, c);
+        public static string ConcatStrings(string format, object a, object b, object c) => string.Format(format, a, b, c);
+        public static string DataBaseStringTerm(string format, object a, object b, object c) => string.Format(format, a, b, c);
+        public static string FormatSql(string format, object a, object b, object c) => string.Format(format, a, b, c);
+        public static string FormatString(string format, object a, object b, object c) => string.Format(format, a, b, c);
+    }
+
+    public class SingletonSentinel141
+    {
+        public static string Format(ref DateTime d, string format) => d.ToString(format);
+        public static string FormatDate(ref DateTime d, string format) => d.ToString(format);
+        public static string ToText(ref DateTime d, string format) => d.ToString(format);
+        public static string FormatDateTime(ref DateTime d, string format) => d.ToString(format);
+        public static string Invoke(ref DateTime d, string format) => d.ToString(format);
+    }
+
+    public class SingletonSentinel145
+    {
+        public static string GetLngX(Model.Belrator_UserSignData m) => m.Longitude;
     }
 }
