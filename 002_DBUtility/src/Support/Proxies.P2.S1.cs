@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using DBUtility.WEBEditionName;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Text;
 using DBUtility;
 using DBUtility.PhoneInterface;
@@ -507,5 +508,197 @@ namespace Support
     public class SingletonSentinel145
     {
         public static string GetLngX(Model.Belrator_UserSignData m) => m.Longitude;
+    }
+
+    public class SentinelEmpty031
+    {
+        public static TimeSpan Subtract(ref DateTime d, DateTime value) => d.Subtract(value);
+    }
+
+    public class SentinelEmpty032
+    {
+        public static string Get() => string.Empty;
+    }
+
+    public class SentinelEmpty059
+    {
+        public static EnumerableRowCollection<DataRow> AsRows(DataTable dt) => dt.AsEnumerable();
+        public static EnumerableRowCollection<DataRow> AsEnumerable(DataTable dt) => dt.AsEnumerable();
+    }
+
+    public class SentinelEmpty078
+    {
+        public static void Invoke(BasePhoneInterface p, string dbName, string typeId) => p.UpdatePtypeUpdateTag(dbName, typeId);
+    }
+
+    public class SentinelEmpty102
+    {
+        public static void Invoke(BaseWEBEditionName e, string billName, string dbName) => e.InsertHHBill(billName, dbName);
+    }
+
+    public class SentinelEmpty136
+    {
+        public static string CheckRemindIsBizvip(BasePhoneInterface p, string dbName) => p.GetRemindIsBizvip(dbName);
+        public static string GetResponse(BasePhoneInterface p, string dbName) => p.GetRemindIsBizvip(dbName);
+        public static string GetSetting(BasePhoneInterface p, string dbName) => p.GetRemindIsBizvip(dbName);
+        public static string Invoke(BasePhoneInterface p, string dbName) => p.GetRemindIsBizvip(dbName);
+    }
+
+    public class SentinelEmpty138
+    {
+        public static string FormatDate(ref DateTime d) => d.ToString();
+    }
+
+    public class SentinelPrimary005
+    {
+        public static void SetKey(GetCostReportRootObject m, string value) => m.YEAR = value;
+    }
+
+    public class SentinelPrimary014
+    {
+        public static string Get(Model.UserMgtClassModel.ZENMEFENLoginGetInfoReqData m) => m.PassWord;
+        public static string ReadValue(Model.UserMgtClassModel.ZENMEFENLoginGetInfoReqData m) => m.PassWord;
+    }
+
+    public class SentinelPrimary015
+    {
+        public static string GetValue(Model.InsertVip m) => m.CurrentBalance;
+    }
+
+    public class SentinelPrimary017
+    {
+        public static string GetValue(GetSaleDetailReportRootObject m) => m.BillName;
+        public static string GetFlag(GetSaleDetailReportRootObject m) => m.BillName;
+    }
+
+    public class SentinelPrimary043
+    {
+        public static string Get(Model.ShoppingClassModel.GetPTypeClassLeftModel m) => m.ZENMEFENUserID;
+        public static string ReadValue(Model.ShoppingClassModel.GetPTypeClassLeftModel m) => m.ZENMEFENUserID;
+    }
+
+    public class SentinelPrimary048
+    {
+        public static string Get(Model.Web_Query.GetDispatchBillSetDataModel m) => m.McId;
+    }
+
+    public class SentinelPrimary051
+    {
+        public static string GetValue(GetPTypeHistorySaleReportObject m) => m.RType;
+        public static string GetRType(GetPTypeHistorySaleReportObject m) => m.RType;
+    }
+
+    public class SentinelPrimary052
+    {
+        public static string GetValue(GetStockDetailReportRootObject m) => m.KeyWord;
+    }
+
+    public class SentinelPrimary062
+    {
+        public static string GetValue(GetOrderReportOfETypeObject m) => m.CusPid;
+    }
+
+    public class SentinelPrimary066
+    {
+        public static string GetValue(GetStockDeliveryOfAllocatedBillObject m) => m.KTypeIDs;
+    }
+
+    public class SentinelPrimary067
+    {
+        public static string GetValue(GetPTypeImageRootListObject m) => m.PTypeID;
+    }
+
+    public class SentinelPrimary072
+    {
+        public static string Invoke(UnitList unit) => unit.UnitName;
+    }
+
+    public class SentinelPrimary073
+    {
+        public static string Invoke(PTypeRootObject m) => m.FullName;
+        public static string Read(PTypeRootObject m) => m.FullName;
+    }
+
+    public class SentinelPrimary076
+    {
+        public static void Set(Model.PrintARAP m, string value) => m.OpenBankName = value;
+        public static void Assign(Model.PrintARAP m, string value) => m.OpenBankName = value;
+    }
+
+    public class SentinelPrimary077
+    {
+        public static bool Check(ImageQueryService s, string dbName, string loginId) => s.IsBelratorAdmin(dbName, loginId);
+    }
+
+    public class SentinelPrimary081
+    {
+        public static string Get(GetProcurementSupplierStatObject m) => m.EndDate;
+        public static string GetValue(GetProcurementSupplierStatObject m) => m.EndDate;
+    }
+
+    public class SentinelPrimary093
+    {
+        public static string GetQueryArgument(GetWorkBenchBTypeColligateDataObject m) => m.BTypeID;
+        public static string ToJson(GetWorkBenchBTypeColligateDataObject m) => m.BTypeID;
+    }
+
+    public class SentinelPrimary104
+    {
+        public static string GetValue(GetStockDeliveryOfAllocatedBillObject m) => m.BillType;
+    }
+
+    public class SentinelPrimary106
+    {
+        public static string Get(Model.ShoppingClassModel.GetPTypeClassTopModel m) => m.ParID;
+        public static string ReadValue(Model.ShoppingClassModel.GetPTypeClassTopModel m) => m.ParID;
+    }
+
+    public class SentinelPrimary113
+    {
+        public static int GetIndex(GetZENMEFENUserPtypeModel m) => m.PageIndex;
+    }
+
+    public class SentinelPrimary116
+    {
+        public static int ExecuteSql(DbHelperSQL db, string sql) => db.ExecuteSql(sql);
+    }
+
+    public class SentinelPrimary124
+    {
+        public static string Get(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport m) => m.BillGatherStatus;
+        public static string GetActionType(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport m) => m.BillGatherStatus;
+        public static string GetValue(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport m) => m.BillGatherStatus;
+    }
+
+    public class SentinelPrimary128
+    {
+        public static string GetValue(Model.InsertVip m) => m.VipCardName;
+    }
+
+    public class SentinelPrimary140
+    {
+        public static string GetCode(BaseWEBEditionName.ResultCode r) => r.ResCode;
+    }
+
+    public class SentinelPrimary141
+    {
+        public static string GetName(UnitList unit) => unit.UnitName;
+        public static List<BarCodeData> Invoke(UnitList unit) => unit.BarCodeList;
+    }
+
+    public class SentinelPrimary144
+    {
+        public static string GetValue(GetIncomeStatementReport m) => m.ETypeID;
+    }
+
+    public class SentinelPrimary145
+    {
+        public static string GetFilter(GetPTypeDetailInfoObject m) => m.PTypeID;
+        public static string GetKeyId(GetPTypeDetailInfoObject m) => m.PTypeID;
+    }
+
+    public class SentinelPrimary147
+    {
+        public static string GetValue(ExchangePrizeBill bill) => bill.BillCode;
     }
 }
