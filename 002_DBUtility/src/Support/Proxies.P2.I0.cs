@@ -268,8 +268,8 @@ namespace Support
 
     public class InstanceHolder0502
     {
-        public static string[] GetDatabaseConn(BaseWEBEditionName e, string dbName) => e.GetOccTelWhere(dbName);
-        public static string[] GetColumns(BaseWEBEditionName e, string dbName) => e.GetOccTelWhere(dbName);
+        public static string[] GetDatabaseConn(BaseWEBEditionName e, string dbName) => e.GetAccordingDBToConn(dbName);
+        public static string[] GetColumns(BaseWEBEditionName e, string dbName) => e.GetAccordingDBToConn(dbName);
     }
 
     public class InstanceHolder0523
