@@ -180,7 +180,7 @@ namespace Support
 
     public class SummitAtlas
     {
-        public static bool GetNoEmployee(BaseWEBEditionName e, string btypeId, string billId, string dbName, string billType, string userId) => e.SavePromoGive(btypeId, billId, dbName, billType, userId);
+        public static bool GetNoEmployee(DraviDexV40 e, string btypeId, string billId, string dbName, string billType, string userId) => e.SavePromoGive(btypeId, billId, dbName, billType, userId);
     }
 
     public class SummitForge
