@@ -329,6 +329,7 @@ namespace Support
         public static string GetUser(GetDispatchBillListModel m) => m.EditionName;
         public static string GetValue(GetDispatchBillListModel m) => m.EditionName;
         public static string GetValue(SubmitExchangePrizeBillObject m) => m.EditionName;
+        public static string Get(DispatchBill m) => m.BillNumberID;
     }
 
     public class InstanceHolder067
@@ -442,7 +443,7 @@ namespace Support
         public static string Get(Model.Web_Query.Query_BillCheck q) => q.Btypeid;
     }
 
-    public class InstanceHolder092
+    public partial class InstanceHolder092
     {
         public static string Get(Model.Web_Query.Query_BillCheck q) => q.BillDate_End;
     }
@@ -875,5 +876,11 @@ namespace Support
     public class InstanceHolder95
     {
         public static string GetValue(GetStockAreaReportRootObject m) => m.BillType;
+    }
+
+    public class StringHolder
+    {
+        public static string Empty = string.Empty;
+        public static string Text = string.Empty;
     }
 }
