@@ -10,13 +10,12 @@ using System.Runtime.Remoting.Messaging;
 using System.Net.Sockets;
 using Newtonsoft.Json;
 using System.Web;
-using RestSharp;
 using Model.JsonClass;
 using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override DataTable GetReceivableList(GetReceivableListReportRootObject model, ref decimal beforedata)
         {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data;
 
 namespace DBUtility.WEBEditionName
@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
     /// parameter rather than holding it as state, so one instance can serve several databases. The
     /// few members without that parameter are noted where they appear.
     /// </summary>
-    public abstract class BaseWEBEditionName
+    public abstract partial class BaseWEBEditionName
     {
         /// <summary>
         /// 获取用户的当前功能模块权限
@@ -598,7 +598,7 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// DBName comes first here and the TypeID second.
         /// </summary>
-        public abstract DataTable GetRALMEVELCommoditiesTreeList(string DBName, string TypeID);
+        public abstract DataTable GetWLTCommoditiesTreeList(string DBName, string TypeID);
         #endregion
 
         #region 标签管理
@@ -674,7 +674,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="typeid"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetRALMEVELCustomersTreeList(string DBName, string TypeID);
+        public abstract DataTable GetWLTCustomersTreeList(string DBName, string TypeID);
 
         /// <summary>
         /// All filters are strings, and the month bounds use String, which is the same type. Paging
@@ -768,7 +768,7 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// The where argument is a plain string, and paging is page then pagesize.
         /// </summary>
-        public abstract DataTable GetRALMEVELUserRightsList(int page, int pagesize, ref int count, string where, string DBName);
+        public abstract DataTable GetWLTUserRightsList(int page, int pagesize, ref int count, string where, string DBName);
 
         /// <summary>
         /// 用户登录验证，查看账号是否启用
@@ -933,30 +933,10 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public abstract bool InsertCheckPtypeCode(string ptypeCode, string ptypeName, string DBName);
 
-        /// <summary>
-        /// ptypeId comes first, ahead of the code and name used in the insert check.
-        /// </summary>
-        public abstract bool EditCheckPtypeCode(string ptypeId, string ptypeCode, string ptypeName, string DBName);
 
-        /// <summary>
-        /// ptypeId comes first, then code, name and comment.
-        /// </summary>
-        public abstract bool EditPtypeGroup(string ptypeId, string ptypeCode, string ptypeName, string comment, string DBName);
 
-        /// <summary>
-        /// This deletes by ptypeId and reports bool only.
-        /// </summary>
-        public abstract bool DelPtypeGroup(string ptypeId, string DBName);
 
-        /// <summary>
-        /// This links a product ID to a commodity customer ID.
-        /// </summary>
-        public abstract bool AddPtypeGroupSet(string ptypeid, string commodityBtypeid, string DBName);
 
-        /// <summary>
-        /// This removes the link identified by ptypeId and typeid.
-        /// </summary>
-        public abstract bool DelPtypeGroupSet(string ptypeId, string typeid, string DBName);
 
         /// <summary>
         /// This matches UpdateLimitGroupSet but has no Sort argument.
@@ -966,16 +946,16 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// strWhere is passed through as a string.
         /// </summary>
-        public abstract DataTable GetRALMEVELRightsSetting(int page, int pagesize, ref int count, string strWhere, string DBName);
+        public abstract DataTable GetWLTRightsSetting(int page, int pagesize, ref int count, string strWhere, string DBName);
 
         /// <summary>
         /// Both tree lists take only DBName.
         /// </summary>
-        public abstract DataTable GetRALMEVELMobileTreeList(string DBName);
+        public abstract DataTable GetWLTMobileTreeList(string DBName);
         /// <summary>
         /// This takes only DBName.
         /// </summary>
-        public abstract DataTable GetRALMEVELServTreeList(string DBName);
+        public abstract DataTable GetWLTServTreeList(string DBName);
 
         /// <summary>
         /// 获取权限组
@@ -1008,12 +988,12 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// This is keyed by a user ID.
         /// </summary>
-        public abstract DataTable GetRALMEVELPriceRightsList(string userid, string DBName);
+        public abstract DataTable GetWLTPriceRightsList(string userid, string DBName);
         /// <summary>
         /// This overload takes five strings and is separate from the three-string overload below.
         /// The compiler picks between them by argument count.
         /// </summary>
-        public abstract int UpdateRALMEVELPriceRights(string userid, string pricetypeid, string pricetypename, string operation, string DBName);
+        public abstract int UpdateWLTPriceRights(string userid, string pricetypeid, string pricetypename, string operation, string DBName);
         /// <summary>
         /// 批量获取商品权限下拉框数据
         /// </summary>
@@ -1028,7 +1008,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="aUserID"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetRALMEVELCommoditiesRightsList(string sqlWhere,string order,string ParId, string UserId, string DBName,string search);
+        public abstract DataTable GetWLTCommoditiesRightsList(string sqlWhere,string order,string ParId, string UserId, string DBName,string search);
         /// <summary>
         /// 根据商品类型查询
         /// </summary>
@@ -1052,7 +1032,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="aUserID"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetRALMEVELWarehousesRights(string sqlWhere,string order, string ParId, string UserId, string DBName, string search);
+        public abstract DataTable GetWLTWarehousesRights(string sqlWhere,string order, string ParId, string UserId, string DBName, string search);
         /// <summary>
         ///获取银行权限
         /// </summary>
@@ -1063,17 +1043,17 @@ namespace DBUtility.WEBEditionName
         /// <param name="DBName"></param>
         /// <param name="search"></param>
         /// <returns></returns>
-        public abstract DataTable GetRALMEVELBankRights(string typeId, string UserId, string aparidd, string type, string DBName,string search);
+        public abstract DataTable GetWLTBankRights(string typeId, string UserId, string aparidd, string type, string DBName,string search);
 
         /// <summary>
         /// Unlike its neighbours, there are no sqlWhere or order arguments.
         /// </summary>
-        public abstract DataTable GetRALMEVELStaffMemberRights(string ParId, string UserId, string DBName,string search);
+        public abstract DataTable GetWLTStaffMemberRights(string ParId, string UserId, string DBName,string search);
         /// <summary>
         /// This follows the same sqlWhere, order, ParId, UserId, DBName, search order as the other
         /// rights list methods.
         /// </summary>
-        public abstract DataTable GetRALMEVELBranchList(string sqlWhere,string order, string ParId, string UserId, string DBName, string search);
+        public abstract DataTable GetWLTBranchList(string sqlWhere,string order, string ParId, string UserId, string DBName, string search);
         /// <summary>
         /// 获取部门权限
         /// </summary>
@@ -1090,7 +1070,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="where"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetRALMEVELCopyRightsList(string where, string DBName);
+        public abstract DataTable GetWLTCopyRightsList(string where, string DBName);
         /// <summary>
         /// 执行删除
         /// </summary>
@@ -1098,21 +1078,21 @@ namespace DBUtility.WEBEditionName
         /// <param name="FromID"></param>
         /// <param name="DBName"></param>
         /// <returns>这里返回的是影响的行数</returns>
-        public abstract int DeleteRALMEVELRights(string _LoginID, string FromID, string DBName);
+        public abstract int DeleteWLTRights(string _LoginID, string FromID, string DBName);
         /// <summary>
         /// 复制基础权限
         /// </summary>
         /// <param name="_LoginID"></param>
         /// <param name="FromID"></param>
         /// <param name="DBName"></param>
-        public abstract int CopyRALMEVELBasicRights(string _LoginID, string FromID, string DBName);
+        public abstract int CopyWLTBasicRights(string _LoginID, string FromID, string DBName);
         /// <summary>
         /// 复制价格权限
         /// </summary>
         /// <param name="_LoginID"></param>
         /// <param name="FromID"></param>
         /// <param name="DBName"></param>
-        public abstract int UpdateRALMEVELPriceRights(string _LoginID, string FromID, string DBName);
+        public abstract int UpdateWLTPriceRights(string _LoginID, string FromID, string DBName);
         /// <summary>
         /// 批量设置商品权限下拉框
         /// </summary>
@@ -1345,10 +1325,6 @@ namespace DBUtility.WEBEditionName
         public abstract DataTable  GetBossOneTable(string beginDate, string endDate, string STypeID,string OperatorID, string DBName);
         #endregion
         #region 基础权限复制
-        /// <summary>
-        /// Num is an int here, while the similar DeleteAutoCheckInPerson takes Num as a string.
-        /// </summary>
-        public abstract int DeleteUserRights(string LoginID,int Num, string DBName);
         /// <summary>
         /// 重复登录账户
         /// </summary>
@@ -2532,10 +2508,6 @@ namespace DBUtility.WEBEditionName
         #endregion
 
         #region 员工离职
-        /// <summary>
-        /// The parameter is DbName here.
-        /// </summary>
-        public abstract DataTable GetLoginData(string imie, string name, string type, string tel, string virual, string DbName);
 
         /// <summary>
         /// This is keyed by imie and virtual name.
@@ -3625,16 +3597,6 @@ namespace DBUtility.WEBEditionName
         #endregion
 
         #region 表头维护
-        /// <summary>
-        /// 获取登录人表格
-        /// </summary>
-        /// <param name="searchUserName"></param>
-        /// <param name="page"></param>
-        /// <param name="pageSize"></param>
-        /// <param name="total"></param>
-        /// <param name="DBName"></param>
-        /// <returns></returns>
-        public abstract DataTable GetLoginData(string searchUserName, int page, int pageSize, ref int total, string DBName);
 
         #endregion
 

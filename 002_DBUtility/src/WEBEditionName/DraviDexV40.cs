@@ -1,5 +1,5 @@
 using Model.Web_Promotion;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -8,7 +8,7 @@ using System.Text;
 
 namespace DBUtility.WEBEditionName
 {
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
         public DraviDexV40()
         {

@@ -6,14 +6,14 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using DBUtility;
 
 namespace DBUtility.WEBEditionName
 {
-    class ERPV3DravoZo_98_3 : BaseWEBEditionName
+    partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
     {
-        public override DataTable GetBillCheckSourceList(int start, int length, out int count, Query_BillCheck qbc, string DBName)
+        public override DataTable GetBillCheckSourceList(int start, int length, ref int count, Query_BillCheck qbc, string DBName)
         {
             string strsql = "";
             string addstrsql = "";

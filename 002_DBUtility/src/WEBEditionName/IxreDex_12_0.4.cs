@@ -4,13 +4,13 @@ using System.Text;
 using System.Data;
 
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 
 using Support;
 
 namespace DBUtility.WEBEditionName
 {
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         public override DataTable GetBtypeSelectN(string DBName)
         {

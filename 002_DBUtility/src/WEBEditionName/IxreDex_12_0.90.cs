@@ -4,9 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using DBUtility.WEBEditionName;
 using Model.Common;
-using Model.Belrator_Select_Model;
+using static Model.Belrator_Select_Model;
 using Model.WechatModels;
-using log4net;
 
 namespace DBUtility.WEBEditionName
 {
@@ -14,7 +13,7 @@ namespace DBUtility.WEBEditionName
     /// Stock list lookup for an inventory check, returning one page of records and setting Total to
     /// the full matching count.
     /// </summary>
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         public override DataTable GetStockList(StockListModel data, ref int Total, string DBName)
         {
