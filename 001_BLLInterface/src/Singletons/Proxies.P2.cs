@@ -156,11 +156,6 @@ namespace Singletons
         public static DataTable Invoke(string dbName, string where, string loginId) => UpdateRalmevelCYDatabase.SqliteBelrator_UserLimitMainCYH(dbName, where, loginId);
     }
 
-    public class Sentinel31
-    {
-        public static void Invoke(string content) => System.Diagnostics.Trace.TraceError(content);
-    }
-
     public class Sentinel38
     {
         public static DataTable Invoke(string dbName, string where) => UpdateRalmevelCYDatabase.SqliteBelrator_LotteryTicketItemCYH(dbName, where);

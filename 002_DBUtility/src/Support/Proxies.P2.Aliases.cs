@@ -72,3 +72,11 @@ namespace DBUtility.WEBEditionName.Lookups
     public class StringTrimmer : Support.StringTrimmer { }
     public class SubstringExtractor : Support.SubstringExtractor { }
 }
+
+namespace Singletons
+{
+    public class Sentinel31
+    {
+        public static void Invoke(string content) => System.Diagnostics.Trace.TraceError(content);
+    }
+}

@@ -475,7 +475,7 @@ namespace Support
 
     public class SingletonSentinel136
     {
-        public static string GetValue(GetProcurementDetailObject m) => m.StatWay;
+        public static int GetValue(GetProcurementDetailObject m) => m.QueryOutFlag;
     }
 
     public class SingletonSentinel139
@@ -655,7 +655,7 @@ namespace Support
 
     public class SentinelPrimary113
     {
-        public static int GetIndex(GetZENMEFENUserPtypeModel m) => m.PageIndex;
+        public static int GetIndex(Model.RalmevelZenmefenModel.GetZENMEFENUserPtypeModel m) => m.Page;
     }
 
     public class SentinelPrimary116

@@ -51,8 +51,8 @@ namespace Support
 
     public class SelectorTextReader
     {
-        public static string GetStatus(BelratorSelector m) => m.Text;
-        public static string GetText(BelratorSelector m) => m.Text;
+        public static string GetStatus(Model.Web_Query.BelratorSelector m) => m.ParID;
+        public static string GetText(Model.Web_Query.BelratorSelector m) => m.ParID;
     }
 
     public class SerialTraceValueReader
