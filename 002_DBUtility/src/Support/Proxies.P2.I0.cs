@@ -20,7 +20,7 @@ namespace Support
 
     public class InstanceHolder003
     {
-        public static void Invoke(BasePhoneInterface p, PTypeRootObject back) => p.ModifyImage(back);
+        public static void Invoke(BasePhoneInterface p, PTypeRootObject back) => ((DBUtility.PhoneInterface.IxreDex_12_0)p).ModifyImage(back);
     }
 
     public class InstanceHolder0062

@@ -183,7 +183,7 @@ namespace Support
 
     public class StaticHolder085
     {
-        public static decimal GetBalance(BasePhoneInterface p, string dbName, string beginDate, string customerId, string select) => p.GetZENMEFENBeforeData(dbName, beginDate, customerId, select);
+        public static decimal GetBalance(BasePhoneInterface p, string dbName, string beginDate, string customerId, string select) => ((DBUtility.PhoneInterface.ERPA8Top_98_3)p).GetZENMEFENBeforeData(dbName, beginDate, customerId, select);
     }
 
     public class StaticHolder087
@@ -386,7 +386,7 @@ namespace Support
 
     public class SingletonSentinel072
     {
-        public static string BuildBillTypeWhere(BaseWEBEditionName e, Model.Web_Query.Query_CarLoadBtypeSummary q, string dispatchBillType, ref string where, ref string where2, string dbName) => e.GetSearchMapPointBody(q, dispatchBillType, ref where, ref where2, dbName);
+        public static string BuildBillTypeWhere(BaseWEBEditionName e, Model.Web_Query.Query_CarLoadBtypeSummary q, string dispatchBillType, ref string where, ref string where2, string dbName) => ((WebEditionDataAccess)e).GetSearchMapPointBody(q, dispatchBillType, ref where, ref where2, dbName);
     }
 
     public class SingletonSentinel083
@@ -528,7 +528,7 @@ namespace Support
 
     public class SentinelEmpty078
     {
-        public static void Invoke(BasePhoneInterface p, string dbName, string typeId) => p.UpdatePtypeUpdateTag(dbName, typeId);
+        public static void Invoke(BasePhoneInterface p, string dbName, string typeId) => ((DBUtility.PhoneInterface.IxreDex_12_0)p).UpdatePtypeUpdateTag(dbName, typeId);
     }
 
     public class SentinelEmpty102
