@@ -59,8 +59,8 @@ namespace Support
 
     public class InstanceHolder01
     {
-        public static void Set(GetDaySaleBTypeList m, string value) => m.OperatorID = value;
-        public static void SetValue(GetDaySaleBTypeList m, string value) => m.OperatorID = value;
+        public static void Set(GetDaySaleBTypeList m, string value) => m.SqlWhere = value;
+        public static void SetValue(GetDaySaleBTypeList m, string value) => m.SqlWhere = value;
     }
 
     public class InstanceHolder0112
@@ -347,10 +347,10 @@ namespace Support
 
     public class InstanceHolder0673
     {
-        public static string Get(BTypeBrandYSArApSumTotal m) => m.DbName;
-        public static string GetValue(BTypeBrandYSArApSumTotal m) => m.DbName;
-        public static string GetDbName(BTypeBrandYSArApSumTotal m) => m.DbName;
-        public static string GetDBName(BTypeBrandYSArApSumTotal m) => m.DbName;
+        public static string Get(BTypeBrandYSArApSumTotal m) => m.CorpID;
+        public static string GetValue(BTypeBrandYSArApSumTotal m) => m.CorpID;
+        public static string GetDbName(BTypeBrandYSArApSumTotal m) => m.CorpID;
+        public static string GetDBName(BTypeBrandYSArApSumTotal m) => m.CorpID;
     }
 
     public partial class InstanceHolder068
@@ -457,8 +457,8 @@ namespace Support
 
     public partial class InstanceHolder093
     {
-        public static void Set(GetBTypeAPTotalLinearReportRootObject m, string value) => m.SalesCode = value;
-        public static void SetValue(GetBTypeAPTotalLinearReportRootObject m, string value) => m.SalesCode = value;
+        public static void Set(GetBTypeAPTotalLinearReportRootObject m, string value) => m.Bdat = value;
+        public static void SetValue(GetBTypeAPTotalLinearReportRootObject m, string value) => m.Bdat = value;
     }
 
     public class InstanceHolder0932

@@ -130,8 +130,8 @@ namespace Support
 
     public class StaticHolder053
     {
-        public static string Get(GetBTypeAPTotalLinearReportRootObject m) => m.Bdat;
-        public static string GetValue(GetBTypeAPTotalLinearReportRootObject m) => m.Bdat;
+        public static string Get(GetBTypeAPTotalLinearReportRootObject m) => m.Edat;
+        public static string GetValue(GetBTypeAPTotalLinearReportRootObject m) => m.Edat;
     }
 
     public class StaticHolder061
@@ -428,8 +428,8 @@ namespace Support
 
     public class SingletonSentinel097
     {
-        public static string Get(BTypeBrandYSArApTotalDetail m) => m.DbName;
-        public static string GetValue(BTypeBrandYSArApTotalDetail m) => m.DbName;
+        public static string Get(BTypeBrandYSArApTotalDetail m) => m.CorpID;
+        public static string GetValue(BTypeBrandYSArApTotalDetail m) => m.CorpID;
     }
 
     public class SingletonSentinel100
