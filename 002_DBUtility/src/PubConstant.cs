@@ -1,4 +1,7 @@
+using System;
 using System.Configuration;
+using System.Data;
+using DBUtility.PhoneInterface;
 
 namespace DBUtility
 {
@@ -59,7 +62,7 @@ namespace DBUtility
         /// <summary>
         /// 获取连接字符串
         /// </summary>
-        public static string GetConnectionString(string configName)
+        public static DbHelperSQL GetConnectionString(string configName)
         {
             string connectionString = ConfigurationManager.AppSettings[configName];
             string encryptString = ConfigurationManager.AppSettings["ConnectionString"];
@@ -69,7 +72,57 @@ namespace DBUtility
             {
                 connectionString = BaseHash.AESHelper.AESDecrypt(connectionString);
             }
-            return connectionString;
+            return connectionString == null ? null : new DbHelperSQL(connectionString);
         }
+
+        public static string CloudPrintVersion = ConfigurationManager.AppSettings["CloudPrintVersion"];
+
+        public static string CloudPrintGrantType = ConfigurationManager.AppSettings["CloudPrintGrantType"];
+
+        public static string ApplicationName = ConfigurationManager.AppSettings["ApplicationName"];
+
+        /// <summary>Table of the user accounts.</summary>
+        public static string DBUserInfoName = "UserInfo";
+
+        /// <summary>Result markers the phone interface sends back.</summary>
+        public const string Interface_success_back = "true";
+        public const string Interface_fail_back = "false";
+
+        /// <summary>Field names of one day's daily report.</summary>
+        public const string Dailydate = "Dailydate";
+        public const string DailyLogtext = "DailyLogtext";
+        public const string DailyComment = "DailyComment";
+        public const string DailyLogList = "DailyLogList";
+
+        /// <summary>Helper on the main connection.</summary>
+        public static DbHelperSQL dbHelperSQL => new DbHelperSQL();
+
+        public class SQLHelper : DBUtility.SQLHelper
+        {
+        }
+
+        public static string GetAppString(string key) => ConfigurationManager.AppSettings[key];
+
+        /// <summary>The phone interface of an edition (account-set version).</summary>
+        public static BasePhoneInterface GetEditionDBInstance(string editionName) => PhoneInterfaceManger.getPhoneInterfaceVersion(editionName);
+
+        /// <summary>Connection of an account database whose name may come encrypted.</summary>
+        public static string PubConstantYWYbyPWYDecrypt(string dbName) => DbHelperSQL.GetConnectionString(dbName);
+        public static string GetPubConnectionx(string dbName) => DbHelperSQL.GetConnectionString(dbName);
+
+        /// <summary>The connector of joined values, and its characters for trimming.</summary>
+        public static string GetConnectString(int index) => ",";
+        public static char[] GetConnectChar(int index) => GetConnectString(index).ToCharArray();
+
+        public static string FormatString(string format, params object[] args) => string.Format(format, args);
+
+        public static int IntTryParse(object value) => int.TryParse(Convert.ToString(value), out int i) ? i : 0;
+        public static int StringToIntZEOER(object value) => IntTryParse(value);
+
+        public static object DbHelperSQLByQuery(string connection, string SQLString) => DbHelperSQL.GetSingle(connection, SQLString);
+        public static object GetSingle(string connection, string SQLString) => DbHelperSQL.GetSingle(connection, SQLString);
+        public static int GetItemInt(string SQLString) => IntTryParse(DbHelperSQL.GetSingle(SQLString));
+        public static int ExecuteNonQuery(string connection, string SQLString) => DbHelperSQL.ExecuteSql(connection, SQLString);
+        public static DataSet RunProcedure(string connection, string SQLString) => DbHelperSQL.Query(connection, SQLString);
     }
 }

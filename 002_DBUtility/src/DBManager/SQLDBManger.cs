@@ -20,11 +20,10 @@ namespace DBUtility.DBManager
             // reads can race with writes.
             if (!operClassesDict.Keys.Contains(DBName))
             {
-                DbHelperSQL dboper = new DbHelperSQL();
-                dboper.connectionString = ConnectionSZX.GetConnectionString(GetType("E10ConnectString")
+                DbHelperSQL dboper = new DbHelperSQL(ConnectionSZX.GetConnectionString(GetType("E10ConnectString")
                     , "123"
                     , DBName
-                    , Type);
+                    , Type));
                 lock (obj)
                 {
                     // Rechecked under the lock; a thread that loses the race still returns its own

@@ -63,8 +63,8 @@ namespace DBUtility.WEBEditionName
                     break;
             }
             var par = new SqlParameter[] { parmMC };
-            DataTable tt = DbHelperSQL.DbHelperSQL.
-            QueryDataTable(DbHelperSQL.DbHelperSQL.DBCon(DBName), DbHelperSQL.DbHelperSQL.GetTreeSelect(pdmsg), par);
+            DataTable tt = DbHelperSQL.
+            QueryDataTable(DbHelperSQL.DBCon(DBName), DbHelperSQL.GetTreeSelect(pdmsg), par);
 
             return tt;
         }
@@ -110,8 +110,8 @@ namespace DBUtility.WEBEditionName
                     break;
             }
             var par = new SqlParameter[] { parmMC };
-            DataTable tt = DbHelperSQL.DbHelperSQL.
-            QueryDataTable(DbHelperSQL.DbHelperSQL.DBCon(DBName), DbHelperSQL.DbHelperSQL.GetParentsByTypeID(pdmsg), par);
+            DataTable tt = DbHelperSQL.
+            QueryDataTable(DbHelperSQL.DBCon(DBName), DbHelperSQL.GetParentsByTypeID(pdmsg), par);
 
             return tt;
         }

@@ -10,7 +10,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetTableSetAll(string DbName)
         {
             var sql = "select * from ATTableType ";
-            return DbHelperSQL.dt(DbHelperSQL.connectionString(DbName), sql);
+            return DbHelperSQL.dt(DbHelperSQL.ConnectionString(DbName), sql);
         }
         #endregion
 
@@ -38,7 +38,7 @@ namespace DBUtility.WEBEditionName
                 sql += (";update ATTableType set Sort='" + (int.Parse(Sorton) + 1) + "' where Num='" + SqlText(Numon) + "'");
                 // Both updates go in one batch; true means at least one row changed, not that both
                 // did.
-                return DbHelperSQL.exesql(DbHelperSQL.connectionString(DBName), sql) > 0 ? true : false;
+                return DbHelperSQL.exesql(DbHelperSQL.ConnectionString(DBName), sql) > 0 ? true : false;
             }else
             {
                 return false;
@@ -53,7 +53,7 @@ namespace DBUtility.WEBEditionName
         public override bool UpdatSetIsHide(string isHide,string BillName,string DBName)
         {
             var sql = string.Format("update ATTableType set isHide='{0}' where BillName='{1}'",SqlText(isHide), SqlText(BillName));
-            return DbHelperSQL.exesql(DbHelperSQL.connectionString(DBName), sql) > 0 ? true : false;
+            return DbHelperSQL.exesql(DbHelperSQL.ConnectionString(DBName), sql) > 0 ? true : false;
         }
         #endregion
 
@@ -70,7 +70,7 @@ namespace DBUtility.WEBEditionName
             string[] sqlStr = { "select Image from ImageFile where Billid in(", SqlInList(Billid), ")", typefun, "" };
             var sql = string.Concat(sqlStr);
 
-            return DbHelperSQL.dt(DbHelperSQL.connectionString(DBName), sql);
+            return DbHelperSQL.dt(DbHelperSQL.ConnectionString(DBName), sql);
         }
         #endregion
 
@@ -88,7 +88,7 @@ namespace DBUtility.WEBEditionName
             string[] sqlStr2 = { sql, ";insert into aaHolidayLog(KaoqinDate,Type,CreateTime)values('", SqlText(KaoqinDate), "','", SqlText(type), "','", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "')" };
             string sql_all = string.Concat(sqlStr2);
 
-            return DbHelperSQL.exesql(DbHelperSQL.connectionString(DBName), sql_all);
+            return DbHelperSQL.exesql(DbHelperSQL.ConnectionString(DBName), sql_all);
         }
         #endregion
 
@@ -100,7 +100,7 @@ namespace DBUtility.WEBEditionName
         {
             // Filters by the teamid list; aType is not used in the query.
             var sql = string.Format("select * from aaHoliday where type in({0}) order by kaoqinDate desc", SqlInList(teamid));
-            return DbHelperSQL.dt(DbHelperSQL.connectionString(DBName), sql);
+            return DbHelperSQL.dt(DbHelperSQL.ConnectionString(DBName), sql);
         }
         #endregion
 
@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
         {
             // Rows are matched by kaoqinDate, so num holds a comma-separated list of dates.
             var sql = "delete from aaHoliday where kaoqinDate in(" + SqlInList(num) + ")";
-            return DbHelperSQL.exesql(DbHelperSQL.connectionString(DBName), sql);
+            return DbHelperSQL.exesql(DbHelperSQL.ConnectionString(DBName), sql);
         }
         #endregion
 
