@@ -66,6 +66,12 @@ namespace DBUtility
         public static string ProduceConnStr(string dbName) => GetConnectionString(dbName);
         public static string DBCon(string dbName) => GetConnectionString(dbName);
         public static SqlConnection CreateCon() => new SqlConnection(connectionString);
+        /// <summary>Connection strings by database name: Name[dbName].</summary>
+        public class ConnectionStrings
+        {
+            public string this[string dbName] => GetConnectionString(dbName);
+        }
+
         public static Dictionary<string, string> GetMainConnection() => new Dictionary<string, string> { { "1", connectionString } };
 
         #endregion
@@ -115,7 +121,7 @@ namespace DBUtility
         }
 
         /// <summary>Parameters given as IDataParameter items or as name/value pairs.</summary>
-        protected static void AddParameters(SqlCommand cmd, IEnumerable parameters)
+        protected internal static void AddParameters(DbCommand cmd, IEnumerable parameters)
         {
             if (parameters == null)
             {
@@ -133,13 +139,21 @@ namespace DBUtility
                 }
                 else if (p is KeyValuePair<string, object> kv)
                 {
-                    cmd.Parameters.AddWithValue(kv.Key, kv.Value ?? DBNull.Value);
+                    AddValue(cmd, kv.Key, kv.Value);
                 }
                 else if (p is DictionaryEntry de)
                 {
-                    cmd.Parameters.AddWithValue(de.Key.ToString(), de.Value ?? DBNull.Value);
+                    AddValue(cmd, de.Key.ToString(), de.Value);
                 }
             }
+        }
+
+        private static void AddValue(DbCommand cmd, string name, object value)
+        {
+            DbParameter parameter = cmd.CreateParameter();
+            parameter.ParameterName = name;
+            parameter.Value = value ?? DBNull.Value;
+            cmd.Parameters.Add(parameter);
         }
 
         /// <summary>A stored procedure whose parameters are read from the server and filled in order with values.</summary>
@@ -193,7 +207,7 @@ namespace DBUtility
             return table;
         }
 
-        protected static object NullIfDb(object value) => value == null || value is DBNull ? null : value;
+        protected internal static object NullIfDb(object value) => value == null || value is DBNull ? null : value;
 
         /// <summary>Runs each statement in one transaction; rolls back and rethrows on error. Returns the rows affected.</summary>
         protected static int Tran(string conn, IEnumerable<string> sqlList, IEnumerable parameters = null)
@@ -231,12 +245,12 @@ namespace DBUtility
             }
         }
 
-        protected static DataTable FirstTable(DataSet ds) => ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
+        protected internal static DataTable FirstTable(DataSet ds) => ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
 
-        protected static string CellString(DataTable table, int column) =>
+        protected internal static string CellString(DataTable table, int column) =>
             table.Rows.Count > 0 && column < table.Columns.Count ? table.Rows[0][column].ToString() : "";
 
-        protected static int Count(DataTable table) =>
+        protected internal static int Count(DataTable table) =>
             table.Rows.Count == 1 && table.Columns.Count == 1 ? Convert.ToInt32(NullIfDb(table.Rows[0][0]) ?? 0) : table.Rows.Count;
 
         protected static SqlParameter[] ToParameters(IDictionary<string, object> values) =>
@@ -259,6 +273,7 @@ namespace DBUtility
         public DataSet DataSetExecuteText(string SQLString) => Query(SQLString);
 
         public DataTable ExecuteDataTable(string SQLString, params SqlParameter[] cmdParms) => FirstTable(Query(SQLString, cmdParms));
+        public DataTable ExecuteDataTable(string SQLString, Dictionary<string, object> cmdParms) => FillTable(connStr, CommandType.Text, SQLString, cmdParms);
         public DataTable ExecuteSqlReturnDt(string SQLString) => ExecuteDataTable(SQLString);
         public DataTable DataTableExecuteText(string SQLString) => ExecuteDataTable(SQLString);
         public DataTable GetDateTable(string SQLString) => ExecuteDataTable(SQLString);

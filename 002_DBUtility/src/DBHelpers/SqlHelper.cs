@@ -170,11 +170,6 @@ namespace DBUtility
 
         public static string erpConnectionString => connectionString;
 
-        public class ConnectionStrings
-        {
-            public string this[string dbName] => GetConnectionString(dbName);
-        }
-
         public static string getConnection(string dbName) => GetConnectionString(dbName);
         public static string CreateConnection(string dbName, int index) => GetConnectionString(dbName);
         public static string CreateSqliteDB(string dbName) => GetConnectionString(dbName);
