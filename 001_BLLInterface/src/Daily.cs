@@ -6,6 +6,7 @@ using RALMEVEL.HashObject;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using Model.JsonClass;
+using DBUtility;
 using static BLL.Interface.Comm;
 
 

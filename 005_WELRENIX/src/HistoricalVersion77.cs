@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using DBUtility;
 using BusinessEntity;
-using DbHelperSQLP;
 namespace WELRENIX
 {
    public partial class HistoricalVersion77

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using WELRENIX;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
+using DBUtility;
 
 namespace WELRENIX
 {

@@ -24,6 +24,7 @@ namespace DBUtility
         public static System.Data.DataTable DataTable(string connection, string SQLString, System.Data.DataTable table, Dictionary<string, object> parameters) => Query(connection, SQLString, table, parameters);
         public static System.Data.DataTable DataTable(string connection, string SQLString, Dictionary<string, object> parameters) => FillTable(connection, CommandType.Text, SQLString, parameters);
         public static System.Data.DataTable PhoneExecuteDataTable(string connection, string SQLString, System.Data.DataTable table, Dictionary<string, object> parameters) => Query(connection, SQLString, table, parameters);
+        public static System.Data.DataTable GetList(string SQLString) => ExecuteDataTable(connectionString, SQLString);
         public static System.Data.DataTable GetDataTableD(string SQLString, SqlParameter[] cmdParms) => ExecuteDataTable(connectionString, CommandType.Text, SQLString, cmdParms);
         public static DataSet PhoneExecuteDataSet(string connection, string SQLString) => Query(connection, SQLString);
         public static DataSet QueryDataTableDB(string connection, string SQLString) => Query(connection, SQLString);

@@ -514,6 +514,13 @@ namespace DBUtility
         /// <summary>Names the derived table that sql selects from, so that conditions can follow.</summary>
         public static string SQLStringInitWhere(string SQLString) => SQLString + " AS InitTable WHERE 1=1";
 
+        /// <summary>
+        /// SQL texts of the tree queries by key (with @ParentID, or @ID for the parents); the
+        /// texts are not in the sources, so they are empty.
+        /// </summary>
+        public static string GetTreeSelect(string key) => "";
+        public static string GetParentsByTypeID(string key) => "";
+
         /// <summary>The table as JSON.</summary>
         public static string GetTableString(DataTable table) => Newtonsoft.Json.JsonConvert.SerializeObject(table);
 
@@ -524,5 +531,10 @@ namespace DBUtility
     {
         /// <summary>The helper of the account database dbName.</summary>
         public static DbHelperSQL DbHelperSQL(this string dbName) => new DbHelperSQL(dbName);
+    }
+
+    /// <summary>Parameters by name and value: new ParameterList { { "@name", value } }.</summary>
+    public class ParameterList : Dictionary<string, object>
+    {
     }
 }

@@ -106,6 +106,17 @@ namespace DBUtility
         public static DataTable GetTablePage(string connection, string SQLString, DataTable table, Dictionary<string, object> parameters) => Query(connection, SQLString, table, parameters);
         public static DataTable Query(string connection, CommandType cmdType, Dictionary<string, object> parameters) => FillTable(connection, cmdType, null, parameters);
 
+        public static DataTable ExecuteDataTable(string connection, string SQLString, DataTable table) => Query(connection, SQLString, table);
+        public static DataSet ReturnDataSet(string connection, string SQLString) => Query(connection, SQLString);
+        public static object ExecuteObject(string connection, string SQLString) => ExecuteScalar(connection, SQLString);
+
+        /// <summary>Fills table from the stored procedure with the named arguments.</summary>
+        public static DataTable ExecuteProcedure(string connection, string storedProcName, DataTable table, Dictionary<string, object> parameters) =>
+            FillTable(connection, CommandType.StoredProcedure, storedProcName, ToParameters(parameters), table);
+
+        /// <summary>Runs the stored procedure; true when it ran without error.</summary>
+        public static bool ExistsStoredProc(string connection, string storedProcName, IDataParameter[] parameters) => RunProcedure(connection, storedProcName, parameters);
+
         /// <summary>Fills table from the stored procedure.</summary>
         public static DataTable ExecStoreToDataTable(string connection, string storedProcName, DataTable table) => FillTable(connection, CommandType.StoredProcedure, storedProcName, null, table);
 

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Model;
 using Model.JsonClass;
-using DBUtility.SqlHelper;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Security.Cryptography;

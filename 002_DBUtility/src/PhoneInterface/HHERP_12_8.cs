@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Model;
-using DBUtility.SqliteHelper;
 using System.Data.SqlClient;
 using DBUtility.Sqlite;
 using DBUtility.PhoneInterface.Helper;

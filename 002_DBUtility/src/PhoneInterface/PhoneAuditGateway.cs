@@ -7,7 +7,6 @@ using log4net;
 using System.Text;
 using System.Web;
 using Newtonsoft.Json;
-using DBHelper;
 using Model.JsonClass;
 using static System.String;
 using System.Data.SqlClient;

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using Model;
 using BLL;
 using WLTKHApi.PubFunc;
-using DBHelperSQL;
 using Aspose.Cells;
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;

@@ -402,7 +402,7 @@ namespace DBUtility.PhoneInterface
             // setting that the other steps never pass. Its result goes into o, not rt, so it never
             // ends the run early. The step that follows reuses the same DT with a different
             // configured statement and decides the outcome.
-            bool o = Model.CopyFromWltSQLserver.SQLServerReadToSQLite(DT, Model.ConfigHelper.GetConfigString("UpdateWlt_2Sqlite_SQL7"), connectstr + ";NewPath=" + virualName+ "");
+            bool o = Model.CopyFromWltSQLserver.SQLServerReadToSQLite(DT, ConfigHelper.GetConfigString("UpdateWlt_2Sqlite_SQL7"), connectstr + ";NewPath=" + virualName+ "");
             rt = Model.CopyFromWltSQLserver.SQLServerReadToSQLite(DT, ConfigHelper.GetConfigString("Readwlt_insert49"), connectstr);
             if (rt == true)
             {

@@ -50,7 +50,7 @@ namespace DBUtility.WEBEditionName{
                 {
                     condition = string.Format("select userid from v_userauth (nolock) where ObjectType = 1  and  Auth_ID=1104  and YN=1  and BusinessType='车易达' and loginid='{0}'", (loginid ?? "").Replace("'", "''"));
                 }
-                DataTable dt = ObjectHelper.SqlHelper.ReturnDataSet(DBName, condition).Tables[0];
+                DataTable dt = SqlHelper.ReturnDataSet(DBName, condition).Tables[0];
                 if (dt.Rows.Count > 0)
                 {
                     // The user ids are appended unquoted as a comma list, and the last one closes
@@ -101,16 +101,16 @@ namespace DBUtility.WEBEditionName{
             // The count uses the same filter as the page query, so the total stays consistent with
             // the paged rows.
             string countSql = string.Format("select count(1) from WL_Customer c (nolock) where 1=1 {1}", safeSearch, dataWhere);
-            count = Convert.ToInt32(ObjectHelper.SqlHelper.ExecuteScalar(DBName, countSql));
+            count = Convert.ToInt32(SqlHelper.ExecuteScalar(DBName, countSql));
             // The ids of all matching customers, unpaged, are handed back through the ref
             // dataTable.
             string dataSql = string.Format("select c.ID from WL_Customer c (nolock) where 1=1 {1}", safeSearch, dataWhere);
-            dataTable = ObjectHelper.SqlHelper.ReturnDataSet(DBName, dataSql).Tables[0];
+            dataTable = SqlHelper.ReturnDataSet(DBName, dataSql).Tables[0];
             // RowNum starts at 1 over ID descending, and BETWEEN is inclusive. page acts as the
             // first row number: page=21 with pageSize=10 returns rows 21..30.
             string procedures = string.Format("select * from (select row_number() over(order by c.ID desc) as RowNum,c.* from WL_Customer c (nolock) where 1=1 {1}) t where t.RowNum between {2} and {3}",
                 new object[] { safeSearch, dataWhere, page, page + pageSize - 1 });
-            return ObjectHelper.SqlHelper.ReturnDataSet(DBName, procedures).Tables[0];
+            return SqlHelper.ReturnDataSet(DBName, procedures).Tables[0];
         }
         /// <summary>
         /// 加载
@@ -127,7 +127,7 @@ namespace DBUtility.WEBEditionName{
                             INNER JOIN Source ON SourceMain.SourceBillID = SourceMain.SourceBillID
                             WHERE BillID ='{0}';", (carLoadBillID ?? "").Replace("'", "''"));
             
-            DataTable dt = ObjectHelper.SqlHelper.ReturnDataSet(DBName, procedures).Tables[0];
+            DataTable dt = SqlHelper.ReturnDataSet(DBName, procedures).Tables[0];
             return dt;
         }
         /// <summary>
@@ -153,7 +153,7 @@ select CnOSNo+CnONo as N1,SoNo as N2,CnID as N3,CnDate as N4,SuppCnDate as N5,ca
 where v.CarLoadBillID='{0}' order by Priority;", (carloadbillid ?? "").Replace("'", "''"));
             // The batch holds a header query and a detail query, and only Tables[0], the header,
             // is returned.
-            return ObjectHelper.SqlHelper.ReturnDataSet(DBName, procedures).Tables[0];
+            return SqlHelper.ReturnDataSet(DBName, procedures).Tables[0];
         }
         /// <summary>
         /// 新加通过订单查找状态地区后添加进装车位置表
@@ -231,7 +231,7 @@ where v.CarLoadBillID='{0}' order by Priority;", (carloadbillid ?? "").Replace("
                     left join (select ID,BackUp,case States when '' then No else States+','+No end as States,No,case when ''=SubStrName then substring(States,1,charindex(',',States)-1) else SubStrName end as SubStrName,Qty from {0}) stateNo on a.State=1 and stateNo.SubStrName=vbody.ID
                     where vbody.ID='{1}'",
                     objectTable, (billID ?? "").Replace("'", "''"));
-            return ObjectHelper.SqlHelper.ReturnDataSet(DBName, s).Tables[0];
+            return SqlHelper.ReturnDataSet(DBName, s).Tables[0];
         }
         /// <summary>
         /// 获取装车单的类型ID
@@ -268,7 +268,7 @@ where v.CarLoadBillID='{0}' order by Priority;", (carloadbillid ?? "").Replace("
                 // a result with no rows means the bill is not in the ledger.
                 sql = "SELECT sa.ID FROM " + objectTable + " sa inner join " + ledgerTable + " sb on sb.ID=sa.ID WHERE sa.ID ='" + BillID.Replace("'", "''") + "'";
 
-                return ObjectHelper.SqlHelper.ReturnDataSet(DBName, sql).Tables[0];
+                return SqlHelper.ReturnDataSet(DBName, sql).Tables[0];
             }
             else
                 return new DataTable();

@@ -44,7 +44,7 @@ namespace DBUtility.WEBEditionName
             sqlWhere = sqlWhere + "select count(a.store_no) as iCount from store a " +
                 "where " + sVCode;
 
-            return Convert.ToInt32(PubFun.IfNullReturn0(DBHelp.DbHelperSQL.GetSingle(DBName, sqlWhere)));
+            return Convert.ToInt32(PubFun.IfNullReturn0(DbHelperSQL.GetSingle(DBName, sqlWhere)));
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace DBUtility.WEBEditionName
             str[11] = " order by [(总)操作人] desc,[门店编码]";
             string strSql = string.Concat(str);
 
-            return DBHelp.DbHelperSQL.Query(DBName, strSql).Tables[0];
+            return DbHelperSQL.Query(DBName, strSql).Tables[0];
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace DBUtility.WEBEditionName
             sqlWhere = sqlWhere + "select count(a.store_no) as iCount from store a " +
                 "where a.[置于(上级)门店号码] ='" + EscapeSqlText(parid) + "'";
 
-            return Convert.ToInt32(DBHelp.DbHelperSQL.GetSingle(DBName, sqlWhere));
+            return Convert.ToInt32(DbHelperSQL.GetSingle(DBName, sqlWhere));
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace DBUtility.WEBEditionName
             str2[11] = " order by [门店编码]";
             string strSql = string.Concat(str2);
 
-            return SQLStatement.FromNptTypeN(DBHelp.DbHelperSQL.Query(DBName, strSql));
+            return SQLStatement.FromNptTypeN(DbHelperSQL.Query(DBName, strSql));
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace DBUtility.WEBEditionName
             string sqlWhere = "select count(a.store_no) as iCount from store a " +
                 "where " + sVCode;
 
-            return Convert.ToInt32(PubFun.IfNullReturn0(DBHelp.DbHelperSQL.GetSingle(DBName, sqlWhere)));
+            return Convert.ToInt32(PubFun.IfNullReturn0(DbHelperSQL.GetSingle(DBName, sqlWhere)));
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace DBUtility.WEBEditionName
             str2[11] = " order by [(总)操作人] desc,[门店编码]";
             string strSql = string.Concat(str2);
 
-            return DBHelp.DbHelperSQL.Query(DBName, strSql).Tables[0];
+            return DbHelperSQL.Query(DBName, strSql).Tables[0];
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace DBUtility.WEBEditionName
             sqlWhere = sqlWhere + "select count(a.store_no) as iCount from store a " +
                 "where a.[置于(上级)门店号码] ='" + EscapeSqlText(parid) + "'";
 
-            return Convert.ToInt32(DBHelp.DbHelperSQL.GetSingle(DBName, sqlWhere));
+            return Convert.ToInt32(DbHelperSQL.GetSingle(DBName, sqlWhere));
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace DBUtility.WEBEditionName
             #endregion
 
             string strSQL = @"SELECT operator_no FROM operator WHERE 1=1 " + strTop;
-            return DBHelp.DbHelperSQL.Query(DBName, strSQL).Tables[0];
+            return DbHelperSQL.Query(DBName, strSQL).Tables[0];
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace DBUtility.WEBEditionName
                 strSQL = strSQL + strWhere; //登录权限过滤
             }
 
-            return DBHelp.DbHelperSQL.Query(DBName, strSQL).Tables[0];
+            return DbHelperSQL.Query(DBName, strSQL).Tables[0];
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace EVTAVIA.Controllers
         {
 
             var sql = @" select gwid,MainSend,DispatchTitle,SubmitDate from BG_PH_DispatchRegistration order by SubmitDate desc";
-            var dt = DbHelperSQL.Query(DbHelperSQL.ConnectionString, sql).Tables[0];
+            var dt = DbHelperSQL.Query(DbHelperSQL.connectionString, sql).Tables[0];
             if (dt.Rows.Count > 0)
             {
                 ViewBag.list = DataToJson.Dataset2Json(dt);
@@ -67,13 +67,13 @@ namespace EVTAVIA.Controllers
                         + "order by {0} m.SubmitDate desc OFFSET {2} ROW FETCH NEXT {3} ROW ONLY  ";
                 // Rows to skip are pagesize * (page - 1); for example page 3 with pagesize 20
                 // skips 40 rows and returns rows 41 to 60.
-                var dt = DbHelperSQL.Query(DbHelperSQL.ConnectionString, string.Format(sql, sidx, "", pagesize * (page - 1), pagesize)).Tables[0];
+                var dt = DbHelperSQL.Query(DbHelperSQL.connectionString, string.Format(sql, sidx, "", pagesize * (page - 1), pagesize)).Tables[0];
                 var result = new AjaxTableResult<object>();
                 result.build(dt);
                 result.canrun = true;
                 // The total counts the whole table, not just the current page, so the grid can
                 // work out the page count.
-                result.total = Convert.ToInt32(DbHelperSQL.Query(DbHelperSQL.ConnectionString, "select count(1) from BG_PH_DispatchRegistration ").Tables[0].Rows[0].ItemArray[0]);
+                result.total = Convert.ToInt32(DbHelperSQL.Query(DbHelperSQL.connectionString, "select count(1) from BG_PH_DispatchRegistration ").Tables[0].Rows[0].ItemArray[0]);
                 return Json(result.toJSONString());
             }
             catch (Exception ex)

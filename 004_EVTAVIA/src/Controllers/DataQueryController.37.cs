@@ -35,6 +35,7 @@ using WLTGJ.Common;
 using Model.System_Management;
 using BLL.System_Management;
 using __Model__RoleRedirect = Model.System_Management.RoleRedirect;
+using DBUtility;
 using  __BLL__RoleFunctionControlBLL = BLL.System_Management.RoleFunctionControlBLL;
 namespace EVTAVIA.Controllers
 {

@@ -10,6 +10,7 @@ using System.Data;
 using Newtonsoft.Json;
 using System.Collections;
 using System.Security.Cryptography;
+using DBUtility;
 
 namespace EVTAVIA.Controllers
 {

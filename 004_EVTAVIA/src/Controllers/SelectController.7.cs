@@ -13,6 +13,7 @@ using Newtonsoft.Json;
 using EVTAVIA.Models;
 using System.Net.Http;
 using Model.Web_Query;
+using DBUtility;
 
 namespace EVTAVIA.Controllers
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Web.Mvc;
 using System.IO;
 using System.Data.OleDb;
-using WLTGJ.DBUtility;
 using DBUtility;
 namespace EVTAVIA.Controllers
 {

@@ -15,6 +15,7 @@ using System.Runtime.Serialization.Json;
 using OMS;
 using WLTGJ.ViewModel;
 using Singletons;
+using DBUtility;
 
 namespace EVTAVIA.Controllers
 {

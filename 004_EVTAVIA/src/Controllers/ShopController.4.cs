@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using Singletons;
 using BLL;
 using Model;
+using DBUtility;
 
 
 

@@ -23,6 +23,7 @@ using LMOA.Public;
 
 using System.Web;
 using WLTGJ.Common;
+using DBUtility;
 
 
 namespace EVTAVIA.Controllers{
