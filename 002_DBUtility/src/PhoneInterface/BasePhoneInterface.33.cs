@@ -4,11 +4,11 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using Model.UserMgtClassModel;
+using static Model.UserMgtClassModel;
 using EVTAVIA.DBUtility;
 using DBUtility;
-using Model.OrderClassModel;
-using Model.WltZenmefenModel;
+using static Model.OrderClassModel;
+using static Model.RalmevelZenmefenModel;
 //
 namespace DBUtility.PhoneInterface
 {

@@ -8,14 +8,12 @@ using System.Web.Security;
 using System.Web;
 
 using Newtonsoft.Json;
-using RestSharp;
 using Model;
 using Model.Transfer;
-using log4net;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override List<object> SubmitStockDeliveryByAllocated(Model.JsonClass.SubmitStockDeliveryByAllocatedObject model)
         {

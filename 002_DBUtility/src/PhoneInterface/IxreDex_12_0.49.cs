@@ -8,11 +8,10 @@ using System.Data.Common;
 using Model;
 using Model.JsonClass;
 using DBUtility.PhoneInterface;
-using log4net;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
 
         /// <summary>

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Data;
-using RestSharp;
 using Newtonsoft.Json;
 using Model;
 using BLL;
 using WLTKHApi.PubFunc;
-using Aspose.Cells;
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;
 using Model.JsonClass;
@@ -16,7 +14,7 @@ using ZyGames.Framework.Game.Cache;
 using ZyGames.Framework.Model;
 using WXLib;
 using Model.RalmevelClass;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using Model.KingDeeClass;
 using ICSharpCode.SharpZipLib.GZip;
 using ZyGames.Framework.Game.Service;
@@ -25,12 +23,12 @@ using RALMEVEL.HashObject;
 using Model.Entity.CommodityDistribution;
 using Model.UserManagement;
 using System.Text.RegularExpressions;
-using Model.UserMgtClassModel;
+using static Model.UserMgtClassModel;
 using Model.Task;
 using Model.WordDocumentObject;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using DBUtility.PhoneInterface;
-using Model.GetAPARStrModel;
+using static Model.GetAPARStrModel;
 
 namespace DBUtility.PhoneInterface
 {

@@ -3,7 +3,6 @@ using ClassLibraryMD.EntityModel;
 using DBUtility.ERPV3IBLL;
 using DBUtility.ERPV3IDAL;
 using DBUtility.MD;
-using log4net;
 using Model;
 using System;
 using System.Data;
@@ -115,7 +114,7 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// 合同销售订货单信息
         /// </summary>
-        public override DataTable GetZENMEFENPtype(Model.WltZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName)
+        public override DataTable GetZENMEFENPtype(Model.RalmevelZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName)
         {
             #region 变量  
             string sqlSelect = "";

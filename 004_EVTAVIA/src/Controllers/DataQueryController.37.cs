@@ -39,7 +39,7 @@ using DBUtility;
 using  __BLL__RoleFunctionControlBLL = BLL.System_Management.RoleFunctionControlBLL;
 namespace EVTAVIA.Controllers
 {
-    public partial class DataQueryController : Maticsoft.Web.CTL.BaseController
+    public partial class DataQueryController : BaseController
     {
         #region --礼品兑回
         /// <summary>

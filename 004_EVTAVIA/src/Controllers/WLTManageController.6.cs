@@ -27,7 +27,7 @@ using DBUtility;
 
 
 namespace EVTAVIA.Controllers{
-        public class WLTManageController : BaseController
+        public partial class WLTManageController : BaseController
         {
 
             public ActionResult BluetoothSmallTicketPrintConfiguration()
