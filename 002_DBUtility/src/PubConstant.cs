@@ -1,11 +1,10 @@
 using System;
 using System.Configuration;
 using System.Data;
-using DBUtility.PhoneInterface;
 
 namespace DBUtility
 {
-    public class PubConstant
+    public partial class PubConstant
     {
         /// <summary>
         /// Read once when the class is first used, so later changes to the config file aren't
@@ -102,9 +101,6 @@ namespace DBUtility
         }
 
         public static string GetAppString(string key) => ConfigurationManager.AppSettings[key];
-
-        /// <summary>The phone interface of an edition (account-set version).</summary>
-        public static BasePhoneInterface GetEditionDBInstance(string editionName) => PhoneInterfaceManger.getPhoneInterfaceVersion(editionName);
 
         /// <summary>Connection of an account database whose name may come encrypted.</summary>
         public static string PubConstantYWYbyPWYDecrypt(string dbName) => DbHelperSQL.GetConnectionString(dbName);
