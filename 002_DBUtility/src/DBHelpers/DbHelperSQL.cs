@@ -92,6 +92,8 @@ namespace DBUtility
         public static DbHelperSQL OpenWarehouse(string dbName) => new DbHelperSQL(dbName);
         public static DbHelperSQL QueryConStr(string dbName) => new DbHelperSQL(dbName);
         public static DbHelperSQL Web_Query(string dbName) => new DbHelperSQL(dbName);
+        public static DbHelperSQL CreateDbHelperSQL(string dbName) => new DbHelperSQL(dbName);
+        public static DbHelperSQL CreateHelperSqlByUser(string dbName) => new DbHelperSQL(dbName);
 
         #endregion
 
@@ -282,6 +284,14 @@ namespace DBUtility
         public DataTable getDataTable(string SQLString, SqlParameter[] cmdParms) => ExecuteDataTable(SQLString, cmdParms);
         public DataTable GetTable(string SQLString) => ExecuteDataTable(SQLString);
         public DataTable GetTable(CommandType cmdType, string SQLString) => FillTable(connStr, cmdType, SQLString, null);
+        public DataTable Query(string SQLString, DataTable table) => FillTable(connStr, CommandType.Text, SQLString, null, table);
+        public DataTable FillDataTable(string SQLString, DataTable table) => Query(SQLString, table);
+        public DataTable ExecuteServiceDataTable(string SQLString, DataTable table) => Query(SQLString, table);
+        public DataTable QuerySQL(string SQLString, List<SqlParameter> cmdParms) => FillTable(connStr, CommandType.Text, SQLString, cmdParms);
+        public DataTable ExecuteDataTable(string SQLString, List<IDataParameter> cmdParms, Dictionary<string, object> moreParms) => Query(connStr, SQLString, cmdParms.Cast<object>().Concat(moreParms.Cast<object>()));
+        public DataTable ExecutePageDataTable(string SQLString, List<SqlParameter> cmdParms, Dictionary<string, object> moreParms) => Query(connStr, SQLString, cmdParms, moreParms);
+        public DataTable RunProcedure(string storedProcName, IDataParameter[] parameters, DataTable table) => RunProcedure(connStr, storedProcName, parameters, table);
+        public DataTable RunProcedureReturnDt(string storedProcName, IDataParameter[] parameters, DataTable table) => RunProcedure(connStr, storedProcName, parameters, table);
         public DataTable GetDataTableNeedParam(string SQLString, DataTable table, Dictionary<string, object> cmdParms) => FillTable(connStr, CommandType.Text, SQLString, cmdParms, table);
 
         public int ExecuteSql(string SQLString, params SqlParameter[] cmdParms) => NonQuery(connStr, CommandType.Text, SQLString, cmdParms);
@@ -296,6 +306,7 @@ namespace DBUtility
         public int ExecuteNonQuery(string SQLString, params SqlParameter[] cmdParms) => ExecuteSql(SQLString, cmdParms);
         public int ExecuteNonQueryText(string SQLString) => ExecuteSql(SQLString);
         public int ExecSql(string SQLString) => ExecuteSql(SQLString);
+        public int ExecuteSQL(string SQLString) => ExecuteSql(SQLString);
         public int DoSql(string SQLString, params SqlParameter[] cmdParms) => ExecuteSql(SQLString, cmdParms);
         public int ExecuteSqlInsertOrUpdateOrDelete(string SQLString) => ExecuteSql(SQLString);
         public int ExecuteSqlNonQuery(string SQLString) => ExecuteSql(SQLString);
@@ -339,7 +350,7 @@ namespace DBUtility
         /// <summary>The text of one column of the first row ("" when there is no row).</summary>
         public string GetSingle(string SQLString, int column) => CellString(ExecuteDataTable(SQLString), column);
         public string GetFieldValue(string SQLString, int column) => GetSingle(SQLString, column);
-        public string GetSingleString(string SQLString, int column) => GetSingle(SQLString, column);
+        public string GetSingleString(string SQLString, int column = 0) => GetSingle(SQLString, column);
         public string GetSingleValue(string SQLString, int column) => GetSingle(SQLString, column);
         public string GetString(string SQLString, int column) => GetSingle(SQLString, column);
         public string ScalarStr(string SQLString) => GetSingle(SQLString, 0);
@@ -356,6 +367,10 @@ namespace DBUtility
             object obj = GetSingle(strSql, cmdParms);
             return obj != null && int.TryParse(obj.ToString(), out int cmdresult) && cmdresult != 0;
         }
+
+        /// <summary>True when the database has a user table of that name.</summary>
+        public bool TabExists(string tableName) =>
+            Convert.ToInt32(GetSingle("SELECT COUNT(*) FROM sysobjects WHERE xtype='U' AND name=@name", new SqlParameter("@name", (object)tableName ?? DBNull.Value))) > 0;
 
         /// <summary>The number a count query gives (one row, one column); for any other query, its number of rows.</summary>
         public int GetCount(string SQLString, params SqlParameter[] cmdParms) => Count(ExecuteDataTable(SQLString, cmdParms));
@@ -419,7 +434,9 @@ namespace DBUtility
         public static DataTable Query(string connection, string SQLString, DataTable table) => FillTable(connection, CommandType.Text, SQLString, null, table);
         public static DataTable Query(string connection, string SQLString, DataTable table, Dictionary<string, object> cmdParms) => FillTable(connection, CommandType.Text, SQLString, cmdParms, table);
         public static DataTable Query(string connection, string SQLString, List<SqlParameter> cmdParms) => FillTable(connection, CommandType.Text, SQLString, cmdParms);
-        public static DataTable Query(string connection, string SQLString, List<SqlParameter> cmdParms, Dictionary<string, object> moreParms) => FillTable(connection, CommandType.Text, SQLString, cmdParms.Cast<object>().Concat(moreParms.Cast<object>()));
+        public static DataTable Query(string connection, string SQLString, List<SqlParameter> cmdParms, Dictionary<string, object> moreParms) => Query(connection, SQLString, cmdParms.Cast<object>().Concat(moreParms.Cast<object>()));
+
+        private static DataTable Query(string connection, string SQLString, IEnumerable<object> cmdParms) => FillTable(connection, CommandType.Text, SQLString, cmdParms);
         public static DataTable Query(string connection, string SQLString, IDataParameter[] cmdParms, DataTable table) => FillTable(connection, CommandType.Text, SQLString, cmdParms, table);
 
         /// <summary>Fills table from a stored procedure that takes the one value.</summary>

@@ -135,5 +135,11 @@ select FInterID from SEDeliveryNoticeEntry WITH(NOLOCK) WHERE FEntryID={2}
         {
             return (value ?? "").Replace("'", "''");
         }
+
+        /// <summary>The text without quotes and SQL comment marks.</summary>
+        private static string SqlInjectFilter(string value)
+        {
+            return (value ?? "").Replace("'", "").Replace("--", "").Replace("/*", "").Replace("*/", "");
+        }
     }
 }

@@ -222,5 +222,24 @@ namespace DBUtility.PhoneInterface
             return new DbHelperSQLP(m.ConnectionString).Query(bottomData).Tables[0];
         }
         #endregion
+    
+        /// <summary>The value of a parameter, NULL for null.</summary>
+        private static object SafeValue(object value)
+        {
+            return value ?? DBNull.Value;
+        }
+
+        /// <summary>The value as a number, 0 when it is not one.</summary>
+        private static int SafeInt(object value)
+        {
+            int number;
+            return int.TryParse(Convert.ToString(value), out number) ? number : 0;
+        }
+
+        /// <summary>The texts joined.</summary>
+        private static string SafeSC(string text, string more = "")
+        {
+            return (text ?? "") + (more ?? "");
+        }
     }
 }

@@ -141,5 +141,11 @@ and (isnull(BillDate2,'') = '' OR (CONVERT(varchar(100), BillDate2, 23)  >=  " +
             string sql = string.Format(InitDispatchDataList.GetDetailDispatchBillListSql(), where, pageSize, (page - 1) * pageSize);
             return SqlHelpers.GetDbHelper(DBName).Query(sql).Tables[0];
         }
+
+        /// <summary>The value as a quoted SQL literal.</summary>
+        private static string SqlChar(string value)
+        {
+            return "'" + (value ?? "").Replace("'", "''") + "'";
+        }
     }
 }

@@ -187,7 +187,7 @@ namespace EVTAVIA.Controllers
                     }
                     else
                     {
-                        if ((int)new DbHelperSQL(ControllerContext).GetSingle("select count(*) from checkedPrintUrl where url='" + directoryUrl.Replace("'", "''") + "' ") > 0)
+                        if ((int)new DbHelperSQL(DBName).GetSingle("select count(*) from checkedPrintUrl where url='" + directoryUrl.Replace("'", "''") + "' ") > 0)
                         {
                             return Json("没有查阅权限请联系管理员！");
                         }
@@ -195,7 +195,7 @@ namespace EVTAVIA.Controllers
                         StringBuilder match = json.Append("{\"directoryName\":" + "\"" + directoryName.Replace("'", "''") + "\"" + "},");
                     }
                 }
-                if (new DbHelperSQL(ControllerContext).ExecuteSql(json.ToString()) > 0)
+                if (new DbHelperSQL(DBName).ExecuteSql(json.ToString()) > 0)
                 {
                     dr.issuccess = true;
                     dr.content = string.Empty;

@@ -19,7 +19,7 @@ namespace EVTAVIA.Controllers
             ViewBag.QueryDate = Request["QueryDate"];
             ViewBag.StartDate = strDate;
             ViewBag.EndDate = endDate;
-            DataTable rsCheckDay = DbHelperSQL.GetInstance(ControllerContext).Query("CheckDay").Tables[0];
+            DataTable rsCheckDay = DbHelperSQL.GetInstance(DBName).Query("CheckDay").Tables[0];
             if (rsCheckDay.Rows.Count > 0)
             {
                 ViewBag.CheckDay = rsCheckDay;

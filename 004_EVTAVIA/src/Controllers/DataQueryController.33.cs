@@ -72,7 +72,7 @@ namespace EVTAVIA.Controllers
                     DataTable imageTable;
                     int distinctCount = newTable.Rows.Count;
                     dr[ImageCategory] = distinctCount.ToString();
-                    DbHelperSQL db = new DbHelperSQL(ControllerContext);
+                    DbHelperSQL db = new DbHelperSQL(DBName);
                     string sql = "select * from ExportImage where ExportImage.ExportImageId='";
                     object idValue = dt.Rows[i]["ExportImageId"];
                     string exportImageId;

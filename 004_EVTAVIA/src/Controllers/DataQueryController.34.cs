@@ -31,7 +31,7 @@ namespace EVTAVIA.Controllers
             {
                 string strCountSql = "" + UserName + "";
 
-                if (Convert.ToInt32(DbHelperSQL.CreateDbHelperSQL(User).GetSingle(strCountSql)) < 1)
+                if (Convert.ToInt32(DbHelperSQL.CreateDbHelperSQL(DBName).GetSingle(strCountSql)) < 1)
                 {
                     Fail(data, -3);
                     Msg(data, "真实图片文件夹大小超过5G，请及时备份清空操作");
@@ -43,7 +43,7 @@ namespace EVTAVIA.Controllers
                 tqstrSql.Append("delete from UploadImages where CreatOperType ='" + ClassLibraryMD.Utility.CommonUtility.GetOperTypeByUser(User) + "'");
                 tqstrSql.Append("delete from ImagesCompare where CreatOperType ='" + ClassLibraryMD.Utility.CommonUtility.GetOperTypeByUser(User) + "'");
 
-                if (DbHelperSQL.CreateDbHelperSQL(User).ExecuteSql(tqstrSql.ToString()) >= 0)
+                if (DbHelperSQL.CreateDbHelperSQL(DBName).ExecuteSql(tqstrSql.ToString()) >= 0)
                 {
                     Fail(data, 1);
                     Msg(data, "删除成功");
@@ -89,7 +89,7 @@ namespace EVTAVIA.Controllers
                 tqstrSql.Append("update UploadImages set IsDelete=0 where CreatOperType ='" + ClassLibraryMD.Utility.CommonUtility.GetOperTypeByUser(User) + "'");
                 tqstrSql.Append("update ImagesCompare set IsDelete=0 where CreatOperType ='" + ClassLibraryMD.Utility.CommonUtility.GetOperTypeByUser(User) + "'");
 
-                if (DbHelperSQL.CreateDbHelperSQL(User).ExecuteSql(tqstrSql.ToString()) >= 0)
+                if (DbHelperSQL.CreateDbHelperSQL(DBName).ExecuteSql(tqstrSql.ToString()) >= 0)
                 {
                     Fail(data, 1);
                     Msg(data, "删除成功");
@@ -136,7 +136,7 @@ namespace EVTAVIA.Controllers
                 }
                 else if (!string.IsNullOrEmpty(kaoqinnum))
                 {
-                    DbHelperSQL db = DbHelperSQL.CreateDbHelperSQL(User);
+                    DbHelperSQL db = DbHelperSQL.CreateDbHelperSQL(DBName);
                     string[] param = new string[5];
                     param[0] = @"select * from (select BillID, PicName=Stuff((select ',' + convert(varchar(36),FileID) 
                                    from (select * from View_ImagesCompare where IsDelete=0

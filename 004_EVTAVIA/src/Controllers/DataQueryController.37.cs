@@ -113,7 +113,7 @@ namespace EVTAVIA.Controllers
                 queryConditionModel.EndTime = Request["EndTime"];
                 queryConditionModel.Id = Request["Id"];
 
-                DbHelperSQL dbHelper = DbHelperSQL.CreateHelperSqlByUser(CommonFunction.GetCurrentUser(this));
+                DbHelperSQL dbHelper = DbHelperSQL.CreateHelperSqlByUser(DBName);
                 var procParam = new string[5];
                 procParam[0] = "@UserId";
                 procParam[1] = CommonFunction.GetCurrentUserId(this);

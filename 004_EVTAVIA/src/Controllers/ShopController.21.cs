@@ -31,12 +31,12 @@ namespace EVTAVIA.Controllers
                 string Mode = Request[StringTable.GetString(6362)];
                 if (Mode == StringTable.GetString(12103))
                 {
-                    if ((int)new DbHelperSQL(ControllerContext).GetSingle(StringTable.GetString(231916) + ShopID + StringTable.GetString(28575)) > 0)
+                    if ((int)new DbHelperSQL(DBName).GetSingle(StringTable.GetString(231916) + ShopID + StringTable.GetString(28575)) > 0)
                     {
                         return SussesAjaxMessage(this, StringTable.GetString(232072));
                     }
                     string insertSql = StringTable.GetString(232087) + ShopID + StringTable.GetString(98654) + PassWord + StringTable.GetString(232239);
-                    if (new DbHelperSQL(ControllerContext).ExecuteSql(insertSql) > 0)
+                    if (new DbHelperSQL(DBName).ExecuteSql(insertSql) > 0)
                     {
                         return SussesAjaxMessage(this, "修改成功");
                     }
@@ -45,12 +45,12 @@ namespace EVTAVIA.Controllers
                         return SussesAjaxMessage(this, "修改失败");
                     }
                 }
-                if ((int)new DbHelperSQL(ControllerContext).GetSingle(StringTable.GetString(231916) + ShopID + StringTable.GetString(232330) + ID + StringTable.GetString(28608)) > 0)
+                if ((int)new DbHelperSQL(DBName).GetSingle(StringTable.GetString(231916) + ShopID + StringTable.GetString(232330) + ID + StringTable.GetString(28608)) > 0)
                 {
                     return SussesAjaxMessage(this, StringTable.GetString(232072));
                 }
                 string updateSql = StringTable.GetString(232371) + ShopID + StringTable.GetString(97986) + PassWord + StringTable.GetString(232458) + ID;
-                if (new DbHelperSQL(ControllerContext).ExecuteSql(updateSql) > 0)
+                if (new DbHelperSQL(DBName).ExecuteSql(updateSql) > 0)
                 {
                     return SussesAjaxMessage(this, "修改成功");
                 }
@@ -75,7 +75,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 string sql = StringTable.GetString(232507) + Request[StringTable.GetString(113218)] + StringTable.GetString(28581);
-                if (new DbHelperSQL(ControllerContext).ExecuteSql(sql) > 0)
+                if (new DbHelperSQL(DBName).ExecuteSql(sql) > 0)
                 {
                     return SussesAjaxMessage(this, "操作成功");
                 }

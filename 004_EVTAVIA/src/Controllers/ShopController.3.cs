@@ -41,7 +41,7 @@ namespace EVTAVIA.Controllers
             if (!string.IsNullOrEmpty(id))
             {
                 string sql = string.Format(StringTable.GetString(201806), id.Replace("'", "''"), StringTable.GetString(28575));
-                DataTable d = DbHelperSQL.Query(ControllerContext.HttpContext, sql).Tables[0];
+                DataTable d = DbHelperSQL.Query(DBName, sql).Tables[0];
                 if (d.Rows.Count > 0)
                 {
                     if (!string.IsNullOrEmpty(d.Rows[0][StringTable.GetString(201927)].ToString()))

@@ -38,7 +38,7 @@ namespace EVTAVIA.Controllers
                         }
                     }
 
-                    if (DbHelperSQL.ExecuteSql(ControllerContext.HttpContext, string.Format(StringTable.GetString(202132), strCom, EscapeSql(after))) > 0)
+                    if (DbHelperSQL.ExecuteSql(DBName, string.Format(StringTable.GetString(202132), strCom, EscapeSql(after))) > 0)
                     {
                         return Content(StringTable.GetString(98883));
                     }

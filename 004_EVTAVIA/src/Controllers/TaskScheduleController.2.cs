@@ -27,14 +27,14 @@ namespace EVTAVIA.Controllers
                 DateTime sjq = Convert.ToDateTime(Request[StringTable.GetString(158796)]);
                 DateTime sjz = Convert.ToDateTime(Request[StringTable.GetString(158815)]);
                 string user = Request[StringTable.GetString(61151)];
-                if (new DbHelperSQL(ControllerContext).Query(StringTable.GetString(253075) + sjq.ToString(StringTable.GetString(139856)) + StringTable.GetString(253207)).Tables[0].Rows.Count > 0)
+                if (new DbHelperSQL(DBName).Query(StringTable.GetString(253075) + sjq.ToString(StringTable.GetString(139856)) + StringTable.GetString(253207)).Tables[0].Rows.Count > 0)
                 {
                     result.ServiceResultInfoID = 0;
                     result.info = sjq.ToString(StringTable.GetString(18957)) + StringTable.GetString(253274) + sjq.ToString(StringTable.GetString(18977)) + StringTable.GetString(253291);
                 }
                 else
                 {
-                    DbHelperSQL DBHelperSQL = new DbHelperSQL(ControllerContext);
+                    DbHelperSQL DBHelperSQL = new DbHelperSQL(DBName);
                     string queryHead = StringTable.GetString(253075);
                     string monthFormat = StringTable.GetString(18992);
                     int days = Thread.CurrentThread.CurrentCulture.Calendar.GetDaysInMonth(sjz.Year, sjz.Month);
@@ -55,7 +55,7 @@ namespace EVTAVIA.Controllers
                     }
                     else
                     {
-                        DbHelperSQL insertHelper = new DbHelperSQL(ControllerContext);
+                        DbHelperSQL insertHelper = new DbHelperSQL(DBName);
                         string separator = StringTable.GetString(98654);
                         string timeFormat = StringTable.GetString(61572);
                         string safeUser = (user ?? "").Replace("'", "''");

@@ -38,7 +38,7 @@ namespace EVTAVIA.Controllers
             {
                 int year = Convert.ToInt32(Request["create_time"]);
                 int month = Convert.ToInt32(Request["month"]);
-                DbHelperSQL myDB = new DbHelperSQL(ControllerContext);
+                DbHelperSQL myDB = new DbHelperSQL(DBName);
                 string[] proce = new string[5];
                 proce[0] = "ticket_showcheckningreportyear";
                 proce[1] = month.ToString();
@@ -46,7 +46,7 @@ namespace EVTAVIA.Controllers
                 proce[3] = year.ToString();
                 proce[4] = "";
                 DataTable dt = myDB.Query(string.Concat(proce)).Tables[0];
-                int n = new DbHelperSQL(ControllerContext).Query("").Tables[0].Rows.Count;
+                int n = new DbHelperSQL(DBName).Query("").Tables[0].Rows.Count;
                 response.ContentData = dt;
                 response.DataType = 1;
                 response.cRows = n;
@@ -76,7 +76,7 @@ namespace EVTAVIA.Controllers
             {
                 string startDate = Request["begin_time"];
                 string endDate = Request["end_time"];
-                DbHelperSQL myDB = new DbHelperSQL(ControllerContext);
+                DbHelperSQL myDB = new DbHelperSQL(DBName);
                 string[] strSql = new string[9];
                 strSql[0] = "update tickets_check_in set is_share=";
                 strSql[1] = int.Parse(endDate).ToString();

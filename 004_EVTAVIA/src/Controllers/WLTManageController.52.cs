@@ -78,14 +78,14 @@ namespace EVTAVIA.Controllers
                         // Duplicate-name check. Rows[0] assumes the query always returns one row.
                         // A count above the threshold stops the request before anything is
                         // written.
-                        if (Convert.ToInt32(DbHelperFactory.Create(ControllerContext).Query(StringTable.GetString(453417), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(156788)]) > IntConstants.GetInt(156792))
+                        if (Convert.ToInt32(DbHelperFactory.Create(DBName).Query(StringTable.GetString(453417), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(156788)]) > IntConstants.GetInt(156792))
                         {
                             return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(156796), StringTable.GetString(242136) + model.rulename + StringTable.GetString(453701)));
                         }
                         // The rule header is written on its own, through its own helper, before
                         // the detail batch is built. If the batch at the end fails, this header
                         // write has already run.
-                        if (DbHelperFactory.Create(ControllerContext).ExecuteSql(StringTable.GetString(453722), sqlParameters.ToArray()) == IntConstants.GetInt(156800))
+                        if (DbHelperFactory.Create(DBName).ExecuteSql(StringTable.GetString(453722), sqlParameters.ToArray()) == IntConstants.GetInt(156800))
                         {
                             return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(156804), StringTable.GetString(129079)));
                         }
@@ -184,7 +184,7 @@ namespace EVTAVIA.Controllers
                         // The batch runs as a single ExecuteSql call, and its affected-row count
                         // decides success. If no detail lists have entries, only the closing text
                         // runs.
-                        if (DbHelperFactory.Create(ControllerContext).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157060))
+                        if (DbHelperFactory.Create(DBName).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157060))
                         {
                             return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157064), StringTable.GetString(129070)));
                         }
@@ -193,13 +193,13 @@ namespace EVTAVIA.Controllers
                     // Update path for class 1: the duplicate-name check runs against a different
                     // query from the insert path. Its count is taken from the same first row and
                     // column pattern.
-                    if (Convert.ToInt32(DbHelperFactory.Create(ControllerContext).Query(StringTable.GetString(457608), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157072)]) > IntConstants.GetInt(157076))
+                    if (Convert.ToInt32(DbHelperFactory.Create(DBName).Query(StringTable.GetString(457608), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157072)]) > IntConstants.GetInt(157076))
                     {
                         return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157080), StringTable.GetString(242136) + model.rulename + StringTable.GetString(453701)));
                     }
                     // A second count query decides whether ldiid on the model is replaced by a
                     // company value. The same shared parameter list is passed to it.
-                    if (Convert.ToInt32(DbHelperFactory.Create(ControllerContext).Query(StringTable.GetString(457810), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157084)]) > IntConstants.GetInt(157088))
+                    if (Convert.ToInt32(DbHelperFactory.Create(DBName).Query(StringTable.GetString(457810), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157084)]) > IntConstants.GetInt(157088))
                     {
                         model.ldiid = GetCompanyValue(StringTable.GetString(57925));
                     }
@@ -269,7 +269,7 @@ namespace EVTAVIA.Controllers
                     sql = sql + StringTable.GetString(457976) + (model.isfre ? StringTable.GetString(455619) : "") + StringTable.GetString(458384) + (model.isfre ? StringTable.GetString(458814) : "") + StringTable.GetString(458833);
                     // Success is judged by the affected-row count of the whole batch. The messages
                     // differ from the insert path.
-                    if (DbHelperFactory.Create(ControllerContext).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157372))
+                    if (DbHelperFactory.Create(DBName).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157372))
                     {
                         return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157376), StringTable.GetString(129088)));
                     }
@@ -282,13 +282,13 @@ namespace EVTAVIA.Controllers
                 {
                     // This duplicate check uses its own query and a different message suffix from
                     // class 1.
-                    if (Convert.ToInt32(DbHelperFactory.Create(ControllerContext).Query(StringTable.GetString(458872), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157388)]) > IntConstants.GetInt(157392))
+                    if (Convert.ToInt32(DbHelperFactory.Create(DBName).Query(StringTable.GetString(458872), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157388)]) > IntConstants.GetInt(157392))
                     {
                         return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157396), StringTable.GetString(242136) + model.rulename + StringTable.GetString(459156)));
                     }
                     // As with class 1, the header is written by its own call before the detail
                     // batch is built and run.
-                    if (DbHelperFactory.Create(ControllerContext).ExecuteSql(StringTable.GetString(453722), sqlParameters.ToArray()) == IntConstants.GetInt(157400))
+                    if (DbHelperFactory.Create(DBName).ExecuteSql(StringTable.GetString(453722), sqlParameters.ToArray()) == IntConstants.GetInt(157400))
                     {
                         return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157404), StringTable.GetString(129079)));
                     }
@@ -341,7 +341,7 @@ namespace EVTAVIA.Controllers
                     // No gift items and no site id are handled on this path, so the closing text
                     // takes no isfre fragment.
                     sql = sql + StringTable.GetString(459653);
-                    if (DbHelperFactory.Create(ControllerContext).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157580))
+                    if (DbHelperFactory.Create(DBName).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157580))
                     {
                         return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157584), StringTable.GetString(129070)));
                     }
@@ -350,11 +350,11 @@ namespace EVTAVIA.Controllers
 
                 // Update path for other classes: the duplicate-name check, then the same
                 // company-value lookup as the class 1 update.
-                if (Convert.ToInt32(DbHelperFactory.Create(ControllerContext).Query(StringTable.GetString(460253), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157592)]) > IntConstants.GetInt(157596))
+                if (Convert.ToInt32(DbHelperFactory.Create(DBName).Query(StringTable.GetString(460253), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157592)]) > IntConstants.GetInt(157596))
                 {
                     return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157600), StringTable.GetString(242136) + model.rulename + StringTable.GetString(459156)));
                 }
-                if (Convert.ToInt32(DbHelperFactory.Create(ControllerContext).Query(StringTable.GetString(457810), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157604)]) > IntConstants.GetInt(157608))
+                if (Convert.ToInt32(DbHelperFactory.Create(DBName).Query(StringTable.GetString(457810), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157604)]) > IntConstants.GetInt(157608))
                 {
                     // The company value key here differs from the one used in the class 1 update
                     // path.
@@ -404,7 +404,7 @@ namespace EVTAVIA.Controllers
                 // The closing text for updating other classes is a single fixed fragment, with no
                 // part that depends on a flag.
                 sql = sql + StringTable.GetString(460455);
-                if (DbHelperFactory.Create(ControllerContext).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157784))
+                if (DbHelperFactory.Create(DBName).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157784))
                 {
                     return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157788), StringTable.GetString(129088)));
                 }
