@@ -269,15 +269,16 @@ namespace DBUtility
         public DataSet RunSql(string SQLString) => Query(SQLString);
         public DataSet ExecuteDataSet(string SQLString, params SqlParameter[] cmdParms) => Query(SQLString, cmdParms);
         public DataSet ExecuteDataSet(string SQLString, int Times) => Query(SQLString, Times);
-        public DataSet ExecuteDataset(string SQLString) => Query(SQLString);
+        public DataSet ExecuteDataset(string SQLString, params SqlParameter[] cmdParms) => Query(SQLString, cmdParms);
         public DataSet GetTreeSelect(string SQLString, SqlParameter cmdParm) => Query(SQLString, cmdParm);
         public DataSet GetSingle(CommandType cmdType, string SQLString) => Fill(connStr, cmdType, SQLString, null);
         public DataSet DataSetExecuteText(string SQLString) => Query(SQLString);
 
         public DataTable ExecuteDataTable(string SQLString, params SqlParameter[] cmdParms) => FirstTable(Query(SQLString, cmdParms));
         public DataTable ExecuteDataTable(string SQLString, Dictionary<string, object> cmdParms) => FillTable(connStr, CommandType.Text, SQLString, cmdParms);
-        public DataTable ExecuteSqlReturnDt(string SQLString) => ExecuteDataTable(SQLString);
+        public DataTable ExecuteSqlReturnDt(string SQLString, params SqlParameter[] cmdParms) => ExecuteDataTable(SQLString, cmdParms);
         public DataTable DataTableExecuteText(string SQLString) => ExecuteDataTable(SQLString);
+        public DataTable DataTableExecuteText(string SQLString, DataTable table) => Query(SQLString, table);
         public DataTable GetDateTable(string SQLString) => ExecuteDataTable(SQLString);
         public DataTable QueryDataTable(string SQLString) => ExecuteDataTable(SQLString);
         public DataTable GetDataTable(string SQLString) => ExecuteDataTable(SQLString);
@@ -312,6 +313,7 @@ namespace DBUtility
         public int ExecuteSqlNonQuery(string SQLString) => ExecuteSql(SQLString);
         public int SaveData(string SQLString) => ExecuteSql(SQLString);
         public int ExecuteSqlTran(List<string> SQLStringList) => Tran(connStr, SQLStringList);
+        public int ExecuteSqlTran(string SQLString) => Tran(connStr, new[] { SQLString });
         public SqlParameter NewParameter(string name, object value) => MakeInParam(name, value);
 
         /// <summary>Runs an INSERT and returns the identity it created.</summary>
@@ -431,6 +433,7 @@ namespace DBUtility
         public static DataSet Query(string connection, string SQLString, params SqlParameter[] cmdParms) => Fill(connection, CommandType.Text, SQLString, cmdParms);
         public static DataSet Query(string connection, string SQLString, IDictionary<string, object> cmdParms) => Fill(connection, CommandType.Text, SQLString, cmdParms);
         public static DataSet Query(string connection, CommandType cmdType, string SQLString) => Fill(connection, cmdType, SQLString, null);
+        public static DataSet Query(string connection, string SQLString, int Times) => Fill(connection, CommandType.Text, SQLString, null, Times);
         public static DataTable Query(string connection, string SQLString, DataTable table) => FillTable(connection, CommandType.Text, SQLString, null, table);
         public static DataTable Query(string connection, string SQLString, DataTable table, Dictionary<string, object> cmdParms) => FillTable(connection, CommandType.Text, SQLString, cmdParms, table);
         public static DataTable Query(string connection, string SQLString, List<SqlParameter> cmdParms) => FillTable(connection, CommandType.Text, SQLString, cmdParms);

@@ -56,11 +56,11 @@ namespace DBUtility
         #region on connectionString
 
         public static new DataTable GetDataTable(string SQLString) => ExecuteDataTable(connectionString, SQLString);
-        public static DataTable Query(string SQLString) => ExecuteDataTable(connectionString, SQLString);
         public static DataTable ExecuteDataTable(string SQLString) => ExecuteDataTable(connectionString, SQLString);
         public static DataTable ExecuteDataTable(string SQLString, CommandType cmdType, params SqlParameter[] cmdParms) => ExecuteDataTable(connectionString, cmdType, SQLString, cmdParms);
         public static int ExecuteNonquery(CommandType cmdType, string SQLString) => NonQuery(connectionString, cmdType, SQLString, null);
         public static int ExecuteNonqueryInt(string SQLString) => ExecuteSql(connectionString, SQLString);
+        public static DataTable Query(string SQLString, CommandType cmdType, Dictionary<string, object> parameters) => FillTable(connectionString, cmdType, SQLString, parameters);
         public static object ExecuteScalar(CommandType cmdType, string SQLString) => Run(connectionString, cmdType, SQLString, null, c => c.ExecuteScalar());
 
         /// <summary>Number of SystemSetTable rows of that type ("0" while the setting has not been written).</summary>
@@ -104,7 +104,7 @@ namespace DBUtility
         public static DataTable ExecuteSqlReturnTable(string connection, string SQLString, SqlParameter[] cmdParms) => ExecuteDataTable(connection, CommandType.Text, SQLString, cmdParms);
         public static DataTable GetDataTable(string connection, CommandType cmdType, string SQLString, params SqlParameter[] cmdParms) => ExecuteDataTable(connection, cmdType, SQLString, cmdParms);
         public static DataTable GetTablePage(string connection, string SQLString, DataTable table, Dictionary<string, object> parameters) => Query(connection, SQLString, table, parameters);
-        public static DataTable Query(string connection, CommandType cmdType, Dictionary<string, object> parameters) => FillTable(connection, cmdType, null, parameters);
+
 
         public static DataTable ExecuteDataTable(string connection, string SQLString, DataTable table) => Query(connection, SQLString, table);
         public static DataSet ReturnDataSet(string connection, string SQLString) => Query(connection, SQLString);

@@ -15,6 +15,6 @@ namespace DBUtility
     {
         public static string GetSqlText(int id) => "";
         public static object[] GetArrayText(int id) => new object[0];
-        public static string GetSqlText(string format, object[] args) => string.Format(format, args);
+        public static string GetSqlText(string strSql, object[] obj) => string.Format(strSql, obj);
     }
 }

@@ -4,5 +4,9 @@ namespace DBUtility.PhoneInterface
     {
         /// <summary>The helper of the account database dbName.</summary>
         protected static DbHelperSQL GetDbHelper(string dbName) => new DbHelperSQL(dbName);
+        protected static DbHelperSQL GetDbHelperSQLP(string dbName) => new DbHelperSQL(dbName);
+
+        /// <summary>The query on the main connection.</summary>
+        protected System.Data.DataSet DbHelperSQLP(string SQLString, params System.Data.SqlClient.SqlParameter[] cmdParms) => DbHelperSQL.Query(DbHelperSQL.connectionString, SQLString, cmdParms);
     }
 }

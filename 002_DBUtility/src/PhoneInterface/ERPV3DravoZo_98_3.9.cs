@@ -150,14 +150,14 @@ namespace DBUtility.PhoneInterface
                 if (Pub.ObjectToInt(DbHelperSQL.getScalar(DbName, sql)) <= 0)
                 {
                     sql = "exec pubfun_insert_unit_up @ugcode = '" + SqlText(tungUG.UnitCode) + "'";
-                    dt = DbHelperSQL.Query(DbName, sql);
+                    dt = DbHelperSQL.Query(DbName, sql).Tables[0];
                     if (dt.Rows.Count > 0)
                         Retstr = Pub.ObjectToString(dt.Rows[0]["RetStr"]);
                 }
                 else
                 {
                     sql = "exec pubfun_insert_unit_up @ugcode = '" + SqlText(tungUG.UnitCode) + "'";
-                    dt = DbHelperSQL.Query(DbName, sql);
+                    dt = DbHelperSQL.Query(DbName, sql).Tables[0];
                     if (dt.Rows.Count > 0)
                         Retstr = Pub.ObjectToString(dt.Rows[0]["RetStr"]);
                 }

@@ -130,15 +130,15 @@ namespace DBUtility.PhoneInterface
             SumUnTotal = "0";
             // The row count runs over the same grouped query as the page, so the totals below are
             // only fetched when at least one group exists.
-            DataTable dt = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select count(1) from (", strSQL, " GROUP BY ", T4, ") as X" }));
+            DataTable dt = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select count(1) from (", strSQL, " GROUP BY ", T4, ") as X" })).Tables[0];
             if (dt.Rows[0][0].PIntParse() > 0)
             {
-                SumOrderQty = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 OrderQty as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Rows[0][0].PObjectToString(false);
-                SumReachQty = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 ReachQty as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Rows[0][0].PObjectToString(false);
-                SumUnQty = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 (OrderQty-ReachQty) as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Rows[0][0].PObjectToString(false);
-                SumOrderTotal = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 OrderTotal as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Rows[0][0].PObjectToString(false);
-                SumReachTotal = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 ReachTotal as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Rows[0][0].PObjectToString(false);
-                SumUnTotal = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 (OrderTotal-ReachTotal) as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Rows[0][0].PObjectToString(false);
+                SumOrderQty = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 OrderQty as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Tables[0].Rows[0][0].PObjectToString(false);
+                SumReachQty = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 ReachQty as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Tables[0].Rows[0][0].PObjectToString(false);
+                SumUnQty = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 (OrderQty-ReachQty) as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Tables[0].Rows[0][0].PObjectToString(false);
+                SumOrderTotal = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 OrderTotal as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Tables[0].Rows[0][0].PObjectToString(false);
+                SumReachTotal = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 ReachTotal as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Tables[0].Rows[0][0].PObjectToString(false);
+                SumUnTotal = SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, new object[] { "select sum(mm) from (Select top 1 (OrderTotal-ReachTotal) as mm", strSQL, " GROUP BY ", T4, " order by DESC) as X" })).Tables[0].Rows[0][0].PObjectToString(false);
             }
             // T4 is rebuilt with a trailing space because it is concatenated straight into the
             // final statement with no separator of its own.

@@ -114,7 +114,7 @@ namespace DBUtility.PhoneInterface
             string sqlstr = StringTable.GetString(8806293) + BillNumberID;
             try
             {
-                result = DbHelperSQL.ExecuteScalar(DbHelperSQL.GetConnectionString(DbName), sqlstr) <= 0 ? false : true;
+                result = Convert.ToInt32(DbHelperSQL.ExecuteScalar(DbHelperSQL.GetConnectionString(DbName), sqlstr)) <= 0 ? false : true;
             }
             catch
             {
@@ -275,7 +275,7 @@ namespace DBUtility.PhoneInterface
         {
             string CheckBilltime = StringTable.GetString(8815181);
             string SQLStr = CheckBilltime + btypeid + DateTime.Now.ToString(StringTable.GetString(29762));
-            int i = DBUtility.DbHelperSQL.ExecuteScalar(DbHelperSQL.GetConnectionString(DbName), SQLStr);
+            int i = Convert.ToInt32(DBUtility.DbHelperSQL.ExecuteScalar(DbHelperSQL.GetConnectionString(DbName), SQLStr));
             if (i > 0)
             {
                 return true;
@@ -346,7 +346,7 @@ namespace DBUtility.PhoneInterface
         public void CMPJDelData(Model.JsonClass.RootObject m)
         {
             string SQLStr = StringTable.GetString(8817483) + Common.CommonServer.ConvertToStr(m);
-            int i = DBUtility.DbHelperSQL.ExecuteScalar(DbHelperSQL.GetConnectionString(m.CompanyInfo.DbName), SQLStr);
+            int i = Convert.ToInt32(DBUtility.DbHelperSQL.ExecuteScalar(DbHelperSQL.GetConnectionString(m.CompanyInfo.DbName), SQLStr));
         }
 
         public string CMIsShenHeCheck(string DbName, string Cmode, string vchcode, string editionname)
@@ -406,7 +406,7 @@ namespace DBUtility.PhoneInterface
             }
             try
             {
-                bool ok = DbHelperSQL.ExecuteScalar(DbHelperSQL.GetConnectionString(DbName), SQLStr) > 0 ? true : false;
+                bool ok = Convert.ToInt32(DbHelperSQL.ExecuteScalar(DbHelperSQL.GetConnectionString(DbName), SQLStr)) > 0 ? true : false;
                 return ok;
             }
             catch (Exception)
@@ -421,7 +421,7 @@ namespace DBUtility.PhoneInterface
 
             string SQLStr = string.Format(StringTable.GetString(8819893),
                 model.UserID, model.Dateteime, model.Address, model.Longitude, model.Latitude, model.DeviceName);
-            int i = DBUtility.DbHelperSQL.ExecuteScalar(DbHelperSQL.GetConnectionString(model.CompanyInfo.DbName), SQLStr);
+            int i = Convert.ToInt32(DBUtility.DbHelperSQL.ExecuteScalar(DbHelperSQL.GetConnectionString(model.CompanyInfo.DbName), SQLStr));
             return i > 0 ? true : false;
         }
         #endregion
