@@ -287,6 +287,9 @@ namespace DBUtility
         public DataTable GetTable(CommandType cmdType, string SQLString) => FillTable(connStr, cmdType, SQLString, null);
         public DataTable Query(string SQLString, DataTable table) => FillTable(connStr, CommandType.Text, SQLString, null, table);
         public DataTable FillDataTable(string SQLString, DataTable table) => Query(SQLString, table);
+        public DataTable GetDataTable(string SQLString, DataTable table) => Query(SQLString, table);
+        public DataTable ExecuteDataTable(string SQLString, DataTable table) => Query(SQLString, table);
+        public DataTable ExecuteDataTable(string SQLString, List<SqlParameter> cmdParms) => QuerySQL(SQLString, cmdParms);
         public DataTable ExecuteServiceDataTable(string SQLString, DataTable table) => Query(SQLString, table);
         public DataTable QuerySQL(string SQLString, List<SqlParameter> cmdParms) => FillTable(connStr, CommandType.Text, SQLString, cmdParms);
         public DataTable ExecuteDataTable(string SQLString, List<IDataParameter> cmdParms, Dictionary<string, object> moreParms) => Query(connStr, SQLString, cmdParms.Cast<object>().Concat(moreParms.Cast<object>()));
@@ -313,7 +316,7 @@ namespace DBUtility
         public int ExecuteSqlNonQuery(string SQLString) => ExecuteSql(SQLString);
         public int SaveData(string SQLString) => ExecuteSql(SQLString);
         public int ExecuteSqlTran(List<string> SQLStringList) => Tran(connStr, SQLStringList);
-        public int ExecuteSqlTran(string SQLString) => Tran(connStr, new[] { SQLString });
+        public int ExecuteSqlTran(string SQLString, params SqlParameter[] cmdParms) => Tran(connStr, new[] { SQLString }, cmdParms);
         public SqlParameter NewParameter(string name, object value) => MakeInParam(name, value);
 
         /// <summary>Runs an INSERT and returns the identity it created.</summary>
@@ -382,6 +385,9 @@ namespace DBUtility
 
         /// <summary>procParam[0] is the procedure, the rest are its argument values in order; returns the rows affected.</summary>
         public int RunProcedureToInt(string[] procParam) => RunProcValues(connStr, procParam[0], procParam.Skip(1).ToArray<object>(), c => c.ExecuteNonQuery());
+
+        public DataSet RunProcedure(string storedProcName, IDataParameter[] parameters) => Fill(connStr, CommandType.StoredProcedure, storedProcName, parameters);
+        public object ExecuteScalar(CommandType cmdType, string SQLString) => Run(connStr, cmdType, SQLString, null, c => c.ExecuteScalar());
 
         public DataSet GetDataSetByProcParamModel(ProcParamModel model) => Fill(connStr, CommandType.StoredProcedure, model.ProcName, model.Parameters);
 
