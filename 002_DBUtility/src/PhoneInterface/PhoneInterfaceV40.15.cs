@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using Model;
 using BLL;
 using WLTKHApi.PubFunc;
-using DBHelperSQL;
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;
 using Model.JsonClass;

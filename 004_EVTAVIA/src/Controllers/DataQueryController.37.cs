@@ -35,6 +35,7 @@ using WLTGJ.Common;
 using Model.System_Management;
 using BLL.System_Management;
 using __Model__RoleRedirect = Model.System_Management.RoleRedirect;
+using DBUtility;
 using  __BLL__RoleFunctionControlBLL = BLL.System_Management.RoleFunctionControlBLL;
 namespace EVTAVIA.Controllers
 {
@@ -112,7 +113,7 @@ namespace EVTAVIA.Controllers
                 queryConditionModel.EndTime = Request["EndTime"];
                 queryConditionModel.Id = Request["Id"];
 
-                DbHelperSQL dbHelper = DbHelperSQL.CreateHelperSqlByUser(CommonFunction.GetCurrentUser(this));
+                DbHelperSQL dbHelper = DbHelperSQL.CreateHelperSqlByUser(DBName);
                 var procParam = new string[5];
                 procParam[0] = "@UserId";
                 procParam[1] = CommonFunction.GetCurrentUserId(this);
