@@ -1,9 +1,7 @@
 namespace Model
 {
-    /// <summary>
-    /// 应收款
-    /// </summary>
-    public class GetAPARStrModel
+    // 应收款
+    namespace GetAPARStrModel
     {
         #region 应收应付对账
         /// <summary>

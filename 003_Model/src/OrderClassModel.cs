@@ -1,9 +1,7 @@
 namespace Model
 {
-    /// <summary>
-    /// Container for order-list, order-detail and receipt-confirmation requests.
-    /// </summary>
-    public class OrderClassModel
+    // Order-list, order-detail and receipt-confirmation requests.
+    namespace OrderClassModel
     {
         #region 获取订货单头列表
         public class ZENMEFENGetOrderOfBillList : PubInterModel

@@ -136,14 +136,9 @@ namespace Model
         /// </summary>
         public string ActivationCode { get; set; }
     }
-    /// <summary>
-    /// Groups the paged lookup query shapes as nested types; each nested class is used on its own
-    /// and this outer type holds no state.
-    /// </summary>
-    public class Belrator_Select_Model
+    // The paged lookup query shapes; each class is used on its own.
+    namespace Belrator_Select_Model
     {
-        public Belrator_Select_Model()
-        { }
         /// <summary>
         /// Query for customer and supplier lookups, filtered by Type, a search text and a parent
         /// ID.

@@ -1,11 +1,9 @@
 using System;
 namespace Model
 {
-    /// <summary>
-    /// Container for the customer-account request models; the nested classes are reached as
-    /// RalmevelZenmefenModel.X and hold no logic.
-    /// </summary>
-    public class RalmevelZenmefenModel
+    // Customer-account request models, reached as RalmevelZenmefenModel.X; they
+    // hold no logic.
+    namespace RalmevelZenmefenModel
 	{
         /// <summary>
         /// 修改密码

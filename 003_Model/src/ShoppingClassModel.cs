@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 namespace Model
 {
-    /// <summary>
-    /// Container for shopping-cart and catalog request models; each request carries ZENMEFENUserID to
-    /// scope data to one customer.
-    /// </summary>
-    public class ShoppingClassModel
+    // Shopping-cart and catalog request models; each request carries ZENMEFENUserID to
+    // scope data to one customer.
+    namespace ShoppingClassModel
     {
         #region 提交订货单
         public class ZENMEFENSubmitBillReqData : PubInterModel

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 namespace Model
 {
-    /// <summary>
-    /// 用户管理
-    /// </summary>
-    public class UserMgtClassModel
+    // 用户管理
+    namespace UserMgtClassModel
     {
         #region 客户登录
         /// <summary>

@@ -2,21 +2,12 @@ using System.Collections.Generic;
 
 namespace Model
 {
-    /// <summary>
-    /// Container type only: it holds no fields or behaviour, and its nested classes are reached as
-    /// Web_Query.Query_BillCheck and so on. Every query field is a string, so dates, states, flags
-    /// and numeric codes reach the caller unparsed. An unset field stays null, not empty, because
-    /// none of the string properties has an initializer.
-    /// </summary>
-    public class Web_Query
+    // Query types, reached as
+    // Web_Query.Query_BillCheck and so on. Every query field is a string, so dates, states, flags
+    // and numeric codes reach the caller unparsed. An unset field stays null, not empty, because
+    // none of the string properties has an initializer.
+    namespace Web_Query
     {
-        /// <summary>
-        /// The explicit parameterless constructor keeps the type creatable by serializers and by
-        /// reflection-based binders. Creating an instance is never needed to use the nested types.
-        /// </summary>
-        public Web_Query()
-        { }
-
         /// <summary>
         /// 单据审核查询对象
         /// </summary>

@@ -8,6 +8,7 @@ using BLL;
 
 using Model;
 using JsonClass = Model.JsonClass;
+using JsonClass = Model.JsonClass;
 using System.IO;
 using System.Net;
 using System.Text;

@@ -1,5 +1,6 @@
 using OBRIVEL.CommonHelper;
 using Model;
+using JsonClass = Model.JsonClass;
 using Model.JsonClass;
 using System.Web;
 using System.Web.Services;

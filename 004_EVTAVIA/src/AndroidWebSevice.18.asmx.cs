@@ -345,7 +345,7 @@ namespace EVTAVIA {
         {
             // The mini-program login decodes to PubInterModel, a shared model name, rather than a
             // type named after this method.
-            Model.JsonClass.PubInterModel objModel = (Model.JsonClass.PubInterModel)WlgjCommon.EncryptionClass.UrlJsonStrChangeModel(BelratorValue, typeof(Model.JsonClass.PubInterModel));
+            Model.PubInterModel objModel = (Model.PubInterModel)WlgjCommon.EncryptionClass.UrlJsonStrChangeModel(BelratorValue, typeof(Model.PubInterModel));
             BLL.Interface.WeChatBaseBll objBll = new BLL.Interface.WeChatBaseBll();
 
             return WlgjCommon.EncryptionClass.ModelToEDUrlJsonStr(WlgjCommon.WebContans.WebExplain(objBll, objModel));

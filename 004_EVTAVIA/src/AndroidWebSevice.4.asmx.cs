@@ -18,6 +18,7 @@ using Maticsoft.BLL.Tms.MeansTrans.Dj;
 using BLL.CallCenter;
 using BLL.Interaction.Voucher;
 using Model;
+using JsonClass = Model.JsonClass;
 using Maticsoft.BLL.Tms.OrderReq;
 
 namespace EVTAVIA

@@ -108,7 +108,7 @@ namespace DBUtility.PhoneInterface
             { throw InstanceHolder027.CreateException(InstanceHolder026.GetMessage(ex)); }
         }
 
-        public bool DownLoadGoodsStocksDB(Model.JsonClass.PubInterModel Model, string ConnectStr)
+        public bool DownLoadGoodsStocksDB(Model.PubInterModel Model, string ConnectStr)
         {
             DataTable dt = SingletonHolder0466.BuildTable(this, SingletonHolder1074.GetValue(Model), StringHolder.Empty);
             bool Flag = SingletonHolder27.CopyTable(dt, StringTable.GetString(3772990), ConnectStr);

@@ -8,7 +8,7 @@ using Model.UserMgtClassModel;
 using EVTAVIA.DBUtility;
 using DBUtility;
 using Model.OrderClassModel;
-using Model.WltZenmefenModel;
+using Model.RalmevelZenmefenModel;
 //
 namespace DBUtility.PhoneInterface
 {

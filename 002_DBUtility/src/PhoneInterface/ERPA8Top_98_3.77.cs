@@ -89,7 +89,7 @@ string sql1 = "";
             DataTable dt = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetDbKey(Model)), Support.InstanceHolder0132.ToStringValue(sql))), Support.IntConstants.GetInt(259272));
             return dt;
         }
-                public override DataTable WeChatLoginGetInfo(Model.JsonClass.PubInterModel model)
+                public override DataTable WeChatLoginGetInfo(Model.PubInterModel model)
         {       
                         SqlParameter[] arrSqlPara = Support.SqlParameterArrayFactory.CreateArray(Support.IntConstants.GetInt(259276));
                         arrSqlPara[Support.IntConstants.GetInt(259280)] = Support.SingletonSentinel126.CreateParameter(Support.StringTable.GetString(4436347), Support.Marker058.GetValue(model));

@@ -3,6 +3,7 @@ using System.Text;
 using System.Data.OleDb;
 using System.Data;
 using Model;
+using JsonClass = Model.JsonClass;
 using Support;
 namespace DBUtility.PhoneInterface
 {

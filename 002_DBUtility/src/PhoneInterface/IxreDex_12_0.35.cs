@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using DBUtility;
 using DBUtility.SqlDataImp;
 using Model;
+using JsonClass = Model.JsonClass;
 using Support;
 
 namespace DBUtility.PhoneInterface

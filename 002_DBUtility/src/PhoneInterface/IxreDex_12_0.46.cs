@@ -1,6 +1,6 @@
 using Model;
 using Model.JsonClass;
-using Model.JsonClass.BillSubmitGraspCloudPrintModel;
+using static Model.JsonClass.BillSubmitGraspCloudPrintModel;
 using Support;
 using System;
 using System.Collections.Generic;

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Data;
 using Model;
+using JsonClass = Model.JsonClass;
 using Support;
 
 namespace DBUtility.PhoneInterface

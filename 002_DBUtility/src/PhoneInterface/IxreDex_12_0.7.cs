@@ -1,4 +1,5 @@
 using Model;
+using JsonClass = Model.JsonClass;
 using Support;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using System.Data;
 using System.Data.SqlClient;
 using Model;
+using JsonClass = Model.JsonClass;
 using Support;
 
 namespace DBUtility.PhoneInterface

@@ -115,7 +115,7 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// 合同销售订货单信息
         /// </summary>
-        public override DataTable GetZENMEFENPtype(Model.WltZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName)
+        public override DataTable GetZENMEFENPtype(Model.RalmevelZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName)
         {
             #region 变量  
             string sqlSelect = "";

@@ -1,6 +1,6 @@
 using System.Text;
 using System.Data;
-using Model.WltZenmefenModel;
+using Model.RalmevelZenmefenModel;
 namespace DBUtility.WEBEditionName
 {
     partial class ERPV3DravoZo_98_3 : BaseWEBEditionName

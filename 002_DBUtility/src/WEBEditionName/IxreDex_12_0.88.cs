@@ -205,7 +205,7 @@ WHERE B.OBJID='", EscapeSqlQuote(BillCode), "'");
         #region 医药型
         #region 获取成分订单列表接口
         public override DataTable GetZENMEFENPtype(
-           Model.WltZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName
+           Model.RalmevelZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName
           )
         {
             string where = "";

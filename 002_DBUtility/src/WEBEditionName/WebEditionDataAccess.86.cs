@@ -69,7 +69,7 @@ namespace DBUtility.WEBEditionName
             return DBHelperDB.ExecuteTable(DBUtility.AppConfigtHelper.stageconnDBNameStr(DBName), strSql);
         }
 
-        public override DataTable GetZENMEFENPtype(Model.WltZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName)
+        public override DataTable GetZENMEFENPtype(Model.RalmevelZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName)
         {
             string strSql = "";
             string strCountSql = "";
@@ -161,7 +161,7 @@ namespace DBUtility.WEBEditionName
             return ReValue;
         }
 
-        public override DataTable GetZENMEFENUserPtype(Model.WltZenmefenModel.GetZENMEFENUserPtypeModel model, ref int Total, string DBName)
+        public override DataTable GetZENMEFENUserPtype(Model.RalmevelZenmefenModel.GetZENMEFENUserPtypeModel model, ref int Total, string DBName)
         {
 
             string strSql = string.Format(CMBVApi_sql.GET_ZENMEFEN_USER_PTYPE, "-1");

@@ -11,7 +11,7 @@ using Model.TrainingManage;
 using Model.EduOfferModel;
 using WLTGJ.Common;
 using Model.ActivityModel;
-using Model.WltZenmefenModel;
+using Model.RalmevelZenmefenModel;
 using Model.DistrictModel;
 using Common;
 using Model.OnsiteModel;
@@ -61,7 +61,7 @@ namespace EVTAVIA.Controllers
         /// <summary>客户通类型集合</summary>
         /// <param Name="Model"></param>
         /// <returns></returns>
-        public string GetZENMEFENPtype(Model.WltZenmefenModel.GetZENMEFENPtypeModel model)
+        public string GetZENMEFENPtype(Model.RalmevelZenmefenModel.GetZENMEFENPtypeModel model)
         {
             #region 方法具体实现
             try
@@ -120,7 +120,7 @@ namespace EVTAVIA.Controllers
         /// <summary>客户通类型集合-只会服务</summary>  
         /// <param Name="Model"></param>
         /// <returns></returns>
-        public string GetZENMEFENUserPtype(Model.WltZenmefenModel.GetZENMEFENUserPtypeModel model)
+        public string GetZENMEFENUserPtype(Model.RalmevelZenmefenModel.GetZENMEFENUserPtypeModel model)
         {
             #region 方法具体实现
             try
@@ -193,7 +193,7 @@ namespace EVTAVIA.Controllers
 
 
         #region 单个用户的客户通配置信息
-        public string GetZENMEFENUserLimit(Model.WltZenmefenModel.GetZENMEFENUserLimitModel model)
+        public string GetZENMEFENUserLimit(Model.RalmevelZenmefenModel.GetZENMEFENUserLimitModel model)
         {
             try
             {

@@ -26,7 +26,7 @@ namespace BLL.CodeClass.PhoneClass
 
 
             // 将数据转换为对应的数据类，这里因为使用了公共库的DynamicEntityRecognition方法，所以不能直接解析
-            Model.WltZenmefenModel.ZENMEFENModifyPasswordReqData req = JsonConvert.DeserializeObject<Model.WltZenmefenModel.ZENMEFENModifyPasswordReqData>(JsonConvert.SerializeObject(jsonData));
+            Model.RalmevelZenmefenModel.ZENMEFENModifyPasswordReqData req = JsonConvert.DeserializeObject<Model.RalmevelZenmefenModel.ZENMEFENModifyPasswordReqData>(JsonConvert.SerializeObject(jsonData));
 
             // 业务逻辑
             robj = new DBUtility.PhoneInterface.ZenmefenUserMgtClass(req);
