@@ -473,5 +473,38 @@ namespace Model
         public string CargoID { get; set; }
 
         public string CargoID2 { get; set; }
+
+        public string BASEGuid { get; set; }
+        public string BillCode { get; set; }
+        public string CargoName { get; set; }
+        public string CargoWeight { get; set; }
+        public string CarryGoodsName { get; set; }
+        public string CarryGoodsNum { get; set; }
+        public string CBillCode { get; set; }
+        public string DestinationName { get; set; }
+        public string DispatchCode { get; set; }
+        public string DropWaybillDate { get; set; }
+        public string InfoNo { get; set; }
+        public string KaHaoNum { get; set; }
+        public string LoadName { get; set; }
+        public string OneLoadGuid { get; set; }
+        public string OperatorId { get; set; }
+        public string OriginName { get; set; }
+        public string Packages { get; set; }
+        public string ParentGuid { get; set; }
+        public string PrintType { get; set; }
+        public string ReceiptPerson { get; set; }
+        public string ReceiveDetails { get; set; }
+        public string ReceiveName { get; set; }
+        public string remark { get; set; }
+        public string Shipper { get; set; }
+        public string ShipperBillCode { get; set; }
+        public string SortC { get; set; }
+        public string TelePhone { get; set; }
+        public string TPackages { get; set; }
+        public string TypeDepartureCode { get; set; }
+        public string UploadType { get; set; }
+        public string Volume { get; set; }
+        public string WaybillStatus { get; set; }
     }
 }

@@ -115,5 +115,11 @@ namespace Model
             set { _isstop = value; }
             get { return _isstop; }
         }
+
+        public string BillNumberId { get; set; }
+        public string File_Pass { get; set; }
+        public string File_Status { get; set; }
+        public string LoginId { get; set; }
+        public string LoginName { get; set; }
     }
 }

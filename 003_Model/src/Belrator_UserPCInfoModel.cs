@@ -32,5 +32,12 @@ namespace Model
         public string WXSerUrl { get; set; }
         public string Version { get; set; }
         #endregion Model
+
+        public string PCHardWareInfo { get; set; }
+        public string WXSerID { get; set; }
+        public string WXSerport { get; set; }
+        public string YWSerID { get; set; }
+        public string YWSerport { get; set; }
+        public string YWSerUrl { get; set; }
     }
 }

@@ -23,5 +23,18 @@ namespace Model
             get;
             set;
         }
+
+        public string balMoney { get; set; }
+        public string deduction { get; set; }
+        public string goodsCode { get; set; }
+        public string ImageAp { get; set; }
+        public string ImageAr { get; set; }
+        public string ImageCc { get; set; }
+        public string Name { get; set; }
+        public string pay_count { get; set; }
+        public string pay_count2 { get; set; }
+        public string Title { get; set; }
+        public string total { get; set; }
+        public string Value { get; set; }
     }
 }

@@ -23,6 +23,12 @@ namespace Model
             public string SearchValue { get; set; }
             public string CountNub { get; set; }
             public string BillStatus { get; set; }
+
+            public string BillType { get; set; }
+            public string MaxNum { get; set; }
+            public string MinNum { get; set; }
+            public string Source { get; set; }
+            public string TargetId { get; set; }
         }
         #endregion
 
@@ -31,6 +37,8 @@ namespace Model
         {
             public string ZENMEFENUserID { get; set; }
             public string BillID { get; set; }
+
+            public string Name { get; set; }
         }
         #endregion
 
@@ -39,6 +47,9 @@ namespace Model
         {
             public string ZENMEFENUserID { get; set; }
             public string BillID { get; set; }
+
+            public string BillNo { get; set; }
+            public string MID { get; set; }
         }
         #endregion
 
@@ -54,6 +65,8 @@ namespace Model
             public string ZENMEFENUserID { get; set; }
             public string BillID { get; set; }
             public string Comment { get; set; }
+
+            public string Sql { get; set; }
         }
         #endregion
     }

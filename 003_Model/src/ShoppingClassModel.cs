@@ -23,6 +23,13 @@ namespace Model
             /// rows, not from this request. A null or empty list submits no lines.
             /// </summary>
             public List<BillBody> BillBody { get; set; }
+
+            public string TimeSpan { get; set; }
+
+            public string GetTimeSpan()
+            {
+                return TimeSpan;
+            }
         }
         public class BillHead
         {
@@ -54,6 +61,19 @@ namespace Model
             /// value is bound differently per request.
             /// </summary>
             public string CountNub { get; set; }
+
+            public string DeptMan { get; set; }
+            public string Dtkb { get; set; }
+            public string KHType { get; set; }
+            public string MID { get; set; }
+            public string PName { get; set; }
+            public string SFNew { get; set; }
+            public string UserName { get; set; }
+
+            public string GetMothordType()
+            {
+                return CartType;
+            }
         }
         #endregion
 
@@ -77,6 +97,15 @@ namespace Model
             public string JoinPrice { get; set; }
             public string Comment { get; set; }
             #endregion
+
+            public string BTypeFlag { get; set; }
+            public string BTypeID { get; set; }
+            public string Count { get; set; }
+            public string Price { get; set; }
+            public string PromFlag { get; set; }
+            public string PTypeSize { get; set; }
+            public string Unit { get; set; }
+            public string UserPID { get; set; }
         }
         #endregion
 
@@ -99,6 +128,14 @@ namespace Model
             public string JoinPrice { get; set; }
             public string Comment { get; set; }
             #endregion
+
+            public string Count { get; set; }
+            public string ID { get; set; }
+            public string Price { get; set; }
+            public string PromFlag { get; set; }
+            public string PTypeSize { get; set; }
+            public string Unit { get; set; }
+            public string UserStypeID { get; set; }
         }
         #endregion
 
@@ -114,6 +151,8 @@ namespace Model
         public class DelDataList
         {
             public string ShoppingCartID { get; set; }
+
+            public string ID { get; set; }
         }
         #endregion
 
@@ -131,6 +170,37 @@ namespace Model
             /// </summary>
             public string SearchType { get; set; }
             public string SearchValue { get; set; }
+
+            public string BIsRepetion { get; set; }
+            public string KTypeID { get; set; }
+            public string KTypeIDs { get; set; }
+            public string PTypeID { get; set; }
+            public string SearchStr { get; set; }
+            public string Top { get; set; }
+            public string TypeCode { get; set; }
+            public string Cat_Code { get; set; }
+            public ClientUserDataModel ClientUserData { get; set; }
+            public string Dim3Code { get; set; }
+            public string KeyWord { get; set; }
+            public string NumPerPage { get; set; }
+            public string PageIndex { get; set; }
+            public string PJH { get; set; }
+            public string PLevelCode { get; set; }
+            public string PtypeCode { get; set; }
+            public string RefNo { get; set; }
+            public string TF_PreSalesStartDate { get; set; }
+            public string YYDPVersion { get; set; }
+
+            public string GetPageIndex()
+            {
+                return PageIndex;
+            }
+
+            public class ClientUserDataModel
+            {
+                public string ClientType { get; set; }
+                public string ShopCode { get; set; }
+            }
         }
         #endregion
 
@@ -149,6 +219,13 @@ namespace Model
             /// 未启用登录控制，输入值为0
             /// </summary>
             public string ZENMEFENUserID { get; set; }
+
+            public string ClassID { get; set; }
+            public string DefEID { get; set; }
+            public string IsSignUser { get; set; }
+            public string mCust_Tag { get; set; }
+            public string PTypeClassID { get; set; }
+            public string ReloadType { get; set; }
         }
         #endregion
 
@@ -161,6 +238,14 @@ namespace Model
             public string ZENMEFENUserID { get; set; }
             public string ParID { get; set; }
             public string CountNub { get; set; }
+
+            public string ClassID { get; set; }
+            public string ClassParentID { get; set; }
+            public string FilterSql { get; set; }
+            public string SearchText { get; set; }
+            public string TabType { get; set; }
+            public string V8DbName { get; set; }
+            public string ZENMEFENPassWord { get; set; }
         }
         #endregion
 
@@ -181,6 +266,22 @@ namespace Model
             public string OtherClass { get; set; }
             public string PriceRule { get; set; }
             public string PriceType { get; set; }
+
+            public string AreaCode { get; set; }
+            public string ClassCode { get; set; }
+            public string Code_ { get; set; }
+            public string ComId { get; set; }
+            public string CompanyCode { get; set; }
+            public string Condition { get; set; }
+            public int CurrentPage { get; set; }
+            public string Id { get; set; }
+            public string IsPicAndStock { get; set; }
+            public string Jvhao { get; set; }
+            public string MainSortCondition { get; set; }
+            public string P_LessStockCondition { get; set; }
+            public int PagingPage { get; set; }
+            public string PTypeCode { get; set; }
+            public string Tags { get; set; }
         }
         #endregion
 

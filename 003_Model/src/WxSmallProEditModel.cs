@@ -29,5 +29,18 @@ namespace Model
         public string Comment { get; set; }
         public string Cfilldt { get; set; }
         #endregion Model
+
+        public string Ip { get; set; }
+        public string isMoneyBags { get; set; }
+        public string isWallet { get; set; }
+        public string linttermID { get; set; }
+        public string OldWxpassword { get; set; }
+        public string SetupTime { get; set; }
+        public string userName { get; set; }
+        public string WalletMoney { get; set; }
+        public string Wxmaxnum { get; set; }
+        public string Wxpalacenum { get; set; }
+        public string Wxpassword { get; set; }
+        public string Wxuserid { get; set; }
     }
 }

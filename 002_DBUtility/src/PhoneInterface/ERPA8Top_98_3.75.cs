@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using Model;
-using Model.GetAPARStrModel;
+using static Model.GetAPARStrModel;
 using DBUtility;
 using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    class ERPA8Top_98_3 : BasePhoneInterface
+    partial class ERPA8Top_98_3 : BasePhoneInterface
     {
 
         public override Dictionary<string, Object> ZENMEFENGetAPARCheckBillDataOfATypeBill(ZENMEFENGetAPARCheckBillDataOfATypeBill Model, ref string ResCode, ref string ResMessage)

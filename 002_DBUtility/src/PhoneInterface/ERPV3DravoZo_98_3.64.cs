@@ -1,12 +1,12 @@
 using System;
 using System.Data;
 using DBUtility.PhoneInterface.RequestClass;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using DBUtility.PhoneInterface.BaseClass.V3I;
 using Support;
 
 namespace DBUtility.PhoneInterface {
-    class ERPV3DravoZo_98_3 : BasePhoneInterface {
+    partial class ERPV3DravoZo_98_3 : BasePhoneInterface {
         public override DataTable ZENMEFENGetPTypeListByClass(GetPTypeListByClassModel model, ref int RowCount) {
             String strszdwUid = SelectszdwUid(model.ComId);
             String Top = StringTable.GetString(913);

@@ -11,12 +11,12 @@ using Model.JsonClass;
 using Model.POSClass;
 using DBUtility.DataLogic;
 using Model.VIPClass;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using DBUtility.VIP;
 using Support;
 namespace DBUtility.PhoneInterface
 {
-    class ERPV3DravoZo_98_3 : BasePhoneInterface
+    partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         public override DataTable ZENMEFENGetPTypeListBySearch(ZENMEFENGetPTypeListBySearchDataReqData Model, ref string ResCode, ref string ResMessage)
         {

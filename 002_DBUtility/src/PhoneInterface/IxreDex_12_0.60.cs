@@ -4,13 +4,13 @@ using System.Text;
 using Model;
 using ClassLibraryMD;
 using System.Data;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using Newtonsoft.Json.Linq;
 using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    public  class IxreDex_12_0 : BasePhoneInterface
+    public  partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override Dictionary<string, object> ZENMEFENGetPTypeDetailInfoByID(ZENMEFENGetPTypeDetailInfoByIDModel Model, ref string ResCode, ref string ResMessage)
         {

@@ -12,10 +12,7 @@ using DBUtility;
 using conn = DBUtility.DbHelperOleDb;
 using Model;
 using System.Text;
-using log4net;
-using log4net.Config;
 using System.Web;
-using Aspose.Cells;
 
 
 namespace DBUtility.WEBEditionName
@@ -23,7 +20,7 @@ namespace DBUtility.WEBEditionName
     /// <summary>
     /// 抽象类,该类不可以实例化
     /// </summary>
-    public abstract class BaseWEBEditionName
+    public abstract partial class BaseWEBEditionName
     {
         /// <summary>
         /// 转义SQL字符串中的单引号

@@ -5,17 +5,14 @@ using System.Data;
 using Model;
 using DBUtility;
 using Common;
-using Aspose.Cells;
 using System.Data.SQLite;
 using System.Data.SqlClient;
 using Model.Web_MD_OPEN;
 using Newtonsoft.Json;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Common.Encrypt;
 using System.Management;
 using MyDataGrid;
-using log4net;
-using RestSharp;
 using DataOperation;
 using DBUtility.WmsToerp;
 using StockCenter;
@@ -30,7 +27,7 @@ using Expression;
 
 namespace DBUtility.WEBEditionName
 {
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
         public override DataTable GetMapBtypeBillInfo(Query_CarLoadBtypeSummary clbs, string DispatchBillType, string BtypeID, ref int count, string DBName)
         {//获取签收情况

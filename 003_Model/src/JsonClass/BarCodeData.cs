@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class BarCodeData
+    {
+        public string serialNo { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Model.JsonClass
+{
+    public class GetAttendanceAuditTypeListModel
+    {
+        public string DBCon { get; set; }
+        public string PageIndex { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetAttendanceTeamListModel
+    {
+        public string DBCon { get; set; }
+    }
+}

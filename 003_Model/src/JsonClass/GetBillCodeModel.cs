@@ -1,0 +1,8 @@
+namespace Model.JsonClass
+{
+    public class GetBillCodeModel
+    {
+        public string tokenID { get; set; }
+        public string userCode { get; set; }
+    }
+}

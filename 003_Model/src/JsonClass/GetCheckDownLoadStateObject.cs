@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetCheckDownLoadStateObject
+    {
+        public string ProCode { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetIncomeStatementReport
+    {
+        public string EditionName { get; set; }
+    }
+}

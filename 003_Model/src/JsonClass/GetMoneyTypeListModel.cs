@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetMoneyTypeListModel
+    {
+        public string DBCon { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class SubmitWorkBenchUnfinishedReasonObject
+    {
+        public string DbName { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class UpdateBTypeRootObject
+    {
+        public string base64 { get; set; }
+    }
+}
