@@ -1,9 +1,7 @@
 namespace Model
 {
-    /// <summary>
-    /// 应收款
-    /// </summary>
-    public class GetAPARStrModel
+    // 应收款
+    namespace GetAPARStrModel
     {
         #region 应收应付对账
         /// <summary>
@@ -22,6 +20,14 @@ namespace Model
             public string BillType { get; set; }
             public string BillGatherStatus { get; set; }
             public string CountNub { get; set; }
+
+            public string ApArType { get; set; }
+            public string DeptMan { get; set; }
+            public string FType { get; set; }
+            public string MID { get; set; }
+            public string FcompanyID { get; set; }
+            public int FPage { get; set; }
+            public int FpageSize { get; set; }
         }
         /// <summary>
         /// Head, body and money-bill lookups take the same key set: BillType plus GraspBillID.
@@ -31,18 +37,39 @@ namespace Model
             public string ZENMEFENUserID { get; set; }
             public string BillType { get; set; }
             public string GraspBillID { get; set; }
+
+            public string ClientCode { get; set; }
+            public string IDKey { get; set; }
+            public string iToken { get; set; }
+            public string SysType { get; set; }
+            public string UserId { get; set; }
+            public string VipId { get; set; }
+            public string FcompanyID { get; set; }
         }
         public class ZENMEFENGetAPARCheckBillBodyOfPTypeBill : PubInterModel
         {
             public string ZENMEFENUserID { get; set; }
             public string BillType { get; set; }
             public string GraspBillID { get; set; }
+
+            public string DocId { get; set; }
+            public string iToken { get; set; }
+            public string PTypeBillId { get; set; }
+            public string SysType { get; set; }
+            public string UserId { get; set; }
+            public string VipId { get; set; }
+            public string FcompanyID { get; set; }
         }
         public class ZENMEFENGetAPARCheckBillDataOfATypeBill : PubInterModel
         {
             public string ZENMEFENUserID { get; set; }
             public string BillType { get; set; }
             public string GraspBillID { get; set; }
+
+            public string FcompanyID { get; set; }
+            public string IsWhere { get; set; }
+            public string OptUser { get; set; }
+            public string OrgId { get; set; }
         }
         #endregion
 
@@ -58,6 +85,10 @@ namespace Model
             public string WeChatID { get; set; }
             public string ZENMEFENUserID { get; set; }
             public string Serial { get; set; }
+
+            public string DataOid { get; set; }
+            public string FcompanyID { get; set; }
+            public string OptUser { get; set; }
         }
 
         #endregion

@@ -35,5 +35,34 @@ namespace Model
         public string Email { get; set; }
         public string Company { get; set; }
         public string Graph { get; set; }
+
+        public string ASSID { get; set; }
+        public string BillCode { get; set; }
+        public string CouponType { get; set; }
+        public string CSCode { get; set; }
+        public string CurrentBalance { get; set; }
+        public string CurrentPoints { get; set; }
+        public string ETypeID_ { get; set; }
+        public string IcCode { get; set; }
+        public string IDCardNumber { get; set; }
+        public string InitMoney { get; set; }
+        public string LookVipDiscount { get; set; }
+        public string OnOff { get; set; }
+        public string OperatorID { get; set; }
+        public string Remark { get; set; }
+        public string RgisterStore { get; set; }
+        public string Sex { get; set; }
+        public string SexRequest { get; set; }
+        public string SourceVip { get; set; }
+        public string SReceivable { get; set; }
+        public string SReceived { get; set; }
+        public string STypeID_ { get; set; }
+        public string type { get; set; }
+        public string ValidityDate { get; set; }
+        public string VipCardCode { get; set; }
+        public string VipCardName { get; set; }
+        public string VipGradeID { get; set; }
+        public string VipPass { get; set; }
+        public string VipType { get; set; }
     }
 }

@@ -24,5 +24,20 @@ namespace Model
         /// 数据库名称
         /// </summary>
         public string DBName { get; set; }
+
+        public string company { get; set; }
+        public string compNo { get; set; }
+        public string DbName { get; set; }
+        public string DBYear { get; set; }
+        public string DeviceID { get; set; }
+        public string FCustomerId { get; set; }
+        public string OpenID { get; set; }
+        public string RealName { get; set; }
+        public string UserCode { get; set; }
+
+        public string GetSign()
+        {
+            return EditionName;
+        }
     }
 }

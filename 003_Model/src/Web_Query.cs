@@ -2,21 +2,12 @@ using System.Collections.Generic;
 
 namespace Model
 {
-    /// <summary>
-    /// Container type only: it holds no fields or behaviour, and its nested classes are reached as
-    /// Web_Query.Query_BillCheck and so on. Every query field is a string, so dates, states, flags
-    /// and numeric codes reach the caller unparsed. An unset field stays null, not empty, because
-    /// none of the string properties has an initializer.
-    /// </summary>
-    public class Web_Query
+    // Query types, reached as
+    // Web_Query.Query_BillCheck and so on. Every query field is a string, so dates, states, flags
+    // and numeric codes reach the caller unparsed. An unset field stays null, not empty, because
+    // none of the string properties has an initializer.
+    namespace Web_Query
     {
-        /// <summary>
-        /// The explicit parameterless constructor keeps the type creatable by serializers and by
-        /// reflection-based binders. Creating an instance is never needed to use the nested types.
-        /// </summary>
-        public Web_Query()
-        { }
-
         /// <summary>
         /// 单据审核查询对象
         /// </summary>
@@ -69,6 +60,56 @@ namespace Model
             /// 查询-单据类型
             /// </summary> 
             public string BillType { get; set; }
+
+            public string EndDate { get; set; }
+            public string sBorrowerName { get; set; }
+            public string sBorrowerNo { get; set; }
+            public string sCreator { get; set; }
+            public string sErpOrgCode { get; set; }
+            public string sErpOrgName { get; set; }
+            public string sErpProjectCode { get; set; }
+            public string sErpSubjectsCode { get; set; }
+            public string sPSR { get; set; }
+            public string StartDate { get; set; }
+            public string BillNO { get; set; }
+            public string bkBillCode { get; set; }
+            public string bkCustomerName { get; set; }
+            public string bkFilterItems { get; set; }
+            public string bkMaterialName { get; set; }
+            public string bkPlateNumCar { get; set; }
+            public string bkRemark { get; set; }
+            public string CheckEndTime { get; set; }
+            public string CheckStartTime { get; set; }
+            public string ColumnVal { get; set; }
+            public string Competent_SelectUnitID { get; set; }
+            public string End { get; set; }
+            public string EndTime { get; set; }
+            public string OrderName { get; set; }
+            public string ProdCode { get; set; }
+            public string ProdProperties0 { get; set; }
+            public string ProdProperties1 { get; set; }
+            public string ProdProperties2 { get; set; }
+            public string ProductNO { get; set; }
+            public string Remark { get; set; }
+            public string Set外协工厂 { get; set; }
+            public string Set外协工厂编号 { get; set; }
+            public string Set外协类别 { get; set; }
+            public string Set委外工厂 { get; set; }
+            public string Set工厂日期_End { get; set; }
+            public string Set工厂日期_Start { get; set; }
+            public string Set工厂编号 { get; set; }
+            public string Set日期_End { get; set; }
+            public string Set日期_Start { get; set; }
+            public string Set类别 { get; set; }
+            public string Start { get; set; }
+            public string StartTime { get; set; }
+            public string Supplier_SelectUnitID { get; set; }
+            public string TakeGoodsEnd { get; set; }
+            public string TakeGoodsStart { get; set; }
+            public string VouDate1 { get; set; }
+            public string VouDate2 { get; set; }
+            public string VouDate3 { get; set; }
+            public string VouDate4 { get; set; }
         }
 
         /// <summary>
@@ -119,6 +160,12 @@ namespace Model
             /// 查询-级别
             /// </summary>
             public string Leveal { get; set; }
+
+            public string areano { get; set; }
+            public string cityno { get; set; }
+            public string countryno { get; set; }
+            public string ctype { get; set; }
+            public string provinceno { get; set; }
         }
         /// <summary>
         /// Staff filter built on the same tree shape as Query_Btype: ParID, Sonnum ("0"/"1") and
@@ -159,6 +206,12 @@ namespace Model
             /// 查询-级别
             /// </summary>
             public string Leveal { get; set; }
+
+            public string dtSearchBegin { get; set; }
+            public string dtSearchEnd { get; set; }
+            public string isUsed { get; set; }
+            public string sBusinessType { get; set; }
+            public string sDepartName { get; set; }
         }
         /// <summary>
         /// Warehouse filter built on the same tree shape: ParID, Sonnum ("0" = no children, "1" =
@@ -197,6 +250,12 @@ namespace Model
             /// 查询-级别
             /// </summary>
             public string Leveal { get; set; }
+
+            public string dtSearchBegin { get; set; }
+            public string dtSearchEnd { get; set; }
+            public string isUsed { get; set; }
+            public string sBusinessType { get; set; }
+            public string sCompanyName { get; set; }
         }
         /// <summary>
         ///派送单设置查询对象
@@ -295,6 +354,47 @@ namespace Model
             ///查询-超时时间
             /// </summary>
             public string OverdueDay { get; set; }
+
+            public string BeCR { get; set; }
+            public string BeCR_User { get; set; }
+            public string BeCRUser { get; set; }
+            public string BeiZhuF { get; set; }
+            public string BeiZhuF_Value { get; set; }
+            public string BilledColor { get; set; }
+            public string BilledColor_User { get; set; }
+            public string BilledColor_Value { get; set; }
+            public string BillNo3 { get; set; }
+            public string BillStatus { get; set; }
+            public int BillStatus2 { get; set; }
+            public string CheckedColor { get; set; }
+            public string CheckedColor_User { get; set; }
+            public string CheckedColor_Value { get; set; }
+            public string CompanyCode { get; set; }
+            public string Compid { get; set; }
+            public string DateTime1 { get; set; }
+            public string DateTime2 { get; set; }
+            public string DeptControl { get; set; }
+            public string ExtensionNu { get; set; }
+            public bool IsCheck { get; set; }
+            public string isDaoRu { get; set; }
+            public string MulDept { get; set; }
+            public string PandianBillNo { get; set; }
+            public string Parastr1 { get; set; }
+            public string Parastr26 { get; set; }
+            public string Parastr27 { get; set; }
+            public string Parastr28 { get; set; }
+            public string Parastr29 { get; set; }
+            public string ProductKID { get; set; }
+            public string SalesControl { get; set; }
+            public string UncheckedColor { get; set; }
+            public string UncheckedColor_User { get; set; }
+            public string ZhiDanRen { get; set; }
+            public string dispatchDate_begin { get; set; }
+            public string dispatchDate_end { get; set; }
+            public string Driver { get; set; }
+            public string Owner { get; set; }
+            public string Pasteurize { get; set; }
+            public string userid { get; set; }
         }
 
         /// <summary>
@@ -402,6 +502,53 @@ namespace Model
             /// 查询-备注
             /// </summary>
             public string Comment { get; set; }
+
+            public string InputSearchParam { get; set; }
+            public string Query_ApplyStatus { get; set; }
+            public string Query_BeginTime { get; set; }
+            public string Query_CarryDayBegin { get; set; }
+            public string Query_CarryDayEnd { get; set; }
+            public string Query_DepartNo { get; set; }
+            public string Query_EndTime { get; set; }
+            public string Query_UCompanyID { get; set; }
+            public string Query_UserName { get; set; }
+            public string SearchDateEnd { get; set; }
+            public string SearchDates { get; set; }
+            public string SearchDateStart { get; set; }
+            public string SearchGoOutDateEnd { get; set; }
+            public string SearchGoOutDateStart { get; set; }
+            public string SearchGoOutEmployee { get; set; }
+            public string SearchParamEmployeeNumber { get; set; }
+            public string applyTimeB { get; set; }
+            public string applyTimeE { get; set; }
+            public string AskForMan { get; set; }
+            public string AuditCustomerID { get; set; }
+            public string AuditDeptID { get; set; }
+            public string AuditMan { get; set; }
+            public string AuditProjectID { get; set; }
+            public string AuditProjectType { get; set; }
+            public string AuditProjectTypeClass { get; set; }
+            public string Biz_TableName { get; set; }
+            public string CustomerSign { get; set; }
+            public int DataGenre { get; set; }
+            public string DepartmentID { get; set; }
+            public string effectTimeB { get; set; }
+            public string effectTimeE { get; set; }
+            public string LoginAccount { get; set; }
+            public int PageIndex { get; set; }
+            public int PageSize { get; set; }
+            public string Query_ApplyBeginDate { get; set; }
+            public string Query_ApplyEndDate { get; set; }
+            public string Query_DepartmentID { get; set; }
+            public string Query_LeaveBeginDate { get; set; }
+            public string Query_LeaveEndDate { get; set; }
+            public string Query_SectionID { get; set; }
+            public string Query_SubCompanyID { get; set; }
+            public string ReportingMan { get; set; }
+            public string StartTime { get; set; }
+            public string Status { get; set; }
+            public string teamid { get; set; }
+            public string UserName { get; set; }
         }
 
         /// <summary>
@@ -460,6 +607,18 @@ namespace Model
             /// 查询-备注
             /// </summary>
             public string Comment { get; set; }
+
+            public string Auditor { get; set; }
+            public string Auditor2 { get; set; }
+            public string DeptID { get; set; }
+            public string KID { get; set; }
+            public string Reviewer { get; set; }
+            public string TypeCode { get; set; }
+            public string TypeID { get; set; }
+            public string TypeName { get; set; }
+            public string Validatper { get; set; }
+            public string Validatper2 { get; set; }
+            public string id { get; set; }
         }
 
         /// <summary>
@@ -499,6 +658,9 @@ namespace Model
             /// 查询-备注
             /// </summary>
             public string Comment { get; set; }
+
+            public string AuditType { get; set; }
+            public string UserIDs { get; set; }
         }
         /// <summary>
         /// 统计出车打卡人员考勤
@@ -545,6 +707,27 @@ namespace Model
             /// 是否删除
             /// </summary>
             public string Deleted { get; set; }
+
+            public string InputUserName { get; set; }
+            public string InputUserNumber { get; set; }
+            public string ISLock { get; set; }
+            public string StartDate { get; set; }
+            public string AccountId { get; set; }
+            public string BillID { get; set; }
+            public string ExportDescriptionId { get; set; }
+            public string FileName { get; set; }
+            public string fileType { get; set; }
+            public string ImageState { get; set; }
+            public string ImageType { get; set; }
+            public bool IsSmallHelper { get; set; }
+            public string MachiningModeBillCode { get; set; }
+            public string name { get; set; }
+            public string number { get; set; }
+            public string queryUploadImages_XMLParameter { get; set; }
+            public string SaveType { get; set; }
+            public string STypeID { get; set; }
+            public string SUID { get; set; }
+            public string SystemCode { get; set; }
         }
 
 
@@ -565,6 +748,18 @@ namespace Model
             /// 查询-供应商类型标识
             /// </summary>
             public string STypeID { get; set; }
+
+            public string EndDate { get; set; }
+            public string Month { get; set; }
+            public string PersonName { get; set; }
+            public string StartDate { get; set; }
+            public string Year { get; set; }
+            public string beginDate { get; set; }
+            public string endDate { get; set; }
+            public string OperatorID { get; set; }
+            public string TaskMainTypeID { get; set; }
+            public string TaskObjectTypeID { get; set; }
+            public string TaskTerm { get; set; }
         }
         /// <summary>
         /// 查询-赠品兑换返利赠品统计报表
@@ -587,6 +782,51 @@ namespace Model
             /// 查询-产品标识
             /// </summary>
             public string PtypeID { get; set; }
+
+            public string BackCardID { get; set; }
+            public string compid { get; set; }
+            public string EndTime { get; set; }
+            public string Id { get; set; }
+            public string OrderId { get; set; }
+            public string pMonth { get; set; }
+            public string pYear { get; set; }
+            public string QueryType { get; set; }
+            public string StartDate { get; set; }
+            public string StartTime { get; set; }
+            public string Supply { get; set; }
+            public string Time { get; set; }
+            public string TimeEnd { get; set; }
+            public string ArtNoText { get; set; }
+            public string BeginSubmitDate { get; set; }
+            public string BuyerTypeName { get; set; }
+            public string Changpin { get; set; }
+            public string Changpin2 { get; set; }
+            public string ClientName { get; set; }
+            public string Code { get; set; }
+            public string DepartmentNo { get; set; }
+            public string empname { get; set; }
+            public string End { get; set; }
+            public string EndSubmitDate { get; set; }
+            public string GUID { get; set; }
+            public string LJZJE { get; set; }
+            public string P_brand_ids { get; set; }
+            public string P_gift_type_id { get; set; }
+            public string P_unit_ids { get; set; }
+            public string P_year { get; set; }
+            public string product { get; set; }
+            public string Promotion { get; set; }
+            public string PTClass { get; set; }
+            public string PTClass_T { get; set; }
+            public string PtypeBigClassNo { get; set; }
+            public string SaleGiftExchangeGiveBackTypeId { get; set; }
+            public string scode { get; set; }
+            public int? Sid { get; set; }
+            public string Start { get; set; }
+            public string StorName { get; set; }
+            public string stype { get; set; }
+            public string VipClassName { get; set; }
+            public string VipClassNo { get; set; }
+            public string wartype { get; set; }
         }
         /// <summary>
         /// 查询-专用限制
@@ -657,6 +897,32 @@ namespace Model
             /// </summary>
             public string BillType { get; set; }
             #endregion
+
+            public string FAssistID { get; set; }
+            public string FBegDate { get; set; }
+            public string FBTypeID { get; set; }
+            public string FCarID { get; set; }
+            public string FDriID { get; set; }
+            public string FEndDate { get; set; }
+            public string FOrgID { get; set; }
+            public string FState { get; set; }
+            public string FType { get; set; }
+            public string k1 { get; set; }
+            public string k15 { get; set; }
+            public string XS { get; set; }
+            public string XS1 { get; set; }
+            public string XS10 { get; set; }
+            public string XS11 { get; set; }
+            public string XS12 { get; set; }
+            public string XS13 { get; set; }
+            public string XS9 { get; set; }
+            public string Billcode { get; set; }
+            public string Btypeid { get; set; }
+            public string Ekindid { get; set; }
+            public string Kindid { get; set; }
+            public string Lodingid { get; set; }
+            public string State { get; set; }
+            public string Stypeid { get; set; }
         }
 
         /// <summary>
@@ -720,6 +986,32 @@ namespace Model
             /// </summary>
             public string IsGraspSameMove { get; set; }
             #endregion
+
+            public string h_CLBStatus { get; set; }
+            public string h_IsClosed { get; set; }
+            public string IsApprove { get; set; }
+            public string begintime { get; set; }
+            public string billno { get; set; }
+            public string Btype { get; set; }
+            public string CarLine { get; set; }
+            public string CarNumber { get; set; }
+            public string cInvNumbers { get; set; }
+            public string dep { get; set; }
+            public string DepartIDs { get; set; }
+            public string EmployeeIDs { get; set; }
+            public string EndTime { get; set; }
+            public string endtime { get; set; }
+            public string Id { get; set; }
+            public string InvAddress { get; set; }
+            public string OCardIDs { get; set; }
+            public string StartTime { get; set; }
+            public string Status { get; set; }
+            public string STypes { get; set; }
+            public string THEndTime { get; set; }
+            public string THStartTime { get; set; }
+            public string THType { get; set; }
+            public string Username { get; set; }
+            public string warehouseTypes { get; set; }
         }
 
         /// <summary>
@@ -743,6 +1035,10 @@ namespace Model
             /// 请求参数
             /// </summary>
             public ReqDataModel ReqData { get; set; }
+
+            public string CommandName { get; set; }
+            public Web_Query.ReqDataModel Datas { get; set; }
+            public string UserGuid { get; set; }
         }
         /// <summary>
         /// Payload nested inside SubmitModuleUseDataModel.ReqData. Portrayal is null until
@@ -775,6 +1071,11 @@ namespace Model
             /// 画像
             /// </summary>
             public List<PortrayalModel> Portrayal { get; set; }
+
+            public string ReqData { get; set; }
+            public string SCode { get; set; }
+            public string UCode { get; set; }
+            public string ZtCode { get; set; }
         }
 
         /// <summary>
@@ -794,6 +1095,10 @@ namespace Model
             /// 使用次数
             /// </summary>
             public string UseCount { get; set; }
+
+            public string OptionID { get; set; }
+            public string QID { get; set; }
+            public string TemplCode { get; set; }
         }
 
 
@@ -806,6 +1111,8 @@ namespace Model
             /// 是否成功返回200，失败返回-201
             /// </summary>
             public string ResCode { get; set; }
+
+            public string Code { get; set; }
         }
 
 
@@ -838,6 +1145,42 @@ namespace Model
             /// 查询-未销售原因
             /// </summary>
             public string Reason { get; set; }
+
+            public string BigClassName { get; set; }
+            public string BrandName { get; set; }
+            public string ClassName { get; set; }
+            public string CONTACT { get; set; }
+            public string GOODS_NAME { get; set; }
+            public string Id { get; set; }
+            public string IndexIdKey { get; set; }
+            public string MignonetteKeyOfBusiness { get; set; }
+            public string MignonetteKeyOfDefaultCondition { get; set; }
+            public string PO_TYPE_ID { get; set; }
+            public string PSysBrandName { get; set; }
+            public string QueryStringKey { get; set; }
+            public string SHOP_COMPANY_ID { get; set; }
+            public string SHOP_TS { get; set; }
+            public string SHOP_WHERE { get; set; }
+            public string SPDef10Name { get; set; }
+            public string SPDef9Name { get; set; }
+            public string BillDate { get; set; }
+            public string btypectype { get; set; }
+            public string Departmen { get; set; }
+            public List<string> ExportBadEvaluateState { get; set; }
+            public List<string> ExportGoodEvaluateState { get; set; }
+            public List<string> ExportRefundState { get; set; }
+            public string fineBill { get; set; }
+            public string From_LocationName { get; set; }
+            public string mtype { get; set; }
+            public List<string> OrderStatus { get; set; }
+            public string OrderTimeBegin { get; set; }
+            public string OrderTimeEnd { get; set; }
+            public string pricecondition { get; set; }
+            public string PTypeID { get; set; }
+            public string sdate { get; set; }
+            public string v_id { get; set; }
+            public int v_type { get; set; }
+            public string WuCode { get; set; }
         }
 
 
@@ -862,6 +1205,25 @@ namespace Model
             /// 查询-时间
             /// </summary>
             public string BillDate { get; set; }
+
+            public string BRegionName { get; set; }
+            public string CityName { get; set; }
+            public string CountryName { get; set; }
+            public string KeyWord { get; set; }
+            public string Labelxxx { get; set; }
+            public string ProvinceName { get; set; }
+            public string QueryInformation { get; set; }
+            public string billid { get; set; }
+            public string BillType { get; set; }
+            public string Departmen { get; set; }
+            public string earliestTime { get; set; }
+            public string edate { get; set; }
+            public string latestTime { get; set; }
+            public string PTypeID { get; set; }
+            public string ptypename { get; set; }
+            public string sdate { get; set; }
+            public string sTypeName { get; set; }
+            public string v_id { get; set; }
         }
 
         /// <summary>
@@ -893,6 +1255,32 @@ namespace Model
             ///查询-门店状态
             /// </summary>
             public string BillStatus { get; set; }
+
+            public string containersID { get; set; }
+            public string loadID { get; set; }
+            public string type { get; set; }
+            public string where2 { get; set; }
+            public string where3 { get; set; }
+            public string BillNo { get; set; }
+            public string CarBrand { get; set; }
+            public string CarDispatchBillMode { get; set; }
+            public string CarID { get; set; }
+            public string CLID { get; set; }
+            public string Customer { get; set; }
+            public string EndTime { get; set; }
+            public string ETypeID { get; set; }
+            public string GPSDevice { get; set; }
+            public int IsHasWayBillOrDevice { get; set; }
+            public string Search_Client_Group { get; set; }
+            public string Search_Client_ProcessWay { get; set; }
+            public string Search_Client_Type { get; set; }
+            public string Search_Driver_Name { get; set; }
+            public string SignStatus { get; set; }
+            public string SMarkContent { get; set; }
+            public string StartTime { get; set; }
+            public string StationProject { get; set; }
+            public string strIsSaveGroup { get; set; }
+            public string strLoadBillIDs { get; set; }
         }
 
         /// <summary>
@@ -924,6 +1312,39 @@ namespace Model
             /// 带-查询-是否数据权限
             /// </summary>
             public string IsOnlyData { get; set; }
+
+            public string IS_FAMILYDEVELOPMENTCENTER { get; set; }
+            public string name { get; set; }
+            public string PageIndex { get; set; }
+            public string billname { get; set; }
+            public string bTypeName { get; set; }
+            public string chuser { get; set; }
+            public string Code { get; set; }
+            public string Departmentname { get; set; }
+            public string DoPerson { get; set; }
+            public string Employee { get; set; }
+            public string EndDate { get; set; }
+            public string ExportModuleType { get; set; }
+            public string Fid { get; set; }
+            public string flagID { get; set; }
+            public string Fnumber { get; set; }
+            public string key { get; set; }
+            public string KeyName { get; set; }
+            public string Keyword { get; set; }
+            public string ModeSQLCorr { get; set; }
+            public string Name { get; set; }
+            public string Number { get; set; }
+            public string offset { get; set; }
+            public int pageindex { get; set; }
+            public int Pagesize { get; set; }
+            public string Rows { get; set; }
+            public string rows { get; set; }
+            public string StartDate { get; set; }
+            public string starttime { get; set; }
+            public string Str { get; set; }
+            public string strOrder { get; set; }
+            public string timeZone { get; set; }
+            public int? type { get; set; }
         }
 
 
@@ -1005,6 +1426,64 @@ namespace Model
             /// 带-查询-每一页大小
             /// </summary>
             public int PageSize { get; set; } = Binding.Literals.GetInt32(24);
+
+            public string AllocationType { get; set; }
+            public string BillNo { get; set; }
+            public string cbyFAuditor { get; set; }
+            public string CodeType { get; set; }
+            public string customerID { get; set; }
+            public string DataType { get; set; }
+            public string DBName { get; set; }
+            public string DeliveryType { get; set; }
+            public int DepartmentId { get; set; }
+            public string DispatchNo { get; set; }
+            public string dtpFendDate { get; set; }
+            public string dtpFStartDate { get; set; }
+            public string EndDate { get; set; }
+            public int FType { get; set; }
+            public string GetDispatchPrice { get; set; }
+            public string GpBalTime { get; set; }
+            public string GpEndTime { get; set; }
+            public int iPage { get; set; }
+            public int iPageSize { get; set; }
+            public string KeyWord { get; set; }
+            public LoginUserInfoModel LoginUserInfo { get; set; }
+            public string McId { get; set; }
+            public string OutletCode { get; set; }
+            public int PageIndex { get; set; }
+            public string PiId { get; set; }
+            public string PriceListLs { get; set; }
+            public string PriceListTc { get; set; }
+            public string PtId { get; set; }
+            public string PtypeInnerJoin { get; set; }
+            public string PtypeWhere { get; set; }
+            public int QueryType { get; set; }
+            public string SelWhere { get; set; }
+            public string SendEndDate { get; set; }
+            public string SendStartDate { get; set; }
+            public int SignState { get; set; }
+            public string Sname { get; set; }
+            public int SourceOrgID { get; set; }
+            public string StaffId { get; set; }
+            public string StartDate { get; set; }
+            public int StartPage { get; set; }
+            public int State { get; set; }
+            public string StockInnerJoin { get; set; }
+            public int TargetOrgID { get; set; }
+            public string txtFnumber { get; set; }
+            public string Type { get; set; }
+            public string Type1 { get; set; }
+            public string UserId { get; set; }
+
+            public class LoginUserInfoModel
+            {
+                public string CustomizeType { get; set; }
+                public bool FishOrg { get; set; }
+                public int FShopID { get; set; }
+                public bool IsMobileLogin { get; set; }
+                public string login_name { get; set; }
+                public int SaleOrgId { get; set; }
+            }
         }
 
 

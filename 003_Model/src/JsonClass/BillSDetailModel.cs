@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class BillSDetailModel
+    {
+        public string Price { get; set; }
+    }
+}

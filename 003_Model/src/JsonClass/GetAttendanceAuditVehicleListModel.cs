@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetAttendanceAuditVehicleListModel
+    {
+        public string DBCon { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetBalanceSheetReport
+    {
+        public string EditionName { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetBillReportOfBillHeadObject
+    {
+        public string ProCode { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetCheckFillBillDetailObject
+    {
+        public string EditionName { get; set; }
+    }
+}

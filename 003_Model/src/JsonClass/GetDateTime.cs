@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetDateTime
+    {
+        public string UserName { get; set; }
+    }
+}

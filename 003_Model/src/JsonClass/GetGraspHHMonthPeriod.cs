@@ -1,0 +1,8 @@
+namespace Model.JsonClass
+{
+    public class GetGraspHHMonthPeriod
+    {
+        public string DbName { get; set; }
+        public string FieldCounts { get; set; }
+    }
+}

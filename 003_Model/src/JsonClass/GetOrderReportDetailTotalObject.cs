@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetOrderReportDetailTotalObject
+    {
+        public string PersonNumber { get; set; }
+    }
+}

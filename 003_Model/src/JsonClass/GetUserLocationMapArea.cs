@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetUserLocationMapArea
+    {
+        public string EditionName { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Model.JsonClass
+{
+    public class GetWorkBenchBTypeColligateDataObject
+    {
+        public string AccBook { get; set; }
+        public string BtypeId { get; set; }
+        public string startDate { get; set; }
+    }
+}

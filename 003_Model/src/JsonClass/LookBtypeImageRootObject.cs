@@ -1,0 +1,8 @@
+namespace Model.JsonClass
+{
+    public class LookBtypeImageRootObject
+    {
+        public string AccBook { get; set; }
+        public string Account { get; set; }
+    }
+}
