@@ -1,5 +1,4 @@
 using Model.Member;
-using ClassLibraryMD.Model;
 using DBUtility.EditionRelated;
 using DBUtility.StaticUtility;
 using Model.Companys;

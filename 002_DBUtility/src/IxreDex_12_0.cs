@@ -75,7 +75,7 @@ namespace DBUtility
                 arr[7] = " and ";
                 arr[8] = (page * pagesize).ToString();
                 string sql = string.Concat(arr);
-                DataTable dtb = ClassLibraryMD.SqlHelper.ExecuteDataTable(base.MDConnection(DBName), sql);
+                DataTable dtb = SqlHelper.ExecuteDataTable(base.MDConnection(DBName), sql);
                 // This is the number of rows on this page of the first query, at most pagesize,
                 // not the total across all pages.
                 count = dtb.Rows.Count;
@@ -100,7 +100,7 @@ namespace DBUtility
                 arr1[15] = isstop;
                 arr1[16] = ")";
                 string strSql = string.Concat(arr1);
-                int num = Convert.ToInt32(ClassLibraryMD.SqlHelper.ExecuteDataTable(base.MDConnection(DBName), strSql).Rows[0][0]);
+                int num = Convert.ToInt32(SqlHelper.ExecuteDataTable(base.MDConnection(DBName), strSql).Rows[0][0]);
                 string[] arr2 = new string[20];
                 arr2[0] = "select * from (";
                 arr2[1] = " select";
@@ -126,7 +126,7 @@ namespace DBUtility
                 // Only the rows this query returns reach the caller. NotOpen and AuditNotPass
                 // always qualify. UnClosed and ImageNotPass qualify only when the image type's
                 // condxx is 0 and the bill has no p_basicinfo row.
-                DataTable dtc = ClassLibraryMD.SqlHelper.ExecuteDataTable(base.MDConnection(DBName), str3);
+                DataTable dtc = SqlHelper.ExecuteDataTable(base.MDConnection(DBName), str3);
                 return dtc;
             }
 
@@ -151,7 +151,7 @@ namespace DBUtility
 '012',
 '010',
 '023'");
-                return ClassLibraryMD.SqlHelper.ExecuteDataTable(base.MDConnection(DBName), strSql);
+                return SqlHelper.ExecuteDataTable(base.MDConnection(DBName), strSql);
             }
 
             public override bool UpdateImgType(string isstop, string typeusercode, string DBName)
@@ -160,7 +160,7 @@ namespace DBUtility
                 // result is true when the insert adds a row.
                 string strSql = string.Format(@"insert into p_type(TypeID,IsStop,mark,TPrice,sprice,BB,typeperson,updatetime)
 select 020,'{0}','{1}','11','11',0,'友邦' ,'{2}'-- where not exists(select 1 from p_type where typeid=020)", SqlEscape(isstop), SqlEscape(typeusercode), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                return ClassLibraryMD.SqlHelper.ExecuteNonquery(base.MDConnection(DBName), strSql) != 0;
+                return SqlHelper.ExecuteNonquery(base.MDConnection(DBName), strSql) != 0;
             }
 
             public override bool AddImgType(string typename, string DBName)
@@ -171,7 +171,7 @@ select 020,'{0}','{1}','11','11',0,'友邦' ,'{2}'-- where not exists(select 1 f
                 string strsql = @"insert into p_imagetype (uniqueid,isstop,disorder,typename,showname,createtime)
             select '{0}',0,0,'{1}','{2}','{3}'";
                 string check = string.Format(strsql, guid, SqlEscape(typename), SqlEscape(typename), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                return ClassLibraryMD.SqlHelper.ExecuteNonquery(base.MDConnection(DBName), check) != 0;
+                return SqlHelper.ExecuteNonquery(base.MDConnection(DBName), check) != 0;
             }
 
             public override bool IsImgType(string typename, string DBName)
@@ -179,7 +179,7 @@ select 020,'{0}','{1}','11','11',0,'友邦' ,'{2}'-- where not exists(select 1 f
                 // The match is on typename only, so any existing row with this name counts,
                 // whether or not it is stopped.
                 string strSql = string.Format("select * from p_imagetype where typename='{0}'", SqlEscape(typename));
-                DataTable dt = ClassLibraryMD.SqlHelper.ExecuteDataTable(base.MDConnection(DBName), strSql);
+                DataTable dt = SqlHelper.ExecuteDataTable(base.MDConnection(DBName), strSql);
                 return (dt.Rows.Count) != 0;
             }
 
@@ -201,7 +201,7 @@ select 020,'{0}','{1}','11','11',0,'友邦' ,'{2}'-- where not exists(select 1 f
                     }
                     string strSql = string.Format("update p_imagetype set typename='{0}',showname='{1}',updatetime='{2}' where id in ({3})"
                     , SqlEscape(typename), SqlEscape(typename), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), num);
-                    return ClassLibraryMD.SqlHelper.ExecuteNonquery(base.MDConnection(DBName), strSql) != 0;
+                    return SqlHelper.ExecuteNonquery(base.MDConnection(DBName), strSql) != 0;
                 }
             }
 
@@ -209,13 +209,13 @@ select 020,'{0}','{1}','11','11',0,'友邦' ,'{2}'-- where not exists(select 1 f
             {
                 string strSql = string.Format("delete p_imags where BillId='{0}' and typeid='{1}'", SqlEscape(BillId), SqlEscape(typeid));
                 //如果没图片数据
-                if ((ClassLibraryMD.SqlHelper.ExecuteDataTable(base.MDConnection(DBName), string.Format("select top 1 id from p_imags where BillId='{0}'", SqlEscape(BillId))).Rows.Count) <= 0)
+                if ((SqlHelper.ExecuteDataTable(base.MDConnection(DBName), string.Format("select top 1 id from p_imags where BillId='{0}'", SqlEscape(BillId))).Rows.Count) <= 0)
                 {
                     strSql += String.Format(";delete p_basicinfo where id = '{0}'", SqlEscape(BillId));
                 }
                 // Both deletes go in one batch, so the result is true when either statement
                 // affected at least one row.
-                return ClassLibraryMD.SqlHelper.ExecuteNonquery(base.MDConnection(DBName), strSql) != 0;
+                return SqlHelper.ExecuteNonquery(base.MDConnection(DBName), strSql) != 0;
             }
 
             private static string SqlEscape(string value)

@@ -1,4 +1,3 @@
-using Common;
 using System;
 using System.Data;
 using System.Text;

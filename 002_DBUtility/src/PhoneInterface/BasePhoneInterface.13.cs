@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using Common;
 
 namespace DBUtility.PhoneInterface
 {
@@ -43,7 +42,7 @@ namespace DBUtility.PhoneInterface
             string strSql = string.Format(@"select BillType,isnull(billTypeName,'') as BillTypeName,UsedOrder,BillTypeHeadSource,BillDetailPrinType,BillPrinPreType,
         BillDetailPManyAccas,distriContralType,negativeOfGoalTol,moneyIsZero,totalError,hasTaxStyle,billTheirObject,BillAddMiscCheck,BillAddReviewStatus,BillDetailDiscountCal,BillDetailTaxCal,MI_AutoGoalZero,BillDetailCanDelete
         from  asst_BillType1 {0}", SqlWhere);
-            return SQLHelper.ExecuteDataset(Common.ConfighelperInfo.GetDBNameCompletionStrCon(DBName), CommandType.Text, strSql).Tables[0];
+            return SQLHelper.ExecuteDataset(DbHelperSQL.GetConnectionString(DBName), CommandType.Text, strSql).Tables[0];
 
         }
 
@@ -58,7 +57,7 @@ namespace DBUtility.PhoneInterface
         {
             string strSql = "select id,name,CorpId CompanyId,(select FullName from asst_Corp where id=CorpId) Company from belrator_user where BelratorCode='" + EscapeSqlLiteral(weichatid) + "'";
             
-            return SQLHelper.ExecuteDataset(Common.ConfighelperInfo.GetDBNameCompletionStrCon(DBName), CommandType.Text, strSql).Tables[0];
+            return SQLHelper.ExecuteDataset(DbHelperSQL.GetConnectionString(DBName), CommandType.Text, strSql).Tables[0];
         }
 
         #endregion
@@ -99,7 +98,7 @@ namespace DBUtility.PhoneInterface
             strarr[11] = EscapeSqlLiteral(enddate);
             strarr[12] = @"' group by fi.PayoutCategory";
             string strSql = string.Concat(strarr);
-            return SQLHelper.ExecuteDataset(Common.ConfighelperInfo.GetDBNameCompletionStrCon(DBName), CommandType.Text, strSql).Tables[0];
+            return SQLHelper.ExecuteDataset(DbHelperSQL.GetConnectionString(DBName), CommandType.Text, strSql).Tables[0];
         }
 
         #endregion
@@ -122,7 +121,7 @@ namespace DBUtility.PhoneInterface
             strarr[3] = EscapeSqlLiteral(enddate);
             strarr[4] =@"' group by fi.PayoutCategory";
             string strSql = string.Concat(strarr);
-            return SQLHelper.ExecuteDataset(Common.ConfighelperInfo.GetDBNameCompletionStrCon(DBName), CommandType.Text, strSql).Tables[0];
+            return SQLHelper.ExecuteDataset(DbHelperSQL.GetConnectionString(DBName), CommandType.Text, strSql).Tables[0];
         }
 
         #endregion
@@ -137,7 +136,7 @@ namespace DBUtility.PhoneInterface
             DataTable dt = new DataTable();
 
             string strSql = string.Format(@"select * from belrator_user where {0}", where);
-            return SQLHelper.ExecuteDataset(Common.ConfighelperInfo.GetDBNameCompletionStrCon(DBName), CommandType.Text, strSql).Tables[0];
+            return SQLHelper.ExecuteDataset(DbHelperSQL.GetConnectionString(DBName), CommandType.Text, strSql).Tables[0];
         }
 
         #endregion
@@ -150,7 +149,7 @@ namespace DBUtility.PhoneInterface
         public DataTable AlonePosting(string DbName, string vchcode, string BillIndexType)
         {
             DataTable dt = new DataTable();
-            dt = AloneBillposting.AloneBillpostingDMSTemp(Common.ConfighelperInfo.GetDBNameCompletionStrCon(DbName), "Proc_Order_InOut", vchcode, BillIndexType, dt);
+            dt = AloneBillposting.AloneBillpostingDMSTemp(DbHelperSQL.GetConnectionString(DbName), "Proc_Order_InOut", vchcode, BillIndexType, dt);
             return dt;
         }
 
@@ -173,7 +172,7 @@ namespace DBUtility.PhoneInterface
                                  };
                 string sqlupdate = new StringBuilder().Append("update Belrator_Community set share=share+1 where ")
                                                       .Append(" FKUserId=@userID and FKBillType=@BillType and FKBillId=@BillNumberId ").ToString();
-                if (Convert.ToInt32(SQLHelper.ExecuteNonquery(Common.ConfighelperInfo.GetDBNameCompletionStrCon(DbName), sqlupdate, param)) > 0)
+                if (Convert.ToInt32(SQLHelper.ExecuteNonquery(DbHelperSQL.GetConnectionString(DbName), sqlupdate, param)) > 0)
                 {
                     isUpdate = true;
                 }
@@ -196,7 +195,7 @@ namespace DBUtility.PhoneInterface
         {
             DataTable dt = new DataTable();
             string StrOut = "";
-            StrOut = CM_Posting.CM_PostingMobile_Check(Common.ConfighelperInfo.GetDBNameCompletionStrCon(Model.DBName), "Proc_Order_InOut", Cmode, Model.NumberBills, Model.VchType);
+            StrOut = CM_Posting.CM_PostingMobile_Check(DbHelperSQL.GetConnectionString(Model.DBName), "Proc_Order_InOut", Cmode, Model.NumberBills, Model.VchType);
             if ((StrOut != null) && (StrOut.Equals("过账成功！")))
             {
                 StrOut = "";
@@ -213,7 +212,7 @@ namespace DBUtility.PhoneInterface
         public DataTable AloneCMPosting(string Cmode, Model.JsonClass.GraspBillDlyAccountObject Model)
         {
             DataTable dt = new DataTable();
-            dt = CM_Posting.CM_PostingMobile(Common.ConfighelperInfo.GetDBNameCompletionStrCon(Model.DBName), "Proc_Order_InOut", Cmode, Model.NumberBills, Model.VchType, dt);
+            dt = CM_Posting.CM_PostingMobile(DbHelperSQL.GetConnectionString(Model.DBName), "Proc_Order_InOut", Cmode, Model.NumberBills, Model.VchType, dt);
             return dt;
         }
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Data;
 using Model.JsonClass;
 using Newtonsoft.Json;
-using Common;
 using Model;
 
 namespace DBUtility.PhoneInterface

@@ -101,7 +101,7 @@ namespace DBUtility.PhoneInterface
                             case '{1}' when '258102' then 2 else 1 end
                             ))", BTypeID, StypeID));
             System.Data.DataTable dt = new DataTable();
-            dt = DbHelperSQL.Query(Common.GetDBConnStringInfo(DbName), str.ToString(),dt);
+            dt = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), str.ToString(),dt);
 
             #region 应收应付期初余额
 
@@ -133,7 +133,7 @@ namespace DBUtility.PhoneInterface
 
             #region U8
             DataTable dt1 = new DataTable();
-            dt1 = DbHelperSQL.Query(Common.GetDBConnStringInfo(DbName), cmdText6,dt1);
+            dt1 = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), cmdText6,dt1);
 
             // A row with a non-empty fbilltype counts as a sale. An empty fbilltype counts as a
             // purchase.
@@ -142,7 +142,7 @@ namespace DBUtility.PhoneInterface
                 if (Convert.ToString(dt1.Rows[i]["fbilltype"]) != "") //销售
                 {
                     DataTable dt2 = new DataTable();
-                    dt2 = DbHelperSQL.Query(Common.GetDBConnStringInfo(DbName), string.Format(@"SELECT * FROM Finline_1_2018.dbo.v_pdverp where fbtypeid like'2%' and fdebitkey=0 and fcreditkey>0 and fgubun1='{0}'
+                    dt2 = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), string.Format(@"SELECT * FROM Finline_1_2018.dbo.v_pdverp where fbtypeid like'2%' and fdebitkey=0 and fcreditkey>0 and fgubun1='{0}'
                           and fpaybillno='{1}' and fgubun0 in(SELECT FGUBUN0 FROM Finline_1_2018.dbo.v_comboperform where fgubun1='{0}'
                           and FGUBUN11 in(select fgubun11 from Finline_1_2018.dbo.v_comboperform where fgubun1='{0}' and fgubun0=(case '{2}' when '{3}' then '20010101' else '20010102' end)))", BTypeID, EscapeSql(dt1.Rows[i]["FBillNo"].ToString()), StypeID, GetDZB(StypeID, DbName).Rows[0]["PUR_BUSINESS_TYPE_DEF"].ToString()),dt2);
 
@@ -153,7 +153,7 @@ namespace DBUtility.PhoneInterface
                         string cmdText4 = cmdText1 + string.Format(@" and a.fpaybillno in (select distinct fcode from Finline_1_2018.dbo.v_pdverp where fgubun1 like '{0}' and FCREDITKEY=0 and FDEBITKEY=0 and fgubun11 in(select fgubun11 from Finline_1_2018.dbo.v_comboperform where fgubun1='{0}' and fgubun0=(case '{1}' when '{2}' then '20010101' else '20010102' end)))  ", BTypeID, StypeID, GetDZB(StypeID, DbName).Rows[0]["PUR_BUSINESS_TYPE_DEF"].ToString());
 
                         System.Data.DataTable dt4 = new DataTable();
-                        dt4 = DbHelperSQL.Query(Common.GetDBConnStringInfo(DbName), cmdText4,dt4);
+                        dt4 = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), cmdText4,dt4);
                         if (Convert.ToInt32(dt4.Rows.Count) > 0)
                         {
                             // Dividing by hsl (1 + tax rate / 100) removes tax from the amount.
@@ -167,7 +167,7 @@ namespace DBUtility.PhoneInterface
                     // Purchases are matched on fcode with a debit-only entry, the mirror of the
                     // sale check.
                     DataTable dt2 = new DataTable();
-                    dt2 = DbHelperSQL.Query(Common.GetDBConnStringInfo(DbName), string.Format(@"SELECT * FROM Finline_1_2018.dbo.v_pdverp where fbtypeid like'1%' and fdebitkey>0 and fcreditkey=0 and fgubun1='{0}'
+                    dt2 = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), string.Format(@"SELECT * FROM Finline_1_2018.dbo.v_pdverp where fbtypeid like'1%' and fdebitkey>0 and fcreditkey=0 and fgubun1='{0}'
                           and fcode='{1}' and fgubun0 in(SELECT FGUBUN0 FROM Finline_1_2018.dbo.v_comboperform where fgubun1='{0}'
                           and FGUBUN11 in(select fgubun11 from Finline_1_2018.dbo.v_comboperform where fgubun1='{0}' and fgubun0=(case '{2}' when '{3}' then '20010101' else '20010102' end)))", BTypeID, EscapeSql(dt1.Rows[i]["FBillNo"].ToString()), StypeID, GetDZB(StypeID, DbName).Rows[0]["PUR_BUSINESS_TYPE_DEF"].ToString()),dt2);
 
@@ -176,7 +176,7 @@ namespace DBUtility.PhoneInterface
                         string cmdText4 = cmdText1 + string.Format(@" and a.fbillno in (select distinct a.fpaybillno from Finline_1_2018.dbo.v_pdverp a inner join Finline_1_2018.dbo.v_base_customervendorinfo b on a.fbtypeid=b.fgubun where a.fgubun='20010101' and a.fcheckflag='X'  and b.fgubun1='{0}' and a.fgubun11 in(select fgubun11 from Finline_1_2018.dbo.v_comboperform where fgubun1='{0}' and fgubun0=(case '{1}' when '{2}' then '20010101' else '20010102' end))) ", BTypeID, StypeID, GetDZB(StypeID, DbName).Rows[0]["PUR_BUSINESS_TYPE_DEF"].ToString());
 
                         System.Data.DataTable dt4 = new DataTable();
-                        dt4 = DbHelperSQL.Query(Common.GetDBConnStringInfo(DbName), cmdText4,dt4);
+                        dt4 = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), cmdText4,dt4);
                         // A purchase is subtracted only when no debit entry and no checked
                         // document are found. This is the opposite test from the sale branch.
                         if (Convert.ToInt32(dt4.Rows.Count) == 0)
@@ -190,7 +190,7 @@ namespace DBUtility.PhoneInterface
 
             #region ERP 4.3
             DataTable dt3 = new DataTable();
-            dt3 = DbHelperSQL.Query(Common.GetDBConnStringInfo(DbName), cmdText7,dt3);
+            dt3 = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), cmdText7,dt3);
             decimal ERPBeforeAmount = 0;
 
             for (int i = 0; i < dt3.Rows.Count; i++)
@@ -241,7 +241,7 @@ AND (a.fgubun0 LIKE (case '{2}' when '{3}' then '%' else '' end) or  a.fgubun0 L
             #endregion
 
             DataTable dt5 = new DataTable();
-            dt5 = DbHelperSQL.Query(Common.GetDBConnStringInfo(DbName), cmdText.ToString(),dt5);
+            dt5 = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), cmdText.ToString(),dt5);
 
             for (int i = 0; i < dt5.Rows.Count; i++)
             {

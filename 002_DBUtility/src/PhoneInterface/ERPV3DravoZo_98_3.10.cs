@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Data.SqlClient;
 using System.Data.Common;
 using Maticsoft.DBUtility;
-using Common;
 using Model.JsonClass;
 using Newtonsoft.Json;
 using System.Security.Cryptography.X509Certificates;

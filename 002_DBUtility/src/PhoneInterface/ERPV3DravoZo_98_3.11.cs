@@ -4,8 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Model.JsonClass;
-using DBUtility.Common;
-using Common;
+using static DBUtility.Common;
 
 namespace DBUtility.PhoneInterface
 {

@@ -9,7 +9,6 @@ using System.Web;
 using Model.JsonClass;
 using Newtonsoft.Json;
 using HttpUtil;
-using Common;
 using ClassLibrary;
 
 namespace DBUtility.PhoneInterface

@@ -1,6 +1,3 @@
-using Common.Aop;
-using Common.Helpers;
-using Common.Utility;
 using Model;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Model.JsonClass;
-using ClassLibraryMD.DB;
 using ClassLibraryMD;
 
 namespace DBUtility.PhoneInterface

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Model.JsonClass;
 using System.Data;
 using System.Data.SqlClient;
-using Common;
 using Model;
 
 namespace DBUtility.PhoneInterface

@@ -1,5 +1,5 @@
 using DBUtility.Class;
-using DBUtility.Common;
+using static DBUtility.Common;
 using Model;
 using Model.AppModel;
 using Model.ConditionModel;

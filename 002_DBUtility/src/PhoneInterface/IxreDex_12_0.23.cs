@@ -1,4 +1,4 @@
-using DBUtility.Common;
+using static DBUtility.Common;
 using Model.Accounting;
 using Model.Accounting.ReportClass.Table;
 using System;

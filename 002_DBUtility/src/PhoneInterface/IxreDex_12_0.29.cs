@@ -12,7 +12,6 @@ using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using Model.PL.PC.CK;
 using Model.PL.PC.BaseCommon;
-using ClassLibraryMD.Common;
 
 namespace DBUtility.PhoneInterface
 {

@@ -4,7 +4,6 @@ using System.Text;
 using DBUtility.DB;
 using Model;
 using Model.JsonClass;
-using BaseHash.HashHandle;
 using Support;
 
 namespace DBUtility.PhoneInterface

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Common;
 using Model.JsonClass;
 using System.Web;
 using Model;

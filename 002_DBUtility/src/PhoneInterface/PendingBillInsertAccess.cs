@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using Common;
 using Model.JsonClass;
 using System.Web;
 using Model;

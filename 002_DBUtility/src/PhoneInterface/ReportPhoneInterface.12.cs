@@ -6,8 +6,6 @@ using Model;
 using DBUtility;
 using DBUtility.PhoneInterface;
 using Newtonsoft.Json.Linq;
-using Common.Code;
-using Common.DB;
 namespace DBUtility.PhoneInterface
 {
     partial class ReportPhoneInterface:BasePhoneInterface

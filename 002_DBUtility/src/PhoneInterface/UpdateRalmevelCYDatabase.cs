@@ -6,7 +6,6 @@ using System.Data.SqlTypes;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.Data.SQLite;
-using BaseHash.BaseHashAPI;
 using System.Net.Sockets;
 using System.Linq;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.Common;
 using Model;
 using DBUtility;
-using Common;
 using DBUtility.WEBEditionName.Lookups;
 namespace DBUtility.WEBEditionName
 {

@@ -10,7 +10,6 @@ using System.Data.Common;
 using Ionic.Zlib;
 using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.Zip;
-using ClassLibraryMD.Newtonsoft.Model.WEB;
 using System.Reflection.Emit;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using DBUtility;//Please add references
-using ClassLibraryMD.DB.SQL;
 
 namespace DBUtility.WEBEditionName
 {

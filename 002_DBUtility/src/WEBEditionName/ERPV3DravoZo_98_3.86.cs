@@ -1,5 +1,4 @@
 using ClassLibraryMD;
-using ClassLibraryMD.EntityModel;
 using DBUtility.ERPV3IBLL;
 using DBUtility.ERPV3IDAL;
 using DBUtility.MD;

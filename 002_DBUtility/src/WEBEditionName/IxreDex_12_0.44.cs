@@ -1,5 +1,4 @@
-using DBUtility.Common;
-using DBUtility.Common.ConfigPa;
+using static DBUtility.Common;
 using System;
 using System.Data;
 

@@ -9,7 +9,7 @@ using OperationMySQL;
 using Maticsoft.Model;
 using System.Data.SQLite;
 using DBUtility.ExtendModel;
-using DBUtility.Common;
+using static DBUtility.Common;
 using DBUtility.WebAPI;
 
 namespace DBUtility.WEBEditionName

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using CydaLio.Model;
 using ClassLibraryMD;
-using static ClassLibraryMD.MyDBAount;
 using System.Data.SQLite;
 namespace DBUtility.WEBEditionName
 {

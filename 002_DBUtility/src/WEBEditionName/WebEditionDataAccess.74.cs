@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using Common;
 using Model;
 using System.Linq;
 using System.Resources;

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using DBUtility;
 using Maticsoft.DBUtility;
-using Common;
 using System.Data.SQLite;
 using Model.JsonPostModel;
 using BUFFALO.DBManager.DBOperate;
@@ -13,7 +12,6 @@ using System.Web.Script.Serialization;
 using Model.Ha;
 using IdGenerator;
 using Model.DownloadModel;
-using Common.LogTools;
 using HaHaWei;
 using BUFFALO.Encrypt;
 
