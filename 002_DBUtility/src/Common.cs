@@ -54,6 +54,73 @@ namespace DBUtility
             return Newtonsoft.Json.JsonConvert.SerializeObject(model);
         }
 
+        public static DataTable GetDataTable()
+        {
+            return new DataTable();
+        }
+
+        public static string GetDataSource(string dbName)
+        {
+            return dbName;
+        }
+
+        public static string WebDBNameToWebSql(string dbName)
+        {
+            return dbName;
+        }
+
+        public static DataTable getWebDataTable(string dbName, string sql, int timeout)
+        {
+            return DbHelperSQL.Query(dbName, sql).Tables[0];
+        }
+
+        /// <summary>
+        /// 执行语句：有结果时返回第一个值，否则返回影响行数
+        /// </summary>
+        public static int getWebDataCount(string dbName, string sql)
+        {
+            return getWebDataCount(dbName, sql, null);
+        }
+
+        /// <summary>
+        /// 执行带 @Image 参数的语句
+        /// </summary>
+        public static int getWebDataCount(string dbName, string sql, byte[] image)
+        {
+            using (SqlConnection conn = new SqlConnection(DbHelperSQL.GetConnectionString(dbName)))
+            using (SqlCommand cmd = new SqlCommand(sql, conn))
+            {
+                if (image != null)
+                {
+                    cmd.Parameters.Add(new SqlParameter("@Image", SqlDbType.Image) { Value = image });
+                }
+                conn.Open();
+                using (SqlDataReader reader = cmd.ExecuteReader())
+                {
+                    if (reader.FieldCount > 0 && reader.Read())
+                    {
+                        return Convert.ToInt32(reader[0]);
+                    }
+                    return reader.RecordsAffected;
+                }
+            }
+        }
+
+        public static string ConvertToNString(string value)
+        {
+            return "N'" + value.Replace("'", "''") + "'";
+        }
+
+        public static bool CheckColumnsIsExit(string columns)
+        {
+            return !string.IsNullOrEmpty(columns);
+        }
+
+        public static int GetWordCount(string str, string separator)
+        {
+            return str.Length;
+        }
+
         public static int GetRequiredValue(DataTable dt)
         {
             return dt == null ? 0 : dt.Rows.Count;
@@ -287,6 +354,15 @@ namespace DBUtility
                     conn.Open();
                     return cmd.ExecuteNonQuery();
                 }
+            }
+        }
+
+        public static class SqliteTools
+        {
+            public static bool NumberValidate(string value)
+            {
+                decimal d;
+                return decimal.TryParse(value, out d);
             }
         }
 

@@ -80,7 +80,7 @@ namespace DBUtility
             try
             {
                 MemoryStream ms = new MemoryStream();
-                zlib.ZOutputStream zos = new zlib.ZOutputStream(ms, zlib.zlibConst.Z_BEST_COMPRESSION);//指定采用最大方式进行压缩
+                Ionic.Zlib.ZlibStream zos = new Ionic.Zlib.ZlibStream(ms, Ionic.Zlib.CompressionMode.Compress, Ionic.Zlib.CompressionLevel.BestCompression);//指定采用最大方式进行压缩
                 CopyStream(SourceStream, zos);
                 // The zlib stream must be closed before ToArray so that its final block reaches
                 // ms. MemoryStream.ToArray still works after Close.
@@ -104,8 +104,8 @@ namespace DBUtility
             try
             {
                 MemoryStream ms = new MemoryStream();
-                // Without a compression level, ZOutputStream inflates what is written to it.
-                zlib.ZOutputStream zos = new zlib.ZOutputStream(ms);
+                // In Decompress mode, ZlibStream inflates what is written to it.
+                Ionic.Zlib.ZlibStream zos = new Ionic.Zlib.ZlibStream(ms, Ionic.Zlib.CompressionMode.Decompress);
                 CopyStream(SourceStream, zos);
                 zos.Close();
                 ms.Close();

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Data.SqlClient;
 using System.Data.Common;
-using Maticsoft.DBUtility;
 using Model.JsonClass;
 using Newtonsoft.Json;
 using System.Security.Cryptography.X509Certificates;

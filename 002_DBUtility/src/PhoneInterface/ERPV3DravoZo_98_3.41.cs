@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using Maticsoft.DBUtility;
 using Commons;
 namespace DBUtility.PhoneInterface
 {

@@ -4,7 +4,6 @@ using System.Web;
 using System.Data;
 using Microsoft.Win32;
 using System.Data.Common;
-using zlib;
 
 using Model;
 using DBUtility;

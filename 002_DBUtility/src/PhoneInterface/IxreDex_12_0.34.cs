@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Model;
 using Model.JsonClass;
 
-using zlib;
 
 using BaseHash;
 

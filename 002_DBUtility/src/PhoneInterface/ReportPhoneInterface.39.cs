@@ -1,4 +1,3 @@
-using Maticsoft.DBUtility;
 using Model;
 using Model.Common;
 using Model.JsonClass;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data;
-using Tools;
-using Tools.util;
 using Model;
 using DBUtility;
 using System.Data.SQLite;

@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using System.IO;
 using System.Data.OleDb;
 using System.Data.SQLite;
-using zlib;
 using Ionic.Zip;
 using ICSharpCode.SharpZipLib.Zip;
 using Model;

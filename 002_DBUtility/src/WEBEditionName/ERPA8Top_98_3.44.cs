@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
-using Maticsoft.DBUtility;
 
 namespace DBUtility.WEBEditionName
 {
@@ -61,8 +60,8 @@ namespace DBUtility.WEBEditionName
                 strsql_1 = string.Format("select top {0} * from (select row_number() over(order by tasktime desc) as rowid,* from tv_business_tasklist_bs where left(tasktime,7) = convert(char(7),getdate(),120) and idpath like '{1}') t where rowid > {2}", pagesize, SqlValue(billid), page);
 
             }
-            count = (int)Maticsoft.DBUtility.DbHelperSQL.ExecuteScalar(ConnectionStringList.GetConnectionString(DBName), strsql);
-            return Maticsoft.DBUtility.DbHelperSQL.Query(ConnectionStringList.GetConnectionString(DBName), strsql_1).Tables[0];
+            count = (int)DbHelperSQL.ExecuteScalar(ConnectionStringList.GetConnectionString(DBName), strsql);
+            return DbHelperSQL.Query(ConnectionStringList.GetConnectionString(DBName), strsql_1).Tables[0];
         }
 
         /// <summary>
@@ -107,7 +106,7 @@ getdate(),'";
             strArray[13] = SqlValue(billid);
             strArray[14] = "')";
             string strSql = string.Concat(strArray);
-            return Maticsoft.DBUtility.DbHelperSQL.ExecuteSql(ConnectionStringList.GetConnectionString(DBName), strSql);
+            return DbHelperSQL.ExecuteSql(ConnectionStringList.GetConnectionString(DBName), strSql);
         }
 
         /// <summary>
@@ -173,7 +172,7 @@ and name not like'%经销商%' {0}) t where rowid between {1} and {2}", wendtion
         public override DataTable GetNotInRights(string loginid, string DBName)
         {
             string strsql = string.Format("select * from tv_t_employee where zt='0' and billid in(select loginbillid from tv_business_jurisdiction where loginid='{0}')", SqlValue(loginid));
-            return Maticsoft.DBUtility.DbHelperSQL.Query(ConnectionStringList.GetConnectionString(DBName), strsql).Tables[0];
+            return DbHelperSQL.Query(ConnectionStringList.GetConnectionString(DBName), strsql).Tables[0];
         }
 
         /// <summary>

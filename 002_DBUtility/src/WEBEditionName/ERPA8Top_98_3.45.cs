@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using DBUtility;
-using Maticsoft.DBUtility;
 
 
 namespace DBUtility.WEBEditionName

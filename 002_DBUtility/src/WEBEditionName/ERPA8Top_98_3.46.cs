@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using Maticsoft.DBUtility; 
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
@@ -34,7 +33,7 @@ namespace DBUtility.WEBEditionName
     and BM_FieldCustomerPlan.ActivityDate = " + SqlLiteral(date) + @"
     and BM_FieldCustomerPlan.CustomerId = BM_CusFieldCusLinkMan.CustomerId
 ");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -52,7 +51,7 @@ namespace DBUtility.WEBEditionName
     where BM_FieldCustomerPlan.DeleteFlag = 0 
     and BM_FieldCustomerPlan.BillId <> " + SqlLiteral(billid)+@" 
     order by BM_FieldCustomerPlan.CreateTime");
-            DataTable table = Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            DataTable table = DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
             // The query uses top 1, so sort is always 0 or 1. It is 1 when any other undeleted
             // plan exists.
             sort = table.Rows.Count;
@@ -64,7 +63,7 @@ namespace DBUtility.WEBEditionName
     and BM_FieldCustomerPlan.BillId = " + SqlLiteral(billid)+" ");
             // The result holds at most one row: the activity date of this bill, or no rows if the
             // bill is deleted or unknown.
-            table = Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql1.ToString()).Tables[0];
+            table = DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql1.ToString()).Tables[0];
             return table;
         }
 
@@ -90,7 +89,7 @@ namespace DBUtility.WEBEditionName
     and BM_CusFieldCusLinkMan.IsConnect = 1 
     and BM_FieldCustomerPlan.BillId (+) = " + SqlLiteral(billid)+@"
     order by customerid");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -130,7 +129,7 @@ namespace DBUtility.WEBEditionName
     where DeleteFlag = 0 
     and BillId = " + SqlLiteral(lode)+@" 
     Group by [CustomersID]");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -171,7 +170,7 @@ namespace DBUtility.WEBEditionName
     from BM_FieldCustomerPlanCall
     where DeleteFlag=0 " + strwhere + @"
     order by OrderNumber desc";
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql).Tables[0];
         }
 
         /// <summary>
@@ -186,7 +185,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(@"select *   
     from BM_FieldCustomerPlanCall 
     where DeleteFlag=0 ");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -212,7 +211,7 @@ namespace DBUtility.WEBEditionName
     and c.CustomerId = BM_FieldCustomerPlanCall.CustomerId 
     and s.EtypeId = BM_FieldCustomerPlanCall.EtypeId 
     and s.BillId = "+SqlLiteral(billid)+") ");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql.ToString());
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql.ToString());
         }
 
         /// <summary>
@@ -234,7 +233,7 @@ namespace DBUtility.WEBEditionName
     where DeleteFlag=0 
     and BillId=" + SqlLiteral(billid)+@" 
     order by OrderNumber desc");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -251,7 +250,7 @@ namespace DBUtility.WEBEditionName
     from BM_FieldCustomerPlanCall 
     where DeleteFlag=0 
     and BillId=" + SqlLiteral(billid)+" ");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -273,7 +272,7 @@ namespace DBUtility.WEBEditionName
     and DeleteFlag =0 ");
             // m counts only the rows changed by this first update, and it is the value returned.
             // The follow-up statements run only when m is above zero.
-            int m = Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql.ToString());
+            int m = DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql.ToString());
             if (m > 0)
             {
                 StringBuilder strSql1 = new StringBuilder();
@@ -287,7 +286,7 @@ namespace DBUtility.WEBEditionName
                 strSql1.Append(@"select BillId from BM_FieldCustomerPlanCall 
     where DeleteFlag = 0 
     and BillId = "+SqlLiteral(billid)+" ");
-                DataTable dt = Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql1.ToString()).Tables[0];
+                DataTable dt = DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql1.ToString()).Tables[0];
                 // Any row of the bill still undeleted after the first update gets flagged by this
                 // update, including the row whose Code equals num.
                 if (dt.Rows.Count > 0)
@@ -296,7 +295,7 @@ namespace DBUtility.WEBEditionName
                     strSql2.Append(@"update BM_FieldCustomerPlanCall set 
     DeleteFlag = 1 
     where BillId = "+SqlLiteral(billid)+" ");
-                    Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql2.ToString());
+                    DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql2.ToString());
                 }
             }
             return m;

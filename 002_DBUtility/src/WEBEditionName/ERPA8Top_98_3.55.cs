@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using System.Data;
-using Maticsoft.DBUtility;
-using Maticsoft.Common;
 using System.Data.Common;
 using System.Data.SqlClient;
 

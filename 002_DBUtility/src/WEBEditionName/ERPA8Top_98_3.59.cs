@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using DBUtility;
-using Maticsoft.DBUtility;
 namespace DBUtility.WEBEditionName
 {
 	/// <summary>

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using Newtonsoft.Json;
-using Maticsoft.Common;
 using Newtonsoft.Json.Linq;
 namespace DBUtility.WEBEditionName
 {

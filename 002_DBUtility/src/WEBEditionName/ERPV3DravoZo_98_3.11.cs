@@ -12,7 +12,6 @@ using Ionic.Zip;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Net.Sockets;
-using zlib;
 using System.Xml.Serialization;
 using static Model.Web_Query;
 using System.Runtime.InteropServices.ComTypes;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Model;
 using Model.ReportFormsOther;
-using Maticsoft.DBUtility;
 using DBUtility.Model;
 using TransApp;
 using static Model.Belrator_Select_Model;
@@ -538,7 +537,7 @@ WHERE  iStatus = 0 AND (@UserID IS NULL OR A.LinkID = @UserID) ) AS A
                         new SqlParameter("@PageIndex", (data.PageIndex-1)*data.PageSize),
                     };
 
-                    resultEmployee = Maticsoft.DBUtility.DBHelper.RunProcedure(DBName, "proc_QueryPageData", parameters, "RowsCount", out Total);
+                    resultEmployee = DBHelper.RunProcedure(DBName, "proc_QueryPageData", parameters, "RowsCount", out Total);
                 }
 
                 return resultEmployee;
@@ -707,7 +706,7 @@ WHERE  iStatus = 0 AND (@UserID IS NULL OR A.LinkID = @UserID) ) AS A
 
                 // Total is set from the RowsCount output. The table returned holds the matching
                 // rows.
-                resultStock = Maticsoft.DBUtility.DBHelper.RunProcedure(DBName, strSearchStockList, parameters, "RowsCount", out Total);
+                resultStock = DBHelper.RunProcedure(DBName, strSearchStockList, parameters, "RowsCount", out Total);
             }
 
             return resultStock;

@@ -37,14 +37,14 @@ namespace DBUtility.WEBEditionName
 			string[] values = new string[] { "update BTypeExtendInfo set Latitude='", SqlEscape(Latitude), "',Longitude='", SqlEscape(Longitude), "',IntervalTime='", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "' where BTypeID='", SqlEscape(btypeid), "'" };
 			sql.Append(string.Concat(values));//修改扩展信息表
 			#endregion
-			return Accesser.Exec(SqlSugarHelper.GetDataBase(DBName), sql.ToString());
+			return DbHelperSQL.ExecuteSql(DBName, sql.ToString());
 		}
 
 		public override int isResolutionAddress(string btypeid, string DBName)
 		{
 			StringBuilder sql = new StringBuilder();
 			sql.Append("select count(BTypeID) from BTypeExtendInfo where BTypeID = '" + SqlEscape(btypeid) + "'");//查询扩展信息表
-			DataTable dt = Accesser.GetDataTableFromSql(SqlSugarHelper.GetDataBase(DBName), sql.ToString());
+			DataTable dt = DbHelperSQL.Query(DBName, sql.ToString()).Tables[0];
 			int aa = Convert.ToInt32(dt.Rows[0][0]);
 			return aa;
 		}
@@ -80,7 +80,7 @@ namespace DBUtility.WEBEditionName
 
 			sql.Append("update BTypeExtendInfo set TypeID='' where TypeID IN (" + btypeid + ")");//修改扩展信息表
 			#endregion
-			count = Accesser.Exec(SqlSugarHelper.GetDataBase(DBName), sql.ToString());
+			count = DbHelperSQL.ExecuteSql(DBName, sql.ToString());
 			return count;
 		}
 
@@ -88,42 +88,42 @@ namespace DBUtility.WEBEditionName
 		{
 			StringBuilder sql = new StringBuilder();
 			sql.Append("select * , ischeck = 0 from LLine where Bhide = 0");//查询左边的全部树列表
-			return this.Accesser.GetDataTableFromSql(SqlSugarHelper.GetDataBase(DBName), sql.ToString());
+			return DbHelperSQL.Query(DBName, sql.ToString()).Tables[0];
 		}
 
 		public override int ExistBtypeExtendInfo(string btypeid, string DBName)
 		{
 			StringBuilder sql = new StringBuilder("select count(Typeid) from BTypeExtendInfo where BTypeID='" + SqlEscape(btypeid) + "'");//查询扩展信息表数量
-			return Convert.ToInt32(Accesser.GetDataTableFromSql(SqlSugarHelper.GetDataBase(DBName), sql.ToString()).Rows[0][0]);
+			return Convert.ToInt32(DbHelperSQL.Query(DBName, sql.ToString()).Tables[0].Rows[0][0]);
 		}
 
 		public override int SetCustomerEmployee(string employeeid, string customerids, string DBName)
 		{
 			string[] values = new string[] { "update TotalTempTable set EmployeeID='", SqlEscape(employeeid), "' where CustomerIDs in (", SqlInList(customerids), ")" };
 			StringBuilder sql = new StringBuilder(string.Concat(values));
-			return Accesser.Exec(SqlSugarHelper.GetDataBase(DBName), sql.ToString());
+			return DbHelperSQL.ExecuteSql(DBName, sql.ToString());
 		}
 
 		public override DataTable GetLastThreeTimes(string btypeid, string DBName)
 		{
-			return Accesser.GetDataTableFromSql(SqlSugarHelper.GetDataBase(DBName), "select distinct top 3 SynPicTime from BTypePicTable WITH (NOLOCK) where BTypeID='" + SqlEscape(btypeid) + "' order by SynPicTime desc");
+			return DbHelperSQL.Query(DBName, "select distinct top 3 SynPicTime from BTypePicTable WITH (NOLOCK) where BTypeID='" + SqlEscape(btypeid) + "' order by SynPicTime desc").Tables[0];
 		}
 
 		public override DataTable GetOverdueVisitList(int page, int pagesize, ref int count, string DBName)
 		{
-			count = Convert.ToInt32(Accesser.ExecSelectCount(SqlSugarHelper.GetDataBase(DBName), "select count(1) from TotalTempTable WITH (NOLOCK) where TotalTime < GetDate()"));
-			return this.Accesser.GetDataTableFromSql(SqlSugarHelper.GetDataBase(DBName), string.Format("select * from (select TempTable.*,B.EmployeeName,ROW_NUMBER() over(order by TempTable.TempTableID desc) as RowNumber from TotalTempTable TempTable left join EmployeeMessageView B on TempTable.EmployeeID=B.EmployeeID where TempTable.TotalTime<getDate() and B.EnableDate > GetDate() and (B.ResignDate is null or B.ResignDate > getdate())) as b where b.RowNumber > {0} * ({1} - 1) and b.RowNumber <= {0} * {1}", pagesize, page));
+			count = Convert.ToInt32(DbHelperSQL.GetSingle(DBName, "select count(1) from TotalTempTable WITH (NOLOCK) where TotalTime < GetDate()"));
+			return DbHelperSQL.Query(DBName, string.Format("select * from (select TempTable.*,B.EmployeeName,ROW_NUMBER() over(order by TempTable.TempTableID desc) as RowNumber from TotalTempTable TempTable left join EmployeeMessageView B on TempTable.EmployeeID=B.EmployeeID where TempTable.TotalTime<getDate() and B.EnableDate > GetDate() and (B.ResignDate is null or B.ResignDate > getdate())) as b where b.RowNumber > {0} * ({1} - 1) and b.RowNumber <= {0} * {1}", pagesize, page)).Tables[0];
 		}
 
 		public override DataTable GetPlanOrNote(string type, string btypeid, string DBName)
 		{
 			if (type == "1")
 			{
-				return Accesser.GetDataTableFromSql(SqlSugarHelper.GetDataBase(DBName), "select top 10 * from BTypeWorkPlanForAndroid where DATEDIFF(DAY,getdate(),EndTime) in (-1,-2,-3,-4,0,1,2,3,4) and IsValid = 1 and BTypeID='" + SqlEscape(btypeid) + "'");
+				return DbHelperSQL.Query(DBName, "select top 10 * from BTypeWorkPlanForAndroid where DATEDIFF(DAY,getdate(),EndTime) in (-1,-2,-3,-4,0,1,2,3,4) and IsValid = 1 and BTypeID='" + SqlEscape(btypeid) + "'").Tables[0];
 			}
 			else
 			{
-				return Accesser.GetDataTableFromSql(SqlSugarHelper.GetDataBase(DBName), "select top 10 * from BTypeWorkPlanFinishedForAndroid where BTypeID='" + SqlEscape(btypeid) + "'");
+				return DbHelperSQL.Query(DBName, "select top 10 * from BTypeWorkPlanFinishedForAndroid where BTypeID='" + SqlEscape(btypeid) + "'").Tables[0];
 			}
 		}
 
@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
 			string where = "delete from BTypeStockStandard where BTypeID='" + SqlEscape(typeid) + "';";
 			string[] values = new string[] { where, "insert into BTypeStockStandard(BTypeID,SaleQuota,AuditQuota) values('", SqlEscape(typeid), "','", SqlEscape(value1), "','", SqlEscape(value2), "')" };
 			where = string.Concat(values);
-			return Accesser.Exec(SqlSugarHelper.GetDataBase(DBName), where);
+			return DbHelperSQL.ExecuteSql(DBName, where);
 		}
 
 		public override DataTable GetCommoditiesInfo(int page, int pagesize, ref int count, string parid, string typeid, string contion, string fullname, string code, string tag, string hasimg, string DBName)
@@ -171,10 +171,10 @@ namespace DBUtility.WEBEditionName
 				where = Tools.agAnd(where, " a.ProductAttribute in (select Typeid from LProductAttribute where TypeID!='00095155-0a1a-4aab-9f8b-32c7ebed0715' and delFlag=0)");
 			}
 			string where1 = Tools.agEnd("");
-			count = Tools.arInt(Accesser.ExecSelectCount(SqlSugarHelper.GetDataBase(DBName), Tools.agCommonListWhere("TempTable.*, d.ProductImg", "LProductTypeView a left join MProduct b on a.TypeID=b.ProductTypeID left join ProductPriceView TempTable on TempTable.ProductID = b.TypeID left join EmployeeMessageView c on a.CreateUser=c.EmployeeID left join SProductImg d on b.TypeID=d.ProductID left join MProUnit e on TempTable.unitkey=e.MProUnitID", where + where1)));
+			count = Tools.arInt(DbHelperSQL.GetSingle(DBName, Tools.agCommonListWhere("TempTable.*, d.ProductImg", "LProductTypeView a left join MProduct b on a.TypeID=b.ProductTypeID left join ProductPriceView TempTable on TempTable.ProductID = b.TypeID left join EmployeeMessageView c on a.CreateUser=c.EmployeeID left join SProductImg d on b.TypeID=d.ProductID left join MProUnit e on TempTable.unitkey=e.MProUnitID", where + where1)));
 			StringBuilder sb = new StringBuilder();
 			sb.AppendFormat("{0}", Tools.agProcToDataSetSQLString(Tools.agRowsAndPageAndType("TempTable.*, d.ProductImg", "LProductTypeView a left join MProduct b on a.TypeID=b.ProductTypeID left join ProductPriceView TempTable on TempTable.ProductID = b.TypeID left join EmployeeMessageView c on a.CreateUser=c.EmployeeID left join SProductImg d on b.TypeID=d.ProductID  left join MProUnit e on TempTable.unitkey=e.MProUnitID", pagesize, page, "a.ClassIndex", "asc", where + where1)));
-			return Accesser.GetDataTableFromSql(SqlSugarHelper.GetDataBase(DBName), sb);
+			return DbHelperSQL.Query(DBName, sb.ToString()).Tables[0];
 		}
 
 		public override DataTable GetWLTCommoditiesTreeList(string DBName, string TypeID)
@@ -188,7 +188,7 @@ namespace DBUtility.WEBEditionName
 			{
 				where = Tools.agExt(where, "ParTypeID = '00000000-0000-0000-0000-000000000000'");
 			}
-			return Accesser.GetDataTableFromSql(SqlSugarHelper.GetDataBase(DBName), Tools.agSelectAll("LProductTypeView", where));
+			return DbHelperSQL.Query(DBName, Tools.agSelectAll("LProductTypeView", where)).Tables[0];
 		}
 	}
 }

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Data.SQLite;
 using DBUtility;
-using zlib;
 using System.Management;
 using Ionic.Zip;
 using ICSharpCode.SharpZipLib.Zip;

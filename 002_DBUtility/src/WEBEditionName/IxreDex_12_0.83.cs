@@ -5,7 +5,6 @@ using Model.ATMDispatchBill;
 using Model;
 using System.Data;
 using DBUtility.DBRelated;
-using Maticsoft.Model;
 using static Model.Web_Query;
 using DBUtility.Replace;
 

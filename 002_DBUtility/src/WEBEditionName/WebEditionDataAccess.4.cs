@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using zlib;
 using System.Security.Cryptography;
 using System.Data.OleDb;
 using Microsoft.Win32;

@@ -7,7 +7,6 @@ using System.Data.SQLite;
 using Model;
 using System.Data.Odbc;
 using DBHelper;
-using StringHelper;
 
 namespace DBUtility.WEBEditionName
 {

@@ -1,11 +1,8 @@
 using DBUtility;
-using Maticsoft.Model;
-using Maticsoft.Model.Print;
 using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using Maticsoft.Common;
 using System.IO.Compression;
 using System.Drawing.Printing;
 using ClassLibraryMD;

@@ -3,7 +3,6 @@ using DBUtility.SqliteTable;
 using System;
 using System.Data;
 using DBUtility;
-using Maticsoft.DBUtility;
 using System.Data.SQLite;
 using Model.JsonPostModel;
 using BUFFALO.DBManager.DBOperate;
