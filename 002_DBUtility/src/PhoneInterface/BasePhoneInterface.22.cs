@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using WebUtility;
 
 using System.Security.Cryptography;
 using System.Web.SessionState;

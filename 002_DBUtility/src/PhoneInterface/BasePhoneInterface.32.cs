@@ -1,5 +1,4 @@
 using System.Data;
-using FENVENIA.Common;
 
 namespace DBUtility.PhoneInterface
 {

@@ -5,7 +5,6 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using static Model.UserMgtClassModel;
-using EVTAVIA.DBUtility;
 using DBUtility;
 using static Model.OrderClassModel;
 using static Model.RalmevelZenmefenModel;

@@ -1,4 +1,3 @@
-using DBClassLib;
 using DBUtility.ShoppingClass;
 using DBUtility.TableVersion;
 using Model;

@@ -2,11 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Text;
-using HTtools;
-using Hands.BaseFramework.DataBase;
 using System.Data.SQLite;
-using Hands.BaseFramework.Encryption;
-using Hands.BaseFramework.DataBase.PoolConfig;
 
 namespace DBUtility.PhoneInterface
 {

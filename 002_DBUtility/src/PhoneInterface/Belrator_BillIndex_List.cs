@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using DBUtility.PhoneInterface;
-using AjaxReportCommonClass;
 namespace DBUtility.PhoneInterface
 {
    public class Belrator_BillIndex_List

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using DBUtility.PhoneInterface;
-using AjaxReportCommonClass;
 
 namespace DBUtility.PhoneInterface
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using LOG;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DBUtility.AccessInterface;

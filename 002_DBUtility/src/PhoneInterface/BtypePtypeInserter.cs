@@ -1,6 +1,5 @@
 using DBUtility.PhoneInterface;
 using DBUtility.Util;
-using EBKFactory;
 using Model;
 using Model.JsonClass;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using DBUtility;
 using ClassLibraryMD;
 using Model.QueryEntry;
 using Model.JsonClass;
-using SevenZip;
 using Ionic.Zip;
 using Model.StockCheck;
 namespace DBUtility.PhoneInterface

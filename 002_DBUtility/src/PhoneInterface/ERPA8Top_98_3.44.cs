@@ -4,8 +4,6 @@ using Model;
 using System.Data;
 using Newtonsoft.Json.Linq;
 using Model.JsonClass;
-using Biz;
-using Util;
 
 namespace DBUtility.PhoneInterface
 {

@@ -8,10 +8,7 @@ using Model;
 using Newtonsoft.Json;
 using System.Linq;
 using System.Globalization;
-using DPFramework.BLL;
-using MD.RapidPOS.Report.BLL;
 using Support;
-using static ColumnName.ColumnNameCollect;
 
 namespace DBUtility.PhoneInterface
 {

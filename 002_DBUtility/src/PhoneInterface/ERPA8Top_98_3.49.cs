@@ -1,5 +1,3 @@
-using Base.Tools;
-using Base.Tools.DBTimerTask;
 using ClassLibraryMD;
 using DBUtility.CRConvert;
 using DBUtility.Entity;

@@ -4,7 +4,6 @@ using System.Text;
 using Model;
 using Model.JsonClass;
 using System.Data;
-using DataBase;
 using Support;
 namespace DBUtility.PhoneInterface
 {

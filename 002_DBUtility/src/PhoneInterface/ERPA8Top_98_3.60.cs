@@ -15,7 +15,6 @@ using Model.EveryDayClass;
 using DBUtility.DBManager.OracleMethod.SQL;
 using ClassLibraryMD;
 
-using INIFileUtility;
 using DBUtility.HighAuthoritySearch;
 using DBUtility.ERP_U8;
 using DBUtility.DBManager.OracleMethod;

@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Model;
 using System.Timers;
 using System.Dynamic;
-using DBProportion.SQLiteHelper.SQlClass;
 namespace DBUtility.PhoneInterface
 {
     /// <summary>

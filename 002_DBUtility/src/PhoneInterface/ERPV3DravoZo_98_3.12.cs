@@ -4,12 +4,9 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
 using Model;
-using Dal;
 using System.Web;
 using Model.JsonClass;
 using Newtonsoft.Json;
-using HttpUtil;
-using ClassLibrary;
 
 namespace DBUtility.PhoneInterface
 {

@@ -4,10 +4,6 @@ using System.Text;
 using DBUtility.XML;
 using System.Data;
 using Model.BaseClass;
-using ClassLibraryArchitecture.BLL;
-using ClassLibraryArchitecture.Model;
-using ClassLibraryArchitecture.Common.EasyDB;
-using ClassLibraryArchitecture.Common;
 using Model.JsonClass;
 using Support;
 

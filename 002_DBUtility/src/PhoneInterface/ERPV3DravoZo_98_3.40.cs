@@ -1,7 +1,6 @@
 using Model;
 using System.Data.SqlClient;
 using System.Data;
-using URLShortening;
 using System.Collections.Generic;
 using System;
 using System.Security.Cryptography;
@@ -14,7 +13,6 @@ using DBUtility;
 using Model.JsonClass;
 using Model.ShorTen;
 using Model.Factory;
-using PowerSell.Common;
 using Newtonsoft.Json;
 using Support;
 

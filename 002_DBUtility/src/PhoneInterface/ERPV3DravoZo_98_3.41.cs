@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using Commons;
 namespace DBUtility.PhoneInterface
 {
     internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface

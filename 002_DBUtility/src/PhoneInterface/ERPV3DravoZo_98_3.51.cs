@@ -7,9 +7,7 @@ using Model.JsonClass;
 using Newtonsoft.Json;
 using BaseHash;
 using DBUtility;
-using VoucherAPI;
 using ICSharpCode.SharpZipLib.Zip;
-using ClassLibrary;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Data.OleDb;
-using MD.MDInterface;
 using Model;
 using Model.JsonClass;
 using Newtonsoft.Json;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Security.Cryptography;
 using System.Web.Mail;
-using Net.Xp.ClassGather.DataControl;
 using Model;
 using Model.JsonClass;
 using Model.Wap;

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using Model.JsonClass;
 using Newtonsoft.Json.Linq;
 using DBUtility;
-using Helper.Other;
 
 namespace DBUtility.PhoneInterface
 {

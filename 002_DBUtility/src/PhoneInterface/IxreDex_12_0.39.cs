@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.Sql;
 using Newtonsoft.Json;
-using ClassLibraryHP_2_0;
 using Model.JsonClass;
 using DBUtility.InterfaceProcess;
 

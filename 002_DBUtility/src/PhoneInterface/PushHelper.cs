@@ -1,6 +1,4 @@
 using Newtonsoft.Json.Linq;
-using Push;
-using Push.Xg;
 using System;
 using System.Collections.Generic;
 using DBUtility.Global;

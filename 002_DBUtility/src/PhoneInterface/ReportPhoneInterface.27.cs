@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Collections.Generic;
-using System.Linq.Dynamic;
 using Model.JsonClass;
 using Model.PhoneStockClass;
 using Model;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using DBUtility.ModelHandler;
 using Model.JsonClass;
 using Support;
-using WcfServiceLibrary;
 
 namespace DBUtility.PhoneInterface
 {

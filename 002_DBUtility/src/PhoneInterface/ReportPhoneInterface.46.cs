@@ -4,7 +4,6 @@ using Support;
 using System;
 using System.Data;
 using System.Linq;
-using Tool;
 
 namespace DBUtility.PhoneInterface
 {

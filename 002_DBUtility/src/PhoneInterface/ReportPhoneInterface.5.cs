@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using Model.JsonClass;
-using ModelJSON;
 
 namespace DBUtility.PhoneInterface
 {

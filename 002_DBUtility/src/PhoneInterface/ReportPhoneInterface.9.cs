@@ -9,7 +9,6 @@ using System.Data.SQLite;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Management;
-using Excute;
 using ClassLibraryMD;
 using System.Data.OleDb;
 using System.Data.Common;

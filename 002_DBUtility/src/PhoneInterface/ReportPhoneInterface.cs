@@ -5,11 +5,7 @@ using System.Data;
 using DBUtility.DBBase;
 using System.Collections;
 using DBUtility.MyException;
-using ExeSQlite.Model;
-using ExeSQlite.Dal;
-using Tool;
 using DBUtility.MyBLL;
-using HYLog;
 using System.Windows.Forms;
 using Model;
 namespace DBUtility.PhoneInterface

@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using System.IO;
 using DBUtility;
 using DBUtility.PhoneInterface;
-using SevenZip;
 using Support;
 
 namespace DBUtility.PhoneInterface

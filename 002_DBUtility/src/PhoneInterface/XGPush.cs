@@ -1,6 +1,5 @@
 using Model;
 using Newtonsoft.Json.Linq;
-using Push.Xg;
 
 namespace DBUtility.PhoneInterface
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using System.Data.SqlClient;
 using DBUtility.PhoneInterface;
-using AjaxReportCommonClass;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using DBUtility.PhoneInterface;
-using AjaxReportCommonClass;
 
 namespace DBUtility.PhoneInterface
 {

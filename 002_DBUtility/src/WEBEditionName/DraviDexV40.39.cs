@@ -11,7 +11,6 @@ using Ionic.Zip;
 using ICSharpCode.SharpZipLib.Zip;
 using Model;
 using DBUtility.ExcelCommon;
-using Office_of_Letters_and_Calls;
 
 namespace DBUtility.WEBEditionName
 {

@@ -13,8 +13,6 @@ using Model.SystemSetup;
 using Model.TBX;
 using Model.XmlPush;
 using Newtonsoft.Json;
-using SevenZipSharp;
-using SevenZipSharp.Interop;
 using System;
 using System.Data;
 using System.Linq;
@@ -22,7 +20,6 @@ using System.Management;
 using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
-using ZPMSInterface;
 
 namespace DBUtility.WEBEditionName
 {

@@ -1,5 +1,3 @@
-using Company.Common;
-using Company.Model;
 using System;
 using System.Data;
 using System.Data.SqlClient;

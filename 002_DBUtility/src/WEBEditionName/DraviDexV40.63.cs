@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using HelperMD;
 using Model;
 using DBUtility.WEBEditionName.Lookups;
 using Support;

@@ -10,18 +10,10 @@ using Model.Web_MD_OPEN;
 using Newtonsoft.Json;
 using static Model.Web_Query;
 using System.Management;
-using MyDataGrid;
-using DataOperation;
 using DBUtility.WmsToerp;
-using StockCenter;
 using Newtonsoft.Json.Linq;
 using Model.WFM;
 using Model.WebService;
-using DataOperation.CompanyInter;
-using DataOperation.DBService;
-using DataOperation.BasicOperating;
-using DataOperation.TableModel;
-using Expression;
 
 namespace DBUtility.WEBEditionName
 {

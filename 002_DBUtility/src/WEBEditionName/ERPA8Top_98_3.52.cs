@@ -65,9 +65,9 @@ namespace DBUtility.WEBEditionName
            cmd2[6] = " left join CustInfo b on bi.BillType=b.CustCode";
            string chksql = CommonServer.Bulid(cmd2);
 
-           DataTable pdata = CommonServer.OpenSqlReturnDataTable(DataBaseHelper.ConnectionString(DBName), chksql, "Boopdata");
+           DataTable pdata = CommonServer.OpenSqlReturnDataTable(DbHelperSQL.GetConnectionString(DBName), chksql, "Boopdata");
            count = pdata.Rows.Count;
-           return CommonServer.OpenSqlReturnDataTable(DataBaseHelper.ConnectionString(DBName),sql, "pdat");
+           return CommonServer.OpenSqlReturnDataTable(DbHelperSQL.GetConnectionString(DBName),sql, "pdat");
        }
        public override DataTable GetPhotoQueryUrl(string bdate, string edate, string etypeid, string btypeid, string imagetype, string chk1, string DBName)
        {
@@ -94,20 +94,20 @@ namespace DBUtility.WEBEditionName
            }
 
            string sql = CommonServer.Bulid("SELECT PHotoID,pliUrl FROM dbo.PhotoItemInfo phi left JOIN dbo.PhotoInfo ph  ON phi.PhotoType = ph.ImageTypeCode ", wheresql);
-           return CommonServer.OpenSqlReturnDataTable(DataBaseHelper.ConnectionString(DBName), sql, "Boopdata");
+           return CommonServer.OpenSqlReturnDataTable(DbHelperSQL.GetConnectionString(DBName), sql, "Boopdata");
 
        }
 
        public override DataTable ImageType(string DBName)
        {
            string sql = CommonServer.AddStringBuild("Select num,ImageType,STOP from PhotoInfo", new object[0]);
-           return CommonServer.OpenSqlReturnDataTable(DataBaseHelper.ConnectionString(DBName), sql, "Bo");
+           return CommonServer.OpenSqlReturnDataTable(DbHelperSQL.GetConnectionString(DBName), sql, "Bo");
        }
        public override bool UpdateImgType(string isstop, string typeusercode, string DBName)
        {
            string sqlupdate = "update  PhotoInfo set stop ={0},usercode={1},LastUpDated = {2}";
            string sql = CommonServer.AddStringBuild(sqlupdate, isstop,typeusercode,CommonServer.DateToSqlString(CommonServer.SysGetDateTime(), "2"));
-           return CommonServer.ExecuteNonQuery(DataBaseHelper.ConnectionString(DBName), sql) > 0;
+           return CommonServer.ExecuteNonQuery(DbHelperSQL.GetConnectionString(DBName), sql) > 0;
        }
        public override bool AddImgType(string typename, string DBName)
        {
@@ -120,14 +120,14 @@ namespace DBUtility.WEBEditionName
            cmds[2] = typename;
            cmds[3] = CommonServer.DateToSqlString(CommonServer.SysGetDateTime(), "2");
            string sql = CommonServer.AddStringBuild(tablesql, cmds);
-           return CommonServer.ExecuteNonQuery(DataBaseHelper.ConnectionString(DBName), sql) > 0;
+           return CommonServer.ExecuteNonQuery(DbHelperSQL.GetConnectionString(DBName), sql) > 0;
        }
        /// <summary>
        /// 判断图片类型是否重名
        /// </summary>
        public override bool IsImgType(string typename, string DBName)
        {
-           using (SqlConnection conn = new SqlConnection(DataBaseHelper.ConnectionString(DBName)))
+           using (SqlConnection conn = new SqlConnection(DbHelperSQL.GetConnectionString(DBName)))
            using (SqlCommand command = new SqlCommand("select count(*) from PhotoInfo  where ImageType=@ImageType", conn))
            {
                command.Parameters.Add("@ImageType", SqlDbType.NVarChar).Value = (object)typename ?? DBNull.Value;
@@ -145,7 +145,7 @@ namespace DBUtility.WEBEditionName
            {
                string tablesql = "UPDATE dbo.PhotoInfo set ImageType={0},LastUpDated={2} where num={1}";
                string sql = CommonServer.AddStringBuild(tablesql,typename,num,CommonServer.DateToSqlString(CommonServer.SysGetDateTime(),"2"));
-               return CommonServer.ExecuteNonQuery(DataBaseHelper.ConnectionString(DBName), sql) > 0;
+               return CommonServer.ExecuteNonQuery(DbHelperSQL.GetConnectionString(DBName), sql) > 0;
            
            }
        }
@@ -158,11 +158,11 @@ namespace DBUtility.WEBEditionName
        public override bool deleteImgData(string BillId, string typeid, string DBName)
        {
            string tablesql = CommonServer.BulidSql("delete PhotoItemInfo where BillId={0} and StateFlag={1}",BillId,typeid);
-           if (CommonServer.OpenSqlReturnDataTable(DataBaseHelper.ConnectionString(DBName), CommonServer.BulidSql("SELECT * FROM dbo.PhotoItemInfo WHERE Billid= {0} and stateflag={1}", BillId, "1"), "q").Rows.Count <= 0)
+           if (CommonServer.OpenSqlReturnDataTable(DbHelperSQL.GetConnectionString(DBName), CommonServer.BulidSql("SELECT * FROM dbo.PhotoItemInfo WHERE Billid= {0} and stateflag={1}", BillId, "1"), "q").Rows.Count <= 0)
            {
                tablesql = CommonServer.SqlString_Contact(tablesql, "delete PhotoInfo where BillID ={0}  and stateflag={1}",BillId,"1");
            }
-           return CommonServer.ExecuteNonQuery(DataBaseHelper.ConnectionString(DBName), tablesql) > 0;
+           return CommonServer.ExecuteNonQuery(DbHelperSQL.GetConnectionString(DBName), tablesql) > 0;
            
        }
        /// <summary>
@@ -174,7 +174,7 @@ namespace DBUtility.WEBEditionName
        public override DataTable GetPhotosById(string BillId, string typename, string DBName)
        {
            string sql = CommonServer.BulidSql("select * FROM dbo.PhotoItemInfo where Billid={0} and ImageType ={1} order by CreateDate", BillId, typename);
-           return CommonServer.OpenSqlReturnDataTable(DataBaseHelper.ConnectionString(DBName), sql, "p");
+           return CommonServer.OpenSqlReturnDataTable(DbHelperSQL.GetConnectionString(DBName), sql, "p");
        }
        /// <summary>
        /// 获取数据注册系统信息 with nolock
@@ -193,7 +193,7 @@ namespace DBUtility.WEBEditionName
            }
            string sql = CommonServer.Bulid("select * from DataCenterManagerCenter where ",
                wheresql, " with(nolock)");
-           return CommonServer.OpenSqlReturnDataTable(DataBaseHelper.ConnectionString(DbName), sql, "pd");
+           return CommonServer.OpenSqlReturnDataTable(DbHelperSQL.GetConnectionString(DbName), sql, "pd");
        }
     }
 }

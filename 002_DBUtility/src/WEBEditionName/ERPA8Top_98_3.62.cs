@@ -1,5 +1,4 @@
 using ClassLibraryMD;
-using ClassProj.Common;
 using DBUtility.WEBEditionName.GetCustomDataSetName;
 using System;
 using System.Data;

@@ -1,5 +1,4 @@
 using DBUtility.WEBEditionName;
-using ErpHelper;
 using System;
 using System.Data;
 

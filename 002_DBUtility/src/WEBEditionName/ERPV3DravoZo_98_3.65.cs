@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Text;
-using DAL;
 using System.Data.SqlClient;
 using Model;
 

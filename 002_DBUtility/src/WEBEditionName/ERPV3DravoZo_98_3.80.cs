@@ -2,26 +2,11 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using AidStrings;
 using static Model.Web_Query;
 using Model.BaseSetting;
 using Model.Web_Bill;
 using Model;
 using System.Data.SQLite;
-using AidStrings.Web_BILLISCompany;
-using AidStrings.Web_INVENTORTCOSTPRICE;
-using AidStrings.Web_OrderInformationAssembly;
-using AidStrings.Web_OILDeleteBill;
-using AidStrings.Web_ExpensesPlan;
-using AidStrings.Web_DFORM;
-using AidStrings.Web_TRANSBILLAUTV2_511;
-using AidStrings.Web_DailyReports;
-using AidStrings.Web_BILLCAI;
-using AidStrings.Web_CustomersStatement;
-using AidStrings.Web_OrderPlatform;
-using AidStrings.Web_OnlinePayment;
-using AidStrings.Web_TRANSBILL_LOAD_SEMI;
-using AidStrings.Web_BILLTRANSLOADCAR;
 
 namespace DBUtility.WEBEditionName
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using Model;
 using Model.ReportFormsOther;
 using DBUtility.Model;
-using TransApp;
 using static Model.Belrator_Select_Model;
 using Model.ReportFormsSource;
 using Model.Additional;

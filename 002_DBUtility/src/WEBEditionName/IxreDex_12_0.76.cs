@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Web;
 using System.Web.Security;
-using OperationMySQL;
 using System.Data.SQLite;
 using DBUtility.ExtendModel;
 using static DBUtility.Common;

@@ -2,14 +2,10 @@
 
 namespace DBUtility.WEBEditionName
 {
-    using BulidTableEntity;
-    using GetEntitys;
     using Model;
     using Model.WEBEditionName.drabevo_22_0;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using Serialize;
-    using Utility;
 
     public partial class IxreDex_12_0 : BaseWEBEditionName
     {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using Model;
 using DBUtility.WEBEditionModel;
-using EntityAbstract;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using ClassLibraryMD;

@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using CydaLio.Model;
 using ClassLibraryMD;
 using System.Data.SQLite;
 namespace DBUtility.WEBEditionName

@@ -1,5 +1,4 @@
 using DBUtility.ToolEditionName;
-using Dos.ORM;
 using static Model.Web_Query;
 using System;
 using System.Data;

@@ -5,14 +5,10 @@ using System.Data;
 using DBUtility;
 using System.Data.SQLite;
 using Model.JsonPostModel;
-using BUFFALO.DBManager.DBOperate;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Web.Script.Serialization;
 using Model.Ha;
-using IdGenerator;
 using Model.DownloadModel;
-using HaHaWei;
-using BUFFALO.Encrypt;
 
 namespace DBUtility.WEBEditionName
 {
