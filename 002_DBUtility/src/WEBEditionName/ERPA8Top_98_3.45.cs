@@ -17,7 +17,7 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder oStrSql = new StringBuilder();
             oStrSql.Append("select Code,Name,Sort,bz,Code+','+Name as CustomerInfo from vw_GetCall where Billid=" + CommonFunction.Quotestr(Billid));
-            DataTable oDataTable = DbHelperSQL.GetDataTable(CommonFunction.ConnectD(DBName), oStrSql.ToString());
+            DataTable oDataTable = DbHelperSQL.GetDataTable(DbHelperSQL.GetConnectionString(DBName), oStrSql.ToString());
             if (oDataTable.Rows.Count > 0)
             {
                 if (Convert.ToBoolean(oDataTable.Rows[0]["EmpShare"].ToString()))
@@ -31,19 +31,19 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            int result = DbHelperSQL.ExecuteSql(CommonFunction.ConnectD(DBName), oStrSql.ToString());
+            int result = DbHelperSQL.ExecuteSql(DbHelperSQL.GetConnectionString(DBName), oStrSql.ToString());
 
             StringBuilder list = new StringBuilder();
             list.Append("select * from xxxZB8 where Billid=" + CommonFunction.Quotestr(Billid));
             StringBuilder day = new StringBuilder();
             day.Append("select * from xxxDay8 where Billid=" + CommonFunction.Quotestr(Billid));
-            DataTable dt0 = DbHelperSQL.GetDataTable(CommonFunction.ConnectD(DBName), day.ToString());
+            DataTable dt0 = DbHelperSQL.GetDataTable(DbHelperSQL.GetConnectionString(DBName), day.ToString());
             if (dt0.Rows.Count > 0)
             {
                 etypeid = StringPlus.ObjectToStr(dt0.Rows[0]["EmpID"]);
                 date = StringPlus.ObjectToStr(dt0.Rows[0]["thedate"]);
             }
-            return DbHelperSQL.GetDataTable(CommonFunction.ConnectD(DBName), list.ToString());
+            return DbHelperSQL.GetDataTable(DbHelperSQL.GetConnectionString(DBName), list.ToString());
         }
 
         public override int DelCallPlanningCustomer(string billid, string customerid, string num, string DBName)
@@ -56,7 +56,7 @@ namespace DBUtility.WEBEditionName
             + "customer=" + CommonFunction.Quotestr(customerid) + " AND  "
             + "SortBy=" + CommonFunction.Quotestr(num) + "");
 
-            int rows = DbHelperSQL.ExecuteSql(CommonFunction.ConnectD(DBName), strSql.ToString());
+            int rows = DbHelperSQL.ExecuteSql(DbHelperSQL.GetConnectionString(DBName), strSql.ToString());
 
             if (rows>0)
             {
@@ -69,12 +69,12 @@ namespace DBUtility.WEBEditionName
                 + "SortBy>" + CommonFunction.Quotestr(num) + "");
                 strSql1.Append(" select * from xxxZB8 where Billid=" + CommonFunction.Quotestr(billid));
 
-                DataTable dt0 = DbHelperSQL.GetDataTable(CommonFunction.ConnectD(DBName), strSql1.ToString());
+                DataTable dt0 = DbHelperSQL.GetDataTable(DbHelperSQL.GetConnectionString(DBName), strSql1.ToString());
                 if (dt0.Rows.Count < 1)
                 {
                     StringBuilder oDesSql = new StringBuilder();
                     oDesSql.Append("select * from xxxDay8 where Billid=" + CommonFunction.Quotestr(billid));
-                    rows = DbHelperSQL.ExecuteSql(CommonFunction.ConnectD(DBName), oDesSql.ToString());
+                    rows = DbHelperSQL.ExecuteSql(DbHelperSQL.GetConnectionString(DBName), oDesSql.ToString());
                 }
             }
 
@@ -100,7 +100,7 @@ namespace DBUtility.WEBEditionName
                 strSql.Append(string.Format(@"UPDATE xxxZB8 SET SortBy={1} WHERE customer={0} AND Billid={2};", CommonFunction.Quotestr(newcustomerid), sort, CommonFunction.Quotestr(billid)));
             }
 
-            return DbHelperSQL.ExecuteSql(CommonFunction.ConnectD(DBName), strSql.ToString());
+            return DbHelperSQL.ExecuteSql(DbHelperSQL.GetConnectionString(DBName), strSql.ToString());
 
         }
 
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select `Code`,Name,bz,Code+','+Name as CustomerInfo  from t customer  where " + strWhere);
-            DataTable dt = DbHelperSQL.GetDataTable(CommonFunction.ConnectD(DBName), strSql.ToString());
+            DataTable dt = DbHelperSQL.GetDataTable(DbHelperSQL.GetConnectionString(DBName), strSql.ToString());
 
             if (dt.Rows.Count > 0)
             {
@@ -122,18 +122,18 @@ namespace DBUtility.WEBEditionName
                         deSql.Append(" update  t customer set sort=" + sortNo + " where Code+','+Name=" + CommonFunction.Quotestr(dt.Rows[i]["CustomerInfo"].ToString()) + " and " + strWhere + ";");
                     }
 
-                    int result0 = DbHelperSQL.ExecuteSql(CommonFunction.ConnectD(DBName), deSql.ToString());
+                    int result0 = DbHelperSQL.ExecuteSql(DbHelperSQL.GetConnectionString(DBName), deSql.ToString());
                 }
             }
 
             StringBuilder strSql0 = new StringBuilder();
             strSql0.Append("SELECT code,name,bz,CODE + ',' + NAME AS CustomerInfo FROM t vCustomerWeb where " + strWhere);
-            return DbHelperSQL.GetDataTable(CommonFunction.ConnectD(DBName), strSql0.ToString());
+            return DbHelperSQL.GetDataTable(DbHelperSQL.GetConnectionString(DBName), strSql0.ToString());
         }
 
         public override int SaveCustomerLine(string sql, string DBName)
         {
-            return DbHelperSQL.ExecuteSql(CommonFunction.ConnectD(DBName), sql);
+            return DbHelperSQL.ExecuteSql(DbHelperSQL.GetConnectionString(DBName), sql);
         }
 
 

@@ -31,7 +31,7 @@ namespace DBUtility.WEBEditionName
             strWhere[3] = (BTYPEID ?? string.Empty).Replace("'", "''");
             strWhere[4] = "' order by CLASS1ID";
             string strSql = string.Concat(strWhere);
-            return DBConnection.connDB.SearchForTable(DBConnection.connDB.GetstrCon(DbName), strSql);
+            return DbHelperSQL.Query(DbName, strSql).Tables[0];
         }
         public override DataTable GetImageByEmpDetail(string ETYPEID, string choosetype, string DbName)
         {
@@ -51,7 +51,7 @@ namespace DBUtility.WEBEditionName
             strWhere[3] = (ETYPEID ?? string.Empty).Replace("'", "''");
             strWhere[4] = "' order by CLASS3ID";
             string strSql = string.Concat(strWhere);
-            return DBConnection.connDB.SearchForTable(DBConnection.connDB.GetstrCon(DbName), strSql);
+            return DbHelperSQL.Query(DbName, strSql).Tables[0];
         }
         public override DataTable GetImageByTypeDetail(string TYPEID, string choosetype, string DbName)
         {
@@ -71,7 +71,7 @@ namespace DBUtility.WEBEditionName
             strWhere[3] = (TYPEID ?? string.Empty).Replace("'", "''");
             strWhere[4] = "' order by CLASS4ID";
             string strSql = string.Concat(strWhere);
-            return DBConnection.connDB.SearchForTable(DBConnection.connDB.GetstrCon(DbName), strSql);
+            return DbHelperSQL.Query(DbName, strSql).Tables[0];
         }
         public override DataTable GetImageByDateDetail(string Date, string choosetype, string DbName)
         {
@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
             strWhere[3] = (Date ?? string.Empty).Replace("'", "''");
             strWhere[4] = "' order by AUTO_ID";
             string strSql = string.Concat(strWhere);
-            return DBConnection.connDB.SearchForTable(DBConnection.connDB.GetstrCon(DbName), strSql);
+            return DbHelperSQL.Query(DbName, strSql).Tables[0];
         }
 
         public override DataTable GetPhotoDetailDataUrl(string id, string dateType, string pagetype, string DbName)
@@ -157,13 +157,13 @@ namespace DBUtility.WEBEditionName
                 strWhere[4] = "' order by AUTO_ID";
                 where = string.Concat(strWhere);
             }
-            return DBConnection.connDB.SearchForTable(DBConnection.connDB.GetstrCon(DbName), where);
+            return DbHelperSQL.Query(DbName, where).Tables[0];
         }
 
         public override DataTable RefreshImage(string DbName)
         {
             string strSql = "SELECT COUNT(*) FROM SYSPHOTO  WHERE CONVERT(VARCHAR(10),UPTIME,121)=CONVERT(VARCHAR(10),GETDATE(),121)";
-            return DBConnection.connDB.SearchForTable(DBConnection.connDB.GetstrCon(DbName), strSql);
+            return DbHelperSQL.Query(DbName, strSql).Tables[0];
         }
 
         public override int DeleteImage(string typeid, string num, string DbName)
@@ -174,12 +174,12 @@ namespace DBUtility.WEBEditionName
             if (string.IsNullOrEmpty(typeid) == false)
                 Delsql = CommonHelper.ConnDeleteSql(Delsql, "UID", typeid, CommonHelper.SplitMessage("")[0]);
             string strSql = CommonHelper.GetInsertSql("DELETE FROM SYSPHOTO {0} ", Delsql);
-            return DBConnection.connDB.Save(DBConnection.connDB.GetstrCon(DbName), strSql);
+            return DbHelperSQL.ExecuteSql(DbName, strSql);
         }
         public override bool isHighModle(string DbName)
         {
             string strSql = "select * from RYXZQXB";
-            DataTable dt = DBConnection.connDB.SearchForTable(DBConnection.connDB.GetstrCon(DbName), strSql);
+            DataTable dt = DbHelperSQL.Query(DbName, strSql).Tables[0];
             if (dt == null || dt.Rows.Count < 1)
                 return false;
             else

@@ -54,7 +54,7 @@ namespace DBUtility.WEBEditionName
             }
             str1 = str1.Substring(0, str1.Length - 3);
             strSql.Append("" + str1 + "");
-            return DBSQLiteHelper.GetDataTable(DBConnection.GeConnectionSQLiteOrAccess(DBName), strSql.ToString());
+            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace DBUtility.WEBEditionName
             }
             StringBuilder strSql = new StringBuilder();
             strSql.Append("" + str1 + "");
-            return DBSQLiteHelper.GetDataTable(DBConnection.GeConnectionSQLiteOrAccess(DBName), strSql.ToString());
+            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace DBUtility.WEBEditionName
             try
             {
                 string sqlStr = string.Format(" AND CODE='{0}' ", EscapeSqlText(Parid));
-                return DBSQLiteHelper.GetSingle(DBConnection.GeConnectionSQLiteOrAccess(DBName), sqlStr).ToString();
+                return DBHelperSQLite.GetSingle(Common.GetDataSource(DBName), sqlStr).ToString();
             }
             catch (Exception)
             {
@@ -147,7 +147,7 @@ namespace DBUtility.WEBEditionName
             }
             StringBuilder strSql = new StringBuilder();
             strSql.AppendFormat("", leaf, pagesize, page);
-            return DBSQLiteHelper.GetDataTable(DBConnection.GeConnectionSQLiteOrAccess(DBName), strSql.ToString());
+            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
             countSql = countSql + " FROM DBA.SYSTABUP LE WHERE LE.CODE IS NOT NULL " + leaf + "";
-            return TypeParser.ObjectToInt32(DBSQLiteHelper.GetSingle(DBConnection.GeConnectionSQLiteOrAccess(DBName), countSql));
+            return TypeParser.ObjectToInt32(DBHelperSQLite.GetSingle(Common.GetDataSource(DBName), countSql));
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder strSql = new StringBuilder();
             strSql.AppendFormat("", pagesize, page, parid);
-            return DBSQLiteHelper.GetDataTable(DBConnection.GeConnectionSQLiteOrAccess(DBName), strSql.ToString());
+            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace DBUtility.WEBEditionName
         {
             string countSql = "";
             countSql = countSql + " FROM DBA.SYSTAB  WHERE 1=1 " + parid + "";
-            return TypeParser.ObjectToInt32(DBSQLiteHelper.GetSingle(DBConnection.GeConnectionSQLiteOrAccess(DBName), countSql));
+            return TypeParser.ObjectToInt32(DBHelperSQLite.GetSingle(Common.GetDataSource(DBName), countSql));
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace DBUtility.WEBEditionName
 
             StringBuilder strSql = new StringBuilder();
             strSql.AppendFormat("Select {0}",WhereFCode);
-            return DBSQLiteHelper.GetDataTable(DBConnection.GeConnectionSQLiteOrAccess(DBName), strSql.ToString());
+            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace DBUtility.WEBEditionName
             strSql.AppendFormat("Select ALL * {0}", WhereFCode);
             if (strWhere != "")
                 strSql.Append(strWhere);
-            return DBSQLiteHelper.GetDataTable(DBConnection.GeConnectionSQLiteOrAccess(DBName), strSql.ToString());
+            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
         private static string EscapeSqlText(string value)

@@ -34,7 +34,7 @@ namespace DBUtility.WEBEditionName
 
                     string[] strarray = { Lookups.LiteralStrings.GetString(2984056), SqlText(ptypeNumber), Lookups.LiteralStrings.GetString(2984274), SqlText(ptypeId), Lookups.LiteralStrings.GetString(7386) };
                     string sqlSelectPtype = CommService.SpliceStr(strarray);
-                    DataTable ptypeTable = CDBHelperRetSvr.ExecuteSqlRetDataTable(CommService.GetDBNameStr(DBName), sqlSelectPtype);
+                    DataTable ptypeTable = DbHelperSQL.Query(DBName, sqlSelectPtype).Tables[0];
                     if (ptypeTable.Rows.Count > 0)
                     {
                         pcate = ptypeTable.Rows[0][Lookups.LiteralStrings.GetString(104475)].ToString();
@@ -54,7 +54,7 @@ namespace DBUtility.WEBEditionName
                 }
 
             }
-            return CDBHelperRetSvr.ExecuteSql(CommService.GetDBNameStr(DBName), sqlInsertPtype2);
+            return DbHelperSQL.ExecuteSql(DBName, sqlInsertPtype2);
 
         }
         /// <summary>
@@ -73,7 +73,7 @@ namespace DBUtility.WEBEditionName
                     SqlText(billNumberID), "','" + SqlText(btypeid) + "'", ",", (char)OrderNumberType.BType, ",0,'",
                     DateTime.Now.ToString(),
                     "')");
-                return CDBHelperRetSvr.ExecuteSql(CommService.GetDBNameStr(DBName), strSQL);
+                return DbHelperSQL.ExecuteSql(DBName, strSQL);
             }
             else
             {
@@ -81,7 +81,7 @@ namespace DBUtility.WEBEditionName
                 strSQL = CommService.SpliceStrits("insert mh55023_Commons (Com_parentid,Com_billNumberID,Com_orderNumber,Com_autoID,fanxianbz,guizebz) VALUES " +
              " (0,0,N'{0}',{1} ,'0 ',0,'" +
                      DateTime.Now.ToString() + "')", SqlText(billNumberID), (char)OrderNumberType.BType);
-                return CDBHelperRetSvr.ExecuteSql(CommService.GetDBNameStr(DBName), strSQL);
+                return DbHelperSQL.ExecuteSql(DBName, strSQL);
             }
         }
         /// <summary>
@@ -100,14 +100,14 @@ namespace DBUtility.WEBEditionName
                     SqlText(billNumberID), "','" + SqlText(ktypeid) + "'" + ",", (char)OrderNumberType.SupplyID, ",0,'",
                     DateTime.Now.ToString(),
                     "')");
-                return CDBHelperRetSvr.ExecuteSql(CommService.GetDBNameStr(DBName), strSQL);
+                return DbHelperSQL.ExecuteSql(DBName, strSQL);
             }
             else
             {
                 strSQL = CommService.SpliceStrits("insert mh55023_Commons (Com_parentid,Com_billNumberID,Com_orderNumber,Com_autoID,fanxianbz,guizebz) VALUES " +
             " (0,0,N'{0}',{1} ,'0',0,'" +
                     DateTime.Now.ToString() + "')", SqlText(billNumberID), (char)OrderNumberType.SupplyID);
-                return CDBHelperRetSvr.ExecuteSql(CommService.GetDBNameStr(DBName), strSQL);
+                return DbHelperSQL.ExecuteSql(DBName, strSQL);
             }
         }
         /// <summary>
@@ -125,13 +125,13 @@ namespace DBUtility.WEBEditionName
                 strSQL = CommService.SpliceStr(@"insert mh55023_Commons (Com_parentid,Com_billNumberID,Com_orderNumber,Com_autoID,fanxianbz,guizebz) VALUES (0,'",
                     SqlText(billNumberID), "','" + SqlText(etypeid) + "'" + ",", (char)OrderNumberType.ESCM, ",0,'", DateTime.Now.ToString(),"')");
 
-                return CDBHelperRetSvr.ExecuteSql(CommService.GetDBNameStr(DBName), strSQL);
+                return DbHelperSQL.ExecuteSql(DBName, strSQL);
             }
             else
             {
                 strSQL = CommService.SpliceStrits("insert mh55023_Commons (Com_parentid,Com_billNumberID,Com_orderNumber,Com_autoID,fanxianbz,guizebz) VALUES " +
             " (0,0,N'{0}',{1} ,'0',0,'" +DateTime.Now.ToString() + "')", SqlText(billNumberID), (char)OrderNumberType.ESCM);
-                return CDBHelperRetSvr.ExecuteSql(CommService.GetDBNameStr(DBName), strSQL);
+                return DbHelperSQL.ExecuteSql(DBName, strSQL);
             }
         }
 
@@ -144,7 +144,7 @@ namespace DBUtility.WEBEditionName
         {
             var list = new List<object>();
             string icCount = "SELECT count(1) FROM [mh55023_BizType] where bizId=100";
-            icCount = CDBHelperRetSvr.ExecuteSqlRetString(CommService.GetDBNameStr(DBName), icCount);
+            icCount = Convert.ToString(DbHelperSQL.GetSingle(DBName, icCount));
             if (CommService.CompareIntToOne(icCount, "1"))
             {
                 return true;
@@ -162,7 +162,7 @@ namespace DBUtility.WEBEditionName
                 list.Add("             ,'PROMOTION','ESCM_PROMOTION','AFTERORDER','CreatePromoRuleMH5502M'");
                 list.Add("             ,1,0,'CRPRMH55023','系统自动','" + DateTime.Now.GetDateTimeFormats('s')[0].ToString() + "')");
                 string strSql2 = CommService.SpliceStr(list.ToArray());
-                int iSql2 = CDBHelperRetSvr.DBHelperSQLCount(CommService.GetDBNameStr(DBName), strSql2);
+                int iSql2 = Convert.ToInt32(DbHelperSQL.GetSingle(DBName, strSql2));
                 return iSql2.CompareInt(0);
             }
         }
@@ -252,8 +252,8 @@ SELECT ROW_NUMBER() OVER (ORDER BY A.boundId) as RowNum, A.CommonID
             string countSql = CommService.SpliceStrits(@"SELECT COUNT(1)
      FROM [MH55023_EssentialBill] A 
     JOIN [MH55025_Ptype] B WITH(NOLOCK) ON A.ptypeId=B.ptypeId where 1=1 {0} ", str);
-            counts = (int)CDBHelperRetSvr.ExecuteSqlRetInt(CommService.GetDBNameStr(DBName), countSql);
-            return CDBHelperRetSvr.ExecuteSqlRetDataTable(CommService.GetDBNameStr(DBName), strSQL);
+            counts = (int)DbHelperSQL.GetSingle(DBName, countSql);
+            return DbHelperSQL.Query(DBName, strSQL).Tables[0];
         }
 
         /// <summary>

@@ -1,0 +1,82 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Text;
+
+namespace DBUtility
+{
+    /// <summary>
+    /// 公共函数
+    /// </summary>
+    public static class CommonFunction
+    {
+        public static StringBuilder CreatStr()
+        {
+            return new StringBuilder();
+        }
+
+        /// <summary>
+        /// 转成带引号的SQL字符串常量
+        /// </summary>
+        public static string Quotestr(string value)
+        {
+            return "'" + (value ?? "").Replace("'", "''") + "'";
+        }
+
+        public static string ObjectToString(object value)
+        {
+            return value == null || value == DBNull.Value ? "" : value.ToString();
+        }
+
+        public static string ObjectToString1(object value)
+        {
+            return ObjectToString(value);
+        }
+
+        public static int ToInt(string value)
+        {
+            int i;
+            int.TryParse(value, out i);
+            return i;
+        }
+
+        public static int ExecuteSql(string dbName, string sql)
+        {
+            return DbHelperSQL.ExecuteSql(dbName, sql);
+        }
+
+        public static int ExecuteSql(string dbName, CommandType type, string sql, SqlParameter[] parameters)
+        {
+            using (SqlConnection conn = new SqlConnection(DbHelperSQL.GetConnectionString(dbName)))
+            using (SqlCommand cmd = new SqlCommand(sql, conn) { CommandType = type })
+            {
+                cmd.Parameters.AddRange(parameters);
+                conn.Open();
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        public static DataSet Query(string dbName, CommandType type, string sql, SqlParameter[] parameters)
+        {
+            DataSet ds = new DataSet();
+            using (SqlConnection conn = new SqlConnection(DbHelperSQL.GetConnectionString(dbName)))
+            using (SqlDataAdapter da = new SqlDataAdapter(new SqlCommand(sql, conn) { CommandType = type }))
+            {
+                da.SelectCommand.Parameters.AddRange(parameters);
+                da.Fill(ds);
+            }
+            return ds;
+        }
+    }
+
+    /// <summary>
+    /// 系统设置文本(不在源码中，均为空)
+    /// </summary>
+    public static class LanguageHelper
+    {
+        public static string GetSystemSetName(int id)
+        {
+            return "";
+        }
+    }
+}
