@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
                 {
                     con = PushChannelHelp.BillCon(sqlConnStr, "USER_NAME", submitUserID, "单据审批完成。");
                     string conBd = PushChannelHelp.SetBillIDPublic(billID);
-                    dtCon = DBAccessHelper.GetDataTableSQL(DBAccessHelper.QueryDataTableSQLString(TSConnectionStringHelper.GetConnectionString(DBName, "设置单据推送查看时间", "旧"), conBd), CommandType.Text);
+                    dtCon = DbHelperSQL.Query(DBName, conBd).Tables[0];
                     foreach (DataRow drCon in dtCon.Rows)
                     {
                         PushChannelXG.Ptype(pushModel, int.Parse(drCon["P_TYPE"] + ""));
@@ -57,7 +57,7 @@ namespace DBUtility.PhoneInterface
                     if (string.Equals(allAudit, "否"))
                     {
                         string sql = PushChannelXG.RedisKeyXG(((int)DBUtility.PushChannelHelp.RedisPublic.推送模板) + "","", "PushSendPeople_" + DBName, billID);
-                        dtPush = DBAccessHelper.GetDataTableSQL(DBAccessHelper.QueryDataTableSQLString(TSConnectionStringHelper.GetConnectionString(DBName, "获取推送集合", "旧"), sql));
+                        dtPush = DbHelperSQL.Query(DBName, sql).Tables[0];
                         string strTitle = "";
                         string strTishi = "U";
                         con = PushChannelHelp.BillCon(sqlConnStr, "USER_NAME", submitUserID, "单据审批完成。");
@@ -85,7 +85,7 @@ namespace DBUtility.PhoneInterface
                     else if (string.Equals(allAudit, "是"))
                     {
                         string sql = PushChannelXG.RedisKeyXG(String.Format("SELECT C.CREA, U.USER_NAME, U.USER_CODE FROM CONTROLLIMIT_RESOURCE C INNER JOIN TEAMRELATION t ON T.TEAM_ID = C.TEAM_ID INNER JOIN USERINFO u ON U.USER_NAME = T.USER_NAME WHERE C.BILL_ID = '{0}'", billID.Replace("'", "''")), pushModel.BillType + "_" + billID, "", submitUserID);
-                        dtPush = DBAccessHelper.GetDataTableSQL(DBAccessHelper.QueryDataTableSQLString(TSConnectionStringHelper.GetConnectionString(DBName, "获取推送集合", "旧"), sql));
+                        dtPush = DbHelperSQL.Query(DBName, sql).Tables[0];
                         string strTitle = "";
                         string strTishi = "U";
                         con = PushChannelHelp.BillCon(sqlConnStr, "USER_NAME", submitUserID, "单据审批完成。");
@@ -115,7 +115,7 @@ namespace DBUtility.PhoneInterface
                 else if (string.Equals(state, "auditing"))
                 {
                     string sql = PushChannelXG.RedisKeyXG(String.Format("SELECT ct.CREA, u.USER_NAME, u.USER_CODE FROM CONTROLLIMT ct INNER JOIN TEAMRELATION tr ON tr.TEAM_ID = ct.TEAM_ID INNER JOIN USERINFO u ON tr.USER_NAME = u.USER_NAME WHERE ct.BILL_ID = '{0}'", billID.Replace("'", "''")), pushModel.BillType + "_" + billID, "", submitUserID);
-                    dtPush = DBAccessHelper.GetDataTableSQL(DBAccessHelper.QueryDataTableSQLString(TSConnectionStringHelper.GetConnectionString(DBName, "获取推送集合", "旧"), sql));
+                    dtPush = DbHelperSQL.Query(DBName, sql).Tables[0];
                     string strTitle = "";
                     string strTishi = "U";
                     con = PushChannelHelp.BillCon(sqlConnStr, "USER_NAME", submitUserID, "单据审批完成。");

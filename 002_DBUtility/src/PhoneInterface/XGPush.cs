@@ -58,12 +58,12 @@ namespace DBUtility.PhoneInterface
         {
 
             //调用android接口
-            JObject result1 = androidPush.pushToSingleDevice(deviceToken, page, DbName, EditionName, IsBusiness, BillType, BillTypeID, BillNumberID, BTypeID, BillTypeName, accountt, sigletitle, siglecontent, LoginID);
+            JObject result1 = androidPush.PushAndroidSingleDeviceToken(deviceToken, page, DbName, EditionName, IsBusiness, BillType, BillTypeID, BillNumberID, BTypeID, BillTypeName, accountt, sigletitle, siglecontent, LoginID);
             // An exception from any channel stops the remaining channels from being tried.
-            JObject result1_PDA = androidPDAPush.pushToSingleDevice(deviceToken, page, DbName, EditionName, IsBusiness, BillType, BillTypeID, BillNumberID, BTypeID, BillTypeName, accountt,sigletitle,siglecontent,LoginID);
+            JObject result1_PDA = androidPDAPush.PushAndroidSingleDeviceToken(deviceToken, page, DbName, EditionName, IsBusiness, BillType, BillTypeID, BillNumberID, BTypeID, BillTypeName, accountt,sigletitle,siglecontent,LoginID);
             //调用ios接口
-            JObject result2 = iosPush.pushToSingleDevice(deviceToken, page, DbName, EditionName, IsBusiness, BillType, BillTypeID, BillNumberID, BTypeID, BillTypeName, accountt, sigletitle, siglecontent, LoginID);
-            JObject result2_ = iosPush2.pushToSingleDevice(deviceToken, page, DbName, EditionName, IsBusiness, BillType, BillTypeID, BillNumberID, BTypeID, BillTypeName, accountt, sigletitle, siglecontent, LoginID);
+            JObject result2 = iosPush.PushIOSSingleDeviceToken(deviceToken, page, DbName, EditionName, IsBusiness, BillType, BillTypeID, BillNumberID, BTypeID, BillTypeName, accountt, sigletitle, siglecontent, LoginID);
+            JObject result2_ = iosPush2.PushIOSSingleDeviceToken(deviceToken, page, DbName, EditionName, IsBusiness, BillType, BillTypeID, BillNumberID, BTypeID, BillTypeName, accountt, sigletitle, siglecontent, LoginID);
 
         }
         /// <summary>
@@ -72,11 +72,11 @@ namespace DBUtility.PhoneInterface
         public void NewPushFun(string deviceToken,string title,string content, Belrator_XGPushModel model)
         {
             //调用android接口
-            JObject result1 = androidPush.NewPush(deviceToken, title, content, model);
-            JObject result1_PDA = androidPDAPush.NewPush(deviceToken, title, content, model);
+            JObject result1 = androidPush.PushAndroidSingleDeviceToken(deviceToken, title, content, model);
+            JObject result1_PDA = androidPDAPush.PushAndroidSingleDeviceToken(deviceToken, title, content, model);
             //调用ios接口
-            JObject result2 = iosPush.NewPush(deviceToken, title, content, model);
-            JObject result2_= iosPush2.NewPush(deviceToken, title, content, model);
+            JObject result2 = iosPush.PushIOSSingleDeviceToken(deviceToken, title, content, model);
+            JObject result2_= iosPush2.PushIOSSingleDeviceToken(deviceToken, title, content, model);
         }
     }
 }

@@ -13,12 +13,12 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetLoginUserList(string DbName)
         {
             string sql = SOLREVIK.SQLResource.staff1;
-            return	SOLREVIK.SQLite_SQLServer.sqliteTosqlserver( SOLREVIK.SQLite_SQLServer.GetConn( DbName), sql).Tables[0];
+            return	DbHelperSQL.Query(DbName, sql).Tables[0];
         }
         public override DataTable GetAllLinesTemplateForSelect(string DbName, string loginUser)
         {
             string sql = SOLREVIK.SQLResource.staff2 + loginUser + "ztree";
-            return SOLREVIK.SQLite_SQLServer.sqliteTosqlserver( SOLREVIK.SQLite_SQLServer.GetConn( DbName), sql).Tables[0];
+            return DbHelperSQL.Query(DbName, sql).Tables[0];
         }
         public override DataTable GetcustomerSelect(string selType, string nameORcode, int pagesize, int page, string parid, string DBName)
         {
@@ -55,7 +55,7 @@ set @sql='select * from ( select row_number() over(order by cd) as rn, * from ( 
                            @"
                            exec(@sql)
                            exec(@sql2)";
-            return SOLREVIK.SQLite_SQLServer.sqliteTosqlserver( SOLREVIK.SQLite_SQLServer.GetConn( DBName), sql).Tables["tb"];
+            return DbHelperSQL.Query(DBName, sql).Tables[0];
         }
         public override DataTable GetSimpleCallPlanBtype(string selectType, string search, string parid, int pageSize, int page, ref int total, string DBName)
         {
@@ -93,9 +93,9 @@ set @sql='select * from ( select row_number() over(order by cd) as rn, * from ( 
                 sql_user += SOLREVIK.SQLResource.businessSelect13;
             }
             string sql1 = string.Format(SOLREVIK.SQLResource.businessSelect14, sql_user);
-            total = int.Parse( SOLREVIK.SQLite_SQLServer.GetConn( DBName).GetSingle(sql1).ToString());
+            total = int.Parse( DBName.GetSingle(sql1).ToString());
             string sql2 = string.Format(@"select * from ({0}) t order by t.cd offset {1} rows fetch next {2} rows only", sql_user, (page - 1) * pageSize, pageSize);
-            return  SOLREVIK.SQLite_SQLServer.sqliteTosqlserver( SOLREVIK.SQLite_SQLServer.GetConn( DBName), sql2).Tables["tb"];
+            return  DbHelperSQL.Query(DBName, sql2).Tables[0];
         }
         public override int GetcustomerSelect(string selType, string nameORcode, string parid, string DBName)
         {
@@ -126,20 +126,20 @@ set @sql='select * from ( select row_number() over(order by cd) as rn, * from ( 
                 }
             }
             string sql = string.Format(SOLREVIK.SQLResource.businessSelect15, sql_user);
-            return int.Parse(SOLREVIK.SQLite_SQLServer.GetConn( DBName).GetSingle(sql).ToString());
+            return int.Parse(DBName.GetSingle(sql).ToString());
         }
         public override DataTable GetBackcustomerSelect(int pagesize, int page, string parid, string DBName)
         {
             if (string.IsNullOrEmpty(parid)) parid = "0";
             string sql = string.Format(@"Pr_SelCustomerForAuth @suid='{{0}}',@where=' g.Grade=1 and h.EmpCode like (select substring(LongCode,0,CHARINDEX('," + parid + @",',LongCode)+6)) from EmpRelation where childEmp = '{{0}}' and empCode in (select EmpCode from CFGComputerToUser))+'%' ',@where1=' AND c.EmpCode = h.EmpCode',@order='g.Grade',@page='" + (page + 1) + @"',@pagesize=" + (page + pagesize));
             return
-                SOLREVIK.SQLite_SQLServer.sqliteTosqlserver( SOLREVIK.SQLite_SQLServer.GetConn(  DBName), sql).Tables[0];
+                DbHelperSQL.Query(DBName, sql).Tables[0];
         }
         public override int GetBackcustomerSelect(string parid, string DBName)
         {
             if (string.IsNullOrEmpty(parid)) parid = "0";
             string sql = @"Pr_SelCustomerForAuth @suid='{0}',@where=' g.Grade=1 and h.EmpCode like (select substring(LongCode,0,CHARINDEX('," + parid + @",',LongCode)+6)) from EmpRelation where childEmp = '{0}' and empCode in (select EmpCode from CFGComputerToUser))+'%' ',@where1=' AND c.EmpCode = h.EmpCode',@order='g.Grade',@page='',@pagesize='',@pagecount='@pagecount' OUTPUT,@recordcount='@recordcount' OUTPUT";
-            return Convert.ToInt32(SOLREVIK.SQLite_SQLServer.GetConn( DBName).GetSingle(sql));
+            return Convert.ToInt32(DBName.GetSingle(sql));
         }
         public override DataTable GetCusBySelect(string typeids, string DBName)
         {
@@ -170,7 +170,7 @@ set @sql='select * from ( select row_number() over(order by cd) as rn, * from ( 
             sql += where;
 
             return
-                SOLREVIK.SQLite_SQLServer.sqliteTosqlserver( SOLREVIK.SQLite_SQLServer.GetConn( DBName), sql).Tables[0];
+                DbHelperSQL.Query(DBName, sql).Tables[0];
         }
     }
 }
