@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
             pageParams.Add("PageIndex", pageIndex);
             pageParams.Add("PageSize", pageSize);
 
-            DataTable dt = GetDbHelper(model.DataBaseName).ExecuteDataTable(strSql, new List<IDataParameter>(), pageParams);
+            DataTable dt = DbHelperFactory.GetDbHelper(model.DataBaseName).ExecuteDataTable(strSql, new List<IDataParameter>(), pageParams);
 
             return dt;
         }
@@ -140,7 +140,7 @@ namespace DBUtility.PhoneInterface
             pageParams.Add("PageIndex", pageIndex);
             pageParams.Add("PageSize", pageSize);
 
-            DataTable dt = GetDbHelper(model.DataBaseName).ExecuteDataTable(strSql, new List<IDataParameter>(), pageParams);
+            DataTable dt = DbHelperFactory.GetDbHelper(model.DataBaseName).ExecuteDataTable(strSql, new List<IDataParameter>(), pageParams);
 
             return dt;
         }
