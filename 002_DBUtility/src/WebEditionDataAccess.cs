@@ -45,7 +45,7 @@ namespace DBUtility
                                      FROM  CMCusLeaving cmLeaving CROSS JOIN cmCusRegisteryR
                              WHERE (cmLeaving.ID = cmCusRegisteryR.LevingID){0}
 ", virualname);
-                return SqlHelper.Query(getConnection(DbName), sql).Tables[0];
+                return SqlHelper.Query(DbHelperSQL.GetConnectionString(DbName), sql).Tables[0];
             }
 
             public override bool LeavingorRestong(string Guid, string deleted, string VirualName, string DbName)
@@ -69,7 +69,7 @@ namespace DBUtility
                 paramValue[6] = "";
                 string sql = string.Concat(paramValue);
 
-                int aa = SqlHelper.ExecuteSql(getConnection(DbName), sql);
+                int aa = SqlHelper.ExecuteSql(DbHelperSQL.GetConnectionString(DbName), sql);
                 return aa > 0 ? true : false;
             }
 
@@ -96,7 +96,7 @@ namespace DBUtility
                              left join CMIndustryType Industry on cus.CITypeID= Industry.CITypeID and  (cus.Customername=Industry.Customername)  
                               LEFT OUTER JOIN CMCustomerGroupList AS cusgList ON  cusgList.CustomerGroupId=cus.cgid  and ( cusgList.CustomerName =cus.customername)
                               WHERE    {0}    (row_number() over(order by cus.cgid desc))>={1} and (row_number() over(order by cus.cgid desc))<={2}", Strparid, (page + 1), (page + pagesize));
-                return SqlHelper.Query(getConnection(DBName), sql).Tables[0];
+                return SqlHelper.Query(DbHelperSQL.GetConnectionString(DBName), sql).Tables[0];
             }
 
             public override DataTable GetCustomerAdds(string parid, string DBName)
@@ -118,7 +118,7 @@ namespace DBUtility
               ,fax,log,address,dob,Postcode as post, rdate ,uid,idcard,Nationality,Nation 
               ,Salutation,Tyalling,Nature,Educated,Calling,Marriage,Hobby,HomPage,Company,Branch,PYShort 
               from  CMCustomer as cus  left join cusg on  cus.cgid=cusg.id  where 1=1  {0}", strpar);
-                return SqlHelper.Query(getConnection(DBName), sql).Tables[0];
+                return SqlHelper.Query(DbHelperSQL.GetConnectionString(DBName), sql).Tables[0];
             }
 
             public override int GetCustomerCount(string name, string parid, string DBName)
@@ -141,7 +141,7 @@ namespace DBUtility
                              left join CMIndustryType Industry on cus.CITypeID= Industry.CITypeID and  (cus.Customername=Industry.Customername)  
                               LEFT OUTER JOIN CMCustomerGroupList AS cusgList ON  cusgList.CustomerGroupId=cus.cgid  and ( cusgList.CustomerName =cus.customername)
                                WHERE    {0} ", Strparid);
-                return SqlHelper.ToInt(SqlHelper.GetSingle(getConnection(DBName), sql));
+                return SqlHelper.ToInt(SqlHelper.GetSingle(DbHelperSQL.GetConnectionString(DBName), sql));
             }
 
             public override DataTable GetCustomerBack(int pagesize, int page, string parid, string DBName)
@@ -153,37 +153,37 @@ namespace DBUtility
               Select *,(Select Count(*) from Customer) as total from Customer as cus 
                WHERE    (row_number() over(order by rdate desc ))>={1} 
                and (row_number() over(order by rdate desc))<={2}", ToSqlInList(parid), (page + 1), (page + pagesize));
-                return SqlHelper.Query(getConnection(DBName), sql).Tables[0];
+                return SqlHelper.Query(DbHelperSQL.GetConnectionString(DBName), sql).Tables[0];
             }
 
             public override int GetCustomerCountBack(string parid, string DBName)
             {
                 string sql = string.Format("select 1 as id from CMCustomer as cus left join cusg on  cus.cgid=cusg.id  where cusg.parid in ({0})", ToSqlInList(parid));
-                return SqlHelper.ToInt(SqlHelper.GetSingle(getConnection(DBName), sql));
+                return SqlHelper.ToInt(SqlHelper.GetSingle(DbHelperSQL.GetConnectionString(DBName), sql));
             }
 
             public override DataTable GetIndustryType(string DBName)
             {
                 string sql = "Select CITypeID, CIName from CMIndustryType  ";
-                return SqlHelper.Query(getConnection(DBName), sql).Tables[0];
+                return SqlHelper.Query(DbHelperSQL.GetConnectionString(DBName), sql).Tables[0];
             }
 
             public override bool DelTrade(int Nub, string DBName)
             {
                 string sql = string.Format(@"update cmCusRegister set Deleted=1 where shopNub={0}", Nub);
-                return SqlHelper.ExecuteSql(getConnection(DBName), sql) > 0 ? true : false;
+                return SqlHelper.ExecuteSql(DbHelperSQL.GetConnectionString(DBName), sql) > 0 ? true : false;
             }
 
             public override bool AddTrade(string tradeName, string DBName)
             {
                 string sql = string.Format(@"select top 1 * from CMIndustryType where CIName='{0}' ", EscapeSqlText(tradeName));
-                DataTable StateDt = SqlHelper.Query(getConnection(DBName), sql).Tables[0];
+                DataTable StateDt = SqlHelper.Query(DbHelperSQL.GetConnectionString(DBName), sql).Tables[0];
                 if (StateDt != null && StateDt.Rows.Count > 0)
                 {
                     if (Convert.ToInt32(StateDt.Rows[0]["CITypeID"]) > 0)
                     {
                         string sql_1 = string.Format(@"update CMIndustryType set ItemOrder ='{0}' where CIName='{1}'", StateDt.Rows[0]["CITypeID"], EscapeSqlText(tradeName));
-                        return SqlHelper.ExecuteSql(getConnection(DBName), sql_1) > 0 ? true : false;
+                        return SqlHelper.ExecuteSql(DbHelperSQL.GetConnectionString(DBName), sql_1) > 0 ? true : false;
                     }
                     else
                     {
@@ -193,7 +193,7 @@ namespace DBUtility
                 else
                 {
                     string sql_2 = string.Format(@"INSERT INTO CMIndustryType (CIName) values('{0}')", EscapeSqlText(tradeName));
-                    return SqlHelper.ExecuteSql(getConnection(DBName), sql_2) > 0 ? true : false;
+                    return SqlHelper.ExecuteSql(DbHelperSQL.GetConnectionString(DBName), sql_2) > 0 ? true : false;
                 }
             }
 
@@ -217,15 +217,15 @@ namespace DBUtility
                                     FROM  CMCustomer as cus CROSS JOIN CMCusRegister as reg
 	                                WHERE  (reg.LogName = cus.Name) and (reg.CgID = cus.CgID) and reg.DBversion<=(select  DBVersion from cmSystem) {0}", strSql);
 
-                DataTable DTnew = SqlHelper.Query(getConnection(DBName), sqlTotal).Tables[0];
+                DataTable DTnew = SqlHelper.Query(DbHelperSQL.GetConnectionString(DBName), sqlTotal).Tables[0];
                 count = Convert.ToInt32(DTnew.Rows[0][0].ToString());
-                return SqlHelper.Query(getConnection(DBName), sql).Tables[0];
+                return SqlHelper.Query(DbHelperSQL.GetConnectionString(DBName), sql).Tables[0];
             }
 
             public override DataTable GetCusName(string DBName)
             {
                 string sql = "Select ID,name from cmCustomer ";
-                DataTable dtCusName = SqlHelper.Query(getConnection(DBName), sql).Tables[0];
+                DataTable dtCusName = SqlHelper.Query(DbHelperSQL.GetConnectionString(DBName), sql).Tables[0];
                 return dtCusName;
             }
         }

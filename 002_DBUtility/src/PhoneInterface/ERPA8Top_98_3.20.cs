@@ -77,7 +77,7 @@ namespace DBUtility.PhoneInterface
             strSql2005.Append(GET_POSTO_SUM_CHARGE);
 
             sql = strSql2005.ToString() + sql_sb.ToString();
-            dtFast = FillDataTable(GetConnection(DbName), sql, dtFast);
+            dtFast = FillDataTable(DbHelperSQL.GetConnectionString(DbName), sql, dtFast);
             count = 0;
             SumQty = "0";
             SumTotal = "0";
@@ -97,7 +97,7 @@ namespace DBUtility.PhoneInterface
             pageParams.Add(PAGE_FLAG, true);
             pageParams.Add(PAGE_INDEX, pageIndex);
             pageParams.Add(PAGE_SIZE, pageSize);
-            return ExecutePageDataTable(GetConnection(DbName), sql, dtFast, pageParams);
+            return ExecutePageDataTable(DbHelperSQL.GetConnectionString(DbName), sql, dtFast, pageParams);
         }
 
         public override DataSet GetBtypeLastUserSign(string DbName, string sqlwhere, string SignType)
@@ -120,7 +120,7 @@ namespace DBUtility.PhoneInterface
             Sql.Append("		and a.posid =( select  max(CONVERT(int, tmpa.posid))   ");
             Sql.Append(GET_BTYPE_LASTUSERSIGN_CIDTMPA_ADDSQL);
             Sql.Append("            and a.lastusersign ! =''  )	)	group by 	btypeid ");
-            return ExecuteDataSet(GetConnection(DbName), Sql.ToString());
+            return ExecuteDataSet(DbHelperSQL.GetConnectionString(DbName), Sql.ToString());
         }
     }
 }

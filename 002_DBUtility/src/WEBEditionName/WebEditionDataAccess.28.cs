@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
         //更新快捷设置价格权限
         public override int UpdateFastSetRightsGroup(string sql, string DBName)
         {
-            return SqlHelper.ExecuteNonQuery(getConnection(DBName), sql);
+            return SqlHelper.ExecuteNonQuery(DbHelperSQL.GetConnectionString(DBName), sql);
         }
         //获取网络版人员价格类型列表
         public override DataTable GetWLTPriceRightsList(string userid, string DBName)
@@ -37,7 +37,7 @@ namespace DBUtility.WEBEditionName
             // Types with no matching type-3 row get Rights 0 and are the only ones kept. Rows with
             // no commodity type count as well as type 100001.
             string sql = "select * from (select PK_ScalePriceType as PriceTypeRightsID,PriceTypeName ,case when PriceReadRange is not null then 1 else 0 end as Rights from PersonSalePriceType left join (select * from PriceRightsGroup where PriceRightsType=3 and (CommoditTypeId=100001 or CommoditTypeId is null) and FKUserInfo =" + SqlInteger(userid) + ")R on '$'||PK_ScalePriceType||'$' like '%'||PriceReadRange||'%') where Rights=0;";
-            return singdtb(SqlHelper.ExecuteDatatable(getConnection(DBName), sql), "无符合条件的信息");
+            return singdtb(SqlHelper.ExecuteDatatable(DbHelperSQL.GetConnectionString(DBName), sql), "无符合条件的信息");
         }
         //更新网络版人员价格权限
         public override int UpdateWLTPriceRights(string userid, string pricetypeid, string pricetypename, string operation, string DBName)
@@ -54,7 +54,7 @@ namespace DBUtility.WEBEditionName
                 // Removes only a row whose range is exactly this one wrapped id.
                 sbsql.Append("delete from PriceRightsGroup where PriceRightsType=3 and FKUserInfo=" + SqlInteger(userid) + " and PriceReadRange='$" + EscapeSqlText(pricetypeid) + "$';");
             }
-            return SqlHelper.ExecuteNonQuery(getConnection(DBName), sbsql.ToString());
+            return SqlHelper.ExecuteNonQuery(DbHelperSQL.GetConnectionString(DBName), sbsql.ToString());
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder sqlStr = new StringBuilder();
             sqlStr.Append("select RightLowerRange as CWLimits from SystemRight where  SystemRightOption=6 AND RightObject = 1 ;");
-            return singdtb(SqlHelper.ExecuteDatatable(getConnection(DBName), sqlStr.ToString()), "无服务器范围信息");
+            return singdtb(SqlHelper.ExecuteDatatable(DbHelperSQL.GetConnectionString(DBName), sqlStr.ToString()), "无服务器范围信息");
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace DBUtility.WEBEditionName
             string tableNameExec = "";
             string timeWhereExec = "";
             string Sql = "";
-            DataTable pb = DBCallCommon.ExeSqlForCloudAndReDT(GetConnection(DBName), "select * from tba_carloadbillparam").Tables[0];
+            DataTable pb = DBCallCommon.ExeSqlForCloudAndReDT(DbHelperSQL.GetConnectionString(DBName), "select * from tba_carloadbillparam").Tables[0];
 
             if (DispatchBillType.Equals("货运调度单"))
             {
@@ -135,14 +135,14 @@ namespace DBUtility.WEBEditionName
             if (page == 0)
             {
                 string sql = string.Format(WriteSysLogSQLNEW.GetBelratorCarLoadBillBodyPrintCount, carLoadBillID);
-                object tempCount = DBCallCommon.ExeSqlForCloudAndReDTCount(GetConnection(DBName), sql);
+                object tempCount = DBCallCommon.ExeSqlForCloudAndReDTCount(DbHelperSQL.GetConnectionString(DBName), sql);
                 total = int.Parse(tempCount.ToString());
             }
 
             //查询指定页数的记录
             strExec = string.Format(WriteSysLogSQLNEW.GetBelratorCarLoadBillBodyPrint, carLoadBillID, page * pageSize + 1, page * pageSize + pageSize);
 
-            DataSet myExecDs = DBCallCommon.ExeSqlForCloudAndReDT(GetConnection(DBName), strExec);
+            DataSet myExecDs = DBCallCommon.ExeSqlForCloudAndReDT(DbHelperSQL.GetConnectionString(DBName), strExec);
             DataTable myExecDt = myExecDs.Tables[0];
             return myExecDt;
         }
@@ -163,7 +163,7 @@ namespace DBUtility.WEBEditionName
             if (page == 0)
             {
                 string sql = string.Format(WriteSysLogSQLNEW.GetBelratorCarLoadBillBodyDetailPrintCount, carLoadBillID);
-                object tempCount = DBCallCommon.ExeSqlForCloudAndReDTCount(GetConnection(DBName), sql);
+                object tempCount = DBCallCommon.ExeSqlForCloudAndReDTCount(DbHelperSQL.GetConnectionString(DBName), sql);
                 total = int.Parse(tempCount.ToString());
             }
 
@@ -172,7 +172,7 @@ namespace DBUtility.WEBEditionName
 
             strExec = string.Concat(strExec, string.Format(WriteSysLogSQLNEW.GetBelratorCarLoadBillBodyDetailPrintSelectDetail, carLoadBillID, page * pageSize + 1, page * pageSize + pageSize));
 
-            DataSet myExecDs = DBCallCommon.ExeSqlForCloudAndReDT(GetConnection(DBName), strExec);
+            DataSet myExecDs = DBCallCommon.ExeSqlForCloudAndReDT(DbHelperSQL.GetConnectionString(DBName), strExec);
             DataTable myExecDt = myExecDs.Tables[0];
             DataTable myExecDtCopy = myExecDs.Tables[1];
             if (!myExecDt.Columns.Contains(FormulaConstant.numbergl))
@@ -204,7 +204,7 @@ namespace DBUtility.WEBEditionName
             string billtype = GetRealTableName(type, DBName);
             string strSQL = "";
             strSQL = string.Format(WriteSQLBill.SELECT_PRINTGRASPFIELD, billtype, type);
-            return DBCallCommon.ExeSqlForCloudAndReDT(GetConnection(DBName), strSQL).Tables[0];
+            return DBCallCommon.ExeSqlForCloudAndReDT(DbHelperSQL.GetConnectionString(DBName), strSQL).Tables[0];
         }
         #endregion
     }

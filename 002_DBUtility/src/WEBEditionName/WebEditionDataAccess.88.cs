@@ -31,7 +31,7 @@ namespace DBUtility.WEBEditionName
                             where 1=1
                             " + loginwhere + @") aa 
                         ";
-            total = int.Parse(db.ExecuteDataTable(GetConnectionString(DBName), sqlLoginCode, s).Rows[0][0].ToString());
+            total = int.Parse(db.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), sqlLoginCode, s).Rows[0][0].ToString());
             string sqlLogin = string.Format(@" select  FID SID
                                            ,FCode LoginAccount
                                            ,FName LoginName
@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
                                         FROM t_FCCUser where 1=1  {0}
                                         ORDER BY FID 
                                         OFFSET {1} ROWS FETCH NEXT {2} ROWS ONLY  ", loginwhere, (page - 1) * pageSize, pageSize);
-            DataTable dtLogin = db.ExecuteDataTable(GetConnectionString(DBName), sqlLogin, s);
+            DataTable dtLogin = db.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), sqlLogin, s);
             return dtLogin;
         }
 
@@ -60,7 +60,7 @@ namespace DBUtility.WEBEditionName
                     sqldalamwhere = sqldalamwhere + @" and b.FCCUserType=3034";
                 }
                 string sqlBtypeOnCode = "select FID SID,FName BtypeName from t_FCCUser b where 1=1  " + sqldalamwhere + " order by  FID ";
-                DataTable dtBtype = db.ExecuteDataTable(GetConnectionString(DBName), sqlBtypeOnCode);
+                DataTable dtBtype = db.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), sqlBtypeOnCode);
                 return dtBtype;
             }
             else
@@ -89,7 +89,7 @@ namespace DBUtility.WEBEditionName
                 string sqlBtype = @"select * from (select FID SID,FName BtypeName,FState 
                                         from t_FCCUser where FSalesman=@DalamId " + sqlwhere + @"
                                         and( FName like '%'+@SearchName+'%' or FShortName like '%'+@SearchName+'%' )) bb where 1=1 ";
-                DataTable dtBtypeBtype = db.ExecuteDataTable(GetConnectionString(DBName), sqlBtype, s);
+                DataTable dtBtypeBtype = db.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), sqlBtype, s);
 
                
                 Total = Convert.ToInt32(dtBtypeBtype.Rows.Count);
@@ -97,7 +97,7 @@ namespace DBUtility.WEBEditionName
                                         from t_FCCUser where FSalesman=@DalamId " + sqlwhere + @"
                                      and( FName like '%'+@SearchName+'%' or FShortName like '%'+@SearchName+'%' )) bb where 1=1
                                         ORDER BY SID OFFSET " + (data.Page - 1) * data.Limit + " ROWS FETCH NEXT " + data.Limit + " ROWS ONLY";
-                DataTable dtBtypeCode = db.ExecuteDataTable(GetConnectionString(DBName), sqlBtypeCode, s);
+                DataTable dtBtypeCode = db.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), sqlBtypeCode, s);
                 return dtBtypeCode;
             }
         }
@@ -110,7 +110,7 @@ namespace DBUtility.WEBEditionName
             {
                 sqlEmployeewhere = sqlEmployeewhere + @" and t_FCCFManager.FUserTypeID=3031";
                 var sqlEmployeeCodes = "select FID SID,FName EmployName from t_FCCFManager where 1=1  " + sqlEmployeewhere + " order by  FID";
-                dtEmployee = db.ExecuteDataTable(GetConnectionString(DBName), sqlEmployeeCodes);
+                dtEmployee = db.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), sqlEmployeeCodes);
             }
             else
             {
@@ -120,14 +120,14 @@ namespace DBUtility.WEBEditionName
                                                             from t_FCCFManager s left join t_FCCFManager d on s.FDState=d.FID
                                                             where  s.FDState=@DalamId" + sqlEmployeewhere + @"
                                                             and( s.FName like '%'+@SearchName+'%' or s.FCode like '%'+@SearchName+'%')) aa where 1=1");
-                DataTable dtEmployees = db.ExecuteDataTable(GetConnectionString(DBName), sqlEmployee, s);
+                DataTable dtEmployees = db.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), sqlEmployee, s);
                 Total = Convert.ToInt32(dtEmployees.Rows.Count);
                 string sqlEmployeeCode = string.Format(@"select * from (select s.FID SID,s.FName EmployName,s.FTel EmployPhone,s.FPassword 
                                                             from t_FCCFManager s left join t_FCCFManager d on s.FDState=d.FID
                                                             where  s.FDState=@DalamId" + sqlEmployeewhere + @"
                                                             and( s.FName like '%'+@SearchName+'%' or s.FCode like '%'+@SearchName+'%')) aa where 1=1
                                                             ORDER BY SID OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY ", (data.Page - 1) * data.Limit, data.Limit);
-                dtEmployee = db.ExecuteDataTable(GetConnectionString(DBName), sqlEmployeeCode, s);
+                dtEmployee = db.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), sqlEmployeeCode, s);
             }
             return dtEmployee;
         }
@@ -140,7 +140,7 @@ namespace DBUtility.WEBEditionName
             {
                 sqlStockwhere = sqlStockwhere + @" and t_FCCLocation.FIsStock=1";
                 var sqlStocksCode = "select FID SID,FName StockName from t_FCCLocation where 1=1  " + sqlStockwhere + " order by  FID ";
-                dtStock = db.ExecuteDataTable(GetConnectionString(DBName), sqlStocksCode);
+                dtStock = db.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), sqlStocksCode);
             }
             else
             {
@@ -149,13 +149,13 @@ namespace DBUtility.WEBEditionName
                 string sqlStock = string.Format(@"  select * from (select t1.FID SID,t1.FNumber StockCode,t1.FName StockName 
                                                     from t_FCCLocation t1 left join t_FCCLocation t2 on t1.FParentID=t2.FID where 1=1  " + sqlStockwhere + @"
                                                     and t1.FParentID=@DalamId and( t1.FName like '%'+@SearchName+'%' or t1.FNumber like '%'+@SearchName+'%')) aa where 1=1");
-                DataTable dtStocks = db.ExecuteDataTable(GetConnectionString(DBName), sqlStock, s);
+                DataTable dtStocks = db.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), sqlStock, s);
                 Total = Convert.ToInt32(dtStocks.Rows.Count);
                 string sqlStockCode = string.Format(@"  select * from (select t1.FID SID,t1.FNumber StockCode,t1.FName StockName 
                                                         from t_FCCLocation t1 left join t_FCCLocation t2 on t1.FParentID=t2.FID where 1=1  " + sqlStockwhere + @"
                                                         and t1.FParentID=@DalamId and( t1.FName like '%'+@SearchName+'%' or t1.FNumber like '%'+@SearchName+'%')) aa where 1=1
                                                          ORDER BY SID OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY ", (data.Page - 1) * data.Limit, data.Limit);
-                dtStock = db.ExecuteDataTable(GetConnectionString(DBName), sqlStockCode, s);
+                dtStock = db.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), sqlStockCode, s);
             }
             return dtStock;
         }
