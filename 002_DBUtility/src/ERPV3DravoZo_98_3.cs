@@ -1,6 +1,4 @@
 using Model.Member;
-using DBUtility.EditionRelated;
-using DBUtility.StaticUtility;
 using Model.Companys;
 using Model.Company;
 using System;

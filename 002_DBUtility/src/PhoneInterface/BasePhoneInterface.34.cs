@@ -1,5 +1,3 @@
-using DBUtility.ShoppingClass;
-using DBUtility.TableVersion;
 using Model;
 using static Model.ShoppingClassModel;
 using System;

@@ -5,15 +5,12 @@ using System.Text;
 using System.Data;
 using System.Globalization;
 using Newtonsoft.Json.Linq;
-using DBUtility.Base64Hash;
 using System.Data.SQLite;
 using System.Web;
-using DBUtility.ImageCode;
 using Model;
 using ClassLibraryMD;
 using Newtonsoft.Json;
 using Model.JsonClass;
-using DBUtility.Json;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace DBUtility.PhoneInterface

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using DBUtility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using DBUtility.AccessInterface;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,5 +1,4 @@
 using DBUtility.PhoneInterface;
-using DBUtility.Util;
 using Model;
 using Model.JsonClass;
 using System.Collections.Generic;

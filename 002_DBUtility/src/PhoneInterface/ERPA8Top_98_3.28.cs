@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 
-using DBUtility.Helpler;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,6 +1,4 @@
 using DBUtility.PhoneInterface;
-using DBUtility.PhoneInterface.ERP;
-using DBUtility.SaleInterface;
 using Model.JsonClass;
 using System;
 using System.Data;

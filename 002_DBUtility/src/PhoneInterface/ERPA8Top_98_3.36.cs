@@ -11,16 +11,12 @@ using Model.JsonClass;
 
 using System.IO.Compression;
 using System.Net.Security;
-using static DBUtility.RevealConnStrATUtlity.ComDatabaseInfo;
 using System.Linq;
 using Newtonsoft.Json;
-using DBUtility.Images;
 using System.Security.Cryptography;
 using BaseHash;
 using DBUtility.Helpers;
-using DBUtility.Class;
 using Newtonsoft.Json.Linq;
-using DBUtility.RedView;
 using Support;
 
 

@@ -1,4 +1,3 @@
-using DBUtility.GlobalMethod;
 using Model;
 using Model.JsonClass;
 using System;

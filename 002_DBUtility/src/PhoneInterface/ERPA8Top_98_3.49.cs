@@ -1,6 +1,4 @@
 using ClassLibraryMD;
-using DBUtility.CRConvert;
-using DBUtility.Entity;
 using DBUtility.Tools;
 using DBUtility.Tools.FormConvert;
 using Model.BaseObject;
@@ -10,9 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Data;
-using DBUtility.CloudUpdateData;
 using Newtonsoft.Json.Linq;
-using DBUtility.Write;
 using Model;
 using Support;
 

@@ -5,15 +5,10 @@ using System.Data;
 using System.Data.OleDb;
 using Model;
 using Model.PhoneEntity.Enum;
-using DBUtility.PhoneEnums;
 using Newtonsoft.Json.Linq;
-using DBUtility.PhoneHelpers.Extend;
-using DBUtility.Helper;
 using Newtonsoft.Json;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
-using DBUtility.PhoneService.BasicDataService.BasicDataResultEntity;
-using DBUtility.ConnectServices;
 
 namespace DBUtility.PhoneInterface
 {

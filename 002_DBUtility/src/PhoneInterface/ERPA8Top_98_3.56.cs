@@ -9,7 +9,6 @@ using Model;
 using Model.JsonClass.ERPBillGetInterfaceSendModel;
 using Model.JsonClass;
 using Support;
-using static DBUtility.PhoneHelper;
 
 namespace DBUtility.PhoneInterface
 {

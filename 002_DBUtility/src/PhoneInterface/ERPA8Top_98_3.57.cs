@@ -1,4 +1,3 @@
-using DBUtility.ERPCommonService;
 using Model.JsonClass;
 using System;
 using System.Data;

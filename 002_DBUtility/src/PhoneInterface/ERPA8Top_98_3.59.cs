@@ -5,8 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Model;
 using Model.JsonClass;
-using DBUtility.Utility;
-using DBUtility.QueryUtility;
 
 
 

@@ -12,14 +12,9 @@ using Model;
 using Model.HandClass;
 using Model.StatisticalClass;
 using Model.EveryDayClass;
-using DBUtility.DBManager.OracleMethod.SQL;
 using ClassLibraryMD;
 
-using DBUtility.HighAuthoritySearch;
-using DBUtility.ERP_U8;
-using DBUtility.DBManager.OracleMethod;
 using System.Security.Cryptography;
-using DBUtility.DBManager.SQLServerMethod;
 using DBUtility.PhoneInterface;
 using System.IO.Compression;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
-using DBUtility.LocalFileDB;
 using Model.JsonClass;
 using static Model.UserMgtClassModel;
 using static Model.ShoppingClassModel;

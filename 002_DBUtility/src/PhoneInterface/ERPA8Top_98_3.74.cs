@@ -4,12 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Model;
 using DBUtility;
-using DBUtility.Public;
-using DBUtility.SqlServerDAL;
-using DBUtility.SqlSugar;
-using DBUtility.MDLocalSql.ERP_UFDATA_888_008;
-using DBUtility.PhoneInterface.GetData;
-using DBUtility.MDLocalSql.ERP_UFDATA_008;
 
 namespace DBUtility.PhoneInterface
 {

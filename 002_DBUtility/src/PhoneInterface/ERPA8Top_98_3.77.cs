@@ -1,4 +1,3 @@
-using DBUtility.PhoneEnum;
 using System;
 using System.Data;
 using System.Data.SqlClient;

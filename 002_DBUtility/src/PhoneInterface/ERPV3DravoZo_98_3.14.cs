@@ -1,4 +1,3 @@
-using DBUtility.SqlHelp;
 using Model;
 using Model.JsonClass;
 using Model.Publics;

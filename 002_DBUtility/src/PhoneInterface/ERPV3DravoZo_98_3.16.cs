@@ -12,9 +12,6 @@ using Newtonsoft.Json;
 using System.Security.Cryptography;
 using Model.TopPrint;
 using BaseHash;
-using DBUtility.DesignPrintTmp;
-using DBUtility.PrintManager;
-using DBUtility.PublicMethod;
 using System.Windows.Forms;
 using System.Web;
 

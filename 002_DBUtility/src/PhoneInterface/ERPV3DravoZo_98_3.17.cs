@@ -4,7 +4,6 @@ using DBUtility;
 using System.Data;
 using Model;
 using Model.InfacePhoneClass;
-using DBUtility.Helper;
 using BaseHash;
 using Support;
 //TOP报表98_3

@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using DBUtility.PhoneModel;
-using DBUtility.BasePhoneInterfaceLogic;
 using Model.ResultClass;
 using Model.JsonClass;
 using Support;

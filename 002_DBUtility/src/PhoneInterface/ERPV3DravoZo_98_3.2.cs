@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.SQLite;
 using Newtonsoft.Json.Linq;
 using Model.SqliteModel;
-using DBUtility.BaseHashAPI;
-using DBUtility.BaseSQLliteDAL;
 using ClassLibraryMD;
 using Support;
 

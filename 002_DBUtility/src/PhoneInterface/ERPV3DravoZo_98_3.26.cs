@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using DBUtility.XML;
 using System.Data;
 using Model.BaseClass;
 using Model.JsonClass;

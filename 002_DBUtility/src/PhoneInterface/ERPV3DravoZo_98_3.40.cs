@@ -6,7 +6,6 @@ using System;
 using System.Security.Cryptography;
 using System.Text;
 using System.Linq;
-using DBUtility.Erps;
 using Model.Erps;
 using DBUtility.PhoneInterface;
 using DBUtility;

@@ -3,21 +3,11 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using DBUtility.ExtentionMethods;
-using DBUtility.Share.C2C1.StorageCabinet;
-using DBUtility.Share.C2C1.Note;
-using DBUtility.Share.C2C1.TreasuryAsset;
 using DBUtility;
-using DBUtility.Share.C2C1.Setting;
 using DBUtility.PhoneInterface;
-using DBUtility.Share.C2C1.StorageCabinet.BusinessFoodDetail;
-using DBUtility.Share.C2C1.StorageCabinet.OptimumBusiness;
-using DBUtility.Share.C2C1.NoteOperation;
 using Model.JsonClass;
-using DBUtility.SystemManage;
 using Newtonsoft.Json;
 using Model.ModelClass.SqlHelper;
-using DBUtility.DataAccess;
 using Support;
 namespace DBUtility.PhoneInterface
 {

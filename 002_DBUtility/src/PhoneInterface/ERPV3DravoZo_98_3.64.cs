@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using DBUtility.PhoneInterface.RequestClass;
 using static Model.ShoppingClassModel;
-using DBUtility.PhoneInterface.BaseClass.V3I;
 using Support;
 
 namespace DBUtility.PhoneInterface {

@@ -4,14 +4,7 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Web;
 using DBUtility;
-using DBUtility.DBHelp.SupportDB;
-using DBUtility.Ent;
-using DBUtility.Helper;
-using DBUtility.IBase;
-using DBUtility.Ope;
 using DBUtility.PhoneInterface;
-using DBUtility.Serialize;
-using DBUtility.Tool;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,4 +1,3 @@
-using DBUtility.Class;
 using static DBUtility.Common;
 using Model;
 using Model.AppModel;

@@ -9,10 +9,8 @@ using Model;
 using Model.ERPV3;
 using Model.JsonClass;
 using Model.POSClass;
-using DBUtility.DataLogic;
 using Model.VIPClass;
 using static Model.ShoppingClassModel;
-using DBUtility.VIP;
 using Support;
 namespace DBUtility.PhoneInterface
 {

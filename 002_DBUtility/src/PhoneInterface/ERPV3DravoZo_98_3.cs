@@ -3,7 +3,6 @@ using System.Data.SQLite;
 using Model;
 using System.Collections;
 using Newtonsoft.Json.Linq;
-using DBUtility.BLL.SuperCodeVerify;
 
 namespace DBUtility.PhoneInterface
 {

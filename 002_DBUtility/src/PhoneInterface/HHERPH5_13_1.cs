@@ -11,7 +11,6 @@ using System.Net.Cache;
 using Newtonsoft.Json;
 using System.Drawing.Imaging;
 using Ionic.Zip;
-using DBUtility.ServiceSoap12;
 namespace DBUtility.PhoneInterface
 {
     class HHERPH5_13_1 : HHERP_13_0

@@ -7,8 +7,6 @@ using System.Text;
 using Model;
 using DBUtility.SqliteHelper;
 using System.Data.SqlClient;
-using DBUtility.Sqlite;
-using DBUtility.PhoneInterface.Helper;
 using Model.JsonClass;
 
 namespace DBUtility.PhoneInterface

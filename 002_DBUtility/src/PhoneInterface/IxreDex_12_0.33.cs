@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using Model.JsonClass;
 using Support;
-using DBUtility.ImageUtility;
 
 namespace DBUtility.PhoneInterface
 {

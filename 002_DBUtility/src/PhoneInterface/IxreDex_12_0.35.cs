@@ -5,7 +5,6 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using DBUtility.SqlDataImp;
 using Model;
 using Support;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Model.JsonClass;
-using DBUtility.MiddleDBBase;
 using System.Data.Common;
 
 namespace DBUtility.PhoneInterface

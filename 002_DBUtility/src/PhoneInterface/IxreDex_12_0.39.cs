@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data.Sql;
 using Newtonsoft.Json;
 using Model.JsonClass;
-using DBUtility.InterfaceProcess;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using DBUtility.DB;
 using Model;
 using Model.JsonClass;
 using Support;

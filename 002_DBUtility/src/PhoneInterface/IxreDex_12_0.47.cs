@@ -4,7 +4,6 @@ using System.Data;
 using Model;
 using Model.JsonClass;
 using DBUtility;
-using DBUtility.BaseClass;
 using ClassLibraryMD;
 
 namespace DBUtility.PhoneInterface

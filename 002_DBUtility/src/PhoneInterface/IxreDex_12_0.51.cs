@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Data;
-using DBUtility.COM;
-using DBUtility.WeighInterface;
 namespace DBUtility.PhoneInterface
 {
     public partial class IxreDex_12_0 : BasePhoneInterface

@@ -1,6 +1,5 @@
 using ClassLibraryMD;
 using DBUtility.PhoneInterface;
-using DBUtility.Untity;
 using Model;
 using Model.JsonClass;
 using Support;

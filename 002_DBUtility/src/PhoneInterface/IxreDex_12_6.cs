@@ -1,4 +1,3 @@
-using DBUtility.Util;
 using Model.JsonClass;
 using System;
 using System.Collections;

@@ -1,4 +1,3 @@
-using DBUtility.Model;
 using Model;
 using Model.JsonClass;
 using Support;

@@ -1,4 +1,3 @@
-using DBUtility.PhoneInferface;
 using Model.JsonClass;
 using Support;
 using System;

@@ -1,4 +1,3 @@
-using DBUtility.Framework;
 using Model.Document;
 using System;
 using System.Data;

@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using Model.JsonClass;
 using Model.SQLite;
-using DBUtility.ExtensionClass;
 using System.Linq;
 
 namespace DBUtility.PhoneInterface

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using DBUtility.ModelHandler;
 using Model.JsonClass;
 using Support;
 

@@ -1,10 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using DBUtility.JsonFactory;
-using DBUtility.PhoneInterface.BaseData;
-using DBUtility.PhoneInterface.CmbObject;
-using DBUtility.PhoneInterface.TallyObject;
 using Model;
 using Model.BaseData;
 using Model.JsonClass;

@@ -1,4 +1,3 @@
-using DBUtility.Entity;
 using Model.JsonClass;
 using Support;
 using System;

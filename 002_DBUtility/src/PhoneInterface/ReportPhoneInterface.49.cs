@@ -1,4 +1,3 @@
-using DBUtility.BLL;
 using Model;
 using Model.CommSearchModel;
 using Model.JsonClass;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using Model.JsonClass;
 using Model.OtherClass;
-using DBUtility.ExcelHelper;
 using Support;
 namespace DBUtility.PhoneInterface
 {

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using DBUtility.DBBase;
 using System.Collections;
-using DBUtility.MyException;
-using DBUtility.MyBLL;
 using System.Windows.Forms;
 using Model;
 namespace DBUtility.PhoneInterface

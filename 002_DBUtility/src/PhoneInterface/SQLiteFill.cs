@@ -1,4 +1,3 @@
-using DBUtility.Adapter;
 using System;
 using System.Data;
 

@@ -1,8 +1,6 @@
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using DBUtility;
-using DBUtility.Json;
-using DBUtility.SelteVex;
 namespace DBUtility.WEBEditionName
 {
     partial class BtypeTagUpdater : WebEditionUserQuery

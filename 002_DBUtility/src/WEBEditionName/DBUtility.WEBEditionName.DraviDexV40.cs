@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Model;
 using System.Data.SqlClient;
-using DBUtility.PosPrint;
 
 namespace DBUtility.WEBEditionName
 {

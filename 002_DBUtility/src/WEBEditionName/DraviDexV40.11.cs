@@ -1,5 +1,4 @@
 using BaseHash;
-using DBUtility.Class;
 using Model;
 using System;
 using System.Data;

@@ -10,7 +10,6 @@ using System.Data.SQLite;
 using Ionic.Zip;
 using ICSharpCode.SharpZipLib.Zip;
 using Model;
-using DBUtility.ExcelCommon;
 
 namespace DBUtility.WEBEditionName
 {

@@ -4,7 +4,6 @@ using System.Text;
 using Model;
 using System.Data;
 using System.Data.SqlClient;
-using DBUtility.Base;
 
 namespace DBUtility.WEBEditionName
 {

@@ -1,6 +1,4 @@
 using BaseHash;
-using DBUtility.ERP;
-using DBUtility.Util;
 using ICSharpCode.SharpZipLib.Zip;
 using Ionic.Zip;
 using Model.Control;

@@ -10,7 +10,6 @@ using Model.Web_MD_OPEN;
 using Newtonsoft.Json;
 using static Model.Web_Query;
 using System.Management;
-using DBUtility.WmsToerp;
 using Newtonsoft.Json.Linq;
 using Model.WFM;
 using Model.WebService;

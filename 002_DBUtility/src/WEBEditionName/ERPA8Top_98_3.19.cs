@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DBUtility.CommonWEB;
 using System.Data.SqlClient;
 using System.Data;
 using System.Globalization;

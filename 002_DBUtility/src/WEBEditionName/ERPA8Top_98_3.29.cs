@@ -3,7 +3,6 @@ using System.Text;
 using System.Data;
 using System.Security.Cryptography;
 using System.Data.OleDb;
-using DBUtility.Components;
 
 namespace DBUtility.WEBEditionName
 {

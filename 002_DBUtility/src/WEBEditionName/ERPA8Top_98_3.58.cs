@@ -3,21 +3,12 @@ using System;
 using System.Data;
 using System.Text;
 using System.Linq;
-using DBUtility.WEBAPIName;
-using DBUtility.Print;
-using DBUtility.WEBEditionName.FunctionPublic;
-using DBUtility.WEBEditionName.AppClient;
-using DBUtility.WEBEditionName.PDA;
-using DBUtility.WEBEditionName.AppPrint;
 using Newtonsoft.Json;
-using DBUtility.FunctionCommon;
 using System.Data.SQLite;
-using DBUtility.WEBEditionName.EntityFunction;
 using System.Management;
 using System.ComponentModel.Design;
 
 using DBUtility.WEBEditionName;
-using DBUtility.WEBEditionName.D1Top;
 
 namespace DBUtility.WEBEditionName
 {

@@ -1,5 +1,4 @@
 using System.Data;
-using DBUtility.BaseName;
 using DBUtility.WEBEditionName.Lookups;
 using static Model.Web_Query;
 

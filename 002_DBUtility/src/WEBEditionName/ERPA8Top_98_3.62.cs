@@ -1,5 +1,4 @@
 using ClassLibraryMD;
-using DBUtility.WEBEditionName.GetCustomDataSetName;
 using System;
 using System.Data;
 using System.Text;

@@ -3,7 +3,6 @@ using System.Text;
 using System.Data;
 using System.Data.SQLite;
 using Model;
-using DBUtility.JsonHelper;
 using Newtonsoft.Json.Linq;
 using System.Web.Script.Serialization;
 

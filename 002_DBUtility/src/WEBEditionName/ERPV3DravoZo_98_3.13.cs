@@ -1,4 +1,3 @@
-using DBUtility.Model;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;

@@ -12,7 +12,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
 using Object = System.Object;
-using DBUtility.RemoteAceessWebRef;
 using Point = System.Drawing.Point;
 using System.Data.SqlClient;
 using System.Management;

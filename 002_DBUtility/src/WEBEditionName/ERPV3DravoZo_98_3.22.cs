@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using DBUtility.WebNovelClassInject;
 namespace DBUtility.WEBEditionName
 {
     internal partial class ERPV3DravoZo_98_3 : BaseWEBEditionName

@@ -5,7 +5,6 @@ using DBUtility;
 using System.Data;
 using Model;
 using System.Data.SqlClient;
-using DBUtility.APP;
 using ClassLibraryMD;
 
 namespace DBUtility.WEBEditionName

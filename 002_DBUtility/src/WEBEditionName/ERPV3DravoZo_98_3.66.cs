@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.SQLite;
-using DBUtility.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using DBUtility;

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Data;
 using System.Data.Odbc;
-using DBUtility.WEBFunctionName;
 using DBUtility.WEBEditionName.Lookups;
 namespace DBUtility.WEBEditionName
 {

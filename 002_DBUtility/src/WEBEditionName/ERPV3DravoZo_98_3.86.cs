@@ -1,7 +1,4 @@
 using ClassLibraryMD;
-using DBUtility.ERPV3IBLL;
-using DBUtility.ERPV3IDAL;
-using DBUtility.MD;
 using Model;
 using System;
 using System.Data;

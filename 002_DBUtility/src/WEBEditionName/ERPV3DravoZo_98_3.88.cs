@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Model;
 using Model.ReportFormsOther;
-using DBUtility.Model;
 using static Model.Belrator_Select_Model;
 using Model.ReportFormsSource;
 using Model.Additional;

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using DBUtility.ModelSDKService;
 using Model.Enume;
 using System.Linq;
-using DBUtility.util;
 using ClassLibraryMD;
 using Model.Web_Result;
 using Model;
@@ -13,9 +11,7 @@ using Newtonsoft.Json;
 using static Model.Web_Query;
 using Model.Web_Result.I_Project.B_DB;
 using Model.Web_Query.I_Query_DB;
-using DBUtility.other;
 using System.Text;
-using DBUtility.util.Cache;
 
 namespace DBUtility.WEBEditionName
 {

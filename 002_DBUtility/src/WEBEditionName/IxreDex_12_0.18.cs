@@ -1,4 +1,3 @@
-using DBUtility.IModel;
 using Support;
 using System;
 using System.Collections;

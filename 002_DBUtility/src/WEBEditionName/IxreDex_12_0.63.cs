@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DBUtility.Help;
 
 namespace DBUtility.WEBEditionName
 {

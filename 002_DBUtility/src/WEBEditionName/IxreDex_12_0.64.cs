@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
-using DBUtility.DBOperate;
 using System.Data.Common;
 using Model;
 namespace DBUtility.WEBEditionName

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using DBUtility.CommandEx;
 using DBUtility.WEBEditionName.Lookups;
 using Model;
 

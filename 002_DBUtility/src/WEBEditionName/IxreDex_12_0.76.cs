@@ -1,13 +1,9 @@
-using DBUtility.Interface;
-using DBUtility.FieldAdd;
 using System;
 using System.Data;
 using System.Web;
 using System.Web.Security;
 using System.Data.SQLite;
-using DBUtility.ExtendModel;
 using static DBUtility.Common;
-using DBUtility.WebAPI;
 
 namespace DBUtility.WEBEditionName
 {

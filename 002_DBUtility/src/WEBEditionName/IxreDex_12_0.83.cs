@@ -4,9 +4,7 @@ using System.Text;
 using Model.ATMDispatchBill;
 using Model;
 using System.Data;
-using DBUtility.DBRelated;
 using static Model.Web_Query;
-using DBUtility.Replace;
 
 namespace DBUtility.WEBEditionName
 {

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Model;
 using Model.View;
-using DBUtility.MessageEnum;
 using Model.Sys;
 using Newtonsoft.Json;
 using static Model.Web_Query;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DBUtility.Methods;
 using System.Data;
 
 namespace DBUtility.WEBEditionName

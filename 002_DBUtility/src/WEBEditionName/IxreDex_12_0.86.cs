@@ -1,5 +1,3 @@
-using DBUtility.Controled;
-using DBUtility.ReportSetting;
 using Model;
 using Support;
 using System;

@@ -3,17 +3,14 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using DBUtility.PubMethod;
 using Model;
 using Model.ModelApp;
 using Model.ModelVchType;
-using DBUtility.Default;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
 
-using DBUtility.Default.OrCode;
 
 
 using Model.EquityModel;
@@ -23,11 +20,9 @@ using System.Web.Services;
 using Newtonsoft.Json.Schema;
 using System.IO.Compression;
 using BaseHash;
-using DBUtility.OrLaw;
 using Model.ModelBC;
 
 using Model.ModelSaleStat;
-using DBUtility.Themedefinition;
 namespace DBUtility.WEBEditionName
 {
     public partial class IxreDex_12_0 : BaseWEBEditionName

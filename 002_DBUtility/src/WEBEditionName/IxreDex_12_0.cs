@@ -1,5 +1,3 @@
-using DBUtility.LORRAREX;
-using DBUtility.IXVOVIO;
 using Model;
 using Model.IXVOVIO;
 using static Model.Web_Query;

@@ -1,4 +1,3 @@
-using DBUtility.helper;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,10 +1,8 @@
 using System;
 using System.Data;
-using DBUtility.Rule;
 using System.IO;
 using System.Text;
 using Microsoft.Win32;
-using DBUtility.WebRecordLog;
 using DBUtility.WEBEditionName.Lookups;
 
 namespace DBUtility.WEBEditionName

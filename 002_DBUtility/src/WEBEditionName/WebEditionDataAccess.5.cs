@@ -1,4 +1,3 @@
-using DBUtility.ToolEditionName;
 using static Model.Web_Query;
 using System;
 using System.Data;

@@ -1,7 +1,3 @@
-using DBUtility.CustomConfig;
-using DBUtility.Model;
-using DBUtility.Model.CMBMembers;
-using DBUtility.Model.CMBRPD;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,5 +1,3 @@
-using DBUtility.DAL;
-using DBUtility.Helper;
 using System;
 using System.Data;
 using System.Data.SqlClient;

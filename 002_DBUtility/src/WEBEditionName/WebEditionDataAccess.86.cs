@@ -1,5 +1,4 @@
 using Model;
-using DBUtility.SqliteTable;
 using System;
 using System.Data;
 using DBUtility;
