@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace BRITEVEL
+{
+    partial class ResultPayQrCode
+    {
+        internal static readonly string qrcode = "";
+        internal static readonly string sdkOrderNo = "";
+    }
+}

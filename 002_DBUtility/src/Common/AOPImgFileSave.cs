@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal class AOPImgFileSave
+    {
+        public AOPImgFileSave()
+        {
+        }
+
+        public void UploadImg(object organizeId, string dBImgUrl, byte[] tempFileByteArry, string thumbnailImgName, int p0)
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class AloneBillposting
+    {
+        public static DataTable AloneBillpostingDMSTemp(object p0, string p1, string vchcode, string billIndexType, DataTable dt)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), billIndexType).Tables[0];
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal class AltMobileMatcher
+    {
+        public string MatchesAltMobile { get; set; }
+        public string mobile { get; set; }
+
+        public AltMobileMatcher()
+        {
+        }
+    }
+}

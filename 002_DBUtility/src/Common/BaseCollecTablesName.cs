@@ -1,0 +1,46 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class BaseCollecTablesName
+    {
+        public static class DayReport
+        {
+            public static string GetCode4CollecID(object account)
+            {
+                return "";
+            }
+        }
+
+        public static class StockBillFlow
+        {
+            public static object GetSaveCode(object account)
+            {
+                return default(object);
+            }
+        }
+
+        public static class WxCgBillFlow
+        {
+            public static object GetSaveCode(object account)
+            {
+                return default(object);
+            }
+        }
+
+        public static class WxZysbUnChkBill
+        {
+            public static object GetSaveCode(object account)
+            {
+                return default(object);
+            }
+        }
+    }
+}

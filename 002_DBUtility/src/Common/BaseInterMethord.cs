@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class BaseInterMethord
+    {
+        public static void ChangeDataSourceStoreNumber(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object p1, object storenum)
+        {
+        }
+
+        public static bool IsOutLineArea(object storenum, object p0)
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class BasePublicFangFa
+    {
+        public static class cSQLHelper
+        {
+            public static DataSet Query(object p0, string sql)
+            {
+                return DbHelperSQL.Query(Convert.ToString(p0), sql);
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class BaseUtlity
+    {
+        public static bool BaseExtractProType(DBUtility.WEBEditionName.ERPA8Top_98_3 p0, string dBName)
+        {
+            return false;
+        }
+
+        public static bool CreatepromeoDalete(DBUtility.WEBEditionName.ERPA8Top_98_3 p0, string dBName)
+        {
+            return false;
+        }
+
+        public static bool DeltetePromoOrProTyep(DBUtility.WEBEditionName.ERPA8Top_98_3 p0, string dBName, string typeuseruuID)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, typeuseruuID) > 0;
+        }
+    }
+}

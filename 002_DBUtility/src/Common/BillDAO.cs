@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class BillDAO
+    {
+        public static DataTable query(object sqlHelper, string p0, string p1, string p2, Type p3, object eventID, Dictionary<string, object> parameters)
+        {
+            return new DataTable();
+        }
+    }
+}

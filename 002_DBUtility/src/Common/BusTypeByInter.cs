@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class BusTypeByInter
+    {
+        public static class DW
+        {
+            public static string ToString()
+            {
+                return "";
+            }
+        }
+    }
+}

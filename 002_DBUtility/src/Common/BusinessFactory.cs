@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class BusinessFactory
+    {
+        public static DBUtility.PhoneInterface.BasePhoneInterface GetBasePhoneInterface(string editionName)
+        {
+            return default(DBUtility.PhoneInterface.BasePhoneInterface);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal class COMMONDBTABLE
+    {
+        public COMMONDBTABLE()
+        {
+        }
+
+        public DataTable GetCommonDbTable(string dbName, string dbTable, string p0)
+        {
+            return DbHelperSQL.Query(dbName, p0).Tables[0];
+        }
+    }
+}

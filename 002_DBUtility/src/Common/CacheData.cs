@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class CacheData
+    {
+        public static DbHelperSQL GetDbhelper(string dBName)
+        {
+            return new DbHelperSQL(dBName);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal class CarLoadRowFilter
+    {
+        public string Matches { get; set; }
+        public DataRow Row { get; set; }
+
+        public CarLoadRowFilter()
+        {
+        }
+    }
+}

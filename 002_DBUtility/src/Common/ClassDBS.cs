@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ClassDBS
+    {
+        public static DataTable GetDataTable(object p0, string t_BILLTYPE, string dBName)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), t_BILLTYPE).Tables[0];
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ClassUser
+    {
+        public static string GetAreaCaptionMainStc(object userID)
+        {
+            return "";
+        }
+
+        public static object GetAreaMainStc(string sqlOrClause, string p0)
+        {
+            return default(object);
+        }
+
+        public static object GetOrderMainStc(object userID)
+        {
+            return default(object);
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ClsPub
+    {
+        public static string CombinSqlStr(string[] sqlHead)
+        {
+            return Convert.ToString(sqlHead);
+        }
+
+        public static string CombinSqlStr(string p0, string p1, string p2)
+        {
+            return "";
+        }
+
+        public static char CombinSqlStr(string p0, string p1, string p2, string p3, string p4, object p5, string p6)
+        {
+            return default(char);
+        }
+
+        public static DataTable ExecDataTable(object p0, string sql)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+        }
+
+        public static int ExecSqlTran(object p0, string p1)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+        }
+
+        public static int ExecSqlTran(object p0, string sql, byte[] imgimageBytes)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class Comm
+    {
+        public static ArrayList GetTables()
+        {
+            return new ArrayList();
+        }
+
+        public static bool IfContine(string strWhere)
+        {
+            return false;
+        }
+
+        public static string WhereIn(object sJTCODES, string p0, string p1)
+        {
+            return "";
+        }
+
+        public static bool arraylistIsOrIfContain(ArrayList tN, string p0)
+        {
+            return false;
+        }
+
+        public static bool isChairmanType(object p0)
+        {
+            return false;
+        }
+    }
+}

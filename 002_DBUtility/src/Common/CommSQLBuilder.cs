@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class CommSQLBuilder
+    {
+        public static string GetSignTotalDatadalSql(DBUtility.PhoneInterface.BasePhoneInterface p0, string dbName, string beginDate, string endDate, string userID, string loginID)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, loginID));
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class CommonBase
+    {
+        public static object Method_ColExists(string p0, string p1)
+        {
+            return default(object);
+        }
+
+        public static object Method_DBExists(string tradeHistoryName)
+        {
+            return default(object);
+        }
+
+        public static string Method_GetDataByPageCommon(string p0, string p1, int pageSize, int page, string sqlWhere)
+        {
+            return "";
+        }
+
+        public static string Method_GetRowCountByCondition(string p0)
+        {
+            return "";
+        }
+    }
+}

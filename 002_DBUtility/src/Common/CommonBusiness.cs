@@ -1,0 +1,58 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class CommonBusiness
+    {
+        public static void ExecuteSql(object p0, string p1)
+        {
+        }
+
+        public static object GetDataTable(string dBName, string sql1)
+        {
+            return DbHelperSQL.GetSingle(dBName, sql1);
+        }
+
+        public static object GetSingle(object p0, string sql1)
+        {
+            return DbHelperSQL.GetSingle(Convert.ToString(p0), sql1);
+        }
+
+        public static int IfDate2Time(object p0, DateTime now, string p1)
+        {
+            return 0;
+        }
+
+        public static DataTable ToDataTable(object p0)
+        {
+            return new DataTable();
+        }
+
+        public static string ToDateString(string starttime)
+        {
+            return Convert.ToString(starttime);
+        }
+
+        public static object ToDateTime(string p0)
+        {
+            return default(object);
+        }
+
+        public static int ToInt32(int p0)
+        {
+            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+        }
+
+        public static string ToString(object p0)
+        {
+            return Convert.ToString(p0);
+        }
+    }
+}

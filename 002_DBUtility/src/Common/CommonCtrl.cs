@@ -1,0 +1,39 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class CommonCtrl
+    {
+        public static object GetBillType(object billNumber)
+        {
+            return default(object);
+        }
+
+        public static object GetNewSqlParameter(string p0, object serial)
+        {
+            return default(object);
+        }
+
+        public static bool IsNullOrEmpty(object dbName)
+        {
+            return string.IsNullOrEmpty(Convert.ToString(dbName));
+        }
+
+        public static bool IsNullOrEmpty(string p0, string empty)
+        {
+            return false;
+        }
+
+        public static object SwitchDBName(string dbName)
+        {
+            return default(object);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class CommonEasyDBBLL
+    {
+        public static DataTable GetPageDataWithReport(object p0, string departmentStr, DataTable dt, Dictionary<string, object> dic)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), departmentStr).Tables[0];
+        }
+    }
+}

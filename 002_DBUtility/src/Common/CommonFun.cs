@@ -1,0 +1,68 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class CommonFun
+    {
+        public static string CSObjToString(object p0)
+        {
+            return Convert.ToString(p0);
+        }
+
+        public static object GetCSFromDB(object userCode, object p0)
+        {
+            return default(object);
+        }
+
+        public static DateTime GetDateTime(string strdate)
+        {
+            return DateTime.TryParse(Convert.ToString(strdate), out DateTime d) ? d : DateTime.MinValue;
+        }
+
+        public static DbHelperSQL GetDbHelper(object dataFlag)
+        {
+            return new DbHelperSQL(Convert.ToString(dataFlag));
+        }
+
+        public static string GetSql(string p0, object sqllist)
+        {
+            return "";
+        }
+
+        public static string GetSql(string p0, string p1, string p2)
+        {
+            return "";
+        }
+
+        public static string GetSql(string sqlList, string p0, string p1, string p2)
+        {
+            return "";
+        }
+
+        public static string ObjectToString(Model.PubInterModel model)
+        {
+            return Convert.ToString(model);
+        }
+
+        public static class Comm
+        {
+            public static readonly string CusTye = "";
+            public static readonly string isnull = "";
+        }
+
+        public static class DBConnectString
+        {
+            public static string GetSqlConn(string dBName)
+            {
+                return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class CommonFunc
+    {
+        public static object Base64Decode(string dBName)
+        {
+            return default(object);
+        }
+
+        public static class BaseCacheData
+        {
+            public static object GetWebSettingValueFromDbName(object p0, string p1)
+            {
+                return DbHelperSQL.GetSingle(Convert.ToString(p0), p1);
+            }
+        }
+    }
+}

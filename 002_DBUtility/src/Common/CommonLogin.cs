@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class CommonLogin
+    {
+        public static class CommonHelp
+        {
+            public static DbHelperSQL GetDbHelp(string dBName)
+            {
+                return new DbHelperSQL(dBName);
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class CommonUtils
+    {
+        public static string Format(object p0, string p1, string p2)
+        {
+            return "";
+        }
+
+        public static string GetBillGeneralBillTypeState(string billType, string dBName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
+        }
+
+        public static string GetCarLoadBillType(string billType, string dBName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
+        }
+    }
+}

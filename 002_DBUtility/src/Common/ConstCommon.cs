@@ -1,0 +1,31 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ConstCommon
+    {
+        public static readonly string sDes3key = "";
+
+        public static string GetDesradioFiled(object pluid, object p0)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), Convert.ToString(pluid)));
+        }
+
+        public static int JudgmentDate(object serperiod)
+        {
+            return 0;
+        }
+
+        public static string sqlWhere(object p0, object sDes3key, object type)
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ConverHelper
+    {
+        public static string ToTrim(object p0)
+        {
+            return p0 == null ? "" : p0.ToString().Trim();
+        }
+    }
+}

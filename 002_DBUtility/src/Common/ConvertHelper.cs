@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ConvertHelper
+    {
+        public static string ConToString(object p0)
+        {
+            return Convert.ToString(p0);
+        }
+
+        public static string StringToInt(object money, int p0)
+        {
+            return "";
+        }
+
+        public static object ToDouble(object p0)
+        {
+            return default(object);
+        }
+
+        public static string ToString(object vchType)
+        {
+            return Convert.ToString(vchType);
+        }
+    }
+}

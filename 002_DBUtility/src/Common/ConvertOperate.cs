@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ConvertOperate
+    {
+        public static object DataSetToDataTable(object p0)
+        {
+            return default(object);
+        }
+
+        public static int GetConvertInt32(object p0)
+        {
+            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+        }
+    }
+}

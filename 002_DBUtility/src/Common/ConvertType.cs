@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ConvertType
+    {
+        public static decimal ToDecimal(object p0)
+        {
+            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
+        }
+
+        public static int ToInt(object p0)
+        {
+            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+        }
+
+        public static long ToInt64(object p0)
+        {
+            return 0;
+        }
+
+        public static string ToString(object allocationType)
+        {
+            return Convert.ToString(allocationType);
+        }
+    }
+}

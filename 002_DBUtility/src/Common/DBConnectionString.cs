@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DBConnectionString
+    {
+        public static readonly string DbCustomerDataHHOperatorNum = "";
+
+        public static object GetCon(string dBName)
+        {
+            return default(object);
+        }
+    }
+}

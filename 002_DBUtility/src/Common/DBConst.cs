@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DBConst
+    {
+        public static readonly string PriceDecimals = "";
+        public static readonly string QtyDecimals = "";
+
+        public static string CONST_STRING(object dis_Id)
+        {
+            return Convert.ToString(dis_Id);
+        }
+    }
+}

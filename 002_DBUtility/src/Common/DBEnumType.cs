@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DBEnumType
+    {
+        public static class BillMainType
+        {
+            public static readonly string 调度单 = "";
+        }
+
+        public static class MainTableType
+        {
+            public static readonly string PurchaseDetails = "";
+        }
+
+        public static class SearchType
+        {
+            public static readonly string ParentIDEqualTo = "";
+        }
+    }
+}

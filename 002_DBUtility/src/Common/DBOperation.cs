@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DBOperation
+    {
+        public static DataTable GetDataTable(DataTable p0)
+        {
+            return p0;
+        }
+
+        public static string GetSqlParameters(object p0, string str)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), str));
+        }
+    }
+}

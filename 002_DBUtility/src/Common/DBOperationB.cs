@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DBOperationB
+    {
+        public static int Counts(string dbName, object p0)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, Convert.ToString(p0)));
+        }
+
+        public static object ExecuteProc(string dbName, string p0, DataTable resultDataTable, Dictionary<string, object> parameters)
+        {
+            return default(object);
+        }
+
+        public static string ExecuteSqlTran(string dbName, List<string> sqlStringList)
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DBQuery
+    {
+        public static DataTable GetDataSet(object p0, string p1, DataTable dt)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+        }
+
+        public static object LinkTypeSys(string dbName)
+        {
+            return default(object);
+        }
+
+        public static class StringQuery
+        {
+            public static string NewStr()
+            {
+                return "";
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DBSQLServerHelper
+    {
+        public static object ExecuteScalar(object p0, string eidSql)
+        {
+            return DbHelperSQL.GetSingle(Convert.ToString(p0), eidSql);
+        }
+
+        public static string GetConnectionString(string dBName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+        }
+
+        public static DataTable GetDataTable(string sql)
+        {
+            return new DataTable();
+        }
+
+        public static DataTable GetDataTable(object p0, string procName)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), procName).Tables[0];
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal class DBTable
+    {
+        public DBTable()
+        {
+        }
+
+        public string GetRecordCount(string dBName, string table, int p0)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, table));
+        }
+
+        public int RowUpDate(string dbName, string baseInfo)
+        {
+            return DbHelperSQL.ExecuteSql(dbName, baseInfo);
+        }
+    }
+}

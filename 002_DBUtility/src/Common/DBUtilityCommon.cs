@@ -1,0 +1,37 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DBUtilityCommon
+    {
+        public static object FromSingleTable(string dbName, string sql, int p0)
+        {
+            return DbHelperSQL.GetSingle(dbName, sql);
+        }
+
+        public static bool XmlSqlExecuteProcedure(string dbName, string p0, IDataParameter[] param)
+        {
+            return DbHelperSQL.ExecuteSql(dbName, p0) > 0;
+        }
+
+        public static class T
+        {
+            public static object ParameterChar(string p0, string operatorId)
+            {
+                return default(object);
+            }
+
+            public static string SqlString(string p0, string billType, string billNumberId)
+            {
+                return "";
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DBUtilityFixation
+    {
+        public static class Common
+        {
+            public static class CommonDbUtility
+            {
+                public static bool IsNulldb(object dEPID)
+                {
+                    return string.IsNullOrEmpty(Convert.ToString(dEPID));
+                }
+            }
+        }
+    }
+}

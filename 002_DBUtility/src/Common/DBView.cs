@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DBView
+    {
+        public static readonly string SELECT = "";
+        public static readonly string UNIONALL = "";
+
+        public static string GetBuyMoPtypeBtypePriceList()
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DataAuthority
+    {
+        public static void GetListUsers(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object dBName, object dateUnit)
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DataConn
+    {
+        public static object GetCon(string dbName)
+        {
+            return default(object);
+        }
+
+        public static object GetStringByNum(int i, int p0)
+        {
+            return default(object);
+        }
+    }
+}

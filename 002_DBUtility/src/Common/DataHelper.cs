@@ -1,0 +1,59 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DataHelper
+    {
+        public static DataTable ArrayListToDataTable(object p0)
+        {
+            return new DataTable();
+        }
+
+        public static string ConnectionStringLocalTransaction(string dBName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+        }
+
+        public static int ExecuteSqlNoLog(object p0, string p1)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+        }
+
+        public static object GetSingle(object p0, string strSql, string dBName)
+        {
+            return DbHelperSQL.GetSingle(dBName, Convert.ToString(p0));
+        }
+
+        public static object GetSingleNoLog(object p0, string sql)
+        {
+            return DbHelperSQL.GetSingle(Convert.ToString(p0), sql);
+        }
+
+        public static DataTable QueryDatable(object p0, string sqlRecord)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sqlRecord).Tables[0];
+        }
+
+        public static DataSet QueryDatasetNoLog(object p0, string p1)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+        }
+
+        public static DataSet RunSqlDataSetOnline(object p0, string strSql, string dBName)
+        {
+            return DbHelperSQL.Query(dBName, Convert.ToString(p0));
+        }
+
+        public static int RunSqlOnline(object p0, string str_sql, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, Convert.ToString(p0));
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DataList
+    {
+        public static DataTable ConvertMyDataTable(object p0)
+        {
+            return new DataTable();
+        }
+
+        public static object GetMessageText(Exception ex)
+        {
+            return default(object);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DataType
+    {
+        public static bool ConvertToBool(string p0)
+        {
+            return false;
+        }
+
+        public static int GetInt(object p0)
+        {
+            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+        }
+
+        public static string GetString(object p0)
+        {
+            return Convert.ToString(p0);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DatabaseOperate
+    {
+        public static int ExecuteSql(object p0, string sql)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
+        }
+
+        public static DataSet QuerySql(object p0, string sql5)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql5);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DbHelperCMBV
+    {
+        public static int ExecuteSql(string dBName, string p0)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, p0);
+        }
+
+        public static object GetSingle(string dBName, string name)
+        {
+            return DbHelperSQL.GetSingle(dBName, name);
+        }
+
+        public static DataSet Query(string dBName, string p0)
+        {
+            return DbHelperSQL.Query(dBName, p0);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DbHelperMs
+    {
+        public static DataSet Query(string _SaleRightSql, string dBName)
+        {
+            return DbHelperSQL.Query(dBName, _SaleRightSql);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DbHelperSQL_MD
+    {
+        public static DataTable ExecuteTable(string dBName, string sql)
+        {
+            return DbHelperSQL.Query(dBName, sql).Tables[0];
+        }
+
+        public static DataTable ExecuteTable(string dbName, string p0, DataTable ds)
+        {
+            return DbHelperSQL.Query(dbName, p0).Tables[0];
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DbHelperSQLs
+    {
+        public static DataSet ExecuteDataset(object p0, string p1)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+        }
+
+        public static DataSet ExecuteDataset(object da, string str, SqlParameter[] paramet)
+        {
+            return new DataSet();
+        }
+
+        public static string LoginDbHelperSQL(string dBname)
+        {
+            return "";
+        }
+
+        public static object QueryLimit(object c017d26c_ce02_4808_b741_16a22e0d5404, string limit, string loginid)
+        {
+            return default(object);
+        }
+    }
+}

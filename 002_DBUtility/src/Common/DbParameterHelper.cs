@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal class DbParameterHelper
+    {
+        public DbParameterHelper()
+        {
+        }
+
+        public void Add(string p0, object p1)
+        {
+        }
+
+        public object ToArray()
+        {
+            return default(object);
+        }
+    }
+}

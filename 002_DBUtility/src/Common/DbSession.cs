@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DbSession
+    {
+        public static class Default
+        {
+            public static Dictionary<string, dynamic> CreateDatabase()
+            {
+                return new Dictionary<string, dynamic>();
+            }
+        }
+    }
+}

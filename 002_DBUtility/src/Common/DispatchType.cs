@@ -1,0 +1,32 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class DispatchType
+    {
+        public static readonly string INVENTORY = "";
+
+        public static class SaleOut
+        {
+            public static string ToString()
+            {
+                return "";
+            }
+        }
+
+        public static class SaleReceive
+        {
+            public static string ToString()
+            {
+                return "";
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class EntLib
+    {
+        public static class PubConstant
+        {
+            public static string GetConnectionString(string dBName)
+            {
+                return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class EntityHelp
+    {
+        public static string GetBatchno(DBUtility.PhoneInterface.ReportPhoneInterface p0, object p1, string p2)
+        {
+            return "";
+        }
+    }
+}

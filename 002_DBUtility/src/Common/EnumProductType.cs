@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class EnumProductType
+    {
+        public static readonly string ProductCategory = "";
+        public static readonly string SupplierCategory = "";
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class Enums
+    {
+        public static class BelratorUserType
+        {
+            public static readonly int forVisit = 0;
+        }
+
+        public static class StringOrBool
+        {
+            public static class False
+            {
+                public static string ToString()
+                {
+                    return "";
+                }
+            }
+        }
+
+        public static class VisitState
+        {
+            public static readonly int NoReply = 0;
+            public static readonly int Reply = 0;
+            public static readonly int submit = 0;
+        }
+
+        public static class ZeroOrOne
+        {
+            public static readonly int ExeOne = 0;
+            public static readonly int Zero = 0;
+        }
+    }
+}

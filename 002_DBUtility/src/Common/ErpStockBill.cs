@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ErpStockBill
+    {
+        public static readonly string StockdeliverybillTableName = "";
+
+        public static class MaterialStockdeliverybillFieldNames
+        {
+            public static readonly string WhcId = "";
+            public static readonly string WorkReqID = "";
+        }
+    }
+}

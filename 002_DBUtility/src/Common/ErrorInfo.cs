@@ -1,0 +1,20 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ErrorInfo
+    {
+        public static class Status
+        {
+            public static readonly int RequestParameterError = 0;
+            public static readonly int Successful = 0;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class FENVENIA
+    {
+        public static class Common
+        {
+            public static class LogData
+            {
+                public static void ErrorToTxt(string p0)
+                {
+                }
+            }
+        }
+    }
+}

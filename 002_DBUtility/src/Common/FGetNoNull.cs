@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class FGetNoNull
+    {
+        public static string GetStrByReplace(object barCode)
+        {
+            return Convert.ToString(barCode);
+        }
+
+        public static string JsonSerializerObject(object model)
+        {
+            return "";
+        }
+    }
+}

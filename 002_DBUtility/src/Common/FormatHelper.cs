@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class FormatHelper
+    {
+        public static decimal TypeToDecimal(string p0)
+        {
+            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class FourthTableLoader
+    {
+        public static DataTable Load(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dbName, object empty)
+        {
+            return DbHelperSQL.Query(dbName, Convert.ToString(empty)).Tables[0];
+        }
+    }
+}

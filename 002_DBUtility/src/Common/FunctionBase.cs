@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class FunctionBase
+    {
+        public static object F_TConvert(object p0)
+        {
+            return default(object);
+        }
+
+        public static bool IsSameVersionDT(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string typeid, string xiwamaxnumber)
+        {
+            return false;
+        }
+
+        public static object SafeGetRows(DataTable dt)
+        {
+            return default(object);
+        }
+    }
+}

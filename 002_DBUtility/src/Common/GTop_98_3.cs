@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class GTop_98_3
+    {
+        public static class o
+        {
+            public static string getLicList(string p0)
+            {
+                return "";
+            }
+        }
+    }
+}

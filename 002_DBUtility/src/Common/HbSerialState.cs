@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class HbSerialState
+    {
+        public static readonly string 采购 = "";
+        public static readonly string 销售 = "";
+    }
+}

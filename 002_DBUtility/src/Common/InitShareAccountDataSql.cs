@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class InitShareAccountDataSql
+    {
+        public static string GetPayAddInputSumSql()
+        {
+            return "";
+        }
+
+        public static string GetShareAccountDataSql()
+        {
+            return "";
+        }
+
+        public static string GetShareAccountDataTotalSql()
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class InterfaceCH
+    {
+        public static class ERPA8Top9_11_2
+        {
+            public static DataTable PTypeUnitCY(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dbName, string ixverixMaxNumber, int p1)
+            {
+                return DbHelperSQL.Query(dbName, ixverixMaxNumber).Tables[0];
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class JSON
+    {
+        public static string GetValueNoErr(object p0, string p1)
+        {
+            return "";
+        }
+
+        public static object SerializeNoErr(object model)
+        {
+            return default(object);
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class Log
+    {
+        public static void Error(string p0)
+        {
+        }
+
+        public static string GetD(string strSql, object[] pas)
+        {
+            return "";
+        }
+
+        public static int IsNum(object userID)
+        {
+            return int.TryParse(Convert.ToString(userID), out int i) ? i : 0;
+        }
+
+        public static void WriteLog(string p0)
+        {
+        }
+    }
+}

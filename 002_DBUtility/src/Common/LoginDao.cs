@@ -1,0 +1,33 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal class LoginDao
+    {
+        public LoginDao()
+        {
+        }
+
+        public static int ExecuteSql(object p0, string sql)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
+        }
+
+        public object GetInfo(string dbName)
+        {
+            return default(object);
+        }
+
+        public static string sqlsh(object p0, string sql)
+        {
+            return "";
+        }
+    }
+}

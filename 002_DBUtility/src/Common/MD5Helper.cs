@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class MD5Helper
+    {
+        public static class MD5DecryptClass
+        {
+            public static string MD5Decrypt(string dbName)
+            {
+                return "";
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class MHelper
+    {
+        public static DataSet ExecDataSet(object p0, string sqlwhl)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sqlwhl);
+        }
+    }
+}

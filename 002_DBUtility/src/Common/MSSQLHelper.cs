@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class MSSQLHelper
+    {
+        public static DataSet ExecuteDataset(object dESDecrypt, string strSql)
+        {
+            return DbHelperSQL.Query(Convert.ToString(dESDecrypt), strSql);
+        }
+
+        public static int ExecuteNonQuery(object p0, string p1)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+        }
+    }
+}

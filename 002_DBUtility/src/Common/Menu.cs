@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class Menu
+    {
+        public static class Btype
+        {
+        }
+
+        public static class EnumBill
+        {
+            public static readonly string BillTypePrefix = "";
+        }
+    }
+}

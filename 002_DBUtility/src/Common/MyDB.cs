@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class MyDB
+    {
+        public static DataTable convertdatatable(object p0)
+        {
+            return new DataTable();
+        }
+
+        public static object doselect(string dBName, string p0)
+        {
+            return DbHelperSQL.GetSingle(dBName, p0);
+        }
+
+        public static object doselectscalar(string dBName, string existsSql, object p0)
+        {
+            return DbHelperSQL.GetSingle(dBName, existsSql);
+        }
+
+        public static int doupdate(string dBName, string p0)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, p0);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class NowServerTime
+    {
+        public static string ToString(string p0)
+        {
+            return Convert.ToString(p0);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class Option
+    {
+        public static string GetSelectSQLCommon(string p0, string p1, string kwhere)
+        {
+            return "";
+        }
+
+        public static string GetSelectSQLCommon(string p0, string p1, string kwhere, string whereatype1)
+        {
+            return "";
+        }
+    }
+}

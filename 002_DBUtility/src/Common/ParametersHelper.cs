@@ -1,0 +1,37 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ParametersHelper
+    {
+        public static object GetSubjectGoodsType()
+        {
+            return default(object);
+        }
+
+        public static object GetbhOngg()
+        {
+            return default(object);
+        }
+
+        public static object Getbhong()
+        {
+            return default(object);
+        }
+
+        public static class N_52
+        {
+            public static object ToCharArray()
+            {
+                return default(object);
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class PhoneDBHelperV2
+    {
+        public static DataTable GetCloudARAPTotal(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object eID, object contactId, object businessId, string p1)
+        {
+            return new DataTable();
+        }
+
+        public static DataTable GetStockDeliveryOfUnallocatedBill(object eID, string dmlText, List<string> p0, Dictionary<string, object> dic)
+        {
+            return new DataTable();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class Pub
+    {
+        public static string ConvertNullToEmptyString(object p0)
+        {
+            return Convert.ToString(p0);
+        }
+
+        public static int ObjectToInt(object p0)
+        {
+            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+        }
+
+        public static string ObjectToString(object p0)
+        {
+            return Convert.ToString(p0);
+        }
+    }
+}

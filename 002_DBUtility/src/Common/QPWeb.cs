@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class QPWeb
+    {
+        public static DataSet ExecuteDataSet(object p0, string p1)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+        }
+
+        public static int Insert(object p0, string p1, byte[] imgbuff)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+        }
+    }
+}

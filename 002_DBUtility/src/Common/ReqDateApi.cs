@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ReqDateApi
+    {
+        public static readonly string EndDate = "";
+
+        public static class BeginDate
+        {
+            public static int CompareTo(object endDate)
+            {
+                return 0;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class SQLServerHelper
+    {
+        public static DataTable GetDataTable(object p0, string sql)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+        }
+
+        public static int SqlExecuteNonQuery(object p0, string tem1)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), tem1);
+        }
+    }
+}

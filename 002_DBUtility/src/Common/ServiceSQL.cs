@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ServiceSQL
+    {
+        public static DataTable GetCheckPhoneBType(object p0, string p1, DataTable p2)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+        }
+
+        public static string quickCodeMethod(string dbName, string p0)
+        {
+            return "";
+        }
+    }
+}

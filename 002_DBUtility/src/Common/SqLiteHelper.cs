@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class SqLiteHelper
+    {
+        public static object ExecuteScalar(string p0, string dbName)
+        {
+            return DbHelperSQL.GetSingle(dbName, p0);
+        }
+
+        public static DataTable Fill(string vSqlCommand, string dbName)
+        {
+            return DbHelperSQL.Query(dbName, vSqlCommand).Tables[0];
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class SqlDALHelper
+    {
+        public static DataSet ExecuteDataSet(object p0, string sql)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql);
+        }
+
+        public static int ExecuteNonQuery(object p0, string sqlmid)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sqlmid);
+        }
+
+        public static string GetConnection(string dBName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class SqlMMHelper
+    {
+        public static DataSet ExecuteDataSet(object p0, string query)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), query);
+        }
+
+        public static DataTable RunProcedureDataTable(object p0, string p1, DataTable dt)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+        }
+    }
+}

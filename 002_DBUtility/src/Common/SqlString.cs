@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class SqlString
+    {
+        public static string Add(string sql, string p0)
+        {
+            return string.Concat(sql, p0);
+        }
+
+        public static string GetOrderReportOfETypeSql(string enterprise, object keyWord, object bType, object beginDate, object endDate, object type, string @operator)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(enterprise, @operator));
+        }
+
+        public static object GetTableBodyForDataView(string p0, object stageCode)
+        {
+            return DbHelperSQL.GetSingle(p0, Convert.ToString(stageCode));
+        }
+    }
+}

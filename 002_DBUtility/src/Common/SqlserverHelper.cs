@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class SqlserverHelper
+    {
+        public static string GetConnSetStr(string dbName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
+        }
+
+        public static string GetReceivableListReportSqlStr(string p0, object startDate, object endDate, object typeID)
+        {
+            return "";
+        }
+    }
+}

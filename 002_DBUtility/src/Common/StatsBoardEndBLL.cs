@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class StatsBoardEndBLL
+    {
+        public static string GetStatsBoardOfSaleReportOfSupplier(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string sNum, object p1, object p2, object account)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(account), Convert.ToString(p2)));
+        }
+    }
+}

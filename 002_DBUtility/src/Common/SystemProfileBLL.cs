@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal class SystemProfileBLL
+    {
+        public SystemProfileBLL()
+        {
+        }
+
+        public DataTable GetListProfileColumn(string p0, object dBName)
+        {
+            return DbHelperSQL.Query(Convert.ToString(dBName), p0).Tables[0];
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class SystemVisionCode
+    {
+        public static readonly string SVC_BTReportTypeID1000014 = "";
+        public static readonly string SVC_BTReportTypeID1000017 = "";
+        public static readonly string SVC_IntNULL = "";
+        public static readonly string SVC_IntTwoAB = "";
+        public static readonly string SVC_String50000_NULL = "";
+    }
+}

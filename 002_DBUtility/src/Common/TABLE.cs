@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class TABLE
+    {
+        public static class TABLEFactory
+        {
+            public static string PhysicsDBPath(string p0, string p1)
+            {
+                return "";
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class TDBUtility
+    {
+        public static class DButility
+        {
+            public static class ChangeObjectType
+            {
+                public static string ObjectToString(object cusType)
+                {
+                    return Convert.ToString(cusType);
+                }
+            }
+
+            public static class PubOpp
+            {
+                public static bool ExistsSqliteTable(object dbName, object p0)
+                {
+                    return Convert.ToInt32(DbHelperSQL.GetSingle(Convert.ToString(dbName), Convert.ToString(p0))) > 0;
+                }
+
+                public static object GetBaseTable(string p0)
+                {
+                    return default(object);
+                }
+
+                public static DataTable GetSqliteDataTable(string dbName, string p0)
+                {
+                    return DbHelperSQL.Query(dbName, p0).Tables[0];
+                }
+
+                public static string GetUISetting_String(string dbName, string p0, string p1, string p2)
+                {
+                    return Convert.ToString(DbHelperSQL.GetSingle(dbName, p2));
+                }
+            }
+        }
+
+        public static class FilterInjection
+        {
+            public static bool IsInjection(string p0)
+            {
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class TSqlFactory
+    {
+        public static object GetSingle(string dBName, string p0)
+        {
+            return DbHelperSQL.GetSingle(dBName, p0);
+        }
+
+        public static DataSet Query(string dBName, string tSQL)
+        {
+            return DbHelperSQL.Query(dBName, tSQL);
+        }
+    }
+}

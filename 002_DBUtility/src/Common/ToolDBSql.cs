@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ToolDBSql
+    {
+        public static string PInsertBarCodeEntryCodeSql(string p0, object model, object barCode, object p1)
+        {
+            return "";
+        }
+
+        public static string PInsertBarCodeLogSql(string p0, object model, object p1, string p2)
+        {
+            return "";
+        }
+
+        public static string PUInsertEntryCodeSql(string p0, List<UnitList> unitList, string ptypeId, string p1)
+        {
+            return "";
+        }
+    }
+}

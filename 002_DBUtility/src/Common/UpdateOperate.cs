@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class UpdateOperate
+    {
+        public static bool GetLoginDate(DBUtility.WEBEditionName.DraviDexV40 p0, string dBName, string typeuseruuID)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeuseruuID)) > 0;
+        }
+    }
+}

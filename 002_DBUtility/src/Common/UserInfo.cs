@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class UserInfo
+    {
+        public static readonly string FShopID = "";
+
+        public static object GetUserNumber()
+        {
+            return default(object);
+        }
+    }
+}

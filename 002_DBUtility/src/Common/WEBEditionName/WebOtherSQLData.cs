@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.WEBEditionName
+{
+    internal static class WebOtherSQLData
+    {
+        public static class GetWebOtherSQLData
+        {
+            public static DataTable ReturnDt(object p0, int p1)
+            {
+                return new DataTable();
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class WorkBenchNotDAL
+    {
+        public static object getTemporaryDispatchDetailModelInfoColValue(object m)
+        {
+            return default(object);
+        }
+
+        public static object getmobileidColValue(object m)
+        {
+            return default(object);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class Xml
+    {
+        public static string ConvXml1(string p0, string p1, string[] coluName, string[] value, string p2, string[] cond, string[] recond)
+        {
+            return "";
+        }
+
+        public static object Select(string p0, string dbName)
+        {
+            return DbHelperSQL.GetSingle(dbName, p0);
+        }
+    }
+}

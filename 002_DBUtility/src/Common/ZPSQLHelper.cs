@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class ZPSQLHelper
+    {
+        public static DataSet GetDataSet(object p0, string sql)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql);
+        }
+
+        public static DataTable GetObjTableX(object p0, string sql2, DataTable df2)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql2).Tables[0];
+        }
+    }
+}

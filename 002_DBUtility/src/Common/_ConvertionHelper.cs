@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class _ConvertionHelper
+    {
+        public static string Conver(string[] new_Image)
+        {
+            return "";
+        }
+
+        public static DateTime ObjectToDate(object p0)
+        {
+            return DateTime.TryParse(Convert.ToString(p0), out DateTime d) ? d : DateTime.MinValue;
+        }
+
+        public static string ObjectToString(double timeDays)
+        {
+            return Convert.ToString(timeDays);
+        }
+    }
+}

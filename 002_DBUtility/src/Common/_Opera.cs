@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class _Opera
+    {
+        public static bool DatasetIsNotNull(string dbName, string sql)
+        {
+            return DbHelperSQL.ExecuteSql(dbName, sql) > 0;
+        }
+
+        public static int SignleObjInt(string dbName, string del_sql)
+        {
+            return int.TryParse(Convert.ToString(dbName), out int i) ? i : 0;
+        }
+
+        public static DataTable SignleObjTable(object p0, string cmdstr)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), cmdstr).Tables[0];
+        }
+    }
+}

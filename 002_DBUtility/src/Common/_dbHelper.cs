@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class _dbHelper
+    {
+        public static string GetConnStr(string dBName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+        }
+
+        public static DataSet Query(object p0, string strsql)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), strsql);
+        }
+
+        public static int RunSql(object p0, string strSql)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), strSql);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class clsCoreBLL
+    {
+        public static DataTable QueryDataTable(object p0, string where, DataTable dt)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), where).Tables[0];
+        }
+    }
+}

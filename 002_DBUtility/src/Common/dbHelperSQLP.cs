@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class dbHelperSQLP
+    {
+        public static int ExecuteSql(string dBName, string p0)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, p0);
+        }
+
+        public static DataSet Query(string dBName, string p0)
+        {
+            return DbHelperSQL.Query(dBName, p0);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class dbHelper_SQL
+    {
+        public static int ExecuteNonQuery(object p0, string sql)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
+        }
+
+        public static string returnDbHelperSQL(string dBName)
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class pub_8
+    {
+        public static string GetBillTypeAndLimit(DBUtility.WEBEditionName.IxreDex_12_0 p0, string billType, string dBName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static class util
+    {
+        public static class PD
+        {
+            public static bool IsNumeric(string p0, bool p1)
+            {
+                return decimal.TryParse(Convert.ToString(p0), out decimal d);
+            }
+        }
+    }
+}

@@ -1,0 +1,178 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.WEBEditionName
+{
+    partial class ERPA8Top_98_3
+    {
+        internal static readonly string strColor = "";
+        internal static readonly string strColor2 = "";
+        internal static readonly string strCountColor = "";
+        internal static readonly string strCountColor2 = "";
+        internal static readonly string strDetailsWhere = "";
+        internal static readonly string strSQL = "";
+        internal static readonly string strTitleColor = "";
+        internal static readonly string strWebMaster = "";
+
+        public void CreatePromo(string dBName)
+        {
+        }
+
+        public void CreatePromoEtypeu(string dBName)
+        {
+        }
+
+        internal static string F_GetCarLoadMapBtypeTableSummarySQLWhere(Model.Web_Query.Query_CarLoadBtypeSummary clbs, string dispatchBillType, out string newwhere, out string newjoin, string dBName)
+        {
+            newwhere = "";
+            newjoin = "";
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, dispatchBillType));
+        }
+
+        public string GenerateCode(string p0)
+        {
+            return "";
+        }
+
+        internal static string GetBasicParameters_ReadCache()
+        {
+            return "";
+        }
+
+        public object GetCurrentLoginCode()
+        {
+            return default(object);
+        }
+
+        internal static string GetCustomerName(string cusname)
+        {
+            return "";
+        }
+
+        internal static string GetDateSQL(string beginDate, string endDate, string p0)
+        {
+            return "";
+        }
+
+        internal static string GetKindSelectSql(string billType, string dBName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
+        }
+
+        internal static DataTable GetLeaveDayByEveryDay(object p0, string dateText, string dBName)
+        {
+            return DbHelperSQL.Query(dBName, Convert.ToString(p0)).Tables[0];
+        }
+
+        internal static string GetLoginName(string loginId)
+        {
+            return "";
+        }
+
+        internal static string GetNun(string nub)
+        {
+            return "";
+        }
+
+        internal static string[] GetPointDisplayNameString(string dBName)
+        {
+            return new string[0];
+        }
+
+        internal static string GetPrintKey(string type, string dBName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, type));
+        }
+
+        internal static string InSqlIDS(string sTypeID)
+        {
+            return "";
+        }
+
+        public string InitConnectionString(string dbName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
+        }
+
+        public int InsertFJsxxsz36table(string str5, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, str5);
+        }
+
+        public int InsertFJsxxszBase(string str5, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, str5);
+        }
+
+        public int InsertFJsxxsznewtable(string str5, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, str5);
+        }
+
+        public int InsertFJsxxsztable(string str5, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, str5);
+        }
+
+        public int Insert_LoginPwSettingFun(string str5, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, str5);
+        }
+
+        internal static bool IsUnionBilltypesAllExist(string dBName)
+        {
+            return false;
+        }
+
+        internal static object SavePromoTypeData(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return default(object);
+        }
+
+        internal static bool SetPtypeBrandData(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, typeUseruuID) > 0;
+        }
+
+        internal static bool SetPtypeKindData(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, typeUseruuID) > 0;
+        }
+
+        internal static bool SetPtypeSizeData(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, typeUseruuID) > 0;
+        }
+
+        internal static bool SetPtypeTypeData(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, typeUseruuID) > 0;
+        }
+
+        internal static string SqlChar(string business_ID)
+        {
+            return "";
+        }
+
+        internal static char StringBuilderJoinString(string[] sparr)
+        {
+            return default(char);
+        }
+
+        internal static object getAggregateResult(object p0, string p1, string sQL)
+        {
+            return DbHelperSQL.GetSingle(Convert.ToString(p0), sQL);
+        }
+
+        internal static DataTable getDataTable(object p0, string sQLper)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sQLper).Tables[0];
+        }
+    }
+}

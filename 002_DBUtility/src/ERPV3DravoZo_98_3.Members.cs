@@ -1,0 +1,203 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.WEBEditionName
+{
+    partial class ERPV3DravoZo_98_3
+    {
+        internal static readonly string MyParameter = "";
+        internal static readonly string sqlMap = "";
+        internal static readonly string statusSql = "";
+
+        internal static string ConnectionStringFactory(string dbName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
+        }
+
+        public bool DBExistsDataNo(string day, string dBName)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, day)) > 0;
+        }
+
+        internal static int DbExecuteSQL(string p0, string p1, byte[] data)
+        {
+            return DbHelperSQL.ExecuteSql(p0, p1);
+        }
+
+        internal static bool DelallColumnSetBoost(string dBName)
+        {
+            return false;
+        }
+
+        internal static bool DeleteBcRtypeID(string dBName)
+        {
+            return false;
+        }
+
+        internal static bool DeleteItemdetailIsSum(string dBName)
+        {
+            return false;
+        }
+
+        internal static bool DeletePromoEtype(string dBName)
+        {
+            return false;
+        }
+
+        public DataSet ExecuteQueryBySql(string dBName, string formattedSql)
+        {
+            return DbHelperSQL.Query(dBName, formattedSql);
+        }
+
+        public object ExecuteScalar(string dBName, string sql)
+        {
+            return DbHelperSQL.GetSingle(dBName, sql);
+        }
+
+        internal static string FormatIndex(int p0, string[] dv)
+        {
+            return "";
+        }
+
+        internal static string FormatYMD(DateTime now)
+        {
+            return "";
+        }
+
+        public string GetCommand(string[] p)
+        {
+            return "";
+        }
+
+        internal static DataTable GetDictionary(string p0, string endDate, string dBName)
+        {
+            return DbHelperSQL.Query(dBName, endDate).Tables[0];
+        }
+
+        internal static bool GetHttpPclass(string btypeid, string billNid, string dBName, string typeuseruuID)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeuseruuID)) > 0;
+        }
+
+        public string GetIsTestMsg(string dBName)
+        {
+            return "";
+        }
+
+        public string GetNewPromotionID()
+        {
+            return "";
+        }
+
+        public object GetPlatformCommand()
+        {
+            return default(object);
+        }
+
+        internal static DataTable GetReportColumnIndexs(string dBName, string p0)
+        {
+            return DbHelperSQL.Query(dBName, p0).Tables[0];
+        }
+
+        internal static object GetShareServerDb(string dBName)
+        {
+            return default(object);
+        }
+
+        internal static DBUtility.WEBEditionName.BaseWEBEditionName.ResultCode ImportExcekKHTEMPData(DBUtility.WEBEditionName.ERPV3DravoZo_98_3 p0, string p1, object copydt)
+        {
+            return default(DBUtility.WEBEditionName.BaseWEBEditionName.ResultCode);
+        }
+
+        public int InsertPromotionBtype(string selllistNumbers, string btypeID, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, btypeID);
+        }
+
+        public int InsertPromotionEtype(string selllistNumbers, string etypeID, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, etypeID);
+        }
+
+        public int InsertPromotionKtype(string selllistNumbers, string ktypeID, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, ktypeID);
+        }
+
+        internal static bool IsAuthority(string sqlcommand)
+        {
+            return false;
+        }
+
+        internal static bool IsNumeric(string beginVisitOfMonth)
+        {
+            return decimal.TryParse(Convert.ToString(beginVisitOfMonth), out decimal d);
+        }
+
+        internal static string IsUserCanOpenOtherBillType(string billType, string dBName)
+        {
+            return "";
+        }
+
+        internal static int ModifyCRM(string dBName, string fs)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, fs);
+        }
+
+        internal static string SearchSql(string dBName, string sql_f)
+        {
+            return "";
+        }
+
+        internal static bool SetHTTPSourcenid(string dBName, string typeuseruuID)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, typeuseruuID) > 0;
+        }
+
+        internal static DataTable ShareGetDataTable(object p0, string whereData)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), whereData).Tables[0];
+        }
+
+        internal static string ToStr(object p0)
+        {
+            return Convert.ToString(p0);
+        }
+
+        internal static DataTable TransStr2Dtb(object p0, int p1)
+        {
+            return new DataTable();
+        }
+
+        internal static object lcBillCode(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return default(object);
+        }
+
+        internal static string lcUpdSql(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return "";
+        }
+
+        internal static string lcUpdSql2(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return "";
+        }
+
+        internal static string lcUpdSql3(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return "";
+        }
+
+        internal static string lcUpdSql4(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class NEWBelrator_VirtualData
+    {
+        internal static string GetBindCount(string dbName, string virtualName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, virtualName));
+        }
+
+        internal static string GetLoginDate(string dbName, string virtualName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, virtualName));
+        }
+
+        internal static string GetUidByVirname(string dbName, string virtualName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, virtualName));
+        }
+
+        internal static DataTable GetVirtualInfo(string dbName, string virtualName)
+        {
+            return DbHelperSQL.Query(dbName, virtualName).Tables[0];
+        }
+
+        internal static string Getregisterdate(string dbName, string virtualName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, virtualName));
+        }
+
+        internal static bool IfyonghuExist(string dbName)
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class BillDataAccess
+    {
+        internal static readonly string AllPtype = "";
+        internal static readonly string Ptype = "";
+        internal static readonly string VipPFPrice = "";
+        internal static readonly string VipSG = "";
+        internal static readonly string dt = "";
+
+        internal static DataTable GetDataTable(object p0, string sql)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+        }
+
+        internal static string GetUserPtypeIDs(object userID, object dbName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dbName), Convert.ToString(userID)));
+        }
+
+        internal static bool WriteOtherTablesToSqlite(string dbName, string typeid, string xiwamaxnumber)
+        {
+            return DbHelperSQL.ExecuteSql(dbName, xiwamaxnumber) > 0;
+        }
+
+        internal static DataTable WriteTableToSqlite(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+    }
+}

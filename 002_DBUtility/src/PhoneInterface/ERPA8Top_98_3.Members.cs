@@ -1,0 +1,583 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class ERPA8Top_98_3
+    {
+        internal static readonly string ALL = "";
+        internal static readonly string ALL_SELECTED = "";
+        internal static readonly string All = "";
+        internal static readonly string BillDataObject = "";
+        internal static readonly string COUNT_FIELD = "";
+        internal static readonly string DBObject = "";
+        internal static readonly string DBType = "";
+        internal static readonly string ERP_Name = "";
+        internal static readonly string ErpSystemNameOrCode = "";
+        internal static readonly string Finishsitting = "";
+        internal static readonly string GET_BTYPE_BSERIESID_FROM = "";
+        internal static readonly string GET_BTYPE_LASTUSERSIGN_ADDSQL = "";
+        internal static readonly string GET_BTYPE_LASTUSERSIGN_CIDTMPA_ADDSQL = "";
+        internal static readonly string GET_BTYPE_LASTUSERSIGN_WHERE = "";
+        internal static readonly string GET_POSTO_AFTER_SUM = "";
+        internal static readonly string GET_POSTO_BEFORE = "";
+        internal static readonly string GET_POSTO_BY_USER = "";
+        internal static readonly string GET_POSTO_LIMIT_ORDER = "";
+        internal static readonly string GET_POSTO_LINEAR = "";
+        internal static readonly string GET_POSTO_ORDER = "";
+        internal static readonly string GET_POSTO_SELECT = "";
+        internal static readonly string GET_POSTO_SUM_CHARGE = "";
+        internal static readonly string GET_POSTO_SUM_NEW = "";
+        internal static readonly string GET_POSTO_WHERE = "";
+        internal static readonly string GET_POSTO_WHERE_END = "";
+        internal static readonly string GET_POSTO_WHERE_KTYPEID = "";
+        internal static readonly string GET_POSTO_WHERE_KTYPEIDS = "";
+        internal static readonly string GET_POSTO_WHERE_NOTZERO = "";
+        internal static readonly string GET_POSTO_WHERE_PTYPEID = "";
+        internal static readonly string GET_POSTO_WHERE_STYPEID = "";
+        internal static readonly string GET_STATION_BY_USER = "";
+        internal static readonly string HashObject = "";
+        internal static readonly string IfNull = "";
+        internal static readonly string JOIN_KTYPE = "";
+        internal static readonly string JOIN_PFACTORY = "";
+        internal static readonly string LIMIT_SQL = "";
+        internal static readonly string Neworupdatejudge = "";
+        internal static readonly string Orderbyworkeingps = "";
+        internal static readonly string PAGE_FLAG = "";
+        internal static readonly string PAGE_INDEX = "";
+        internal static readonly string PAGE_SIZE = "";
+        internal static readonly string PSID = "";
+        internal static readonly string PageViewMax = "";
+        internal static readonly string Queryalldatabyid = "";
+        internal static readonly string Queryalldatabyuserid = "";
+        internal static readonly string Querysignorder = "";
+        internal static readonly string Queryworkeringps = "";
+        internal static readonly string RS_DBName = "";
+        internal static readonly string RS_Notes = "";
+        internal static readonly string ReportFrmPushData = "";
+        internal static readonly string SELECT_SIGNTYPE_SQL = "";
+        internal static readonly string SELECT_SIGNTYPE_SQL_FACT = "";
+        internal static readonly string SignCount = "";
+        internal static readonly string StorehouseCode = "";
+        internal static readonly string UampTaskDepartment = "";
+        internal static readonly string UampTimeOutCome = "";
+        internal static readonly string ZH_TJInValidOrderViewOrderNum = "";
+        internal static readonly string ZH_TJOrderViewOrderNum = "";
+        internal static readonly string ZH_TJValidOrderViewOrderNum = "";
+        internal static readonly string sf = "";
+        internal static readonly string timeOut = "";
+        internal static readonly string whereJudge = "";
+
+        public void BaseGetSUser(object dBNum, object uNum)
+        {
+        }
+
+        public bool BillHeadGetStockCheck(object dbName)
+        {
+            return false;
+        }
+
+        internal static string BuildReportSql(string p0, object dBName, string cols, string selCols, string colList, string selList, string outerSelect, string innerSelect, string fromSql, string closeSql, string orderSql)
+        {
+            return "";
+        }
+
+        internal static string CheckLoginInfo(object sysType, string p0, object userId)
+        {
+            return "";
+        }
+
+        internal static string ChoiceSqlClient(string dbName)
+        {
+            return "";
+        }
+
+        internal static decimal ConvertDecimal(decimal p0)
+        {
+            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
+        }
+
+        internal static object ConvertFloat(object p0)
+        {
+            return default(object);
+        }
+
+        internal static int ConvertInt(object p0)
+        {
+            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+        }
+
+        internal static decimal ConvertToDecimal(string p0)
+        {
+            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
+        }
+
+        internal static DataTable CreateDataToJSONTable(object p0)
+        {
+            return new DataTable();
+        }
+
+        internal static DataTable CreateTable()
+        {
+            return new DataTable();
+        }
+
+        internal static DbHelperSQL DBA(string dbName)
+        {
+            return new DbHelperSQL(dbName);
+        }
+
+        internal static string DateTime2Str(string endTime)
+        {
+            return Convert.ToString(endTime);
+        }
+
+        internal static DataSet ExecuteDataSet(object p0, string p1)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+        }
+
+        internal static DataTable ExecutePageDataTable(object p0, string sql, DataTable dtFast, Dictionary<string, object> pageParams)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+        }
+
+        internal static DataTable FillDataTable(object p0, string sql, DataTable dtFast)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+        }
+
+        internal static string GetBaseInitArgsBySqlExecArgs()
+        {
+            return "";
+        }
+
+        internal static DataTable GetBillPromotionProductDataTable(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object companyId, object grspOrderBillDetailed, object p1, object p2)
+        {
+            return new DataTable();
+        }
+
+        internal static string GetBranchWhere(string bNum, string p0, string p1, object branchID)
+        {
+            return "";
+        }
+
+        internal static string GetClientCode(object sysType)
+        {
+            return "";
+        }
+
+        public object GetCloudPrintARAP(Model.PrintARAP printARAP)
+        {
+            return default(object);
+        }
+
+        internal static string GetConditionSql(object p0, object cDepCode)
+        {
+            return "";
+        }
+
+        internal static object GetCurrentBalance(Hashtable pArgs)
+        {
+            return default(object);
+        }
+
+        internal static DataTable GetDZB(string stypeID, string dbName)
+        {
+            return DbHelperSQL.Query(dbName, stypeID).Tables[0];
+        }
+
+        public string GetDataFilter(string p0, object userName)
+        {
+            return "";
+        }
+
+        internal static DataSet GetDataSetByString(object account, bool p0, string strFinalExec)
+        {
+            return DbHelperSQL.Query(Convert.ToString(account), strFinalExec);
+        }
+
+        internal static DataTable GetDataTable(string sql)
+        {
+            return new DataTable();
+        }
+
+        internal static string GetDateFormat(string p0, int p1)
+        {
+            return string.Format(p0, p1);
+        }
+
+        internal static void GetDeptIdListByDecentDeptId(object userId, object startTime, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+        }
+
+        internal static string GetDeptSql(object p0, object deptId)
+        {
+            return "";
+        }
+
+        internal static string GetERPConnection()
+        {
+            return DbHelperSQL.connectionString;
+        }
+
+        internal static string GetESaleAreaRelationSql()
+        {
+            return "";
+        }
+
+        internal static string GetESaleUserRelationSql()
+        {
+            return "";
+        }
+
+        internal static void GetETypeGrade(object mEMO, object mType, ref int pNum, ref int bNum, ref int kNum, ref int aNum, ref int sNum, ref int eNum)
+        {
+        }
+
+        internal static string GetEndSelectStr(object account)
+        {
+            return Convert.ToString(account);
+        }
+
+        internal static object GetEndSelectStr4CollecID(object account)
+        {
+            return default(object);
+        }
+
+        internal static object GetExpertFilter(object eNum, object expertList)
+        {
+            return default(object);
+        }
+
+        internal static string GetExpertSql(string eNum, object p0, object p1, object expertList)
+        {
+            return "";
+        }
+
+        internal static object GetFieldList(object uscan99name, object p0, object p1, object p2, object p3)
+        {
+            return default(object);
+        }
+
+        internal static string GetFieldValue(string p0, object kNum)
+        {
+            return "";
+        }
+
+        public string GetFont(object font, object p0, object p1, object p2, object p3)
+        {
+            return "";
+        }
+
+        internal static string GetGroupField(string bNum, string p0, string p1, object kHGROUP)
+        {
+            return "";
+        }
+
+        internal static DataTable GetKHTXSBeforeData_NC(string p0, string bTypeID, string stypeID, string p1, string starttime)
+        {
+            return DbHelperSQL.Query(p0, starttime).Tables[0];
+        }
+
+        internal static string GetLikeCondition(string p0, object sourceFilter)
+        {
+            return "";
+        }
+
+        internal static string GetLimitBranchIDs(object dBName)
+        {
+            return "";
+        }
+
+        public void GetListLoginId(string dbName, string loginID)
+        {
+        }
+
+        internal static object GetMDB(string dbName)
+        {
+            return default(object);
+        }
+
+        internal static DataTable GetManyDataTable(object p0, string strWhere, DataTable dt_str)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), strWhere).Tables[0];
+        }
+
+        internal static void GetMenuUser(string dbName, string userId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+        }
+
+        internal static string GetNotHisPTypeIntegratedData(string p0, object checkDate)
+        {
+            return "";
+        }
+
+        internal static string GetOrderIDColumn(string p0)
+        {
+            return "";
+        }
+
+        internal static string GetPNum(string pNum, string p0, string p1, object jobNo)
+        {
+            return "";
+        }
+
+        internal static string GetPTypeIntegratedData(string p0, string p1, object date)
+        {
+            return "";
+        }
+
+        internal static string GetPTypeStockCheckData(string kNum, string p0, string p1, object billNumber)
+        {
+            return "";
+        }
+
+        internal static Hashtable GetParmsHash(object query)
+        {
+            return new Hashtable();
+        }
+
+        internal static string GetPdaConfig(object secretKey)
+        {
+            return "";
+        }
+
+        internal static void GetPerNameByFPOSITION(object dBName, object hRFPosition)
+        {
+        }
+
+        internal static void GetPie(string dbName, string loginID, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
+        {
+            pNum = "";
+            bNum = "";
+            kNum = "";
+            aNum = "";
+            sNum = "";
+            eNum = "";
+        }
+
+        internal static DBUtility.ImageQueryService GetPubCls()
+        {
+            return default(DBUtility.ImageQueryService);
+        }
+
+        internal static string GetQueryDateString(string p0)
+        {
+            return Convert.ToString(p0);
+        }
+
+        internal static object GetSQL_Bins(string sNum, string p0, string p1, object centerIDList)
+        {
+            return default(object);
+        }
+
+        internal static string GetSqlConditionBNum(string bNum, string p0, string p1, object hRFPosition)
+        {
+            return "";
+        }
+
+        internal static DataSet GetStBoardOfStSale(object model, string dateStr, string p0, string p1)
+        {
+            return new DataSet();
+        }
+
+        internal static object GetStatsBoardOfCommon(object model, string beginTime, string endTime)
+        {
+            return default(object);
+        }
+
+        internal static object GetStatus(object billType, object uscan99name)
+        {
+            return default(object);
+        }
+
+        internal static string GetStatusWhere(object billType, object uscan99name)
+        {
+            return "";
+        }
+
+        internal static string GetStoreID(object dBName, object branchID)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dBName), Convert.ToString(branchID)));
+        }
+
+        public void GetStringBrandBefore(object font, object voucherType)
+        {
+        }
+
+        public string GetStringBrandTotal(string sNum, object p0, object p1, object voucherType)
+        {
+            return "";
+        }
+
+        internal static object GetSysParameter(object eNum, object p0)
+        {
+            return default(object);
+        }
+
+        internal static string GetTimeZqSql(string pNum, object p0, object p1, object statWay)
+        {
+            return "";
+        }
+
+        internal static string GetWhereSql(object p0, object whereHouseText)
+        {
+            return "";
+        }
+
+        internal static string GetYmSql(string bNum, object p0, object p1, object startTime)
+        {
+            return "";
+        }
+
+        internal static DataTable GraspCloudSqlCmd(object p0, string sql, object timeOut, Dictionary<string, object> parameters)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+        }
+
+        internal static bool IsExitsCloumName(string dBName, string p0, string encodingID)
+        {
+            return false;
+        }
+
+        public bool IsFilterNote(string dbName, string loginid)
+        {
+            return false;
+        }
+
+        internal static void Limit(object beginDateTime, object period, ref string eTime, ref string sumTime)
+        {
+        }
+
+        internal static void LoadExpert(object eNum, object expertList)
+        {
+        }
+
+        internal static SqlParameter MakeInParam(string sqlUserCode, string userCode)
+        {
+            return default(SqlParameter);
+        }
+
+        internal static object ParsingString2MutableCol(object accountStr)
+        {
+            return default(object);
+        }
+
+        internal static void ReportLogger(object uscan99name, object jobNo)
+        {
+        }
+
+        internal static void SQLBulider(object filePath, object centerIDList, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
+        {
+            pNum = "";
+            bNum = "";
+            kNum = "";
+            aNum = "";
+            sNum = "";
+            eNum = "";
+        }
+
+        internal static string SQLWhereForColumn(string pType, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+            return "";
+        }
+
+        internal static string SQLWhereForCompany(string p0)
+        {
+            return "";
+        }
+
+        internal static string SQLWhereInCode(string p0, object p1)
+        {
+            return "";
+        }
+
+        internal static string SQLisNorthID(string p0, string p1, string p2)
+        {
+            return "";
+        }
+
+        internal static string SelectBillTypeTotalStr(object billTypeCollect)
+        {
+            return Convert.ToString(billTypeCollect);
+        }
+
+        internal static string SelectColName(object saleMoney)
+        {
+            return "";
+        }
+
+        internal static void SetBasicStat(object dbName, object statWay)
+        {
+        }
+
+        internal static void SetSaleRange(object phoneUserGUID, object communityGUID, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
+        {
+            pNum = "";
+            bNum = "";
+            kNum = "";
+            aNum = "";
+            sNum = "";
+            eNum = "";
+        }
+
+        public string SqlWhereLike(string ktypeId, string p0)
+        {
+            return "";
+        }
+
+        public string SqlWhereLike(string sTypeID_, string p0, string p1)
+        {
+            return "";
+        }
+
+        public string SqlWhereLike(object sTypeID_, string p0, string p1, int p2)
+        {
+            return "";
+        }
+
+        internal static string StrMergeForReportOfExceptAPARSales(string[] statsBoardOfARAPTotalReport2String2An)
+        {
+            return Convert.ToString(statsBoardOfARAPTotalReport2String2An);
+        }
+
+        internal static string String2ArrayElement(object aRatecostBillType, int p0)
+        {
+            return "";
+        }
+
+        internal static void WriteReportLog(object dBName, object branchID)
+        {
+        }
+
+        internal static void fnStatsBoardOfARAPTotalReport(object model, string results2String, string whereSqlStr)
+        {
+        }
+
+        public string getSqlWhere(object p0, object fontDate)
+        {
+            return "";
+        }
+
+        public void initKNumSP(object dbName, object materialSerial)
+        {
+        }
+
+        internal static DataTable jbfhSql(object model, string p0, object dbName, string singlestr)
+        {
+            return DbHelperSQL.Query(Convert.ToString(dbName), singlestr).Tables[0];
+        }
+
+        internal static string setInputForUser(object key)
+        {
+            return "";
+        }
+    }
+}

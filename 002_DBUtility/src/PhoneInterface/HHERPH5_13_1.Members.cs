@@ -1,0 +1,56 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class HHERPH5_13_1
+    {
+        internal static readonly string GetOut_ASSID = "";
+        internal static readonly string field_PreferentialSum = "";
+        internal static readonly string field_SPayable = "";
+        internal static readonly string field_SReceived = "";
+        internal static readonly string field_YSSum = "";
+        internal static readonly string start_ASSID = "";
+
+        internal static DataTable BasicInfoArticleunit(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable BasicInfoPackingSpecification(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static ArrayList Belrator_Get_TN()
+        {
+            return new ArrayList();
+        }
+
+        internal static DataTable GetOrderCallBodyList_BasePrice(object json)
+        {
+            return new DataTable();
+        }
+
+        internal static bool PriceType_BasicInfoData_FoundNewKeyBasicInfoDepartment(string dbName, string typeid, string xiwamaxnumber)
+        {
+            return false;
+        }
+
+        internal static string Print_GetArchivesSpecificationField(object aSSID, object dBSite)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dBSite), Convert.ToString(aSSID)));
+        }
+
+        internal static bool SaveTableToSqlite(DataTable dt, string p0, string connectstr)
+        {
+            return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
+        }
+    }
+}

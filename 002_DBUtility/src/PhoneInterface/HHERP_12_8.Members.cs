@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class HHERP_12_8
+    {
+        internal static bool Belrator_PriceType_Type_FillSqlite(string dbName, string typeid, string xiwamaxnumber)
+        {
+            return false;
+        }
+
+        internal static object GetObject(object model, string p0)
+        {
+            return default(object);
+        }
+
+        internal static bool Originators_By_HaveSql_FillSqlite(DataTable dt, string p0, string connectstr)
+        {
+            return false;
+        }
+
+        internal static string Regex_Defaults_number(object p0, object p1)
+        {
+            return "";
+        }
+    }
+}

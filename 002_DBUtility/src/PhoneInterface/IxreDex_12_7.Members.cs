@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class IxreDex_12_7
+    {
+        internal static readonly string Msqlite = "";
+
+        public object DbName(string dbName)
+        {
+            return default(object);
+        }
+    }
+}

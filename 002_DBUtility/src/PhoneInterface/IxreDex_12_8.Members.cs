@@ -1,0 +1,44 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class IxreDex_12_8
+    {
+        public bool AddDataTableData2Sqlite(DataTable table, string p0, string connectstr)
+        {
+            return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
+        }
+
+        public object DbName(string dbName)
+        {
+            return default(object);
+        }
+
+        public string GetChangShouBillWhere(string eNum, string p0, string p1, object changShouBill)
+        {
+            return "";
+        }
+
+        public DataTable GetPType_Tj_CKStock(string dbName, string p0)
+        {
+            return DbHelperSQL.Query(dbName, p0).Tables[0];
+        }
+
+        public string GetPayTypeSql(object billTime, object isBillTypeZZ, object hasChangShouBill, string p0)
+        {
+            return "";
+        }
+
+        public bool PhoneIIOrClearSqliteDbName(string dbName, string typeid, string xiwamaxnumber)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, xiwamaxnumber)) > 0;
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class IxreDex_12_9
+    {
+        public bool AddDataTableData2Sqlite(DataTable table, string p0, string connectstr)
+        {
+            return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
+        }
+
+        public DataTable GetPType_Tj_CKStock_Contain(string dbName, string p0)
+        {
+            return DbHelperSQL.Query(dbName, p0).Tables[0];
+        }
+
+        internal static List<object> GetSQLTextToDate(DBUtility.PhoneInterface.IxreDex_12_9 p0, object uPback)
+        {
+            return new List<object>();
+        }
+
+        internal static string GetwhereIsFilterReceivePerson(string dbName)
+        {
+            return "";
+        }
+
+        public bool PhoneIIOrClearSqliteDbName(string dbName, string typeid, string xiwamaxnumber)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, xiwamaxnumber)) > 0;
+        }
+
+        internal static void SetValuesByPytypeJsonRoot(Dictionary<string, object> insertPtype, string p0, string p1)
+        {
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class IxreDex_13_0
+    {
+        internal static bool CZWriteIni_New(DataTable dt, object p0, string connectstr)
+        {
+            return DbHelperSQL.ExecuteSql(connectstr, Convert.ToString(p0)) > 0;
+        }
+
+        internal static DataTable CheckSlumberland_Ticket_TemplateBasicCacheJson(string dbName, object p0, string editionName)
+        {
+            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+        }
+
+        internal static Dictionary<string, object> GetHashtable()
+        {
+            return new Dictionary<string, object>();
+        }
+
+        public ArrayList GetTN()
+        {
+            return new ArrayList();
+        }
+
+        internal static DataTable GroundTicket_TemplateBasicCacheJson(string dbName, object p0, string editionName)
+        {
+            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+        }
+
+        internal static List<object> O22OPtype(object uPback)
+        {
+            return new List<object>();
+        }
+
+        internal static void SetHashtableField(Dictionary<string, object> insertPtype, object p0, object p1)
+        {
+        }
+
+        internal static bool T136_PriceType_BasicInfoData_FillSqlite(string dbName, string connectstr, string typeid, string editionName, string xiwamaxnumber, ArrayList tN)
+        {
+            return false;
+        }
+
+        internal static object Ticket_SaoYiSao(string dbName, string typeid, string xiwamaxnumber)
+        {
+            return default(object);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class PendingBillGatherAccessBase
+    {
+        internal static readonly string Backorder = "";
+        internal static readonly string check = "";
+        internal static readonly string verify = "";
+
+        internal static DataTable GetDataTable(object p0, string sql)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+        }
+
+        internal static string Wln2(object dbName, string eNum, string p0, string p1, object userID, string p2)
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class PhoneAuditGateway
+    {
+        internal static readonly string Pm = "";
+
+        internal static string GetAuditSql(object copyFromBillNumberIdSql, object remaker, string p0, string billType)
+        {
+            return "";
+        }
+
+        internal static void GetUnAuditBillFilter(object dataBase, object deCode)
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class PhoneInterfaceV12Rev9
+    {
+        internal static void AddPropertyName(Dictionary<string, object> insertPtype, string p0, string p1)
+        {
+        }
+
+        internal static Dictionary<string, object> OperType(Dictionary<string, object> insertPtype)
+        {
+            return new Dictionary<string, object>();
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class PhoneInterfaceV40
+    {
+        internal static readonly string ReportFrmPushData = "";
+
+        public string From(object p0, object p1)
+        {
+            return "";
+        }
+
+        internal static object GetBTypeIDsBysTypeID(int p0)
+        {
+            return default(object);
+        }
+
+        internal static StringBuilder GetStringBuilder()
+        {
+            return new StringBuilder();
+        }
+
+        internal static DataTable GetTable()
+        {
+            return new DataTable();
+        }
+
+        internal static string GetTemp1_Name(string p0, string kTypeID_)
+        {
+            return "";
+        }
+
+        public string Group(object uPback)
+        {
+            return "";
+        }
+
+        public string Top(object p0)
+        {
+            return Convert.ToString(p0);
+        }
+
+        internal static void TypeID(string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+        }
+    }
+}

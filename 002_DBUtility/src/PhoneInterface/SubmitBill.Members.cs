@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class SubmitBill
+    {
+        internal static DataTable CopyOrderNewNotIsAccountCopy(object dbName, object p0, string p1)
+        {
+            return DbHelperSQL.Query(Convert.ToString(dbName), p1).Tables[0];
+        }
+    }
+}

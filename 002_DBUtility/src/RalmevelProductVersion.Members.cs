@@ -1,0 +1,61 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    partial class RalmevelProductVersion
+    {
+        internal static readonly string ProductVersion = "";
+
+        internal static string ConvertMAc(string gethard)
+        {
+            return Convert.ToString(gethard);
+        }
+
+        internal static string ConvertString(object p0)
+        {
+            return Convert.ToString(p0);
+        }
+
+        internal static bool EQDKow(object p0, Model.Belrator_Register jso, string virtualname, string dbName)
+        {
+            return false;
+        }
+
+        public string GetHardWareInfoMD(object pCHardWareInfo, string p0)
+        {
+            return "";
+        }
+
+        internal static DBUtility.RalmevelProductVersion GetInstance()
+        {
+            return default(DBUtility.RalmevelProductVersion);
+        }
+
+        public string GetProductVersion(object pCHardWareInfo, object p0)
+        {
+            return "";
+        }
+
+        internal static object RedSerServiceName(object p0)
+        {
+            return default(object);
+        }
+
+        internal static System.Xml.XmlDocument WebHttpClient(string s, object p0, Dictionary<string, object> dictionary)
+        {
+            return default(System.Xml.XmlDocument);
+        }
+
+        internal static object XmlConvertEntity(string streth, Type p0)
+        {
+            return default(object);
+        }
+    }
+}

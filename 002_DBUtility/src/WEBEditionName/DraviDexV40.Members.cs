@@ -1,0 +1,265 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.WEBEditionName
+{
+    partial class DraviDexV40
+    {
+        internal static readonly string IntDot = "";
+        internal static readonly string OrgFile_path = "";
+        internal static readonly string SaleComoditiesPhirdParty = "";
+        internal static readonly string sys__sysno_IsUse = "";
+        internal static readonly string sys__sysno_user = "";
+
+        internal static StringBuilder AppendNewSqlStringBuilder()
+        {
+            return new StringBuilder();
+        }
+
+        internal static string ConnectDBForTest(string dBName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+        }
+
+        internal static DbHelperSQL DBHelperDBName(string dBName)
+        {
+            return new DbHelperSQL(dBName);
+        }
+
+        internal static string ErrorTran(Exception ex)
+        {
+            return "";
+        }
+
+        internal static string GetAuthoritySQL(Model.Web_Query.Query_DispathBillSet db)
+        {
+            return "";
+        }
+
+        internal static string GetCarLoadBtype_Summary_CriteriaSQL(Model.Web_Query.Query_CarLoadBtypeSummary clbs, string dispatchBillType, ref string strCriteria4Sort, ref string strG, string dBName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, dispatchBillType));
+        }
+
+        internal static object GetChainHeadquartersFlag(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return DbHelperSQL.GetSingle(dBName, typeUseruuID);
+        }
+
+        internal static string GetColumn()
+        {
+            return "";
+        }
+
+        internal static string GetColumn10()
+        {
+            return "";
+        }
+
+        internal static string GetColumn11()
+        {
+            return "";
+        }
+
+        internal static string GetColumn12()
+        {
+            return "";
+        }
+
+        internal static string GetColumn13()
+        {
+            return "";
+        }
+
+        internal static string GetColumn14()
+        {
+            return "";
+        }
+
+        internal static string GetColumn15()
+        {
+            return "";
+        }
+
+        internal static string GetColumn2()
+        {
+            return "";
+        }
+
+        internal static string GetColumn3()
+        {
+            return "";
+        }
+
+        internal static string GetColumn4()
+        {
+            return "";
+        }
+
+        internal static string GetColumn5()
+        {
+            return "";
+        }
+
+        internal static string GetColumn6()
+        {
+            return "";
+        }
+
+        internal static string GetColumn7()
+        {
+            return "";
+        }
+
+        internal static string GetColumn8()
+        {
+            return "";
+        }
+
+        internal static string GetColumn9()
+        {
+            return "";
+        }
+
+        internal static string GetCommandText()
+        {
+            return "";
+        }
+
+        internal static string GetDbHelperSQLObj(string dBName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+        }
+
+        public DataTable GetExcelPunchList(string p0, string dATE, string dBName)
+        {
+            return DbHelperSQL.Query(dBName, dATE).Tables[0];
+        }
+
+        internal static bool GetHssqlLock(string dBName)
+        {
+            return false;
+        }
+
+        internal static bool GetIsPOS(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+        }
+
+        internal static bool GetIsRetailProm(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+        }
+
+        internal static string[] GetMenuDataGridViewBilled(string dBName)
+        {
+            return new string[0];
+        }
+
+        internal static string GetOrgName(object p0, string p1)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), p1));
+        }
+
+        internal static string GetPpTbl()
+        {
+            return "";
+        }
+
+        internal static bool GetPromotype(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+        }
+
+        internal static string GetPurchOrderM4()
+        {
+            return "";
+        }
+
+        internal static string GetSQLByRight(string dBName, string p0)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, p0));
+        }
+
+        internal static bool GetStoreIsChainHeadquarters(string billnumberId, string dBName, string billType, string typeUseruuID)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+        }
+
+        internal static string GetTempSQLDispath(object companyCode)
+        {
+            return "";
+        }
+
+        internal static string GetTraceGidSQL(Model.Web_Query.Query_DispathBillSet db)
+        {
+            return "";
+        }
+
+        internal static string GetTypeName(DBUtility.WEBEditionName.DraviDexV40 p0)
+        {
+            return "";
+        }
+
+        internal static string GetZENMEFENPtypeWhere(Model.RalmevelZenmefenModel.GetZENMEFENUserPtypeModel model)
+        {
+            return "";
+        }
+
+        internal static string GetZENMEFENUserPtypeWhere(Model.RalmevelZenmefenModel.GetZENMEFENUserPtypeModel model)
+        {
+            return "";
+        }
+
+        internal static object OPenDBI(string dBName)
+        {
+            return default(object);
+        }
+
+        internal static DataSet PDoForDataSet(object p0, string p1)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+        }
+
+        internal static int PDoForInt(object p0, string p1)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+        }
+
+        internal static int PDoForInt(object p0, string p1, byte[] imageBytes)
+        {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+        }
+
+        internal static int PostDataReceiver(object p0, string json)
+        {
+            return 0;
+        }
+
+        public string QuerySql(object sQL_63)
+        {
+            return "";
+        }
+
+        internal static string REHelp(string p0)
+        {
+            return "";
+        }
+
+        internal static bool UpdateIsGrosq(string btypeid, string billNid, string dBName, string typeuseruuID)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, typeuseruuID) > 0;
+        }
+
+        internal static string getStrWhere(string p0, string business_ID, string p1)
+        {
+            return "";
+        }
+    }
+}
