@@ -35,7 +35,7 @@ namespace DBUtility.PhoneInterface
 
             strSqlAll.Append(" select * from [TYPE] where (typekindid=40) " + whereStr);
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace DBUtility.PhoneInterface
             strSqlAll.Append(" select * from [TYPE] where (typekindid=20 or typekindid=110 or typekindid=120 or typekindid=10 ) " + whereStr);
             //大类联机20
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
         }
 
 
@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface
             strSqlAll.Append(" select * from [TYPE] where (typekindid=30 or typekindid=100 or typekindid=90 or typekindid=40) " + whereStr);
             //e级类型30
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace DBUtility.PhoneInterface
             strSqlAll.Append(" select * from [TYPE] where (typekindid=20 or typekindid=110 or typekindid=120 or typekindid=10) " + whereStr);
             //大类联机20
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace DBUtility.PhoneInterface
             strSqlAll.Append("select typeid,superid,typenum,typekindid,typename,typepinyin,strcode from [TYPE] where (typekindid=200 or typekindid=210)" + whereStr);
             //客户业态类型200
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
         }
 
 

@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strSqlAll = new StringBuilder();
             strSqlAll.Append("select clistid,promoid,customerid,promopremark,literatureid,customersettypeguid from nsdata.belrator_customersettype where " + strWhere);
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strSqlAll = new StringBuilder();
             strSqlAll.Append("select clistid,promoid,customerid,promopremark,gdyjhzz,customerunionguid from nsdata.belrator_customerunion where " + strWhere);
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strSqlAll = new StringBuilder();
             strSqlAll.Append("select typeid,typename,typepinyin,superid,isendclass,typelevel,isoncepower,printnum,notes,typenum,typekindid,strcode,djlock,createtime,updatetime,createempid,updateempid from[type] where typekindid=410 and isendclass=0 and superid=" + typeidValue);
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
 
         }
 
@@ -65,7 +65,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strSqlAll = new StringBuilder();
             strSqlAll.Append("select customerid,customernum,areaid,accountguid,customername,businesstypeid,recordstatus,recorddate,examineguid,customerstate,telephone,address,istruecompany,istrueventure,contacts,notes,cardid,compayland,lestcompanynum,sellerid,basebankid,baseaccountnum,debtradio,baselawyer,bankid,accountnum,postcode,chain,areacode,customersource,customersize,islock,createpower,powerlimit,powersale,createtime,updatetime,createempid,updateempid from customer where status<>1 and EXISTS (SELECT em.cusid,em.ptypeid FROM nsdata.belrator_emptyplan em where ptypeid in (select promoid from nsdata.belrator_promoplanphasetype ppp where ppp.promophasetypeid=" + typeidValue + ")  and ptypeid in(SELECT pd.promoid FROM nsdata.belrator_promoplandetail pd where pd.promophaseid=(select promophaseid from nsdata.belrator_promoplanphase pp where pp.promophasetypeid=" + typeidValue + "))  and em.cusid=customerid)");
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
 
         }
       
@@ -78,7 +78,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strSqlAll = new StringBuilder();
             strSqlAll.Append("select ptypeid,strcode,ptypecode,ptypename,ptypepinyin,isendclass,ptypelevel,superid,sort,ptypespec,istrade, eantypeid,ptype,ispacksize,pnotes,isstrategic,ytname,djlock,statetypeid,createtime,updatetime,createempid,updateempid from dbo.ptype" + strWhere);
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strSqlAll = new StringBuilder();
             strSqlAll.Append("select ptypeid,ptypename,strcode,ptypepinyin,isendclass,ptypelevel,superid,ptypespec,sort,istrade,eantypeid,ptype,ispacksize,pnotes,isstrategic,ytname,djlock,createtime,updatetime,createempid,updateempid from ptype" + strWhere);
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
 
         }
 
@@ -101,7 +101,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strSqlAll = new StringBuilder();
             strSqlAll.Append("select wurid,userid,functiontypeid,createtime,updatetime,createempid,updateempid from nsdata.belrator_userright" + strWhere);
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
 
         }
 
@@ -113,7 +113,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strSqlAll = new StringBuilder();
             strSqlAll.Append("select customerid ,competeptypeid from dbo.customer_latitude" + strWhere);
 
-            return SQLHelper.ExecuteDataset(DBUtility.DbClient.SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
+            return SQLHelper.ExecuteDataset(SqlHelper.GetNetConnection(DbName), strSqlAll.ToString());
         }
 
 

@@ -31,7 +31,7 @@ namespace DBUtility.PhoneInterface
             sqlIsAudit = SqlIsAudited(BillNumberId, BillType, DbName);
             // A count below 1 means the bill is not in the state this query checks, so the method
             // returns false before looking for the procedure.
-            if (Convert.ToInt32(Functions.SqlHelper.ExecuteScalar(Con.ConString_Mobile(DbName), CommandType.Text, sqlIsAudit)) < 1)
+            if (Convert.ToInt32(SqlHelper.ExecuteScalar(Con.ConString_Mobile(DbName), CommandType.Text, sqlIsAudit)) < 1)
             {
                 return false;
             }
@@ -46,7 +46,7 @@ namespace DBUtility.PhoneInterface
 
             // Approval succeeds only when the approval stored procedure exists. The method never
             // runs it, so the answer says only that approval is possible.
-            if (Functions.SqlHelper.ExistsStoredProc(Con.ConString_Mobile(DbName), ProcName, paramsUpdate))
+            if (SqlHelper.ExistsStoredProc(Con.ConString_Mobile(DbName), ProcName, paramsUpdate))
             {
                 ret = true;
             }
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
                 // the code falls through to the message-table lookup below.
                 try
                 {
-                    dt = Functions.SqlHelper.ExecuteProcedure(Con.ConString_Mobile(DbName), "ERPV3IIP_Vip_MachinesAdd", dt, dicIn).Copy();
+                    dt = SqlHelper.ExecuteProcedure(Con.ConString_Mobile(DbName), "ERPV3IIP_Vip_MachinesAdd", dt, dicIn).Copy();
                 }
                 catch
                 {
@@ -163,7 +163,7 @@ namespace DBUtility.PhoneInterface
 
                     string sqlstr = string.Concat(param);
 
-                    DataTable dtMove = Functions.SqlHelper.ExecuteDataSet(Con.ConString_Mobile(DbName), sqlstr).Tables[0];
+                    DataTable dtMove = SqlHelper.ExecuteDataSet(Con.ConString_Mobile(DbName), sqlstr).Tables[0];
                     if (Convert.ToInt32(dtMove.Rows.Count) > 0)
                     {
                         mess = dtMove.Rows[0][0].ToString();

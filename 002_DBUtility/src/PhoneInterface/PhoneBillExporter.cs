@@ -80,7 +80,7 @@ namespace DBUtility.PhoneInterface
             System.Text.StringBuilder strSqlBill = strSql.Append(string.Concat(Support.StringTable.GetString(6344376), EscapeSql(BillId), Support.StringTable.GetString(7386)));
             System.Text.StringBuilder strSql14 = strSql.Append(Support.StringTable.GetString(6344411));
 
-            return System.Data.SqlClient.SqlHelper.ExecuteDataset(ConfGlobal.GetStrConn(DbName), strSql.ToString()).Tables[0];
+            return SqlHelper.ExecuteDataset(ConfGlobal.GetStrConn(DbName), strSql.ToString()).Tables[0];
         }
 
 
@@ -166,7 +166,7 @@ namespace DBUtility.PhoneInterface
             System.Text.StringBuilder duv = strSql.Append(string.Concat("select cast('' as integer)Auto,G.ID,BillCode,RTRIM(Memo_50)Memo_50,BillDate,KindID,PTypeID_,Comment,'1' [When],CheckPersonID,STypeID,SiteID,PTypeID,CustomerID,WareHouseID,B.Memo [Status] from DispatchBill G ", whr));
             System.Text.StringBuilder duy = strSql.Append(Support.StringTable.GetString(6346709));
 
-            return System.Data.SqlClient.SqlHelper.ExecuteDataset(ConfGlobal.GetStrConn(DbName), strSql.ToString()).Tables[0];
+            return SqlHelper.ExecuteDataset(ConfGlobal.GetStrConn(DbName), strSql.ToString()).Tables[0];
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace DBUtility.WEBEditionName
             sqlWhere = sqlWhere + "select count(a.store_no) as iCount from store a " +
                 "where " + sVCode;
 
-            return Convert.ToInt32(PubFun.IfNullReturn0(DBHelp.DbHelperSQL.GetSingle(DBName, sqlWhere)));
+            return Convert.ToInt32(PubFun.IfNullReturn0(DbHelperSQL.GetSingle(DBName, sqlWhere)));
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace DBUtility.WEBEditionName
             str[11] = " order by [(总)操作人] desc,[门店编码]";
             string strSql = string.Concat(str);
 
-            return DBHelp.DbHelperSQL.Query(DBName, strSql).Tables[0];
+            return DbHelperSQL.Query(DBName, strSql).Tables[0];
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace DBUtility.WEBEditionName
             sqlWhere = sqlWhere + "select count(a.store_no) as iCount from store a " +
                 "where a.[置于(上级)门店号码] ='" + EscapeSqlText(parid) + "'";
 
-            return Convert.ToInt32(DBHelp.DbHelperSQL.GetSingle(DBName, sqlWhere));
+            return Convert.ToInt32(DbHelperSQL.GetSingle(DBName, sqlWhere));
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
             str2[11] = " order by [门店编码]";
             string strSql = string.Concat(str2);
 
-            return SQLStatement.FromNptTypeN(DBHelp.DbHelperSQL.Query(DBName, strSql));
+            return SQLStatement.FromNptTypeN(DbHelperSQL.Query(DBName, strSql));
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace DBUtility.WEBEditionName
             string sqlWhere = "select count(a.store_no) as iCount from store a " +
                 "where " + sVCode;
 
-            return Convert.ToInt32(PubFun.IfNullReturn0(DBHelp.DbHelperSQL.GetSingle(DBName, sqlWhere)));
+            return Convert.ToInt32(PubFun.IfNullReturn0(DbHelperSQL.GetSingle(DBName, sqlWhere)));
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace DBUtility.WEBEditionName
             str2[11] = " order by [(总)操作人] desc,[门店编码]";
             string strSql = string.Concat(str2);
 
-            return DBHelp.DbHelperSQL.Query(DBName, strSql).Tables[0];
+            return DbHelperSQL.Query(DBName, strSql).Tables[0];
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace DBUtility.WEBEditionName
             sqlWhere = sqlWhere + "select count(a.store_no) as iCount from store a " +
                 "where a.[置于(上级)门店号码] ='" + EscapeSqlText(parid) + "'";
 
-            return Convert.ToInt32(DBHelp.DbHelperSQL.GetSingle(DBName, sqlWhere));
+            return Convert.ToInt32(DbHelperSQL.GetSingle(DBName, sqlWhere));
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace DBUtility.WEBEditionName
             #endregion
 
             string strSQL = @"SELECT operator_no FROM operator WHERE 1=1 " + strTop;
-            return DBHelp.DbHelperSQL.Query(DBName, strSQL).Tables[0];
+            return DbHelperSQL.Query(DBName, strSQL).Tables[0];
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace DBUtility.WEBEditionName
                 strSQL = strSQL + strWhere; //登录权限过滤
             }
 
-            return DBHelp.DbHelperSQL.Query(DBName, strSQL).Tables[0];
+            return DbHelperSQL.Query(DBName, strSQL).Tables[0];
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace DBUtility.WEBEditionName
 
             string str = string.Concat(datas);
 
-            return ERPV3DbHelper.SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
+            return SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
         }
         public override DataTable GetImageByEmpDetail(string ETYPEID, string choosetype, string DbName)
         {
@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
             datas[3] = EscapeSqlLiteral(ETYPEID); //查询条件
             datas[4] = "' order by p.startdate desc";
             string str = string.Concat(datas);
-            return ERPV3DbHelper.SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
+            return SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
         }
         public override DataTable GetImageByTypeDetail(string TYPEID, string choosetype, string DbName)
         {
@@ -84,7 +84,7 @@ namespace DBUtility.WEBEditionName
             datas[3] = EscapeSqlLiteral(TYPEID); //查询条件
             datas[4] = "' order by p.startdate desc";
             string str = string.Concat(datas);
-            return ERPV3DbHelper.SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
+            return SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace DBUtility.WEBEditionName
             // in datas[2].
             datas[4] = "%' order by p.startdate desc";
             string str = string.Concat(datas);
-            return ERPV3DbHelper.SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
+            return SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace DBUtility.WEBEditionName
                 datas[4] = "'";
                 str = string.Concat(datas);
             }
-            return ERPV3DbHelper.SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
+            return SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable RefreshImage(string DbName)
         {
             string str = "Select * from Cic";
-            return ERPV3DbHelper.SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
+            return SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), str).Tables[0];
         }
 
         public override int DeleteImage(string typeid, string num, string DbName)
@@ -224,7 +224,7 @@ namespace DBUtility.WEBEditionName
             if (!string.IsNullOrEmpty(typeid)) where = string.Concat(where, " and fromtypeid='", EscapeSqlLiteral(typeid), "'");
 
             string deleteStr = string.Concat("Delete From Cic where ", where);
-            return ERPV3DbHelper.SQLiteHelper.ExecuteSqlHY(DbHelperSQLite.connectionStringsForSAP(DbName), deleteStr);
+            return SQLiteHelper.ExecuteSqlHY(DbHelperSQLite.connectionStringsForSAP(DbName), deleteStr);
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace DBUtility.WEBEditionName
         public override bool isHighModle(string DbName)
         {
             string upgradeStr = "Delete from Appmenu where pid='SysDir' and menuname='分类管理'";
-            DataTable dtApp = ERPV3DbHelper.SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), upgradeStr).Tables[0];
+            DataTable dtApp = SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), upgradeStr).Tables[0];
             if (dtApp != null && dtApp.Rows.Count > 0)
             {
                 if (dtApp.Rows[0]["menuname"].ToString().Equals("分类管理")) return true; else return false;
