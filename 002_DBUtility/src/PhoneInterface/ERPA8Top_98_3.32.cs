@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
                      new SqlParameter("@FVoucherType",model.FStatus),
                      new SqlParameter("@SBMC",StringTable.GetString(70850))
                 };
-                return DbHelperFactory.GetDbHelper(model.ENum).RunProcedureReturnDt("Proc_InterfaceApprovedWork_JSon", paramArray, dt);
+                return GetDbHelper(model.ENum).RunProcedureReturnDt("Proc_InterfaceApprovedWork_JSon", paramArray, dt);
             }
             else
             {
@@ -93,7 +93,7 @@ namespace DBUtility.PhoneInterface
                 }
             }
             string sql = String.Concat(StringTable.GetString(4379001), SqlStr1, Fstr); 
-            return CreateDataToJSONTable(DbHelperFactory.GetDbHelper(model.ENum).ExecuteDataSet(sql).Tables[0]);
+            return CreateDataToJSONTable(GetDbHelper(model.ENum).ExecuteDataSet(sql).Tables[0]);
         }
 
         private static string SqlValue(object value)
@@ -122,7 +122,7 @@ namespace DBUtility.PhoneInterface
                 new SqlParameter("@FVoucherType",""),
                 new SqlParameter("@SBMC","913")
             };
-            return DbHelperFactory.GetDbHelper(model.ENum).RunProcedureReturnDt("Proc_InterfaceApprovedWork_JSon", paramArray, dt);
+            return GetDbHelper(model.ENum).RunProcedureReturnDt("Proc_InterfaceApprovedWork_JSon", paramArray, dt);
         }
     }
 }

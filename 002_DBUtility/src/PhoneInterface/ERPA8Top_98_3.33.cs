@@ -91,14 +91,14 @@ namespace DBUtility.PhoneInterface
             }
 
             result = string.Format(StringTable.GetString(4403927) + sql2 + StringTable.GetString(4406053), sStatus + sname);
-            return DbHelperFactory.GetDbHelper(m.Uscan99name).ExecuteDataSet(result).Tables[0];
+            return GetDbHelper(m.Uscan99name).ExecuteDataSet(result).Tables[0];
         }
 
         public override bool IsAudit(string DbName, string Billtype)
         {
             var dt = new DataTable();
             var sql = "exec A8PROC_COMBLTCMV000 '" + (Billtype == null ? null : Billtype.Replace("'", "''")) + "','OK'";
-            dt = Api2Service.Top98_SaleBillServer(DbHelperFactory.GetDbHelper(DbName), sql, dt);
+            dt = Api2Service.Top98_SaleBillServer(GetDbHelper(DbName), sql, dt);
             if (Convert.ToInt32(dt.Rows.Count) > 0)
             {
                 return true;
@@ -133,7 +133,7 @@ namespace DBUtility.PhoneInterface
                 }
                 sql2 = string.Format(StringTable.GetString(4431239) + fields + StringTable.GetString(4431517), json.sqlWhere, sStatus);
             }
-            return Api2Service.Top98_SaleBillServer(DbHelperFactory.GetDbHelper(json.Uscan99name), sql2.ToString(), dt);
+            return Api2Service.Top98_SaleBillServer(GetDbHelper(json.Uscan99name), sql2.ToString(), dt);
         }
     }
 }

@@ -95,7 +95,7 @@ LEFT JOIN Prod ON Prod.Prod_Id = T.Prod_Id
             SumQty = "0";
             SumTotal = "0";
             // The totals cover every row that matches the filter, not just the returned page.
-            DataTable dtSum = DbHelperFactory.GetDbHelper(back.PCode).ExecuteDataTable(sumSql.ToString(), new List<SqlParameter>());
+            DataTable dtSum = GetDbHelper(back.PCode).ExecuteDataTable(sumSql.ToString(), new List<SqlParameter>());
             if (dtSum.Rows.Count > 0)
             {
                 SumQty = dtSum.Rows[0]["SumQty"].ToString();
@@ -109,7 +109,7 @@ LEFT JOIN Prod ON Prod.Prod_Id = T.Prod_Id
             pageParams.Add("PageIndex", pageIndex);
             pageParams.Add("PageSize", pageSize);
             // The same WHERE clause as the totals query, with paging by PageIndex and PageSize.
-            return DbHelperFactory.GetDbHelper(back.PCode).ExecutePageDataTable(strSql.ToString(), new List<SqlParameter>(), pageParams);
+            return GetDbHelper(back.PCode).ExecutePageDataTable(strSql.ToString(), new List<SqlParameter>(), pageParams);
         }
         #endregion
 

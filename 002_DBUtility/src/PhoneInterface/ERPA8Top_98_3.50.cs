@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
                 EType = string.Concat(parms);
             }
             var strSQL = string.Format(QueryStr.Get(), EType);
-            return SqlHelper.Query(DbHelperFactory.GetDbHelper(model.SmallAreaList), strSQL).Tables[0];
+            return SqlHelper.Query(GetDbHelper(model.SmallAreaList), strSQL).Tables[0];
         }
 
         //人员销售统计报表-送货
@@ -70,7 +70,7 @@ namespace DBUtility.PhoneInterface
                 EType = EType + ")";
             }
             var strSQL = string.Format(QueryStr.Get(), SendCar, EType);
-            return SqlHelper.Query(DbHelperFactory.GetDbHelper(model.SmallAreaList), strSQL).Tables[0];
+            return SqlHelper.Query(GetDbHelper(model.SmallAreaList), strSQL).Tables[0];
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace DBUtility.PhoneInterface
             args[2] = SendType;
             args[3] = Deptid;
             strSQL = string.Format(format, args);
-            return SqlHelper.Query(DbHelperFactory.GetDbHelper(m.SmallAreaList), strSQL, strSql).Tables[0];
+            return SqlHelper.Query(GetDbHelper(m.SmallAreaList), strSQL, strSql).Tables[0];
         }
     }
 }

@@ -113,7 +113,7 @@ namespace DBUtility.PhoneInterface
             parameters[StringTable.GetString(7267)] = IntConstants.GetInt(255624) != 0;
             parameters[StringTable.GetString(7292)] = pageIndex;
             parameters[StringTable.GetString(7313)] = pageSize;
-            return (GraspCloudSqlCmd(DbHelperFactory.GetDbHelper(model.CompanyId), sql, timeOut, parameters));
+            return (GraspCloudSqlCmd(GetDbHelper(model.CompanyId), sql, timeOut, parameters));
         }
     }
 }

@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface
 
             string sqlstr = string.Format(@" select * from Belrator_PriceType_CustomerPayShip_BasicInfo where {0} {1}
             ", islp, strWhere);
-            return DbHelperFactory.GetDbHelper(DbName).ExecuteDataSet(sqlstr).Tables[0];
+            return GetDbHelper(DbName).ExecuteDataSet(sqlstr).Tables[0];
 
         }
 
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
             if (m.Customer_ID.Contains(","))
             {
                 querysql = "select top 1 P6.AryDate as AryDateHC from Belrator_PriceType_CustomerPayShip_BasicInfo as P6 order by P6.SetUpD desc,P6.Autoie desc";
-                dt = DbHelperFactory.GetDbHelper(m.DbName).ExecuteDataTable(querysql);
+                dt = GetDbHelper(m.DbName).ExecuteDataTable(querysql);
                 if (dt.Rows.Count > 0) maxSetUpD = dt.Rows[0]["AryDateHC"].ToString();
             }
 
@@ -152,12 +152,12 @@ namespace DBUtility.PhoneInterface
 
             aryDateHC = string.Empty;
             querysql = "select top 1 P6.AryDateHC from Belrator_PriceType_CustomerPayShip_BasicInfo as P6 where P6.SetUpD<>'F' order by P6.Autoie desc";
-            dt = DbHelperFactory.GetDbHelper(m.DbName).ExecuteDataTable(querysql);
+            dt = GetDbHelper(m.DbName).ExecuteDataTable(querysql);
             if (dt.Rows.Count > 0) aryDateHC = dt.Rows[0]["AryDateHC"].ToString();
 
             AryDateHCMerge = string.Empty;
             querysql = "select top 1 P6.AryDate as AryDateHC from Belrator_PriceType_CustomerPayShip_BasicInfo as P6 where P6.removeD<>'' order by P6.Autoie desc";
-            dt = DbHelperFactory.GetDbHelper(m.DbName).ExecuteDataTable(querysql);
+            dt = GetDbHelper(m.DbName).ExecuteDataTable(querysql);
             if (dt.Rows.Count > 0) AryDateHCMerge = dt.Rows[0]["AryDateHC"].ToString();
 
             if (aryDateHC.Equals("0"))
@@ -173,7 +173,7 @@ namespace DBUtility.PhoneInterface
             {
                 selectsql = string.Format("select a.* from (select L1.jmVendorPartNo", new object[0]);
                 sumwheres = string.Format(AryDateHCMerge + ",str(isnull(sum(P6.APEXDT),0),18,6) as APPTotal", SumTotal);
-                syssql = DbHelperFactory.GetDbHelper(m.DbName).TabExists("Belrator_PriceType_CustomerPayShip_BasicInfo") ? " and isnull(P6.AryDateHC,'')<>'' " : "";
+                syssql = GetDbHelper(m.DbName).TabExists("Belrator_PriceType_CustomerPayShip_BasicInfo") ? " and isnull(P6.AryDateHC,'')<>'' " : "";
                 tmpwheres = tmpwheres + string.Format(" and P6.SetUpD<='{0}' {1}", sysDateTimeString, syssql);
             }
             else
@@ -198,7 +198,7 @@ namespace DBUtility.PhoneInterface
             args[2] = tmpwheres;
             args[3] = wheresql;
             sqlstr = string.Format(sqlformat, args);
-            return DbHelperFactory.GetDbHelper(m.DbName).ExecuteDataSet(sqlstr).Tables[0];
+            return GetDbHelper(m.DbName).ExecuteDataSet(sqlstr).Tables[0];
 
         }
     }

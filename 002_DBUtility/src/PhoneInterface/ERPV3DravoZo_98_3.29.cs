@@ -30,7 +30,7 @@ namespace DBUtility.PhoneInterface
             ReportFrmPushData res = new ReportFrmPushData();
             string empSql = ToolGetSqlManage.GetSql("ERP3704019", Date);
 
-            DataTable empTable = DbHelperFactory.GetDbHelper(DbName).ExecuteDataSet(empSql).Tables[0];
+            DataTable empTable = GetDbHelper(DbName).ExecuteDataSet(empSql).Tables[0];
             // Rows[0] assumes the query returns at least one row; an empty result throws
             // IndexOutOfRangeException here. The same applies to dtBill and dtStockBill.
             res.SaleEmpName = empTable.Rows[0][StringTable.GetString(4457033)].ToString();
@@ -40,7 +40,7 @@ namespace DBUtility.PhoneInterface
             res.ReportDate = empTable.Rows[0][StringTable.GetString(4457074)].ToString();
 
             string billSql = ToolGetSqlManage.GetSql("ERPV3_98_1703210002", Date);
-            DataTable dtBill = DbHelperFactory.GetDbHelper(DbName).ExecuteDataSet(billSql).Tables[0];
+            DataTable dtBill = GetDbHelper(DbName).ExecuteDataSet(billSql).Tables[0];
             res.BillEmpName = dtBill.Rows[0][StringTable.GetString(4457033)].ToString();
             res.BillSaleTotal = dtBill.Rows[0][StringTable.GetString(4457048)].ToString();
             res.BillCount = dtBill.Rows[0][StringTable.GetString(4458949)].ToString();
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
             res.StockQty = string.IsNullOrEmpty(stockQty) ? "" : stockQty;
             res.StockAmount = string.IsNullOrEmpty(stockAmount) ? "" : stockAmount;
 
-            DataTable dtStockBill = DbHelperFactory.GetDbHelper(DbName).ExecuteDataSet(ToolGetSqlManage.GetSql("GetStaSaleStockList20200831", Date)).Tables[0];
+            DataTable dtStockBill = GetDbHelper(DbName).ExecuteDataSet(ToolGetSqlManage.GetSql("GetStaSaleStockList20200831", Date)).Tables[0];
             res.StockSaleTotal = dtStockBill.Rows[0][StringTable.GetString(4464946)].ToString();
             res.StockTotal = dtStockBill.Rows[0][StringTable.GetString(4464969)].ToString();
 
@@ -89,7 +89,7 @@ namespace DBUtility.PhoneInterface
             string sql = StringTable.GetString(4407581) + (Billtype ?? "").Replace("'", "''") + StringTable.GetString(4407674);
             // IsAudit reports true when the query returns at least one row and false when it
             // returns none; the columns returned are never read.
-            dt = DbHelperFactory.GetDbHelper(DbName).ExecuteDataTable(sql, dt);
+            dt = GetDbHelper(DbName).ExecuteDataTable(sql, dt);
             if (dt.Rows.Count > 0)
             {
                 return true;
@@ -120,7 +120,7 @@ namespace DBUtility.PhoneInterface
                 // When StaIDs is exactly "", a fixed string-table value is sent. Any other value,
                 // including null, sends an empty string, and StaIDs itself is never forwarded.
                 parameters[7] = new SqlParameter(StringTable.GetString(4436442), escrm.StaIDs == "" ? StringTable.GetString(4388096) : "");
-                dt = DbHelperFactory.GetDbHelper(escrm.DbName).RunProcedure(StringTable.GetString(4436461), parameters, dt);
+                dt = GetDbHelper(escrm.DbName).RunProcedure(StringTable.GetString(4436461), parameters, dt);
 
                 decimal saleTotal = 0;
                 decimal arTotal = 0;

@@ -25,7 +25,7 @@ namespace DBUtility.PhoneInterface
                 // Each scanned entry is reduced by CovertPDACode before lookup, and quotes are
                 // doubled because the barcode is spliced into the SQL text.
                 string condition = string.Format("SELECT PDAState FROM ERPV3DravoZo.dbo.DravoZoK WHERE 条码 = '{0}'", EscapeSqlText(Common.Tools.CovertPDACode(model.BillFrame[i])));
-                System.Data.DataTable dt = DbHelperFactory.GetDbHelper(model.DatabaseName).FillDataTable(condition.ToString(), new DataTable());
+                System.Data.DataTable dt = GetDbHelper(model.DatabaseName).FillDataTable(condition.ToString(), new DataTable());
 
                 // An existing row is checked first: "已上传" and "已下载" both block the submit, and any
                 // other state falls through to the update.
@@ -44,7 +44,7 @@ namespace DBUtility.PhoneInterface
                     else
                     {
                         condition = string.Format("UPDATE ERPV3DravoZo.dbo.DravoZoK SET PDAState = '已提交服务器', 修改人 = '{0}', 修改时间 = GETDATE() WHERE 条码 = '{1}'", EscapeSqlText(model.UserCode), EscapeSqlText(Common.Tools.CovertPDACode(model.BillFrame[i])));
-                        int count = DbHelperFactory.GetDbHelper(model.DatabaseName).ExecuteSql(condition);
+                        int count = GetDbHelper(model.DatabaseName).ExecuteSql(condition);
                         if (count > 0)
                         {
                             result.Add("PDAState", "已提交服务器");
@@ -62,7 +62,7 @@ namespace DBUtility.PhoneInterface
                     // With no matching row the same UPDATE is still run, so it normally affects
                     // zero rows and reports "上传失败!"; no row is inserted here.
                     condition = string.Format("UPDATE ERPV3DravoZo.dbo.DravoZoK SET PDAState = '已提交服务器', 修改人 = '{0}', 修改时间 = GETDATE() WHERE 条码 = '{1}'", EscapeSqlText(model.UserCode), EscapeSqlText(Common.Tools.CovertPDACode(model.BillFrame[i])));
-                    int count = DbHelperFactory.GetDbHelper(model.DatabaseName).ExecuteSql(condition);
+                    int count = GetDbHelper(model.DatabaseName).ExecuteSql(condition);
                     if (count > 0)
                     {
                         result.Add("PDAState", "已提交服务器");
@@ -133,7 +133,7 @@ namespace DBUtility.PhoneInterface
 				};
 
                 sql = "usp_AppUpdateStockDeliveryByAllocatedBill";
-                dtResult = DbHelperFactory.GetDbHelper(m.DatabaseName).Query(sql, parameters).Tables[0];
+                dtResult = GetDbHelper(m.DatabaseName).Query(sql, parameters).Tables[0];
 
                 // The first column of the first row is taken as the bill's current state; an empty
                 // result means the bill is unknown and is inserted instead of submitted.
@@ -152,7 +152,7 @@ namespace DBUtility.PhoneInterface
                     else
                     {
                         sql = "usp_AppSubmitStockDeliveryByAllocatedUser";
-                        DbHelperFactory.GetDbHelper(m.DatabaseName).ExecuteSql(sql, parameters);
+                        GetDbHelper(m.DatabaseName).ExecuteSql(sql, parameters);
                         // The state is set to submitted without checking the procedure's
                         // affected-row count, unlike the barcode-based method above.
                         pdaState = "已提交服务器";
@@ -162,7 +162,7 @@ namespace DBUtility.PhoneInterface
                 else
                 {
                     sql = "usp_AppInsertStockDeliveryByAllocatedUser";
-                    DbHelperFactory.GetDbHelper(m.DatabaseName).ExecuteSql(sql, parameters);
+                    GetDbHelper(m.DatabaseName).ExecuteSql(sql, parameters);
                     pdaState = "已提交服务器";
                     remarks = string.Empty;
                 }

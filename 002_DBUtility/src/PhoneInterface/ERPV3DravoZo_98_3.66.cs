@@ -26,10 +26,10 @@ namespace DBUtility.PhoneInterface
             string OfflineBillCode = "";
             OfflineBillCode = GetOfflineBillCode(Model.iToken, "18", Model.VipId);
             string iSql = string.Format("CheckBillHeadSql1" + OfflineBillCode + "CheckBillHeadSql2", SqlText(Model.IDKey), SqlText(Model.VipId));
-            DataTable Dt = DbHelperFactory.GetDbHelper(Model.iToken).ExecuteDataSet(iSql).Tables[0];
+            DataTable Dt = GetDbHelper(Model.iToken).ExecuteDataSet(iSql).Tables[0];
 
             iSql = string.Format("SalemanRemarkSql", SqlText(Model.IDKey), GetVipKey(Model.VipId, Model.iToken));
-            DataTable DtSalemanRemark = DbHelperFactory.GetDbHelper(Model.iToken).ExecuteDataSet(iSql).Tables[0];
+            DataTable DtSalemanRemark = GetDbHelper(Model.iToken).ExecuteDataSet(iSql).Tables[0];
 
             foreach (string Column in CheckBillHeadColumns) {
                 res.Add(Column, Dt.Rows[0][Column].ToString());
@@ -58,7 +58,7 @@ namespace DBUtility.PhoneInterface
             dt[4] = "CheckBillBodySql3";
 
             string iSql = string.Format(string.Concat(dt), SqlText(Model.PTypeBillId), WorkStoreID);
-            return DbHelperFactory.GetDbHelper(Model.iToken).ExecuteDataSet(iSql).Tables[0];
+            return GetDbHelper(Model.iToken).ExecuteDataSet(iSql).Tables[0];
         }
     }
 }

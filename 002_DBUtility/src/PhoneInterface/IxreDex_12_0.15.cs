@@ -64,7 +64,7 @@ namespace DBUtility.PhoneInterface
                 temp_pt,
                 ActualAmount
             });
-            return DbHelperFactory.GetDbHelper(model.DbName).ExecuteDataSet(cmdText).Tables[0];
+            return GetDbHelper(model.DbName).ExecuteDataSet(cmdText).Tables[0];
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace DBUtility.PhoneInterface
                 erest_id = erest_id + BuildStoreFilter(ANum, StringTable.GetString(4098024), StringTable.GetString(7975355), model.Bt);
             }
             string sql = string.Format(StringTable.GetString(7975376) + erest_id + StringTable.GetString(7978006), model.BusinessDate, model.TergetDatetime, model.StartTime);
-            return DbHelperFactory.GetDbHelper(model.DbName).ExecuteDataSet(sql).Tables[0];
+            return GetDbHelper(model.DbName).ExecuteDataSet(sql).Tables[0];
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace DBUtility.PhoneInterface
                 model.States
             });
             string cmdText = string.Format(cmdFormat, model.Pt, (object)intbt, bearCondition);
-            return DbHelperFactory.GetDbHelper(model.DbName).ExecuteDataSet(cmdText).Tables[0];
+            return GetDbHelper(model.DbName).ExecuteDataSet(cmdText).Tables[0];
         }
     }
 }

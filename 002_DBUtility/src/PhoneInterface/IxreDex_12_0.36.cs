@@ -167,7 +167,7 @@ where bc.DisEnableMark=0 and bc.Code in (
             dic.Add("@IsSmall", true);
             dic.Add("@pageIndex", pageIndex);
             dic.Add("@pageSize", pageSize);
-            return SQLHelp.QueryForDataTableBegin(DbHelperFactory.GetDbHelper(model.ReqDBName), sql.ToString(), dt, dic);
+            return SQLHelp.QueryForDataTableBegin(GetDbHelper(model.ReqDBName), sql.ToString(), dt, dic);
         }
     }
 }

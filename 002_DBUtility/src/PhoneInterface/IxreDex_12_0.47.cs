@@ -91,7 +91,7 @@ namespace DBUtility.PhoneInterface
             pageParams.Add("PageIndex", pageIndex);
             pageParams.Add("PageSize", pageSize);
 
-            DataTable dt = DbHelperFactory.GetDbHelper(model.DataBaseName).ExecuteDataTable(strSql, new List<IDataParameter>(), pageParams);
+            DataTable dt = GetDbHelper(model.DataBaseName).ExecuteDataTable(strSql, new List<IDataParameter>(), pageParams);
 
             return dt;
         }
@@ -139,7 +139,7 @@ namespace DBUtility.PhoneInterface
             pageParams.Add("PageIndex", pageIndex);
             pageParams.Add("PageSize", pageSize);
 
-            DataTable dt = DbHelperFactory.GetDbHelper(model.DataBaseName).ExecuteDataTable(strSql, new List<IDataParameter>(), pageParams);
+            DataTable dt = GetDbHelper(model.DataBaseName).ExecuteDataTable(strSql, new List<IDataParameter>(), pageParams);
 
             return dt;
         }

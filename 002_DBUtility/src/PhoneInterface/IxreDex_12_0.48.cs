@@ -23,14 +23,14 @@ namespace DBUtility.PhoneInterface
                 Dictionary<string, object> retParam = new Dictionary<string, object>();
                 string strSql = string.Format("UNREADABLE_SQL_1", model.ListReceiptItemList[i].cInvCode);
 
-                DataTable istData = DbHelperFactory.GetDbHelper(model.AccountCode).QuerySQL(strSql, new List<SqlParameter>());
+                DataTable istData = GetDbHelper(model.AccountCode).QuerySQL(strSql, new List<SqlParameter>());
 
                 if (istData.Rows.Count > 0)
                 {
                     if (istData.Rows[0]["code"].ToString() == PDAReplayFlag.Success)
                     {
                         strSql = string.Format("UNREADABLE_SQL_2", model.cUser, model.cPosition, model.ListReceiptItemList[i].cInvCode);
-                        int iCount = DbHelperFactory.GetDbHelper(model.AccountCode).ExecuteSQL(strSql);
+                        int iCount = GetDbHelper(model.AccountCode).ExecuteSQL(strSql);
                         if (iCount > 0)
                         {
                             retParam.Add("code", PDAReplayFlag.Success);
@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
                     else
                     {
                         strSql = string.Format(string.Concat("UNREADABLE_SQL_3A", model.cPosition, "UNREADABLE_SQL_3B", model.cUser, "UNREADABLE_SQL_3C"), model.ListReceiptItemList[i].cInvCode);
-                        int iCount = DbHelperFactory.GetDbHelper(model.AccountCode).ExecuteSQL(strSql);
+                        int iCount = GetDbHelper(model.AccountCode).ExecuteSQL(strSql);
                         if (iCount > 0)
                         {
                             retParam.Add("code", PDAReplayFlag.Success);
@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
                 else
                 {
                     strSql = string.Format(string.Concat("UNREADABLE_SQL_3A", model.cPosition, "UNREADABLE_SQL_3B", model.cUser, "UNREADABLE_SQL_3C"), model.ListReceiptItemList[i].cInvCode);
-                    int iCount = DbHelperFactory.GetDbHelper(model.AccountCode).ExecuteSQL(strSql);
+                    int iCount = GetDbHelper(model.AccountCode).ExecuteSQL(strSql);
                     if (iCount > 0)
                     {
                         retParam.Add("code", PDAReplayFlag.Success);

@@ -50,7 +50,7 @@ namespace DBUtility.PhoneInterface
                 ckqx = string.Concat(Paramstr);
             }
             strSql.Append(StringTable.GetString(6959427) + ckqx + StringTable.GetString(6959518) + ckWhere);
-            dt = DbHelperFactory.GetDbHelper(DbName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            dt = GetDbHelper(DbName).ExecuteDataSet(strSql.ToString()).Tables[0];
             if (!dt.Columns.Contains("RelationQty"))
             {
                 DataColumn newdc = dt.Columns.Add("RelationQty", typeof(string));
@@ -72,7 +72,7 @@ namespace DBUtility.PhoneInterface
                 ckqx = StringTable.GetString(8707956) + Loginid + StringTable.GetString(388785);
             }
             strSql.Append(StringTable.GetString(6959891) + ckqx + StringTable.GetString(8708106));
-            DataTable dtRelation = DbHelperFactory.GetDbHelper(DbName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            DataTable dtRelation = GetDbHelper(DbName).ExecuteDataSet(strSql.ToString()).Tables[0];
             if (dtRelation.Rows.Count > 0)
             {
                 foreach (DataRow dr in dt.Rows)
@@ -115,7 +115,7 @@ namespace DBUtility.PhoneInterface
             strSql.Append(StringTable.GetString(8709538));
             strSql.Append(StringTable.GetString(8709760));
             strSql.Append(StringTable.GetString(8710014) + ckWhere);
-            DataTable dtReport = DbHelperFactory.GetDbHelper(DbName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            DataTable dtReport = GetDbHelper(DbName).ExecuteDataSet(strSql.ToString()).Tables[0];
             if (dtReport.Rows.Count > 0)
             {
                 foreach (DataRow dr in dt.Rows)
@@ -136,7 +136,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strSql = new StringBuilder();
             string errmsg = "";
             strSql.Append("select * from CK_PDCustomized c left join CK_PDCustomizedEntry e on c.Number=e.Number where 1=1 " + strWhere);
-            return DbHelperFactory.GetDbHelper(DbName).ExecuteServiceDataTable(strSql.ToString(), dt);
+            return GetDbHelper(DbName).ExecuteServiceDataTable(strSql.ToString(), dt);
         }
         public override DataTable GetStockGoodsNumber(string DbName, string KTypeid, string PTypeid)
         {
@@ -158,14 +158,14 @@ namespace DBUtility.PhoneInterface
             sb.Append(" left join Cm_goodsstock s on gg.goodsid=s.goodsid ");
             sb.Append(" left join CK_info ck on s.KTypeID= ck.TypeID");
             sb.Append(" where 1=1");
-            if (!DbHelperFactory.GetDbHelper(DbName).GetSingleString(" select 1 from dbms.columns where lower(table_name)='jc_goods' and lower(column_name)='goodsimages'", 0).Equals(StringTable.GetString(70850)))
+            if (!GetDbHelper(DbName).GetSingleString(" select 1 from dbms.columns where lower(table_name)='jc_goods' and lower(column_name)='goodsimages'", 0).Equals(StringTable.GetString(70850)))
             {
                 sb.Append(StringTable.GetString(6874981));
             }
             sb.Append(StringTable.GetString(6875263) + wey);
             sb.Append("    union ");
             sb.Append("select distinct gg.*,'' as propertyname,0 as PropertysID   from jc_goods gg where 1=1 ");
-            return DbHelperFactory.GetDbHelper(DbName).ExecuteDataSet(sb.ToString()).Tables[0];
+            return GetDbHelper(DbName).ExecuteDataSet(sb.ToString()).Tables[0];
         }
         // 20.7 库存总表-最新
         public override System.Data.DataTable GetStockReport(Model.JsonClass.GetStockReportRootObject m, ref string ReferencePriceType, ref string ReferencePriceName)

@@ -49,7 +49,7 @@ namespace DBUtility.PhoneInterface
             sqlArgs[5] = ymsj;
 
             result = string.Format(sqlArr, sqlArgs);
-            return DbHelperFactory.GetDbHelper(back.ENum).ExecuteDataSet(result).Tables[0];
+            return GetDbHelper(back.ENum).ExecuteDataSet(result).Tables[0];
         }
 
         private static string EscapeSqlText(object value)
@@ -124,7 +124,7 @@ namespace DBUtility.PhoneInterface
             }
 
             result = string.Format(StringTable.GetString(5922892) + unionsql + StringTable.GetString(5927750), ssql.ToString(), csp, oby);
-            return DbHelperFactory.GetDbHelper(m.ENum).Query(result, arr).Tables[0];
+            return GetDbHelper(m.ENum).Query(result, arr).Tables[0];
         }
     }
 }

@@ -40,7 +40,7 @@ namespace DBUtility.PhoneInterface
               ";
 
             sql = string.Format(sql, where);
-            DataTable dt = DbHelperFactory.GetDbHelper(model.StrNo).ExecuteDataSet(sql).Tables[0];
+            DataTable dt = GetDbHelper(model.StrNo).ExecuteDataSet(sql).Tables[0];
 
             if (dt.Rows.Count > 0) {
                 AHS.SET(result, "_Description", new CommonFunction().Fun_ConvertRowToJsonString(dt, dt.Rows[0]));
@@ -63,7 +63,7 @@ namespace DBUtility.PhoneInterface
               ";
 
             sql = string.Format(sql, where);
-            dt = DbHelperFactory.GetDbHelper(model.StrNo).ExecuteDataSet(sql).Tables[0];
+            dt = GetDbHelper(model.StrNo).ExecuteDataSet(sql).Tables[0];
 
             if (dt.Rows.Count > 0) {
                 AHS.SET(result, "_Detail", new CommonFunction().Fun_ConvertRowToJsonString(dt, dt.Rows[0]));
@@ -86,7 +86,7 @@ namespace DBUtility.PhoneInterface
               ";
 
             sql = string.Format(sql, where);
-            dt = DbHelperFactory.GetDbHelper(model.StrNo).ExecuteDataSet(sql).Tables[0];
+            dt = GetDbHelper(model.StrNo).ExecuteDataSet(sql).Tables[0];
 
             AHS.SET(result, "_Table", new CommonFunction().Fun_ConvertTableToJsonString(dt));
 
@@ -200,7 +200,7 @@ namespace DBUtility.PhoneInterface
             }
 
             query = query + string.Format("SQL13466");
-            return DbHelperFactory.GetDbHelper(model.StrNo).ExecuteDataSet(query.ToString()).Tables[0];
+            return GetDbHelper(model.StrNo).ExecuteDataSet(query.ToString()).Tables[0];
 
         }
 

@@ -45,7 +45,7 @@ namespace DBUtility.PhoneInterface
             if (string.IsNullOrEmpty(model.Tags))
             {
                 String SqlTmp1 = string.Format(StringTable.GetString(5018627), new object[IntConstants.GetInt(284600)]);
-                int total = (int)DbHelperFactory.GetDbHelper(model.CompanyCode).ExecuteScalar(SqlTmp1);
+                int total = (int)GetDbHelper(model.CompanyCode).ExecuteScalar(SqlTmp1);
                 int loop_ = Convert.ToInt32(Math.Floor(Convert.ToDouble(total / IntConstants.GetDecimal(284604))));
                 FdList += String.Format(StringTable.GetString(5018777), IntConstants.GetInt(284612));
                 int i;
@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface
                     FdList += String.Format(StringTable.GetString(5019743), ((i + IntConstants.GetInt(284620)) * IntConstants.GetInt(284624)));
                 }
                 String SqlStr2 = String.Format(StringTable.GetString(5020731), new object[IntConstants.GetInt(284632)]);
-                dt = DbHelperFactory.GetDbHelper(model.CompanyCode).ExecuteDataSet(SqlStr2).Tables[IntConstants.GetInt(284636)];
+                dt = GetDbHelper(model.CompanyCode).ExecuteDataSet(SqlStr2).Tables[IntConstants.GetInt(284636)];
 
                 if (dt.Rows.Count > IntConstants.GetInt(284640))
                 {
@@ -64,7 +64,7 @@ namespace DBUtility.PhoneInterface
             else
             {
                 String SqlStr = String.Format(StringTable.GetString(5020982) + EscapeSqlText(model.Tags) + StringTable.GetString(1928), new object[IntConstants.GetInt(284648)]);
-                int total = (int)DbHelperFactory.GetDbHelper(model.CompanyCode).ExecuteScalar(SqlStr);
+                int total = (int)GetDbHelper(model.CompanyCode).ExecuteScalar(SqlStr);
                 int loop_ = Convert.ToInt32(Math.Floor(Convert.ToDouble(total / IntConstants.GetDecimal(284652))));
                 FdList += String.Format(StringTable.GetString(5021156), EscapeSqlText(model.Tags), IntConstants.GetInt(284660));
                 for (int i = IntConstants.GetInt(284664); i < loop_; i += IntConstants.GetInt(284676))
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
             if (model.Jvhao == StringTable.GetString(5023272))
             {
                 string SqlStr3 = String.Format(StringTable.GetString(4126828) + EscapeSqlText(model.UserCode) + StringTable.GetString(4127048), new object[IntConstants.GetInt(284680)]);
-                dt = DbHelperFactory.GetDbHelper(model.CompanyCode).ExecuteDataSet(SqlStr3).Tables[IntConstants.GetInt(284684)];
+                dt = GetDbHelper(model.CompanyCode).ExecuteDataSet(SqlStr3).Tables[IntConstants.GetInt(284684)];
                 defval = StringTable.GetString(4366187);
                 if (dt.Rows.Count > IntConstants.GetInt(284688))
                 {
@@ -116,7 +116,7 @@ namespace DBUtility.PhoneInterface
             dst = String.Format(StringTable.GetString(6160735), args);
             #endregion
 
-            dst1 = DbHelperFactory.GetDbHelper(model.CompanyCode).ExecuteDataSet(dst);
+            dst1 = GetDbHelper(model.CompanyCode).ExecuteDataSet(dst);
             DataTable dt_tmp = dst1.Tables[IntConstants.GetInt(284748)];
             if (dt_tmp.Rows.Count > IntConstants.GetInt(284752))
             {

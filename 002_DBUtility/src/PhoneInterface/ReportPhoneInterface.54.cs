@@ -90,7 +90,7 @@ namespace DBUtility.PhoneInterface
                 };
                 // Throws when the shop has no Office row, because Rows[0] is read without a count
                 // check.
-                string parentShopCode = DbHelperFactory.GetDbHelper(JSON.SerializeNoErr(Model)).ExecuteDataSet(strShopSql, shopParameters).Tables[0].Rows[0]["ParentShopCode"].ToString();
+                string parentShopCode = GetDbHelper(JSON.SerializeNoErr(Model)).ExecuteDataSet(strShopSql, shopParameters).Tables[0].Rows[0]["ParentShopCode"].ToString();
                 parameters.Add(new SqlParameter("@ParentShopCode", parentShopCode));
                 strShopCode = " and (ShopCode = @ParentShopCode OR ShopCode='400120')";
             }
@@ -125,7 +125,7 @@ namespace DBUtility.PhoneInterface
             // {0} receives the label filter and {1} the product-code filter; both are empty when
             // they do not apply.
             strSql = strSelect + string.Format(strFormat, args);
-            return DbHelperFactory.GetDbHelper(JSON.SerializeNoErr(Model)).ExecuteDataSet(strSql, parameters.ToArray()).Tables[0];
+            return GetDbHelper(JSON.SerializeNoErr(Model)).ExecuteDataSet(strSql, parameters.ToArray()).Tables[0];
         }
 
 
@@ -159,7 +159,7 @@ namespace DBUtility.PhoneInterface
             // Only users whose EtypeID passes FunJudgeEtypeIDChannel and whose OfficeNum has a
             // matching Office row are returned.
             string strSql = "select UserID,UserAuth.Commpany,UserAuth.OUName,UserAuth.OfficeNum,UserAuth.Title,UserName,UserPwd,OpenID,PhoneNum,WarnNum,LockEndTime,EtypeID ,IsNUKMPerson, BgCode from UserAuth,Office where dbo.FunJudgeEtypeIDChannel(UserAuth.EtypeID) > 0 and UserAuth.OfficeNum = Office.OfficeNum and OpenID = " + "@OpenID";
-            return DbHelperFactory.GetDbHelper(JSON.SerializeNoErr(model)).ExecuteDataSet(strSql, parameters.ToArray()).Tables[0];
+            return GetDbHelper(JSON.SerializeNoErr(model)).ExecuteDataSet(strSql, parameters.ToArray()).Tables[0];
         }
 
 

@@ -75,7 +75,7 @@ namespace DBUtility.PhoneInterface
             Sqlborrow.Append(StringTable.GetString(5561881));
             Sqlborrow.Append(StringTable.GetString(764748) + ContactUnitIDSql2);
             Sqlborrow.Append(StringTable.GetString(5561900));
-            dt_main = DbHelperFactory.GetDbHelper(DbName).Query(Sqlborrow.ToString(), dt_main);
+            dt_main = GetDbHelper(DbName).Query(Sqlborrow.ToString(), dt_main);
             return dt_main;
         }
 
@@ -96,7 +96,7 @@ namespace DBUtility.PhoneInterface
 
             string sql = string.Format(StringTable.GetString(5561917) + beforedata.ToString() + StringTable.GetString(5562071), model.Endtime, model.Starttime, model.ContactUnitName);
 
-            return DbHelperFactory.GetDbHelper(model.CompanyName).Query(sql, dt_main);
+            return GetDbHelper(model.CompanyName).Query(sql, dt_main);
         }
     }
 }

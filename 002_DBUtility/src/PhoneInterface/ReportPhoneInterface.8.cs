@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
             cmd.Append("【函数涉及账号】5567817");
             cmd.Append("【函数涉及账号】764748" + btype_);
 
-            return DbHelperFactory.GetDbHelper(DbName).ExecuteDataTable(cmd.ToString(), dt);
+            return GetDbHelper(DbName).ExecuteDataTable(cmd.ToString(), dt);
         }
 
         public override DataTable GetReceivableList(Model.JsonClass.GetReceivableListReportRootObject model, ref decimal beforedata)
@@ -73,7 +73,7 @@ namespace DBUtility.PhoneInterface
             cmd = cmd + " and  HDate <" + model.SearchMonth + " and  B.BTypeID" + model.BTypeID + "【函数涉及账号】7386";
             cmd = cmd + " and c.CurrencyID" + model.MoneyTypeID + "【函数涉及账号】4279607";
             abc = string.Format("【函数涉及账号】5567979", (object)beforedata, cmd);
-            return DbHelperFactory.GetDbHelper(model.pjh).ExecuteDataSet(abc).Tables[0];
+            return GetDbHelper(model.pjh).ExecuteDataSet(abc).Tables[0];
         }
 
         public override DataTable GetXuyifang(string ename, string edate, string DbName)
@@ -88,7 +88,7 @@ namespace DBUtility.PhoneInterface
                 cde = "【函数涉及账号】4180048" + ename + "【函数涉及账号】7386";
             }
             cmd = "【函数涉及账号】4180087" + edate + "【函数涉及账号】7386" + abc + "【函数涉及账号】4180719" + edate + "【函数涉及账号】7386" + cde + "【函数涉及账号】4181013";
-            return DbHelperFactory.GetDbHelper(DbName).ExecuteDataTable(cmd, dt);
+            return GetDbHelper(DbName).ExecuteDataTable(cmd, dt);
         }
 
     }

@@ -16,7 +16,7 @@ namespace DBUtility.PhoneInterface
         {
             DataTable dt = new DataTable();
             string dtSql = "select SerialUseMode from SerialBill with (nolock) where titleNum='" + SqlText(UPback.titleNum) + "'";
-            dt = DbHelperFactory.GetDbHelper(JSON.SerializeNoErr(UPback)).FillDataTable(dtSql, dt);
+            dt = GetDbHelper(JSON.SerializeNoErr(UPback)).FillDataTable(dtSql, dt);
             // When the bill has no SerialBill row, the DeviceIndexType supplied by the caller
             // decides which query runs.
             if (dt.Rows.Count > 0)
@@ -45,7 +45,7 @@ namespace DBUtility.PhoneInterface
                 string strSerialSql = string.Concat(serialSql);
                 // The same DataTable is refilled, so the rows are added to those of the earlier
                 // SerialUseMode query.
-                dt = DbHelperFactory.GetDbHelper(JSON.SerializeNoErr(UPback)).FillDataTable(strSerialSql, dt);
+                dt = GetDbHelper(JSON.SerializeNoErr(UPback)).FillDataTable(strSerialSql, dt);
             }
             else if (deviceIndexType == "PT014")
             {
@@ -59,7 +59,7 @@ namespace DBUtility.PhoneInterface
                 drawSql[3] = SqlText(UPback.TerminalCode);
                 drawSql[4] = "'";
                 string strDrawSql = string.Concat(drawSql);
-                dt = DbHelperFactory.GetDbHelper(JSON.SerializeNoErr(UPback)).FillDataTable(strDrawSql, dt);
+                dt = GetDbHelper(JSON.SerializeNoErr(UPback)).FillDataTable(strDrawSql, dt);
             }
 
             // If the type is neither PT013 nor PT014, only the earlier SerialUseMode rows are

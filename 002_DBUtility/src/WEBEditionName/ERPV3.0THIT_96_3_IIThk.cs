@@ -104,7 +104,7 @@ namespace DBUtility.WEBEditionName
                 "SELECT  CONVERT(INT, CONVERT(DATETIME, CONVERT(CHAR(8),'",
                 (weeks ?? string.Empty).Replace("'", "''"),
                 "'  ,112)))");
-            DataTable dt = DbHelperFactory.GetDbHelper(DBName).ExecuteDataSet(sql).Tables[0];
+            DataTable dt = GetDbHelper(DBName).ExecuteDataSet(sql).Tables[0];
             bool flag = dt.Rows.Count > 0;
             if (flag)
             {
@@ -129,7 +129,7 @@ namespace DBUtility.WEBEditionName
             // Only the first row, the most recent PDate, is compared. With an empty table, every
             // weekday counts as a match.
             string osql = "SELECT [PDate] FROM [Scheduling] GROUP BY [PDate] ORDER BY CONVERT(datetime,[PDate]) DESC";
-            DataTable dt = DbHelperFactory.GetDbHelper(DBName).ExecuteDataSet(osql).Tables[0];
+            DataTable dt = GetDbHelper(DBName).ExecuteDataSet(osql).Tables[0];
             bool flag = dt.Rows.Count > 0;
             if (flag)
             {
@@ -172,7 +172,7 @@ namespace DBUtility.WEBEditionName
             // An aggregate query always returns one row. With no UOIO data, the NULL maximum
             // becomes an empty string rather than "fail".
             string osql = "SELECT max(u.PDate) as PDate FROM UOIO u where u.TNO IN(select max(TNO) from UOIO)";
-            DataTable dt = DbHelperFactory.GetDbHelper(DBName).ExecuteDataSet(osql.ToString()).Tables[0];
+            DataTable dt = GetDbHelper(DBName).ExecuteDataSet(osql.ToString()).Tables[0];
             bool flag = dt.Rows.Count > 0;
             if (flag)
             {
