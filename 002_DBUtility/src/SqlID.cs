@@ -49,27 +49,6 @@ namespace DBUtility
     }
 
     /// <summary>
-    /// 按编号取语句(语句文本不在源码中，均为空)
-    /// </summary>
-    public static class Sqlhelpers
-    {
-        public static string GetSqlText(int id)
-        {
-            return "";
-        }
-
-        public static object[] GetArrayText(int id)
-        {
-            return new object[0];
-        }
-
-        public static string GetSqlText(string strSql, object[] obj)
-        {
-            return string.Format(strSql, obj);
-        }
-    }
-
-    /// <summary>
     /// 语句拼接
     /// </summary>
     public static class CommService
