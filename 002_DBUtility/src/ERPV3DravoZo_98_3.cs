@@ -1,7 +1,4 @@
 using Model.Member;
-using ClassLibraryMD.Model;
-using DBUtility.EditionRelated;
-using DBUtility.StaticUtility;
 using Model.Companys;
 using Model.Company;
 using System;

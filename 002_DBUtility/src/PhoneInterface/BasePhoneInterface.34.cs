@@ -1,6 +1,3 @@
-using DBClassLib;
-using DBUtility.ShoppingClass;
-using DBUtility.TableVersion;
 using Model;
 using static Model.ShoppingClassModel;
 using System;

@@ -9,15 +9,8 @@ using Model.JsonClass;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
-using Utility.TopPrint;
 using Model.TopPrint;
-using Top.Business;
 using BaseHash;
-using DataJsonServer.PublicAssets.Utils;
-using Top.Business.Reports;
-using DBUtility.DesignPrintTmp;
-using DBUtility.PrintManager;
-using DBUtility.PublicMethod;
 using System.Windows.Forms;
 using System.Web;
 

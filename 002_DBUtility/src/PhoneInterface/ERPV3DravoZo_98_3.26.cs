@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using DBUtility.XML;
 using System.Data;
 using Model.BaseClass;
-using ClassLibraryArchitecture.BLL;
-using ClassLibraryArchitecture.Model;
-using ClassLibraryArchitecture.Common.EasyDB;
-using ClassLibraryArchitecture.Common;
 using Model.JsonClass;
 using Support;
 

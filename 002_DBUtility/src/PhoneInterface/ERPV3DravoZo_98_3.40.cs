@@ -1,20 +1,17 @@
 using Model;
 using System.Data.SqlClient;
 using System.Data;
-using URLShortening;
 using System.Collections.Generic;
 using System;
 using System.Security.Cryptography;
 using System.Text;
 using System.Linq;
-using DBUtility.Erps;
 using Model.Erps;
 using DBUtility.PhoneInterface;
 using DBUtility;
 using Model.JsonClass;
 using Model.ShorTen;
 using Model.Factory;
-using PowerSell.Common;
 using Newtonsoft.Json;
 using Support;
 

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Text;
 using Model;
 using System.Data.SqlClient;
-using DBUtility.Sqlite;
-using DBUtility.PhoneInterface.Helper;
 using Model.JsonClass;
 
 namespace DBUtility.PhoneInterface

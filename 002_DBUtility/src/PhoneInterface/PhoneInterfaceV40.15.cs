@@ -6,18 +6,18 @@ using System.Data;
 using Newtonsoft.Json;
 using Model;
 using BLL;
+<<<<<<< HEAD
 using WLTKHApi.PubFunc;
+=======
+using DBHelperSQL;
+>>>>>>> struct
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;
 using Model.JsonClass;
-using ZyGames.Framework.Game.Cache;
-using ZyGames.Framework.Model;
-using WXLib;
 using Model.RalmevelClass;
 using ICSharpCode.SharpZipLib.Checksum;
 using Model.KingDeeClass;
 using ICSharpCode.SharpZipLib.GZip;
-using ZyGames.Framework.Game.Service;
 using BaseHash;
 using RALMEVEL.HashObject;
 using Model.Entity.CommodityDistribution;

@@ -6,8 +6,6 @@ using Model;
 using DBUtility;
 using DBUtility.PhoneInterface;
 using Newtonsoft.Json.Linq;
-using Common.Code;
-using Common.DB;
 namespace DBUtility.PhoneInterface
 {
     partial class ReportPhoneInterface:BasePhoneInterface
@@ -41,7 +39,11 @@ namespace DBUtility.PhoneInterface
             sb.Append(" UNION SELECT ROW_NUMBER() OVER(ORDER BY PTypeID,PDTime DESC) ROW,SysID FROM PS_Check WHERE BTypeID = '"+BTypeID_+"') b ON a.ROW=b.ROW ");
             sb.Append(" LEFT JOIN SL_SaleInvChk bd ON bd.SysID = b.SysID WHERE PTypeID ='" + PTypeID_ + "' ");
 
+<<<<<<< HEAD
             return dt = SqlHelper.ExecuteDataTable(SqlHelpers.BuildConnectionStrings(DbName), sb.ToString(), dt);
+=======
+            return dt = SqlHelper.ExecuteDataTable(DAL.SqlHelpers.BuildConnectionStrings(DbName), sb.ToString(), dt);
+>>>>>>> struct
         }
 
         /// <summary>
@@ -121,7 +123,11 @@ namespace DBUtility.PhoneInterface
                 }
             }
             string sql = string.Format(format, objs);
+<<<<<<< HEAD
             return SqlHelper.ExecuteDataSet(SqlHelpers.BuildConnectionStrings(back.DBName), sql).Tables[0];
+=======
+            return SqlHelper.ExecuteDataSet(DAL.SqlHelpers.BuildConnectionStrings(back.DBName), sql).Tables[0];
+>>>>>>> struct
         }
 
         private static string EscapeSqlLiteral(string value)

@@ -1,8 +1,4 @@
 using ClassLibraryMD;
-using ClassLibraryMD.EntityModel;
-using DBUtility.ERPV3IBLL;
-using DBUtility.ERPV3IDAL;
-using DBUtility.MD;
 using Model;
 using System;
 using System.Data;
