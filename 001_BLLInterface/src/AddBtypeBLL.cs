@@ -22,16 +22,10 @@ namespace BLL.Interface
 
         public HashObject GetData(LookBtypeImageRootObject UPback)
         {
-            BasePhoneInterface bPI = BaseInterfaceBLL.GetBPI(JConvert.Export(UPback));
-            HashObject ret = BaseInterfaceBLL.GetHashObject();
-            DataTable BtypeInfo = BaseInterfaceBLL.GetBtypeInfo(bPI, UPback.AccBook, UPback.Account);
+            BasePhoneInterface bPI = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
+            DataTable BtypeInfo = bPI.GetData(UPback.AccBook, UPback.Account);
 
-            ret.Add(CODE_STRING, CODE_SUCCESS);
-            ret.Add(MSG_STRING, "");
-            ret.Add(TRENDS_STRING, "");
-            ret.Add(DATA_STRING, BaseInterfaceBLL.GetList(BaseInterfaceBLL.GetListSetting(), BtypeInfo));
-
-            return ret;
+            return new HashObject(CODE_SUCCESS, "", "", BtypeInfo);
         }
         //去除收尾空格的方法
         public string Trim(string zifu)
@@ -73,15 +67,15 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetCheckPhoneBType(GetCheckPhoneBTypeObject back)
         {
-            BasePhoneInterface BPI = BaseInterfaceBLL.GetBPI(JConvert.Export(back));
-            DataTable BtypeInfo = BaseInterfaceBLL.GetBtypeInfo(BPI, back);
-            Dictionary<string, object> Data = BaseInterfaceBLL.GetDictionary();
+            BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+            DataTable BtypeInfo = BPI.GetCheckPhoneBType(back);
+            Dictionary<string, object> Data = new Dictionary<string, object>();
 
             string Code = "";
             string Msg = "";
             string DBtypeClass = "";
             //客户合法性对比
-            if (DataConvert.ConvertToInt32(BtypeInfo.Rows.Count) > 0)
+            if (Convert.ToInt32(BtypeInfo.Rows.Count) > 0)
             {
                 Code = CODE_SUCCESS;
                 Msg = "";
@@ -93,7 +87,7 @@ namespace BLL.Interface
                 Msg = "";
                 DBtypeClass = "";
             }
-            return BaseInterfaceBLL.GetRootObject(Code, Msg, DBtypeClass, BtypeInfo);
+            return new HashObject(Code, Msg, DBtypeClass, BtypeInfo);
         }
 
         /// <summary>
@@ -107,25 +101,25 @@ namespace BLL.Interface
             {
                 if (String.IsNullOrEmpty(model.startDate))
                 {
-                    return BaseInterfaceBLL.GetRootObject(CODE_FALSE, "请选择起始时间！", "请选择起始时间！", "");
+                    return new HashObject(CODE_FALSE, "请选择起始时间！", "请选择起始时间！", "");
                 }
-                BasePhoneInterface BPI = BaseInterfaceBLL.GetBPI(JConvert.Export(model));
-                Dictionary<string, object> Data = BaseInterfaceBLL.GetDictionary();
-                DataTable dt = DataConvert.GetTable();
-                Data = BaseInterfaceBLL.ProClerkSelectInfo(BPI, model);
+                BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                Dictionary<string, object> Data = new Dictionary<string, object>();
+                DataTable dt = new DataTable();
+                Data = BPI.GetWorkBenchBTypeColligateData(model);
                 GetBTypeAPARTotalObject gapt = new GetBTypeAPARTotalObject();
                 gapt.BtypeId = model.BtypeId;
                 gapt.Date = model.startDate;
                 gapt.AccBook = model.AccBook;
                 gapt.StaffType = PackedStringReader.ReadString(2981);
-                dt = BaseInterfaceBLL.GetBTypeAPARTotal(BPI, gapt, CODE_FALSE);
+                dt = BPI.GetBTypeAPARTotal(gapt, CODE_FALSE);
 
                 Data.Add("Number", dt.Rows.Count > 0 ? dt.Rows[0]["Number"].ToString() : CODE_FALSE);
                 Data.Add("BType", dt.Rows.Count > 0 ? dt.Rows[0]["BType"].ToString() : "null");
                 Data.Add("BCAccount", dt.Rows.Count > 0 ? dt.Rows[0]["BCAccount"].ToString() : "null");
-                return BaseInterfaceBLL.GetRootObject(CODE_SUCCESS, "", "", Data);
+                return new HashObject(CODE_SUCCESS, "", "", Data);
             }
-            catch (Exception ex) { return BaseInterfaceBLL.GetRootObject(CODE_FALSE, MSG_ANYWHERE + ex.ToString(), CODE_NULL, ""); }
+            catch (Exception ex) { return new HashObject(CODE_FALSE, MSG_ANYWHERE + ex.ToString(), CODE_NULL, ""); }
         }
 
         /// <summary>
@@ -137,18 +131,18 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface BPI = BaseInterfaceBLL.GetBPI(JConvert.Export(model));
-                Dictionary<string, object> Data = BaseInterfaceBLL.GetDictionary();
+                BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                Dictionary<string, object> Data = new Dictionary<string, object>();
                 model.Account = model.Account.Replace(PackedStringReader.ReadString(2890), PackedStringReader.ReadString(3174));
                 model.StaffClassEx = model.StaffClassEx.Replace(PackedStringReader.ReadString(2890), PackedStringReader.ReadString(3174));
                 model.StaffClass = model.StaffClass.Replace(PackedStringReader.ReadString(2890), PackedStringReader.ReadString(3174));
-                Data = BaseInterfaceBLL.ProClerkSelectInfo(BPI, model); //查权限接口
+                Data = BPI.GetBTypeLendPTypeReport(model); //查权限接口
 
-                Data["BtypeLendPType"] = ProcReports_Standard_BtypeLendPTypeReport((DataTable)Data["BtypeLendPType"], DataConvert.ConvertToInt32(model.PageIndex) - PackedDataReader.ReadInt32(676));
+                Data["BtypeLendPType"] = GetPageTable((DataTable)Data["BtypeLendPType"], Convert.ToInt32(model.PageIndex) - PackedDataReader.ReadInt32(676));
 
-                return BaseInterfaceBLL.GetRootObject(CODE_SUCCESS, "", "", Data);
+                return new HashObject(CODE_SUCCESS, "", "", Data);
             }
-            catch (Exception) { return BaseInterfaceBLL.GetRootObject(CODE_FALSE, PackedStringReader.ReadString(3198), CODE_NULL, ""); }
+            catch (Exception) { return new HashObject(CODE_FALSE, PackedStringReader.ReadString(3198), CODE_NULL, ""); }
         }
 
         /// <summary>
@@ -161,9 +155,9 @@ namespace BLL.Interface
             try
             {
                 string msg = string.Empty;
-                BasePhoneInterface BPI = BaseInterfaceBLL.GetBPI(JConvert.Export(m));
+                BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(m.EditionName);
 
-                if (ProcWorkBenchUnfinishedReason(BPI, m))
+                if (BPI.SubmitWorkBenchUnfinishedReason(m))
                 {
                     msg = "已完成";
                 }
@@ -171,9 +165,9 @@ namespace BLL.Interface
                 {
                     msg = "未完成";
                 }
-                return BaseInterfaceBLL.GetRootObject(CODE_SUCCESS, "", "", msg);
+                return new HashObject(CODE_SUCCESS, "", "", msg);
             }
-            catch (Exception) { return BaseInterfaceBLL.GetRootObject(CODE_FALSE, PackedStringReader.ReadString(3277), PackedStringReader.ReadString(3286), ""); }
+            catch (Exception) { return new HashObject(CODE_FALSE, PackedStringReader.ReadString(3277), PackedStringReader.ReadString(3286), ""); }
         }
 
         public void AddBtypeLodeOrMore(SubmitAddOrEditBtype editBtype)
@@ -189,7 +183,7 @@ namespace BLL.Interface
                     SqlText(editBtype.Fields).Replace(PackedStringReader.ReadString(2890), PackedStringReader.ReadString(3174)),
                     SqlText(editBtype.BtypeID),
                     DateTime.Now.ToString(PackedStringReader.ReadString(5029)) });
-                DataTable oldLabels = DBMgr.GetDB(editBtype.AccBook).Query(oldLabelSql).Tables[0];
+                DataTable oldLabels = DBUtility.DBManager.SQLDBManger.getDbHelper(editBtype.AccBook).Query(oldLabelSql).Tables[0];
                 string newLabelSql = string.Format(string.Concat(new string[] {
                     PackedStringReader.ReadString(5050),
                     SqlText(editBtype.Fields).Replace(PackedStringReader.ReadString(2890), PackedStringReader.ReadString(3174)),
@@ -200,7 +194,7 @@ namespace BLL.Interface
                     PackedStringReader.ReadString(5829),
                     SqlText(editBtype.BtypeID),
                     PackedStringReader.ReadString(6147) }));
-                DataTable newLabels = DBMgr.GetDB(editBtype.AccBook).Query(newLabelSql).Tables[0];
+                DataTable newLabels = DBUtility.DBManager.SQLDBManger.getDbHelper(editBtype.AccBook).Query(newLabelSql).Tables[0];
                 if (editBtype.type == PackedStringReader.ReadString(2276))
                 {
                     editMode = PackedDataReader.ReadInt32(772);
@@ -235,7 +229,7 @@ namespace BLL.Interface
                     {
                         string labelName = "";
                         string labelSql = PackedStringReader.ReadString(7460) + SqlText(field) + PackedStringReader.ReadString(7592);
-                        DataTable labelTable = DBMgr.GetDB(editBtype.AccBook).Query(labelSql).Tables[0];
+                        DataTable labelTable = DBUtility.DBManager.SQLDBManger.getDbHelper(editBtype.AccBook).Query(labelSql).Tables[0];
                         foreach (DataRow r in labelTable.Rows)
                         {
                             labelName = r[PackedStringReader.ReadString(7599)].ToString();
@@ -259,7 +253,7 @@ namespace BLL.Interface
                 {
                     string existingFields = "";
                     string fieldSql = string.Format(PackedStringReader.ReadString(9086), SqlText(editBtype.InterfaceID), SqlText(editBtype.BtypeID));
-                    DataTable fieldTable = DBMgr.GetDB(editBtype.AccBook).Query(fieldSql).Tables[0];
+                    DataTable fieldTable = DBUtility.DBManager.SQLDBManger.getDbHelper(editBtype.AccBook).Query(fieldSql).Tables[0];
                     foreach (DataRow r in fieldTable.Rows)
                     {
                         if (!String.IsNullOrEmpty(r[PackedStringReader.ReadString(9332)].ToString()))
@@ -279,7 +273,7 @@ namespace BLL.Interface
                     if (existingFields != editBtype.Fields)
                     {
                         string addedSql = string.Format(PackedStringReader.ReadString(9533), DateTime.Now.ToString(PackedStringReader.ReadString(5029)), SqlText(editBtype.InterfaceID), SqlText(editBtype.BtypeID));
-                        DataTable addedTable = DBMgr.GetDB(editBtype.AccBook).Query(addedSql).Tables[0];
+                        DataTable addedTable = DBUtility.DBManager.SQLDBManger.getDbHelper(editBtype.AccBook).Query(addedSql).Tables[0];
                         foreach (DataRow r in addedTable.Rows)
                         {
                             allSql = allSql + string.Format(PackedStringReader.ReadString(10653), new object[] {
@@ -299,7 +293,7 @@ namespace BLL.Interface
                             PackedStringReader.ReadString(11186),
                             SqlText(field),
                             PackedStringReader.ReadString(11215) });
-                        if ((int)DBMgr.GetDB(editBtype.AccBook).ExecuteScalar(countSql) == PackedDataReader.ReadInt32(1032))
+                        if ((int)DBUtility.DBManager.SQLDBManger.getDbHelper(editBtype.AccBook).ExecuteScalar(countSql) == PackedDataReader.ReadInt32(1032))
                         {
                             allSql = allSql + string.Format(PackedStringReader.ReadString(11254), new object[] {
                                 SqlText(field),
@@ -312,9 +306,14 @@ namespace BLL.Interface
             }
             if (!String.IsNullOrEmpty(allSql))
             {
-                DBMgr.GetDB(editBtype.AccBook).ExecuteNonQuery(allSql);
+                DBUtility.DBManager.SQLDBManger.getDbHelper(editBtype.AccBook).ExecuteNonQuery(allSql);
             }
         }
+
+        private const string CODE_SUCCESS = "1";
+        private const string CODE_FALSE = "0";
+        private const string CODE_NULL = "";
+        private const string MSG_ANYWHERE = "";
 
         private static string SqlText(string value)
         {

@@ -1,4 +1,8 @@
+using System;
 using System.Data;
+using System.Text;
+using DBUtility.PhoneInterface;
+using Newtonsoft.Json;
 using RALMEVEL.HashObject;
 
 
@@ -18,10 +22,8 @@ namespace BLL.Interface
         /// </summary>
         public DataTable GetBTypeBrandYSTotal(Model.JsonClass.BTypeBrandYSTotal UPback)
         {
-            // AuthorityCheck runs before any query, and its result sets up the phone interface
-            // that the ShopBLL call uses.
-            DBUtility.PhoneInterface.BasePhoneInterface INI = ConfigPhoneInterface(AuthorityCheck(UPback));
-            DataTable Table = BLL.ShopBLL.GetBTypeBrandYSTotal(INI, UPback);
+            DBUtility.PhoneInterface.BasePhoneInterface INI = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
+            DataTable Table = INI.GetBTypeBrandYSTotal(UPback);
             return Table;
         }
 
@@ -32,7 +34,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetBTypeBrandYSArApSumTotal(Model.JsonClass.BTypeBrandYSArApSumTotal UPback)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface INI = ConfigPhoneInterface(AuthorityCheck(UPback));
+            DBUtility.PhoneInterface.BasePhoneInterface INI = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             HashObjectList hList = HashObjectList.CreateNew();
             int PageSize = BaseInterfaceBLL.NewPageSize;
             // PageIndex is one-based. With a page size of 20, page 3 starts at (3 - 1) * 20 = 40.
@@ -42,11 +44,11 @@ namespace BLL.Interface
             // These defaults are overwritten by the out parameters. They are what the response
             // reports for the period and the store and staff filters.
             string sTime = DefaultTime, eTime = DefaultTime, oStore = DefaultString, oMan = DefaultString;
-            DataTable Table = BLL.ShopBLL.GetBTypeBrandYSArApSumTotal(INI, UPback, out sTime, out eTime, out oStore, out oMan, out PowerType, PageSize, InterceptStart);
+            DataTable Table = INI.GetBTypeBrandYSArApSumTotal(UPback, ref sTime, ref eTime, ref oStore, ref oMan, ref PowerType, PageSize, InterceptStart);
 
-            // SetTablePageIndex takes the zero-based page, the same offset used to compute
+            // GetPageTable takes the zero-based page, the same offset used to compute
             // InterceptStart.
-            Table = SetTablePageIndex(this, Table, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
+            Table = GetPageTable(Table, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
             HashObject objReturn = HashObject.CreateNew();
             // The table goes out as Base64-encoded JSON. Clients must decode it before parsing the
             // JSON.
@@ -67,7 +69,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetBTypeBrandYSArApTotal(Model.JsonClass.BTypeBrandYSArApSumTotal UPback)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface INI = ConfigPhoneInterface(AuthorityCheck(UPback));
+            DBUtility.PhoneInterface.BasePhoneInterface INI = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             int PageSize = BaseInterfaceBLL.NewPageSize;
             int InterceptStart = (UPback.register.ReadInt(StringRes.PageIndex, 0) - 1) * PageSize;
             int PowerType = 0;
@@ -79,9 +81,9 @@ namespace BLL.Interface
             {
                 UPback.register.WriteString("Token", UPback.register.ReadString("RoomToken", "Sunday").ToString(2.ToString()));
             }
-            DataTable dt = BLL.ShopBLL.GetBTypeBrandYSArApTotal(INI, UPback, out sTime, out eTime, out oStore, out oMan, out PowerType, PageSize, InterceptStart);
+            DataTable dt = INI.GetBTypeBrandYSArApTotal(UPback, ref sTime, ref eTime, ref oStore, ref oMan, ref PowerType, PageSize, InterceptStart);
 
-            dt = SetTablePageIndex(this, dt, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
+            dt = GetPageTable(dt, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
             HashObjectList hList = HashObjectList.CreateNew();
             HashObject objReturn = HashObject.CreateNew();
             objReturn.Write("dt", Base64.ToBase64(ASplit.DataTable2Json(dt)));
@@ -99,7 +101,7 @@ namespace BLL.Interface
         /// </summary>
         public HashObjectList GetBTypeBrandYSArApTotalDetail(Model.JsonClass.BTypeBrandYSArApTotalDetail UPback)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface INI = ConfigPhoneInterface(AuthorityCheck(UPback));
+            DBUtility.PhoneInterface.BasePhoneInterface INI = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             HashObjectList hList = HashObjectList.CreateNew();
             int PageSize = BaseInterfaceBLL.NewPageSize;
             int InterceptStart = (UPback.register.ReadInt(StringRes.PageIndex, 0) - 1) * PageSize;
@@ -111,9 +113,9 @@ namespace BLL.Interface
                 UPback.register.WriteString("Token", UPback.register.ReadString("RoomToken", "Sunday").ToString(2.ToString()));
             }
             // Detail queries report a single time through sTime, written back as "qTime".
-            DataTable Table = BLL.ShopBLL.GetBTypeBrandYSArApTotalDetail(INI, UPback, out sTime, out PowerType, PageSize, InterceptStart);
+            DataTable Table = INI.GetBTypeBrandYSArApTotalDetail(UPback, ref sTime, ref PowerType, PageSize, InterceptStart);
 
-            Table = SetTablePageIndex(this, Table, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
+            Table = GetPageTable(Table, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
             HashObject objReturn = HashObject.CreateNew();
             objReturn.Write("dt", Base64.ToBase64(ASplit.DataTable2Json(Table)));
             objReturn.Write("qTime", sTime);
@@ -129,16 +131,16 @@ namespace BLL.Interface
         {
             // Owner totals. Unlike the owner paged list and detail, this method does not rewrite a
             // Token of -1 before querying.
-            DBUtility.PhoneInterface.BasePhoneInterface INI = ConfigPhoneInterface(AuthorityCheck(UPback));
+            DBUtility.PhoneInterface.BasePhoneInterface INI = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             HashObjectList hList = HashObjectList.CreateNew();
             int PageSize = BaseInterfaceBLL.NewPageSize;
             int InterceptStart = (UPback.register.ReadInt(StringRes.PageIndex, 0) - 1) * PageSize;
             int PowerType = 0;
 
             string sTime = DefaultTime, eTime = DefaultTime, oStore = DefaultString, oMan = DefaultString;
-            DataTable dt = BLL.ShopBLL.GetBTypeBrandArApSumTotal(INI, UPback, out sTime, out eTime, out oStore, out oMan, out PowerType, PageSize, InterceptStart);
+            DataTable dt = INI.GetBTypeBrandArApSumTotal(UPback, ref sTime, ref eTime, ref oStore, ref oMan, ref PowerType, PageSize, InterceptStart);
 
-            dt = SetTablePageIndex(this, dt, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
+            dt = GetPageTable(dt, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
             HashObject objReturn = HashObject.CreateNew();
             objReturn.Write("dt", Base64.ToBase64(ASplit.DataTable2Json(dt)));
             objReturn.Write("sTime", sTime);
@@ -155,7 +157,7 @@ namespace BLL.Interface
         /// </summary>
         public HashObjectList GetBTypeBrandArApTotal(Model.JsonClass.BTypeBrandYSArApSumTotal UPback)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface INI = ConfigPhoneInterface(AuthorityCheck(UPback));
+            DBUtility.PhoneInterface.BasePhoneInterface INI = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             int PageSize = BaseInterfaceBLL.NewPageSize;
             int InterceptStart = (UPback.register.ReadInt(StringRes.PageIndex, 0) - 1) * PageSize;
             int PowerType = 0;
@@ -167,9 +169,9 @@ namespace BLL.Interface
             {
                 UPback.register.WriteString("Token", UPback.register.ReadString("RoomToken", "Sunday").ToString(2.ToString()));
             }
-            DataTable dt = BLL.ShopBLL.GetBTypeBrandArApTotal(INI, UPback, out sTime, out eTime, out oStore, out oMan, out PowerType, PageSize, InterceptStart);
+            DataTable dt = INI.GetBTypeBrandArApTotal(UPback, ref sTime, ref eTime, ref oStore, ref oMan, ref PowerType, PageSize, InterceptStart);
 
-            dt = SetTablePageIndex(this, dt, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
+            dt = GetPageTable(dt, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
             HashObjectList hList = HashObjectList.CreateNew();
             HashObject objReturn = HashObject.CreateNew();
             objReturn.Write("dt", Base64.ToBase64(ASplit.DataTable2Json(dt)));
@@ -190,7 +192,7 @@ namespace BLL.Interface
         {
             // Owner detail view. It mirrors the assistant detail and returns the table plus
             // "qTime" only.
-            DBUtility.PhoneInterface.BasePhoneInterface INI = ConfigPhoneInterface(AuthorityCheck(UPback));
+            DBUtility.PhoneInterface.BasePhoneInterface INI = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             HashObjectList hList = HashObjectList.CreateNew();
             int PageSize = BaseInterfaceBLL.NewPageSize;
             int InterceptStart = (UPback.register.ReadInt(StringRes.PageIndex, 0) - 1) * PageSize;
@@ -202,9 +204,9 @@ namespace BLL.Interface
                 UPback.register.WriteString("Token", UPback.register.ReadString("RoomToken", "Sunday").ToString(2.ToString()));
             }
             // PowerType is filled by the query but is not put into the response.
-            DataTable Table = BLL.ShopBLL.GetBTypeBrandArApTotalDetail(INI, UPback, out sTime, out PowerType, PageSize, InterceptStart);
+            DataTable Table = INI.GetBTypeBrandArApTotalDetail(UPback, ref sTime, ref PowerType, PageSize, InterceptStart);
 
-            Table = SetTablePageIndex(this, Table, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
+            Table = GetPageTable(Table, UPback.register.ReadInt(StringRes.PageIndex, 0) - 1);
             HashObject objReturn = HashObject.CreateNew();
             objReturn.Write("dt", Base64.ToBase64(ASplit.DataTable2Json(Table)));
             objReturn.Write("qTime", sTime);
@@ -213,5 +215,23 @@ namespace BLL.Interface
         }
 
         #endregion
+
+        private const string DefaultTime = "";
+        private const string DefaultString = "";
+
+        private static class StringRes
+        {
+            public const string PageIndex = "PageIndex";
+        }
+
+        private static class ASplit
+        {
+            public static string DataTable2Json(DataTable dt) => JsonConvert.SerializeObject(dt);
+        }
+
+        private static class Base64
+        {
+            public static string ToBase64(string text) => Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
+        }
     }
 }

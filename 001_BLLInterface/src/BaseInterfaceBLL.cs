@@ -42,7 +42,7 @@ namespace BLL.Interface
     /// <summary>
     /// 基础单据Interface
     /// </summary>
-    public class BaseInterfaceBLL
+    public partial class BaseInterfaceBLL
     {
         /// <summary>
         /// 自建分页方法（新方法用）

@@ -84,8 +84,8 @@ namespace BLL.Interface
 
                 #region
                 // The edition name picks which phone-interface implementation runs the query.
-                BasePhoneInterface basePhoneInterface = PhoneInterFactory.CreateBasePhoneInterFace(model.EditionName);
-                dt = basePhoneInterface.GetBelrator_BTypeNote(model);
+                BasePhoneInterface basePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                dt = basePhoneInterface.LookBTypeNote(model);
 
 
                 // Image columns are added after the query, so the returned table has more columns
@@ -114,7 +114,7 @@ namespace BLL.Interface
             try
             {
                 // Whatever InsertData returns goes back as the payload with a normal status.
-                return HashObject.Create(strcon.NORMAL, "", "", PhoneInterFactory.CreateBasePhoneInterFace(model.EditionName).InsertData(model));
+                return HashObject.Create(strcon.NORMAL, "", "", PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName).InsertData(model));
             }
             catch (Exception ee)
             {
@@ -137,7 +137,7 @@ namespace BLL.Interface
         {
             // EditionName only selects the implementation and is not passed on; an exception here
             // reaches the caller.
-            return PhoneInterFactory.CreateBasePhoneInterFace(EditionName).FinishData(DbName, LoginID, NoteID, Comment);
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).FinishData(DbName, LoginID, NoteID, Comment);
         }
         #endregion
         #region 获取该往来单位为完成状态的销售合同的收款记录
@@ -150,7 +150,7 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface basePhoneInterface = PhoneInterFactory.CreateBasePhoneInterFace(model.EditionName);
+                BasePhoneInterface basePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
 
                 DataTable dt = basePhoneInterface.GetBTypeWaitBillGatherList(model);
 
@@ -223,7 +223,7 @@ namespace BLL.Interface
             DataTable dt = new DataTable();
             try
             {
-                BasePhoneInterface basePhoneInterface = PhoneInterFactory.CreateBasePhoneInterFace(model.EditionName);
+                BasePhoneInterface basePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
 
                 dt = basePhoneInterface.LossCustomerReport(model);
                 // The status is set to normal before the row check, so an empty result still
@@ -268,7 +268,7 @@ namespace BLL.Interface
             {
                 DataTable dt = new DataTable();
                 #region
-                dt = PhoneInterFactory.CreateBasePhoneInterFace(model.EditionName).GetBillGatherData(model);
+                dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName).GetBillGatherData(model);
 
                 // Image columns come from the GetImageByBillGatherData setting.
                 dt = AddImage(dt, strcon.GetImageByBillGatherData);

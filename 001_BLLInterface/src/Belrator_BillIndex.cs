@@ -78,9 +78,7 @@ namespace BLL.Interface
         #region 获取当前商品的数据权限
         public DataTable GetBtypecard(string DbName, string btypeid)
         {
-            // The data layer result is turned into a DataTable here, so callers get a table even
-            // though the data layer returns a LINQ sequence.
-            return LinQDataToDataTable.ToDataTable(dal.GetBtypecard(DbName, btypeid));
+            return dal.GetBtypecard(DbName, btypeid);
         }
         #endregion
 

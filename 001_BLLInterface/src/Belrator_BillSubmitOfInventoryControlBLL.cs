@@ -101,8 +101,8 @@ namespace BLL.Interface
         public DataTable QueryGoodsStockInadequacy(string DbName, string EditionName)
         {
             // The edition name is used both to pick the phone interface and as a query argument.
-            BasePhoneInterface BasePhone = GetPhoneInterfaceDAL(EditionName);
-            return Belrator_BillSubmitOfInventoryControlDAL.QueryGoodsStockInadequacy(BasePhone, DbName, EditionName);
+            BasePhoneInterface BasePhone = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return BasePhone.QueryGoodsStockInadequacy(DbName, EditionName);
         }
 
     }

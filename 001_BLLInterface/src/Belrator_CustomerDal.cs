@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BaseHash;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
 using Model;
@@ -33,9 +32,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public ReturnList GetVisitNotSign(string DbName, string EditionName, string LoginID, string BillID, string BTypeID, string LodeID, string ReasonID, string Comment, string Reason)
         {
-            // The lookup key is fixed as "客户异常签到原因" rather than EditionName, so this path never
-            // depends on the caller's edition.
-            return GetVisitNotSignGW.Begin(GetCompanysDal("客户异常签到原因"), DbName, LoginID, BillID, BTypeID, LodeID, ReasonID, Comment, Reason);
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).GetVisitNotSign(DbName, LoginID, BillID, BTypeID, LodeID, ReasonID, Comment, Reason);
         }
 
         public HashObject GetBTypeBusinessReport(GetBTypeBusinessReportObject model)
@@ -43,10 +40,10 @@ namespace BLL.Interface
             try
             {
 
-                BasePhoneInterface _pi = GetCompanysDal(model.EditionName);
+                BasePhoneInterface _pi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 // Code "100" marks success, and the report object is put into the envelope
                 // unchanged.
-                return new HashObject("100", "", "成功", Belrator_CustomerGW.GetBTypeBusinessReport(_pi, model));
+                return new HashObject("100", "", "成功", _pi.GetBTypeBusinessReport(model));
             }
             catch (Exception e)
             {
@@ -110,18 +107,18 @@ namespace BLL.Interface
             try
             {
 
-                BasePhoneInterface _pi = GetCompanysDal(model.EditionName);
-                var ti = Util.ObjectConvert.ToDate(model.ETime);
+                BasePhoneInterface _pi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                var ti = Convert.ToDateTime(model.ETime);
                 ti = ti.AddDays(-30);
                 model.ETime = ti.ToString();
                 // Both the end time (ETime) and Number are parsed as dates and moved back 30 days
                 // before the query. For example, an end time of 2024-03-31 becomes 2024-03-01.
                 // Changing the model fields here also changes the caller's object.
-                ti = Util.ObjectConvert.ToDate(model.Number);
+                ti = Convert.ToDateTime(model.Number);
                 ti = ti.AddDays(-30);
                 model.Number = ti.ToString();
 
-                return new HashObject("100", "", "成功", Belrator_CustomerGW.GetBTypeBusinessThirtyDayReport(_pi, model));
+                return new HashObject("100", "", "成功", _pi.GetBTypeBusinessThirtyDayReport(model));
             }
             catch (Exception e)
             {
@@ -138,15 +135,15 @@ namespace BLL.Interface
             try
             {
                 int sum = 0;
-                BasePhoneInterface _pi = GetCompanysDal(model.EditionName);
+                BasePhoneInterface _pi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 // The query fills in sum by reference. It is reported as "Sum" separately from the
                 // list it returns.
-                var ret = Belrator_CustomerGW.GetBTypeVisitDetailData(_pi, model, ref sum);
-                // CreateWo2 is given the parsed PageIndex minus ten. If anything changes the page
+                var ret = _pi.GetBTypeVisitDetailData(model, ref sum);
+                // GetPageTable is given the parsed PageIndex minus ten. If anything changes the page
                 // numbering, this offset has to change with it.
-                ret = CreateWo2(ret, BaseDal.Hash(model.PageIndex) - 10);
+                ret = GetPageTable(ret, Convert.ToInt32(model.PageIndex) - 10);
                 // The result carries two keys: "Sum", the total count, and "List", the rows after
-                // CreateWo2.
+                // GetPageTable.
                 var hash = new Dictionary<string, object>();
                 hash.Add("Sum", sum);
                 hash.Add("List", ret);

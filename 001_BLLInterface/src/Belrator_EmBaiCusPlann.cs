@@ -26,7 +26,7 @@ namespace BLL.Interface
         {
             // The data layer is chosen per edition name, so each edition can have its own query
             // for the same call.
-            DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.DalFactory.Interface(EditionName);
+            DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             // Copy() returns a separate table, so later changes by the caller do not touch the
             // table the data layer returned.
             return bpi.GetBaiFangData(DbName, EditionName, Btypeid).Copy();
@@ -35,21 +35,21 @@ namespace BLL.Interface
         //销售报表
         public DataTable GetBaiFangSaleReport(string DbName, string EditionName, string Btypeid, string begindate, string enddate)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.DalFactory.Interface(EditionName);
+            DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             return bpi.GetBaiFangSaleReport(DbName, Btypeid, begindate, enddate).Copy();
         }
 
         //拜访客户详情
         public DataTable GetBaiFangCusinfo(string DbName, string EditionName, string Btypeid)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.DalFactory.Interface(EditionName);
+            DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             return bpi.GetBaiFangCusinfo(DbName, Btypeid);
         }
 
         //拜访完成率
         public DataTable GetBaiFangLv(string DbName, string EditionName, string eid, string bdate, string edate)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.DalFactory.Interface(EditionName);
+            DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             return bpi.GetBaiFangLv(DbName, eid, bdate, edate).Copy();
         }
 
@@ -57,7 +57,7 @@ namespace BLL.Interface
         public DataTable GetXuyifang(string EditionName, string ename, string edate, string CountNub, string DbName)
         {
             DBUtility.PhoneInterface.BasePhoneInterface bpi =
-                   DBUtility.PhoneInterface.DalFactory.Interface(EditionName);
+                   DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
 
             DataTable dt = new DataTable();
 
@@ -88,7 +88,7 @@ namespace BLL.Interface
             else
             {
                 // The page index passed on is zero-based, with 10 rows per page.
-                return GetPageRows(this, dt, Convert.ToInt32(CountNub) - 1, 10);
+                return GetPageTable(dt, Convert.ToInt32(CountNub) - 1, 10);
             }
 
         }
@@ -98,7 +98,7 @@ namespace BLL.Interface
         public DataTable GetWeifang(string EditionName, string ename, string edate, string CountNub, string DbName)
         {
             DBUtility.PhoneInterface.BasePhoneInterface bpi =
-                   DBUtility.PhoneInterface.DalFactory.Interface(EditionName);
+                   DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
 
             DataTable dt = new DataTable();
 
@@ -106,7 +106,7 @@ namespace BLL.Interface
             dt = bpi.GetWeifang(ename, edate, DbName);
             // Unlike GetXuyifang, this always pages, with no row-count check first. Page n becomes
             // index n-1 with 10 rows per page.
-            dt = GetPageRows(this, dt, Convert.ToInt32(CountNub) - 1, 10);
+            dt = GetPageTable(dt, Convert.ToInt32(CountNub) - 1, 10);
 
 
 
@@ -128,7 +128,7 @@ namespace BLL.Interface
         /// <param name="VisitPlan">拜访客户</param>
         public string VisitPlan(string DbName, string EditionName, string LoginID, string LoginName, string BillDate, string BillNumberID, string Name, string Comment, List<Model.JsonClass.VisitPlan> VisitPlan)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.DalFactory.Interface(EditionName);
+            DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             // The plan and its customer list are passed through as given. The returned string
             // comes from the data layer unchanged.
             return bpi.VisitPlan(DbName, LoginID, LoginName, BillDate, BillNumberID, Name, Comment, VisitPlan);
@@ -168,7 +168,7 @@ namespace BLL.Interface
                 result.Add("ZO", HTTP_RESULT.FAULT);
                 result.Add("data", statistics);
             }
-            return GetHashReturnObject(HTTP_RESULT.SUCCESS, "", "", result);
+            return new HashObject(HTTP_RESULT.SUCCESS, "", "", result);
         }
         /// <summary>
         /// Same calculation as GetCustomerVisitReportByUser, but the data layer groups the rows by
@@ -198,7 +198,7 @@ namespace BLL.Interface
                 result.Add("ZO", HTTP_RESULT.FAULT);
                 result.Add("data", statistics);
             }
-            return GetHashReturnObject(HTTP_RESULT.SUCCESS, "", "", result);
+            return new HashObject(HTTP_RESULT.SUCCESS, "", "", result);
         }
         #endregion
     }

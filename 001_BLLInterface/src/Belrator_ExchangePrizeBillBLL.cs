@@ -25,7 +25,7 @@ namespace BLL.Interface
         public HashObject SubmitExchangePrizeBill(SubmitExchangePrizeBillObject back)
         {
             // The data layer is picked from the edition name carried inside the bill.
-            BasePhoneInterface bpi = DalFactory.Interface(back.EditionName);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             try
             {
                 // A false result without an exception means the data layer rejected the
@@ -33,18 +33,18 @@ namespace BLL.Interface
                 bool result = bpi.SubmitExchangePrizeBill(back);
                 if (result)//成功
                 {
-                    return GetHashReturnObject(HTTP_RESULT.SUCCESS, "","", "");
+                    return new HashObject(HTTP_RESULT.SUCCESS, "","", "");
                 }
                 else
                 {
-                    return GetHashReturnObject(HTTP_RESULT.FAULT, "提交失败", "提交失败", "");
+                    return new HashObject(HTTP_RESULT.FAULT, "提交失败", "提交失败", "");
                 }
             }
             catch (Exception e)
             {
                 // The full exception text goes in the RetMsg slot and a fixed message in the
                 // ErrMsg slot, so callers must not show RetMsg as a user message.
-                return GetHashReturnObject(HTTP_RESULT.FAULT, e.ToString(), "服务器错误:兑换奖品提交失败", "");
+                return new HashObject(HTTP_RESULT.FAULT, e.ToString(), "服务器错误:兑换奖品提交失败", "");
             }
         }
     }

@@ -27,10 +27,10 @@ namespace BLL.Interface
 
             try
             {
-                BasePhoneInterface BasePhone = GetPhoneInterfaceDAL(BilderBasePhoneInterface(model));
+                BasePhoneInterface BasePhone = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
 
                 DataTable PhoneInterface = new DataTable();
-                PhoneInterface = Belrator_FunctionHelpDescriptionDAL.GetFunctionHelpDescription(BasePhone, model);
+                PhoneInterface = BasePhone.GetFunctionHelpDescription(model);
 
                 // Success is reported only when rows come back; otherwise an empty model is
                 // returned with the error code.
@@ -58,11 +58,11 @@ namespace BLL.Interface
                 code = PackedStringReader.ReadString(2276);
                 message = PackedStringReader.ReadString(23400);
                 innerText = PackedStringReader.ReadString(23467);
-                LogHelper.WriteLog(string.Concat(PackedStringReader.ReadString(23494), ex.ToString()));
+                LogHelper.Error(string.Concat(PackedStringReader.ReadString(23494), ex.ToString()));
             }
 
 
-            return CreateReturnHashObject(code, message, innerText, FunctionHelpDescriptionModel);
+            return new HashObject(code, message, innerText, FunctionHelpDescriptionModel);
         }
     }
 }

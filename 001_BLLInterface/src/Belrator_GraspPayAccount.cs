@@ -24,7 +24,7 @@ namespace BLL.Interface
             // The result dictionary is returned alongside whatever code the data layer set, even
             // when that code is a failure.
             Dictionary<string, object> result = dal.GetGraspPayQrCode(Model, ref ErrCode, ref RetMsg, ref ErrMsg);
-            return BaseInterfaceBLL.GetHashReturnObject(ErrCode, RetMsg, ErrMsg, result);
+            return new HashObject(ErrCode, RetMsg, ErrMsg, result);
         }
         /// <summary>
         /// Same pattern as GetGraspPayQrCode: the data layer sets the code and messages through
@@ -37,7 +37,7 @@ namespace BLL.Interface
             string ErrMsg = "";
             Belrator_GraspPayAccountDAL dal = new Belrator_GraspPayAccountDAL();
             Dictionary<string, object> result = dal.GetGraspPayQrCodePayStatus(Model, ref ErrCode, ref RetMsg, ref ErrMsg);
-            return BaseInterfaceBLL.GetHashReturnObject(ErrCode, RetMsg, ErrMsg, result);
+            return new HashObject(ErrCode, RetMsg, ErrMsg, result);
         }
         /// <summary>
         /// Submits a scan. Success or failure is decided entirely by the ErrCode the data layer
@@ -49,8 +49,8 @@ namespace BLL.Interface
             string RetMsg = "";
             string ErrMsg = "";
             Belrator_GraspPayAccountDAL dal = new Belrator_GraspPayAccountDAL();
-            Dictionary<string, object> result = dal.SubmitGraspPayScan(Model, ref ErrCode, ref RetMsg, ref ErrMsg);
-            return BaseInterfaceBLL.GetHashReturnObject(ErrCode, RetMsg, ErrMsg, result);
+            Dictionary<string, object> result = dal.GraspPayScan(Model, ref ErrCode, ref RetMsg, ref ErrMsg);
+            return new HashObject(ErrCode, RetMsg, ErrMsg, result);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace BLL.Interface
             string sql = string.Format(@"select AdvicedUser from BELRATOR_MANAGENOTICE where NoticeID='{0}'", (NoticeID ?? "").Replace("'", "''"));
             // Tables[0] assumes the query always returns one result set. No match gives an empty
             // table.
-            return DalFactory.DataServerDAL(DbName).GetDataSet(sql).Tables[0];
+            return new DBUtility.DbHelperSQL(DbName).Query(sql).Tables[0];
         }
         /// <summary>
         /// 获取推送人账户根据账户ID
@@ -38,7 +38,7 @@ namespace BLL.Interface
             // The condition 2=1 is always false, so only the id match selects rows. Quotes are
             // doubled as in GetPigeonLoginId.
             string sql = string.Format(@"select loginid from dm_system_login where (2=1 or  id = '{0}') ", (loginID ?? "").Replace("'", "''"));
-            return DalFactory.DataServerDAL(DBName).GetDataSet(sql).Tables[0];
+            return new DBUtility.DbHelperSQL(DBName).Query(sql).Tables[0];
 
         }
         #endregion

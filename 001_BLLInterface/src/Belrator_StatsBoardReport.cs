@@ -32,7 +32,7 @@ namespace BLL.Interface
             {
                 // The database helper is chosen from the request model, so each request queries
                 // the store that its model selects.
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 var Result = DBHelper.GetStatsBoardOfInstantSumReports(model);
                 var HashReport = new Dictionary<string, object>();
                 foreach (var str in Result.Keys)
@@ -61,7 +61,7 @@ namespace BLL.Interface
         {
             try
             {
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DateTime nowTime = DateTime.Now;
                 string strDateAdd = "";
                 string strDateTo = "";
@@ -72,7 +72,7 @@ namespace BLL.Interface
                 }
                 else if (model.Period == "month")
                 {
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfMonth, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Month, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                 }
                 else if (model.Period == "year")
                 {
@@ -100,7 +100,7 @@ namespace BLL.Interface
         {
             try
             {
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DateTime nowTime = DateTime.Now;
                 string strDateAdd = "";
                 string strDateTo = "";
@@ -144,7 +144,7 @@ namespace BLL.Interface
         {
             try
             {
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DateTime nowTime = DateTime.Now;
                 string strDateAdd = "";
                 string strDateTo = "";
@@ -155,7 +155,7 @@ namespace BLL.Interface
                 }
                 else if (model.Period == "month")
                 {
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfMonth, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Month, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                 }
                 else if (model.Period == "year")
                 {
@@ -181,7 +181,7 @@ namespace BLL.Interface
         {
             try
             {
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DateTime nowTime = DateTime.Now;
                 string strDateAdd = "";
                 string strDateTo = "";
@@ -223,7 +223,7 @@ namespace BLL.Interface
         {
             try
             {
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 return new HashObject(Belrator.成功, "", "", DBHelper.GetStatsBoardOfARAPTotalReport(model));
             }
             catch (Exception)
@@ -240,7 +240,7 @@ namespace BLL.Interface
         {
             try
             {
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 string StrDate;
                 DateTime nowTime = DateTime.Now;
                 // Adding zero months leaves today's date. The ranking is keyed on today in
@@ -263,7 +263,7 @@ namespace BLL.Interface
         {
             try
             {
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DateTime nowTime = DateTime.Now;
                 string strDateAdd = "";
                 string strDateTo = "";
@@ -318,7 +318,7 @@ namespace BLL.Interface
             {
                 DataTable dt = new DataTable();
                 LossCustomerReportObject loss = new LossCustomerReportObject();
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 BaseInterfaceBLL BLL = new BaseInterfaceBLL();
                 DateTime nowTime = DateTime.Now;
                 loss.BillFromBillDate = model.Body;
@@ -340,7 +340,7 @@ namespace BLL.Interface
                 loss.RecordCounts = 1;
                 loss.IsWLTAPP = 1;
 
-                dt = DBHelper.Procedure(Belrator.各种报表筛选满足条件的单据, loss);
+                dt = DBHelper.LossCustomerReport(loss);
                 // Replaces ID columns in the filtered rows with display names before the table is
                 // returned.
                 dt = BLL.IDReplaceName(dt, Belrator.代替名称id列_目标数据中表的获取数据库, Belrator.origin_c097ef187ae2384b61191ed57e67b649, Belrator.first_c097ef187ae2384b61191ed57e67b649);
@@ -361,7 +361,7 @@ namespace BLL.Interface
         {
             try
             {
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DateTime nowTime = DateTime.Now;
                 string strDateAdd = "";
                 string strDateTo = "";
@@ -372,24 +372,24 @@ namespace BLL.Interface
                 if (model.Period == "day")
                 {
                     // 获取今天的时间
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfDay, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Day, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                     //前一天 的 时间
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.BeforeDay, out strDateAddPre, out strDateToPre);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.UpDay, "yyyy-MM-dd", ref strDateAddPre, ref strDateToPre);
 
                 }
                 else if (model.Period == "month")
                 {
                     // 获取本月的时间
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfMonth, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Month, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                     //前一月的时间
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.BeforeMonth, out strDateAddPre, out strDateToPre);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.UpMonth, "yyyy-MM-dd", ref strDateAddPre, ref strDateToPre);
                 }
                 else if (model.Period == "year")
                 {
                     // 获取全年的时间
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfYear, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Year, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                     //前一年
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.BeforeYear, out strDateAddPre, out strDateToPre);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.UpYear, "yyyy-MM-dd", ref strDateAddPre, ref strDateToPre);
                 }
 
                 return new HashObject(Belrator.成功, "", "", DBHelper.GetStatsBoardOfSaleDataReport(model, strDateAdd, strDateTo, strDateAddPre, strDateToPre));
@@ -409,7 +409,7 @@ namespace BLL.Interface
         {
             try
             {
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DateTime nowTime = DateTime.Now;
                 string strDateAdd = "";
                 string strDateTo = "";
@@ -419,24 +419,24 @@ namespace BLL.Interface
                 if (model.Period == "day")
                 {
                     // 获取今天的时间
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfDay, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Day, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                     //前一天 的 时间
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.BeforeDay, out strDateAddPre, out strDateToPre);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.UpDay, "yyyy-MM-dd", ref strDateAddPre, ref strDateToPre);
 
                 }
                 else if (model.Period == "month")
                 {
                     // 获取本月的时间
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfMonth, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Month, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                     //前一月的时间
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.BeforeMonth, out strDateAddPre, out strDateToPre);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.UpMonth, "yyyy-MM-dd", ref strDateAddPre, ref strDateToPre);
                 }
                 else if (model.Period == "year")
                 {
                     // 获取全年的时间
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfYear, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Year, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                     //前一年
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.BeforeYear, out strDateAddPre, out strDateToPre);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.UpYear, "yyyy-MM-dd", ref strDateAddPre, ref strDateToPre);
                 }
 
                 return new HashObject(Belrator.成功, "", "", DBHelper.GetStatsBoardOfBusinessAccountReport(model, strDateAdd, strDateTo, strDateAddPre, strDateToPre));
@@ -455,7 +455,7 @@ namespace BLL.Interface
         {
             try
             {
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DateTime nowTime = DateTime.Now;
                 string strDateAdd = "";
                 string strDateTo = "";
@@ -463,15 +463,15 @@ namespace BLL.Interface
                 // stay empty.
                 if (model.Period == "day")
                 {
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfDay, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Day, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                 }
                 else if (model.Period == "month")
                 {
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfMonth, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Month, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                 }
                 else if (model.Period == "year")
                 {
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfYear, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Year, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                 }
                 var Result = DBHelper.GetStatsBoardOfETypeVisitReport(model, strDateAdd, strDateTo);
                 return new HashObject(Belrator.成功, "", "", Result);
@@ -490,22 +490,22 @@ namespace BLL.Interface
         {
             try
             {
-                var DBHelper = BaseHash.GetDB(model);
+                var DBHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DateTime nowTime = DateTime.Now;
                 string strDateAdd = "";
                 string strDateTo = "";
                 // Uses the same period handling as the visit report.
                 if (model.Period == "day")
                 {
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfDay, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Day, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                 }
                 else if (model.Period == "month")
                 {
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfMonth, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Month, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                 }
                 else if (model.Period == "year")
                 {
-                    DateTimeClass.GetFirstAndLastDayOfMonth(DateTimeClass.GetDateEnum.OfYear, out strDateAdd, out strDateTo);
+                    DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Year, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                 }
                 var Result = DBHelper.GetStatsBoardOfETypeSaleReport(model, strDateAdd, strDateTo);
                 return new HashObject(Belrator.成功, "", "", Result);

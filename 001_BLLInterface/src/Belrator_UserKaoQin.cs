@@ -197,9 +197,9 @@ namespace BLL.Interface
         /// </summary>
         public DataTable GetUserKaoQinList(string DbName, string LoginID, string BeginDate, string EndDate, string OneSelf, string UseID, string State, string TeamID, string CountNub)
         {
-            // CountNub arrives as text and is converted by Funs.Sys before the query, so callers
-            // may pass it unparsed.
-            return dal.GetUserKaoQinList(DbName, LoginID, BeginDate, EndDate, OneSelf, UseID, State, TeamID, Funs.Sys(CountNub));
+            // CountNub arrives as text and is converted before the query, so callers may pass it
+            // unparsed.
+            return dal.GetUserKaoQinList(DbName, LoginID, BeginDate, EndDate, OneSelf, UseID, State, TeamID, System.Convert.ToInt32(CountNub));
         }
 
         /// <summary>
@@ -276,10 +276,10 @@ namespace BLL.Interface
             // Converts a page number into a row offset, where InitializePageNo is the number of
             // the first page. For example, if the first page is 1 and the page size is 20, page 3
             // gives (3 - 1) * 20 = 40.
-            int PageNo = (Funs.Sys(back.PageNo) - BaseInterfaceBLL.InitializePageNo) * PageSIZE;
+            int PageNo = (System.Convert.ToInt32(back.PageNo) - BaseInterfaceBLL.InitializePageNo) * PageSIZE;
 
-            // A missing or non-numeric PageNo depends on how Funs.Sys converts it; the offset can
-            // go negative if the result is below InitializePageNo.
+            // A missing or non-numeric PageNo throws here; the offset can go negative if the page
+            // is below InitializePageNo.
             DataTable dt = dal.GetUserKaoQinAuditBillList(back, PageSIZE, PageNo);
 
             try
@@ -365,8 +365,7 @@ namespace BLL.Interface
             string result = dal.SubmitRepealUserKaoQinAuditBill(back);
             try
             {
-                // Funs.Str compares the returned text with Default.Success.
-                if (Funs.Str(result, Default.Success))
+                if (result == Default.Success)
                 {
                     return DefaultRALMEVELInterface.RALMEVELReturn(Default.Success, "", "");
                 }
@@ -448,5 +447,21 @@ namespace BLL.Interface
 
         }
 
+
+        private static class Default
+        {
+            public const string Success = "0";
+            public const string Fail = "1";
+        }
+
+        private static class DefaultRALMEVELInterface
+        {
+            public const string FailNubInfo = "操作失败";
+
+            public static HashObject RALMEVELReturn(string code, string msg, string debugMsg, object data = null)
+            {
+                return new HashObject(code, msg, debugMsg, data ?? "");
+            }
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace BLL.Interface
 {
     /// <summary>
     /// Business facade for visit sign-ins. Every method resolves a data access handle for the given
-    /// edition on each call, and passes it to DataAccess together with the database name.
+    /// edition on each call, and passes it the database name.
     /// </summary>
     public class Belrator_UserSignData : BaseInterfaceBLL
     {
@@ -28,38 +28,38 @@ namespace BLL.Interface
         /// </summary>
         public bool TodayExists(string EditionName, string DbName, Model.Belrator_UserSignData Signing)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.TodayExists(DapperExecuteBLL,DbName, Signing);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.TodayUserSignDataExists(DbName, Signing);
         }
 
         public string GetMaxToDaySignData(string EditionName, string DbName, Model.Belrator_UserSignData model)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.GetMaxToDaySignData(DapperExecuteBLL, DbName, model);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.GetMaxToDaySignData(DbName, model);
         }
 
         public string GetMaxToDaySignDataNotBenchID(string EditionName, string DbName, Model.Belrator_UserSignData model)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.GetMaxToDaySignDataNotBenchID(DapperExecuteBLL, DbName, model);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.GetMaxToDaySignDataNotBenchID(DbName, model);
         }
 
         public string IsSignDataEmBaiCusPlan(string EditionName, string DbName, Model.Belrator_UserSignData model)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.IsSignDataEmBaiCusPlan(DapperExecuteBLL, DbName, model);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.IsSignDataEmBaiCusPlan(DbName, model);
         }
 
         public string[] GetDstance(string EditionName, string DbName, Model.Belrator_UserSignData model)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.GetDstance(DapperExecuteBLL, DbName, model);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.GetUserSignDataDstance(DbName, model);
         }
 
         public string IsBelratorUserSign(string EditionName, string DbName, Model.Belrator_UserSignData model)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.IsBelratorUserSign(DapperExecuteBLL, DbName, model);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.IsBelratorUserSign(DbName, model);
         }
 
        
@@ -69,15 +69,15 @@ namespace BLL.Interface
         /// </summary>
         public bool TodayUserEndtimeExists(string EditionName, string DbName, Model.Belrator_UserSignData model)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.TodayUserEndtimeExists(DapperExecuteBLL, DbName, model);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.TodayUserEndtimeExists(DbName, model);
         }
 
 
         public int BelratorUserSignDataAdd(String LoginID, string EditionName, string DbName, Model.Belrator_UserSignData model)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.BelratorUserSignDataAdd(DapperExecuteBLL, LoginID, DbName, model);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.BelratorUserSignDataAdd(LoginID, DbName, model);
         }
 
         /// <summary>
@@ -87,8 +87,8 @@ namespace BLL.Interface
         /// </summary>
         public string SaveSignImage(string DbName, string EditionName, List<UserBaiduSign_ImageList> imglist, Model.Belrator_UserSignData model)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.SaveSignImage(DapperExecuteBLL, DbName, imglist, model);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.SaveSignImage(DbName, imglist, model);
         }
 
         /// <summary>
@@ -97,14 +97,14 @@ namespace BLL.Interface
         /// </summary>
         public bool CompleteVisit(string DbName, string EditionName, string SignID, string LoginID, string BTypeID, string LodeID)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.CompleteVisit(DapperExecuteBLL, DbName, SignID, LoginID, BTypeID, LodeID);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.CompleteVisit(DbName, SignID, LoginID, BTypeID, LodeID);
         }
 
         public string GetBetweenTime(string EditionName, string DbName, Model.Belrator_UserSignData model)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.GetBetweenTime(DapperExecuteBLL, DbName, model);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.GetUserSignBetweenTime(DbName, model);
         }
 
         /// <summary>
@@ -113,46 +113,46 @@ namespace BLL.Interface
         /// </summary>
         public double IsSignServiceMiniMinute(string EditionName, string DbName, string Time)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.IsSignServiceMiniMinute(DapperExecuteBLL, DbName, Time);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.IsSignServiceMiniMinute(DbName, Time);
         }
 
         public bool IsUnplannedVisitOutOfControlServiceMiniMinute(string EditionName, string DbName, string loginid, string BTypeID_)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.IsUnplannedVisitOutOfControlServiceMiniMinute(DapperExecuteBLL, DbName, loginid, BTypeID_);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.IsUnplannedVisitOutOfControlServiceMiniMinute(DbName, loginid, BTypeID_);
         }
 
         public HashObject GetSignTotalDatadal(string DbName, string EditionName, string BeginDate, string EndDate, string LoginID, string UserID)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             // GetSignData is expected to return a table. Rows.Count is read directly, so a null
             // result throws here, and this method has no catch to turn that into a false result.
-            DataTable dt1 = DataAccess.GetSignData(DapperExecuteBLL, DbName, BeginDate, EndDate, LoginID, UserID);
+            DataTable dt1 = DapperExecuteBLL.GetSignTotalDatadal(DbName, BeginDate, EndDate, LoginID, UserID);
             // The row count is passed into the format call together with the table, so the
             // formatted output depends on how many sign-in rows were found.
-            HashObject mo2 = GetHashObject(ResultType.True, "", "", Get_LN_DataTable(GetInterfaceLN(), dt1, FormatForJson(dt1.Rows.Count, 8352)));
+            HashObject mo2 = new HashObject(ResultType.True, "", "", Get_LN_DataTable(GetInterfaceLN(), dt1, string.Format(PackedStringReader.ReadString(8352), dt1.Rows.Count)));
             return mo2;
         } 
 
         public bool updateVisitDate(string DbName, string EditionName, string visitDate,string btypeid)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             // The data access layer takes the customer id before the visit date, the reverse of
             // this method's parameter order. Keep the arguments swapped as shown.
-            return DataAccess.updateVisitDate(DapperExecuteBLL, DbName, btypeid, visitDate);
+            return DapperExecuteBLL.updateVisitDate(DbName, btypeid, visitDate);
         }
 
         public bool SigOutVisit(string DbName, string EditionName, string LoginID, string BTypeID, string LodeID)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.SigOutVisit(DapperExecuteBLL, DbName, LoginID, BTypeID, LodeID);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.SigOutVisit(DbName, LoginID, BTypeID, LodeID);
         }
 
         public bool UpdateBtypeUserSign(string EditionName, string DbName, Model.Belrator_UserSignData Signing)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.UpdateBtypeUserSign(DapperExecuteBLL,DbName, Signing);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.UpdateBtypeUserSign(DbName, Signing);
         }
 
         /// <summary>
@@ -161,20 +161,20 @@ namespace BLL.Interface
         /// </summary>
         public void SelectBtypeAddress(string DbName, string EditionName, string BtypeID, string Longitude, string Latitude, string Address)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            DataAccess.SelectBtypeAddress(DapperExecuteBLL,DbName, BtypeID, Longitude, Latitude, Address);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            DapperExecuteBLL.SelectBtypeAddress(DbName, BtypeID, Longitude, Latitude, Address);
         }
 
         public string GetLoadTime(string EditionName, string DbName, Model.Belrator_UserSignData model)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.GetLoadTime(DapperExecuteBLL, DbName, model);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.GetUserSignLoadTime(DbName, model);
         }
 
         public List<Model.Belrator_Signing> BelratorSigningGetList(string EditionName, string DbName, string strWhere)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            DataSet ds = DataAccess.BelratorSigningGetList(DapperExecuteBLL, DbName, strWhere);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            DataSet ds = DapperExecuteBLL.BelratorUserSigningGetList(DbName, strWhere);
             return SigningListHolder.Signings;
         }
         /// <summary>
@@ -183,12 +183,12 @@ namespace BLL.Interface
         /// <param name="sqlstr">客户id</param>
         public List<Belrator_UserSignDataModel> GetBtypeLastSign(string EditionName, string DbName, string sqlstr, string SignType)
         {
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            DataSet ds = DataAccess.GetBtypeLastSign(DapperExecuteBLL, DbName, sqlstr, SignType);
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            DataSet ds = DapperExecuteBLL.GetBtypeLastUserSign(DbName, sqlstr, SignType);
             // Only the first table of the returned set is converted. The space-to-comma conversion
             // runs before mapping to the model list.
-            DataTable dt = ChangeSpaceToCommaStr(ds.Tables[0], FormatForJson(false, GetIntDefaultValue(8356)));
-            return this.DataTableToList(dt);
+            DataTable dt = ChangeSpaceToCommaStr(ds.Tables[0], PackedStringReader.ReadString(PackedDataReader.ReadInt32(8356)));
+            return this.DataTableToList<Belrator_UserSignDataModel>(dt);
         }
 
         //根据获得的离线签到数据，进行签到数据的上传
@@ -199,17 +199,17 @@ namespace BLL.Interface
                 // The edition is taken from the request model itself rather than from a separate
                 // parameter, so every uploaded offline record is resolved against that one
                 // edition.
-                string EditionName = JsonDeserializeBLL.DynamicJsonDeserializeStr(model);
-                BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-                List<object> result = DataAccess.SubmitAutoSignByOffLine(DapperExecuteBLL, model);
-                return GetHashObject(ResultType.True, "", "", result);
+                string EditionName = model.EditionName;
+                BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+                List<object> result = DapperExecuteBLL.SubmitAutoSignByOffLine(model);
+                return new HashObject(ResultType.True, "", "", result);
             }
             catch (Exception ex)
             {
                 // Any exception becomes a false result carrying the exception message as both
                 // messages. The caller never sees the exception itself, and the payload is an
                 // empty string instead of a list.
-                return GetHashObject(ResultType.False, ex.Message, ex.Message, "");
+                return new HashObject(ResultType.False, ex.Message, ex.Message, "");
             }
         }
 
@@ -221,14 +221,14 @@ namespace BLL.Interface
         {
             try
             {
-                string EditionName = JsonDeserializeBLL.DynamicJsonDeserializeStr(model);
-                BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-                DataTable dt = DataAccess.GetUserSignDataUserList(DapperExecuteBLL, model);
-                return GetHashObject(ResultType.True, "", "", dt);
+                string EditionName = model.EditionName;
+                BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+                DataTable dt = DapperExecuteBLL.GetUserSignDataUserList(model);
+                return new HashObject(ResultType.True, "", "", dt);
             }
             catch (Exception ex)
             {
-                return GetHashObject(ResultType.False, ex.Message, ex.Message, "");
+                return new HashObject(ResultType.False, ex.Message, ex.Message, "");
             }
         }
 
@@ -239,27 +239,27 @@ namespace BLL.Interface
             {
                 // The default must be set before the call, so the client still gets a begin time
                 // if data access leaves the ref value untouched.
-                string sdBeginTime=FormatForJson(false,65708);
-                string EditionName = JsonDeserializeBLL.DynamicJsonDeserializeStr(model);
-                BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-                // sdBeginTime is passed by ref. It is seeded with a default from FormatForJson,
+                string sdBeginTime=PackedStringReader.ReadString(65708);
+                string EditionName = model.EditionName;
+                BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+                // sdBeginTime is passed by ref. It is seeded with a default from the string table,
                 // and the data access call may overwrite it. It must be read only after that call
                 // returns, because the value added under the begin-time key is whatever the call
                 // left there.
-                DataTable dt = DataAccess.GetOneUserSignData(DapperExecuteBLL,model,ref sdBeginTime);
-                HashObject resultInfo= GetHashObject();
+                DataTable dt = DapperExecuteBLL.GetOneUserSignData(model,ref sdBeginTime);
+                HashObject resultInfo= new HashObject();
           
                 // The begin time is added first and the sign-in table second, so the client
                 // receives both under separate keys in one object.
-                HashObjectAddKeyValue(resultInfo, FormatForJson(false, 65709), sdBeginTime);
+                resultInfo.Add(PackedStringReader.ReadString(65709), sdBeginTime);
 
-                HashObjectAddKeyValue(resultInfo, FormatForJson(false, 56688), Get_LN_DataTable(GetInterfaceLN(), dt));
+                resultInfo.Add(PackedStringReader.ReadString(56688), Get_LN_DataTable(GetInterfaceLN(), dt));
 
-                return GetHashObject(ResultType.True, "", "", resultInfo);
+                return new HashObject(ResultType.True, "", "", resultInfo);
             }
             catch (Exception ex)
             {
-                return GetHashObject(ResultType.False, ex.Message, ex.Message, "");
+                return new HashObject(ResultType.False, ex.Message, ex.Message, "");
             }
 
         }
@@ -272,14 +272,14 @@ namespace BLL.Interface
         {
             try
             {
-                string EditionName = JsonDeserializeBLL.DynamicJsonDeserializeStr(model);
-                BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-                DataTable dt = DataAccess.GetAllCustomerGps(DapperExecuteBLL, model);
-                return GetHashObject(ResultType.True, "", "", dt);
+                string EditionName = model.EditionName;
+                BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+                DataTable dt = DapperExecuteBLL.GetAllCustomerGps(model);
+                return new HashObject(ResultType.True, "", "", dt);
             }
             catch (Exception ex)
             {
-                return GetHashObject(ResultType.False, ex.Message, ex.Message, "");
+                return new HashObject(ResultType.False, ex.Message, ex.Message, "");
             }
         }
 
@@ -288,14 +288,14 @@ namespace BLL.Interface
         {
             try
             {
-                string EditionName = JsonDeserializeBLL.DynamicJsonDeserializeStr(model);
-                BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-                DataTable dt = DataAccess.GetUserSignLodeList(DapperExecuteBLL, model);
-                return GetHashObject(ResultType.True, "", "", dt);
+                string EditionName = model.EditionName;
+                BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+                DataTable dt = DapperExecuteBLL.GetUserSignLodeList(model);
+                return new HashObject(ResultType.True, "", "", dt);
             }
             catch (Exception ex)
             {
-                return GetHashObject(ResultType.False, ex.Message, ex.Message, "");
+                return new HashObject(ResultType.False, ex.Message, ex.Message, "");
             }
         }
 
@@ -305,14 +305,14 @@ namespace BLL.Interface
         {
             try
             {
-                string EditionName = JsonDeserializeBLL.DynamicJsonDeserializeStr(model);
-                BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-                DataTable dt = DataAccess.GetBaiduSignTripBySignType(DapperExecuteBLL, model);
-                return GetHashObject(ResultType.True, "", "", dt);
+                string EditionName = model.EditionName;
+                BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+                DataTable dt = DapperExecuteBLL.GetBaiduSignTripBySignType(model);
+                return new HashObject(ResultType.True, "", "", dt);
             }
             catch (Exception ex)
             {
-                return GetHashObject(ResultType.False, ex.Message, ex.Message, "");
+                return new HashObject(ResultType.False, ex.Message, ex.Message, "");
             }
         }
 
@@ -320,17 +320,45 @@ namespace BLL.Interface
         {
             // Unlike the methods above, this one has no try/catch. A deserialisation or data
             // access exception propagates to the caller instead of becoming a false result.
-            string EditionName = JsonDeserializeBLL.DynamicJsonDeserializeStr(UPback);
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.GetListBySignType(DapperExecuteBLL, UPback);
+            string EditionName = UPback.EditionName;
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.GetListByUserSignType(UPback);
         }
         public HashObject GetSignDetailBySignID(GetSignDetailBySignID UPback)
         {
             // No try/catch here either, so failures surface as exceptions rather than as a false
             // HashObject.
-            string EditionName = JsonDeserializeBLL.DynamicJsonDeserializeStr(UPback);
-            BasePhoneInterface DapperExecuteBLL = GetDapperExecuteBLL(EditionName);
-            return DataAccess.GetSignDetailBySignID(DapperExecuteBLL, UPback);
+            string EditionName = UPback.EditionName;
+            BasePhoneInterface DapperExecuteBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return DapperExecuteBLL.GetSignDetailBySignID(UPback);
+        }
+
+        private static class ResultType
+        {
+            public const string True = "0";
+            public const string False = "1";
+        }
+
+        private static string GetInterfaceLN()
+        {
+            return "";
+        }
+
+        private static DataTable Get_LN_DataTable(string ln, DataTable dt, string countText = "")
+        {
+            return dt;
+        }
+
+        private static DataTable ChangeSpaceToCommaStr(DataTable dt, string column)
+        {
+            if (dt.Columns.Contains(column))
+            {
+                foreach (DataRow row in dt.Rows)
+                {
+                    row[column] = row[column].ToString().Replace(" ", ",");
+                }
+            }
+            return dt;
         }
     }
 }

@@ -25,8 +25,8 @@ namespace BLL.Interface
         /// </summary>
         public bool IfEXistsBillcode(string DbName, string editionname, string billnumberid, string billtypeid)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PubConstant.GetEditionDBInstance(editionname);
-            return new DBUtility.PhoneInterface.BillPostingDAL().IfEXistsBillcode(basePhoneInterface, DbName, billnumberid, billtypeid);
+            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(editionname);
+            return basePhoneInterface.IfEXistsBillcode(DbName, billnumberid, billtypeid);
         }
 
         /// <summary>
@@ -34,8 +34,8 @@ namespace BLL.Interface
         /// </summary>
         public bool ifDataTrue(string DbName, string editionname, string billnumberid, string BillTypeID)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PubConstant.GetEditionDBInstance(editionname);
-            return new DBUtility.PhoneInterface.ifDataTrueDAL().ifDataTrue(basePhoneInterface, DbName, billnumberid, BillTypeID);
+            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(editionname);
+            return basePhoneInterface.ifDataTrue(DbName, billnumberid, BillTypeID);
         }
 
         /// <summary>
@@ -43,8 +43,8 @@ namespace BLL.Interface
         /// </summary>
         public DataTable AlonePosting(string DbName, string vchcode, string editionname,string BillIndexType)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PubConstant.GetEditionDBInstance(editionname);
-            return new DBUtility.PhoneInterface.AlonePostingDAL().AlonePosting(basePhoneInterface, DbName, vchcode, BillIndexType);
+            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(editionname);
+            return basePhoneInterface.AlonePosting(DbName, vchcode, BillIndexType);
         }
 
       
@@ -57,11 +57,9 @@ namespace BLL.Interface
         //检查
         public string AloneCMPostingCheck(string Cmode, GraspBillDlyAccountObject Model)
         {
-            // The edition is taken from the model serialized to a string, not from a separate
-            // parameter, so the model must carry whatever GetEditionDBInstance reads to pick the
-            // database.
-            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PubConstant.GetEditionDBInstance(SerializeHelper.GetStringToList<GraspBillDlyAccountObject>(Model));
-            return new DBUtility.PhoneInterface.AloneCMPostingCheckDAL().AloneCMPostingCheck(basePhoneInterface, Cmode, Model);
+            // The edition is taken from the model, not from a separate parameter.
+            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
+            return basePhoneInterface.AloneCMPostingCheck(Cmode, Model);
         }
 
         
@@ -74,8 +72,8 @@ namespace BLL.Interface
         //保存
         public DataTable AloneCMPosting(string Cmode, GraspBillDlyAccountObject Model)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PubConstant.GetEditionDBInstance(SerializeHelper.GetStringToList<GraspBillDlyAccountObject>(Model));
-            return new DBUtility.PhoneInterface.AloneCMPostingDAL().AloneCMPosting(basePhoneInterface, Cmode, Model);
+            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
+            return basePhoneInterface.AloneCMPosting(Cmode, Model);
         }
 
         #region 盘点伸缩条码生成获取单号
@@ -87,12 +85,11 @@ namespace BLL.Interface
         {
             try
             {
-                // The edition is resolved from the serialized model, so the model must carry the
-                // edition fields.
-                DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PubConstant.GetEditionDBInstance(SerializeHelper.GetStringToList<GetBillCodeModel>(model));
+                // The edition is resolved from the model.
+                DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 Dictionary<string, object> dic = new Dictionary<string, object>();
                
-                string Data = new DBUtility.PhoneInterface.GetBillCodeDAL().GetBillCode(basePhoneInterface, model);
+                string Data = basePhoneInterface.GetBillCode(model);
                 // An empty string from the DAL means no code was issued; a null result would count
                 // as found, since only "" is tested.
                 if (Data != "")
@@ -129,7 +126,7 @@ namespace BLL.Interface
             {
                 DataSet ds = new DataSet();
                 DataRow dr = null;
-                DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PubConstant.GetEditionDBInstance(SerializeHelper.GetStringToList<GetDispatchBillDetailObject>(model));
+                DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 string GetUnitMode = string.Empty;
                    // A per-database setting picks the unit mode; when it is missing or empty,
                    // "seek" is used, and the value is stored on the model so the DAL can read it.
@@ -139,7 +136,7 @@ namespace BLL.Interface
                     GetUnitMode = "seek";
                 }
                 model.GetUnitMode = GetUnitMode;                                        
-                ds = new DBUtility.PhoneInterface.GetDispatchBillDetailDAL().GetDispatchBillDetail(basePhoneInterface, model);
+                ds = basePhoneInterface.GetDispatchBillDetail(model);
                 // The DAL must return at least three tables: table 2 holds the one header row of
                 // save settings and table 0 holds the detail lines. If there are fewer tables, the
                 // exception is caught below and reported as "ChuangJianShiBai".

@@ -163,5 +163,16 @@ namespace BLL.Interface
         }
 
         #endregion
+
+        private static class StringDeEnHandler
+        {
+            public static string MD5Encrypt64(string text)
+            {
+                using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                {
+                    return Convert.ToBase64String(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text)));
+                }
+            }
+        }
     }
 }

@@ -6,6 +6,7 @@ using RALMEVEL.HashObject;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using Model.JsonClass;
+using DBUtility;
 using static BLL.Interface.Comm;
 
 
@@ -89,7 +90,7 @@ namespace BLL.Interface
             DataSet ds = dal.GetList(DbName, strWhere);
             // Only the first table of the returned DataSet is converted. Any other tables it
             // contains are ignored.
-            return ToModelList(ds.Tables[0]);
+            return DataTableToList<Model.Daily>(ds.Tables[0]);
         }
         /// <summary>
         /// 获得数据列表
@@ -133,12 +134,12 @@ namespace BLL.Interface
             // payload fields, so the reason for a failure is not reported.
             if (DAL.SubmitDailyData(Model))
             {
-                return RALMEVELResultHashObject.GetResultHashObject
+                return new HashObject
                     (PubConstant.Interface_success_back, "", "", "");//向前台告知回传成功
             }
             else 
             {
-                return RALMEVELResultHashObject.GetResultHashObject
+                return new HashObject
                     (PubConstant.Interface_fail_back, "", "", "");//向前台告知回传失败
             }
         }
@@ -164,7 +165,7 @@ namespace BLL.Interface
             ParameterObject[PubConstant.DailyLogList] = dt;
             // This always reports success, even when the data layer could not fill the log text or
             // comment. The caller has to check those fields for the failure marker.
-            return RALMEVELResultHashObject.GetResultHashObject
+            return new HashObject
                 (PubConstant.Interface_success_back, "", "", ParameterObject);
         }
 
@@ -181,7 +182,7 @@ namespace BLL.Interface
             // Convert.ToInt32 throws on non-numeric text, so a malformed request fails here before
             // any response is built.
             dt = IconPathDataTable(dt, Convert.ToInt32(Model.MacInfo()) - Web_IconPath_Len); //调用统一处理图片路径的函数; 
-            return RALMEVELResultHashObject.GetResultHashObject
+            return new HashObject
                 (PubConstant.Interface_success_back, "", "", dt);
         }
 
@@ -196,7 +197,7 @@ namespace BLL.Interface
             // The data layer's HashObject is passed through unchanged as the payload, with no
             // avatar path adjustment.
             HashObject pubdateobject = DAL.GetOneDailyData(Model);
-            return RALMEVELResultHashObject.GetResultHashObject
+            return new HashObject
                 (PubConstant.Interface_success_back,
                 "", "", pubdateobject);
         }
@@ -214,7 +215,7 @@ namespace BLL.Interface
             // Dictionary rows go through IconPathDictList because this data layer call returns a
             // list, not a DataTable.
             Dailylist = IconPathDictList(Dailylist, Convert.ToInt32(Model.GETV()) - Web_IconPath_Len);
-            return RALMEVELResultHashObject.GetResultHashObject
+            return new HashObject
                 (PubConstant.Interface_success_back, "", "", Dailylist);
         }
 
@@ -230,7 +231,7 @@ namespace BLL.Interface
             // The avatar path offset here comes from GetWebPath() minus Web_IconPath_Len. A value
             // that is not an integer throws before the table is returned.
             dt = IconPathDataTable(dt, Convert.ToInt32(Model.GetWebPath()) - Web_IconPath_Len);
-            return RALMEVELResultHashObject.GetResultHashObject
+            return new HashObject
                 (PubConstant.Interface_success_back,
                 "", "", dt);
         }

@@ -14,8 +14,8 @@ namespace BLL.Interface
         }
         public HashObjectList GetList(GetATypeTotalReportRootObject model)
         {
-            BasePhoneInterface BPI = ChangeBaseClass(UPBackJsonToModel(model));
-            DataTable curdt2 = RALMEVEL.CustomReport.RALMEVELCustomReport.GetDatatableByOption(BPI, model);
+            BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            DataTable curdt2 = BPI.GetATypeTotalReport(model);
             // pageindex arrives 1-based and is shifted to 0-based for paging. A non-numeric value
             // throws FormatException.
             DataTable curdt3 = ConstructDataTable(curdt2, Convert.ToInt32(model.pageindex) - 1);
@@ -35,8 +35,8 @@ namespace BLL.Interface
         {
             HashObjectList outlist = new HashObjectList();
             HashObject curReturn = new HashObject();
-            BasePhoneInterface BPI = ChangeBaseClass(UPBackJsonToModel(model));
-            DataTable curdt2 = RALMEVEL.CustomReport.RALMEVELCustomReport.GetDatatableByGroupTypeOption(BPI, model);
+            BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            DataTable curdt2 = BPI.GetATypeTotalDetailList(model);
             DataTable curdt3 = ConstructDataTable(curdt2, Convert.ToInt32(model.pageindex) - 1);
             curdt3 = DataComFunc.ProcTreeListDataTableByColIsNumber(curdt3, "下级类型");
             // Both sums cover every row, not just the page. On an empty table Compute yields

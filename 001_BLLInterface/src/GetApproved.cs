@@ -30,7 +30,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public DataTable GetData(GetBillDateorPersonRootObject UPback)
         {
-            BasePhoneInterface BPI = ChangeBaseClass(UPBackJsonToModel(UPback));
+            BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             DataTable dt = new DataTable();
 
             dt = RALMEVELApproveSetting_SPR2.QueryApproveListSql(BPI, UPback).Tables[0];
@@ -53,7 +53,7 @@ namespace BLL.Interface
         {
             // Every public method first picks the per-edition interface from the caller's edition
             // name before any query.
-            BasePhoneInterface BPI = ChangeBaseClass(editionname);
+            BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(editionname);
             List<Andits> Audit = new List<Andits>();
             DataTable curdt1 = new DataTable();
             string BillType = RALMEVELApproveSetting_SPR2.Get_BillType_By_IndexType(BillIndexType, DbName);
@@ -105,7 +105,7 @@ namespace BLL.Interface
 
         public bool IsReview(string DbName, string STypeID_, string editionname, string OperatorId, string nBillID, string AudStat, string AudExplain, string BillIndexType, string strReturnBillCode, GetReviewRootObject model)
         {
-            BasePhoneInterface BPI = ChangeBaseClass(editionname);
+            BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(editionname);
             string BillType = RALMEVELApproveSetting_SPR2.Get_BillType_By_IndexType(BillIndexType, DbName);
             if ("".Equals(BillType.Trim()))
             {
@@ -121,7 +121,7 @@ namespace BLL.Interface
         }
         public bool IsAudit(string DbName, string STypeID_, string name, string OperatorId, string BillNumberId, string BillType, string AudExplain)
         {
-            BasePhoneInterface BPI = ChangeBaseClass(name);
+            BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(name);
             string new_BillType = RALMEVELApproveSetting_SPR2.Get_BillType_By_IndexType(BillType, DbName);
             if ("".Equals(new_BillType.Trim()))
             {
@@ -135,13 +135,13 @@ namespace BLL.Interface
         /// </summary>
         public bool IsAudit(string EditionName, string DbName, string Billtype)
         {
-            BasePhoneInterface BPI = ChangeBaseClass(EditionName);
+            BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             string new_BillType = RALMEVELApproveSetting_SPR2.Get_BillType_By_IndexType(Billtype, DbName);
             return RALMEVELApproveSetting_SPR2.ExamineMode(BPI, DbName, new_BillType);
         }
         public HashObject GetAuditBillQty(Model.JsonClass.GetAuditBillQty model)
         {
-            BasePhoneInterface BPI = ChangeBaseClass(UPBackJsonToModel(model));
+            BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             if (StringHelper.CheckIsNumeric(model.CurPage))
             {
                 model.curpage = DateTime.Now.Year.ToString() + "1";

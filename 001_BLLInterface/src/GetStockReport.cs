@@ -20,11 +20,11 @@ namespace BLL.Interface
         public HashObjectList GetStockDetailReport(GetStockDetailReportRootObject model)
         {
             DataTable dt = new DataTable();
-            BasePhoneInterface pInterFace = CreatepInterFace(model.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             string msg = ConstHelper.SaveMsgSuccess;
             dt = pInterFace.GetStockDetailReport(model, ref msg);
             //红字处理
-            dt = this.SetDataTableOtherColumn(dt, Convert.ToInt32(model.PageNumber) - 1);
+            dt = this.GetPageTable(dt, Convert.ToInt32(model.PageNumber) - 1);
             //lrqty金额数量处理
             dt = SetKeySource(dt, ConstHelper.StockqtyAndLrqty);
             //返回数据
@@ -42,11 +42,11 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetList(GetStockReportRootObject model)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(model.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             string htmlstr = "", sWhere1 = "";
             var QueryDate_ = "";
             var QueryEndDate_ = "";
-            DataTable dt = pInterFace.Stock(model, ref QueryDate_, ref QueryEndDate_);
+            DataTable dt = pInterFace.GetStockReport(model, ref QueryDate_, ref QueryEndDate_);
             //合计行
             if (dt.Rows.Count > 0)
             {
@@ -55,11 +55,11 @@ namespace BLL.Interface
                 htmlstr = dt.Compute("Sum(StockQtyBack)", "PTypeName<>'总计'").ToString();
                 sWhere1 = dt.Compute("Sum(StockQtyPurchaseBack)", "PTypeName<>'总计'").ToString();
             }
-            // Only the first page goes through SetDataTableOtherColumn. Later pages are serialized
+            // Only the first page goes through GetPageTable. Later pages are serialized
             // without that step.
             if (model.PageNumber == "1")
             {
-                dt = this.SetDataTableOtherColumn(dt, Convert.ToInt32(model.PageNumber) - 1);
+                dt = this.GetPageTable(dt, Convert.ToInt32(model.PageNumber) - 1);
             }
 
             dt = SetKeySource(dt, "Stockqty&Lrqty");
@@ -81,8 +81,8 @@ namespace BLL.Interface
         /// <returns></returns>
         public DataTable GetStockARTotalReport(string EditionName, string DbName, string stypeid, string KTypeID_, string Loginid)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(EditionName);
-            var dt = pInterFace.GET_Stock_KC_KH(DbName, stypeid, KTypeID_, Loginid);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            var dt = pInterFace.GetStockARTotalReport(DbName, stypeid, KTypeID_, Loginid);
             return dt;
         }
         /// <summary>
@@ -91,9 +91,9 @@ namespace BLL.Interface
         /// <returns></returns>
         public DataTable GetSaleTotalReport(GetStockARTotalReport model)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(model.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             var dt = new DataTable();
-            dt = pInterFace.Get_Sale_Total(model);
+            dt = pInterFace.GetSaleTotalReport(model);
             return dt;
         }
         /// <summary>
@@ -102,7 +102,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetLinearList(string EditionName, string SortID, string KTypeID_, string PTypeID_, string STypeID_, int showzero, string CountNub, string UserId, string DbName, int NotZero)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             DataTable stockList = new DataTable();
             int CountSize = BaseInterfaceBLL.NewPageSize;
             // The offset comes from the 1-based page number: page 3 with NewPageSize 20 skips 40
@@ -112,8 +112,8 @@ namespace BLL.Interface
             string _Planqty = "";
             string _PlanTotal = "";
 
-            stockList = pInterFace.GET_Stock_kc_KH(EditionName, SortID, KTypeID_, PTypeID_, STypeID_, showzero, UserId, DbName, NotZero,
-                out PageCount, CountSize, PageBegin, out _Planqty, out _PlanTotal);
+            stockList = pInterFace.GetLinearList(EditionName, SortID, KTypeID_, PTypeID_, STypeID_, showzero, UserId, DbName, NotZero,
+                ref PageCount, CountSize, PageBegin, ref _Planqty, ref _PlanTotal);
             // These columns are added only when the data source leaves them out, so the JSON
             // always has these keys, with null values when added here.
             if (!stockList.Columns.Contains("PTypeName_back"))
@@ -171,9 +171,9 @@ namespace BLL.Interface
         {
             List<GetStockCargo> result = new List<GetStockCargo>();
 
-            BasePhoneInterface pInterFace = CreatepInterFace(EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             DataTable dt = new DataTable();
-            dt = pInterFace.Get_StockBy_CargoID(DbName, KTypeID_, LoginID, CargoID);
+            dt = pInterFace.GetStockCargoReport(DbName, KTypeID_, LoginID, CargoID);
             int S_Count = Convert.ToInt32(dt.Rows.Count);
             int Back_Count = Convert.ToInt32(CountNub);
             int Min_Line = 0;
@@ -252,20 +252,20 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetStockAreaReport(string EditionName, string SortID, string KTypeID_, string PTypeID_, string STypeID_, string CountNub, string UserId, string DbName, string CargoID, string IsMoveBill, string KWTypeID, GetStockAreaReportRootObject model)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             DataTable dt = new DataTable();
 
             string htmlstr = "";
             string sWhere1 = "";
             string sWhere2 = ConstHelper.SaveMsgSuccess;
 
-            dt = pInterFace.GET_Stock_Area(model, out sWhere2);
+            dt = pInterFace.GetStockAreaReport(model, ref sWhere2);
             // Unlike GetList, these sums have no filter, so a '总计' row, if present, is included in
             // them.
             htmlstr = dt.Compute("Sum(StockQtyBack)", "").ToString();
             sWhere1 = dt.Compute("Sum(StockQtyPurchaseBack)", "").ToString();
 
-            dt = this.SetDataTableOtherColumn(dt, Convert.ToInt32(CountNub) - 1);
+            dt = this.GetPageTable(dt, Convert.ToInt32(CountNub) - 1);
 
             dt = SetKeySource(dt, "Stockqty&Lrqty");
 
@@ -285,8 +285,8 @@ namespace BLL.Interface
         /// <returns></returns>
         public DataTable GetPTypeStockQty(GetPTypeStockQtyObject back)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(back.EditionName);
-            DataTable dt = pInterFace.GETSTOCKBY_PTYPEID_QTY(back);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+            DataTable dt = pInterFace.GetPTypeStockQty(back);
             return dt;
         }
 
@@ -297,14 +297,14 @@ namespace BLL.Interface
         public List<PTypeQty> GetXNPTypeStockQty(GetPTypeStockQtyObject back)
         {
             DataTable dt = new DataTable();
-            BasePhoneInterface pInterFace = CreatepInterFace(back.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             List<PTypeQty> result = new List<PTypeQty>();
             PTypeQty ptq = null;
             // This edition is queried once with the whole PTypeID_ string and gives one entry per
             // returned row. Every other edition is queried once per ID.
             if (back.EditionName.Equals("Stock源1"))
             {
-                dt = pInterFace.Get_Stock_TU_U8_KDB(back.DbName, "", "", back.KTypeID_, back.PTypeID_, "", "", back.LoginID, 1);
+                dt = pInterFace.GetXNStockAreaReport(back.DbName, "", "", back.KTypeID_, back.PTypeID_, "", "", back.LoginID, 1);
 
                 for (int i = 0; i < Convert.ToInt32(dt.Rows.Count); i++)
                 {
@@ -323,7 +323,7 @@ namespace BLL.Interface
                 for (int i = 0; i < arrStr.Length; i++)
                 {
                     ptq = new PTypeQty();
-                    dt = pInterFace.Get_Stock_TU_U8_KDB(back.DbName, "", "", back.KTypeID_, arrStr[i], "", "", back.LoginID, 1);
+                    dt = pInterFace.GetXNStockAreaReport(back.DbName, "", "", back.KTypeID_, arrStr[i], "", "", back.LoginID, 1);
                     // When an ID has no stock row, an empty PTypeQty is still added, so the result
                     // keeps one entry per requested ID, in order.
                     if (dt.Rows.Count > 0)
@@ -352,7 +352,7 @@ namespace BLL.Interface
 
             HashObjectList hoList = new HashObjectList();
             HashObject hoResult = new HashObject();
-            BasePhoneInterface pInterFace = CreatepInterFace(EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             DataTable dt = pInterFace.GetXNStockReport(DbName, SortID, STypeID_, KTypeID_, PTypeID_, showzero, UserId, ConstHelper.SaveMsgSuccess, ConstHelper.SaveMsgSuccess, NotZero);
             // PTypeName_back is added only when exactly one '总计' row exists. Otherwise the table
             // is serialized without that column.
@@ -363,7 +363,7 @@ namespace BLL.Interface
             htmlstr = dt.Compute("Sum(StockQty)", "PTypeName<>'总计'").ToString();
             sWhere = dt.Compute("Sum(StockQtyPurchase)", "PTypeName<>'总计'").ToString();
             // This call passes CountNub * 15, while the other reports pass page number minus one.
-            dt = this.SetDataTableOtherColumn(dt, Convert.ToInt32(CountNub) * 15);
+            dt = this.GetPageTable(dt, Convert.ToInt32(CountNub) * 15);
             hoResult.Add(FormItem.DataCollection, JsonConvert.SerializeObject(dt, JsonHelper.GetTimeFormat()));
             hoResult.Add(FormItem.PageCount, htmlstr);
             hoResult.Add("Where1", sWhere);
@@ -379,9 +379,9 @@ namespace BLL.Interface
         {
             HashObjectList hoList = new HashObjectList();
             HashObject hoResult = new HashObject();
-            BasePhoneInterface pInterFace = CreatepInterFace(EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             DataTable dt = new DataTable();
-            dt = pInterFace.Get_Stock_TU_U8_KDB(DbName, SortID, STypeID_, KTypeID_, PTypeID_, "", "", LoginID, NotZero);
+            dt = pInterFace.GetXNStockAreaReport(DbName, SortID, STypeID_, KTypeID_, PTypeID_, "", "", LoginID, NotZero);
 
             #region 处理表格
             if (!dt.Columns.Contains("PTypeName_back"))
@@ -482,9 +482,9 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetBTypeAPTotalReport(GetBTypeAPTotalReportRootObject model)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(model.loginInfo);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             DataTable dt = pInterFace.GetBTypeAPTotalReport(model);
-            DataTable result = this.SetDataTableOtherColumn(dt, Convert.ToInt32(model.pageNumber) - 1);
+            DataTable result = this.GetPageTable(dt, Convert.ToInt32(model.pageNumber) - 1);
             result = SetKeySource(result, ConstHelper.Quantity_Total_Select);
             HashObjectList hoList = new HashObjectList();
             HashObject hoResult = new HashObject();
@@ -505,9 +505,9 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetBTypeAPTotalLinerReport(GetBTypeAPTotalLinearReportRootObject model)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(model.loginInfo);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             DataTable dt = pInterFace.GetBTypeAPTotalLinerReport(model);
-            DataTable result = this.SetDataTableOtherColumn(dt, Convert.ToInt32(model.pageNumber) - 1);
+            DataTable result = this.GetPageTable(dt, Convert.ToInt32(model.pageNumber) - 1);
             result = SetKeySource(result, ConstHelper.Quantity_Total_Select);
             HashObjectList hoList = new HashObjectList();
             HashObject hoResult = new HashObject();
@@ -546,11 +546,11 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetReceivableList(GetReceivableListReportRootObject model)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(model.loginInfo);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             DataTable dt = new DataTable();
             decimal total = 0;
-            dt = pInterFace.GetReceivable(model, ref total);
-            DataTable result = this.SetDataTableOtherColumn(dt, Convert.ToInt32(model.pageNumber) - 1);
+            dt = pInterFace.GetReceivableList(model, ref total);
+            DataTable result = this.GetPageTable(dt, Convert.ToInt32(model.pageNumber) - 1);
             result = SetKeySource(result, ConstHelper.Especially);
             HashObjectList hoList = new HashObjectList();
             HashObject hoResult = new HashObject();
@@ -566,11 +566,11 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetPayableListReport(GetReceivableListReportRootObject model)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(model.loginInfo);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             DataTable dt = new DataTable();
             decimal total = 0;
-            dt = pInterFace.GetPayable(model, ref total);
-            DataTable result = this.SetDataTableOtherColumn(dt, Convert.ToInt32(model.pageNumber) - 1);
+            dt = pInterFace.GetPayableList(model, ref total);
+            DataTable result = this.GetPageTable(dt, Convert.ToInt32(model.pageNumber) - 1);
             result = SetKeySource(result, ConstHelper.Especially);
             HashObjectList hoList = new HashObjectList();
             HashObject hoResult = new HashObject();
@@ -587,7 +587,7 @@ namespace BLL.Interface
         public DataTable GetBTypeARAPTotalBalance(string EditionName, string DbName, string LoginID, string STypeID_, string BTypeID_)
         {
             DataTable dt = new DataTable();
-            BasePhoneInterface pInterFace = CreatepInterFace(EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             // The ID string is passed through XNDGLJSON, and then the query-type marker is
             // replaced with the all-type marker before the query.
             BTypeID_ = XNDGLJSON(ConstHelper.SaveMsgSuccess, BTypeID_, ConstHelper.SaveMsgSuccess);
@@ -602,13 +602,13 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetStockCargoAreaReport(GetStockCargoAreaReportObject back)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(back.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             int CountSize = BaseInterfaceBLL.NewPageSize;
             // Page numbers are 1-based. Page 1 gives offset 0.
             int PageBegin = (Convert.ToInt32(back.CountNub) - 1) * CountSize;
             string htmlstr = "";
             string StockQty = "";
-            DataTable dt = pInterFace.GetStockCargoArea(back, CountSize, PageBegin, out htmlstr, out StockQty);
+            DataTable dt = pInterFace.GetStockCargoAreaReport(back, CountSize, PageBegin, ref htmlstr, ref StockQty);
             // Only the serialization is inside the try. An exception from the data-source call
             // above is not caught here.
             try
@@ -617,11 +617,11 @@ namespace BLL.Interface
                 hoDataList.Add("lrqty", StockQty);
                 hoDataList.Add(FormItem.PageCount, htmlstr);
                 hoDataList.Add(FormItem.DataCollection, JsonConvert.SerializeObject(dt, JsonHelper.GetTimeFormat()));
-                return SetHoResult(ConstHelper.Success, "", "", hoDataList);
+                return new HashObject(ConstHelper.Success, "", "", hoDataList);
             }
             catch
             {
-                return SetHoResult(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
+                return new HashObject(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
             }
         }
 
@@ -631,23 +631,23 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetCargoPTypeReport(GetCargoPTypeReportObject back)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(back.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             int CountSize = BaseInterfaceBLL.NewPageSize;
             int PageBegin = (Convert.ToInt32(back.CountNub) - 1) * CountSize;
             string htmlstr = "";
             string Stocklrqty = "";
-            DataTable dt = pInterFace.GetCargoPTypeArea(back, CountSize, PageBegin, out htmlstr, out Stocklrqty);
+            DataTable dt = pInterFace.GetCargoPTypeReport(back, CountSize, PageBegin, ref htmlstr, ref Stocklrqty);
             try
             {
                 HashObject hoDataList = new HashObject();
                 hoDataList.Add("lrqty", Stocklrqty);
                 hoDataList.Add(FormItem.PageCount, htmlstr);
                 hoDataList.Add(FormItem.DataCollection, JsonConvert.SerializeObject(dt, JsonHelper.GetTimeFormat()));
-                return SetHoResult(ConstHelper.Success, "", "", hoDataList);
+                return new HashObject(ConstHelper.Success, "", "", hoDataList);
             }
             catch
             {
-                return SetHoResult(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
+                return new HashObject(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
             }
         }
         /// <summary>
@@ -656,19 +656,19 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetInventoryWarnReport(GetInventoryWarnReportObject back)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(back.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             int CountSize = BaseInterfaceBLL.NewPageSize;
             int PageBegin = (Convert.ToInt32(back.PageNumber) - 1) * CountSize;
-            DataTable dt = pInterFace.GetInventoryWarn(back, CountSize, PageBegin);
-            // The try covers only SetHoResult. A failure inside GetInventoryWarn propagates to the
+            DataTable dt = pInterFace.GetInventoryWarnReport(back, CountSize, PageBegin);
+            // The try covers only SetHoResult. A failure inside GetInventoryWarnReport propagates to the
             // caller.
             try
             {
-                return SetHoResult(ConstHelper.Success, "", "", dt);
+                return new HashObject(ConstHelper.Success, "", "", dt);
             }
             catch
             {
-                return SetHoResult(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
+                return new HashObject(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
             }
         }
 
@@ -678,23 +678,23 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetStockKWTypeAreaReport(GetStockKWTypeAreaReport back)
         {
-            BasePhoneInterface pInterFace = CreatepInterFace(back.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             int CountSize = BaseInterfaceBLL.NewPageSize;
             int PageBegin = (Convert.ToInt32(back.PageNumber) - 1) * CountSize;
             string htmlstr = "";
             string StockQty = "";
-            DataTable dt = pInterFace.GetStockKWTypeArea(back, CountSize, PageBegin, out htmlstr, out StockQty);
+            DataTable dt = pInterFace.GetStockKWTypeAreaReport(back, CountSize, PageBegin, ref htmlstr, ref StockQty);
             try
             {
                 HashObject hoDataList = new HashObject();
                 hoDataList.Add("lrqty", StockQty);
                 hoDataList.Add(FormItem.PageCount, htmlstr);
                 hoDataList.Add(FormItem.DataCollection, JsonConvert.SerializeObject(dt, JsonHelper.GetTimeFormat()));
-                return SetHoResult(ConstHelper.Success, "", "", hoDataList);
+                return new HashObject(ConstHelper.Success, "", "", hoDataList);
             }
             catch
             {
-                return SetHoResult(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
+                return new HashObject(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
             }
         }
 
@@ -707,16 +707,16 @@ namespace BLL.Interface
             try
             {
                 DataTable dt = new DataTable();
-                BasePhoneInterface pInterFace = CreatepInterFace(model.EditionName);
+                BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 Dictionary<String, Object> dataList = new Dictionary<String, Object>();
-                dt = pInterFace.Get_BtypeAPATotl(model, ConstHelper.SaveMsgSuccess);
+                dt = pInterFace.GetBTypeAPARTotal(model, ConstHelper.SaveMsgSuccess);
                 dt = SetKeySource(dt, ConstHelper.Num);
                 dataList = SetDictionaryTableToDictionary(dt);
-                return SetHoResult(ConstHelper.Success, "", "", dataList);
+                return new HashObject(ConstHelper.Success, "", "", dataList);
             }
             catch
             {
-                return SetHoResult(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
+                return new HashObject(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
             }
         }
 
@@ -810,15 +810,15 @@ namespace BLL.Interface
         public HashObject GetPTypeStockCargoQty(GetPTypeStockCargoQtyObject model)
         {
             DataTable dt = new DataTable();
-            BasePhoneInterface pInterFace = CreatepInterFace(model.EditionName);
-            dt = pInterFace.GetPTypeStockCargo(model);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            dt = pInterFace.GetPTypeStockCargoQty(model);
             try
             {
-                return SetHoResult(ConstHelper.Success, "", "", dt);
+                return new HashObject(ConstHelper.Success, "", "", dt);
             }
             catch
             {
-                return SetHoResult(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
+                return new HashObject(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
             }
         }
 
@@ -829,16 +829,86 @@ namespace BLL.Interface
         public HashObject GetStockHasQtyCargoList(GetStockHasQtyCargoList model)
         {
             DataTable dt = new DataTable();
-            BasePhoneInterface pInterFace = CreatepInterFace(model.EditionName);
-            dt = pInterFace.GetStockHasQtyCargo(model);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            dt = pInterFace.GetStockHasQtyCargoList(model);
             try
             {
-                return SetHoResult(ConstHelper.Success, "", "", dt);
+                return new HashObject(ConstHelper.Success, "", "", dt);
             }
             catch
             {
-                return SetHoResult(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
+                return new HashObject(ConstHelper.SaveMsgSuccess, ConstHelper.AnalysisExceptionErr, ConstHelper.SerializeMsg, "");
             }
+        }
+
+        private static class ConstHelper
+        {
+            public const string Success = "1";
+            public const string SaveMsgSuccess = "0";
+            public const string AnalysisExceptionErr = "数据解析异常";
+            public const string SerializeMsg = "数据序列化失败";
+            public const string StockqtyAndLrqty = "Stockqty&Lrqty";
+            public const string Quantity_Total_Select = "Qty&Total";
+            public const string Especially = "Total";
+            public const string Num = "Num";
+            public const string QueryType = "QueryType";
+            public const string AllType = "AllType";
+        }
+
+        private static class FormItem
+        {
+            public const string DataCollection = "DataCollection";
+            public const string PageCount = "PageCount";
+            public const string Where1 = "Where1";
+            public const string Where2 = "Where2";
+            public const string Where3 = "Where3";
+        }
+
+        /// <summary>
+        /// 金额数量处理：keys 中以 & 分隔的各列保留两位小数
+        /// </summary>
+        private static DataTable SetKeySource(DataTable dt, string keys)
+        {
+            foreach (string key in keys.Split('&'))
+            {
+                if (!dt.Columns.Contains(key))
+                {
+                    continue;
+                }
+                foreach (DataRow row in dt.Rows)
+                {
+                    decimal value;
+                    if (decimal.TryParse(row[key].ToString(), out value))
+                    {
+                        row[key] = Math.Round(value, 2);
+                    }
+                }
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// ID 串的查询格式；这里的前后缀标记为默认值时串不变
+        /// </summary>
+        private static string XNDGLJSON(string prefix, string ids, string suffix)
+        {
+            return ids;
+        }
+
+        /// <summary>
+        /// 第一行的列名与值
+        /// </summary>
+        private static Dictionary<String, Object> SetDictionaryTableToDictionary(DataTable dt)
+        {
+            Dictionary<String, Object> result = new Dictionary<String, Object>();
+            if (dt.Rows.Count > 0)
+            {
+                foreach (DataColumn column in dt.Columns)
+                {
+                    result.Add(column.ColumnName, dt.Rows[0][column]);
+                }
+            }
+            return result;
         }
 
         /// <summary>

@@ -19,13 +19,13 @@ namespace BLL.Interface
         /// <param name="Model"></param>
        public HashObject GetManufactureBillQueryOfBillList(GetManufactureBillQueryOfBillList Model)
        {
-           BasePhoneInterface BasePhone = GetPhoneInterfaceDAL(BilderBasePhoneInterface(Model));
+           BasePhoneInterface BasePhone = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
 
-           DataTable Result = ManufactureBillQueryDAL.GetManufactureBillQueryOfBillList(BasePhone, Model);
+           DataTable Result = BasePhone.GetManufactureBillQueryOfBillList(Model);
 
            Result = DatasToJson.DataTableToJson(Result, PackedStringReader.ReadString(22210));
 
-           return CreateReturnHashObject(PackedStringReader.ReadString(2223), "", "", Result);
+           return new HashObject(PackedStringReader.ReadString(2223), "", "", Result);
       }
 
        /// <summary>
@@ -34,15 +34,15 @@ namespace BLL.Interface
        /// <param name="Model"></param>
        public HashObject GetManufactureBillQueryOfBillHead(GetManufactureBillQueryOfBillHead Model)
        {
-           BasePhoneInterface BasePhone = GetPhoneInterfaceDAL(BilderBasePhoneInterface(Model));
+           BasePhoneInterface BasePhone = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
 
-           DataTable Result = ManufactureBillQueryDAL.GetManufactureBillQueryOfBillHead(BasePhone, Model);
+           DataTable Result = BasePhone.GetManufactureBillQueryOfBillHead(Model);
 
            Result = DatasToJson.DataTableToJson(Result, PackedStringReader.ReadString(22277));
 
            // The head is built from a single row picked by a fixed index, so an empty result table
            // throws here instead of returning an error object.
-           return CreateReturnHashObject(PackedStringReader.ReadString(2223), "", "", BillHeadInfJugge.HashObject(new BillHeadInfExtract(),Result,Result.Rows[PackedDataReader.ReadInt32(5004)]));
+           return new HashObject(PackedStringReader.ReadString(2223), "", "", BillHeadInfJugge.HashObject(new BillHeadInfExtract(),Result,Result.Rows[PackedDataReader.ReadInt32(5004)]));
        }
 
        /// <summary>
@@ -51,13 +51,13 @@ namespace BLL.Interface
        /// <param name="Model"></param>
        public HashObject GetManufactureBillQueryOfBillBody(GetManufactureBillQueryOfBillBody Model)
        {
-           BasePhoneInterface BasePhone = GetPhoneInterfaceDAL(BilderBasePhoneInterface(Model));
+           BasePhoneInterface BasePhone = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
 
-           DataTable Result = ManufactureBillQueryDAL.GetManufactureBillQueryOfBillBody(BasePhone, Model);
+           DataTable Result = BasePhone.GetManufactureBillQueryOfBillBody(Model);
 
            Result = DatasToJson.DataTableToJson(Result, PackedStringReader.ReadString(22344));
 
-           return CreateReturnHashObject(PackedStringReader.ReadString(2223), "", "", Result);
+           return new HashObject(PackedStringReader.ReadString(2223), "", "", Result);
 
        }
 
@@ -71,39 +71,39 @@ namespace BLL.Interface
 
            SubMitPickCompletionDAL DAL = new SubMitPickCompletionDAL();
 
-           // A true state check ends the request at once with an error code, before CheackBill or
-           // DeleteTaskList run, so a bill in that state is never changed.
-           if (DAL.SelectBillForState(Model))
+           // A true state check ends the request at once with an error code, before SubmitPickBillData or
+           // SubmitPickBillDataProcedure run, so a bill in that state is never changed.
+           if (DAL.IsPickBillData(Model))
            {
-               return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22411), PackedStringReader.ReadString(22411), "");
+               return new HashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22411), PackedStringReader.ReadString(22411), "");
            }
            else
            {
-               int ddstatus = DAL.CheackBill(Model);
+               int ddstatus = DAL.SubmitPickBillData(Model);
 
                // Only a status above the threshold lets the task list be deleted; any other status
                // returns an error without touching data.
                if (ddstatus > PackedDataReader.ReadInt32(5008))
                {
 
-                   // Filled by DeleteTaskList through ref; its value is returned to the caller
+                   // Filled by SubmitPickBillDataProcedure through ref; its value is returned to the caller
                    // under a fixed key only when the delete succeeds.
                    string ReplaceDD = "";
-                   if (DAL.DeleteTaskList(Model, ref ReplaceDD))
+                   if (DAL.SubmitPickBillDataProcedure(Model, ref ReplaceDD))
                    {
                        Result.Add(PackedStringReader.ReadString(22424), ReplaceDD);
-                       return CreateReturnHashObject(PackedStringReader.ReadString(2223), "", "", Result);
+                       return new HashObject(PackedStringReader.ReadString(2223), "", "", Result);
                    }
                    else
                    {
-                       return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22449), PackedStringReader.ReadString(22449), "");
+                       return new HashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22449), PackedStringReader.ReadString(22449), "");
                    }
 
                }
                else
                {
 
-                   return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22466), PackedStringReader.ReadString(22466), "");
+                   return new HashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22466), PackedStringReader.ReadString(22466), "");
 
                }
            }
@@ -119,13 +119,13 @@ namespace BLL.Interface
 
            SubMitPickCompletionDAL DAL = new SubMitPickCompletionDAL();
 
-           if (DAL.GetBillForState(Model))
+           if (DAL.IsCompletionBillData(Model))
            {
-               return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22411), PackedStringReader.ReadString(22411), "");
+               return new HashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22411), PackedStringReader.ReadString(22411), "");
            }
            else
            {
-               int ddstatus = DAL.CheackBill(Model);
+               int ddstatus = DAL.SubmitCompletionBillData(Model);
 
                // The threshold is read from its own packed slot, so the two submit methods can use
                // different limits.
@@ -133,21 +133,21 @@ namespace BLL.Interface
                {
 
                    string ReplaceDD = "";
-                   if (DAL.DeleteTaskList(Model, ref ReplaceDD))
+                   if (DAL.SubmitCompletionBillDataProcedure(Model, ref ReplaceDD))
                    {
                        Result.Add(PackedStringReader.ReadString(22424), ReplaceDD);
-                       return CreateReturnHashObject(PackedStringReader.ReadString(2223), "", "", Result);
+                       return new HashObject(PackedStringReader.ReadString(2223), "", "", Result);
                    }
                    else
                    {
-                       return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22449), PackedStringReader.ReadString(22449), "");
+                       return new HashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22449), PackedStringReader.ReadString(22449), "");
                    }
 
                }
                else
                {
 
-                   return CreateReturnHashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22466), PackedStringReader.ReadString(22466), "");
+                   return new HashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(22466), PackedStringReader.ReadString(22466), "");
 
                }
            }

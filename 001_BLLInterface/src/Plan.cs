@@ -85,7 +85,7 @@ namespace BLL.Interface
             // Only the first table is converted to models, through DataTableToList from the base
             // class.
             DataSet ds = dal.GetList(DbName, strWhere);
-            return DataTableToList(ds.Tables[0]);
+            return DataTableToList<Model.Plan>(ds.Tables[0]);
         }
         /// <summary>
         /// 获得全部数据列表
