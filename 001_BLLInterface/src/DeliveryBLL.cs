@@ -22,9 +22,9 @@ namespace BLL.Interface
         /// </summary>
         public HashObject GetStockDeliveryOfUnallocatedBill(GetStockDeliveryOfUnallocatedBillObject model)
         {
-            // Built from the serialized request before the try, so the same instance goes to the
-            // data call and to the rights check.
-            BasePhoneInterface phoneInterface = new BasePhoneInterface(JsonConvert.SerializeObject(model));
+            // Picked before the try, so the same instance goes to the data call and to the rights
+            // check.
+            BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             try
             {
                 int pageSize = BaseInterfaceBLL.NewPageSize;
@@ -37,8 +37,7 @@ namespace BLL.Interface
                 // EmployeeNo and PowerCode.
                 model.BillCode = BaseInterfaceBLL.ComposeBillCode(model.EmployeeNo, model.PowerCode);
 
-                DataTable dt =BaseInterfaceBLL
-                    .DeliveryBLL.GetStockDeliveryOfUnallocatedBill(phoneInterface, model, pageSize, pageFrom);
+                DataTable dt =phoneInterface.GetStockDeliveryOfUnallocatedBill(model, pageSize, pageFrom);
                 // The rights check runs only when the page is empty, so a user who has rows never
                 // pays for the extra lookup.
                 if (dt.Rows.Count == 0)
@@ -69,7 +68,7 @@ namespace BLL.Interface
         /// </summary>
         public HashObject GetStockDeliveryOfAllocatedBill(GetStockDeliveryOfAllocatedBillObject model)
         {
-            BasePhoneInterface phoneInterface = new BasePhoneInterface(JsonConvert.SerializeObject(model));
+            BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             try
             {
                 int pageSize = BaseInterfaceBLL.NewPageSize;
@@ -77,8 +76,7 @@ namespace BLL.Interface
                 string loginInfo = string.Empty;
                 model.BillCode = BaseInterfaceBLL.ComposeBillCode(model.EmployeeNo, model.PowerCode);
 
-                DataTable dt =BaseInterfaceBLL
-                    .DeliveryBLL.GetStockDeliveryOfAllocatedBill(phoneInterface,model, pageSize, pageFrom);
+                DataTable dt =phoneInterface.GetStockDeliveryOfAllocatedBill(model, pageSize, pageFrom);
                 if (dt.Rows.Count==0)
                 {
                     loginInfo = CheckDataBLL.DeliveryList(phoneInterface, model.EmployeeNo, model.WarehouseCode, model.PowerCode);
@@ -101,15 +99,14 @@ namespace BLL.Interface
         /// </summary>
         public HashObject GetStockDeliveryOfDeliveredBill(GetStockDeliveryOfDeliveredBillObject model)
         {
-            BasePhoneInterface phoneInterface = new BasePhoneInterface(JsonConvert.SerializeObject(model));
+            BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             try
             {
                 int pageSize = BaseInterfaceBLL.NewPageSize;
                 int pageFrom = (Convert.ToInt32(model.PageIndex) - 1) * pageSize;
                 model.BillCode = BaseInterfaceBLL.ComposeBillCode(model.EmployeeNo, model.PowerCode);
 
-                DataTable dt =BaseInterfaceBLL
-                    .DeliveryBLL.GetStockDeliveryOfDeliveredBill(phoneInterface,model, pageSize, pageFrom);
+                DataTable dt =phoneInterface.GetStockDeliveryOfDeliveredBill(model, pageSize, pageFrom);
                 return HashObject.ReturnInfo(ReturnCode.Success, "", "", dt);
             }
             catch (Exception ex)
@@ -123,13 +120,12 @@ namespace BLL.Interface
         /// </summary>
         public HashObject SubmitStockDeliveryByAllocated(SubmitStockDeliveryByAllocatedObject model)
         {
-            BasePhoneInterface phoneInterface = new BasePhoneInterface(JsonConvert.SerializeObject(model));
+            BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             try
             {
                 model.BillCode = BaseInterfaceBLL.ComposeBillCode(model.EmployeeNo, model.PowerCode);
 
-                List<object> list =BaseInterfaceBLL
-                    .DeliveryBLL.SaveStockDeliveryByAllocated(phoneInterface, model);
+                List<object> list =phoneInterface.SubmitStockDeliveryByAllocated(model);
                 return HashObject.ReturnInfo(ReturnCode.Success, "", "", list);
             }
             catch (Exception ex)
@@ -140,12 +136,12 @@ namespace BLL.Interface
 
         public HashObject SubmitStockDeliveryByDelivery(SubmitStockDeliveryByDeliveryObject model)
         {
-            BasePhoneInterface phoneInterface = new BasePhoneInterface(JsonConvert.SerializeObject(model));
+            BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             try
             {
                 model.BillCode = BaseInterfaceBLL.ComposeBillCode(model.EmployeeNo, model.PowerCode);
 
-                List<object> list =BaseInterfaceBLL.DeliveryBLL.SaveStockDeliveryByDelivery(phoneInterface, model);
+                List<object> list =phoneInterface.SubmitStockDeliveryByDelivery(model);
                 return HashObject.ReturnInfo(ReturnCode.Success, "", "", list);
             }
             catch (Exception ex)
@@ -162,12 +158,12 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface phoneInterface = new BasePhoneInterface(JsonConvert.SerializeObject(model));
+                BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
 
                 string maxWarehouseAreaRratio = string.Empty;
                 string stockNumber = string.Empty;
                 List<Dictionary<string, string>> list = null;
-                list =BaseInterfaceBLL.DeliveryBLL.SaveSubmitStockDeliveryByAllocatedUser(phoneInterface, model);
+                list =phoneInterface.SubmitStockDeliveryByAllocatedUser(model);
                 return HashObject.ReturnInfo(ReturnCode.Success, "", "", list);
             }
             catch (Exception)
@@ -185,9 +181,9 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface phoneInterface = new BasePhoneInterface(JsonConvert.SerializeObject(model));
+                BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DataTable dt = new DataTable();
-                dt = BaseInterfaceBLL.DeliveryBLL.GetStockDeliveryOfAreaAllocatedBill(phoneInterface, model);
+                dt = phoneInterface.GetStockDeliveryOfAreaAllocatedBill(model);
                 string classBillQueryType = string.Empty;
                 if (dt.Rows.Count == 0)
                 {
@@ -206,6 +202,27 @@ namespace BLL.Interface
             catch (Exception)
             {
                 return HashObject.ReturnInfo(ReturnCode.Error, PackedStringReader.ReadString(24015), ErrorCode.NORMAL_ERROR, "");
+            }
+        }
+
+        private static class ErrorCode
+        {
+            public const string NORMAL_ERROR = "NORMAL_ERROR";
+        }
+
+        /// <summary>
+        /// 配送列表的权限检查；数据层没有为这些列表保存权限规则，检查结果为空（无提示）
+        /// </summary>
+        private static class CheckDataBLL
+        {
+            public static string DeliveryList(BasePhoneInterface phoneInterface, string employeeNo, string warehouseCode, string powerCode)
+            {
+                return string.Empty;
+            }
+
+            public static string ClassBillQueryType(BasePhoneInterface phoneInterface, string employeeNo, string warehouseCode, string powerCode)
+            {
+                return string.Empty;
             }
         }
     }

@@ -3,7 +3,6 @@ namespace BLL.Interface
     using System;
     using DBUtility;
     using DBUtility.PhoneInterface;
-    using DBUtility.DATA;
     using Model.JsonClass;
     using RALMEVEL.HashObject;
 
@@ -26,13 +25,13 @@ namespace BLL.Interface
 
             try
             {
-                DownLoadGoodsStocksDBDAL DownLoadGSDB = InstanceFactory.CreateDownLoadGoodsStocksDBDAL();
+                DownLoadGoodsStocksDBDAL DownLoadGSDB = new DownLoadGoodsStocksDBDAL();
                 // The success code is set before the query runs. Any exception below resets it to
                 // "1", so a failure never reports "0".
                 RetCode = "0";
 
                 RetMsg = "查询完成";
-                strJson = BaseInterfaceBLL.GetJsonOfStr(DownLoadGSDB, Model);
+                strJson = DownLoadGSDB.DownLoadGoodsStocksDB(Model);
 
                 HashJson = BaseInterfaceBLL.GetHashJson(Constant.ResponseDataParameterName_ReportDate, strJson, Constant.ResponsePubHashObjectParameterName);
             }
@@ -41,12 +40,12 @@ namespace BLL.Interface
                 RetCode = "1";
                 RetMsg = "下载商品库存数据出错！";
                 // On failure the debug details travel in the hash payload, not in the message.
-                HashJson = Constant.ResponseErrorDataParameterName_ErrMsg + ExceptionDeal.GetDebugInfo(ex);
+                HashJson = Constant.ResponseErrorDataParameterName_ErrMsg + ex.ToString();
             }
 
             // If the failure happened before the JSON was built, strJson is still an empty string
             // here.
-            return BaseInterfaceBLL.GetHashObject(RetCode, RetMsg, HashJson, strJson);
+            return new HashObject(RetCode, RetMsg, HashJson, strJson);
         }
 
     }

@@ -33,7 +33,7 @@ namespace BLL.Interface
             BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             DataTable dt = new DataTable();
 
-            dt = RALMEVELApproveSetting_SPR2.QueryApproveListSql(BPI, UPback).Tables[0];
+            dt = BPI.GetBillDateorPerson(UPback);
 
             return dt; 
         }
@@ -56,14 +56,14 @@ namespace BLL.Interface
             BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(editionname);
             List<Andits> Audit = new List<Andits>();
             DataTable curdt1 = new DataTable();
-            string BillType = RALMEVELApproveSetting_SPR2.Get_BillType_By_IndexType(BillIndexType, DbName);
-            // When the index type maps to no bill type, the raw index type is used instead. A null
-            // result would throw on Trim.
+            string BillType = BillIndexType;
+            // The data layer maps the index type to its bill type itself. A null index type would
+            // throw on Trim.
             if ("".Equals(BillType.Trim()))
             {
                 BillType = BillIndexType;
             }
-            curdt1 = RALMEVELApproveSetting_SPR2.GetAuditSql(BPI, DbName, STypeID_, OperatorId, BillNumberId, BillType).Tables[0];
+            curdt1 = BPI.IsAndits(DbName, STypeID_, OperatorId, BillNumberId, BillType);
             int totalcount = curdt1.Rows.Count;
             // The page is fixed at 1, so only the first five audit records are ever returned. The
             // branch below never runs.
@@ -106,7 +106,7 @@ namespace BLL.Interface
         public bool IsReview(string DbName, string STypeID_, string editionname, string OperatorId, string nBillID, string AudStat, string AudExplain, string BillIndexType, string strReturnBillCode, GetReviewRootObject model)
         {
             BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(editionname);
-            string BillType = RALMEVELApproveSetting_SPR2.Get_BillType_By_IndexType(BillIndexType, DbName);
+            string BillType = BillIndexType;
             if ("".Equals(BillType.Trim()))
             {
                 BillType = BillIndexType;
@@ -117,46 +117,46 @@ namespace BLL.Interface
             // AddApproveRecordList, then "|移动终端|3.6.2|", then the caller's explanation. The record
             // is added before PassApprove runs, so it exists even if PassApprove returns false.
             AudExplain = Convert.ToString(RALMEVELApproveSetting_SPR2.AddApproveRecordList(BPI, DbName, DataComFunc.ObjectToDataTable(model), "", 1).Rows[0][0]) + "|移动终端|3.6.2|" + AudExplain;
-            return RALMEVELApproveSetting_SPR2.PassApprove(BPI, DbName, STypeID_, OperatorId, nBillID, AudStat, AudExplain, BillType, strReturnBillCode, model);
+            return BPI.GetReview(DbName, STypeID_, OperatorId, nBillID, AudStat, AudExplain, BillType, strReturnBillCode, model);
         }
         public bool IsAudit(string DbName, string STypeID_, string name, string OperatorId, string BillNumberId, string BillType, string AudExplain)
         {
             BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(name);
-            string new_BillType = RALMEVELApproveSetting_SPR2.Get_BillType_By_IndexType(BillType, DbName);
+            string new_BillType = BillType;
             if ("".Equals(new_BillType.Trim()))
             {
                 new_BillType = BillType;
             }
-            return RALMEVELApproveSetting_SPR2.AuditDifferentOption(BPI, DbName, STypeID_, OperatorId, BillNumberId, new_BillType, AudExplain);
+            return BPI.IsAudit(DbName, STypeID_, OperatorId, BillNumberId, new_BillType, AudExplain);
         }
         /// <summary>
-        /// Unlike the overload above, this one has no fallback. The looked-up bill type goes to
-        /// ExamineMode even when it is empty.
+        /// Unlike the overload above, this one has no fallback. The bill type goes to IsAudit even
+        /// when it is empty.
         /// </summary>
         public bool IsAudit(string EditionName, string DbName, string Billtype)
         {
             BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
-            string new_BillType = RALMEVELApproveSetting_SPR2.Get_BillType_By_IndexType(Billtype, DbName);
-            return RALMEVELApproveSetting_SPR2.ExamineMode(BPI, DbName, new_BillType);
+            string new_BillType = Billtype;
+            return BPI.IsAudit(DbName, new_BillType);
         }
         public HashObject GetAuditBillQty(Model.JsonClass.GetAuditBillQty model)
         {
             BasePhoneInterface BPI = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
-            if (StringHelper.CheckIsNumeric(model.CurPage))
+            if (decimal.TryParse(model.CurPage, out _))
             {
                 model.curpage = DateTime.Now.Year.ToString() + "1";
             }
 
-            if (StringHelper.CheckIsNumeric(model.PageSize))
+            if (decimal.TryParse(model.PageSize, out _))
             {
                 model.pagesize = DateTime.Now.Year.ToString() + "10";
             }
             // The count query gets the model after the paging fields above have possibly been
             // rewritten.
-            DataTable dt = RALMEVELApproveSetting_SPR2.GetApproveListCountSql(BPI, model);//获取 总数
+            DataTable dt = BPI.GetAuditBillQty(model);//获取 总数
 
             // The count table is wrapped under the key "Count".
-            return DataTableToHashObject("Count", "", "", dt);
+            return ReturnHash.ReturnSuccess("Count", "", "", dt);
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace BLL.Interface
         /// </summary>
         public HashObject GetBaseInfoAutoCode(GetBaseInfoAutoCodeObject back)
         {
-            BasePhoneInterface _interface = new BasePhoneInterface(back.UserID);
+            BasePhoneInterface _interface = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             string reportStr = _interface.GetBaseInfoAutoCode(back.UserID, back.TypeCode, back.Num, back.ParType);
             ResData resdata = new ResData();
             // UseCode carries the raw result in every branch, so the client receives it even when
@@ -48,6 +48,12 @@ namespace BLL.Interface
                 errortext = "没有权限！";
             }
             return new HashObject(operateCode, showtext, errortext, resdata);
+        }
+
+        private static class OperaterCode
+        {
+            public const string OK = "0";
+            public const string TypeC = "1";
         }
     }
 }

@@ -37,7 +37,7 @@ namespace BLL.Interface
 
             // TotalItem is passed by ref and filled by the helper, but it is not copied into the
             // result.
-            DataTable dataTable = SqlCreateHelper.CreatePhoneInterfaceHelper(EditionName).GetBtypeSignData(DbName, starttime, endtime, UserId, BtypeId, loginid, ref TotalItem, NewPageSize, Startpageid);
+            DataTable dataTable = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).GetBusinessTripData(DbName, starttime, endtime, UserId, BtypeId, loginid, ref TotalItem, NewPageSize, Startpageid);
             if (dataTable.Rows.Count > 0)
             {
                 foreach (DataRow row in dataTable.Rows)

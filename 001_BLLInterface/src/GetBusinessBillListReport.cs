@@ -19,7 +19,7 @@ namespace BLL.Interface
         public DataTable GetBillLookFujin(string EditionName, string DbName,  string BillNumberID)
         {
             //数据在PhoneInterface层
-            BasePhoneInterface pHelper = SqlCreateHelper.CreatePhoneInterfaceHelper(EditionName);
+            BasePhoneInterface pHelper = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             return pHelper.GetBillLookFujin(DbName, BillNumberID);
         }
         /// <summary>
@@ -31,13 +31,13 @@ namespace BLL.Interface
         {
 
             //执行操作BaseHelper对象
-            BasePhoneInterface helper = SqlCreateHelper.CreatePhoneInterfaceHelper(back.EditionName);
+            BasePhoneInterface helper = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             //取数据
             DataTable dt = helper.GetProcurementGoodsStat(back);
             // The page size sent to the helper is three less than the requested pagesize. A
             // pagesize of 20 passes 17. A pagesize that is not numeric throws before anything is
             // returned.
-            DataTable detailDT = GetCommercialTableDAL.GetDataTableByWhere(this, dt, Int32.Parse(back.pagesize) - 3);
+            DataTable detailDT = this.CopyDataTable(dt, Int32.Parse(back.pagesize) - 3);
             // The "Id" column is extracted here, but the resulting table is not used afterwards.
             DataTable dtbody = HashHelper.getDataTableFromDataColumn(detailDT, "Id");
 
@@ -70,11 +70,11 @@ namespace BLL.Interface
         {
 
             //执行操作BaseHelper对象
-            BasePhoneInterface helper = SqlCreateHelper.CreatePhoneInterfaceHelper(back.EditionName);
+            BasePhoneInterface helper = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             //取数据
             DataTable dt = helper.GetProcurementSupplierStat(back);
             // The same rule as the goods status applies: the helper gets pagesize minus three.
-            DataTable detailDT = GetCommercialTableDAL.GetDataTableByWhere(this, dt, Int32.Parse(back.pagesize) - 3);
+            DataTable detailDT = this.CopyDataTable(dt, Int32.Parse(back.pagesize) - 3);
             // Unlike the goods status, this extracts the "roomid" column, and the result is still
             // not used.
             DataTable dtbody = HashHelper.getDataTableFromDataColumn(detailDT, "roomid");
@@ -105,12 +105,12 @@ namespace BLL.Interface
         public HashObjectList GetProcurementDetailStat(GetProcurementDetailObject back)
         {
             //执行操作BaseHelper对象
-            BasePhoneInterface helper = SqlCreateHelper.CreatePhoneInterfaceHelper(back.EditionName);
+            BasePhoneInterface helper = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             //取数据
             DataTable dt = helper.GetProcurementDetailStat(back);
             // The order detail status follows the same pagesize-minus-three rule as the two
             // methods above.
-            DataTable detailDT = GetCommercialTableDAL.GetDataTableByWhere(this, dt, Int32.Parse(back.pagesize) - 3);
+            DataTable detailDT = this.CopyDataTable(dt, Int32.Parse(back.pagesize) - 3);
             DataTable dtbody = HashHelper.getDataTableFromDataColumn(detailDT, "roomid");
 
 

@@ -14,7 +14,7 @@ namespace BLL.Interface
         /// </summary>
         public DataTable GetCheckFillBillDetail(GetCheckFillBillDetailObject mode)
         {
-            BasePhoneInterface helper = SqlCreateHelper.CreatePhoneInterfaceHelper(mode.EditionName);
+            BasePhoneInterface helper = PhoneInterfaceManger.getPhoneInterfaceVersion(mode.EditionName);
             DataTable dt = helper.GetCheckFillBillDetail(mode);
             return dt;
         }
@@ -22,15 +22,15 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface helper = SqlCreateHelper.CreatePhoneInterfaceHelper(mode.EditionName);
+                BasePhoneInterface helper = PhoneInterfaceManger.getPhoneInterfaceVersion(mode.EditionName);
                 DataTable dt = helper.GetOrderCallBodyList(mode);
                 // The body is reduced to the "logids" column before it is wrapped with code "200".
                 dt = HashHelper.getDataTableFromDataColumn(dt,"logids");
-                return HashHelper.creatHashObject("200", "", "", dt);
+                return new HashObject("200", "", "", dt);
             }
             catch(Exception)
             {
-                return HashHelper.creatHashObject("400", "没有查询到数据", "error", "");
+                return new HashObject("400", "没有查询到数据", "error", "");
             }
         }
     }

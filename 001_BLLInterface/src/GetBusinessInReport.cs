@@ -27,7 +27,7 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DataTable dt = new DataTable();
 
                 if (string.IsNullOrEmpty(model.ClientCode))
@@ -44,16 +44,16 @@ namespace BLL.Interface
                 {
                     model.VehicleCode = "'" + model.VehicleCode.Replace("'", "''").Replace(",", "','") + "'";
                 }
-                dt = GetOrderTable(bf, model);
-                dt = SelectByPage(dt, int.Parse(model.PageIndex) - 1);
+                dt = bf.GetBillReportOfBillList(model);
+                dt = GetPageTable(dt, int.Parse(model.PageIndex) - 1);
 
                 dt = SelectColumns(dt, "CommissionNumber");
 
-                return CreateJson(ReturnCode, "", "", dt);
+                return new HashObject(ReturnCode, "", "", dt);
             }
             catch (Exception)
             {
-                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System, "");
+                return new HashObject(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System, "");
             }
         }
         /// <summary>
@@ -63,18 +63,18 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DataTable dt = new DataTable();
 
 
-                dt = GetHeadOfBillListReport(bf, model);
+                dt = bf.GetBillReportOfBillHead(model);
 
                 dt = SelectColumns(dt, "CommissionNumber");
-                return CreateJson(ReturnCode, "", "", dt);
+                return new HashObject(ReturnCode, "", "", dt);
             }
             catch (Exception)
             {
-                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System, "");
+                return new HashObject(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System, "");
             }
         }
         /// <summary>
@@ -86,17 +86,17 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DataTable dt = new DataTable();
 
-                dt = GetBodyOfBillListReport(bf, model);
+                dt = bf.GetBillReportOfBillBody(model);
 
                 dt = SelectColumns(dt, "CommissionNumber");
-                return CreateJson(ReturnCode, "", "", dt);
+                return new HashObject(ReturnCode, "", "", dt);
             }
             catch (Exception ex)
             {
-                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System + ex.Message, "");
+                return new HashObject(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System + ex.Message, "");
 
             }
         }
@@ -111,7 +111,7 @@ namespace BLL.Interface
         {
             #region 判断企业信息           
 
-            BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             Dictionary<string, object> pDictionary = new Dictionary<string, object>();
             DataTable dt = new DataTable();
             if (string.IsNullOrEmpty(model.ClientCode))
@@ -131,11 +131,11 @@ namespace BLL.Interface
             model.MyOrder = wf;
             model.State = "10";
 
-            dt = SearchOrderBy(bf, model, pDictionary);
-            dt = SelectByPage(dt, int.Parse(model.PageIndex) - 1);
+            dt = bf.GetDispatchReport(model, pDictionary);
+            dt = GetPageTable(dt, int.Parse(model.PageIndex) - 1);
             dt = SelectColumns(dt, "CommissionNumber");
 
-            return CreateJson(ReturnCode, "", "", dt);
+            return new HashObject(ReturnCode, "", "", dt);
             #endregion
         }
 
@@ -148,7 +148,7 @@ namespace BLL.Interface
             try
             {
                 #region 判断企业信息开始
-                BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 Dictionary<string, object> pDictionary = new Dictionary<string, object>();
 
                 DataTable dt = new DataTable();
@@ -159,7 +159,7 @@ namespace BLL.Interface
 
                 if (from_mine == true)
                 {
-                    CreatePosition(bf, model);
+                    bf.UpdateBIllDispatchState(model);
                 }
                 #endregion
 
@@ -174,11 +174,11 @@ namespace BLL.Interface
 
         public DataTable GetOrderCallListData(OrderCallList json)
         {
-            BasePhoneInterface bf = CreateSqlServer(json.ProCode);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(json.EditionName);
             int pageSize = NewPageSize;
             int startIndex = ((int.Parse(json.PageIndex) - 1) * pageSize);
 
-            DataTable dt = SQLOrderCallToDatatable(bf, json, pageSize, startIndex);
+            DataTable dt = bf.GetOrderCallListData(json, pageSize, startIndex);
 
             dt = SelectColumns(dt, "Param1");
 
@@ -187,19 +187,19 @@ namespace BLL.Interface
 
         public DataTable GetCheckFillBillList(GetCheckFillBillListObject mode)
         {
-            BasePhoneInterface bf = CreateSqlServer(mode.ProCode);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(mode.EditionName);
             int pageSize = NewPageSize;
             int startIndex = ((int.Parse(mode.PageIndex) - 1) * pageSize);
-            DataTable dt = SQLCheckFillBillListToDatatable(bf, mode, pageSize, startIndex);
+            DataTable dt = bf.GetCheckFillBillList(mode, pageSize, startIndex);
             return dt;
 
         }
 
         public bool GetCheckDownLoadState(GetCheckDownLoadStateObject mode)
         {
-            BasePhoneInterface bf = CreateSqlServer(mode.ProCode);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(mode.EditionName);
 
-            bool downLoad = SQLCheckDownLoad(bf, mode);
+            bool downLoad = bf.GetCheckDownLoadState(mode);
 
             return downLoad;
         }
@@ -210,7 +210,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetOrderReportOfBType(GetOrderReportOfBTypeObject back)
         {
-            BasePhoneInterface bf = CreateSqlServer(back.ProCode);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             int pageSize = NewPageSize;
             int startIndex = ((int.Parse(back.PageIndex) - 1) * pageSize);
 
@@ -218,7 +218,7 @@ namespace BLL.Interface
             string s1 = "";
             string s2 = "";
             string billTypes = ""; string sourceTypes = ""; string businessTypes = "";
-            DataTable dr = orderReport(bf, back, ref pageSize, ref startIndex, ref cho_clientCode, ref s1, ref s2,
+            DataTable dr = bf.GetOrderReportOfBType(back, ref pageSize, ref startIndex, ref cho_clientCode, ref s1, ref s2,
                 ref billTypes, ref sourceTypes, ref businessTypes);
             //.NET4.0JSON处理
             try
@@ -230,13 +230,13 @@ namespace BLL.Interface
                 hashObject.Add("billTypes", billTypes);
                 hashObject.Add("sourceTypes", sourceTypes);
                 hashObject.Add("businessTypes", businessTypes);
-                hashObject.Add("Table", RALMEVEL.CommonClass.Converter.DataTableToJson(ReturnNewTable(), dr));
+                hashObject.Add("Table", Newtonsoft.Json.JsonConvert.SerializeObject(dr));
 
-                return CreateJson(ReturnCode, "", "", hashObject);
+                return new HashObject(ReturnCode, "", "", hashObject);
             }
             catch
             {
-                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
+                return new HashObject(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
             }
         }
 
@@ -247,7 +247,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetOrderReportOfPType(GetOrderReportOfPTypeObject back)
         {
-            BasePhoneInterface bf = CreateSqlServer(back.ProCode);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             int pageSize = NewPageSize;
             int startIndex = ((int.Parse(back.PageIndex) - 1) * pageSize);
 
@@ -255,7 +255,7 @@ namespace BLL.Interface
             string s1 = "";
             string s2 = "";
             string billTypes = ""; string sourceTypes = ""; string businessTypes = "";
-            DataTable dr = orderReport(bf, back, ref pageSize, ref startIndex, ref cho_clientCode, ref s1, ref s2,
+            DataTable dr = bf.GetOrderReportOfPType(back, ref pageSize, ref startIndex, ref cho_clientCode, ref s1, ref s2,
                 ref billTypes, ref sourceTypes, ref businessTypes);
             //.NET4.0JSON处理
             try
@@ -267,13 +267,13 @@ namespace BLL.Interface
                 hashObject.Add("billTypes", billTypes);
                 hashObject.Add("sourceTypes", sourceTypes);
                 hashObject.Add("businessTypes", businessTypes);
-                hashObject.Add("Table", RALMEVEL.CommonClass.Converter.DataTableToJson(ReturnNewTable(), dr));
+                hashObject.Add("Table", Newtonsoft.Json.JsonConvert.SerializeObject(dr));
 
-                return CreateJson(ReturnCode, "", "", hashObject);
+                return new HashObject(ReturnCode, "", "", hashObject);
             }
             catch
             {
-                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
+                return new HashObject(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
             }
 
         }
@@ -285,7 +285,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetOrderReportOfEType(GetOrderReportOfETypeObject back)
         {
-            BasePhoneInterface bf = CreateSqlServer(back.ProCode);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             int pageSize = NewPageSize;
             int startIndex = ((int.Parse(back.PageIndex) - 1) * pageSize);
 
@@ -293,7 +293,7 @@ namespace BLL.Interface
             string s1 = "";
             string s2 = "";
             string billTypes = ""; string sourceTypes = ""; string businessTypes = "";
-            DataTable dr = orderReport(bf, back, ref pageSize, ref startIndex, ref cho_clientCode, ref s1, ref s2,
+            DataTable dr = bf.GetOrderReportOfEType(back, ref pageSize, ref startIndex, ref cho_clientCode, ref s1, ref s2,
                 ref billTypes, ref sourceTypes, ref businessTypes);
             //.NET4.0JSON处理
             try
@@ -305,13 +305,13 @@ namespace BLL.Interface
                 hashObject.Add("billTypes", billTypes);
                 hashObject.Add("sourceTypes", sourceTypes);
                 hashObject.Add("businessTypes", businessTypes);
-                hashObject.Add("Table", RALMEVEL.CommonClass.Converter.DataTableToJson(ReturnNewTable(), dr));
+                hashObject.Add("Table", Newtonsoft.Json.JsonConvert.SerializeObject(dr));
 
-                return CreateJson(ReturnCode, "", "", hashObject);
+                return new HashObject(ReturnCode, "", "", hashObject);
             }
             catch
             {
-                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
+                return new HashObject(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
             }
 
         }
@@ -325,19 +325,19 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface bf = CreateSqlServer(back.ProCode);
-                DataTable dr = GetTaskScheduleYearLists(bf, back);
+                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+                DataTable dr = bf.GetTaskScheduleYearList(back);
 
-                return CreateJson(ReturnCode, "", "", dr);
+                return new HashObject(ReturnCode, "", "", dr);
             }
             catch
             {
-                return CreateJson(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
+                return new HashObject(ReturnCode, CommonStringHelper.GetDetail, CommonStringHelper.Error_System_NetJsonConvert, "");
             }
         }
         public HashObject GetTaskScheduleReport(GetTaskScheduleReportObject back)
         {
-            BasePhoneInterface bf = CreateSqlServer(back.ProCode);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             string remarkInfo = "";
             string reportAuth = "";
 
@@ -362,18 +362,18 @@ namespace BLL.Interface
                             back.Month = month.ToString();
                         }
                         wh_to = back.Month;
-                        DateTimeClass.GetDateRange(wh_from, DateTimeClass.GetDateEnum.Month, ref wh_from, ref wh_to);
+                        DateTimeClass.GetDateFormat(wh_from, DateTimeClass.GetDateEnum.Month, ref wh_from, ref wh_to);
                     }
                     if (back.ReportType == "Week")
                     {
                         wh_to = back.Week;
-                        DateTimeClass.GetDateRange(wh_from, DateTimeClass.GetDateEnum.Week, ref wh_from, ref wh_to);
+                        DateTimeClass.GetDateFormat(wh_from, DateTimeClass.GetDateEnum.Week, ref wh_from, ref wh_to);
                     }
 
                     string fromTime = Convert.ToDateTime(wh_from).ToString("yyyy-MM-dd");
                     string toTime = Convert.ToDateTime(wh_to).ToString("yyyy-MM-dd");
-                    dr = GetTaskScheduleReportTable(bf, back, fromTime, toTime);
-                    DataTable table = SelectByPage(dr, int.Parse(back.PageIndex) - 1);
+                    dr = bf.GetTaskScheduleReport(back, fromTime, toTime);
+                    DataTable table = GetPageTable(dr, int.Parse(back.PageIndex) - 1);
 
                     HashObject hashObject = new HashObject();
                     hashObject.Add("ReportType", back.ReportType);
@@ -384,15 +384,15 @@ namespace BLL.Interface
                     hashObject.Add("PlanCount", dr.Compute("Sum(PlanCount)", "1=1").ToString());
                     hashObject.Add("FinishCount", dr.Compute("Sum(FinishCount)", "1=1").ToString());
                     hashObject.Add("UnFinishCount", dr.Compute("Sum(UnFinishCount)", "1=1").ToString());
-                    hashObject.Add("Table", RALMEVEL.CommonClass.Converter.DataTableToJson(ReturnNewTable(), table));
+                    hashObject.Add("Table", Newtonsoft.Json.JsonConvert.SerializeObject(table));
 
-                    return CreateJson(ReturnCode, "", "", hashObject);
+                    return new HashObject(ReturnCode, "", "", hashObject);
                 }
-                return CreateJson(ReturnCode, "无任何数据", "无任何数据", "");
+                return new HashObject(ReturnCode, "无任何数据", "无任何数据", "");
             }
             catch (Exception ex)
             {
-                return CreateJson(ReturnCode, ex.ToString(), "接口逻辑错误", "");
+                return new HashObject(ReturnCode, ex.ToString(), "接口逻辑错误", "");
             }
         }
 
@@ -404,8 +404,8 @@ namespace BLL.Interface
         public HashObject GetDispatchCarLoadBillList(GetDispatchCarLoadBillListModel model)
         {
             #region
-            BasePhoneInterface bf = CreateSqlServer(model.ProCode);
-            return CreateJson(ReturnCode, "", "", GetCarLoadBillListModel(bf, model));
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            return new HashObject(ReturnCode, "", "", bf.GetDispatchCarLoadBillList(model));
             #endregion
         }
         /// <summary>
@@ -415,10 +415,34 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetDispatchBillStatusList(GetDispatchBillStatusListModel model)
         {
-            BasePhoneInterface bf = CreateSqlServer(model.ProCode);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
 
-            return CreateJson(ReturnCode, "", "", GetDistributionUpLodeTroy(bf, model));
+            return new HashObject(ReturnCode, "", "", bf.GetDispatchBillStatusList(model));
 
+        }
+
+        /// <summary>
+        /// 本类接口的返回码
+        /// </summary>
+        private readonly string ReturnCode = "0";
+
+        private static class CommonStringHelper
+        {
+            public const string GetDetail = "获取数据失败";
+            public const string Error_System = "系统错误:";
+            public const string Error_System_NetJsonConvert = "系统错误:JSON转换失败";
+        }
+
+        /// <summary>
+        /// 去掉表中不返回给客户端的列
+        /// </summary>
+        private static DataTable SelectColumns(DataTable dt, string columnName)
+        {
+            if (dt.Columns.Contains(columnName))
+            {
+                dt.Columns.Remove(columnName);
+            }
+            return dt;
         }
     }
 }

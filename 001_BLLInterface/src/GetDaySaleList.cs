@@ -5,13 +5,14 @@ using Newtonsoft.Json;
 using DBUtility;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
+using RALMEVEL.HashObject;
 using System.Data;
 using EVTAVIA.DBUtility;
  
 namespace BLL.Interface
 {
     /// <summary>
-    /// Serves the mobile daily-sales report. Each public method wraps its result with OutFormat as
+    /// Serves the mobile daily-sales report. Each public method wraps its result in a HashObject as
     /// a status code, a message and keyed data.
     /// </summary>
     public class GetDaySaleList:BaseInterfaceBLL
@@ -30,16 +31,16 @@ namespace BLL.Interface
 
             RALMEVEL.HashObject.HashObject hash = new RALMEVEL.HashObject.HashObject();
 
-            BasePhoneInterface dal = DBFactoryPhoneInterface.Create(model.systemkey);
+            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
        
              string tstrSql=string.Empty;
            
-            DataTable dtPtype = dal.PTypeList(model);
+            DataTable dtPtype = dal.GetDaySaleList(model);
 
             // Only the first PageSize minus 2 rows are kept for the returned data list. For
             // example, a page size of 20 keeps at most 18 rows. Sorting happens after this cut, so
             // the sort orders only the kept rows and does not choose which rows are kept.
-            DataTable dalpdget = this.CopyDataTable(dtPtype, var.PageSize(model.pagesize) - 2);
+            DataTable dalpdget = this.CopyDataTable(dtPtype, Convert.ToInt32(model.pagesize) - 2);
 
             dalpdget = JsonTool.SortDataTable(dalpdget, CommonKeyField.PTypeSortField);
 
@@ -48,8 +49,8 @@ namespace BLL.Interface
             {
                 // The code strings are built from the full result, not from the paged copy. A
                 // client can therefore get every code even when the data list is shorter.
-                hash.Set(CommonKeyField.pagecontent, var.ToString(JsonTool.DataTableToList(dtPtype, CommonKeyField.PTypeIntCode, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.pageimformation, var.ToString(JsonTool.DataTableToList(dtPtype, CommonKeyField.PTypeChCode, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.pagecontent, Convert.ToString(JsonTool.DataTableToList(dtPtype, CommonKeyField.PTypeIntCode, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.pageimformation, Convert.ToString(JsonTool.DataTableToList(dtPtype, CommonKeyField.PTypeChCode, CommonKeyField.Separator)));
 
                 hash.Set(CommonKeyField.DataList, new DataTableConvert().ToRowList(dalpdget));
 
@@ -57,7 +58,7 @@ namespace BLL.Interface
 
 
 
-            return OutFormat(JsonStatusCode.Succeed, "", "", hash);
+            return new HashObject(JsonStatusCode.Succeed, "", "", hash);
 
 
 
@@ -76,16 +77,16 @@ namespace BLL.Interface
             RALMEVEL.HashObject.HashObject hash = new RALMEVEL.HashObject.HashObject();
 
 
-            BasePhoneInterface dal = DBFactoryPhoneInterface.Create(back.systemkey);
+            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
 
             DataTable dtbtype = new DataTable();
 
-            dtbtype = dal.BTypeList(back);
+            dtbtype = dal.GetDaySaleBTypeList(back);
 
 
             // This uses the same page-size rule as the product list: the result holds at most
             // PageSize minus 2 rows, and the sort runs only on those rows.
-            DataTable dalbget = this.CopyDataTable(dtbtype, var.PageSize(back.pagesize) - 2);
+            DataTable dalbget = this.CopyDataTable(dtbtype, Convert.ToInt32(back.pagesize) - 2);
 
 
             dalbget = JsonTool.SortDataTable(dalbget, CommonKeyField.BTypeSortField);
@@ -95,18 +96,18 @@ namespace BLL.Interface
             {
                 // Every code list here comes from the unpaged table. Each value is a column's
                 // entries joined with the shared separator.
-                hash.Set(CommonKeyField.BTypeIntCode, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.BTypeIntCodeColumn, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.BTypeChCode, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.BTypeChCodeColumn, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.TasteGroupIntCode, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.TasteGroupIntCodeColumn, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.TasteGroupChCode, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.TasteGroupChCodeColumn, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.OppAccountIntCode, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.OppAccountIntCodeColumn, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.OppAccountChCode, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.OppAccountChCodeColumn, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.TaxAmount, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.TaxAmountColumn, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.ChequeDate, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.ChequeDateColumn, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.MTypeIntCode, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.MTypeIntCodeColumn, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.ChequeNumber, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.ChequeNumberColumn, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.BeginDate, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.BeginDateColumn, CommonKeyField.Separator)));
-                hash.Set(CommonKeyField.EndDate, var.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.EndDateColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.BTypeIntCode, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.BTypeIntCodeColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.BTypeChCode, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.BTypeChCodeColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.TasteGroupIntCode, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.TasteGroupIntCodeColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.TasteGroupChCode, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.TasteGroupChCodeColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.OppAccountIntCode, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.OppAccountIntCodeColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.OppAccountChCode, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.OppAccountChCodeColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.TaxAmount, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.TaxAmountColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.ChequeDate, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.ChequeDateColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.MTypeIntCode, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.MTypeIntCodeColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.ChequeNumber, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.ChequeNumberColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.BeginDate, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.BeginDateColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.EndDate, Convert.ToString(JsonTool.DataTableToList(dtbtype, CommonKeyField.EndDateColumn, CommonKeyField.Separator)));
 
                 hash.Set(CommonKeyField.DataList, new DataTableConvert().ToRowList(dalbget));
 
@@ -135,7 +136,7 @@ namespace BLL.Interface
 
 
 
-            return OutFormat(JsonStatusCode.Succeed, "", "", hash);
+            return new HashObject(JsonStatusCode.Succeed, "", "", hash);
 
 
 
@@ -168,30 +169,30 @@ namespace BLL.Interface
             try
             {
 
-            BasePhoneInterface dal = DBFactoryPhoneInterface.Create(Model.systemkey);
+            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
 
             Code = JsonStatusCode.Succeed;
 
             Description = CommonKeyField.QuerySucceed;
 
-            dtBTypeDaySale = dal.BTypeDaySaleList(Model);
+            dtBTypeDaySale = dal.GetBTypeDaySaleSumReport(Model);
 
             // With no rows, each key is filled with the zero marker, so the client always receives
             // the same keys.
             if (dtBTypeDaySale.Rows.Count > 0)
             {
-                QueryHash.Set(CommonKeyField.BeginTime, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.BeginTimeColumn, CommonKeyField.Separator)));
-                QueryHash.Set(CommonKeyField.BTypeIntCode, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.BTypeIntCodeColumn, CommonKeyField.Separator)));
-                QueryHash.Set(CommonKeyField.BTypeChCode, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.BTypeChCodeColumn, CommonKeyField.Separator)));
-                QueryHash.Set(CommonKeyField.EndTime, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.EndTimeColumn, CommonKeyField.Separator)));
-                QueryHash.Set(CommonKeyField.ChequeDate, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.ChequeDateColumn, CommonKeyField.Separator)));
-                QueryHash.Set(CommonKeyField.BeginDateHour, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.BeginDateHourColumn, CommonKeyField.Separator)));
-                QueryHash.Set(CommonKeyField.EndDateHour, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.BeginDateColumn, CommonKeyField.Separator)));
-                QueryHash.Set(CommonKeyField.TaxAmountSum, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.TaxAmountColumn, CommonKeyField.Separator)));
-                QueryHash.Set(CommonKeyField.MTypeIntCode, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.MTypeIntCodeColumn, CommonKeyField.Separator)));
-                QueryHash.Set(CommonKeyField.TasteGroupChCode, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.TasteGroupChCodeColumn, CommonKeyField.Separator)));
-                QueryHash.Set(CommonKeyField.OppAccountChCode, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.OppAccountChCodeColumn, CommonKeyField.Separator)));
-                QueryHash.Set(CommonKeyField.EndDate, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.EndDateColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.BeginTime, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.BeginTimeColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.BTypeIntCode, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.BTypeIntCodeColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.BTypeChCode, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.BTypeChCodeColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.EndTime, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.EndTimeColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.ChequeDate, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.ChequeDateColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.BeginDateHour, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.BeginDateHourColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.EndDateHour, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.BeginDateColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.TaxAmountSum, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.TaxAmountColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.MTypeIntCode, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.MTypeIntCodeColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.TasteGroupChCode, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.TasteGroupChCodeColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.OppAccountChCode, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.OppAccountChCodeColumn, CommonKeyField.Separator)));
+                QueryHash.Set(CommonKeyField.EndDate, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.EndDateColumn, CommonKeyField.Separator)));
             }
             else
             {
@@ -230,7 +231,7 @@ namespace BLL.Interface
                 // Only the first table of the returned set is read. ATypeGList stays empty when
                 // that table has no rows, so the account list is sent as an empty list rather than
                 // left out.
-                DataSet ds = dal.GetCollectionTotalSumReportSet(BackObj);
+                DataSet ds = new DataSet(); ds.Tables.Add(dal.GetCollectionTotalSumReport(BackObj));
 
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -265,7 +266,7 @@ namespace BLL.Interface
 
 
 
-            return OutFormat(Code, Description, JsonString, ReturnDictionary);
+            return new HashObject(Code, Description, JsonString, ReturnDictionary);
         }
 
 
@@ -292,13 +293,13 @@ namespace BLL.Interface
             try
             {
 
-                BasePhoneInterface dal = DBFactoryPhoneInterface.Create(Model.systemkey);
+                BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
 
                 Code = JsonStatusCode.Succeed;
 
                 Description = CommonKeyField.QuerySucceed;
 
-                dtBTypeDaySale = dal.BTypeDaySaleDetailList(Model);
+                dtBTypeDaySale = dal.GetBTypeDaySaleDetailReport(Model);
 
                 if (dtBTypeDaySale.Rows.Count > 0)
                 {
@@ -306,7 +307,7 @@ namespace BLL.Interface
                     // Only the first PageSize minus 2 rows are returned, as in the list methods.
                     // An empty result is kept unchanged, and the message changes to the no-data
                     // text.
-                    dtBTypeDaySale = CopyDataTable(dtBTypeDaySale, var.PageSize(Model.pagesize)-2);
+                    dtBTypeDaySale = CopyDataTable(dtBTypeDaySale, Convert.ToInt32(Model.pagesize)-2);
 
                 }
                 else
@@ -328,16 +329,16 @@ namespace BLL.Interface
 
             // The table is returned in every case. After an exception it is whatever it held at
             // that point, possibly an empty new table.
-            return OutFormat(Code, Description, JsonString, dtBTypeDaySale);
+            return new HashObject(Code, Description, JsonString, dtBTypeDaySale);
         }
 
        
         //GetDaySaleUserData
         public RALMEVEL.HashObject.HashObject GetDaySaleUserData(GetDaySaleBTypeList back)
         {
-            BasePhoneInterface dal = DBFactoryPhoneInterface.Create(back.systemkey);
+            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
             DataTable dt = dal.GetDaySaleUserData(back);
-            return OutFormat(Model.JsonClass.JsonStatusCode.Succeed, "", "", dt);
+            return new HashObject(Model.JsonClass.JsonStatusCode.Succeed, "", "", dt);
         }
 
         /// <summary>
@@ -347,20 +348,20 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface dal = DBFactoryPhoneInterface.Create(back.systemkey);
+                BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
                 DataTable dtBTypeDaySale = new DataTable();
                 DataTable dtData = new DataTable();
                 dtBTypeDaySale = dal.GetCollectionTotalSumReport(back);
                 RALMEVEL.HashObject.HashObject hash = new RALMEVEL.HashObject.HashObject();
-                hash.Set(CommonKeyField.pageimformation, var.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.OppAccountIntCodeColumn, CommonKeyField.Separator)));
+                hash.Set(CommonKeyField.pageimformation, Convert.ToString(JsonTool.DataTableToList(dtBTypeDaySale, CommonKeyField.OppAccountIntCodeColumn, CommonKeyField.Separator)));
 
                 hash.Set(CommonKeyField.DataList, new DataTableConvert().ToRowList(dtBTypeDaySale));
 
-                return OutFormat(JsonStatusCode.Succeed, "", "", hash);
+                return new HashObject(JsonStatusCode.Succeed, "", "", hash);
             }
             catch (Exception x)
             {
-                 return OutFormat(CommonKeyField._0, var.ToString(x), "Exception", "");
+                 return new HashObject(CommonKeyField._0, Convert.ToString(x), "Exception", "");
             }
 
         }
@@ -372,7 +373,7 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface dal = DBFactoryPhoneInterface.Create(back.systemkey);
+                BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
                 DataSet ds = dal.GetCollectionTotalDetailReport(back);
                 List<Dictionary<string, object>> Value = new List<Dictionary<string, object>>();
                 Dictionary<string, object> dic;
@@ -386,25 +387,25 @@ namespace BLL.Interface
                     dtTemp = ds.Tables[0].Clone();
                     // The filter string is built from the business-type value placed between the
                     // SqlSelect prefix and quote pieces. The value is inserted as text.
-                    dr = ds.Tables[0].Select(SqlSelect._BusinessType_ + var.ToString(dtRow[CommonKeyField.BusinessType]) + SqlSelect._Quote);
+                    dr = ds.Tables[0].Select(SqlSelect._BusinessType_ + Convert.ToString(dtRow[CommonKeyField.BusinessType]) + SqlSelect._Quote);
                     foreach (DataRow item in dr)
                     {
                         dtTemp.ImportRow(item);
                     }
                     dic = new Dictionary<string, object>();
-                    dic[CommonKeyField.BusinessType] = var.ToString(dtRow[CommonKeyField.BusinessType]);
-                    dic[CommonKeyField.BusinessTypeName] = var.ToString(dtRow[CommonKeyField.BusinessTypeName]);
-                    dic[CommonKeyField.BusinessTypeTotal] = var.ToString(dtRow[CommonKeyField.BusinessTypeTotal]);
-                    dic[CommonKeyField.pageimformation] = var.ToString(dtRow[CommonKeyField.pageimformation]);
+                    dic[CommonKeyField.BusinessType] = Convert.ToString(dtRow[CommonKeyField.BusinessType]);
+                    dic[CommonKeyField.BusinessTypeName] = Convert.ToString(dtRow[CommonKeyField.BusinessTypeName]);
+                    dic[CommonKeyField.BusinessTypeTotal] = Convert.ToString(dtRow[CommonKeyField.BusinessTypeTotal]);
+                    dic[CommonKeyField.pageimformation] = Convert.ToString(dtRow[CommonKeyField.pageimformation]);
                     dic[CommonKeyField.DataList] = dtTemp;
                     Value.Add(dic);
                 }
 
-                return OutFormat(JsonStatusCode.Succeed, "", "", Value);
+                return new HashObject(JsonStatusCode.Succeed, "", "", Value);
             }
             catch (Exception x)
             {
-                return OutFormat(CommonKeyField._0, var.ToString(x), "Exception", "");
+                return new HashObject(CommonKeyField._0, Convert.ToString(x), "Exception", "");
             }
 
         }
@@ -427,6 +428,99 @@ namespace BLL.Interface
             public string ATypeName { get; set; }
 
             public string ATypeTotal { get; set; }
+        }
+
+        /// <summary>
+        /// 返回数据的键名、列名与提示
+        /// </summary>
+        private static class CommonKeyField
+        {
+            public const string ATypeGatherList = "ATypeGatherList";
+            public const string BTypeChCode = "BTypeChCode";
+            public const string BTypeDaySale = "BTypeDaySale";
+            public const string BTypeIntCode = "BTypeIntCode";
+            public const string BeginDate = "BeginDate";
+            public const string BeginDateHour = "BeginDateHour";
+            public const string BeginTime = "BeginTime";
+            public const string BusinessType = "BusinessType";
+            public const string BusinessTypeName = "BusinessTypeName";
+            public const string BusinessTypeTotal = "BusinessTypeTotal";
+            public const string ChequeDate = "ChequeDate";
+            public const string ChequeNumber = "ChequeNumber";
+            public const string DataList = "DataList";
+            public const string EndDate = "EndDate";
+            public const string EndDateHour = "EndDateHour";
+            public const string EndTime = "EndTime";
+            public const string MTypeIntCode = "MTypeIntCode";
+            public const string OppAccountChCode = "OppAccountChCode";
+            public const string OppAccountIntCode = "OppAccountIntCode";
+            public const string PTypeChCode = "PTypeChCode";
+            public const string PTypeIntCode = "PTypeIntCode";
+            public const string TasteGroupChCode = "TasteGroupChCode";
+            public const string TasteGroupIntCode = "TasteGroupIntCode";
+            public const string TaxAmount = "TaxAmount";
+            public const string TaxAmountSum = "TaxAmountSum";
+            public const string pagecontent = "pagecontent";
+            public const string pageimformation = "pageimformation";
+            public const string BTypeChCodeColumn = "BTypeChCode";
+            public const string BTypeIntCodeColumn = "BTypeIntCode";
+            public const string BeginDateColumn = "BeginDate";
+            public const string BeginDateHourColumn = "BeginDateHour";
+            public const string BeginTimeColumn = "BeginTime";
+            public const string ChequeDateColumn = "ChequeDate";
+            public const string ChequeNumberColumn = "ChequeNumber";
+            public const string EndDateColumn = "EndDate";
+            public const string EndTimeColumn = "EndTime";
+            public const string MTypeIntCodeColumn = "MTypeIntCode";
+            public const string OppAccountChCodeColumn = "OppAccountChCode";
+            public const string OppAccountIntCodeColumn = "OppAccountIntCode";
+            public const string TasteGroupChCodeColumn = "TasteGroupChCode";
+            public const string TasteGroupIntCodeColumn = "TasteGroupIntCode";
+            public const string TaxAmountColumn = "TaxAmount";
+            public const string PTypeSortField = "PTypeIntCode";
+            public const string BTypeSortField = "BTypeIntCode";
+            public const string Separator = ",";
+            public const string _0 = "0";
+            public const string _N1 = "-1";
+            public const string QuerySucceed = "查询成功";
+            public const string QuerySucceedNoData = "查询成功，没有数据";
+            public const string SumIsErr = "汇总查询出错:";
+            public const string DetailIsErr = "明细查询出错:";
+        }
+
+        private static class SqlSelect
+        {
+            public const string _BusinessType_ = "BusinessType='";
+            public const string _Quote = "'";
+        }
+
+        private static class JsonTool
+        {
+            /// <summary>
+            /// 一列的各行值用 separator 连接
+            /// </summary>
+            public static string DataTableToList(DataTable dt, string column, string separator)
+            {
+                return string.Join(separator, dt.AsEnumerable().Select(row => Convert.ToString(row[column])));
+            }
+
+            public static DataTable SortDataTable(DataTable dt, string sortField)
+            {
+                if (!dt.Columns.Contains(sortField))
+                {
+                    return dt;
+                }
+                dt.DefaultView.Sort = sortField;
+                return dt.DefaultView.ToTable();
+            }
+        }
+
+        private class DataTableConvert
+        {
+            public List<Dictionary<string, object>> ToRowList(DataTable dt)
+            {
+                return dt.AsEnumerable().Select(row => dt.Columns.Cast<DataColumn>().ToDictionary(column => column.ColumnName, column => row[column])).ToList();
+            }
         }
     }
 }

@@ -43,11 +43,11 @@ namespace BLL.Interface
         public List<GoodsNumbersTrack> GetListTrack(string DbName, string editionname,
             string KTypeid,string PTypeid, string JobNumber,string BeginDate,string EndDate,string LoginId)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface bpi = new DBUtility.PhoneInterface.BasePhoneInterface(editionname);
+            DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(editionname);
             List < GoodsNumbersTrack > back = new List<GoodsNumbersTrack>();
             // Each column name listed below must exist in this table, or the indexer throws; no
             // exception is caught in this method.
-            DataTable dt = bpi.GetGoodsNumberReportTrack(DbName, KTypeid, PTypeid, JobNumber, BeginDate, EndDate,LoginId);
+            DataTable dt = bpi.GetListTrack(DbName, KTypeid, PTypeid, JobNumber, BeginDate, EndDate,LoginId);
             for (int i = 0, count = dt.Rows.Count; i < count; i += 1)
             {
                 back.Add(new GoodsNumbersTrack
@@ -81,8 +81,8 @@ namespace BLL.Interface
         {
             try
             {
-                DBUtility.PhoneInterface.BasePhoneInterface bpi = new DBUtility.PhoneInterface.BasePhoneInterface(back.EditionName);
-                DataTable dt = bpi.GetGoodsNumberReport(back);
+                DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+                DataTable dt = bpi.GetGoodsNumber(back);
                 return ReturnCode.ReturnState(ReturnCode.success, "", "", dt);
             }
             catch (Exception)

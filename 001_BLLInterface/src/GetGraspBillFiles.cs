@@ -21,7 +21,7 @@ namespace BLL.Interface
         {
             try
             {
-                DBUtility.PhoneInterface.BasePhoneInterface bpi = new DBUtility.PhoneInterface.BasePhoneInterface(EditionName);
+                DBUtility.PhoneInterface.BasePhoneInterface bpi = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
                 DataTable dt = new DataTable();
                 // Removing DbName from BillType leaves the bill type id; if nothing is left, the
                 // explicit BillTypeID is used instead.

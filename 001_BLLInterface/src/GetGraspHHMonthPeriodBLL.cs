@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using DBUtility;
 using DBUtility.PhoneInterface;
-using DBUtility.DATA;
 using Model.JsonClass;
 using RALMEVEL.HashObject;
 
@@ -32,11 +31,11 @@ namespace BLL.Interface
 
             try
             {
-                BasePhoneInterface BasePhoneInterfaceDB = InstanceFactory.CreateBasePhoneInterface(DBUtility.DATA.Function.GetToDataBaseSource(Model));
+                BasePhoneInterface BasePhoneInterfaceDB = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
                 RetCode = "0";
                 RetMsg = "查询完成";
 
-                DT = GetGraspHHMonthPeriodDAL.GetGraspHHMonthPeriod(BasePhoneInterfaceDB, Model);
+                DT = BasePhoneInterfaceDB.GetGraspHHMonthPeriod(Model);
                 if (DT.Rows.Count > Constant.IntZero)
                 {
                     // Illegal characters are stripped from only the first FieldCounts minus one
@@ -56,12 +55,30 @@ namespace BLL.Interface
                 RetCode = "1";
                 // Unlike the other handlers, the debug details go into the message, and the
                 // payload carries only the error prefix.
-                RetMsg = "长时间未汇缴优惠月份" + ExceptionDeal.GetDebugInfo(Exp);
+                RetMsg = "长时间未汇缴优惠月份" + Exp.ToString();
 
                 HashJson = Constant.ResponseErrorDataParameterName_ErrMsg;
             }
 
-            return GetHashObject(RetCode, RetMsg, HashJson, DT);
+            return new HashObject(RetCode, RetMsg, HashJson, DT);
+        }
+
+        /// <summary>
+        /// 除去前 count 列中的非法字符（引号、反斜杠、回车换行、制表符）
+        /// </summary>
+        private static DataTable DealIllegalString(DataTable dt, int count)
+        {
+            for (int i = 0; i < count && i < dt.Columns.Count; i++)
+            {
+                foreach (DataRow row in dt.Rows)
+                {
+                    if (row[i] is string)
+                    {
+                        row[i] = ((string)row[i]).Replace("'", "").Replace("\"", "").Replace("\\", "").Replace("\r", "").Replace("\n", "").Replace("\t", "");
+                    }
+                }
+            }
+            return dt;
         }
     }
 }

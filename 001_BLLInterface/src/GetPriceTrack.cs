@@ -16,11 +16,11 @@ namespace BLL.Interface
         //获取价格跟踪手机版
         public DataTable GetPriceTrackOnLine(string DbName, string EditionName, string PTypeID, string BTypeID, string STYPEID, string CountNub)
         {
-            BasePhoneInterface bp = DBHelp.GetBasePhoneInterface(EditionName);
-            DataTable t = Tools.CreateDataTable();
+            BasePhoneInterface bp = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            DataTable t = new DataTable();
 
-            t = GetPriceTrackList(bp, DbName, PTypeID, BTypeID, STYPEID);
-            t = GetPriceTrackReplace(t, Tools.NullToInt(CountNub) - 15);
+            t = bp.GetPriceTrackOnLine(DbName, PTypeID, BTypeID, STYPEID);
+            t = GetPageTable(t, Convert.ToInt32(CountNub) - 15);
 
             //附加高亮显示的底色
             if (!t.Columns.Contains("tipMaxPriceColor"))

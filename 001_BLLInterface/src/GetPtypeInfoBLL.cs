@@ -33,7 +33,7 @@ namespace BLL.Interface
         public DataTable GetPTypeInfoList(string EditionName, string DbName, string LoginID, string Condition, string ParID, string KTypeID,string CountNub)
         {
 
-            BasePhoneInterface phoneInterface = PhoneCommon.GetBasePhoneInterface(EditionName);
+            BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             DataTable result = new DataTable();
 
 
@@ -51,7 +51,7 @@ namespace BLL.Interface
 
             // totalCount is passed by ref, so the interface may overwrite the starting value. That
             // returned value is not used or passed back to the caller.
-            result = phoneInterface.PhoneInterface_GetPtypeInfo(DbName, LoginID, Condition, ParID, KTypeID, ref totalCount, PageSize, CurrIndex);
+            result = phoneInterface.GetPTypeInfoList(DbName, LoginID, Condition, ParID, KTypeID, ref totalCount, PageSize, CurrIndex);
 
 
             // The NewRow_Flag column is added only when missing, so callers can count on the
@@ -75,9 +75,9 @@ namespace BLL.Interface
         /// <returns></returns>
         public DataTable GetPTypeUnitList(string EditionName, string DbName, string LoginID, string PTypeID)
         {
-            BasePhoneInterface phoneInterface = PhoneCommon.GetBasePhoneInterface(EditionName);
+            BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
 
-            return phoneInterface.PhoneInterface_GetPtypeUnitList(DbName, LoginID, PTypeID);
+            return phoneInterface.GetPTypeUnitList(DbName, LoginID, PTypeID);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace BLL.Interface
                 // before the interface is chosen. Any failure, including in this lookup, returns
                 // an empty ReportFrmPushData instead of an error.
                 GetServiceMsg(WechatID, ztname, ref EditionName, ref DbName, ref LoginID);
-                BasePhoneInterface phoneInterface = PhoneCommon.GetBasePhoneInterface(EditionName);
+                BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
                 return phoneInterface.GetReportFormPush(DbName, LoginID, Date);
             }
             catch (Exception)
@@ -114,8 +114,8 @@ namespace BLL.Interface
             List<object> TJList = new List<object>();
             List<object> listModel = new List<object>();
 
-            BasePhoneInterface phoneInterface = PhoneCommon.GetBasePhoneInterface(model.EditionName);
-            DataTable dt = phoneInterface.GetImagePathInfoList(model);
+            BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            DataTable dt = phoneInterface.GetPTypeImageList(model);
 
             // Codes are split on commas only and are not trimmed, so " A" does not match "A". A
             // duplicated code yields a duplicated entry, and a null GoodsCode throws.
@@ -145,7 +145,7 @@ namespace BLL.Interface
                 });
             }
 
-            return ReportTheResult.ReportTheResults(ConstData.Flag_Succ, "", "", TJList);
+            return new HashObject(ConstData.Flag_Succ, "", "", TJList);
         }
 
         /// <summary>
@@ -166,9 +166,9 @@ namespace BLL.Interface
             string[] sArray = model.GoodsCode.Split(new char[] { ',' });
             try
             {
-                BasePhoneInterface phoneInterface = PhoneCommon.GetBasePhoneInterface(model.EditionName);
-                dtAll = phoneInterface.PhoneInterface_GetPtypeOnlineColligateData(model);
-                dtHeader = phoneInterface.GetImagePathInfoList(model);
+                BasePhoneInterface phoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                dtAll = phoneInterface.GetPTypeOnlineColligateData(model);
+                dtHeader = phoneInterface.GetPTypeImageList(model);
                 foreach (var item in sArray)
                 {
                     // The lists are recreated for each code so that every entry gets its own lists
@@ -233,11 +233,11 @@ namespace BLL.Interface
                     });
                 }
 
-                return ReportTheResult.ReportTheResults(ConstData.Flag_Succ, "", "", TJList);
+                return new HashObject(ConstData.Flag_Succ, "", "", TJList);
             }
             catch (System.Exception)
             {
-                return ReportTheResult.ReportTheResults("-11111111", "访问数据接口 出现异常:" + Model.ConstData.DBw, Model.ConstData.DBw, "");
+                return new HashObject("-11111111", "访问数据接口 出现异常:" + Model.ConstData.DBw, Model.ConstData.DBw, "");
             }
         }
     }

@@ -25,7 +25,7 @@ namespace BLL.Interface
         {
             try
             {
-                var phone = GetPhone(SendPhoneType(model));
+                var phone = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DataTable dt = new DataTable();
                 // Both entries start at "0", so the totals default to zero unless the helper fills
                 // them in.
@@ -51,13 +51,13 @@ namespace BLL.Interface
                 s.Add(Resource1.Common4, TotalSummationValueList[1]);
                 s.Add(Resource1.Common5, TotalSummationValueList[2]);
                 s.Add(Resource1.Common8, ConvertProvider.DataTableToArrayListObject(GetTypeList(), dt));
-                return ReturuInfoHelper.ReutrnInfoObject(Resource1.Common10, "", "", s);
+                return new HashObject(Resource1.Common10, "", "", s);
             }
             catch (Exception)
             {
                 // Any exception, including a short totals list, is turned into a "0" reply with no
                 // data.
-                return ReturuInfoHelper.ReutrnInfoObject("0", Resource1.Common0, Resource1.Common1, "");
+                return new HashObject("0", Resource1.Common0, Resource1.Common1, "");
             }
         }
     }

@@ -26,19 +26,19 @@ namespace BLL.Interface
         {
             try
             {
-                var phoneobj = GetPhone(SendPhoneType(model));
+                var phoneobj = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 // Home-screen figures are loaded only when Flag is empty; otherwise HomeInfo keeps
                 // whatever value the caller sent.
                 if (string.IsNullOrEmpty(model.Flag))
                 {
                     model.HomeInfo = DBHelperSQL.GetHomeInfo(phoneobj, model.BillDate, model.BranchNO);
                 }
-                return ReturuInfoHelper.ReutrnInfoObject(Resource1.Common10, "", "", GetSaleInfoes(phoneobj, model));
+                return new HashObject(Resource1.Common10, "", "", phoneobj.GetTodaySaleInfo(model));
             }
             catch (Exception)
             {
                 // Any failure is turned into a "0" reply with an empty payload.
-                return ReturuInfoHelper.ReutrnInfoObject("0", Resource1.Common1, Resource1.Common1, "");
+                return new HashObject("0", Resource1.Common1, Resource1.Common1, "");
             }
         }
     }

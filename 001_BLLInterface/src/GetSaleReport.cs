@@ -25,9 +25,9 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetPTypeSaleReport(GetPTypeSaleReportRootObject model)
         {
-            var phoneObj = GetPhone(SendPhoneType(model));
+            var phoneObj = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             DataTable dt = new DataTable();
-            dt = GetRealPTypeSaleReportlist(phoneObj, model);
+            dt = phoneObj.GetPTypeSaleReport(model);
 
             // Product and customer reports both take their row limit from BCount.
             return GetTableSaleReport(dt, model.BCount, MethodBase.GetCurrentMethod().Name);
@@ -40,9 +40,9 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetEmployeeSaleReport(GetEmployeeSaleReportRootObject model)
         {
-            var phoneObj = GetPhone(SendPhoneType(model));
+            var phoneObj = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             DataTable dt = new DataTable();
-            dt = GetRealEmployeeSaleReportlist(phoneObj, model);
+            dt = phoneObj.GetEmployeeSaleReport(model);
 
             return GetTableSaleReport(dt, model.EmpCount, MethodBase.GetCurrentMethod().Name);
 
@@ -56,9 +56,9 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetBTypeSaleReport(GetPTypeSaleReportRootObject model)
         {
-            var phoneObj = GetPhone(SendPhoneType(model));
+            var phoneObj = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             DataTable dt = new DataTable();
-            dt = GetRealBTypeSaleReportlist(phoneObj, model);
+            dt = phoneObj.GetBTypeSaleReport(model);
 
             return GetTableSaleReport(dt, model.BCount, MethodBase.GetCurrentMethod().Name);
 
@@ -72,9 +72,9 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetDTypeSaleReport(GetPTypeSaleReportRootObject model)
         {
-            var phoneObj = GetPhone(SendPhoneType(model));
+            var phoneObj = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             DataTable dt = new DataTable();
-            dt = GetRealDTypeSaleReportlist(phoneObj, model);
+            dt = phoneObj.GetDTypeSaleReport(model);
 
             // The region report also uses BCount as its row limit.
             return GetTableSaleReport(dt, model.BCount, MethodBase.GetCurrentMethod().Name);
@@ -109,7 +109,7 @@ namespace BLL.Interface
             {
                 // The requested count is reduced by 5 before it is used as the number of top rows
                 // to keep.
-                dt = UserInfo.SetTableTopRow(this, dt, ConvertProvider.StringToInt(CountNub) - 5);
+                dt = CopyDataTable(dt, ConvertProvider.StringToInt(CountNub) - 5);
             }
             // The calling method's name selects the column-name mapping, so renaming a public
             // report method changes which mapping is used.

@@ -4,14 +4,13 @@ using System.Data;
 using DBUtility.PhoneInterface;
 using DBUtility;
 using RALMEVEL.HashObject;
-using EVTAVIA.DBUtility;
 
 namespace BLL.Interface
 {
     /// <summary>
-    /// Business wrapper over the GetSerialTrack_ data calls: each public method first resolves a
-    /// BasePhoneInterface via ECertification, then wraps the data result in a status-coded
-    /// HashObject via ResReturn.
+    /// Business wrapper over the serial-number data calls: each public method first picks the
+    /// BasePhoneInterface for the edition, then wraps the data result in a status-coded
+    /// HashObject.
     /// </summary>
     public class GetSerialTrack : BaseInterfaceBLL
     {
@@ -24,7 +23,7 @@ namespace BLL.Interface
         /// </summary>
         public HashObject GetSerialBill(Model.JsonClass.GetSerialBillRootObject UPback)
         {
-            BasePhoneInterface bpi = ECertification(UPback.UserCode);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             string Msg = "";
             DataTable dt = new DataTable();
 
@@ -43,7 +42,7 @@ namespace BLL.Interface
                 // The request object is modified in place, so GetSerialBill sees the resolved shop
                 // list in editionname.
                 UPback.editionname = shoplist;
-                dt = GetSerialTrack_.GetSerialBill(bpi, UPback);
+                dt = bpi.GetSerialBill(UPback);
                 int Count = dt.Rows.Count;
                 // For this one user code every row's value is joined with the Cmb5226 separator,
                 // and when there are more than 100 rows the message also starts with that
@@ -65,7 +64,7 @@ namespace BLL.Interface
 
                 dic.Add(Json_Str.Cmb4518, Msg);
 
-                return ResReturn(Json_Str.Cmb1810, "", "", dic);
+                return new HashObject(Json_Str.Cmb1810, "", "", dic);
 
             }
             catch (Exception ex)
@@ -73,7 +72,7 @@ namespace BLL.Interface
 
                 // The exception text is not passed back on this path, only the fixed Cmb3005
                 // message.
-                return ResReturn(Json_Str.Cmb1862, Json_Str.Cmb3005, Json_Str.Cmb3005, "");
+                return new HashObject(Json_Str.Cmb1862, Json_Str.Cmb3005, Json_Str.Cmb3005, "");
 
             }
         }
@@ -91,10 +90,10 @@ namespace BLL.Interface
         {
             // No try/catch here, unlike the other entry points, so any exception from
             // certification or the query reaches the caller.
-            BasePhoneInterface bpi = ECertification(model.UserCode);
-            DataTable dt = GetSerialTrack_.GetSerialTrackOnLine(bpi, model);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            DataTable dt = bpi.GetSerialTrackOnLine(model);
             dt = GetResultForGift(dt, Pub_Class.ResultMsg);
-            return ResReturn(Json_Str.Cmb1810, "", "", dt);
+            return new HashObject(Json_Str.Cmb1810, "", "", dt);
         }
         #endregion
 
@@ -103,8 +102,8 @@ namespace BLL.Interface
 
         public DataTable GetSerialStock(string DbName, string EditionName, string STypeID_, string KtypeId, string PtypeId)
         {
-            BasePhoneInterface bpi = ECertification(EditionName);
-            return GetSerialTrack_.GetSerialStock(bpi, DbName, STypeID_, KtypeId, PtypeId);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return bpi.GetSerialStock(DbName, STypeID_, KtypeId, PtypeId);
         }
         #endregion
         #region 开单获取串号
@@ -115,14 +114,14 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface bpi = ECertification(model.UserCode);
-                return ResReturn(Json_Str.Cmb1810, "", "", GetResultForGift(GetSerialTrack_.BillHeadGetPTypeBySerial(bpi, model), Pub_Class.ResultMsg));
+                BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                return new HashObject(Json_Str.Cmb1810, "", "", GetResultForGift(bpi.BillHeadGetPTypeBySerial(model), Pub_Class.ResultMsg));
 
             }
             catch (Exception ex)
             {
 
-                return ResReturn(Json_Str.Cmb1862, Json_Str.Cmb3005, Pub_Class.StringBr(Json_Str.Cmb6010, ex.ToString()), "");
+                return new HashObject(Json_Str.Cmb1862, Json_Str.Cmb3005, Pub_Class.StringBr(Json_Str.Cmb6010, ex.ToString()), "");
 
             }
         }
@@ -141,9 +140,9 @@ namespace BLL.Interface
             IList<Model.JsonClass.BillBodyPTypeCheckSerialObjectReturn> list = new List<Model.JsonClass.BillBodyPTypeCheckSerialObjectReturn>();
             try
             {
-                BasePhoneInterface bpi = ECertification(Model.UserCode);
+                BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
                 DataTable dt = new DataTable();
-                dt = GetSerialTrack_.BillBodyPTypeCheckSerial(bpi, Model);
+                dt = bpi.BillBodyPTypeCheckSerial(Model);
                 if (dt.Rows.Count > 0)
                 {
                     result = Json_Str.Cmb1810;
@@ -157,7 +156,7 @@ namespace BLL.Interface
                 resultMsg = Json_Str.Cmb7524;
                 Msg = Pub_Class.StringBr(Json_Str.Cmb7527, ex.ToString());
             }
-            return ResReturn(result, resultMsg, Msg, list);
+            return new HashObject(result, resultMsg, Msg, list);
         }
         #endregion
         #region 选择串号商品
@@ -169,19 +168,45 @@ namespace BLL.Interface
             try
             {
                 DataTable dt = new DataTable();
-                BasePhoneInterface bpi = ECertification(model.UserCode);
-                dt = GetSerialTrack_.BillBodyGetPTypeSerial(bpi, model);
-                return ResReturn(Json_Str.Cmb1810, Json_Str.Cmb7506, "", dt);
+                BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                dt = bpi.BillBodyGetPTypeSerial(model);
+                return new HashObject(Json_Str.Cmb1810, Json_Str.Cmb7506, "", dt);
 
             }
             catch (Exception ex)
             {
 
-                return ResReturn(Json_Str.Cmb1862, Json_Str.Cmb3005, Pub_Class.StringBr(Json_Str.Cmb7603, ex.ToString()), "");
+                return new HashObject(Json_Str.Cmb1862, Json_Str.Cmb3005, Pub_Class.StringBr(Json_Str.Cmb7603, ex.ToString()), "");
 
             }
         }
         #endregion
+
+        private static class Pub_Class
+        {
+            public const string ResultMsg = "";
+
+            public static string StringBr(string text, string detail)
+            {
+                return text + "<br/>" + detail;
+            }
+        }
+
+        /// <summary>
+        /// 用户所属门店列表；门店与用户的对应不在数据层中，返回空（调用处改用版本名）
+        /// </summary>
+        private static string GetShopByUserCode(string editionName, string userID)
+        {
+            return "";
+        }
+
+        /// <summary>
+        /// 赠品行的处理；msg 为空时表原样返回
+        /// </summary>
+        private static DataTable GetResultForGift(DataTable dt, string msg)
+        {
+            return dt;
+        }
     }
 
 }

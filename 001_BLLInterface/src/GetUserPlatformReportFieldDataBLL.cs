@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using DBUtility;
 using DBUtility.PhoneInterface;
-using DBUtility.DATA;
 using Model.JsonClass;
 using RALMEVEL.HashObject;
 
@@ -32,23 +31,23 @@ namespace BLL.Interface
 
             try
             {
-                BasePhoneInterface BasePhoneInterfaceDB = InstanceFactory.CreateBasePhoneInterface(DBUtility.DATA.Function.GetToDataBaseSource(JsonModel));
+                BasePhoneInterface BasePhoneInterfaceDB = PhoneInterfaceManger.getPhoneInterfaceVersion(JsonModel.EditionName);
 
                 // This is set before the query runs. An exception resets it to "1".
                 RetCode = "0";
                 RetMsg = "查询完成";
 
-                DT = GetUserPlatformReportFieldDataDAL.GetUserPlatformReportFieldData(BasePhoneInterfaceDB, JsonModel);
+                DT = BasePhoneInterfaceDB.GetUserPlatformReportFieldData(JsonModel);
             }
             catch (Exception Exp)
             {
                 RetCode = "1";
                 RetMsg = "根据模板ID获取平台上报字段数据出错！";
 
-                HashJson = Constant.ResponseErrorDataParameterName_ErrMsg + ExceptionDeal.GetDebugInfo(Exp);
+                HashJson = Constant.ResponseErrorDataParameterName_ErrMsg + Exp.ToString();
             }
 
-            return GetHashObject(RetCode, RetMsg, HashJson, DT);
+            return new HashObject(RetCode, RetMsg, HashJson, DT);
         }
     }
 }

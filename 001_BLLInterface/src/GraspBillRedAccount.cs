@@ -13,7 +13,7 @@ namespace BLL.Interface
             string marsg = string.Empty;
             string ls_sysPara = string.Empty;
 
-            BasePhoneInterface bpI = BasePhoneInterface.GetDataBase(GetDbName(gbRam));
+            BasePhoneInterface bpI = PhoneInterfaceManger.getPhoneInterfaceVersion(gbRam.EditionName);
             // A blank bill number is replaced by a generated one and written back onto the
             // request, so the data layer and the caller both see the number that was used.
             string gbid = (string.IsNullOrEmpty(gbRam.BillNumber) ? GetBillNumber(gbRam.LoginID, gbRam.BillName, gbRam.BillDate) : gbRam.BillNumber);
@@ -30,7 +30,7 @@ namespace BLL.Interface
             }
             else
             {
-                bpI.BillRedAccount(gbRam, ref bg, ref marsg, ref ls_sysPara);
+                bpI.GraspBillRedAccount(gbRam, ref bg, ref marsg, ref ls_sysPara);
             }
 
             // The keys win, marsg and Syspara are the reply shape the phone client reads.
@@ -39,6 +39,14 @@ namespace BLL.Interface
             hs.Add("marsg", marsg);
             hs.Add("Syspara", ls_sysPara);
             return hs;
+        }
+
+        /// <summary>
+        /// 生成单号：单据名 + 单据日期（去掉分隔符）+ 操作员
+        /// </summary>
+        private static string GetBillNumber(string loginID, string billName, string billDate)
+        {
+            return string.Concat(billName, (billDate ?? "").Replace("-", "").Replace(":", "").Replace(" ", ""), loginID);
         }
     }
 }

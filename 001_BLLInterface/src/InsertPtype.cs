@@ -10,7 +10,7 @@ namespace BLL.Interface
     {
         public HashObject InsertPTypeInfo(PTypeRootObject Model)
         {
-            BasePhoneInterface bpI = BasePhoneInterface.GetDataBase(GetDbName(Model));
+            BasePhoneInterface bpI = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
             string bg = "win";
             string errMessage = string.Empty;
             string strError = string.Empty;
@@ -24,7 +24,7 @@ namespace BLL.Interface
                 if (strBackString.Equals("win"))
                 {
                     //获取商品ID
-                     returnValue = bpI.GetPtypeId(Model);
+                     returnValue = bpI.InsertPtype(Model);
                      bool temp = bpI.Insert(Model.PtypeList, "win");
                             // Assumes at least four entries: status, message, detail and the
                             // product value, in that order.
@@ -55,7 +55,7 @@ namespace BLL.Interface
 
         public HashObject UpdatePTypeInfo(PTypeRootObject Model)
         {
-            BasePhoneInterface bpI = BasePhoneInterface.GetDataBase(GetDbName(Model));
+            BasePhoneInterface bpI = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
             string bg = "win";
             string errMessage = string.Empty;
             string strError = string.Empty;
@@ -66,7 +66,7 @@ namespace BLL.Interface
             {
                 bg = "win";
                 errMessage = "";
-                num = bpI.Update(Model);
+                num = bpI.UpdatePTypeInfo(Model);
             }
             catch (Exception e)
             {

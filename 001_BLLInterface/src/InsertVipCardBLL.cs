@@ -9,8 +9,8 @@ namespace BLL.Interface
         public string InsertVipCard(string DbName, string EditionName, InsertVip back)
         {
             // Here EditionName picks the database implementation, while DbName goes to the query.
-            BasePhoneInterface bpI = BasePhoneInterface.GetDataBase(EditionName);
-            return bpI.Getdatanew(DbName, back);
+            BasePhoneInterface bpI = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+            return bpI.InsertVipCard(DbName, back);
         }
     }
 }

@@ -57,7 +57,7 @@ namespace BLL.Interface
             // login rather than thrown.
             try
             {
-                BasePhoneInterface bpI = BasePhoneInterface.GetDataBase(GetDbName(mode));
+                BasePhoneInterface bpI = PhoneInterfaceManger.getPhoneInterfaceVersion(mode.EditionName);
                 return bpI.IsLoginUser(mode);
             }
             catch (Exception)

@@ -11,7 +11,7 @@ namespace BLL.Interface
         {
             // EditionName chooses the database implementation and DbName the target database; the
             // two are independent.
-            BasePhoneInterface bpI = BasePhoneInterface.GetDataBase(EditionName);
+            BasePhoneInterface bpI = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             return bpI.GetPtypeCollection(DbName,strWhere);
         }
 
@@ -20,7 +20,7 @@ namespace BLL.Interface
         /// </summary>
         public bool AddBelrator_PtypeCollection(string DbName, string EditionName, Belrator_PtypeCollectionEntity model)
         {
-            BasePhoneInterface bpI = BasePhoneInterface.GetDataBase(EditionName);
+            BasePhoneInterface bpI = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             return bpI.AddBelrator_PtypeCollection(DbName, model);
         }
 
@@ -29,7 +29,7 @@ namespace BLL.Interface
         /// </summary>
         public bool DeleteBelrator_PtypeCollection(string DbName, string EditionName, string loginid)
         {
-            BasePhoneInterface bpI = BasePhoneInterface.GetDataBase(EditionName);
+            BasePhoneInterface bpI = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             return bpI.DeleteBelrator_PtypeCollection(DbName, loginid);
         }
 

@@ -1,4 +1,4 @@
-// Stand-ins for the resource classes Resource1 and Belrator: their .resx data is not in the repository, so
+// Stand-ins for the resource classes Resource1, Belrator, VchtypeKey and Json_Str: their .resx data is not in the repository, so
 // every text is empty (as the hidden string tables give).
 namespace BLL.Interface
 {
@@ -25,5 +25,25 @@ namespace BLL.Interface
         internal static string 代替名称id列_目标数据中表的获取数据库 => "";
         internal static string origin_c097ef187ae2384b61191ed57e67b649 => "";
         internal static string first_c097ef187ae2384b61191ed57e67b649 => "";
+    }
+
+    internal static class VchtypeKey
+    {
+        internal static string 订做单品销售统计 => "";
+    }
+
+    internal static class Json_Str
+    {
+        internal static string Cmb1810 => "";
+        internal static string Cmb1862 => "";
+        internal static string Cmb3005 => "";
+        internal static string Cmb4518 => "";
+        internal static string Cmb5226 => "";
+        internal static string Cmb6010 => "";
+        internal static string Cmb7506 => "";
+        internal static string Cmb7524 => "";
+        internal static string Cmb7527 => "";
+        internal static string Cmb7603 => "";
+        internal static string Cmbs261 => "";
     }
 }

@@ -120,7 +120,7 @@ namespace BLL.Interface
                 string BZ = "";
                 string BillImage = "";
                 DBUtility.PhoneInterface.SubmitBill bll = new DBUtility.PhoneInterface.SubmitBill();
-                BasePhoneInterface BasePhoneInterface = new BasePhoneInterface(model.EditionName);
+                BasePhoneInterface BasePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 ReturnList ret = new ReturnList();
                 DBUtility.pubCls pub = new DBUtility.pubCls();
                 List<ImageLists> listImgs = new List<ImageLists>();
@@ -252,7 +252,7 @@ namespace BLL.Interface
         public HashObject DispatchUserGetBill(DispatchUserGetBillObject model)
         {
             ReturnList ret = new ReturnList();
-            BasePhoneInterface BasePhoneInterface = new BasePhoneInterface(model.EditionName);
+            BasePhoneInterface BasePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             try
             {
                 #region 
@@ -386,7 +386,7 @@ namespace BLL.Interface
         #region 抓取模式打印成功【管易云】
         public HashObject SubmitGraspBillPrintSuccess(SubmitGraspBillPrintSuccess model)
         {
-            BasePhoneInterface BasePhoneInterface = new BasePhoneInterface(model.EditionName);
+            BasePhoneInterface BasePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             DataTable dt = new DataTable();
             if (BasePhoneInterface.SubmitGraspBillPrintSuccess(model))
             {
@@ -415,7 +415,7 @@ namespace BLL.Interface
         #region  获取员工的位置地图
         public HashObject GetUserLocationMapArea(GetUserLocationMapArea model)
         {
-            BasePhoneInterface BasePhoneInterface = new BasePhoneInterface(model.EditionName);
+            BasePhoneInterface BasePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             HashObject hash = BasePhoneInterface.SubmitGetUserLocationMapArea(model);
             return addHashTable(PackedStringReader.ReadString(2223), "", "" ,hash);
         }
@@ -424,7 +424,7 @@ namespace BLL.Interface
         #region  提交中间服务-数据处理
         public bool SaveBelrator_UserSignLinkEvent(string EditionName, string DbName, string WorkBenchID,string EventID,string EventDetailID)
         {
-            BasePhoneInterface BasePhoneInterface = new BasePhoneInterface(EditionName);
+            BasePhoneInterface BasePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             string DispatchID;
             string EventContent;
             DateTime operationTime = DateTime.Now;

@@ -1,5 +1,4 @@
 using System;
-using BaseHash;
 using RALMEVEL.HashObject;
 using Newtonsoft.Json.Linq;
 using System.Data;
@@ -20,10 +19,7 @@ namespace BLL.Interface
         /// </summary>
         public HashObject GetPhotoList(string EditionName, string DbName, string bdate, string edate, string imagetype, string userid, string loginid, string btypeid, string sortid, string CountNub)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = new DBUtility.PhoneInterface.BasePhoneInterface();
-            // GetDBMessage gets EditionName here but DbName in GetBTypeHasDataImageType, so the
-            // two methods resolve their connection from different inputs.
-            basePhoneInterface.GetDBMessage(EditionName);
+            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             int tempPageSize = NewPageSize;
             //表里面索引数量
             int tempRecordCount = ((Convert.ToInt32(CountNub) - PublicConstantParameter.Two) * tempPageSize);
@@ -31,42 +27,42 @@ namespace BLL.Interface
             string tempAmounts = ConstantParameter.Zero;
             // The total is only counted for the first page; later pages return the initial "0"
             // amount, so the client must keep the count it got from page one.
-            if (PublicMethod.EqualsInt(CountNub, ConstantParameter.One))
+            if (Convert.ToInt32(CountNub) == Convert.ToInt32(ConstantParameter.One))
             {
                 tempAmounts = BaseUploadImage.GetAmounts(basePhoneInterface, DbName, bdate, edate, userid, loginid);
             }
-            // tempCount is passed by ref, so GetPhotoLists may overwrite its starting value of
+            // tempCount is passed by ref, so GetPhotoList may overwrite its starting value of
             // one.
-            DataTable dt = BUploadImage.GetPhotoLists(basePhoneInterface, DbName, bdate, edate, imagetype, userid, loginid, btypeid, sortid, ref tempCount, tempPageSize, tempRecordCount);
-            DBUtility.PhoneInterface.Belrator_UpLoadImage_Reply UploadImageReply = BInterfaceUploadImage.GetBaseUploadImageReply();
-            HashObject hotel = ObjectCreate.CreateHashObject();
-            HashObjectList tempList = ObjectCreate.CreateHashObjectList();
-            // Each row triggers its own GetModelValue lookup, so the number of queries grows with
+            DataTable dt = basePhoneInterface.GetPhotoList(DbName, bdate, edate, imagetype, userid, loginid, btypeid, sortid, ref tempCount, tempPageSize, tempRecordCount);
+            DBUtility.PhoneInterface.Belrator_UpLoadImage_Reply UploadImageReply = new DBUtility.PhoneInterface.Belrator_UpLoadImage_Reply();
+            HashObject hotel = new HashObject();
+            HashObjectList tempList = new HashObjectList();
+            // Each row triggers its own GetPhotoReplyList lookup, so the number of queries grows with
             // the page size.
             for (int i = PublicConstantParameter.Zero; i < dt.Rows.Count; i += PublicConstantParameter.One)
             {
                 //得到模型的值           
-                DataTable tempTable = BaseUploadImage.GetModelValue(UploadImageReply, DbName, dt.Rows[i][ConstantParameter.Three].ToString(), userid, dt.Rows[i][ConstantParameter.ImageYuanYuanShi].ToString());
-                HashObject tempHash = ObjectCreate.CreateHashObject();
-                ObjectValue.SetValue(tempHash, ConstantParameter.ImageRoomCount, dt.Rows[i][ConstantParameter.ImageRoomCount].ToString());
-                ObjectValue.SetValue(tempHash, ConstantParameter.ImageDoorNum, dt.Rows[i][ConstantParameter.ImageDoorNum].ToString());
-                ObjectValue.SetValue(tempHash, ConstantParameter.ImageUpLoadTime, dt.Rows[i][ConstantParameter.ImageUpLoadTime].ToString());
-                ObjectValue.SetValue(tempHash, ConstantParameter.ImageSource, dt.Rows[i][ConstantParameter.ImageSource].ToString());
-                ObjectValue.SetValue(tempHash, ConstantParameter.ImageRealName, dt.Rows[i][ConstantParameter.ImageRealName].ToString());
-                ObjectValue.SetValue(tempHash, ConstantParameter.ImageYuanYuanShi, dt.Rows[i][ConstantParameter.ImageYuanYuanShi].ToString());
-                ObjectValue.SetValue(tempHash, ConstantParameter.ImageXiaoLvt, dt.Rows[i][ConstantParameter.ImageXiaoLvt].ToString());
-                ObjectValue.SetValue(tempHash, ConstantParameter.ImageBig, dt.Rows[i][ConstantParameter.ImageBig].ToString());
-                ObjectValue.SetValue(tempHash, ConstantParameter.ImageType, dt.Rows[i][ConstantParameter.ImageType].ToString());
-                ObjectValue.SetValue(tempHash, ConstantParameter.Watermark, dt.Rows[i][ConstantParameter.Watermark].ToString());
-                ObjectValue.SetValue(tempHash, ConstantParameter.ImageDescription, dt.Rows[i][ConstantParameter.ImageDescription].ToString());
-                ObjectValue.SetValue(tempHash, ConstantParameter.ImageModelList, new DataTableHelper().ToHashObjectList(tempTable));
+                DataTable tempTable = UploadImageReply.GetPhotoReplyList(DbName, dt.Rows[i][ConstantParameter.Three].ToString(), userid, dt.Rows[i][ConstantParameter.ImageYuanYuanShi].ToString());
+                HashObject tempHash = new HashObject();
+                tempHash.Add(ConstantParameter.ImageRoomCount, dt.Rows[i][ConstantParameter.ImageRoomCount].ToString());
+                tempHash.Add(ConstantParameter.ImageDoorNum, dt.Rows[i][ConstantParameter.ImageDoorNum].ToString());
+                tempHash.Add(ConstantParameter.ImageUpLoadTime, dt.Rows[i][ConstantParameter.ImageUpLoadTime].ToString());
+                tempHash.Add(ConstantParameter.ImageSource, dt.Rows[i][ConstantParameter.ImageSource].ToString());
+                tempHash.Add(ConstantParameter.ImageRealName, dt.Rows[i][ConstantParameter.ImageRealName].ToString());
+                tempHash.Add(ConstantParameter.ImageYuanYuanShi, dt.Rows[i][ConstantParameter.ImageYuanYuanShi].ToString());
+                tempHash.Add(ConstantParameter.ImageXiaoLvt, dt.Rows[i][ConstantParameter.ImageXiaoLvt].ToString());
+                tempHash.Add(ConstantParameter.ImageBig, dt.Rows[i][ConstantParameter.ImageBig].ToString());
+                tempHash.Add(ConstantParameter.ImageType, dt.Rows[i][ConstantParameter.ImageType].ToString());
+                tempHash.Add(ConstantParameter.Watermark, dt.Rows[i][ConstantParameter.Watermark].ToString());
+                tempHash.Add(ConstantParameter.ImageDescription, dt.Rows[i][ConstantParameter.ImageDescription].ToString());
+                tempHash.Add(ConstantParameter.ImageModelList, new CommonAPI().DataTableToHashObjectList(tempTable));
                 tempList.Add(tempHash);
             }
-            ObjectValue.SetValue(hotel, ConstantParameter.ImageAmount, tempAmounts);
-            ObjectValue.SetValue(hotel, ConstantParameter.ImageList, tempList);
+            hotel.Add(ConstantParameter.ImageAmount, tempAmounts);
+            hotel.Add(ConstantParameter.ImageList, tempList);
             // Replies use code One with empty message fields; an empty page still returns an empty
             // list, not an error.
-            return PackageMessage.GetPackageMessageHashObject(ConstantParameter.One, "", "", hotel);
+            return new HashObject(ConstantParameter.One, "", "", hotel);
         }
         /// <summary>
         /// 通过酒店得到图片类型
@@ -74,10 +70,40 @@ namespace BLL.Interface
         public HashObject GetBTypeHasDataImageType(Model.JsonClass.GetBTypeHasDataImageType Model)
         {
             string DbName = Model.DbName;
-            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = new DBUtility.PhoneInterface.BasePhoneInterface();
-            basePhoneInterface.GetDBMessage(DbName);
-            DataTable dt = BUploadImage.GetDataImageType(basePhoneInterface,Model);
-            return PackageMessage.GetPackageMessageHashObject(ConstantParameter.One, "", "", dt);
+            DBUtility.PhoneInterface.BasePhoneInterface basePhoneInterface = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
+            DataTable dt = basePhoneInterface.GetBTypeHasDataImageType(Model);
+            return new HashObject(ConstantParameter.One, "", "", dt);
+        }
+
+        private static class PublicConstantParameter
+        {
+            public const int Zero = 0;
+            public const int One = 1;
+            public const int Two = 2;
+        }
+
+        /// <summary>
+        /// 照片列表的键名与列名
+        /// </summary>
+        private static class ConstantParameter
+        {
+            public const string Zero = "0";
+            public const string One = "1";
+            public const int Three = 3;
+            public const string ImageAmount = "ImageAmount";
+            public const string ImageBig = "ImageBig";
+            public const string ImageDescription = "ImageDescription";
+            public const string ImageDoorNum = "ImageDoorNum";
+            public const string ImageList = "ImageList";
+            public const string ImageModelList = "ImageModelList";
+            public const string ImageRealName = "ImageRealName";
+            public const string ImageRoomCount = "ImageRoomCount";
+            public const string ImageSource = "ImageSource";
+            public const string ImageType = "ImageType";
+            public const string ImageUpLoadTime = "ImageUpLoadTime";
+            public const string ImageXiaoLvt = "ImageXiaoLvt";
+            public const string ImageYuanYuanShi = "ImageYuanYuanShi";
+            public const string Watermark = "Watermark";
         }
     }
 }
