@@ -8,9 +8,8 @@ namespace BLL.Interface
     /// Appends any standard columns that a query result lacks, so the client always receives the
     /// same column set for a given method name.
     /// </summary>
-    internal class AddColumns
+    internal partial class AddColumns
     {
-        private  static string[] col;
         /// <summary>
         /// 添加一些额外的列
         /// depot_id ---仓库名称
@@ -45,6 +44,25 @@ namespace BLL.Interface
                 }
             }
             return dt;
+        }
+
+        /// <summary>
+        /// 各方法登记的标准列；登记表不在库中，没有方法有登记的列
+        /// </summary>
+        private static class GetColumns
+        {
+            public static string[] GetCol(string methodName)
+            {
+                return null;
+            }
+        }
+
+        private static class Common
+        {
+            /// <summary>
+            /// depot_name 列的默认值
+            /// </summary>
+            public const string getDepotName = "";
         }
     }
 }

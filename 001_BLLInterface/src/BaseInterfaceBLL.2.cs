@@ -13,6 +13,18 @@ namespace BLL.Interface
         /// </summary>
         public static int InitializePageNo = 1;
 
+        private static class Config
+        {
+            public const string loadFailing = "加载失败";
+        }
+
+        /// <summary>
+        /// 数据层的成功、失败标志（Success 参数的值）
+        /// </summary>
+        protected const string success = "1";
+        protected const string error = "0";
+        protected const string erpErr = "ERP错误";
+
         /// <summary>
         /// 数据 JSON 包成 {objectName:{dataName:json}}
         /// </summary>
@@ -183,6 +195,50 @@ namespace BLL.Interface
         public static DataTable DataTableChineseToEnlish(DataTable dt, string methodName)
         {
             return dt;
+        }
+    }
+
+    /// <summary>
+    /// 返回对象中的键
+    /// </summary>
+    public static class HashKey
+    {
+        public const string Result = "Result";
+        public const string ERPMessage = "ERPMessage";
+        public const string PushMessage = "PushMessage";
+        public const string DataSet = "DataSet";
+        public const string ShareUrl = "ShareUrl";
+    }
+
+    /// <summary>
+    /// DataTable 转为 Hashtable
+    /// </summary>
+    public static class WeChatCommonClass
+    {
+        /// <summary>
+        /// 每行一个 Hashtable（列名 → 值）
+        /// </summary>
+        public static List<System.Collections.Hashtable> DataTableToHashtable(DataTable dt)
+        {
+            List<System.Collections.Hashtable> rows = new List<System.Collections.Hashtable>();
+            foreach (DataRow row in dt.Rows)
+            {
+                rows.Add(DataTableToHashtable(dt, row));
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// 一行的列名 → 值
+        /// </summary>
+        public static System.Collections.Hashtable DataTableToHashtable(DataTable dt, DataRow row)
+        {
+            System.Collections.Hashtable item = new System.Collections.Hashtable();
+            foreach (DataColumn column in dt.Columns)
+            {
+                item[column.ColumnName] = row[column];
+            }
+            return item;
         }
     }
 

@@ -165,7 +165,7 @@ namespace BLL.Interface
         public HashObject SaleBillBelowMinSalePriceOfPassword(SaleBillBelowMinSalePriceOfPasswordModel model)
         {
             //存储过程
-            BasePhoneInterface basePhoneInterfaceBLL = new BasePhoneInterfaceBLL(model.connectionString);
+            BasePhoneInterface basePhoneInterfaceBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             // True means the password check passed and the order may be saved.
             bool batchCode = basePhoneInterfaceBLL.SaleBillBelowMinSalePriceOfPassword(model);
             if (batchCode)

@@ -30,14 +30,14 @@ namespace BLL.Interface
         public DataTable GetList(string DbName,string EditionName, string VipCardCode, string VipCardName,
             string VipCardPhone, string BeginDate, string EndDate, string STypeID_, string CardType, string CardZT,string CountNub)
         {
-            BasePhoneInterface Pi = getPi(EditionName);
+            BasePhoneInterface Pi = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             int PageSize = BaseInterfaceBLL.NewPageSize;
             // CountNub is a page number counted from 1, turned into the number of rows to skip;
             // for example, page 3 with a page size of 20 skips 40 rows. Page 1 skips 0, and a
             // value that is not a number throws here.
             int bat = (Convert.ToInt32(CountNub) - 1) * PageSize;            
             int APPCountNub = -1;
-            DataTable dt = GetVipCardBLL.GetList(Pi, DbName, VipCardCode, VipCardName, VipCardPhone, BeginDate,
+            DataTable dt = Pi.GetVipCard(DbName, VipCardCode, VipCardName, VipCardPhone, BeginDate,
                 EndDate, STypeID_, CardType, CardZT, ref APPCountNub, PageSize, bat);
             // These checks strip columns the mobile list does not show, such as balances, points
             // and the referrer. Each one is guarded by Contains, so a result without the column is
@@ -127,10 +127,10 @@ namespace BLL.Interface
             string LoginID, string BillCode)
         {
 
-            BasePhoneInterface Pi = getPi(EditionName);
+            BasePhoneInterface Pi = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             // Amounts arrive as strings and are passed through without checks; all validation and
             // writing happen in the called method.
-            return GetVipCardBLL.VipCardRecharge(Pi, DbName, CardNO, ETypeID_, STypeID_, PayAtypeID_, PayMoney,
+            return Pi.VipCardRecharge(DbName, CardNO, ETypeID_, STypeID_, PayAtypeID_, PayMoney,
                 Preferential, Comment, LoginID, BillCode);
         }
 
@@ -148,18 +148,18 @@ namespace BLL.Interface
         public HashObjectList GetVipCardRecharge(string DbName, string EditionName, string VipCardID, string LoginId,
             string BeginDate, string EndDate, string CountNub)
         {
-            BasePhoneInterface Pi = getPi(EditionName);
+            BasePhoneInterface Pi = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             int PageSize = BaseInterfaceBLL.NewPageSize;
             int bat = (Convert.ToInt32(CountNub) - 1) * PageSize;
             // APPCountNub is passed by ref, but its value after the call is never read in this
             // method.
             int APPCountNub = -1;
-            DataTable dt = GetVipCardRechargeBLL.GetVipCardRecharge(Pi, DbName, VipCardID, LoginId, BeginDate,
+            DataTable dt = Pi.GetVipCardRecharge(DbName, VipCardID, LoginId, BeginDate,
                 EndDate, ref APPCountNub, PageSize, bat);
             // The page of rows is wrapped as a single object under the key DataObject, inside a
             // one-item list.
-            var jsonObj = RALMEVEL.Json.Common.getInstence().NewHashObjectList();
-            RALMEVEL.HashObject.HashObject hashObj = RALMEVEL.Json.Common.getInstence().NewHashObject();
+            var jsonObj = new HashObjectList();
+            RALMEVEL.HashObject.HashObject hashObj = new RALMEVEL.HashObject.HashObject();
             hashObj.AddHashTable("DataObject", dt);
             jsonObj.Add(hashObj);
             return jsonObj;
@@ -179,16 +179,16 @@ namespace BLL.Interface
         public HashObjectList GetVipCardConsumption(string DbName, string EditionName, string VipCardID, string LoginId,
             string BeginDate, string EndDate, string CountNub)
         {
-            BasePhoneInterface Pi = getPi(EditionName);
+            BasePhoneInterface Pi = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             int PageSize = BaseInterfaceBLL.NewPageSize;
             // Same paging rule as the card list: the page number counts from 1, and the offset is
             // (page − 1) × page size.
             int bat = (Convert.ToInt32(CountNub) - 1) * PageSize;
             int APPCountNub = -1;
-            DataTable dt = GetVipCardConsumptionBLL.GetVipCardConsumption(Pi, DbName, VipCardID, LoginId, BeginDate,
+            DataTable dt = Pi.GetVipCardConsumption(DbName, VipCardID, LoginId, BeginDate,
                 EndDate, ref APPCountNub, PageSize, bat);
-            var jsonObj = RALMEVEL.Json.Common.getInstence().NewHashObjectList();
-            RALMEVEL.HashObject.HashObject hashObj = RALMEVEL.Json.Common.getInstence().NewHashObject();
+            var jsonObj = new HashObjectList();
+            RALMEVEL.HashObject.HashObject hashObj = new RALMEVEL.HashObject.HashObject();
             hashObj.AddHashTable("DataObject", dt);
             jsonObj.Add(hashObj);
             return jsonObj;
@@ -222,7 +222,7 @@ namespace BLL.Interface
         public List<GetGetBillCode> GetGetBillCodeFromGrasp(string DbName, string EditionName, string LoginID, string nWork, string BillType,string oldBillCode,string BillDate)
         {
             List<GetGetBillCode> b = new List<GetGetBillCode>();
-            BasePhoneInterface Pi = getPi(EditionName);
+            BasePhoneInterface Pi = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             // The result is never used in this method.
             string BillCodeType = CheckBillCodeRuleBLL.checkBillCodeFromGrasp(BillType, DbName);
             DataTable dt = new DataTable();
@@ -230,7 +230,7 @@ namespace BLL.Interface
             try
             {
 
-                dt = GetBillCodeBLL.GetBillCodeFromGrasp(Pi, DbName,  LoginID, nWork, BillType,oldBillCode,BillDate);
+                dt = Pi.GetGetBillCodeFromGrasp(DbName,  LoginID, nWork, BillType,oldBillCode,BillDate);
             }
             catch (Exception ex)
             {
@@ -268,19 +268,33 @@ namespace BLL.Interface
         {
             try
             {
-                // The connection is chosen from the serialized model instead of an edition name.
-                BasePhoneInterface Pi = getPi(JsonConvert.SerializeObject(model));
+                                BasePhoneInterface Pi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 DataTable dt = new DataTable();
-                dt = GetVipCardTypeListBLL.GetVipCardTypeList(Pi,model);
+                dt = Pi.GetVipCardTypeList(model);
                 // This drops the DBTable column before the table is returned.
                 dt = GraspBLL.RemoveNoUseDT(dt, "DBTable");
-                return RALMEVEL.Json.Common.getInstence().NewInterfaceReturnObj(HashObject.ReturnCode.Success, "", "", dt);
+                return new HashObject(HashObject.ReturnCode.Success, "", "", dt);
             }
             catch (Exception)
             {
-                return RALMEVEL.Json.Common.getInstence().NewInterfaceReturnObj(HashObject.ReturnCode.Error, HashObject.UserTipMsg.Exception, HashObject.DebugMsg.Exception, "");
+                return new HashObject(HashObject.ReturnCode.Error, HashObject.UserTipMsg.Exception, HashObject.DebugMsg.Exception, "");
             }
         }
         
+
+        private static class GraspBLL
+        {
+            /// <summary>
+            /// 去掉不返回的列
+            /// </summary>
+            public static DataTable RemoveNoUseDT(DataTable dt, string columnName)
+            {
+                if (dt.Columns.Contains(columnName))
+                {
+                    dt.Columns.Remove(columnName);
+                }
+                return dt;
+            }
+        }
     }
 }

@@ -27,22 +27,21 @@ namespace BLL.Interface
             string message = string.Empty;
             string erpmessage = string.Empty;
             string sPushMessage = string.Empty;
-            // The data access object is chosen from the request as parsed by JsonDataAnalysis, so
-            // each call reaches the database that request names.
-            DBUtility.PhoneInterface.BasePhoneInterface dal = NewDataBase(JsonDataAnalysis(smbm));
+            // The data access object is chosen from the request's edition.
+            DBUtility.PhoneInterface.BasePhoneInterface dal = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(smbm.EditionName);
             dal.SubmitMoneyBill(smbm, ref message, ref erpmessage, ref sPushMessage);
             RALMEVEL.HashObject.HashObject ho = new RALMEVEL.HashObject.HashObject();
-            SetHashObject(ho, HashKey.Result, message);
-            SetHashObject(ho, HashKey.ERPMessage, erpmessage);
-            SetHashObject(ho, HashKey.PushMessage, sPushMessage);
+            ho.Add(HashKey.Result, message);
+            ho.Add(HashKey.ERPMessage, erpmessage);
+            ho.Add(HashKey.PushMessage, sPushMessage);
             // A push is sent only when the data layer reports success; on any other result the
             // caller gets just the three messages.
             if (message == success)
             {
                 DBUtility.PhoneInterface.SendMessageXG sendMessage = new DBUtility.PhoneInterface.SendMessageXG();
-                // The push takes the same parsed request used to pick the database, so it goes out
-                // against the same account data as the submit.
-                sendMessage.PushAPPMessageXG(smbm.UserName, smbm.ClientName, "", smbm.Quantity, error, "", smbm.MyId, JsonDataAnalysis(smbm), "");
+                // The push takes the same edition used to pick the database, so it goes out against
+                // the same account data as the submit.
+                sendMessage.SendMoneyBillMessage(smbm.UserName, smbm.ClientName, "", smbm.Quantity, error, "", smbm.MyId, smbm.EditionName, "");
             }
 
             return ho;
@@ -60,13 +59,13 @@ namespace BLL.Interface
             // starts at 40. Convert.ToInt16 throws on a non-numeric page and overflows above
             // 32767.
             int startIndex = (Convert.ToInt16(gmbm.CurrentPage) - 1) * pageSize;
-            DBUtility.PhoneInterface.BasePhoneInterface dal = NewDataBase(JsonDataAnalysis(gmbm));
+            DBUtility.PhoneInterface.BasePhoneInterface dal = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(gmbm.EditionName);
             DataTable dtGetList = dal.GetMoneyBillList(gmbm);
             // The zero-based page index goes to AddFinanceAuditImage, while the list itself is
             // fetched from the whole request model.
             dtGetList = AddFinanceAuditImage(dtGetList, Convert.ToInt16(gmbm.CurrentPage) - 1);
             RALMEVEL.HashObject.HashObject ho = new RALMEVEL.HashObject.HashObject();
-            SetHashObject(ho, HashKey.DataSet, WeChatCommonClass.DataTableToHashtable(dtGetList));
+            ho.Add(HashKey.DataSet, WeChatCommonClass.DataTableToHashtable(dtGetList));
 
             return ho;
         }
@@ -78,10 +77,10 @@ namespace BLL.Interface
         /// <returns></returns>
         public RALMEVEL.HashObject.HashObject GetMoneyBillImage(GetMbImage_GetMbAuditDetail_SubmitRepealMb gmbImg)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface dal = NewDataBase(JsonDataAnalysis(gmbImg));
+            DBUtility.PhoneInterface.BasePhoneInterface dal = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(gmbImg.EditionName);
             DataTable dtImage = dal.GetMoneyBillImage(gmbImg);
             RALMEVEL.HashObject.HashObject ho = new RALMEVEL.HashObject.HashObject();
-            SetHashObject(ho, HashKey.DataSet, WeChatCommonClass.DataTableToHashtable(dtImage));
+            ho.Add(HashKey.DataSet, WeChatCommonClass.DataTableToHashtable(dtImage));
             return ho;
         }
         /// <summary>
@@ -91,10 +90,10 @@ namespace BLL.Interface
         /// <returns></returns>
         public RALMEVEL.HashObject.HashObject GetMoneyBillAuditDetail(GetMbImage_GetMbAuditDetail_SubmitRepealMb gmbAD)
         {
-            DBUtility.PhoneInterface.BasePhoneInterface dal = NewDataBase(JsonDataAnalysis(gmbAD));
+            DBUtility.PhoneInterface.BasePhoneInterface dal = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(gmbAD.EditionName);
             DataTable dtAudit = dal.GetMoneyBillAuditDetail(gmbAD);
             RALMEVEL.HashObject.HashObject ho = new RALMEVEL.HashObject.HashObject();
-            SetHashObject(ho, HashKey.DataSet, WeChatCommonClass.DataTableToHashtable(dtAudit));
+            ho.Add(HashKey.DataSet, WeChatCommonClass.DataTableToHashtable(dtAudit));
             return ho;
         }
         /// <summary>
@@ -107,12 +106,12 @@ namespace BLL.Interface
             string message = string.Empty;
             string erpmessage = string.Empty;
             string sPushMessage = string.Empty;
-            DBUtility.PhoneInterface.BasePhoneInterface dal = NewDataBase(JsonDataAnalysis(srMb));
+            DBUtility.PhoneInterface.BasePhoneInterface dal = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(srMb.EditionName);
             dal.SubmitRepealMoneyBill(srMb, ref message, ref erpmessage, ref sPushMessage);
             RALMEVEL.HashObject.HashObject ho = new RALMEVEL.HashObject.HashObject();
-            SetHashObject(ho, HashKey.Result, message);
-            SetHashObject(ho, HashKey.ERPMessage, erpmessage);
-            SetHashObject(ho, HashKey.PushMessage, sPushMessage);
+            ho.Add(HashKey.Result, message);
+            ho.Add(HashKey.ERPMessage, erpmessage);
+            ho.Add(HashKey.PushMessage, sPushMessage);
             return ho;
         }
         /// <summary>
@@ -128,7 +127,7 @@ namespace BLL.Interface
             // showFlag starts from the IsCheckShowProducts setting and is passed by ref, so the
             // data layer may turn it off before the follow-up audit step below.
             bool showFlag = (IsCheckShowProducts != "0");
-            DBUtility.PhoneInterface.BasePhoneInterface dal = NewDataBase(JsonDataAnalysis(saMb));
+            DBUtility.PhoneInterface.BasePhoneInterface dal = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(saMb.EditionName);
             dal.SubmitAuditMoneyBill(saMb, ref message, ref erpmessage, ref sPushMessage, ref showFlag);
 
             //功能菜单中，显示产品列表 修改状态为已审核
@@ -144,7 +143,7 @@ namespace BLL.Interface
                     {
                         // The post task is updated only once the second step also reports success,
                         // and the messages are then reset to a plain success.
-                        updatePostTask(dal, saMb);
+                        dal.MoneyBillDlyAccount(saMb);
 
                         message = success;
                         erpmessage = "";
@@ -166,10 +165,26 @@ namespace BLL.Interface
 
             // All three messages are always returned, whichever branch ran.
             RALMEVEL.HashObject.HashObject ho = new RALMEVEL.HashObject.HashObject();
-            SetHashObject(ho, HashKey.Result, message);
-            SetHashObject(ho, HashKey.ERPMessage, erpmessage);
-            SetHashObject(ho, HashKey.PushMessage, sPushMessage);
+            ho.Add(HashKey.Result, message);
+            ho.Add(HashKey.ERPMessage, erpmessage);
+            ho.Add(HashKey.PushMessage, sPushMessage);
             return ho;
+        }
+
+        /// <summary>
+        /// 配置项 IsCheckShowProducts：审核后是否显示产品列表，"0" 为不显示
+        /// </summary>
+        private static string IsCheckShowProducts
+        {
+            get { return DBUtility.PubConstant.GetAppString("IsCheckShowProducts") ?? ""; }
+        }
+
+        /// <summary>
+        /// 财务审核图片：列表中不带图片路径，表原样返回
+        /// </summary>
+        private static DataTable AddFinanceAuditImage(DataTable dt, int pageIndex)
+        {
+            return dt;
         }
     }
 }

@@ -30,22 +30,22 @@ namespace BLL.Interface
 
         public DataTable HHPosting(string DbName,string vchcode,string BillIndexType,string editionname)
         {
-            return dal.GetList(DbName, vchcode, BillIndexType, editionname);
+            return dal.HHPosting(DbName, vchcode, BillIndexType, editionname);
         }
 
         public bool GetCargoCheckDaata(string DbName,string stockid,string klocationid)
         {
-            return dal.GetList(DbName,stockid,klocationid);
+            return dal.GetCargoCheckDaata(DbName,stockid,klocationid);
         }
         public bool GetDaata(string DbName, string DbNameid)
         {
-            return dal.GetList(DbName, DbNameid);
+            return dal.GetDaata(DbName, DbNameid);
             
         }
 
         public bool fzGetDaata(string DbName, string DbNameid)
         {
-            return dal.GetDataList(DbName, DbNameid);
+            return dal.fzGetDaata(DbName, DbNameid);
 
         }
         /// <summary>
@@ -74,8 +74,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public bool isaudit(string DbName, string billtype, string Stypeid, string EditionName)
         {
-            string vchtype = Common.pubfunction.getVchtype(billtype, DbName);           
-            return dal.isbillaudit(DbName, vchtype, Stypeid);
+            return dal.isaudit(DbName, billtype, Stypeid);
         }
 
         /// <summary>
@@ -130,7 +129,7 @@ namespace BLL.Interface
                 if (BasePhoneInterface.IsUserLoging(model.loginid, model.SpaceName, model.EditionName))
                 {
 
-                    if (Common.pubfunction.IsNotNullAndEmpty(model.Billfile))
+                    if (!string.IsNullOrEmpty(model.Billfile))
                     {
                         img = new ImageLists();
                         img.Base64Str = model.Billfile;
@@ -165,7 +164,7 @@ namespace BLL.Interface
                                 result = bll.ExecSubmitDispatchBill(model.loginid, model.vchcode);
                                 if (result)
                                 {
-                                    bll.UploadFile(model, ref vchcode, ref BZ, ref BillImage);
+                                    bll.AutoToDraftAndAccount(model, ref vchcode, ref BZ, ref BillImage);
                                     ret.List_Result = PackedStringReader.ReadString(2223);
                                     ret.List_Message = PackedStringReader.ReadString(28886) + BillImage;
                                     ret.List_Msg = PackedStringReader.ReadString(28886) + BZ;
@@ -181,12 +180,12 @@ namespace BLL.Interface
                             }
                             else
                             {
-                                return addHashTable(ret.List_Result, ret.List_Msg, ret.List_Message, "");
+                                return new HashObject(ret.List_Result, ret.List_Msg, ret.List_Message, "");
                             }
                         }
                         else
                         {
-                            bll.UploadFile(model, ref vchcode, ref BZ, ref BillImage);
+                            bll.AutoToDraftAndAccount(model, ref vchcode, ref BZ, ref BillImage);
                             ret.List_Result = PackedStringReader.ReadString(2223);
                             ret.List_Message = PackedStringReader.ReadString(28886) + BillImage;
                             ret.List_Msg = PackedStringReader.ReadString(28886) + BZ;
@@ -206,12 +205,12 @@ namespace BLL.Interface
                     ret.List_Message = PackedStringReader.ReadString(28922);
                 }
 
-                return addHashTable(ret.List_Result, "", ret.List_Message, "");
+                return new HashObject(ret.List_Result, "", ret.List_Message, "");
                
             }
             catch (Exception ex)
             {
-                return addHashTable(PackedStringReader.ReadString(2276), ex.ToString(), PackedStringReader.ReadString(3277), "");
+                return new HashObject(PackedStringReader.ReadString(2276), ex.ToString(), PackedStringReader.ReadString(3277), "");
             }
         }
         /// <summary>
@@ -224,7 +223,7 @@ namespace BLL.Interface
         {
             
             Belrator_BillIndex bll = new Belrator_BillIndex();
-            int result = bll.AddLogic(model);
+            int result = bll.Insert_DispatchBillIndex(model);
 
             if (result > 0)
             {
@@ -258,7 +257,7 @@ namespace BLL.Interface
                 #region 
                 string whereStr = BasePhoneInterface.GetBillWhereStr(model.loginid, model.DbName, model.EditionName);
                
-                if (Common.pubfunction.IsNotNullAndEmpty(whereStr))
+                if (!string.IsNullOrEmpty(whereStr))
                 {
                     bool dspj = BasePhoneInterface.DispatchSetSendType(model);
                     if (dspj)
@@ -292,13 +291,13 @@ namespace BLL.Interface
                     ret.List_Message = PackedStringReader.ReadString(29003) + whereStr + PackedStringReader.ReadString(29032);
                 }
 
-                return addHashTable(ret.List_Result, ret.List_Msg, ret.List_Message, "");
+                return new HashObject(ret.List_Result, ret.List_Msg, ret.List_Message, "");
                 #endregion
             }
             catch
             {
 
-                return addHashTable(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(28978), PackedStringReader.ReadString(28978), "");
+                return new HashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(28978), PackedStringReader.ReadString(28978), "");
             }
         }
         #endregion
@@ -390,11 +389,11 @@ namespace BLL.Interface
             DataTable dt = new DataTable();
             if (BasePhoneInterface.SubmitGraspBillPrintSuccess(model))
             {
-                return addHashTable(PackedStringReader.ReadString(2223), "", "", "");
+                return new HashObject(PackedStringReader.ReadString(2223), "", "", "");
             }
             else
             {
-                return addHashTable(PackedStringReader.ReadString(2276), "", "", "");
+                return new HashObject(PackedStringReader.ReadString(2276), "", "", "");
             }
         }
         #endregion
@@ -404,11 +403,11 @@ namespace BLL.Interface
         {
             if (dal.SubmitUserLocationData(model))
             {
-                return addHashTable(PackedStringReader.ReadString(2223), "", "", "");
+                return new HashObject(PackedStringReader.ReadString(2223), "", "", "");
             }
             else
             {
-                return addHashTable(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(3259), PackedStringReader.ReadString(3259), "");
+                return new HashObject(PackedStringReader.ReadString(2276), PackedStringReader.ReadString(3259), PackedStringReader.ReadString(3259), "");
             }
         }
         #endregion
@@ -417,7 +416,7 @@ namespace BLL.Interface
         {
             BasePhoneInterface BasePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             HashObject hash = BasePhoneInterface.SubmitGetUserLocationMapArea(model);
-            return addHashTable(PackedStringReader.ReadString(2223), "", "" ,hash);
+            return new HashObject(PackedStringReader.ReadString(2223), "", "" ,hash);
         }
         #endregion
 
@@ -464,7 +463,7 @@ namespace BLL.Interface
             {
                 EventContent = PackedStringReader.ReadString(29315);
             }
-            return BasePhoneInterface.AddBelrator_UserSignLinkEvent(DbName, WorkBenchID, DispatchID, EventID,EventContent, EventDetailID);
+            return BasePhoneInterface.SaveBelrator_UserSignLinkEvent(DbName, WorkBenchID, DispatchID, EventID,EventContent, EventDetailID);
         }
         #endregion
     }

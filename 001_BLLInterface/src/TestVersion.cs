@@ -22,7 +22,7 @@ namespace BLL.Interface
             string temp = "";
             DataTable dt = new DataTable();
             // One "TestVersion" value is read per row of the switch table for the given database.
-            dt = ConvertController.ToDataTable(dal.GetList(DbName));
+            dt = dal.GetList(DbName);
             int length = dt.Rows.Count;
             for (int i = 0; i < length; i = i + 1)
             {

@@ -50,8 +50,7 @@ namespace BLL.Interface
         public DataTable GetListData()
         {
             DataTable temp = new DataTable();
-            // The data layer result is converted to a DataTable before it is returned.
-            return ConvertController.ToDataTable(dal.GetListData());
+            return dal.GetListData();
         }
 
 
@@ -69,14 +68,14 @@ namespace BLL.Interface
                 // error text, so callers always get a hash back.
                 string str = dal.GetDispatchShareUrl(model);
                 RALMEVEL.HashObject.HashObject ho = new RALMEVEL.HashObject.HashObject();
-                SetHashObject(ho, HashKey.ShareUrl, str);
+                ho.Add(HashKey.ShareUrl, str);
                 // On success the link is stored under ShareUrl and wrapped in a success reply with
                 // empty message fields.
-                return CommonHash(success, "", "", ho);
+                return new RALMEVEL.HashObject.HashObject(success, "", "", ho);
             }
             catch
             {
-                return CommonHash(error, erpErr, "", "");
+                return new RALMEVEL.HashObject.HashObject(error, erpErr, "", "");
             }
         }
         #endregion

@@ -1,5 +1,4 @@
 using System.Data;
-using BaseHash;
 using Newtonsoft.Json;
 using RALMEVEL.HashObject;
 using Model.JsonClass;
@@ -22,13 +21,13 @@ namespace BLL.Interface
         public HashObject TodayyData(TodayDataaRootObject UPback)
         {
             //创建过账访问对象
-            DBUtility.PhoneInterface.BasePhoneInterface dal = NewDataBase(JsonDataAnalysis(UPback));
+            DBUtility.PhoneInterface.BasePhoneInterface dal = DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
 
             //创建表格
             DataTable dt = new DataTable();
 
             //过账次数的数据
-            dt = dal.TodayyData(UPback);
+            dt = dal.TodayDataa(UPback);
 
             //完成名次的计算
             dt = Getrank(dt, "TArea");
@@ -38,16 +37,38 @@ namespace BLL.Interface
             // is used instead, so the reply keeps its shape even when empty.
             if (dt.Rows.Count > 0)
             {
-                return CommonHash(success, "", "", WeChatCommonClass.DataTableToHashtable(dt, dt.Rows[0]));
+                return new RALMEVEL.HashObject.HashObject(success, "", "", WeChatCommonClass.DataTableToHashtable(dt, dt.Rows[0]));
             }
             else
             {
-                return CommonHash(success, "", "", WeChatCommonClass.DataTableToHashtable(dt, dt.NewRow()));
+                return new RALMEVEL.HashObject.HashObject(success, "", "", WeChatCommonClass.DataTableToHashtable(dt, dt.NewRow()));
             }
 
 
 
         }
         #endregion
+
+        /// <summary>
+        /// 按 column 从大到小排名，名次写入 Rank 列
+        /// </summary>
+        private static DataTable Getrank(DataTable dt, string column)
+        {
+            if (!dt.Columns.Contains(column))
+            {
+                return dt;
+            }
+            if (!dt.Columns.Contains("Rank"))
+            {
+                dt.Columns.Add("Rank", typeof(int));
+            }
+            dt.DefaultView.Sort = column + " DESC";
+            DataTable sorted = dt.DefaultView.ToTable();
+            for (int i = 0; i < sorted.Rows.Count; i++)
+            {
+                sorted.Rows[i]["Rank"] = i + 1;
+            }
+            return sorted;
+        }
     }
 }

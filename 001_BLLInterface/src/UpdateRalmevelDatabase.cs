@@ -51,7 +51,7 @@ namespace BLL.Interface
                     // before the tables are fetched. Other groups skip it.
                     if (SingletonHolder142.Invoke(Holder047.Call(SingletonHolder0463.Call(tt)), PackedStringReader.ReadString(29532)))
                     {
-                        BasePhoneInterface iBASE = SingletonHolder033.Invoke(InstanceHolder0122.Call(m));
+                        BasePhoneInterface iBASE = PhoneInterfaceManger.getPhoneInterfaceVersion(InstanceHolder0122.Call(m));
                         // The empty string and the two coded values match the codes used in the
                         // success and failure results.
                         SingletonHolder1492.Call(iBASE, InstanceHolder0262.Call(m), "", PackedStringReader.ReadString(2223), InstanceHolder0122.Call(m), PackedStringReader.ReadString(2276), ArrayListHolder.Items);
@@ -94,7 +94,7 @@ namespace BLL.Interface
         {
             // The interface is chosen by edition. Fetches that take it depend on the edition; the
             // others use only the database name.
-            BasePhoneInterface iBASE = SingletonHolder033.Invoke(EditionName);
+            BasePhoneInterface iBASE = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             Dictionary<String, DataTable> dtTables = InstanceHolder0112.Invoke();
             DataTable dt = ValueHolder38.Invoke();
             // The group value is passed through this call before the comparisons below. Each
@@ -311,13 +311,13 @@ namespace BLL.Interface
         /// </summary>
         public RALMEVEL.HashObject.HashObject GetDifDloadInfoByPType(GetDifDloadInfoByPTypeObject model)
         {
-            BasePhoneInterface iBASE = SingletonHolder033.Invoke(InstanceHolder0122.Call(model));
+            BasePhoneInterface iBASE = PhoneInterfaceManger.getPhoneInterfaceVersion(InstanceHolder0122.Call(model));
             RalmevelBtype bType = ValueHolder64.Invoke();
             DbBelrator_PRight right = Marker0F20.Invoke();
             Dictionary<String, DataTable> dt = InstanceHolder0112.Invoke();
             // A second interface is created from the same edition as the first. Only the
             // preparatory call below uses it.
-            BasePhoneInterface iBASE1 = SingletonHolder033.Invoke(InstanceHolder0122.Call(model));
+            BasePhoneInterface iBASE1 = PhoneInterfaceManger.getPhoneInterfaceVersion(InstanceHolder0122.Call(model));
             // Runs before any fetch, so the queries that follow see its effect.
             SingletonHolder1492.Call(iBASE1, InstanceHolder0262.Call(model), "", PackedStringReader.ReadString(2223), InstanceHolder0122.Call(model), Holder061.Call(model), ArrayListHolder.Items);
             // This table and the last one below are built from query results that are converted
@@ -340,7 +340,7 @@ namespace BLL.Interface
         /// </summary>
         public RALMEVEL.HashObject.HashObject GetDifDloadInfoByBType(GetDifDloadInfoByBTypeObject model)
         {
-            BasePhoneInterface iBASE = SingletonHolder033.Invoke(InstanceHolder0122.Call(model));
+            BasePhoneInterface iBASE = PhoneInterfaceManger.getPhoneInterfaceVersion(InstanceHolder0122.Call(model));
             Dictionary<String, DataTable> dt = InstanceHolder0112.Invoke();
             RalmevelBtype bType = ValueHolder64.Invoke();
             ValueHolder122.Call(dt, PackedStringReader.ReadString(30408), SingletonHolder139.Call(iBASE, InstanceHolder0262.Call(model), ValueHolder47.Call(model)));

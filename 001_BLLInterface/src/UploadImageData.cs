@@ -53,15 +53,15 @@ namespace BLL.Interface
         /// </summary>
         public HashObject ManageNoticeGetList(Model.JsonClass.GetComNoticeRootObject UPback)
         {
-            BasePhoneInterface basePhoneInterface = GetPhoneInterface(UPback.EditionName);
+            BasePhoneInterface basePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             DataTable dt = basePhoneInterface.ManageNoticeGetList(UPback);
             if (string.IsNullOrEmpty(UPback.ETypeID))
             {
                 UPback.ETypeID = PH.AppManageWelnofen;
             }
             //获取最后一页数据
-            dt = GetDataByPageSize(this, dt, Convert.ToInt32(UPback.ETypeID) - 1);
-            return CreateHashObject(PH.AppManageWelnofen, "","",dt);
+            dt = GetPageTable(dt, Convert.ToInt32(UPback.ETypeID) - 1);
+            return new HashObject(PH.AppManageWelnofen, "","",dt);
         }
 
         /// <summary>
@@ -69,15 +69,15 @@ namespace BLL.Interface
         /// </summary>
         public HashObject NoticeRead(Model.JsonClass.NoticeRead UPback)
         {
-            BasePhoneInterface basePhoneInterface = GetPhoneInterface(UPback.EditionName);
+            BasePhoneInterface basePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             bool bl = basePhoneInterface.NoticeRead(UPback);
             if (bl)
             {
-                return CreateHashObject(PH.AppManageWelnofen, "", "");
+                return new HashObject(PH.AppManageWelnofen, "", "", \"\");
             }
             else
             {
-                return CreateHashObject(PH.strException, "", "");
+                return new HashObject(PH.strException, "", "", \"\");
             }
          
         }
@@ -92,20 +92,20 @@ namespace BLL.Interface
             try
             {
                 string  AuditMessage = PH.strException;
-                BasePhoneInterface basePhoneInterface = GetPhoneInterface(UPback.EditionName);
+                BasePhoneInterface basePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
                 DataTable dt = basePhoneInterface.GetDesktopUndoneMessage(UPback, ref AuditMessage);
                 string dt_string = PH.strException;
-                dt_string = AF.DataBLL.DataTableToJSON(dt.ToJSONable(PH.tempResult, ""));
-                HashObject resultHash = AF.HashHelper.CreateHash();
-                AF.HashHelper.SetValue(resultHash, PH.AuditMessage, AuditMessage);
-                AF.HashHelper.SetValue(resultHash, PH.AuditCount, dt_string);
-                AF.HashHelper.SetValue(resultHash, PH.AppData, AF.DataBLL.DataTableToHashList(dt));
+                dt_string = Newtonsoft.Json.JsonConvert.SerializeObject(dt);
+                HashObject resultHash = new HashObject();
+                resultHash.Add(PH.AuditMessage, AuditMessage);
+                resultHash.Add(PH.AuditCount, dt_string);
+                resultHash.Add(PH.AppData, new CommonAPI().DataTableToHashObjectList(dt));
 
-                return CreateHashObject(PH.AppManageWelnofen, "", "", resultHash);
+                return new HashObject(PH.AppManageWelnofen, "", "", resultHash);
             }
             catch
             {
-                return CreateHashObject(PH.strException, PH.strErrorCode, PH.strError511);
+                return new HashObject(PH.strException, PH.strErrorCode, PH.strError511, \"\");
             }
         }
 
@@ -114,9 +114,9 @@ namespace BLL.Interface
         /// </summary>
         public HashObject GetNoticeMessageCount(Model.JsonClass.GetNoticeMessageCount UPback)
         {
-            BasePhoneInterface basePhoneInterface = GetPhoneInterface(UPback.EditionName);
+            BasePhoneInterface basePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             DataTable dt = basePhoneInterface.GetNoticeMessageCount(UPback);
-            return CreateHashObject(PH.AppManageWelnofen, "","", dt);
+            return new HashObject(PH.AppManageWelnofen, "","", dt);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace BLL.Interface
             //传过来的发货单参数
             BillType = BillType + DbName;
             //获取是否需要审核
-            return GetPhoneInterface(EditionName).GetIfAudit(DbName, ETypeID_, BillType);
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).GetIfAudit(DbName, ETypeID_, BillType);
 
         }
 
@@ -136,7 +136,7 @@ namespace BLL.Interface
         /// </summary>
         public string ZtUnique(string EditionName,string DbName)
         {
-            return GetPhoneInterface(EditionName).ZtUnique(DbName);
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).ZtUnique(DbName);
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace BLL.Interface
         /// </summary>
         public int UploadImagelistAdd(string EditionName, string DbName, Model.UploadImage_list model)
         {
-            return GetPhoneInterface(EditionName).UploadImagelistAdd(DbName, model);
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).UploadImagelistAdd(DbName, model);
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace BLL.Interface
         /// </summary>
         public DataTable GetImageTypeById(string EditionName, string DbName, string id)
         {
-            return GetPhoneInterface(EditionName).GetImageTypeById(DbName, id);
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).GetImageTypeById(DbName, id);
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace BLL.Interface
         /// </summary>
         public bool UploadImageExists(string EditionName, string DbName, string BillNumberID)
         {
-            return GetPhoneInterface(EditionName).UploadImageExists(DbName, BillNumberID);
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).UploadImageExists(DbName, BillNumberID);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace BLL.Interface
         /// </summary>
         public bool UploadImageDelete(string EditionName, string DbName, string BillNumberID)
         {
-            return GetPhoneInterface(EditionName).UploadImageDelete(DbName, BillNumberID);
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).UploadImageDelete(DbName, BillNumberID);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace BLL.Interface
         /// </summary>
         public bool UpLoadImagelistExists(string EditionName, string DbName, string BillNumberID)
         {
-            return GetPhoneInterface(EditionName).UpLoadImagelistExists(DbName, BillNumberID);
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).UpLoadImagelistExists(DbName, BillNumberID);
         }
 
 
@@ -186,7 +186,7 @@ namespace BLL.Interface
         /// </summary>
         public bool UpLoadImagelistDelete(string EditionName, string DbName, string BillNumberID)
         {
-            return GetPhoneInterface(EditionName).UpLoadImagelistDelete(DbName, BillNumberID);
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).UpLoadImagelistDelete(DbName, BillNumberID);
         }
 
         /// <summary>
@@ -194,7 +194,21 @@ namespace BLL.Interface
         /// </summary>
         public int UploadImageAdd(string EditionName, string DbName, Model.UploadImage model)
         {
-            return GetPhoneInterface(EditionName).UploadImageAdd(DbName, model);
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).UploadImageAdd(DbName, model);
+        }
+
+        /// <summary>
+        /// 返回码与键名
+        /// </summary>
+        private static class PH
+        {
+            public const string AppManageWelnofen = "1";
+            public const string strException = "0";
+            public const string strErrorCode = "ErrorCode";
+            public const string strError511 = "Error511";
+            public const string AuditMessage = "AuditMessage";
+            public const string AuditCount = "AuditCount";
+            public const string AppData = "AppData";
         }
     }
 }

@@ -62,7 +62,7 @@ SELECT * INTO XT_UserPortrayalTempFilter FROM XT_UserPortrayalFilter WHERE ID IS
 exec p_UploadUserPortrayal '" + (ModuleID ?? string.Empty).Replace("'", "''") + "'";
             #endregion
 
-            UtilityCommon.ExeSqlCmd(DBName, TempSql);
+            new DbHelperSQL(DBName).ExecuteSql(TempSql);
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ SELECT * INTO XT_UserPortrayalDetailTempFilter FROM XT_UserPortrayalDetailFilter
 exec p_UploadUserPortrayalDetail '" + (ModuleID ?? string.Empty).Replace("'", "''") + "'";
             #endregion
 
-            UtilityCommon.ExeSqlCmd(DBName, TempSql);
+            new DbHelperSQL(DBName).ExecuteSql(TempSql);
         }
         #endregion
 
@@ -103,9 +103,9 @@ exec p_UploadUserPortrayalDetail '" + (ModuleID ?? string.Empty).Replace("'", "'
                 // Looping continues only while the count query reports rows left; a zero count
                 // ends the loop after this pass, so a batch read alongside a zero count is never
                 // posted.
-                IsExecute = ConvertHelper.ToInt(ds.Tables[0].Rows[0]["Ex_RowsState"]) == 1 && ConvertHelper.ToInt(ds.Tables[0].Rows[0]["Ex_AffectRows"]) > 0;
+                IsExecute = Convert.ToInt32(ds.Tables[0].Rows[0]["Ex_RowsState"]) == 1 && Convert.ToInt32(ds.Tables[0].Rows[0]["Ex_AffectRows"]) > 0;
 
-                if (ConvertHelper.ToInt(ds.Tables[0].Rows[0]["Ex_RowsState"]) == 1)
+                if (Convert.ToInt32(ds.Tables[0].Rows[0]["Ex_RowsState"]) == 1)
                 {
                     // Only the second result set (at most ten rows, oldest ID first) is posted;
                     // the first set only carries the state and remaining count.
@@ -137,7 +137,7 @@ exec p_UploadUserPortrayalDetail '" + (ModuleID ?? string.Empty).Replace("'", "'
         {
             string rtuJson = string.Empty;
 
-            string MarketCameraMethod = UtilityCommon.GetOF_MarketCameraMethod();
+            string MarketCameraMethod = PubConstant.GetAppString("MarketCameraMethod");
             // The token is the MD5 hash of the command name plus the fixed suffix "Performance",
             // so both ends must build it from the same command name.
             string Token = GetToken(MarketCameraMethod + "Performance");
@@ -171,7 +171,7 @@ exec p_UploadUserPortrayalDetail '" + (ModuleID ?? string.Empty).Replace("'", "'
 
             #region Http请求远程访问WebService
 
-            string url = UtilityCommon.MarketCameraUrl;
+            string url = PubConstant.GetAppString("MarketCameraUrl");
             HttpWebRequest myRequest = (HttpWebRequest)WebRequest.Create(url);
             // 设置请求方式
             myRequest.Method = "POST";
@@ -210,7 +210,7 @@ exec p_UploadUserPortrayalDetail '" + (ModuleID ?? string.Empty).Replace("'", "'
         /// <returns></returns>
         private static void SetUserPortrayal(string DBName, string ModuleID)
         {
-            UtilityCommon.LocalDataPost(DBName, ModuleID);
+            DBUtility.UserPortrayalFilterReport.UpLoadUserPortrayal(DBName, ModuleID);
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ exec p_UploadUserPortrayalDetail '" + (ModuleID ?? string.Empty).Replace("'", "'
 SELECT 1 AS Ex_RowsState, COUNT(1) AS Ex_AffectRows FROM XT_UserPortrayalTemp;
 
 SELECT TOP 10 ID, TemplCode, QID, OptionID FROM XT_UserPortrayalTemp WITH(ROWLOCK) ORDER BY ID ASC;";
-            return UtilityCommon.GetSqlDs(DBName, TempSql);
+            return new DbHelperSQL(DBName).Query(TempSql);
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ SELECT TOP 10 ID, TemplCode, QID, OptionID FROM XT_UserPortrayalTemp WITH(ROWLOC
         private static void GetDelUserPortrayal(string DBName)
         {
             string TempSql = @"DELETE FROM XT_UserPortrayalTemp WHERE ID IN(SELECT TOP 10 ID FROM XT_UserPortrayalTemp WITH(ROWLOCK) ORDER BY ID ASC)";
-            UtilityCommon.ExeSqlCmd(DBName, TempSql);
+            new DbHelperSQL(DBName).ExecuteSql(TempSql);
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ SELECT TOP 10 ID, TemplCode, QID, OptionID FROM XT_UserPortrayalTemp WITH(ROWLOC
         /// <returns></returns>
         private static string GetZtCode(string DBName)
         {
-            return UtilityCommon.GetCodeNumber(DBName);
+            return DBUtility.UserPortrayalFilterReport.GetCodeNumber(DBName);
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ SELECT TOP 10 ID, TemplCode, QID, OptionID FROM XT_UserPortrayalTemp WITH(ROWLOC
         /// <returns></returns>
         private static string GetCodeNumber(string DBName)
         {
-            return UtilityCommon.GetCodeNumber(DBName);
+            return DBUtility.UserPortrayalFilterReport.GetCodeNumber(DBName);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ SELECT TOP 10 ID, TemplCode, QID, OptionID FROM XT_UserPortrayalTemp WITH(ROWLOC
         /// <returns></returns>
         private static string GetToken(string value)
         {
-            return Security.MD5hash(value);
+            return DEncrypt.GetMD5Hash(value);
         }
 
         #endregion

@@ -34,7 +34,7 @@ namespace BLL.Interface
            string UserCode, string FullName, string PY, string Stand, string Type, string CountNub)
         {
             List<ReturnWhere> wherelist = getModel();
-            BasePhoneInterface daobll = GetInterface(Editionname);
+            BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(Editionname);
             int rowcount = Convert.ToInt32("0");
             int pageSize = NewPageSize;
 
@@ -44,7 +44,7 @@ namespace BLL.Interface
             int pageIndex = (Convert.ToInt32(CountNub) - Convert.ToInt32("1")) * pageSize;
             // rowcount receives the total row count from the data layer but is not returned, so
             // callers get only the page of rows.
-            DataTable dt = daobll.GetPtypeList(DBName, loginid, Parid, UserCode, FullName, PY, Stand, Type, out rowcount, pageSize, pageIndex);
+            DataTable dt = daobll.GetPtypeList(DBName, loginid, Parid, UserCode, FullName, PY, Stand, Type, ref rowcount, pageSize, pageIndex);
             return dt;
         }
         /// <summary>
@@ -60,7 +60,7 @@ namespace BLL.Interface
 
             List<ReturnWhere> wherelist = getModel();
 
-            BasePhoneInterface daobll = GetInterface(EditionName);
+            BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
 
             int rowcount = int.Parse("0");
 
@@ -69,7 +69,7 @@ namespace BLL.Interface
             // Same one-based page to row offset conversion as GetPtypeList.
             int pageIndex = (Convert.ToInt32(CountNub) - Convert.ToInt32("1")) * pageSize;
 
-            DataTable dt = daobll.GetStockList(DBName, loginid, parid, out rowcount, pageSize, pageIndex, Searchstr);
+            DataTable dt = daobll.GetStockList(DBName, loginid, parid, ref rowcount, pageSize, pageIndex, Searchstr);
             return dt;
 
         }
@@ -88,7 +88,7 @@ namespace BLL.Interface
         {
             List<ReturnWhere> wherelist = getModel();
 
-            BasePhoneInterface daobll = GetInterface(editionname);
+            BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(editionname);
 
 
             int rowcount = Convert.ToInt32("0");
@@ -97,7 +97,7 @@ namespace BLL.Interface
             // unchanged to the data layer.
             int pageIndex = (Convert.ToInt32(CountNub) - Convert.ToInt32("1")) * pageSize;
 
-            DataTable dt = daobll.GetCustomerWx(DBName, loginid, parid, usercode, fullname, tel, py, out rowcount, pageSize, pageIndex, IsOnleBtype);
+            DataTable dt = daobll.GetCustomerList(DBName, loginid, parid, usercode, fullname, tel, py, ref rowcount, pageSize, pageIndex, IsOnleBtype);
             return dt;
         }
 
@@ -119,13 +119,13 @@ namespace BLL.Interface
         {
             List<ReturnWhere> wherelist = getModel();
 
-            BasePhoneInterface daobll = GetInterface(editionname);
+            BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(editionname);
             int rowcount = Convert.ToInt32("0");
             int pageSize = NewPageSize;
 
             // Same one-based page to row offset conversion.
             int pageIndex = (Convert.ToInt32(CountNub) - Convert.ToInt32("1")) * pageSize;
-            DataTable dt = daobll.GetEmployeeList(DBName, loginid, parid, out rowcount, pageSize, pageIndex, SearchStr);
+            DataTable dt = daobll.GetEmployeeList(DBName, loginid, parid, ref rowcount, pageSize, pageIndex, SearchStr);
 
             return dt;
         }
@@ -143,13 +143,13 @@ namespace BLL.Interface
         {
             List<ReturnWhere> wherelist = getModel();
 
-            BasePhoneInterface daobll = GetInterface(Editionname);
+            BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(Editionname);
             int rowcount = Convert.ToInt32("0");
             int pageSize = NewPageSize;
 
             // Same one-based page to row offset conversion.
             int pageIndex = (Convert.ToInt32(CountNub) - Convert.ToInt32("1")) * pageSize;
-            DataTable dt = daobll.GetDepartmentList(DBName, loginid, Parid, out rowcount, pageSize, pageIndex);
+            DataTable dt = daobll.GetDepartmentList(DBName, loginid, Parid, ref rowcount, pageSize, pageIndex);
             return dt;
         }
 
@@ -166,7 +166,7 @@ namespace BLL.Interface
             // This list has no paging; all matching document types come back in one table.
             List<ReturnBillNameWhere> wherelist = getBillModel();
 
-            BasePhoneInterface daobll = GetInterface(EditionName);
+            BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             DataTable dt = daobll.GetBillTypeList(DBName, loginid, billtype, type, typename);
 
 
@@ -184,11 +184,11 @@ namespace BLL.Interface
             // Both the edition and the page number are read from the request object through the
             // getModel helpers, so the request must carry them for the data layer to be chosen and
             // the offset computed.
-            BasePhoneInterface daobll = GetInterface(Model.WeChatWinFromModel.getModel.getModelEditionName(UPback));
+            BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.WeChatWinFromModel.getModel.getModelEditionName(UPback));
             int rowcount = Convert.ToInt32("0");
             int pageSize = NewPageSize;
             int pageIndex = (Convert.ToInt32(Model.WeChatWinFromModel.getModel.getCountNub(UPback)) - Convert.ToInt32("1")) * pageSize;
-            return daobll.GetSTypeList(UPback, out rowcount, pageSize, pageIndex);
+            return daobll.GetSTypeList(UPback, ref rowcount, pageSize, pageIndex);
         }
         /// <summary>
         /// 登录产品时获取登录成功后返回的数据
@@ -199,14 +199,14 @@ namespace BLL.Interface
         /// <returns></returns>
         public GetUserData GetUserList(string EditionName, string DBName, string weichatid)
         {
-            // An empty or null edition falls back to "WLTPHONE" so GetInterface always receives a
+            // An empty or null edition falls back to "WLTPHONE" so the picker always receives a
             // name.
             if (string.IsNullOrEmpty(EditionName))
             {
                 EditionName = "WLTPHONE";
             }
             GetUserData userdata = new GetUserData();
-            BasePhoneInterface daobll = GetInterface(EditionName);
+            BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             DataTable dt = daobll.GetUserList(DBName, weichatid);
 
             // Reads only the first row; an empty result throws here because nothing checks the row
@@ -236,7 +236,7 @@ namespace BLL.Interface
             int PageSize = 20;//每页笔数
             // Same zero-based offset rule as the other lists: page 3 gives (3 - 1) * 20 = 40.
             int PageIndex = (Convert.ToInt32(countNub) - 1) * PageSize;//第几页
-            BasePhoneInterface daobll = GetInterface(editionName);
+            BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(editionName);
             DataTable dt = daobll.GetRalmevelUser(dbName, loginID, searchStr, PageSize, PageIndex, editionName);
             return dt;
         }
@@ -250,7 +250,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetBTypeDetailInfo(string DbName, string EditionName, string BTypeID, string LoginID)
         {
-            BasePhoneInterface daobll = GetInterface(EditionName);
+            BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             HashObjectList list = new HashObjectList();
             HashObject returnobj = new HashObject();
             // This call sits outside the try, so an exception from the data layer propagates to
@@ -296,13 +296,13 @@ namespace BLL.Interface
             HashObject returnobj = new HashObject();
             HashObject pubobj = new HashObject();
             DataSet ds = new DataSet();
-            BasePhoneInterface daobll = GetInterface(model.getModelEditionName());
+            BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(model.getModelEditionName());
             try
             {
                 // The data set is read by position: table 0 only decides whether the product
                 // exists, tables 1 to 4 feed PTYPES, BARCODE, PTYPEPICINFO and PTYPERULEINFO.
                 // Changing the table order in the data layer silently swaps these keys.
-                ds = daobll.GetPTypeDetailInfo(model);
+                ds = daobll.GetPtypeInfo(model);
                 //成功
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -347,8 +347,8 @@ namespace BLL.Interface
             Dictionary<string, object> date = new Dictionary<string, object>();
             try
             {
-                BasePhoneInterface daobll = GetInterface(model.EditionName);
-                DataTable returndt = daobll.WeChatLogin(model);
+                BasePhoneInterface daobll = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                DataTable returndt = daobll.WeChatLoginGetInfo(model);
                 // With no matching row the dictionary stays empty and the reply still carries the
                 // success code with empty fail fields.
                 if (Convert.ToInt32(returndt.Rows.Count) > 0)
@@ -365,10 +365,28 @@ namespace BLL.Interface
                 // "3277" and the failinfo text.
                 successcode = "0";
                 // Only the exception message goes into failinfo, with the fixed prefix before it.
-                failinfo = AnalysisSet.ExceptionAnalysis("WeChatLogin 登录操作出现未知错误，请重新尝试，详情：", ex.Message);
+                failinfo = "WeChatLogin 登录操作出现未知错误，请重新尝试，详情：" + ex.Message;
                 failcode = "3277";
             }
-            return ReturnHashObject(successcode, failinfo, failcode, date);
+            return new HashObject(successcode, failinfo, failcode, date);
+        }
+
+        /// <summary>
+        /// 列表查询的条件表（条件由数据层拼接，这里为空表）
+        /// </summary>
+        private static List<ReturnWhere> getModel()
+        {
+            return new List<ReturnWhere>();
+        }
+
+        private static List<ReturnBillNameWhere> getBillModel()
+        {
+            return new List<ReturnBillNameWhere>();
+        }
+
+        private static string ToJson(DataTable dt)
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(dt);
         }
     }
 }

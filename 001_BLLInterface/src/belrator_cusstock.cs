@@ -36,7 +36,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public bool ifztExists(string DbName, string EditionName, string billtype, string vchcode)
         {
-            BasePhoneInterface basePhoneInterface = PhoneInterFactory.CreateBasePhoneInterFace(EditionName);
+            BasePhoneInterface basePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             return basePhoneInterface.ifztExists(DbName, billtype, vchcode);
         }
         /// <summary>
@@ -47,7 +47,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public bool ifusedExists(string DbName, string EditionName, string billtype, string vchcode)
         {
-            BasePhoneInterface basePhoneInterface = PhoneInterFactory.CreateBasePhoneInterFace(EditionName);
+            BasePhoneInterface basePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             return basePhoneInterface.ifusedExists(DbName, billtype, vchcode);
         }
         /// <summary>
@@ -60,7 +60,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public bool ifoverExists(string DbName, string EditionName, string billtype, string vchcode)
         {
-            BasePhoneInterface basePhoneInterface = PhoneInterFactory.CreateBasePhoneInterFace(EditionName);
+            BasePhoneInterface basePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
             return basePhoneInterface.ifoverExists(DbName, billtype, vchcode);
         }
         /// <summary>

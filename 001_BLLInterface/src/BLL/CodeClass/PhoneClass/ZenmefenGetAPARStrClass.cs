@@ -32,7 +32,7 @@ namespace BLL.CodeClass.PhoneClass
             string code = Constant.STR_SUCCESS, message = "";
             Dictionary<string, object> dic = AjaxDataFormat();
             ZENMEFENGetAPARCheckReport model = JsonConvert.DeserializeObject<ZENMEFENGetAPARCheckReport>(jsonData.ToString());
-            BasePhoneInterface bpi = BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassChoice(model.FcompanyID);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
             // For companies this check accepts, no query runs. The same four keys are filled with
             // zero or null, so the response shape matches the queried branch.
             if (BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassBool(model.FcompanyID))
@@ -50,7 +50,7 @@ namespace BLL.CodeClass.PhoneClass
 
                 // FTranType and FFID come back from the query alongside the table and are returned
                 // to the client as response fields.
-                DataTable dt = bpi.GetAPARCheckReport(model, out code, out message, out FTranType, out FFID);
+                DataTable dt = bpi.ZENMEFENGetAPARCheckReport(model, ref code, ref message, ref FTranType, ref FFID);
                 // The page count is taken from the full row count before the table is cut down to
                 // the requested page.
                 int Ntotalofpage = bpi.countPageNumber(dt.Rows.Count, model.FpageSize - 1);
@@ -72,10 +72,10 @@ namespace BLL.CodeClass.PhoneClass
         {
             string code = Constant.STR_SUCCESS, message = "";
             ZENMEFENGetAPARCheckBillHeadOfPTypeBill model = JsonConvert.DeserializeObject<ZENMEFENGetAPARCheckBillHeadOfPTypeBill>(jsonData.ToString());
-            BasePhoneInterface bpi = BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassChoice(model.FcompanyID);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
             // The back end builds the whole response dictionary here, so this handler adds no keys
             // of its own.
-            Dictionary<string, object> dic = bpi.GetAPARCheckBillHeadOfPTypeBill(model, out code, out message);
+            Dictionary<string, object> dic = bpi.ZENMEFENGetAPARCheckBillHeadOfPTypeBill(model, ref code, ref message);
             return DataToHttpRespose(code, message, dic);
         }
         #endregion ZENMEFENGetAPARCheckBillHeadOfPTypeBill
@@ -88,8 +88,8 @@ namespace BLL.CodeClass.PhoneClass
         {
             string code = Constant.STR_SUCCESS, message = "";
             ZENMEFENGetAPARCheckBillBodyOfPTypeBill model = JsonConvert.DeserializeObject<ZENMEFENGetAPARCheckBillBodyOfPTypeBill>(jsonData.ToString());
-            BasePhoneInterface bpi = BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassChoice(model.FcompanyID);
-            System.Data.DataTable dt = bpi.GetAPARCheckBillBodyOfPTypeBill(model, out code, out message);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
+            System.Data.DataTable dt = bpi.ZENMEFENGetAPARCheckBillBodyOfPTypeBill(model, ref code, ref message);
             return DataToHttpRespose(code, message, dt);
         }
         #endregion ZENMEFENGetAPARCheckBillBodyOfPTypeBill
@@ -102,8 +102,8 @@ namespace BLL.CodeClass.PhoneClass
         {
             string code = Constant.STR_SUCCESS, message = "";
             ZENMEFENGetAPARCheckBillDataOfATypeBill model = JsonConvert.DeserializeObject<ZENMEFENGetAPARCheckBillDataOfATypeBill>(jsonData.ToString());
-            BasePhoneInterface bpi = BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassChoice(model.FcompanyID);
-            Dictionary<string, object> dic = bpi.GetAPARCheckBillDataOfATypeBill(model, out code, out message);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
+            Dictionary<string, object> dic = bpi.ZENMEFENGetAPARCheckBillDataOfATypeBill(model, ref code, ref message);
             return DataToHttpRespose(code, message, dic);
         }
         #endregion ZENMEFENGetAPARCheckBillDataOfATypeBill
@@ -116,8 +116,8 @@ namespace BLL.CodeClass.PhoneClass
         {
             string code = Constant.STR_SUCCESS, message = "";
             KHTPTypeSerialTrace model = JsonConvert.DeserializeObject<KHTPTypeSerialTrace>(jsonData.ToString());
-            BasePhoneInterface bpi = BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassChoice(model.FcompanyID);
-            DataTable dt = bpi.PTypeSerialTrace(model, out code, out message);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
+            DataTable dt = bpi.KHTPTypeSerialTrace(model, ref code, ref message);
             // The extra column added below holds different content depending on whether the query
             // returned any rows.
             if (Convert.ToInt32(dt.Rows.Count) > Constant.int_Zero)

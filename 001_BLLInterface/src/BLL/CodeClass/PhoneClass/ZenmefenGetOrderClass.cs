@@ -27,7 +27,7 @@ namespace BLL.CodeClass.PhoneClass
             Dictionary<string, object> OutJson = Helper.HelperOutInterface.createReturn();
 
             var outJson = Newtonsoft.Json.JsonConvert.DeserializeObject<ZENMEFENGetOrderOfBillList>(jsonData.ToString());
-            BasePhoneInterface P_I = new BasePhoneInterface(outJson);
+            BasePhoneInterface P_I = PhoneInterfaceManger.getPhoneInterfaceVersion(outJson.EditionName);
 
             // On illegal input the database is never queried and Code/Message stay "0"/"", so
             // review receives them with 9999 set only inside OutJson.
@@ -62,7 +62,7 @@ namespace BLL.CodeClass.PhoneClass
             string Message = "";
 
             var outJson = Newtonsoft.Json.JsonConvert.DeserializeObject<ZENMEFENGetOrderOfBillHead>(jsonData.ToString());
-            BasePhoneInterface P_I = new BasePhoneInterface(outJson);
+            BasePhoneInterface P_I = PhoneInterfaceManger.getPhoneInterfaceVersion(outJson.EditionName);
 
             DataTable dt = PhoneDB.ZENMEFENGetOrderOfBillHead(P_I, outJson, ref Code, ref Message);
 
@@ -77,7 +77,7 @@ namespace BLL.CodeClass.PhoneClass
             string Message = "";
 
             var outJson = Newtonsoft.Json.JsonConvert.DeserializeObject<ZENMEFENGetOrderOfBillBody>(jsonData.ToString());
-            BasePhoneInterface P_I = new BasePhoneInterface(outJson);
+            BasePhoneInterface P_I = PhoneInterfaceManger.getPhoneInterfaceVersion(outJson.EditionName);
 
             DataTable dt = PhoneDB.ZENMEFENGetOrderOfBillBody(P_I, outJson, ref Code, ref Message);
 
@@ -91,7 +91,7 @@ namespace BLL.CodeClass.PhoneClass
             string Message = "";
 
             var outJson = Newtonsoft.Json.JsonConvert.DeserializeObject<ZENMEFENOrderBillDispatchAffirm>(jsonData.ToString());
-            BasePhoneInterface P_I = new BasePhoneInterface(outJson);
+            BasePhoneInterface P_I = PhoneInterfaceManger.getPhoneInterfaceVersion(outJson.EditionName);
 
             // The result is not used: only Code and Message set by the call reach the reply, and
             // the data is always an empty string.

@@ -21,7 +21,7 @@ namespace BLL.CodeClass.PhoneClass
             string busCode = StandardCodeClass.CodeType.CodeSucess;
             string mes = "";
             ZENMEFENSubmitBillReqData model = JsonToModel<ZENMEFENSubmitBillReqData>(jsonData);
-            BasePhoneInterface ClassObj = GetPhoneInterface(model.GetSign());
+            BasePhoneInterface ClassObj = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign());
             string SignState = ClassObj.GetSignStateCode(model.GetSign(), model.GetTimeSpan().ToString());
             if (SignState == StandardCodeClass.CodeType.CodeServerError) //签名错误
             {
@@ -56,7 +56,7 @@ namespace BLL.CodeClass.PhoneClass
             try
             {
                 GetPTypeClassLeftModel model = JsonToModel<GetPTypeClassLeftModel>(jsonData);
-                DataTable dt = GetPhoneInterface(model.GetSign()).GetPTypeClassLeftList(model);
+                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).GetPTypeClassLeftList(model);
                 return CreateHttpResponseMessage(StandardCodeClass.CodeType.CodeSucess, "", dt);
             }
             catch (Exception e)
@@ -75,7 +75,7 @@ namespace BLL.CodeClass.PhoneClass
             try
             {
                 GetPTypeClassTopModel model = JsonToModel<GetPTypeClassTopModel>(jsonData);
-                DataTable dt = GetPhoneInterface(model.GetSign()).GetPTypeClassTopList(model);
+                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).GetPTypeClassTopList(model);
                 return CreateHttpResponseMessage(StandardCodeClass.CodeType.CodeSucess, "", dt);
             }
             catch (Exception e)
@@ -95,7 +95,7 @@ namespace BLL.CodeClass.PhoneClass
             {
                 int longidJilu = QueryParameterClass.IntDefaultvalue;
                 GetPTypeListByClassModel model = JsonToModel<GetPTypeListByClassModel>(jsonData);
-                DataTable dt = GetPhoneInterface(model.GetSign()).GetPTypeListByClass(model, out longidJilu);
+                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).GetPTypeListByClass(model, out longidJilu);
                 Dictionary<string, object> reDictionary = new Dictionary<string, object>();
                 reDictionary.Add(StandardCodeClass.CodeType.records, longidJilu);
                 reDictionary.Add(StandardCodeClass.CodeType.Data, dt);
@@ -118,7 +118,7 @@ namespace BLL.CodeClass.PhoneClass
             string mes = "";
             Dictionary<string, object> reDictionary = new Dictionary<string, object>();
             ZENMEFENGetPTypeListBySearchDataReqData model = JsonToModel<ZENMEFENGetPTypeListBySearchDataReqData>(jsonData);
-            BasePhoneInterface ClassObj = GetPhoneInterface(model.GetSign());
+            BasePhoneInterface ClassObj = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign());
             DataTable dt = MomCommClass.GetPTypeList(ClassObj, model, out busCode, out mes);
             int count = dt.Rows.Count;
             dt = PageTableDataClass(dt, Convert.ToInt32(model.GetPageIndex()) - 1);
@@ -139,7 +139,7 @@ namespace BLL.CodeClass.PhoneClass
                 string busCode = StandardCodeClass.CodeType.CodeSucess;
                 string mes = "";
                 ZENMEFENGetPTypeDetailInfoByIDModel model = JsonToModel<ZENMEFENGetPTypeDetailInfoByIDModel>(jsonData);
-                Dictionary<string, object> reDictionary = GetPhoneInterface(model.GetSign()).GetPTypeDetailInfoByID(model, out busCode, out mes);
+                Dictionary<string, object> reDictionary = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).GetPTypeDetailInfoByID(model, out busCode, out mes);
                 return CreateHttpResponseMessage(StandardCodeClass.CodeType.CodeSucess, "", reDictionary);
             }
             catch (Exception e)
@@ -160,7 +160,7 @@ namespace BLL.CodeClass.PhoneClass
                 string busCode = StandardCodeClass.CodeType.CodeSucess;
                 string mes = "";
                 ZENMEFENGetPTypeImageListModel model = JsonToModel<ZENMEFENGetPTypeImageListModel>(jsonData);
-                DataTable dt = GetPhoneInterface(model.GetSign()).GetPTypeImageList(model, out busCode, out mes);
+                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).GetPTypeImageList(model, out busCode, out mes);
                 return CreateHttpResponseMessage(busCode, mes, dt);
             }
             catch (Exception e)
@@ -180,7 +180,7 @@ namespace BLL.CodeClass.PhoneClass
             string mes = "";
             ZENMEFENGetShoppingCartPTypeDataReqData model = JsonToModel<ZENMEFENGetShoppingCartPTypeDataReqData>(jsonData);
             Dictionary<string, object> reDictionary = new Dictionary<string, object>();
-            BasePhoneInterface ClassObj = GetPhoneInterface(model.GetSign());
+            BasePhoneInterface ClassObj = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign());
             if (QueryParameterClass.IsEmptyDataReq(model))
             {
                 busCode = StandardCodeClass.CodeType.CodeServerError;
@@ -216,7 +216,7 @@ namespace BLL.CodeClass.PhoneClass
             string busCode = StandardCodeClass.CodeType.CodeSucess;
             string mes = "";
             ZENMEFENSubmitPTypeJoinShoppingCart model = JsonToModel<ZENMEFENSubmitPTypeJoinShoppingCart>(jsonData);
-            BasePhoneInterface ClassObj = GetPhoneInterface(model.GetSign());
+            BasePhoneInterface ClassObj = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign());
             bool isSucess = JoinShoppingCartClass.JoinShoppingCart(ClassObj, model, out busCode, out mes);
             return CreateHttpResponseMessage(busCode, mes, "");
         }
@@ -231,7 +231,7 @@ namespace BLL.CodeClass.PhoneClass
             string busCode = StandardCodeClass.CodeType.CodeSucess;
             string mes = "";
             ZENMEFENShoppingCartPTypeDelete model = JsonToModel<ZENMEFENShoppingCartPTypeDelete>(jsonData);
-            BasePhoneInterface ClassObj = GetPhoneInterface(model.GetSign());
+            BasePhoneInterface ClassObj = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign());
             bool isSucess = DeleteClass.ShoppingCartPTypeDelete(ClassObj, model, out busCode, out mes);
             return CreateHttpResponseMessage(busCode, mes, "");
         }
@@ -246,7 +246,7 @@ namespace BLL.CodeClass.PhoneClass
             string busCode = StandardCodeClass.CodeType.CodeSucess;
             string mes = "";
             ZENMEFENShoppingCartPTypeEdit model = JsonToModel<ZENMEFENShoppingCartPTypeEdit>(jsonData);
-            BasePhoneInterface ClassObj = GetPhoneInterface(model.GetSign());
+            BasePhoneInterface ClassObj = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign());
             bool isSucess = EditClass.ShoppingCartPTypeEdit(ClassObj, model, out busCode, out mes);
             return CreateHttpResponseMessage(busCode, mes, "");
         }
