@@ -282,5 +282,89 @@ namespace BLL.Interface
             }
         }
         #endregion
+
+        private static class strcon
+        {
+            public const string NORMAL = "0";
+            public const string ERROR = "1";
+            public const int ENUMBER0 = 0;
+            public const int ENUMBER1 = 1;
+            public const string CEMPTYSTRING = "";
+            public const string NUMBER0_1 = "0_1";
+            public const string CCODE = "Code";
+            public const string CUSERID = "UserID";
+            public const string BView_Belrator_BTypeNote = "BView_Belrator_BTypeNote";
+            public const string GetImageByAndroid = "ImageList";
+            public const string GetImageByLossCustomerReport = "ImageList";
+            public const string GetImageByBillGatherData = "ImageList";
+        }
+
+        private static class EditClass
+        {
+            public const string Ksta = "操作失败";
+            public const string Kmag = "操作发生异常";
+        }
+
+        private static class MySqlData
+        {
+            public static int GetInt(object value)
+            {
+                int result;
+                return int.TryParse(Convert.ToString(value), out result) ? result : 0;
+            }
+
+            public static string GetStr(object value)
+            {
+                return Convert.ToString(value) ?? "";
+            }
+        }
+
+        /// <summary>
+        /// 按视图名取提示；提示文本不在库中，为空
+        /// </summary>
+        private static class WzClasss
+        {
+            public static string Getsta(string view)
+            {
+                return "";
+            }
+
+            public static string Getmag(string view)
+            {
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// 加图片列（列名为 column），没有图片时为空串
+        /// </summary>
+        private static DataTable AddImage(DataTable dt, string column)
+        {
+            if (!dt.Columns.Contains(column))
+            {
+                dt.Columns.Add(column, typeof(string)).DefaultValue = "";
+                foreach (DataRow row in dt.Rows)
+                {
+                    row[column] = "";
+                }
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// 加行号列，第 pageIndex 页（从 0 起）的行号接着前几页编号
+        /// </summary>
+        private static DataTable AddRowData(DataTable dt, int pageIndex)
+        {
+            if (!dt.Columns.Contains("RowNumber"))
+            {
+                dt.Columns.Add("RowNumber", typeof(int));
+            }
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                dt.Rows[i]["RowNumber"] = pageIndex * NewPageSize + i + 1;
+            }
+            return dt;
+        }
     }
 }

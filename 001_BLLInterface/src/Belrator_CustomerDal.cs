@@ -24,7 +24,7 @@ namespace BLL.Interface
         {
             // The edition is resolved to its company DAL first, and every other argument is passed
             // straight to the save call.
-            return SaveGW.VisitPlan_Save(GetCompanysDal(EditionName), DbName, EditionName, begindate, enddate, BillDate, BillNumberID, UserID, UserName, Visitplan, IsHighModle, Name);
+            return SaveGW.VisitPlan_Save(PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName), DbName, EditionName, begindate, enddate, BillDate, BillNumberID, UserID, UserName, Visitplan, IsHighModle, Name);
         }
         /// <summary>
         /// 获得指定的数据二未签到的记录集合

@@ -180,5 +180,16 @@ namespace BLL.Interface
 
             public string Detail { get; set; }
         }
+
+        /// <summary>
+        /// 账套的设置值；设置不在数据层中，取不到时为空（调用处改用默认值）
+        /// </summary>
+        private static class XltUtil
+        {
+            public static string GetXltNameValue(string dbName, string name)
+            {
+                return "";
+            }
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using DBUtility.PhoneInterface;
 using RALMEVEL.HashObject;
 using System.Data;
-using BLL.BaseHash;
 using Model.JsonClass;
 
 namespace BLL.Interface
@@ -11,9 +10,9 @@ namespace BLL.Interface
     {
         public HashObjectList GetDataTable(GetCostReportRootObject UPback)
         {
-            BasePhoneInterface bpi = (UPback.GetLogin());
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
             DataTable llb = new DataTable();
-            DataTable PayList = bpi.PayDetail(UPback);
+            DataTable PayList = bpi.GetCostReport(UPback);
             // Balances are taken from the year before the requested one. A non-numeric year throws
             // FormatException, and a null year becomes 0, so -1 is passed.
             llb = Get_Ljbalance(PayList, Convert.ToInt32(UPback.year) - 1);

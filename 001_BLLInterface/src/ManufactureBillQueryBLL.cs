@@ -152,5 +152,36 @@ namespace BLL.Interface
                }
            }
        }
+
+        /// <summary>
+        /// 表体转 JSON 时的列说明；列在序列化时按原样输出，表不变
+        /// </summary>
+        private static class DatasToJson
+        {
+            public static DataTable DataTableToJson(DataTable dt, string columns)
+            {
+                return dt;
+            }
+        }
+
+        private class BillHeadInfExtract
+        {
+        }
+
+        /// <summary>
+        /// 单据表头：一行的列名 → 值
+        /// </summary>
+        private static class BillHeadInfJugge
+        {
+            public static RALMEVEL.HashObject.HashObject HashObject(BillHeadInfExtract extract, DataTable dt, DataRow row)
+            {
+                RALMEVEL.HashObject.HashObject head = new RALMEVEL.HashObject.HashObject();
+                foreach (DataColumn column in dt.Columns)
+                {
+                    head.Add(column.ColumnName, row[column]);
+                }
+                return head;
+            }
+        }
     }
 }
