@@ -42,7 +42,7 @@ namespace BLL.Interface
     /// <summary>
     /// 基础单据Interface
     /// </summary>
-    public class BaseInterfaceBLL
+    public partial class BaseInterfaceBLL
     {
         /// <summary>
         /// 自建分页方法（新方法用）
@@ -165,7 +165,7 @@ namespace BLL.Interface
         public HashObject SaleBillBelowMinSalePriceOfPassword(SaleBillBelowMinSalePriceOfPasswordModel model)
         {
             //存储过程
-            BasePhoneInterface basePhoneInterfaceBLL = new BasePhoneInterfaceBLL(model.connectionString);
+            BasePhoneInterface basePhoneInterfaceBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             // True means the password check passed and the order may be saved.
             bool batchCode = basePhoneInterfaceBLL.SaleBillBelowMinSalePriceOfPassword(model);
             if (batchCode)

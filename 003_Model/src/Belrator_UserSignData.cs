@@ -51,5 +51,18 @@ namespace Model
         public string SignByTempVisit { get; set; }
         public string StayTime { get; set; }
         #endregion Model
+
+        public string BType { get; set; }
+        public string BusinessID { get; set; }
+        public string Creator { get; set; }
+        public string Description { get; set; }
+        public string ID { get; set; }
+        public string InDate { get; set; }
+        public string Loginid { get; set; }
+        public string Modifier { get; set; }
+        public string ModifyDate { get; set; }
+        public string signindateonly { get; set; }
+        public string signuserid { get; set; }
+        public string UserID { get; set; }
     }
 }

@@ -25,6 +25,12 @@ namespace Model
         public string BillID { get; set; }
         #endregion Model
 
+        public string businessID { get; set; }
+        public string companyName { get; set; }
+        public string dbName { get; set; }
+        public string messageType { get; set; }
+        public string teamID { get; set; }
+        public string userID { get; set; }
     }
 
     /// <summary>

@@ -1,11 +1,9 @@
 using System;
 namespace Model
 {
-    /// <summary>
-    /// Container for the customer-account request models; the nested classes are reached as
-    /// RalmevelZenmefenModel.X and hold no logic.
-    /// </summary>
-    public class RalmevelZenmefenModel
+    // Customer-account request models, reached as RalmevelZenmefenModel.X; they
+    // hold no logic.
+    namespace RalmevelZenmefenModel
 	{
         /// <summary>
         /// 修改密码
@@ -19,6 +17,9 @@ namespace Model
             public string ZENMEFENUserID { get; set; }
             public string OldPassword { get; set; }
             public string NewPassword { get; set; }
+
+            public string NewPassWord { get; set; }
+            public string OldPassWord { get; set; }
         }
 
         /// <summary>
@@ -56,6 +57,16 @@ namespace Model
             public string ParID { get; set; }
             public int Page { get; set; }
             public int PageSize { get; set; }
+
+            public string EditionName { get; set; }
+            public int Rows { get; set; }
+            public string _Btypeid { get; set; }
+            public int _Page { get; set; }
+            public int _Pagesize { get; set; }
+            public string BillCode { get; set; }
+            public int from { get; set; }
+            public string keyword { get; set; }
+            public int size { get; set; }
         }
 
         /// <summary>
@@ -77,6 +88,15 @@ namespace Model
             /// </summary>
             public int Page { get; set; }
             public int PageSize { get; set; }
+
+            public int Rows { get; set; }
+            public string Typename { get; set; }
+            public string _BrandAreaID { get; set; }
+            public string _Btypeid { get; set; }
+            public int _Page { get; set; }
+            public int _Pagesize { get; set; }
+            public string Ptype { get; set; }
+            public string StypeId { get; set; }
         }
 
         /// <summary>
@@ -86,6 +106,9 @@ namespace Model
         {
             public string TeamID { get; set; }
             public string ZENMEFENUserID { get; set; }
+
+            public string KHTID { get; set; }
+            public string Type { get; set; }
         }
 
         /// <summary>

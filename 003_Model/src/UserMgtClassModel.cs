@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 namespace Model
 {
-    /// <summary>
-    /// 用户管理
-    /// </summary>
-    public class UserMgtClassModel
+    // 用户管理
+    namespace UserMgtClassModel
     {
         #region 客户登录
         /// <summary>
@@ -21,6 +19,22 @@ namespace Model
             public string PassWord { get; set; }
             public bool IsUsedPwd { get; set; }
             public bool IsOneLogin { get; set; }
+
+            public string AppVersion { get; set; }
+            public string DeviceNo { get; set; }
+            public string LoginIp { get; set; }
+            public string MchntId { get; set; }
+            public string ProcName { get; set; }
+            public string Action { get; set; }
+            public string BindingChanel { get; set; }
+            public string ClientCode { get; set; }
+            public bool IsAdmin { get; set; }
+            public bool IsBoss { get; set; }
+            public bool IsCheckClientCode { get; set; }
+            public string LoginUserName { get; set; }
+            public string LoginUserPassword { get; set; }
+            public string OwnerTel { get; set; }
+            public string PersonCode { get; set; }
         }
         public class ZENMEFENLoginGetInfoResData
         {
@@ -50,6 +64,20 @@ namespace Model
             /// edits.
             /// </summary>
             public IList<UserLimitList> UserLimitList { get; set; }
+
+            public string AccType { get; set; }
+            public string GetTxMoney { get; set; }
+            public string JYLX { get; set; }
+            public string JYZT { get; set; }
+            public string LogonCnt { get; set; }
+            public string MchntId { get; set; }
+            public string MessageCount { get; set; }
+            public string Name { get; set; }
+            public string Page { get; set; }
+            public string PagePwd { get; set; }
+            public string Sex { get; set; }
+            public string StlmType { get; set; }
+            public string VersionFlag { get; set; }
         }
         public class UserLimitList
         {

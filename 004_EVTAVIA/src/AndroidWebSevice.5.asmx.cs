@@ -9,7 +9,7 @@ using BLLFactory;
 using Model;
 using Model.JsonClass;
 using Newtonsoft.Json;
-using SOLTEVIK.Json;
+using Newtonsoft.Json;
 using System.Data;
 using DBUtility;
 using ODataAndroidAPI.Common;
@@ -48,9 +48,9 @@ namespace EVTAVIA
             }
 
 
-            UpdateWltDatabase ServiceLayer = BLLFactory.Factory.GetUpdateWltDatabase();
+            UpdateRalmevelDatabase ServiceLayer = BLLFactory.Factory.GetUpdateWltDatabase();
             ErrorValue = BusParam.Success;
-            ErrorValue = ServiceLayer.GetUpdateWltDatabase(seriallist.orderindex, seriallist.key_head.ToKenid, seriallist.key_head.d_cur_datetime);
+            ErrorValue = ServiceLayer.UpdateRalmevelDatabases(seriallist.orderindex, seriallist.key_head.ToKenid, seriallist.key_head.d_cur_datetime);
 
 
             Successs Success1 = new Successs();
@@ -66,7 +66,7 @@ namespace EVTAVIA
         public string UpdateWltCYDatabase(string BelratorValue)
         {
 
-            UpdateWltCYDatabaseRootObject seriallist = Common.Common.ConvertJsonToModel(BelratorValue, typeof(UpdateWltCYDatabaseRootObject)) as UpdateWltCYDatabaseRootObject;
+            UpdateRalmevelCYDatabaseRootObject seriallist = Common.Common.ConvertJsonToModel(BelratorValue, typeof(UpdateRalmevelCYDatabaseRootObject)) as UpdateRalmevelCYDatabaseRootObject;
             if (VeryToKenToList(seriallist.key_head.key_value, BusParam.ValidTicket))
             {
                 return "";
@@ -78,11 +78,11 @@ namespace EVTAVIA
             }
               
 
-            UpdateWltDatabase ServiceLayer = BLLFactory.Factory.GetUpdateWltDatabase();
-            DataSet DsResult = ServiceLayer.GetUpdateWltCYDatabase(seriallist);
+            UpdateRalmevelDatabase ServiceLayer = BLLFactory.Factory.GetUpdateWltDatabase();
+            object DsResult = ServiceLayer.UpdateRalmevelCYDatabase(seriallist);
 
            
-            return  Common.Common.ConvertModelToJson(DsResult.Tables[0]);
+            return  Common.Common.ConvertModelToJson(DsResult);
 
         }    
                 
@@ -102,7 +102,7 @@ namespace EVTAVIA
             }
 
                 GetPtypeInfoBLL GetPtypeInfo = BLLFactory.Factory.GetPtypeInfoBLL();
-                DataSet DsResult = GetPtypeInfo.GetPTypeImageListBLL(seriallist);
+                var DsResult = GetPtypeInfo.GetPTypeImageList(seriallist);
 
 
             
@@ -118,14 +118,14 @@ namespace EVTAVIA
         [WebMethod(Description = "获取商品在线综合数据接口（库存、售价、图片）（7.3+）")]
         public string GetPTypeOnlineColligateData(string BelratorValue)
         {
-            GetPTypeImageRootListObject seriallist = SOLTEVIK.Json.JsonConvert.DeserializeObject<GetPTypeImageRootListObject>(BelratorValue);
+            GetPTypeImageRootListObject seriallist = Newtonsoft.Json.JsonConvert.DeserializeObject<GetPTypeImageRootListObject>(BelratorValue);
             if (VeryToKenToList(seriallist.key_head.key_value, BusParam.ValidTicket))
             {
                 return "";
             }
 
             GetPtypeInfoBLL GetPtypeInfo = BLLFactory.Factory.GetPtypeInfoBLL();
-            DataSet DsResult = GetPtypeInfo.GetPTypeOnlineColligateDataBLL(seriallist);
+            var DsResult = GetPtypeInfo.GetPTypeOnlineColligateData(seriallist);
 
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using Common;
-using WebUtility;
 
 using System.Security.Cryptography;
 using System.Web.SessionState;

@@ -1,9 +1,8 @@
 using System.Data;
-using FENVENIA.Common;
 
 namespace DBUtility.PhoneInterface
 {
-    public abstract class BasePhoneInterface
+    public abstract partial class BasePhoneInterface
     {
         #region 更新表数据
         ///// <summary>

@@ -4,11 +4,15 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using Model.UserMgtClassModel;
-using EVTAVIA.DBUtility;
+using static Model.UserMgtClassModel;
 using DBUtility;
+<<<<<<< HEAD
 using Model.OrderClassModel;
-using Model.WltZenmefenModel;
+using Model.RalmevelZenmefenModel;
+=======
+using static Model.OrderClassModel;
+using static Model.RalmevelZenmefenModel;
+>>>>>>> main
 //
 namespace DBUtility.PhoneInterface
 {

@@ -2,15 +2,11 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Text;
-using HTtools;
-using Hands.BaseFramework.DataBase;
 using System.Data.SQLite;
-using Hands.BaseFramework.Encryption;
-using Hands.BaseFramework.DataBase.PoolConfig;
 
 namespace DBUtility.PhoneInterface
 {
-    public abstract class BasePhoneInterface
+    public abstract partial class BasePhoneInterface
     {
         public DataTable GetData(string DbName, string BTypeID)
         {

@@ -4,13 +4,11 @@ using System.Data.SQLite;
 using Model;
 using Model.ServiceResult;
 using BaseHash;
-using RestSharp;
 using System.IO.Compression;
 using DBUtility;
 using ClassLibraryMD;
 using Model.QueryEntry;
 using Model.JsonClass;
-using SevenZip;
 using Ionic.Zip;
 using Model.StockCheck;
 namespace DBUtility.PhoneInterface

@@ -4,17 +4,15 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using RestSharp.Extensions;
 
 using Newtonsoft.Json;
 using Model;
 using Newtonsoft.Json.Linq;
-using RestSharp;
 using Model.JsonClass;
 
 namespace DBUtility.PhoneInterface
 {
-    class ERPA8Top_98_3 : BasePhoneInterface
+    partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         /// <summary>
         /// 根据单据ID获取批次号列表

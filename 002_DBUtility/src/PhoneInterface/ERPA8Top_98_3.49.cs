@@ -1,11 +1,6 @@
-using Base.Tools;
-using Base.Tools.DBTimerTask;
 using ClassLibraryMD;
-using DBUtility.CRConvert;
-using DBUtility.Entity;
 using DBUtility.Tools;
 using DBUtility.Tools.FormConvert;
-using log4net;
 using Model.BaseObject;
 using Model.JsonClass;
 using Model.TbModel;
@@ -13,9 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Data;
-using DBUtility.CloudUpdateData;
 using Newtonsoft.Json.Linq;
-using DBUtility.Write;
 using Model;
 using Support;
 

@@ -1,4 +1,3 @@
-using DBUtility.ERPCommonService;
 using Model.JsonClass;
 using System;
 using System.Data;
@@ -8,7 +7,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 配货单出库与已配货明细接口
     /// </summary>
-    internal class ERPA8Top_98_3 : BasePhoneInterface
+    internal partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         /// <summary>
         /// 获取已出库的配货单信息

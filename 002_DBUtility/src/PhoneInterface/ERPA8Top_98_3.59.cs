@@ -5,14 +5,12 @@ using System.Data.SqlClient;
 using System.Linq;
 using Model;
 using Model.JsonClass;
-using DBUtility.Utility;
-using DBUtility.QueryUtility;
 
 
 
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPA8Top_98_3 : BasePhoneInterface
+    internal partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         #region 交货单提货
         public override List<object> SubmitStockDeliveryByDelivery(SubmitStockDeliveryByDeliveryObject model)

@@ -1,7 +1,6 @@
 using System.Data;
 using Newtonsoft.Json;
 using Model;
-using RestSharp;
 using System.Web;
 using System.Security.Cryptography;
 using System.Security.Authentication;
@@ -17,7 +16,7 @@ namespace DBUtility.PhoneInterface
 {
     partial class ERPA8Top_98_3 : BasePhoneInterface
     {
-        public override DataTable ZENMEFENGetPTypeListByClass(ShoppingClassModel.GetPTypeListByClassModel model, ref int RowCount)
+        public override DataTable ZENMEFENGetPTypeListByClass(Model.ShoppingClassModel.GetPTypeListByClassModel model, ref int RowCount)
         {
             string sldf = DefaultHolder28.GetPriceField(this, ModelSerializer.GetCustNo(model));
 

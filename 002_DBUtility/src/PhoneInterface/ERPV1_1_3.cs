@@ -1,12 +1,9 @@
 using ClassLibraryMD;
 using Model.JsonClass;
 using Newtonsoft.Json;
-using log4net;
-using RestSharp;
 using Model;
 using System.Timers;
 using System.Dynamic;
-using DBProportion.SQLiteHelper.SQlClass;
 namespace DBUtility.PhoneInterface
 {
     /// <summary>

@@ -4,12 +4,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Model.JsonClass;
-using DBUtility.Common;
-using Common;
+using static DBUtility.Common;
 
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPV3DravoZo_98_3 : BasePhoneInterface
+    internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         // 检查不良 发送数据到99
         protected void PEntryCode(UpdateP Model)

@@ -4,16 +4,9 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
 using Model;
-using Dal;
-using Aspose.Cells;
 using System.Web;
 using Model.JsonClass;
-using log4net;
 using Newtonsoft.Json;
-using RestSharp;
-using HttpUtil;
-using Common;
-using ClassLibrary;
 
 namespace DBUtility.PhoneInterface
 {

@@ -4,13 +4,12 @@ using DBUtility;
 using System.Data;
 using Model;
 using Model.InfacePhoneClass;
-using DBUtility.Helper;
 using BaseHash;
 using Support;
 //TOP报表98_3
 namespace DBUtility.PhoneInterface
 {
-    class ERPV3DravoZo_98_3: BasePhoneInterface
+    partial class ERPV3DravoZo_98_3: BasePhoneInterface
     {
         public override DataTable GetBTypeAPTotalReport(Model.JsonClass.GetBTypeAPTotalReportRootObject model)
         {

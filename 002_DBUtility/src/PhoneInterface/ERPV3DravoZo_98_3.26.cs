@@ -1,19 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using DBUtility.XML;
 using System.Data;
 using Model.BaseClass;
-using ClassLibraryArchitecture.BLL;
-using ClassLibraryArchitecture.Model;
-using ClassLibraryArchitecture.Common.EasyDB;
-using ClassLibraryArchitecture.Common;
 using Model.JsonClass;
 using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    internal class ERPV3DravoZo_98_3 : BasePhoneInterface
+    internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         public override DataTable GetBaiFangSaleReport(string DbName, string Btypeid, string BeginDate, string EndDate)
         {

@@ -3,37 +3,15 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using DBUtility.ExtentionMethods;
-using Tax.BaseHelper;
-using Securities.ViewModel.StorageCabinet;
-using DBUtility.Share.C2C1.StorageCabinet;
-using DBUtility.Share.C2C1.Note;
-using Tax.C2C1.Note;
-using Securities.ViewModel.Share.C2C1.Setting;
-using Securities.ViewModel.Share.C2C1.Group;
-using Securities.ViewModel.Share.C2C1.Note;
-using DBUtility.Share.C2C1.TreasuryAsset;
-using Securities.ViewModel.Share.C2C1.TreasuryAsset;
-using Securities.ViewModel.Share.Client.Setting;
-using Securities.ViewModel.Share.TreasuryAsset;
 using DBUtility;
-using Securities.ViewModel.D2011.TreasuryAsset;
-using DBUtility.Share.C2C1.Setting;
-using Securities.ViewModel.Share.Note;
 using DBUtility.PhoneInterface;
-using Securities.ViewModel.Share.C2C1.StorageCabinet.BusinessFoodDetail;
-using DBUtility.Share.C2C1.StorageCabinet.BusinessFoodDetail;
-using DBUtility.Share.C2C1.StorageCabinet.OptimumBusiness;
-using DBUtility.Share.C2C1.NoteOperation;
 using Model.JsonClass;
-using DBUtility.SystemManage;
 using Newtonsoft.Json;
 using Model.ModelClass.SqlHelper;
-using DBUtility.DataAccess;
 using Support;
 namespace DBUtility.PhoneInterface
 {
-    class ERPV3DravoZo_98_3 : BasePhoneInterface
+    partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
 
         #region 获取大数据分析门店营业数据

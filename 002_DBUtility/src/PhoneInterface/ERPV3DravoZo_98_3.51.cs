@@ -7,10 +7,7 @@ using Model.JsonClass;
 using Newtonsoft.Json;
 using BaseHash;
 using DBUtility;
-using VoucherAPI;
 using ICSharpCode.SharpZipLib.Zip;
-using ClassLibrary;
-using Aspose.Cells;
 
 namespace DBUtility.PhoneInterface
 {
@@ -135,6 +132,12 @@ select FInterID from SEDeliveryNoticeEntry WITH(NOLOCK) WHERE FEntryID={2}
         private static string EscapeSqlText(string value)
         {
             return (value ?? "").Replace("'", "''");
+        }
+
+        /// <summary>The text without quotes and SQL comment marks.</summary>
+        private static string SqlInjectFilter(string value)
+        {
+            return (value ?? "").Replace("'", "").Replace("--", "").Replace("/*", "").Replace("*/", "");
         }
     }
 }

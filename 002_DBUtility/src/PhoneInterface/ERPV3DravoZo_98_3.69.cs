@@ -9,14 +9,12 @@ using Model;
 using Model.ERPV3;
 using Model.JsonClass;
 using Model.POSClass;
-using DBUtility.DataLogic;
 using Model.VIPClass;
-using Model.ShoppingClassModel;
-using DBUtility.VIP;
+using static Model.ShoppingClassModel;
 using Support;
 namespace DBUtility.PhoneInterface
 {
-    class ERPV3DravoZo_98_3 : BasePhoneInterface
+    partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         public override DataTable ZENMEFENGetPTypeListBySearch(ZENMEFENGetPTypeListBySearchDataReqData Model, ref string ResCode, ref string ResMessage)
         {

@@ -5,10 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Model;
-using DBUtility.SqliteHelper;
 using System.Data.SqlClient;
-using DBUtility.Sqlite;
-using DBUtility.PhoneInterface.Helper;
 using Model.JsonClass;
 
 namespace DBUtility.PhoneInterface
@@ -766,7 +763,7 @@ where ISNULL(bpm.QtyStock,0) > 0 " + havingStr + "\r\n\t\t";
             return dt;
         }
 
-        public override DataTable Wlt_cusptype_bysalman_have(string DbName, string typeid)
+        public DataTable Wlt_cusptype_bysalman_have(string DbName, string typeid)
         {
             var sql = @"SELECT DISTINCT Bp.PID,Bp.GDsID,Bp.PBarCode
 		,Bp.PDate,Bp.CPlace,Bp.enddate,Bp.GSpec

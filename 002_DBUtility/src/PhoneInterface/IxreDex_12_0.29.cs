@@ -4,23 +4,20 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Security.Cryptography;
 using System.Web.Mail;
-using Net.Xp.ClassGather.DataControl;
 using Model;
 using Model.JsonClass;
 using Model.Wap;
 using System.Web.Script.Serialization;
-using log4net;
 using Newtonsoft.Json;
 using Model.PL.PC.CK;
 using Model.PL.PC.BaseCommon;
-using ClassLibraryMD.Common;
 
 namespace DBUtility.PhoneInterface
 {
     /// <summary>
     /// 收菜单界面
     /// </summary>
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         /// <summary>
         /// 选择类型列表

@@ -4,11 +4,9 @@ using System.Web;
 using System.Data;
 using Microsoft.Win32;
 using System.Data.Common;
-using zlib;
 
 using Model;
 using DBUtility;
-using Aspose.Cells;
 using System.Management;
 using Ionic.Zip;
 

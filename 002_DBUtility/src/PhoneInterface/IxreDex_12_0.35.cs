@@ -5,13 +5,13 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using DBUtility.SqlDataImp;
 using Model;
+using JsonClass = Model.JsonClass;
 using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override DataTable BillBodyPTypeCheckSerial(JsonClass.BillBodyPTypeCheckSerialObject back)
         {

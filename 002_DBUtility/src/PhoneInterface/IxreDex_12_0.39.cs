@@ -5,13 +5,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.Sql;
 using Newtonsoft.Json;
-using ClassLibraryHP_2_0;
 using Model.JsonClass;
-using DBUtility.InterfaceProcess;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
      
         //获取发货单订单完成度

@@ -1,15 +1,13 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using DBUtility.DB;
 using Model;
 using Model.JsonClass;
-using BaseHash.HashHandle;
 using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
 
         #region GetWorkBenchBTypeColligate

@@ -1,6 +1,6 @@
 using Model;
 using Model.JsonClass;
-using Model.JsonClass.BillSubmitGraspCloudPrintModel;
+using static Model.JsonClass.BillSubmitGraspCloudPrintModel;
 using Support;
 using System;
 using System.Collections.Generic;
@@ -11,7 +11,7 @@ using System.Text;
 
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override object GetCloudARAPTotal(Root subModel)
         {

@@ -1,11 +1,9 @@
 using System;
 using System.Linq;
 using System.Data;
-using DBUtility.COM;
-using DBUtility.WeighInterface;
 namespace DBUtility.PhoneInterface
 {
-    public class IxreDex_12_0 : BasePhoneInterface
+    public partial class IxreDex_12_0 : BasePhoneInterface
     {
         public override DataTable GetDispatchBillStatusList(Model.JsonClass.GetDispatchBillStatusListModel model)
         {

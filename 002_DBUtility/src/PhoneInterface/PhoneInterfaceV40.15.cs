@@ -3,35 +3,32 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Data;
-using RestSharp;
 using Newtonsoft.Json;
 using Model;
 using BLL;
+<<<<<<< HEAD
 using WLTKHApi.PubFunc;
+=======
 using DBHelperSQL;
-using Aspose.Cells;
+>>>>>>> struct
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;
 using Model.JsonClass;
-using ZyGames.Framework.Game.Cache;
-using ZyGames.Framework.Model;
-using WXLib;
 using Model.RalmevelClass;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using Model.KingDeeClass;
 using ICSharpCode.SharpZipLib.GZip;
-using ZyGames.Framework.Game.Service;
 using BaseHash;
 using RALMEVEL.HashObject;
 using Model.Entity.CommodityDistribution;
 using Model.UserManagement;
 using System.Text.RegularExpressions;
-using Model.UserMgtClassModel;
+using static Model.UserMgtClassModel;
 using Model.Task;
 using Model.WordDocumentObject;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using DBUtility.PhoneInterface;
-using Model.GetAPARStrModel;
+using static Model.GetAPARStrModel;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,4 +1,3 @@
-using DBUtility.Framework;
 using Model.Document;
 using System;
 using System.Data;
@@ -11,7 +10,6 @@ using Model.Analysis;
 using Model.InstanceData;
 using Model.Finance;
 using ClassLibraryMD;
-using RestSharp;
 using Newtonsoft.Json;
 using Model;
 using Model.JsonClass;

@@ -1,10 +1,8 @@
-using DBUtility.Entity;
 using Model.JsonClass;
 using Support;
 using System;
 using System.Data;
 using System.Linq;
-using Tool;
 
 namespace DBUtility.PhoneInterface
 {

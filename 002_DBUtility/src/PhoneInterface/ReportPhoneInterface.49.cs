@@ -1,10 +1,9 @@
-using DBUtility.BLL;
 using Model;
 using Model.CommSearchModel;
 using Model.JsonClass;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using Model.Table;
-using Model.UserMgtClassModel;
+using static Model.UserMgtClassModel;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -3,21 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data;
-using Tools;
-using Tools.util;
 using Model;
 using DBUtility;
 using System.Data.SQLite;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Management;
-using Excute;
 using ClassLibraryMD;
 using System.Data.OleDb;
 using System.Data.Common;
 using Model.JsonClass;
 using Model.JsonClass.PrintJson;
-using log4net;
 using Support;
 
 namespace DBUtility.PhoneInterface

@@ -1,11 +1,10 @@
-using DBUtility.Adapter;
 using System;
 using System.Data;
 using System.Linq;
 
 namespace DBUtility.PhoneInterface
 {
-    public class SendMessageXG
+    public partial class SendMessageXG
     {
         /// <summary>
         /// 获取登陆人的用户名

@@ -3,12 +3,9 @@ using System.Data;
 using System.Text;
 using Model;
 using System.Data.SqlTypes;
-using RestSharp;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using Aspose.Cells;
 using System.Data.SQLite;
-using BaseHash.BaseHashAPI;
 using System.Net.Sockets;
 using System.Linq;
 

@@ -2,12 +2,10 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using DBUtility.SqlServer.SqlHelper;
 using Model;
 using Model.Enum;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using DBUtility.SqlServer;
 using System.Data.SQLite;
 using ClassLibraryMD;
 using DBUtility.WEBEditionName;
@@ -18,7 +16,7 @@ namespace DBUtility.WEBEditionName
     /// <summary>
     /// 私库
     /// </summary>
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
 
         /// <summary>

@@ -1,11 +1,6 @@
 using BaseHash;
-using DBUtility.ERP;
-using DBUtility.Util;
 using ICSharpCode.SharpZipLib.Zip;
 using Ionic.Zip;
-using log4net;
-using log4net.Config;
-using log4net.Repository;
 using Model.Control;
 using Model.Form;
 using Model.Interface;
@@ -16,9 +11,6 @@ using Model.SystemSetup;
 using Model.TBX;
 using Model.XmlPush;
 using Newtonsoft.Json;
-using RestSharp;
-using SevenZipSharp;
-using SevenZipSharp.Interop;
 using System;
 using System.Data;
 using System.Linq;
@@ -26,7 +18,6 @@ using System.Management;
 using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
-using ZPMSInterface;
 
 namespace DBUtility.WEBEditionName
 {

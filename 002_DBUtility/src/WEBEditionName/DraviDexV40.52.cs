@@ -3,8 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using log4net;
-using Aspose.Cells;
 using ICSharpCode.SharpZipLib.Zip;
 using Support;
 
@@ -107,7 +105,7 @@ namespace DBUtility.WEBEditionName
         /// 生成周期性促销单号
         /// </summary>
         /// <returns>新单号</returns>
-        private string GetNewBillCode(string DBName)
+        internal string GetNewBillCode(string DBName)
         {
             string newBillCode = string.Empty;
             DataTable dt = SingletonHolder1145.Invoke(this, StringTable.GetString(70850), DBName);

@@ -4,33 +4,19 @@ using System.Web;
 using System.Data;
 using Model;
 using DBUtility;
-using Common;
-using Aspose.Cells;
 using System.Data.SQLite;
 using System.Data.SqlClient;
 using Model.Web_MD_OPEN;
 using Newtonsoft.Json;
-using Model.Web_Query;
-using Common.Encrypt;
+using static Model.Web_Query;
 using System.Management;
-using MyDataGrid;
-using log4net;
-using RestSharp;
-using DataOperation;
-using DBUtility.WmsToerp;
-using StockCenter;
 using Newtonsoft.Json.Linq;
 using Model.WFM;
 using Model.WebService;
-using DataOperation.CompanyInter;
-using DataOperation.DBService;
-using DataOperation.BasicOperating;
-using DataOperation.TableModel;
-using Expression;
 
 namespace DBUtility.WEBEditionName
 {
-    public class DraviDexV40 : BaseWEBEditionName
+    public partial class DraviDexV40 : BaseWEBEditionName
     {
         public override DataTable GetMapBtypeBillInfo(Query_CarLoadBtypeSummary clbs, string DispatchBillType, string BtypeID, ref int count, string DBName)
         {//获取签收情况

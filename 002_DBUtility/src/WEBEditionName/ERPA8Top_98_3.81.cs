@@ -1,14 +1,14 @@
 using System;
 using System.Data;
 
-using Model.Web_Query;
+using static Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {
     /// <summary>
     /// A8_Top(98.3)
     /// </summary>
-    class ERPA8Top_98_3 : BaseWEBEditionName
+    partial class ERPA8Top_98_3 : BaseWEBEditionName
     {
         /// <summary>
         /// Returns one page of the summary and sets count to the unpaged row total, so callers can

@@ -2,13 +2,11 @@ using System;
 using System.Data;
 using System.Linq;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using log4net;
 using Newtonsoft.Json;
-using Maticsoft.Common;
 using Newtonsoft.Json.Linq;
 namespace DBUtility.WEBEditionName
 {

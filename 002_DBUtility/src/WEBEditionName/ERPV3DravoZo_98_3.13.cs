@@ -1,4 +1,3 @@
-using DBUtility.Model;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -9,7 +8,7 @@ namespace DBUtility.WEBEditionName
     /// Maps the caller's category names to ShareTreeView tree types. Each name becomes a TreeType
     /// filter with the "Atb" prefix, for example "Item" becomes 'AtbItem'.
     /// </summary>
-    class ERPV3DravoZo_98_3:BaseWEBEditionName
+    partial class ERPV3DravoZo_98_3:BaseWEBEditionName
     {
         /// <summary>
         /// 根据类型和节点获取树

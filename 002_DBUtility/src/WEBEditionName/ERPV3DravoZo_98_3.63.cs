@@ -1,9 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using log4net;
 using DBUtility;//Please add references
-using ClassLibraryMD.DB.SQL;
 
 namespace DBUtility.WEBEditionName
 {

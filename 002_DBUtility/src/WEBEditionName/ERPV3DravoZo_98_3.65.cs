@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Text;
-using DAL;
 using System.Data.SqlClient;
 using Model;
-using log4net;
 
 namespace DBUtility.WEBEditionName
 {

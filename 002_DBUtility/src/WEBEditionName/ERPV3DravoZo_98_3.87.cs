@@ -1,6 +1,10 @@
 using System.Text;
 using System.Data;
-using Model.WltZenmefenModel;
+<<<<<<< HEAD
+using Model.RalmevelZenmefenModel;
+=======
+using static Model.RalmevelZenmefenModel;
+>>>>>>> main
 namespace DBUtility.WEBEditionName
 {
     partial class ERPV3DravoZo_98_3 : BaseWEBEditionName

@@ -2,13 +2,12 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using Common;
 namespace DBUtility.WEBEditionName
 {
     /// <summary>
     /// 注册
     /// </summary>
-    public class IxreDex_12_0 : BaseWEBEditionName
+    public partial class IxreDex_12_0 : BaseWEBEditionName
     {
         private static string EscapeSql(string value)
         {

@@ -4,10 +4,7 @@ using System.Text;
 using Model.ATMDispatchBill;
 using Model;
 using System.Data;
-using DBUtility.DBRelated;
-using Maticsoft.Model;
-using Model.Web_Query;
-using DBUtility.Replace;
+using static Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {

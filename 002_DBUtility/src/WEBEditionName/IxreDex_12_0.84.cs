@@ -6,10 +6,9 @@ using System.Data.SqlClient;
 using System.Linq;
 using Model;
 using Model.View;
-using DBUtility.MessageEnum;
 using Model.Sys;
 using Newtonsoft.Json;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data.SQLite;
 
 namespace DBUtility.WEBEditionName

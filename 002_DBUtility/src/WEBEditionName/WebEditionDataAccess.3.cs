@@ -1,4 +1,3 @@
-using DBUtility.helper;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,7 +6,7 @@ using System.Linq;
 
 namespace DBUtility.WEBEditionName
 {
-    class WebEditionDataAccess : BaseWEBEditionName
+    partial class WebEditionDataAccess : BaseWEBEditionName
     {
         /// <summary>
         /// 获取单位的选择器的数据BaseInfo_007

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using Common;
 using Model;
 using System.Linq;
-using Aspose.Cells;
-using log4net;
 using System.Resources;
 
 

@@ -1,21 +1,13 @@
 using Model;
-using DBUtility.SqliteTable;
 using System;
 using System.Data;
 using DBUtility;
-using Maticsoft.DBUtility;
-using Common;
 using System.Data.SQLite;
 using Model.JsonPostModel;
-using BUFFALO.DBManager.DBOperate;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Web.Script.Serialization;
 using Model.Ha;
-using IdGenerator;
 using Model.DownloadModel;
-using Common.LogTools;
-using HaHaWei;
-using BUFFALO.Encrypt;
 
 namespace DBUtility.WEBEditionName
 {
@@ -69,7 +61,7 @@ namespace DBUtility.WEBEditionName
             return DBHelperDB.ExecuteTable(DBUtility.AppConfigtHelper.stageconnDBNameStr(DBName), strSql);
         }
 
-        public override DataTable GetZENMEFENPtype(Model.WltZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName)
+        public override DataTable GetZENMEFENPtype(Model.RalmevelZenmefenModel.GetZENMEFENPtypeModel model, ref int Total, string DBName)
         {
             string strSql = "";
             string strCountSql = "";
@@ -161,7 +153,7 @@ namespace DBUtility.WEBEditionName
             return ReValue;
         }
 
-        public override DataTable GetZENMEFENUserPtype(Model.WltZenmefenModel.GetZENMEFENUserPtypeModel model, ref int Total, string DBName)
+        public override DataTable GetZENMEFENUserPtype(Model.RalmevelZenmefenModel.GetZENMEFENUserPtypeModel model, ref int Total, string DBName)
         {
 
             string strSql = string.Format(CMBVApi_sql.GET_ZENMEFEN_USER_PTYPE, "-1");

@@ -23,10 +23,11 @@ using LMOA.Public;
 
 using System.Web;
 using WLTGJ.Common;
+using DBUtility;
 
 
 namespace EVTAVIA.Controllers{
-        public class WLTManageController : BaseController
+        public partial class WLTManageController : BaseController
         {
 
             public ActionResult BluetoothSmallTicketPrintConfiguration()

@@ -1,0 +1,37 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class ObjectArrayFactory
+    {
+        public static object[] Create(int length) => new object[length];
+        public static object[] CreateArray(int length) => new object[length];
+        public static object[] CreateParameterArray(int length) => new object[length];
+    }
+
+    public class ObjectHolder
+    {
+        public static object Value => DBNull.Value;
+    }
+
+    public class ObjectListHolder
+    {
+        public static List<object> Empty => new List<object>();
+        public static List<object> Value => new List<object>();
+    }
+}
+
+namespace Helpers
+{
+    public class ObjectArrayFactory : Support.ObjectArrayFactory { }
+}
+
+namespace DBUtility.WEBEditionName.Lookups
+{
+    public class ObjectArrayFactory : Support.ObjectArrayFactory { }
+}

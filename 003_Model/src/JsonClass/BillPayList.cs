@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class BillPayList
+    {
+        public string money { get; set; }
+    }
+}

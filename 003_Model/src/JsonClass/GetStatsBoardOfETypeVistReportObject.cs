@@ -1,0 +1,11 @@
+namespace Model.JsonClass
+{
+    public class GetStatsBoardOfETypeVistReportObject
+    {
+        public string EType { get; set; }
+        public string ETypes { get; set; }
+        public string OrgId { get; set; }
+        public string Period { get; set; }
+        public string SmallAreaList { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Model.JsonClass
+{
+    public class GraspBillDlyAccountObject
+    {
+        public string DBName { get; set; }
+        public string NumberBills { get; set; }
+        public string VchType { get; set; }
+    }
+}

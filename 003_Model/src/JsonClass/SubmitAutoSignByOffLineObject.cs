@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+namespace Model.JsonClass
+{
+    public class SubmitAutoSignByOffLineObject
+    {
+        public string databaseName { get; set; }
+        public List<SignDataListObject> signDataList { get; set; }
+        public List<SignDataListObject> SignDataList { get; set; }
+        public string UserName { get; set; }
+        public string Zt { get; set; }
+    }
+}

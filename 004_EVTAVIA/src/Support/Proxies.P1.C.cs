@@ -1,0 +1,28 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Singletons
+{
+    public class ControllerContext
+    {
+        public static string Get(EVTAVIA.Controllers.BaseController controller) => controller.DBName;
+        public static string Invoke(EVTAVIA.Controllers.BaseController controller) => controller.DBName;
+    }
+
+    public static class ControllerContextExtensions
+    {
+        public static global::DBUtility.DbHelperSQL GetDbHelper(this System.Web.Mvc.ControllerContext context) => new global::DBUtility.DbHelperSQL(context);
+    }
+}
+
+namespace EVTAVIA.Controllers
+{
+    public class ContextHandle
+    {
+        public static string GetWeChatOpenID(System.Web.Mvc.Controller controller) => Convert.ToString(controller.Session["WeChatOpenID"]);
+    }
+}
