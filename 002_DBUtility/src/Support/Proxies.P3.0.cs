@@ -115,15 +115,15 @@ namespace Support
 
     public class SingletonHolder012
     {
-        public static DataTable Execute(DBUtility.DbHelperSQL helper, string procName, DataTable table, Dictionary<string, object> parameters) => helper.RunProcedureReturnDt(procName, parameters, table);
+        public static DataTable Execute(DBUtility.DbHelperSQL helper, string procName, DataTable table, Dictionary<string, object> parameters) => helper.RunProcedureReturnDt(procName, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(parameters, p => (IDataParameter)new System.Data.SqlClient.SqlParameter(p.Key, p.Value))), table);
     }
 
     public class SingletonHolder0125
     {
-        public static string Get(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.StatWay;
-        public static string GetKeyword(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.StatWay;
-        public static string GetTimeStage(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.StatWay;
-        public static string GetValue(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.StatWay;
+        public static string Get(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.VoucherType;
+        public static string GetKeyword(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.VoucherType;
+        public static string GetTimeStage(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.VoucherType;
+        public static string GetValue(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.VoucherType;
     }
 
     public class SingletonHolder0133
@@ -140,8 +140,8 @@ namespace Support
 
     public class SingletonHolder015
     {
-        public static string Invoke(Model.JsonClass.PTypeRootObject back) => back.ShopID;
-        public static string Read(Model.JsonClass.PTypeRootObject back) => back.ShopID;
+        public static string Invoke(Model.JsonClass.PTypeRootObject back) => back.UserCode;
+        public static string Read(Model.JsonClass.PTypeRootObject back) => back.UserCode;
     }
 
     public class SingletonHolder0152
@@ -190,9 +190,9 @@ namespace Support
 
     public class SingletonHolder0183
     {
-        public static string Get(Model.JsonClass.DispatchUserGetBillObject model) => model.UserCode;
-        public static string GetUserCode(Model.JsonClass.DispatchUserGetBillObject model) => model.UserCode;
-        public static string GetValue(Model.JsonClass.DispatchUserGetBillObject model) => model.UserCode;
+        public static string Get(Model.JsonClass.DispatchUserGetBillObject model) => model.userID;
+        public static string GetUserCode(Model.JsonClass.DispatchUserGetBillObject model) => model.userID;
+        public static string GetValue(Model.JsonClass.DispatchUserGetBillObject model) => model.userID;
     }
 
     public class SingletonHolder0195
@@ -289,13 +289,13 @@ namespace Support
 
     public class SingletonHolder032
     {
-        public static string Get(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.Kufangbm;
-        public static string GetValue(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.Kufangbm;
+        public static string Get(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.StartTime;
+        public static string GetValue(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.StartTime;
     }
 
     public class SingletonHolder0323
     {
-        public static string[] GetFieldNames(DBUtility.WEBEditionName.BaseWEBEditionName edition, string dbName) => edition.GetPointDisplayNameString(dbName);
+        public static string[] GetFieldNames(DBUtility.WEBEditionName.BaseWEBEditionName edition, string dbName) => DBUtility.WEBEditionName.ERPA8Top_98_3.GetPointDisplayNameString(dbName);
     }
 
     public class SingletonHolder033
@@ -363,7 +363,7 @@ namespace Support
 
     public class SingletonHolder0426
     {
-        public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.TransactionType;
+        public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.InType;
     }
 
     public class SingletonHolder0432
@@ -410,7 +410,7 @@ namespace Support
 
     public class SingletonHolder0494
     {
-        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => edition.ImportFourthPorcess(id, value, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => DBUtility.WEBEditionName.IxreDex_12_0.ImportFourthPorcess(id, value, dbName);
     }
 
     public class SingletonHolder0503
@@ -422,8 +422,8 @@ namespace Support
         public static string ToDateString(ref System.DateTime value) => value.ToString();
         public static string ToText(ref System.DateTime value) => value.ToString();
         public static string Invoke(ref System.DateTime value) => value.ToString();
-        public static DBUtility.WEBEditionName.BaseWEBEditionName Get(string editionName) => DBUtility.WEBEditionName.BaseWEBEditionName.Create(editionName);
-        public static DBUtility.WEBEditionName.BaseWEBEditionName Invoke(string editionName) => DBUtility.WEBEditionName.BaseWEBEditionName.Create(editionName);
+        public static DBUtility.WEBEditionName.BaseWEBEditionName Get(string editionName) => DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion(editionName);
+        public static DBUtility.WEBEditionName.BaseWEBEditionName Invoke(string editionName) => DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion(editionName);
     }
 
     public class SingletonHolder0506
@@ -490,8 +490,8 @@ namespace Support
 
     public class SingletonHolder0583
     {
-        public static string Get(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.Kufangbm;
-        public static string GetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.Kufangbm;
+        public static string Get(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.Bdat;
+        public static string GetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.Bdat;
     }
 
     public class SingletonHolder0584
@@ -501,8 +501,8 @@ namespace Support
 
     public class SingletonHolder0586
     {
-        public static string GetRValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.SaleNo;
-        public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.SaleNo;
+        public static string GetRValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.KeyCode;
+        public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.KeyCode;
     }
 
     public class SingletonHolder059
@@ -522,8 +522,8 @@ namespace Support
 
     public class SingletonHolder0612
     {
-        public static string GetText(Model.JsonClass.BelratorSelector model) => model.type;
-        public static string GetValue(Model.JsonClass.BelratorSelector model) => model.type;
+        public static string GetText(Model.Web_Query.BelratorSelector model) => System.Convert.ToString(model.type);
+        public static string GetValue(Model.Web_Query.BelratorSelector model) => System.Convert.ToString(model.type);
     }
 
     public class SingletonHolder0613

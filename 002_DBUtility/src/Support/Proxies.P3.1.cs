@@ -6,8 +6,8 @@ namespace Support
 {
     public class SingletonHolder0810
     {
-        public static void Send(DBUtility.PhoneInterface.SendMessageXG sender, DataTable table, int first, int second, int third, int fourth, string billId, string receivers, string userNo, string tag, string extra) => DBUtility.PhoneInterface.MDataService.SetSendMessageXG(sender, table, first, second, third, fourth, billId, receivers, userNo, tag, extra);
-        public static void SendMessages(DBUtility.PhoneInterface.SendMessageXG sender, DataTable table, int first, int second, int third, int fourth, string billId, string receivers, string userNo, string tag, string extra) => DBUtility.PhoneInterface.MDataService.SetSendMessageXG(sender, table, first, second, third, fourth, billId, receivers, userNo, tag, extra);
+        public static void Send(DBUtility.PhoneInterface.SendMessageXG sender, DataTable table, int first, int second, int third, int fourth, string billId, string receivers, string userNo, string tag, string extra) => DBUtility.MDataService.SetSendMessageXG(sender, table, first, second, third, fourth, billId, receivers, userNo, tag, extra);
+        public static void SendMessages(DBUtility.PhoneInterface.SendMessageXG sender, DataTable table, int first, int second, int third, int fourth, string billId, string receivers, string userNo, string tag, string extra) => DBUtility.MDataService.SetSendMessageXG(sender, table, first, second, third, fourth, billId, receivers, userNo, tag, extra);
     }
 
     public class SingletonHolder0812
@@ -75,22 +75,22 @@ namespace Support
 
     public class SingletonHolder0865
     {
-        public static string BeDispatchWherePower(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
-        public static string Build(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
-        public static string BuildColumn(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
-        public static string BuildCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.EmplClient(field, value);
-        public static string BuildDateCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
-        public static string BuildFilter(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
-        public static string BuildUpSql(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
-        public static string BuildWhere(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.AllReturnDisplay(field, value);
-        public static string FormatCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.EmplClient(field, value);
-        public static string GetCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
-        public static string GetFittingStat(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
-        public static string GetStypeIDWhere(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
-        public static string GetWhereToStr(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
-        public static string GetWord(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
-        public static string Invoke(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.AllReturnDisplay(field, value);
-        public static string SelectValue(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => phone.GetConditionSql(field, value);
+        public static string BeDispatchWherePower(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string Build(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string BuildColumn(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string BuildCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => System.Convert.ToString(phone.EmplClient(field, value));
+        public static string BuildDateCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string BuildFilter(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string BuildUpSql(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string BuildWhere(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => System.Convert.ToString(DBUtility.PhoneInterface.ERPV3DravoZo_98_3.AllReturnDisplay(field, value));
+        public static string FormatCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => System.Convert.ToString(phone.EmplClient(field, value));
+        public static string GetCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string GetFittingStat(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string GetStypeIDWhere(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string GetWhereToStr(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string GetWord(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string Invoke(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => System.Convert.ToString(DBUtility.PhoneInterface.ERPV3DravoZo_98_3.AllReturnDisplay(field, value));
+        public static string SelectValue(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
     }
 
     public class SingletonHolder0873
@@ -220,8 +220,8 @@ namespace Support
 
     public class SingletonHolder1033
     {
-        public static string Get(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.DateType;
-        public static string GetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.DateType;
+        public static string Get(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.typ;
+        public static string GetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.typ;
     }
 
     public class SingletonHolder1036
@@ -231,18 +231,18 @@ namespace Support
 
     public class SingletonHolder1037
     {
-        public static string GetBTypeClassId(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.BTypeID;
-        public static string GetValue(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.BTypeID;
+        public static string GetBTypeClassId(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.BTypeID.ToString();
+        public static string GetValue(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.BTypeID.ToString();
     }
 
     public class SingletonHolder1038
     {
-        public static string GetBillKey(Model.JsonClass.GetBillGatherData model) => model.BillNumberID;
+        public static string GetBillKey(Model.JsonClass.GetBillGatherData model) => model.FTypeID;
     }
 
     public class SingletonHolder104
     {
-        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string billNumberId, string dbName, string billType, string userId) => edition.GetPromoType(billNumberId, dbName, billType, userId);
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string billNumberId, string dbName, string billType, string userId) => System.Convert.ToInt32(DBUtility.WEBEditionName.WebEditionDataAccess.GetPromoType(billNumberId, dbName, billType, userId));
     }
 
     public class SingletonHolder1045
@@ -253,14 +253,14 @@ namespace Support
 
     public class SingletonHolder105
     {
-        public static void Set(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model, string value) => model.DateType = value;
-        public static void SetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model, string value) => model.DateType = value;
+        public static void Set(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model, string value) => model.typ = value;
+        public static void SetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model, string value) => model.typ = value;
     }
 
     public class SingletonHolder106
     {
         public static bool Execute(string name, string value) => name.Contains(value);
-        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject back) => back.BTypeID;
+        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject back) => back.c_id;
     }
 
     public class SingletonHolder1063
@@ -291,36 +291,36 @@ namespace Support
         public static string Get(Model.JsonClass.DispatchUserGetBillObject model) => model.DbName;
         public static string Get(Model.JsonClass.GetBTypeDaySaleModel model) => model.DBName;
         public static string Get(Model.JsonClass.GetDaySaleBTypeList model) => model.ENum;
-        public static string Get(Model.JsonClass.GetDaySalePTypeList model) => model.DbName;
-        public static string Get(Model.JsonClass.GetDispatchBillStatusListModel model) => model.DbName;
+        public static string Get(Model.JsonClass.GetDaySalePTypeList model) => model.DBSourceType;
+        public static string Get(Model.JsonClass.GetDispatchBillStatusListModel model) => model.ucode;
         public static string Get(Model.JsonClass.GetSignDetailBySignID model) => model.DbName;
         public static string Get(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject model) => model.DBName;
         public static string Get(Model.JsonClass.SubmitGraspBillPrintSuccess model) => model.DbName;
         public static string GetCid(Model.JsonClass.GetGoodsNumberRootObject model) => model.DbName;
-        public static string GetCode(Model.JsonClass.GetStockDeliveryOfUnallocatedBillObject model) => model.DbName;
+        public static string GetCode(Model.JsonClass.GetStockDeliveryOfUnallocatedBillObject model) => model.dbname;
         public static string GetCode(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root model) => model.DbName;
-        public static string GetCompanyId(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.DbName;
+        public static string GetCompanyId(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
         public static string GetCompanyId(Model.JsonClass.GetStatsBoardOfETypeVistReportObject model) => model.DbName;
         public static string GetConnection(Model.JsonClass.PTypeRootObject model) => model.DbName;
         public static string GetConnection(Model.JsonClass.SubmitAddOrEditBtype model) => model.databaseName;
-        public static string GetConnectionKey(Model.JsonClass.DispatchBill model) => model.DbName;
-        public static string GetConnectionKey(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.DbName;
-        public static string GetConnectionKey(Model.JsonClass.GetStatsBoardOfInstantSumReportsObject model) => model.DbName;
-        public static string GetConnectionKey(Model.JsonClass.GetWorkBenchBTypeColligateDataObject model) => model.DbName;
+        public static string GetConnectionKey(Model.JsonClass.DispatchBill model) => model.Db;
+        public static string GetConnectionKey(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
+        public static string GetConnectionKey(Model.JsonClass.GetStatsBoardOfInstantSumReportsObject model) => model.Account;
+        public static string GetConnectionKey(Model.JsonClass.GetWorkBenchBTypeColligateDataObject model) => model.AccBook;
         public static string GetConnectionName(Model.JsonClass.PTypeRootObject model) => model.DbName;
         public static string GetConnectionName(Model.JsonClass.TodayDataaRootObject model) => model.DbName;
         public static string GetDBName(Model.JsonClass.DispatchUserGetBillObject model) => model.DbName;
         public static string GetDBName(Model.JsonClass.GetBTypeLendPTypeReportObject model) => model.DBName;
-        public static string GetDBName(Model.JsonClass.GetWorkBenchBTypeColligateDataObject model) => model.DbName;
+        public static string GetDBName(Model.JsonClass.GetWorkBenchBTypeColligateDataObject model) => model.AccBook;
         public static string GetDatabase(Model.JsonClass.GetCostReportRootObject model) => model.DBNum;
-        public static string GetDatabase(Model.JsonClass.GetDaySalePTypeList model) => model.DbName;
+        public static string GetDatabase(Model.JsonClass.GetDaySalePTypeList model) => model.DBSourceType;
         public static string GetDatabase(Model.JsonClass.GetGoodsNumberRootObject model) => model.DbName;
         public static string GetDatabase(Model.JsonClass.GetSaleDetailReportRootObject model) => model.DbName;
         public static string GetDatabase(Model.JsonClass.GetSignDetailBySignID model) => model.DbName;
         public static string GetDatabase(Model.JsonClass.PTypeRootObject model) => model.DbName;
         public static string GetDatabaseId(Model.JsonClass.GetDaySaleBTypeList model) => model.ENum;
-        public static string GetDatabaseName(Model.JsonClass.DispatchBill model) => model.DbName;
-        public static string GetDbKey(Model.JsonClass.GetDispatchBillListModel model) => model.DbName;
+        public static string GetDatabaseName(Model.JsonClass.DispatchBill model) => model.Db;
+        public static string GetDbKey(Model.JsonClass.GetDispatchBillListModel model) => model.UserCode;
         public static string GetDbKey(Model.JsonClass.GetGetVipCardTypeListObject model) => model.DbName;
         public static string GetDbKey(Model.PubInterModel model) => model.DBName;
         public static string GetDbKey(Model.JsonClass.SubmitAddOrEditBtype model) => model.databaseName;
@@ -329,14 +329,14 @@ namespace Support
         public static string GetDbName(Model.JsonClass.GetBTypeHasDataImageType model) => model.DbName;
         public static string GetDbName(Model.JsonClass.GetBTypeLendPTypeReportObject model) => model.DBName;
         public static string GetDbName(Model.JsonClass.GetBalanceSheetReport model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.GetBillCodeModel model) => model.DbName;
+        public static string GetDbName(Model.JsonClass.GetBillCodeModel model) => model.userCode;
         public static string GetDbName(Model.JsonClass.GetBillDateorPersonRootObject model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.GetCollectionTotalSumReportObj model) => model.DbName;
+        public static string GetDbName(Model.JsonClass.GetCollectionTotalSumReportObj model) => model.Account;
         public static string GetDbName(Model.JsonClass.GetIncomeStatementReport model) => model.DbName;
         public static string GetDbName(Model.JsonClass.GetPTypeHistorySaleReportObject model) => model.DbName;
         public static string GetDbName(Model.JsonClass.GetPTypeImageRootListObject model) => model.DbName;
         public static string GetDbName(Model.JsonClass.GetStockAreaReportRootObject model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.GetStockDetailReportRootObject model) => model.DbName;
+        public static string GetDbName(Model.JsonClass.GetStockDetailReportRootObject model) => model.DBName;
         public static string GetDbName(Model.JsonClass.LookBTypeNoteRootObject model) => model.DbName;
         public static string GetDbName(Model.JsonClass.PTypeRootObject model) => model.DbName;
         public static string GetDbName(Model.JsonClass.SubmitAddOrEditBtype model) => model.databaseName;
@@ -345,39 +345,39 @@ namespace Support
         public static string GetParameterId(Model.JsonClass.GetManufactureBillQueryOfBillHead model) => model.DbName;
         public static string GetParameterId(Model.JsonClass.GetOrderCallBodyList model) => model.DbName;
         public static string GetServiceAddress(Model.JsonClass.GetUserCloudPrintTeamPrinterListObj model) => model.DbName;
-        public static string GetSource(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.DbName;
+        public static string GetSource(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
         public static string GetSource(Model.JsonClass.GetStatsBoardOfETypeVistReportObject model) => model.DbName;
-        public static string GetSource(Model.JsonClass.SubmitStockDeliveryByAllocatedObject model) => model.DbName;
+        public static string GetSource(Model.JsonClass.SubmitStockDeliveryByAllocatedObject model) => model.AccountCode;
         public static string GetToken(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.DbName;
         public static string GetToken(Model.JsonClass.GetBillGatherData model) => model.DBName;
-        public static string GetUid(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.DbName;
-        public static string GetUserCode(Model.JsonClass.GetDispatchBillListModel model) => model.DbName;
-        public static string GetUserName(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.DbName;
-        public static string GetUserName(Model.JsonClass.GetStatsBoardOfInstantSumReportsObject model) => model.DbName;
-        public static string GetUserNo(Model.JsonClass.GetDispatchBillListModel model) => model.DbName;
+        public static string GetUid(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
+        public static string GetUserCode(Model.JsonClass.GetDispatchBillListModel model) => model.UserCode;
+        public static string GetUserName(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
+        public static string GetUserName(Model.JsonClass.GetStatsBoardOfInstantSumReportsObject model) => model.Account;
+        public static string GetUserNo(Model.JsonClass.GetDispatchBillListModel model) => model.UserCode;
         public static string GetUserNo(Model.JsonClass.GetGetVipCardTypeListObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.BillBodyGetPTypeSerialObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.DispatchBill model) => model.DbName;
+        public static string GetValue(Model.JsonClass.DispatchBill model) => model.Db;
         public static string GetValue(Model.JsonClass.DispatchUserGetBillObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetApprovedRootObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetAuditBillQty model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetBTypeAPARTotalObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetBTypeDaySaleModel model) => model.DBName;
-        public static string GetValue(Model.JsonClass.GetCollectionTotalSumReportObj model) => model.DbName;
+        public static string GetValue(Model.JsonClass.GetCollectionTotalSumReportObj model) => model.Account;
         public static string GetValue(Model.JsonClass.GetDaySaleBTypeList model) => model.ENum;
-        public static string GetValue(Model.JsonClass.GetDaySalePTypeList model) => model.DbName;
+        public static string GetValue(Model.JsonClass.GetDaySalePTypeList model) => model.DBSourceType;
         public static string GetValue(Model.JsonClass.GetDispatchShareUrlObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetEmployeeSaleReportRootObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetFunctionHelpDescriptionObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetGoodsNumberRootObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject model) => model.DbName;
+        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject model) => model.companyID;
         public static string GetValue(Model.JsonClass.GetOrderReportOfETypeObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetPTypeStockCargoQtyObject model) => model.BaseAcc;
         public static string GetValue(Model.JsonClass.GetSaleDetailReportRootObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetSaleTopDataListRootObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetSignDetailBySignID model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.DbName;
+        public static string GetValue(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
         public static string GetValue(Model.JsonClass.GetStockDeliveryOfAllocatedBillObject model) => model.DataBaseName;
         public static string GetValue(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject model) => model.DBName;
         public static string GetValue(Model.JsonClass.GetStockDeliveryOfDeliveredBillObject model) => model.DataBaseName;
@@ -401,8 +401,8 @@ namespace Support
 
     public class SingletonHolder1093
     {
-        public static string GetBeginDate(Model.JsonClass.GetATypeTotalDetailReportRootObject model) => model.BeginDate;
-        public static string GetValue(Model.JsonClass.GetATypeTotalDetailReportRootObject model) => model.BeginDate;
+        public static string GetBeginDate(Model.JsonClass.GetATypeTotalDetailReportRootObject model) => model.StartTime;
+        public static string GetValue(Model.JsonClass.GetATypeTotalDetailReportRootObject model) => model.StartTime;
     }
 
     public class SingletonHolder1094
@@ -429,12 +429,12 @@ namespace Support
 
     public class SingletonHolder111
     {
-        public static bool Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string billNumberId, string dbName, string billType, string userId) => edition.IsRecharge(billNumberId, dbName, billType, userId);
+        public static bool Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string billNumberId, string dbName, string billType, string userId) => DBUtility.WEBEditionName.WebEditionDataAccess.IsRecharge(billNumberId, dbName, billType, userId);
     }
 
     public class SingletonHolder1112
     {
-        public static string GetSearchNo(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.SearchNo;
+        public static string GetSearchNo(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.Number;
     }
 
     public class SingletonHolder1118
@@ -449,8 +449,8 @@ namespace Support
 
     public class SingletonHolder1125
     {
-        public static string GetSearchValue(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.PTypeID;
-        public static string GetValue(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.PTypeID;
+        public static string GetSearchValue(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.PTypeID.ToString();
+        public static string GetValue(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.PTypeID.ToString();
     }
 
     public class SingletonHolder1127
@@ -502,8 +502,8 @@ namespace Support
 
     public class SingletonHolder116
     {
-        public static string Get(Model.JsonClass.GetProcurementSupplierStatObject back) => back.startTime;
-        public static string GetValue(Model.JsonClass.GetProcurementSupplierStatObject back) => back.startTime;
+        public static string Get(Model.JsonClass.GetProcurementSupplierStatObject back) => back.beginDate;
+        public static string GetValue(Model.JsonClass.GetProcurementSupplierStatObject back) => back.beginDate;
     }
 
     public class SingletonHolder1166
@@ -596,7 +596,7 @@ namespace Support
 
     public class SingletonHolder1258
     {
-        public static string GetOrder(Model.JsonClass.GetZENMEFENUserPtypeModel model) => model.OrderBy;
+        public static string GetOrder(Model.RalmevelZenmefenModel.GetZENMEFENUserPtypeModel model) => model.ParID;
     }
 
     public class SingletonHolder1262
@@ -629,7 +629,7 @@ namespace Support
 
     public class SingletonHolder1283
     {
-        public static string GetKey(Model.JsonClass.GetOrderCallBodyList json) => json.BillNumberID;
+        public static string GetKey(Model.JsonClass.GetOrderCallBodyList json) => json.BillCode;
     }
 
     public class SingletonHolder1285
@@ -644,7 +644,7 @@ namespace Support
 
     public class SingletonHolder502
     {
-        public static bool Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string billNumberId, string dbName, string billType, string userId) => edition.IsPromotionsXT(billNumberId, dbName, billType, userId);
+        public static bool Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string billNumberId, string dbName, string billType, string userId) => DBUtility.WEBEditionName.WebEditionDataAccess.IsPromotionsXT(billNumberId, dbName, billType, userId);
     }
 
     public class SingletonHolder1294
@@ -697,7 +697,7 @@ namespace Support
 
     public class SingletonHolder132
     {
-        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => edition.ImportSecondPorcess(id, value, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => DBUtility.WEBEditionName.IxreDex_12_0.ImportSecondPorcess(id, value, dbName);
     }
 
     public class SingletonHolder1322
@@ -729,7 +729,7 @@ namespace Support
 
     public class SingletonHolder1342
     {
-        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject back) => back.ETypeID;
+        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject back) => back.orderStaffID;
     }
 
     public class SingletonHolder1346
@@ -739,7 +739,7 @@ namespace Support
 
     public class SingletonHolder1352
     {
-        public static string BuildCondition(DBUtility.WEBEditionName.BaseWEBEditionName edition, bool state, string table, string field, string value) => DBUtility.WEBEditionName.Lookups.DBHelper.GetNWZBle1SaleSQL(edition, state, table, field, value);
+        public static string BuildCondition(DBUtility.WEBEditionName.BaseWEBEditionName edition, bool state, string table, string field, string value) => DBUtility.DBHelper.GetNWZBle1SaleSQL(edition, state, table, field, value);
     }
 
     public class SingletonHolder1358
@@ -750,7 +750,7 @@ namespace Support
 
     public class SingletonHolder136
     {
-        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject back) => back.Creator;
+        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject back) => back.userID;
     }
 
     public class SingletonHolder135

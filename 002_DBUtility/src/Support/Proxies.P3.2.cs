@@ -21,8 +21,8 @@ namespace Support
 
     public class SingletonHolder1376
     {
-        public static string Get(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.ChannelType;
-        public static string GetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.ChannelType;
+        public static string Get(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.Cid;
+        public static string GetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.Cid;
     }
 
     public class SingletonHolder1386
@@ -43,7 +43,7 @@ namespace Support
 
     public class SingletonHolder1415
     {
-        public static string GetValue(Model.JsonClass.GetInventoryWarnReportObject model) => model.Type;
+        public static string GetValue(Model.JsonClass.GetInventoryWarnReportObject model) => model.ReqListType;
     }
 
     public class SingletonHolder1426
@@ -102,8 +102,8 @@ namespace Support
 
     public class SingletonHolder1472
     {
-        public static int GetPageSize(Model.JsonClass.BelratorSelector model) => System.Convert.ToInt32(model.PageSize);
-        public static object GetValue(Model.JsonClass.BelratorSelector model) => model.PageSize;
+        public static int GetPageSize(Model.Web_Query.BelratorSelector model) => System.Convert.ToInt32(model.PageSize);
+        public static object GetValue(Model.Web_Query.BelratorSelector model) => model.PageSize;
     }
 
     public class SingletonHolder1482
@@ -113,8 +113,8 @@ namespace Support
 
     public class SingletonHolder162
     {
-        public static int GetPageIndex(Model.JsonClass.BelratorSelector model) => System.Convert.ToInt32(model.PageIndex);
-        public static object GetValue(Model.JsonClass.BelratorSelector model) => model.PageIndex;
+        public static int GetPageIndex(Model.Web_Query.BelratorSelector model) => System.Convert.ToInt32(model.PageIndex);
+        public static object GetValue(Model.Web_Query.BelratorSelector model) => model.PageIndex;
     }
 
     public class SingletonHolder18
@@ -156,7 +156,7 @@ namespace Support
 
     public class SingletonHolder29
     {
-        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject back) => back.KTypeID;
+        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject back) => back.wareHouseID;
     }
 
     public class SingletonHolder32
@@ -212,7 +212,7 @@ namespace Support
 
     public class SingletonHolder572
     {
-        public static string GetValue(Model.JsonClass.GetCheckDownLoadStateObject model) => model.UserID;
+        public static string GetValue(Model.JsonClass.GetCheckDownLoadStateObject model) => model.ProCode;
     }
 
     public class SingletonHolder582
@@ -233,7 +233,7 @@ namespace Support
 
     public class SingletonHolder632
     {
-        public static string Get(Model.JsonClass.GetStockDeliveryOfUnallocatedBillObject model) => model.DateEnd;
+        public static string Get(Model.JsonClass.GetStockDeliveryOfUnallocatedBillObject model) => model.EndDate;
     }
 
     public class SingletonHolder66
@@ -254,13 +254,13 @@ namespace Support
 
     public class SingletonHolder732
     {
-        public static string GetOption(Model.JsonClass.GetCollectionTotalSumReportObj back) => back.state;
-        public static string GetValue(Model.JsonClass.GetCollectionTotalSumReportObj back) => back.state;
+        public static string GetOption(Model.JsonClass.GetCollectionTotalSumReportObj back) => back.QueryType;
+        public static string GetValue(Model.JsonClass.GetCollectionTotalSumReportObj back) => back.QueryType;
     }
 
     public class SingletonHolder742
     {
-        public static string GetValue(Model.JsonClass.GetOrderReportOfETypeObject back) => back.EType;
+        public static string GetValue(Model.JsonClass.GetOrderReportOfETypeObject back) => back.EID;
     }
 
     public class SingletonHolder76
@@ -329,7 +329,7 @@ namespace Support
 
     public class SingletonHolder0344
     {
-        public static void ReportLogger(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string statWay) => phone.SetBasicStat(dbName, statWay);
+        public static void ReportLogger(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string statWay) => DBUtility.PhoneInterface.ERPA8Top_98_3.SetBasicStat(dbName, statWay);
     }
 
     public class SingletonHolder047
@@ -354,7 +354,7 @@ namespace Support
 
     public class SingletonHolder0482
     {
-        public static string GetBeginDate(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.BeginDate;
+        public static string GetBeginDate(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.StartDate;
     }
 
     public class SingletonHolder0483
