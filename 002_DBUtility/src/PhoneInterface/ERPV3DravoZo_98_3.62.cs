@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
                 pr[Support.IntConstants.GetInt(307532)] = Support.Marker058.GetValue(model);
                 pr[Support.IntConstants.GetInt(307536)] = firstOption;
                 string sql = Support.SingletonSentinel039.BuildSql(sqlTemplate, pr);
-                result = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(model))), sql), Support.IntConstants.GetInt(307540));
+                result = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(model)), sql)), Support.IntConstants.GetInt(307540));
             }
             return result;
         }
@@ -43,7 +43,7 @@ namespace DBUtility.PhoneInterface
             {
                 GetSQLString = Support.DefaultHolder44.Format(Support.StringTable.GetString(4861022), BillTypeID, BillID);
             }
-            return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName)), GetSQLString), Support.IntConstants.GetInt(307544));
+            return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), GetSQLString)), Support.IntConstants.GetInt(307544));
         }
 
         public override DataTable GetSendMessageDispatchInfo(DispatchUserGetBillObject model)
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
                 pr[Support.IntConstants.GetInt(307572)] = Support.Marker058.GetValue(model);
                 pr[Support.IntConstants.GetInt(307576)] = firstOption;
                 string sql = Support.SingletonSentinel039.BuildSql(sqlTemplate, pr);
-                result = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(model))), sql), Support.IntConstants.GetInt(307580));
+                result = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(model)), sql)), Support.IntConstants.GetInt(307580));
             }
             return result;
         }
@@ -117,7 +117,7 @@ namespace DBUtility.PhoneInterface
             }
             sql = Support.HollowEmber.Build(this, Support.StringTable.GetString(496373), Support.SingletonHolder1074.GetValue(back), condition, extraCondition, field1, field2, field3, field4, field5, field6, field7);
             sql = Support.SingletonHolder0104.Append(sql, Support.SingletonSentinel039.BuildSql(Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(4992304), listFilter, Support.StringTable.GetString(4997194)), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(307712))));
-            return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(back))), Support.InstanceHolder0132.ToStringValue(sql)), Support.IntConstants.GetInt(307716));
+            return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(back)), Support.InstanceHolder0132.ToStringValue(sql))), Support.IntConstants.GetInt(307716));
         }
     }
 }

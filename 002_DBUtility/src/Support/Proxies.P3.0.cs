@@ -267,8 +267,8 @@ namespace Support
 
     public class SingletonHolder0284
     {
-        public static string Get(Model.JsonClass.GetDaySaleBTypeList back) => back.WUserID;
-        public static string GetValue(Model.JsonClass.GetDaySaleBTypeList back) => back.WUserID;
+        public static string Get(Model.JsonClass.GetDaySaleBTypeList back) => back.BNum;
+        public static string GetValue(Model.JsonClass.GetDaySaleBTypeList back) => back.BNum;
     }
 
     public class SingletonHolder0295

@@ -290,7 +290,7 @@ namespace Support
     {
         public static string Get(Model.JsonClass.DispatchUserGetBillObject model) => model.DbName;
         public static string Get(Model.JsonClass.GetBTypeDaySaleModel model) => model.DBName;
-        public static string Get(Model.JsonClass.GetDaySaleBTypeList model) => model.ENum;
+        public static string Get(Model.JsonClass.GetDaySaleBTypeList model) => model.DBSourceType;
         public static string Get(Model.JsonClass.GetDaySalePTypeList model) => model.DBSourceType;
         public static string Get(Model.JsonClass.GetDispatchBillStatusListModel model) => model.ucode;
         public static string Get(Model.JsonClass.GetSignDetailBySignID model) => model.DbName;
@@ -318,7 +318,7 @@ namespace Support
         public static string GetDatabase(Model.JsonClass.GetSaleDetailReportRootObject model) => model.DbName;
         public static string GetDatabase(Model.JsonClass.GetSignDetailBySignID model) => model.DbName;
         public static string GetDatabase(Model.JsonClass.PTypeRootObject model) => model.DbName;
-        public static string GetDatabaseId(Model.JsonClass.GetDaySaleBTypeList model) => model.ENum;
+        public static string GetDatabaseId(Model.JsonClass.GetDaySaleBTypeList model) => model.DBSourceType;
         public static string GetDatabaseName(Model.JsonClass.DispatchBill model) => model.Db;
         public static string GetDbKey(Model.JsonClass.GetDispatchBillListModel model) => model.UserCode;
         public static string GetDbKey(Model.JsonClass.GetGetVipCardTypeListObject model) => model.DbName;
@@ -364,7 +364,7 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetBTypeAPARTotalObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetBTypeDaySaleModel model) => model.DBName;
         public static string GetValue(Model.JsonClass.GetCollectionTotalSumReportObj model) => model.Account;
-        public static string GetValue(Model.JsonClass.GetDaySaleBTypeList model) => model.ENum;
+        public static string GetValue(Model.JsonClass.GetDaySaleBTypeList model) => model.DBSourceType;
         public static string GetValue(Model.JsonClass.GetDaySalePTypeList model) => model.DBSourceType;
         public static string GetValue(Model.JsonClass.GetDispatchShareUrlObject model) => model.DbName;
         public static string GetValue(Model.JsonClass.GetEmployeeSaleReportRootObject model) => model.DbName;
