@@ -45,22 +45,6 @@ namespace Support
         public static System.Threading.Thread GetValue() => System.Threading.Thread.CurrentThread;
     }
 
-    public class SingletonHolder0042
-    {
-        public static string Get(Model.JsonClass.BillMulBrandList item) => item.BarBill;
-    }
-
-    public class SingletonHolder0046
-    {
-        public static string Get(Model.Web_Query.Query_DispathBillSet db) => db.CarLoadIDs;
-        public static string GetValue(Model.Web_Query.Query_DispathBillSet db) => db.CarLoadIDs;
-    }
-
-    public class SingletonHolder0055
-    {
-        public static string GetSearchType(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.SearchType;
-    }
-
     public class SingletonHolder0063
     {
         public static string GetValue(Model.JsonClass.LookBTypeNoteRootObject m) => m.Enum;
@@ -103,11 +87,6 @@ namespace Support
         public static string WrapSql(string text, string value) => text + value;
     }
 
-    public class SingletonHolder011
-    {
-        public static DataTable Load(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => phone.GetFeiYongCYList(dbName, where);
-    }
-
     public class SingletonHolder0116
     {
         public static string ToStringFromRef(ref int value) => value.ToString();
@@ -126,12 +105,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.VoucherType;
     }
 
-    public class SingletonHolder0133
-    {
-        public static string GetShopId(Model.JsonClass.GetGoodsNumberRootObject back) => back.KTypeID;
-        public static string GetValue(Model.JsonClass.GetGoodsNumberRootObject back) => back.KTypeID;
-    }
-
     public class SingletonHolder0142
     {
         public static string[] Split(string text, char[] separators) => text.Split(separators);
@@ -148,13 +121,6 @@ namespace Support
     {
         public static object GetKeyword(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.OtherClass;
         public static object GetValue(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.OtherClass;
-    }
-
-    public class SingletonHolder0155
-    {
-        public static string Get(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport model) => model.KTypeID;
-        public static string GetValue(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport model) => model.KTypeID;
-        public static string GetWarehouseId(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport model) => model.KTypeID;
     }
 
     public class SingletonHolder0156
@@ -298,11 +264,6 @@ namespace Support
         public static string[] GetFieldNames(DBUtility.WEBEditionName.BaseWEBEditionName edition, string dbName) => DBUtility.WEBEditionName.ERPA8Top_98_3.GetPointDisplayNameString(dbName);
     }
 
-    public class SingletonHolder033
-    {
-        public static DBUtility.PhoneInterface.BasePhoneInterface Invoke(string editionName) => DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(editionName);
-    }
-
     public class SingletonHolder0332
     {
         public static Dictionary<string, object> Create() => new Dictionary<string, object>();
@@ -327,11 +288,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.LookBTypeNoteRootObject m) => m.EnumName;
     }
 
-    public class SingletonHolder0374
-    {
-        public static string GetSortField(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.SortField;
-    }
-
     public class SingletonHolder0382
     {
         public static string Get(Model.Web_Query.Query_CarLoadBillIndex clbi) => clbi.THStartTime;
@@ -345,11 +301,6 @@ namespace Support
     public class SingletonHolder0406
     {
         public static int IndexOf(string text, string value) => text.IndexOf(value);
-    }
-
-    public class SingletonHolder0410
-    {
-        public static void SetValue(Model.JsonClass.GetEmployeeSaleReportRootObject m, string value) => m.StatWay = value;
     }
 
     public class SingletonHolder0414
@@ -389,12 +340,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject m) => m.WareHouseId;
     }
 
-    public class SingletonHolder0466
-    {
-        public static DataTable BuildTable(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => phone.GetGoodsstocksCYList(dbName, where);
-        public static DataTable Load(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => phone.GetGoodsstocksCYList(dbName, where);
-    }
-
     public class SingletonHolder0473
     {
         public static int IndexOf(string text, char value) => text.IndexOf(value);
@@ -413,24 +358,6 @@ namespace Support
         public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => DBUtility.WEBEditionName.IxreDex_12_0.ImportFourthPorcess(id, value, dbName);
     }
 
-    public class SingletonHolder0503
-    {
-        public static string DateToString(ref System.DateTime value) => value.ToString();
-        public static string Format(ref System.DateTime value) => value.ToString();
-        public static string FormatDate(ref System.DateTime value) => value.ToString();
-        public static string FormatDateTime(ref System.DateTime value) => value.ToString();
-        public static string ToDateString(ref System.DateTime value) => value.ToString();
-        public static string ToText(ref System.DateTime value) => value.ToString();
-        public static string Invoke(ref System.DateTime value) => value.ToString();
-        public static DBUtility.WEBEditionName.BaseWEBEditionName Get(string editionName) => DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion(editionName);
-        public static DBUtility.WEBEditionName.BaseWEBEditionName Invoke(string editionName) => DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion(editionName);
-    }
-
-    public class SingletonHolder0506
-    {
-        public static string GetValue(Model.JsonClass.GetEmployeeSaleReportRootObject m) => m.OrderType;
-    }
-
     public class SingletonHolder0510
     {
         public static System.DateTime ToDateTime(System.DateTime value) => System.Convert.ToDateTime(value);
@@ -439,12 +366,6 @@ namespace Support
     public class SingletonHolder0522
     {
         public static bool Exists(DBUtility.DbHelperSQL helper, string sql) => helper.Exists(sql);
-    }
-
-    public class SingletonHolder0533
-    {
-        public static string GetSecondKey(Model.JsonClass.TodayDataaRootObject back) => back.ShopID;
-        public static string GetUserId(Model.JsonClass.TodayDataaRootObject back) => back.UserID;
     }
 
     public class SingletonHolder0543
@@ -510,11 +431,6 @@ namespace Support
         public static double GetTotalSeconds(ref System.TimeSpan span) => span.TotalSeconds;
     }
 
-    public class SingletonHolder0602
-    {
-        public static void SetValue(Model.JsonClass.GetBalanceSheetReport model, string value) => model.ShowZero = value;
-    }
-
     public class SingletonHolder0606
     {
         public static string ToJson(DataTable table) => Newtonsoft.Json.JsonConvert.SerializeObject(table);
@@ -532,19 +448,9 @@ namespace Support
         public static string GetValue(Model.Web_Query.Query_DispathBillSet db) => db.BillDate_End;
     }
 
-    public class SingletonHolder0615
-    {
-        public static void SetValue(Model.JsonClass.GetIncomeStatementReport model, string value) => model.ShowZero = value;
-    }
-
     public class SingletonHolder0626
     {
         public static string GetCustomerCode(Model.BelratorUpdateCustomerObject cus) => cus.btypeno;
-    }
-
-    public class SingletonHolder0634
-    {
-        public static string GetValue(Model.JsonClass.GetStockAreaReportRootObject m) => m.CTMType;
     }
 
     public class SingletonHolder0636
@@ -599,17 +505,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.BillBodyGetPTypeSerialObject m) => m.SalesOrderIDs;
     }
 
-    public class SingletonHolder0713
-    {
-        public static void Execute(System.AppDomain domain, System.ResolveEventHandler handler) => domain.ResourceResolve += handler;
-        public static string Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string cycle) => ((DBUtility.WEBEditionName.ERPV3DravoZo_98_3)edition).GetPromoCycle(cycle);
-    }
-
-    public class SingletonHolder0752
-    {
-        public static string GetValue(Model.JsonClass.GetAuditBillQty model) => model.EndDate;
-    }
-
     public class SingletonHolder0753
     {
         public static object GetPageIndex(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.PageIndex;
@@ -632,11 +527,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.BillType;
     }
 
-    public class SingletonHolder0775
-    {
-        public static string Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string cycle) => ((DBUtility.WEBEditionName.DraviDexV40)edition).GetPromoCycle(cycle);
-    }
-
     public class SingletonHolder078
     {
         public static void Set(Model.JsonClass.GetBTypeDaySaleModel back, string value) => back.StoreID = value;
@@ -654,11 +544,6 @@ namespace Support
     {
         public static Model.Belrator_UpimageModel Create() => new Model.Belrator_UpimageModel();
         public static Model.Belrator_UpimageModel CreateModel() => new Model.Belrator_UpimageModel();
-    }
-
-    public class SingletonHolder0792
-    {
-        public static System.DateTime GetDate(Model.JsonClass.GetBillCodeModel model) => System.Convert.ToDateTime(model.BillDate);
     }
 
     public class SingletonHolder0796

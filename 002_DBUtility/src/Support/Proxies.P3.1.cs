@@ -33,11 +33,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetDaySalePTypeList model) => model.QueryType;
     }
 
-    public class SingletonHolder0824
-    {
-        public static string GetMapBtypeLoadOut(DBUtility.WEBEditionName.IxreDex_12_0 edition, Model.Web_Query.Query_CarLoadBtypeSummary clbs, string dispatchBillType, ref string strWhere, ref string strWhere2, string dbName) => edition.GetSearchMapPointBody(clbs, dispatchBillType, ref strWhere, ref strWhere2, dbName);
-    }
-
     public class SingletonHolder0832
     {
         public static void Assign(Model.Belrator_UpimageModel model, string value) => model.dm = value;
@@ -58,12 +53,6 @@ namespace Support
     public class SingletonHolder084
     {
         public static string GetKey(Model.JsonClass.GetCostReportRootObject back) => back.YEAR;
-    }
-
-    public class SingletonHolder0853
-    {
-        public static string GetExtra(Model.JsonClass.UnitList unit) => unit.Extra;
-        public static string Invoke(Model.JsonClass.UnitList unit) => unit.Extra;
     }
 
     public class SingletonHolder0856
@@ -93,12 +82,6 @@ namespace Support
         public static string SelectValue(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
     }
 
-    public class SingletonHolder0873
-    {
-        public static string Get(Model.Web_Query.Query_DispathBillSet db) => db.Mobiles;
-        public static string GetValue(Model.Web_Query.Query_DispathBillSet db) => db.Mobiles;
-    }
-
     public class SingletonHolder0883
     {
         public static void Set(Model.CloudPrintARAP model, string value) => model.BeforeARAPTotal = value;
@@ -123,11 +106,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.DispatchUserGetBillObject model) => model.BillTypeID;
     }
 
-    public class SingletonHolder0904
-    {
-        public static DataTable Load(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => ((DBUtility.PhoneInterface.ERPA8Top_98_3)phone).GetBelrator_CommentCYList(dbName, where);
-    }
-
     public class SingletonHolder091
     {
         public static string GetOperatorId(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport model) => model.ZENMEFENUserID;
@@ -144,11 +122,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.BillBodyGetPTypeSerialObject m) => m.SalesOrders;
     }
 
-    public class SingletonHolder0934
-    {
-        public static DataTable Load(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => ((DBUtility.PhoneInterface.ERPA8Top_98_3)phone).GetGroupSalePTypeCYList(dbName, where);
-    }
-
     public class SingletonHolder097
     {
         public static void Set(Model.JsonClass.GetProcurementSupplierStatObject back, string value) => back.StatWay = value;
@@ -158,11 +131,6 @@ namespace Support
     public class SingletonHolder0973
     {
         public static string GetValue(Model.JsonClass.GetApprovedRootObject model) => model.FUserID;
-    }
-
-    public class SingletonHolder0976
-    {
-        public static DataTable Load(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => ((DBUtility.PhoneInterface.ERPA8Top_98_3)phone).GetBillBusineTypeCYList(dbName, where);
     }
 
     public class SingletonHolder0982
@@ -286,114 +254,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetStockAreaReportRootObject m) => m.STypeID;
     }
 
-    public class SingletonHolder1074
-    {
-        public static string Get(Model.JsonClass.DispatchUserGetBillObject model) => model.DbName;
-        public static string Get(Model.JsonClass.GetBTypeDaySaleModel model) => model.DBName;
-        public static string Get(Model.JsonClass.GetDaySaleBTypeList model) => model.DBSourceType;
-        public static string Get(Model.JsonClass.GetDaySalePTypeList model) => model.DBSourceType;
-        public static string Get(Model.JsonClass.GetDispatchBillStatusListModel model) => model.ucode;
-        public static string Get(Model.JsonClass.GetSignDetailBySignID model) => model.DbName;
-        public static string Get(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject model) => model.DBName;
-        public static string Get(Model.JsonClass.SubmitGraspBillPrintSuccess model) => model.DbName;
-        public static string GetCid(Model.JsonClass.GetGoodsNumberRootObject model) => model.DbName;
-        public static string GetCode(Model.JsonClass.GetStockDeliveryOfUnallocatedBillObject model) => model.dbname;
-        public static string GetCode(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root model) => model.DbName;
-        public static string GetCompanyId(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
-        public static string GetCompanyId(Model.JsonClass.GetStatsBoardOfETypeVistReportObject model) => model.DbName;
-        public static string GetConnection(Model.JsonClass.PTypeRootObject model) => model.DbName;
-        public static string GetConnection(Model.JsonClass.SubmitAddOrEditBtype model) => model.databaseName;
-        public static string GetConnectionKey(Model.JsonClass.DispatchBill model) => model.Db;
-        public static string GetConnectionKey(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
-        public static string GetConnectionKey(Model.JsonClass.GetStatsBoardOfInstantSumReportsObject model) => model.Account;
-        public static string GetConnectionKey(Model.JsonClass.GetWorkBenchBTypeColligateDataObject model) => model.AccBook;
-        public static string GetConnectionName(Model.JsonClass.PTypeRootObject model) => model.DbName;
-        public static string GetConnectionName(Model.JsonClass.TodayDataaRootObject model) => model.DbName;
-        public static string GetDBName(Model.JsonClass.DispatchUserGetBillObject model) => model.DbName;
-        public static string GetDBName(Model.JsonClass.GetBTypeLendPTypeReportObject model) => model.DBName;
-        public static string GetDBName(Model.JsonClass.GetWorkBenchBTypeColligateDataObject model) => model.AccBook;
-        public static string GetDatabase(Model.JsonClass.GetCostReportRootObject model) => model.DBNum;
-        public static string GetDatabase(Model.JsonClass.GetDaySalePTypeList model) => model.DBSourceType;
-        public static string GetDatabase(Model.JsonClass.GetGoodsNumberRootObject model) => model.DbName;
-        public static string GetDatabase(Model.JsonClass.GetSaleDetailReportRootObject model) => model.DbName;
-        public static string GetDatabase(Model.JsonClass.GetSignDetailBySignID model) => model.DbName;
-        public static string GetDatabase(Model.JsonClass.PTypeRootObject model) => model.DbName;
-        public static string GetDatabaseId(Model.JsonClass.GetDaySaleBTypeList model) => model.DBSourceType;
-        public static string GetDatabaseName(Model.JsonClass.DispatchBill model) => model.Db;
-        public static string GetDbKey(Model.JsonClass.GetDispatchBillListModel model) => model.UserCode;
-        public static string GetDbKey(Model.JsonClass.GetGetVipCardTypeListObject model) => model.DbName;
-        public static string GetDbKey(Model.PubInterModel model) => model.DBName;
-        public static string GetDbKey(Model.JsonClass.SubmitAddOrEditBtype model) => model.databaseName;
-        public static string GetDbKey(Model.JsonClass.TodayDataaRootObject model) => model.DbName;
-        public static string GetDbKind(Model.JsonClass.GetSerialBillRootObject model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.GetBTypeHasDataImageType model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.GetBTypeLendPTypeReportObject model) => model.DBName;
-        public static string GetDbName(Model.JsonClass.GetBalanceSheetReport model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.GetBillCodeModel model) => model.userCode;
-        public static string GetDbName(Model.JsonClass.GetBillDateorPersonRootObject model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.GetCollectionTotalSumReportObj model) => model.Account;
-        public static string GetDbName(Model.JsonClass.GetIncomeStatementReport model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.GetPTypeHistorySaleReportObject model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.GetPTypeImageRootListObject model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.GetStockAreaReportRootObject model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.GetStockDetailReportRootObject model) => model.DBName;
-        public static string GetDbName(Model.JsonClass.LookBTypeNoteRootObject model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.PTypeRootObject model) => model.DbName;
-        public static string GetDbName(Model.JsonClass.SubmitAddOrEditBtype model) => model.databaseName;
-        public static string GetParameterId(Model.JsonClass.GetCheckPhoneBTypeObject model) => model.DbName;
-        public static string GetParameterId(Model.JsonClass.GetManufactureBillQueryOfBillBody model) => model.DbName;
-        public static string GetParameterId(Model.JsonClass.GetManufactureBillQueryOfBillHead model) => model.DbName;
-        public static string GetParameterId(Model.JsonClass.GetOrderCallBodyList model) => model.DbName;
-        public static string GetServiceAddress(Model.JsonClass.GetUserCloudPrintTeamPrinterListObj model) => model.DbName;
-        public static string GetSource(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
-        public static string GetSource(Model.JsonClass.GetStatsBoardOfETypeVistReportObject model) => model.DbName;
-        public static string GetSource(Model.JsonClass.SubmitStockDeliveryByAllocatedObject model) => model.AccountCode;
-        public static string GetToken(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.DbName;
-        public static string GetToken(Model.JsonClass.GetBillGatherData model) => model.DBName;
-        public static string GetUid(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
-        public static string GetUserCode(Model.JsonClass.GetDispatchBillListModel model) => model.UserCode;
-        public static string GetUserName(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
-        public static string GetUserName(Model.JsonClass.GetStatsBoardOfInstantSumReportsObject model) => model.Account;
-        public static string GetUserNo(Model.JsonClass.GetDispatchBillListModel model) => model.UserCode;
-        public static string GetUserNo(Model.JsonClass.GetGetVipCardTypeListObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.BillBodyGetPTypeSerialObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.DispatchBill model) => model.Db;
-        public static string GetValue(Model.JsonClass.DispatchUserGetBillObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetApprovedRootObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetAuditBillQty model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetBTypeAPARTotalObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetBTypeDaySaleModel model) => model.DBName;
-        public static string GetValue(Model.JsonClass.GetCollectionTotalSumReportObj model) => model.Account;
-        public static string GetValue(Model.JsonClass.GetDaySaleBTypeList model) => model.DBSourceType;
-        public static string GetValue(Model.JsonClass.GetDaySalePTypeList model) => model.DBSourceType;
-        public static string GetValue(Model.JsonClass.GetDispatchShareUrlObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetEmployeeSaleReportRootObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetFunctionHelpDescriptionObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetGoodsNumberRootObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject model) => model.companyID;
-        public static string GetValue(Model.JsonClass.GetOrderReportOfETypeObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetPTypeStockCargoQtyObject model) => model.BaseAcc;
-        public static string GetValue(Model.JsonClass.GetSaleDetailReportRootObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetSaleTopDataListRootObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetSignDetailBySignID model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.Account;
-        public static string GetValue(Model.JsonClass.GetStockDeliveryOfAllocatedBillObject model) => model.DataBaseName;
-        public static string GetValue(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject model) => model.DBName;
-        public static string GetValue(Model.JsonClass.GetStockDeliveryOfDeliveredBillObject model) => model.DataBaseName;
-        public static string GetValue(Model.JsonClass.GetStockKWTypeAreaReport model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetTaskScheduleReportObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetTaskScheduleYearListObject model) => model.DbName;
-        public static string GetValue(Model.JsonClass.GetUserSignDataUserListObject model) => model.BaseAcc;
-        public static string GetValue(Model.PubInterModel model) => model.DBName;
-        public static string GetValue(Model.JsonClass.SubmitAddOrEditBtype model) => model.databaseName;
-        public static string GetValue(Model.JsonClass.SubmitExchangePrizeBillObject model) => model.DbName;
-        public static string Invoke(Model.JsonClass.PTypeRootObject model) => model.DbName;
-        public static string Read(Model.JsonClass.AddNewBtypeRootObject model) => model.DbName;
-        public static string Read(Model.JsonClass.GetCheckPhoneBTypeObject model) => model.DbName;
-        public static string Read(Model.JsonClass.PTypeRootObject model) => model.DbName;
-    }
-
     public class SingletonHolder1088
     {
         public static string GetValue(Model.JsonClass.GetTaskScheduleReportObject back) => back.ReportType;
@@ -408,11 +268,6 @@ namespace Support
     public class SingletonHolder1094
     {
         public static string GetValue(Model.InsertVip back) => back.Sex;
-    }
-
-    public class SingletonHolder1098
-    {
-        public static string GetValue(Model.JsonClass.GetEmployeeSaleReportRootObject m) => m.StockID;
     }
 
     public class SingletonHolder1105
@@ -437,16 +292,6 @@ namespace Support
         public static string GetSearchNo(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.Number;
     }
 
-    public class SingletonHolder1118
-    {
-        public static DataTable LoadPage(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where, int pageIndex) => ((DBUtility.PhoneInterface.ERPA8Top_98_3)phone).GetPTypeUnitCYList(dbName, where, pageIndex);
-    }
-
-    public class SingletonHolder1124
-    {
-        public static string GetValue(Model.JsonClass.GetStockDetailReportRootObject m) => m.EndDate;
-    }
-
     public class SingletonHolder1125
     {
         public static string GetSearchValue(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.PTypeID.ToString();
@@ -465,15 +310,6 @@ namespace Support
         public static double RoundUp(double value) => System.Math.Ceiling(value);
     }
 
-    public class SingletonHolder1133
-    {
-        public static object BuildColumns(DBUtility.PhoneInterface.BasePhoneInterface phone, string edition, string value) => phone.MoveToSX_ArapType_ALL(edition, value);
-        public static object BuildExpression(DBUtility.PhoneInterface.BasePhoneInterface phone, string edition, string value) => phone.MoveToSX_ArapType_ALL(edition, value);
-        public static object BuildHeader(DBUtility.PhoneInterface.BasePhoneInterface phone, string edition, string value) => phone.MoveToSX_ArapType_ALL(edition, value);
-        public static object Invoke(DBUtility.PhoneInterface.BasePhoneInterface phone, string edition, string value) => phone.MoveToSX_ArapType_ALL(edition, value);
-        public static object Lookup(DBUtility.PhoneInterface.BasePhoneInterface phone, string edition, string value) => phone.MoveToSX_ArapType_ALL(edition, value);
-    }
-
     public class SingletonHolder1134
     {
         public static string Get(Model.JsonClass.GetDaySaleBTypeList back) => back.pluid;
@@ -488,16 +324,6 @@ namespace Support
     public class SingletonHolder1156
     {
         public static string GetValue(Model.JsonClass.GetTaskScheduleReportObject back) => back.Month;
-    }
-
-    public class SingletonHolder1157
-    {
-        public static List<object> GetImageList(DBUtility.ImageQueryService service, byte[] image, string name, string dbName) => service.TableToModelAddData(image, name, dbName);
-    }
-
-    public class SingletonHolder1158
-    {
-        public static string GetValue(Model.JsonClass.GetBaiduSignBySignTypeRootObject model) => model.DbName;
     }
 
     public class SingletonHolder116
@@ -516,26 +342,10 @@ namespace Support
         public static T ElementAt<T>(IList<T> items, int index) => items[index];
     }
 
-    public class SingletonHolder1194
-    {
-        public static DBUtility.ImageQueryService CreateService() => new DBUtility.ImageQueryService();
-        public static DBUtility.ImageQueryService GetInstance() => new DBUtility.ImageQueryService();
-    }
-
-    public class SingletonHolder1203
-    {
-        public static DataTable Load(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => phone.GetBTypeCYList(dbName, where);
-    }
-
     public class SingletonHolder1206
     {
         public static string Get(Model.JsonClass.GetBTypeDaySaleModel back) => back.BTypeID;
         public static string GetValue(Model.JsonClass.GetBTypeDaySaleModel back) => back.BTypeID;
-    }
-
-    public class SingletonHolder1212
-    {
-        public static string Get(Model.JsonClass.BillMulBrandList item) => item.BarCode;
     }
 
     public class SingletonHolder1213
@@ -574,19 +384,9 @@ namespace Support
         public static string TrimEnd(string text, char[] chars) => text.TrimEnd(chars);
     }
 
-    public class SingletonHolder123
-    {
-        public static string GetValue(Model.JsonClass.GetDispatchShareUrlObject model) => model.BillNumberID;
-    }
-
     public class SingletonHolder1236
     {
         public static void SetValue(Model.JsonClass.GetTaskScheduleReportObject back, string value) => back.ProCode = value;
-    }
-
-    public class SingletonHolder1246
-    {
-        public static string GetValue(Model.JsonClass.GetEmployeeSaleReportRootObject m) => m.StockID;
     }
 
     public class SingletonHolder1254
@@ -684,17 +484,6 @@ namespace Support
         public static string Get(Model.Web_Query.GetDispatchBillSetDataModel data) => data.GpBalTime;
     }
 
-    public class SingletonHolder1298
-    {
-        public static string GetValue(Model.JsonClass.GetIncomeStatementReport model) => model.UserCode;
-    }
-
-    public class SingletonHolder1312
-    {
-        public static string GetClassIds(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.ClassIds;
-        public static string GetValue(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.ClassIds;
-    }
-
     public class SingletonHolder132
     {
         public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => DBUtility.WEBEditionName.IxreDex_12_0.ImportSecondPorcess(id, value, dbName);
@@ -735,11 +524,6 @@ namespace Support
     public class SingletonHolder1346
     {
         public static string GetValue(Model.JsonClass.GetBTypeAPARTotalObject m) => m.BTypeIds;
-    }
-
-    public class SingletonHolder1352
-    {
-        public static string BuildCondition(DBUtility.WEBEditionName.BaseWEBEditionName edition, bool state, string table, string field, string value) => DBUtility.DBHelper.GetNWZBle1SaleSQL(edition, state, table, field, value);
     }
 
     public class SingletonHolder1358

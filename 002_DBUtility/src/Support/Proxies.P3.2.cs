@@ -25,16 +25,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.Cid;
     }
 
-    public class SingletonHolder1386
-    {
-        public static System.Collections.IList GetValue(Model.JsonClass.SubmitExchangePrizeBillObject back) => back.Codes;
-    }
-
-    public class SingletonHolder1402
-    {
-        public static int GetFlag(Model.JsonClass.GetCostReportRootObject back) => System.Convert.ToInt32(back.MY);
-    }
-
     public class SingletonHolder1412
     {
         public static string Get(Model.JsonClass.GetProcurementGoodsStatObject back) => back.authSysID;
@@ -79,11 +69,6 @@ namespace Support
         public static string GetValue(Model.ShoppingClassModel.ZENMEFENGetPTypeDetailInfoByIDModel model) => model.PTypeID;
     }
 
-    public class SingletonHolder1454
-    {
-        public static string GetOrderType(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.OrderType;
-    }
-
     public class SingletonHolder1455
     {
         public static string Get(Model.JsonClass.GetDaySaleBTypeList back) => back.GType;
@@ -106,11 +91,6 @@ namespace Support
         public static object GetValue(Model.Web_Query.BelratorSelector model) => model.PageSize;
     }
 
-    public class SingletonHolder1482
-    {
-        public static string GetValue(Model.JsonClass.GetEmployeeSaleReportRootObject m) => m.KTypeID;
-    }
-
     public class SingletonHolder162
     {
         public static int GetPageIndex(Model.Web_Query.BelratorSelector model) => System.Convert.ToInt32(model.PageIndex);
@@ -121,11 +101,6 @@ namespace Support
     {
         public static void Assign(Model.Belrator_UpimageDetaModel model, string value) => model.dmnew = value;
         public static void Set(Model.Belrator_UpimageDetaModel model, string value) => model.dmnew = value;
-    }
-
-    public class SingletonHolder19
-    {
-        public static string GetValue(Model.JsonClass.GetIncomeStatementReport model) => model.ShowType;
     }
 
     public class SingletonHolder212
@@ -200,11 +175,6 @@ namespace Support
         public static System.Globalization.Calendar ToText(System.Globalization.CultureInfo culture) => culture.Calendar;
     }
 
-    public class SingletonHolder562
-    {
-        public static DataTable Load(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => phone.GetStockCYList(dbName, where);
-    }
-
     public class SingletonHolder57
     {
         public static string Get(Model.Web_Query.GetDispatchBillSetDataModel data) => data.PriceListLs;
@@ -218,17 +188,6 @@ namespace Support
     public class SingletonHolder582
     {
         public static string GetValue(Model.JsonClass.GetProcurementDetailObject back) => back.StartTime;
-    }
-
-    public class SingletonHolder592
-    {
-        public static string Get(Model.JsonClass.BTypeBrandYSArApTotalDetail uPback) => uPback.VoucherType;
-        public static string GetValue(Model.JsonClass.BTypeBrandYSArApTotalDetail uPback) => uPback.VoucherType;
-    }
-
-    public class SingletonHolder622
-    {
-        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject back) => back.ReportType;
     }
 
     public class SingletonHolder632
@@ -247,11 +206,6 @@ namespace Support
         public static T GetItem<T>(IList<T> items, int index) => items[index];
     }
 
-    public class SingletonHolder72
-    {
-        public static string Get(Model.JsonClass.BillMulBrandList item) => item.GoodsID;
-    }
-
     public class SingletonHolder732
     {
         public static string GetOption(Model.JsonClass.GetCollectionTotalSumReportObj back) => back.QueryType;
@@ -268,11 +222,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetTaskScheduleReportObject back) => back.BillTime;
     }
 
-    public class SingletonHolder772
-    {
-        public static DataTable LoadPage(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where, int pageIndex) => ((DBUtility.PhoneInterface.ERPA8Top_98_3)phone).GetStypePTypeUnitCYList(dbName, where, pageIndex);
-    }
-
     public class SingletonHolder78
     {
         public static string Get(Model.JsonClass.BTypeBrandYSArApSumTotal uPback) => uPback.BType;
@@ -281,20 +230,10 @@ namespace Support
         public static string GetValue(Model.JsonClass.BTypeBrandYSArApSumTotal uPback) => uPback.BType;
     }
 
-    public class SingletonHolder79
-    {
-        public static string Get(Model.JsonClass.BillMulBrandList item) => item.BillNumberID;
-    }
-
     public class SingletonHolder812
     {
         public static string GetFilter(Model.JsonClass.GetSaleDetailReportRootObject m) => m.SaleNo;
         public static string GetValue(Model.JsonClass.GetSaleDetailReportRootObject m) => m.SaleNo;
-    }
-
-    public class SingletonHolder83
-    {
-        public static string GetValue(Model.JsonClass.GetGoodsNumberRootObject back) => back.GType;
     }
 
     public class SingletonHolder86
@@ -332,20 +271,6 @@ namespace Support
         public static void ReportLogger(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string statWay) => DBUtility.PhoneInterface.ERPA8Top_98_3.SetBasicStat(dbName, statWay);
     }
 
-    public class SingletonHolder047
-    {
-        public static string BuildCondition(string billType, string dbName) => DBUtility.Billtype.GetBIllId(billType, dbName);
-        public static string BuildKey(string billType, string dbName) => DBUtility.Billtype.GetBIllId(billType, dbName);
-        public static string BuildRangeValue(string billType, string dbName) => DBUtility.Billtype.GetBIllId(billType, dbName);
-        public static string Combine(string billType, string dbName) => DBUtility.Billtype.GetBIllId(billType, dbName);
-        public static string Compose(string billType, string dbName) => DBUtility.Billtype.GetBIllId(billType, dbName);
-        public static string GetBillTypeCondition(string billType, string dbName) => DBUtility.Billtype.GetBIllId(billType, dbName);
-        public static string GetCodeTypeValue(string billType, string dbName) => DBUtility.Billtype.GetBIllId(billType, dbName);
-        public static string GetIdentification(string billType, string dbName) => DBUtility.Billtype.GetBIllId(billType, dbName);
-        public static string Invoke(string billType, string dbName) => DBUtility.Billtype.GetBIllId(billType, dbName);
-        public static string Resolve(string billType, string dbName) => DBUtility.Billtype.GetBIllId(billType, dbName);
-    }
-
     public class SingletonHolder0475
     {
         public static int GetState(Model.JsonClass.GetSaleDetailReportRootObject m) => System.Convert.ToInt32(m.COUNTTYPE);
@@ -355,10 +280,5 @@ namespace Support
     public class SingletonHolder0482
     {
         public static string GetBeginDate(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.StartDate;
-    }
-
-    public class SingletonHolder0483
-    {
-        public static string GetValue(Model.JsonClass.GetBalanceSheetReport model) => model.ShowType;
     }
 }

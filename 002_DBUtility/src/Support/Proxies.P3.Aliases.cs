@@ -1,9 +1,9 @@
 // Call-forwarding classes the obfuscated files call (group P3).
 namespace Helpers
 {
+
     public class SingletonHolder001 : Support.SingletonHolder001 { }
     public class SingletonHolder0033 : Support.SingletonHolder0033 { }
-    public class SingletonHolder0046 : Support.SingletonHolder0046 { }
     public class SingletonHolder0104 : Support.SingletonHolder0104 { }
     public class SingletonHolder0116 : Support.SingletonHolder0116 { }
     public class SingletonHolder0142 : Support.SingletonHolder0142 { }
@@ -16,16 +16,13 @@ namespace Helpers
     public class SingletonHolder0332 : Support.SingletonHolder0332 { }
     public class SingletonHolder0414 : Support.SingletonHolder0414 { }
     public class SingletonHolder0473 : Support.SingletonHolder0473 { }
-    public class SingletonHolder0503 : Support.SingletonHolder0503 { }
     public class SingletonHolder0613 : Support.SingletonHolder0613 { }
     public class SingletonHolder0636 : Support.SingletonHolder0636 { }
     public class SingletonHolder065 : Support.SingletonHolder065 { }
     public class SingletonHolder0832 : Support.SingletonHolder0832 { }
-    public class SingletonHolder0873 : Support.SingletonHolder0873 { }
     public class SingletonHolder0992 : Support.SingletonHolder0992 { }
     public class SingletonHolder1032 : Support.SingletonHolder1032 { }
     public class SingletonHolder1065 : Support.SingletonHolder1065 { }
-    public class SingletonHolder1157 : Support.SingletonHolder1157 { }
     public class SingletonHolder1272 : Support.SingletonHolder1272 { }
     public class SingletonHolder1358 : Support.SingletonHolder1358 { }
     public class SingletonHolder1367 : Support.SingletonHolder1367 { }

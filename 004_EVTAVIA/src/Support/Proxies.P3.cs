@@ -1,11 +1,6 @@
 // Call-forwarding classes the obfuscated files call (group P3).
 namespace Singletons
 {
-    public class SingletonHolder0056
-    {
-        public static object Get(EVTAVIA.Controllers.WLTManageController controller) => controller.CurrentUser;
-    }
-
     public class SingletonHolder051
     {
         public static string Concat(string[] parts) => string.Concat(parts);

@@ -116,11 +116,6 @@ namespace Support
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.AddPTypeAutoCodeByHead;
     }
 
-    public class SingletonHolder0362
-    {
-        public static bool ToSQLExeTableInstallData(WELRENIX.BasePhoneInterface phone, string sqlStr, WELRENIX.Initial_SQLTableInstallData installData) => ((WELRENIX.SqlTableInstaller)phone).Initial_SQLTableInstallData(sqlStr, installData);
-    }
-
     public class SingletonHolder0392
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.STypeSameMove;
@@ -479,157 +474,157 @@ namespace Support
 
 namespace WELRENIX
 {
-    internal class SingletonHolder0012 : Support.SingletonHolder0012
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.SaleBillARTotalOverdueControl;
-    }
-
-    internal class SingletonHolder009 : Support.SingletonHolder009
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.ScanQuickQty;
-    }
-
-    internal class SingletonHolder015 : Support.SingletonHolder015
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.DispatchBillAutoAllocate;
-    }
-
-    internal class SingletonHolder0152 : Support.SingletonHolder0152
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.LastNum;
-    }
-
-    internal class SingletonHolder016 : Support.SingletonHolder016
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.BorrowBill;
-    }
-
-    internal class SingletonHolder033 : Support.SingletonHolder033
+    internal class SingletonHolder033
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.CarInventoryByBillTypes;
     }
 
-    internal class SingletonHolder0342 : Support.SingletonHolder0342
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.SqlProcedureVer;
-    }
-
-    internal class SingletonHolder0402 : Support.SingletonHolder0402
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.PhotoWaterMarkOfDispatchBill;
-    }
-
-    internal class SingletonHolder048 : Support.SingletonHolder048
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.KeyBoardShow;
-    }
-
-    internal class SingletonHolder0482 : Support.SingletonHolder0482
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.AutoTrackP;
-    }
-
-    internal class SingletonHolder0522 : Support.SingletonHolder0522
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.GetBTypeETypeID;
-    }
-
-    internal class SingletonHolder059 : Support.SingletonHolder059
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.UseRalmevelBillCode;
-    }
-
-    internal class SingletonHolder0752 : Support.SingletonHolder0752
+    internal class SingletonHolder0752
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.MultStock;
     }
 
-    internal class SingletonHolder078 : Support.SingletonHolder078
+    internal class SingletonHolder0012
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.SaleBillARTotalOverdueControl;
+    }
+
+    internal class SingletonHolder009
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.ScanQuickQty;
+    }
+
+    internal class SingletonHolder015
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.DispatchBillAutoAllocate;
+    }
+
+    internal class SingletonHolder0152
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.LastNum;
+    }
+
+    internal class SingletonHolder016
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.BorrowBill;
+    }
+
+    internal class SingletonHolder0342
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.SqlProcedureVer;
+    }
+
+    internal class SingletonHolder0402
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.PhotoWaterMarkOfDispatchBill;
+    }
+
+    internal class SingletonHolder048
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.KeyBoardShow;
+    }
+
+    internal class SingletonHolder0482
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.AutoTrackP;
+    }
+
+    internal class SingletonHolder0522
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.GetBTypeETypeID;
+    }
+
+    internal class SingletonHolder059
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.UseRalmevelBillCode;
+    }
+
+    internal class SingletonHolder078
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.BillExplainAutoGenerate;
     }
 
-    internal class SingletonHolder0812 : Support.SingletonHolder0812
+    internal class SingletonHolder0812
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.BillAuditGoAccount;
     }
 
-    internal class SingletonHolder1002 : Support.SingletonHolder1002
+    internal class SingletonHolder1002
     {
         public static string Invoke(string[] columns) => string.Join(System.Environment.NewLine, columns);
     }
 
-    internal class SingletonHolder104 : Support.SingletonHolder104
+    internal class SingletonHolder104
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.AfterBusinessAccountCannotSubmitBill;
     }
 
-    internal class SingletonHolder106 : Support.SingletonHolder106
+    internal class SingletonHolder106
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.ZtUnique_Restore;
     }
 
-    internal class SingletonHolder1132 : Support.SingletonHolder1132
+    internal class SingletonHolder1132
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.GiveBill;
     }
 
-    internal class SingletonHolder122 : Support.SingletonHolder122
+    internal class SingletonHolder122
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.PricePoint;
     }
 
-    internal class SingletonHolder1272 : Support.SingletonHolder1272
+    internal class SingletonHolder1272
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.BillRedAccountWriteExplain;
     }
 
-    internal class SingletonHolder1332 : Support.SingletonHolder1332
+    internal class SingletonHolder1332
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.DispatchDeliveryBillWorkMode;
     }
 
-    internal class SingletonHolder1342 : Support.SingletonHolder1342
+    internal class SingletonHolder1342
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.BusinessReportDataSource;
     }
 
-    internal class SingletonHolder135 : Support.SingletonHolder135
+    internal class SingletonHolder135
     {
         public static Initial_SQLTableInstallData Invoke() => new Initial_SQLTableInstallData();
     }
 
-    internal class SingletonHolder136 : Support.SingletonHolder136
+    internal class SingletonHolder136
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.STypeMoveInBill;
     }
 
-    internal class SingletonHolder1472 : Support.SingletonHolder1472
+    internal class SingletonHolder1472
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.RangeDifference;
     }
 
-    internal class SingletonHolder27 : Support.SingletonHolder27
+    internal class SingletonHolder27
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.DistinctMove;
     }
 
-    internal class SingletonHolder28 : Support.SingletonHolder28
+    internal class SingletonHolder28
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.DefaultBillType;
     }
 
-    internal class SingletonHolder57 : Support.SingletonHolder57
+    internal class SingletonHolder57
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.SignStayMinute;
     }
 
-    internal class SingletonHolder87 : Support.SingletonHolder87
+    internal class SingletonHolder87
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.AddBTypeInfoNeedAudit;
     }
 
-    internal class SingletonHolder95 : Support.SingletonHolder95
+    internal class SingletonHolder95
     {
         public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.UnplannedVisitOutOfControlServiceMiniMinute;
     }
