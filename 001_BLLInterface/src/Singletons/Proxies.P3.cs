@@ -11,6 +11,12 @@ namespace Singletons
         public static string Call(string text) => text.Trim();
     }
 
+    public class SingletonHolder0802
+    {
+        public static System.Data.DataTableCollection Call(System.Data.DataSet data) => data.Tables;
+        public static System.Data.DataTableCollection Execute(System.Data.DataSet data) => data.Tables;
+    }
+
     public class SingletonHolder142
     {
         public static bool Invoke(string text, string value) => text == value;
