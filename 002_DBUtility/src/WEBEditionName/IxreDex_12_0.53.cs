@@ -26,7 +26,7 @@ namespace DBUtility.WEBEditionName
                 EscapeSqlValue(BillId),
                 EscapeSqlValue(typename));
 
-            DataTable dataTableResult = Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Q2));
+            DataTableCollection dataTableResult = Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Q2));
             return Lookups.DataTableBuilder.ToDataTable(dataTableResult, Lookups.IntLookup.GetInt(191560));//转换成web能接受的标准DataTable
         }
 
@@ -43,7 +43,7 @@ namespace DBUtility.WEBEditionName
 g,
 Lookups.LiteralStrings.GetString(646675));
 
-            DataTable dataTableResult = Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), Q2));
+            DataTableCollection dataTableResult = Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), Q2));
             return Lookups.DataTableBuilder.ToDataTable(dataTableResult, Lookups.IntLookup.GetInt(191568));//转换成web能接受的标准DataTable
         }
 
@@ -147,7 +147,7 @@ g,
 Lookups.LiteralStrings.GetString(647386)
 );
 
-            DataTable dataTableResult = Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), Q2));
+            DataTableCollection dataTableResult = Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), Q2));
             return Lookups.DataTableBuilder.ToDataTable(dataTableResult, Lookups.IntLookup.GetInt(191816));//转换成web能接受的标准DataTable
         }
     }
