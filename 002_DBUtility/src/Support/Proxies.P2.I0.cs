@@ -36,7 +36,7 @@ namespace Support
 
     public class InstanceHolder0072
     {
-        public static string Read(AddNewBtypeRootObject m) => m.Remark;
+        public static string Read(AddNewBtypeRootObject m) => m.Note;
     }
 
     public class InstanceHolder0073
@@ -54,7 +54,7 @@ namespace Support
 
     public class InstanceHolder0082
     {
-        public static string GetValue(GetPTypeStockCargoQtyObject m) => m.cInvCode;
+        public static string GetValue(Model.JsonClass.GetPTypeStockCargoQtyObject m) => m.cInvCode;
     }
 
     public class InstanceHolder01
@@ -100,13 +100,13 @@ namespace Support
 
     public class InstanceHolder02
     {
-        public static string GetValue(GetATypeTotalDetailReportRootObject m) => m.invcode;
-        public static string GetInvcode(GetATypeTotalDetailReportRootObject m) => m.invcode;
+        public static string GetValue(GetATypeTotalDetailReportRootObject m) => m.KeyCode;
+        public static string GetInvcode(GetATypeTotalDetailReportRootObject m) => m.KeyCode;
     }
 
     public class InstanceHolder0202
     {
-        public static string GetBillKey(GetSerialBillRootObject m) => m.BillID;
+        public static string GetBillKey(GetSerialBillRootObject m) => m.BillNumber;
     }
 
     public partial class InstanceHolder021
@@ -223,7 +223,7 @@ namespace Support
 
     public class InstanceHolder038
     {
-        public static string GetInvcodes(GetATypeTotalDetailReportRootObject m) => m.invcodes;
+        public static string GetInvcodes(GetATypeTotalDetailReportRootObject m) => m.Bt;
     }
 
     public partial class InstanceHolder039
@@ -325,9 +325,9 @@ namespace Support
 
     public class InstanceHolder0652
     {
-        public static string GetTag(GetDispatchBillListModel m) => m.EditionName;
-        public static string GetUser(GetDispatchBillListModel m) => m.EditionName;
-        public static string GetValue(GetDispatchBillListModel m) => m.EditionName;
+        public static string GetTag(GetDispatchBillListModel m) => m.UserCode;
+        public static string GetUser(GetDispatchBillListModel m) => m.UserCode;
+        public static string GetValue(GetDispatchBillListModel m) => m.UserCode;
         public static string GetValue(SubmitExchangePrizeBillObject m) => m.EditionName;
         public static string Get(DispatchBill m) => m.BillNumberID;
     }
@@ -355,8 +355,8 @@ namespace Support
 
     public partial class InstanceHolder068
     {
-        public static string GetValue(SubmitAddOrEditBtype m) => m.UserID;
-        public static string GetUserId(SubmitAddOrEditBtype m) => m.UserID;
+        public static string GetValue(SubmitAddOrEditBtype m) => m.addOrEditFormUserID;
+        public static string GetUserId(SubmitAddOrEditBtype m) => m.addOrEditFormUserID;
     }
 
     public class InstanceHolder0702
@@ -423,7 +423,7 @@ namespace Support
 
     public class InstanceHolder0872
     {
-        public static string GetValue(GetPTypeStockCargoQtyObject m) => m.cWhCode;
+        public static string GetValue(Model.JsonClass.GetPTypeStockCargoQtyObject m) => m.cWhCode;
     }
 
     public class InstanceHolder0873
@@ -469,7 +469,7 @@ namespace Support
 
     public class InstanceHolder0963
     {
-        public static string Read(PTypeRootObject m) => m.PTypeID;
+        public static string Read(PTypeRootObject m) => m.ptypeId;
     }
 
     public class InstanceHolder0973
@@ -487,7 +487,7 @@ namespace Support
 
     public class InstanceHolder101
     {
-        public static string GetValue(BTypeBrandYSTotal m) => m.DbName;
+        public static string GetValue(BTypeBrandYSTotal m) => m.DBName;
     }
 
     public class InstanceHolder1023
@@ -503,9 +503,9 @@ namespace Support
 
     public class InstanceHolder1052
     {
-        public static RALMEVEL.HashObject.HashObject Build(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => AHS.ADD(state, message, data, result);
-        public static RALMEVEL.HashObject.HashObject BuildResult(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => AHS.ADD(state, message, data, result);
-        public static RALMEVEL.HashObject.HashObject GetResult(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => AHS.ADD(state, message, data, result);
+        public static RALMEVEL.HashObject.HashObject Build(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => (RALMEVEL.HashObject.HashObject)AHS.ADD(state, message, data, result);
+        public static RALMEVEL.HashObject.HashObject BuildResult(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => (RALMEVEL.HashObject.HashObject)AHS.ADD(state, message, data, result);
+        public static RALMEVEL.HashObject.HashObject GetResult(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => (RALMEVEL.HashObject.HashObject)AHS.ADD(state, message, data, result);
     }
 
     public partial class InstanceHolder106
@@ -526,7 +526,7 @@ namespace Support
 
     public class InstanceHolder111
     {
-        public static string GetValue(GetTaskScheduleReportObject m) => m.DeptId;
+        public static string GetValue(GetTaskScheduleReportObject m) => m.DepartmentNum;
     }
 
     public partial class InstanceHolder112
@@ -615,7 +615,7 @@ namespace Support
 
     public class InstanceHolder1243
     {
-        public static string GetValue(GetStockDetailReportRootObject m) => m.BeginDate;
+        public static string GetValue(GetStockDetailReportRootObject m) => m.StartDate;
     }
 
     public class InstanceHolder125
@@ -625,7 +625,7 @@ namespace Support
 
     public class InstanceHolder1263
     {
-        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWareWithQuery(p, dbName, where);
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWareWithQuery(p as DBUtility.PhoneInterface.ERPV3DravoZo_98_3, dbName, where);
     }
 
     public class InstanceHolder1273
@@ -718,7 +718,7 @@ namespace Support
 
     public class InstanceHolder1422
     {
-        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetYWTypeWithQuery(p, dbName, where);
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetYWTypeWithQuery(p as DBUtility.PhoneInterface.ERPV3DravoZo_98_3, dbName, where);
     }
 
     public class InstanceHolder1423
@@ -729,8 +729,8 @@ namespace Support
 
     public class InstanceHolder144
     {
-        public static string Get(GetStockDeliveryOfAreaAllocatedBillObject m) => m.BillCode;
-        public static string GetValue(GetStockDeliveryOfAreaAllocatedBillObject m) => m.BillCode;
+        public static string Get(GetStockDeliveryOfAreaAllocatedBillObject m) => m.DeliveryBillCode;
+        public static string GetValue(GetStockDeliveryOfAreaAllocatedBillObject m) => m.DeliveryBillCode;
     }
 
     public class InstanceHolder1442
@@ -774,9 +774,9 @@ namespace Support
 
     public class InstanceHolder16
     {
-        public static string Get(DispatchUserGetBillObject m) => m.BillID;
-        public static string GetBillID(DispatchUserGetBillObject m) => m.BillID;
-        public static string GetValue(DispatchUserGetBillObject m) => m.BillID;
+        public static string Get(DispatchUserGetBillObject m) => m.BillNumberID;
+        public static string GetBillID(DispatchUserGetBillObject m) => m.BillNumberID;
+        public static string GetValue(DispatchUserGetBillObject m) => m.BillNumberID;
     }
 
     public class InstanceHolder17
@@ -804,8 +804,8 @@ namespace Support
 
     public class InstanceHolder42
     {
-        public static DataTable Query(DbHelperSQL db, string procedure, DataTable table, Dictionary<string, object> parameters) => db.RunProcedure(procedure, table, parameters);
-        public static DataTable RunProcedure(DbHelperSQL db, string procedure, DataTable table, Dictionary<string, object> parameters) => db.RunProcedure(procedure, table, parameters);
+        public static DataTable Query(DbHelperSQL db, string procedure, DataTable table, Dictionary<string, object> parameters) => DbHelperSQL.RunProcedure(procedure, parameters, db);
+        public static DataTable RunProcedure(DbHelperSQL db, string procedure, DataTable table, Dictionary<string, object> parameters) => DbHelperSQL.RunProcedure(procedure, parameters, db);
     }
 
     public class InstanceHolder47
@@ -858,7 +858,7 @@ namespace Support
 
     public class InstanceHolder86
     {
-        public static string GetValue(GetStockDeliveryOfAllocatedBillObject m) => m.EndDate;
+        public static string GetValue(GetStockDeliveryOfAllocatedBillObject m) => m.DateEnd;
     }
 
     public class InstanceHolder88

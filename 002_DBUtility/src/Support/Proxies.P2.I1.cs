@@ -60,9 +60,9 @@ namespace Support
 
     public class InstanceHolder0752
     {
-        public static string GetId(PTypeImage item) => item.ImageCode;
-        public static string GetItemCode(PTypeImage item) => item.ImageCode;
-        public static string GetItemKey(PTypeImage item) => item.ImageCode;
+        public static string GetId(PTypeRootObject.InsertImageListItem item) => item.ImageCode;
+        public static string GetItemCode(PTypeRootObject.InsertImageListItem item) => item.ImageCode;
+        public static string GetItemKey(PTypeRootObject.InsertImageListItem item) => item.ImageCode;
     }
 
     public partial class InstanceHolder076
@@ -98,7 +98,7 @@ namespace Support
 
     public class InventoryModelReader
     {
-        public static string GetValue(GetInventoryWarnReportObject m) => m.DbName;
+        public static string GetValue(GetInventoryWarnReportObject m) => m.ReqDBName;
     }
 
     public class IrisAtlas
@@ -122,7 +122,7 @@ namespace Support
     public class ItemQuantityReader
     {
         public static List<PriceData> GetPriceData(UnitList unit) => unit.PriceData;
-        public static string Invoke(UnitList unit) => unit.URate;
+        public static string Invoke(UnitList unit) => unit.RateType;
     }
 }
 

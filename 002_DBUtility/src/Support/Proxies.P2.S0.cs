@@ -17,8 +17,8 @@ namespace Support
 
     public class SelfHolder0022
     {
-        public static string GetValue(GetSaleDetailReportRootObject m) => m.BeginDate;
-        public static string GetStartDate(GetSaleDetailReportRootObject m) => m.BeginDate;
+        public static string GetValue(GetSaleDetailReportRootObject m) => m.StartDate;
+        public static string GetStartDate(GetSaleDetailReportRootObject m) => m.StartDate;
     }
 
     public class SelfHolder003
@@ -44,7 +44,7 @@ namespace Support
 
     public class SelfHolder0122
     {
-        public static string GetValue(GetApprovedRootObject m) => m.LoginID;
+        public static string GetValue(GetApprovedRootObject m) => m.UserID;
     }
 
     public class SelfHolder0132
@@ -108,7 +108,7 @@ namespace Support
 
     public class SelfHolder035
     {
-        public static string GetEffectiveDate(GetReceivableListReportRootObject m) => m.BeginDate;
+        public static string GetEffectiveDate(GetReceivableListReportRootObject m) => m.startDate;
     }
 
     public class SelfHolder037
@@ -134,7 +134,7 @@ namespace Support
 
     public class SelfHolder0432
     {
-        public static string GetValue(GetAuditBillQty m) => m.BillType;
+        public static string GetValue(GetAuditBillQty m) => m.FBillType;
     }
 
     public class SelfHolder047
@@ -199,17 +199,17 @@ namespace Support
 
     public class SelfHolder066
     {
-        public static string GetValue(GetProcurementDetailObject m) => m.EndDate;
+        public static string GetValue(GetProcurementDetailObject m) => m.endDate;
     }
 
     public class SelfHolder0662
     {
-        public static string GetValue(GetProcurementDetailObject m) => m.BeginDate;
+        public static string GetValue(GetProcurementDetailObject m) => m.beginDate;
     }
 
     public class SelfHolder067
     {
-        public static string Get(DispatchUserGetBillObject m) => m.DispatchKey;
+        public static string Get(DispatchUserGetBillObject m) => m.BillTypeID;
     }
 
     public class SelfHolder069
@@ -219,7 +219,7 @@ namespace Support
 
     public class SelfHolder0702
     {
-        public static string GetValue(GetStockDetailReportRootObject m) => m.StockType;
+        public static string GetValue(GetStockDetailReportRootObject m) => m.Type;
     }
 
     public class SelfHolder0722
@@ -244,8 +244,8 @@ namespace Support
 
     public class SelfHolder0792
     {
-        public static string Get(GetStockDeliveryOfAreaAllocatedBillObject m) => m.KTypeID;
-        public static string GetValue(GetStockDeliveryOfAreaAllocatedBillObject m) => m.KTypeID;
+        public static string Get(GetStockDeliveryOfAreaAllocatedBillObject m) => m.WareHouseId;
+        public static string GetValue(GetStockDeliveryOfAreaAllocatedBillObject m) => m.WareHouseId;
     }
 
     public class SelfHolder081
@@ -270,8 +270,8 @@ namespace Support
 
     public class SelfHolder088
     {
-        public static string Get(SubmitGraspBillPrintSuccess m) => m.BillID;
-        public static string GetValue(SubmitGraspBillPrintSuccess m) => m.BillID;
+        public static string Get(SubmitGraspBillPrintSuccess m) => m.GraspBillCode;
+        public static string GetValue(SubmitGraspBillPrintSuccess m) => m.GraspBillCode;
     }
 
     public class SelfHolder0892
@@ -328,14 +328,14 @@ namespace Support
 
     public class SelfHolder1052
     {
-        public static string GetCode(PTypeRootObject m) => m.PTypeID;
-        public static string GetRecordKey(PTypeRootObject m) => m.PTypeID;
-        public static string Invoke(PTypeRootObject m) => m.PTypeID;
+        public static string GetCode(PTypeRootObject m) => m.ptypeId;
+        public static string GetRecordKey(PTypeRootObject m) => m.ptypeId;
+        public static string Invoke(PTypeRootObject m) => m.ptypeId;
     }
 
     public class SelfHolder107
     {
-        public static string GetValue(GetPTypeStockQtyObject m) => m.KTypeID;
+        public static string GetValue(GetPTypeStockQtyObject m) => m.KTypeID_;
     }
 
     public class SelfHolder1082
@@ -346,8 +346,8 @@ namespace Support
 
     public class SelfHolder109
     {
-        public static int GetCurrPage(Model.ShoppingClassModel.GetPTypeListByClassModel m) => m.CurrPage;
-        public static int GetPageNo(Model.ShoppingClassModel.GetPTypeListByClassModel m) => m.CurrPage;
+        public static int GetCurrPage(Model.ShoppingClassModel.GetPTypeListByClassModel m) => m.CurrentPage;
+        public static int GetPageNo(Model.ShoppingClassModel.GetPTypeListByClassModel m) => m.CurrentPage;
     }
 
     public class SelfHolder112
@@ -380,7 +380,7 @@ namespace Support
 
     public class SelfHolder125
     {
-        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWXKHWithQuery(p, dbName, where);
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWXKHWithQuery(p as DBUtility.PhoneInterface.ERPV3DravoZo_98_3, dbName, where);
     }
 
     public class SelfHolder1302

@@ -14,7 +14,7 @@ namespace Support
 {
     public class StaticHolder006
     {
-        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWarelocationWithQuery(p, dbName, where);
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWarelocationWithQuery(p as DBUtility.PhoneInterface.ERPV3DravoZo_98_3, dbName, where);
     }
 
     public class StaticHolder011
@@ -65,8 +65,8 @@ namespace Support
 
     public class StaticHolder023
     {
-        public static string Get(GetBTypeAPTotalLinearReportRootObject m) => m.DbName;
-        public static string GetValue(GetBTypeAPTotalLinearReportRootObject m) => m.DbName;
+        public static string Get(GetBTypeAPTotalLinearReportRootObject m) => m.dbName;
+        public static string GetValue(GetBTypeAPTotalLinearReportRootObject m) => m.dbName;
     }
 
     public class StaticHolder024
@@ -107,8 +107,8 @@ namespace Support
 
     public class StaticHolder038
     {
-        public static string GetValue(GetProcurementDetailObject m) => m.DbName;
-        public static string GetDatabase(GetProcurementDetailObject m) => m.DbName;
+        public static string GetValue(GetProcurementDetailObject m) => m.DBName;
+        public static string GetDatabase(GetProcurementDetailObject m) => m.DBName;
     }
 
     public class StaticHolder050
@@ -162,7 +162,7 @@ namespace Support
 
     public class StaticHolder076
     {
-        public static string Get(Model.PrintARAP m) => m.BTypeName;
+        public static string Get(Model.PrintARAP m) => m.BTypeCName;
     }
 
     public class StaticHolder079
@@ -172,8 +172,8 @@ namespace Support
 
     public class StaticHolder083
     {
-        public static string GetValue(SubmitAddOrEditBtype m) => m.UserName;
-        public static string GetUserName(SubmitAddOrEditBtype m) => m.UserName;
+        public static string GetValue(SubmitAddOrEditBtype m) => m.userName;
+        public static string GetUserName(SubmitAddOrEditBtype m) => m.userName;
     }
 
     public class StaticHolder084
@@ -223,7 +223,7 @@ namespace Support
 
     public class StaticHolder094
     {
-        public static string GetValue(GetAuditBillQty m) => m.LoginID;
+        public static string GetValue(GetAuditBillQty m) => m.UserID;
     }
 
     public class StaticHolder100
@@ -282,8 +282,8 @@ namespace Support
 
     public class StaticHolder134
     {
-        public static string Get(GetStockDeliveryOfAreaAllocatedBillObject m) => m.BillType;
-        public static string GetValue(GetStockDeliveryOfAreaAllocatedBillObject m) => m.BillType;
+        public static string Get(GetStockDeliveryOfAreaAllocatedBillObject m) => m.type;
+        public static string GetValue(GetStockDeliveryOfAreaAllocatedBillObject m) => m.type;
     }
 
     public class StaticHolder136
@@ -362,7 +362,7 @@ namespace Support
 
     public class SingletonSentinel037
     {
-        public static string GetValue(Model.Web_Query.Query_UploadImages q) => q.TypeIDs;
+        public static string GetValue(Model.Web_Query.Query_UploadImages q) => q.ImageType;
     }
 
     public class SingletonSentinel039
@@ -372,10 +372,10 @@ namespace Support
 
     public class SingletonSentinel063
     {
-        public static List<PTypeImage> GetData(PTypeRootObject m) => m.ImageList;
-        public static List<PTypeImage> GetImageList(PTypeRootObject m) => m.ImageList;
-        public static List<PTypeImage> GetItems(PTypeRootObject m) => m.ImageList;
-        public static List<PTypeImage> Read(PTypeRootObject m) => m.ImageList;
+        public static List<PTypeRootObject.InsertImageListItem> GetData(PTypeRootObject m) => m.InsertImageList;
+        public static List<PTypeRootObject.InsertImageListItem> GetImageList(PTypeRootObject m) => m.InsertImageList;
+        public static List<PTypeRootObject.InsertImageListItem> GetItems(PTypeRootObject m) => m.InsertImageList;
+        public static List<PTypeRootObject.InsertImageListItem> Read(PTypeRootObject m) => m.InsertImageList;
     }
 
     public class SingletonSentinel071
@@ -446,7 +446,7 @@ namespace Support
 
     public class SingletonSentinel106
     {
-        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetDefaultLoadWithQuery(p, dbName, where);
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetDefaultLoadWithQuery(p as DBUtility.PhoneInterface.ERPV3DravoZo_98_3, dbName, where);
     }
 
     public class SingletonSentinel112
@@ -456,8 +456,8 @@ namespace Support
 
     public class SingletonSentinel119
     {
-        public static string Get(GetBTypeAPTotalReportRootObject m) => m.State;
-        public static string GetValue(GetBTypeAPTotalReportRootObject m) => m.State;
+        public static string Get(GetBTypeAPTotalReportRootObject m) => m.CusState;
+        public static string GetValue(GetBTypeAPTotalReportRootObject m) => m.CusState;
     }
 
     public class SingletonSentinel122
@@ -600,7 +600,7 @@ namespace Support
 
     public class SentinelPrimary066
     {
-        public static string GetValue(GetStockDeliveryOfAllocatedBillObject m) => m.KTypeIDs;
+        public static string GetValue(GetStockDeliveryOfAllocatedBillObject m) => m.WarehouseCode;
     }
 
     public class SentinelPrimary067
@@ -610,7 +610,7 @@ namespace Support
 
     public class SentinelPrimary072
     {
-        public static string Invoke(UnitList unit) => unit.UnitName;
+        public static string Invoke(UnitList unit) => unit.UnitCode;
     }
 
     public class SentinelPrimary073
@@ -632,14 +632,14 @@ namespace Support
 
     public class SentinelPrimary081
     {
-        public static string Get(GetProcurementSupplierStatObject m) => m.EndDate;
-        public static string GetValue(GetProcurementSupplierStatObject m) => m.EndDate;
+        public static string Get(GetProcurementSupplierStatObject m) => m.endDate;
+        public static string GetValue(GetProcurementSupplierStatObject m) => m.endDate;
     }
 
     public class SentinelPrimary093
     {
-        public static string GetQueryArgument(GetWorkBenchBTypeColligateDataObject m) => m.BTypeID;
-        public static string ToJson(GetWorkBenchBTypeColligateDataObject m) => m.BTypeID;
+        public static string GetQueryArgument(GetWorkBenchBTypeColligateDataObject m) => m.BtypeId;
+        public static string ToJson(GetWorkBenchBTypeColligateDataObject m) => m.BtypeId;
     }
 
     public class SentinelPrimary104
@@ -682,8 +682,8 @@ namespace Support
 
     public class SentinelPrimary141
     {
-        public static string GetName(UnitList unit) => unit.UnitName;
-        public static List<BarCodeData> Invoke(UnitList unit) => unit.BarCodeList;
+        public static string GetName(UnitList unit) => unit.UnitCode;
+        public static List<BarCodeData> Invoke(UnitList unit) => unit.BarcodeData;
     }
 
     public class SentinelPrimary144

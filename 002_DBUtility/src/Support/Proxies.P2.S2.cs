@@ -35,7 +35,7 @@ namespace Support
 
     public class SecondRangeReader
     {
-        public static string Read(Model.Web_Query.Query_CarLoadSourceBillLoading q) => q.FBillTypeID;
+        public static string Read(Model.Web_Query.Query_CarLoadSourceBillLoading q) => q.FType;
     }
 
     public class SecondSignAccessor
