@@ -469,7 +469,7 @@ namespace Support
 
     public class InstanceHolder0963
     {
-        public static string Read(PTypeRootObject m) => m.ptypeId;
+        public static string Read(PTypeRootObject m) => m.ID;
     }
 
     public class InstanceHolder0973

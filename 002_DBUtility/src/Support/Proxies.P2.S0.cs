@@ -328,9 +328,9 @@ namespace Support
 
     public class SelfHolder1052
     {
-        public static string GetCode(PTypeRootObject m) => m.ptypeId;
-        public static string GetRecordKey(PTypeRootObject m) => m.ptypeId;
-        public static string Invoke(PTypeRootObject m) => m.ptypeId;
+        public static string GetCode(PTypeRootObject m) => m.ID;
+        public static string GetRecordKey(PTypeRootObject m) => m.ID;
+        public static string Invoke(PTypeRootObject m) => m.ID;
     }
 
     public class SelfHolder107
