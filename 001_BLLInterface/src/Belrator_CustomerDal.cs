@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
 using Model;
-using Model.DataModel;
 using RALMEVEL.HashObject;
 
 namespace BLL.Interface

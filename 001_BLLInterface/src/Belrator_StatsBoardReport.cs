@@ -473,7 +473,7 @@ namespace BLL.Interface
                 {
                     DateTimeClass.GetDateFormat(DateTimeClass.GetDateEnum.Year, "yyyy-MM-dd", ref strDateAdd, ref strDateTo);
                 }
-                var Result = DBHelper.GetStatsBoardOfETypeVisitReport(model, strDateAdd, strDateTo);
+                var Result = DBHelper.GetStatsBoardOfETypeVistReport(model, strDateAdd, strDateTo);
                 return new HashObject(Belrator.成功, "", "", Result);
             }
             catch (Exception)

@@ -3,6 +3,7 @@ namespace BLL.Interface
     using System;
     using DBUtility;
     using DBUtility.PhoneInterface;
+    using Model;
     using Model.JsonClass;
     using RALMEVEL.HashObject;
 

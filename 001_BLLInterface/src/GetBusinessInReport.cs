@@ -4,14 +4,8 @@ using System.Web;
 using RALMEVEL.HashObject;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
-using DBUtility.SQLExceptionHandle;
 using System.Data;
-using DBUtility.PhoneHints;
-using RALMEVEL.CommonClass;
 using Model;
-using Model.RowMapperHelper;
-using BLL.Interface.NewBillInfo;
-using Model.JsonClass.SParameter;
 using System.Data.SqlClient;
 namespace BLL.Interface
 {
@@ -27,7 +21,7 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.ProCode);
                 DataTable dt = new DataTable();
 
                 if (string.IsNullOrEmpty(model.ClientCode))
@@ -63,7 +57,7 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.ProCode);
                 DataTable dt = new DataTable();
 
 
@@ -86,7 +80,7 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.ProCode);
                 DataTable dt = new DataTable();
 
                 dt = bf.GetBillReportOfBillBody(model);
@@ -111,7 +105,7 @@ namespace BLL.Interface
         {
             #region 判断企业信息           
 
-            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.ProCode);
             Dictionary<string, object> pDictionary = new Dictionary<string, object>();
             DataTable dt = new DataTable();
             if (string.IsNullOrEmpty(model.ClientCode))
@@ -148,7 +142,7 @@ namespace BLL.Interface
             try
             {
                 #region 判断企业信息开始
-                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.ProCode);
                 Dictionary<string, object> pDictionary = new Dictionary<string, object>();
 
                 DataTable dt = new DataTable();
@@ -174,7 +168,7 @@ namespace BLL.Interface
 
         public DataTable GetOrderCallListData(OrderCallList json)
         {
-            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(json.EditionName);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(json.ProCode);
             int pageSize = NewPageSize;
             int startIndex = ((int.Parse(json.PageIndex) - 1) * pageSize);
 
@@ -187,7 +181,7 @@ namespace BLL.Interface
 
         public DataTable GetCheckFillBillList(GetCheckFillBillListObject mode)
         {
-            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(mode.EditionName);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(mode.ProCode);
             int pageSize = NewPageSize;
             int startIndex = ((int.Parse(mode.PageIndex) - 1) * pageSize);
             DataTable dt = bf.GetCheckFillBillList(mode, pageSize, startIndex);
@@ -197,7 +191,7 @@ namespace BLL.Interface
 
         public bool GetCheckDownLoadState(GetCheckDownLoadStateObject mode)
         {
-            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(mode.EditionName);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(mode.ProCode);
 
             bool downLoad = bf.GetCheckDownLoadState(mode);
 
@@ -210,7 +204,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetOrderReportOfBType(GetOrderReportOfBTypeObject back)
         {
-            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.ProCode);
             int pageSize = NewPageSize;
             int startIndex = ((int.Parse(back.PageIndex) - 1) * pageSize);
 
@@ -247,7 +241,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetOrderReportOfPType(GetOrderReportOfPTypeObject back)
         {
-            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.ProCode);
             int pageSize = NewPageSize;
             int startIndex = ((int.Parse(back.PageIndex) - 1) * pageSize);
 
@@ -285,7 +279,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetOrderReportOfEType(GetOrderReportOfETypeObject back)
         {
-            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.ProCode);
             int pageSize = NewPageSize;
             int startIndex = ((int.Parse(back.PageIndex) - 1) * pageSize);
 
@@ -325,7 +319,7 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+                BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.ProCode);
                 DataTable dr = bf.GetTaskScheduleYearList(back);
 
                 return new HashObject(ReturnCode, "", "", dr);
@@ -337,7 +331,7 @@ namespace BLL.Interface
         }
         public HashObject GetTaskScheduleReport(GetTaskScheduleReportObject back)
         {
-            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(back.ProCode);
             string remarkInfo = "";
             string reportAuth = "";
 
@@ -404,7 +398,7 @@ namespace BLL.Interface
         public HashObject GetDispatchCarLoadBillList(GetDispatchCarLoadBillListModel model)
         {
             #region
-            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.ProCode);
             return new HashObject(ReturnCode, "", "", bf.GetDispatchCarLoadBillList(model));
             #endregion
         }
@@ -415,7 +409,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObject GetDispatchBillStatusList(GetDispatchBillStatusListModel model)
         {
-            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            BasePhoneInterface bf = PhoneInterfaceManger.getPhoneInterfaceVersion(model.ProCode);
 
             return new HashObject(ReturnCode, "", "", bf.GetDispatchBillStatusList(model));
 

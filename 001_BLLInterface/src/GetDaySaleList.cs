@@ -7,7 +7,6 @@ using DBUtility.PhoneInterface;
 using Model.JsonClass;
 using RALMEVEL.HashObject;
 using System.Data;
-using EVTAVIA.DBUtility;
  
 namespace BLL.Interface
 {
@@ -31,7 +30,7 @@ namespace BLL.Interface
 
             RALMEVEL.HashObject.HashObject hash = new RALMEVEL.HashObject.HashObject();
 
-            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(model.systemkey);
        
              string tstrSql=string.Empty;
            
@@ -77,7 +76,7 @@ namespace BLL.Interface
             RALMEVEL.HashObject.HashObject hash = new RALMEVEL.HashObject.HashObject();
 
 
-            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.systemkey);
 
             DataTable dtbtype = new DataTable();
 
@@ -169,7 +168,7 @@ namespace BLL.Interface
             try
             {
 
-            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
+            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.systemkey);
 
             Code = JsonStatusCode.Succeed;
 
@@ -293,7 +292,7 @@ namespace BLL.Interface
             try
             {
 
-                BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
+                BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.systemkey);
 
                 Code = JsonStatusCode.Succeed;
 
@@ -336,7 +335,7 @@ namespace BLL.Interface
         //GetDaySaleUserData
         public RALMEVEL.HashObject.HashObject GetDaySaleUserData(GetDaySaleBTypeList back)
         {
-            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+            BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.systemkey);
             DataTable dt = dal.GetDaySaleUserData(back);
             return new HashObject(Model.JsonClass.JsonStatusCode.Succeed, "", "", dt);
         }
@@ -348,7 +347,7 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+                BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.systemkey);
                 DataTable dtBTypeDaySale = new DataTable();
                 DataTable dtData = new DataTable();
                 dtBTypeDaySale = dal.GetCollectionTotalSumReport(back);
@@ -373,7 +372,7 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
+                BasePhoneInterface dal = PhoneInterfaceManger.getPhoneInterfaceVersion(back.systemkey);
                 DataSet ds = dal.GetCollectionTotalDetailReport(back);
                 List<Dictionary<string, object>> Value = new List<Dictionary<string, object>>();
                 Dictionary<string, object> dic;

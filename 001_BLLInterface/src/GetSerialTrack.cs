@@ -23,7 +23,7 @@ namespace BLL.Interface
         /// </summary>
         public HashObject GetSerialBill(Model.JsonClass.GetSerialBillRootObject UPback)
         {
-            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.EditionName);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(UPback.UserCode);
             string Msg = "";
             DataTable dt = new DataTable();
 
@@ -90,7 +90,7 @@ namespace BLL.Interface
         {
             // No try/catch here, unlike the other entry points, so any exception from
             // certification or the query reaches the caller.
-            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.UserCode);
             DataTable dt = bpi.GetSerialTrackOnLine(model);
             dt = GetResultForGift(dt, Pub_Class.ResultMsg);
             return new HashObject(Json_Str.Cmb1810, "", "", dt);
@@ -114,7 +114,7 @@ namespace BLL.Interface
         {
             try
             {
-                BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.UserCode);
                 return new HashObject(Json_Str.Cmb1810, "", "", GetResultForGift(bpi.BillHeadGetPTypeBySerial(model), Pub_Class.ResultMsg));
 
             }
@@ -140,7 +140,7 @@ namespace BLL.Interface
             IList<Model.JsonClass.BillBodyPTypeCheckSerialObjectReturn> list = new List<Model.JsonClass.BillBodyPTypeCheckSerialObjectReturn>();
             try
             {
-                BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
+                BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.UserCode);
                 DataTable dt = new DataTable();
                 dt = bpi.BillBodyPTypeCheckSerial(Model);
                 if (dt.Rows.Count > 0)
@@ -168,7 +168,7 @@ namespace BLL.Interface
             try
             {
                 DataTable dt = new DataTable();
-                BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+                BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.UserCode);
                 dt = bpi.BillBodyGetPTypeSerial(model);
                 return new HashObject(Json_Str.Cmb1810, Json_Str.Cmb7506, "", dt);
 

@@ -482,7 +482,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetBTypeAPTotalReport(GetBTypeAPTotalReportRootObject model)
         {
-            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.loginInfo);
             DataTable dt = pInterFace.GetBTypeAPTotalReport(model);
             DataTable result = this.GetPageTable(dt, Convert.ToInt32(model.pageNumber) - 1);
             result = SetKeySource(result, ConstHelper.Quantity_Total_Select);
@@ -505,7 +505,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetBTypeAPTotalLinerReport(GetBTypeAPTotalLinearReportRootObject model)
         {
-            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.loginInfo);
             DataTable dt = pInterFace.GetBTypeAPTotalLinerReport(model);
             DataTable result = this.GetPageTable(dt, Convert.ToInt32(model.pageNumber) - 1);
             result = SetKeySource(result, ConstHelper.Quantity_Total_Select);
@@ -546,7 +546,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetReceivableList(GetReceivableListReportRootObject model)
         {
-            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.loginInfo);
             DataTable dt = new DataTable();
             decimal total = 0;
             dt = pInterFace.GetReceivableList(model, ref total);
@@ -566,7 +566,7 @@ namespace BLL.Interface
         /// <returns></returns>
         public HashObjectList GetPayableListReport(GetReceivableListReportRootObject model)
         {
-            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
+            BasePhoneInterface pInterFace = PhoneInterfaceManger.getPhoneInterfaceVersion(model.loginInfo);
             DataTable dt = new DataTable();
             decimal total = 0;
             dt = pInterFace.GetPayableList(model, ref total);

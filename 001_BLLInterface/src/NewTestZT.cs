@@ -31,9 +31,7 @@ namespace BLL.Interface
         }
         public DataTable GetListData()
         {
-            // Only the first table of the returned set is used; an empty set would throw here.
-            DataSet dt = dal.GetListData();
-            return dt.Tables[0];
+            return dal.GetListData();
         }
         #endregion
     }

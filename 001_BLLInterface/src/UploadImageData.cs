@@ -73,11 +73,11 @@ namespace BLL.Interface
             bool bl = basePhoneInterface.NoticeRead(UPback);
             if (bl)
             {
-                return new HashObject(PH.AppManageWelnofen, "", "", \"\");
+                return new HashObject(PH.AppManageWelnofen, "", "", "");
             }
             else
             {
-                return new HashObject(PH.strException, "", "", \"\");
+                return new HashObject(PH.strException, "", "", "");
             }
          
         }
@@ -105,7 +105,7 @@ namespace BLL.Interface
             }
             catch
             {
-                return new HashObject(PH.strException, PH.strErrorCode, PH.strError511, \"\");
+                return new HashObject(PH.strException, PH.strErrorCode, PH.strError511, "");
             }
         }
 

@@ -8,7 +8,6 @@ using DBUtility.PhoneInterface;
 using RALMEVEL.HashObject;
 using Model;
 using Model.WeChatWinFromModel;
-using Model.Sys;
 
 namespace BLL.Interface
 {
