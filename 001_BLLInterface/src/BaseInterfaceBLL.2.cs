@@ -46,6 +46,21 @@ namespace BLL.Interface
         }
 
         /// <summary>
+        /// 经销商接口的应答：{"Code":code,"Message":message,"Data":data}（JSON）
+        /// </summary>
+        public static System.Net.Http.HttpResponseMessage CreateHttpResponseMessage(string code, string message, object data)
+        {
+            Dictionary<string, object> result = new Dictionary<string, object>();
+            result.Add("Code", code);
+            result.Add("Message", message);
+            result.Add("Data", data);
+            return new System.Net.Http.HttpResponseMessage
+            {
+                Content = new System.Net.Http.StringContent(JsonConvert.SerializeObject(result), System.Text.Encoding.UTF8, "application/json")
+            };
+        }
+
+        /// <summary>
         /// 单号：员工编号 + 权限码
         /// </summary>
         public static string ComposeBillCode(string employeeNo, string powerCode)

@@ -30,7 +30,7 @@ namespace BLL.CodeClass.PhoneClass
             // Stays at success in the placeholder branch below. In the other branch the out
             // parameters of the back-end call overwrite it.
             string code = Constant.STR_SUCCESS, message = "";
-            Dictionary<string, object> dic = AjaxDataFormat();
+            Dictionary<string, object> dic = new Dictionary<string, object>();
             ZENMEFENGetAPARCheckReport model = JsonConvert.DeserializeObject<ZENMEFENGetAPARCheckReport>(jsonData.ToString());
             BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
             // For companies this check accepts, no query runs. The same four keys are filled with
@@ -60,7 +60,7 @@ namespace BLL.CodeClass.PhoneClass
                 dic.Add("Ncurpage", FTranType);
                 dic.Add("RsSource", dt);
             }
-            return DataToHttpRespose(code, message, dic);
+            return CreateHttpResponseMessage(code, message, dic);
         }
         #endregion ZENMEFENGetAPARCheckReport
 
@@ -76,7 +76,7 @@ namespace BLL.CodeClass.PhoneClass
             // The back end builds the whole response dictionary here, so this handler adds no keys
             // of its own.
             Dictionary<string, object> dic = bpi.ZENMEFENGetAPARCheckBillHeadOfPTypeBill(model, ref code, ref message);
-            return DataToHttpRespose(code, message, dic);
+            return CreateHttpResponseMessage(code, message, dic);
         }
         #endregion ZENMEFENGetAPARCheckBillHeadOfPTypeBill
 
@@ -90,7 +90,7 @@ namespace BLL.CodeClass.PhoneClass
             ZENMEFENGetAPARCheckBillBodyOfPTypeBill model = JsonConvert.DeserializeObject<ZENMEFENGetAPARCheckBillBodyOfPTypeBill>(jsonData.ToString());
             BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
             System.Data.DataTable dt = bpi.ZENMEFENGetAPARCheckBillBodyOfPTypeBill(model, ref code, ref message);
-            return DataToHttpRespose(code, message, dt);
+            return CreateHttpResponseMessage(code, message, dt);
         }
         #endregion ZENMEFENGetAPARCheckBillBodyOfPTypeBill
 
@@ -104,7 +104,7 @@ namespace BLL.CodeClass.PhoneClass
             ZENMEFENGetAPARCheckBillDataOfATypeBill model = JsonConvert.DeserializeObject<ZENMEFENGetAPARCheckBillDataOfATypeBill>(jsonData.ToString());
             BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
             Dictionary<string, object> dic = bpi.ZENMEFENGetAPARCheckBillDataOfATypeBill(model, ref code, ref message);
-            return DataToHttpRespose(code, message, dic);
+            return CreateHttpResponseMessage(code, message, dic);
         }
         #endregion ZENMEFENGetAPARCheckBillDataOfATypeBill
 
@@ -124,13 +124,13 @@ namespace BLL.CodeClass.PhoneClass
             {
                 // With rows present, the column at index 9 carries the row count as text plus the
                 // STR_OUT marker.
-                return DataToHttpRespose(code, message, TableJoin.AddColumn(9, dt, dt.Rows.Count.ToString(), Constant.STR_OUT));
+                return CreateHttpResponseMessage(code, message, TableJoin.AddColumn(9, dt, dt.Rows.Count.ToString(), Constant.STR_OUT));
             }
             else
             {
                 // With no rows, the column at index 9 is filled from NUM_Sum over the empty table
                 // instead.
-                return DataToHttpRespose(code, message, TableJoin.AddColumn(9, dt, NUM_Sum(dt)));
+                return CreateHttpResponseMessage(code, message, TableJoin.AddColumn(9, dt, NUM_Sum(dt)));
             }
         }
         #endregion KHTPTypeSerialTrace

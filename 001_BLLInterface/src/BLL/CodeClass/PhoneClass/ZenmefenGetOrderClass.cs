@@ -7,7 +7,6 @@ using System.Data;
 using Model;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
-using BLL.Helper;
 
 namespace BLL.CodeClass.PhoneClass
 {
@@ -24,7 +23,7 @@ namespace BLL.CodeClass.PhoneClass
             // ref.
             string Code = "0";
             string Message = "";
-            Dictionary<string, object> OutJson = Helper.HelperOutInterface.createReturn();
+            Dictionary<string, object> OutJson = new Dictionary<string, object>();
 
             var outJson = Newtonsoft.Json.JsonConvert.DeserializeObject<ZENMEFENGetOrderOfBillList>(jsonData.ToString());
             BasePhoneInterface P_I = PhoneInterfaceManger.getPhoneInterfaceVersion(outJson.EditionName);
@@ -38,21 +37,21 @@ namespace BLL.CodeClass.PhoneClass
             }
             else
             {
-                DataTable dt = PhoneDB.GetOrderOfBillList(P_I, outJson, ref Code, ref Message);
+                DataTable dt = P_I.ZENMEFENGetOrderOfBillList(outJson, ref Code, ref Message);
 
                 // The total is counted before paging, so it is the full number of matching notes,
                 // not the size of the returned page.
                 int totalNumber = Convert.ToInt32(dt.Rows.Count);
 
-                // PageIndex arrives 1-based and createOutTablePage takes a 0-based page, so page 1
+                // PageIndex arrives 1-based and GetPageTable takes a 0-based page, so page 1
                 // becomes 0; a missing or non-numeric PageIndex throws here.
-                dt = createOutTablePage(dt, Convert.ToInt32(P_I.ProtocolDictionary["PageIndex"].ToString()) - 1);
+                dt = GetPageTable(dt, Convert.ToInt32(P_I.ProtocolDictionary["PageIndex"].ToString()) - 1);
 
                 OutJson["TotalNumber"] = totalNumber;
                 OutJson["PageData"] = dt;
             }
 
-            return HelperOutInterface.review(Code, Message, OutJson);
+            return CreateHttpResponseMessage(Code, Message, OutJson);
         }
 
         //-----------------------------获取送货单表头---------------------
@@ -64,10 +63,10 @@ namespace BLL.CodeClass.PhoneClass
             var outJson = Newtonsoft.Json.JsonConvert.DeserializeObject<ZENMEFENGetOrderOfBillHead>(jsonData.ToString());
             BasePhoneInterface P_I = PhoneInterfaceManger.getPhoneInterfaceVersion(outJson.EditionName);
 
-            DataTable dt = PhoneDB.ZENMEFENGetOrderOfBillHead(P_I, outJson, ref Code, ref Message);
+            DataTable dt = P_I.ZENMEFENGetOrderOfBillHead(outJson, ref Code, ref Message);
 
             // Every header row carries the 总记录数 column; an empty result makes Rows[0] throw.
-            return HelperOutInterface.review(Code, Message, HelperJson.createReturnJson(ReturnJsonType.Data, dt, dt.Rows[0]["总记录数"].ToString()));
+            return CreateHttpResponseMessage(Code, Message, HelperJson.createReturnJson(ReturnJsonType.Data, dt, dt.Rows[0]["总记录数"].ToString()));
         }
 
         //-----------------------------获取送货单明细---------------------
@@ -79,9 +78,9 @@ namespace BLL.CodeClass.PhoneClass
             var outJson = Newtonsoft.Json.JsonConvert.DeserializeObject<ZENMEFENGetOrderOfBillBody>(jsonData.ToString());
             BasePhoneInterface P_I = PhoneInterfaceManger.getPhoneInterfaceVersion(outJson.EditionName);
 
-            DataTable dt = PhoneDB.ZENMEFENGetOrderOfBillBody(P_I, outJson, ref Code, ref Message);
+            DataTable dt = P_I.ZENMEFENGetOrderOfBillBody(outJson, ref Code, ref Message);
 
-            return HelperOutInterface.review(Code, Message, dt);
+            return CreateHttpResponseMessage(Code, Message, dt);
         }
 
         //-----------------------------送货单接单检查---------------------
@@ -95,9 +94,9 @@ namespace BLL.CodeClass.PhoneClass
 
             // The result is not used: only Code and Message set by the call reach the reply, and
             // the data is always an empty string.
-            bool result = PhoneDB.ZENMEFENOrderBillDispatchIsAffirm(P_I, outJson, ref Code, ref Message);
+            bool result = P_I.ZENMEFENOrderBillDispatchAffirm(outJson, ref Code, ref Message);
 
-            return HelperOutInterface.review(Code, Message, "");
+            return CreateHttpResponseMessage(Code, Message, "");
         }
 
     }

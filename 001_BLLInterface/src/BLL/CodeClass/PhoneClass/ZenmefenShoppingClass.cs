@@ -41,7 +41,7 @@ namespace BLL.CodeClass.PhoneClass
             }
             else
             {
-                bool isSuccess = ClassObj.SubmitBill(model, out busCode, out mes); //外部系统自己的方法
+                bool isSuccess = ClassObj.ZENMEFENSubmitBill(model, ref busCode, ref mes); //外部系统自己的方法
                 return CreateHttpResponseMessage(busCode, mes, "");
             }
         }
@@ -56,7 +56,7 @@ namespace BLL.CodeClass.PhoneClass
             try
             {
                 GetPTypeClassLeftModel model = JsonToModel<GetPTypeClassLeftModel>(jsonData);
-                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).GetPTypeClassLeftList(model);
+                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).ZENMEFENGetPTypeClassLeftList(model);
                 return CreateHttpResponseMessage(StandardCodeClass.CodeType.CodeSucess, "", dt);
             }
             catch (Exception e)
@@ -75,7 +75,7 @@ namespace BLL.CodeClass.PhoneClass
             try
             {
                 GetPTypeClassTopModel model = JsonToModel<GetPTypeClassTopModel>(jsonData);
-                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).GetPTypeClassTopList(model);
+                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).ZENMEFENGetPTypeClassTopList(model);
                 return CreateHttpResponseMessage(StandardCodeClass.CodeType.CodeSucess, "", dt);
             }
             catch (Exception e)
@@ -95,7 +95,7 @@ namespace BLL.CodeClass.PhoneClass
             {
                 int longidJilu = QueryParameterClass.IntDefaultvalue;
                 GetPTypeListByClassModel model = JsonToModel<GetPTypeListByClassModel>(jsonData);
-                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).GetPTypeListByClass(model, out longidJilu);
+                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).ZENMEFENGetPTypeListByClass(model, ref longidJilu);
                 Dictionary<string, object> reDictionary = new Dictionary<string, object>();
                 reDictionary.Add(StandardCodeClass.CodeType.records, longidJilu);
                 reDictionary.Add(StandardCodeClass.CodeType.Data, dt);
@@ -119,9 +119,9 @@ namespace BLL.CodeClass.PhoneClass
             Dictionary<string, object> reDictionary = new Dictionary<string, object>();
             ZENMEFENGetPTypeListBySearchDataReqData model = JsonToModel<ZENMEFENGetPTypeListBySearchDataReqData>(jsonData);
             BasePhoneInterface ClassObj = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign());
-            DataTable dt = MomCommClass.GetPTypeList(ClassObj, model, out busCode, out mes);
+            DataTable dt = ClassObj.ZENMEFENGetPTypeListBySearch(model, ref busCode, ref mes);
             int count = dt.Rows.Count;
-            dt = PageTableDataClass(dt, Convert.ToInt32(model.GetPageIndex()) - 1);
+            dt = GetPageTable(dt, Convert.ToInt32(model.GetPageIndex()) - 1);
             reDictionary.Add(StandardCodeClass.CodeType.records, count);
             reDictionary.Add(StandardCodeClass.CodeType.Data, dt);
             return CreateHttpResponseMessage(busCode, mes, reDictionary);
@@ -139,7 +139,7 @@ namespace BLL.CodeClass.PhoneClass
                 string busCode = StandardCodeClass.CodeType.CodeSucess;
                 string mes = "";
                 ZENMEFENGetPTypeDetailInfoByIDModel model = JsonToModel<ZENMEFENGetPTypeDetailInfoByIDModel>(jsonData);
-                Dictionary<string, object> reDictionary = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).GetPTypeDetailInfoByID(model, out busCode, out mes);
+                Dictionary<string, object> reDictionary = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).ZENMEFENGetPTypeDetailInfoByID(model, ref busCode, ref mes);
                 return CreateHttpResponseMessage(StandardCodeClass.CodeType.CodeSucess, "", reDictionary);
             }
             catch (Exception e)
@@ -160,7 +160,7 @@ namespace BLL.CodeClass.PhoneClass
                 string busCode = StandardCodeClass.CodeType.CodeSucess;
                 string mes = "";
                 ZENMEFENGetPTypeImageListModel model = JsonToModel<ZENMEFENGetPTypeImageListModel>(jsonData);
-                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).GetPTypeImageList(model, out busCode, out mes);
+                DataTable dt = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign()).ZENMEFENGetPTypeImageList(model, ref busCode, ref mes);
                 return CreateHttpResponseMessage(busCode, mes, dt);
             }
             catch (Exception e)
@@ -198,7 +198,7 @@ namespace BLL.CodeClass.PhoneClass
                 }
                 else
                 {
-                    DataTable dt = ClassObj.GetPTypeDataOrOrderQty(model, out busCode, out mes);
+                    DataTable dt = ClassObj.ZENMEFENGetShoppingCartPTypeData(model, ref busCode, ref mes);
                     reDictionary.Add(StandardCodeClass.CodeType.records, dt.Rows.Count);
                     reDictionary.Add(StandardCodeClass.CodeType.Data, dt);
                     return CreateHttpResponseMessage(busCode, mes, reDictionary);
@@ -217,7 +217,7 @@ namespace BLL.CodeClass.PhoneClass
             string mes = "";
             ZENMEFENSubmitPTypeJoinShoppingCart model = JsonToModel<ZENMEFENSubmitPTypeJoinShoppingCart>(jsonData);
             BasePhoneInterface ClassObj = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign());
-            bool isSucess = JoinShoppingCartClass.JoinShoppingCart(ClassObj, model, out busCode, out mes);
+            bool isSucess = ClassObj.ZENMEFENSubmitPTypeJoinShoppingCart(model, ref busCode, ref mes);
             return CreateHttpResponseMessage(busCode, mes, "");
         }
 
@@ -232,7 +232,7 @@ namespace BLL.CodeClass.PhoneClass
             string mes = "";
             ZENMEFENShoppingCartPTypeDelete model = JsonToModel<ZENMEFENShoppingCartPTypeDelete>(jsonData);
             BasePhoneInterface ClassObj = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign());
-            bool isSucess = DeleteClass.ShoppingCartPTypeDelete(ClassObj, model, out busCode, out mes);
+            bool isSucess = ClassObj.ZENMEFENShoppingCartPTypeDelete(model, ref busCode, ref mes);
             return CreateHttpResponseMessage(busCode, mes, "");
         }
 
@@ -247,8 +247,49 @@ namespace BLL.CodeClass.PhoneClass
             string mes = "";
             ZENMEFENShoppingCartPTypeEdit model = JsonToModel<ZENMEFENShoppingCartPTypeEdit>(jsonData);
             BasePhoneInterface ClassObj = PhoneInterfaceManger.getPhoneInterfaceVersion(model.GetSign());
-            bool isSucess = EditClass.ShoppingCartPTypeEdit(ClassObj, model, out busCode, out mes);
+            bool isSucess = ClassObj.ZENMEFENShoppingCartPTypeEdit(model, ref busCode, ref mes);
             return CreateHttpResponseMessage(busCode, mes, "");
+        }
+
+        private static T JsonToModel<T>(object jsonData)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(jsonData.ToString());
+        }
+
+        /// <summary>
+        /// 经销商接口的返回码、键名与提示
+        /// </summary>
+        private static class StandardCodeClass
+        {
+            public static class CodeType
+            {
+                public const string CodeSucess = "Success";
+                public const string CodeServerError = "Error";
+                public const string CodeTimeOut = "TimeOut";
+                public const string Data = "Data";
+                public const string records = "records";
+            }
+
+            public static class CodeMes
+            {
+                public const string SignErrorMes = "签名错误";
+                public const string TimeOutMes = "时间戳过期";
+                public const string ParameterErrorMes = "请求参数有误";
+                public const string UploadMethordErroMes = "方法类型有误";
+            }
+        }
+
+        private static class QueryParameterClass
+        {
+            public const int IntDefaultvalue = 0;
+
+            /// <summary>
+            /// 请求没有数据
+            /// </summary>
+            public static bool IsEmptyDataReq(object model)
+            {
+                return model == null;
+            }
         }
     }
 }

@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 
 namespace BLL.CodeClass.PhoneClass
 {
-    public class ZenmefenUserMgtClass : PhoneBaseClass
+    public class ZenmefenUserMgtClass : BLL.Interface.BaseInterfaceBLL
     {
         /// <summary>
         /// 易收易付商户端修改密码
@@ -39,7 +39,7 @@ namespace BLL.CodeClass.PhoneClass
                 resultInfo = result.ReturnMsg;
             }
 
-            return SendMessage(resultCode, resultInfo, "");
+            return CreateHttpResponseMessage(resultCode, resultInfo, "");
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace BLL.CodeClass.PhoneClass
                 }
             }
 
-            return SendMessage(resultCode, resultInfo, resData);
+            return CreateHttpResponseMessage(resultCode, resultInfo, resData);
         }
 	    
     }
