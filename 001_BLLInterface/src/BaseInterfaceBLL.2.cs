@@ -119,7 +119,7 @@ namespace BLL.Interface
     /// <summary>
     /// DataTable 转为 HashObjectList：每行一个 HashObject（列名 → 值）
     /// </summary>
-    public class CommonAPI
+    internal class CommonAPI
     {
         public HashObjectList DataTableToHashObjectList(DataTable dt)
         {
@@ -140,7 +140,7 @@ namespace BLL.Interface
     /// <summary>
     /// 取表中的一列
     /// </summary>
-    public static class HashHelper
+    internal static class HashHelper
     {
         public static DataTable getDataTableFromDataColumn(DataTable dt, string columnName)
         {
@@ -151,7 +151,7 @@ namespace BLL.Interface
     /// <summary>
     /// 成功的返回对象，数据放在 key 下
     /// </summary>
-    public static class ReturnHash
+    internal static class ReturnHash
     {
         public static HashObject ReturnSuccess(string key, string msg, string debugMsg, object data)
         {
@@ -164,7 +164,7 @@ namespace BLL.Interface
     /// <summary>
     /// 报表数据的转换
     /// </summary>
-    public static class ConvertProvider
+    internal static class ConvertProvider
     {
         /// <summary>
         /// 每行转为 列名 → 值；typeList 中给出类型的列按该类型转换
@@ -216,7 +216,7 @@ namespace BLL.Interface
     /// <summary>
     /// 返回对象中的键
     /// </summary>
-    public static class HashKey
+    internal static class HashKey
     {
         public const string Result = "Result";
         public const string ERPMessage = "ERPMessage";
@@ -228,7 +228,7 @@ namespace BLL.Interface
     /// <summary>
     /// DataTable 转为 Hashtable
     /// </summary>
-    public static class WeChatCommonClass
+    internal static class WeChatCommonClass
     {
         /// <summary>
         /// 每行一个 Hashtable（列名 → 值）
@@ -260,7 +260,7 @@ namespace BLL.Interface
     /// <summary>
     /// 接口公用常量
     /// </summary>
-    public static class Constant
+    internal static class Constant
     {
         public const int IntZero = 0;
         public const int IntOne = 1;
@@ -273,7 +273,7 @@ namespace BLL.Interface
         public const string ResponsePubHashObjectParameterName = "PubHashObject";
     }
 
-    public static class StringExtensions
+    internal static class StringExtensions
     {
         /// <summary>
         /// 16 位 MD5（32 位小写十六进制的第 9 到 24 位）
@@ -291,7 +291,7 @@ namespace BLL.Interface
     /// <summary>
     /// 接口返回码
     /// </summary>
-    public static class HTTP_RESULT
+    internal static class HTTP_RESULT
     {
         public const string SUCCESS = "0";
         public const string FAULT = "1";

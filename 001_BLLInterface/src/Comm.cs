@@ -6,7 +6,7 @@ namespace BLL.Interface
     /// <summary>
     /// 统一处理图片路径（日志列表中的头像等）
     /// </summary>
-    public static class Comm
+    internal static class Comm
     {
         /// <summary>
         /// 网站图片路径前缀的长度

@@ -8,7 +8,7 @@ namespace BLL.Interface
     /// <summary>
     /// DataTable 与实体、JSON 之间的转换
     /// </summary>
-    public class JsonHelper
+    internal class JsonHelper
     {
         /// <summary>
         /// 日期按 yyyy-MM-dd HH:mm:ss 输出
