@@ -1,4 +1,5 @@
-// The hidden tables' data is not in the repository and nothing is decoded: the packed readers get the raw bytes.
+// The hidden tables' data is not in the repository and nothing is decoded: the packed readers get the raw bytes,
+// or, with no resource, zeros: every packed text then reads as empty and every packed number as zero.
 namespace Singletons
 {
     public class AssemblyStreamHelper
@@ -7,7 +8,7 @@ namespace Singletons
         {
             if (stream == null)
             {
-                return new byte[0];
+                return new byte[1 << 17];
             }
             using (var ms = new System.IO.MemoryStream())
             {
