@@ -3,13 +3,14 @@
 #   ./run.sh test    build every part and the tests, run the tests under Mono
 #   ./run.sh start   build, start the SQL Server stand-in, the web app (fastcgi-mono-server4) and nginx; print the address
 #   ./run.sh stop    stop what start started
-# PORT (default 8080) sets the web address, SQLPORT (default 1433) the stand-in's port, RUN the state folder (default ./run).
+# PORT (default 8080) sets the web address, FCGIPORT (default 9000) the web app's FastCGI port, RUN the state folder
+# (default ./run). The stand-in listens on 127.0.0.1:1433, where 004_EVTAVIA/Web.config's ConnectionString points.
 set -e
 cd "$(dirname "$0")"
 ROOT=$(pwd)
 RUN=${RUN:-$ROOT/run}
 PORT=${PORT:-8080}
-SQLPORT=${SQLPORT:-1433}
+SQLPORT=1433
 FCGIPORT=${FCGIPORT:-9000}
 export MONO_IOMAP=all
 
