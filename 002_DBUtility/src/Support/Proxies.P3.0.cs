@@ -259,11 +259,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.StartTime;
     }
 
-    public class SingletonHolder0323
-    {
-        public static string[] GetFieldNames(DBUtility.WEBEditionName.BaseWEBEditionName edition, string dbName) => DBUtility.WEBEditionName.ERPA8Top_98_3.GetPointDisplayNameString(dbName);
-    }
-
     public class SingletonHolder0332
     {
         public static Dictionary<string, object> Create() => new Dictionary<string, object>();
@@ -351,11 +346,6 @@ namespace Support
         public static string GetShopStyle(Model.ShoppingClassModel.ZENMEFENGetPTypeDetailInfoByIDModel model) => model.GraspKTypeID;
         public static string GetValue(Model.ShoppingClassModel.ZENMEFENGetPTypeDetailInfoByIDModel model) => model.GraspKTypeID;
         public static string ReadText(Model.ShoppingClassModel.ZENMEFENGetPTypeDetailInfoByIDModel model) => model.GraspKTypeID;
-    }
-
-    public class SingletonHolder0494
-    {
-        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => DBUtility.WEBEditionName.IxreDex_12_0.ImportFourthPorcess(id, value, dbName);
     }
 
     public class SingletonHolder0510

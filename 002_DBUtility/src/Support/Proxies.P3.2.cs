@@ -266,11 +266,6 @@ namespace Support
         public static string Read(Model.JsonClass.AddNewBtypeRootObject model) => model.NFunction;
     }
 
-    public class SingletonHolder0344
-    {
-        public static void ReportLogger(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string statWay) => DBUtility.PhoneInterface.ERPA8Top_98_3.SetBasicStat(dbName, statWay);
-    }
-
     public class SingletonHolder0475
     {
         public static int GetState(Model.JsonClass.GetSaleDetailReportRootObject m) => System.Convert.ToInt32(m.COUNTTYPE);

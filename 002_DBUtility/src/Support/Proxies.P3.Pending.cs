@@ -414,6 +414,46 @@ namespace Support
     {
         public static string GetValue(Model.JsonClass.GetBalanceSheetReport model) => model.ShowType;
     }
+
+    public class SingletonHolder0323
+    {
+        public static string[] GetFieldNames(DBUtility.WEBEditionName.BaseWEBEditionName edition, string dbName) => DBUtility.WEBEditionName.ERPA8Top_98_3.GetPointDisplayNameString(dbName);
+    }
+
+    public class SingletonHolder0494
+    {
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => DBUtility.WEBEditionName.IxreDex_12_0.ImportFourthPorcess(id, value, dbName);
+    }
+
+    public class SingletonHolder0865
+    {
+        public static string BeDispatchWherePower(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string Build(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string BuildColumn(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string BuildCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => System.Convert.ToString(phone.EmplClient(field, value));
+        public static string BuildDateCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string BuildFilter(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string BuildUpSql(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string BuildWhere(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => System.Convert.ToString(DBUtility.PhoneInterface.ERPV3DravoZo_98_3.AllReturnDisplay(field, value));
+        public static string FormatCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => System.Convert.ToString(phone.EmplClient(field, value));
+        public static string GetCondition(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string GetFittingStat(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string GetStypeIDWhere(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string GetWhereToStr(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string GetWord(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+        public static string Invoke(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => System.Convert.ToString(DBUtility.PhoneInterface.ERPV3DravoZo_98_3.AllReturnDisplay(field, value));
+        public static string SelectValue(DBUtility.PhoneInterface.BasePhoneInterface phone, string field, string value) => DBUtility.PhoneInterface.ERPA8Top_98_3.GetConditionSql(field, value);
+    }
+
+    public class SingletonHolder132
+    {
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => DBUtility.WEBEditionName.IxreDex_12_0.ImportSecondPorcess(id, value, dbName);
+    }
+
+    public class SingletonHolder0344
+    {
+        public static void ReportLogger(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string statWay) => DBUtility.PhoneInterface.ERPA8Top_98_3.SetBasicStat(dbName, statWay);
+    }
 }
 
 namespace Helpers
