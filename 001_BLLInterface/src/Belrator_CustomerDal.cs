@@ -4,7 +4,6 @@ using BaseHash;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
 using Model;
-using Model.DataModel;
 using RALMEVEL.HashObject;
 
 namespace BLL.Interface

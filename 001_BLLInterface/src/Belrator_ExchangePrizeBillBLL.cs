@@ -1,6 +1,5 @@
 using System;
 using Model.JsonClass;
-using Model.JSON;
 using DBUtility.PhoneInterface;
 using Newtonsoft.Json.Linq;
 using RALMEVEL.HashObject;

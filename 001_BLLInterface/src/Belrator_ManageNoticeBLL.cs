@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using Model.JsonClass;
-using Model.JSON;
 using RALMEVEL.HashObject;
 using DBUtility.PhoneInterface;
 

@@ -1,19 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using RALMEVEL.EncryptionDecryption;
 
-using RALMEVEL.CheckFieldValid;
-using Model.QueryClass;
 
 
 using RALMEVEL.HashObject;
 
-using RALMEVEL.ErrorCode;
 
 using Newtonsoft.Json;
 
-using RALMEVEL.Common;
 
 using DBUtility.Hashtable3;
 using Model.JsonClass;

@@ -1,18 +1,13 @@
 using System.Collections.Generic;
 using System.Data;
-using RALMEVEL.EncryptionDecryption;
 
-using RALMEVEL.CheckFieldValid;
-using Model.QueryClass;
 
 
 using RALMEVEL.HashObject;
 
-using RALMEVEL.ErrorCode;
 
 using Newtonsoft.Json;
 
-using RALMEVEL.Common;
 
 using DBUtility.Hashtable3;
 using Model.JsonClass;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using RALMEVEL.JsonService;
 using RALMEVEL.HashObject;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;

@@ -4,6 +4,7 @@ namespace BLL.Interface
     using DBUtility;
     using DBUtility.PhoneInterface;
     using DBUtility.DATA;
+    using Model;
     using Model.JsonClass;
     using RALMEVEL.HashObject;
 

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using BLL.Interface;
 using Model.JsonClass;
-using Model.ViewBill;
 using Newtonsoft.Json;
 using RALMEVEL.HashObject;
 using DBUtility.PhoneInterface;
-using RALMEVEL.EncryptDecrypt;
 using System.Data.SqlClient;
 using DBUtility;
 namespace BLL.Interface

@@ -7,11 +7,8 @@ using Model.JsonClass;
 using DBUtility.SQLExceptionHandle;
 using System.Data;
 using DBUtility.PhoneHints;
-using RALMEVEL.CommonClass;
 using Model;
-using Model.RowMapperHelper;
 using BLL.Interface.NewBillInfo;
-using Model.JsonClass.SParameter;
 using System.Data.SqlClient;
 namespace BLL.Interface
 {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Model.JsonClass;
-using Model.Tree;
 using BLL.BaseHash;
 using RALMEVEL.HashObject;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using Model.JsonClass;
 using BLL.Web_DataQuery;
-using Model.Web_Query;
+using static Model.Web_Query;
 using DBUtility;
 using BLL.FunSelect;
 using System.Data;

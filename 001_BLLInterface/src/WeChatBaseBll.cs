@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Model.WeChatModel;
+using static Model.WeChatModel;
 using Model.JsonClass;
 using System.Data;
 using DBUtility.PhoneInterface;
 using RALMEVEL.HashObject;
 using Model;
 using Model.WeChatWinFromModel;
-using Model.Sys;
 
 namespace BLL.Interface
 {

@@ -1,9 +1,6 @@
-using Model.Member;
 using ClassLibraryMD.Model;
 using DBUtility.EditionRelated;
 using DBUtility.StaticUtility;
-using Model.Companys;
-using Model.Company;
 using System;
 using System.Collections.Generic;
 using System.Linq;

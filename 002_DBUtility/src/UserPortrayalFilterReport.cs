@@ -65,7 +65,7 @@ namespace DBUtility
         /// </summary>
         public static string GetToken(string value)
         {
-            Model.RalmevelProductVersion ralmevelProductVersion = RalmevelProductVersionService.RalmevelProductVersion();
+            RalmevelProductVersion ralmevelProductVersion = RalmevelProductVersionService.RalmevelProductVersion();
             return EncryptionHelper.SHA256TokenHash(ralmevelProductVersion, value, "YOUR_TOKEN_KEY");
         }
     }

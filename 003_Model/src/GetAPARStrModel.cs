@@ -1,7 +1,9 @@
 namespace Model
 {
-    // 应收款
-    namespace GetAPARStrModel
+    /// <summary>
+    /// 应收款
+    /// </summary>
+    public class GetAPARStrModel
     {
         #region 应收应付对账
         /// <summary>

@@ -1,7 +1,9 @@
 namespace Model
 {
-    // Order-list, order-detail and receipt-confirmation requests.
-    namespace OrderClassModel
+    /// <summary>
+    /// Container for order-list, order-detail and receipt-confirmation requests.
+    /// </summary>
+    public class OrderClassModel
     {
         #region 获取订货单头列表
         public class ZENMEFENGetOrderOfBillList : PubInterModel

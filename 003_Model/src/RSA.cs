@@ -160,9 +160,14 @@ namespace Model
         public string Enkeystr { get; set; }
         public string Servname { get; set; }
     }
-    // The paged lookup query shapes; each class is used on its own.
-    namespace Belrator_Select_Model
+    /// <summary>
+    /// Groups the paged lookup query shapes as nested types; each nested class is used on its own
+    /// and this outer type holds no state.
+    /// </summary>
+    public class Belrator_Select_Model
     {
+        public Belrator_Select_Model()
+        { }
         /// <summary>
         /// Query for customer and supplier lookups, filtered by Type, a search text and a parent
         /// ID.
@@ -188,6 +193,7 @@ namespace Model
             /// </summary>
             public int PageSize { get; set; } = 10;
 
+            public string SearchName { get; set; }
             public string BalanceEnd { get; set; }
             public string BalanceStart { get; set; }
             public string BaseNo { get; set; }
@@ -221,7 +227,6 @@ namespace Model
             public string Remark8 { get; set; }
             public string Remark9 { get; set; }
             public string sBFullName { get; set; }
-            public string SearchName { get; set; }
             public string StatusNum { get; set; }
             public string Title { get; set; }
             public string Unit { get; set; }
@@ -240,6 +245,7 @@ namespace Model
             public int Page { get; set; } = 1;
             public int PageSize { get; set; } = 10;
 
+            public string SearchName { get; set; }
             public string BaseNo { get; set; }
             public string BPID { get; set; }
             public string DalamId { get; set; }
@@ -253,7 +259,6 @@ namespace Model
             public string page { get; set; }
             public int PageIndex { get; set; }
             public string sBFullName { get; set; }
-            public string SearchName { get; set; }
             public string Unit { get; set; }
             public string UserID { get; set; }
         }
@@ -268,6 +273,7 @@ namespace Model
             public int Page { get; set; } = 1;
             public int PageSize { get; set; } = 10;
 
+            public string SearchName { get; set; }
             public string BalanceEnd { get; set; }
             public string BalanceStart { get; set; }
             public string BPID { get; set; }
@@ -299,7 +305,6 @@ namespace Model
             public string Remark8 { get; set; }
             public string Remark9 { get; set; }
             public string sBFullName { get; set; }
-            public string SearchName { get; set; }
             public string StatusNum { get; set; }
             public string Title { get; set; }
             public string VIP { get; set; }

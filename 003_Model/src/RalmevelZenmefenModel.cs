@@ -1,9 +1,11 @@
 using System;
 namespace Model
 {
-    // Customer-account request models, reached as RalmevelZenmefenModel.X; they
-    // hold no logic.
-    namespace RalmevelZenmefenModel
+    /// <summary>
+    /// Container for the customer-account request models; the nested classes are reached as
+    /// RalmevelZenmefenModel.X and hold no logic.
+    /// </summary>
+    public class RalmevelZenmefenModel
 	{
         /// <summary>
         /// 修改密码

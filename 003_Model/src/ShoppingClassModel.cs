@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 namespace Model
 {
-    // Shopping-cart and catalog request models; each request carries ZENMEFENUserID to
-    // scope data to one customer.
-    namespace ShoppingClassModel
+    /// <summary>
+    /// Container for shopping-cart and catalog request models; each request carries ZENMEFENUserID to
+    /// scope data to one customer.
+    /// </summary>
+    public class ShoppingClassModel
     {
         #region 提交订货单
         public class ZENMEFENSubmitBillReqData : PubInterModel

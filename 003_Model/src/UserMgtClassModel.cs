@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 namespace Model
 {
-    // 用户管理
-    namespace UserMgtClassModel
+    /// <summary>
+    /// 用户管理
+    /// </summary>
+    public class UserMgtClassModel
     {
         #region 客户登录
         /// <summary>

@@ -1,9 +1,17 @@
 namespace Model
 {
-    // Chat-app lookup and result types. Like Web_Query, it carries no state of its
-    // own.
-    namespace WeChatModel
+    /// <summary>
+    /// Container for chat-app lookup and result types. Like Web_Query, it carries no state of its
+    /// own.
+    /// </summary>
+    public class WeChatModel
     {
+        /// <summary>
+        /// The parameterless constructor keeps the type creatable by serializers and binders.
+        /// </summary>
+        public WeChatModel()
+        { }
+
         /// <summary>
         /// Chat-app user lookup. SysID is described as the system identifier joined with the login
         /// account, so it carries both parts in one string, while LoginID carries the account

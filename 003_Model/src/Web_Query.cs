@@ -2,12 +2,21 @@ using System.Collections.Generic;
 
 namespace Model
 {
-    // Query types, reached as
-    // Web_Query.Query_BillCheck and so on. Every query field is a string, so dates, states, flags
-    // and numeric codes reach the caller unparsed. An unset field stays null, not empty, because
-    // none of the string properties has an initializer.
-    namespace Web_Query
+    /// <summary>
+    /// Container type only: it holds no fields or behaviour, and its nested classes are reached as
+    /// Web_Query.Query_BillCheck and so on. Every query field is a string, so dates, states, flags
+    /// and numeric codes reach the caller unparsed. An unset field stays null, not empty, because
+    /// none of the string properties has an initializer.
+    /// </summary>
+    public class Web_Query
     {
+        /// <summary>
+        /// The explicit parameterless constructor keeps the type creatable by serializers and by
+        /// reflection-based binders. Creating an instance is never needed to use the nested types.
+        /// </summary>
+        public Web_Query()
+        { }
+
         /// <summary>
         /// 单据审核查询对象
         /// </summary>
@@ -1163,21 +1172,21 @@ namespace Model
             public string SHOP_WHERE { get; set; }
             public string SPDef10Name { get; set; }
             public string SPDef9Name { get; set; }
-            public string BillDate { get; set; }
             public string btypectype { get; set; }
+            public string From_LocationName { get; set; }
+            public string mtype { get; set; }
+            public string sdate { get; set; }
+            public string BillDate { get; set; }
             public string Departmen { get; set; }
             public List<string> ExportBadEvaluateState { get; set; }
             public List<string> ExportGoodEvaluateState { get; set; }
             public List<string> ExportRefundState { get; set; }
             public string fineBill { get; set; }
-            public string From_LocationName { get; set; }
-            public string mtype { get; set; }
             public List<string> OrderStatus { get; set; }
             public string OrderTimeBegin { get; set; }
             public string OrderTimeEnd { get; set; }
             public string pricecondition { get; set; }
             public string PTypeID { get; set; }
-            public string sdate { get; set; }
             public string v_id { get; set; }
             public int v_type { get; set; }
             public string WuCode { get; set; }
@@ -1213,16 +1222,16 @@ namespace Model
             public string Labelxxx { get; set; }
             public string ProvinceName { get; set; }
             public string QueryInformation { get; set; }
+            public string edate { get; set; }
+            public string ptypename { get; set; }
+            public string sdate { get; set; }
+            public string sTypeName { get; set; }
             public string billid { get; set; }
             public string BillType { get; set; }
             public string Departmen { get; set; }
             public string earliestTime { get; set; }
-            public string edate { get; set; }
             public string latestTime { get; set; }
             public string PTypeID { get; set; }
-            public string ptypename { get; set; }
-            public string sdate { get; set; }
-            public string sTypeName { get; set; }
             public string v_id { get; set; }
         }
 

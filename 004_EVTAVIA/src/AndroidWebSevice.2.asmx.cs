@@ -19,8 +19,6 @@ using BLL.User;
 using LeaseModel;
 
 using BLL.OMS;
-using Model.OMS;
-using Model.OMS.API;
 using BLL.OMS.SaleOrder;
 using Common.ConfigException;
 

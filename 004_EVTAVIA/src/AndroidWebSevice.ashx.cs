@@ -14,8 +14,6 @@ using Model;
 using WLTNT.tt;
 using System.Web.Script.Services;
 using BLL.com.lxzl.se.dataaccess.mysql.source.dao;
-using Model.com.lxzl.se.dataaccess.mysql.configuration;
-using Model.com.lxzl.se.dataaccess.mysql.source;
 using DBUtility;
 
 namespace EVTAVIA

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 using Model;
 using DBUtility.Export;
-using Model.HelperProcessers;
 using System.Data.OleDb;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Converters;

@@ -7,13 +7,8 @@ using System.Data.SqlClient;
 using static Model.UserMgtClassModel;
 using EVTAVIA.DBUtility;
 using DBUtility;
-<<<<<<< HEAD
-using Model.OrderClassModel;
-using Model.RalmevelZenmefenModel;
-=======
 using static Model.OrderClassModel;
 using static Model.RalmevelZenmefenModel;
->>>>>>> main
 //
 namespace DBUtility.PhoneInterface
 {

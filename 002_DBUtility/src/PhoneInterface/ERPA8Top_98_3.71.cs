@@ -16,7 +16,7 @@ namespace DBUtility.PhoneInterface
 {
     partial class ERPA8Top_98_3 : BasePhoneInterface
     {
-        public override DataTable ZENMEFENGetPTypeListByClass(Model.ShoppingClassModel.GetPTypeListByClassModel model, ref int RowCount)
+        public override DataTable ZENMEFENGetPTypeListByClass(ShoppingClassModel.GetPTypeListByClassModel model, ref int RowCount)
         {
             string sldf = DefaultHolder28.GetPriceField(this, ModelSerializer.GetCustNo(model));
 

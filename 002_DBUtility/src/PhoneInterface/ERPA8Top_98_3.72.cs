@@ -10,7 +10,7 @@ namespace DBUtility.PhoneInterface
 {
     internal partial class ERPA8Top_98_3 : BasePhoneInterface
     {
-        public override DataTable ZENMEFENGetShoppingCartPTypeData(Model.ShoppingClassModel.ZENMEFENGetShoppingCartPTypeDataReqData Model, ref string ResCode, ref string ResMessage)
+        public override DataTable ZENMEFENGetShoppingCartPTypeData(ShoppingClassModel.ZENMEFENGetShoppingCartPTypeDataReqData Model, ref string ResCode, ref string ResMessage)
         {
             DataTable dt = SingletonHolder0573.CreateTable();
 
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
             }
             return dt;
         }
-        public override DataTable ZENMEFENGetOrderOfBillBody(Model.OrderClassModel.ZENMEFENGetOrderOfBillBody Model, ref string ResCode, ref string ResMessage)
+        public override DataTable ZENMEFENGetOrderOfBillBody(OrderClassModel.ZENMEFENGetOrderOfBillBody Model, ref string ResCode, ref string ResMessage)
         {
             string strSO = DefaultHolder28.GetClassName(this, ModelSerializer.GetStoreId(Model));
             string YflatHouses = StringTable.GetString(735638);
@@ -93,7 +93,7 @@ namespace DBUtility.PhoneInterface
             DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetStoreId(Model)), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(258720));
             return dt;
         }
-        public override DataTable ZENMEFENGetAPARCheckReport(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport Model, ref string ResCode, ref string ResMessage, ref string BeforeApArTotal, ref string SumApArTotal)
+        public override DataTable ZENMEFENGetAPARCheckReport(GetAPARStrModel.ZENMEFENGetAPARCheckReport Model, ref string ResCode, ref string ResMessage, ref string BeforeApArTotal, ref string SumApArTotal)
         {
             string WarehouseIDs = "";
             if ((SelfHolder037.ToBoolean(SupplierCodeReader.GetBeginDate(Model)) ? IntConstants.GetInt(258728) : ((SelfHolder037.ToBoolean(Holder023.GetEndDate(Model)) ? 1 : 0) == IntConstants.GetInt(258724) ? 1 : 0)) != 0)

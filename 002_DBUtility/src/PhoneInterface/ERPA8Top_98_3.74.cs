@@ -16,7 +16,7 @@ namespace DBUtility.PhoneInterface
     internal partial class ERPA8Top_98_3 : BasePhoneInterface
 
     {
-        public override Dictionary<string, object> ZENMEFENGetAPARCheckBillHeadOfPTypeBill(Model.GetAPARStrModel.ZENMEFENGetAPARCheckBillHeadOfPTypeBill Model, ref string ResCode, ref string ResMessage)
+        public override Dictionary<string, object> ZENMEFENGetAPARCheckBillHeadOfPTypeBill(GetAPARStrModel.ZENMEFENGetAPARCheckBillHeadOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {
             Dictionary<string, object> dicReturn = Common.CreateResultDictionary();
             //检查登陆是否过期
@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
         }
 
 
-        public override DataTable ZENMEFENGetAPARCheckBillBodyOfPTypeBill(Model.GetAPARStrModel.ZENMEFENGetAPARCheckBillBodyOfPTypeBill Model, ref string ResCode, ref string ResMessage)
+        public override DataTable ZENMEFENGetAPARCheckBillBodyOfPTypeBill(GetAPARStrModel.ZENMEFENGetAPARCheckBillBodyOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {
             string clientCode = GetClientCode(Model.SysType);
             //检查登陆是否过期

@@ -1,7 +1,6 @@
 using DBUtility.SqlHelp;
 using Model;
 using Model.JsonClass;
-using Model.Publics;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -11,7 +11,6 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
 using Utility.TopPrint;
-using Model.TopPrint;
 using Top.Business;
 using BaseHash;
 using DataJsonServer.PublicAssets.Utils;

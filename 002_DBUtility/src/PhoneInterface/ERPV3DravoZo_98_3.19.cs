@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using DBUtility.PhoneModel;
 using DBUtility.BasePhoneInterfaceLogic;
-using Model.ResultClass;
 using Model.JsonClass;
 using Support;
 

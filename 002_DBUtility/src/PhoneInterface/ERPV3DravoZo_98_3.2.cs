@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SQLite;
 using DBSQLServerUtility;
 using Newtonsoft.Json.Linq;
-using Model.SqliteModel;
 using Util;
 using DBUtility.BaseHashAPI;
 using DBUtility.BaseSQLliteDAL;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using DBUtility.XML;
 using System.Data;
-using Model.BaseClass;
 using ClassLibraryArchitecture.BLL;
 using ClassLibraryArchitecture.Model;
 using ClassLibraryArchitecture.Common.EasyDB;

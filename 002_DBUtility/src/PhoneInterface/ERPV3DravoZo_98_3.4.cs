@@ -6,8 +6,6 @@ using DBUtility.BillInterface;
 using DBUtility.PhoneInterface;
 using DBUtility.StaticHelp;
 using Model.JsonClass;
-using Model.Setting1688;
-using Model.SqlSever;
 using Newtonsoft.Json;
 
 namespace DBUtility.PhoneInterface

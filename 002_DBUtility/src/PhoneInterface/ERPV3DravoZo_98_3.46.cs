@@ -28,7 +28,6 @@ using DBUtility.Share.C2C1.NoteOperation;
 using Model.JsonClass;
 using DBUtility.SystemManage;
 using Newtonsoft.Json;
-using Model.ModelClass.SqlHelper;
 using DBUtility.DataAccess;
 using Support;
 namespace DBUtility.PhoneInterface

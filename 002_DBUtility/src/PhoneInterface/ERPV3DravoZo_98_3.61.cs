@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Model.Basic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using DBUtility.ADO_NET;
 using DBUtility.Untility;
 using Model;
-using Model.DataMessage;
 using Model.JsonClass;
 using DBUtility.SqlServerInfo;
 using SearchMssql.PO;
@@ -18,17 +16,11 @@ using Untility;
 using DBUtility.Untility.Common;
 using DBUtility.Untility.Common.Excel;
 using System.Dynamic;
-using Model.JsonClass.Output.Access;
-using Model.JsonClass.Output.Access.Login;
-using Model.JsonClass.Output.Access.Refresh;
 using ClassLibraryMD;
 using System.Net.Mail;
 using System.Data.SQLite;
 using System.Net.Sockets;
 using ICSharpCode.SharpZipLib.Zip;
-using Model.JsonClass.P3;
-using Model.JsonClass.Output.Access.InitData;
-using Model.JsonClass.Input;
 namespace DBUtility.PhoneInterface
 {
     /// <summary>

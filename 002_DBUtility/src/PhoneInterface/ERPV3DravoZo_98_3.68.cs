@@ -1,9 +1,6 @@
 using DBUtility.Class;
 using DBUtility.Common;
 using Model;
-using Model.AppModel;
-using Model.ConditionModel;
-using Model.ReturnModel;
 using static Model.ShoppingClassModel;
 using Newtonsoft.Json;
 using QCloud.Image;

@@ -7,11 +7,8 @@ using System.Web.Mail;
 using Net.Xp.ClassGather.DataControl;
 using Model;
 using Model.JsonClass;
-using Model.Wap;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
-using Model.PL.PC.CK;
-using Model.PL.PC.BaseCommon;
 using ClassLibraryMD.Common;
 
 namespace DBUtility.PhoneInterface

@@ -17,7 +17,7 @@ namespace DBUtility.PhoneInterface
     public partial class IxreDex_12_0 : BasePhoneInterface
     {
         #region 获取商品列表 根据条件参数和查询字符串
-        public override DataTable ZENMEFENGetPTypeListBySearch(Model.ShoppingClassModel.ZENMEFENGetPTypeListBySearchDataReqData Model, ref string ResCode, ref string ResMessage)
+        public override DataTable ZENMEFENGetPTypeListBySearch(ShoppingClassModel.ZENMEFENGetPTypeListBySearchDataReqData Model, ref string ResCode, ref string ResMessage)
         {
             #region 参数收集
             string WHCode = LoginUserAllInfo(Model.DBName);

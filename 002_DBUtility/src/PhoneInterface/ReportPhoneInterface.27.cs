@@ -4,17 +4,14 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Linq.Dynamic;
 using Model.JsonClass;
-using Model.PhoneStockClass;
 using Model;
 using DBUtility.CustomException;
 using DBUtility.ExportFileUtility;
 using DBUtility.StockProcure.ProcureAssignmentFJService;
 using BaseHash;
 using Newtonsoft.Json;
-using Model.access.stock.print;
 using System.Text;
 using System.Data.SqlClient;
-using Model.access.stock.print2;
 using Support;
 namespace DBUtility.PhoneInterface
 {

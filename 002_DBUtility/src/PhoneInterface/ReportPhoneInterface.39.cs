@@ -1,9 +1,6 @@
 using Maticsoft.DBUtility;
 using Model;
-using Model.Common;
 using Model.JsonClass;
-using Model.Phone;
-using Model.Serialize;
 using Support;
 using System;
 using System.Collections.Generic;

@@ -6,16 +6,7 @@ using DBUtility.PhoneInterface.BaseData;
 using DBUtility.PhoneInterface.CmbObject;
 using DBUtility.PhoneInterface.TallyObject;
 using Model;
-using Model.BaseData;
 using Model.JsonClass;
-using Model.Purchase;
-using Model.PurchaseTasks;
-using Model.Sale;
-using Model.SaleTasks;
-using Model.Stock;
-using Model.Tallys;
-using Model.TransferTasks;
-using Model.WareHouse;
 using Newtonsoft.Json;
 
 namespace DBUtility.PhoneInterface

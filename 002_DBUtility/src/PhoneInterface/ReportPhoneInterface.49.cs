@@ -1,9 +1,7 @@
 using DBUtility.BLL;
 using Model;
-using Model.CommSearchModel;
 using Model.JsonClass;
 using static Model.ShoppingClassModel;
-using Model.Table;
 using static Model.UserMgtClassModel;
 using System;
 using System.Data;

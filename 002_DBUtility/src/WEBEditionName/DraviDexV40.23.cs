@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using DBUtility.SqlServer.SqlHelper;
 using Model;
-using Model.Enum;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using DBUtility.SqlServer;

@@ -1,5 +1,4 @@
 using Model;
-using Model.Sys;
 using static Model.Web_Query;
 using Support;
 using System;

@@ -10,7 +10,7 @@ using Model;
 
 
 namespace DBUtility.WEBEditionName {
-    internal partial class ERPA8Top_98_3 : Model.BaseWEBEditionName {
+    internal partial class ERPA8Top_98_3 : BaseWEBEditionName {
 
         /// <summary>
 

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DBUtility.Wechat.Base;
-using Model.Wechat;
 using Model;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using static DBUtility.Image_Utils;
 using Newtonsoft.Json.Linq;
-using static Model.Enums;
-using Model.PurchaseOrder;
 using DBUtility.BsPre;
 
 namespace DBUtility.WEBEditionName

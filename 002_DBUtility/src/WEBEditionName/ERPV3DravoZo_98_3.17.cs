@@ -19,7 +19,6 @@ using Point = System.Drawing.Point;
 using System.Data.SqlClient;
 using System.Management;
 using zlib;
-using Model.License;
 using System.Security.Principal;
 using System.Security.AccessControl;
 

@@ -80,7 +80,7 @@ namespace DBUtility.WEBEditionName
 			return new DbHelperSQL(DBName).Query(cmdText).Tables[0];
 		}
 
-		public override DataTable GetBelratorWorkBenchUnfinishedBody(Model.Web_Query.WorkBenchUnfinishedBody wufb, ref int count, int page, int pageSize, string DBName)
+		public override DataTable GetBelratorWorkBenchUnfinishedBody(Web_Query.WorkBenchUnfinishedBody wufb, ref int count, int page, int pageSize, string DBName)
 		{
 			string left = "";
 			if ((wufb.CityName != null ? 1 : 0) == 1)
@@ -114,7 +114,7 @@ namespace DBUtility.WEBEditionName
 			return oldDB.Query(string.Concat(array)).Tables[0];
 		}
 
-		public override DataTable GetBelratorWorkBenchUnfinishedIndex(Model.Web_Query.WorkBenchUnfinishedIndex wufi, ref int count, int page, int pageSize, string DBName)
+		public override DataTable GetBelratorWorkBenchUnfinishedIndex(Web_Query.WorkBenchUnfinishedIndex wufi, ref int count, int page, int pageSize, string DBName)
 		{
 			string left = "";
 			if (wufi.BigClassName != null || wufi.ClassName != null)

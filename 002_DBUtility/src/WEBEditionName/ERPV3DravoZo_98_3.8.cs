@@ -2,16 +2,8 @@ using System;
 using System.Linq;
 using System.Data;
 using Model;
-using Model.Common;
-using Model.Web;
-using Model.Custom;
 using System.Data.SqlClient;
 using DBUtility.CustomInterface;
-using Model.RequestModel;
-using Model.Interface;
-using Model.Print.PrintEntiry;
-using Model.ResponseModel;
-using Model.Report.Output;
 using static Model.Web_Query;
 using DBUtility.EPSAutoPartInterface;
 

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using DBUtility;
 using AidStrings;
 using static Model.Web_Query;
-using Model.BaseSetting;
-using Model.Web_Bill;
 using Model;
 using System.Data.SQLite;
 using AidStrings.Web_BILLISCompany;

@@ -1,10 +1,6 @@
 using System.Text;
 using System.Data;
-<<<<<<< HEAD
-using Model.RalmevelZenmefenModel;
-=======
 using static Model.RalmevelZenmefenModel;
->>>>>>> main
 namespace DBUtility.WEBEditionName
 {
     partial class ERPV3DravoZo_98_3 : BaseWEBEditionName

@@ -3,13 +3,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Model;
-using Model.ReportFormsOther;
 using Maticsoft.DBUtility;
 using DBUtility.Model;
 using TransApp;
 using static Model.Belrator_Select_Model;
-using Model.ReportFormsSource;
-using Model.Additional;
 using Newtonsoft.Json;
 
 namespace DBUtility.WEBEditionName

@@ -9,10 +9,6 @@ using ClassLibraryMD.entitys;
 using ClassLibraryMD.entitys.wxcomponent;
 using ClassLibraryMD;
 using ClassLibraryMD.entitys.cloudsync;
-using Model.Other;
-using Model.WEChatOpen;
-using Model.WebModel;
-using Model.WebModel.ReportForm;
 
 namespace DBUtility.WEBEditionName
 {

@@ -5,8 +5,6 @@ using System.Data.SqlClient;
 using DBUtility;
 using DBUtility.PubMethod;
 using Model;
-using Model.ModelApp;
-using Model.ModelVchType;
 using DBUtility.Default;
 
 using Newtonsoft.Json;
@@ -16,17 +14,13 @@ using Newtonsoft.Json.Linq;
 using DBUtility.Default.OrCode;
 
 
-using Model.EquityModel;
-using Model.PrintSlipBase;
 using System.Web;
 using System.Web.Services;
 using Newtonsoft.Json.Schema;
 using System.IO.Compression;
 using BaseHash;
 using DBUtility.OrLaw;
-using Model.ModelBC;
 
-using Model.ModelSaleStat;
 using DBUtility.Themedefinition;
 namespace DBUtility.WEBEditionName
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using DBUtility.ZTSystem;
-using Model.System;
 using static Model.Web_Query;
 using DBUtility;
 using System.Data.SQLite;

@@ -5,7 +5,6 @@ namespace DBUtility.WEBEditionName
     using BulidTableEntity;
     using GetEntitys;
     using Model;
-    using Model.WEBEditionName.drabevo_22_0;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using Serialize;

@@ -1,15 +1,12 @@
 using DBUtility.LORRAREX;
 using DBUtility.IXVOVIO;
 using Model;
-using Model.IXVOVIO;
 using static Model.Web_Query;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
-using Model.LORRAREX;
-using Model.IXVOVIO.BEopenbI;
 using System.Data.SqlTypes;
 
 namespace DBUtility.WEBEditionName

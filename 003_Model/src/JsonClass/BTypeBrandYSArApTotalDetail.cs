@@ -10,5 +10,6 @@ namespace Model.JsonClass
         public string tokenID { get; set; }
         public string UnitID { get; set; }
         public string userCode { get; set; }
+        public string OrderBy { get; set; }
     }
 }

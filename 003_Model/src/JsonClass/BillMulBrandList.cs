@@ -2,5 +2,6 @@ namespace Model.JsonClass
 {
     public class BillMulBrandList
     {
+        public string BrandID { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace Model.JsonClass
     public class GetBalanceSheetReport
     {
         public string EditionName { get; set; }
+        public string SubjectLevel { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace Model.JsonClass
 {
     public class GetManufactureBillQueryOfBillHead
     {
+        public string BillHeadJson { get; set; }
     }
 }

@@ -7,6 +7,7 @@ namespace Model.JsonClass
         public string cPosition { get; set; }
         public string cWhCode { get; set; }
         public string EditionName { get; set; }
+        public string cInvClass { get; set; }
         public string BillID { get; set; }
         public string CargoCode { get; set; }
         public string GoodsCode { get; set; }

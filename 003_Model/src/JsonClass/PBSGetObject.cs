@@ -20,5 +20,7 @@ namespace Model.JsonClass
         public string UserKey { get; set; }
         public string UserName { get; set; }
         public string WarehouseId { get; set; }
+        public string EditionName { get; set; }
+        public string CountNub { get; set; }
     }
 }

@@ -2,8 +2,6 @@ using DBUtility;
 using Model;
 using static Model.Daily;
 using static Model.Web_Query;
-using Model.EntityModel;
-using Model.Node;
 using Newtonsoft.Json;
 using OMS.BLL.Client;
 using OMS.BLL.Web_System;

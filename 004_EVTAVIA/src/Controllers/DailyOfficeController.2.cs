@@ -1,6 +1,3 @@
-using Model.DailyOffice;
-using Model.ODLAddress;
-using Model.WorkPlan;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -23,7 +20,6 @@ using System.Runtime.Serialization.Json;
 using DBUtility;
 using EVTAVIA.Models.cumstomEdit;
 using BLL.WorkPlanBLL;
-using Model.AccessConfigs;
 using BLL.AccessConfigs;
 using EVTAVIA.WebServiceInterface;
 using System.Security.Cryptography;

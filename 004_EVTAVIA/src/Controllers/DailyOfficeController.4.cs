@@ -1,6 +1,5 @@
 using BLL;
 using DBUtility;
-using Model.Sys;
 using Newtonsoft.Json;
 using Oms2._0.Models;
 using System;

@@ -1,5 +1,4 @@
 using BLL.BaseHash;
-using Model.BaseHash;
 using WLTGJ.DBUtility;
 using System;
 using System.Data;

@@ -6,7 +6,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.IO;
 using BLL.DB;
-using Model.DB;
 using System.Data;
 using Model;
 using WlgjCommon;

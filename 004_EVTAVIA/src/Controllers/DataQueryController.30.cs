@@ -1,13 +1,10 @@
-using Model.Common;
 using System;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Data;
 using WLTGJ.util;
-using Model.OtherModel;
 using Newtonsoft.Json;
-using Model.ReqModel;
 using Model;
 using System.Web.UI.WebControls;
 using System.Web.UI;

@@ -14,12 +14,7 @@ using System.Web;
 using System.Net.Http;
 using System.ServiceModel.Channels;
 using System.Net.Http.Headers;
-using Model.ClsDto;
-using Model.Table_Maintenance;
-using Model.Orders;
-using Model.DataLog;
 using Newtonsoft.Json.Linq;
-using Model.OMSModels;
 
 namespace EVTAVIA.Controllers
 {

@@ -30,11 +30,8 @@ using ClassLibraryMD.RedisHandle;
 using BLL.Web_Success;
 using BLL.Web_Query;
 using Maticsoft.BLL.WeChatUser;
-using Model.Web;
 using WLTGJ.Common;
-using Model.System_Management;
 using BLL.System_Management;
-using __Model__RoleRedirect = Model.System_Management.RoleRedirect;
 using  __BLL__RoleFunctionControlBLL = BLL.System_Management.RoleFunctionControlBLL;
 namespace EVTAVIA.Controllers
 {

@@ -19,7 +19,6 @@ using OrderSys.Resources.IDAO;
 using OrderSys.Resources.DAO;
 using Json;
 using ClassLibraryMD;
-using Model.entity;
 using WlgjCommon;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;

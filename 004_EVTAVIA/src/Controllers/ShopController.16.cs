@@ -23,7 +23,6 @@ using BLL.message;
 using System.Text;
 using BLL.sales;
 using BLL.mallvip;
-using Model.manage;
 using System.Xml.XPath;
 using BLL.zhongchou;
 using Newtonsoft.Json;

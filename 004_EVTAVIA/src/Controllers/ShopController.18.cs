@@ -1,5 +1,4 @@
 using Model;
-using Model.Return;
 using Newtonsoft.Json;
 using System;
 using System.Linq;

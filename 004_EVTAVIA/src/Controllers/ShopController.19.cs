@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 using System.Data;
-using Model.Common;
 using Model;
 using Utility;
 

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Web.Mvc;
 using DBUtility;
-using Model.Page;
 using EVTAVIA;
 using WlgjCommon;
 using WlgjCommon.Extention;

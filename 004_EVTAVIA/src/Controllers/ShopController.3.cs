@@ -6,8 +6,6 @@ using BLL.OldModel;
 using BLL.Subsystem;
 using DBUtility;
 using Model;
-using Model.ReqModel;
-using Model.WebResponseModel;
 using System;
 using System.Data;
 using System.Data.OleDb;

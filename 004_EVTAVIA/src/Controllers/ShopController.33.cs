@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 
 using System.Net.Http;
 using Model;
-using Model.DataTableModel;
 
 using BLL;
 using OMS.Common;

@@ -1,4 +1,3 @@
-using Model.Entities;
 using Newtonsoft.Json;
 using System;
 using System.Linq;

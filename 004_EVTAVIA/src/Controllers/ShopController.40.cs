@@ -5,7 +5,6 @@ using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using EVTAVIA.Common;
-using Model.Ralmevel;
 using static Model.Web_Query;
 using System.Data;
 

@@ -1,7 +1,5 @@
 using BLL.KQSystem;
 using BLL.WLTGJ;
-using Model.KQSystem;
-using Model.WLTGJ;
 using DBUtility;
 using Newtonsoft.Json;
 using Model;

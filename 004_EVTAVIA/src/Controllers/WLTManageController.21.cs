@@ -1,10 +1,5 @@
 using BLL.ProductionOperation;
 using DBUtility;
-using Model.Manage;
-using Model.ProductionOpration;
-using Model.ProductionOrder;
-using Model.Sales;
-using Model.TransportationManagement;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using Telvovo.OAS.WebLibrary.Controllers;

@@ -5,7 +5,6 @@ using WLTGJ.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Model;
-using Model.Custom;
 using System.Net.Http;
 using WLTGJ.Model.Custom;
 using WLTGJ.Model.Interface;
@@ -19,7 +18,6 @@ using System.Web.UI;
 using XYMessage.Utils;
 using BLL.SDMessage;
 using BLL.TiJian;
-using Model.TiJian;
 using WLTGJ.Model.Temp;
 using System.Net.Http.Formatting;
 using Microsoft.Win32;
@@ -30,12 +28,9 @@ using BllTool;
 using BLL.IService;
 using BLL.Service;
 using BllSystem;
-using Model.VaccinesSystem;
 using DBUtility.Sql2005Helper;
-using Model.QueryParam;
 using BLL.LRType;
 using BLL.Service.BillCommon;
-using Model.ImportToExcel;
 using BLL.ExportToExcel;
 
 namespace EVTAVIA.Controllers

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;  
 using System.Web.Mvc; 
-using Model.ResultModel;
 using System.Web;
 using System.IO;
 
@@ -10,9 +9,6 @@ using System.Net.Http;
 using System.ServiceModel.Security;
 using Newtonsoft.Json;
 using Microsoft.VisualBasic; 
-using Model.Other;
-using Model.WLTGJ.ResultModel;
-using Model.WLTGJ;
 using System.Data.SqlClient;
 using WLTGJ.Common;
 using IXDEBEX.ApiService;

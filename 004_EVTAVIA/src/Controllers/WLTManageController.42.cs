@@ -12,7 +12,6 @@ namespace EVTAVIA.Controllers
     using BLL.WLTInterface;
     using DBUtility;
     using Model;
-    using Model.Other;
     using Newtonsoft.Json;
 
     public partial class WLTManageController : BaseController

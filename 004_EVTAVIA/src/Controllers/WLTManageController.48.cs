@@ -1,12 +1,7 @@
 using BLL;
 using BLL.BaseManage;
 using Model;
-using Model.BaseManage;
-using Model.BaseSystemInfo;
 using Model.CommonModel;
-using Model.ProjectSys;
-using Model.WLTEntityMX;
-using Model.WLTInfoMX;
 using NPOI.HSSF.UserModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;

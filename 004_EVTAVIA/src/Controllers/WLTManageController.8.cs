@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using BLLCommon;
 using DBUtility;
 using Model;
-using Model.Sys;
 using Newtonsoft.Json;
 using System.Text;
 using BLL.WxPayAPI;

@@ -8,7 +8,6 @@ using System.Web.Mvc;
 using Newtonsoft.Json;
 using Model;
 using System.Web.Script.Serialization;
-using Model.Sys;
 using BLL.Sys;
 using DBUtility;
 using Lib.Helper;

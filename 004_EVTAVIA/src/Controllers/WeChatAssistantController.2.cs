@@ -2,7 +2,6 @@ using BLL;
 using DBUtility;
 using DBUtility.WEBEditionName;
 using Model;
-using Model.MIRAREL;
 using Singletons;
 using System;
 using System.Data;

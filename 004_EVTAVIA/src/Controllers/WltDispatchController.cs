@@ -6,7 +6,6 @@ using BLL.bll_tmUser;
 using BLL.Common;
 using DBUtility;
 using Model;
-using Model.ModelVo;
 using Newtonsoft.Json;
 using System;
 using System.Web.Mvc;

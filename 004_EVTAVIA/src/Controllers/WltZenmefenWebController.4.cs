@@ -7,15 +7,9 @@ using BLL;
 using Newtonsoft.Json;
 using static Model.WeChatModel;
 using System.Data.SqlClient;
-using Model.TrainingManage;
-using Model.EduOfferModel;
 using WLTGJ.Common;
-using Model.ActivityModel;
-using Model.RalmevelZenmefenModel;
-using Model.DistrictModel;
+using static Model.RalmevelZenmefenModel;
 using Common;
-using Model.OnsiteModel;
-using Model.VolunteerModel;
 using System.Net.Http;
 
 namespace EVTAVIA.Controllers

@@ -10,7 +10,6 @@ using Thinkive;
 using System.Web.Security;
 
 using Thinkive.Utility;
-using Model.DAL;
 
 namespace EVTAVIA.Controllers
 {

@@ -1,5 +1,4 @@
 using Model;
-using Model.ServModel;
 using System;
 using System.Collections.Generic;
 using System.Data;

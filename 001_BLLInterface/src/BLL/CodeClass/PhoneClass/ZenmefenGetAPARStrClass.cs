@@ -12,7 +12,7 @@ using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using Newtonsoft.Json;
 using BLL.Interface;
-using Model.GetAPARStrModel;
+using static Model.GetAPARStrModel;
 namespace BLL.CodeClass.PhoneClass
 {
     /// <summary>

@@ -1,4 +1,4 @@
-using Model.OrderClassModel;
+using static Model.OrderClassModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

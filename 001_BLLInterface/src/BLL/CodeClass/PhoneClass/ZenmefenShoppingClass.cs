@@ -1,6 +1,6 @@
 using BLL.Interface;
 using DBUtility.PhoneInterface;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using System;
 using System.Collections.Generic;
 using System.Data;
