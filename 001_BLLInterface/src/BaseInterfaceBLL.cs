@@ -3,38 +3,21 @@ using System.Collections.Generic;
 using System.Linq;
 using DBUtility.PhoneInterface;
 using System.Data;
-using Utils;
 using DBUtility;
 using RALMEVEL.HashObject;
 using Model.JsonClass;
 using System.Web;
 using System.Security.Cryptography;
-using Utils.IO;
 using Newtonsoft.Json.Linq;
-using CommonPromptClass;
-using BLL.SO;
-using CodeIDGenerate.Business;
 using Newtonsoft.Json;
 using System.Net.Http;
-using Utils.DES3;
-using System.Net.Http.Formatting;
-using CommonPromptClass.SO;
-using GlobConstant;
-using Enum.DataSync;
-using Utils.DES.DataSync;
-using DataSyncBLL.DataDictionary.Business;
-using DataSyncModel.DataSync;
-using DataSyncModel.Constant;
-using DataSyncModel.Model;
-using DataSyncModel.Model.DataDictionaryModel;
-using DataSyncModel.Model.Enum;
 
 namespace BLL.Interface
 {
     /// <summary>
     /// 基础单据Interface
     /// </summary>
-    public class BaseInterfaceBLL
+    public partial class BaseInterfaceBLL
     {
         /// <summary>
         /// 自建分页方法（新方法用）
@@ -157,7 +140,7 @@ namespace BLL.Interface
         public HashObject SaleBillBelowMinSalePriceOfPassword(SaleBillBelowMinSalePriceOfPasswordModel model)
         {
             //存储过程
-            BasePhoneInterface basePhoneInterfaceBLL = new BasePhoneInterfaceBLL(model.connectionString);
+            BasePhoneInterface basePhoneInterfaceBLL = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
             // True means the password check passed and the order may be saved.
             bool batchCode = basePhoneInterfaceBLL.SaleBillBelowMinSalePriceOfPassword(model);
             if (batchCode)

@@ -10,7 +10,6 @@ using RALMEVEL.HashObject;
 using Newtonsoft.Json;
 
 
-using DBUtility.Hashtable3;
 using Model.JsonClass;
 
 

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Model.JsonClass;
-using BLL.BaseHash;
 using RALMEVEL.HashObject;
 
 namespace BLL.Interface

@@ -1,6 +1,3 @@
-using ClassLibraryMD.Model;
-using DBUtility.EditionRelated;
-using DBUtility.StaticUtility;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,6 @@ using System.IO.Compression;
 using DBUtility;
 using ClassLibraryMD;
 using Model.JsonClass;
-using SevenZip;
 using Ionic.Zip;
 namespace DBUtility.PhoneInterface
 {

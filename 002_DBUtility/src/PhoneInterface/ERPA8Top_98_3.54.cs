@@ -4,15 +4,10 @@ using System.Linq;
 using System.Data;
 using System.Data.OleDb;
 using Model;
-using DBUtility.PhoneEnums;
 using Newtonsoft.Json.Linq;
-using DBUtility.PhoneHelpers.Extend;
-using DBUtility.Helper;
 using Newtonsoft.Json;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
-using DBUtility.PhoneService.BasicDataService.BasicDataResultEntity;
-using DBUtility.ConnectServices;
 
 namespace DBUtility.PhoneInterface
 {

@@ -8,7 +8,6 @@ using DBUtility.PhoneInterface;
 using Model;
 using Model.JsonClass;
 using Support;
-using static DBUtility.PhoneHelper;
 
 namespace DBUtility.PhoneInterface
 {

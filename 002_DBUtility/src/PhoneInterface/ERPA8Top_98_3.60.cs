@@ -7,15 +7,9 @@ using Newtonsoft.Json;
 
 using Model.JsonClass;
 using Model;
-using DBUtility.DBManager.OracleMethod.SQL;
 using ClassLibraryMD;
 
-using INIFileUtility;
-using DBUtility.HighAuthoritySearch;
-using DBUtility.ERP_U8;
-using DBUtility.DBManager.OracleMethod;
 using System.Security.Cryptography;
-using DBUtility.DBManager.SQLServerMethod;
 using DBUtility.PhoneInterface;
 using System.IO.Compression;
 

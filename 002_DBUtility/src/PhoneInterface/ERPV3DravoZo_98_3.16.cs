@@ -6,18 +6,10 @@ using System.Data;
 using System.Data.SqlClient;
 using Model;
 using Model.JsonClass;
-using DBUtility.SqlHelper;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
-using Utility.TopPrint;
-using Top.Business;
 using BaseHash;
-using DataJsonServer.PublicAssets.Utils;
-using Top.Business.Reports;
-using DBUtility.DesignPrintTmp;
-using DBUtility.PrintManager;
-using DBUtility.PublicMethod;
 using System.Windows.Forms;
 using System.Web;
 

@@ -2,11 +2,7 @@ using System;
 using System.Text;
 using System.Data;
 using System.Data.SQLite;
-using DBSQLServerUtility;
 using Newtonsoft.Json.Linq;
-using Util;
-using DBUtility.BaseHashAPI;
-using DBUtility.BaseSQLliteDAL;
 using ClassLibraryMD;
 using Support;
 

@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using DBUtility.XML;
 using System.Data;
-using ClassLibraryArchitecture.BLL;
-using ClassLibraryArchitecture.Model;
-using ClassLibraryArchitecture.Common.EasyDB;
-using ClassLibraryArchitecture.Common;
 using Model.JsonClass;
 using Support;
 

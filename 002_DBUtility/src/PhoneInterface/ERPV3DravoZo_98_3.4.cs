@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using DBUtility.BillInterface;
 using DBUtility.PhoneInterface;
-using DBUtility.StaticHelp;
 using Model.JsonClass;
 using Newtonsoft.Json;
 

@@ -1,17 +1,14 @@
 using Model;
 using System.Data.SqlClient;
 using System.Data;
-using URLShortening;
 using System.Collections.Generic;
 using System;
 using System.Security.Cryptography;
 using System.Text;
 using System.Linq;
-using DBUtility.Erps;
 using DBUtility.PhoneInterface;
 using DBUtility;
 using Model.JsonClass;
-using PowerSell.Common;
 using Newtonsoft.Json;
 using Support;
 

@@ -7,9 +7,7 @@ using System.Linq;
 using System.Text;
 using Model;
 using Model.JsonClass;
-using DBUtility.DataLogic;
 using static Model.ShoppingClassModel;
-using DBUtility.VIP;
 using Support;
 namespace DBUtility.PhoneInterface
 {

@@ -1,4 +1,3 @@
-using DBUtility.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;

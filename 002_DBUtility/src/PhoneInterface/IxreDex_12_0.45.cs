@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using DBUtility.DB;
 using Model;
 using Model.JsonClass;
-using BaseHash.HashHandle;
 using Support;
 
 namespace DBUtility.PhoneInterface

@@ -1,4 +1,3 @@
-using DBUtility.Framework;
 using System;
 using System.Data;
 using System.Text;

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using DBUtility.ModelHandler;
 using Model.JsonClass;
 using Support;
-using WcfServiceLibrary;
 
 namespace DBUtility.PhoneInterface
 {

@@ -3,10 +3,8 @@ using System.Text;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
 using Model;
-using DBUtility.Method;
 using System.IO;
 using Newtonsoft.Json;
-using DBUtility.Helhper;
 using Support;
 
 namespace DBUtility.PhoneInterface

@@ -2,14 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using DBUtility.DBBase;
 using System.Collections;
-using DBUtility.MyException;
-using ExeSQlite.Model;
-using ExeSQlite.Dal;
-using Tool;
-using DBUtility.MyBLL;
-using HYLog;
 using System.Windows.Forms;
 using Model;
 namespace DBUtility.PhoneInterface

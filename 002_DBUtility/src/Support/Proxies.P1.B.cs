@@ -18,6 +18,11 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetBTypeDaySaleModel back) => back.SpareField1;
     }
 
+    public class BelratorUpImageHolder
+    {
+        public static Model.Belrator_UpimageModel EmptyUpimage => null;
+    }
+
     public class BillCodesAccessor
     {
         public static string Get(Model.JsonClass.GetStockDeliveryOfUnallocatedBillObject model) => model.BillCode;
@@ -30,8 +35,8 @@ namespace Support
 
     public class BillDetailReader
     {
-        public static string Get(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject m) => m.DeliveryBillCode;
-        public static string GetValue(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject m) => m.DeliveryBillCode;
+        public static string Get(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject m) => m.BillCode;
+        public static string GetValue(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject m) => m.BillCode;
     }
 
     public class BillHeadJsonReader
@@ -47,13 +52,13 @@ namespace Support
 
     public class BillNumberSetter
     {
-        public static void Set(Model.PrintARAP m, string value) => m.BillNumberID = value;
-        public static void SetBillNumberID(Model.PrintARAP m, string value) => m.BillNumberID = value;
+        public static void Set(Model.PrintARAP m, string value) => m.BillNumber = value;
+        public static void SetBillNumberID(Model.PrintARAP m, string value) => m.BillNumber = value;
     }
 
     public class BirchHaven
     {
-        public static string Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.Data data) => data.BillNumberID;
+        public static string Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.PayProjectInfo info) => info.billNumber;
     }
 
     public class BirchVault
@@ -103,6 +108,11 @@ namespace Support
         public static byte[] Cast(object value) => (byte[])value;
     }
 
+    public class ByteArrayHolder
+    {
+        public static byte[] DefaultBytes => null;
+    }
+
     public class ByteArrayLength
     {
         public static int GetLength(byte[] value) => value.Length;
@@ -111,6 +121,8 @@ namespace Support
 
 namespace Helpers
 {
+    public class BelratorUpImageHolder : Support.BelratorUpImageHolder { }
+
     public class BillLabelField : Support.BillLabelField { }
 
     public class BriskGantry

@@ -1,5 +1,4 @@
 using BaseHash;
-using DBUtility.Class;
 using Model;
 using System;
 using System.Data;
@@ -63,8 +62,8 @@ namespace DBUtility.WEBEditionName
                     break;
             }
             var par = new SqlParameter[] { parmMC };
-            DataTable tt = DbHelperSQL.DbHelperSQL.
-            QueryDataTable(DbHelperSQL.DbHelperSQL.DBCon(DBName), DbHelperSQL.DbHelperSQL.GetTreeSelect(pdmsg), par);
+            DataTable tt = DbHelperSQL.
+            QueryDataTable(DbHelperSQL.DBCon(DBName), DbHelperSQL.GetTreeSelect(pdmsg), par);
 
             return tt;
         }
@@ -110,8 +109,8 @@ namespace DBUtility.WEBEditionName
                     break;
             }
             var par = new SqlParameter[] { parmMC };
-            DataTable tt = DbHelperSQL.DbHelperSQL.
-            QueryDataTable(DbHelperSQL.DbHelperSQL.DBCon(DBName), DbHelperSQL.DbHelperSQL.GetParentsByTypeID(pdmsg), par);
+            DataTable tt = DbHelperSQL.
+            QueryDataTable(DbHelperSQL.DBCon(DBName), DbHelperSQL.GetParentsByTypeID(pdmsg), par);
 
             return tt;
         }

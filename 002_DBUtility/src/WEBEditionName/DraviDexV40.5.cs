@@ -1,12 +1,8 @@
 using BaseHash;
-using DBUtility.ERP;
-using DBUtility.Util;
 using ICSharpCode.SharpZipLib.Zip;
 using Ionic.Zip;
 using Model.Form;
 using Newtonsoft.Json;
-using SevenZipSharp;
-using SevenZipSharp.Interop;
 using System;
 using System.Data;
 using System.Linq;
@@ -14,7 +10,6 @@ using System.Management;
 using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
-using ZPMSInterface;
 
 namespace DBUtility.WEBEditionName
 {

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using DBUtility.Wechat.Base;
 using Model;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
-using static DBUtility.Image_Utils;
 using Newtonsoft.Json.Linq;
-using DBUtility.BsPre;
 
 namespace DBUtility.WEBEditionName
 {

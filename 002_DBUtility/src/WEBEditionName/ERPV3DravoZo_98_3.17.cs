@@ -12,13 +12,9 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
 using Object = System.Object;
-using CameraITop.WebProxy;
-using CameraITop.Device.BaseDevice;
-using DBUtility.RemoteAceessWebRef;
 using Point = System.Drawing.Point;
 using System.Data.SqlClient;
 using System.Management;
-using zlib;
 using System.Security.Principal;
 using System.Security.AccessControl;
 

@@ -3,9 +3,7 @@ using System.Linq;
 using System.Data;
 using Model;
 using System.Data.SqlClient;
-using DBUtility.CustomInterface;
 using static Model.Web_Query;
-using DBUtility.EPSAutoPartInterface;
 
 namespace DBUtility.WEBEditionName
 {

@@ -5,10 +5,7 @@ using System.Data.SqlClient;
 using System.Data;
 using Model;
 using System.Web.Script.Serialization;
-using ClassLibraryMD.entitys;
-using ClassLibraryMD.entitys.wxcomponent;
 using ClassLibraryMD;
-using ClassLibraryMD.entitys.cloudsync;
 
 namespace DBUtility.WEBEditionName
 {

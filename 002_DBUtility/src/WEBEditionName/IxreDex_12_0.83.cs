@@ -3,10 +3,7 @@ using System.Linq;
 using System.Text;
 using Model;
 using System.Data;
-using DBUtility.DBRelated;
-using Maticsoft.Model;
 using static Model.Web_Query;
-using DBUtility.Replace;
 
 namespace DBUtility.WEBEditionName
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Model;
-using DBUtility.MessageEnum;
 using Newtonsoft.Json;
 using static Model.Web_Query;
 using System.Data.SQLite;

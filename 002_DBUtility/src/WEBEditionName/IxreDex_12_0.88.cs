@@ -3,15 +3,12 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using DBUtility.PubMethod;
 using Model;
-using DBUtility.Default;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
 
-using DBUtility.Default.OrCode;
 
 
 using System.Web;
@@ -19,9 +16,7 @@ using System.Web.Services;
 using Newtonsoft.Json.Schema;
 using System.IO.Compression;
 using BaseHash;
-using DBUtility.OrLaw;
 
-using DBUtility.Themedefinition;
 namespace DBUtility.WEBEditionName
 {
     public partial class IxreDex_12_0 : BaseWEBEditionName

@@ -1,5 +1,3 @@
-using DBUtility.LORRAREX;
-using DBUtility.IXVOVIO;
 using Model;
 using static Model.Web_Query;
 using System.Data;

@@ -1,18 +1,10 @@
 using Model;
-using DBUtility.SqliteTable;
 using System;
 using System.Data;
 using DBUtility;
-using Maticsoft.DBUtility;
-using Common;
 using System.Data.SQLite;
-using BUFFALO.DBManager.DBOperate;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Web.Script.Serialization;
-using IdGenerator;
-using Common.LogTools;
-using HaHaWei;
-using BUFFALO.Encrypt;
 
 namespace DBUtility.WEBEditionName
 {

@@ -30,9 +30,9 @@ namespace BLL.CodeClass.PhoneClass
             // Stays at success in the placeholder branch below. In the other branch the out
             // parameters of the back-end call overwrite it.
             string code = Constant.STR_SUCCESS, message = "";
-            Dictionary<string, object> dic = AjaxDataFormat();
+            Dictionary<string, object> dic = new Dictionary<string, object>();
             ZENMEFENGetAPARCheckReport model = JsonConvert.DeserializeObject<ZENMEFENGetAPARCheckReport>(jsonData.ToString());
-            BasePhoneInterface bpi = BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassChoice(model.FcompanyID);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
             // For companies this check accepts, no query runs. The same four keys are filled with
             // zero or null, so the response shape matches the queried branch.
             if (BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassBool(model.FcompanyID))
@@ -50,7 +50,7 @@ namespace BLL.CodeClass.PhoneClass
 
                 // FTranType and FFID come back from the query alongside the table and are returned
                 // to the client as response fields.
-                DataTable dt = bpi.GetAPARCheckReport(model, out code, out message, out FTranType, out FFID);
+                DataTable dt = bpi.ZENMEFENGetAPARCheckReport(model, ref code, ref message, ref FTranType, ref FFID);
                 // The page count is taken from the full row count before the table is cut down to
                 // the requested page.
                 int Ntotalofpage = bpi.countPageNumber(dt.Rows.Count, model.FpageSize - 1);
@@ -60,7 +60,7 @@ namespace BLL.CodeClass.PhoneClass
                 dic.Add("Ncurpage", FTranType);
                 dic.Add("RsSource", dt);
             }
-            return DataToHttpRespose(code, message, dic);
+            return CreateHttpResponseMessage(code, message, dic);
         }
         #endregion ZENMEFENGetAPARCheckReport
 
@@ -72,11 +72,11 @@ namespace BLL.CodeClass.PhoneClass
         {
             string code = Constant.STR_SUCCESS, message = "";
             ZENMEFENGetAPARCheckBillHeadOfPTypeBill model = JsonConvert.DeserializeObject<ZENMEFENGetAPARCheckBillHeadOfPTypeBill>(jsonData.ToString());
-            BasePhoneInterface bpi = BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassChoice(model.FcompanyID);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
             // The back end builds the whole response dictionary here, so this handler adds no keys
             // of its own.
-            Dictionary<string, object> dic = bpi.GetAPARCheckBillHeadOfPTypeBill(model, out code, out message);
-            return DataToHttpRespose(code, message, dic);
+            Dictionary<string, object> dic = bpi.ZENMEFENGetAPARCheckBillHeadOfPTypeBill(model, ref code, ref message);
+            return CreateHttpResponseMessage(code, message, dic);
         }
         #endregion ZENMEFENGetAPARCheckBillHeadOfPTypeBill
 
@@ -88,9 +88,9 @@ namespace BLL.CodeClass.PhoneClass
         {
             string code = Constant.STR_SUCCESS, message = "";
             ZENMEFENGetAPARCheckBillBodyOfPTypeBill model = JsonConvert.DeserializeObject<ZENMEFENGetAPARCheckBillBodyOfPTypeBill>(jsonData.ToString());
-            BasePhoneInterface bpi = BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassChoice(model.FcompanyID);
-            System.Data.DataTable dt = bpi.GetAPARCheckBillBodyOfPTypeBill(model, out code, out message);
-            return DataToHttpRespose(code, message, dt);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
+            System.Data.DataTable dt = bpi.ZENMEFENGetAPARCheckBillBodyOfPTypeBill(model, ref code, ref message);
+            return CreateHttpResponseMessage(code, message, dt);
         }
         #endregion ZENMEFENGetAPARCheckBillBodyOfPTypeBill
 
@@ -102,9 +102,9 @@ namespace BLL.CodeClass.PhoneClass
         {
             string code = Constant.STR_SUCCESS, message = "";
             ZENMEFENGetAPARCheckBillDataOfATypeBill model = JsonConvert.DeserializeObject<ZENMEFENGetAPARCheckBillDataOfATypeBill>(jsonData.ToString());
-            BasePhoneInterface bpi = BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassChoice(model.FcompanyID);
-            Dictionary<string, object> dic = bpi.GetAPARCheckBillDataOfATypeBill(model, out code, out message);
-            return DataToHttpRespose(code, message, dic);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
+            Dictionary<string, object> dic = bpi.ZENMEFENGetAPARCheckBillDataOfATypeBill(model, ref code, ref message);
+            return CreateHttpResponseMessage(code, message, dic);
         }
         #endregion ZENMEFENGetAPARCheckBillDataOfATypeBill
 
@@ -116,21 +116,21 @@ namespace BLL.CodeClass.PhoneClass
         {
             string code = Constant.STR_SUCCESS, message = "";
             KHTPTypeSerialTrace model = JsonConvert.DeserializeObject<KHTPTypeSerialTrace>(jsonData.ToString());
-            BasePhoneInterface bpi = BasePhoneInterfaceClassBLL.BasePhoneInterfaceClassChoice(model.FcompanyID);
-            DataTable dt = bpi.PTypeSerialTrace(model, out code, out message);
+            BasePhoneInterface bpi = PhoneInterfaceManger.getPhoneInterfaceVersion(model.FcompanyID);
+            DataTable dt = bpi.KHTPTypeSerialTrace(model, ref code, ref message);
             // The extra column added below holds different content depending on whether the query
             // returned any rows.
             if (Convert.ToInt32(dt.Rows.Count) > Constant.int_Zero)
             {
                 // With rows present, the column at index 9 carries the row count as text plus the
                 // STR_OUT marker.
-                return DataToHttpRespose(code, message, TableJoin.AddColumn(9, dt, dt.Rows.Count.ToString(), Constant.STR_OUT));
+                return CreateHttpResponseMessage(code, message, TableJoin.AddColumn(9, dt, dt.Rows.Count.ToString(), Constant.STR_OUT));
             }
             else
             {
                 // With no rows, the column at index 9 is filled from NUM_Sum over the empty table
                 // instead.
-                return DataToHttpRespose(code, message, TableJoin.AddColumn(9, dt, NUM_Sum(dt)));
+                return CreateHttpResponseMessage(code, message, TableJoin.AddColumn(9, dt, NUM_Sum(dt)));
             }
         }
         #endregion KHTPTypeSerialTrace
