@@ -94,5 +94,6 @@ namespace Model
         public string WAYBILL_NO { get; set; }
         public string wherecondition { get; set; }
         public string workid { get; set; }
+        public string DbKey { get; set; }
     }
 }

@@ -64,5 +64,7 @@ namespace Model
         public string signindateonly { get; set; }
         public string signuserid { get; set; }
         public string UserID { get; set; }
+        public string BelongPlatForm { get; set; }
+        public string MakeDate { get; set; }
     }
 }

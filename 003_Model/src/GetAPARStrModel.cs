@@ -30,6 +30,8 @@ namespace Model
             public string FcompanyID { get; set; }
             public int FPage { get; set; }
             public int FpageSize { get; set; }
+            public string ComId { get; set; }
+            public string KTypeID { get; set; }
         }
         /// <summary>
         /// Head, body and money-bill lookups take the same key set: BillType plus GraspBillID.
@@ -47,6 +49,7 @@ namespace Model
             public string UserId { get; set; }
             public string VipId { get; set; }
             public string FcompanyID { get; set; }
+            public string ComId { get; set; }
         }
         public class ZENMEFENGetAPARCheckBillBodyOfPTypeBill : PubInterModel
         {
@@ -61,6 +64,7 @@ namespace Model
             public string UserId { get; set; }
             public string VipId { get; set; }
             public string FcompanyID { get; set; }
+            public string ComId { get; set; }
         }
         public class ZENMEFENGetAPARCheckBillDataOfATypeBill : PubInterModel
         {
@@ -72,6 +76,7 @@ namespace Model
             public string IsWhere { get; set; }
             public string OptUser { get; set; }
             public string OrgId { get; set; }
+            public string ComId { get; set; }
         }
         #endregion
 
@@ -91,6 +96,8 @@ namespace Model
             public string DataOid { get; set; }
             public string FcompanyID { get; set; }
             public string OptUser { get; set; }
+            public string ComId { get; set; }
+            public string QueryValue { get; set; }
         }
 
         #endregion

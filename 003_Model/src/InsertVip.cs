@@ -64,5 +64,8 @@ namespace Model
         public string VipGradeID { get; set; }
         public string VipPass { get; set; }
         public string VipType { get; set; }
+        public string Holder074 { get; set; }
+        public string NumberValueFormatter { get; set; }
+        public string WillowForge { get; set; }
     }
 }

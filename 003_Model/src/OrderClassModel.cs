@@ -52,6 +52,7 @@ namespace Model
 
             public string BillNo { get; set; }
             public string MID { get; set; }
+            public string ComId { get; set; }
         }
         #endregion
 

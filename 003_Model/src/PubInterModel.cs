@@ -34,6 +34,7 @@ namespace Model
         public string OpenID { get; set; }
         public string RealName { get; set; }
         public string UserCode { get; set; }
+        public string LoginID { get; set; }
 
         public string GetSign()
         {

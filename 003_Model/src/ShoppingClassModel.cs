@@ -71,6 +71,10 @@ namespace Model
             public string PName { get; set; }
             public string SFNew { get; set; }
             public string UserName { get; set; }
+            public string ComId { get; set; }
+            public string FormId { get; set; }
+            public string PageSize { get; set; }
+            public string QueryFilter { get; set; }
 
             public string GetMothordType()
             {
@@ -192,6 +196,8 @@ namespace Model
             public string RefNo { get; set; }
             public string TF_PreSalesStartDate { get; set; }
             public string YYDPVersion { get; set; }
+            public string ComId { get; set; }
+            public string ProtectedHolder049 { get; set; }
 
             public string GetPageIndex()
             {
@@ -228,6 +234,7 @@ namespace Model
             public string mCust_Tag { get; set; }
             public string PTypeClassID { get; set; }
             public string ReloadType { get; set; }
+            public string ComId { get; set; }
         }
         #endregion
 
@@ -248,6 +255,8 @@ namespace Model
             public string TabType { get; set; }
             public string V8DbName { get; set; }
             public string ZENMEFENPassWord { get; set; }
+            public string ComId { get; set; }
+            public string ModelSearchReader { get; set; }
         }
         #endregion
 
@@ -284,6 +293,10 @@ namespace Model
             public int PagingPage { get; set; }
             public string PTypeCode { get; set; }
             public string Tags { get; set; }
+            public string ClassNo { get; set; }
+            public string OperType { get; set; }
+            public string SortDefault { get; set; }
+            public string SortType { get; set; }
         }
         #endregion
 
@@ -300,6 +313,8 @@ namespace Model
             public string PriceRule { get; set; }
             public string PriceType { get; set; }
             public string PTypeID { get; set; }
+
+            public string ComId { get; set; }
         }
 
         /// <summary>

@@ -37,6 +37,9 @@ namespace Model
             public string LoginUserPassword { get; set; }
             public string OwnerTel { get; set; }
             public string PersonCode { get; set; }
+            public string ComId { get; set; }
+            public string KestrelLodge { get; set; }
+            public bool Marker093 { get; set; }
         }
         public class ZENMEFENLoginGetInfoResData
         {

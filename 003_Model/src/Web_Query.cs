@@ -119,6 +119,8 @@ namespace Model
             public string VouDate2 { get; set; }
             public string VouDate3 { get; set; }
             public string VouDate4 { get; set; }
+            public string QueryBillCheckRemark { get; set; }
+            public string Token015 { get; set; }
         }
 
         /// <summary>
@@ -404,6 +406,9 @@ namespace Model
             public string Owner { get; set; }
             public string Pasteurize { get; set; }
             public string userid { get; set; }
+            public string CarLoadIDs { get; set; }
+            public string EndValue { get; set; }
+            public string ThirdFilterValue { get; set; }
         }
 
         /// <summary>
@@ -737,6 +742,8 @@ namespace Model
             public string STypeID { get; set; }
             public string SUID { get; set; }
             public string SystemCode { get; set; }
+            public string ModuleID { get; set; }
+            public string ModuleKey { get; set; }
         }
 
 
@@ -769,6 +776,7 @@ namespace Model
             public string TaskMainTypeID { get; set; }
             public string TaskObjectTypeID { get; set; }
             public string TaskTerm { get; set; }
+            public string ProtectedHolder130 { get; set; }
         }
         /// <summary>
         /// 查询-赠品兑换返利赠品统计报表
@@ -836,6 +844,8 @@ namespace Model
             public string VipClassName { get; set; }
             public string VipClassNo { get; set; }
             public string wartype { get; set; }
+            public string FlagTwo { get; set; }
+            public string PrimaryKey { get; set; }
         }
         /// <summary>
         /// 查询-专用限制
@@ -932,6 +942,8 @@ namespace Model
             public string Lodingid { get; set; }
             public string State { get; set; }
             public string Stypeid { get; set; }
+            public string CarNumber { get; set; }
+            public string ThirdRange { get; set; }
         }
 
         /// <summary>
@@ -1021,6 +1033,7 @@ namespace Model
             public string THType { get; set; }
             public string Username { get; set; }
             public string warehouseTypes { get; set; }
+            public string ProtectedHolder026 { get; set; }
         }
 
         /// <summary>
@@ -1354,6 +1367,7 @@ namespace Model
             public string strOrder { get; set; }
             public string timeZone { get; set; }
             public int? type { get; set; }
+            public string Token095 { get; set; }
         }
 
 

@@ -17,5 +17,10 @@ namespace Model.JsonClass
         public string PriceTypeName { get; set; }
         public string Registerer { get; set; }
         public string SelfIDNumber { get; set; }
+        public string Address { get; set; }
+        public string KestrelVault { get; set; }
+        public string ModelCode { get; set; }
+        public string Tel { get; set; }
+        public string Token028 { get; set; }
     }
 }

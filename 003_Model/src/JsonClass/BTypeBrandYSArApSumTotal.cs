@@ -21,5 +21,11 @@ namespace Model.JsonClass
         public string UnitID { get; set; }
         public string userCode { get; set; }
         public string VoucherType { get; set; }
+        public string EditionName { get; set; }
+        public string GridMergeStatus { get; set; }
+        public string Overdue { get; set; }
+        public string RowNum { get; set; }
+        public string StatWay { get; set; }
+        public string UserCode { get; set; }
     }
 }

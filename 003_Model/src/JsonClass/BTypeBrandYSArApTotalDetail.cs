@@ -10,6 +10,10 @@ namespace Model.JsonClass
         public string tokenID { get; set; }
         public string UnitID { get; set; }
         public string userCode { get; set; }
+        public string BType { get; set; }
+        public string EditionName { get; set; }
+        public string OverdueFlag { get; set; }
+        public string ProtectedHolder045 { get; set; }
         public string OrderBy { get; set; }
     }
 }

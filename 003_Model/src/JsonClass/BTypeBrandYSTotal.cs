@@ -7,6 +7,7 @@ namespace Model.JsonClass
         public string ParID { get; set; }
         public string tokenID { get; set; }
         public string userCode { get; set; }
+        public string EditionName { get; set; }
 
         public class GetBTypeBrandYSTotalJsonClasExModel
         {

@@ -40,6 +40,7 @@ namespace Model.JsonClass
         public string UserId { get; set; }
         public string userName { get; set; }
         public string vchcode { get; set; }
+        public string BillType { get; set; }
 
         public class BillArrayItem
         {

@@ -15,5 +15,8 @@ namespace Model.JsonClass
         public string SubType { get; set; }
         public string typedata { get; set; }
         public string userID { get; set; }
+        public string ActionUserName { get; set; }
+        public string LoginID { get; set; }
+        public string UserCode { get; set; }
     }
 }

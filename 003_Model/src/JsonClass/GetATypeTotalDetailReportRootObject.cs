@@ -14,6 +14,9 @@ namespace Model.JsonClass
         public int ReportType { get; set; }
         public string StartTime { get; set; }
         public string TergetDatetime { get; set; }
+        public string Database { get; set; }
+        public string EditionName { get; set; }
+        public string ExpectedValue { get; set; }
 
         public class DataModel
         {

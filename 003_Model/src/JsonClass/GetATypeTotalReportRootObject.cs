@@ -8,6 +8,7 @@ namespace Model.JsonClass
         public string DishTaste { get; set; }
         public string pageindex { get; set; }
         public string Pt { get; set; }
+        public string EditionName { get; set; }
 
         public class DataModel
         {

@@ -37,5 +37,8 @@ namespace Model.JsonClass
         public string UserID { get; set; }
         public string UserName { get; set; }
         public string Zt { get; set; }
+        public string Holder028 { get; set; }
+        public string LoginID { get; set; }
+        public string Marker108 { get; set; }
     }
 }

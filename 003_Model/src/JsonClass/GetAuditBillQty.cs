@@ -25,5 +25,8 @@ namespace Model.JsonClass
         public string UserID { get; set; }
         public string UserName { get; set; }
         public string Zt { get; set; }
+        public string BeginDate { get; set; }
+        public string EditionName { get; set; }
+        public string EndDate { get; set; }
     }
 }

@@ -17,5 +17,7 @@ namespace Model.JsonClass
         public string SetUpD { get; set; }
         public string SJTCODES { get; set; }
         public string StaffType { get; set; }
+        public string LoginID { get; set; }
+        public string ProtectedHolder034 { get; set; }
     }
 }

@@ -17,6 +17,9 @@ namespace Model.JsonClass
         public string searchKey { get; set; }
         public string Tp { get; set; }
         public string typ { get; set; }
+        public string ChannelID { get; set; }
+        public string Kufangbm { get; set; }
+        public string SalesCode { get; set; }
 
         public class DataModel
         {

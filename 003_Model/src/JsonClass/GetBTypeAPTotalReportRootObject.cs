@@ -22,6 +22,12 @@ namespace Model.JsonClass
         public string TopType { get; set; }
         public string userId { get; set; }
         public string WhereSql { get; set; }
+        public string Bdat { get; set; }
+        public string Holder030 { get; set; }
+        public string Holder047 { get; set; }
+        public string Kufangbm { get; set; }
+        public string Marker044 { get; set; }
+        public string ProtectedHolder063 { get; set; }
 
         public class DataModel
         {

@@ -27,5 +27,8 @@ namespace Model.JsonClass
         public string TransBType { get; set; }
         public string UserCode { get; set; }
         public string UtilDetailIDDateType { get; set; }
+        public string LoginID { get; set; }
+        public string OperatorID { get; set; }
+        public string ProtectedHolder096 { get; set; }
     }
 }

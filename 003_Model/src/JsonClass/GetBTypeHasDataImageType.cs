@@ -3,5 +3,7 @@ namespace Model.JsonClass
     public class GetBTypeHasDataImageType
     {
         public string DbName { get; set; }
+        public string BTypeID { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace Model.JsonClass
 {
     public class GetBTypeHideConfigDetailModel
     {
+        public string DbName { get; set; }
     }
 }

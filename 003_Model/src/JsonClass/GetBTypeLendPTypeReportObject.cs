@@ -17,5 +17,11 @@ namespace Model.JsonClass
         public string StaffClass { get; set; }
         public string StaffClassEx { get; set; }
         public int WHID { get; set; }
+        public string DeliveryArea { get; set; }
+        public string EditionName { get; set; }
+        public string LoginID { get; set; }
+        public string Personnel { get; set; }
+        public string Platform { get; set; }
+        public string WType { get; set; }
     }
 }

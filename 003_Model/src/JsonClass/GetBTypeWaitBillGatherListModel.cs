@@ -29,6 +29,10 @@ namespace Model.JsonClass
         public string UserID { get; set; }
         public string Username { get; set; }
         public string WerehouseId { get; set; }
+        public string AssociateID { get; set; }
+        public string OwnerType { get; set; }
+        public string SearchType { get; set; }
+        public string SortField { get; set; }
 
         public class QueryModel
         {

@@ -8,5 +8,6 @@ namespace Model.JsonClass
         public string TrackConfigInfoString { get; set; }
         public string TripEndTimeEnd { get; set; }
         public string TripEndTimeStart { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace Model.JsonClass
         public string ParType { get; set; }
         public string TypeCode { get; set; }
         public string UserID { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -4,5 +4,9 @@ namespace Model.JsonClass
     {
         public string tokenID { get; set; }
         public string userCode { get; set; }
+        public string BillDate { get; set; }
+        public string BillType { get; set; }
+        public string EditionName { get; set; }
+        public string ProtectedHolder004 { get; set; }
     }
 }

@@ -23,6 +23,8 @@ namespace Model.JsonClass
         public string UserId { get; set; }
         public ValuesModel Values { get; set; }
         public string WhName_Where { get; set; }
+        public string EditionName { get; set; }
+        public string SecondFilter { get; set; }
 
         public class ValuesModel
         {

@@ -10,5 +10,6 @@ namespace Model.JsonClass
         public string OrgCode { get; set; }
         public string stid { get; set; }
         public string Username { get; set; }
+        public string CheckNumberType { get; set; }
     }
 }

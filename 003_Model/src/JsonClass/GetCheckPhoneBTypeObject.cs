@@ -7,5 +7,6 @@ namespace Model.JsonClass
         public string DbName { get; set; }
         public string DBName { get; set; }
         public string TypeID { get; set; }
+        public string EditionName { get; set; }
     }
 }

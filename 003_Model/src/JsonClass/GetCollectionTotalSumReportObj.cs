@@ -26,6 +26,11 @@ namespace Model.JsonClass
         public string StaffId { get; set; }
         public string StartDate { get; set; }
         public string systemkey { get; set; }
+        public string EndValue { get; set; }
+        public string FilterId { get; set; }
+        public string Flag { get; set; }
+        public string LoginID { get; set; }
+        public string StartValue { get; set; }
 
         public class DataLoginModel
         {

@@ -14,6 +14,10 @@ namespace Model.JsonClass
         public string UserName { get; set; }
         public string year { get; set; }
         public string YEAR { get; set; }
+        public string EditionName { get; set; }
+        public string KeyWord { get; set; }
+        public string LoginID { get; set; }
+        public string SqlWhere { get; set; }
 
         public class CostReportModel
         {

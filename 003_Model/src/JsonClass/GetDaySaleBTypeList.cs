@@ -19,5 +19,7 @@ namespace Model.JsonClass
         public string tmenuType { get; set; }
         public string type { get; set; }
         public string WUserID { get; set; }
+        public string LoginID { get; set; }
+        public string ProtectedHolder040 { get; set; }
     }
 }

@@ -12,5 +12,7 @@ namespace Model.JsonClass
         public string StrNo { get; set; }
         public string systemkey { get; set; }
         public string WUserID { get; set; }
+        public string Holder136 { get; set; }
+        public string LoginID { get; set; }
     }
 }

@@ -2,6 +2,12 @@ namespace Model.JsonClass
 {
     public class GetDifDloadInfoByPTypeObject
     {
+        public string DbName { get; set; }
+        public string EditionName { get; set; }
+        public string Holder061 { get; set; }
+        public string LoginID { get; set; }
+        public string MagnoliaHolder { get; set; }
+        public string OakHolder { get; set; }
         public string BillNumberID { get; set; }
         public string Phone { get; set; }
         public string Verifycode { get; set; }

@@ -17,5 +17,6 @@ namespace Model.JsonClass
         public string Print_Count { get; set; }
         public string UserCode { get; set; }
         public string userName { get; set; }
+        public string EditionName { get; set; }
     }
 }

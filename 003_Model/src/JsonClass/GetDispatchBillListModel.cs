@@ -11,5 +11,8 @@ namespace Model.JsonClass
         public string ProCode { get; set; }
         public string State { get; set; }
         public string UserCode { get; set; }
+        public string BillId { get; set; }
+        public string BillNo { get; set; }
+        public string LoginID { get; set; }
     }
 }

@@ -11,5 +11,16 @@ namespace Model.JsonClass
         public string SecretKey { get; set; }
         public string ucode { get; set; }
         public string VesperSign { get; set; }
+        public string BillCode { get; set; }
+        public string BTypeID { get; set; }
+        public string EndDate { get; set; }
+        public string Holder024 { get; set; }
+        public string Holder093 { get; set; }
+        public string LoginID { get; set; }
+        public string ProtectedHolder018 { get; set; }
+        public string StoreID { get; set; }
+        public string Token038 { get; set; }
+        public string WhereHouseText { get; set; }
+        public string ZephyrVault { get; set; }
     }
 }

@@ -4,6 +4,15 @@ namespace Model.JsonClass
     {
         public DataModel Data { get; set; }
         public string EmpCount { get; set; }
+        public string EditionName { get; set; }
+        public string Holder097 { get; set; }
+        public string KTypeID { get; set; }
+        public string LoginID { get; set; }
+        public string OrderType { get; set; }
+        public string ProtectedHolder032 { get; set; }
+        public string ReportFieldReader { get; set; }
+        public string StatWay { get; set; }
+        public string TopNum { get; set; }
 
         public class DataModel
         {

@@ -2,5 +2,7 @@ namespace Model.JsonClass
 {
     public class GetFunctionHelpDescriptionObject
     {
+        public string EditionName { get; set; }
+        public string FunctionID { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace Model.JsonClass
 {
     public class GetGetVipCardTypeListObject
     {
+        public string EditionName { get; set; }
     }
 }

@@ -21,6 +21,9 @@ namespace Model.JsonClass
         public string LoginID { get; set; }
         public string property1s { get; set; }
         public string PTypeID { get; set; }
+        public string FilterValue { get; set; }
+        public string KTypeID { get; set; }
+        public string Marker038 { get; set; }
         public string ActivityId { get; set; }
         public string ApiDataFill_V1 { get; set; }
 

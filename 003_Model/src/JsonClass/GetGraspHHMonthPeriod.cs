@@ -4,5 +4,6 @@ namespace Model.JsonClass
     {
         public string DbName { get; set; }
         public string FieldCounts { get; set; }
+        public string EditionName { get; set; }
     }
 }

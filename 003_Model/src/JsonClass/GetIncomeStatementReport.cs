@@ -3,5 +3,12 @@ namespace Model.JsonClass
     public class GetIncomeStatementReport
     {
         public string EditionName { get; set; }
+        public string BeginDate { get; set; }
+        public string EndDate { get; set; }
+        public string ETypeID { get; set; }
+        public string LoginID { get; set; }
+        public string Marker113 { get; set; }
+        public string ShowZero { get; set; }
+        public string SubjectType { get; set; }
     }
 }

@@ -18,5 +18,8 @@ namespace Model.JsonClass
         public string ReqUserID { get; set; }
         public string SortType { get; set; }
         public string SourceFilter { get; set; }
+        public string MapleQuarry { get; set; }
+        public string Token133 { get; set; }
+        public string Type { get; set; }
     }
 }

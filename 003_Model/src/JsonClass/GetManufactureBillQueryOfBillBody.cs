@@ -2,5 +2,7 @@ namespace Model.JsonClass
 {
     public class GetManufactureBillQueryOfBillBody
     {
+        public string BillID { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace Model.JsonClass
         public string SProjectID { get; set; }
         public string TranType { get; set; }
         public string WorkDate { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace Model.JsonClass
         public string mbid { get; set; }
         public string Type { get; set; }
         public string UserName { get; set; }
+        public string EditionName { get; set; }
     }
 }

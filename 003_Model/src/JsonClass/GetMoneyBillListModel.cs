@@ -18,5 +18,6 @@ namespace Model.JsonClass
         public string shkssj { get; set; }
         public string yszt { get; set; }
         public string zzfs { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -17,5 +17,6 @@ namespace Model.JsonClass
         public string SignDate { get; set; }
         public string Userid { get; set; }
         public string userNo { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -19,6 +19,12 @@ namespace Model.JsonClass
         public string u_id { get; set; }
         public string userID { get; set; }
         public string wareHouseID { get; set; }
+        public string BeginDate { get; set; }
+        public string LoginID { get; set; }
+        public string NimbusLodge { get; set; }
+        public string ProtectedHolder111 { get; set; }
+        public string ReportType { get; set; }
+        public string RequestFrom { get; set; }
 
         public class OrderStateListItem
         {

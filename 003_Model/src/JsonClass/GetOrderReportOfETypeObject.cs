@@ -29,5 +29,13 @@ namespace Model.JsonClass
         public string Type { get; set; }
         public string UserID { get; set; }
         public string WaitOrgType { get; set; }
+        public string CusPid { get; set; }
+        public string CusUid { get; set; }
+        public string ETypeID { get; set; }
+        public string LoginID { get; set; }
+        public string Marker025 { get; set; }
+        public string ProductCode { get; set; }
+        public string PTypeSelect { get; set; }
+        public string QueryParamReader { get; set; }
     }
 }

@@ -6,6 +6,8 @@ namespace Model.JsonClass
         public string LoginID { get; set; }
         public string PTypeID { get; set; }
         public string STOCKID { get; set; }
+        public string LoginId { get; set; }
+        public string PTypeId { get; set; }
         public string EditionName { get; set; }
 
         public string getModelEditionName()

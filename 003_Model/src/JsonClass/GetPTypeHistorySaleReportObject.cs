@@ -13,6 +13,14 @@ namespace Model.JsonClass
         public string isSd { get; set; }
         public string isSF { get; set; }
         public string KeyCode { get; set; }
+        public string DbNameSub { get; set; }
+        public string EditionName { get; set; }
+        public string LoginID { get; set; }
+        public string PValue { get; set; }
+        public string RType { get; set; }
+        public string SaleNo { get; set; }
+        public string TransactionType { get; set; }
+        public string UserID { get; set; }
 
         public class DataModel
         {

@@ -23,6 +23,7 @@ namespace Model.JsonClass
         public string STID { get; set; }
         public string SupplyID { get; set; }
         public string UserName { get; set; }
+        public string LoginID { get; set; }
 
         public class Key_headModel
         {

@@ -4,6 +4,7 @@ namespace Model.JsonClass
     {
         public string BCount { get; set; }
         public DataModel Data { get; set; }
+        public string EditionName { get; set; }
 
         public class DataModel
         {

@@ -21,6 +21,7 @@ namespace Model.JsonClass
         public string shopcode { get; set; }
         public int UserId { get; set; }
         public string vip_sort { get; set; }
+        public string ProtectedHolder086 { get; set; }
         public string Custom { get; set; }
         public string DataLogicUserID { get; set; }
         public string Type { get; set; }

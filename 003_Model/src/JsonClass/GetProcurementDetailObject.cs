@@ -37,5 +37,11 @@ namespace Model.JsonClass
         public string STypeID { get; set; }
         public string SupplierNumber { get; set; }
         public string User_Id { get; set; }
+        public string Marker016 { get; set; }
+        public string ProtectedHolder113 { get; set; }
+        public int QueryOutFlag { get; set; }
+        public string StatWay { get; set; }
+        public string Token111 { get; set; }
+        public string UserNo { get; set; }
     }
 }

@@ -37,5 +37,10 @@ namespace Model.JsonClass
         public string userid { get; set; }
         public string whether { get; set; }
         public string Year { get; set; }
+        public string CostCenter { get; set; }
+        public string ErrorCode { get; set; }
+        public string Marker132 { get; set; }
+        public string ProtectedHolder083 { get; set; }
+        public string ResponseWriter { get; set; }
     }
 }

@@ -34,5 +34,6 @@ namespace Model.JsonClass
         public string User_Id { get; set; }
         public string userid { get; set; }
         public string Year { get; set; }
+        public int Token047 { get; set; }
     }
 }

@@ -25,6 +25,7 @@ namespace Model.JsonClass
         public string strStartTime { get; set; }
         public string STypeID { get; set; }
         public string TypeID { get; set; }
+        public string EffSql { get; set; }
 
         public class DataModel
         {

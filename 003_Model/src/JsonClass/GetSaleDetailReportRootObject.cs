@@ -14,6 +14,11 @@ namespace Model.JsonClass
         public string UScan04 { get; set; }
         public string UScan05 { get; set; }
         public string Uscan99name { get; set; }
+        public string BillName { get; set; }
+        public string Key { get; set; }
+        public string KeyCode { get; set; }
+        public string LoginID { get; set; }
+        public string Selection { get; set; }
 
         public class DataModel
         {

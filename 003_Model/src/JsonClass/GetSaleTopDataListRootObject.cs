@@ -25,6 +25,9 @@ namespace Model.JsonClass
         public TopRootObjectModel TopRootObject { get; set; }
         public string year { get; set; }
         public string Yw { get; set; }
+        public string EditionName { get; set; }
+        public string Marker030 { get; set; }
+        public string RequestFrom { get; set; }
 
         public class TopRootObjectModel
         {

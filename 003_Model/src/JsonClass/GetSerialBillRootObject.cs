@@ -18,5 +18,6 @@ namespace Model.JsonClass
         public string titleNum { get; set; }
         public string UserCode { get; set; }
         public string UserID { get; set; }
+        public string BillType { get; set; }
     }
 }

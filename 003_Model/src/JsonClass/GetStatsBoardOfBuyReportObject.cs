@@ -26,6 +26,8 @@ namespace Model.JsonClass
         public string Type { get; set; }
         public string UserID { get; set; }
         public int 玩家权限id { get; set; }
+        public string EditionName { get; set; }
+        public string SalerId { get; set; }
         public string Phone { get; set; }
         public string Verifycode { get; set; }
 

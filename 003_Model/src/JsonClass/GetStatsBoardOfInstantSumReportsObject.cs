@@ -14,6 +14,8 @@ namespace Model.JsonClass
         public LoginInfoModel LoginInfo { get; set; }
         public string TypeCollect { get; set; }
         public string UserID { get; set; }
+        public string EditionName { get; set; }
+        public string UserPwd { get; set; }
         public string Phone { get; set; }
         public string Verifycode { get; set; }
 

@@ -14,5 +14,6 @@ namespace Model.JsonClass
         public string StatDate { get; set; }
         public string TransactionType { get; set; }
         public int UserId { get; set; }
+        public string LoginID { get; set; }
     }
 }

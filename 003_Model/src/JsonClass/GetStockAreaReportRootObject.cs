@@ -20,6 +20,10 @@ namespace Model.JsonClass
         public string STypeID { get; set; }
         public string Unit { get; set; }
         public int UserId { get; set; }
+        public string BillType { get; set; }
+        public string CTMType { get; set; }
+        public string KTypeID { get; set; }
+        public string TableName { get; set; }
 
         public class DataModel
         {

@@ -18,5 +18,8 @@ namespace Model.JsonClass
         public string StockIdentifier { get; set; }
         public string WarehouseCode { get; set; }
         public string WorkOrderCode { get; set; }
+        public string BillType { get; set; }
+        public string EditionName { get; set; }
+        public string NimbusHaven { get; set; }
     }
 }

@@ -15,5 +15,10 @@ namespace Model.JsonClass
         public string type { get; set; }
         public string WarehouseCode { get; set; }
         public string WareHouseId { get; set; }
+        public string BillCode { get; set; }
+        public string BranchID { get; set; }
+        public string EditionName { get; set; }
+        public string Holder100 { get; set; }
+        public string State { get; set; }
     }
 }

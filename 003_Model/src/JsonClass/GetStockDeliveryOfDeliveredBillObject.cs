@@ -22,5 +22,6 @@ namespace Model.JsonClass
         public string WorkOrderCode { get; set; }
         public string WorkshopCode { get; set; }
         public string WorkStationCode { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -19,6 +19,8 @@ namespace Model.JsonClass
         public string UserID { get; set; }
         public string VisitUser { get; set; }
         public string WarehouseCode { get; set; }
+        public string EditionName { get; set; }
+        public string Holder142 { get; set; }
 
         public class DataModel
         {

@@ -12,6 +12,12 @@ namespace Model.JsonClass
         public string PTid { get; set; }
         public int UserId { get; set; }
         public ValuesModel Values { get; set; }
+        public string EndDate { get; set; }
+        public string Holder054 { get; set; }
+        public string KeyWord { get; set; }
+        public string PTypeName { get; set; }
+        public string StartDate { get; set; }
+        public string Type { get; set; }
 
         public class ContentModel
         {

@@ -34,5 +34,8 @@ namespace Model.JsonClass
         public string UserID { get; set; }
         public string Value { get; set; }
         public string Week { get; set; }
+        public string LoginID { get; set; }
+        public string TaskYear { get; set; }
+        public string Token030 { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace Model.JsonClass
 {
     public class GetUserCloudPrintTeamPrinterListObj
     {
+        public string Signature { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace Model.JsonClass
 {
     public class GetUserPlatformReportFieldDataObject
     {
+        public string EditionName { get; set; }
     }
 }

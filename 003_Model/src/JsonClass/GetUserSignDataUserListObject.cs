@@ -14,5 +14,8 @@ namespace Model.JsonClass
         public string SignDate { get; set; }
         public string userBlongFactoryid { get; set; }
         public string Userid { get; set; }
+        public string EditionName { get; set; }
+        public string LoginID { get; set; }
+        public string UserSignType { get; set; }
     }
 }

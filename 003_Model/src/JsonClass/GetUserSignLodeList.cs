@@ -3,6 +3,7 @@ namespace Model.JsonClass
     public class GetUserSignLodeList
     {
         public GetUserSignLodeList_CommandModel GetUserSignLodeList_Command { get; set; }
+        public string EditionName { get; set; }
 
         public class GetUserSignLodeList_CommandModel
         {

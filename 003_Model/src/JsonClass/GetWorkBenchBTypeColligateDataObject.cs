@@ -5,5 +5,6 @@ namespace Model.JsonClass
         public string AccBook { get; set; }
         public string BtypeId { get; set; }
         public string startDate { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace Model.JsonClass
         public string DBName { get; set; }
         public string NumberBills { get; set; }
         public string VchType { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace Model.JsonClass
         public string LoginID { get; set; }
         public string PtypeSource { get; set; }
         public string TransactionNumber { get; set; }
+        public string EditionName { get; set; }
     }
 }

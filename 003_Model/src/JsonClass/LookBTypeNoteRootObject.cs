@@ -26,5 +26,8 @@ namespace Model.JsonClass
         public string trade { get; set; }
         public string UserName { get; set; }
         public string UserSetType { get; set; }
+        public string BeginDate { get; set; }
+        public string KestrelQuarry { get; set; }
+        public string LoginID { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace Model.JsonClass
     {
         public string AccBook { get; set; }
         public string Account { get; set; }
+        public string EditionName { get; set; }
     }
 }

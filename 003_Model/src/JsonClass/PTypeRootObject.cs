@@ -24,6 +24,13 @@ namespace Model.JsonClass
         public string UserCode { get; set; }
         public string UserID { get; set; }
         public string UserName { get; set; }
+        public string EditionName { get; set; }
+        public string FullName { get; set; }
+        public string PTypeName { get; set; }
+        public string ShopID { get; set; }
+        public string Token073 { get; set; }
+        public string Token137 { get; set; }
+        public List<UnitList> UnitLists { get; set; }
 
         public class DataItem
         {

@@ -5,5 +5,6 @@ namespace Model.JsonClass
         public string connectionString { get; set; }
         public string DbName { get; set; }
         public string PwdMd5 { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -20,5 +20,11 @@ namespace Model.JsonClass
         public string traveChildTreeData { get; set; }
         public string type { get; set; }
         public string userName { get; set; }
+        public string LoginID { get; set; }
+        public string Mode { get; set; }
+        public string OperateType { get; set; }
+        public string ProfileId { get; set; }
+        public string TableName { get; set; }
+        public string TagIDs { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace Model.JsonClass
         public string Id { get; set; }
         public string MyId { get; set; }
         public string sHandleStatus { get; set; }
+        public string EditionName { get; set; }
     }
 }

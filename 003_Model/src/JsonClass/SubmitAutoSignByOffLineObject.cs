@@ -8,5 +8,6 @@ namespace Model.JsonClass
         public List<SignDataListObject> SignDataList { get; set; }
         public string UserName { get; set; }
         public string Zt { get; set; }
+        public string EditionName { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace Model.JsonClass
         public string RegBill { get; set; }
         public string state { get; set; }
         public string UserID { get; set; }
+        public ExchangePrizeBill Bill { get; set; }
+        public string LoginID { get; set; }
     }
 }

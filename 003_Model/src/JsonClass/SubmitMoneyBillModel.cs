@@ -26,6 +26,7 @@ namespace Model.JsonClass
         public string TaxId { get; set; }
         public string UID { get; set; }
         public string UserName { get; set; }
+        public string EditionName { get; set; }
 
         public class LstItemItem
         {

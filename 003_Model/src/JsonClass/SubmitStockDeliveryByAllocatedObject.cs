@@ -18,6 +18,8 @@ namespace Model.JsonClass
         public string user_name { get; set; }
         public string UserID { get; set; }
         public string vouchertype { get; set; }
+        public string EditionName { get; set; }
+        public string ModelValue { get; set; }
 
         public class DetailsItem
         {

@@ -29,5 +29,6 @@ namespace Model.JsonClass
         public string UserId { get; set; }
         public string WareHouse { get; set; }
         public string WorkType { get; set; }
+        public string EditionName { get; set; }
     }
 }

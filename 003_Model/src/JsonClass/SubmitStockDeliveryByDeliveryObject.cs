@@ -17,6 +17,7 @@ namespace Model.JsonClass
         public string PowerCode { get; set; }
         public string SalesmanId { get; set; }
         public string UserCode { get; set; }
+        public string EditionName { get; set; }
 
         public class BillFrameItem
         {

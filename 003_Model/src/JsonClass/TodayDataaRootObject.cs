@@ -7,5 +7,10 @@ namespace Model.JsonClass
         public string top { get; set; }
         public string WFB001 { get; set; }
         public string WFB013 { get; set; }
+        public string Action { get; set; }
+        public string EditionName { get; set; }
+        public string FirstKey { get; set; }
+        public string Up { get; set; }
+        public string UserID { get; set; }
     }
 }

@@ -17,6 +17,7 @@ namespace Model.JsonClass
         public string UnitCode { get; set; }
         public string UnitId { get; set; }
         public string UnitID { get; set; }
+        public List<PriceData> PriceData { get; set; }
 
         public class BarCodeListItem
         {

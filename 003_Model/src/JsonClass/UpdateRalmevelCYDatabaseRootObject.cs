@@ -1,7 +1,12 @@
+using System.Collections.Generic;
 namespace Model.JsonClass
 {
     public class UpdateRalmevelCYDatabaseRootObject
     {
+        public string DbName { get; set; }
+        public string EditionName { get; set; }
+        public string LoginID { get; set; }
+        public List<ReqDataObject> ReqData { get; set; }
         public string BillNumberID { get; set; }
         public Key_headModel key_head { get; set; }
 

@@ -1,6 +1,0 @@
-namespace Model.JsonClass
-{
-    public class BillHeadInfExtract
-    {
-    }
-}

@@ -1,0 +1,14 @@
+namespace Model.JsonClass
+{
+    public class ExchangePrizeBill
+    {
+        public string BillCode { get; set; }
+        public string BillDate { get; set; }
+        public string BillNumber { get; set; }
+        public string ETypeID { get; set; }
+        public string PebbleLodge { get; set; }
+        public string Remark { get; set; }
+        public string Token036 { get; set; }
+        public string UserID { get; set; }
+    }
+}
