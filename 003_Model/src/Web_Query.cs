@@ -2,12 +2,21 @@ using System.Collections.Generic;
 
 namespace Model
 {
-    // Query types, reached as
-    // Web_Query.Query_BillCheck and so on. Every query field is a string, so dates, states, flags
-    // and numeric codes reach the caller unparsed. An unset field stays null, not empty, because
-    // none of the string properties has an initializer.
-    namespace Web_Query
+    /// <summary>
+    /// Container type only: it holds no fields or behaviour, and its nested classes are reached as
+    /// Web_Query.Query_BillCheck and so on. Every query field is a string, so dates, states, flags
+    /// and numeric codes reach the caller unparsed. An unset field stays null, not empty, because
+    /// none of the string properties has an initializer.
+    /// </summary>
+    public class Web_Query
     {
+        /// <summary>
+        /// The explicit parameterless constructor keeps the type creatable by serializers and by
+        /// reflection-based binders. Creating an instance is never needed to use the nested types.
+        /// </summary>
+        public Web_Query()
+        { }
+
         /// <summary>
         /// 单据审核查询对象
         /// </summary>
@@ -110,6 +119,8 @@ namespace Model
             public string VouDate2 { get; set; }
             public string VouDate3 { get; set; }
             public string VouDate4 { get; set; }
+            public string QueryBillCheckRemark { get; set; }
+            public string Token015 { get; set; }
         }
 
         /// <summary>
@@ -395,6 +406,9 @@ namespace Model
             public string Owner { get; set; }
             public string Pasteurize { get; set; }
             public string userid { get; set; }
+            public string CarLoadIDs { get; set; }
+            public string EndValue { get; set; }
+            public string ThirdFilterValue { get; set; }
         }
 
         /// <summary>
@@ -728,6 +742,8 @@ namespace Model
             public string STypeID { get; set; }
             public string SUID { get; set; }
             public string SystemCode { get; set; }
+            public string ModuleID { get; set; }
+            public string ModuleKey { get; set; }
         }
 
 
@@ -760,6 +776,7 @@ namespace Model
             public string TaskMainTypeID { get; set; }
             public string TaskObjectTypeID { get; set; }
             public string TaskTerm { get; set; }
+            public string ProtectedHolder130 { get; set; }
         }
         /// <summary>
         /// 查询-赠品兑换返利赠品统计报表
@@ -827,6 +844,8 @@ namespace Model
             public string VipClassName { get; set; }
             public string VipClassNo { get; set; }
             public string wartype { get; set; }
+            public string FlagTwo { get; set; }
+            public string PrimaryKey { get; set; }
         }
         /// <summary>
         /// 查询-专用限制
@@ -923,6 +942,8 @@ namespace Model
             public string Lodingid { get; set; }
             public string State { get; set; }
             public string Stypeid { get; set; }
+            public string CarNumber { get; set; }
+            public string ThirdRange { get; set; }
         }
 
         /// <summary>
@@ -1012,6 +1033,7 @@ namespace Model
             public string THType { get; set; }
             public string Username { get; set; }
             public string warehouseTypes { get; set; }
+            public string ProtectedHolder026 { get; set; }
         }
 
         /// <summary>
@@ -1163,21 +1185,21 @@ namespace Model
             public string SHOP_WHERE { get; set; }
             public string SPDef10Name { get; set; }
             public string SPDef9Name { get; set; }
-            public string BillDate { get; set; }
             public string btypectype { get; set; }
+            public string From_LocationName { get; set; }
+            public string mtype { get; set; }
+            public string sdate { get; set; }
+            public string BillDate { get; set; }
             public string Departmen { get; set; }
             public List<string> ExportBadEvaluateState { get; set; }
             public List<string> ExportGoodEvaluateState { get; set; }
             public List<string> ExportRefundState { get; set; }
             public string fineBill { get; set; }
-            public string From_LocationName { get; set; }
-            public string mtype { get; set; }
             public List<string> OrderStatus { get; set; }
             public string OrderTimeBegin { get; set; }
             public string OrderTimeEnd { get; set; }
             public string pricecondition { get; set; }
             public string PTypeID { get; set; }
-            public string sdate { get; set; }
             public string v_id { get; set; }
             public int v_type { get; set; }
             public string WuCode { get; set; }
@@ -1213,16 +1235,16 @@ namespace Model
             public string Labelxxx { get; set; }
             public string ProvinceName { get; set; }
             public string QueryInformation { get; set; }
+            public string edate { get; set; }
+            public string ptypename { get; set; }
+            public string sdate { get; set; }
+            public string sTypeName { get; set; }
             public string billid { get; set; }
             public string BillType { get; set; }
             public string Departmen { get; set; }
             public string earliestTime { get; set; }
-            public string edate { get; set; }
             public string latestTime { get; set; }
             public string PTypeID { get; set; }
-            public string ptypename { get; set; }
-            public string sdate { get; set; }
-            public string sTypeName { get; set; }
             public string v_id { get; set; }
         }
 
@@ -1345,6 +1367,7 @@ namespace Model
             public string strOrder { get; set; }
             public string timeZone { get; set; }
             public int? type { get; set; }
+            public string Token095 { get; set; }
         }
 
 
