@@ -8,7 +8,6 @@ using BLL;
 
 using Model;
 using JsonClass = Model.JsonClass;
-using JsonClass = Model.JsonClass;
 using System.IO;
 using System.Net;
 using System.Text;

@@ -1,6 +1,5 @@
 using BLL;
 using BLL.Interface;
-using BLL.JsonClass;
 using Model;
 using Model.JsonClass;
 using NPOI.HPSF;

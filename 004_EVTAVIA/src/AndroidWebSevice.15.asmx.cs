@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Web;
 using System.Web.Services;
 using System.Web.Script.Services;
-using HS.Framework.Common.Util;
 using HttpUtil = HS.Framework.Common.Util.OmsHttpUtil;
 using Model.JsonClass;
 using BLL.Interface;
-using Wl.Config;
-using ClsProject2.db;
 
 namespace EVTAVIA {
 	public partial class AndroidWebSevice : System.Web.Services.WebService {

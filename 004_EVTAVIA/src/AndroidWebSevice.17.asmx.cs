@@ -1,18 +1,12 @@
-using BLL.OEMBLL;
-using BLL.UserPerBLL;
 using Common;
 using Model;
 using Model.JsonClass;
-using Model.ModelExt;
-using Model.OEMModel;
-using Model.UserPerModel;
 using System.ServiceModel;
 using System.Text;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Web.Script.Services;
 using System.Web.Services;
-using EVTAVIA.App;
 
 namespace EVTAVIA
 {

@@ -12,7 +12,6 @@ using WlgjCommon;
 using System.Drawing.Imaging;
 using System.Web.Http;
 using System.Web.Services;
-using static ClassLibraryMD.InventoryBomBLL;
 
 namespace EVTAVIA {
     /// <summary>

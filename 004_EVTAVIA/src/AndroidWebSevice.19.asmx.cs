@@ -40,9 +40,7 @@ namespace EVTAVIA
             // malformed, Json.NET throws and the caller gets a SOAP fault rather than a JSON
             // reply.
             SubmitStockDeliveryByAllocatedObject Entity = JsonConvert.DeserializeObject<SubmitStockDeliveryByAllocatedObject>(BelratorValue);
-            // The delivery BLL instance comes from its factory method instead of being created
-            // with new, so every web method goes through the same access path.
-            DeliveryBLL bll = DeliveryBLL.DeliveryInstance();
+            DeliveryBLL bll = new DeliveryBLL();
             // The BLL result is serialized back to a JSON string, so callers always receive a
             // string, even for the Json response format.
             return JsonConvert.SerializeObject(bll.SubmitStockDeliveryByAllocated(Entity));
@@ -59,7 +57,7 @@ namespace EVTAVIA
             // Same pattern as the area allocation: deserialize the request, call DeliveryBLL, and
             // return the result as JSON.
             SubmitStockDeliveryByDeliveryObject Entity = JsonConvert.DeserializeObject<SubmitStockDeliveryByDeliveryObject>(BelratorValue);
-            DeliveryBLL bll = DeliveryBLL.DeliveryInstance();
+            DeliveryBLL bll = new DeliveryBLL();
             return JsonConvert.SerializeObject(bll.SubmitStockDeliveryByDelivery(Entity));
         }
         /// <summary>
@@ -73,7 +71,7 @@ namespace EVTAVIA
         {
             // Assigns a courier to a bill, with the same deserialize, call and serialize steps.
             SubmitStockDeliveryByAllocatedUserObject Entity = JsonConvert.DeserializeObject<SubmitStockDeliveryByAllocatedUserObject>(BelratorValue);
-            DeliveryBLL bll = DeliveryBLL.DeliveryInstance();
+            DeliveryBLL bll = new DeliveryBLL();
             return JsonConvert.SerializeObject(bll.SubmitStockDeliveryByAllocatedUser(Entity));
         }
 
@@ -89,7 +87,7 @@ namespace EVTAVIA
             // Lists bills that already have an area assigned; the filters travel inside the JSON
             // request object.
             GetStockDeliveryOfAreaAllocatedBillObject Entity = JsonConvert.DeserializeObject<GetStockDeliveryOfAreaAllocatedBillObject>(BelratorValue);
-            DeliveryBLL bll = DeliveryBLL.DeliveryInstance();
+            DeliveryBLL bll = new DeliveryBLL();
             return JsonConvert.SerializeObject(bll.GetStockDeliveryOfAreaAllocatedBill(Entity));
         }
 
@@ -104,11 +102,11 @@ namespace EVTAVIA
         {
             // The request model is deserialized first because both calls below take it.
             GetDispatchBillListModel Entity = JsonConvert.DeserializeObject<GetDispatchBillListModel>(BelratorValue);
-            GetBusinessInReport bll = GetBusinessInReport.BillIntance();
-            // Order matters here: GetBusinessInReportBLL is given the entity before
+            GetBusinessInReport bll = new GetBusinessInReport();
+            // Order matters here: DistributionUpData is given the entity before
             // GetDispatchBillList runs, and its return value is discarded. Keep this call ahead of
             // the list call.
-            bll.GetBusinessInReportBLL(Entity);
+            bll.DistributionUpData(Entity);
             return JsonConvert.SerializeObject(bll.GetDispatchBillList(Entity));
         }
         #endregion
@@ -125,9 +123,9 @@ namespace EVTAVIA
         public string GetDispatchCarLoadBillList(string BelratorValue)
         {
             // Unlike GetDispatchBillList, this reads the truck-loading list without the
-            // GetBusinessInReportBLL call first.
+            // DistributionUpData call first.
             GetDispatchCarLoadBillListModel Entity = JsonConvert.DeserializeObject<GetDispatchCarLoadBillListModel>(BelratorValue);
-            GetBusinessInReport bll = GetBusinessInReport.BillIntance();
+            GetBusinessInReport bll = new GetBusinessInReport();
             return JsonConvert.SerializeObject(bll.GetDispatchCarLoadBillList(Entity));
         }
         #endregion
@@ -142,7 +140,7 @@ namespace EVTAVIA
         {
             // Delivery progress list; it uses the same BLL access path as the loading list.
             GetDispatchBillStatusListModel Entity = JsonConvert.DeserializeObject<GetDispatchBillStatusListModel>(BelratorValue);
-            GetBusinessInReport bll = GetBusinessInReport.BillIntance();
+            GetBusinessInReport bll = new GetBusinessInReport();
             return JsonConvert.SerializeObject(bll.GetDispatchBillStatusList(Entity));
         }
         #endregion

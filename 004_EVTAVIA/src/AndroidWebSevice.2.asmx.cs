@@ -10,22 +10,11 @@ using Model.JsonClass;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json.Linq;
-using Common.Enum;//增加安卓的枚举类
 using Model;
 using Common;
-using BLL.LorryDispatch;
-using BLL.LeaseManagement;
-using BLL.User;
-using LeaseModel;
 
-using BLL.OMS;
-using Model.OMS;
-using Model.OMS.API;
-using BLL.OMS.SaleOrder;
-using Common.ConfigException;
 
 using System.Collections.Concurrent;
-using Common.Except;
 namespace EVTAVIA
 {
     /// <summary>

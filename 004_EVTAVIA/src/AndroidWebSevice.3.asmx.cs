@@ -5,11 +5,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Model;
 using BLL;
-using Model.JsonClass_JQC;
 using Model.JsonClass;
-using WlgjCommon.Util;
-using Model.TreeClass;
-using Model.JsonClass0717;
 using System.Data.Sql;
 using BLL.Interface;
 namespace EVTAVIA

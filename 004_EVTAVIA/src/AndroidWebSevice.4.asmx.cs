@@ -9,17 +9,8 @@ using System.Data.SqlClient;
 using System.Web.Services;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using BLL.Store;
-using BLL.Store.StoreSet.Statement;
-using BLL.Interface.Interaction;
-using BLL.Print;
-using BLL.Store.AutoOrder;
-using Maticsoft.BLL.Tms.MeansTrans.Dj;
-using BLL.CallCenter;
-using BLL.Interaction.Voucher;
 using Model;
 using JsonClass = Model.JsonClass;
-using Maticsoft.BLL.Tms.OrderReq;
 
 namespace EVTAVIA
 {

@@ -12,7 +12,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json;
 using System.Data;
 using DBUtility;
-using ODataAndroidAPI.Common;
 
 namespace EVTAVIA
 {

@@ -8,7 +8,6 @@ using System.Data.OleDb;
 using Model.JsonClass;
 using System.Data.Linq;
 using WlgjCommon;
-using WlgjCommon.Class;
 using NPOI.SS.UserModel;
 using ICSharpCode.SharpZipLib.Zip;
 using WlgjCommon.Common;

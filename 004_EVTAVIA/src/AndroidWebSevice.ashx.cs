@@ -2,8 +2,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Services;
 using System.Web.Script.Serialization;
-using WLTNT;
-using WLTNT.Json;
 using BLL;
 using BLL.Factory;
 using System.Runtime.Serialization.Json;
@@ -11,11 +9,7 @@ using BaseHash;
 using BLL.Interface;
 using WlgjCommon;
 using Model;
-using WLTNT.tt;
 using System.Web.Script.Services;
-using BLL.com.lxzl.se.dataaccess.mysql.source.dao;
-using Model.com.lxzl.se.dataaccess.mysql.configuration;
-using Model.com.lxzl.se.dataaccess.mysql.source;
 using DBUtility;
 
 namespace EVTAVIA

@@ -54,9 +54,9 @@ namespace EVTAVIA.Controllers
                 // A missing version, method or jsonData field makes a ToString call below throw,
                 // which the catch turns into the "000" unknown-error reply.
                 parm = JsonConvert.DeserializeObject<PublicParm>(jsonData.ToString().Trim());
-                version = parm.version.ToString().Trim();
-                method = parm.method.ToString().Trim();
-                data = JsonConvert.DeserializeObject<dynamic>(parm.jsonData.ToString().Trim());
+                version = parm.Version.ToString().Trim();
+                method = parm.Method.ToString().Trim();
+                data = JsonConvert.DeserializeObject<dynamic>(parm.RequestData.ToString().Trim());
                 // Only the version matching belratorWebSelectorStr gets an app key; every other
                 // version reaches the dispatcher with an empty key.
                 if (MethodWebDictionary.belratorWebSelectorStr.Equals(version))
@@ -65,7 +65,7 @@ namespace EVTAVIA.Controllers
                 }
                 // The cast throws if the dispatcher returns something other than an
                 // HttpResponseMessage, which also ends in the unknown-error reply.
-                httpResponseMessage = (HttpResponseMessage)SwitchWebMethod.SwitchMethod(appKey, version, data);
+                httpResponseMessage = (HttpResponseMessage)SwitchWebMethod.SwitchMethod(appKey, method, data);
                 return httpResponseMessage;
             }
             catch (Exception)

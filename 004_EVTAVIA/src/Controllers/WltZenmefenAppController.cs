@@ -43,7 +43,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception ex)
             {
-                LogHelper.WriteLog(ex.ToString());
+                BLL.LogHelper.Error(ex.ToString());
                 response = ResponseHelper.GetResponse("Error", "解析传入参数失败。", "");
             }
             return response;
@@ -59,19 +59,19 @@ namespace EVTAVIA.Controllers
             var className = "无";
             if (ShoppingStr.Contains(Method))
             {
-                className = "WlWhShoppingApiService";
+                className = "ZenmefenShoppingClass";
             }
             else if (GetOrderStr.Contains(Method))
             {
-                className = "WlWhGetOrderApiService";
+                className = "ZenmefenGetOrderClass";
             }
             else if (UserMgtStr.Contains(Method))
             {
-                className = "WlWhUserMgtApiService";
+                className = "ZenmefenUserMgtClass";
             }
             else if (GetAPARStr.Contains(Method))
             {
-                className = "WlWhGetAPARApiService";
+                className = "ZenmefenGetAPARStrClass";
             }
 
             return className;
@@ -118,7 +118,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception ex)
             {
-                LogHelper.WriteLog(string.Concat("Date:", ex.ToString()));
+                BLL.LogHelper.Error(string.Concat("Date:", ex.ToString()));
                 return false;
             }
             return bResult;

@@ -1,5 +1,6 @@
 using System;
 using Model;
+using Newtonsoft.Json.Linq;
 
 namespace EVTAVIA.Models
 {
@@ -14,6 +15,7 @@ namespace EVTAVIA.Models
         /// </summary>
         public class PublicParm
         {
+            public string Version { get; set; }
             public string Method { get; set; }
             public string Date { get; set; }
             public string Token { get; set; }
@@ -40,6 +42,16 @@ namespace EVTAVIA.Models.WebModel
         /// Used by BaseController both as a Login action name and as returned content.
         /// </summary>
         public static string belratorWebSelectorStr = "belrator";
+
+        /// <summary>
+        /// Whether the request comes from the Java 4.0 client (its version is "4.0").
+        /// </summary>
+        public static bool isJava4(object jsonData)
+        {
+            JObject request = jsonData as JObject;
+            JToken version = request == null ? null : request.GetValue("version", StringComparison.OrdinalIgnoreCase);
+            return version != null && version.ToString().Trim() == "4.0";
+        }
     }
     public class WebSystemDataModel
     {

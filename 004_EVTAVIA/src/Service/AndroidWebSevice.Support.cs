@@ -84,4 +84,12 @@ namespace EVTAVIA
             }
         }
     }
+
+    public partial class FJson
+    {
+        public static void CallHeadLog(AndroidWebSevice service, bool firstflag, string content)
+        {
+            service.WriteLog(firstflag, content);
+        }
+    }
 }

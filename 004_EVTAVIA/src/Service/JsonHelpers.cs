@@ -113,6 +113,37 @@ namespace Common
             return Convert.ToInt32(value);
         }
     }
+
+    public class Tools
+    {
+        /// <summary>
+        /// The text as a number; 0 when it is empty or not a number.
+        /// </summary>
+        public static decimal GetToDecimal(string value)
+        {
+            decimal d;
+            return decimal.TryParse(value, out d) ? d : 0;
+        }
+    }
+}
+
+namespace Common.WLTGJ
+{
+    public class CommonBase
+    {
+        /// <summary>
+        /// The service's log folder (Log/ under the site), created when missing; ends with a separator.
+        /// </summary>
+        public static string LogPath
+        {
+            get
+            {
+                string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log") + System.IO.Path.DirectorySeparatorChar;
+                System.IO.Directory.CreateDirectory(path);
+                return path;
+            }
+        }
+    }
 }
 
 namespace OBRIVEL.CommonHelper

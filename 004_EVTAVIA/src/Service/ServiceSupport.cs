@@ -213,7 +213,7 @@ namespace EVTAVIA
         }
     }
 
-    public class FJson
+    public partial class FJson
     {
         public static T FormToClass<T>(string json, Type type)
         {
@@ -223,11 +223,6 @@ namespace EVTAVIA
         public static string ClassToJson(object value)
         {
             return JsonConvert.SerializeObject(value);
-        }
-
-        public static void CallHeadLog(AndroidWebSevice service, bool firstflag, string content)
-        {
-            service.WriteLog(firstflag, content);
         }
     }
 }
