@@ -33,11 +33,7 @@ namespace DBUtility.PhoneInterface
             strSql.Append("CONSTRAINT PK_Goodsstocks PRIMARY KEY (id)  ");
             strSql.Append(")  ");
             
-<<<<<<< HEAD
-            returnValue = DBUtility.SQLiteHelper.ExecuteNonQuery(strSql.ToString(),SqliteFileData);
-=======
             returnValue = SQLiteHelper.ExecuteNonQuery(strSql.ToString(),SqliteFileData);
->>>>>>> struct
             if (returnValue < 0)
             {
                 return false;

@@ -89,13 +89,8 @@ namespace DBUtility.WEBEditionName
                 sql = String.Format("Select Count(0) from tbtype a WHERE parid='{0}'", EscapeSqlValue(parid));
                 mysql = string.Format(@"select a.Id Btypeid ,a.Names Btypeids from (select id ,Postid,parid, [Names] from tbtype where parid = '{0}') a
   LEFT JOIN tpostall b on b.id = a.postid order by a.postid,a.id OFFSET {1} row FETCH NEXT {2} ROW ONLY", EscapeSqlValue(parid), (page-1) * pageSize, pageSize);
-<<<<<<< HEAD
                 count = Convert.ToInt32(SqlHelper.ExecuteObject(GetConnection(DBName), sql));
                 return SqlHelper.ExecuteDataTable(GetConnection(DBName), mysql);
-=======
-                count = Convert.ToInt32(DBUtilityHelper.SqlHelper.ExecuteObject(DbHelperSQL.GetConnectionString(DBName), sql));
-                return DBUtilityHelper.SqlHelper.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), mysql);
->>>>>>> struct
             }
             else
             {
@@ -113,20 +108,12 @@ namespace DBUtility.WEBEditionName
                                     from  tbtype a left join tpbtype b  on a.id = b.btypeid left join tPerson p on b.PersonalId = p.Id
                                     left join tpostall c on a.postid = c.Id left join torganiz o on o.id = a.organizid
                                     WHERE 1=1 {0}  ) Select Count(0) from temp", sqlStr);
-<<<<<<< HEAD
                 count = Convert.ToInt32(SqlHelper.ExecuteObject(GetConnection(DBName), sql));
-=======
-                count = Convert.ToInt32(DBUtilityHelper.SqlHelper.ExecuteObject(DbHelperSQL.GetConnectionString(DBName), sql));
->>>>>>> struct
                 mysql = string.Format(@"SELECT  o.Names OName,a.Id Btypeid ,a.Names Btypeids
                                     from  tbtype a left join tpbtype b  on a.id = b.btypeid left join tPerson p on b.PersonalId = p.Id
                                     left join tpostall c on a.postid = c.Id left join torganiz o on o.id = a.organizid
                                     WHERE 1=1 {0} ORDER BY OName OFFSET {1} ROW FETCH NEXT {2} ROW ONLY", sqlStr, (page-1) * pageSize, pageSize);
-<<<<<<< HEAD
                 return SqlHelper.ExecuteDataTable(GetConnection(DBName), mysql);
-=======
-                return DBUtilityHelper.SqlHelper.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), mysql);
->>>>>>> struct
             }
          
         }
