@@ -9,6 +9,7 @@ using System.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using BLL.Common.SyncData.RuleEngine;
+using static Model.Web_Query;
 
 namespace BLL.Interface
 {

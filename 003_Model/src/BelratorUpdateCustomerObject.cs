@@ -86,6 +86,7 @@ namespace Model
 
         public string bookmark { get; set; }
         public string btypeno { get; set; }
+        public string DbKey { get; set; }
         public string DBName { get; set; }
         public string liaisonsid { get; set; }
         public string lockname { get; set; }
@@ -94,6 +95,5 @@ namespace Model
         public string WAYBILL_NO { get; set; }
         public string wherecondition { get; set; }
         public string workid { get; set; }
-        public string DbKey { get; set; }
     }
 }

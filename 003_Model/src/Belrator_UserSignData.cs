@@ -52,6 +52,7 @@ namespace Model
         public string StayTime { get; set; }
         #endregion Model
 
+        public string BelongPlatForm { get; set; }
         public string BType { get; set; }
         public string BusinessID { get; set; }
         public string Creator { get; set; }
@@ -59,12 +60,11 @@ namespace Model
         public string ID { get; set; }
         public string InDate { get; set; }
         public string Loginid { get; set; }
+        public string MakeDate { get; set; }
         public string Modifier { get; set; }
         public string ModifyDate { get; set; }
         public string signindateonly { get; set; }
         public string signuserid { get; set; }
         public string UserID { get; set; }
-        public string BelongPlatForm { get; set; }
-        public string MakeDate { get; set; }
     }
 }

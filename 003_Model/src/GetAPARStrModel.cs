@@ -24,14 +24,14 @@ namespace Model
             public string CountNub { get; set; }
 
             public string ApArType { get; set; }
+            public string ComId { get; set; }
             public string DeptMan { get; set; }
-            public string FType { get; set; }
-            public string MID { get; set; }
             public string FcompanyID { get; set; }
             public int FPage { get; set; }
             public int FpageSize { get; set; }
-            public string ComId { get; set; }
+            public string FType { get; set; }
             public string KTypeID { get; set; }
+            public string MID { get; set; }
         }
         /// <summary>
         /// Head, body and money-bill lookups take the same key set: BillType plus GraspBillID.
@@ -43,13 +43,13 @@ namespace Model
             public string GraspBillID { get; set; }
 
             public string ClientCode { get; set; }
+            public string ComId { get; set; }
+            public string FcompanyID { get; set; }
             public string IDKey { get; set; }
             public string iToken { get; set; }
             public string SysType { get; set; }
             public string UserId { get; set; }
             public string VipId { get; set; }
-            public string FcompanyID { get; set; }
-            public string ComId { get; set; }
         }
         public class ZENMEFENGetAPARCheckBillBodyOfPTypeBill : PubInterModel
         {
@@ -57,14 +57,14 @@ namespace Model
             public string BillType { get; set; }
             public string GraspBillID { get; set; }
 
+            public string ComId { get; set; }
             public string DocId { get; set; }
+            public string FcompanyID { get; set; }
             public string iToken { get; set; }
             public string PTypeBillId { get; set; }
             public string SysType { get; set; }
             public string UserId { get; set; }
             public string VipId { get; set; }
-            public string FcompanyID { get; set; }
-            public string ComId { get; set; }
         }
         public class ZENMEFENGetAPARCheckBillDataOfATypeBill : PubInterModel
         {
@@ -72,11 +72,11 @@ namespace Model
             public string BillType { get; set; }
             public string GraspBillID { get; set; }
 
+            public string ComId { get; set; }
             public string FcompanyID { get; set; }
             public string IsWhere { get; set; }
             public string OptUser { get; set; }
             public string OrgId { get; set; }
-            public string ComId { get; set; }
         }
         #endregion
 
@@ -93,10 +93,10 @@ namespace Model
             public string ZENMEFENUserID { get; set; }
             public string Serial { get; set; }
 
+            public string ComId { get; set; }
             public string DataOid { get; set; }
             public string FcompanyID { get; set; }
             public string OptUser { get; set; }
-            public string ComId { get; set; }
             public string QueryValue { get; set; }
         }
 

@@ -43,10 +43,12 @@ namespace Model
         public string CurrentBalance { get; set; }
         public string CurrentPoints { get; set; }
         public string ETypeID_ { get; set; }
+        public string Holder074 { get; set; }
         public string IcCode { get; set; }
         public string IDCardNumber { get; set; }
         public string InitMoney { get; set; }
         public string LookVipDiscount { get; set; }
+        public string NumberValueFormatter { get; set; }
         public string OnOff { get; set; }
         public string OperatorID { get; set; }
         public string Remark { get; set; }
@@ -64,8 +66,6 @@ namespace Model
         public string VipGradeID { get; set; }
         public string VipPass { get; set; }
         public string VipType { get; set; }
-        public string Holder074 { get; set; }
-        public string NumberValueFormatter { get; set; }
         public string WillowForge { get; set; }
     }
 }

@@ -29,6 +29,7 @@ namespace Model
             public string BillType { get; set; }
             public string MaxNum { get; set; }
             public string MinNum { get; set; }
+            public string RealName { get; set; }
             public string Source { get; set; }
             public string TargetId { get; set; }
         }
@@ -51,8 +52,8 @@ namespace Model
             public string BillID { get; set; }
 
             public string BillNo { get; set; }
-            public string MID { get; set; }
             public string ComId { get; set; }
+            public string MID { get; set; }
         }
         #endregion
 

@@ -31,10 +31,10 @@ namespace Model
         public string DBYear { get; set; }
         public string DeviceID { get; set; }
         public string FCustomerId { get; set; }
+        public string LoginID { get; set; }
         public string OpenID { get; set; }
         public string RealName { get; set; }
         public string UserCode { get; set; }
-        public string LoginID { get; set; }
 
         public string GetSign()
         {

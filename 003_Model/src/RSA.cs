@@ -193,7 +193,6 @@ namespace Model
             /// </summary>
             public int PageSize { get; set; } = 10;
 
-            public string SearchName { get; set; }
             public string BalanceEnd { get; set; }
             public string BalanceStart { get; set; }
             public string BaseNo { get; set; }
@@ -227,6 +226,7 @@ namespace Model
             public string Remark8 { get; set; }
             public string Remark9 { get; set; }
             public string sBFullName { get; set; }
+            public string SearchName { get; set; }
             public string StatusNum { get; set; }
             public string Title { get; set; }
             public string Unit { get; set; }
@@ -245,7 +245,6 @@ namespace Model
             public int Page { get; set; } = 1;
             public int PageSize { get; set; } = 10;
 
-            public string SearchName { get; set; }
             public string BaseNo { get; set; }
             public string BPID { get; set; }
             public string DalamId { get; set; }
@@ -259,6 +258,7 @@ namespace Model
             public string page { get; set; }
             public int PageIndex { get; set; }
             public string sBFullName { get; set; }
+            public string SearchName { get; set; }
             public string Unit { get; set; }
             public string UserID { get; set; }
         }
@@ -273,7 +273,6 @@ namespace Model
             public int Page { get; set; } = 1;
             public int PageSize { get; set; } = 10;
 
-            public string SearchName { get; set; }
             public string BalanceEnd { get; set; }
             public string BalanceStart { get; set; }
             public string BPID { get; set; }
@@ -305,6 +304,7 @@ namespace Model
             public string Remark8 { get; set; }
             public string Remark9 { get; set; }
             public string sBFullName { get; set; }
+            public string SearchName { get; set; }
             public string StatusNum { get; set; }
             public string Title { get; set; }
             public string VIP { get; set; }

@@ -60,14 +60,14 @@ namespace Model
             public int Page { get; set; }
             public int PageSize { get; set; }
 
-            public string EditionName { get; set; }
-            public int Rows { get; set; }
             public string _Btypeid { get; set; }
             public int _Page { get; set; }
             public int _Pagesize { get; set; }
             public string BillCode { get; set; }
+            public string EditionName { get; set; }
             public int from { get; set; }
             public string keyword { get; set; }
+            public int Rows { get; set; }
             public int size { get; set; }
         }
 
@@ -91,14 +91,14 @@ namespace Model
             public int Page { get; set; }
             public int PageSize { get; set; }
 
-            public int Rows { get; set; }
-            public string Typename { get; set; }
             public string _BrandAreaID { get; set; }
             public string _Btypeid { get; set; }
             public int _Page { get; set; }
             public int _Pagesize { get; set; }
             public string Ptype { get; set; }
+            public int Rows { get; set; }
             public string StypeId { get; set; }
+            public string Typename { get; set; }
         }
 
         /// <summary>

@@ -64,17 +64,17 @@ namespace Model
             /// </summary>
             public string CountNub { get; set; }
 
+            public string ComId { get; set; }
             public string DeptMan { get; set; }
             public string Dtkb { get; set; }
+            public string FormId { get; set; }
             public string KHType { get; set; }
             public string MID { get; set; }
+            public string PageSize { get; set; }
             public string PName { get; set; }
+            public string QueryFilter { get; set; }
             public string SFNew { get; set; }
             public string UserName { get; set; }
-            public string ComId { get; set; }
-            public string FormId { get; set; }
-            public string PageSize { get; set; }
-            public string QueryFilter { get; set; }
 
             public string GetMothordType()
             {
@@ -178,26 +178,27 @@ namespace Model
             public string SearchValue { get; set; }
 
             public string BIsRepetion { get; set; }
-            public string KTypeID { get; set; }
-            public string KTypeIDs { get; set; }
-            public string PTypeID { get; set; }
-            public string SearchStr { get; set; }
-            public string Top { get; set; }
-            public string TypeCode { get; set; }
             public string Cat_Code { get; set; }
             public ClientUserDataModel ClientUserData { get; set; }
+            public string ComId { get; set; }
             public string Dim3Code { get; set; }
             public string KeyWord { get; set; }
+            public string KTypeID { get; set; }
+            public string KTypeIDs { get; set; }
             public string NumPerPage { get; set; }
             public string PageIndex { get; set; }
             public string PJH { get; set; }
             public string PLevelCode { get; set; }
-            public string PtypeCode { get; set; }
-            public string RefNo { get; set; }
-            public string TF_PreSalesStartDate { get; set; }
-            public string YYDPVersion { get; set; }
-            public string ComId { get; set; }
             public string ProtectedHolder049 { get; set; }
+            public string PtypeCode { get; set; }
+            public string PTypeID { get; set; }
+            public string RefNo { get; set; }
+            public string SearchStr { get; set; }
+            public string TF_PreSalesStartDate { get; set; }
+            public string Top { get; set; }
+            public string TypeCode { get; set; }
+            public string UserCode { get; set; }
+            public string YYDPVersion { get; set; }
 
             public string GetPageIndex()
             {
@@ -229,12 +230,12 @@ namespace Model
             public string ZENMEFENUserID { get; set; }
 
             public string ClassID { get; set; }
+            public string ComId { get; set; }
             public string DefEID { get; set; }
             public string IsSignUser { get; set; }
             public string mCust_Tag { get; set; }
             public string PTypeClassID { get; set; }
             public string ReloadType { get; set; }
-            public string ComId { get; set; }
         }
         #endregion
 
@@ -250,13 +251,13 @@ namespace Model
 
             public string ClassID { get; set; }
             public string ClassParentID { get; set; }
+            public string ComId { get; set; }
             public string FilterSql { get; set; }
+            public string ModelSearchReader { get; set; }
             public string SearchText { get; set; }
             public string TabType { get; set; }
             public string V8DbName { get; set; }
             public string ZENMEFENPassWord { get; set; }
-            public string ComId { get; set; }
-            public string ModelSearchReader { get; set; }
         }
         #endregion
 
@@ -280,6 +281,7 @@ namespace Model
 
             public string AreaCode { get; set; }
             public string ClassCode { get; set; }
+            public string ClassNo { get; set; }
             public string Code_ { get; set; }
             public string ComId { get; set; }
             public string CompanyCode { get; set; }
@@ -289,14 +291,14 @@ namespace Model
             public string IsPicAndStock { get; set; }
             public string Jvhao { get; set; }
             public string MainSortCondition { get; set; }
+            public string OperType { get; set; }
             public string P_LessStockCondition { get; set; }
             public int PagingPage { get; set; }
             public string PTypeCode { get; set; }
-            public string Tags { get; set; }
-            public string ClassNo { get; set; }
-            public string OperType { get; set; }
             public string SortDefault { get; set; }
             public string SortType { get; set; }
+            public string Tags { get; set; }
+            public string UserCode { get; set; }
         }
         #endregion
 

@@ -22,24 +22,24 @@ namespace Model
             public bool IsUsedPwd { get; set; }
             public bool IsOneLogin { get; set; }
 
-            public string AppVersion { get; set; }
-            public string DeviceNo { get; set; }
-            public string LoginIp { get; set; }
-            public string MchntId { get; set; }
-            public string ProcName { get; set; }
             public string Action { get; set; }
+            public string AppVersion { get; set; }
             public string BindingChanel { get; set; }
             public string ClientCode { get; set; }
+            public string ComId { get; set; }
+            public string DeviceNo { get; set; }
             public bool IsAdmin { get; set; }
             public bool IsBoss { get; set; }
             public bool IsCheckClientCode { get; set; }
+            public string KestrelLodge { get; set; }
+            public string LoginIp { get; set; }
             public string LoginUserName { get; set; }
             public string LoginUserPassword { get; set; }
+            public bool Marker093 { get; set; }
+            public string MchntId { get; set; }
             public string OwnerTel { get; set; }
             public string PersonCode { get; set; }
-            public string ComId { get; set; }
-            public string KestrelLodge { get; set; }
-            public bool Marker093 { get; set; }
+            public string ProcName { get; set; }
         }
         public class ZENMEFENLoginGetInfoResData
         {

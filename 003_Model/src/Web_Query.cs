@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Model
@@ -70,16 +71,6 @@ namespace Model
             /// </summary> 
             public string BillType { get; set; }
 
-            public string EndDate { get; set; }
-            public string sBorrowerName { get; set; }
-            public string sBorrowerNo { get; set; }
-            public string sCreator { get; set; }
-            public string sErpOrgCode { get; set; }
-            public string sErpOrgName { get; set; }
-            public string sErpProjectCode { get; set; }
-            public string sErpSubjectsCode { get; set; }
-            public string sPSR { get; set; }
-            public string StartDate { get; set; }
             public string BillNO { get; set; }
             public string bkBillCode { get; set; }
             public string bkCustomerName { get; set; }
@@ -92,6 +83,7 @@ namespace Model
             public string ColumnVal { get; set; }
             public string Competent_SelectUnitID { get; set; }
             public string End { get; set; }
+            public string EndDate { get; set; }
             public string EndTime { get; set; }
             public string OrderName { get; set; }
             public string ProdCode { get; set; }
@@ -99,7 +91,15 @@ namespace Model
             public string ProdProperties1 { get; set; }
             public string ProdProperties2 { get; set; }
             public string ProductNO { get; set; }
+            public string QueryBillCheckRemark { get; set; }
             public string Remark { get; set; }
+            public string sBorrowerName { get; set; }
+            public string sBorrowerNo { get; set; }
+            public string sCreator { get; set; }
+            public string sErpOrgCode { get; set; }
+            public string sErpOrgName { get; set; }
+            public string sErpProjectCode { get; set; }
+            public string sErpSubjectsCode { get; set; }
             public string Set外协工厂 { get; set; }
             public string Set外协工厂编号 { get; set; }
             public string Set外协类别 { get; set; }
@@ -110,17 +110,18 @@ namespace Model
             public string Set日期_End { get; set; }
             public string Set日期_Start { get; set; }
             public string Set类别 { get; set; }
+            public string sPSR { get; set; }
             public string Start { get; set; }
+            public string StartDate { get; set; }
             public string StartTime { get; set; }
             public string Supplier_SelectUnitID { get; set; }
             public string TakeGoodsEnd { get; set; }
             public string TakeGoodsStart { get; set; }
+            public string Token015 { get; set; }
             public string VouDate1 { get; set; }
             public string VouDate2 { get; set; }
             public string VouDate3 { get; set; }
             public string VouDate4 { get; set; }
-            public string QueryBillCheckRemark { get; set; }
-            public string Token015 { get; set; }
         }
 
         /// <summary>
@@ -377,6 +378,7 @@ namespace Model
             public string BillNo3 { get; set; }
             public string BillStatus { get; set; }
             public int BillStatus2 { get; set; }
+            public string CarLoadIDs { get; set; }
             public string CheckedColor { get; set; }
             public string CheckedColor_User { get; set; }
             public string CheckedColor_Value { get; set; }
@@ -385,30 +387,29 @@ namespace Model
             public string DateTime1 { get; set; }
             public string DateTime2 { get; set; }
             public string DeptControl { get; set; }
+            public string dispatchDate_begin { get; set; }
+            public string dispatchDate_end { get; set; }
+            public string Driver { get; set; }
+            public string EndValue { get; set; }
             public string ExtensionNu { get; set; }
             public bool IsCheck { get; set; }
             public string isDaoRu { get; set; }
             public string MulDept { get; set; }
+            public string Owner { get; set; }
             public string PandianBillNo { get; set; }
             public string Parastr1 { get; set; }
             public string Parastr26 { get; set; }
             public string Parastr27 { get; set; }
             public string Parastr28 { get; set; }
             public string Parastr29 { get; set; }
+            public string Pasteurize { get; set; }
             public string ProductKID { get; set; }
             public string SalesControl { get; set; }
+            public string ThirdFilterValue { get; set; }
             public string UncheckedColor { get; set; }
             public string UncheckedColor_User { get; set; }
-            public string ZhiDanRen { get; set; }
-            public string dispatchDate_begin { get; set; }
-            public string dispatchDate_end { get; set; }
-            public string Driver { get; set; }
-            public string Owner { get; set; }
-            public string Pasteurize { get; set; }
             public string userid { get; set; }
-            public string CarLoadIDs { get; set; }
-            public string EndValue { get; set; }
-            public string ThirdFilterValue { get; set; }
+            public string ZhiDanRen { get; set; }
         }
 
         /// <summary>
@@ -517,22 +518,6 @@ namespace Model
             /// </summary>
             public string Comment { get; set; }
 
-            public string InputSearchParam { get; set; }
-            public string Query_ApplyStatus { get; set; }
-            public string Query_BeginTime { get; set; }
-            public string Query_CarryDayBegin { get; set; }
-            public string Query_CarryDayEnd { get; set; }
-            public string Query_DepartNo { get; set; }
-            public string Query_EndTime { get; set; }
-            public string Query_UCompanyID { get; set; }
-            public string Query_UserName { get; set; }
-            public string SearchDateEnd { get; set; }
-            public string SearchDates { get; set; }
-            public string SearchDateStart { get; set; }
-            public string SearchGoOutDateEnd { get; set; }
-            public string SearchGoOutDateStart { get; set; }
-            public string SearchGoOutEmployee { get; set; }
-            public string SearchParamEmployeeNumber { get; set; }
             public string applyTimeB { get; set; }
             public string applyTimeE { get; set; }
             public string AskForMan { get; set; }
@@ -548,17 +533,33 @@ namespace Model
             public string DepartmentID { get; set; }
             public string effectTimeB { get; set; }
             public string effectTimeE { get; set; }
+            public string InputSearchParam { get; set; }
             public string LoginAccount { get; set; }
             public int PageIndex { get; set; }
             public int PageSize { get; set; }
             public string Query_ApplyBeginDate { get; set; }
             public string Query_ApplyEndDate { get; set; }
+            public string Query_ApplyStatus { get; set; }
+            public string Query_BeginTime { get; set; }
+            public string Query_CarryDayBegin { get; set; }
+            public string Query_CarryDayEnd { get; set; }
             public string Query_DepartmentID { get; set; }
+            public string Query_DepartNo { get; set; }
+            public string Query_EndTime { get; set; }
             public string Query_LeaveBeginDate { get; set; }
             public string Query_LeaveEndDate { get; set; }
             public string Query_SectionID { get; set; }
             public string Query_SubCompanyID { get; set; }
+            public string Query_UCompanyID { get; set; }
+            public string Query_UserName { get; set; }
             public string ReportingMan { get; set; }
+            public string SearchDateEnd { get; set; }
+            public string SearchDates { get; set; }
+            public string SearchDateStart { get; set; }
+            public string SearchGoOutDateEnd { get; set; }
+            public string SearchGoOutDateStart { get; set; }
+            public string SearchGoOutEmployee { get; set; }
+            public string SearchParamEmployeeNumber { get; set; }
             public string StartTime { get; set; }
             public string Status { get; set; }
             public string teamid { get; set; }
@@ -625,6 +626,7 @@ namespace Model
             public string Auditor { get; set; }
             public string Auditor2 { get; set; }
             public string DeptID { get; set; }
+            public string id { get; set; }
             public string KID { get; set; }
             public string Reviewer { get; set; }
             public string TypeCode { get; set; }
@@ -632,7 +634,6 @@ namespace Model
             public string TypeName { get; set; }
             public string Validatper { get; set; }
             public string Validatper2 { get; set; }
-            public string id { get; set; }
         }
 
         /// <summary>
@@ -722,10 +723,6 @@ namespace Model
             /// </summary>
             public string Deleted { get; set; }
 
-            public string InputUserName { get; set; }
-            public string InputUserNumber { get; set; }
-            public string ISLock { get; set; }
-            public string StartDate { get; set; }
             public string AccountId { get; set; }
             public string BillID { get; set; }
             public string ExportDescriptionId { get; set; }
@@ -733,17 +730,21 @@ namespace Model
             public string fileType { get; set; }
             public string ImageState { get; set; }
             public string ImageType { get; set; }
+            public string InputUserName { get; set; }
+            public string InputUserNumber { get; set; }
+            public string ISLock { get; set; }
             public bool IsSmallHelper { get; set; }
             public string MachiningModeBillCode { get; set; }
+            public string ModuleID { get; set; }
+            public string ModuleKey { get; set; }
             public string name { get; set; }
             public string number { get; set; }
             public string queryUploadImages_XMLParameter { get; set; }
             public string SaveType { get; set; }
+            public string StartDate { get; set; }
             public string STypeID { get; set; }
             public string SUID { get; set; }
             public string SystemCode { get; set; }
-            public string ModuleID { get; set; }
-            public string ModuleKey { get; set; }
         }
 
 
@@ -765,18 +766,18 @@ namespace Model
             /// </summary>
             public string STypeID { get; set; }
 
-            public string EndDate { get; set; }
-            public string Month { get; set; }
-            public string PersonName { get; set; }
-            public string StartDate { get; set; }
-            public string Year { get; set; }
             public string beginDate { get; set; }
             public string endDate { get; set; }
+            public string EndDate { get; set; }
+            public string Month { get; set; }
             public string OperatorID { get; set; }
+            public string PersonName { get; set; }
+            public string ProtectedHolder130 { get; set; }
+            public string StartDate { get; set; }
             public string TaskMainTypeID { get; set; }
             public string TaskObjectTypeID { get; set; }
             public string TaskTerm { get; set; }
-            public string ProtectedHolder130 { get; set; }
+            public string Year { get; set; }
         }
         /// <summary>
         /// 查询-赠品兑换返利赠品统计报表
@@ -800,52 +801,52 @@ namespace Model
             /// </summary>
             public string PtypeID { get; set; }
 
-            public string BackCardID { get; set; }
-            public string compid { get; set; }
-            public string EndTime { get; set; }
-            public string Id { get; set; }
-            public string OrderId { get; set; }
-            public string pMonth { get; set; }
-            public string pYear { get; set; }
-            public string QueryType { get; set; }
-            public string StartDate { get; set; }
-            public string StartTime { get; set; }
-            public string Supply { get; set; }
-            public string Time { get; set; }
-            public string TimeEnd { get; set; }
             public string ArtNoText { get; set; }
+            public string BackCardID { get; set; }
             public string BeginSubmitDate { get; set; }
             public string BuyerTypeName { get; set; }
             public string Changpin { get; set; }
             public string Changpin2 { get; set; }
             public string ClientName { get; set; }
             public string Code { get; set; }
+            public string compid { get; set; }
             public string DepartmentNo { get; set; }
             public string empname { get; set; }
             public string End { get; set; }
             public string EndSubmitDate { get; set; }
+            public string EndTime { get; set; }
+            public string FlagTwo { get; set; }
             public string GUID { get; set; }
+            public string Id { get; set; }
             public string LJZJE { get; set; }
+            public string OrderId { get; set; }
             public string P_brand_ids { get; set; }
             public string P_gift_type_id { get; set; }
             public string P_unit_ids { get; set; }
             public string P_year { get; set; }
+            public string pMonth { get; set; }
+            public string PrimaryKey { get; set; }
             public string product { get; set; }
             public string Promotion { get; set; }
             public string PTClass { get; set; }
             public string PTClass_T { get; set; }
             public string PtypeBigClassNo { get; set; }
+            public string pYear { get; set; }
+            public string QueryType { get; set; }
             public string SaleGiftExchangeGiveBackTypeId { get; set; }
             public string scode { get; set; }
             public int? Sid { get; set; }
             public string Start { get; set; }
+            public string StartDate { get; set; }
+            public string StartTime { get; set; }
             public string StorName { get; set; }
             public string stype { get; set; }
+            public string Supply { get; set; }
+            public string Time { get; set; }
+            public string TimeEnd { get; set; }
             public string VipClassName { get; set; }
             public string VipClassNo { get; set; }
             public string wartype { get; set; }
-            public string FlagTwo { get; set; }
-            public string PrimaryKey { get; set; }
         }
         /// <summary>
         /// 查询-专用限制
@@ -917,6 +918,10 @@ namespace Model
             public string BillType { get; set; }
             #endregion
 
+            public string Billcode { get; set; }
+            public string Btypeid { get; set; }
+            public string CarNumber { get; set; }
+            public string Ekindid { get; set; }
             public string FAssistID { get; set; }
             public string FBegDate { get; set; }
             public string FBTypeID { get; set; }
@@ -928,6 +933,11 @@ namespace Model
             public string FType { get; set; }
             public string k1 { get; set; }
             public string k15 { get; set; }
+            public string Kindid { get; set; }
+            public string Lodingid { get; set; }
+            public string State { get; set; }
+            public string Stypeid { get; set; }
+            public string ThirdRange { get; set; }
             public string XS { get; set; }
             public string XS1 { get; set; }
             public string XS10 { get; set; }
@@ -935,15 +945,6 @@ namespace Model
             public string XS12 { get; set; }
             public string XS13 { get; set; }
             public string XS9 { get; set; }
-            public string Billcode { get; set; }
-            public string Btypeid { get; set; }
-            public string Ekindid { get; set; }
-            public string Kindid { get; set; }
-            public string Lodingid { get; set; }
-            public string State { get; set; }
-            public string Stypeid { get; set; }
-            public string CarNumber { get; set; }
-            public string ThirdRange { get; set; }
         }
 
         /// <summary>
@@ -1008,9 +1009,6 @@ namespace Model
             public string IsGraspSameMove { get; set; }
             #endregion
 
-            public string h_CLBStatus { get; set; }
-            public string h_IsClosed { get; set; }
-            public string IsApprove { get; set; }
             public string begintime { get; set; }
             public string billno { get; set; }
             public string Btype { get; set; }
@@ -1022,9 +1020,13 @@ namespace Model
             public string EmployeeIDs { get; set; }
             public string EndTime { get; set; }
             public string endtime { get; set; }
+            public string h_CLBStatus { get; set; }
+            public string h_IsClosed { get; set; }
             public string Id { get; set; }
             public string InvAddress { get; set; }
+            public string IsApprove { get; set; }
             public string OCardIDs { get; set; }
+            public string ProtectedHolder026 { get; set; }
             public string StartTime { get; set; }
             public string Status { get; set; }
             public string STypes { get; set; }
@@ -1033,7 +1035,6 @@ namespace Model
             public string THType { get; set; }
             public string Username { get; set; }
             public string warehouseTypes { get; set; }
-            public string ProtectedHolder026 { get; set; }
         }
 
         /// <summary>
@@ -1169,37 +1170,37 @@ namespace Model
             public string Reason { get; set; }
 
             public string BigClassName { get; set; }
+            public string BillDate { get; set; }
             public string BrandName { get; set; }
+            public string btypectype { get; set; }
             public string ClassName { get; set; }
             public string CONTACT { get; set; }
-            public string GOODS_NAME { get; set; }
-            public string Id { get; set; }
-            public string IndexIdKey { get; set; }
-            public string MignonetteKeyOfBusiness { get; set; }
-            public string MignonetteKeyOfDefaultCondition { get; set; }
-            public string PO_TYPE_ID { get; set; }
-            public string PSysBrandName { get; set; }
-            public string QueryStringKey { get; set; }
-            public string SHOP_COMPANY_ID { get; set; }
-            public string SHOP_TS { get; set; }
-            public string SHOP_WHERE { get; set; }
-            public string SPDef10Name { get; set; }
-            public string SPDef9Name { get; set; }
-            public string btypectype { get; set; }
-            public string From_LocationName { get; set; }
-            public string mtype { get; set; }
-            public string sdate { get; set; }
-            public string BillDate { get; set; }
             public string Departmen { get; set; }
             public List<string> ExportBadEvaluateState { get; set; }
             public List<string> ExportGoodEvaluateState { get; set; }
             public List<string> ExportRefundState { get; set; }
             public string fineBill { get; set; }
+            public string From_LocationName { get; set; }
+            public string GOODS_NAME { get; set; }
+            public string Id { get; set; }
+            public string IndexIdKey { get; set; }
+            public string MignonetteKeyOfBusiness { get; set; }
+            public string MignonetteKeyOfDefaultCondition { get; set; }
+            public string mtype { get; set; }
             public List<string> OrderStatus { get; set; }
             public string OrderTimeBegin { get; set; }
             public string OrderTimeEnd { get; set; }
+            public string PO_TYPE_ID { get; set; }
             public string pricecondition { get; set; }
+            public string PSysBrandName { get; set; }
             public string PTypeID { get; set; }
+            public string QueryStringKey { get; set; }
+            public string sdate { get; set; }
+            public string SHOP_COMPANY_ID { get; set; }
+            public string SHOP_TS { get; set; }
+            public string SHOP_WHERE { get; set; }
+            public string SPDef10Name { get; set; }
+            public string SPDef9Name { get; set; }
             public string v_id { get; set; }
             public int v_type { get; set; }
             public string WuCode { get; set; }
@@ -1228,23 +1229,23 @@ namespace Model
             /// </summary>
             public string BillDate { get; set; }
 
+            public string billid { get; set; }
+            public string BillType { get; set; }
             public string BRegionName { get; set; }
             public string CityName { get; set; }
             public string CountryName { get; set; }
-            public string KeyWord { get; set; }
-            public string Labelxxx { get; set; }
-            public string ProvinceName { get; set; }
-            public string QueryInformation { get; set; }
-            public string edate { get; set; }
-            public string ptypename { get; set; }
-            public string sdate { get; set; }
-            public string sTypeName { get; set; }
-            public string billid { get; set; }
-            public string BillType { get; set; }
             public string Departmen { get; set; }
             public string earliestTime { get; set; }
+            public string edate { get; set; }
+            public string KeyWord { get; set; }
+            public string Labelxxx { get; set; }
             public string latestTime { get; set; }
+            public string ProvinceName { get; set; }
             public string PTypeID { get; set; }
+            public string ptypename { get; set; }
+            public string QueryInformation { get; set; }
+            public string sdate { get; set; }
+            public string sTypeName { get; set; }
             public string v_id { get; set; }
         }
 
@@ -1278,21 +1279,18 @@ namespace Model
             /// </summary>
             public string BillStatus { get; set; }
 
-            public string containersID { get; set; }
-            public string loadID { get; set; }
-            public string type { get; set; }
-            public string where2 { get; set; }
-            public string where3 { get; set; }
             public string BillNo { get; set; }
             public string CarBrand { get; set; }
             public string CarDispatchBillMode { get; set; }
             public string CarID { get; set; }
             public string CLID { get; set; }
+            public string containersID { get; set; }
             public string Customer { get; set; }
             public string EndTime { get; set; }
             public string ETypeID { get; set; }
             public string GPSDevice { get; set; }
             public int IsHasWayBillOrDevice { get; set; }
+            public string loadID { get; set; }
             public string Search_Client_Group { get; set; }
             public string Search_Client_ProcessWay { get; set; }
             public string Search_Client_Type { get; set; }
@@ -1303,6 +1301,9 @@ namespace Model
             public string StationProject { get; set; }
             public string strIsSaveGroup { get; set; }
             public string strLoadBillIDs { get; set; }
+            public string type { get; set; }
+            public string where2 { get; set; }
+            public string where3 { get; set; }
         }
 
         /// <summary>
@@ -1335,9 +1336,6 @@ namespace Model
             /// </summary>
             public string IsOnlyData { get; set; }
 
-            public string IS_FAMILYDEVELOPMENTCENTER { get; set; }
-            public string name { get; set; }
-            public string PageIndex { get; set; }
             public string billname { get; set; }
             public string bTypeName { get; set; }
             public string chuser { get; set; }
@@ -1345,29 +1343,32 @@ namespace Model
             public string Departmentname { get; set; }
             public string DoPerson { get; set; }
             public string Employee { get; set; }
-            public string EndDate { get; set; }
+            public DateTime EndDate { get; set; }
             public string ExportModuleType { get; set; }
             public string Fid { get; set; }
             public string flagID { get; set; }
             public string Fnumber { get; set; }
+            public string IS_FAMILYDEVELOPMENTCENTER { get; set; }
             public string key { get; set; }
             public string KeyName { get; set; }
             public string Keyword { get; set; }
             public string ModeSQLCorr { get; set; }
             public string Name { get; set; }
+            public string name { get; set; }
             public string Number { get; set; }
             public string offset { get; set; }
             public int pageindex { get; set; }
+            public int PageIndex { get; set; }
             public int Pagesize { get; set; }
             public string Rows { get; set; }
             public string rows { get; set; }
-            public string StartDate { get; set; }
+            public DateTime StartDate { get; set; }
             public string starttime { get; set; }
             public string Str { get; set; }
             public string strOrder { get; set; }
             public string timeZone { get; set; }
-            public int? type { get; set; }
             public string Token095 { get; set; }
+            public int? type { get; set; }
         }
 
 
@@ -1455,7 +1456,7 @@ namespace Model
             public string cbyFAuditor { get; set; }
             public string CodeType { get; set; }
             public string customerID { get; set; }
-            public string DataType { get; set; }
+            public int DataType { get; set; }
             public string DBName { get; set; }
             public string DeliveryType { get; set; }
             public int DepartmentId { get; set; }
@@ -1464,7 +1465,7 @@ namespace Model
             public string dtpFStartDate { get; set; }
             public string EndDate { get; set; }
             public int FType { get; set; }
-            public string GetDispatchPrice { get; set; }
+            public int GetDispatchPrice { get; set; }
             public string GpBalTime { get; set; }
             public string GpEndTime { get; set; }
             public int iPage { get; set; }
@@ -1494,7 +1495,7 @@ namespace Model
             public string StockInnerJoin { get; set; }
             public int TargetOrgID { get; set; }
             public string txtFnumber { get; set; }
-            public string Type { get; set; }
+            public int Type { get; set; }
             public string Type1 { get; set; }
             public string UserId { get; set; }
 

@@ -160,7 +160,7 @@ namespace EVTAVIA
                 int IntImageMaxLenght = Common.Common.getInt32(BusParam.ImageMaxLenght);
                 int IntImageMinLenght = Common.Common.getInt32(BusParam.ImageMinLenght);
                 string ImageValue = string.Empty;
-                UploadImage UploadImageRoot = new Model.UploadImage();
+                Model.UploadImage UploadImageRoot = new Model.UploadImage();
                 UploadImageData ServiceLayer = BLLFactory.Factory.GetUploadImageData();
                 UploadImage_list ImageLIst = new UploadImage_list();
                 UploadImageRootObject seriallist = Common.Common.ConvertJsonToModel(BelratorValue, typeof(UploadImageRootObject)) as UploadImageRootObject;

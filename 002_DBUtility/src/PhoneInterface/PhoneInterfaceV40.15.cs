@@ -18,6 +18,8 @@ using static Model.UserMgtClassModel;
 using static Model.ShoppingClassModel;
 using DBUtility.PhoneInterface;
 using static Model.GetAPARStrModel;
+using WLTKHApi.PubFunc;
+using DBHelperSQL;
 
 namespace DBUtility.PhoneInterface
 {

@@ -3,11 +3,11 @@ namespace Model.JsonClass
     public class BTypeBrandYSTotal
     {
         public string DBName { get; set; }
+        public string EditionName { get; set; }
         public GetBTypeBrandYSTotalJsonClasExModel GetBTypeBrandYSTotalJsonClasEx { get; set; }
         public string ParID { get; set; }
         public string tokenID { get; set; }
         public string userCode { get; set; }
-        public string EditionName { get; set; }
 
         public class GetBTypeBrandYSTotalJsonClasExModel
         {

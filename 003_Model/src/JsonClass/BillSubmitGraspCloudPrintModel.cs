@@ -3,9 +3,14 @@ namespace Model.JsonClass
 {
     public class BillSubmitGraspCloudPrintModel
     {
+        public class BillDetail
+        {
+            public string totalPrice { get; set; }
+        }
+
         public class Root
         {
-            public List<BillDetailItem> billDetail { get; set; }
+            public List<BillDetail> billDetail { get; set; }
             public string CompanyId { get; set; }
             public string contactId { get; set; }
             public DataModel data { get; set; }
@@ -16,11 +21,6 @@ namespace Model.JsonClass
             public GrspOrderBillMasterModel grspOrderBillMaster { get; set; }
             public PayProjectInfoModel PayProjectInfo { get; set; }
             public string userid { get; set; }
-
-            public class BillDetailItem
-            {
-                public string totalPrice { get; set; }
-            }
 
             public class DataModel
             {

@@ -9,6 +9,7 @@ namespace Model.JsonClass
         public string BillFreight { get; set; }
         public string BillIndexType { get; set; }
         public string BillNumberID { get; set; }
+        public string BillType { get; set; }
         public string Chr_Id { get; set; }
         public string companyCD { get; set; }
         public CompanyInfoModel CompanyInfo { get; set; }
@@ -40,7 +41,6 @@ namespace Model.JsonClass
         public string UserId { get; set; }
         public string userName { get; set; }
         public string vchcode { get; set; }
-        public string BillType { get; set; }
 
         public class BillArrayItem
         {

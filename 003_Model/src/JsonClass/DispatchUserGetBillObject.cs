@@ -2,6 +2,7 @@ namespace Model.JsonClass
 {
     public class DispatchUserGetBillObject
     {
+        public string ActionUserName { get; set; }
         public string BillNumberID { get; set; }
         public string BillTypeID { get; set; }
         public string BilluserID { get; set; }
@@ -12,11 +13,10 @@ namespace Model.JsonClass
         public string EID { get; set; }
         public string FormKeyName { get; set; }
         public string loginid { get; set; }
+        public string LoginID { get; set; }
         public string SubType { get; set; }
         public string typedata { get; set; }
-        public string userID { get; set; }
-        public string ActionUserName { get; set; }
-        public string LoginID { get; set; }
         public string UserCode { get; set; }
+        public string userID { get; set; }
     }
 }

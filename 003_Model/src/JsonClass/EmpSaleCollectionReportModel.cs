@@ -3,8 +3,8 @@ namespace Model.JsonClass
     public class EmpSaleCollectionReportModel
     {
         public int appKey { get; set; }
-        public string beginDate { get; set; }
         public string BeginDate { get; set; }
+        public string beginDate { get; set; }
         public string BeginShopper { get; set; }
         public string ClientCode { get; set; }
         public string currpage { get; set; }
@@ -14,8 +14,8 @@ namespace Model.JsonClass
         public string EditionName { get; set; }
         public string EmpIDs { get; set; }
         public string EmployeeGroup { get; set; }
-        public string endDate { get; set; }
         public string EndDate { get; set; }
+        public string endDate { get; set; }
         public string EndShopper { get; set; }
         public string LoginID { get; set; }
         public string OperationID { get; set; }

@@ -6,9 +6,9 @@ namespace Model.JsonClass
         public DataModel Data { get; set; }
         public string DbName { get; set; }
         public string DishTaste { get; set; }
+        public string EditionName { get; set; }
         public string pageindex { get; set; }
         public string Pt { get; set; }
-        public string EditionName { get; set; }
 
         public class DataModel
         {

@@ -28,6 +28,9 @@ namespace Model.JsonClass
         public string FUserID { get; set; }
         public string FVoucherID { get; set; }
         public string FVoucherType { get; set; }
+        public string Holder028 { get; set; }
+        public string LoginID { get; set; }
+        public string Marker108 { get; set; }
         public string Operator { get; set; }
         public string ProductLine { get; set; }
         public string QxDate { get; set; }
@@ -37,8 +40,5 @@ namespace Model.JsonClass
         public string UserID { get; set; }
         public string UserName { get; set; }
         public string Zt { get; set; }
-        public string Holder028 { get; set; }
-        public string LoginID { get; set; }
-        public string Marker108 { get; set; }
     }
 }

@@ -4,11 +4,14 @@ namespace Model.JsonClass
     {
         public string AuditContent { get; set; }
         public string AuditPerson { get; set; }
+        public string BeginDate { get; set; }
         public string CHercordid { get; set; }
         public string CurPage { get; set; }
         public string curpage { get; set; }
         public string DataBaseName { get; set; }
         public string DbName { get; set; }
+        public string EditionName { get; set; }
+        public string EndDate { get; set; }
         public string ENum { get; set; }
         public string FBillID { get; set; }
         public string FBillNo { get; set; }
@@ -25,8 +28,5 @@ namespace Model.JsonClass
         public string UserID { get; set; }
         public string UserName { get; set; }
         public string Zt { get; set; }
-        public string BeginDate { get; set; }
-        public string EditionName { get; set; }
-        public string EndDate { get; set; }
     }
 }

@@ -13,11 +13,11 @@ namespace Model.JsonClass
         public string DbName { get; set; }
         public string EditionName { get; set; }
         public string IsSearchAr { get; set; }
+        public string LoginID { get; set; }
+        public string ProtectedHolder034 { get; set; }
         public string removeD { get; set; }
         public string SetUpD { get; set; }
         public string SJTCODES { get; set; }
         public string StaffType { get; set; }
-        public string LoginID { get; set; }
-        public string ProtectedHolder034 { get; set; }
     }
 }

@@ -4,22 +4,22 @@ namespace Model.JsonClass
     {
         public string Bcode { get; set; }
         public string Bdat { get; set; }
+        public string ChannelID { get; set; }
         public string Cid { get; set; }
         public DataModel data { get; set; }
         public DataModel Data { get; set; }
         public string dbName { get; set; }
         public string Edat { get; set; }
         public string fd3 { get; set; }
+        public string Kufangbm { get; set; }
         public string loginInfo { get; set; }
         public string PageIndex { get; set; }
         public string pageNumber { get; set; }
         public string PageRecorder { get; set; }
+        public string SalesCode { get; set; }
         public string searchKey { get; set; }
         public string Tp { get; set; }
         public string typ { get; set; }
-        public string ChannelID { get; set; }
-        public string Kufangbm { get; set; }
-        public string SalesCode { get; set; }
 
         public class DataModel
         {

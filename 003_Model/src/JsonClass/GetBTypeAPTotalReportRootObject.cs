@@ -2,6 +2,7 @@ namespace Model.JsonClass
 {
     public class GetBTypeAPTotalReportRootObject
     {
+        public string Bdat { get; set; }
         public string BearType { get; set; }
         public string Bt { get; set; }
         public string CusCode { get; set; }
@@ -11,8 +12,13 @@ namespace Model.JsonClass
         public string DbName { get; set; }
         public string DeptId { get; set; }
         public string ExpectedValue { get; set; }
+        public string Holder030 { get; set; }
+        public string Holder047 { get; set; }
+        public string Kufangbm { get; set; }
         public string loginInfo { get; set; }
+        public string Marker044 { get; set; }
         public string pageNumber { get; set; }
+        public string ProtectedHolder063 { get; set; }
         public string Pt { get; set; }
         public string SalesCode { get; set; }
         public string StartTime { get; set; }
@@ -22,12 +28,6 @@ namespace Model.JsonClass
         public string TopType { get; set; }
         public string userId { get; set; }
         public string WhereSql { get; set; }
-        public string Bdat { get; set; }
-        public string Holder030 { get; set; }
-        public string Holder047 { get; set; }
-        public string Kufangbm { get; set; }
-        public string Marker044 { get; set; }
-        public string ProtectedHolder063 { get; set; }
 
         public class DataModel
         {

@@ -16,10 +16,13 @@ namespace Model.JsonClass
         public string EndDate { get; set; }
         public string ETypeID { get; set; }
         public string InMode { get; set; }
+        public string LoginID { get; set; }
         public string MTypeIntCode { get; set; }
+        public string OperatorID { get; set; }
         public string OppAccountIntCode { get; set; }
         public string pagesize { get; set; }
         public string PCode { get; set; }
+        public string ProtectedHolder096 { get; set; }
         public string SpareField1 { get; set; }
         public string StartDate { get; set; }
         public string StoreID { get; set; }
@@ -27,8 +30,5 @@ namespace Model.JsonClass
         public string TransBType { get; set; }
         public string UserCode { get; set; }
         public string UtilDetailIDDateType { get; set; }
-        public string LoginID { get; set; }
-        public string OperatorID { get; set; }
-        public string ProtectedHolder096 { get; set; }
     }
 }

@@ -2,8 +2,8 @@ namespace Model.JsonClass
 {
     public class GetBTypeHasDataImageType
     {
-        public string DbName { get; set; }
         public string BTypeID { get; set; }
+        public string DbName { get; set; }
         public string EditionName { get; set; }
     }
 }

@@ -3,6 +3,7 @@ namespace Model.JsonClass
     public class GetBTypeWaitBillGatherListModel
     {
         public string ApplyToNum { get; set; }
+        public string AssociateID { get; set; }
         public string BillStatusFlag { get; set; }
         public string Btypeid { get; set; }
         public string BTypeType { get; set; }
@@ -20,19 +21,18 @@ namespace Model.JsonClass
         public string Keyword { get; set; }
         public string Number { get; set; }
         public string Option { get; set; }
+        public string OwnerType { get; set; }
         public string PageIndex { get; set; }
         public QueryModel Query { get; set; }
         public string Reversebill { get; set; }
         public string SearchKey { get; set; }
+        public string SearchType { get; set; }
+        public string SortField { get; set; }
         public string StartDate { get; set; }
         public string StartTime { get; set; }
         public string UserID { get; set; }
         public string Username { get; set; }
         public string WerehouseId { get; set; }
-        public string AssociateID { get; set; }
-        public string OwnerType { get; set; }
-        public string SearchType { get; set; }
-        public string SortField { get; set; }
 
         public class QueryModel
         {

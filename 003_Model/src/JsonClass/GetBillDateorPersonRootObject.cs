@@ -14,17 +14,17 @@ namespace Model.JsonClass
         public string DBName { get; set; }
         public string Department { get; set; }
         public string EDate { get; set; }
+        public string EditionName { get; set; }
         public string Emergency { get; set; }
         public string OperatorId { get; set; }
         public string PName { get; set; }
+        public string SecondFilter { get; set; }
         public string STypeID_ { get; set; }
         public string TypeStatus { get; set; }
         public string UserID { get; set; }
         public string UserId { get; set; }
         public ValuesModel Values { get; set; }
         public string WhName_Where { get; set; }
-        public string EditionName { get; set; }
-        public string SecondFilter { get; set; }
 
         public class ValuesModel
         {

@@ -2,6 +2,7 @@ namespace Model.JsonClass
 {
     public class GetBillGatherData
     {
+        public string CheckNumberType { get; set; }
         public string DBName { get; set; }
         public string EditionName { get; set; }
         public string FTypeID { get; set; }
@@ -10,6 +11,5 @@ namespace Model.JsonClass
         public string OrgCode { get; set; }
         public string stid { get; set; }
         public string Username { get; set; }
-        public string CheckNumberType { get; set; }
     }
 }

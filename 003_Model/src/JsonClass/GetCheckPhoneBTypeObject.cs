@@ -6,7 +6,7 @@ namespace Model.JsonClass
         public string condition { get; set; }
         public string DbName { get; set; }
         public string DBName { get; set; }
-        public string TypeID { get; set; }
         public string EditionName { get; set; }
+        public string TypeID { get; set; }
     }
 }

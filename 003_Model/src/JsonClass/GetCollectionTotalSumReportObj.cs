@@ -15,9 +15,13 @@ namespace Model.JsonClass
         public string districtType { get; set; }
         public string EmplCode { get; set; }
         public string EndDate { get; set; }
+        public string EndValue { get; set; }
         public string ExRemark { get; set; }
+        public string FilterId { get; set; }
+        public string Flag { get; set; }
         public string InMode { get; set; }
         public string InvMovementIntCode { get; set; }
+        public string LoginID { get; set; }
         public string MTypeIntCode { get; set; }
         public string OppAccountIntCode { get; set; }
         public string QueryType { get; set; }
@@ -25,12 +29,8 @@ namespace Model.JsonClass
         public ReportFormsInfoObjModel reportFormsInfoObj { get; set; }
         public string StaffId { get; set; }
         public string StartDate { get; set; }
-        public string systemkey { get; set; }
-        public string EndValue { get; set; }
-        public string FilterId { get; set; }
-        public string Flag { get; set; }
-        public string LoginID { get; set; }
         public string StartValue { get; set; }
+        public string systemkey { get; set; }
 
         public class DataLoginModel
         {

@@ -7,17 +7,17 @@ namespace Model.JsonClass
         public string DBNum { get; set; }
         public string DNO { get; set; }
         public string DNum { get; set; }
+        public string EditionName { get; set; }
         public string ID { get; set; }
-        public string MD1 { get; set; }
+        public string KeyWord { get; set; }
+        public string LoginID { get; set; }
+        public int MD1 { get; set; }
         public string MD3 { get; set; }
+        public string SqlWhere { get; set; }
         public string UNum { get; set; }
         public string UserName { get; set; }
         public string year { get; set; }
         public string YEAR { get; set; }
-        public string EditionName { get; set; }
-        public string KeyWord { get; set; }
-        public string LoginID { get; set; }
-        public string SqlWhere { get; set; }
 
         public class CostReportModel
         {

@@ -8,8 +8,10 @@ namespace Model.JsonClass
         public string ENum { get; set; }
         public string GetNum { get; set; }
         public string GType { get; set; }
+        public string LoginID { get; set; }
         public string pagesize { get; set; }
         public string pluid { get; set; }
+        public string ProtectedHolder040 { get; set; }
         public string SdTime { get; set; }
         public string serperiod { get; set; }
         public string skutype { get; set; }
@@ -19,7 +21,5 @@ namespace Model.JsonClass
         public string tmenuType { get; set; }
         public string type { get; set; }
         public string WUserID { get; set; }
-        public string LoginID { get; set; }
-        public string ProtectedHolder040 { get; set; }
     }
 }

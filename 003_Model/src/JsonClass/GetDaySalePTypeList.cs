@@ -5,6 +5,8 @@ namespace Model.JsonClass
         public string BAreaID { get; set; }
         public string Date { get; set; }
         public string DBSourceType { get; set; }
+        public string Holder136 { get; set; }
+        public string LoginID { get; set; }
         public string OperatorID { get; set; }
         public string pagesize { get; set; }
         public string QueryType { get; set; }
@@ -12,7 +14,5 @@ namespace Model.JsonClass
         public string StrNo { get; set; }
         public string systemkey { get; set; }
         public string WUserID { get; set; }
-        public string Holder136 { get; set; }
-        public string LoginID { get; set; }
     }
 }

@@ -5,9 +5,8 @@ namespace Model.JsonClass
         public string DbName { get; set; }
         public string EditionName { get; set; }
         public string LoginID { get; set; }
-        public string ValueHolder47 { get; set; }
-        public string BillNumberID { get; set; }
         public string Phone { get; set; }
+        public string ValueHolder47 { get; set; }
         public string Verifycode { get; set; }
     }
 }

@@ -8,7 +8,6 @@ namespace Model.JsonClass
         public string LoginID { get; set; }
         public string MagnoliaHolder { get; set; }
         public string OakHolder { get; set; }
-        public string BillNumberID { get; set; }
         public string Phone { get; set; }
         public string Verifycode { get; set; }
     }

@@ -12,11 +12,11 @@ namespace Model.JsonClass
         public string DbName { get; set; }
         public string Dis_Id { get; set; }
         public string DispatchPackID { get; set; }
+        public string EditionName { get; set; }
         public string GetUnitMode { get; set; }
         public string OrganizeId { get; set; }
         public string Print_Count { get; set; }
         public string UserCode { get; set; }
         public string userName { get; set; }
-        public string EditionName { get; set; }
     }
 }

@@ -3,8 +3,8 @@ namespace Model.JsonClass
     public class GetEmployeeSaleReportRootObject
     {
         public DataModel Data { get; set; }
-        public string EmpCount { get; set; }
         public string EditionName { get; set; }
+        public string EmpCount { get; set; }
         public string Holder097 { get; set; }
         public string KTypeID { get; set; }
         public string LoginID { get; set; }

@@ -10,20 +10,20 @@ namespace Model.JsonClass
         public string BillBusiness { get; set; }
         public string BillParamsForInDetail { get; set; }
         public DataModel data { get; set; }
-        public string DbName { get; set; }
         public string dbName { get; set; }
+        public string DbName { get; set; }
         public string DBSite { get; set; }
         public string DtbFilter { get; set; }
         public string EditionName { get; set; }
+        public string FilterValue { get; set; }
         public GetGoodsNumberparamsModel GetGoodsNumberparams { get; set; }
         public string GoodsNumberParams { get; set; }
         public string items { get; set; }
+        public string KTypeID { get; set; }
         public string LoginID { get; set; }
+        public string Marker038 { get; set; }
         public string property1s { get; set; }
         public string PTypeID { get; set; }
-        public string FilterValue { get; set; }
-        public string KTypeID { get; set; }
-        public string Marker038 { get; set; }
         public string ActivityId { get; set; }
         public string ApiDataFill_V1 { get; set; }
 
@@ -50,8 +50,8 @@ namespace Model.JsonClass
         {
             public string ARCHIVESID { get; set; }
             public string ARTICLENUMBER { get; set; }
-            public int TYPE { get; set; }
             public string WIRE { get; set; }
+            public int TYPE { get; set; }
         }
     }
 }

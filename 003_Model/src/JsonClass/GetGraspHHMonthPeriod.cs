@@ -3,7 +3,7 @@ namespace Model.JsonClass
     public class GetGraspHHMonthPeriod
     {
         public string DbName { get; set; }
-        public string FieldCounts { get; set; }
         public string EditionName { get; set; }
+        public string FieldCounts { get; set; }
     }
 }

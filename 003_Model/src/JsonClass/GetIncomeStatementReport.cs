@@ -2,8 +2,8 @@ namespace Model.JsonClass
 {
     public class GetIncomeStatementReport
     {
-        public string EditionName { get; set; }
         public string BeginDate { get; set; }
+        public string EditionName { get; set; }
         public string EndDate { get; set; }
         public string ETypeID { get; set; }
         public string LoginID { get; set; }

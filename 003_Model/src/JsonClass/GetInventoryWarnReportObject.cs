@@ -8,6 +8,7 @@ namespace Model.JsonClass
         public string ItemIfDefect { get; set; }
         public string ItemIfSample { get; set; }
         public string LoginEmp { get; set; }
+        public string MapleQuarry { get; set; }
         public string OrgCode { get; set; }
         public string PageNumber { get; set; }
         public string PhoneUserGUID { get; set; }
@@ -18,7 +19,6 @@ namespace Model.JsonClass
         public string ReqUserID { get; set; }
         public string SortType { get; set; }
         public string SourceFilter { get; set; }
-        public string MapleQuarry { get; set; }
         public string Token133 { get; set; }
         public string Type { get; set; }
     }

@@ -2,7 +2,7 @@ namespace Model.JsonClass
 {
     public class GetManufactureBillQueryOfBillHead
     {
-        public string EditionName { get; set; }
         public string BillHeadJson { get; set; }
+        public string EditionName { get; set; }
     }
 }

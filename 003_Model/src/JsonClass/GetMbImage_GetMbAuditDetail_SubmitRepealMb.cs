@@ -2,12 +2,12 @@ namespace Model.JsonClass
 {
     public class GetMbImage_GetMbAuditDetail_SubmitRepealMb
     {
-        public string dbName { get; set; }
         public string DBName { get; set; }
+        public string dbName { get; set; }
+        public string EditionName { get; set; }
         public string Id { get; set; }
         public string mbid { get; set; }
         public string Type { get; set; }
         public string UserName { get; set; }
-        public string EditionName { get; set; }
     }
 }

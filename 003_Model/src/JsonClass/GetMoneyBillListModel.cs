@@ -7,6 +7,7 @@ namespace Model.JsonClass
         public string CurrentPage { get; set; }
         public string czy { get; set; }
         public string dbName { get; set; }
+        public string EditionName { get; set; }
         public string jglx { get; set; }
         public string jssj { get; set; }
         public string kssj { get; set; }
@@ -18,6 +19,5 @@ namespace Model.JsonClass
         public string shkssj { get; set; }
         public string yszt { get; set; }
         public string zzfs { get; set; }
-        public string EditionName { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace Model.JsonClass
         public string BaseAcc { get; set; }
         public string CurrentFormPower { get; set; }
         public string DBName { get; set; }
+        public string EditionName { get; set; }
         public string EstateMgrNo { get; set; }
         public string ID { get; set; }
         public string isAdmin { get; set; }
@@ -17,6 +18,5 @@ namespace Model.JsonClass
         public string SignDate { get; set; }
         public string Userid { get; set; }
         public string userNo { get; set; }
-        public string EditionName { get; set; }
     }
 }

@@ -5,8 +5,8 @@ namespace Model.JsonClass
         public string ASSID { get; set; }
         public string BillCode { get; set; }
         public string BillType { get; set; }
-        public string DBName { get; set; }
         public string DbName { get; set; }
+        public string DBName { get; set; }
         public string DBSite { get; set; }
         public string EditionName { get; set; }
         public string PID { get; set; }

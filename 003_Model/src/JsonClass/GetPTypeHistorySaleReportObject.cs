@@ -5,6 +5,8 @@ namespace Model.JsonClass
         public string BeginTime { get; set; }
         public string ClientName { get; set; }
         public DataModel Data { get; set; }
+        public string DbNameSub { get; set; }
+        public string EditionName { get; set; }
         public string EName { get; set; }
         public string EndTime { get; set; }
         public string ENumber { get; set; }
@@ -13,8 +15,6 @@ namespace Model.JsonClass
         public string isSd { get; set; }
         public string isSF { get; set; }
         public string KeyCode { get; set; }
-        public string DbNameSub { get; set; }
-        public string EditionName { get; set; }
         public string LoginID { get; set; }
         public string PValue { get; set; }
         public string RType { get; set; }

@@ -15,6 +15,7 @@ namespace Model.JsonClass
         public string GoodsCode { get; set; }
         public string imagetypeid { get; set; }
         public Key_headModel key_head { get; set; }
+        public string LoginID { get; set; }
         public string ProjectCode { get; set; }
         public string PTypeID { get; set; }
         public string PTypeIds { get; set; }
@@ -23,7 +24,6 @@ namespace Model.JsonClass
         public string STID { get; set; }
         public string SupplyID { get; set; }
         public string UserName { get; set; }
-        public string LoginID { get; set; }
 
         public class Key_headModel
         {

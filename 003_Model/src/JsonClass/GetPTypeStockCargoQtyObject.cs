@@ -3,11 +3,11 @@ namespace Model.JsonClass
     public class GetPTypeStockCargoQtyObject
     {
         public string BaseAcc { get; set; }
+        public string cInvClass { get; set; }
         public string cInvCode { get; set; }
         public string cPosition { get; set; }
         public string cWhCode { get; set; }
         public string EditionName { get; set; }
-        public string cInvClass { get; set; }
         public string BillID { get; set; }
         public string CargoCode { get; set; }
         public string GoodsCode { get; set; }

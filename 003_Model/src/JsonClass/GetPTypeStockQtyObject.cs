@@ -16,12 +16,12 @@ namespace Model.JsonClass
         public string ObjectTAG { get; set; }
         public string OrgCode { get; set; }
         public string PriceType { get; set; }
+        public string ProtectedHolder086 { get; set; }
         public string PtNum { get; set; }
         public string PTypeID_ { get; set; }
         public string shopcode { get; set; }
         public int UserId { get; set; }
         public string vip_sort { get; set; }
-        public string ProtectedHolder086 { get; set; }
         public string Custom { get; set; }
         public string DataLogicUserID { get; set; }
         public string Type { get; set; }

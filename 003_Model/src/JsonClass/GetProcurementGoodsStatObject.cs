@@ -12,6 +12,7 @@ namespace Model.JsonClass
         public string CInvName { get; set; }
         public string CInvStd { get; set; }
         public string CorpName { get; set; }
+        public string CostCenter { get; set; }
         public string CPersonCode { get; set; }
         public string CurrentPageIndex { get; set; }
         public string DbName { get; set; }
@@ -20,14 +21,18 @@ namespace Model.JsonClass
         public string eName { get; set; }
         public string endDate { get; set; }
         public string Ent_ID { get; set; }
+        public string ErrorCode { get; set; }
         public int IsChecked { get; set; }
         public string itemCode { get; set; }
         public string itemName { get; set; }
         public string KeyWord { get; set; }
         public string LtoH { get; set; }
+        public string Marker132 { get; set; }
         public string Month { get; set; }
         public string pagesize { get; set; }
-        public string procurementType { get; set; }
+        public int procurementType { get; set; }
+        public string ProtectedHolder083 { get; set; }
+        public string ResponseWriter { get; set; }
         public string SelectStr { get; set; }
         public string size { get; set; }
         public string startTime { get; set; }
@@ -37,10 +42,5 @@ namespace Model.JsonClass
         public string userid { get; set; }
         public string whether { get; set; }
         public string Year { get; set; }
-        public string CostCenter { get; set; }
-        public string ErrorCode { get; set; }
-        public string Marker132 { get; set; }
-        public string ProtectedHolder083 { get; set; }
-        public string ResponseWriter { get; set; }
     }
 }

@@ -27,13 +27,13 @@ namespace Model.JsonClass
         public string LtoH { get; set; }
         public string Month { get; set; }
         public string pagesize { get; set; }
-        public string procurementType { get; set; }
+        public int procurementType { get; set; }
         public string SelectStr { get; set; }
         public string StatWay { get; set; }
         public string supplierCode { get; set; }
+        public int Token047 { get; set; }
         public string User_Id { get; set; }
         public string userid { get; set; }
         public string Year { get; set; }
-        public int Token047 { get; set; }
     }
 }

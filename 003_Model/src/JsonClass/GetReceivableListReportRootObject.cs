@@ -7,6 +7,7 @@ namespace Model.JsonClass
         public string ContactUnitName { get; set; }
         public DataModel Data { get; set; }
         public string DbName { get; set; }
+        public string EffSql { get; set; }
         public string endDate { get; set; }
         public string endTime { get; set; }
         public string Endtime { get; set; }
@@ -25,7 +26,6 @@ namespace Model.JsonClass
         public string strStartTime { get; set; }
         public string STypeID { get; set; }
         public string TypeID { get; set; }
-        public string EffSql { get; set; }
 
         public class DataModel
         {

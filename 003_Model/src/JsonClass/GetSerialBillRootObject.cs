@@ -3,6 +3,7 @@ namespace Model.JsonClass
     public class GetSerialBillRootObject
     {
         public string BillNumber { get; set; }
+        public string BillType { get; set; }
         public string DbName { get; set; }
         public string DeviceIndexType { get; set; }
         public string editionname { get; set; }
@@ -18,6 +19,5 @@ namespace Model.JsonClass
         public string titleNum { get; set; }
         public string UserCode { get; set; }
         public string UserID { get; set; }
-        public string BillType { get; set; }
     }
 }

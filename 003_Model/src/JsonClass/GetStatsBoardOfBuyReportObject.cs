@@ -9,6 +9,7 @@ namespace Model.JsonClass
         public string Body { get; set; }
         public string DataFlag { get; set; }
         public string DType { get; set; }
+        public string EditionName { get; set; }
         public string EType { get; set; }
         public string GYSRowsMaterial { get; set; }
         public string IsGetUrl { get; set; }
@@ -18,18 +19,17 @@ namespace Model.JsonClass
         public LoginInfoModel LoginInfo { get; set; }
         public string OrgId { get; set; }
         public string Period { get; set; }
+        public string Phone { get; set; }
         public string RPRowsMaterial { get; set; }
         public int SaleAnalysis { get; set; }
-        public LossCustomerReportObject SmallAreaList { get; set; }
+        public string SalerId { get; set; }
+        public string SmallAreaList { get; set; }
         public string SortName { get; set; }
         public string storenum { get; set; }
         public string Type { get; set; }
         public string UserID { get; set; }
-        public int 玩家权限id { get; set; }
-        public string EditionName { get; set; }
-        public string SalerId { get; set; }
-        public string Phone { get; set; }
         public string Verifycode { get; set; }
+        public int 玩家权限id { get; set; }
 
         public class LoginInfoModel
         {

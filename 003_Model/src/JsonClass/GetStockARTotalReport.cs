@@ -8,12 +8,12 @@ namespace Model.JsonClass
         public string EditionName { get; set; }
         public string EndDate { get; set; }
         public string EndTime { get; set; }
+        public string LoginID { get; set; }
         public string Pguid { get; set; }
         public string PTid { get; set; }
         public string StartTime { get; set; }
         public string StatDate { get; set; }
         public string TransactionType { get; set; }
         public int UserId { get; set; }
-        public string LoginID { get; set; }
     }
 }

@@ -3,6 +3,7 @@ namespace Model.JsonClass
     public class GetStockDeliveryOfAllocatedBillObject
     {
         public string BillCode { get; set; }
+        public string BillType { get; set; }
         public string categoryDevice { get; set; }
         public string CustomList { get; set; }
         public string DataBaseName { get; set; }
@@ -10,7 +11,9 @@ namespace Model.JsonClass
         public string DateStart { get; set; }
         public string DeliveryVehicle { get; set; }
         public string delType { get; set; }
+        public string EditionName { get; set; }
         public string EmployeeNo { get; set; }
+        public string NimbusHaven { get; set; }
         public string Owner { get; set; }
         public string PageIndex { get; set; }
         public string PowerCode { get; set; }
@@ -18,8 +21,5 @@ namespace Model.JsonClass
         public string StockIdentifier { get; set; }
         public string WarehouseCode { get; set; }
         public string WorkOrderCode { get; set; }
-        public string BillType { get; set; }
-        public string EditionName { get; set; }
-        public string NimbusHaven { get; set; }
     }
 }

@@ -2,9 +2,13 @@ namespace Model.JsonClass
 {
     public class GetStockDeliveryOfAreaAllocatedBillObject
     {
+        public string BillCode { get; set; }
+        public string BranchID { get; set; }
         public string DBName { get; set; }
         public string DeliveryBillCode { get; set; }
+        public string EditionName { get; set; }
         public string EmployeeNo { get; set; }
+        public string Holder100 { get; set; }
         public string KeyWords { get; set; }
         public string OwnerComName { get; set; }
         public string PowerCode { get; set; }
@@ -12,13 +16,9 @@ namespace Model.JsonClass
         public string ShiftInDriverId { get; set; }
         public string ShiftInId { get; set; }
         public string ShiftOutId { get; set; }
+        public string State { get; set; }
         public string type { get; set; }
         public string WarehouseCode { get; set; }
         public string WareHouseId { get; set; }
-        public string BillCode { get; set; }
-        public string BranchID { get; set; }
-        public string EditionName { get; set; }
-        public string Holder100 { get; set; }
-        public string State { get; set; }
     }
 }

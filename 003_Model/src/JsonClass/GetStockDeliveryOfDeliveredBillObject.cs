@@ -8,6 +8,7 @@ namespace Model.JsonClass
         public string DateEnd { get; set; }
         public string DateStart { get; set; }
         public string DeliveryVehicle { get; set; }
+        public string EditionName { get; set; }
         public string EmployeeNo { get; set; }
         public int FlagCount { get; set; }
         public string LineCode { get; set; }
@@ -22,6 +23,5 @@ namespace Model.JsonClass
         public string WorkOrderCode { get; set; }
         public string WorkshopCode { get; set; }
         public string WorkStationCode { get; set; }
-        public string EditionName { get; set; }
     }
 }

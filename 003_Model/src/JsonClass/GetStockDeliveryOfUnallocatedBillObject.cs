@@ -7,9 +7,11 @@ namespace Model.JsonClass
         public string CompanyId { get; set; }
         public DataModel data { get; set; }
         public string dbname { get; set; }
+        public string EditionName { get; set; }
         public string EID { get; set; }
         public string EmployeeNo { get; set; }
         public string EndDate { get; set; }
+        public string Holder142 { get; set; }
         public string IDs { get; set; }
         public string IsPrintCase { get; set; }
         public string PageIndex { get; set; }
@@ -19,8 +21,6 @@ namespace Model.JsonClass
         public string UserID { get; set; }
         public string VisitUser { get; set; }
         public string WarehouseCode { get; set; }
-        public string EditionName { get; set; }
-        public string Holder142 { get; set; }
 
         public class DataModel
         {

@@ -6,18 +6,18 @@ namespace Model.JsonClass
         public int CYid { get; set; }
         public string DBName { get; set; }
         public string EditionName { get; set; }
+        public string EndDate { get; set; }
         public HeaderModel header { get; set; }
+        public string Holder054 { get; set; }
+        public string KeyWord { get; set; }
         public string PageNumber { get; set; }
         public string Pguid { get; set; }
         public string PTid { get; set; }
-        public int UserId { get; set; }
-        public ValuesModel Values { get; set; }
-        public string EndDate { get; set; }
-        public string Holder054 { get; set; }
-        public string KeyWord { get; set; }
         public string PTypeName { get; set; }
         public string StartDate { get; set; }
         public string Type { get; set; }
+        public int UserId { get; set; }
+        public ValuesModel Values { get; set; }
 
         public class ContentModel
         {

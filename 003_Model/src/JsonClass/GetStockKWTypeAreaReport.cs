@@ -4,8 +4,8 @@ namespace Model.JsonClass
     {
         public string _softCode { get; set; }
         public string EditionName { get; set; }
-        public string PageNumber { get; set; }
         public string KWTypeID { get; set; }
+        public string PageNumber { get; set; }
         public string RequestFrom { get; set; }
         public string Token009 { get; set; }
         public string Goods { get; set; }

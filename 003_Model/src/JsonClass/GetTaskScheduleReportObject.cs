@@ -14,6 +14,7 @@ namespace Model.JsonClass
         public string HasChangShouBill { get; set; }
         public string Hour { get; set; }
         public string IsBillTypeZZ { get; set; }
+        public string LoginID { get; set; }
         public string Minute { get; set; }
         public string Month { get; set; }
         public string NodeName { get; set; }
@@ -28,14 +29,13 @@ namespace Model.JsonClass
         public string Sys_BillType { get; set; }
         public string Sys_ManageType { get; set; }
         public string Sys_ShowType { get; set; }
+        public string TaskYear { get; set; }
+        public string Token030 { get; set; }
         public string Type { get; set; }
         public string Union { get; set; }
         public string UserCode { get; set; }
         public string UserID { get; set; }
         public string Value { get; set; }
         public string Week { get; set; }
-        public string LoginID { get; set; }
-        public string TaskYear { get; set; }
-        public string Token030 { get; set; }
     }
 }

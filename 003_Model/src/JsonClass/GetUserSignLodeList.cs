@@ -2,8 +2,8 @@ namespace Model.JsonClass
 {
     public class GetUserSignLodeList
     {
-        public GetUserSignLodeList_CommandModel GetUserSignLodeList_Command { get; set; }
         public string EditionName { get; set; }
+        public GetUserSignLodeList_CommandModel GetUserSignLodeList_Command { get; set; }
 
         public class GetUserSignLodeList_CommandModel
         {

@@ -4,7 +4,7 @@ namespace Model.JsonClass
     {
         public string AccBook { get; set; }
         public string BtypeId { get; set; }
-        public string startDate { get; set; }
         public string EditionName { get; set; }
+        public string startDate { get; set; }
     }
 }

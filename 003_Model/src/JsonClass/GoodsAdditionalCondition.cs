@@ -1,6 +1,7 @@
+using System.Collections.Generic;
 namespace Model.JsonClass
 {
-    public class GoodsAdditionalCondition
+    public class GoodsAdditionalCondition : Dictionary<string, object>
     {
     }
 }

@@ -5,10 +5,10 @@ namespace Model.JsonClass
         public string BillDate { get; set; }
         public string BillName { get; set; }
         public string BillNumber { get; set; }
+        public string EditionName { get; set; }
         public string EnterpriseCode { get; set; }
         public string LoginID { get; set; }
         public string PtypeSource { get; set; }
         public string TransactionNumber { get; set; }
-        public string EditionName { get; set; }
     }
 }

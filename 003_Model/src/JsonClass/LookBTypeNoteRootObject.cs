@@ -2,6 +2,7 @@ namespace Model.JsonClass
 {
     public class LookBTypeNoteRootObject
     {
+        public string BeginDate { get; set; }
         public string BeginningType { get; set; }
         public string BillNumber { get; set; }
         public string BillType { get; set; }
@@ -18,7 +19,9 @@ namespace Model.JsonClass
         public string GoOutReason { get; set; }
         public string GoOutReasonTable { get; set; }
         public string IFAdvanceFunds { get; set; }
+        public string KestrelQuarry { get; set; }
         public string linkman { get; set; }
+        public string LoginID { get; set; }
         public string note { get; set; }
         public string Reason { get; set; }
         public string Route { get; set; }
@@ -26,8 +29,5 @@ namespace Model.JsonClass
         public string trade { get; set; }
         public string UserName { get; set; }
         public string UserSetType { get; set; }
-        public string BeginDate { get; set; }
-        public string KestrelQuarry { get; set; }
-        public string LoginID { get; set; }
     }
 }

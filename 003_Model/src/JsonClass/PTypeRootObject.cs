@@ -9,7 +9,9 @@ namespace Model.JsonClass
         public string Data { get; set; }
         public List<DataItem> data { get; set; }
         public string DbName { get; set; }
+        public string EditionName { get; set; }
         public List<FilesItem> files { get; set; }
+        public string FullName { get; set; }
         public string ID { get; set; }
         public string ImageName { get; set; }
         public string ImageType { get; set; }
@@ -17,20 +19,18 @@ namespace Model.JsonClass
         public string NewName { get; set; }
         public List<PicPathItem> PicPath { get; set; }
         public string PtypeList { get; set; }
+        public string PTypeName { get; set; }
         public List<PTypesItem> PTypes { get; set; }
         public string roIn { get; set; }
+        public string ShopID { get; set; }
+        public string Token073 { get; set; }
+        public string Token137 { get; set; }
         public List<UnitListItem> UnitList { get; set; }
+        public List<UnitList> UnitLists { get; set; }
         public string UserClientIP { get; set; }
         public string UserCode { get; set; }
         public string UserID { get; set; }
         public string UserName { get; set; }
-        public string EditionName { get; set; }
-        public string FullName { get; set; }
-        public string PTypeName { get; set; }
-        public string ShopID { get; set; }
-        public string Token073 { get; set; }
-        public string Token137 { get; set; }
-        public List<UnitList> UnitLists { get; set; }
 
         public class DataItem
         {
@@ -42,12 +42,6 @@ namespace Model.JsonClass
         {
             public string content { get; set; }
             public string name { get; set; }
-        }
-
-        public class InsertImageListItem
-        {
-            public string ImageBase64 { get; set; }
-            public string ImageCode { get; set; }
         }
 
         public class PicPathItem
@@ -81,6 +75,12 @@ namespace Model.JsonClass
                 public string Card { get; set; }
                 public string FirPrice { get; set; }
             }
+        }
+
+        public class InsertImageListItem
+        {
+            public string ImageBase64 { get; set; }
+            public string ImageCode { get; set; }
         }
     }
 }

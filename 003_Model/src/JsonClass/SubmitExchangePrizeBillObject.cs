@@ -4,10 +4,10 @@ namespace Model.JsonClass
     {
         public string BrchNo { get; set; }
         public string EditionName { get; set; }
+        public string LoginID { get; set; }
         public string RegBill { get; set; }
         public string state { get; set; }
         public string UserID { get; set; }
         public ExchangePrizeBill Bill { get; set; }
-        public string LoginID { get; set; }
     }
 }

@@ -17,6 +17,7 @@ namespace Model.JsonClass
         public string DefCenter { get; set; }
         public string DefCustom { get; set; }
         public string DefWareHouse { get; set; }
+        public string EditionName { get; set; }
         public List<LstItemItem> LstItem { get; set; }
         public string MyId { get; set; }
         public string OPType { get; set; }
@@ -26,7 +27,6 @@ namespace Model.JsonClass
         public string TaxId { get; set; }
         public string UID { get; set; }
         public string UserName { get; set; }
-        public string EditionName { get; set; }
 
         public class LstItemItem
         {

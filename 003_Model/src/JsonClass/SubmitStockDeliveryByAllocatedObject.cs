@@ -9,17 +9,17 @@ namespace Model.JsonClass
         public string cPosition { get; set; }
         public string cUser { get; set; }
         public List<DetailsItem> details { get; set; }
+        public string EditionName { get; set; }
         public string EmployeeNo { get; set; }
         public string GHID { get; set; }
         public List<ListReceiptItemListItem> ListReceiptItemList { get; set; }
+        public string ModelValue { get; set; }
         public string PowerCode { get; set; }
         public List<RowsItem> Rows { get; set; }
         public string SDID { get; set; }
         public string user_name { get; set; }
         public string UserID { get; set; }
         public string vouchertype { get; set; }
-        public string EditionName { get; set; }
-        public string ModelValue { get; set; }
 
         public class DetailsItem
         {

@@ -14,6 +14,7 @@ namespace Model.JsonClass
         public string DatabaseName { get; set; }
         public string DbName { get; set; }
         public string DeviceCode { get; set; }
+        public string EditionName { get; set; }
         public string IsForceSubmit { get; set; }
         public string LoanDate { get; set; }
         public string LocalMachineCode { get; set; }
@@ -29,6 +30,5 @@ namespace Model.JsonClass
         public string UserId { get; set; }
         public string WareHouse { get; set; }
         public string WorkType { get; set; }
-        public string EditionName { get; set; }
     }
 }

@@ -10,6 +10,7 @@ namespace Model.JsonClass
         public string DatabaseName { get; set; }
         public string DbName { get; set; }
         public List<DeliveryListItem> DeliveryList { get; set; }
+        public string EditionName { get; set; }
         public string EmployeeNo { get; set; }
         public List<List_CheckInQtyItem> List_CheckInQty { get; set; }
         public string LocalMachineCode { get; set; }
@@ -17,7 +18,6 @@ namespace Model.JsonClass
         public string PowerCode { get; set; }
         public string SalesmanId { get; set; }
         public string UserCode { get; set; }
-        public string EditionName { get; set; }
 
         public class BillFrameItem
         {

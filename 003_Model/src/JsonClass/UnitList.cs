@@ -10,14 +10,14 @@ namespace Model.JsonClass
         public string IsZengPin { get; set; }
         public string NumBarCode { get; set; }
         public string PMode { get; set; }
+        public List<PriceData> PriceData { get; set; }
         public List<PriceListItem> PriceList { get; set; }
         public string PSpanClass { get; set; }
         public string PSpanValue { get; set; }
         public string RateType { get; set; }
         public string UnitCode { get; set; }
-        public string UnitId { get; set; }
         public string UnitID { get; set; }
-        public List<PriceData> PriceData { get; set; }
+        public string UnitId { get; set; }
 
         public class BarCodeListItem
         {

@@ -5,10 +5,9 @@ namespace Model.JsonClass
     {
         public string DbName { get; set; }
         public string EditionName { get; set; }
+        public Key_headModel key_head { get; set; }
         public string LoginID { get; set; }
         public List<ReqDataObject> ReqData { get; set; }
-        public string BillNumberID { get; set; }
-        public Key_headModel key_head { get; set; }
 
         public class Key_headModel
         {

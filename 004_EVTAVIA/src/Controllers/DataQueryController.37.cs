@@ -33,6 +33,7 @@ using Maticsoft.BLL.WeChatUser;
 using WLTGJ.Common;
 using BLL.System_Management;
 using  __BLL__RoleFunctionControlBLL = BLL.System_Management.RoleFunctionControlBLL;
+using DBUtility;
 namespace EVTAVIA.Controllers
 {
     public partial class DataQueryController : BaseController
