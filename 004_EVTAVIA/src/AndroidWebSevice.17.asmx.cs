@@ -1,5 +1,3 @@
-using BLL.OEMBLL;
-using BLL.UserPerBLL;
 using Common;
 using Model;
 using Model.JsonClass;
@@ -9,7 +7,6 @@ using System.Web;
 using System.Web.Script.Serialization;
 using System.Web.Script.Services;
 using System.Web.Services;
-using EVTAVIA.App;
 
 namespace EVTAVIA
 {

@@ -6,7 +6,6 @@ using Newtonsoft.Json.Converters;
 using Model;
 using BLL;
 using Model.JsonClass;
-using WlgjCommon.Util;
 using System.Data.Sql;
 using BLL.Interface;
 namespace EVTAVIA

@@ -45,22 +45,6 @@ namespace Support
         public static System.Threading.Thread GetValue() => System.Threading.Thread.CurrentThread;
     }
 
-    public class SingletonHolder0042
-    {
-        public static string Get(Model.JsonClass.BillMulBrandList item) => item.BarBill;
-    }
-
-    public class SingletonHolder0046
-    {
-        public static string Get(Model.Web_Query.Query_DispathBillSet db) => db.CarLoadIDs;
-        public static string GetValue(Model.Web_Query.Query_DispathBillSet db) => db.CarLoadIDs;
-    }
-
-    public class SingletonHolder0055
-    {
-        public static string GetSearchType(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.SearchType;
-    }
-
     public class SingletonHolder0063
     {
         public static string GetValue(Model.JsonClass.LookBTypeNoteRootObject m) => m.Enum;
@@ -103,11 +87,6 @@ namespace Support
         public static string WrapSql(string text, string value) => text + value;
     }
 
-    public class SingletonHolder011
-    {
-        public static DataTable Load(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => ((DBUtility.PhoneInterface.ERPA8Top_98_3)phone).GetGroupSalePTypeCYList(dbName, where);
-    }
-
     public class SingletonHolder0116
     {
         public static string ToStringFromRef(ref int value) => value.ToString();
@@ -115,21 +94,15 @@ namespace Support
 
     public class SingletonHolder012
     {
-        public static DataTable Execute(DBUtility.DbHelperSQL helper, string procName, DataTable table, Dictionary<string, object> parameters) => helper.RunProcedureReturnDt(procName, parameters, table);
+        public static DataTable Execute(DBUtility.DbHelperSQL helper, string procName, DataTable table, Dictionary<string, object> parameters) => helper.RunProcedureReturnDt(procName, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(parameters, p => (IDataParameter)new System.Data.SqlClient.SqlParameter(p.Key, p.Value))), table);
     }
 
     public class SingletonHolder0125
     {
-        public static string Get(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.StatWay;
-        public static string GetKeyword(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.StatWay;
-        public static string GetTimeStage(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.StatWay;
-        public static string GetValue(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.StatWay;
-    }
-
-    public class SingletonHolder0133
-    {
-        public static string GetShopId(Model.JsonClass.GetGoodsNumberRootObject back) => back.KTypeID;
-        public static string GetValue(Model.JsonClass.GetGoodsNumberRootObject back) => back.KTypeID;
+        public static string Get(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.VoucherType;
+        public static string GetKeyword(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.VoucherType;
+        public static string GetTimeStage(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.VoucherType;
+        public static string GetValue(Model.JsonClass.BTypeBrandYSArApSumTotal model) => model.VoucherType;
     }
 
     public class SingletonHolder0142
@@ -140,21 +113,14 @@ namespace Support
 
     public class SingletonHolder015
     {
-        public static string Invoke(Model.JsonClass.PTypeRootObject back) => back.ShopID;
-        public static string Read(Model.JsonClass.PTypeRootObject back) => back.ShopID;
+        public static string Invoke(Model.JsonClass.PTypeRootObject back) => back.UserCode;
+        public static string Read(Model.JsonClass.PTypeRootObject back) => back.UserCode;
     }
 
     public class SingletonHolder0152
     {
         public static object GetKeyword(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.OtherClass;
         public static object GetValue(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.OtherClass;
-    }
-
-    public class SingletonHolder0155
-    {
-        public static string Get(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport model) => model.KTypeID;
-        public static string GetValue(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport model) => model.KTypeID;
-        public static string GetWarehouseId(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport model) => model.KTypeID;
     }
 
     public class SingletonHolder0156
@@ -190,9 +156,9 @@ namespace Support
 
     public class SingletonHolder0183
     {
-        public static string Get(Model.JsonClass.DispatchUserGetBillObject model) => model.UserCode;
-        public static string GetUserCode(Model.JsonClass.DispatchUserGetBillObject model) => model.UserCode;
-        public static string GetValue(Model.JsonClass.DispatchUserGetBillObject model) => model.UserCode;
+        public static string Get(Model.JsonClass.DispatchUserGetBillObject model) => model.userID;
+        public static string GetUserCode(Model.JsonClass.DispatchUserGetBillObject model) => model.userID;
+        public static string GetValue(Model.JsonClass.DispatchUserGetBillObject model) => model.userID;
     }
 
     public class SingletonHolder0195
@@ -252,12 +218,12 @@ namespace Support
 
     public class SingletonHolder0263
     {
-        public static int GetLength<T>(IList<T> items) => items.Count;
+        public static int GetLength(System.Collections.IList items) => items.Count;
     }
 
     public class SingletonHolder0265
     {
-        public static string GetValue(Model.JsonClass.GetApprovedRootObject model) => model.FBillNo;
+        public static string GetValue(Model.JsonClass.GetApprovedRootObject model) => model.FStatus;
     }
 
     public class SingletonHolder027
@@ -267,8 +233,8 @@ namespace Support
 
     public class SingletonHolder0284
     {
-        public static string Get(Model.JsonClass.GetDaySaleBTypeList back) => back.WUserID;
-        public static string GetValue(Model.JsonClass.GetDaySaleBTypeList back) => back.WUserID;
+        public static string Get(Model.JsonClass.GetDaySaleBTypeList back) => back.BNum;
+        public static string GetValue(Model.JsonClass.GetDaySaleBTypeList back) => back.BNum;
     }
 
     public class SingletonHolder0295
@@ -289,18 +255,8 @@ namespace Support
 
     public class SingletonHolder032
     {
-        public static string Get(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.Kufangbm;
-        public static string GetValue(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.Kufangbm;
-    }
-
-    public class SingletonHolder0323
-    {
-        public static string[] GetFieldNames(DBUtility.WEBEditionName.BaseWEBEditionName edition, string dbName) => edition.GetPointDisplayNameString(dbName);
-    }
-
-    public class SingletonHolder033
-    {
-        public static DBUtility.PhoneInterface.BasePhoneInterface Invoke(string editionName) => DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(editionName);
+        public static string Get(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.StartTime;
+        public static string GetValue(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.StartTime;
     }
 
     public class SingletonHolder0332
@@ -327,11 +283,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.LookBTypeNoteRootObject m) => m.EnumName;
     }
 
-    public class SingletonHolder0374
-    {
-        public static string GetSortField(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.SortField;
-    }
-
     public class SingletonHolder0382
     {
         public static string Get(Model.Web_Query.Query_CarLoadBillIndex clbi) => clbi.THStartTime;
@@ -347,11 +298,6 @@ namespace Support
         public static int IndexOf(string text, string value) => text.IndexOf(value);
     }
 
-    public class SingletonHolder0410
-    {
-        public static void SetValue(Model.JsonClass.GetEmployeeSaleReportRootObject m, string value) => m.StatWay = value;
-    }
-
     public class SingletonHolder0414
     {
         public static object GetCell(DataRow row, int index) => row[index];
@@ -363,7 +309,7 @@ namespace Support
 
     public class SingletonHolder0426
     {
-        public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.TransactionType;
+        public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.InType;
     }
 
     public class SingletonHolder0432
@@ -374,7 +320,7 @@ namespace Support
 
     public class SingletonHolder0433
     {
-        public static string GetValue(Model.JsonClass.GetPTypeStockQtyObject back) => back.item_code;
+        public static string GetValue(Model.JsonClass.GetPTypeStockQtyObject back) => back.IFSQL;
     }
 
     public class SingletonHolder0434
@@ -387,12 +333,6 @@ namespace Support
     {
         public static string Get(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject m) => m.WareHouseId;
         public static string GetValue(Model.JsonClass.GetStockDeliveryOfAreaAllocatedBillObject m) => m.WareHouseId;
-    }
-
-    public class SingletonHolder0466
-    {
-        public static DataTable BuildTable(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => phone.GetGoodsstocksCYList(dbName, where);
-        public static DataTable Load(DBUtility.PhoneInterface.BasePhoneInterface phone, string dbName, string where) => phone.GetGoodsstocksCYList(dbName, where);
     }
 
     public class SingletonHolder0473
@@ -408,29 +348,6 @@ namespace Support
         public static string ReadText(Model.ShoppingClassModel.ZENMEFENGetPTypeDetailInfoByIDModel model) => model.GraspKTypeID;
     }
 
-    public class SingletonHolder0494
-    {
-        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => edition.ImportFourthPorcess(id, value, dbName);
-    }
-
-    public class SingletonHolder0503
-    {
-        public static string DateToString(ref System.DateTime value) => value.ToString();
-        public static string Format(ref System.DateTime value) => value.ToString();
-        public static string FormatDate(ref System.DateTime value) => value.ToString();
-        public static string FormatDateTime(ref System.DateTime value) => value.ToString();
-        public static string ToDateString(ref System.DateTime value) => value.ToString();
-        public static string ToText(ref System.DateTime value) => value.ToString();
-        public static string Invoke(ref System.DateTime value) => value.ToString();
-        public static DBUtility.WEBEditionName.BaseWEBEditionName Get(string editionName) => DBUtility.WEBEditionName.BaseWEBEditionName.Create(editionName);
-        public static DBUtility.WEBEditionName.BaseWEBEditionName Invoke(string editionName) => DBUtility.WEBEditionName.BaseWEBEditionName.Create(editionName);
-    }
-
-    public class SingletonHolder0506
-    {
-        public static string GetValue(Model.JsonClass.GetEmployeeSaleReportRootObject m) => m.OrderType;
-    }
-
     public class SingletonHolder0510
     {
         public static System.DateTime ToDateTime(System.DateTime value) => System.Convert.ToDateTime(value);
@@ -439,12 +356,6 @@ namespace Support
     public class SingletonHolder0522
     {
         public static bool Exists(DBUtility.DbHelperSQL helper, string sql) => helper.Exists(sql);
-    }
-
-    public class SingletonHolder0533
-    {
-        public static string GetSecondKey(Model.JsonClass.TodayDataaRootObject back) => back.ShopID;
-        public static string GetUserId(Model.JsonClass.TodayDataaRootObject back) => back.UserID;
     }
 
     public class SingletonHolder0543
@@ -490,8 +401,8 @@ namespace Support
 
     public class SingletonHolder0583
     {
-        public static string Get(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.Kufangbm;
-        public static string GetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.Kufangbm;
+        public static string Get(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.Bdat;
+        public static string GetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.Bdat;
     }
 
     public class SingletonHolder0584
@@ -501,18 +412,13 @@ namespace Support
 
     public class SingletonHolder0586
     {
-        public static string GetRValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.SaleNo;
-        public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.SaleNo;
+        public static string GetRValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.KeyCode;
+        public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.KeyCode;
     }
 
     public class SingletonHolder059
     {
         public static double GetTotalSeconds(ref System.TimeSpan span) => span.TotalSeconds;
-    }
-
-    public class SingletonHolder0602
-    {
-        public static void SetValue(Model.JsonClass.GetBalanceSheetReport model, string value) => model.ShowZero = value;
     }
 
     public class SingletonHolder0606
@@ -522,8 +428,8 @@ namespace Support
 
     public class SingletonHolder0612
     {
-        public static string GetText(Model.JsonClass.BelratorSelector model) => model.type;
-        public static string GetValue(Model.JsonClass.BelratorSelector model) => model.type;
+        public static string GetText(Model.Web_Query.BelratorSelector model) => System.Convert.ToString(model.type);
+        public static string GetValue(Model.Web_Query.BelratorSelector model) => System.Convert.ToString(model.type);
     }
 
     public class SingletonHolder0613
@@ -532,19 +438,9 @@ namespace Support
         public static string GetValue(Model.Web_Query.Query_DispathBillSet db) => db.BillDate_End;
     }
 
-    public class SingletonHolder0615
-    {
-        public static void SetValue(Model.JsonClass.GetIncomeStatementReport model, string value) => model.ShowZero = value;
-    }
-
     public class SingletonHolder0626
     {
         public static string GetCustomerCode(Model.BelratorUpdateCustomerObject cus) => cus.btypeno;
-    }
-
-    public class SingletonHolder0634
-    {
-        public static string GetValue(Model.JsonClass.GetStockAreaReportRootObject m) => m.CTMType;
     }
 
     public class SingletonHolder0636
@@ -599,17 +495,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.BillBodyGetPTypeSerialObject m) => m.SalesOrderIDs;
     }
 
-    public class SingletonHolder0713
-    {
-        public static void Execute(System.AppDomain domain, System.ResolveEventHandler handler) => domain.ResourceResolve += handler;
-        public static string Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string cycle) => ((DBUtility.WEBEditionName.ERPV3DravoZo_98_3)edition).GetPromoCycle(cycle);
-    }
-
-    public class SingletonHolder0752
-    {
-        public static string GetValue(Model.JsonClass.GetAuditBillQty model) => model.EndDate;
-    }
-
     public class SingletonHolder0753
     {
         public static object GetPageIndex(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.PageIndex;
@@ -632,11 +517,6 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.BillType;
     }
 
-    public class SingletonHolder0775
-    {
-        public static string Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string cycle) => ((DBUtility.WEBEditionName.DraviDexV40)edition).GetPromoCycle(cycle);
-    }
-
     public class SingletonHolder078
     {
         public static void Set(Model.JsonClass.GetBTypeDaySaleModel back, string value) => back.StoreID = value;
@@ -645,8 +525,8 @@ namespace Support
 
     public class SingletonHolder0782
     {
-        public static void Assign(Model.Belrator_UpimageDetaModel model, string value) => model.Type = value;
-        public static void Set(Model.Belrator_UpimageDetaModel model, string value) => model.Type = value;
+        public static void Assign(Model.Belrator_UpimageDetaModel model, string value) => model.bTypeid = value;
+        public static void Set(Model.Belrator_UpimageDetaModel model, string value) => model.bTypeid = value;
         public static Dictionary<string, object> Invoke() => new Dictionary<string, object>();
     }
 
@@ -654,11 +534,6 @@ namespace Support
     {
         public static Model.Belrator_UpimageModel Create() => new Model.Belrator_UpimageModel();
         public static Model.Belrator_UpimageModel CreateModel() => new Model.Belrator_UpimageModel();
-    }
-
-    public class SingletonHolder0792
-    {
-        public static System.DateTime GetDate(Model.JsonClass.GetBillCodeModel model) => System.Convert.ToDateTime(model.BillDate);
     }
 
     public class SingletonHolder0796
