@@ -410,6 +410,7 @@ namespace Model
             public string UncheckedColor_User { get; set; }
             public string userid { get; set; }
             public string ZhiDanRen { get; set; }
+            public string Mobiles { get; set; }
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ namespace Model.JsonClass
         public string tokenID { get; set; }
         public string UnitID { get; set; }
         public string userCode { get; set; }
+        public string VoucherType { get; set; }
         public RegisterModel register { get; set; }
     }
 }

@@ -21,6 +21,7 @@ namespace Model.JsonClass
             public GrspOrderBillMasterModel grspOrderBillMaster { get; set; }
             public PayProjectInfoModel PayProjectInfo { get; set; }
             public string userid { get; set; }
+            public string DbName { get; set; }
 
             public class DataModel
             {

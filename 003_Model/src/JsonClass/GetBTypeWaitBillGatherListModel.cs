@@ -33,6 +33,7 @@ namespace Model.JsonClass
         public string UserID { get; set; }
         public string Username { get; set; }
         public string WerehouseId { get; set; }
+        public string OrderType { get; set; }
 
         public class QueryModel
         {

@@ -8,5 +8,6 @@ namespace Model.JsonClass
         public string EndDate { get; set; }
         public string Marker023 { get; set; }
         public string SignType { get; set; }
+        public string DbName { get; set; }
     }
 }

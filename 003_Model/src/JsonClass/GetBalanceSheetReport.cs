@@ -9,5 +9,7 @@ namespace Model.JsonClass
         public string ShowZero { get; set; }
         public string SubjectLevel { get; set; }
         public string Token034 { get; set; }
+        public string DbName { get; set; }
+        public string ShowType { get; set; }
     }
 }

@@ -18,6 +18,7 @@ namespace Model.JsonClass
         public string UserName { get; set; }
         public string year { get; set; }
         public string YEAR { get; set; }
+        public string MY { get; set; }
 
         public class CostReportModel
         {

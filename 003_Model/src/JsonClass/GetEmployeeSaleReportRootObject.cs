@@ -13,6 +13,8 @@ namespace Model.JsonClass
         public string ReportFieldReader { get; set; }
         public string StatWay { get; set; }
         public string TopNum { get; set; }
+        public string DbName { get; set; }
+        public string StockID { get; set; }
 
         public class DataModel
         {

@@ -4,5 +4,6 @@ namespace Model.JsonClass
     {
         public string EditionName { get; set; }
         public string FunctionID { get; set; }
+        public string DbName { get; set; }
     }
 }

@@ -24,6 +24,7 @@ namespace Model.JsonClass
         public string Marker038 { get; set; }
         public string property1s { get; set; }
         public string PTypeID { get; set; }
+        public string GType { get; set; }
         public string ActivityId { get; set; }
         public string ApiDataFill_V1 { get; set; }
 

@@ -10,5 +10,8 @@ namespace Model.JsonClass
         public string Marker113 { get; set; }
         public string ShowZero { get; set; }
         public string SubjectType { get; set; }
+        public string DbName { get; set; }
+        public string ShowType { get; set; }
+        public string UserCode { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace Model.JsonClass
     {
         public string BillID { get; set; }
         public string EditionName { get; set; }
+        public string DbName { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace Model.JsonClass
     {
         public string BillHeadJson { get; set; }
         public string EditionName { get; set; }
+        public string DbName { get; set; }
     }
 }

@@ -37,5 +37,6 @@ namespace Model.JsonClass
         public string Type { get; set; }
         public string UserID { get; set; }
         public string WaitOrgType { get; set; }
+        public string DbName { get; set; }
     }
 }

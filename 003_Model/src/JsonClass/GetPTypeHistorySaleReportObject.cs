@@ -21,6 +21,7 @@ namespace Model.JsonClass
         public string SaleNo { get; set; }
         public string TransactionType { get; set; }
         public string UserID { get; set; }
+        public string DbName { get; set; }
 
         public class DataModel
         {

@@ -19,6 +19,7 @@ namespace Model.JsonClass
         public string UScan04 { get; set; }
         public string UScan05 { get; set; }
         public string Uscan99name { get; set; }
+        public string DbName { get; set; }
 
         public class DataModel
         {

@@ -6,5 +6,6 @@ namespace Model.JsonClass
         public string SignDate { get; set; }
         public string SignID { get; set; }
         public string StrNo { get; set; }
+        public string DbName { get; set; }
     }
 }

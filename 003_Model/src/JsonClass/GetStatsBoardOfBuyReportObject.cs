@@ -30,6 +30,7 @@ namespace Model.JsonClass
         public string UserID { get; set; }
         public string Verifycode { get; set; }
         public int 玩家权限id { get; set; }
+        public string ClassIds { get; set; }
 
         public class LoginInfoModel
         {

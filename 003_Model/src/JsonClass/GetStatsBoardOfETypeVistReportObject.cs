@@ -8,5 +8,6 @@ namespace Model.JsonClass
         public string OrgId { get; set; }
         public string Period { get; set; }
         public string SmallAreaList { get; set; }
+        public string DbName { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace Model.JsonClass
         public string PageNumber { get; set; }
         public string RequestFrom { get; set; }
         public string Token009 { get; set; }
+        public string DbName { get; set; }
         public string Goods { get; set; }
         public string GoodsIds { get; set; }
         public string GoodsTypeStyleId { get; set; }

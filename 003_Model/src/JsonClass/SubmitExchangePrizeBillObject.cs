@@ -8,6 +8,8 @@ namespace Model.JsonClass
         public string RegBill { get; set; }
         public string state { get; set; }
         public string UserID { get; set; }
+        public System.Collections.IList Codes { get; set; }
+        public string DbName { get; set; }
         public ExchangePrizeBill Bill { get; set; }
     }
 }

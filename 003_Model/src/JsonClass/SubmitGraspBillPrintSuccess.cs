@@ -10,5 +10,6 @@ namespace Model.JsonClass
         public string OperatingType { get; set; }
         public string truck { get; set; }
         public string truckno { get; set; }
+        public string DbName { get; set; }
     }
 }

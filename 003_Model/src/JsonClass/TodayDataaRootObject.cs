@@ -12,5 +12,6 @@ namespace Model.JsonClass
         public string UserID { get; set; }
         public string WFB001 { get; set; }
         public string WFB013 { get; set; }
+        public string DbName { get; set; }
     }
 }

@@ -18,6 +18,7 @@ namespace Model.JsonClass
         public string UnitCode { get; set; }
         public string UnitID { get; set; }
         public string UnitId { get; set; }
+        public string Extra { get; set; }
 
         public class BarCodeListItem
         {
