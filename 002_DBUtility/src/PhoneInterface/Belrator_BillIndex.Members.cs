@@ -6,6 +6,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.IO;
 using System.Text;
+using Model.JsonClass;
 
 namespace DBUtility.PhoneInterface
 {
