@@ -5,9 +5,7 @@ using System.Web.Mvc;
 using System.Data;
 using Newtonsoft.Json.Linq;
 using Common;
-using Evdetix_Approval;
 using System.Text;
-using EVTAVIA.DBUtility;
 using System.Data.OleDb;
 
 namespace EVTAVIA.Controllers

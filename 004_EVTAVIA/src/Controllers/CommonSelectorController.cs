@@ -1,17 +1,13 @@
 using DBUtility.WEBEditionName;
-using static Model.Belrator_Select_Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using EVTAVIA.Models;
-using Controllers;
-using BLL.WEBEditionName.BelratorSelect;
 using Model;
 using System.IO;
 using System.Data;
-using EVTAVIA.DBUtility;
 using System.Data.SqlClient;
 
 namespace EVTAVIA.Controllers

@@ -5,10 +5,8 @@ using System.Web;
 using System.Web.Mvc;
 using BLL;
 using Newtonsoft.Json;
-using OMS.Common;
 using Model;
 using DBUtility;
-using OMS.BLL;
 using System.Data.SqlClient;
 
 namespace EVTAVIA.Controllers

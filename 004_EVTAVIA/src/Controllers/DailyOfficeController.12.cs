@@ -1,20 +1,13 @@
 using DBUtility;
 using Model;
 using static Model.Daily;
-using static Model.Web_Query;
-using Model.EntityModel;
-using Model.Node;
+using Model.Web_Query;
 using Newtonsoft.Json;
-using OMS.BLL.Client;
-using OMS.BLL.Web_System;
 using System;
 using System.Data;
 using System.Linq;
 using System.Web.Configuration;
 using System.Web.Mvc;
-using EVTAVIA.BLL;
-using EVTAVIA.BLL.Web_System;
-using EVTAVIA.Common;
 
 namespace EVTAVIA.Controllers
 {

@@ -8,7 +8,6 @@ using BLL;
 using System.Data;
 using NPOI.HSSF.UserModel;
 using Newtonsoft.Json;
-using WLTGJ.Common;
 namespace EVTAVIA.Controllers
 {
     public partial class DailyOfficeController : BaseController

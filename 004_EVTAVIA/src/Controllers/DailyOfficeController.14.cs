@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using Model;
-using static Model.Web_Query;
+using Model.Web_Query;
 using WlgjCommon;
 using BLL;
 using DBUtility;
@@ -13,9 +13,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.Util;
-using EVTAVIA.Controllers.Common;
-using EVTAVIA.Controllers.Other;
-using ClassLibraryMD.OMS;
 
 
 

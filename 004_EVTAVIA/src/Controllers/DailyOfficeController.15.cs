@@ -14,7 +14,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using DBUtility;
-using WlgjCommon.OfficeAutomation;
 using System.Data.Linq;
 
 namespace EVTAVIA.Controllers

@@ -1,11 +1,6 @@
-using Model.DailyOffice;
-using Model.ODLAddress;
-using Model.WorkPlan;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using ODL.DAL;
-using ODL.DBUtility;
 using System;
 using System.Data;
 using System.IO;
@@ -15,21 +10,11 @@ using System.Web;
 using System.Web.Mvc;
 using BaseHash;
 using System.Web.SessionState;
-using ODL.BLL;
-using EVTAVIA.Models.Build;
-using Document.BLL;
 using System.Dynamic;
 using System.Runtime.Serialization.Json;
 using DBUtility;
-using EVTAVIA.Models.cumstomEdit;
-using BLL.WorkPlanBLL;
-using Model.AccessConfigs;
-using BLL.AccessConfigs;
-using EVTAVIA.WebServiceInterface;
 using System.Security.Cryptography;
-using static EVTAVIA.ConfigHelper;
 using System.ServiceModel;
-using EVTAVIA.Models.CustomProject;
 using Singletons;
 
 namespace EVTAVIA.Controllers

@@ -1,17 +1,11 @@
 using BLL;
 using DBUtility;
-using Model.Sys;
 using Newtonsoft.Json;
-using Oms2._0.Models;
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
-using EVTAVIA.Common;
-using EVTAVIA.DBUtility;
-using EVTAVIA.Model;
-using EVTAVIA.Model.WB;
 
 
 namespace EVTAVIA.Controllers

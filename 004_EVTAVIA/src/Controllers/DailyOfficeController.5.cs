@@ -6,15 +6,9 @@ using System.Web.Mvc;
 using WlgjCommon;
 using Newtonsoft.Json;
 using Model;
-using Model.Sys;
-using Model.Pager;
-using Model.Business;
-using Model.Shared;
-using Model.Query;
 using DBUtility;
 using System.IO;
 using Newtonsoft.Json.Linq;
-using Model.OA.Entity;
 using System.Xml.Linq;
 using System.Web;
 

@@ -7,8 +7,6 @@ namespace EVTAVIA.Controllers
 
     using BLL;
     using Model;
-    using EVTAVIA.Commons;
-    using EVTAVIA.Commons.AndroidXGPush;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
 

@@ -1,7 +1,7 @@
 using BLL;
 using DBUtility;
 using Model;
-using static Model.Web_Query;
+using Model.Web_Query;
 using Newtonsoft.Json;
 using System;
 using System.Data;
@@ -9,9 +9,7 @@ using System.Data.SqlTypes;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using EVTAVIA.Filters;
 using EVTAVIA.Models;
-using EVTAVIA.Utility;
 
 namespace EVTAVIA.Controllers
 {

@@ -1,32 +1,14 @@
 using Model;
-using static Model.Web_Query;
-using BLL.MD;
-using Model.Common_Query;
-using Model.OA;
+using Model.Web_Query;
 using System;
 using System.Data;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using WlgjCommon;
-using BLL.ProjectMaterial;
-using Model.Project;
-using Model.ProjectMaterial;
-using BLL.CRM;
-using Model.ThirdPart;
 
 using Newtonsoft.Json.Linq;
 using ICSharpCode.SharpZipLib.Zip;
-using Model.KQ;
-using Model.QW;
-using Model.Cbb;
-using BLL.Cbb;
-using Model.Cbb.Query;
-using BLL.MD.OA;
-using BLL.MD.OA.UserBasicInfo;
-using BLL.Cbb.Organization.Employee;
-using BLL.Cbb.Organization;
-using Model.Cbb.Organization;
 
 namespace EVTAVIA.Controllers
 {

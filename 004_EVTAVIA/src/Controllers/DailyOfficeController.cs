@@ -5,9 +5,7 @@ using System.Web.Mvc;
 using BLL;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using EVTAVIA.DBUtility;
 using ClassLibraryMD;
-using EVTAVIA.Entity.Common;
 
 namespace EVTAVIA.Controllers
 {

@@ -7,8 +7,6 @@ using System.IO;
 using System.Web.UI;
 using Model;
 using BLL;
-using ZFine.Common;
-using WLTGJ.Common;
 using System.Security.Cryptography;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

@@ -4,8 +4,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.IO;
 using System.Globalization;
-using WLTGJ.BLL;
-using WLTGJ.Common;
 
 using System.Data;
 using WLTGJ.DBUtility;

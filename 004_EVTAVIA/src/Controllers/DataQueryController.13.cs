@@ -7,7 +7,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
-using EVTAVIA.DBUtility;
 namespace EVTAVIA.Controllers
 {
     public partial class DataQueryController : BaseController

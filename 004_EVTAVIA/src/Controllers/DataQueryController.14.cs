@@ -1,5 +1,3 @@
-using BLL.BaseHash;
-using Model.BaseHash;
 using WLTGJ.DBUtility;
 using System;
 using System.Data;

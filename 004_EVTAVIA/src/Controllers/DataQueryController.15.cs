@@ -8,8 +8,6 @@ using System.Web.Security;
 using System.IO;
 using System.Web.Script.Serialization;
 using EVTAVIA.Controllers;
-using Utility.Util.EasyUIJson;
-using BLL.DataStatistics;
 
 namespace EVTAVIA.Controllers
 {

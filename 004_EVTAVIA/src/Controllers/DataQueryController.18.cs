@@ -5,8 +5,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.UI.WebControls;
 using DBUtility;
-using WlgjCommon.Extensions;
-using WlgjCommon.Common.Ajax;
 
 namespace EVTAVIA.Controllers
 {

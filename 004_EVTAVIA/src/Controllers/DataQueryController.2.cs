@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
-using EVTAVIA.DBUtility;
 namespace EVTAVIA.Controllers
 {
      public partial class DataQueryController : BaseController

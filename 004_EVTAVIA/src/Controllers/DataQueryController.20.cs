@@ -7,7 +7,6 @@ using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using Newtonsoft.Json;
 using BLL;
-using EVTAVIA.Common;
 using Singletons;
 
 namespace EVTAVIA.Controllers

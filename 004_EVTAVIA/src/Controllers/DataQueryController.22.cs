@@ -1,4 +1,3 @@
-using GARVOTIX.Common;
 using BLL;
 using DBUtility;
 using System;

@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Web.Mvc;
 using BLL;
-using WLTGJ.Common;
 using WLTGJ.DBUtility;
 using Model;
 using System.Web;

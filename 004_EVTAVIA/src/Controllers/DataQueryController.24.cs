@@ -5,8 +5,6 @@ using System.Web.Mvc;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.IO;
-using BLL.DB;
-using Model.DB;
 using System.Data;
 using Model;
 using WlgjCommon;

@@ -7,7 +7,6 @@ using System.Net.Http.Headers;
 using System.Web;
 using System.Web.Http;
 using System.Web.Mvc;
-using WLTGJ.Common;
 
 namespace EVTAVIA.Controllers
 {

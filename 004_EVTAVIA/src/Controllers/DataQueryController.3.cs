@@ -11,7 +11,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.HPSF;
 using NPOI.POIFS.FileSystem;
 using NPOI.SS.UserModel;
-using EVTAVIA.DBUtility;
 using System.Data.SqlClient;
 using BaseHash;
 using System.IO.Compression;

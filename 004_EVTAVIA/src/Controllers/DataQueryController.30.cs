@@ -1,20 +1,14 @@
-using Model.Common;
 using System;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Data;
-using WLTGJ.util;
-using Model.OtherModel;
 using Newtonsoft.Json;
-using Model.ReqModel;
 using Model;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Web.Configuration;
-using OMS;
 using Newtonsoft.Json.Linq;
-using WLTGJ.Common;
 
 namespace EVTAVIA.Controllers
 {

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using Newtonsoft.Json;
 using Model;
-using static Model.Web_Query;
+using Model.Web_Query;
 using BLL;
 using DBUtility;
 using System.Xml.XPath;
@@ -14,12 +14,7 @@ using System.Web;
 using System.Net.Http;
 using System.ServiceModel.Channels;
 using System.Net.Http.Headers;
-using Model.ClsDto;
-using Model.Table_Maintenance;
-using Model.Orders;
-using Model.DataLog;
 using Newtonsoft.Json.Linq;
-using Model.OMSModels;
 
 namespace EVTAVIA.Controllers
 {

@@ -3,13 +3,9 @@ using System.Data;
 using System.Web;
 using System.Web.Mvc;
 using Model;
-using Maticsoft.Common;
 using BLL;
 using DBUtility;
 using System.Collections.Specialized;
-using WLTGJ.Common;
-using WlgjCommon.FilterModel;
-using ClassLibraryMD.Utility;
 using System.Text;
 
 

@@ -3,13 +3,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using Model;
-using Model.ManageModel;
-using Model.SPResult;
-using Model.SPModel;
-using static Model.Web_Query;
-using Model.Web_Report;
-using BLL.Tools;
-using Utility;
+using Model.Web_Query;
 using System.Data;
 
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.Mvc;
-using DotNet.Utilities;
 using Common;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -12,13 +11,10 @@ using System.Data;
 using Model;
 using BLL;
 using Newtonsoft.Json;
-using OMS.Security;
 
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Newtonsoft.Json.Linq;
-using OMS.WebServer;
-using EVTAVIA.DBUtility;
 
 namespace EVTAVIA.Controllers
 {

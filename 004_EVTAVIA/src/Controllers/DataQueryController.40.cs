@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using BLL.Interface;
-using Fast.Common;
 using Model.JsonClass;
 
 namespace EVTAVIA.Controllers

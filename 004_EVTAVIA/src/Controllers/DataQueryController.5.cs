@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Data;
 using WLTGJ.DBUtility;
-using WLTGJ.BLL;
 
 namespace EVTAVIA.Controllers
 {

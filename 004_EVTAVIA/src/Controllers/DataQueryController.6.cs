@@ -1,4 +1,3 @@
-using BLL.DataQuery;
 using DBUtility;
 using Model;
 using NPOI.HSSF.UserModel;

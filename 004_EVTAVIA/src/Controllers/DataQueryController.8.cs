@@ -7,7 +7,6 @@ using System.Web.Script.Serialization;
 
 using Common;
 using DBUtility;
-using SPMS;
 using Newtonsoft.Json;
 using WlgjCommon;
 

@@ -8,7 +8,6 @@ using System.Data;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
-using EVTAVIA.DBUtility;
 using NPOI.SS.Util;
 
 

@@ -1,4 +1,4 @@
-using static Model.Web_Query;
+using Model.Web_Query;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Singletons;

@@ -6,7 +6,6 @@ using WLTGJ.DBUtility;
 using System.Web.Security;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using WLTGJ.Model;
 
 namespace EVTAVIA.Controllers
 {

@@ -1,5 +1,3 @@
-using BLL.SuperMarket;
-using WlgjClass.AppClass;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,10 +12,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Model;
 using System.Data.OleDb;
-using DBUtility.WEBEditionName.UserClass;
 using Microsoft.VisualBasic.CompilerServices;
-using BLL.PubClass;
-using Model.Json;
 using Newtonsoft.Json.Linq;
 
 namespace EVTAVIA.Controllers

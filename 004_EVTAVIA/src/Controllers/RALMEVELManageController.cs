@@ -3,15 +3,11 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using EVTAVIA.Model;
-using EVTAVIA.BLL;
-using EVTAVIA.DBUtility;
 using Newtonsoft.Json;
 using Microsoft.VisualBasic;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.IO;
-using EVTAVIA.Common;
 using NPOI.HSSF.Util;
 
 

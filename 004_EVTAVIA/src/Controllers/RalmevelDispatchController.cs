@@ -10,8 +10,6 @@ using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 
-using RalmevelPublic;
-using OMS_Web.Public;
 namespace EVTAVIA.Controllers
 {
     public partial class RalmevelDispatchController : BaseController

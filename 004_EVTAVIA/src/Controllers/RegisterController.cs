@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net.Http.Headers;
 using System.Web;
 using System.Xml;
-using EVTAVIA.DBUtility;
 using System.Web.Mvc;
 using System.Data;
 using Newtonsoft.Json;

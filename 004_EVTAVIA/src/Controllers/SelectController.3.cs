@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using static Model.Web_Query;
+using Model.Web_Query;
 using Newtonsoft.Json;
 using System;
 using System.Data;

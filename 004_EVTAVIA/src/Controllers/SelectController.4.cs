@@ -1,9 +1,8 @@
 using System;
 using System.Web.Mvc;
 using DBUtility;
-using static Model.Web_Query;
+using Model.Web_Query;
 using Newtonsoft.Json;
-using Tool;
 
 namespace EVTAVIA.Controllers
 {

@@ -7,10 +7,8 @@ using Model;
 using System.Web;
 using System.Web.SessionState;
 using DBUtility;
-using WlgjCommon.WLDAlert;
 using System.Data.SqlClient;
 using WlgjCommon;
-using WlgjCommon.UploadFile;
 using ClassLibraryMD;
 namespace EVTAVIA.Controllers
 {

@@ -12,7 +12,7 @@ using System.Web.UI.WebControls.WebParts;
 using Newtonsoft.Json;
 using EVTAVIA.Models;
 using System.Net.Http;
-using static Model.Web_Query;
+using Model.Web_Query;
 using DBUtility;
 
 namespace EVTAVIA.Controllers

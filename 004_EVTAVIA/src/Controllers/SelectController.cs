@@ -6,8 +6,6 @@ using System.Web.Mvc;
 using Helpers;
 using Model;
 using Newtonsoft.Json;
-using EVTAVIA.Communal;
-using EVTAVIA.Communal.Filters;
 using ProjectDataBll = Model.GetProjectDataBll;
 
 namespace EVTAVIA.Controllers

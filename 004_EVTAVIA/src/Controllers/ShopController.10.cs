@@ -1,11 +1,8 @@
 using System;
 using System.Web;
 using System.Web.Mvc;
-using EVTAVIA.Common;
-using Model.OMS;
 using System.Data;
 using System.Runtime.Serialization.Json;
-using Model.Comm;
 using Newtonsoft.Json;
 using WlgjCommon;
 using DBUtility;

@@ -6,8 +6,6 @@ using Model;
 using BLL;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
-using OMS.Common;
-using WLTGJ.Util;
 
 namespace EVTAVIA.Controllers
 {

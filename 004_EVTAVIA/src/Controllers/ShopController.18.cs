@@ -1,5 +1,4 @@
 using Model;
-using Model.Return;
 using Newtonsoft.Json;
 using System;
 using System.Linq;
@@ -7,7 +6,6 @@ using System.Web;
 
 using System.Web.Mvc;
 using BLL;
-using EVTAVIA.Util;
 using WlgjCommon;
 using System.Data;
 using ClassLibraryMD;

@@ -2,9 +2,7 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 using System.Data;
-using Model.Common;
 using Model;
-using Utility;
 
 namespace EVTAVIA.Controllers
 {

@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using EVTAVIA.Code;
 using System.Web.Mvc;
 using System.Data.OleDb;
 using Newtonsoft.Json;

@@ -8,7 +8,6 @@ using BLL;
 using System.Web.Configuration;
 using System.IO;
 using System.Data.SqlClient;
-using WaterProofApp.App_Code;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

@@ -9,7 +9,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.Util;
 using System.IO;
-using Utils;
 
 namespace EVTAVIA.Controllers
 {

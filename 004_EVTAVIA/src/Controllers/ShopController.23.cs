@@ -1,10 +1,8 @@
 using System.Data;
 using System.Web.Mvc;
 using DBUtility;
-using Model.Page;
 using EVTAVIA;
 using WlgjCommon;
-using WlgjCommon.Extention;
 using System;
 
 namespace EVTAVIA.Controllers

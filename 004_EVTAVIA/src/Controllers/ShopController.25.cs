@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Web.Mvc;
 
-using EVTAVIA.BLL;
-using EVTAVIA.Common;
-using EVTAVIA.Model;
 
 namespace EVTAVIA.Controllers
 {

@@ -1,13 +1,6 @@
 using BLL;
-using BLL.Common;
-using BLL.Enum;
-using BLL.Handler;
-using BLL.OldModel;
-using BLL.Subsystem;
 using DBUtility;
 using Model;
-using Model.ReqModel;
-using Model.WebResponseModel;
 using System;
 using System.Data;
 using System.Data.OleDb;

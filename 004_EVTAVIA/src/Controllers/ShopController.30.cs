@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.Mvc;
 using Newtonsoft.Json;
 using System.Data;
-using System.Web.Mvc.Filters;
 using System.Text;
 using BLL;
 using System.Web.UI.WebControls;

@@ -1,6 +1,5 @@
 using BLL;
 using Model;
-using OMS.Controllers;
 using System;
 using System.Data;
 using System.Linq;

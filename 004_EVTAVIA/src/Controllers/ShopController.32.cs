@@ -4,11 +4,9 @@ using System.Web.Mvc;
 using BLL;
 using DBUtility;
 using WlgjCommon;
-using ClassLibraryMD.xJsonHelper;
 using Model;
 using System.Data.SqlClient;
 using System.Web.Script.Serialization;
-using WlgjCommon.ExcelHelper;
 
 namespace EVTAVIA.Controllers
 {

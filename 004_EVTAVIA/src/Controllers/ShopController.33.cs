@@ -5,15 +5,10 @@ using System.Web.UI.WebControls;
 
 using System.Net.Http;
 using Model;
-using Model.DataTableModel;
 
 using BLL;
-using OMS.Common;
-using ComFuncCS;
 using System.Data;
 using System.Web.Mvc;
-using BLL.OMS.Order;
-using BLL.ThirdParty.MD;
 using Newtonsoft.Json;
 
 using ClassLibraryMD;

@@ -12,8 +12,6 @@ using Newtonsoft.Json.Linq;
 using System.Net.Http.Headers;
 using System.Net.Http;
 using System.Runtime.Serialization.Json;
-using OMS;
-using WLTGJ.ViewModel;
 using Singletons;
 using DBUtility;
 

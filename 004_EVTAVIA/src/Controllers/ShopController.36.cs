@@ -1,11 +1,9 @@
-using Model.Entities;
 using Newtonsoft.Json;
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
-using WLTGJ.App_Start;
 using WlgjCommon;
 
 namespace EVTAVIA.Controllers

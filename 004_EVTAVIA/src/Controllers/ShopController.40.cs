@@ -4,9 +4,7 @@ using System.Web.Mvc;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using EVTAVIA.Common;
-using Model.Ralmevel;
-using static Model.Web_Query;
+using Model.Web_Query;
 using System.Data;
 
 namespace EVTAVIA.Controllers

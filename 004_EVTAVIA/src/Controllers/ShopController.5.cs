@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.Security;
 using System.Web.Mvc;
 using System.Data;
-using EVTAVIA.DBUtility;
 using BLL;
 using Newtonsoft.Json.Linq;
 

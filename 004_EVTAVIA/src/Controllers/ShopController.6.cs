@@ -8,17 +8,14 @@ using Model;
 using BLL;
 using Common;
 using DBUtility;
-using SelfSerivceMachine.Common;
 
 
 using System.Data;
 using Newtonsoft.Json;
 using System.Data.OleDb;
-using OMS_MVC.App_Start;
 using Newtonsoft.Json.Linq;
 
 using BaseHash;
-using OMS_MVC.Util;
 using Singletons;
 
 

@@ -8,15 +8,7 @@ using System.Web.Script.Serialization;
 using System.Web.Security;
 using Newtonsoft.Json.Linq;
 using EVTAVIA.Models;
-using EVTAVIA.Result;
-using EVTAVIA.Util;
-using EVTAVIA.filter;
-using Model.HXinterface;
-using EVTAVIA.Util.HXinterface;
 using Model;
-using Model.third;
-using EVTAVIA.Util.third;
-using WLGJ;
 using DBUtility;
 
 namespace EVTAVIA.Controllers

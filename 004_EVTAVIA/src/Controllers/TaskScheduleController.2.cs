@@ -9,7 +9,6 @@ using BLL;
 using DBUtility;
 using System.Data.SqlClient;
 using EVTAVIA.Models;
-using ClassLibrary1;
 using Singletons;
 
 

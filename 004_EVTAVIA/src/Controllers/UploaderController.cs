@@ -5,16 +5,11 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using WLTGJ.Util;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 using System.IO;
 using System.Web.Mvc;
-using MileVo.Common.Helper;
 using System.Drawing.Imaging;
-using WLTGJ.util;
-using WLTGJ.Areas.ASA.Entity;
-using MileVo.Common.util;
 
 namespace EVTAVIA.Controllers
 {

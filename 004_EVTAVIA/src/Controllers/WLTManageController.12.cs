@@ -13,8 +13,6 @@ using System.Text;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Security;
-using Utils;
-using Utils.Common.Extention;
 using WlgjCommon;
 
 namespace EVTAVIA.Controllers

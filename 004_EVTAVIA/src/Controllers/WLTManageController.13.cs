@@ -5,7 +5,6 @@ using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using ClassLibraryMD;
 using BLL;
-using Model.EntityModel;
 using DBUtility;
 using System.Data;
 using System.Text;

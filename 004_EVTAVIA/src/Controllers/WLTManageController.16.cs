@@ -1,7 +1,3 @@
-using BLL.KQSystem;
-using BLL.WLTGJ;
-using Model.KQSystem;
-using Model.WLTGJ;
 using DBUtility;
 using Newtonsoft.Json;
 using Model;

@@ -3,8 +3,6 @@ using System.Data;
 using System.Web;
 using System.Web.Mvc;
 using WLTGJ.DBUtility;
-using WLTGJ.BLL.Web;
-using WLTGJ.Model;
 using Newtonsoft.Json;
 
 namespace EVTAVIA.Controllers

@@ -1,15 +1,11 @@
 using BLL;
-using DBHelperSQLV3;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using Passport;
 using System;
 using System.Data;
 using System.Runtime.Remoting.Messaging;
 using System.Web;
 using System.Web.Mvc;
-using EVTAVIA.BLL;
-using EVTAVIA.DALL;
 using EVTAVIA.Models;
 using WlgjCommon;
 namespace EVTAVIA.Controllers

@@ -12,7 +12,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.XSSF.Util;
 using NPOI.SS.Util;
 using NPOI.POIFS.FileSystem;
-using Model.Other;
 
 namespace EVTAVIA.Controllers
 {

@@ -1,13 +1,6 @@
-using BLL.ProductionOperation;
 using DBUtility;
-using Model.Manage;
-using Model.ProductionOpration;
-using Model.ProductionOrder;
-using Model.Sales;
-using Model.TransportationManagement;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
-using Telvovo.OAS.WebLibrary.Controllers;
 using System.CodeDom.Compiler;
 using System.Data;
 using System.Web.Mvc;

@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Mvc;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using WLTGJ.models;
 using WlgjCommon;
 using System.Web.Security;
 using BaseHash;

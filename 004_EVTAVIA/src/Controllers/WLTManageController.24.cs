@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using System;
 using System.Web.Mvc;
 using WlgjCommon;
-using ZP.Controll;
 
 namespace EVTAVIA.Controllers
 {

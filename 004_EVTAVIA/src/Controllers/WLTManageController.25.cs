@@ -3,14 +3,9 @@ using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using System.IO.Ports;
-using WLTGJ.Common;
-using Dratanor.BLL;
-using Dratanor.Model;
 using System.Data;
 using NPOI.SS.Formula.Functions;
 using NPOI.HSSF.Util;
-using Dratanor.DBUtility;
-using Dratanor.Util;
 /// <summary>
 /// 我来通的后台管理
 /// </summary>

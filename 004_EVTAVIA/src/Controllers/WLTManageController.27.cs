@@ -6,7 +6,6 @@ using Model;
 using DBUtility;
 using System.Data;
 using Newtonsoft.Json;
-using EVTAVIA.DBUtility;
 using ClassLibraryMD;
 
 

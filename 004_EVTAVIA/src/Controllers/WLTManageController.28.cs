@@ -1,5 +1,4 @@
 using BLL;
-using BLL.Comment;
 using Model;
 using System;
 using System.Data;

@@ -2,19 +2,10 @@ using Newtonsoft.Json.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Net.Mail;
-using OMS.Common;
 using ClassLibraryMD;
 using NPOI.HSSF.UserModel;
-using BLL_OMS.TaoBao;
 using System.Web.Script.Serialization;
-using OMSModel.ApiModel;
-using BLL_OMS.Common;
-using OMSModel;
 using EVTAVIA.Models;
-using EVTAVIA.Models.SubordinateSystemModel;
-using OMS.Task.SubordinateSystem;
-using OMS.Task.ChangeOrder_Task;
-using OMS.BLL.Message;
 
 namespace EVTAVIA.Controllers
 {

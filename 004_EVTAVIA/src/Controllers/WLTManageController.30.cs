@@ -3,14 +3,10 @@ using System.Web;
 using System.Web.Mvc;
 using EVTAVIA.Models;
 using WLTGJ.DBUtility;
-using WLTGJ.Helpers;
-using OMS.Common;
 using WlgjCommon;
 using System.Web.UI.WebControls;
 using System.Web.UI;
-using OMS.Common.NPOI;
 using NPOI.SS.UserModel;
-using OMS.Common.NPOI.BuildExcel;
 using NPOI.XSSF.UserModel;
 using NPOI.HPSF;
 

@@ -3,12 +3,8 @@ using System.Web.Mvc;
 using WlgjCommon;
 using System.Data;
 using System.Data.SqlClient;
-using OMS.BLL;
 using EVTAVIA;
-using WLTGJ.BLL;
 using WLTGJ.DBUtility;
-using WLTGJ.Common;
-using WLTGJ.Model;
 
 
 namespace EVTAVIA.Controllers

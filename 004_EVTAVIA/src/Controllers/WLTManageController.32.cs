@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Web.Mvc;
-using OMS.Code;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.IO;
@@ -10,7 +9,6 @@ using System.Web.UI;
 using NPOI.HSSF.Util;
 using NPOI.POIFS.FileSystem;
 using DBUtility;
-using CommonHelper;
 using Newtonsoft.Json;
 using System.Runtime.Serialization.Json;
 using ICSharpCode.SharpZipLib.Zip;

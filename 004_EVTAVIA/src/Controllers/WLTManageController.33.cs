@@ -4,31 +4,13 @@ using System.Linq;
 using System.Net.Http;
 using System.Web;
 using System.Web.Mvc;
-using WXJH.Common;
 using DBUtility;
 using WlgjCommon;
 using Newtonsoft.Json.Linq;
 using System.IO;
 using System.Text;
-using BLL.Activity;
-using BLL.Pending;
-using Model.Activity;
-using Model.Admin.Roles;
-using Model.AdvEnum.PropertyEnum;
-using BLL.AdvEnum.PropertyEnum;
-using Model.AdminMenu;
-using Model.Common;
-using BLL.Common;
 using System.Data.SqlClient;
-using BLL.Order;
-using Model.Order;
-using Model.Finance;
-using BLL.Finance;
 using Newtonsoft.Json;
-using EVTAVIA.UI;
-using BLL.WEBEditionName;
-using Model.Common.Area;
-using BLL.Common.Area;
 
 namespace EVTAVIA.Controllers
 {

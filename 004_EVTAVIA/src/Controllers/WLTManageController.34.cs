@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;  
 using System.Web.Mvc; 
-using Model.ResultModel;
 using System.Web;
 using System.IO;
 
@@ -10,23 +9,15 @@ using System.Net.Http;
 using System.ServiceModel.Security;
 using Newtonsoft.Json;
 using Microsoft.VisualBasic; 
-using Model.Other;
-using Model.WLTGJ.ResultModel;
-using Model.WLTGJ;
 using System.Data.SqlClient;
-using WLTGJ.Common;
-using IXDEBEX.ApiService;
-using System.Data.Entity;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
-using WLTGJ.Common.JiGuangPush;
 using Newtonsoft.Json.Converters;
 
 using DBUtility;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Resources;
 using Model;
-using GALVAREX.Common.MyTimers;  
 
 
 

@@ -3,22 +3,13 @@ using System.Web.Mvc;
 using System.Data;
 using System.IO;
 using System.Web;
-using Model.wlt.Request;
-using Model.wlt.Response;
 using Model;
-using Model.wlt;
-using BLL.wlt;
 using DBUtility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using Model.WltMd;
-using BLL.WltMd;
-using WLTGJ.Business;
-using WLTGJ.MessageModel.WltSocketMessage;
 using System.Web.Script.Serialization;
 using WlgjCommon;
 using static System.Net.Mime.MediaTypeNames;
-using WLTGJ.BusinessLayer;
 
 namespace EVTAVIA.Controllers
 {

@@ -9,25 +9,9 @@ using System.Data.SqlClient;
 using DBUtility.WEBEditionName;
 using WlgjCommon;
 using DBUtility;
-using BLL.WLT_OfficeMonthLog_BAL;
-using BLL.SingleTableCURDByConfig.WebUided;
-using BLL.GridResultUIModerController;
-using BLL.CrossTable.Table;
-using BLL.SingleTableCURDByConfig.ButtonCanDo;
-using BLL.ConcreteClass_1.NotMetaTable;
-using BLL.ConcreteClass_1.MetaTable_View;
-using BLL.ConcreteClass_1.MetaTable_Insert;
-using BLL.ConcreteClass_1.MetaTable_Update;
-using BLL.ConcreteClass_1.MetaTable_Delete;
-using MilaNix.BPM.IBLL;
-using MilaNix.BPM.BLL;
-using MilaNix.BPM.ServiceProven;
 using Model;
-using BLL.ConcreteClass_1.MetaTable_Excel_Insert;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using WebDataModel;
-using BLL.CrossTable.PageEvent;
 
 namespace EVTAVIA.Controllers
 {

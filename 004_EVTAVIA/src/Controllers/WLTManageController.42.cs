@@ -1,4 +1,3 @@
-using ES;
 namespace EVTAVIA.Controllers
 {
     using System;
@@ -8,11 +7,8 @@ namespace EVTAVIA.Controllers
     using System.Text;
     using System.Web;
     using System.Web.Mvc;
-    using BLL.Interfaces;
-    using BLL.WLTInterface;
     using DBUtility;
     using Model;
-    using Model.Other;
     using Newtonsoft.Json;
 
     public partial class WLTManageController : BaseController

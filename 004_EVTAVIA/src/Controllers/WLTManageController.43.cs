@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using System;
 using System.Web.Mvc;
 using Model;
-using WLTGJ.Util;
 
 namespace EVTAVIA.Controllers
 {

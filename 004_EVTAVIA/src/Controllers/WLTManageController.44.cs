@@ -3,7 +3,6 @@ using DBUtility;
 using System.Web;
 using System.Web.Mvc;
 using Model;
-using Model.Other;
 using Newtonsoft.Json;
 using BLL;
 

@@ -1,12 +1,5 @@
 using BLL;
-using BLL.BaseManage;
 using Model;
-using Model.BaseManage;
-using Model.BaseSystemInfo;
-using Model.CommonModel;
-using Model.ProjectSys;
-using Model.WLTEntityMX;
-using Model.WLTInfoMX;
 using NPOI.HSSF.UserModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -17,7 +10,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Text;
-using BLL.WLTInfoMX;
 using DBUtility;
 using DBUtility.WEBEditionName;
 

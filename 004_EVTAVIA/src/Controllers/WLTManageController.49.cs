@@ -1,32 +1,12 @@
 using BLL;
-using BLL.APIOutStoreHandle;
-using BLL.APIOutStoreHandle.YouZanOrderHandle;
-using BLL.AsynPackageHandle;
-using BLL.CKAirPackageHandle;
-using BLL.WLTPackageHandle;
 using DBUtility;
 using DBUtility.WEBEditionName;
-using DBUtility.WEBEditionName.Custom110;
 using Model;
-using Model.APIModel.APIInStore;
-using Model.APIModel.APIOutStore.APIYZOrder;
-using Model.APIModel.APIReplyModel;
-using Model.APIModel.APIReplyModel.ChangeTemplateModel;
-using Model.APIModel.ExportPrintModel;
-using Model.APIModel.FromPlatform;
-using Model.CustomModel;
-using Model.CustomModel._17u;
-using Model.CustomModel.APIReportModel;
-using Model.CustomModel.CKPackofModel;
-using Model.CustomModel.Schedule;
-using Model.ExtendModel;
-using Model.ExtendModel.Label;
 using System;
 using System.Linq;
 using System.Text;
 using System.Web;
 using System.Web.Mvc;
-using WLTGJ.Unit;
 
 namespace EVTAVIA.Controllers
 {

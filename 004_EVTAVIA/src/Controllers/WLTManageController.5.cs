@@ -10,10 +10,7 @@ using System.IO.Compression;
 using System.Security.Cryptography;
 using ICSharpCode.SharpZipLib.Zip;
 using WlgjCommon;
-using EVTAVIA.Util;
-using EVTAVIA.Filter;
 using ClassLibraryMD;
-using BLL.one;
 using Model;
 
 namespace EVTAVIA.Controllers

@@ -1,4 +1,3 @@
-using Common.BLL;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -8,8 +7,6 @@ using System.IO;
 using System.Text;
 using System.Web;
 using System.Web.Mvc;
-using WLTGJ.BLL;
-using Common.Utilities;
 namespace EVTAVIA.Controllers
 {
     public partial class WLTManageController : BaseController

@@ -13,11 +13,7 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Converters;
 using System.Data.SqlTypes;
 
-using WLTGJ.BLL.Common;
-using WLTGJ.BLL.BLLPub;
 using DBUtility;
-using WLTGJ.BLL.WLT.WLTBasicInfoManage;
-using WLTGJ.BLL.BLLDrug;
 
 namespace EVTAVIA.Controllers
 {

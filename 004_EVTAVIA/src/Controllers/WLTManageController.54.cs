@@ -3,7 +3,6 @@ using System.Data;
 using System.Globalization;
 using System.Web.Mvc;
 using Newtonsoft.Json;
-using BLLComm;
 using Model;
 using Singletons;
 namespace EVTAVIA.Controllers

@@ -20,13 +20,11 @@ using NPOI.SS.UserModel;
 using System.Net.Security;
 using System.Net.Mail;
 using WlgjCommon;
-using WlgjController;
 using BaseHash;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using WlgjControllerWS;
 using System.Runtime.Serialization.Json;
 using Singletons;
 

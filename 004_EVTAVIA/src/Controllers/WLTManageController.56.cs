@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using WeChatUtils;
-using Wlgj.Controllers;
 using BLL;
 using BRITEVEL;
 using Model;
@@ -18,9 +16,6 @@ using Newtonsoft.Json;
 using NPOI.HSSF.Util;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using WLTGJ.Blls;
-using BNSFO.Blls;
-using BNSFO.DataSource;
 
 namespace EVTAVIA.Controllers
 {

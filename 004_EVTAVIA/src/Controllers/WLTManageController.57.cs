@@ -1,5 +1,4 @@
 using System.Text;
-using EVTAVIA.Models.DTO;
 using Model;
 using BLL;
 using System.Web;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Web.Mvc;
-using Models.LEMOS;
-using BLL.LEMOS;
 using BRITEVEL;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;

@@ -10,21 +10,12 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using Webdiyer.WebControls.Mvc;
 using Newtonsoft.Json;
 
 using Model;
-using Tools;
-using WeiXinInterface;
 using BLL;
-using DAL;
 using DBUtility;
-using WebRes;
-using WLTTemplateControls;
-using WLTTolle;
 using EVTAVIA.Models;
-using IntfWlt;
-using NF;
 
 
 

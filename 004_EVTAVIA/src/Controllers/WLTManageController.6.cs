@@ -5,24 +5,9 @@ using System.Web.Mvc;
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json;
-using WLTBase.BLL;
-using WLTBase.Component;
-using WLTBase.Criteria;
-using WLTBase.Entity;
-using WLTBase.Interface;
-using WLTBase.MVCProject.BLL;
-using WLTGJ.Utils;
-using WLTBase.Exceptions;
-using WLTBase.Exceptions.Orm;
-using WLTBase.WeiXin.BLL;
-using WLTBase.WeiXin.Entity;
-using WLTBase.WeiXin.Component;
-using WLTBase.WeiXin.WXHelper;
 using System.Net.Http.Headers;
-using LMOA.Public;
 
 using System.Web;
-using WLTGJ.Common;
 using DBUtility;
 
 

@@ -5,8 +5,6 @@ using System.Linq;
 using BLL;
 using DBUtility;
 using Model;
-using TELDAREL.Common;
-using TELDAREL.WLTGJ;
 using Newtonsoft.Json;
 
 namespace EVTAVIA.Controllers

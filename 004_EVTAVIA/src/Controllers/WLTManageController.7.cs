@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Web.Mvc;
-using LTP.BLL;
 using Singletons;
 
 namespace EVTAVIA.Controllers

@@ -3,18 +3,13 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using BLLCommon;
 using DBUtility;
 using Model;
-using Model.Sys;
 using Newtonsoft.Json;
 using System.Text;
-using BLL.WxPayAPI;
 using System.Web.Services;
-using BLL.Tenant;
 using WlgjCommon;
 using BLL;
-using BLL.Logi_ZJ;
 
 namespace EVTAVIA.Controllers
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Web.Mvc;
-using OMS.Common;
 using Model;
 
 using System.Web;

@@ -8,13 +8,8 @@ using System.Web.Mvc;
 using Newtonsoft.Json;
 using Model;
 using System.Web.Script.Serialization;
-using Model.Sys;
-using BLL.Sys;
 using DBUtility;
-using Lib.Helper;
-using Lib.Log;
 using WlgjCommon;
-using Lib.SqlServerDAL;
 
 
 namespace EVTAVIA.Controllers

@@ -9,7 +9,6 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json; 
 using System.Data.SqlClient; 
 using System.Configuration.Assemblies; 
-using EVTAVIA.DBUtility; 
  
 namespace EVTAVIA.Controllers 
 { 

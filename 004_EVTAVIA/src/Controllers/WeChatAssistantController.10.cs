@@ -7,7 +7,6 @@ using System.Xml;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Net.Http;
-using WLTGJ.Filters;
 using EVTAVIA.Models;
 using System.Web;
 using ClassLibraryMD;

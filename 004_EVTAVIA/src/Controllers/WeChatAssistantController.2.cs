@@ -2,13 +2,11 @@ using BLL;
 using DBUtility;
 using DBUtility.WEBEditionName;
 using Model;
-using Model.MIRAREL;
 using Singletons;
 using System;
 using System.Data;
 using System.Web;
 using System.Web.Mvc;
-using EVTAVIA.Result;
 using WlgjCommon;
 
 namespace EVTAVIA.Controllers

@@ -1,7 +1,6 @@
 using BLL;
 using DBUtility;
 using Model;
-using Model.Eqianzhao;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.Data;

@@ -8,7 +8,6 @@ using System.Web.UI;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Common;
-using Maticsoft.BLL;
 using Model;
 using DBUtility.WEBEditionName;
 using Singletons;

@@ -3,11 +3,8 @@ using System.Web;
 using System.Web.Mvc;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using WLTGJ.DAL.WeChatAssistant;
-using WLTGJ.Model.WeChatAssistant;
 using System.Data;
 using DBUtility.WEBEditionName;
-using BLL.OrderManage;
 
 namespace EVTAVIA.Controllers
 {

@@ -9,17 +9,13 @@ using System.IO;
 using DBUtility;
 using DBUtility.WEBEditionName;
 using Model;
-using WlgjCommon.Page;
 using BLL;
 using Newtonsoft.Json.Linq;
-using Belrator.RALMEVELDirectsupplyOMS;
 using WlgjCommon;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Zip;
-using RALMEVELCompute;
 
 namespace EVTAVIA.Controllers
 {

@@ -7,10 +7,8 @@ using NPOI.SS.UserModel;
 using System.IO;
 using System;
 using Newtonsoft.Json;
-using BolB;
 using EVTAVIA;
 using EVTAVIA.Models;
-using WLTGJ.Common;
 using ICSharpCode.SharpZipLib.Zip;
 namespace EVTAVIA.Controllers
 {

@@ -9,7 +9,6 @@ namespace EVTAVIA.Controllers
     using System.Web.Mvc;
     using System.Data;
     using Common;
-    using WLTServcieResource;
     using System.Net.Http.Headers;
     using DBUtility;
     using Newtonsoft.Json;

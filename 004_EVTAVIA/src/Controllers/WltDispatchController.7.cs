@@ -9,27 +9,15 @@ using System.Data.SqlClient;
 using System.Text;
 using Newtonsoft.Json;
 using ClassLibraryMD;
-using ClassLibraryMD.K3Client;
 using System.Dynamic;
-using ClassLibraryMD.Model;
 using DBUtility;
-using DBUtility.OMS;
 using WlgjCommon;
 using System.Net.Http.Headers;
-using Model.Manage;
-using Model.Flow;
-using Model.Basic;
-using Model.Basic.Factory;
-using BLL.Manage;
-using DBUtility.Manage;
-using static Model.Web_Query;
-using ClassLibraryMD.ViewModel;
-using DBUtility.Manage.Trans;
+using Model.Web_Query;
 using DataTable = System.Data.DataTable;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
-using DBUtility.Basic;
 using Singletons;
 
 namespace EVTAVIA.Controllers

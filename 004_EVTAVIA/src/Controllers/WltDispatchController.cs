@@ -1,17 +1,9 @@
-using BLL.bll_WltDispatch;
-using BLL.bll_WltWeight;
-using BLL.bll_WLTGoodsPlace;
-using BLL.bll_tmPriceStd;
-using BLL.bll_tmUser;
-using BLL.Common;
 using DBUtility;
 using Model;
-using Model.ModelVo;
 using Newtonsoft.Json;
 using System;
 using System.Web.Mvc;
 using WlgjCommon;
-using EVTAVIA.DBUtility;
 
 
 namespace EVTAVIA.Controllers

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using DBUtility;
 using Singletons;
-using WLTGJ.Util;
 
 namespace EVTAVIA.Controllers
 {

@@ -8,7 +8,6 @@ using BLL;
 using Model;
 using DBUtility;
 using Newtonsoft.Json;
-using WebMD;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json.Converters;

@@ -5,17 +5,9 @@ using System.Web.Http;
 using Model;
 using BLL;
 using Newtonsoft.Json;
-using static Model.WeChatModel;
 using System.Data.SqlClient;
-using Model.TrainingManage;
-using Model.EduOfferModel;
-using WLTGJ.Common;
-using Model.ActivityModel;
 using Model.RalmevelZenmefenModel;
-using Model.DistrictModel;
 using Common;
-using Model.OnsiteModel;
-using Model.VolunteerModel;
 using System.Net.Http;
 
 namespace EVTAVIA.Controllers

@@ -11,7 +11,6 @@ using System.Net;
 using System.Text;
 using System.Web;
 using WlgjCommon;
-using static WlgjCommon.WebModels;
 using static EVTAVIA.Controllers.WltZenmefenWebController;
 
 namespace EVTAVIA.Controllers

@@ -3,14 +3,9 @@ using System.Web;
 using System.Web.Mvc;
 using BLL;
 using Model;
-using BLL.ExportReport;
 using Common;
-using OMS.Filters;
-using Thinkive;
 using System.Web.Security;
 
-using Thinkive.Utility;
-using Model.DAL;
 
 namespace EVTAVIA.Controllers
 {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Web;
 using System.Web.Mvc;
-using WLTGJ.Code;
 
 namespace EVTAVIA.Controllers
 {
