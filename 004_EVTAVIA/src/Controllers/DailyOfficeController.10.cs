@@ -9,7 +9,7 @@ using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Text;
 using WlgjCommon;
 using BaseHash;

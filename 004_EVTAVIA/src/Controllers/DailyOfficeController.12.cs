@@ -1,7 +1,7 @@
 using DBUtility;
 using Model;
 using static Model.Daily;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Newtonsoft.Json;
 using System;
 using System.Data;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using WlgjCommon;
 using BLL;
 using DBUtility;

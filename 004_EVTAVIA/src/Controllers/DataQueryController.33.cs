@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using Newtonsoft.Json;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using BLL;
 using DBUtility;
 using System.Xml.XPath;

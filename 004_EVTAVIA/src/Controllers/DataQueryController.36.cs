@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq.Expressions;
 using BLL;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using WlgjCommon;
 using ClassLibraryMD;
 using DBUtility.PhoneInterface;

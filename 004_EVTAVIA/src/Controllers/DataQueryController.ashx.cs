@@ -1,4 +1,4 @@
-using Model.Web_Query;
+using static Model.Web_Query;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Singletons;

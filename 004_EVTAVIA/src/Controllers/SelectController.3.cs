@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Newtonsoft.Json;
 using System;
 using System.Data;

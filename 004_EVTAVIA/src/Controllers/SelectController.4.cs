@@ -1,7 +1,7 @@
 using System;
 using System.Web.Mvc;
 using DBUtility;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Newtonsoft.Json;
 
 namespace EVTAVIA.Controllers

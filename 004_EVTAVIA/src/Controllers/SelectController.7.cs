@@ -12,7 +12,7 @@ using System.Web.UI.WebControls.WebParts;
 using Newtonsoft.Json;
 using EVTAVIA.Models;
 using System.Net.Http;
-using Model.Web_Query;
+using static Model.Web_Query;
 using DBUtility;
 
 namespace EVTAVIA.Controllers

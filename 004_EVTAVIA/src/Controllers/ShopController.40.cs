@@ -4,7 +4,7 @@ using System.Web.Mvc;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data;
 
 namespace EVTAVIA.Controllers

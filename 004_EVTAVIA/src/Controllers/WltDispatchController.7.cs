@@ -13,7 +13,7 @@ using System.Dynamic;
 using DBUtility;
 using WlgjCommon;
 using System.Net.Http.Headers;
-using Model.Web_Query;
+using static Model.Web_Query;
 using DataTable = System.Data.DataTable;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
