@@ -208,6 +208,14 @@ namespace EVTAVIA.Controllers
         public string userid { get { return UserID; } }
         public string CU_LoginID { get { return UserID; } }
         public string C_UserName { get { return UserName; } }
+        public string WUserID { get { return UserID; } }
+        /// <summary>
+        /// The user's leader in the organisation (Org_User.leaderid).
+        /// </summary>
+        public string OrgParentation
+        {
+            get { return Convert.ToString(Db.GetSingle("select leaderid from [Org_User] where userid=@userid", new System.Data.SqlClient.SqlParameter("@userid", UserID))); }
+        }
         public DbHelperSQL Db { get { return new DbHelperSQL(DBName); } }
     }
 }

@@ -21,7 +21,8 @@ namespace EVTAVIA.Controllers
     {
         // GET: /Home/
 
-        DBUtility.JsonHelper DataToJson = new DBUtility.JsonHelper();
+        DataTableJson DataToJson = new DataTableJson();
+        ProvinceService m_ProvinceService { get { return new ProvinceService(DBName); } }
         public HomeController()
         {
         }
@@ -106,11 +107,11 @@ namespace EVTAVIA.Controllers
 
                 if (Request["xkmc"] == "5884")
                 {
-                    Js.rows = this.getWEBEditionName().GetVisitedStatistics(DateTime.Now.AddDays(0).ToShortDateString(), this.UserIn.UserID);
+                    Js.rows = this.getWEBEditionName().GetCusVisitedInfo(DateTime.Now.AddDays(0).ToShortDateString(), DBName);
                 }
                 else
                 {
-                    Js.rows = this.getWEBEditionName().GetVisitedStatistics(DateTime.Now.ToShortDateString(), this.UserIn.UserID);
+                    Js.rows = this.getWEBEditionName().GetCusVisitedInfo(DateTime.Now.ToShortDateString(), DBName);
                 }
                 return Content(Js.ToJson());
             }
@@ -184,7 +185,7 @@ namespace EVTAVIA.Controllers
                         // Each row is keyed by the short date string, in the server's current
                         // culture format.
                         NewRow["weeknames"] = sTime.ToShortDateString();
-                        NewRow["newcount"] = this.getWEBEditionName().GetAddCusCount(sTime.ToShortDateString(), this.UserIn.UserID);
+                        NewRow["newcount"] = this.getWEBEditionName().GetNewCustomerCount(sTime.ToShortDateString(), DBName);
                         dt.Rows.Add(NewRow);
                     }
                 }
@@ -194,7 +195,7 @@ namespace EVTAVIA.Controllers
                     {
                         DataRow NewRow = dt.NewRow();
                         NewRow["weeknames"] = sTime.ToShortDateString();
-                        NewRow["newcount"] = this.getWEBEditionName().GetAddCusCount(sTime.ToShortDateString(), this.UserIn.UserID);
+                        NewRow["newcount"] = this.getWEBEditionName().GetNewCustomerCount(sTime.ToShortDateString(), DBName);
                         dt.Rows.Add(NewRow);
                     }
                 }
@@ -252,7 +253,7 @@ namespace EVTAVIA.Controllers
                 string lblname = "";
                 if (!string.IsNullOrEmpty(lblMenu))
                 {
-                    this.UserLimit.limit(lblMenu);
+                    this.getWEBEditionName().Permissions(lblMenu, LoginId, DBName);
                     // The requested menu label is kept in session so later requests in this
                     // session can read it.
                     Session["sMenu"] = lblMenu;
@@ -272,7 +273,7 @@ namespace EVTAVIA.Controllers
                 if (lblname == "没有权限")
                     if (!string.IsNullOrEmpty(lblMenu))
                     {
-                        if (int.Equals(UserLimit.limit(lblMenu), 1))
+                        if (int.Equals(getWEBEditionName().Permissions(lblMenu, LoginId, DBName), 1))
                         {
                             // This matches any visible menu of the current user whose name starts
                             // with lblMenu. When nothing matches, Convert.ToString on the null

@@ -34,7 +34,7 @@ namespace EVTAVIA.Controllers
             {
                 if (!string.IsNullOrEmpty(Request[StringTable.GetString(74220)]))
                 {
-                    DataTable dt = new WBSystemTable().SelectByzt(Request[StringTable.GetString(74220)]);
+                    DataTable dt = new BLL.Interface.TestZT().GetListData();
                     string DbConstr = "";
                     foreach (DataRow r in dt.Rows)
                     {
@@ -94,7 +94,7 @@ namespace EVTAVIA.Controllers
                 string Dbname = string.Empty;
                 string DbConstr = string.Empty;
                 DataTable dt = new DataTable();
-                dt = new WBSystemTable().SelectByzt(ztcode);
+                dt = new BLL.Interface.TestZT().GetListData();
                 foreach (DataRow r in dt.Rows)
                 {
                     if (r[StringTable.GetString(184066)].ToString().Trim() == ztcode.Trim())
@@ -126,7 +126,7 @@ namespace EVTAVIA.Controllers
                     return Json(AjaxResult.JsonNETResult(ar));
                 }
 
-                DataTable data = new UserInfoTB(Dbname).LoadLoginUser(username, password, DbConstr);
+                DataTable data = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion(Dbname).Login(username, password, DbConstr);
                 if (data.Rows.Count > 0)
                 {
                     string userId = data.Rows[0][StringTable.GetString(62230)].ToString();
@@ -163,7 +163,7 @@ namespace EVTAVIA.Controllers
         public void SubmitUserPortrayal()
         {
             //客户画像方法
-            ClassLibraryMD.MdLib.UserPortrayalService(DBName, ZtCode);
+            BLL.Interface.UserPortrayalFilterReport.SubmitUserPortrayal(DBName, ZtCode);
         }
         #endregion
         public static string FilterVal(string Val)
@@ -317,17 +317,17 @@ namespace EVTAVIA.Controllers
 
             if (firstValue.Contains(StringTable.GetString(63068)))
             {
-                dt = new WBSystemTable().FilterVal_Cookie("");
+                dt = new BLL.Interface.TestZT().GetListData();
             }
             else
             {
                 if (firstValue.ToUpper().Trim() != secondValue.ToUpper().Trim())
                 {
-                    dt = new WBSystemTable().FilterVal_Cookie(firstValue);
+                    dt = new BLL.Interface.TestZT().GetListvirtualData(firstValue);
                 }
                 else
                 {
-                    dt = new WBSystemTable().FilterVal_Cookie("");
+                    dt = new BLL.Interface.TestZT().GetListData();
                 }
             }
 

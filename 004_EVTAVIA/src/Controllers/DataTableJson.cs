@@ -1,0 +1,21 @@
+using System.Data;
+using Newtonsoft.Json;
+
+namespace EVTAVIA.Controllers
+{
+    /// <summary>
+    /// Tables as the pages' grids read them: {"total": n, "rows": [...]}.
+    /// </summary>
+    public class DataTableJson
+    {
+        public string DataTableToJson(DataTable dt)
+        {
+            return DataTableToJson(dt, dt == null ? 0 : dt.Rows.Count);
+        }
+
+        public string DataTableToJson(DataTable dt, int total)
+        {
+            return JsonConvert.SerializeObject(new { total = total, rows = dt ?? new DataTable() });
+        }
+    }
+}
