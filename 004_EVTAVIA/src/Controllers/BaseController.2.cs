@@ -167,6 +167,17 @@ namespace EVTAVIA.Controllers
         {
             return Content(json, "application/json");
         }
+        protected ActionResult ToContentOfJsonResult(string json)
+        {
+            return Content(json, "application/json");
+        }
+        /// <summary>
+        /// The signed-in user's token: the user id.
+        /// </summary>
+        protected string TokenCode
+        {
+            get { return LoginId; }
+        }
         protected JsonResult AjaxJson(object data)
         {
             return Json(data, JsonRequestBehavior.AllowGet);

@@ -12,7 +12,7 @@ namespace EVTAVIA.Controllers
 {
     public class BossController : Controller
     {
-        private EVTAVIA.DBUtility.JsonHelper DataToJson = new EVTAVIA.DBUtility.JsonHelper();
+        private DataTableJson DataToJson = new DataTableJson();
 
         public ViewResult BossOneTable()
         {
@@ -83,7 +83,7 @@ namespace EVTAVIA.Controllers
                         break;
                 }
 
-                DataTable dt = new BossManger(username).getBoss(Startdt, Enddt, fsrname, shr, userWorkNum);
+                DataTable dt = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion(username).GetBossOneTable(Startdt, Enddt, fsrname, shr, userWorkNum);
 
                 return Content(DataToJson.JsonString(dt));
             }

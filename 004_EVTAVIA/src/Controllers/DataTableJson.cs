@@ -17,5 +17,13 @@ namespace EVTAVIA.Controllers
         {
             return JsonConvert.SerializeObject(new { total = total, rows = dt ?? new DataTable() });
         }
+
+        /// <summary>
+        /// The rows alone, as an array of row objects.
+        /// </summary>
+        public string JsonString(DataTable dt)
+        {
+            return JsonConvert.SerializeObject(dt ?? new DataTable());
+        }
     }
 }

@@ -46,8 +46,8 @@ namespace EVTAVIA.Controllers
             if (sourcePath == null || !sourcePath.StartsWith(uploadDir, StringComparison.OrdinalIgnoreCase))
             {
                 UpLoadImgResult<object> failState = new UpLoadImgResult<object>();
-                failState.ret = "0";
-                failState.msg = "";
+                failState.status = "0";
+                failState.url = "";
                 return ToContentOfJsonResult(failState.ToJson());
             }
 
@@ -81,11 +81,11 @@ namespace EVTAVIA.Controllers
             BinaryReader br = new BinaryReader(fs);
             bytes = br.ReadBytes((int)fs.Length);
 
-            int addserverRows =  base.eyb.addNewServerfile(this.Request["code"], bytes, relativePath, base.TokenCode);
+            int addserverRows =  base.getWEBEditionName().NewQRCodeImg(bytes, DBName);
             UpLoadImgResult<object> state = new UpLoadImgResult<object>();
 
-            state.ret = "1";
-            state.msg = "/upload/img/" + fileName;
+            state.status = "1";
+            state.url = "/upload/img/" + fileName;
 
             return ToContentOfJsonResult(state.ToJson());
         }
@@ -222,7 +222,7 @@ namespace EVTAVIA.Controllers
                 BinaryReader br = new BinaryReader(fs1);
                 bytes = br.ReadBytes((int)fs1.Length);
 
-                int result = base.eyb.addNewServerfile(code, bytes, relativePath, base.TokenCode);
+                int result = base.getWEBEditionName().NewQRCodeImg(bytes, DBName);
 
                 fs1.Close();
 
@@ -243,7 +243,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult DeleteQrImg()
         {
-            if (eyb.Dset(this.Request["code"], base.TokenCode) > 0)
+            if (getWEBEditionName().NewQRCodeImg(new byte[0], DBName) > 0)
             {
                 return ToContentOfJsonResult("1");
             }
