@@ -1,4 +1,5 @@
 using DBUtility.WEBEditionName;
+using static Model.Belrator_Select_Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;

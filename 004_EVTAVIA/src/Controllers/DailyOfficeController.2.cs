@@ -14,6 +14,7 @@ using System.Dynamic;
 using System.Runtime.Serialization.Json;
 using DBUtility;
 using System.Security.Cryptography;
+using static EVTAVIA.ConfigHelper;
 using System.ServiceModel;
 using Singletons;
 

@@ -11,6 +11,7 @@ using System.Net;
 using System.Text;
 using System.Web;
 using WlgjCommon;
+using static WlgjCommon.WebModels;
 using static EVTAVIA.Controllers.WltZenmefenWebController;
 
 namespace EVTAVIA.Controllers
