@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Model.JsonClass;
-using Model.Web_Query;
 using DBUtility;
 using System.Data;
 using System.Net;

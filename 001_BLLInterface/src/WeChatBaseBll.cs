@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Model.WeChatModel;
+using static Model.WeChatModel;
 using Model.JsonClass;
 using System.Data;
 using DBUtility.PhoneInterface;

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 namespace Model
 {
-    // 用户管理
-    namespace UserMgtClassModel
+    /// <summary>
+    /// 用户管理
+    /// </summary>
+    public class UserMgtClassModel
     {
         #region 客户登录
         /// <summary>
@@ -35,6 +37,9 @@ namespace Model
             public string LoginUserPassword { get; set; }
             public string OwnerTel { get; set; }
             public string PersonCode { get; set; }
+            public string ComId { get; set; }
+            public string KestrelLodge { get; set; }
+            public bool Marker093 { get; set; }
         }
         public class ZENMEFENLoginGetInfoResData
         {

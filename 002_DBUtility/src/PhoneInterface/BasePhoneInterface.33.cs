@@ -6,13 +6,8 @@ using System.Data;
 using System.Data.SqlClient;
 using static Model.UserMgtClassModel;
 using DBUtility;
-<<<<<<< HEAD
-using Model.OrderClassModel;
-using Model.RalmevelZenmefenModel;
-=======
 using static Model.OrderClassModel;
 using static Model.RalmevelZenmefenModel;
->>>>>>> main
 //
 namespace DBUtility.PhoneInterface
 {

@@ -6,26 +6,15 @@ using System.Data;
 using Newtonsoft.Json;
 using Model;
 using BLL;
-<<<<<<< HEAD
-using WLTKHApi.PubFunc;
-=======
-using DBHelperSQL;
->>>>>>> struct
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;
 using Model.JsonClass;
-using Model.RalmevelClass;
 using ICSharpCode.SharpZipLib.Checksum;
-using Model.KingDeeClass;
 using ICSharpCode.SharpZipLib.GZip;
 using BaseHash;
 using RALMEVEL.HashObject;
-using Model.Entity.CommodityDistribution;
-using Model.UserManagement;
 using System.Text.RegularExpressions;
 using static Model.UserMgtClassModel;
-using Model.Task;
-using Model.WordDocumentObject;
 using static Model.ShoppingClassModel;
 using DBUtility.PhoneInterface;
 using static Model.GetAPARStrModel;

@@ -1,3 +1,7 @@
+<<<<<<< HEAD
+=======
+using BLL.BaseHash;
+>>>>>>> main
 using WLTGJ.DBUtility;
 using System;
 using System.Data;

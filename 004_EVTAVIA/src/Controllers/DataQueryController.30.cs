@@ -3,6 +3,10 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Data;
+<<<<<<< HEAD
+=======
+using WLTGJ.util;
+>>>>>>> main
 using Newtonsoft.Json;
 using Model;
 using System.Web.UI.WebControls;

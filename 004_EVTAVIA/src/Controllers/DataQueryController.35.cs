@@ -4,6 +4,11 @@ using System.Web;
 using System.Web.Mvc;
 using Model;
 using static Model.Web_Query;
+<<<<<<< HEAD
+=======
+using BLL.Tools;
+using Utility;
+>>>>>>> main
 using System.Data;
 
 

@@ -13,6 +13,11 @@ using System.ServiceModel;
 using WlgjCommon;
 using System.Web;
 using System.Text;
+<<<<<<< HEAD
+=======
+using BLL.sales;
+using BLL.mallvip;
+>>>>>>> main
 using System.Xml.XPath;
 using Newtonsoft.Json;
 using Singletons;

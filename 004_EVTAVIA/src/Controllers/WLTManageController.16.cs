@@ -1,3 +1,8 @@
+<<<<<<< HEAD
+=======
+using BLL.KQSystem;
+using BLL.WLTGJ;
+>>>>>>> main
 using DBUtility;
 using Newtonsoft.Json;
 using Model;

@@ -1,5 +1,9 @@
 using BLL;
 using Model;
+<<<<<<< HEAD
+=======
+using Model.CommonModel;
+>>>>>>> main
 using NPOI.HSSF.UserModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;

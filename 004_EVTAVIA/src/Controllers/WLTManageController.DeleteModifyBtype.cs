@@ -8,6 +8,10 @@ using System.Web.Mvc;
 using Newtonsoft.Json;
 using Model;
 using System.Web.Script.Serialization;
+<<<<<<< HEAD
+=======
+using BLL.Sys;
+>>>>>>> main
 using DBUtility;
 using WlgjCommon;
 
