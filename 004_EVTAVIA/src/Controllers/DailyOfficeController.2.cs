@@ -13,13 +13,6 @@ using System.Web.SessionState;
 using System.Dynamic;
 using System.Runtime.Serialization.Json;
 using DBUtility;
-<<<<<<< HEAD
-=======
-using EVTAVIA.Models.cumstomEdit;
-using BLL.WorkPlanBLL;
-using BLL.AccessConfigs;
-using EVTAVIA.WebServiceInterface;
->>>>>>> main
 using System.Security.Cryptography;
 using static EVTAVIA.ConfigHelper;
 using System.ServiceModel;

@@ -1,31 +1,14 @@
 using Model;
 using static Model.Web_Query;
-<<<<<<< HEAD
-=======
-using BLL.MD;
->>>>>>> main
 using System;
 using System.Data;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using WlgjCommon;
-<<<<<<< HEAD
 
 using Newtonsoft.Json.Linq;
 using ICSharpCode.SharpZipLib.Zip;
-=======
-using BLL.ProjectMaterial;
-using BLL.CRM;
-
-using Newtonsoft.Json.Linq;
-using ICSharpCode.SharpZipLib.Zip;
-using BLL.Cbb;
-using BLL.MD.OA;
-using BLL.MD.OA.UserBasicInfo;
-using BLL.Cbb.Organization.Employee;
-using BLL.Cbb.Organization;
->>>>>>> main
 
 namespace EVTAVIA.Controllers
 {

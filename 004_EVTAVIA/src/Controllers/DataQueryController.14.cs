@@ -1,7 +1,3 @@
-<<<<<<< HEAD
-=======
-using BLL.BaseHash;
->>>>>>> main
 using WLTGJ.DBUtility;
 using System;
 using System.Data;

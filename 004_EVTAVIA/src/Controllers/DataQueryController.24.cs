@@ -5,10 +5,6 @@ using System.Web.Mvc;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.IO;
-<<<<<<< HEAD
-=======
-using BLL.DB;
->>>>>>> main
 using System.Data;
 using Model;
 using WlgjCommon;

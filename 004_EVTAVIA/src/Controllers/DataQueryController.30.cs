@@ -3,10 +3,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Data;
-<<<<<<< HEAD
-=======
-using WLTGJ.util;
->>>>>>> main
 using Newtonsoft.Json;
 using Model;
 using System.Web.UI.WebControls;

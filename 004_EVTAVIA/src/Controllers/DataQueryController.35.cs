@@ -4,11 +4,6 @@ using System.Web;
 using System.Web.Mvc;
 using Model;
 using static Model.Web_Query;
-<<<<<<< HEAD
-=======
-using BLL.Tools;
-using Utility;
->>>>>>> main
 using System.Data;
 
 

@@ -10,17 +10,8 @@ using Newtonsoft.Json.Linq;
 using C = System.Data;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
-<<<<<<< HEAD
 using __Model__RoleRedirect = Model.System_Management.RoleRedirect;
 using DBUtility;
-=======
-using ClassLibraryMD.RedisHandle;
-using BLL.Web_Success;
-using BLL.Web_Query;
-using Maticsoft.BLL.WeChatUser;
-using WLTGJ.Common;
-using BLL.System_Management;
->>>>>>> main
 using  __BLL__RoleFunctionControlBLL = BLL.System_Management.RoleFunctionControlBLL;
 namespace EVTAVIA.Controllers
 {

@@ -1,10 +1,6 @@
 using System;
 using System.Web;
 using System.Web.Mvc;
-<<<<<<< HEAD
-=======
-using EVTAVIA.Common;
->>>>>>> main
 using System.Data;
 using System.Runtime.Serialization.Json;
 using Newtonsoft.Json;

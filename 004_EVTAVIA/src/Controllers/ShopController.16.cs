@@ -13,11 +13,6 @@ using System.ServiceModel;
 using WlgjCommon;
 using System.Web;
 using System.Text;
-<<<<<<< HEAD
-=======
-using BLL.sales;
-using BLL.mallvip;
->>>>>>> main
 using System.Xml.XPath;
 using Newtonsoft.Json;
 using Singletons;

@@ -4,10 +4,6 @@ using System.Web.Mvc;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-<<<<<<< HEAD
-=======
-using EVTAVIA.Common;
->>>>>>> main
 using static Model.Web_Query;
 using System.Data;
 

@@ -8,17 +8,7 @@ using System.Web.Script.Serialization;
 using System.Web.Security;
 using Newtonsoft.Json.Linq;
 using EVTAVIA.Models;
-<<<<<<< HEAD
 using Model;
-=======
-using EVTAVIA.Result;
-using EVTAVIA.Util;
-using EVTAVIA.filter;
-using EVTAVIA.Util.HXinterface;
-using Model;
-using EVTAVIA.Util.third;
-using WLGJ;
->>>>>>> main
 using DBUtility;
 
 namespace EVTAVIA.Controllers

@@ -1,30 +1,14 @@
 using System;
 using System.ServiceModel;
-<<<<<<< HEAD
-=======
-using WlwmsDBHelper;
->>>>>>> main
 using DBUtility;
 using System.Data;
 using System.Data.SqlClient;
 using System.Timers;
 using Model;
-<<<<<<< HEAD
-=======
-using lyEntity;
-using DBUtility.YHYJ;
->>>>>>> main
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-<<<<<<< HEAD
 using System.Web.Mvc;
-=======
-using BLL.Pub.Erp;
-using BLL.Erp;
-using System.Web.Mvc;
-using OMS.Common.Utilities;
->>>>>>> main
 using WlgjCommon.Common;
 
 

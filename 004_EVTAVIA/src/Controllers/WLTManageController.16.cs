@@ -1,8 +1,3 @@
-<<<<<<< HEAD
-=======
-using BLL.KQSystem;
-using BLL.WLTGJ;
->>>>>>> main
 using DBUtility;
 using Newtonsoft.Json;
 using Model;

@@ -10,29 +10,11 @@ using System.Net.Http.Headers;
 using Newtonsoft.Json.Converters;
 using System.ServiceModel;
 using System.Web.UI;
-<<<<<<< HEAD
-=======
-using XYMessage.Utils;
-using BLL.SDMessage;
-using BLL.TiJian;
-using WLTGJ.Model.Temp;
->>>>>>> main
 using System.Net.Http.Formatting;
 using Microsoft.Win32;
 using System.Security.Cryptography;
 using System.Web.Script.Serialization;
 using System.Data.SqlClient;
-<<<<<<< HEAD
-=======
-using BllTool;
-using BLL.IService;
-using BLL.Service;
-using BllSystem;
-using DBUtility.Sql2005Helper;
-using BLL.LRType;
-using BLL.Service.BillCommon;
-using BLL.ExportToExcel;
->>>>>>> main
 
 namespace EVTAVIA.Controllers
 {

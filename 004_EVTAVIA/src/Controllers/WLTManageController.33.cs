@@ -9,22 +9,8 @@ using WlgjCommon;
 using Newtonsoft.Json.Linq;
 using System.IO;
 using System.Text;
-<<<<<<< HEAD
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-=======
-using BLL.Activity;
-using BLL.Pending;
-using BLL.AdvEnum.PropertyEnum;
-using BLL.Common;
-using System.Data.SqlClient;
-using BLL.Order;
-using BLL.Finance;
-using Newtonsoft.Json;
-using EVTAVIA.UI;
-using BLL.WEBEditionName;
-using BLL.Common.Area;
->>>>>>> main
 
 namespace EVTAVIA.Controllers
 {

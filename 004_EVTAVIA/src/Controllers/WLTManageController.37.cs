@@ -4,19 +4,9 @@ using System.Data;
 using System.IO;
 using System.Web;
 using Model;
-<<<<<<< HEAD
 using DBUtility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-=======
-using BLL.wlt;
-using DBUtility;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Converters;
-using BLL.WltMd;
-using WLTGJ.Business;
-using WLTGJ.MessageModel.WltSocketMessage;
->>>>>>> main
 using System.Web.Script.Serialization;
 using WlgjCommon;
 using static System.Net.Mime.MediaTypeNames;

@@ -1,9 +1,5 @@
 using BLL;
 using Model;
-<<<<<<< HEAD
-=======
-using Model.CommonModel;
->>>>>>> main
 using NPOI.HSSF.UserModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;

@@ -8,10 +8,6 @@ using System.Web.Mvc;
 using Newtonsoft.Json;
 using Model;
 using System.Web.Script.Serialization;
-<<<<<<< HEAD
-=======
-using BLL.Sys;
->>>>>>> main
 using DBUtility;
 using WlgjCommon;
 

@@ -13,11 +13,6 @@ using System.Dynamic;
 using DBUtility;
 using WlgjCommon;
 using System.Net.Http.Headers;
-<<<<<<< HEAD
-=======
-using BLL.Manage;
-using DBUtility.Manage;
->>>>>>> main
 using static Model.Web_Query;
 using DataTable = System.Data.DataTable;
 using NPOI.HSSF.UserModel;

@@ -7,13 +7,8 @@ using BLL;
 using Newtonsoft.Json;
 using static Model.WeChatModel;
 using System.Data.SqlClient;
-<<<<<<< HEAD
 using static Model.RalmevelZenmefenModel;
 using Model.RalmevelZenmefenModel;
-=======
-using WLTGJ.Common;
-using static Model.RalmevelZenmefenModel;
->>>>>>> main
 using Common;
 using System.Net.Http;
 
