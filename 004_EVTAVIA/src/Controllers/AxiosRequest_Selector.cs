@@ -48,5 +48,8 @@ namespace EVTAVIA.Controllers
 
         [Newtonsoft.Json.JsonProperty("error")]
         public string error { get; set; }
+
+        public object rows { get; set; }
+        public int page { get; set; }
     }
 }

@@ -167,6 +167,20 @@ namespace EVTAVIA.Controllers
         {
             return Content(json, "application/json");
         }
+        /// <summary>
+        /// The signed-in user's role: the limit group the ticket carries.
+        /// </summary>
+        public string RoleID
+        {
+            get { return LimitGroupID; }
+        }
+        /// <summary>
+        /// The signed-in user's area (Belrator_Users.LodeID); "0" means every area.
+        /// </summary>
+        public string LodeID
+        {
+            get { return Convert.ToString(DALHelper.GetSingle("select LodeID from Belrator_Users where ID=@ID", new System.Data.SqlClient.SqlParameter("@ID", LoginId ?? ""))); }
+        }
         protected ActionResult ToContentOfJsonResult(string json)
         {
             return Content(json, "application/json");

@@ -1,5 +1,6 @@
 using DBUtility.WEBEditionName;
 using static Model.Belrator_Select_Model;
+using static Model.Web_Query;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +19,7 @@ namespace EVTAVIA.Controllers
     /// </summary>
     public class CommonSelectorController : BaseController
     {
-        EVTAVIA.DBUtility.JsonHelper DataToJson = new EVTAVIA.DBUtility.JsonHelper();
+        DataTableJson DataToJson = new DataTableJson();
         Belrator_BTypeClass bc = new Belrator_BTypeClass();
         Belrator_BTypeArea ba = new Belrator_BTypeArea();
         Belrator_BTypeLeveal bl = new Belrator_BTypeLeveal();
@@ -30,7 +31,7 @@ namespace EVTAVIA.Controllers
         public ActionResult GetEtypeDropDown()
         {
             JsonResult jr = new JsonResult();
-            jr.Data = Belrator_ETypeList_Conp.GetEtypeList(this.DALHelper, LoginUserInfo).ToJson();
+            jr.Data = getWEBEditionName().GetEmployeeSelect(DBName).ToJson();
             jr.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return jr;
         }
@@ -43,7 +44,7 @@ namespace EVTAVIA.Controllers
         public ActionResult GetStockDropDown()
         {
             JsonResult jr = new JsonResult();
-            jr.Data = Belrator_StockSelect_Cont.getStockList(this.DALHelper, LoginUserInfo).ToJson();
+            jr.Data = getWEBEditionName().GetStockAll(DBName).ToJson();
             jr.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return jr;
         }
@@ -56,7 +57,7 @@ namespace EVTAVIA.Controllers
         public ActionResult GetBtypeDropDown()
         {
             JsonResult jr = new JsonResult();
-            jr.Data = Belrator_ZennoLiaType.GetBtypeClassList(this.DALHelper, LoginUserInfo).ToJson();
+            jr.Data = bc.GetBTypeClassList("", "", 10000, 1, "", DBName).ToJson();
             jr.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return jr;
         }
@@ -78,7 +79,7 @@ namespace EVTAVIA.Controllers
         /// <param name="parid">父类</param>
         public ActionResult GetClientName(string selType, string nameORcode, String parid, int pagesize, int page)
         {
-            DataTable dt = Belrator_BTypeSelect.get_selectbtype(this.DALHelper, selType, nameORcode, pagesize, page, parid, LoginUserInfo);
+            DataTable dt = getWEBEditionName().GetcustomerSelect(selType, nameORcode, pagesize, page, parid, DBName);
             if (dt.Rows.Count > 0)
             {
                 foreach (DataRow row in dt.Rows)
@@ -111,13 +112,13 @@ namespace EVTAVIA.Controllers
             }
 
             //获取页面控件编号对应的数据
-            return ToJsonResult(DataToJson.ToJson(dt, Belrator_BTypeSelect.getsalesInfo(this.DALHelper, selType, nameORcode, parid, LoginUserInfo)));
+            return ToJsonResult(DataToJson.ToJson(dt, getWEBEditionName().GetcustomerSelect(selType, nameORcode, parid, DBName)));
         }
 
         public string GetSimpleCallPlanBtype(string selectType, string search, string parid, string etypeid, int pageSize, int page)
         {
             int count = 0;
-            DataTable dt = Belrator_BTypeControl.Belrator_BTypeSel(this.DALHelper, selectType, search, parid, pageSize, page, out count, LoginUserInfo);
+            DataTable dt = getWEBEditionName().GetSimpleCallPlanBtype(selectType, search, parid, pageSize, page, ref count, DBName);
 
             if (dt.Rows.Count > 0)
             {
@@ -172,7 +173,7 @@ namespace EVTAVIA.Controllers
         [HttpPost]
         public ActionResult GetBackClientName(String parid, int pagesize, int page)
         {
-            DataTable dt = Belrator_BTypeSelect.get_selectbtypeBack(this.DALHelper, pagesize, page, parid, LoginUserInfo);
+            DataTable dt = getWEBEditionName().GetBackcustomerSelect(pagesize, page, parid, DBName);
             if (dt.Rows.Count > 0)
             {
                 foreach (DataRow row in dt.Rows)
@@ -205,7 +206,7 @@ namespace EVTAVIA.Controllers
             }
 
             //获取页面控件编号对应的数据
-            return ToJsonResult(DataToJson.ToJson(dt, Belrator_BTypeSelect.getsalesInfoBack(this.DALHelper, parid, LoginUserInfo)));
+            return ToJsonResult(DataToJson.ToJson(dt, getWEBEditionName().GetBackcustomerSelect(parid, DBName)));
         }
 
         /// <summary>
@@ -336,7 +337,8 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                DataTable dt = Belrator_EmployeeSelect.get_selectEmployee(this.DALHelper, selType, nameORcode, parid, LoginUserInfo);
+                int count = 0;
+                DataTable dt = getWEBEditionName().GetEtypeSelect(1, 10000, ref count, new Query_Etype { FullName = nameORcode, Department = parid }, DBName);
                 DataTable dts = dt.Clone();
                 AjaxTableResult<object> res = AjaxTableResult<object>.Create();
                 for (int i = page; i < page + pagesize && i < dt.Rows.Count; i++)
@@ -357,7 +359,8 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                DataTable dt = Belrator_EmployeeSelect.get_selectEmployeeReturn(this.DALHelper, selType, nameORcode, parid, LoginUserInfo);
+                int count = 0;
+                DataTable dt = getWEBEditionName().GetEtypeSelect(1, 10000, ref count, new Query_Etype { FullName = nameORcode, Department = parid }, DBName);
                 DataTable dts = dt.Clone();
 
                 AjaxTableResult<object> res = AjaxTableResult<object>.Create();
@@ -397,7 +400,9 @@ namespace EVTAVIA.Controllers
 
         public ActionResult GetStore(string selType, string nameORcode, String parid, int pagesize, int page)
         {
-            return ToJsonResult(DataToJson.ToJson(Belrator_StoreSelect.get_selectstore(this.DALHelper, selType, nameORcode, pagesize, page, parid, LoginUserInfo), Belrator_StoreSelect.getsalesInfo(this.DALHelper, selType, nameORcode, parid, LoginUserInfo)));
+            int count = 0;
+            DataTable dt = getWEBEditionName().GetKtypeSelect(page, pagesize, ref count, new Query_Ktype { FullName = nameORcode, ParID = parid }, DBName);
+            return ToJsonResult(DataToJson.ToJson(dt, count));
         }
 
         /// <summary>
@@ -406,7 +411,9 @@ namespace EVTAVIA.Controllers
         /// <param name="parid">父类</param>
         public ActionResult GetStoreBack(String parid, int pagesize, int page)
         {
-            return ToJsonResult(DataToJson.ToJson(Belrator_StoreSelect.GetSelectStoreBack(this.DALHelper, pagesize, page, parid, LoginUserInfo), Belrator_StoreSelect.getsalesInfoBack(this.DALHelper, parid, LoginUserInfo)));
+            int count = 0;
+            DataTable dt = getWEBEditionName().GetKtypeSelect(page, pagesize, ref count, new Query_Ktype { ParID = parid }, DBName);
+            return ToJsonResult(DataToJson.ToJson(dt, count));
         }
 
         /// <summary>
@@ -432,8 +439,8 @@ namespace EVTAVIA.Controllers
 
         public ActionResult GetBranch(string selType, string nameORcode, int pagesize, int page, string parid)
         {
-            DataTable dt = Belrator_Branchet.get_selectbranch(this.DALHelper, selType, nameORcode, pagesize, page, parid, LoginUserInfo);
-            int dataCount = Belrator_Branchet.getsalesInfo(this.DALHelper, selType, nameORcode, parid, LoginUserInfo);
+            DataTable dt = getWEBEditionName().GetWLTBranchList("", "", parid, LoginId, DBName, nameORcode);
+            int dataCount = dt.Rows.Count;
             string json = DataToJson.ToJson(dt, dataCount);
             return ToJsonResult(json);
         }
@@ -444,8 +451,8 @@ namespace EVTAVIA.Controllers
         /// <param name="parid">父类</param>
         public ActionResult GetBranchBack(String parid, int pagesize, int page)
         {
-            DataTable dt = Belrator_Branchet.GetSelectBranchBack(this.DALHelper, pagesize, page, parid, LoginUserInfo);
-            int dataCount = Belrator_Branchet.getsalesInfoBack(this.DALHelper, parid, LoginUserInfo);
+            DataTable dt = getWEBEditionName().GetWLTBranchList("", "", parid, LoginId, DBName, "");
+            int dataCount = dt.Rows.Count;
             return ToJsonResult(DataToJson.ToJson(dt,dataCount));
         }
 
@@ -486,7 +493,8 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                DataTable dt = Belrator_ProductSelect.get_selectProduct(this.DALHelper, selType, nameORcode, parid, LoginUserInfo);
+                int count = 0;
+                DataTable dt = getWEBEditionName().GetBelratorPtypeTable(new BelratorSelector { Page = 1, PageSize = 10000, ParID = parid, SearchStr = nameORcode }, ref count, DBName);
                 DataTable dts = dt.Clone();
 
                 AjaxTableResult<object> res = AjaxTableResult<object>.Create();
@@ -506,7 +514,7 @@ namespace EVTAVIA.Controllers
 
         public ActionResult GetPtypeParid(String parid)
         {
-            return ToJsonResult(Belrator_ProductSelect.getPtypeCode(this.DALHelper, parid, LoginUserInfo));
+            return ToJsonResult(getWEBEditionName().GetPtypeByPtypeID(parid, DBName).ToJson());
         }
 
         #region 人员下拉框表格(除去离职单位) Action
@@ -543,7 +551,7 @@ namespace EVTAVIA.Controllers
         public ActionResult GetOriginatorSList(string selType, string nameORcode, int pagesize, int page)
         {
             try {
-                DataTable dt = VmanCooperationTypeControl.get_selectOriginatorS(this.DALHelper, selType, nameORcode, LoginUserInfo);
+                DataTable dt = getWEBEditionName().GetcustomerSelect(selType, nameORcode, 10000, 1, "", DBName);
                 DataTable dts = dt.Clone();
                 AjaxTableResult<object> res = AjaxTableResult<object>.Create();
                 for (int i = page; i < page + pagesize && i < dt.Rows.Count; i++)
@@ -587,12 +595,12 @@ namespace EVTAVIA.Controllers
 
         public ActionResult GetBTypeClassList(string selType, string nameORcode, String parid, int pagesize, int page)
         {
-            return ToJsonResult(DataToJson.ToJson(bc.get_selectbtypeclass(selType, nameORcode, pagesize, page, parid, LoginUserInfo), bc.getsalesInfo(selType, nameORcode, parid, LoginUserInfo)));
+            return ToJsonResult(DataToJson.ToJson(bc.GetBTypeClassList(selType, nameORcode, pagesize, page, parid, DBName), bc.GetBCCount(selType, nameORcode, parid, DBName)));
         }
 
         public ActionResult GetBTypeClassBack(String parid, int pagesize, int page)
         {
-            return ToJsonResult(DataToJson.ToJson(bc.get_selectbtypeclassBack(pagesize, page, parid, LoginUserInfo), bc.getsalesInfoBack(parid, LoginUserInfo)));
+            return ToJsonResult(DataToJson.ToJson(bc.GetBTypeClassBack(pagesize, page, parid, DBName), bc.GetBCCountBack(parid, DBName)));
         }
         #endregion
         #region 往来单位范围下拉框表格Action
@@ -604,12 +612,12 @@ namespace EVTAVIA.Controllers
 
         public ActionResult GetBTypeAreaList(string selType, string nameORcode, string parid, int pagesize, int page)
         {
-            return ToJsonResult(DataToJson.ToJson(ba.get_selectbtypearea(selType, nameORcode, pagesize, page, parid, LoginUserInfo), ba.getsalesInfo(selType, nameORcode, parid, LoginUserInfo)));
+            return ToJsonResult(DataToJson.ToJson(ba.GetBTypeAreaList(selType, nameORcode, pagesize, page, parid, DBName), ba.GetBACount(selType, nameORcode, parid, DBName)));
         }
 
         public ActionResult GetBTypeAreaBack(String parid, int pagesize, int page)
         {
-            return ToJsonResult(DataToJson.ToJson(ba.get_selectbtypeareaBack(pagesize, page, parid, LoginUserInfo), ba.getsalesInfoBack(parid, LoginUserInfo)));
+            return ToJsonResult(DataToJson.ToJson(ba.GetBTypeAreaBack(pagesize, page, parid, DBName), ba.GetBACountBack(parid, DBName)));
         }
         #endregion
         #region 往来单位级别下拉框表格Action
@@ -621,12 +629,12 @@ namespace EVTAVIA.Controllers
 
         public ActionResult GetBTypeLevealList(string selType, string nameORcode, String parid, int pagesize, int page)
         {
-            return ToJsonResult(DataToJson.ToJson(bl.get_selectbtypeleveal(selType, nameORcode, pagesize, page, parid, LoginUserInfo), bl.getsalesInfo(selType, nameORcode, parid, LoginUserInfo)));
+            return ToJsonResult(DataToJson.ToJson(bl.GetBTypeLevelList(selType, nameORcode, pagesize, page, parid, DBName), bl.GetBLCount(selType, nameORcode, parid, DBName)));
         }
 
         public ActionResult GetBTypeLevealBack(String parid, int pagesize, int page)
         {
-            return ToJsonResult(DataToJson.ToJson(bl.get_selectbtypelevealBack(pagesize, page, parid, LoginUserInfo), bl.getsalesInfoBack(parid, LoginUserInfo)));
+            return ToJsonResult(DataToJson.ToJson(bl.GetBTypeLevelBack(pagesize, page, parid, DBName), bl.GetBLCountBack(parid, DBName)));
         }
         #endregion
 
@@ -779,7 +787,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public string GetEmployeeSelect()
         {
-            DataTable dt = Belrator_Select_Cont.GetEmployeeSelectList(this.DALHelper, LoginUserInfo);
+            DataTable dt = getWEBEditionName().GetEmployeeSelect(DBName);
 
             return dt.ToJson();
         }
@@ -802,7 +810,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public string GetStockSelect(string stypeId)
         {
-            DataTable dt = WarehouserSQL.WarSelectList(this.DALHelper, LoginUserInfo, stypeId);
+            DataTable dt = getWEBEditionName().GetStockSelect(stypeId, DBName);
             return dt.ToJson();
         }
 
@@ -812,7 +820,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public string GetBtypeSelect()
         {
-            DataTable dt = Belrator_BTypeSelect.Belrator_BTypeSelectList(this.DALHelper, LoginUserInfo);
+            DataTable dt = getWEBEditionName().GetBtypeSelect(DBName);
             return dt.ToJson();
         }
 
@@ -824,7 +832,7 @@ namespace EVTAVIA.Controllers
         {
             int total = 0;
             ResponseData sendData = new ResponseData();
-            DataTable dt = Belrator_BTypeSelect.Belrator_BTypeSelectList1(this.DALHelper, fullNameOrUserCode, parid,out total, page, pageSize, LoginUserInfo);
+            DataTable dt = getWEBEditionName().GetBtypeSelect(fullNameOrUserCode, parid, ref total, page, pageSize, DBName);
             sendData.rows = dt;
             sendData.total = total;
             sendData.page = 0;
@@ -914,7 +922,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public string GetAtypeBankList()
         {
-            DataTable dt = Belrator_ATypeSelect.Belrator_ATypeSelectList(this.DALHelper, LoginUserInfo);
+            DataTable dt = getWEBEditionName().GetCollectionAccount("", DBName);
             return dt.ToJson();
         }
 
@@ -974,7 +982,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int total = 0;
-                DataTable dt = Belrator_BTypeSelect.Belrator_Select_BtypeList(this.DALHelper, data, out total,LoginUserInfo);
+                DataTable dt = getWEBEditionName().GetBelratorBtypeTable(new BelratorSelector { Page = data.Page, PageSize = data.PageSize, ParID = data.ParID, SearchStr = data.SearchValue }, ref total, DBName);
 
                 resData.setCode(Resources.MessageRes.SUCCESS);
                 resData.setDataRows(dt);
@@ -1002,7 +1010,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int total = 0;
-                DataTable dt = Belrator_EmployeeSelect.Belrator_Select_EmployeeList(this.DALHelper, data, out total, LoginUserInfo);
+                DataTable dt = getWEBEditionName().GetBelratorEmployeeTable(new BelratorSelector { Page = data.Page, PageSize = data.PageSize, ParID = data.ParID, SearchStr = data.SearchValue }, ref total, DBName);
 
                 resData.setCode(Resources.MessageRes.SUCCESS);
                 resData.setDataRows(dt);
@@ -1030,7 +1038,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int total = 0;
-                DataTable dt = Belrator_StockSelect_Cont.getStockList(this.DALHelper, data, out total, LoginUserInfo);
+                DataTable dt = getWEBEditionName().GetBelratorStockTable(new BelratorSelector { Page = data.Page, PageSize = data.PageSize, ParID = data.ParID, SearchStr = data.SearchValue }, ref total, DBName);
 
                 resData.setCode(Resources.MessageRes.SUCCESS);
                 resData.setDataRows(dt);

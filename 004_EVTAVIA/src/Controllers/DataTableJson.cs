@@ -18,6 +18,11 @@ namespace EVTAVIA.Controllers
             return JsonConvert.SerializeObject(new { total = total, rows = dt ?? new DataTable() });
         }
 
+        public string ToJson(DataTable dt, int total)
+        {
+            return DataTableToJson(dt, total);
+        }
+
         /// <summary>
         /// The rows alone, as an array of row objects.
         /// </summary>

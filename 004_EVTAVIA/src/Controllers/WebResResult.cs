@@ -33,5 +33,25 @@ namespace EVTAVIA.Controllers
         [Newtonsoft.Json.JsonProperty("total")]
         public int Total { get; set; }
 
+        public void setCode(int code)
+        {
+            ErrorCode = code;
+        }
+
+        public void setDataRows(object data)
+        {
+            Data = data;
+        }
+
+        public void setRecordsTotal(int total)
+        {
+            Total = total;
+        }
+
+        public void setMessage(string message)
+        {
+            Error = message;
+        }
+
     }
 }
