@@ -1,6 +1,5 @@
 using DBUtility.WEBEditionName;
 using static Model.Belrator_Select_Model;
-using static Model.Web_Query;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -337,8 +336,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                int count = 0;
-                DataTable dt = getWEBEditionName().GetEtypeSelect(1, 10000, ref count, new Query_Etype { FullName = nameORcode, Department = parid }, DBName);
+                DataTable dt = getWEBEditionName().GetEmployeeList(selType, nameORcode, parid, DBName);
                 DataTable dts = dt.Clone();
                 AjaxTableResult<object> res = AjaxTableResult<object>.Create();
                 for (int i = page; i < page + pagesize && i < dt.Rows.Count; i++)
@@ -359,8 +357,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                int count = 0;
-                DataTable dt = getWEBEditionName().GetEtypeSelect(1, 10000, ref count, new Query_Etype { FullName = nameORcode, Department = parid }, DBName);
+                DataTable dt = getWEBEditionName().GetEmployeeListReturn(selType, nameORcode, parid, DBName);
                 DataTable dts = dt.Clone();
 
                 AjaxTableResult<object> res = AjaxTableResult<object>.Create();
@@ -400,9 +397,7 @@ namespace EVTAVIA.Controllers
 
         public ActionResult GetStore(string selType, string nameORcode, String parid, int pagesize, int page)
         {
-            int count = 0;
-            DataTable dt = getWEBEditionName().GetKtypeSelect(page, pagesize, ref count, new Query_Ktype { FullName = nameORcode, ParID = parid }, DBName);
-            return ToJsonResult(DataToJson.ToJson(dt, count));
+            return ToJsonResult(DataToJson.ToJson(getWEBEditionName().GetStore(selType, nameORcode, pagesize, page, parid, DBName), getWEBEditionName().GetStoreCount(selType, nameORcode, parid, DBName)));
         }
 
         /// <summary>
@@ -411,9 +406,7 @@ namespace EVTAVIA.Controllers
         /// <param name="parid">父类</param>
         public ActionResult GetStoreBack(String parid, int pagesize, int page)
         {
-            int count = 0;
-            DataTable dt = getWEBEditionName().GetKtypeSelect(page, pagesize, ref count, new Query_Ktype { ParID = parid }, DBName);
-            return ToJsonResult(DataToJson.ToJson(dt, count));
+            return ToJsonResult(DataToJson.ToJson(getWEBEditionName().GetStoreBack(pagesize, page, parid, DBName), getWEBEditionName().GetStoreCountBack(parid, DBName)));
         }
 
         /// <summary>
@@ -439,8 +432,8 @@ namespace EVTAVIA.Controllers
 
         public ActionResult GetBranch(string selType, string nameORcode, int pagesize, int page, string parid)
         {
-            DataTable dt = getWEBEditionName().GetWLTBranchList("", "", parid, LoginId, DBName, nameORcode);
-            int dataCount = dt.Rows.Count;
+            DataTable dt = getWEBEditionName().GetBranch(selType, nameORcode, pagesize, page, parid, DBName);
+            int dataCount = getWEBEditionName().GetBranchCount(selType, nameORcode, parid, DBName);
             string json = DataToJson.ToJson(dt, dataCount);
             return ToJsonResult(json);
         }
@@ -451,8 +444,8 @@ namespace EVTAVIA.Controllers
         /// <param name="parid">父类</param>
         public ActionResult GetBranchBack(String parid, int pagesize, int page)
         {
-            DataTable dt = getWEBEditionName().GetWLTBranchList("", "", parid, LoginId, DBName, "");
-            int dataCount = dt.Rows.Count;
+            DataTable dt = getWEBEditionName().GetBranchBack(pagesize, page, parid, DBName);
+            int dataCount = getWEBEditionName().GetBranchCountBack(parid, DBName);
             return ToJsonResult(DataToJson.ToJson(dt,dataCount));
         }
 
@@ -493,8 +486,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                int count = 0;
-                DataTable dt = getWEBEditionName().GetBelratorPtypeTable(new BelratorSelector { Page = 1, PageSize = 10000, ParID = parid, SearchStr = nameORcode }, ref count, DBName);
+                DataTable dt = getWEBEditionName().GetPtypeList(selType, nameORcode, parid, DBName);
                 DataTable dts = dt.Clone();
 
                 AjaxTableResult<object> res = AjaxTableResult<object>.Create();
@@ -514,7 +506,7 @@ namespace EVTAVIA.Controllers
 
         public ActionResult GetPtypeParid(String parid)
         {
-            return ToJsonResult(getWEBEditionName().GetPtypeByPtypeID(parid, DBName).ToJson());
+            return ToJsonResult(getWEBEditionName().GetPtypeParid(parid, DBName));
         }
 
         #region 人员下拉框表格(除去离职单位) Action
@@ -551,7 +543,7 @@ namespace EVTAVIA.Controllers
         public ActionResult GetOriginatorSList(string selType, string nameORcode, int pagesize, int page)
         {
             try {
-                DataTable dt = getWEBEditionName().GetcustomerSelect(selType, nameORcode, 10000, 1, "", DBName);
+                DataTable dt = getWEBEditionName().GetOriginatorSList(selType, nameORcode, DBName);
                 DataTable dts = dt.Clone();
                 AjaxTableResult<object> res = AjaxTableResult<object>.Create();
                 for (int i = page; i < page + pagesize && i < dt.Rows.Count; i++)
@@ -922,7 +914,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public string GetAtypeBankList()
         {
-            DataTable dt = getWEBEditionName().GetCollectionAccount("", DBName);
+            DataTable dt = getWEBEditionName().GetAtypeBankList(DBName);
             return dt.ToJson();
         }
 
@@ -982,7 +974,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int total = 0;
-                DataTable dt = getWEBEditionName().GetBelratorBtypeTable(new BelratorSelector { Page = data.Page, PageSize = data.PageSize, ParID = data.ParID, SearchStr = data.SearchValue }, ref total, DBName);
+                DataTable dt = getWEBEditionName().GetBtypeList(data, ref total, DBName);
 
                 resData.setCode(Resources.MessageRes.SUCCESS);
                 resData.setDataRows(dt);
@@ -1010,7 +1002,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int total = 0;
-                DataTable dt = getWEBEditionName().GetBelratorEmployeeTable(new BelratorSelector { Page = data.Page, PageSize = data.PageSize, ParID = data.ParID, SearchStr = data.SearchValue }, ref total, DBName);
+                DataTable dt = getWEBEditionName().GetEmployeeList(data, ref total, DBName);
 
                 resData.setCode(Resources.MessageRes.SUCCESS);
                 resData.setDataRows(dt);
@@ -1038,7 +1030,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int total = 0;
-                DataTable dt = getWEBEditionName().GetBelratorStockTable(new BelratorSelector { Page = data.Page, PageSize = data.PageSize, ParID = data.ParID, SearchStr = data.SearchValue }, ref total, DBName);
+                DataTable dt = getWEBEditionName().GetStockList(data, ref total, DBName);
 
                 resData.setCode(Resources.MessageRes.SUCCESS);
                 resData.setDataRows(dt);
