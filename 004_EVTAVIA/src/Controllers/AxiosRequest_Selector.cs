@@ -29,6 +29,11 @@ namespace EVTAVIA.Controllers
         /// </summary>
         [Newtonsoft.Json.JsonProperty("IsOnlyData")]
         public string IsOnlyData { get; set; }
+
+        public string PageIndex { get; set; }
+        public string KeyName { get; set; }
+        public string DoPerson { get; set; }
+        public string flagID { get; set; }
     }
 
     /// <summary>
@@ -51,5 +56,9 @@ namespace EVTAVIA.Controllers
 
         public object rows { get; set; }
         public int page { get; set; }
+        public int Code { get; set; }
+        public string Msg { get; set; }
+        public int status { get; set; }
+        public string info { get; set; }
     }
 }

@@ -41,7 +41,7 @@ namespace EVTAVIA.Controllers
             _systype = TicketPart(parts, 5);
             _LimitGroupID = TicketPart(parts, 6);
             _LimitAutoSync = TicketPart(parts, 7);
-            _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName };
+            _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName, EditionName = _editionName };
         }
 
         private static string TicketPart(string[] parts, int index)
@@ -181,6 +181,53 @@ namespace EVTAVIA.Controllers
         {
             get { return Convert.ToString(DALHelper.GetSingle("select LodeID from Belrator_Users where ID=@ID", new System.Data.SqlClient.SqlParameter("@ID", LoginId ?? ""))); }
         }
+        public string CurrentUserID
+        {
+            get { return LoginId; }
+        }
+        /// <summary>
+        /// The account-set database the page's queries use.
+        /// </summary>
+        public string ConfigKey
+        {
+            get { return DBName; }
+        }
+        public WebLoginUser CurrUser
+        {
+            get { return _currentUser; }
+        }
+        /// <summary>
+        /// The signed-in user as the selector library takes it.
+        /// </summary>
+        protected static WebLoginUser GetLoginSign(BaseController controller)
+        {
+            return controller._currentUser;
+        }
+        /// <summary>
+        /// The site's root folder on disk.
+        /// </summary>
+        public string GetFileRootPath()
+        {
+            return Server.MapPath("~");
+        }
+        /// <summary>
+        /// The name without the characters a file name may not hold.
+        /// </summary>
+        public string GetValidFileName(string name)
+        {
+            foreach (char c in System.IO.Path.GetInvalidFileNameChars())
+            {
+                name = (name ?? "").Replace(c.ToString(), "");
+            }
+            return name;
+        }
+        /// <summary>
+        /// A successful answer carrying the data.
+        /// </summary>
+        protected static object JsonReturnMessage(object data)
+        {
+            return new { success = true, data = data };
+        }
         protected ActionResult ToContentOfJsonResult(string json)
         {
             return Content(json, "application/json");
@@ -227,6 +274,15 @@ namespace EVTAVIA.Controllers
         public string UserID { get; set; }
         public string UserName { get; set; }
         public string DBName { get; set; }
+        public string EditionName { get; set; }
+        /// <summary>
+        /// The user's kind; the ticket carries none, so every user counts as an ordinary one (0).
+        /// </summary>
+        public int Lx { get; set; }
+        /// <summary>
+        /// The root of the product tree the user sees; the ticket carries none, so the whole tree ("").
+        /// </summary>
+        public string Yid { get; set; } = "";
         public string C_UserID { get { return UserID; } }
         public string USER_ID { get { return UserID; } }
         public string user_id { get { return UserID; } }

@@ -45,7 +45,7 @@ namespace EVTAVIA.Controllers
                         InvokeDynamicAction(sb, StringTable.GetString(137352),
                             StringTable.GetString(192339) + Guid.NewGuid().ToString(StringTable.GetString(40196)) + StringTable.GetString(98654)
                             + SqlText(item[StringTable.GetString(138472)]) + StringTable.GetString(98654)
-                            + SqlText(InvokeStaticMember(typeof(Utils), StringTable.GetString(192557), InvokeDynamicMember(item[StringTable.GetString(138472)], StringTable.GetString(80471))))
+                            + SqlText(InvokeStaticMember(typeof(DBUtility.Utils), StringTable.GetString(192557), InvokeDynamicMember(item[StringTable.GetString(138472)], StringTable.GetString(80471))))
                             + StringTable.GetString(99843) + SqlText(item[StringTable.GetString(192301)])
                             + StringTable.GetString(28587) + (i + IntConstants.GetInt(77908))
                             + StringTable.GetString(192574) + DateTime.Now.ToString(StringTable.GetString(61572))
@@ -53,7 +53,7 @@ namespace EVTAVIA.Controllers
                     }
                 }
 
-                if (CurrentBll.Dal.ExecuteSql(sb.ToString()) > IntConstants.GetInt(77980))
+                if (DALHelper.ExecuteSql(sb.ToString()) > IntConstants.GetInt(77980))
                 {
                     data.Code = IntConstants.GetInt(77984);
                     data.Msg = StringTable.GetString(129070);

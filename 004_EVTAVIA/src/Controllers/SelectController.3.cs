@@ -67,7 +67,7 @@ namespace EVTAVIA.Controllers
             {
                 // The keyword comes straight from the query string and may be null or empty; its
                 // handling is left to the Bll call.
-                DataTable dtresult = Bll.Btyp.GetBtypeByCodeOrName(Get_Queries.Get("keyword"), CurrentUser);
+                DataTable dtresult = getWEBEditionName().GetcustomerSelect("2", Get_Queries.Get("keyword"), 10000, 1, "", DBName);
 
                 msgModel.rows = dtresult;
 
@@ -189,7 +189,7 @@ namespace EVTAVIA.Controllers
                 btypeModel.countryno = !string.IsNullOrEmpty(Get_Queries.Get("sch_countryno")) ? Get_Queries.Get("sch_countryno").Replace("'", "") : "";
 
                 //获取客户信息
-                DataTable dt = Bll.Btyp.GetQuery_Btype(start, length < 1 ? 10 : length, ref count, btypeModel, CurrentUser);
+                DataTable dt = getWEBEditionName().GetBtypeSelect(start, length < 1 ? 10 : length, ref count, btypeModel, DBName);
                 //返回数据
                 jr.data = dt;
                 // The grid's draw counter is echoed back so the grid can ignore late replies to

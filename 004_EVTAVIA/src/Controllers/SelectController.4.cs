@@ -23,8 +23,8 @@ namespace EVTAVIA.Controllers
                 queryKtype.dtSearchEnd = !string.IsNullOrEmpty(Request["endDate"]) ? Request["endDate"].Replace("'", "") : "";
                 queryKtype.sBusinessType = !string.IsNullOrEmpty(Request["businessType"]) ? Request["businessType"].Replace("'", "") : "";
 
-                var dt = new BLL_OMT(GetGid.GetUid(this)).Query_KtypeBy(start, length < 1 ? 1 : length, ref count, queryKtype,
-                    ConfigKey);
+                var dt = getWEBEditionName().GetKtypeSelect(start, length < 1 ? 1 : length, ref count, queryKtype,
+                    DBName);
 
                 rm.draw = draw;
                 rm.recordsTotal = dt.Rows.Count;
@@ -57,8 +57,8 @@ namespace EVTAVIA.Controllers
                 queryEtype.dtSearchBegin = !string.IsNullOrEmpty(Request["beginDate"]) ? Request["beginDate"].Replace("'", "") : "";
                 queryEtype.dtSearchEnd = !string.IsNullOrEmpty(Request["endDate"]) ? Request["endDate"].Replace("'", "") : "";
                 queryEtype.sBusinessType = !string.IsNullOrEmpty(Request["businessType"]) ? Request["businessType"].Replace("'", "") : "";
-                var dt = new BLL_OMT(GetGid.GetUid(this)).Query_EtypeBy(start, length < 1 ? 1 : length, ref count,
-                    queryEtype, ConfigKey);
+                var dt = getWEBEditionName().GetEtypeSelect(start, length < 1 ? 1 : length, ref count,
+                    queryEtype, DBName);
                 rm.draw = draw;
                 rm.recordsTotal = dt.Rows.Count;
                 rm.data = dt;
@@ -76,7 +76,7 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new DbHelperSQL(ConfigKey)
+                    JsonConvert.SerializeObject(new DbHelperSQL(DBName)
                         .Query("select distinct Year from TaskSchedule order by Year").Tables[0]),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
@@ -88,8 +88,8 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new DbHelperSQL(ConfigKey)
-                        .Query("select EditionName from Edition where UserId='" + GetGid.GetUid(this) + "'").Tables[0]),
+                    JsonConvert.SerializeObject(new DbHelperSQL(DBName)
+                        .Query("select EditionName from Edition where UserId='" + LoginId + "'").Tables[0]),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;
@@ -100,8 +100,8 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new BLL_OMT(GetGid.GetUid(this)).GetEmployeeList(ConfigKey,
-                        Request["intDepartId"])),
+                    JsonConvert.SerializeObject(getWEBEditionName().GetEmployeeList("", "",
+                        Request["intDepartId"], DBName)),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;
@@ -112,7 +112,7 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new BLL_OMT(GetGid.GetUid(this)).GetDepartmentList(ConfigKey)),
+                    JsonConvert.SerializeObject(getWEBEditionName().GetDepartmentSelect(DBName)),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;
@@ -123,7 +123,7 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new BLL_OMT(GetGid.GetUid(this)).GetStypeList(ConfigKey)),
+                    JsonConvert.SerializeObject(getWEBEditionName().GetStypeSelect(DBName)),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;
@@ -134,7 +134,7 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new DbHelperSQL(ConfigKey)
+                    JsonConvert.SerializeObject(new DbHelperSQL(DBName)
                         .Query("select MoneyTypeId, MoneyTypeName from MoneyType").Tables[0]),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
@@ -146,7 +146,7 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new BLL_OMT(GetGid.GetUid(this)).GetExpenseSubject("", ConfigKey)),
+                    JsonConvert.SerializeObject(getWEBEditionName().GetExpenseSubject("", DBName)),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;
@@ -156,8 +156,8 @@ namespace EVTAVIA.Controllers
         {
             var json = new JsonResult
             {
-                Data = JsonConvert.SerializeObject(new BLL_OMT(GetGid.GetUid(this)).GetCollectionAccount(
-                    "", ConfigKey)),
+                Data = JsonConvert.SerializeObject(getWEBEditionName().GetCollectionAccount(
+                    "", DBName)),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;

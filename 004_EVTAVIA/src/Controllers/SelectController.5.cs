@@ -27,10 +27,10 @@ namespace EVTAVIA.Controllers
         {
             // Builds one level of a category tree for the picker. Rows whose JB is 2 or more
             // become leaf entries; shallower rows get their children loaded through
-            // WLDSelect.SelectBLL, so the whole subtree is built on the server in one request.
+            // GetTreeSelect itself, so the whole subtree is built on the server in one request.
             List<object> list = new List<object>();
             DataTable TypeList = new DataTable();
-            TypeList = selectTypectrl.GetData(dbHelper.connctionString, DBName, TypeT, id);
+            TypeList = getWEBEditionName().GetTreeSelect(DBName, TypeT, id);
             foreach (DataRow dr in TypeList.Rows)
             {
                 // Convert.ToInt32 throws if JB is DBNull or not numeric, so every row returned by
@@ -43,7 +43,7 @@ namespace EVTAVIA.Controllers
                 {
                     // Each non-leaf row costs another SelectBLL call and another query, so a tree
                     // with many upper-level nodes means many round trips.
-                    list.Add(GetData(dr["TYPEID"].ToString(), dr["TYPENAME"].ToString(), WLDSelect.SelectBLL(this, DBName, TypeT, dr["TYPEID"].ToString(), disabled)));
+                    list.Add(GetData(dr["TYPEID"].ToString(), dr["TYPENAME"].ToString(), GetTreeSelect(DBName, TypeT, dr["TYPEID"].ToString(), disabled)));
                 }
             }
             return list;
@@ -57,7 +57,7 @@ namespace EVTAVIA.Controllers
         {
             List<object> list = new List<object>();
             DataTable TypeList = new DataTable();
-            TypeList = selectTypectrl.GetData(getInstance(DBName), TypeT, id);
+            TypeList = getWEBEditionName().GetTreeSelect(DBName, TypeT, id);
             foreach (DataRow dr in TypeList.Rows)
             {
                 if (Convert.ToInt32(dr["JB"]) >= 2)
@@ -82,7 +82,7 @@ namespace EVTAVIA.Controllers
         {
             // The last argument is true here, while GetCascaderBtype passes false with the same
             // "01"/"11" codes; the two endpoints differ only in that flag.
-            List<object> D = WLDSelect.SelectBLL(this, CurrUser.Xid, "01", "11", true);
+            List<object> D = GetTreeSelect(DBName, "01", "11", true);
             JsonResult data = new JsonResult(); data.Data = JsonReturnMessage(D); data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }
@@ -92,7 +92,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetCascaderBtype()
         {
-            List<object> D = WLDSelect.SelectBLL(this, CurrUser.Xid, "01", "11", false);
+            List<object> D = GetTreeSelect(DBName, "01", "11", false);
             JsonResult data = new JsonResult(); data.Data = JsonReturnMessage(D); data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }
@@ -102,7 +102,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetCascaderPtype()
         {
-            List<object> D = WLDSelect.SelectBLL(this, CurrUser.Xid, "02", "13", false);
+            List<object> D = GetTreeSelect(DBName, "02", "13", false);
             JsonResult data = new JsonResult(); data.Data = JsonReturnMessage(D); data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }
@@ -114,12 +114,12 @@ namespace EVTAVIA.Controllers
         {
             // This default call runs for every user, even those whose result is replaced just
             // below.
-            List<object> D = WLDSelect.SelectBLL(this, CurrUser.Xid, "02", "13", false);
+            List<object> D = GetTreeSelect(DBName, "02", "13", false);
             // For user types 1 and 4 the tree starts from the user's own Yid instead of the fixed
             // "13", so those users see only their own branch.
             if (CurrUser.Lx == 1 || CurrUser.Lx == 4)
             {
-                D = WLDSelect.SelectBLL(this, CurrUser.Xid, "02", CurrUser.Yid, false);
+                D = GetTreeSelect(DBName, "02", CurrUser.Yid, false);
             }
             JsonResult data = new JsonResult(); data.Data = JsonReturnMessage(D); data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
@@ -131,7 +131,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetCascaderEtype()
         {
-            List<object> D = WLDSelect.SelectBLL(this, CurrUser.Xid, "03", "03", false);
+            List<object> D = GetTreeSelect(DBName, "03", "03", false);
             JsonResult data = new JsonResult(); data.Data = JsonReturnMessage(D); data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }
@@ -141,7 +141,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetCascaderStock()
         {
-            List<object> D =WLDSelect.SelectBLL(this, CurrUser.Xid, "04", "01", false);
+            List<object> D =GetTreeSelect(DBName, "04", "01", false);
             JsonResult data = new JsonResult(); data.Data = JsonReturnMessage(D); data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }
@@ -151,7 +151,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetCascaderSType()
         {
-            List<object> D = WLDSelect.SelectBLL(this, CurrUser.Xid, "06", "23", false);
+            List<object> D = GetTreeSelect(DBName, "06", "23", false);
             JsonResult data = new JsonResult(); data.Data = JsonReturnMessage(D); data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }
@@ -162,9 +162,8 @@ namespace EVTAVIA.Controllers
         public ActionResult GetoolinteBTypeLodeTemplateSelect()
         {
              JsonResult data = new JsonResult();
-            // The database name is built from the user's Xid plus "WLD02", and CurrUser.LastYear
-            // picks the year to query; a different Xid points to a different database.
-            data.Data = JsonReturnMessage(WLDCache.getDataTableToObjectList(WLDSelect.SelectoolinteBTypeLodeSelect(dbHelper.connctionString, CurrUser.Xid+"WLD02",CurrUser.LastYear)));
+            // The route templates of the signed-in account set, as the signed-in user may pick them.
+            data.Data = JsonReturnMessage(WLDCache.getDataTableToObjectList(getWEBEditionName().GetAllLinesTemplateForSelect(DBName, LoginId)));
             data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }
@@ -175,9 +174,8 @@ namespace EVTAVIA.Controllers
         public ActionResult GetoolinteBTypeLodeSelect()
         {
             JsonResult data = new JsonResult();
-            // Same source as GetoolinteBTypeLodeTemplateSelect, but this call also gets the site's
-            // physical root path from Server.MapPath("~").
-            data.Data = JsonReturnMessage(WLDCache.getDataTableToObjectList(WLDSelect.SelectoolinteBTypeLodeBySelect(dbHelper.connctionString, CurrUser.Xid + "WLD02", CurrUser.LastYear,Server.MapPath("~"))));
+            // Every route of the signed-in account set.
+            data.Data = JsonReturnMessage(WLDCache.getDataTableToObjectList(getWEBEditionName().GetAllLinesForSelect(DBName)));
             data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }
@@ -188,9 +186,8 @@ namespace EVTAVIA.Controllers
         public ActionResult GetBelratorPriceType()
         {
             JsonResult data = new JsonResult(); 
-            // Here the database suffix comes from CurrUser.Company rather than a fixed "02", so
-            // each company reads its own price types.
-            data.Data = JsonReturnMessage(WLDCache.getDataTableToObjectList(ConfigDALBll.GetBelratorPriceType(dbHelper.connctionString, CurrUser.Xid + "WLD"+CurrUser.Company, CurrUser.LastYear)));
+            // The price types of the signed-in account set.
+            data.Data = JsonReturnMessage(WLDCache.getDataTableToObjectList(DALHelper.Query("select * from Belrator_PriceType").Tables[0]));
             data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }
@@ -205,7 +202,7 @@ namespace EVTAVIA.Controllers
             // The paired codes passed to SelectBLL ("08"/"26" here, "10"/"25" and "09"/"16" below)
             // choose which category table and root are loaded; changing either code changes the
             // list the picker shows.
-            List<object> D = WLDSelect.SelectBLL(this, CurrUser.Xid, "08", "26", false);
+            List<object> D = GetTreeSelect(DBName, "08", "26", false);
             JsonResult data = new JsonResult(); data.Data = JsonReturnMessage(D); data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }
@@ -215,7 +212,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetBelratorBtypeLevelCascader()
         {
-            List<object> D = WLDSelect.SelectBLL(this, CurrUser.Xid, "10", "25", false);
+            List<object> D = GetTreeSelect(DBName, "10", "25", false);
             JsonResult data = new JsonResult(); data.Data = JsonReturnMessage(D); data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }
@@ -225,7 +222,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetBelratorBtypeAreaCascader()
         {
-            List<object> D = WLDSelect.SelectBLL(this, CurrUser.Xid, "09", "16", false);
+            List<object> D = GetTreeSelect(DBName, "09", "16", false);
             JsonResult data = new JsonResult(); data.Data = JsonReturnMessage(D); data.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return data;
         }

@@ -42,7 +42,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public String GetGoodsTreeData(string parID)
         {
-            DataTable dt = BLL.Interface.Weixin.Query.GetGoodsTreeData(IsMobile(), LogHelper, Request.UserHostAddress, parID);
+            DataTable dt = getWEBEditionName().GetTreeSelect(DBName, "02", parID);
             List<object> list_goodsTree = new List<object>();
             foreach (DataRow dr in dt.Rows)
             {
@@ -77,9 +77,9 @@ namespace EVTAVIA.Controllers
                 GivenInf.KeyName = model.KeyName;
                 GivenInf.DoPerson = model.DoPerson;
 
-                DataTable dt = BLL.Interface.Weixin.Query.BelratorPtypeSelect(Request.UserHostAddress, GivenInf, ref flag, DoPerson);
+                DataTable dt = getWEBEditionName().GetBelratorPtypeTable(GivenInf, ref flag, DBName);
 
-                return UTF8Coding(Model.HttpResult.toAxios(200, Utility.dtToStr(dt, flag)));
+                return UTF8Coding(Model.HttpResult.toAxios(200, JsonConvert.SerializeObject(new { total = flag, rows = dt })));
             }
             catch (Exception ex)
             {
@@ -106,9 +106,9 @@ namespace EVTAVIA.Controllers
                 GivenInf.DoPerson = model.DoPerson;
                 GivenInf.flagID = model.flagID;
 
-                DataTable dt = BLL.Interface.Weixin.Query.BelratorBtypeSelect(Request.UserHostAddress, GivenInf, ref flag, DoPerson);
+                DataTable dt = getWEBEditionName().GetBelratorBtypeTable(GivenInf, ref flag, DBName);
 
-                return UTF8Coding(Model.HttpResult.toAxios(200, Utility.dtToStr(dt, flag)));
+                return UTF8Coding(Model.HttpResult.toAxios(200, JsonConvert.SerializeObject(new { total = flag, rows = dt })));
             }
             catch (Exception ex)
             {
@@ -134,9 +134,9 @@ namespace EVTAVIA.Controllers
                 GivenInf.KeyName = model.KeyName;
                 GivenInf.DoPerson = model.DoPerson;
 
-                DataTable dt = BLL.Interface.Weixin.Query.BelratorEmployeeSelect(Request.UserHostAddress, GivenInf, ref flag, DoPerson);
+                DataTable dt = getWEBEditionName().GetBelratorEmployeeTable(GivenInf, ref flag, DBName);
 
-                return UTF8Coding(Model.HttpResult.toAxios(200, Utility.dtToStr(dt, flag)));
+                return UTF8Coding(Model.HttpResult.toAxios(200, JsonConvert.SerializeObject(new { total = flag, rows = dt })));
             }
             catch (Exception ex)
             {
@@ -164,9 +164,9 @@ namespace EVTAVIA.Controllers
                 GivenInf.PageSize = model.PageSize;
                 GivenInf.KeyName = model.KeyName;
                 GivenInf.DoPerson = model.DoPerson;
-                DataTable dt = BLL.Interface.Weixin.Query.BelratorStockSelect(Request.UserHostAddress, GivenInf, ref flag, DoPerson);
+                DataTable dt = getWEBEditionName().GetBelratorStockTable(GivenInf, ref flag, DBName);
 
-                return UTF8Coding(Model.HttpResult.toAxios(200, Utility.dtToStr(dt, flag)));
+                return UTF8Coding(Model.HttpResult.toAxios(200, JsonConvert.SerializeObject(new { total = flag, rows = dt })));
             }
             catch (Exception ex)
             {
@@ -203,12 +203,12 @@ namespace EVTAVIA.Controllers
                 }
                 string strSql = string.Format(Const.SQL_Select_CommonUserCount, sql1, idList);
                 flag = (int)DbHelperSQL.GetCount(strSql);
-                string jsonstr = string.Format(Const.SQL_Select_ListSplit, sql1, model.PageSize, model.PageIndex * model.PageSize, idList);
+                string jsonstr = string.Format(Const.SQL_Select_ListSplit, sql1, model.PageSize, Convert.ToInt32(model.PageIndex) * model.PageSize, idList);
 
 
                 DataTable dt = DbHelperSQL.Query(jsonstr).Tables[0];
 
-                return UTF8Coding(Model.HttpResult.toAxios(200, Utility.dtToStr(dt, flag)));
+                return UTF8Coding(Model.HttpResult.toAxios(200, JsonConvert.SerializeObject(new { total = flag, rows = dt })));
             }
             catch (Exception ex)
             {

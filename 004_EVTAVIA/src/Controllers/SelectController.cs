@@ -6,7 +6,7 @@ using System.Web.Mvc;
 using Helpers;
 using Model;
 using Newtonsoft.Json;
-using ProjectDataBll = Model.GetProjectDataBll;
+using ProjectDataBll = EVTAVIA.Controllers.GetProjectDataBll;
 
 namespace EVTAVIA.Controllers
 {
@@ -71,7 +71,7 @@ namespace EVTAVIA.Controllers
                     strWhere += StringTable.GetString(192100);
                 }
 
-                DataTable dtAllImages = Bll.ProjectData.GetEventImages(strWhere, ControllerContext);
+                DataTable dtAllImages = getWEBEditionName().GetImagesZipFromBtype(strWhere, DBName);
 
                 if (dtAllImages.Rows.Count > 0)
                 {
