@@ -228,6 +228,13 @@ namespace EVTAVIA.Controllers
         {
             return new { success = true, data = data };
         }
+        /// <summary>
+        /// The data as a JSON answer.
+        /// </summary>
+        protected ActionResult ToJson(object data)
+        {
+            return Content(JsonConvert.SerializeObject(data), "application/json");
+        }
         protected ActionResult ToContentOfJsonResult(string json)
         {
             return Content(json, "application/json");
