@@ -60,5 +60,13 @@ namespace EVTAVIA.Controllers
         public string Msg { get; set; }
         public int status { get; set; }
         public string info { get; set; }
+        public string Message { get; set; }
+        public object ContentData { get; set; }
+        public int DataType { get; set; }
+        public int cRows { get; set; }
+        public int code { get; set; }
+        public int result { get; set; }
+        public string msg { get; set; }
+        public int ServiceResultInfoID { get; set; }
     }
 }

@@ -42,6 +42,13 @@ namespace EVTAVIA.Controllers
             _LimitGroupID = TicketPart(parts, 6);
             _LimitAutoSync = TicketPart(parts, 7);
             _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName, EditionName = _editionName };
+            if (requestContext.HttpContext.Session != null)
+            {
+                // The pages that read the user from the session find the ticket's user there.
+                requestContext.HttpContext.Session["userid"] = _loginId;
+                requestContext.HttpContext.Session["UserID"] = _loginId;
+                requestContext.HttpContext.Session["UserName"] = _loginName;
+            }
         }
 
         private static string TicketPart(string[] parts, int index)
@@ -234,6 +241,33 @@ namespace EVTAVIA.Controllers
         protected ActionResult ToJson(object data)
         {
             return Content(JsonConvert.SerializeObject(data), "application/json");
+        }
+        /// <summary>
+        /// The signed-in account set's code (empty when nobody is signed in).
+        /// </summary>
+        public string CompanyCode
+        {
+            get { return ZTCode; }
+        }
+        protected string userid
+        {
+            get { return LoginId; }
+        }
+        protected string username
+        {
+            get { return LoginName; }
+        }
+        protected string GetCurrentUserId()
+        {
+            return LoginId;
+        }
+        protected string GetCurrentUserName()
+        {
+            return LoginName;
+        }
+        protected static string Serialize(object data)
+        {
+            return JsonConvert.SerializeObject(data);
         }
         protected ActionResult ToContentOfJsonResult(string json)
         {

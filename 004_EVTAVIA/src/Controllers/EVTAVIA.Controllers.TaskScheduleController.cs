@@ -27,14 +27,14 @@ namespace EVTAVIA.Controllers
                 DateTime end = Convert.ToDateTime(Request[StringTable.GetString(158815)]);
                 string str = EscapeSqlValue(Request[StringTable.GetString(61151)]);
                 string str2 = EscapeSqlValue(Request[StringTable.GetString(113218)]);
-                if (LoginUser.DbHelper.Query(StringTable.GetString(253686) + str2 + StringTable.GetString(28608)).Tables[0].Rows.Count > 0)
+                if (DALHelper.Query(StringTable.GetString(253686) + str2 + StringTable.GetString(28608)).Tables[0].Rows.Count > 0)
                 {
                     cService.Code = IntConstants.GetInt(93488);
                     cService.Message = StringTable.GetString(253846);
                 }
                 else
                 {
-                    DbHelperSQL beginCheckDb = LoginUser.DbHelper;
+                    DbHelperSQL beginCheckDb = DALHelper;
                     string beginCheckSql = StringTable.GetString(253075)
                         + begin.ToString(StringTable.GetString(139856))
                         + StringTable.GetString(253883)
@@ -50,7 +50,7 @@ namespace EVTAVIA.Controllers
                     }
                     else
                     {
-                        DbHelperSQL endCheckDb = LoginUser.DbHelper;
+                        DbHelperSQL endCheckDb = DALHelper;
                         string endCheckSql = StringTable.GetString(253075)
                             + GetMonthEndText(end)
                             + StringTable.GetString(253883)
@@ -66,7 +66,7 @@ namespace EVTAVIA.Controllers
                         }
                         else
                         {
-                            DbHelperSQL insertDb = LoginUser.DbHelper;
+                            DbHelperSQL insertDb = DALHelper;
                             string insertSql = StringTable.GetString(253990)
                                 + begin.ToString(StringTable.GetString(18957))
                                 + StringTable.GetString(254085)

@@ -31,14 +31,14 @@ namespace EVTAVIA.Controllers
                 }
                 Year = yearValue.ToString();
 
-                if (DataAccess.DbHelper.Query("{year-check-query}" + Year + ".11.30'").Tables[0].Rows.Count > 0)
+                if (DALHelper.Query("{year-check-query}" + Year + ".11.30'").Tables[0].Rows.Count > 0)
                 {
                     resData.result = -1;
                     resData.msg = "{year-in-use-message}";
                 }
                 else
                 {
-                    DbHelperSQL db = DataAccess.DbHelper;
+                    DbHelperSQL db = DALHelper;
                     if (db.ExecuteSql("{delete-query-part-1}" + ValConfig.IsWebStr(Session["UserName"]) + "{delete-query-part-2}" + DateTime.Now.ToString("{time-format}") + "DELETE FROM WY_ClientNumLevelYear WHERE Years>'" + Year + ".11.30'") > 0)
                     {
                         resData.result = 1;

@@ -33,7 +33,7 @@ namespace EVTAVIA.Controllers
                 query.Month = Request["Month"];
                 query.PersonName = Request["PersonName"];
                 query.Year = Request["Year"];
-                DataTable dtGrid = new BLL.Pub.BLLPubSupplier().GetTaskScheduleEmployeeTarget(GetApiServer(), Global.FirmCode, page, rows, ref records, query);
+                DataTable dtGrid = getWEBEditionName().GetTaskScheduleEmployeeTarget(DBName, page, rows, ref records, query);
                 response.rows = dtGrid;
                 response.total = records;
                 response.code = (int)MessageCode.MSG0;
@@ -42,7 +42,7 @@ namespace EVTAVIA.Controllers
             catch (Exception ex)
             {
                 response.code = (int)MessageCode.MSG29;
-                response.error = BLLErp.DealMessage(ex);
+                response.error = ex.Message;
 
                 return Json(response, JsonRequestBehavior.AllowGet);
             }
@@ -59,7 +59,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 string strBillNo = Request["strBillNo"];
-                DataTable dtGrid = new BLL.Pub.BLLPubSupplier().GetBillBodyByBillId(GetApiServer(), Global.FirmCode, strBillNo);
+                DataTable dtGrid = getWEBEditionName().GetBillBodyByBillId(DBName, strBillNo);
                 if (dtGrid.Rows.Count < 1)
                 {
                     response.code = (int)MessageCode.MSG32;
@@ -75,7 +75,7 @@ namespace EVTAVIA.Controllers
             catch (Exception ex)
             {
                 response.code = (int)MessageCode.MSG29;
-                response.error = BLLErp.DealMessage(ex);
+                response.error = ex.Message;
 
                 return Json(response, JsonRequestBehavior.AllowGet);
             }
@@ -92,12 +92,12 @@ namespace EVTAVIA.Controllers
             try
             {
                 string strBillNo = Request["strBillNo"];
-                string strOprUserID = Global.UserID;
-                string strDate = BLL.Pub.BLLPubModel.GetSysTime().ToString("yyyy-MM-dd HH:mm:ss");
+                string strOprUserID = LoginId;
+                string strDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 string strBillNoSql = (strBillNo ?? "").Replace("'", "''");
                 string strsql = "update TaskSchedule_EmployeeTarget set [isDel]=1,strOprUser='" + strOprUserID + "',strDate='" + strDate + "' where strCertificateNo='" + strBillNoSql + "' or strBillNo='" + strBillNoSql + "'";
-                BLL.ErrorObject errorObject = new BLL.Pub.BLLPub().ExecSql(GetApiServer(), Global.FirmCode, Global.UserID, strsql);
-                if (errorObject.intResult <= 0)
+                int intResult = DALHelper.ExecuteSql(strsql);
+                if (intResult <= 0)
                 {
                     response.code = (int)MessageCode.MSG29;
                     response.error = "删除失败!";
@@ -112,7 +112,7 @@ namespace EVTAVIA.Controllers
             catch (Exception ex)
             {
                 response.code = (int)MessageCode.MSG29;
-                response.error = BLLErp.DealMessage(ex);
+                response.error = ex.Message;
                 return Json(response, JsonRequestBehavior.AllowGet);
             }
 
@@ -132,7 +132,7 @@ namespace EVTAVIA.Controllers
                 DataColumn dc = new DataColumn("dtDate", System.Type.GetType("System.DateTime"));
                 dt_NewDate.Columns.Add(dc);
                 string strsql = "select dtBeginDate,dtEndDate from TaskSchedule_MonthSetting where strMonth='" + (strDate ?? "").Replace("'", "''") + "'";
-                DataTable dtMonth = new BLL.Pub.BLLPub().Query(GetApiServer(), Global.FirmCode, strsql).Tables[0];
+                DataTable dtMonth = DALHelper.Query(strsql).Tables[0];
                 if (dtMonth.Rows.Count > 0)
                 {
                     if (!string.IsNullOrEmpty(dtMonth.Rows[0]["dtBeginDate"].ToString()) && !string.IsNullOrEmpty(dtMonth.Rows[0]["dtEndDate"].ToString()))
@@ -166,7 +166,7 @@ namespace EVTAVIA.Controllers
             {
 
                 response.code = (int)MessageCode.MSG29;
-                response.error = BLLErp.DealMessage(ex);
+                response.error = ex.Message;
                 return Json(response, JsonRequestBehavior.AllowGet);
             }
 
