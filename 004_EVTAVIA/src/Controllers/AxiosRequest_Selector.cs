@@ -68,5 +68,8 @@ namespace EVTAVIA.Controllers
         public int result { get; set; }
         public string msg { get; set; }
         public int ServiceResultInfoID { get; set; }
+        public object Data { get; set; }
+        public int Total { get; set; }
+        public bool State { get; set; }
     }
 }

@@ -35,7 +35,7 @@ namespace EVTAVIA.Controllers
                 sql = "select UserId, UserName from UserInfo";
             }
             else { sql = "select UserId, UserName from UserInfo where UserOrgId = " + AdminLogin.UserOrgId(this); }
-            res.Data = JsonConvert.SerializeObject(Dal.SqlHelper.Query(sql).Tables[0]);
+            res.Data = JsonConvert.SerializeObject(DALHelper.Query(sql).Tables[0]);
             res.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return res;
         }
@@ -46,7 +46,7 @@ namespace EVTAVIA.Controllers
         public ActionResult GetVisitListLevel()
         {
             JsonResult res = new JsonResult();
-            res.Data = JsonConvert.SerializeObject(Dal.SqlHelper.Query("select distinct CustomerLevel from WltCustomerManage").Tables[0]);
+            res.Data = JsonConvert.SerializeObject(DALHelper.Query("select distinct CustomerLevel from WltCustomerManage").Tables[0]);
             res.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return res;
         }
@@ -57,7 +57,7 @@ namespace EVTAVIA.Controllers
         public ActionResult GetVisitListArea()
         {
             JsonResult res = new JsonResult();
-            res.Data = JsonConvert.SerializeObject(Dal.SqlHelper.Query("select distinct District from WltCustomerManage").Tables[0]);
+            res.Data = JsonConvert.SerializeObject(DALHelper.Query("select distinct District from WltCustomerManage").Tables[0]);
             res.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return res;
         }
@@ -84,7 +84,7 @@ namespace EVTAVIA.Controllers
                 int pagesize = Convert.ToInt32(Request.QueryString["rows"]);
                 int areaTotals = 0;
                 System.Data.DataTable dtDatas = new DataTable();
-                System.Data.DataTable dtData = ConsigneeBLL.GetConsigneeList(LibraryHelper.GetLib(AdminLogin.UserLogOrgId(this)), begintime, area, CustomerName, ConsigneeName, levels, pid, (pageindex - 1) * pagesize + 1, pagesize, ref areaTotals, Dal, ref dtDatas, AdminLogin.UserOrgId(this), AdminLogin.UserTypeId(this));
+                System.Data.DataTable dtData = getWEBEditionName().GetCustomerVisitData(begintime, CustomerName, area, levels, ConsigneeName, pid, pageindex, pagesize, ref areaTotals, DBName, ref dtDatas, LoginId, SysType);
                 int visitCount = 0;
                 int orderCount = 0;
                 int signCount = 0;
@@ -108,7 +108,7 @@ namespace EVTAVIA.Controllers
                     string sql = "select Picture2 from WltCustomerVisitReport where WltCustomerManage_GUID = '" + dtData.Rows[i]["WltCustomerManage_GUID"]?.ToString()
                         + "' and UserOrgId = '" + dtData.Rows[i]["UserOrgId"]?.ToString()
                         + "' and VisitTime >= '" + SqlSafe(begintime) + "'";
-                    System.Data.DataTable pictures = Dal.SqlHelper.Query(sql).Tables[0];
+                    System.Data.DataTable pictures = DALHelper.Query(sql).Tables[0];
                     if (pictures.Rows.Count > 0)
                     {
                         ArrayList urls = new ArrayList();
@@ -151,9 +151,9 @@ namespace EVTAVIA.Controllers
             string pid = Request.QueryString["pid"];
             int grdRows = 0;
             System.Data.DataTable dtDatas = new DataTable();
-            System.Data.DataTable dtData = ConsigneeBLL.GetConsigneeList(LibraryHelper.GetLib(AdminLogin.UserLogOrgId(this)), begintime, area, CustomerName, ConsigneeName, levels, pid, 0, 0, ref grdRows, Dal, ref dtDatas, AdminLogin.UserOrgId(this), AdminLogin.UserTypeId(this));
+            System.Data.DataTable dtData = getWEBEditionName().GetCustomerVisitData(begintime, CustomerName, area, levels, ConsigneeName, pid, 0, 0, ref grdRows, DBName, ref dtDatas, LoginId, SysType);
             // 1.读取模板文件
-            HSSFWorkbook workbook = ExcelHelper.GetExcelWorkbook();
+            HSSFWorkbook workbook = ExcelHelper.GetExcelWorkbook(dtData.Rows.Count + 2, 11);
             ISheet sheet = workbook.GetSheet("Sheet1");
             IRow row = sheet.GetRow(1);
             row.GetCell(0).SetCellValue("序号");
@@ -246,7 +246,7 @@ namespace EVTAVIA.Controllers
                     if (AdminLogin.UserOrgId(this) != "0")
                     {
                         string orgSql = "select UserOrgId from OrgInfo where ParentId = " + AdminLogin.UserOrgId(this);
-                        System.Data.DataTable orgs = Dal.SqlHelper.Query(orgSql).Tables[0];
+                        System.Data.DataTable orgs = DALHelper.Query(orgSql).Tables[0];
                         sqlWhere += " and UserOrgId in (";
                         for (int i = 0; i < orgs.Rows.Count; i++)
                         {
@@ -262,7 +262,7 @@ namespace EVTAVIA.Controllers
                     }
                 }
                 string sql = "select Picture2 from WltCustomerVisitReport where 1=1" + sqlWhere;
-                System.Data.DataTable dtData = Dal.SqlHelper.Query(sql).Tables[0];
+                System.Data.DataTable dtData = DALHelper.Query(sql).Tables[0];
                 if (dtData.Rows.Count > 0)
                 {
                     string[] strs = dtData.AsEnumerable().Select(d => "~/Uploading/WltCustomerVisitFile/" + d.Field<string>("Picture2")).ToArray();
