@@ -71,5 +71,25 @@ namespace EVTAVIA.Controllers
         public object Data { get; set; }
         public int Total { get; set; }
         public bool State { get; set; }
+
+        public void SetCode(int code)
+        {
+            errorcode = code;
+        }
+
+        public void SetData(System.Data.DataTable table)
+        {
+            data = table;
+        }
+
+        public void SetRowCount(int count)
+        {
+            total = count;
+        }
+
+        public void SetMessage(string message)
+        {
+            error = message;
+        }
     }
 }

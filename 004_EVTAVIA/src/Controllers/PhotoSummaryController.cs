@@ -28,12 +28,12 @@ namespace EVTAVIA.Controllers
             {
                 return RedirectToAction("Logonpre", "Home");
             }
-            var response = BLLFactory.CreateResponseData();
+            var response = new ResponseData();
             try
             {
                 var rowCount = 0;
-                var table = SingletonBLL.PhotoSummaryBLL.GetPhotoSummaryList(pagetype, beginDate, endDate, btypeID, imgType, userID,
-                    (page - 1) * pageSize, pageSize, out rowCount, this.GetCurrUserId());
+                var table = getWEBEditionName().GetPhotoSummaryDataList(pagetype, beginDate, endDate, btypeID, imgType, userID,
+                    page, pageSize, ref rowCount, DBName);
                 response.SetData(table);
                 response.SetRowCount(rowCount);
                 response.SetCode(CodeDefine.Success);
@@ -42,7 +42,7 @@ namespace EVTAVIA.Controllers
             catch (Exception e)
             {
                 response.SetCode(CodeDefine.Error);
-                response.SetMessage(ExceptionSupport.ExceptionMessage(e));
+                response.SetMessage(e.Message);
             }
             return Json(JsonConvert.SerializeObject(response));
         }
@@ -64,12 +64,12 @@ namespace EVTAVIA.Controllers
             {
                 return RedirectToAction("Logonpre", "Home");
             }
-            var response = BLLFactory.CreateResponseData();
+            var response = new ResponseData();
             try
             {
                 var rowCount = 0;
-                var table = SingletonBLL.PhotoSummaryBLL.GetPhotoList(pagetype, beginDate, endDate, btypeID, imgType, userID,
-                    (page - 1) * pageSize, pageSize, out rowCount, this.GetCurrUserId());
+                var table = getWEBEditionName().GetPhotoDataList(pagetype, beginDate, endDate, btypeID, imgType, userID,
+                    page, pageSize, ref rowCount, DBName);
                 response.SetData(table);
                 response.SetRowCount(rowCount);
                 response.SetCode(CodeDefine.Success);
@@ -78,7 +78,7 @@ namespace EVTAVIA.Controllers
             catch (Exception e)
             {
                 response.SetCode(CodeDefine.Error);
-                response.SetMessage(ExceptionSupport.ExceptionMessage(e));
+                response.SetMessage(e.Message);
             }
             return Json(JsonConvert.SerializeObject(response));
         }
@@ -102,10 +102,10 @@ namespace EVTAVIA.Controllers
                 RedirectToAction("Logonpre", "Home").ExecuteResult(ControllerContext);
                 return string.Empty;
             }
-            var response = BLLFactory.CreateResponseData();
+            var response = new ResponseData();
             try
             {
-                var table = SingletonBLL.PhotoSummaryBLL.GetPhotoUrl(pagetype, beginDate, endDate, btypeID, imgType, userID, billID, this.GetCurrUserId());
+                var table = getWEBEditionName().GetPhotoUrl(pagetype, beginDate, endDate, btypeID, imgType, userID, billID, DBName);
                 response.SetRowCount(table.Rows.Count);
 
                 var pageTable = table.AsEnumerable().Skip((page - 1) * pageSize).Take(pageSize).ToList();
@@ -131,7 +131,7 @@ namespace EVTAVIA.Controllers
             catch (Exception e)
             {
                 response.SetCode(CodeDefine.Error);
-                response.SetMessage(ExceptionSupport.ExceptionMessage(e));
+                response.SetMessage(e.Message);
             }
             return JsonConvert.SerializeObject(response);
         }
@@ -150,8 +150,8 @@ namespace EVTAVIA.Controllers
         public FileResult ExportPhotoSummaryReport(string pagetype, string beginDate, string endDate, string btypeID, string imgType, string userID, int page, int pageSize)
         {
             var rowCount = 0;
-            var dataSource = SingletonBLL.PhotoSummaryBLL.GetPhotoSummaryList(pagetype, beginDate, endDate, btypeID, imgType, userID,
-                   0, int.MaxValue, out rowCount, this.GetCurrUserId());
+            var dataSource = getWEBEditionName().GetPhotoSummaryDataList(pagetype, beginDate, endDate, btypeID, imgType, userID,
+                   0, int.MaxValue, ref rowCount, DBName);
             var book = ReportHelper.CreateHSSFWorkbook();
             var sheet = ReportHelper.CreateWorkbookSheet(book, "明细报表");
             var row0 = ReportHelper.CreateSheetRow(sheet, 0);
@@ -220,8 +220,8 @@ namespace EVTAVIA.Controllers
         public FileResult ExportPhotoReport(string pagetype, string beginDate, string endDate, string btypeID, string imgType, string userID, int page, int pageSize)
         {
             var rowCount = 0;
-            var dataSource = SingletonBLL.PhotoSummaryBLL.GetPhotoList(pagetype, beginDate, endDate, btypeID, imgType, userID,
-                  0, int.MaxValue, out rowCount, this.GetCurrUserId());
+            var dataSource = getWEBEditionName().GetPhotoDataList(pagetype, beginDate, endDate, btypeID, imgType, userID,
+                  0, int.MaxValue, ref rowCount, DBName);
             var book = ReportHelper.CreateHSSFWorkbook();
             var sheet = ReportHelper.CreateWorkbookSheet(book, "明细报表");
             var row0 = ReportHelper.CreateSheetRow(sheet, 0);
@@ -272,13 +272,13 @@ namespace EVTAVIA.Controllers
             {
                 return RedirectToAction("Logonpre", "Home");
             }
-            var response = BLLFactory.CreateResponseData();
+            var response = new ResponseData();
             
             
             try
             {              
                 //接收要下载的图片信息
-                DataTable table = SingletonBLL.PhotoSummaryBLL.GetPhotoUrl(pagetype, beginDate, endDate, btypeID, imgType, userID, billID, this.GetCurrUserId());
+                DataTable table = getWEBEditionName().GetPhotoUrl(pagetype, beginDate, endDate, btypeID, imgType, userID, billID, DBName);
 
                 if (table.Rows.Count > 0)
                 {
@@ -325,7 +325,7 @@ namespace EVTAVIA.Controllers
             catch (Exception e)
             {
                 response.SetCode(CodeDefine.Error);
-                response.SetMessage(ExceptionSupport.ExceptionMessage(e));
+                response.SetMessage(e.Message);
             }
             finally
             {
