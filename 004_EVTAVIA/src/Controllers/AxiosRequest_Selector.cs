@@ -71,6 +71,7 @@ namespace EVTAVIA.Controllers
         public object Data { get; set; }
         public int Total { get; set; }
         public bool State { get; set; }
+        public string message { get; set; }
 
         public void SetCode(int code)
         {

@@ -18,12 +18,14 @@ namespace EVTAVIA.Controllers
     /// </summary>
     public partial class RALMEVELManageController : BaseController
     {
+        DBUtility.WEBEditionName.Belrator_BTypeLeveal levelDal = new DBUtility.WEBEditionName.Belrator_BTypeLeveal();
+
         /// <summary>
         /// 云平台 -》 后台 -》 客户管理 -》 导出客户资料
         /// </summary>
         public FileResult GetBtypecuslodeExcel()
         {
-            DataTable dtCust = new WBS_BLL(CurrentLicenseNO()).GetBtypecuslode(CurrentCloudAdmin());
+            DataTable dtCust = getWEBEditionName().GetBtypecuslodeExcel(DBName);
 
             HSSFWorkbook workbook = new HSSFWorkbook();
             // HSSFWorkbook writes the legacy .xls format, which matches the MIME type and file
@@ -90,7 +92,7 @@ namespace EVTAVIA.Controllers
                 // the resolver.
                 if (Request["data"] != null && Request["data"] != "[]" && Request["data"].Length >= 4)
                 {
-                    return Json(new { flog = true, data = new WBS_BLL().GetSingleAddressResolution(CurrentLicenseNO(), Request["data"]) });
+                    return Json(new { flog = true, data = getWEBEditionName().isResolutionAddress(Request["data"], DBName) });
                 }
                 else { return Json(new { flog = false, msg = "加载失败！" }); }
             }
@@ -124,7 +126,7 @@ namespace EVTAVIA.Controllers
                         // is already percent-encoded before it goes to GetRemoveResolution.
                         rmCode = string.Join("%7C", strArrayList);
                         int status = 0;
-                        string rObl = new WBS_BLL().GetRemoveResolution(CurrentLicenseNO(), rmCode, out status);
+                        string rObl = getWEBEditionName().RemoveResolution(rmCode, ref status, DBName).ToString();
                         // Success depends only on status being positive; the same count is echoed
                         // back in msg.
                         if (status > 0)
@@ -168,7 +170,7 @@ namespace EVTAVIA.Controllers
 
             // tempCount is filled with the total number of matching rows, so the client can page
             // through results while dt holds only the requested page.
-            DataTable dt = levelDal.GetBtypecuslode(CurrentCloudAdmin(), pagesize, page, parID, out tempCount);
+            DataTable dt = levelDal.GetBTypeLevel(DBName, pagesize, page, parID, ref tempCount);
 
             AjaxTableResult<object> jso = new AjaxTableResult<object>();
             jso.setValues(dt);
@@ -193,7 +195,7 @@ namespace EVTAVIA.Controllers
         {
             // userCode goes through GetDefaultValueStr before it is stored, while fullName and
             // comment are passed through unchanged.
-            return Json(levelDal.AddBtypecuslode(CurrentCloudAdmin(), parentTypeID, fullName, userCode.GetDefaultValueStr() , comment));
+            return Json(levelDal.AddBtypeLeveles(DBName, parentTypeID, fullName, userCode.GetDefaultValueStr() , comment));
         }
 
         /// <summary>
@@ -206,7 +208,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult EditBtypeLeveles(string typeID, string fullName, string userCode, string comment)
         {
-            return Json(levelDal.UpdataBtypecuslode(CurrentCloudAdmin(), typeID, fullName, userCode.GetDefaultValueStr(), comment));
+            return Json(levelDal.EditBtypeLeveles(DBName, typeID, fullName, userCode.GetDefaultValueStr(), comment));
         }
 
         /// <summary>
@@ -217,8 +219,8 @@ namespace EVTAVIA.Controllers
         public ActionResult BackBtypeLevel(string parid)
         {
             // The result is returned as JSON just as it comes back, so the client has to interpret
-            // whatever shape BackBtypecuslode produces.
-            return Json(levelDal.BackBtypecuslode(CurrentCloudAdmin(), parid));
+            // whatever shape BackBtypeLevel produces.
+            return Json(levelDal.BackBtypeLevel(DBName, parid));
         }
    }
 }

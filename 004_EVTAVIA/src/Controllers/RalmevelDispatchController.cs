@@ -49,7 +49,7 @@ namespace EVTAVIA.Controllers
 
             iRow = iRow + 1;
 
-            DataTable billdetaill = BLL.Shipping_CheckoutDetails.GetShippingCheckoutLoad(BLL.Util.GetUser(this).CompanyID, billid, BLL.Util.GetUser(this));
+            DataTable billdetaill = getWEBEditionName().GetBelratorCarLoadBillBody(billid, DBName);
 
             if (billdetaill.Rows.Count > 0)
             {
@@ -81,7 +81,7 @@ namespace EVTAVIA.Controllers
 
             if (line == "留洋") //对留洋的物流交接单进行处理
             {
-                DataTable billearly = BLL.Shipping_Money.GetShippingMoneyEarlydt(BLL.Util.GetUser(this).CompanyID, billid, BLL.Util.GetUser(this));
+                DataTable billearly = getWEBEditionName().GetBelratorCarLoadBillBodyDetailExcel(billid, DBName);
                 IRow rowGoodsLoad2 = sheetGoodsLoad.CreateRow(iRow);
                 rowGoodsLoad2.CreateCell(0).SetCellValue("序号");
                 rowGoodsLoad2.CreateCell(1).SetCellValue("车牌号码");
@@ -124,7 +124,7 @@ namespace EVTAVIA.Controllers
             {
                 // Rows from this table drive both the group headers (RouteName, LoadDate, BatchNo)
                 // and the goods rows.
-                DataTable loaddt = BLL.Shipping_CheckoutDetails.GetShippingCheckoutCarLoad(BLL.Util.GetUser(this).CompanyID, billid, BLL.Util.GetUser(this));//车辆交接单的详细取得
+                DataTable loaddt = getWEBEditionName().GetBelratorCarLoadBillBodyDetailExcel(billid, DBName);//车辆交接单的详细取得
 
                 // line1 numbers the groups. line2 numbers the goods rows within the current group
                 // and restarts at 1 for each group.
