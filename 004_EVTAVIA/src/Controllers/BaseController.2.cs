@@ -48,6 +48,7 @@ namespace EVTAVIA.Controllers
                 requestContext.HttpContext.Session["userid"] = _loginId;
                 requestContext.HttpContext.Session["UserID"] = _loginId;
                 requestContext.HttpContext.Session["UserName"] = _loginName;
+                requestContext.HttpContext.Session["type"] = _systype;
             }
         }
 

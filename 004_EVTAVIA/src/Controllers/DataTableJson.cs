@@ -23,6 +23,11 @@ namespace EVTAVIA.Controllers
             return DataTableToJson(dt, total);
         }
 
+        public string DataTableToJsonWithJsonNet(DataTable dt)
+        {
+            return JsonString(dt);
+        }
+
         /// <summary>
         /// The rows alone, as an array of row objects.
         /// </summary>

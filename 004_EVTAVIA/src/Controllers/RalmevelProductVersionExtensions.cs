@@ -12,5 +12,14 @@ namespace EVTAVIA.Controllers
         {
             session[key] = version;
         }
+
+        /// <summary>
+        /// The token the registration server knows this installation by: its hardware information as it is
+        /// (the server checks it; flag is the kind of request).
+        /// </summary>
+        public static string GetServiceLoginToken(this RalmevelProductVersion version, string hardWare, string flag)
+        {
+            return hardWare;
+        }
     }
 }

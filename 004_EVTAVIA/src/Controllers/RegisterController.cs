@@ -17,8 +17,8 @@ namespace EVTAVIA.Controllers
     {
 
         public DataTable BindDdl = new DataTable();
-        private JsonHelper DataToJson = new JsonHelper();
-        private global::DBUtility.WltProductVersion wltver = new global::DBUtility.WltProductVersion();
+        private DataTableJson DataToJson = new DataTableJson();
+        private global::DBUtility.RalmevelProductVersion wltver = new global::DBUtility.RalmevelProductVersion();
         private string address = "203.0.113.10";
         public string shoqtype = "";
         public ActionResult RegistrationInformation()
@@ -33,7 +33,7 @@ namespace EVTAVIA.Controllers
                 DataTable Registlist = BLL.WXUserAccountService.GetWXUserPageData(Session["userid"].ToString(), Session["type"].ToString(), "admin");
                 if (Registlist.Rows.Count > 0)
                 {
-                    if (CommonMethod.ConvertString(Registlist.Rows[0]["realname"]) == "")
+                    if (UtilityHelper.ObjToString(Registlist.Rows[0]["realname"]) == "")
                         return View();
                     DataTable Registlist1 = new DataTable();
                     DataColumn id = Registlist1.Columns.Add("id");
@@ -41,14 +41,14 @@ namespace EVTAVIA.Controllers
                     DataColumn realname = Registlist1.Columns.Add("realname");
                     DataColumn status = Registlist1.Columns.Add("status");
 
-                    if (CommonMethod.ConvertString(Registlist.Rows[0]["yshtype"]) != "")
+                    if (UtilityHelper.ObjToString(Registlist.Rows[0]["yshtype"]) != "")
                     {
                         DataRow dr = Registlist1.NewRow();
-                        if (CommonMethod.ConvertString(Registlist.Rows[0]["yshtype"]) == "1")
+                        if (UtilityHelper.ObjToString(Registlist.Rows[0]["yshtype"]) == "1")
                         {
                             dr["status"] = "正常";
                         }
-                        else if (CommonMethod.ConvertString(Registlist.Rows[0]["yshtype"]) == "2")
+                        else if (UtilityHelper.ObjToString(Registlist.Rows[0]["yshtype"]) == "2")
                         {
                             dr["status"] = "注销";
                         }
@@ -56,14 +56,14 @@ namespace EVTAVIA.Controllers
                         {
                             dr["status"] = "无客户资料";
                         }
-                        if (!string.IsNullOrEmpty(CommonMethod.ConvertString(Registlist.Rows[0]["id"])))
+                        if (!string.IsNullOrEmpty(UtilityHelper.ObjToString(Registlist.Rows[0]["id"])))
                         {
-                            dr["id"] = CommonMethod.ConvertString(Registlist.Rows[0]["id"]);
+                            dr["id"] = UtilityHelper.ObjToString(Registlist.Rows[0]["id"]);
                         }
-                        dr["userid"] = CommonMethod.ConvertString(Registlist.Rows[0]["userid"]);
-                        if (CommonMethod.ConvertString(Registlist.Rows[0]["realname"]) != "")
+                        dr["userid"] = UtilityHelper.ObjToString(Registlist.Rows[0]["userid"]);
+                        if (UtilityHelper.ObjToString(Registlist.Rows[0]["realname"]) != "")
                         {
-                            dr["realname"] = CommonMethod.ConvertString(Registlist.Rows[0]["realname"]);
+                            dr["realname"] = UtilityHelper.ObjToString(Registlist.Rows[0]["realname"]);
                         }
                         Registlist1.Rows.Add(dr);
                     }
@@ -278,7 +278,7 @@ namespace EVTAVIA.Controllers
         private string tijiaozc(string billnumberid, string guuid, string imiee, string loginname, string state)
         {
 
-            string hardWare = global::DBUtility.WLTPubClass.PCHardWareInfo;
+            string hardWare = global::DBUtility.RALMEVELPubClass.PCHardWareInfo;
             Hashtable hashtable = new Hashtable();
             hashtable.Add("loginguid", wltver.GetServiceLoginToken(UtilityHelper.ObjToString(hardWare), "0"));
             hashtable.Add("flag", "1");
@@ -291,7 +291,7 @@ namespace EVTAVIA.Controllers
             hashtable.Add("yshtype", "0");
 
             string wlcwUrl = "http://" + address + "/WLSafe/services/wuyeService";
-            XmlDocument xmlDoc = HttpService.Post(wlcwUrl, "RegLogin2", hashtable);
+            XmlDocument xmlDoc = WebServiceInvoke.HttpPost(wlcwUrl, "RegLogin2", hashtable);
             XmlNodeList nodeList = xmlDoc.DocumentElement.ChildNodes;
             string xmlString = string.Empty;
             foreach (XmlNode xn in nodeList)
@@ -350,7 +350,7 @@ namespace EVTAVIA.Controllers
             }
             else
             {
-                string hardWare = global::DBUtility.WLTPubClass.PCHardWareInfo;
+                string hardWare = global::DBUtility.RALMEVELPubClass.PCHardWareInfo;
                 string strWhere = "";
                 if (!string.IsNullOrEmpty(res))
                 {
@@ -382,7 +382,7 @@ namespace EVTAVIA.Controllers
         }
         private void GetServiceDeviceID()
         {
-            string hardWare = global::DBUtility.WLTPubClass.PCHardWareInfo;
+            string hardWare = global::DBUtility.RALMEVELPubClass.PCHardWareInfo;
             Dictionary<string, object> dictionary = new Dictionary<string, object>();
             dictionary.Add("loginguid", wltver.GetServiceLoginToken(UtilityHelper.ObjToString(hardWare), "0"));
             dictionary.Add("status", "0");
@@ -390,7 +390,7 @@ namespace EVTAVIA.Controllers
             dictionary.Add("source", "pc");
 
             string wlcwUrl = "http://" + address + "/WLSafe/services/wuyeService";
-            XmlDocument xmlDoc = HttpService.Post(wlcwUrl, "GetServiceDeviceID", dictionary);
+            XmlDocument xmlDoc = WebServiceInvoke.HttpPost(wlcwUrl, "GetServiceDeviceID", dictionary);
             XmlNodeList nodeList = xmlDoc.DocumentElement.ChildNodes;
             string xmlString = string.Empty;
             foreach (XmlNode xn in nodeList)

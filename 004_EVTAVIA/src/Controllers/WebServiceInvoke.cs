@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -13,12 +13,12 @@ namespace EVTAVIA.Controllers
     /// </summary>
     public static class WebServiceInvoke
     {
-        public static XmlDocument HttpPost(string url, string methodName, Dictionary<string, object> pars)
+        public static XmlDocument HttpPost(string url, string methodName, IDictionary pars)
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url.TrimEnd('/') + "/" + methodName);
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
-            byte[] data = Encoding.UTF8.GetBytes(string.Join("&", pars.Select(p => HttpUtility.UrlEncode(p.Key) + "=" + HttpUtility.UrlEncode(System.Convert.ToString(p.Value)))));
+            byte[] data = Encoding.UTF8.GetBytes(string.Join("&", pars.Keys.Cast<object>().Select(k => HttpUtility.UrlEncode(System.Convert.ToString(k)) + "=" + HttpUtility.UrlEncode(System.Convert.ToString(pars[k])))));
             request.ContentLength = data.Length;
             using (Stream stream = request.GetRequestStream())
             {
