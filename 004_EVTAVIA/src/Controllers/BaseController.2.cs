@@ -270,6 +270,13 @@ namespace EVTAVIA.Controllers
         {
             return JsonConvert.SerializeObject(data);
         }
+        /// <summary>
+        /// The user the browser's sign-in cookie names.
+        /// </summary>
+        protected string GetCookie(BaseController controller)
+        {
+            return controller.LoginId;
+        }
         protected ActionResult ToContentOfJsonResult(string json)
         {
             return Content(json, "application/json");

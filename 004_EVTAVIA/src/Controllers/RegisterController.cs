@@ -432,6 +432,8 @@ namespace EVTAVIA.Controllers
     {
         public string P_ID { get; set; }
         public string P_Name { get; set; }
+        public string cityname { get; set; }
+        public string citycode { get; set; }
     }
     public class City
     {

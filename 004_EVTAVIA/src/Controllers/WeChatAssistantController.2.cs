@@ -16,9 +16,9 @@ namespace EVTAVIA.Controllers
         private bool GetReadData()
         {
             string item = base.GetCookie(this);
-            BaseWEBEditionName we = CommWEBEditionName.InitWEBEditionName(base.GetDBName(this));
+            BaseWEBEditionName we = getWEBEditionName();
             string userNo = (item ?? string.Empty).Replace("'", "''");
-            DataTable data = BaseClass.GetByOne(we, string.Format(StringTable.GetString(259888), userNo, StringTable.GetString(62137)));
+            DataTable data = we.GetDataTable(string.Format(StringTable.GetString(259888), userNo, StringTable.GetString(62137)), DBName);
             if (data != null && data.Rows.Count > IntConstants.GetInt(102344))
             {
                 ViewData[StringTable.GetString(260087)] = data.Rows[IntConstants.GetInt(102376)][StringTable.GetString(113218)].ToString();

@@ -63,17 +63,17 @@ namespace EVTAVIA.Controllers
                 if (issysid())
                 {
                     compareid = _comparyid;
-                    bl = new AlarmSettingModels("WeChatAssistantController").AddCompanyinformation(sr, ControllerContext, compareid, _userfullname, _hy, pca, _person, _persontel, PCUrl, PCPort, comment, WXSerUrl, sysid);
+                    getWEBEditionName().Newsavedata(DBName, sysid, _userfullname, _hy, pca, _person, _persontel, PCUrl, PCPort, comment, WXSerUrl, compareid);
                 }
                 else
                 {
-                    bl = new AlarmSettingModels("WeChatAssistantController").AddCompanyinformation(sr, ControllerContext, compareid, _userfullname, _hy, pca, _person, _persontel, PCUrl, PCPort, comment, WXSerUrl, sysid);
+                    getWEBEditionName().Newsavedata(DBName, sysid, _userfullname, _hy, pca, _person, _persontel, PCUrl, PCPort, comment, WXSerUrl, compareid);
                 }
                 if (bl)
                 {
                     // The settings are read back by SysID only after a successful save, so
                     // SetVotes sees the row that was just written.
-                    SetVotes(new AlarmSettingModels().SelectSystemsettingsbyguishuid(sr, "SysID", sysid));
+                    SetVotes(getWEBEditionName().getdatatable(" where SysID='" + sysid.Replace("'", "''") + "'"));
                     // A successful save returns status_success2, not the status_success used by
                     // validation.
                     return Resources.Status.status_success2;
@@ -126,7 +126,7 @@ namespace EVTAVIA.Controllers
         {
             string sid = SelectSoleDeviceKey();
             var sr = WlgjConfigReader.Concern.BasicDALBase.BasicDALResolution(Request);
-            DataTable dt = new AlarmSettingModels("CompanyInformationController").SelectSystemsettingsbyguishuid(sr, "SysID", sid);
+            DataTable dt = getWEBEditionName().getdatatable(" where SysID='" + sid.Replace("'", "''") + "'");
             // Both a null table and an empty table count as "no system settings yet" for this
             // machine.
             if (dt != null && dt.Rows.Count > 0)

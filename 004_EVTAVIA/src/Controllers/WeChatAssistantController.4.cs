@@ -29,7 +29,7 @@ namespace EVTAVIA.Controllers
             UserPCZTModel pcztModel = new UserPCZTModel();
             string sercer_url = GetServerByUserGuid();
             string Databse = GetCurrSelectDatabaseNameByWEBEditionNo(sercer_url);
-            string sqlStr = WLTPubClass.PCHardWareInfo;
+            string sqlStr = RALMEVELPubClass.PCHardWareInfo;
             DataTable dtZT = ExecuteDataTable(Databse, null, sqlStr);
             if (dtZT != null && dtZT.Rows.Count > 0)
             {
@@ -130,8 +130,8 @@ namespace EVTAVIA.Controllers
                 {
                     guid = Request["Uguid"];
                 }
-                string hardWarestr = BLL.public_method.HttpPost(sercer_url.Replace("rtnNotice.aspx", "ClientCommon/EncryptionByMD5") + "?md_token=" + public_method.MDToken + "&timestamp=" + public_method.TimeStamp + "&type=1", guid + public_method.PCHardWareInfo);
-                if (Tools.Verify_Json(hardWarestr))
+                string hardWarestr = public_method.HttpPost(sercer_url.Replace("rtnNotice.aspx", "ClientCommon/EncryptionByMD5") + "?md_token=" + public_method.MDToken + "&timestamp=" + public_method.TimeStamp + "&type=1", guid + public_method.PCHardWareInfo);
+                if (public_method.Verify_Json(hardWarestr))
                 {
                     Json_status m = JsonConvert.DeserializeObject<Json_status>(hardWarestr);
                     if (WEBEditionName == "0")

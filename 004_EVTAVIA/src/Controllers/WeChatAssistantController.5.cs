@@ -23,9 +23,9 @@ namespace EVTAVIA.Controllers
         {
             if (!wxuserid.isEmpty())
             {
-                BaseWEBEditionName Base = new Common.ComFunc().GetWordEditionName(GetConnString());
+                BaseWEBEditionName Base = getWEBEditionName();
 
-                DataTable dt1 = Bind.OMS_User_OperateList(Base, GetAuthKey(), !wxuserid.isEmpty() ? StringTable.GetString(260478) + wxuserid.Replace("'", "''") + StringTable.GetString(28575) : "");
+                DataTable dt1 = Base.getdatatable(DBName, !wxuserid.isEmpty() ? StringTable.GetString(260478) + wxuserid.Replace("'", "''") + StringTable.GetString(28575) : "");
                 if (dt1 != null && dt1.Rows.Count > 0)
                 {
                     ViewData[StringTable.GetString(259771)] = dt1.Rows[0][StringTable.GetString(76804)] + "";
@@ -44,10 +44,10 @@ namespace EVTAVIA.Controllers
         /// </summary>
         private void BindEmpory()
         {
-            BaseWEBEditionName Base = new Common.ComFunc().GetWordEditionName(GetConnString());
+            BaseWEBEditionName Base = getWEBEditionName();
 
             //绑定业务员数据
-            ViewData[StringTable.GetString(260508)] = Bind.EmployeeList(Base, GetAuthKey());
+            ViewData[StringTable.GetString(260508)] = Base.GetEmployeeSelect(DBName);
         }
         
         /// <summary>
@@ -61,7 +61,7 @@ namespace EVTAVIA.Controllers
                 return StringTable.GetString(260218);
             else
             {
-                var match = Regex.Match(DBCommon.tolower(tel + ""), StringTable.GetString(260534));
+                var match = Regex.Match((tel + "").ToLower(), StringTable.GetString(260534));
                 if (match.Success)
                     return StringTable.GetString(260595);
                 else

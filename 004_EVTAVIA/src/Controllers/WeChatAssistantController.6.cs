@@ -18,17 +18,17 @@ namespace EVTAVIA.Controllers
         /// </summary>
         private string savedata(string wxuserid, string _txtwxno, string _txttel, string _txtperson, string _txtcmarks, string _cblogin)
         {
-            WEBEditionName webB = WEBEditionNameBLL.CreateBll_Static(MyCookieClass.GetCookie_UserName(HttpContext));
+            DBUtility.WEBEditionName.BaseWEBEditionName webB = getWEBEditionName();
 
-            string compid = WLTPubClass.PCHardWareInfo;//计算机硬件信息
+            string compid = RALMEVELPubClass.PCHardWareInfo;//计算机硬件信息
 
-            DataTable dt = Belrator_UserWeChatBLL.GetDataTable_Static(webB, this.GetUserId(), " where  wechatid = '" + SqlEscape(wxuserid) + "' ");
+            DataTable dt = Belrator_UserWeChatBLL.GetDataTable_Static(webB, DBName, " where  wechatid = '" + SqlEscape(wxuserid) + "' ");
 
             // A null result is treated like an existing row, so a failed lookup falls into the
             // update branch rather than the create branch.
             if (dt == null || dt.Rows.Count > 0)
             {
-                bool bl = Belrator_UserWeChatBLL.Update_Static(webB, this.GetUserId(), wxuserid, _txtwxno, _cblogin, _txttel, _txtperson, _txtcmarks);
+                bool bl = Belrator_UserWeChatBLL.Update_Static(webB, DBName, wxuserid, _txtwxno, _cblogin, _txttel, _txtperson, _txtcmarks);
 
                 return md.ReturnYNtoCN(ref bl);
             }
@@ -36,7 +36,7 @@ namespace EVTAVIA.Controllers
             {
                 // A new account is only created when its account number matches an active row;
                 // without one, nothing is written and no users are queued.
-                DataTable dt2 = Belrator_UserWeChatBLL.GetDataTable_Static(webB, this.GetUserId(), "where xyzh='" + SqlEscape(_txtwxno) + "' and IsActive=1 ");
+                DataTable dt2 = Belrator_UserWeChatBLL.GetDataTable_Static(webB, DBName, "where xyzh='" + SqlEscape(_txtwxno) + "' and IsActive=1 ");
                 if (dt2 == null || dt2.Rows.Count <= 0)
                 {
                     return "失败:此微信号不存在。";
@@ -46,7 +46,7 @@ namespace EVTAVIA.Controllers
                 // Reconnect entries are queued before the create call, so they remain even if the
                 // create then fails.
                 this.saveretypeuser(wxuserid);
-                bool bl = Belrator_UserWeChatBLL.Create_Static(webB, this.GetUserId(), wxuserid, _txtwxno, _cblogin, _txttel, _txtperson, _txtcmarks);
+                bool bl = Belrator_UserWeChatBLL.Create_Static(webB, DBName, wxuserid, _txtwxno, _cblogin, _txttel, _txtperson, _txtcmarks);
 
                 return md.ReturnYNtoCN(ref bl);
             }
@@ -58,18 +58,18 @@ namespace EVTAVIA.Controllers
         /// </summary>
         private void saveretypeuser(string userid)
         {
-            WEBEditionName webB = WEBEditionNameBLL.CreateBll_Static(MyCookieClass.GetCookie_UserName(HttpContext));
+            DBUtility.WEBEditionName.BaseWEBEditionName webB = getWEBEditionName();
 
             // Only rows whose spic is not a single space are queued; each queued entry pairs that
             // row's wechatid with the new account id.
-            DataTable dtuser = Belrator_UserWeChatBLL.GetDataTable_Static(webB, this.GetUserId(), "where spic!=' ' ");
+            DataTable dtuser = Belrator_UserWeChatBLL.GetDataTable_Static(webB, DBName, "where spic!=' ' ");
             if (dtuser.Rows.Count > 0)
             {
                 for (int i = 0; i < dtuser.Rows.Count; i += 1)//生成新的需要重新连接的用户
                 {
                     // A fresh Guid per entry means repeated saves queue duplicate reconnect
                     // entries for the same users.
-                    bool bl = Belrator_UserRetypeBLL.Create_Static(webB, this.GetUserId(), Guid.NewGuid().ToString(), md.TransToString(dtuser.Rows[i]["wechatid"]), userid);
+                    bool bl = webB.saveretypeuserdata(DBName, Guid.NewGuid().ToString(), md.TransToString(dtuser.Rows[i]["wechatid"]), userid);
 
                 }
             }
@@ -81,12 +81,12 @@ namespace EVTAVIA.Controllers
         /// </summary>
         private void setapi(DataTable dt)
         {
-            WEBEditionName webB = WEBEditionNameBLL.CreateBll_Static(MyCookieClass.GetCookie_UserName(HttpContext));
-            DataTable dt2 = WxSettingBLL.GetDataTable_Static(webB, MyCookieClass.GetCookie_UserName(HttpContext), this.GetUserName(), this.GetUserId());
+            DBUtility.WEBEditionName.BaseWEBEditionName webB = getWEBEditionName();
+            DataTable dt2 = webB.getdataSendtable(DBName, "1=1");
 
             string wxapi = "WxAPI";
             Belrator_UserWeChatModel dbwx = new Belrator_UserWeChatModel();
-            string compid = WLTPubClass.PCHardWareInfo;
+            string compid = RALMEVELPubClass.PCHardWareInfo;
             string uname = this.GetUserName();
             dbwx.ComputerId = compid;
             dbwx.UserId = GetUserId();
@@ -105,7 +105,7 @@ namespace EVTAVIA.Controllers
 
             dbwx.RemarkType = md.TransToString(dt.Rows[7]["key"]); //调整上下分的备注类型
 
-            string result = Common.JsonHelper.ObjectToJson(dbwx, new JsonConverter[] { new Newtonsoft.Json.Converters.DataTableConverter() });
+            string result = JsonConvert.SerializeObject(dbwx, new JsonConverter[] { new Newtonsoft.Json.Converters.DataTableConverter() });
 
             // The endpoint name falls back to "WxAPI" unless the master account chain resolves to
             // a non-empty xyzh.
@@ -131,10 +131,10 @@ namespace EVTAVIA.Controllers
         /// </summary>
         private string setapicheck(string wechatid)
         {
-            WEBEditionName webB = WEBEditionNameBLL.CreateBll_Static(MyCookieClass.GetCookie_UserName(HttpContext));
+            DBUtility.WEBEditionName.BaseWEBEditionName webB = getWEBEditionName();
 
             string uname = this.GetUserName();
-            string compid = WLTPubClass.PCHardWareInfo;
+            string compid = RALMEVELPubClass.PCHardWareInfo;
             DataTable dttopmaster = Belrator_UserWeChatBLL.GetDataTable_Static(webB,
                 " (select xyzh from enterprise where enterprise.[uniqueid] = (select xyzh from game_user where PhoneNumber = (select top 1 WxAccount from viewcompterlxr where ConnectionCom = (select top 1 comid from viewcompterlxr where roleuser = '" + SqlEscape(uname) + "') and plat = 'master'))) ");
             //子账号连接数

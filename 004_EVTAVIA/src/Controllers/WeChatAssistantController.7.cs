@@ -12,8 +12,8 @@ namespace EVTAVIA.Controllers
     {
         public ActionResult GetMiniProgramUsers(int page, int pagesize)
         {
-            BaseWEBEditionName baseWEBEditionName = new BaseWEBEditionName(Utility.GetBaseWEBEditionNameDataBase(Request.Url.Authority));
-            var dt = WxAssistantDAL.GetMiniProgramUsers(baseWEBEditionName, user.UserID, "");
+            BaseWEBEditionName baseWEBEditionName = getWEBEditionName();
+            var dt = baseWEBEditionName.GetMiniProgramUsers(DBName, "Platform='WXMP'");
             var dtResult = dt.Clone();
             //回传数据
             var jTable = JTableUtility.GetCommonJTable();
@@ -31,8 +31,8 @@ namespace EVTAVIA.Controllers
         {
             if (!string.IsNullOrEmpty(wxuserid))
             {
-                BaseWEBEditionName baseWEBEditionName = new BaseWEBEditionName(Utility.GetBaseWEBEditionNameDataBase(Request.Url.Authority));
-                DataTable dt = WxAssistantDAL.GetMiniProgramUsers(baseWEBEditionName, user.UserID, string.IsNullOrEmpty(ConvertUtility.ToString(wxuserid)) ? "" : "@WxUserID@='" + wxuserid.Replace("'", "''") + "'");
+                BaseWEBEditionName baseWEBEditionName = getWEBEditionName();
+                DataTable dt = baseWEBEditionName.GetMiniProgramUsers(DBName, string.IsNullOrEmpty(Convert.ToString(wxuserid)) ? "1=1" : "SysID='" + wxuserid.Replace("'", "''") + "'");
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     ViewData["webapi"] = dt.Rows[0]["Column1"].ToString();

@@ -21,11 +21,11 @@ namespace EVTAVIA.Controllers
              // caught and returned as a message string instead of propagating.
              try
              {
-                 BaseWEBEditionName baseName = SysPublicClass.GetBaseName(GetUserID());
+                 BaseWEBEditionName baseName = getWEBEditionName();
                  #region 导入的数据表赋值
                  // dt1 supplies userName for both models; only its first row is read, so it must
                  // hold at least one row.
-                 DataTable dt1 = DataTableHelper.SetDataTableNameID(baseName, GetUserID(), GetLoginName(), GetRALMEVELUserTppeID());
+                 DataTable dt1 = baseName.getbelrator_user(DBName, GetUserID());
                  // This default password is used unless the stored user row below holds a
                  // non-empty value in that column.
                  string wxPassWord = StringTable.GetString(259859);//默认密码
@@ -73,7 +73,7 @@ namespace EVTAVIA.Controllers
                  OperaLogClass.SetLogBllValue(dic, StringTable.GetString(261481), model);
                  #endregion
                  // The lookup is keyed on the operator's login name, not on the imported wxuserid.
-                 DataTable datableuser = SmallProHelper.SelectAccount(baseName, string.Format(StringTable.GetString(259888), loginName, StringTable.GetString(62137)));//找到用户信息
+                 DataTable datableuser = baseName.GetMiniProgramUsers(DBName, string.Format(StringTable.GetString(259888), loginName, StringTable.GetString(62137)));//找到用户信息
                  // A null or empty result keeps the default password.
                  if (datableuser != null && datableuser.Rows.Count > 0)
                  {

@@ -47,11 +47,11 @@ namespace EVTAVIA.Controllers
         {
 
             int count = 0;
-            WEBEditionName.BaseWEBEditionName baseName = WEBEditionName.BaseWEBEditionName.Create(Extentions.Extentions.ReturnWEBEditionName(this));
-            DataTable dt = baseName.Belrator_UserWeChat_QueryAll(Extentions.Extentions.getUserCode(this), "");
+            BaseWEBEditionName baseName = getWEBEditionName();
+            DataTable dt = baseName.Belrator_UserWeChat_QueryAll(DBName, "");
 
 
-            DataTable dts = BLL.BasicFunction.SelectTable(dt);
+            DataTable dts = dt.Copy();
             AjaxTableResult<dynamic> atr = new AjaxTableResult<dynamic>();
             for (int i = page; i < page + pagesize && i < Convert.ToInt32(dt.Rows.Count); i++)
             {
@@ -83,12 +83,12 @@ namespace EVTAVIA.Controllers
                 return this.ReturnSuccessJsonResult("删除失败");
             }
 
-            WEBEditionName.BaseWEBEditionName baseName = WEBEditionName.BaseWEBEditionName.Create(Extentions.Extentions.ReturnWEBEditionName(this));
+            BaseWEBEditionName baseName = getWEBEditionName();
             // The settings are read and sent to the remote interface before the delete and update
             // run. Moving this call after them would leave no rows to send.
-            string content = setapiDel(baseName.Belrator_UserWeChat_QueryAll(Extentions.Extentions.getUserCode(this), " and ID in (" + checkvalue + ")"));
-            bool inupt = baseName.Belrator_UserWeChat_Delete(Extentions.Extentions.getUserCode(this), checkvalue);
-            bool sqlupdate = baseName.Belrator_UserWeChat_Update(Extentions.Extentions.getUserCode(this), checkvalue);
+            string content = setapiDel(baseName.Belrator_UserWeChat_QueryAll(DBName, " and ID in (" + checkvalue + ")"));
+            bool inupt = baseName.Belrator_UserWeChat_Delete(DBName, checkvalue);
+            bool sqlupdate = baseName.Belrator_UserWeChat_Update(DBName, checkvalue);
             // Both the delete and the update must report success. Otherwise the caller gets the
             // failure message, and the remote call has still already been made.
             if (inupt && sqlupdate)
@@ -137,7 +137,7 @@ namespace EVTAVIA.Controllers
         #region
         private string setapiDel(DataTable dt)
         {
-            var baseName = WEBEditionName.BaseWEBEditionName.Create(Extentions.Extentions.ReturnWEBEditionName(this));
+            var baseName = getWEBEditionName();
 
             // The CI number is taken from the first row, so this query must return at least one
             // row or the indexer throws.

@@ -7,6 +7,17 @@ namespace EVTAVIA.Controllers
     /// </summary>
     public class WxSmallProModel
     {
+        public string createdtime { get; set; }
+        public string wxuserid { get; set; }
+        public string ip { get; set; }
+        public string wxusername { get; set; }
+        public string wxmaxnum { get; set; }
+        public string wxPalaceNum { get; set; }
+        public string isWallet { get; set; }
+        public string WalletMoney { get; set; }
+        public string isMoneyBags { get; set; }
+        public string linttermID { get; set; }
+        public string userName { get; set; }
         /// <summary>
         /// 账套
         /// </summary>

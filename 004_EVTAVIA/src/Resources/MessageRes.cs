@@ -9,3 +9,18 @@ namespace Resources
         public static readonly string CANNOTOPERATE = "";
     }
 }
+
+namespace Resources
+{
+    /// <summary>
+    /// The states the company settings page is answered with.
+    /// </summary>
+    public static class Status
+    {
+        public const string status_error = "0";
+        public const string status_success = "1";
+        public const string status_success2 = "2";
+        public const string status_error3 = "3";
+        public const string status_error4 = "4";
+    }
+}
