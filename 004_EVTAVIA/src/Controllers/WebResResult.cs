@@ -33,6 +33,43 @@ namespace EVTAVIA.Controllers
         [Newtonsoft.Json.JsonProperty("total")]
         public int Total { get; set; }
 
+        public static WebResResult Instance()
+        {
+            return new WebResResult();
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public int Code
+        {
+            get { return ErrorCode; }
+            set { ErrorCode = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public string Msg
+        {
+            get { return Error; }
+            set { Error = value; }
+        }
+
+        [Newtonsoft.Json.JsonProperty("errmsg")]
+        public string ErrMsg { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("resultcode")]
+        public TDO.ResultCodes ResultCode { get; set; }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public string ResultMsg
+        {
+            get { return Error; }
+            set { Error = value; }
+        }
+
+        public string GetJsonByFill()
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+
         public void setCode(int code)
         {
             ErrorCode = code;

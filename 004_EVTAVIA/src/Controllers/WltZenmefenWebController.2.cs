@@ -73,9 +73,9 @@ namespace EVTAVIA.Controllers
                 else
                 {
                     if (code == StringTable.GetString(318493))
-                        macAddresses = DBUtility.WLTPubClass.PCMACaddressZENMEFEN + StringTable.GetString(318522);
+                        macAddresses = DBUtility.RALMEVELPubClass.PCHardWareInfo + StringTable.GetString(318522);
                     else
-                        macAddresses = DBUtility.WLTPubClass.PCMACaddressZENMEFEN + StringTable.GetString(189390) + code + StringTable.GetString(318522);
+                        macAddresses = DBUtility.RALMEVELPubClass.PCHardWareInfo + StringTable.GetString(189390) + code + StringTable.GetString(318522);
                     weChatPCInfo.WeChatMacAddressMD5 = macAddresses;
                 }
 
@@ -87,7 +87,7 @@ namespace EVTAVIA.Controllers
                     // This overwrites the value chosen from the code check, so the address list
                     // follows the authorisation state. The MD5 field keeps the value set from the
                     // code.
-                    macAddresses = DBUtility.WLTPubClass.PCMACaddressZENMEFEN + StringTable.GetString(318522);
+                    macAddresses = DBUtility.RALMEVELPubClass.PCHardWareInfo + StringTable.GetString(318522);
                 }
                 else
                 {
@@ -101,7 +101,7 @@ namespace EVTAVIA.Controllers
                     weChatPCInfo.WeChatPCMachineCode = data.机器码;
                     weChatPCInfo.IsEnableToAddWechat = StringTable.GetString(57646);
                     weChatPCInfo.AuthCallbackURL = data.网页授权url;
-                    macAddresses = DBUtility.WLTPubClass.PCMACaddressZENMEFEN + StringTable.GetString(189390) + data.机器码 + StringTable.GetString(318522);
+                    macAddresses = DBUtility.RALMEVELPubClass.PCHardWareInfo + StringTable.GetString(189390) + data.机器码 + StringTable.GetString(318522);
                 }
                 weChatPCInfo.WeChatMacAddressList = macAddresses;
 
@@ -137,7 +137,7 @@ namespace EVTAVIA.Controllers
                 #endregion
 
                 errMsg = StringTable.GetString(318815);
-                jsonData = DBUtility.WLTJsonHelper.ToJSON(uploadServerInfo);
+                jsonData = Newtonsoft.Json.JsonConvert.SerializeObject(uploadServerInfo);
 
                 resultCode = this.ReturnResult(errMsg, jsonData);
 

@@ -28,7 +28,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                CfgValue = XSSEncoder.GetHTMLEncode(CfgValue);
+                CfgValue = AntiXssHelper.RemoveXss(CfgValue);
                 ResultCode retC;
                 if (CfgName == "CreateClientCodeStyle")
                 {
@@ -72,7 +72,7 @@ namespace EVTAVIA.Controllers
                     }
 
                     string strVal2 = string.Format(StringTable.GetString(323713), DateTime.Now.ToString(StringTable.GetString(61572)), CfgName, CfgValue);
-                    if (DBHelperSQL.ExecuteSql(DBHelperSQL.GetConnectionString(DBCommon.GetConnName(this)), strVal2) > 0)
+                    if (DBHelperSQL.ExecuteSql(DBHelperSQL.GetConnectionString(DBName), strVal2) > 0)
                     {
                         strVal2 = string.Format(StringTable.GetString(323927), LogInfo.GetRequestHostUrl(this), CfgValue);
                         DBHelperSQL.ExecuteSql(DBHelperSQL.GetConnectionString("ROOT"), strVal2);
@@ -107,7 +107,7 @@ namespace EVTAVIA.Controllers
                     return CRMJsonValue.JsonMsgByCode(retValue);
                 }
                 string strSql = string.Format(StringTable.GetString(323713), DateTime.Now.ToString(StringTable.GetString(61572)), CfgName, CfgValue == null ? null : CfgValue.Replace("'", "''"));
-                if (DBHelperSQL.ExecuteSql(DBHelperSQL.GetConnectionString(DBCommon.GetConnName(this)), strSql) > 0)
+                if (DBHelperSQL.ExecuteSql(DBHelperSQL.GetConnectionString(DBName), strSql) > 0)
                 {
                     return CRMJsonValue.JsonMsgByCode("0", "", StringTable.GetString(129070));
                 }
@@ -129,7 +129,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 string mySql = string.Format("PriceType", new object[0]);
-                DataTable Data = DBHelperSQL.Query(DBHelperSQL.GetConnectionString(DBCommon.GetConnName(this)), mySql).Tables[0];
+                DataTable Data = DBHelperSQL.Query(DBHelperSQL.GetConnectionString(DBName), mySql).Tables[0];
 
                 return CRMJsonValue.GetJsonString(CRMJsonValue.JsonCharId, "", Data);
             }

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using static Model.WeChatModel;
 using System.Data.SqlClient;
 using static Model.RalmevelZenmefenModel;
-using Model.RalmevelZenmefenModel;
 using Common;
 using System.Net.Http;
 
@@ -28,7 +27,7 @@ namespace EVTAVIA.Controllers
                 string strWhere = "";
                 string strSql = string.Format("", UserID);
 
-                DataTable dt = DBUtility.DbHelperMySQL.ExecuteDatasetNewLink(strSql).Tables[0];
+                DataTable dt = DALHelper.Query(strSql).Tables[0];
 
                 if (dt.Rows.Count > 0)
                 {
@@ -37,7 +36,7 @@ namespace EVTAVIA.Controllers
                 string data = "";
                 data = string.Format("" + strWhere + "", new object[0]);
 
-                DataTable dtGet = DBUtility.DbHelperMySQL.ExecuteDatasetNewLink(data).Tables[0];
+                DataTable dtGet = DALHelper.Query(data).Tables[0];
 
                 model.ResultCode = TDO.ResultCodes.查询成功;
                 model.Data = dtGet;
@@ -61,7 +60,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int TotalCount = 0;
-                DataTable dt = BLL.WltZenmefenManage.ZENMEFENPtypeBLL.GetZENMEFENPtype(subjectID, model, ref TotalCount, this.ControllerContext);
+                DataTable dt = getWEBEditionName().GetZENMEFENPtype(model, ref TotalCount, DBName);
 
                 return Common.SerializeHelper.SerializeToStr(Common.JsonHelper.RetMsg(true, "", dt, TotalCount));
 
@@ -81,7 +80,7 @@ namespace EVTAVIA.Controllers
         public string BoolZENMEFENPtypeHaveSon(string ParID, string From)
         {
             #region 方法具体实现
-            string Res = BLL.WltZenmefenManage.ZENMEFENPtypeBLL.CheckZENMEFENPtypeHaveSon(subjectID, ParID, From, this.ControllerContext);
+            string Res = getWEBEditionName().BoolZENMEFENPtypeHaveSon(ParID, From, DBName);
             return Res;
             #endregion
         }
@@ -97,7 +96,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int TotalCount = 0;
-                DataTable dt = BLL.WltZenmefenManage.ZENMEFENUserBLL.GetZENMEFENUser(subjectID, StypeID, BtypeName, Mobile, Person, ref TotalCount, Page, PageSize, this.ControllerContext);
+                DataTable dt = getWEBEditionName().GetZENMEFENUser(StypeID, BtypeName, Mobile, Person, ref TotalCount, Page, PageSize, DBName);
 
                 return Common.SerializeHelper.SerializeToStr(Common.JsonHelper.RetMsg(true, "", dt, TotalCount));
 
@@ -120,7 +119,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int TotalCount = 0;
-                DataTable dt = BLL.WltZenmefenManage.ZENMEFENPtypeBLL.GetZENMEFENUserPtype(subjectID, model, ref TotalCount, this.ControllerContext);
+                DataTable dt = getWEBEditionName().GetZENMEFENUserPtype(model, ref TotalCount, DBName);
 
                 return Common.SerializeHelper.SerializeToStr(Common.JsonHelper.RetMsg(true, "", dt, TotalCount));
 
@@ -155,11 +154,11 @@ namespace EVTAVIA.Controllers
             }
             string strSql = "SELECT * FROM Wlt_ZENMEFENUserConfig where CommFlg = '" + SqlEscape(TeamID) + "'";
 
-            DataTable dtSub = DBUtility.DbHelperMySQL.ExecuteDatasetNewLink(strSql).Tables[0];
+            DataTable dtSub = DALHelper.Query(strSql).Tables[0];
 
             foreach (DataRow item in dtSub.Rows)
             {
-                if (BLL.WeChatBLL.ResNodeAuthorityBLL.CheckUserZENMEFENCommFlg(item["KHTID"].ToString(), "1") == false)
+                if (CheckUserZENMEFENCommFlg(item["KHTID"].ToString(), "1") == false)
                 {
                     entityList.Add(new
                     {
@@ -192,14 +191,14 @@ namespace EVTAVIA.Controllers
             try
             {
                 string strSql = "SELECT CommFlg FROM Wlt_ZENMEFENUserConfig where Type = '" + SqlEscape(model.Type) + "' and KHTID in (Select ZENMEFENTypeID FROM Wlt_ZENMEFENUserPtype where KHTID = '" + SqlEscape(model.KHTID) + "')";
-                DataTable dt = DBUtility.DbHelperMySQL.ExecuteDatasetNewLink(strSql).Tables[0];
+                DataTable dt = DALHelper.Query(strSql).Tables[0];
 
-                return Common.SerializeHelper.SerializeToStr(JsonHelper.RetMsg(true, "", dt));
+                return Common.SerializeHelper.SerializeToStr(Common.JsonHelper.RetMsg(true, "", dt));
 
             }
             catch (Exception ex)
             {
-                return Common.SerializeHelper.SerializeToStr(JsonHelper.RetMsg(false, ex.Message, ex.ToString()));
+                return Common.SerializeHelper.SerializeToStr(Common.JsonHelper.RetMsg(false, ex.Message, ex.ToString()));
             }
             #endregion
         }
@@ -211,7 +210,7 @@ namespace EVTAVIA.Controllers
         public string GetZENMEFENUserLimitTeamWithLimitName(string LimitName)
         {
             string strSql = "SELECT TeamSign FROM WB_TeamNode where TeamSign like '%" + SqlEscape(LimitName) + "%' ";
-            DataTable dt = DBUtility.DbHelperMySQL.ExecuteDatasetNewLink(strSql).Tables[0];
+            DataTable dt = DALHelper.Query(strSql).Tables[0];
             return Common.SerializeHelper.SerializeToStr(dt);
         }
 

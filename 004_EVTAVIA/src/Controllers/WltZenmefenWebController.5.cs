@@ -11,7 +11,6 @@ using System.Net;
 using System.Text;
 using System.Web;
 using WlgjCommon;
-using static WlgjCommon.WebModels;
 using static EVTAVIA.Controllers.WltZenmefenWebController;
 
 namespace EVTAVIA.Controllers
@@ -26,7 +25,7 @@ namespace EVTAVIA.Controllers
         {
             string sqlStr = string.Format("select * from Sys_User where ID={0}", UserOid);
 
-            DataTable dt = BLL.BaseClass.ExeSqlDataTable(Session_Res[ResourceKey], sqlStr);
+            DataTable dt = DALHelper.Query(sqlStr).Tables[0];
 
             foreach (DataRow item in dt.Rows)
             {
@@ -45,7 +44,7 @@ namespace EVTAVIA.Controllers
             int totalCount = 0;
             try
             {
-                dt = BLL.BaseClass.ExeSqlPagerDataTable(BLL.BaseClass.GetConnectionStr(Session_Res[ResourceKey]), searchUserName, page, pageSize, out totalCount, 1);
+                dt = getWEBEditionName().GetLoginData(searchUserName, page, pageSize, ref totalCount, DBName);
                 code = ResultCode.Success;
             }
             catch (Exception ex)
@@ -70,7 +69,7 @@ namespace EVTAVIA.Controllers
             {
                 string sqlStr = string.Format("select * from Sys_Org where ID={0}", OrgOid);
 
-                DataTable dt = BLL.BaseClass.ExeSqlDataTable(Session_Res[ResourceKey], sqlStr);
+                DataTable dt = DALHelper.Query(sqlStr).Tables[0];
 
                 WeChatPCZTModel _softRegModel = new WeChatPCZTModel();
 
@@ -122,7 +121,7 @@ namespace EVTAVIA.Controllers
         public bool UpdateLocalZENMEFENRegisterInfo(string CodeNumber, string SubNumber, string DesCode, string Company, string ProName, string CityName, string Person, string Mobile, string PayType, string RegTypeID, string EditionCode, string GraspEdition)
         {
             string sqlStr = string.Format("select ID from Sys_Org where IsDeleted=0 AND (EasyCode LIKE '%{0}' OR FullCode LIKE '%{0}')", (CodeNumber ?? "").Replace("'", "''"));
-            DataTable dt = BLL.BaseClass.ExeSqlDataTable(Session_Res[ResourceKey], sqlStr);
+            DataTable dt = DALHelper.Query(sqlStr).Tables[0];
 
             SqlParameter[] para = new SqlParameter[15];
             para[0] = new SqlParameter("@CodeNumber", SqlDbType.VarChar) { Value = CodeNumber };
@@ -137,11 +136,11 @@ namespace EVTAVIA.Controllers
             para[9] = new SqlParameter("@RegTypeID", SqlDbType.VarChar) { Value = RegTypeID };
             para[10] = new SqlParameter("@EditionCode", SqlDbType.VarChar) { Value = EditionCode };
             para[11] = new SqlParameter("@GraspEdition", SqlDbType.VarChar) { Value = GraspEdition };
-            para[12] = new SqlParameter("@AuthHelpcName", SqlDbType.VarChar) { Value = Session_Res[UserName] };
+            para[12] = new SqlParameter("@AuthHelpcName", SqlDbType.VarChar) { Value = UserName };
 
-            if (ToInt(dt.Rows.Count) > 0)
+            if (dt.Rows.Count > 0)
             {
-                var clientNum = BLL.BaseClass.ExeSqlInt(Session_Res[ResourceKey], "usp_sys_UpdateWLCustomerRegisterInfo", para);//这个存储过程只增加未存在的
+                var clientNum = DALHelper.ExecProc("usp_sys_UpdateWLCustomerRegisterInfo", para);//这个存储过程只增加未存在的
             }
             else
             {

@@ -49,13 +49,13 @@ namespace EVTAVIA.Controllers
         /// </summary>
         private string readataVirual()
         {
-            var str = HttpContext.Current.Request["ApplicationPath"];
+            var str = System.Web.HttpContext.Current.Request["ApplicationPath"];
             char[] chars = "/".ToCharArray();
             // One copy of the path is trimmed of this character and the other copy of a different
             // one. The two results are compared below.
             chars[0] = (char)43;
             var a = str.Trim(chars);
-            str = HttpContext.Current.Request["ApplicationPath"];
+            str = System.Web.HttpContext.Current.Request["ApplicationPath"];
             chars = "/".ToCharArray();
             chars[0] = (char)45;
             var b = str.Trim(chars);
@@ -65,7 +65,7 @@ namespace EVTAVIA.Controllers
             var returnval2 = b.Substring(intlen2 + 1);
             // The segment is returned only when the two trimmed copies end differently. Otherwise
             // the result is an empty string.
-            if (ModelHelper.ToString(returnval1) != ModelHelper.ToString(returnval2))
+            if (Convert.ToString(returnval1) != Convert.ToString(returnval2))
             {
                 return returnval1;
             }
@@ -195,6 +195,28 @@ namespace EVTAVIA.Controllers
             public string ResCode { get; set; }
             public string ResMessage { get; set; }
             public string ResData { get; set; }
+            public string Code { get; set; }
+            public string Msg { get; set; }
+            public string ErrorDetail { get; set; }
+
+            /// <summary>
+            /// The outcomes the pages compare with; as a number, the code.
+            /// </summary>
+            public static readonly ResultCode Success = new ResultCode { Code = "0" };
+            public static readonly ResultCode Fail = new ResultCode { Code = "-1" };
+            public static readonly ResultCode Exp = new ResultCode { Code = "-2" };
+            public static readonly ResultCode Input_Err = new ResultCode { Code = "-3" };
+
+            public static implicit operator int(ResultCode result)
+            {
+                int code;
+                return int.TryParse(result.Code, out code) ? code : -1;
+            }
+
+            public override string ToString()
+            {
+                return Code;
+            }
         }
 
         //请求
@@ -206,6 +228,14 @@ namespace EVTAVIA.Controllers
 
         public class SaveSetWechatConfigModel
         {
+            public string token { get; set; }
+            public string phone { get; set; }
+            public string cust_no { get; set; }
+            public string sys_client_id { get; set; }
+            public string 网页授权url { get; set; }
+            public string 微信号 { get; set; }
+            public string 授权状态 { get; set; }
+            public string 机器码 { get; set; }
             public string WeChatWebUrl { get; set; }
             public string WeChatAppID { get; set; }
             public string UseZmWltWeChatAppID { get; set; }
@@ -215,6 +245,8 @@ namespace EVTAVIA.Controllers
         //上传企业账套信息
         public class UploadServerInfoModel
         {
+            public WeChatPCInfoModel WeChatPCInfo { get; set; }
+            public WeChatPCZTModel WeChatPCZT { get; set; }
             public WeChatPCInfoModel ServerData { get; set; }
             public WeChatPCZTModel AccountData { get; set; }
         }
@@ -274,6 +306,18 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public class WeChatPCInfoModel
         {
+            public string IsAuth { get; set; }
+            public string WeChatPCName { get; set; }
+            public string WeChatUserID { get; set; }
+            public string WeChatTokenCode { get; set; }
+            public string WeChatEncodingAESKey { get; set; }
+            public string IsAutoDownload { get; set; }
+            public string WechatAccount { get; set; }
+            public string WeChatMacAddressMD5 { get; set; }
+            public string WeChatPCMachineCode { get; set; }
+            public string IsEnableToAddWechat { get; set; }
+            public string AuthCallbackURL { get; set; }
+            public string WeChatMacAddressList { get; set; }
             public string Type { get; set; }
             public string WeChatAppID { get; set; }
             public string WeChatAppSecret { get; set; }
@@ -296,6 +340,22 @@ namespace EVTAVIA.Controllers
 
         public class WeChatPCZTModel
         {
+            public string ACTIONTYPE { get; set; }
+            public string WeChatMacAddress { get; set; }
+            public string WeChatPCName { get; set; }
+            public string WechatAccount { get; set; }
+            public string WeChatTokenCode { get; set; }
+            public string WeChatEncodingAESKey { get; set; }
+            public string AuthCallbackURL { get; set; }
+            public string IsAuth { get; set; }
+            public string idkey { get; set; }
+            public string entryCode { get; set; }
+            public string nameFull { get; set; }
+            public string nameAbbr { get; set; }
+            public string address { get; set; }
+            public string tel { get; set; }
+            public string fax { get; set; }
+            public string isresale { get; set; }
             public string Type { get; set; }
             public string CodeNumber { get; set; }
             public string ZTCode { get; set; }

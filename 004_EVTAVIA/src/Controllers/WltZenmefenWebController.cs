@@ -5,6 +5,8 @@ using BLL;
 using Model;
 using Common;
 using System.Web.Security;
+using DBUtility;
+using EVTAVIA.Models.WebModel;
 
 
 namespace EVTAVIA.Controllers
@@ -18,7 +20,7 @@ namespace EVTAVIA.Controllers
         {
 
         }
-        public static string address = Web_.GetConfig("WebGwUrl");
+        public static string address = System.Configuration.ConfigurationManager.AppSettings["WebGwUrl"];
         public ActionResult Index()
         {
             return View();
@@ -30,7 +32,7 @@ namespace EVTAVIA.Controllers
         public string SaveSetWechatConfig(SaveSetWechatConfigModel data)
         {
             WebResResult result = WebResResult.Instance();
-            result.Code = PubConstant.ApiResultCode.Fail;
+            result.Code = (int)EnumWebErroCode.Failed;
             try
             {
                 ResultCode checkResult;
@@ -74,7 +76,7 @@ namespace EVTAVIA.Controllers
                 sql = string.Format(ConfigBll.KeyConst.web_0 + SqlText(data.phone) + ConfigBll.KeyConst.name_6 + SqlText(data.cust_no) + ConfigBll.KeyConst.open_id_0 + SqlText(data.sys_client_id) + ConfigBll.KeyConst.configSql_6);
                 if (DBHelper.GetDb(CustDbName).ExecuteNonQuery(sql) > 0)
                 {
-                    result.Code = PubConstant.ApiResultCode.Success;
+                    result.Code = (int)EnumWebErroCode.Success;
                     result.Msg = ConfigBll.KeyConst.updateMsg_9;
                 }
                 else
