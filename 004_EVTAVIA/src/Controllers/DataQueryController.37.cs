@@ -13,6 +13,7 @@ using NPOI.HSSF.UserModel;
 using __Model__RoleRedirect = Model.System_Management.RoleRedirect;
 using DBUtility;
 using  __BLL__RoleFunctionControlBLL = BLL.System_Management.RoleFunctionControlBLL;
+using DBUtility;
 namespace EVTAVIA.Controllers
 {
     public partial class DataQueryController : BaseController
