@@ -30,7 +30,7 @@ namespace EVTAVIA.Controllers
         [Newtonsoft.Json.JsonProperty("IsOnlyData")]
         public string IsOnlyData { get; set; }
 
-        public string PageIndex { get; set; }
+        public int PageIndex { get; set; }
         public string KeyName { get; set; }
         public string DoPerson { get; set; }
         public string flagID { get; set; }

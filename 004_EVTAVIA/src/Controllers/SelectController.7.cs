@@ -203,7 +203,7 @@ namespace EVTAVIA.Controllers
                 }
                 string strSql = string.Format(Const.SQL_Select_CommonUserCount, sql1, idList);
                 flag = (int)DbHelperSQL.GetCount(strSql);
-                string jsonstr = string.Format(Const.SQL_Select_ListSplit, sql1, model.PageSize, Convert.ToInt32(model.PageIndex) * model.PageSize, idList);
+                string jsonstr = string.Format(Const.SQL_Select_ListSplit, sql1, model.PageSize, model.PageIndex * model.PageSize, idList);
 
 
                 DataTable dt = DbHelperSQL.Query(jsonstr).Tables[0];
