@@ -72,6 +72,14 @@ namespace EVTAVIA.Controllers
         public int Total { get; set; }
         public bool State { get; set; }
         public string message { get; set; }
+        public int IsUpdate { get; set; }
+        public int state { get; set; }
+        public string error_message { get; set; }
+
+        public void Error(string message)
+        {
+            error = message;
+        }
 
         public void SetCode(int code)
         {

@@ -339,6 +339,7 @@ namespace EVTAVIA.Controllers
         public string CU_LoginID { get { return UserID; } }
         public string C_UserName { get { return UserName; } }
         public string WUserID { get { return UserID; } }
+        public string UserInfoGUID { get { return UserID; } }
         /// <summary>
         /// The user's leader in the organisation (Org_User.leaderid).
         /// </summary>

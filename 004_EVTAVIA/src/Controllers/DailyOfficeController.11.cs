@@ -22,7 +22,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                DataTable dtDepartment = bllData.Query("" + (LoginUserID ?? "").Replace("'", "''") + "").Tables[0];
+                DataTable dtDepartment = DALHelper.Query("" + (LoginUserID ?? "").Replace("'", "''") + "").Tables[0];
                 if (dtDepartment.Rows.Count > 0)
                 {
                     if (dtDepartment.Rows[0][""].ToString() != "")
@@ -44,9 +44,9 @@ namespace EVTAVIA.Controllers
                   new SqlParameter("@DeviceName",""),
                  };
 
-                    DataTable dt_user = bllData.GetList("UserKaoQinModify", param_user).Tables[0];
+                    DataTable dt_user = DALHelper.RunProcedure("UserKaoQinModify", param_user).Tables[0];
 
-                    if (bllData.GetList("", param_user).Tables[0].Rows.Count > 0)
+                    if (DALHelper.RunProcedure("", param_user).Tables[0].Rows.Count > 0)
                     {
                         if (dt_user.Rows[0][0].ToString() == "")
                         {
@@ -83,7 +83,7 @@ namespace EVTAVIA.Controllers
         {
             string Key = LoginUserID;
 
-            int intLimit = bllData.Query("select top 1 isnull(isLimit,0) from Person_Login Where LoginKey='" + (Key ?? "").Replace("'", "''") + "'").Tables[0].Rows.Count;
+            int intLimit = DALHelper.Query("select top 1 isnull(isLimit,0) from Person_Login Where LoginKey='" + (Key ?? "").Replace("'", "''") + "'").Tables[0].Rows.Count;
 
             if (intLimit > 0)
             {

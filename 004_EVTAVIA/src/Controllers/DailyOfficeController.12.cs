@@ -83,12 +83,12 @@ namespace EVTAVIA.Controllers
                     Search = string.Concat(Search, "and (StartTime like '%", model.SearchDates.Replace("'", ""), "%')");
                 }
 
-                DataTable dataTable = BaseDataSource.GetDataBase(this.ControllerContext).GetDataSetBySql(string.Format("select * from (select row_number() over(order by o.StartTime desc) as RowNumber, e.EmployeeNumber, e.EmployeeTrueName, o.* from Daily_ApplyGoOutOfficial o left join Employee e on e.EmployeeID = o.ApplyEmployeeId where 1=1 {1}) t where t.RowNumber > {2} and t.RowNumber <= {2} + {0}", length, Search, start)).Tables[0];
+                DataTable dataTable = DALHelper.Query(string.Format("select * from (select row_number() over(order by o.StartTime desc) as RowNumber, e.EmployeeNumber, e.EmployeeTrueName, o.* from Daily_ApplyGoOutOfficial o left join Employee e on e.EmployeeID = o.ApplyEmployeeId where 1=1 {1}) t where t.RowNumber > {2} and t.RowNumber <= {2} + {0}", length, Search, start)).Tables[0];
 
                 dataTablesReturn.data = dataTable;
                 dataTablesReturn.draw = draw;
                 dataTablesReturn.recordsTotal = dataTable.Rows.Count;
-                dataTablesReturn.recordsFiltered = BaseDataSource.GetDataBase(this.ControllerContext).GetDataSetBySql(string.Format("select o.ApplyEmployeeId from Daily_ApplyGoOutOfficial o left join Employee e on e.EmployeeID = o.ApplyEmployeeId where 1=1 {0}", Search)).Tables[0].Rows.Count;
+                dataTablesReturn.recordsFiltered = DALHelper.Query(string.Format("select o.ApplyEmployeeId from Daily_ApplyGoOutOfficial o left join Employee e on e.EmployeeID = o.ApplyEmployeeId where 1=1 {0}", Search)).Tables[0].Rows.Count;
                 return Json(CheckExceedMaxJsonLength(dataTablesReturn));
             }
             catch (Exception ex)

@@ -77,12 +77,12 @@ namespace EVTAVIA.Controllers
                     selectParam = selectParam + " and (A.ApplyStatus = '" + searchDataModel.Query_ApplyStatus.Replace("'", "") + "')";
                 }
 
-                DataTable dt = new QMS_EmployeeSalary_BLL(ConnectionString).SqlDS(string.Format("select top {0} * from (select row_number() over(order by A.ID desc) as RowNum, A.* from ApplyOverTime A where 1=1 {1}) T where T.RowNum > {2}", length, selectParam, start)).Tables[0];
+                DataTable dt = new DBUtility.DbHelperSQL(ConnectionString).Query(string.Format("select top {0} * from (select row_number() over(order by A.ID desc) as RowNum, A.* from ApplyOverTime A where 1=1 {1}) T where T.RowNum > {2}", length, selectParam, start)).Tables[0];
 
                 aaData.data = dt;
                 aaData.draw = draw;
                 aaData.recordsTotal = dt.Rows.Count;
-                aaData.recordsFiltered = new QMS_EmployeeSalary_BLL(ConnectionString).SqlDS(string.Format("select A.ID from ApplyOverTime A where 1=1 {0}", selectParam)).Tables[0].Rows.Count;
+                aaData.recordsFiltered = new DBUtility.DbHelperSQL(ConnectionString).Query(string.Format("select A.ID from ApplyOverTime A where 1=1 {0}", selectParam)).Tables[0].Rows.Count;
 
                 return Content(JsonConvert.SerializeObject(aaData));
             }

@@ -26,7 +26,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetApplyActivityReport(int start, int length, int draw)
         {
-            length = length < Constant.GlobalPageSize ? Constant.GlobalPageSize : length;
+            length = length < 15 ? 15 : length;
             DataTablesReturn message = new DataTablesReturn();
             try
             {

@@ -40,7 +40,8 @@ namespace EVTAVIA.Controllers
 					paras.Add(new SqlParameter("@timeid", timeid));
 					SqlParameter[] prams = paras.ToArray();
 
-					DataTable dataTable = DLL_KaoQin.GetKaoQinTable(DLL_SQL.Base_GetSqlString(this), prams, loginid, month, "0, 0, 0, 0, 0, 2000");
+					int kaoQinCount = 0;
+					DataTable dataTable = getWEBEditionName().GetKaoQianCountList(month, loginid, 2000, 1, ref kaoQinCount, teamid, DBName);
 
 					// Columns are written in the order they appear in this list.
 					List<KaoQinDetailColumns> tableCols = JsonConvert.DeserializeObject<List<KaoQinDetailColumns>>(tableColumns);

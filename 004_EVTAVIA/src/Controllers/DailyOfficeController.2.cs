@@ -46,7 +46,7 @@ namespace EVTAVIA.Controllers
                 string folderName = names[names.Length - 1] != "" ? names[names.Length - 1] : StringTable.GetString(94580);
                 string level = names[names.Length - 1] != "" ? (names.Length - 1).ToString() : (names.Length - 2).ToString();
 
-                new DBUtility.WEBEditionName.BaseWEBEditionName(WebEditionNameBase).DocumentDataTable(StringTable.GetString(68083), "", folderName, level, WebEditionNameBase);
+                getWEBEditionName().GetDocumentBySrc(StringTable.GetString(68083), "", folderName, level, DBName);
 
                 DocumentReturnResult<object> results = new DocumentReturnResult<object>();
                 int n = 0;
@@ -73,7 +73,7 @@ namespace EVTAVIA.Controllers
                             return Json("文件格式不正确！");
                         }
 
-                        if (new DBUtility.WEBEditionName.BaseWEBEditionName(WebEditionNameBase).OperateType(fileType, "文件", "", "", parentId, UserName, saveName, fileLength, fileUrl, "", f_name, "", WebEditionNameBase) > 0)
+                        if (getWEBEditionName().NewDocumentClassOrFiles(fileType, "文件", "", "", parentId, UserName, saveName, fileLength, fileUrl, "", f_name, "", DBName) > 0)
                         {
                             files[j].SaveAs(readSec + StringTable.GetString(40204) + saveName);
                         }
@@ -91,20 +91,20 @@ namespace EVTAVIA.Controllers
 
                 results.status = false;
                 results.data = string.Empty;
-                return Json(AttachmentDAL.Serialize(results));
+                return Json(JsonConvert.SerializeObject(results));
             }
             catch (Exception ex)
             {
                 DocumentReturnResult<object> results = new DocumentReturnResult<object>();
                 results.status = true;
                 results.data = ex.Message;
-                return Json(AttachmentDAL.Serialize(results));
+                return Json(JsonConvert.SerializeObject(results));
             }
         }
 
         public string GetLastDocumentClassID(string src)
         {
-            DBUtility.DbHelperSQL dbHelper = new DBUtility.DbHelperSQL(WebEditionNameBase);
+            DBUtility.DbHelperSQL dbHelper = new DBUtility.DbHelperSQL(DBName);
             string[] folders = src.Split(new char[] { (char)IntConstants.GetInt(63148) });
             string parentId = StringTable.GetString(61375);
             foreach (string folder in folders)
@@ -124,7 +124,7 @@ namespace EVTAVIA.Controllers
             int iLen = CnStr.Length;
             for (int i = 0; i <= iLen - 1; i++)
             {
-                strTemp += GetCharSpellCode(CnStr.Substring(i, 1));
+                strTemp += DBUtility.WEBEditionName.Belrator_BTypeClass.GetSpellCode(CnStr.Substring(i, 1));
             }
             return strTemp;
         }

@@ -65,7 +65,7 @@ namespace EVTAVIA.Controllers
                 {
                     MemoryStream.Add(MapStoredFile(url3[i]));
                 }
-                bool flag = zip.Zip(MemoryStream, path, true);
+                bool flag = zip.CompressMulti(MemoryStream, path, true);
                 bool flag1 = true;
                 FileInfo fFileInfo = new FileInfo(path);
                 Response.Clear();

@@ -60,7 +60,7 @@ namespace EVTAVIA.Controllers
                     }
                 }
 
-                if (DBHelper.ImportMailList(this.LogOnUnit(), sqlStr, this.ConnectionString) > 0)
+                if (DALHelper.ExecuteSql(sqlStr) > 0)
                 {
                     return Jsonp("同步成功");
                 }

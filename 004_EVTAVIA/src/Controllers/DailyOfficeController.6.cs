@@ -38,7 +38,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception ex)
             {
-                return this.Content(WebUtility.GetExceptionMessage(ex));
+                return this.Content(ex.Message);
             }
         }
 
@@ -75,7 +75,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception ex)
             {
-                return this.Content(WebUtility.GetExceptionMessage(ex));
+                return this.Content(ex.Message);
             }
         }
         #region 手机识别码管理
@@ -90,11 +90,11 @@ namespace EVTAVIA.Controllers
        
         public ActionResult GetPhoneSerialNNumber()
         {
-            DataTable InfoDt = this.GetPhoneSerialNumberBLL(this).GetPhoneSerialNumber();
+            DataTable InfoDt = getWEBEditionName().GetPhoneSerialNNumber(DBName, "1=1");
             AjaxTableResult<Object> aRet = new AjaxTableResult<Object>();
             aRet.SetTable(InfoDt);
             aRet.success = (aRet.RetData.Rows.Count > 0);
-            aRet.SetRecordCount(this.GetPhoneSerialNumberBLL(this).GetPhoneSerialNumber().Rows.Count);
+            aRet.SetRecordCount(getWEBEditionName().GetPhoneSerialNNumber(DBName, "1=1").Rows.Count);
             return this.Content(JsonConvert.SerializeObject(aRet));
         }
 
@@ -110,23 +110,23 @@ namespace EVTAVIA.Controllers
             try
             {               
                 int iCount = 0;
-                DataTable list = this.GetPhoneSerialNumberBLL(this).GetChooseList(search, page,pageSize, out iCount, this.ControllerContext);
+                DataTable list = getWEBEditionName().GetPhoneSerialNumber(search, page, pageSize, ref iCount, DBName);
                 return JsonConvert.SerializeObject(new { result = 0, rows = "", total = iCount, list = list });
             }
             catch (Exception ex)
             {
-                return JsonConvert.SerializeObject(new { result = 1, message = WebUtility.GetExceptionMessage(ex), status = "error" });
+                return JsonConvert.SerializeObject(new { result = 1, message = ex.Message, status = "error" });
             }
         }
 
         public ActionResult BinOrRelPhoneImie(string IMIE,string TYPE,string Deleted)
         {            
-            return this.GetPhoneSerialNumberBLL(this).BinAndUnBinImie(this.ControllerContext, IMIE,Deleted) ? this.Content(i18n.QuerySearchSuccess) : this.Content(i18n.QuerySearchFailed);
+            return getWEBEditionName().BinOrRelPhoneImie(DBName, IMIE, Deleted) ? this.Content(i18n.QuerySearchSuccess) : this.Content(i18n.QuerySearchFailed);
         }
 
         public ActionResult DelPhoneIMIE(string IMIE)
         {
-            return this.GetPhoneSerialNumberBLL(this).DelPhoneIMIE(this.ControllerContext, IMIE) ? this.Content(i18n.QuerySearchSuccess) : this.Content(i18n.QuerySearchFailed);
+            return getWEBEditionName().DelPhoneIMIE(DBName, IMIE) ? this.Content(i18n.QuerySearchSuccess) : this.Content(i18n.QuerySearchFailed);
         }
 
         #endregion

@@ -78,12 +78,12 @@ namespace EVTAVIA.Controllers
 
                 string strSql = "";
                 strSql = string.Format("select top {0} * from Web_Att_LeaveApply where 1=1 {1} and ID not in (select top {2} ID from Web_Att_LeaveApply where 1=1 {1} order by ApplyDate desc) order by ApplyDate desc", length, sqlwhere, start);
-                DataTable table = DataAccess.SqlHelper.Query(strSql).Tables[0];
+                DataTable table = DALHelper.Query(strSql).Tables[0];
                 htzlresult.aaData = table;
                 htzlresult.sEcho = draw;
                 htzlresult.iTotalRecords = table.Rows.Count;
                 strSql = string.Concat("select ID from Web_Att_LeaveApply where 1=1 ", sqlwhere);
-                htzlresult.iTotalDisplayRecords = DataAccess.SqlHelper.Query(strSql).Tables[0].Rows.Count;
+                htzlresult.iTotalDisplayRecords = DALHelper.Query(strSql).Tables[0].Rows.Count;
                 return Content(JsonConvert.SerializeObject(htzlresult));
             }
             catch (Exception ex)

@@ -71,14 +71,14 @@ namespace EVTAVIA.Controllers
 
                 // The totals come from the first row, so an empty result throws here and the catch
                 // below answers with errorMessage instead of data.
-                result.recordsTotal = dt.Rows[0]["RecordCount"].ToString();
-                result.recordsFiltered = dt.Rows[0]["TotalCount"].ToString();
+                result.recordsTotal = Convert.ToInt32(dt.Rows[0]["RecordCount"]);
+                result.recordsFiltered = Convert.ToInt32(dt.Rows[0]["TotalCount"]);
                 // DataTables needs the request's draw value sent back so it can match this
                 // response to the request that asked for it.
                 result.draw = draw;
                 // The count and row-number columns are paging data, not table fields, so they are
                 // dropped before the rows are serialized.
-                result.data = ConvertHelper.JsonConvert(dt.DeleteColumnByName("RecordCount,TotalCount,Rn"));
+                result.data = dt.DeleteColumnByName("RecordCount,TotalCount,Rn");
 
                 return Json(result, JsonRequestBehavior.AllowGet);
             }
@@ -103,7 +103,7 @@ namespace EVTAVIA.Controllers
             JsonResult json = new JsonResult();
             // A missing state parameter converts to 0, but a non-numeric one throws a
             // FormatException, and this action does not catch it.
-            json.Data = ConvertHelper.JsonConvert(new AttenceAuditStepDetailBLL().GetAuditImgUrlByBillID(GetRequestString("BillID"), Convert.ToInt32(GetRequestString("state"))));
+            json.Data = Newtonsoft.Json.JsonConvert.SerializeObject(new DBUtility.PhoneInterface.Belrator_UserKaoQin().GetUserKaoQinAuditBillImage(new Model.JsonClass.GetUserKaoQinAuditBillImageObject { DBCon = DBName, UserGoStateListID = GetRequestString("BillID") }));
             json.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return json;
         }

@@ -36,7 +36,7 @@ namespace EVTAVIA.Controllers
                 // The row count for the department drives the generated code and the Sort of a new
                 // type.
                 string conditions = string.Format("select count(1) as num from Query_UserKaoQinAuditType where DeptID='{0}'", SqlValue(Audit.DeptID));
-                DataTable dt = DataAccess.SqlHelper.Query(conditions).Tables[0];
+                DataTable dt = DALHelper.Query(conditions).Tables[0];
                 StringBuilder strsql = new StringBuilder();
                 string[] users;
 
@@ -46,11 +46,11 @@ namespace EVTAVIA.Controllers
                 {
                     // The name and code checks skip the record's own KID, so saving a type
                     // unchanged does not count as a duplicate.
-                    if (DataAccess.SqlHelper.Query("select * from Query_UserKaoQinAuditType where TypeName='" + SqlValue(Audit.TypeName) + "' and KID<>'" + SqlValue(Audit.KID) + "'").Tables[0].Rows.Count > 0)
+                    if (DALHelper.Query("select * from Query_UserKaoQinAuditType where TypeName='" + SqlValue(Audit.TypeName) + "' and KID<>'" + SqlValue(Audit.KID) + "'").Tables[0].Rows.Count > 0)
                     {
                         return Content("审核类型名称已存在");
                     }
-                    if (DataAccess.SqlHelper.Query("select * from Query_UserKaoQinAuditType where TypeCode='" + SqlValue(Audit.TypeCode) + "' and KID<>'" + SqlValue(Audit.KID) + "'").Tables[0].Rows.Count > 0)
+                    if (DALHelper.Query("select * from Query_UserKaoQinAuditType where TypeCode='" + SqlValue(Audit.TypeCode) + "' and KID<>'" + SqlValue(Audit.KID) + "'").Tables[0].Rows.Count > 0)
                     {
                         return Content("审核类型编号已存在");
                     }
@@ -69,7 +69,7 @@ namespace EVTAVIA.Controllers
                             {
                                 // An approver already linked to this type only gets its Sort and
                                 // UpdateTime refreshed; others are inserted.
-                                if (DataAccess.SqlHelper.Query("select * from Query_UserKaoQinAuditSet where AuditType='" + SqlValue(Audit.TypeID) + "' and UserID='" + SqlValue(users[i]) + "'").Tables[0].Rows.Count > 0)
+                                if (DALHelper.Query("select * from Query_UserKaoQinAuditSet where AuditType='" + SqlValue(Audit.TypeID) + "' and UserID='" + SqlValue(users[i]) + "'").Tables[0].Rows.Count > 0)
                                 {
                                     strsql.Append(string.Format("update Query_UserKaoQinAuditSet set Sort='" + (i + 1).ToString() + "',UpdateTime='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "' where AuditType='" + SqlValue(Audit.TypeID) + "' and UserID='" + SqlValue(users[i]) + "';"));
                                 }
@@ -82,7 +82,7 @@ namespace EVTAVIA.Controllers
                     }
                     // All statements are sent as one batch; "1" means at least one row changed,
                     // "2" means none did.
-                    if (DataAccess.SqlHelper.ExecuteSql(strsql.ToString()) > 0)
+                    if (DALHelper.ExecuteSql(strsql.ToString()) > 0)
                     {
                         return Content("1");
                     }
@@ -102,11 +102,11 @@ namespace EVTAVIA.Controllers
                     // message.
                     string code = string.Concat(Audit.DeptID, zero.Substring(0, zero.Length - count.ToString().Length), count.ToString());
                     UserKaoQinAuditSet.AuditType = code;
-                    if (DataAccess.SqlHelper.Query(string.Concat("select * from Query_UserKaoQinAuditType where TypeName='", SqlValue(Audit.TypeName), "'")).Tables[0].Rows.Count > 0)
+                    if (DALHelper.Query(string.Concat("select * from Query_UserKaoQinAuditType where TypeName='", SqlValue(Audit.TypeName), "'")).Tables[0].Rows.Count > 0)
                     {
                         return Content("审核类型名称已存在");
                     }
-                    if (DataAccess.SqlHelper.Query(string.Concat("select * from Query_UserKaoQinAuditType where TypeCode='", SqlValue(Audit.TypeCode), "'")).Tables[0].Rows.Count > 0)
+                    if (DALHelper.Query(string.Concat("select * from Query_UserKaoQinAuditType where TypeCode='", SqlValue(Audit.TypeCode), "'")).Tables[0].Rows.Count > 0)
                     {
                         return Content("审核类型编号已存在");
                     }
@@ -125,7 +125,7 @@ namespace EVTAVIA.Controllers
                             }
                         }
                     }
-                    if (DataAccess.SqlHelper.ExecuteSql(strsql.ToString()) > 0)
+                    if (DALHelper.ExecuteSql(strsql.ToString()) > 0)
                     {
                         return Content("1");
                     }

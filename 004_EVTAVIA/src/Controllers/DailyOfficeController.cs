@@ -14,7 +14,7 @@ namespace EVTAVIA.Controllers
     /// </summary>
     public partial class DailyOfficeController : BaseController
     {
-        private JsonHelper DataToJson = new JsonHelper();
+        private DataTableJson DataToJson = new DataTableJson();
         global::DBUtility.ZipUtils zip = new global::DBUtility.ZipUtils();
         #region 文档管理
 

@@ -28,6 +28,11 @@ namespace EVTAVIA.Controllers
             return JsonString(dt);
         }
 
+        public string Dataset2Json(DataTable dt)
+        {
+            return JsonString(dt);
+        }
+
         /// <summary>
         /// The rows alone, as an array of row objects.
         /// </summary>

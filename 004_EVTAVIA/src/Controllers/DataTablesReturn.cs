@@ -20,6 +20,12 @@ namespace EVTAVIA.Controllers
 
         [Newtonsoft.Json.JsonProperty("error")]
         public string error { get; set; }
+        public System.Data.DataTable aaData { get; set; }
+        public int sEcho { get; set; }
+        public int iTotalRecords { get; set; }
+        public int iTotalDisplayRecords { get; set; }
+        public string error_message { get; set; }
+        public string errorMessage { get; set; }
 
     }
     public class DataTablesAjaxReturn

@@ -25,6 +25,13 @@ namespace EVTAVIA.Controllers
 
         [Newtonsoft.Json.JsonProperty("error")]
         public string error { get; set; }
+
+        public bool isSuccess { get; set; }
+        public string msg { get; set; }
+        public bool status { get; set; }
+        public string data { get; set; }
+        public bool issuccess { get; set; }
+        public string content { get; set; }
     }
 
 
@@ -37,6 +44,8 @@ namespace EVTAVIA.Controllers
         /// </summary>
         [Newtonsoft.Json.JsonProperty("result")]
         public DataTable DocTable { get; set; }
+
+        public DataTable data { get; set; }
     }
 
     /// 927-内容数据-返回结果 
@@ -63,5 +72,6 @@ namespace EVTAVIA.Controllers
     /// 958-附件数据-返回结果 
     public class FileContentResult<T> : ContentResult
     {
+        public string FileDownloadName { get; set; }
     }
 }
