@@ -29,6 +29,11 @@ namespace EVTAVIA.Controllers
         /// </summary>
         [Newtonsoft.Json.JsonProperty("IsOnlyData")]
         public string IsOnlyData { get; set; }
+
+        public int PageIndex { get; set; }
+        public string KeyName { get; set; }
+        public string DoPerson { get; set; }
+        public string flagID { get; set; }
     }
 
     /// <summary>
@@ -48,5 +53,52 @@ namespace EVTAVIA.Controllers
 
         [Newtonsoft.Json.JsonProperty("error")]
         public string error { get; set; }
+
+        public object rows { get; set; }
+        public int page { get; set; }
+        public int Code { get; set; }
+        public string Msg { get; set; }
+        public int status { get; set; }
+        public string info { get; set; }
+        public string Message { get; set; }
+        public object ContentData { get; set; }
+        public int DataType { get; set; }
+        public int cRows { get; set; }
+        public int code { get; set; }
+        public int result { get; set; }
+        public string msg { get; set; }
+        public int ServiceResultInfoID { get; set; }
+        public object Data { get; set; }
+        public int Total { get; set; }
+        public bool State { get; set; }
+        public string message { get; set; }
+        public int IsUpdate { get; set; }
+        public int state { get; set; }
+        public string error_message { get; set; }
+
+        public void Error(string message)
+        {
+            error = message;
+        }
+
+        public void SetCode(int code)
+        {
+            errorcode = code;
+        }
+
+        public void SetData(System.Data.DataTable table)
+        {
+            data = table;
+        }
+
+        public void SetRowCount(int count)
+        {
+            total = count;
+        }
+
+        public void SetMessage(string message)
+        {
+            error = message;
+        }
     }
 }

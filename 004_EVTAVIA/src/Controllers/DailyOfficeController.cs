@@ -5,9 +5,7 @@ using System.Web.Mvc;
 using BLL;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using EVTAVIA.DBUtility;
 using ClassLibraryMD;
-using EVTAVIA.Entity.Common;
 
 namespace EVTAVIA.Controllers
 {
@@ -16,7 +14,7 @@ namespace EVTAVIA.Controllers
     /// </summary>
     public partial class DailyOfficeController : BaseController
     {
-        private JsonHelper DataToJson = new JsonHelper();
+        private DataTableJson DataToJson = new DataTableJson();
         global::DBUtility.ZipUtils zip = new global::DBUtility.ZipUtils();
         #region 文档管理
 

@@ -1,4 +1,3 @@
-using BLL.BaseHash;
 using WLTGJ.DBUtility;
 using System;
 using System.Data;

@@ -1,16 +1,9 @@
 using BLL;
-using BLL.PC;
-using BLL.PermissionMge;
-using BLL.Query;
-using BLL.Statistical;
 using DBUtility;
 using Model;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using Superior;
-using Superior.DataAcquisition;
-using Superior.Jsonp;
 using System;
 using System.Data;
 using System.IO;

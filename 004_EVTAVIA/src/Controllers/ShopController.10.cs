@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Web.Mvc;
-using EVTAVIA.Common;
 using System.Data;
 using System.Runtime.Serialization.Json;
 using Newtonsoft.Json;

@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Data;
 using Model;
-using Utility;
 
 namespace EVTAVIA.Controllers
 {

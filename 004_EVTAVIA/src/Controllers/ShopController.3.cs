@@ -1,9 +1,4 @@
 using BLL;
-using BLL.Common;
-using BLL.Enum;
-using BLL.Handler;
-using BLL.OldModel;
-using BLL.Subsystem;
 using DBUtility;
 using Model;
 using System;
