@@ -20,14 +20,6 @@ namespace DBUtility.WEBEditionName
         internal static readonly string strTitleColor = "";
         internal static readonly string strWebMaster = "";
 
-        public void CreatePromo(string dBName)
-        {
-        }
-
-        public void CreatePromoEtypeu(string dBName)
-        {
-        }
-
         internal static string F_GetCarLoadMapBtypeTableSummarySQLWhere(Model.Web_Query.Query_CarLoadBtypeSummary clbs, string dispatchBillType, out string newwhere, out string newjoin, string dBName)
         {
             newwhere = "";
@@ -35,19 +27,9 @@ namespace DBUtility.WEBEditionName
             return Convert.ToString(DbHelperSQL.GetSingle(dBName, dispatchBillType));
         }
 
-        public string GenerateCode(string p0)
-        {
-            return "";
-        }
-
         internal static string GetBasicParameters_ReadCache()
         {
             return "";
-        }
-
-        public object GetCurrentLoginCode()
-        {
-            return default(object);
         }
 
         internal static string GetCustomerName(string cusname)
@@ -70,11 +52,6 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.Query(dBName, Convert.ToString(p0)).Tables[0];
         }
 
-        internal static string GetLoginName(string loginId)
-        {
-            return "";
-        }
-
         internal static string GetNun(string nub)
         {
             return "";
@@ -95,34 +72,9 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
-        public string InitConnectionString(string dbName)
+        internal static string InitConnectionString(string dbName)
         {
             return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
-        }
-
-        public int InsertFJsxxsz36table(string str5, string dBName)
-        {
-            return DbHelperSQL.ExecuteSql(dBName, str5);
-        }
-
-        public int InsertFJsxxszBase(string str5, string dBName)
-        {
-            return DbHelperSQL.ExecuteSql(dBName, str5);
-        }
-
-        public int InsertFJsxxsznewtable(string str5, string dBName)
-        {
-            return DbHelperSQL.ExecuteSql(dBName, str5);
-        }
-
-        public int InsertFJsxxsztable(string str5, string dBName)
-        {
-            return DbHelperSQL.ExecuteSql(dBName, str5);
-        }
-
-        public int Insert_LoginPwSettingFun(string str5, string dBName)
-        {
-            return DbHelperSQL.ExecuteSql(dBName, str5);
         }
 
         internal static bool IsUnionBilltypesAllExist(string dBName)
@@ -153,11 +105,6 @@ namespace DBUtility.WEBEditionName
         internal static bool SetPtypeTypeData(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
             return DbHelperSQL.ExecuteSql(dBName, typeUseruuID) > 0;
-        }
-
-        internal static string SqlChar(string business_ID)
-        {
-            return "";
         }
 
         internal static char StringBuilderJoinString(string[] sparr)

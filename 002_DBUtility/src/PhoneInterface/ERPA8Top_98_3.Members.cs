@@ -16,9 +16,6 @@ namespace DBUtility.PhoneInterface
         internal static readonly string All = "";
         internal static readonly string BillDataObject = "";
         internal static readonly string COUNT_FIELD = "";
-        internal static readonly string DBObject = "";
-        internal static readonly string DBType = "";
-        internal static readonly string ERP_Name = "";
         internal static readonly string ErpSystemNameOrCode = "";
         internal static readonly string Finishsitting = "";
         internal static readonly string GET_BTYPE_BSERIESID_FROM = "";
@@ -53,7 +50,6 @@ namespace DBUtility.PhoneInterface
         internal static readonly string PAGE_INDEX = "";
         internal static readonly string PAGE_SIZE = "";
         internal static readonly string PSID = "";
-        internal static readonly string PageViewMax = "";
         internal static readonly string Queryalldatabyid = "";
         internal static readonly string Queryalldatabyuserid = "";
         internal static readonly string Querysignorder = "";
@@ -73,15 +69,6 @@ namespace DBUtility.PhoneInterface
         internal static readonly string sf = "";
         internal static readonly string timeOut = "";
         internal static readonly string whereJudge = "";
-
-        public void BaseGetSUser(object dBNum, object uNum)
-        {
-        }
-
-        public bool BillHeadGetStockCheck(object dbName)
-        {
-            return false;
-        }
 
         internal static string BuildReportSql(string p0, object dBName, string cols, string selCols, string colList, string selList, string outerSelect, string innerSelect, string fromSql, string closeSql, string orderSql)
         {
@@ -173,11 +160,6 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public object GetCloudPrintARAP(Model.PrintARAP printARAP)
-        {
-            return default(object);
-        }
-
         internal static string GetConditionSql(object p0, object cDepCode)
         {
             return "";
@@ -191,11 +173,6 @@ namespace DBUtility.PhoneInterface
         internal static DataTable GetDZB(string stypeID, string dbName)
         {
             return DbHelperSQL.Query(dbName, stypeID).Tables[0];
-        }
-
-        public string GetDataFilter(string p0, object userName)
-        {
-            return "";
         }
 
         internal static DataSet GetDataSetByString(object account, bool p0, string strFinalExec)
@@ -271,11 +248,6 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public string GetFont(object font, object p0, object p1, object p2, object p3)
-        {
-            return "";
-        }
-
         internal static string GetGroupField(string bNum, string p0, string p1, object kHGROUP)
         {
             return "";
@@ -294,10 +266,6 @@ namespace DBUtility.PhoneInterface
         internal static string GetLimitBranchIDs(object dBName)
         {
             return "";
-        }
-
-        public void GetListLoginId(string dbName, string loginID)
-        {
         }
 
         internal static object GetMDB(string dbName)
@@ -408,15 +376,6 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dBName), Convert.ToString(branchID)));
         }
 
-        public void GetStringBrandBefore(object font, object voucherType)
-        {
-        }
-
-        public string GetStringBrandTotal(string sNum, object p0, object p1, object voucherType)
-        {
-            return "";
-        }
-
         internal static object GetSysParameter(object eNum, object p0)
         {
             return default(object);
@@ -443,11 +402,6 @@ namespace DBUtility.PhoneInterface
         }
 
         internal static bool IsExitsCloumName(string dBName, string p0, string encodingID)
-        {
-            return false;
-        }
-
-        public bool IsFilterNote(string dbName, string loginid)
         {
             return false;
         }
@@ -528,21 +482,6 @@ namespace DBUtility.PhoneInterface
             eNum = "";
         }
 
-        public string SqlWhereLike(string ktypeId, string p0)
-        {
-            return "";
-        }
-
-        public string SqlWhereLike(string sTypeID_, string p0, string p1)
-        {
-            return "";
-        }
-
-        public string SqlWhereLike(object sTypeID_, string p0, string p1, int p2)
-        {
-            return "";
-        }
-
         internal static string StrMergeForReportOfExceptAPARSales(string[] statsBoardOfARAPTotalReport2String2An)
         {
             return Convert.ToString(statsBoardOfARAPTotalReport2String2An);
@@ -558,15 +497,6 @@ namespace DBUtility.PhoneInterface
         }
 
         internal static void fnStatsBoardOfARAPTotalReport(object model, string results2String, string whereSqlStr)
-        {
-        }
-
-        public string getSqlWhere(object p0, object fontDate)
-        {
-            return "";
-        }
-
-        public void initKNumSP(object dbName, object materialSerial)
         {
         }
 

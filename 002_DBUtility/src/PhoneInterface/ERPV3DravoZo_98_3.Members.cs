@@ -13,7 +13,6 @@ namespace DBUtility.PhoneInterface
     {
         internal static readonly string BarCodeDataListLength = "";
         internal static readonly string BillDataObject = "";
-        internal static readonly string CPGUIDS = "";
         internal static readonly string C_PAGE_INDEX = "";
         internal static readonly string C_PAGE_IS_PAGING = "";
         internal static readonly string C_PAGE_SIZE = "";
@@ -23,21 +22,11 @@ namespace DBUtility.PhoneInterface
         internal static readonly string C_STRING_TAG_049 = "";
         internal static readonly string CardTypeIDSI = "";
         internal static readonly string CargoPTypeReport = "";
-        internal static readonly string ClientID = "";
-        internal static readonly string EID = "";
-        internal static readonly string ERPType = "";
-        internal static readonly string FNum = "";
         internal static readonly string GeneralCountWhereSQL = "";
         internal static readonly string HashObject = "";
         internal static readonly string IsSybasedatabases = "";
-        internal static readonly int MSSQL = 0;
-        internal static readonly string OrgID = "";
         internal static readonly string ReportFrmPushData = "";
-        internal static readonly string ServicesID = "";
-        internal static readonly string SqlHelper = "";
         internal static readonly string UnitListLength = "";
-        internal static readonly string connectiondb = "";
-        internal static readonly string connectionuser = "";
         internal static readonly string p_procedure = "";
 
         internal static string APPGetWorkStoreID(object iToken)
@@ -99,11 +88,6 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public string GetBusinessBeginDate(object p0, object settlementDate)
-        {
-            return "";
-        }
-
         internal static string GetConnectionString(object back)
         {
             return DbHelperSQL.GetConnectionString(Convert.ToString(back));
@@ -124,19 +108,9 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.GetConnectionString(Convert.ToString(sTypeID_));
         }
 
-        public DataTable GetDataSet(string strSql, object p0)
-        {
-            return new DataTable();
-        }
-
         internal static DataTable GetDataTable(string sqlTxt)
         {
             return new DataTable();
-        }
-
-        internal static DbHelperSQL GetDbHelperSQLP(string dBName)
-        {
-            return new DbHelperSQL(dBName);
         }
 
         internal static string GetDepartmentSql(string eNum, string p0, string p1, object departmentNum)
@@ -212,11 +186,6 @@ namespace DBUtility.PhoneInterface
         {
         }
 
-        public string GetSqlByType(object eRPType, string bNum, object clientID, object orgID, object eID, string kNum, string aNum, string pNum, string sNum, string eNum)
-        {
-            return "";
-        }
-
         internal static void GetTemEmpModel(object loginEmp, object orgCode, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
         }
@@ -246,15 +215,6 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.GetConnectionString(Convert.ToString(model));
         }
 
-        public string GetUserNameSql(object pKID, object p0)
-        {
-            return "";
-        }
-
-        public void GetUserType(object eID, ref string userType)
-        {
-        }
-
         internal static object GetVipKey(object vipId, object iToken)
         {
             return default(object);
@@ -274,11 +234,6 @@ namespace DBUtility.PhoneInterface
         {
         }
 
-        public bool IsCombine(string bNum)
-        {
-            return false;
-        }
-
         internal static string LoadOnlineColligateDataSql(object c_STRING_TAG_048, string p0, object pTypeID)
         {
             return "";
@@ -296,11 +251,6 @@ namespace DBUtility.PhoneInterface
 
         internal static void LoginCheck(object corpName, object authSysID)
         {
-        }
-
-        public string ObjectsJoin(object[] objj)
-        {
-            return "";
         }
 
         internal static bool PTypeIsZero(object dbName)
@@ -345,11 +295,6 @@ namespace DBUtility.PhoneInterface
             return new DbHelperSQL(Convert.ToString(eventID));
         }
 
-        internal static string SqlInjectFilter(object connection_str)
-        {
-            return "";
-        }
-
         internal static string SqlIsAudited(string billNumberId, string billType, string dbName)
         {
             return "";
@@ -370,19 +315,9 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public string dbSource(object orgID)
-        {
-            return "";
-        }
-
         internal static string getConnectionString()
         {
             return DbHelperSQL.connectionString;
-        }
-
-        public string getOrgUserIDStr(object organizeId, object p0, object dis_Operator, bool p1)
-        {
-            return "";
         }
 
         internal static void gotoendSisu(object dbName, object serialNumber)
@@ -390,11 +325,6 @@ namespace DBUtility.PhoneInterface
         }
 
         internal static string gotoendTrackSisuSerialNumber(string kNum, string p0, string p1, object serialNumber)
-        {
-            return "";
-        }
-
-        public string pro_GetPuserSConfig(string dbName)
         {
             return "";
         }

@@ -13,11 +13,6 @@ namespace DBUtility.PhoneInterface
     {
         internal static readonly string ReportFrmPushData = "";
 
-        public string From(object p0, object p1)
-        {
-            return "";
-        }
-
         internal static object GetBTypeIDsBysTypeID(int p0)
         {
             return default(object);
@@ -36,16 +31,6 @@ namespace DBUtility.PhoneInterface
         internal static string GetTemp1_Name(string p0, string kTypeID_)
         {
             return "";
-        }
-
-        public string Group(object uPback)
-        {
-            return "";
-        }
-
-        public string Top(object p0)
-        {
-            return Convert.ToString(p0);
         }
 
         internal static void TypeID(string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)

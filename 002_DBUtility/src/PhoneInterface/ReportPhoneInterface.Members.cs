@@ -33,11 +33,6 @@ namespace DBUtility.PhoneInterface
             return default(object);
         }
 
-        public bool DownloadLocalChanges(string dbName, string typeid, string xiwamaxnumber)
-        {
-            return DbHelperSQL.ExecuteSql(dbName, xiwamaxnumber) > 0;
-        }
-
         internal static DataTable GenerateEmTW(string dbName, string p0)
         {
             return DbHelperSQL.Query(dbName, p0).Tables[0];
@@ -133,17 +128,9 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, p0).Tables[0];
         }
 
-        public void GetAndSetPBAKDates(object cid, object tp, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
-        {
-        }
-
         internal static string GetAreaWhereSql(object p0, object lineName)
         {
             return "";
-        }
-
-        public void GetBarCodeBySerialOrbill(object dbName, object sBillNumber)
-        {
         }
 
         internal static string GetBillIndexWhere(string kNum, object p0, object p1, object appCode)
@@ -156,11 +143,6 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public string GetCategoryDescription(string dbName)
-        {
-            return "";
-        }
-
         internal static object GetConfigValue(object companyCode, object p0)
         {
             return default(object);
@@ -169,11 +151,6 @@ namespace DBUtility.PhoneInterface
         internal static bool GetExpireControl(object dbName, object pTypeID)
         {
             return Convert.ToInt32(DbHelperSQL.GetSingle(Convert.ToString(dbName), Convert.ToString(pTypeID))) > 0;
-        }
-
-        public string GetGroupItemsForGroupInventory(string bNum, object p0, object p1, object tp)
-        {
-            return "";
         }
 
         internal static void GetLinkField(object clientName, object keyCode)
@@ -221,11 +198,6 @@ namespace DBUtility.PhoneInterface
         internal static DataTable GetQueryData(object p0, string p1, DataTable queryInsertDtSql)
         {
             return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
-        }
-
-        public object GetQueryFilter(string kNum, string p0, string p1, object sBillNumber)
-        {
-            return default(object);
         }
 
         internal static string GetRolelimit(string bNum, object p0, object p1, object loginID)
@@ -280,11 +252,6 @@ namespace DBUtility.PhoneInterface
 
         internal static void GetWhereList(object dbName, object loginID, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
-        }
-
-        public string GetWhereSqlForMallID(object p0, object user_ID)
-        {
-            return "";
         }
 
         internal static string GetWhere_Area(object strNo)

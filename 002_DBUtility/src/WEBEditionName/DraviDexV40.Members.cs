@@ -132,16 +132,6 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
-        internal static string GetDbHelperSQLObj(string dBName)
-        {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
-        }
-
-        public DataTable GetExcelPunchList(string p0, string dATE, string dBName)
-        {
-            return DbHelperSQL.Query(dBName, dATE).Tables[0];
-        }
-
         internal static bool GetHssqlLock(string dBName)
         {
             return false;
@@ -240,11 +230,6 @@ namespace DBUtility.WEBEditionName
         internal static int PostDataReceiver(object p0, string json)
         {
             return 0;
-        }
-
-        public string QuerySql(object sQL_63)
-        {
-            return "";
         }
 
         internal static string REHelp(string p0)
