@@ -33,7 +33,7 @@ namespace DBUtility.PhoneInterface
             strSql.Append("CONSTRAINT PK_Goodsstocks PRIMARY KEY (id)  ");
             strSql.Append(")  ");
             
-            returnValue = SQLiteHelper.ExecuteNonQuery(strSql.ToString(),SqliteFileData);
+            returnValue = DBUtility.SQLiteHelper.ExecuteNonQuery(strSql.ToString(),SqliteFileData);
             if (returnValue < 0)
             {
                 return false;

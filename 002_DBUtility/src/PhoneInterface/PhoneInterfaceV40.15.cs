@@ -6,7 +6,6 @@ using System.Data;
 using Newtonsoft.Json;
 using Model;
 using BLL;
-using DBHelperSQL;
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;
 using Model.JsonClass;

@@ -39,7 +39,7 @@ namespace DBUtility.PhoneInterface
             sb.Append(" UNION SELECT ROW_NUMBER() OVER(ORDER BY PTypeID,PDTime DESC) ROW,SysID FROM PS_Check WHERE BTypeID = '"+BTypeID_+"') b ON a.ROW=b.ROW ");
             sb.Append(" LEFT JOIN SL_SaleInvChk bd ON bd.SysID = b.SysID WHERE PTypeID ='" + PTypeID_ + "' ");
 
-            return dt = SqlHelper.ExecuteDataTable(DAL.SqlHelpers.BuildConnectionStrings(DbName), sb.ToString(), dt);
+            return dt = SqlHelper.ExecuteDataTable(SqlHelpers.BuildConnectionStrings(DbName), sb.ToString(), dt);
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace DBUtility.PhoneInterface
                 }
             }
             string sql = string.Format(format, objs);
-            return SqlHelper.ExecuteDataSet(DAL.SqlHelpers.BuildConnectionStrings(back.DBName), sql).Tables[0];
+            return SqlHelper.ExecuteDataSet(SqlHelpers.BuildConnectionStrings(back.DBName), sql).Tables[0];
         }
 
         private static string EscapeSqlLiteral(string value)

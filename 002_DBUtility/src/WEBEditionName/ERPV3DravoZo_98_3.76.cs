@@ -41,7 +41,7 @@ namespace DBUtility.WEBEditionName
                 sb.Append(@" and a.posflag='21' and b.line is not null ");
                 sb.Append(@" and isnull(b.ptypeid,'')<>'' ");
             }
-           var dt = DBUtilityHelper.SqlHelper.ExecuteDataTable(DBUtilityHelper.SqlHelper.GetConnection(DbName),sb.ToString());
+           var dt = SqlHelper.ExecuteDataTable(SqlHelper.GetConnection(DbName),sb.ToString());
            return dt;
         }
         public override string GetCompleteDegree(string DBName, string loginUser, string line, string submitDate)
@@ -53,7 +53,7 @@ namespace DBUtility.WEBEditionName
                     + @"' group by tn.line,tn.ptypeid), pds as (select b.line Line,b.ptypeid,sum(b.billqty) Qty from billgood a INNER JOIN tbillgood b on a.id=b.billid where a.adder='" + EscapeSqlValue(loginUser)
                     + @"' and b.line='" + EscapeSqlValue(line)
                     + @"' group by b.line,b.ptypeid) select qupfs.ptypeid,qupfs.ProduceQty, pds.Qty,Round(CAST( qupfs.ProduceQty  AS FLOAT) / Cast (pds.Qty as FloaT),2)CompleteDegree  from qupfs,pds where qupfs.line=pds.Line";
-                return DBUtilityHelper.SqlHelper.ExecuteObject(DBUtilityHelper.SqlHelper.GetConnection(DBName), str4).ToString();
+                return SqlHelper.ExecuteObject(SqlHelper.GetConnection(DBName), str4).ToString();
             }
             catch(Exception e)
             {
@@ -72,7 +72,7 @@ namespace DBUtility.WEBEditionName
         public override string GetHttpPtypeSaleNum(string btypeid, string staDate, string endDate, string DBName)
         {
             string str = string.Format(@"select isnull(sum(b.billqty),0) from billgood a INNER JOIN tbillgood b on a.id=b.billid where a.btypeid='{0}' and a.billdate between '{1}' and '{2}'", EscapeSqlValue(btypeid), EscapeSqlValue(staDate), EscapeSqlValue(endDate));
-            return DBUtilityHelper.SqlHelper.ExecuteObject(DBUtilityHelper.SqlHelper.GetConnection(DBName), str).ToString();
+            return SqlHelper.ExecuteObject(SqlHelper.GetConnection(DBName), str).ToString();
         }
         /// <summary>
         /// 根据业务员昵称搜索网点或者根据父级id 获取子集网点集合
@@ -89,8 +89,8 @@ namespace DBUtility.WEBEditionName
                 sql = String.Format("Select Count(0) from tbtype a WHERE parid='{0}'", EscapeSqlValue(parid));
                 mysql = string.Format(@"select a.Id Btypeid ,a.Names Btypeids from (select id ,Postid,parid, [Names] from tbtype where parid = '{0}') a
   LEFT JOIN tpostall b on b.id = a.postid order by a.postid,a.id OFFSET {1} row FETCH NEXT {2} ROW ONLY", EscapeSqlValue(parid), (page-1) * pageSize, pageSize);
-                count = Convert.ToInt32(DBUtilityHelper.SqlHelper.ExecuteObject(DbHelperSQL.GetConnectionString(DBName), sql));
-                return DBUtilityHelper.SqlHelper.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), mysql);
+                count = Convert.ToInt32(SqlHelper.ExecuteObject(GetConnection(DBName), sql));
+                return SqlHelper.ExecuteDataTable(GetConnection(DBName), mysql);
             }
             else
             {
@@ -108,19 +108,19 @@ namespace DBUtility.WEBEditionName
                                     from  tbtype a left join tpbtype b  on a.id = b.btypeid left join tPerson p on b.PersonalId = p.Id
                                     left join tpostall c on a.postid = c.Id left join torganiz o on o.id = a.organizid
                                     WHERE 1=1 {0}  ) Select Count(0) from temp", sqlStr);
-                count = Convert.ToInt32(DBUtilityHelper.SqlHelper.ExecuteObject(DbHelperSQL.GetConnectionString(DBName), sql));
+                count = Convert.ToInt32(SqlHelper.ExecuteObject(GetConnection(DBName), sql));
                 mysql = string.Format(@"SELECT  o.Names OName,a.Id Btypeid ,a.Names Btypeids
                                     from  tbtype a left join tpbtype b  on a.id = b.btypeid left join tPerson p on b.PersonalId = p.Id
                                     left join tpostall c on a.postid = c.Id left join torganiz o on o.id = a.organizid
                                     WHERE 1=1 {0} ORDER BY OName OFFSET {1} ROW FETCH NEXT {2} ROW ONLY", sqlStr, (page-1) * pageSize, pageSize);
-                return DBUtilityHelper.SqlHelper.ExecuteDataTable(DbHelperSQL.GetConnectionString(DBName), mysql);
+                return SqlHelper.ExecuteDataTable(GetConnection(DBName), mysql);
             }
          
         }
         public override DataTable GetTodayBillTotalWithMapSubmit(string btypeid, string DBName, string submitDate)
         {
             var strsql = String.Format(@"select b.line,sum(b.billqty) Qty from billgood a INNER JOIN tbillgood b on a.id=b.billid where a.btypeid='{0}' and convert(varchar(10),a.billdate,120)='{1}' group by b.line", EscapeSqlValue(btypeid), EscapeSqlValue(submitDate));
-            return DBUtilityHelper.SqlHelper.ExecuteDataTable(DBUtilityHelper.SqlHelper.GetConnection(DBName), strsql);
+            return SqlHelper.ExecuteDataTable(SqlHelper.GetConnection(DBName), strsql);
         }
     }
 }

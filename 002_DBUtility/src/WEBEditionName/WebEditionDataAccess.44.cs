@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data.SQLite;
 using Model;
 using System.Data.Odbc;
-using DBHelper;
 
 namespace DBUtility.WEBEditionName
 {
