@@ -80,13 +80,5 @@ namespace DBUtility
                 return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
             }
         }
-
-        public static class SqlHelpers
-        {
-            public static string BuildConnectionStrings(string dbName)
-            {
-                return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
-            }
-        }
     }
 }

@@ -55,6 +55,11 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
+        internal static string GetConnection(string dBName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+        }
+
         internal static DataTable GetDictionary(string p0, string endDate, string dBName)
         {
             return DbHelperSQL.Query(dBName, endDate).Tables[0];

@@ -1,0 +1,346 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    partial class IxreDex_12_0
+    {
+        internal static readonly string BillDataObject = "";
+        internal static readonly string HashObject = "";
+        internal static readonly string KFullName = "";
+        internal static readonly string NewGuidNo = "";
+        internal static readonly string ReportFrmPushData = "";
+
+        internal static object AddTableBName(object orgId)
+        {
+            return default(object);
+        }
+
+        internal static string AppendSelectSQL(string p0)
+        {
+            return "";
+        }
+
+        internal static bool Belrator_MDVipCard_BasicInfoData_FillSqlite(string dbName, string typeid, string xiwamaxnumber)
+        {
+            return false;
+        }
+
+        internal static DataTable BuildClientBeginTable(DataSet ds, object toIxreDex_BTypeClientGridTitle)
+        {
+            return new DataTable();
+        }
+
+        internal static string BuildParkCondition(string eNum, object p0, object p1, object carPark)
+        {
+            return string.Concat(eNum, p0, p1, carPark);
+        }
+
+        internal static string BuildSQLGetCLList(int toIxreDex_BTypeClientSearch)
+        {
+            return "";
+        }
+
+        internal static string BuildStoreFilter(string aNum, object p0, object p1, object bt)
+        {
+            return string.Concat(aNum, p0, p1, bt);
+        }
+
+        internal static void CalcPower(string dbName, string userId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+        }
+
+        internal static string CarDirection(object carNum)
+        {
+            return "";
+        }
+
+        internal static string ClientOrderingSvc(DBUtility.PhoneInterface.IxreDex_12_0 p0, object dbName, object p1, object p2, object btype, object p3, ref bool counter)
+        {
+            return "";
+        }
+
+        internal static string Content(object beginTime, object endTime, object newGuidNo)
+        {
+            return "";
+        }
+
+        internal static string Content(object beginTime, object endTime, object newGuidNo, string p0)
+        {
+            return "";
+        }
+
+        internal static string DRABEVOConn(object companyID)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(companyID));
+        }
+
+        internal static void DictAdd(Dictionary<string, object> dictionary, string p0, object p1)
+        {
+        }
+
+        internal static object GetCityCNo(object cityName)
+        {
+            return default(object);
+        }
+
+        internal static string GetCityNames(object cityName)
+        {
+            return "";
+        }
+
+        internal static string GetDBconstr(string dbName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
+        }
+
+        internal static string GetDate(string pNum, string p0, string p1, object sTypeID)
+        {
+            return "";
+        }
+
+        internal static void GetDepotUserRelationNameOfSort(object reqDBName, object reqUserID, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+        }
+
+        internal static string GetInCondition(string p0, object kuid)
+        {
+            return "";
+        }
+
+        internal static string GetJoinType(object cType)
+        {
+            return string.Concat(cType);
+        }
+
+        internal static DataTable GetList(string p0)
+        {
+            return new DataTable();
+        }
+
+        internal static string GetMatchDate(object beginDate, object endDate)
+        {
+            return "";
+        }
+
+        internal static string GetMonth(object beginDate, object endDate)
+        {
+            return "";
+        }
+
+        internal static object GetQuery(string dbName)
+        {
+            return default(object);
+        }
+
+        internal static string GetSqlInCondition(string p0, object planCode)
+        {
+            return "";
+        }
+
+        internal static object GetSysConfigValue(string dBName, object p0)
+        {
+            return DbHelperSQL.GetSingle(dBName, Convert.ToString(p0));
+        }
+
+        internal static void InitCarParkFilter(object carNum, object carPark)
+        {
+        }
+
+        internal static void JoinStringOfStandardName(object dbName, object bt)
+        {
+        }
+
+        internal static string LoginUserAllInfo(string dBName)
+        {
+            return "";
+        }
+
+        internal static DataTable MDCalculatorData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDCustomerData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDFlowCardData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDOperatorData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDPTypePictureData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDPaperPrinterData(string dbName, object p0, int pagetxst)
+        {
+            return DbHelperSQL.Query(dbName, Convert.ToString(p0)).Tables[0];
+        }
+
+        internal static DataTable MDPriceData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDProdectAttributesData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDProductData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDPromotionData(string dbName, object p0, string editionName)
+        {
+            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+        }
+
+        internal static DataTable MDPromotionPlanData(string dbName, object p0, string editionName)
+        {
+            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+        }
+
+        internal static DataTable MDPtypeAttributesData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDPtypeBarcodeData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDPtypeCombinationData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDSetUpData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDStockRtlData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable MDSupplierData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable NewQuerySQL(object p0, string sql, bool p1)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+        }
+
+        internal static DataTable NewQuerySQL(object p0, string sql, bool p1, Dictionary<string, object> dictionary)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+        }
+
+        internal static object PrintMsg(Model.PrintARAP printARAP)
+        {
+            return default(object);
+        }
+
+        internal static DataTable PrintTemplateData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static DataTable PrintTypeData(string dbName, string empty)
+        {
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
+        }
+
+        internal static string ReturnStr(string billTypeID)
+        {
+            return Convert.ToString(billTypeID);
+        }
+
+        internal static void SHUnitNumToString(object bType, string strPN, string strBN, string strKN, string strAN, string strSN, string strEN, out string p0, out string p1, out string p2, out string p3, out string p4, out string p5)
+        {
+            p0 = "";
+            p1 = "";
+            p2 = "";
+            p3 = "";
+            p4 = "";
+            p5 = "";
+        }
+
+        internal static object SelWithBuildData(object whereType, string p0, string p1)
+        {
+            return default(object);
+        }
+
+        internal static void SelectCKId(object dbconstr, object ckNo)
+        {
+        }
+
+        internal static string SelectDepotSQL(string ktypeId)
+        {
+            return "";
+        }
+
+        internal static object SelectPType(string sTypeID_)
+        {
+            return default(object);
+        }
+
+        internal static bool SpiltString(object cityName)
+        {
+            return false;
+        }
+
+        internal static ArrayList TableName()
+        {
+            return new ArrayList();
+        }
+
+        internal static void UpdateErrorBtypeLog(object dbName, string btype)
+        {
+        }
+
+        internal static void UpdateReceipts(DBUtility.PhoneInterface.IxreDex_12_0 p0, object dbName, object nFunction, string btype)
+        {
+        }
+
+        internal static bool UpdateUpLoad(string dbName, string p0)
+        {
+            return DbHelperSQL.ExecuteSql(dbName, p0) > 0;
+        }
+
+        internal static string WhereBtypeByCompNo(string bNum, string p0, string p1, object compNo)
+        {
+            return "";
+        }
+
+        internal static string buildCompanyChild(object p0, string p1)
+        {
+            return string.Concat(p0, p1);
+        }
+
+        internal static void getCompanyAuthority(string dbName, string loginid, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+        }
+    }
+}
