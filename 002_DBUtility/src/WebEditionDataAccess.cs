@@ -9,10 +9,6 @@ namespace DBUtility
     {
         internal partial class WebEditionDataAccess : BaseWEBEditionName
         {
-            private static string EscapeSqlText(string value)
-            {
-                return value == null ? null : value.Replace("'", "''");
-            }
 
             private static string ToSqlInList(string values)
             {

@@ -69,15 +69,15 @@ namespace DBUtility.PhoneInterface
             where = "";
             if (eid.Trim() != "")
             {
-                where += StringTable.GetString(5119241) + EscapeSqlValue(eid) + StringTable.GetString(7386);
+                where += StringTable.GetString(5119241) + EscapeSqlValueMySql(eid) + StringTable.GetString(7386);
             }
             if (bdate.ToString().Trim() != "")
             {
-                where += StringTable.GetString(5119276) + EscapeSqlValue(bdate.ToString()) + StringTable.GetString(7386);
+                where += StringTable.GetString(5119276) + EscapeSqlValueMySql(bdate.ToString()) + StringTable.GetString(7386);
             }
             if (edate.ToString().Trim() != "")
             {
-                where += StringTable.GetString(5119313) + EscapeSqlValue(edate.ToString()) + StringTable.GetString(7386);
+                where += StringTable.GetString(5119313) + EscapeSqlValueMySql(edate.ToString()) + StringTable.GetString(7386);
             }
 
             sbl = new StringBuilder();
@@ -92,13 +92,13 @@ namespace DBUtility.PhoneInterface
                     sbl.Append(StringTable.GetString(5119737));
                     string[] parts = new string[IntConstants.GetInt(262800)];
                     parts[IntConstants.GetInt(262804)] = StringTable.GetString(5119860);
-                    parts[IntConstants.GetInt(262808)] = EscapeSqlValue(dtFirst.Rows[i][StringTable.GetString(5119879)].ToString());
+                    parts[IntConstants.GetInt(262808)] = EscapeSqlValueMySql(dtFirst.Rows[i][StringTable.GetString(5119879)].ToString());
                     parts[IntConstants.GetInt(262812)] = StringTable.GetString(190214);
-                    parts[IntConstants.GetInt(262816)] = EscapeSqlValue(dtFirst.Rows[i][StringTable.GetString(5119894)].ToString());
+                    parts[IntConstants.GetInt(262816)] = EscapeSqlValueMySql(dtFirst.Rows[i][StringTable.GetString(5119894)].ToString());
                     parts[IntConstants.GetInt(262820)] = StringTable.GetString(190214);
-                    parts[IntConstants.GetInt(262824)] = EscapeSqlValue(dtFirst.Rows[i][StringTable.GetString(5119913)].ToString());
+                    parts[IntConstants.GetInt(262824)] = EscapeSqlValueMySql(dtFirst.Rows[i][StringTable.GetString(5119913)].ToString());
                     parts[IntConstants.GetInt(262828)] = StringTable.GetString(190214);
-                    parts[IntConstants.GetInt(262832)] = EscapeSqlValue(dtFirst.Rows[i][StringTable.GetString(5119930)].ToString());
+                    parts[IntConstants.GetInt(262832)] = EscapeSqlValueMySql(dtFirst.Rows[i][StringTable.GetString(5119930)].ToString());
                     parts[IntConstants.GetInt(262836)] = StringTable.GetString(148622);
                     sbl.Append(string.Concat(parts));
                     count = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString());
@@ -108,15 +108,15 @@ namespace DBUtility.PhoneInterface
             where = "";
             if (eid.Trim() != "")
             {
-                where += StringTable.GetString(5119949) + EscapeSqlValue(eid) + StringTable.GetString(7386);
+                where += StringTable.GetString(5119949) + EscapeSqlValueMySql(eid) + StringTable.GetString(7386);
             }
             if (bdate.ToString().Trim() != "")
             {
-                where += StringTable.GetString(5119990) + EscapeSqlValue(bdate.ToString()) + StringTable.GetString(7386);
+                where += StringTable.GetString(5119990) + EscapeSqlValueMySql(bdate.ToString()) + StringTable.GetString(7386);
             }
             if (edate.ToString().Trim() != "")
             {
-                where += StringTable.GetString(5120051) + EscapeSqlValue(edate.ToString()) + StringTable.GetString(7386);
+                where += StringTable.GetString(5120051) + EscapeSqlValueMySql(edate.ToString()) + StringTable.GetString(7386);
             }
 
             sbl = new StringBuilder();
@@ -134,13 +134,13 @@ namespace DBUtility.PhoneInterface
                     sbl.Append(StringTable.GetString(5120910));
                     string[] parts = new string[IntConstants.GetInt(262856)];
                     parts[IntConstants.GetInt(262860)] = StringTable.GetString(5119860);
-                    parts[IntConstants.GetInt(262864)] = EscapeSqlValue(dtSecond.Rows[i][StringTable.GetString(5119879)].ToString());
+                    parts[IntConstants.GetInt(262864)] = EscapeSqlValueMySql(dtSecond.Rows[i][StringTable.GetString(5119879)].ToString());
                     parts[IntConstants.GetInt(262868)] = StringTable.GetString(190214);
-                    parts[IntConstants.GetInt(262872)] = EscapeSqlValue(dtSecond.Rows[i][StringTable.GetString(5119894)].ToString());
+                    parts[IntConstants.GetInt(262872)] = EscapeSqlValueMySql(dtSecond.Rows[i][StringTable.GetString(5119894)].ToString());
                     parts[IntConstants.GetInt(262876)] = StringTable.GetString(190214);
-                    parts[IntConstants.GetInt(262880)] = EscapeSqlValue(dtSecond.Rows[i][StringTable.GetString(5119913)].ToString());
+                    parts[IntConstants.GetInt(262880)] = EscapeSqlValueMySql(dtSecond.Rows[i][StringTable.GetString(5119913)].ToString());
                     parts[IntConstants.GetInt(262884)] = StringTable.GetString(190214);
-                    parts[IntConstants.GetInt(262888)] = EscapeSqlValue(dtSecond.Rows[i][StringTable.GetString(5121033)].ToString());
+                    parts[IntConstants.GetInt(262888)] = EscapeSqlValueMySql(dtSecond.Rows[i][StringTable.GetString(5121033)].ToString());
                     parts[IntConstants.GetInt(262892)] = StringTable.GetString(148622);
                     sbl.Append(string.Concat(parts));
                     count = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString());
@@ -152,7 +152,7 @@ namespace DBUtility.PhoneInterface
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString()).Tables[IntConstants.GetInt(262900)];
         }
 
-        private static string EscapeSqlValue(string value)
+        private static string EscapeSqlValueMySql(string value)
         {
             if (value == null)
             {

@@ -198,15 +198,6 @@ MoveTypeID,ForecastTypeIDName,ForecastTypeID,CONVERT(varchar(19),FRemainDay,120)
             return dt;
         }
 
-        /// <summary>
-        /// 转义SQL文本中的单引号
-        /// </summary>
-        /// <param name="value"></param>
-        /// <returns></returns>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
     }
     #endregion
 }

@@ -10,15 +10,6 @@ namespace DBUtility.PhoneInterface
     /// </summary>
     public abstract partial class BasePhoneInterface
     {
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        /// <param name="value"></param>
-        /// <returns></returns>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// 生成SQL字面量：整数原样输出，其他值加引号并转义

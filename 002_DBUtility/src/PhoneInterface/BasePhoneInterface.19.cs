@@ -95,9 +95,5 @@ namespace DBUtility.PhoneInterface
             }
             return result;
         }
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

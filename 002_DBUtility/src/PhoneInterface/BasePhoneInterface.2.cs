@@ -239,9 +239,5 @@ namespace DBUtility.PhoneInterface
             return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), sqlstr) > IntConstants.GetInt(259708);
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

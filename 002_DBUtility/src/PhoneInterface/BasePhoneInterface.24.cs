@@ -156,10 +156,6 @@ namespace DBUtility.PhoneInterface
             }
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

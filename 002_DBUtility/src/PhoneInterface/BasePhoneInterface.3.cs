@@ -126,9 +126,5 @@ namespace DBUtility.PhoneInterface
         }
         #endregion
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -118,12 +118,6 @@ namespace DBUtility.PhoneInterface {
             return DBUtility.DbHelperSQLite.Query(DBUtility.DbHelperSQLite.GetSQLiteConnection(model), query).Tables[0];
         }
         
-        /// <summary>
-        /// Null passes through unchanged.
-        /// </summary>
-        private static string EscapeSql(string value) {
-            return value == null ? null : value.Replace("\'", "\'\'");
-        }
         
         /// <summary>
         /// Parses a list such as "('A','B''s', 12)" into "('A','B''s',12)". Outer parentheses are

@@ -132,9 +132,5 @@ namespace DBUtility.PhoneInterface
             return SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), strSQL, ds);
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -217,10 +217,6 @@ namespace DBUtility.PhoneInterface
             throw new NotSupportedException();
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static string SqlNumber(string value)
         {

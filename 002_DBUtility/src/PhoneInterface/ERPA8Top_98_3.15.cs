@@ -148,9 +148,5 @@ namespace DBUtility.PhoneInterface
             return result;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

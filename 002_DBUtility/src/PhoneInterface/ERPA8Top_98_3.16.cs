@@ -40,10 +40,6 @@ namespace DBUtility.PhoneInterface
             return ret;
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public override bool IsAudit(string DbName,string STypeID_, string OperatorId, string BillNumberId, string BillType, string AudExplain)
         {

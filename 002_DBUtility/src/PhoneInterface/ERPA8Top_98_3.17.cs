@@ -59,9 +59,5 @@ namespace DBUtility.PhoneInterface
             return SingletonHolder0995.QueryTable(InstanceHolder1363.GetDbHelper(SingletonHolder1426.GetValue(m)), sb.ToString(), dt_back);
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

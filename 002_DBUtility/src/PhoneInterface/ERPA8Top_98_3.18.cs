@@ -141,9 +141,5 @@ namespace DBUtility.PhoneInterface
 		{
 			throw NotSupportedFactory.Create();
 		}
-		private static string EscapeSqlLiteral(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 	}
 }

@@ -206,9 +206,5 @@ namespace DBUtility.PhoneInterface
             return SqlOperator.ExecuteReturnDataTableByPageIndex(ChoiceSqlClient(DbName), cmdText2, dt, paramDic);
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

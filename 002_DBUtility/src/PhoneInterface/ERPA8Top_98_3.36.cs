@@ -116,10 +116,6 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, sqlStr).Tables[0];
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 
 }

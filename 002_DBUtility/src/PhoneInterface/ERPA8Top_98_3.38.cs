@@ -113,14 +113,6 @@ LEFT JOIN Prod ON Prod.Prod_Id = T.Prod_Id
         }
         #endregion
 
-        /// <summary>
-        /// Doubles single quotes so the value can sit inside a SQL string literal; null is returned
-        /// unchanged.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         #region GetPriceType
 

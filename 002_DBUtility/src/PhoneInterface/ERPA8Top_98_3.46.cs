@@ -164,10 +164,6 @@ namespace DBUtility.PhoneInterface
 
         #endregion
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

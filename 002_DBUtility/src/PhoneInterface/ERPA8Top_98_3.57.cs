@@ -38,14 +38,14 @@ namespace DBUtility.PhoneInterface
             // in "A//B", produces LIKE '%%', which matches every non-null code.
             if (StringUtility.IsNotEmptyNoTrim(model.WorkOrderCode))
             {
-                where += " AND (wrt.WorkOrderCode='" + EscapeSql(model.WorkOrderCode) + "'";/////只对同一个工单配货()里面为或
+                where += " AND (wrt.WorkOrderCode='" + EscapeSqlMySql(model.WorkOrderCode) + "'";/////只对同一个工单配货()里面为或
                 // The whole code is also matched exactly before the split parts, so a code with no
                 // '/' still gets an exact match plus a substring match.
                 var codeSplit = model.WorkOrderCode.Split('/');
                 //如果属于多个工单的话,直接拼接sql
                 foreach (var x in codeSplit)
                 {
-                    where += " OR  " + WorkOrderModel.WorkOrderCode + " LIKE '%" + EscapeSql(x) + "%' ";
+                    where += " OR  " + WorkOrderModel.WorkOrderCode + " LIKE '%" + EscapeSqlMySql(x) + "%' ";
                 }
                 where += ")";
             }
@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
             // reservation row counts as 0.
             string sql = "SELECT Grouping(dtl.WorkReqID) As totalnum ,dtl.WorkReqID,wrt.AuthorizationTime,wrt.WorkOrderCode,wr.WorkshopStockCode,"
                     + "dtl.MaterialID, dtlC.CharacteristicValues, SUM(1) AS Number ,SUM(1) AS finishedNumber,dtl.FinishedNumber AS FinFinishedNumber, "
-                    + "dtl.UnitID, m.MnemonicCode,m.MaterialName , me.ChineseEquipCode,me.SpecificationModel,un.UnitName,un.DecimalPlace,2 AS IsCapFlag,'" + EscapeSql(model.StockIdentifier) + "' AS StockCode,dtl.State AS ReqDtlState,dtl.Velocity,dtl.IsPacking AS IsPacking,IFNULL(f0.Number,0) AS DoingNum  "
+                    + "dtl.UnitID, m.MnemonicCode,m.MaterialName , me.ChineseEquipCode,me.SpecificationModel,un.UnitName,un.DecimalPlace,2 AS IsCapFlag,'" + EscapeSqlMySql(model.StockIdentifier) + "' AS StockCode,dtl.State AS ReqDtlState,dtl.Velocity,dtl.IsPacking AS IsPacking,IFNULL(f0.Number,0) AS DoingNum  "
                     + " FROM " + WorkReqModel.TableName + " AS wr LEFT JOIN " + WorkReqDtlModel.TableName + " AS dtl ON wr.WorkReqID = dtl.WorkReqID  "
                     + " LEFT JOIN " + WorkReqDtlCModel.TableName + " AS dtlC ON dtl.WorkReqDtlID = dtlC.WorkReqDtlID  "
                     + " LEFT JOIN  " + WorkReqDtlPdaModel.TableName + " AS wdp ON dtl.WorkReqDtlID = wdp.WorkReqDtlID AND wdp.IsUsed=1  "
@@ -92,9 +92,9 @@ namespace DBUtility.PhoneInterface
                                     + " , " + WorkOrderNoteSourceModel.TableName + " AS nz"
                                     + " , " + WorkReqTaskModel.TableName + " AS wrt WHERE " + ErpStockBill.MaterialStockdeliverybillFieldNames.WorkReqID + "=wrt.WorkReqID"
                                     + " AND nz." + WorkOrderNoteSourceModel.WorkOrderCode + "=wrt." + WorkOrderNoteSourceModel.WorkOrderCode
-                                    + " AND zy.WorkGroupWork = '" + EscapeSql(model.WorkshopCode) + "'"//工序
-                                    + " AND  zy.WorkStationWork = '" + EscapeSql(model.WorkStationCode) + "'"
-                                    + " AND zy.`ModeName`='" + EscapeSql(model.ModeName) + "'AND zy.`State`=1 AND zy.WorkCenterWork='" + EscapeSql(model.WorkCenterCode) + "' AND zy." + WorkOrderLineNoteSourceModel.LineCodeGx + "= '" + EscapeSql(model.LineCode) + "'"
+                                    + " AND zy.WorkGroupWork = '" + EscapeSqlMySql(model.WorkshopCode) + "'"//工序
+                                    + " AND  zy.WorkStationWork = '" + EscapeSqlMySql(model.WorkStationCode) + "'"
+                                    + " AND zy.`ModeName`='" + EscapeSqlMySql(model.ModeName) + "'AND zy.`State`=1 AND zy.WorkCenterWork='" + EscapeSqlMySql(model.WorkCenterCode) + "' AND zy." + WorkOrderLineNoteSourceModel.LineCodeGx + "= '" + EscapeSqlMySql(model.LineCode) + "'"
                                     + " AND nz." + WorkOrderNoteSourceModel.SourceBill + "=zy." + SourceModel.SourceBill
                                     + " AND nz." + WorkOrderNoteSourceModel.SourceType + "=zy.sourcetype)"};
                 if(model.FlagCount == 2)
@@ -106,17 +106,17 @@ namespace DBUtility.PhoneInterface
             // This appends with OR so that either the EXISTS check on the source route or the IN
             // list qualifies a bill. The IN list always ends up in the filter.
             if (!String.IsNullOrWhiteSpace(where)) where += " OR ";
-                where += "  " + ErpStockBill.MaterialStockdeliverybillFieldNames.WorkReqID + " IN(SELECT DISTINCT  WorkReqID FROM " + WorkReqTaskModel.TableName + " AS wrt WHERE wrt.WorkStationCode ='" + EscapeSql(model.WorkStationCode) + "' AND wrt." + WorkOrderLineNoteSourceModel.LineCode + "=  '" + EscapeSql(model.LineCode) + "' AND wrt.WorkShopCode = '" + EscapeSql(model.WorkshopCode) + "'  AND wrt.State=1 AND wrt.WorkCenterCode='" + EscapeSql(model.WorkCenterCode) + "'"
+                where += "  " + ErpStockBill.MaterialStockdeliverybillFieldNames.WorkReqID + " IN(SELECT DISTINCT  WorkReqID FROM " + WorkReqTaskModel.TableName + " AS wrt WHERE wrt.WorkStationCode ='" + EscapeSqlMySql(model.WorkStationCode) + "' AND wrt." + WorkOrderLineNoteSourceModel.LineCode + "=  '" + EscapeSqlMySql(model.LineCode) + "' AND wrt.WorkShopCode = '" + EscapeSqlMySql(model.WorkshopCode) + "'  AND wrt.State=1 AND wrt.WorkCenterCode='" + EscapeSqlMySql(model.WorkCenterCode) + "'"
                        + " UNION "
                        + " SELECT DISTINCT wrt." + ErpStockBill.MaterialStockdeliverybillFieldNames.WorkReqID + " FROM " + WorkReqTaskModel.TableName
                        + " AS wrt"
                        + " LEFT JOIN " + WorkOrderNoteSourceModel.TableName + " AS nz ON wrt." + WorkOrderNoteSourceModel.WorkOrderCode + "=nz." + WorkOrderNoteSourceModel.WorkOrderCode
                        + " LEFT JOIN " + SourceModel.TableNameGX + " AS zy ON nz." + WorkOrderNoteSourceModel.SourceBill + "=zy." + SourceModel.SourceBill + " AND nz." + WorkOrderNoteSourceModel.SourceType + "=zy.sourcetype "
-                       + " WHERE zy.ModeName = '" + EscapeSql(model.ModeName) + "'"
-                       + " AND zy.WorkGroupWork = '" + EscapeSql(model.WorkshopCode) + "'"
-                       + " AND zy.WorkStationWork = '" + EscapeSql(model.WorkStationCode) + "'"
-                       + " AND zy.WorkCenterWork='" + EscapeSql(model.WorkCenterCode) + "'"
-                       + " AND zy.LineCodeGx = '" + EscapeSql(model.LineCode) + "')";
+                       + " WHERE zy.ModeName = '" + EscapeSqlMySql(model.ModeName) + "'"
+                       + " AND zy.WorkGroupWork = '" + EscapeSqlMySql(model.WorkshopCode) + "'"
+                       + " AND zy.WorkStationWork = '" + EscapeSqlMySql(model.WorkStationCode) + "'"
+                       + " AND zy.WorkCenterWork='" + EscapeSqlMySql(model.WorkCenterCode) + "'"
+                       + " AND zy.LineCodeGx = '" + EscapeSqlMySql(model.LineCode) + "')";
             
             #endregion
             // Bills whose requisition still has an open pick record are excluded. That means state
@@ -125,14 +125,14 @@ namespace DBUtility.PhoneInterface
                          + "s.MaterialID,s.Number,s.UnitID,s.OutWhID,wrt.AuthorizationTime,wrt.WorkOrderCode, s.CharacteristicValues "
                          + "FROM " + ErpStockBill.StockdeliverybillTableName + " AS s LEFT JOIN " + MaterialModel.TableName
                          + " AS m ON s.MaterialID = m.MaterialID  LEFT JOIN " + CharacteristicModel.TableName
-                         + " AS me ON s.CharacteristicValues = me.CharacteristicValues LEFT JOIN " + WorkReqTaskModel.TableName + " AS wrt ON s." + ErpStockBill.MaterialStockdeliverybillFieldNames.WorkReqID + "=wrt." + ErpStockBill.MaterialStockdeliverybillFieldNames.WorkReqID + " WHERE s.OutWhID = '" + EscapeSql(model.OutWhId) +
+                         + " AS me ON s.CharacteristicValues = me.CharacteristicValues LEFT JOIN " + WorkReqTaskModel.TableName + " AS wrt ON s." + ErpStockBill.MaterialStockdeliverybillFieldNames.WorkReqID + "=wrt." + ErpStockBill.MaterialStockdeliverybillFieldNames.WorkReqID + " WHERE s.OutWhID = '" + EscapeSqlMySql(model.OutWhId) +
                          "' AND ((s.WorkReqID <> '' AND s.WorkReqDtlID <> '') OR (s.WorkReqID <> '' AND s.WorkReqDtlID = '' ))"
                          + " AND " + ErpStockBill.MaterialStockdeliverybillFieldNames.WorkReqID + " NOT IN(SELECT " + ErpStockBill.MaterialStockdeliverybillFieldNames.WorkReqID + " FROM " + SDStockPickModel.TableName + " "
                          + " WHERE State = 0 AND IsUsed = 1 AND Type in(2,6,10,16) AND ResultState = 1 GROUP BY " + ErpStockBill.MaterialStockdeliverybillFieldNames.WorkReqID + ")";
             // The warehouse filter is only added when StockIdentifier is non-empty. Without it,
             // bills from every warehouse that share OutWhID are returned.
             if (StringUtility.IsNotEmptyNoTrim(model.StockIdentifier))
-                sql += " AND " + ErpStockBill.MaterialStockdeliverybillFieldNames.WhcId + " = '" + EscapeSql(model.StockIdentifier) + "'";
+                sql += " AND " + ErpStockBill.MaterialStockdeliverybillFieldNames.WhcId + " = '" + EscapeSqlMySql(model.StockIdentifier) + "'";
             // The station filter is attached with HAVING rather than WHERE, and the query has no
             // GROUP BY. It therefore relies on the database accepting HAVING on an ungrouped
             // select and resolving the WorkReqID column there.
@@ -145,7 +145,7 @@ namespace DBUtility.PhoneInterface
         /// closing quote of a single-quoted SQL literal. Null stays null and then concatenates as
         /// an empty string.
         /// </summary>
-        private static string EscapeSql(string value)
+        private static string EscapeSqlMySql(string value)
         {
             // The order of the replacements matters. Replacing quotes first and then doubling
             // backslashes would still leave every doubled quote intact, but doing backslashes

@@ -213,9 +213,5 @@ namespace DBUtility.PhoneInterface
             return SqlHelper.ExecuteDataTable(m.DbName, CommandType.Text, TSerialTrackLimSql.ToString(), param);
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -266,14 +266,6 @@ AND (a.fgubun0 LIKE (case '{2}' when '{3}' then '%' else '' end) or  a.fgubun0 L
             return BeforeAmount;
         }
 
-        /// <summary>
-        /// Doubles single quotes so the value can sit inside a single-quoted SQL literal. For
-        /// example, O'Neil becomes O''Neil.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
         #endregion
     }
 }

@@ -221,14 +221,6 @@ INSERT INTO t_UnitCode(fTypeID,fCode,fFormat");
             }
         }
 
-        /// <summary>
-        /// Doubles single quotes so the value fits inside an N'...' literal. Null passes through,
-        /// and string.Format then writes it as empty text.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static string SqlNumber(string value)
         {

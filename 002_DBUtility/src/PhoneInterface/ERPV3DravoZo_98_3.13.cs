@@ -136,9 +136,5 @@ namespace DBUtility.PhoneInterface
 			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(UPback)), stringBuilder.ToString())), IntConstants.GetInt(297432));
 		}
 
-		private static string EscapeSql(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 	}
 }

@@ -123,9 +123,5 @@ namespace DBUtility.PhoneInterface
             return GetDBHelper(model.DataBaseName).GetYetProcedure(p_procedure, pTime, dtExport);
         }
 
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
             // lands in the middle of the single statement, between the two blocks.
             StringBuilder strSql1 = sqlStr;
 
-            string[] tmpSql1Col = { StringTable.GetString(4274547), EscapeSqlValue(Btypeid), StringTable.GetString(4274588), EscapeSqlValue(BeginDate), StringTable.GetString(4274627), EscapeSqlValue(EndDate), StringTable.GetString(7386) };
+            string[] tmpSql1Col = { StringTable.GetString(4274547), EscapeSqlValueMySql(Btypeid), StringTable.GetString(4274588), EscapeSqlValueMySql(BeginDate), StringTable.GetString(4274627), EscapeSqlValueMySql(EndDate), StringTable.GetString(7386) };
             strSql1.Append(string.Concat(tmpSql1Col));
 
             sqlStr.Append(StringTable.GetString(4274666));
@@ -47,7 +47,7 @@ namespace DBUtility.PhoneInterface
             // and date values, so both blocks are limited to one customer and one period.
             StringBuilder strSql2 = sqlStr;
 
-            string[] tmpSql2Col = { StringTable.GetString(4275887), EscapeSqlValue(Btypeid), StringTable.GetString(4274588), EscapeSqlValue(BeginDate), StringTable.GetString(4274627), EscapeSqlValue(EndDate), StringTable.GetString(7386) };
+            string[] tmpSql2Col = { StringTable.GetString(4275887), EscapeSqlValueMySql(Btypeid), StringTable.GetString(4274588), EscapeSqlValueMySql(BeginDate), StringTable.GetString(4274627), EscapeSqlValueMySql(EndDate), StringTable.GetString(7386) };
             strSql2.Append(string.Concat(tmpSql2Col));
 
             sqlStr.Append(StringTable.GetString(4275924));
@@ -89,7 +89,7 @@ namespace DBUtility.PhoneInterface
             // same report database.
             DBHelper.Execute(QueryPowerInfo.RebuildDBNameReport(DbName), sqlStr.ToString());
 
-            string cusSql = string.Concat(StringTable.GetString(4278733), EscapeSqlValue(Btypeid), StringTable.GetString(7386));
+            string cusSql = string.Concat(StringTable.GetString(4278733), EscapeSqlValueMySql(Btypeid), StringTable.GetString(7386));
             // Only the first result table is returned; an unknown customer yields an empty table,
             // not null.
             dt = DBHelper.ExecuteDataSet(QueryPowerInfo.RebuildDBNameReport(DbName), cusSql).Tables[0];
@@ -106,7 +106,7 @@ namespace DBUtility.PhoneInterface
             DataTable dt = new DataTable();
             // Parid is inserted twice, both times escaped, so the parent filter uses one value
             // throughout.
-            string departmentStr = string.Concat(new string[] { StringTable.GetString(4282667), EscapeSqlValue(Parid), StringTable.GetString(4280426), EscapeSqlValue(Parid), StringTable.GetString(4282823) });
+            string departmentStr = string.Concat(new string[] { StringTable.GetString(4282667), EscapeSqlValueMySql(Parid), StringTable.GetString(4280426), EscapeSqlValueMySql(Parid), StringTable.GetString(4282823) });
             Dictionary<string, object> dic = new Dictionary<string, object>();
             // Paging is left to the shared helper; count is passed by reference but never set
             // here, so callers keep their own value.
@@ -126,11 +126,11 @@ namespace DBUtility.PhoneInterface
 
         public override DataTable GetBTypeDetailInfo(string DbName, string BTypeID, string LoginID)
         {
-            string strSqlBtype = StringTable.GetString(6982678) + EscapeSqlValue(BTypeID) + StringTable.GetString(1928);
+            string strSqlBtype = StringTable.GetString(6982678) + EscapeSqlValueMySql(BTypeID) + StringTable.GetString(1928);
             return DBHelper.ExecuteDataSet(QueryPowerInfo.RebuildDBNameReport(DbName), strSqlBtype).Tables[0];
         }
 
-        private static string EscapeSqlValue(string value)
+        private static string EscapeSqlValueMySql(string value)
         {
             // Backslashes are doubled before quotes are doubled, so the backslashes added for
             // quotes are never doubled again. For example, a'b becomes a''b and a\b becomes a\\b.

@@ -155,9 +155,5 @@ namespace DBUtility.PhoneInterface
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(back)), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(301292));
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -133,10 +133,6 @@ namespace DBUtility.PhoneInterface
             return SqlHelpper(model.EventID).ExecuteDataSet(strqty);
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
         #endregion
     }
 }

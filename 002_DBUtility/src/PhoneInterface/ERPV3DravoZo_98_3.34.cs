@@ -148,9 +148,5 @@ namespace DBUtility.PhoneInterface
         }
         #endregion
 
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -152,9 +152,5 @@ namespace DBUtility.PhoneInterface
             return DbManagers.getInstance(back.ProgramId).GetPageTable(sqlquery, getConnectionString(), para);
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

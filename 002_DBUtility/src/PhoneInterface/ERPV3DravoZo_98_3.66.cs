@@ -14,10 +14,6 @@ namespace DBUtility.PhoneInterface
             "HeadColumn11", "HeadColumn12", "HeadColumn13", "HeadColumn14"
         };
 
-        private static string SqlText(object Value)
-        {
-            return Convert.ToString(Value).Replace("'", "''");
-        }
 
         public override Dictionary<string, object> ZENMEFENGetAPARCheckBillHeadOfPTypeBill(Model.GetAPARStrModel.ZENMEFENGetAPARCheckBillHeadOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {

@@ -110,9 +110,5 @@ namespace DBUtility.PhoneInterface
             return DBControlFactroy.GetDBControl(model.UserCode).ExecuteDataSet(SqlText, sqlParameters).Tables[0];
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

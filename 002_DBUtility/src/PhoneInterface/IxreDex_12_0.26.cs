@@ -173,10 +173,6 @@ namespace DBUtility.PhoneInterface
             return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql), dtVal);
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 		#endregion
     }
 }

@@ -120,9 +120,5 @@ namespace DBUtility.PhoneInterface
             return DBFactory.OperateDataBase(back.CarNum).Query(result.ToString());
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -101,9 +101,5 @@ namespace DBUtility.PhoneInterface
             dictionary[StringTable.GetString(7313)] = pageSize;
             return DbHelper.GetDbHelper(model.dbname).ExecuteDataTable(commandText, new List<DbParameter>(), dictionary);
         }
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

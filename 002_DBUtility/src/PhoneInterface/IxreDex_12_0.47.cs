@@ -25,10 +25,6 @@ namespace DBUtility.PhoneInterface
             "LEFT JOIN H_CG_USER U0 ON U0.ID = S0.USER_ID " +
             "WHERE S0.TYPE = '" + (int)EnumStock.单据类型.配送 + "' AND S0.STAID = '" + (int)EnumStockState.配送中心公司单据状态.配货出库 + "' {0}";
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         #region 获取已经配货的单据
 

@@ -127,9 +127,5 @@ namespace DBUtility.PhoneInterface
         }
         #endregion
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

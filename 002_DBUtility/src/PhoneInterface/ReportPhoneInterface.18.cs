@@ -172,9 +172,5 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(DBFactoryName(m.DataBaseName), sql, tab);
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -204,13 +204,5 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(DBUtility.DESEncrypt.Decrypt(DbName), strSQL).Tables[0];
         }
 
-        /// <summary>
-        /// Doubles every single quote so a value can sit inside a '...' SQL literal, e.g. O'Neil
-        /// becomes O''Neil; null passes through as null.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

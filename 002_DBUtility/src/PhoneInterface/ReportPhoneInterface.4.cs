@@ -223,9 +223,5 @@ namespace DBUtility.PhoneInterface
             throw new NotSupportedException();
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

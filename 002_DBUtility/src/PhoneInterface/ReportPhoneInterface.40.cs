@@ -119,9 +119,5 @@ namespace DBUtility.PhoneInterface
             return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCode(model)), InstanceHolder0132.ToStringValue(strSql), SingletonHolder0573.Create(), parameters);
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -145,9 +145,5 @@ namespace DBUtility.PhoneInterface
             return DataQueryExecutor.ExecuteQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(query), SingletonHolder0573.GetDefault(), parameters);
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -204,9 +204,5 @@ namespace DBUtility.PhoneInterface
 
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -126,9 +126,5 @@ namespace DBUtility.PhoneInterface
             return dst1.Tables[IntConstants.GetInt(284764)];
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

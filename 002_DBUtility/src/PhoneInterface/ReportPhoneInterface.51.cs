@@ -215,9 +215,5 @@ namespace DBUtility.PhoneInterface
         }
         #endregion
 
-        private static string EscapeSqlText(object value)
-        {
-            return Convert.ToString(value).Replace("'", "''");
-        }
     }
 }

@@ -280,9 +280,5 @@ namespace DBUtility.WEBEditionName
             return ret;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

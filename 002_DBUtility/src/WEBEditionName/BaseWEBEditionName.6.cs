@@ -145,15 +145,6 @@ namespace DBUtility.WEBEditionName
             return SqliteHelper.ExecteNonQueryBySql(SqliteHelper.GetWebConSQlite(DBName), sql) > 0;
         }
         /// <summary>
-        /// Doubles each single quote so a value can sit inside a '...' SQL literal, e.g. O'Brien
-        /// becomes O''Brien. Null passes through, and string.Format then writes it as an empty
-        /// string.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-        /// <summary>
         /// Wraps a column name in double quotes and doubles any embedded double quote, so fieldName
         /// is read as one identifier and not as SQL text.
         /// </summary>

@@ -255,9 +255,5 @@ namespace DBUtility.WEBEditionName
         }
         /////////2021.11.12添加代理查询手机序列号End
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -22,13 +22,6 @@ namespace DBUtility.WEBEditionName
     /// </summary>
     public abstract partial class BaseWEBEditionName
     {
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string SqlEscape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// 保存数据

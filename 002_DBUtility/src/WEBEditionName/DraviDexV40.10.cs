@@ -53,9 +53,5 @@ namespace DBUtility.WEBEditionName
                 Lookups.IntLookup.Get(207392));
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -119,13 +119,5 @@ namespace DBUtility.WEBEditionName
             strArray[4] = " ID id from T_newMail  order by ID desc) order by ID desc";
             return Instance.Query(string.Concat(strArray)).Tables[0];
         }
-        /// <summary>
-        /// Doubles each single quote so the value stays inside its quoted SQL literal, e.g. O'Brien
-        /// becomes O''Brien; null is returned as null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -130,13 +130,5 @@ namespace DBUtility.WEBEditionName
             return QPWeb.ExecuteDataSet(DBHelperSQLite.getDataSourceNew(DBName), "     ").Tables[0];
         }
 
-        /// <summary>
-        /// Doubling each single quote keeps a value inside its surrounding '…' literal. Null passes
-        /// through as null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

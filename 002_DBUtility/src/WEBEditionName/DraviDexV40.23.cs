@@ -140,12 +140,5 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQLP.Query(DbHelperSQL.MYSQLTopNew(DBName), strsql).Tables[0];
         }
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string SqlEscape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -84,14 +84,6 @@ namespace DBUtility.WEBEditionName
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql)), IntConstants.GetInt(219820));
         }
 
-        /// <summary>
-        /// Doubles single quotes so a value can sit inside a quoted SQL literal; null passes
-        /// through unchanged.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

@@ -209,10 +209,6 @@ namespace DBUtility.WEBEditionName
             }
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static string QuoteSqlIdentifier(string value)
         {

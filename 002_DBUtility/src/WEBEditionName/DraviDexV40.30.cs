@@ -201,9 +201,5 @@ namespace DBUtility.WEBEditionName
             return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), sql) > IntConstants.GetInt(222960);
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -239,12 +239,5 @@ namespace DBUtility.WEBEditionName
 
         #endregion
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubles each single quote so a value can sit inside a quoted SQL literal, e.g.
-            // O'Neil becomes O''Neil; null is returned as null rather than turned into an empty
-            // string.
-            return value == null ? value : value.Replace("'", "''");
-        }
     }
 }

@@ -217,10 +217,6 @@ namespace DBUtility.WEBEditionName
             return SQLHelper._initDB_eacg(SQLHelper.CreateSqliteDB(DBName), strSql.ToString()).Tables[0];
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

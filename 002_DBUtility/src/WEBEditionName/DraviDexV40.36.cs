@@ -153,10 +153,4 @@ public partial class DraviDexV40 : BaseWEBEditionName
         return raes;
     }
 
-    private static string EscapeSql(string value)
-    {
-        // Null passes through unchanged. Doubling each single quote keeps the value inside the
-        // surrounding SQL string literal.
-        return value == null ? null : value.Replace("'", "''");
-    }
 }

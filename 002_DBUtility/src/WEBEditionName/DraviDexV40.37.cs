@@ -325,13 +325,5 @@ order by rowid";
             return DataHelper.QueryDatasetNoLog(CommonFun.DBConnectString.GetSqlConn(DBName), sql).Tables[0];
         }
 
-        /// <summary>
-        /// This only doubles single quotes, for values placed inside '...' or N'...' literals. It
-        /// gives no protection for text placed outside quotes. A null input is returned as null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

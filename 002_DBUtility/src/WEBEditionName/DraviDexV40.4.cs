@@ -258,9 +258,5 @@ SELECT BTypeID,FullName,Memo,ModifyDate,MobileTel,LinkMan,WoolAddress from BType
             return PubConstant.GetConnectionString(DBName).ExecuteSqlReturnDt(sql);
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -252,9 +252,5 @@ namespace DBUtility.WEBEditionName
         }
         #endregion
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -3,10 +3,6 @@ namespace DBUtility.WEBEditionName
 {
     public partial class DraviDexV40 : BaseWEBEditionName
     {
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public override bool AddTrade(string tradeName, string DBName)
         {

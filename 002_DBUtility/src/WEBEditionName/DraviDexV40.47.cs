@@ -116,14 +116,6 @@ namespace DBUtility.WEBEditionName
         }
         #endregion
 
-        /// <summary>
-        /// Doubling single quotes keeps a value inside its SQL string literal; null passes through
-        /// as null.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// Turns "a, 'b',c" into 'a','b','c': each comma-separated item is trimmed, its outer

@@ -283,12 +283,6 @@ SELECT	A.checkstockdetailautoid as autoid,
             return DbHelperSQL.Query(DBName, jsonData.ToString()).Tables[0];
         }
 
-        private static string EscapeSql(string value)
-        {
-            if (value == null)
-                return value;
-            return value.Replace("'", "''");
-        }
 
     }
 

@@ -80,11 +80,5 @@ namespace DBUtility.WEBEditionName
             return DBHelperSQLite.Query(DBHelperSQLite.connectionStringLocalTransction(DBName), sql).Tables[0];
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            // Null passes through, so string.Concat and string.Format put an empty string between
-            // the quotes.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

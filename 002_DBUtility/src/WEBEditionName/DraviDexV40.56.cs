@@ -147,9 +147,5 @@ wherecmd, EscapeSql(imie));
             return new DbHelperOrDB().ExecuteSql(new LanmeVelDBE.MakeDBConnection().DBConnection(DbName), sqlcmd) > 0;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -141,9 +141,5 @@ namespace DBUtility.WEBEditionName
             return dt2;
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

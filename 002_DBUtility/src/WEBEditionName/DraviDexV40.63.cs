@@ -168,12 +168,5 @@ namespace DBUtility.WEBEditionName
             return dataList;
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubles each single quote so the value cannot end the SQL string literal it is
-            // placed in. For example, O'Brien becomes O''Brien. A null value is returned
-            // unchanged.
-            return value == null ? value : value.Replace("'", "''");
-        }
     }
 }

@@ -168,13 +168,5 @@ namespace DBUtility.WEBEditionName
             return Belrator_UpimageModels;
         }
 
-        /// <summary>
-        /// Doubles each single quote so a value can sit inside a quoted SQL literal; null passes
-        /// through as null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

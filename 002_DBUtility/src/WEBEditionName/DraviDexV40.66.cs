@@ -279,10 +279,6 @@ namespace DBUtility.WEBEditionName
 
         #endregion
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }
 #endregion

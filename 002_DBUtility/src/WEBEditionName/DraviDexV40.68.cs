@@ -203,12 +203,5 @@ select concat(ISNULL(@temp, 0), '/', ISNULL(@total, 0)) as res;";
             throw new NotSupportedException();
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            // Doubles each single quote so the value stays inside its SQL literal, e.g. O'Neil
-            // becomes O''Neil. Null comes back as null, and null concatenated into the SQL text
-            // adds nothing.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -132,14 +132,6 @@ namespace DBUtility.WEBEditionName
             return DbHelperMs.Query(strGetSQL, DBName).Tables[0];
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            if (value == null)
-            {
-                return null;
-            }
-            return value.Replace("'", "''");
-        }
 
         #endregion
 

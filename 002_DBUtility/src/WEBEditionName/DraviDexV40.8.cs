@@ -32,11 +32,11 @@ left join DataSources ds on SType.FSourceTypeid=ds.ParentID and ds.DSID=100 wher
             string where = "";
             if (!string.IsNullOrEmpty(qt.StartDate))
             {
-                where = where + @" and ts.AddTime>= '" + SqlEscape(qt.StartDate) + " 00:00:00'";
+                where = where + @" and ts.AddTime>= '" + SqlEscapeMySql(qt.StartDate) + " 00:00:00'";
             }
             if (!string.IsNullOrEmpty(qt.EndDate))
             {
-                where = where + @" and ts.AddTime<= '" + SqlEscape(qt.EndDate) + " 23:59:59'";
+                where = where + @" and ts.AddTime<= '" + SqlEscapeMySql(qt.EndDate) + " 23:59:59'";
             }
             count = DBHelperDBName(DBName).ExecuteDataSet(
                         @"select count(IID) from taskschedule ts where ts.ISStatus=100 "
@@ -78,7 +78,7 @@ where ts.ISStatus=100 and ts.IID not in (select top " + page.ToString()
 			string where = "";
             if (!string.IsNullOrEmpty(qu.StartDate) && !string.IsNullOrEmpty(qu.EndDate))
             {
-                where = where + @" and UpdateTime >= '" + SqlEscape(qu.StartDate) + "' and UpdateTime <= '" + SqlEscape(qu.EndDate) + "'";
+                where = where + @" and UpdateTime >= '" + SqlEscapeMySql(qu.StartDate) + "' and UpdateTime <= '" + SqlEscapeMySql(qu.EndDate) + "'";
             }
             if (!string.IsNullOrEmpty(qu.InputUserNumber))
             {
@@ -87,11 +87,11 @@ where ts.ISStatus=100 and ts.IID not in (select top " + page.ToString()
                 {
                     if (i == 0)
                     {
-                        where += @" and Validation(Numbers, '" + SqlEscape(Numbers[i]) + "')> 0";
+                        where += @" and Validation(Numbers, '" + SqlEscapeMySql(Numbers[i]) + "')> 0";
                     }
                     else
                     {
-                        where += @" or Validation(Numbers, '" + SqlEscape(Numbers[i]) + "')> 0";
+                        where += @" or Validation(Numbers, '" + SqlEscapeMySql(Numbers[i]) + "')> 0";
                     }
                     if (i == Numbers.Length - 1)
                     {
@@ -101,7 +101,7 @@ where ts.ISStatus=100 and ts.IID not in (select top " + page.ToString()
             }
             if (!string.IsNullOrEmpty(qu.InputUserName))
             {
-                where += @" and InputUserName = '" + SqlEscape(qu.InputUserName) + "'";
+                where += @" and InputUserName = '" + SqlEscapeMySql(qu.InputUserName) + "'";
             }
             if (Convert.ToBoolean(qu.ISLock))
             {
@@ -133,7 +133,7 @@ where ts.ISStatus=100 and ts.IID not in (select top " + page.ToString()
 			DbHelperSQL dbc=DBHelperDBName( DBName);
 
             return dbc.ExecuteDataSet(@"Select *
-from BTypeAttach where (BTypeNumber='" + SqlEscape(name_code) + "' or BTypeName='" + SqlEscape(name_code) + "')").Tables[0];
+from BTypeAttach where (BTypeNumber='" + SqlEscapeMySql(name_code) + "' or BTypeName='" + SqlEscapeMySql(name_code) + "')").Tables[0];
 		}
 
         //获取老板一栏的数据结构
@@ -218,7 +218,7 @@ from BTypeAttach where (BTypeNumber='" + SqlEscape(name_code) + "' or BTypeName=
 		where  (IF('{0}' <> '', bill.BillDate>='{0}', '{0}' ='') and IF('{1}' <> '', bill.BillDate<='{1}', '{1}' =''))
 		and bill.STypeFullNumber like concat('{2}','%') and bill.ISPredetermine=0 and IFNULL(bill.ISDealBillUIID,'')='' and bill.ISVerify=1 and bill.CheckStatus='Audited' 
 		";
-            return dbc.ExecuteDataSet(string.Format(sql, SqlEscape(beginDate), SqlEscape(endDate), SqlEscape(STypeID), SqlEscape(OperatorID))).Tables[0];
+            return dbc.ExecuteDataSet(string.Format(sql, SqlEscapeMySql(beginDate), SqlEscapeMySql(endDate), SqlEscapeMySql(STypeID), SqlEscapeMySql(OperatorID))).Tables[0];
         }
 
 	    public override int GetNewCustomerCount(string date, string DBName)
@@ -247,7 +247,7 @@ from BTypeAttach where (BTypeNumber='" + SqlEscape(name_code) + "' or BTypeName=
 	        return dbc.ExecuteDataSet(sql).Tables[0].Rows.Count;
 	    }
 
-	    private static string SqlEscape(string value)
+	    private static string SqlEscapeMySql(string value)
 	    {
 	        return value == null ? value : value.Replace("\\", "\\\\").Replace("'", "''");
 	    }

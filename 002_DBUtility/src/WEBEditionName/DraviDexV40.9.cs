@@ -7,10 +7,6 @@ namespace DBUtility.WEBEditionName
 {
     public partial class DraviDexV40 : BaseWEBEditionName
     {
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public override DataTable GetDispatchBill(int start, int length, ref int count, Model.Web_Query.Query_DispathBillSet db, string DBName)
         {

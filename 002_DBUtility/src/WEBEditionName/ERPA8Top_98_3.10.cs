@@ -12,14 +12,6 @@ namespace DBUtility.WEBEditionName
 {
   partial class ERPA8Top_98_3 : BaseWEBEditionName
   {
-    /// <summary>
-    /// Doubling single quotes keeps the value inside its SQL string literal. Null is passed
-    /// through, and concatenation or string.Format then turns it into an empty string.
-    /// </summary>
-    private static string EscapeSqlText(string value)
-    {
-      return value == null ? null : value.Replace("'", "''");
-    }
 
     #region 费用
     public override DataTable GetExpenseSubject(string TypeID, string DBName)

@@ -247,9 +247,5 @@ namespace DBUtility.WEBEditionName
         }
         #endregion
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -105,13 +105,5 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.ExecuteSql(DbHelperSQL.ConStringEncrypt(DBName), str2.ToString());
         }
 
-        /// <summary>
-        /// Doubles each single quote so the value stays inside a quoted SQL literal. Null comes
-        /// back as null, which string concatenation turns into an empty literal.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -106,12 +106,6 @@ namespace DBUtility.WEBEditionName
             return DbExecutor.ExecuteSql(ConnectionFactory.GetDbHelper(DBName), oksql.ToString());
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubles each single quote so the value can sit inside a quoted SQL literal; a null
-            // input passes through as null.
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 

@@ -145,11 +145,5 @@ namespace DBUtility.WEBEditionName
             return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql)), IntLookup.GetInt(51432));
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Single quotes are doubled so the value can sit inside a quoted SQL literal; a null
-            // value is passed through as null, not turned into empty text.
-            return value == null ? null : value.Replace("'", "''");
-        }
 	}
 }

@@ -155,9 +155,5 @@ namespace DBUtility.WEBEditionName
             return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql));
         }
 
-        private static string SqlQuote(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -224,13 +224,6 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.Query(DBUtils.GetConnectionString(DBName), strSql.ToString()).Tables[0];
         }
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// 将逗号分隔的ID列表转换为带引号的SQL字符串列表

@@ -195,13 +195,5 @@ b.billtype as cusstatus,b.billtype as instatus,b.Date as outdate,b.carcode as ca
             return DbHelperODBC.Query(DbHelperODBC.GetConnection(DBName), data).Tables[0];
         }
 
-        /// <summary>
-        /// Doubles single quotes so the value stays within a SQL string literal; null passes
-        /// through as null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -175,9 +175,5 @@ namespace DBUtility.WEBEditionName
             return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), sql)), Support.IntConstants.GetInt(54568));
         }
 
-        private static string QuoteSafe(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

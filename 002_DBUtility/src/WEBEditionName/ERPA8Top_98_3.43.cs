@@ -7,10 +7,6 @@ namespace DBUtility.WEBEditionName
 {
     internal partial class ERPA8Top_98_3 : BaseWEBEditionName
     {
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// 新增区域时的插入

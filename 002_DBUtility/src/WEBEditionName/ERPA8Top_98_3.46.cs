@@ -29,8 +29,8 @@ namespace DBUtility.WEBEditionName
     from [BM_FieldCustomerPlan],[BM_CusFieldCusLinkMan] 
     where BM_FieldCustomerPlan.DeleteFlag = 0 
     and BM_CusFieldCusLinkMan.DeleteFlag = 0 
-    and BM_FieldCustomerPlan.EtypeId = " + SqlLiteral(etypeid) + @"
-    and BM_FieldCustomerPlan.ActivityDate = " + SqlLiteral(date) + @"
+    and BM_FieldCustomerPlan.EtypeId = " + SqlLiteralQuoted(etypeid) + @"
+    and BM_FieldCustomerPlan.ActivityDate = " + SqlLiteralQuoted(date) + @"
     and BM_FieldCustomerPlan.CustomerId = BM_CusFieldCusLinkMan.CustomerId
 ");
             return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
@@ -49,7 +49,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(@"select top 1 BM_FieldCustomerPlan.ActivityDate  
     from [BM_FieldCustomerPlan] 
     where BM_FieldCustomerPlan.DeleteFlag = 0 
-    and BM_FieldCustomerPlan.BillId <> " + SqlLiteral(billid)+@" 
+    and BM_FieldCustomerPlan.BillId <> " + SqlLiteralQuoted(billid)+@" 
     order by BM_FieldCustomerPlan.CreateTime");
             DataTable table = DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
             // The query uses top 1, so sort is always 0 or 1. It is 1 when any other undeleted
@@ -60,7 +60,7 @@ namespace DBUtility.WEBEditionName
             strSql1.Append(@"select top 1 BM_FieldCustomerPlan.ActivityDate
     from [BM_FieldCustomerPlan] 
     where BM_FieldCustomerPlan.DeleteFlag = 0 
-    and BM_FieldCustomerPlan.BillId = " + SqlLiteral(billid)+" ");
+    and BM_FieldCustomerPlan.BillId = " + SqlLiteralQuoted(billid)+" ");
             // The result holds at most one row: the activity date of this bill, or no rows if the
             // bill is deleted or unknown.
             table = DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql1.ToString()).Tables[0];
@@ -85,9 +85,9 @@ namespace DBUtility.WEBEditionName
     and BD_Customer.CustomerId = BM_FieldCustomerPlan.CustomerId (+)
     and BM_CusFieldCusLinkMan.DeleteFlag = 0 
     and BD_Customer.DeleteFlag = 0 
-    and BM_CusFieldCusLinkMan.LinkManId = " + SqlLiteral(lode)+@" 
+    and BM_CusFieldCusLinkMan.LinkManId = " + SqlLiteralQuoted(lode)+@" 
     and BM_CusFieldCusLinkMan.IsConnect = 1 
-    and BM_FieldCustomerPlan.BillId (+) = " + SqlLiteral(billid)+@"
+    and BM_FieldCustomerPlan.BillId (+) = " + SqlLiteralQuoted(billid)+@"
     order by customerid");
             return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
@@ -127,7 +127,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(@"select [CustomersID]   
     from [BIZ_BillFieldClockinPlan] 
     where DeleteFlag = 0 
-    and BillId = " + SqlLiteral(lode)+@" 
+    and BillId = " + SqlLiteralQuoted(lode)+@" 
     Group by [CustomersID]");
             return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
@@ -149,21 +149,21 @@ namespace DBUtility.WEBEditionName
             string strwhere = string.Empty;
             if (!string.IsNullOrWhiteSpace(customerid))
             {
-                strwhere = "and CustomerId = " + SqlLiteral(customerid) + " ";
+                strwhere = "and CustomerId = " + SqlLiteralQuoted(customerid) + " ";
             }
             if (!string.IsNullOrWhiteSpace(etypeid))
             {
-                strwhere += "and EtypeId like <FUZZY> " + SqlLiteral(etypeid)+" ";
+                strwhere += "and EtypeId like <FUZZY> " + SqlLiteralQuoted(etypeid)+" ";
             }
             if (!string.IsNullOrWhiteSpace(begindate))
             {
                 // The dates are compared as quoted literals, so the inputs must be in a format the
                 // database can convert.
-                strwhere += "and ActivityDate >= " + SqlLiteral(begindate) + " ";
+                strwhere += "and ActivityDate >= " + SqlLiteralQuoted(begindate) + " ";
             }
             if (!string.IsNullOrWhiteSpace(enddate))
             {
-                strwhere += "and ActivityDate <= " + SqlLiteral(enddate) + " ";
+                strwhere += "and ActivityDate <= " + SqlLiteralQuoted(enddate) + " ";
             }
             // BillId is returned under the name ActivityId, which callers read.
             string strSql = @"select BillId  as ActivityId,EtypeId,CustomerId,VisitDateTime  
@@ -202,7 +202,7 @@ namespace DBUtility.WEBEditionName
             // row's EtypeId. If no such match exists, nothing changes and 0 is returned.
             strSql.Append(@"update BM_FieldCustomerPlanCall set
     DeleteFlag = 1 
-    where BillId = "+SqlLiteral(billid)+@" 
+    where BillId = "+SqlLiteralQuoted(billid)+@" 
     and DeleteFlag = 0 
     and BillId IN (
     select s.BillId from BM_CusFieldCusLinkMan c, BM_Salesman s 
@@ -210,7 +210,7 @@ namespace DBUtility.WEBEditionName
     and c.IsConnect=1 
     and c.CustomerId = BM_FieldCustomerPlanCall.CustomerId 
     and s.EtypeId = BM_FieldCustomerPlanCall.EtypeId 
-    and s.BillId = "+SqlLiteral(billid)+") ");
+    and s.BillId = "+SqlLiteralQuoted(billid)+") ");
             return DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql.ToString());
         }
 
@@ -231,7 +231,7 @@ namespace DBUtility.WEBEditionName
     CustomerId,@@ROWCOUNT as Rownumss,BillId as ActivityId 
     from BM_FieldCustomerPlanCall
     where DeleteFlag=0 
-    and BillId=" + SqlLiteral(billid)+@" 
+    and BillId=" + SqlLiteralQuoted(billid)+@" 
     order by OrderNumber desc");
             return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
@@ -249,7 +249,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(@"select  * 
     from BM_FieldCustomerPlanCall 
     where DeleteFlag=0 
-    and BillId=" + SqlLiteral(billid)+" ");
+    and BillId=" + SqlLiteralQuoted(billid)+" ");
             return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
@@ -266,9 +266,9 @@ namespace DBUtility.WEBEditionName
             StringBuilder strSql = new StringBuilder();
             strSql.Append(@"update BM_FieldCustomerPlanCall set 
     DeleteFlag = 1 
-    where BillId = "+SqlLiteral(billid)+@" 
-    and CustomerId = "+SqlLiteral(customerid)+@" 
-    and Code<>"+SqlLiteral(num)+@" 
+    where BillId = "+SqlLiteralQuoted(billid)+@" 
+    and CustomerId = "+SqlLiteralQuoted(customerid)+@" 
+    and Code<>"+SqlLiteralQuoted(num)+@" 
     and DeleteFlag =0 ");
             // m counts only the rows changed by this first update, and it is the value returned.
             // The follow-up statements run only when m is above zero.
@@ -280,12 +280,12 @@ namespace DBUtility.WEBEditionName
                 // result set, so Tables[0] holds the rows of the select.
                 strSql1.Append(@"update BM_FieldCustomerPlanCall set 
     DeleteFlag = 1 
-    where BillId <> "+SqlLiteral(billid)+@" 
-    and CustomerId = "+SqlLiteral(num)+@" 
+    where BillId <> "+SqlLiteralQuoted(billid)+@" 
+    and CustomerId = "+SqlLiteralQuoted(num)+@" 
     and DeleteFlag =0 ");
                 strSql1.Append(@"select BillId from BM_FieldCustomerPlanCall 
     where DeleteFlag = 0 
-    and BillId = "+SqlLiteral(billid)+" ");
+    and BillId = "+SqlLiteralQuoted(billid)+" ");
                 DataTable dt = DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql1.ToString()).Tables[0];
                 // Any row of the bill still undeleted after the first update gets flagged by this
                 // update, including the row whose Code equals num.
@@ -294,7 +294,7 @@ namespace DBUtility.WEBEditionName
                     StringBuilder strSql2 = new StringBuilder();
                     strSql2.Append(@"update BM_FieldCustomerPlanCall set 
     DeleteFlag = 1 
-    where BillId = "+SqlLiteral(billid)+" ");
+    where BillId = "+SqlLiteralQuoted(billid)+" ");
                     DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql2.ToString());
                 }
             }
@@ -306,7 +306,7 @@ namespace DBUtility.WEBEditionName
         /// empty literal. For example, O'Neil becomes 'O''Neil'. Every query in this class builds
         /// its filters through this helper.
         /// </summary>
-        private static string SqlLiteral(string value)
+        private static string SqlLiteralQuoted(string value)
         {
             return "'" + (value ?? string.Empty).Replace("'", "''") + "'";
         }

@@ -183,9 +183,5 @@ namespace DBUtility.WEBEditionName
             return MSSList.SelectSqlData(DBName,strSql);
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

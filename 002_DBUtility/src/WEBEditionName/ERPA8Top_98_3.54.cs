@@ -210,10 +210,6 @@ WHERE (b.PAY_TYPE ='交易' and b.Cash_Val=0) " + where;
         }
         #endregion
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 
 }

@@ -91,9 +91,5 @@ namespace DBUtility.WEBEditionName
 			return dtDetails;
 		}
 
-		private static string EscapeSqlValue(string value)
-		{
-			return value == null ? value : value.Replace("'", "''");
-		}
 	}
 }

@@ -153,14 +153,6 @@ namespace DBUtility.WEBEditionName
             return (int)SQLOperation.ExeSqlDT_Update(InStyle.GetDBClr(DBName), Sql);
         }
 
-        /// <summary>
-        /// Doubles each single quote so a value stays inside its quoted SQL literal, e.g. O'Brien
-        /// becomes O''Brien. Null passes through as null.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

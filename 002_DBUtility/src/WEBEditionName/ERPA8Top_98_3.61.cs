@@ -162,11 +162,5 @@ namespace DBUtility.WEBEditionName
             return Helpers.SingletonHolder482.Execute(Helpers.InstanceHolder1363.GetDbHelper(DBName), sql);
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            if (value == null)
-                return null;
-            return value.Replace("'", "''");
-        }
     }
 }

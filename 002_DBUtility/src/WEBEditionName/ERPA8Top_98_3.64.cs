@@ -199,10 +199,6 @@ namespace DBUtility.WEBEditionName
             return Convert.ToInt32(SqlHelper.ExecuteScalar(ClsPubVar.CS_ConnectionString(DBName), sql)) > 0;
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

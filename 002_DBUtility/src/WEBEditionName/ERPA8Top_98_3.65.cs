@@ -144,11 +144,5 @@ namespace DBUtility.WEBEditionName
       return false;
     }
 
-    private static string EscapeSqlText(string value)
-    {
-      // Doubles each single quote so a value stays inside its N'...' or '...' literal. For
-      // example, O'Neil becomes O''Neil. Null passes through unchanged.
-      return value == null ? null : value.Replace("'", "''");
-    }
   }
 }

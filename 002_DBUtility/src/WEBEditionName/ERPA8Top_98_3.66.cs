@@ -42,10 +42,6 @@ namespace DBUtility.WEBEditionName{
 			return PromoCycle;
 		}
 
-		private static string EscapeSqlValue(string value)
-		{
-			return value==null ? null : value.Replace("'","''");
-		}
 
 		private int InsertGift(string BillNumberID,string DBName)
 		{

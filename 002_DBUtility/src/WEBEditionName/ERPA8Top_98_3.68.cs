@@ -166,9 +166,5 @@ namespace DBUtility.WEBEditionName
             return dtSrc;
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

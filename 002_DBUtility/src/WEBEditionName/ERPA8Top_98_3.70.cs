@@ -231,10 +231,6 @@ namespace DBUtility.WEBEditionName
             return true;
         }
 
-        private static string EscapeSqlText(string text)
-        {
-            return text == null ? null : text.Replace("'", "''");
-        }
 
         #endregion
 

@@ -61,10 +61,6 @@ namespace DBUtility.WEBEditionName
             return SqlDALHelper.ExecuteNonQuery(SqlDALHelper.GetConnection(DBName), sqlmid) > 0 ? true : false;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public override DataTable GetDataByCus(string contion, string DbName)
         {

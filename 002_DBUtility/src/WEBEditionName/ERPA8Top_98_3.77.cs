@@ -196,11 +196,5 @@ namespace DBUtility.WEBEditionName
             }
         }
 
-        private static string EscapeSql(string value)
-        {
-            // Doubling each single quote keeps the value inside its SQL string literal, so O'Neil
-            // becomes O''Neil. Null passes through unchanged.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

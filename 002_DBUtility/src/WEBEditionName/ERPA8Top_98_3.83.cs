@@ -188,10 +188,6 @@ namespace DBUtility.WEBEditionName
             return returnSource.Tables[0];
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return (value ?? "").Replace("'", "''");
-        }
         
     }
 }

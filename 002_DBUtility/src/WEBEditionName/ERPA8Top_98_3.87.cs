@@ -227,10 +227,6 @@ namespace DBUtility.WEBEditionName
 
         #endregion
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

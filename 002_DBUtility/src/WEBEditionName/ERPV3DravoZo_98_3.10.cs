@@ -246,9 +246,5 @@ namespace DBUtility.WEBEditionName
         }
 
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -238,10 +238,6 @@ where 1=1 {0} ) as M where M.ida between (({2}-1)*{1}+1) and ({2}*{1})", strWher
             return Convert.ToInt32(DbHelperSQL.ConnectToDB(DBName).GetSingle(string.Format("select TypeID from Employee where BUserCode='{0}'", EscapeSql(busercode))));
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
        
     }
 }

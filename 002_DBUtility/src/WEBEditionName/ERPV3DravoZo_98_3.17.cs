@@ -140,10 +140,6 @@ namespace DBUtility.WEBEditionName
 			return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL)), Support.IntConstants.GetInt(141076));
 		}
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
         #endregion
 
         #region 获取审核数据的表

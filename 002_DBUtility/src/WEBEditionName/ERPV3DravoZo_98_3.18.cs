@@ -121,10 +121,6 @@ namespace DBUtility.WEBEditionName
             return SqlHelper.ExecDataTable(DBName, string.Format(Resource.sql___AS__0___SELECT_RowId__1__2__3__4___FROM__Disable__1__0__Disable___WHERE_Disable_NOT_IN__SELECT_TOP__5__T_Disable_FROM__Disable__1__0_AS_T_WHERE__0__T_Disable_Disable_1_Ord_ORDER_BY_Disable, pagesize, customerid, page));
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

@@ -125,10 +125,6 @@ namespace DBUtility.WEBEditionName
                             DbContext.DbServerUserPWD), "System.Data.SqlClient"), sqlText.ToString()).Tables[0];
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
     #endregion
 }

@@ -224,13 +224,5 @@ namespace DBUtility.WEBEditionName
         }
         #endregion
 
-        /// <summary>
-        /// Doubles single quotes so values can sit inside the quoted literals built above; null
-        /// passes through as null.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

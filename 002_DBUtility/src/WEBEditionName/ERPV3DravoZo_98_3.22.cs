@@ -191,12 +191,6 @@ namespace DBUtility.WEBEditionName
             return SqlHelper.GetDataTable(SqlHelper.GetEasyAccountsConnection(DBName), string.Format("select btypeid from(select * from t_customervisitinfo where btypeid not in(select typeid from t_btypeextendinfo where callback='是')and  visittype=0 and visittime<sysdate()-interval '30' day and t_customervisitinfo.btypeid in(select typeid from t_btypetree))c where btypeid in(select typeid from t_btypetree) limit {0} offset {1}", pagesize, page));
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            // A single quote is doubled so that it stays inside the literal, so O'Neil becomes
-            // O''Neil. A null input stays null.
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// Normalises a comma-separated id list into quoted SQL literals. Each item is trimmed, and

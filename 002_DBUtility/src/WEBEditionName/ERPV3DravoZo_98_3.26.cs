@@ -10,13 +10,6 @@ namespace DBUtility.WEBEditionName
     internal partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
     {
         /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string SqlEscape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-        /// <summary>
         /// 查询是否有用户查看参数
         /// </summary>
         /// <returns></returns>

@@ -8,10 +8,6 @@ namespace DBUtility.WEBEditionName
 {
     partial class ERPV3DravoZo_98_3 : BaseWEBEditionName
     {
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public override string AddFastSetRightsGroup(string userid, string limitType, string limitValue)
         {

@@ -135,13 +135,5 @@ namespace DBUtility.WEBEditionName
 			parts[IntConstants.GetInt(indexKey)] = value;
 		}
 
-		private static string EscapeSql(string value)
-		{
-			if (value == null)
-			{
-				return null;
-			}
-			return value.Replace("'", "''");
-		}
 	}
 }

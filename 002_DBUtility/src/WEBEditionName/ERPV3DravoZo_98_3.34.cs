@@ -201,9 +201,5 @@ namespace DBUtility.WEBEditionName
            return DbHelperSQL.ExecuteSql(DbHelperSQL.GetConnectionString(DBName), strSQL) > 0;
        }
 
-       private static string EscapeSql(string value)
-       {
-           return value == null ? null : value.Replace("'", "''");
-       }
    }
 }

@@ -27,9 +27,9 @@ namespace DBUtility.WEBEditionName
 
             // Code, name and id must all match for a duplicate, so a row counts only as a
             // duplicate of itself. Changing any one of the fields makes the check return false.
-            sqlStr += " and PtypeCode = '" + EscapeSqlValue(ptypeCode) + "'";
-            sqlStr += " and PtypeName = '" + EscapeSqlValue(ptypeName) + "'";
-            sqlStr += " and PtypeId = '" + EscapeSqlValue(ptypeId) + "'";
+            sqlStr += " and PtypeCode = '" + EscapeSqlValueMySql(ptypeCode) + "'";
+            sqlStr += " and PtypeName = '" + EscapeSqlValueMySql(ptypeName) + "'";
+            sqlStr += " and PtypeId = '" + EscapeSqlValueMySql(ptypeId) + "'";
 
             Object cot = DBHelperMySQL.GetSingle(DBHelperMySQL.connectionString(DBName), sqlStr);
 
@@ -64,10 +64,10 @@ namespace DBUtility.WEBEditionName
             sqlStr += " where PtypeID='{3}'";
 
             Object[] parameters = {
-                    EscapeSqlValue(ptypeCode),
-                    EscapeSqlValue(ptypeName),
-                    EscapeSqlValue(comment),
-                    EscapeSqlValue(ptypeId)
+                    EscapeSqlValueMySql(ptypeCode),
+                    EscapeSqlValueMySql(ptypeName),
+                    EscapeSqlValueMySql(comment),
+                    EscapeSqlValueMySql(ptypeId)
             };
 
             sqlStr = String.Format(sqlStr, parameters);
@@ -97,9 +97,9 @@ namespace DBUtility.WEBEditionName
             // category with no goods still reports success when the flag update succeeds.
             String comdStr = "update BIS_Commodity set CommodityClass = '' where 1 = 1";
 
-            comdStr += " and CommodityClass='" + EscapeSqlValue(ptypeId) + "';";
+            comdStr += " and CommodityClass='" + EscapeSqlValueMySql(ptypeId) + "';";
             comdStr += " update BIS_PtypeGroupSet set IsDelete = 1";
-            comdStr += " where PtypeID ='" + EscapeSqlValue(ptypeId) + "';";
+            comdStr += " where PtypeID ='" + EscapeSqlValueMySql(ptypeId) + "';";
 
             if (DBHelperMySQL.ExecuteSql(DBHelperMySQL.connectionString(DBName), comdStr) > 0)
             {
@@ -129,7 +129,7 @@ namespace DBUtility.WEBEditionName
             // The timestamp is written with DateTime.ToString under the current culture, so the
             // format stored in Times depends on the server's regional settings. DeleteUserRights,
             // by contrast, uses an explicit format.
-            String sqlStr = String.Format("select '{0}',CommodityID,'{1}' from BIS_Commodity where CommodityID in (", EscapeSqlValue(ptypeid), DateTime.Now);
+            String sqlStr = String.Format("select '{0}',CommodityID,'{1}' from BIS_Commodity where CommodityID in (", EscapeSqlValueMySql(ptypeid), DateTime.Now);
 
             String comdStr1;
 
@@ -156,22 +156,22 @@ namespace DBUtility.WEBEditionName
                     // so the first element must be the one at i == 0.
                     if (i == 0)
                     {
-                        comdStr += String.Format("'{0}'", EscapeSqlValue(types));
-                        sqlStr += String.Format("'{0}'", EscapeSqlValue(types));
+                        comdStr += String.Format("'{0}'", EscapeSqlValueMySql(types));
+                        sqlStr += String.Format("'{0}'", EscapeSqlValueMySql(types));
                     }
                     else
                     {
-                        comdStr += String.Format(",'{0}'", EscapeSqlValue(types));
-                        sqlStr += String.Format(",'{0}'", EscapeSqlValue(types));
+                        comdStr += String.Format(",'{0}'", EscapeSqlValueMySql(types));
+                        sqlStr += String.Format(",'{0}'", EscapeSqlValueMySql(types));
                     }
                 }
             }
 
             // Commodities that already have a row for this group are left out, so the insert
             // creates no duplicates. Those rows are handled by the update at line 154 instead.
-            sqlStr += String.Format(") and CommodityID not in (select CommodityID from BIS_CommodityGroupSet where GroupID = '{0}')", EscapeSqlValue(ptypeid));
+            sqlStr += String.Format(") and CommodityID not in (select CommodityID from BIS_CommodityGroupSet where GroupID = '{0}')", EscapeSqlValueMySql(ptypeid));
 
-            comdStr1 = String.Format("update BIS_CommodityGroupSet set IsDelete = 0 where CommodityID in ({0}) and GroupID = '{1}'", comdStr, EscapeSqlValue(ptypeid));
+            comdStr1 = String.Format("update BIS_CommodityGroupSet set IsDelete = 0 where CommodityID in ({0}) and GroupID = '{1}'", comdStr, EscapeSqlValueMySql(ptypeid));
             comdStr2 = String.Format("insert into BIS_CommodityGroupSet (GroupID,CommodityID,Times) {0}", sqlStr);
 
             // The re-enable update runs first, and its count is not used; only the insert count
@@ -204,8 +204,8 @@ namespace DBUtility.WEBEditionName
 
             // This is a soft delete; the link row stays with IsDelete=1. AddPtypeGroupSet can set
             // it back to 0.
-            sqlStr += " IsDelete=1 where GroupID='" + EscapeSqlValue(ptypeId) + "'";
-            sqlStr += " and CommodityID='" + EscapeSqlValue(typeid) + "'";
+            sqlStr += " IsDelete=1 where GroupID='" + EscapeSqlValueMySql(ptypeId) + "'";
+            sqlStr += " and CommodityID='" + EscapeSqlValueMySql(typeid) + "'";
 
             // The format call is given no arguments, so any brace in the escaped ids throws a
             // FormatException. Without braces the string passes through as it is.
@@ -233,7 +233,7 @@ namespace DBUtility.WEBEditionName
 
             // This removes the commodity from every group, not from one, and it deletes the rows
             // physically. It returns the affected row count, or -1 as the summary states.
-            stb.Append("delete from BIS_CommodityGroupSet where CommodityID = '" + EscapeSqlValue(nub) + "'");
+            stb.Append("delete from BIS_CommodityGroupSet where CommodityID = '" + EscapeSqlValueMySql(nub) + "'");
 
             return DBHelperMySQL.ExecuteSql(DBHelperMySQL.connectionString(DBName), stb.ToString());
         }
@@ -252,7 +252,7 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder stb = new StringBuilder();
 
-            String loginId = EscapeSqlValue(LoginID);
+            String loginId = EscapeSqlValueMySql(LoginID);
 
             // The rights view row is soft-deleted with the current time in ADate, while the other
             // rights tables are hard-deleted. Num is never used. The returned count comes from the
@@ -281,7 +281,7 @@ namespace DBUtility.WEBEditionName
 
             // Only live rows count, so a LoginID whose rights were removed by DeleteUserRights can
             // be used again.
-            sqlStr.Append("select count(*) from OP_RightsView where LoginID = '" + EscapeSqlValue(LoginID) + "' and isDelete = 0");
+            sqlStr.Append("select count(*) from OP_RightsView where LoginID = '" + EscapeSqlValueMySql(LoginID) + "' and isDelete = 0");
 
             DataSet ds = DBHelperMySQL.Query(DBHelperMySQL.connectionString(DBName), sqlStr.ToString());
 
@@ -459,7 +459,7 @@ namespace DBUtility.WEBEditionName
 
             // Only a non-deleted setting row is updated. The method returns 0 if the row is
             // missing or flagged, and no row is created.
-            sqlStr.Append("update SYS_DefinedInformation set FileziName = '" + EscapeSqlValue(tine) +
+            sqlStr.Append("update SYS_DefinedInformation set FileziName = '" + EscapeSqlValueMySql(tine) +
             "' where FileID = 'AutomaticRecordingTimeSpanSign'" + " and IsDelete = 0 ");
             return DBHelperMySQL.ExecuteSql(DBHelperMySQL.connectionString(DBName), sqlStr.ToString());
         }
@@ -488,7 +488,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         /// <param name="value">原值</param>
         /// <returns>转义后的值</returns>
-        private static String EscapeSqlValue(String value)
+        private static String EscapeSqlValueMySql(String value)
         {
             // Null and empty input come back unchanged. A null concatenated into the SQL text
             // becomes an empty string, so it compares as '' and never as SQL NULL.

@@ -234,10 +234,6 @@ namespace DBUtility.WEBEditionName
             else return false;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

@@ -31,29 +31,29 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                sql = String.Format("exec prc_selectCus01elrilix '{0}',", EscapeSqlValue(parid));
+                sql = String.Format("exec prc_selectCus01elrilix '{0}',", EscapeSqlValueMySql(parid));
             }
             if (string.IsNullOrWhiteSpace(nameORcode) == false)
             {
                 if (selType == "短代码")
                 {
-                    sql = String.Format(" '{0}',''", EscapeSqlValue(nameORcode));
+                    sql = String.Format(" '{0}',''", EscapeSqlValueMySql(nameORcode));
                 }
                 else if (selType == "全称")
                 {
-                    sql = String.Format(" '','{0}'", EscapeSqlValue(nameORcode));
+                    sql = String.Format(" '','{0}'", EscapeSqlValueMySql(nameORcode));
                 }
                 else if (selType == "助记符")
                 {
-                    sql = String.Format(" '','{0}'", EscapeSqlValue(nameORcode));
+                    sql = String.Format(" '','{0}'", EscapeSqlValueMySql(nameORcode));
                 }
                 else if (selType == "客户条码")
                 {
-                    sql = String.Format(" '','{0}'", EscapeSqlValue(nameORcode));
+                    sql = String.Format(" '','{0}'", EscapeSqlValueMySql(nameORcode));
                 }
                 else if (selType == "客户编码")
                 {
-                    sql = String.Format(" '','{0}'", EscapeSqlValue(nameORcode));
+                    sql = String.Format(" '','{0}'", EscapeSqlValueMySql(nameORcode));
                 }
             }
             String[] para = new String[6];
@@ -82,26 +82,26 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                sql = String.Format("{0} where 1=1 where custype = '{1}' ", sql, EscapeSqlValue(parid));
+                sql = String.Format("{0} where 1=1 where custype = '{1}' ", sql, EscapeSqlValueMySql(parid));
             }
             if (string.IsNullOrWhiteSpace(search) == false)
             {
                 switch (selectType)
                 {
                     case "短代码":
-                        sql = String.Format("{0} and Code ='{1}'", sql, EscapeSqlValue(search));
+                        sql = String.Format("{0} and Code ='{1}'", sql, EscapeSqlValueMySql(search));
                         break;
                     case "全称":
-                        sql = String.Format("{0} and Name ='{1}'", sql, EscapeSqlValue(search));
+                        sql = String.Format("{0} and Name ='{1}'", sql, EscapeSqlValueMySql(search));
                         break;
                     case "助记符":
-                        sql = String.Format("{0} and ispell ='{1}'", sql, EscapeSqlValue(search));
+                        sql = String.Format("{0} and ispell ='{1}'", sql, EscapeSqlValueMySql(search));
                         break;
                     case "客户条码":
-                        sql = String.Format("{0} and barcode ='{1}'", sql, EscapeSqlValue(search));
+                        sql = String.Format("{0} and barcode ='{1}'", sql, EscapeSqlValueMySql(search));
                         break;
                     case "客户编码":
-                        sql = String.Format("{0} and cuscode ='{1}'", sql, EscapeSqlValue(search));
+                        sql = String.Format("{0} and cuscode ='{1}'", sql, EscapeSqlValueMySql(search));
                         break;
                     default: break;
                 }
@@ -130,29 +130,29 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                sql = String.Format("exec prc_selectCus01elrilix '{0}',", EscapeSqlValue(parid));
+                sql = String.Format("exec prc_selectCus01elrilix '{0}',", EscapeSqlValueMySql(parid));
             }
             if (string.IsNullOrWhiteSpace(nameORcode) == false)
             {
                 if (selType == "短代码")
                 {
-                    sql = String.Format(" '{0}',''", EscapeSqlValue(nameORcode));
+                    sql = String.Format(" '{0}',''", EscapeSqlValueMySql(nameORcode));
                 }
                 else if (selType == "全称")
                 {
-                    sql = String.Format(" '','{0}'", EscapeSqlValue(nameORcode));
+                    sql = String.Format(" '','{0}'", EscapeSqlValueMySql(nameORcode));
                 }
                 else if (selType == "助记符")
                 {
-                    sql = String.Format(" '','{0}'", EscapeSqlValue(nameORcode));
+                    sql = String.Format(" '','{0}'", EscapeSqlValueMySql(nameORcode));
                 }
                 else if (selType == "客户条码")
                 {
-                    sql = String.Format(" '','{0}'", EscapeSqlValue(nameORcode));
+                    sql = String.Format(" '','{0}'", EscapeSqlValueMySql(nameORcode));
                 }
                 else if (selType == "客户编码")
                 {
-                    sql = String.Format(" '','{0}'", EscapeSqlValue(nameORcode));
+                    sql = String.Format(" '','{0}'", EscapeSqlValueMySql(nameORcode));
                 }
             }
             String AllCustomer = String.Format("where CustomerCode>0 {0}", sql);
@@ -173,7 +173,7 @@ namespace DBUtility.WEBEditionName
                 parid = "0";
             String[] para = new String[6];
             para[0] = @"exec prc_selectCus02backtop ";
-            para[1] = String.Format("'{0}'", EscapeSqlValue(parid));
+            para[1] = String.Format("'{0}'", EscapeSqlValueMySql(parid));
             para[2] = @",";
             para[3] = (page + 1).ToString();
             para[4] = ",";
@@ -192,7 +192,7 @@ namespace DBUtility.WEBEditionName
         {
             if (string.IsNullOrWhiteSpace(parid))
                 parid = "0";
-            string sql = String.Format("exec prc_selectCus02backtop '{0}',''", EscapeSqlValue(parid));
+            string sql = String.Format("exec prc_selectCus02backtop '{0}',''", EscapeSqlValueMySql(parid));
             return Convert.ToInt32(DBHelperMySQL.GetSingle(DBHelperMySQL.Conn(DBName), sql));
         }
 
@@ -217,11 +217,11 @@ namespace DBUtility.WEBEditionName
                 {
                     if (i == 0)
                     {
-                        sql = String.Format("{0} or custype like'%{1}%'", sql, EscapeSqlValue(typestr[i]));
+                        sql = String.Format("{0} or custype like'%{1}%'", sql, EscapeSqlValueMySql(typestr[i]));
                     }
                     else
                     {
-                        sql = String.Format("{0} or custype like '%{1}%'", sql, EscapeSqlValue(typestr[i]));
+                        sql = String.Format("{0} or custype like '%{1}%'", sql, EscapeSqlValueMySql(typestr[i]));
                     }
                 }
                 sql = String.Format("{0};", sql);
@@ -246,15 +246,15 @@ namespace DBUtility.WEBEditionName
             string strWhere = string.Empty;
             if (string.IsNullOrEmpty(fullname) == false)
             {
-                strWhere = String.Format("{0} and fullname='{1}'", strWhere, EscapeSqlValue(fullname));
+                strWhere = String.Format("{0} and fullname='{1}'", strWhere, EscapeSqlValueMySql(fullname));
             }
             if (string.IsNullOrEmpty(loginname) == false)
             {
-                strWhere = String.Format("{0} and loginname='{1}'", strWhere, EscapeSqlValue(loginname));
+                strWhere = String.Format("{0} and loginname='{1}'", strWhere, EscapeSqlValueMySql(loginname));
             }
             if (string.IsNullOrEmpty(usercode) == false)
             {
-                strWhere = String.Format("{0} and usercode='{1}'", strWhere, EscapeSqlValue(usercode));
+                strWhere = String.Format("{0} and usercode='{1}'", strWhere, EscapeSqlValueMySql(usercode));
             }
             System.Text.StringBuilder strSql = new System.Text.StringBuilder();
             strSql.Append("select  nub,usercode,fullname,loginname,usertel,usermobile,ctype,qgcj,ptype,pdate,pstime,pfstime pfstime,problem,suggestion,advise,moadjust,sfadjust,sfcause,item1,item2,item3,item4,visitorcode,visitor,recsource,ispublic");
@@ -270,21 +270,10 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override int DeleteCollectionInfo(string nub, string DBName)
         {
-            string sql = String.Format("delete from collectioninfo where nub='{0}'", EscapeSqlValue(nub));
+            string sql = String.Format("delete from collectioninfo where nub='{0}'", EscapeSqlValueMySql(nub));
             return DBHelperMySQL.ExecuteNonQuery(DBHelperMySQL.Conn(DBName), sql);
         }
         #endregion
 
-        /// <summary>
-        /// 转义SQL字符串中的引号和反斜杠
-        /// </summary>
-        /// <param name="value"></param>
-        /// <returns></returns>
-        private static string EscapeSqlValue(string value)
-        {
-            if (value == null)
-                return null;
-            return value.Replace("\\", "\\\\").Replace("'", "''");
-        }
     }
 }

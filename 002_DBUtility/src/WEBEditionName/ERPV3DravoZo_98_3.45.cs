@@ -4,9 +4,6 @@ namespace DBUtility.WEBEditionName {
 	using System.Text;
 
 	internal partial class ERPV3DravoZo_98_3 : DBUtility.WEBEditionName.BaseWEBEditionName {
-		private static string EscapeSql(string value) {
-			return value == null ? null : value.Replace("'", "''");
-		}
 
 		public override DataTable IfExistDate(string etypeid, string date, string DBName) {
 			var ssb = Lookups.StringBuilderFactory.Create();

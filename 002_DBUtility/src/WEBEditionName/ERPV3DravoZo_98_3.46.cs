@@ -41,7 +41,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(" inner join im_simpleCallPlanningCusLevel as cd on cd.bill_id={0} and cd.CusCode = a.autoId ");
             strSql.Append(" where ({1}) and b.parid is null and cd.deleted =0");
 
-            return DbHelperMySQLP.Query(base.getDataSource(DBName), string.Format(strSql.ToString(), "'" + EscapeSqlLiteral(billid) + "'", where));
+            return DbHelperMySQLP.Query(base.getDataSource(DBName), string.Format(strSql.ToString(), "'" + EscapeSqlLiteralMySql(billid) + "'", where));
         }
 
         /// <summary>
@@ -72,16 +72,16 @@ namespace DBUtility.WEBEditionName
                 string[] valArry = csCode.Split('\'');
                 if (valArry[1] == "")
                 {
-                    strvalue = strvalue + "union all select '" + EscapeSqlLiteral(valArry[0]) + "' ";
+                    strvalue = strvalue + "union all select '" + EscapeSqlLiteralMySql(valArry[0]) + "' ";
                 }
                 else
                 {
                     if (valArry[2] == "1")
                     {
-                        strvalue = strvalue + "union all select '" + EscapeSqlLiteral(valArry[0]) + "' ";
+                        strvalue = strvalue + "union all select '" + EscapeSqlLiteralMySql(valArry[0]) + "' ";
                     }
                     else
-                    { strvalue = strvalue + "union all select '" + EscapeSqlLiteral(valArry[0]) + "' "; }
+                    { strvalue = strvalue + "union all select '" + EscapeSqlLiteralMySql(valArry[0]) + "' "; }
                 }
             }
             strvalue = strvalue.Substring(0,strvalue.Length-10);
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(" inner join im_simpleCallPlanningCusLevel as cd ");
             strSql.Append(" on cd.bill_id = {1} and cd.AutoId = a.AutoId ");
             strSql.Append(" where find_in_set ( a.cuscode , '{0}' ) and b.parid is null and cd.deleted =0");  
-            return DbHelperMySQLP.Query(base.getDataSource(DBName), string.Format(strSql.ToString(), strvalue, "'" + EscapeSqlLiteral(billid) + "'"));
+            return DbHelperMySQLP.Query(base.getDataSource(DBName), string.Format(strSql.ToString(), strvalue, "'" + EscapeSqlLiteralMySql(billid) + "'"));
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace DBUtility.WEBEditionName
             {
                 strSql.Append("delete from im_simpleCallPlanning where keyi in(select keyi from im_simpleCallPlanning where parid={0})");
             }
-            return DbHelperMySQLP.ExecuteSql(base.getDataSource(DBName), string.Format(strSql.ToString(), "'" + EscapeSqlLiteral(count) + "'"));
+            return DbHelperMySQLP.ExecuteSql(base.getDataSource(DBName), string.Format(strSql.ToString(), "'" + EscapeSqlLiteralMySql(count) + "'"));
         }
         #endregion
 
@@ -162,13 +162,13 @@ namespace DBUtility.WEBEditionName
                 string[] valArry = csCode.Split('\'');
                 if (valArry[1] == "")
                 {
-                    strvalue = strvalue + "union all select '" + EscapeSqlLiteral(valArry[0]) + "' ";
+                    strvalue = strvalue + "union all select '" + EscapeSqlLiteralMySql(valArry[0]) + "' ";
                 }
                 else
                 {
                     if (valArry[2] == "1")
                     {
-                        strvalue = strvalue + "union all select '" + EscapeSqlLiteral(valArry[0]) + "' ";
+                        strvalue = strvalue + "union all select '" + EscapeSqlLiteralMySql(valArry[0]) + "' ";
                     }
                     else
                     { strvalue = strvalue + "union all select '' "; }
@@ -202,7 +202,7 @@ where a.CusCode in ({0})
             {
                 if (parid.Length > 2)
                 {
-                    pramWhere = " parentpcyid='" + EscapeSqlLiteral(parid) + "' AND ";
+                    pramWhere = " parentpcyid='" + EscapeSqlLiteralMySql(parid) + "' AND ";
                 }
             }
             else pramWhere = "";
@@ -210,15 +210,15 @@ where a.CusCode in ({0})
             {
                 if (aSel.Equals("ptid"))
                 {
-                    pramWhere = " pcyid like '" + EscapeSqlLiteral(aCondition) + "%'  AND ";
+                    pramWhere = " pcyid like '" + EscapeSqlLiteralMySql(aCondition) + "%'  AND ";
                 }
                 else if (aSel.Equals("assist"))
                 {
-                    pramWhere = " InputCode like '" + EscapeSqlLiteral(aCondition) + "%' AND ";
+                    pramWhere = " InputCode like '" + EscapeSqlLiteralMySql(aCondition) + "%' AND ";
                 }
                 else if (aSel.Equals("name"))
                 {
-                    pramWhere = " pcname like '" + EscapeSqlLiteral(aCondition) + "%' AND ";
+                    pramWhere = " pcname like '" + EscapeSqlLiteralMySql(aCondition) + "%' AND ";
                 }
             }
             string strSql = "select pcyid,Pcname,parentpcyid From t_ptype  Where " + pramWhere + "1=1";
@@ -233,7 +233,7 @@ where a.CusCode in ({0})
         {
             try
             {
-                string strSql = string.Format("select parentpcyid from t_ptype where pcyid='{0}'", EscapeSqlLiteral(Parid));
+                string strSql = string.Format("select parentpcyid from t_ptype where pcyid='{0}'", EscapeSqlLiteralMySql(Parid));
                 return DbHelperMySQLP.GetSingle(base.getDataSource(DBName), strSql).ToString();
             }
             catch (System.Exception)
@@ -255,9 +255,9 @@ where a.CusCode in ({0})
             if (!string.IsNullOrEmpty(nameORcode))
             {
                 if (selType == "code")
-                    str1 += string.Format(" and CusCode like '{0}%'", EscapeSqlLiteral(nameORcode));
+                    str1 += string.Format(" and CusCode like '{0}%'", EscapeSqlLiteralMySql(nameORcode));
                 else
-                    str1 += string.Format(" and CusTitle like '{0}%'", EscapeSqlLiteral(nameORcode));
+                    str1 += string.Format(" and CusTitle like '{0}%'", EscapeSqlLiteralMySql(nameORcode));
             }
             string s = @"
 select AutoID,Cuscode,Custitle from t_Customer where cussort=40" +
@@ -271,7 +271,7 @@ select AutoID,Cuscode,Custitle from t_Customer where cussort=40" +
         /// <summary>
         /// 转义单引号字符串中的特殊字符
         /// </summary>
-        private static string EscapeSqlLiteral(string value)
+        private static string EscapeSqlLiteralMySql(string value)
         {
             if (value == null)
                 return null;

@@ -291,14 +291,5 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.Query(DBName, strSQL).Tables[0];
         }
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        /// <param name="value">原始值</param>
-        /// <returns></returns>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

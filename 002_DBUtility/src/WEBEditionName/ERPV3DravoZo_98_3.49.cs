@@ -187,14 +187,6 @@ namespace DBUtility.WEBEditionName
             return objdb.Query(String.Format(sqlstring, args)).Tables[0];
         }
 
-        /// <summary>
-        /// Doubling single quotes keeps a value inside its quoted SQL literal. null is returned as
-        /// null, which string.Format renders as empty text.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
      
     }
 }

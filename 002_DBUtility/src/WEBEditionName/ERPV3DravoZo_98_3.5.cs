@@ -102,11 +102,5 @@ namespace DBUtility.WEBEditionName
             return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.ExecuteDataSet(Lookups.DbCommandFactory.Create(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.Get(1300244))), Lookups.IntLookup.Get(127660));
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubling each single quote keeps a value inside its SQL string literal, so O'Brien
-            // becomes O''Brien. A null value stays null.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

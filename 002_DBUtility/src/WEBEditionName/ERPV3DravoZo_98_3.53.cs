@@ -211,9 +211,5 @@ namespace DBUtility.WEBEditionName
         }
         #endregion
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

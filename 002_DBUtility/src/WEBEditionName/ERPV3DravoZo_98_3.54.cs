@@ -234,10 +234,6 @@ select count(*) ToTalCount from BOfferDiscountStatic where BillNumber like '";
             return da;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

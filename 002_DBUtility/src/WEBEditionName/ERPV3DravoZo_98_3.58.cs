@@ -120,9 +120,5 @@ namespace DBUtility.WEBEditionName
             return SQLHelper.ExecuteNonquery(DBHelper.GetConnectionString(DBName), sql);
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -291,13 +291,5 @@ namespace DBUtility.WEBEditionName
         #endregion
         #endregion
 
-        /// <summary>
-        /// Doubles single quotes so a value stays inside its quoted SQL literal. Null passes
-        /// through as null and joins into the SQL as an empty string.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -253,9 +253,5 @@ SqlEscape(sumqty), SqlEscape(saleitem), SqlEscape(giveqty));
         }
         #endregion
 
-        private static string SqlEscape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -136,9 +136,5 @@ namespace DBUtility.WEBEditionName
             return dtResult;
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -50,9 +50,5 @@ namespace DBUtility.WEBEditionName
             return at;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -61,9 +61,5 @@ namespace DBUtility.WEBEditionName
             return DataTableBuilder.GetTable(SqlQueryRunner.ExecuteDataSet(DbCommandFactory.CreateCommand(ConnectionFactory.GetConnection(DbName), str)), IntLookup.GetInt(161712));
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -180,11 +180,5 @@ namespace DBUtility.WEBEditionName
             return list;
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            // Doubles each single quote so the value can sit inside a quoted SQL literal without
-            // ending it. Null passes through, and string.Concat then treats it as empty.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

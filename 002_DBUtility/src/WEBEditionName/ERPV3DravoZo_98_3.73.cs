@@ -154,10 +154,6 @@ namespace DBUtility.WEBEditionName
             return listImgType;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static string QuoteTableName(string name)
         {

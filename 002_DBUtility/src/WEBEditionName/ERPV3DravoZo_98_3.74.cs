@@ -245,13 +245,5 @@ namespace DBUtility.WEBEditionName
             }
         }
 
-        /// <summary>
-        /// Doubles each single quote so the value stays one SQL string literal: O'Neil becomes
-        /// O''Neil. Null passes through as null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -6,10 +6,6 @@ namespace DBUtility.WEBEditionName
 {
     internal partial class ERPV3DravoZo_98_3:BaseWEBEditionName
     {
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public override DataTable GetLinesPtypeBySome(string DbName, string line, string loginUser, string submitDate)
         {

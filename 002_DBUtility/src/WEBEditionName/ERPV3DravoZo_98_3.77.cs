@@ -240,10 +240,6 @@ namespace DBUtility.WEBEditionName
             #endregion
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 

@@ -150,11 +150,5 @@ namespace DBUtility.WEBEditionName
             return strSql;
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            // Doubling single quotes keeps the value inside its SQL literal. A null value stays
-            // null, and string.Format renders it as empty text.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

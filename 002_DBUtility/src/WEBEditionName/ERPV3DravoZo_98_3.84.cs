@@ -143,9 +143,5 @@ namespace DBUtility.WEBEditionName
             return dictionary;
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

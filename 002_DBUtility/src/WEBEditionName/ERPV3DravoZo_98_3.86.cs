@@ -25,19 +25,19 @@ namespace DBUtility.WEBEditionName
                 string[] whereParam = new string[10];
                 whereParam[0] = bly;
                 whereParam[1] = " and t1.dispatchdate BETWEEN  '";  //日期
-                whereParam[2] = EscapeSqlValue(dispatchDate_begin); //开始日期    
+                whereParam[2] = EscapeSqlValueMySql(dispatchDate_begin); //开始日期    
                 whereParam[3] = "' and '";
-                whereParam[4] = EscapeSqlValue(dispatchDate_end); //结束日期   
+                whereParam[4] = EscapeSqlValueMySql(dispatchDate_end); //结束日期   
                 whereParam[5] = "' and t1.dispatchdate >= '";  //日期
-                whereParam[6] = EscapeSqlValue(dispatchDate_begin);//开始日期    
+                whereParam[6] = EscapeSqlValueMySql(dispatchDate_begin);//开始日期    
                 whereParam[7] = "' and '";
-                whereParam[8] = EscapeSqlValue(dispatchDate_end);//结束日期
+                whereParam[8] = EscapeSqlValueMySql(dispatchDate_end);//结束日期
                 whereParam[9] = "' ";
                 bly = string.Concat(whereParam);
             }
             if (!string.IsNullOrEmpty(userid))
             {
-                bly = string.Concat(bly, " and t2.username='", EscapeSqlValue(userid), "'");//检查登陆用户的数据权限
+                bly = string.Concat(bly, " and t2.username='", EscapeSqlValueMySql(userid), "'");//检查登陆用户的数据权限
             }
             //是否完成
             if (dispatchUnCom == "true")
@@ -79,28 +79,28 @@ namespace DBUtility.WEBEditionName
 
             if (BillTypeID == "338")
             {
-                sqlSelect = string.Format(@" select `v_sal_mselsend`.`Vchcode` as `Vchcode`,`v_sal_mselsend`.`Vouchdate` as `Vouchdate`,`v_sal_mselsend`.`Ordinaryperson` as `Ordinaryperson`,`v_sal_mselsend`.`Handperson` as `Handperson`,`v_sal_mselsend`.`Detailaddress` as `Detailaddress`,`v_sal_mselsend`.`Consigneeaddress` as `Consigneeaddress`,`v_sal_mselsend`.`Consigneetel` as `Consigneetel`,`v_sal_mselsend`.`Addresseeperson` as `Addresseeperson` from `v_sal_mselsend` where `v_sal_mselsend`.`Vchcode`='{0}'", EscapeSqlValue(Vchcode));
+                sqlSelect = string.Format(@" select `v_sal_mselsend`.`Vchcode` as `Vchcode`,`v_sal_mselsend`.`Vouchdate` as `Vouchdate`,`v_sal_mselsend`.`Ordinaryperson` as `Ordinaryperson`,`v_sal_mselsend`.`Handperson` as `Handperson`,`v_sal_mselsend`.`Detailaddress` as `Detailaddress`,`v_sal_mselsend`.`Consigneeaddress` as `Consigneeaddress`,`v_sal_mselsend`.`Consigneetel` as `Consigneetel`,`v_sal_mselsend`.`Addresseeperson` as `Addresseeperson` from `v_sal_mselsend` where `v_sal_mselsend`.`Vchcode`='{0}'", EscapeSqlValueMySql(Vchcode));
             }
             else
             {
                 string[] bille = new string[5];
                 bille[0] = "SELECT t1.Vchcode,t1.Billcode,t2.Vouchdate,t2.Ordinaryperson,t2.Handperson,t2.Detailaddress,t2.Consigneeaddress,t2.Consigneetel,t2.Addresseeperson FROM  v_exp_dtempord  AS t1 INNER JOIN  v_exp_mtempord AS t2 ON t1.Vchcode = t2.Vchcode WHERE t1.Vchcode='";
-                bille[1] = EscapeSqlValue(Vchcode);
+                bille[1] = EscapeSqlValueMySql(Vchcode);
                 bille[2] = "' AND t1.BillTypeID='";
-                bille[3] = EscapeSqlValue(BillTypeID);
+                bille[3] = EscapeSqlValueMySql(BillTypeID);
                 bille[4] = "'";
                 string sql = string.Format(string.Concat(bille));
                 DataTable dt = new BaseDAL(DBName).ExecuteDataTable(sql);
                 if (dt.Rows.Count <= 0)
                 {
-                    string dispath = string.Format(" SELECT Vchcode,Billcode FROM v_sal_upsalestoorder WHERE Billcode='" + EscapeSqlValue(BillCode) + "'");
+                    string dispath = string.Format(" SELECT Vchcode,Billcode FROM v_sal_upsalestoorder WHERE Billcode='" + EscapeSqlValueMySql(BillCode) + "'");
                     DataTable dispathTable = new BaseDAL(DBName).ExecuteDataTable(dispath);
                     foreach (DataRow datadispathTable in dispathTable.Rows)
                     {
                         Vchcode = datadispathTable["Vchcode"].ToString();
                     }
                 }
-                sqlSelect = string.Format(@" select  '{0}' as Billcode ", EscapeSqlValue(Vchcode));
+                sqlSelect = string.Format(@" select  '{0}' as Billcode ", EscapeSqlValueMySql(Vchcode));
             }
             #endregion
             #endregion
@@ -123,7 +123,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                contractCode = string.Concat("'", EscapeSqlValue(model.BillCode), "'");
+                contractCode = string.Concat("'", EscapeSqlValueMySql(model.BillCode), "'");
             }
             //订单信息
             sqlCount = string.Format(@"SELECT COUNT(0) FROM v_exp_dmselform AS t1
@@ -157,22 +157,22 @@ namespace DBUtility.WEBEditionName
             string WhereSql = "";
             if (!string.IsNullOrEmpty(BtypeName))
             {
-                WhereSql = WhereSql + string.Format(@" and BtypeName='{0}' ", EscapeSqlValue(BtypeName));
+                WhereSql = WhereSql + string.Format(@" and BtypeName='{0}' ", EscapeSqlValueMySql(BtypeName));
             }
             if (!string.IsNullOrEmpty(Mobile))
             {
-                WhereSql = WhereSql + string.Format(@" and Mobile='{0}' and MessagePerson='1' ", EscapeSqlValue(Mobile));
+                WhereSql = WhereSql + string.Format(@" and Mobile='{0}' and MessagePerson='1' ", EscapeSqlValueMySql(Mobile));
             }
             if (!string.IsNullOrEmpty(Person))
             {
                 if (Person == "1")
                 {
-                    WhereSql = WhereSql + string.Format(@" and Post='{0}'", EscapeSqlValue(Person));
+                    WhereSql = WhereSql + string.Format(@" and Post='{0}'", EscapeSqlValueMySql(Person));
 
                 }
                 else
                 {
-                    WhereSql = WhereSql + string.Format(@" and Person='{0}' and MessagePerson='1' ", EscapeSqlValue(Person));
+                    WhereSql = WhereSql + string.Format(@" and Person='{0}' and MessagePerson='1' ", EscapeSqlValueMySql(Person));
 
                 }
             }
@@ -203,11 +203,11 @@ namespace DBUtility.WEBEditionName
             string Count = "";
             if (From == "1")
             {
-                Count = string.Format(@"SELECT COUNT(id) FROM v_bas_temptype WHERE ParID ='{0}'", EscapeSqlValue(ParID));
+                Count = string.Format(@"SELECT COUNT(id) FROM v_bas_temptype WHERE ParID ='{0}'", EscapeSqlValueMySql(ParID));
             }
             else
             {
-                Count = string.Format(@"SELECT COUNT(Ptypeid) FROM v_bas_ptype WHERE Ptypegunid ='{0}'", EscapeSqlValue(ParID));
+                Count = string.Format(@"SELECT COUNT(Ptypeid) FROM v_bas_ptype WHERE Ptypegunid ='{0}'", EscapeSqlValueMySql(ParID));
             }
 
 
@@ -223,14 +223,6 @@ namespace DBUtility.WEBEditionName
             return BoOl;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            if (value == null)
-            {
-                return null;
-            }
-            return value.Replace("\\", "\\\\").Replace("'", "''");
-        }
 
     }
 }

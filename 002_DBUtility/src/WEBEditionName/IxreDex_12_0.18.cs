@@ -194,9 +194,5 @@ namespace DBUtility.WEBEditionName
             return result;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -164,9 +164,5 @@ namespace DBUtility.WEBEditionName
            return billListselectByWhereResult;
        }
 
-       private static string EscapeSql(string value)
-       {
-           return value == null ? null : value.Replace("'", "''");
-       }
     }
 }

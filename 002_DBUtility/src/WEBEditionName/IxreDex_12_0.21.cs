@@ -143,13 +143,5 @@ namespace DBUtility.WEBEditionName
             return new DbHelperSQL(DBName).ExecuteSql(strjson.ToString());
         }
 
-        /// <summary>
-        /// Doubles every single quote so a value can sit inside a quoted SQL literal, e.g. O'Neil
-        /// becomes O''Neil. A null input stays null, and concatenation then adds it as nothing.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

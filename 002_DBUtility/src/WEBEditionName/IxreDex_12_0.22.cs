@@ -7,10 +7,6 @@ namespace DBUtility.WEBEditionName
 {
     public partial class IxreDex_12_0 : BaseWEBEditionName
     {
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public override int UpdateDocumentClass(string type, string operation, string typeid, string newname, string DBName)
         {

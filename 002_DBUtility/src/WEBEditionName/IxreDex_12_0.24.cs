@@ -239,14 +239,6 @@ FROM tbacct FULL OUTER JOIN
         }
         #endregion
 
-        private static string EscapeSqlValue(string value)
-        {
-            if (value == null)
-            {
-                return value;
-            }
-            return value.Replace("'", "''");
-        }
 
     }
 }

@@ -6,10 +6,6 @@ namespace DBUtility.WEBEditionName
 	using DBUtility;
 	public partial class IxreDex_12_0 : BaseWEBEditionName
 	{
-		private static string SqlEscape(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 
 		private static string SqlInList(string values)
 		{

@@ -147,9 +147,5 @@ FROM  byte_photo_hs AS a INNER JOIN byte_history AS b ON a.haid = b.uid {0} and 
             }
         }
 
-        private static string SqlEscape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -9,15 +9,6 @@ namespace DBUtility.WEBEditionName
 {
     public partial class IxreDex_12_0 : BaseWEBEditionName
     {
-        /// <summary>
-        /// Doubles each single quote so the value cannot end the quoted SQL literal it is placed
-        /// in. Null comes back as null, which string.Format writes as an empty string, so the SQL
-        /// then compares against ''.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public override int DeleteTags(string nub, string DBName)
         {

@@ -178,9 +178,5 @@ namespace DBUtility.WEBEditionName
 			Marker068.Append(strSql, RiverAtlas.Format(StringTable.GetString(422065), EscapeSqlValue(PtypeCode)));
 			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString())), IntConstants.GetInt(182812));
 		}
-		private static string EscapeSqlValue(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 	}
 }

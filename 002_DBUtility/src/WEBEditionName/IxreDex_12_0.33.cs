@@ -274,14 +274,5 @@ namespace DBUtility.WEBEditionName
             return BaseBusinessLogic.Execute(DBConnectionString.GetCon(DBName), stringBuilder.ToString());
         }
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        /// <param name="value">值</param>
-        /// <returns></returns>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

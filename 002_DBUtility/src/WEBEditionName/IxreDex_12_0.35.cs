@@ -7,10 +7,6 @@ namespace DBUtility.WEBEditionName
     public partial class IxreDex_12_0:BaseWEBEditionName
     {
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public override bool EditCheckPtypeCode(string ptypeId, string ptypeCode, string ptypeName, string DBName)
         {

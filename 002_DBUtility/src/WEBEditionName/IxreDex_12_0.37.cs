@@ -268,14 +268,6 @@ namespace DBUtility.WEBEditionName
             }
         }
 
-        /// <summary>
-        /// Doubles single quotes so a value fits inside a '...' SQL literal, e.g. O'Neil becomes
-        /// O''Neil; null passes through as null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

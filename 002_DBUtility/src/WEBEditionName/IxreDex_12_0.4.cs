@@ -159,9 +159,5 @@ namespace DBUtility.WEBEditionName
                                     strSql)), IntConstants.GetInt(167968));
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     } 
 }

@@ -275,9 +275,5 @@ namespace DBUtility.WEBEditionName
 			return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), text);
 		}
 
-		private static string EscapeSqlLiteral(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 	}
 }

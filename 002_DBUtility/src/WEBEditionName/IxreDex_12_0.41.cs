@@ -149,9 +149,5 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.QueryConStr(DBName).GetDateTable(strSql.ToString());
         }
 
-        private static string SqlEscape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -147,9 +147,5 @@ namespace DBUtility.WEBEditionName
             return DBManager.ConnectDataBase(DBName).ExecuteSql(sb.ToString());
         }
 
-        private static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
     }
 }

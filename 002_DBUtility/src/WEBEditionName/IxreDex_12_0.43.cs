@@ -135,9 +135,5 @@ namespace DBUtility.WEBEditionName
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private static string SqlNumber(string value)
-        {
-            return decimal.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
-        }
     }
 }

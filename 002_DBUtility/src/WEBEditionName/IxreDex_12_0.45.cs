@@ -7,7 +7,7 @@ namespace DBUtility.WEBEditionName
 {
     public partial class IxreDex_12_0 : BaseWEBEditionName
     {
-        private static string QuoteSqlValue(string value)
+        private static string QuoteSqlValueQuoted(string value)
         {
             return "'" + (value ?? "").Replace("'", "''") + "'";
         }
@@ -17,15 +17,15 @@ namespace DBUtility.WEBEditionName
             StringBuilder sbWhere = new StringBuilder("");
             if (loginid.Trim().Length > 0)
             {
-                sbWhere.Append(" and u.F_ID = " + QuoteSqlValue(loginid) + " ");
+                sbWhere.Append(" and u.F_ID = " + QuoteSqlValueQuoted(loginid) + " ");
             }
             if (date.Trim().Length > 0)
             {
-                sbWhere.Append(" and dj.FDATE >= " + QuoteSqlValue(date) + " ");
+                sbWhere.Append(" and dj.FDATE >= " + QuoteSqlValueQuoted(date) + " ");
             }
             if (endDate.Trim().Length > 0)
             {
-                sbWhere.Append(" and dj.FDATE <= " + QuoteSqlValue(endDate) + " ");
+                sbWhere.Append(" and dj.FDATE <= " + QuoteSqlValueQuoted(endDate) + " ");
             }
             string strSqlCount = @"SELECT count(dj.FDMANID) 
                                     from POP_DMJS2_2001 dj 
@@ -76,8 +76,8 @@ namespace DBUtility.WEBEditionName
         public override int DelCallPlanning(string billid, string DBName)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("delete from POP_DMJS2_2001 where FDMANID=" + QuoteSqlValue(billid) + "");
-            strSql.Append(" delete from POP_DMJS2_2002 where FDMANID=" + QuoteSqlValue(billid) + "");
+            strSql.Append("delete from POP_DMJS2_2001 where FDMANID=" + QuoteSqlValueQuoted(billid) + "");
+            strSql.Append(" delete from POP_DMJS2_2002 where FDMANID=" + QuoteSqlValueQuoted(billid) + "");
             return SqlHelper.ExecuteNonQuery(System.Data.CommandType.Text, DBName, strSql.ToString());
         }
         public override DataTable GetCallPlanningDetailList(int page, int pagesize, ref int count, string billid, string DBName)
@@ -86,7 +86,7 @@ namespace DBUtility.WEBEditionName
                                     from POP_DMJS2_2001 dj 
                                     inner join POP_DMJS2_2002 dd on dj.FDMANID = dd.FDMANID 
                                     left join POP_P_USER u on u.F_KEY_ID = dj.FUSER_KEY 
-                                    where  dj.FDMANID=  " + QuoteSqlValue(billid);
+                                    where  dj.FDMANID=  " + QuoteSqlValueQuoted(billid);
             count = (int)SqlHelper.ExecuteScalar(System.Data.CommandType.Text, DBName, strSqlCount);
             StringBuilder strSql = new StringBuilder();
             strSql.Append(string.Format(@"select top {0} dd.FDMANID as BillID
@@ -121,13 +121,13 @@ namespace DBUtility.WEBEditionName
                                 left join POP_DMJS2_2001 dj on dj.FDMANID=dtl.FDMANID
                                 WHERE dj.FDMANID={1} and FDMANDTLID) 
                                 and FDMANDTLID not in(  select top {2} FDMANDTLID from POP_DMJS2_2002 dj where  dj.FDMANID={1} )" +
-                             " order BY dd.FDMANDTLID desc ", pagesize, QuoteSqlValue(billid), page));
+                             " order BY dd.FDMANDTLID desc ", pagesize, QuoteSqlValueQuoted(billid), page));
             return SqlHelper.ExecuteDataTable(System.Data.CommandType.Text, DBName, strSql.ToString());
         }
         public override DataTable GetNewCallPlanningList(string Billid, ref string etypeid, ref string date, string DBName)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select * from POP_DMJS2_2001 where FDMANID=" + QuoteSqlValue(Billid) + "");
+            strSql.Append(" select * from POP_DMJS2_2001 where FDMANID=" + QuoteSqlValueQuoted(Billid) + "");
             DataTable dt = SqlHelper.ExecuteDataTable(System.Data.CommandType.Text, DBName, strSql.ToString());
             if (dt.Rows.Count > 0)
             {
@@ -137,15 +137,15 @@ namespace DBUtility.WEBEditionName
                     for (int i = 0; i < dt.Rows.Count; i += 1)
                     {
                         id += 1;
-                        strSql.Append("INSERT INTO POP_DMJS2_2002(FDMANID,FDMANDTLID,FCOST,AREACODE, F_FEEID)VALUES(" + id + "," + QuoteSqlValue(Billid) + ",0," + QuoteSqlValue(dt.Rows[i]["FETYPEID"].ToString()) + ",1);");
+                        strSql.Append("INSERT INTO POP_DMJS2_2002(FDMANID,FDMANDTLID,FCOST,AREACODE, F_FEEID)VALUES(" + id + "," + QuoteSqlValueQuoted(Billid) + ",0," + QuoteSqlValueQuoted(dt.Rows[i]["FETYPEID"].ToString()) + ",1);");
                     }
                 }
             }
             int count = SqlHelper.ExecuteNonQuery(System.Data.CommandType.Text, DBName, strSql.ToString());
             StringBuilder strSql2 = new StringBuilder();
-            strSql2.Append(" select * from POP_DMJS2_2001 where FDMANID=" + QuoteSqlValue(Billid));
+            strSql2.Append(" select * from POP_DMJS2_2001 where FDMANID=" + QuoteSqlValueQuoted(Billid));
             StringBuilder strSqlNew = new StringBuilder();
-            strSqlNew.Append(" select * from POP_DMJS2_2002 where FDMANID=" + QuoteSqlValue(Billid));
+            strSqlNew.Append(" select * from POP_DMJS2_2002 where FDMANID=" + QuoteSqlValueQuoted(Billid));
             DataTable dt2 = SqlHelper.ExecuteDataTable(System.Data.CommandType.Text, DBName, strSqlNew.ToString());
             if (dt2.Rows.Count > 0)
             {

@@ -6,10 +6,6 @@ namespace DBUtility.WEBEditionName
 {
     public partial class IxreDex_12_0 : BaseWEBEditionName
     {
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         #region 删除评级客户
         public override int DelCallPlanningCustomer(string billid, string customerid, string num, string DBName)

@@ -307,9 +307,5 @@ namespace DBUtility.WEBEditionName
             return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
     }
 }

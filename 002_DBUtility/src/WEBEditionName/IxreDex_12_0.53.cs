@@ -7,10 +7,6 @@ namespace DBUtility.WEBEditionName
 {
     public partial class IxreDex_12_0 : BaseWEBEditionName
     {
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public override DataTable GetPhotosById(string BillId, string typename, string DBName)
         {

@@ -9,10 +9,6 @@ namespace DBUtility.WEBEditionName
     /// </summary>
     public partial class IxreDex_12_0 : BaseWEBEditionName
     {
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// 完成授权

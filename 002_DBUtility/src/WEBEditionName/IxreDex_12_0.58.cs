@@ -139,14 +139,6 @@ namespace DBUtility.WEBEditionName
             }
         }
 
-        /// <summary>
-        /// Doubles every single quote so a value can sit inside a quoted SQL literal, e.g. O'Neil
-        /// becomes O''Neil. Null stays null rather than throwing.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

@@ -256,14 +256,5 @@ SELECT ROW_NUMBER() OVER (ORDER BY A.boundId) as RowNum, A.CommonID
             return DbHelperSQL.Query(DBName, strSQL).Tables[0];
         }
 
-        /// <summary>
-        /// 转义SQL文本中的单引号
-        /// </summary>
-        /// <param name="value"></param>
-        /// <returns></returns>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -80,10 +80,6 @@ namespace DBUtility.WEBEditionName
             return Convert.ToInt32(DataBaseManage.Query(DataCenterDB.GetDB(DBName), strSql).Tables[0].Rows[0][0]) > 0 ? true : false;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static string EscapeSqlIdentifierPart(string value)
         {

@@ -181,10 +181,6 @@ namespace DBUtility.WEBEditionName
 
         }
 
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

@@ -105,9 +105,5 @@ namespace DBUtility.WEBEditionName
             return PubConstant.SQLHelper.ExecuteNonquery(PubConstant.GetConnectionString(DBName), promosql) > 0;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -38,7 +38,7 @@ namespace DBUtility.WEBEditionName
             // Backslashes are doubled and single quotes are doubled, so the value can sit inside a
             // quoted SQL literal. Null stays null, and string.Concat then adds nothing in its
             // place.
-            string safeTypeid = EscapeSqlLiteral(bTypeid);
+            string safeTypeid = EscapeSqlLiteralMySql(bTypeid);
             string[] parameter;
             parameter = new string[5];
             parameter[0] = LiteralStrings.GetString(802860);
@@ -91,23 +91,23 @@ namespace DBUtility.WEBEditionName
                     // Every copied column is escaped in the same way as the id. The
                     // already-escaped dealer id is added as the last value.
                     SqlStr.AppendLine(LiteralStrings.GetString(804883)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804906)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804906)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804917)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804917)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(584936)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(584936)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804926)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804926)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804941)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804941)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804958)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804958)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(611972)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(611972)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804977)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804977)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804992)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804992)].ToString())
                         + LiteralStrings.GetString(190214)
                         + safeTypeid
                         + LiteralStrings.GetString(148622));
@@ -140,7 +140,7 @@ namespace DBUtility.WEBEditionName
                         Model.areaname = dt.Rows[i][LiteralStrings.GetString(804992)].ToString();
                         // Each entry runs one more detail query, keyed by its own id. N matching
                         // rows therefore cost N extra round trips.
-                        string detaSql = LiteralStrings.GetString(805580) + EscapeSqlLiteral(dt.Rows[i][LiteralStrings.GetString(584936)].ToString()) + LiteralStrings.GetString(805685);
+                        string detaSql = LiteralStrings.GetString(805580) + EscapeSqlLiteralMySql(dt.Rows[i][LiteralStrings.GetString(584936)].ToString()) + LiteralStrings.GetString(805685);
                         DataTable detaDt = EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteDataSet(detaSql).Tables[0];
 
                         List<Belrator_UpimageDetaModel> detaList = new List<Belrator_UpimageDetaModel>();
@@ -188,7 +188,7 @@ namespace DBUtility.WEBEditionName
         /// Both rules are needed for a quoted literal. Doubling backslashes first keeps the added
         /// quotes from being treated as escaped. For example, O'Brien\ becomes O''Brien\\.
         /// </summary>
-        private static string EscapeSqlLiteral(string value)
+        private static string EscapeSqlLiteralMySql(string value)
         {
             return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "''");
         }

@@ -92,9 +92,5 @@ namespace DBUtility.WEBEditionName
             return dt;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -349,9 +349,5 @@ select row_number() over( order by a.acceptDate desc ) as rownumber ,* from Cust
         }
         #endregion
 
-        private static string EscapeSqlValue(string value)
-        {
-            return (value ?? "").Replace("'", "''");
-        }
     }
 }

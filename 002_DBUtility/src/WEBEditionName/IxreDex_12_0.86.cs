@@ -128,10 +128,6 @@ namespace DBUtility.WEBEditionName
             return dict;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
         #endregion
 
     }

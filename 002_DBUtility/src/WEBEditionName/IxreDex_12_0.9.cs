@@ -245,10 +245,6 @@ GROUP BY SUBSTRING(CONVERT(varchar(200), AccDate, 111), 1, 7)) AS ZHuiTouLv FULL
             return dt;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
 
     }
 }

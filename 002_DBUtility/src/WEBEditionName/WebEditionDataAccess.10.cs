@@ -49,10 +49,6 @@ namespace DBUtility.WEBEditionName
             return DT;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// 门店兑赠领用退回报表

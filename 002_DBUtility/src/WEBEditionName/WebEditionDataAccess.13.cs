@@ -218,10 +218,6 @@ namespace DBUtility.WEBEditionName
             return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), str2).Tables[0];
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static string EscapeFormatBraces(string value)
         {

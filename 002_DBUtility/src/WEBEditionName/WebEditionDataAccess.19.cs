@@ -109,10 +109,6 @@ select id from (SELECT ROW_NUMBER() OVER(order by id) as ROW_NUMBER,id FROM inte
 
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

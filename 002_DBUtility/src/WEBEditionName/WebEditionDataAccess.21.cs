@@ -238,14 +238,6 @@ namespace DBUtility.WEBEditionName
             return SQLExecuteNonQueryByte(FormSqlLitedb(DBName), s.ToString(), imageBytes);
         }
 
-        /// <summary>
-        /// Doubles each single quote so the value stays inside its '...' literal, e.g. a'b becomes
-        /// a''b. Null passes through, and String.Format writes null as an empty string.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

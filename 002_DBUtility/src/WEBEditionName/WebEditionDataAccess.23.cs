@@ -173,12 +173,6 @@ namespace DBUtility.WEBEditionName
 
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            // Doubling quotes keeps the value inside its SQL string literal; null passes through
-            // and concatenates as empty.
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static string SqlDateOrNull(string value)
         {

@@ -251,13 +251,5 @@ on a.LoginID=b.LoginID) where GroupID in ({2})
         }
         #endregion
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        /// <param name="value"></param>
-        /// <returns></returns>
-        private static string EscapeSqlValue(string value) {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -67,14 +67,6 @@ namespace DBUtility.WEBEditionName
             return singdtb(SqlHelper.ExecuteDatatable(DbHelperSQL.GetConnectionString(DBName), sqlStr.ToString()), "无服务器范围信息");
         }
 
-        /// <summary>
-        /// Doubles single quotes so the value stays inside its SQL string literal. Null comes back
-        /// as null.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
 
         private static string SqlInteger(string value)
         {

@@ -101,9 +101,5 @@ namespace DBUtility.WEBEditionName
             return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strSQL.ToString())), IntLookup.GetInt(93356));
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -122,9 +122,5 @@ namespace DBUtility.WEBEditionName
             return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), _sqlCompaniesRights)), Support.IntConstants.GetInt(93648));
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -166,9 +166,5 @@ namespace DBUtility.WEBEditionName
 			return DbExecutor.Execute(ConnectionFactory.Create(DBName), BuilderText.GetText(MySql));
 		}
 
-		private static string EscapeSqlLiteral(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 	}
 }

@@ -217,14 +217,5 @@ namespace DBUtility.WEBEditionName
             return Convert.ToInt32(SQLHelper.ExecuteNonQuery(DalSql.GetConnection(DBName), Sql)) > 0;
         }
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        /// <param name="value"></param>
-        /// <returns></returns>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -217,13 +217,6 @@ namespace DBUtility.WEBEditionName
 
         #endregion
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

@@ -142,12 +142,5 @@ namespace DBUtility.WEBEditionName
             return DBUtility.MSSQLHelper.ExecuteNonQuery(DBName.DESDecrypt(), sql) > 0 ? true : false;
         }
 
-        /// <summary>
-        /// Doubles single quotes for use inside a T-SQL string literal. Null is returned as null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

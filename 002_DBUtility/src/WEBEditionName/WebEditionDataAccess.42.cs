@@ -10,10 +10,6 @@ namespace DBUtility.WEBEditionName
 {
     partial class WebEditionDataAccess : BaseWEBEditionName
     {
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static string SqlNumber(string value)
         {

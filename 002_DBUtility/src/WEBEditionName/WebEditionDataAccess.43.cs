@@ -80,12 +80,6 @@ namespace DBUtility.WEBEditionName
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private static string QuoteIdentifier(string name)
-        {
-            // Inner double quotes are doubled so the name stays one identifier; a null name
-            // throws.
-            return "\"" + name.Trim().Replace("\"", "\"\"") + "\"";
-        }
 
         private static string CheckSortOrder(string sort)
         {

@@ -223,9 +223,5 @@ namespace DBUtility.WEBEditionName
             return MSSqlHelper.QueryForDataTable(DBName, sbList.ToString());
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

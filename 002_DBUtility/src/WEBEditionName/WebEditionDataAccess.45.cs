@@ -157,12 +157,6 @@ namespace DBUtility.WEBEditionName
             return SqlHelper.ExecSql(DBName, strSql.ToString());
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            // Doubling single quotes keeps the value inside its SQL string literal. A null value
-            // is returned as null.
-            return value == null ? null : value.Replace("'", "''");
-        }
         #endregion
     }
 }

@@ -7,10 +7,6 @@ namespace DBUtility.WEBEditionName
 {
     internal partial class WebEditionDataAccess : BaseWEBEditionName
     {
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         #region 根据线路ID得到客户
 

@@ -6,10 +6,6 @@ namespace DBUtility.WEBEditionName
 {
     partial class WebEditionDataAccess:BaseWEBEditionName
     {
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public override int DelNewSimpleCallPlanning(string billid, string customerid, string num,string DBName)
         {

@@ -327,13 +327,5 @@ namespace DBUtility.WEBEditionName
 			string query = InstanceHolder0523.JoinStrings(value);
 			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query)), IntConstants.GetInt(100112));
 		}
-		/// <summary>
-		/// Doubles every single quote so a value can sit inside a quoted SQL string literal, e.g.
-		/// O'Neil becomes O''Neil. A null input is returned as null, not as an empty string.
-		/// </summary>
-		private static string EscapeSqlLiteral(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 	}
 }

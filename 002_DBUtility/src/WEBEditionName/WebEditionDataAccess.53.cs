@@ -248,15 +248,6 @@ namespace DBUtility.WEBEditionName
         }
         #endregion
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        /// <param name="value">原值</param>
-        /// <returns>转义后的值</returns>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// 转义以','分隔的值列表中每一项的单引号

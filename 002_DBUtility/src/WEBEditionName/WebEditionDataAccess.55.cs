@@ -163,9 +163,5 @@ namespace DBUtility.WEBEditionName
             return dt;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

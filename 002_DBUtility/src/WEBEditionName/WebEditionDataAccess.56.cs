@@ -141,13 +141,5 @@ namespace DBUtility.WEBEditionName
             return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), sqlence);
         }
 
-        /// <summary>
-        /// Doubles each single quote so the value stays inside the quoted SQL literal it is placed
-        /// in. A null value yields null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -149,9 +149,5 @@ namespace DBUtility.WEBEditionName
             return SQLServerHelper.GetDataTable(DBHelper.GetConn(DBName), sb.ToString());
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

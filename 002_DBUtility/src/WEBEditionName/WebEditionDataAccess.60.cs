@@ -198,11 +198,5 @@ namespace DBUtility.WEBEditionName
         }
 	#endregion 返利规则设置
 
-        private static string EscapeSql(string value)
-        {
-            // Doubling single quotes keeps the value inside the quoted SQL literal it is placed
-            // in. Null is returned as null.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -230,11 +230,5 @@ namespace DBUtility.WEBEditionName
             return true;
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            // Doubling single quotes keeps the value inside its '...' SQL literal. Null is passed
-            // through as null.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -201,9 +201,5 @@ namespace DBUtility.WEBEditionName
 
         #endregion
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

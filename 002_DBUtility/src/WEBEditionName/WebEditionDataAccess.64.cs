@@ -150,9 +150,5 @@ billType};
 			return Convert.ToInt32(DbHelperSQL.GetSingle(DBName, s)) > 0;
 		}
 
-		private static string EscapeSql(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 	}
 }

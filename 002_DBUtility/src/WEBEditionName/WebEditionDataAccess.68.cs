@@ -213,9 +213,5 @@ namespace DBUtility.WEBEditionName
             return true;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -208,10 +208,6 @@ namespace DBUtility.WEBEditionName
             return true;
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static string SafeColumnName(string name)
         {

@@ -111,9 +111,5 @@ namespace DBUtility.WEBEditionName
             return flagCount > 0;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
     }
 }

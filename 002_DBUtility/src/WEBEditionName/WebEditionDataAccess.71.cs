@@ -24,7 +24,7 @@ namespace DBUtility.WEBEditionName
 
             // The business type is escaped once here. The same escaped value is reused in the
             // filter and in every inserted row.
-            string typeid = EscapeSqlValue(bTypeid);
+            string typeid = EscapeSqlValueMySql(bTypeid);
             string[] Paratemp = new string[5];
             Paratemp[0] = "and upimage.isdelete in (0,2)";
             Paratemp[1] = sql;
@@ -65,23 +65,23 @@ namespace DBUtility.WEBEditionName
 
                     string[] Paratemp1 = new string[21];
                     Paratemp1[0] = "('";
-                    Paratemp1[1] = EscapeSqlValue(row["DocuemntsNumber"].ToString());
+                    Paratemp1[1] = EscapeSqlValueMySql(row["DocuemntsNumber"].ToString());
                     Paratemp1[2] = "','";
-                    Paratemp1[3] = EscapeSqlValue(row["Usepage"].ToString());
+                    Paratemp1[3] = EscapeSqlValueMySql(row["Usepage"].ToString());
                     Paratemp1[4] = "','";
-                    Paratemp1[5] = EscapeSqlValue(row["BatchNum"].ToString());
+                    Paratemp1[5] = EscapeSqlValueMySql(row["BatchNum"].ToString());
                     Paratemp1[6] = "','";
-                    Paratemp1[7] = EscapeSqlValue(row["ImageClassID"].ToString());
+                    Paratemp1[7] = EscapeSqlValueMySql(row["ImageClassID"].ToString());
                     Paratemp1[8] = "','";
-                    Paratemp1[9] = EscapeSqlValue(row["billCode"].ToString());
+                    Paratemp1[9] = EscapeSqlValueMySql(row["billCode"].ToString());
                     Paratemp1[10] = "','";
-                    Paratemp1[11] = EscapeSqlValue(row["goodsName"].ToString());
+                    Paratemp1[11] = EscapeSqlValueMySql(row["goodsName"].ToString());
                     Paratemp1[12] = "','";
-                    Paratemp1[13] = EscapeSqlValue(row["goodscode"].ToString());
+                    Paratemp1[13] = EscapeSqlValueMySql(row["goodscode"].ToString());
                     Paratemp1[14] = "','";
-                    Paratemp1[15] = EscapeSqlValue(row["upDateTime"].ToString());
+                    Paratemp1[15] = EscapeSqlValueMySql(row["upDateTime"].ToString());
                     Paratemp1[16] = "','";
-                    Paratemp1[17] = EscapeSqlValue(row["ImagePath"].ToString());
+                    Paratemp1[17] = EscapeSqlValueMySql(row["ImagePath"].ToString());
                     Paratemp1[18] = "','";
                     Paratemp1[19] = typeid;
                     Paratemp1[20] = "');";
@@ -126,7 +126,7 @@ namespace DBUtility.WEBEditionName
                         upimage.ImagePath = dr["ImagePath"].ToString();
                         // One query is run per grouped row. The batch value is escaped because it
                         // is placed inside quotes.
-                        string detaSql = string.Concat("select * from tempUpmiageDeta where BatchNum='", EscapeSqlValue(dr["BatchNum"].ToString()), "'");
+                        string detaSql = string.Concat("select * from tempUpmiageDeta where BatchNum='", EscapeSqlValueMySql(dr["BatchNum"].ToString()), "'");
                         DataTable detaTable = DbHelperSQL.Query(DbHelperSQL.GetSqlConn(DbName), detaSql).Tables[0];
                         upimage.UpimageDetaList = new List<Belrator_UpimageDetaModel>();
                         if (detaTable != null && detaTable.Rows.Count > 0)
@@ -164,7 +164,7 @@ namespace DBUtility.WEBEditionName
         /// A null value is returned as null. Backslashes are doubled and single quotes are doubled,
         /// so a'b\c becomes a''b\\c.
         /// </summary>
-        private static string EscapeSqlValue(string value)
+        private static string EscapeSqlValueMySql(string value)
         {
             if (value == null)
             {

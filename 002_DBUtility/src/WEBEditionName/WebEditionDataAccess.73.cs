@@ -166,13 +166,5 @@ namespace DBUtility.WEBEditionName
             return _wlist;
         }
 
-        /// <summary>
-        /// Doubles single quotes for embedding in a T-SQL string literal; null becomes an empty
-        /// string.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
     }
 }

@@ -177,11 +177,5 @@ namespace DBUtility.WEBEditionName
             return addModelListHTML;
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            // Single quotes are doubled so the value can sit inside a quoted SQLite string
-            // literal, as in "O'Neil" becoming "O''Neil". A null input is returned as null.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -93,9 +93,5 @@ namespace DBUtility.WEBEditionName
             return Convert.ToInt32(DbHelperSQL.GetSingle(DbName, a)) > 0 ? true : false;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -127,10 +127,6 @@ namespace DBUtility.WEBEditionName
             }
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

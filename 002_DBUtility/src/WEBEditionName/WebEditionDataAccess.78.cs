@@ -227,24 +227,7 @@ namespace DBUtility.WEBEditionName
             return Query(GetSQLConnectionString(DBName), strSQL).Tables[0];
         }
 
-        /// <summary>
-        /// Doubling single quotes keeps a value inside its '...' literal; for example O'Neil
-        /// becomes O''Neil. Null is returned unchanged.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
 
-        /// <summary>
-        /// Wraps a database name in brackets and doubles any ] inside it, so it stays one
-        /// identifier. Null or empty comes back unchanged, which the DBName.Equals("") checks rely
-        /// on to pick the local table.
-        /// </summary>
-        private static string QuoteIdentifier(string name)
-        {
-            return string.IsNullOrEmpty(name) ? name : "[" + name.Replace("]", "]]") + "]";
-        }
         #endregion
     }
 }

@@ -176,14 +176,6 @@ namespace DBUtility.WEBEditionName
             return dt;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
-        private static string QuoteIdentifier(string name)
-        {
-            return name == null ? null : "[" + name.Replace("]", "]]") + "]";
-        }
     }
 }

@@ -190,9 +190,5 @@ namespace DBUtility.WEBEditionName
             return dt;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }
