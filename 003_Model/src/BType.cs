@@ -8,5 +8,11 @@ namespace Model
         public BType()
         {
         }
+
+        public enum BusinessType
+        {
+            All,
+            AllInAll
+        }
     }
 }

@@ -83,5 +83,16 @@ namespace Model
         public String OldBankName { get; set; }
         public String BankName { get; set; }
         #endregion
+
+        public string bookmark { get; set; }
+        public string btypeno { get; set; }
+        public string DBName { get; set; }
+        public string liaisonsid { get; set; }
+        public string lockname { get; set; }
+        public string RealName { get; set; }
+        public string tel { get; set; }
+        public string WAYBILL_NO { get; set; }
+        public string wherecondition { get; set; }
+        public string workid { get; set; }
     }
 }

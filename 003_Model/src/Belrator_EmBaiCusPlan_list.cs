@@ -108,5 +108,10 @@ namespace Model
             set { _isstop = value; }
             get { return _isstop; }
         }
+
+        public string BillNumberId { get; set; }
+        public string Cfyid { get; set; }
+        public string CusId { get; set; }
+        public string Ver { get; set; }
     }
 }

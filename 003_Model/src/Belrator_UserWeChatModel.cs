@@ -25,5 +25,28 @@ namespace Model
         public string Comment { get; set; }
         public string Cfilldt { get; set; }
         #endregion Model
+
+        public string ComputerId { get; set; }
+        public string DefaultPass { get; set; }
+        public string IntoProgram { get; set; }
+        public string IntoType { get; set; }
+        public string LoginUserId { get; set; }
+        public string MD_AppID { get; set; }
+        public string MD_AppKey { get; set; }
+        public string MD_CINumber { get; set; }
+        public string MD_Class { get; set; }
+        public string MD_CONumber { get; set; }
+        public string MD_Fac { get; set; }
+        public string MD_ML_1 { get; set; }
+        public string MD_ML_2 { get; set; }
+        public string MD_ML_3 { get; set; }
+        public string MD_ML_7 { get; set; }
+        public string MD_ML_8 { get; set; }
+        public string RemarkType { get; set; }
+        public string UserCode { get; set; }
+        public string UserId { get; set; }
+        public string WxKey { get; set; }
+        public string WxPassword { get; set; }
+        public string WxUserId { get; set; }
     }
 }

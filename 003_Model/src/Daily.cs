@@ -155,5 +155,16 @@ namespace Model
 		}
 		#endregion Model
 
+		public string BillId { get; set; }
+		public string CompId { get; set; }
+		public string ContactIDs { get; set; }
+		public string DailyDate { get; set; }
+		public string Destination { get; set; }
+		public string EId { get; set; }
+		public string Latitude { get; set; }
+		public string Longitude { get; set; }
+		public string Photo { get; set; }
+		public string Types { get; set; }
+		public string WorkStatus { get; set; }
 	}
 }

@@ -1,9 +1,7 @@
 namespace Model
 {
-    /// <summary>
-    /// Container for order-list, order-detail and receipt-confirmation requests.
-    /// </summary>
-    public class OrderClassModel
+    // Order-list, order-detail and receipt-confirmation requests.
+    namespace OrderClassModel
     {
         #region 获取订货单头列表
         public class ZENMEFENGetOrderOfBillList : PubInterModel
@@ -25,6 +23,12 @@ namespace Model
             public string SearchValue { get; set; }
             public string CountNub { get; set; }
             public string BillStatus { get; set; }
+
+            public string BillType { get; set; }
+            public string MaxNum { get; set; }
+            public string MinNum { get; set; }
+            public string Source { get; set; }
+            public string TargetId { get; set; }
         }
         #endregion
 
@@ -33,6 +37,8 @@ namespace Model
         {
             public string ZENMEFENUserID { get; set; }
             public string BillID { get; set; }
+
+            public string Name { get; set; }
         }
         #endregion
 
@@ -41,6 +47,9 @@ namespace Model
         {
             public string ZENMEFENUserID { get; set; }
             public string BillID { get; set; }
+
+            public string BillNo { get; set; }
+            public string MID { get; set; }
         }
         #endregion
 
@@ -56,6 +65,8 @@ namespace Model
             public string ZENMEFENUserID { get; set; }
             public string BillID { get; set; }
             public string Comment { get; set; }
+
+            public string Sql { get; set; }
         }
         #endregion
     }

@@ -61,6 +61,13 @@ namespace Model
             get { return _IsStop; }
         }
         #endregion Model
+
+        public string Key { get; set; }
+        public string RequestApiKey { get; set; }
+        public string VirtualName { get; set; }
+        public string Virtualname1 { get; set; }
+        public string Virtualname2 { get; set; }
+        public string XLH { get; set; }
     }
     //注册用户签到微站记录码表
     public class RegisterUserInfo
@@ -87,6 +94,10 @@ namespace Model
         /// 备注
         /// </summary>
         public string Comment { get; set; }
+
+        public string status { get; set; }
+        public string ygid { get; set; }
+        public string yhsubbranchid { get; set; }
     }
     //注冊返回涚类
     public class ReTurnReger
@@ -96,6 +107,11 @@ namespace Model
         public string ReCode { get; set; }
         public string ReMessage { get; set; }
         public string ReValue { get; set; }
+
+        public string code { get; set; }
+        public string Enkey { get; set; }
+        public string message { get; set; }
+        public string Ra { get; set; }
     }
     /// <summary>
     /// Request envelope for every service call; Method selects the handler and ReqData carries the
@@ -121,6 +137,11 @@ namespace Model
         /// 发送的数据
         /// </summary>
         public object ReqData { get; set; }
+
+        public string CreateTime { get; set; }
+        public ServerRegDecode Devfiller { get; set; }
+        public string Remark { get; set; }
+        public string Theenkey { get; set; }
     }
     //注册码解密
     public class ServerRegDecode
@@ -135,15 +156,13 @@ namespace Model
         /// 注册码
         /// </summary>
         public string ActivationCode { get; set; }
+
+        public string Enkeystr { get; set; }
+        public string Servname { get; set; }
     }
-    /// <summary>
-    /// Groups the paged lookup query shapes as nested types; each nested class is used on its own
-    /// and this outer type holds no state.
-    /// </summary>
-    public class Belrator_Select_Model
+    // The paged lookup query shapes; each class is used on its own.
+    namespace Belrator_Select_Model
     {
-        public Belrator_Select_Model()
-        { }
         /// <summary>
         /// Query for customer and supplier lookups, filtered by Type, a search text and a parent
         /// ID.
@@ -168,6 +187,47 @@ namespace Model
             /// asked for.
             /// </summary>
             public int PageSize { get; set; } = 10;
+
+            public string BalanceEnd { get; set; }
+            public string BalanceStart { get; set; }
+            public string BaseNo { get; set; }
+            public string BPID { get; set; }
+            public string BrandNumber { get; set; }
+            public int checkDate { get; set; }
+            public string CreateTimeEnd { get; set; }
+            public string CreateTimeStart { get; set; }
+            public string CustomerType { get; set; }
+            public string DalamId { get; set; }
+            public string DEPID { get; set; }
+            public string fBaddress { get; set; }
+            public int Flag { get; set; }
+            public string FRegisterTimeEnd { get; set; }
+            public string FRegisterTimeStart { get; set; }
+            public string FullName { get; set; }
+            public string InvoiceEnd { get; set; }
+            public string InvoiceStart { get; set; }
+            public string InvoiceType { get; set; }
+            public int Limit { get; set; }
+            public string OrderCulomu { get; set; }
+            public string OrderType { get; set; }
+            public string page { get; set; }
+            public string Remark10 { get; set; }
+            public string Remark11 { get; set; }
+            public string Remark12 { get; set; }
+            public string Remark4 { get; set; }
+            public string Remark5 { get; set; }
+            public string Remark6 { get; set; }
+            public string Remark7 { get; set; }
+            public string Remark8 { get; set; }
+            public string Remark9 { get; set; }
+            public string sBFullName { get; set; }
+            public string SearchName { get; set; }
+            public string StatusNum { get; set; }
+            public string Title { get; set; }
+            public string Unit { get; set; }
+            public string VIP { get; set; }
+            public string VIPTimeEnd { get; set; }
+            public string VIPTimeStart { get; set; }
         }
         /// <summary>
         /// Query for staff lookups, with the same filter and paging defaults as the other lookups.
@@ -179,6 +239,23 @@ namespace Model
             public string ParID { get; set; }
             public int Page { get; set; } = 1;
             public int PageSize { get; set; } = 10;
+
+            public string BaseNo { get; set; }
+            public string BPID { get; set; }
+            public string DalamId { get; set; }
+            public string DEPID { get; set; }
+            public string FullName { get; set; }
+            public int ISAppPage { get; set; }
+            public string IsDelete { get; set; }
+            public int Limit { get; set; }
+            public string OrderCulomu { get; set; }
+            public string OrderType { get; set; }
+            public string page { get; set; }
+            public int PageIndex { get; set; }
+            public string sBFullName { get; set; }
+            public string SearchName { get; set; }
+            public string Unit { get; set; }
+            public string UserID { get; set; }
         }
         /// <summary>
         /// Query for stock lookups, with the same filter and paging defaults as the other lookups.
@@ -190,6 +267,44 @@ namespace Model
             public string ParID { get; set; }
             public int Page { get; set; } = 1;
             public int PageSize { get; set; } = 10;
+
+            public string BalanceEnd { get; set; }
+            public string BalanceStart { get; set; }
+            public string BPID { get; set; }
+            public string BrandNumber { get; set; }
+            public string CheckUseCompanyCode { get; set; }
+            public string CheckUseDirectory { get; set; }
+            public string CompanyShopCode { get; set; }
+            public string CreateTimeEnd { get; set; }
+            public string CreateTimeStart { get; set; }
+            public string DalamId { get; set; }
+            public string fBaddress { get; set; }
+            public string Flag { get; set; }
+            public string FRegisterTimeEnd { get; set; }
+            public string FRegisterTimeStart { get; set; }
+            public string InvoiceEnd { get; set; }
+            public string InvoiceStart { get; set; }
+            public string InvoiceType { get; set; }
+            public int Limit { get; set; }
+            public string OrderCulomu { get; set; }
+            public string OrderType { get; set; }
+            public int PageIndex { get; set; }
+            public string Remark10 { get; set; }
+            public string Remark11 { get; set; }
+            public string Remark12 { get; set; }
+            public string Remark4 { get; set; }
+            public string Remark5 { get; set; }
+            public string Remark6 { get; set; }
+            public string Remark7 { get; set; }
+            public string Remark8 { get; set; }
+            public string Remark9 { get; set; }
+            public string sBFullName { get; set; }
+            public string SearchName { get; set; }
+            public string StatusNum { get; set; }
+            public string Title { get; set; }
+            public string VIP { get; set; }
+            public string VIPTimeEnd { get; set; }
+            public string VIPTimeStart { get; set; }
         }
 
         /// <summary>
@@ -206,6 +321,8 @@ namespace Model
             /// assigning still gets a usable value.
             /// </summary>
             public string UserID { get; set; } = "";
+
+            public string LodeName { get; set; }
         }
     }
     /// <summary>
@@ -455,6 +572,57 @@ namespace Model
             // show through this property.
             set { _lupimage = value; }
         }
+
+        public List<Belrator_UpimageDetaModel> alist { get; set; }
+        public string applydate { get; set; }
+        public string areaname { get; set; }
+        public string areascopeid { get; set; }
+        public string BatchNum { get; set; }
+        public List<Belrator_UpimageDetaModel> Belrator_UpimageDetaModel { get; set; }
+        public string ColorID { get; set; }
+        public List<Belrator_UpimageDetaModel> datas { get; set; }
+        public List<Belrator_UpimageDetaModel> detail { get; set; }
+        public List<Belrator_UpimageDetaModel> detalist { get; set; }
+        public string dm { get; set; }
+        public string dminew { get; set; }
+        public string dmName { get; set; }
+        public string dmnew { get; set; }
+        public string extension { get; set; }
+        public string FactoryID { get; set; }
+        public string FileName { get; set; }
+        public string id { get; set; }
+        public string image1 { get; set; }
+        public string image2 { get; set; }
+        public string ImageID { get; set; }
+        public string ImagePath { get; set; }
+        public string Images { get; set; }
+        public string ImageTitle { get; set; }
+        public string ImageUrl { get; set; }
+        public List<ImglistItem> imglist { get; set; }
+        public string imgtype { get; set; }
+        public string ImgUrl { get; set; }
+        public string NextImages { get; set; }
+        public List<Belrator_UpimageDetaModel> Notedetails { get; set; }
+        public string ownerdept { get; set; }
+        public List<Belrator_UpimageDetaModel> pageList { get; set; }
+        public string Pic { get; set; }
+        public string Remark { get; set; }
+        public List<Belrator_UpimageDetaModel> subCus { get; set; }
+        public string tag { get; set; }
+        public string title { get; set; }
+        public List<Belrator_UpimageDetaModel> UpimageDetaList { get; set; }
+        public string UpImages { get; set; }
+        public List<Belrator_UpimageDetaModel> Upimages { get; set; }
+        public string user { get; set; }
+
+        public class ImglistItem
+        {
+            public string applydate { get; set; }
+            public string filepath { get; set; }
+            public string filepathl { get; set; }
+            public string id { get; set; }
+            public string remark { get; set; }
+        }
     }
     /// <summary>
 	/// 图片列表
@@ -507,5 +675,57 @@ namespace Model
         /// 页面类型
         /// </summary>
         public string pageType { get; set; }
+
+        public string account { get; set; }
+        public string accountdate { get; set; }
+        public string amount { get; set; }
+        public string billCode { get; set; }
+        public string bTypeid { get; set; }
+        public string btypeid { get; set; }
+        public string checkresult { get; set; }
+        public string classie { get; set; }
+        public string Code { get; set; }
+        public string criion { get; set; }
+        public string cusname { get; set; }
+        public string detaareascopeid { get; set; }
+        public string DetailDate { get; set; }
+        public string detatime { get; set; }
+        public string dm { get; set; }
+        public string dminew { get; set; }
+        public string dmName { get; set; }
+        public string dmnew { get; set; }
+        public string DocuemntsNumber { get; set; }
+        public string Empid { get; set; }
+        public string FactoryID { get; set; }
+        public string goodscode { get; set; }
+        public string goodsName { get; set; }
+        public string grossmargin { get; set; }
+        public string grossprofitrate { get; set; }
+        public string image10 { get; set; }
+        public string image20 { get; set; }
+        public string image40 { get; set; }
+        public string image80 { get; set; }
+        public string image90 { get; set; }
+        public string InsertTime { get; set; }
+        public string memo { get; set; }
+        public string moduleid { get; set; }
+        public string name { get; set; }
+        public string num { get; set; }
+        public string PageGlobalID { get; set; }
+        public string pageID { get; set; }
+        public string pagetype { get; set; }
+        public string PageType { get; set; }
+        public string PricePrintFileID { get; set; }
+        public string PricePrintFileType { get; set; }
+        public string principal { get; set; }
+        public string PublicationDate { get; set; }
+        public string Remark { get; set; }
+        public string Serialnumber { get; set; }
+        public string sitereform { get; set; }
+        public string TableId { get; set; }
+        public string Type { get; set; }
+        public string type { get; set; }
+        public string UID { get; set; }
+        public string upDateTime { get; set; }
     }
 }

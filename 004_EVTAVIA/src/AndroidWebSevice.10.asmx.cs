@@ -8,6 +8,7 @@ using BLL;
 
 using Model;
 using JsonClass = Model.JsonClass;
+using JsonClass = Model.JsonClass;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -180,7 +181,7 @@ namespace EVTAVIA
             }
 
             TestVersion TV = new TestVersion();
-            return ValidateParameters.ResultResponseOfOMS("false", "", "", TV.GetTestVersion(MakingUpTokenVerification.Decrypt(js.versionStr)));
+            return ValidateParameters.ResultResponseOfOMS("false", "", "", TV.GetList(MakingUpTokenVerification.Decrypt(js.versionStr)));
         }
 
         /// <summary>

@@ -4,10 +4,10 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using static Model.UserMgtClassModel;
+using Model.UserMgtClassModel;
 using DBUtility;
-using static Model.OrderClassModel;
-using static Model.RalmevelZenmefenModel;
+using Model.OrderClassModel;
+using Model.RalmevelZenmefenModel;
 //
 namespace DBUtility.PhoneInterface
 {

@@ -1,5 +1,5 @@
 using Model;
-using static Model.ShoppingClassModel;
+using Model.ShoppingClassModel;
 using System;
 using System.Collections.Generic;
 using System.Data;

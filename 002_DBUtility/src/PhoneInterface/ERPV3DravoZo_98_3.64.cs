@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using static Model.ShoppingClassModel;
+using Model.ShoppingClassModel;
 using Support;
 
 namespace DBUtility.PhoneInterface {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using Model;
-using static Model.GetAPARStrModel;
+using Model.GetAPARStrModel;
 using Support;
 
 

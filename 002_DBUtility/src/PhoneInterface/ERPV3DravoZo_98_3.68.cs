@@ -3,7 +3,7 @@ using Model;
 using Model.AppModel;
 using Model.ConditionModel;
 using Model.ReturnModel;
-using static Model.ShoppingClassModel;
+using Model.ShoppingClassModel;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Management;

@@ -10,7 +10,7 @@ using Model.ERPV3;
 using Model.JsonClass;
 using Model.POSClass;
 using Model.VIPClass;
-using static Model.ShoppingClassModel;
+using Model.ShoppingClassModel;
 using Support;
 namespace DBUtility.PhoneInterface
 {

@@ -1,5 +1,5 @@
 using System.Data.SqlClient;
-using static Model.ShoppingClassModel;
+using Model.ShoppingClassModel;
 using Model;
 using DBUtility.PhoneInterface;
 

@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
 using Model;
+using JsonClass = Model.JsonClass;
 using Support;
 
 namespace DBUtility.PhoneInterface

@@ -4,7 +4,7 @@ using System.Text;
 using Model;
 using ClassLibraryMD;
 using System.Data;
-using static Model.ShoppingClassModel;
+using Model.ShoppingClassModel;
 using Newtonsoft.Json.Linq;
 using Support;
 

@@ -6,7 +6,6 @@ using Model;
 using System.Text;
 using System.Web;
 using Newtonsoft.Json;
-using DBHelper;
 using Model.JsonClass;
 using static System.String;
 using System.Data.SqlClient;

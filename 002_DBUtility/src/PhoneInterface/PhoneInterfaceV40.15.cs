@@ -18,12 +18,12 @@ using RALMEVEL.HashObject;
 using Model.Entity.CommodityDistribution;
 using Model.UserManagement;
 using System.Text.RegularExpressions;
-using static Model.UserMgtClassModel;
+using Model.UserMgtClassModel;
 using Model.Task;
 using Model.WordDocumentObject;
-using static Model.ShoppingClassModel;
+using Model.ShoppingClassModel;
 using DBUtility.PhoneInterface;
-using static Model.GetAPARStrModel;
+using Model.GetAPARStrModel;
 
 namespace DBUtility.PhoneInterface
 {

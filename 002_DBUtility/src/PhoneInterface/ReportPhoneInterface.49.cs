@@ -1,9 +1,9 @@
 using Model;
 using Model.CommSearchModel;
 using Model.JsonClass;
-using static Model.ShoppingClassModel;
+using Model.ShoppingClassModel;
 using Model.Table;
-using static Model.UserMgtClassModel;
+using Model.UserMgtClassModel;
 using System;
 using System.Data;
 using System.Data.SqlClient;

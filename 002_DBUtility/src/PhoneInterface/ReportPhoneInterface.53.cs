@@ -1,5 +1,5 @@
 using Model;
-using static Model.GetAPARStrModel;
+using Model.GetAPARStrModel;
 using Support;
 using System.Collections.Generic;
 using System.Data;

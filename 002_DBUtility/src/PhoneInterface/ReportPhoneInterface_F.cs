@@ -1,4 +1,4 @@
-using static Model.ShoppingClassModel;
+using Model.ShoppingClassModel;
 using Support;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using static Model.Web_Query;
+using Model.Web_Query;
 using System.Data;
 
 namespace DBUtility.WEBEditionName

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
-using static Model.Web_Query;
+using Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {

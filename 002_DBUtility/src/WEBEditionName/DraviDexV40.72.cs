@@ -8,7 +8,7 @@ using System.Data.SQLite;
 using System.Data.SqlClient;
 using Model.Web_MD_OPEN;
 using Newtonsoft.Json;
-using static Model.Web_Query;
+using Model.Web_Query;
 using System.Management;
 using Newtonsoft.Json.Linq;
 using Model.WFM;

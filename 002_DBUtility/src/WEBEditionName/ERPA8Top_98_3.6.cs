@@ -1,6 +1,6 @@
 using System.Data;
 using DBUtility.WEBEditionName.Lookups;
-using static Model.Web_Query;
+using Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {

@@ -1,5 +1,5 @@
 using Model;
-using static Model.Web_Query;
+using Model.Web_Query;
 using Support;
 using System;
 using System.Collections.Generic;

@@ -11,7 +11,7 @@ using Model.Interface;
 using Model.Print.PrintEntiry;
 using Model.ResponseModel;
 using Model.Report.Output;
-using static Model.Web_Query;
+using Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using static Model.Web_Query;
+using Model.Web_Query;
 using Model.BaseSetting;
 using Model.Web_Bill;
 using Model;

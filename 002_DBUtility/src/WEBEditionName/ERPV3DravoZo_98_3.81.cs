@@ -1,6 +1,6 @@
 using System.Data;
 using System.Linq;
-using static Model.Web_Query;
+using Model.Web_Query;
 using Support;
 
 namespace DBUtility.WEBEditionName

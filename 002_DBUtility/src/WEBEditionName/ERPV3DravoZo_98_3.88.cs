@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using Model;
 using Model.ReportFormsOther;
-using static Model.Belrator_Select_Model;
+using Model.Belrator_Select_Model;
 using Model.ReportFormsSource;
 using Model.Additional;
 using Newtonsoft.Json;

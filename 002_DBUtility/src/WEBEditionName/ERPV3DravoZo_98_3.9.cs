@@ -2,7 +2,7 @@ using System.Data;
 using System.Linq;
 using DBUtility;
 using Model;
-using static Model.Web_Query;
+using Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {

@@ -1,6 +1,6 @@
 using DBUtility;
 using Model;
-using static Model.Web_Query;
+using Model.Web_Query;
 using System;
 using System.Data;
 using System.Text;

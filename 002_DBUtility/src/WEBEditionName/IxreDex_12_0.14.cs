@@ -8,7 +8,7 @@ using ClassLibraryMD;
 using Model.Web_Result;
 using Model;
 using Newtonsoft.Json;
-using static Model.Web_Query;
+using Model.Web_Query;
 using Model.Web_Result.I_Project.B_DB;
 using Model.Web_Query.I_Query_DB;
 using System.Text;

@@ -4,7 +4,7 @@ using System.Text;
 using Model.ATMDispatchBill;
 using Model;
 using System.Data;
-using static Model.Web_Query;
+using Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {

@@ -8,7 +8,7 @@ using Model;
 using Model.View;
 using Model.Sys;
 using Newtonsoft.Json;
-using static Model.Web_Query;
+using Model.Web_Query;
 using System.Data.SQLite;
 
 namespace DBUtility.WEBEditionName

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Model.System;
-using static Model.Web_Query;
+using Model.Web_Query;
 using DBUtility;
 using System.Data.SQLite;
 using Newtonsoft.Json;

@@ -1,6 +1,6 @@
 using Model;
 using Model.IXVOVIO;
-using static Model.Web_Query;
+using Model.Web_Query;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Data.SQLite;
 using System.Data.SqlClient;
-using static Model.Web_Query;
+using Model.Web_Query;
 using DBUtility;
 
 namespace DBUtility.WEBEditionName

@@ -1,5 +1,5 @@
 using Model;
-using static Model.Web_Query;
+using Model.Web_Query;
 using System;
 using System.Collections.Generic;
 using System.Data;

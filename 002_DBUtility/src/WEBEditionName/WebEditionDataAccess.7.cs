@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using static Model.Web_Query;
+using Model.Web_Query;
 namespace DBUtility.WEBEditionName
 {
     internal partial class WebEditionDataAccess : BaseWEBEditionName

@@ -1,0 +1,8 @@
+namespace Model.JsonClass
+{
+    public class GetAttendanceAuditTypeSetModel
+    {
+        public string DBCon { get; set; }
+        public string FlagName { get; set; }
+    }
+}

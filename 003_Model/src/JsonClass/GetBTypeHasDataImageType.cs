@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetBTypeHasDataImageType
+    {
+        public string DbName { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace Model.JsonClass
+{
+    public class GetBTypeLendPTypeReportObject
+    {
+        public string Account { get; set; }
+        public string BeginTime { get; set; }
+        public string BillType { get; set; }
+        public int BTypeID { get; set; }
+        public string DateUnit { get; set; }
+        public string DBName { get; set; }
+        public string EndTime { get; set; }
+        public int FCID { get; set; }
+        public int IsWithDraw { get; set; }
+        public string PageIndex { get; set; }
+        public int PTypeID { get; set; }
+        public string RecordCount { get; set; }
+        public string StaffClass { get; set; }
+        public string StaffClassEx { get; set; }
+        public int WHID { get; set; }
+    }
+}

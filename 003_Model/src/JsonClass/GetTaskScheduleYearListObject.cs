@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetTaskScheduleYearListObject
+    {
+        public string ProCode { get; set; }
+    }
+}

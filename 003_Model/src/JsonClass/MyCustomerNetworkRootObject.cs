@@ -1,0 +1,20 @@
+namespace Model.JsonClass
+{
+    public class MyCustomerNetworkRootObject
+    {
+        public string AddressC { get; set; }
+        public string Businessmodel { get; set; }
+        public string EndTime { get; set; }
+        public string ID { get; set; }
+        public string ImportantInformation { get; set; }
+        public string KeyWord { get; set; }
+        public string Kxmodel { get; set; }
+        public string MY { get; set; }
+        public string Remark { get; set; }
+        public string StartTime { get; set; }
+        public string TheDam { get; set; }
+        public string ThoughtChange { get; set; }
+        public string UserName { get; set; }
+        public string Xsidentity { get; set; }
+    }
+}

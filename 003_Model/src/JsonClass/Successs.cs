@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class Successs
+    {
+        public string Error { get; set; }
+    }
+}
