@@ -96,6 +96,11 @@ namespace DBUtility
         {
             get { return ""; }
         }
+
+        public string this[int index]
+        {
+            get { return ""; }
+        }
     }
 
     /// <summary>

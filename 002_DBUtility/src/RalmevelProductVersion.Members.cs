@@ -18,12 +18,12 @@ namespace DBUtility
             return Convert.ToString(gethard);
         }
 
-        internal static string ConvertString(object p0)
+        internal static string ConvertString(string p0)
         {
             return Convert.ToString(p0);
         }
 
-        internal static bool EQDKow(object p0, Model.Belrator_Register jso, string virtualname, string dbName)
+        internal static bool EQDKow(string p0, Model.Belrator_Register jso, string virtualname, string dbName)
         {
             return false;
         }
@@ -38,17 +38,17 @@ namespace DBUtility
             return default(DBUtility.RalmevelProductVersion);
         }
 
-        public string GetProductVersion(object pCHardWareInfo, object p0)
+        public string GetProductVersion(object pCHardWareInfo, string p0)
         {
             return "";
         }
 
-        internal static object RedSerServiceName(object p0)
+        internal static object RedSerServiceName(string p0)
         {
             return default(object);
         }
 
-        internal static System.Xml.XmlDocument WebHttpClient(string s, object p0, Dictionary<string, object> dictionary)
+        internal static System.Xml.XmlDocument WebHttpClient(string s, string p0, Dictionary<string, object> dictionary)
         {
             return default(System.Xml.XmlDocument);
         }

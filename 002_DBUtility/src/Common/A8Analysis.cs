@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class A8Analysis
     {
-        public static string BuilderSqlByDBName(string dBName)
+        public static DBUtility.DbHelperSQL BuilderSqlByDBName(string dBName)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+            return default(DBUtility.DbHelperSQL);
         }
 
         public static DataTable GetDataTable(string p0)
@@ -26,7 +26,7 @@ namespace DBUtility
             return false;
         }
 
-        public static object backA8Data(object p0)
+        public static object backA8Data(DataSet p0)
         {
             return default(object);
         }
@@ -41,7 +41,7 @@ namespace DBUtility
             return dt;
         }
 
-        public static string backJsonGet(object dataID)
+        public static string backJsonGet(string dataID)
         {
             return "";
         }

@@ -11,13 +11,14 @@ namespace DBUtility
 {
     internal static class AHS
     {
-        public static object ADD(string p0, string p1, string p2, object result)
+        public static ArrowExpressionClause ADD(string p0, string p1, string p2, RALMEVEL.HashObject.HashObject result)
         {
-            return default(object);
+            return default(ArrowExpressionClause);
         }
 
-        public static void SET(object result, string p0, object p1)
+        public static ArrowExpressionClause SET(RALMEVEL.HashObject.HashObject result, string p0, object p1)
         {
+            return default(ArrowExpressionClause);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace DBUtility
         {
         }
 
-        public void UploadImg(object organizeId, string dBImgUrl, byte[] tempFileByteArry, string thumbnailImgName, int p0)
+        public void UploadImg(string organizeId, string dBImgUrl, byte[] tempFileByteArry, string thumbnailImgName, int p0)
         {
         }
     }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class AloneBillposting
     {
-        public static DataTable AloneBillpostingDMSTemp(object p0, string p1, string vchcode, string billIndexType, DataTable dt)
+        public static DataTable AloneBillpostingDMSTemp(string p0, string p1, string vchcode, string billIndexType, DataTable dt)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), billIndexType).Tables[0];
+            return DbHelperSQL.Query(p0, billIndexType).Tables[0];
         }
     }
 }

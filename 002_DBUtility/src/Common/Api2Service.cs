@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class Api2Service
     {
-        public static DataTable Top98_SaleBillServer(object p0, string sql, DataTable dt)
+        public static DataTable Top98_SaleBillServer(DBUtility.DbHelperSQL p0, string sql, DataTable dt)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return dt;
         }
     }
 }

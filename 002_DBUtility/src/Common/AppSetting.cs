@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class AppSetting
     {
-        public static string GetErpConnStr(object phoneUserGUID)
+        public static string GetErpConnStr(string phoneUserGUID)
         {
             return DbHelperSQL.GetConnectionString(Convert.ToString(phoneUserGUID));
         }

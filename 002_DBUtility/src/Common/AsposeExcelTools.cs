@@ -11,22 +11,22 @@ namespace DBUtility
 {
     internal static class AsposeExcelTools
     {
-        public static int SoftCodeIsNeedRecaudate(object _softCode)
+        public static int SoftCodeIsNeedRecaudate(string _softCode)
         {
             return 0;
         }
 
-        public static int SoftCodeIsNeedRecaudate_location_over_stockdays(object _softCode)
+        public static int SoftCodeIsNeedRecaudate_location_over_stockdays(string _softCode)
         {
             return 0;
         }
 
-        public static int SoftCodeIsNeedRestrainIssue(object _softCode)
+        public static int SoftCodeIsNeedRestrainIssue(string _softCode)
         {
             return 0;
         }
 
-        public static void StringIsNullOrEmpty(object p0, string p1)
+        public static void StringIsNullOrEmpty(string p0, string p1)
         {
         }
     }

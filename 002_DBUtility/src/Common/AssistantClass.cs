@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class AssistantClass
     {
-        public static string FormatSQLAddOne(object fnumber)
+        public static string FormatSQLAddOne(string fnumber)
         {
-            return "";
+            return string.Format(fnumber);
         }
     }
 }

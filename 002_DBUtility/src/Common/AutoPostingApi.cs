@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class AutoPostingApi
     {
-        public static DataTable PostingBill(object p0, object p1, string p2, string billIndexType, DataTable dtresult)
+        public static DataTable PostingBill(string p0, string p1, string p2, string billIndexType, DataTable dtresult)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), Convert.ToString(p1)).Tables[0];
+            return DbHelperSQL.Query(p0, p1).Tables[0];
         }
     }
 }

@@ -16,9 +16,9 @@ namespace DBUtility
             return "";
         }
 
-        public static object 获取连接字符串(string dbName)
+        public static string 获取连接字符串(string dbName)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class BTypeSql
     {
-        public static DataTable Query(object myDB, string sql, DataTable list, Dictionary<string, object> parms)
+        public static DataTable Query(DBUtility.DbHelperSQL myDB, string sql, DataTable list, Dictionary<string, object> parms)
         {
-            return DbHelperSQL.Query(Convert.ToString(myDB), sql).Tables[0];
+            return list;
         }
     }
 }

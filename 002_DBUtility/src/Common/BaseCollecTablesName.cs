@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static class DayReport
         {
-            public static string GetCode4CollecID(object account)
+            public static string GetCode4CollecID(string account)
             {
                 return "";
             }
@@ -21,7 +21,7 @@ namespace DBUtility
 
         public static class StockBillFlow
         {
-            public static object GetSaveCode(object account)
+            public static object GetSaveCode(string account)
             {
                 return default(object);
             }
@@ -29,7 +29,7 @@ namespace DBUtility
 
         public static class WxCgBillFlow
         {
-            public static object GetSaveCode(object account)
+            public static object GetSaveCode(string account)
             {
                 return default(object);
             }
@@ -37,7 +37,7 @@ namespace DBUtility
 
         public static class WxZysbUnChkBill
         {
-            public static object GetSaveCode(object account)
+            public static object GetSaveCode(string account)
             {
                 return default(object);
             }

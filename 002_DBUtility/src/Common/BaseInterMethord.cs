@@ -11,11 +11,11 @@ namespace DBUtility
 {
     internal static class BaseInterMethord
     {
-        public static void ChangeDataSourceStoreNumber(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object p1, object storenum)
+        public static void ChangeDataSourceStoreNumber(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object p1, string storenum)
         {
         }
 
-        public static bool IsOutLineArea(object storenum, object p0)
+        public static bool IsOutLineArea(string storenum, string p0)
         {
             return false;
         }

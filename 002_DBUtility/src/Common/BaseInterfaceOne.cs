@@ -11,32 +11,32 @@ namespace DBUtility
 {
     internal static class BaseInterfaceOne
     {
-        public static string GetPersonName(object userID, object dataBaseName)
+        public static string GetPersonName(string userID, string dataBaseName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dataBaseName), Convert.ToString(userID)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dataBaseName, userID));
         }
 
-        public static string GetProductLineWhere(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object dataBaseName, object productLine)
+        public static string GetProductLineWhere(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dataBaseName, string productLine)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dataBaseName), Convert.ToString(productLine)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dataBaseName, productLine));
         }
 
-        public static string GetProductWhere(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string eNum, object p1, object p2, object productLine)
+        public static string GetProductWhere(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string eNum, string p1, string p2, string productLine)
         {
             return "";
         }
 
-        public static object GetSetting(object dataBaseName, object p0)
+        public static string GetSetting(string dataBaseName, string p0)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(dataBaseName), Convert.ToString(p0));
+            return Convert.ToString(DbHelperSQL.GetSingle(dataBaseName, p0));
         }
 
-        public static DataTable InterfaceOneIsNoApproved(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object model)
+        public static DataTable InterfaceOneIsNoApproved(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, Model.JsonClass.GetApprovedRootObject model)
         {
             return new DataTable();
         }
 
-        public static void LoadProductLine(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object dataBaseName, object productLine)
+        public static void LoadProductLine(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dataBaseName, string productLine)
         {
         }
     }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class BaseReportService
     {
-        public static string GetBaseQuery(object p0, string p1, int p2)
+        public static string GetBaseQuery(DBUtility.DbHelperSQL p0, string p1, int p2)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), p1));
+            return "";
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class BillBodyConstraintDefaults
     {
-        public static object GetStringCustom111(object billBodyConstraintDefaults)
+        public static object GetStringCustom111(string billBodyConstraintDefaults)
         {
             return default(object);
         }

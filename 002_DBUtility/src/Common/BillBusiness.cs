@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class BillBusiness
     {
-        public static object GetLong(object billBusiness)
+        public static object GetLong(string billBusiness)
         {
             return default(object);
         }

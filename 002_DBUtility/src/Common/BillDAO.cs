@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class BillDAO
     {
-        public static DataTable query(object sqlHelper, string p0, string p1, string p2, Type p3, object eventID, Dictionary<string, object> parameters)
+        public static DataTable query(object sqlHelper, string p0, string p1, string p2, Type p3, string eventID, Dictionary<string, object> parameters)
         {
             return new DataTable();
         }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class BillParamsForInDetail
     {
-        public static string GetString(object billParamsForInDetail)
+        public static string GetString(string billParamsForInDetail)
         {
             return Convert.ToString(billParamsForInDetail);
         }

@@ -11,12 +11,12 @@ namespace DBUtility
 {
     internal static class BtypeIdSource
     {
-        public static string GetBtypeId(object editBtype)
+        public static string GetBtypeId(Model.JsonClass.SubmitAddOrEditBtype editBtype)
         {
             return "";
         }
 
-        public static string GetValue(object editBtype)
+        public static string GetValue(Model.JsonClass.SubmitAddOrEditBtype editBtype)
         {
             return "";
         }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class CDBUtility
     {
-        public static DataTable SQLServerPage(object dbh, string mainSql, int pageIndex, int pageSize, bool isPage)
+        public static ArrowExpressionClause SQLServerPage(DBUtility.DbHelperSQL dbHelper, string sql, int pageIndex, int pageSize, bool isPage)
         {
-            return DbHelperSQL.Query(Convert.ToString(dbh), mainSql).Tables[0];
+            return default(ArrowExpressionClause);
         }
     }
 }

@@ -11,12 +11,12 @@ namespace DBUtility
 {
     internal static class CM_Posting
     {
-        public static DataTable CM_PostingMobile(object p0, string p1, string cmode, object numberBills, object vchType, DataTable dt)
+        public static DataTable CM_PostingMobile(string p0, string p1, string cmode, string numberBills, string vchType, DataTable dt)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), Convert.ToString(vchType)).Tables[0];
+            return DbHelperSQL.Query(p0, vchType).Tables[0];
         }
 
-        public static string CM_PostingMobile_Check(object p0, string p1, string cmode, object numberBills, object vchType)
+        public static string CM_PostingMobile_Check(string p0, string p1, string cmode, string numberBills, string vchType)
         {
             return "";
         }

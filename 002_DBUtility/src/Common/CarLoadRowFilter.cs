@@ -12,7 +12,7 @@ namespace DBUtility
     internal class CarLoadRowFilter
     {
         public string Matches { get; set; }
-        public DataRow Row { get; set; }
+        public SqlTextTable Row { get; set; }
 
         public CarLoadRowFilter()
         {

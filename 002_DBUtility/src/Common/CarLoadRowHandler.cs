@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal class CarLoadRowHandler
     {
-        public DataRow Row { get; set; }
+        public SqlTextTable Row { get; set; }
         public string cze { get; set; }
 
         public CarLoadRowHandler()

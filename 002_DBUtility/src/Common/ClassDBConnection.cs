@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class ClassDBConnection
     {
-        public static object ExecuteDataSet(object classConn, CommandType p0, object sqlStc, object p1, bool p2)
+        public static object ExecuteDataSet(string classConn, CommandType p0, object sqlStc, object p1, bool p2)
         {
             return default(object);
         }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class ClassUser
     {
-        public static string GetAreaCaptionMainStc(object userID)
+        public static string GetAreaCaptionMainStc(string userID)
         {
             return "";
         }
@@ -21,7 +21,7 @@ namespace DBUtility
             return default(object);
         }
 
-        public static object GetOrderMainStc(object userID)
+        public static object GetOrderMainStc(string userID)
         {
             return default(object);
         }

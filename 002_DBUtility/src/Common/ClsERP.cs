@@ -11,17 +11,17 @@ namespace DBUtility
 {
     internal static class ClsERP
     {
-        public static string SaveDeleteTabSql(string p0, object p1)
+        public static string SaveDeleteTabSql(string p0, string p1)
         {
             return "";
         }
 
-        public static string insertVotes(object eRP_Name, object model, object serialNo, object ptypeId)
+        public static string insertVotes(object eRP_Name, Model.JsonClass.PTypeRootObject model, string serialNo, string ptypeId)
         {
             return "";
         }
 
-        public static string insertVotes(object eRP_Name, string p0, string ptypeId, object unitId, object serialNo, string unitID)
+        public static string insertVotes(object eRP_Name, string p0, string ptypeId, string unitId, string serialNo, string unitID)
         {
             return "";
         }

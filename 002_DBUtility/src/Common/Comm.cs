@@ -21,7 +21,7 @@ namespace DBUtility
             return false;
         }
 
-        public static string WhereIn(object sJTCODES, string p0, string p1)
+        public static string WhereIn(string sJTCODES, string p0, string p1)
         {
             return "";
         }

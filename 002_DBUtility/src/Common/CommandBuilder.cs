@@ -11,17 +11,17 @@ namespace DBUtility
 {
     internal static class CommandBuilder
     {
-        public static object Build(object p0, object p1, DataTable dt, Dictionary<string, object> sPParam)
+        public static object Build(DBUtility.DbHelperSQL p0, string p1, DataTable dt, Dictionary<string, object> sPParam)
         {
             return default(object);
         }
 
-        public static DataTable FromStoredProcedure(object p0, object p1, DataTable resultTabRet, Dictionary<string, object> prams)
+        public static DataTable FromStoredProcedure(DBUtility.DbHelperSQL p0, string p1, DataTable resultTabRet, Dictionary<string, object> prams)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), Convert.ToString(p1)).Tables[0];
+            return resultTabRet;
         }
 
-        public static object RunProcedure(object p0, object p1, DataTable dataTable, Dictionary<string, object> dictionary)
+        public static object RunProcedure(DBUtility.DbHelperSQL p0, string p1, DataTable dataTable, Dictionary<string, object> dictionary)
         {
             return default(object);
         }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static class CommonBase
     {
-        public static object Method_ColExists(string p0, string p1)
+        public static string Method_ColExists(string p0, string p1)
         {
-            return default(object);
+            return "";
         }
 
-        public static object Method_DBExists(string tradeHistoryName)
+        public static string Method_DBExists(string tradeHistoryName)
         {
-            return default(object);
+            return "";
         }
 
         public static string Method_GetDataByPageCommon(string p0, string p1, int pageSize, int page, string sqlWhere)

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class CommonBusiness
     {
-        public static void ExecuteSql(object p0, string p1)
+        public static void ExecuteSql(string p0, string p1)
         {
         }
 
@@ -20,9 +20,9 @@ namespace DBUtility
             return DbHelperSQL.GetSingle(dBName, sql1);
         }
 
-        public static object GetSingle(object p0, string sql1)
+        public static object GetSingle(string p0, string sql1)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), sql1);
+            return DbHelperSQL.GetSingle(p0, sql1);
         }
 
         public static int IfDate2Time(object p0, DateTime now, string p1)

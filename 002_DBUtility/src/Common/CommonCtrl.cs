@@ -11,17 +11,17 @@ namespace DBUtility
 {
     internal static class CommonCtrl
     {
-        public static object GetBillType(object billNumber)
+        public static object GetBillType(string billNumber)
         {
             return default(object);
         }
 
-        public static object GetNewSqlParameter(string p0, object serial)
+        public static object GetNewSqlParameter(string p0, string serial)
         {
             return default(object);
         }
 
-        public static bool IsNullOrEmpty(object dbName)
+        public static bool IsNullOrEmpty(string dbName)
         {
             return string.IsNullOrEmpty(Convert.ToString(dbName));
         }
@@ -31,9 +31,9 @@ namespace DBUtility
             return false;
         }
 
-        public static object SwitchDBName(string dbName)
+        public static string SwitchDBName(string dbName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
     }
 }

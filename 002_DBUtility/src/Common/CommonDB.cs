@@ -21,9 +21,9 @@ namespace DBUtility
             return DbHelperSQL.ExecuteSql(Convert.ToString(p0), countSql);
         }
 
-        public static string GetDbHelperSQL(string dBName)
+        public static DBUtility.DbHelperSQL GetDbHelperSQL(string dBName)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+            return default(DBUtility.DbHelperSQL);
         }
 
         public static string NoHasText(string p0)
@@ -31,9 +31,9 @@ namespace DBUtility
             return Convert.ToString(p0);
         }
 
-        public static DataTable ReturnDataTable(object p0, string sqlbody)
+        public static DataTable ReturnDataTable(DBUtility.DbHelperSQL p0, string sqlbody)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sqlbody).Tables[0];
+            return new DataTable();
         }
 
         public static class Instance

@@ -16,7 +16,7 @@ namespace DBUtility
             return Convert.ToString(p0);
         }
 
-        public static object GetCSFromDB(object userCode, object p0)
+        public static object GetCSFromDB(string userCode, string p0)
         {
             return default(object);
         }
@@ -26,9 +26,9 @@ namespace DBUtility
             return DateTime.TryParse(Convert.ToString(strdate), out DateTime d) ? d : DateTime.MinValue;
         }
 
-        public static DbHelperSQL GetDbHelper(object dataFlag)
+        public static DbHelperSQL GetDbHelper(string dataFlag)
         {
-            return new DbHelperSQL(Convert.ToString(dataFlag));
+            return new DbHelperSQL(dataFlag);
         }
 
         public static string GetSql(string p0, object sqllist)

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class CommonFunc
     {
-        public static object Base64Decode(string dBName)
+        public static string Base64Decode(string dBName)
         {
-            return default(object);
+            return "";
         }
 
         public static class BaseCacheData

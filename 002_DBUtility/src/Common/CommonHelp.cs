@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class CommonHelp
     {
-        public static string DB_TableName(object belrator_UserSignData_Image, object inDate, object userID)
+        public static string DB_TableName(object belrator_UserSignData_Image, string inDate, string userID)
         {
             return "";
         }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class CommonUtils
     {
-        public static string Format(object p0, string p1, string p2)
+        public static string Format(string p0, string p1, string p2)
         {
-            return "";
+            return string.Format(p0, p1, p2);
         }
 
         public static string GetBillGeneralBillTypeState(string billType, string dBName)

@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static readonly string SignYinHao = "";
 
-        public static string GetLikeCondition(object signYinHao, object queryCondition)
+        public static string GetLikeCondition(object signYinHao, string queryCondition)
         {
             return "";
         }

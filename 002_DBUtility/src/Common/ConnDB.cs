@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class ConnDB
     {
-        public static DbHelperSQL ConnectDB(string dBName)
+        public static DBUtility.DbHelperSQL ConnectDB(string dBName)
         {
-            return new DbHelperSQL(dBName);
+            return default(DBUtility.DbHelperSQL);
         }
 
         public static int Excute(object p0, string allSQL)

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class ConnectionStringFactory
     {
-        public static string GetConnectionString(string dBName)
+        public static CommandType GetConnectionString(string dBName)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+            return default(CommandType);
         }
     }
 }

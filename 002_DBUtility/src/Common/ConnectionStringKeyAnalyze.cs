@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class ConnectionStringKeyAnalyze
     {
-        public static object ThreeWebPayConfig(string dBName)
+        public static string ThreeWebPayConfig(string dBName)
         {
-            return default(object);
+            return "";
         }
     }
 }

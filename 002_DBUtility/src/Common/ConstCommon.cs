@@ -13,17 +13,17 @@ namespace DBUtility
     {
         public static readonly string sDes3key = "";
 
-        public static string GetDesradioFiled(object pluid, object p0)
+        public static string GetDesradioFiled(string pluid, object p0)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), Convert.ToString(pluid)));
+            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), pluid));
         }
 
-        public static int JudgmentDate(object serperiod)
+        public static int JudgmentDate(string serperiod)
         {
             return 0;
         }
 
-        public static string sqlWhere(object p0, object sDes3key, object type)
+        public static string sqlWhere(object p0, object sDes3key, string type)
         {
             return "";
         }

@@ -16,7 +16,7 @@ namespace DBUtility
             return Convert.ToString(p0);
         }
 
-        public static string StringToInt(object money, int p0)
+        public static string StringToInt(string money, int p0)
         {
             return "";
         }
@@ -26,7 +26,7 @@ namespace DBUtility
             return default(object);
         }
 
-        public static string ToString(object vchType)
+        public static string ToString(string vchType)
         {
             return Convert.ToString(vchType);
         }

@@ -26,7 +26,7 @@ namespace DBUtility
             return 0;
         }
 
-        public static string ToString(object allocationType)
+        public static string ToString(string allocationType)
         {
             return Convert.ToString(allocationType);
         }

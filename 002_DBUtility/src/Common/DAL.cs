@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DAL
     {
-        public static DbHelperSQL GetDbHelper(object appId)
+        public static DbHelperSQL GetDbHelper(string appId)
         {
-            return new DbHelperSQL(Convert.ToString(appId));
+            return new DbHelperSQL(appId);
         }
 
         public static class CommonFunction

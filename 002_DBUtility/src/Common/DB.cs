@@ -16,9 +16,9 @@ namespace DBUtility
             return new DataTable();
         }
 
-        public static string GetSqlStr(string dBName)
+        public static object GetSqlStr(string dBName)
         {
-            return Convert.ToString(dBName);
+            return default(object);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DBAccess
     {
-        public static DbHelperSQL GetDbHelper(object dBName)
+        public static DbHelperSQL GetDbHelper(string dBName)
         {
-            return new DbHelperSQL(Convert.ToString(dBName));
+            return new DbHelperSQL(dBName);
         }
     }
 }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static class DBCallCommon
     {
-        public static DataSet ExeSqlForCloudAndReDT(object p0, string p1)
+        public static DataSet ExeSqlForCloudAndReDT(string p0, string p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(p0, p1);
         }
 
-        public static string ExeSqlForCloudAndReDTCount(object p0, string sql)
+        public static string ExeSqlForCloudAndReDTCount(string p0, string sql)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), sql));
+            return Convert.ToString(DbHelperSQL.GetSingle(p0, sql));
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DBConnUtil
     {
-        public static object GetDBList(string dbName)
+        public static string GetDBList(string dbName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace DBUtility
         public static readonly string PriceDecimals = "";
         public static readonly string QtyDecimals = "";
 
-        public static string CONST_STRING(object dis_Id)
+        public static string CONST_STRING(string dis_Id)
         {
             return Convert.ToString(dis_Id);
         }

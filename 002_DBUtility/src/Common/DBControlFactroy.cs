@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DBControlFactroy
     {
-        public static DbHelperSQL GetDBControl(object userCode)
+        public static DbHelperSQL GetDBControl(string userCode)
         {
-            return new DbHelperSQL(Convert.ToString(userCode));
+            return new DbHelperSQL(userCode);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DBFactory
     {
-        public static DbHelperSQL OperateDataBase(object carNum)
+        public static DbHelperSQL OperateDataBase(string carNum)
         {
-            return new DbHelperSQL(Convert.ToString(carNum));
+            return new DbHelperSQL(carNum);
         }
     }
 }

@@ -13,14 +13,14 @@ namespace DBUtility
     {
         public static readonly string ERPCommandTimeOut = "";
 
-        public static int ExecuteNonQuery(object p0, string sql_get_qty)
+        public static int ExecuteNonQuery(string p0, string sql_get_qty)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql_get_qty);
+            return DbHelperSQL.ExecuteSql(p0, sql_get_qty);
         }
 
-        public static DataTable GetDataTableSQL(object p0, string sql, object eRPCommandTimeOut)
+        public static DataTable GetDataTableSQL(string p0, string sql, object eRPCommandTimeOut)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(p0, sql).Tables[0];
         }
 
         public static DbHelperSQL GetDbHelper(string dBName)
@@ -28,7 +28,7 @@ namespace DBUtility
             return new DbHelperSQL(dBName);
         }
 
-        public static int ToInt(object fentryid)
+        public static int ToInt(string fentryid)
         {
             return int.TryParse(Convert.ToString(fentryid), out int i) ? i : 0;
         }

@@ -15,7 +15,7 @@ namespace DBUtility
         {
             public static class CommonDbUtility
             {
-                public static bool IsNulldb(object dEPID)
+                public static bool IsNulldb(string dEPID)
                 {
                     return string.IsNullOrEmpty(Convert.ToString(dEPID));
                 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DBinit
     {
-        public static string GetDBHelperSql(string dBName)
+        public static DBUtility.DbHelperSQL GetDBHelperSql(string dBName)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+            return default(DBUtility.DbHelperSQL);
         }
     }
 }

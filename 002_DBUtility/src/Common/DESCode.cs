@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static class Helper
         {
-            public static string NullToStr(object selfIDNumber)
+            public static string NullToStr(string selfIDNumber)
             {
                 return Convert.ToString(selfIDNumber);
             }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static class DataAccess
     {
-        public static DataTable Execute(object p0, object p1, IDataParameter[] strParams, DataTable dt)
+        public static DataTable Execute(DBUtility.DbHelperSQL p0, string p1, IDataParameter[] strParams, DataTable dt)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), Convert.ToString(p1)).Tables[0];
+            return dt;
         }
 
-        public static DataTable FillTable(object p0, object p1, IDataParameter[] parameters, DataTable dt)
+        public static DataTable FillTable(DBUtility.DbHelperSQL p0, string p1, IDataParameter[] parameters, DataTable dt)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), Convert.ToString(p1)).Tables[0];
+            return dt;
         }
 
         public static void RunProcedure(string sql, string[] sql_param)

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class DataAuthority
     {
-        public static void GetListUsers(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object dBName, object dateUnit)
+        public static void GetListUsers(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dBName, string dateUnit)
         {
         }
     }

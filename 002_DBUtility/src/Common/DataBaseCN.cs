@@ -21,7 +21,7 @@ namespace DBUtility
             return new DataTable();
         }
 
-        public static object GetWorkBnechDataBaseName(object m)
+        public static object GetWorkBnechDataBaseName(Model.JsonClass.GetWorkBenchBTypeColligateDataObject m)
         {
             return default(object);
         }

@@ -11,19 +11,19 @@ namespace DBUtility
 {
     internal static class DataBaseUtility
     {
-        public static int ExecuteNonQuery(object p0, string p1)
+        public static int ExecuteNonQuery(string p0, string p1)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(p0, p1);
         }
 
-        public static int ExecuteNonQuery(object p0, string p1, byte[] imageBytes)
+        public static int ExecuteNonQuery(string p0, string p1, byte[] imageBytes)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(p0, p1);
         }
 
-        public static DataSet GetDataSet(object p0, string p1)
+        public static DataSet GetDataSet(string p0, string p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(p0, p1);
         }
     }
 }

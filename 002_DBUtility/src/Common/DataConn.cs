@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DataConn
     {
-        public static object GetCon(string dbName)
+        public static string GetCon(string dbName)
         {
-            return default(object);
+            return "";
         }
 
         public static object GetStringByNum(int i, int p0)

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class DataFormat
     {
-        public static string ObjectToString(object truck, object truckno)
+        public static string ObjectToString(string truck, string truckno)
         {
             return "";
         }

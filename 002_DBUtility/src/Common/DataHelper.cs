@@ -26,9 +26,9 @@ namespace DBUtility
             return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
         }
 
-        public static object GetSingle(object p0, string strSql, string dBName)
+        public static object GetSingle(int p0, string strSql, string dBName)
         {
-            return DbHelperSQL.GetSingle(dBName, Convert.ToString(p0));
+            return DbHelperSQL.GetSingle(dBName, strSql);
         }
 
         public static object GetSingleNoLog(object p0, string sql)
@@ -46,14 +46,14 @@ namespace DBUtility
             return DbHelperSQL.Query(Convert.ToString(p0), p1);
         }
 
-        public static DataSet RunSqlDataSetOnline(object p0, string strSql, string dBName)
+        public static DataSet RunSqlDataSetOnline(int p0, string strSql, string dBName)
         {
-            return DbHelperSQL.Query(dBName, Convert.ToString(p0));
+            return DbHelperSQL.Query(dBName, strSql);
         }
 
-        public static int RunSqlOnline(object p0, string str_sql, string dBName)
+        public static int RunSqlOnline(int p0, string str_sql, string dBName)
         {
-            return DbHelperSQL.ExecuteSql(dBName, Convert.ToString(p0));
+            return DbHelperSQL.ExecuteSql(dBName, str_sql);
         }
     }
 }

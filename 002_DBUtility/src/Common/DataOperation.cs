@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DataOperation
     {
-        public static DbHelperSQL GetDbHelper(object font)
+        public static DbHelperSQL GetDbHelper(string font)
         {
-            return new DbHelperSQL(Convert.ToString(font));
+            return new DbHelperSQL(font);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DataTableHelper
     {
-        public static DataTable ToDataTable(object p0, int p1)
+        public static DataTable ToDataTable(DataTable p0, int p1)
         {
-            return new DataTable();
+            return p0;
         }
     }
 }

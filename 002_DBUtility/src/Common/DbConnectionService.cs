@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DbConnectionService
     {
-        public static string GetDbConnection(object applicationName, string dBName)
+        public static string GetDbConnection(string applicationName, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, Convert.ToString(applicationName)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, applicationName));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class DbHelpText
     {
-        public static string GetSql(object p0, string pricePtye, string btypeId)
+        public static string GetSql(string p0, string pricePtye, string btypeId)
         {
             return "";
         }

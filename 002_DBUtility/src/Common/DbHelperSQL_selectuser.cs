@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static class DbHelperSQL_selectuser
     {
-        public static int GetCount(string p0, string strsql1)
+        public static int GetCount(DBUtility.DbHelperSQL p0, string strsql1)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(p0, strsql1));
+            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
         }
 
-        public static DataSet GetDataSet(string p0, CommandType p1, string p2)
+        public static DataSet GetDataSet(DBUtility.DbHelperSQL p0, CommandType p1, string p2)
         {
-            return DbHelperSQL.Query(p0, p2);
+            return new DataSet();
         }
     }
 }

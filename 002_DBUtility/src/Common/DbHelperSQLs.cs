@@ -16,14 +16,14 @@ namespace DBUtility
             return DbHelperSQL.Query(Convert.ToString(p0), p1);
         }
 
-        public static DataSet ExecuteDataset(object da, string str, SqlParameter[] paramet)
+        public static DataSet ExecuteDataset(DBUtility.DbHelperSQL da, string str, SqlParameter[] paramet)
         {
             return new DataSet();
         }
 
-        public static string LoginDbHelperSQL(string dBname)
+        public static DBUtility.DbHelperSQL LoginDbHelperSQL(string dBname)
         {
-            return "";
+            return default(DBUtility.DbHelperSQL);
         }
 
         public static object QueryLimit(object c017d26c_ce02_4808_b741_16a22e0d5404, string limit, string loginid)

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DbManagers
     {
-        public static DbHelperSQL getInstance(object programId)
+        public static DbHelperSQL getInstance(string programId)
         {
-            return new DbHelperSQL(Convert.ToString(programId));
+            return new DbHelperSQL(programId);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace DBUtility
         {
         }
 
-        public void Add(string p0, object p1)
+        public void Add(string p0, string p1)
         {
         }
 

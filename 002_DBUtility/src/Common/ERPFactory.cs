@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static class ERPInstantSum
         {
-            public static void GetMembershipAuthentication(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object applicationType, object companyId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+            public static void GetMembershipAuthentication(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string applicationType, string companyId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
             {
             }
         }

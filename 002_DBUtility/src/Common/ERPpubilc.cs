@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class ERPpubilc
     {
-        public static bool FillSqliteTable(DataTable priceTable, object p0, string connectstr)
+        public static bool FillSqliteTable(DataTable priceTable, string p0, string connectstr)
         {
             return false;
         }

@@ -16,7 +16,7 @@ namespace DBUtility
             return new DataTable();
         }
 
-        public static object HSHelperDBChange(object p0)
+        public static object HSHelperDBChange(DataSet p0)
         {
             return default(object);
         }

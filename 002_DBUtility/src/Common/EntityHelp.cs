@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class EntityHelp
     {
-        public static string GetBatchno(DBUtility.PhoneInterface.ReportPhoneInterface p0, object p1, string p2)
+        public static string GetBatchno(DBUtility.PhoneInterface.ReportPhoneInterface p0, string p1, string p2)
         {
             return "";
         }

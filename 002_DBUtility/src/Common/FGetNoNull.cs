@@ -16,7 +16,7 @@ namespace DBUtility
             return Convert.ToString(barCode);
         }
 
-        public static string JsonSerializerObject(object model)
+        public static string JsonSerializerObject(Model.JsonClass.UpdateP model)
         {
             return "";
         }

@@ -11,19 +11,19 @@ namespace DBUtility
 {
     internal static class Family_12_8
     {
-        public static readonly string x_SoftwareSignParameters = "";
+        public static readonly SqlTextTable x_SoftwareSignParameters = new SqlTextTable();
 
         public static bool FillBXCS(DBUtility.PhoneInterface.HHERP_12_8 p0, string dbName, string connectstr, string typeid, string editionName, string xiwamaxnumber, ArrayList tN)
         {
             return false;
         }
 
-        public static string Generatewhereaccordingtotiaojian(object p0, object p1)
+        public static string Generatewhereaccordingtotiaojian(string p0, string p1)
         {
             return "";
         }
 
-        public static object OaGetDatalogicuser(object p0)
+        public static object OaGetDatalogicuser(string p0)
         {
             return default(object);
         }

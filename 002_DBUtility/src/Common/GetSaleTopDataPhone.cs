@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class GetSaleTopDataPhone
     {
-        public static object GetSaleTopFZData(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object dBNameT, object stypeIdT, object cmmodeT, object loginIDT, object eTypeIDT, object beginDateT, object endDateT, object p1)
+        public static object GetSaleTopFZData(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dBNameT, string stypeIdT, string cmmodeT, string loginIDT, string eTypeIDT, string beginDateT, string endDateT, object p1)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(dBNameT), Convert.ToString(p1));
+            return DbHelperSQL.GetSingle(dBNameT, Convert.ToString(p1));
         }
     }
 }

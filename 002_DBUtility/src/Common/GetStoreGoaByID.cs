@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class GetStoreGoaByID
     {
-        public static int GetStorenum(object model)
+        public static string GetStorenum(Model.JsonClass.GetStatsBoardOfBuyReportObject model)
         {
-            return int.TryParse(Convert.ToString(model), out int i) ? i : 0;
+            return "";
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class GetUser
     {
-        public static string Get_jqdec(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object p1, object p2)
+        public static string Get_jqdec(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string p1, object p2)
         {
             return "";
         }

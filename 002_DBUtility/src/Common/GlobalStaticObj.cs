@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class GlobalStaticObj
     {
-        public static SqlConnection GetConnectionByName(string dBName)
+        public static string GetConnectionByName(string dBName)
         {
-            return default(SqlConnection);
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class GoodsNumberParams
     {
-        public static string GetString(object goodsNumberParams)
+        public static string GetString(string goodsNumberParams)
         {
             return Convert.ToString(goodsNumberParams);
         }

@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static class mdl
         {
-            public static int ReturnInt(object utilDetailIDDateType)
+            public static int ReturnInt(string utilDetailIDDateType)
             {
                 return int.TryParse(Convert.ToString(utilDetailIDDateType), out int i) ? i : 0;
             }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class HashDBBll
     {
-        public static string InitCeShiIndex(object p0, string sql)
+        public static string InitCeShiIndex(DBUtility.DbHelperSQL p0, string sql)
         {
             return "";
         }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class HexFormats
     {
-        public static object PadLeft(object p0, object p1, char p2)
+        public static string PadLeft(string p0, int p1, char p2)
         {
-            return default(object);
+            return "";
         }
     }
 }

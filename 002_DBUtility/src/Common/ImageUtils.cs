@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class ImageUtils
     {
-        public static string ImgeToStreamStr(object p0, object p1)
+        public static string ImgeToStreamStr(object p0, int p1)
         {
             return "";
         }

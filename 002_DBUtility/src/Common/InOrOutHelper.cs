@@ -21,7 +21,7 @@ namespace DBUtility
             return "";
         }
 
-        public static object Unitweightdispatcher(object m)
+        public static object Unitweightdispatcher(Model.JsonClass.BillHeadGetPTypeBySerialRootObject m)
         {
             return default(object);
         }

@@ -16,9 +16,9 @@ namespace DBUtility
             return "";
         }
 
-        public static object SerializeNoErr(object model)
+        public static string SerializeNoErr(object model)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class JsonApi
     {
-        public static void CreateJson(object model, string p0)
+        public static void CreateJson(Model.JsonClass.DispatchBill model, string p0)
         {
         }
     }

@@ -20,7 +20,7 @@ namespace DBUtility
             return "";
         }
 
-        public static int IsNum(object userID)
+        public static int IsNum(string userID)
         {
             return int.TryParse(Convert.ToString(userID), out int i) ? i : 0;
         }

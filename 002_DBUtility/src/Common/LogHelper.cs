@@ -19,7 +19,7 @@ namespace DBUtility
         {
         }
 
-        public static void WriteTxtLog(object p0)
+        public static void WriteTxtLog(string p0)
         {
         }
     }

@@ -16,7 +16,7 @@ namespace DBUtility
             return default(DBUtility.PhoneInterface.SendMessageXG);
         }
 
-        public static void SetSendMessageXG(DBUtility.PhoneInterface.SendMessageXG sendMessageXG, DataTable stuffData, int p0, int p1, int p2, int p3, object pKID, object p4, object p5, object agentID, string p6)
+        public static void SetSendMessageXG(DBUtility.PhoneInterface.SendMessageXG sendMessageXG, DataTable stuffData, int p0, int p1, int p2, int p3, string pKID, object p4, object p5, string agentID, string p6)
         {
         }
     }

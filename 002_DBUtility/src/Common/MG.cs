@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class MG
     {
-        public static string GetSysConn(object dbAcct)
+        public static string GetSysConn(string dbAcct)
         {
             return DbHelperSQL.GetConnectionString(Convert.ToString(dbAcct));
         }

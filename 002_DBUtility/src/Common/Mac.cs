@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class Mac
     {
-        public static object Machine_PDWorkBenchBSetUp(object m)
+        public static object Machine_PDWorkBenchBSetUp(Model.JsonClass.GetWorkBenchBTypeColligateDataObject m)
         {
             return default(object);
         }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class ModelFifthParam
     {
-        public static string GetValue(object model)
+        public static string GetValue(Model.JsonClass.GetSaleTopDataListRootObject model)
         {
             return "";
         }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class Msqlite
     {
-        public static DataTable Sqlite_GetForTable(object p0, string str2)
+        public static DataTable Sqlite_GetForTable(string p0, string str2)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), str2).Tables[0];
+            return DbHelperSQL.Query(p0, str2).Tables[0];
         }
     }
 }

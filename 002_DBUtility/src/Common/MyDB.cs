@@ -21,7 +21,7 @@ namespace DBUtility
             return DbHelperSQL.GetSingle(dBName, p0);
         }
 
-        public static object doselectscalar(string dBName, string existsSql, object p0)
+        public static object doselectscalar(string dBName, string existsSql, int p0)
         {
             return DbHelperSQL.GetSingle(dBName, existsSql);
         }

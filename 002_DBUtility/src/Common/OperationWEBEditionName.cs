@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class OperationWEBEditionName
     {
-        public static DbHelperSQL OperationFactory(string dBname)
+        public static DBUtility.DbHelperSQL OperationFactory(string dBname)
         {
-            return new DbHelperSQL(dBname);
+            return default(DBUtility.DbHelperSQL);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class Operator
     {
-        public static bool Equals(object appCode, string p0)
+        public static bool Equals(string appCode, string p0)
         {
             return false;
         }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class OtherHelper
     {
-        public static string DecryptPwd(object p0)
+        public static string DecryptPwd(string p0)
         {
             return "";
         }

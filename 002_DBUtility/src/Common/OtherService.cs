@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static class OtherService
     {
-        public static string GetIsSerBarCode(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object typeid, object dBName)
+        public static string GetIsSerBarCode(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string typeid, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dBName), Convert.ToString(typeid)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, typeid));
         }
 
-        public static string GetSaleBodyFieldStr(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object dBName, string p1, string p2, string p3, string p4)
+        public static string GetSaleBodyFieldStr(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dBName, string p1, string p2, string p3, string p4)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dBName), p4));
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, p4));
         }
     }
 }

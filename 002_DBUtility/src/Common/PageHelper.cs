@@ -22,12 +22,12 @@ namespace DBUtility
         public static readonly string N_Localdsgzxywm = "";
         public static readonly string N_Strdsgzokpublica5 = "";
 
-        public static string GetStockCargoHaveSql(object p0, string where, object getbhong, object getbhOngg, object getSubjectGoodsType)
+        public static string GetStockCargoHaveSql(string p0, string where, object getbhong, object getbhOngg, object getSubjectGoodsType)
         {
             return "";
         }
 
-        public static string GetStockHasQtyDetailWhereSql(object getStockHasQtyDetailWhereSql, string where, object p0)
+        public static string GetStockHasQtyDetailWhereSql(object getStockHasQtyDetailWhereSql, string where, string p0)
         {
             return "";
         }

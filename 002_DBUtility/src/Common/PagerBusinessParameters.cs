@@ -14,7 +14,7 @@ namespace DBUtility
         public Hashtable Sort { get; set; }
         public string SummarizeFieldNames { get; set; }
 
-        public PagerBusinessParameters(object p0, string s_sql, int pageSize, int pageIndex, string p1)
+        public PagerBusinessParameters(string p0, string s_sql, int pageSize, int pageIndex, string p1)
         {
         }
     }

@@ -16,7 +16,7 @@ namespace DBUtility
             return new DataTable();
         }
 
-        public static DataTable GetStockDeliveryOfUnallocatedBill(object eID, string dmlText, List<string> p0, Dictionary<string, object> dic)
+        public static DataTable GetStockDeliveryOfUnallocatedBill(string eID, string dmlText, List<string> p0, Dictionary<string, object> dic)
         {
             return new DataTable();
         }

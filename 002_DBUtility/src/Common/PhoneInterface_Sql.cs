@@ -21,9 +21,9 @@ namespace DBUtility
             return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
-        public static DataTable GetDefaultLoadWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
+        public static object GetDefaultLoadWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            return DbHelperSQL.GetSingle(dbName, empty);
         }
 
         public static DataTable GetFKTypeWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
@@ -66,9 +66,9 @@ namespace DBUtility
             return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
-        public static DataTable GetWXKHWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
+        public static object GetWXKHWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            return DbHelperSQL.GetSingle(dbName, empty);
         }
 
         public static DataTable GetWareInventoryWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
@@ -76,14 +76,14 @@ namespace DBUtility
             return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
-        public static DataTable GetWareWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
+        public static object GetWareWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            return DbHelperSQL.GetSingle(dbName, empty);
         }
 
-        public static DataTable GetWarelocationWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
+        public static object GetWarelocationWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            return DbHelperSQL.GetSingle(dbName, empty);
         }
 
         public static DataTable GetYSKMDWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
@@ -96,9 +96,9 @@ namespace DBUtility
             return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
-        public static DataTable GetYWTypeWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
+        public static object GetYWTypeWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            return DbHelperSQL.GetSingle(dbName, empty);
         }
 
         public static DataTable GetYWXZWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)

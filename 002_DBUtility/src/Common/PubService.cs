@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class PubService
     {
-        public static DbHelperSQL GetDbHelper(object shopcode)
+        public static DbHelperSQL GetDbHelper(string shopcode)
         {
-            return new DbHelperSQL(Convert.ToString(shopcode));
+            return new DbHelperSQL(shopcode);
         }
     }
 }

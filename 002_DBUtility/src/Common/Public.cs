@@ -23,9 +23,9 @@ namespace DBUtility
             return default(object);
         }
 
-        public static object getCon(string dBName)
+        public static string getCon(string dBName)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class PublicSQLService
     {
-        public static object GetModel(object model)
+        public static string GetModel(object model)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -15,17 +15,17 @@ namespace DBUtility
         {
         }
 
-        public object GetItemGuid(object p0, object p1, object dbName)
+        public object GetItemGuid(Model.JsonClass.SubmitMoneyBillModel.LstItemItem p0, string p1, string dbName)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(dbName), Convert.ToString(p1));
+            return DbHelperSQL.GetSingle(dbName, p1);
         }
 
-        public string GetPaths(object path, object p0, string dbName)
+        public string GetPaths(string path, string p0, string dbName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, Convert.ToString(p0)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, p0));
         }
 
-        public string GetTableName(object tempTable, string p0, string p1)
+        public string GetTableName(string tempTable, string p0, string p1)
         {
             return "";
         }

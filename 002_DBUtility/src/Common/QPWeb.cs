@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static class QPWeb
     {
-        public static DataSet ExecuteDataSet(object p0, string p1)
+        public static DataSet ExecuteDataSet(string p0, string p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(p0, p1);
         }
 
-        public static int Insert(object p0, string p1, byte[] imgbuff)
+        public static int Insert(string p0, string p1, byte[] imgbuff)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(p0, p1);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class QueryPowerInfo
     {
-        public static object RebuildDBNameReport(string dbName)
+        public static string RebuildDBNameReport(string dbName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
     }
 }

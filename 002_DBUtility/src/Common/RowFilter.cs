@@ -12,6 +12,6 @@ namespace DBUtility
     internal class RowFilter
     {
         public string MatchesRow { get; set; }
-        public string Row { get; set; }
+        public DataRow Row { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class SF
     {
-        public static string GetBaseDataWhere(object cargoTypeDate, object baseDataDate, string p0, string p1)
+        public static string GetBaseDataWhere(string cargoTypeDate, string baseDataDate, string p0, string p1)
         {
             return "";
         }

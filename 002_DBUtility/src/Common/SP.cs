@@ -11,12 +11,12 @@ namespace DBUtility
 {
     internal static class SP
     {
-        public static object SP_Get_Sys_OrderReport_ByjSalerQty(object userID, string bClassName, string kClassName, string dClassName, string eClassName, int aNum, string sClassName, object key, object queryType)
+        public static object SP_Get_Sys_OrderReport_ByjSalerQty(string userID, string bClassName, string kClassName, string dClassName, string eClassName, int aNum, string sClassName, string key, string queryType)
         {
             return default(object);
         }
 
-        public static object SP_Get_Sys_OrderReport_ByjSalerRat(object userID, object queryType, string p0, string p1)
+        public static object SP_Get_Sys_OrderReport_ByjSalerRat(string userID, string queryType, string p0, string p1)
         {
             return default(object);
         }

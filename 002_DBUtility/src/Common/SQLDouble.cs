@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static class SQLDouble
     {
-        public static string Format(string tmp, string p0)
+        public static object Format(string tmp, string p0)
         {
-            return string.Format(tmp, p0);
+            return default(object);
         }
 
-        public static string Format(object p0, string busercode, string fullname, string logincode)
+        public static CommandType Format(object p0, string busercode, string fullname, string logincode)
         {
-            return "";
+            return default(CommandType);
         }
     }
 }

@@ -41,9 +41,9 @@ namespace DBUtility
             return default(IDataParameter);
         }
 
-        public static DataTable QueryForDataTableBegin(object p0, string p1, DataTable dt, Dictionary<string, object> dic)
+        public static DataTable QueryForDataTableBegin(DBUtility.DbHelperSQL p0, string p1, DataTable dt, Dictionary<string, object> dic)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return dt;
         }
 
         public static string combinSqlStr(string strSql, string p0)

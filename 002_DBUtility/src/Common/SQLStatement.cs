@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class SQLStatement
     {
-        public static DataTable FromNptTypeN(object p0)
+        public static DataTable FromNptTypeN(DataSet p0)
         {
             return new DataTable();
         }

@@ -11,6 +11,6 @@ namespace DBUtility
 {
     internal static class SQLString
     {
-        public static readonly string CP9Template = "";
+        public static readonly SqlTextTable CP9Template = new SqlTextTable();
     }
 }

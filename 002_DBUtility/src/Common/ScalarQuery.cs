@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static class ScalarQuery
     {
-        public static string ExecuteScalar(object p0, string state, object p1)
+        public static string ExecuteScalar(DBUtility.DbHelperSQL p0, string state, int p1)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), Convert.ToString(p1)));
+            return "";
         }
 
-        public static string GetValue(object p0, string userSql, object p1)
+        public static string GetValue(DBUtility.DbHelperSQL p0, string userSql, int p1)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), userSql));
+            return "";
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class SellAnalysis
     {
-        public static string GetLocalDateWhere(object p0, object startDate, object endDate, string p1)
+        public static string GetLocalDateWhere(string p0, string startDate, string endDate, string p1)
         {
             return "";
         }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class SixthTableLoader
     {
-        public static DataTable Load(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dbName, object empty)
+        public static DataTable Load(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, Convert.ToString(empty)).Tables[0];
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class SqlApi
     {
-        public static object getcon(string dbName)
+        public static string getcon(string dbName)
         {
-            return default(object);
+            return "";
         }
     }
 }

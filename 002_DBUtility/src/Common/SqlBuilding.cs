@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class SqlBuilding
     {
-        public static object GetGYLPrice(DBUtility.PhoneInterface.IxreDex_12_0 p0, string p1, object orderBy)
+        public static string GetGYLPrice(DBUtility.PhoneInterface.IxreDex_12_0 p0, string p1, string orderBy)
         {
-            return default(object);
+            return "";
         }
     }
 }

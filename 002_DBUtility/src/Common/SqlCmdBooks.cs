@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class SqlCmdBooks
     {
-        public static bool BillType_XS_XSDD(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object baseAcc)
+        public static object BillType_XS_XSDD(object p0, string baseAcc)
         {
-            return false;
+            return default(object);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class SqlConvert
     {
-        public static object SrsToDrp(object searchStrings)
+        public static object SrsToDrp(string searchStrings)
         {
             return default(object);
         }

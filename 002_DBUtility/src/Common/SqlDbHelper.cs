@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class SqlDbHelper
     {
-        public static DbHelperSQL GetDbHelper(object dbName)
+        public static DbHelperSQL GetDbHelper(string dbName)
         {
-            return new DbHelperSQL(Convert.ToString(dbName));
+            return new DbHelperSQL(dbName);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class SqlParameterFactory
     {
-        public static SqlParameter Create(object p0, string id)
+        public static SqlParameter Create(string p0, string id)
         {
             return default(SqlParameter);
         }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class SqlSugarHelper
     {
-        public static object GetUserGroupId(object userId, object sysType)
+        public static object GetUserGroupId(string userId, string sysType)
         {
             return default(object);
         }

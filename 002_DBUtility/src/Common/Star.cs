@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class Star
     {
-        public static string GetSqlStar(DBUtility.PhoneInterface.IxreDex_12_0 p0, object bNum)
+        public static string GetSqlStar(DBUtility.PhoneInterface.IxreDex_12_0 p0, string bNum)
         {
             return "";
         }

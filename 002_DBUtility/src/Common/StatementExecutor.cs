@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class StatementExecutor
     {
-        public static void Execute(object p0, object p1)
+        public static void Execute(DBUtility.DbHelperSQL p0, string p1)
         {
         }
     }

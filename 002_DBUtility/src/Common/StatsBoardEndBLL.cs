@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class StatsBoardEndBLL
     {
-        public static string GetStatsBoardOfSaleReportOfSupplier(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string sNum, object p1, object p2, object account)
+        public static string GetStatsBoardOfSaleReportOfSupplier(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string sNum, object p1, object p2, string account)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(account), Convert.ToString(p2)));
+            return Convert.ToString(DbHelperSQL.GetSingle(account, Convert.ToString(p2)));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class StockMethod
     {
-        public static string GetAllSupplierStoreInSql(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string sNum, object p1, object p2, object storenum)
+        public static string GetAllSupplierStoreInSql(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string sNum, string p1, string p2, string storenum)
         {
             return "";
         }

@@ -11,11 +11,11 @@ namespace DBUtility
 {
     internal static class StockService
     {
-        public static void BaseInfo(DBUtility.PhoneInterface.ReportPhoneInterface p0, object chr_Id, object number)
+        public static void BaseInfo(DBUtility.PhoneInterface.ReportPhoneInterface p0, string chr_Id, string number)
         {
         }
 
-        public static string WherePartSql(DBUtility.PhoneInterface.ReportPhoneInterface p0, string eNum, object p1, object p2, object number)
+        public static string WherePartSql(DBUtility.PhoneInterface.ReportPhoneInterface p0, string eNum, string p1, string p2, string number)
         {
             return "";
         }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class StringExtension
     {
-        public static bool IsNullOrEmpty(object keyWord)
+        public static bool IsNullOrEmpty(string keyWord)
         {
             return string.IsNullOrEmpty(Convert.ToString(keyWord));
         }

@@ -21,17 +21,17 @@ namespace DBUtility
             return "";
         }
 
-        public static string FormatString(object modeDesc, object deliveryMemo)
+        public static string FormatString(object modeDesc, string deliveryMemo)
         {
             return "";
         }
 
-        public static string FormatString(object modeDesc, object localMachineCode, object deliveryMemo)
+        public static string FormatString(object modeDesc, string localMachineCode, string deliveryMemo)
         {
             return "";
         }
 
-        public static bool IsEmptyNoTrim(object workOrderCode)
+        public static bool IsEmptyNoTrim(string workOrderCode)
         {
             return !string.IsNullOrEmpty(Convert.ToString(workOrderCode));
         }

@@ -11,12 +11,12 @@ namespace DBUtility
 {
     internal static class SupportFunctionManager
     {
-        public static string Select(object p0, string p1, string kwhere)
+        public static string Select(string p0, string p1, string kwhere)
         {
             return "";
         }
 
-        public static string Select(object p0, string p1, string kwhere, string setMeeting)
+        public static string Select(string p0, string p1, string kwhere, string setMeeting)
         {
             return "";
         }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class SysBasemanager
     {
-        public static void AddSysLog(string p0, object p1, string p2, string p3)
+        public static void AddSysLog(string p0, string p1, string p2, string p3)
         {
         }
     }

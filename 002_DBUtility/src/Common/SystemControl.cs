@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class SystemControl
     {
-        public static string GetInslipExcID(object aSSID, object dBSite)
+        public static string GetInslipExcID(string aSSID, string dBSite)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dBSite), Convert.ToString(aSSID)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dBSite, aSSID));
         }
     }
 }

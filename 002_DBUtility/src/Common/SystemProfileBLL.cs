@@ -15,9 +15,9 @@ namespace DBUtility
         {
         }
 
-        public DataTable GetListProfileColumn(string p0, object dBName)
+        public DataTable GetListProfileColumn(string p0, string dBName)
         {
-            return DbHelperSQL.Query(Convert.ToString(dBName), p0).Tables[0];
+            return DbHelperSQL.Query(dBName, p0).Tables[0];
         }
     }
 }

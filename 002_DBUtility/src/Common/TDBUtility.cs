@@ -15,7 +15,7 @@ namespace DBUtility
         {
             public static class ChangeObjectType
             {
-                public static string ObjectToString(object cusType)
+                public static string ObjectToString(string cusType)
                 {
                     return Convert.ToString(cusType);
                 }
@@ -23,9 +23,9 @@ namespace DBUtility
 
             public static class PubOpp
             {
-                public static bool ExistsSqliteTable(object dbName, object p0)
+                public static bool ExistsSqliteTable(string dbName, string p0)
                 {
-                    return Convert.ToInt32(DbHelperSQL.GetSingle(Convert.ToString(dbName), Convert.ToString(p0))) > 0;
+                    return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, p0)) > 0;
                 }
 
                 public static object GetBaseTable(string p0)

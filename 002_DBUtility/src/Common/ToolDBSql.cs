@@ -11,17 +11,17 @@ namespace DBUtility
 {
     internal static class ToolDBSql
     {
-        public static string PInsertBarCodeEntryCodeSql(string p0, object model, object barCode, object p1)
+        public static string PInsertBarCodeEntryCodeSql(string p0, Model.JsonClass.UpdateP model, string barCode, object p1)
         {
             return "";
         }
 
-        public static string PInsertBarCodeLogSql(string p0, object model, object p1, string p2)
+        public static string PInsertBarCodeLogSql(string p0, Model.JsonClass.UpdateP model, object p1, string p2)
         {
             return "";
         }
 
-        public static string PUInsertEntryCodeSql(string p0, List<UnitList> unitList, string ptypeId, string p1)
+        public static string PUInsertEntryCodeSql(string p0, List<Model.JsonClass.UnitList> unitList, string ptypeId, string p1)
         {
             return "";
         }

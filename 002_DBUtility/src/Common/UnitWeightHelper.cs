@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class UnitWeightHelper
     {
-        public static object PTypeBarCode(object m)
+        public static object PTypeBarCode(Model.JsonClass.BillHeadGetPTypeBySerialRootObject m)
         {
             return default(object);
         }

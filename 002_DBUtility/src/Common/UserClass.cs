@@ -11,6 +11,6 @@ namespace DBUtility
 {
     internal static class UserClass
     {
-        public static readonly string DBList = "";
+        public static readonly DbHelperSQL.ConnectionStrings DBList = new DbHelperSQL.ConnectionStrings();
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class VdHp
     {
-        public static object CV(object getNum)
+        public static object CV(string getNum)
         {
             return default(object);
         }

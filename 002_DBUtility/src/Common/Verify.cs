@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class Verify
     {
-        public static bool isNull(object classParentID)
+        public static bool isNull(string classParentID)
         {
             return string.IsNullOrEmpty(Convert.ToString(classParentID));
         }

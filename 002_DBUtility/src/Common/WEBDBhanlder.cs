@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class WEBDBhanlder
     {
-        public static object GetWEBDBCon(string dBName)
+        public static string GetWEBDBCon(string dBName)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -11,17 +11,17 @@ namespace DBUtility
 {
     internal static class WarehouseDal
     {
-        public static int GetDataCount(object p0, string selectpromotext)
+        public static int GetDataCount(string p0, string selectpromotext)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(Convert.ToString(p0), selectpromotext));
+            return Convert.ToInt32(DbHelperSQL.GetSingle(p0, selectpromotext));
         }
 
-        public static DataTable GetDataTable(object p0, string promoText)
+        public static DataTable GetDataTable(string p0, string promoText)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), promoText).Tables[0];
+            return DbHelperSQL.Query(p0, promoText).Tables[0];
         }
 
-        public static int WeberplongTemp(object p0, string textsql)
+        public static int WeberplongTemp(string p0, string textsql)
         {
             return 0;
         }

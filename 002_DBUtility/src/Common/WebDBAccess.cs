@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class WebDBAccess
     {
-        public static string GetConSTR(string dBName)
+        public static object GetConSTR(string dBName)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+            return default(object);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static class GetWebOtherSQLData
         {
-            public static DataTable ReturnDt(object p0, int p1)
+            public static DataTable ReturnDt(string p0, int p1)
             {
                 return new DataTable();
             }

@@ -11,12 +11,12 @@ namespace DBUtility
 {
     internal static class WorkBenchNotDAL
     {
-        public static object getTemporaryDispatchDetailModelInfoColValue(object m)
+        public static object getTemporaryDispatchDetailModelInfoColValue(Model.JsonClass.SubmitWorkBenchUnfinishedReasonObject m)
         {
             return default(object);
         }
 
-        public static object getmobileidColValue(object m)
+        public static object getmobileidColValue(Model.JsonClass.SubmitWorkBenchUnfinishedReasonObject m)
         {
             return default(object);
         }

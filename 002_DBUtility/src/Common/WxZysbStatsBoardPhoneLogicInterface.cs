@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class WxZysbStatsBoardPhoneLogicInterface
     {
-        public static void StatsBoardComGetLoggedCuyInfo(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object userID, object account, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        public static void StatsBoardComGetLoggedCuyInfo(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string userID, string account, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
         }
     }

@@ -11,19 +11,19 @@ namespace DBUtility
 {
     internal static class _Access
     {
-        public static int BatExecSqlCmd(object databaseName, string ctlStr)
+        public static int BatExecSqlCmd(string databaseName, string ctlStr)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(databaseName), ctlStr);
+            return DbHelperSQL.ExecuteSql(databaseName, ctlStr);
         }
 
-        public static DataSet GetDataSetBySql(object databaseName, string sqlYTXX)
+        public static DataSet GetDataSetBySql(string databaseName, string sqlYTXX)
         {
-            return DbHelperSQL.Query(Convert.ToString(databaseName), sqlYTXX);
+            return DbHelperSQL.Query(databaseName, sqlYTXX);
         }
 
-        public static object GetSingle(object databaseName, string cmd)
+        public static object GetSingle(string databaseName, string cmd)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(databaseName), cmd);
+            return DbHelperSQL.GetSingle(databaseName, cmd);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class app
     {
-        public static void UserParWhere(object dbName, object userID)
+        public static void UserParWhere(string dbName, string userID)
         {
         }
     }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class csSqlConnHelper
     {
-        public static object FilterSQLInjection(object str)
+        public static object FilterSQLInjection(string str)
         {
             return default(object);
         }

@@ -16,9 +16,9 @@ namespace DBUtility
             return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
         }
 
-        public static string returnDbHelperSQL(string dBName)
+        public static DBUtility.DbHelperSQL returnDbHelperSQL(string dBName)
         {
-            return "";
+            return default(DBUtility.DbHelperSQL);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class peopleEmp
     {
-        public static DataTable CheckLoginDataAuth(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object sr, ref string p1, ref string p2)
+        public static DataTable CheckLoginDataAuth(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, Model.JsonClass.GetStockReportRootObject sr, ref string p1, ref string p2)
         {
             return new DataTable();
         }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class pwd
     {
-        public static string myHtmlDecode(object p0)
+        public static string myHtmlDecode(string p0)
         {
             return "";
         }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static class str_SqlUtilityServerWhere
     {
-        public static string SqlUtilityServerWhere_Like(string p0, object keyword, string p1)
+        public static string SqlUtilityServerWhere_Like(string p0, string keyword, string p1)
         {
             return "";
         }

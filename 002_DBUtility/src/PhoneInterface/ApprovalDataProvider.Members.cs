@@ -11,17 +11,17 @@ namespace DBUtility.PhoneInterface
 {
     partial class ApprovalDataProvider
     {
-        internal static string GetSqlwhereStr(string bNum, string p0, string p1, string p2, object sTypeId_)
+        internal static string GetSqlwhereStr(string bNum, string p0, string p1, string p2, string sTypeId_)
         {
             return "";
         }
 
-        internal static object RowIsNotNull(int p0, object pageIndex, object pageSize)
+        internal static object RowIsNotNull(int p0, string pageIndex, string pageSize)
         {
             return default(object);
         }
 
-        internal static string createUrl(object sTypeID_, object operatorId)
+        internal static string createUrl(string sTypeID_, string operatorId)
         {
             return "";
         }

@@ -11,10 +11,6 @@ namespace DBUtility.PhoneInterface
 {
     partial class BasePhoneInterface
     {
-        internal static readonly string HashObject = "";
-        internal static readonly string ReportFrmPushData = "";
-        internal static readonly string SignDataListObject = "";
-
         internal static int Add(string dbName, object em1)
         {
             return DbHelperSQL.ExecuteSql(dbName, Convert.ToString(em1));
@@ -25,7 +21,7 @@ namespace DBUtility.PhoneInterface
             return default(SqlParameter);
         }
 
-        internal static DataTable GetDispatchUserBillTable(string dispatchKey, object p0, object p1)
+        internal static DataTable GetDispatchUserBillTable(string dispatchKey, string p0, object p1)
         {
             return new DataTable();
         }
@@ -35,9 +31,9 @@ namespace DBUtility.PhoneInterface
             return DateTime.TryParse(Convert.ToString(p0), out DateTime d) ? d : DateTime.MinValue;
         }
 
-        internal static string GetNewCode(string dbName, object p0, string p1, string num, string p2, ref bool isUpDate)
+        internal static string GetNewCode(string dbName, string p0, string p1, string num, string p2, ref bool isUpDate)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, Convert.ToString(p0)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, p0));
         }
 
         internal static bool IsTableExist(string dbName, string p0)

@@ -11,22 +11,22 @@ namespace DBUtility.PhoneInterface
 {
     partial class Belrator_BillIndex
     {
-        public string BillIndexSql(object model)
+        public string BillIndexSql(Model.JsonClass.Billndex model)
         {
             return "";
         }
 
-        public string BillListSql(List<BillList> modelList)
+        public string BillListSql(List<Model.JsonClass.BillList> modelList)
         {
             return "";
         }
 
-        internal static string BillMulBrandListSql(List<BillMulBrandList> listBillMulBrand)
+        internal static string BillMulBrandListSql(List<Model.JsonClass.BillMulBrandList> listBillMulBrand)
         {
             return "";
         }
 
-        internal static string BillPayListSql(List<BillPayList> listBillPay)
+        internal static string BillPayListSql(List<Model.JsonClass.BillPayList> listBillPay)
         {
             return "";
         }

@@ -11,7 +11,7 @@ namespace DBUtility.PhoneInterface
 {
     partial class Belrator_GraspPayAccountDAL
     {
-        internal static void SavePayResult(object appId, object iMEI, object userId)
+        internal static void SavePayResult(string appId, string iMEI, string userId)
         {
         }
     }

@@ -22,9 +22,9 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
         }
 
-        internal static string GetUserPtypeIDs(object userID, object dbName)
+        internal static string GetUserPtypeIDs(string userID, string dbName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dbName), Convert.ToString(userID)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, userID));
         }
 
         internal static bool WriteOtherTablesToSqlite(string dbName, string typeid, string xiwamaxnumber)

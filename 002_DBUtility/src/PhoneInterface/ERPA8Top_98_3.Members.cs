@@ -14,7 +14,6 @@ namespace DBUtility.PhoneInterface
         internal static readonly string ALL = "";
         internal static readonly string ALL_SELECTED = "";
         internal static readonly string All = "";
-        internal static readonly string BillDataObject = "";
         internal static readonly string COUNT_FIELD = "";
         internal static readonly string ErpSystemNameOrCode = "";
         internal static readonly string Finishsitting = "";
@@ -39,7 +38,6 @@ namespace DBUtility.PhoneInterface
         internal static readonly string GET_POSTO_WHERE_PTYPEID = "";
         internal static readonly string GET_POSTO_WHERE_STYPEID = "";
         internal static readonly string GET_STATION_BY_USER = "";
-        internal static readonly string HashObject = "";
         internal static readonly string IfNull = "";
         internal static readonly string JOIN_KTYPE = "";
         internal static readonly string JOIN_PFACTORY = "";
@@ -56,7 +54,6 @@ namespace DBUtility.PhoneInterface
         internal static readonly string Queryworkeringps = "";
         internal static readonly string RS_DBName = "";
         internal static readonly string RS_Notes = "";
-        internal static readonly string ReportFrmPushData = "";
         internal static readonly string SELECT_SIGNTYPE_SQL = "";
         internal static readonly string SELECT_SIGNTYPE_SQL_FACT = "";
         internal static readonly string SignCount = "";
@@ -70,12 +67,12 @@ namespace DBUtility.PhoneInterface
         internal static readonly string timeOut = "";
         internal static readonly string whereJudge = "";
 
-        internal static string BuildReportSql(string p0, object dBName, string cols, string selCols, string colList, string selList, string outerSelect, string innerSelect, string fromSql, string closeSql, string orderSql)
+        internal static string BuildReportSql(string p0, string dBName, string cols, string selCols, string colList, string selList, string outerSelect, string innerSelect, string fromSql, string closeSql, string orderSql)
         {
             return "";
         }
 
-        internal static string CheckLoginInfo(object sysType, string p0, object userId)
+        internal static string CheckLoginInfo(string sysType, string p0, string userId)
         {
             return "";
         }
@@ -105,9 +102,9 @@ namespace DBUtility.PhoneInterface
             return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
         }
 
-        internal static DataTable CreateDataToJSONTable(object p0)
+        internal static DataTable CreateDataToJSONTable(DataTable p0)
         {
-            return new DataTable();
+            return p0;
         }
 
         internal static DataTable CreateTable()
@@ -125,19 +122,19 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(endTime);
         }
 
-        internal static DataSet ExecuteDataSet(object p0, string p1)
+        internal static DataSet ExecuteDataSet(string p0, string p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(p0, p1);
         }
 
-        internal static DataTable ExecutePageDataTable(object p0, string sql, DataTable dtFast, Dictionary<string, object> pageParams)
+        internal static DataTable ExecutePageDataTable(string p0, string sql, DataTable dtFast, Dictionary<string, object> pageParams)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(p0, sql).Tables[0];
         }
 
-        internal static DataTable FillDataTable(object p0, string sql, DataTable dtFast)
+        internal static DataTable FillDataTable(string p0, string sql, DataTable dtFast)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(p0, sql).Tables[0];
         }
 
         internal static string GetBaseInitArgsBySqlExecArgs()
@@ -150,17 +147,17 @@ namespace DBUtility.PhoneInterface
             return new DataTable();
         }
 
-        internal static string GetBranchWhere(string bNum, string p0, string p1, object branchID)
+        internal static string GetBranchWhere(string bNum, string p0, string p1, string branchID)
         {
             return "";
         }
 
-        internal static string GetClientCode(object sysType)
+        internal static string GetClientCode(string sysType)
         {
             return "";
         }
 
-        internal static string GetConditionSql(object p0, object cDepCode)
+        internal static string GetConditionSql(string p0, string cDepCode)
         {
             return "";
         }
@@ -175,9 +172,9 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, stypeID).Tables[0];
         }
 
-        internal static DataSet GetDataSetByString(object account, bool p0, string strFinalExec)
+        internal static DataSet GetDataSetByString(string account, bool p0, string strFinalExec)
         {
-            return DbHelperSQL.Query(Convert.ToString(account), strFinalExec);
+            return DbHelperSQL.Query(account, strFinalExec);
         }
 
         internal static DataTable GetDataTable(string sql)
@@ -190,11 +187,11 @@ namespace DBUtility.PhoneInterface
             return string.Format(p0, p1);
         }
 
-        internal static void GetDeptIdListByDecentDeptId(object userId, object startTime, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        internal static void GetDeptIdListByDecentDeptId(string userId, string startTime, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
         }
 
-        internal static string GetDeptSql(object p0, object deptId)
+        internal static string GetDeptSql(string p0, string deptId)
         {
             return "";
         }
@@ -214,41 +211,41 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static void GetETypeGrade(object mEMO, object mType, ref int pNum, ref int bNum, ref int kNum, ref int aNum, ref int sNum, ref int eNum)
+        internal static void GetETypeGrade(string mEMO, string mType, ref int pNum, ref int bNum, ref int kNum, ref int aNum, ref int sNum, ref int eNum)
         {
         }
 
-        internal static string GetEndSelectStr(object account)
+        internal static string GetEndSelectStr(string account)
         {
             return Convert.ToString(account);
         }
 
-        internal static object GetEndSelectStr4CollecID(object account)
+        internal static object GetEndSelectStr4CollecID(string account)
         {
             return default(object);
         }
 
-        internal static object GetExpertFilter(object eNum, object expertList)
-        {
-            return default(object);
-        }
-
-        internal static string GetExpertSql(string eNum, object p0, object p1, object expertList)
+        internal static string GetExpertFilter(string eNum, string expertList)
         {
             return "";
         }
 
-        internal static object GetFieldList(object uscan99name, object p0, object p1, object p2, object p3)
-        {
-            return default(object);
-        }
-
-        internal static string GetFieldValue(string p0, object kNum)
+        internal static string GetExpertSql(string eNum, string p0, string p1, string expertList)
         {
             return "";
         }
 
-        internal static string GetGroupField(string bNum, string p0, string p1, object kHGROUP)
+        internal static object GetFieldList(string uscan99name, string p0, string p1, string p2, string p3)
+        {
+            return default(object);
+        }
+
+        internal static string GetFieldValue(string p0, string kNum)
+        {
+            return "";
+        }
+
+        internal static string GetGroupField(string bNum, string p0, string p1, string kHGROUP)
         {
             return "";
         }
@@ -258,12 +255,12 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(p0, starttime).Tables[0];
         }
 
-        internal static string GetLikeCondition(string p0, object sourceFilter)
+        internal static string GetLikeCondition(string p0, string sourceFilter)
         {
             return "";
         }
 
-        internal static string GetLimitBranchIDs(object dBName)
+        internal static string GetLimitBranchIDs(string dBName)
         {
             return "";
         }
@@ -282,7 +279,7 @@ namespace DBUtility.PhoneInterface
         {
         }
 
-        internal static string GetNotHisPTypeIntegratedData(string p0, object checkDate)
+        internal static string GetNotHisPTypeIntegratedData(string p0, string checkDate)
         {
             return "";
         }
@@ -292,32 +289,32 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static string GetPNum(string pNum, string p0, string p1, object jobNo)
+        internal static string GetPNum(string pNum, string p0, string p1, string jobNo)
         {
             return "";
         }
 
-        internal static string GetPTypeIntegratedData(string p0, string p1, object date)
+        internal static string GetPTypeIntegratedData(string p0, string p1, string date)
         {
             return "";
         }
 
-        internal static string GetPTypeStockCheckData(string kNum, string p0, string p1, object billNumber)
+        internal static string GetPTypeStockCheckData(string kNum, string p0, string p1, string billNumber)
         {
             return "";
         }
 
-        internal static Hashtable GetParmsHash(object query)
+        internal static Hashtable GetParmsHash(Model.JsonClass.GetBTypeWaitBillGatherListModel.QueryModel query)
         {
             return new Hashtable();
         }
 
-        internal static string GetPdaConfig(object secretKey)
+        internal static string GetPdaConfig(string secretKey)
         {
             return "";
         }
 
-        internal static void GetPerNameByFPOSITION(object dBName, object hRFPosition)
+        internal static void GetPerNameByFPOSITION(string dBName, string hRFPosition)
         {
         }
 
@@ -341,64 +338,64 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(p0);
         }
 
-        internal static object GetSQL_Bins(string sNum, string p0, string p1, object centerIDList)
+        internal static object GetSQL_Bins(string sNum, string p0, string p1, string centerIDList)
         {
             return default(object);
         }
 
-        internal static string GetSqlConditionBNum(string bNum, string p0, string p1, object hRFPosition)
+        internal static string GetSqlConditionBNum(string bNum, string p0, string p1, string hRFPosition)
         {
             return "";
         }
 
-        internal static DataSet GetStBoardOfStSale(object model, string dateStr, string p0, string p1)
+        internal static DataSet GetStBoardOfStSale(Model.JsonClass.GetStatsBoardOfBuyReportObject model, string dateStr, string p0, string p1)
         {
             return new DataSet();
         }
 
-        internal static object GetStatsBoardOfCommon(object model, string beginTime, string endTime)
+        internal static object GetStatsBoardOfCommon(Model.JsonClass.GetStatsBoardOfBuyReportObject model, string beginTime, string endTime)
         {
             return default(object);
         }
 
-        internal static object GetStatus(object billType, object uscan99name)
+        internal static object GetStatus(string billType, string uscan99name)
         {
             return default(object);
         }
 
-        internal static string GetStatusWhere(object billType, object uscan99name)
+        internal static string GetStatusWhere(string billType, string uscan99name)
         {
             return "";
         }
 
-        internal static string GetStoreID(object dBName, object branchID)
+        internal static string GetStoreID(string dBName, string branchID)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dBName), Convert.ToString(branchID)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, branchID));
         }
 
-        internal static object GetSysParameter(object eNum, object p0)
-        {
-            return default(object);
-        }
-
-        internal static string GetTimeZqSql(string pNum, object p0, object p1, object statWay)
+        internal static string GetSysParameter(string eNum, string p0)
         {
             return "";
         }
 
-        internal static string GetWhereSql(object p0, object whereHouseText)
+        internal static string GetTimeZqSql(string pNum, string p0, string p1, string statWay)
         {
             return "";
         }
 
-        internal static string GetYmSql(string bNum, object p0, object p1, object startTime)
+        internal static string GetWhereSql(string p0, string whereHouseText)
         {
             return "";
         }
 
-        internal static DataTable GraspCloudSqlCmd(object p0, string sql, object timeOut, Dictionary<string, object> parameters)
+        internal static string GetYmSql(string bNum, string p0, string p1, string startTime)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return "";
+        }
+
+        internal static DataTable GraspCloudSqlCmd(DBUtility.DbHelperSQL p0, string sql, object timeOut, Dictionary<string, object> parameters)
+        {
+            return new DataTable();
         }
 
         internal static bool IsExitsCloumName(string dBName, string p0, string encodingID)
@@ -406,11 +403,11 @@ namespace DBUtility.PhoneInterface
             return false;
         }
 
-        internal static void Limit(object beginDateTime, object period, ref string eTime, ref string sumTime)
+        internal static void Limit(string beginDateTime, string period, ref string eTime, ref string sumTime)
         {
         }
 
-        internal static void LoadExpert(object eNum, object expertList)
+        internal static void LoadExpert(string eNum, string expertList)
         {
         }
 
@@ -419,16 +416,16 @@ namespace DBUtility.PhoneInterface
             return default(SqlParameter);
         }
 
-        internal static object ParsingString2MutableCol(object accountStr)
+        internal static object ParsingString2MutableCol(string accountStr)
         {
             return default(object);
         }
 
-        internal static void ReportLogger(object uscan99name, object jobNo)
+        internal static void ReportLogger(string uscan99name, string jobNo)
         {
         }
 
-        internal static void SQLBulider(object filePath, object centerIDList, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
+        internal static void SQLBulider(string filePath, string centerIDList, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
         {
             pNum = "";
             bNum = "";
@@ -458,7 +455,7 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static string SelectBillTypeTotalStr(object billTypeCollect)
+        internal static string SelectBillTypeTotalStr(string billTypeCollect)
         {
             return Convert.ToString(billTypeCollect);
         }
@@ -468,11 +465,11 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static void SetBasicStat(object dbName, object statWay)
+        internal static void SetBasicStat(string dbName, string statWay)
         {
         }
 
-        internal static void SetSaleRange(object phoneUserGUID, object communityGUID, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
+        internal static void SetSaleRange(string phoneUserGUID, string communityGUID, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
         {
             pNum = "";
             bNum = "";
@@ -487,25 +484,25 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(statsBoardOfARAPTotalReport2String2An);
         }
 
-        internal static string String2ArrayElement(object aRatecostBillType, int p0)
+        internal static string String2ArrayElement(string aRatecostBillType, int p0)
         {
             return "";
         }
 
-        internal static void WriteReportLog(object dBName, object branchID)
+        internal static void WriteReportLog(string dBName, string branchID)
         {
         }
 
-        internal static void fnStatsBoardOfARAPTotalReport(object model, string results2String, string whereSqlStr)
+        internal static void fnStatsBoardOfARAPTotalReport(Model.JsonClass.GetStatsBoardOfInstantSumReportsObject model, string results2String, string whereSqlStr)
         {
         }
 
-        internal static DataTable jbfhSql(object model, string p0, object dbName, string singlestr)
+        internal static DataTable jbfhSql(object model, string p0, string dbName, string singlestr)
         {
-            return DbHelperSQL.Query(Convert.ToString(dbName), singlestr).Tables[0];
+            return DbHelperSQL.Query(dbName, singlestr).Tables[0];
         }
 
-        internal static string setInputForUser(object key)
+        internal static string setInputForUser(string key)
         {
             return "";
         }

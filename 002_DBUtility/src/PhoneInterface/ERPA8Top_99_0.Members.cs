@@ -21,12 +21,12 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
-        internal static string GetSNumCustomerPayShipDate(string sNum, string p0, string p1, object setUpD)
+        internal static string GetSNumCustomerPayShipDate(string sNum, string p0, string p1, string setUpD)
         {
             return "";
         }
 
-        internal static void insertIfNoData(object dbName, object setUpD)
+        internal static void insertIfNoData(string dbName, string setUpD)
         {
         }
     }

@@ -12,7 +12,6 @@ namespace DBUtility.PhoneInterface
     partial class ERPV3DravoZo_98_3
     {
         internal static readonly string BarCodeDataListLength = "";
-        internal static readonly string BillDataObject = "";
         internal static readonly string C_PAGE_INDEX = "";
         internal static readonly string C_PAGE_IS_PAGING = "";
         internal static readonly string C_PAGE_SIZE = "";
@@ -21,34 +20,31 @@ namespace DBUtility.PhoneInterface
         internal static readonly string C_STRING_TAG_048 = "";
         internal static readonly string C_STRING_TAG_049 = "";
         internal static readonly string CardTypeIDSI = "";
-        internal static readonly string CargoPTypeReport = "";
         internal static readonly string GeneralCountWhereSQL = "";
-        internal static readonly string HashObject = "";
         internal static readonly string IsSybasedatabases = "";
-        internal static readonly string ReportFrmPushData = "";
         internal static readonly string UnitListLength = "";
         internal static readonly string p_procedure = "";
 
-        internal static string APPGetWorkStoreID(object iToken)
+        internal static string APPGetWorkStoreID(string iToken)
         {
             return "";
         }
 
-        internal static object AllReturnDisplay(object p0, object creator)
+        internal static object AllReturnDisplay(string p0, string creator)
         {
             return default(object);
         }
 
-        internal static void BackUpDb(string dbName, object p0)
+        internal static void BackUpDb(string dbName, string p0)
         {
         }
 
-        internal static string BinRuleLike(string bNum, string p0, string p1, object type)
+        internal static string BinRuleLike(string bNum, string p0, string p1, string type)
         {
             return "";
         }
 
-        internal static string BuildSqlWhere_ZENMEFEN2_SupplierOrCustomer(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object optUser, object p1, object isWhere)
+        internal static string BuildSqlWhere_ZENMEFEN2_SupplierOrCustomer(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string optUser, string p1, string isWhere)
         {
             return "";
         }
@@ -58,7 +54,7 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.GetConnectionString(Convert.ToString(xsglDataBase));
         }
 
-        internal static bool ConditionJson(object dBName)
+        internal static bool ConditionJson(string dBName)
         {
             return false;
         }
@@ -73,7 +69,7 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
         }
 
-        internal static object CreateTableLogin(object corpName)
+        internal static object CreateTableLogin(string corpName)
         {
             return default(object);
         }
@@ -88,9 +84,9 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static string GetConnectionString(object back)
+        internal static string GetConnectionString(Model.JsonClass.GetPTypeStockQtyObject back)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(back));
+            return Convert.ToString(back);
         }
 
         internal static string GetCurBaseVal(object p0, string p1, int p2)
@@ -98,9 +94,9 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), p1));
         }
 
-        internal static DbHelperSQL GetDBHelper(object dataBaseName)
+        internal static DbHelperSQL GetDBHelper(string dataBaseName)
         {
-            return new DbHelperSQL(Convert.ToString(dataBaseName));
+            return new DbHelperSQL(dataBaseName);
         }
 
         internal static string GetDataBaseName(string sTypeID_, string ktypeId)
@@ -113,7 +109,7 @@ namespace DBUtility.PhoneInterface
             return new DataTable();
         }
 
-        internal static string GetDepartmentSql(string eNum, string p0, string p1, object departmentNum)
+        internal static string GetDepartmentSql(string eNum, string p0, string p1, string departmentNum)
         {
             return "";
         }
@@ -128,7 +124,7 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static string GetNameTypePriceColumn(object mID, object dtkb)
+        internal static string GetNameTypePriceColumn(string mID, string dtkb)
         {
             return "";
         }
@@ -138,12 +134,12 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static string GetOfflineBillCode(object iToken, string p0, object vipId)
+        internal static string GetOfflineBillCode(string iToken, string p0, string vipId)
         {
             return "";
         }
 
-        internal static string GetPTypeCat(object userCode, object cat_Code)
+        internal static string GetPTypeCat(string userCode, string cat_Code)
         {
             return "";
         }
@@ -153,17 +149,17 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, ixverixMaxNumber).Tables[0];
         }
 
-        internal static string GetPass(string pNum, object p0, object p1, object authSysID)
+        internal static string GetPass(string pNum, string p0, string p1, string authSysID)
         {
             return "";
         }
 
-        internal static string GetPassInt(object p0, object supplierCode)
+        internal static string GetPassInt(string p0, string supplierCode)
         {
             return "";
         }
 
-        internal static string GetPlatForm(object mID)
+        internal static string GetPlatForm(string mID)
         {
             return "";
         }
@@ -173,12 +169,12 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static object GetPowerSql(object userCode, object p0, object billNumber, string p1)
+        internal static object GetPowerSql(string userCode, string p0, string billNumber, string p1)
         {
             return default(object);
         }
 
-        internal static void GetPriceNameColumn(object mID, ref string cutPriceName, ref string cutPName)
+        internal static void GetPriceNameColumn(string mID, ref string cutPriceName, ref string cutPName)
         {
         }
 
@@ -186,26 +182,26 @@ namespace DBUtility.PhoneInterface
         {
         }
 
-        internal static void GetTemEmpModel(object loginEmp, object orgCode, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        internal static void GetTemEmpModel(string loginEmp, string orgCode, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
         }
 
-        internal static DataTable GetTemFView_StockToMdPortal(object kindType, object accountSetID, object deptID, object pTypeNumber, object cargoKWNumber, object ownership, string strTemContition)
+        internal static DataTable GetTemFView_StockToMdPortal(string kindType, string accountSetID, string deptID, string pTypeNumber, string cargoKWNumber, string ownership, string strTemContition)
         {
-            return DbHelperSQL.Query(Convert.ToString(accountSetID), strTemContition).Tables[0];
+            return DbHelperSQL.Query(accountSetID, strTemContition).Tables[0];
         }
 
-        internal static decimal GetTotal(object mID, string beginDate, object deptMan)
+        internal static decimal GetTotal(string mID, string beginDate, string deptMan)
         {
             return 0;
         }
 
-        internal static string GetTypeFilter(string bNum, object p0, object p1, string p2)
+        internal static string GetTypeFilter(string bNum, string p0, string p1, string p2)
         {
             return "";
         }
 
-        internal static string GetUserCode(object userCode)
+        internal static string GetUserCode(string userCode)
         {
             return "";
         }
@@ -215,7 +211,7 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.GetConnectionString(Convert.ToString(model));
         }
 
-        internal static object GetVipKey(object vipId, object iToken)
+        internal static object GetVipKey(string vipId, string iToken)
         {
             return default(object);
         }
@@ -230,69 +226,69 @@ namespace DBUtility.PhoneInterface
             return new DbHelperSQL(dbName);
         }
 
-        internal static void InitJHByPagngIndex(object userCode, ref string numPerPage, ref string pageIndex)
+        internal static void InitJHByPagngIndex(string userCode, ref string numPerPage, ref string pageIndex)
         {
         }
 
-        internal static string LoadOnlineColligateDataSql(object c_STRING_TAG_048, string p0, object pTypeID)
-        {
-            return "";
-        }
-
-        internal static string LoadOnlineColligateLastInfo(string kNum, object c_STRING_TAG_032, object c_STRING_TAG_034, object accountSetID)
+        internal static string LoadOnlineColligateDataSql(object c_STRING_TAG_048, string p0, string pTypeID)
         {
             return "";
         }
 
-        internal static string LoadOnlineColligateSupplierStock(object c_STRING_TAG_049, object deptID)
+        internal static string LoadOnlineColligateLastInfo(string kNum, object c_STRING_TAG_032, object c_STRING_TAG_034, string accountSetID)
         {
             return "";
         }
 
-        internal static void LoginCheck(object corpName, object authSysID)
+        internal static string LoadOnlineColligateSupplierStock(object c_STRING_TAG_049, string deptID)
+        {
+            return "";
+        }
+
+        internal static void LoginCheck(string corpName, string authSysID)
         {
         }
 
-        internal static bool PTypeIsZero(object dbName)
+        internal static bool PTypeIsZero(string dbName)
         {
             return false;
         }
 
-        internal static void PersonNumber(object programId, object clientId, ref object pobj1, ref object bobj1, ref object kobj1, ref object aobj1, ref object sobj1, ref object eobj1)
+        internal static void PersonNumber(string programId, string clientId, ref Model.JsonClass.GetOrderReportDetailTotalObject pobj1, ref Model.JsonClass.GetOrderReportDetailTotalObject bobj1, ref Model.JsonClass.GetOrderReportDetailTotalObject kobj1, ref Model.JsonClass.GetOrderReportDetailTotalObject aobj1, ref Model.JsonClass.GetOrderReportDetailTotalObject sobj1, ref Model.JsonClass.GetOrderReportDetailTotalObject eobj1)
         {
         }
 
-        internal static string PriceTypeOrder(object comId, object mainSortCondition)
-        {
-            return "";
-        }
-
-        internal static string ProductLocationTableAll(string dbName, object p0, object p1, object p2, object p3)
+        internal static string PriceTypeOrder(string comId, string mainSortCondition)
         {
             return "";
         }
 
-        internal static object ReadParameter(string p0, object billNumber)
+        internal static string ProductLocationTableAll(string dbName, string p0, string p1, string p2, string p3)
+        {
+            return "";
+        }
+
+        internal static object ReadParameter(string p0, string billNumber)
         {
             return default(object);
         }
 
-        internal static void ReportLogger(object dBName, string entCode)
+        internal static void ReportLogger(string dBName, string entCode)
         {
         }
 
-        internal static void SelPriceTypeZENMEFEN(object comId, ref string priceType, ref string top)
+        internal static void SelPriceTypeZENMEFEN(string comId, ref string priceType, ref string top)
         {
         }
 
-        internal static string SelectszdwUid(object comId)
+        internal static string SelectszdwUid(string comId)
         {
             return "";
         }
 
-        internal static DbHelperSQL SqlHelpper(object eventID)
+        internal static DbHelperSQL SqlHelpper(string eventID)
         {
-            return new DbHelperSQL(Convert.ToString(eventID));
+            return new DbHelperSQL(eventID);
         }
 
         internal static string SqlIsAudited(string billNumberId, string billType, string dbName)
@@ -300,17 +296,17 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static string StringAddOne(object p0, object orgId)
+        internal static string StringAddOne(string p0, string orgId)
         {
             return string.Concat(p0, orgId);
         }
 
-        internal static string WhereBTypeBrandArApTotal(object uPback)
+        internal static string WhereBTypeBrandArApTotal(Model.JsonClass.BTypeBrandYSArApSumTotal uPback)
         {
             return "";
         }
 
-        internal static string WhereBTypeBrandArApTotalDetail(object uPback)
+        internal static string WhereBTypeBrandArApTotalDetail(Model.JsonClass.BTypeBrandYSArApTotalDetail uPback)
         {
             return "";
         }
@@ -320,11 +316,11 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.connectionString;
         }
 
-        internal static void gotoendSisu(object dbName, object serialNumber)
+        internal static void gotoendSisu(string dbName, string serialNumber)
         {
         }
 
-        internal static string gotoendTrackSisuSerialNumber(string kNum, string p0, string p1, object serialNumber)
+        internal static string gotoendTrackSisuSerialNumber(string kNum, string p0, string p1, string serialNumber)
         {
             return "";
         }

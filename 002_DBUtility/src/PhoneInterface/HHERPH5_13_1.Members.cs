@@ -33,7 +33,7 @@ namespace DBUtility.PhoneInterface
             return new ArrayList();
         }
 
-        internal static DataTable GetOrderCallBodyList_BasePrice(object json)
+        internal static DataTable GetOrderCallBodyList_BasePrice(Model.JsonClass.GetOrderCallBodyList json)
         {
             return new DataTable();
         }
@@ -43,9 +43,9 @@ namespace DBUtility.PhoneInterface
             return false;
         }
 
-        internal static string Print_GetArchivesSpecificationField(object aSSID, object dBSite)
+        internal static string Print_GetArchivesSpecificationField(string aSSID, string dBSite)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dBSite), Convert.ToString(aSSID)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dBSite, aSSID));
         }
 
         internal static bool SaveTableToSqlite(DataTable dt, string p0, string connectstr)

@@ -16,7 +16,7 @@ namespace DBUtility.PhoneInterface
             return false;
         }
 
-        internal static object GetObject(object model, string p0)
+        internal static object GetObject(Model.JsonClass.MeasuringInstrumentsParamsObject model, string p0)
         {
             return default(object);
         }
@@ -26,7 +26,7 @@ namespace DBUtility.PhoneInterface
             return false;
         }
 
-        internal static string Regex_Defaults_number(object p0, object p1)
+        internal static string Regex_Defaults_number(string p0, string p1)
         {
             return "";
         }

@@ -21,7 +21,7 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, editionName).Tables[0];
         }
 
-        internal static List<object> HandlePost(object uPback)
+        internal static List<object> HandlePost(Model.JsonClass.PTypeRootObject uPback)
         {
             return new List<object>();
         }

@@ -11,13 +11,10 @@ namespace DBUtility.PhoneInterface
 {
     partial class IxreDex_12_0
     {
-        internal static readonly string BillDataObject = "";
-        internal static readonly string HashObject = "";
         internal static readonly string KFullName = "";
         internal static readonly string NewGuidNo = "";
-        internal static readonly string ReportFrmPushData = "";
 
-        internal static object AddTableBName(object orgId)
+        internal static object AddTableBName(string orgId)
         {
             return default(object);
         }
@@ -37,7 +34,7 @@ namespace DBUtility.PhoneInterface
             return new DataTable();
         }
 
-        internal static string BuildParkCondition(string eNum, object p0, object p1, object carPark)
+        internal static string BuildParkCondition(string eNum, string p0, string p1, string carPark)
         {
             return string.Concat(eNum, p0, p1, carPark);
         }
@@ -47,7 +44,7 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static string BuildStoreFilter(string aNum, object p0, object p1, object bt)
+        internal static string BuildStoreFilter(string aNum, string p0, string p1, string bt)
         {
             return string.Concat(aNum, p0, p1, bt);
         }
@@ -56,27 +53,27 @@ namespace DBUtility.PhoneInterface
         {
         }
 
-        internal static string CarDirection(object carNum)
+        internal static string CarDirection(string carNum)
         {
             return "";
         }
 
-        internal static string ClientOrderingSvc(DBUtility.PhoneInterface.IxreDex_12_0 p0, object dbName, object p1, object p2, object btype, object p3, ref bool counter)
+        internal static string ClientOrderingSvc(DBUtility.PhoneInterface.IxreDex_12_0 p0, string dbName, string p1, string p2, string btype, string p3, ref bool counter)
         {
             return "";
         }
 
-        internal static string Content(object beginTime, object endTime, object newGuidNo)
+        internal static string Content(string beginTime, string endTime, object newGuidNo)
         {
             return "";
         }
 
-        internal static string Content(object beginTime, object endTime, object newGuidNo, string p0)
+        internal static string Content(string beginTime, string endTime, object newGuidNo, string p0)
         {
             return "";
         }
 
-        internal static string DRABEVOConn(object companyID)
+        internal static string DRABEVOConn(string companyID)
         {
             return DbHelperSQL.GetConnectionString(Convert.ToString(companyID));
         }
@@ -85,12 +82,12 @@ namespace DBUtility.PhoneInterface
         {
         }
 
-        internal static object GetCityCNo(object cityName)
+        internal static string GetCityCNo(string cityName)
         {
-            return default(object);
+            return "";
         }
 
-        internal static string GetCityNames(object cityName)
+        internal static string GetCityNames(string cityName)
         {
             return "";
         }
@@ -100,21 +97,21 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
 
-        internal static string GetDate(string pNum, string p0, string p1, object sTypeID)
+        internal static string GetDate(string pNum, string p0, string p1, string sTypeID)
         {
             return "";
         }
 
-        internal static void GetDepotUserRelationNameOfSort(object reqDBName, object reqUserID, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        internal static void GetDepotUserRelationNameOfSort(string reqDBName, string reqUserID, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
         }
 
-        internal static string GetInCondition(string p0, object kuid)
+        internal static string GetInCondition(string p0, string kuid)
         {
             return "";
         }
 
-        internal static string GetJoinType(object cType)
+        internal static string GetJoinType(string cType)
         {
             return string.Concat(cType);
         }
@@ -124,12 +121,12 @@ namespace DBUtility.PhoneInterface
             return new DataTable();
         }
 
-        internal static string GetMatchDate(object beginDate, object endDate)
+        internal static string GetMatchDate(string beginDate, string endDate)
         {
             return "";
         }
 
-        internal static string GetMonth(object beginDate, object endDate)
+        internal static string GetMonth(string beginDate, string endDate)
         {
             return "";
         }
@@ -139,21 +136,21 @@ namespace DBUtility.PhoneInterface
             return default(object);
         }
 
-        internal static string GetSqlInCondition(string p0, object planCode)
+        internal static string GetSqlInCondition(string p0, string planCode)
         {
             return "";
         }
 
-        internal static object GetSysConfigValue(string dBName, object p0)
+        internal static string GetSysConfigValue(string dBName, string p0)
         {
-            return DbHelperSQL.GetSingle(dBName, Convert.ToString(p0));
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, p0));
         }
 
-        internal static void InitCarParkFilter(object carNum, object carPark)
+        internal static void InitCarParkFilter(string carNum, string carPark)
         {
         }
 
-        internal static void JoinStringOfStandardName(object dbName, object bt)
+        internal static void JoinStringOfStandardName(string dbName, string bt)
         {
         }
 
@@ -277,7 +274,7 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(billTypeID);
         }
 
-        internal static void SHUnitNumToString(object bType, string strPN, string strBN, string strKN, string strAN, string strSN, string strEN, out string p0, out string p1, out string p2, out string p3, out string p4, out string p5)
+        internal static void SHUnitNumToString(string bType, string strPN, string strBN, string strKN, string strAN, string strSN, string strEN, out string p0, out string p1, out string p2, out string p3, out string p4, out string p5)
         {
             p0 = "";
             p1 = "";
@@ -292,7 +289,7 @@ namespace DBUtility.PhoneInterface
             return default(object);
         }
 
-        internal static void SelectCKId(object dbconstr, object ckNo)
+        internal static void SelectCKId(string dbconstr, string ckNo)
         {
         }
 
@@ -306,7 +303,7 @@ namespace DBUtility.PhoneInterface
             return default(object);
         }
 
-        internal static bool SpiltString(object cityName)
+        internal static bool SpiltString(string cityName)
         {
             return false;
         }
@@ -316,11 +313,11 @@ namespace DBUtility.PhoneInterface
             return new ArrayList();
         }
 
-        internal static void UpdateErrorBtypeLog(object dbName, string btype)
+        internal static void UpdateErrorBtypeLog(string dbName, string btype)
         {
         }
 
-        internal static void UpdateReceipts(DBUtility.PhoneInterface.IxreDex_12_0 p0, object dbName, object nFunction, string btype)
+        internal static void UpdateReceipts(DBUtility.PhoneInterface.IxreDex_12_0 p0, string dbName, string nFunction, string btype)
         {
         }
 
@@ -329,12 +326,12 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.ExecuteSql(dbName, p0) > 0;
         }
 
-        internal static string WhereBtypeByCompNo(string bNum, string p0, string p1, object compNo)
+        internal static string WhereBtypeByCompNo(string bNum, string p0, string p1, string compNo)
         {
             return "";
         }
 
-        internal static string buildCompanyChild(object p0, string p1)
+        internal static string buildCompanyChild(string p0, string p1)
         {
             return string.Concat(p0, p1);
         }

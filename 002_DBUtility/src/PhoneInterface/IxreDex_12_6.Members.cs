@@ -26,7 +26,7 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, editionName).Tables[0];
         }
 
-        internal static string SelectFilter(string str, string p0, object pTypeID, string p1)
+        internal static string SelectFilter(string str, string p0, string pTypeID, string p1)
         {
             return "";
         }

@@ -13,9 +13,9 @@ namespace DBUtility.PhoneInterface
     {
         internal static readonly string Msqlite = "";
 
-        public object DbName(string dbName)
+        public string DbName(string dbName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
     }
 }

@@ -16,12 +16,12 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
         }
 
-        public object DbName(string dbName)
+        public string DbName(string dbName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
 
-        public string GetChangShouBillWhere(string eNum, string p0, string p1, object changShouBill)
+        public string GetChangShouBillWhere(string eNum, string p0, string p1, string changShouBill)
         {
             return "";
         }
@@ -31,7 +31,7 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, p0).Tables[0];
         }
 
-        public string GetPayTypeSql(object billTime, object isBillTypeZZ, object hasChangShouBill, string p0)
+        public string GetPayTypeSql(string billTime, string isBillTypeZZ, string hasChangShouBill, string p0)
         {
             return "";
         }

@@ -21,7 +21,7 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, p0).Tables[0];
         }
 
-        internal static List<object> GetSQLTextToDate(DBUtility.PhoneInterface.IxreDex_12_9 p0, object uPback)
+        internal static List<object> GetSQLTextToDate(DBUtility.PhoneInterface.IxreDex_12_9 p0, Model.JsonClass.PTypeRootObject uPback)
         {
             return new List<object>();
         }

@@ -11,9 +11,9 @@ namespace DBUtility.PhoneInterface
 {
     partial class IxreDex_13_0
     {
-        internal static bool CZWriteIni_New(DataTable dt, object p0, string connectstr)
+        internal static bool CZWriteIni_New(DataTable dt, string p0, string connectstr)
         {
-            return DbHelperSQL.ExecuteSql(connectstr, Convert.ToString(p0)) > 0;
+            return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
         }
 
         internal static DataTable CheckSlumberland_Ticket_TemplateBasicCacheJson(string dbName, object p0, string editionName)
@@ -36,12 +36,12 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, editionName).Tables[0];
         }
 
-        internal static List<object> O22OPtype(object uPback)
+        internal static List<object> O22OPtype(Model.JsonClass.PTypeRootObject uPback)
         {
             return new List<object>();
         }
 
-        internal static void SetHashtableField(Dictionary<string, object> insertPtype, object p0, object p1)
+        internal static void SetHashtableField(Dictionary<string, object> insertPtype, string p0, object p1)
         {
         }
 

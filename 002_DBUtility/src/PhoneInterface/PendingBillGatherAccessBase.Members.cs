@@ -20,7 +20,7 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
         }
 
-        internal static string Wln2(object dbName, string eNum, string p0, string p1, object userID, string p2)
+        internal static string Wln2(string dbName, string eNum, string p0, string p1, string userID, string p2)
         {
             return "";
         }

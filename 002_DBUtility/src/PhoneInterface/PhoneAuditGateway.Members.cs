@@ -13,12 +13,12 @@ namespace DBUtility.PhoneInterface
     {
         internal static readonly string Pm = "";
 
-        internal static string GetAuditSql(object copyFromBillNumberIdSql, object remaker, string p0, string billType)
+        internal static string GetAuditSql(object copyFromBillNumberIdSql, string remaker, string p0, string billType)
         {
             return "";
         }
 
-        internal static void GetUnAuditBillFilter(object dataBase, object deCode)
+        internal static void GetUnAuditBillFilter(string dataBase, string deCode)
         {
         }
     }

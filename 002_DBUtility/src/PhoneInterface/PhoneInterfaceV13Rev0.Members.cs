@@ -11,7 +11,7 @@ namespace DBUtility.PhoneInterface
 {
     partial class PhoneInterfaceV13Rev0
     {
-        internal static void AddPropertyName(Dictionary<string, object> insertPtype, string p0, object p1)
+        internal static void AddPropertyName(Dictionary<string, object> insertPtype, string p0, int p1)
         {
         }
     }

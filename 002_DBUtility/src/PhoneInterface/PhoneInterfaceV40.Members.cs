@@ -11,8 +11,6 @@ namespace DBUtility.PhoneInterface
 {
     partial class PhoneInterfaceV40
     {
-        internal static readonly string ReportFrmPushData = "";
-
         internal static object GetBTypeIDsBysTypeID(int p0)
         {
             return default(object);

@@ -11,12 +11,9 @@ namespace DBUtility.PhoneInterface
 {
     partial class ReportPhoneInterface
     {
-        internal static readonly string HashObject = "";
-        internal static readonly string ReportFrmPushData = "";
-
-        internal static object B(string p0, object pageSize)
+        internal static string B(string p0, string pageSize)
         {
-            return default(object);
+            return "";
         }
 
         internal static bool CYSync_VelmeLin(string dbName, string p0)
@@ -24,13 +21,13 @@ namespace DBUtility.PhoneInterface
             return false;
         }
 
-        internal static void CheckParam(DBUtility.PhoneInterface.ReportPhoneInterface p0, object dBName, object searchType)
+        internal static void CheckParam(DBUtility.PhoneInterface.ReportPhoneInterface p0, string dBName, string searchType)
         {
         }
 
-        internal static object DBFactoryName(string dbName)
+        internal static string DBFactoryName(string dbName)
         {
-            return default(object);
+            return "";
         }
 
         internal static DataTable GenerateEmTW(string dbName, string p0)
@@ -128,45 +125,45 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, p0).Tables[0];
         }
 
-        internal static string GetAreaWhereSql(object p0, object lineName)
+        internal static string GetAreaWhereSql(string p0, string lineName)
         {
             return "";
         }
 
-        internal static string GetBillIndexWhere(string kNum, object p0, object p1, object appCode)
+        internal static string GetBillIndexWhere(string kNum, string p0, string p1, string appCode)
         {
             return "";
         }
 
-        internal static string GetBillSql(string bNum, object p0, object p1, object fCustomerId)
+        internal static string GetBillSql(string bNum, string p0, string p1, string fCustomerId)
         {
             return "";
         }
 
-        internal static object GetConfigValue(object companyCode, object p0)
+        internal static string GetConfigValue(string companyCode, string p0)
         {
-            return default(object);
+            return "";
         }
 
-        internal static bool GetExpireControl(object dbName, object pTypeID)
+        internal static bool GetExpireControl(string dbName, string pTypeID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(Convert.ToString(dbName), Convert.ToString(pTypeID))) > 0;
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, pTypeID)) > 0;
         }
 
-        internal static void GetLinkField(object clientName, object keyCode)
-        {
-        }
-
-        internal static void GetLinkField(object clientName, object keyCode, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        internal static void GetLinkField(string clientName, string keyCode)
         {
         }
 
-        internal static int GetListCount(object dbName, object p0, object status)
+        internal static void GetLinkField(string clientName, string keyCode, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(Convert.ToString(dbName), Convert.ToString(p0)));
         }
 
-        internal static string GetNewUnionSql(object minute, object sword, object union, object p0)
+        internal static string GetListCount(string dbName, string p0, string status)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, p0));
+        }
+
+        internal static string GetNewUnionSql(string minute, string sword, string union, string p0)
         {
             return "";
         }
@@ -176,23 +173,23 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static string GetNumColumn(string eNum, string p0, string p1, object bAreaID)
+        internal static string GetNumColumn(string eNum, string p0, string p1, string bAreaID)
         {
             return "";
         }
 
-        internal static string GetPPTypeSQLWhere(string aNum, object p0, object p1, object keyCode)
+        internal static string GetPPTypeSQLWhere(string aNum, string p0, string p1, string keyCode)
         {
             return "";
         }
 
-        internal static void GetPTypeNum(object aUID, object qudao, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        internal static void GetPTypeNum(string aUID, string qudao, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
         }
 
-        internal static string GetPurchaseProgress(object statutes, object dbName, ref string cgCondition)
+        internal static string GetPurchaseProgress(string statutes, string dbName, ref string cgCondition)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dbName), Convert.ToString(statutes)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, statutes));
         }
 
         internal static DataTable GetQueryData(object p0, string p1, DataTable queryInsertDtSql)
@@ -200,7 +197,7 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
         }
 
-        internal static string GetRolelimit(string bNum, object p0, object p1, object loginID)
+        internal static string GetRolelimit(string bNum, string p0, string p1, string loginID)
         {
             return "";
         }
@@ -210,9 +207,9 @@ namespace DBUtility.PhoneInterface
             return new DbHelperSQL(dBName);
         }
 
-        internal static string GetStockAreaIds(object dbName, object appCode)
+        internal static string GetStockAreaIds(string dbName, string appCode)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dbName), Convert.ToString(appCode)));
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, appCode));
         }
 
         internal static DataTable GetSuccess(DataTable dt)
@@ -220,56 +217,56 @@ namespace DBUtility.PhoneInterface
             return dt;
         }
 
-        internal static string GetTableFieldSQL(object p0, object p1, object eName)
+        internal static string GetTableFieldSQL(string p0, string p1, string eName)
         {
             return "";
         }
 
-        internal static string GetTemp1BySqlNumber(string p0, string ktypeId)
+        internal static object[] GetTemp1BySqlNumber(string p0, string ktypeId)
+        {
+            return new object[0];
+        }
+
+        internal static object[] GetTemp2BySerial(string sTypeID_)
+        {
+            return new object[0];
+        }
+
+        internal static string GetTypeWhere(string p0, string sTypeID)
         {
             return "";
         }
 
-        internal static object GetTemp2BySerial(string sTypeID_)
-        {
-            return default(object);
-        }
-
-        internal static string GetTypeWhere(object p0, object sTypeID)
+        internal static string GetUnionSql(string eNum, string p0, string p1, string content)
         {
             return "";
         }
 
-        internal static string GetUnionSql(string eNum, string p0, object p1, object content)
+        internal static string GetWhere(string strNo)
         {
             return "";
         }
 
-        internal static string GetWhere(object strNo)
+        internal static void GetWhereList(string dbName, string loginID, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+        }
+
+        internal static string GetWhere_Area(string strNo)
         {
             return "";
         }
 
-        internal static void GetWhereList(object dbName, object loginID, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
-        {
-        }
-
-        internal static string GetWhere_Area(object strNo)
+        internal static string GetWhere_ChildBAreaIDWhere(string strNo, string bAreaID)
         {
             return "";
         }
 
-        internal static string GetWhere_ChildBAreaIDWhere(object strNo, object bAreaID)
-        {
-            return "";
-        }
-
-        internal static bool HasStockArea(object dbName)
+        internal static bool HasStockArea(string dbName)
         {
             return false;
         }
 
-        internal static void InitReportNum(object strNo, object bAreaID)
+        internal static void InitReportNum(string strNo, string bAreaID)
         {
         }
 
@@ -278,7 +275,7 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static bool JudgmentAppversion(object dbName, object appCode)
+        internal static bool JudgmentAppversion(string dbName, string appCode)
         {
             return false;
         }
@@ -293,25 +290,25 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(Convert.ToString(p0), strSQL).Tables[0];
         }
 
-        internal static string ParamFromType(DBUtility.PhoneInterface.ReportPhoneInterface p0, string pNum, string p1, string p2, object searchType)
+        internal static string ParamFromType(DBUtility.PhoneInterface.ReportPhoneInterface p0, string pNum, string p1, string p2, string searchType)
         {
             return "";
         }
 
-        internal static void PrepareStockArea(object dbName, object appCode)
+        internal static void PrepareStockArea(string dbName, string appCode)
         {
         }
 
-        internal static void ReportLogger(object eNum, object content)
+        internal static void ReportLogger(string eNum, string content)
         {
         }
 
-        internal static DataTable SelectRebate(object companyName, object endtime, object starttime, object contactUnitName, object p0)
+        internal static DataTable SelectRebate(string companyName, string endtime, string starttime, string contactUnitName, string p0)
         {
             return new DataTable();
         }
 
-        internal static DataTable dchk1(object pjh, object searchMonth, object bTypeID, object moneyTypeID, string p0)
+        internal static DataTable dchk1(string pjh, string searchMonth, string bTypeID, string moneyTypeID, string p0)
         {
             return new DataTable();
         }

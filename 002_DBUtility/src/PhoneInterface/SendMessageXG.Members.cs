@@ -11,7 +11,7 @@ namespace DBUtility.PhoneInterface
 {
     partial class SendMessageXG
     {
-        public void CreateRepealSendMessage(object id, string p0, string p1, object type, string p2, string p3, object dBName, object userName, string p4)
+        public void CreateRepealSendMessage(string id, string p0, string p1, string type, string p2, string p3, string dBName, string userName, string p4)
         {
         }
 
@@ -35,7 +35,7 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(DbHelperSQL.GetSingle(dBName, submitUserID));
         }
 
-        public void SendMessage(object listID, string authorizername, object wLUserID, object p0, string p1, object dBCon, object phoneType, string p2)
+        public void SendMessage(string listID, string authorizername, string wLUserID, string p0, string p1, string dBCon, string phoneType, string p2)
         {
         }
     }

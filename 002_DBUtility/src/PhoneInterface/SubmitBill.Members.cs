@@ -11,9 +11,9 @@ namespace DBUtility.PhoneInterface
 {
     partial class SubmitBill
     {
-        internal static DataTable CopyOrderNewNotIsAccountCopy(object dbName, object p0, string p1)
+        internal static DataTable CopyOrderNewNotIsAccountCopy(string dbName, string p0, string p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(dbName), p1).Tables[0];
+            return DbHelperSQL.Query(dbName, p1).Tables[0];
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility.WEBEditionName
 {
     partial class BaseWEBEditionName
     {
-        internal static DbHelperSQL GetDB(string dBName)
+        internal static DBUtility.DbHelperSQL GetDB(string dBName)
         {
-            return new DbHelperSQL(dBName);
+            return default(DBUtility.DbHelperSQL);
         }
     }
 }

@@ -27,9 +27,9 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
 
-        internal static DbHelperSQL DBHelperDBName(string dBName)
+        internal static DBUtility.DbHelperSQL DBHelperDBName(string dBName)
         {
-            return new DbHelperSQL(dBName);
+            return default(DBUtility.DbHelperSQL);
         }
 
         internal static string ErrorTran(Exception ex)
@@ -152,9 +152,9 @@ namespace DBUtility.WEBEditionName
             return new string[0];
         }
 
-        internal static string GetOrgName(object p0, string p1)
+        internal static string GetOrgName(DBUtility.DbHelperSQL p0, string p1)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), p1));
+            return "";
         }
 
         internal static string GetPpTbl()
@@ -182,7 +182,7 @@ namespace DBUtility.WEBEditionName
             return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
         }
 
-        internal static string GetTempSQLDispath(object companyCode)
+        internal static string GetTempSQLDispath(string companyCode)
         {
             return "";
         }
@@ -227,7 +227,7 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
         }
 
-        internal static int PostDataReceiver(object p0, string json)
+        internal static int PostDataReceiver(DBUtility.DbHelperSQL p0, string json)
         {
             return 0;
         }

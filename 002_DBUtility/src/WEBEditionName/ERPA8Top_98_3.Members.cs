@@ -47,9 +47,9 @@ namespace DBUtility.WEBEditionName
             return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
         }
 
-        internal static DataTable GetLeaveDayByEveryDay(object p0, string dateText, string dBName)
+        internal static DataTable GetLeaveDayByEveryDay(string p0, string dateText, string dBName)
         {
-            return DbHelperSQL.Query(dBName, Convert.ToString(p0)).Tables[0];
+            return DbHelperSQL.Query(dBName, p0).Tables[0];
         }
 
         internal static string GetNun(string nub)
@@ -112,14 +112,14 @@ namespace DBUtility.WEBEditionName
             return default(char);
         }
 
-        internal static object getAggregateResult(object p0, string p1, string sQL)
+        internal static object getAggregateResult(DBUtility.DbHelperSQL p0, string p1, string sQL)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), sQL);
+            return default(object);
         }
 
-        internal static DataTable getDataTable(object p0, string sQLper)
+        internal static DataTable getDataTable(DBUtility.DbHelperSQL p0, string sQLper)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sQLper).Tables[0];
+            return new DataTable();
         }
     }
 }

@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
     partial class ERPV3DravoZo_98_3
     {
         internal static readonly string MyParameter = "";
-        internal static readonly string sqlMap = "";
+        internal static readonly DbHelperSQL.ConnectionStrings sqlMap = new DbHelperSQL.ConnectionStrings();
         internal static readonly string statusSql = "";
 
         internal static string ConnectionStringFactory(string dbName)
@@ -20,9 +20,9 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
 
-        internal static int DbExecuteSQL(string p0, string p1, byte[] data)
+        internal static int DbExecuteSQL(DBUtility.DbHelperSQL p0, string p1, byte[] data)
         {
-            return DbHelperSQL.ExecuteSql(p0, p1);
+            return 0;
         }
 
         internal static bool DelallColumnSetBoost(string dBName)

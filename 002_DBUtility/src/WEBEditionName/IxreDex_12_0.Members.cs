@@ -27,12 +27,12 @@ namespace DBUtility.WEBEditionName
             return default(object);
         }
 
-        internal static string AppendWhere(bool p0, string p1, string p2, object billNo)
+        internal static string AppendWhere(bool p0, string p1, string p2, string billNo)
         {
             return "";
         }
 
-        internal static string AppendWhereIn(bool p0, string p1, string p2, object outletCode)
+        internal static string AppendWhereIn(bool p0, string p1, string p2, string outletCode)
         {
             return "";
         }

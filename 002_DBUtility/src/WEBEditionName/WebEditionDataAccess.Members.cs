@@ -101,7 +101,7 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
 
-        internal static string GetSecondUserID(object addOrEditFormUserID, object addOrEditFormCZFlag)
+        internal static string GetSecondUserID(string addOrEditFormUserID, string addOrEditFormCZFlag)
         {
             return "";
         }
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
             return Convert.ToString(p0);
         }
 
-        internal static string GetWhereCondition(bool p0, object p1, object fOrgID)
+        internal static string GetWhereCondition(bool p0, string p1, string fOrgID)
         {
             return "";
         }
@@ -176,9 +176,9 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
-        internal static object Pagination(string sql, int page, int pageSize, string p0)
+        internal static string Pagination(string sql, int page, int pageSize, string p0)
         {
-            return default(object);
+            return "";
         }
 
         internal static DataTable Query(string p0)
@@ -236,9 +236,9 @@ namespace DBUtility.WEBEditionName
             return false;
         }
 
-        internal static DataTable singdtb(object p0, string p1)
+        internal static DataTable singdtb(DataTable p0, string p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return p0;
         }
     }
 }

@@ -26,6 +26,11 @@ namespace DBUtility
             return false;
         }
 
+        public static int GetRowCount(this DataTable value)
+        {
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
+        }
+
         public static string GetStringForDataRow(this DataTable value, string p0, string p1)
         {
             return "";

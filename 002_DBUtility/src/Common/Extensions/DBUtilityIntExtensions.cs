@@ -15,5 +15,10 @@ namespace DBUtility
         {
             return false;
         }
+
+        public static int ToInt32(this int value)
+        {
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
+        }
     }
 }

@@ -21,7 +21,27 @@ namespace DBUtility
             return Convert.ToString(value);
         }
 
+        public static string ObjToStr(this object value)
+        {
+            return Convert.ToString(value);
+        }
+
         public static int PIntParse(this object value)
+        {
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
+        }
+
+        public static int ToInt(this object value)
+        {
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
+        }
+
+        public static int ToInt32(this object value)
+        {
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
+        }
+
+        public static int ToInt32(this object value, int p0)
         {
             return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
@@ -29,6 +49,11 @@ namespace DBUtility
         public static object ToNotNullString(this object value)
         {
             return default(object);
+        }
+
+        public static string ToStr(this object value)
+        {
+            return Convert.ToString(value);
         }
     }
 }

@@ -26,14 +26,14 @@ namespace DBUtility
             return "";
         }
 
+        public static string ConvertTo(this string value)
+        {
+            return Convert.ToString(value);
+        }
+
         public static string DESDecrypt(this string value)
         {
             return "";
-        }
-
-        public static DBUtility.DbHelperSQL DbHelperSQL(this string value)
-        {
-            return new DBUtility.DbHelperSQL(value);
         }
 
         public static string DelSideBlank(this string value)
@@ -46,14 +46,19 @@ namespace DBUtility
             return false;
         }
 
-        public static DataTable ExecuteSqlReturnDt(this string value, string sql)
+        public static bool EqualsWithIgnoreCase(this string value, string p0)
         {
-            return DBUtility.DbHelperSQL.Query(sql, value).Tables[0];
+            return false;
         }
 
-        public static DataTable ExecuteSqlReturnDt(this string value, string sql, SqlParameter[] btc)
+        public static int ExecuteNonQuery(this string value, string sqlstr)
         {
-            return new DataTable();
+            return 0;
+        }
+
+        public static string GetJsonValue(this string value, string p0, bool p1)
+        {
+            return "";
         }
 
         public static int GetLength(this string value)
@@ -67,6 +72,11 @@ namespace DBUtility
         }
 
         public static bool HasNoValue(this string value)
+        {
+            return false;
+        }
+
+        public static bool IN(this string value, string p0, string p1)
         {
             return false;
         }
@@ -89,6 +99,26 @@ namespace DBUtility
         public static bool IsNOTNullOrWhiteSpace(this string value)
         {
             return !string.IsNullOrEmpty(Convert.ToString(value));
+        }
+
+        public static bool IsNotBlank(this string value)
+        {
+            return !string.IsNullOrEmpty(Convert.ToString(value));
+        }
+
+        public static bool IsNotEmpty(this string value)
+        {
+            return !string.IsNullOrEmpty(Convert.ToString(value));
+        }
+
+        public static bool IsNotNullStringTrim(this string value)
+        {
+            return !string.IsNullOrEmpty(Convert.ToString(value));
+        }
+
+        public static bool IsNullOrEmptyOrWhiteSpace(this string value)
+        {
+            return string.IsNullOrEmpty(Convert.ToString(value));
         }
 
         public static bool IsValueEmpty(this string value)
@@ -126,9 +156,9 @@ namespace DBUtility
             return !string.IsNullOrEmpty(Convert.ToString(value));
         }
 
-        public static string OracleSqlPage(this string value, int pageSize, int p0)
+        public static SqlParameter[] OracleSqlPage(this string value, int pageSize, int p0)
         {
-            return "";
+            return new SqlParameter[0];
         }
 
         public static object RemoveAllSpace(this string value)
@@ -141,17 +171,17 @@ namespace DBUtility
             return Convert.ToString(value);
         }
 
-        public static string SpliceString(this string value, string p0, object aRCHIVESID, string p1)
+        public static string SpliceString(this string value, string p0, string aRCHIVESID, string p1)
         {
             return string.Concat(value, p0, aRCHIVESID, p1);
         }
 
-        public static string SpliceString(this string value, string p0, object wIRE, string p1, string p2, object aSSID, string p3, string p4, object p5, string p6, string p7, object loginID, string p8, string p9)
+        public static string SpliceString(this string value, string p0, string wIRE, string p1, string p2, string aSSID, string p3, string p4, object p5, string p6, string p7, string loginID, string p8, string p9)
         {
             return string.Concat(value, p0, wIRE, p1, p2, aSSID, p3, p4, p5, p6, p7, loginID, p8, p9);
         }
 
-        public static string SpliceString(this string value, string p0, object wIRE, string p1, string p2, object aSSID, string p3, string p4, object p5, string p6, string p7, object p8, string p9, string p10, object loginID, string p11)
+        public static string SpliceString(this string value, string p0, string wIRE, string p1, string p2, string aSSID, string p3, string p4, object p5, string p6, string p7, object p8, string p9, string p10, string loginID, string p11)
         {
             return string.Concat(value, p0, wIRE, p1, p2, aSSID, p3, p4, p5, p6, p7, p8, p9, p10, loginID, p11);
         }
@@ -164,6 +194,11 @@ namespace DBUtility
         public static bool StylesEqual(this string value, string p0)
         {
             return false;
+        }
+
+        public static string SubStr(this string value, string operatingQRCodeSystemName)
+        {
+            return "";
         }
 
         public static object ToDate(this string value)

@@ -11,7 +11,7 @@ namespace DBUtility.PhoneInterface
 {
     internal static class WxZysbStatsBoardPhoneLogicInterface
     {
-        public static void GetStatsBoardOfCwdylStateMoney(ref string statsBoardOfARAPTotalReport2String, object account)
+        public static void GetStatsBoardOfCwdylStateMoney(ref string statsBoardOfARAPTotalReport2String, string account)
         {
         }
     }

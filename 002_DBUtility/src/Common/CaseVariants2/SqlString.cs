@@ -16,14 +16,14 @@ namespace DBUtility
             return string.Concat(sql, p0);
         }
 
-        public static string GetOrderReportOfETypeSql(string enterprise, object keyWord, object bType, object beginDate, object endDate, object type, string @operator)
+        public static string GetOrderReportOfETypeSql(string enterprise, string keyWord, string bType, string beginDate, string endDate, string type, string @operator)
         {
             return Convert.ToString(DbHelperSQL.GetSingle(enterprise, @operator));
         }
 
-        public static object GetTableBodyForDataView(string p0, object stageCode)
+        public static object GetTableBodyForDataView(string p0, string stageCode)
         {
-            return DbHelperSQL.GetSingle(p0, Convert.ToString(stageCode));
+            return DbHelperSQL.GetSingle(p0, stageCode);
         }
     }
 }

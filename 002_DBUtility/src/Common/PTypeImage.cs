@@ -9,10 +9,8 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class GoodsAdditionalCondition
+    internal class PTypeImage
     {
-        public GoodsAdditionalCondition()
-        {
-        }
+        public string ImageCode { get; set; }
     }
 }

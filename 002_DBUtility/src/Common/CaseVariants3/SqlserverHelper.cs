@@ -16,7 +16,7 @@ namespace DBUtility
             return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
 
-        public static string GetReceivableListReportSqlStr(string p0, object startDate, object endDate, object typeID)
+        public static string GetReceivableListReportSqlStr(string p0, string startDate, string endDate, string typeID)
         {
             return "";
         }

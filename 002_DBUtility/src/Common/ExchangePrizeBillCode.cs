@@ -7,10 +7,12 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Text;
 
-namespace DBUtility.PhoneInterface
+namespace DBUtility
 {
-    partial class Belrator_UserKaoQin
+    internal class ExchangePrizeBillCode
     {
-        internal static readonly string HashObject = "";
+        public string Code { get; set; }
+        public string Qty { get; set; }
+        public string Remark { get; set; }
     }
 }

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility.PhoneInterface
+{
+    internal static class BTypeSql
+    {
+        public static ArrowExpressionClause Query(DBUtility.DbHelperSQL helper, string sql, DataTable table, Dictionary<string, object> parameters)
+        {
+            return default(ArrowExpressionClause);
+        }
+    }
+}
