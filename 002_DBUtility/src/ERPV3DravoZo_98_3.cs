@@ -1,6 +1,3 @@
-using Model.Member;
-using Model.Companys;
-using Model.Company;
 using System;
 using System.Collections.Generic;
 using System.Linq;

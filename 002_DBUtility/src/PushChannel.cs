@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Security.Cryptography;
 using System.Text;
-using DBUtility.Global;
 using Model;
 
 namespace DBUtility
@@ -229,10 +228,7 @@ namespace DBUtility
             return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
     }
-}
 
-namespace DBUtility.Global
-{
     /// <summary>
     /// 推送设置(appSettings)
     /// </summary>

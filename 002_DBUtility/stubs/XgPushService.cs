@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-namespace DBUtility.Global
+namespace XgPush
 {
     public class PushService
     {

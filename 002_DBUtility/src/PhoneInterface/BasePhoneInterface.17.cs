@@ -5,7 +5,6 @@ using System.Data;
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 using Model;
-using Model.HelperProcessers;
 using System.Data.OleDb;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Converters;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using DBUtility;
-using Model.VipDevice;
 using Model.JsonClass;
 using Model;
 using Support;

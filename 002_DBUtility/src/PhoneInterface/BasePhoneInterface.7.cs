@@ -10,7 +10,6 @@ using Support;
 namespace DBUtility.PhoneInterface
 {
     using Model;
-    using Model.ClassLibrarys;
     using Model.JsonClass;
     using System.IO;
     using System.Windows.Forms;

@@ -1,8 +1,6 @@
 namespace DBUtility.PhoneInterface
 {
     using Model.JsonClass;
-    using Model.PhoneClass;
-    using Model.PrintClass;
     using System;
     using System.Collections;
     using System.Collections.Generic;

@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Model.JsonClass;
-using Model.Methods;
-using Model.Static;
 using Support;
 
 namespace DBUtility.PhoneInterface

@@ -15,7 +15,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
 using BaseHash;
-using DBUtility.Helpers;
 using Newtonsoft.Json.Linq;
 using Support;
 

@@ -2,15 +2,12 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using Model;
-using Model.ServiceResult;
 using BaseHash;
 using System.IO.Compression;
 using DBUtility;
 using ClassLibraryMD;
-using Model.QueryEntry;
 using Model.JsonClass;
 using Ionic.Zip;
-using Model.StockCheck;
 namespace DBUtility.PhoneInterface
 {
     internal partial class ERPA8Top_98_3 : BasePhoneInterface

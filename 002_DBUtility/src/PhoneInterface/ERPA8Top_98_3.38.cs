@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 using Model;
 using Model.JsonClass;
 using Newtonsoft.Json;
-using Model.ServiceProduct;
 using DBUtility;
 using SqlCommand = System.Data.SqlClient.SqlCommand;
 using SqlConnection = System.Data.SqlClient.SqlConnection;

@@ -8,7 +8,6 @@ using DBUtility;
 using System.Data.Common;
 using Model.JsonClass;
 using Newtonsoft.Json;
-using Model.XmlClass;
 using Model;
 using ClassLibraryMD;
 using Ionic.Zip;

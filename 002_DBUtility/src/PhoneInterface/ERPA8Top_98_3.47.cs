@@ -3,7 +3,6 @@ using System.Text;
 using System.Data;
 using System.Collections.Generic;
 using Model.JsonClass;
-using Model.DbEntity;
 using Model;
 using Newtonsoft.Json;
 using System.Linq;

@@ -1,9 +1,6 @@
 using ClassLibraryMD;
-using DBUtility.Tools;
 using DBUtility.Tools.FormConvert;
-using Model.BaseObject;
 using Model.JsonClass;
-using Model.TbModel;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Data.OleDb;
 using Model;
-using Model.PhoneEntity.Enum;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using DBUtility.PhoneInterface;

@@ -6,7 +6,6 @@ using System.Text;
 using System.Web;
 using DBUtility.PhoneInterface;
 using Model;
-using Model.JsonClass.ERPBillGetInterfaceSendModel;
 using Model.JsonClass;
 using Support;
 

@@ -6,12 +6,7 @@ using System.Data.SQLite;
 using Newtonsoft.Json;
 
 using Model.JsonClass;
-using Model.HighAuthorityClass;
-using Model.LionWheelClass;
 using Model;
-using Model.HandClass;
-using Model.StatisticalClass;
-using Model.EveryDayClass;
 using ClassLibraryMD;
 
 using System.Security.Cryptography;

@@ -4,8 +4,6 @@ using System.Text;
 
 using System.Data;
 using Model.JsonClass;
-using Model.DAL;
-using Model.Common;
 using Support;
 
 namespace DBUtility.PhoneInterface

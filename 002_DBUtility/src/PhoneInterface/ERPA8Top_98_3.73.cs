@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Model;
 using System.Text;
-using Model.Zkzy;
 using Newtonsoft.Json;
 
 namespace DBUtility.PhoneInterface

@@ -1,6 +1,5 @@
 using Model;
 using Model.JsonClass;
-using Model.Publics;
 using System;
 using System.Data;
 using System.Data.SqlClient;

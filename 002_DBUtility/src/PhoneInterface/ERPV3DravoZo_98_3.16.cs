@@ -9,7 +9,6 @@ using Model.JsonClass;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
-using Model.TopPrint;
 using BaseHash;
 using System.Windows.Forms;
 using System.Web;

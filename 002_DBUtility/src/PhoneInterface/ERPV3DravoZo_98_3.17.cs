@@ -3,7 +3,6 @@ using System.Text;
 using DBUtility;
 using System.Data;
 using Model;
-using Model.InfacePhoneClass;
 using BaseHash;
 using Support;
 //TOP报表98_3

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Model.ResultClass;
 using Model.JsonClass;
 using Support;
 

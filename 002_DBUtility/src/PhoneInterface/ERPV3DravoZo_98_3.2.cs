@@ -3,7 +3,6 @@ using System.Text;
 using System.Data;
 using System.Data.SQLite;
 using Newtonsoft.Json.Linq;
-using Model.SqliteModel;
 using ClassLibraryMD;
 using Support;
 

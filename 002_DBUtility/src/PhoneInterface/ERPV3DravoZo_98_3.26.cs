@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Data;
-using Model.BaseClass;
 using Model.JsonClass;
 using Support;
 

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
-using Model.Setting1688;
-using Model.SqlSever;
 using Newtonsoft.Json;
 
 namespace DBUtility.PhoneInterface

@@ -6,12 +6,9 @@ using System;
 using System.Security.Cryptography;
 using System.Text;
 using System.Linq;
-using Model.Erps;
 using DBUtility.PhoneInterface;
 using DBUtility;
 using Model.JsonClass;
-using Model.ShorTen;
-using Model.Factory;
 using Newtonsoft.Json;
 using Support;
 

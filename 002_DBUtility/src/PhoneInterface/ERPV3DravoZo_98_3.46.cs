@@ -7,7 +7,6 @@ using DBUtility;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
 using Newtonsoft.Json;
-using Model.ModelClass.SqlHelper;
 using Support;
 namespace DBUtility.PhoneInterface
 {

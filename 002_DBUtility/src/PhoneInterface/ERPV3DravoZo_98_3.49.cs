@@ -1,6 +1,5 @@
 using Model;
 using Model.JsonClass;
-using Model.PhoneInterface.ConditionClass;
 using System;
 using System.Collections.Generic;
 using System.Data;

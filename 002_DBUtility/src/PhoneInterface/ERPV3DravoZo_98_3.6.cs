@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Model;
-using Model.MDBean;
 using Model.JsonClass;
 using ClassLibraryMD;
 

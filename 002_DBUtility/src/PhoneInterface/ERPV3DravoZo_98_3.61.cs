@@ -1,26 +1,18 @@
 using System;
 using System.Collections.Generic;
-using Model.Basic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using Model;
-using Model.DataMessage;
 using Model.JsonClass;
 using System.Web.Security;
 using System.Security.Cryptography;
 using System.Dynamic;
-using Model.JsonClass.Output.Access;
-using Model.JsonClass.Output.Access.Login;
-using Model.JsonClass.Output.Access.Refresh;
 using ClassLibraryMD;
 using System.Net.Mail;
 using System.Data.SQLite;
 using System.Net.Sockets;
 using ICSharpCode.SharpZipLib.Zip;
-using Model.JsonClass.P3;
-using Model.JsonClass.Output.Access.InitData;
-using Model.JsonClass.Input;
 namespace DBUtility.PhoneInterface
 {
     /// <summary>

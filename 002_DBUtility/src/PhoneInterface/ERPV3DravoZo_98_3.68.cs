@@ -1,8 +1,5 @@
 using static DBUtility.Common;
 using Model;
-using Model.AppModel;
-using Model.ConditionModel;
-using Model.ReturnModel;
 using Model.ShoppingClassModel;
 using Newtonsoft.Json;
 using System.Collections.Generic;

@@ -6,10 +6,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using Model;
-using Model.ERPV3;
 using Model.JsonClass;
-using Model.POSClass;
-using Model.VIPClass;
 using Model.ShoppingClassModel;
 using Support;
 namespace DBUtility.PhoneInterface

@@ -1,4 +1,3 @@
-using Model.CommandClass;
 using Model.JsonClass;
 using System.Data;
 using System.Text;

@@ -5,7 +5,6 @@ using System.Linq;
 using Model;
 using System.Data.SqlClient;
 using Model.JsonClass;
-using Model.xsddataset;
 using System.Data.SQLite;
 using System.Net.Cache;
 using Newtonsoft.Json;

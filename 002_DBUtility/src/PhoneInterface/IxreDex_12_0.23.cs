@@ -1,6 +1,4 @@
 using static DBUtility.Common;
-using Model.Accounting;
-using Model.Accounting.ReportClass.Table;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -6,11 +6,8 @@ using System.Security.Cryptography;
 using System.Web.Mail;
 using Model;
 using Model.JsonClass;
-using Model.Wap;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
-using Model.PL.PC.CK;
-using Model.PL.PC.BaseCommon;
 
 namespace DBUtility.PhoneInterface
 {

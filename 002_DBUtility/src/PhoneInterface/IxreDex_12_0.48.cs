@@ -9,7 +9,6 @@ using System.Web;
 
 using Newtonsoft.Json;
 using Model;
-using Model.Transfer;
 
 namespace DBUtility.PhoneInterface
 {

@@ -8,7 +8,6 @@ using System.Data.SQLite;
 using System.Runtime.CompilerServices;
 using System.Text;
 using RALMEVEL.HashObject;
-using RALMEVEL.HashObject.Data.XZBusiness;
 
 namespace DBUtility.PhoneInterface
 {

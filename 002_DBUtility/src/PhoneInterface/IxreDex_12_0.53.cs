@@ -3,7 +3,6 @@ using System.Text;
 using Model;
 using Model.JsonClass;
 using System.Data;
-using Model.View;
 
 namespace DBUtility.PhoneInterface {
     public partial class IxreDex_12_0 : BasePhoneInterface {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using Model;
 using Model.JsonClass;
-using Model.Interface;
 using System.Collections.Generic;
 using DBUtility.PhoneInterface;
 using ClassLibraryMD;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using Model.Phone;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 

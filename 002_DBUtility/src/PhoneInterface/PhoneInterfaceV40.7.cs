@@ -1,14 +1,9 @@
-using Model.Document;
 using System;
 using System.Data;
 using System.Text;
 using System.Data.SqlClient;
-using Model.Cangku;
 using System.Linq;
 using BaseHash;
-using Model.Analysis;
-using Model.InstanceData;
-using Model.Finance;
 using ClassLibraryMD;
 using Newtonsoft.Json;
 using Model;

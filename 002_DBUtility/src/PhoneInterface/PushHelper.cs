@@ -1,7 +1,7 @@
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
-using DBUtility.Global;
+using XgPush;
 using Model;
 using DBUtility;
 

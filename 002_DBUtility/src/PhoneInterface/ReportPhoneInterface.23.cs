@@ -2,7 +2,6 @@ using Model;
 using System;
 using System.Data;
 using Model.JsonClass;
-using Model.SQLite;
 using System.Linq;
 
 namespace DBUtility.PhoneInterface

@@ -3,14 +3,11 @@ using System.Data;
 using System.Linq;
 using System.Collections.Generic;
 using Model.JsonClass;
-using Model.PhoneStockClass;
 using Model;
 using BaseHash;
 using Newtonsoft.Json;
-using Model.access.stock.print;
 using System.Text;
 using System.Data.SqlClient;
-using Model.access.stock.print2;
 using Support;
 namespace DBUtility.PhoneInterface
 {

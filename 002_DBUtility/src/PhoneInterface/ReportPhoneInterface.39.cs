@@ -1,8 +1,5 @@
 using Model;
-using Model.Common;
 using Model.JsonClass;
-using Model.Phone;
-using Model.Serialize;
 using Support;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using Model.JsonClass;
-using Model.msSql;
 using Support;
 
 namespace DBUtility.PhoneInterface

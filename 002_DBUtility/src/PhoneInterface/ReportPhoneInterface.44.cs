@@ -2,16 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using Model;
-using Model.BaseData;
 using Model.JsonClass;
-using Model.Purchase;
-using Model.PurchaseTasks;
-using Model.Sale;
-using Model.SaleTasks;
-using Model.Stock;
-using Model.Tallys;
-using Model.TransferTasks;
-using Model.WareHouse;
 using Newtonsoft.Json;
 
 namespace DBUtility.PhoneInterface

@@ -2,16 +2,9 @@ using System.Data;
 using System.Text;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
-using Model.JsonClass.Request;
-using Model.JsonClass.Response;
-using Model.WebsiteDataServiceReference;
 using Model;
-using Model.LaKaLaCardModel;
 using System.IO;
-using Model.OrderModel;
 using Newtonsoft.Json;
-using Model.ChargeModel;
-using Model.MacroDefineModel;
 using Support;
 
 namespace DBUtility.PhoneInterface

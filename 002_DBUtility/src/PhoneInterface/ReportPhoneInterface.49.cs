@@ -1,8 +1,6 @@
 using Model;
-using Model.CommSearchModel;
 using Model.JsonClass;
 using Model.ShoppingClassModel;
-using Model.Table;
 using Model.UserMgtClassModel;
 using System;
 using System.Data;

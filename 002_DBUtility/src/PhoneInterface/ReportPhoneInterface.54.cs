@@ -6,7 +6,6 @@ using System.Linq;
 using Model.ShoppingClassModel;
 using Model;
 using DBUtility;
-using Model.ThrowServiceClass;
 using Model.JsonClass;
 
 namespace DBUtility.PhoneInterface

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using Model.JsonClass;
-using Model.OtherClass;
 using Support;
 namespace DBUtility.PhoneInterface
 {

@@ -13,7 +13,6 @@ using ClassLibraryMD;
 using System.Data.OleDb;
 using System.Data.Common;
 using Model.JsonClass;
-using Model.JsonClass.PrintJson;
 using Support;
 
 namespace DBUtility.PhoneInterface

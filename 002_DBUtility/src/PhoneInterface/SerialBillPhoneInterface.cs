@@ -1,5 +1,4 @@
 using DBUtility.PhoneInterface;
-using Model.BaseClass;
 using Model.JsonClass;
 using System;
 using System.Data;

@@ -1,5 +1,3 @@
-using Model.WEBEditionName;
-using Model.WEBEditionName.DraviDex.DraviDexV40;
 using System;
 using System.Collections.Generic;
 using System.Linq;

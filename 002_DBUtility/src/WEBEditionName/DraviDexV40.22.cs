@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Model.WEBEditionName.DraviDexV40;
 using System.Text;
 
 namespace DBUtility.WEBEditionName

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using Model;
-using Model.Enum;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.SQLite;

@@ -2,7 +2,6 @@ using System;
 
 using System.Data;
 using System.Data.SqlClient;
-using Model.EntityClass;
 namespace DBUtility.WEBEditionName
 {
     public partial class DraviDexV40 : BaseWEBEditionName

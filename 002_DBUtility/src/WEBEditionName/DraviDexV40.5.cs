@@ -1,15 +1,6 @@
 using BaseHash;
 using ICSharpCode.SharpZipLib.Zip;
 using Ionic.Zip;
-using Model.Control;
-using Model.Form;
-using Model.Interface;
-using Model.Iot;
-using Model.POS;
-using Model.System;
-using Model.SystemSetup;
-using Model.TBX;
-using Model.XmlPush;
 using Newtonsoft.Json;
 using System;
 using System.Data;

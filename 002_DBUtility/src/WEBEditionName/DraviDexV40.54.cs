@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
 using Model;
-using Model.ReqModel;
 using DBUtility.WEBEditionName;
 using DBUtility;
 namespace DBUtility.WEBEditionName

@@ -1,5 +1,4 @@
 using Model;
-using Model.WEBEditionModels;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Data;

@@ -6,13 +6,10 @@ using Model;
 using DBUtility;
 using System.Data.SQLite;
 using System.Data.SqlClient;
-using Model.Web_MD_OPEN;
 using Newtonsoft.Json;
 using Model.Web_Query;
 using System.Management;
 using Newtonsoft.Json.Linq;
-using Model.WFM;
-using Model.WebService;
 
 namespace DBUtility.WEBEditionName
 {

@@ -1,4 +1,3 @@
-using Model.Web_Promotion;
 using Model.Web_Query;
 using System;
 using System.Data;

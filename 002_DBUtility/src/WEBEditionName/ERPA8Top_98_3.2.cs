@@ -1,5 +1,4 @@
 using Model;
-using Model.Sys;
 using Model.Web_Query;
 using Support;
 using System;

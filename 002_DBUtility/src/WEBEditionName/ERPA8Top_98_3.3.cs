@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Model;
-using Model.JsonResult;
 using System.Data;
 using System.Data.SqlClient;
 using Model.Web_Query;

@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using System.Data;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using Model.SyncData;
 namespace DBUtility.WEBEditionName 
 {   
     internal partial class ERPA8Top_98_3 : BaseWEBEditionName

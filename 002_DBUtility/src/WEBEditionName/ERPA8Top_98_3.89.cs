@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Model.Wechat;
 using Model;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
-using static Model.Enums;
-using Model.PurchaseOrder;
 
 namespace DBUtility.WEBEditionName
 {

@@ -15,7 +15,6 @@ using Object = System.Object;
 using Point = System.Drawing.Point;
 using System.Data.SqlClient;
 using System.Management;
-using Model.License;
 using System.Security.Principal;
 using System.Security.AccessControl;
 

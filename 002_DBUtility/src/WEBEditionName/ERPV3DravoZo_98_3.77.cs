@@ -1,8 +1,5 @@
 using BaseHash;
 using Model;
-using Model.DClassName;
-using Model.WEBModelName.NewVAssessmentInfo;
-using Model.WEBModelName.WorkConfigInfo;
 using System;
 using System.Data;
 using System.Data.SqlClient;

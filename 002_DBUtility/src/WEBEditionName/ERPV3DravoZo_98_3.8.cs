@@ -2,15 +2,7 @@ using System;
 using System.Linq;
 using System.Data;
 using Model;
-using Model.Common;
-using Model.Web;
-using Model.Custom;
 using System.Data.SqlClient;
-using Model.RequestModel;
-using Model.Interface;
-using Model.Print.PrintEntiry;
-using Model.ResponseModel;
-using Model.Report.Output;
 using Model.Web_Query;
 
 namespace DBUtility.WEBEditionName

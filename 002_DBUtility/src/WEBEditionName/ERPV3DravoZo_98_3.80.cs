@@ -3,8 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
 using Model.Web_Query;
-using Model.BaseSetting;
-using Model.Web_Bill;
 using Model;
 using System.Data.SQLite;
 

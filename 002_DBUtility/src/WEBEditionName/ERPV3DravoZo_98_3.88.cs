@@ -3,10 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Model;
-using Model.ReportFormsOther;
 using Model.Belrator_Select_Model;
-using Model.ReportFormsSource;
-using Model.Additional;
 using Newtonsoft.Json;
 
 namespace DBUtility.WEBEditionName

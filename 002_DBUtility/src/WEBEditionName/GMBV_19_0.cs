@@ -1,5 +1,4 @@
 using Model;
-using Model.TemporaryModel;
 using Newtonsoft.Json;
 
 namespace DBUtility.WEBEditionName

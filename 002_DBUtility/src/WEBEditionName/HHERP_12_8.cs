@@ -1,10 +1,4 @@
 using ClassLibraryMD;
-using Model.WEBEditionName.DBarentComparison;
-using Model.WEBEditionName.DBStateCombinationUsage;
-using Model.WEBEditionName.DStorageSpaceComparison;
-using Model.WEBEditionName.Other;
-using Model.WEBEditionName.StorageSpaceAllocationModel;
-using Model.WEBEditionName.UserLoginApplications;
 using System;
 using System.Data;
 using System.Linq;

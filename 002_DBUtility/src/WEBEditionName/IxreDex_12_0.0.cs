@@ -6,10 +6,6 @@ using System.Data;
 using Model;
 using System.Web.Script.Serialization;
 using ClassLibraryMD;
-using Model.Other;
-using Model.WEChatOpen;
-using Model.WebModel;
-using Model.WebModel.ReportForm;
 
 namespace DBUtility.WEBEditionName
 {

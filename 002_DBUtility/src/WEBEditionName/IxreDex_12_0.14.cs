@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Model.Enume;
 using System.Linq;
 using ClassLibraryMD;
-using Model.Web_Result;
 using Model;
 using Newtonsoft.Json;
 using Model.Web_Query;
-using Model.Web_Result.I_Project.B_DB;
-using Model.Web_Query.I_Query_DB;
 using System.Text;
 
 namespace DBUtility.WEBEditionName

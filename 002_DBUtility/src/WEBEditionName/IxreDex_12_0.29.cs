@@ -6,7 +6,6 @@ using DBUtility;
 using System.Data.SqlClient;
 using Model;
 using System.Linq;
-using Model.Base.System;
 using Newtonsoft.Json;
 
 namespace DBUtility.WEBEditionName

@@ -1,5 +1,4 @@
 using DBUtility;
-using Model.System;
 using System;
 using System.Collections.Generic;
 using System.Data;

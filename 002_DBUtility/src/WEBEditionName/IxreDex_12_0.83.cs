@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using Model.ATMDispatchBill;
 using Model;
 using System.Data;
 using Model.Web_Query;

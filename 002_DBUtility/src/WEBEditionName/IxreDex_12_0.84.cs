@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Model;
-using Model.View;
-using Model.Sys;
 using Newtonsoft.Json;
 using Model.Web_Query;
 using System.Data.SQLite;

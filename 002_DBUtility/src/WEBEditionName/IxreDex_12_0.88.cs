@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
 using Model;
-using Model.ModelApp;
-using Model.ModelVchType;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -13,16 +11,12 @@ using Newtonsoft.Json.Linq;
 
 
 
-using Model.EquityModel;
-using Model.PrintSlipBase;
 using System.Web;
 using System.Web.Services;
 using Newtonsoft.Json.Schema;
 using System.IO.Compression;
 using BaseHash;
-using Model.ModelBC;
 
-using Model.ModelSaleStat;
 namespace DBUtility.WEBEditionName
 {
     public partial class IxreDex_12_0 : BaseWEBEditionName

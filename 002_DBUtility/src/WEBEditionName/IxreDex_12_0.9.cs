@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using Model;
-using Model.Web_ReportQueryResult;
 using Model.Web_Query;
 namespace DBUtility.WEBEditionName
 {

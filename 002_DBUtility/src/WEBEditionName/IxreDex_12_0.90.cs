@@ -3,9 +3,7 @@ using BaseHash;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility.WEBEditionName;
-using Model.Common;
 using Model.Belrator_Select_Model;
-using Model.WechatModels;
 
 namespace DBUtility.WEBEditionName
 {

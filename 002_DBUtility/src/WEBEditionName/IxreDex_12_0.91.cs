@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using Model.System;
 using Model.Web_Query;
 using DBUtility;
 using System.Data.SQLite;

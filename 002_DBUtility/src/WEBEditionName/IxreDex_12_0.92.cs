@@ -3,7 +3,6 @@
 namespace DBUtility.WEBEditionName
 {
     using Model;
-    using Model.WEBEditionName.drabevo_22_0;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
 

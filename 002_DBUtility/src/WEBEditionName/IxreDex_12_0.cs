@@ -1,13 +1,10 @@
 using Model;
-using Model.IXVOVIO;
 using Model.Web_Query;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
-using Model.LORRAREX;
-using Model.IXVOVIO.BEopenbI;
 using System.Data.SqlTypes;
 
 namespace DBUtility.WEBEditionName

@@ -2,7 +2,6 @@
 
 namespace DBUtility.WEBEditionName
 {
-    using Model.WEBEditionName.drabevo_22_0;
 
     /// <summary>
     /// Internal, so only this assembly can use it, unlike its public base classes.

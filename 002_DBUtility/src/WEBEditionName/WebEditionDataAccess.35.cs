@@ -10,8 +10,6 @@ using System.Security.Cryptography;
 
 using System.Data.SQLite;
 using Model;
-using Model.CustomerModel;
-using Model.CustomerModel.ReceiveCustomer;
 using System.Net.Mail;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Linq;
-using Model.Tables;
 
 namespace DBUtility.WEBEditionName
 {

@@ -3,11 +3,8 @@ using System;
 using System.Data;
 using DBUtility;
 using System.Data.SQLite;
-using Model.JsonPostModel;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Web.Script.Serialization;
-using Model.Ha;
-using Model.DownloadModel;
 
 namespace DBUtility.WEBEditionName
 {
