@@ -49,7 +49,10 @@ namespace DBUtility.PhoneInterface
         /// report-wide totals alongside the one page of rows it returns, so callers must not treat
         /// them as inputs.
         /// </summary>
-        public abstract DataTable GetBTypeBrandYSArApSumTotal(BTypeBrandYSArApSumTotal uPback, ref string sumBeforeTotal, ref string sumAddTotal, ref string sumReduceTotal, ref string sumTotal, ref int count, int pageSize, int pageIndex);
+        public virtual DataTable GetBTypeBrandYSArApSumTotal(BTypeBrandYSArApSumTotal uPback, ref string sumBeforeTotal, ref string sumAddTotal, ref string sumReduceTotal, ref string sumTotal, ref int count, int pageSize, int pageIndex)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -73,7 +76,10 @@ namespace DBUtility.PhoneInterface
         /// This has the same shape as GetBTypeBrandYSArApSumTotal and takes the same request type.
         /// Callers choose between the two by name only, so keep their signatures in step.
         /// </summary>
-        public abstract DataTable GetBTypeBrandArApSumTotal(BTypeBrandYSArApSumTotal uPback, ref string sumBeforeTotal, ref string sumAddTotal, ref string sumReduceTotal, ref string sumTotal, ref int count, int pageSize, int pageIndex);
+        public virtual DataTable GetBTypeBrandArApSumTotal(BTypeBrandYSArApSumTotal uPback, ref string sumBeforeTotal, ref string sumAddTotal, ref string sumReduceTotal, ref string sumTotal, ref int count, int pageSize, int pageIndex)
+        {
+            return new DataTable();
+        }
 
 
         public abstract DataTable GetBTypeBrandArApTotal(BTypeBrandYSArApSumTotal uPback, ref string SumBeforeTotal, ref string SumAddTotal, ref string SumReduceTotal, ref string SumTotal, ref int count, int pageSize, int pageIndex);
@@ -116,11 +122,20 @@ namespace DBUtility.PhoneInterface
 
 
         //检查单据号是否被使用
-        public abstract bool ifoverExists(string DbName, string billtype, string vchcode);
+        public virtual bool ifoverExists(string DbName, string billtype, string vchcode)
+        {
+            return false;
+        }
         //检查单据号是否被使用
-        public abstract bool ifusedExists(string DbName, string billtype, string vchcode);
+        public virtual bool ifusedExists(string DbName, string billtype, string vchcode)
+        {
+            return false;
+        }
         //检查单据号是否正在使用
-        public abstract bool ifztExists(string DbName, string billtype, string vchcode);
+        public virtual bool ifztExists(string DbName, string billtype, string vchcode)
+        {
+            return false;
+        }
 
 
 
@@ -130,23 +145,41 @@ namespace DBUtility.PhoneInterface
 
 
         //品名添加
-        public abstract List<object> InsertPtype(PTypeRootObject UPback);
+        public virtual List<object> InsertPtype(PTypeRootObject UPback)
+        {
+            return null;
+        }
 
         //更新品名
-        public abstract string UpdatePTypeInfo(PTypeRootObject UPback);
+        public virtual string UpdatePTypeInfo(PTypeRootObject UPback)
+        {
+            return "";
+        }
 
         //验证品名是否存在
-        public abstract string CheckCommodity(PTypeRootObject UPback);
+        public virtual string CheckCommodity(PTypeRootObject UPback)
+        {
+            return "";
+        }
 
 
 
         //进销存报表
-        public abstract DataTable GetCostReport(GetCostReportRootObject UPback);
+        public virtual DataTable GetCostReport(GetCostReportRootObject UPback)
+        {
+            return new DataTable();
+        }
         //今日数据
-        public abstract DataTable TodayDataa(TodayDataaRootObject UPback);
+        public virtual DataTable TodayDataa(TodayDataaRootObject UPback)
+        {
+            return new DataTable();
+        }
 
 
-        public abstract List<object> AddBtype(AddNewBtypeRootObject model, string UpdateReason, string Distance, string DataType);
+        public virtual List<object> AddBtype(AddNewBtypeRootObject model, string UpdateReason, string Distance, string DataType)
+        {
+            return null;
+        }
 
 
 
@@ -159,7 +192,10 @@ namespace DBUtility.PhoneInterface
 
 
         //序列号流水账
-        public abstract DataTable GetSerialBill(GetSerialBillRootObject UPback);
+        public virtual DataTable GetSerialBill(GetSerialBillRootObject UPback)
+        {
+            return new DataTable();
+        }
 
 
         //序列号库存查询
@@ -174,7 +210,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract bool GetIfAudit(string DbName, string ETypeID_, string BillType);
+        public virtual bool GetIfAudit(string DbName, string ETypeID_, string BillType)
+        {
+            return false;
+        }
 
 
 
@@ -190,7 +229,10 @@ namespace DBUtility.PhoneInterface
         /// rows cover one page only. NotZero is an int flag here, not a bool, and is passed
         /// straight through.
         /// </summary>
-        public abstract DataTable GetLinearList(string EditionName, string SortID, string KTypeID_, string PTypeID_, string STypeID_, int j, string UserId, string DbName, int NotZero, ref int count, int pageSize, int pageIndex, ref string SumQty, ref string SumTotal);
+        public virtual DataTable GetLinearList(string EditionName, string SortID, string KTypeID_, string PTypeID_, string STypeID_, int j, string UserId, string DbName, int NotZero, ref int count, int pageSize, int pageIndex, ref string SumQty, ref string SumTotal)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -201,12 +243,18 @@ namespace DBUtility.PhoneInterface
         /// Unlike the other stock reports, this one has no paging and no ref totals, so it returns
         /// every matching row at once.
         /// </summary>
-        public abstract DataTable GetXNStockAreaReport(string DbName, string SortID, string STypeID_, string KTypeID_, string PTypeID_, string KNum, string PNum, string LoginID, int NotZero);//无锡库存报表_分仓_自定义
+        public virtual DataTable GetXNStockAreaReport(string DbName, string SortID, string STypeID_, string KTypeID_, string PTypeID_, string KNum, string PNum, string LoginID, int NotZero) //无锡库存报表_分仓_自定义
+        {
+            return new DataTable();
+        }
 
 
 
 
-        public abstract DataTable GetXNStockReport(string DbName, string SortID, string STypeID_, string KTypeID_, string PTypeID_, int j, string UserId, string PNum, string KNum, int NotZero);//库存汇总表_无锡
+        public virtual DataTable GetXNStockReport(string DbName, string SortID, string STypeID_, string KTypeID_, string PTypeID_, int j, string UserId, string PNum, string KNum, int NotZero) //库存汇总表_无锡
+        {
+            return new DataTable();
+        }
 
 
 
@@ -239,17 +287,29 @@ namespace DBUtility.PhoneInterface
         /// The result is only a bool. Any detail about why a review failed has to come through the
         /// model or strReturnBillCode inside the implementation.
         /// </summary>
-        public abstract bool GetReview(string DbName, string STypeID_, string OperatorId, string nBillID, string AudStat, string AudExplain, string BillIndexType, string strReturnBillCode, GetReviewRootObject model);
+        public virtual bool GetReview(string DbName, string STypeID_, string OperatorId, string nBillID, string AudStat, string AudExplain, string BillIndexType, string strReturnBillCode, GetReviewRootObject model)
+        {
+            return false;
+        }
 
 
 
-        public abstract DataTable IsAndits(string DbName, string STypeID_, string OperatorId, string BillNumberId, string BillIndexType);
+        public virtual DataTable IsAndits(string DbName, string STypeID_, string OperatorId, string BillNumberId, string BillIndexType)
+        {
+            return new DataTable();
+        }
 
 
-        public abstract DataTable IsNoApproved(GetApprovedRootObject model);
+        public virtual DataTable IsNoApproved(GetApprovedRootObject model)
+        {
+            return new DataTable();
+        }
 
 
-        public abstract DataTable GetAuditBillQty(GetAuditBillQty model);//获取所有待审核消息提示条数
+        public virtual DataTable GetAuditBillQty(GetAuditBillQty model) //获取所有待审核消息提示条数
+        {
+            return new DataTable();
+        }
 
 
 
@@ -260,7 +320,10 @@ namespace DBUtility.PhoneInterface
         /// is a separate check that takes only a bill type. Overload resolution picks between them
         /// by argument count.
         /// </summary>
-        public abstract bool IsAudit(string DbName, string STypeID_, string OperatorId, string BillNumberId, string BillType, string AudExplain);
+        public virtual bool IsAudit(string DbName, string STypeID_, string OperatorId, string BillNumberId, string BillType, string AudExplain)
+        {
+            return false;
+        }
 
 
 
@@ -277,11 +340,17 @@ namespace DBUtility.PhoneInterface
         public abstract DataTable GetSaleTotalReport(GetStockARTotalReport model);
 
 
-        public abstract DataTable GetStockARTotalReport(string DbName, string stypeid, string KTypeID_, string Loginid);
+        public virtual DataTable GetStockARTotalReport(string DbName, string stypeid, string KTypeID_, string Loginid)
+        {
+            return new DataTable();
+        }
 
 
 
-        public abstract DataTable GetBillLookFujin(string DbName, string BillNumberID);
+        public virtual DataTable GetBillLookFujin(string DbName, string BillNumberID)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -337,12 +406,18 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetPhotoList(string DbName, string bdate, string edate, string imagetype, string userid, string loginid, string btypeid, string sortid, ref int count, int pageSize, int pageIndex);
+        public virtual DataTable GetPhotoList(string DbName, string bdate, string edate, string imagetype, string userid, string loginid, string btypeid, string sortid, ref int count, int pageSize, int pageIndex)
+        {
+            return new DataTable();
+        }
 
 
 
 
-        public abstract string InsertVipCard(string DbName, InsertVip back);//会员卡添加
+        public virtual string InsertVipCard(string DbName, InsertVip back) //会员卡添加
+        {
+            return "";
+        }
 
 
 
@@ -362,7 +437,9 @@ namespace DBUtility.PhoneInterface
         /// This returns nothing directly. Success, MsgType and Detail are the only channel for the
         /// outcome, so callers must read them after the call.
         /// </summary>
-        public abstract void GraspBillRedAccount(GraspBillRedAccountModel gbram, ref string Success, ref string MsgType, ref string Detail);
+        public virtual void GraspBillRedAccount(GraspBillRedAccountModel gbram, ref string Success, ref string MsgType, ref string Detail)
+        {
+        }
 
 
 
@@ -373,14 +450,19 @@ namespace DBUtility.PhoneInterface
         /// Despite the Select prefix, this returns void and takes coordinates and an address, so
         /// the outcome can only be seen through side effects.
         /// </summary>
-        public abstract void SelectBtypeAddress(string DbName, string BtypeID, string Longitude, string Latitude, string Address);
+        public virtual void SelectBtypeAddress(string DbName, string BtypeID, string Longitude, string Latitude, string Address)
+        {
+        }
 
 
         /// <summary>
         /// dtcount is a second DataTable returned by ref next to the main result, so callers get
         /// two tables from a single call.
         /// </summary>
-        public abstract DataTable GetAllBaifangData(string DbName, string LoginID, string BeginDate, string EndDate, string BTypeID, string CountNub, string NoVistState, ref DataTable dtcount);
+        public virtual DataTable GetAllBaifangData(string DbName, string LoginID, string BeginDate, string EndDate, string BTypeID, string CountNub, string NoVistState, ref DataTable dtcount)
+        {
+            return new DataTable();
+        }
 
 
         public abstract DataTable GetBaiFangCusinfo(string DbName, string Btypeid);
@@ -401,8 +483,14 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract bool UpdateBtype(UpdateBTypeRootObject model);
-        public abstract DataTable LookBTypeNote(LookBTypeNoteRootObject Model);
+        public virtual bool UpdateBtype(UpdateBTypeRootObject model)
+        {
+            return false;
+        }
+        public virtual DataTable LookBTypeNote(LookBTypeNoteRootObject Model)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -414,7 +502,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetDocuments(string DbName, string ClassID, string Condition, string CountNub);
+        public virtual DataTable GetDocuments(string DbName, string ClassID, string Condition, string CountNub)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -426,49 +517,82 @@ namespace DBUtility.PhoneInterface
         #region 销售统计
         public abstract DataTable GetDaySaleList(GetDaySalePTypeList model);
 
-        public abstract DataTable GetDaySaleBTypeList(GetDaySaleBTypeList back);
-        public abstract DataTable GetDaySaleUserData(GetDaySaleBTypeList back);
+        public virtual DataTable GetDaySaleBTypeList(GetDaySaleBTypeList back)
+        {
+            return new DataTable();
+        }
+        public virtual DataTable GetDaySaleUserData(GetDaySaleBTypeList back)
+        {
+            return new DataTable();
+        }
         #endregion
 
 
 
 
         //应收应付汇总表
-        public abstract DataTable GetCollectionTotalSumReport(GetCollectionTotalSumReportObj back);
+        public virtual DataTable GetCollectionTotalSumReport(GetCollectionTotalSumReportObj back)
+        {
+            return new DataTable();
+        }
         //应收应付汇总明细表
-        public abstract DataSet GetCollectionTotalDetailReport(GetCollectionTotalSumReportObj back);
+        public virtual DataSet GetCollectionTotalDetailReport(GetCollectionTotalSumReportObj back)
+        {
+            return new DataSet();
+        }
         //客户累计收款表
-        public abstract DataSet GetATypeGatherListReport(GetCollectionTotalSumReportObj back);
+        public virtual DataSet GetATypeGatherListReport(GetCollectionTotalSumReportObj back)
+        {
+            return new DataSet();
+        }
 
 
-        public abstract DataTable GetBTypeDaySaleSumReport(GetBTypeDaySaleModel Model);
+        public virtual DataTable GetBTypeDaySaleSumReport(GetBTypeDaySaleModel Model)
+        {
+            return new DataTable();
+        }
 
 
-        public abstract DataTable GetBTypeDaySaleDetailReport(GetBTypeDaySaleModel Model);
-
-
-
-
-        public abstract DataTable GetPtypeList(string DBName, string loginid, string Parid, string UserCode,
-            string FullName, string PY, string Stand, string Type, ref int count, int pageSize, int pageIndex);
-
-
-
-
-        public abstract DataTable GetStockList(string DBName, string loginid, string parid, ref int count,
-            int pageSize, int pageIndex,string Searchstr);
+        public virtual DataTable GetBTypeDaySaleDetailReport(GetBTypeDaySaleModel Model)
+        {
+            return new DataTable();
+        }
 
 
 
 
-        public abstract DataTable GetCustomerList(string DBName, string loginid, string parid, string usercode,
-            string fullname, string tel, string py, ref int count, int pageSize, int pageIndex, string IsOnleBtype);
+        public virtual DataTable GetPtypeList(string DBName, string loginid, string Parid, string UserCode,
+            string FullName, string PY, string Stand, string Type, ref int count, int pageSize, int pageIndex)
+        {
+            return new DataTable();
+        }
 
 
 
 
-        public abstract DataTable GetEmployeeList(string DBName, string loginid, string parid, ref int count,
-            int pageSize, int pageIndex, string SearchStr);
+        public virtual DataTable GetStockList(string DBName, string loginid, string parid, ref int count,
+            int pageSize, int pageIndex,string Searchstr)
+        {
+            return new DataTable();
+        }
+
+
+
+
+        public virtual DataTable GetCustomerList(string DBName, string loginid, string parid, string usercode,
+            string fullname, string tel, string py, ref int count, int pageSize, int pageIndex, string IsOnleBtype)
+        {
+            return new DataTable();
+        }
+
+
+
+
+        public virtual DataTable GetEmployeeList(string DBName, string loginid, string parid, ref int count,
+            int pageSize, int pageIndex, string SearchStr)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -479,7 +603,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetSTypeList(PBSGetObject UPback, ref int count, int pageSize, int pageIndex);
+        public virtual DataTable GetSTypeList(PBSGetObject UPback, ref int count, int pageSize, int pageIndex)
+        {
+            return new DataTable();
+        }
 
 
         public abstract DataTable GetBTypeDetailInfo(string DbName, string BTypeID, string LoginID);
@@ -489,8 +616,11 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetPTypeInfoList(string DbName, string LoginID, string Condition, string ParID,
-            string KTypeID, ref int count, int pageSize, int pageIndex);
+        public virtual DataTable GetPTypeInfoList(string DbName, string LoginID, string Condition, string ParID,
+            string KTypeID, ref int count, int pageSize, int pageIndex)
+        {
+            return new DataTable();
+        }
         //产品单位
         public abstract DataTable GetPTypeUnitList(string DbName, string LoginID, string PTypeID);
 
@@ -519,7 +649,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract bool SubmitDispatchBill(DispatchBill model);
+        public virtual bool SubmitDispatchBill(DispatchBill model)
+        {
+            return false;
+        }
 
 
 
@@ -540,7 +673,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetOrderCallListData(OrderCallList json, int pageSize, int pageIndex);
+        public virtual DataTable GetOrderCallListData(OrderCallList json, int pageSize, int pageIndex)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -560,13 +696,19 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetCheckFillBillList(GetCheckFillBillListObject mode, int pageSize, int pageIndex);
+        public virtual DataTable GetCheckFillBillList(GetCheckFillBillListObject mode, int pageSize, int pageIndex)
+        {
+            return new DataTable();
+        }
 
 
 
 
 
-        public abstract DataTable GetCheckFillBillDetail(GetCheckFillBillDetailObject mode);
+        public virtual DataTable GetCheckFillBillDetail(GetCheckFillBillDetailObject mode)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -599,7 +741,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetStockKWTypeAreaReport(GetStockKWTypeAreaReport back, int pageSize, int pageIndex, ref string SumQty, ref string SumTotal);
+        public virtual DataTable GetStockKWTypeAreaReport(GetStockKWTypeAreaReport back, int pageSize, int pageIndex, ref string SumQty, ref string SumTotal)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -609,7 +754,10 @@ namespace DBUtility.PhoneInterface
         /// EditionName is passed explicitly, so one implementation can branch by edition in
         /// addition to the per-edition subclassing.
         /// </summary>
-        public abstract bool IsMonthProc(string DbName, Billndex Model, string EditionName);
+        public virtual bool IsMonthProc(string DbName, Billndex Model, string EditionName)
+        {
+            return false;
+        }
 
 
 
@@ -620,7 +768,10 @@ namespace DBUtility.PhoneInterface
         /// The outcome is a string, not a bool. Callers depend on the exact text each edition
         /// returns.
         /// </summary>
-        public abstract string IsOpeningAccounts(string DbName, string STypeID, string EditionName, string BillType, string BillID);
+        public virtual string IsOpeningAccounts(string DbName, string STypeID, string EditionName, string BillType, string BillID)
+        {
+            return "";
+        }
 
 
 
@@ -671,7 +822,10 @@ namespace DBUtility.PhoneInterface
         /// The result is a loose dictionary. The keys are agreed between each implementation and
         /// its consumer, and the compiler does not check them.
         /// </summary>
-        public abstract Dictionary<string, object> GetStatsBoardOfInstantSumReports(GetStatsBoardOfInstantSumReportsObject model);
+        public virtual Dictionary<string, object> GetStatsBoardOfInstantSumReports(GetStatsBoardOfInstantSumReportsObject model)
+        {
+            return null;
+        }
 
 
 
@@ -750,9 +904,18 @@ namespace DBUtility.PhoneInterface
         public abstract DataTable GetStockCYList(string DbName, string strWhere);
         public abstract DataTable GetCargoInfoCYList(string DbName, string strWhere);
         public abstract DataTable GetEmployeeCYList(string DbName, string strWhere);
-        public abstract DataTable GetATypeCYList(string DbName, string strWhere);
-        public abstract DataTable GetFeiYongCYList(string DbName, string strWhere);
-        public abstract DataTable GetIncomeCYList(string DbName, string strWhere);
+        public virtual DataTable GetATypeCYList(string DbName, string strWhere)
+        {
+            return new DataTable();
+        }
+        public virtual DataTable GetFeiYongCYList(string DbName, string strWhere)
+        {
+            return new DataTable();
+        }
+        public virtual DataTable GetIncomeCYList(string DbName, string strWhere)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -765,7 +928,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract object GetCloudARAPTotal(BillSubmitGraspCloudPrintModel.Root subModel);
+        public virtual object GetCloudARAPTotal(BillSubmitGraspCloudPrintModel.Root subModel)
+        {
+            return null;
+        }
 
 
 
@@ -793,23 +959,35 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetBillReportOfBillList(GetBillReportOfBillListObject model);
+        public virtual DataTable GetBillReportOfBillList(GetBillReportOfBillListObject model)
+        {
+            return new DataTable();
+        }
 
 
 
 
-        public abstract DataTable GetDispatchReport(GetDispatchBillListModel model, Dictionary<string, object> list);
+        public virtual DataTable GetDispatchReport(GetDispatchBillListModel model, Dictionary<string, object> list)
+        {
+            return new DataTable();
+        }
 
 
 
 
-        public abstract DataTable GetBillReportOfBillHead(GetBillReportOfBillHeadObject model);
+        public virtual DataTable GetBillReportOfBillHead(GetBillReportOfBillHeadObject model)
+        {
+            return new DataTable();
+        }
 
 
 
 
 
-        public abstract DataTable GetBillReportOfBillBody(GetBillReportOfBillBodyObject model);
+        public virtual DataTable GetBillReportOfBillBody(GetBillReportOfBillBodyObject model)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -846,7 +1024,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetStockReport(GetStockReportRootObject model, ref string ReferencePriceType, ref string ReferencePriceName);
+        public virtual DataTable GetStockReport(GetStockReportRootObject model, ref string ReferencePriceType, ref string ReferencePriceName)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -854,7 +1035,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetStockAreaReport(GetStockAreaReportRootObject model, ref string SumAuxUnitQty);
+        public virtual DataTable GetStockAreaReport(GetStockAreaReportRootObject model, ref string SumAuxUnitQty)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -868,7 +1052,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetATypeTotalReport(GetATypeTotalReportRootObject model);
+        public virtual DataTable GetATypeTotalReport(GetATypeTotalReportRootObject model)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -882,28 +1069,40 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetPTypeSaleReport(GetPTypeSaleReportRootObject model);
+        public virtual DataTable GetPTypeSaleReport(GetPTypeSaleReportRootObject model)
+        {
+            return new DataTable();
+        }
 
 
 
 
 
 
-        public abstract DataTable GetEmployeeSaleReport(GetEmployeeSaleReportRootObject model);
+        public virtual DataTable GetEmployeeSaleReport(GetEmployeeSaleReportRootObject model)
+        {
+            return new DataTable();
+        }
 
 
 
 
 
 
-        public abstract DataTable GetBTypeSaleReport(GetPTypeSaleReportRootObject model);
+        public virtual DataTable GetBTypeSaleReport(GetPTypeSaleReportRootObject model)
+        {
+            return new DataTable();
+        }
 
 
 
 
 
 
-        public abstract DataTable GetDTypeSaleReport(GetPTypeSaleReportRootObject model);
+        public virtual DataTable GetDTypeSaleReport(GetPTypeSaleReportRootObject model)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -1017,7 +1216,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract Dictionary<string, object> GetBTypeLendPTypeReport(GetBTypeLendPTypeReportObject model);
+        public virtual Dictionary<string, object> GetBTypeLendPTypeReport(GetBTypeLendPTypeReportObject model)
+        {
+            return null;
+        }
 
 
 
@@ -1114,7 +1316,10 @@ namespace DBUtility.PhoneInterface
 
 
 
-        public abstract DataTable GetUserPlatformReportFieldData(GetUserPlatformReportFieldDataObject Model);
+        public virtual DataTable GetUserPlatformReportFieldData(GetUserPlatformReportFieldDataObject Model)
+        {
+            return new DataTable();
+        }
 
 
 
@@ -1131,7 +1336,9 @@ namespace DBUtility.PhoneInterface
         /// RowCount is a ref output giving the total matches, alongside the returned rows.
         /// </summary>
         public abstract DataTable ZENMEFENGetPTypeListByClass(Model.ShoppingClassModel.GetPTypeListByClassModel model, ref int RowCount);
-        public abstract void SendMessageRalmevelOpenBillAssign(Model.JsonClass.SendMessageOpenBill model);
+        public virtual void SendMessageRalmevelOpenBillAssign(Model.JsonClass.SendMessageOpenBill model)
+        {
+        }
         public abstract DataTable GetDispatchBillStatusList(Model.JsonClass.GetDispatchBillStatusListModel model);
         /// <summary>
         /// The ZENMEFEN methods report status through ResCode and ResMessage by ref. The return value
@@ -1142,7 +1349,10 @@ namespace DBUtility.PhoneInterface
         /// <summary>
         /// The bool result and ResCode can disagree, so read both.
         /// </summary>
-        public abstract Boolean ZENMEFENSubmitBill(Model.ShoppingClassModel.ZENMEFENSubmitBillReqData Model, ref string ResCode, ref string ResMessage);
+        public virtual Boolean ZENMEFENSubmitBill(Model.ShoppingClassModel.ZENMEFENSubmitBillReqData Model, ref string ResCode, ref string ResMessage)
+        {
+            return false;
+        }
         public abstract DataTable ZENMEFENGetShoppingCartPTypeData(Model.ShoppingClassModel.ZENMEFENGetShoppingCartPTypeDataReqData Model, ref string ResCode, ref string ResMessage);
         /// <summary>
         /// Besides the status codes, BeforeApArTotal and SumApArTotal return the opening and total

@@ -23,7 +23,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="ptypeName">要验证的品牌名称</param>
         /// <param name="DBName">销售DB</param>
         /// <returns>true为存在，false为不存在</returns>
-        public abstract bool EditCheckPtypeCode(string ptypeId,string ptypeCode, string ptypeName,string DBName);
+        public virtual bool EditCheckPtypeCode(string ptypeId,string ptypeCode, string ptypeName,string DBName)
+        {
+            return false;
+        }
 
         /// <summary>
         /// 修改品牌
@@ -34,7 +37,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="comment">备注</param>
         /// <param name="DBName">数据库</param>
         /// <returns>成功返回true,失败返回false</returns>
-        public abstract bool EditPtypeGroup(string ptypeId, string ptypeCode, string ptypeName, string comment,string DBName);
+        public virtual bool EditPtypeGroup(string ptypeId, string ptypeCode, string ptypeName, string comment,string DBName)
+        {
+            return false;
+        }
 
         /// <summary>
         /// 删除品牌
@@ -42,7 +48,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="ptypeId">品牌ID</param>
         /// <param name="DBName">数据库</param>
         /// <returns>成功返回true,失败返回false</returns>
-        public abstract bool DelPtypeGroup(String ptypeId, string DBName);
+        public virtual bool DelPtypeGroup(String ptypeId, string DBName)
+        {
+            return false;
+        }
 
         /// <summary>
         /// 新增品牌套办商品
@@ -51,7 +60,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="commodityBtypeid">商品集合</param>
         /// <param name="DBName">数据库</param>
         /// <returns>成功返回true,失败返回false</returns>
-        public abstract bool AddPtypeGroupSet(string ptypeid, string commodityBtypeid, string DBName);
+        public virtual bool AddPtypeGroupSet(string ptypeid, string commodityBtypeid, string DBName)
+        {
+            return false;
+        }
 
         /// <summary>
         /// 删除品牌套办商品
@@ -60,7 +72,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="typeid">商品ID</param>
         /// <param name="DBName">数据库</param>
         /// <returns>成功返回true,失败返回false</returns>
-        public abstract bool DelPtypeGroupSet(String ptypeId, string typeid, string DBName);
+        public virtual bool DelPtypeGroupSet(String ptypeId, string typeid, string DBName)
+        {
+            return false;
+        }
 
 
 
@@ -71,7 +86,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="LoginID">备选席位人账号</param>
         /// <param name="Num">权限的个数</param>
         /// <returns></returns>
-        public abstract int DeleteUserRights(String LoginID, int Num, string DBName);
+        public virtual int DeleteUserRights(String LoginID, int Num, string DBName)
+        {
+            return 0;
+        }
 
 
 

@@ -30,7 +30,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="total">总行数</param>
         /// <param name="DBName">数据源</param>
         /// <returns></returns>
-        public abstract DataTable GetLoginData(string searchUserName, int page, int pageSize, ref int total, string DBName);
+        public virtual DataTable GetLoginData(string searchUserName, int page, int pageSize, ref int total, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 获取注册的信息
         /// </summary>

@@ -133,7 +133,10 @@ namespace DBUtility.WEBEditionName
         /// The paging arguments come before the ref count, and the dispatch bill type trails after
         /// DBName.
         /// </summary>
-        public abstract DataTable GetCarLoadSourceBillLoading(Query_CarLoadSourceBillLoading csbl, int page, int pageSize, ref int count, string DBName, string dispatchBillType);
+        public virtual DataTable GetCarLoadSourceBillLoading(Query_CarLoadSourceBillLoading csbl, int page, int pageSize, ref int count, string DBName, string dispatchBillType)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// 配送站点修改
@@ -237,14 +240,20 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         /// <param name="LoginId"></param>
         /// <returns></returns>
-        public abstract DataTable GetCollectionAccount(string TypeID, String DBName);
+        public virtual DataTable GetCollectionAccount(string TypeID, String DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// 获取费用科目
         /// </summary>
         /// <param name="LoginId"></param>
         /// <returns></returns>
-        public abstract DataTable GetExpenseSubject(string TypeID, String DBName);
+        public virtual DataTable GetExpenseSubject(string TypeID, String DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// 根据BillId 获取出此单据的明细 BillId
@@ -301,22 +310,34 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// 获取代送标准自动带出内容
         /// </summary>
-        public abstract string GetDispatchAutoContent(object data, string LoginId, string DBName,string EditionName);
+        public virtual string GetDispatchAutoContent(object data, string LoginId, string DBName,string EditionName)
+        {
+            return "";
+        }
 
         /// <summary>
         /// This overload of GetBtypeSelect is paged with page then pagesize and filtered by a
         /// Query_Btype model.
         /// </summary>
-        public abstract DataTable GetBtypeSelect(int page, int pagesize, ref int count, Query_Btype qb, string DBName);
+        public virtual DataTable GetBtypeSelect(int page, int pagesize, ref int count, Query_Btype qb, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// The paged employee selection follows the same page, pagesize, ref count order as the
         /// customer version.
         /// </summary>
-        public abstract DataTable GetEtypeSelect(int page, int pagesize, ref int count, Query_Etype qe, string DBName);
+        public virtual DataTable GetEtypeSelect(int page, int pagesize, ref int count, Query_Etype qe, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// The paged stock selection follows the same order as the customer and employee versions.
         /// </summary>
-        public abstract DataTable GetKtypeSelect(int page, int pagesize, ref int count, Query_Ktype qk, string DBName);
+        public virtual DataTable GetKtypeSelect(int page, int pagesize, ref int count, Query_Ktype qk, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// This has the same argument order as GetTree: DBName, type selector, ID.
         /// </summary>
@@ -335,7 +356,10 @@ namespace DBUtility.WEBEditionName
         /// The customer information arrives as object, so its shape is defined only by what the
         /// implementation reads. The result is a string.
         /// </summary>
-        public abstract string ToExamineCustomer(object cusinfo, string loginid, string DBName);
+        public virtual string ToExamineCustomer(object cusinfo, string loginid, string DBName)
+        {
+            return "";
+        }
 
         /// <summary>
         /// The bool answers a check of the mobile number against the customer being updated.
@@ -391,7 +415,10 @@ namespace DBUtility.WEBEditionName
         ///  -10 计划日期为空
         ///  -11 计划日期格式不正确
         /// </returns>
-        public abstract int  ExcelCallPlanning(DataTable plan,DataTable dt, string loginid, string EditionName, string DBName);
+        public virtual int  ExcelCallPlanning(DataTable plan,DataTable dt, string loginid, string EditionName, string DBName)
+        {
+            return 0;
+        }
 
         /// <summary>
         /// 根据   导购员编码	导购员名称	登录账号	导入状态
@@ -448,7 +475,10 @@ namespace DBUtility.WEBEditionName
         /// Two values come back by ref besides the returned table: the sum table dtSum and the
         /// total count. The caller must supply variables for both.
         /// </summary>
-        public abstract DataTable GetAccountListData(string beginDate, string endDate, string userID, string ktypeID, ref DataTable dtSum, ref int total, int page, int pageSize, string DBName);
+        public virtual DataTable GetAccountListData(string beginDate, string endDate, string userID, string ktypeID, ref DataTable dtSum, ref int total, int page, int pageSize, string DBName)
+        {
+            return new DataTable();
+        }
 
         #endregion
 
@@ -466,7 +496,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="ktypeID"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetCheckTableListData(string Date, string userID, string ktypeID, String DBName);
+        public virtual DataTable GetCheckTableListData(string Date, string userID, string ktypeID, String DBName)
+        {
+            return new DataTable();
+        }
         #endregion
 
         #region 打印模板
@@ -477,7 +510,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="password"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract bool DeveloperLogin(string username, string password, string DBName);
+        public virtual bool DeveloperLogin(string username, string password, string DBName)
+        {
+            return false;
+        }
         /// <summary>
         /// 判断表里是否有数据
         /// </summary>
@@ -553,18 +589,27 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// The int result is the only outcome the caller sees.
         /// </summary>
-        public abstract int DelAliOrWeChat(string typename, string DBName);
+        public virtual int DelAliOrWeChat(string typename, string DBName)
+        {
+            return 0;
+        }
 
         /// <summary>
         /// This returns a string rather than a table.
         /// </summary>
-        public abstract string GetPayImageSrc(string type, string DBName);
+        public virtual string GetPayImageSrc(string type, string DBName)
+        {
+            return "";
+        }
 
         /// <summary>
         /// The image bytes and a src string are both passed, so the caller supplies the binary and
         /// its location together.
         /// </summary>
-        public abstract int UpdateAliOrWeChat(string type, byte[] imagebyte, string src, string DBName);
+        public virtual int UpdateAliOrWeChat(string type, byte[] imagebyte, string src, string DBName)
+        {
+            return 0;
+        }
 
         /// <summary>
         /// 保存商品尺寸等规格标准
@@ -574,7 +619,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="typeid">对应商品typeid</param>
         /// <param name="DBName">数据库名称</param>
         /// <returns></returns>
-        public abstract int SaveStockStandard(string value1, string value2, string typeid, string DBName);
+        public virtual int SaveStockStandard(string value1, string value2, string typeid, string DBName)
+        {
+            return 0;
+        }
 
         #endregion
 
@@ -593,24 +641,36 @@ namespace DBUtility.WEBEditionName
         /// <param name="hasimg"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetCommoditiesInfo(int page, int pagesize, ref int count, string parid, string typeid, string contion, string fullname, string code, string tag, string hasimg, string DBName);
+        public virtual DataTable GetCommoditiesInfo(int page, int pagesize, ref int count, string parid, string typeid, string contion, string fullname, string code, string tag, string hasimg, string DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// DBName comes first here and the TypeID second.
         /// </summary>
-        public abstract DataTable GetWLTCommoditiesTreeList(string DBName, string TypeID);
+        public virtual DataTable GetWLTCommoditiesTreeList(string DBName, string TypeID)
+        {
+            return new DataTable();
+        }
         #endregion
 
         #region 标签管理
         /// <summary>
         /// This returns the tag names for one product as a single string.
         /// </summary>
-        public abstract string GetTagsName(string ptypeid, string DBName);
+        public virtual string GetTagsName(string ptypeid, string DBName)
+        {
+            return "";
+        }
 
         /// <summary>
         /// strWhere is passed through as a string.
         /// </summary>
-        public abstract DataTable GetTagsList(int page, int pagesize, ref int count, string strWhere, string DBName);
+        public virtual DataTable GetTagsList(int page, int pagesize, ref int count, string strWhere, string DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// 解析判断标签名是否存在
@@ -618,7 +678,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="classname"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract int TagsIsExitsts(string classname, string DBName);
+        public virtual int TagsIsExitsts(string classname, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 修改标签
         /// </summary>
@@ -628,12 +691,18 @@ namespace DBUtility.WEBEditionName
         /// <param name="comment"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract int UpdateTags(string operation, string nub, string classname, string comment, string DBName);
+        public virtual int UpdateTags(string operation, string nub, string classname, string comment, string DBName)
+        {
+            return 0;
+        }
 
         /// <summary>
         /// The int result is the only outcome reported.
         /// </summary>
-        public abstract int DeleteTags(string nub, string DBName);
+        public virtual int DeleteTags(string nub, string DBName)
+        {
+            return 0;
+        }
 
         /// <summary>
         /// This takes only the product ID, so it is not limited to one class ID, unlike
@@ -757,7 +826,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="btypeid"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetPlanOrNote(string type, string btypeid, string DBName);
+        public virtual DataTable GetPlanOrNote(string type, string btypeid, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// The customer ID comes first, then the name.
         /// </summary>
@@ -812,7 +884,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="fullName"></param>
         /// <param name="typeid"></param>
         /// <returns></returns>
-        public abstract int PLImportEmploee(string DBName, ref string fullName, string typeid);
+        public virtual int PLImportEmploee(string DBName, ref string fullName, string typeid)
+        {
+            return 0;
+        }
         #endregion
 
         #region 基础权限设置
@@ -834,17 +909,26 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// pagesize comes before page, then LimitId, then the ref count.
         /// </summary>
-        public abstract DataTable GetLimitGroupSet(int pagesize, int page, string LimitId, ref int count, string DBName);
+        public virtual DataTable GetLimitGroupSet(int pagesize, int page, string LimitId, ref int count, string DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// DBName comes first, followed by a second string argument.
         /// </summary>
-        public abstract DataTable GetTreeTabel(string DBName, string sql);
+        public virtual DataTable GetTreeTabel(string DBName, string sql)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// The order is unusual: sort, DBName, ref count, pagesize, page, LimitId.
         /// </summary>
-        public abstract DataTable GetBelrator_UserLimitType(string sort,string DBName,ref int count,int pagesize,int page, string LimitId);
+        public virtual DataTable GetBelrator_UserLimitType(string sort,string DBName,ref int count,int pagesize,int page, string LimitId)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// 判断权限名称是否存在
@@ -909,29 +993,44 @@ namespace DBUtility.WEBEditionName
         /// <param name="LimitType"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract bool UpdateLimitGroupSet(string LimitValue, string LimitId, string Sort, string LimitType, string DBName);
+        public virtual bool UpdateLimitGroupSet(string LimitValue, string LimitId, string Sort, string LimitType, string DBName)
+        {
+            return false;
+        }
 
 
         /// <summary>
         /// pagesize comes before page.
         /// </summary>
-        public abstract DataTable GetPtypeGroup(int pagesize, int page, ref int count, string DBName);
+        public virtual DataTable GetPtypeGroup(int pagesize, int page, ref int count, string DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// The product code comes first, then pagesize before page.
         /// </summary>
-        public abstract DataTable GetPtypeGroupSet(string PtypeCode, int pagesize, int page, ref int count, string DBName);
+        public virtual DataTable GetPtypeGroupSet(string PtypeCode, int pagesize, int page, ref int count, string DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// This returns bool only.
         /// </summary>
-        public abstract bool AddPtypeGroup(string ptypeCode, string ptypeName, string comment, string DBName);
+        public virtual bool AddPtypeGroup(string ptypeCode, string ptypeName, string comment, string DBName)
+        {
+            return false;
+        }
 
         /// <summary>
         /// The insert check and the edit check below differ by the ptypeId argument. The edit check
         /// needs it so the row being edited can be told apart.
         /// </summary>
-        public abstract bool InsertCheckPtypeCode(string ptypeCode, string ptypeName, string DBName);
+        public virtual bool InsertCheckPtypeCode(string ptypeCode, string ptypeName, string DBName)
+        {
+            return false;
+        }
 
 
 
@@ -941,7 +1040,10 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// This matches UpdateLimitGroupSet but has no Sort argument.
         /// </summary>
-        public abstract bool UpdateLimitGroupSetList(string LimitValue, string LimitId, string LimitType, string DBName);
+        public virtual bool UpdateLimitGroupSetList(string LimitValue, string LimitId, string LimitType, string DBName)
+        {
+            return false;
+        }
 
         /// <summary>
         /// strWhere is passed through as a string.
@@ -993,13 +1095,19 @@ namespace DBUtility.WEBEditionName
         /// This overload takes five strings and is separate from the three-string overload below.
         /// The compiler picks between them by argument count.
         /// </summary>
-        public abstract int UpdateWLTPriceRights(string userid, string pricetypeid, string pricetypename, string operation, string DBName);
+        public virtual int UpdateWLTPriceRights(string userid, string pricetypeid, string pricetypename, string operation, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 批量获取商品权限下拉框数据
         /// </summary>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetFastSetCommoditiesRights(string DBName);
+        public virtual DataTable GetFastSetCommoditiesRights(string DBName)
+        {
+            return new DataTable();
+        }
         
         /// <summary>
         /// 获取指定用户的商品权限列表
@@ -1008,14 +1116,20 @@ namespace DBUtility.WEBEditionName
         /// <param name="aUserID"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetWLTCommoditiesRightsList(string sqlWhere,string order,string ParId, string UserId, string DBName,string search);
+        public virtual DataTable GetWLTCommoditiesRightsList(string sqlWhere,string order,string ParId, string UserId, string DBName,string search)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 根据商品类型查询
         /// </summary>
         /// <param name="PtypeCode"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetCommoditiesByGroup(string PtypeCode,string DBName);
+        public virtual DataTable GetCommoditiesByGroup(string PtypeCode,string DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// 获取公司权限
@@ -1043,12 +1157,18 @@ namespace DBUtility.WEBEditionName
         /// <param name="DBName"></param>
         /// <param name="search"></param>
         /// <returns></returns>
-        public abstract DataTable GetWLTBankRights(string typeId, string UserId, string aparidd, string type, string DBName,string search);
+        public virtual DataTable GetWLTBankRights(string typeId, string UserId, string aparidd, string type, string DBName,string search)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// Unlike its neighbours, there are no sqlWhere or order arguments.
         /// </summary>
-        public abstract DataTable GetWLTStaffMemberRights(string ParId, string UserId, string DBName,string search);
+        public virtual DataTable GetWLTStaffMemberRights(string ParId, string UserId, string DBName,string search)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// This follows the same sqlWhere, order, ParId, UserId, DBName, search order as the other
         /// rights list methods.
@@ -1063,7 +1183,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="DBName"></param>
         /// <param name="search"></param>
         /// <returns></returns>
-        public abstract DataTable GetRALMEVELDepartmenthList(string RightID, string ParId, string UserId, string DBName, string search);
+        public virtual DataTable GetRALMEVELDepartmenthList(string RightID, string ParId, string UserId, string DBName, string search)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 获取复制权限四个表的数据
         /// </summary>
@@ -1085,20 +1208,29 @@ namespace DBUtility.WEBEditionName
         /// <param name="_LoginID"></param>
         /// <param name="FromID"></param>
         /// <param name="DBName"></param>
-        public abstract int CopyWLTBasicRights(string _LoginID, string FromID, string DBName);
+        public virtual int CopyWLTBasicRights(string _LoginID, string FromID, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 复制价格权限
         /// </summary>
         /// <param name="_LoginID"></param>
         /// <param name="FromID"></param>
         /// <param name="DBName"></param>
-        public abstract int UpdateWLTPriceRights(string _LoginID, string FromID, string DBName);
+        public virtual int UpdateWLTPriceRights(string _LoginID, string FromID, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 批量设置商品权限下拉框
         /// </summary>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetFastCommodities(string DBName);
+        public virtual DataTable GetFastCommodities(string DBName)
+        {
+            return new DataTable();
+        }
 
         #endregion
 
@@ -1130,7 +1262,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="name"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract int NewSeniorCallPlanning(string billid, string etypeid, string date, string name, string DBName);
+        public virtual int NewSeniorCallPlanning(string billid, string etypeid, string date, string name, string DBName)
+        {
+            return 0;
+        }
 
         /// <summary>
         /// 修改计划
@@ -1140,13 +1275,19 @@ namespace DBUtility.WEBEditionName
         /// <param name="date"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract int UpdateSeniorCallPlanning(string billid, string etypeid, string date, string name, string DBName);
+        public virtual int UpdateSeniorCallPlanning(string billid, string etypeid, string date, string name, string DBName)
+        {
+            return 0;
+        }
 
 
         /// <summary>
         /// The bill ID and customer ID together select the rows.
         /// </summary>
-        public abstract DataTable SelectCustomersByCusId(string billid, string customerid, string DBName);
+        public virtual DataTable SelectCustomersByCusId(string billid, string customerid, string DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// 获取呼叫计划列表
@@ -1262,7 +1403,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="typeids"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetCusBySelect(string typeids, string DBName);
+        public virtual DataTable GetCusBySelect(string typeids, string DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// 批量导入
@@ -1311,7 +1455,10 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         /// <param name="typeID"></param>
         /// <returns></returns>
-        public abstract DataTable GetSaleDataTableList(string begindate, string enddate,string btypeid, string loginid, string lode, string showtype, string parid,string dotype, string DBName);
+        public virtual DataTable GetSaleDataTableList(string begindate, string enddate,string btypeid, string loginid, string lode, string showtype, string parid,string dotype, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// This takes only DBName.
         /// </summary>
@@ -1331,7 +1478,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="LoginID"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract int RepeatLoginID(string LoginID, string DBName);
+        public virtual int RepeatLoginID(string LoginID, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 在线验证用户数、启用或停用
         /// </summary>
@@ -1340,7 +1490,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="OperationType">操作类型 1：启用 2：停用 3：验证数量</param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract int OnlineVerificationAndRevOrStop(string loginsetOrIsStop, string LoginID, string OperationType, string DBName);
+        public virtual int OnlineVerificationAndRevOrStop(string loginsetOrIsStop, string LoginID, string OperationType, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 新增用户、修改用户
         /// </summary>
@@ -1368,8 +1521,11 @@ namespace DBUtility.WEBEditionName
         /// <param name="defstockmovename"></param>
         /// <param name="distribution"></param>
         /// <returns></returns>
-        public abstract int NewOrUpdateUser(string OperationType, int SysType, string LoginCode,string LoginID,string LoginName,string PassWord, string empore, string loginset, string Comment, string DBName,string LimitGroupID, string LimitAutoSync,string empid,string empname,string defstockin,string defstockinname,string defstockout,string defstockoutname,string begintime,string endtime,
-            string defstockmove,string defstockmovename,string distribution);
+        public virtual int NewOrUpdateUser(string OperationType, int SysType, string LoginCode,string LoginID,string LoginName,string PassWord, string empore, string loginset, string Comment, string DBName,string LimitGroupID, string LimitAutoSync,string empid,string empname,string defstockin,string defstockinname,string defstockout,string defstockoutname,string begintime,string endtime,
+            string defstockmove,string defstockmovename,string distribution)
+        {
+            return 0;
+        }
         #endregion
 
 
@@ -1381,11 +1537,17 @@ namespace DBUtility.WEBEditionName
         /// <param name="pagesize"></param>
         /// <param name="count"></param>
         /// <param name="DBName"></param>
-        public abstract DataTable GetAutoCheckInList(int page, int pagesize, ref int count, string DBName);
+        public virtual DataTable GetAutoCheckInList(int page, int pagesize, ref int count, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 获取系统中的全部自动签到权限组
         /// </summary>
-        public abstract DataTable GetALLAutoCheckInList(string DBName);
+        public virtual DataTable GetALLAutoCheckInList(string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 获取系统时间范围
         /// </summary>
@@ -1395,11 +1557,17 @@ namespace DBUtility.WEBEditionName
         /// <param name="pageSize"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetTimeSpanSign(string DBName);
+        public virtual DataTable GetTimeSpanSign(string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 保存控制时间
         /// </summary>
-        public abstract int UpdateTimeSpanSign(string tine, string DBName);
+        public virtual int UpdateTimeSpanSign(string tine, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 获取不同签到的时间范围
         /// </summary>
@@ -1409,11 +1577,17 @@ namespace DBUtility.WEBEditionName
         /// <param name="pageSize"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetTimeset(string DBName);
+        public virtual DataTable GetTimeset(string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 保存周期设定
         /// </summary>
-        public abstract int UpdateTimeset(string tine, string DBName);
+        public virtual int UpdateTimeset(string tine, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 删除列表的特定人员和权限
         /// </summary>
@@ -1421,7 +1595,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="Num"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract int DeleteAutoCheckInPerson(string LoginID, string Num, string DBName);
+        public virtual int DeleteAutoCheckInPerson(string LoginID, string Num, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 更新人员登录账户
         /// </summary>
@@ -1430,17 +1607,26 @@ namespace DBUtility.WEBEditionName
         /// <param name="Operation"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract int UpdateAutoCheckInPerson(string Operation, string[] LoginID, string[] LoginName, string DBName);
+        public virtual int UpdateAutoCheckInPerson(string Operation, string[] LoginID, string[] LoginName, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 更新签到日期
         /// </summary>
-        public abstract int updatedata(string begindate, string enddate, string weeks, string DBName);
+        public virtual int updatedata(string begindate, string enddate, string weeks, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 判断节假日配置表中是否存在日期星期
         /// </summary>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract int isrecord(string LoginID, string DBName);
+        public virtual int isrecord(string LoginID, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 根据方式查找对应信息
         /// </summary>
@@ -1450,7 +1636,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="pageSize"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetNewAutoCheckInPersonList(int page, int pagesize, ref int count, string where, string DBName);
+        public virtual DataTable GetNewAutoCheckInPersonList(int page, int pagesize, ref int count, string where, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 获取自定义权限账户表
         /// </summary>
@@ -1460,7 +1649,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="length"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetUserList(string DBName);
+        public virtual DataTable GetUserList(string DBName)
+        {
+            return new DataTable();
+        }
         #endregion
 
         #region 配置管理
@@ -1469,30 +1661,45 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetAlertUserConfiguration(string DBName);
+        public virtual DataTable GetAlertUserConfiguration(string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 获取用户参数配置表
         /// </summary>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetUserConfiguration(string DBName);
+        public virtual DataTable GetUserConfiguration(string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 根据配置名称获取用户参数配置表
         /// </summary>
         /// <param name="ConfigurationName"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetUserConfigurationByHtml(string DBName, string ConfigurationName);
+        public virtual DataTable GetUserConfigurationByHtml(string DBName, string ConfigurationName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 获取前台全局配置表
         /// </summary>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetFrontDeskGlobalConfiguration(string DBName);
+        public virtual DataTable GetFrontDeskGlobalConfiguration(string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 保存配置方法
         /// </summary>
-        public abstract bool SaveSetting(string DBName, string[] setData);
+        public virtual bool SaveSetting(string DBName, string[] setData)
+        {
+            return false;
+        }
         #endregion
 
         #region 特殊配置
@@ -1557,12 +1764,18 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// The parameter is DbName, with different casing but the same role as DBName.
         /// </summary>
-        public abstract DataTable GetLoginUserList(string DbName);
+        public virtual DataTable GetLoginUserList(string DbName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// This is filtered by login user.
         /// </summary>
-        public abstract DataTable GetAllLinesTemplateForSelect(string DbName, string loginUser);
+        public virtual DataTable GetAllLinesTemplateForSelect(string DbName, string loginUser)
+        {
+            return new DataTable();
+        }
         #endregion
 
         #region  简易呼叫计划
@@ -1570,7 +1783,10 @@ namespace DBUtility.WEBEditionName
         /// This returns one page of rows. The int-returning overload with the same leading
         /// arguments, minus the paging, returns a count.
         /// </summary>
-        public abstract DataTable GetcustomerSelect(string selType, string nameORcode, int pagesize, int page, string parid, string DBName);
+        public virtual DataTable GetcustomerSelect(string selType, string nameORcode, int pagesize, int page, string parid, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 简易呼叫计划客户选择
         /// </summary>
@@ -1580,24 +1796,36 @@ namespace DBUtility.WEBEditionName
         /// <param name="page"></param>
         /// <param name="total"></param>
         /// <returns></returns>
-        public abstract DataTable GetSimpleCallPlanBtype(string selectType, string search, string parid, int pageSize, int page, ref int total, string DBName);
+        public virtual DataTable GetSimpleCallPlanBtype(string selectType, string search, string parid, int pageSize, int page, ref int total, string DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// This overload returns int. It takes the same selection arguments without paging, for use
         /// alongside the paged table.
         /// </summary>
-        public abstract int GetcustomerSelect(string selType, string nameORcode, string parid, string DBName);
+        public virtual int GetcustomerSelect(string selType, string nameORcode, string parid, string DBName)
+        {
+            return 0;
+        }
         #endregion
 
         #region  呼叫计划客户选择
         /// <summary>
         /// This returns a page of rows.
         /// </summary>
-        public abstract DataTable GetBackcustomerSelect(int pagesize, int page, string parid, string DBName);
+        public virtual DataTable GetBackcustomerSelect(int pagesize, int page, string parid, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// This overload returns int, without paging.
         /// </summary>
-        public abstract int GetBackcustomerSelect(string parid, string DBName);
+        public virtual int GetBackcustomerSelect(string parid, string DBName)
+        {
+            return 0;
+        }
         #endregion
 
         #region 拜访签名
@@ -1605,29 +1833,44 @@ namespace DBUtility.WEBEditionName
         /// The accuracy bounds arrive as strings after DBName, followed by the sign type and the
         /// system type.
         /// </summary>
-        public abstract DataTable GetBtypeSignList(string loginid, string EtypeId, string BtypeId, string BeginTime, string EndTime, int page, int pagesize, ref int count, string DBName, string maxAccuracy, string minAccuracy, string signType, string SysType);
+        public virtual DataTable GetBtypeSignList(string loginid, string EtypeId, string BtypeId, string BeginTime, string EndTime, int page, int pagesize, ref int count, string DBName, string maxAccuracy, string minAccuracy, string signType, string SysType)
+        {
+            return new DataTable();
+        }
         #endregion
 
         #region 费用科目指定及资金账号指定
         /// <summary>
         /// This deletes by nub.
         /// </summary>
-        public abstract int DelCollection(string nub, string DBName);
+        public virtual int DelCollection(string nub, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// These filters are strings.
         /// </summary>
-        public abstract DataTable GetCollectionInfoList(string fullname, string loginname, string usercode, string DBName);
+        public virtual DataTable GetCollectionInfoList(string fullname, string loginname, string usercode, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// This deletes by nub.
         /// </summary>
-        public abstract int DeleteCollectionInfo(string nub, string DBName);
+        public virtual int DeleteCollectionInfo(string nub, string DBName)
+        {
+            return 0;
+        }
         #endregion
 
         #region 客户拜访签名
         /// <summary>
         /// The string argument named zero sits among the filters before the paging.
         /// </summary>
-        public abstract DataTable GetCustomerSignBillImage(string btypeid, string etypeid, string begindate, string enddate, string zero, int page, int pagesize, ref int count, string DBName);
+        public virtual DataTable GetCustomerSignBillImage(string btypeid, string etypeid, string begindate, string enddate, string zero, int page, int pagesize, ref int count, string DBName)
+        {
+            return new DataTable();
+        }
         #endregion
 
         #region 拜访照数量统计
@@ -1635,11 +1878,17 @@ namespace DBUtility.WEBEditionName
         /// These two overloads differ only by the trailing sonnum. Callers that omit it reach this
         /// overload.
         /// </summary>
-        public abstract DataTable GetCusSignimageCountList(string starttime, string endtime, string customerId, string flag, string chk1, string chk2, string lodeid, string loginid, string DBName);
+        public virtual DataTable GetCusSignimageCountList(string starttime, string endtime, string customerId, string flag, string chk1, string chk2, string lodeid, string loginid, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// This is the overload with sonnum as the last argument, after DBName.
         /// </summary>
-        public abstract DataTable GetCusSignimageCountList(string starttime, string endtime, string customerId, string flag, string chk1, string chk2, string lodeid, string loginid, string DBName,string sonnum);
+        public virtual DataTable GetCusSignimageCountList(string starttime, string endtime, string customerId, string flag, string chk1, string chk2, string lodeid, string loginid, string DBName,string sonnum)
+        {
+            return new DataTable();
+        }
         #endregion
 
 
@@ -1653,7 +1902,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="where"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetTableBtypeLode(int page, int pagesize, ref int count, string where, string DBName);
+        public virtual DataTable GetTableBtypeLode(int page, int pagesize, ref int count, string where, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// 判断名称是否存在
         /// </summary>
@@ -1669,7 +1921,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="lodecomment"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract int NewBtypeLode(string lodeusercode, string lodename, string lodecomment, string linecolor, string DBName);
+        public virtual int NewBtypeLode(string lodeusercode, string lodename, string lodecomment, string linecolor, string DBName)
+        {
+            return 0;
+        }
         /// <summary>
         /// 删除客户线路
         /// </summary>
@@ -1686,7 +1941,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="num"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract int UpdateBtypeLode(string lodeusercode, string lodename, string lodecomment, string num, string linecolor, string DBName);
+        public virtual int UpdateBtypeLode(string lodeusercode, string lodename, string lodecomment, string num, string linecolor, string DBName)
+        {
+            return 0;
+        }
         #endregion
 
         #region 线路客户管理
@@ -1960,14 +2218,20 @@ namespace DBUtility.WEBEditionName
         /// <param name="aCondition">查询条件</param>
         /// <param name="DBName">数据库名</param>
         /// <returns></returns>
-        public abstract DataTable GetEmployeeList(string aSel, string aCondition, string parid, string DBName);
+        public virtual DataTable GetEmployeeList(string aSel, string aCondition, string parid, string DBName)
+        {
+            return new DataTable();
+        }
         #endregion
 
         #region 回显职员信息
         /// <summary>
         /// This has the same signature shape as GetEmployeeList with string arguments.
         /// </summary>
-        public abstract DataTable GetEmployeeListReturn(string aSel, string aCondition, string parid, string DBName);
+        public virtual DataTable GetEmployeeListReturn(string aSel, string aCondition, string parid, string DBName)
+        {
+            return new DataTable();
+        }
         #endregion
 
         #region 回显发起人信息
@@ -2075,7 +2339,10 @@ namespace DBUtility.WEBEditionName
         /// This takes no DBName. It works on the supplied DataTable using three column names: the
         /// row key, the column to spread and the value column.
         /// </summary>
-        public abstract DataTable GetCrossTable(DataTable Dt, string OnlyColumn, string CvrtColumn, string ValueColumn);
+        public virtual DataTable GetCrossTable(DataTable Dt, string OnlyColumn, string CvrtColumn, string ValueColumn)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// This returns a string, not a count type.
@@ -2284,7 +2551,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="date"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract DataTable GetExcelData(string loginId, string cusname, string nub, string DBName);
+        public virtual DataTable GetExcelData(string loginId, string cusname, string nub, string DBName)
+        {
+            return new DataTable();
+        }
         /// <summary>
         /// This has the same arguments as GetData(loginId, cusname, nub, ...).
         /// </summary>
@@ -2468,12 +2738,18 @@ namespace DBUtility.WEBEditionName
         /// The two arrays are passed side by side. Entry i of LoginID is read with entry i of
         /// LoginName, so the arrays are expected to have the same length.
         /// </summary>
-        public abstract int SavePersonData(string[] LoginID, string[] LoginName, string DBName);
+        public virtual int SavePersonData(string[] LoginID, string[] LoginName, string DBName)
+        {
+            return 0;
+        }
 
         /// <summary>
         /// This deletes by login ID.
         /// </summary>
-        public abstract int DelPersonData(string LoginID, string DBName);
+        public virtual int DelPersonData(string LoginID, string DBName)
+        {
+            return 0;
+        }
 
         /// <summary>
         /// This checks by login ID.
@@ -2488,22 +2764,31 @@ namespace DBUtility.WEBEditionName
         /// <param name="DBName"></param>
         /// <param name="lonLat"></param>
         /// <returns></returns>
-        public abstract bool UpdateLatitudeLongitude(string DBName, string lonLat);
+        public virtual bool UpdateLatitudeLongitude(string DBName, string lonLat)
+        {
+            return false;
+        }
 
         /// <summary>
         /// All attendance settings arrive as strings, including times, range and coordinates, so
         /// parsing and format checks are up to the implementation.
         /// </summary>
-        public abstract bool SaveAttendanceData(string KaoqinWeeks,
+        public virtual bool SaveAttendanceData(string KaoqinWeeks,
             string KaoqinBeginTime, string KaoqinEndTime, string KaoqinLAteTime, string KaoqinLAteTime2,
             string KaoqinoverTime, string KaoqinoverTime2,
             string Kaoqincompanyaddress, string kaoqincompanylat, string Kaoqinrange,
-            string ifPhoto, string DBName);
+            string ifPhoto, string DBName)
+        {
+            return false;
+        }
 
         /// <summary>
         /// This takes only DBName.
         /// </summary>
-        public abstract DataTable GetAttendanceSetting(string DBName);
+        public virtual DataTable GetAttendanceSetting(string DBName)
+        {
+            return new DataTable();
+        }
 
         #endregion
 
@@ -2607,7 +2892,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="contion"></param>
         /// <param name="DbName"></param>
         /// <returns></returns>
-        public abstract List<Model.Belrator_UpimageModel> GetDataByEmpDetail(string eTypeid, string dateType, string pagetype, string DbName);
+        public virtual List<Model.Belrator_UpimageModel> GetDataByEmpDetail(string eTypeid, string dateType, string pagetype, string DbName)
+        {
+            return null;
+        }
 
         /// <summary>
         /// 按照片类型
@@ -2746,9 +3034,12 @@ namespace DBUtility.WEBEditionName
         /// <param name="LoginId"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract bool EditSavePeriod(string check, string pmStartDate, string pmEndDate,
+        public virtual bool EditSavePeriod(string check, string pmStartDate, string pmEndDate,
             string strdatename, string enddatename, string txtbfullname, string rsRemark, string billNid, string billnumberId, string LoginId, string DBName,
-            string billType, string TypeUseruuID, string PtypeData);
+            string billType, string TypeUseruuID, string PtypeData)
+        {
+            return false;
+        }
 
         /// <summary>
         /// 保存添加的促销规则
@@ -2765,9 +3056,12 @@ namespace DBUtility.WEBEditionName
         /// <param name="loginid"></param>
         /// <param name="DBName"></param>
         /// <returns></returns>
-        public abstract bool AddSavePeriod(string check, string pmStartDate, string pmEndDate,
+        public virtual bool AddSavePeriod(string check, string pmStartDate, string pmEndDate,
              string strdatename, string enddatename, string txtbfullname, string rsRemark, string billNid, string billnumberId,
-            string loginid, string DBName, string billType, string TypeUseruuID, string PtypeData);
+            string loginid, string DBName, string billType, string TypeUseruuID, string PtypeData)
+        {
+            return false;
+        }
 
         /// <summary>
         /// 赠送促销规则列表查询
@@ -2981,7 +3275,10 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// This is keyed by type ID.
         /// </summary>
-        public abstract bool PLTJData(string typeid, string DBName);
+        public virtual bool PLTJData(string typeid, string DBName)
+        {
+            return false;
+        }
         
         #endregion
 
@@ -3201,7 +3498,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="ptypeId"></param>
         /// <param name="DbName"></param>
         /// <returns></returns>
-        public abstract DataTable GetSaleReportPriceDetail(string billid, string DbName);
+        public virtual DataTable GetSaleReportPriceDetail(string billid, string DbName)
+        {
+            return new DataTable();
+        }
         
         /// <summary>
         /// 根据线路更新某个商品完成度
@@ -3591,7 +3891,10 @@ namespace DBUtility.WEBEditionName
         /// <summary>
         /// 导入客户
         /// </summary>
-        public abstract string ImportZENMEFENUser(string BtypeID, ref string sameMobile, string Registcode, string ZTCode, string DBName);
+        public virtual string ImportZENMEFENUser(string BtypeID, ref string sameMobile, string Registcode, string ZTCode, string DBName)
+        {
+            return "";
+        }
         #endregion
 
         #endregion
@@ -3613,7 +3916,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="Dbname"></param>
         /// <param name="SearchKeyEtypeID"></param>
         /// <returns></returns>
-        public abstract DataTable GetBtypeList(Model.Belrator_Select_Model.BtypeListModel data, ref int Total, string DBName);
+        public virtual DataTable GetBtypeList(Model.Belrator_Select_Model.BtypeListModel data, ref int Total, string DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// 职员选择
@@ -3625,7 +3931,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="Dbname"></param>
         /// <param name="SearchKeyEtypeID"></param>
         /// <returns></returns>
-        public abstract DataTable GetEmployeeList(Model.Belrator_Select_Model.EmployeeListModel data, ref int Total, string DBName);
+        public virtual DataTable GetEmployeeList(Model.Belrator_Select_Model.EmployeeListModel data, ref int Total, string DBName)
+        {
+            return new DataTable();
+        }
 
         /// <summary>
         /// 仓库选择
@@ -3638,7 +3947,10 @@ namespace DBUtility.WEBEditionName
         /// <param name="Dbname"></param>
         /// <param name="SearchKeyKType"></param>
         /// <returns></returns>
-        public abstract DataTable GetStockList(Model.Belrator_Select_Model.StockListModel data, ref int Total, string DBName);
+        public virtual DataTable GetStockList(Model.Belrator_Select_Model.StockListModel data, ref int Total, string DBName)
+        {
+            return new DataTable();
+        }
 
         #endregion
 
