@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static string getWlt_DowningPath()
         {
-            return "";
+            return Model.CopyFromWltSQLserver.PhoneFilePath();
         }
     }
 }
