@@ -11,12 +11,6 @@ namespace DBUtility
 {
     internal static class BusTypeByInter
     {
-        public static class DW
-        {
-            public static string ToString()
-            {
-                return "";
-            }
-        }
+        public static readonly string DW = "";
     }
 }

@@ -20,70 +20,14 @@ namespace DBUtility
         public static readonly string PromoGiveUpdate = "";
         public static readonly string PromoGiveUpdateWhere = "";
         public static readonly string TextQPpromotionnameDH = "";
+        public static readonly string TextSubPType = "";
+        public static readonly string TextWhereQPpromotionname = "";
+        public static readonly string TextWhereQPsaleitem = "";
+        public static readonly string TextWhereclistdateBEGIN = "";
+        public static readonly string TextWherecxistdateBEGIN = "";
+        public static readonly string TextWherecxistdateEND = "";
+        public static readonly string TextWhereslistdateEND = "";
+        public static readonly string TextqixzifuUP = "";
         public static readonly string Updatebarcodepqty = "";
-
-        public static class TextSubPType
-        {
-            public static string Replace(string p0, string ptypeId)
-            {
-                return "";
-            }
-        }
-
-        public static class TextWhereQPpromotionname
-        {
-            public static string Replace(string p0, string promoName)
-            {
-                return "";
-            }
-        }
-
-        public static class TextWhereQPsaleitem
-        {
-            public static string Replace(string p0, string saleitemid)
-            {
-                return "";
-            }
-        }
-
-        public static class TextWhereclistdateBEGIN
-        {
-            public static string Replace(string p0, string strDateLD)
-            {
-                return "";
-            }
-        }
-
-        public static class TextWherecxistdateBEGIN
-        {
-            public static string Replace(string p0, string strDateCX)
-            {
-                return "";
-            }
-        }
-
-        public static class TextWherecxistdateEND
-        {
-            public static string Replace(string p0, string endDateCX)
-            {
-                return "";
-            }
-        }
-
-        public static class TextWhereslistdateEND
-        {
-            public static string Replace(string p0, string endDateLD)
-            {
-                return "";
-            }
-        }
-
-        public static class TextqixzifuUP
-        {
-            public static char[] ToCharArray()
-            {
-                return new char[0];
-            }
-        }
     }
 }

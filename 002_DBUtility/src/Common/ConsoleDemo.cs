@@ -23,6 +23,7 @@ namespace DBUtility
                 public static readonly string getbtypebypagebyparid = "";
                 public static readonly string getbtypeintotal = "";
                 public static readonly string getbtypeintotalbyparid = "";
+                public static readonly string getcompletedegreed = "";
                 public static readonly string getptypesalenum = "";
                 public static readonly string insertlinesptypebydsmx = "";
                 public static readonly string insertlinesptypebydsmxall = "";
@@ -31,48 +32,12 @@ namespace DBUtility
                 public static readonly string selecteindsmxs = "";
                 public static readonly string selecteindsmxsbyline = "";
                 public static readonly string selectmxalllines = "";
+                public static readonly string selectptypebycondition = "";
                 public static readonly string selectptypebyline = "";
+                public static readonly string selectptypebylinecondition = "";
+                public static readonly string selectptypesbylines = "";
+                public static readonly string selectptypesbylinescondition = "";
                 public static readonly string selectptypestatisticsalls = "";
-
-                public static class getcompletedegreed
-                {
-                    public static string[] Split(char[] p0)
-                    {
-                        return new string[0];
-                    }
-                }
-
-                public static class selectptypebycondition
-                {
-                    public static string[] Split(char[] p0)
-                    {
-                        return new string[0];
-                    }
-                }
-
-                public static class selectptypebylinecondition
-                {
-                    public static string[] Split(char[] p0)
-                    {
-                        return new string[0];
-                    }
-                }
-
-                public static class selectptypesbylines
-                {
-                    public static string[] Split(char[] p0)
-                    {
-                        return new string[0];
-                    }
-                }
-
-                public static class selectptypesbylinescondition
-                {
-                    public static string[] Split(char[] p0)
-                    {
-                        return new string[0];
-                    }
-                }
             }
         }
     }

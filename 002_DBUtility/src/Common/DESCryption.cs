@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DESCryption
     {
-        public static string getSerialNumber()
+        public static object getSerialNumber()
         {
-            return "";
+            return default(object);
         }
     }
 }

@@ -12,21 +12,7 @@ namespace DBUtility
     internal static class DispatchType
     {
         public static readonly string INVENTORY = "";
-
-        public static class SaleOut
-        {
-            public static string ToString()
-            {
-                return "";
-            }
-        }
-
-        public static class SaleReceive
-        {
-            public static string ToString()
-            {
-                return "";
-            }
-        }
+        public static readonly string SaleOut = "";
+        public static readonly string SaleReceive = "";
     }
 }

@@ -18,13 +18,7 @@ namespace DBUtility
 
         public static class StringOrBool
         {
-            public static class False
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
+            public static readonly string False = "";
         }
 
         public static class VisitState

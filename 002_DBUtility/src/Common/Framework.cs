@@ -15,13 +15,7 @@ namespace DBUtility
         {
             public static class cForm_LogIn_loginSet
             {
-                public static class ETypeTag
-                {
-                    public static string ToUpper()
-                    {
-                        return "";
-                    }
-                }
+                public static readonly string ETypeTag = "";
             }
         }
     }

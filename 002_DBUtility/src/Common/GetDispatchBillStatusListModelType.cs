@@ -11,20 +11,7 @@ namespace DBUtility
 {
     internal static class GetDispatchBillStatusListModelType
     {
-        public static class Automatic
-        {
-            public static object GetHashCode()
-            {
-                return default(object);
-            }
-        }
-
-        public static class ManualInput1
-        {
-            public static object GetHashCode()
-            {
-                return default(object);
-            }
-        }
+        public static readonly string Automatic = "";
+        public static readonly string ManualInput1 = "";
     }
 }

@@ -11,6 +11,7 @@ namespace DBUtility
 {
     internal static class OriginatorBacknameobjectModel
     {
+        public static readonly string strChar_Strindex = "";
         public static readonly string strSelf = "";
         public static readonly string strSqlA2A10 = "";
         public static readonly string strSqlA2A11 = "";
@@ -46,13 +47,5 @@ namespace DBUtility
         public static readonly string strSqlTop = "";
         public static readonly string strSqlUnion = "";
         public static readonly Hashtable strTableOrder = new Hashtable();
-
-        public static class strChar_Strindex
-        {
-            public static char[] ToCharArray()
-            {
-                return new char[0];
-            }
-        }
     }
 }

@@ -11,20 +11,7 @@ namespace DBUtility
 {
     internal static class OringTableName
     {
-        public static class Bns_Sz_PriceClass
-        {
-            public static string ToString()
-            {
-                return "";
-            }
-        }
-
-        public static class Sz_Cus
-        {
-            public static string ToString()
-            {
-                return "";
-            }
-        }
+        public static readonly string Bns_Sz_PriceClass = "";
+        public static readonly string Sz_Cus = "";
     }
 }

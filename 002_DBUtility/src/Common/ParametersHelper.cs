@@ -11,6 +11,8 @@ namespace DBUtility
 {
     internal static class ParametersHelper
     {
+        public static readonly string N_52 = "";
+
         public static object GetSubjectGoodsType()
         {
             return default(object);
@@ -24,14 +26,6 @@ namespace DBUtility
         public static object Getbhong()
         {
             return default(object);
-        }
-
-        public static class N_52
-        {
-            public static object ToCharArray()
-            {
-                return default(object);
-            }
         }
     }
 }

@@ -11,14 +11,7 @@ namespace DBUtility
 {
     internal static class ReqDateApi
     {
+        public static readonly string BeginDate = "";
         public static readonly string EndDate = "";
-
-        public static class BeginDate
-        {
-            public static int CompareTo(object endDate)
-            {
-                return 0;
-            }
-        }
     }
 }

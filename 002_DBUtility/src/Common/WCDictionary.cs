@@ -13,141 +13,23 @@ namespace DBUtility
     {
         public static class WCDC
         {
-            public static class BillType
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class DZIP
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class FKTypeBLL
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class FWRZBLL
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class GYS
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class HTTypeBLL
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class KJTypeBLL
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class KPTypeBLL
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class KUInfo
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class Unit
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class VersionDT
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class WXKH
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class YSKMD
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class YWType1BLL
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class YWTypeBLL
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class YWXZBLL
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
-
-            public static class dbdd
-            {
-                public static string ToString()
-                {
-                    return "";
-                }
-            }
+            public static readonly string BillType = "";
+            public static readonly string DZIP = "";
+            public static readonly string FKTypeBLL = "";
+            public static readonly string FWRZBLL = "";
+            public static readonly string GYS = "";
+            public static readonly string HTTypeBLL = "";
+            public static readonly string KJTypeBLL = "";
+            public static readonly string KPTypeBLL = "";
+            public static readonly string KUInfo = "";
+            public static readonly string Unit = "";
+            public static readonly string VersionDT = "";
+            public static readonly string WXKH = "";
+            public static readonly string YSKMD = "";
+            public static readonly string YWType1BLL = "";
+            public static readonly string YWTypeBLL = "";
+            public static readonly string YWXZBLL = "";
+            public static readonly string dbdd = "";
         }
     }
 }

@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
                         b.params1,b.params2,b.params3,b.params4,b.params5,c.WLT_SalType as 'params6' from Bas_PBarCode a
                         inner join Bas_PType b on a.PID=b.PID
 						Inner Join Bas_GoodsType c on b.typeID=c.typeID where 1=1 " + strWhere;
-            DataTable dt = DBSqlHelperFactory.GetSqlHelper(DbName).ExecuteDataTable(CommandType.Text, strsql);
+            DataTable dt = DbHelperSQL.ExecuteDataTable(DbName, CommandType.Text, strsql);
             return dt;
         }
 
@@ -93,7 +93,7 @@ namespace DBUtility.PhoneInterface
             string strsql = @"select b.CargoID,b.CargoCode,b.CargoName,b.CargoAreaID,b.UsedNum,b.AllotNum,b.AbleNum,c.AreaName From Bas_CargoInfo b 
                         Inner Join Bas_CargoArea c on b.CargoAreaID=c.CargoAreaID
                         where 1=1 " + strWhere;
-            DataTable dt = DBSqlHelperFactory.GetSqlHelper(DbName).ExecuteDataTable(CommandType.Text, strsql);
+            DataTable dt = DbHelperSQL.ExecuteDataTable(DbName, CommandType.Text, strsql);
             return dt;
         }
 
@@ -169,7 +169,7 @@ Group By GoodsID,pid,goodsTypeName,cargoAreaID,cargoID
 		where 1=1
 		{2}", havingStr, having, Name);
             }
-            DataTable dt = DBSqlHelperFactory.GetSqlHelper(GetPTypeStockQtyObject.GetString(back, GetPTypeStockQtyObject.N_DataLogicUserID)).ExecuteDataTable(CommandType.Text, sqlApp);
+            DataTable dt = DbHelperSQL.ExecuteDataTable(GetPTypeStockQtyObject.GetString(back, GetPTypeStockQtyObject.N_DataLogicUserID), CommandType.Text, sqlApp);
             return dt;
         }
 
@@ -244,7 +244,7 @@ Group By GoodsID,pid,goodsTypeName,cargoAreaID,cargoID
 				str.ToString()
 			};
                 string sql = string.Concat(P);
-                dt = DBSqlHelperFactory.GetSqlHelper(GetGoodsNumberRootObject.GetActivityId(back)).ExecuteDataTable(CommandType.Text, sql);
+                dt = DbHelperSQL.ExecuteDataTable(GetGoodsNumberRootObject.GetActivityId(back), CommandType.Text, sql);
             }
             return dt;
         }
@@ -352,11 +352,11 @@ Left Join Wlt_Bill_1008 bi8 WITH(NOLOCK) on bp.BillID=bi8.BillID
                     dbp.Add("@parameter" + i, GetStockCargoAreaReportObject.GetGoodsIds(back));
                 }
                 var sqlparams = dbp.ToArray();
-                dt = DBSqlHelperFactory.GetSqlHelper(GetStockCargoAreaReportObject.GetString(back)).ExecuteDataTable(CommandType.Text, s_sqlapp, sqlparams);
+                dt = DbHelperSQL.ExecuteDataTable(GetStockCargoAreaReportObject.GetString(back), CommandType.Text, s_sqlapp, sqlparams);
             }
             else
             {
-                dt = DBSqlHelperFactory.GetSqlHelper(GetStockCargoAreaReportObject.GetString(back)).ExecuteDataTable(CommandType.Text, s_sqlapp);
+                dt = DbHelperSQL.ExecuteDataTable(GetStockCargoAreaReportObject.GetString(back), CommandType.Text, s_sqlapp);
             }
             if (int.Parse(dt.Rows.Count.ToString()) > DefaultsType.N_Piciyuliangleix)
             {
@@ -364,7 +364,7 @@ Left Join Wlt_Bill_1008 bi8 WITH(NOLOCK) on bp.BillID=bi8.BillID
                 SumTotal = Convert.ToDecimal(decimal.Parse(dt.Compute("Sum(Total)", "").ToString()) / DefaultsType.N_Dec_Default_46).ToString(DefaultsType.Str_Format4);
             }
             t_sql_m += havingStr;
-            DataTable dtlength1 = DBSqlHelperFactory.GetSqlHelper(GetStockCargoAreaReportObject.GetString(back)).ExecuteDataTable(CommandType.Text, t_sql_m);
+            DataTable dtlength1 = DbHelperSQL.ExecuteDataTable(GetStockCargoAreaReportObject.GetString(back), CommandType.Text, t_sql_m);
             Dictionary<string, object> keyValues = new Dictionary<string, object>();
             keyValues.Add("is_pager", GetStockCargoAreaReportObject.GetType(back) == "0");
             keyValues.Add("ipagerno", GetStockCargoAreaReportObject.GetPageNo(back));
@@ -442,11 +442,11 @@ Left Join Wlt_Bill_1008 bi8 WITH(NOLOCK) on bp.BillID=bi8.BillID
                     dbp.Add("@parameter" + i, Model.JsonClass.GetStockKWTypeAreaReport.GetGoodsIds(back));
                 }
                 var patatmeters = dbp.ToArray();
-                dt = DBSqlHelperFactory.GetSqlHelper(Model.JsonClass.GetStockKWTypeAreaReport.GetString(back)).ExecuteDataTable(CommandType.Text, s_sqlapp, patatmeters);
+                dt = DbHelperSQL.ExecuteDataTable(Model.JsonClass.GetStockKWTypeAreaReport.GetString(back), CommandType.Text, s_sqlapp, patatmeters);
             }
             else
             {
-                dt = DBSqlHelperFactory.GetSqlHelper(Model.JsonClass.GetStockKWTypeAreaReport.GetString(back)).ExecuteDataTable(CommandType.Text, s_sqlapp);
+                dt = DbHelperSQL.ExecuteDataTable(Model.JsonClass.GetStockKWTypeAreaReport.GetString(back), CommandType.Text, s_sqlapp);
             }
             if (int.Parse(dt.Rows.Count.ToString()) > DefaultsType.N_Piciyuliangleix)
             {
@@ -454,7 +454,7 @@ Left Join Wlt_Bill_1008 bi8 WITH(NOLOCK) on bp.BillID=bi8.BillID
                 SumTotal = Convert.ToDecimal(decimal.Parse(dt.Compute("Sum(Total)", "").ToString()) / DefaultsType.N_Dec_Default_46).ToString(DefaultsType.Str_Format4);
             }
             t_sql_m += havingStr;
-            DataTable pagerBusiness2 = DBSqlHelperFactory.GetSqlHelper(Model.JsonClass.GetStockKWTypeAreaReport.GetString(back)).ExecuteDataTable(CommandType.Text, t_sql_m);
+            DataTable pagerBusiness2 = DbHelperSQL.ExecuteDataTable(Model.JsonClass.GetStockKWTypeAreaReport.GetString(back), CommandType.Text, t_sql_m);
             Dictionary<string, object> keyValues = new Dictionary<string, object>();
             keyValues.Add("is_pager", Model.JsonClass.GetStockKWTypeAreaReport.GetType(back) == "0");
             keyValues.Add("ipagerno", Model.JsonClass.GetStockKWTypeAreaReport.GetPageNo(back));
@@ -546,11 +546,11 @@ where ISNULL(bpm.QtyStock,0) > 0 " + havingStr + "\r\n\t\t";
                     dbp.Add("@parameter" + i, GetCargoPTypeReportObject.GetGoodsIds(back));
                 }
                 var patatmeters = dbp.ToArray();
-                dt = DBSqlHelperFactory.GetSqlHelper(GetCargoPTypeReportObject.GetString(back)).ExecuteDataTable(CommandType.Text, s_sqlapp, patatmeters);
+                dt = DbHelperSQL.ExecuteDataTable(GetCargoPTypeReportObject.GetString(back), CommandType.Text, s_sqlapp, patatmeters);
             }
             else
             {
-                dt = DBSqlHelperFactory.GetSqlHelper(GetCargoPTypeReportObject.GetString(back)).ExecuteDataTable(CommandType.Text, s_sqlapp);
+                dt = DbHelperSQL.ExecuteDataTable(GetCargoPTypeReportObject.GetString(back), CommandType.Text, s_sqlapp);
             }
             if (int.Parse(dt.Rows.Count.ToString()) > DefaultsType.N_Piciyuliangleix)
             {
@@ -558,7 +558,7 @@ where ISNULL(bpm.QtyStock,0) > 0 " + havingStr + "\r\n\t\t";
                 SumTotal = Convert.ToDecimal(decimal.Parse(dt.Compute("Sum(Total)", "").ToString()) / DefaultsType.N_Dec_Default_46).ToString(DefaultsType.Str_Format4);
             }
             t_sql_m += havingStr;
-            DataTable dt2 = DBSqlHelperFactory.GetSqlHelper(GetCargoPTypeReportObject.GetString(back)).ExecuteDataTable(CommandType.Text, t_sql_m);
+            DataTable dt2 = DbHelperSQL.ExecuteDataTable(GetCargoPTypeReportObject.GetString(back), CommandType.Text, t_sql_m);
             Dictionary<string, object> keyValues = new Dictionary<string, object>();
             keyValues.Add("is_pager", GetCargoPTypeReportObject.GetType(back) == "0");
             keyValues.Add("ipagerno", GetCargoPTypeReportObject.GetPageNo(back));
@@ -584,7 +584,7 @@ where ISNULL(bpm.QtyStock,0) > 0 " + havingStr + "\r\n\t\t";
                 }
                 sql = string.Format(PageHelper.N_ISOrderCallBodyListCheckList, Model.JsonClass.GetOrderCallBodyList.GetIds(json), Where, supnumber);
             }
-            dt = DBSqlHelperFactory.GetSqlHelper(Model.JsonClass.GetOrderCallBodyList.GetActivityId(json)).ExecuteDataTable(CommandType.Text, sql);
+            dt = DbHelperSQL.ExecuteDataTable(Model.JsonClass.GetOrderCallBodyList.GetActivityId(json), CommandType.Text, sql);
             return dt;
         }
 
@@ -609,7 +609,7 @@ where ISNULL(bpm.QtyStock,0) > 0 " + havingStr + "\r\n\t\t";
                 Where = Where + OriginatorBacknameobjectModel.strSqlGoodsCode + GetPTypeStockCargoQtyObject.GetGoodsCode(model) + OriginatorBacknameobjectModel.strSqlKuohao;
             }
             string sql = " Select PID,BarCode,GoodsID,GDsName as goodsName,GDsCode as goodsCode,GoodsTypeName,GoodsTypeID,Specification,UnitWeight,GoodsUnit from(\r\n" + PageHelper.GetStockCargoHaveSql(GetPTypeStockCargoQtyObject.GetBillID(model), Where, ParametersHelper.Getbhong(), ParametersHelper.GetbhOngg(), ParametersHelper.GetSubjectGoodsType()) + "\r\n";
-            DataTable dt = DBSqlHelperFactory.GetSqlHelper(Family_12_8.OaGetDatalogicuser(GetPTypeStockCargoQtyObject.GetString(model))).ExecuteDataTable(CommandType.Text, sql);
+            DataTable dt = DbHelperSQL.ExecuteDataTable(Family_12_8.OaGetDatalogicuser(GetPTypeStockCargoQtyObject.GetString(model)), CommandType.Text, sql);
             return dt;
         }
 
@@ -650,7 +650,7 @@ where ISNULL(bpm.QtyStock,0) > 0 " + havingStr + "\r\n\t\t";
             {
                 sql = PageHelper.GetStockHasQtyDetailWhereSql(InOrOutHelper.GetStockHasQtyCargoListSql(), Where, Model.JsonClass.GetStockHasQtyCargoList.GetOderBy(model));
             }
-            DataTable dt = DBSqlHelperFactory.GetSqlHelper(Model.JsonClass.GetStockHasQtyCargoList.GetActivityId(model)).ExecuteDataTable(CommandType.Text, sql, parameters.ToArray());
+            DataTable dt = DbHelperSQL.ExecuteDataTable(Model.JsonClass.GetStockHasQtyCargoList.GetActivityId(model), CommandType.Text, sql, parameters.ToArray());
             return dt;
         }
 
@@ -726,7 +726,7 @@ where ISNULL(bpm.QtyStock,0) > 0 " + havingStr + "\r\n\t\t";
             {
                 sql = OriginatorBacknameobjectModel.strSqlCatalogText + Defaults.Type_ApiDataFill_Truth.ToString() + OriginatorBacknameobjectModel.strSqlABC + Defaults.Type_Observed.ToString() + OriginatorBacknameobjectModel.strSqlA4 + havingStr + OriginatorBacknameobjectModel.strSqlA7 + BarCode + OriginatorBacknameobjectModel.strSqlABC + Defaults.Type_TypeLogErrorCode.ToString() + OriginatorBacknameobjectModel.strSqlA5 + BillBodyPTypeCheckSerialObject.GetBillId(back).ToString();
             }
-            DataTable dt = DBSqlHelperFactory.GetSqlHelper(Family_12_8.OaGetDatalogicuser(BillBodyPTypeCheckSerialObject.GetString(back))).ExecuteDataTable(CommandType.Text, sql);
+            DataTable dt = DbHelperSQL.ExecuteDataTable(Family_12_8.OaGetDatalogicuser(BillBodyPTypeCheckSerialObject.GetString(back)), CommandType.Text, sql);
             return dt;
         }
 
@@ -759,7 +759,7 @@ where ISNULL(bpm.QtyStock,0) > 0 " + havingStr + "\r\n\t\t";
 				new SqlParameter(OriginatorBacknameobjectModel.strSqlParamsBillBarCode, InOrOutHelper.Unitweightdispatcher(m)) ,
 				new SqlParameter(OriginatorBacknameobjectModel.strSqlParamsPTypeBarCode, UnitWeightHelper.PTypeBarCode(m))
 			};
-            DataTable dt = DBSqlHelperFactory.GetSqlHelper(BillHeadGetPTypeBySerialRootObject.GetActivityId(m)).ExecuteDataTable(CommandType.Text, havingStr.ToString(), parms);
+            DataTable dt = DbHelperSQL.ExecuteDataTable(BillHeadGetPTypeBySerialRootObject.GetActivityId(m), CommandType.Text, havingStr.ToString(), parms);
             return dt;
         }
 
@@ -780,7 +780,7 @@ where bp.GDsID = gs.GdsID and gs.SupID = gs.SupID and bsc.CusID = @CusID";
             SqlParameter[] sqlParameters = {
                 new SqlParameter("@CusID", typeid ?? string.Empty)
             };
-            var dt = DBSqlHelperFactory.GetSqlHelper(DbName).ExecuteDataTable(CommandType.Text, sql, sqlParameters);
+            var dt = DbHelperSQL.ExecuteDataTable(DbName, CommandType.Text, sql, sqlParameters);
             return dt;
         }
         /// <summary>
@@ -798,7 +798,7 @@ where bp.GDsID = gs.GdsID and gs.SupID = gs.SupID and bsc.CusID = @CusID";
                 from Bas_Sz_StockBarcodeUsageLog bs 
                 inner join Bas_Department dp on bs.DeptID=dp.DeptID
                 inner join Bas_Sz_StockBarcode hh on bs.StockBarcodeID=hh.StockBarcodeID where hh.Barcode=@Barcode";
-            DataTable dt = DBSqlHelperFactory.GetSqlHelper(PageHelper.N_Strdsgzokpublica5).ExecuteDataTable(CommandType.Text, sqlapp, sqlParameters);
+            DataTable dt = DbHelperSQL.ExecuteDataTable(PageHelper.N_Strdsgzokpublica5, CommandType.Text, sqlapp, sqlParameters);
             return DataTablesHelper.ConvertObjectToDataTable(dt);
         }
 
