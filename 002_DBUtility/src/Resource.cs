@@ -41,3 +41,17 @@ namespace DBUtility
         public static readonly string sql___AS__0___SELECT_RowId__1__2__3__4___FROM__Disable__1__0__Disable___WHERE_Disable_NOT_IN__SELECT_TOP__5__T_Disable_FROM__Disable__1__0_AS_T_WHERE__0__T_Disable_Disable_1_Ord_ORDER_BY_Disable = "";
     }
 }
+
+namespace DBUtility
+{
+    /// <summary>
+    /// 资源文本(不在源码中，均为空)
+    /// </summary>
+    public static class ResourceManager
+    {
+        public static string GetString(string name)
+        {
+            return "";
+        }
+    }
+}

@@ -1,37 +1,47 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.IO;
-using System.Text;
+using System.Data.SQLite;
 
 namespace DBUtility
 {
+    /// <summary>
+    /// 手持机本地 SQLite 库
+    /// </summary>
     internal class SQLiteSyvoVio
     {
+        private readonly string dbName;
+
         public SQLiteSyvoVio(string dbName)
         {
+            this.dbName = dbName;
         }
 
-        public int ExecuteNonQuery(string p0)
+        public int ExecuteNonQuery(string sql)
         {
-            return 0;
+            return DbHelperSQLite.ExecuteSql(dbName, sql);
         }
 
-        public void ExecuteNonQuery(string sql, string[] cid)
+        public DataSet GetDataSet(string sql)
         {
+            return DbHelperSQLite.Query(dbName, sql);
         }
 
-        public object GetDataSet(string sqlstr)
+        /// <summary>
+        /// 对每个参数名(@ParamName)执行一次语句
+        /// </summary>
+        public static void ExecuteNonQuery(string sql, string[] paramNames)
         {
-            return default(object);
+            foreach (string name in paramNames)
+            {
+                DbHelperSQLite.ExecuteSql("", sql, new SQLiteParameter("@ParamName", name));
+            }
         }
 
-        public static object GetValue(string p0, string p1)
+        /// <summary>
+        /// 参数表中某参数的值
+        /// </summary>
+        public static object GetValue(string table, string paramName)
         {
-            return default(object);
+            return DbHelperSQLite.GetSingle("", "SELECT ParamValue FROM [" + table + "] WHERE ParamName='" + paramName.Replace("'", "''") + "'");
         }
     }
 }

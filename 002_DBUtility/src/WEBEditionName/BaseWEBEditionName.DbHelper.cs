@@ -5,6 +5,5 @@ namespace DBUtility.WEBEditionName
         /// <summary>The helper of the account database dbName.</summary>
         protected static DbHelperSQL GetDbHelper(string dbName) => new DbHelperSQL(dbName);
         protected static DbHelperSQL GetDbHelperSQLObj(string dbName) => new DbHelperSQL(dbName);
-        protected static DbHelperSQL DbHelperSQLP(string dbName) => new DbHelperSQL(dbName);
     }
 }

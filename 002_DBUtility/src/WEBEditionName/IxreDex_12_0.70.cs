@@ -81,7 +81,7 @@ namespace DBUtility.WEBEditionName
             BaseWEBCommon.NewBasePublic().ExecString(DBName);
             string strSql = string.Format(DBUtility.ParameterHelper.Queryer.QueryApi_HH_Redcurrencysaleordcrmapi_ptype, billNid, TypeuseruuID);
             string strSqlCount = string.Format(DBUtility.ParameterHelper.Queryer.QueryApi_HH_RedcurrencysaleordcrmapiCount_ptype, billNid, TypeuseruuID);
-            DbHelperSQL helper = DbHelperSQLP(DBName);
+            DbHelperSQL helper = new DbHelperSQLP(DBName);
             count = DbHelperSQL.GetCount(helper, strSqlCount);
             DataTable dt = DbHelperSQL.QueryPageBySQL(helper, strSql, page + DBUtility.ParameterHelper.DataIntType.DataIntType_IntValue_1, pagesize);
             return dt;
