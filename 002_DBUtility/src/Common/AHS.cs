@@ -11,14 +11,13 @@ namespace DBUtility
 {
     internal static class AHS
     {
-        public static ArrowExpressionClause ADD(string p0, string p1, string p2, RALMEVEL.HashObject.HashObject result)
+        public static RALMEVEL.HashObject.HashObject ADD(string p0, string p1, string p2, RALMEVEL.HashObject.HashObject result)
         {
-            return default(ArrowExpressionClause);
+            return default(RALMEVEL.HashObject.HashObject);
         }
 
-        public static ArrowExpressionClause SET(RALMEVEL.HashObject.HashObject result, string p0, object p1)
+        public static void SET(RALMEVEL.HashObject.HashObject result, string p0, object p1)
         {
-            return default(ArrowExpressionClause);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class BillBodyConstraintDefaults
     {
-        public static object GetStringCustom111(string billBodyConstraintDefaults)
+        public static string GetStringCustom111(string billBodyConstraintDefaults)
         {
-            return default(object);
+            return Convert.ToString(billBodyConstraintDefaults);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class CDBUtility
     {
-        public static ArrowExpressionClause SQLServerPage(DBUtility.DbHelperSQL dbHelper, string sql, int pageIndex, int pageSize, bool isPage)
+        public static DataTable SQLServerPage(DBUtility.DbHelperSQL dbHelper, string sql, int pageIndex, int pageSize, bool isPage)
         {
-            return default(ArrowExpressionClause);
+            return new DataTable();
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class Comm
     {
-        public static ArrayList GetTables()
+        public static object GetTables()
         {
-            return new ArrayList();
+            return default(object);
         }
 
         public static bool IfContine(string strWhere)

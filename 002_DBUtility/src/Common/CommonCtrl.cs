@@ -16,9 +16,9 @@ namespace DBUtility
             return default(object);
         }
 
-        public static object GetNewSqlParameter(string p0, string serial)
+        public static string GetNewSqlParameter(string p0, string serial)
         {
-            return default(object);
+            return "";
         }
 
         public static bool IsNullOrEmpty(string dbName)

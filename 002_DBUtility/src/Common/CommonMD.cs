@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static class DSToDTClass
         {
-            public static DataTable DSToDT(object p0, int p1)
+            public static DataTable DSToDT(DataSet p0, int p1)
             {
                 return new DataTable();
             }

@@ -16,9 +16,9 @@ namespace DBUtility
             return "";
         }
 
-        public static object GetStringByNum(int i, int p0)
+        public static string GetStringByNum(int i, int p0)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -16,9 +16,9 @@ namespace DBUtility
             return false;
         }
 
-        public static ArrayList getNullParamer()
+        public static object getNullParamer()
         {
-            return new ArrayList();
+            return default(object);
         }
     }
 }

@@ -23,9 +23,9 @@ namespace DBUtility
             return "";
         }
 
-        public static object OaGetDatalogicuser(string p0)
+        public static string OaGetDatalogicuser(string p0)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class Function3
     {
-        public static ArrayList Get_baseData_TNArray()
+        public static object Get_baseData_TNArray()
         {
-            return new ArrayList();
+            return default(object);
         }
 
         public static bool SQLiteBulkInsert(DataTable dt, object wareLocation, string connectstr)

@@ -21,9 +21,9 @@ namespace DBUtility
             return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
-        public static object GetDefaultLoadWithQuery(object p0, string dbName, string empty)
+        public static DataTable GetDefaultLoadWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.GetSingle(dbName, empty);
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
         public static DataTable GetFKTypeWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
@@ -66,9 +66,9 @@ namespace DBUtility
             return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
-        public static object GetWXKHWithQuery(object p0, string dbName, string empty)
+        public static DataTable GetWXKHWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.GetSingle(dbName, empty);
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
         public static DataTable GetWareInventoryWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
@@ -76,14 +76,14 @@ namespace DBUtility
             return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
-        public static object GetWareWithQuery(object p0, string dbName, string empty)
+        public static DataTable GetWareWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.GetSingle(dbName, empty);
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
-        public static object GetWarelocationWithQuery(object p0, string dbName, string empty)
+        public static DataTable GetWarelocationWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.GetSingle(dbName, empty);
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
         public static DataTable GetYSKMDWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
@@ -96,9 +96,9 @@ namespace DBUtility
             return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
-        public static object GetYWTypeWithQuery(object p0, string dbName, string empty)
+        public static DataTable GetYWTypeWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.GetSingle(dbName, empty);
+            return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
         public static DataTable GetYWXZWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class SqlCmdBooks
     {
-        public static object BillType_XS_XSDD(object p0, string baseAcc)
+        public static bool BillType_XS_XSDD(object p0, string baseAcc)
         {
-            return default(object);
+            return false;
         }
     }
 }

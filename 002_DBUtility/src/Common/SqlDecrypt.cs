@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class SqlDecrypt
     {
-        public static object Decrypt(string p0, string p1)
+        public static string Decrypt(string p0, string p1)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class csSqlConnHelper
     {
-        public static object FilterSQLInjection(string str)
+        public static string FilterSQLInjection(string str)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -11,9 +11,42 @@ namespace DBUtility.PhoneInterface
 {
     partial class BasePhoneInterface
     {
+        internal static readonly string BackJsonLotNullATmpFileName = "";
+        internal static readonly string BackJsonLotNullAreaID = "";
+        internal static readonly string BackJsonLotNullBillID = "";
+        internal static readonly string BackJsonLotNullBillType = "";
+        internal static readonly string BackJsonLotNullBillTypeID = "";
+        internal static readonly string BackJsonLotNullDistrict = "";
+        internal static readonly string BackJsonLotNullLenth = "";
+        internal static readonly string BackJsonLotNullRES1 = "";
+        internal static readonly string BackJsonLotNullReportTypeID = "";
+        internal static readonly string BackJsonLotNullStoreID = "";
+        internal static readonly string BackJsonLotNullWHType = "";
+        internal static readonly string _Other = "";
+
         internal static int Add(string dbName, object em1)
         {
             return DbHelperSQL.ExecuteSql(dbName, Convert.ToString(em1));
+        }
+
+        internal static string BuildSqlWhere_ZENMEFEN2_SupplierOrCustomer(DBUtility.PhoneInterface.BasePhoneInterface p, string user, string field, string where)
+        {
+            return "";
+        }
+
+        public bool CheckOrderManager(string p0, string p1, bool p2)
+        {
+            return false;
+        }
+
+        public bool CompressZipFiles(string dbName, string syspath, string p0, string editionName, string p1, ArrayList instance)
+        {
+            return false;
+        }
+
+        internal static DBUtility.PhoneInterface.BasePhoneInterface CreateInstance(string editionName)
+        {
+            return default(DBUtility.PhoneInterface.BasePhoneInterface);
         }
 
         internal static SqlParameter CreateSQLParameter(string p0, DbType @string, int p1, object p2)
@@ -21,9 +54,57 @@ namespace DBUtility.PhoneInterface
             return default(SqlParameter);
         }
 
+        internal static string DtToStr(string items)
+        {
+            return Convert.ToString(items);
+        }
+
+        public object EmplClient(string p0, string emplCode)
+        {
+            return default(object);
+        }
+
+        public void FixUzerIDConditionNoAnd(string p0, string p1, ref int pNum, ref int bNum, ref int kNum, ref int aNum, ref int sNum, ref int eNum)
+        {
+        }
+
+        public string Fun_Con_X(string p0, string p1, string p2, string p3)
+        {
+            return "";
+        }
+
+        internal static int GetChangeUserDept(string userId)
+        {
+            return 0;
+        }
+
+        public object GetCloudPrintARAP(Model.PrintARAP m)
+        {
+            return default(object);
+        }
+
+        public DataTable GetDataSet(string sql, string dbName)
+        {
+            return DbHelperSQL.Query(dbName, sql).Tables[0];
+        }
+
+        public string GetDispatchMessage(string billId, string dbName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, billId));
+        }
+
         internal static DataTable GetDispatchUserBillTable(string dispatchKey, string p0, object p1)
         {
             return new DataTable();
+        }
+
+        public void GetERPBaseInfo(string dType, string rPRowsMaterial, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+        }
+
+        public string GetFont(string a, string b, string c, string d, string e)
+        {
+            return "";
         }
 
         internal static DateTime GetLastDate(ref DateTime enddate, int p0)
@@ -36,14 +117,144 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(DbHelperSQL.GetSingle(dbName, p0));
         }
 
+        internal static string GetPageSqlAll(string dbName, string p0, string p1, int count, int pageSize, int pageIndex)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, p0));
+        }
+
+        public string GetRemindIsBizvip(string dbName)
+        {
+            return "";
+        }
+
+        internal static string GetSysConfigValue(string dbName, string key)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, key));
+        }
+
+        public string GetSysDataCW(string dbName)
+        {
+            return "";
+        }
+
+        internal static string GetSysParameter(string dbName, string key)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, key));
+        }
+
+        public string GetTableFieldSQL(string table, string field, string value)
+        {
+            return "";
+        }
+
+        internal static string GetUserType(string dbName)
+        {
+            return "";
+        }
+
+        public object GetValue(string aNum, string p0, string p1, string uNum)
+        {
+            return default(object);
+        }
+
+        internal static string GetWeightUnitID(string dbName, string code)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, code));
+        }
+
+        public void GetWhereString(string account, string sTypeID)
+        {
+        }
+
+        public string GetWhere_ChildBAreaIDWhere(string strNo, string areaId)
+        {
+            return "";
+        }
+
+        public string GetZENMEFENValue(string dbName, string value)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dbName, value));
+        }
+
+        internal static string InventoryWhere(string userId, string p0)
+        {
+            return "";
+        }
+
+        public bool IsJobNumber(string dbName, string loginId)
+        {
+            return false;
+        }
+
         internal static bool IsTableExist(string dbName, string p0)
         {
             return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, p0)) > 0;
         }
 
+        internal static string[] ObjToArray(object backJsonLotNullLenth)
+        {
+            return new string[0];
+        }
+
+        internal static void Ptest(DBUtility.PhoneInterface.PhoneInterfaceV40 p0, string dbName, string userId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+        }
+
+        public string QueryConditionEx(string eNum, string p0, string p1, string clientCode)
+        {
+            return "";
+        }
+
+        public void QueryedUserClient(string account, string clientCode)
+        {
+        }
+
         internal static string SQL_Condition_For_Delete(object t_Image, object billId, string oldBillID)
         {
             return "";
+        }
+
+        public DataTable SearchDataTable(string dbName, string str)
+        {
+            return DbHelperSQL.Query(dbName, str).Tables[0];
+        }
+
+        public void SelPriceTypeZENMEFEN(string dbName, ref string value, ref string flag)
+        {
+        }
+
+        public string SelectszdwUid(string dbName)
+        {
+            return "";
+        }
+
+        internal static DataTable SetIsLock(string dbName, string p0, DataTable dt)
+        {
+            return DbHelperSQL.Query(dbName, p0).Tables[0];
+        }
+
+        internal static DataTable SetIsLock(string dbName, string sql, DataTable dt, Dictionary<string, object> dict)
+        {
+            return DbHelperSQL.Query(dbName, sql).Tables[0];
+        }
+
+        internal static string StrDtoTable(object p0)
+        {
+            return Convert.ToString(p0);
+        }
+
+        public void ValidaBinRule(string dBName, string type)
+        {
+        }
+
+        public DataTable execProcedureForLocalSQLToDataTable(object p0, string sqlcount, object servicesID, object connectiondb, object connectionuser, string p1, string p2)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), sqlcount).Tables[0];
+        }
+
+        public DataTable execProcedureToDataTable(string p0, string sqlhttxt, string p1, int pageSize, int pageIndex)
+        {
+            return new DataTable();
         }
     }
 }

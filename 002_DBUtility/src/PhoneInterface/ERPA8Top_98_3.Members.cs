@@ -15,6 +15,9 @@ namespace DBUtility.PhoneInterface
         internal static readonly string ALL_SELECTED = "";
         internal static readonly string All = "";
         internal static readonly string COUNT_FIELD = "";
+        internal static readonly string DBObject = "";
+        internal static readonly string DBType = "";
+        internal static readonly string ERP_Name = "";
         internal static readonly string ErpSystemNameOrCode = "";
         internal static readonly string Finishsitting = "";
         internal static readonly string GET_BTYPE_BSERIESID_FROM = "";
@@ -48,6 +51,7 @@ namespace DBUtility.PhoneInterface
         internal static readonly string PAGE_INDEX = "";
         internal static readonly string PAGE_SIZE = "";
         internal static readonly string PSID = "";
+        internal static readonly string PageViewMax = "";
         internal static readonly string Queryalldatabyid = "";
         internal static readonly string Queryalldatabyuserid = "";
         internal static readonly string Querysignorder = "";
@@ -66,6 +70,20 @@ namespace DBUtility.PhoneInterface
         internal static readonly string sf = "";
         internal static readonly string timeOut = "";
         internal static readonly string whereJudge = "";
+
+        public void BaseGetSUser(string dBNum, string uNum)
+        {
+        }
+
+        public bool Belrator_MDVipCard_BasicInfoData_FillSqlite(string dbName, string typeid, string maxNumber)
+        {
+            return false;
+        }
+
+        public bool BillHeadGetStockCheck(string dbName)
+        {
+            return false;
+        }
 
         internal static string BuildReportSql(string p0, string dBName, string cols, string selCols, string colList, string selList, string outerSelect, string innerSelect, string fromSql, string closeSql, string orderSql)
         {
@@ -157,6 +175,11 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
+        public object GetCloudPrintARAP(Model.PrintARAP printARAP)
+        {
+            return default(object);
+        }
+
         internal static string GetConditionSql(string p0, string cDepCode)
         {
             return "";
@@ -170,6 +193,11 @@ namespace DBUtility.PhoneInterface
         internal static DataTable GetDZB(string stypeID, string dbName)
         {
             return DbHelperSQL.Query(dbName, stypeID).Tables[0];
+        }
+
+        public string GetDataFilter(string p0, string userName)
+        {
+            return "";
         }
 
         internal static DataSet GetDataSetByString(string account, bool p0, string strFinalExec)
@@ -245,6 +273,11 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
+        public string GetFont(string font, string p0, string p1, string p2, string p3)
+        {
+            return "";
+        }
+
         internal static string GetGroupField(string bNum, string p0, string p1, string kHGROUP)
         {
             return "";
@@ -263,6 +296,10 @@ namespace DBUtility.PhoneInterface
         internal static string GetLimitBranchIDs(string dBName)
         {
             return "";
+        }
+
+        public void GetListLoginId(string dbName, string loginID)
+        {
         }
 
         internal static object GetMDB(string dbName)
@@ -338,9 +375,9 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(p0);
         }
 
-        internal static object GetSQL_Bins(string sNum, string p0, string p1, string centerIDList)
+        internal static string GetSQL_Bins(string sNum, string p0, string p1, string centerIDList)
         {
-            return default(object);
+            return "";
         }
 
         internal static string GetSqlConditionBNum(string bNum, string p0, string p1, string hRFPosition)
@@ -373,6 +410,15 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(DbHelperSQL.GetSingle(dBName, branchID));
         }
 
+        public void GetStringBrandBefore(string font, string voucherType)
+        {
+        }
+
+        public string GetStringBrandTotal(string sNum, string p0, string p1, string voucherType)
+        {
+            return "";
+        }
+
         internal static string GetSysParameter(string eNum, string p0)
         {
             return "";
@@ -399,6 +445,11 @@ namespace DBUtility.PhoneInterface
         }
 
         internal static bool IsExitsCloumName(string dBName, string p0, string encodingID)
+        {
+            return false;
+        }
+
+        public bool IsFilterNote(string dbName, string loginid)
         {
             return false;
         }
@@ -479,6 +530,21 @@ namespace DBUtility.PhoneInterface
             eNum = "";
         }
 
+        public string SqlWhereLike(string ktypeId, string p0)
+        {
+            return "";
+        }
+
+        public string SqlWhereLike(string sTypeID_, string p0, string p1)
+        {
+            return "";
+        }
+
+        public string SqlWhereLike(string sTypeID_, string p0, string p1, int p2)
+        {
+            return "";
+        }
+
         internal static string StrMergeForReportOfExceptAPARSales(string[] statsBoardOfARAPTotalReport2String2An)
         {
             return Convert.ToString(statsBoardOfARAPTotalReport2String2An);
@@ -494,6 +560,15 @@ namespace DBUtility.PhoneInterface
         }
 
         internal static void fnStatsBoardOfARAPTotalReport(Model.JsonClass.GetStatsBoardOfInstantSumReportsObject model, string results2String, string whereSqlStr)
+        {
+        }
+
+        public string getSqlWhere(string p0, string fontDate)
+        {
+            return "";
+        }
+
+        public void initKNumSP(string dbName, string materialSerial)
         {
         }
 

@@ -12,6 +12,7 @@ namespace DBUtility.PhoneInterface
     partial class ERPV3DravoZo_98_3
     {
         internal static readonly string BarCodeDataListLength = "";
+        internal static readonly string CPGUIDS = "";
         internal static readonly string C_PAGE_INDEX = "";
         internal static readonly string C_PAGE_IS_PAGING = "";
         internal static readonly string C_PAGE_SIZE = "";
@@ -20,9 +21,19 @@ namespace DBUtility.PhoneInterface
         internal static readonly string C_STRING_TAG_048 = "";
         internal static readonly string C_STRING_TAG_049 = "";
         internal static readonly string CardTypeIDSI = "";
+        internal static readonly string ClientID = "";
+        internal static readonly string EID = "";
+        internal static readonly string ERPType = "";
+        internal static readonly string FNum = "";
         internal static readonly string GeneralCountWhereSQL = "";
         internal static readonly string IsSybasedatabases = "";
+        internal static readonly int MSSQL = 0;
+        internal static readonly string OrgID = "";
+        internal static readonly string ServicesID = "";
+        internal static readonly string SqlHelper = "";
         internal static readonly string UnitListLength = "";
+        internal static readonly string connectiondb = "";
+        internal static readonly string connectionuser = "";
         internal static readonly string p_procedure = "";
 
         internal static string APPGetWorkStoreID(string iToken)
@@ -84,6 +95,11 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
+        public string GetBusinessBeginDate(string p0, string settlementDate)
+        {
+            return "";
+        }
+
         internal static string GetConnectionString(Model.JsonClass.GetPTypeStockQtyObject back)
         {
             return Convert.ToString(back);
@@ -102,6 +118,11 @@ namespace DBUtility.PhoneInterface
         internal static string GetDataBaseName(string sTypeID_, string ktypeId)
         {
             return DbHelperSQL.GetConnectionString(Convert.ToString(sTypeID_));
+        }
+
+        public DataTable GetDataSet(string strSql, object p0)
+        {
+            return new DataTable();
         }
 
         internal static DataTable GetDataTable(string sqlTxt)
@@ -169,9 +190,9 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static object GetPowerSql(string userCode, string p0, string billNumber, string p1)
+        internal static string GetPowerSql(string userCode, string p0, string billNumber, string p1)
         {
-            return default(object);
+            return "";
         }
 
         internal static void GetPriceNameColumn(string mID, ref string cutPriceName, ref string cutPName)
@@ -180,6 +201,11 @@ namespace DBUtility.PhoneInterface
 
         internal static void GetRights(string dbName, string loginid, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
+        }
+
+        public string GetSqlByType(object eRPType, string bNum, object clientID, object orgID, object eID, string kNum, string aNum, string pNum, string sNum, string eNum)
+        {
+            return "";
         }
 
         internal static void GetTemEmpModel(string loginEmp, string orgCode, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
@@ -211,6 +237,15 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.GetConnectionString(Convert.ToString(model));
         }
 
+        public string GetUserNameSql(string pKID, object p0)
+        {
+            return "";
+        }
+
+        public void GetUserType(string eID, ref string userType)
+        {
+        }
+
         internal static object GetVipKey(string vipId, string iToken)
         {
             return default(object);
@@ -230,6 +265,11 @@ namespace DBUtility.PhoneInterface
         {
         }
 
+        public bool IsCombine(string bNum)
+        {
+            return false;
+        }
+
         internal static string LoadOnlineColligateDataSql(object c_STRING_TAG_048, string p0, string pTypeID)
         {
             return "";
@@ -247,6 +287,11 @@ namespace DBUtility.PhoneInterface
 
         internal static void LoginCheck(string corpName, string authSysID)
         {
+        }
+
+        public string ObjectsJoin(object[] objj)
+        {
+            return "";
         }
 
         internal static bool PTypeIsZero(string dbName)
@@ -311,9 +356,19 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
+        public string dbSource(string orgID)
+        {
+            return "";
+        }
+
         internal static string getConnectionString()
         {
             return DbHelperSQL.connectionString;
+        }
+
+        public string getOrgUserIDStr(string organizeId, object p0, string dis_Operator, bool p1)
+        {
+            return "";
         }
 
         internal static void gotoendSisu(string dbName, string serialNumber)
@@ -321,6 +376,11 @@ namespace DBUtility.PhoneInterface
         }
 
         internal static string gotoendTrackSisuSerialNumber(string kNum, string p0, string p1, string serialNumber)
+        {
+            return "";
+        }
+
+        public string pro_GetPuserSConfig(string dbName)
         {
             return "";
         }

@@ -28,9 +28,9 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
-        internal static ArrayList Belrator_Get_TN()
+        internal static object Belrator_Get_TN()
         {
-            return new ArrayList();
+            return default(object);
         }
 
         internal static DataTable GetOrderCallBodyList_BasePrice(Model.JsonClass.GetOrderCallBodyList json)

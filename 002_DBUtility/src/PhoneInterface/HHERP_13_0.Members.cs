@@ -26,9 +26,9 @@ namespace DBUtility.PhoneInterface
             return new List<object>();
         }
 
-        internal static ArrayList IDAtable()
+        internal static object IDAtable()
         {
-            return new ArrayList();
+            return default(object);
         }
 
         internal static Dictionary<string, object> IInsertPtype()

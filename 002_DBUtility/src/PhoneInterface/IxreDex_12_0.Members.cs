@@ -12,11 +12,20 @@ namespace DBUtility.PhoneInterface
     partial class IxreDex_12_0
     {
         internal static readonly string KFullName = "";
+        internal static readonly string MDParameter = "";
         internal static readonly string NewGuidNo = "";
+        internal static readonly string lib_BasePhoneInterface = "";
+        internal static readonly string sqlHelper = "";
+        internal static readonly string typeConverter = "";
 
         internal static object AddTableBName(string orgId)
         {
             return default(object);
+        }
+
+        public string ApexSQLDate(string workDate)
+        {
+            return "";
         }
 
         internal static string AppendSelectSQL(string p0)
@@ -63,6 +72,11 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
+        public string ConcatString(string totalSelect)
+        {
+            return Convert.ToString(totalSelect);
+        }
+
         internal static string Content(string beginTime, string endTime, object newGuidNo)
         {
             return "";
@@ -71,6 +85,11 @@ namespace DBUtility.PhoneInterface
         internal static string Content(string beginTime, string endTime, object newGuidNo, string p0)
         {
             return "";
+        }
+
+        public object DBPreFix(string date)
+        {
+            return default(object);
         }
 
         internal static string DRABEVOConn(string companyID)
@@ -102,6 +121,10 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
+        public void GetDatePriceClassCount(string date, object p0, ref int pNum, ref int bNum, ref int kNum, ref int aNum, ref int sNum, ref int eNum)
+        {
+        }
+
         internal static void GetDepotUserRelationNameOfSort(string reqDBName, string reqUserID, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
         }
@@ -131,12 +154,32 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
+        public string GetOrderReportOfBType_SQLSEL()
+        {
+            return "";
+        }
+
+        public string GetOrderReportOfBType_SQLWHere(string c_id, string u_id, string userID, string wareHouseID, string retailLines, string orgID, string regionID, string orderStaffID, List<Model.JsonClass.GetOrderReportOfBTypeObject.OrderStateListItem> orderStateList, string companyID)
+        {
+            return "";
+        }
+
+        public string GetOrderReportOfBType_Union(Model.JsonClass.GetOrderReportOfBTypeObject back)
+        {
+            return "";
+        }
+
         internal static object GetQuery(string dbName)
         {
             return default(object);
         }
 
         internal static string GetSqlInCondition(string p0, string planCode)
+        {
+            return "";
+        }
+
+        public string GetStoreWhere(string p0, string store_id)
         {
             return "";
         }
@@ -152,6 +195,11 @@ namespace DBUtility.PhoneInterface
 
         internal static void JoinStringOfStandardName(string dbName, string bt)
         {
+        }
+
+        public object LibraryName(int p0, int stype)
+        {
+            return default(object);
         }
 
         internal static string LoginUserAllInfo(string dBName)
@@ -244,6 +292,16 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, empty).Tables[0];
         }
 
+        public string MainOutContractEntry(string key, string id)
+        {
+            return "";
+        }
+
+        public object MoveToSX_ArapType_ALL(string p0, string p1)
+        {
+            return default(object);
+        }
+
         internal static DataTable NewQuerySQL(object p0, string sql, bool p1)
         {
             return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
@@ -308,9 +366,14 @@ namespace DBUtility.PhoneInterface
             return false;
         }
 
-        internal static ArrayList TableName()
+        public string SqlGenTopPage(string totalSelect, int pageSize, int pageIndex)
         {
-            return new ArrayList();
+            return "";
+        }
+
+        internal static object TableName()
+        {
+            return default(object);
         }
 
         internal static void UpdateErrorBtypeLog(string dbName, string btype)

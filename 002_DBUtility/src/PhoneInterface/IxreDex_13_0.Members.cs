@@ -26,9 +26,9 @@ namespace DBUtility.PhoneInterface
             return new Dictionary<string, object>();
         }
 
-        public ArrayList GetTN()
+        public object GetTN()
         {
-            return new ArrayList();
+            return default(object);
         }
 
         internal static DataTable GroundTicket_TemplateBasicCacheJson(string dbName, object p0, string editionName)

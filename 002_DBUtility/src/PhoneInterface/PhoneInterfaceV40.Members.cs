@@ -11,6 +11,11 @@ namespace DBUtility.PhoneInterface
 {
     partial class PhoneInterfaceV40
     {
+        public string From(string p0, string p1)
+        {
+            return "";
+        }
+
         internal static object GetBTypeIDsBysTypeID(int p0)
         {
             return default(object);
@@ -29,6 +34,16 @@ namespace DBUtility.PhoneInterface
         internal static string GetTemp1_Name(string p0, string kTypeID_)
         {
             return "";
+        }
+
+        public string Group(Model.JsonClass.TodayDataaRootObject uPback)
+        {
+            return "";
+        }
+
+        public string Top(string p0)
+        {
+            return Convert.ToString(p0);
         }
 
         internal static void TypeID(string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)

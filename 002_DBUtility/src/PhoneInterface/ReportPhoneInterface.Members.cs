@@ -30,6 +30,11 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
+        public bool DownloadLocalChanges(string dbName, string typeid, string xiwamaxnumber)
+        {
+            return DbHelperSQL.ExecuteSql(dbName, xiwamaxnumber) > 0;
+        }
+
         internal static DataTable GenerateEmTW(string dbName, string p0)
         {
             return DbHelperSQL.Query(dbName, p0).Tables[0];
@@ -125,9 +130,17 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, p0).Tables[0];
         }
 
+        public void GetAndSetPBAKDates(string cid, string tp, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+        }
+
         internal static string GetAreaWhereSql(string p0, string lineName)
         {
             return "";
+        }
+
+        public void GetBarCodeBySerialOrbill(string dbName, string sBillNumber)
+        {
         }
 
         internal static string GetBillIndexWhere(string kNum, string p0, string p1, string appCode)
@@ -140,6 +153,11 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
+        public string GetCategoryDescription(string dbName)
+        {
+            return "";
+        }
+
         internal static string GetConfigValue(string companyCode, string p0)
         {
             return "";
@@ -148,6 +166,11 @@ namespace DBUtility.PhoneInterface
         internal static bool GetExpireControl(string dbName, string pTypeID)
         {
             return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, pTypeID)) > 0;
+        }
+
+        public string GetGroupItemsForGroupInventory(string bNum, string p0, string p1, string tp)
+        {
+            return "";
         }
 
         internal static void GetLinkField(string clientName, string keyCode)
@@ -195,6 +218,11 @@ namespace DBUtility.PhoneInterface
         internal static DataTable GetQueryData(object p0, string p1, DataTable queryInsertDtSql)
         {
             return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+        }
+
+        public object[] GetQueryFilter(string kNum, string p0, string p1, string sBillNumber)
+        {
+            return new object[0];
         }
 
         internal static string GetRolelimit(string bNum, string p0, string p1, string loginID)
@@ -249,6 +277,11 @@ namespace DBUtility.PhoneInterface
 
         internal static void GetWhereList(string dbName, string loginID, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
+        }
+
+        public string GetWhereSqlForMallID(string p0, string user_ID)
+        {
+            return "";
         }
 
         internal static string GetWhere_Area(string strNo)

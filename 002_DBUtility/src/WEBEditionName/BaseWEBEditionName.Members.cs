@@ -11,9 +11,123 @@ namespace DBUtility.WEBEditionName
 {
     partial class BaseWEBEditionName
     {
+        internal static readonly string obj = "";
+
+        public string ConnectionStrings(string dBName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+        }
+
+        internal static DBUtility.WEBEditionName.BaseWEBEditionName Create(string editionName)
+        {
+            return default(DBUtility.WEBEditionName.BaseWEBEditionName);
+        }
+
+        public void CreatePromoLog(string dBName)
+        {
+        }
+
+        public string[] GetAccordingDBToConn(string dbName)
+        {
+            return new string[0];
+        }
+
+        internal static int GetAlgorithmType(object p0)
+        {
+            return 0;
+        }
+
         internal static DBUtility.DbHelperSQL GetDB(string dBName)
         {
             return default(DBUtility.DbHelperSQL);
+        }
+
+        public string[] GetFields(string dbName)
+        {
+            return new string[0];
+        }
+
+        public string GetHHUnionId(DBUtility.WEBEditionName.IxreDex_12_0 p0, string type, string dBName)
+        {
+            return Convert.ToString(DbHelperSQL.GetSingle(dBName, type));
+        }
+
+        public DataTable GetLeaveDayByEveryDay(string type, string date, string dbName)
+        {
+            return DbHelperSQL.Query(dbName, date).Tables[0];
+        }
+
+        public string[] GetOtherOptionWay(string dbName)
+        {
+            return new string[0];
+        }
+
+        public string[] GetPointDisplayNameString(string dbName)
+        {
+            return new string[0];
+        }
+
+        public int GetPromoGiftCount(string billName, string dbName)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, billName));
+        }
+
+        public string[] GetSearchAppInfo(string dbName)
+        {
+            return new string[0];
+        }
+
+        public string GetWhereCondition(bool isNumber, string field, string value)
+        {
+            return "";
+        }
+
+        public int ImportFourthPorcess(string id, string value, string dbName)
+        {
+            return 0;
+        }
+
+        public void InsertHHBill(string billName, string dbName)
+        {
+        }
+
+        public void InsertHHEtype(string billName, string dbName)
+        {
+        }
+
+        public string MDConnection(string dBName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+        }
+
+        public string ToSqlString(string p0)
+        {
+            return Convert.ToString(p0);
+        }
+
+        public void UpdatePromotionOfferPrice(string newId, string offerPrice, string dbName)
+        {
+        }
+
+        public void UpgradeDBFrom16244To16258(string dBName)
+        {
+        }
+
+        public void UpgradeDBFrom16259To16260(string dBName)
+        {
+        }
+
+        public void UpgradeDBFrom17242To17257(string dBName)
+        {
+        }
+
+        public void UpgradeDBFrom19243MinTo19243(string dBName)
+        {
+        }
+
+        public string getDataSource(string dBName)
+        {
+            return "";
         }
     }
 }

@@ -132,6 +132,11 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
+        public DataTable GetExcelPunchList(string p0, string dATE, string dBName)
+        {
+            return DbHelperSQL.Query(dBName, dATE).Tables[0];
+        }
+
         internal static bool GetHssqlLock(string dBName)
         {
             return false;
@@ -207,6 +212,10 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
+        public void InsertBtype(string billNumberId, string dbName)
+        {
+        }
+
         internal static object OPenDBI(string dBName)
         {
             return default(object);
@@ -232,6 +241,11 @@ namespace DBUtility.WEBEditionName
             return 0;
         }
 
+        public string QuerySql(object sQL_63)
+        {
+            return "";
+        }
+
         internal static string REHelp(string p0)
         {
             return "";
@@ -242,9 +256,29 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.ExecuteSql(dBName, typeuseruuID) > 0;
         }
 
+        public bool UpgradeDBFrom16244To16258(string dbName)
+        {
+            return false;
+        }
+
+        public bool UpgradeDBFrom16259To16260(string dbName)
+        {
+            return false;
+        }
+
+        public bool UpgradeDBFrom19243MinTo19243(string dbName)
+        {
+            return false;
+        }
+
         internal static string getStrWhere(string p0, string business_ID, string p1)
         {
             return "";
+        }
+
+        public bool ifWorkDayDate(string weekName, string dbName)
+        {
+            return false;
         }
     }
 }

@@ -20,6 +20,19 @@ namespace DBUtility.WEBEditionName
         internal static readonly string strTitleColor = "";
         internal static readonly string strWebMaster = "";
 
+        public void CreatePromo(string dBName)
+        {
+        }
+
+        public void CreatePromoEtypeu(string dBName)
+        {
+        }
+
+        public bool DiscountPromoAccount(string billNumberId, string dbName, string billType, string typeUseruuID)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, typeUseruuID)) > 0;
+        }
+
         internal static string F_GetCarLoadMapBtypeTableSummarySQLWhere(Model.Web_Query.Query_CarLoadBtypeSummary clbs, string dispatchBillType, out string newwhere, out string newjoin, string dBName)
         {
             newwhere = "";
@@ -27,9 +40,19 @@ namespace DBUtility.WEBEditionName
             return Convert.ToString(DbHelperSQL.GetSingle(dBName, dispatchBillType));
         }
 
+        public string GenerateCode(string p0)
+        {
+            return "";
+        }
+
         internal static string GetBasicParameters_ReadCache()
         {
             return "";
+        }
+
+        public object GetCurrentLoginCode()
+        {
+            return default(object);
         }
 
         internal static string GetCustomerName(string cusname)
@@ -57,6 +80,11 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
+        public string[] GetOccTelWhere(string dbName)
+        {
+            return new string[0];
+        }
+
         internal static string[] GetPointDisplayNameString(string dBName)
         {
             return new string[0];
@@ -72,9 +100,49 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
-        internal static string InitConnectionString(string dbName)
+        public string InitConnectionString(string dbName)
         {
             return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
+        }
+
+        public int InsertFJsxxsz36table(string str5, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, str5);
+        }
+
+        public int InsertFJsxxszBase(string str5, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, str5);
+        }
+
+        public int InsertFJsxxsznewtable(string str5, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, str5);
+        }
+
+        public int InsertFJsxxsztable(string str5, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, str5);
+        }
+
+        public int InsertPromotionBtype(string billNumberId, string btypeId, string dbName)
+        {
+            return DbHelperSQL.ExecuteSql(dbName, btypeId);
+        }
+
+        public int InsertPromotionEtype(string billCode, string id, string dbName)
+        {
+            return DbHelperSQL.ExecuteSql(dbName, id);
+        }
+
+        public int InsertPromotionKtype(string billCode, string ktypeId, string dbName)
+        {
+            return DbHelperSQL.ExecuteSql(dbName, ktypeId);
+        }
+
+        public int Insert_LoginPwSettingFun(string str5, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, str5);
         }
 
         internal static bool IsUnionBilltypesAllExist(string dBName)
@@ -120,6 +188,11 @@ namespace DBUtility.WEBEditionName
         internal static DataTable getDataTable(DBUtility.DbHelperSQL p0, string sQLper)
         {
             return new DataTable();
+        }
+
+        public bool refrenceTypeMultiBomb(string billNumberId, string dbName, string billType, string typeUseruuID)
+        {
+            return false;
         }
     }
 }

@@ -20,6 +20,11 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
 
+        public bool DBExistsDataNo(string day, string dBName)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, day)) > 0;
+        }
+
         internal static int DbExecuteSQL(DBUtility.DbHelperSQL p0, string p1, byte[] data)
         {
             return 0;
@@ -45,12 +50,27 @@ namespace DBUtility.WEBEditionName
             return false;
         }
 
+        public DataSet ExecuteQueryBySql(string dBName, string formattedSql)
+        {
+            return DbHelperSQL.Query(dBName, formattedSql);
+        }
+
+        public object ExecuteScalar(string dBName, string sql)
+        {
+            return DbHelperSQL.GetSingle(dBName, sql);
+        }
+
         internal static string FormatIndex(int p0, string[] dv)
         {
             return "";
         }
 
         internal static string FormatYMD(DateTime now)
+        {
+            return "";
+        }
+
+        public string GetCommand(string[] p)
         {
             return "";
         }
@@ -70,6 +90,21 @@ namespace DBUtility.WEBEditionName
             return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeuseruuID)) > 0;
         }
 
+        public string GetIsTestMsg(string dBName)
+        {
+            return "";
+        }
+
+        public string GetNewPromotionID()
+        {
+            return "";
+        }
+
+        public object GetPlatformCommand()
+        {
+            return default(object);
+        }
+
         internal static DataTable GetReportColumnIndexs(string dBName, string p0)
         {
             return DbHelperSQL.Query(dBName, p0).Tables[0];
@@ -83,6 +118,21 @@ namespace DBUtility.WEBEditionName
         internal static DBUtility.WEBEditionName.BaseWEBEditionName.ResultCode ImportExcekKHTEMPData(DBUtility.WEBEditionName.ERPV3DravoZo_98_3 p0, string p1, object copydt)
         {
             return default(DBUtility.WEBEditionName.BaseWEBEditionName.ResultCode);
+        }
+
+        public int InsertPromotionBtype(string selllistNumbers, string btypeID, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, btypeID);
+        }
+
+        public int InsertPromotionEtype(string selllistNumbers, string etypeID, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, etypeID);
+        }
+
+        public int InsertPromotionKtype(string selllistNumbers, string ktypeID, string dBName)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, ktypeID);
         }
 
         internal static bool IsAuthority(string sqlcommand)

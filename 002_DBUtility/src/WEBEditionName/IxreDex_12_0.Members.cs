@@ -92,9 +92,24 @@ namespace DBUtility.WEBEditionName
             return default(object);
         }
 
+        public string GetNowTableName(string buliudString)
+        {
+            return "";
+        }
+
         internal static string[] GetOccTelWhere(string dBName)
         {
             return new string[0];
+        }
+
+        public string[] GetOtherOptionWay(string dBName)
+        {
+            return new string[0];
+        }
+
+        public string GetPagingSql(object p0, object[] ps, int count)
+        {
+            return "";
         }
 
         internal static object GetPtypeID(string billnumberId, string dBName, string billType, string typeUseruuID)
@@ -138,6 +153,16 @@ namespace DBUtility.WEBEditionName
         {
         }
 
+        public bool IxreDex_150ApprovalPassed(string buliudString, string dBName)
+        {
+            return false;
+        }
+
+        public bool IxreDex_150GetIfLocked(string buliudString, string dBName)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, buliudString)) > 0;
+        }
+
         internal static char Limit_Global_MainBuilder(string limit, string loginid)
         {
             return default(char);
@@ -148,12 +173,41 @@ namespace DBUtility.WEBEditionName
             return new DataTable();
         }
 
+        public void SetDBName(string dBName)
+        {
+        }
+
+        public string SetString(bool p0, string p1, string xS9)
+        {
+            return "";
+        }
+
+        public bool TableExists(string strSql, string dBName)
+        {
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, strSql)) > 0;
+        }
+
+        public string ToSqlString(string sqlcount)
+        {
+            return Convert.ToString(sqlcount);
+        }
+
+        public bool UpdateSHFLOWBILLPreferences(string btypeid, string billNid, string dBName, string billType, string typeUseruuID)
+        {
+            return DbHelperSQL.ExecuteSql(dBName, typeUseruuID) > 0;
+        }
+
         internal static string getLaboratoryReagentUsageRateDetail_NoTemplateDetail_SQL()
         {
             return "";
         }
 
         internal static string getLaboratoryReagentUsageRate_NoTemplateDetail_SQL()
+        {
+            return "";
+        }
+
+        public string klbase(string dBName)
         {
             return "";
         }

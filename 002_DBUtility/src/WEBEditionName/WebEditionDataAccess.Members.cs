@@ -41,6 +41,16 @@ namespace DBUtility.WEBEditionName
             return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
         }
 
+        public DataTable ExecuteDataTable(object p0, string p1)
+        {
+            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+        }
+
+        public object ExecuteScalar(CommandType p0, object p1)
+        {
+            return default(object);
+        }
+
         internal static int ExecuteSql(object p0)
         {
             return 0;
@@ -116,6 +126,11 @@ namespace DBUtility.WEBEditionName
             return false;
         }
 
+        public string GetSqlDBName(string dBName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+        }
+
         internal static DataTable GetTableList(DBUtility.WEBEditionName.WebEditionDataAccess p0, string p1, string _shiftJoinSql, string dBName)
         {
             return DbHelperSQL.Query(dBName, _shiftJoinSql).Tables[0];
@@ -139,6 +154,11 @@ namespace DBUtility.WEBEditionName
         internal static string GetValidString(object p0)
         {
             return Convert.ToString(p0);
+        }
+
+        public string GetWhereAreaStr(object isArea, string p0, string cusData)
+        {
+            return "";
         }
 
         internal static string GetWhereCondition(bool p0, string p1, string fOrgID)

@@ -46,9 +46,9 @@ namespace DBUtility
             return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
-        public static object ToNotNullString(this object value)
+        public static string ToNotNullString(this object value)
         {
-            return default(object);
+            return Convert.ToString(value);
         }
 
         public static string ToStr(this object value)

@@ -16,9 +16,9 @@ namespace DBUtility
             return Convert.ToString(value);
         }
 
-        public static object ToSql1(this Stream value)
+        public static string ToSql1(this Stream value)
         {
-            return default(object);
+            return Convert.ToString(value);
         }
     }
 }

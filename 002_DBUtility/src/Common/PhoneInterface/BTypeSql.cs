@@ -11,9 +11,9 @@ namespace DBUtility.PhoneInterface
 {
     internal static class BTypeSql
     {
-        public static ArrowExpressionClause Query(DBUtility.DbHelperSQL helper, string sql, DataTable table, Dictionary<string, object> parameters)
+        public static DataTable Query(DBUtility.DbHelperSQL helper, string sql, DataTable table, Dictionary<string, object> parameters)
         {
-            return default(ArrowExpressionClause);
+            return table;
         }
     }
 }
