@@ -11,7 +11,7 @@ namespace DBUtility
 {
     partial class RalmevelProductVersion
     {
-        internal static readonly string ProductVersion = "";
+        public string ProductVersion { get; set; }
 
         internal static string ConvertMAc(string gethard)
         {

@@ -12,8 +12,8 @@ namespace BRITEVEL
     partial class ResultMsg
     {
         internal static readonly string SuccessCode = "";
-        internal static readonly string code = "";
-        internal static readonly string msg = "";
-        internal static readonly string res_data = "";
+        public string code { get; set; }
+        public string msg { get; set; }
+        public string res_data { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace BRITEVEL
 {
     partial class ResultPayQrCode
     {
-        internal static readonly string qrcode = "";
-        internal static readonly string sdkOrderNo = "";
+        public string qrcode { get; set; }
+        public string sdkOrderNo { get; set; }
     }
 }

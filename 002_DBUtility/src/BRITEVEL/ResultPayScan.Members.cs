@@ -11,9 +11,9 @@ namespace BRITEVEL
 {
     partial class ResultPayScan
     {
-        internal static readonly string amount = "";
-        internal static readonly string orderStatus = "";
-        internal static readonly string payTime = "";
-        internal static readonly string sdkOrderNo = "";
+        public string amount { get; set; }
+        public string orderStatus { get; set; }
+        public string payTime { get; set; }
+        public string sdkOrderNo { get; set; }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static class DESCryption
     {
-        public static object getSerialNumber()
+        public static string getSerialNumber()
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -22,7 +22,7 @@ namespace DBUtility.PhoneInterface
         internal static readonly string BackJsonLotNullReportTypeID = "";
         internal static readonly string BackJsonLotNullStoreID = "";
         internal static readonly string BackJsonLotNullWHType = "";
-        internal static readonly string _Other = "";
+        public string _Other { get; set; }
 
         internal static int Add(string dbName, object em1)
         {

@@ -15,9 +15,9 @@ namespace DBUtility.PhoneInterface
         internal static readonly string ALL_SELECTED = "";
         internal static readonly string All = "";
         internal static readonly string COUNT_FIELD = "";
-        internal static readonly string DBObject = "";
-        internal static readonly string DBType = "";
-        internal static readonly string ERP_Name = "";
+        public string DBObject { get; set; }
+        public string DBType { get; set; }
+        public string ERP_Name { get; set; }
         internal static readonly string ErpSystemNameOrCode = "";
         internal static readonly string Finishsitting = "";
         internal static readonly string GET_BTYPE_BSERIESID_FROM = "";
@@ -51,7 +51,7 @@ namespace DBUtility.PhoneInterface
         internal static readonly string PAGE_INDEX = "";
         internal static readonly string PAGE_SIZE = "";
         internal static readonly string PSID = "";
-        internal static readonly string PageViewMax = "";
+        public string PageViewMax { get; set; }
         internal static readonly string Queryalldatabyid = "";
         internal static readonly string Queryalldatabyuserid = "";
         internal static readonly string Querysignorder = "";

@@ -12,7 +12,7 @@ namespace DBUtility.PhoneInterface
     partial class ERPV3DravoZo_98_3
     {
         internal static readonly string BarCodeDataListLength = "";
-        internal static readonly string CPGUIDS = "";
+        public string CPGUIDS { get; set; }
         internal static readonly string C_PAGE_INDEX = "";
         internal static readonly string C_PAGE_IS_PAGING = "";
         internal static readonly string C_PAGE_SIZE = "";
@@ -21,19 +21,19 @@ namespace DBUtility.PhoneInterface
         internal static readonly string C_STRING_TAG_048 = "";
         internal static readonly string C_STRING_TAG_049 = "";
         internal static readonly string CardTypeIDSI = "";
-        internal static readonly string ClientID = "";
-        internal static readonly string EID = "";
-        internal static readonly string ERPType = "";
-        internal static readonly string FNum = "";
+        public string ClientID { get; set; }
+        public string EID { get; set; }
+        public string ERPType { get; set; }
+        public string FNum { get; set; }
         internal static readonly string GeneralCountWhereSQL = "";
         internal static readonly string IsSybasedatabases = "";
-        internal static readonly int MSSQL = 0;
-        internal static readonly string OrgID = "";
-        internal static readonly string ServicesID = "";
-        internal static readonly string SqlHelper = "";
+        public int MSSQL { get; set; }
+        public string OrgID { get; set; }
+        public string ServicesID { get; set; }
+        public string SqlHelper { get; set; }
         internal static readonly string UnitListLength = "";
-        internal static readonly string connectiondb = "";
-        internal static readonly string connectionuser = "";
+        public string connectiondb { get; set; }
+        public string connectionuser { get; set; }
         internal static readonly string p_procedure = "";
 
         internal static string APPGetWorkStoreID(string iToken)

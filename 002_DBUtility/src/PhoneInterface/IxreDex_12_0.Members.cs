@@ -12,11 +12,11 @@ namespace DBUtility.PhoneInterface
     partial class IxreDex_12_0
     {
         internal static readonly string KFullName = "";
-        internal static readonly string MDParameter = "";
+        public string MDParameter { get; set; }
         internal static readonly string NewGuidNo = "";
-        internal static readonly string lib_BasePhoneInterface = "";
-        internal static readonly string sqlHelper = "";
-        internal static readonly string typeConverter = "";
+        public string lib_BasePhoneInterface { get; set; }
+        public string sqlHelper { get; set; }
+        public string typeConverter { get; set; }
 
         internal static object AddTableBName(string orgId)
         {

@@ -11,7 +11,7 @@ namespace DBUtility.PhoneInterface
 {
     partial class IxreDex_12_7
     {
-        internal static readonly string Msqlite = "";
+        public string Msqlite { get; set; }
 
         public string DbName(string dbName)
         {

@@ -11,7 +11,7 @@ namespace DBUtility.WEBEditionName
 {
     partial class BaseWEBEditionName
     {
-        internal static readonly string obj = "";
+        public string obj { get; set; }
 
         public string ConnectionStrings(string dBName)
         {
