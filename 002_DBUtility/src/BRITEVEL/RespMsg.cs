@@ -1,6 +1,6 @@
 namespace BRITEVEL
 {
-    public class ResultMsg
+    public partial class ResultMsg
 	{
 		public string ResCode { get; set; }
 
@@ -12,7 +12,7 @@ namespace BRITEVEL
 	/// <summary>
 	/// QR-code payment reply; the status arrives as text.
 	/// </summary>
-	public class ResultPayQrCode
+	public partial class ResultPayQrCode
 	{
 		public string StatusCode { get; set; }
 
@@ -22,7 +22,7 @@ namespace BRITEVEL
 	/// <summary>
 	/// Scanned payment reply; status, type and trade number are all strings.
 	/// </summary>
-	public class ResultPayScan
+	public partial class ResultPayScan
 	{
 
 		public string PayStatus { get; set; }

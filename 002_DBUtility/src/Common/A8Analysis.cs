@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class A8Analysis
+    internal static partial class A8Analysis
     {
         public static DBUtility.DbHelperSQL BuilderSqlByDBName(string dBName)
         {

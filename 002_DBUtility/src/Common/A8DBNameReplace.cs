@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class A8DBNameReplace
+    internal static partial class A8DBNameReplace
     {
         public static object Value(string dBName, string p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AHS
+    internal static partial class AHS
     {
         public static RALMEVEL.HashObject.HashObject ADD(string p0, string p1, string p2, RALMEVEL.HashObject.HashObject result)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class AOPImgFileSave
+    internal partial class AOPImgFileSave
     {
         public AOPImgFileSave()
         {

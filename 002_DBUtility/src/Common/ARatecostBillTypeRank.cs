@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ARatecostBillTypeRank
+    internal static partial class ARatecostBillTypeRank
     {
         public static readonly string ERPA8Top_1_0 = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AToo
+    internal static partial class AToo
     {
         public static int StrToInt(object p0)
         {

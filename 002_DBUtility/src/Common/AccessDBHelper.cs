@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AccessDBHelper
+    internal static partial class AccessDBHelper
     {
         public static string GetConnection(string dBName)
         {

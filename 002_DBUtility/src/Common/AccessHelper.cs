@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AccessHelper
+    internal static partial class AccessHelper
     {
         public static int ExecuteNonQuery(object p0, string sqlStr)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AloneBillposting
+    internal static partial class AloneBillposting
     {
         public static DataTable AloneBillpostingDMSTemp(string p0, string p1, string vchcode, string billIndexType, DataTable dt)
         {

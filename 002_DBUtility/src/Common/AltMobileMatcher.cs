@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class AltMobileMatcher
+    internal partial class AltMobileMatcher
     {
         public string MatchesAltMobile { get; set; }
         public string mobile { get; set; }

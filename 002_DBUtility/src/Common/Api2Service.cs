@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Api2Service
+    internal static partial class Api2Service
     {
         public static DataTable Top98_SaleBillServer(DBUtility.DbHelperSQL p0, string sql, DataTable dt)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AppConfig
+    internal static partial class AppConfig
     {
         public static readonly string TimeFormat = "";
 

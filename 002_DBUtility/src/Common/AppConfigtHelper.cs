@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AppConfigtHelper
+    internal static partial class AppConfigtHelper
     {
         public static string stageconnDBNameStr(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AppConst
+    internal static partial class AppConst
     {
         public static readonly string IsLmtValue = "";
         public static readonly string IsOrgCount = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AppSetting
+    internal static partial class AppSetting
     {
         public static string GetErpConnStr(string phoneUserGUID)
         {

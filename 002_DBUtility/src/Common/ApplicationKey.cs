@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ApplicationKey
+    internal static partial class ApplicationKey
     {
         public static readonly string Err_0 = "";
         public static readonly string PackIdExists = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AsposeExcelTools
+    internal static partial class AsposeExcelTools
     {
         public static int SoftCodeIsNeedRecaudate(string _softCode)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AssistantClass
+    internal static partial class AssistantClass
     {
         public static string FormatSQLAddOne(string fnumber)
         {

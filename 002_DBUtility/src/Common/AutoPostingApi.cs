@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AutoPostingApi
+    internal static partial class AutoPostingApi
     {
         public static DataTable PostingBill(string p0, string p1, string p2, string billIndexType, DataTable dtresult)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BD
+    internal static partial class BD
     {
         public static string 获取企业账套(Model.ShoppingClassModel.ZENMEFENGetPTypeImageListModel model)
         {

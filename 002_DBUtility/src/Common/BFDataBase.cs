@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BFDataBase
+    internal static partial class BFDataBase
     {
         public static readonly string WareName = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BTypeSql
+    internal static partial class BTypeSql
     {
         public static DataTable Query(DBUtility.DbHelperSQL myDB, string sql, DataTable list, Dictionary<string, object> parms)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BackupOwnFieldHelper
+    internal static partial class BackupOwnFieldHelper
     {
         public static object GetJudge(string p0, string p1)
         {

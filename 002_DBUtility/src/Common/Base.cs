@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Base
+    internal static partial class Base
     {
-        public static class Common
+        public static partial class Common
         {
             public static string DecryptDataBase(string dbName)
             {
@@ -24,7 +24,7 @@ namespace DBUtility
             }
         }
 
-        public static class SqlConnect
+        public static partial class SqlConnect
         {
             public static object ExecuteScalar(object p0, string si)
             {

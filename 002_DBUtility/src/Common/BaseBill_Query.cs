@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseBill_Query
+    internal static partial class BaseBill_Query
     {
         public static object NewBill()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseBusinessLogic
+    internal static partial class BaseBusinessLogic
     {
         public static int Execute(object p0, string p1)
         {

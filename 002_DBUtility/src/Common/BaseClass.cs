@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseClass
+    internal static partial class BaseClass
     {
         public static int FormatToIntOrLong(int p0)
         {
             return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
         }
 
-        public static class StrTxt
+        public static partial class StrTxt
         {
             public static readonly string stick = "";
         }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseCollecTablesName
+    internal static partial class BaseCollecTablesName
     {
-        public static class DayReport
+        public static partial class DayReport
         {
             public static string GetCode4CollecID(string account)
             {
@@ -19,7 +19,7 @@ namespace DBUtility
             }
         }
 
-        public static class StockBillFlow
+        public static partial class StockBillFlow
         {
             public static object GetSaveCode(string account)
             {
@@ -27,7 +27,7 @@ namespace DBUtility
             }
         }
 
-        public static class WxCgBillFlow
+        public static partial class WxCgBillFlow
         {
             public static object GetSaveCode(string account)
             {
@@ -35,7 +35,7 @@ namespace DBUtility
             }
         }
 
-        public static class WxZysbUnChkBill
+        public static partial class WxZysbUnChkBill
         {
             public static object GetSaveCode(string account)
             {

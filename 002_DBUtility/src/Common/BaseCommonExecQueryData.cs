@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseCommonExecQueryData
+    internal static partial class BaseCommonExecQueryData
     {
         public static object NewComm()
         {

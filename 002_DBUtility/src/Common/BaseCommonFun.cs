@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseCommonFun
+    internal static partial class BaseCommonFun
     {
         public static object QueryConds(object p0, string p1)
         {

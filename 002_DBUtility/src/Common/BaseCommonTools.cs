@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseCommonTools
+    internal static partial class BaseCommonTools
     {
         public static object GetHashtable(string dBName)
         {

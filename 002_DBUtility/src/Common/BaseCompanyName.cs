@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseCompanyName
+    internal static partial class BaseCompanyName
     {
         public static string ReturnImgConStr(string dBName)
         {

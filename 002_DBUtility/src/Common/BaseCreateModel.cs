@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseCreateModel
+    internal static partial class BaseCreateModel
     {
         public static object openCOn(string dbName)
         {

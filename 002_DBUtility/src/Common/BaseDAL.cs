@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class BaseDAL
+    internal partial class BaseDAL
     {
         public BaseDAL(string dBName)
         {

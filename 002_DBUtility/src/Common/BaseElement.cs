@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseElement
+    internal static partial class BaseElement
     {
         public static readonly string getT6 = "";
 

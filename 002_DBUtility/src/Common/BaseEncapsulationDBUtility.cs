@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseEncapsulationDBUtility
+    internal static partial class BaseEncapsulationDBUtility
     {
         public static DataTable DataTableNull(object p0)
         {

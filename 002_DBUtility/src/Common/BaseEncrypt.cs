@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseEncrypt
+    internal static partial class BaseEncrypt
     {
         public static string CheckNotNullOrEmptyCutSpace(string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseFangFa
+    internal static partial class BaseFangFa
     {
         public static Dictionary<string, object> GetKeyValue()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseHelp
+    internal static partial class BaseHelp
     {
         public static object getddcodeDB(string dBName)
         {

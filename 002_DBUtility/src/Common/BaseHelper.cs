@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseHelper
+    internal static partial class BaseHelper
     {
         public static DataTable GetDataTable(object p0, string cmd2, object uampTimeOutCome)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseInterMethord
+    internal static partial class BaseInterMethord
     {
         public static void ChangeDataSourceStoreNumber(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object p1, string storenum)
         {

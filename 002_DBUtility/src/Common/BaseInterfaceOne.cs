@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseInterfaceOne
+    internal static partial class BaseInterfaceOne
     {
         public static string GetPersonName(string userID, string dataBaseName)
         {

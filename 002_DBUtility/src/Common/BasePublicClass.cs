@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BasePublicClass
+    internal static partial class BasePublicClass
     {
-        public static class BasePublic
+        public static partial class BasePublic
         {
             public static readonly string RegisterString = "";
 
@@ -30,7 +30,7 @@ namespace DBUtility
                 return 0;
             }
 
-            public static class RunLog
+            public static partial class RunLog
             {
                 public static void WriteLogFile(string p0)
                 {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BasePublicFangFa
+    internal static partial class BasePublicFangFa
     {
-        public static class cSQLHelper
+        public static partial class cSQLHelper
         {
             public static DataSet Query(object p0, string sql)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseReportService
+    internal static partial class BaseReportService
     {
         public static string GetBaseQuery(DBUtility.DbHelperSQL p0, string p1, int p2)
         {

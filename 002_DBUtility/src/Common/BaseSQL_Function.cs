@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseSQL_Function
+    internal static partial class BaseSQL_Function
     {
         public static object NewTemp()
         {

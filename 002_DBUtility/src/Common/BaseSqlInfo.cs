@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseSqlInfo
+    internal static partial class BaseSqlInfo
     {
         public static readonly string GetBTypeFinishByNumDaysTableList = "";
 

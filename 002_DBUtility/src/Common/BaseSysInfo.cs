@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseSysInfo
+    internal static partial class BaseSysInfo
     {
         public static object GetDBPTypeYB(object dBType)
         {

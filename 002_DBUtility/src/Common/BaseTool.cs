@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseTool
+    internal static partial class BaseTool
     {
         public static object GetServerTime()
         {

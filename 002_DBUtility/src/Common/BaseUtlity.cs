@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseUtlity
+    internal static partial class BaseUtlity
     {
         public static bool BaseExtractProType(DBUtility.WEBEditionName.ERPA8Top_98_3 p0, string dBName)
         {

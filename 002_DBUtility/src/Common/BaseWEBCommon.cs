@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseWEBCommon
+    internal static partial class BaseWEBCommon
     {
         public static object NewBasePublic()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Base_ComBoxMethod
+    internal static partial class Base_ComBoxMethod
     {
         public static StringBuilder BelratorBarndPermissionCount(string limit, string loginid)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Base_SymbolTxt
+    internal static partial class Base_SymbolTxt
     {
         public static readonly string SYMBOL_TRUE_s = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Basehash
+    internal static partial class Basehash
     {
         public static string md5(string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BasicInfoChange
+    internal static partial class BasicInfoChange
     {
         public static readonly string Other = "";
         public static readonly string Ptype = "";

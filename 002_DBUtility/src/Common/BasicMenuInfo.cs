@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BasicMenuInfo
+    internal static partial class BasicMenuInfo
     {
         public static readonly string GetMarketInfoType = "";
 

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class BatchState
+    internal partial class BatchState
     {
         public string MatchesMobile { get; set; }
         public string mobile { get; set; }

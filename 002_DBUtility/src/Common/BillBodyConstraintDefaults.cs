@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BillBodyConstraintDefaults
+    internal static partial class BillBodyConstraintDefaults
     {
         public static string GetStringCustom111(string billBodyConstraintDefaults)
         {

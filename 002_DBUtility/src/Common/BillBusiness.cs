@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BillBusiness
+    internal static partial class BillBusiness
     {
         public static object GetLong(string billBusiness)
         {

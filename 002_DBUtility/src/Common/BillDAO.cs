@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BillDAO
+    internal static partial class BillDAO
     {
         public static DataTable query(object sqlHelper, string p0, string p1, string p2, Type p3, string eventID, Dictionary<string, object> parameters)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BillParamsForInDetail
+    internal static partial class BillParamsForInDetail
     {
         public static string GetString(string billParamsForInDetail)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BillType
+    internal static partial class BillType
     {
         public static readonly string 采购orderID单 = "";
         public static readonly string 采购申请 = "";

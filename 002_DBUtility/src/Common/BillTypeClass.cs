@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BillTypeClass
+    internal static partial class BillTypeClass
     {
         public static object BillTypeDictionary(string p0)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BillTypeStruct
+    internal static partial class BillTypeStruct
     {
-        public static class BillType
+        public static partial class BillType
         {
             public static readonly string Dispatching = "";
         }

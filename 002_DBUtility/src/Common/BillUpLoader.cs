@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BillUpLoader
+    internal static partial class BillUpLoader
     {
         public static void UpLoadAndroidExp(string p0, object p1)
         {

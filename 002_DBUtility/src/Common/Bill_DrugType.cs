@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Bill_DrugType
+    internal static partial class Bill_DrugType
     {
         public static readonly string 实物 = "";
         public static readonly string 电子券 = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Bill_Status
+    internal static partial class Bill_Status
     {
         public static readonly string 已退货 = "";
     }

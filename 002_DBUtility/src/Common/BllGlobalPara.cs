@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BllGlobalPara
+    internal static partial class BllGlobalPara
     {
         public static readonly string _Count = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BlzAutoAction
+    internal static partial class BlzAutoAction
     {
         public static object blzIsPhotoAcc(string editionName, string dbName, string p0, string syspath, string readataVirual)
         {

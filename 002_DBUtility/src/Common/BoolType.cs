@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BoolType
+    internal static partial class BoolType
     {
         public static int BoolToInt(object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BtypeIdSource
+    internal static partial class BtypeIdSource
     {
         public static string GetBtypeId(Model.JsonClass.SubmitAddOrEditBtype editBtype)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BusObject
+    internal static partial class BusObject
     {
         public static readonly int MDOBTypeApAmount = 0;
         public static readonly int MDOBTypeApArr = 0;

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BusTypeByInter
+    internal static partial class BusTypeByInter
     {
         public static readonly string DW = "";
     }

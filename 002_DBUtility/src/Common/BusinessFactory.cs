@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BusinessFactory
+    internal static partial class BusinessFactory
     {
         public static DBUtility.PhoneInterface.BasePhoneInterface GetBasePhoneInterface(string editionName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class C
+    internal static partial class C
     {
         public static string GetConnstr(string dbName)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CBLL
+    internal static partial class CBLL
     {
-        public static class ConnectFactoryForXMLOption
+        public static partial class ConnectFactoryForXMLOption
         {
             public static DbHelperSQL GetConnectionForXMLName(string dBName)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CDBUtility
+    internal static partial class CDBUtility
     {
         public static DataTable SQLServerPage(DBUtility.DbHelperSQL dbHelper, string sql, int pageIndex, int pageSize, bool isPage)
         {

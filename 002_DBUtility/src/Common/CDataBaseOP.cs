@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CDataBaseOP
+    internal static partial class CDataBaseOP
     {
         public static DataTable GetDataTable(string dBName, string sql)
         {

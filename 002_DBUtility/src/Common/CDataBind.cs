@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CDataBind
+    internal static partial class CDataBind
     {
         public static void AddItemToDic(Dictionary<string, object> resultDic, object listName, object dt)
         {

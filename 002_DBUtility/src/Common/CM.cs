@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CM
+    internal static partial class CM
     {
         public static string GetDataSource(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CMBVApi_sql
+    internal static partial class CMBVApi_sql
     {
         public static readonly string BoolZENMEFENPtypeHaveSon = "";
         public static readonly string BoolZENMEFENPtypeHaveSon_1 = "";

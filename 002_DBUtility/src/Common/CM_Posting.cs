@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CM_Posting
+    internal static partial class CM_Posting
     {
         public static DataTable CM_PostingMobile(string p0, string p1, string cmode, string numberBills, string vchType, DataTable dt)
         {

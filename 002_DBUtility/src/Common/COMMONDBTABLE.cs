@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class COMMONDBTABLE
+    internal partial class COMMONDBTABLE
     {
         public COMMONDBTABLE()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class CONFIGDBNAME
+    internal partial class CONFIGDBNAME
     {
         public CONFIGDBNAME()
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CSControl
+    internal static partial class CSControl
     {
-        public static class DataSetHelper
+        public static partial class DataSetHelper
         {
             public static DbHelperSQL GetInstance(string p0)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CacheData
+    internal static partial class CacheData
     {
         public static DbHelperSQL GetDbhelper(string dBName)
         {

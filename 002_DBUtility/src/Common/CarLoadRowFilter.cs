@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class CarLoadRowFilter
+    internal partial class CarLoadRowFilter
     {
         public string Matches { get; set; }
         public SqlTextTable Row { get; set; }

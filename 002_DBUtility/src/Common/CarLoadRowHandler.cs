@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class CarLoadRowHandler
+    internal partial class CarLoadRowHandler
     {
         public SqlTextTable Row { get; set; }
         public string cze { get; set; }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CharacteristicModel
+    internal static partial class CharacteristicModel
     {
         public static readonly string TableName = "";
     }

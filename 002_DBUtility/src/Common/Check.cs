@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Check
+    internal static partial class Check
     {
         public static bool StrIsNotNullOrEmpty(string loginid)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CheckString
+    internal static partial class CheckString
     {
         public static object TryDate(string startTime)
         {
@@ -21,7 +21,7 @@ namespace DBUtility
             return int.TryParse(Convert.ToString(cusid), out int i) ? i : 0;
         }
 
-        public static class CheckResult
+        public static partial class CheckResult
         {
             public static readonly string yes = "";
         }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ClassDBConnection
+    internal static partial class ClassDBConnection
     {
         public static object ExecuteDataSet(string classConn, CommandType p0, object sqlStc, object p1, bool p2)
         {

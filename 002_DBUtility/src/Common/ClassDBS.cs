@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ClassDBS
+    internal static partial class ClassDBS
     {
         public static DataTable GetDataTable(object p0, string t_BILLTYPE, string dBName)
         {

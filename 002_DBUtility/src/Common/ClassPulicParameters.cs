@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ClassPulicParameters
+    internal static partial class ClassPulicParameters
     {
         public static readonly string Sys_DBConnString = "";
     }

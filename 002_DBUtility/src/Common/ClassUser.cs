@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ClassUser
+    internal static partial class ClassUser
     {
         public static string GetAreaCaptionMainStc(string userID)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ClsERP
+    internal static partial class ClsERP
     {
         public static string SaveDeleteTabSql(string p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ClsPub
+    internal static partial class ClsPub
     {
         public static string CombinSqlStr(string[] sqlHead)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ClsPubVar
+    internal static partial class ClsPubVar
     {
         public static string CS_ConnectionString(string dBName)
         {

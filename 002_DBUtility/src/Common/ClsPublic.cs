@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ClsPublic
+    internal static partial class ClsPublic
     {
         public static string Decrypt(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CodeHelper
+    internal static partial class CodeHelper
     {
         public static string GetCode(object p0)
         {

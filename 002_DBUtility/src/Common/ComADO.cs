@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ComADO
+    internal static partial class ComADO
     {
         public static DbHelperSQL OpenConn(object p0)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ComData
+    internal static partial class ComData
     {
-        public static class BasicDataSetting
+        public static partial class BasicDataSetting
         {
             public static string getValue(string dbName, string p0)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ComFunction
+    internal static partial class ComFunction
     {
         public static string Getuniqueid(string registerID, string uniqueid, string p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ComLib
+    internal static partial class ComLib
     {
         public static string AntiSQLKey(string business_ID)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Comm
+    internal static partial class Comm
     {
         public static object GetTables()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommBLL
+    internal static partial class CommBLL
     {
         public static string BillCodeWhere(string billtype, string p0)
         {

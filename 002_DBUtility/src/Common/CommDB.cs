@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommDB
+    internal static partial class CommDB
     {
         public static DbHelperSQL GetDbHelper(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommSQLBuilder
+    internal static partial class CommSQLBuilder
     {
         public static string GetSignTotalDatadalSql(DBUtility.PhoneInterface.BasePhoneInterface p0, string dbName, string beginDate, string endDate, string userID, string loginID)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommSqlTxt
+    internal static partial class CommSqlTxt
     {
         public static readonly string AlreadySelAll = "";
         public static readonly string CheckTable = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommandBuilder
+    internal static partial class CommandBuilder
     {
         public static object Build(DBUtility.DbHelperSQL p0, string p1, DataTable dt, Dictionary<string, object> sPParam)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommandMethod
+    internal static partial class CommandMethod
     {
         public static string GetSqlPage(object p0, int pageSize, int page)
         {

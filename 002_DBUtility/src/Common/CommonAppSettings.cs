@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonAppSettings
+    internal static partial class CommonAppSettings
     {
         public static readonly string SIGNEDBYIRON = "";
         public static readonly string SIGNEDBYLABOR = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonBase
+    internal static partial class CommonBase
     {
         public static string Method_ColExists(string p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonBusiness
+    internal static partial class CommonBusiness
     {
         public static void ExecuteSql(string p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonConst
+    internal static partial class CommonConst
     {
         public static readonly string Goods_Unfrau = "";
     }

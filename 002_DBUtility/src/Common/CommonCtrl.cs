@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonCtrl
+    internal static partial class CommonCtrl
     {
         public static object GetBillType(string billNumber)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonDAL
+    internal static partial class CommonDAL
     {
         public static DataTable GetDataList_V3(string querySql)
         {

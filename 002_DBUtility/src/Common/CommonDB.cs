@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonDB
+    internal static partial class CommonDB
     {
         public static int ExecuteSql(object p0, string sqlbody)
         {
@@ -36,7 +36,7 @@ namespace DBUtility
             return new DataTable();
         }
 
-        public static class Instance
+        public static partial class Instance
         {
             public static DbHelperSQL GetPool(string dbName)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonEasyDBBLL
+    internal static partial class CommonEasyDBBLL
     {
         public static DataTable GetPageDataWithReport(object p0, string departmentStr, DataTable dt, Dictionary<string, object> dic)
         {

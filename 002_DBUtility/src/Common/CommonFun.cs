@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonFun
+    internal static partial class CommonFun
     {
         public static string CSObjToString(object p0)
         {
@@ -51,13 +51,13 @@ namespace DBUtility
             return Convert.ToString(model);
         }
 
-        public static class Comm
+        public static partial class Comm
         {
             public static readonly string CusTye = "";
             public static readonly string isnull = "";
         }
 
-        public static class DBConnectString
+        public static partial class DBConnectString
         {
             public static string GetSqlConn(string dBName)
             {

@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonFunc
+    internal static partial class CommonFunc
     {
         public static string Base64Decode(string dBName)
         {
             return "";
         }
 
-        public static class BaseCacheData
+        public static partial class BaseCacheData
         {
             public static object GetWebSettingValueFromDbName(object p0, string p1)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonHelp
+    internal static partial class CommonHelp
     {
         public static string DB_TableName(object belrator_UserSignData_Image, string inDate, string userID)
         {

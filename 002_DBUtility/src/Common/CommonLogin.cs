@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonLogin
+    internal static partial class CommonLogin
     {
-        public static class CommonHelp
+        public static partial class CommonHelp
         {
             public static DbHelperSQL GetDbHelp(string dBName)
             {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonMD
+    internal static partial class CommonMD
     {
-        public static class DSToDTClass
+        public static partial class DSToDTClass
         {
             public static DataTable DSToDT(DataSet p0, int p1)
             {
@@ -19,7 +19,7 @@ namespace DBUtility
             }
         }
 
-        public static class StringTool
+        public static partial class StringTool
         {
             public static string ParseString(object p0)
             {

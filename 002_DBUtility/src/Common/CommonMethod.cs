@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonMethod
+    internal static partial class CommonMethod
     {
         public static readonly string InfoCode = "";
         public static readonly string ProcessCode = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonMethods
+    internal static partial class CommonMethods
     {
         public static string[] GetAccordingDBToConn(DBUtility.WEBEditionName.ERPA8Top_98_3 p0, string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonOperate
+    internal static partial class CommonOperate
     {
         public static bool ExecuteBySql(string executeList, object getBaseInitArgsBySqlExecArgs)
         {

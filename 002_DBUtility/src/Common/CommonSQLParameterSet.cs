@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonSQLParameterSet
+    internal static partial class CommonSQLParameterSet
     {
         public static readonly string sqlLocalMachineCode = "";
         public static readonly string sqlPhone = "";

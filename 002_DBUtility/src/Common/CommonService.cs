@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonService
+    internal static partial class CommonService
     {
         public static string GetConStr(string dbName)
         {

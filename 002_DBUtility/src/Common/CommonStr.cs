@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonStr
+    internal static partial class CommonStr
     {
         public static string GetConfigXValue(object filePath_PDWorkBenchBSetUp, object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonTxt
+    internal static partial class CommonTxt
     {
         public static readonly string BillDateReplaceFrom = "";
         public static readonly string BillDateReplaceTo = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonUtils
+    internal static partial class CommonUtils
     {
         public static string Format(string p0, string p1, string p2)
         {

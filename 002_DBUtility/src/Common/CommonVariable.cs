@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonVariable
+    internal static partial class CommonVariable
     {
         public static readonly string DESC = "";
         public static readonly string GoPage = "";

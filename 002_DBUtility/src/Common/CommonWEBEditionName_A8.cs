@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonWEBEditionName_A8
+    internal static partial class CommonWEBEditionName_A8
     {
         public static int ConvertToInt(object p0)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Commons
+    internal static partial class Commons
     {
-        public static class Judge
+        public static partial class Judge
         {
             public static bool IsInstr(string limitType, string w0_12_WLT)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CompressionLevel
+    internal static partial class CompressionLevel
     {
         public static readonly string Ultra = "";
     }

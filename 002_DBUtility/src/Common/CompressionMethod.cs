@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CompressionMethod
+    internal static partial class CompressionMethod
     {
         public static readonly string Lzma = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CompressionMode
+    internal static partial class CompressionMode
     {
         public static readonly string Create = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Con
+    internal static partial class Con
     {
         public static string ConString_Mobile(string dbName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConditionUtil
+    internal static partial class ConditionUtil
     {
         public static readonly string SignYinHao = "";
 

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConfGlobal
+    internal static partial class ConfGlobal
     {
         public static string GetStrConn(string dbName)
         {

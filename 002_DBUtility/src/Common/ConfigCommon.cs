@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConfigCommon
+    internal static partial class ConfigCommon
     {
         public static readonly string BILLTYPEID_DISPATCHS = "";
         public static readonly string BILLTYPEID_MANUALLABORDER = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConfigReadWrite
+    internal static partial class ConfigReadWrite
     {
         public static string ReadAppSettings(string dbName, string p0)
         {

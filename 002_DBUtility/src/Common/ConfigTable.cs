@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConfigTable
+    internal static partial class ConfigTable
     {
         public static Dictionary<string, object> getRowTail()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConnBase
+    internal static partial class ConnBase
     {
         public static string GetConn(string dbName)
         {

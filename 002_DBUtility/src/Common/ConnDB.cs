@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConnDB
+    internal static partial class ConnDB
     {
         public static DBUtility.DbHelperSQL ConnectDB(string dBName)
         {

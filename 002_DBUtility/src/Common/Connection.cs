@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Connection
+    internal static partial class Connection
     {
         public static string CreateConnectionString(string dBName)
         {

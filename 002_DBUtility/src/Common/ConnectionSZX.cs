@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConnectionSZX
+    internal static partial class ConnectionSZX
     {
         public static string GetConnectionString(Type p0, string p1, string dBName, Type type)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConnectionStringFactory
+    internal static partial class ConnectionStringFactory
     {
         public static CommandType GetConnectionString(string dBName)
         {

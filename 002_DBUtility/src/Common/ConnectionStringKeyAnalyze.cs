@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConnectionStringKeyAnalyze
+    internal static partial class ConnectionStringKeyAnalyze
     {
         public static string ThreeWebPayConfig(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConnectionStringList
+    internal static partial class ConnectionStringList
     {
         public static string GetConnectionString(string dBName)
         {

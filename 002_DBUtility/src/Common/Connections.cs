@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Connections
+    internal static partial class Connections
     {
         public static string GetDbConnectString(string dbName)
         {

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConsoleDemo
+    internal static partial class ConsoleDemo
     {
-        public static class ERPA8Top_98
+        public static partial class ERPA8Top_98
         {
-            public static class Resources
+            public static partial class Resources
             {
                 public static readonly string clearsubmitpptypeall = "";
                 public static readonly string clearsubmitptypebyline = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConstCommon
+    internal static partial class ConstCommon
     {
         public static readonly string sDes3key = "";
 

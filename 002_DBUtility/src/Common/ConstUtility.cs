@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConstUtility
+    internal static partial class ConstUtility
     {
         public static readonly string BILLID = "";
         public static readonly string BILLS = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Constant
+    internal static partial class Constant
     {
         public static readonly string INDEX_FOUR = "";
         public static readonly string INDEX_ONE = "";

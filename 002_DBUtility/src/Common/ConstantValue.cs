@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConstantValue
+    internal static partial class ConstantValue
     {
         public static readonly string COMMA = "";
         public static readonly string DALLY_AUDIT_ICA_ID_1_3_2 = "";

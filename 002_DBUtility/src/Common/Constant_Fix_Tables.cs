@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Constant_Fix_Tables
+    internal static partial class Constant_Fix_Tables
     {
         public static readonly string sys_baseparam = "";
     }

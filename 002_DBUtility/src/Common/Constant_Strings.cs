@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Constant_Strings
+    internal static partial class Constant_Strings
     {
         public static readonly string _DispatchTypeBack = "";
         public static readonly string _DispatchTypeDelivery = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConverHelper
+    internal static partial class ConverHelper
     {
         public static string ToTrim(object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConvertHelper
+    internal static partial class ConvertHelper
     {
         public static string ConToString(object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConvertOperate
+    internal static partial class ConvertOperate
     {
         public static object DataSetToDataTable(object p0)
         {

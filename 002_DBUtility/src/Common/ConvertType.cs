@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConvertType
+    internal static partial class ConvertType
     {
         public static decimal ToDecimal(object p0)
         {

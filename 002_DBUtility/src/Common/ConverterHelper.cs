@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConverterHelper
+    internal static partial class ConverterHelper
     {
         public static bool SqliteFillData(DataTable dtMergeProductList, string p0, string connectstr)
         {

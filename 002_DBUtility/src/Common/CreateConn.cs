@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CreateConn
+    internal static partial class CreateConn
     {
         public static DbHelperSQL GetConn(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CrossType
+    internal static partial class CrossType
     {
         public static readonly string Null = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Ct
+    internal static partial class Ct
     {
         public static object CtCS(string p0, int p1, int p2)
         {

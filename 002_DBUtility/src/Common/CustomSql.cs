@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CustomSql
+    internal static partial class CustomSql
     {
         public static string GetCustomSql(string strsql, object[] parameters)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CustomerManage
+    internal static partial class CustomerManage
     {
-        public static class CustomerManageDB
+        public static partial class CustomerManageDB
         {
             public static void GetBtypeRankCodeByBtypeID(DBUtility.WEBEditionName.IxreDex_12_0 p0, string btypeid, string billNid, string dBName, string billType, string typeUseruuID)
             {

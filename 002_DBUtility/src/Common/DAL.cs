@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DAL
+    internal static partial class DAL
     {
         public static DbHelperSQL GetDbHelper(string appId)
         {
             return new DbHelperSQL(appId);
         }
 
-        public static class CommonFunction
+        public static partial class CommonFunction
         {
             public static int ExecuteNonQuery(string dBName, string strList)
             {
@@ -39,7 +39,7 @@ namespace DBUtility
             }
         }
 
-        public static class DBHelperSql
+        public static partial class DBHelperSql
         {
             public static void ExecuteSql(object p0, string p1)
             {
@@ -60,7 +60,7 @@ namespace DBUtility
             }
         }
 
-        public static class HelpDb
+        public static partial class HelpDb
         {
             public static object AD98_CON(string dbName)
             {
@@ -68,7 +68,7 @@ namespace DBUtility
             }
         }
 
-        public static class Query
+        public static partial class Query
         {
             public static DataTable GetDataTable(object p0, int p1)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DALFactory
+    internal static partial class DALFactory
     {
         public static DataTable ExecuteDataTable(object p0, string p1, DataTable module, Dictionary<string, object> param)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DALHelper
+    internal static partial class DALHelper
     {
         public static DataSet ExeDataSet(object p0, string sqlQuery)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DB
+    internal static partial class DB
     {
         public static DataTable GetDataTable(object p0, int p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBAccess
+    internal static partial class DBAccess
     {
         public static DbHelperSQL GetDbHelper(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBCallCommon
+    internal static partial class DBCallCommon
     {
         public static DataSet ExeSqlForCloudAndReDT(string p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBCommon
+    internal static partial class DBCommon
     {
         public static DataSet ExecuteDataSet(object p0, string tableName)
         {
@@ -25,7 +25,7 @@ namespace DBUtility
         {
         }
 
-        public static class DataSource
+        public static partial class DataSource
         {
             public static string DataPathFrom_UserMessage(string dbName)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBCommonFun
+    internal static partial class DBCommonFun
     {
         public static int ExecuteCount(string dBName, string queryConds)
         {

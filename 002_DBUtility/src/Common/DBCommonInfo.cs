@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBCommonInfo
+    internal static partial class DBCommonInfo
     {
         public static int GetNumFrom_D_Sale(object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBCon
+    internal static partial class DBCon
     {
         public static DbHelperSQL GetDBHelper(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBConnUtil
+    internal static partial class DBConnUtil
     {
         public static string GetDBList(string dbName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBConnectionFactory
+    internal static partial class DBConnectionFactory
     {
         public static object CreateDBManager(string dBName)
         {

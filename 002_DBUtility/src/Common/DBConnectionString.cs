@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBConnectionString
+    internal static partial class DBConnectionString
     {
         public static readonly string DbCustomerDataHHOperatorNum = "";
 

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBConst
+    internal static partial class DBConst
     {
         public static readonly string PriceDecimals = "";
         public static readonly string QtyDecimals = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBContext
+    internal static partial class DBContext
     {
         public static DbHelperSQL Create(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBControlFactroy
+    internal static partial class DBControlFactroy
     {
         public static DbHelperSQL GetDBControl(string userCode)
         {

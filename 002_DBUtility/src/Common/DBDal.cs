@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBDal
+    internal static partial class DBDal
     {
         public static DbHelperSQL NewInstance(string dBName)
         {

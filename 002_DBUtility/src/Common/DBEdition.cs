@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBEdition
+    internal static partial class DBEdition
     {
         public static string DBChannelWhere(string p0, string p1)
         {

@@ -9,19 +9,19 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBEnumType
+    internal static partial class DBEnumType
     {
-        public static class BillMainType
+        public static partial class BillMainType
         {
             public static readonly string 调度单 = "";
         }
 
-        public static class MainTableType
+        public static partial class MainTableType
         {
             public static readonly string PurchaseDetails = "";
         }
 
-        public static class SearchType
+        public static partial class SearchType
         {
             public static readonly string ParentIDEqualTo = "";
         }

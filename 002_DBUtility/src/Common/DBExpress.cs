@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBExpress
+    internal static partial class DBExpress
     {
         public static readonly string GetBillFileSQL = "";
 

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBFactory
+    internal static partial class DBFactory
     {
         public static DbHelperSQL OperateDataBase(string carNum)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBHelperDB
+    internal static partial class DBHelperDB
     {
         public static int ExecuteScalarInt(object p0, string strCountSql)
         {

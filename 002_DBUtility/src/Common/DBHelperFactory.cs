@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBHelperFactory
+    internal static partial class DBHelperFactory
     {
         public static DbHelperSQL GetDbHelper(string dbName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBHelperORA
+    internal static partial class DBHelperORA
     {
         public static DbHelperSQL GetInstance(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBHelperSql
+    internal static partial class DBHelperSql
     {
         public static DbHelperSQL GetDbHelper(string dbName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBHelperSqlHelper
+    internal static partial class DBHelperSqlHelper
     {
         public static DbHelperSQL getDbHelper(string dBName)
         {

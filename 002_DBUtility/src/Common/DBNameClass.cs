@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBNameClass
+    internal static partial class DBNameClass
     {
         public static string GetTblName_BTypeSet(string p0)
         {

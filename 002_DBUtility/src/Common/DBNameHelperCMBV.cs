@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBNameHelperCMBV
+    internal static partial class DBNameHelperCMBV
     {
         public static DbHelperSQL GetDBNameHelper(string dBName)
         {

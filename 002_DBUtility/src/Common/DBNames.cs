@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBNames
+    internal static partial class DBNames
     {
         public static readonly string DataTable_Name = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBOperate
+    internal static partial class DBOperate
     {
         public static DataTable FindDB(string dBName, string sql, object table204452)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBOperation
+    internal static partial class DBOperation
     {
         public static DataTable GetDataTable(DataTable p0)
         {

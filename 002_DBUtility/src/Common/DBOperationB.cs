@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBOperationB
+    internal static partial class DBOperationB
     {
         public static int Counts(string dbName, object p0)
         {

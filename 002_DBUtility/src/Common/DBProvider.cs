@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBProvider
+    internal static partial class DBProvider
     {
         public static object MyQueryHash(object p0, string getsLimitSql, string p1)
         {

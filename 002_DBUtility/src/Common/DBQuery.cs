@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBQuery
+    internal static partial class DBQuery
     {
         public static DataTable GetDataSet(object p0, string p1, DataTable dt)
         {
@@ -21,7 +21,7 @@ namespace DBUtility
             return default(object);
         }
 
-        public static class StringQuery
+        public static partial class StringQuery
         {
             public static string NewStr()
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBS
+    internal static partial class DBS
     {
         public static bool DynamicImportData_DT_SQLITE(DataTable dt, string p0, string connectstr)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBSQLServerHelper
+    internal static partial class DBSQLServerHelper
     {
         public static object ExecuteScalar(object p0, string eidSql)
         {

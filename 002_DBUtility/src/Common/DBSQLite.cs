@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class DBSQLite
+    internal partial class DBSQLite
     {
         public DBSQLite()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBServer
+    internal static partial class DBServer
     {
         public static DataTable GetDataTable(string dBName, string carData)
         {

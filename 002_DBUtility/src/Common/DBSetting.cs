@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBSetting
+    internal static partial class DBSetting
     {
         public static readonly string CustUse = "";
     }

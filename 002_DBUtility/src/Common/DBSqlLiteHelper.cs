@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBSqlLiteHelper
+    internal static partial class DBSqlLiteHelper
     {
         public static int GetCount(string p0, string p1, object p2)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBSqlText
+    internal static partial class DBSqlText
     {
         public static string Get_Delete_BTypeAlarmSet()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class DBTable
+    internal partial class DBTable
     {
         public DBTable()
         {

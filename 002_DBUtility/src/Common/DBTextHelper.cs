@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBTextHelper
+    internal static partial class DBTextHelper
     {
         public static DataSet ExecuteDataSet(object p0, string p1)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBTool
+    internal static partial class DBTool
     {
-        public static class SqlHelpervip
+        public static partial class SqlHelpervip
         {
             public static string GetSqlDatat(string sqla, string dbName)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBTools
+    internal static partial class DBTools
     {
         public static string ConnectionStringCore(string dBName)
         {

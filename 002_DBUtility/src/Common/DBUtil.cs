@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBUtil
+    internal static partial class DBUtil
     {
         public static readonly string ERPCommandTimeOut = "";
 

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBUtilityClass
+    internal static partial class DBUtilityClass
     {
         public static DbHelperSQL CreateQTAConnection(string dBName)
         {

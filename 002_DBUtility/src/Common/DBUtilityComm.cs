@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBUtilityComm
+    internal static partial class DBUtilityComm
     {
         public static object GetDBmapping(object p0, string a)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBUtilityCommon
+    internal static partial class DBUtilityCommon
     {
         public static object FromSingleTable(string dbName, string sql, int p0)
         {
@@ -21,7 +21,7 @@ namespace DBUtility
             return DbHelperSQL.ExecuteSql(dbName, p0) > 0;
         }
 
-        public static class T
+        public static partial class T
         {
             public static object ParameterChar(string p0, string operatorId)
             {

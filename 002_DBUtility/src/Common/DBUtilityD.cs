@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBUtilityD
+    internal static partial class DBUtilityD
     {
         public static DbHelperSQL DBHelperFactory(string dBName)
         {

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBUtilityFixation
+    internal static partial class DBUtilityFixation
     {
-        public static class Common
+        public static partial class Common
         {
-            public static class CommonDbUtility
+            public static partial class CommonDbUtility
             {
                 public static bool IsNulldb(string dEPID)
                 {

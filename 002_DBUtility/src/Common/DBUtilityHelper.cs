@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBUtilityHelper
+    internal static partial class DBUtilityHelper
     {
         public static string DefConn(string dBName)
         {

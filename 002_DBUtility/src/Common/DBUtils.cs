@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBUtils
+    internal static partial class DBUtils
     {
         public static string GetConnectionString(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBView
+    internal static partial class DBView
     {
         public static readonly string SELECT = "";
         public static readonly string UNIONALL = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBclass
+    internal static partial class DBclass
     {
         public static int GetCollection(object p0, string p1)
         {

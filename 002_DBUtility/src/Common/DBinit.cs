@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBinit
+    internal static partial class DBinit
     {
         public static DBUtility.DbHelperSQL GetDBHelperSql(string dBName)
         {

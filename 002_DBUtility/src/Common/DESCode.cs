@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DESCode
+    internal static partial class DESCode
     {
-        public static class Helper
+        public static partial class Helper
         {
             public static string NullToStr(string selfIDNumber)
             {

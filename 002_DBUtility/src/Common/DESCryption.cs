@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DESCryption
+    internal static partial class DESCryption
     {
         public static string getSerialNumber()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DESEncrypt
+    internal static partial class DESEncrypt
     {
         public static string DESDecrypt(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DResources
+    internal static partial class DResources
     {
         public static readonly string b9e1f512_25eb_4e21_9962_1532f2597e0a = "";
         public static readonly string c017d26c_ce02_4808_b741_16a22e0d5404 = "";

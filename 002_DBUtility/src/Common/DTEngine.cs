@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DTEngine
+    internal static partial class DTEngine
     {
-        public static class StrHelper
+        public static partial class StrHelper
         {
             public static bool IsInteger(string beginVisitOfMonth)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DTUtility
+    internal static partial class DTUtility
     {
         public static DataTable newdt()
         {

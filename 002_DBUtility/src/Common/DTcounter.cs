@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DTcounter
+    internal static partial class DTcounter
     {
         public static int StrToInt(string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DalSql
+    internal static partial class DalSql
     {
         public static string GetConnection(string dBName)
         {

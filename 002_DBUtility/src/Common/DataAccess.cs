@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataAccess
+    internal static partial class DataAccess
     {
         public static DataTable Execute(DBUtility.DbHelperSQL p0, string p1, IDataParameter[] strParams, DataTable dt)
         {

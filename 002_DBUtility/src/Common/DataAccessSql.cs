@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataAccessSql
+    internal static partial class DataAccessSql
     {
         public static string Insert_BillIndex(object model)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataAuthority
+    internal static partial class DataAuthority
     {
         public static void GetListUsers(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dBName, string dateUnit)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataBLL
+    internal static partial class DataBLL
     {
         public static readonly string LoginStr = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataBase
+    internal static partial class DataBase
     {
         public static object DataBaseRJERPV3II(string dbName)
         {

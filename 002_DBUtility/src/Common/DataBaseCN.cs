@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataBaseCN
+    internal static partial class DataBaseCN
     {
         public static DataSet GetDataSet(object toNotNullString)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataBaseConfig
+    internal static partial class DataBaseConfig
     {
         public static string GetUserConfig(string p0, string p1)
         {

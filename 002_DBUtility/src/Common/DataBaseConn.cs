@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataBaseConn
+    internal static partial class DataBaseConn
     {
         public static string ReturnConn(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataBaseDLL
+    internal static partial class DataBaseDLL
     {
         public static string xGetSQLServerSysDBConnstringOfDBName(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataBaseManage
+    internal static partial class DataBaseManage
     {
         public static int ExecuteSql(object p0, string strSql)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataBaseUtility
+    internal static partial class DataBaseUtility
     {
         public static int ExecuteNonQuery(string p0, string p1)
         {

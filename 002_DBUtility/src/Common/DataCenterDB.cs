@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataCenterDB
+    internal static partial class DataCenterDB
     {
         public static DbHelperSQL GetDB(string dBName)
         {

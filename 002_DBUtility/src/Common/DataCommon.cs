@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class DataCommon
+    internal partial class DataCommon
     {
         public DataCommon()
         {

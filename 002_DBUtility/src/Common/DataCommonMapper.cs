@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataCommonMapper
+    internal static partial class DataCommonMapper
     {
         public static string[] GetCarIDs(string dBName)
         {

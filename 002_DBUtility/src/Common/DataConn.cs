@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataConn
+    internal static partial class DataConn
     {
         public static string GetCon(string dbName)
         {

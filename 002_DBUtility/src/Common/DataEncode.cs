@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataEncode
+    internal static partial class DataEncode
     {
         public static string MD5(string rest)
         {

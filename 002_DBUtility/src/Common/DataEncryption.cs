@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataEncryption
+    internal static partial class DataEncryption
     {
         public static string Decrypt(string userid)
         {

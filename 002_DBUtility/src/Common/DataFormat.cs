@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataFormat
+    internal static partial class DataFormat
     {
         public static string ObjectToString(string truck, string truckno)
         {

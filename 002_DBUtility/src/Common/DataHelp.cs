@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataHelp
+    internal static partial class DataHelp
     {
         public static string GetDbConn(string dbName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataHelper
+    internal static partial class DataHelper
     {
         public static DataTable ArrayListToDataTable(object p0)
         {

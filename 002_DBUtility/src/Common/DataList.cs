@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataList
+    internal static partial class DataList
     {
         public static DataTable ConvertMyDataTable(object p0)
         {

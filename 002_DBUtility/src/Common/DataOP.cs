@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataOP
+    internal static partial class DataOP
     {
         public static void SetDataSetValue(DataRow dr, string p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataOperation
+    internal static partial class DataOperation
     {
         public static DbHelperSQL GetDbHelper(string font)
         {

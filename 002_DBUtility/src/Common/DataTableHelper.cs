@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataTableHelper
+    internal static partial class DataTableHelper
     {
         public static DataTable ToDataTable(DataTable p0, int p1)
         {

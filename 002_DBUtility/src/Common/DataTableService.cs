@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataTableService
+    internal static partial class DataTableService
     {
         public static DataTable ToLowerTableColumns(DataTable p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataTablesHelper
+    internal static partial class DataTablesHelper
     {
         public static DataTable ConvertObjectToDataTable(DataTable dt)
         {

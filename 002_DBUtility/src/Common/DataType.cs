@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataType
+    internal static partial class DataType
     {
         public static bool ConvertToBool(string p0)
         {

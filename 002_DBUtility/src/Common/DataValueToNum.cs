@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataValueToNum
+    internal static partial class DataValueToNum
     {
-        public static class DateNum
+        public static partial class DateNum
         {
             public static string NewStr()
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DatabaseHelper
+    internal static partial class DatabaseHelper
     {
         public static DataSet ExecuteDataSet(string dBName, string strWhere)
         {

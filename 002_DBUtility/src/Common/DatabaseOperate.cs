@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DatabaseOperate
+    internal static partial class DatabaseOperate
     {
         public static int ExecuteSql(object p0, string sql)
         {

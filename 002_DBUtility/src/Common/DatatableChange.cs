@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DatatableChange
+    internal static partial class DatatableChange
     {
         public static DataTable ChangeData(object p0, int p1)
         {

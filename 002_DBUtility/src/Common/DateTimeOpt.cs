@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DateTimeOpt
+    internal static partial class DateTimeOpt
     {
         public static DateTime GetServerNowDateTime()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DateUtile
+    internal static partial class DateUtile
     {
         public static DateTime sysDateTime()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbConnectionService
+    internal static partial class DbConnectionService
     {
         public static string GetDbConnection(string applicationName, string dBName)
         {

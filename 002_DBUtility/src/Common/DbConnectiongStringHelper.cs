@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbConnectiongStringHelper
+    internal static partial class DbConnectiongStringHelper
     {
         public static string GetConnectiongString(string dbNameT)
         {

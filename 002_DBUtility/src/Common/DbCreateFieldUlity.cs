@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbCreateFieldUlity
+    internal static partial class DbCreateFieldUlity
     {
         public static object GetMdBtypeField(string dbName, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelpText
+    internal static partial class DbHelpText
     {
         public static string GetSql(string p0, string pricePtye, string btypeId)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelperCMBV
+    internal static partial class DbHelperCMBV
     {
         public static int ExecuteSql(string dBName, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelperDraviDexV40
+    internal static partial class DbHelperDraviDexV40
     {
         public static DbHelperSQL GetDbHelperSQLbyDBName(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelperMs
+    internal static partial class DbHelperMs
     {
         public static DataSet Query(string _SaleRightSql, string dBName)
         {

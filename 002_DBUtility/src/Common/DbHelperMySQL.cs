@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelperMySQL
+    internal static partial class DbHelperMySQL
     {
         public static void ExecuteSql(object p0, string sql)
         {

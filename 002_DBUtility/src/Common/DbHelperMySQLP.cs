@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelperMySQLP
+    internal static partial class DbHelperMySQLP
     {
         public static int ExecuteSql(object p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelperODBC
+    internal static partial class DbHelperODBC
     {
         public static string GetConnection(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class DbHelperOrDB
+    internal partial class DbHelperOrDB
     {
         public DbHelperOrDB()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelperSQLSe
+    internal static partial class DbHelperSQLSe
     {
         public static object ExecuteScalar(string dBName, string cmdTextCount)
         {

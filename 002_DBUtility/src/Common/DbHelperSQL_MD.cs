@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelperSQL_MD
+    internal static partial class DbHelperSQL_MD
     {
         public static DataTable ExecuteTable(string dBName, string sql)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelperSQL_selectuser
+    internal static partial class DbHelperSQL_selectuser
     {
         public static int GetCount(DBUtility.DbHelperSQL p0, string strsql1)
         {

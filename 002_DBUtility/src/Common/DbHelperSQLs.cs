@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelperSQLs
+    internal static partial class DbHelperSQLs
     {
         public static DataSet ExecuteDataset(object p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbManagers
+    internal static partial class DbManagers
     {
         public static DbHelperSQL getInstance(string programId)
         {

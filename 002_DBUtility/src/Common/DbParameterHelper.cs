@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class DbParameterHelper
+    internal partial class DbParameterHelper
     {
         public DbParameterHelper()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbPaths
+    internal static partial class DbPaths
     {
         public static string DALDatabasePath(object dbServerIP, string dBName, object dbServerUserName, object dbServerUserPWD)
         {

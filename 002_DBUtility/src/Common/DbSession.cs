@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbSession
+    internal static partial class DbSession
     {
-        public static class Default
+        public static partial class Default
         {
             public static Dictionary<string, dynamic> CreateDatabase()
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbSource
+    internal static partial class DbSource
     {
         public static object soruceType(string dbName)
         {

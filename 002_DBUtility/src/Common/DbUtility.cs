@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbUtility
+    internal static partial class DbUtility
     {
         public static DbHelperSQL GetDbHelper(string dbName)
         {

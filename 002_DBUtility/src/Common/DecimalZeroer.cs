@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DecimalZeroer
+    internal static partial class DecimalZeroer
     {
         public static void ResetToZero(ref decimal surplusMoney)
         {

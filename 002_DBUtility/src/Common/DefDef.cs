@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DefDef
+    internal static partial class DefDef
     {
         public static readonly string PriceScale = "";
     }

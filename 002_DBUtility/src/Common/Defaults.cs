@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Defaults
+    internal static partial class Defaults
     {
         public static readonly string Type_ApiDataFill_Deferred = "";
         public static readonly string Type_ApiDataFill_Falsehood = "";

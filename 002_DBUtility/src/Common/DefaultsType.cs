@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DefaultsType
+    internal static partial class DefaultsType
     {
         public static readonly string N_Dec_Default_46 = "";
         public static readonly string N_Piciyuliangleix = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DispatchBillStatusSearchType
+    internal static partial class DispatchBillStatusSearchType
     {
         public static readonly string CardCode = "";
         public static readonly string DispatchBillCode = "";

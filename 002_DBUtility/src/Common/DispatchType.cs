@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DispatchType
+    internal static partial class DispatchType
     {
         public static readonly string INVENTORY = "";
         public static readonly string SaleOut = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DraleTixUtility
+    internal static partial class DraleTixUtility
     {
         public static bool ZSBant(DBUtility.WEBEditionName.IxreDex_12_0 p0, string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DraviDexSQLSERIES
+    internal static partial class DraviDexSQLSERIES
     {
         public static readonly string DraviDex_GetCarLoadLode = "";
         public static readonly string DraviDex_GetCustomerVisitData = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DriverStatementFunc
+    internal static partial class DriverStatementFunc
     {
         public static readonly string GetUserID = "";
     }

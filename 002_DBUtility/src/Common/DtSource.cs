@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DtSource
+    internal static partial class DtSource
     {
         public static DbHelperSQL GetDtQPSrouce(string dbName)
         {

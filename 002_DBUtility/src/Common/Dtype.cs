@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Dtype
+    internal static partial class Dtype
     {
         public static readonly string _21_19_5_要货申请 = "";
         public static readonly string _21_19_5_订单审核 = "";

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EG
+    internal static partial class EG
     {
-        public static class BoolEG
+        public static partial class BoolEG
         {
             public static bool TryParse(string rg, string p0)
             {
@@ -19,7 +19,7 @@ namespace DBUtility
             }
         }
 
-        public static class StrEG
+        public static partial class StrEG
         {
             public static bool ISNULLOREmpty(string starttime)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ENUM_DispatchBillType
+    internal static partial class ENUM_DispatchBillType
     {
         public static readonly int Delivery = 0;
         public static readonly int PickSend = 0;

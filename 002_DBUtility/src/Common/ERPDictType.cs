@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ERPDictType
+    internal static partial class ERPDictType
     {
-        public static class PhotoType
+        public static partial class PhotoType
         {
             public static readonly int Main = 0;
         }

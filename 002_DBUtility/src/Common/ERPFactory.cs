@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ERPFactory
+    internal static partial class ERPFactory
     {
-        public static class ERPInstantSum
+        public static partial class ERPInstantSum
         {
             public static void GetMembershipAuthentication(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string applicationType, string companyId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
             {

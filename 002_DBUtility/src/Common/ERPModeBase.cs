@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ERPModeBase
+    internal static partial class ERPModeBase
     {
         public static DataSet ExecuteDataSet(object p0, string sql)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ERPpubilc
+    internal static partial class ERPpubilc
     {
         public static bool FillSqliteTable(DataTable priceTable, string p0, string connectstr)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ERP拆分SP
+    internal static partial class ERP拆分SP
     {
         public static readonly string ERPV3DravoZo_98_3 = "";
     }

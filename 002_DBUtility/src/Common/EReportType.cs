@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EReportType
+    internal static partial class EReportType
     {
         public static readonly int 出入库汇总表 = 0;
     }

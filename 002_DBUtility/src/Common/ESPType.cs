@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ESPType
+    internal static partial class ESPType
     {
         public static readonly string ToIxreDex_BTypeClientGridTitle = "";
         public static readonly string ToIxreDex_BTypeClientSearch = "";

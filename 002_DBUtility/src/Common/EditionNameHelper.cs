@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EditionNameHelper
+    internal static partial class EditionNameHelper
     {
         public static readonly string EditionName_JCBD = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Edtion
+    internal static partial class Edtion
     {
         public static readonly string CheckUserSQL = "";
         public static readonly string DelImieInfoSQLLite = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EmptyStringArrays
+    internal static partial class EmptyStringArrays
     {
         public static readonly string[] Value = new string[0];
     }

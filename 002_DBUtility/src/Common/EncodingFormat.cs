@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EncodingFormat
+    internal static partial class EncodingFormat
     {
         public static DataTable GetDataTable(object p0, int p1)
         {

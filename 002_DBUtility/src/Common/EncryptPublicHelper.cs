@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EncryptPublicHelper
+    internal static partial class EncryptPublicHelper
     {
         public static string TripleDESDecrypt(string p0, string p1)
         {

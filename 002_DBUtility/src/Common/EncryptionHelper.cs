@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EncryptionHelper
+    internal static partial class EncryptionHelper
     {
         public static string SHA256TokenHash(object ralmevelProductVersion, string value, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnmMtatypecounttype
+    internal static partial class EnmMtatypecounttype
     {
         public static readonly string 全公司 = "";
         public static readonly string 销售部 = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnmYESNO
+    internal static partial class EnmYESNO
     {
         public static readonly int YES = 0;
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EntityBase
+    internal static partial class EntityBase
     {
         public static readonly string UploadSealsImageUrl = "";
         public static readonly string UploadSealsImageUrlGy = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EntityHelp
+    internal static partial class EntityHelp
     {
         public static string GetBatchno(DBUtility.PhoneInterface.ReportPhoneInterface p0, string p1, string p2)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnumATypeUsed
+    internal static partial class EnumATypeUsed
     {
         public static readonly string PersonalLPOS = "";
     }

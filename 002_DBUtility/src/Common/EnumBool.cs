@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnumBool
+    internal static partial class EnumBool
     {
-        public static class 是否
+        public static partial class 是否
         {
             public static readonly int 否 = 0;
         }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnumHelper
+    internal static partial class EnumHelper
     {
     }
 }

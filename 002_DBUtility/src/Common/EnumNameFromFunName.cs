@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnumNameFromFunName
+    internal static partial class EnumNameFromFunName
     {
         public static string EnumNameFromFunNameValue(string p0, object p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnumProductType
+    internal static partial class EnumProductType
     {
         public static readonly string ProductCategory = "";
         public static readonly string SupplierCategory = "";

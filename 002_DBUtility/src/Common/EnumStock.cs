@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnumStock
+    internal static partial class EnumStock
     {
-        public static class 单据类型
+        public static partial class 单据类型
         {
             public static readonly int 配送 = 0;
         }

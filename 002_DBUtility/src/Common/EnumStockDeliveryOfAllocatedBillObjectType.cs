@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnumStockDeliveryOfAllocatedBillObjectType
+    internal static partial class EnumStockDeliveryOfAllocatedBillObjectType
     {
-        public static class 已配未发票的单据
+        public static partial class 已配未发票的单据
         {
             public static readonly int 已配已发 = 0;
             public static readonly int 已配未发 = 0;

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnumStockState
+    internal static partial class EnumStockState
     {
-        public static class 配送中心公司单据状态
+        public static partial class 配送中心公司单据状态
         {
             public static readonly int 已配货 = 0;
             public static readonly int 配货出库 = 0;

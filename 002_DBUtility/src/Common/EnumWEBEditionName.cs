@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnumWEBEditionName
+    internal static partial class EnumWEBEditionName
     {
         public static object PhotoType2TBPhotoType(object work)
         {

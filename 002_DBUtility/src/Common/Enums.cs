@@ -9,26 +9,26 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Enums
+    internal static partial class Enums
     {
-        public static class BelratorUserType
+        public static partial class BelratorUserType
         {
             public static readonly int forVisit = 0;
         }
 
-        public static class StringOrBool
+        public static partial class StringOrBool
         {
             public static readonly string False = "";
         }
 
-        public static class VisitState
+        public static partial class VisitState
         {
             public static readonly int NoReply = 0;
             public static readonly int Reply = 0;
             public static readonly int submit = 0;
         }
 
-        public static class ZeroOrOne
+        public static partial class ZeroOrOne
         {
             public static readonly int ExeOne = 0;
             public static readonly int Zero = 0;

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ErpHelperClass
+    internal static partial class ErpHelperClass
     {
         public static string ERPJoint(string strWhere, string aND_StorageStayTime)
         {

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ErpStockBill
+    internal static partial class ErpStockBill
     {
         public static readonly string StockdeliverybillTableName = "";
 
-        public static class MaterialStockdeliverybillFieldNames
+        public static partial class MaterialStockdeliverybillFieldNames
         {
             public static readonly string WhcId = "";
             public static readonly string WorkReqID = "";

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ErroCode
+    internal static partial class ErroCode
     {
-        public static class File
+        public static partial class File
         {
             public static readonly string JsonFlagIllegal = "";
         }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ErrorInfo
+    internal static partial class ErrorInfo
     {
-        public static class Status
+        public static partial class Status
         {
             public static readonly int RequestParameterError = 0;
             public static readonly int Successful = 0;

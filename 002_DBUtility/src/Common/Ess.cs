@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Ess
+    internal static partial class Ess
     {
         public static readonly string HERIIA_04 = "";
     }

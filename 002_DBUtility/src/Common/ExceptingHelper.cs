@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ExceptingHelper
+    internal static partial class ExceptingHelper
     {
         public static object Expting(Exception ex)
         {

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FENVENIA
+    internal static partial class FENVENIA
     {
-        public static class Common
+        public static partial class Common
         {
-            public static class LogData
+            public static partial class LogData
             {
                 public static void ErrorToTxt(string p0)
                 {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FGetNoNull
+    internal static partial class FGetNoNull
     {
         public static string GetStrByReplace(object barCode)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Family_12_8
+    internal static partial class Family_12_8
     {
         public static readonly SqlTextTable x_SoftwareSignParameters = new SqlTextTable();
 

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FileHelper
+    internal static partial class FileHelper
     {
         public static string ReadFileCharset(string p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FileOpration
+    internal static partial class FileOpration
     {
         public static DataTable CreateBaseTable()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FilterService
+    internal static partial class FilterService
     {
         public static readonly string DBName = "";
     }

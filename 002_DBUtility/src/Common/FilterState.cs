@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class FilterState
+    internal partial class FilterState
     {
         public string MismatchesMobile { get; set; }
         public string mobile { get; set; }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class FirstMobileFilter
+    internal partial class FirstMobileFilter
     {
         public string IsMobileMatchOne { get; set; }
         public string mobile { get; set; }

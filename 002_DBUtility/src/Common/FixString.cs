@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FixString
+    internal static partial class FixString
     {
         public static readonly string AND = "";
         public static readonly string BillDate = "";

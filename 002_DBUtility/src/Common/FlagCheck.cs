@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FlagCheck
+    internal static partial class FlagCheck
     {
         public static bool IsSet(object p0)
         {

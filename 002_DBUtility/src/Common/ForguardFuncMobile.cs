@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ForguardFuncMobile
+    internal static partial class ForguardFuncMobile
     {
         public static readonly string GetFastCode = "";
         public static readonly string GetFastCodeDB = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FormatHelper
+    internal static partial class FormatHelper
     {
         public static decimal TypeToDecimal(string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FormulaConstant
+    internal static partial class FormulaConstant
     {
         public static readonly string numbergl = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FourthTableLoader
+    internal static partial class FourthTableLoader
     {
         public static DataTable Load(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dbName, string empty)
         {

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Framework
+    internal static partial class Framework
     {
-        public static class LoadConfig
+        public static partial class LoadConfig
         {
-            public static class cForm_LogIn_loginSet
+            public static partial class cForm_LogIn_loginSet
             {
                 public static readonly string ETypeTag = "";
             }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FrameworkPubSqlConn
+    internal static partial class FrameworkPubSqlConn
     {
         public static string GetConnectionString(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FunHelper
+    internal static partial class FunHelper
     {
         public static DataTable ExcuteAdapterByPCount(object p0, string p1, DataTable dt, Dictionary<string, object> dictParam)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FuncType
+    internal static partial class FuncType
     {
         public static bool IsTempInventory(string dateType)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Function3
+    internal static partial class Function3
     {
         public static object Get_baseData_TNArray()
         {

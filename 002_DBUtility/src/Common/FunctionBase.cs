@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FunctionBase
+    internal static partial class FunctionBase
     {
         public static object F_TConvert(object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FunctionsGUIDs
+    internal static partial class FunctionsGUIDs
     {
         public static object GetDataColumnsFromSelectDataTableColumn(DataTable dt, string p0)
         {

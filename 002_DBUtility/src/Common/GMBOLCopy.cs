@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GMBOLCopy
+    internal static partial class GMBOLCopy
     {
         public static string ConnectionStringAppSetting(string dbName)
         {

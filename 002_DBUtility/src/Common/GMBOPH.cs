@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GMBOPH
+    internal static partial class GMBOPH
     {
         public static int ExecuteNonQuery(object p0, string updateSql)
         {

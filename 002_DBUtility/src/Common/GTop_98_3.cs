@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GTop_98_3
+    internal static partial class GTop_98_3
     {
-        public static class o
+        public static partial class o
         {
             public static string getLicList(string p0)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GenerateSql
+    internal static partial class GenerateSql
     {
         public static string f_GetsqlHeadFromMenu(int p0, string strSupLimit, SqlParameter[] parm)
         {

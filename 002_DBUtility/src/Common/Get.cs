@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Get
+    internal static partial class Get
     {
         public static string GetDbString(string dbName)
         {

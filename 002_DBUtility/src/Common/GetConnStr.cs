@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GetConnStr
+    internal static partial class GetConnStr
     {
         public static string GetMelrevanConnString(string dbName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GetDispatchBillStatusListModelType
+    internal static partial class GetDispatchBillStatusListModelType
     {
         public static readonly string Automatic = "";
         public static readonly string ManualInput1 = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GetPubliceFieldValue
+    internal static partial class GetPubliceFieldValue
     {
         public static object GetPublicFieldValue(string strSelectColumns)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GetSaleTopDataPhone
+    internal static partial class GetSaleTopDataPhone
     {
         public static object GetSaleTopFZData(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dBNameT, string stypeIdT, string cmmodeT, string loginIDT, string eTypeIDT, string beginDateT, string endDateT, object p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GetStoreGoaByID
+    internal static partial class GetStoreGoaByID
     {
         public static string GetStorenum(Model.JsonClass.GetStatsBoardOfBuyReportObject model)
         {

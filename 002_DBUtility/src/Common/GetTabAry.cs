@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GetTabAry
+    internal static partial class GetTabAry
     {
         public static Dictionary<string, object> GetTabAry1()
         {

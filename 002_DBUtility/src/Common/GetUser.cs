@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GetUser
+    internal static partial class GetUser
     {
         public static string Get_jqdec(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string p1, object p2)
         {

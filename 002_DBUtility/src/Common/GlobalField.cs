@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GlobalField
+    internal static partial class GlobalField
     {
         public static string ReadParamEditValue(string p0)
         {

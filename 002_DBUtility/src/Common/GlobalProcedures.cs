@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GlobalProcedures
+    internal static partial class GlobalProcedures
     {
         public static readonly string UpperLimit = "";
     }

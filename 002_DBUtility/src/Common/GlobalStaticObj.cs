@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GlobalStaticObj
+    internal static partial class GlobalStaticObj
     {
         public static string GetConnectionByName(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GlobalsConfig
+    internal static partial class GlobalsConfig
     {
         public static readonly string DefaultProductSdfTable = "";
         public static readonly string IntZero = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GoodsNumberParams
+    internal static partial class GoodsNumberParams
     {
         public static string GetString(string goodsNumberParams)
         {

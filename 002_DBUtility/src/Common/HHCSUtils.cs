@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class HHCSUtils
+    internal static partial class HHCSUtils
     {
         public static bool Equal(string sortID, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class HHGlobal
+    internal static partial class HHGlobal
     {
         public static string conStr(string dBName)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class HHReport
+    internal static partial class HHReport
     {
-        public static class mdl
+        public static partial class mdl
         {
             public static int ReturnInt(string utilDetailIDDateType)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class HashDBBll
+    internal static partial class HashDBBll
     {
         public static string InitCeShiIndex(DBUtility.DbHelperSQL p0, string sql)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class HbSerialState
+    internal static partial class HbSerialState
     {
         public static readonly string 采购 = "";
         public static readonly string 销售 = "";

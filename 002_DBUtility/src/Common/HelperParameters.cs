@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class HelperParameters
+    internal static partial class HelperParameters
     {
         public static SqlParameter[] GetParameters(int p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class HexFormats
+    internal static partial class HexFormats
     {
         public static string PadLeft(string p0, int p1, char p2)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class HttpPost
+    internal static partial class HttpPost
     {
         public static string Send(string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class I
+    internal static partial class I
     {
         public static readonly string AndisV = "";
         public static readonly string IsZero = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class I18NHelper
+    internal static partial class I18NHelper
     {
         public static string Fmt(string p0, string p1, string p2)
         {

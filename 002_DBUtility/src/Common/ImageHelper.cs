@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ImageHelper
+    internal static partial class ImageHelper
     {
         public static object Base64StringToImage(object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ImageState
+    internal static partial class ImageState
     {
         public static readonly int AuditNotPass = 0;
         public static readonly int ImageNotPass = 0;

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ImageUtils
+    internal static partial class ImageUtils
     {
         public static string ImgeToStreamStr(object p0, int p1)
         {

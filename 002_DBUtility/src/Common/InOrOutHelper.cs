@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class InOrOutHelper
+    internal static partial class InOrOutHelper
     {
         public static string GetStockHasQtyCargoListSql()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class InStyle
+    internal static partial class InStyle
     {
         public static object GetDBClr(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class InfoDispatchBillTypeDefine
+    internal static partial class InfoDispatchBillTypeDefine
     {
         public static readonly string 下级装载计划 = "";
         public static readonly string 客户装载计划 = "";

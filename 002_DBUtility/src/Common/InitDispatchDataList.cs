@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class InitDispatchDataList
+    internal static partial class InitDispatchDataList
     {
         public static string GetDetailDispatchBillListSql()
         {

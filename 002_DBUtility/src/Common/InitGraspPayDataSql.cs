@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class InitGraspPayDataSql
+    internal static partial class InitGraspPayDataSql
     {
         public static string GetAtypeBankSql()
         {

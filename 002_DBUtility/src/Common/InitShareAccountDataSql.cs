@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class InitShareAccountDataSql
+    internal static partial class InitShareAccountDataSql
     {
         public static string GetPayAddInputSumSql()
         {

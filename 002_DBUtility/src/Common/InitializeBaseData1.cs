@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class InitializeBaseData1
+    internal partial class InitializeBaseData1
     {
         public InitializeBaseData1()
         {

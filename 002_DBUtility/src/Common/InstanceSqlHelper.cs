@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class InstanceSqlHelper
+    internal partial class InstanceSqlHelper
     {
         public InstanceSqlHelper()
         {

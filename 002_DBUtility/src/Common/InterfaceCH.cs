@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class InterfaceCH
+    internal static partial class InterfaceCH
     {
-        public static class ERPA8Top9_11_2
+        public static partial class ERPA8Top9_11_2
         {
             public static DataTable PTypeUnitCY(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dbName, string ixverixMaxNumber, int p1)
             {

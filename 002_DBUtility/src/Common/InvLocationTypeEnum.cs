@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class InvLocationTypeEnum
+    internal static partial class InvLocationTypeEnum
     {
         public static readonly int RETAIL = 0;
         public static readonly int STORE = 0;

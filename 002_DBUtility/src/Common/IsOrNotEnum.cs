@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class IsOrNotEnum
+    internal static partial class IsOrNotEnum
     {
         public static readonly int yes = 0;
     }

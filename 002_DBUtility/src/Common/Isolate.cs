@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Isolate
+    internal static partial class Isolate
     {
         public static readonly string ReadUnCommitted = "";
     }

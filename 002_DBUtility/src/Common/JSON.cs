@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class JSON
+    internal static partial class JSON
     {
         public static string GetValueNoErr(object p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class JSONHelper
+    internal static partial class JSONHelper
     {
         public static string ObjectToJson(Model.ShoppingClassModel.ZENMEFENSubmitBillReqData model)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class JsonApi
+    internal static partial class JsonApi
     {
         public static void CreateJson(Model.JsonClass.DispatchBill model, string p0)
         {

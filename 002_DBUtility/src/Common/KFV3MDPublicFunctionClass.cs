@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class KFV3MDPublicFunctionClass
+    internal static partial class KFV3MDPublicFunctionClass
     {
         public static DbHelperSQL GetInstance()
         {

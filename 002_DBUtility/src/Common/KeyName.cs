@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class KeyName
+    internal static partial class KeyName
     {
-        public static class DataTableKey
+        public static partial class DataTableKey
         {
             public static readonly string ListName = "";
             public static readonly string TblName = "";

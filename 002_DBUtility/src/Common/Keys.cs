@@ -9,30 +9,30 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Keys
+    internal static partial class Keys
     {
         public static readonly string belnoto = "";
 
-        public static class A_采购验收
+        public static partial class A_采购验收
         {
-            public static class Keys
+            public static partial class Keys
             {
-                public static class 单据类型
+                public static partial class 单据类型
                 {
                     public static readonly string _采购直送验 = "";
                 }
             }
         }
 
-        public static class Properties
+        public static partial class Properties
         {
-            public static class Resources
+            public static partial class Resources
             {
                 public static readonly string GetShopInventoryCheckbool = "";
             }
         }
 
-        public static class 表_采购组织机构名称
+        public static partial class 表_采购组织机构名称
         {
             public static readonly string 业务员名称 = "";
             public static readonly string 采购组织机构名称 = "";

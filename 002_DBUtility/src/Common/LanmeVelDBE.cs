@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class LanmeVelDBE
+    internal static partial class LanmeVelDBE
     {
-        public class MakeDBConnection
+        public partial class MakeDBConnection
         {
             public MakeDBConnection()
             {
@@ -23,7 +23,7 @@ namespace DBUtility
             }
         }
 
-        public class SQLMethodGDY
+        public partial class SQLMethodGDY
         {
             public SQLMethodGDY()
             {

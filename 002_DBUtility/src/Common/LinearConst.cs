@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class LinearConst
+    internal static partial class LinearConst
     {
         public static readonly string od = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class LoadType
+    internal static partial class LoadType
     {
         public static readonly int LEFT = 0;
         public static readonly int RIGHT = 0;

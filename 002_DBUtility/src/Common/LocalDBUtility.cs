@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class LocalDBUtility
+    internal static partial class LocalDBUtility
     {
         public static DbHelperSQL CreateDbHelperSQL(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Log
+    internal static partial class Log
     {
         public static void Error(string p0)
         {

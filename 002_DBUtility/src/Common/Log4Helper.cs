@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Log4Helper
+    internal static partial class Log4Helper
     {
         public static void Error(string p0, string message)
         {

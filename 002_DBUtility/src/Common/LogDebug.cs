@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class LogDebug
+    internal static partial class LogDebug
     {
         public static void WriteLog(string p0, string[] p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class LogFlag
+    internal static partial class LogFlag
     {
         public static readonly string Public = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class LogHelper
+    internal static partial class LogHelper
     {
         public static void LogInfo(string p0, string[] p1)
         {

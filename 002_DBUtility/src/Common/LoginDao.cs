@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class LoginDao
+    internal partial class LoginDao
     {
         public LoginDao()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class LoginNameEnum
+    internal static partial class LoginNameEnum
     {
         public static readonly string 根据工号 = "";
         public static readonly string 根据用户ID = "";

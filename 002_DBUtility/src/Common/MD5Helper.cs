@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MD5Helper
+    internal static partial class MD5Helper
     {
-        public static class MD5DecryptClass
+        public static partial class MD5DecryptClass
         {
             public static string MD5Decrypt(string dbName)
             {

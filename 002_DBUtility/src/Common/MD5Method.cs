@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MD5Method
+    internal static partial class MD5Method
     {
         public static string GetLimitOperateByLoginid()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MDataService
+    internal static partial class MDataService
     {
         public static DBUtility.PhoneInterface.SendMessageXG SendMessageXGModel()
         {

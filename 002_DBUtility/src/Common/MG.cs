@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MG
+    internal static partial class MG
     {
         public static string GetSysConn(string dbAcct)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MHelper
+    internal static partial class MHelper
     {
         public static DataSet ExecDataSet(object p0, string sqlwhl)
         {

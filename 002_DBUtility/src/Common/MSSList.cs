@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MSSList
+    internal static partial class MSSList
     {
         public static int SelectCount(string dBName, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MSSQLHelper
+    internal static partial class MSSQLHelper
     {
         public static DataSet ExecuteDataset(object dESDecrypt, string strSql)
         {

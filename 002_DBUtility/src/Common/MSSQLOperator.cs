@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MSSQLOperator
+    internal static partial class MSSQLOperator
     {
         public static DataSet GetDataSet(object p0, string where)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MStrSql
+    internal static partial class MStrSql
     {
         public static object ExecuteScalar(string dBName, string strCountSql)
         {

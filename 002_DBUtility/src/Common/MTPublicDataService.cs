@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MTPublicDataService
+    internal static partial class MTPublicDataService
     {
         public static object GetBillRelationAll(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Mac
+    internal static partial class Mac
     {
         public static object Machine_PDWorkBenchBSetUp(Model.JsonClass.GetWorkBenchBTypeColligateDataObject m)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MakeProc
+    internal static partial class MakeProc
     {
         public static string makeproc(string storedProcName, object[] parameters)
         {

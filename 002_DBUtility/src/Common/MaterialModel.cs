@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MaterialModel
+    internal static partial class MaterialModel
     {
         public static readonly string TableName = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Md5
+    internal static partial class Md5
     {
         public static string ConvertMd5(string p0)
         {

@@ -9,13 +9,13 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Menu
+    internal static partial class Menu
     {
-        public static class Btype
+        public static partial class Btype
         {
         }
 
-        public static class EnumBill
+        public static partial class EnumBill
         {
             public static readonly string BillTypePrefix = "";
         }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MiscellaneousHelp
+    internal static partial class MiscellaneousHelp
     {
         public static readonly DataTable DataTableNull = new DataTable();
     }

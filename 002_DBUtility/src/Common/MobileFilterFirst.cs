@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class MobileFilterFirst
+    internal partial class MobileFilterFirst
     {
         public string MatchesMobile { get; set; }
         public string mobile { get; set; }

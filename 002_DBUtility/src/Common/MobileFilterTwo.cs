@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class MobileFilterTwo
+    internal partial class MobileFilterTwo
     {
         public string IsMobileMatchTwo { get; set; }
         public string mobile { get; set; }

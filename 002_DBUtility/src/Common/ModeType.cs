@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ModeType
+    internal static partial class ModeType
     {
         public static readonly string InsertSchedule = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ModelFifthParam
+    internal static partial class ModelFifthParam
     {
         public static string GetValue(Model.JsonClass.GetSaleTopDataListRootObject model)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Module
+    internal static partial class Module
     {
         public static string getMySqlConnection(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ModuleCodeValue
+    internal static partial class ModuleCodeValue
     {
         public static string Get(Model.Web_Query.Query_UploadImages qu)
         {

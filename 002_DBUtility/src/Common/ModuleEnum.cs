@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ModuleEnum
+    internal static partial class ModuleEnum
     {
-        public static class 采购
+        public static partial class 采购
         {
             public static int ToInt()
             {
@@ -19,7 +19,7 @@ namespace DBUtility
             }
         }
 
-        public static class 销售
+        public static partial class 销售
         {
             public static int ToInt()
             {

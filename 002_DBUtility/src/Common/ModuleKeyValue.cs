@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ModuleKeyValue
+    internal static partial class ModuleKeyValue
     {
         public static string Get(Model.Web_Query.Query_UploadImages qu)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MsSqlDBHelper
+    internal static partial class MsSqlDBHelper
     {
         public static DataTable ExecDataTable(object p0, CommandType p1, string p2)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Msqlite
+    internal static partial class Msqlite
     {
         public static DataTable Sqlite_GetForTable(string p0, string str2)
         {

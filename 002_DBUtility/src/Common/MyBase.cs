@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MyBase
+    internal static partial class MyBase
     {
         public static string CheckQXStr(string strC, string strD, string strE, string strB)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MyConfig
+    internal static partial class MyConfig
     {
         public static readonly string _where = "";
     }

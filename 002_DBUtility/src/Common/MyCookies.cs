@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MyCookies
+    internal static partial class MyCookies
     {
         public static object GetFromCookies(string p0)
         {

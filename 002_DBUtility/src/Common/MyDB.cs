@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MyDB
+    internal static partial class MyDB
     {
         public static DataTable convertdatatable(object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MyDESEncrypt
+    internal static partial class MyDESEncrypt
     {
         public static string Decrypt(string p0, object sDes3key)
         {

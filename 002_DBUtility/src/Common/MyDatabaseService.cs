@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MyDatabaseService
+    internal static partial class MyDatabaseService
     {
         public static DbHelperSQL Instance(string dBName)
         {

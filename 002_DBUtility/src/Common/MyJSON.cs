@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MyJSON
+    internal static partial class MyJSON
     {
         public static string ObjectToJson(DBUtility.WEBEditionName.BaseWEBEditionName.ResModel rs)
         {

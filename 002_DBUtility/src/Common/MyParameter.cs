@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class MyParameter
+    internal partial class MyParameter
     {
         public MyParameter(string p0, object ptypeid)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MySqlDataHelper
+    internal static partial class MySqlDataHelper
     {
         public static string OtherBaseConn(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MyString
+    internal static partial class MyString
     {
         public static string FormatString(string strTableDate, string p0, string staDate, string p1)
         {

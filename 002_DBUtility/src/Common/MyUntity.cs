@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MyUntity
+    internal static partial class MyUntity
     {
         public static string GetSysDate(DBUtility.WEBEditionName.WebEditionDataAccess p0)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MyUtils
+    internal static partial class MyUtils
     {
-        public static class Verify
+        public static partial class Verify
         {
             public static bool IsEmptyString(string fCarID)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class NameMatcher
+    internal partial class NameMatcher
     {
         public NameMatcher(DataTable dt)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class NecessaryForGoods
+    internal static partial class NecessaryForGoods
     {
         public static readonly int 型号 = 0;
         public static readonly int 尾款 = 0;

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class NewStockUpClass
+    internal static partial class NewStockUpClass
     {
         public static bool DataTableToSqlite(DataTable dt, object ptype, string connectstr)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class NoFunPage
+    internal static partial class NoFunPage
     {
         public static string GetPagingRownumberSQL(string strSQL, int pagesize, int page, string p0, out int p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class NowServerTime
+    internal static partial class NowServerTime
     {
         public static string ToString(string p0)
         {

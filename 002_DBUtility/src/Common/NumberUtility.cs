@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class NumberUtility
+    internal static partial class NumberUtility
     {
         public static bool IsInt(string areaID)
         {

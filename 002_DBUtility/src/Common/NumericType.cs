@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class NumericType
+    internal static partial class NumericType
     {
         public static readonly string Int = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ORSqlConstant
+    internal static partial class ORSqlConstant
     {
     }
 }

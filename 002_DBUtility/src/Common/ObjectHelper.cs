@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ObjectHelper
+    internal static partial class ObjectHelper
     {
         public static string ToString(object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OperateHandling
+    internal static partial class OperateHandling
     {
         public static string checkCarLoadBtypeWather()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OperationWEBEditionName
+    internal static partial class OperationWEBEditionName
     {
         public static DBUtility.DbHelperSQL OperationFactory(string dBname)
         {

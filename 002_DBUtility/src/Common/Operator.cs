@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Operator
+    internal static partial class Operator
     {
         public static bool Equals(string appCode, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OperatorParameterCheck
+    internal static partial class OperatorParameterCheck
     {
         public static readonly string IsEffective = "";
     }

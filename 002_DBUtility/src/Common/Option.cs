@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Option
+    internal static partial class Option
     {
         public static string GetSelectSQLCommon(string p0, string p1, string kwhere)
         {

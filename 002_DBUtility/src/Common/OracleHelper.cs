@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OracleHelper
+    internal static partial class OracleHelper
     {
         public static int ExecuteSql(object orclConnString, string bsql)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OrderNumberType
+    internal static partial class OrderNumberType
     {
         public static readonly int BType = 0;
         public static readonly int ESCM = 0;

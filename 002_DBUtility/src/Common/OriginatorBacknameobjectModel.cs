@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OriginatorBacknameobjectModel
+    internal static partial class OriginatorBacknameobjectModel
     {
         public static readonly string strChar_Strindex = "";
         public static readonly string strSelf = "";

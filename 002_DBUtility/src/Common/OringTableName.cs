@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OringTableName
+    internal static partial class OringTableName
     {
         public static readonly string Bns_Sz_PriceClass = "";
         public static readonly string Sz_Cus = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OtherCommonService
+    internal static partial class OtherCommonService
     {
         public static object MyGetDataTable(string dbName, string sqlStr)
         {

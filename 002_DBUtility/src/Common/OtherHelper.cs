@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OtherHelper
+    internal static partial class OtherHelper
     {
         public static string DecryptPwd(string p0)
         {

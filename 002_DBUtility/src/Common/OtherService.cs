@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OtherService
+    internal static partial class OtherService
     {
         public static string GetIsSerBarCode(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string typeid, string dBName)
         {

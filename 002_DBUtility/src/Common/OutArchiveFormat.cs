@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OutArchiveFormat
+    internal static partial class OutArchiveFormat
     {
         public static readonly string SevenZip = "";
     }

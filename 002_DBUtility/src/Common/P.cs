@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class P
+    internal static partial class P
     {
         public static readonly string IsSetStyleProperties = "";
         public static readonly string IsTransformCasesToPreset = "";

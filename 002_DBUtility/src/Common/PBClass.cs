@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PBClass
+    internal static partial class PBClass
     {
         public static readonly int Update = 0;
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PDAReplayFlag
+    internal static partial class PDAReplayFlag
     {
         public static readonly string Fails = "";
         public static readonly string Success = "";

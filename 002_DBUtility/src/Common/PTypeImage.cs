@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class PTypeImage
+    internal partial class PTypeImage
     {
         public string ImageCode { get; set; }
     }

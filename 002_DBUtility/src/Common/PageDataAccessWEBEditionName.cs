@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PageDataAccessWEBEditionName
+    internal static partial class PageDataAccessWEBEditionName
     {
         public static DataTable GetDataTable(object p0, string mssqlStr)
         {

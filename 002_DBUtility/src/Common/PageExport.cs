@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PageExport
+    internal static partial class PageExport
     {
         public static string dsgzBackupContentAllString(string[] array2)
         {

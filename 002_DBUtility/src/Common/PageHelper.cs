@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PageHelper
+    internal static partial class PageHelper
     {
         public static readonly string N_BillBusiness_ReviseTypeCG = "";
         public static readonly string N_BillBusiness_ReviseTypeIC = "";

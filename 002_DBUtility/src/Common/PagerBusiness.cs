@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PagerBusiness
+    internal static partial class PagerBusiness
     {
         public static DataSet GetPagerBusiness(object summarizeFieldNames)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class PagerBusinessParameters
+    internal partial class PagerBusinessParameters
     {
         public Hashtable Sort { get; set; }
         public string SummarizeFieldNames { get; set; }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PagingDataWEBEditionName_A8
+    internal static partial class PagingDataWEBEditionName_A8
     {
         public static string GetSqlString(int p0, string p1, string p2)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Param
+    internal static partial class Param
     {
         public static readonly string Business6 = "";
         public static readonly string HHSoftVer = "";

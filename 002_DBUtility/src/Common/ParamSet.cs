@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ParamSet
+    internal static partial class ParamSet
     {
         public static readonly string T_BILLTYPE = "";
     }

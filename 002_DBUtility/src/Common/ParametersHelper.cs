@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ParametersHelper
+    internal static partial class ParametersHelper
     {
         public static readonly string N_52 = "";
 

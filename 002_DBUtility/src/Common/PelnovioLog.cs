@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PelnovioLog
+    internal static partial class PelnovioLog
     {
         public static void WriteLog(string xx, string[] pg)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PhoneDBHelperV2
+    internal static partial class PhoneDBHelperV2
     {
         public static DataTable GetCloudARAPTotal(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object eID, object contactId, object businessId, string p1)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PhoneEnums
+    internal static partial class PhoneEnums
     {
-        public static class ReportType
+        public static partial class ReportType
         {
             public static readonly int 流水账报表明细 = 0;
         }

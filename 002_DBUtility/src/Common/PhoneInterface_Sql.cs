@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PhoneInterface_Sql
+    internal static partial class PhoneInterface_Sql
     {
         public static DataTable GetAddressWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PhonePrintHelper
+    internal static partial class PhonePrintHelper
     {
         public static object PrintARAP(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, Model.PrintARAP model)
         {

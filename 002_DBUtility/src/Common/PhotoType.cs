@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PhotoType
+    internal static partial class PhotoType
     {
         public static readonly string Check = "";
         public static readonly string PatrolRecord = "";

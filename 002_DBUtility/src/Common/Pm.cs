@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Pm
+    internal static partial class Pm
     {
         public static readonly string PageIndex = "";
         public static readonly string PageShowCount = "";

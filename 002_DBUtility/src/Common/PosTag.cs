@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PosTag
+    internal static partial class PosTag
     {
         public static readonly string Code = "";
     }

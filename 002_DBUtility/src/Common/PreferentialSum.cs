@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PreferentialSum
+    internal static partial class PreferentialSum
     {
         public static string ToString()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ProClassType
+    internal static partial class ProClassType
     {
         public static readonly string PROCLASS_DANPIN = "";
         public static readonly string PROCLASS_JINXIAO = "";

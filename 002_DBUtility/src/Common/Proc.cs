@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Proc
+    internal static partial class Proc
     {
         public static DataTable ExecDataSetProcedureReturnDT(string dbName, string sqlem)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ProcConst
+    internal static partial class ProcConst
     {
         public static readonly string SP_GetBossOneTable = "";
     }

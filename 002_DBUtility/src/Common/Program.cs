@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Program
+    internal static partial class Program
     {
-        public static class V
+        public static partial class V
         {
             public static readonly string CRM_Config_Table = "";
         }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PromedaHelper
+    internal static partial class PromedaHelper
     {
         public static bool DelPromedabill(DBUtility.WEBEditionName.ERPA8Top_98_3 p0, string btypeid, string billNid, string dBName, string typeuseruuID)
         {

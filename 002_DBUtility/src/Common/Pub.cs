@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Pub
+    internal static partial class Pub
     {
         public static string ConvertNullToEmptyString(object p0)
         {

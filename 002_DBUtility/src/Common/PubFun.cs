@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PubFun
+    internal static partial class PubFun
     {
         public static object IfNullReturn0(object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PubService
+    internal static partial class PubService
     {
         public static DbHelperSQL GetDbHelper(string shopcode)
         {

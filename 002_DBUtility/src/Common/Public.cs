@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Public
+    internal static partial class Public
     {
         public static readonly string ProjectData = "";
 

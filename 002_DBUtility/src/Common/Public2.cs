@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Public2
+    internal static partial class Public2
     {
         public static DateTime MyParseDateTime(string beginDate)
         {

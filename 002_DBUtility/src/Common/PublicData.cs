@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PublicData
+    internal static partial class PublicData
     {
         public static readonly string ParamStatuRunning = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PublicFunc
+    internal static partial class PublicFunc
     {
         public static string FormatDate3(ref DateTime dt, string p0)
         {

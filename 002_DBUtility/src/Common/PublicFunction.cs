@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PublicFunction
+    internal static partial class PublicFunction
     {
         public static string GetConn(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PublicMethod
+    internal static partial class PublicMethod
     {
         public static DbHelperSQL CreateConnection(string dBName)
         {

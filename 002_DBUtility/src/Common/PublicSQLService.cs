@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PublicSQLService
+    internal static partial class PublicSQLService
     {
         public static string GetModel(object model)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class PublicUtility
+    internal partial class PublicUtility
     {
         public PublicUtility()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Pversion
+    internal static partial class Pversion
     {
         public static int GetPVersionCount(string dbName, string virualName)
         {

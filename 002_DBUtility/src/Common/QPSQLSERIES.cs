@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class QPSQLSERIES
+    internal static partial class QPSQLSERIES
     {
         public static readonly string QPSTR_GetCarLoadBillInfoExcel = "";
         public static readonly string QPSTR_GetCarLoadSourceBillBody = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class QPWeb
+    internal static partial class QPWeb
     {
         public static DataSet ExecuteDataSet(string p0, string p1)
         {

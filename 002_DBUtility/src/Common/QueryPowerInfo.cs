@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class QueryPowerInfo
+    internal static partial class QueryPowerInfo
     {
         public static string RebuildDBNameReport(string dbName)
         {

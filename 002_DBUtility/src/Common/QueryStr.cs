@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class QueryStr
+    internal static partial class QueryStr
     {
         public static string Get()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class RalmevelProductVersionService
+    internal static partial class RalmevelProductVersionService
     {
         public static object RalmevelProductVersion()
         {

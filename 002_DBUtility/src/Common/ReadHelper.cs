@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ReadHelper
+    internal static partial class ReadHelper
     {
         public static void Set(Dictionary<string, object> recordData, object p0, object p1)
         {

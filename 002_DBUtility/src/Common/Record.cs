@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Record
+    internal static partial class Record
     {
         public static string DateTime2Date_str(DateTime now)
         {

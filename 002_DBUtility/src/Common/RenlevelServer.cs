@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class RenlevelServer
+    internal static partial class RenlevelServer
     {
         public static DbHelperSQL cBase(string dBName)
         {

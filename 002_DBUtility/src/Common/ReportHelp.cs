@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ReportHelp
+    internal static partial class ReportHelp
     {
         public static List<string[]> FieldControlReport()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ReportSql
+    internal static partial class ReportSql
     {
         public static bool IfNotEqual(string selType, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ReqDateApi
+    internal static partial class ReqDateApi
     {
         public static readonly string BeginDate = "";
         public static readonly string EndDate = "";

@@ -9,27 +9,27 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ReturnJson
+    internal static partial class ReturnJson
     {
-        public static class ApiStateEnum
+        public static partial class ApiStateEnum
         {
             public static readonly string Fail = "";
             public static readonly string OK = "";
         }
 
-        public static class ComNoticeIDEnum
+        public static partial class ComNoticeIDEnum
         {
             public static readonly string ComEvaluate = "";
             public static readonly string Notice = "";
             public static readonly string Other = "";
         }
 
-        public static class RequestStateEnum
+        public static partial class RequestStateEnum
         {
             public static readonly string AlreadyInspected = "";
         }
 
-        public static class RoleIDEnum
+        public static partial class RoleIDEnum
         {
             public static readonly string PdaUserSale = "";
         }

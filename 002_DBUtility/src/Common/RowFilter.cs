@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class RowFilter
+    internal partial class RowFilter
     {
         public string MatchesRow { get; set; }
         public DataRow Row { get; set; }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class S
+    internal static partial class S
     {
         public static int ExecuteSql(string dBName, CommandType p0, string p1)
         {

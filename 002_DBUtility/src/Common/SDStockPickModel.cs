@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SDStockPickModel
+    internal static partial class SDStockPickModel
     {
         public static readonly string TableName = "";
     }

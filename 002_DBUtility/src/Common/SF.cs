@@ -9,16 +9,16 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SF
+    internal static partial class SF
     {
         public static string GetBaseDataWhere(string cargoTypeDate, string baseDataDate, string p0, string p1)
         {
             return "";
         }
 
-        public static class Bill
+        public static partial class Bill
         {
-            public static class IDB
+            public static partial class IDB
             {
                 public static DataTable Query(string countSql)
                 {
@@ -32,7 +32,7 @@ namespace DBUtility
             }
         }
 
-        public static class NE
+        public static partial class NE
         {
             public static StringBuilder GetStringBuilder()
             {

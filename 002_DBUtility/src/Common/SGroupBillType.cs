@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SGroupBillType
+    internal static partial class SGroupBillType
     {
         public static readonly string BusinessMoney = "";
         public static readonly string DayReport = "";

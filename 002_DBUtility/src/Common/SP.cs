@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SP
+    internal static partial class SP
     {
         public static object SP_Get_Sys_OrderReport_ByjSalerQty(string userID, string bClassName, string kClassName, string dClassName, string eClassName, int aNum, string sClassName, string key, string queryType)
         {

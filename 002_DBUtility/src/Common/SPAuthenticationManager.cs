@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SPAuthenticationManager
+    internal static partial class SPAuthenticationManager
     {
         public static bool CheckLogin()
         {

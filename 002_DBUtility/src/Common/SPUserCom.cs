@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SPUserCom
+    internal static partial class SPUserCom
     {
         public static void GetPowSqlPurhase(ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLCM
+    internal static partial class SQLCM
     {
         public static readonly string Sql_GetBtypePage_4 = "";
         public static readonly string Sql_GetBtypeRootPage_3 = "";

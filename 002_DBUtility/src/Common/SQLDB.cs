@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLDB
+    internal static partial class SQLDB
     {
         public static DbHelperSQL Instance(string dBName)
         {

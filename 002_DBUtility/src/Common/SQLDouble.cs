@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLDouble
+    internal static partial class SQLDouble
     {
         public static object Format(string tmp, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLFilterReport
+    internal static partial class SQLFilterReport
     {
         public static string GetCodeNumber()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLHH
+    internal static partial class SQLHH
     {
         public static string GetSql(object sql3401038, object[] p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLHelp
+    internal static partial class SQLHelp
     {
         public static int ExecCmd(string dBName, string p0)
         {

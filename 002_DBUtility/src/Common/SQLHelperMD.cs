@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLHelperMD
+    internal static partial class SQLHelperMD
     {
         public static DataSet ExecuteDataset(object p0, string strsql)
         {

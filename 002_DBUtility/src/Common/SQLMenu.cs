@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLMenu
+    internal static partial class SQLMenu
     {
         public static readonly string Int204448 = "";
         public static readonly string Int204456 = "";

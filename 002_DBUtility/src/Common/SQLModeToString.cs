@@ -9,75 +9,75 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLModeToString
+    internal static partial class SQLModeToString
     {
-        public static class resultCode0001
+        public static partial class resultCode0001
         {
             public static readonly string ModeDesc = "";
         }
 
-        public static class resultCode0003
+        public static partial class resultCode0003
         {
             public static readonly string ModeDesc = "";
             public static readonly string ModeValue = "";
         }
 
-        public static class resultCode0005
+        public static partial class resultCode0005
         {
             public static readonly string ModeDesc = "";
         }
 
-        public static class resultCode0006
+        public static partial class resultCode0006
         {
             public static readonly string ModeDesc = "";
         }
 
-        public static class resultCode0013
+        public static partial class resultCode0013
         {
             public static readonly string ModeValue = "";
         }
 
-        public static class resultCode0073
+        public static partial class resultCode0073
         {
             public static readonly string ModeDesc = "";
         }
 
-        public static class sqlKeyValue0004
+        public static partial class sqlKeyValue0004
         {
             public static readonly string ModeDesc = "";
         }
 
-        public static class sqlKeyValue0008
+        public static partial class sqlKeyValue0008
         {
             public static readonly string ModeDesc = "";
         }
 
-        public static class sqlKeyValue0012
+        public static partial class sqlKeyValue0012
         {
             public static readonly string ModeDesc = "";
         }
 
-        public static class sqlKeyValue0028
+        public static partial class sqlKeyValue0028
         {
             public static readonly string ModeDesc = "";
         }
 
-        public static class sqlKeyValue0039
+        public static partial class sqlKeyValue0039
         {
             public static readonly string ModeDesc = "";
         }
 
-        public static class sqlKeyValue0081
+        public static partial class sqlKeyValue0081
         {
             public static readonly string ModeDesc = "";
         }
 
-        public static class sqlKeyValue0083
+        public static partial class sqlKeyValue0083
         {
             public static readonly string ModeDesc = "";
         }
 
-        public static class sqlKeyValue0084
+        public static partial class sqlKeyValue0084
         {
             public static readonly string ModeDesc = "";
         }

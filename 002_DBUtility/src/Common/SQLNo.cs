@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLNo
+    internal static partial class SQLNo
     {
         public static readonly string Sql1165570 = "";
         public static readonly string Sql1166599 = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLOperation
+    internal static partial class SQLOperation
     {
         public static DataSet ExeSqlDT_Query(object p0, string sqlstr)
         {

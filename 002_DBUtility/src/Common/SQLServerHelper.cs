@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLServerHelper
+    internal static partial class SQLServerHelper
     {
         public static DataTable GetDataTable(string p0, string sql)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLStatement
+    internal static partial class SQLStatement
     {
         public static DataTable FromNptTypeN(DataSet p0)
         {

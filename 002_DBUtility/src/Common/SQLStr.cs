@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLStr
+    internal static partial class SQLStr
     {
         public static char AutoCheckInPersonList(string sqlWhere, int p0, int p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLString
+    internal static partial class SQLString
     {
         public static readonly SqlTextTable CP9Template = new SqlTextTable();
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLStringA8Top_98_3_DeliverNoteQuery
+    internal static partial class SQLStringA8Top_98_3_DeliverNoteQuery
     {
         public static string SQLQueryNotBatchRemarkByDeliverCode()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLiteDbHelper
+    internal static partial class SQLiteDbHelper
     {
         public static DataSet ExecuteDataSet(object p0, string strSql)
         {

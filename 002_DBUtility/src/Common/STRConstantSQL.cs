@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class STRConstantSQL
+    internal static partial class STRConstantSQL
     {
-        public static class BasePromda
+        public static partial class BasePromda
         {
             public static string GetUseSqlString(string dBName)
             {
@@ -19,7 +19,7 @@ namespace DBUtility
             }
         }
 
-        public static class PromoHelper
+        public static partial class PromoHelper
         {
             public static string GetUseSqlString(string dBName)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class STRatecostBillType
+    internal static partial class STRatecostBillType
     {
         public static string[] Split(char p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class SYNCHRONIZETERMINALDBTABLE
+    internal partial class SYNCHRONIZETERMINALDBTABLE
     {
         public SYNCHRONIZETERMINALDBTABLE()
         {

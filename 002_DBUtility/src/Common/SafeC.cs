@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SafeC
+    internal static partial class SafeC
     {
         public static string ChunJie(string[] strSql)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SafeConvert
+    internal static partial class SafeConvert
     {
         public static bool ToBool(string p0)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SafeDB
+    internal static partial class SafeDB
     {
-        public static class Db
+        public static partial class Db
         {
             public static int ExecuteNonQuery(string sql, CommandType p0)
             {

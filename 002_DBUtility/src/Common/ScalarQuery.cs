@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ScalarQuery
+    internal static partial class ScalarQuery
     {
         public static string ExecuteScalar(DBUtility.DbHelperSQL p0, string state, int p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SearchTextValue
+    internal static partial class SearchTextValue
     {
         public static string Get(Model.Web_Query.Query_UploadImages qu)
         {

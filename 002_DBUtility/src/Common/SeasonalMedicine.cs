@@ -9,13 +9,13 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SeasonalMedicine
+    internal static partial class SeasonalMedicine
     {
-        public static class DataBase
+        public static partial class DataBase
         {
-            public static class RecentlyName
+            public static partial class RecentlyName
             {
-                public static class Instance
+                public static partial class Instance
                 {
                     public static int ExecIntInfo(object p0, string cmdText, string p1)
                     {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SelectSql
+    internal static partial class SelectSql
     {
         public static readonly string Belrator_Order_PayLog_UUID = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SellAnalysis
+    internal static partial class SellAnalysis
     {
         public static string GetLocalDateWhere(string p0, string startDate, string endDate, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SendSQLiteDBName
+    internal static partial class SendSQLiteDBName
     {
         public static string GetName(string dBName)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Server
+    internal static partial class Server
     {
-        public static class SqlDataBase
+        public static partial class SqlDataBase
         {
             public static DbHelperSQL Open(string dbName)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ServiceSQL
+    internal static partial class ServiceSQL
     {
         public static DataTable GetCheckPhoneBType(object p0, string p1, DataTable p2)
         {

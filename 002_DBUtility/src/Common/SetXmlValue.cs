@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SetXmlValue
+    internal static partial class SetXmlValue
     {
-        public static class Instance
+        public static partial class Instance
         {
             public static string FilePath_PDWorkBenchBSetUp()
             {

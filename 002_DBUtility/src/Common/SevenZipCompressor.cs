@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class SevenZipCompressor
+    internal partial class SevenZipCompressor
     {
         public string ArchiveFormat { get; set; }
         public string CompressionLevel { get; set; }

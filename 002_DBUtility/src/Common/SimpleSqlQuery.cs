@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SimpleSqlQuery
+    internal static partial class SimpleSqlQuery
     {
         public static string GetDate_Cur()
         {

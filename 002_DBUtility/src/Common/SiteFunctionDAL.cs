@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SiteFunctionDAL
+    internal static partial class SiteFunctionDAL
     {
-        public static class SiteFunctionClass
+        public static partial class SiteFunctionClass
         {
             public static bool IsHavePower(DBUtility.PhoneInterface.ReportPhoneInterface p0, string dbName, string loginid)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SizeFlagValue
+    internal static partial class SizeFlagValue
     {
         public static object Get(Model.Web_Query.Query_UploadImages qu)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Source
+    internal static partial class Source
     {
         public static readonly string 调拨出库单 = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SourceModel
+    internal static partial class SourceModel
     {
         public static readonly string SourceBill = "";
         public static readonly string TableNameGX = "";

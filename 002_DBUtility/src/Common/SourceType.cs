@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SourceType
+    internal static partial class SourceType
     {
         public static readonly string QualityDeduction = "";
     }

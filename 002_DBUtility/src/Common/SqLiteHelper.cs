@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqLiteHelper
+    internal static partial class SqLiteHelper
     {
         public static object ExecuteScalar(string p0, string dbName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Sql
+    internal static partial class Sql
     {
         public static readonly string BillEntity_EmployCode = "";
         public static readonly string BillEntity_EmployNumber = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlApi
+    internal static partial class SqlApi
     {
         public static string getcon(string dbName)
         {

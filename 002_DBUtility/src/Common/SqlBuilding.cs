@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlBuilding
+    internal static partial class SqlBuilding
     {
         public static string GetGYLPrice(DBUtility.PhoneInterface.IxreDex_12_0 p0, string p1, string orderBy)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlCmdBooks
+    internal static partial class SqlCmdBooks
     {
         public static bool BillType_XS_XSDD(object p0, string baseAcc)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlConvert
+    internal static partial class SqlConvert
     {
         public static object SrsToDrp(string searchStrings)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlDALHelper
+    internal static partial class SqlDALHelper
     {
         public static DataSet ExecuteDataSet(object p0, string sql)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlDataDeal
+    internal static partial class SqlDataDeal
     {
         public static object RequestTxt(string fullname)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlDataProvider
+    internal static partial class SqlDataProvider
     {
         public static DataSet ExecuteDataset(object p0, string faceStr)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlDbHelper
+    internal static partial class SqlDbHelper
     {
         public static DbHelperSQL GetDbHelper(string dbName)
         {

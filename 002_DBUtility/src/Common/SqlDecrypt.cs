@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlDecrypt
+    internal static partial class SqlDecrypt
     {
         public static string Decrypt(string p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlEnum
+    internal static partial class SqlEnum
     {
         public static readonly string Query = "";
         public static readonly string Update = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlFilter
+    internal static partial class SqlFilter
     {
         public static string Filter(string saveType)
         {

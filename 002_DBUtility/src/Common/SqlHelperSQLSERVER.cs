@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlHelperSQLSERVER
+    internal static partial class SqlHelperSQLSERVER
     {
         public static string DataFilter(string name)
         {

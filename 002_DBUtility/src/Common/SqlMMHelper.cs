@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlMMHelper
+    internal static partial class SqlMMHelper
     {
         public static DataSet ExecuteDataSet(object p0, string query)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlOperator
+    internal static partial class SqlOperator
     {
         public static DataTable ExecuteReturnDataTable(object p0, string cmdText, DataTable dt)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlOrder
+    internal static partial class SqlOrder
     {
         public static readonly string Descending = "";
     }

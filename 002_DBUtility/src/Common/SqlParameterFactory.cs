@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlParameterFactory
+    internal static partial class SqlParameterFactory
     {
         public static SqlParameter Create(string p0, string id)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlParsing
+    internal static partial class SqlParsing
     {
         public static string GetTabSingleData(string p0, string p1, string p2)
         {

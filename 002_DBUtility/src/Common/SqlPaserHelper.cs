@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class SqlPaserHelper
+    internal partial class SqlPaserHelper
     {
         public SqlPaserHelper(string dBName)
         {

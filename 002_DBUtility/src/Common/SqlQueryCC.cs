@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class SqlQueryCC
+    internal partial class SqlQueryCC
     {
         public SqlQueryCC(string selectSql)
         {

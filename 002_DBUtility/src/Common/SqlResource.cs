@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlResource
+    internal static partial class SqlResource
     {
-        public static class ResourceManager
+        public static partial class ResourceManager
         {
             public static string GetString(string p0)
             {

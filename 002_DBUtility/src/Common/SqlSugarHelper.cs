@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlSugarHelper
+    internal static partial class SqlSugarHelper
     {
         public static object GetUserGroupId(string userId, string sysType)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Sqlhelper
+    internal static partial class Sqlhelper
     {
         public static object ExecuteScalar(object p0, string sql_total)
         {

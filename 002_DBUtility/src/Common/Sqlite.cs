@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Sqlite
+    internal static partial class Sqlite
     {
         public static int ExecuteNonQuery(string dBName, string sql)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Sqls
+    internal static partial class Sqls
     {
         public static bool CheckSale(object myPubClass, string dbName, string loginid)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Star
+    internal static partial class Star
     {
         public static string GetSqlStar(DBUtility.PhoneInterface.IxreDex_12_0 p0, string bNum)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StatementExecutor
+    internal static partial class StatementExecutor
     {
         public static void Execute(DBUtility.DbHelperSQL p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StaticMathodClass
+    internal static partial class StaticMathodClass
     {
         public static DbHelperSQL GetDataBase(string dBName)
         {

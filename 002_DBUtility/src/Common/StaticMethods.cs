@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StaticMethods
+    internal static partial class StaticMethods
     {
         public static string TabNameToCode(string dbName, string p0, string p1)
         {

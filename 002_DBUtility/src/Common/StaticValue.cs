@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StaticValue
+    internal static partial class StaticValue
     {
         public static readonly string Bill_FFormID = "";
         public static readonly string PER_NAME = "";

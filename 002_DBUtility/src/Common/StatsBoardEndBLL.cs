@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StatsBoardEndBLL
+    internal static partial class StatsBoardEndBLL
     {
         public static string GetStatsBoardOfSaleReportOfSupplier(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string sNum, object p1, object p2, string account)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StipulatedTime
+    internal static partial class StipulatedTime
     {
         public static object GetBusinessDate()
         {

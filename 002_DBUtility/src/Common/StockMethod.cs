@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StockMethod
+    internal static partial class StockMethod
     {
         public static string GetAllSupplierStoreInSql(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string sNum, string p1, string p2, string storenum)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StockService
+    internal static partial class StockService
     {
         public static void BaseInfo(DBUtility.PhoneInterface.ReportPhoneInterface p0, string chr_Id, string number)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StoreTag
+    internal static partial class StoreTag
     {
         public static readonly string Code = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Str
+    internal static partial class Str
     {
         public static string SingleQuotes(string starttime)
         {

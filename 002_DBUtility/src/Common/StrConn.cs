@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StrConn
+    internal static partial class StrConn
     {
         public static string StrConnOf(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StrDiction
+    internal static partial class StrDiction
     {
         public static readonly string BillNumberID = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StrHelp
+    internal static partial class StrHelp
     {
         public static bool IsObjectNull(string loginid)
         {

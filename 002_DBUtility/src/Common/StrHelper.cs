@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StrHelper
+    internal static partial class StrHelper
     {
         public static string Combination(string sWhere, string ixverixMaxNumber)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StrTxt
+    internal static partial class StrTxt
     {
         public static readonly string comma = "";
         public static readonly string none = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StrVerChg
+    internal static partial class StrVerChg
     {
         public static object g(string typename)
         {

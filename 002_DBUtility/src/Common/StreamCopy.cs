@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class StreamCopy
+    internal partial class StreamCopy
     {
         public StreamCopy()
         {

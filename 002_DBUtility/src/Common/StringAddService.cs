@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StringAddService
+    internal static partial class StringAddService
     {
         public static object CombinationListData(string sql)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StringExtension
+    internal static partial class StringExtension
     {
         public static bool IsNullOrEmpty(string keyWord)
         {

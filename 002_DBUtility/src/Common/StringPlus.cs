@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StringPlus
+    internal static partial class StringPlus
     {
         public static string AddSqlAndWhere(string where, string p0)
         {

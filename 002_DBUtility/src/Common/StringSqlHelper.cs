@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StringSqlHelper
+    internal static partial class StringSqlHelper
     {
         public static string AddFilter(string p0, string billtype, string p1)
         {

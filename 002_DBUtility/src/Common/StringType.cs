@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StringType
+    internal static partial class StringType
     {
         public static readonly string 单引号 = "";
     }

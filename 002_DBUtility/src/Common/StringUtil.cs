@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StringUtil
+    internal static partial class StringUtil
     {
         public static string ConcatStr(string[] todo)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StringUtility
+    internal static partial class StringUtility
     {
         public static string CmdStr(string[] bws)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Strings
+    internal static partial class Strings
     {
         public static readonly string Fin1 = "";
         public static readonly string chaxunimage = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StypeID
+    internal static partial class StypeID
     {
         public static readonly string _1750_商品采购验货明细账 = "";
         public static readonly string _1754_现流采购退补单 = "";

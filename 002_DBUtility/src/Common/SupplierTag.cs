@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SupplierTag
+    internal static partial class SupplierTag
     {
         public static readonly string Code = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SupportFunctionManager
+    internal static partial class SupportFunctionManager
     {
         public static string Select(string p0, string p1, string kwhere)
         {

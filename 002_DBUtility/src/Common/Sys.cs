@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Sys
+    internal static partial class Sys
     {
         public static void GetUserWarehouse(DBUtility.PhoneInterface.ReportPhoneInterface p0, string dbName, string userId, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
         {

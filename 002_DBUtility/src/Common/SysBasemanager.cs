@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SysBasemanager
+    internal static partial class SysBasemanager
     {
         public static void AddSysLog(string p0, string p1, string p2, string p3)
         {

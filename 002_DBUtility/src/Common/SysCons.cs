@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SysCons
+    internal static partial class SysCons
     {
         public static readonly string TABLE = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SysParameter
+    internal static partial class SysParameter
     {
         public static object GetValue(string dbName, string p0, string p1)
         {

@@ -9,19 +9,19 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SysStandardClass
+    internal static partial class SysStandardClass
     {
-        public static class SBillName
+        public static partial class SBillName
         {
             public static readonly string s_BatchEditGridCard_SDate = "";
         }
 
-        public static class SPagePath
+        public static partial class SPagePath
         {
             public static readonly string s_rPContractInfo_page = "";
         }
 
-        public static class TableName
+        public static partial class TableName
         {
             public static readonly string s_photo = "";
         }

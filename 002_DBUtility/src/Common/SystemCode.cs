@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SystemCode
+    internal static partial class SystemCode
     {
         public static readonly string W0_12_WLT = "";
     }

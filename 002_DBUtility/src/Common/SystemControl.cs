@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SystemControl
+    internal static partial class SystemControl
     {
         public static string GetInslipExcID(string aSSID, string dBSite)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SystemInformation
+    internal static partial class SystemInformation
     {
         public static readonly string DateFormat = "";
     }

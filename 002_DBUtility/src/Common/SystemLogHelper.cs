@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SystemLogHelper
+    internal static partial class SystemLogHelper
     {
         public static void WriteSysErrorLog(string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SystemParm
+    internal static partial class SystemParm
     {
         public static readonly string iStatus = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class SystemProfileBLL
+    internal partial class SystemProfileBLL
     {
         public SystemProfileBLL()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SystemSet
+    internal static partial class SystemSet
     {
         public static readonly string GetNowSystemTime = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SystemSource
+    internal static partial class SystemSource
     {
         public static readonly string Retail_00 = "";
     }

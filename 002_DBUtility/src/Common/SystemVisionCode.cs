@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SystemVisionCode
+    internal static partial class SystemVisionCode
     {
         public static readonly string SVC_BTReportTypeID1000014 = "";
         public static readonly string SVC_BTReportTypeID1000017 = "";

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class T
+    internal static partial class T
     {
-        public static class BLL
+        public static partial class BLL
         {
-            public static class CoreBLL
+            public static partial class CoreBLL
             {
                 public static DataTable GetDataTable()
                 {
@@ -22,9 +22,9 @@ namespace DBUtility
             }
         }
 
-        public static class C
+        public static partial class C
         {
-            public static class DalOpt
+            public static partial class DalOpt
             {
                 public static int FormatStrToInt(int p0)
                 {

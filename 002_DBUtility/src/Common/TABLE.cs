@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TABLE
+    internal static partial class TABLE
     {
-        public static class TABLEFactory
+        public static partial class TABLEFactory
         {
             public static string PhysicsDBPath(string p0, string p1)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TALLENEXPubClass
+    internal static partial class TALLENEXPubClass
     {
         public static DBUtility.RalmevelProductVersion GetVersion()
         {

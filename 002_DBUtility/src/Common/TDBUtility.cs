@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TDBUtility
+    internal static partial class TDBUtility
     {
-        public static class DButility
+        public static partial class DButility
         {
-            public static class ChangeObjectType
+            public static partial class ChangeObjectType
             {
                 public static string ObjectToString(string cusType)
                 {
@@ -21,7 +21,7 @@ namespace DBUtility
                 }
             }
 
-            public static class PubOpp
+            public static partial class PubOpp
             {
                 public static bool ExistsSqliteTable(string dbName, string p0)
                 {
@@ -45,7 +45,7 @@ namespace DBUtility
             }
         }
 
-        public static class FilterInjection
+        public static partial class FilterInjection
         {
             public static bool IsInjection(string p0)
             {

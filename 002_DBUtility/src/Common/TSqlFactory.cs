@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TSqlFactory
+    internal static partial class TSqlFactory
     {
         public static object GetSingle(string dBName, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TSqlManage
+    internal static partial class TSqlManage
     {
         public static DataTable CreateDataTable(string p0, string dBName)
         {

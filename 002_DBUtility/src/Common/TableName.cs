@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TableName
+    internal static partial class TableName
     {
         public static readonly string DefaultLoad = "";
         public static readonly string WareInventory = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TableNames
+    internal static partial class TableNames
     {
         public static readonly string Belrator_UserSignData = "";
         public static readonly string Belrator_UserSignData_Image = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Table_Columns
+    internal static partial class Table_Columns
     {
         public static readonly string Belrator_UserSignData = "";
         public static readonly string billId = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Temp
+    internal static partial class Temp
     {
         public static readonly string SQL_142 = "";
         public static readonly string SQL_189262 = "";

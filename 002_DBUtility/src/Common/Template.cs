@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Template
+    internal static partial class Template
     {
         public static readonly string A = "";
         public static readonly string C = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TemplateBilltype
+    internal static partial class TemplateBilltype
     {
         public static readonly int 销货单 = 0;
     }

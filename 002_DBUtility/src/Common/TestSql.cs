@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TestSql
+    internal static partial class TestSql
     {
         public static readonly string GET_SALE_BILLDETAIL_T070101 = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TimeHelper
+    internal static partial class TimeHelper
     {
         public static string GetETime(string starttime)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TimeType
+    internal static partial class TimeType
     {
         public static readonly int Hour = 0;
     }

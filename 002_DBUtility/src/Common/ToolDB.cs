@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ToolDB
+    internal static partial class ToolDB
     {
         public static int GetDBIntByobj(object p0)
         {

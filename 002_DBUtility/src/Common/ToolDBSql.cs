@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ToolDBSql
+    internal static partial class ToolDBSql
     {
         public static string PInsertBarCodeEntryCodeSql(string p0, Model.JsonClass.UpdateP model, string barCode, object p1)
         {

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ToolEditionName
+    internal static partial class ToolEditionName
     {
-        public static class DataEnum
+        public static partial class DataEnum
         {
-            public static class CMBV_17_0
+            public static partial class CMBV_17_0
             {
                 public static readonly int G_CRMOtherIncomeexpense = 0;
                 public static readonly int G_Deleted = 0;

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ToolGetSqlManage
+    internal static partial class ToolGetSqlManage
     {
         public static string GetSql(string p0, string date)
         {

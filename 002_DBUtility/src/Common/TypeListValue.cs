@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TypeListValue
+    internal static partial class TypeListValue
     {
         public static string Get(Model.Web_Query.Query_UploadImages qu)
         {

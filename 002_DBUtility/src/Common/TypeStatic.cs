@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TypeStatic
+    internal static partial class TypeStatic
     {
         public static readonly string bt设计单 = "";
         public static readonly string bt采购订单 = "";

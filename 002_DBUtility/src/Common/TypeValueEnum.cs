@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class TypeValueEnum
+    internal static partial class TypeValueEnum
     {
         public static readonly int B2B = 0;
         public static readonly int Retail = 0;

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UC
+    internal static partial class UC
     {
-        public static class CommonCore
+        public static partial class CommonCore
         {
             public static object GetCellValueOfDataRow(DataRow row)
             {

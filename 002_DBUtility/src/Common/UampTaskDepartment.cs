@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UampTaskDepartment
+    internal static partial class UampTaskDepartment
     {
         public static int Count()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UiWltZenmefen
+    internal static partial class UiWltZenmefen
     {
         public static string getCountComponsidZENMEFEN_0070_10011_SQL(string parID)
         {

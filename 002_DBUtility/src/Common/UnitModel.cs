@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UnitModel
+    internal static partial class UnitModel
     {
         public static readonly string TableName = "";
     }

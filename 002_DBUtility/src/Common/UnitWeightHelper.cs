@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UnitWeightHelper
+    internal static partial class UnitWeightHelper
     {
         public static object PTypeBarCode(Model.JsonClass.BillHeadGetPTypeBySerialRootObject m)
         {

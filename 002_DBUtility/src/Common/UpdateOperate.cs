@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UpdateOperate
+    internal static partial class UpdateOperate
     {
         public static bool GetLoginDate(DBUtility.WEBEditionName.DraviDexV40 p0, string dBName, string typeuseruuID)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UseA
+    internal static partial class UseA
     {
         public static readonly string CLT = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UserClass
+    internal static partial class UserClass
     {
         public static readonly DbHelperSQL.ConnectionStrings DBList = new DbHelperSQL.ConnectionStrings();
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UserInfo
+    internal static partial class UserInfo
     {
         public static readonly string FShopID = "";
 

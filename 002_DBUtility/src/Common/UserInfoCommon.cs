@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UserInfoCommon
+    internal static partial class UserInfoCommon
     {
         public static string GetUserID(string loginid)
         {

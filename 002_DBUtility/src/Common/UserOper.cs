@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class UserOper
+    internal partial class UserOper
     {
         public UserOper()
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UserPub
+    internal static partial class UserPub
     {
-        public static class BelowAuditColumn
+        public static partial class BelowAuditColumn
         {
             public static string CopyFromBillNumberIdSql()
             {

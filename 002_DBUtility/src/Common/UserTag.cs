@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UserTag
+    internal static partial class UserTag
     {
         public static readonly string Code = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Util
+    internal static partial class Util
     {
         public static string OpenSql(string dbName)
         {
@@ -21,7 +21,7 @@ namespace DBUtility
             return new char[0];
         }
 
-        public static class Common
+        public static partial class Common
         {
             public static int GetNumber(string size)
             {

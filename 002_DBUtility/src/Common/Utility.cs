@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Utility
+    internal static partial class Utility
     {
-        public static class FormateHelper
+        public static partial class FormateHelper
         {
             public static string NewFormate(object p0, string p1)
             {

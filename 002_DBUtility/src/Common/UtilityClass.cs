@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UtilityClass
+    internal static partial class UtilityClass
     {
         public static object GetValue(object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UtilsConvert
+    internal static partial class UtilsConvert
     {
         public static string StrFormat(string p0, string p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class VC
+    internal static partial class VC
     {
         public static readonly string P_OrgId = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class VdHp
+    internal static partial class VdHp
     {
         public static object CV(string getNum)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Verify
+    internal static partial class Verify
     {
         public static bool isNull(string classParentID)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class VerifyOperate
+    internal static partial class VerifyOperate
     {
         public static bool VerifyAllString(string btypeid)
         {

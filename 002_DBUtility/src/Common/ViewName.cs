@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ViewName
+    internal static partial class ViewName
     {
         public static readonly string VIEW_30050 = "";
         public static readonly string VIEW_MOBILE_PROCEDURE = "";

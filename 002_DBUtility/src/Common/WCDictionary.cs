@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WCDictionary
+    internal static partial class WCDictionary
     {
-        public static class WCDC
+        public static partial class WCDC
         {
             public static readonly string BillType = "";
             public static readonly string DZIP = "";

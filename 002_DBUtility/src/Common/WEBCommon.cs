@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WEBCommon
+    internal static partial class WEBCommon
     {
         public static DbHelperSQL GetHelper(string dBName)
         {

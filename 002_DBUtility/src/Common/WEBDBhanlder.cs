@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WEBDBhanlder
+    internal static partial class WEBDBhanlder
     {
         public static string GetWEBDBCon(string dBName)
         {

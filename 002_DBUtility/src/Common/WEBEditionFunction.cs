@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WEBEditionFunction
+    internal static partial class WEBEditionFunction
     {
         public static bool EditionKey(string sort)
         {

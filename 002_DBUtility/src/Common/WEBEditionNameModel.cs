@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WEBEditionNameModel
+    internal static partial class WEBEditionNameModel
     {
         public static readonly string DelAllRegisterUser_SQL = "";
         public static readonly string GetUserRegisterCount_SQL = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class WEBEditonFun
+    internal partial class WEBEditonFun
     {
         public WEBEditonFun()
         {

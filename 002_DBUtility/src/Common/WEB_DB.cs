@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WEB_DB
+    internal static partial class WEB_DB
     {
         public static DbHelperSQL SystemDBName(string dBName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WHUtility
+    internal static partial class WHUtility
     {
         public static string GetOrStringFromSqlAndStringArray(string[] whereTemp)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WRTaskDtlModel
+    internal static partial class WRTaskDtlModel
     {
         public static readonly string TableName = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WRTaskModel
+    internal static partial class WRTaskModel
     {
         public static readonly string TableName = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WareBillSearchBillType
+    internal static partial class WareBillSearchBillType
     {
         public static readonly string 进销存主单 = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WarehouseDal
+    internal static partial class WarehouseDal
     {
         public static int GetDataCount(string p0, string selectpromotext)
         {

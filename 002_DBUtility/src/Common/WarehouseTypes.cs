@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WarehouseTypes
+    internal static partial class WarehouseTypes
     {
         public static readonly string 仓库 = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WarpPubClass
+    internal static partial class WarpPubClass
     {
         public static string getTextByCsid(int p0)
         {

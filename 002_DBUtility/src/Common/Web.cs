@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Web
+    internal static partial class Web
     {
-        public static class ComFunction
+        public static partial class ComFunction
         {
             public static bool IsRepStr(string p0, string p1)
             {

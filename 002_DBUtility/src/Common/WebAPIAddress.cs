@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WebAPIAddress
+    internal static partial class WebAPIAddress
     {
         public static readonly string DocumentWebAPIAddress = "";
     }

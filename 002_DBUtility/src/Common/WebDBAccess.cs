@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WebDBAccess
+    internal static partial class WebDBAccess
     {
         public static object GetConSTR(string dBName)
         {

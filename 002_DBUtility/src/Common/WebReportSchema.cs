@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WebReportSchema
+    internal static partial class WebReportSchema
     {
         public static DataTable GetWLTBranchList()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WebSelect
+    internal static partial class WebSelect
     {
         public static object BtpyeGetTreeType(string sTypeID, string p0, string p1)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WebStaticResources
+    internal static partial class WebStaticResources
     {
-        public static class Resource
+        public static partial class Resource
         {
             public static readonly string ERPA8Sales_CustomerQTDDATETIMEFIELD = "";
             public static readonly string ERPA8Sales_CustomerQTDReceiptAuditFilter = "";

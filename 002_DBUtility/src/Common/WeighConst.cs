@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WeighConst
+    internal static partial class WeighConst
     {
         public static readonly string LiftingBill = "";
     }

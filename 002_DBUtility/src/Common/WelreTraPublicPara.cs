@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WelreTraPublicPara
+    internal static partial class WelreTraPublicPara
     {
         public static string GetConnection(string dBName)
         {

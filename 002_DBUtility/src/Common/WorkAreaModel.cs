@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkAreaModel
+    internal static partial class WorkAreaModel
     {
         public static readonly string TableName = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkBenchNotDAL
+    internal static partial class WorkBenchNotDAL
     {
         public static object getTemporaryDispatchDetailModelInfoColValue(Model.JsonClass.SubmitWorkBenchUnfinishedReasonObject m)
         {

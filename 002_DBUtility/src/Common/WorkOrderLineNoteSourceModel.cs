@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkOrderLineNoteSourceModel
+    internal static partial class WorkOrderLineNoteSourceModel
     {
         public static readonly string LineCode = "";
         public static readonly string LineCodeGx = "";

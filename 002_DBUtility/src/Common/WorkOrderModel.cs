@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkOrderModel
+    internal static partial class WorkOrderModel
     {
         public static readonly string WorkOrderCode = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkOrderNoteSourceModel
+    internal static partial class WorkOrderNoteSourceModel
     {
         public static readonly string SourceBill = "";
         public static readonly string SourceType = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkRegionModel
+    internal static partial class WorkRegionModel
     {
         public static readonly string TableName = "";
     }

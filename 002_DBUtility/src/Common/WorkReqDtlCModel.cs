@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkReqDtlCModel
+    internal static partial class WorkReqDtlCModel
     {
         public static readonly string TableName = "";
     }

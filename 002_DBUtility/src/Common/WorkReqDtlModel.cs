@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkReqDtlModel
+    internal static partial class WorkReqDtlModel
     {
         public static readonly string TableName = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkReqDtlPdaModel
+    internal static partial class WorkReqDtlPdaModel
     {
         public static readonly string TableName = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkReqModel
+    internal static partial class WorkReqModel
     {
         public static readonly string TableName = "";
     }

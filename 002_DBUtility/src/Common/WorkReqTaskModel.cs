@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkReqTaskModel
+    internal static partial class WorkReqTaskModel
     {
         public static readonly string TableName = "";
     }

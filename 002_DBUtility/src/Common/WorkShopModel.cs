@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkShopModel
+    internal static partial class WorkShopModel
     {
         public static readonly string TableName = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WriteSQLBill
+    internal static partial class WriteSQLBill
     {
         public static readonly string SELECT_PRINTGRASPFIELD = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WriteSysLogSQLNEW
+    internal static partial class WriteSysLogSQLNEW
     {
         public static readonly string GetBelratorCarLoadBillBodyDetailPrint = "";
         public static readonly string GetBelratorCarLoadBillBodyDetailPrintCount = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WxZysbStatsBoardPhoneLogicInterface
+    internal static partial class WxZysbStatsBoardPhoneLogicInterface
     {
         public static void StatsBoardComGetLoggedCuyInfo(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string userID, string account, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {

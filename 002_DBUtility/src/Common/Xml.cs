@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Xml
+    internal static partial class Xml
     {
         public static string ConvXml1(string p0, string p1, string[] coluName, string[] value, string p2, string[] cond, string[] recond)
         {

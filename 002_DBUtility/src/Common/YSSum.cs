@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class YSSum
+    internal static partial class YSSum
     {
         public static string ToString()
         {

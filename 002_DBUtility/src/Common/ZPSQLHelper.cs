@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ZPSQLHelper
+    internal static partial class ZPSQLHelper
     {
         public static DataSet GetDataSet(object p0, string sql)
         {

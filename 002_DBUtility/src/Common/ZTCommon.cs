@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ZTCommon
+    internal static partial class ZTCommon
     {
-        public static class StringLib
+        public static partial class StringLib
         {
             public static string StrListJoint(string[] datepare)
             {

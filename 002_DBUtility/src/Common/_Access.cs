@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _Access
+    internal static partial class _Access
     {
         public static int BatExecSqlCmd(string databaseName, string ctlStr)
         {

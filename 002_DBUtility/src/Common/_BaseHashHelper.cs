@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _BaseHashHelper
+    internal static partial class _BaseHashHelper
     {
         public static string MD5(string imageContent)
         {

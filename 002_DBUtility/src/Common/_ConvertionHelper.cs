@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _ConvertionHelper
+    internal static partial class _ConvertionHelper
     {
         public static string Conver(string[] new_Image)
         {

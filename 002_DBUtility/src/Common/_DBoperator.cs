@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _DBoperator
+    internal static partial class _DBoperator
     {
         public static object OpenDB(string dbName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _GetArray
+    internal static partial class _GetArray
     {
         public static string[] GetArray(int p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _GetDataHelper
+    internal static partial class _GetDataHelper
     {
         public static double FourToFive(double timeHours, int p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _ImageBase64
+    internal static partial class _ImageBase64
     {
         public static string StringToBase64(string imageContent)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _Opera
+    internal static partial class _Opera
     {
         public static bool DatasetIsNotNull(string dbName, string sql)
         {

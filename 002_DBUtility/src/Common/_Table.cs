@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _Table
+    internal static partial class _Table
     {
         public static readonly string t_Image = "";
     }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _dataAccess
+    internal static partial class _dataAccess
     {
         public static DataTable RunSqlDataSet(object p0, int p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _dbHelper
+    internal static partial class _dbHelper
     {
         public static string GetConnStr(string dBName)
         {

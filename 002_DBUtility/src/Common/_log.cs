@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _log
+    internal static partial class _log
     {
         public static void Debug(string p0)
         {

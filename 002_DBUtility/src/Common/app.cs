@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class app
+    internal static partial class app
     {
         public static void UserParWhere(string dbName, string userID)
         {

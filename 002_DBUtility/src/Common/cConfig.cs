@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class cConfig
+    internal static partial class cConfig
     {
         public static object ValueBoolByKey(string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class cSQLHelper
+    internal static partial class cSQLHelper
     {
         public static object RunProcedure(object p0, string p1, DataTable dt, Dictionary<string, object> dic)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class clsCoreBLL
+    internal static partial class clsCoreBLL
     {
         public static DataTable QueryDataTable(object p0, string where, DataTable dt)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class clsDBServer
+    internal static partial class clsDBServer
     {
         public static DataTable GetDataTable(object p0, int p1)
         {

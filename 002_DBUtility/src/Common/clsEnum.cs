@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class clsEnum
+    internal static partial class clsEnum
     {
         public static readonly string PurchaseBillType = "";
         public static readonly string PurchaseBillTypeID = "";

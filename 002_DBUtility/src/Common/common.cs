@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class common
+    internal static partial class common
     {
-        public static class StatsBoardJobs
+        public static partial class StatsBoardJobs
         {
-            public static class StatsBoardProHelper
+            public static partial class StatsBoardProHelper
             {
                 public static DataTable dynamicLeftJoinTable(ref DataSet statsBoardTable, string p0, string p1)
                 {

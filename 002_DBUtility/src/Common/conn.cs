@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class conn
+    internal static partial class conn
     {
         public static string CreateSqlString(string p0, object p1)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class csSqlConnHelper
+    internal static partial class csSqlConnHelper
     {
         public static string FilterSQLInjection(string str)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class dbHelperSQLP
+    internal static partial class dbHelperSQLP
     {
         public static int ExecuteSql(string dBName, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class dbHelper_SQL
+    internal static partial class dbHelper_SQL
     {
         public static int ExecuteNonQuery(object p0, string sql)
         {

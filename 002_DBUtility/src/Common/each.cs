@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class each
+    internal static partial class each
     {
         public static string MyChangeType(string carName)
         {

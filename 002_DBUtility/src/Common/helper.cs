@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class helper
+    internal static partial class helper
     {
         public static void ExecuteNonQuery(string strSQL)
         {

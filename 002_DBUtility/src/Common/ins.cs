@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ins
+    internal static partial class ins
     {
         public static string InsertOA_Img()
         {

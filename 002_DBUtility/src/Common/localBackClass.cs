@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class localBackClass
+    internal static partial class localBackClass
     {
         public static DataTable GetNewTableAndSchema()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class obj
+    internal static partial class obj
     {
         public static int ExecuteNonQuery(object p0)
         {

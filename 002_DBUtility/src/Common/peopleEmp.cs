@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class peopleEmp
+    internal static partial class peopleEmp
     {
         public static DataTable CheckLoginDataAuth(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, Model.JsonClass.GetStockReportRootObject sr, ref string p1, ref string p2)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class pubConst
+    internal static partial class pubConst
     {
         public static readonly string OperationMessage_error = "";
         public static readonly string OperationMessage_success = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class pub_8
+    internal static partial class pub_8
     {
         public static string GetBillTypeAndLimit(DBUtility.WEBEditionName.IxreDex_12_0 p0, string billType, string dBName)
         {

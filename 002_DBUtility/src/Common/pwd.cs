@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class pwd
+    internal static partial class pwd
     {
         public static string myHtmlDecode(string p0)
         {

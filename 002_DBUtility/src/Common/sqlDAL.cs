@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class sqlDAL
+    internal static partial class sqlDAL
     {
         public static int ExecuteSql(object p0, string sqlstr)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class str2
+    internal static partial class str2
     {
         public static string GetStr(object p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class str_OrUtilityServerSql
+    internal static partial class str_OrUtilityServerSql
     {
         public static string getGetZENMEFENPtype_570_210(Model.RalmevelZenmefenModel.GetZENMEFENPtypeModel model, string where)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class str_SqlUtilityServerWhere
+    internal static partial class str_SqlUtilityServerWhere
     {
         public static string SqlUtilityServerWhere_Like(string p0, string keyword, string p1)
         {

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class tpCustomerVisit
+    internal static partial class tpCustomerVisit
     {
-        public static class tpCommonShare
+        public static partial class tpCommonShare
         {
             public static string GetSqlStrCustomerData(string loginid, string p0)
             {

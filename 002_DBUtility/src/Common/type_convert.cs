@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class type_convert
+    internal static partial class type_convert
     {
         public static DateTime ParseDate(string date)
         {

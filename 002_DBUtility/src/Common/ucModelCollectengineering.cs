@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ucModelCollectengineering
+    internal static partial class ucModelCollectengineering
     {
         public static string GetBillDetailDataSql()
         {

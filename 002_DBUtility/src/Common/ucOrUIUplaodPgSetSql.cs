@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ucOrUIUplaodPgSetSql
+    internal static partial class ucOrUIUplaodPgSetSql
     {
         public static string getDetailDispatchBillList_0016_100_010_SQL()
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class 单据类型简称_
+    internal static partial class 单据类型简称_
     {
         public static readonly string 拆装单 = "";
         public static readonly string 盘点单 = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class 用品业务_
+    internal static partial class 用品业务_
     {
         public static readonly string 业务_cyvifen = "";
         public static readonly string 业务_welririx = "";

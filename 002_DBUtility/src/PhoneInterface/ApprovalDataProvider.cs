@@ -5,7 +5,7 @@ using System.Text;
 using Model.JsonClass;
 
 namespace DBUtility.PhoneInterface {
-    class ApprovalDataProvider : SerialBillGateway {
+    partial class ApprovalDataProvider : SerialBillGateway {
         public string GetLoginName(string dbName, string loginId, string enums) {
             string si = "";
             string ssqlcurrLogin = enums;

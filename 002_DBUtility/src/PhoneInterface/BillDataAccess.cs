@@ -13,7 +13,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 移动端接口新增19.0版本
     /// </summary>
-    class BillDataAccess : PhoneAuditGateway
+    partial class BillDataAccess : PhoneAuditGateway
     {
         public BillDataAccess() { }
 

@@ -8,7 +8,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 工厂流程用的接口
     /// </summary>
-    class ERPA8Top_99_0 : ERPA8Top_98_5
+    partial class ERPA8Top_99_0 : ERPA8Top_98_5
     {
         public ERPA8Top_99_0() : base()
         {

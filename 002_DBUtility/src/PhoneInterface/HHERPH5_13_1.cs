@@ -12,7 +12,7 @@ using System.Drawing.Imaging;
 using Ionic.Zip;
 namespace DBUtility.PhoneInterface
 {
-    class HHERPH5_13_1 : HHERP_13_0
+    partial class HHERPH5_13_1 : HHERP_13_0
     {
         public HHERPH5_13_1() { }
         public override bool Belrator_PriceType_BasicInfoData_FillSqlite(string DbName, string connectstr, string typeid, string EditionName, string xiwamaxnumber, ArrayList TN)

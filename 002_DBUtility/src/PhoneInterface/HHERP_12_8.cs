@@ -13,7 +13,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 仓库管理系统手持接口，继承IxreDex_12_8
     /// </summary>
-    class HHERP_12_8 : IxreDex_12_8
+    partial class HHERP_12_8 : IxreDex_12_8
     {
         public HHERP_12_8()
         {

@@ -10,7 +10,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 接口业务逻辑实现类
     /// </summary>
-    internal class HHERP_13_0 : HHERP_12_8
+    internal partial class HHERP_13_0 : HHERP_12_8
     {
         public HHERP_13_0()
         {

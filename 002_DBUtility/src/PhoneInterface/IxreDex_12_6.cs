@@ -7,7 +7,7 @@ using System.Text;
 
 namespace DBUtility.PhoneInterface
 {
-	public class IxreDex_12_6 : IxreDex_12_5
+	public partial class IxreDex_12_6 : IxreDex_12_5
 	{
 		public IxreDex_12_6()
 		{

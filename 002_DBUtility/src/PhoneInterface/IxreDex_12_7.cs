@@ -7,7 +7,7 @@ using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    class IxreDex_12_7 : IxreDex_12_6
+    partial class IxreDex_12_7 : IxreDex_12_6
     {
         public override string InsertVipCard(string DbName, InsertVip back)
         {

@@ -8,7 +8,7 @@ using System.Data;
 
 namespace DBUtility.PhoneInterface
 {
-    internal class IxreDex_12_8 : IxreDex_12_7
+    internal partial class IxreDex_12_8 : IxreDex_12_7
     {
         // Methods
         public IxreDex_12_8()

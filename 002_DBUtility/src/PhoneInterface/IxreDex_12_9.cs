@@ -9,7 +9,7 @@ using System.Data;
 
 namespace DBUtility.PhoneInterface
 {
-    internal class IxreDex_12_9 : IxreDex_12_8
+    internal partial class IxreDex_12_9 : IxreDex_12_8
     {
         // Methods
         public IxreDex_12_9()

@@ -12,7 +12,7 @@ namespace DBUtility.PhoneInterface
     /// Terminal-data layer that adds ticket template caching and group ticket-check listings on top
     /// of IxreDex_12_9.
     /// </summary>
-    internal class IxreDex_13_0 : IxreDex_12_9
+    internal partial class IxreDex_13_0 : IxreDex_12_9
     {
         public IxreDex_13_0()
         { }

@@ -10,7 +10,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 移动端接口(工厂扫码端专用)-17.8
     /// </summary>
-    internal class PendingBillGatherAccessBase : PhoneAuditGateway
+    internal partial class PendingBillGatherAccessBase : PhoneAuditGateway
     {
         /// <summary>
         /// 获取往来单位待收金额

@@ -11,7 +11,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 移动端接口(19.0)
     /// </summary>
-    class PendingBillInsertAccess : PendingBillGatherAccessBase
+    partial class PendingBillInsertAccess : PendingBillGatherAccessBase
     {
         public PendingBillInsertAccess() { }
 

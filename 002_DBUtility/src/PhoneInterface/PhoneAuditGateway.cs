@@ -15,7 +15,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// PhoneAuditGateway : SerialBillPhoneInterface
     /// </summary>
-    class PhoneAuditGateway : SerialBillPhoneInterface 
+    partial class PhoneAuditGateway : SerialBillPhoneInterface 
     { 
         /// <summary>
         /// 获取登录用户名

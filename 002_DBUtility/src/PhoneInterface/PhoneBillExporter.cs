@@ -4,7 +4,7 @@ namespace DBUtility.PhoneInterface
     /// Loads price-type data into the local SQLite store and builds the dispatch-bill queries,
     /// falling back to the base class when its own import fails.
     /// </summary>
-    internal class PhoneBillExporter : ReportPhoneInterface
+    internal partial class PhoneBillExporter : ReportPhoneInterface
     {
 
         public PhoneBillExporter()

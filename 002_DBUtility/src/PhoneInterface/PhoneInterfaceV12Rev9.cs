@@ -10,7 +10,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// HH、2I、Top接口取值 2I适配 12.0前的版本 HH适配11.4及以下的版本
     /// </summary>
-    internal class PhoneInterfaceV12Rev9 : PhoneInterfaceV12Rev8
+    internal partial class PhoneInterfaceV12Rev9 : PhoneInterfaceV12Rev8
     {
         #region 新增或修改
         /// <summary>

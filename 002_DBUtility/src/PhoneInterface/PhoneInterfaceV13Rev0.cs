@@ -11,7 +11,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// HH、2I、Top接口取值 2I适配 12.0前的版本 HH适配11.4及以下的版本
     /// </summary>
-    internal class PhoneInterfaceV13Rev0 : IxreDex_13_0
+    internal partial class PhoneInterfaceV13Rev0 : IxreDex_13_0
     {
         #region 新增或修改
         /// <summary>

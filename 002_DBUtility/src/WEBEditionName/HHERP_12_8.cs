@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace DBUtility.WEBEditionName
 {
-    class HHERP_12_8 : IxreDex_12_8
+    partial class HHERP_12_8 : IxreDex_12_8
     {
         public HHERP_12_8()
         {

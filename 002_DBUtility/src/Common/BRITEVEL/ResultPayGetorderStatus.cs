@@ -9,7 +9,7 @@ using System.Text;
 
 namespace BRITEVEL
 {
-    internal class ResultPayGetorderStatus
+    internal partial class ResultPayGetorderStatus
     {
         public string amount { get; set; }
         public string extTxnId { get; set; }

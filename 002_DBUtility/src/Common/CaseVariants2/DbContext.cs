@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbContext
+    internal static partial class DbContext
     {
         public static readonly string DbServerIP = "";
         public static readonly string DbServerUserName = "";

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbUtilityCommon
+    internal static partial class DbUtilityCommon
     {
-        public static class Comm
+        public static partial class Comm
         {
             public static string GetWhereSQLString(string wheresql, string p0, object p1, string p2)
             {

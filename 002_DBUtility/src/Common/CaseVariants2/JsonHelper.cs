@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class JsonHelper
+    internal partial class JsonHelper
     {
         public JsonHelper()
         {

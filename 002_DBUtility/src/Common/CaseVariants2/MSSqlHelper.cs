@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MSSqlHelper
+    internal static partial class MSSqlHelper
     {
         public static int Query(string dBName, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlServerHelper
+    internal static partial class SqlServerHelper
     {
         public static readonly string SqlAddressResolution = "";
         public static readonly string SqlAddressResolution2 = "";

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlString
+    internal static partial class SqlString
     {
         public static string Add(string sql, string p0)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class db
+    internal static partial class db
     {
         public static DataTable ExecuteDataTable(string p0, string sqlBtypeOnCode)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class pub
+    internal static partial class pub
     {
         public static string f_getString(int p0, string[] atypeTitleOjb)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class sqlhelper
+    internal static partial class sqlhelper
     {
         public static bool GetBoolData(object p0, string post)
         {

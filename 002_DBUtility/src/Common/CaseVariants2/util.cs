@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class util
+    internal static partial class util
     {
-        public static class PD
+        public static partial class PD
         {
             public static bool IsNumeric(string p0, bool p1)
             {

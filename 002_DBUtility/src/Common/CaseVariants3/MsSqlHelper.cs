@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MsSqlHelper
+    internal static partial class MsSqlHelper
     {
         public static DataSet Query(string dbName, string p0)
         {

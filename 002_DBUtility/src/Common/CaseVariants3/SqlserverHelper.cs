@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlserverHelper
+    internal static partial class SqlserverHelper
     {
         public static string GetConnSetStr(string dbName)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility.PhoneInterface
 {
-    internal static class BTypeSql
+    internal static partial class BTypeSql
     {
         public static DataTable Query(DBUtility.DbHelperSQL helper, string sql, DataTable table, Dictionary<string, object> parameters)
         {

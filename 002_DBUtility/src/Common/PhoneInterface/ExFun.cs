@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility.PhoneInterface
 {
-    internal static class ExFun
+    internal static partial class ExFun
     {
         public static object getFootV70(DBUtility.PhoneInterface.GetDBtime p0, string dbName)
         {

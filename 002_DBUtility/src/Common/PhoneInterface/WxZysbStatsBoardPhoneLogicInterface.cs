@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility.PhoneInterface
 {
-    internal static class WxZysbStatsBoardPhoneLogicInterface
+    internal static partial class WxZysbStatsBoardPhoneLogicInterface
     {
         public static void GetStatsBoardOfCwdylStateMoney(ref string statsBoardOfARAPTotalReport2String, string account)
         {

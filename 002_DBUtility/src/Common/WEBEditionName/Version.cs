@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility.WEBEditionName
 {
-    internal static class Version
+    internal static partial class Version
     {
         public static DbHelperSQL GetInstance()
         {

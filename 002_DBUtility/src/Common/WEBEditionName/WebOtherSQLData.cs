@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility.WEBEditionName
 {
-    internal static class WebOtherSQLData
+    internal static partial class WebOtherSQLData
     {
-        public static class GetWebOtherSQLData
+        public static partial class GetWebOtherSQLData
         {
             public static DataTable ReturnDt(string p0, int p1)
             {
