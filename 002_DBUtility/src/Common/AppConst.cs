@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class AppConst
     {
-        public static readonly string IsLmtValue = "";
-        public static readonly string IsOrgCount = "";
-        public static readonly string IsShopCount = "";
+        public static readonly bool IsLmtValue = false;
+        public static readonly bool IsOrgCount = false;
+        public static readonly bool IsShopCount = false;
         public static readonly string OrclConnString = "";
         public static readonly string OrclFunc_GetCommonDispatchBillStatusList = "";
         public static readonly string OrclFunc_GetDispatchBillStatusList = "";

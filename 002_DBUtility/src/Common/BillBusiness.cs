@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class BillBusiness
     {
-        public static object GetLong(string billBusiness)
+        public static long GetLong(string billBusiness)
         {
-            return default(object);
+            return long.TryParse(billBusiness, out long l) ? l : 0;
         }
     }
 }

@@ -11,17 +11,16 @@ namespace DBUtility
 {
     internal partial class DbParameterHelper
     {
-        public DbParameterHelper()
+        private readonly List<SqlParameter> parameters = new List<SqlParameter>();
+
+        public void Add(string name, string value)
         {
+            parameters.Add(new SqlParameter(name, (object)value ?? DBNull.Value));
         }
 
-        public void Add(string p0, string p1)
+        public SqlParameter[] ToArray()
         {
-        }
-
-        public object ToArray()
-        {
-            return default(object);
+            return parameters.ToArray();
         }
     }
 }

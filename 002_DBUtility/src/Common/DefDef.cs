@@ -11,6 +11,6 @@ namespace DBUtility
 {
     internal static partial class DefDef
     {
-        public static readonly string PriceScale = "";
+        public static readonly decimal PriceScale = 1;
     }
 }

@@ -12,7 +12,7 @@ namespace DBUtility
     internal static partial class Defaults
     {
         public static readonly string Type_ApiDataFill_Deferred = "";
-        public static readonly string Type_ApiDataFill_Falsehood = "";
+        public static readonly int Type_ApiDataFill_Falsehood = 0;
         public static readonly string Type_ApiDataFill_Truth = "";
         public static readonly string Type_BillCommissioned = "";
         public static readonly string Type_Cache = "";

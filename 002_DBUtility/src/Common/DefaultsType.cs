@@ -11,8 +11,8 @@ namespace DBUtility
 {
     internal static partial class DefaultsType
     {
-        public static readonly string N_Dec_Default_46 = "";
-        public static readonly string N_Piciyuliangleix = "";
+        public static readonly decimal N_Dec_Default_46 = 1;
+        public static readonly int N_Piciyuliangleix = 0;
         public static readonly string Str_Format4 = "";
     }
 }

@@ -11,8 +11,16 @@ namespace DBUtility
 {
     internal partial class NameMatcher
     {
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
         public NameMatcher(DataTable dt)
         {
+        }
+
+        public object this[string name]
+        {
+            get { return values.ContainsKey(name) ? values[name] : null; }
+            set { values[name] = value; }
         }
     }
 }

@@ -11,15 +11,15 @@ namespace DBUtility
 {
     internal static partial class PageHelper
     {
-        public static readonly string N_BillBusiness_ReviseTypeCG = "";
-        public static readonly string N_BillBusiness_ReviseTypeIC = "";
-        public static readonly string N_BillBusiness_TypeCG = "";
-        public static readonly string N_BillBusiness_TypeIC = "";
+        public static readonly long N_BillBusiness_ReviseTypeCG = 4;
+        public static readonly long N_BillBusiness_ReviseTypeIC = 2;
+        public static readonly long N_BillBusiness_TypeCG = 3;
+        public static readonly long N_BillBusiness_TypeIC = 1;
         public static readonly string N_ISOrderCallBodyList = "";
         public static readonly string N_ISOrderCallBodyListCheckList = "";
-        public static readonly string N_Localdsgzjyds = "";
-        public static readonly string N_Localdsgzjydscl = "";
-        public static readonly string N_Localdsgzxywm = "";
+        public static readonly int N_Localdsgzjyds = 1;
+        public static readonly int N_Localdsgzjydscl = 2;
+        public static readonly int N_Localdsgzxywm = 0;
         public static readonly string N_Strdsgzokpublica5 = "";
 
         public static string GetStockCargoHaveSql(string p0, string where, object getbhong, object getbhOngg, object getSubjectGoodsType)

@@ -1,16 +1,8 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.IO;
-using System.Text;
-
 namespace DBUtility
 {
-    internal static partial class SqlOrder
+    public enum SqlOrder
     {
-        public static readonly string Descending = "";
+        Ascending,
+        Descending
     }
 }

@@ -12,7 +12,7 @@ namespace DBUtility
     /// SQL Server helper in the form (connection, command type, text, parameters). The connection
     /// may be a DbName or a connection string, as for DbHelperSQL.
     /// </summary>
-    public class SqlHelper : DbHelperSQL
+    public partial class SqlHelper : DbHelperSQL
     {
         private readonly string commandText;
         private readonly byte[] image;

@@ -788,7 +788,7 @@ where bp.GDsID = gs.GdsID and gs.SupID = gs.SupID and bsc.CusID = @CusID";
         /// </summary>
         /// <param name="model"></param>
         /// <returns></returns>
-        public override DataTable GetStockBarcodeUseLog(MeasuringInstrumentsParamsObject model)
+        public DataTable GetStockBarcodeUseLog(MeasuringInstrumentsParamsObject model)
         {
             SqlParameter[] sqlParameters = {
                 new SqlParameter("@Barcode",GetObject(model,"Barcode"))
