@@ -74,16 +74,16 @@ namespace DBUtility
                                         var copydt = te.CopyToDataTable();
                                         BaseWEBEditionName.ResultCode result;
                                         result = ImportExcekKHTEMPData(this, "S_Import_KHTEMPListFromMD", copydt);
-                                        if (!result.Code.Equals("0"))
+                                        if (!result.ResCode.Equals("0"))
                                         {
-                                            return result.Message;
+                                            return result.ResMessage;
                                         }
                                         else
                                         {
-                                            if (result.Message.ObjToInt() > 0)
+                                            if (result.ResMessage.ObjToInt() > 0)
                                             {
-                                                xten.mobile += "," + result.Message;
-                                                sameMobile += result.Message;
+                                                xten.mobile += "," + result.ResMessage;
+                                                sameMobile += result.ResMessage;
                                             }
                                             j += 1;
                                         }
@@ -161,16 +161,16 @@ namespace DBUtility
                                     {
                                         var copydt = te.CopyToDataTable();
                                         BaseWEBEditionName.ResultCode result = ImportExcekKHTEMPData(this, "S_Import_KHTEMPListFromMD", copydt);
-                                        if (!result.Code.Equals("0"))
+                                        if (!result.ResCode.Equals("0"))
                                         {
-                                            return result.Message;
+                                            return result.ResMessage;
                                         }
                                         else
                                         {
-                                            if (result.Message.ObjToInt() > 0)
+                                            if (result.ResMessage.ObjToInt() > 0)
                                             {
-                                                ten.mobile += "," + result.Message;
-                                                sameMobile += result.Message;
+                                                ten.mobile += "," + result.ResMessage;
+                                                sameMobile += result.ResMessage;
                                             }
                                             j += 1;
                                         }

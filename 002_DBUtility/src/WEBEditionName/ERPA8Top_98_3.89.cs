@@ -66,21 +66,21 @@ namespace DBUtility.WEBEditionName
                         BaseWEBEditionName.ResultCode resultCode = ImportZENMEFENUser("ImportZENMEFENUser", DbHelperSQL.GetTableString(dt_mobile));
                         // A failure returns straight away. Batches handled in earlier passes have
                         // already been inserted and are not undone.
-                        if (resultCode.Code == "Fail")
+                        if (resultCode.ResCode == "Fail")
                         {
-                            return resultCode.Msg;
+                            return resultCode.ResMessage;
                         }
-                        else if (resultCode.Msg.Length > 50)
+                        else if (resultCode.ResMessage.Length > 50)
                         {
                             MobileFilterFirst TDataClient = new MobileFilterFirst();
                             // Wrapping the returned list in '|' puts a delimiter on both ends, so
                             // the first and last numbers can be matched the same way as the ones
                             // in the middle.
-                            TDataClient.mobile = "|" + resultCode.Msg + "|";
+                            TDataClient.mobile = "|" + resultCode.ResMessage + "|";
                             // This is overwritten on each batch. After several batches the caller
                             // holds only the message from the last one that returned more than 50
                             // characters.
-                            sameMobile = resultCode.Msg;
+                            sameMobile = resultCode.ResMessage;
                             DataRow[] dataRows1 = dt_onlyBill.AsEnumerable().Where(new Func<DataRow, bool>(TDataClient.MatchesMobile)).ToArray();
                             // If the filter keeps no rows, the batch becomes an empty table. The
                             // insert loop then builds no SQL and nothing is executed.
@@ -142,15 +142,15 @@ namespace DBUtility.WEBEditionName
                     {
                         dt_mobile = dataRows.CopyToDataTable();
                         BaseWEBEditionName.ResultCode resultCode = ImportZENMEFENUser("ImportZENMEFENUser", DbHelperSQL.GetTableString(dt_mobile));
-                        if (resultCode.Code == "Fail")
+                        if (resultCode.ResCode == "Fail")
                         {
-                            return resultCode.Msg;
+                            return resultCode.ResMessage;
                         }
-                        else if (resultCode.Msg.Length > 50)
+                        else if (resultCode.ResMessage.Length > 50)
                         {
                             AltMobileMatcher TDataClient = new AltMobileMatcher();
-                            TDataClient.mobile = "|" + resultCode.Msg + "|";
-                            sameMobile = resultCode.Msg;
+                            TDataClient.mobile = "|" + resultCode.ResMessage + "|";
+                            sameMobile = resultCode.ResMessage;
                             // Same filtering as in the 100-row branch, but it uses a different
                             // matcher type with the same pipe-wrapped list.
                             DataRow[] dataRows1 = dt_onlyBill.AsEnumerable().Where(new Func<DataRow, bool>(TDataClient.MatchesAltMobile)).ToArray();
