@@ -1,16 +1,7 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.IO;
-using System.Text;
-
 namespace DBUtility
 {
     internal static partial class DriverStatementFunc
     {
-        public static readonly string GetUserID = "";
+        public static string GetUserID(object model) { return ForguardFuncMobile.Read(model, "UserID"); }
     }
 }

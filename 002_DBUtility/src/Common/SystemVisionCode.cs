@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class SystemVisionCode
     {
-        public static readonly string SVC_BTReportTypeID1000014 = "";
-        public static readonly string SVC_BTReportTypeID1000017 = "";
-        public static readonly string SVC_IntNULL = "";
+        public const int SVC_BTReportTypeID1000014 = 1000014;
+        public const int SVC_BTReportTypeID1000017 = 1000017;
+        public const int SVC_IntNULL = 0;
         public static readonly string SVC_IntTwoAB = "";
         public static readonly string SVC_String50000_NULL = "";
     }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static partial class Template
     {
-        public static readonly string A = "";
-        public static readonly string C = "";
+        public const string A = "A";
+        public const string C = "C";
     }
 }

@@ -11,9 +11,17 @@ namespace DBUtility
 {
     internal static partial class VdHp
     {
-        public static object CV(string getNum)
+        /// <summary>
+        /// 取值校验：IsObj 表示有值
+        /// </summary>
+        public static CheckedValue CV(string value)
         {
-            return default(object);
+            return new CheckedValue { IsObj = !string.IsNullOrEmpty(value) };
+        }
+
+        public class CheckedValue
+        {
+            public bool IsObj { get; set; }
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class WebDBAccess
     {
-        public static object GetConSTR(string dBName)
+        public static string GetConSTR(string dBName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(dBName);
         }
     }
 }

@@ -11,14 +11,17 @@ namespace DBUtility
 {
     internal static partial class WebSelect
     {
-        public static object BtpyeGetTreeType(string sTypeID, string p0, string p1)
+        /// <summary>
+        /// 树形类别条件的取值(两段文本编号所指的文本不在源码中，取值原样返回)
+        /// </summary>
+        public static string BtpyeGetTreeType(string typeID, string p0, string p1)
         {
-            return default(object);
+            return typeID;
         }
 
-        public static object GetBtypeTreeType(string business_ID, int p0)
+        public static string GetBtypeTreeType(string business_ID, int p0)
         {
-            return default(object);
+            return business_ID;
         }
     }
 }

@@ -11,17 +11,17 @@ namespace DBUtility.PhoneInterface
 {
     partial class BasePhoneInterface
     {
-        internal static readonly string BackJsonLotNullATmpFileName = "";
-        internal static readonly string BackJsonLotNullAreaID = "";
-        internal static readonly string BackJsonLotNullBillID = "";
-        internal static readonly string BackJsonLotNullBillType = "";
-        internal static readonly string BackJsonLotNullBillTypeID = "";
-        internal static readonly string BackJsonLotNullDistrict = "";
-        internal static readonly string BackJsonLotNullLenth = "";
-        internal static readonly string BackJsonLotNullRES1 = "";
-        internal static readonly string BackJsonLotNullReportTypeID = "";
-        internal static readonly string BackJsonLotNullStoreID = "";
-        internal static readonly string BackJsonLotNullWHType = "";
+        internal const int BackJsonLotNullATmpFileName = 1;
+        internal const int BackJsonLotNullAreaID = 4;
+        internal const int BackJsonLotNullBillID = 6;
+        internal const int BackJsonLotNullBillType = 7;
+        internal const int BackJsonLotNullBillTypeID = 8;
+        internal const int BackJsonLotNullDistrict = 5;
+        internal const int BackJsonLotNullLenth = 10;
+        internal const int BackJsonLotNullRES1 = 0;
+        internal const int BackJsonLotNullReportTypeID = 2;
+        internal const int BackJsonLotNullStoreID = 3;
+        internal const int BackJsonLotNullWHType = 9;
         public string _Other { get; set; }
 
         internal static int Add(string dbName, object em1)
@@ -191,9 +191,9 @@ namespace DBUtility.PhoneInterface
             return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, p0)) > 0;
         }
 
-        internal static string[] ObjToArray(object backJsonLotNullLenth)
+        internal static string[] ObjToArray(int length)
         {
-            return new string[0];
+            return new string[length];
         }
 
         internal static void Ptest(DBUtility.PhoneInterface.PhoneInterfaceV40 p0, string dbName, string userId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)

@@ -19,7 +19,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_LotteryTicketItemCYH(string DbName, string XW)
         {
             string sql = Support.StringTable.GetString(8876556);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_SealCYH(string DbName)
         {
             string sql = XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 182);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -46,7 +46,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 174) : "";
             string sql = string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 183), XW);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -59,7 +59,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_MemoTypeCYH(string DbName, string XW)
         {
             string sql = XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 184);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -72,7 +72,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_WorkBenchTeamCYH(string DbName, string XW)
         {
             string sql = XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 185);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -85,7 +85,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_WorkBenchTeamModuleCYH(string DbName, string XW)
         {
             string sql = XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 186);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -98,7 +98,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_WorkBenchTeamUserCYH(string DbName, string XW)
         {
             string sql = XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 187);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -111,7 +111,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_ModuleHideConfigMainCYH(string DbName, string XW)
         {
             string sql = XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 188);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -125,7 +125,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = "";
             string sql = string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 189),XW);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -158,7 +158,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable GetBelrator_BluetoothPrintStyleCYList(string DbName, string strWhere)
         {
             var sbSql = new StringBuilder();
-            var dbSqlite = DBHelper(DbName);
+            var dbSqlite = new DBHelper(DbName);
             
             sbSql.Append(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 193));
             sbSql.Append(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 194));
@@ -176,28 +176,28 @@ namespace DBUtility.PhoneInterface
             var sync = dbSqlite.ExecuteSql(sbSql.ToString());
 
             var sql = string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 200), strWhere);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         //2015-7-17  物流_预约_团队_打印样式表
         public static DataTable GetBelrator_BluetoothPrintTeamCYList(string DbName, string strWhere)
         {
             string sql = string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 201), strWhere);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         //2015-8-3  物流_预约_团队_打印样式关系表
         public static DataTable GetBelrator_BluetoothPrintTeamOfStyleCYList(string DbName, string strWhere)
         {
             string sql = XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 202);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         //2015-7-17  物流_预约_团队_用户关系表
         public static DataTable GetBelrator_BluetoothPrintTeamOfUserCYList(string DbName, string strWhere)
         {
             string sql = XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 203);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #region 物流日结单主表
@@ -209,7 +209,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 175) : string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 204), XW, XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 176));
             string sql = string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 205), XW);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -223,7 +223,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 140) : string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 204), XW, XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 176));
             string sql = string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 206), XW);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -237,7 +237,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 140) : string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 204), XW, XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 176));
             string sql = string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 207), XW);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
 
         #endregion
@@ -251,7 +251,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 177) : string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 204), XW, XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 176));
             string sql = string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 208), XW);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
         #endregion
 
@@ -264,7 +264,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 30074) : string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 204), XW, XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 176));
             string sql = string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 209), XW);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
         #endregion
 
@@ -277,7 +277,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 30074) : string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 204), XW, XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 176));
             string sql = string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 210), XW);
-            return DBHelper(DbName).Query(sql).Tables[0];
+            return new DBHelper(DbName).Query(sql).Tables[0];
         }
         #endregion
 
