@@ -46,6 +46,21 @@ namespace BLL.Interface
         }
 
         /// <summary>
+        /// 经销商接口的应答：{"Code":code,"Message":message,"Data":data}（JSON）
+        /// </summary>
+        public static System.Net.Http.HttpResponseMessage CreateHttpResponseMessage(string code, string message, object data)
+        {
+            Dictionary<string, object> result = new Dictionary<string, object>();
+            result.Add("Code", code);
+            result.Add("Message", message);
+            result.Add("Data", data);
+            return new System.Net.Http.HttpResponseMessage
+            {
+                Content = new System.Net.Http.StringContent(JsonConvert.SerializeObject(result), System.Text.Encoding.UTF8, "application/json")
+            };
+        }
+
+        /// <summary>
         /// 单号：员工编号 + 权限码
         /// </summary>
         public static string ComposeBillCode(string employeeNo, string powerCode)
@@ -104,7 +119,7 @@ namespace BLL.Interface
     /// <summary>
     /// DataTable 转为 HashObjectList：每行一个 HashObject（列名 → 值）
     /// </summary>
-    public class CommonAPI
+    internal class CommonAPI
     {
         public HashObjectList DataTableToHashObjectList(DataTable dt)
         {
@@ -125,7 +140,7 @@ namespace BLL.Interface
     /// <summary>
     /// 取表中的一列
     /// </summary>
-    public static class HashHelper
+    internal static class HashHelper
     {
         public static DataTable getDataTableFromDataColumn(DataTable dt, string columnName)
         {
@@ -136,7 +151,7 @@ namespace BLL.Interface
     /// <summary>
     /// 成功的返回对象，数据放在 key 下
     /// </summary>
-    public static class ReturnHash
+    internal static class ReturnHash
     {
         public static HashObject ReturnSuccess(string key, string msg, string debugMsg, object data)
         {
@@ -149,7 +164,7 @@ namespace BLL.Interface
     /// <summary>
     /// 报表数据的转换
     /// </summary>
-    public static class ConvertProvider
+    internal static class ConvertProvider
     {
         /// <summary>
         /// 每行转为 列名 → 值；typeList 中给出类型的列按该类型转换
@@ -201,7 +216,7 @@ namespace BLL.Interface
     /// <summary>
     /// 返回对象中的键
     /// </summary>
-    public static class HashKey
+    internal static class HashKey
     {
         public const string Result = "Result";
         public const string ERPMessage = "ERPMessage";
@@ -213,7 +228,7 @@ namespace BLL.Interface
     /// <summary>
     /// DataTable 转为 Hashtable
     /// </summary>
-    public static class WeChatCommonClass
+    internal static class WeChatCommonClass
     {
         /// <summary>
         /// 每行一个 Hashtable（列名 → 值）
@@ -245,7 +260,7 @@ namespace BLL.Interface
     /// <summary>
     /// 接口公用常量
     /// </summary>
-    public static class Constant
+    internal static class Constant
     {
         public const int IntZero = 0;
         public const int IntOne = 1;
@@ -258,7 +273,7 @@ namespace BLL.Interface
         public const string ResponsePubHashObjectParameterName = "PubHashObject";
     }
 
-    public static class StringExtensions
+    internal static class StringExtensions
     {
         /// <summary>
         /// 16 位 MD5（32 位小写十六进制的第 9 到 24 位）
@@ -276,7 +291,7 @@ namespace BLL.Interface
     /// <summary>
     /// 接口返回码
     /// </summary>
-    public static class HTTP_RESULT
+    internal static class HTTP_RESULT
     {
         public const string SUCCESS = "0";
         public const string FAULT = "1";

@@ -2,16 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Model.JsonClass;
-using BLL.Web_DataQuery;
-using Model.Web_Query;
 using DBUtility;
-using BLL.FunSelect;
 using System.Data;
 using System.Net;
 using System.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using BLL.Common.SyncData.RuleEngine;
+using static Model.Web_Query;
 
 namespace BLL.Interface
 {

@@ -52,6 +52,7 @@ namespace Model
         public string StayTime { get; set; }
         #endregion Model
 
+        public string BelongPlatForm { get; set; }
         public string BType { get; set; }
         public string BusinessID { get; set; }
         public string Creator { get; set; }
@@ -59,6 +60,7 @@ namespace Model
         public string ID { get; set; }
         public string InDate { get; set; }
         public string Loginid { get; set; }
+        public string MakeDate { get; set; }
         public string Modifier { get; set; }
         public string ModifyDate { get; set; }
         public string signindateonly { get; set; }

@@ -1,7 +1,9 @@
 namespace Model
 {
-    // Order-list, order-detail and receipt-confirmation requests.
-    namespace OrderClassModel
+    /// <summary>
+    /// Container for order-list, order-detail and receipt-confirmation requests.
+    /// </summary>
+    public class OrderClassModel
     {
         #region 获取订货单头列表
         public class ZENMEFENGetOrderOfBillList : PubInterModel
@@ -27,6 +29,7 @@ namespace Model
             public string BillType { get; set; }
             public string MaxNum { get; set; }
             public string MinNum { get; set; }
+            public string RealName { get; set; }
             public string Source { get; set; }
             public string TargetId { get; set; }
         }
@@ -49,6 +52,7 @@ namespace Model
             public string BillID { get; set; }
 
             public string BillNo { get; set; }
+            public string ComId { get; set; }
             public string MID { get; set; }
         }
         #endregion

@@ -1,9 +1,11 @@
 using System;
 namespace Model
 {
-    // Customer-account request models, reached as RalmevelZenmefenModel.X; they
-    // hold no logic.
-    namespace RalmevelZenmefenModel
+    /// <summary>
+    /// Container for the customer-account request models; the nested classes are reached as
+    /// RalmevelZenmefenModel.X and hold no logic.
+    /// </summary>
+    public class RalmevelZenmefenModel
 	{
         /// <summary>
         /// 修改密码
@@ -58,14 +60,14 @@ namespace Model
             public int Page { get; set; }
             public int PageSize { get; set; }
 
-            public string EditionName { get; set; }
-            public int Rows { get; set; }
             public string _Btypeid { get; set; }
             public int _Page { get; set; }
             public int _Pagesize { get; set; }
             public string BillCode { get; set; }
+            public string EditionName { get; set; }
             public int from { get; set; }
             public string keyword { get; set; }
+            public int Rows { get; set; }
             public int size { get; set; }
         }
 
@@ -89,14 +91,14 @@ namespace Model
             public int Page { get; set; }
             public int PageSize { get; set; }
 
-            public int Rows { get; set; }
-            public string Typename { get; set; }
             public string _BrandAreaID { get; set; }
             public string _Btypeid { get; set; }
             public int _Page { get; set; }
             public int _Pagesize { get; set; }
             public string Ptype { get; set; }
+            public int Rows { get; set; }
             public string StypeId { get; set; }
+            public string Typename { get; set; }
         }
 
         /// <summary>

@@ -4,10 +4,10 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using Model.UserMgtClassModel;
+using static Model.UserMgtClassModel;
 using DBUtility;
-using Model.OrderClassModel;
-using Model.RalmevelZenmefenModel;
+using static Model.OrderClassModel;
+using static Model.RalmevelZenmefenModel;
 //
 namespace DBUtility.PhoneInterface
 {

@@ -1,5 +1,5 @@
 using Model;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,8 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using Model.JsonClass;
-using Model.UserMgtClassModel;
-using Model.ShoppingClassModel;
+using static Model.UserMgtClassModel;
+using static Model.ShoppingClassModel;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,6 +1,6 @@
 using static DBUtility.Common;
 using Model;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Management;

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text;
 using Model;
 using Model.JsonClass;
-using Model.ShoppingClassModel;
+using static Model.ShoppingClassModel;
 using Support;
 namespace DBUtility.PhoneInterface
 {

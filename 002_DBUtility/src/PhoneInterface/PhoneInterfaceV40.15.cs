@@ -14,10 +14,10 @@ using ICSharpCode.SharpZipLib.GZip;
 using BaseHash;
 using RALMEVEL.HashObject;
 using System.Text.RegularExpressions;
-using Model.UserMgtClassModel;
-using Model.ShoppingClassModel;
+using static Model.UserMgtClassModel;
+using static Model.ShoppingClassModel;
 using DBUtility.PhoneInterface;
-using Model.GetAPARStrModel;
+using static Model.GetAPARStrModel;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,7 +1,7 @@
 using Model;
 using Model.JsonClass;
-using Model.ShoppingClassModel;
-using Model.UserMgtClassModel;
+using static Model.ShoppingClassModel;
+using static Model.UserMgtClassModel;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data;
 
 namespace DBUtility.WEBEditionName

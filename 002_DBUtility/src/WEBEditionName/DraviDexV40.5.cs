@@ -1,6 +1,7 @@
 using BaseHash;
 using ICSharpCode.SharpZipLib.Zip;
 using Ionic.Zip;
+using Model.Form;
 using Newtonsoft.Json;
 using System;
 using System.Data;

@@ -7,7 +7,7 @@ using DBUtility;
 using System.Data.SQLite;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Management;
 using Newtonsoft.Json.Linq;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using Model;
 using System.Data;
 using System.Data.SqlClient;
-using Model.Web_Query;
+using static Model.Web_Query;
 using Newtonsoft.Json;
 using BaseHash;
 using Ionic.Zip;

@@ -13,7 +13,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Net.Sockets;
 using System.Xml.Serialization;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Runtime.InteropServices.ComTypes;
 
 using System.Security;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Data;
 using Model;
 using System.Data.SqlClient;
-using Model.Web_Query;
+using static Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Model;
-using Model.Belrator_Select_Model;
+using static Model.Belrator_Select_Model;
 using Newtonsoft.Json;
 
 namespace DBUtility.WEBEditionName

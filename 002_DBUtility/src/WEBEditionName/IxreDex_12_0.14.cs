@@ -6,7 +6,8 @@ using System.Linq;
 using ClassLibraryMD;
 using Model;
 using Newtonsoft.Json;
-using Model.Web_Query;
+using static Model.Web_Query;
+using Model.Web_Query.I_Query_DB;
 using System.Text;
 
 namespace DBUtility.WEBEditionName

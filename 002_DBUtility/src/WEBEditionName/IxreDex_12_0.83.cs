@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 using Model;
 using System.Data;
-using Model.Web_Query;
+using static Model.Web_Query;
 
 namespace DBUtility.WEBEditionName
 {

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using Model;
 using Newtonsoft.Json;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data.SQLite;
 
 namespace DBUtility.WEBEditionName

@@ -3,7 +3,7 @@ using BaseHash;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility.WEBEditionName;
-using Model.Belrator_Select_Model;
+using static Model.Belrator_Select_Model;
 
 namespace DBUtility.WEBEditionName
 {

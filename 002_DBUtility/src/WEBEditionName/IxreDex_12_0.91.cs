@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using Model.Web_Query;
+using static Model.Web_Query;
 using DBUtility;
 using System.Data.SQLite;
 using Newtonsoft.Json;

@@ -3,6 +3,7 @@ namespace Model.JsonClass
     public class BTypeBrandYSTotal
     {
         public string DBName { get; set; }
+        public string EditionName { get; set; }
         public GetBTypeBrandYSTotalJsonClasExModel GetBTypeBrandYSTotalJsonClasEx { get; set; }
         public string ParID { get; set; }
         public string tokenID { get; set; }

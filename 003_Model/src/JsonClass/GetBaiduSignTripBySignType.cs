@@ -2,6 +2,7 @@ namespace Model.JsonClass
 {
     public class GetBaiduSignTripBySignType
     {
+        public string EditionName { get; set; }
         public string PeriodStart { get; set; }
         public string SignType { get; set; }
         public string TempTable { get; set; }

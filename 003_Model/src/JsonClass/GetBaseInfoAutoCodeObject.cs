@@ -2,6 +2,7 @@ namespace Model.JsonClass
 {
     public class GetBaseInfoAutoCodeObject
     {
+        public string EditionName { get; set; }
         public string Num { get; set; }
         public string ParType { get; set; }
         public string TypeCode { get; set; }

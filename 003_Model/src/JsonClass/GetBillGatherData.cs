@@ -2,6 +2,7 @@ namespace Model.JsonClass
 {
     public class GetBillGatherData
     {
+        public string CheckNumberType { get; set; }
         public string DBName { get; set; }
         public string EditionName { get; set; }
         public string FTypeID { get; set; }

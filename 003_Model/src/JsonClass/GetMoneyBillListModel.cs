@@ -7,6 +7,7 @@ namespace Model.JsonClass
         public string CurrentPage { get; set; }
         public string czy { get; set; }
         public string dbName { get; set; }
+        public string EditionName { get; set; }
         public string jglx { get; set; }
         public string jssj { get; set; }
         public string kssj { get; set; }

@@ -8,6 +8,7 @@ namespace Model.JsonClass
         public string BaseAcc { get; set; }
         public string CurrentFormPower { get; set; }
         public string DBName { get; set; }
+        public string EditionName { get; set; }
         public string EstateMgrNo { get; set; }
         public string ID { get; set; }
         public string isAdmin { get; set; }

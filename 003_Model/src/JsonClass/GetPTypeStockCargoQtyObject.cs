@@ -3,6 +3,7 @@ namespace Model.JsonClass
     public class GetPTypeStockCargoQtyObject
     {
         public string BaseAcc { get; set; }
+        public string cInvClass { get; set; }
         public string cInvCode { get; set; }
         public string cPosition { get; set; }
         public string cWhCode { get; set; }

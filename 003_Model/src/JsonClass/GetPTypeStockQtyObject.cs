@@ -16,6 +16,7 @@ namespace Model.JsonClass
         public string ObjectTAG { get; set; }
         public string OrgCode { get; set; }
         public string PriceType { get; set; }
+        public string ProtectedHolder086 { get; set; }
         public string PtNum { get; set; }
         public string PTypeID_ { get; set; }
         public string shopcode { get; set; }

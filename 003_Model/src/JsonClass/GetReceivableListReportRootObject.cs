@@ -7,6 +7,7 @@ namespace Model.JsonClass
         public string ContactUnitName { get; set; }
         public DataModel Data { get; set; }
         public string DbName { get; set; }
+        public string EffSql { get; set; }
         public string endDate { get; set; }
         public string endTime { get; set; }
         public string Endtime { get; set; }

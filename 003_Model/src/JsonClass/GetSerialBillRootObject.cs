@@ -3,6 +3,7 @@ namespace Model.JsonClass
     public class GetSerialBillRootObject
     {
         public string BillNumber { get; set; }
+        public string BillType { get; set; }
         public string DbName { get; set; }
         public string DeviceIndexType { get; set; }
         public string editionname { get; set; }

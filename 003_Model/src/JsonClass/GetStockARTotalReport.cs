@@ -8,6 +8,7 @@ namespace Model.JsonClass
         public string EditionName { get; set; }
         public string EndDate { get; set; }
         public string EndTime { get; set; }
+        public string LoginID { get; set; }
         public string Pguid { get; set; }
         public string PTid { get; set; }
         public string StartTime { get; set; }

@@ -8,6 +8,7 @@ namespace Model.JsonClass
         public string DateEnd { get; set; }
         public string DateStart { get; set; }
         public string DeliveryVehicle { get; set; }
+        public string EditionName { get; set; }
         public string EmployeeNo { get; set; }
         public int FlagCount { get; set; }
         public string LineCode { get; set; }

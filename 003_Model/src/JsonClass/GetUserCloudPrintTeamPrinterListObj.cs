@@ -2,5 +2,7 @@ namespace Model.JsonClass
 {
     public class GetUserCloudPrintTeamPrinterListObj
     {
+        public string Signature { get; set; }
+        public string DbName { get; set; }
     }
 }

@@ -2,6 +2,7 @@ namespace Model.JsonClass
 {
     public class GetUserSignLodeList
     {
+        public string EditionName { get; set; }
         public GetUserSignLodeList_CommandModel GetUserSignLodeList_Command { get; set; }
 
         public class GetUserSignLodeList_CommandModel

@@ -4,8 +4,12 @@ namespace Model.JsonClass
     {
         public string BrchNo { get; set; }
         public string EditionName { get; set; }
+        public string LoginID { get; set; }
         public string RegBill { get; set; }
         public string state { get; set; }
         public string UserID { get; set; }
+        public System.Collections.IList Codes { get; set; }
+        public string DbName { get; set; }
+        public ExchangePrizeBill Bill { get; set; }
     }
 }
