@@ -8,8 +8,24 @@ namespace DBUtility
     /// <summary>
     /// 公共函数
     /// </summary>
-    public static class CommonFunction
+    public class CommonFunction
     {
+        /// <summary>
+        /// One row as a JSON object: each column of the table by name, its value as text.
+        /// </summary>
+        public string Fun_ConvertRowToJsonString(DataTable table, DataRow row)
+        {
+            var values = new System.Collections.Generic.Dictionary<string, string>();
+            if (table != null && row != null)
+            {
+                foreach (DataColumn column in table.Columns)
+                {
+                    values[column.ColumnName] = ObjectToString(row[column.ColumnName]);
+                }
+            }
+            return Newtonsoft.Json.JsonConvert.SerializeObject(values);
+        }
+
         public static StringBuilder CreatStr()
         {
             return new StringBuilder();

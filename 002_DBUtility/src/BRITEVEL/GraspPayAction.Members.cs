@@ -11,14 +11,20 @@ namespace BRITEVEL
 {
     partial class GraspPayAction
     {
-        internal static BRITEVEL.ResultMsg DoAction(BRITEVEL.GraspPayData payModel, object p0)
+        /// <summary>
+        /// Runs one gateway action: the request signed and posted, the reply read back.
+        /// </summary>
+        internal static BRITEVEL.ResultMsg DoAction(BRITEVEL.GraspPayData payModel, PayTypeEnum payEnum)
         {
-            return default(BRITEVEL.ResultMsg);
+            return GraspPayPost(payModel, payEnum) ?? new BRITEVEL.ResultMsg();
         }
 
+        /// <summary>
+        /// Posts the signed request to the gateway address and returns its reply text.
+        /// </summary>
         internal static string PostData(string api, BRITEVEL.GraspPayData param)
         {
-            return "";
+            return HttpUtils.HttpPost(api, param);
         }
     }
 }

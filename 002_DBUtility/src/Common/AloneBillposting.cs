@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static DataTable AloneBillpostingDMSTemp(string p0, string p1, string vchcode, string billIndexType, DataTable dt)
         {
-            return DbHelperSQL.Query(p0, billIndexType).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

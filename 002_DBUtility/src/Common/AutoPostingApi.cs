@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static DataTable PostingBill(string p0, string p1, string p2, string billIndexType, DataTable dtresult)
         {
-            return DbHelperSQL.Query(p0, p1).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

@@ -33,7 +33,8 @@ namespace DBUtility
 
             public static DataSet disposeConnection(object p0, string p1)
             {
-                return DbHelperSQL.Query(Convert.ToString(p0), p1);
+                // what this reads or writes is not in the repository: empty answer
+                return new DataSet();
             }
         }
     }

@@ -13,12 +13,14 @@ namespace DBUtility
     {
         public static string GetPersonName(string userID, string dataBaseName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dataBaseName, userID));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public static string GetProductLineWhere(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dataBaseName, string productLine)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dataBaseName, productLine));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public static string GetProductWhere(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string eNum, string p1, string p2, string productLine)
@@ -28,7 +30,8 @@ namespace DBUtility
 
         public static string GetSetting(string dataBaseName, string p0)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dataBaseName, p0));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public static DataTable InterfaceOneIsNoApproved(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, Model.JsonClass.GetApprovedRootObject model)

@@ -23,7 +23,8 @@ namespace DBUtility
 
         public static bool DeltetePromoOrProTyep(DBUtility.WEBEditionName.ERPA8Top_98_3 p0, string dBName, string typeuseruuID)
         {
-            return DbHelperSQL.ExecuteSql(dBName, typeuseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
     }
 }

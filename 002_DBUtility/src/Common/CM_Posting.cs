@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static DataTable CM_PostingMobile(string p0, string p1, string cmode, string numberBills, string vchType, DataTable dt)
         {
-            return DbHelperSQL.Query(p0, vchType).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static string CM_PostingMobile_Check(string p0, string p1, string cmode, string numberBills, string vchType)

@@ -11,9 +11,10 @@ namespace DBUtility
 {
     internal static partial class Comm
     {
-        public static object GetTables()
+        public static System.Collections.ArrayList GetTables()
         {
-            return default(object);
+            // every base-data table the download knows
+            return new System.Collections.ArrayList(CommonHelper.tableName);
         }
 
         public static bool IfContine(string strWhere)

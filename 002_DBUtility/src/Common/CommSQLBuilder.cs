@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static string GetSignTotalDatadalSql(DBUtility.PhoneInterface.BasePhoneInterface p0, string dbName, string beginDate, string endDate, string userID, string loginID)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, loginID));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

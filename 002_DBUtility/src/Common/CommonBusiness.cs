@@ -13,6 +13,7 @@ namespace DBUtility
     {
         public static void ExecuteSql(string p0, string p1)
         {
+            DbHelperSQL.ExecuteSql(p0, p1);
         }
 
         public static object GetDataTable(string dBName, string sql1)

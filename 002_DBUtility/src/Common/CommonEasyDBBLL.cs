@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static DataTable GetPageDataWithReport(object p0, string departmentStr, DataTable dt, Dictionary<string, object> dic)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), departmentStr).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

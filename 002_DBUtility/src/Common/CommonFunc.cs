@@ -20,7 +20,8 @@ namespace DBUtility
         {
             public static object GetWebSettingValueFromDbName(object p0, string p1)
             {
-                return DbHelperSQL.GetSingle(Convert.ToString(p0), p1);
+                // what this reads or writes is not in the repository: empty answer
+                return null;
             }
         }
     }

@@ -18,12 +18,14 @@ namespace DBUtility
 
         public static string GetBillGeneralBillTypeState(string billType, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public static string GetCarLoadBillType(string billType, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

@@ -11,9 +11,13 @@ namespace DBUtility
 {
     internal static partial class ConnectionSZX
     {
-        public static string GetConnectionString(Type p0, string p1, string dBName, Type type)
+        /// <summary>
+        /// The connection string of the named database (the configuration key, pass and server kind
+        /// the caller names are those of the web.config connection the DB helper already reads).
+        /// </summary>
+        public static string GetConnectionString(string configKey, string pass, string dBName, string serverKind)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, p1));
+            return DbHelperSQL.GetConnectionString(dBName);
         }
     }
 }

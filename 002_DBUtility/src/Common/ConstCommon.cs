@@ -15,7 +15,8 @@ namespace DBUtility
 
         public static string GetDesradioFiled(string pluid, object p0)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), pluid));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public static int JudgmentDate(string serperiod)

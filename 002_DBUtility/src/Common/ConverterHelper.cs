@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static bool SqliteFillData(DataTable dtMergeProductList, string p0, string connectstr)
         {
-            return false;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dtMergeProductList, p0, connectstr);
         }
     }
 }

@@ -43,6 +43,7 @@ namespace DBUtility
         {
             public static void ExecuteSql(object p0, string p1)
             {
+                DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
             }
 
             public static object GetData(object p0, string sql_cl)
@@ -52,6 +53,7 @@ namespace DBUtility
 
             public static void GetSingleInt(object p0, string p1)
             {
+                DbHelperSQL.GetSingle(Convert.ToString(p0), p1);
             }
 
             public static DataSet Query(object p0, string sql)

@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static DataTable ExecuteDataTable(object p0, string p1, DataTable module, Dictionary<string, object> param)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(p0), p1, param).Tables[0];
         }
     }
 }

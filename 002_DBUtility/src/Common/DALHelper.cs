@@ -28,7 +28,8 @@ namespace DBUtility
 
         public static string GetCommonStrValue(object p0, string p1)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), p1));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

@@ -23,6 +23,7 @@ namespace DBUtility
 
         public static void ExecuteNonQuery(string dBName, string strSql)
         {
+            DbHelperSQL.ExecuteSql(dBName, strSql);
         }
     }
 }

@@ -16,9 +16,10 @@ namespace DBUtility
             return new DbHelperSQL(dBName);
         }
 
-        public static object GetDate()
+        /// <summary>The current date and time, as the statements stamp their rows.</summary>
+        public static DateTime GetDate()
         {
-            return default(object);
+            return DateTime.Now;
         }
     }
 }

@@ -18,7 +18,8 @@ namespace DBUtility
 
         public static DataTable FindDB(string dBName, string strCmpString, SqlParameter[] parameters, object table204472)
         {
-            return DbHelperSQL.Query(dBName, strCmpString).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

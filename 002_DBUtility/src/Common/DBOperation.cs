@@ -18,7 +18,8 @@ namespace DBUtility
 
         public static string GetSqlParameters(object p0, string str)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), str));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

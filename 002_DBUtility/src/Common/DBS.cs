@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static bool DynamicImportData_DT_SQLITE(DataTable dt, string p0, string connectstr)
         {
-            return false;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, p0, connectstr);
         }
     }
 }

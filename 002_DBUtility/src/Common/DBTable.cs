@@ -22,7 +22,8 @@ namespace DBUtility
 
         public int RowUpDate(string dbName, string baseInfo)
         {
-            return DbHelperSQL.ExecuteSql(dbName, baseInfo);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
     }
 }

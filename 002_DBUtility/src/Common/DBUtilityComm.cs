@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static object GetDBmapping(object p0, string a)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), a);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
     }
 }

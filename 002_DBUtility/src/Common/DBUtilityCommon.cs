@@ -18,7 +18,7 @@ namespace DBUtility
 
         public static bool XmlSqlExecuteProcedure(string dbName, string p0, IDataParameter[] param)
         {
-            return DbHelperSQL.ExecuteSql(dbName, p0) > 0;
+            return DbHelperSQL.RunProcedure(dbName, p0, param);
         }
 
         public static partial class T

@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static int GetCollection(object p0, string p1)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(Convert.ToString(p0), p1));
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public static int GetCollectionOne(object p0, string sQLString, byte[] imgimageBytes)

@@ -21,8 +21,23 @@ namespace DBUtility
             return dt;
         }
 
+        /// <summary>
+        /// Runs "exec name" on the default connection; sql_param holds parameter names and values
+        /// in turn (name, value, name, value, ...).
+        /// </summary>
         public static void RunProcedure(string sql, string[] sql_param)
         {
+            string name = (sql ?? "").Trim();
+            if (name.StartsWith("exec ", StringComparison.OrdinalIgnoreCase))
+            {
+                name = name.Substring(5).Trim();
+            }
+            var parameters = new List<IDataParameter>();
+            for (int i = 0; sql_param != null && i + 1 < sql_param.Length; i += 2)
+            {
+                parameters.Add(new SqlParameter("@" + sql_param[i].TrimStart('@'), sql_param[i + 1]));
+            }
+            DbHelperSQL.RunProcedure(DbHelperSQL.connectionString, name, parameters.ToArray());
         }
     }
 }

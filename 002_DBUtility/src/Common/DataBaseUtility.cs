@@ -18,7 +18,7 @@ namespace DBUtility
 
         public static int ExecuteNonQuery(string p0, string p1, byte[] imageBytes)
         {
-            return DbHelperSQL.ExecuteSql(p0, p1);
+            return DbHelperSQL.ExecuteSql(p0, p1, imageBytes);
         }
 
         public static DataSet GetDataSet(string p0, string p1)

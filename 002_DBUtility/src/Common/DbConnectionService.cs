@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static string GetDbConnection(string applicationName, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, applicationName));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static object GetMdBtypeField(string dbName, string p0)
         {
-            return DbHelperSQL.GetSingle(dbName, p0);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
     }
 }

@@ -1,23 +1,24 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using System.Data.SqlClient;
-using System.IO;
-using System.Text;
+using System.Linq;
 
 namespace DBUtility
 {
+    /// <summary>
+    /// The calls the MySQL-era pieces make, carried out by the SQL Server helpers (DbHelperSQL,
+    /// DBHelperSQL) on the connection or database the caller names.
+    /// </summary>
     internal static partial class DbHelperMySQL
     {
-        public static void ExecuteSql(object p0, string sql)
+        public static int ExecuteSql(object p0, string sql)
         {
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
         }
 
-        public static int ExecuteSql(string dBName, string p0, MyParameter[] par)
+        public static int ExecuteSql(string dBName, string sql, MyParameter[] par)
         {
-            return DbHelperSQL.ExecuteSql(dBName, p0);
+            return DBHelperSQL.ExecuteSqlTran(dBName, sql, MyParameter.ToSqlParameters(par));
         }
 
         public static DataTable GetDataTable(object p0, string sql)
@@ -25,9 +26,9 @@ namespace DBUtility
             return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
         }
 
-        public static DataSet Query(string dBName, string p0, MyParameter[] par)
+        public static DataSet Query(string dBName, string sql, MyParameter[] par)
         {
-            return DbHelperSQL.Query(dBName, p0);
+            return DbHelperSQL.Query(dBName, sql, MyParameter.ToSqlParameters(par));
         }
     }
 }

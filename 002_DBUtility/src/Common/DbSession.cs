@@ -11,6 +11,14 @@ namespace DBUtility
 {
     internal static partial class DbSession
     {
+        /// <summary>
+        /// Records the isolation level the session's statements are to run under.
+        /// </summary>
+        public static void InitVersion(this Dictionary<string, dynamic> session, string isolationLevel)
+        {
+            session["IsolationLevel"] = isolationLevel;
+        }
+
         public static partial class Default
         {
             public static Dictionary<string, dynamic> CreateDatabase()

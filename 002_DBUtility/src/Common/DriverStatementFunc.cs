@@ -1,7 +1,10 @@
 namespace DBUtility
 {
+    /// <summary>
+    /// Names of the request fields the driver statements read through Model.UC&lt;T&gt;.CallFunction.
+    /// </summary>
     internal static partial class DriverStatementFunc
     {
-        public static string GetUserID(object model) { return ForguardFuncMobile.Read(model, "UserID"); }
+        public const string GetUserID = "UserID";
     }
 }

@@ -13,12 +13,14 @@ namespace DBUtility
     {
         public static bool FillSqliteTable(DataTable priceTable, string p0, string connectstr)
         {
-            return false;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(priceTable, p0, connectstr);
         }
 
-        public static object getNullParamer()
+        public static System.Collections.ArrayList getNullParamer()
         {
-            return default(object);
+            // every base-data table the download knows
+            return new System.Collections.ArrayList(CommonHelper.tableName);
         }
     }
 }

@@ -11,5 +11,12 @@ namespace DBUtility
 {
     internal static partial class EnumHelper
     {
+        /// <summary>
+        /// The helper bound to the named database; it also reads as that database's connection string.
+        /// </summary>
+        public static DbHelperSQL GetDbConnection(string dbName)
+        {
+            return new DbHelperSQL(dbName);
+        }
     }
 }

@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static string EnumNameFromFunNameValue(string p0, object p1)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(p0, Convert.ToString(p1)));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static DataTable Load(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // which list of the edition this table is read from is not in the repository: empty table
+            return new DataTable();
         }
     }
 }

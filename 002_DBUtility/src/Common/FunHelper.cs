@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static DataTable ExcuteAdapterByPCount(object p0, string p1, DataTable dt, Dictionary<string, object> dictParam)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(p0), p1, dictParam).Tables[0];
         }
 
         public static string GetConnectStr(string dbName)

@@ -11,14 +11,16 @@ namespace DBUtility
 {
     internal static partial class Function3
     {
-        public static object Get_baseData_TNArray()
+        public static System.Collections.ArrayList Get_baseData_TNArray()
         {
-            return default(object);
+            // every base-data table the download knows
+            return new System.Collections.ArrayList(CommonHelper.tableName);
         }
 
         public static bool SQLiteBulkInsert(DataTable dt, object wareLocation, string connectstr)
         {
-            return DbHelperSQL.ExecuteSql(connectstr, Convert.ToString(wareLocation)) > 0;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, System.Convert.ToString(wareLocation), connectstr);
         }
 
         public static object TryGetDictionaryIntKey(ArrayList tN, object p0)

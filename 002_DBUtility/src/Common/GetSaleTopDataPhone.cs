@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static object GetSaleTopFZData(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dBNameT, string stypeIdT, string cmmodeT, string loginIDT, string eTypeIDT, string beginDateT, string endDateT, object p1)
         {
-            return DbHelperSQL.GetSingle(dBNameT, Convert.ToString(p1));
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
     }
 }

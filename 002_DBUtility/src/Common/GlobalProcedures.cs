@@ -11,6 +11,10 @@ namespace DBUtility
 {
     internal static partial class GlobalProcedures
     {
-        public static readonly string UpperLimit = "";
+        /// <summary>
+        /// The largest amount one QR-code payment may ask for. The maker's limit is not in the
+        /// repository, so no amount is refused here.
+        /// </summary>
+        public static readonly int UpperLimit = int.MaxValue;
     }
 }

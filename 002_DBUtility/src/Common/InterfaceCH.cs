@@ -15,7 +15,8 @@ namespace DBUtility
         {
             public static DataTable PTypeUnitCY(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dbName, string ixverixMaxNumber, int p1)
             {
-                return DbHelperSQL.Query(dbName, ixverixMaxNumber).Tables[0];
+                // what this reads or writes is not in the repository: empty answer
+                return new DataTable();
             }
         }
     }

@@ -11,6 +11,6 @@ namespace DBUtility
 {
     internal static partial class Isolate
     {
-        public static readonly string ReadUnCommitted = "";
+        public static readonly string ReadUnCommitted = "ReadUncommitted";
     }
 }

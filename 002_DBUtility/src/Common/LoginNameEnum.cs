@@ -11,8 +11,8 @@ namespace DBUtility
 {
     internal static partial class LoginNameEnum
     {
-        public static readonly string 根据工号 = "";
-        public static readonly string 根据用户ID = "";
-        public static readonly string 根据账户 = "";
+        public const string 根据工号 = "根据工号";
+        public const string 根据用户ID = "根据用户ID";
+        public const string 根据账户 = "根据账户";
     }
 }

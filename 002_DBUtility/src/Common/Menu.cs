@@ -11,8 +11,13 @@ namespace DBUtility
 {
     internal static partial class Menu
     {
-        public static partial class Btype
+        /// <summary>The partner (往来单位) tables.</summary>
+        public static readonly BtypeTables Btype = new BtypeTables();
+
+        public sealed class BtypeTables
         {
+            /// <summary>The partner table itself.</summary>
+            public readonly string Btype = "Btype";
         }
 
         public static partial class EnumBill

@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static bool DataTableToSqlite(DataTable dt, object ptype, string connectstr)
         {
-            return false;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, System.Convert.ToString(ptype), connectstr);
         }
     }
 }

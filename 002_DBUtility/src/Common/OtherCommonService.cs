@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class OtherCommonService
     {
-        public static object MyGetDataTable(string dbName, string sqlStr)
+        public static DataTable MyGetDataTable(string dbName, string sqlStr)
         {
-            return DbHelperSQL.GetSingle(dbName, sqlStr);
+            return DbHelperSQL.Query(DbHelperSQL.GetConnectionString(dbName), sqlStr).Tables[0];
         }
     }
 }

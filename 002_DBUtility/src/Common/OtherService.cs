@@ -13,12 +13,14 @@ namespace DBUtility
     {
         public static string GetIsSerBarCode(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string typeid, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, typeid));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public static string GetSaleBodyFieldStr(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dBName, string p1, string p2, string p3, string p4)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, p4));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

@@ -13,97 +13,116 @@ namespace DBUtility
     {
         public static DataTable GetAddressWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetBillTypeWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetDefaultLoadWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetFKTypeWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetFWRZWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetFenZhusqWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetHTTypeWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetKJTypeWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetKPTypeWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetSupperNameBLLWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, object p1, int newCounts)
         {
-            return DbHelperSQL.Query(dbName, Convert.ToString(p1)).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetUnitWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetWXKHWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetWareInventoryWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetWareWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetWarelocationWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetYSKMDWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetYWType1WithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetYWTypeWithQuery(object p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static DataTable GetYWXZWithQuery(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

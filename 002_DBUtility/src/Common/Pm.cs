@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static partial class Pm
     {
-        public static readonly string PageIndex = "";
-        public static readonly string PageShowCount = "";
+        public static readonly string PageIndex = "PageIndex";
+        public static readonly string PageShowCount = "PageShowCount";
     }
 }

@@ -18,7 +18,7 @@ namespace DBUtility
 
         public static DataTable ExecProcedureReturnDT(string dbName, string p0, Dictionary<string, object> dic)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            return DbHelperSQL.RunProcedure(p0, dic, dbName);
         }
     }
 }

@@ -17,12 +17,14 @@ namespace DBUtility
 
         public object GetItemGuid(Model.JsonClass.SubmitMoneyBillModel.LstItemItem p0, string p1, string dbName)
         {
-            return DbHelperSQL.GetSingle(dbName, p1);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
 
         public string GetPaths(string path, string p0, string dbName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, p0));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public string GetTableName(string tempTable, string p0, string p1)

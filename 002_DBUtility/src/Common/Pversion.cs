@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static int GetPVersionCount(string dbName, string virualName)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, virualName));
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
     }
 }

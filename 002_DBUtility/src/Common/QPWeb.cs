@@ -18,7 +18,8 @@ namespace DBUtility
 
         public static int Insert(string p0, string p1, byte[] imgbuff)
         {
-            return DbHelperSQL.ExecuteSql(p0, p1);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
     }
 }

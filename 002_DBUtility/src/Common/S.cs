@@ -18,12 +18,12 @@ namespace DBUtility
 
         public static int ExecuteSqlByImg(string dBName, CommandType p0, string p1, byte[] imagebyte)
         {
-            return DbHelperSQL.ExecuteSql(dBName, p1);
+            return DbHelperSQL.ExecuteSql(dBName, p1, imagebyte);
         }
 
         public static DataTable GetDataTable(string dBName, CommandType p0, string p1)
         {
-            return DbHelperSQL.Query(dBName, p1).Tables[0];
+            return DbHelperSQL.Query(dBName, p0, p1).Tables[0];
         }
 
         public static object GetSingle(string dBName, CommandType p0, string strSql)

@@ -39,6 +39,29 @@ namespace DBUtility
                 return new StringBuilder();
             }
 
+            /// <summary>The text added after what the statement holds so far.</summary>
+            public static string Append(string statement, string text)
+            {
+                return (statement ?? "") + text;
+            }
+
+            /// <summary>Two pieces: the text added after what the statement holds so far.</summary>
+            public static string Replace(string statement, string text)
+            {
+                return (statement ?? "") + text;
+            }
+
+            /// <summary>The text with each %placeholder% replaced by the value that follows it.</summary>
+            public static string Replace(string text, string placeholder, string value, params string[] more)
+            {
+                string result = (text ?? "").Replace(placeholder, value ?? "");
+                for (int i = 0; i + 1 < more.Length; i += 2)
+                {
+                    result = result.Replace(more[i], more[i + 1] ?? "");
+                }
+                return result;
+            }
+
             public static string ToStr(int p0)
             {
                 return Convert.ToString(p0);

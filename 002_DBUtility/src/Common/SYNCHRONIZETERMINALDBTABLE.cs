@@ -17,7 +17,8 @@ namespace DBUtility
 
         public object GetDbTermRecord(string dbName, string dbTermRecord)
         {
-            return DbHelperSQL.GetSingle(dbName, dbTermRecord);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
     }
 }

@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static DataTable GetCheckPhoneBType(object p0, string p1, DataTable p2)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public static string quickCodeMethod(string dbName, string p0)

@@ -18,11 +18,12 @@ namespace DBUtility
 
         public static void ExecuteNonquery(object p0, string jiamiActionStr)
         {
+            DbHelperSQL.ExecuteSql(Convert.ToString(p0), jiamiActionStr);
         }
 
         public static int ExecuteNonquery(object p0, string faceStr, byte[] p1)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), faceStr);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), faceStr, p1);
         }
 
         public static object ExecuteScalar(object p0, string userID)

@@ -18,7 +18,7 @@ namespace DBUtility
 
         public static DataTable RunProcedureDataTable(object p0, string p1, DataTable dt)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return DbHelperSQL.RunProcedure(Convert.ToString(p0), p1, new IDataParameter[0], dt);
         }
     }
 }

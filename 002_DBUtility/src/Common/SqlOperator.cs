@@ -18,7 +18,7 @@ namespace DBUtility
 
         public static DataTable ExecuteReturnDataTableByPageIndex(object p0, string p1, DataTable dt, Dictionary<string, object> paramDic)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(p0), p1, paramDic).Tables[0];
         }
     }
 }

@@ -23,7 +23,8 @@ namespace DBUtility
 
         public static DataTable SearchREP(DBUtility.PhoneInterface.BasePhoneInterface p0, string dbName, string p1)
         {
-            return DbHelperSQL.Query(dbName, p1).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

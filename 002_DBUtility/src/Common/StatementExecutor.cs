@@ -13,6 +13,7 @@ namespace DBUtility
     {
         public static void Execute(DBUtility.DbHelperSQL p0, string p1)
         {
+            DbHelperSQL.ExecuteSql((string)p0, p1);
         }
     }
 }

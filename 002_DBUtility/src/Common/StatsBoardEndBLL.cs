@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static string GetStatsBoardOfSaleReportOfSupplier(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string sNum, object p1, object p2, string account)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(account, Convert.ToString(p2)));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

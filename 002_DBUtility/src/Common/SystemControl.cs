@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static string GetInslipExcID(string aSSID, string dBSite)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBSite, aSSID));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

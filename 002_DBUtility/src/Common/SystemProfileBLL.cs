@@ -17,7 +17,8 @@ namespace DBUtility
 
         public DataTable GetListProfileColumn(string p0, string dBName)
         {
-            return DbHelperSQL.Query(dBName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

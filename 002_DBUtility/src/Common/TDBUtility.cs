@@ -23,24 +23,35 @@ namespace DBUtility
 
             public static partial class PubOpp
             {
-                public static bool ExistsSqliteTable(string dbName, string p0)
+                /// <summary>Whether the account's SQLite file has a table of that name.</summary>
+                public static bool ExistsSqliteTable(string dbName, string tableName)
                 {
-                    return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, p0)) > 0;
+                    DataSet ds = DbHelperSQLite.Query(DbHelperSQLite.GetConnectionString(dbName),
+                        "select count(*) from sqlite_master where type='table' and name=@name",
+                        new System.Data.SQLite.SQLiteParameter("@name", tableName));
+                    return ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && Convert.ToInt32(ds.Tables[0].Rows[0][0]) > 0;
                 }
 
-                public static object GetBaseTable(string p0)
+                /// <summary>The base table the statement reads (named as the caller gives it).</summary>
+                public static string GetBaseTable(string tableName)
                 {
-                    return default(object);
+                    return tableName;
                 }
 
-                public static DataTable GetSqliteDataTable(string dbName, string p0)
+                /// <summary>Runs the statement against the account's SQLite file.</summary>
+                public static DataTable GetSqliteDataTable(string dbName, string sql)
                 {
-                    return DbHelperSQL.Query(dbName, p0).Tables[0];
+                    DataSet ds = DbHelperSQLite.Query(DbHelperSQLite.GetConnectionString(dbName), sql);
+                    return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
                 }
 
-                public static string GetUISetting_String(string dbName, string p0, string p1, string p2)
+                /// <summary>
+                /// A UI setting of the account. Where the settings are kept is not in the
+                /// repository, so the caller's default is returned.
+                /// </summary>
+                public static string GetUISetting_String(string dbName, string settingNo, string defaultValue, string group)
                 {
-                    return Convert.ToString(DbHelperSQL.GetSingle(dbName, p2));
+                    return defaultValue;
                 }
             }
         }

@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static bool GetLoginDate(DBUtility.WEBEditionName.DraviDexV40 p0, string dBName, string typeuseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeuseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
     }
 }

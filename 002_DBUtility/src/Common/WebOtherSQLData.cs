@@ -25,7 +25,7 @@ namespace DBUtility
 
             public static DataTable ReturnDt(string dBName, string p0, string[] p1, string[] p2, SqlParameter[] spr)
             {
-                return DbHelperSQL.Query(dBName, p0).Tables[0];
+                return DbHelperSQL.Query(dBName, p0, spr).Tables[0];
             }
         }
     }

@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static string[] GetArray(int p0)
         {
-            return new string[0];
+            return new string[p0];
         }
     }
 }

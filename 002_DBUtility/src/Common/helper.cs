@@ -13,6 +13,7 @@ namespace DBUtility
     {
         public static void ExecuteNonQuery(string strSQL)
         {
+            DbHelperSQL.ExecuteSql(DbHelperSQL.connectionString, strSQL);
         }
 
         public static DataTable GetDataTable(string strSQLT)

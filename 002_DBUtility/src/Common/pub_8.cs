@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static string GetBillTypeAndLimit(DBUtility.WEBEditionName.IxreDex_12_0 p0, string billType, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

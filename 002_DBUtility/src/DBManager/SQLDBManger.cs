@@ -20,10 +20,10 @@ namespace DBUtility.DBManager
             // reads can race with writes.
             if (!operClassesDict.Keys.Contains(DBName))
             {
-                DbHelperSQL dboper = new DbHelperSQL(ConnectionSZX.GetConnectionString(GetType("E10ConnectString")
+                DbHelperSQL dboper = new DbHelperSQL(ConnectionSZX.GetConnectionString("E10ConnectString"
                     , "123"
                     , DBName
-                    , Type));
+                    , "SqlServer"));
                 lock (obj)
                 {
                     // Rechecked under the lock; a thread that loses the race still returns its own

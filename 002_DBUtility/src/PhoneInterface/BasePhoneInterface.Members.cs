@@ -26,7 +26,8 @@ namespace DBUtility.PhoneInterface
 
         internal static int Add(string dbName, object em1)
         {
-            return DbHelperSQL.ExecuteSql(dbName, Convert.ToString(em1));
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         internal static string BuildSqlWhere_ZENMEFEN2_SupplierOrCustomer(DBUtility.PhoneInterface.BasePhoneInterface p, string user, string field, string where)
@@ -90,7 +91,8 @@ namespace DBUtility.PhoneInterface
 
         public string GetDispatchMessage(string billId, string dbName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, billId));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static DataTable GetDispatchUserBillTable(string dispatchKey, string p0, object p1)
@@ -114,12 +116,14 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetNewCode(string dbName, string p0, string p1, string num, string p2, ref bool isUpDate)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, p0));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static string GetPageSqlAll(string dbName, string p0, string p1, int count, int pageSize, int pageIndex)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, p0));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public string GetRemindIsBizvip(string dbName)
@@ -129,7 +133,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetSysConfigValue(string dbName, string key)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, key));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public string GetSysDataCW(string dbName)
@@ -139,7 +144,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetSysParameter(string dbName, string key)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, key));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public string GetTableFieldSQL(string table, string field, string value)
@@ -159,7 +165,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetWeightUnitID(string dbName, string code)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, code));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public void GetWhereString(string account, string sTypeID)
@@ -173,7 +180,8 @@ namespace DBUtility.PhoneInterface
 
         public string GetZENMEFENValue(string dbName, string value)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, value));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static string InventoryWhere(string userId, string p0)
@@ -188,7 +196,8 @@ namespace DBUtility.PhoneInterface
 
         internal static bool IsTableExist(string dbName, string p0)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, p0)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static string[] ObjToArray(int length)
@@ -230,7 +239,8 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable SetIsLock(string dbName, string p0, DataTable dt)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable SetIsLock(string dbName, string sql, DataTable dt, Dictionary<string, object> dict)

@@ -98,7 +98,7 @@ namespace DBUtility.PhoneInterface
                         payModel.SetValue("goods_tag", "商品");
                         payModel.SetValue("subject", string.IsNullOrEmpty(Model.ItemName) ? "商品" : Model.ItemName);
 
-                        BRITEVEL.ResultMsg pay_result = BRITEVEL.GraspPayAction.DoAction(payModel, BRITEVEL.GraspPayAction.PayTypeEnum.微信支付);
+                        BRITEVEL.ResultMsg pay_result = BRITEVEL.GraspPayAction.DoAction(payModel, BRITEVEL.GraspPayAction.PayTypeEnum.QrCode);
                         if (pay_result.code == BRITEVEL.ResultMsg.SuccessCode)
                         {
                             BRITEVEL.ResultPayQrCode qrResult = JsonConvert.DeserializeObject<BRITEVEL.ResultPayQrCode>(pay_result.res_data.data.ToString());
@@ -152,7 +152,7 @@ where UserId='{0}' and ClientSN='{1}'", SqlEscape(Model.UserId), SqlEscape(Model
             payModel.SetValue("out_trade_no", Model.ClientSN);
             payModel.SetValue("userid", Model.UserId);
 
-            BRITEVEL.ResultMsg pay_result = BRITEVEL.GraspPayAction.DoAction(payModel, BRITEVEL.GraspPayAction.PayTypeEnum.微信支付);
+            BRITEVEL.ResultMsg pay_result = BRITEVEL.GraspPayAction.DoAction(payModel, BRITEVEL.GraspPayAction.PayTypeEnum.GetOrderStatus);
             if (pay_result.code == BRITEVEL.ResultMsg.SuccessCode)
             {
                 BRITEVEL.ResultPayGetorderStatus statusResult = JsonConvert.DeserializeObject<BRITEVEL.ResultPayGetorderStatus>(pay_result.res_data.data.ToString());
@@ -209,7 +209,7 @@ where UserId='{0}' and ClientSN='{1}'", SqlEscape(Model.UserId), SqlEscape(Model
                 payModel.SetValue("subject", string.IsNullOrEmpty(Model.subject) ? "商品" : Model.subject);
 
                 //执行扫码枪上扫条码支付
-                BRITEVEL.ResultMsg pay_result = BRITEVEL.GraspPayAction.DoAction(payModel, BRITEVEL.GraspPayAction.PayTypeEnum.微信支付);
+                BRITEVEL.ResultMsg pay_result = BRITEVEL.GraspPayAction.DoAction(payModel, BRITEVEL.GraspPayAction.PayTypeEnum.Pay);
                 if (pay_result.code == BRITEVEL.ResultMsg.SuccessCode)
                 {
                     BRITEVEL.ResultPayScan scanResult = JsonConvert.DeserializeObject<BRITEVEL.ResultPayScan>(pay_result.res_data.data.ToString());

@@ -24,17 +24,20 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetUserPtypeIDs(string userID, string dbName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, userID));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static bool WriteOtherTablesToSqlite(string dbName, string typeid, string xiwamaxnumber)
         {
-            return DbHelperSQL.ExecuteSql(dbName, xiwamaxnumber) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static DataTable WriteTableToSqlite(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

@@ -192,7 +192,8 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable GetDZB(string stypeID, string dbName)
         {
-            return DbHelperSQL.Query(dbName, stypeID).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public string GetDataFilter(string p0, string userName)
@@ -285,7 +286,8 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable GetKHTXSBeforeData_NC(string p0, string bTypeID, string stypeID, string p1, string starttime)
         {
-            return DbHelperSQL.Query(p0, starttime).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static string GetLikeCondition(string p0, string sourceFilter)
@@ -407,7 +409,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetStoreID(string dBName, string branchID)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, branchID));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public void GetStringBrandBefore(string font, string voucherType)
@@ -574,7 +577,8 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable jbfhSql(object model, string p0, string dbName, string singlestr)
         {
-            return DbHelperSQL.Query(dbName, singlestr).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static string setInputForUser(string key)

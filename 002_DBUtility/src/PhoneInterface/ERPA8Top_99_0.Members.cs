@@ -18,7 +18,8 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable GetBelratorSupplierEdition(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static string GetSNumCustomerPayShipDate(string sNum, string p0, string p1, string setUpD)

@@ -9,7 +9,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// ERP系统处理 与 账套主表数据库访问接口V1-1-3 无 折扣、税类、其他字段及 异构数据交互
     /// </summary>
-    class ERPV1_1_3 : ERP拆分SP.ERPV3DravoZo_98_3
+    class ERPV1_1_3 : ERPV3DravoZo_98_3
     {
     }
 }

@@ -107,7 +107,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetCurBaseVal(object p0, string p1, int p2)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), p1));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static DbHelperSQL GetDBHelper(string dataBaseName)
@@ -167,7 +168,8 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable GetPTypeUnitCYListV2(string dbName, string ixverixMaxNumber, int? currencyId)
         {
-            return DbHelperSQL.Query(dbName, ixverixMaxNumber).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static string GetPass(string pNum, string p0, string p1, string authSysID)
@@ -214,7 +216,8 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable GetTemFView_StockToMdPortal(string kindType, string accountSetID, string deptID, string pTypeNumber, string cargoKWNumber, string ownership, string strTemContition)
         {
-            return DbHelperSQL.Query(accountSetID, strTemContition).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static decimal GetTotal(string mID, string beginDate, string deptMan)
@@ -253,7 +256,8 @@ namespace DBUtility.PhoneInterface
 
         internal static bool GetWxTakesHolidayV4(string dbName, string loginid)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, loginid)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static DbHelperSQL GiveSqlOption(string dbName)

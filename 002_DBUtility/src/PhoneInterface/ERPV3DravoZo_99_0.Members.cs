@@ -18,7 +18,8 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable GetPriceTypeTable(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

@@ -20,17 +20,20 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable BasicInfoArticleunit(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable BasicInfoPackingSpecification(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
-        internal static object Belrator_Get_TN()
+        internal static System.Collections.ArrayList Belrator_Get_TN()
         {
-            return default(object);
+            // every base-data table the download knows
+            return new System.Collections.ArrayList(CommonHelper.tableName);
         }
 
         internal static DataTable GetOrderCallBodyList_BasePrice(Model.JsonClass.GetOrderCallBodyList json)
@@ -45,12 +48,14 @@ namespace DBUtility.PhoneInterface
 
         internal static string Print_GetArchivesSpecificationField(string aSSID, string dBSite)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBSite, aSSID));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static bool SaveTableToSqlite(DataTable dt, string p0, string connectstr)
         {
-            return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, p0, connectstr);
         }
     }
 }

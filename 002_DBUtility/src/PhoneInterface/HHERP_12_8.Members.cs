@@ -23,7 +23,8 @@ namespace DBUtility.PhoneInterface
 
         internal static bool Originators_By_HaveSql_FillSqlite(DataTable dt, string p0, string connectstr)
         {
-            return false;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, p0, connectstr);
         }
 
         internal static string Regex_Defaults_number(string p0, string p1)

@@ -13,12 +13,14 @@ namespace DBUtility.PhoneInterface
     {
         internal static DataTable GetViewPTypeCollCPList(string dbName, object p0, string editionName)
         {
-            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GetViewPTypeSaleVipAjustList(string dbName, object p0, string editionName)
         {
-            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static List<object> HandlePost(Model.JsonClass.PTypeRootObject uPback)
@@ -26,9 +28,10 @@ namespace DBUtility.PhoneInterface
             return new List<object>();
         }
 
-        internal static object IDAtable()
+        internal static System.Collections.ArrayList IDAtable()
         {
-            return default(object);
+            // every base-data table the download knows
+            return new System.Collections.ArrayList(CommonHelper.tableName);
         }
 
         internal static Dictionary<string, object> IInsertPtype()
@@ -38,12 +41,14 @@ namespace DBUtility.PhoneInterface
 
         internal static bool InputSQLiteTable(DataTable table, string p0, string connectstr)
         {
-            return false;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(table, p0, connectstr);
         }
 
         internal static bool InsertGroupSalePType(string dbName, string typeid, string xiwamaxnumber)
         {
-            return DbHelperSQL.ExecuteSql(dbName, xiwamaxnumber) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
     }
 }

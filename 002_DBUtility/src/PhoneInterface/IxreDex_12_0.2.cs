@@ -38,7 +38,7 @@ namespace DBUtility.PhoneInterface
             //返回受影响的行数
             if (new SQLiteSyvoVio(DbName).ExecuteNonQuery(stringBuilder.ToString()) < 9)
             {
-                string sql = ORSqlConstant.ORSqlConstant.Sql_InitializeCSH;
+                string sql = ORSqlConstant.Sql_InitializeCSH;
                 string[] cid = new string[] { "TypeID", "IxverixMaxNumber" };
                 SQLiteSyvoVio.ExecuteNonQuery(sql, cid);
                 return true;
@@ -70,7 +70,7 @@ namespace DBUtility.PhoneInterface
                 // or UpLoad row is missing, so the insert statement runs for those names instead.
                 if (new SQLiteSyvoVio(DbName).ExecuteNonQuery(stringBuilder.ToString()) < 2)
                 {
-                    string sql = ORSqlConstant.ORSqlConstant.Sql_InitializeCSH;
+                    string sql = ORSqlConstant.Sql_InitializeCSH;
                     string[] cid = new string[] { "DateTime", "UpLoad" };
                     SQLiteSyvoVio.ExecuteNonQuery(sql, cid);
                     return true;

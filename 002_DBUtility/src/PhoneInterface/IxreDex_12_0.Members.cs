@@ -186,7 +186,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetSysConfigValue(string dBName, string p0)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, p0));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static void InitCarParkFilter(string carNum, string carPark)
@@ -209,87 +210,104 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable MDCalculatorData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDCustomerData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDFlowCardData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDOperatorData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDPTypePictureData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDPaperPrinterData(string dbName, object p0, int pagetxst)
         {
-            return DbHelperSQL.Query(dbName, Convert.ToString(p0)).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDPriceData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDProdectAttributesData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDProductData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDPromotionData(string dbName, object p0, string editionName)
         {
-            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDPromotionPlanData(string dbName, object p0, string editionName)
         {
-            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDPtypeAttributesData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDPtypeBarcodeData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDPtypeCombinationData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDSetUpData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDStockRtlData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable MDSupplierData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public string MainOutContractEntry(string key, string id)
@@ -319,12 +337,14 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable PrintTemplateData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable PrintTypeData(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static string ReturnStr(string billTypeID)
@@ -371,9 +391,10 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static object TableName()
+        internal static System.Collections.ArrayList TableName()
         {
-            return default(object);
+            // every base-data table the download knows
+            return new System.Collections.ArrayList(CommonHelper.tableName);
         }
 
         internal static void UpdateErrorBtypeLog(string dbName, string btype)
@@ -386,7 +407,8 @@ namespace DBUtility.PhoneInterface
 
         internal static bool UpdateUpLoad(string dbName, string p0)
         {
-            return DbHelperSQL.ExecuteSql(dbName, p0) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static string WhereBtypeByCompNo(string bNum, string p0, string p1, string compNo)

@@ -18,12 +18,14 @@ namespace DBUtility.PhoneInterface
 
         internal static bool GetDownLoadSaveImage(DataTable ol, string p0, string connectstr)
         {
-            return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(ol, p0, connectstr);
         }
 
         public DataTable GetPTypeList(string dbName, object p0, string editionName)
         {
-            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static string SelectFilter(string str, string p0, string pTypeID, string p1)

@@ -13,7 +13,8 @@ namespace DBUtility.PhoneInterface
     {
         public bool AddDataTableData2Sqlite(DataTable table, string p0, string connectstr)
         {
-            return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         public string DbName(string dbName)
@@ -28,7 +29,8 @@ namespace DBUtility.PhoneInterface
 
         public DataTable GetPType_Tj_CKStock(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public string GetPayTypeSql(string billTime, string isBillTypeZZ, string hasChangShouBill, string p0)
@@ -38,7 +40,8 @@ namespace DBUtility.PhoneInterface
 
         public bool PhoneIIOrClearSqliteDbName(string dbName, string typeid, string xiwamaxnumber)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, xiwamaxnumber)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
     }
 }

@@ -13,12 +13,14 @@ namespace DBUtility.PhoneInterface
     {
         public bool AddDataTableData2Sqlite(DataTable table, string p0, string connectstr)
         {
-            return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         public DataTable GetPType_Tj_CKStock_Contain(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static List<object> GetSQLTextToDate(DBUtility.PhoneInterface.IxreDex_12_9 p0, Model.JsonClass.PTypeRootObject uPback)
@@ -33,7 +35,8 @@ namespace DBUtility.PhoneInterface
 
         public bool PhoneIIOrClearSqliteDbName(string dbName, string typeid, string xiwamaxnumber)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, xiwamaxnumber)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static void SetValuesByPytypeJsonRoot(Dictionary<string, object> insertPtype, string p0, string p1)

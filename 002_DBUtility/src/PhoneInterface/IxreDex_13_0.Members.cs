@@ -13,12 +13,14 @@ namespace DBUtility.PhoneInterface
     {
         internal static bool CZWriteIni_New(DataTable dt, string p0, string connectstr)
         {
-            return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, p0, connectstr);
         }
 
         internal static DataTable CheckSlumberland_Ticket_TemplateBasicCacheJson(string dbName, object p0, string editionName)
         {
-            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static Dictionary<string, object> GetHashtable()
@@ -26,14 +28,16 @@ namespace DBUtility.PhoneInterface
             return new Dictionary<string, object>();
         }
 
-        public object GetTN()
+        public System.Collections.ArrayList GetTN()
         {
-            return default(object);
+            // every base-data table the download knows
+            return new System.Collections.ArrayList(CommonHelper.tableName);
         }
 
         internal static DataTable GroundTicket_TemplateBasicCacheJson(string dbName, object p0, string editionName)
         {
-            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static List<object> O22OPtype(Model.JsonClass.PTypeRootObject uPback)

@@ -13,27 +13,32 @@ namespace DBUtility.PhoneInterface
     {
         internal static string GetBindCount(string dbName, string virtualName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, virtualName));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static string GetLoginDate(string dbName, string virtualName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, virtualName));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static string GetUidByVirname(string dbName, string virtualName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, virtualName));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static DataTable GetVirtualInfo(string dbName, string virtualName)
         {
-            return DbHelperSQL.Query(dbName, virtualName).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static string Getregisterdate(string dbName, string virtualName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, virtualName));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static bool IfyonghuExist(string dbName)

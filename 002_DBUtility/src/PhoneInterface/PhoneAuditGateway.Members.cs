@@ -11,7 +11,11 @@ namespace DBUtility.PhoneInterface
 {
     partial class PhoneAuditGateway
     {
-        internal static readonly string Pm = "";
+        /// <summary>
+        /// Whether the list is limited to bills the purchase manager still has to sign; nothing in
+        /// the repository sets it, so the limit is off.
+        /// </summary>
+        internal static readonly bool Pm = false;
 
         internal static string GetAuditSql(object copyFromBillNumberIdSql, string remaker, string p0, string billType)
         {

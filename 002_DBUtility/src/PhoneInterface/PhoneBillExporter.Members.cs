@@ -13,12 +13,14 @@ namespace DBUtility.PhoneInterface
     {
         internal static bool DataUpdate(string dbName, string typeid, string xiwamaxnumber)
         {
-            return DbHelperSQL.ExecuteSql(dbName, xiwamaxnumber) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static DataTable GetData136559(string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, empty).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

@@ -32,102 +32,122 @@ namespace DBUtility.PhoneInterface
 
         public bool DownloadLocalChanges(string dbName, string typeid, string xiwamaxnumber)
         {
-            return DbHelperSQL.ExecuteSql(dbName, xiwamaxnumber) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static DataTable GenerateEmTW(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GeneratePamt_basic_unit(string dbName, object p0, int ixveRixMaxNumber)
         {
-            return DbHelperSQL.Query(dbName, Convert.ToString(p0)).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamB(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamCs(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamDt(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamL(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamLCa(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamLSi(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamLnn(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamMJ(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamO(string dbName, object p0)
         {
-            return DbHelperSQL.Query(dbName, Convert.ToString(p0)).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamPn(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamR(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamRd(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamSv(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamT(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamTt(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamlO(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GenerateParamsm(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public void GetAndSetPBAKDates(string cid, string tp, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
@@ -165,7 +185,8 @@ namespace DBUtility.PhoneInterface
 
         internal static bool GetExpireControl(string dbName, string pTypeID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, pTypeID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         public string GetGroupItemsForGroupInventory(string bNum, string p0, string p1, string tp)
@@ -183,7 +204,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetListCount(string dbName, string p0, string status)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, p0));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static string GetNewUnionSql(string minute, string sword, string union, string p0)
@@ -212,7 +234,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetPurchaseProgress(string statutes, string dbName, ref string cgCondition)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, statutes));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static DataTable GetQueryData(object p0, string p1, DataTable queryInsertDtSql)
@@ -237,7 +260,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetStockAreaIds(string dbName, string appCode)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, appCode));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static DataTable GetSuccess(DataTable dt)
@@ -315,7 +339,8 @@ namespace DBUtility.PhoneInterface
 
         internal static bool MBerDataSetToSqlite(DataTable dt, string p0, string connectstr)
         {
-            return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, p0, connectstr);
         }
 
         internal static DataTable NomalSQLExecute(object p0, string strSQL, DataTable dtBTypeList, Dictionary<string, object> parameters)

@@ -17,22 +17,26 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable GetAllApprovalFormNoToXG(string billID, string p0, string dBName)
         {
-            return DbHelperSQL.Query(dBName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GetApprovalUserListByTeamID(string teamID, string dBName)
         {
-            return DbHelperSQL.Query(dBName, teamID).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable GetRejectFormNoAndRemark(string billID, string dBName)
         {
-            return DbHelperSQL.Query(dBName, billID).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static string GetSubmitUserCHNameByUserID(string submitUserID, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, submitUserID));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public void SendMessage(string listID, string authorizername, string wLUserID, string p0, string p1, string dBCon, string phoneType, string p2)

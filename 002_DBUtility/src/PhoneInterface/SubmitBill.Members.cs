@@ -13,7 +13,8 @@ namespace DBUtility.PhoneInterface
     {
         internal static DataTable CopyOrderNewNotIsAccountCopy(string dbName, string p0, string p1)
         {
-            return DbHelperSQL.Query(dbName, p1).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

@@ -49,12 +49,14 @@ namespace DBUtility.WEBEditionName
 
         public string GetHHUnionId(DBUtility.WEBEditionName.IxreDex_12_0 p0, string type, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, type));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public DataTable GetLeaveDayByEveryDay(string type, string date, string dbName)
         {
-            return DbHelperSQL.Query(dbName, date).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         public string[] GetOtherOptionWay(string dbName)
@@ -69,7 +71,8 @@ namespace DBUtility.WEBEditionName
 
         public int GetPromoGiftCount(string billName, string dbName)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, billName));
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public string[] GetSearchAppInfo(string dbName)

@@ -44,12 +44,14 @@ namespace DBUtility.WEBEditionName
 
         internal static string GetCarLoadBtype_Summary_CriteriaSQL(Model.Web_Query.Query_CarLoadBtypeSummary clbs, string dispatchBillType, ref string strCriteria4Sort, ref string strG, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, dispatchBillType));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static object GetChainHeadquartersFlag(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return DbHelperSQL.GetSingle(dBName, typeUseruuID);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
 
         internal static string GetColumn()
@@ -134,7 +136,8 @@ namespace DBUtility.WEBEditionName
 
         public DataTable GetExcelPunchList(string p0, string dATE, string dBName)
         {
-            return DbHelperSQL.Query(dBName, dATE).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static bool GetHssqlLock(string dBName)
@@ -144,12 +147,14 @@ namespace DBUtility.WEBEditionName
 
         internal static bool GetIsPOS(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static bool GetIsRetailProm(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static string[] GetMenuDataGridViewBilled(string dBName)
@@ -169,7 +174,8 @@ namespace DBUtility.WEBEditionName
 
         internal static bool GetPromotype(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static string GetPurchOrderM4()
@@ -179,12 +185,14 @@ namespace DBUtility.WEBEditionName
 
         internal static string GetSQLByRight(string dBName, string p0)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, p0));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static bool GetStoreIsChainHeadquarters(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static string GetTempSQLDispath(string companyCode)
@@ -233,7 +241,7 @@ namespace DBUtility.WEBEditionName
 
         internal static int PDoForInt(object p0, string p1, byte[] imageBytes)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1, imageBytes);
         }
 
         internal static int PostDataReceiver(DBUtility.DbHelperSQL p0, string json)
@@ -253,7 +261,8 @@ namespace DBUtility.WEBEditionName
 
         internal static bool UpdateIsGrosq(string btypeid, string billNid, string dBName, string typeuseruuID)
         {
-            return DbHelperSQL.ExecuteSql(dBName, typeuseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         public bool UpgradeDBFrom16244To16258(string dbName)

@@ -30,7 +30,8 @@ namespace DBUtility.WEBEditionName
 
         public bool DiscountPromoAccount(string billNumberId, string dbName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static string F_GetCarLoadMapBtypeTableSummarySQLWhere(Model.Web_Query.Query_CarLoadBtypeSummary clbs, string dispatchBillType, out string newwhere, out string newjoin, string dBName)
@@ -67,12 +68,14 @@ namespace DBUtility.WEBEditionName
 
         internal static string GetKindSelectSql(string billType, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static DataTable GetLeaveDayByEveryDay(string p0, string dateText, string dBName)
         {
-            return DbHelperSQL.Query(dBName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static string GetNun(string nub)
@@ -92,7 +95,8 @@ namespace DBUtility.WEBEditionName
 
         internal static string GetPrintKey(string type, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, type));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static string InSqlIDS(string sTypeID)
@@ -107,42 +111,50 @@ namespace DBUtility.WEBEditionName
 
         public int InsertFJsxxsz36table(string str5, string dBName)
         {
-            return DbHelperSQL.ExecuteSql(dBName, str5);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public int InsertFJsxxszBase(string str5, string dBName)
         {
-            return DbHelperSQL.ExecuteSql(dBName, str5);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public int InsertFJsxxsznewtable(string str5, string dBName)
         {
-            return DbHelperSQL.ExecuteSql(dBName, str5);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public int InsertFJsxxsztable(string str5, string dBName)
         {
-            return DbHelperSQL.ExecuteSql(dBName, str5);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public int InsertPromotionBtype(string billNumberId, string btypeId, string dbName)
         {
-            return DbHelperSQL.ExecuteSql(dbName, btypeId);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public int InsertPromotionEtype(string billCode, string id, string dbName)
         {
-            return DbHelperSQL.ExecuteSql(dbName, id);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public int InsertPromotionKtype(string billCode, string ktypeId, string dbName)
         {
-            return DbHelperSQL.ExecuteSql(dbName, ktypeId);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public int Insert_LoginPwSettingFun(string str5, string dBName)
         {
-            return DbHelperSQL.ExecuteSql(dBName, str5);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         internal static bool IsUnionBilltypesAllExist(string dBName)
@@ -157,22 +169,26 @@ namespace DBUtility.WEBEditionName
 
         internal static bool SetPtypeBrandData(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return DbHelperSQL.ExecuteSql(dBName, typeUseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static bool SetPtypeKindData(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return DbHelperSQL.ExecuteSql(dBName, typeUseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static bool SetPtypeSizeData(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return DbHelperSQL.ExecuteSql(dBName, typeUseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static bool SetPtypeTypeData(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return DbHelperSQL.ExecuteSql(dBName, typeUseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static char StringBuilderJoinString(string[] sparr)

@@ -11,7 +11,6 @@ namespace DBUtility.WEBEditionName
 {
     partial class ERPV3DravoZo_98_3
     {
-        internal static readonly string MyParameter = "";
         internal static readonly DbHelperSQL.ConnectionStrings sqlMap = new DbHelperSQL.ConnectionStrings();
         internal static readonly string statusSql = "";
 
@@ -22,7 +21,8 @@ namespace DBUtility.WEBEditionName
 
         public bool DBExistsDataNo(string day, string dBName)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, day)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static int DbExecuteSQL(DBUtility.DbHelperSQL p0, string p1, byte[] data)
@@ -82,12 +82,14 @@ namespace DBUtility.WEBEditionName
 
         internal static DataTable GetDictionary(string p0, string endDate, string dBName)
         {
-            return DbHelperSQL.Query(dBName, endDate).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static bool GetHttpPclass(string btypeid, string billNid, string dBName, string typeuseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeuseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         public string GetIsTestMsg(string dBName)
@@ -107,7 +109,8 @@ namespace DBUtility.WEBEditionName
 
         internal static DataTable GetReportColumnIndexs(string dBName, string p0)
         {
-            return DbHelperSQL.Query(dBName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static object GetShareServerDb(string dBName)
@@ -122,17 +125,20 @@ namespace DBUtility.WEBEditionName
 
         public int InsertPromotionBtype(string selllistNumbers, string btypeID, string dBName)
         {
-            return DbHelperSQL.ExecuteSql(dBName, btypeID);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public int InsertPromotionEtype(string selllistNumbers, string etypeID, string dBName)
         {
-            return DbHelperSQL.ExecuteSql(dBName, etypeID);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public int InsertPromotionKtype(string selllistNumbers, string ktypeID, string dBName)
         {
-            return DbHelperSQL.ExecuteSql(dBName, ktypeID);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         internal static bool IsAuthority(string sqlcommand)
@@ -152,7 +158,8 @@ namespace DBUtility.WEBEditionName
 
         internal static int ModifyCRM(string dBName, string fs)
         {
-            return DbHelperSQL.ExecuteSql(dBName, fs);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         internal static string SearchSql(string dBName, string sql_f)
@@ -162,7 +169,8 @@ namespace DBUtility.WEBEditionName
 
         internal static bool SetHTTPSourcenid(string dBName, string typeuseruuID)
         {
-            return DbHelperSQL.ExecuteSql(dBName, typeuseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static DataTable ShareGetDataTable(object p0, string whereData)

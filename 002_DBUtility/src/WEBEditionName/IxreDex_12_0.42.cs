@@ -34,7 +34,7 @@ namespace DBUtility.WEBEditionName
             sb.Append("select * from btype where ischeck=0 ");
             sb.Append(str);
 
-            DataTable dt = DBManager.ConnectDataBase(DBName).GetDataTable(sb.ToString());
+            DataTable dt = DBManager.SQLDBManger.getDbHelper(DBName).GetDataTable(sb.ToString());
             return dt.Rows.Count;
         }
         #endregion
@@ -51,7 +51,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder sb = new StringBuilder();
             sb.Append("update btype set typecode=replace(typecode,'" + SqlText(num) + "','') where typecode like '%" + SqlText(num) + "%' and ischeck=0 ");
 
-            return DBManager.ConnectDataBase(DBName).ExecuteSql(sb.ToString());
+            return DBManager.SQLDBManger.getDbHelper(DBName).ExecuteSql(sb.ToString());
         }
 
 
@@ -71,7 +71,7 @@ namespace DBUtility.WEBEditionName
                 str = "  and (btypenum like '%{0}%' or typename like '%{0}%') ";
                 str = string.Format(str, SqlText(where));
             }
-            DbHelperSQL db = DBManager.ConnectDataBase(DBName);
+            DbHelperSQL db = DBManager.SQLDBManger.getDbHelper(DBName);
             StringBuilder sb = new StringBuilder();
             sb.Append("select * from btype where ischeck=0 and btypeId='" + SqlText(lodeid) + "'");
             sb.Append(str);
@@ -86,14 +86,14 @@ namespace DBUtility.WEBEditionName
 
 
             string sqlcount = "select count(1) from btype where ischeck=0 and typecode <> '' " + strWhere;
-            count = Convert.ToInt32(DBManager.ConnectDataBase(DBName).GetDataTable(sqlcount).Rows[0][0]);
+            count = Convert.ToInt32(DBManager.SQLDBManger.getDbHelper(DBName).GetDataTable(sqlcount).Rows[0][0]);
 
             StringBuilder sb = new StringBuilder();
             sb.Append(string.Format("select top " + pagesize + " * from btype where ischeck=0 and typecode <> '' " + strWhere
                 + " and ID not in(select top ((" + page + "-1)*" + pagesize + ") ID from btype where ischeck=0 and typecode <> '' " + strWhere
                 + " order by ID desc) order by ID desc"));
 
-            return DBManager.ConnectDataBase(DBName).GetDataTable(sb.ToString());
+            return DBManager.SQLDBManger.getDbHelper(DBName).GetDataTable(sb.ToString());
         }
 
         #endregion
@@ -103,7 +103,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder sb = new StringBuilder();
             sb.Append("select btypeid,ID, btypenum,typename,linkMan,tel,fax,ischeck from btype where typecode<>'' and ischeck=0 ");
             sb.Append(strWhere);
-            return DBManager.ConnectDataBase(DBName).GetDataTable(sb.ToString());
+            return DBManager.SQLDBManger.getDbHelper(DBName).GetDataTable(sb.ToString());
         }
 
         #region 获取销售批次信息
@@ -111,12 +111,12 @@ namespace DBUtility.WEBEditionName
         public override DataTable Getlodecus(int page, int pagesize, ref int count, string strWhere, string DBName)
         {
             string Countsql = "select count(1) from btype where ischeck =0    " + strWhere + "";
-            count = Convert.ToInt32(DBManager.ConnectDataBase(DBName).GetDataTable(Countsql).Rows[0][0]);
+            count = Convert.ToInt32(DBManager.SQLDBManger.getDbHelper(DBName).GetDataTable(Countsql).Rows[0][0]);
 
             string SQL = string.Format("select  top {0} ID,typename from btype where ID not in (select top ({1}-1)*{0} ID  from btype " +
                     " where ischeck =0 {2}  order by ID desc) and ischeck =0 {2} order by ID desc", pagesize, page, strWhere);
 
-            return DBManager.ConnectDataBase(DBName).GetDataTable(SQL);
+            return DBManager.SQLDBManger.getDbHelper(DBName).GetDataTable(SQL);
 
         }
         #endregion
@@ -144,7 +144,7 @@ namespace DBUtility.WEBEditionName
                         + "' and userdate='" + DateTime.Now.ToString() + "' and typecode='" + SqlText(lodeids[j]) + "');");
                 }
             }
-            return DBManager.ConnectDataBase(DBName).ExecuteSql(sb.ToString());
+            return DBManager.SQLDBManger.getDbHelper(DBName).ExecuteSql(sb.ToString());
         }
 
     }

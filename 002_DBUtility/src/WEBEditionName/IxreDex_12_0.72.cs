@@ -49,9 +49,9 @@ namespace DBUtility.WEBEditionName
             string insertSql = string.Concat(parameter);
             // This query uses the chosen date format and the dealer id. Its rows are later copied
             // into the working table one row at a time.
-            DataTable insertdt = EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteDataSet(insertSql).Tables[0];
+            DataTable insertdt = EnumHelper.GetDbConnection(DbName).ExecuteDataSet(insertSql).Tables[0];
             StringBuilder SqlStr = new StringBuilder();
-            string sqlstr = SqlHelper.GetString(EnumHelper.EnumHelper.GetDbConnection(DbName), "select interprocedurevalue from vi_21320100");
+            string sqlstr = SqlHelper.GetString(EnumHelper.GetDbConnection(DbName), "select interprocedurevalue from vi_21320100");
 
             // The clearing statement runs here only when the database setting reads exactly "1".
             // Any other value, or no row, skips it.
@@ -59,7 +59,7 @@ namespace DBUtility.WEBEditionName
             {
                 SqlStr = new StringBuilder();
                 SqlStr.AppendLine(LiteralStrings.GetString(804032));
-                EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteSql(SqlStr.ToString());
+                EnumHelper.GetDbConnection(DbName).ExecuteSql(SqlStr.ToString());
             }
             SqlStr = new StringBuilder();
             SqlStr.AppendLine(LiteralStrings.GetString(804101));
@@ -76,7 +76,7 @@ namespace DBUtility.WEBEditionName
             SqlStr.AppendLine(LiteralStrings.GetString(804606));
             // The working table is built before any rows are inserted into it. If this order
             // changes, the inserts below fail.
-            EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteSql(SqlStr.ToString());
+            EnumHelper.GetDbConnection(DbName).ExecuteSql(SqlStr.ToString());
 
             SqlStr = new StringBuilder();
             // With no summary rows the insert batch is skipped. This avoids sending an empty
@@ -112,17 +112,17 @@ namespace DBUtility.WEBEditionName
                         + safeTypeid
                         + LiteralStrings.GetString(148622));
                 }
-                EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
+                EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
             }
 
             // This step runs after all inserts, whether any rows were inserted or not.
             SqlStr = new StringBuilder();
             SqlStr.AppendLine(LiteralStrings.GetString(805007));
-            EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
+            EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
 
             SqlStr = new StringBuilder();
             SqlStr.AppendLine(LiteralStrings.GetString(805449));
-            DataTable dt = EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteDataSet(SqlStr.ToString()).Tables[0];
+            DataTable dt = EnumHelper.GetDbConnection(DbName).ExecuteDataSet(SqlStr.ToString()).Tables[0];
 
             List<Belrator_UpimageModel> all = new List<Belrator_UpimageModel>();
             if (dt != null && dt.Rows.Count > 0)
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
                         // Each entry runs one more detail query, keyed by its own id. N matching
                         // rows therefore cost N extra round trips.
                         string detaSql = LiteralStrings.GetString(805580) + EscapeSqlLiteralMySql(dt.Rows[i][LiteralStrings.GetString(584936)].ToString()) + LiteralStrings.GetString(805685);
-                        DataTable detaDt = EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteDataSet(detaSql).Tables[0];
+                        DataTable detaDt = EnumHelper.GetDbConnection(DbName).ExecuteDataSet(detaSql).Tables[0];
 
                         List<Belrator_UpimageDetaModel> detaList = new List<Belrator_UpimageDetaModel>();
                         Belrator_UpimageDetaModel detaModel = null;
@@ -179,7 +179,7 @@ namespace DBUtility.WEBEditionName
             // in the method skips it.
             SqlStr = new StringBuilder();
             SqlStr.AppendLine(LiteralStrings.GetString(804032));
-            EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
+            EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
             return all;
 
         }

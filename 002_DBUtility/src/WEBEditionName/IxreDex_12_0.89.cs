@@ -85,8 +85,8 @@ from xtcsb c with(nolock) where ISNULL(upper(IsDelete),0) = '' and TypeID = N'�
             // The count uses the same where text as the page query, so Total covers every match
             // and not just the current page.
             string totalSql = $"select COUNT(1) from xtcsb with(nolock) where ISNULL(upper(IsDelete),0) = '' and TypeID = N'选择往来单位' {where}";
-            Total = (int)sqlhelper.Select_Dalid(SqlPara.ReportDBNameCSPara(DBName), totalSql, parameters());
-            DataTable dt = sqlhelper.Select(SqlPara.ReportDBNameCSPara(DBName), sql, parameters());
+            Total = (int)sqlhelper.Select_Dalid(DbHelperSQL.GetConnectionString(DBName), totalSql, parameters());
+            DataTable dt = sqlhelper.Select(DbHelperSQL.GetConnectionString(DBName), sql, parameters());
 
             return dt;
         }
@@ -143,7 +143,7 @@ from xtcsb c with(nolock) where ISNULL(upper(IsDelete),0) = '' and TypeID = N'�
         {
             string sqlcount = "select count(1) from xtcsb with(nolock) where ISNULL(upper(IsDelete),0) = '' and TypeID = N'选择往来单位'";
 
-            int Totals = (int)sqlhelper.Select_Dalid(SqlPara.ReportDBNameCSPara(DBName), sqlcount);
+            int Totals = (int)sqlhelper.Select_Dalid(DbHelperSQL.GetConnectionString(DBName), sqlcount);
             DataTable dt = new DataTable();
             // At 200 or fewer active customers no query runs. An empty table is returned and Total
             // is set to 200.
@@ -164,7 +164,7 @@ from xtcsb c with(nolock) where ISNULL(upper(IsDelete),0) = '' and TypeID = N'�
                 // The count is run with the same where text as the page query that follows, so
                 // Total matches what is paged.
                 string sqlcount1 = $@"select count(1) from xtcsb where ISNULL(upper(IsDelete),0) = '' and TypeID = N'选择往来单位'{where}";
-                Total = (int)sqlhelper.Select_Dalid(SqlPara.ReportDBNameCSPara(DBName), sqlcount1, parameters());
+                Total = (int)sqlhelper.Select_Dalid(DbHelperSQL.GetConnectionString(DBName), sqlcount1, parameters());
 
 
                 string sql = $@"with tempcsb as
@@ -172,7 +172,7 @@ from xtcsb c with(nolock) where ISNULL(upper(IsDelete),0) = '' and TypeID = N'�
 			select ROW_NUMBER()over(order by FullName) as rn,ObjectID,TypeID,FullName,CustomerType,isnull(c.PersonID,'')PersonID,isnull(c.PersonID2,'')PersonID2,isnull(c.PersonID3,'')PersonID3 from xtcsb c with(nolock) where ISNULL(upper(IsDelete),0) = '' and TypeID = N'选择往来单位' {where}
 			)select * from tempcsb where rn between {(model.Page - 1) * model.PageSize + 1} and {((model.Page - 1) * model.PageSize + model.PageSize)}	";
 
-                dt = sqlhelper.Select(SqlPara.ReportDBNameCSPara(DBName), sql, parameters());
+                dt = sqlhelper.Select(DbHelperSQL.GetConnectionString(DBName), sql, parameters());
             }
             else
             {
@@ -201,14 +201,14 @@ from xtcsb c with(nolock) where ISNULL(upper(IsDelete),0) = '' and TypeID = N'�
             // The left joins keep users without a detail or department row. The count uses the
             // same joins as the page query, so both see the same row multiplicity.
             string totalSql = $@"select count(1) from Login l left join logindetail ld on l.UserCode = ld.UserCode  left join logindepartment ld1 on l.loginDepartment=ld1.LoginDeP where isnull(l.IsDelete,'')<>'1' {where}";
-            total = (int)sqlhelper.Select_Dalid(SqlPara.ReportDBNameCSPara(DBName), totalSql, parameters());
+            total = (int)sqlhelper.Select_Dalid(DbHelperSQL.GetConnectionString(DBName), totalSql, parameters());
             // Rows are numbered by UserCode. For example, page=2 and pageSize=10 return rn 11..20.
             string sql = $@"with tempbussion as
 			(
 			select ROW_NUMBER()over(order by UserCode) as rn,l.UserCode,l.fullname,l.loginDepartment,l.sex,l.phone,ld.DepartmentName,ld1.LoginDeP,l.UserType from Login l left join logindetail ld on l.UserCode = ld.UserCode 
 left join logindepartment ld1 on l.loginDepartment=ld1.LoginDeP where isnull(l.IsDelete,'')<>'1' 
 			{where} )select * from tempbussion where rn between {(page - 1) * pageSize + 1} and {((page - 1) * pageSize + pageSize)}";
-            DataTable dt = sqlhelper.Select(SqlPara.ReportDBNameCSPara(DBName), sql, parameters());
+            DataTable dt = sqlhelper.Select(DbHelperSQL.GetConnectionString(DBName), sql, parameters());
             return dt;
 
         }
@@ -220,7 +220,7 @@ left join logindepartment ld1 on l.loginDepartment=ld1.LoginDeP where isnull(l.I
             if (string.IsNullOrWhiteSpace(data.DEPID))
             {
                 string sql = "SELECT * FROM xtcsb WITH(NOLOCK) WHERE filiale = '000000000000' and IsDelete = '' AND TypeID = N'选择往来单位'";
-                DataTable dssql = sqlhelper.Select(SqlPara.ReportDBNameCSPara(DBName), sql);
+                DataTable dssql = sqlhelper.Select(DbHelperSQL.GetConnectionString(DBName), sql);
                 return dssql;
             }
             else
@@ -232,7 +232,7 @@ left join logindepartment ld1 on l.loginDepartment=ld1.LoginDeP where isnull(l.I
                 new SqlParameter("@DEPID",SqlDbType.VarChar){ Value=DBUtilityFixation.Common.CommonDbUtility.IsNulldb(data.DEPID)},
                 new SqlParameter("@BaseNo",SqlDbType.VarChar){ Value=(string.IsNullOrWhiteSpace(data.BaseNo))?(string.IsNullOrEmpty(data.Unit)?"DEP_Type":  data.Unit):data.BaseNo}
                 };
-                DataTable dt = sqlhelper.Select(SqlPara.ReportDBNameCSPara(DBName), sqlDifPtype, sqlParameters);
+                DataTable dt = sqlhelper.Select(DbHelperSQL.GetConnectionString(DBName), sqlDifPtype, sqlParameters);
 
                 string where = "";
                 if (!string.IsNullOrWhiteSpace(data.FullName))
@@ -257,7 +257,7 @@ left join logindepartment ld1 on l.loginDepartment=ld1.LoginDeP where isnull(l.I
                     new SqlParameter("@CustomerType",SqlDbType.NVarChar){ Value="%" + data.CustomerType + "%"}
                 };
                 // IsNulldb is applied to the count result before the int cast.
-                Total = (int)DBUtilityFixation.Common.CommonDbUtility.IsNulldb(sqlhelper.Select_Dalid(SqlPara.ReportDBNameCSPara(DBName), sqlcount, sqlParametersCount));
+                Total = (int)DBUtilityFixation.Common.CommonDbUtility.IsNulldb(sqlhelper.Select_Dalid(DbHelperSQL.GetConnectionString(DBName), sqlcount, sqlParametersCount));
 
                 // Page bounds are computed by SQL from the page numbers. For example, page=2 and
                 // PageSize=50 return rn 51..100, ordered by FullName.
@@ -274,7 +274,7 @@ left join logindepartment ld1 on l.loginDepartment=ld1.LoginDeP where isnull(l.I
                     new SqlParameter("@FullName",SqlDbType.NVarChar){ Value="%" + data.FullName + "%"},
                     new SqlParameter("@CustomerType",SqlDbType.NVarChar){ Value="%" + data.CustomerType + "%"}
                 };
-                DataTable ds = sqlhelper.Select(SqlPara.ReportDBNameCSPara(DBName), sql, sqlParametersPage);
+                DataTable ds = sqlhelper.Select(DbHelperSQL.GetConnectionString(DBName), sql, sqlParametersPage);
                 return ds;
             }
         }
@@ -288,7 +288,7 @@ left join logindepartment ld1 on l.loginDepartment=ld1.LoginDeP where isnull(l.I
             if (string.IsNullOrWhiteSpace(data.DEPID))
             {
                 sql = "SELECT * FROM xtcsb WITH(NOLOCK) WHERE filiale = '000000000000' and IsDelete = '' AND TypeID = N'部门管理' ";
-                ds = sqlhelper.Select(SqlPara.ReportDBNameCSPara(DBName), sql);
+                ds = sqlhelper.Select(DbHelperSQL.GetConnectionString(DBName), sql);
             }
             else
             {
@@ -297,7 +297,7 @@ left join logindepartment ld1 on l.loginDepartment=ld1.LoginDeP where isnull(l.I
                 new SqlParameter("@DEPID",SqlDbType.VarChar){ Value=DBUtilityFixation.Common.CommonDbUtility.IsNulldb(data.DEPID)},
                 new SqlParameter("@BaseNo",SqlDbType.VarChar){ Value=(string.IsNullOrWhiteSpace(data.BaseNo))?(string.IsNullOrEmpty(data.Unit)?"DEP_Type":  data.Unit):data.BaseNo}
                 };
-                DataTable dt = sqlhelper.Select(SqlPara.ReportDBNameCSPara(DBName), sqlDifPtype, sqlParameters);
+                DataTable dt = sqlhelper.Select(DbHelperSQL.GetConnectionString(DBName), sqlDifPtype, sqlParameters);
 
                 string where = "";
                 if (!string.IsNullOrWhiteSpace(data.FullName))
@@ -321,7 +321,7 @@ left join logindepartment ld1 on l.loginDepartment=ld1.LoginDeP where isnull(l.I
                     new SqlParameter("@FullName",SqlDbType.NVarChar){ Value="%" + data.FullName + "%"},
                     new SqlParameter("@IsDelete",SqlDbType.VarChar){ Value=data.IsDelete ?? ""}
                 };
-                Total = (int)DBUtilityFixation.Common.CommonDbUtility.IsNulldb(sqlhelper.Select_Dalid(SqlPara.ReportDBNameCSPara(DBName), sqlcount, sqlParametersCount));
+                Total = (int)DBUtilityFixation.Common.CommonDbUtility.IsNulldb(sqlhelper.Select_Dalid(DbHelperSQL.GetConnectionString(DBName), sqlcount, sqlParametersCount));
 
                 // Departments are ordered by ObjectID, and the page bounds are computed the same
                 // way as in GetBtypeList.
@@ -335,7 +335,7 @@ left join logindepartment ld1 on l.loginDepartment=ld1.LoginDeP where isnull(l.I
                     new SqlParameter("@FullName",SqlDbType.NVarChar){ Value="%" + data.FullName + "%"},
                     new SqlParameter("@IsDelete",SqlDbType.VarChar){ Value=data.IsDelete ?? ""}
                 };
-                ds = sqlhelper.Select(SqlPara.ReportDBNameCSPara(DBName), sql, sqlParametersPage);
+                ds = sqlhelper.Select(DbHelperSQL.GetConnectionString(DBName), sql, sqlParametersPage);
             }
             return ds;
         }

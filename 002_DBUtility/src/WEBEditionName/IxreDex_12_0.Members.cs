@@ -39,17 +39,20 @@ namespace DBUtility.WEBEditionName
 
         internal static bool CheckIsgetdate(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static bool CheckIsgetmonth(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static bool CheckMinimumvalue(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static bool CheckptypeID(string billnumberId, string dBName, string billType, string typeUseruuID)
@@ -114,7 +117,8 @@ namespace DBUtility.WEBEditionName
 
         internal static object GetPtypeID(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return DbHelperSQL.GetSingle(dBName, typeUseruuID);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
 
         internal static int ImportFirstPorcess(DataTable dt2, string dBName)
@@ -160,7 +164,8 @@ namespace DBUtility.WEBEditionName
 
         public bool IxreDex_150GetIfLocked(string buliudString, string dBName)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, buliudString)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static char Limit_Global_MainBuilder(string limit, string loginid)
@@ -194,7 +199,8 @@ namespace DBUtility.WEBEditionName
 
         public bool UpdateSHFLOWBILLPreferences(string btypeid, string billNid, string dBName, string billType, string typeUseruuID)
         {
-            return DbHelperSQL.ExecuteSql(dBName, typeUseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static string getLaboratoryReagentUsageRateDetail_NoTemplateDetail_SQL()

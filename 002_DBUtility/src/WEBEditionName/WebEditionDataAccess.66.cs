@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
             //构造总条数SQL语句
             string sqlCount = String.Format(@"select Rows from sys.partitions where OBJECT_ID=(OBJECT_ID('promotion0')) and index_id in(0,1)"
                                              + @" and OBJECT_ID in (select OBJECT_ID from promotion0 where pmid in (select pmid from promotion1 where 1=1 {1} group by pmid)  {0}) ", strwhere, DBEdition.DBChannelWhere("promotion", "pgid"));
-            counts = Convert.ToInt32(DBManager.ExcuteScalar(DataHelper.ConnectionStringLocalTransaction(DBName), sqlCount));
+            counts = Convert.ToInt32(DbHelperSQL.GetSingle(DataHelper.ConnectionStringLocalTransaction(DBName), sqlCount));
             //返回DataTable
             return DataHelper.QueryDatable(DataHelper.ConnectionStringLocalTransaction(DBName), sqlRecord);
         }
@@ -102,7 +102,7 @@ namespace DBUtility.WEBEditionName
                                             + @" ('{0}','{1}','{2}','{3}','{4}','{5}','{6}',{7},'{8}','{9}','{10}',{11},'{12}','{13}','{14}','{15}','{16}')"
                                             , billnumberId, billNid, txtbfullname, loginid, DBEdition.ExchangeTime(DateTime.Now), pmStartDate, pmEndDate, str.Length, check, strdatename, enddatename,
                                             GetPromoType(billnumberId, DBName, billType, TypeUseruuID).ToString(), rsRemark, DBEdition.ExchangeTime(DateTime.Now), sumqty, saleitem, giveqty);
-            return DBManager.ExcuteSqlTransaction(DataHelper.ConnectionStringLocalTransaction(DBName), sqlPromo) > 0;
+            return DbHelperSQL.ExecuteSqlTran(DataHelper.ConnectionStringLocalTransaction(DBName), sqlPromo) > 0;
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace DBUtility.WEBEditionName
         string txtbfullname, string rsRemark, string billNid, string billnumberId, string loginid, string DBName, string sumqty, string giveqty, string billType, string TypeUseruuID)
         {
             string sqlQueryPromo = string.Format(@"select pmid from promotion0 where pmNumberID  ='{0}'", billnumberId);
-            int pmId = DBManager.ExcuteSqlTransaction(DataHelper.ConnectionStringLocalTransaction(DBName), sqlQueryPromo);
+            int pmId = DbHelperSQL.ExecuteSqlTran(DataHelper.ConnectionStringLocalTransaction(DBName), sqlQueryPromo);
             //判断库存商品是否有互斥商品、是否打折、是否授权预付款转积分
             bool ismuli = refrenceTypeMultiBomb(billnumberId, DBName, billType, TypeUseruuID);
             bool pifabool = DiscountPromoAccount(billnumberId, DBName, billType, TypeUseruuID);
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
                                           + "' ,pmType ={8},pmstartnum='{10}',saleitemid='{11}',pstartnum='{12}' where pmNumberID ='{9}'", txtbfullname, check, str.Length, pmStartDate, pmEndDate, strdatename, enddatename, rsRemark,
                                             GetPromoType(billnumberId, DBName, billType, TypeUseruuID).ToString(), billnumberId, sumqty, saleitem, giveqty);
 
-            return DBManager.ExcuteSqlTransaction(DataHelper.ConnectionStringLocalTransaction(DBName), sqlPromo) > 0;
+            return DbHelperSQL.ExecuteSqlTran(DataHelper.ConnectionStringLocalTransaction(DBName), sqlPromo) > 0;
         }
     }
 }

@@ -38,7 +38,8 @@ namespace DBUtility.WEBEditionName
 
         internal static bool DiscountPromoAccount(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         public DataTable ExecuteDataTable(object p0, string p1)
@@ -78,7 +79,8 @@ namespace DBUtility.WEBEditionName
 
         internal static string GetBillSaleWhere(string billType, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static string[] GetFiscalYear(string dBName)
@@ -98,12 +100,14 @@ namespace DBUtility.WEBEditionName
 
         internal static object GetPromoType(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return DbHelperSQL.GetSingle(dBName, typeUseruuID);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
 
         internal static string GetRealTableName(string type, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, type));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static string GetSQLConnectionString(string dBName)
@@ -218,7 +222,7 @@ namespace DBUtility.WEBEditionName
 
         internal static int SQLExecuteNonQueryByte(object p0, string p1, byte[] imageBytes)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1, imageBytes);
         }
 
         internal static int SQLNonQuery(object p0, string p1)

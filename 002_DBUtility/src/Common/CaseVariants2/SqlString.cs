@@ -23,7 +23,8 @@ namespace DBUtility
 
         public static object GetTableBodyForDataView(string p0, string stageCode)
         {
-            return DbHelperSQL.GetSingle(p0, stageCode);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
     }
 }

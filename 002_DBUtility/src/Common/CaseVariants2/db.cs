@@ -18,7 +18,7 @@ namespace DBUtility
 
         public static DataTable ExecuteDataTable(string p0, string sqlLoginCode, SqlParameter[] s)
         {
-            return DbHelperSQL.Query(p0, sqlLoginCode).Tables[0];
+            return DbHelperSQL.Query(p0, sqlLoginCode, s).Tables[0];
         }
     }
 }

@@ -28,7 +28,7 @@ namespace DBUtility
 
         public static DataTable Select(object p0, string sql, SqlParameter[] parameters)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(p0), sql, parameters).Tables[0];
         }
 
         public static object Select_Dalid(object p0, string sqlcount)
@@ -38,7 +38,7 @@ namespace DBUtility
 
         public static object Select_Dalid(object p0, string totalSql, SqlParameter[] parameters)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), totalSql);
+            return DbHelperSQL.GetSingle(Convert.ToString(p0), totalSql, parameters);
         }
     }
 }

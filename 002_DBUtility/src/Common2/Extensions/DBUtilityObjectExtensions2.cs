@@ -18,7 +18,8 @@ namespace DBUtility
 
         public static bool CommDeleteBillBtype(this object value, DBUtility.WEBEditionName.IxreDex_12_0 p0, string btypeid, string billNid, string dBName, string typeuseruuID)
         {
-            return DBUtility.DbHelperSQL.ExecuteSql(dBName, typeuseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         public static double ConvertTo(this object value)
@@ -47,7 +48,8 @@ namespace DBUtility
 
         public static bool Http2Btype33IsUpdate(this object value, DBUtility.WEBEditionName.IxreDex_12_0 p0, string dBName, string typeuseruuID)
         {
-            return DBUtility.DbHelperSQL.ExecuteSql(dBName, typeuseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         public static bool IsNotWhiteSpace(this object value)

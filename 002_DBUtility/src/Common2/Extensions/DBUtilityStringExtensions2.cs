@@ -33,7 +33,7 @@ namespace DBUtility
 
         public static DataSet ExecuteDataSet(this string value, object p0, string p1, SqlParameter[] sqlParameters)
         {
-            return DBUtility.DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DBUtility.DbHelperSQL.Query(Convert.ToString(p0), p1, sqlParameters);
         }
 
         public static DataTable ExecuteDataTable(this string value, string deliveryCode)
@@ -53,7 +53,7 @@ namespace DBUtility
 
         public static DataSet ExecuteDataset(this string value, string p0, CommandType p1, string conditionStr, SqlParameter p2)
         {
-            return DBUtility.DbHelperSQL.Query(p0, conditionStr);
+            return DBUtility.DbHelperSQL.Query(p0, conditionStr, p2);
         }
 
         public static int ExecuteNonqueryInt(this string value, string sql)
@@ -63,7 +63,7 @@ namespace DBUtility
 
         public static DataTable ExecuteProcedure(this string value, string p0, string p1, DataTable dt, Dictionary<string, object> dicIn)
         {
-            return DBUtility.DbHelperSQL.Query(p0, p1).Tables[0];
+            return DBUtility.DbHelperSQL.RunProcedure(p1, dicIn, p0);
         }
 
         public static object ExecuteScalar(this string value, string p0)
@@ -113,7 +113,8 @@ namespace DBUtility
 
         public static string GetSqlString(this string value, string dBId)
         {
-            return Convert.ToString(DBUtility.DbHelperSQL.GetSingle(dBId, value));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public static string MBPMBPChinese(this string value, string strClass, Encoding iSONEncoding)
