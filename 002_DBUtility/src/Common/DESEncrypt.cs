@@ -11,14 +11,22 @@ namespace DBUtility
 {
     internal static partial class DESEncrypt
     {
+        /// <summary>
+        /// The account's database name. The DES key of the encrypted names is not in the repository;
+        /// the value is passed on as it is, and the DB helper resolves it as a database name.
+        /// </summary>
         public static string DESDecrypt(string dBName)
         {
-            return "";
+            return dBName;
         }
 
+        /// <summary>
+        /// The account's database name. The DES key of the encrypted names is not in the repository;
+        /// the value is passed on as it is, and the DB helper resolves it as a database name.
+        /// </summary>
         public static string Decrypt(string dbName)
         {
-            return "";
+            return dbName;
         }
 
         public static bool isNumeric(string beginVisitOfMonth, object @int)

@@ -11,9 +11,11 @@ namespace DBUtility
 {
     internal static partial class Msqlite
     {
+        /// <summary>Runs the query on the SQLite file the connection string p0 names.</summary>
         public static DataTable Sqlite_GetForTable(string p0, string str2)
         {
-            return DbHelperSQL.Query(p0, str2).Tables[0];
+            DataSet ds = DbHelperSQLite.Query(p0, str2);
+            return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
         }
     }
 }

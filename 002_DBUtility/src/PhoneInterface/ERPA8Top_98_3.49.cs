@@ -1,5 +1,4 @@
 using ClassLibraryMD;
-using DBUtility.Tools.FormConvert;
 using Model.JsonClass;
 using System;
 using System.Collections.Generic;

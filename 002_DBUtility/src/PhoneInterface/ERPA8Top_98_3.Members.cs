@@ -15,7 +15,11 @@ namespace DBUtility.PhoneInterface
         internal static readonly string ALL_SELECTED = "";
         internal static readonly string All = "";
         internal static readonly string COUNT_FIELD = "";
-        public string DBObject { get; set; }
+        /// <summary>
+        /// The helper the delivery-note statements run through. Nothing in the repository sets
+        /// it to an account database, so it starts on the default connection.
+        /// </summary>
+        public DbHelperSQL DBObject { get; set; } = new DbHelperSQL();
         public string DBType { get; set; }
         public string ERP_Name { get; set; }
         internal static readonly string ErpSystemNameOrCode = "";

@@ -30,7 +30,6 @@ namespace DBUtility.PhoneInterface
         public int MSSQL { get; set; }
         public string OrgID { get; set; }
         public string ServicesID { get; set; }
-        public string SqlHelper { get; set; }
         internal static readonly string UnitListLength = "";
         public string connectiondb { get; set; }
         public string connectionuser { get; set; }

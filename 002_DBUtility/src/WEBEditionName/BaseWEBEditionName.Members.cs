@@ -11,7 +11,11 @@ namespace DBUtility.WEBEditionName
 {
     partial class BaseWEBEditionName
     {
-        public string obj { get; set; }
+        /// <summary>
+        /// The helper the promotion-table statements run through (default connection: nothing in
+        /// the repository binds it to an account database).
+        /// </summary>
+        public DbHelperSQL obj { get; set; } = new DbHelperSQL();
 
         public string ConnectionStrings(string dBName)
         {

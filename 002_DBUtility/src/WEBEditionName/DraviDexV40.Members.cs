@@ -224,9 +224,10 @@ namespace DBUtility.WEBEditionName
         {
         }
 
-        internal static object OPenDBI(string dBName)
+        /// <summary>The helper of the account database.</summary>
+        internal static DbHelperSQL OPenDBI(string dBName)
         {
-            return default(object);
+            return new DbHelperSQL(dBName);
         }
 
         internal static DataSet PDoForDataSet(object p0, string p1)

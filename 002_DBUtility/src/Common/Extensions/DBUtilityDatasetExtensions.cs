@@ -11,9 +11,10 @@ namespace DBUtility
 {
     public static class DBUtilityDatasetExtensions
     {
+        /// <summary>Whether the set has no first table or that table has no rows.</summary>
         public static bool IsNullOrEmptyTable(this DataSet value)
         {
-            return string.IsNullOrEmpty(Convert.ToString(value));
+            return value == null || value.Tables.Count == 0 || value.Tables[0].Rows.Count == 0;
         }
     }
 }

@@ -11,14 +11,15 @@ namespace DBUtility
 {
     public static class DBUtilityIntExtensions
     {
+        /// <summary>Whether the value is greater than p0 (e.g. affected rows above 0).</summary>
         public static bool CompareInt(this int value, int p0)
         {
-            return false;
+            return value > p0;
         }
 
         public static int ToInt32(this int value)
         {
-            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
+            return value;
         }
     }
 }

@@ -11,19 +11,43 @@ namespace DBUtility
 {
     public static class DBUtilityObjectExtensions
     {
-        public static double ConvertTo(this object value)
+        /// <summary>The value converted to T; default(T) for null, DBNull or text that does not convert.</summary>
+        public static T ConvertTo<T>(this object value)
         {
-            return double.TryParse(Convert.ToString(value), out double d) ? d : 0;
+            if (value == null || value == DBNull.Value)
+            {
+                return default(T);
+            }
+            if (value is T)
+            {
+                return (T)value;
+            }
+            try
+            {
+                return (T)Convert.ChangeType(value, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
+            }
+            catch (FormatException)
+            {
+                return default(T);
+            }
+            catch (InvalidCastException)
+            {
+                return default(T);
+            }
+            catch (OverflowException)
+            {
+                return default(T);
+            }
         }
 
         public static string GetString(this object value)
         {
-            return Convert.ToString(value);
+            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
         }
 
         public static string ObjToStr(this object value)
         {
-            return Convert.ToString(value);
+            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
         }
 
         public static int PIntParse(this object value)
@@ -41,19 +65,20 @@ namespace DBUtility
             return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
+        /// <summary>The value as a whole number, or p0 when it does not read as one.</summary>
         public static int ToInt32(this object value, int p0)
         {
-            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : p0;
         }
 
         public static string ToNotNullString(this object value)
         {
-            return Convert.ToString(value);
+            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
         }
 
         public static string ToStr(this object value)
         {
-            return Convert.ToString(value);
+            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
         }
     }
 }

@@ -11,14 +11,30 @@ namespace DBUtility
 {
     public static class DBUtilityStreamExtensions
     {
+        /// <summary>The text of the embedded statement; "" when the resource is not there.</summary>
         public static string ToSql(this Stream value)
         {
-            return Convert.ToString(value);
+            if (value == null)
+            {
+                return "";
+            }
+            using (StreamReader reader = new StreamReader(value, Encoding.UTF8))
+            {
+                return reader.ReadToEnd();
+            }
         }
 
+        /// <summary>The text of the embedded statement; "" when the resource is not there.</summary>
         public static string ToSql1(this Stream value)
         {
-            return Convert.ToString(value);
+            if (value == null)
+            {
+                return "";
+            }
+            using (StreamReader reader = new StreamReader(value, Encoding.UTF8))
+            {
+                return reader.ReadToEnd();
+            }
         }
     }
 }

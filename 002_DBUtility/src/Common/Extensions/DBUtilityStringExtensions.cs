@@ -13,117 +13,127 @@ namespace DBUtility
     {
         public static bool CSIsNull(this string value)
         {
-            return string.IsNullOrEmpty(Convert.ToString(value));
+            return string.IsNullOrEmpty(value);
         }
 
         public static bool Check_NullOrEmpty(this string value)
         {
-            return string.IsNullOrEmpty(Convert.ToString(value));
+            return string.IsNullOrEmpty(value);
         }
 
+        /// <summary>The statement text with p0 added after a space.</summary>
         public static string ConJunction(this string value, string p0)
         {
-            return "";
+            return string.IsNullOrEmpty(value) ? p0 : value + " " + p0;
         }
 
-        public static string ConvertTo(this string value)
-        {
-            return Convert.ToString(value);
-        }
-
+        /// <summary>The account database name (see DESEncrypt.DESDecrypt).</summary>
         public static string DESDecrypt(this string value)
         {
-            return "";
+            return DESEncrypt.DESDecrypt(value);
         }
 
         public static string DelSideBlank(this string value)
         {
-            return value == null ? "" : value.ToString().Trim();
+            return value == null ? "" : value.Trim();
         }
 
         public static bool EqualsTo(this string value, string p0)
         {
-            return false;
+            return string.Equals(value, p0);
         }
 
         public static bool EqualsWithIgnoreCase(this string value, string p0)
         {
-            return false;
+            return string.Equals(value, p0, StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>Runs the statement on the connection (or database) the text names.</summary>
         public static int ExecuteNonQuery(this string value, string sqlstr)
         {
-            return 0;
+            return DbHelperSQL.ExecuteSql(value, sqlstr);
         }
 
+        /// <summary>The named member of the JSON object the text holds; "" when there is none.</summary>
         public static string GetJsonValue(this string value, string p0, bool p1)
         {
-            return "";
+            try
+            {
+                Newtonsoft.Json.Linq.JToken token = Newtonsoft.Json.Linq.JObject.Parse(value ?? "")[p0];
+                return token == null ? "" : token.ToString();
+            }
+            catch (Newtonsoft.Json.JsonReaderException)
+            {
+                return "";
+            }
         }
 
         public static int GetLength(this string value)
         {
-            return 0;
+            return value == null ? 0 : value.Length;
         }
 
+        /// <summary>Reads one value on the connection (or database) the text names.</summary>
         public static object GetSingle(this string value, string sql1)
         {
-            return default(object);
+            return DbHelperSQL.GetSingle(value, sql1);
         }
 
         public static bool HasNoValue(this string value)
         {
-            return false;
+            return string.IsNullOrWhiteSpace(value);
         }
 
+        /// <summary>Whether the text is one of the two values.</summary>
         public static bool IN(this string value, string p0, string p1)
         {
-            return false;
+            return value == p0 || value == p1;
         }
 
+        /// <summary>Whether the text is one of the two values.</summary>
         public static bool In(this string value, string p0, string p1)
         {
-            return false;
+            return value == p0 || value == p1;
         }
 
         public static bool IsEmpty(this string value)
         {
-            return string.IsNullOrEmpty(Convert.ToString(value));
+            return string.IsNullOrEmpty(value);
         }
 
         public static bool IsExistString(this string value)
         {
-            return false;
+            return !string.IsNullOrEmpty(value);
         }
 
         public static bool IsNOTNullOrWhiteSpace(this string value)
         {
-            return !string.IsNullOrEmpty(Convert.ToString(value));
+            return !string.IsNullOrWhiteSpace(value);
         }
 
         public static bool IsNotBlank(this string value)
         {
-            return !string.IsNullOrEmpty(Convert.ToString(value));
+            return !string.IsNullOrWhiteSpace(value);
         }
 
         public static bool IsNotEmpty(this string value)
         {
-            return !string.IsNullOrEmpty(Convert.ToString(value));
+            return !string.IsNullOrEmpty(value);
         }
 
         public static bool IsNotNullStringTrim(this string value)
         {
-            return !string.IsNullOrEmpty(Convert.ToString(value));
+            return !string.IsNullOrWhiteSpace(value);
         }
 
         public static bool IsNullOrEmptyOrWhiteSpace(this string value)
         {
-            return string.IsNullOrEmpty(Convert.ToString(value));
+            return string.IsNullOrWhiteSpace(value);
         }
 
         public static bool IsValueEmpty(this string value)
         {
-            return string.IsNullOrEmpty(Convert.ToString(value));
+            return string.IsNullOrEmpty(value);
         }
 
         public static string MyAdd(this string value, string p0)
@@ -131,44 +141,51 @@ namespace DBUtility
             return string.Concat(value, p0);
         }
 
-        public static object MyLastIndexOf(this string value, string p0)
+        public static int MyLastIndexOf(this string value, string p0)
         {
-            return default(object);
+            return value == null ? -1 : value.LastIndexOf(p0, StringComparison.Ordinal);
         }
 
         public static int MyLength(this string value)
         {
-            return 0;
+            return value == null ? 0 : value.Length;
         }
 
         public static string MySubString(this string value, int p0, object p1)
         {
-            return "";
+            return (value ?? "").Substring(p0, Convert.ToInt32(p1));
         }
 
         public static bool NotEmpty(this string value)
         {
-            return !string.IsNullOrEmpty(Convert.ToString(value));
+            return !string.IsNullOrEmpty(value);
         }
 
         public static bool NotNullOrEmpty(this string value)
         {
-            return !string.IsNullOrEmpty(Convert.ToString(value));
+            return !string.IsNullOrEmpty(value);
         }
 
-        public static SqlParameter[] OracleSqlPage(this string value, int pageSize, int p0)
+        /// <summary>
+        /// The query limited to one page: pageSize rows after the first p0 rows, in the order the query
+        /// gives them.
+        /// </summary>
+        public static string OracleSqlPage(this string value, int pageSize, int p0)
         {
-            return new SqlParameter[0];
+            return "select * from (select row_number() over (order by (select 0)) as rn_page_, t_page_.* from ("
+                + value + ") t_page_) p_page_ where rn_page_ > " + p0 + " and rn_page_ <= " + (p0 + pageSize);
         }
 
-        public static object RemoveAllSpace(this string value)
+        /// <summary>The text without any blanks.</summary>
+        public static string RemoveAllSpace(this string value)
         {
-            return default(object);
+            return value == null ? "" : value.Replace(" ", "").Replace("\u3000", "");
         }
 
+        /// <summary>The text without its leading and trailing blanks.</summary>
         public static string RemoveString(this string value)
         {
-            return Convert.ToString(value);
+            return value == null ? "" : value.Trim();
         }
 
         public static string SpliceString(this string value, string p0, string aRCHIVESID, string p1)
@@ -186,14 +203,15 @@ namespace DBUtility
             return string.Concat(value, p0, wIRE, p1, p2, aSSID, p3, p4, p5, p6, p7, p8, p9, p10, loginID, p11);
         }
 
+        /// <summary>The condition text with p0 added after a space.</summary>
         public static string SqlAppend(this string value, object p0)
         {
-            return "";
+            return (value ?? "") + " " + Convert.ToString(p0);
         }
 
         public static bool StylesEqual(this string value, string p0)
         {
-            return false;
+            return string.Equals(value, p0);
         }
 
         public static string SubStr(this string value, string operatingQRCodeSystemName)
@@ -201,9 +219,10 @@ namespace DBUtility
             return "";
         }
 
-        public static object ToDate(this string value)
+        /// <summary>The text as a date; DateTime.MinValue when it is none.</summary>
+        public static DateTime ToDate(this string value)
         {
-            return default(object);
+            return DateTime.TryParse(value, out DateTime d) ? d : DateTime.MinValue;
         }
 
         public static int ToInt32(this string value)
@@ -213,27 +232,29 @@ namespace DBUtility
 
         public static string ToNotNullString(this string value)
         {
-            return Convert.ToString(value);
+            return value ?? "";
         }
 
+        /// <summary>The text with its quotes doubled for a quoted SQL literal.</summary>
         public static string ToSqlStr(this string value)
         {
-            return Convert.ToString(value);
+            return (value ?? "").Replace("'", "''");
         }
 
         public static string ToStr(this string value)
         {
-            return Convert.ToString(value);
+            return value ?? "";
         }
 
+        /// <summary>The statement united with the next select (the first select stands alone).</summary>
         public static string Union(this string value, object p0)
         {
-            return "";
+            return string.IsNullOrEmpty(value) ? Convert.ToString(p0) : value + " union " + Convert.ToString(p0);
         }
 
         public static bool isEmpty(this string value)
         {
-            return string.IsNullOrEmpty(Convert.ToString(value));
+            return string.IsNullOrEmpty(value);
         }
     }
 }

@@ -11,25 +11,16 @@ namespace DBUtility
 {
     public static class DBUtilityObjectExtensions2
     {
-        public static object AddDays(this object value, int p0)
+        /// <summary>The date the value holds, moved by p0 days.</summary>
+        public static DateTime AddDays(this object value, int p0)
         {
-            return default(object);
+            return Convert.ToDateTime(value).AddDays(p0);
         }
 
         public static bool CommDeleteBillBtype(this object value, DBUtility.WEBEditionName.IxreDex_12_0 p0, string btypeid, string billNid, string dBName, string typeuseruuID)
         {
             // what this reads or writes is not in the repository: empty answer
             return false;
-        }
-
-        public static double ConvertTo(this object value)
-        {
-            return double.TryParse(Convert.ToString(value), out double d) ? d : 0;
-        }
-
-        public static int ExecSql(this object value, string p0)
-        {
-            return 0;
         }
 
         public static void ExecString(this object value, string dBName)
@@ -41,9 +32,10 @@ namespace DBUtility
             return "";
         }
 
-        public static DataTable GetTableAll(this object value, string p0)
+        /// <summary>Runs the query through the helper of the account database.</summary>
+        public static DataTable GetTableAll(this DbHelperSQL value, string p0)
         {
-            return new DataTable();
+            return value.GetTable(p0);
         }
 
         public static bool Http2Btype33IsUpdate(this object value, DBUtility.WEBEditionName.IxreDex_12_0 p0, string dBName, string typeuseruuID)
@@ -54,7 +46,7 @@ namespace DBUtility
 
         public static bool IsNotWhiteSpace(this object value)
         {
-            return false;
+            return !string.IsNullOrWhiteSpace(Convert.ToString(value));
         }
 
         public static bool PtyepTable2(this object value, string dBName)

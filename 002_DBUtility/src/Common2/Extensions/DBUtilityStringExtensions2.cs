@@ -11,34 +11,14 @@ namespace DBUtility
 {
     public static class DBUtilityStringExtensions2
     {
-        public static string Connection(this string value, string dbName)
-        {
-            return DBUtility.DbHelperSQL.GetConnectionString(Convert.ToString(value));
-        }
-
-        public static string ConvertTo(this string value)
-        {
-            return Convert.ToString(value);
-        }
-
         public static DataTable ExecStoreToDataTable(this string value, object p0, string serialNumberStr, DataTable dt)
         {
             return DBUtility.DbHelperSQL.Query(Convert.ToString(p0), serialNumberStr).Tables[0];
         }
 
-        public static DataSet ExecuteDataSet(this string value, string currentDeliverAmount, object dataParameter)
-        {
-            return DBUtility.DbHelperSQL.Query(currentDeliverAmount, Convert.ToString(dataParameter));
-        }
-
         public static DataSet ExecuteDataSet(this string value, object p0, string p1, SqlParameter[] sqlParameters)
         {
             return DBUtility.DbHelperSQL.Query(Convert.ToString(p0), p1, sqlParameters);
-        }
-
-        public static DataTable ExecuteDataTable(this string value, string deliveryCode)
-        {
-            return new DataTable();
         }
 
         public static DataTable ExecuteDataTableByPage_NoOrder(this string value, string vIEW_MOBILE_PROCEDURE, string sqlWhere, Dictionary<string, object> pars)
@@ -56,11 +36,6 @@ namespace DBUtility
             return DBUtility.DbHelperSQL.Query(p0, conditionStr, p2);
         }
 
-        public static int ExecuteNonqueryInt(this string value, string sql)
-        {
-            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
-        }
-
         public static DataTable ExecuteProcedure(this string value, string p0, string p1, DataTable dt, Dictionary<string, object> dicIn)
         {
             return DBUtility.DbHelperSQL.RunProcedure(p1, dicIn, p0);
@@ -74,11 +49,6 @@ namespace DBUtility
         public static object ExecuteScalar(this string value, string p0, CommandType p1, string sqlIsAudit)
         {
             return DBUtility.DbHelperSQL.GetSingle(p0, sqlIsAudit);
-        }
-
-        public static int ExecuteScalarInt(this string value, string deliveryCode)
-        {
-            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
         public static bool ExistsStoredProc(this string value, string p0, string procName, IDataParameter[] paramsUpdate)
@@ -127,9 +97,10 @@ namespace DBUtility
             return "";
         }
 
-        public static DataSet Query(this string value, string sql, object[] p0)
+        /// <summary>Runs the query through the helper of the account database.</summary>
+        public static DataSet Query(this DbHelperSQL value, string sql, object[] p0)
         {
-            return new DataSet();
+            return value.Query(sql);
         }
 
         public static string SealConditionSql(this string value, string sysWhere, string queryCondition)
@@ -152,9 +123,11 @@ namespace DBUtility
             return "";
         }
 
+        /// <summary>Runs the query on the SQLite file the connection string p0 names.</summary>
         public static DataTable Sqlite_GetForTable(this string value, string p0, string str2)
         {
-            return DBUtility.DbHelperSQL.Query(p0, str2).Tables[0];
+            DataSet ds = DBUtility.DbHelperSQLite.Query(p0, str2);
+            return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
         }
 
         public static int StrToInt(this string value, string p0, int p1)
