@@ -11,6 +11,27 @@ namespace DBUtility
     public class CommonFunction
     {
         /// <summary>
+        /// The table as a JSON array: one object per row, each column by name, values as text.
+        /// </summary>
+        public string Fun_ConvertTableToJsonString(DataTable table)
+        {
+            var rows = new System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>>();
+            if (table != null)
+            {
+                foreach (DataRow row in table.Rows)
+                {
+                    var values = new System.Collections.Generic.Dictionary<string, string>();
+                    foreach (DataColumn column in table.Columns)
+                    {
+                        values[column.ColumnName] = ObjectToString(row[column]);
+                    }
+                    rows.Add(values);
+                }
+            }
+            return Newtonsoft.Json.JsonConvert.SerializeObject(rows);
+        }
+
+        /// <summary>
         /// One row as a JSON object: each column of the table by name, its value as text.
         /// </summary>
         public string Fun_ConvertRowToJsonString(DataTable table, DataRow row)

@@ -3,7 +3,7 @@ namespace BRITEVEL
     /// <summary>
     /// Helpers of the payment gateway client.
     /// </summary>
-    public static class Util
+    internal static class Util
     {
         /// <summary>
         /// The request values as the JSON body the gateway reads.

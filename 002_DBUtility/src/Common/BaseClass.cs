@@ -11,6 +11,16 @@ namespace DBUtility
 {
     internal static partial class BaseClass
     {
+        /// <summary>
+        /// Public look-up data of the dealer pieces, read on the default connection (the calls
+        /// name no account database).
+        /// </summary>
+        public static DataTable GetPubData(string sql)
+        {
+            DataSet ds = DbHelperSQL.Query(DbHelperSQL.connectionString, sql);
+            return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
+        }
+
         public static int FormatToIntOrLong(int p0)
         {
             return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;

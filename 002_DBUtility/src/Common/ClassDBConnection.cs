@@ -11,9 +11,13 @@ namespace DBUtility
 {
     internal static partial class ClassDBConnection
     {
-        public static object ExecuteDataSet(string classConn, CommandType p0, object sqlStc, object p1, bool p2)
+        /// <summary>
+        /// Runs the statement on the connection the caller names. The search parameters p1 come from
+        /// SqlConvert.SrsToDrp, whose layout is not in the repository, so they are not bound.
+        /// </summary>
+        public static DataSet ExecuteDataSet(string classConn, CommandType p0, object sqlStc, object p1, bool p2)
         {
-            return default(object);
+            return DbHelperSQL.Query(classConn, p0, Convert.ToString(sqlStc));
         }
     }
 }

@@ -1,39 +1,66 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.IO;
-using System.Text;
+using System.Globalization;
 
 namespace DBUtility
 {
+    /// <summary>
+    /// Statement pieces of the task-schedule and image lists.
+    /// </summary>
     internal static partial class CommandMethod
     {
+        /// <summary>
+        /// One page of the query, by the "number" column the query numbers its rows with
+        /// (ROW_NUMBER() ... as number); the query's own final ORDER BY is dropped inside the
+        /// wrapper and the page is ordered by that number.
+        /// </summary>
         public static string GetSqlPage(object p0, int pageSize, int page)
         {
-            return "";
+            string inner = WithoutFinalOrderBy(Convert.ToString(p0));
+            int first = (Math.Max(page, 1) - 1) * pageSize + 1;
+            int last = Math.Max(page, 1) * pageSize;
+            return "select * from (" + inner + ") t_page_ where t_page_.number between " + first + " and " + last + " order by t_page_.number";
         }
 
         public static string GetSqlPageSql(object p0, int pageSize, int page, int p1)
         {
-            return "";
+            return GetSqlPage(p0, pageSize, page);
         }
 
+        /// <summary>" AND column=id" for a numeric id.</summary>
         public static string STypeSqlWhere(string p0, string sTypeID)
         {
-            return "";
+            int id;
+            int.TryParse(sTypeID, NumberStyles.Integer, CultureInfo.InvariantCulture, out id);
+            return " AND " + p0 + "=" + id;
         }
 
+        /// <summary>The statement pieces joined in order.</summary>
         public static string SqlExpertParamSp(string[] aa)
         {
-            return "";
+            return aa == null ? "" : string.Concat(aa);
         }
 
+        /// <summary>The condition text as given.</summary>
         public static string SqlSplicingMouldSql(object p0)
         {
-            return "";
+            return Convert.ToString(p0);
+        }
+
+        /// <summary>The condition without its trailing "OR" joiner.</summary>
+        public static string DeleteLast(string p0)
+        {
+            string text = (p0 ?? "").TrimEnd();
+            return text.EndsWith("OR", StringComparison.OrdinalIgnoreCase) ? text.Substring(0, text.Length - 2) : text;
+        }
+
+        private static string WithoutFinalOrderBy(string sql)
+        {
+            int at = sql.LastIndexOf("order by", StringComparison.OrdinalIgnoreCase);
+            if (at > sql.LastIndexOf(')'))
+            {
+                return sql.Substring(0, at);
+            }
+            return sql;
         }
     }
 }

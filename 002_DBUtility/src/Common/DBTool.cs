@@ -13,9 +13,9 @@ namespace DBUtility
     {
         public static partial class SqlHelpervip
         {
-            public static string GetSqlDatat(string sqla, string dbName)
+            public static DataTable GetSqlDatat(string sqla, string dbName)
             {
-                return Convert.ToString(DbHelperSQL.GetSingle(dbName, sqla));
+                return DbHelperSQL.Query(dbName, sqla).Tables[0];
             }
         }
     }

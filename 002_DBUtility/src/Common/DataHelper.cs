@@ -11,9 +11,30 @@ namespace DBUtility
 {
     internal static partial class DataHelper
     {
+        /// <summary>The rows (of one table) copied into a new table with that table's columns.</summary>
         public static DataTable ArrayListToDataTable(object p0)
         {
-            return new DataTable();
+            var rows = new List<DataRow>();
+            if (p0 is IEnumerable items)
+            {
+                foreach (object item in items)
+                {
+                    if (item is DataRow row)
+                    {
+                        rows.Add(row);
+                    }
+                }
+            }
+            if (rows.Count == 0)
+            {
+                return new DataTable();
+            }
+            DataTable table = rows[0].Table.Clone();
+            foreach (DataRow row in rows)
+            {
+                table.ImportRow(row);
+            }
+            return table;
         }
 
         public static string ConnectionStringLocalTransaction(string dBName)

@@ -11,9 +11,10 @@ namespace DBUtility
 {
     internal static partial class Module
     {
-        public static string getMySqlConnection(string dBName)
+        /// <summary>A (closed) connection to the account database; its Database names the catalog.</summary>
+        public static SqlConnection getMySqlConnection(string dBName)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+            return new SqlConnection(DbHelperSQL.GetConnectionString(Convert.ToString(dBName)));
         }
     }
 }

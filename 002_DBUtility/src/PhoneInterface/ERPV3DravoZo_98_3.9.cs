@@ -40,7 +40,7 @@ namespace DBUtility.PhoneInterface
                     // A row back from the temp procedure means the picture code is already known
                     // for this user, so the call is repeated with @bhide = '0'; otherwise a new
                     // entry is made with @bhide = '1' and the current local time as the remark.
-                    if (DbHelperSQL.Query(UPback.DbName, sSql).Rows.Count > 0)
+                    if (DbHelperSQL.Query(UPback.DbName, sSql).Tables[0].Rows.Count > 0)
                     {
                         string[] sqlUpdate = new string[5];
                         sqlUpdate[0] = '\n' + "exec pubfun_insert_picture_temp @bhide = '0',@usercode = '";

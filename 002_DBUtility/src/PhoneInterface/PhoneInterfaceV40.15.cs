@@ -587,7 +587,7 @@ namespace DBUtility.PhoneInterface
             {
                 query = string.Format(" SELECT PK_Bill_PTypeClass ID,C_Name Col1,C_Remark Col2 FROM tb_Bill_PTypeClass WHERE 1=1 and IsStop = 0 {0}", sql, ResCode);
             }
-            dt = BLL.BaseClass.GetPubData(query);
+            dt = BaseClass.GetPubData(query);
             return dt;
         }
 
@@ -608,7 +608,7 @@ namespace DBUtility.PhoneInterface
                 {
                     sql = string.Format(" select PK_Bill_PTypeClass ID,C_Name Col1,C_Name Col2 from {0}.dbo.pt_Bill_PTypeClass  WHERE LevelCode IN (3,5)   and IsStop = 0 ", QuoteDbName(model.V8DbName));
                 }
-                dt = BLL.BaseClass.GetPubData(sql);
+                dt = BaseClass.GetPubData(sql);
             }
             return dt;
         }

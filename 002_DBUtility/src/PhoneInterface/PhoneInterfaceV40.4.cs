@@ -68,7 +68,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                isCOL = BLL.PubConstant.GetUserSetValue("IsCOL", UserId);
+                isCOL = PubConstant.GetUserSetValue("IsCOL", UserId);
             }
             if (KNum.Equals("0"))
             {

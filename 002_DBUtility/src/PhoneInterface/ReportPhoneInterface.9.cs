@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
 
             string sql = ""; string ck = ""; string drk = ""; string dck = "";
 
-            if (Function.Function.isnull(ename, "") != "")
+            if (Function.isnull(ename, "") != "")
             {
                 drk = string.Format(StringTable.GetString(4181479), ename, StringTable.GetString(7386));
                 ck = string.Format(StringTable.GetString(4181516), ename, StringTable.GetString(7386));
@@ -41,11 +41,11 @@ namespace DBUtility.PhoneInterface
             nstrs[4] = StringTable.GetString(4181691);
 
             DataTable df2 = new DataTable();
-            string sql2 = Function.Function.GetString(nstrs);
+            string sql2 = Function.GetString(nstrs);
             df2 = ZPSQLHelper.GetObjTableX(C.GetConnstr(DbName), sql2, df2);
             if (df2.Rows.Count > 0)
             {
-                if (Function.Function.isnull(df2.Rows[0][4], "") != "")
+                if (Function.isnull(df2.Rows[0][4], "") != "")
                 {
                     string[] nstr1s = new string[11];
                     nstr1s[0] = StringTable.GetString(4181728);
@@ -59,7 +59,7 @@ namespace DBUtility.PhoneInterface
                     nstr1s[8] = StringTable.GetString(4182417);
                     nstr1s[9] = edate;
                     nstr1s[10] = StringTable.GetString(4182793);
-                    sql = Function.Function.GetString(nstr1s);
+                    sql = Function.GetString(nstr1s);
                 }
                 else
                 {
@@ -69,7 +69,7 @@ namespace DBUtility.PhoneInterface
                     nstr1s[2] = StringTable.GetString(4182955);
                     nstr1s[3] = edate;
                     nstr1s[4] = StringTable.GetString(4182992);
-                    sql = Function.Function.GetString(nstr1s);
+                    sql = Function.GetString(nstr1s);
                 }
 
             }
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
                 nstr1s[2] = StringTable.GetString(4182955);
                 nstr1s[3] = edate;
                 nstr1s[4] = StringTable.GetString(4183778);
-                sql = Function.Function.GetString(nstr1s);
+                sql = Function.GetString(nstr1s);
             }
             return ZPSQLHelper.GetObjTableX(C.GetConnstr(DbName), sql, dt);
         }
@@ -135,7 +135,7 @@ namespace DBUtility.PhoneInterface
             nstrs[2] = StringTable.GetString(5578647);
             nstrs[3] = m.EndTime;
             nstrs[4] = StringTable.GetString(7386);
-            strWhere1 = Function.Function.GetString(nstrs);
+            strWhere1 = Function.GetString(nstrs);
             strWhere2 = strWhere2 + GetTableFieldSQL(StringTable.GetString(4194033), StringTable.GetString(4194044), m.EName);
 
             if (Convert.ToBoolean(m.isSF))

@@ -61,6 +61,15 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
+        /// <summary>
+        /// The condition on the salesman's login for the content list; the column it filters is not
+        /// in the repository, so no condition is added (like GetCustomerName and GetNun).
+        /// </summary>
+        internal static string GetLoginName(string loginId)
+        {
+            return "";
+        }
+
         internal static string GetDateSQL(string beginDate, string endDate, string p0)
         {
             return "";

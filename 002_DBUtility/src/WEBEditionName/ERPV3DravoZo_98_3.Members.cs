@@ -13,6 +13,10 @@ namespace DBUtility.WEBEditionName
     {
         internal static readonly DbHelperSQL.ConnectionStrings sqlMap = new DbHelperSQL.ConnectionStrings();
         internal static readonly string statusSql = "";
+        /// <summary>The employee table the upload lists join (named after the constant: t_Emp).</summary>
+        internal static readonly string DB_T_Emp = "t_Emp";
+        /// <summary>The partner-class table the upload lists join (named after the constant: t_ClassBtype).</summary>
+        internal static readonly string DB_T_ClassBtype = "t_ClassBtype";
 
         internal static string ConnectionStringFactory(string dbName)
         {

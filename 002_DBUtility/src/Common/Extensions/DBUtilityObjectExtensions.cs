@@ -80,5 +80,23 @@ namespace DBUtility
         {
             return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
         }
+
+        /// <summary>The value as a whole number; 0 when it does not read as one.</summary>
+        public static int ObjToInt(this object value)
+        {
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
+        }
+
+        /// <summary>The value as a whole number; 0 when it does not read as one.</summary>
+        public static int ObjectToInt(this object value)
+        {
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
+        }
+
+        /// <summary>The value as text; "" for null or DBNull.</summary>
+        public static string PObjectToString(this object value)
+        {
+            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
+        }
     }
 }

@@ -1,11 +1,11 @@
 using System;
 
-namespace Function
+namespace DBUtility
 {
     /// <summary>
     /// Small helpers of the report pieces: null-or-DBNull replacement and joining statement pieces.
     /// </summary>
-    public static class Function
+    internal static class Function
     {
         /// <summary>
         /// The value as text, or <paramref name="replacement"/> when it is null or DBNull.
