@@ -9,13 +9,13 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class AOPImgFileSave
+    internal partial class AOPImgFileSave
     {
         public AOPImgFileSave()
         {
         }
 
-        public void UploadImg(object organizeId, string dBImgUrl, byte[] tempFileByteArry, string thumbnailImgName, int p0)
+        public void UploadImg(string organizeId, string dBImgUrl, byte[] tempFileByteArry, string thumbnailImgName, int p0)
         {
         }
     }

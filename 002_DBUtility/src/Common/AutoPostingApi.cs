@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AutoPostingApi
+    internal static partial class AutoPostingApi
     {
-        public static DataTable PostingBill(object p0, object p1, string p2, string billIndexType, DataTable dtresult)
+        public static DataTable PostingBill(string p0, string p1, string p2, string billIndexType, DataTable dtresult)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), Convert.ToString(p1)).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class CarLoadRowHandler
+    internal partial class CarLoadRowHandler
     {
-        public DataRow Row { get; set; }
+        public SqlTextTable Row { get; set; }
         public string cze { get; set; }
 
         public CarLoadRowHandler()

@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Comm
+    internal static partial class Comm
     {
-        public static ArrayList GetTables()
+        public static System.Collections.ArrayList GetTables()
         {
-            return new ArrayList();
+            // every base-data table the download knows
+            return new System.Collections.ArrayList(CommonHelper.tableName);
         }
 
         public static bool IfContine(string strWhere)
@@ -21,7 +22,7 @@ namespace DBUtility
             return false;
         }
 
-        public static string WhereIn(object sJTCODES, string p0, string p1)
+        public static string WhereIn(string sJTCODES, string p0, string p1)
         {
             return "";
         }

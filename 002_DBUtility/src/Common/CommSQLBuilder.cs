@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommSQLBuilder
+    internal static partial class CommSQLBuilder
     {
         public static string GetSignTotalDatadalSql(DBUtility.PhoneInterface.BasePhoneInterface p0, string dbName, string beginDate, string endDate, string userID, string loginID)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, loginID));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonFun
+    internal static partial class CommonFun
     {
         public static string CSObjToString(object p0)
         {
             return Convert.ToString(p0);
         }
 
-        public static object GetCSFromDB(object userCode, object p0)
+        public static object GetCSFromDB(string userCode, string p0)
         {
             return default(object);
         }
@@ -26,9 +26,9 @@ namespace DBUtility
             return DateTime.TryParse(Convert.ToString(strdate), out DateTime d) ? d : DateTime.MinValue;
         }
 
-        public static DbHelperSQL GetDbHelper(object dataFlag)
+        public static DbHelperSQL GetDbHelper(string dataFlag)
         {
-            return new DbHelperSQL(Convert.ToString(dataFlag));
+            return new DbHelperSQL(dataFlag);
         }
 
         public static string GetSql(string p0, object sqllist)
@@ -51,13 +51,13 @@ namespace DBUtility
             return Convert.ToString(model);
         }
 
-        public static class Comm
+        public static partial class Comm
         {
             public static readonly string CusTye = "";
             public static readonly string isnull = "";
         }
 
-        public static class DBConnectString
+        public static partial class DBConnectString
         {
             public static string GetSqlConn(string dBName)
             {

@@ -9,21 +9,23 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonUtils
+    internal static partial class CommonUtils
     {
-        public static string Format(object p0, string p1, string p2)
+        public static string Format(string p0, string p1, string p2)
         {
-            return "";
+            return string.Format(p0, p1, p2);
         }
 
         public static string GetBillGeneralBillTypeState(string billType, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         public static string GetCarLoadBillType(string billType, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, billType));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

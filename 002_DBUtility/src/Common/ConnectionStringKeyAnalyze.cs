@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConnectionStringKeyAnalyze
+    internal static partial class ConnectionStringKeyAnalyze
     {
-        public static object ThreeWebPayConfig(string dBName)
+        public static string ThreeWebPayConfig(string dBName)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConverterHelper
+    internal static partial class ConverterHelper
     {
         public static bool SqliteFillData(DataTable dtMergeProductList, string p0, string connectstr)
         {
-            return false;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dtMergeProductList, p0, connectstr);
         }
     }
 }

@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DAL
+    internal static partial class DAL
     {
-        public static DbHelperSQL GetDbHelper(object appId)
+        public static DbHelperSQL GetDbHelper(string appId)
         {
-            return new DbHelperSQL(Convert.ToString(appId));
+            return new DbHelperSQL(appId);
         }
 
-        public static class CommonFunction
+        public static partial class CommonFunction
         {
             public static int ExecuteNonQuery(string dBName, string strList)
             {
@@ -39,10 +39,11 @@ namespace DBUtility
             }
         }
 
-        public static class DBHelperSql
+        public static partial class DBHelperSql
         {
             public static void ExecuteSql(object p0, string p1)
             {
+                DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
             }
 
             public static object GetData(object p0, string sql_cl)
@@ -52,6 +53,7 @@ namespace DBUtility
 
             public static void GetSingleInt(object p0, string p1)
             {
+                DbHelperSQL.GetSingle(Convert.ToString(p0), p1);
             }
 
             public static DataSet Query(object p0, string sql)
@@ -60,7 +62,7 @@ namespace DBUtility
             }
         }
 
-        public static class HelpDb
+        public static partial class HelpDb
         {
             public static object AD98_CON(string dbName)
             {
@@ -68,7 +70,7 @@ namespace DBUtility
             }
         }
 
-        public static class Query
+        public static partial class Query
         {
             public static DataTable GetDataTable(object p0, int p1)
             {
@@ -78,14 +80,6 @@ namespace DBUtility
             public static int GetInt(object p0)
             {
                 return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
-            }
-        }
-
-        public static class SqlHelpers
-        {
-            public static string BuildConnectionStrings(string dbName)
-            {
-                return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
             }
         }
     }

@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbConnectionService
+    internal static partial class DbConnectionService
     {
-        public static string GetDbConnection(object applicationName, string dBName)
+        public static string GetDbConnection(string applicationName, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, Convert.ToString(applicationName)));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

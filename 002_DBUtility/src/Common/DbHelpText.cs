@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbHelpText
+    internal static partial class DbHelpText
     {
-        public static string GetSql(object p0, string pricePtye, string btypeId)
+        public static string GetSql(string p0, string pricePtye, string btypeId)
         {
             return "";
         }

@@ -9,8 +9,8 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DefDef
+    internal static partial class DefDef
     {
-        public static readonly string PriceScale = "";
+        public static readonly decimal PriceScale = 1;
     }
 }

@@ -9,16 +9,18 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ERPpubilc
+    internal static partial class ERPpubilc
     {
-        public static bool FillSqliteTable(DataTable priceTable, object p0, string connectstr)
+        public static bool FillSqliteTable(DataTable priceTable, string p0, string connectstr)
         {
-            return false;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(priceTable, p0, connectstr);
         }
 
-        public static ArrayList getNullParamer()
+        public static System.Collections.ArrayList getNullParamer()
         {
-            return new ArrayList();
+            // every base-data table the download knows
+            return new System.Collections.ArrayList(CommonHelper.tableName);
         }
     }
 }

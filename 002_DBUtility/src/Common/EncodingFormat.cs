@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EncodingFormat
+    internal static partial class EncodingFormat
     {
         public static DataTable GetDataTable(object p0, int p1)
         {
             return new DataTable();
         }
 
-        public static object HSHelperDBChange(object p0)
+        public static object HSHelperDBChange(DataSet p0)
         {
             return default(object);
         }

@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EnumNameFromFunName
+    internal static partial class EnumNameFromFunName
     {
         public static string EnumNameFromFunNameValue(string p0, object p1)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(p0, Convert.ToString(p1)));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class FGetNoNull
+    internal static partial class FGetNoNull
     {
         public static string GetStrByReplace(object barCode)
         {
             return Convert.ToString(barCode);
         }
 
-        public static string JsonSerializerObject(object model)
+        public static string JsonSerializerObject(Model.JsonClass.UpdateP model)
         {
             return "";
         }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class HexFormats
+    internal static partial class HexFormats
     {
-        public static object PadLeft(object p0, object p1, char p2)
+        public static string PadLeft(string p0, int p1, char p2)
         {
-            return default(object);
+            return "";
         }
     }
 }

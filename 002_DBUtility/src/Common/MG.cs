@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class MG
+    internal static partial class MG
     {
-        public static string GetSysConn(object dbAcct)
+        public static string GetSysConn(string dbAcct)
         {
             return DbHelperSQL.GetConnectionString(Convert.ToString(dbAcct));
         }

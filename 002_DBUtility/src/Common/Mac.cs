@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Mac
+    internal static partial class Mac
     {
-        public static object Machine_PDWorkBenchBSetUp(object m)
+        public static object Machine_PDWorkBenchBSetUp(Model.JsonClass.GetWorkBenchBTypeColligateDataObject m)
         {
             return default(object);
         }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ModelFifthParam
+    internal static partial class ModelFifthParam
     {
-        public static string GetValue(object model)
+        public static string GetValue(Model.JsonClass.GetSaleTopDataListRootObject model)
         {
             return "";
         }

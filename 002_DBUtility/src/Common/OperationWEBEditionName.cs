@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OperationWEBEditionName
+    internal static partial class OperationWEBEditionName
     {
-        public static DbHelperSQL OperationFactory(string dBname)
+        public static DBUtility.DbHelperSQL OperationFactory(string dBname)
         {
-            return new DbHelperSQL(dBname);
+            return default(DBUtility.DbHelperSQL);
         }
     }
 }

@@ -9,22 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OringTableName
+    internal static partial class OringTableName
     {
-        public static class Bns_Sz_PriceClass
-        {
-            public static string ToString()
-            {
-                return "";
-            }
-        }
-
-        public static class Sz_Cus
-        {
-            public static string ToString()
-            {
-                return "";
-            }
-        }
+        public static readonly string Bns_Sz_PriceClass = "";
+        public static readonly string Sz_Cus = "";
     }
 }

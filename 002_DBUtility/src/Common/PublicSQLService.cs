@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PublicSQLService
+    internal static partial class PublicSQLService
     {
-        public static object GetModel(object model)
+        public static string GetModel(object model)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Pversion
+    internal static partial class Pversion
     {
         public static int GetPVersionCount(string dbName, string virualName)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, virualName));
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
     }
 }

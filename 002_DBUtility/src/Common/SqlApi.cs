@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlApi
+    internal static partial class SqlApi
     {
-        public static object getcon(string dbName)
+        public static string getcon(string dbName)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlDbHelper
+    internal static partial class SqlDbHelper
     {
-        public static DbHelperSQL GetDbHelper(object dbName)
+        public static DbHelperSQL GetDbHelper(string dbName)
         {
-            return new DbHelperSQL(Convert.ToString(dbName));
+            return new DbHelperSQL(dbName);
         }
     }
 }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlDecrypt
+    internal static partial class SqlDecrypt
     {
-        public static object Decrypt(string p0, string p1)
+        public static string Decrypt(string p0, string p1)
         {
-            return default(object);
+            return "";
         }
     }
 }

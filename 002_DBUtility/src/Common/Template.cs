@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Template
+    internal static partial class Template
     {
-        public static readonly string A = "";
-        public static readonly string C = "";
+        public const string A = "A";
+        public const string C = "C";
     }
 }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UnitWeightHelper
+    internal static partial class UnitWeightHelper
     {
-        public static object PTypeBarCode(object m)
+        public static object PTypeBarCode(Model.JsonClass.BillHeadGetPTypeBySerialRootObject m)
         {
             return default(object);
         }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Verify
+    internal static partial class Verify
     {
-        public static bool isNull(object classParentID)
+        public static bool isNull(string classParentID)
         {
             return string.IsNullOrEmpty(Convert.ToString(classParentID));
         }

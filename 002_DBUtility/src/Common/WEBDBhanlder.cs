@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WEBDBhanlder
+    internal static partial class WEBDBhanlder
     {
-        public static object GetWEBDBCon(string dBName)
+        public static string GetWEBDBCon(string dBName)
         {
-            return default(object);
+            return "";
         }
     }
 }

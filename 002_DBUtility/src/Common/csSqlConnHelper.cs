@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class csSqlConnHelper
+    internal static partial class csSqlConnHelper
     {
-        public static object FilterSQLInjection(object str)
+        public static string FilterSQLInjection(string str)
         {
-            return default(object);
+            return "";
         }
     }
 }

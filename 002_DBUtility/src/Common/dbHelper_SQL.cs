@@ -9,16 +9,16 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class dbHelper_SQL
+    internal static partial class dbHelper_SQL
     {
         public static int ExecuteNonQuery(object p0, string sql)
         {
             return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
         }
 
-        public static string returnDbHelperSQL(string dBName)
+        public static DBUtility.DbHelperSQL returnDbHelperSQL(string dBName)
         {
-            return "";
+            return default(DBUtility.DbHelperSQL);
         }
     }
 }

@@ -16,17 +16,18 @@ namespace DBUtility.PhoneInterface
             return false;
         }
 
-        internal static object GetObject(object model, string p0)
+        internal static object GetObject(Model.JsonClass.MeasuringInstrumentsParamsObject model, string p0)
         {
             return default(object);
         }
 
         internal static bool Originators_By_HaveSql_FillSqlite(DataTable dt, string p0, string connectstr)
         {
-            return false;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, p0, connectstr);
         }
 
-        internal static string Regex_Defaults_number(object p0, object p1)
+        internal static string Regex_Defaults_number(string p0, string p1)
         {
             return "";
         }

@@ -11,9 +11,7 @@ namespace DBUtility.PhoneInterface
 {
     partial class PhoneInterfaceV40
     {
-        internal static readonly string ReportFrmPushData = "";
-
-        public string From(object p0, object p1)
+        public string From(string p0, string p1)
         {
             return "";
         }
@@ -38,12 +36,12 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public string Group(object uPback)
+        public string Group(Model.JsonClass.TodayDataaRootObject uPback)
         {
             return "";
         }
 
-        public string Top(object p0)
+        public string Top(string p0)
         {
             return Convert.ToString(p0);
         }

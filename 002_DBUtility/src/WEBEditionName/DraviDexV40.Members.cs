@@ -27,9 +27,9 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
 
-        internal static DbHelperSQL DBHelperDBName(string dBName)
+        internal static DBUtility.DbHelperSQL DBHelperDBName(string dBName)
         {
-            return new DbHelperSQL(dBName);
+            return default(DBUtility.DbHelperSQL);
         }
 
         internal static string ErrorTran(Exception ex)
@@ -44,12 +44,14 @@ namespace DBUtility.WEBEditionName
 
         internal static string GetCarLoadBtype_Summary_CriteriaSQL(Model.Web_Query.Query_CarLoadBtypeSummary clbs, string dispatchBillType, ref string strCriteria4Sort, ref string strG, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, dispatchBillType));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static object GetChainHeadquartersFlag(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return DbHelperSQL.GetSingle(dBName, typeUseruuID);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
 
         internal static string GetColumn()
@@ -132,14 +134,10 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
-        internal static string GetDbHelperSQLObj(string dBName)
-        {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
-        }
-
         public DataTable GetExcelPunchList(string p0, string dATE, string dBName)
         {
-            return DbHelperSQL.Query(dBName, dATE).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static bool GetHssqlLock(string dBName)
@@ -149,12 +147,14 @@ namespace DBUtility.WEBEditionName
 
         internal static bool GetIsPOS(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static bool GetIsRetailProm(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static string[] GetMenuDataGridViewBilled(string dBName)
@@ -162,9 +162,9 @@ namespace DBUtility.WEBEditionName
             return new string[0];
         }
 
-        internal static string GetOrgName(object p0, string p1)
+        internal static string GetOrgName(DBUtility.DbHelperSQL p0, string p1)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), p1));
+            return "";
         }
 
         internal static string GetPpTbl()
@@ -174,7 +174,8 @@ namespace DBUtility.WEBEditionName
 
         internal static bool GetPromotype(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
         internal static string GetPurchOrderM4()
@@ -184,15 +185,17 @@ namespace DBUtility.WEBEditionName
 
         internal static string GetSQLByRight(string dBName, string p0)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, p0));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static bool GetStoreIsChainHeadquarters(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dBName, typeUseruuID)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
-        internal static string GetTempSQLDispath(object companyCode)
+        internal static string GetTempSQLDispath(string companyCode)
         {
             return "";
         }
@@ -217,9 +220,14 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
-        internal static object OPenDBI(string dBName)
+        public void InsertBtype(string billNumberId, string dbName)
         {
-            return default(object);
+        }
+
+        /// <summary>The helper of the account database.</summary>
+        internal static DbHelperSQL OPenDBI(string dBName)
+        {
+            return new DbHelperSQL(dBName);
         }
 
         internal static DataSet PDoForDataSet(object p0, string p1)
@@ -234,10 +242,10 @@ namespace DBUtility.WEBEditionName
 
         internal static int PDoForInt(object p0, string p1, byte[] imageBytes)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1, imageBytes);
         }
 
-        internal static int PostDataReceiver(object p0, string json)
+        internal static int PostDataReceiver(DBUtility.DbHelperSQL p0, string json)
         {
             return 0;
         }
@@ -254,12 +262,33 @@ namespace DBUtility.WEBEditionName
 
         internal static bool UpdateIsGrosq(string btypeid, string billNid, string dBName, string typeuseruuID)
         {
-            return DbHelperSQL.ExecuteSql(dBName, typeuseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
+        }
+
+        public bool UpgradeDBFrom16244To16258(string dbName)
+        {
+            return false;
+        }
+
+        public bool UpgradeDBFrom16259To16260(string dbName)
+        {
+            return false;
+        }
+
+        public bool UpgradeDBFrom19243MinTo19243(string dbName)
+        {
+            return false;
         }
 
         internal static string getStrWhere(string p0, string business_ID, string p1)
         {
             return "";
+        }
+
+        public bool ifWorkDayDate(string weekName, string dbName)
+        {
+            return false;
         }
     }
 }
