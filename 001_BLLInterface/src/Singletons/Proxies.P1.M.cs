@@ -17,8 +17,6 @@ namespace Singletons
         public static global::DBUtility.DbHelperSQL Invoke(string dbName) => new global::DBUtility.DbHelperSQL(dbName);
     }
 
-    public class MapleVault : Support.MapleVault { }
-
     public class Marker015A
     {
         public static System.Reflection.Assembly Invoke(string name) => System.Reflection.Assembly.Load(name);
@@ -33,10 +31,5 @@ namespace Singletons
     {
         public static DataTable Call(DataTableCollection tables, int index) => tables[index];
         public static DataTable Execute(DataTableCollection tables, int index) => tables[index];
-    }
-
-    public class Marker0F20
-    {
-        public static DBUtility.PhoneInterface.DbBelrator_PRight Invoke() => new DBUtility.PhoneInterface.DbBelrator_PRight();
     }
 }

@@ -21,12 +21,4 @@ namespace Singletons
     {
         public static bool Invoke(string text, string value) => text == value;
     }
-
-    public class SingletonHolder0382 : Support.SingletonHolder0382 { }
-    public class SingletonHolder0782 : Support.SingletonHolder0782 { }
-    public class SingletonHolder0893 : Support.SingletonHolder0893 { }
-    public class SingletonHolder0992 : Support.SingletonHolder0992 { }
-    public class SingletonHolder106 : Support.SingletonHolder106 { }
-    public class SingletonHolder122 : Support.SingletonHolder122 { }
-    public class SingletonHolder135 : Support.SingletonHolder135 { }
 }
