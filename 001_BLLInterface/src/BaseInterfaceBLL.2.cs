@@ -276,6 +276,14 @@ namespace BLL.Interface
     internal static class StringExtensions
     {
         /// <summary>
+        /// 文本没有格式：按格式取文本时为文本本身
+        /// </summary>
+        public static string ToString(this string text, string format)
+        {
+            return text;
+        }
+
+        /// <summary>
         /// 16 位 MD5（32 位小写十六进制的第 9 到 24 位）
         /// </summary>
         public static string ToMD5(this string text)
