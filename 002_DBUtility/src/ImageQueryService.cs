@@ -1,6 +1,7 @@
 using System.IO;
 using System.Collections.Generic;
 using System;
+using System.Configuration;
 using System.Data;
 using System.Text;
 
@@ -91,6 +92,38 @@ namespace DBUtility
             string path2 = "select * from DIC_FillName where Type='Daily' and DBName='" + dbName + "'";
 
             return ImageQueryService.commImage(this, image, ptypeName, path1, path2, dbName, 6);
+        }
+
+        /// <summary>
+        /// Saves the Base64 image as a .jpg named after ptypeName in the upload folder (setting FilePath, under
+        /// the site root) of the account database and the kind of picture (type); the list's first item is
+        /// the file's path under the site root.
+        /// </summary>
+        private static List<object> commImage(ImageQueryService service, string image, string ptypeName, string path1, string path2, string dbName, int type)
+        {
+            string folder = ConfigurationManager.AppSettings["FilePath"] + dbName + "/" + type + "/";
+            string file = folder + service.Trim(ptypeName) + ".jpg";
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder));
+            File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Convert.FromBase64String(image));
+            return new List<object> { file };
+        }
+
+        /// <summary>
+        /// True when the user sees every user's data (an administrator in Users).
+        /// </summary>
+        public bool IsFilterManVisitor(string dbName, string userId)
+        {
+            return Convert.ToInt32(DbHelperFactory.GetDbHelper(dbName).GetDataTable("select count(1) from [Users] where loginid=@p0 and Admin=1", userId).Rows[0][0]) > 0;
+        }
+
+        /// <summary>
+        /// The condition that keeps the rows of table whose owner (column) the user may see: the user, those
+        /// the user leads, everyone for an administrator; rows without an owner are kept.
+        /// </summary>
+        public string writestrStr(string userId, string column, string table)
+        {
+            string user = (userId ?? "").Replace("'", "''");
+            return string.Format("([{0}].[{1}] is null or [{0}].[{1}]=N'{2}' or [{0}].[{1}] in (select userid from [Org_User] where leaderid=N'{2}') or exists (select 1 from [Users] where loginid=N'{2}' and Admin=1))", table, column, user);
         }
 
         private void SortAsFolderName(ref DirectoryInfo[] dirs)

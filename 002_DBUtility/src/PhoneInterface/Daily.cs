@@ -32,6 +32,48 @@ namespace DBUtility.PhoneInterface
             strSql.Append(" where nub=" + Nub);
             return DbHelperFactory.GetDbHelper(DbName).Exists_ORC(strSql.ToString());
         }
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public int Add(string DbName, global::Model.Daily model)
+        {
+            string sql = "INSERT INTO [PhoneInterface_Daily]([UserID], [PublisherID], [MyDailytime], [MyDailycontent], [daily_type], [p_state]) VALUES(@p0, @p1, @p2, @p3, @p4, @p5);select @@IDENTITY";
+            DataTable dt = DbHelperFactory.GetDbHelper(DbName).GetDataTable(sql, model.EId, model.BillId, model.DailyDate, model.Content, model.Types, model.WorkStatus);
+            return Convert.ToInt32(dt.Rows[0][0]);
+        }
+
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        public bool Update(string DbName, global::Model.Daily model)
+        {
+            string sql = "UPDATE [PhoneInterface_Daily] SET [UserID]=@EId, [PublisherID]=@BillId, [MyDailytime]=@DailyDate, [MyDailycontent]=@Content, [daily_type]=@Types, [p_state]=@WorkStatus WHERE [nub]=@Nub";
+            return DbHelperFactory.GetDbHelper(DbName).ExecuteSql(sql, new { model.EId, model.BillId, model.DailyDate, model.Content, model.Types, model.WorkStatus, model.Nub }) > 0;
+        }
+
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        public global::Model.Daily GetModel(string DbName, int Nub)
+        {
+            DataTable dt = DbHelperFactory.GetDbHelper(DbName).GetDataTable("select * from [PhoneInterface_Daily] where nub=@p0", Nub);
+            if (dt.Rows.Count == 0)
+            {
+                return null;
+            }
+            DataRow row = dt.Rows[0];
+            return new global::Model.Daily
+            {
+                Nub = Nub,
+                EId = row["UserID"].ToString(),
+                BillId = row["PublisherID"].ToString(),
+                DailyDate = row["MyDailytime"].ToString(),
+                Content = row["MyDailycontent"].ToString(),
+                Types = row["daily_type"].ToString(),
+                WorkStatus = row["p_state"].ToString()
+            };
+        }
+
         //删除
         public bool Delete(string DbName, int Nub)
         {
@@ -191,7 +233,7 @@ VALUES(N'{0}', N'{1}', '{2}', '{3}', N'{4}', N'{5}', N'{6}', N'{7}', '{8}', N'{9
                     SqlText(Model.IsAllMonthlog));
                 for (int i = 0; i < Model.FileArray.Count; i++)
                 {
-                    string filepath = imageService.SaveImage(Model.FileArray[i].ImageData, Model.FileArray[i].FileName + "_" + Model.UserID, Model.CUSNAME)[0].ToString();
+                    string filepath = imageService.DailyImage(Model.FileArray[i].ImageData, Model.FileArray[i].FileName + "_" + Model.UserID, Model.CUSNAME)[0].ToString();
                     sql = sql + string.Format(@"INSERT INTO [dbo].[PhoneInterface_DailyFile]([PublisherID], [FileName], [FilePath])
 VALUES(N'{0}', N'{1}', N'{2}');", SqlText(Model.PublisherID), SqlText(Model.FileArray[i].FileName), SqlText(filepath));
                 }
@@ -211,7 +253,7 @@ WHERE [PublisherID]=N'{0}' AND [UserID]=N'{19}';";
                 sql = sql + string.Format("DELETE FROM [dbo].[PhoneInterface_DailyFile] WHERE [PublisherID]=N'{0}';", SqlText(Model.PublisherID));
                 for (int i = 0; i < Model.FileArray.Count; i++)
                 {
-                    string filepath = imageService.SaveImage(Model.FileArray[i].ImageData, Model.FileArray[i].FileName + "_" + Model.UserID, Model.CUSNAME)[0].ToString();
+                    string filepath = imageService.DailyImage(Model.FileArray[i].ImageData, Model.FileArray[i].FileName + "_" + Model.UserID, Model.CUSNAME)[0].ToString();
                     sql = sql + string.Format(@"INSERT INTO [dbo].[PhoneInterface_DailyFile]([PublisherID], [FileName], [FilePath])
 VALUES(N'{0}', N'{1}', N'{2}');", SqlText(Model.PublisherID), SqlText(Model.FileArray[i].FileName), SqlText(filepath));
                 }
