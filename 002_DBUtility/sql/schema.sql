@@ -51,3 +51,10 @@ CREATE TABLE [dbo].[Org_User] (
     [leaderid] [nvarchar](50) NULL,
     [department] [nvarchar](100) NULL
 );
+
+-- Users of the account set; Admin = 1 sees every user's data (ImageQueryService.IsBelratorAdmin, IsFilterManVisitor).
+IF OBJECT_ID(N'[dbo].[Users]') IS NULL
+CREATE TABLE [dbo].[Users] (
+    [loginid] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [Admin] [int] NOT NULL DEFAULT (0)
+);
