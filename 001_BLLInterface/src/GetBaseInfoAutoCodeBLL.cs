@@ -23,7 +23,7 @@ namespace BLL.Interface
         public HashObject GetBaseInfoAutoCode(GetBaseInfoAutoCodeObject back)
         {
             BasePhoneInterface _interface = PhoneInterfaceManger.getPhoneInterfaceVersion(back.EditionName);
-            string reportStr = _interface.GetBaseInfoAutoCode(back.UserID, back.TypeCode, back.Num, back.ParType);
+            string reportStr = _interface.GetBaseInfoAutoCode(back.UserID, back.EditionName, back.TypeCode);
             ResData resdata = new ResData();
             // UseCode carries the raw result in every branch, so the client receives it even when
             // the status is TypeC.

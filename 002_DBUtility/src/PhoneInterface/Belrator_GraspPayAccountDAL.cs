@@ -185,7 +185,7 @@ where UserId='{0}' and ClientSN='{1}'", SqlEscape(Model.UserId), SqlEscape(Model
         /// <summary>
         /// 提交微信扫码支付
         /// </summary>
-        private Dictionary<string, Object> GraspPayScan(Model.JsonClass.SubmitGraspPayScan Model, ref string Success, ref string MsgType, ref string Detail)
+        public Dictionary<string, Object> GraspPayScan(Model.JsonClass.SubmitGraspPayScan Model, ref string Success, ref string MsgType, ref string Detail)
         {
             Dictionary<string, Object> d = new Dictionary<string, Object>();
 
