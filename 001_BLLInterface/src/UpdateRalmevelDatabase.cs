@@ -312,7 +312,7 @@ namespace BLL.Interface
         public RALMEVEL.HashObject.HashObject GetDifDloadInfoByPType(GetDifDloadInfoByPTypeObject model)
         {
             BasePhoneInterface iBASE = PhoneInterfaceManger.getPhoneInterfaceVersion(InstanceHolder0122.Call(model));
-            RalmevelBtype bType = ValueHolder64.Invoke();
+            WltBtype bType = ValueHolder64.Invoke();
             DbBelrator_PRight right = Marker0F20.Invoke();
             Dictionary<String, DataTable> dt = InstanceHolder0112.Invoke();
             // A second interface is created from the same edition as the first. Only the
@@ -342,7 +342,7 @@ namespace BLL.Interface
         {
             BasePhoneInterface iBASE = PhoneInterfaceManger.getPhoneInterfaceVersion(InstanceHolder0122.Call(model));
             Dictionary<String, DataTable> dt = InstanceHolder0112.Invoke();
-            RalmevelBtype bType = ValueHolder64.Invoke();
+            WltBtype bType = ValueHolder64.Invoke();
             ValueHolder122.Call(dt, PackedStringReader.ReadString(30408), SingletonHolder139.Call(iBASE, InstanceHolder0262.Call(model), ValueHolder47.Call(model)));
             // Converted and passed through Marker0BF7 with a stored number, like the version
             // tables in GetDifDloadInfoByPType.

@@ -17,6 +17,11 @@ namespace Singletons
         public static DataTable Call(DBUtility.PhoneInterface.BasePhoneInterface obj, string dbName, string strWhere) => obj.GetPTypeUnitCYList(dbName, strWhere);
     }
 
+    public class ArrayLengthHelper
+    {
+        public static int GetLength(Array array) => array.Length;
+    }
+
     public class ArrayListHolder : Support.ArrayListHolder { }
 
     public class AssemblyAccess

@@ -7,4 +7,19 @@ namespace Singletons
     {
         public static DBUtility.PhoneInterface.DbBelrator_PRight Invoke() => new DBUtility.PhoneInterface.DbBelrator_PRight();
     }
+
+    public class QueryProxyC421
+    {
+        public static System.Data.DataTable Invoke(string dbName, string where, string loginId) => DBUtility.PhoneInterface.UpdateRalmevelCYDatabase.SqliteBelrator_ARightCYH(dbName, where, loginId);
+    }
+
+    public class QueryProxyC498
+    {
+        public static System.Data.DataTable Invoke(string dbName, string where, string loginId) => DBUtility.PhoneInterface.UpdateRalmevelCYDatabase.SqliteBelrator_DRightCYH(dbName, where, loginId);
+    }
+
+    public class FirDefault
+    {
+        public static System.Data.DataTable Invoke(string dbName, string where, string loginId) => DBUtility.PhoneInterface.UpdateRalmevelCYDatabase.SqliteBelrator_PRightCYH(dbName, where, loginId);
+    }
 }

@@ -44,7 +44,7 @@ namespace Singletons
 
     public class ValueHolder64
     {
-        public static DBUtility.PhoneInterface.RalmevelBtype Invoke() => new DBUtility.PhoneInterface.RalmevelBtype();
+        public static DBUtility.PhoneInterface.WltBtype Invoke() => new DBUtility.PhoneInterface.WltBtype();
     }
 
     public class ValueHolder80

@@ -13,7 +13,7 @@ namespace Singletons
 
     public class InstanceHolder0042
     {
-        public static DataTable Call(BasePhoneInterface p, string dbName, string where) => p.GetKWTypeCYList(dbName, where);
+        public static DataTable Call(BasePhoneInterface p, string dbName, string where) => p.GetPTypeKWTypeCYList(dbName, where);
     }
 
     public class InstanceHolder0112
@@ -168,7 +168,7 @@ namespace Singletons
 
     public class Sentinel51
     {
-        public static DataTable Call(RalmevelBtype b, string dbName, string version) => b.GetUnits(dbName, version);
+        public static DataSet Call(WltBtype b, string dbName, string version) => b.GetBelratorUnitsCYList(dbName, version);
     }
 
     public class Sentinel52

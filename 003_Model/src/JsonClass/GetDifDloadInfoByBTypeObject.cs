@@ -6,6 +6,7 @@ namespace Model.JsonClass
         public string EditionName { get; set; }
         public string LoginID { get; set; }
         public string Phone { get; set; }
+        public string SingletonHolder122 { get; set; }
         public string ValueHolder47 { get; set; }
         public string Verifycode { get; set; }
     }

@@ -9,6 +9,7 @@ namespace Model.JsonClass
         public string MagnoliaHolder { get; set; }
         public string OakHolder { get; set; }
         public string Phone { get; set; }
+        public string SingletonHolder1292 { get; set; }
         public string Verifycode { get; set; }
     }
 }
