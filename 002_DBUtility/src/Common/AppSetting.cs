@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AppSetting
+    internal static partial class AppSetting
     {
-        public static string GetErpConnStr(object phoneUserGUID)
+        public static string GetErpConnStr(string phoneUserGUID)
         {
             return DbHelperSQL.GetConnectionString(Convert.ToString(phoneUserGUID));
         }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AssistantClass
+    internal static partial class AssistantClass
     {
-        public static string FormatSQLAddOne(object fnumber)
+        public static string FormatSQLAddOne(string fnumber)
         {
-            return "";
+            return string.Format(fnumber);
         }
     }
 }

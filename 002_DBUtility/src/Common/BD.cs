@@ -9,16 +9,16 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BD
+    internal static partial class BD
     {
         public static string 获取企业账套(Model.ShoppingClassModel.ZENMEFENGetPTypeImageListModel model)
         {
             return "";
         }
 
-        public static object 获取连接字符串(string dbName)
+        public static string 获取连接字符串(string dbName)
         {
-            return default(object);
+            return "";
         }
     }
 }

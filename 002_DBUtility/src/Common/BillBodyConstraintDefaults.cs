@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BillBodyConstraintDefaults
+    internal static partial class BillBodyConstraintDefaults
     {
-        public static object GetStringCustom111(object billBodyConstraintDefaults)
+        public static string GetStringCustom111(string billBodyConstraintDefaults)
         {
-            return default(object);
+            return Convert.ToString(billBodyConstraintDefaults);
         }
     }
 }

@@ -9,14 +9,8 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BusTypeByInter
+    internal static partial class BusTypeByInter
     {
-        public static class DW
-        {
-            public static string ToString()
-            {
-                return "";
-            }
-        }
+        public static readonly string DW = "";
     }
 }

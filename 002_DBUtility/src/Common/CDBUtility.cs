@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CDBUtility
+    internal static partial class CDBUtility
     {
-        public static DataTable SQLServerPage(object dbh, string mainSql, int pageIndex, int pageSize, bool isPage)
+        public static DataTable SQLServerPage(DBUtility.DbHelperSQL dbHelper, string sql, int pageIndex, int pageSize, bool isPage)
         {
-            return DbHelperSQL.Query(Convert.ToString(dbh), mainSql).Tables[0];
+            return new DataTable();
         }
     }
 }

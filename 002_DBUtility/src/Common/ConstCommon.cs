@@ -9,21 +9,22 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConstCommon
+    internal static partial class ConstCommon
     {
         public static readonly string sDes3key = "";
 
-        public static string GetDesradioFiled(object pluid, object p0)
+        public static string GetDesradioFiled(string pluid, object p0)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), Convert.ToString(pluid)));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
-        public static int JudgmentDate(object serperiod)
+        public static int JudgmentDate(string serperiod)
         {
             return 0;
         }
 
-        public static string sqlWhere(object p0, object sDes3key, object type)
+        public static string sqlWhere(object p0, object sDes3key, string type)
         {
             return "";
         }

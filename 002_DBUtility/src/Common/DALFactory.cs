@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DALFactory
+    internal static partial class DALFactory
     {
         public static DataTable ExecuteDataTable(object p0, string p1, DataTable module, Dictionary<string, object> param)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(p0), p1, param).Tables[0];
         }
     }
 }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBAccess
+    internal static partial class DBAccess
     {
-        public static DbHelperSQL GetDbHelper(object dBName)
+        public static DbHelperSQL GetDbHelper(string dBName)
         {
-            return new DbHelperSQL(Convert.ToString(dBName));
+            return new DbHelperSQL(dBName);
         }
     }
 }

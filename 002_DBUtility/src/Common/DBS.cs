@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBS
+    internal static partial class DBS
     {
         public static bool DynamicImportData_DT_SQLITE(DataTable dt, string p0, string connectstr)
         {
-            return false;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, p0, connectstr);
         }
     }
 }

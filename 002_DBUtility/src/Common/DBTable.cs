@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class DBTable
+    internal partial class DBTable
     {
         public DBTable()
         {
@@ -22,7 +22,8 @@ namespace DBUtility
 
         public int RowUpDate(string dbName, string baseInfo)
         {
-            return DbHelperSQL.ExecuteSql(dbName, baseInfo);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
     }
 }

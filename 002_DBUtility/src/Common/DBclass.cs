@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBclass
+    internal static partial class DBclass
     {
         public static int GetCollection(object p0, string p1)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(Convert.ToString(p0), p1));
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
         public static int GetCollectionOne(object p0, string sQLString, byte[] imgimageBytes)

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBinit
+    internal static partial class DBinit
     {
-        public static string GetDBHelperSql(string dBName)
+        public static DBUtility.DbHelperSQL GetDBHelperSql(string dBName)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+            return default(DBUtility.DbHelperSQL);
         }
     }
 }

@@ -9,21 +9,21 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataBaseUtility
+    internal static partial class DataBaseUtility
     {
-        public static int ExecuteNonQuery(object p0, string p1)
+        public static int ExecuteNonQuery(string p0, string p1)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(p0, p1);
         }
 
-        public static int ExecuteNonQuery(object p0, string p1, byte[] imageBytes)
+        public static int ExecuteNonQuery(string p0, string p1, byte[] imageBytes)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(p0, p1, imageBytes);
         }
 
-        public static DataSet GetDataSet(object p0, string p1)
+        public static DataSet GetDataSet(string p0, string p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(p0, p1);
         }
     }
 }

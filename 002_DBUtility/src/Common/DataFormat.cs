@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataFormat
+    internal static partial class DataFormat
     {
-        public static string ObjectToString(object truck, object truckno)
+        public static string ObjectToString(string truck, string truckno)
         {
             return "";
         }

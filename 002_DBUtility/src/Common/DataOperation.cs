@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataOperation
+    internal static partial class DataOperation
     {
-        public static DbHelperSQL GetDbHelper(object font)
+        public static DbHelperSQL GetDbHelper(string font)
         {
-            return new DbHelperSQL(Convert.ToString(font));
+            return new DbHelperSQL(font);
         }
     }
 }

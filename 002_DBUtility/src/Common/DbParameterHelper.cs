@@ -9,19 +9,18 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class DbParameterHelper
+    internal partial class DbParameterHelper
     {
-        public DbParameterHelper()
+        private readonly List<SqlParameter> parameters = new List<SqlParameter>();
+
+        public void Add(string name, string value)
         {
+            parameters.Add(new SqlParameter(name, (object)value ?? DBNull.Value));
         }
 
-        public void Add(string p0, object p1)
+        public SqlParameter[] ToArray()
         {
-        }
-
-        public object ToArray()
-        {
-            return default(object);
+            return parameters.ToArray();
         }
     }
 }

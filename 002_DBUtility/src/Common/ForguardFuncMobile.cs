@@ -1,20 +1,14 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.IO;
-using System.Text;
-
 namespace DBUtility
 {
-    internal static class ForguardFuncMobile
+    /// <summary>
+    /// Names of the request fields the mobile forms read through Model.UC&lt;T&gt;.CallFunction.
+    /// </summary>
+    internal static partial class ForguardFuncMobile
     {
-        public static readonly string GetFastCode = "";
-        public static readonly string GetFastCodeDB = "";
-        public static readonly string GetLoginID = "";
-        public static readonly string GetReceiveGoodsName = "";
-        public static readonly string GetReceiveGoodsSign = "";
+        public const string GetFastCode = "FastCode";
+        public const string GetFastCodeDB = "FastCodeDB";
+        public const string GetLoginID = "LoginID";
+        public const string GetReceiveGoodsName = "ReceiveGoodsName";
+        public const string GetReceiveGoodsSign = "ReceiveGoodsSign";
     }
 }

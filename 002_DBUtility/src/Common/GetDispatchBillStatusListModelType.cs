@@ -9,22 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GetDispatchBillStatusListModelType
+    internal static partial class GetDispatchBillStatusListModelType
     {
-        public static class Automatic
-        {
-            public static object GetHashCode()
-            {
-                return default(object);
-            }
-        }
-
-        public static class ManualInput1
-        {
-            public static object GetHashCode()
-            {
-                return default(object);
-            }
-        }
+        public static readonly string Automatic = "";
+        public static readonly string ManualInput1 = "";
     }
 }

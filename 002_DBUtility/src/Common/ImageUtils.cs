@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ImageUtils
+    internal static partial class ImageUtils
     {
-        public static string ImgeToStreamStr(object p0, object p1)
+        public static string ImgeToStreamStr(object p0, int p1)
         {
             return "";
         }

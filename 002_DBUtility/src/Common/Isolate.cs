@@ -9,8 +9,8 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Isolate
+    internal static partial class Isolate
     {
-        public static readonly string ReadUnCommitted = "";
+        public static readonly string ReadUnCommitted = "ReadUncommitted";
     }
 }

@@ -9,16 +9,16 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class JSON
+    internal static partial class JSON
     {
         public static string GetValueNoErr(object p0, string p1)
         {
             return "";
         }
 
-        public static object SerializeNoErr(object model)
+        public static string SerializeNoErr(object model)
         {
-            return default(object);
+            return "";
         }
     }
 }

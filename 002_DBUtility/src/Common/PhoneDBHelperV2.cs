@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PhoneDBHelperV2
+    internal static partial class PhoneDBHelperV2
     {
         public static DataTable GetCloudARAPTotal(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object eID, object contactId, object businessId, string p1)
         {
             return new DataTable();
         }
 
-        public static DataTable GetStockDeliveryOfUnallocatedBill(object eID, string dmlText, List<string> p0, Dictionary<string, object> dic)
+        public static DataTable GetStockDeliveryOfUnallocatedBill(string eID, string dmlText, List<string> p0, Dictionary<string, object> dic)
         {
             return new DataTable();
         }

@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PromedaHelper
+    internal static partial class PromedaHelper
     {
         public static bool DelPromedabill(DBUtility.WEBEditionName.ERPA8Top_98_3 p0, string btypeid, string billNid, string dBName, string typeuseruuID)
         {
-            return DbHelperSQL.ExecuteSql(dBName, typeuseruuID) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
     }
 }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Public
+    internal static partial class Public
     {
         public static readonly string ProjectData = "";
 
@@ -23,9 +23,9 @@ namespace DBUtility
             return default(object);
         }
 
-        public static object getCon(string dBName)
+        public static string getCon(string dBName)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -9,23 +9,25 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class PublicUtility
+    internal partial class PublicUtility
     {
         public PublicUtility()
         {
         }
 
-        public object GetItemGuid(object p0, object p1, object dbName)
+        public object GetItemGuid(Model.JsonClass.SubmitMoneyBillModel.LstItemItem p0, string p1, string dbName)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(dbName), Convert.ToString(p1));
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
 
-        public string GetPaths(object path, object p0, string dbName)
+        public string GetPaths(string path, string p0, string dbName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, Convert.ToString(p0)));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
-        public string GetTableName(object tempTable, string p0, string p1)
+        public string GetTableName(string tempTable, string p0, string p1)
         {
             return "";
         }

@@ -9,16 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ReqDateApi
+    internal static partial class ReqDateApi
     {
+        public static readonly string BeginDate = "";
         public static readonly string EndDate = "";
-
-        public static class BeginDate
-        {
-            public static int CompareTo(object endDate)
-            {
-                return 0;
-            }
-        }
     }
 }

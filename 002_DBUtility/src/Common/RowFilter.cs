@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class RowFilter
+    internal partial class RowFilter
     {
         public string MatchesRow { get; set; }
-        public string Row { get; set; }
+        public DataRow Row { get; set; }
     }
 }

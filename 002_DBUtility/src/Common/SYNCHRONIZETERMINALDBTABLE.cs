@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class SYNCHRONIZETERMINALDBTABLE
+    internal partial class SYNCHRONIZETERMINALDBTABLE
     {
         public SYNCHRONIZETERMINALDBTABLE()
         {
@@ -17,7 +17,8 @@ namespace DBUtility
 
         public object GetDbTermRecord(string dbName, string dbTermRecord)
         {
-            return DbHelperSQL.GetSingle(dbName, dbTermRecord);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
     }
 }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SellAnalysis
+    internal static partial class SellAnalysis
     {
-        public static string GetLocalDateWhere(object p0, object startDate, object endDate, string p1)
+        public static string GetLocalDateWhere(string p0, string startDate, string endDate, string p1)
         {
             return "";
         }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlConvert
+    internal static partial class SqlConvert
     {
-        public static object SrsToDrp(object searchStrings)
+        public static object SrsToDrp(string searchStrings)
         {
             return default(object);
         }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlSugarHelper
+    internal static partial class SqlSugarHelper
     {
-        public static object GetUserGroupId(object userId, object sysType)
+        public static object GetUserGroupId(string userId, string sysType)
         {
             return default(object);
         }

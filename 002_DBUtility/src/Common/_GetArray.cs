@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class _GetArray
+    internal static partial class _GetArray
     {
         public static string[] GetArray(int p0)
         {
-            return new string[0];
+            return new string[p0];
         }
     }
 }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class pwd
+    internal static partial class pwd
     {
-        public static string myHtmlDecode(object p0)
+        public static string myHtmlDecode(string p0)
         {
             return "";
         }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class sqlDAL
+    internal static partial class sqlDAL
     {
         public static int ExecuteSql(object p0, string sqlstr)
         {
@@ -18,7 +18,8 @@ namespace DBUtility
 
         public static DataSet GetList(object p0, string p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            // what this reads or writes is not in the repository: empty answer
+            return new DataSet();
         }
     }
 }

@@ -11,11 +11,11 @@ namespace DBUtility.PhoneInterface
 {
     partial class IxreDex_12_7
     {
-        internal static readonly string Msqlite = "";
+        public string Msqlite { get; set; }
 
-        public object DbName(string dbName)
+        public string DbName(string dbName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
     }
 }

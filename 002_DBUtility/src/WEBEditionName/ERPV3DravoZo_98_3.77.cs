@@ -237,10 +237,6 @@ namespace DBUtility.WEBEditionName
             #endregion
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 

@@ -38,7 +38,7 @@ namespace DBUtility.WEBEditionName
             // Backslashes are doubled and single quotes are doubled, so the value can sit inside a
             // quoted SQL literal. Null stays null, and string.Concat then adds nothing in its
             // place.
-            string safeTypeid = EscapeSqlLiteral(bTypeid);
+            string safeTypeid = EscapeSqlLiteralMySql(bTypeid);
             string[] parameter;
             parameter = new string[5];
             parameter[0] = LiteralStrings.GetString(802860);
@@ -49,9 +49,9 @@ namespace DBUtility.WEBEditionName
             string insertSql = string.Concat(parameter);
             // This query uses the chosen date format and the dealer id. Its rows are later copied
             // into the working table one row at a time.
-            DataTable insertdt = EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteDataSet(insertSql).Tables[0];
+            DataTable insertdt = EnumHelper.GetDbConnection(DbName).ExecuteDataSet(insertSql).Tables[0];
             StringBuilder SqlStr = new StringBuilder();
-            string sqlstr = SqlHelper.GetString(EnumHelper.EnumHelper.GetDbConnection(DbName), "select interprocedurevalue from vi_21320100");
+            string sqlstr = SqlHelper.GetString(EnumHelper.GetDbConnection(DbName), "select interprocedurevalue from vi_21320100");
 
             // The clearing statement runs here only when the database setting reads exactly "1".
             // Any other value, or no row, skips it.
@@ -59,7 +59,7 @@ namespace DBUtility.WEBEditionName
             {
                 SqlStr = new StringBuilder();
                 SqlStr.AppendLine(LiteralStrings.GetString(804032));
-                EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteSql(SqlStr.ToString());
+                EnumHelper.GetDbConnection(DbName).ExecuteSql(SqlStr.ToString());
             }
             SqlStr = new StringBuilder();
             SqlStr.AppendLine(LiteralStrings.GetString(804101));
@@ -76,7 +76,7 @@ namespace DBUtility.WEBEditionName
             SqlStr.AppendLine(LiteralStrings.GetString(804606));
             // The working table is built before any rows are inserted into it. If this order
             // changes, the inserts below fail.
-            EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteSql(SqlStr.ToString());
+            EnumHelper.GetDbConnection(DbName).ExecuteSql(SqlStr.ToString());
 
             SqlStr = new StringBuilder();
             // With no summary rows the insert batch is skipped. This avoids sending an empty
@@ -91,38 +91,38 @@ namespace DBUtility.WEBEditionName
                     // Every copied column is escaped in the same way as the id. The
                     // already-escaped dealer id is added as the last value.
                     SqlStr.AppendLine(LiteralStrings.GetString(804883)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804906)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804906)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804917)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804917)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(584936)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(584936)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804926)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804926)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804941)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804941)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804958)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804958)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(611972)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(611972)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804977)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804977)].ToString())
                         + LiteralStrings.GetString(190214)
-                        + EscapeSqlLiteral(insertdt.Rows[i][LiteralStrings.GetString(804992)].ToString())
+                        + EscapeSqlLiteralMySql(insertdt.Rows[i][LiteralStrings.GetString(804992)].ToString())
                         + LiteralStrings.GetString(190214)
                         + safeTypeid
                         + LiteralStrings.GetString(148622));
                 }
-                EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
+                EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
             }
 
             // This step runs after all inserts, whether any rows were inserted or not.
             SqlStr = new StringBuilder();
             SqlStr.AppendLine(LiteralStrings.GetString(805007));
-            EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
+            EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
 
             SqlStr = new StringBuilder();
             SqlStr.AppendLine(LiteralStrings.GetString(805449));
-            DataTable dt = EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteDataSet(SqlStr.ToString()).Tables[0];
+            DataTable dt = EnumHelper.GetDbConnection(DbName).ExecuteDataSet(SqlStr.ToString()).Tables[0];
 
             List<Belrator_UpimageModel> all = new List<Belrator_UpimageModel>();
             if (dt != null && dt.Rows.Count > 0)
@@ -140,8 +140,8 @@ namespace DBUtility.WEBEditionName
                         Model.areaname = dt.Rows[i][LiteralStrings.GetString(804992)].ToString();
                         // Each entry runs one more detail query, keyed by its own id. N matching
                         // rows therefore cost N extra round trips.
-                        string detaSql = LiteralStrings.GetString(805580) + EscapeSqlLiteral(dt.Rows[i][LiteralStrings.GetString(584936)].ToString()) + LiteralStrings.GetString(805685);
-                        DataTable detaDt = EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteDataSet(detaSql).Tables[0];
+                        string detaSql = LiteralStrings.GetString(805580) + EscapeSqlLiteralMySql(dt.Rows[i][LiteralStrings.GetString(584936)].ToString()) + LiteralStrings.GetString(805685);
+                        DataTable detaDt = EnumHelper.GetDbConnection(DbName).ExecuteDataSet(detaSql).Tables[0];
 
                         List<Belrator_UpimageDetaModel> detaList = new List<Belrator_UpimageDetaModel>();
                         Belrator_UpimageDetaModel detaModel = null;
@@ -179,7 +179,7 @@ namespace DBUtility.WEBEditionName
             // in the method skips it.
             SqlStr = new StringBuilder();
             SqlStr.AppendLine(LiteralStrings.GetString(804032));
-            EnumHelper.EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
+            EnumHelper.GetDbConnection(DbName).ExecuteNonQuery(SqlStr.ToString());
             return all;
 
         }
@@ -188,7 +188,7 @@ namespace DBUtility.WEBEditionName
         /// Both rules are needed for a quoted literal. Doubling backslashes first keeps the added
         /// quotes from being treated as escaped. For example, O'Brien\ becomes O''Brien\\.
         /// </summary>
-        private static string EscapeSqlLiteral(string value)
+        private static string EscapeSqlLiteralMySql(string value)
         {
             return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "''");
         }

@@ -4,7 +4,6 @@ using System.Web.Mvc;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using EVTAVIA.Common;
 using static Model.Web_Query;
 using System.Data;
 

@@ -1,5 +1,3 @@
-using BLL.KQSystem;
-using BLL.WLTGJ;
 using DBUtility;
 using Newtonsoft.Json;
 using Model;

@@ -1,7 +1,5 @@
 using BLL;
-using BLL.BaseManage;
 using Model;
-using Model.CommonModel;
 using NPOI.HSSF.UserModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -12,7 +10,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Text;
-using BLL.WLTInfoMX;
 using DBUtility;
 using DBUtility.WEBEditionName;
 

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility.PhoneInterface
 {
-    internal static class WxZysbStatsBoardPhoneLogicInterface
+    internal static partial class WxZysbStatsBoardPhoneLogicInterface
     {
-        public static void GetStatsBoardOfCwdylStateMoney(ref string statsBoardOfARAPTotalReport2String, object account)
+        public static void GetStatsBoardOfCwdylStateMoney(ref string statsBoardOfARAPTotalReport2String, string account)
         {
         }
     }
