@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+namespace Singletons
+{
+    public class GladiolusDefault
+    {
+        public static void Invoke(string[,] cells, int row, int column, string value) => cells[row, column] = value;
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+namespace Singletons
+{
+    public class HazelDefault
+    {
+        public static string[,] Invoke(int rows, int columns) => new string[rows, columns];
+    }
+}

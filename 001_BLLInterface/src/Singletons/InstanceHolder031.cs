@@ -1,0 +1,14 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using DBUtility.PhoneInterface;
+using Model.JsonClass;
+
+namespace Singletons
+{
+    public class InstanceHolder031
+    {
+        public static DataTable Invoke(string dbName, string where) => UpdateRalmevelCYDatabase.SqliteBelrator_UserCYH(dbName, where);
+    }
+}

@@ -1,0 +1,14 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using DBUtility.PhoneInterface;
+using Model.JsonClass;
+
+namespace Singletons
+{
+    public class InstanceHolder093
+    {
+        public static DataTable Call(BasePhoneInterface p, string dbName, string where) => p.GetPTypeDefaultStockCargoCYList(dbName, where);
+    }
+}

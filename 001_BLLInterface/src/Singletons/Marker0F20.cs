@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P1) that need types not yet in the build.
+namespace Singletons
+{
+    public class Marker0F20
+    {
+        public static DBUtility.PhoneInterface.DbBelrator_PRight Invoke() => new DBUtility.PhoneInterface.DbBelrator_PRight();
+    }
+}

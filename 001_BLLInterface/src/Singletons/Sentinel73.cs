@@ -1,0 +1,14 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using DBUtility.PhoneInterface;
+using Model.JsonClass;
+
+namespace Singletons
+{
+    public class Sentinel73
+    {
+        public static int Execute(string s, char c) => s.IndexOf(c);
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+namespace Singletons
+{
+    public class SingletonHolder0622
+    {
+        public static string Invoke(string prefix, string name, string suffix) => prefix + name + suffix;
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+namespace Singletons
+{
+    public class SingletonHolder0803
+    {
+        public static System.Data.DataTable Invoke(string dbName, string where) => DBUtility.PhoneInterface.UpdateRalmevelCYDatabase.SqliteBelrator_GraspPayAccountInfoCYH(dbName, where);
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+namespace Singletons
+{
+    public class SingletonHolder0893
+    {
+        public static System.Data.DataSet Call(DBUtility.PhoneInterface.WltBtype b, string dbName, string maxTime, string loginId) => b.GetwltbrightCYList(dbName, maxTime, loginId);
+    }
+}

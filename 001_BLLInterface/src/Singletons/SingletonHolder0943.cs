@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+namespace Singletons
+{
+    public class SingletonHolder0943
+    {
+        public static string Call(Model.JsonClass.GetBTypeHideConfigDetailModel model) => model.SingletonHolder0943;
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+namespace Singletons
+{
+    public class SingletonHolder122
+    {
+        public static string Call(Model.JsonClass.GetDifDloadInfoByBTypeObject model) => model.SingletonHolder122;
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+namespace Singletons
+{
+    public class SingletonHolder142
+    {
+        public static bool Invoke(string text, string value) => text == value;
+    }
+}

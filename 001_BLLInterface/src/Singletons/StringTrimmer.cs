@@ -1,0 +1,14 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using DBUtility.PhoneInterface;
+using Model.JsonClass;
+
+namespace Singletons
+{
+    public class StringTrimmer
+    {
+        public static string Invoke(string s, object a, object b) => string.Concat(s, a, b);
+    }
+}

@@ -1,0 +1,15 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class BillNumberSetter
+    {
+        public static void Set(Model.PrintARAP m, string value) => m.BillNumber = value;
+        public static void SetBillNumberID(Model.PrintARAP m, string value) => m.BillNumber = value;
+    }
+}

@@ -1,0 +1,15 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class BriskCradle
+    {
+        public static string GetClassName(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.Tags;
+        public static string GetLoginNo(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.ZENMEFENUserID;
+    }
+}

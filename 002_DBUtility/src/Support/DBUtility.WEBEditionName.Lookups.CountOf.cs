@@ -1,0 +1,17 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace DBUtility.WEBEditionName.Lookups
+{
+    public class CountOf
+    {
+        public static int Count(DataRowCollection rows) => rows.Count;
+        public static int Get(DataRowCollection rows) => rows.Count;
+        public static int GetCount(DataRowCollection rows) => rows.Count;
+        public static int ToInt32(DataRowCollection rows) => rows.Count;
+    }
+}

@@ -1,0 +1,18 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace DBUtility.WEBEditionName.Lookups
+{
+    public class DataTableBuilder
+    {
+        public static DataTable Build(DataTableCollection tables, int index) => tables[index];
+        public static DataTable GetTable(DataTableCollection tables, int index) => tables[index];
+        public static DataTable ToDataTable(DataTableCollection tables, int index) => tables[index];
+        public static DataTable ToDataTable(DataTable table, int index) => table;
+        public static DataTable ToDataTable(DataTable table) => table;
+    }
+}

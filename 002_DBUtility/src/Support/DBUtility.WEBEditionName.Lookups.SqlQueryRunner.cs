@@ -1,0 +1,22 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+
+namespace DBUtility.WEBEditionName.Lookups
+{
+    public class SqlQueryRunner
+    {
+        public static DataTableCollection ExecuteDataSet(DataSet ds) => ds.Tables;
+        public static DataTableCollection GetTables(DataSet ds) => ds.Tables;
+        public static DataTableCollection SelectFirstTable(DataSet ds) => ds.Tables;
+        public static DataTableCollection Run(DataSet ds) => ds.Tables;
+        public static DataTable SelectTable(DataSet ds, int index) => ds.Tables[index];
+    }
+}

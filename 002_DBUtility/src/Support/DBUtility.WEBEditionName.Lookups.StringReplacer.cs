@@ -1,0 +1,5 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+namespace DBUtility.WEBEditionName.Lookups
+{
+    public class StringReplacer : Support.StringReplacer { }
+}

@@ -1,0 +1,14 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace DBUtility.WEBEditionName
+{
+    public class TypeParser
+    {
+        public static int ObjectToInt32(object value) => Convert.ToInt32(value);
+    }
+}

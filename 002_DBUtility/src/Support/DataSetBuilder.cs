@@ -1,0 +1,15 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class DataSetBuilder
+    {
+        public static DataTableCollection SelectFirstTable(DataSet ds) => ds.Tables;
+        public static DataTable SelectFirstTable(DataSet ds, int index) => ds.Tables[index];
+    }
+}

@@ -1,0 +1,15 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class GildedWharf
+    {
+        public static string GetFilter(Model.JsonClass.GetSaleDetailReportRootObject m) => m.Key;
+        public static string GetValue(Model.JsonClass.GetSaleDetailReportRootObject m) => m.Key;
+    }
+}

@@ -1,0 +1,16 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class GraniteForge
+    {
+        public static string GetBillId(Model.JsonClass.DispatchBill model) => model.BillNumberID;
+        public static string GetValue(Model.JsonClass.DispatchBill model) => model.BillNumberID;
+        public static string ReadFirstField(Model.JsonClass.DispatchBill model) => model.BillNumberID;
+    }
+}

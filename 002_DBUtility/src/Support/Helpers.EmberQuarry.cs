@@ -1,0 +1,14 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Helpers
+{
+    public class EmberQuarry
+    {
+        public static string GetValue(Model.Web_Query.Query_TaskSchedule qt) => qt.TaskName;
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Helpers
+{
+    public class SingletonHolder0046 : Support.SingletonHolder0046 { }
+}

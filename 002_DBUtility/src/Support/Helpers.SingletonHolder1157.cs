@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Helpers
+{
+    public class SingletonHolder1157 : Support.SingletonHolder1157 { }
+}

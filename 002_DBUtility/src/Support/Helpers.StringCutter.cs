@@ -1,0 +1,5 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+namespace Helpers
+{
+    public class StringCutter : Support.StringCutter { }
+}

@@ -1,0 +1,15 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class Holder053
+    {
+        public static string Invoke(Model.JsonClass.BarCodeData model) => model.Holder053;
+        public static string Normalize(string value) => value.Trim();
+    }
+}

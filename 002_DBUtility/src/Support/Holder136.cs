@@ -1,0 +1,16 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class Holder136
+    {
+        public static string Get(Model.JsonClass.GetDaySalePTypeList model) => model.Holder136;
+        public static string GetValue(Model.JsonClass.GetDaySalePTypeList model) => model.Holder136;
+        public static DataTable Invoke(string dbName, string where) => DBUtility.PhoneInterface.UpdateRalmevelCYDatabase.SqliteBelrator_AutoSignSetCYH(dbName, where);
+    }
+}

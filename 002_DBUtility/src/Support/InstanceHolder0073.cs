@@ -1,0 +1,22 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+using RALMEVEL.HashObject;
+
+namespace Support
+{
+    public class InstanceHolder0073
+    {
+        public static string BuildContent(BasePhoneInterface p, string billId, string dbName) => p.GetDispatchMessage(billId, dbName);
+        public static string GetReceiver(BasePhoneInterface p, string billId, string dbName) => p.GetDispatchMessage(billId, dbName);
+        public static string Resolve(BasePhoneInterface p, string billId, string dbName) => p.GetDispatchMessage(billId, dbName);
+    }
+}

@@ -1,0 +1,22 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+using RALMEVEL.HashObject;
+
+namespace Support
+{
+    public class InstanceHolder0232
+    {
+        public static int Invoke(BaseWEBEditionName e, string dbName) => e.GetWorkDay(dbName);
+        public static int GetTotal(BaseWEBEditionName e, string dbName) => e.GetWorkDay(dbName);
+        public static int GetValue(BaseWEBEditionName e, string dbName) => e.GetWorkDay(dbName);
+    }
+}

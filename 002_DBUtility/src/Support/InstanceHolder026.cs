@@ -1,0 +1,23 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+using RALMEVEL.HashObject;
+
+namespace Support
+{
+    public class InstanceHolder026
+    {
+        public static string GetMessage(Exception e) => e.Message;
+        public static string Describe(Exception e) => e.Message;
+        public static string Get(Exception e) => e.Message;
+        public static string GetExceptionMessage(Exception e) => e.Message;
+    }
+}

@@ -1,0 +1,23 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+using RALMEVEL.HashObject;
+
+namespace Support
+{
+    public class InstanceHolder0673
+    {
+        public static string Get(BTypeBrandYSArApSumTotal m) => m.CorpID;
+        public static string GetValue(BTypeBrandYSArApSumTotal m) => m.CorpID;
+        public static string GetDbName(BTypeBrandYSArApSumTotal m) => m.CorpID;
+        public static string GetDBName(BTypeBrandYSArApSumTotal m) => m.CorpID;
+    }
+}

@@ -1,0 +1,23 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+using RALMEVEL.HashObject;
+
+namespace Support
+{
+    public class InstanceHolder0973
+    {
+        public static string GetValue(GetStatsBoardOfBuyReportObject m) => m.Type;
+        public static string GetCtypeId(GetStatsBoardOfBuyReportObject m) => m.Type;
+        public static string GetDateFilter(GetStatsBoardOfBuyReportObject m) => m.Type;
+        public static string GetModuleFlag(GetStatsBoardOfBuyReportObject m) => m.Type;
+    }
+}

@@ -1,0 +1,22 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+using RALMEVEL.HashObject;
+
+namespace Support
+{
+    public partial class InstanceHolder112
+    {
+        public static string Get(Model.ShoppingClassModel.ZENMEFENGetShoppingCartPTypeDataReqData m) => m.GraspKTypeID;
+        public static string GetWarehouseId(Model.ShoppingClassModel.ZENMEFENGetShoppingCartPTypeDataReqData m) => m.GraspKTypeID;
+        public static string ReadValue(Model.ShoppingClassModel.ZENMEFENGetShoppingCartPTypeDataReqData m) => m.GraspKTypeID;
+    }
+}

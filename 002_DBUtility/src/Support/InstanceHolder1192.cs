@@ -1,0 +1,22 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+using RALMEVEL.HashObject;
+
+namespace Support
+{
+    public class InstanceHolder1192
+    {
+        public static List<Model.Belrator_UpimageDetaModel> Create() => new List<Model.Belrator_UpimageDetaModel>();
+        public static List<Model.Belrator_UpimageDetaModel> CreateDetailList() => new List<Model.Belrator_UpimageDetaModel>();
+        public static List<Model.Belrator_UpimageDetaModel> CreateList() => new List<Model.Belrator_UpimageDetaModel>();
+    }
+}

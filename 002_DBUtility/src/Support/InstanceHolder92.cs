@@ -1,0 +1,21 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+using RALMEVEL.HashObject;
+
+namespace Support
+{
+    public class InstanceHolder92
+    {
+        public static void SetValue(GetPTypeHistorySaleReportObject m, string value) => m.PValue = value;
+        public static void SetPValue(GetPTypeHistorySaleReportObject m, string value) => m.PValue = value;
+    }
+}

@@ -1,0 +1,18 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using DBUtility;
+using Model.JsonClass;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+
+namespace Support
+{
+    public class IntText
+    {
+        public static string ToStringFromRef(ref int value) => value.ToString();
+        public static string ToText(ref int value) => value.ToString();
+    }
+}

@@ -1,0 +1,17 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using DBUtility;
+using Model.JsonClass;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+
+namespace Support
+{
+    public class InventoryModelReader
+    {
+        public static string GetValue(GetInventoryWarnReportObject m) => m.ReqDBName;
+    }
+}

@@ -1,0 +1,18 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using DBUtility;
+using Model.JsonClass;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+
+namespace Support
+{
+    public class ItemQuantityReader
+    {
+        public static List<PriceData> GetPriceData(UnitList unit) => unit.PriceData;
+        public static string Invoke(UnitList unit) => unit.RateType;
+    }
+}

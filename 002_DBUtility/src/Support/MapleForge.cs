@@ -1,0 +1,18 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class MapleForge
+    {
+        public static StringBuilder Create() => new StringBuilder();
+        public static StringBuilder CreateBuilder() => new StringBuilder();
+        public static StringBuilder CreateStringBuilder() => new StringBuilder();
+        public static StringBuilder Invoke() => new StringBuilder();
+        public static StringBuilder NewStringBuilder() => new StringBuilder();
+    }
+}

@@ -1,0 +1,16 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class MapleVault
+    {
+        public static DataTable Invoke(string dbName, string where, string loginId) => DBUtility.PhoneInterface.UpdateRalmevelCYDatabase.SqliteBelrator_ERightCYH(dbName, where, loginId);
+        public static string GetClassNo(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.ClassNo;
+        public static string GetSortDefault(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.SortDefault;
+    }
+}

@@ -1,0 +1,17 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class Marker120
+    {
+        public static DateTime Parse(string value) => Convert.ToDateTime(value);
+        public static DateTime ParseDate(string value) => Convert.ToDateTime(value);
+        public static DateTime ToDate(string value) => Convert.ToDateTime(value);
+        public static DateTime ToDateTime(string value) => Convert.ToDateTime(value);
+    }
+}

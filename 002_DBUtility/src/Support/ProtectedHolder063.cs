@@ -1,0 +1,15 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class ProtectedHolder063
+    {
+        public static string Get(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.ProtectedHolder063;
+        public static string GetValue(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.ProtectedHolder063;
+    }
+}

@@ -1,0 +1,15 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class ReportTypeReader
+    {
+        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject model) => model.ReportType;
+        public static string Read(Model.JsonClass.GetOrderReportOfBTypeObject model) => model.ReportType;
+    }
+}

@@ -1,0 +1,15 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class RowAccessor
+    {
+        public static DataRow GetItem(DataRowCollection rows, int index) => rows[index];
+        public static DataRow GetRow(DataRowCollection rows, int index) => rows[index];
+    }
+}

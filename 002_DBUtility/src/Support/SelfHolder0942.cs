@@ -1,0 +1,17 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+using RALMEVEL.HashObject;
+
+namespace Support
+{
+    public class SelfHolder0942
+    {
+        public static string GetValue(GetCheckDownLoadStateObject m) => m.LoginID;
+    }
+}

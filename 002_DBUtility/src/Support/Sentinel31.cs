@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+namespace Singletons
+{
+    public class Sentinel31
+    {
+        public static void Invoke(string content) => System.Diagnostics.Trace.TraceError(content);
+    }
+}

@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0046
+    {
+        public static string Get(Model.Web_Query.Query_DispathBillSet db) => db.CarLoadIDs;
+        public static string GetValue(Model.Web_Query.Query_DispathBillSet db) => db.CarLoadIDs;
+    }
+}

@@ -1,0 +1,11 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0075
+    {
+        public static int GetCount<T>(IList<T> items) => items.Count;
+    }
+}

@@ -1,0 +1,11 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0093
+    {
+        public static string GetEndDate(Model.JsonClass.GetReceivableListReportRootObject model) => model.endDate;
+    }
+}

@@ -1,0 +1,13 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0155
+    {
+        public static string Get(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport model) => model.KTypeID;
+        public static string GetValue(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport model) => model.KTypeID;
+        public static string GetWarehouseId(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport model) => model.KTypeID;
+    }
+}

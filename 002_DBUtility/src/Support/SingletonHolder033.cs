@@ -1,0 +1,11 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder033
+    {
+        public static DBUtility.PhoneInterface.BasePhoneInterface Invoke(string editionName) => DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(editionName);
+    }
+}

@@ -1,0 +1,11 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0464
+    {
+        public static string GetThirdFilter(Model.JsonClass.GetBillDateorPersonRootObject back) => back.STypeID_;
+    }
+}

@@ -1,0 +1,11 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0584
+    {
+        public static bool Check(DBUtility.DbHelperSQL helper, string tableName) => helper.TabExists(tableName);
+    }
+}

@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0586
+    {
+        public static string GetRValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.KeyCode;
+        public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject m) => m.KeyCode;
+    }
+}

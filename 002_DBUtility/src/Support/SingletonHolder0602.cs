@@ -1,0 +1,11 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0602
+    {
+        public static void SetValue(Model.JsonClass.GetBalanceSheetReport model, string value) => model.ShowZero = value;
+    }
+}

@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0816
+    {
+        public static void Assign(Model.PrintARAP model, string value) => model.BTypeCName = value;
+        public static void Set(Model.PrintARAP model, string value) => model.BTypeCName = value;
+    }
+}

@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0832
+    {
+        public static void Assign(Model.Belrator_UpimageModel model, string value) => model.dm = value;
+        public static void Set(Model.Belrator_UpimageModel model, string value) => model.dm = value;
+    }
+}

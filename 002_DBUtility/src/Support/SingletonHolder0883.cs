@@ -1,0 +1,11 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0883
+    {
+        public static void Set(Model.CloudPrintARAP model, string value) => model.BeforeARAPTotal = value;
+    }
+}

@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder0923
+    {
+        public static string Get(Model.JsonClass.GetProcurementGoodsStatObject back) => back.StatWay;
+        public static string GetValue(Model.JsonClass.GetProcurementGoodsStatObject back) => back.StatWay;
+    }
+}

@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder1037
+    {
+        public static string GetBTypeClassId(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.BTypeID.ToString();
+        public static string GetValue(Model.JsonClass.GetBTypeLendPTypeReportObject m) => m.BTypeID.ToString();
+    }
+}

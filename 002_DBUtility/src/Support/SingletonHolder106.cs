@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder106
+    {
+        public static bool Execute(string name, string value) => name.Contains(value);
+        public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject back) => back.c_id;
+    }
+}

@@ -1,0 +1,11 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder111
+    {
+        public static bool Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string billNumberId, string dbName, string billType, string userId) => DBUtility.WEBEditionName.WebEditionDataAccess.IsRecharge(billNumberId, dbName, billType, userId);
+    }
+}

@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder1268
+    {
+        public static void Assign(Model.Belrator_UpimageDetaModel model, string value) => model.Type = value;
+        public static void Set(Model.Belrator_UpimageDetaModel model, string value) => model.Type = value;
+    }
+}

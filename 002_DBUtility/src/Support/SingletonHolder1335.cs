@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder1335
+    {
+        public static string Get(Model.JsonClass.GetProcurementSupplierStatObject back) => back.employeeNO;
+        public static string GetValue(Model.JsonClass.GetProcurementSupplierStatObject back) => back.employeeNO;
+    }
+}

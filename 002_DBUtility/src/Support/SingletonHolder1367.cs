@@ -1,0 +1,11 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder1367
+    {
+        public static string Join(string separator, string[] values) => string.Join(separator, values);
+    }
+}

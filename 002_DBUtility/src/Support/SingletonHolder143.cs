@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder143
+    {
+        public static void Assign(Model.Belrator_UpimageDetaModel model, string value) => model.dm = value;
+        public static void Set(Model.Belrator_UpimageDetaModel model, string value) => model.dm = value;
+    }
+}

@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder1455
+    {
+        public static string Get(Model.JsonClass.GetDaySaleBTypeList back) => back.GType;
+        public static string GetValue(Model.JsonClass.GetDaySaleBTypeList back) => back.GType;
+    }
+}

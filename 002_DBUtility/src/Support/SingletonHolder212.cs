@@ -1,0 +1,11 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder212
+    {
+        public static double Sin(double value) => System.Math.Sin(value);
+    }
+}

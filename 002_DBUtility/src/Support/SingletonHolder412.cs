@@ -1,0 +1,11 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder412
+    {
+        public static string GetValue(Model.Web_Query.Query_CarLoadSourceBillLoading csbl) => csbl.FEndDate;
+    }
+}

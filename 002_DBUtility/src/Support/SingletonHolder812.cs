@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder812
+    {
+        public static string GetFilter(Model.JsonClass.GetSaleDetailReportRootObject m) => m.SaleNo;
+        public static string GetValue(Model.JsonClass.GetSaleDetailReportRootObject m) => m.SaleNo;
+    }
+}

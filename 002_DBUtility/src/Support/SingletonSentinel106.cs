@@ -1,0 +1,19 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using DBUtility.WEBEditionName;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using Model.JsonClass;
+
+namespace Support
+{
+    public class SingletonSentinel106
+    {
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetDefaultLoadWithQuery(p as DBUtility.PhoneInterface.ERPV3DravoZo_98_3, dbName, where);
+    }
+}

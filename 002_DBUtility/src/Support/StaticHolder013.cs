@@ -1,0 +1,21 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using DBUtility.WEBEditionName;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using Model.JsonClass;
+
+namespace Support
+{
+    public class StaticHolder013
+    {
+        public static string Get(Model.OrderClassModel.ZENMEFENGetOrderOfBillBody m) => m.BillID;
+        public static string GetDateFlag(Model.OrderClassModel.ZENMEFENGetOrderOfBillBody m) => m.BillID;
+        public static string GetOrderId(Model.OrderClassModel.ZENMEFENGetOrderOfBillBody m) => m.BillID;
+    }
+}

@@ -1,0 +1,18 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+
+namespace Support
+{
+    public class StoredProcedurePaths
+    {
+        public static string[] Read(BaseWEBEditionName e, string dbName) => e.GetAccordingDBToConn(dbName);
+    }
+}

@@ -1,0 +1,20 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+
+namespace Support
+{
+    public class StringJoiner
+    {
+        public static string Concat(string[] parts) => string.Concat(parts);
+        public static string Join(string[] parts) => string.Concat(parts);
+        public static string JoinStrings(string[] parts) => string.Concat(parts);
+    }
+}

@@ -1,0 +1,18 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+
+namespace Support
+{
+    public partial class StringTrimmer
+    {
+        public static string Trim(string s, char[] chars) => s.Trim(chars);
+    }
+}

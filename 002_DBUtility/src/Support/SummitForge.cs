@@ -1,0 +1,19 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Text;
+using DBUtility;
+using DBUtility.PhoneInterface;
+using DBUtility.WEBEditionName;
+using Model.JsonClass;
+
+namespace Support
+{
+    public class SummitForge
+    {
+        public static string Get(BTypeBrandYSArApTotalDetail m) => m.UnitID;
+        public static string GetValue(BTypeBrandYSArApTotalDetail m) => m.UnitID;
+    }
+}

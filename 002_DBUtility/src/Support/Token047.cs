@@ -1,0 +1,15 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class Token047
+    {
+        public static int Get(Model.JsonClass.GetProcurementSupplierStatObject model) => model.Token047;
+        public static int GetValue(Model.JsonClass.GetProcurementSupplierStatObject model) => model.Token047;
+    }
+}

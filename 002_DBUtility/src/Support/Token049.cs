@@ -1,0 +1,16 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class Token049
+    {
+        public static string Get(Model.Web_Query.Query_DispathBillSet model) => model.EndValue;
+        public static string GetEndValue(Model.Web_Query.Query_DispathBillSet model) => model.EndValue;
+        public static string GetValue(Model.Web_Query.Query_DispathBillSet model) => model.EndValue;
+    }
+}

@@ -1,0 +1,17 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class Token068
+    {
+        public static void Add(Dictionary<string, object> dic, string key, object value) => dic.Add(key, value);
+        public static void AddEntry(Dictionary<string, object> dic, string key, object value) => dic.Add(key, value);
+        public static void Set(Dictionary<string, object> dic, string key, object value) => dic[key] = value;
+        public static void SetValue(Dictionary<string, object> dic, string key, object value) => dic[key] = value;
+    }
+}

@@ -1,0 +1,15 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class Token110
+    {
+        public static void Assign(Model.PrintARAP model, string value) => model.ARAPtotal = value;
+        public static void Set(Model.PrintARAP model, string value) => model.ARAPtotal = value;
+    }
+}

@@ -1,0 +1,15 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Support
+{
+    public class VelvetVault
+    {
+        public static DateTime Invoke(string value) => System.Convert.ToDateTime(value);
+        public static DateTime ToDateTime(string value) => System.Convert.ToDateTime(value);
+    }
+}

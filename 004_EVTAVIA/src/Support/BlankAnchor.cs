@@ -1,0 +1,14 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Singletons
+{
+    public class BlankAnchor
+    {
+        public static string Convert(EVTAVIA.DBUtility.JsonHelper helper, DataTable dt) => helper.DataTableToJson(dt);
+    }
+}

@@ -1,0 +1,14 @@
+// Call-forwarding classes the obfuscated files call (group P1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+
+namespace Singletons
+{
+    public static class ControllerContextExtensions
+    {
+        public static global::DBUtility.DbHelperSQL GetDbHelper(this System.Web.Mvc.ControllerContext context) => new global::DBUtility.DbHelperSQL(context);
+    }
+}

@@ -1,0 +1,16 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Mvc;
+using DBUtility;
+using DBUtility.WEBEditionName;
+using EVTAVIA.Controllers;
+
+namespace Singletons
+{
+    public class InstanceHolder0557
+    {
+        public static string Invoke(BaseWEBEditionName e) => e.GenerateId();
+    }
+}

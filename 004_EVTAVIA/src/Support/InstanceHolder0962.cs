@@ -1,0 +1,17 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Mvc;
+using DBUtility;
+using DBUtility.WEBEditionName;
+using EVTAVIA.Controllers;
+
+namespace Singletons
+{
+    public class InstanceHolder0962
+    {
+        public static DataRowCollection Call(DataTable dt) => dt.Rows;
+        public static DataRowCollection Rows(DataTable dt) => dt.Rows;
+    }
+}

@@ -1,0 +1,17 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Mvc;
+using DBUtility;
+using DBUtility.WEBEditionName;
+using EVTAVIA.Controllers;
+
+namespace Singletons
+{
+    public class InstanceHolder1314
+    {
+        public static Guid Invoke() => Guid.NewGuid();
+        public static Guid GetValue() => Guid.NewGuid();
+    }
+}

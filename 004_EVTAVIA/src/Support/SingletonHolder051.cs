@@ -1,0 +1,9 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+namespace Singletons
+{
+    public class SingletonHolder051
+    {
+        public static string Concat(string[] parts) => string.Concat(parts);
+        public static string Invoke(string[] parts) => string.Concat(parts);
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+namespace Singletons
+{
+    public class SingletonHolder0643
+    {
+        public static string Invoke(System.Data.DataTable table) => Newtonsoft.Json.JsonConvert.SerializeObject(table);
+    }
+}

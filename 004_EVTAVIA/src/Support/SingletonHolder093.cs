@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+namespace Singletons
+{
+    public class SingletonHolder093
+    {
+        public static System.DateTime Invoke() => System.DateTime.Now;
+    }
+}

@@ -1,0 +1,17 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Mvc;
+using DBUtility;
+using DBUtility.WEBEditionName;
+using EVTAVIA.Controllers;
+
+namespace Singletons
+{
+    public class StaticHolder1114
+    {
+        public static int Call(DataRowCollection rows) => rows.Count;
+        public static int Count(DataRowCollection rows) => rows.Count;
+    }
+}

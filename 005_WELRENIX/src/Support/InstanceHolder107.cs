@@ -1,0 +1,10 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+using WELRENIX;
+
+namespace Support
+{
+    public class InstanceHolder107
+    {
+        public static string Invoke(Initial_SQLTableInstallData d) => d.InitialSQL_Table_BillDefine_Detail16();
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+namespace WELRENIX
+{
+    internal class SingletonHolder1002
+    {
+        public static string Invoke(string[] columns) => string.Join(System.Environment.NewLine, columns);
+    }
+}

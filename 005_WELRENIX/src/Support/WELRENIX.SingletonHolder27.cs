@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group P3).
+namespace WELRENIX
+{
+    internal class SingletonHolder27
+    {
+        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.DistinctMove;
+    }
+}
