@@ -76,6 +76,26 @@ namespace EVTAVIA.Controllers
         public int state { get; set; }
         public string error_message { get; set; }
 
+        public static ResponseData Instence()
+        {
+            return new ResponseData();
+        }
+
+        /// <summary>
+        /// The rows (and their total) as the page shows them.
+        /// </summary>
+        public ResponseData ViewData(System.Data.DataTable table, int count)
+        {
+            data = table;
+            total = count;
+            return this;
+        }
+
+        public ResponseData ViewData(System.Data.DataTable table)
+        {
+            return ViewData(table, table.Rows.Count);
+        }
+
         public void Error(string message)
         {
             error = message;

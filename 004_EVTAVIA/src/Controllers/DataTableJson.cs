@@ -28,6 +28,11 @@ namespace EVTAVIA.Controllers
             return JsonString(dt);
         }
 
+        public string ListToJson(DataTable dt)
+        {
+            return JsonString(dt);
+        }
+
         public string Dataset2Json(DataTable dt)
         {
             return JsonString(dt);

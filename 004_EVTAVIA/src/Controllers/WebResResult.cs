@@ -33,6 +33,30 @@ namespace EVTAVIA.Controllers
         [Newtonsoft.Json.JsonProperty("total")]
         public int Total { get; set; }
 
+        [Newtonsoft.Json.JsonProperty("success")]
+        public bool success { get; set; }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public string msg
+        {
+            get { return Error; }
+            set { Error = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public object data
+        {
+            get { return Data; }
+            set { Data = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public int StatusCode
+        {
+            get { return ErrorCode; }
+            set { ErrorCode = value; }
+        }
+
         public static WebResResult Instance()
         {
             return new WebResResult();

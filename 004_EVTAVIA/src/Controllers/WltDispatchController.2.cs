@@ -25,11 +25,11 @@ namespace EVTAVIA.Controllers
                 set.userid = Request.QueryString["CarType"];
 
                 int pageLength = length >= 0 ? length : 0;
-                System.Data.DataTable dt = new WEBDBName(this).webdb.ViewWltDispatchReport(start, pageLength, out totalCount, set, WKCookiesUser);
+                System.Data.DataTable dt = getWEBEditionName().GetDispatchRate(start, pageLength, ref totalCount, set, DBName);
 
                 ret.aaData = dt;
                 ret.iTotalDisplayRecords = totalCount;
-                ret.iTotalRecords = HConvert.ToList(dt).Count;
+                ret.iTotalRecords = dt.Rows.Count;
                 ret.draw = draw;
 
                 return Content(JsonHelper.EncodeToJsonString(ret));
@@ -51,7 +51,7 @@ namespace EVTAVIA.Controllers
                 set.dispatchDate_end = dispatchDate_end;
                 set.userid = userid;
 
-                System.Data.DataTable dt = new WEBDBName(this).webdb.ViewWltDispatchReport(page, pageSize, out totalCount, set, WKCookiesUser);
+                System.Data.DataTable dt = getWEBEditionName().GetDispatchRate(page, pageSize, ref totalCount, set, DBName);
 
                 return Content(JsonHelper.EncodeToJsonString(ResponseData.Instence().ViewData(dt, totalCount)));
             }
@@ -73,7 +73,7 @@ namespace EVTAVIA.Controllers
             }
             try
             {
-                return Content(DataToJson.ListToJson(new global::DBUtility.DbHelperSQL(WKCookiesUser).Query("ZhyjCarLoadSourceBillType").Tables[0]));
+                return Content(DataToJson.ListToJson(new global::DBUtility.DbHelperSQL(DBName).Query("ZhyjCarLoadSourceBillType").Tables[0]));
             }
             catch (Exception e)
             {
@@ -92,7 +92,7 @@ namespace EVTAVIA.Controllers
             }
             try
             {
-                global::DBUtility.DbHelperSQL helper = new global::DBUtility.DbHelperSQL(WKCookiesUser);
+                global::DBUtility.DbHelperSQL helper = new global::DBUtility.DbHelperSQL(DBName);
                 string[] _strSql = new string[4];
                 _strSql[0] = "update ZhyjCarLoadSourceBillType set";
                 _strSql[1] = " Plan_exchange=@plan";
@@ -129,7 +129,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int count = 0;
-                string db = WKCookiesUser.GetCookValue("db");
+                string db = DBName;
                 Query_CarLoadSourceBillLoading _query = new Query_CarLoadSourceBillLoading();
                 _query.BeginDate = begindate;
                 _query.EndDate = enddate;
@@ -140,7 +140,7 @@ namespace EVTAVIA.Controllers
                 _query.Btypeid = btypeid;
                 _query.Lodingid = lodeid;
                 _query.State = state;
-                System.Data.DataTable data = new WEBDBName(this).webdb.SeletCarLoadSourceBillLoading(_query, (page - 1) * pageSize, pageSize, out count, WKCookiesUser, db);
+                System.Data.DataTable data = getWEBEditionName().GetCarLoadSourceBillLoading(_query, page, pageSize, ref count, db, "");
                 dataresult.ViewData(data, count);
                 return JsonHelper.EncodeToJsonString(dataresult);
             }
@@ -161,7 +161,7 @@ namespace EVTAVIA.Controllers
             }
             try
             {
-                System.Data.DataTable data = new WEBDBName(this).webdb.SelectBelratorCarLoadBillBody(billid, WKCookiesUser);
+                System.Data.DataTable data = getWEBEditionName().GetBelratorCarLoadBillBody(billid, DBName);
                 dataresult.ViewData(data);
                 return JsonHelper.EncodeToJsonString(dataresult);
             }

@@ -8,7 +8,6 @@ namespace EVTAVIA.Controllers
     using System.Web.Http;
     using System.Web.Mvc;
     using System.Data;
-    using Common;
     using System.Net.Http.Headers;
     using DBUtility;
     using Newtonsoft.Json;
@@ -28,7 +27,7 @@ namespace EVTAVIA.Controllers
                 RedirectToRouteResult returnData = ShowNotice("您还未登录，或者登录已经失效。请返回登录页面.", "/");
                 result.success = false;
                 result.msg = "您还未登录，或者登录已经失效。请返回登录页面.";
-                return JsonHelper.ToJson(result);
+                return EVTAVIA.JsonHelper.ToJson(result);
             }
             try
             {
@@ -51,7 +50,7 @@ namespace EVTAVIA.Controllers
                     {
                         result.success = false;
                         result.msg = "不可多选计划生成运单.";
-                        return JsonHelper.ToJson(result);
+                        return EVTAVIA.JsonHelper.ToJson(result);
                     }
                 }
 
@@ -251,24 +250,23 @@ namespace EVTAVIA.Controllers
                     {
                         DataTable targets = GetMessageTargets(masterCodes.TrimEnd((char)Singletons.IntConstants.GetInt(114556)));
                         DBUtility.PhoneInterface.SendMessageXG sender = new DBUtility.PhoneInterface.SendMessageXG();
-                        sender.SendMessage(targets, Singletons.IntConstants.GetInt(114560), Singletons.IntConstants.GetInt(114564),
-                            Singletons.IntConstants.GetInt(114568), Singletons.IntConstants.GetInt(114572),
-                            StorageUserCode(), StorageUsers(), ConStr(), StorageDbName(), StorageCompanyID());
+                        sender.SendMessage(targets, StorageUserCode(), StorageUsers(), Singletons.IntConstants.GetInt(114560),
+                            StorageCompanyID(), ConStr(), Singletons.IntConstants.GetInt(114564), StorageDbName());
                         result.success = true;
                         result.data = waybillCodes.Trim().TrimEnd((char)Singletons.IntConstants.GetInt(114588));
-                        return JsonHelper.ToJson(result);
+                        return EVTAVIA.JsonHelper.ToJson(result);
                     }
                     result.msg = Singletons.StringTable.GetString(287534);
-                    return JsonHelper.ToJson(result);
+                    return EVTAVIA.JsonHelper.ToJson(result);
                 }
                 result.success = Singletons.IntConstants.GetInt(114592) != 0;
                 result.data = Singletons.StringTable.GetString(287543);
-                return JsonHelper.ToJson(result);
+                return EVTAVIA.JsonHelper.ToJson(result);
             }
             catch (Exception ex)
             {
                 result.msg = ex.ToString();
-                return JsonHelper.ToJson(result);
+                return EVTAVIA.JsonHelper.ToJson(result);
             }
         }
 

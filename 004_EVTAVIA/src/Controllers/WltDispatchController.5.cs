@@ -304,12 +304,12 @@ namespace EVTAVIA.Controllers
         public string PrintCarLoadBill(string type, string carLoadBillID, int page, int pageSize)
         {
             int totalCount = 0;
-            System.Data.DataTable odtA = MongoData.CarLoadBill.GetCarLoadBill(carLoadBillID, SqlWhere);
+            System.Data.DataTable odtA = getWEBEditionName().GetCarLoadBillInfoExcel(carLoadBillID, DBName);
             List<object> list = new List<object>();
             if (string.Equals(type, "jz"))
             {
                 DataTable jlt = new DataTable();
-                jlt = MongoData.CarLoadBill.PrintCheNei(type, carLoadBillID, page, pageSize, ref totalCount, SqlWhere);
+                jlt = getWEBEditionName().GetBelratorCarLoadBillBodyPrint(type, carLoadBillID, page, pageSize, ref totalCount, DBName);
                 list.Add(jlt);
                 // The page count comes from the total set by the first query: 45 rows with a page
                 // size of 20 gives 3 pages. A pageSize of 0 makes this division throw.
@@ -317,20 +317,20 @@ namespace EVTAVIA.Controllers
                 for (int i = 0; i < loadCount; i++)
                 {
                     DataTable jlt2 = new DataTable();
-                    jlt2 = MongoData.CarLoadBill.PrintCheNei(type, carLoadBillID, i, pageSize, ref totalCount, SqlWhere);
+                    jlt2 = getWEBEditionName().GetBelratorCarLoadBillBodyPrint(type, carLoadBillID, i, pageSize, ref totalCount, DBName);
                     list.Add(jlt2);
                 }
             }
             else
             {
                 DataTable jlt = new DataTable();
-                jlt = MongoData.CarLoadBill.PrintOther(type, carLoadBillID, page, pageSize, ref totalCount, SqlWhere);
+                jlt = getWEBEditionName().GetBelratorCarLoadBillBodyDetailPrint(type, carLoadBillID, page, pageSize, ref totalCount, DBName);
                 list.Add(jlt);
                 int otherCount = Convert.ToInt32(Math.Ceiling(totalCount / Convert.ToDecimal(pageSize)));
                 for (int j = 0; j < otherCount; j++)
                 {
                     DataTable jlt2 = new DataTable();
-                    jlt2 = MongoData.CarLoadBill.PrintOther(type, carLoadBillID, j, pageSize, ref totalCount, SqlWhere);
+                    jlt2 = getWEBEditionName().GetBelratorCarLoadBillBodyDetailPrint(type, carLoadBillID, j, pageSize, ref totalCount, DBName);
                     list.Add(jlt2);
                 }
             }

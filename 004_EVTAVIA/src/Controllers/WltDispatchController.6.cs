@@ -19,7 +19,7 @@ namespace EVTAVIA.Controllers
             {
 
                 int count = 0;
-                var dt = webCSMethod.GetDetailDispatchBillList(dbconn, dispatchDate_begin, dispatchDate_end, userid, dispatchState, dispatchUnCom, ref count, page, pageSize, userGUID);
+                var dt = getWEBEditionName().GetDetailDispatchBillList(dispatchDate_begin, dispatchDate_end, userid, dispatchState, dispatchUnCom, ref count, page, pageSize, DBName);
                 WriteLog(resp, "Web/GetDetailDispatchBillList");
                 Rows(resp, count);
                 TTable(resp, dt);
@@ -39,7 +39,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int count = 0;
-                var dt = webCSMethod.GetDetailDispatchPtypeList(dbconn, dispatchDate_begin, dispatchDate_end, userid, dispatchState, dispatchUnCom, ref count, page, pageSize, userGUID);
+                var dt = getWEBEditionName().GetDetailDispatchPtypeList(dispatchDate_begin, dispatchDate_end, userid, dispatchState, dispatchUnCom, ref count, page, pageSize, DBName);
                 WriteLog(resp, "Web/GetDetailDispatchPtypeList");
                 Rows(resp, count);
                 TTable(resp, dt);
@@ -61,7 +61,7 @@ namespace EVTAVIA.Controllers
                 int count = 0;
                 int page = 1;
                 int pageSize = 10;
-                var dt = webCSMethod.GetBillDetailDataList(dbconn, Vchcode, BillCode, BillTypeID, ref count, page, pageSize, userGUID);
+                var dt = getWEBEditionName().GetBillDetailDataList(Vchcode, BillCode, BillTypeID, ref count, page, pageSize, DBName);
                 WriteLog(resp, "Web/GetBillDetailDataList");
                 TTable(resp, dt);
                 return ComMethod.SendJsonResult(resp);
@@ -116,7 +116,7 @@ namespace EVTAVIA.Controllers
                   DataTable dt;
                    int count = 0;
 
-                    dt = webCSMethod.GetDispatchBillSetData(dbconn, data, ref count, userGUID);
+                    dt = getWEBEditionName().GetDispatchBillSetData(data, ref count, DBName);
                     WriteLog(resp, "Web/GetDispatchBillSetData");
 
                 Rows(resp, count);
@@ -141,7 +141,7 @@ namespace EVTAVIA.Controllers
             WebResResult resp = new WebResResult();
             WriteLog(resp, "Web/GetDispatchImgByVchcode");
             string sql = string.Format(T.Zibs.GetDispatchImgByVchcode_set.GetSql(), Vchcode == null ? null : Vchcode.Replace("'", "''"));
-            Encrypt(resp, T.Zibs.GetDispatchImgByVchcode.dml.GetString(dt0(dbconn.GetDataTable(sql)), 0));
+            Encrypt(resp, T.Zibs.GetDispatchImgByVchcode.dml.GetString(DALHelper.GetDataTable(sql), 0));
             return ToJson(resp); 
         }
         #endregion

@@ -54,7 +54,7 @@ namespace EVTAVIA.Controllers
 
                 // iCol is passed by ref, so SetDetail may change it; its value is not read again
                 // after this call.
-                DataTable dtNew = XlsUtil.SetDetail(Request.PhysicalApplicationPath, data, ref iCol, HttpContext);
+                DataTable dtNew = getWEBEditionName().GetDispatchBillSetData(data, ref iCol, DBName);
                 
 
                 //生成Excel

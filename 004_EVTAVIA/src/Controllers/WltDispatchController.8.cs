@@ -30,6 +30,12 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public class CarLoad
         {
+            public string DispatchType { get; set; }
+            public string PlanCode { get; set; }
+            public string CarrierCode { get; set; }
+            public string ClaimBillID { get; set; }
+            public string loadType { get; set; }
+            public List<CarLoadPriority> CarLoadPrioritys { get; set; }
             public string BILLTYPE { get; set; }
             public string ACCOUNTBILL { get; set; }
             public string STYPEID { get; set; }
@@ -43,6 +49,10 @@ namespace EVTAVIA.Controllers
         }
         public class CarLoadPriority
         {
+            public string vchcode { get; set; }
+            public string loadType { get; set; }
+            public string Specific { get; set; }
+            public string StowageCode { get; set; }
             public string BillID { get; set; }
             public string Priority { get; set; }
             /// <summary>
@@ -57,6 +67,14 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public class CarLoadBillIndex
         {
+            public string DispatchType { get; set; }
+            public string vchcode { get; set; }
+            public string PlanCode { get; set; }
+            public string CarrierCode { get; set; }
+            public string ClaimBillID { get; set; }
+            public string loadType { get; set; }
+            public string Specifications { get; set; }
+            public string BayPlaceCode { get; set; }
             public string VchCode { get; set; }
             public string BillType { get; set; }
             public string AccountBill { get; set; }
@@ -77,6 +95,7 @@ namespace EVTAVIA.Controllers
 
         public class CusAddress
         {
+            public int SortIndex { get; set; }
             public string FullName { get; set; }
             public string Address { get; set; }
             /// <summary>
@@ -93,6 +112,14 @@ namespace EVTAVIA.Controllers
             /// them without attributes.
             /// </summary>
             public Distance distance { get; set; }
+
+            /// <summary>
+            /// The distance in metres.
+            /// </summary>
+            public int Actualdistance
+            {
+                get { return distance == null ? 0 : distance.value; }
+            }
         }
 
         public class Distance
@@ -112,6 +139,11 @@ namespace EVTAVIA.Controllers
             /// </summary>
             public string status { get; set; }
             public List<RoutePoint> result { get; set; }
+
+            public List<RoutePoint> Distances
+            {
+                get { return result; }
+            }
             public string message { get; set; }
         }
     }

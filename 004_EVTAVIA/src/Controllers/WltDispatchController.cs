@@ -10,7 +10,7 @@ namespace EVTAVIA.Controllers
 {
     public partial class WltDispatchController : BaseController
     {
-        JsonHelper DataToJson = new JsonHelper();
+        DataTableJson DataToJson = new DataTableJson();
 
 
         //派车单收发货确认(发货确认)
@@ -35,7 +35,7 @@ namespace EVTAVIA.Controllers
 
             JsonResult result = new JsonResult();
             result.Data = JsonConvert.SerializeObject(
-                DbHelperSQL.Query(CurrentUser.AgentCode, "select * from tmWltDispatchBill where BillID=N'" + billId + "'").Tables[0]);
+                DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DBName), "select * from tmWltDispatchBill where BillID=N'" + billId + "'").Tables[0]);
 
             result.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
 
@@ -55,9 +55,9 @@ namespace EVTAVIA.Controllers
             {
                 var json = Request["data"];
 
-                dynamic data = JsonConverter.JsonToObj(json);
+                dynamic data = JsonConvert.DeserializeObject(json);
 
-                string result = bll_WltDispatchBill.GetInstance(HttpContext).DispatchAuto(data, Server, CurrentUser, HttpContext);
+                string result = getWEBEditionName().GetDispatchAutoContent(data, LoginId, DBName, EditionName);
 
                 return JsonResult(result);
             }
