@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AloneBillposting
+    internal static partial class AloneBillposting
     {
-        public static DataTable AloneBillpostingDMSTemp(object p0, string p1, string vchcode, string billIndexType, DataTable dt)
+        public static DataTable AloneBillpostingDMSTemp(string p0, string p1, string vchcode, string billIndexType, DataTable dt)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), billIndexType).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

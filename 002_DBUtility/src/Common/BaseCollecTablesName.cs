@@ -9,35 +9,35 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseCollecTablesName
+    internal static partial class BaseCollecTablesName
     {
-        public static class DayReport
+        public static partial class DayReport
         {
-            public static string GetCode4CollecID(object account)
+            public static string GetCode4CollecID(string account)
             {
                 return "";
             }
         }
 
-        public static class StockBillFlow
+        public static partial class StockBillFlow
         {
-            public static object GetSaveCode(object account)
+            public static object GetSaveCode(string account)
             {
                 return default(object);
             }
         }
 
-        public static class WxCgBillFlow
+        public static partial class WxCgBillFlow
         {
-            public static object GetSaveCode(object account)
+            public static object GetSaveCode(string account)
             {
                 return default(object);
             }
         }
 
-        public static class WxZysbUnChkBill
+        public static partial class WxZysbUnChkBill
         {
-            public static object GetSaveCode(object account)
+            public static object GetSaveCode(string account)
             {
                 return default(object);
             }

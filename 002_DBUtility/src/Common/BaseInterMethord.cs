@@ -9,13 +9,13 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BaseInterMethord
+    internal static partial class BaseInterMethord
     {
-        public static void ChangeDataSourceStoreNumber(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object p1, object storenum)
+        public static void ChangeDataSourceStoreNumber(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, object p1, string storenum)
         {
         }
 
-        public static bool IsOutLineArea(object storenum, object p0)
+        public static bool IsOutLineArea(string storenum, string p0)
         {
             return false;
         }

@@ -9,14 +9,15 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CM_Posting
+    internal static partial class CM_Posting
     {
-        public static DataTable CM_PostingMobile(object p0, string p1, string cmode, object numberBills, object vchType, DataTable dt)
+        public static DataTable CM_PostingMobile(string p0, string p1, string cmode, string numberBills, string vchType, DataTable dt)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), Convert.ToString(vchType)).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
-        public static string CM_PostingMobile_Check(object p0, string p1, string cmode, object numberBills, object vchType)
+        public static string CM_PostingMobile_Check(string p0, string p1, string cmode, string numberBills, string vchType)
         {
             return "";
         }

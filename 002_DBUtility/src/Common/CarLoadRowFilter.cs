@@ -9,10 +9,10 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class CarLoadRowFilter
+    internal partial class CarLoadRowFilter
     {
         public string Matches { get; set; }
-        public DataRow Row { get; set; }
+        public SqlTextTable Row { get; set; }
 
         public CarLoadRowFilter()
         {

@@ -9,18 +9,19 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonFunc
+    internal static partial class CommonFunc
     {
-        public static object Base64Decode(string dBName)
+        public static string Base64Decode(string dBName)
         {
-            return default(object);
+            return "";
         }
 
-        public static class BaseCacheData
+        public static partial class BaseCacheData
         {
             public static object GetWebSettingValueFromDbName(object p0, string p1)
             {
-                return DbHelperSQL.GetSingle(Convert.ToString(p0), p1);
+                // what this reads or writes is not in the repository: empty answer
+                return null;
             }
         }
     }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConditionUtil
+    internal static partial class ConditionUtil
     {
         public static readonly string SignYinHao = "";
 
-        public static string GetLikeCondition(object signYinHao, object queryCondition)
+        public static string GetLikeCondition(object signYinHao, string queryCondition)
         {
             return "";
         }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConvertType
+    internal static partial class ConvertType
     {
         public static decimal ToDecimal(object p0)
         {
@@ -26,7 +26,7 @@ namespace DBUtility
             return 0;
         }
 
-        public static string ToString(object allocationType)
+        public static string ToString(string allocationType)
         {
             return Convert.ToString(allocationType);
         }

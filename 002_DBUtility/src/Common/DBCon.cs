@@ -9,16 +9,17 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBCon
+    internal static partial class DBCon
     {
         public static DbHelperSQL GetDBHelper(string dBName)
         {
             return new DbHelperSQL(dBName);
         }
 
-        public static object GetDate()
+        /// <summary>The current date and time, as the statements stamp their rows.</summary>
+        public static DateTime GetDate()
         {
-            return default(object);
+            return DateTime.Now;
         }
     }
 }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBConnUtil
+    internal static partial class DBConnUtil
     {
-        public static object GetDBList(string dbName)
+        public static string GetDBList(string dbName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
     }
 }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBFactory
+    internal static partial class DBFactory
     {
-        public static DbHelperSQL OperateDataBase(object carNum)
+        public static DbHelperSQL OperateDataBase(string carNum)
         {
-            return new DbHelperSQL(Convert.ToString(carNum));
+            return new DbHelperSQL(carNum);
         }
     }
 }

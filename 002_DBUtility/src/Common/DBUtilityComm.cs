@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBUtilityComm
+    internal static partial class DBUtilityComm
     {
         public static object GetDBmapping(object p0, string a)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), a);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
     }
 }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBUtilityCommon
+    internal static partial class DBUtilityCommon
     {
         public static object FromSingleTable(string dbName, string sql, int p0)
         {
@@ -18,10 +18,10 @@ namespace DBUtility
 
         public static bool XmlSqlExecuteProcedure(string dbName, string p0, IDataParameter[] param)
         {
-            return DbHelperSQL.ExecuteSql(dbName, p0) > 0;
+            return DbHelperSQL.RunProcedure(dbName, p0, param);
         }
 
-        public static class T
+        public static partial class T
         {
             public static object ParameterChar(string p0, string operatorId)
             {

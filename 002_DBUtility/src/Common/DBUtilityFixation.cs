@@ -9,13 +9,13 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBUtilityFixation
+    internal static partial class DBUtilityFixation
     {
-        public static class Common
+        public static partial class Common
         {
-            public static class CommonDbUtility
+            public static partial class CommonDbUtility
             {
-                public static bool IsNulldb(object dEPID)
+                public static bool IsNulldb(string dEPID)
                 {
                     return string.IsNullOrEmpty(Convert.ToString(dEPID));
                 }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DESCode
+    internal static partial class DESCode
     {
-        public static class Helper
+        public static partial class Helper
         {
-            public static string NullToStr(object selfIDNumber)
+            public static string NullToStr(string selfIDNumber)
             {
                 return Convert.ToString(selfIDNumber);
             }

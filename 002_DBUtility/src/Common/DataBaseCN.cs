@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataBaseCN
+    internal static partial class DataBaseCN
     {
         public static DataSet GetDataSet(object toNotNullString)
         {
@@ -21,7 +21,7 @@ namespace DBUtility
             return new DataTable();
         }
 
-        public static object GetWorkBnechDataBaseName(object m)
+        public static object GetWorkBnechDataBaseName(Model.JsonClass.GetWorkBenchBTypeColligateDataObject m)
         {
             return default(object);
         }

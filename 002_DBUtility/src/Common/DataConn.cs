@@ -9,16 +9,16 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataConn
+    internal static partial class DataConn
     {
-        public static object GetCon(string dbName)
+        public static string GetCon(string dbName)
         {
-            return default(object);
+            return "";
         }
 
-        public static object GetStringByNum(int i, int p0)
+        public static string GetStringByNum(int i, int p0)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -9,11 +9,32 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DataHelper
+    internal static partial class DataHelper
     {
+        /// <summary>The rows (of one table) copied into a new table with that table's columns.</summary>
         public static DataTable ArrayListToDataTable(object p0)
         {
-            return new DataTable();
+            var rows = new List<DataRow>();
+            if (p0 is IEnumerable items)
+            {
+                foreach (object item in items)
+                {
+                    if (item is DataRow row)
+                    {
+                        rows.Add(row);
+                    }
+                }
+            }
+            if (rows.Count == 0)
+            {
+                return new DataTable();
+            }
+            DataTable table = rows[0].Table.Clone();
+            foreach (DataRow row in rows)
+            {
+                table.ImportRow(row);
+            }
+            return table;
         }
 
         public static string ConnectionStringLocalTransaction(string dBName)
@@ -26,9 +47,9 @@ namespace DBUtility
             return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
         }
 
-        public static object GetSingle(object p0, string strSql, string dBName)
+        public static object GetSingle(int p0, string strSql, string dBName)
         {
-            return DbHelperSQL.GetSingle(dBName, Convert.ToString(p0));
+            return DbHelperSQL.GetSingle(dBName, strSql);
         }
 
         public static object GetSingleNoLog(object p0, string sql)
@@ -46,14 +67,14 @@ namespace DBUtility
             return DbHelperSQL.Query(Convert.ToString(p0), p1);
         }
 
-        public static DataSet RunSqlDataSetOnline(object p0, string strSql, string dBName)
+        public static DataSet RunSqlDataSetOnline(int p0, string strSql, string dBName)
         {
-            return DbHelperSQL.Query(dBName, Convert.ToString(p0));
+            return DbHelperSQL.Query(dBName, strSql);
         }
 
-        public static int RunSqlOnline(object p0, string str_sql, string dBName)
+        public static int RunSqlOnline(int p0, string str_sql, string dBName)
         {
-            return DbHelperSQL.ExecuteSql(dBName, Convert.ToString(p0));
+            return DbHelperSQL.ExecuteSql(dBName, str_sql);
         }
     }
 }

@@ -9,9 +9,17 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbSession
+    internal static partial class DbSession
     {
-        public static class Default
+        /// <summary>
+        /// Records the isolation level the session's statements are to run under.
+        /// </summary>
+        public static void InitVersion(this Dictionary<string, dynamic> session, string isolationLevel)
+        {
+            session["IsolationLevel"] = isolationLevel;
+        }
+
+        public static partial class Default
         {
             public static Dictionary<string, dynamic> CreateDatabase()
             {

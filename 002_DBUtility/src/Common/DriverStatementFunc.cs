@@ -1,16 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.IO;
-using System.Text;
-
 namespace DBUtility
 {
-    internal static class DriverStatementFunc
+    /// <summary>
+    /// Names of the request fields the driver statements read through Model.UC&lt;T&gt;.CallFunction.
+    /// </summary>
+    internal static partial class DriverStatementFunc
     {
-        public static readonly string GetUserID = "";
+        public const string GetUserID = "UserID";
     }
 }

@@ -9,19 +9,13 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Framework
+    internal static partial class Framework
     {
-        public static class LoadConfig
+        public static partial class LoadConfig
         {
-            public static class cForm_LogIn_loginSet
+            public static partial class cForm_LogIn_loginSet
             {
-                public static class ETypeTag
-                {
-                    public static string ToUpper()
-                    {
-                        return "";
-                    }
-                }
+                public static readonly string ETypeTag = "";
             }
         }
     }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GlobalStaticObj
+    internal static partial class GlobalStaticObj
     {
-        public static SqlConnection GetConnectionByName(string dBName)
+        public static string GetConnectionByName(string dBName)
         {
-            return default(SqlConnection);
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
     }
 }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class HHReport
+    internal static partial class HHReport
     {
-        public static class mdl
+        public static partial class mdl
         {
-            public static int ReturnInt(object utilDetailIDDateType)
+            public static int ReturnInt(string utilDetailIDDateType)
             {
                 return int.TryParse(Convert.ToString(utilDetailIDDateType), out int i) ? i : 0;
             }

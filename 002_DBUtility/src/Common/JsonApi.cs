@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class JsonApi
+    internal static partial class JsonApi
     {
-        public static void CreateJson(object model, string p0)
+        public static void CreateJson(Model.JsonClass.DispatchBill model, string p0)
         {
         }
     }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class OtherHelper
+    internal static partial class OtherHelper
     {
-        public static string DecryptPwd(object p0)
+        public static string DecryptPwd(string p0)
         {
             return "";
         }

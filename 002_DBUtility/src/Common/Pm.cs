@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Pm
+    internal static partial class Pm
     {
-        public static readonly string PageIndex = "";
-        public static readonly string PageShowCount = "";
+        public static readonly string PageIndex = "PageIndex";
+        public static readonly string PageShowCount = "PageShowCount";
     }
 }

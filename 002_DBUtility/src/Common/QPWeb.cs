@@ -9,16 +9,17 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class QPWeb
+    internal static partial class QPWeb
     {
-        public static DataSet ExecuteDataSet(object p0, string p1)
+        public static DataSet ExecuteDataSet(string p0, string p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(p0, p1);
         }
 
-        public static int Insert(object p0, string p1, byte[] imgbuff)
+        public static int Insert(string p0, string p1, byte[] imgbuff)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
     }
 }

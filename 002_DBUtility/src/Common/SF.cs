@@ -9,16 +9,16 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SF
+    internal static partial class SF
     {
-        public static string GetBaseDataWhere(object cargoTypeDate, object baseDataDate, string p0, string p1)
+        public static string GetBaseDataWhere(string cargoTypeDate, string baseDataDate, string p0, string p1)
         {
             return "";
         }
 
-        public static class Bill
+        public static partial class Bill
         {
-            public static class IDB
+            public static partial class IDB
             {
                 public static DataTable Query(string countSql)
                 {
@@ -32,11 +32,34 @@ namespace DBUtility
             }
         }
 
-        public static class NE
+        public static partial class NE
         {
             public static StringBuilder GetStringBuilder()
             {
                 return new StringBuilder();
+            }
+
+            /// <summary>The text added after what the statement holds so far.</summary>
+            public static string Append(string statement, string text)
+            {
+                return (statement ?? "") + text;
+            }
+
+            /// <summary>Two pieces: the text added after what the statement holds so far.</summary>
+            public static string Replace(string statement, string text)
+            {
+                return (statement ?? "") + text;
+            }
+
+            /// <summary>The text with each %placeholder% replaced by the value that follows it.</summary>
+            public static string Replace(string text, string placeholder, string value, params string[] more)
+            {
+                string result = (text ?? "").Replace(placeholder, value ?? "");
+                for (int i = 0; i + 1 < more.Length; i += 2)
+                {
+                    result = result.Replace(more[i], more[i + 1] ?? "");
+                }
+                return result;
             }
 
             public static string ToStr(int p0)

@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SixthTableLoader
+    internal static partial class SixthTableLoader
     {
-        public static DataTable Load(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dbName, object empty)
+        public static DataTable Load(DBUtility.PhoneInterface.ERPA8Top_98_3 p0, string dbName, string empty)
         {
-            return DbHelperSQL.Query(dbName, Convert.ToString(empty)).Tables[0];
+            // which list of the edition this table is read from is not in the repository: empty table
+            return new DataTable();
         }
     }
 }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlBuilding
+    internal static partial class SqlBuilding
     {
-        public static object GetGYLPrice(DBUtility.PhoneInterface.IxreDex_12_0 p0, string p1, object orderBy)
+        public static string GetGYLPrice(DBUtility.PhoneInterface.IxreDex_12_0 p0, string p1, string orderBy)
         {
-            return default(object);
+            return "";
         }
     }
 }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlCmdBooks
+    internal static partial class SqlCmdBooks
     {
-        public static bool BillType_XS_XSDD(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object baseAcc)
+        public static bool BillType_XS_XSDD(object p0, string baseAcc)
         {
             return false;
         }

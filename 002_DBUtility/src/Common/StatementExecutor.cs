@@ -9,10 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StatementExecutor
+    internal static partial class StatementExecutor
     {
-        public static void Execute(object p0, object p1)
+        public static void Execute(DBUtility.DbHelperSQL p0, string p1)
         {
+            DbHelperSQL.ExecuteSql((string)p0, p1);
         }
     }
 }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class StringExtension
+    internal static partial class StringExtension
     {
-        public static bool IsNullOrEmpty(object keyWord)
+        public static bool IsNullOrEmpty(string keyWord)
         {
             return string.IsNullOrEmpty(Convert.ToString(keyWord));
         }

@@ -9,8 +9,8 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class UserClass
+    internal static partial class UserClass
     {
-        public static readonly string DBList = "";
+        public static readonly DbHelperSQL.ConnectionStrings DBList = new DbHelperSQL.ConnectionStrings();
     }
 }

@@ -9,11 +9,19 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class VdHp
+    internal static partial class VdHp
     {
-        public static object CV(object getNum)
+        /// <summary>
+        /// 取值校验：IsObj 表示有值
+        /// </summary>
+        public static CheckedValue CV(string value)
         {
-            return default(object);
+            return new CheckedValue { IsObj = !string.IsNullOrEmpty(value) };
+        }
+
+        public class CheckedValue
+        {
+            public bool IsObj { get; set; }
         }
     }
 }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WebDBAccess
+    internal static partial class WebDBAccess
     {
         public static string GetConSTR(string dBName)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+            return DbHelperSQL.GetConnectionString(dBName);
         }
     }
 }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class app
+    internal static partial class app
     {
-        public static void UserParWhere(object dbName, object userID)
+        public static void UserParWhere(string dbName, string userID)
         {
         }
     }

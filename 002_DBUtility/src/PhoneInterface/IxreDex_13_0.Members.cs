@@ -11,14 +11,16 @@ namespace DBUtility.PhoneInterface
 {
     partial class IxreDex_13_0
     {
-        internal static bool CZWriteIni_New(DataTable dt, object p0, string connectstr)
+        internal static bool CZWriteIni_New(DataTable dt, string p0, string connectstr)
         {
-            return DbHelperSQL.ExecuteSql(connectstr, Convert.ToString(p0)) > 0;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, p0, connectstr);
         }
 
         internal static DataTable CheckSlumberland_Ticket_TemplateBasicCacheJson(string dbName, object p0, string editionName)
         {
-            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static Dictionary<string, object> GetHashtable()
@@ -26,22 +28,24 @@ namespace DBUtility.PhoneInterface
             return new Dictionary<string, object>();
         }
 
-        public ArrayList GetTN()
+        public System.Collections.ArrayList GetTN()
         {
-            return new ArrayList();
+            // every base-data table the download knows
+            return new System.Collections.ArrayList(CommonHelper.tableName);
         }
 
         internal static DataTable GroundTicket_TemplateBasicCacheJson(string dbName, object p0, string editionName)
         {
-            return DbHelperSQL.Query(dbName, editionName).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
-        internal static List<object> O22OPtype(object uPback)
+        internal static List<object> O22OPtype(Model.JsonClass.PTypeRootObject uPback)
         {
             return new List<object>();
         }
 
-        internal static void SetHashtableField(Dictionary<string, object> insertPtype, object p0, object p1)
+        internal static void SetHashtableField(Dictionary<string, object> insertPtype, string p0, object p1)
         {
         }
 

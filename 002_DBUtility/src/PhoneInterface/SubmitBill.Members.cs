@@ -11,9 +11,10 @@ namespace DBUtility.PhoneInterface
 {
     partial class SubmitBill
     {
-        internal static DataTable CopyOrderNewNotIsAccountCopy(object dbName, object p0, string p1)
+        internal static DataTable CopyOrderNewNotIsAccountCopy(string dbName, string p0, string p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(dbName), p1).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }
