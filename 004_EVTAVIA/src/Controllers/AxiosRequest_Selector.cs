@@ -76,6 +76,31 @@ namespace EVTAVIA.Controllers
         public int state { get; set; }
         public string error_message { get; set; }
 
+        public bool success { get; set; }
+        public bool isSuccess { get; set; }
+        public bool IsSuccess { get; set; }
+        public int TotalRecords { get; set; }
+        public int total_count { get; set; }
+        public int totalCount { get; set; }
+        public object content { get; set; }
+        public string extra { get; set; }
+        public System.Collections.Generic.Dictionary<string, object> Properties { get; } = new System.Collections.Generic.Dictionary<string, object>();
+
+        public void AddProperty(string name, object value)
+        {
+            Properties[name] = value;
+        }
+
+        public void SetError(System.Exception ex)
+        {
+            error = ex.Message;
+        }
+
+        public static ResponseData GetSuccess()
+        {
+            return new ResponseData { success = true, IsSuccess = true };
+        }
+
         public static ResponseData Instence()
         {
             return new ResponseData();

@@ -41,7 +41,7 @@ namespace EVTAVIA.Controllers
             _systype = TicketPart(parts, 5);
             _LimitGroupID = TicketPart(parts, 6);
             _LimitAutoSync = TicketPart(parts, 7);
-            _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName, EditionName = _editionName };
+            _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName, EditionName = _editionName, ZTCode = _ztcode };
             if (requestContext.HttpContext.Session != null)
             {
                 // The pages that read the user from the session find the ticket's user there.
@@ -277,6 +277,22 @@ namespace EVTAVIA.Controllers
         {
             return controller.LoginId;
         }
+        public WebLoginUser LoginUser
+        {
+            get { return _currentUser; }
+        }
+        /// <summary>
+        /// The tables this request has looked up by name (kept for the request).
+        /// </summary>
+        public static System.Collections.Generic.Dictionary<string, DataTable> GetCurrentEnumInfo()
+        {
+            System.Collections.IDictionary items = System.Web.HttpContext.Current.Items;
+            if (!(items["EnumInfo"] is System.Collections.Generic.Dictionary<string, DataTable>))
+            {
+                items["EnumInfo"] = new System.Collections.Generic.Dictionary<string, DataTable>();
+            }
+            return (System.Collections.Generic.Dictionary<string, DataTable>)items["EnumInfo"];
+        }
         protected ActionResult ToContentOfJsonResult(string json)
         {
             return Content(json, "application/json");
@@ -324,6 +340,26 @@ namespace EVTAVIA.Controllers
         public string UserName { get; set; }
         public string DBName { get; set; }
         public string EditionName { get; set; }
+        public string ZTCode { get; set; }
+        /// <summary>
+        /// The organisation the pages work in: the account set (its database; its code as the name).
+        /// </summary>
+        public string C_OrgID { get { return DBName; } }
+        public string C_OrgName { get { return ZTCode; } }
+        public string SubordinateCompanyNo { get { return DBName; } }
+        public string DBConnection { get { return DBName; } }
+        public string EpID { get { return ZTCode; } }
+        public string SessionID { get { return UserID; } }
+        public string SysNo { get { return UserID; } }
+        public DbHelperSQL DbHelper { get { return Db; } }
+        /// <summary>
+        /// 1 for the admin account, 0 for the others.
+        /// </summary>
+        public int SuperID { get { return UserName == "admin" ? 1 : 0; } }
+        /// <summary>
+        /// The extra condition the user's rights add to the lists: none.
+        /// </summary>
+        public string SqlinjectStr { get { return ""; } }
         /// <summary>
         /// The user's kind; the ticket carries none, so every user counts as an ordinary one (0).
         /// </summary>

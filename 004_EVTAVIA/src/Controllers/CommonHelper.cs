@@ -33,6 +33,25 @@ namespace EVTAVIA.Controllers
         }
 
         /// <summary>
+        /// The first sheet of an Excel file as a table.
+        /// </summary>
+        public static System.Data.DataTable readTable(System.Web.Mvc.Controller controller, string path)
+        {
+            using (System.IO.FileStream stream = System.IO.File.OpenRead(path))
+            {
+                return XlsUtil.ExcelToDataTable(stream, 0);
+            }
+        }
+
+        /// <summary>
+        /// The database helper of the controller's signed-in account set.
+        /// </summary>
+        public static DBUtility.DbHelperSQL GetDatabase(System.Web.Mvc.ControllerContext context)
+        {
+            return ((BaseController)context.Controller).DALHelper;
+        }
+
+        /// <summary>
         /// The text before the first of the separators.
         /// </summary>
         public static string GetFirstString(string text, char[] separators)

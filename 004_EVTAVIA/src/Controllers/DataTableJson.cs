@@ -28,6 +28,31 @@ namespace EVTAVIA.Controllers
             return JsonString(dt);
         }
 
+        public string ToJson(DataTable dt)
+        {
+            return JsonString(dt);
+        }
+
+        public string ToJSON(DataTable dt)
+        {
+            return JsonString(dt);
+        }
+
+        public string Trans(DataTable dt)
+        {
+            return JsonString(dt);
+        }
+
+        public string JsonForList(DataTable dt)
+        {
+            return JsonString(dt);
+        }
+
+        public string GetResultObjectToJson(DataTable dt)
+        {
+            return JsonString(dt);
+        }
+
         public string ListToJson(DataTable dt)
         {
             return JsonString(dt);

@@ -20,8 +20,8 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult V_CallPlanning()
         {
-            ViewBag.CarTypeLineList = BLL.OMS.ShopBLL.Instance.GetCarTypeLineList(CurrentUser);
-            DataTable data = BLL.OMS.ShopBLL.Instance.GetShopBasicInfoList(CurrentUser);
+            ViewBag.CarTypeLineList = getWEBEditionName().GetAllLinesForSelect(DBName);
+            DataTable data = getWEBEditionName().GetSimpleCallPlannings(DBName);
             ViewBag.ListShopInfo = data;
             return View();
         }
@@ -82,9 +82,10 @@ namespace EVTAVIA.Controllers
                 #endregion
 
                 AjaxTableResult<object> result = new AjaxTableResult<object>();
-                result.dataList = BLL.OMS.ShopBLL.Instance.GetCallPlanningTableList(pagesize, date, endDate, whereStr, page);
+                int callPlanningCount = 0;
+                result.dataList = getWEBEditionName().GetCallPlanningList(page, pagesize, ref callPlanningCount, LoginId, date, endDate, DBName);
                 result.success = true;
-                result.totalCount = (int)BLL.OMS.ShopBLL.Instance.GetClu_tempCount(date,endDate, whereStr);
+                result.totalCount = callPlanningCount;
                 return Json(result);
 
             }
@@ -113,7 +114,7 @@ namespace EVTAVIA.Controllers
 
                     int totalCount = 0;
                     string date = Request["date"];
-                    DataTable dataList = BLL.OMS.ShopBLL.Instance.GetCallPlanningDetailTableList(page, pagesize, ref totalCount,date, CurrentUser);
+                    DataTable dataList = getWEBEditionName().GetCallPlanningDetailList(page, pagesize, ref totalCount, date, DBName);
                     AjaxTableResult<object> result = new AjaxTableResult<object>();
                     result.dataList = dataList;
                     result.success = true;

@@ -17,7 +17,7 @@ namespace EVTAVIA.Controllers
     {
         public ActionResult V_NewCallPlanning()
         {
-            DataTable dt = cm.SearchCustomVisitType(m.UserId, LoginUser);
+            DataTable dt = getWEBEditionName().GetPlanOrNote("VisitType", "", DBName);
             string worktimeno = Request.T("worktimeno");
             string customid = Request.T("customid");
             string visittypeid = Request.T("visittypeid");
@@ -34,16 +34,16 @@ namespace EVTAVIA.Controllers
             try
             {
                 int recordCount = 0;
-                DataTable dt = cm.SelectNewCPlanning(m.UserId, 0, 0, ref recordCount, Request.T("worktimeno"), LoginUser);
+                DataTable dt = getWEBEditionName().GetNewSimpleCallPlanningList(Request.T("worktimeno"), DBName);
                 AjaxTableResult<object> result = new AjaxTableResult<object>();
                 result.success = true;
                 result.data = dt;
-                result.totalRows = webm.NDC(webm.Pager(dt)); ;
+                result.totalRows = dt.Rows.Count; ;
                 return Json(result);
             }
             catch (Exception er)
             {
-                return Json(webm.ErMsg(er));
+                return Json(new { success = false, msg = er.Message });
             }
         }
         /// <summary>
@@ -55,7 +55,7 @@ namespace EVTAVIA.Controllers
             {
                 if (!string.IsNullOrEmpty(Request.T("worktimeno")))
                 {
-                    if (cm.DelNewCallPlanning(m.UserId, Request.T("worktimeno"), LoginUser) > 0)
+                    if (getWEBEditionName().DelCallPlanning(Request.T("worktimeno"), DBName) > 0)
                     {
                         return Json("success");
                     }
@@ -65,7 +65,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception er)
             {
-                return Json(webm.ErMsg(er));//保存失败，错误提示
+                return Json(new { success = false, msg = er.Message });//保存失败，错误提示
             }
         }
         //检测是否有当天的拜访计划
@@ -75,7 +75,7 @@ namespace EVTAVIA.Controllers
             {
                 string[] sqlParts = new string[] { "if(exists (select WorkTimeNo from newcallplanning where 1=1 and etypeid='", EscapeSqlValue(etypeid), "' and date_format(WorkTimeNo,'%Y-%m-%d')='", EscapeSqlValue(date), "' ),1,0)" };
                 string sql = string.Concat(sqlParts);
-                if (Convert.ToInt32(LoginUser.dbh.GetDataScalar(sql)) > 0)
+                if (Convert.ToInt32(DALHelper.GetSingle(sql)) > 0)
                 {
                     return Json("exist");//已有拜访计划
                 }
@@ -83,7 +83,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception er)
             {
-                return Json(webm.ErMsg(er));
+                return Json(new { success = false, msg = er.Message });
             }
         }
         /// <summary>
@@ -104,7 +104,7 @@ namespace EVTAVIA.Controllers
                 string workTimeNo = Request.T("worktimeno");
                 string customId = Request.T("customId");
                 string visitTypeId = Request.T("visittypeid");
-                if (cm.DelNewCallPlanning(m.UserId, workTimeNo, customId, visitTypeId, LoginUser) > 0)
+                if (getWEBEditionName().DelCallPlanningCustomer(workTimeNo, customId, visitTypeId, DBName) > 0)
                 {
                     return Json("success");
                 }
@@ -112,7 +112,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception er)
             {
-                return Json(webm.ErMsg(er));//保存失败，错误提示
+                return Json(new { success = false, msg = er.Message });//保存失败，错误提示
             }
         }
     }

@@ -81,11 +81,11 @@ namespace EVTAVIA.Controllers
                 {
                     return Failure(this, StringTable.GetString(221470));
                 }
-                if (new ProductionPlanning(base.projectDbEntities).CheckLine(row[StringTable.GetString(202884)].ToString(), ControllerContext) == IntConstants.GetInt(83332))
+                if (getWEBEditionName().ifExistLodeName(row[StringTable.GetString(202884)].ToString(), "", DBName) == IntConstants.GetInt(83332))
                 {
                     return Failure(this, StringTable.GetString(221503));
                 }
-                if (new ProductionPlanning(base.projectDbEntities).ExistsPlan(row[StringTable.GetString(202884)].ToString(), row[StringTable.GetString(202874)].ToString(), row[StringTable.GetString(220405)].ToString(), ControllerContext) == IntConstants.GetInt(83336))
+                if (getWEBEditionName().GetSimpleCallPlanningList(row[StringTable.GetString(220405)].ToString(), row[StringTable.GetString(220405)].ToString(), "", row[StringTable.GetString(202874)].ToString(), DBName).Rows.Count == IntConstants.GetInt(83336))
                 {
                     table.Rows.RemoveAt(k);
                     k -= IntConstants.GetInt(83340);
@@ -109,7 +109,7 @@ namespace EVTAVIA.Controllers
             int result;
             if ((byte)(planTable.Rows.Count <= IntConstants.GetInt(83388) ? IntConstants.GetInt(83396) : (table.Rows.Count > IntConstants.GetInt(83392) ? 1 : 0)) != 0)
             {
-                result = new ProductionPlanning(base.projectDbEntities).ImportPlan(planTable, table, CommonHelper.getUserNo(this), base.projectDbEntities, ControllerContext);
+                result = getWEBEditionName().ExcelCallPlanning(planTable, table, LoginId, EditionName, DBName);
             }
             else
             {

@@ -101,7 +101,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ViewResult V_VisitRetry()
         {
-            DataTable dt = CommonBLL.GetAreaLeveById(HttpContext.Session, base.MDConnectionStr);
+            DataTable dt = new DBUtility.WEBEditionName.Belrator_BTypeArea().GetBTypeAreaList("", "", 10000, 1, "", DBName);
             ViewBag.AreaLevel = dt;
             return base.View();
         }
@@ -125,7 +125,7 @@ namespace EVTAVIA.Controllers
                 // Preview of the rows the save would change, with the recomputed end date shown as
                 // newendtime. The stored end time is left as it is.
                 string strSql = "select a.*,dateadd(day," + dateCount + "-1,a.performStarttime) as newendtime,(select NAME  from v_users where  code=a.ucode) as endorsername,(select NAME  from v_users where  code=a.creater) as uploadername from T_ShopEffici  as a where isdelete=0 and performStarttime>='" + startTime.ToString("yyyy-MM-dd") + "' and Customergrade in (" + strwhere + ") order by PerformEndTime desc";
-                DataTable dt = new DbHelperSQL(base.MDConnectionStr).Query(strSql).Tables[0];
+                DataTable dt = new DbHelperSQL(DBName).Query(strSql).Tables[0];
                 return base.Content(DataToJson.ToJson(dt));
             }
             catch (Exception ex)
@@ -151,7 +151,7 @@ namespace EVTAVIA.Controllers
                 // start day is included in the cycle. The same filter as the preview applies, so
                 // both touch the same rows.
                 string strSql = "update T_ShopEffici set PerformEndTime=dateadd(day," + dateCount + "-1,performStarttime),Cycle=" + dateCount + " where isdelete=0 and performStarttime>='" + startTime.ToString("yyyy-MM-dd") + "' and Customergrade in (" + strwhere + ")";
-                int result = new DbHelperSQL(base.MDConnectionStr).ExecuteSql(strSql);
+                int result = new DbHelperSQL(DBName).ExecuteSql(strSql);
                 // "info" means no row matched the filter. It is not an error, which comes back as
                 // JSON from the catch.
                 if (result > 0)

@@ -28,7 +28,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult V_SimpleCallPlanning()
         {
-            DataTable dtcar = ShopFacade.Instance.get_carname(Session["ghshuser_id"].ToString(), GetStrConnection());
+            DataTable dtcar = DALHelper.Query("SELECT CarID, CarName FROM T_DispatchCarInfo").Tables[0];
             ViewBag.dtcar = dtcar;
             return View();
         }
@@ -67,9 +67,9 @@ namespace EVTAVIA.Controllers
                 paramers[3] = new SqlParameter("@search", search);
                 paramers[4] = new SqlParameter("@page", page);
 
-                result.result.data.Add(DbHelperSQL.RunProcedure(GetStrConnection(), "Pro_GetSimpleCallPlanningSplitTableList", paramers).Tables[0]);
+                result.result.data.Add(DALHelper.RunProcedure("Pro_GetSimpleCallPlanningSplitTableList", paramers).Tables[0]);
                 result.result.IsSuccess = true;
-                result.result.page.Add("totalRecords", (int)DbHelperSQL.ExecuteScalar(GetStrConnection(), "Pro_SimpleCallPlanning_count", begindate, enddate, search));
+                result.result.page.Add("totalRecords", (int)DALHelper.ExecuteScalar("exec Pro_SimpleCallPlanning_count @begindate, @enddate, @search", new SqlParameter("@begindate", begindate ?? ""), new SqlParameter("@enddate", enddate ?? ""), new SqlParameter("@search", search ?? "")));
                 return Json(result);
             }
             catch (Exception e)
@@ -86,7 +86,7 @@ namespace EVTAVIA.Controllers
                 string uid = Request["logid"];
                 if (!string.IsNullOrEmpty(uid))
                 {
-                    int c = ShopFacade.Instance.get_simple_customer_call_planningcount(uid, GetStrConnection());
+                    int c = getWEBEditionName().GetSimpleCallPlanningList("", "", uid, "", DBName).Rows.Count;
                     if (c > 0)
                     {
                         return Json("2");
@@ -120,7 +120,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 string uid = Request["logid"];
-                DataTable dt = ShopFacade.Instance.get_customer_callplan_detail(uid, GetStrConnection());
+                DataTable dt = getWEBEditionName().GetSimpleCallPlanningDetailList(uid, DBName);
                 DataTable dtNew = dt.Clone();
                 AjaxTableResult<object> result = new AjaxTableResult<object>();
                 for (int i = page; i < page + pagesize && i < dt.Rows.Count; i++)

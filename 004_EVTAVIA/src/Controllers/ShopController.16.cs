@@ -27,7 +27,7 @@ namespace EVTAVIA.Controllers
         public ActionResult V_NewSimpleCallPlanning()
         {
             #region 获取当前本月拜访计划
-            DataTable dt = BLL.new_t_callplanning.SingleModel.GetCurMonthPlanning(APPStore.RecommendUser, UserID);
+            DataTable dt = getWEBEditionName().GetSimpleCallPlanningList(System.DateTime.Now.ToString("yyyy-MM-01"), System.DateTime.Now.ToString("yyyy-MM-dd"), UserID, "", DBName);
 
             // The view always receives a string for this key: an empty string when the parameter
             // is missing or empty, never null.

@@ -26,7 +26,7 @@ namespace EVTAVIA.Controllers
                 {
                     sWhere = Request["SimpleCallPlanningID"];
                 }
-                DataTable dt = BLL.CommonData.GetNewObjList(this.LoginUserId, sWhere, this.ControllerContext);
+                DataTable dt = getWEBEditionName().GetSimpleCallPlannings(DBName);
                 var data = new AjaxTableResult<object>();
                 data.data = true;
                 data.tabledata = dt;
@@ -57,7 +57,7 @@ namespace EVTAVIA.Controllers
                 // as sent, possibly null.
                 if (!string.IsNullOrEmpty(Request["SimpleCallPlanningID"]))
                 {
-                    int iRet = BLL.CommonData.DeleteNewSimpleCallPlanning(this.LoginUserId, Request["SimpleCallPlanningID"], Request["CallPlanningID"], Request["Action"], this.ControllerContext);
+                    int iRet = getWEBEditionName().DelNewSimpleCallPlanning(Request["SimpleCallPlanningID"], Request["CallPlanningID"], Request["Action"], DBName);
                     // Zero affected rows, such as a record already gone, is reported as failure.
                     if (iRet > 0)
                     {
@@ -105,7 +105,7 @@ namespace EVTAVIA.Controllers
                 // Without an item ID nothing is deleted and the request is answered as invalid.
                 if (!string.IsNullOrEmpty(Request["CallPlanningItemID"]))
                 {
-                    int iRet = BLL.CommonData.DeleteNoSaveCPImgPath(this.LoginUserId, Request["CallPlanningItemID"], Request["Action"], this.ControllerContext);
+                    int iRet = getWEBEditionName().DelNoSaveSimpleCallPlanning(Request["CallPlanningItemID"], Request["Action"], DBName);
                     if (iRet > 0)
                     {
                         return Json("操作成功。");
@@ -134,7 +134,7 @@ namespace EVTAVIA.Controllers
         {
             // There is no try/catch here, so an exception is not turned into the JSON error body
             // the other actions return. A missing SimpleCallPlanningID is passed on as null.
-            DataTable dt = BLL.CommonData.GetObjList(this.LoginUserId, Request["SimpleCallPlanningID"], this.ControllerContext);
+            DataTable dt = getWEBEditionName().GetNewSimpleCallPlanningList(Request["SimpleCallPlanningID"], DBName);
             return Json(DataToJson.JsonForList(dt));
         }
 

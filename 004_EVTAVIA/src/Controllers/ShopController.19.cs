@@ -16,7 +16,7 @@ namespace EVTAVIA.Controllers
             // culture, so the first search covers a single day.
             ViewBag.begindate = DateTime.Now.ToShortDateString();
             ViewBag.enddate = DateTime.Now.ToShortDateString();
-            DataTable employees = BLL.EmployeeSer.GetViewVisitEmployees(Con, LoginUser);
+            DataTable employees = getWEBEditionName().GetEmployeeSelect(DBName);
             ViewBag.employee = employees;
             return View();
         }
@@ -31,7 +31,7 @@ namespace EVTAVIA.Controllers
                 // employeeid is read from the posted form, not bound as a parameter, so a
                 // query-string value is ignored.
                 string employeeid = Request.Form["employeeid"];
-                DataTable dt = BLL.VisitWorkSer.GetViewVisitList(Con, page, pagesize, out tableCount, employeeid, begindate, enddate, LoginUser);
+                DataTable dt = getWEBEditionName().GetCallPlanningList(page, pagesize, ref tableCount, employeeid, begindate, enddate, DBName);
                 AjaxTableResult<object> obj = new AjaxTableResult<object>();
                 obj.TableData = dt;
                 obj.Success = true;
@@ -65,7 +65,7 @@ namespace EVTAVIA.Controllers
                 // only billid and state are passed on; the two dates serve only as a gate.
                 if (!string.IsNullOrEmpty(billid) && !string.IsNullOrEmpty(billdate) && !string.IsNullOrEmpty(enddate))
                 {
-                    DataTable dt = BLL.VisitWorkSer.GetVisitDetailList(Con, page, pagesize, out tableCount, state, billid, LoginUser);
+                    DataTable dt = getWEBEditionName().GetVisitDetailList(page, pagesize, ref tableCount, state, billid, DBName);
                     AjaxTableResult<object> obj = new AjaxTableResult<object>();
                     obj.TableData = dt;
                     obj.Success = true;

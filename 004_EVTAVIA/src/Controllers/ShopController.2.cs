@@ -22,7 +22,7 @@ namespace EVTAVIA.Controllers
         public ActionResult SaveAddHttpBill(string billnumberId,string httpBillName ,string btypeid,string staDate,string endDate,string pagetype)
         {
             //修改券模版功能,判断主表是否传id,判断是否有权限修改
-            if (Model_H_CMPeriodPromotion.GetItem(CurrentUser.C_OrgID, billnumberId, CurrentUser.C_UserID))
+            if (getWEBEditionName().BoolHttpBillBtype(billnumberId, DBName))
             {
                 // A true result from GetItem stops the request here with message 201750, so
                 // neither Edit nor Add runs for that template and user.
@@ -35,11 +35,11 @@ namespace EVTAVIA.Controllers
                 {
                     // Edit, and copy through the same page, go to SaveAddEditHttpBill; both
                     // branches share the same success (108316) and failure (108309) codes.
-                    return BLL_V_ShopSetting.SaveAddEditHttpBill(CurrentUser.C_OrgID, billnumberId, httpBillName, btypeid, staDate, endDate, CurrentUser.C_OrgName, CurrentUser.C_UserID, CurrentUser.C_UserName) ? Json(GetOutString(108316)) : Json(GetOutString(108309));
+                    return getWEBEditionName().SaveUpdateHttpBill(billnumberId, httpBillName, btypeid, staDate, endDate, LoginId, DBName, TypeUseruuID) ? Json(GetOutString(108316)) : Json(GetOutString(108309));
                 }
                 else if (pagetype == "Add")
                 {
-                    return BLL_V_ShopSetting.SaveAddHttpBill(CurrentUser.C_OrgID, billnumberId, httpBillName, btypeid, staDate, endDate, CurrentUser.C_OrgName, CurrentUser.C_UserID, CurrentUser.C_UserName) ? Json(GetOutString(108316)) : Json(GetOutString(108309));
+                    return getWEBEditionName().SaveAddHttpBill(billnumberId, httpBillName, btypeid, staDate, endDate, LoginId, DBName, TypeUseruuID) ? Json(GetOutString(108316)) : Json(GetOutString(108309));
                 }
                 else
                 {
@@ -60,7 +60,7 @@ namespace EVTAVIA.Controllers
             int total = 0;
             // An empty string is passed as the filter argument, so the list is limited by template
             // id and paging only; total is filled by reference with the full row count.
-            DataTable dt = BLL_V_ShopSetting.QueryOPeriodPromotionList(CurrentUser.C_OrgID, "", billNid, pagesize, page, ref total, CurrentUser.C_UserID, CurrentUser.C_UserName);
+            DataTable dt = getWEBEditionName().GetPromoPtype("", billNid, pagesize, page, ref total, DBName, "", TypeUseruuID);
             AjaxTableResult<object> form = new AjaxTableResult<object>();
             form.rows = dt;
             form.total = total;
@@ -73,7 +73,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult SavePromoHttpPtpype(string billNid)
         {
-            return BLL_V_ShopSetting.SavePromoHttpPtype(CurrentUser.C_OrgID, billNid, CurrentUser.C_UserID, CurrentUser.C_UserName) ? Json(GetOutString(108316)) : Json(GetOutString(108309));
+            return getWEBEditionName().SavePromoHttpPtpype(billNid, DBName, TypeUseruuID) ? Json(GetOutString(108316)) : Json(GetOutString(108309));
         }
         /// <summary>
         /// 删除解除绑定
@@ -81,7 +81,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult DelHttpPtype(string typeid,string billnid)
         {
-            return BLL_V_ShopSetting.DelHttpPtype(CurrentUser.C_OrgID, typeid, billnid , CurrentUser.C_UserID, CurrentUser.C_UserName) ? Json(GetOutString(108316)) : Json(GetOutString(108309));
+            return getWEBEditionName().DelHttpPtype(typeid, billnid, DBName, TypeUseruuID) ? Json(GetOutString(108316)) : Json(GetOutString(108309));
         }
         /// <summary>
         /// 更改审核状态
@@ -98,7 +98,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult ClearHttpPromoPtype()
         {
-            bool result = BLL_V_ShopSetting.ClearHttpPromoPtype(CurrentUser.C_OrgID, CurrentUser.C_UserID, CurrentUser.C_UserName);
+            bool result = getWEBEditionName().ClearHttpPromoPtype(DBName, TypeUseruuID);
             // The bool from the clear is not sent back, so the client gets an empty response
             // whether or not the clear succeeded.
             return new EmptyResult();
@@ -109,7 +109,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult IntoHttpBill(string staDate, string endDate, string btypeid,string billNid)
         {
-            return BLL_V_ShopSetting.IntoHttpBill(CurrentUser.C_OrgID, staDate, endDate, btypeid, billNid, CurrentUser.C_UserID, CurrentUser.C_UserName) ? Json(GetOutString(108316)) : Json(GetOutString(108309));
+            return getWEBEditionName().IntoHttpBill(staDate, endDate, btypeid, billNid, DBName, TypeUseruuID) ? Json(GetOutString(108316)) : Json(GetOutString(108309));
         }
         /// <summary>
         /// 导入一级分类种类的数据
@@ -121,7 +121,7 @@ namespace EVTAVIA.Controllers
             {
                 // btypeids is passed through as a single string, so one call imports all the
                 // listed categories for the date range.
-                bool b = BLL_V_ShopSetting.ImportCMPeriodPromotionData(CurrentUser.C_OrgID, staDate, endDate, btypeids, CurrentUser.C_OrgName, CurrentUser.C_UserID);
+                bool b = getWEBEditionName().ImportCMPeriodPromotionData(staDate, endDate, btypeids, LoginId, DBName);
                 return Json(GetOutString(b ? 108316 : 108309));
             }
             catch (Exception ex)
@@ -150,7 +150,7 @@ namespace EVTAVIA.Controllers
                 int total = 0;
                 // Rows are ordered by Rank cast to int, so "10" sorts after "9"; a Rank that
                 // cannot be cast makes the query fail and lands in the catch below.
-                DataTable dt = BLL_H_CMBtypeLoadLineSetting.GetBtypeLoadLineList(CurrentUser.C_OrgID, page, pagesize, ref total, " Cast(Rank as int) ", CurrentUser.C_UserID);
+                DataTable dt = getWEBEditionName().GetTableBtypeLode(page, pagesize, ref total, "1=1", DBName);
                 AjaxTableResult<object> form = new AjaxTableResult<object>();
                 form.rows = dt;
                 form.total =total;

@@ -27,7 +27,7 @@ namespace EVTAVIA.Controllers
       if (!string.IsNullOrEmpty(billid) && !string.IsNullOrEmpty(billdate) && !string.IsNullOrEmpty(enddate))
       {
         int totalCount = 0;
-        dt = ppc_sales_visitdetail.GetList(CurrentUser.BillHeadLocation, page, pagesize, out totalCount, state, billid, CurrentUser.SubordinateCompanyNo);
+        dt = getWEBEditionName().GetVisitDetailList(page, pagesize, ref totalCount, state, billid, DBName);
         AjaxTableResult<object> tableResult = new AjaxTableResult<object>();
         HSSFWorkbook wk = new HSSFWorkbook();
         ISheet sheet1 = wk.CreateSheet("Sheet1");

@@ -115,7 +115,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int TotalCount = 0;
-                DataTable dt = SqlHelper.GetDataTableBySpPager(getProName(), page, pagesize, out TotalCount, GetSqlString.SELECT_UserName, LoginInfo.GetLoginInfo(this).ShopId);
+                DataTable dt = GetDataTableBySpPager(getProName(), page, pagesize, out TotalCount, GetSqlString.SELECT_UserName, LoginInfo.GetLoginInfo(this).ShopId);
                 var jsondata = new AjaxTableResult<object>();
                 jsondata.Add(dt);
                 jsondata.Add("IsNoData", TotalCount == 0);
@@ -143,7 +143,7 @@ namespace EVTAVIA.Controllers
                 if ((LoginInfo.GetLoginInfo(this).GroupID == "1") || ((LoginInfo.GetLoginInfo(this).GroupName == "管理员") && LoginInfo.GetLoginInfo(this).IsRoot))
                 {
                     int TotalCount = 0;
-                    DataTable dt = SqlHelper.GetDataTableBySpPager(getProName(), page, pagesize, out TotalCount, GetSqlString.SELECT_AdminJurisdictionList, LoginInfo.GetLoginInfo(this).ShopId);
+                    DataTable dt = GetDataTableBySpPager(getProName(), page, pagesize, out TotalCount, GetSqlString.SELECT_AdminJurisdictionList, LoginInfo.GetLoginInfo(this).ShopId);
                     var jsondata = new AjaxTableResult<object>();
                     jsondata.Add(dt);
                     jsondata.Add("IsNoData", TotalCount == 0);
@@ -198,7 +198,7 @@ namespace EVTAVIA.Controllers
             {
                 if ((LoginInfo.GetLoginInfo(this).GroupID == "1") || LoginInfo.GetLoginInfo(this).GroupName == "管理员" && LoginInfo.GetLoginInfo(this).IsRoot)
                 {
-                    if (SqlHelper.GetDataTableBySpPCount(getProName(), LoginInfo.GetLoginInfo(this).GroupID, LoginInfo.GetLoginInfo(this).GroupName) > 0)
+                    if (GetDataTableBySpPCount(getProName(), LoginInfo.GetLoginInfo(this).GroupID, LoginInfo.GetLoginInfo(this).GroupName) > 0)
                     {
                         return SussesAjaxMessage(this, "操作成功");
                     }

@@ -31,10 +31,10 @@ namespace EVTAVIA.Controllers
             try
             {
                 int total = 0;
-                DataTable dt = BLL.MemoManage.GetMemoList(WebHelper.GetCurrWareHouse(), page, pagesize, out total, FormHelper.GetFormValue("StartTime"), FormHelper.GetFormValue("EndTime"), FormHelper.GetFormValue("StoreID"), FormHelper.GetFormValue("FromStoreAreaNo"), FormHelper.GetFormValue("ToStoreAreaNo"), FormHelper.GetFormValue("UserName"), this.ControllerContext);
+                DataTable dt = getWEBEditionName().GetMemoList(page, pagesize, ref total, FormHelper.GetFormValue("StartTime"), FormHelper.GetFormValue("EndTime"), FormHelper.GetFormValue("UserName"), FormHelper.GetFormValue("StoreID"), FormHelper.GetFormValue("FromStoreAreaNo"), FormHelper.GetFormValue("ToStoreAreaNo"), DBName);
 
                 //设置交易状态
-                Common.EnumInfoHelper.UpdateTables(BaseController.GetCurrentEnumInfo(), "BillInfo", BLL.MemoManage.GetMemoList(WebHelper.GetCurrWareHouse(), 1, int.MaxValue, out total, FormHelper.GetFormValue("StartTime"), FormHelper.GetFormValue("EndTime"), FormHelper.GetFormValue("StoreID"), FormHelper.GetFormValue("FromStoreAreaNo"), FormHelper.GetFormValue("ToStoreAreaNo"), FormHelper.GetFormValue("UserName"), this.ControllerContext));
+                Common.EnumInfoHelper.UpdateTables(BaseController.GetCurrentEnumInfo(), "BillInfo", getWEBEditionName().GetMemoList(1, int.MaxValue, ref total, FormHelper.GetFormValue("StartTime"), FormHelper.GetFormValue("EndTime"), FormHelper.GetFormValue("UserName"), FormHelper.GetFormValue("StoreID"), FormHelper.GetFormValue("FromStoreAreaNo"), FormHelper.GetFormValue("ToStoreAreaNo"), DBName));
 
                 AjaxTableResult<Object> data = new AjaxTableResult<Object>();
                 Tools.SetJsonData(data, dt);
@@ -67,7 +67,7 @@ namespace EVTAVIA.Controllers
             int total = 0;
             // Page 1 with int.MaxValue as the page size fetches the whole filtered list, using the
             // same form criteria as the grid.
-            DataTable dt = BLL.MemoManage.GetMemoList(WebHelper.GetCurrWareHouse(), 1, int.MaxValue, out total, FormHelper.GetFormValue("StartTime"), FormHelper.GetFormValue("EndTime"), FormHelper.GetFormValue("StoreID"), FormHelper.GetFormValue("FromStoreAreaNo"), FormHelper.GetFormValue("ToStoreAreaNo"), FormHelper.GetFormValue("UserName"), this.ControllerContext);
+            DataTable dt = getWEBEditionName().GetMemoList(1, int.MaxValue, ref total, FormHelper.GetFormValue("StartTime"), FormHelper.GetFormValue("EndTime"), FormHelper.GetFormValue("UserName"), FormHelper.GetFormValue("StoreID"), FormHelper.GetFormValue("FromStoreAreaNo"), FormHelper.GetFormValue("ToStoreAreaNo"), DBName);
 
             HSSFWorkbook hssfworkbook = new HSSFWorkbook();
 

@@ -15,7 +15,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ViewResult ScheduleQuery()
         {
-            PageData.PageStaffList = BLL.WShop.t_shopStaff.GetShopNameAndId(PageData.User, ControllerContext);
+            PageData.PageStaffList = DALHelper.Query("select ShopID, ShopName from Shop").Tables[0];
             return View();
         }
         /// <summary>
@@ -28,8 +28,8 @@ namespace EVTAVIA.Controllers
             {
                 int dataCount = 0;
                 // Each missing filter is sent as an empty string instead of null.
-                DataTable dt = BLL.WShop.t_shopStaff.ShopDistributionList(PageData.User, page, pagesize, out dataCount,
-                    Request["shopName"]??"", Request["begindate"]??"", Request["enddate"]??"", Request["shopType"]??"", Request["staffName"] ?? "");
+                DataTable dt = getWEBEditionName().GetScheduleList(page, pagesize, ref dataCount,
+                    Request["begindate"]??"", Request["enddate"]??"", LoginId, Request["staffName"] ?? "", DBName);
                 var resData = new AjaxTableResult<object>();
                 resData.Init(dt);
                 // A total of zero marks the result as having no data.
@@ -62,7 +62,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                DbHelperSQL helper = BLL.ShopManger.DbhelperSQLMD(PageData.User);
+                DbHelperSQL helper = DALHelper;
                 // Rows are numbered by ID and one page is cut out of them. For example, page 3
                 // with pageSize 20 returns rowNum 21 to 40, that is, (3-1)*20 < rowNum <= 3*20.
                 string sql = "declare @pageSize int = " + pageSize + "; declare @pageIndex int = " + page
@@ -96,7 +96,7 @@ namespace EVTAVIA.Controllers
                 if (!string.IsNullOrEmpty(Request["isStop"])
                     && !string.IsNullOrEmpty(Request["tid"]))
                 {
-                    DbHelperSQL helper = BLL.ShopManger.DbhelperSQLMD(PageData.User);
+                    DbHelperSQL helper = DALHelper;
                     string sql = "update t_MoMoType set isStop = @isStop where id = @tid";
                     int result = helper.DoSql(sql,
                         helper.NewParameter("@tid", Request["tid"]),

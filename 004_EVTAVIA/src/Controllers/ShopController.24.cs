@@ -110,7 +110,7 @@ namespace EVTAVIA.Controllers
         #region 应用途径
         public ViewResult V_ApplicationFee()
         {
-            DataTable dt = ApplicationFeeBll.GetModel(ConnectionString);
+            DataTable dt = new DbHelperSQL(ConnectionString).Query("select * from ApplicationFee").Tables[0];
             ViewBag.applicationFeeValue = dt;
             // The view gets both the business-layer result and the raw ApplicationFee table.
             ViewBag.applicationSubsidyValue = new DbHelperSQL(ConnectionString).Query("select * from ApplicationFee").Tables[0];

@@ -37,7 +37,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception ex)
             {
-                return JsonMsg(this, Verify.LogTxt(ex));
+                return JsonMsg(this, ex.Message);
             }                      
         }
 
@@ -53,7 +53,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception ex)
             {
-                return JsonMsg(this, Verify.LogTxt(ex));
+                return JsonMsg(this, ex.Message);
             }
         }
         //根据账单系统编号查询取消人
@@ -63,7 +63,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 objs.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
-                objs.Data = DataToJson.ToJSON(new Bill_BLL().GetAuditUseIDBySysID(SessionUtils.SessionGetStoreID(this), StringTable.GetString(237953) + Request[StringTable.GetString(113218)] + StringTable.GetString(28575)));
+                objs.Data = DataToJson.ToJSON(DALHelper.GetDataTable(StringTable.GetString(237953) + Request[StringTable.GetString(113218)] + StringTable.GetString(28575)));
                 return objs;
             }
             catch (Exception)
@@ -84,7 +84,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception ex)
             {
-                return JsonMsg(this, Verify.LogTxt(ex));
+                return JsonMsg(this, ex.Message);
             }
         }
     }

@@ -21,10 +21,10 @@ namespace EVTAVIA.Controllers
             }
             // Audited bills (status 2 or 5) ordered by audit time, falling back to release or
             // transfer date. Only the first row is read below, as the reference bill.
-            DataTable dataTable = this.userService.GetDataSetBySql("SELECT * FROM dbo.TBB2B_MoneyBill WHERE BillStatus IN (2,5)  AND ISNULL(OptAuditDateTime,ReleaseOrTransDate)>'" + startDate + "' ORDER BY ISNULL(OptAuditDateTime,ReleaseOrTransDate)").Tables[0];
+            DataTable dataTable = DALHelper.Query("SELECT * FROM dbo.TBB2B_MoneyBill WHERE BillStatus IN (2,5)  AND ISNULL(OptAuditDateTime,ReleaseOrTransDate)>'" + startDate + "' ORDER BY ISNULL(OptAuditDateTime,ReleaseOrTransDate)").Tables[0];
             // Bills awaiting audit (status 0) created after the start date. Each becomes one table
             // row.
-            DataTable dataTable2 = this.userService.GetDataSetBySql(" SELECT * FROM dbo.TBB2B_MoneyBill WHERE BillStatus=0 AND AddDateTime>'" + startDate + "' ORDER BY ISNULL(OptAuditDateTime,ReleaseOrTransDate)").Tables[0];
+            DataTable dataTable2 = DALHelper.Query(" SELECT * FROM dbo.TBB2B_MoneyBill WHERE BillStatus=0 AND AddDateTime>'" + startDate + "' ORDER BY ISNULL(OptAuditDateTime,ReleaseOrTransDate)").Tables[0];
             string text = "比较说明：‘统计开始时点’之前审核的统计不到有效时长&教训\\n\\n<br/>   <b> 统计开始时点：</b>2019-07-01\\n\\n<br/> <span style='color:red;'>待审核</span>\\n\\n<table  id='dgUnAudit'class='gridtable' style='display:none;'><tr><th>方案ID</th><th>单据编号</th>\r\n\r\n<th>对标方案</th><th>用户</th><th>用户类型</th><th>价格</th><th>全名</th><th>-</th><th>经销商名</th><th>-</th><th>支付时间</th><th>创建时间</th><th>耗时</th><th>解决用时</th><th>价格用时</th></tr>";
             foreach (DataRow dataRow in dataTable2.Rows)
             {

@@ -30,7 +30,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                DataTable dt = new DbHelperSQL(LoginUser()).Query(string.Concat(StringTable.GetString(241548), EscapeSqlText(Request.Form[StringTable.GetString(114502)]), StringTable.GetString(241700))).Tables[0];
+                DataTable dt = new DbHelperSQL(DBName).Query(string.Concat(StringTable.GetString(241548), EscapeSqlText(Request.Form[StringTable.GetString(114502)]), StringTable.GetString(241700))).Tables[0];
                 return Json(DataToJson.Trans(dt));
             }
             catch (Exception ex)
@@ -59,8 +59,8 @@ namespace EVTAVIA.Controllers
             try
             {
                 #region 获取数据
-                response.data = BLLShop.getBelratorList(CurrentUser.UserID, pageSize, (page - 1) * pageSize, Request.Form[StringTable.GetString(241745)], LoginUser());
-                DbHelperSQL db = new DbHelperSQL(LoginUser());
+                response.data = getWEBEditionName().GetLoginUserList(DBName);
+                DbHelperSQL db = new DbHelperSQL(DBName);
                 string sql = StringTable.GetString(241766);
                 int isAccount = Request.Form[StringTable.GetString(241745)] == StringTable.GetString(61411) ? IntConstants.GetInt(89840) : IntConstants.GetInt(89836);
                 response.totalCount = db.Query(sql + isAccount.ToString()).Tables[0].Rows.Count;
@@ -100,7 +100,7 @@ namespace EVTAVIA.Controllers
 
                 if (!string.IsNullOrEmpty(ID))
                 {
-                    DbHelperSQL checkDb = new DbHelperSQL(LoginUser());
+                    DbHelperSQL checkDb = new DbHelperSQL(DBName);
                     string[] strWhere = new string[5];
                     strWhere[0] = StringTable.GetString(241979);
                     strWhere[1] = EscapeSqlText(Title);
@@ -114,7 +114,7 @@ namespace EVTAVIA.Controllers
                     }
                     else
                     {
-                        DbHelperSQL updateDb = new DbHelperSQL(LoginUser());
+                        DbHelperSQL updateDb = new DbHelperSQL(DBName);
                         string[] strSet = new string[9];
                         strSet[0] = StringTable.GetString(242164);
                         strSet[1] = EscapeSqlText(Title);
@@ -139,14 +139,14 @@ namespace EVTAVIA.Controllers
                 }
                 else
                 {
-                    if (new DbHelperSQL(LoginUser()).Query(string.Concat(StringTable.GetString(241979), EscapeSqlText(Title), StringTable.GetString(28575))).Tables[0].Rows.Count > 0)
+                    if (new DbHelperSQL(DBName).Query(string.Concat(StringTable.GetString(241979), EscapeSqlText(Title), StringTable.GetString(28575))).Tables[0].Rows.Count > 0)
                     {
                         response.msg = string.Concat(StringTable.GetString(242136), Title, StringTable.GetString(242145));
                         response.success = false;
                     }
                     else
                     {
-                        DbHelperSQL insertDb = new DbHelperSQL(LoginUser());
+                        DbHelperSQL insertDb = new DbHelperSQL(DBName);
                         string[] strInsert = new string[11];
                         strInsert[0] = StringTable.GetString(242345);
                         strInsert[1] = isAccount == StringTable.GetString(61411) ? StringTable.GetString(242284) : StringTable.GetString(242261);

@@ -24,7 +24,7 @@ namespace EVTAVIA.Controllers
             {
                 // The affected-row count decides the reply, so an id that matches no row gets
                 // 401402. A missing id is compared as an empty string.
-                if (bll_sys.DbHelper.ExecuteSql("delete from LotteryTicketItem where Id='" + SqlText(Request["id"]) + "'") > 0)
+                if (DALHelper.ExecuteSql("delete from LotteryTicketItem where Id='" + SqlText(Request["id"]) + "'") > 0)
                 {
                     msg.Code = 401401;
                     msg.Msg = "操作成功";
@@ -42,7 +42,7 @@ namespace EVTAVIA.Controllers
                 msg.Msg = ex.Message;
             }
 
-            return Content(JSON.Serializer(msg));
+            return Content(Newtonsoft.Json.JsonConvert.SerializeObject(msg));
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 // Returns every bill row without filtering or paging.
-                msg.Data = bll_sys.DbHelper.Query("select * from WorkBenchBill").Tables[0];
+                msg.Data = DALHelper.Query("select * from WorkBenchBill").Tables[0];
                 msg.Code = 401401;
             }
             catch (Exception ex)
@@ -67,7 +67,7 @@ namespace EVTAVIA.Controllers
                 msg.Msg = ex.Message;
             }
 
-            return Content(JSON.Serializer(msg));
+            return Content(Newtonsoft.Json.JsonConvert.SerializeObject(msg));
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace EVTAVIA.Controllers
 
                 // The always-true 1=1 lets each optional filter be appended with a leading " and
                 // ".
-                msg.Data = bll_sys.DbHelper.Query("select * from WorkBenchTeam where 1=1" + where + " order by paixu").Tables[0];
+                msg.Data = DALHelper.Query("select * from WorkBenchTeam where 1=1" + where + " order by paixu").Tables[0];
                 msg.Code = 401401;
             }
             catch (Exception ex)
@@ -100,7 +100,7 @@ namespace EVTAVIA.Controllers
                 msg.Msg = ex.Message;
             }
 
-            return Content(JSON.Serializer(msg));
+            return Content(Newtonsoft.Json.JsonConvert.SerializeObject(msg));
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace EVTAVIA.Controllers
                     // The left join keeps every module even when the team has no row for it; such
                     // modules get a null paixu. The switch column is declared as a bit up front so
                     // the loop below can assign booleans to it.
-                    System.Data.DataTable dt_team = bll_sys.DbHelper.Query("select m.*, t.paixu, cast(0 as bit) as [switch] from WorkBenchTeamModule m left join WorkBenchTeam t on t.ModuleId = m.Id and t.sign='" + SqlText(Request["sign"]) + "' order by m.Id").Tables[0];
+                    System.Data.DataTable dt_team = DALHelper.Query("select m.*, t.paixu, cast(0 as bit) as [switch] from WorkBenchTeamModule m left join WorkBenchTeam t on t.ModuleId = m.Id and t.sign='" + SqlText(Request["sign"]) + "' order by m.Id").Tables[0];
                     foreach (DataRow nr in dt_team.Rows)
                     {
                         // A null paixu prints as an empty string and marks the module as disabled.
@@ -150,7 +150,7 @@ namespace EVTAVIA.Controllers
                 msg.Msg = ex.Message;
             }
 
-            return Content(JSON.Serializer(msg));
+            return Content(Newtonsoft.Json.JsonConvert.SerializeObject(msg));
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult UpdateTeamModuleSortNum()
         {
-            if (String.IsNullOrEmpty(((User)Session["User"]).UserId))
+            if (String.IsNullOrEmpty(LoginId))
             {
                 return RedirectToAction("Login", "Login");
             }
@@ -31,7 +31,7 @@ namespace EVTAVIA.Controllers
                 updatestr += " update WT_TeamModuleConf set SortNum=" + (i + 1) + " where TMID='" + (tmid ?? "").Replace("'", "''") + "';";
             }
             //提交到数据库执行
-            if (DIBll.ExecuteSql(updatestr) > 0)
+            if (DALHelper.ExecuteSql(updatestr) > 0)
             {
                 return Content("4");
             }
@@ -48,14 +48,14 @@ namespace EVTAVIA.Controllers
         /// <returns>Json对象</returns>
         public ActionResult GetBelratorWorkBenchTeamUser()
         {
-            if (string.IsNullOrEmpty(((User)Session["User"]).UserId))
+            if (string.IsNullOrEmpty(LoginId))
             {
                 return RedirectToAction("Login", "Login");
             }
             ResponseData retData = new ResponseData();
             try
             {
-                retData.data = DIBll.Query(BLL.DIBll.FullSql_FindTeamUser_new(((User)Session["User"]).UserId, (Request["woolName"] ?? "").Replace("'", "''"))).Tables[0];
+                retData.data = DALHelper.Query(FullSql_FindTeamUser_new(LoginId, (Request["woolName"] ?? "").Replace("'", "''"))).Tables[0];
                 retData.isSuccess = true;
                 return Json(JsonHelper.ObjClass<ResponseData>(retData));
             }

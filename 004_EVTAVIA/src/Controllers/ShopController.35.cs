@@ -17,8 +17,8 @@ namespace EVTAVIA.Controllers
 
             if (!LoadeUse())
             { return RedirectToAction("Index", "Home"); }
-            DBUtility.DbHelperSQL SqlString = bll.SqlString;
-            string[] strs = new string[5] { "UPDate wl_Order set MustSequence=1 ", bll.DrRequest(StringTable.GetString(247761)), " and STATUSGJ='5' and ", bll.DrRequest("yjSql"), StringTable.GetString(28575) };
+            DBUtility.DbHelperSQL SqlString = DALHelper;
+            string[] strs = new string[5] { "UPDate wl_Order set MustSequence=1 ", DrRequest(StringTable.GetString(247761)), " and STATUSGJ='5' and ", DrRequest("yjSql"), StringTable.GetString(28575) };
             if (SqlString.ExecuteSql(string.Concat(strs)) > 0) { return Redirect("Index"); } else { return Redirect("Index"); }
 
            
@@ -28,9 +28,9 @@ namespace EVTAVIA.Controllers
 
             if (!LoadeUse())
             { return RedirectToAction("Index", "Home"); }
-             string feedback = bll.DrRequest(StringTable.GetString(247819));
-             string StrSql = bll.DrRequest("StrSql");
-             string yjSql=bll.DrRequest("yjSql");
+             string feedback = DrRequest(StringTable.GetString(247819));
+             string StrSql = DrRequest("StrSql");
+             string yjSql=DrRequest("yjSql");
       
              string strs = StringTable.GetString(247849) + feedback + StringTable.GetString(247946) + StrSql + StringTable.GetString(247983) + yjSql + StringTable.GetString(95399);
             if (feedback=="1")
@@ -45,7 +45,7 @@ namespace EVTAVIA.Controllers
             
             }
 
-            if (Convert.ToInt32(bll.SqlString.ExecuteSql(strs)) > 0)
+            if (Convert.ToInt32(DALHelper.ExecuteSql(strs)) > 0)
             {
                 return Redirect("Index");
             }

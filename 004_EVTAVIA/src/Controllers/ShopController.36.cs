@@ -33,7 +33,7 @@ namespace EVTAVIA.Controllers
                     + teamID + WlgjWebStringResource.DeleteTeamSqlThirdCondition
                     + teamID + WlgjWebStringResource.DeleteTeamSqlEnd;
             }
-            if (DalContext.DbHelper.ExecuteSql(sql) > 0)
+            if (DALHelper.ExecuteSql(sql) > 0)
             {
                 return Content(WlgjWebStringResource.SuccessFlag);
             }

@@ -21,9 +21,9 @@ namespace EVTAVIA.Controllers
                 b += "" + EscapeSqlLiteral((object)a[d]) + "";
                 d += 1;
             }
-            if (DataAccess.Helper.ExecuteSql(b) > 0)
+            if (DALHelper.ExecuteSql(b) > 0)
             {
-                DataTable g = DataAccess.Helper.Query("" + EscapeSqlLiteral(Request[""]) + "").Tables[0];
+                DataTable g = DALHelper.Query("" + EscapeSqlLiteral(Request[""]) + "").Tables[0];
                 if (g.Rows.Count > 0)
                 {
                     string j = "";
@@ -39,7 +39,7 @@ namespace EVTAVIA.Controllers
                             ""
                         });
                     }
-                    DataAccess.Helper.ExecuteSql(j);
+                    DALHelper.ExecuteSql(j);
                     return Content("");
                 }
                 return Content("");

@@ -58,7 +58,7 @@ namespace EVTAVIA.Controllers
 
                 // The third number is the offset of the first row: pageIndex 3 with pageSize 20
                 // skips 40 rows. pageIndex is expected to start at 1.
-                DataTable dt = _Shop.GetBelratorWorkBenchUnfinishedIndex(CmdQuery, req, ref total_count, (pageIndex - 1) * pageSize, pageSize, this.CurrentUser);
+                DataTable dt = getWEBEditionName().GetBelratorWorkBenchUnfinishedIndex(req, ref total_count, pageIndex, pageSize, DBName);
                 retJObject.data = dt;
                 retJObject.total_count = total_count;
                 retJObject.state = 1;

@@ -45,7 +45,7 @@ namespace EVTAVIA.Controllers
                     return Content(StringTable.GetString(95938));
                 }
 
-                if (OperationBll.Delete(HttpContext.Session, Request[StringTable.GetString(192175)], ControllerContext) > 0)
+                if (DbHelperSQL.ExecuteSql(DBName, string.Format(StringTable.GetString(202132), EscapeSql(Request[StringTable.GetString(192175)]), "")) > 0)
                 {
                     return Content(StringTable.GetString(98883));
                 }

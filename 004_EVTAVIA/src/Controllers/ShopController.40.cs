@@ -56,14 +56,14 @@ namespace EVTAVIA.Controllers
             if (wouibeiser.ExportRefundState.Count == 1 && wouibeiser.ExportRefundState[0] == "1")
                 wouibeiser.ExportRefundState.Add("0");
 
-            int count;
+            int count = 0;
             // The out parameter count is filled by ExportData, but the sheet takes its row count
             // from dt.
-            DataTable dt = EVTAVIA.Common.ExportDataTableConvertToExcel.ExportData(comRepo.GetCompanyByComID(CurrentUser.UserID), wouibeiser, out count, this.CurrentUser.UserType);
+            DataTable dt = getWEBEditionName().GetBelratorWorkBenchUnfinishedIndex(wouibeiser, ref count, 1, 100000, DBName);
 
             HSSFWorkbook workbook = new HSSFWorkbook();
-            ISheet sheet = ExportDataTableConvertToExcel.CreateSheet(workbook, "Sheet1");
-            IRow rowHeader = ExportDataTableConvertToExcel.CreateRow(sheet, 0);
+            ISheet sheet = workbook.CreateSheet("Sheet1");
+            IRow rowHeader = sheet.CreateRow(0);
             rowHeader.CreateCell(0).SetCellValue("订单编号");
             rowHeader.CreateCell(1).SetCellValue("订单总额(元)");
             rowHeader.CreateCell(2).SetCellValue("应付金额(元)");
@@ -86,14 +86,14 @@ namespace EVTAVIA.Controllers
             // must match the header cell with the same index.
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                IRow row = ExportDataTableConvertToExcel.CreateRow(sheet, i + 1);
+                IRow row = sheet.CreateRow(i + 1);
                 row.CreateCell(0).SetCellValue(dt.Rows[i]["OrderID"].ToString());
                 // Convert.ToDecimal throws on DBNull, so these amount columns must never be null
                 // in the returned table.
-                row.CreateCell(1).SetCellValue(Convert.ToDecimal(dt.Rows[i]["TotalPrice"]));
-                row.CreateCell(2).SetCellValue(Convert.ToDecimal(dt.Rows[i]["OrderCash"]));
-                row.CreateCell(3).SetCellValue(Convert.ToDecimal(dt.Rows[i]["PayMoney"]));
-                row.CreateCell(4).SetCellValue(Convert.ToDecimal(dt.Rows[i]["PayCardExpenses"]));
+                row.CreateCell(1).SetCellValue(Convert.ToDouble(dt.Rows[i]["TotalPrice"]));
+                row.CreateCell(2).SetCellValue(Convert.ToDouble(dt.Rows[i]["OrderCash"]));
+                row.CreateCell(3).SetCellValue(Convert.ToDouble(dt.Rows[i]["PayMoney"]));
+                row.CreateCell(4).SetCellValue(Convert.ToDouble(dt.Rows[i]["PayCardExpenses"]));
                 row.CreateCell(5).SetCellValue(dt.Rows[i]["BuyType"].ToString());
                 row.CreateCell(6).SetCellValue(dt.Rows[i]["OrderState"].ToString());
                 row.CreateCell(7).SetCellValue(dt.Rows[i]["Remark"].ToString());
@@ -142,8 +142,8 @@ namespace EVTAVIA.Controllers
                 int totalRecords = 0;
                 // totalRecords is passed by ref, and ExportDataByPage sets the full match count
                 // used for paging.
-                rd.Data = ExportDataTableConvertToExcel.ExportDataByPage(comRepo.GetCompanyByComID(CurrentUser.UserID), wobd, ref totalRecords,
-                                        (page - 1) * perPage, perPage, CurrentUser.UserType);
+                rd.Data = getWEBEditionName().GetBelratorWorkBenchUnfinishedBody(wobd, ref totalRecords,
+                                        page, perPage, DBName);
                 rd.TotalRecords = totalRecords;
                 rd.IsSuccess = true;
                 return Json(rd.ToJson());

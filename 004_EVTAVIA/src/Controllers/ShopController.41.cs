@@ -38,7 +38,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 //调用公共方法  校验用户是否已经登陆 但是程序未异常退出 对cookie进行实时校验
-                CommonMethod.ValidateUserLogin(Session,this);
+                ValidateUserLogin();
                 long number;
                 if (!long.TryParse(teamid, out number) || !long.TryParse(moduleid, out number) || !long.TryParse(allownotdo, out number))
                 {

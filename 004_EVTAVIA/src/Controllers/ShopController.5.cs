@@ -20,8 +20,8 @@ namespace EVTAVIA.Controllers
             {
                 return null;
             }
-            DataTable table=new BLL.Cus().GetCusBylode(this.Session("UserID").ToInt(), Request["tjcelename"], Request["tjceledate"], this.Session("CUSCUS"));
-            EVTAVIA.DBUtility.AjaxTableResult<Object> RWKJson = new EVTAVIA.DBUtility.AjaxTableResult<Object>();
+            DataTable table=getWEBEditionName().GetCusByLode("1=1", DBName);
+            AjaxTableResult<Object> RWKJson = new AjaxTableResult<Object>();
             RWKJson.aaData = table;
             RWKJson.success = true;
             // The total is the row count of this result, so it matches the rows returned.
@@ -75,7 +75,7 @@ namespace EVTAVIA.Controllers
                         Str += jsonPostData["jsonPostData"][i]["SEL_CONTENT"];
                     }
                 }
-                return Content(DataToJson.GetResultObjectToJson(new BLL.Cus().GetCusBySelect(this.Session("UserID").ToInt(), Str, this.Session("CUSCUS"))));
+                return Content(DataToJson.GetResultObjectToJson(getWEBEditionName().GetCusBySelect(Str, DBName)));
             }
             catch (Exception ex)
             {

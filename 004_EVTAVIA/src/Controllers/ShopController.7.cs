@@ -44,24 +44,24 @@ namespace EVTAVIA.Controllers
                 string strWhere = "";
                 if (string.IsNullOrEmpty(Request["acidlist"]) == false) strWhere += " and charindexEX(','+ CONVERT(varchar(50),a.AcID) +',', '" + EscapeSqlValue(Request["acidlist"]) + ",') > 0 ";
                 int totalSize = 0;
-                if (CommFun.IsNotNullOrEmpTrim(User.SessionID))
+                if (CommFun.IsNotNullOrEmpTrim(CurrentUser.SessionID))
                 {
                     totalSize = DbHelperSQL.Query(string.Format(@"SELECT a.*,
                                 IFNULL((SELECT SUM(a1.Qty) agentcount FROM Customerregionmap a1 INNER JOIN Salesmancustomerlist b1 ON a1.CustomerID = b1.CustomerID LEFT JOIN Salesman c1 ON b1.SAID = c1.SAID WHERE b1.Status = 1 AND a1.Status = 1 AND c1.SAName = a.SAName AND a.EpID = {0} " + strWhere + @"),0) agentcount
-                                FROM salesman a WHERE status = 1 and a.EpID = '{0}' " + strWhere + " order by CreateTime desc ", User.EpID)).Tables[0].Rows.Count;
+                                FROM salesman a WHERE status = 1 and a.EpID = '{0}' " + strWhere + " order by CreateTime desc ", CurrentUser.EpID)).Tables[0].Rows.Count;
                 }
                 else
                 {
                     totalSize = DbHelperSQL.Query(string.Format("SELECT a.* FROM salesman a WHERE status = 1 " + strWhere + " order by CreateTime desc ")).Tables[0].Rows.Count;
                 }
                 string sqlWhere = "";
-                if (CommFun.IsNotNullOrEmpTrim(User.SessionID))
+                if (CommFun.IsNotNullOrEmpTrim(CurrentUser.SessionID))
                 {
                     string strSql = @"SELECT * FROM (SELECT distinct ROW_NUMBER() OVER(ORDER BY  a.cdt desc)AS RowNumber ,a.*,
                                 IFNULL((SELECT SUM(	a1.Qty	) agentcount FROM Customerregionmap a1 INNER JOIN Salesmancustomerlist b1 ON a1.CustomerID = b1.CustomerID LEFT JOIN Salesman c1 ON b1.SAID = c1.SAID WHERE b1.Status = 1 AND a1.Status = 1 AND c1.SAName = a.SAName AND a.EpID = {3} {2}),0)  agentcount,
                                 IFNULL((SELECT COUNT(a1.CustomerID)totalshop FROM Customerlist a1 INNER JOIN Salesmancustomerlist b1 ON a1.CustomerID = b1.CustomerID LEFT JOIN Salesman c1 ON b1.SAID = c1.SAID WHERE b1.Status = 1 AND c1.SAName = a.SAName and a.EpID = {3} {2}),0)totalshop
                                 FROM salesman a WHERE   status = 1  and a.EpID = '{3}' {2}) t WHERE RowNumber > ({1} - 1) * {0} AND RowNumber <= {1} * {0}";
-                    sqlWhere = string.Format(strSql, pagesize, page, strWhere, User.EpID);
+                    sqlWhere = string.Format(strSql, pagesize, page, strWhere, CurrentUser.EpID);
                 }
                 else
                 {
@@ -73,7 +73,7 @@ namespace EVTAVIA.Controllers
                 DataTable dt = DbHelperSQL.Query(sqlWhere).Tables[0];
                 var model = new AjaxTableResult<Object>();
                 model.rows = dt;
-                model.flag = User.SuperID == 1;
+                model.flag = CurrentUser.SuperID == 1;
                 model.total = totalSize;
                 return Content(JSONhelper.ToJson(model));
             }
@@ -99,10 +99,10 @@ namespace EVTAVIA.Controllers
                     StringBuilder strWhere = new StringBuilder();
                     if (string.IsNullOrEmpty(Request["acidlist"]) == false) strWhere.Append("   and  charindexEX(','+ CONVERT(varchar(50),AcID) +',', '" + EscapeSqlValue(Request["acidlist"]) + ",') > 0 ");
                     strWhere.Append("   and   SAID='" + EscapeSqlValue(Request.QueryString["SAID"]) + "'");
-                    DataTable dtEmployee = new BLL.Salesman().GetListByPage(page, pagesize, ref totalSize, strWhere.ToString(), User.SqlinjectStr);
+                    DataTable dtEmployee = new BLL.Salesman().GetListByPage(page, pagesize, ref totalSize, strWhere.ToString(), CurrentUser.SqlinjectStr);
                     var model = new AjaxTableResult<Object>();
                     model.rows = dtEmployee;
-                    model.flag = User.SuperID == 1;
+                    model.flag = CurrentUser.SuperID == 1;
                     model.total = totalSize;
                     return Content(JSONhelper.ToJson(model));
                 }
@@ -127,7 +127,7 @@ namespace EVTAVIA.Controllers
         public string GetTableBLodeByID(int page, int pagesize, string etypeid)
         {
             var result = new ResponseData();
-            result.data = StatusCodes.ServerError;
+            result.code = StatusCodes.ServerError;
             try
             {
                 if (string.IsNullOrEmpty(etypeid) == false)
@@ -135,8 +135,8 @@ namespace EVTAVIA.Controllers
                     int totalSize = 0;
                     StringBuilder strWhere = new StringBuilder();
                     strWhere.Append("   and   SAID='" + EscapeSqlValue(etypeid) + "'");
-                    DataTable dtEmployee = new BLL.Salesman().GetListByPage(page, pagesize, ref totalSize, strWhere.ToString(), User.SqlinjectStr);
-                    result.data = StatusCodes.Success;
+                    DataTable dtEmployee = new BLL.Salesman().GetListByPage(page, pagesize, ref totalSize, strWhere.ToString(), CurrentUser.SqlinjectStr);
+                    result.code = StatusCodes.Success;
                     result.content = dtEmployee;
                     result.total = totalSize;
                     return result.ToJson();
@@ -171,7 +171,7 @@ namespace EVTAVIA.Controllers
                 }
                 if (string.IsNullOrEmpty(Request["acidlist"]) == false)
                 {
-                    if (User.SuperID == 1)
+                    if (CurrentUser.SuperID == 1)
                     {
                         strWhere.Append("and  charindexEX(','+ CONVERT(varchar(50),AcID) +',', '" + EscapeSqlValue(Request["acidlist"]) + ",') > 0 ");
                     }
@@ -181,10 +181,10 @@ namespace EVTAVIA.Controllers
                     }
                 }
 
-                DataTable dtEmployee = new BLL.Customerregionmap().GetList(strWhere.ToString(), User.SqlinjectStr);
+                DataTable dtEmployee = new BLL.Customerregionmap().GetList(strWhere.ToString(), CurrentUser.SqlinjectStr);
                 var model = new AjaxTableResult<Object>();
                 model.rows = dtEmployee;
-                model.flag = User.SuperID == 1;
+                model.flag = CurrentUser.SuperID == 1;
                 model.total = dtEmployee.Rows.Count;
                 return Content(JSONhelper.ToJson(model));
 

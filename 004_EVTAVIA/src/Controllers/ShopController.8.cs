@@ -134,8 +134,8 @@ namespace EVTAVIA.Controllers
                     string[] cdss = cds.Split(',');
                     strsql.Append(" and " + Customer_sheet.CODE + " in ('" + string.Join("','", cdss.Select(x => EscapeSqlValue(x))) + "')");
                 }
-                string s = "update " + Customer_sheet.T_NAME + " set " + Customer_sheet.AgencyId + " = '" + EscapeSqlValue(agencyid) + "'," + Customer_sheet.ssname + "='" + EscapeSqlValue(shopssname) + "' where 1=1" + strsql.ToString();
-                int rsknum = new DBUtility.DbHelperSQL(BLLCustomer.ConnectionString).ExecuteSql(s);
+                string s = "update " + Customer_sheet.T_NAME + " set " + "AgencyId = '" + EscapeSqlValue(agencyid) + "',ssname='" + EscapeSqlValue(shopssname) + "' where 1=1" + strsql.ToString();
+                int rsknum = DALHelper.ExecuteSql(s);
 
                 if (rsknum >= 0)
                 {

@@ -23,7 +23,7 @@ namespace EVTAVIA.Controllers
             {
                 if (!string.IsNullOrEmpty(Request.QueryString["id"]) && !string.IsNullOrEmpty(Request.QueryString["CustomerId"]))
                 {
-                    if (BLL.t_Shop.DelLodeByCustomer(GetUser().CompanyId, Request.QueryString["id"], Request.QueryString["CustomerId"], GetConnStr()) > 0)
+                    if (getWEBEditionName().DelCusLode(Request.QueryString["CustomerId"], Request.QueryString["id"], DBName) > 0)
                     {
                         return Content("删除成功");
                     }
@@ -60,7 +60,7 @@ namespace EVTAVIA.Controllers
             {
                 if (!string.IsNullOrEmpty(Request["Btype"]) && !string.IsNullOrEmpty(Request["Name"]) && !string.IsNullOrEmpty(Request["Maney"]))
                 {
-                    if (BLL.t_Shop.AddCopyBtypeLode(GetUser().CompanyId, Request["Btype"], Request["Name"], Request["Maney"], GetConnStr()) > 0)
+                    if (getWEBEditionName().CopyeCustomerLodes(Request["Btype"], Request["Name"], Request["Maney"], DBName) > 0)
                     {
                         return Content("导入成功");
                     }
@@ -96,7 +96,7 @@ namespace EVTAVIA.Controllers
                 {
                     builder.Append(string.Concat(new string[] { "<TableRow Workno=\"", (current["Workno"] == null) ? null : EscapeSqlValue(current["Workno"].ToString()), "\",\"", user, "\",\"", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "\",\"", (current["Btypes"] == null) ? null : EscapeSqlValue(current["Btypes"].ToString()), "\" CreatedName=\"", user, "\" CreatedDate=\"", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "\" Btypes=\"", (current["Btypes"] == null) ? null : EscapeSqlValue(current["Btypes"].ToString()), "\"></TableRow>" }));
                 }
-                if (new DbHelperSQL(GetConnStr()).ExecuteNonQuery(builder.ToString()) > 0)
+                if (new DbHelperSQL(DBName).ExecuteNonQuery(builder.ToString()) > 0)
                 {
                     return Content("员工导入成功");
                 }
@@ -119,7 +119,7 @@ namespace EVTAVIA.Controllers
                 string colName = EscapeSqlValue(Request["Btypes"]);
                 var getTime = DateTime.Now;
                 string sql = BLL.t_Shop.DelBtypeLodeAndCus(weekId, colName, getTime.ToString("yyyy-MM-dd HH:mm:ss"));
-                if (new DbHelperSQL(GetConnStr()).ExecuteNonQuery(sql) > 0)
+                if (new DbHelperSQL(DBName).ExecuteNonQuery(sql) > 0)
                 {
                     return Content("删除成功");
                 }
@@ -147,7 +147,7 @@ namespace EVTAVIA.Controllers
                 string foids = EscapeSqlValue(Request["Foref"]);
                 var getTime = DateTime.Now;
                 string sql = BLL.t_Shop.DelBtypeLodeCus(weekId, colName, foids, getTime.ToString("yyyy-MM-dd HH:mm:ss"));
-                if (new DbHelperSQL(GetConnStr()).ExecuteNonQuery(sql) > 0)
+                if (new DbHelperSQL(DBName).ExecuteNonQuery(sql) > 0)
                 {
                     return Content("删除成功");
                 }
@@ -170,7 +170,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                DbHelperSQL conn = new DbHelperSQL(GetConnStr());
+                DbHelperSQL conn = new DbHelperSQL(DBName);
                 string[] errorInfo = new string[7];
                 errorInfo[0] = "参数信息：";
                 errorInfo[1] = EscapeSqlValue(Request["Btypes"]);

@@ -11,7 +11,7 @@ namespace EVTAVIA.Controllers
 {
     public partial class ShopController : BaseController
     {
-        JsonHelper DataToJson = new EVTAVIA.DBUtility.JsonHelper();
+        DataTableJson DataToJson = new DataTableJson();
         public ShopController()
         {
         }
@@ -24,13 +24,13 @@ namespace EVTAVIA.Controllers
         /// </summary>
         private bool isCM()
         {
-            bool retu = Convert.ToInt32(Application["IsCMPlatform"]) == 0;
+            bool retu = Convert.ToInt32(HttpContext.Application["IsCMPlatform"]) == 0;
 
             string retu1 = Convert.ToString(Session["Login_LoginType"]);
 
             if (retu1 == "CmPlat")
             {
-                retu = Convert.ToInt32(Application["IsCMPlatform"]) == 2;
+                retu = Convert.ToInt32(HttpContext.Application["IsCMPlatform"]) == 2;
             }
 
             return retu;
@@ -50,13 +50,13 @@ namespace EVTAVIA.Controllers
 
         public ActionResult DelHttpBill(string billNid)
         {
-            return Shop.DelHttpBill(SendServiceHelper.Instance(this).HsIp, billNid, Session_LoginID) ?
+            return getWEBEditionName().delHttpBill(billNid, DBName) ?
                 Content("Success") : Content("Fail");
         }
 
         public ActionResult CopyHttpbill(string btypeid, string billNid)
         {
-            return Shop.CopyHttpbill(SendServiceHelper.Instance(this).HsIp, btypeid, billNid, Session_LoginID) ?
+            return getWEBEditionName().CopyHttpbill(btypeid, billNid, DBName) ?
                 Content("Success") : Content("Fail");
         }
 
@@ -66,8 +66,8 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public ActionResult GetHttpBillindex(string btypeid, string date, string endate, string name, int pagesize, int page)
         {
-            int count;
-            DataTable dt = Shop.GetHttpBillindex(SendServiceHelper.Instance(this).HsIp, btypeid, date, endate, name, pagesize, page, out count, Session_LoginID);
+            int count = 0;
+            DataTable dt = getWEBEditionName().GetHttpBillindex(btypeid, date, endate, name, pagesize, page, ref count, DBName);
             AjaxTableResult<object> result = new AjaxTableResult<object>();
             result.aaData = dt;
             result.iTotalRecords = count;
@@ -98,8 +98,8 @@ namespace EVTAVIA.Controllers
 
         public ActionResult SaveHttpPtype(string BtypeId, string billNid, int pagesize, int page, string staDate, string endDate)
         {
-            int count;
-            DataTable dt = Shop.SaveHttpPtype(SendServiceHelper.Instance(this).HsIp, BtypeId, billNid, pagesize, page, out count, Session_LoginID, LoginUnitID);
+            int count = 0;
+            DataTable dt = getWEBEditionName().GetHttpPtype(BtypeId, billNid, pagesize, page, ref count, DBName, TypeUseruuID);
             // The extra columns are added only when rows exist. An empty page comes back without
             // qty, amt3 or inAmt.
             if (dt.Rows.Count > 0)
@@ -111,7 +111,7 @@ namespace EVTAVIA.Controllers
                 {
                     string PTypeID = common.OP.CheckNullToConvert.ToStringTrim(item["PTypeID"]);
                     // This makes one stock-price lookup per row over the staDate to endDate range.
-                    string priceStock = Shop.GetPriceStock(SendServiceHelper.Instance(this).HsIp, PTypeID, staDate, endDate, Session_LoginID);
+                    string priceStock = getWEBEditionName().GetHttpPtypeSaleNum(PTypeID, staDate, endDate, DBName);
                     // The new "qty" column is the row's Qty multiplied by its amount, with null
                     // read as zero. For example, 3 * 12.5 = 37.5.
                     item["qty"] = common.OP.CheckNullToConvert.ToDecimalZero(item["Qty"]) * common.OP.CheckNullToConvert.ToDecimalZero(item["amount"]);
@@ -131,13 +131,13 @@ namespace EVTAVIA.Controllers
 
         public ActionResult SetPriceQty(string price, string qty, string billNid)
         {
-            return (Shop.SetPriceQty(SendServiceHelper.Instance(this).HsIp, price, qty, billNid, Session_LoginID, LoginUnitID)) ?
+            return (getWEBEditionName().SethttpPricQty(price, qty, billNid, DBName, TypeUseruuID)) ?
                 Content("Success") : Content("Fail");
         }
 
         public ActionResult SetPriceOrQtyOrComment(string value, string field, string typeid)
         {
-             return (Shop.SetPriceOrQtyOrComment(SendServiceHelper.Instance(this).HsIp, value, field, typeid, Session_LoginID,LoginUnitID)) ?
+             return (getWEBEditionName().SetPriceOrQtyOrComment(value, field, typeid, DBName, TypeUseruuID)) ?
                 Content("Success") : Content("Fail");
         }
 
@@ -146,7 +146,7 @@ namespace EVTAVIA.Controllers
             // The form field name "Quanity" must match the client's spelling.
             string Quanity = Request.Form["Quanity"];
             string PTypeID = Request.Form["PTypeID"];
-            bool cou = Shop.SavePtypePTypeUnits(SendServiceHelper.Instance(this).HsIp, PTypeID, Quanity, Session_LoginID);
+            bool cou = getWEBEditionName().SaveHttpPtype(PTypeID, Quanity, DBName, TypeUseruuID);
             if (cou)
             {
                 return Content("Success");
