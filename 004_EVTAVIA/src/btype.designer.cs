@@ -9,7 +9,7 @@ namespace EVTAVIA
 	using System;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.btype")]
-	public class btype
+	public partial class btype
 	{
 		
 		private string _typeId;

@@ -84,6 +84,19 @@ namespace EVTAVIA.Controllers
         public int totalCount { get; set; }
         public object content { get; set; }
         public string extra { get; set; }
+        public int count { get; set; }
+        public int Tag { get; set; }
+        public object Result { get; set; }
+        public int ResponseCode { get; set; }
+        public string ResponseMessage { get; set; }
+        public object ResponseJsonData { get; set; }
+        public object Datas { get; set; }
+        public string ErrMsg { get; set; }
+
+        public void SetIsSuccess(bool value)
+        {
+            IsSuccess = value;
+        }
         public System.Collections.Generic.Dictionary<string, object> Properties { get; } = new System.Collections.Generic.Dictionary<string, object>();
 
         public void AddProperty(string name, object value)

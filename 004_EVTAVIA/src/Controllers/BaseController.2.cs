@@ -66,6 +66,14 @@ namespace EVTAVIA.Controllers
         }
 
         /// <summary>
+        /// The language of the pages (the request's UI culture name).
+        /// </summary>
+        public string AccountLanguage
+        {
+            get { return System.Threading.Thread.CurrentThread.CurrentUICulture.Name; }
+        }
+
+        /// <summary>
         /// The signed-in user; null when not signed in.
         /// </summary>
         public WebLoginUser CurrentUser

@@ -1,3 +1,5 @@
+using System.Data;
+using DBUtility.PhoneInterface;
 using DBUtility.WEBEditionName;
 
 namespace EVTAVIA.Controllers
@@ -10,6 +12,23 @@ namespace EVTAVIA.Controllers
         protected BaseWEBEditionName getWEBEditionName()
         {
             return WEBEditionNameManger.getPhoneInterfaceVersion(EditionName);
+        }
+
+        /// <summary>
+        /// The mobile data access of the signed-in account set's edition.
+        /// </summary>
+        protected BasePhoneInterface getPhoneInterface()
+        {
+            return PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName);
+        }
+
+        /// <summary>
+        /// The rows of an export for the request's filters (begindate, enddate, btypeid, loginid);
+        /// the key names the export.
+        /// </summary>
+        protected DataTable ModelDownData(string key)
+        {
+            return getWEBEditionName().GetExcelCustomerCard(Request["begindate"], Request["enddate"], Request["btypeid"], Request["loginid"], DBName);
         }
     }
 }

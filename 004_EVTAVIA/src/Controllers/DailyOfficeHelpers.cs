@@ -175,6 +175,11 @@ namespace EVTAVIA.Controllers
             return ConverToString(value);
         }
 
+        public static string GetString(string[] parts)
+        {
+            return string.Concat(parts);
+        }
+
         public static string GetEmptyGuid()
         {
             return Guid.Empty.ToString();

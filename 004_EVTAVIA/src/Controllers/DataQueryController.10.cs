@@ -23,7 +23,7 @@ namespace EVTAVIA.Controllers
             // The enterprise ID and the current user's employee ID both come from the logged-in
             // user. Rows are then read by the columns lng, lat, date, employeename, des and
             // employeeid.
-            DataTable dt = BLL.OAccessBLL.CBOM().getSignDetailMap(BLL.CoreBOMBLL.CBOM().getEnterpriseIDByCurrUser(this), employeeid, btypeid, time, BLL.CoreBOMBLL.CBOM().getEmployeeIDByCurrUser(this));
+            DataTable dt = getWEBEditionName().GetAttendanceStatLat(employeeid, btypeid, time, DBName);
             int rowCount = dt.Rows.Count;
             // With two rows or fewer, one point is built from the first row only, marked "single"
             // and followed by its des text.

@@ -24,10 +24,10 @@ namespace EVTAVIA.Controllers
         public ActionResult NewKaoQianCount()
         {
             ViewBag.Month = DateTime.Now.ToString("yyyy-MM");
-            ViewBag.EmployeeList = EmployeeKaoQianCountBLL.GetEmployeeList(LoginUser.CurrentUser, Request);
+            ViewBag.EmployeeList = getWEBEditionName().GetEmployeeSelect(DBName);
             // Reads EmployeeID from the query string with no null check, so a request without that
             // parameter throws before the view is built.
-            DataTable dt = EmployeeKaoQianCountBLL.NewKaoQianCount(Request.QueryString["EmployeeID"].ToString(), 0);
+            DataTable dt = NewKaoQianCount(Request.QueryString["EmployeeID"].ToString(), 0);
             if (dt.Rows.Count > 0)
             {
                 ViewBag.KaoQianCount = dt;
@@ -44,7 +44,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int recordCount = 0;
-                DataTable dt = DataQueryBLL.GetKaoQianCountList(LoginUser.CurrentUser, month, employeeid, pagesize, page, out recordCount, Session["LoginToken"], Request);
+                DataTable dt = getWEBEditionName().GetKaoQianCountList(month, employeeid, pagesize, page, ref recordCount, "", DBName);
                 DataTable dtColumns = AfterColums(dt);
                 AjaxTableResult<object> obj = new AjaxTableResult<object>();
                 obj.rows = dt;
@@ -74,7 +74,7 @@ namespace EVTAVIA.Controllers
 
                 // Exports only the requested page, with the same month, employee, page size and
                 // page number as the JSON listing.
-                DataTable dt = DataQueryBLL.GetKaoQianCountList(LoginUser.CurrentUser, month, employeeid, pagesize, page, out recordCount, Session["LoginToken"], Request);
+                DataTable dt = getWEBEditionName().GetKaoQianCountList(month, employeeid, pagesize, page, ref recordCount, "", DBName);
 
                 DataTable dtColumns = new DataTable();
 
@@ -95,12 +95,12 @@ namespace EVTAVIA.Controllers
                         // rows from the loop index instead.
                         datarow["id"] = i + 2;
                         datarow["EmployeeName"] = dt.Rows[i]["Name"].ObjToString();
-                        datarow["WorkCount"] = GetWorkDays();
+                        datarow["WorkCount"] = GetWorkDay();
                         datarow["AllDay"] = dt.Rows[i]["AllDayCount"].ObjToString();
                         // Leave days are the expected working days minus the full-day count; with
                         // 22 working days and 20 full days the cell shows 2. AllDayCount must be
                         // numeric text or Convert.ToInt32 throws.
-                        datarow["IsPCount"] = GetWorkDays() - Convert.ToInt32(dt.Rows[i]["AllDayCount"].ObjToString());
+                        datarow["IsPCount"] = GetWorkDay() - Convert.ToInt32(dt.Rows[i]["AllDayCount"].ObjToString());
 
                         dtColumns.Rows.Add(datarow);
                     }

@@ -120,7 +120,7 @@ namespace EVTAVIA.Controllers
             {
                 int recordCount = 0;
                 //获取数据并装换json字符串
-                var dt = CustomerCardBLL.GetCustomerCardInfomation(operatorCode, begindate, enddate, btypeid, loginid, pageSize, page, out recordCount, serverCode);
+                var dt = getWEBEditionName().GetCustomerCard(begindate, enddate, btypeid, loginid, pageSize, page, ref recordCount, DBName);
                 ViewData[""] = dt;
                 string result = DataToJson.DataTableToJsonForDataGrid(dt, recordCount);
                 return Content(result);
@@ -157,7 +157,7 @@ namespace EVTAVIA.Controllers
             {
                 sqlwhere += "AND StorageTime <='" + enddate.Replace("'", "''") + "' ";
             }
-            DataTable counttable = DataQueryBLL.CustomerCardStat(operatorCode, sqlwhere, out counts, serverCode);
+            DataTable counttable = getWEBEditionName().GetCustomerCardStat(sqlwhere, ref counts, DBName);
 
             ViewBag.counts = counts;
             ViewBag.counttable = counttable;

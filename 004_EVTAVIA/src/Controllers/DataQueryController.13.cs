@@ -69,7 +69,7 @@ namespace EVTAVIA.Controllers
                 int totalRecords = 0;
                 // dt holds only the requested page. totalRecords returns the count across all
                 // pages, which the grid's pager needs.
-                DataTable dt = new GL_CustomerCardBill_BLL().GetListByBillNumberid(billnumberid, pageSize, page, out totalRecords, base.AccountLanguage);
+                DataTable dt = new GL_CustomerCardBill_BLL(DBName).GetListByBillNumberid(billnumberid, pageSize, page, out totalRecords, base.AccountLanguage);
                 string jsonString = DataToJson.DataTableToEasyUIDataGridJSON(dt, totalRecords);
                 return Content(jsonString);
             }

@@ -40,7 +40,7 @@ namespace EVTAVIA.Controllers
             string queryDate = now.ToString("yyyy-MM") + "-" + daysOfMonth.ToString();
             // Paging is done by the service; records comes back as the total row count across all
             // pages.
-            DataTable sourceData = this.hashAttService.ServiceGetPunchList(user.MerchantCode, loginid, str, queryDate, "TStartWorkTime", pageSize, page, out records, orderBy, Request["QueryType"], ControllerContext);
+            DataTable sourceData = getWEBEditionName().GetPunchListByUser(loginid, str, queryDate, Request["QueryType"], pageSize, page, ref records, orderBy, "", DBName);
             var obj = new AjaxTableResult<object>();
             // The client reads the result by position: rows, then total count, then a false flag.
             obj.Add(sourceData);
@@ -51,7 +51,7 @@ namespace EVTAVIA.Controllers
 
         public ActionResult DdlUser()
         {
-            DataTable dtLoaUr = this.hashAuthService.GetLoaUrList(user.MerchantCode, ControllerContext);
+            DataTable dtLoaUr = getWEBEditionName().GetLoginUserList(DBName);
             string jsonValue = string.Empty;
             foreach (DataRow row in dtLoaUr.Rows)
             {
@@ -65,7 +65,7 @@ namespace EVTAVIA.Controllers
 
         public ActionResult InOutImg(string loginID, string aQDate, string timeID, string aFlag)
         {
-            DataTable dtInOutImg = this.hashAttService.GetInOutImg(user.MerchantCode, loginID, aQDate, timeID, aFlag, ControllerContext);
+            DataTable dtInOutImg = getWEBEditionName().GetInOutImg(loginID, aQDate, timeID, aFlag, DBName);
             return Content(DataToJson.GetJsonByDataTable(dtInOutImg));
         }
     }

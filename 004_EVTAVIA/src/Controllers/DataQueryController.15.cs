@@ -26,7 +26,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int total = 0;
-                DataTable dt = new Stock(Session).GetPtypeStock(StartTime, EndTime, cusid, empid, pageSize, page, out total, ControllerContext);
+                DataTable dt = getWEBEditionName().GetPtypeStock(StartTime, EndTime, cusid, empid, pageSize, page, ref total, DBName);
               
                 // TableToEasyui pairs the page rows with the overall total from the out parameter,
                 // so the grid can page.
@@ -49,7 +49,7 @@ namespace EVTAVIA.Controllers
         public FileResult GetExcelPtypeStock(String StartTime, String EndTime, String cusid, String empid, int pageSize, int page)
         {
             int total = 0;
-            DataTable dt = new Stock(Session).GetPtypeStock(StartTime, EndTime, cusid, empid, pageSize, page, out total, ControllerContext);
+            DataTable dt = getWEBEditionName().GetPtypeStock(StartTime, EndTime, cusid, empid, pageSize, page, ref total, DBName);
 
 
             NPOI.HSSF.UserModel.HSSFWorkbook wk = new NPOI.HSSF.UserModel.HSSFWorkbook();

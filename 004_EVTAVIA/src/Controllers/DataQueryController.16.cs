@@ -22,8 +22,8 @@ namespace EVTAVIA.Controllers
             // Without a customer id this returns the page view instead of JSON data.
             if (string.IsNullOrEmpty(btypeid))
             { return View(); }
-            var bll = new CusPtypeAlarmSet_BLL(LoginUserInfo.DBName); //核心BLL(方便指到指定数据库)
-            var dt = bll.GetCusPtypeAlarmSet(btypeid, ptypeid, LoginUserInfo.Language);
+            var bll = getWEBEditionName(); //核心BLL(方便指到指定数据库)
+            var dt = bll.GetCusPtypeAlarmSet(btypeid, ptypeid, DBName);
             // Clone copies only the columns, so the page table keeps the source schema while
             // holding just the selected rows.
             var pageRows = dt.Clone();
@@ -50,8 +50,8 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public ActionResult UpdatePtypeAlarmSetValue(string ptypeid, string fieldValue,string fieldValue2, string type, string billnumberid)
         {
-            var bll = new CusPtypeAlarmSet_BLL(LoginUserInfo.DBName); //核心BLL(方便指到指定数据库)
-            var dt = bll.UpdatePtypeAlarmSetValue(ptypeid,fieldValue,fieldValue2, type, billnumberid, LoginUserInfo.userid);
+            var bll = getWEBEditionName(); //核心BLL(方便指到指定数据库)
+            var dt = bll.UpdatePtypeAlarmSetValue(ptypeid,fieldValue,fieldValue2, type, billnumberid, DBName);
             // A positive count is taken as success. Zero or a negative count returns the failure
             // label.
             if(dt > 0)
@@ -71,8 +71,8 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public ActionResult GetAlarmSetByPtype(string btypeid, int pageSize, int page)
         {
-            var bll = new CusPtypeAlarmSet_BLL(LoginUserInfo.DBName); //核心BLL(方便指到指定数据库)
-            var dt = bll.GetAlarmSetByPtype(btypeid, LoginUserInfo.Language);
+            var bll = getWEBEditionName(); //核心BLL(方便指到指定数据库)
+            var dt = bll.GetCusPtypeAlarmSet(btypeid, "", DBName);
             var pageRows = dt.Clone();
 
             var returnObj = new AjaxTableResult<object>();
@@ -92,8 +92,8 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public ActionResult CheckCusPtypeAlarmSet(string btypeid)
         {
-            var bll = new CusPtypeAlarmSet_BLL(LoginUserInfo.DBName); //核心BLL(方便指到指定数据库)
-            var dt = bll.CheckCusPtypeAlarmSet(btypeid, LoginUserInfo.userid);
+            var bll = getWEBEditionName(); //核心BLL(方便指到指定数据库)
+            var dt = bll.CheckCusPtypeAlarmSet(btypeid, DBName);
             string msg = "";
             if (dt.Rows.Count > 0)
             {
@@ -123,8 +123,8 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public ActionResult DelCusPtypeAlarmSet(string btypeid, string billnumberid)
         {
-            var bll = new CusPtypeAlarmSet_BLL(LoginUserInfo.DBName); //核心BLL(方便指到指定数据库)
-            bool result = bll.DelCusPtypeAlarmSet(btypeid, billnumberid, LoginUserInfo.userid);
+            var bll = getWEBEditionName(); //核心BLL(方便指到指定数据库)
+            bool result = bll.DelCusPtypeAlarmSet(btypeid, billnumberid, DBName);
             if (result)
             {
                 //成功
@@ -141,7 +141,7 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public ActionResult CusSignimageCountcs()
         {
-            DataTable dt = SysUserCompany_BLL.GetCompany(LoginUserInfo.userid);
+            DataTable dt = getWEBEditionName().GetWTCompaniesRights("", "", "", LoginUserInfo.userid, DBName, "");
             ViewBag.strDate = strDate;
             ViewBag.endDate = endDate;
             ViewBag.CompanyList = dt;

@@ -16,7 +16,7 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public FileResult GetExcelCusSignimageCountList(string stardate, string enddate)
         {
-            DataTable dt = DataSetHelper.FirstTable(ClientInfo_BLL.GetCusSignImageCountList("CusSignImageCount"));
+            DataTable dt = DataSetHelper.FirstTable(DALHelper.Query("CusSignImageCount"));
             NPOI.HSSF.UserModel.HSSFWorkbook book = new NPOI.HSSF.UserModel.HSSFWorkbook();
             NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("Sheet1");
             NPOI.SS.UserModel.IRow row1 = sheet.CreateRow(0);
@@ -66,7 +66,7 @@ namespace EVTAVIA.Controllers
                 int counts = 0;
                 // counts receives the total matching rows across all pages, not only this page's
                 // size.
-                DataTable ds = Service.ClientInfo_BLL.GetCusAttendance(Request["RealName"], Request["CusName"], Request["StartTime"], Request["EndTime"], pagesize, page, ref counts, CurrentUser);
+                DataTable ds = getWEBEditionName().ShowCusAttendanceList(Request["StartTime"], Request["EndTime"], Request["RealName"], Request["CusName"], pagesize, page, ref counts, DBName);
 
                 var atjson = new AjaxTableResult<object>();
                 atjson.SetSource(ds);

@@ -25,8 +25,8 @@ namespace EVTAVIA.Controllers
             try
             {
                 int total = 0;
-                var data = new EVTAVIA.Controllers.LZJZHelper.LZJZPhotoHelper()
-                    .GetCusPhotosByPage(pagesize, page, Request["businessid"], Request["businesstype"], Request["sortid"], Request["type"], ref total, ControllerContext);
+                var data = getWEBEditionName()
+                    .ShowCusPhotoList(pagesize, page, "", "", Request["businessid"], "", ref total, DBName);
                 var table = new AjaxTableResult<object>();
                 table.draw(data);
                 table.recordsTotal = total;

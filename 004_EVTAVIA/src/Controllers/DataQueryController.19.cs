@@ -54,7 +54,7 @@ namespace EVTAVIA.Controllers
 
              ViewBag.EndDate = endDate;
 
-             ViewBag.VisitData = ServiceVisitBLL.GetVisitData(ConnectionHelper.GetConnection(this), Loginfo);
+             ViewBag.VisitData = getWEBEditionName().GetCusVisitedInfo(strDate, DBName);
                 
              return View();
          }
@@ -65,7 +65,7 @@ namespace EVTAVIA.Controllers
              try
              {
                  int count = 0;
-                 DataTable dt = SignInBLL.GetBtypeSignList(ConnectionHelper.GetConnection(this), ConnectionHelper.GetCompanyId(this), EtypeId, customerId, stardate, enddate, page, pagesize, out count, Loginfo,maxAccuracy,minAccuracy,signType,Request);
+                 DataTable dt = getWEBEditionName().GetBtypeSignList(LoginId, EtypeId, customerId, stardate, enddate, page, pagesize, ref count, DBName, maxAccuracy, minAccuracy, signType, SysType);
                  string json = DataToJson.ToAjaxTableString(dt, count);
                  return Content(json);
              }

@@ -125,19 +125,19 @@ namespace EVTAVIA.Controllers
             if (pagetype == "gjzact")
             {//活动方式获取大图
                 // Every query is scoped to the current user id read from the request.
-                ImageData = BLL.Belrator_DispositionBLL.SingleModel.GetImageDetailDataDatatable(new GetId(Request).Getuid(), pid, dateType, Request);
+                ImageData = getWEBEditionName().GetPhotoDetailDataUrl(pid, dateType, pagetype, DBName);
             }
             else if (pagetype == "gjzqd")
             {//强档陈列方式获取大图
-                ImageData = BLL.Belrator_DispositionBLL.SingleModel.GetImageqdDetailDatatable(new GetId(Request).Getuid(), pid, dateType, Request);
+                ImageData = getWEBEditionName().GetPhotoDetailDataUrl(pid, dateType, pagetype, DBName);
             }
             else if (pagetype == "gjzjct")
             {
-                ImageData = BLL.Belrator_DispositionBLL.SingleModel.GetImagejctDetailDatatable(new GetId(Request).Getuid(), pid, dateType, Request);
+                ImageData = getWEBEditionName().GetPhotoDetailDataUrl(pid, dateType, pagetype, DBName);
             }
             else if (pagetype == "gjx")
             {//销费者
-                ImageData = BLL.Belrator_DispositionBLL.SingleModel.GetImageCSRDetailDatatable(new GetId(Request).Getuid(), pid, dateType, Request);
+                ImageData = getWEBEditionName().GetPhotoDetailDataUrl(pid, dateType, pagetype, DBName);
             }
 
 
@@ -160,19 +160,19 @@ namespace EVTAVIA.Controllers
 
             if (pagetype == "gjzact")
             {//活动方式获取大图
-                ImageList = BLL.Belrator_DispositionBLL.SingleModel.GetImageDetailDataList(new GetId(Request).Getuid(), ID, dateType, pagetype, Request);
+                ImageList = getWEBEditionName().GetDataByCusDetail(ID, dateType, pagetype, DBName);
             }
             else if (pagetype == "gjzqd")
             {//强档陈列方式获取大图
-                ImageList = BLL.Belrator_DispositionBLL.SingleModel.GetImageqdDetailList(new GetId(Request).Getuid(), ID, dateType, pagetype, Request);
+                ImageList = getWEBEditionName().GetDataByCusDetail(ID, dateType, pagetype, DBName);
             }
             else if (pagetype == "gjzjct")
             {
-                ImageList = BLL.Belrator_DispositionBLL.SingleModel.GetImagejctDetailList(new GetId(Request).Getuid(), ID, dateType, pagetype, Request);
+                ImageList = getWEBEditionName().GetDataByCusDetail(ID, dateType, pagetype, DBName);
             }
             else if (pagetype == "gjx")
             {//销费者
-                ImageList = BLL.Belrator_DispositionBLL.SingleModel.GetImageCSRDetailList(new GetId(Request).Getuid(), ID, dateType, pagetype, Request);
+                ImageList = getWEBEditionName().GetDataByCusDetail(ID, dateType, pagetype, DBName);
             }
 
             return ImageList;

@@ -22,7 +22,7 @@ namespace EVTAVIA.Controllers
             int total = 0;
             // total receives the overall match count but is not used here; the sheet holds only
             // the rows of this page.
-            DataTable dt = new ET_BaseData().GetBtypeSignList(AdminUid, AdminSuperID, EtypeId, customerId, stardate, enddate,page, pagesize, out total, SToken, maxAccuracy, minAccuracy, signType, IsIdentityCon);
+            DataTable dt = getWEBEditionName().GetBtypeSignList(LoginId, EtypeId, customerId, stardate, enddate, page, pagesize, ref total, DBName, maxAccuracy, minAccuracy, signType, SysType);
             HSSFWorkbook book = new HSSFWorkbook();
             ISheet sheet = book.CreateSheet("签到列表");
             IRow row = sheet.CreateRow(0);

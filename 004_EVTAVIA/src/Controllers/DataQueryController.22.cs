@@ -13,7 +13,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetCustomerInfoWithMapSubmitDate()
         {
-            var dt = new DataQueryBLL(GCent()).GetCustomerInfoWithMap(Request["uid"], GetUserConnStr());
+            var dt = getWEBEditionName().GetCustomerInfoWithMap(Request["uid"], DBName);
             var cusname = Request["cusname"];
             var dt1 = new DbHelperSQL(GetUserConnStr()).Query("SELECT * FROM tuser WHERE id ='" + EscapeSql(dt.Rows[0]["btypeid"].ToString()) + "'").Tables[0];
             if (dt1.Rows.Count > 0)
@@ -58,7 +58,7 @@ namespace EVTAVIA.Controllers
             {
                 var ds = new DbHelperSQL(GetUserConnStr());
                 var strSql = "INSERT INTO tb_PSSHistory (lng, adate, ctime, cname) VALUES ('" + EscapeSql(lng) + "','" + EscapeSql(lat) + "','" + DateTime.Now.ToString("HH:mm:ss") + "','" + EscapeSql(btypeid) + "')";
-                if (ds.ExecuteSql(strSql) > 0 && new DataQueryBLL(GCent()).UpdatePointAddress(address, btypeid, GetUserConnStr()) > 0)
+                if (ds.ExecuteSql(strSql) > 0 && getWEBEditionName().UpdateBtypeAddress(address, btypeid, DBName) > 0)
                 {
                     return Content("success");
                 }

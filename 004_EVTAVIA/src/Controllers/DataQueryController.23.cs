@@ -63,7 +63,7 @@ namespace EVTAVIA.Controllers
             // read them under these swapped names.
             ViewBag.today = strDate;
             ViewBag.strDate = endDate;
-            ViewBag.userList = new BLL.SaleReport().GetUserList(this.Login);
+            ViewBag.userList = getWEBEditionName().GetUserList(DBName);
             return View();
         }
 
@@ -78,7 +78,7 @@ namespace EVTAVIA.Controllers
             {
                 // "id存在" is returned only when the check returns true; otherwise the reply is
                 // "id不存在".
-                if (new BLL.SaleReport().GetCheckReportByBillid(billid, this.Login))
+                if (getWEBEditionName().IsCheckReport(billid, DBName))
                 {
                     return Content("id存在");
                 }
@@ -117,7 +117,7 @@ namespace EVTAVIA.Controllers
                 // getSaleReportPriceList fills this through its out parameter, and it is reported
                 // next to the page rows so the client can page.
                 int totalcount = 0;
-                DataTable result = new BLL.SaleReport().getSaleReportPriceList(stardate, enddate, userid, btypeId, pagesize, page, out totalcount, this.Login);
+                DataTable result = getWEBEditionName().GetSaleReportPriceList(stardate, enddate, userid, btypeId, pagesize, page, ref totalcount, DBName);
                 string jsonresult = DataToJson.DataTableToRecordsetJsonSmall(result, totalcount);
                 return Content(jsonresult);
             }

@@ -34,7 +34,7 @@ namespace EVTAVIA.Controllers
             int total = 0;
             // Only one page of results is exported, chosen by pagesize and page; total is filled
             // by the query but not used here.
-            DataTable dt = SaleReportDB.GetSaleReportPriceList(GetDB(), stardate, enddate, userid, btypeId, pagesize, page, ref total, GetStoreId()); 
+            DataTable dt = getWEBEditionName().GetSaleReportPriceList(stardate, enddate, userid, btypeId, pagesize, page, ref total, DBName); 
             HSSFWorkbook hssfworkbook = NPOIFunc.CreateHSSFWorkbook();
             ISheet sheet = NPOIFunc.CreateSheet(hssfworkbook, "");
             // 创建表头行
@@ -99,7 +99,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                var dt = SaleReportDB.GetSaleReportPriceDetail(GetDB(), billid, GetStoreId());
+                var dt = getWEBEditionName().GetSaleReportPriceDetail(billid, DBName);
                 // Clone copies only the column schema, so dt1 starts empty and receives just the
                 // rows of the requested page.
                 var dt1 = dt.Clone();

@@ -18,7 +18,7 @@ namespace EVTAVIA.Controllers
 
         public FileResult GetExcelSaleReportPriceDetail(string billid)
         {
-            var table = new DataQueryBLL(GetMobile()).GetDetailReport(billid, GetShopCode());
+            var table = getWEBEditionName().GetSaleReportPriceDetail(billid, DBName);
             // HSSF writes the legacy .xls format, matching the MIME type and file extension below.
             var wk = new HSSFWorkbook();
             var sheet = wk.CreateSheet("修改小年后包账明细");

@@ -36,7 +36,7 @@ namespace EVTAVIA.Controllers
                 int pageSize = 0;
                 // pageIndex and pageSize are passed as zero, and dtTotal and recordCount are
                 // filled by the call but not read afterwards.
-                DataTable dt = SessionHelper.GetHost(this).GetAccountList(stCustID, vendorName, stationName, account, ref dtTotal, ref recordCount, pageIndex, pageSize, ControllerContext);
+                DataTable dt = getWEBEditionName().GetAccountListData(stCustID, vendorName, stationName, account, ref dtTotal, ref recordCount, pageIndex, pageSize, DBName);
                 DataTableHelper.WriteLog(dt, "获取往来账数据。");
                 AjaxTableResult<object> result = ResultHelper.NewAjaxTable();
                 result.Set(dt);

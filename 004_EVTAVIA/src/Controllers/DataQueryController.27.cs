@@ -47,7 +47,7 @@ namespace EVTAVIA.Controllers
             }
             #endregion
 
-            DataTable dataTable = DataQueryBLL.GetInstance(UserInfoToken).GetAccountDataForInsert(loginMark, agentName, rank, ControllerContext);
+            DataTable dataTable = getWEBEditionName().GetAccountList(loginMark, agentName, rank, DBName);
             #region 数据写入Excel
             HSSFWorkbook excel = General.GetHSSFWorkbook();
             ISheet st = General.GetISheet(excel, "账户数据统计");

@@ -110,7 +110,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int count = 0;
-                DataTable dt = DB.GetPhotoQueryList(GetAuthCount(), bdate, edate, etypeid, btypeid, imagetype, chk1, pagesize, page, out count, GetUserID());
+                DataTable dt = getWEBEditionName().GetPhotoQueryList(bdate, edate, etypeid, btypeid, imagetype, chk1, pagesize, page, ref count, DBName);
 
                 string strTableJson = DataToJson.DataToJSON(dt, count);
                 return Content(strTableJson);
@@ -118,7 +118,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception e)
             {
-                return Content(ex.ToJson(e));
+                return Content(e.ToJson());
             }
         }
 
@@ -137,9 +137,9 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult ImageViewShow(string Billid, string typeName)
         {
-            DataTable dt = DB.GetImage(GetAuthCount(), Billid, typeName, GetUserID());
+            DataTable dt = getWEBEditionName().ImageViewShow(Billid, typeName, DBName);
             if (dt.Rows.Count <= 0)
-                dt = DB.GetImage(GetAuthCount(), Billid, typeName + "_源", GetUserID());
+                dt = getWEBEditionName().ImageViewShow(Billid, typeName + "_源", DBName);
 
             return Content(DataToJson.DataToJSON(dt));
         }

@@ -35,7 +35,7 @@ namespace EVTAVIA.Controllers
                        + "    left join t_wltworkarea c"
                        + "    on a.punittypebussid=c.id" +
                        "    where 1=1  order by  ptypeid ASC,  saleCodition DESC";
-            var securityTable = DbHelperDB.GetDataTable(dt_all, sql);
+            var securityTable = DALHelper.GetDataTable(sql);
             return Json(securityTable);
         }
         #endregion
@@ -45,7 +45,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                DataTable ss = DbHelperDB.GetDataTable(CurrentLoginInfo.DBCon, "SELECT id, personname from Sys_Employe WHERE loginid='" + (Request["loginid"] ?? "").Replace("'", "''") + "'");
+                DataTable ss = DALHelper.GetDataTable("SELECT id, personname from Sys_Employe WHERE loginid='" + (Request["loginid"] ?? "").Replace("'", "''") + "'");
                 return Content(JsonHelper.SerializeObject(ss));
             }
             catch (Exception ex)

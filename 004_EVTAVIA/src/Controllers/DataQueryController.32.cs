@@ -27,7 +27,7 @@ namespace EVTAVIA.Controllers
                 DataTable dt = new FinishDataListModel();
                 #endregion
 
-                DataTable list = new BaseWEBEditionName(BaseEditionName()).GetParentCateLog(
+                DataTable list = new BillBll(DBName).GetParentCateLog(
                     page, pagesize,
                     ref dt, Request[StringTable.GetString(108375)],
                     Request[StringTable.GetString(108394)],
@@ -61,7 +61,7 @@ namespace EVTAVIA.Controllers
 
                 #endregion
 
-                Session[StringTable.GetString(149334)] = new BaseWEBEditionName(BaseEditionName()).GetParentCateLog(
+                Session[StringTable.GetString(149334)] = new BillBll(DBName).GetParentCateLog(
                     IntConstants.GetInt(72380), IntConstants.GetInt(72384),
                     ref dt, Request[StringTable.GetString(108375)],
                     Request[StringTable.GetString(108394)],
@@ -114,7 +114,7 @@ namespace EVTAVIA.Controllers
                 QueryModel.sPSR = Request[StringTable.GetString(153050)];
                 #endregion
 
-                var list = new BaseWEBEditionName(BaseEditionName()).GetCheckInfoList((start),
+                var list = new BillBll(DBName).GetCheckInfoList((start),
                         length >= IntConstants.GetInt(72396) ? length : IntConstants.GetInt(72400),
                         ref RecordsCount, QueryModel,
                         UserId());
@@ -148,10 +148,10 @@ namespace EVTAVIA.Controllers
 
                 for (int i = 0; i < arrId.Length; i++)
                 {
-                    arrString.Append(StringTable.GetString(153096) + arrId[i].Split('&')[0] + Web_Model.Web_Common.Common.Decrypt(BaseEditionName(), arrId[i].Split('&')[1]) + (Web_Model.Web_Common.Common.Decrypt(BaseEditionName(), arrId[i].Split('&')[2]) + StringTable.GetString(154640)));
+                    arrString.Append(StringTable.GetString(153096) + arrId[i].Split('&')[0] + WlgjCommon.DESEncrypt.Decrypt(arrId[i].Split('&')[1], BaseEditionName()) + (WlgjCommon.DESEncrypt.Decrypt(arrId[i].Split('&')[2], BaseEditionName()) + StringTable.GetString(154640)));
                 }
 
-                if (new BillBll(UserId()).UpdateBillState(arrString.ToString()) > 0)
+                if (new BillBll(DBName).UpdateBillState(arrString.ToString()) > 0)
                 {
                     return Content(StringTable.GetString(154651));
                 }

@@ -49,7 +49,7 @@ namespace EVTAVIA.Controllers
                 // offsetedit is a 1-based page number and uploadImagestotal is the page size. For
                 // example, page 3 with size 20 skips 40 rows. A missing or non-numeric value makes
                 // int.Parse throw, which ends in the Tag = 1 reply.
-                DataTable dt = DBHelperCommon.GetUploadImages(HttpContext.CompanyID(), model, (offset - 1) * total, total, ref count, ControllerContext);
+                DataTable dt = getWEBEditionName().GetUploadImages(model, (offset - 1) * total, total, ref count, DBName);
 
                 DataView dtView = dt.DefaultView;
                 string[] strArray = new string[] { "ImageCode" };

@@ -152,7 +152,7 @@ namespace EVTAVIA.Controllers
                                      and A.FlagName='未知'
                                    and A.IsDelete=0
                                     order by FtpCreateTime desc";
-                    dt = db.GetTable(StringHelper.GetString(param), 1);
+                    dt = db.Query(StringHelper.GetString(param), 1).Tables[0];
                         
                 }
                 else
@@ -161,7 +161,7 @@ namespace EVTAVIA.Controllers
                 }
                 foreach (DataRow dr in dt.Rows)
                 {
-                    dr["FileMemo"] =STempFun.GetString(Url.HttpRouteUrl("GetDefault", new { controller = "DataQuery", action = "Show", id = dr["FileID"] }));
+                    dr["FileMemo"] =STempFun.GetString(Url.RouteUrl("GetDefault", new { controller = "DataQuery", action = "Show", id = dr["FileID"] }));
                 }
                 Succeed(data, dt);
                 Msg(data, "查询成功");

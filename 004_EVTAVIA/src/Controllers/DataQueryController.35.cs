@@ -39,15 +39,14 @@ namespace EVTAVIA.Controllers
                 entityRpt.EndTime = Request["EndTime"];
                 // Row bounds come from the page number, end first then start: page 3 with pageSize
                 // 20 passes 60 and 40.
-                DataTable dt = new BLL.Manage.Sale_SaleGiftManage(UserID).GetSaleGiftExchangeGiveBackReport(entityRpt,
-                    (page - 1) * pageSize + pageSize, (page - 1) * pageSize, ref nTotal, base.BaseUserCenterId);
+                DataTable dt = getWEBEditionName().GetSaleGiftExchangeGiveBackReport(entityRpt, pageSize, page, ref nTotal, DBName);
 
                 // When the page is empty, the statistics query is skipped and no sums are set.
                 if (dt.Rows.Count > 0)
                 {
                     // Zero bounds are passed for the statistics query, and its rows are summed. It
                     // also writes nTotal again.
-                    DataTable dtStatBase = new BLL.Manage.Sale_SaleGiftManage(UserID).GetSaleGiftExchangeGiveBackReport(entityRpt, 0, 0, ref nTotal, base.BaseUserCenterId);
+                    DataTable dtStatBase = getWEBEditionName().GetSaleGiftExchangeGiveBackReportDetails(entityRpt, DBName);
 
                     decimal sumMarketMoney = 0.0M, sumTotalMarketMoney = 0.0M, sumActualPayMoney = 0.0M,
                         sumCashPayMoney = 0.0M, sumOutsideActualMoney = 0.0M;

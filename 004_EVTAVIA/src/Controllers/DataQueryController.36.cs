@@ -28,7 +28,7 @@ namespace EVTAVIA.Controllers
             queryCondit.compid = Request["compid"];
             queryCondit.QueryType = Request["QueryType"];
 
-            System.Data.DataTable dset = new BLL.Query_SaleGiftExchangeGiveBackReport().GetQuerySelectResultAll(queryCondit, UserName);
+            System.Data.DataTable dset = getWEBEditionName().GetSaleGiftExchangeGiveBackReportDetails(queryCondit, DBName);
 
             //生成excel
             NPOI.HSSF.UserModel.HSSFWorkbook workbook = new NPOI.HSSF.UserModel.HSSFWorkbook();
@@ -86,11 +86,11 @@ namespace EVTAVIA.Controllers
                 queryCondit.StartDate = Request["StartDate"];
                 queryCondit.EndDate = Request["EndDate"];
                 queryCondit.compid = Request["compid"];
-                System.Data.DataTable dset = new BLL.Query_SaleGiftExchangeGiveBackReport().GetQuerySelectResultAll(queryCondit, (page - 1) * pageSize + pageSize, (page - 1) * pageSize, out count, UserName);
+                System.Data.DataTable dset = getWEBEditionName().GetExchangePrizeReport(queryCondit, pageSize, page, ref count, DBName);
 
                 if (dset.Rows.Count > 0)
                 {
-                    var total = new BLL.Query_SaleGiftExchangeGiveBackReport().GetQuerySelectResultAll(queryCondit, 0, 0, out count, UserName);
+                    var total = getWEBEditionName().GetExchangePrizeReportSummary(queryCondit, DBName);
                     System.Data.DataColumn TotalGiftPriceColumn = dset.Columns.Add("TotalGiftPrice");
                     System.Data.DataColumn TotalGiveBackAmountColumn = dset.Columns.Add("TotalGiveBackAmount");
                     decimal TotalGiftPrice = 0;

@@ -1,6 +1,5 @@
 using System;
 using System.Web.Mvc;
-using M = Maticsoft.Model.T_IndustryApplications.T_IndustryApplications;
 using System.Web.Security;
 using System.Data;
 using Newtonsoft.Json;
@@ -10,9 +9,7 @@ using Newtonsoft.Json.Linq;
 using C = System.Data;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
-using __Model__RoleRedirect = Model.System_Management.RoleRedirect;
 using DBUtility;
-using  __BLL__RoleFunctionControlBLL = BLL.System_Management.RoleFunctionControlBLL;
 using DBUtility;
 namespace EVTAVIA.Controllers
 {
@@ -35,7 +32,7 @@ namespace EVTAVIA.Controllers
             queryConditionModel.Id = Request["Id"];
             int excelRowsCount = 0;
 
-            DataTable dt = new Query_SaleGiftExchangeGiveBackReportBLL(CommonFunction.GetCurrentMasterPlateId(this)).GetPagingDataTable(queryConditionModel, -1, -1, ref excelRowsCount, CommonFunction.GetCurrentUser(this));
+            DataTable dt = getWEBEditionName().GetExchangePrizeReport(queryConditionModel, -1, -1, ref excelRowsCount, DBName);
             HSSFWorkbook workbook = new HSSFWorkbook();
             ISheet sheet = workbook.CreateSheet("兑回明细");
             IRow headRow = sheet.CreateRow(0);
@@ -77,7 +74,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetExchangePrizeReportDetails()
         {
-            if (string.IsNullOrEmpty(CommonFunction.GetCurrentUserId(this)))
+            if (string.IsNullOrEmpty(GetCurrentUserId()))
             {
                 return RedirectToAction("Index", "Login");
             }
@@ -93,7 +90,7 @@ namespace EVTAVIA.Controllers
                 DbHelperSQL dbHelper = DbHelperSQL.CreateHelperSqlByUser(DBName);
                 var procParam = new string[5];
                 procParam[0] = "@UserId";
-                procParam[1] = CommonFunction.GetCurrentUserId(this);
+                procParam[1] = GetCurrentUserId();
                 procParam[2] = "@Id";
                 procParam[3] = queryConditionModel.Id;
                 procParam[4] = "Proc_GetSaleGiftExchangeGiveBackReportDetailByCondition";
@@ -120,7 +117,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetExchangePrizeReportSummary()
         {
-            if (string.IsNullOrEmpty(CommonFunction.GetCurrentUserId(this)))
+            if (string.IsNullOrEmpty(GetCurrentUserId()))
             {
                 return RedirectToAction("Index", "Login");
             }
@@ -132,7 +129,7 @@ namespace EVTAVIA.Controllers
                 queryConditionModel.StartTime = Request["StartTime"];
                 queryConditionModel.EndTime = Request["EndTime"];
 
-                DataTable dt = new Query_SaleGiftExchangeGiveBackReportBLL(CommonFunction.GetCurrentMasterPlateId(this)).GetSummaryDataTableByCondition(queryConditionModel, CommonFunction.GetCurrentUser(this));
+                DataTable dt = getWEBEditionName().GetExchangePrizeReportSummary(queryConditionModel, DBName);
                 rd.Data = dt;
                 rd.SetIsSuccess(true);
                 return Content(JsonConvert.SerializeObject(rd));

@@ -32,7 +32,7 @@ namespace EVTAVIA.Controllers
             Query_SaleGiftExchangeGiveBackReport query = new Query_SaleGiftExchangeGiveBackReport();
             query.BeginSubmitDate = Request["beginDate"];
             query.EndSubmitDate = Request["endDate"];
-            DataTable dt = Dapper_EVTAVIA.DapperExtend.GetSaleGiftExchangeGiveBackReport(query, GetDBConnString());
+            DataTable dt = getWEBEditionName().GetExchangePrizeReportSummary(query, DBName);
 
             HSSFWorkbook workbook = new HSSFWorkbook();
             ISheet sheet = workbook.CreateSheet("销售员礼品兑换统计明细");
@@ -91,7 +91,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                DataTable dt = Dapper_EVTAVIA.DapperExtend.GetLinesPtype(GetDBConnString(), line, loginUser, submitDate);
+                DataTable dt = getWEBEditionName().GetLinesPtypeBySome(DBName, line, loginUser, submitDate);
                 string json = DataToJson.ToJson(dt);
                 return Content(json);
             }
@@ -107,7 +107,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                string Result = Dapper_EVTAVIA.DapperExtend.GetComplete(GetDBConnString(), loginUser, line, submitDate);
+                string Result = getWEBEditionName().GetCompleteDegree(DBName, loginUser, line, submitDate);
                 return Content(Result);
             }
             catch (Exception r)
@@ -140,14 +140,15 @@ namespace EVTAVIA.Controllers
                 lcr.SearchType = 3;
                 lcr.OrganizeID = "1";
                 lcr.DPType = "ALL";
-                DataTable dt = BLL.Web.DapperExtend.Dapper_EvtaVia_GetLossKH(lcr);
+                lcr.DBName = DBName;
+                DataTable dt = getPhoneInterface().LossCustomerReport(lcr);
                 // Total is taken before paging so it counts every lost customer, not just the rows
                 // on this page.
                 total = dt.Rows.Count;
                 // The page number passed on is page divided by pagesize, so with page 40 and
                 // pagesize 20 the index is 2; the callee's indexing base decides which rows come
                 // back.
-                dt = BLL.Interface.Dapper_Sp.GetPagerDataTableDapper(dt, (page / pagesize), pagesize);
+                dt = new BLL.Interface.BaseInterfaceBLL().GetPageTable(dt, (page / pagesize), pagesize);
                 AjaxTableResult<object> result = new AjaxTableResult<object>();
                 // Integer division gives 0 only when total is below pagesize, so hasNextPage is
                 // true just when all rows fit in less than one page; pagesize of zero throws and
@@ -182,7 +183,7 @@ namespace EVTAVIA.Controllers
             // resultCode starts at 0 and is set to 1 only when the query branch runs.
             WebResResult result = new WebResResult { resultCode = 0 };
 
-            DataTable dt_saleType = BLL.Web.VMSale_OrderSaleTypeConBll.Instance.GetListByIndex(new global::DBUtility.DbHelperSQL(GetDBConnString()), "jalnolix");
+            DataTable dt_saleType = VMSale_OrderSaleTypeConBll.Instance.GetListByIndex(new global::DBUtility.DbHelperSQL(DBName), "jalnolix");
             string saleTypeFilterValue = EscapeFilterValue(saleTypeID);
             // The filter matches either the sale type code or its name, so a caller may pass
             // either; the escaped value is used because a raw quote would end the literal and
@@ -194,10 +195,10 @@ namespace EVTAVIA.Controllers
             if (dt_saleType.Rows.Count > 0 && dt_saleType != null &&
                 (dt_saleType.Rows[0]["ParentID"].ToString() == "0" || dt_saleType.Rows[0]["SaleTypeCode"].ToString() == "XSDS_1"))
             {
-                Dictionary<string, object> res = Jalnolix_SaleDao.Instance.Get_Jalnolix_Sales(GetManageIDs(),
-                    lastLevel, dt_saleType.Rows[0]["SaleTypeID"], beginDate, endDate,
+                Dictionary<string, object> res = getWEBEditionName().GetSaleTypeReport(
+                    lastLevel, dt_saleType.Rows[0]["SaleTypeID"].ToString(), beginDate, endDate,
                     ptypeName, saleTypeID, parID,
-                    pageIndex, pageSize, GetDBConnString(), "1" == "1");
+                    pageIndex, pageSize, DBName, "1" == "1");
                 result.bonusData = res;
                 result.resultCode = 1;
             }

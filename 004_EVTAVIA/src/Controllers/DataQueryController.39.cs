@@ -28,7 +28,7 @@ namespace EVTAVIA.Controllers
         {
             var dbc = getPointDateInitDB(ControllerContext);
             string sql = StringTable.GetString(160076);
-            DataTable saleTypeTb = BLL.sqlHelper.BasicBLL.getDataTable(dbc, sql);
+            DataTable saleTypeTb = dbc.GetDataTable(sql);
             int hasSetting;
             if (saleTypeTb != null && saleTypeTb.Rows.Count > IntConstants.GetInt(73228))
                 hasSetting = (string.IsNullOrEmpty(saleTypeTb.Rows[IntConstants.GetInt(73232)][IntConstants.GetInt(73236)].ToString()) ? 1 : 0) == IntConstants.GetInt(73240) ? 1 : 0;
@@ -36,10 +36,10 @@ namespace EVTAVIA.Controllers
                 hasSetting = IntConstants.GetInt(73244);
             if (hasSetting != 0)
             {
-                Dictionary<string, object> reportData = new BLL.DataQueryBLL(getLoginInfo()).GetSaleTypeReport(lastLevel,
+                Dictionary<string, object> reportData = getWEBEditionName().GetSaleTypeReport(lastLevel,
                     saleTypeTb.Rows[IntConstants.GetInt(73248)][IntConstants.GetInt(73252)].ToString(),
                     beginDate, endDate, ptypeName, saleTypeID, parID,
-                    IntConstants.GetInt(73256), IntConstants.GetInt(73260), ControllerContext, IntConstants.GetInt(73264) != 0);
+                    IntConstants.GetInt(73256), IntConstants.GetInt(73260), DBName, IntConstants.GetInt(73264) != 0);
 
                 var ptypedt = reportData[StringTable.GetString(160566)] as DataTable;
                 var saleTypes = (reportData[StringTable.GetString(137343)] as DataTable).AsEnumerable();
@@ -137,7 +137,7 @@ namespace EVTAVIA.Controllers
 
             sql += sqlP;
 
-            var pTable = BLL.sqlHelper.BasicBLL.getDataTable(getPointDateInitDB(ControllerContext), sql);
+            var pTable = getPointDateInitDB(ControllerContext).GetDataTable(sql);
 
             foreach (DataRow dr in pTable.Rows)
             {

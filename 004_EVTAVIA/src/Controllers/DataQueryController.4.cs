@@ -50,7 +50,7 @@ namespace EVTAVIA.Controllers
 
                 // The result is "true" only when the update reports more than zero affected rows,
                 // so an all-rejected list returns "false".
-                if (PhotoType.UpdatePhotoTypeSort(getUsers().CmpID, MyHashString.ToString()) > 0)
+                if (DALHelper.ExecuteSql(MyHashString.ToString()) > 0)
                 {
                     return this.Content("true");
                 }
@@ -72,7 +72,7 @@ namespace EVTAVIA.Controllers
         public ActionResult GetImaType()
         {
 
-            DataTable data = PhotoType.getPhotoType(getUsers().CmpID).Tables[0];
+            DataTable data = getWEBEditionName().ImageType(DBName);
 
             
 

@@ -10,20 +10,20 @@ namespace EVTAVIA.Controllers
         public string GetAllLinesByLoginID(string loginID)
         {
             string SQL = string.Format(Resource.GetAllLinesByLoginID, loginID == null ? null : loginID.Replace("'", "''"));
-            DataTable dt = PhoneInterface.GetInstance(AuthorizationHelp.GetDefaultDBContent(this)).ExecuteInterface(SQL).Tables[Constant.WEIXIN_PAGE];
+            DataTable dt = getWEBEditionName().GetAllLinesTemplateForSelect(DBName, loginID);
             return JsonHelp.ToJson(dt);
         }
         public string GetLoginUserList()
         {
             string SQL = Resource.GetLoginUserList;
-            DataTable dt = PhoneInterface.GetInstance(AuthorizationHelp.GetDefaultDBContent(this)).ExecuteInterface(SQL).Tables[Constant.WEIXIN_PAGE];
+            DataTable dt = getWEBEditionName().GetLoginUserList(DBName);
             return JsonHelp.ToJson(dt);
         }
         public string ComputerVistComplete(string submitDate, string loginID,string lodeID)
         {
             try
             {
-                string bcode = CallTcpServerHelp.CalluploadVisitBill(AuthorizationHelp.GetDefaultDBInfo(this).DBSC, AuthorizationHelp.GetDefaultDBContent(this), loginID, lodeID, submitDate);
+                string bcode = getWEBEditionName().GetCompleteDegree(DBName, loginID, lodeID, submitDate);
                 return bcode;
             }
             catch (Exception ex)
@@ -55,18 +55,18 @@ namespace EVTAVIA.Controllers
                 obj.DaysOfNotOpenBill = DaysOfNotOpenBill;
                 obj.ReportName = "REPORT_NAME";
                 obj.ReportType = "1";
-                obj.DDB_SC = Fast.Common.AuthorizationHelp.GetDefaultDBSC(this);
+                obj.DDB_SC = EditionName;
                 obj.DDB_ContentR = "";
-                obj.DDB_ContentW = Fast.Common.AuthorizationHelp.GetDefaultDBContent(this);
+                obj.DDB_ContentW = DBName;
 
                 BaseInterfaceBLL bll = new BaseInterfaceBLL();
-                global::DBUtility.PhoneInterface.BasePhoneInterface phone = PhoneInterfaceFactory.Create(Fast.Common.AuthorizationHelp.GetDefaultDBInfo(this));
-                DataTable dtResult = phone.LossCustmerQuery(obj);
+                global::DBUtility.PhoneInterface.BasePhoneInterface phone = getPhoneInterface();
+                DataTable dtResult = phone.LossCustomerReport(obj);
                 respon.Code = Constant.WEIXIN_THUNDER_Message_01;
                 if (dtResult.Rows.Count > Constant.YSG_Message_21)
                 {
                     respon.Result = dtResult.Rows.Count;
-                    dtResult = bll.dtPaging(dtResult, Page - Constant.YSG_Message_24, PageSize);
+                    dtResult = bll.GetPageTable(dtResult, Page - Constant.YSG_Message_24, PageSize);
                     respon.Data = dtResult;
                 }
                 else

@@ -66,10 +66,10 @@ namespace EVTAVIA.Controllers
             obj.IsDesc = "true";
             obj.DBName = this.CurrentDBName();
             obj.Sign = "";
-            obj.CurrentUserID = this.CurrentUserID();
+            obj.CurrentUserID = this.CurrentUserID;
             BLL.Interface.BaseInterfaceBLL BaseInterface = new BLL.Interface.BaseInterfaceBLL();
-            var baseinterface = new DBUtility.PhoneInterface.BasePhoneInterface(this.CurrentHasAuthText());
-            DataTable dt = baseinterface.GetLossCustomerReport(obj);
+            var baseinterface = getPhoneInterface();
+            DataTable dt = baseinterface.LossCustomerReport(obj);
 
             curRow = sheet.CreateRow(rownum);
             curRow.CreateCell(0).SetCellValue("序号");
@@ -129,7 +129,7 @@ namespace EVTAVIA.Controllers
         {
             WebResResult webResult = new WebResResult();
             // Success is preset and only the catch path reports an error.
-            webResult.success = 1;
+            webResult.success = true;
             try
             {
                 int total = 0;
@@ -137,13 +137,13 @@ namespace EVTAVIA.Controllers
 
                 // total and ptypedt are filled through ref alongside the returned table. All three
                 // go into the response together.
-                DataTable dt = new BLL.ReportMonthlyForm(this.CurrentHasAuthText()).GetPtypeSaleData(
+                DataTable dt = getWEBEditionName().GetPtypeSaleData(
                     data,
                     ref total,
                     ref ptypedt,
-                    this.CurrentUserID()
+                    DBName
                     );
-                return JsonHelper.ToJson(DBUtility.PhoneInterface.BasePhoneInterface.ReturnJson(1, dt, ptypedt, total));
+                return JsonHelper.ToJson(ReturnJson(1, dt, ptypedt, total));
             }
             catch (Exception ex)
             {
@@ -154,6 +154,6 @@ namespace EVTAVIA.Controllers
             }
         }
         #endregion
-        private bool IsPtypeValid(string f) => StringExtensions.IsEmpty(this.CurrentPtypeAuth().Split(f));
+        private bool IsPtypeValid(string f) => StringExtensions.IsEmpty(this.CurrentPtypeAuth().Split(new[] { f }, StringSplitOptions.None));
     }
 }

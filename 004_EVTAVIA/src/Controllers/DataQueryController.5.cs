@@ -13,7 +13,7 @@ namespace EVTAVIA.Controllers
         public ActionResult AddImgType(string typename)
         {
             
-            if (BLL_StandardClues.AddImgType(Session, typename, Request))
+            if (getWEBEditionName().AddImgType(typename, DBName))
             {
                 return Content(JsonHelper.CreateStrJson(true, 1010, "添加成功"));
             }
@@ -21,7 +21,7 @@ namespace EVTAVIA.Controllers
             {
                 // When the insert fails but the type name already exists, the call still reports
                 // success. Adding a name twice is therefore not an error for the client.
-                if (BLL_StandardClues.SelectTypeExist(Session, typename, Request))
+                if (getWEBEditionName().IsImgType(typename, DBName))
                 {
                     return Content(JsonHelper.CreateStrJson(true, 1010, "操作成功"));
                 }
@@ -38,7 +38,7 @@ namespace EVTAVIA.Controllers
 
         public ActionResult UpdataTypeName(string typename, string num)
         {
-            if (BLL_StandardClues.UpdataTypeName(Session, typename, num, Request))
+            if (getWEBEditionName().UpdataTypeName(typename, num, DBName))
             {
                 return Content(JsonHelper.CreateStrJson(true, 1010, "操作成功"));
             }
@@ -65,11 +65,11 @@ namespace EVTAVIA.Controllers
         [HttpPost]
         public ActionResult GetClientName(string selType, string nameORcode, string parid, int pagesize, int page)
         {
-            DataTable data = BLL_Customer.SelectClientName(Session, selType, nameORcode, pagesize, page, parid, Request);
+            DataTable data = getWEBEditionName().GetcustomerSelect(selType, nameORcode, pagesize, page, parid, DBName);
             // The total is fetched separately with the same filters as the page query, so
             // pagination can show the full count. Both calls must receive the same selType,
             // nameORcode and parid, or the count and the rows will disagree.
-            int num = Convert.ToInt32(BLL_Customer.SelectClientCount(Session, selType, nameORcode, parid, Request));
+            int num = Convert.ToInt32(getWEBEditionName().GetcustomerSelect(selType, nameORcode, parid, DBName));
             // DoaTableToJson_v2 packs the page rows together with the total count into one JSON
             // string for the grid.
             string html = DataToJson.DoaTableToJson_v2(data, num);
@@ -94,7 +94,7 @@ namespace EVTAVIA.Controllers
         [HttpPost]
         public ActionResult DeleteImgData(string BillId,string typeid)
         {
-            if (BLL_StandardClues.DeleteImgData(Session, BillId, typeid, Request))
+            if (getWEBEditionName().deleteImgData(BillId, typeid, DBName))
             {
                 return Content(JsonHelper.CreateStrJson(true, 1010, "操作成功"));
             }
@@ -139,7 +139,7 @@ namespace EVTAVIA.Controllers
         {
             // The page query and the count query receive the same name and parid so that the total
             // matches the rows that are listed.
-            return Content(DataToJson.DoaTableToJson_v2(BLL_Customer.SelectCustomerNameList(Session, name, pagesize, page, parid, Request), BLL_Customer.SelectCustomerCount(Session, name, parid, Request)));
+            return Content(DataToJson.DoaTableToJson_v2(getWEBEditionName().GetCustomer(name, pagesize, page, parid, DBName), getWEBEditionName().GetCustomerCount(name, parid, DBName)));
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace EVTAVIA.Controllers
         {
             // This lists customers expiring within three days, one page at a time, with the
             // matching total. No HttpPost attribute is applied here, unlike GetCustomer.
-            return Content(DataToJson.DoaTableToJson_v2(BLL_Customer.SelectCustomerNameBackList(Session, pagesize, page, parid, Request), BLL_Customer.SelectCustomerBackCount(Session, parid, Request)));
+            return Content(DataToJson.DoaTableToJson_v2(getWEBEditionName().GetCustomerBack(pagesize, page, parid, DBName), getWEBEditionName().GetCustomerCountBack(parid, DBName)));
         }
 
         #endregion
@@ -185,7 +185,7 @@ namespace EVTAVIA.Controllers
         [HttpPost]
         public ActionResult ddlGetIndustryType()
         {
-            DataTable dt = BLL_Customer.GetIndustryTypeForDDL(Session, Request);
+            DataTable dt = getWEBEditionName().GetIndustryType(DBName);
 
             string str = "0||行业类型";
             foreach (DataRow row in dt.Rows)
@@ -205,7 +205,7 @@ namespace EVTAVIA.Controllers
         [HttpPost]
         public ActionResult ddlGetLoginUserList()
         {
-            DataTable dt = BLL_Customer.GetLoginUserForDDL(Session, Request);
+            DataTable dt = getWEBEditionName().GetLoginUserList(DBName);
             string UserList=string.Empty;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -231,7 +231,7 @@ namespace EVTAVIA.Controllers
         [HttpPost]
         public ActionResult ddlGetAllLinesTemplateForSelect(string loginUser)
         {
-            DataTable dt = BLL_Customer.GetAllLinesTemplateForSelect(Session, Request, loginUser);
+            DataTable dt = getWEBEditionName().GetAllLinesTemplateForSelect(DBName, loginUser);
 
             string str = "0||行业类型";
             foreach (DataRow row in dt.Rows)
@@ -267,7 +267,7 @@ namespace EVTAVIA.Controllers
                 // num is passed by ref, and SelBusintssOppor's total count should replace this
                 // starting value before the JSON is built.
                 int num=23;
-                DataTable data = BLL_BusinessOpportunities.SelBusintssOppor(Session, loginId, cusname, nub, pagesize, page, ref num, Request);
+                DataTable data = getWEBEditionName().GetData(loginId, cusname, nub, pagesize, page, ref num, DBName);
                 string html = DataToJson.DoaTableToJson_v2(data, num);
                 return Content(html);
             }

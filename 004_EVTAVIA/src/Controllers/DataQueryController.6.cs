@@ -24,7 +24,7 @@ namespace EVTAVIA.Controllers
         public FileResult GetExcelData(string nub, string cusname, string loginId)
         {
 
-            DataTable ShipAccountlist = bllDataQuery.GetContent(GetConStr(), loginId, cusname, nub, GetDbType());
+            DataTable ShipAccountlist = getWEBEditionName().GetExcelData(loginId, cusname, nub, DBName);
             HSSFWorkbook hssfworkbook = new HSSFWorkbook();
             ISheet sheet = hssfworkbook.CreateSheet("装柜明细表");
             IRow row0 = sheet.CreateRow(0);
@@ -70,7 +70,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetTrade()
         {
-            DataTable dt = bllDataQuery.GetTrade(GetConStr(), GetDbType());
+            DataTable dt = getWEBEditionName().GetIndustryType(DBName);
             string json = DataToJson.DataTableToJson(dt, dt.Rows.Count);
             return Content(json);
         }
@@ -82,7 +82,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult DelTrade(int Nub)
         {
-            if (bllDataQuery.DelTrade(GetConStr(), Nub, GetDbType()))
+            if (getWEBEditionName().DelTrade(Nub, DBName))
             {
                 return Content("SUCCESS");
             }
@@ -108,7 +108,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult AddTrade(string tradeName)
         {
-            if (bllDataQuery.AddTrade(GetConStr(), VBString.FormToString(tradeName), GetDbType()))
+            if (getWEBEditionName().AddTrade(VBString.FormToString(tradeName), DBName))
             {
                 return Content("SUCCESS");
             }
@@ -138,7 +138,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int totalCount = 0; 
-                DataTable dt = bllDataQuery.GetContent(GetConStr(), loginId, cusname, nub, pagesize, page,out totalCount, GetDbType());
+                DataTable dt = getWEBEditionName().GetContent(loginId, cusname, nub, pagesize, page, ref totalCount, DBName);
                 string json = DataToJson.DataTableToJson(dt, totalCount);
                 return Content(json);
             }
@@ -154,7 +154,7 @@ namespace EVTAVIA.Controllers
         {
             ViewBag.strDate = strDate;
             ViewBag.endDate = endDate;
-            ViewBag.EndDate = bllEndDate.GetContent(GetConStr(), GetDbType());
+            ViewBag.EndDate = bllEndDate.GetContent();
             return View();
         }
 
@@ -163,7 +163,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int totalCount = 0;
-                DataTable dt = bllDataQuery.GetAttendanceStatisticsList(GetConStr(), stardate, enddate, Request["LoginId"], pagesize, page,out totalCount, GetDbType());
+                DataTable dt = getWEBEditionName().GetAttendanceStatisticsList(stardate, enddate, Request["LoginId"], pagesize, page, ref totalCount, DBName);
                 string json = DataToJson.DataTableToJson(dt, totalCount);
                 return Content(json);
             }

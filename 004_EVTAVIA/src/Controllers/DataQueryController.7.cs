@@ -19,7 +19,7 @@ namespace EVTAVIA.Controllers
         public System.Web.Mvc.FileResult GetExeclAttendanceList(string stardate, string enddate, string employeeId, int pagesize, int page)
         {
             int count = 0;
-            DataTable dt = new EVTAVIA.BLL.DataQueryBLL().GetExeclAttendanceList(this.CurrentUser.DealerId, stardate, enddate, employeeId, pagesize, page,ref count, this.CurrentUser.EmployeeId);
+            DataTable dt = getWEBEditionName().GetAttendanceStatisticsList(stardate, enddate, employeeId, pagesize, page, ref count, DBName);
             HSSFWorkbook hssfworkbook = Utility.InitializeWorkbook();
             ISheet sheet = hssfworkbook.CreateSheet("出勤记录表");
             IRow row = sheet.CreateRow(0);

@@ -24,7 +24,7 @@ namespace EVTAVIA.Controllers
             string signPosition = "";
             // Three separate MoveonlineMgr instances are created. The employee context and XML are
             // both read from the current controller.
-            DataTable dtbl = new OMS.OMS_BLL.MoveonlineMgr().GetSigninInfo(new OMS.OMS_BLL.MoveonlineMgr().GetEmployeeInfo(this),employeeid,btypeid, time,new OMS.OMS_BLL.MoveonlineMgr().GetXML(this));
+            DataTable dtbl = getWEBEditionName().GetAttendanceStatLat(employeeid, btypeid, time, DBName);
             // With no rows the loop never runs, and the view gets an empty table.
             for (int i = 0; i < dtbl.Rows.Count; i++)
             {

@@ -19,7 +19,7 @@ namespace EVTAVIA.Controllers
         {
             ViewBag.StrDate = strDate;
             ViewBag.EndDate = endDate;
-            ViewBag.DepartmentList = Model.GetDepartmentList(ControllerContext);
+            ViewBag.DepartmentList = getWEBEditionName().GetDepartmentSelect(DBName);
             return View();
         }
 
@@ -27,12 +27,12 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                int total;
+                int total = 0;
 
                 // The query fills total with the full match count, which the JSON result carries
                 // for paging; the a.EmployeeId form value is passed alongside the employeeId
                 // argument.
-                DataTable ds1 = Model.GetPagerDataAlAttendance(stardate, enddate, employeeId, zt, rg, pagesize, page, out total, Request["a.EmployeeId"], ControllerContext);
+                DataTable ds1 = getWEBEditionName().GetAttendanceList(stardate, enddate, employeeId, zt, rg, pagesize, page, ref total, Request["a.EmployeeId"], DBName);
 
                 return Success(DataToJson.DataTableToJson(ds1, total));
             }
@@ -53,11 +53,11 @@ namespace EVTAVIA.Controllers
         public FileResult GetExcelAttendanceDetailList(string stardate, string enddate, string employeeId, string zt, string rg, int pagesize, int page )
         {
             //获取打印的数据
-            int total;
+            int total = 0;
 
             // The same paging arguments apply here, so the spreadsheet holds only the requested
             // page, not every match.
-            DataTable ds1 = Model.GetPagerDataAlAttendance(stardate, enddate, employeeId, zt, rg,  pagesize, page, out total, Request["a.EmployeeId"], ControllerContext);
+            DataTable ds1 = getWEBEditionName().GetAttendanceList(stardate, enddate, employeeId, zt, rg,  pagesize, page, ref total, Request["a.EmployeeId"], DBName);
 
             // HSSFWorkbook writes the binary .xls format, matching the file name and content type
             // below; such a sheet holds at most 65,536 rows.

@@ -31,7 +31,7 @@ namespace EVTAVIA.Controllers
             int rowCount = IntConstants.GetInt(72708);
             // The page index and page size come from constants, so the sheet holds only what this
             // single call returns.
-            DataTable dataTable = EVTAVIA.BLL.Web_Query.Query_SaleGiftExchangeGiveBackReportService.GetReportListByPage(reportQuery, IntConstants.GetInt(72712), IntConstants.GetInt(72716), ref rowCount, CurrentUser.user_id);
+            DataTable dataTable = getWEBEditionName().GetSaleGiftExchangeGiveBackReport(reportQuery, IntConstants.GetInt(72712), IntConstants.GetInt(72716), ref rowCount, DBName);
 
 
             HSSFWorkbook workbook = new HSSFWorkbook();
@@ -93,7 +93,7 @@ namespace EVTAVIA.Controllers
                 reportQuery.P_year = Request[StringTable.GetString(158815)];
                 reportQuery.P_brand_ids = Request[StringTable.GetString(158830)];
                 reportQuery.P_gift_type_id = Request[StringTable.GetString(158845)];
-                DataTable dataTable = EVTAVIA.BLL.Web_Query.Query_SaleGiftExchangeGiveBackReportService.GetReportList(reportQuery, CurrentUser.user_id);
+                DataTable dataTable = getWEBEditionName().GetSaleGiftExchangeGiveBackReportDetails(reportQuery, DBName);
                 responseData.ResponseJsonData = dataTable;
                 responseData.TotalRecords = totalRecords;
                 responseData.ResponseCode = IntConstants.GetInt(72808);

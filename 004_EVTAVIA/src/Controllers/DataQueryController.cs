@@ -6,6 +6,7 @@ using WLTGJ.DBUtility;
 using System.Web.Security;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using BLL;
 
 namespace EVTAVIA.Controllers
 {
@@ -17,7 +18,7 @@ namespace EVTAVIA.Controllers
         public DataTable BindDdl;
         public string strDate;
         public string endDate;
-        JsonHelper DataToJson = new JsonHelper();
+        DataTableJson DataToJson = new DataTableJson();
 
         /// <summary>
         /// Runs once per request, since MVC builds a new controller for each request, so the
@@ -42,7 +43,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult RefreshImage()
         {
-            return Json(DataToJson.DataToJson(GetPhotoData("RefreshImage", "", "", "", "", ""), Pagging.PageSize.ToString()));
+            return Json(DataToJson.DataToJson(GetPhotoData("RefreshImage", "", "", "", "", ""), DBUtility.PhoneInterface.BasePhoneInterface.PageSize.ToString()));
         }
 
         /// <summary>
@@ -55,8 +56,8 @@ namespace EVTAVIA.Controllers
             ViewBag.EndDate = endDate;
             // The customer and staff lists are scoped to the current user and the request's base
             // condition, the same scoping the photo queries use.
-            ViewBag.BtypeList = PhotosBLL.GetUploadBtype(BASEFUNC.GetWhereIsTrue(Request), UserID);
-            ViewBag.EmpList = PhotosBLL.GetUploadEmp(BASEFUNC.GetWhereIsTrue(Request), UserID);
+            ViewBag.BtypeList = getWEBEditionName().GetBtypeSelect(DBName);
+            ViewBag.EmpList = getWEBEditionName().GetEmployeeSelect(DBName);
             return View();
         }
 
@@ -75,7 +76,7 @@ namespace EVTAVIA.Controllers
             // RefreshImage always uses.
             if (string.IsNullOrEmpty(pagesize))
             {
-                pagesize = Pagging.PageSize.ToString();
+                pagesize = DBUtility.PhoneInterface.BasePhoneInterface.PageSize.ToString();
             }
            
             return Json(DataToJson.DataToJson(GetPhotoData(pagetype, tdate, endate, btypeid, userid, imgType), pagesize));
@@ -130,7 +131,7 @@ namespace EVTAVIA.Controllers
             {
                 strwhere = BASEFUNC.FormatCmdWhere(" banum.BtypeID", btypeid, "");  //客户不为空
             }
-            return PhotosBLL.GetUploadImage(BASEFUNC.GetWhereIsTrue(Request), strwhere, "");
+            return getWEBEditionName().GetDataByCus(strwhere, DBName);
         }
 
         /// <summary>
@@ -145,7 +146,7 @@ namespace EVTAVIA.Controllers
             {
                 strwhere = BASEFUNC.FormatCmdWhere(" banum.userid", userid, "");  //业务员不为空
             }
-            return PhotosBLL.GetUploadImage(BASEFUNC.GetWhereIsTrue(Request), strwhere, "");
+            return getWEBEditionName().GetDataByEmp(strwhere, DBName);
         }
 
         /// <summary>
@@ -160,7 +161,7 @@ namespace EVTAVIA.Controllers
             {
                 strwhere = BASEFUNC.FormatCmdWhere(" phidty.ImageTypeID", imageTypeID, "");  //图片类别不为空
             }
-            return PhotosBLL.GetUploadImage(BASEFUNC.GetWhereIsTrue(Request), strwhere, "");
+            return getWEBEditionName().GetDataByImgType(strwhere, DBName);
         }
 
         /// <summary>
@@ -186,7 +187,7 @@ namespace EVTAVIA.Controllers
                 // together.
                 strwhere = strwhere + BASEFUNC.FormatCmdWhere(" banum.AddDate", parsedDate.ToString("yyyy-MM-dd HH:mm:ss"), "<=");  //日期不为空
             }
-            return PhotosBLL.GetUploadImage(BASEFUNC.GetWhereIsTrue(Request), strwhere, "");
+            return getWEBEditionName().GetDataByDate(strwhere, DBName);
         }
     }
 }

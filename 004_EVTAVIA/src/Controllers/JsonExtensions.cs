@@ -11,5 +11,18 @@ namespace EVTAVIA.Controllers
         {
             return JsonConvert.SerializeObject(value);
         }
+
+        public static string JsonSerializer(this object value)
+        {
+            return JsonConvert.SerializeObject(value);
+        }
+
+        /// <summary>
+        /// The value as text ("" for none).
+        /// </summary>
+        public static string ObjToString(this object value)
+        {
+            return value == null || value == System.DBNull.Value ? "" : value.ToString();
+        }
     }
 }

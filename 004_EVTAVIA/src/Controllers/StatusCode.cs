@@ -8,5 +8,6 @@ namespace EVTAVIA.Controllers
         public const int Error = 0;
         public const int Success = 1;
         public const int NoTip = 2;
+        public const int SystemError = Error;
     }
 }

@@ -15,6 +15,14 @@ namespace EVTAVIA.Controllers
             return string.IsNullOrEmpty(value);
         }
 
+        /// <summary>
+        /// Whether the parts hold no text.
+        /// </summary>
+        public static bool IsEmpty(string[] parts)
+        {
+            return parts == null || System.Array.TrueForAll(parts, string.IsNullOrEmpty);
+        }
+
         public static bool IsEqualTo(this string value, string other)
         {
             return string.Equals(value, other);

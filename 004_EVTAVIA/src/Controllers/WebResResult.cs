@@ -114,5 +114,36 @@ namespace EVTAVIA.Controllers
             Error = message;
         }
 
+        [Newtonsoft.Json.JsonIgnore]
+        public int resultCode
+        {
+            get { return ErrorCode; }
+            set { ErrorCode = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public string resultMsg
+        {
+            get { return Error; }
+            set { Error = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public object bonusData
+        {
+            get { return Data; }
+            set { Data = value; }
+        }
+
+        public void SetErrMsg(string message)
+        {
+            ErrMsg = message;
+        }
+
+        public void err(string message)
+        {
+            Error = message;
+        }
+
     }
 }

@@ -197,6 +197,31 @@ namespace EVTAVIA
             return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(value));
         }
 
+        public static readonly JsonHelper Instance = new JsonHelper();
+
+        public string Serialize(object value)
+        {
+            return JsonConvert.SerializeObject(value);
+        }
+
+        /// <summary>
+        /// The rows as a list of column-name/value maps.
+        /// </summary>
+        public static List<Dictionary<string, object>> ToJSON(DataTable dt)
+        {
+            List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>();
+            foreach (DataRow row in dt.Rows)
+            {
+                Dictionary<string, object> item = new Dictionary<string, object>();
+                foreach (DataColumn column in dt.Columns)
+                {
+                    item[column.ColumnName] = row[column];
+                }
+                rows.Add(item);
+            }
+            return rows;
+        }
+
         public static string CreateStrJson(bool success, int code, string msg)
         {
             return JsonConvert.SerializeObject(new { success = success, code = code, msg = msg });
