@@ -148,6 +148,7 @@ namespace EVTAVIA.Controllers
         public object recordsTotal { get { return Get("recordsTotal"); } set { _values["recordsTotal"] = value; } }
         public object recordsFiltered { get { return Get("recordsFiltered"); } set { _values["recordsFiltered"] = value; } }
         public object totalPages { get { return Get("totalPages"); } set { _values["totalPages"] = value; } }
+        public object totalRecord { get { return Get("totalRecord"); } set { _values["totalRecord"] = value; } }
         public object totalResultsCount { get { return Get("totalResultsCount"); } set { _values["totalResultsCount"] = value; } }
         public object pageSize { get { return Get("pageSize"); } set { _values["pageSize"] = value; } }
         public object pager { get { return Get("pager"); } set { _values["pager"] = value; } }

@@ -97,6 +97,17 @@ namespace EVTAVIA.Controllers
         {
             IsSuccess = value;
         }
+
+        public void SetAffectRow(int rows)
+        {
+            Total = rows;
+        }
+
+        public void SetFailed(string code)
+        {
+            success = false;
+            Message = code;
+        }
         public System.Collections.Generic.Dictionary<string, object> Properties { get; } = new System.Collections.Generic.Dictionary<string, object>();
 
         public void AddProperty(string name, object value)

@@ -41,7 +41,7 @@ namespace EVTAVIA.Controllers
             _systype = TicketPart(parts, 5);
             _LimitGroupID = TicketPart(parts, 6);
             _LimitAutoSync = TicketPart(parts, 7);
-            _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName, EditionName = _editionName, ZTCode = _ztcode };
+            _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName, EditionName = _editionName, ZTCode = _ztcode, GroupId = _LimitGroupID };
             if (requestContext.HttpContext.Session != null)
             {
                 // The pages that read the user from the session find the ticket's user there.
@@ -63,6 +63,63 @@ namespace EVTAVIA.Controllers
         protected bool IsOverdue()
         {
             return !Request.IsAuthenticated || string.IsNullOrEmpty(LoginId);
+        }
+
+        /// <summary>
+        /// The account set (database) of the controller's user.
+        /// </summary>
+        protected string getERPID(BaseController controller)
+        {
+            return controller.DBName;
+        }
+
+        /// <summary>
+        /// The edition of the controller's user's account set.
+        /// </summary>
+        protected string getBrevity(BaseController controller)
+        {
+            return controller.EditionName;
+        }
+
+        protected string getUserID(BaseController controller)
+        {
+            return controller.LoginId;
+        }
+
+        protected string getLoginName(BaseController controller)
+        {
+            return controller.LoginName;
+        }
+
+        /// <summary>
+        /// Whether the account set is of the A8 editions.
+        /// </summary>
+        protected bool isA8(BaseController controller)
+        {
+            return (controller.EditionName ?? "").StartsWith("ERPA8");
+        }
+
+        /// <summary>
+        /// Whether the account set is of the HH (IxreDex) editions.
+        /// </summary>
+        protected bool isHH(BaseController controller)
+        {
+            return (controller.EditionName ?? "").StartsWith("IxreDex");
+        }
+
+        protected bool IS_LOGIN()
+        {
+            return !IsOverdue();
+        }
+
+        protected DbHelperSQL GetDbHelper()
+        {
+            return DALHelper;
+        }
+
+        protected WebLoginUser AdminInfo
+        {
+            get { return CurrentUser; }
         }
 
         /// <summary>
@@ -378,6 +435,24 @@ namespace EVTAVIA.Controllers
         public string Yid { get; set; } = "";
         public string C_UserID { get { return UserID; } }
         public string USER_ID { get { return UserID; } }
+        public string COMPANYCODE { get { return ZTCode; } }
+        public string NAME { get { return UserName; } }
+        public string trueName { get { return UserName; } }
+        public string MemberId { get { return UserID; } }
+        public string UserCode { get { return UserID; } }
+        /// <summary>
+        /// The node the user's tags belong to: the account set's code.
+        /// </summary>
+        public string NodeTag { get { return ZTCode; } }
+        public string CompanyCode { get { return DBName; } }
+        public string userCode { get { return UserID; } }
+        public string USERId { get { return UserID; } }
+        public string Company { get { return DBName; } }
+        /// <summary>
+        /// The user's limit group (the ticket's).
+        /// </summary>
+        public string GroupId { get; set; }
+        public DbHelperSQL DataBase { get { return DbHelper; } }
         public string user_id { get { return UserID; } }
         public string userid { get { return UserID; } }
         public string CU_LoginID { get { return UserID; } }

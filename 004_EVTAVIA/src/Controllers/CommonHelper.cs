@@ -11,6 +11,19 @@ namespace EVTAVIA.Controllers
     /// </summary>
     public static class CommonHelper
     {
+        public static string ConverToString(object value)
+        {
+            return value == null || value == System.DBNull.Value ? "" : value.ToString();
+        }
+
+        /// <summary>
+        /// A column of the row as text ("" when missing or null).
+        /// </summary>
+        public static string GetSafeString1(System.Data.DataRow row, string column)
+        {
+            return row.Table.Columns.Contains(column) ? ConverToString(row[column]) : "";
+        }
+
         /// <summary>
         /// The text as typed, trimmed, without markup, single quotes doubled.
         /// </summary>

@@ -22,18 +22,11 @@ namespace EVTAVIA.Controllers
     {
         public static DataTable BindPictureDDL()
         {
-            HttpContext context = HttpContext.Current;
-            FormsIdentity identity = context == null || context.User == null ? null : context.User.Identity as FormsIdentity;
-            if (identity == null || !identity.IsAuthenticated)
+            if (string.IsNullOrEmpty(CurrentAccount.DBName))
             {
                 return new DataTable();
             }
-            string[] parts = new CustomIdentity(identity).Name.Split(new string[] { StringTable.GetString(28632) }, StringSplitOptions.None);
-            if (parts.Length < 3)
-            {
-                return new DataTable();
-            }
-            return WEBEditionNameManger.getPhoneInterfaceVersion(parts[1]).ImageType(parts[2]);
+            return WEBEditionNameManger.getPhoneInterfaceVersion(CurrentAccount.EditionName).ImageType(CurrentAccount.DBName);
         }
     }
 
@@ -588,6 +581,17 @@ namespace EVTAVIA.Controllers
     {
         public const string GetAllLinesByLoginID = "";
         public const string GetLoginUserList = "";
+        public const string Success = "操作成功";
+        public const string OperationFail = "操作失败";
+        public const string Str_Res_Suc_OpeSuccess = "操作成功";
+        public const string Str_Res_Err_OpeSuccess = "操作失败";
+        public const string Str_MsgIBoxTitle = "提示";
+        public const int Code_SysSucCode = StatusCode.Success;
+        public const int Code_SysErrCode = StatusCode.Error;
+        public const string Str_Res_Err_NorlBill = "操作失败";
+        public const string Str_Sql_Sel_DefControl1 = "";
+        public const string Str_Sql_Upd_DefControl1 = "";
+        public const string SqlZGGHTrainEvalReport_upd = "";
     }
 
     public static class Constant
@@ -598,6 +602,10 @@ namespace EVTAVIA.Controllers
         public const int YSG_Message_03 = 0;
         public const int YSG_Message_21 = 0;
         public const int YSG_Message_24 = 1;
+        /// <summary>
+        /// The bill kind of the period promotions.
+        /// </summary>
+        public const string PromoBillType = "1";
     }
 }
 

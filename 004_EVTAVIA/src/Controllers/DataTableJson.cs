@@ -76,6 +76,11 @@ namespace EVTAVIA.Controllers
             return DataTableToJson(dt, total);
         }
 
+        public string getJson(DataTable dt)
+        {
+            return JsonString(dt);
+        }
+
         public string GetJsonByDataTable(DataTable dt)
         {
             return JsonString(dt);

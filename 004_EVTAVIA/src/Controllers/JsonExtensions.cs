@@ -12,6 +12,11 @@ namespace EVTAVIA.Controllers
             return JsonConvert.SerializeObject(value);
         }
 
+        public static string ToString2(this object value)
+        {
+            return ObjToString(value);
+        }
+
         public static string JsonSerializer(this object value)
         {
             return JsonConvert.SerializeObject(value);

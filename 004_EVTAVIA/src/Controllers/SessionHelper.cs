@@ -17,5 +17,28 @@ namespace EVTAVIA.Controllers
         {
             return controller.RoleID;
         }
+
+        public static string GetCompanyIDSession(BaseController controller)
+        {
+            return controller.DBName;
+        }
+
+        public static string GetUserIDSession(BaseController controller)
+        {
+            return controller.LoginId;
+        }
+
+        /// <summary>
+        /// The kind of the signed-in user (the ticket's system type).
+        /// </summary>
+        public static string GetRoleTypeSession(BaseController controller)
+        {
+            return controller.SysType;
+        }
+
+        public static object GetSession(string name)
+        {
+            return System.Web.HttpContext.Current.Session[name];
+        }
     }
 }

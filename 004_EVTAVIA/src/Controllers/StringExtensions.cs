@@ -15,6 +15,35 @@ namespace EVTAVIA.Controllers
             return string.IsNullOrEmpty(value);
         }
 
+        public static bool IsNullOrWhiteSpace(this string value)
+        {
+            return string.IsNullOrWhiteSpace(value);
+        }
+
+        public static bool NotNullOrEmpty(this string value)
+        {
+            return !string.IsNullOrEmpty(value);
+        }
+
+        public static bool EqualsIgnoreCase(this string value, string other)
+        {
+            return string.Equals(value, other, System.StringComparison.OrdinalIgnoreCase);
+        }
+
+        public static string ParseToString(this string value)
+        {
+            return value ?? "";
+        }
+
+        /// <summary>
+        /// The text as a number; 0 when it is not one.
+        /// </summary>
+        public static int ToInt(this string value)
+        {
+            int result;
+            return int.TryParse(value, out result) ? result : 0;
+        }
+
         /// <summary>
         /// Whether the parts hold no text.
         /// </summary>

@@ -34,12 +34,12 @@ namespace EVTAVIA.Controllers
                 {
                     groupId = Request[StringTable.GetString(369068)].Replace("'", "''");
 
-                    DbHelperSQL db = WLCompanyInfoBLL.GetDBHelperCompany(ControllerContext);
+                    DbHelperSQL db = DALHelper;
                     int crc = db.ExecuteSql(StringTable.GetString(375714) + groupId + StringTable.GetString(371105) + DateTime.Now.ToString(StringTable.GetString(61572)) + StringTable.GetString(376148) + groupId + StringTable.GetString(108736));
-                    DataTable dt = WLCompanyInfoBLL.GetDBHelperCompany(ControllerContext).Query(StringTable.GetString(379215)).Tables[0];
+                    DataTable dt = DALHelper.Query(StringTable.GetString(379215)).Tables[0];
                     foreach (DataRow dr in dt.Rows) 
                     {
-                        DataTable limits = WLCompanyInfoBLL.GetDBHelperCompany(ControllerContext).Query(StringTable.GetString(374961) + dr[StringTable.GetString(375447)].ToString().Replace("'", "''") + StringTable.GetString(28575)).Tables[0];
+                        DataTable limits = DALHelper.Query(StringTable.GetString(374961) + dr[StringTable.GetString(375447)].ToString().Replace("'", "''") + StringTable.GetString(28575)).Tables[0];
                         List<string> ids = new List<string>();
                         foreach (DataColumn li in limits.Columns) 
                         {
@@ -53,7 +53,7 @@ namespace EVTAVIA.Controllers
                             sql += StringTable.GetString(379123) + string.Join(StringTable.GetString(28587), ids) + StringTable.GetString(371493) + DateTime.Now.ToString(StringTable.GetString(61572)) + StringTable.GetString(376453) + groupId + StringTable.GetString(379302) + dr[StringTable.GetString(375447)].ToString().Replace("'", "''") + StringTable.GetString(95399);
                         }
                     }
-                    if (WLCompanyInfoBLL.GetDBHelperCompany(ControllerContext).ExecuteSql(sql) > 0)
+                    if (DALHelper.ExecuteSql(sql) > 0)
                     {
                         return Content(StringTable.GetString(129070));
                     }
@@ -81,7 +81,7 @@ namespace EVTAVIA.Controllers
                     sql += StringTable.GetString(364880) + userId + StringTable.GetString(95399);
                     sql += StringTable.GetString(370677) + userId + StringTable.GetString(365413) + DateTime.Now.ToString(StringTable.GetString(61572)) + StringTable.GetString(379335) + groupId + StringTable.GetString(95399);
                     sql += StringTable.GetString(379432) + groupId + StringTable.GetString(379513) + userId + StringTable.GetString(379548);
-                    if (WLCompanyInfoBLL.GetDBHelperCompany(ControllerContext).ExecuteSql(sql) > 0)
+                    if (DALHelper.ExecuteSql(sql) > 0)
                     {
                         return Content(StringTable.GetString(379611));
                     }

@@ -45,7 +45,7 @@ namespace EVTAVIA.Controllers
                     {
                         // Entries for which this call returns a positive count are dropped, so
                         // only the remaining entries are passed on for filling in.
-                        if (SchedualManageClass.getattbytimeLimit(psnid, allstrnullNew[i], ControllerContext) > 0)
+                        if (getattbytimeLimit(allstrnullNew[i]) > 0)
                         {
                             // Removing from both lists at the same index keeps each first-field
                             // entry paired with its second-field entry.
@@ -68,7 +68,7 @@ namespace EVTAVIA.Controllers
                     }
                     // The arrays passed here are the rebuilt ones, which hold only the entries
                     // that were not dropped.
-                    if (SchedualManageClass.addattdtoday(psnid, Request.Form[StringTable.GetString(201772)], allstrnullNew, allstrnull1New, ControllerContext) > 0)
+                    if (addattdtoday(Request.Form[StringTable.GetString(201772)], allstrnullNew, allstrnull1New) > 0)
                     {
                         return ComFuns.ErrorJsonResult(this, "补齐成功");
                     }
@@ -99,7 +99,7 @@ namespace EVTAVIA.Controllers
             try
             {
 
-                if (SchedualManageClass.deleteAttGroup(psnid, Request[StringTable.GetString(94573)], ControllerContext) > 0)
+                if (getWEBEditionName().DelTeam(Request[StringTable.GetString(94573)], DBName) > 0)
                 {
                     return ComFuns.ErrorJsonResult(this, "删除考勤组成功");
                 }
@@ -125,7 +125,7 @@ namespace EVTAVIA.Controllers
                 int totalcount = 0;
                 // totalcount receives the full row count across all pages, not just the rows on
                 // this page.
-                DataTable dt = wdsmanage.getManageSchedual(psnid, page, pagesize, out totalcount);
+                DataTable dt = getManageSchedual(page, pagesize, out totalcount);
 
 
                 AjaxTableResult<object> list = new AjaxTableResult<object>();

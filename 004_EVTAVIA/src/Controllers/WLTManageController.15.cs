@@ -81,7 +81,7 @@ namespace EVTAVIA.Controllers
         #region 获取考勤间隔
         public ActionResult GetAttenInterval()
         {
-            DataTable list = new wlt_AttendanceIntervalBLL().GetModelList(" 1=1", CurrentUser.CU_LoginID);
+            DataTable list = getWEBEditionName().GetAttenIntervalList("", DBName);
             AjaxTableResult<object> result = new AjaxTableResult<object>();
             ItemsResult(result, list);
             // Paging is requested whenever pagestart converts to a non-zero value, and the total
@@ -94,7 +94,7 @@ namespace EVTAVIA.Controllers
         #region 获取考勤人员
         public ActionResult GetPersonList()
         {
-            DataTable list = new BLL_Zp().GetAttendancePersonList(CreateZKApi(), Request["department"], CurrentUser.CU_LoginID, Request["id"], Request["content"]);
+            DataTable list = getWEBEditionName().GetPersonList(Request["id"], DBName);
             AjaxTableResult<object> result = new AjaxTableResult<object>();
             ItemsResult(result, list);
             PageResult(result, Request["pagestart"].ToInt() != 0);
@@ -162,7 +162,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                DataTable list = new wlt_HolidayInfoBLL().GetList(CurrentUser.CU_LoginID, type);
+                DataTable list = getWEBEditionName().GetHolidayList(type, "", DBName);
                 AjaxTableResult<object> result = new AjaxTableResult<object>();
                 ItemsResult(result, list);
                 PageResult(result, Request["pagestart"].ToInt() != 0);

@@ -30,7 +30,7 @@ namespace EVTAVIA.Controllers
                     {
                         // Type "1" only proceeds when the weekday appears in zq; a day outside the
                         // cycle returns "3" without saving.
-                        if (BLLHoliday.CheckIsExistHolidayData(CurrentUser.USER_ID, date, type, ControllerContext) > 0)
+                        if (getWEBEditionName().SaveHoliday(date, type, DBName) > 0)
                         {
                             return Json("1");
                         }
@@ -49,7 +49,7 @@ namespace EVTAVIA.Controllers
                     {
                         return Json("4");
                     }
-                    if (BLLHoliday.CheckIsExistHolidayData(CurrentUser.USER_ID, date, type, ControllerContext) > 0)
+                    if (getWEBEditionName().SaveHoliday(date, type, DBName) > 0)
                     {
                         return Json("1");
                     }
@@ -96,7 +96,7 @@ namespace EVTAVIA.Controllers
             {
                 string user = CurrentUser.USER_ID;
                 // The result is counted as a deletion only when at least one row is affected.
-                if (BLLHoliday.UpdateHolidayData(user, Num, ControllerContext) > 0)
+                if (getWEBEditionName().DelHolidayData(Num, DBName) > 0)
                 {
                     return Json("1");//删除成功
                 }
@@ -138,7 +138,7 @@ namespace EVTAVIA.Controllers
         {
             if (!string.IsNullOrEmpty(ulongitude))
             {
-                return Json(BLLUer.CheckIsExistAutoCoor(CurrentUser.USER_ID, ControllerContext, ulongitude) ? "存在" : "不存在");
+                return Json(CheckIsExistAutoCoor(ulongitude) ? "存在" : "不存在");
             }
             else
             {

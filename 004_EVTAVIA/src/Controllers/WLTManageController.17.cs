@@ -51,7 +51,7 @@ namespace EVTAVIA.Controllers
         {
             // Site, login user and cookie user data are taken from the base controller, so the
             // client only supplies the dates and the customer groups.
-            bool flag = new BPromotion().ImportPeriodPromotionData(siteId, loginUserID, staDate, endDate, btypeids, isCM(), base.CookieUserDataJson);
+            bool flag = (isCM() ? getWEBEditionName().ImportCMPeriodPromotionData(staDate, endDate, btypeids, LoginId, DBName) : getWEBEditionName().ImportPeriodPromotionData("", staDate, endDate, btypeids, LoginId, DBName));
             return Json((flag) ? "true" : "false");
         }
         //新版时段促销listview
@@ -65,8 +65,8 @@ namespace EVTAVIA.Controllers
             int total=0;
             // total is filled by the call with the full match count, not the row count of this
             // page, so paging can show the real number of results.
-            DataTable dt= new BPromotion().GetPromoRule(siteId,ptypeId,strDateLD,
-                endDateLD,strDateCX,endDateCX,name,pageSize,page,out total,base.CookieUserDataJson);
+            DataTable dt= getWEBEditionName().GetPromoRule(ptypeId,strDateLD,
+                endDateLD,strDateCX,endDateCX,name,pageSize,page,ref total,DBName);
             return Json(DataToJson.ToJson(dt, total));
         }
     }

@@ -26,7 +26,7 @@ namespace EVTAVIA.Controllers
                 // The id list may arrive with a trailing comma, which is trimmed before use; a
                 // null id throws here and ends in the catch below, which returns a Tips(3)
                 // message.
-                string result = WLT_FALCSV_LegendState.DeletePromotion(id.TrimEnd(','), LoginAccount.COMPANYCODE, 1);
+                string result = DeletePromotion(id.TrimEnd(','));
                 // The first comma-separated field of the result is a status code. "6" means
                 // already reported upstream; it returns before any history or log entry is
                 // written.

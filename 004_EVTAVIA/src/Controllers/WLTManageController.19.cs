@@ -30,7 +30,7 @@ namespace EVTAVIA.Controllers
             }
 
             string code = string.Empty;
-            DataTable dt = new PromotionManage().GetBillType(GetConstr(), promotype, LoginProxy.GetCurrentUser(this));
+            DataTable dt = getWEBEditionName().GetMaxBIllcode(promotype, DBName);
 
 
             //获取现有最大的编码
@@ -108,7 +108,7 @@ namespace EVTAVIA.Controllers
             string code = string.Empty;
             // This repeats the numbering in GetNewCode with a fixed bill type of "-1", and it
             // returns the bare code without the seed and time parts.
-            DataTable dt = new PromotionManage().GetBillType(GetConstr(), "-1", LoginProxy.GetCurrentUser(this));
+            DataTable dt = getWEBEditionName().GetMaxBIllcode("-1", DBName);
 
             //获取现有最大的编码
             string maxCode;
@@ -159,8 +159,7 @@ namespace EVTAVIA.Controllers
         {
             if (billNumberID.IsNullOrWhiteSpace() || billType.IsNullOrWhiteSpace())
                 return Content(JsonHandler.CreateMessage(0, "参数错误"));
-            bool isSuccess = new PromotionManage().InsertIntoPromo(GetConstr(), billNumberID, LoginProxy.GetCurrentUser(this),
-              billType, CookieHelper.GetDbServerCookie(this));
+            bool isSuccess = getWEBEditionName().InsertIntoPromo(billNumberID, DBName, billType, TypeUseruuID);
 
             return isSuccess
                 ? Content(JsonHandler.CreateMessage(1, Resource.Success))
@@ -177,7 +176,7 @@ namespace EVTAVIA.Controllers
             // success or failure reply.
             if (Id.NotNullOrEmpty())
             {
-                bool b=new PromotionManage().ClearPromo(GetConstr(), LoginProxy.GetCurrentUser(this), Id, billType, CookieHelper.GetDbServerCookie(this));
+                bool b=getWEBEditionName().ClearPromo(DBName, Id, billType, TypeUseruuID);
             }
         }
 
@@ -188,7 +187,7 @@ namespace EVTAVIA.Controllers
         {
             if (billNumber.IsNullOrWhiteSpace()|| billType.IsNullOrWhiteSpace())
                 return Content(JsonHandler.CreateMessage(0, "参数错误"));
-            new PromotionManage().ClearPromoData(billNumber, billType,LoginProxy.GetCurrentUser(this));
+            getWEBEditionName().ClearPromo(DBName, billNumber, billType, TypeUseruuID);
 
             return Content(JsonHandler.CreateMessage(1, Resource.Success));
         }
@@ -215,8 +214,7 @@ namespace EVTAVIA.Controllers
             if (BillType.IsNullOrWhiteSpace())
                 BillType = Constant.PromoBillType;
             int total = 0;
-            DataTable dt = new PromotionManage().GetPeriodPromotion(GetConstr(), btypeid, billNid, pagesize, page, out total, LoginProxy.GetCurrentUser(this), BillType,
-                CookieHelper.GetDbServerCookie(this));
+            DataTable dt = getWEBEditionName().GetPromoPtype(btypeid, billNid, pagesize, page, ref total, DBName, BillType, TypeUseruuID);
             AjaxTableResult<object> result = new AjaxTableResult<object>();
             result.data = dt;
             result.total = total;
@@ -233,7 +231,7 @@ namespace EVTAVIA.Controllers
 
             // The price string is passed through without checks here. The reply is the shared
             // success or failure message.
-            return new PromotionManage().SetPrices(GetConstr(), price, billnumberid, LoginProxy.GetCurrentUser(this), billType, CookieHelper.GetDbServerCookie(this))
+            return getWEBEditionName().SetPrices(price, billnumberid, DBName, billType, TypeUseruuID)
                 ? Content(JsonHandler.CreateMessage(1, Resource.Success))
                 : Content(JsonHandler.CreateMessage(0, Resource.OperationFail));
 

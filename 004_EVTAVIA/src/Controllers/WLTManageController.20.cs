@@ -59,7 +59,7 @@ namespace EVTAVIA.Controllers
             }
             else
             {
-                return DelFormPromoPTypeByID(typeid, billnumberid, billType, currUser.Company) ? Json(AjaxResult("1", "success")) : Json(AjaxResult("0"));
+                return getWEBEditionName().DelPromoPtypeByID(typeid, billnumberid, DBName, billType, TypeUseruuID) ? Json(AjaxResult("1", "success")) : Json(AjaxResult("0"));
             }
         }
         #endregion

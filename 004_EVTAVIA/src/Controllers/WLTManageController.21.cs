@@ -16,7 +16,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetUnitName(string typeid)
         {
-            DataTable data = wltmanage.GetUnitName(user, typeid, comid);
+            DataTable data = getWEBEditionName().GetUnitName(typeid, DBName);
             string strWhere = string.Empty;
             if (data != null && data.Rows.Count > 0)
             {
@@ -45,7 +45,7 @@ namespace EVTAVIA.Controllers
         public ActionResult SetPromoptype(string typeid, string fieldValue, string fieldName, string type, string fieldValue2, string fieldName2, string billnumberid, string billType)
         {
             // The reply is the text "true" on success and an empty string otherwise.
-            return wltmanage.SetPromoptype(user, typeid, fieldValue, fieldName, fieldValue2, fieldName2, billnumberid, comid, billType, ip) ? Content("true") : Content("");
+            return getWEBEditionName().SetPromoptype(typeid, fieldValue, fieldName, fieldValue2, fieldName2, billnumberid, DBName, billType, TypeUseruuID) ? Content("true") : Content("");
         }
         #region 未投产
         /// <summary>
@@ -58,7 +58,7 @@ namespace EVTAVIA.Controllers
             // value, so either source can supply it.
             if (string.IsNullOrWhiteSpace(billNid)) billNid = Request["selectBillnumber"];
             int totalCount = 0;
-            DataTable data = wltmanage.GetNotStock(user, btypeid, billNid, pagesize, page, out totalCount, comid, billType, ip);
+            DataTable data = getWEBEditionName().GetPromoStock(btypeid, billNid, pagesize, page, ref totalCount, DBName, billType, TypeUseruuID);
             var result = new AjaxTableResult<object>();
             result.SetRows(data);
             result.SetTotal(totalCount);

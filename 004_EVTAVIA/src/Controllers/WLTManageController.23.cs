@@ -25,20 +25,20 @@ namespace EVTAVIA.Controllers
             // An empty or null argument falls back to the request field txtBillNid, so the query
             // string or form can supply the bill number when the route does not.
             if (string.IsNullOrEmpty(billNid))
-                billNid = ConvertHelper.ToString(Request["txtBillNid"]);
+                billNid = StringHelper.ConverToString(Request["txtBillNid"]);
             if (string.IsNullOrEmpty(billType))
-                billType = ConvertHelper.ToString(Request["billTypes"]);
+                billType = StringHelper.ConverToString(Request["billTypes"]);
 
             int totalcount = 0;
             // totalcount is filled by the service call and counts all matching rows, not just this
             // page.
-            var dpplyOrderDetail = orderService.GetNoClient(RoleCurTypeID, btypeid, billNid, pagesize, page, out totalcount, this.UserNid, billType, LoginRole.UserID);
+            var dpplyOrderDetail = getWEBEditionName().GetPromoBtype(btypeid, billNid, pagesize, page, ref totalcount, DBName, billType, TypeUseruuID);
 
             var tableres = new AjaxTableResult<Object>();
             tableres.AddData(dpplyOrderDetail);
             tableres.AddDataCount(totalcount);
             // HasRole is true when CheckUserRole(3088) returns anything other than zero.
-            tableres.AddExtColumn("HasRole", Common.CheckUserRole(3088) != 0);
+            tableres.AddExtColumn("HasRole", Common.Common.CheckUserRole(3088) != 0);
             return Success(tableres.ToJson());
         }
     }

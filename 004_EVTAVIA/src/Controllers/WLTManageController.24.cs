@@ -39,7 +39,7 @@ namespace EVTAVIA.Controllers
             }
             else
             {
-                bool isDel = new PromoBtype_Service(this.proxy).Delete(btypeid, billnumberid, this.CurrFirmID, billType, this.loginToken);
+                bool isDel = getWEBEditionName().DelPromoBtypeByID(btypeid, billnumberid, DBName, billType, TypeUseruuID);
                 return Json(isDel ? "OK" : "失败");
             }
         }

@@ -34,7 +34,7 @@ namespace EVTAVIA.Controllers
             // this page.
             int totalRecord = 0;
 
-            DataTable dt = ETypeBll.GetEtypeByBillType(AreaID, btypeid, billNid, pagesize, page, ref totalRecord, CurrUser.USERId, billType, CurrUser.AreaCode);
+            DataTable dt = getWEBEditionName().GetPromoEtype(btypeid, billNid, pagesize, page, ref totalRecord, DBName, billType, TypeUseruuID);
 
             var json = new AjaxTableResult<object>();
             json.rows = dt;

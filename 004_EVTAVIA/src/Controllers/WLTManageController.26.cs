@@ -58,7 +58,7 @@ namespace EVTAVIA.Controllers
             }
             else
             {
-                if (DBLL.DelPromoEtype(btypeid, billnumberid, ConnectionString, billType, BranchID))
+                if (getWEBEditionName().DelPromoEtype(btypeid, billnumberid, ConnectionString, billType, BranchID))
                     return Content("true");
                 else
                 {

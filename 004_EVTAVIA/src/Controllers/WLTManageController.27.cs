@@ -18,7 +18,7 @@ namespace EVTAVIA.Controllers
         {
             // The category id is read from session, and a missing value is converted by
             // ToSafetyString.
-            DataTable dt = new DataBLL().GetPtype(base.getERPID(this), DataBase.DataConvert.ToSafetyString(Session["PtypeID"]), getBrevity(this));
+            DataTable dt = getWEBEditionName().GetPtypeByPtypeID(StringHelper.ConverToString(Session["PtypeID"]), DBName);
             string strGrid = "";
             // With no rows the response is an empty string, not an empty JSON array, so callers
             // must handle an empty body.
@@ -43,15 +43,15 @@ namespace EVTAVIA.Controllers
         {
             // An empty bill number falls back to the one kept in session, so the grid can reload
             // without the client resending it. The same fallback applies to the bill type.
-            if (string.IsNullOrEmpty(billNid)) billNid = DataBase.DataConvert.ToSafetyString(Session["BillNID"]);
-            if (string.IsNullOrEmpty(BillType)) BillType = DataBase.DataConvert.ToSafetyString(Session["BillType"]);
-            DataTable dt = new WLTManageBLL().GetPeriodPromoPtype(base.getERPID(this), billNid, getBrevity(this));
+            if (string.IsNullOrEmpty(billNid)) billNid = StringHelper.ConverToString(Session["BillNID"]);
+            if (string.IsNullOrEmpty(BillType)) BillType = StringHelper.ConverToString(Session["BillType"]);
+            DataTable dt = getWEBEditionName().GetPromoPtype(billNid, DBName);
             foreach (DataRow dr in dt.Rows)
             {
                 // A row whose discount converts to zero has its give quantity, actual discount
                 // value and promo discount value forced to zero before being sent. Only the
                 // returned table changes; nothing here writes back.
-                if (DataConvert.ToDouble(dr[Discount]) == 0)
+                if (Common.Tools.GetToDecimal(System.Convert.ToString(dr[Discount])) == 0)
                 {
                     dr[GiveQTY] = 0;
                     dr[ActualDiscountValue] = 0;
@@ -93,12 +93,12 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult SavePromoGive(string btypeid, string billNid, int pagesize, int page, string billType)
         {
-            if (string.IsNullOrEmpty(billNid)) billNid = DataBase.DataConvert.ToSafetyString(Session["BillNID"]);
+            if (string.IsNullOrEmpty(billNid)) billNid = StringHelper.ConverToString(Session["BillNID"]);
             int totalcount = 0;
             // Unlike the bill detail call, this one is paged. The total count is filled through
             // the ref argument and is not taken from dt. Success is always reported true, even
             // with no rows.
-            DataTable dt = new WLTManageBLL().GetPromoGive(base.getERPID(this), ref totalcount, btypeid, billNid, pagesize, page, getBrevity(this), billType, getBillMode(this));
+            DataTable dt = getWEBEditionName().SavePromoGive(ref totalcount, btypeid, billNid, pagesize, page, DBName, billType, TypeUseruuID);
             AjaxTableResult<object> eufResult = new AjaxTableResult<object>();
             eufResult.tabelData = dt;
             eufResult.totalcount = totalcount;
@@ -118,10 +118,10 @@ namespace EVTAVIA.Controllers
         {
             // An empty bill number falls back to the session value. typeid is passed on without
             // any check here.
-            if (string.IsNullOrEmpty(billnumberid)) billnumberid = DataBase.DataConvert.ToSafetyString(Session["BillNID"]);
+            if (string.IsNullOrEmpty(billnumberid)) billnumberid = StringHelper.ConverToString(Session["BillNID"]);
             // The literal "calculationType" is passed as is, the same as in SetPromoptype_List. A
             // false result from the BLL maps to the edit error text instead of throwing.
-            return new WLTManageBLL().Del(base.getERPID(this), typeid, billnumberid, getBrevity(this), "calculationType", getBillMode(this)) ? Content(ConstHelper.Success) : Content(ConstHelper.EditError);
+            return getWEBEditionName().delPromoPtype_List(typeid, billnumberid, DBName, "calculationType", TypeUseruuID) ? Content(ConstHelper.Success) : Content(ConstHelper.EditError);
         }
         #endregion
 
@@ -141,7 +141,7 @@ namespace EVTAVIA.Controllers
         {
             // The date strings are passed to the BLL unparsed, so format and range rules are left
             // to it. The login name goes along with the ERP id.
-            string msg = (new WLTManageBLL().ImportWaysOfGivingData(getERPID(this), getLoginName(this), staDate, endDate, getBrevity(this))) ? ConstHelper.Success : ConstHelper.EditError;
+            string msg = (getWEBEditionName().ImportWaysOfGivingData(LoginId, staDate, endDate, DBName)) ? ConstHelper.Success : ConstHelper.EditError;
             return Content(msg);
         }
         #endregion
@@ -151,7 +151,7 @@ namespace EVTAVIA.Controllers
         {
             // Unlike delPromoPtype_List, this has no session fallback, so an empty billnumberid is
             // passed on as is.
-            return new WLTManageBLL().SetPtypeqty(base.getERPID(this), pqty, billnumberid, getBrevity(this)) ? Content(ConstHelper.Success) : Content(ConstHelper.EditError);
+            return getWEBEditionName().SetPtypeqty(pqty, billnumberid, DBName) ? Content(ConstHelper.Success) : Content(ConstHelper.EditError);
         }
         #endregion
 
@@ -172,7 +172,7 @@ namespace EVTAVIA.Controllers
         public ActionResult GetPromoGive(string ptypeId, string strDateLD, string endDateLD, string strDateCX, string endDateCX, int pageSize, int page, string saleitemid, string promoName)
         {
             int TotalCount = 0;
-            DataTable dt = new WLTManageBLL().GetPromoGiveOS(base.getERPID(this), ptypeId, strDateLD, endDateLD, strDateCX, endDateCX, saleitemid, promoName, pageSize, page, ref TotalCount, getBrevity(this));
+            DataTable dt = getWEBEditionName().GetPromoGive(ptypeId, strDateLD, endDateLD, strDateCX, endDateCX, saleitemid, promoName, pageSize, page, ref TotalCount, DBName);
             // The total count comes back through the ref argument and is serialized together with
             // the page rows.
             return Content(DataToJson.DataTableToJson(dt, TotalCount));
@@ -189,7 +189,7 @@ namespace EVTAVIA.Controllers
         {
             // Only the quantity string is sent. Which bill it applies to is left to the BLL,
             // through the ERP id, brevity and bill mode.
-            return new WLTManageBLL().SetQty(base.getERPID(this), qty, getBrevity(this), getBillMode(this)) ? Content(ConstHelper.Success) : Content(ConstHelper.EditError);
+            return getWEBEditionName().SetQty(qty, DBName, TypeUseruuID) ? Content(ConstHelper.Success) : Content(ConstHelper.EditError);
         }
         #endregion
 
@@ -212,7 +212,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult SetPromoptype_List(string typeid, string fieldValue, string fieldName, string fieldValue2, string fieldName2)
         {
-            return new WLTManageBLL().SetPromoptype_List(base.getERPID(this), typeid, fieldValue, fieldName, fieldValue2, fieldName2, getBrevity(this), "calculationType", getBillMode(this)) ? Content(ConstHelper.Success) : Content(ConstHelper.EditError);
+            return getWEBEditionName().SetPromoptype_List(typeid, fieldValue, fieldName, fieldValue2, fieldName2, DBName, "calculationType", TypeUseruuID) ? Content(ConstHelper.Success) : Content(ConstHelper.EditError);
         }
         #endregion
     }

@@ -78,8 +78,8 @@ namespace EVTAVIA.Controllers
                     // when serialNo is empty.
                     d = "TP" + serialNo;
                 }
-                bool isSaved = PromotionManagement.SaveOrEditNewPromoGifts(OrgCode, check, pmStartDate, pmEndDate, strdatename, enddatename, saleitem, txtbfullname,
-                       rsRemark, d, billnumberId, UserInfo.userCode, CliTCode, sumqty, giveqty, UserInfo.trueName, IsExistMsg);
+                bool isSaved = getWEBEditionName().AddSavePromoGive(check, pmStartDate, pmEndDate, strdatename, enddatename, saleitem, txtbfullname,
+                       rsRemark, d, billnumberId, LoginId, DBName, sumqty, giveqty, type, TypeUseruuID);
                 // The same bookkeeping call runs after either promotion type is saved.
                 SavePromoManage(billnumberId, UserInfo.trueName);
                 return Json("创建活动成功！");
@@ -87,8 +87,8 @@ namespace EVTAVIA.Controllers
             else if (type == "MJ")
             {
                 // "MJ" promotions pass the caller's billNid through instead of a generated number.
-                bool isSuccess = PromotionManagement.SaveOrEditNewPromo(OrgCode, check, pmStartDate, pmEndDate, strdatename, enddatename, saleitem, txtbfullname,
-                       rsRemark, billNid, billnumberId, UserInfo.userCode, CliTCode, sumqty, giveqty, UserInfo.trueName, IsExistMsg);
+                bool isSuccess = getWEBEditionName().AddSavePromoGive(check, pmStartDate, pmEndDate, strdatename, enddatename, saleitem, txtbfullname,
+                       rsRemark, billNid, billnumberId, LoginId, DBName, sumqty, giveqty, type, TypeUseruuID);
                 SavePromoManage(billnumberId, UserInfo.trueName);
                 return Json("创建活动成功！");
             }
@@ -154,7 +154,7 @@ namespace EVTAVIA.Controllers
             if (0 != PageValidateHelper.RequestString(OprType).Length)
                 MtypeId = PageValidateHelper.RequestString(OprType);
 
-            return Json(DataToJson.ToJson(PromoManageBLL.GetCommoditiesTree(OrgCode, CliTCode, MtypeId)));
+            return Json(DataToJson.ToJson(getWEBEditionName().GetWLTCommoditiesTreeList(DBName, MtypeId)));
         }
         #endregion
 
@@ -171,9 +171,8 @@ namespace EVTAVIA.Controllers
             {
                 int RowCount = 0;
 
-                DataTable dt = PromoManageBLL.GetCommoditiesTablePageList(OrgCode, page, pagesize, out RowCount,
-                    PageValidateHelper.RequestString(ProCode), PageValidateHelper.RequestString(ProName),
-                    PageValidateHelper.RequestString(CodeA), PageValidateHelper.RequestString(CodeB), CliTCode);
+                DataTable dt = getWEBEditionName().GetCommoditiesInfo(page, pagesize, ref RowCount, PageValidateHelper.RequestString(CodeA), PageValidateHelper.RequestString(CodeB), "",
+                    PageValidateHelper.RequestString(ProName), PageValidateHelper.RequestString(ProCode), "", "", DBName);
 
                 if (dt.Rows.Count > 0)
                 {
@@ -215,7 +214,7 @@ namespace EVTAVIA.Controllers
         public ActionResult SaveStockStandard(string value1, string value2, string typeid)
         {
             // Any positive affected-row count counts as success, and zero or less returns "fail".
-            if (BusiBLL.InsertOrUpdteStandard(OrgCode, value1, value2, typeid, CliTCode) > 0)
+            if (getWEBEditionName().SaveStockStandard(value1, value2, typeid, DBName) > 0)
             {
                 return Json("success");
             }

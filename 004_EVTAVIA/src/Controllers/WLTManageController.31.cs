@@ -25,15 +25,15 @@ namespace EVTAVIA.Controllers
             {
                 // Top-level rows (parentId '0') are repair types; every other row in T_BasRepair
                 // is listed below as a repair company.
-                RepairType = DbHelperSQL.Query(DBCommon.GetConnString(SessionHelper.GetCompanyIDSession(this)), "SELECT id,caption FROM T_BasRepair WHERE parentId='0'").Tables[0];
+                RepairType = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(SessionHelper.GetCompanyIDSession(this)), "SELECT id,caption FROM T_BasRepair WHERE parentId='0'").Tables[0];
             }
             else
             {
-                RepairType = DbHelperSQL.Query(DBCommon.GetConnString(SessionHelper.GetCompanyIDSession(this)), "SELECT id,caption FROM T_BasRepair WHERE parentId='0'").Tables[0];
+                RepairType = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(SessionHelper.GetCompanyIDSession(this)), "SELECT id,caption FROM T_BasRepair WHERE parentId='0'").Tables[0];
             }
 
             //报修公司
-            System.Data.DataTable RepairCompany = DbHelperSQL.Query(DBCommon.GetConnString(SessionHelper.GetCompanyIDSession(this)), "SELECT id,caption FROM T_BasRepair WHERE parentId<>'0'").Tables[0];
+            System.Data.DataTable RepairCompany = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(SessionHelper.GetCompanyIDSession(this)), "SELECT id,caption FROM T_BasRepair WHERE parentId<>'0'").Tables[0];
 
             // When no rows come back, ViewBag.RepairTypeList is never set, so the view must cope
             // with a missing list rather than an empty JSON array.
@@ -62,7 +62,7 @@ namespace EVTAVIA.Controllers
         {
             // The tree is scoped to the user and company held in the session, not to any request
             // value.
-            return Content(DataToJson.ToJson(DBCommon.WLT_GetCustomerTreeList(SessionHelper.GetUserIDSession(this), SessionHelper.GetCompanyIDSession(this), Request[""])));
+            return Content(DataToJson.ToJson(getWEBEditionName().GetWLTCustomersTreeList(DBName, Request[""])));
         }
 
 
@@ -84,7 +84,7 @@ namespace EVTAVIA.Controllers
         public ActionResult SaveLatLong(string Lat, string Long, string typeid)
         {
             //经度，纬度保存成功返回1 失败返回2
-            if (DBCommon.WLT_UpdateLatLong(SessionHelper.GetUserIDSession(this), Lat, Long, typeid, SessionHelper.GetCompanyIDSession(this)) > 0)
+            if (getWEBEditionName().SaveLatLong(Lat, Long, typeid, DBName) > 0)
             {
                 // The client reads the text "1" as saved; any count of updated rows above zero
                 // counts as success.

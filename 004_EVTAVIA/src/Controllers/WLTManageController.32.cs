@@ -21,7 +21,7 @@ namespace EVTAVIA.Controllers
     {
         public FileResult GetExcelCustomerData()
         {  
-            DataTable dt = GetCustomDtByExcelDt(GetCustomerDt(LoginUser));
+            DataTable dt = getWEBEditionName().GetBtypecuslodeExcel(DBName);
             // HSSF writes the older binary .xls format, which matches the content type and file
             // extension below.
             HSSFWorkbook xssfworkbook = new HSSFWorkbook(); 

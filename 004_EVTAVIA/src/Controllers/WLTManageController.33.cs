@@ -23,7 +23,7 @@ namespace EVTAVIA.Controllers
         public ActionResult DelBtypeLeveles(string typeID)
         {
             string result;
-            if (levelDal.DelBtypeLeveles(CurrentAdmin(), typeID))
+            if (levelDal.DelBtypeLeveles(DBName, typeID))
             {
                 result = "删除成功";
             }

@@ -39,12 +39,12 @@ namespace EVTAVIA.Controllers
                 {
                     DateTime now;
                     // The user is resolved again from the request on every iteration.
-                    User user=CommandUtil.SOLUser(Request);
+                    var user=CurrentUser;
 
                     // The success line uses labelled fields with time before CustomerId, while the
                     // failure line is unlabelled with CustomerId before time, so anything parsing
                     // the log must handle both layouts.
-                    if (CommandUtil.SetAreaForCustomer(user, item["CustomerId"].ToString(), ControllerContext) > 0)
+                    if (SetAreaForCustomer(user, item["CustomerId"].ToString()) > 0)
                     {
                         now = DateTime.Now;
                         s.Append(string.Concat(new string[] { "userToken=", userToken,
@@ -70,7 +70,7 @@ namespace EVTAVIA.Controllers
                 }
                 // With an empty "data" array nothing is appended and an empty string is passed to
                 // SaveAreaLog.
-                if (CommandUtil.SaveAreaLog(ControllerContext.HttpContext, s.ToString()) > 0)
+                if (SaveAreaLog(s.ToString()) > 0)
                 {
                     return Content("保存成功");
                 }

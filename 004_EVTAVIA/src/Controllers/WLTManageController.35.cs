@@ -36,7 +36,7 @@ namespace EVTAVIA.Controllers
 
                 foreach (var tCustomer in tData[StringTable.GetString(394524)])
                 {
-                    if (WEBEdition.GetCustomerVisitDayCount(tCustomer[StringTable.GetString(145098)].ToString(), ConnectionString) == IntConstants.GetInt(141168))
+                    if (GetCustomerVisitDayCount(tCustomer[StringTable.GetString(145098)].ToString(), ConnectionString) == IntConstants.GetInt(141168))
                     {
                         tSql.Append(string.Concat(new string[] { StringTable.GetString(396197), tUserID, StringTable.GetString(237006), DateTime.Now.ToString(StringTable.GetString(61572)), StringTable.GetString(394630) }) + tCustomer[StringTable.GetString(145098)].ToString() + StringTable.GetString(95399));
                     }

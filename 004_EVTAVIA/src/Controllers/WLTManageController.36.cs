@@ -20,14 +20,14 @@ namespace EVTAVIA.Controllers
           s = string.Concat(s, StringTable.GetString(399956),
               SqlText(Request[StringTable.GetString(113201)]), StringTable.GetString(108872));
         }
-        var model = new EVTAVIA.Models.AjaxTableResult<object>();
+        var model = new AjaxTableResult<object>();
         model.aaData =
             new DbHelperSQL().Query(string.Format(StringTable.GetString(399999), pagesize, s, page)).Tables[0];
 
         model.totalRecord =
             new DbHelperSQL().Query(string.Format(StringTable.GetString(400517), s)).Tables[0].Rows.Count;
 
-        model.draw = true;
+        model.Add("draw", true);
         return Content(JsonConvert.SerializeObject(model));
       }
       catch (Exception ex)

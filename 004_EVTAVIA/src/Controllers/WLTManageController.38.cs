@@ -21,7 +21,7 @@ namespace EVTAVIA.Controllers
             string id = Convert.ToString(Request.QueryString[StringTable.GetString(68315)]);
             if (!string.IsNullOrEmpty(id))
             {
-                DataTable rs = wltapi.Instance.GetBtypeModify(id, ControllerContext);
+                DataTable rs = getWEBEditionName().UpdateBtypeModify(id, DBName);
                 // Only the first row is used; any further rows are ignored.
                 if (rs.Rows.Count > 0)
                 {

@@ -30,13 +30,13 @@ namespace EVTAVIA.Controllers
                 // Only a result above zero counts as success. Zero or a negative value from
                 // ModifyBtype falls through to the failure message, and the change is recorded
                 // under the signed-in user's LoginInfo.UID.
-                if (wltManageBLL.ModifyBtype(strFormBtypeID, strFormBname, strFormBrand, strFormBmodel, strFormBengine, strFormBplateno, strFormBregdate, strFormBmileage, strFormBnofdrivers, strFormBtrainingdate, strFormBllimitdate, LoginInfo.UID) > 0)
+                if (getWEBEditionName().SaveModifyBtype(strFormBtypeID, strFormBname, strFormBrand, strFormBmodel, strFormBengine, strFormBplateno, strFormBregdate, strFormBmileage, strFormBnofdrivers, strFormBtrainingdate, strFormBllimitdate, DBName) > 0)
                 {
-                    return Content(Common.CreateMsgJson(BLL.C2707.S05, BLL.C2707.Message.MSG_SUCCESS_MODIFY));
+                    return Content(Common.Common.CreateMsgJson(BLL.C2707.S05, BLL.C2707.Message.MSG_SUCCESS_MODIFY));
                 }
                 else
                 {
-                    return Content(Common.CreateMsgJson(BLL.C2707.E05, BLL.C2707.Message.MSG_FAIL_MODIFY));
+                    return Content(Common.Common.CreateMsgJson(BLL.C2707.E05, BLL.C2707.Message.MSG_FAIL_MODIFY));
                 }
 
             }

@@ -20,7 +20,7 @@ namespace EVTAVIA.Controllers
     {
         public ActionResult GlobalConfiguration()
         {
-            DataTable dt_Configuration = BLLCommon.GetAllConfigurationByCustomerId(GetCurrentCustomerId(), 153);
+            DataTable dt_Configuration = getWEBEditionName().GetFrontDeskGlobalConfiguration(DBName);
             string is_open_gps_return_system = PublicMethod.GetQueryString("is_open_gps_return_system");
 
             //如果页面传过来是否开启设置调用对象，则配置对象先设置完毕在执行操作

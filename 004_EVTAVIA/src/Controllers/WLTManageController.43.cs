@@ -18,7 +18,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                teamName = EscapeSqlLiteral(Common.StrReplaceWXTSZF(teamName));
+                teamName = EscapeSqlLiteral(Common.Common.StrReplaceWXTSZF(teamName));
                 teamID = EscapeSqlLiteral(teamID);
                 userIDs = EscapeSqlLiteral(userIDs);
                 styleIDs = EscapeSqlLiteral(styleIDs);
@@ -37,15 +37,15 @@ namespace EVTAVIA.Controllers
                     model[2] = "\"";
                     model[3] = teamName;
                     model[4] = "\"";
-                    model[5] = Common.GetIPAdderss(this);
+                    model[5] = Common.Common.GetIPAdderss(this);
                     model[6] = Undefined;
                     model[7] = teamID;
                     model[8] = "";
-                    model[9] = Common.StrPartation(userIDs, ",", "\"");
+                    model[9] = Common.Common.StrPartation(userIDs, ",", "\"");
                     model[10] = "";
                     model[11] = teamID;
                     model[12] = "";
-                    model[13] = Common.StrPartation(styleIDs, ",", "\"");
+                    model[13] = Common.Common.StrPartation(styleIDs, ",", "\"");
                     model[14] = "";
                     result = string.Concat(model);
                 }
@@ -65,11 +65,11 @@ namespace EVTAVIA.Controllers
                     model[8] = "";
                     model[9] = teamID;
                     model[10] = "";
-                    model[11] = Common.StrPartation(userIDs, ",", "\"");
+                    model[11] = Common.Common.StrPartation(userIDs, ",", "\"");
                     model[12] = "";
                     model[13] = teamID;
                     model[14] = "";
-                    model[15] = Common.StrPartation(styleIDs, ",", "\"");
+                    model[15] = Common.Common.StrPartation(styleIDs, ",", "\"");
                     model[16] = "";
                     result = string.Concat(model);
                 }

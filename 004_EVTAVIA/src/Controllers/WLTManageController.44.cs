@@ -36,7 +36,7 @@ namespace EVTAVIA.Controllers
                 strSql = strSql + ("update YX_ClientPtype set PtypeShowSortNum=" + (i + 1).ToString() + ",UpdateTime='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where P_Id=" + spId) + ";";
             }
 
-            if (InitCurrLogin().DbHelper.ExecuteSql(strSql) > 0)
+            if (CurrentUser.DbHelper.ExecuteSql(strSql) > 0)
             {
                 return Content("修改成功");
             }

@@ -14,11 +14,11 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult UpdateMustInput()
         {
-            if (string.IsNullOrEmpty(LoginID))
+            if (string.IsNullOrEmpty(LoginId))
             {
                 return RedirectToAction(StringTable.GetString(117799), StringTable.GetString(65724));
             }
-            var conn = NewConnection();
+            var conn = DALHelper;
             var sql = StringTable.GetString(441184)
                 + EscapeSqlText(Request[StringTable.GetString(441293)])
                 + StringTable.GetString(237006)
@@ -32,11 +32,11 @@ namespace EVTAVIA.Controllers
 
         public ActionResult UpdateModify()
         {
-            if (string.IsNullOrEmpty(LoginID))
+            if (string.IsNullOrEmpty(LoginId))
             {
                 return RedirectToAction(StringTable.GetString(117799), StringTable.GetString(65724));
             }
-            var conn = NewConnection();
+            var conn = DALHelper;
             var sql = StringTable.GetString(441312)
                 + EscapeSqlText(Request[StringTable.GetString(441415)])
                 + StringTable.GetString(237006)

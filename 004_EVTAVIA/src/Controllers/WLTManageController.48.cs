@@ -29,7 +29,7 @@ namespace EVTAVIA.Controllers
                 foreach (var item in data["list"])
                 {
                     //如果存在
-                    if (WEBEditionFactory.Create(EditionName).Exists(item["sfzh"].Value, DbName) > 0)
+                    if (Exists(item["sfzh"].Value, DbName) > 0)
                     {
                         stringBuilder.Append("update BOOK_CZRZ set sfjj = '" + sfjj + "', czsj = '" + DateTime.Now.ToString("yyyyMM") + "' WHERE sfzh = '" + SqlText(item["sfzh"].Value) + "';");
                     }

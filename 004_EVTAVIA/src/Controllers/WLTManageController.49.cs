@@ -27,7 +27,7 @@ namespace EVTAVIA.Controllers
                 StringBuilder strb = new StringBuilder();
                 foreach (var item in d[""])
                 {
-                    if (WEBEditionFactory.GetEdition(this.WebEditionName).GetDeliverDaysCount(item[""].Value, this.ConnectionString) > 0)
+                    if (GetDeliverDaysCount(item[""].Value, this.ConnectionString) > 0)
                     {
                         strb.Append("" + SqlValue(cId) + "" + DateTime.Now.ToString("") + "" + SqlValue(item[""].Value) + "");
                     }

@@ -80,14 +80,14 @@ namespace EVTAVIA.Controllers
                         // written.
                         if (Convert.ToInt32(DbHelperFactory.Create(DBName).Query(StringTable.GetString(453417), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(156788)]) > IntConstants.GetInt(156792))
                         {
-                            return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(156796), StringTable.GetString(242136) + model.rulename + StringTable.GetString(453701)));
+                            return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(156796), StringTable.GetString(242136) + model.rulename + StringTable.GetString(453701)));
                         }
                         // The rule header is written on its own, through its own helper, before
                         // the detail batch is built. If the batch at the end fails, this header
                         // write has already run.
                         if (DbHelperFactory.Create(DBName).ExecuteSql(StringTable.GetString(453722), sqlParameters.ToArray()) == IntConstants.GetInt(156800))
                         {
-                            return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(156804), StringTable.GetString(129079)));
+                            return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(156804), StringTable.GetString(129079)));
                         }
                         // Each detail kind has its own counter, and the counter is appended to the
                         // parameter names. This keeps names unique across the rows of one kind,
@@ -186,16 +186,16 @@ namespace EVTAVIA.Controllers
                         // runs.
                         if (DbHelperFactory.Create(DBName).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157060))
                         {
-                            return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157064), StringTable.GetString(129070)));
+                            return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157064), StringTable.GetString(129070)));
                         }
-                        return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157068), StringTable.GetString(129079)));
+                        return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157068), StringTable.GetString(129079)));
                     }
                     // Update path for class 1: the duplicate-name check runs against a different
                     // query from the insert path. Its count is taken from the same first row and
                     // column pattern.
                     if (Convert.ToInt32(DbHelperFactory.Create(DBName).Query(StringTable.GetString(457608), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157072)]) > IntConstants.GetInt(157076))
                     {
-                        return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157080), StringTable.GetString(242136) + model.rulename + StringTable.GetString(453701)));
+                        return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157080), StringTable.GetString(242136) + model.rulename + StringTable.GetString(453701)));
                     }
                     // A second count query decides whether ldiid on the model is replaced by a
                     // company value. The same shared parameter list is passed to it.
@@ -271,9 +271,9 @@ namespace EVTAVIA.Controllers
                     // differ from the insert path.
                     if (DbHelperFactory.Create(DBName).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157372))
                     {
-                        return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157376), StringTable.GetString(129088)));
+                        return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157376), StringTable.GetString(129088)));
                     }
-                    return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157380), StringTable.GetString(129097)));
+                    return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157380), StringTable.GetString(129097)));
                 }
 
                 // Other promotion classes: same split between a new rule and an existing rule,
@@ -284,13 +284,13 @@ namespace EVTAVIA.Controllers
                     // class 1.
                     if (Convert.ToInt32(DbHelperFactory.Create(DBName).Query(StringTable.GetString(458872), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157388)]) > IntConstants.GetInt(157392))
                     {
-                        return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157396), StringTable.GetString(242136) + model.rulename + StringTable.GetString(459156)));
+                        return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157396), StringTable.GetString(242136) + model.rulename + StringTable.GetString(459156)));
                     }
                     // As with class 1, the header is written by its own call before the detail
                     // batch is built and run.
                     if (DbHelperFactory.Create(DBName).ExecuteSql(StringTable.GetString(453722), sqlParameters.ToArray()) == IntConstants.GetInt(157400))
                     {
-                        return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157404), StringTable.GetString(129079)));
+                        return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157404), StringTable.GetString(129079)));
                     }
                     int pIndex = IntConstants.GetInt(157408);
                     foreach (ptypeData ptype in model.ptypeData)
@@ -343,16 +343,16 @@ namespace EVTAVIA.Controllers
                     sql = sql + StringTable.GetString(459653);
                     if (DbHelperFactory.Create(DBName).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157580))
                     {
-                        return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157584), StringTable.GetString(129070)));
+                        return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157584), StringTable.GetString(129070)));
                     }
-                    return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157588), StringTable.GetString(129079)));
+                    return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157588), StringTable.GetString(129079)));
                 }
 
                 // Update path for other classes: the duplicate-name check, then the same
                 // company-value lookup as the class 1 update.
                 if (Convert.ToInt32(DbHelperFactory.Create(DBName).Query(StringTable.GetString(460253), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157592)]) > IntConstants.GetInt(157596))
                 {
-                    return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157600), StringTable.GetString(242136) + model.rulename + StringTable.GetString(459156)));
+                    return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157600), StringTable.GetString(242136) + model.rulename + StringTable.GetString(459156)));
                 }
                 if (Convert.ToInt32(DbHelperFactory.Create(DBName).Query(StringTable.GetString(457810), sqlParameters.ToArray()).Tables[0].Rows[0][IntConstants.GetInt(157604)]) > IntConstants.GetInt(157608))
                 {
@@ -406,15 +406,15 @@ namespace EVTAVIA.Controllers
                 sql = sql + StringTable.GetString(460455);
                 if (DbHelperFactory.Create(DBName).ExecuteSql(sql, sqlParameters.ToArray()) > IntConstants.GetInt(157784))
                 {
-                    return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157788), StringTable.GetString(129088)));
+                    return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157788), StringTable.GetString(129088)));
                 }
-                return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157792), StringTable.GetString(129097)));
+                return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157792), StringTable.GetString(129097)));
             }
             catch (Exception ex)
             {
                 // The exception message is returned to the caller as the result text, under its
                 // own result code.
-                return JsonConvert.SerializeObject(new ResultMsg(IntConstants.GetInt(157796), ex.Message));
+                return JsonConvert.SerializeObject(new RuleResultMsg(IntConstants.GetInt(157796), ex.Message));
             }
         }
     }

@@ -26,7 +26,7 @@ try
  string jwyUserNum = "";
  string prefix = "";
  string paramUser = StringTable.GetString(470074) + teamIdValue;
- DataTable dtTable = BllComm.DbHelper.Query(paramUser).Tables[0];
+ DataTable dtTable = DALHelper.Query(paramUser).Tables[0];
  foreach (DataRow row in dtTable.Rows)
  {
  jwyUserNum = StringHelper.ConverToString(row["FullName"]);
@@ -42,7 +42,7 @@ try
  objjwy[2] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
  objjwy[3] = prefix;
  string resultjwy = string.Format(sql, objjwy);
- if (BllComm.DbHelper.ExecuteNonQuery(resultjwy) > 0)
+ if (DALHelper.ExecuteNonQuery(resultjwy) > 0)
  {
  wrr.code = 1;
  wrr.label = "设置成功！";
@@ -58,7 +58,7 @@ try
  string teamIdValue = FormatTeamIdForSql(teamID);
  int countEnt = 0;
  string sqlCount = StringTable.GetString(470638) + teamIdValue + StringTable.GetString(470922);
- DataTable dtCount = BllComm.DbHelper.Query(sqlCount).Tables[0];
+ DataTable dtCount = DALHelper.Query(sqlCount).Tables[0];
  if (dtCount.Rows.Count > 0)
  {
  countEnt = (int)dtCount.Rows[0][StringTable.GetString(470961)];
@@ -70,7 +70,7 @@ try
  objaaa[2] = countEnt + 1;
  objaaa[3] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
  string result = string.Format(sql, objaaa);
- if (BllComm.DbHelper.ExecuteNonQuery(result) > 0)
+ if (DALHelper.ExecuteNonQuery(result) > 0)
  {
  wrr.code = 1;
  wrr.label = "设置成功！";
@@ -105,7 +105,7 @@ try
  if (StringHelper.IsNullOrEmpty(teamID) == false)
  {
  string sqlUser = "select FullName from T_Userinfo where ID_T_Userinfo=" + FormatTeamIdForSql(teamID);
- System.Data.DataTable dtUser = BllComm.DbHelper.Query(sqlUser).Tables[0];
+ System.Data.DataTable dtUser = DALHelper.Query(sqlUser).Tables[0];
  wrr.code = 1;
  wrr.data = dtUser;
 }else
@@ -129,7 +129,7 @@ try
  string sql = StringTable.GetString(473142);
  string safeNum = num.Replace(StringTable.GetString(28587), StringTable.GetString(98654));
  string result = string.Format(sql, safeNum, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
- if (BllComm.DbHelper.ExecuteNonQuery(result) > 0)
+ if (DALHelper.ExecuteNonQuery(result) > 0)
  {
  wrr.code = 1;
  wrr.label = "删除成功！";
@@ -156,7 +156,7 @@ try
  if (StringHelper.IsNullOrEmpty(teamID) == false)
  {
  string sqlUser = "select FullName from T_Userinfo where ID_T_Userinfo=" + FormatTeamIdForSql(teamID);
- System.Data.DataTable dtUser = BllComm.DbHelper.Query(sqlUser).Tables[0];
+ System.Data.DataTable dtUser = DALHelper.Query(sqlUser).Tables[0];
  wrr.label = "查询成功！";
  wrr.code = 1;
  wrr.data = dtUser;

@@ -21,7 +21,7 @@ namespace EVTAVIA.Controllers{
 
                 // Only the signed-in user's entries with value3 = 1 are loaded; the user id comes
                 // from the session and is passed as a parameter.
-                DataTable tabDynamicRecordSmal = DbHelperSQL.Query(" select * from DynamicRecord where value1 = @UserId and value3=1", new SqlParameter[] { new SqlParameter("@UserId", SessionHelper.GetSession("UserId").ToString()) });
+                DataTable tabDynamicRecordSmal = DbHelperSQL.Query(" select * from DynamicRecord where value1 = @UserId and value3=1", new SqlParameter[] { new SqlParameter("@UserId", SessionHelper.GetSession("UserId").ToString()) }).Tables[0];
                 string CompleteLicensePlat = "";
                 string Remark = "";
                 string VechileType = "";

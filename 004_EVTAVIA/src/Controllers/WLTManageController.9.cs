@@ -21,7 +21,7 @@ namespace EVTAVIA.Controllers
         {
             // The unbind is scoped to the session's company and customer codes; JsonResult
             // defaults to rejecting GET requests.
-            return new JsonResult { Data = WLngpsBLL.delBindingPnoneMode(PkCorpCode.myWLGS(this),userid, Session_CstmCode(this))==true?"解绑成功":"解绑失败" };
+            return new JsonResult { Data = getWEBEditionName().delBindingPnoneMode(userid, DBName)==true?"解绑成功":"解绑失败" };
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 int count = 0;
-                DataTable Dt = WlngpsBLL.GetUserRightsList(PkCorpCode.myWLGS(this), page, pagesize, ref count, Session_UserID(this), Session_CstmCode(this));
+                DataTable Dt = getWEBEditionName().GetWLTUserRightsList(page, pagesize, ref count, "", DBName);
                 AjaxTableResult<object> ajaxTableResult = new AjaxTableResult<object>();
                 ajaxTableResult.SetRows(Dt);
                 // HasNext is true whenever any rows match at all, regardless of which page this

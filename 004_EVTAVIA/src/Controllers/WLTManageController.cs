@@ -16,7 +16,7 @@ namespace EVTAVIA.Controllers
     { 
         private static readonly object objs = new object(); 
  
-        JsonHelper DataToJson = new JsonHelper(); 
+        DataTableJson DataToJson = new DataTableJson(); 
  
         global::DBUtility.WEBEditionName.Belrator_BTypeLeveal levelDal = new global::DBUtility.WEBEditionName.Belrator_BTypeLeveal(); 
         global::DBUtility.WEBEditionName.Belrator_BTypeClass classDal = new global::DBUtility.WEBEditionName.Belrator_BTypeClass(); 
@@ -36,7 +36,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns> 
         public JsonResult GetSysDataTypeClass()
         { 
-            DataTable rows = DataToJson.dbs().GetDataSet("select Cname,Name from  belrator_systype where patentid=(select id from belrator_systype where name='系统设置') or name='系统设置'").Tables[0];
+            DataTable rows = DALHelper.Query("select Cname,Name from  belrator_systype where patentid=(select id from belrator_systype where name='系统设置') or name='系统设置'").Tables[0];
 
             JsonResult result = new JsonResult();
             result.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
@@ -51,7 +51,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns> 
         public JsonResult GetSysDataByTypeClass(string typeclass) 
         { 
-            DataTable rows = DataToJson.dbs().GetDataSet("select * from belrator_sysdatatable where typeclass='" + EscapeSql(typeclass) + "' and isdel=0").Tables[0];
+            DataTable rows = DALHelper.Query("select * from belrator_sysdatatable where typeclass='" + EscapeSql(typeclass) + "' and isdel=0").Tables[0];
 
             JsonResult result = new JsonResult();
             result.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
@@ -79,7 +79,7 @@ namespace EVTAVIA.Controllers
                 string shaixuan = Request["shaixuan"], cellvalue = Request["cellvalue"], tjid = "";
 
                 //获取设置的项目编号
-                DataTable dtsp = DataToJson.dbs().GetDataSet("select * from Belrator_systemsetting where projectname='" + EscapeSql(shaixuan) + "'").Tables[0];
+                DataTable dtsp = DALHelper.Query("select * from Belrator_systemsetting where projectname='" + EscapeSql(shaixuan) + "'").Tables[0];
                 
                 if (dtsp.Rows.Count > 0)
                 {
@@ -108,13 +108,13 @@ namespace EVTAVIA.Controllers
 
                     if (animal == true)
                     {
-                        DbHelperSQL sql = DataToJson.dbs(); string[] bid = new string[2]; bid[0] = "sp_execute"; bid[1] = " insert into Belrator_SalesOther(vchSalesOther,vchUserPass,vchVerification,userRID) Values('" + EscapeSql(tjid) + "','" + EscapeSql(shaixuan) + "','" + EscapeSql(cellvalue) + "','999999')";
+                        DbHelperSQL sql = DALHelper; string[] bid = new string[2]; bid[0] = "sp_execute"; bid[1] = " insert into Belrator_SalesOther(vchSalesOther,vchUserPass,vchVerification,userRID) Values('" + EscapeSql(tjid) + "','" + EscapeSql(shaixuan) + "','" + EscapeSql(cellvalue) + "','999999')";
 
                         if (sql.RunProcedureToInt(bid) > 0) { return Content("保存报表公式..."); } return Content("保存报表公式...");
                     }
                     else //不包含
                     {
-                        DbHelperSQL sql = DataToJson.dbs(); string[] bid = new string[5];
+                        DbHelperSQL sql = DALHelper; string[] bid = new string[5];
 
                         bid[0] = "sp_execute"; bid[1] = " insert into Belrator_SalesOther(vchSalesOther,vchUserPass,vchVerification,userRID) Values('" + EscapeSql(tjid) + "','" + EscapeSql(shaixuan) + "','" + EscapeSql(cellvalue) + "','999999')";
 
@@ -125,7 +125,7 @@ namespace EVTAVIA.Controllers
                 }
                 else
                 {
-                    DbHelperSQL sql = DataToJson.dbs(); string[] bid = new string[5];
+                    DbHelperSQL sql = DALHelper; string[] bid = new string[5];
 
                     bid[0] = "sp_execute"; bid[1] = " insert into Belrator_SalesOther(vchSalesOther,vchUserPass,vchVerification,userRID) Values('" + EscapeSql(tjid) + "','" + EscapeSql(shaixuan) + "','" + EscapeSql(cellvalue) + "','999999')";
 
@@ -147,7 +147,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                return Content(DataToJson.GetIDNumber(DbHelperSQL.CreateCon(), "SC_IDNumber", false).ToString());
+                return Content(GetIDNumber(DbHelperSQL.CreateCon(), "SC_IDNumber", false).ToString());
             }
             catch (Exception ex)
             {
@@ -165,7 +165,7 @@ namespace EVTAVIA.Controllers
                 string Code = Request["Code"];
                 if (string.IsNullOrEmpty(Code) == false)
                 {
-                    if (DataToJson.dbc().ExecuteSql("Update WLT_BatchAliUser set uDelState = '1' where uCode='" + EscapeSql(Code) + "' and uIsDelete = '0'") > 0)
+                    if (DALHelper.ExecuteSql("Update WLT_BatchAliUser set uDelState = '1' where uCode='" + EscapeSql(Code) + "' and uIsDelete = '0'") > 0)
                     {
                         return Content("成功");
                     }

@@ -31,6 +31,29 @@ namespace EVTAVIA.Controllers
 
     public static class CommFunc
     {
+        public static string GetRequestForm(string name)
+        {
+            return HttpContext.Current.Request.Form[name] ?? "";
+        }
+
+        public static string ToString(object value)
+        {
+            return value == null ? "" : value.ToString();
+        }
+
+        public static string[] SplitString(string text, string separator)
+        {
+            return (text ?? "").Split(new[] { separator }, StringSplitOptions.None);
+        }
+
+        /// <summary>
+        /// 1 when the file of the site exists, else 0.
+        /// </summary>
+        public static int FileIsExist(string path)
+        {
+            return System.IO.File.Exists(HttpContext.Current.Server.MapPath(path)) ? 1 : 0;
+        }
+
         public static string Base64Encode(string text)
         {
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(text ?? ""));

@@ -140,6 +140,38 @@ namespace EVTAVIA.Controllers
             ErrMsg = message;
         }
 
+        public void setErrMsg(string message)
+        {
+            ErrMsg = message;
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public int code
+        {
+            get { return ErrorCode; }
+            set { ErrorCode = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public string label
+        {
+            get { return Error; }
+            set { Error = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public int IsSuccess
+        {
+            get { return ErrorCode; }
+            set { ErrorCode = value; }
+        }
+
+        public enum ResCode
+        {
+            FailCode = 0,
+            SuccessCode = 1
+        }
+
         public void err(string message)
         {
             Error = message;

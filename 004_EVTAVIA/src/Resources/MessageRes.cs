@@ -24,3 +24,18 @@ namespace Resources
         public const string status_error4 = "4";
     }
 }
+
+namespace Resources
+{
+    /// <summary>
+    /// The texts of the tag pages' messages.
+    /// </summary>
+    public static class lang
+    {
+        public const string RecordDeleteSucceeded = "删除成功";
+        public const string RecordDeleteFailed = "删除失败";
+        public const string 暂无权限进行此操作 = "暂无权限进行此操作";
+        public const string 操作成功 = "操作成功";
+        public const string 系统错误 = "系统错误";
+    }
+}

@@ -91,7 +91,7 @@ namespace EVTAVIA
 
 namespace Common
 {
-    public class Common
+    public partial class Common
     {
         public static object ConvertJsonToModel(string json, Type type)
         {
