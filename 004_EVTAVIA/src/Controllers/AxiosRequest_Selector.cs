@@ -76,6 +76,75 @@ namespace EVTAVIA.Controllers
         public int state { get; set; }
         public string error_message { get; set; }
 
+        public bool success { get; set; }
+        public bool isSuccess { get; set; }
+        public bool IsSuccess { get; set; }
+        public int TotalRecords { get; set; }
+        public int total_count { get; set; }
+        public int totalCount { get; set; }
+        public object content { get; set; }
+        public string extra { get; set; }
+        public int count { get; set; }
+        public int Tag { get; set; }
+        public object Result { get; set; }
+        public int ResponseCode { get; set; }
+        public string ResponseMessage { get; set; }
+        public object ResponseJsonData { get; set; }
+        public object Datas { get; set; }
+        public string ErrMsg { get; set; }
+
+        public void SetIsSuccess(bool value)
+        {
+            IsSuccess = value;
+        }
+
+        public void SetAffectRow(int rows)
+        {
+            Total = rows;
+        }
+
+        public void SetFailed(string code)
+        {
+            success = false;
+            Message = code;
+        }
+        public System.Collections.Generic.Dictionary<string, object> Properties { get; } = new System.Collections.Generic.Dictionary<string, object>();
+
+        public void AddProperty(string name, object value)
+        {
+            Properties[name] = value;
+        }
+
+        public void SetError(System.Exception ex)
+        {
+            error = ex.Message;
+        }
+
+        public static ResponseData GetSuccess()
+        {
+            return new ResponseData { success = true, IsSuccess = true };
+        }
+
+        public static ResponseData Instence()
+        {
+            return new ResponseData();
+        }
+
+        /// <summary>
+        /// The rows (and their total) as the page shows them.
+        /// </summary>
+        public ResponseData ViewData(System.Data.DataTable table, int count)
+        {
+            data = table;
+            total = count;
+            return this;
+        }
+
+        public ResponseData ViewData(System.Data.DataTable table)
+        {
+            return ViewData(table, table.Rows.Count);
+        }
+
         public void Error(string message)
         {
             error = message;

@@ -11,6 +11,19 @@ namespace EVTAVIA.Controllers
     /// </summary>
     public static class CommonHelper
     {
+        public static string ConverToString(object value)
+        {
+            return value == null || value == System.DBNull.Value ? "" : value.ToString();
+        }
+
+        /// <summary>
+        /// A column of the row as text ("" when missing or null).
+        /// </summary>
+        public static string GetSafeString1(System.Data.DataRow row, string column)
+        {
+            return row.Table.Columns.Contains(column) ? ConverToString(row[column]) : "";
+        }
+
         /// <summary>
         /// The text as typed, trimmed, without markup, single quotes doubled.
         /// </summary>
@@ -30,6 +43,25 @@ namespace EVTAVIA.Controllers
         public static string IsCANSHU()
         {
             return ConfigurationManager.AppSettings["VisionNo"] ?? "";
+        }
+
+        /// <summary>
+        /// The first sheet of an Excel file as a table.
+        /// </summary>
+        public static System.Data.DataTable readTable(System.Web.Mvc.Controller controller, string path)
+        {
+            using (System.IO.FileStream stream = System.IO.File.OpenRead(path))
+            {
+                return XlsUtil.ExcelToDataTable(stream, 0);
+            }
+        }
+
+        /// <summary>
+        /// The database helper of the controller's signed-in account set.
+        /// </summary>
+        public static DBUtility.DbHelperSQL GetDatabase(System.Web.Mvc.ControllerContext context)
+        {
+            return ((BaseController)context.Controller).DALHelper;
         }
 
         /// <summary>
