@@ -92,6 +92,22 @@ namespace EVTAVIA
 		/// Raised after the field is written, with the property's own name.
 		/// </summary>
 		public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+
+		protected virtual void SendPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
 		
 		/// <summary>
 		/// Every field starts at its default: strings and DBTimesTamp are null, and Num is 0.

@@ -485,5 +485,21 @@ namespace EVTAVIA
     /// Raised after the field holds the new value, carrying the name of the property that changed.
     /// </summary>
     public event PropertyChangedEventHandler PropertyChanged;
+
+    protected virtual void SendPropertyChanging()
+    {
+        if ((this.PropertyChanging != null))
+        {
+            this.PropertyChanging(this, emptyChangingEventArgs);
+        }
+    }
+
+    protected virtual void SendPropertyChanged(string propertyName)
+    {
+        if ((this.PropertyChanged != null))
+        {
+            this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
     }
 }

@@ -333,6 +333,22 @@ namespace EVTAVIA
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
 
+        protected virtual void SendPropertyChanging()
+        {
+            if ((this.PropertyChanging != null))
+            {
+                this.PropertyChanging(this, emptyChangingEventArgs);
+            }
+        }
+
+        protected virtual void SendPropertyChanged(string propertyName)
+        {
+            if ((this.PropertyChanged != null))
+            {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
         /// <summary>
         /// The DataContext subscribes to PropertyChanging when it starts tracking an entity, which
         /// lets it skip keeping a full copy of every loaded row.

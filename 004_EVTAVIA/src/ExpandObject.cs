@@ -690,6 +690,22 @@ namespace EVTAVIA
         /// Raised after a value really changed, carrying the property name.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void OnPropertyChanging()
+        {
+            if ((this.PropertyChanging != null))
+            {
+                this.PropertyChanging(this, emptyChangingEventArgs);
+            }
+        }
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if ((this.PropertyChanged != null))
+            {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     /// <summary>

@@ -235,7 +235,7 @@ namespace EVTAVIA
 		public System.Data.Linq.Table<CheckInfo> CheckInfo { get { return this.GetTable<CheckInfo>(); } }
 		public System.Data.Linq.Table<CheckStock> CheckStock { get { return this.GetTable<CheckStock>(); } }
 		public System.Data.Linq.Table<CheckTimeset> CheckTimeset { get { return this.GetTable<CheckTimeset>(); } }
-		public System.Data.Linq.Table<city> city { get { return this.GetTable<city>(); } }
+		public System.Data.Linq.Table<City2> city { get { return this.GetTable<City2>(); } }
 		public System.Data.Linq.Table<CM_CarInfo> CM_CarInfo { get { return this.GetTable<CM_CarInfo>(); } }
 		public System.Data.Linq.Table<CM_CarUseBill> CM_CarUseBill { get { return this.GetTable<CM_CarUseBill>(); } }
 		public System.Data.Linq.Table<CM_CarUseIndex> CM_CarUseIndex { get { return this.GetTable<CM_CarUseIndex>(); } }
@@ -976,7 +976,7 @@ namespace EVTAVIA
 		public System.Data.Linq.Table<VipCardSet> VipCardSet { get { return this.GetTable<VipCardSet>(); } }
 		public System.Data.Linq.Table<VipCardSign> VipCardSign { get { return this.GetTable<VipCardSign>(); } }
 		public System.Data.Linq.Table<visit> visit { get { return this.GetTable<visit>(); } }
-		public System.Data.Linq.Table<visitfj> visitfj { get { return this.GetTable<visitfj>(); } }
+		public System.Data.Linq.Table<BillAttachment> visitfj { get { return this.GetTable<BillAttachment>(); } }
 		public System.Data.Linq.Table<voucherChar1> voucherChar1 { get { return this.GetTable<voucherChar1>(); } }
 		public System.Data.Linq.Table<voucherChar2> voucherChar2 { get { return this.GetTable<voucherChar2>(); } }
 		public System.Data.Linq.Table<VoucherSchemeDetail> VoucherSchemeDetail { get { return this.GetTable<VoucherSchemeDetail>(); } }
