@@ -104,12 +104,41 @@ namespace DBUtility
     }
 
     /// <summary>
+    /// Numbers looked up by name; a name the table does not have reads as 0.
+    /// </summary>
+    public class SqlNumberTable
+    {
+        private readonly System.Collections.Generic.IDictionary<string, int> values;
+
+        public SqlNumberTable(System.Collections.Generic.IDictionary<string, int> values)
+        {
+            this.values = values;
+        }
+
+        public int this[string key]
+        {
+            get { return values.TryGetValue(key, out int value) ? value : 0; }
+        }
+    }
+
+    /// <summary>
     /// 各接口的语句片段(不在源码中)
     /// </summary>
     public static class SQLNumber
     {
         public static readonly SqlTextTable BillHeadGetPTypeBySerial = new SqlTextTable();
-        public static readonly SqlTextTable CP9Template = new SqlTextTable();
+        /// <summary>The numbers and flags of the CP9 partner statements, named by their keys.</summary>
+        public static readonly SqlNumberTable CP9Template = new SqlNumberTable(new System.Collections.Generic.Dictionary<string, int>
+        {
+            { "FLAG_0", 0 },
+            { "NUM_0", 0 },
+            { "FLAG_1_TRUE", 1 },
+            { "FLAG_1_FALSE", 0 },
+            { "NUM_30", 30 },
+            { "NUM_30_REPLACE_0", 0 },
+            // the value the optional setting puts in place of 30
+            { "NUM_TOP_CHECK", 0 },
+        });
         public static readonly SqlTextTable GetBillDateorPerson = new SqlTextTable();
         public static readonly SqlTextTable GetSaleTopDataList = new SqlTextTable();
         public static readonly SqlTextTable GetSerialBill = new SqlTextTable();

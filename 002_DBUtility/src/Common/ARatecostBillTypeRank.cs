@@ -11,6 +11,7 @@ namespace DBUtility
 {
     internal static partial class ARatecostBillTypeRank
     {
-        public static readonly string ERPA8Top_1_0 = "";
+        /// <summary>The bill-type rank of the A8 edition (value not in the repository: 0).</summary>
+        public static readonly int ERPA8Top_1_0 = 0;
     }
 }

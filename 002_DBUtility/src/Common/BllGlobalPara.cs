@@ -11,6 +11,7 @@ namespace DBUtility
 {
     internal static partial class BllGlobalPara
     {
-        public static readonly string _Count = "";
+        /// <summary>Rows per page of the supplier download.</summary>
+        public const int _Count = 500;
     }
 }

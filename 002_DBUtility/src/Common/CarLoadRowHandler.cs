@@ -1,21 +1,21 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.IO;
-using System.Text;
 
 namespace DBUtility
 {
+    /// <summary>
+    /// Holds one car-load row while its search-map rows are picked out of the detail table.
+    /// </summary>
     internal partial class CarLoadRowHandler
     {
-        public SqlTextTable Row { get; set; }
-        public string cze { get; set; }
+        public DataRow Row { get; set; }
 
-        public CarLoadRowHandler()
+        /// <summary>
+        /// Whether a detail row belongs to Row. The condition that paired them is not in the
+        /// repository, so no detail row is taken (the row gets the empty clone of the table).
+        /// </summary>
+        public bool cze(DataRow detail)
         {
+            return false;
         }
     }
 }

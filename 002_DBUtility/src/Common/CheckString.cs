@@ -11,19 +11,21 @@ namespace DBUtility
 {
     internal static partial class CheckString
     {
-        public static object TryDate(string startTime)
+        public static CheckResult TryDate(string startTime)
         {
-            return default(object);
+            return DateTime.TryParse(startTime, out DateTime d) ? CheckResult.yes : CheckResult.no;
         }
 
-        public static int TryInt(string cusid)
+        /// <summary>Whether the text reads as a whole number.</summary>
+        public static CheckResult TryInt(string cusid)
         {
-            return int.TryParse(Convert.ToString(cusid), out int i) ? i : 0;
+            return int.TryParse(cusid, out int i) ? CheckResult.yes : CheckResult.no;
         }
 
-        public static partial class CheckResult
+        public enum CheckResult
         {
-            public static readonly string yes = "";
+            no,
+            yes
         }
     }
 }

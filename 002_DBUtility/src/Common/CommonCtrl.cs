@@ -16,9 +16,9 @@ namespace DBUtility
             return default(object);
         }
 
-        public static string GetNewSqlParameter(string p0, string serial)
+        public static System.Data.SqlClient.SqlParameter GetNewSqlParameter(string p0, string serial)
         {
-            return "";
+            return new System.Data.SqlClient.SqlParameter(p0, (object)serial ?? DBNull.Value);
         }
 
         public static bool IsNullOrEmpty(string dbName)
@@ -28,7 +28,7 @@ namespace DBUtility
 
         public static bool IsNullOrEmpty(string p0, string empty)
         {
-            return false;
+            return string.IsNullOrEmpty(p0) || p0 == empty;
         }
 
         public static string SwitchDBName(string dbName)

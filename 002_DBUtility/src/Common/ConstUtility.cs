@@ -19,8 +19,8 @@ namespace DBUtility
         public static readonly string DispatchBillType_Half = "";
         public static readonly string DispatchBillType_MID = "";
         public static readonly string DispatchBillType_SEMI = "";
-        public static readonly string FIVE_INT = "";
-        public static readonly string ONE_INT = "";
+        public const int FIVE_INT = 5;
+        public const int ONE_INT = 1;
         public static readonly string SQL_WEBEDITION_98_3_CARLOADPOINTUNLOAD_BTYPE_SUMMARYCOUNT = "";
         public static readonly string SQL_WEBEDITION_98_3_CARLOADPOINTUNLOAD_BTYPE_SUMMARYLIST = "";
         public static readonly string SQL_WEBEDITION_98_3_CARLOADPOINTUNLOAD_BTYPE_SUMMARYLIST_WHERE2 = "";
@@ -35,6 +35,6 @@ namespace DBUtility
         public static readonly string SQL_WEBEDITION_98_3_QUREYBELRATORCARLODBILLPATH = "";
         public static readonly string SQL_WEBEDITION_98_3_QUREYBELRATORCARLODBILLPATH_WHERE2 = "";
         public static readonly string SQL_WEBEDITION_98_3_QUREYBELRATORCARLODBILLPATH_WHERE3 = "";
-        public static readonly string TEN_INT = "";
+        public const int TEN_INT = 10;
     }
 }

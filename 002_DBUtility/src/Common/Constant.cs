@@ -11,10 +11,10 @@ namespace DBUtility
 {
     internal static partial class Constant
     {
-        public static readonly string INDEX_FOUR = "";
-        public static readonly string INDEX_ONE = "";
-        public static readonly string INDEX_THREE = "";
-        public static readonly string INDEX_TWO = "";
-        public static readonly string INDEX_ZERO = "";
+        public const int INDEX_FOUR = 4;
+        public const int INDEX_ONE = 1;
+        public const int INDEX_THREE = 3;
+        public const int INDEX_TWO = 2;
+        public const int INDEX_ZERO = 0;
     }
 }

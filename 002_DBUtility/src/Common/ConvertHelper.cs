@@ -16,14 +16,15 @@ namespace DBUtility
             return Convert.ToString(p0);
         }
 
-        public static string StringToInt(string money, int p0)
+        /// <summary>The text as a whole number, or p0 when it does not read as one.</summary>
+        public static int StringToInt(string money, int p0)
         {
-            return "";
+            return int.TryParse(money, out int i) ? i : p0;
         }
 
-        public static object ToDouble(object p0)
+        public static double ToDouble(object p0)
         {
-            return default(object);
+            return double.TryParse(Convert.ToString(p0), out double d) ? d : 0;
         }
 
         public static string ToString(string vchType)

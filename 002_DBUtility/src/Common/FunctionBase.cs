@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class FunctionBase
     {
-        public static object F_TConvert(object p0)
+        public static int F_TConvert(object p0)
         {
-            return default(object);
+            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
         }
 
         public static bool IsSameVersionDT(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string typeid, string xiwamaxnumber)
@@ -21,9 +21,10 @@ namespace DBUtility
             return false;
         }
 
-        public static object SafeGetRows(DataTable dt)
+        /// <summary>The number of rows; 0 for no table.</summary>
+        public static int SafeGetRows(DataTable dt)
         {
-            return default(object);
+            return dt == null ? 0 : dt.Rows.Count;
         }
     }
 }

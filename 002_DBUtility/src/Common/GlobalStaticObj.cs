@@ -11,9 +11,10 @@ namespace DBUtility
 {
     internal static partial class GlobalStaticObj
     {
-        public static string GetConnectionByName(string dBName)
+        /// <summary>A (closed) connection to the named account database.</summary>
+        public static System.Data.SqlClient.SqlConnection GetConnectionByName(string dBName)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
+            return new System.Data.SqlClient.SqlConnection(DbHelperSQL.GetConnectionString(Convert.ToString(dBName)));
         }
     }
 }

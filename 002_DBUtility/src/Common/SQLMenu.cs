@@ -9,16 +9,17 @@ using System.Text;
 
 namespace DBUtility
 {
+    /// <summary>Numbers of the statement menu (hidden table: read as 0).</summary>
     internal static partial class SQLMenu
     {
-        public static readonly string Int204448 = "";
-        public static readonly string Int204456 = "";
-        public static readonly string Int204460 = "";
-        public static readonly string Int204464 = "";
-        public static readonly string Int204468 = "";
-        public static readonly string Int204476 = "";
-        public static readonly string Int204480 = "";
-        public static readonly string Int204484 = "";
+        public static readonly int Int204448 = 0;
+        public static readonly int Int204456 = 0;
+        public static readonly int Int204460 = 0;
+        public static readonly int Int204464 = 0;
+        public static readonly int Int204468 = 0;
+        public static readonly int Int204476 = 0;
+        public static readonly int Int204480 = 0;
+        public static readonly int Int204484 = 0;
         public static readonly string Table204452 = "";
         public static readonly string Table204472 = "";
         public static readonly string Table204488 = "";

@@ -16,14 +16,16 @@ namespace DBUtility
             return DbHelperSQL.Query(Convert.ToString(p0), sqlstr);
         }
 
-        public static string ExeSqlDT_Update(object p0, string sql)
+        /// <summary>Runs the statement; the number of rows it touched.</summary>
+        public static int ExeSqlDT_Update(object p0, string sql)
         {
-            return "";
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
         }
 
-        public static object GetServerDT()
+        /// <summary>The current date and time (as the statements stamp their rows).</summary>
+        public static DateTime GetServerDT()
         {
-            return default(object);
+            return DateTime.Now;
         }
     }
 }

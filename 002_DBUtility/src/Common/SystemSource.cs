@@ -11,6 +11,7 @@ namespace DBUtility
 {
     internal static partial class SystemSource
     {
-        public static readonly string Retail_00 = "";
+        /// <summary>Purchase type "retail" (code 00).</summary>
+        public const int Retail_00 = 0;
     }
 }

@@ -106,12 +106,12 @@ namespace DBUtility.PhoneInterface
 
         internal static decimal ConvertDecimal(decimal p0)
         {
-            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
+            return p0;
         }
 
-        internal static object ConvertFloat(object p0)
+        internal static decimal ConvertFloat(object p0)
         {
-            return default(object);
+            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
         }
 
         internal static int ConvertInt(object p0)

@@ -63,7 +63,7 @@ namespace DBUtility.PhoneInterface
                     DbHelperSQL.ExecuteSql(UPback.DbName, sSql, PicList[0].ToString());
 
                     sSql = string.Concat("exec pubfun_find_picture @usercode = '", SqlText(UPback.UserCode), "',@picpath = '", SqlText(UPback.InsertImageList[i].ImageCode), "'");
-                    Mydt = DbHelperSQL.Query(UPback.DbName, sSql);
+                    Mydt = DbHelperSQL.Query(UPback.DbName, sSql).Tables[0];
                     if (Mydt.Rows.Count > 0)
                     {
                         // The existing row is updated in place by the PicId that

@@ -11,7 +11,11 @@ namespace DBUtility.PhoneInterface
 {
     partial class ERPV3DravoZo_98_3
     {
-        internal static readonly string BarCodeDataListLength = "";
+        /// <summary>
+        /// The stride of the barcode loop. Each pass writes every barcode from its start onward,
+        /// so a stride beyond any list length makes one pass and each barcode one row.
+        /// </summary>
+        internal static readonly int BarCodeDataListLength = int.MaxValue / 2;
         public string CPGUIDS { get; set; }
         internal static readonly string C_PAGE_INDEX = "";
         internal static readonly string C_PAGE_IS_PAGING = "";
@@ -26,11 +30,13 @@ namespace DBUtility.PhoneInterface
         public string ERPType { get; set; }
         public string FNum { get; set; }
         internal static readonly string GeneralCountWhereSQL = "";
-        internal static readonly string IsSybasedatabases = "";
+        /// <summary>Whether the account database is Sybase; the service runs on SQL Server.</summary>
+        internal static readonly bool IsSybasedatabases = false;
         public int MSSQL { get; set; }
         public string OrgID { get; set; }
         public string ServicesID { get; set; }
-        internal static readonly string UnitListLength = "";
+        /// <summary>The stride of the unit loop (one pass; see BarCodeDataListLength).</summary>
+        internal static readonly int UnitListLength = int.MaxValue / 2;
         public string connectiondb { get; set; }
         public string connectionuser { get; set; }
         internal static readonly string p_procedure = "";

@@ -200,9 +200,9 @@ namespace DBUtility.WEBEditionName
             return false;
         }
 
-        internal static char StringBuilderJoinString(string[] sparr)
+        internal static string StringBuilderJoinString(string[] sparr)
         {
-            return default(char);
+            return sparr == null ? "" : string.Concat(sparr);
         }
 
         internal static object getAggregateResult(DBUtility.DbHelperSQL p0, string p1, string sQL)

@@ -17,7 +17,8 @@ namespace DBUtility.WEBEditionName
         internal static readonly string BillDefPage = "";
         internal static readonly string CSelectCSql = "";
         internal static readonly string CustomUserID = "";
-        internal static readonly string DefaultBusinessNumber = "";
+        /// <summary>0: the image filters compare with "=" (any other value: LIKE).</summary>
+        internal static readonly int DefaultBusinessNumber = 0;
         internal static readonly string GetBillViewDef2 = "";
         internal static readonly string GetBillViewDef3 = "";
         internal static readonly string GetBillViewDef4 = "";

@@ -108,9 +108,14 @@ namespace DBUtility
             return "";
         }
 
+        /// <summary>
+        /// Runs the statement on the connection (or database) p0 names; p2 is its parameters when it is
+        /// a parameter array (other values, such as a time-out, are not used).
+        /// </summary>
         public static DataTable SearchFillData(this string value, string p0, CommandType p1, string strClass, object p2)
         {
-            return DBUtility.DbHelperSQL.Query(p0, strClass).Tables[0];
+            SqlParameter[] parameters = p2 as SqlParameter[] ?? new SqlParameter[0];
+            return DBUtility.DbHelperSQL.Query(p0, strClass, parameters).Tables[0];
         }
 
         public static string SheetAreaWebXmlsPlus(this string value, string api_HF_AddKCPtype2, object[] paramValues)
@@ -118,9 +123,10 @@ namespace DBUtility
             return "";
         }
 
-        public static string SqlParameters(this string value, string p0, string eRPBillType)
+        /// <summary>A statement parameter of that name and value.</summary>
+        public static SqlParameter SqlParameters(this string value, string p0, string eRPBillType)
         {
-            return "";
+            return new SqlParameter(p0, (object)eRPBillType ?? DBNull.Value);
         }
 
         /// <summary>Runs the query on the SQLite file the connection string p0 names.</summary>
