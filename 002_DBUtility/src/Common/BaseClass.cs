@@ -28,7 +28,8 @@ namespace DBUtility
 
         public static partial class StrTxt
         {
-            public static readonly string stick = "";
+            /// <summary>The separator of id lists: the vertical bar ("stick").</summary>
+            public const char stick = '|';
         }
     }
 }

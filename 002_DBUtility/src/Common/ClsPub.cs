@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static string CombinSqlStr(string[] sqlHead)
         {
-            return Convert.ToString(sqlHead);
+            return sqlHead == null ? "" : string.Concat(sqlHead);
         }
 
         public static string CombinSqlStr(string p0, string p1, string p2)

@@ -46,7 +46,7 @@ namespace DBUtility
             return default(object);
         }
 
-        public static int ToInt32(int p0)
+        public static int ToInt32(object p0)
         {
             return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
         }

@@ -1,24 +1,19 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.IO;
-using System.Text;
 
 namespace DBUtility
 {
     internal static partial class DB
     {
-        public static DataTable GetDataTable(object p0, int p1)
+        /// <summary>Table number p1 of the set; an empty table when there is none.</summary>
+        public static DataTable GetDataTable(DataSet p0, int p1)
         {
-            return new DataTable();
+            return p0 != null && p1 < p0.Tables.Count ? p0.Tables[p1] : new DataTable();
         }
 
-        public static object GetSqlStr(string dBName)
+        /// <summary>The connection string of the account database.</summary>
+        public static string GetSqlStr(string dBName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(dBName);
         }
     }
 }

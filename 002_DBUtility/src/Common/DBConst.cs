@@ -11,8 +11,10 @@ namespace DBUtility
 {
     internal static partial class DBConst
     {
-        public static readonly string PriceDecimals = "";
-        public static readonly string QtyDecimals = "";
+        /// <summary>Decimal places of prices and amounts (the account setting is not read here: 2).</summary>
+        public static readonly int PriceDecimals = 2;
+        /// <summary>Decimal places of quantities (the account setting is not read here: 2).</summary>
+        public static readonly int QtyDecimals = 2;
 
         public static string CONST_STRING(string dis_Id)
         {

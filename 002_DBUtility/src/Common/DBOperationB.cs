@@ -16,9 +16,10 @@ namespace DBUtility
             return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, Convert.ToString(p0)));
         }
 
-        public static object ExecuteProc(string dbName, string p0, DataTable resultDataTable, Dictionary<string, object> parameters)
+        /// <summary>Runs the stored procedure p0 with the named parameters; its first result set.</summary>
+        public static DataTable ExecuteProc(string dbName, string p0, DataTable resultDataTable, Dictionary<string, object> parameters)
         {
-            return default(object);
+            return DbHelperSQL.RunProcedure(p0, parameters, dbName);
         }
 
         public static string ExecuteSqlTran(string dbName, List<string> sqlStringList)

@@ -16,9 +16,19 @@ namespace DBUtility
             return new DataTable();
         }
 
-        public static object GetMessageText(Exception ex)
+        /// <summary>The message of the exception and of the exceptions inside it.</summary>
+        public static string GetMessageText(Exception ex)
         {
-            return default(object);
+            var text = new System.Text.StringBuilder();
+            for (Exception e = ex; e != null; e = e.InnerException)
+            {
+                if (text.Length > 0)
+                {
+                    text.Append(" ");
+                }
+                text.Append(e.Message);
+            }
+            return text.ToString();
         }
     }
 }

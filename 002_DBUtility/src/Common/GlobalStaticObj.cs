@@ -12,9 +12,10 @@ namespace DBUtility
     internal static partial class GlobalStaticObj
     {
         /// <summary>A (closed) connection to the named account database.</summary>
-        public static System.Data.SqlClient.SqlConnection GetConnectionByName(string dBName)
+        /// <summary>The connection string of the named account database.</summary>
+        public static string GetConnectionByName(string dBName)
         {
-            return new System.Data.SqlClient.SqlConnection(DbHelperSQL.GetConnectionString(Convert.ToString(dBName)));
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
     }
 }

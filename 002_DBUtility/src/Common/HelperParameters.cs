@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static SqlParameter[] GetParameters(int p0)
         {
-            return new SqlParameter[0];
+            return new SqlParameter[p0];
         }
 
         public static SqlParameter MakeInParam(object efb0246e_1d70_43b5_b64e_dc430b0ebf94, string billNumberID)

@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static string dsgzBackupContentAllString(string[] array2)
         {
-            return Convert.ToString(array2);
+            return array2 == null ? "" : string.Concat(array2);
         }
     }
 }

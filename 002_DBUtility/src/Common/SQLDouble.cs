@@ -1,24 +1,18 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.IO;
-using System.Text;
+using System.Linq;
 
 namespace DBUtility
 {
+    /// <summary>
+    /// Fills a statement template; each value has its single quotes doubled, so it can stand in
+    /// a quoted SQL literal of the template.
+    /// </summary>
     internal static partial class SQLDouble
     {
-        public static object Format(string tmp, string p0)
+        public static string Format(object template, params object[] values)
         {
-            return default(object);
-        }
-
-        public static CommandType Format(object p0, string busercode, string fullname, string logincode)
-        {
-            return default(CommandType);
+            object[] escaped = values.Select(v => (object)Convert.ToString(v).Replace("'", "''")).ToArray();
+            return string.Format(Convert.ToString(template), escaped);
         }
     }
 }

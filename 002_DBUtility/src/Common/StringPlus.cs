@@ -11,34 +11,41 @@ namespace DBUtility
 {
     internal static partial class StringPlus
     {
+        /// <summary>The condition with " and " + p0 added (p0 alone when there is none yet).</summary>
         public static string AddSqlAndWhere(string where, string p0)
         {
-            return "";
+            return string.IsNullOrWhiteSpace(where) ? p0 : where + " and " + p0;
         }
 
         public static bool Equals(string billType, string p0)
         {
-            return false;
+            return string.Equals(billType, p0);
         }
 
         public static string[] GetSplit(int p0)
         {
-            return new string[0];
+            return new string[p0];
         }
 
         public static string GetStr(string[] strs)
         {
-            return Convert.ToString(strs);
+            return strs == null ? "" : string.Concat(strs);
         }
 
         public static string GetStr(string p0, string whereWhere)
         {
-            return "";
+            return string.Concat(p0, whereWhere);
         }
 
-        public static char GetStr(string p0, string p1, string p2)
+        /// <summary>The text as given.</summary>
+        public static string GetStr(string p0)
         {
-            return default(char);
+            return p0 ?? "";
+        }
+
+        public static string GetStr(string p0, string p1, string p2)
+        {
+            return string.Concat(p0, p1, p2);
         }
 
         public static string ObjectToStr(object p0)
@@ -48,7 +55,7 @@ namespace DBUtility
 
         public static string StringAdd(string[] strValues)
         {
-            return Convert.ToString(strValues);
+            return strValues == null ? "" : string.Concat(strValues);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static string CmdStr(string[] bws)
         {
-            return Convert.ToString(bws);
+            return bws == null ? "" : string.Concat(bws);
         }
 
         public static string CmdStr(object sQL_WEBEDITION_98_3_QUREYALLLODE, string ts, string p0)

@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static string GetOrStringFromSqlAndStringArray(string[] whereTemp)
         {
-            return Convert.ToString(whereTemp);
+            return whereTemp == null ? "" : string.Concat(whereTemp);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace DBUtility
         {
             public static string StrListJoint(string[] datepare)
             {
-                return Convert.ToString(datepare);
+                return datepare == null ? "" : string.Concat(datepare);
             }
         }
     }

@@ -18,7 +18,7 @@ namespace DBUtility
 
         public static object[] GetParameters(int p0)
         {
-            return new object[0];
+            return new object[p0];
         }
 
         public static string ToSqlDateTimeString(DateTime now)

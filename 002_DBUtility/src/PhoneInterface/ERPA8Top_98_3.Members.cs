@@ -554,7 +554,7 @@ namespace DBUtility.PhoneInterface
 
         internal static string StrMergeForReportOfExceptAPARSales(string[] statsBoardOfARAPTotalReport2String2An)
         {
-            return Convert.ToString(statsBoardOfARAPTotalReport2String2An);
+            return statsBoardOfARAPTotalReport2String2An == null ? "" : string.Concat(statsBoardOfARAPTotalReport2String2An);
         }
 
         internal static string String2ArrayElement(string aRatecostBillType, int p0)

@@ -11,9 +11,10 @@ namespace DBUtility.PhoneInterface
 {
     partial class ReportPhoneInterface
     {
-        internal static string B(string p0, string pageSize)
+        /// <summary>The request value of the named field, kept as the request gave it.</summary>
+        internal static object B(string p0, object pageSize)
         {
-            return "";
+            return pageSize;
         }
 
         internal static bool CYSync_VelmeLin(string dbName, string p0)

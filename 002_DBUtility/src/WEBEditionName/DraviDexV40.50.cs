@@ -189,7 +189,7 @@ namespace DBUtility.WEBEditionName
         public override int IsHavePerson(string LoginID, string DBName)
         {
             string sql = "select LoginID from TB_User where LoginID=@LoginID";
-            SqlConnection sqlConnection = GlobalStaticObj.GetConnectionByName(DBName);
+            SqlConnection sqlConnection = new SqlConnection(GlobalStaticObj.GetConnectionByName(DBName));
             DataTable dt = SqlHelper.ExecuteDataset(sqlConnection, CommandType.Text, sql, CreateParameter("@LoginID", LoginID)).Tables[0];
             // This is the number of matching rows, including rows marked ISDelete, so 0 means the
             // login is absent.
