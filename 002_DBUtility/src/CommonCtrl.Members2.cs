@@ -11,9 +11,15 @@ namespace DBUtility
 {
     static partial class CommonCtrl
     {
-        internal static DataTable IListToDictionary(List<string> p0, List<object> p1)
+        /// <summary>The keys paired with the values in order.</summary>
+        internal static Dictionary<TKey, TValue> IListToDictionary<TKey, TValue>(List<TKey> p0, List<TValue> p1)
         {
-            return new DataTable();
+            var result = new Dictionary<TKey, TValue>();
+            for (int i = 0; i < p0.Count && i < p1.Count; i++)
+            {
+                result[p0[i]] = p1[i];
+            }
+            return result;
         }
     }
 }

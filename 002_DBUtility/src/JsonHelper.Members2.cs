@@ -11,9 +11,15 @@ namespace DBUtility
 {
     partial class JsonHelper
     {
-        internal static IList<Model.UserMgtClassModel.UserLimitList> DataTableConverterList(DataTable dt)
+        /// <summary>The rows as objects of T, columns matched to properties by name.</summary>
+        internal static List<T> DataTableConverterList<T>(DataTable dt)
         {
-            return default(IList<Model.UserMgtClassModel.UserLimitList>);
+            if (dt == null)
+            {
+                return new List<T>();
+            }
+            string json = Newtonsoft.Json.JsonConvert.SerializeObject(dt);
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<List<T>>(json) ?? new List<T>();
         }
     }
 }

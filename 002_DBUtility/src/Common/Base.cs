@@ -33,8 +33,7 @@ namespace DBUtility
 
             public static DataSet disposeConnection(object p0, string p1)
             {
-                // what this reads or writes is not in the repository: empty answer
-                return new DataSet();
+                return DbHelperSQL.Query(Convert.ToString(p0), p1);
             }
         }
     }

@@ -11,9 +11,10 @@ namespace DBUtility
 {
     internal static partial class BaseTool
     {
-        public static object GetServerTime()
+        /// <summary>The current date and time.</summary>
+        public static DateTime GetServerTime()
         {
-            return default(object);
+            return DateTime.Now;
         }
     }
 }

@@ -21,9 +21,10 @@ namespace DBUtility
             return default(object);
         }
 
-        public static object GetOrderMainStc(string userID)
+        /// <summary>The user's part of the order statement; its text is not in the repository ("").</summary>
+        public static string GetOrderMainStc(string userID)
         {
-            return default(object);
+            return "";
         }
     }
 }

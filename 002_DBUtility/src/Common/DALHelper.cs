@@ -28,8 +28,7 @@ namespace DBUtility
 
         public static string GetCommonStrValue(object p0, string p1)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return "";
+            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), p1));
         }
     }
 }

@@ -23,9 +23,9 @@ namespace DBUtility
 
         public static partial class T
         {
-            public static object ParameterChar(string p0, string operatorId)
+            public static System.Data.SqlClient.SqlParameter ParameterChar(string p0, string operatorId)
             {
-                return default(object);
+                return new System.Data.SqlClient.SqlParameter(p0, (object)operatorId ?? DBNull.Value);
             }
 
             public static string SqlString(string p0, string billType, string billNumberId)

@@ -13,13 +13,14 @@ namespace DBUtility
     {
         public static int GetCollection(object p0, string p1)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
+            // the statements run; the number of rows they touched
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
         }
 
         public static int GetCollectionOne(object p0, string sQLString, byte[] imgimageBytes)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(Convert.ToString(p0), sQLString));
+            // the statement runs with the image bytes; the number of rows it touched
+            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sQLString, imgimageBytes);
         }
 
         public static DataSet GetDataTable(object p0, string sqlstr)

@@ -1,21 +1,19 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.IO;
-using System.Text;
 
 namespace DBUtility
 {
+    /// <summary>
+    /// Holds the list of mobile numbers an import reported while its rows are filtered.
+    /// </summary>
     internal partial class FirstMobileFilter
     {
-        public string IsMobileMatchOne { get; set; }
+        /// <summary>The reported numbers, separated by ',', '|' or ';'.</summary>
         public string mobile { get; set; }
 
-        public FirstMobileFilter()
+        /// <summary>Whether a value of the row (the mobile column's name is not in the repository) is one of the reported numbers.</summary>
+        public bool IsMobileMatchOne(DataRow row)
         {
+            return MobileList.Contains(mobile, row, null);
         }
     }
 }

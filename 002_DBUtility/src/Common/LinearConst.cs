@@ -11,6 +11,7 @@ namespace DBUtility
 {
     internal static partial class LinearConst
     {
-        public static readonly string od = "";
+        /// <summary>The sort id of the order-number column.</summary>
+        public const string od = "od";
     }
 }

@@ -1,21 +1,19 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.IO;
-using System.Text;
 
 namespace DBUtility
 {
+    /// <summary>
+    /// Holds the list of mobile numbers an import reported while its rows are filtered.
+    /// </summary>
     internal partial class MobileFilterFirst
     {
-        public string MatchesMobile { get; set; }
+        /// <summary>The reported numbers, separated by ',', '|' or ';'.</summary>
         public string mobile { get; set; }
 
-        public MobileFilterFirst()
+        /// <summary>Whether the row's Mobile number is one of the reported numbers.</summary>
+        public bool MatchesMobile(DataRow row)
         {
+            return MobileList.Contains(mobile, row, "Mobile");
         }
     }
 }

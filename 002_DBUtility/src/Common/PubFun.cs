@@ -41,9 +41,10 @@ namespace DBUtility
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
 
-        public static object PF_Length(string billID, int p0)
+        /// <summary>The length of the text.</summary>
+        public static int PF_Length(string billID, int p0)
         {
-            return default(object);
+            return billID == null ? 0 : billID.Length;
         }
 
         public static string PF_Sring2(ref int pageSize)

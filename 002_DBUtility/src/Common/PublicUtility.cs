@@ -15,10 +15,13 @@ namespace DBUtility
         {
         }
 
-        public object GetItemGuid(Model.JsonClass.SubmitMoneyBillModel.LstItemItem p0, string p1, string dbName)
+        /// <summary>
+        /// The guid of the money-bill item; how it was looked up is not in the repository, so it is
+        /// read as "" (one empty entry, as the caller reads the first).
+        /// </summary>
+        public string[] GetItemGuid(Model.JsonClass.SubmitMoneyBillModel.LstItemItem p0, string p1, string dbName)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return null;
+            return new[] { "" };
         }
 
         public string GetPaths(string path, string p0, string dbName)

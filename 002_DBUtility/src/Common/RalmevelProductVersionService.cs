@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class RalmevelProductVersionService
     {
-        public static object RalmevelProductVersion()
+        public static RalmevelProductVersion RalmevelProductVersion()
         {
-            return default(object);
+            return new RalmevelProductVersion();
         }
     }
 }

@@ -13,8 +13,7 @@ namespace DBUtility
     {
         public static DataTable GetCheckPhoneBType(object p0, string p1, DataTable p2)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return new DataTable();
+            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
         }
 
         public static string quickCodeMethod(string dbName, string p0)

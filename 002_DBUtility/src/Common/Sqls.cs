@@ -23,8 +23,7 @@ namespace DBUtility
 
         public static DataTable SearchREP(DBUtility.PhoneInterface.BasePhoneInterface p0, string dbName, string p1)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return new DataTable();
+            return DbHelperSQL.Query(dbName, p1).Tables[0];
         }
     }
 }

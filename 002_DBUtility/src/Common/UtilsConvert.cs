@@ -11,9 +11,10 @@ namespace DBUtility
 {
     internal static partial class UtilsConvert
     {
-        public static string StrFormat(string p0, string p1)
+        /// <summary>The template filled with the values (string.Format).</summary>
+        public static string StrFormat(string p0, params object[] p1)
         {
-            return string.Format(p0, p1);
+            return string.Format(p0 ?? "", p1);
         }
 
         public static string ToString(object dBName)

@@ -18,8 +18,7 @@ namespace DBUtility
 
         public static DataSet GetList(object p0, string p1)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return new DataSet();
+            return DbHelperSQL.Query(Convert.ToString(p0), p1);
         }
     }
 }

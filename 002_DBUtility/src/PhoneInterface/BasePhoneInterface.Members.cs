@@ -196,8 +196,7 @@ namespace DBUtility.PhoneInterface
 
         internal static bool IsTableExist(string dbName, string p0)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return false;
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, "select count(*) from sysobjects where xtype='U' and name=@name", new System.Data.SqlClient.SqlParameter("@name", p0))) > 0;
         }
 
         internal static string[] ObjToArray(int length)
@@ -265,6 +264,33 @@ namespace DBUtility.PhoneInterface
         public DataTable execProcedureToDataTable(string p0, string sqlhttxt, string p1, int pageSize, int pageIndex)
         {
             return new DataTable();
+        }
+
+        /// <summary>
+        /// The bill type of the version's column. The look-up the overload chain ends in is not in
+        /// the repository (and nothing else calls it), so no type is known ("").
+        /// </summary>
+        public string GetBillType(string Version, string ColName, string BillType, string[] args)
+        {
+            return "";
+        }
+
+        /// <summary>
+        /// The customer-collection data check the overload chain ends in; not in the repository
+        /// (and nothing else calls it): no data is confirmed (false).
+        /// </summary>
+        public bool isCollData(string DbName, string tablename, string where, string columns, string p1, string p2)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// The table check the overload chain ends in; not in the repository (and nothing else
+        /// calls it): no table is confirmed (false).
+        /// </summary>
+        public bool isTable(string DbName, string tablename, string where)
+        {
+            return false;
         }
     }
 }

@@ -150,7 +150,7 @@ namespace DBUtility.PhoneInterface
                 strCmd2, 
                 ") AS A GROUP BY Name  ORDER BY AllReachOrderNum DESC,AllReachOrderQty+AllNoReachOrderQty DESC", 
                 "LIMIT", 
-                PageSize(pageSize, ref pageIndex), 
+                LimitRange(pageSize, ref pageIndex), 
                 ""
             };
             string Cmd = BaseElement.SQLJoin(cmd2);

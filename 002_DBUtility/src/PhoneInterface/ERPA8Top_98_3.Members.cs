@@ -189,9 +189,13 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static object GetCurrentBalance(Hashtable pArgs)
+        /// <summary>
+        /// The statement part of the opening balance ("本期结余"); its text is not in the repository,
+        /// so it is empty.
+        /// </summary>
+        internal static StringBuilder GetCurrentBalance(Hashtable pArgs)
         {
-            return default(object);
+            return new StringBuilder();
         }
 
         internal static DataTable GetDZB(string stypeID, string dbName)
@@ -588,6 +592,29 @@ namespace DBUtility.PhoneInterface
         internal static string setInputForUser(string key)
         {
             return "";
+        }
+
+        /// <summary>
+        /// Sets the permission conditions of the lost-customer statistics for the area list and
+        /// customer group. How they were derived is not in the repository, so the conditions
+        /// the caller holds are left as they are.
+        /// </summary>
+        internal static void LossCustomerReport(object smallAreaList, object customerGroup, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        {
+        }
+
+        /// <summary>
+        /// The "offset,count" of a LIMIT clause for page <paramref name="pageIndex"/> (1-based; a
+        /// smaller index is taken as the first page). The call named it PageSize, which is the
+        /// base class's page-size field, so the helper has its own name.
+        /// </summary>
+        internal static string LimitRange(int pageSize, ref int pageIndex)
+        {
+            if (pageIndex < 1)
+            {
+                pageIndex = 1;
+            }
+            return " " + ((pageIndex - 1) * pageSize) + "," + pageSize;
         }
     }
 }

@@ -393,5 +393,14 @@ namespace DBUtility.PhoneInterface
         {
             return "";
         }
+
+        /// <summary>
+        /// The visit-plan condition of the order report (after the organisation condition that
+        /// GetSqlByType adds). Its columns are not in the repository, so no condition is added.
+        /// </summary>
+        internal string VisitPlan(string orgId, string clientId, string cpGuids)
+        {
+            return "";
+        }
     }
 }

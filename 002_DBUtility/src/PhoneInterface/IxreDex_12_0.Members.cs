@@ -87,9 +87,10 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public object DBPreFix(string date)
+        /// <summary>The database-name prefix of the dated archive; not in the repository ("").</summary>
+        public string DBPreFix(string date)
         {
-            return default(object);
+            return "";
         }
 
         internal static string DRABEVOConn(string companyID)
@@ -423,6 +424,15 @@ namespace DBUtility.PhoneInterface
 
         internal static void getCompanyAuthority(string dbName, string loginid, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
+        }
+
+        /// <summary>
+        /// The balance rows of the receivable/payable print for the user. The statement is not in
+        /// the repository, so no rows are read.
+        /// </summary>
+        internal static DataTable GetData(string dbName, string userId, object balance, string selectType)
+        {
+            return new DataTable();
         }
     }
 }

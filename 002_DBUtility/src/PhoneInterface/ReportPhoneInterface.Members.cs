@@ -371,5 +371,20 @@ namespace DBUtility.PhoneInterface
         {
             return new DataTable();
         }
+
+        /// <summary>
+        /// The goods table of the company; how it was named per company is not in the repository
+        /// (""). The base class's GetTableName(DbName, whereCol, whereVal) is a different look-up.
+        /// </summary>
+        internal static string GetTableName(string companyCode)
+        {
+            return "";
+        }
+
+        /// <summary>The value as text ("" for null or DBNull).</summary>
+        internal static string ToString(object value)
+        {
+            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
+        }
     }
 }

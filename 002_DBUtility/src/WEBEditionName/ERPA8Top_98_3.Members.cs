@@ -219,5 +219,14 @@ namespace DBUtility.WEBEditionName
         {
             return false;
         }
+
+        /// <summary>
+        /// Posts the rows (as table text) to the named method of the web service, as GetPostData
+        /// does for the other method calls.
+        /// </summary>
+        internal BaseWEBEditionName.ResultCode ImportZENMEFENUser(string method, string reqData)
+        {
+            return GetPostData(method, reqData) ?? new BaseWEBEditionName.ResultCode();
+        }
     }
 }

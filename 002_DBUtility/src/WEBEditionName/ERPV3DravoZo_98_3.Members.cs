@@ -106,9 +106,10 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
-        public object GetPlatformCommand()
+        /// <summary>The platform command name of the sync calls; not in the repository ("").</summary>
+        public string GetPlatformCommand()
         {
-            return default(object);
+            return "";
         }
 
         internal static DataTable GetReportColumnIndexs(string dBName, string p0)
@@ -117,14 +118,22 @@ namespace DBUtility.WEBEditionName
             return new DataTable();
         }
 
-        internal static object GetShareServerDb(string dBName)
+        /// <summary>
+        /// The connection of the shared upload database. Which server that was is not in the
+        /// repository; the account database's connection is used.
+        /// </summary>
+        internal static string GetShareServerDb(string dBName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(dBName);
         }
 
+        /// <summary>
+        /// Posts the rows to the import method of the web service (as GetPostData does for the other
+        /// method calls), the rows as JSON.
+        /// </summary>
         internal static DBUtility.WEBEditionName.BaseWEBEditionName.ResultCode ImportExcekKHTEMPData(DBUtility.WEBEditionName.ERPV3DravoZo_98_3 p0, string p1, object copydt)
         {
-            return default(DBUtility.WEBEditionName.BaseWEBEditionName.ResultCode);
+            return p0.GetPostData(p1, Newtonsoft.Json.JsonConvert.SerializeObject(copydt)) ?? new DBUtility.WEBEditionName.BaseWEBEditionName.ResultCode();
         }
 
         public int InsertPromotionBtype(string selllistNumbers, string btypeID, string dBName)
@@ -214,6 +223,17 @@ namespace DBUtility.WEBEditionName
 
         internal static string lcUpdSql4(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
+            return "";
+        }
+
+        /// <summary>
+        /// The partner-summary condition of the car-load map for the dispatch bill type; its
+        /// statement parts are not in the repository, so it is empty (and the two outputs too).
+        /// </summary>
+        internal string GetCarLoadMapBtypeListSummary(Model.Web_Query.Query_CarLoadBtypeSummary clbs, string dispatchBillType, ref string first, ref string second, string dbName)
+        {
+            first = "";
+            second = "";
             return "";
         }
     }

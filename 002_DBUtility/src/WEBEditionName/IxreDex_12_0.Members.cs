@@ -90,9 +90,10 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
 
-        internal static object GetNowDifLastMinDate()
+        /// <summary>The current date and time.</summary>
+        internal static DateTime GetNowDifLastMinDate()
         {
-            return default(object);
+            return DateTime.Now;
         }
 
         public string GetNowTableName(string buliudString)
