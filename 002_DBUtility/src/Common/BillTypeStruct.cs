@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static partial class BillType
         {
-            public static readonly string Dispatching = "";
+            /// <summary>The dispatch bill type (its number is not in the repository: 0).</summary>
+            public const int Dispatching = 0;
         }
     }
 }

@@ -11,9 +11,29 @@ namespace DBUtility
 {
     internal static partial class ComADO
     {
-        public static DbHelperSQL OpenConn(object p0)
+        /// <summary>The ADO connection of the configured database.</summary>
+        public static ComADOConnection OpenConn(object p0)
         {
-            return new DbHelperSQL(Convert.ToString(p0));
+            return new ComADOConnection(Convert.ToString(p0));
+        }
+
+        /// <summary>A connection the ADO pieces read named tables through.</summary>
+        public sealed class ComADOConnection
+        {
+            private readonly string connection;
+
+            public ComADOConnection(string connection)
+            {
+                this.connection = connection;
+            }
+
+            /// <summary>The query's rows in a table of the given name.</summary>
+            public DataTable GetDataTable(string sql, string tableName)
+            {
+                DataTable table = DbHelperSQL.Query(connection, sql).Tables[0];
+                table.TableName = tableName;
+                return table;
+            }
         }
     }
 }

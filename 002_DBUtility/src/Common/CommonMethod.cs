@@ -14,9 +14,10 @@ namespace DBUtility
         public static readonly string InfoCode = "";
         public static readonly string ProcessCode = "";
 
-        public static object SpellString(string[] sj)
+        /// <summary>The statement pieces joined in order.</summary>
+        public static string SpellString(string[] sj)
         {
-            return default(object);
+            return sj == null ? "" : string.Concat(sj);
         }
     }
 }

@@ -15,9 +15,10 @@ namespace DBUtility
         {
             public static partial class CommonDbUtility
             {
-                public static bool IsNulldb(string dEPID)
+                /// <summary>The value, or DBNull for a null or empty one (for statement parameters).</summary>
+                public static object IsNulldb(object dEPID)
                 {
-                    return string.IsNullOrEmpty(Convert.ToString(dEPID));
+                    return dEPID == null || (dEPID is string text && text.Length == 0) ? DBNull.Value : dEPID;
                 }
             }
         }

@@ -20,5 +20,10 @@ namespace DBUtility
         {
             return DbHelperSQL.Query(Convert.ToString(p0), p1);
         }
+
+        public static object GetSingle(object p0, string p1)
+        {
+            return DbHelperSQL.GetSingle(Convert.ToString(p0), p1);
+        }
     }
 }

@@ -26,9 +26,10 @@ namespace DBUtility
             return default(DBUtility.DbHelperSQL);
         }
 
-        public static object QueryLimit(object c017d26c_ce02_4808_b741_16a22e0d5404, string limit, string loginid)
+        /// <summary>The permission statement for the limit and login; its template is hidden text ("").</summary>
+        public static string QueryLimit(object template, string limit, string loginid)
         {
-            return default(object);
+            return "";
         }
     }
 }

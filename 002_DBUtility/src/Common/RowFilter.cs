@@ -11,7 +11,15 @@ namespace DBUtility
 {
     internal partial class RowFilter
     {
-        public string MatchesRow { get; set; }
         public DataRow Row { get; set; }
+
+        /// <summary>
+        /// Whether a detail row belongs to Row. The condition that paired them is not in the
+        /// repository, so no detail row is taken.
+        /// </summary>
+        public bool MatchesRow(DataRow detail)
+        {
+            return false;
+        }
     }
 }

@@ -478,9 +478,10 @@ namespace DBUtility.PhoneInterface
             return default(SqlParameter);
         }
 
-        internal static object ParsingString2MutableCol(string accountStr)
+        /// <summary>The parts of the text separated by ',', '|' or ';'.</summary>
+        internal static System.Collections.Generic.List<string> ParsingString2MutableCol(string accountStr)
         {
-            return default(object);
+            return new System.Collections.Generic.List<string>((accountStr ?? "").Split(new[] { ',', '|', ';' }));
         }
 
         internal static void ReportLogger(string uscan99name, string jobNo)

@@ -49,7 +49,7 @@ namespace DBUtility.WEBEditionName
             string sqlFrom = string.Format(" from v_exp_mdispatchmform t1 inner join v_exp_dmdispat on t1.Vchcode = v_exp_dmdispat.Vchcode left join vip_user t2 on t1.indistinctname=t2.id where t1.voucherStatus=1");
             string sqlCount = string.Format("select count(1) from (select v_exp_dmdispat.Billcode,sum(v_exp_dmdispat.stocknum) as stocknum,sum(v_exp_dmdispat.Nowstocknum) as Nowstocknum{0}{1} group by v_exp_dmdispat.Billcode {2}) t", sqlFrom, bly, ccl);
             //总记录数
-            total = Convert.ToInt32(SqlHelper.ExecuteScalar(ConnectionStringFactory.GetConnectionString(DBName), sqlCount));
+            total = Convert.ToInt32(SqlHelper.ExecuteScalar(ConnectionStringFactory(DBName), sqlCount));
 
             string sqlSelect = "select Max(t1.Billcode)as Billcode,Max(t1.Dispatchdate)as Dispatchdate,max(t1.Indistinctname)as Indistinctname,max(t2.username)as username ,v_exp_dmdispat.Billcode,max(v_exp_dmdispat.Vchcode) as Vchcode,sum(v_exp_dmdispat.stocknum) as stocknum,max(v_exp_dmdispat.Ptypeid) as Ptypeid,max(v_exp_dmdispat.Pclassname) as Pclassname,max(v_exp_dmdispat.Ptypegunid) as Ptypegunid,max(v_exp_dmdispat.Ptypename) as Ptypename,max(v_exp_dmdispat.Ptypestyle) as Ptypestyle,max(v_exp_dmdispat.Ptypeusefullife) as Ptypeusefullife,max(v_exp_dmdispat.Ptypebfid) as Ptypebfid," +
               "max(v_exp_dmdispat.Ptypebfname) as Ptypebfname,max(v_exp_dmdispat.Ptypeunitid) as Ptypeunitid,max(v_exp_dmdispat.Ptypeunitname) as Ptypeunitname,max(v_exp_dmdispat.Nstockprice) as Nstockprice,max(v_exp_dmdispat.Storageid) as Storageid,max(v_exp_dmdispat.Storagename) as Storagename,sum(v_exp_dmdispat.Nowstocknum) as Nowstocknum,max(t1.Ordinaryperson) as  Ordinaryperson," +
@@ -145,7 +145,7 @@ namespace DBUtility.WEBEditionName
 									AND t1.contractcode ={0} limit {2},{1}", contractCode, model.PageSize, (model.Page - 1) * model.PageSize);
 
             #endregion
-            Total = Convert.ToInt32(SqlHelper.ExecuteScalar(ConnectionStringFactory.GetConnectionString(DBName), sqlCount));
+            Total = Convert.ToInt32(SqlHelper.ExecuteScalar(ConnectionStringFactory(DBName), sqlCount));
             return new BaseDAL(DBName).ExecuteDataTable(sqlSelect);
         }
         /// <summary>
@@ -189,7 +189,7 @@ namespace DBUtility.WEBEditionName
             #endregion
 
             string sqlCount = string.Format(@"SELECT COUNT(Id) AS M FROM `v_bas_seluser` where 1 {0}", WhereSql);
-            Total = Convert.ToInt32(SqlHelper.ExecuteScalar(ConnectionStringFactory.GetConnectionString(DBName), sqlCount));
+            Total = Convert.ToInt32(SqlHelper.ExecuteScalar(ConnectionStringFactory(DBName), sqlCount));
             string sql = sqlSelect + string.Format(" limit {0},{1}", (Page - 1) * PageSize, PageSize);
             return new BaseDAL(DBName).ExecuteDataTable(sql);
 
@@ -211,7 +211,7 @@ namespace DBUtility.WEBEditionName
             }
 
 
-            int Total = Convert.ToInt32(SqlHelper.ExecuteScalar(ConnectionStringFactory.GetConnectionString(DBName), Count));//SQL查询  
+            int Total = Convert.ToInt32(SqlHelper.ExecuteScalar(ConnectionStringFactory(DBName), Count));//SQL查询  
             if (Total > 0)
             {
                 BoOl = "true";

@@ -75,9 +75,22 @@ namespace DBUtility.WEBEditionName
             return "";
         }
 
-        internal static int GetCustomersCount(string sqlWhere)
+        /// <summary>
+        /// The count statement of the customer list for the condition. Its FROM part is not in the
+        /// repository, so the statement is empty.
+        /// </summary>
+        internal static string GetCustomersCount(string sqlWhere)
         {
-            return int.TryParse(Convert.ToString(sqlWhere), out int i) ? i : 0;
+            return "";
+        }
+
+        /// <summary>
+        /// The page statement of the customer list (columns, condition, order). Its FROM part is not
+        /// in the repository, so the statement is empty.
+        /// </summary>
+        internal static string GetCustomersInfo(int pagesize, int page, string sqlWhere, string columns, string orderField, string orderDirection)
+        {
+            return "";
         }
 
         internal static string GetDBConnection(string dbName)

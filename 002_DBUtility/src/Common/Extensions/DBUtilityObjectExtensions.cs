@@ -98,5 +98,15 @@ namespace DBUtility
         {
             return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
         }
+
+        /// <summary>The value as text; for null or DBNull "" (or "0" when asNumber is true).</summary>
+        public static string PObjectToString(this object value, bool asNumber)
+        {
+            if (value == null || value == DBNull.Value)
+            {
+                return asNumber ? "0" : "";
+            }
+            return Convert.ToString(value);
+        }
     }
 }

@@ -256,5 +256,17 @@ namespace DBUtility
         {
             return string.IsNullOrEmpty(value);
         }
+
+        /// <summary>string.IsNullOrEmpty as an extension call.</summary>
+        public static bool IsNullOrEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        /// <summary>string.IsNullOrWhiteSpace as an extension call.</summary>
+        public static bool IsNullOrWhiteSpace(this string value)
+        {
+            return string.IsNullOrWhiteSpace(value);
+        }
     }
 }
