@@ -27,6 +27,12 @@ namespace DBUtility
                 this.connection = connection;
             }
 
+            /// <summary>Runs the statement; the number of rows it touched.</summary>
+            public int ExecuteSql(string sql)
+            {
+                return DbHelperSQL.ExecuteSql(connection, sql);
+            }
+
             /// <summary>The query's rows in a table of the given name.</summary>
             public DataTable GetDataTable(string sql, string tableName)
             {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal partial class ExchangePrizeBillCode
+    public partial class ExchangePrizeBillCode
     {
         public string Code { get; set; }
         public string Qty { get; set; }

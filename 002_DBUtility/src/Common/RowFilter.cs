@@ -7,9 +7,9 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Text;
 
-namespace DBUtility
+namespace DBUtility.WEBEditionName
 {
-    internal partial class RowFilter
+    public partial class RowFilter
     {
         public DataRow Row { get; set; }
 

@@ -197,13 +197,13 @@ namespace DBUtility.PhoneInterface
 
             if ((ENum == SupplierTag.Code && dtTempUnCheck.Rows.Count > 0) || ENum == PosTag.Code)
             {
-                ares = BaseDbHelper.ExecAndInitDataset(model.Account,
+                ares = DbHelperSQL.Query(model.Account, string.Join(";", 
                     new string[] 
                     {
                      BaseCollecTablesName.WxCgBillFlow.GetSaveCode(model.Account)
                     , BaseCollecTablesName.StockBillFlow.GetSaveCode(model.Account),
                     "select ISNULL(count(Id),0) as NoNeedSave from DianPuDaoHuo where BCheckIn=0 and State=0"
-                    });
+                    }));
 
                 if (ares.Tables[0].Rows.Count > 0)
                 {

@@ -7,7 +7,6 @@ using ClassLibraryMD;
 using Model;
 using Newtonsoft.Json;
 using static Model.Web_Query;
-using Model.Web_Query.I_Query_DB;
 using System.Text;
 
 namespace DBUtility.WEBEditionName

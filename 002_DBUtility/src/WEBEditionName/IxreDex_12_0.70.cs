@@ -11,7 +11,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder strSql = new StringBuilder();
             string strSql2 = DBUtility.ParameterHelper.QueryTableDataType.QueryTableDataTypeCount;
             string strTableName = DBUtility.ParameterHelper.SQLTableName.TableName_HHSQLPtype;
-            strSql2 = Convert.ToString(DbHelperSQL.GetSingle(DbHelperSQLP(DBName), string.Format(strSql2, DBName, strTableName)));
+            strSql2 = Convert.ToString(DbHelperSQL.GetSingle(new DbHelperSQLP(DBName), string.Format(strSql2, DBName, strTableName)));
             if (strSql2 == DBUtility.ParameterHelper.QueryTableDataType.QueryTableDataTypeIntValue_0)
             {
 
@@ -92,7 +92,7 @@ namespace DBUtility.WEBEditionName
         public override string GetHttpPtypeSaleNum(string btypeid, string staDate, string endDate, string DBName)
         {
             string strSql = string.Format(DBUtility.ParameterHelper.Queryer.Queryapi_rptype_wbhzptype, btypeid, staDate, endDate);
-            return DbHelperSQL.GetSingle(DbHelperSQLP(DBName), strSql).ToString();
+            return DbHelperSQL.GetSingle(new DbHelperSQLP(DBName), strSql).ToString();
         }
         public override bool SethttpPricQty(string price, string qty, string billNid, string DBName, string TypeuseruuID)
         {
@@ -125,7 +125,7 @@ namespace DBUtility.WEBEditionName
         public override bool BoolHttpBillBtype(string billnumberId, string DBName)
         {
             string strSql = string.Format(DBUtility.ParameterHelper.DeleteTableDataType.DeleteBoolHttpBillBtype, billnumberId);
-            return DataValueToNum.DateNum.NewStr().GetInt(DbHelperSQL.GetSingle(DbHelperSQLP(DBName), strSql)) > DBUtility.ParameterHelper.DataIntType.DataIntType_IntValue_0;
+            return DataValueToNum.DateNum.NewStr().GetInt(DbHelperSQL.GetSingle(new DbHelperSQLP(DBName), strSql)) > DBUtility.ParameterHelper.DataIntType.DataIntType_IntValue_0;
         }
 
         public override bool SaveAddHttpBill(string billnumberId, string httpBillName, string btypeid, string staDate, string endDate, string LoginID, string DBName, string typeuseruuID)

@@ -16,15 +16,16 @@ namespace DBUtility
             return string.Concat(sql, p0);
         }
 
+        /// <summary>The order report statement of the employee view; its text is not in the repository ("").</summary>
         public static string GetOrderReportOfETypeSql(string enterprise, string keyWord, string bType, string beginDate, string endDate, string type, string @operator)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(enterprise, @operator));
+            return "";
         }
 
-        public static object GetTableBodyForDataView(string p0, string stageCode)
+        /// <summary>The table body statement of the stage's data view; its text is not in the repository ("").</summary>
+        public static string GetTableBodyForDataView(string p0, string stageCode)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return null;
+            return "";
         }
     }
 }
