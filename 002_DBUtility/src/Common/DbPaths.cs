@@ -11,9 +11,13 @@ namespace DBUtility
 {
     internal static partial class DbPaths
     {
+        /// <summary>
+        /// The connection string of the account database (server and login are those of the
+        /// configured connection).
+        /// </summary>
         public static string DALDatabasePath(object dbServerIP, string dBName, object dbServerUserName, object dbServerUserPWD)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(dbServerIP));
+            return DbHelperSQL.GetConnectionString(dBName);
         }
     }
 }

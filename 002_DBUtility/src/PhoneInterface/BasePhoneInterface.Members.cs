@@ -292,5 +292,14 @@ namespace DBUtility.PhoneInterface
         {
             return false;
         }
+
+        /// <summary>
+        /// The receivable/payable-type condition of the transfer statements; its text is not in
+        /// the repository ("").
+        /// </summary>
+        public string MoveToSX_ArapType_ALL(string p0, string p1)
+        {
+            return "";
+        }
     }
 }

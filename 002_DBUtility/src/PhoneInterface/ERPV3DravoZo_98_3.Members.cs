@@ -402,5 +402,12 @@ namespace DBUtility.PhoneInterface
         {
             return "";
         }
+
+        /// <summary>
+        /// The helper the stock-report queries run through. Its type has the same name, so
+        /// SqlHelper.X static calls in this class still reach the SqlHelper class. Nothing in the
+        /// repository binds it to an account database: default connection.
+        /// </summary>
+        public SqlHelper SqlHelper { get; set; } = new SqlHelper();
     }
 }

@@ -316,11 +316,6 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public object MoveToSX_ArapType_ALL(string p0, string p1)
-        {
-            return default(object);
-        }
-
         internal static DataTable NewQuerySQL(object p0, string sql, bool p1)
         {
             return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
