@@ -11,9 +11,11 @@ namespace DBUtility
 {
     internal static partial class DbHelperSQL_selectuser
     {
+        /// <summary>The count the statement reads (0 for none).</summary>
         public static int GetCount(DBUtility.DbHelperSQL p0, string strsql1)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            object value = p0.GetSingle(strsql1);
+            return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
         }
 
         public static DataSet GetDataSet(DBUtility.DbHelperSQL p0, CommandType p1, string p2)

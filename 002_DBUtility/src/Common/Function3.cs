@@ -23,14 +23,19 @@ namespace DBUtility
             return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, System.Convert.ToString(wareLocation), connectstr);
         }
 
-        public static object TryGetDictionaryIntKey(ArrayList tN, object p0)
+        /// <summary>Whether the table list holds the key.</summary>
+        public static bool TryGetDictionaryIntKey(ArrayList tN, object p0)
         {
-            return default(object);
+            return tN != null && tN.Contains(Convert.ToString(p0));
         }
 
+        /// <summary>
+        /// The number the table list keeps for the key. The list holds only names here, so no
+        /// number is known (0).
+        /// </summary>
         public static int TryGetDictionaryIntValue(ArrayList tN, object p0)
         {
-            return int.TryParse(Convert.ToString(tN), out int i) ? i : 0;
+            return 0;
         }
     }
 }

@@ -16,9 +16,10 @@ namespace DBUtility
             return DbHelperSQL.ExecuteSql(dbName, sql) > 0;
         }
 
+        /// <summary>Runs the statement on the account database; the number of rows it touched.</summary>
         public static int SignleObjInt(string dbName, string del_sql)
         {
-            return int.TryParse(Convert.ToString(dbName), out int i) ? i : 0;
+            return DbHelperSQL.ExecuteSql(dbName, del_sql);
         }
 
         public static DataTable SignleObjTable(object p0, string cmdstr)

@@ -143,7 +143,7 @@ namespace DBUtility.WEBEditionName
 
         internal static int GetTableRowsCount(DataTable btypeStyleTable)
         {
-            return int.TryParse(Convert.ToString(btypeStyleTable), out int i) ? i : 0;
+            return btypeStyleTable == null ? 0 : btypeStyleTable.Rows.Count;
         }
 
         internal static int GetUFSqlAddZ(ref string strSQL)
