@@ -41,7 +41,15 @@ namespace EVTAVIA.Controllers
             _systype = TicketPart(parts, 5);
             _LimitGroupID = TicketPart(parts, 6);
             _LimitAutoSync = TicketPart(parts, 7);
-            _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName };
+            _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName, EditionName = _editionName };
+            if (requestContext.HttpContext.Session != null)
+            {
+                // The pages that read the user from the session find the ticket's user there.
+                requestContext.HttpContext.Session["userid"] = _loginId;
+                requestContext.HttpContext.Session["UserID"] = _loginId;
+                requestContext.HttpContext.Session["UserName"] = _loginName;
+                requestContext.HttpContext.Session["type"] = _systype;
+            }
         }
 
         private static string TicketPart(string[] parts, int index)
@@ -167,6 +175,119 @@ namespace EVTAVIA.Controllers
         {
             return Content(json, "application/json");
         }
+        /// <summary>
+        /// The signed-in user's role: the limit group the ticket carries.
+        /// </summary>
+        public string RoleID
+        {
+            get { return LimitGroupID; }
+        }
+        /// <summary>
+        /// The signed-in user's area (Belrator_Users.LodeID); "0" means every area.
+        /// </summary>
+        public string LodeID
+        {
+            get { return Convert.ToString(DALHelper.GetSingle("select LodeID from Belrator_Users where ID=@ID", new System.Data.SqlClient.SqlParameter("@ID", LoginId ?? ""))); }
+        }
+        public string CurrentUserID
+        {
+            get { return LoginId; }
+        }
+        /// <summary>
+        /// The account-set database the page's queries use.
+        /// </summary>
+        public string ConfigKey
+        {
+            get { return DBName; }
+        }
+        public WebLoginUser CurrUser
+        {
+            get { return _currentUser; }
+        }
+        /// <summary>
+        /// The signed-in user as the selector library takes it.
+        /// </summary>
+        protected static WebLoginUser GetLoginSign(BaseController controller)
+        {
+            return controller._currentUser;
+        }
+        /// <summary>
+        /// The site's root folder on disk.
+        /// </summary>
+        public string GetFileRootPath()
+        {
+            return Server.MapPath("~");
+        }
+        /// <summary>
+        /// The name without the characters a file name may not hold.
+        /// </summary>
+        public string GetValidFileName(string name)
+        {
+            foreach (char c in System.IO.Path.GetInvalidFileNameChars())
+            {
+                name = (name ?? "").Replace(c.ToString(), "");
+            }
+            return name;
+        }
+        /// <summary>
+        /// A successful answer carrying the data.
+        /// </summary>
+        protected static object JsonReturnMessage(object data)
+        {
+            return new { success = true, data = data };
+        }
+        /// <summary>
+        /// The data as a JSON answer.
+        /// </summary>
+        protected ActionResult ToJson(object data)
+        {
+            return Content(JsonConvert.SerializeObject(data), "application/json");
+        }
+        /// <summary>
+        /// The signed-in account set's code (empty when nobody is signed in).
+        /// </summary>
+        public string CompanyCode
+        {
+            get { return ZTCode; }
+        }
+        protected string userid
+        {
+            get { return LoginId; }
+        }
+        protected string username
+        {
+            get { return LoginName; }
+        }
+        protected string GetCurrentUserId()
+        {
+            return LoginId;
+        }
+        protected string GetCurrentUserName()
+        {
+            return LoginName;
+        }
+        protected static string Serialize(object data)
+        {
+            return JsonConvert.SerializeObject(data);
+        }
+        /// <summary>
+        /// The user the browser's sign-in cookie names.
+        /// </summary>
+        protected string GetCookie(BaseController controller)
+        {
+            return controller.LoginId;
+        }
+        protected ActionResult ToContentOfJsonResult(string json)
+        {
+            return Content(json, "application/json");
+        }
+        /// <summary>
+        /// The signed-in user's token: the user id.
+        /// </summary>
+        protected string TokenCode
+        {
+            get { return LoginId; }
+        }
         protected JsonResult AjaxJson(object data)
         {
             return Json(data, JsonRequestBehavior.AllowGet);
@@ -202,12 +323,30 @@ namespace EVTAVIA.Controllers
         public string UserID { get; set; }
         public string UserName { get; set; }
         public string DBName { get; set; }
+        public string EditionName { get; set; }
+        /// <summary>
+        /// The user's kind; the ticket carries none, so every user counts as an ordinary one (0).
+        /// </summary>
+        public int Lx { get; set; }
+        /// <summary>
+        /// The root of the product tree the user sees; the ticket carries none, so the whole tree ("").
+        /// </summary>
+        public string Yid { get; set; } = "";
         public string C_UserID { get { return UserID; } }
         public string USER_ID { get { return UserID; } }
         public string user_id { get { return UserID; } }
         public string userid { get { return UserID; } }
         public string CU_LoginID { get { return UserID; } }
         public string C_UserName { get { return UserName; } }
+        public string WUserID { get { return UserID; } }
+        public string UserInfoGUID { get { return UserID; } }
+        /// <summary>
+        /// The user's leader in the organisation (Org_User.leaderid).
+        /// </summary>
+        public string OrgParentation
+        {
+            get { return Convert.ToString(Db.GetSingle("select leaderid from [Org_User] where userid=@userid", new System.Data.SqlClient.SqlParameter("@userid", UserID))); }
+        }
         public DbHelperSQL Db { get { return new DbHelperSQL(DBName); } }
     }
 }

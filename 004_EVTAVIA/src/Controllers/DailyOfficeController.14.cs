@@ -13,9 +13,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.Util;
-using EVTAVIA.Controllers.Common;
-using EVTAVIA.Controllers.Other;
-using ClassLibraryMD.OMS;
 
 
 
@@ -29,7 +26,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult GetApplyActivityReport(int start, int length, int draw)
         {
-            length = length < Constant.GlobalPageSize ? Constant.GlobalPageSize : length;
+            length = length < 15 ? 15 : length;
             DataTablesReturn message = new DataTablesReturn();
             try
             {

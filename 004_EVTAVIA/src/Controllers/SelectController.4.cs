@@ -3,7 +3,6 @@ using System.Web.Mvc;
 using DBUtility;
 using static Model.Web_Query;
 using Newtonsoft.Json;
-using Tool;
 
 namespace EVTAVIA.Controllers
 {
@@ -24,8 +23,8 @@ namespace EVTAVIA.Controllers
                 queryKtype.dtSearchEnd = !string.IsNullOrEmpty(Request["endDate"]) ? Request["endDate"].Replace("'", "") : "";
                 queryKtype.sBusinessType = !string.IsNullOrEmpty(Request["businessType"]) ? Request["businessType"].Replace("'", "") : "";
 
-                var dt = new BLL_OMT(GetGid.GetUid(this)).Query_KtypeBy(start, length < 1 ? 1 : length, ref count, queryKtype,
-                    ConfigKey);
+                var dt = getWEBEditionName().GetKtypeSelect(start, length < 1 ? 1 : length, ref count, queryKtype,
+                    DBName);
 
                 rm.draw = draw;
                 rm.recordsTotal = dt.Rows.Count;
@@ -58,8 +57,8 @@ namespace EVTAVIA.Controllers
                 queryEtype.dtSearchBegin = !string.IsNullOrEmpty(Request["beginDate"]) ? Request["beginDate"].Replace("'", "") : "";
                 queryEtype.dtSearchEnd = !string.IsNullOrEmpty(Request["endDate"]) ? Request["endDate"].Replace("'", "") : "";
                 queryEtype.sBusinessType = !string.IsNullOrEmpty(Request["businessType"]) ? Request["businessType"].Replace("'", "") : "";
-                var dt = new BLL_OMT(GetGid.GetUid(this)).Query_EtypeBy(start, length < 1 ? 1 : length, ref count,
-                    queryEtype, ConfigKey);
+                var dt = getWEBEditionName().GetEtypeSelect(start, length < 1 ? 1 : length, ref count,
+                    queryEtype, DBName);
                 rm.draw = draw;
                 rm.recordsTotal = dt.Rows.Count;
                 rm.data = dt;
@@ -77,7 +76,7 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new DbHelperSQL(ConfigKey)
+                    JsonConvert.SerializeObject(new DbHelperSQL(DBName)
                         .Query("select distinct Year from TaskSchedule order by Year").Tables[0]),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
@@ -89,8 +88,8 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new DbHelperSQL(ConfigKey)
-                        .Query("select EditionName from Edition where UserId='" + GetGid.GetUid(this) + "'").Tables[0]),
+                    JsonConvert.SerializeObject(new DbHelperSQL(DBName)
+                        .Query("select EditionName from Edition where UserId='" + LoginId + "'").Tables[0]),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;
@@ -101,8 +100,8 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new BLL_OMT(GetGid.GetUid(this)).GetEmployeeList(ConfigKey,
-                        Request["intDepartId"])),
+                    JsonConvert.SerializeObject(getWEBEditionName().GetEmployeeList("", "",
+                        Request["intDepartId"], DBName)),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;
@@ -113,7 +112,7 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new BLL_OMT(GetGid.GetUid(this)).GetDepartmentList(ConfigKey)),
+                    JsonConvert.SerializeObject(getWEBEditionName().GetDepartmentSelect(DBName)),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;
@@ -124,7 +123,7 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new BLL_OMT(GetGid.GetUid(this)).GetStypeList(ConfigKey)),
+                    JsonConvert.SerializeObject(getWEBEditionName().GetStypeSelect(DBName)),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;
@@ -135,7 +134,7 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new DbHelperSQL(ConfigKey)
+                    JsonConvert.SerializeObject(new DbHelperSQL(DBName)
                         .Query("select MoneyTypeId, MoneyTypeName from MoneyType").Tables[0]),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
@@ -147,7 +146,7 @@ namespace EVTAVIA.Controllers
             var json = new JsonResult
             {
                 Data =
-                    JsonConvert.SerializeObject(new BLL_OMT(GetGid.GetUid(this)).GetExpenseSubject("", ConfigKey)),
+                    JsonConvert.SerializeObject(getWEBEditionName().GetExpenseSubject("", DBName)),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;
@@ -157,8 +156,8 @@ namespace EVTAVIA.Controllers
         {
             var json = new JsonResult
             {
-                Data = JsonConvert.SerializeObject(new BLL_OMT(GetGid.GetUid(this)).GetCollectionAccount(
-                    "", ConfigKey)),
+                Data = JsonConvert.SerializeObject(getWEBEditionName().GetCollectionAccount(
+                    "", DBName)),
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
             return json;

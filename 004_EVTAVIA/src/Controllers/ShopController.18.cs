@@ -6,7 +6,6 @@ using System.Web;
 
 using System.Web.Mvc;
 using BLL;
-using EVTAVIA.Util;
 using WlgjCommon;
 using System.Data;
 using ClassLibraryMD;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
-using WLTGJ.App_Start;
 using WlgjCommon;
 
 namespace EVTAVIA.Controllers

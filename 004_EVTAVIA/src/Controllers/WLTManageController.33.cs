@@ -4,23 +4,13 @@ using System.Linq;
 using System.Net.Http;
 using System.Web;
 using System.Web.Mvc;
-using WXJH.Common;
 using DBUtility;
 using WlgjCommon;
 using Newtonsoft.Json.Linq;
 using System.IO;
 using System.Text;
-using BLL.Activity;
-using BLL.Pending;
-using BLL.AdvEnum.PropertyEnum;
-using BLL.Common;
 using System.Data.SqlClient;
-using BLL.Order;
-using BLL.Finance;
 using Newtonsoft.Json;
-using EVTAVIA.UI;
-using BLL.WEBEditionName;
-using BLL.Common.Area;
 
 namespace EVTAVIA.Controllers
 {

@@ -10,19 +10,14 @@ using System.ServiceModel.Security;
 using Newtonsoft.Json;
 using Microsoft.VisualBasic; 
 using System.Data.SqlClient;
-using WLTGJ.Common;
-using IXDEBEX.ApiService;
-using System.Data.Entity;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
-using WLTGJ.Common.JiGuangPush;
 using Newtonsoft.Json.Converters;
 
 using DBUtility;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Resources;
 using Model;
-using GALVAREX.Common.MyTimers;  
 
 
 

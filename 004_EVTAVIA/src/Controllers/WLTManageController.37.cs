@@ -4,17 +4,12 @@ using System.Data;
 using System.IO;
 using System.Web;
 using Model;
-using BLL.wlt;
 using DBUtility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using BLL.WltMd;
-using WLTGJ.Business;
-using WLTGJ.MessageModel.WltSocketMessage;
 using System.Web.Script.Serialization;
 using WlgjCommon;
 using static System.Net.Mime.MediaTypeNames;
-using WLTGJ.BusinessLayer;
 
 namespace EVTAVIA.Controllers
 {

@@ -1,19 +1,12 @@
 using BLL;
-using BLL.APIOutStoreHandle;
-using BLL.APIOutStoreHandle.YouZanOrderHandle;
-using BLL.AsynPackageHandle;
-using BLL.CKAirPackageHandle;
-using BLL.WLTPackageHandle;
 using DBUtility;
 using DBUtility.WEBEditionName;
-using DBUtility.WEBEditionName.Custom110;
 using Model;
 using System;
 using System.Linq;
 using System.Text;
 using System.Web;
 using System.Web.Mvc;
-using WLTGJ.Unit;
 
 namespace EVTAVIA.Controllers
 {

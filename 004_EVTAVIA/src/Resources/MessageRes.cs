@@ -1,0 +1,26 @@
+namespace Resources
+{
+    /// <summary>
+    /// The web pages' result codes and messages (message texts are not in the source: empty).
+    /// </summary>
+    public static class MessageRes
+    {
+        public const int SUCCESS = (int)EVTAVIA.Models.WebModel.EnumWebErroCode.Success;
+        public static readonly string CANNOTOPERATE = "";
+    }
+}
+
+namespace Resources
+{
+    /// <summary>
+    /// The states the company settings page is answered with.
+    /// </summary>
+    public static class Status
+    {
+        public const string status_error = "0";
+        public const string status_success = "1";
+        public const string status_success2 = "2";
+        public const string status_error3 = "3";
+        public const string status_error4 = "4";
+    }
+}
