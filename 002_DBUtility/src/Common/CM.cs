@@ -13,7 +13,8 @@ namespace DBUtility
     {
         public static string GetDataSource(string dBName)
         {
-            return "";
+            // the account database (the helper resolves the name)
+            return DbHelperSQL.GetConnectionString(dBName);
         }
     }
 }

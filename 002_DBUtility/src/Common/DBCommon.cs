@@ -29,7 +29,8 @@ namespace DBUtility
         {
             public static string DataPathFrom_UserMessage(string dbName)
             {
-                return "";
+                // the connection of the account database
+                return DbHelperSQL.GetConnectionString(dbName);
             }
 
             public static DataTable DataTableFrom(object p0, string permissionController_RecordStr)

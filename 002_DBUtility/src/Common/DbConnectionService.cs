@@ -13,8 +13,8 @@ namespace DBUtility
     {
         public static string GetDbConnection(string applicationName, string dBName)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return "";
+            // the connection of the account database
+            return DbHelperSQL.GetConnectionString(dBName);
         }
     }
 }

@@ -11,9 +11,10 @@ namespace DBUtility
 {
     internal static partial class SendSQLiteDBName
     {
+        /// <summary>The connection string of the account's SQLite file.</summary>
         public static string GetName(string dBName)
         {
-            return "";
+            return DbHelperSQLite.GetConnectionString(dBName);
         }
     }
 }
