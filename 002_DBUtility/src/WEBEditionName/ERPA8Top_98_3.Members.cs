@@ -200,9 +200,9 @@ namespace DBUtility.WEBEditionName
             return false;
         }
 
-        internal static char StringBuilderJoinString(string[] sparr)
+        internal static string StringBuilderJoinString(string[] sparr)
         {
-            return default(char);
+            return sparr == null ? "" : string.Concat(sparr);
         }
 
         internal static object getAggregateResult(DBUtility.DbHelperSQL p0, string p1, string sQL)
@@ -218,6 +218,15 @@ namespace DBUtility.WEBEditionName
         public bool refrenceTypeMultiBomb(string billNumberId, string dbName, string billType, string typeUseruuID)
         {
             return false;
+        }
+
+        /// <summary>
+        /// Posts the rows (as table text) to the named method of the web service, as GetPostData
+        /// does for the other method calls.
+        /// </summary>
+        internal BaseWEBEditionName.ResultCode ImportZENMEFENUser(string method, string reqData)
+        {
+            return GetPostData(method, reqData) ?? new BaseWEBEditionName.ResultCode();
         }
     }
 }
