@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Management;
 using DBUtility;
 using Newtonsoft.Json.Linq;
-using RALMEVELService;
 
 
 namespace WELRENIX
@@ -80,5 +79,19 @@ namespace WELRENIX
         /// 版本
         /// </summary>
         public string Version { get; set; }
+
+        // 扩容账户信息（Install.GetUserPCInfo 填写）
+        public string PCID { get; set; }
+        public string HardName { get; set; }
+        public string HardWord { get; set; }
+        public string Xk { get; set; }
+        public string PublicServName { get; set; }
+        public string LocalAddress { get; set; }
+        public string UserName { get; set; }
+        public string UserQQ { get; set; }
+        public string UserTel { get; set; }
+        public string EMail { get; set; }
+        public string Remark { get; set; }
+        public string InfoType { get; set; }
     }
 }

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 
 namespace WELRENIX
 {
-    internal partial class ERPA8Top_98_3 : A8.BasePhoneInterface
+    internal partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         #region UserLimit
         /// <summary>

@@ -14,7 +14,7 @@ namespace WELRENIX
     /// Upgrade step for the installed database; each override answers one question the shared
     /// installer asks about this version.
     /// </summary>
-    class ERPA8Top_98_3 : BasePhoneInterface
+    partial class ERPA8Top_98_3 : BasePhoneInterface
     {
         public ERPA8Top_98_3()
             : base()

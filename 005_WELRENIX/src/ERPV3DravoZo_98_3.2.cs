@@ -7,7 +7,7 @@ using Support;
 
 namespace WELRENIX
 {
-    internal class ERPV3DravoZo_98_3 : BasePhoneInterface
+    internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         /// <summary>
         /// 初始化用户权限

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Data.SqlClient;
 using DBUtility;
-using BusinessEntity;
-using DbHelperSQLP;
 namespace WELRENIX
 {
    public partial class HistoricalVersion77
@@ -22,79 +20,79 @@ namespace WELRENIX
                 // Every fragment is appended to one string and executed once at the end. The guard
                 // for each fragment decides whether it runs, so ordering matters. For example,
                 // SoftswitchRegister_Tbl is created before its columns are added.
-                string sqlstr1 = ins.Get_AddFieldSql("xykfbtest_temp_v3", "DataUpdating", "int", "default(0)");
-                sqlstr1 += ins.Get_AddFieldSql("tboffice", "getcardNoRule1_rightlen", "INT", "default(0)");
+                string sqlstr1 = ins.AddColumn("xykfbtest_temp_v3", "DataUpdating", "int", "default(0)");
+                sqlstr1 += ins.AddColumn("tboffice", "getcardNoRule1_rightlen", "INT", "default(0)");
 
-                sqlstr1 += ins.Get_AddFieldSql("spdairy", "optype", "int", "");
-                sqlstr1 += ins.Get_AddFieldSql("spdairy", "remarks1", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spdairy", "remarks2", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spdairy", "remarks3", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spdairy", "remarks4", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spdairy", "remarks5", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spdairy", "remarks6", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spdairy", "remarks7", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spdairy", "remarks8", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spdairy", "remarks9", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spdairy", "remarks10", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spchange", "remarks1", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spchange", "remarks2", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spchange", "remarks3", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spchange", "remarks4", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spchange", "remarks5", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spchange", "remarks6", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spchange", "remarks7", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spchange", "remarks8", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spchange", "remarks9", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spchange", "remarks10", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spquery", "remarks25", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spquery", "remarks26", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spquery", "remarks27", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spquery", "remarks28", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spquery", "remarks29", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("spquery", "remarks30", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spdairy", "optype", "int", "");
+                sqlstr1 += ins.AddColumn("spdairy", "remarks1", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spdairy", "remarks2", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spdairy", "remarks3", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spdairy", "remarks4", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spdairy", "remarks5", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spdairy", "remarks6", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spdairy", "remarks7", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spdairy", "remarks8", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spdairy", "remarks9", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spdairy", "remarks10", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spchange", "remarks1", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spchange", "remarks2", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spchange", "remarks3", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spchange", "remarks4", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spchange", "remarks5", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spchange", "remarks6", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spchange", "remarks7", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spchange", "remarks8", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spchange", "remarks9", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spchange", "remarks10", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spquery", "remarks25", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spquery", "remarks26", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spquery", "remarks27", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spquery", "remarks28", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spquery", "remarks29", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("spquery", "remarks30", "varchar(200)", "");
 
                 //【手机端】是否完成工单批次信息上传（-1批次信息开始上传，1批次信息上传成功，0开始初始化）
-                sqlstr1 +=ins.Get_AddFieldSql("uploadcardWorkBatch_Tbl", "uploadstatus", "int", "default(0)");
+                sqlstr1 +=ins.AddColumn("uploadcardWorkBatch_Tbl", "uploadstatus", "int", "default(0)");
 
 
                 //工单名
-                sqlstr1 += ins.Get_AddFieldSql("Aircardtask", "taskName", "varchar(150)", "");
+                sqlstr1 += ins.AddColumn("Aircardtask", "taskName", "varchar(150)", "");
 
-                sqlstr1 += ins.Get_AddFieldSql("USIMTestGetCard_Tbl", "proportionInfo", "varchar(500)", "");
-                sqlstr1 += ins.Get_AddFieldSql("workIntegratedUploadDetail_Tbl", "proportionInfo", "varchar(500)", "");
-                sqlstr1 += ins.Get_AddFieldSql("workIntegratedUpload_Tbl", "totalProportionInfo", "varchar(300)", "");
-                sqlstr1 += ins.Get_AddFieldSql("T_User_UserManager", "IconRemotePath", "varchar(300)", "");
+                sqlstr1 += ins.AddColumn("USIMTestGetCard_Tbl", "proportionInfo", "varchar(500)", "");
+                sqlstr1 += ins.AddColumn("workIntegratedUploadDetail_Tbl", "proportionInfo", "varchar(500)", "");
+                sqlstr1 += ins.AddColumn("workIntegratedUpload_Tbl", "totalProportionInfo", "varchar(300)", "");
+                sqlstr1 += ins.AddColumn("T_User_UserManager", "IconRemotePath", "varchar(300)", "");
 
 
                 // The table is created before User_Login_Time and the other tables are altered.
                 // The arguments are the table name, the template name and the key column, as used
                 // consistently below.
                 sqlstr1 += ins.Get_CreateTableSql("ImsiChangeDelayTask_Tbl", "ImsiChangeDelayTask_Tbl", "CustomerId");
-                sqlstr1 += ins.Get_AddFieldSql("User_Login_Time", "SureStatus", "int", "default(0)");
+                sqlstr1 += ins.AddColumn("User_Login_Time", "SureStatus", "int", "default(0)");
 
                 // This must stay ahead of the two SoftswitchRegister_Tbl columns that follow,
                 // because they target the table created here.
                 sqlstr1 += ins.Get_CreateTableSql("SoftswitchRegister_Tbl", "SoftswitchRegister_Tbl", "CustomerId");
-                sqlstr1 += ins.Get_AddFieldSql("SoftswitchRegister_Tbl", "_operatorId", "varchar(100)", "");
-                sqlstr1 += ins.Get_AddFieldSql("SoftswitchRegister_Tbl", "_GPRSSetStatus", "int", "");
+                sqlstr1 += ins.AddColumn("SoftswitchRegister_Tbl", "_operatorId", "varchar(100)", "");
+                sqlstr1 += ins.AddColumn("SoftswitchRegister_Tbl", "_GPRSSetStatus", "int", "");
 
                 //设备系统版本
-                sqlstr1 += ins.Get_AddFieldSql("User_Login_Time", "DevSystemVersion", "varchar(50)", "");
-                sqlstr1 += ins.Get_AddFieldSql("PhoneSiteCard", "GPRSSetStatus", "int", "default(0)");
+                sqlstr1 += ins.AddColumn("User_Login_Time", "DevSystemVersion", "varchar(50)", "");
+                sqlstr1 += ins.AddColumn("PhoneSiteCard", "GPRSSetStatus", "int", "default(0)");
                 // Indexes on PhoneSiteCard are composite with CustomerId as the second column.
                 // Lookups filtered only on CustomerId will not use them.
-                sqlstr1 += ins.Get_AddIndexSql("PhoneSiteCard", "IDX_PhoneSiteCard_BrushAutophIsIccid", "BrushAutophIsIccid,CustomerId");
-                sqlstr1 += ins.Get_AddIndexSql("PhoneSiteCard", "IDX_PhoneSiteCard_BrushAutophIsImsi", "BrushAutophIsImsi,CustomerId");
+                sqlstr1 += ins.AddIndex("PhoneSiteCard", "BrushAutophIsIccid,CustomerId", "IDX_PhoneSiteCard_BrushAutophIsIccid");
+                sqlstr1 += ins.AddIndex("PhoneSiteCard", "BrushAutophIsImsi,CustomerId", "IDX_PhoneSiteCard_BrushAutophIsImsi");
 
-                sqlstr1 += ins.Get_AddFieldSql("SiteLineImsiSeg_Tbl", "SuccessNum", "int", "default(0)");
+                sqlstr1 += ins.AddColumn("SiteLineImsiSeg_Tbl", "SuccessNum", "int", "default(0)");
 
-                sqlstr1 += ins.Get_AddFieldSql("User_Port_Info", "remarks4", "varchar(200)", "");
-                sqlstr1 += ins.Get_AddFieldSql("GetCardRuleSet_Tbl", "ExceptionState", "int", "default(0)");
-                sqlstr1 += ins.Get_AddFieldSql("SITEPORT", "smsport", "INT", "default(0)");//额外的smsport字段，主要是应付发短信，不会在模拟短信池的端口中，如 当SMSCHECKPORT端口数设置为2的时候，会随着短信池增加而使用到2种端口条码，可用smsport作为短信专用端口，
-				sqlstr1 += ins.Get_AddFieldSql("User_Port_Info", "WorkProcess", "INT ", "default(0)");//工作流控制位
-				sqlstr1 += ins.Get_AddFieldSql("User_Port_Info", "WorkType", "INT ", "default(0)");//工作流类型
+                sqlstr1 += ins.AddColumn("User_Port_Info", "remarks4", "varchar(200)", "");
+                sqlstr1 += ins.AddColumn("GetCardRuleSet_Tbl", "ExceptionState", "int", "default(0)");
+                sqlstr1 += ins.AddColumn("SITEPORT", "smsport", "INT", "default(0)");//额外的smsport字段，主要是应付发短信，不会在模拟短信池的端口中，如 当SMSCHECKPORT端口数设置为2的时候，会随着短信池增加而使用到2种端口条码，可用smsport作为短信专用端口，
+				sqlstr1 += ins.AddColumn("User_Port_Info", "WorkProcess", "INT ", "default(0)");//工作流控制位
+				sqlstr1 += ins.AddColumn("User_Port_Info", "WorkType", "INT ", "default(0)");//工作流类型
 
-                // This is written out by hand instead of using Get_AddFieldSql. WITH VALUES makes
+                // This is written out by hand instead of using AddColumn. WITH VALUES makes
                 // existing rows receive 0 instead of NULL.
                 sqlstr1 += "if not exists(select * from INFORMATION_SCHEMA.COLUMNS where TABLE_NAME='GetCardRuleSetVarName_Tbl' and COLUMN_NAME='HLRAutoReg' and TABLE_SCHEMA='dbo')";
                 sqlstr1 += " begin Alter table GetCardRuleSetVarName_Tbl  Add	HLRAutoReg int default(0) with VALUES; end;";
@@ -102,11 +100,11 @@ namespace WELRENIX
                 sqlstr1 += "if not exists(select * from INFORMATION_SCHEMA.COLUMNS where TABLE_NAME='GetCardRuleSetVarName_Tbl' and COLUMN_NAME='CustIsolate' and TABLE_SCHEMA='dbo')";
                 sqlstr1 += " begin Alter table GetCardRuleSetVarName_Tbl  Add	CustIsolate int default(0) with VALUES; end;";
 
-                sqlstr1 += ins.Get_AddFieldSql("GetCardRuleSet_Tbl", "mainport", "int", "default(0)");
-                sqlstr1 += ins.Get_AddFieldSql("User_Port_Info", "usercontact", "varchar(100)", "default('')");
-                sqlstr1 += ins.Get_AddFieldSql("User_Port_Info", "usertel", "varchar(200)", "default('')");
+                sqlstr1 += ins.AddColumn("GetCardRuleSet_Tbl", "mainport", "int", "default(0)");
+                sqlstr1 += ins.AddColumn("User_Port_Info", "usercontact", "varchar(100)", "default('')");
+                sqlstr1 += ins.AddColumn("User_Port_Info", "usertel", "varchar(200)", "default('')");
 
-                sqlstr1 += ins.Get_AddFieldSql("USIMTest_iccid", "getcardind", "int", "default(0)");
+                sqlstr1 += ins.AddColumn("USIMTest_iccid", "getcardind", "int", "default(0)");
                 
 
                 // The check looks the index up by name only in sysindexes, across all tables. An
@@ -119,19 +117,19 @@ namespace WELRENIX
                 sqlstr1 += "if not exists (select 1 from sysindexes where name = 'IDX_USIMTest_iccid_CustomerId')";
                 sqlstr1 += "begin	Create index IDX_USIMTest_iccid_CustomerId on USIMTest_iccid	(CustomerId	);	end;";
 
-                sqlstr1 += ins.Get_AddFieldSql("smschecktask", "linerelusedsperid", "varchar(255)", "");
+                sqlstr1 += ins.AddColumn("smschecktask", "linerelusedsperid", "varchar(255)", "");
 
-                sqlstr1 += ins.Get_AddFieldSql("useablesim", "iccidState", "int", "");
+                sqlstr1 += ins.AddColumn("useablesim", "iccidState", "int", "");
 
-                sqlstr1 += ins.Get_AddFieldSql("useablesim", "IIInetTime", "DateTime", "");
-                sqlstr1 += ins.Get_AddFieldSql("useablesim", "IIInetPlace", "varchar(30)", "");
-                sqlstr1 += ins.Get_AddFieldSql("useablesim", "phone", "varchar(30)", "");
-                sqlstr1 += ins.Get_AddFieldSql("useablesim", "bmobiletype", "varchar(20)", "");
-                sqlstr1 += ins.Get_AddFieldSql("useablesim", "bbathno", "varchar(20)", "");
-                sqlstr1 += ins.Get_AddFieldSql("useablesim", "IIInetPlace1", "varchar(30)", "");
+                sqlstr1 += ins.AddColumn("useablesim", "IIInetTime", "DateTime", "");
+                sqlstr1 += ins.AddColumn("useablesim", "IIInetPlace", "varchar(30)", "");
+                sqlstr1 += ins.AddColumn("useablesim", "phone", "varchar(30)", "");
+                sqlstr1 += ins.AddColumn("useablesim", "bmobiletype", "varchar(20)", "");
+                sqlstr1 += ins.AddColumn("useablesim", "bbathno", "varchar(20)", "");
+                sqlstr1 += ins.AddColumn("useablesim", "IIInetPlace1", "varchar(30)", "");
 
-                sqlstr1 += ins.Get_AddFieldSql("useablesim", "smsContent", "varchar(100)", "");
-                sqlstr1 += ins.Get_AddFieldSql("useablesim", "smsPro", "varchar(5)", "");
+                sqlstr1 += ins.AddColumn("useablesim", "smsContent", "varchar(100)", "");
+                sqlstr1 += ins.AddColumn("useablesim", "smsPro", "varchar(5)", "");
 
 
                 // All schema changes go in one call. If one statement fails, the error is caught

@@ -222,12 +222,12 @@ namespace WELRENIX
                 if (ver <= InstallWord.DefautVesion)
                 {
                     HistoricalVersion76 HistV76 = new HistoricalVersion76();
-                    bool ok76 = HistV76.Attention7676(SqlDbs, EditionName, SerVer, SerEdition, CopyRightShow, ver);
+                    bool ok76 = HistV76.TableData(SqlDbs, EditionName, SerVer, SerEdition, CopyRightShow, ver);
                 }
                 if (ver <= InstallWord.Three)
                 {
                     HistoricalVersion77 HistV77 = new HistoricalVersion77();
-                    bool ok77 = HistV77.Attention7776(EditionName);
+                    bool ok77 = HistV77.TableData(EditionName);
                 }
                 int resultAddColumn = DbHelperSQL.ExecuteSql(InstallWord.Wbool);
                 RetParm = new IDataParameter[1];
@@ -387,7 +387,7 @@ namespace WELRENIX
         {
             bool Result = false;
             BasePhoneInterface limit = ChoiceIint.Instance().Choice(EditionName);
-            Result = limit.UserLimitAdd();
+            Result = limit.Belrator_PriceType();
             StringBuilder TextStr = new StringBuilder();
             string Prtype = "";
             if (string.Equals(BaseInfo.XbKey, EditionName))
@@ -433,7 +433,7 @@ namespace WELRENIX
             bool limtupdation = false;
             limtupdation = this.PriceUpdata();
             BasePhoneInterface limt = ChoiceIint.Instance().Choice(EditionName);
-            limit = limt.UpdateLimit();
+            limit = limt.Initial_Belrator_UserLimitNew();
             if (limit && limtupdation)
             {
                 string version = InstallWord.UpdateDataBase;
@@ -730,15 +730,10 @@ namespace WELRENIX
                 string validation = Convert.ToString(VersionValidation);
                 char[] flag = new char[] { (char)InstallWord.ConvertOne };
                 ver = Convert.ToDouble(validation.Trim(flag).Substring(InstallWord.VersionStart, InstallWord.VersionLength));
-                if (ver <= InstallWord.DefautVesion)
-                {
-                    HistoricalVersion76 HistV76 = new HistoricalVersion76();
-                    bool ok76 = HistV76.UpgradeTableStructure();
-                }
                 if (ver <= InstallWord.Three)
                 {
                     HistoricalVersion77 HistV77 = new HistoricalVersion77();
-                    bool ok77 = HistV77.UpgradeTableStructure();
+                    bool ok77 = HistV77.TableStructure();
                 }
             }
             catch (Exception ex)

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Maticsoft.DBUtility;
 
 namespace WELRENIX
 {

@@ -10,7 +10,7 @@ namespace WELRENIX
     /// <summary>
     /// IxreDex_12.0 版本的PC版服务器的操作类
     /// </summary>
-    class IxreDex_12_0 : BasePhoneInterface
+    partial class IxreDex_12_0 : BasePhoneInterface
     {
 
         public IxreDex_12_0()

@@ -5,7 +5,7 @@ namespace WELRENIX
     /// <summary>
     /// Overrides only user-limit setup; other behavior comes from BasePhoneInterface.
     /// </summary>
-    class PhoneInstallChecker:BasePhoneInterface
+    partial class PhoneInstallChecker:BasePhoneInterface
     {
         public override bool Initial_Belrator_UserLimitNew()
         {

@@ -11,7 +11,7 @@ namespace WELRENIX
     /// Phone-model handler whose overrides report version, type-code and price-type checks and load
     /// install data through the base handler.
     /// </summary>
-    internal class PhoneInstallChecker : BasePhoneInterface
+    internal partial class PhoneInstallChecker : BasePhoneInterface
     {
         public PhoneInstallChecker()
         {

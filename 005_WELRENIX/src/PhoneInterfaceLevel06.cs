@@ -1,4 +1,3 @@
-using ClassLibraryMD.HHS;
 using System.Data.SqlClient;
 using ClassLibraryMD;
 using DBUtility;
@@ -7,11 +6,8 @@ using Microsoft.Win32;
 using System.Reflection.Emit;
 using System.Web;
 using System.Security.Cryptography;
-using ClassLibraryMD.WinCE;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using ClassLibraryMD.WMS;
-using ClassLibraryMD.STC;
 
 
 namespace WELRENIX

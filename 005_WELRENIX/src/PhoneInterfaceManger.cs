@@ -36,9 +36,7 @@ namespace WELRENIX
             }
             else
             {
-                // This starting value is overwritten by TryGetValue, which sets ai to null when
-                // the key is absent.
-                Object ai = new RALMEVELPhoneInterface756();
+                Object ai = null;
                 operClassesDict.TryGetValue(Version, out ai);
 
                 return (BasePhoneInterface)ai;

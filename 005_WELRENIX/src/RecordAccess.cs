@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Web;
 using Newtonsoft.Json;
-using RalmevelMD;
 
 namespace WELRENIX
 {

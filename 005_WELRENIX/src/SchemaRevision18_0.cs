@@ -1,4 +1,3 @@
-using ClassLibrary_MD;
 
 namespace WELRENIX
 {

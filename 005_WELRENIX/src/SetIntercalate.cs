@@ -4,7 +4,6 @@ namespace WELRENIX
     using System;
     using System.Data;
     using System.Text;
-    using WLTBLL;
 
     public class SetIntercalate
     {
@@ -16,6 +15,14 @@ namespace WELRENIX
         private static string SqlIdentifier(string name)
         {
             return "[" + (name ?? string.Empty).Replace("]", "]]") + "]";
+        }
+
+        /// <summary>
+        /// 在中台库上执行查询语句
+        /// </summary>
+        public DataTable AllInterText(string strSql)
+        {
+            return new OperateTable().GetBelratorSQLjdt(new OperateExtendClass().AddToExtendClassProperty(BelratorPFW.StrBelratorJdt, strSql, null));
         }
 
         public DataTable GetdatabseSql(string sqldatatbase)

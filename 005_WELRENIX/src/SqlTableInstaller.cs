@@ -2,7 +2,7 @@ using Support;
 
 namespace WELRENIX
 {
-    internal class SqlTableInstaller : PhoneInterfaceSqlAdapter
+    internal partial class SqlTableInstaller : PhoneInterfaceSqlAdapter
     {
         public SqlTableInstaller()
         {

@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Management;
 using DBUtility;
 using Newtonsoft.Json.Linq;
-using RALMEVELService;
  
 
 namespace WELRENIX
@@ -94,7 +93,28 @@ namespace WELRENIX
         /// <summary>
         /// Free text kept separately from Explain.
         /// </summary>
-        public string Comment { get; set; } 
+        public string Comment { get; set; }
+
+        // 用户时长与口令限制（Install.SetBelrator_UserLimit 写入）
+        public string UserId { get; set; }
+        public string ItemCode { get; set; }
+        public string PlatForm { get; set; }
+        public string BasePlatForm { get; set; }
+        public string DecimalType { get; set; }
+        public string UserDeadline { get; set; }
+        public string UserDeadlineDetail { get; set; }
+        public string PassWordDefaultTime { get; set; }
+        public string PassWordDeadlineForAnswerTime { get; set; }
+        public string PassWordDeadlineForContinueTime { get; set; }
+        public string OnlyVioce { get; set; }
+        public string OnlyPassword { get; set; }
+        public string OnlyVioceAndHis { get; set; }
+        public string OnlyPasswordAndHis { get; set; }
+        public string PasswordMet { get; set; }
+        public string PasswordMetAndHis { get; set; }
+        public string PwdInputErrCtl { get; set; }
+        public string PwdCtlSpace { get; set; }
+        public string PwdCtlTime { get; set; }
     }
     public class Initial_Belrator_ZENMEFEN_UserLimitModel
     {

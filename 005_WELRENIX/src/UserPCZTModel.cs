@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Management;
 using DBUtility;
 using Newtonsoft.Json.Linq;
-using RALMEVELService;
 
 namespace WELRENIX
 {
@@ -57,5 +56,14 @@ namespace WELRENIX
         /// 备注
         /// </summary>
         public string Comment { get; set; }
+
+        // 电脑状态上报（Install.GetZT 填写）
+        public string Days { get; set; }
+        public string PlatForm { get; set; }
+        public string BelongOthernetEdition { get; set; }
+        public string IfExtensive { get; set; }
+        public string UserQQ { get; set; }
+        public string CheckDate { get; set; }
+        public string IfZt { get; set; }
     }
 }
