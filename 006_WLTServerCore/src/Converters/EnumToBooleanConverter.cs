@@ -9,6 +9,15 @@ namespace WLTServer.Core.Converters
         #region IValueConverter 成员
 
         /// <summary>
+        /// True when the value is the enum member given as parameter, so the matching option is
+        /// checked.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return value != null && value.Equals(parameter);
+        }
+
+        /// <summary>
         /// Checking writes the parameter back to the source. False or null returns
         /// Binding.DoNothing, so the source is left unchanged.
         /// </summary>

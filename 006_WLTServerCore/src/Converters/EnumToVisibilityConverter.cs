@@ -16,6 +16,14 @@ namespace WLTServer.Core.Converters
         #region IValueConverter 成员
 
         /// <summary>
+        /// Visible when the value is the enum member given as parameter, otherwise Collapsed.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return value != null && value.Equals(parameter) ? Visibility.Visible : Visibility.Collapsed;
+        }
+
+        /// <summary>
         /// Only a boxed true yields the parameter. False, null or any other value returns
         /// Binding.DoNothing, so no source update happens.
         /// </summary>

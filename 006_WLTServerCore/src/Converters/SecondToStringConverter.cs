@@ -39,5 +39,26 @@ namespace WLTServer.Core.Converters
             }
             return value;
         }
+
+        /// <summary>
+        /// Reads "[-]hh:mm:ss" back into signed seconds, so "-01:02:05" becomes -3725. Null is
+        /// returned unchanged; text of another shape leaves the source unchanged.
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            if (value == null)
+            {
+                return value;
+            }
+            string text = value.ToString().Trim();
+            int sign = text.StartsWith("-") ? -1 : 1;
+            string[] parts = text.TrimStart('-').Split(':');
+            int h, m, sec;
+            if (parts.Length != 3 || !int.TryParse(parts[0], out h) || !int.TryParse(parts[1], out m) || !int.TryParse(parts[2], out sec))
+            {
+                return Binding.DoNothing;
+            }
+            return sign * (h * 3600 + m * 60 + sec);
+        }
     }
 }

@@ -211,7 +211,7 @@ namespace WLTServer.Core.Helper
             // Runs whether or not the database step above succeeded, and its result is not
             // checked.
             Install insttall = new Install();
-            bool flag = insttall.NWCreateDatabaseAndFile(VirtualName);
+            bool flag = insttall.CreateRalmevelSystemDataStructure(VirtualName);
 
 
         }

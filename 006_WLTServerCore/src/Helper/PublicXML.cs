@@ -81,6 +81,7 @@ namespace WLTServer.Core.Helper
                 // Saved even when no element matched. Load, cast and save failures are swallowed
                 // below.
                 _xml.Save(AppDomain.CurrentDomain.BaseDirectory + txt);
+                result = true;
             }
             catch
             {
