@@ -3,46 +3,21 @@ using System.Collections.Generic;
 using System.Linq;
 using DBUtility.PhoneInterface;
 using System.Data;
-using Utils;
 using DBUtility;
-using RALMEVEL.EncryptDecrypt;
 using RALMEVEL.HashObject;
-using Model.DataChangeVoucher;
-using Model.VoucherManage;
-using Model.SO;
 using Model.JsonClass;
-using Model.RALMEVEL.HashEntity;
-using Model.RALMEVEL;
 using System.Web;
 using System.Security.Cryptography;
-using Utils.IO;
-using Model.Interface;
 using Newtonsoft.Json.Linq;
-using CommonPromptClass;
-using BLL.SO;
-using CodeIDGenerate.Business;
 using Newtonsoft.Json;
 using System.Net.Http;
-using Utils.DES3;
-using System.Net.Http.Formatting;
-using CommonPromptClass.SO;
-using GlobConstant;
-using Enum.DataSync;
-using Utils.DES.DataSync;
-using Model.BasicInfo;
-using DataSyncBLL.DataDictionary.Business;
-using DataSyncModel.DataSync;
-using DataSyncModel.Constant;
-using DataSyncModel.Model;
-using DataSyncModel.Model.DataDictionaryModel;
-using DataSyncModel.Model.Enum;
 
 namespace BLL.Interface
 {
     /// <summary>
     /// 基础单据Interface
     /// </summary>
-    public class BaseInterfaceBLL
+    public partial class BaseInterfaceBLL
     {
         /// <summary>
         /// 自建分页方法（新方法用）
@@ -158,27 +133,5 @@ namespace BLL.Interface
             return newTable;
         }
         #endregion
-        
-        /// <summary>
-        /// 销售订单有小于最低限价的商品存在，判断密码是否过期(销售订单保存需要验证密码)
-        /// </summary>
-        public HashObject SaleBillBelowMinSalePriceOfPassword(SaleBillBelowMinSalePriceOfPasswordModel model)
-        {
-            //存储过程
-            BasePhoneInterface basePhoneInterfaceBLL = new BasePhoneInterfaceBLL(model.connectionString);
-            // True means the password check passed and the order may be saved.
-            bool batchCode = basePhoneInterfaceBLL.SaleBillBelowMinSalePriceOfPassword(model);
-            if (batchCode)
-            {
-                // Status "0" signals success to the client. Status "1" signals failure and carries
-                // Config.loadFailing as the message.
-                return new HashObject("0", "", "", "");
-            }
-            else
-            {
-                return new HashObject("1", Config.loadFailing, Config.loadFailing, "");
-            }
-
-        }
     }
 }

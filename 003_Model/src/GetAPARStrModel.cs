@@ -22,6 +22,16 @@ namespace Model
             public string BillType { get; set; }
             public string BillGatherStatus { get; set; }
             public string CountNub { get; set; }
+
+            public string ApArType { get; set; }
+            public string ComId { get; set; }
+            public string DeptMan { get; set; }
+            public string FcompanyID { get; set; }
+            public int FPage { get; set; }
+            public int FpageSize { get; set; }
+            public string FType { get; set; }
+            public string KTypeID { get; set; }
+            public string MID { get; set; }
         }
         /// <summary>
         /// Head, body and money-bill lookups take the same key set: BillType plus GraspBillID.
@@ -31,18 +41,42 @@ namespace Model
             public string ZENMEFENUserID { get; set; }
             public string BillType { get; set; }
             public string GraspBillID { get; set; }
+
+            public string ClientCode { get; set; }
+            public string ComId { get; set; }
+            public string FcompanyID { get; set; }
+            public string IDKey { get; set; }
+            public string iToken { get; set; }
+            public string SysType { get; set; }
+            public string UserId { get; set; }
+            public string VipId { get; set; }
         }
         public class ZENMEFENGetAPARCheckBillBodyOfPTypeBill : PubInterModel
         {
             public string ZENMEFENUserID { get; set; }
             public string BillType { get; set; }
             public string GraspBillID { get; set; }
+
+            public string ComId { get; set; }
+            public string DocId { get; set; }
+            public string FcompanyID { get; set; }
+            public string iToken { get; set; }
+            public string PTypeBillId { get; set; }
+            public string SysType { get; set; }
+            public string UserId { get; set; }
+            public string VipId { get; set; }
         }
         public class ZENMEFENGetAPARCheckBillDataOfATypeBill : PubInterModel
         {
             public string ZENMEFENUserID { get; set; }
             public string BillType { get; set; }
             public string GraspBillID { get; set; }
+
+            public string ComId { get; set; }
+            public string FcompanyID { get; set; }
+            public string IsWhere { get; set; }
+            public string OptUser { get; set; }
+            public string OrgId { get; set; }
         }
         #endregion
 
@@ -58,6 +92,12 @@ namespace Model
             public string WeChatID { get; set; }
             public string ZENMEFENUserID { get; set; }
             public string Serial { get; set; }
+
+            public string ComId { get; set; }
+            public string DataOid { get; set; }
+            public string FcompanyID { get; set; }
+            public string OptUser { get; set; }
+            public string QueryValue { get; set; }
         }
 
         #endregion

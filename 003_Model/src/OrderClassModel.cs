@@ -25,6 +25,13 @@ namespace Model
             public string SearchValue { get; set; }
             public string CountNub { get; set; }
             public string BillStatus { get; set; }
+
+            public string BillType { get; set; }
+            public string MaxNum { get; set; }
+            public string MinNum { get; set; }
+            public string RealName { get; set; }
+            public string Source { get; set; }
+            public string TargetId { get; set; }
         }
         #endregion
 
@@ -33,6 +40,8 @@ namespace Model
         {
             public string ZENMEFENUserID { get; set; }
             public string BillID { get; set; }
+
+            public string Name { get; set; }
         }
         #endregion
 
@@ -41,6 +50,10 @@ namespace Model
         {
             public string ZENMEFENUserID { get; set; }
             public string BillID { get; set; }
+
+            public string BillNo { get; set; }
+            public string ComId { get; set; }
+            public string MID { get; set; }
         }
         #endregion
 
@@ -56,6 +69,8 @@ namespace Model
             public string ZENMEFENUserID { get; set; }
             public string BillID { get; set; }
             public string Comment { get; set; }
+
+            public string Sql { get; set; }
         }
         #endregion
     }

@@ -19,6 +19,9 @@ namespace Model
             public string ZENMEFENUserID { get; set; }
             public string OldPassword { get; set; }
             public string NewPassword { get; set; }
+
+            public string NewPassWord { get; set; }
+            public string OldPassWord { get; set; }
         }
 
         /// <summary>
@@ -56,6 +59,16 @@ namespace Model
             public string ParID { get; set; }
             public int Page { get; set; }
             public int PageSize { get; set; }
+
+            public string _Btypeid { get; set; }
+            public int _Page { get; set; }
+            public int _Pagesize { get; set; }
+            public string BillCode { get; set; }
+            public string EditionName { get; set; }
+            public int from { get; set; }
+            public string keyword { get; set; }
+            public int Rows { get; set; }
+            public int size { get; set; }
         }
 
         /// <summary>
@@ -77,6 +90,15 @@ namespace Model
             /// </summary>
             public int Page { get; set; }
             public int PageSize { get; set; }
+
+            public string _BrandAreaID { get; set; }
+            public string _Btypeid { get; set; }
+            public int _Page { get; set; }
+            public int _Pagesize { get; set; }
+            public string Ptype { get; set; }
+            public int Rows { get; set; }
+            public string StypeId { get; set; }
+            public string Typename { get; set; }
         }
 
         /// <summary>
@@ -86,6 +108,9 @@ namespace Model
         {
             public string TeamID { get; set; }
             public string ZENMEFENUserID { get; set; }
+
+            public string KHTID { get; set; }
+            public string Type { get; set; }
         }
 
         /// <summary>

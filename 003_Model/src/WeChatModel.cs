@@ -58,6 +58,13 @@ namespace Model
 
 
 
+            public string CompanyName { get; set; }
+            public string DepartMentPreRight { get; set; }
+            public string EmployeeID { get; set; }
+            public string FullName { get; set; }
+            public string Paircing { get; set; }
+            public string PddType { get; set; }
+            public string RoleId { get; set; }
         }
         
         /// <summary>

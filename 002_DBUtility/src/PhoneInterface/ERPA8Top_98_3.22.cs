@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Model.JsonClass;
-using Model.Methods;
-using Model.Static;
 using Support;
 
 namespace DBUtility.PhoneInterface
@@ -206,9 +204,5 @@ namespace DBUtility.PhoneInterface
             return SqlOperator.ExecuteReturnDataTableByPageIndex(ChoiceSqlClient(DbName), cmdText2, dt, paramDic);
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 using Model;
 using Model.JsonClass;
 using Newtonsoft.Json;
-using Model.ServiceProduct;
 using DBUtility;
 using SqlCommand = System.Data.SqlClient.SqlCommand;
 using SqlConnection = System.Data.SqlClient.SqlConnection;
@@ -113,14 +112,6 @@ LEFT JOIN Prod ON Prod.Prod_Id = T.Prod_Id
         }
         #endregion
 
-        /// <summary>
-        /// Doubles single quotes so the value can sit inside a SQL string literal; null is returned
-        /// unchanged.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         #region GetPriceType
 

@@ -3,15 +3,11 @@ using System.Text;
 using System.Data;
 using System.Collections.Generic;
 using Model.JsonClass;
-using Model.DbEntity;
 using Model;
 using Newtonsoft.Json;
 using System.Linq;
 using System.Globalization;
-using DPFramework.BLL;
-using MD.RapidPOS.Report.BLL;
 using Support;
-using static ColumnName.ColumnNameCollect;
 
 namespace DBUtility.PhoneInterface
 {

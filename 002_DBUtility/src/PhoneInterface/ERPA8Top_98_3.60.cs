@@ -6,21 +6,10 @@ using System.Data.SQLite;
 using Newtonsoft.Json;
 
 using Model.JsonClass;
-using Model.HighAuthorityClass;
-using Model.LionWheelClass;
 using Model;
-using Model.HandClass;
-using Model.StatisticalClass;
-using Model.EveryDayClass;
-using DBUtility.DBManager.OracleMethod.SQL;
 using ClassLibraryMD;
 
-using INIFileUtility;
-using DBUtility.HighAuthoritySearch;
-using DBUtility.ERP_U8;
-using DBUtility.DBManager.OracleMethod;
 using System.Security.Cryptography;
-using DBUtility.DBManager.SQLServerMethod;
 using DBUtility.PhoneInterface;
 using System.IO.Compression;
 

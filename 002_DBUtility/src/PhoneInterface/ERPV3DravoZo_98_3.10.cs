@@ -2,8 +2,6 @@ using System;
 using System.Globalization;
 using System.Data.SqlClient;
 using System.Data.Common;
-using Maticsoft.DBUtility;
-using Common;
 using Model.JsonClass;
 using Newtonsoft.Json;
 using System.Security.Cryptography.X509Certificates;
@@ -223,14 +221,6 @@ INSERT INTO t_UnitCode(fTypeID,fCode,fFormat");
             }
         }
 
-        /// <summary>
-        /// Doubles single quotes so the value fits inside an N'...' literal. Null passes through,
-        /// and string.Format then writes it as empty text.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static string SqlNumber(string value)
         {

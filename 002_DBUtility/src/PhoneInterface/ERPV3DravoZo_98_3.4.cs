@@ -2,12 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using DBUtility.BillInterface;
 using DBUtility.PhoneInterface;
-using DBUtility.StaticHelp;
 using Model.JsonClass;
-using Model.Setting1688;
-using Model.SqlSever;
 using Newtonsoft.Json;
 
 namespace DBUtility.PhoneInterface

@@ -6,13 +6,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using Model;
-using Model.ERPV3;
 using Model.JsonClass;
-using Model.POSClass;
-using DBUtility.DataLogic;
-using Model.VIPClass;
 using static Model.ShoppingClassModel;
-using DBUtility.VIP;
 using Support;
 namespace DBUtility.PhoneInterface
 {
@@ -112,9 +107,5 @@ namespace DBUtility.PhoneInterface
             return DBControlFactroy.GetDBControl(model.UserCode).ExecuteDataSet(SqlText, sqlParameters).Tables[0];
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -5,16 +5,14 @@ using System.Linq;
 using Model;
 using System.Data.SqlClient;
 using Model.JsonClass;
-using Model.xsddataset;
 using System.Data.SQLite;
 using System.Net.Cache;
 using Newtonsoft.Json;
 using System.Drawing.Imaging;
 using Ionic.Zip;
-using DBUtility.ServiceSoap12;
 namespace DBUtility.PhoneInterface
 {
-    class HHERPH5_13_1 : HHERP_13_0
+    partial class HHERPH5_13_1 : HHERP_13_0
     {
         public HHERPH5_13_1() { }
         public override bool Belrator_PriceType_BasicInfoData_FillSqlite(string DbName, string connectstr, string typeid, string EditionName, string xiwamaxnumber, ArrayList TN)

@@ -1,12 +1,11 @@
-using DBUtility.Common;
-using Model.Accounting;
-using Model.Accounting.ReportClass.Table;
+using static DBUtility.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
+using static DBUtility.Common;
 
 namespace DBUtility.PhoneInterface
 {

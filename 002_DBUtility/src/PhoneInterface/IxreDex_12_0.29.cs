@@ -4,15 +4,10 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Security.Cryptography;
 using System.Web.Mail;
-using Net.Xp.ClassGather.DataControl;
 using Model;
 using Model.JsonClass;
-using Model.Wap;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
-using Model.PL.PC.CK;
-using Model.PL.PC.BaseCommon;
-using ClassLibraryMD.Common;
 
 namespace DBUtility.PhoneInterface
 {

@@ -5,8 +5,8 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using DBUtility.SqlDataImp;
 using Model;
+using JsonClass = Model.JsonClass;
 using Support;
 
 namespace DBUtility.PhoneInterface

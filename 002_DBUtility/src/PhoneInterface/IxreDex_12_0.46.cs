@@ -1,6 +1,6 @@
 using Model;
 using Model.JsonClass;
-using Model.JsonClass.BillSubmitGraspCloudPrintModel;
+using static Model.JsonClass.BillSubmitGraspCloudPrintModel;
 using Support;
 using System;
 using System.Collections.Generic;
@@ -100,10 +100,6 @@ namespace DBUtility.PhoneInterface
             dictionary[StringTable.GetString(7292)] = pageIndex;
             dictionary[StringTable.GetString(7313)] = pageSize;
             return DbHelper.GetDbHelper(model.dbname).ExecuteDataTable(commandText, new List<DbParameter>(), dictionary);
-        }
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
     }
 }

@@ -1,6 +1,5 @@
 using ClassLibraryMD;
 using DBUtility.PhoneInterface;
-using DBUtility.Untity;
 using Model;
 using Model.JsonClass;
 using Support;
@@ -9,7 +8,6 @@ using System.Data.SQLite;
 using System.Runtime.CompilerServices;
 using System.Text;
 using RALMEVEL.HashObject;
-using RALMEVEL.HashObject.Data.XZBusiness;
 
 namespace DBUtility.PhoneInterface
 {

@@ -1,4 +1,3 @@
-using DBUtility.Util;
 using Model.JsonClass;
 using System;
 using System.Collections;
@@ -8,7 +7,7 @@ using System.Text;
 
 namespace DBUtility.PhoneInterface
 {
-	public class IxreDex_12_6 : IxreDex_12_5
+	public partial class IxreDex_12_6 : IxreDex_12_5
 	{
 		public IxreDex_12_6()
 		{

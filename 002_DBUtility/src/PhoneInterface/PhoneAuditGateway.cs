@@ -6,7 +6,6 @@ using Model;
 using System.Text;
 using System.Web;
 using Newtonsoft.Json;
-using DBHelper;
 using Model.JsonClass;
 using static System.String;
 using System.Data.SqlClient;
@@ -16,7 +15,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// PhoneAuditGateway : SerialBillPhoneInterface
     /// </summary>
-    class PhoneAuditGateway : SerialBillPhoneInterface 
+    partial class PhoneAuditGateway : SerialBillPhoneInterface 
     { 
         /// <summary>
         /// 获取登录用户名

@@ -6,27 +6,15 @@ using System.Data;
 using Newtonsoft.Json;
 using Model;
 using BLL;
-using WLTKHApi.PubFunc;
-using DBHelperSQL;
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;
 using Model.JsonClass;
-using ZyGames.Framework.Game.Cache;
-using ZyGames.Framework.Model;
-using WXLib;
-using Model.RalmevelClass;
 using ICSharpCode.SharpZipLib.Checksum;
-using Model.KingDeeClass;
 using ICSharpCode.SharpZipLib.GZip;
-using ZyGames.Framework.Game.Service;
 using BaseHash;
 using RALMEVEL.HashObject;
-using Model.Entity.CommodityDistribution;
-using Model.UserManagement;
 using System.Text.RegularExpressions;
 using static Model.UserMgtClassModel;
-using Model.Task;
-using Model.WordDocumentObject;
 using static Model.ShoppingClassModel;
 using DBUtility.PhoneInterface;
 using static Model.GetAPARStrModel;
@@ -599,7 +587,7 @@ namespace DBUtility.PhoneInterface
             {
                 query = string.Format(" SELECT PK_Bill_PTypeClass ID,C_Name Col1,C_Remark Col2 FROM tb_Bill_PTypeClass WHERE 1=1 and IsStop = 0 {0}", sql, ResCode);
             }
-            dt = BLL.BaseClass.GetPubData(query);
+            dt = BaseClass.GetPubData(query);
             return dt;
         }
 
@@ -620,7 +608,7 @@ namespace DBUtility.PhoneInterface
                 {
                     sql = string.Format(" select PK_Bill_PTypeClass ID,C_Name Col1,C_Name Col2 from {0}.dbo.pt_Bill_PTypeClass  WHERE LevelCode IN (3,5)   and IsStop = 0 ", QuoteDbName(model.V8DbName));
                 }
-                dt = BLL.BaseClass.GetPubData(sql);
+                dt = BaseClass.GetPubData(sql);
             }
             return dt;
         }

@@ -1,9 +1,7 @@
 using Newtonsoft.Json.Linq;
-using Push;
-using Push.Xg;
 using System;
 using System.Collections.Generic;
-using DBUtility.Global;
+using XgPush;
 using Model;
 using DBUtility;
 

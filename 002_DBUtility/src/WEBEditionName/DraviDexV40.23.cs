@@ -2,12 +2,9 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using DBUtility.SqlServer.SqlHelper;
 using Model;
-using Model.Enum;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using DBUtility.SqlServer;
 using System.Data.SQLite;
 using ClassLibraryMD;
 using DBUtility.WEBEditionName;
@@ -142,12 +139,5 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQLP.Query(DbHelperSQL.MYSQLTopNew(DBName), strsql).Tables[0];
         }
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string SqlEscape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -7,12 +7,9 @@ using Newtonsoft.Json;
 using System.IO;
 using System.Data.OleDb;
 using System.Data.SQLite;
-using zlib;
 using Ionic.Zip;
 using ICSharpCode.SharpZipLib.Zip;
 using Model;
-using DBUtility.ExcelCommon;
-using Office_of_Letters_and_Calls;
 
 namespace DBUtility.WEBEditionName
 {

@@ -1,20 +1,8 @@
 using BaseHash;
-using DBUtility.ERP;
-using DBUtility.Util;
 using ICSharpCode.SharpZipLib.Zip;
 using Ionic.Zip;
-using Model.Control;
 using Model.Form;
-using Model.Interface;
-using Model.Iot;
-using Model.POS;
-using Model.System;
-using Model.SystemSetup;
-using Model.TBX;
-using Model.XmlPush;
 using Newtonsoft.Json;
-using SevenZipSharp;
-using SevenZipSharp.Interop;
 using System;
 using System.Data;
 using System.Linq;
@@ -22,7 +10,6 @@ using System.Management;
 using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
-using ZPMSInterface;
 
 namespace DBUtility.WEBEditionName
 {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using HelperMD;
 using Model;
 using DBUtility.WEBEditionName.Lookups;
 using Support;
@@ -169,12 +168,5 @@ namespace DBUtility.WEBEditionName
             return dataList;
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubles each single quote so the value cannot end the SQL string literal it is
-            // placed in. For example, O'Brien becomes O''Brien. A null value is returned
-            // unchanged.
-            return value == null ? value : value.Replace("'", "''");
-        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using Maticsoft.DBUtility; 
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
@@ -30,11 +29,11 @@ namespace DBUtility.WEBEditionName
     from [BM_FieldCustomerPlan],[BM_CusFieldCusLinkMan] 
     where BM_FieldCustomerPlan.DeleteFlag = 0 
     and BM_CusFieldCusLinkMan.DeleteFlag = 0 
-    and BM_FieldCustomerPlan.EtypeId = " + SqlLiteral(etypeid) + @"
-    and BM_FieldCustomerPlan.ActivityDate = " + SqlLiteral(date) + @"
+    and BM_FieldCustomerPlan.EtypeId = " + SqlLiteralQuoted(etypeid) + @"
+    and BM_FieldCustomerPlan.ActivityDate = " + SqlLiteralQuoted(date) + @"
     and BM_FieldCustomerPlan.CustomerId = BM_CusFieldCusLinkMan.CustomerId
 ");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -50,9 +49,9 @@ namespace DBUtility.WEBEditionName
             strSql.Append(@"select top 1 BM_FieldCustomerPlan.ActivityDate  
     from [BM_FieldCustomerPlan] 
     where BM_FieldCustomerPlan.DeleteFlag = 0 
-    and BM_FieldCustomerPlan.BillId <> " + SqlLiteral(billid)+@" 
+    and BM_FieldCustomerPlan.BillId <> " + SqlLiteralQuoted(billid)+@" 
     order by BM_FieldCustomerPlan.CreateTime");
-            DataTable table = Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            DataTable table = DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
             // The query uses top 1, so sort is always 0 or 1. It is 1 when any other undeleted
             // plan exists.
             sort = table.Rows.Count;
@@ -61,10 +60,10 @@ namespace DBUtility.WEBEditionName
             strSql1.Append(@"select top 1 BM_FieldCustomerPlan.ActivityDate
     from [BM_FieldCustomerPlan] 
     where BM_FieldCustomerPlan.DeleteFlag = 0 
-    and BM_FieldCustomerPlan.BillId = " + SqlLiteral(billid)+" ");
+    and BM_FieldCustomerPlan.BillId = " + SqlLiteralQuoted(billid)+" ");
             // The result holds at most one row: the activity date of this bill, or no rows if the
             // bill is deleted or unknown.
-            table = Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql1.ToString()).Tables[0];
+            table = DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql1.ToString()).Tables[0];
             return table;
         }
 
@@ -86,11 +85,11 @@ namespace DBUtility.WEBEditionName
     and BD_Customer.CustomerId = BM_FieldCustomerPlan.CustomerId (+)
     and BM_CusFieldCusLinkMan.DeleteFlag = 0 
     and BD_Customer.DeleteFlag = 0 
-    and BM_CusFieldCusLinkMan.LinkManId = " + SqlLiteral(lode)+@" 
+    and BM_CusFieldCusLinkMan.LinkManId = " + SqlLiteralQuoted(lode)+@" 
     and BM_CusFieldCusLinkMan.IsConnect = 1 
-    and BM_FieldCustomerPlan.BillId (+) = " + SqlLiteral(billid)+@"
+    and BM_FieldCustomerPlan.BillId (+) = " + SqlLiteralQuoted(billid)+@"
     order by customerid");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -128,9 +127,9 @@ namespace DBUtility.WEBEditionName
             strSql.Append(@"select [CustomersID]   
     from [BIZ_BillFieldClockinPlan] 
     where DeleteFlag = 0 
-    and BillId = " + SqlLiteral(lode)+@" 
+    and BillId = " + SqlLiteralQuoted(lode)+@" 
     Group by [CustomersID]");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -150,28 +149,28 @@ namespace DBUtility.WEBEditionName
             string strwhere = string.Empty;
             if (!string.IsNullOrWhiteSpace(customerid))
             {
-                strwhere = "and CustomerId = " + SqlLiteral(customerid) + " ";
+                strwhere = "and CustomerId = " + SqlLiteralQuoted(customerid) + " ";
             }
             if (!string.IsNullOrWhiteSpace(etypeid))
             {
-                strwhere += "and EtypeId like <FUZZY> " + SqlLiteral(etypeid)+" ";
+                strwhere += "and EtypeId like <FUZZY> " + SqlLiteralQuoted(etypeid)+" ";
             }
             if (!string.IsNullOrWhiteSpace(begindate))
             {
                 // The dates are compared as quoted literals, so the inputs must be in a format the
                 // database can convert.
-                strwhere += "and ActivityDate >= " + SqlLiteral(begindate) + " ";
+                strwhere += "and ActivityDate >= " + SqlLiteralQuoted(begindate) + " ";
             }
             if (!string.IsNullOrWhiteSpace(enddate))
             {
-                strwhere += "and ActivityDate <= " + SqlLiteral(enddate) + " ";
+                strwhere += "and ActivityDate <= " + SqlLiteralQuoted(enddate) + " ";
             }
             // BillId is returned under the name ActivityId, which callers read.
             string strSql = @"select BillId  as ActivityId,EtypeId,CustomerId,VisitDateTime  
     from BM_FieldCustomerPlanCall
     where DeleteFlag=0 " + strwhere + @"
     order by OrderNumber desc";
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql).Tables[0];
         }
 
         /// <summary>
@@ -186,7 +185,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(@"select *   
     from BM_FieldCustomerPlanCall 
     where DeleteFlag=0 ");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -203,7 +202,7 @@ namespace DBUtility.WEBEditionName
             // row's EtypeId. If no such match exists, nothing changes and 0 is returned.
             strSql.Append(@"update BM_FieldCustomerPlanCall set
     DeleteFlag = 1 
-    where BillId = "+SqlLiteral(billid)+@" 
+    where BillId = "+SqlLiteralQuoted(billid)+@" 
     and DeleteFlag = 0 
     and BillId IN (
     select s.BillId from BM_CusFieldCusLinkMan c, BM_Salesman s 
@@ -211,8 +210,8 @@ namespace DBUtility.WEBEditionName
     and c.IsConnect=1 
     and c.CustomerId = BM_FieldCustomerPlanCall.CustomerId 
     and s.EtypeId = BM_FieldCustomerPlanCall.EtypeId 
-    and s.BillId = "+SqlLiteral(billid)+") ");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql.ToString());
+    and s.BillId = "+SqlLiteralQuoted(billid)+") ");
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql.ToString());
         }
 
         /// <summary>
@@ -232,9 +231,9 @@ namespace DBUtility.WEBEditionName
     CustomerId,@@ROWCOUNT as Rownumss,BillId as ActivityId 
     from BM_FieldCustomerPlanCall
     where DeleteFlag=0 
-    and BillId=" + SqlLiteral(billid)+@" 
+    and BillId=" + SqlLiteralQuoted(billid)+@" 
     order by OrderNumber desc");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -250,8 +249,8 @@ namespace DBUtility.WEBEditionName
             strSql.Append(@"select  * 
     from BM_FieldCustomerPlanCall 
     where DeleteFlag=0 
-    and BillId=" + SqlLiteral(billid)+" ");
-            return Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
+    and BillId=" + SqlLiteralQuoted(billid)+" ");
+            return DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -267,13 +266,13 @@ namespace DBUtility.WEBEditionName
             StringBuilder strSql = new StringBuilder();
             strSql.Append(@"update BM_FieldCustomerPlanCall set 
     DeleteFlag = 1 
-    where BillId = "+SqlLiteral(billid)+@" 
-    and CustomerId = "+SqlLiteral(customerid)+@" 
-    and Code<>"+SqlLiteral(num)+@" 
+    where BillId = "+SqlLiteralQuoted(billid)+@" 
+    and CustomerId = "+SqlLiteralQuoted(customerid)+@" 
+    and Code<>"+SqlLiteralQuoted(num)+@" 
     and DeleteFlag =0 ");
             // m counts only the rows changed by this first update, and it is the value returned.
             // The follow-up statements run only when m is above zero.
-            int m = Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql.ToString());
+            int m = DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql.ToString());
             if (m > 0)
             {
                 StringBuilder strSql1 = new StringBuilder();
@@ -281,13 +280,13 @@ namespace DBUtility.WEBEditionName
                 // result set, so Tables[0] holds the rows of the select.
                 strSql1.Append(@"update BM_FieldCustomerPlanCall set 
     DeleteFlag = 1 
-    where BillId <> "+SqlLiteral(billid)+@" 
-    and CustomerId = "+SqlLiteral(num)+@" 
+    where BillId <> "+SqlLiteralQuoted(billid)+@" 
+    and CustomerId = "+SqlLiteralQuoted(num)+@" 
     and DeleteFlag =0 ");
                 strSql1.Append(@"select BillId from BM_FieldCustomerPlanCall 
     where DeleteFlag = 0 
-    and BillId = "+SqlLiteral(billid)+" ");
-                DataTable dt = Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql1.ToString()).Tables[0];
+    and BillId = "+SqlLiteralQuoted(billid)+" ");
+                DataTable dt = DbHelperSQL.GetDbHelper(DBName).ExecuteDataSet(strSql1.ToString()).Tables[0];
                 // Any row of the bill still undeleted after the first update gets flagged by this
                 // update, including the row whose Code equals num.
                 if (dt.Rows.Count > 0)
@@ -295,8 +294,8 @@ namespace DBUtility.WEBEditionName
                     StringBuilder strSql2 = new StringBuilder();
                     strSql2.Append(@"update BM_FieldCustomerPlanCall set 
     DeleteFlag = 1 
-    where BillId = "+SqlLiteral(billid)+" ");
-                    Maticsoft.DBUtility.DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql2.ToString());
+    where BillId = "+SqlLiteralQuoted(billid)+" ");
+                    DbHelperSQL.GetDbHelper(DBName).ExecuteSql(strSql2.ToString());
                 }
             }
             return m;
@@ -307,7 +306,7 @@ namespace DBUtility.WEBEditionName
         /// empty literal. For example, O'Neil becomes 'O''Neil'. Every query in this class builds
         /// its filters through this helper.
         /// </summary>
-        private static string SqlLiteral(string value)
+        private static string SqlLiteralQuoted(string value)
         {
             return "'" + (value ?? string.Empty).Replace("'", "''") + "'";
         }

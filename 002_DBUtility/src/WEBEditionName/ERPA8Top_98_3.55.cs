@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using System.Data;
-using Maticsoft.DBUtility;
-using Maticsoft.Common;
 using System.Data.Common;
 using System.Data.SqlClient;
 
@@ -93,9 +91,5 @@ namespace DBUtility.WEBEditionName
 			return dtDetails;
 		}
 
-		private static string EscapeSqlValue(string value)
-		{
-			return value == null ? value : value.Replace("'", "''");
-		}
 	}
 }

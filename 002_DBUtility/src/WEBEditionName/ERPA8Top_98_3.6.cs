@@ -1,5 +1,4 @@
 using System.Data;
-using DBUtility.BaseName;
 using DBUtility.WEBEditionName.Lookups;
 using static Model.Web_Query;
 
@@ -180,9 +179,5 @@ namespace DBUtility.WEBEditionName
         }
         #endregion
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
      }
 }

@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
                 return Helpers.IntConstants.GetInt(60852) != 0;
         }
 
-        private string GetNewBillCode(string DBName)
+        internal string GetNewBillCode(string DBName)
         {
             string vjly = string.Empty;
             DataTable dtBill = Helpers.SingletonHolder1145.Invoke(this, Helpers.StringTable.GetString(70850), DBName);
@@ -162,11 +162,5 @@ namespace DBUtility.WEBEditionName
             return Helpers.SingletonHolder482.Execute(Helpers.InstanceHolder1363.GetDbHelper(DBName), sql);
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            if (value == null)
-                return null;
-            return value.Replace("'", "''");
-        }
     }
 }

@@ -12,7 +12,6 @@ using Ionic.Zip;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Net.Sockets;
-using zlib;
 using System.Xml.Serialization;
 using static Model.Web_Query;
 using System.Runtime.InteropServices.ComTypes;
@@ -233,9 +232,5 @@ namespace DBUtility.WEBEditionName
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), MyValue)), IntConstants.GetInt(129188));
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
         }
 }

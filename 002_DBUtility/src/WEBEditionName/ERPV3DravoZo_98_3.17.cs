@@ -12,14 +12,9 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
 using Object = System.Object;
-using CameraITop.WebProxy;
-using CameraITop.Device.BaseDevice;
-using DBUtility.RemoteAceessWebRef;
 using Point = System.Drawing.Point;
 using System.Data.SqlClient;
 using System.Management;
-using zlib;
-using Model.License;
 using System.Security.Principal;
 using System.Security.AccessControl;
 
@@ -144,10 +139,6 @@ namespace DBUtility.WEBEditionName
 			return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL)), Support.IntConstants.GetInt(141076));
 		}
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
         #endregion
 
         #region 获取审核数据的表

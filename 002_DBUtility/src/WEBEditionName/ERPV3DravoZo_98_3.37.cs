@@ -5,7 +5,6 @@ using DBUtility;
 using System.Data;
 using Model;
 using System.Data.SqlClient;
-using DBUtility.APP;
 using ClassLibraryMD;
 
 namespace DBUtility.WEBEditionName
@@ -235,10 +234,6 @@ namespace DBUtility.WEBEditionName
             else return false;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.SQLite;
-using DBUtility.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using DBUtility;
@@ -254,9 +253,5 @@ SqlEscape(sumqty), SqlEscape(saleitem), SqlEscape(giveqty));
         }
         #endregion
 
-        private static string SqlEscape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

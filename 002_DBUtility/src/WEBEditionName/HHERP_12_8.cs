@@ -1,17 +1,11 @@
 using ClassLibraryMD;
-using Model.WEBEditionName.DBarentComparison;
-using Model.WEBEditionName.DBStateCombinationUsage;
-using Model.WEBEditionName.DStorageSpaceComparison;
-using Model.WEBEditionName.Other;
-using Model.WEBEditionName.StorageSpaceAllocationModel;
-using Model.WEBEditionName.UserLoginApplications;
 using System;
 using System.Data;
 using System.Linq;
 
 namespace DBUtility.WEBEditionName
 {
-    class HHERP_12_8 : IxreDex_12_8
+    partial class HHERP_12_8 : IxreDex_12_8
     {
         public HHERP_12_8()
         {

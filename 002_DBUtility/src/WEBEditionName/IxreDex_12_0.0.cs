@@ -5,14 +5,7 @@ using System.Data.SqlClient;
 using System.Data;
 using Model;
 using System.Web.Script.Serialization;
-using ClassLibraryMD.entitys;
-using ClassLibraryMD.entitys.wxcomponent;
 using ClassLibraryMD;
-using ClassLibraryMD.entitys.cloudsync;
-using Model.Other;
-using Model.WEChatOpen;
-using Model.WebModel;
-using Model.WebModel.ReportForm;
 
 namespace DBUtility.WEBEditionName
 {

@@ -2,20 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using DBUtility.ModelSDKService;
-using Model.Enume;
 using System.Linq;
-using DBUtility.util;
 using ClassLibraryMD;
-using Model.Web_Result;
 using Model;
 using Newtonsoft.Json;
 using static Model.Web_Query;
-using Model.Web_Result.I_Project.B_DB;
 using Model.Web_Query.I_Query_DB;
-using DBUtility.other;
 using System.Text;
-using DBUtility.util.Cache;
 
 namespace DBUtility.WEBEditionName
 {

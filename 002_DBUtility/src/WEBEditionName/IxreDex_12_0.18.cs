@@ -1,4 +1,3 @@
-using DBUtility.IModel;
 using Support;
 using System;
 using System.Collections;
@@ -195,9 +194,5 @@ namespace DBUtility.WEBEditionName
             return result;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
-using DBUtility.DBOperate;
 using System.Data.Common;
 using Model;
 namespace DBUtility.WEBEditionName
@@ -182,10 +181,6 @@ namespace DBUtility.WEBEditionName
 
         }
 
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

@@ -1,16 +1,9 @@
-using DBUtility.Interface;
-using DBUtility.FieldAdd;
 using System;
 using System.Data;
 using System.Web;
 using System.Web.Security;
-using Maticsoft.DBUtility;
-using OperationMySQL;
-using Maticsoft.Model;
 using System.Data.SQLite;
-using DBUtility.ExtendModel;
-using DBUtility.Common;
-using DBUtility.WebAPI;
+using static DBUtility.Common;
 
 namespace DBUtility.WEBEditionName
 {

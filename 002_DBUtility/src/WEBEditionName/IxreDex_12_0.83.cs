@@ -1,13 +1,9 @@
 using System;
 using System.Linq;
 using System.Text;
-using Model.ATMDispatchBill;
 using Model;
 using System.Data;
-using DBUtility.DBRelated;
-using Maticsoft.Model;
 using static Model.Web_Query;
-using DBUtility.Replace;
 
 namespace DBUtility.WEBEditionName
 {
@@ -167,9 +163,5 @@ namespace DBUtility.WEBEditionName
             return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), loadSql)), Lookups.IntLookup.GetInt(202872));
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -5,9 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Model;
-using Model.View;
-using DBUtility.MessageEnum;
-using Model.Sys;
 using Newtonsoft.Json;
 using static Model.Web_Query;
 using System.Data.SQLite;
@@ -16,10 +13,6 @@ namespace DBUtility.WEBEditionName
 {
     public partial class IxreDex_12_0 : BaseWEBEditionName
     {
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         #region 调度主单地图
         /// <summary>

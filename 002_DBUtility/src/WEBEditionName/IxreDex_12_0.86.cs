@@ -1,5 +1,3 @@
-using DBUtility.Controled;
-using DBUtility.ReportSetting;
 using Model;
 using Support;
 using System;
@@ -130,10 +128,6 @@ namespace DBUtility.WEBEditionName
             return dict;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
         #endregion
 
     }

@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using Model;
-using Model.Web_ReportQueryResult;
 using static Model.Web_Query;
 namespace DBUtility.WEBEditionName
 {
@@ -245,10 +244,6 @@ GROUP BY SUBSTRING(CONVERT(varchar(200), AccDate, 111), 1, 7)) AS ZHuiTouLv FULL
             return dt;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
 
     }
 }

@@ -1,10 +1,8 @@
 using System;
 using System.Data;
-using DBUtility.Rule;
 using System.IO;
 using System.Text;
 using Microsoft.Win32;
-using DBUtility.WebRecordLog;
 using DBUtility.WEBEditionName.Lookups;
 
 namespace DBUtility.WEBEditionName
@@ -168,9 +166,5 @@ namespace DBUtility.WEBEditionName
 			return DbExecutor.Execute(ConnectionFactory.Create(DBName), BuilderText.GetText(MySql));
 		}
 
-		private static string EscapeSqlLiteral(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 	}
 }

@@ -10,8 +10,6 @@ using System.Security.Cryptography;
 
 using System.Data.SQLite;
 using Model;
-using Model.CustomerModel;
-using Model.CustomerModel.ReceiveCustomer;
 using System.Net.Mail;
 
 
@@ -217,13 +215,6 @@ namespace DBUtility.WEBEditionName
 
         #endregion
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

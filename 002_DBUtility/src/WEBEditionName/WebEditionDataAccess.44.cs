@@ -6,8 +6,6 @@ using System.Data.SqlClient;
 using System.Data.SQLite;
 using Model;
 using System.Data.Odbc;
-using DBHelper;
-using StringHelper;
 
 namespace DBUtility.WEBEditionName
 {
@@ -225,9 +223,5 @@ namespace DBUtility.WEBEditionName
             return MSSqlHelper.QueryForDataTable(DBName, sbList.ToString());
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

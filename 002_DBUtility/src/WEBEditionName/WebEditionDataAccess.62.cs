@@ -1,11 +1,8 @@
 using DBUtility;
-using Maticsoft.Model;
-using Maticsoft.Model.Print;
 using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using Maticsoft.Common;
 using System.IO.Compression;
 using System.Drawing.Printing;
 using ClassLibraryMD;
@@ -233,11 +230,5 @@ namespace DBUtility.WEBEditionName
             return true;
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            // Doubling single quotes keeps the value inside its '...' SQL literal. Null is passed
-            // through as null.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

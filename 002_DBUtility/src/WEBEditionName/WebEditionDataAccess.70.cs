@@ -1,5 +1,3 @@
-using DBUtility.DAL;
-using DBUtility.Helper;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -113,9 +111,5 @@ namespace DBUtility.WEBEditionName
             return flagCount > 0;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
     }
 }

@@ -1,21 +1,10 @@
 using Model;
-using DBUtility.SqliteTable;
 using System;
 using System.Data;
 using DBUtility;
-using Maticsoft.DBUtility;
-using Common;
 using System.Data.SQLite;
-using Model.JsonPostModel;
-using BUFFALO.DBManager.DBOperate;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Web.Script.Serialization;
-using Model.Ha;
-using IdGenerator;
-using Model.DownloadModel;
-using Common.LogTools;
-using HaHaWei;
-using BUFFALO.Encrypt;
 
 namespace DBUtility.WEBEditionName
 {
@@ -198,9 +187,5 @@ namespace DBUtility.WEBEditionName
             return dt;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -5,16 +5,14 @@ using System.Web.Mvc;
 using System.Data;
 using Newtonsoft.Json.Linq;
 using Common;
-using Evdetix_Approval;
 using System.Text;
-using EVTAVIA.DBUtility;
 using System.Data.OleDb;
 
 namespace EVTAVIA.Controllers
 {
     public class BossController : Controller
     {
-        private EVTAVIA.DBUtility.JsonHelper DataToJson = new EVTAVIA.DBUtility.JsonHelper();
+        private DataTableJson DataToJson = new DataTableJson();
 
         public ViewResult BossOneTable()
         {
@@ -85,7 +83,7 @@ namespace EVTAVIA.Controllers
                         break;
                 }
 
-                DataTable dt = new BossManger(username).getBoss(Startdt, Enddt, fsrname, shr, userWorkNum);
+                DataTable dt = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion(username).GetBossOneTable(Startdt, Enddt, fsrname, shr, userWorkNum);
 
                 return Content(DataToJson.JsonString(dt));
             }

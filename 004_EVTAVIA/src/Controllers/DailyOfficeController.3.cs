@@ -65,7 +65,7 @@ namespace EVTAVIA.Controllers
                 {
                     MemoryStream.Add(MapStoredFile(url3[i]));
                 }
-                bool flag = zip.Zip(MemoryStream, path, true);
+                bool flag = zip.CompressMulti(MemoryStream, path, true);
                 bool flag1 = true;
                 FileInfo fFileInfo = new FileInfo(path);
                 Response.Clear();
@@ -187,7 +187,7 @@ namespace EVTAVIA.Controllers
                     }
                     else
                     {
-                        if ((int)new DbHelperSQL(ControllerContext).GetSingle("select count(*) from checkedPrintUrl where url='" + directoryUrl.Replace("'", "''") + "' ") > 0)
+                        if ((int)new DbHelperSQL(DBName).GetSingle("select count(*) from checkedPrintUrl where url='" + directoryUrl.Replace("'", "''") + "' ") > 0)
                         {
                             return Json("没有查阅权限请联系管理员！");
                         }
@@ -195,7 +195,7 @@ namespace EVTAVIA.Controllers
                         StringBuilder match = json.Append("{\"directoryName\":" + "\"" + directoryName.Replace("'", "''") + "\"" + "},");
                     }
                 }
-                if (new DbHelperSQL(ControllerContext).ExecuteSql(json.ToString()) > 0)
+                if (new DbHelperSQL(DBName).ExecuteSql(json.ToString()) > 0)
                 {
                     dr.issuccess = true;
                     dr.content = string.Empty;

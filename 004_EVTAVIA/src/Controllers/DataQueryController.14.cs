@@ -1,5 +1,3 @@
-using BLL.BaseHash;
-using Model.BaseHash;
 using WLTGJ.DBUtility;
 using System;
 using System.Data;
@@ -19,7 +17,7 @@ namespace EVTAVIA.Controllers
             ViewBag.QueryDate = Request["QueryDate"];
             ViewBag.StartDate = strDate;
             ViewBag.EndDate = endDate;
-            DataTable rsCheckDay = DbHelperSQL.GetInstance(ControllerContext).Query("CheckDay").Tables[0];
+            DataTable rsCheckDay = DbHelperSQL.GetInstance(DBName).Query("CheckDay").Tables[0];
             if (rsCheckDay.Rows.Count > 0)
             {
                 ViewBag.CheckDay = rsCheckDay;

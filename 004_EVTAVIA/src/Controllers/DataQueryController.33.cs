@@ -14,12 +14,7 @@ using System.Web;
 using System.Net.Http;
 using System.ServiceModel.Channels;
 using System.Net.Http.Headers;
-using Model.ClsDto;
-using Model.Table_Maintenance;
-using Model.Orders;
-using Model.DataLog;
 using Newtonsoft.Json.Linq;
-using Model.OMSModels;
 
 namespace EVTAVIA.Controllers
 {
@@ -72,7 +67,7 @@ namespace EVTAVIA.Controllers
                     DataTable imageTable;
                     int distinctCount = newTable.Rows.Count;
                     dr[ImageCategory] = distinctCount.ToString();
-                    DbHelperSQL db = new DbHelperSQL(ControllerContext);
+                    DbHelperSQL db = new DbHelperSQL(DBName);
                     string sql = "select * from ExportImage where ExportImage.ExportImageId='";
                     object idValue = dt.Rows[i]["ExportImageId"];
                     string exportImageId;

@@ -1,41 +1,19 @@
 using System;
 using System.Web.Mvc;
-using Maticsoft.BLL.T_IndustryApplications;
 using M = Maticsoft.Model.T_IndustryApplications.T_IndustryApplications;
-using Maticsoft.Model;
-using Maticsoft.Model.Users;
 using System.Web.Security;
 using System.Data;
 using Newtonsoft.Json;
-using Maticsoft.BLL.Users;
-using Maticsoft.BLL.T_Taxi.UserLogin;
-using Maticsoft.BLL.T_Taxi.Company;
-using Maticsoft.Model.T_Taxi.UserLogin;
-using Maticsoft.Model.WL;
-using Maticsoft.BLL.T_Serving;
-using Maticsoft.Model.T_Serving;
-using Maticsoft.BLL.sys_manger;
 using System.Net.Http ;
-using Maticsoft.Common;
-using Maticsoft.DAL;
 using System.IO;
-using Maticsoft.BLL.T_Integral.UserIntegralLog;
-using Maticsoft.BLL.T_Integral.IntegralConf;
-using Maticsoft.Model.T_Integral.UserIntegralLog;
 using Newtonsoft.Json.Linq;
 using C = System.Data;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
-using ClassLibraryMD.RedisHandle;
-using BLL.Web_Success;
-using BLL.Web_Query;
-using Maticsoft.BLL.WeChatUser;
-using Model.Web;
-using WLTGJ.Common;
-using Model.System_Management;
-using BLL.System_Management;
 using __Model__RoleRedirect = Model.System_Management.RoleRedirect;
+using DBUtility;
 using  __BLL__RoleFunctionControlBLL = BLL.System_Management.RoleFunctionControlBLL;
+using DBUtility;
 namespace EVTAVIA.Controllers
 {
     public partial class DataQueryController : BaseController
@@ -112,7 +90,7 @@ namespace EVTAVIA.Controllers
                 queryConditionModel.EndTime = Request["EndTime"];
                 queryConditionModel.Id = Request["Id"];
 
-                DbHelperSQL dbHelper = DbHelperSQL.CreateHelperSqlByUser(CommonFunction.GetCurrentUser(this));
+                DbHelperSQL dbHelper = DbHelperSQL.CreateHelperSqlByUser(DBName);
                 var procParam = new string[5];
                 procParam[0] = "@UserId";
                 procParam[1] = CommonFunction.GetCurrentUserId(this);

@@ -1,13 +1,6 @@
 using BLL;
-using BLL.Common;
-using BLL.Enum;
-using BLL.Handler;
-using BLL.OldModel;
-using BLL.Subsystem;
 using DBUtility;
 using Model;
-using Model.ReqModel;
-using Model.WebResponseModel;
 using System;
 using System.Data;
 using System.Data.OleDb;
@@ -41,7 +34,7 @@ namespace EVTAVIA.Controllers
             if (!string.IsNullOrEmpty(id))
             {
                 string sql = string.Format(StringTable.GetString(201806), id.Replace("'", "''"), StringTable.GetString(28575));
-                DataTable d = DbHelperSQL.Query(ControllerContext.HttpContext, sql).Tables[0];
+                DataTable d = DbHelperSQL.Query(DBName, sql).Tables[0];
                 if (d.Rows.Count > 0)
                 {
                     if (!string.IsNullOrEmpty(d.Rows[0][StringTable.GetString(201927)].ToString()))

@@ -12,9 +12,8 @@ using Newtonsoft.Json.Linq;
 using System.Net.Http.Headers;
 using System.Net.Http;
 using System.Runtime.Serialization.Json;
-using OMS;
-using WLTGJ.ViewModel;
 using Singletons;
+using DBUtility;
 
 namespace EVTAVIA.Controllers
 {

@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 
 namespace BLL.CodeClass.PhoneClass
 {
-    public class ZenmefenUserMgtClass : PhoneBaseClass
+    public class ZenmefenUserMgtClass : BLL.Interface.BaseInterfaceBLL
     {
         /// <summary>
         /// 易收易付商户端修改密码
@@ -26,7 +26,7 @@ namespace BLL.CodeClass.PhoneClass
 
 
             // 将数据转换为对应的数据类，这里因为使用了公共库的DynamicEntityRecognition方法，所以不能直接解析
-            Model.WltZenmefenModel.ZENMEFENModifyPasswordReqData req = JsonConvert.DeserializeObject<Model.WltZenmefenModel.ZENMEFENModifyPasswordReqData>(JsonConvert.SerializeObject(jsonData));
+            Model.RalmevelZenmefenModel.ZENMEFENModifyPasswordReqData req = JsonConvert.DeserializeObject<Model.RalmevelZenmefenModel.ZENMEFENModifyPasswordReqData>(JsonConvert.SerializeObject(jsonData));
 
             // 业务逻辑
             robj = new DBUtility.PhoneInterface.ZenmefenUserMgtClass(req);
@@ -39,7 +39,7 @@ namespace BLL.CodeClass.PhoneClass
                 resultInfo = result.ReturnMsg;
             }
 
-            return SendMessage(resultCode, resultInfo, "");
+            return CreateHttpResponseMessage(resultCode, resultInfo, "");
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace BLL.CodeClass.PhoneClass
                 }
             }
 
-            return SendMessage(resultCode, resultInfo, resData);
+            return CreateHttpResponseMessage(resultCode, resultInfo, resData);
         }
 	    
     }

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace BRITEVEL
+{
+    partial class ResultPayScan
+    {
+        public string amount { get; set; }
+        public string orderStatus { get; set; }
+        public string payTime { get; set; }
+        public string sdkOrderNo { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal partial class AOPImgFileSave
+    {
+        public AOPImgFileSave()
+        {
+        }
+
+        public void UploadImg(string organizeId, string dBImgUrl, byte[] tempFileByteArry, string thumbnailImgName, int p0)
+        {
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static partial class BaseCollecTablesName
+    {
+        public static partial class DayReport
+        {
+            public static string GetCode4CollecID(string account)
+            {
+                return "";
+            }
+        }
+
+        public static partial class StockBillFlow
+        {
+            public static object GetSaveCode(string account)
+            {
+                return default(object);
+            }
+        }
+
+        public static partial class WxCgBillFlow
+        {
+            public static object GetSaveCode(string account)
+            {
+                return default(object);
+            }
+        }
+
+        public static partial class WxZysbUnChkBill
+        {
+            public static object GetSaveCode(string account)
+            {
+                return default(object);
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static partial class BtypeIdSource
+    {
+        public static string GetBtypeId(Model.JsonClass.SubmitAddOrEditBtype editBtype)
+        {
+            return "";
+        }
+
+        public static string GetValue(Model.JsonClass.SubmitAddOrEditBtype editBtype)
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static partial class CommonCtrl
+    {
+        public static object GetBillType(string billNumber)
+        {
+            return default(object);
+        }
+
+        public static string GetNewSqlParameter(string p0, string serial)
+        {
+            return "";
+        }
+
+        public static bool IsNullOrEmpty(string dbName)
+        {
+            return string.IsNullOrEmpty(Convert.ToString(dbName));
+        }
+
+        public static bool IsNullOrEmpty(string p0, string empty)
+        {
+            return false;
+        }
+
+        public static string SwitchDBName(string dbName)
+        {
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static partial class DBControlFactroy
+    {
+        public static DbHelperSQL GetDBControl(string userCode)
+        {
+            return new DbHelperSQL(userCode);
+        }
+    }
+}

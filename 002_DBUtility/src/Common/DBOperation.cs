@@ -1,0 +1,25 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static partial class DBOperation
+    {
+        public static DataTable GetDataTable(DataTable p0)
+        {
+            return p0;
+        }
+
+        public static string GetSqlParameters(object p0, string str)
+        {
+            // what this reads or writes is not in the repository: empty answer
+            return "";
+        }
+    }
+}

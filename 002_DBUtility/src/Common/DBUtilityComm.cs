@@ -1,0 +1,20 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static partial class DBUtilityComm
+    {
+        public static object GetDBmapping(object p0, string a)
+        {
+            // what this reads or writes is not in the repository: empty answer
+            return null;
+        }
+    }
+}

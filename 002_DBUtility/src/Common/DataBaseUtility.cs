@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static partial class DataBaseUtility
+    {
+        public static int ExecuteNonQuery(string p0, string p1)
+        {
+            return DbHelperSQL.ExecuteSql(p0, p1);
+        }
+
+        public static int ExecuteNonQuery(string p0, string p1, byte[] imageBytes)
+        {
+            return DbHelperSQL.ExecuteSql(p0, p1, imageBytes);
+        }
+
+        public static DataSet GetDataSet(string p0, string p1)
+        {
+            return DbHelperSQL.Query(p0, p1);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static partial class Server
+    {
+        public static partial class SqlDataBase
+        {
+            public static DbHelperSQL Open(string dbName)
+            {
+                return new DbHelperSQL(dbName);
+            }
+        }
+    }
+}

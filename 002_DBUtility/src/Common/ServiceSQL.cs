@@ -1,0 +1,25 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+
+namespace DBUtility
+{
+    internal static partial class ServiceSQL
+    {
+        public static DataTable GetCheckPhoneBType(object p0, string p1, DataTable p2)
+        {
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
+        }
+
+        public static string quickCodeMethod(string dbName, string p0)
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace DBUtility
+{
+    public enum SqlOrder
+    {
+        Ascending,
+        Descending
+    }
+}

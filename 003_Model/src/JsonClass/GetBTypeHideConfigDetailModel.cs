@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetBTypeHideConfigDetailModel
+    {
+        public string DbName { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Model.JsonClass
+{
+    public class GetOneDailyData
+    {
+        public string CUSNAME { get; set; }
+        public string Nub { get; set; }
+        public string UserID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetUserKaoQinAuditBillListObject
+    {
+        public string PageNo { get; set; }
+    }
+}

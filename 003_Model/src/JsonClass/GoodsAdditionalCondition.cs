@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+namespace Model.JsonClass
+{
+    public class GoodsAdditionalCondition : Dictionary<string, object>
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class JsonStatusCode
+    {
+        public const string Succeed = "0";
+    }
+}

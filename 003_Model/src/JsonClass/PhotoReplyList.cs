@@ -1,0 +1,9 @@
+namespace Model.JsonClass
+{
+    public class PhotoReplyList
+    {
+        public string ImageId { get; set; }
+        public string PageIndex { get; set; }
+        public string PageSize { get; set; }
+    }
+}

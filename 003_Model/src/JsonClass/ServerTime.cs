@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class ServerTime
+    {
+        public string Datatime { get; set; }
+    }
+}
