@@ -62,6 +62,14 @@ namespace WELRENIX
 
 		public abstract bool Initial_Belrator_UserLimitNew();
 
+		/// <summary>
+		/// 按用户级别写入默认的用户限制（脚本文本不在仓库中）
+		/// </summary>
+		public bool Initial_Belrator_UserLimitNew(UserLogLevel level)
+		{
+			return DBUtility.DbHelperSQL.ExecuteSql(string.Format(BaseInfo.UserLimitNew, (int)level)) >= 0;
+		}
+
 		public abstract bool IsExistDefETypeID();
 	}
 }

@@ -10,12 +10,12 @@ namespace WELRENIX
         }
         #region 企业版与产品角色有关的方法
         /// <summary>
-        /// Overrides 13.0: grants Advance_CompanyUser through InsertUserLimitNew instead of the
+        /// Overrides 13.0: grants Advance_CompanyUser instead of the
         /// CompanyUser path.
         /// </summary>
         public override bool Initial_Belrator_UserLimitNew()
         {
-            return this.InsertUserLimitNew(UserLogLevel.Advance_CompanyUser);
+            return this.Initial_Belrator_UserLimitNew(UserLogLevel.Advance_CompanyUser);
         }
         #endregion
     }

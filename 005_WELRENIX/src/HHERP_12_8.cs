@@ -27,7 +27,7 @@ namespace WELRENIX
             string sql = string.Empty;
             sql = Initial_Belrator_E_ChangeLog(InstallData);
             sql = sql + SqlStr;
-            return this.Initial_SQLTable(sql, InstallData);
+            return base.Initial_SQLTableInstallData(sql, InstallData);
         }
         #endregion
     }

@@ -243,6 +243,7 @@ namespace WELRENIX
         public const string ZtPlatForm = "";
         public const string sh = "";
         public const string UpdateHead = "";
+        public const string UserLimitNew = "";
         public const string PriceUpdate = "";
         public const string SprjConfig = "";
         public const string SynTemplateYW69 = "";
@@ -259,5 +260,11 @@ namespace WELRENIX
     public class DBSql
     {
         public const string CharSelect = "";
+    }
+
+    public enum UserLogLevel
+    {
+        CompanyUser,
+        Advance_CompanyUser
     }
 }

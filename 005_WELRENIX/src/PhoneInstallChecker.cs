@@ -106,9 +106,9 @@ namespace WELRENIX
         }
         public override bool Initial_SQLTableInstallData()
         {
-            // The empty first argument and the shared install-data holder go straight to the base
+            // The empty first argument and the shared install-data holder go straight to the
             // handler.
-            return base.Initial_SQLTableInstallData("", SqlTableInstallDataHolder.InstallData);
+            return this.Initial_SQLTableInstallData("", SqlTableInstallDataHolder.InstallData);
         }
     }
 }
