@@ -8,7 +8,7 @@ using Support;
 
 namespace WELRENIX
 {
-    public class Initial_SQLTableInstallData
+    public partial class Initial_SQLTableInstallData
     {
         private string _ZtUnique;
         private string _ZtUnique_Restore;

@@ -369,3 +369,36 @@ namespace WELRENIX
         }
     }
 }
+
+namespace WELRENIX
+{
+    /// <summary>
+    /// 读取内嵌在程序集中的存储过程脚本（资源名以 "名称.sql" 结尾），没有时为空
+    /// </summary>
+    public class FileOperation
+    {
+        public static string ReadProc(string ProcName, System.Reflection.Assembly Assembly)
+        {
+            string resource = Assembly.GetManifestResourceNames().FirstOrDefault(n => n.EndsWith("." + ProcName + ".sql", StringComparison.OrdinalIgnoreCase));
+            if (resource == null)
+            {
+                return "";
+            }
+            using (StreamReader reader = new StreamReader(Assembly.GetManifestResourceStream(resource)))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+    }
+
+    public class ToolMD
+    {
+        /// <summary>
+        /// 存放数据库脚本的程序集（本安装程序集）
+        /// </summary>
+        public static System.Reflection.Assembly GetDBAssembly(bool Installer)
+        {
+            return typeof(ToolMD).Assembly;
+        }
+    }
+}

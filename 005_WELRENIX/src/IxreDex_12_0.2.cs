@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using DBUtility;
 
 namespace WELRENIX
 {

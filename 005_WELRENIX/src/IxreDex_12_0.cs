@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using System;
 using System.Text;
 using System.Windows.Forms;
-using WELRENIX.Class;
 
 namespace WELRENIX
 {

@@ -1,7 +1,5 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using PlatCommon;
-using ClientExtend;
 
 namespace WELRENIX
 {
