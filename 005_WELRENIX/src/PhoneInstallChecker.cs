@@ -11,7 +11,7 @@ namespace WELRENIX
     /// Phone-model handler whose overrides report version, type-code and price-type checks and load
     /// install data through the base handler.
     /// </summary>
-    internal class PhoneInstallChecker : BasePhoneInterface
+    internal partial class PhoneInstallChecker : BasePhoneInterface
     {
         public PhoneInstallChecker()
         {
@@ -106,9 +106,9 @@ namespace WELRENIX
         }
         public override bool Initial_SQLTableInstallData()
         {
-            // The empty first argument and the shared install-data holder go straight to the base
+            // The empty first argument and the shared install-data holder go straight to the
             // handler.
-            return base.Initial_SQLTableInstallData("", SqlTableInstallDataHolder.InstallData);
+            return this.Initial_SQLTableInstallData("", SqlTableInstallDataHolder.InstallData);
         }
     }
 }

@@ -11,6 +11,8 @@ namespace DBUtility
 {
     internal static partial class GlobalStaticObj
     {
+        /// <summary>A (closed) connection to the named account database.</summary>
+        /// <summary>The connection string of the named account database.</summary>
         public static string GetConnectionByName(string dBName)
         {
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));

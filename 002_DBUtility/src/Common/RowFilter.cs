@@ -7,11 +7,19 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Text;
 
-namespace DBUtility
+namespace DBUtility.WEBEditionName
 {
-    internal partial class RowFilter
+    public partial class RowFilter
     {
-        public string MatchesRow { get; set; }
         public DataRow Row { get; set; }
+
+        /// <summary>
+        /// Whether a detail row belongs to Row. The condition that paired them is not in the
+        /// repository, so no detail row is taken.
+        /// </summary>
+        public bool MatchesRow(DataRow detail)
+        {
+            return false;
+        }
     }
 }
