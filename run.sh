@@ -30,6 +30,7 @@ wait_port() {
 case "$1" in
 test)
     build
+    dotnet build stubs/SqlServerStandIn -nologo -v:q -clp:NoSummary
     mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" Tests/bin/Debug/Tests.dll -parallel none
     ;;
 start)

@@ -1,0 +1,132 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Web;
+using DBUtility;
+using EVTAVIA;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The daily work reports (job M14) through the mobile service and the SQL Server stand-in.
+    /// </summary>
+    public class DailyReportTests : IClassFixture<StandInFixture>
+    {
+        private static readonly byte[] Picture = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 };
+        private readonly AndroidWebSevice service = new AndroidWebSevice();
+
+        public DailyReportTests(StandInFixture standIn)
+        {
+        }
+
+        private static object Report(string db, string user, string publisher, string day, string content, string indexState = "")
+        {
+            return new
+            {
+                CUSNAME = db, UserID = user, PublisherID = publisher, yearmonthday = day, realname = "Ann", department = "Sales",
+                MyDailycontent = content, MyDailyplan = "Call back", IndexState = indexState,
+                FileArray = new[] { new { FileName = "shop", ImageData = Convert.ToBase64String(Picture) } }
+            };
+        }
+
+        private JObject Submit(object request)
+        {
+            return JObject.Parse(service.SubmitDailyData(JsonConvert.SerializeObject(request)));
+        }
+
+        private JToken Mine(string db, string user, string day)
+        {
+            string reply = service.GetMyDailyReportOfOneDay(JsonConvert.SerializeObject(new { CUSNAME = db, UserID = user, DateTimeYearMonthDay = day, SubmitDate = day }));
+            return JObject.Parse(reply)["DATAINFO"];
+        }
+
+        // GetOneDailyData and GetPersonDailyList take and give URL-encoded JSON (WlgjCommon.EncryptionClass).
+        private static JToken Encoded(Func<string, string> method, object request)
+        {
+            JObject reply = JObject.Parse(HttpUtility.UrlDecode(method(HttpUtility.UrlEncode(JsonConvert.SerializeObject(request)))));
+            Assert.Equal("true", (string)reply["RETURNFLAG"]);
+            return reply["DATAINFO"];
+        }
+
+        private JToken One(string db, string user, string nub)
+        {
+            return Encoded(service.GetOneDailyData, new { CUSNAME = db, UserID = user, Nub = nub });
+        }
+
+        private JToken Person(string db, string start, string end)
+        {
+            return Encoded(service.GetPersonDailyList, new { CUSNAME = db, StartDate = start, EndDate = end });
+        }
+
+        [Fact]
+        public void SubmittedReportComesBackFromTheReaders()
+        {
+            Assert.Equal("true", (string)Submit(Report("daily1", "u1", "pub-1", "2024-05-06", "Visited three shops"))["RETURNFLAG"]);
+
+            JToken mine = Mine("daily1", "u1", "2024-05-06");
+            Assert.Equal("2024-05-06", (string)mine["Dailydate"]);
+            JToken row = mine["DailyLogList"].Single();
+            Assert.Equal("Visited three shops", (string)row["MyDailycontent"]);
+            Assert.Equal("pub-1", (string)row["PublisherID"]);
+
+            JToken one = One("daily1", "u1", (string)row["nub"]);
+            Assert.Equal("Visited three shops", (string)one["MyDailycontent"]);
+            Assert.Equal("Call back", (string)one["MyDailyplan"]);
+            Assert.Equal("Ann", (string)one["realname"]);
+            JToken file = one["FileArray"].Single();
+            Assert.Equal("shop", (string)file["FileName"]);
+            Assert.Equal(Picture, File.ReadAllBytes((string)file["FilePath"]));
+
+            Assert.Equal("pub-1", (string)Person("daily1", "2024-05-01", "2024-05-31").Single()["PublisherID"]);
+        }
+
+        [Fact]
+        public void ReportOfAnotherDayIsNotReturned()
+        {
+            Submit(Report("daily2", "u1", "pub-2", "2024-05-06", "Monday"));
+
+            Assert.Empty(Mine("daily2", "u1", "2024-05-07")["DailyLogList"]);
+            Assert.Empty(Person("daily2", "2024-05-07", "2024-05-31"));
+            Assert.Single(Mine("daily2", "u1", "2024-05-06")["DailyLogList"]);
+        }
+
+        [Fact]
+        public void UpdateReplacesTheReportDeleteMarksItAndAnUnknownOneAnswersFail()
+        {
+            Submit(Report("daily3", "u1", "pub-3", "2024-05-06", "First draft"));
+            Assert.Equal("true", (string)Submit(Report("daily3", "u1", "pub-3", "2024-05-06", "Final text", "1"))["RETURNFLAG"]);
+
+            string nub = (string)Mine("daily3", "u1", "2024-05-06")["DailyLogList"].Single()["nub"];
+            JToken one = One("daily3", "u1", nub);
+            Assert.Equal("Final text", (string)one["MyDailycontent"]);
+            Assert.Single(one["FileArray"]);
+
+            Assert.Equal("true", (string)Submit(Report("daily3", "u1", "pub-3", "2024-05-06", "", "2"))["RETURNFLAG"]);
+            Assert.Equal("1", (string)One("daily3", "u1", nub)["MyDailyisdel"]);
+            Assert.Equal("false", (string)Submit(Report("daily3", "u1", "no-such-report", "2024-05-06", "", "2"))["RETURNFLAG"]);
+        }
+
+        [Fact]
+        public void LeaderCountsTheTeamAndOpensItsReports()
+        {
+            DbHelperFactory db = DbHelperFactory.GetDbHelper("daily4");
+            foreach (string[] user in new[] { new[] { "boss", null }, new[] { "u2", "boss" }, new[] { "u3", "boss" } })
+            {
+                db.ExecuteSql("insert into [Org_User](userid, leaderid) values(@userid, @leaderid)", new { userid = user[0], leaderid = user[1] });
+            }
+            Submit(Report("daily4", "u2", "pub-4", "2024-05-06", "Team work"));
+
+            JToken boss = Mine("daily4", "boss", "2024-05-06");
+            Assert.Equal("1", (string)boss["DailyLogtext"]);
+            Assert.Equal("2", (string)boss["DailyComment"]);
+            Assert.Empty(boss["DailyLogList"]);
+
+            string nub = (string)Mine("daily4", "u2", "2024-05-06")["DailyLogList"].Single()["nub"];
+            Assert.Equal("Team work", (string)One("daily4", "boss", nub)["MyDailycontent"]);
+            Assert.ThrowsAny<Exception>(() => One("daily4", "u3", nub));
+        }
+    }
+}
