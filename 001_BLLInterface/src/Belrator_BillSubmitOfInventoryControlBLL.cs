@@ -105,5 +105,13 @@ namespace BLL.Interface
             return BasePhone.QueryGoodsStockInadequacy(DbName, EditionName);
         }
 
+        /// <summary>
+        /// 开单：提交开单商品校验库存控制，返回库存不足的商品
+        /// </summary>
+        public HashObject BillSubmitOfInventoryControl(BillSubmitOfInventoryControlObject Model)
+        {
+            return new HashObject(PubConstant.Interface_success_back, "", "", QueryGoodsStockInadequacy(Model.DbName, Model.EditionName));
+        }
+
     }
 }

@@ -2,5 +2,7 @@ namespace Model.JsonClass
 {
     public class BillSubmitOfInventoryControlObject
     {
+        public string DbName { get; set; }
+        public string EditionName { get; set; }
     }
 }
