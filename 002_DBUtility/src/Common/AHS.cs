@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class AHS
+    internal static partial class AHS
     {
-        public static object ADD(string p0, string p1, string p2, object result)
+        public static RALMEVEL.HashObject.HashObject ADD(string p0, string p1, string p2, RALMEVEL.HashObject.HashObject result)
         {
-            return default(object);
+            return default(RALMEVEL.HashObject.HashObject);
         }
 
-        public static void SET(object result, string p0, object p1)
+        public static void SET(RALMEVEL.HashObject.HashObject result, string p0, object p1)
         {
         }
     }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BillBusiness
+    internal static partial class BillBusiness
     {
-        public static object GetLong(object billBusiness)
+        public static long GetLong(string billBusiness)
         {
-            return default(object);
+            return long.TryParse(billBusiness, out long l) ? l : 0;
         }
     }
 }

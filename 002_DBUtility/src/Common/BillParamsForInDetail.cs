@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BillParamsForInDetail
+    internal static partial class BillParamsForInDetail
     {
-        public static string GetString(object billParamsForInDetail)
+        public static string GetString(string billParamsForInDetail)
         {
             return Convert.ToString(billParamsForInDetail);
         }

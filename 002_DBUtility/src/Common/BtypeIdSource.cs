@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class BtypeIdSource
+    internal static partial class BtypeIdSource
     {
-        public static string GetBtypeId(object editBtype)
+        public static string GetBtypeId(Model.JsonClass.SubmitAddOrEditBtype editBtype)
         {
             return "";
         }
 
-        public static string GetValue(object editBtype)
+        public static string GetValue(Model.JsonClass.SubmitAddOrEditBtype editBtype)
         {
             return "";
         }

@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonEasyDBBLL
+    internal static partial class CommonEasyDBBLL
     {
         public static DataTable GetPageDataWithReport(object p0, string departmentStr, DataTable dt, Dictionary<string, object> dic)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), departmentStr).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

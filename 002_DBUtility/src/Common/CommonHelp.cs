@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class CommonHelp
+    internal static partial class CommonHelp
     {
-        public static string DB_TableName(object belrator_UserSignData_Image, object inDate, object userID)
+        public static string DB_TableName(object belrator_UserSignData_Image, string inDate, string userID)
         {
             return "";
         }

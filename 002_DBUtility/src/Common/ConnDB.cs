@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConnDB
+    internal static partial class ConnDB
     {
-        public static DbHelperSQL ConnectDB(string dBName)
+        public static DBUtility.DbHelperSQL ConnectDB(string dBName)
         {
-            return new DbHelperSQL(dBName);
+            return default(DBUtility.DbHelperSQL);
         }
 
         public static int Excute(object p0, string allSQL)

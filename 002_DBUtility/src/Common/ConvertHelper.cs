@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ConvertHelper
+    internal static partial class ConvertHelper
     {
         public static string ConToString(object p0)
         {
             return Convert.ToString(p0);
         }
 
-        public static string StringToInt(object money, int p0)
+        public static string StringToInt(string money, int p0)
         {
             return "";
         }
@@ -26,7 +26,7 @@ namespace DBUtility
             return default(object);
         }
 
-        public static string ToString(object vchType)
+        public static string ToString(string vchType)
         {
             return Convert.ToString(vchType);
         }

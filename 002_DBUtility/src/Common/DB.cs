@@ -9,16 +9,16 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DB
+    internal static partial class DB
     {
         public static DataTable GetDataTable(object p0, int p1)
         {
             return new DataTable();
         }
 
-        public static string GetSqlStr(string dBName)
+        public static object GetSqlStr(string dBName)
         {
-            return Convert.ToString(dBName);
+            return default(object);
         }
     }
 }

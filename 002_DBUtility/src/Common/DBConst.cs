@@ -9,12 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBConst
+    internal static partial class DBConst
     {
         public static readonly string PriceDecimals = "";
         public static readonly string QtyDecimals = "";
 
-        public static string CONST_STRING(object dis_Id)
+        public static string CONST_STRING(string dis_Id)
         {
             return Convert.ToString(dis_Id);
         }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DBControlFactroy
+    internal static partial class DBControlFactroy
     {
-        public static DbHelperSQL GetDBControl(object userCode)
+        public static DbHelperSQL GetDBControl(string userCode)
         {
-            return new DbHelperSQL(Convert.ToString(userCode));
+            return new DbHelperSQL(userCode);
         }
     }
 }

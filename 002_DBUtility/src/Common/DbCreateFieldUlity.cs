@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class DbCreateFieldUlity
+    internal static partial class DbCreateFieldUlity
     {
         public static object GetMdBtypeField(string dbName, string p0)
         {
-            return DbHelperSQL.GetSingle(dbName, p0);
+            // what this reads or writes is not in the repository: empty answer
+            return null;
         }
     }
 }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class EntityHelp
+    internal static partial class EntityHelp
     {
-        public static string GetBatchno(DBUtility.PhoneInterface.ReportPhoneInterface p0, object p1, string p2)
+        public static string GetBatchno(DBUtility.PhoneInterface.ReportPhoneInterface p0, string p1, string p2)
         {
             return "";
         }

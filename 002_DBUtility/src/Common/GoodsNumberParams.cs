@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class GoodsNumberParams
+    internal static partial class GoodsNumberParams
     {
-        public static string GetString(object goodsNumberParams)
+        public static string GetString(string goodsNumberParams)
         {
             return Convert.ToString(goodsNumberParams);
         }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class HashDBBll
+    internal static partial class HashDBBll
     {
-        public static string InitCeShiIndex(object p0, string sql)
+        public static string InitCeShiIndex(DBUtility.DbHelperSQL p0, string sql)
         {
             return "";
         }

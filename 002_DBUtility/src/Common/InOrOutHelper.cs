@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class InOrOutHelper
+    internal static partial class InOrOutHelper
     {
         public static string GetStockHasQtyCargoListSql()
         {
@@ -21,7 +21,7 @@ namespace DBUtility
             return "";
         }
 
-        public static object Unitweightdispatcher(object m)
+        public static object Unitweightdispatcher(Model.JsonClass.BillHeadGetPTypeBySerialRootObject m)
         {
             return default(object);
         }

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class LogHelper
+    internal static partial class LogHelper
     {
         public static void LogInfo(string p0, string[] p1)
         {
@@ -19,7 +19,7 @@ namespace DBUtility
         {
         }
 
-        public static void WriteTxtLog(object p0)
+        public static void WriteTxtLog(string p0)
         {
         }
     }

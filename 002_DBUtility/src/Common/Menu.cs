@@ -9,13 +9,18 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Menu
+    internal static partial class Menu
     {
-        public static class Btype
+        /// <summary>The partner (往来单位) tables.</summary>
+        public static readonly BtypeTables Btype = new BtypeTables();
+
+        public sealed class BtypeTables
         {
+            /// <summary>The partner table itself.</summary>
+            public readonly string Btype = "Btype";
         }
 
-        public static class EnumBill
+        public static partial class EnumBill
         {
             public static readonly string BillTypePrefix = "";
         }

@@ -9,10 +9,18 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class NameMatcher
+    internal partial class NameMatcher
     {
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
         public NameMatcher(DataTable dt)
         {
+        }
+
+        public object this[string name]
+        {
+            get { return values.ContainsKey(name) ? values[name] : null; }
+            set { values[name] = value; }
         }
     }
 }

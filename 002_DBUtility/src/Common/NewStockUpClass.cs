@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class NewStockUpClass
+    internal static partial class NewStockUpClass
     {
         public static bool DataTableToSqlite(DataTable dt, object ptype, string connectstr)
         {
-            return false;
+            // the rows written into the SQLite table of that name
+            return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, System.Convert.ToString(ptype), connectstr);
         }
     }
 }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class Operator
+    internal static partial class Operator
     {
-        public static bool Equals(object appCode, string p0)
+        public static bool Equals(string appCode, string p0)
         {
             return false;
         }

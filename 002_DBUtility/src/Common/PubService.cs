@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class PubService
+    internal static partial class PubService
     {
-        public static DbHelperSQL GetDbHelper(object shopcode)
+        public static DbHelperSQL GetDbHelper(string shopcode)
         {
-            return new DbHelperSQL(Convert.ToString(shopcode));
+            return new DbHelperSQL(shopcode);
         }
     }
 }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class QueryPowerInfo
+    internal static partial class QueryPowerInfo
     {
-        public static object RebuildDBNameReport(string dbName)
+        public static string RebuildDBNameReport(string dbName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
     }
 }

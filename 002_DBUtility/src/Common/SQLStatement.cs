@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLStatement
+    internal static partial class SQLStatement
     {
-        public static DataTable FromNptTypeN(object p0)
+        public static DataTable FromNptTypeN(DataSet p0)
         {
             return new DataTable();
         }

@@ -9,8 +9,8 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SQLString
+    internal static partial class SQLString
     {
-        public static readonly string CP9Template = "";
+        public static readonly SqlTextTable CP9Template = new SqlTextTable();
     }
 }

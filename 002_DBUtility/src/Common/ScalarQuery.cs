@@ -9,16 +9,16 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class ScalarQuery
+    internal static partial class ScalarQuery
     {
-        public static string ExecuteScalar(object p0, string state, object p1)
+        public static string ExecuteScalar(DBUtility.DbHelperSQL p0, string state, int p1)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), Convert.ToString(p1)));
+            return "";
         }
 
-        public static string GetValue(object p0, string userSql, object p1)
+        public static string GetValue(DBUtility.DbHelperSQL p0, string userSql, int p1)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(p0), userSql));
+            return "";
         }
     }
 }

@@ -9,9 +9,9 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SqlParameterFactory
+    internal static partial class SqlParameterFactory
     {
-        public static SqlParameter Create(object p0, string id)
+        public static SqlParameter Create(string p0, string id)
         {
             return default(SqlParameter);
         }

@@ -9,11 +9,12 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class SystemControl
+    internal static partial class SystemControl
     {
-        public static string GetInslipExcID(object aSSID, object dBSite)
+        public static string GetInslipExcID(string aSSID, string dBSite)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dBSite), Convert.ToString(aSSID)));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
     }
 }

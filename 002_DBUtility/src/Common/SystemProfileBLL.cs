@@ -9,15 +9,16 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal class SystemProfileBLL
+    internal partial class SystemProfileBLL
     {
         public SystemProfileBLL()
         {
         }
 
-        public DataTable GetListProfileColumn(string p0, object dBName)
+        public DataTable GetListProfileColumn(string p0, string dBName)
         {
-            return DbHelperSQL.Query(Convert.ToString(dBName), p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
     }
 }

@@ -9,11 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WebOtherSQLData
+    internal static partial class WebOtherSQLData
     {
-        public static class GetWebOtherSQLData
+        public static partial class GetWebOtherSQLData
         {
-            public static DataTable ReturnDt(object p0, int p1)
+            public static DataTable ReturnDt(string p0, int p1)
             {
                 return new DataTable();
             }
@@ -25,7 +25,7 @@ namespace DBUtility
 
             public static DataTable ReturnDt(string dBName, string p0, string[] p1, string[] p2, SqlParameter[] spr)
             {
-                return DbHelperSQL.Query(dBName, p0).Tables[0];
+                return DbHelperSQL.Query(dBName, p0, spr).Tables[0];
             }
         }
     }

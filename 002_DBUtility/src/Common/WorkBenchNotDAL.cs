@@ -9,14 +9,14 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class WorkBenchNotDAL
+    internal static partial class WorkBenchNotDAL
     {
-        public static object getTemporaryDispatchDetailModelInfoColValue(object m)
+        public static object getTemporaryDispatchDetailModelInfoColValue(Model.JsonClass.SubmitWorkBenchUnfinishedReasonObject m)
         {
             return default(object);
         }
 
-        public static object getmobileidColValue(object m)
+        public static object getmobileidColValue(Model.JsonClass.SubmitWorkBenchUnfinishedReasonObject m)
         {
             return default(object);
         }

@@ -9,10 +9,11 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static class helper
+    internal static partial class helper
     {
         public static void ExecuteNonQuery(string strSQL)
         {
+            DbHelperSQL.ExecuteSql(DbHelperSQL.connectionString, strSQL);
         }
 
         public static DataTable GetDataTable(string strSQLT)

@@ -11,33 +11,36 @@ namespace DBUtility.PhoneInterface
 {
     partial class BasePhoneInterface
     {
-        internal static readonly string BackJsonLotNullATmpFileName = "";
-        internal static readonly string BackJsonLotNullAreaID = "";
-        internal static readonly string BackJsonLotNullBillID = "";
-        internal static readonly string BackJsonLotNullBillType = "";
-        internal static readonly string BackJsonLotNullBillTypeID = "";
-        internal static readonly string BackJsonLotNullDistrict = "";
-        internal static readonly string BackJsonLotNullLenth = "";
-        internal static readonly string BackJsonLotNullRES1 = "";
-        internal static readonly string BackJsonLotNullReportTypeID = "";
-        internal static readonly string BackJsonLotNullStoreID = "";
-        internal static readonly string BackJsonLotNullWHType = "";
-        internal static readonly string HashObject = "";
-        internal static readonly string ReportFrmPushData = "";
-        internal static readonly string SignDataListObject = "";
-        internal static readonly string _Other = "";
+        internal const int BackJsonLotNullATmpFileName = 1;
+        internal const int BackJsonLotNullAreaID = 4;
+        internal const int BackJsonLotNullBillID = 6;
+        internal const int BackJsonLotNullBillType = 7;
+        internal const int BackJsonLotNullBillTypeID = 8;
+        internal const int BackJsonLotNullDistrict = 5;
+        internal const int BackJsonLotNullLenth = 10;
+        internal const int BackJsonLotNullRES1 = 0;
+        internal const int BackJsonLotNullReportTypeID = 2;
+        internal const int BackJsonLotNullStoreID = 3;
+        internal const int BackJsonLotNullWHType = 9;
+        public string _Other { get; set; }
 
         internal static int Add(string dbName, object em1)
         {
-            return DbHelperSQL.ExecuteSql(dbName, Convert.ToString(em1));
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
         }
 
-        public bool CheckOrderManager(object p0, object p1, bool p2)
+        internal static string BuildSqlWhere_ZENMEFEN2_SupplierOrCustomer(DBUtility.PhoneInterface.BasePhoneInterface p, string user, string field, string where)
+        {
+            return "";
+        }
+
+        public bool CheckOrderManager(string p0, string p1, bool p2)
         {
             return false;
         }
 
-        public bool CompressZipFiles(string dbName, string syspath, string p0, string editionName, string p1, object instance)
+        public bool CompressZipFiles(string dbName, string syspath, string p0, string editionName, string p1, ArrayList instance)
         {
             return false;
         }
@@ -52,21 +55,21 @@ namespace DBUtility.PhoneInterface
             return default(SqlParameter);
         }
 
-        internal static string DtToStr(object items)
+        internal static string DtToStr(string items)
         {
             return Convert.ToString(items);
         }
 
-        public object EmplClient(object p0, object emplCode)
+        public object EmplClient(string p0, string emplCode)
         {
             return default(object);
         }
 
-        public void FixUzerIDConditionNoAnd(object p0, object p1, ref int pNum, ref int bNum, ref int kNum, ref int aNum, ref int sNum, ref int eNum)
+        public void FixUzerIDConditionNoAnd(string p0, string p1, ref int pNum, ref int bNum, ref int kNum, ref int aNum, ref int sNum, ref int eNum)
         {
         }
 
-        public string Fun_Con_X(string p0, string p1, string p2, object p3)
+        public string Fun_Con_X(string p0, string p1, string p2, string p3)
         {
             return "";
         }
@@ -76,13 +79,34 @@ namespace DBUtility.PhoneInterface
             return 0;
         }
 
-        internal static DataTable GetDispatchUserBillTable(string dispatchKey, object p0, object p1)
+        public object GetCloudPrintARAP(Model.PrintARAP m)
+        {
+            return default(object);
+        }
+
+        public DataTable GetDataSet(string sql, string dbName)
+        {
+            return DbHelperSQL.Query(dbName, sql).Tables[0];
+        }
+
+        public string GetDispatchMessage(string billId, string dbName)
+        {
+            // what this reads or writes is not in the repository: empty answer
+            return "";
+        }
+
+        internal static DataTable GetDispatchUserBillTable(string dispatchKey, string p0, object p1)
         {
             return new DataTable();
         }
 
-        public void GetERPBaseInfo(object dType, object rPRowsMaterial, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        public void GetERPBaseInfo(string dType, string rPRowsMaterial, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
+        }
+
+        public string GetFont(string a, string b, string c, string d, string e)
+        {
+            return "";
         }
 
         internal static DateTime GetLastDate(ref DateTime enddate, int p0)
@@ -90,23 +114,74 @@ namespace DBUtility.PhoneInterface
             return DateTime.TryParse(Convert.ToString(p0), out DateTime d) ? d : DateTime.MinValue;
         }
 
-        internal static string GetNewCode(string dbName, object p0, string p1, string num, string p2, ref bool isUpDate)
+        internal static string GetNewCode(string dbName, string p0, string p1, string num, string p2, ref bool isUpDate)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, Convert.ToString(p0)));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static string GetPageSqlAll(string dbName, string p0, string p1, int count, int pageSize, int pageIndex)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dbName, p0));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
-        public object GetValue(string aNum, object p0, object p1, object uNum)
+        public string GetRemindIsBizvip(string dbName)
+        {
+            return "";
+        }
+
+        internal static string GetSysConfigValue(string dbName, string key)
+        {
+            // what this reads or writes is not in the repository: empty answer
+            return "";
+        }
+
+        public string GetSysDataCW(string dbName)
+        {
+            return "";
+        }
+
+        internal static string GetSysParameter(string dbName, string key)
+        {
+            // what this reads or writes is not in the repository: empty answer
+            return "";
+        }
+
+        public string GetTableFieldSQL(string table, string field, string value)
+        {
+            return "";
+        }
+
+        internal static string GetUserType(string dbName)
+        {
+            return "";
+        }
+
+        public object GetValue(string aNum, string p0, string p1, string uNum)
         {
             return default(object);
         }
 
-        public void GetWhereString(object account, object sTypeID)
+        internal static string GetWeightUnitID(string dbName, string code)
         {
+            // what this reads or writes is not in the repository: empty answer
+            return "";
+        }
+
+        public void GetWhereString(string account, string sTypeID)
+        {
+        }
+
+        public string GetWhere_ChildBAreaIDWhere(string strNo, string areaId)
+        {
+            return "";
+        }
+
+        public string GetZENMEFENValue(string dbName, string value)
+        {
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
         internal static string InventoryWhere(string userId, string p0)
@@ -114,26 +189,32 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static bool IsTableExist(string dbName, string p0)
+        public bool IsJobNumber(string dbName, string loginId)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, p0)) > 0;
+            return false;
         }
 
-        internal static string[] ObjToArray(object backJsonLotNullLenth)
+        internal static bool IsTableExist(string dbName, string p0)
         {
-            return new string[0];
+            // what this reads or writes is not in the repository: empty answer
+            return false;
+        }
+
+        internal static string[] ObjToArray(int length)
+        {
+            return new string[length];
         }
 
         internal static void Ptest(DBUtility.PhoneInterface.PhoneInterfaceV40 p0, string dbName, string userId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
         }
 
-        public string QueryConditionEx(string eNum, object p0, object p1, object clientCode)
+        public string QueryConditionEx(string eNum, string p0, string p1, string clientCode)
         {
             return "";
         }
 
-        public void QueryedUserClient(object account, object clientCode)
+        public void QueryedUserClient(string account, string clientCode)
         {
         }
 
@@ -147,9 +228,19 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, str).Tables[0];
         }
 
+        public void SelPriceTypeZENMEFEN(string dbName, ref string value, ref string flag)
+        {
+        }
+
+        public string SelectszdwUid(string dbName)
+        {
+            return "";
+        }
+
         internal static DataTable SetIsLock(string dbName, string p0, DataTable dt)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
         internal static DataTable SetIsLock(string dbName, string sql, DataTable dt, Dictionary<string, object> dict)
@@ -162,7 +253,7 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(p0);
         }
 
-        public void ValidaBinRule(object dBName, object type)
+        public void ValidaBinRule(string dBName, string type)
         {
         }
 

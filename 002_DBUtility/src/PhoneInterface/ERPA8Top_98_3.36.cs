@@ -15,7 +15,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
 using BaseHash;
-using DBUtility.Helpers;
 using Newtonsoft.Json.Linq;
 using Support;
 
@@ -116,10 +115,6 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, sqlStr).Tables[0];
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 
 }

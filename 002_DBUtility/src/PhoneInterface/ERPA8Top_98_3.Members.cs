@@ -14,11 +14,14 @@ namespace DBUtility.PhoneInterface
         internal static readonly string ALL = "";
         internal static readonly string ALL_SELECTED = "";
         internal static readonly string All = "";
-        internal static readonly string BillDataObject = "";
         internal static readonly string COUNT_FIELD = "";
-        internal static readonly string DBObject = "";
-        internal static readonly string DBType = "";
-        internal static readonly string ERP_Name = "";
+        /// <summary>
+        /// The helper the delivery-note statements run through. Nothing in the repository sets
+        /// it to an account database, so it starts on the default connection.
+        /// </summary>
+        public DbHelperSQL DBObject { get; set; } = new DbHelperSQL();
+        public string DBType { get; set; }
+        public string ERP_Name { get; set; }
         internal static readonly string ErpSystemNameOrCode = "";
         internal static readonly string Finishsitting = "";
         internal static readonly string GET_BTYPE_BSERIESID_FROM = "";
@@ -42,7 +45,6 @@ namespace DBUtility.PhoneInterface
         internal static readonly string GET_POSTO_WHERE_PTYPEID = "";
         internal static readonly string GET_POSTO_WHERE_STYPEID = "";
         internal static readonly string GET_STATION_BY_USER = "";
-        internal static readonly string HashObject = "";
         internal static readonly string IfNull = "";
         internal static readonly string JOIN_KTYPE = "";
         internal static readonly string JOIN_PFACTORY = "";
@@ -53,14 +55,13 @@ namespace DBUtility.PhoneInterface
         internal static readonly string PAGE_INDEX = "";
         internal static readonly string PAGE_SIZE = "";
         internal static readonly string PSID = "";
-        internal static readonly string PageViewMax = "";
+        public string PageViewMax { get; set; }
         internal static readonly string Queryalldatabyid = "";
         internal static readonly string Queryalldatabyuserid = "";
         internal static readonly string Querysignorder = "";
         internal static readonly string Queryworkeringps = "";
         internal static readonly string RS_DBName = "";
         internal static readonly string RS_Notes = "";
-        internal static readonly string ReportFrmPushData = "";
         internal static readonly string SELECT_SIGNTYPE_SQL = "";
         internal static readonly string SELECT_SIGNTYPE_SQL_FACT = "";
         internal static readonly string SignCount = "";
@@ -74,21 +75,26 @@ namespace DBUtility.PhoneInterface
         internal static readonly string timeOut = "";
         internal static readonly string whereJudge = "";
 
-        public void BaseGetSUser(object dBNum, object uNum)
+        public void BaseGetSUser(string dBNum, string uNum)
         {
         }
 
-        public bool BillHeadGetStockCheck(object dbName)
+        public bool Belrator_MDVipCard_BasicInfoData_FillSqlite(string dbName, string typeid, string maxNumber)
         {
             return false;
         }
 
-        internal static string BuildReportSql(string p0, object dBName, string cols, string selCols, string colList, string selList, string outerSelect, string innerSelect, string fromSql, string closeSql, string orderSql)
+        public bool BillHeadGetStockCheck(string dbName)
+        {
+            return false;
+        }
+
+        internal static string BuildReportSql(string p0, string dBName, string cols, string selCols, string colList, string selList, string outerSelect, string innerSelect, string fromSql, string closeSql, string orderSql)
         {
             return "";
         }
 
-        internal static string CheckLoginInfo(object sysType, string p0, object userId)
+        internal static string CheckLoginInfo(string sysType, string p0, string userId)
         {
             return "";
         }
@@ -118,9 +124,9 @@ namespace DBUtility.PhoneInterface
             return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
         }
 
-        internal static DataTable CreateDataToJSONTable(object p0)
+        internal static DataTable CreateDataToJSONTable(DataTable p0)
         {
-            return new DataTable();
+            return p0;
         }
 
         internal static DataTable CreateTable()
@@ -138,19 +144,19 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(endTime);
         }
 
-        internal static DataSet ExecuteDataSet(object p0, string p1)
+        internal static DataSet ExecuteDataSet(string p0, string p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(p0, p1);
         }
 
-        internal static DataTable ExecutePageDataTable(object p0, string sql, DataTable dtFast, Dictionary<string, object> pageParams)
+        internal static DataTable ExecutePageDataTable(string p0, string sql, DataTable dtFast, Dictionary<string, object> pageParams)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(p0, sql).Tables[0];
         }
 
-        internal static DataTable FillDataTable(object p0, string sql, DataTable dtFast)
+        internal static DataTable FillDataTable(string p0, string sql, DataTable dtFast)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(p0, sql).Tables[0];
         }
 
         internal static string GetBaseInitArgsBySqlExecArgs()
@@ -163,12 +169,12 @@ namespace DBUtility.PhoneInterface
             return new DataTable();
         }
 
-        internal static string GetBranchWhere(string bNum, string p0, string p1, object branchID)
+        internal static string GetBranchWhere(string bNum, string p0, string p1, string branchID)
         {
             return "";
         }
 
-        internal static string GetClientCode(object sysType)
+        internal static string GetClientCode(string sysType)
         {
             return "";
         }
@@ -178,7 +184,7 @@ namespace DBUtility.PhoneInterface
             return default(object);
         }
 
-        internal static string GetConditionSql(object p0, object cDepCode)
+        internal static string GetConditionSql(string p0, string cDepCode)
         {
             return "";
         }
@@ -190,17 +196,18 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable GetDZB(string stypeID, string dbName)
         {
-            return DbHelperSQL.Query(dbName, stypeID).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
-        public string GetDataFilter(string p0, object userName)
+        public string GetDataFilter(string p0, string userName)
         {
             return "";
         }
 
-        internal static DataSet GetDataSetByString(object account, bool p0, string strFinalExec)
+        internal static DataSet GetDataSetByString(string account, bool p0, string strFinalExec)
         {
-            return DbHelperSQL.Query(Convert.ToString(account), strFinalExec);
+            return DbHelperSQL.Query(account, strFinalExec);
         }
 
         internal static DataTable GetDataTable(string sql)
@@ -213,11 +220,11 @@ namespace DBUtility.PhoneInterface
             return string.Format(p0, p1);
         }
 
-        internal static void GetDeptIdListByDecentDeptId(object userId, object startTime, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
+        internal static void GetDeptIdListByDecentDeptId(string userId, string startTime, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
         }
 
-        internal static string GetDeptSql(object p0, object deptId)
+        internal static string GetDeptSql(string p0, string deptId)
         {
             return "";
         }
@@ -237,61 +244,62 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static void GetETypeGrade(object mEMO, object mType, ref int pNum, ref int bNum, ref int kNum, ref int aNum, ref int sNum, ref int eNum)
+        internal static void GetETypeGrade(string mEMO, string mType, ref int pNum, ref int bNum, ref int kNum, ref int aNum, ref int sNum, ref int eNum)
         {
         }
 
-        internal static string GetEndSelectStr(object account)
+        internal static string GetEndSelectStr(string account)
         {
             return Convert.ToString(account);
         }
 
-        internal static object GetEndSelectStr4CollecID(object account)
+        internal static object GetEndSelectStr4CollecID(string account)
         {
             return default(object);
         }
 
-        internal static object GetExpertFilter(object eNum, object expertList)
+        internal static string GetExpertFilter(string eNum, string expertList)
+        {
+            return "";
+        }
+
+        internal static string GetExpertSql(string eNum, string p0, string p1, string expertList)
+        {
+            return "";
+        }
+
+        internal static object GetFieldList(string uscan99name, string p0, string p1, string p2, string p3)
         {
             return default(object);
         }
 
-        internal static string GetExpertSql(string eNum, object p0, object p1, object expertList)
+        internal static string GetFieldValue(string p0, string kNum)
         {
             return "";
         }
 
-        internal static object GetFieldList(object uscan99name, object p0, object p1, object p2, object p3)
-        {
-            return default(object);
-        }
-
-        internal static string GetFieldValue(string p0, object kNum)
+        public string GetFont(string font, string p0, string p1, string p2, string p3)
         {
             return "";
         }
 
-        public string GetFont(object font, object p0, object p1, object p2, object p3)
-        {
-            return "";
-        }
-
-        internal static string GetGroupField(string bNum, string p0, string p1, object kHGROUP)
+        internal static string GetGroupField(string bNum, string p0, string p1, string kHGROUP)
         {
             return "";
         }
 
         internal static DataTable GetKHTXSBeforeData_NC(string p0, string bTypeID, string stypeID, string p1, string starttime)
         {
-            return DbHelperSQL.Query(p0, starttime).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
-        internal static string GetLikeCondition(string p0, object sourceFilter)
+        internal static string GetLikeCondition(string p0, string sourceFilter)
         {
             return "";
         }
 
-        internal static string GetLimitBranchIDs(object dBName)
+        internal static string GetLimitBranchIDs(string dBName)
         {
             return "";
         }
@@ -314,7 +322,7 @@ namespace DBUtility.PhoneInterface
         {
         }
 
-        internal static string GetNotHisPTypeIntegratedData(string p0, object checkDate)
+        internal static string GetNotHisPTypeIntegratedData(string p0, string checkDate)
         {
             return "";
         }
@@ -324,32 +332,32 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static string GetPNum(string pNum, string p0, string p1, object jobNo)
+        internal static string GetPNum(string pNum, string p0, string p1, string jobNo)
         {
             return "";
         }
 
-        internal static string GetPTypeIntegratedData(string p0, string p1, object date)
+        internal static string GetPTypeIntegratedData(string p0, string p1, string date)
         {
             return "";
         }
 
-        internal static string GetPTypeStockCheckData(string kNum, string p0, string p1, object billNumber)
+        internal static string GetPTypeStockCheckData(string kNum, string p0, string p1, string billNumber)
         {
             return "";
         }
 
-        internal static Hashtable GetParmsHash(object query)
+        internal static Hashtable GetParmsHash(Model.JsonClass.GetBTypeWaitBillGatherListModel.QueryModel query)
         {
             return new Hashtable();
         }
 
-        internal static string GetPdaConfig(object secretKey)
+        internal static string GetPdaConfig(string secretKey)
         {
             return "";
         }
 
-        internal static void GetPerNameByFPOSITION(object dBName, object hRFPosition)
+        internal static void GetPerNameByFPOSITION(string dBName, string hRFPosition)
         {
         }
 
@@ -373,73 +381,74 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(p0);
         }
 
-        internal static object GetSQL_Bins(string sNum, string p0, string p1, object centerIDList)
-        {
-            return default(object);
-        }
-
-        internal static string GetSqlConditionBNum(string bNum, string p0, string p1, object hRFPosition)
+        internal static string GetSQL_Bins(string sNum, string p0, string p1, string centerIDList)
         {
             return "";
         }
 
-        internal static DataSet GetStBoardOfStSale(object model, string dateStr, string p0, string p1)
+        internal static string GetSqlConditionBNum(string bNum, string p0, string p1, string hRFPosition)
+        {
+            return "";
+        }
+
+        internal static DataSet GetStBoardOfStSale(Model.JsonClass.GetStatsBoardOfBuyReportObject model, string dateStr, string p0, string p1)
         {
             return new DataSet();
         }
 
-        internal static object GetStatsBoardOfCommon(object model, string beginTime, string endTime)
+        internal static object GetStatsBoardOfCommon(Model.JsonClass.GetStatsBoardOfBuyReportObject model, string beginTime, string endTime)
         {
             return default(object);
         }
 
-        internal static object GetStatus(object billType, object uscan99name)
+        internal static object GetStatus(string billType, string uscan99name)
         {
             return default(object);
         }
 
-        internal static string GetStatusWhere(object billType, object uscan99name)
+        internal static string GetStatusWhere(string billType, string uscan99name)
         {
             return "";
         }
 
-        internal static string GetStoreID(object dBName, object branchID)
+        internal static string GetStoreID(string dBName, string branchID)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(Convert.ToString(dBName), Convert.ToString(branchID)));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
         }
 
-        public void GetStringBrandBefore(object font, object voucherType)
+        public void GetStringBrandBefore(string font, string voucherType)
         {
         }
 
-        public string GetStringBrandTotal(string sNum, object p0, object p1, object voucherType)
+        public string GetStringBrandTotal(string sNum, string p0, string p1, string voucherType)
         {
             return "";
         }
 
-        internal static object GetSysParameter(object eNum, object p0)
-        {
-            return default(object);
-        }
-
-        internal static string GetTimeZqSql(string pNum, object p0, object p1, object statWay)
+        internal static string GetSysParameter(string eNum, string p0)
         {
             return "";
         }
 
-        internal static string GetWhereSql(object p0, object whereHouseText)
+        internal static string GetTimeZqSql(string pNum, string p0, string p1, string statWay)
         {
             return "";
         }
 
-        internal static string GetYmSql(string bNum, object p0, object p1, object startTime)
+        internal static string GetWhereSql(string p0, string whereHouseText)
         {
             return "";
         }
 
-        internal static DataTable GraspCloudSqlCmd(object p0, string sql, object timeOut, Dictionary<string, object> parameters)
+        internal static string GetYmSql(string bNum, string p0, string p1, string startTime)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return "";
+        }
+
+        internal static DataTable GraspCloudSqlCmd(DBUtility.DbHelperSQL p0, string sql, object timeOut, Dictionary<string, object> parameters)
+        {
+            return new DataTable();
         }
 
         internal static bool IsExitsCloumName(string dBName, string p0, string encodingID)
@@ -452,11 +461,11 @@ namespace DBUtility.PhoneInterface
             return false;
         }
 
-        internal static void Limit(object beginDateTime, object period, ref string eTime, ref string sumTime)
+        internal static void Limit(string beginDateTime, string period, ref string eTime, ref string sumTime)
         {
         }
 
-        internal static void LoadExpert(object eNum, object expertList)
+        internal static void LoadExpert(string eNum, string expertList)
         {
         }
 
@@ -465,16 +474,16 @@ namespace DBUtility.PhoneInterface
             return default(SqlParameter);
         }
 
-        internal static object ParsingString2MutableCol(object accountStr)
+        internal static object ParsingString2MutableCol(string accountStr)
         {
             return default(object);
         }
 
-        internal static void ReportLogger(object uscan99name, object jobNo)
+        internal static void ReportLogger(string uscan99name, string jobNo)
         {
         }
 
-        internal static void SQLBulider(object filePath, object centerIDList, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
+        internal static void SQLBulider(string filePath, string centerIDList, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
         {
             pNum = "";
             bNum = "";
@@ -504,7 +513,7 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static string SelectBillTypeTotalStr(object billTypeCollect)
+        internal static string SelectBillTypeTotalStr(string billTypeCollect)
         {
             return Convert.ToString(billTypeCollect);
         }
@@ -514,11 +523,11 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static void SetBasicStat(object dbName, object statWay)
+        internal static void SetBasicStat(string dbName, string statWay)
         {
         }
 
-        internal static void SetSaleRange(object phoneUserGUID, object communityGUID, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
+        internal static void SetSaleRange(string phoneUserGUID, string communityGUID, out string pNum, out string bNum, out string kNum, out string aNum, out string sNum, out string eNum)
         {
             pNum = "";
             bNum = "";
@@ -538,7 +547,7 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public string SqlWhereLike(object sTypeID_, string p0, string p1, int p2)
+        public string SqlWhereLike(string sTypeID_, string p0, string p1, int p2)
         {
             return "";
         }
@@ -548,34 +557,35 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(statsBoardOfARAPTotalReport2String2An);
         }
 
-        internal static string String2ArrayElement(object aRatecostBillType, int p0)
+        internal static string String2ArrayElement(string aRatecostBillType, int p0)
         {
             return "";
         }
 
-        internal static void WriteReportLog(object dBName, object branchID)
+        internal static void WriteReportLog(string dBName, string branchID)
         {
         }
 
-        internal static void fnStatsBoardOfARAPTotalReport(object model, string results2String, string whereSqlStr)
+        internal static void fnStatsBoardOfARAPTotalReport(Model.JsonClass.GetStatsBoardOfInstantSumReportsObject model, string results2String, string whereSqlStr)
         {
         }
 
-        public string getSqlWhere(object p0, object fontDate)
+        public string getSqlWhere(string p0, string fontDate)
         {
             return "";
         }
 
-        public void initKNumSP(object dbName, object materialSerial)
+        public void initKNumSP(string dbName, string materialSerial)
         {
         }
 
-        internal static DataTable jbfhSql(object model, string p0, object dbName, string singlestr)
+        internal static DataTable jbfhSql(object model, string p0, string dbName, string singlestr)
         {
-            return DbHelperSQL.Query(Convert.ToString(dbName), singlestr).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
-        internal static string setInputForUser(object key)
+        internal static string setInputForUser(string key)
         {
             return "";
         }

@@ -1,3 +1,4 @@
+using static DBUtility.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -13,32 +13,35 @@ namespace DBUtility.PhoneInterface
     {
         public bool AddDataTableData2Sqlite(DataTable table, string p0, string connectstr)
         {
-            return DbHelperSQL.ExecuteSql(connectstr, p0) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
 
-        public object DbName(string dbName)
+        public string DbName(string dbName)
         {
-            return default(object);
+            return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
 
-        public string GetChangShouBillWhere(string eNum, string p0, string p1, object changShouBill)
+        public string GetChangShouBillWhere(string eNum, string p0, string p1, string changShouBill)
         {
             return "";
         }
 
         public DataTable GetPType_Tj_CKStock(string dbName, string p0)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
         }
 
-        public string GetPayTypeSql(object billTime, object isBillTypeZZ, object hasChangShouBill, string p0)
+        public string GetPayTypeSql(string billTime, string isBillTypeZZ, string hasChangShouBill, string p0)
         {
             return "";
         }
 
         public bool PhoneIIOrClearSqliteDbName(string dbName, string typeid, string xiwamaxnumber)
         {
-            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, xiwamaxnumber)) > 0;
+            // what this reads or writes is not in the repository: empty answer
+            return false;
         }
     }
 }

@@ -11,15 +11,29 @@ namespace DBUtility.WEBEditionName
 {
     partial class BaseWEBEditionName
     {
-        internal static readonly string obj = "";
+        /// <summary>
+        /// The helper the promotion-table statements run through (default connection: nothing in
+        /// the repository binds it to an account database).
+        /// </summary>
+        public DbHelperSQL obj { get; set; } = new DbHelperSQL();
 
         public string ConnectionStrings(string dBName)
         {
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
 
+        internal static DBUtility.WEBEditionName.BaseWEBEditionName Create(string editionName)
+        {
+            return default(DBUtility.WEBEditionName.BaseWEBEditionName);
+        }
+
         public void CreatePromoLog(string dBName)
         {
+        }
+
+        public string[] GetAccordingDBToConn(string dbName)
+        {
+            return new string[0];
         }
 
         internal static int GetAlgorithmType(object p0)
@@ -27,14 +41,65 @@ namespace DBUtility.WEBEditionName
             return 0;
         }
 
-        internal static DbHelperSQL GetDB(string dBName)
+        internal static DBUtility.DbHelperSQL GetDB(string dBName)
         {
-            return new DbHelperSQL(dBName);
+            return default(DBUtility.DbHelperSQL);
+        }
+
+        public string[] GetFields(string dbName)
+        {
+            return new string[0];
         }
 
         public string GetHHUnionId(DBUtility.WEBEditionName.IxreDex_12_0 p0, string type, string dBName)
         {
-            return Convert.ToString(DbHelperSQL.GetSingle(dBName, type));
+            // what this reads or writes is not in the repository: empty answer
+            return "";
+        }
+
+        public DataTable GetLeaveDayByEveryDay(string type, string date, string dbName)
+        {
+            // what this reads or writes is not in the repository: empty answer
+            return new DataTable();
+        }
+
+        public string[] GetOtherOptionWay(string dbName)
+        {
+            return new string[0];
+        }
+
+        public string[] GetPointDisplayNameString(string dbName)
+        {
+            return new string[0];
+        }
+
+        public int GetPromoGiftCount(string billName, string dbName)
+        {
+            // what this reads or writes is not in the repository: empty answer
+            return 0;
+        }
+
+        public string[] GetSearchAppInfo(string dbName)
+        {
+            return new string[0];
+        }
+
+        public string GetWhereCondition(bool isNumber, string field, string value)
+        {
+            return "";
+        }
+
+        public int ImportFourthPorcess(string id, string value, string dbName)
+        {
+            return 0;
+        }
+
+        public void InsertHHBill(string billName, string dbName)
+        {
+        }
+
+        public void InsertHHEtype(string billName, string dbName)
+        {
         }
 
         public string MDConnection(string dBName)
@@ -45,6 +110,10 @@ namespace DBUtility.WEBEditionName
         public string ToSqlString(string p0)
         {
             return Convert.ToString(p0);
+        }
+
+        public void UpdatePromotionOfferPrice(string newId, string offerPrice, string dbName)
+        {
         }
 
         public void UpgradeDBFrom16244To16258(string dBName)

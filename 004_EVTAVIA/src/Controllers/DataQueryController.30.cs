@@ -3,15 +3,12 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Data;
-using WLTGJ.util;
 using Newtonsoft.Json;
 using Model;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Web.Configuration;
-using OMS;
 using Newtonsoft.Json.Linq;
-using WLTGJ.Common;
 
 namespace EVTAVIA.Controllers
 {

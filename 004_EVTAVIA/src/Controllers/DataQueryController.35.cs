@@ -4,8 +4,6 @@ using System.Web;
 using System.Web.Mvc;
 using Model;
 using static Model.Web_Query;
-using BLL.Tools;
-using Utility;
 using System.Data;
 
 

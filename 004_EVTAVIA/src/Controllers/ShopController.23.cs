@@ -3,7 +3,6 @@ using System.Web.Mvc;
 using DBUtility;
 using EVTAVIA;
 using WlgjCommon;
-using WlgjCommon.Extention;
 using System;
 
 namespace EVTAVIA.Controllers

@@ -7,12 +7,8 @@ using System.Net.Http;
 using Model;
 
 using BLL;
-using OMS.Common;
-using ComFuncCS;
 using System.Data;
 using System.Web.Mvc;
-using BLL.OMS.Order;
-using BLL.ThirdParty.MD;
 using Newtonsoft.Json;
 
 using ClassLibraryMD;

@@ -1,8 +1,6 @@
-using BLL.ProductionOperation;
 using DBUtility;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
-using Telvovo.OAS.WebLibrary.Controllers;
 using System.CodeDom.Compiler;
 using System.Data;
 using System.Web.Mvc;
