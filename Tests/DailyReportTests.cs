@@ -128,5 +128,25 @@ namespace Tests
             Assert.Equal("Team work", (string)One("daily4", "boss", nub)["MyDailycontent"]);
             Assert.ThrowsAny<Exception>(() => One("daily4", "u3", nub));
         }
+
+        [Fact]
+        public void AdministratorCountsEveryoneAndOpensAnyReport()
+        {
+            DbHelperFactory db = DbHelperFactory.GetDbHelper("daily5");
+            db.ExecuteSql("insert into [Users](loginid, Admin) values(@loginid, 1)", new { loginid = "adm" });
+            foreach (string user in new[] { "u1", "u2", "u3" })
+            {
+                db.ExecuteSql("insert into [Org_User](userid) values(@userid)", new { userid = user });
+            }
+            Submit(Report("daily5", "u1", "pub-5", "2024-05-06", "Solo work"));
+
+            JToken adm = Mine("daily5", "adm", "2024-05-06");
+            Assert.Equal("1", (string)adm["DailyLogtext"]);
+            Assert.Equal("2", (string)adm["DailyComment"]);
+
+            string nub = (string)Mine("daily5", "u1", "2024-05-06")["DailyLogList"].Single()["nub"];
+            Assert.Equal("Solo work", (string)One("daily5", "adm", nub)["MyDailycontent"]);
+            Assert.ThrowsAny<Exception>(() => One("daily5", "u2", nub));
+        }
     }
 }
