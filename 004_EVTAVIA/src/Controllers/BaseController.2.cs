@@ -41,7 +41,7 @@ namespace EVTAVIA.Controllers
             _systype = TicketPart(parts, 5);
             _LimitGroupID = TicketPart(parts, 6);
             _LimitAutoSync = TicketPart(parts, 7);
-            _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName, EditionName = _editionName };
+            _currentUser = new WebLoginUser { UserID = _loginId, UserName = _loginName, DBName = _dBName, EditionName = _editionName, ZTCode = _ztcode, GroupId = _LimitGroupID };
             if (requestContext.HttpContext.Session != null)
             {
                 // The pages that read the user from the session find the ticket's user there.
@@ -63,6 +63,71 @@ namespace EVTAVIA.Controllers
         protected bool IsOverdue()
         {
             return !Request.IsAuthenticated || string.IsNullOrEmpty(LoginId);
+        }
+
+        /// <summary>
+        /// The account set (database) of the controller's user.
+        /// </summary>
+        protected string getERPID(BaseController controller)
+        {
+            return controller.DBName;
+        }
+
+        /// <summary>
+        /// The edition of the controller's user's account set.
+        /// </summary>
+        protected string getBrevity(BaseController controller)
+        {
+            return controller.EditionName;
+        }
+
+        protected string getUserID(BaseController controller)
+        {
+            return controller.LoginId;
+        }
+
+        protected string getLoginName(BaseController controller)
+        {
+            return controller.LoginName;
+        }
+
+        /// <summary>
+        /// Whether the account set is of the A8 editions.
+        /// </summary>
+        protected bool isA8(BaseController controller)
+        {
+            return (controller.EditionName ?? "").StartsWith("ERPA8");
+        }
+
+        /// <summary>
+        /// Whether the account set is of the HH (IxreDex) editions.
+        /// </summary>
+        protected bool isHH(BaseController controller)
+        {
+            return (controller.EditionName ?? "").StartsWith("IxreDex");
+        }
+
+        protected bool IS_LOGIN()
+        {
+            return !IsOverdue();
+        }
+
+        protected DbHelperSQL GetDbHelper()
+        {
+            return DALHelper;
+        }
+
+        protected WebLoginUser AdminInfo
+        {
+            get { return CurrentUser; }
+        }
+
+        /// <summary>
+        /// The language of the pages (the request's UI culture name).
+        /// </summary>
+        public string AccountLanguage
+        {
+            get { return System.Threading.Thread.CurrentThread.CurrentUICulture.Name; }
         }
 
         /// <summary>
@@ -277,6 +342,22 @@ namespace EVTAVIA.Controllers
         {
             return controller.LoginId;
         }
+        public WebLoginUser LoginUser
+        {
+            get { return _currentUser; }
+        }
+        /// <summary>
+        /// The tables this request has looked up by name (kept for the request).
+        /// </summary>
+        public static System.Collections.Generic.Dictionary<string, DataTable> GetCurrentEnumInfo()
+        {
+            System.Collections.IDictionary items = System.Web.HttpContext.Current.Items;
+            if (!(items["EnumInfo"] is System.Collections.Generic.Dictionary<string, DataTable>))
+            {
+                items["EnumInfo"] = new System.Collections.Generic.Dictionary<string, DataTable>();
+            }
+            return (System.Collections.Generic.Dictionary<string, DataTable>)items["EnumInfo"];
+        }
         protected ActionResult ToContentOfJsonResult(string json)
         {
             return Content(json, "application/json");
@@ -324,6 +405,26 @@ namespace EVTAVIA.Controllers
         public string UserName { get; set; }
         public string DBName { get; set; }
         public string EditionName { get; set; }
+        public string ZTCode { get; set; }
+        /// <summary>
+        /// The organisation the pages work in: the account set (its database; its code as the name).
+        /// </summary>
+        public string C_OrgID { get { return DBName; } }
+        public string C_OrgName { get { return ZTCode; } }
+        public string SubordinateCompanyNo { get { return DBName; } }
+        public string DBConnection { get { return DBName; } }
+        public string EpID { get { return ZTCode; } }
+        public string SessionID { get { return UserID; } }
+        public string SysNo { get { return UserID; } }
+        public DbHelperSQL DbHelper { get { return Db; } }
+        /// <summary>
+        /// 1 for the admin account, 0 for the others.
+        /// </summary>
+        public int SuperID { get { return UserName == "admin" ? 1 : 0; } }
+        /// <summary>
+        /// The extra condition the user's rights add to the lists: none.
+        /// </summary>
+        public string SqlinjectStr { get { return ""; } }
         /// <summary>
         /// The user's kind; the ticket carries none, so every user counts as an ordinary one (0).
         /// </summary>
@@ -334,6 +435,24 @@ namespace EVTAVIA.Controllers
         public string Yid { get; set; } = "";
         public string C_UserID { get { return UserID; } }
         public string USER_ID { get { return UserID; } }
+        public string COMPANYCODE { get { return ZTCode; } }
+        public string NAME { get { return UserName; } }
+        public string trueName { get { return UserName; } }
+        public string MemberId { get { return UserID; } }
+        public string UserCode { get { return UserID; } }
+        /// <summary>
+        /// The node the user's tags belong to: the account set's code.
+        /// </summary>
+        public string NodeTag { get { return ZTCode; } }
+        public string CompanyCode { get { return DBName; } }
+        public string userCode { get { return UserID; } }
+        public string USERId { get { return UserID; } }
+        public string Company { get { return DBName; } }
+        /// <summary>
+        /// The user's limit group (the ticket's).
+        /// </summary>
+        public string GroupId { get; set; }
+        public DbHelperSQL DataBase { get { return DbHelper; } }
         public string user_id { get { return UserID; } }
         public string userid { get { return UserID; } }
         public string CU_LoginID { get { return UserID; } }

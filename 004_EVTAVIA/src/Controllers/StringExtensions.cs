@@ -15,6 +15,43 @@ namespace EVTAVIA.Controllers
             return string.IsNullOrEmpty(value);
         }
 
+        public static bool IsNullOrWhiteSpace(this string value)
+        {
+            return string.IsNullOrWhiteSpace(value);
+        }
+
+        public static bool NotNullOrEmpty(this string value)
+        {
+            return !string.IsNullOrEmpty(value);
+        }
+
+        public static bool EqualsIgnoreCase(this string value, string other)
+        {
+            return string.Equals(value, other, System.StringComparison.OrdinalIgnoreCase);
+        }
+
+        public static string ParseToString(this string value)
+        {
+            return value ?? "";
+        }
+
+        /// <summary>
+        /// The text as a number; 0 when it is not one.
+        /// </summary>
+        public static int ToInt(this string value)
+        {
+            int result;
+            return int.TryParse(value, out result) ? result : 0;
+        }
+
+        /// <summary>
+        /// Whether the parts hold no text.
+        /// </summary>
+        public static bool IsEmpty(string[] parts)
+        {
+            return parts == null || System.Array.TrueForAll(parts, string.IsNullOrEmpty);
+        }
+
         public static bool IsEqualTo(this string value, string other)
         {
             return string.Equals(value, other);

@@ -33,6 +33,30 @@ namespace EVTAVIA.Controllers
         [Newtonsoft.Json.JsonProperty("total")]
         public int Total { get; set; }
 
+        [Newtonsoft.Json.JsonProperty("success")]
+        public bool success { get; set; }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public string msg
+        {
+            get { return Error; }
+            set { Error = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public object data
+        {
+            get { return Data; }
+            set { Data = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public int StatusCode
+        {
+            get { return ErrorCode; }
+            set { ErrorCode = value; }
+        }
+
         public static WebResResult Instance()
         {
             return new WebResResult();
@@ -86,6 +110,69 @@ namespace EVTAVIA.Controllers
         }
 
         public void setMessage(string message)
+        {
+            Error = message;
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public int resultCode
+        {
+            get { return ErrorCode; }
+            set { ErrorCode = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public string resultMsg
+        {
+            get { return Error; }
+            set { Error = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public object bonusData
+        {
+            get { return Data; }
+            set { Data = value; }
+        }
+
+        public void SetErrMsg(string message)
+        {
+            ErrMsg = message;
+        }
+
+        public void setErrMsg(string message)
+        {
+            ErrMsg = message;
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public int code
+        {
+            get { return ErrorCode; }
+            set { ErrorCode = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public string label
+        {
+            get { return Error; }
+            set { Error = value; }
+        }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public int IsSuccess
+        {
+            get { return ErrorCode; }
+            set { ErrorCode = value; }
+        }
+
+        public enum ResCode
+        {
+            FailCode = 0,
+            SuccessCode = 1
+        }
+
+        public void err(string message)
         {
             Error = message;
         }
