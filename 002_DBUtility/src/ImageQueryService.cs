@@ -101,8 +101,8 @@ namespace DBUtility
         /// </summary>
         private static List<object> commImage(ImageQueryService service, string image, string ptypeName, string path1, string path2, string dbName, int type)
         {
-            string folder = ConfigurationManager.AppSettings["FilePath"] + dbName + "/" + type + "/";
-            string file = folder + service.Trim(ptypeName) + ".jpg";
+            string folder = ConfigurationManager.AppSettings["FilePath"] + Path.GetFileName(dbName) + "/" + type + "/";
+            string file = folder + Path.GetFileName(service.Trim(ptypeName)) + ".jpg";
             Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder));
             File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Convert.FromBase64String(image));
             return new List<object> { file };
