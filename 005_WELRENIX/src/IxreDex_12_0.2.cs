@@ -1,6 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using Maticsoft.DBUtility;
+using DBUtility;
 
 namespace WELRENIX
 {

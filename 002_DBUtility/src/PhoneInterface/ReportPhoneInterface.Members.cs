@@ -11,9 +11,10 @@ namespace DBUtility.PhoneInterface
 {
     partial class ReportPhoneInterface
     {
-        internal static string B(string p0, string pageSize)
+        /// <summary>The request value of the named field, kept as the request gave it.</summary>
+        internal static object B(string p0, object pageSize)
         {
-            return "";
+            return pageSize;
         }
 
         internal static bool CYSync_VelmeLin(string dbName, string p0)
@@ -369,6 +370,21 @@ namespace DBUtility.PhoneInterface
         internal static DataTable dchk1(string pjh, string searchMonth, string bTypeID, string moneyTypeID, string p0)
         {
             return new DataTable();
+        }
+
+        /// <summary>
+        /// The goods table of the company; how it was named per company is not in the repository
+        /// (""). The base class's GetTableName(DbName, whereCol, whereVal) is a different look-up.
+        /// </summary>
+        internal static string GetTableName(string companyCode)
+        {
+            return "";
+        }
+
+        /// <summary>The value as text ("" for null or DBNull).</summary>
+        internal static string ToString(object value)
+        {
+            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
         }
     }
 }
