@@ -9,6 +9,6 @@ namespace Support
 {
     public class BirchHaven
     {
-        public static string Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.PayProjectInfo info) => info.billNumber;
+        public static string Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root.PayProjectInfoModel info) => info.billNumber;
     }
 }

@@ -9,7 +9,7 @@ namespace Support
 {
     public class Holder067
     {
-        public static string Convert(object converter, DataTable dt) => Newtonsoft.Json.JsonConvert.SerializeObject(dt);
-        public static string ConvertTable(object converter, DataTable dt) => Newtonsoft.Json.JsonConvert.SerializeObject(dt);
+        public static string Convert(DBUtility.CommonFunction converter, DataTable dt) => converter.Fun_ConvertTableToJsonString(dt);
+        public static string ConvertTable(DBUtility.CommonFunction converter, DataTable dt) => converter.Fun_ConvertTableToJsonString(dt);
     }
 }

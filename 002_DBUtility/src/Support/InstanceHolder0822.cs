@@ -15,6 +15,6 @@ namespace Support
 {
     public class InstanceHolder0822
     {
-        public static void Set(Model.CloudPrintARAP m, string value) => m.ARAPTotal = value;
+        public static void Set(Model.CloudPrintARAP m, string value) => m.Title = value;
     }
 }

@@ -15,7 +15,7 @@ namespace Support
 {
     public class InstanceHolder1062
     {
-        public static void Set(Model.PrintARAP m, string value) => m.BillType = value;
-        public static void SetBillType(Model.PrintARAP m, string value) => m.BillType = value;
+        public static void Set(Model.PrintARAP m, string value) => m.Value = value;
+        public static void SetBillType(Model.PrintARAP m, string value) => m.Value = value;
     }
 }

@@ -15,6 +15,6 @@ namespace Support
 {
     public class InstanceHolder1263
     {
-        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWareWithQuery(p as DBUtility.PhoneInterface.ERPV3DravoZo_98_3, dbName, where);
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWareWithQuery(p, dbName, where);
     }
 }

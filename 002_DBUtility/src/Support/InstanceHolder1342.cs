@@ -15,6 +15,6 @@ namespace Support
 {
     public class InstanceHolder1342
     {
-        public static void Set(Model.CloudPrintARAP m, string value) => m.YRYPTotal = value;
+        public static void Set(Model.CloudPrintARAP m, string value) => m.Name = value;
     }
 }

@@ -15,6 +15,6 @@ namespace Support
 {
     public class InstanceHolder1362
     {
-        public static string Get(Model.PrintARAP m) => m.BillType;
+        public static string Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root.PayProjectInfoModel m) => m.signArap;
     }
 }

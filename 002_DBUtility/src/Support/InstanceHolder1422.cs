@@ -15,6 +15,6 @@ namespace Support
 {
     public class InstanceHolder1422
     {
-        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetYWTypeWithQuery(p as DBUtility.PhoneInterface.ERPV3DravoZo_98_3, dbName, where);
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetYWTypeWithQuery(p, dbName, where);
     }
 }

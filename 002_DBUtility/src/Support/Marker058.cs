@@ -29,8 +29,8 @@ namespace Support
         public static string GetSelection(Model.JsonClass.GetSaleDetailReportRootObject model) => model.Selection;
         public static string GetSignature(Model.JsonClass.GetUserCloudPrintTeamPrinterListObj model) => model.Signature;
         public static string GetTableName(Model.JsonClass.SubmitAddOrEditBtype model) => model.TableName;
-        public static string GetUserId(Model.JsonClass.GetStockAreaReportRootObject model) => model.UserId;
-        public static string GetUserId(Model.JsonClass.GetStockDetailReportRootObject model) => model.UserId;
+        public static string GetUserId(Model.JsonClass.GetStockAreaReportRootObject model) => model.UserId.ToString();
+        public static string GetUserId(Model.JsonClass.GetStockDetailReportRootObject model) => model.UserId.ToString();
         public static string GetUserPwd(Model.JsonClass.GetStatsBoardOfInstantSumReportsObject model) => model.UserPwd;
         public static string GetValue(Model.JsonClass.SubmitAddOrEditBtype model) => model.LoginID;
         public static string GetValue(Model.JsonClass.SubmitExchangePrizeBillObject model) => model.LoginID;

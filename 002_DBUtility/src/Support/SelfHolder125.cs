@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using DBUtility;
 using System.Data.SqlClient;
 using DBUtility.PhoneInterface;
 using DBUtility.WEBEditionName;
@@ -12,6 +13,6 @@ namespace Support
 {
     public class SelfHolder125
     {
-        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWXKHWithQuery(p as DBUtility.PhoneInterface.ERPV3DravoZo_98_3, dbName, where);
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWXKHWithQuery(p, dbName, where);
     }
 }

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using DBUtility;
 using DBUtility.PhoneInterface;
 using DBUtility.WEBEditionName;
 using Model.JsonClass;
@@ -12,6 +13,6 @@ namespace Support
 {
     public class SelfHolder1372
     {
-        public static DataTable QueryCloudTotal(BasePhoneInterface p, string a, string b, string c, string d) => p.GetBTypeARAPTotalBalance(a, b, c, d);
+        public static DataTable QueryCloudTotal(BasePhoneInterface p, string a, string b, string c, string d) => PhoneDBHelperV2.GetCloudARAPTotal(p, a, b, c, d);
     }
 }

@@ -14,7 +14,7 @@ namespace Support
 {
     public class SentinelPrimary076
     {
-        public static void Set(Model.PrintARAP m, string value) => m.OpenBankName = value;
-        public static void Assign(Model.PrintARAP m, string value) => m.OpenBankName = value;
+        public static void Set(Model.PrintARAP m, string value) => m.ReturnDate = value;
+        public static void Assign(Model.PrintARAP m, string value) => m.ReturnDate = value;
     }
 }

@@ -6,7 +6,7 @@ namespace Support
 {
     public class SingletonHolder0333
     {
-        public static void Assign(Model.PrintARAP model, string value) => model.E_Mail = value;
-        public static void Set(Model.PrintARAP model, string value) => model.E_Mail = value;
+        public static void Assign(Model.PrintARAP model, string value) => model.ExCheque = value;
+        public static void Set(Model.PrintARAP model, string value) => model.ExCheque = value;
     }
 }

@@ -6,7 +6,7 @@ namespace Support
 {
     public class SingletonHolder076
     {
-        public static void Assign(Model.PrintARAP model, string value) => model.BillTitle = value;
-        public static void Set(Model.PrintARAP model, string value) => model.BillTitle = value;
+        public static void Assign(Model.PrintARAP model, string value) => model.Name = value;
+        public static void Set(Model.PrintARAP model, string value) => model.Name = value;
     }
 }

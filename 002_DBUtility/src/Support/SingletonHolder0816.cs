@@ -6,7 +6,7 @@ namespace Support
 {
     public class SingletonHolder0816
     {
-        public static void Assign(Model.PrintARAP model, string value) => model.BTypeCName = value;
-        public static void Set(Model.PrintARAP model, string value) => model.BTypeCName = value;
+        public static void Assign(Model.PrintARAP model, string value) => model.Funds = value;
+        public static void Set(Model.PrintARAP model, string value) => model.Funds = value;
     }
 }

@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder0883
     {
-        public static void Set(Model.CloudPrintARAP model, string value) => model.BeforeARAPTotal = value;
+        public static void Set(Model.CloudPrintARAP model, string value) => model.Value = value;
     }
 }

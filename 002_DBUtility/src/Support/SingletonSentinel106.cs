@@ -14,6 +14,6 @@ namespace Support
 {
     public class SingletonSentinel106
     {
-        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetDefaultLoadWithQuery(p as DBUtility.PhoneInterface.ERPV3DravoZo_98_3, dbName, where);
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetDefaultLoadWithQuery(p, dbName, where);
     }
 }

@@ -14,6 +14,6 @@ namespace Support
 {
     public class StaticHolder006
     {
-        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWarelocationWithQuery(p as DBUtility.PhoneInterface.ERPV3DravoZo_98_3, dbName, where);
+        public static DataTable Load(BasePhoneInterface p, string dbName, string where) => PhoneInterface_Sql.GetWarelocationWithQuery(p, dbName, where);
     }
 }

@@ -14,6 +14,6 @@ namespace Support
 {
     public class StaticHolder076
     {
-        public static string Get(Model.PrintARAP m) => m.BTypeCName;
+        public static string Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root.PayProjectInfoModel m) => m.returnArap;
     }
 }

@@ -9,6 +9,6 @@ namespace Support
 {
     public class UmberVault
     {
-        public static Model.JsonClass.BillSubmitGraspCloudPrintModel.PayProjectInfo Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root model) => model.PayProjectInfo;
+        public static Model.JsonClass.BillSubmitGraspCloudPrintModel.Root.PayProjectInfoModel Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root model) => model.PayProjectInfo;
     }
 }

@@ -9,6 +9,6 @@ namespace Singletons
 {
     public class BlankAnchor
     {
-        public static string Convert(EVTAVIA.DBUtility.JsonHelper helper, DataTable dt) => helper.DataTableToJson(dt);
+        public static string Convert(EVTAVIA.Controllers.DataTableJson helper, DataTable dt) => helper.DataTableToJson(dt);
     }
 }

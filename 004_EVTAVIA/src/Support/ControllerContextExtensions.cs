@@ -9,6 +9,6 @@ namespace Singletons
 {
     public static class ControllerContextExtensions
     {
-        public static global::DBUtility.DbHelperSQL GetDbHelper(this System.Web.Mvc.ControllerContext context) => new global::DBUtility.DbHelperSQL(context);
+        public static global::DBUtility.DbHelperSQL GetDbHelper(this System.Web.Mvc.ControllerContext context) => ((EVTAVIA.Controllers.BaseController)context.Controller).DALHelper;
     }
 }

@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group PF).
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder45
+    {
+        public static string Get(Model.JsonClass.BillSubmitGraspCloudPrintModel.Root.PayProjectInfoModel m) => m.depositarName;
+    }
+}
