@@ -1,11 +1,8 @@
-// Call-forwarding classes the obfuscated files call (group P1).
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Linq;
-using System.Text;
-
+// Call-forwarding classes the obfuscated files call (group PF).
 namespace Singletons
 {
-    public class Holder136 : Support.Holder136 { }
+    public class Holder136
+    {
+        public static System.Data.DataTable Invoke(string dbName, string where) => DBUtility.PhoneInterface.UpdateRalmevelCYDatabase.SqliteBelrator_AutoSignSetCYH(dbName, where);
+    }
 }

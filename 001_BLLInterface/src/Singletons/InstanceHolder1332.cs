@@ -9,6 +9,6 @@ namespace Singletons
 {
     public class InstanceHolder1332
     {
-        public static DataTable Invoke(string dbName, string where) => UpdateRalmevelCYDatabase.SqliteBelrator_ContactsCYH(dbName, where);
+        public static DataTable Invoke(string dbName, string where) => UpdateRalmevelCYDatabase.SqliteBelrator_BTypeClassCYH(dbName, where);
     }
 }

@@ -1,5 +1,8 @@
-// Call-forwarding classes the obfuscated files call (group P3).
+// Call-forwarding classes the obfuscated files call (group PF).
 namespace Singletons
 {
-    public class SingletonHolder1203 : Support.SingletonHolder1203 { }
+    public class SingletonHolder1203
+    {
+        public static System.Data.DataTable Invoke(string dbName, string where) => DBUtility.PhoneInterface.UpdateRalmevelCYDatabase.SqliteBelrator_MoneyTypeCYH(dbName, where);
+    }
 }

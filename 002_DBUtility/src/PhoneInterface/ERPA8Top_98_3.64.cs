@@ -6,7 +6,7 @@ namespace DBUtility.PhoneInterface
 {
 	internal partial class ERPA8Top_98_3 : BasePhoneInterface
 	{
-		private string Bill(string usebtype, string DbName, string @where, string kwhere, string whereatype1, string whereatype2, string whereatype3, string whereatype4, string whereatype5, string whereatype6, string whereatype7)
+		internal string Bill(string usebtype, string DbName, string @where, string kwhere, string whereatype1, string whereatype2, string whereatype3, string whereatype4, string whereatype5, string whereatype6, string whereatype7)
 		{
 			string text = string.Empty;
 			string source = StaticHolder014.GetTableSuffix(this, DbName);

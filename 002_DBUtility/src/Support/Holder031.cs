@@ -9,10 +9,9 @@ namespace Support
 {
     public class Holder031
     {
-        public static DataTable Invoke(string dbName, string where) => DBUtility.PhoneInterface.UpdateRalmevelCYDatabase.SqliteBelrator_ContactsCYH(dbName, where);
-        public static void Log(string message) => BLL.LogHelper.Error(message);
-        public static void LogError(string message) => BLL.LogHelper.Error(message);
-        public static void WriteErrorLog(string message) => BLL.LogHelper.Error(message);
-        public static void WriteLog(string message) => BLL.LogHelper.Error(message);
+        public static void Log(string message) => DBUtility.LogHelper.WriteLog(message);
+        public static void LogError(string message) => DBUtility.LogHelper.WriteLog(message);
+        public static void WriteErrorLog(string message) => DBUtility.LogHelper.WriteLog(message);
+        public static void WriteLog(string message) => DBUtility.LogHelper.WriteLog(message);
     }
 }

@@ -9,8 +9,7 @@ namespace Support
 {
     public class Holder136
     {
-        public static string Get(Model.JsonClass.GetDaySalePTypeList model) => model.Holder136;
-        public static string GetValue(Model.JsonClass.GetDaySalePTypeList model) => model.Holder136;
-        public static DataTable Invoke(string dbName, string where) => DBUtility.PhoneInterface.UpdateRalmevelCYDatabase.SqliteBelrator_AutoSignSetCYH(dbName, where);
+        public static string Get(Model.JsonClass.GetDaySalePTypeList model) => model.BAreaID;
+        public static string GetValue(Model.JsonClass.GetDaySalePTypeList model) => model.BAreaID;
     }
 }

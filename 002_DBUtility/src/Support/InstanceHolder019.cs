@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder019
+    public class InstanceHolder019
     {
         public static string GetValue(GetBaiduSignBySignTypeRootObject m) => m.SignType;
     }

@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder021
+    public class InstanceHolder021
     {
         public static string GetValue(Model.InsertVip m) => m.Remark;
     }

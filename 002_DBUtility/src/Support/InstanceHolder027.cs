@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder027
+    public class InstanceHolder027
     {
         public static Exception CreateException(string message) => new Exception(message);
     }

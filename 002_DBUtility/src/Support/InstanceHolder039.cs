@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder039
+    public class InstanceHolder039
     {
         public static string GetValue(GetDispatchShareUrlObject m) => m.BillID;
     }

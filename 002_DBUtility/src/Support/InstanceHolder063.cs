@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder063
+    public class InstanceHolder063
     {
         public static string GetValue(GetIncomeStatementReport m) => m.EndDate;
     }

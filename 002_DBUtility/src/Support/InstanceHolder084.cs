@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder084
+    public class InstanceHolder084
     {
         public static void Invoke(BaseWEBEditionName e, string billName, string dbName) => e.InsertHHEtype(billName, dbName);
     }

@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder087
+    public class InstanceHolder087
     {
         public static int Invoke(BaseWEBEditionName e, string billCode, string ktypeId, string dbName) => ((DBUtility.WEBEditionName.ERPA8Top_98_3)e).InsertPromotionKtype(billCode, ktypeId, dbName);
     }

@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder092
+    public class InstanceHolder092
     {
         public static string Get(Model.Web_Query.Query_BillCheck q) => q.BillDate_End;
     }

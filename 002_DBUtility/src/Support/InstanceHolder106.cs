@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder106
+    public class InstanceHolder106
     {
         public static string GetValue(Model.InsertVip m) => m.type;
     }

@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder124
+    public class InstanceHolder124
     {
         public static string GetValue(ExchangePrizeBillCode code) => code.Remark;
     }

@@ -13,8 +13,8 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder135
+    public class InstanceHolder135
     {
-        public static string BuildQuery(BaseWEBEditionName e, string id) => e.GetCyclePeriod(id);
+        public static string BuildQuery(BaseWEBEditionName e, string days) => e.GetWeekdayName(days);
     }
 }

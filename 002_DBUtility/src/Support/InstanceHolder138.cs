@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder138
+    public class InstanceHolder138
     {
         public static string GetCheckNumberType(GetBillGatherData m) => m.CheckNumberType;
     }

@@ -13,7 +13,7 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder147
+    public class InstanceHolder147
     {
         public static bool Contains(string s, string value) => s.Contains(value);
         public static bool AreEqual(string s, string value) => s.Contains(value);

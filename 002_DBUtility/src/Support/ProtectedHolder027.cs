@@ -9,6 +9,6 @@ namespace Support
 {
     public class ProtectedHolder027
     {
-        public static string GetValue(Model.JsonClass.GetTaskScheduleReportObject model) => model.Sword;
+        public static string GetValue(Model.JsonClass.GetTaskScheduleReportObject model) => model.Union;
     }
 }

@@ -12,6 +12,6 @@ namespace Support
 {
     public class SelfHolder061
     {
-        public static void Invoke(BaseWEBEditionName e, string newId, string offerPrice, string dbName) => e.UpdatePromotionOfferPrice(newId, offerPrice, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billNumberId, string ktypeId, string dbName) => e.InsertPromotionKtype(billNumberId, ktypeId, dbName);
     }
 }

@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder0494
     {
-        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => DBUtility.WEBEditionName.IxreDex_12_0.ImportFourthPorcess(id, value, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billNumberId, string etypeId, string dbName) => e.InsertPromotionEtype(billNumberId, etypeId, dbName);
     }
 }

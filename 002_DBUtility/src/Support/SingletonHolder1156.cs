@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder1156
     {
-        public static string GetValue(Model.JsonClass.GetTaskScheduleReportObject back) => back.Month;
+        public static string GetValue(Model.JsonClass.GetTaskScheduleReportObject back) => back.ScheduleCode;
     }
 }

@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder132
     {
-        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName edition, string id, string value, string dbName) => DBUtility.WEBEditionName.IxreDex_12_0.ImportSecondPorcess(id, value, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billNumberId, string btypeId, string dbName) => e.InsertPromotionBtype(billNumberId, btypeId, dbName);
     }
 }

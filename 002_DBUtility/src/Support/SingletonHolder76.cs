@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder76
     {
-        public static string GetValue(Model.JsonClass.GetTaskScheduleReportObject back) => back.BillTime;
+        public static string GetValue(Model.JsonClass.GetTaskScheduleReportObject back) => back.Sword;
     }
 }

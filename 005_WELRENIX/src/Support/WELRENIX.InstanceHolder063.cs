@@ -1,9 +1,9 @@
 // Call-forwarding classes the obfuscated files call (group P2).
 using WELRENIX;
 
-namespace Support
+namespace WELRENIX
 {
-    public partial class InstanceHolder063
+    public class InstanceHolder063
     {
         public static string Invoke(Initial_SQLTableInstallData d) => d.InitialSQL_Table_BillDefine_Detail193();
     }
