@@ -26,6 +26,7 @@ namespace Support
         public static string IsHHOrTowTable(global::DBUtility.DbHelperSQL helper, string sql, int index) => helper.GetFieldValue(sql, index);
         public static string Query(global::DBUtility.DbHelperSQL helper, string sql, int index) => helper.GetFieldValue(sql, index);
         public static string QueryScalar(global::DBUtility.DbHelperSQL helper, string sql, int index) => helper.GetFieldValue(sql, index);
+        public static string QueryScalar(string connection, string sql, int index) => global::DBUtility.SQLiteHelper.GetValue(connection, sql, index);
         public static string QueryString(global::DBUtility.DbHelperSQL helper, string sql, int index) => helper.GetFieldValue(sql, index);
         public static string QueryValue(global::DBUtility.DbHelperSQL helper, string sql, int index) => helper.GetFieldValue(sql, index);
         public static string ReadValue(global::DBUtility.DbHelperSQL helper, string sql, int index) => helper.GetFieldValue(sql, index);

@@ -9,6 +9,6 @@ namespace Support
 {
     public class Holder127
     {
-        public static void Invoke(DBUtility.WEBEditionName.DraviDexV40 obj, string billNumberId, string dbName) => obj.InsertBtype(billNumberId, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billName, string dbName) => e.InsertFJsxxsznewtable(billName, dbName);
     }
 }

@@ -15,6 +15,6 @@ namespace Support
 {
     public class InstanceHolder058
     {
-        public static string GetValue(ExchangePrizeBillCode code) => code.Code;
+        public static string GetValue(Model.JsonClass.ExchangePrizeBillCode code) => code.Code;
     }
 }

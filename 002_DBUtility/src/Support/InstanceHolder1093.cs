@@ -12,6 +12,6 @@ namespace Support
 {
     public class InstanceHolder1093
     {
-        public static string GetValue(ExchangePrizeBillCode code) => code.Qty;
+        public static string GetValue(Model.JsonClass.ExchangePrizeBillCode code) => code.Qty;
     }
 }

@@ -15,6 +15,6 @@ namespace Support
 {
     public class InstanceHolder124
     {
-        public static string GetValue(ExchangePrizeBillCode code) => code.Remark;
+        public static string GetValue(Model.JsonClass.ExchangePrizeBillCode code) => code.Remark;
     }
 }

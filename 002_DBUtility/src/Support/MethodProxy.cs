@@ -9,6 +9,6 @@ namespace Support
 {
     public class MethodProxy
     {
-        public static void Invoke(DBUtility.WEBEditionName.DraviDexV40 obj, string billNumberId, string dbName) => obj.InsertPtype(billNumberId, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billName, string dbName) => e.InsertFJsxxsztable(billName, dbName);
     }
 }

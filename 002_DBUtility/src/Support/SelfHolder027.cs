@@ -12,6 +12,6 @@ namespace Support
 {
     public class SelfHolder027
     {
-        public static DataTable GetTable(BaseWEBEditionName e, string type, string date, string dbName) => e.GetLeaveDayByEveryDay(type, date, dbName);
+        public static DataTable GetTable(DBUtility.WEBEditionName.IxreDex_12_0 e, string type, string month, string dbName) => e.GETdAY(type, month, dbName);
     }
 }

@@ -94,7 +94,7 @@ namespace EVTAVIA.Controllers
             
         }
 
-        private bool SaveMiniProgram(string wxuserid, string _password, string _txttel, string _txtperson, string _txtcmarks, string _cblogin)
+        internal bool SaveMiniProgram(string wxuserid, string _password, string _txttel, string _txtperson, string _txtcmarks, string _cblogin)
         {
             BaseWEBEditionName _db = SingletonHolder0503.Invoke(StaticHolder1042.Invoke(this));
 

@@ -9,6 +9,6 @@ namespace EVTAVIA.Controllers
 {
     public class LoginProxy
     {
-        public static string GetCurrentUser(EVTAVIA.Controllers.BaseController controller) => controller.LoginId;
+        public static EVTAVIA.Controllers.WebLoginUser GetCurrentUser(EVTAVIA.Controllers.BaseController controller) => controller.CurrentUser;
     }
 }

@@ -9,6 +9,6 @@ namespace Singletons
 {
     public class UnbindInvoker
     {
-        public static bool Call(DBUtility.WEBEditionName.BaseWEBEditionName db, string dbName, string wxUserId) => db.deleteretypeuserdata(dbName, wxUserId);
+        public static bool Call(DBUtility.WEBEditionName.BaseWEBEditionName db, string dbName, string wxUserId) => db.DeleteMiniProgramUsers(dbName, wxUserId);
     }
 }

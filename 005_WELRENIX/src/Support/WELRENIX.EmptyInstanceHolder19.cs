@@ -9,6 +9,6 @@ namespace WELRENIX
 {
     public class EmptyInstanceHolder19
     {
-        public static int Invoke(string sql) => SQLHelper.Execute(sql);
+        public static int Invoke(string sql) => global::DBUtility.SQLHelper.Execute(sql);
     }
 }

@@ -1,5 +1,5 @@
 // Call-forwarding classes the obfuscated files call (group P3).
-namespace Support
+namespace WELRENIX
 {
     public class SingletonHolder49
     {

@@ -1,0 +1,5 @@
+// Call-forwarding classes the obfuscated files call (group PF).
+namespace Helpers
+{
+    public class SingletonHolder1057 : Support.SingletonHolder1057 { }
+}

@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group PF).
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder1185
+    {
+        internal static DataTable QueryApArTotal(DBUtility.PhoneInterface.ReportPhoneInterface p, string dbName, string startTime, string endTime, string btypeId, string judge) => p.GetCmyingshou(dbName, startTime, endTime, btypeId, judge);
+    }
+}

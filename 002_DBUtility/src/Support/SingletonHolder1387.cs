@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group PF).
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder1387
+    {
+        public static string Convert(string value) => value;
+    }
+}

@@ -1,0 +1,12 @@
+// Call-forwarding classes the obfuscated files call (group PF).
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Support
+{
+    public class SingletonHolder30
+    {
+        internal static int Invoke(DBUtility.WEBEditionName.ERPV3DravoZo_98_3 e, string billNumberId, string dbName) => e.InsertFJsxxsztable(billNumberId, dbName);
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group PF).
+namespace Singletons
+{
+    public class ConfigTableLoader
+    {
+        public static System.Data.DataTable Load(DBUtility.WEBEditionName.BaseWEBEditionName db, string dbName) => db.GetUserConfiguration(dbName);
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group PF).
+namespace Singletons
+{
+    public class Weald
+    {
+        public static System.Data.DataRow NewRow(System.Data.DataTable table) => table.NewRow();
+    }
+}

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group PF).
+namespace WlgjConfigReader.Concern
+{
+    public static class BasicDALBase
+    {
+        public static global::DBUtility.DbHelperSQL BasicDALResolution(System.Web.HttpRequestBase request) => new global::DBUtility.DbHelperSQL(EVTAVIA.Controllers.CurrentAccount.DBName);
+    }
+}

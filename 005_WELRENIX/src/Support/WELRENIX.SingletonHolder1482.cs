@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group PF).
+namespace WELRENIX
+{
+    public class SingletonHolder1482
+    {
+        public static int Invoke(string sql) => global::DBUtility.SQLHelper.ExecuteSql(sql);
+    }
+}
