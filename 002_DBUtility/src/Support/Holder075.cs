@@ -9,6 +9,6 @@ namespace Support
 {
     public class Holder075
     {
-        public static string GetColumn(global::DBUtility.ImageQueryService service, string a, string b, string c) => service.writestrStr(a, b, c);
+        internal static string GetColumn(global::DBUtility.PublicUtility utility, string userId, string column, string table) => utility.writestrStr(userId, column, table);
     }
 }

@@ -9,6 +9,6 @@ namespace Support
 {
     public class ResponseWriter
     {
-        public static void Set(Model.JsonClass.GetProcurementGoodsStatObject model, string value) => model.ResponseWriter = value;
+        public static void Set(Model.JsonClass.GetProcurementGoodsStatObject model, string value) => model.CPersonCode = value;
     }
 }

@@ -9,7 +9,7 @@ namespace Support
 {
     public class Token047
     {
-        public static int Get(Model.JsonClass.GetProcurementSupplierStatObject model) => model.Token047;
-        public static int GetValue(Model.JsonClass.GetProcurementSupplierStatObject model) => model.Token047;
+        public static int Get(Model.JsonClass.GetProcurementSupplierStatObject model) => model.procurementType;
+        public static int GetValue(Model.JsonClass.GetProcurementSupplierStatObject model) => model.procurementType;
     }
 }

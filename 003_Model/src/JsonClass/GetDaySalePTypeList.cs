@@ -5,7 +5,6 @@ namespace Model.JsonClass
         public string BAreaID { get; set; }
         public string Date { get; set; }
         public string DBSourceType { get; set; }
-        public string Holder136 { get; set; }
         public string LoginID { get; set; }
         public string OperatorID { get; set; }
         public string pagesize { get; set; }

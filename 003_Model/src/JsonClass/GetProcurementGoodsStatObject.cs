@@ -32,7 +32,6 @@ namespace Model.JsonClass
         public string pagesize { get; set; }
         public int procurementType { get; set; }
         public string ProtectedHolder083 { get; set; }
-        public string ResponseWriter { get; set; }
         public string SelectStr { get; set; }
         public string size { get; set; }
         public string startTime { get; set; }

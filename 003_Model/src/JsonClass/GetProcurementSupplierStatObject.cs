@@ -31,7 +31,6 @@ namespace Model.JsonClass
         public string SelectStr { get; set; }
         public string StatWay { get; set; }
         public string supplierCode { get; set; }
-        public int Token047 { get; set; }
         public string User_Id { get; set; }
         public string userid { get; set; }
         public string Year { get; set; }
