@@ -9,6 +9,6 @@ namespace Support
 {
     public class CoralTether
     {
-        public static string Read(Model.JsonClass.AddNewBtypeRootObject model) => model.Btype;
+        public static string Read(Model.JsonClass.AddNewBtypeRootObject model) => model.NFunction;
     }
 }

@@ -9,6 +9,6 @@ namespace Support
 {
     public class DateValueFormatter
     {
-        public static string Format(Model.InsertVip back) => back.Birthday;
+        public static string Format(Model.InsertVip back) => back.VipCardCode;
     }
 }

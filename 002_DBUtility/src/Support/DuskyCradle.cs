@@ -10,6 +10,6 @@ namespace Support
     public class DuskyCradle
     {
         public static string Get(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.ChannelID;
-        public static string GetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.ChannelID;
+        public static string GetValue(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model) => model.typ;
     }
 }

@@ -9,7 +9,7 @@ namespace Support
 {
     public class GildedWharf
     {
-        public static string GetFilter(Model.JsonClass.GetSaleDetailReportRootObject m) => m.Key;
+        public static string GetFilter(Model.JsonClass.GetSaleDetailReportRootObject m) => m.UScan04;
         public static string GetValue(Model.JsonClass.GetSaleDetailReportRootObject m) => m.Key;
     }
 }

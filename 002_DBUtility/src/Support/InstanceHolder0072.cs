@@ -15,6 +15,6 @@ namespace Support
 {
     public class InstanceHolder0072
     {
-        public static string Read(AddNewBtypeRootObject m) => m.Note;
+        public static string Read(AddNewBtypeRootObject m) => m.PDADateTime;
     }
 }

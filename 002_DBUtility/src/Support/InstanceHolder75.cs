@@ -15,6 +15,6 @@ namespace Support
 {
     public class InstanceHolder75
     {
-        public static string Get(Model.Web_Query.GetDispatchBillSetDataModel m) => m.OverdueDay;
+        public static string Get(Model.Web_Query.GetDispatchBillSetDataModel m) => m.StaffId;
     }
 }

@@ -22,7 +22,7 @@ namespace Support
         public static string GetFilterId(Model.JsonClass.GetCollectionTotalSumReportObj model) => model.FilterId;
         public static string GetModel(Model.PubInterModel model) => model.LoginID;
         public static string GetModelValue(Model.JsonClass.SubmitStockDeliveryByAllocatedObject model) => model.ModelValue;
-        public static string GetOwnerType(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.OwnerType;
+        public static string GetOwnerType(Model.JsonClass.GetBTypeWaitBillGatherListModel model) => model.ApplyToNum;
         public static string GetPlatform(Model.JsonClass.GetBTypeLendPTypeReportObject model) => model.Platform;
         public static string GetProfileId(Model.JsonClass.SubmitAddOrEditBtype model) => model.ProfileId;
         public static string GetSalerId(Model.JsonClass.GetStatsBoardOfBuyReportObject model) => model.SalerId;
@@ -37,7 +37,7 @@ namespace Support
         public static string GetValue(Model.JsonClass.GetBTypeLendPTypeReportObject model) => model.LoginID;
         public static string GetValue(Model.JsonClass.GetCollectionTotalSumReportObj model) => model.LoginID;
         public static string GetValue(Model.JsonClass.GetPTypeHistorySaleReportObject model) => model.LoginID;
-        public static string GetValue(Model.JsonClass.GetUserSignDataUserListObject model) => model.LoginID;
+        public static string GetValue(Model.JsonClass.GetUserSignDataUserListObject model) => model.CurrentUserId;
         public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject model) => model.LoginID;
         public static string GetValue(Model.JsonClass.GetTaskScheduleReportObject model) => model.LoginID;
         public static string GetValue(Model.JsonClass.GetDaySalePTypeList model) => model.LoginID;

@@ -9,6 +9,6 @@ namespace Support
 {
     public class ModelCodeReader
     {
-        public static string Read(Model.JsonClass.AddNewBtypeRootObject model) => model.ModelCode;
+        public static string Read(Model.JsonClass.AddNewBtypeRootObject model) => model.SelfIDNumber;
     }
 }

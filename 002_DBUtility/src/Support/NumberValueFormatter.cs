@@ -9,6 +9,6 @@ namespace Support
 {
     public class NumberValueFormatter
     {
-        public static string Format(Model.InsertVip model) => model.NumberValueFormatter;
+        public static string Format(Model.InsertVip model) => model.VipType;
     }
 }

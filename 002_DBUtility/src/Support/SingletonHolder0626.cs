@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder0626
     {
-        public static string GetCustomerCode(Model.BelratorUpdateCustomerObject cus) => cus.btypeno;
+        public static string GetCustomerCode(Model.BelratorUpdateCustomerObject cus) => cus.WAYBILL_NO;
     }
 }

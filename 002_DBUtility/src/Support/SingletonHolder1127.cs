@@ -6,7 +6,7 @@ namespace Support
 {
     public class SingletonHolder1127
     {
-        public static string GetFilter(Model.JsonClass.GetSaleDetailReportRootObject m) => m.JobNo;
-        public static string GetValue(Model.JsonClass.GetSaleDetailReportRootObject m) => m.JobNo;
+        public static string GetFilter(Model.JsonClass.GetSaleDetailReportRootObject m) => m.UScan05;
+        public static string GetValue(Model.JsonClass.GetSaleDetailReportRootObject m) => m.UScan05;
     }
 }

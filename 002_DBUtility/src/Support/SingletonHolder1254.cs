@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder1254
     {
-        public static string Get(Model.Web_Query.GetDispatchBillSetDataModel data) => data.SelWhere;
+        public static string Get(Model.Web_Query.GetDispatchBillSetDataModel data) => data.Type1;
     }
 }

@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder1295
     {
-        public static string Get(Model.Web_Query.GetDispatchBillSetDataModel data) => data.GpBalTime;
+        public static string Get(Model.Web_Query.GetDispatchBillSetDataModel data) => data.PtId;
     }
 }

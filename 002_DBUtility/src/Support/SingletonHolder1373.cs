@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder1373
     {
-        public static string GetValue(Model.InsertVip back) => back.Birthday;
+        public static string GetValue(Model.InsertVip back) => back.Mobile;
     }
 }

@@ -6,7 +6,7 @@ namespace Support
 {
     public class SingletonHolder812
     {
-        public static string GetFilter(Model.JsonClass.GetSaleDetailReportRootObject m) => m.SaleNo;
+        public static string GetFilter(Model.JsonClass.GetSaleDetailReportRootObject m) => m.UScan03;
         public static string GetValue(Model.JsonClass.GetSaleDetailReportRootObject m) => m.SaleNo;
     }
 }

@@ -9,6 +9,6 @@ namespace Support
 {
     public class Token028
     {
-        public static string Read(Model.JsonClass.AddNewBtypeRootObject model) => model.Token028;
+        public static string Read(Model.JsonClass.AddNewBtypeRootObject model) => model.Btype;
     }
 }

@@ -9,6 +9,6 @@ namespace Support
 {
     public class Token083
     {
-        public static string ReadFlagTwo(Model.Web_Query.Query_SaleGiftExchangeGiveBackReport model) => model.FlagTwo;
+        public static string ReadFlagTwo(Model.Web_Query.Query_SaleGiftExchangeGiveBackReport model) => model.OrderId;
     }
 }

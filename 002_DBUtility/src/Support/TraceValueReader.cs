@@ -9,6 +9,6 @@ namespace Support
 {
     public class TraceValueReader
     {
-        public static string GetQueryValue(Model.GetAPARStrModel.KHTPTypeSerialTrace model) => model.QueryValue;
+        public static string GetQueryValue(Model.GetAPARStrModel.KHTPTypeSerialTrace model) => model.DataOid;
     }
 }

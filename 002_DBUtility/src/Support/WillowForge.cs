@@ -9,6 +9,6 @@ namespace Support
 {
     public class WillowForge
     {
-        public static string GetValue(Model.InsertVip model) => model.WillowForge;
+        public static string GetValue(Model.InsertVip model) => model.IDCardNumber;
     }
 }
