@@ -13,8 +13,8 @@ using RALMEVEL.HashObject;
 
 namespace Support
 {
-    public partial class InstanceHolder124
+    public class InstanceHolder124
     {
-        public static string GetValue(ExchangePrizeBillCode code) => code.Remark;
+        public static string GetValue(Model.JsonClass.ExchangePrizeBillCode code) => code.Remark;
     }
 }
