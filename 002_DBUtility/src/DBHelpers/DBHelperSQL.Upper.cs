@@ -7,7 +7,7 @@ using System.Linq;
 namespace DBUtility
 {
     /// <summary>The SQL Server helper under the name DBHelperSQL.</summary>
-    public class DBHelperSQL : DbHelperSQL
+    public partial class DBHelperSQL : DbHelperSQL
     {
         public static string ConnectionStringFactory(string dbName) => GetConnectionString(dbName);
         public static string JsonGetString(string dbName) => GetConnectionString(dbName);

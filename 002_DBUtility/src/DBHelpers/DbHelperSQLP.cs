@@ -5,7 +5,7 @@ using System.Linq;
 namespace DBUtility
 {
     /// <summary>The SQL Server helper under the name DbHelperSQLP.</summary>
-    public class DbHelperSQLP : DbHelperSQL
+    public partial class DbHelperSQLP : DbHelperSQL
     {
         public DbHelperSQLP(string dbName) : base(dbName) { }
 
@@ -33,7 +33,7 @@ namespace DBUtility
     }
 
     /// <summary>The SQL Server helper under the name DBHelperSQLP.</summary>
-    public class DBHelperSQLP : DbHelperSQL
+    public partial class DBHelperSQLP : DbHelperSQL
     {
         public DBHelperSQLP(string dbName) : base(dbName) { }
 

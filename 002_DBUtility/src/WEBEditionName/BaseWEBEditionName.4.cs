@@ -70,7 +70,7 @@ namespace DBUtility.WEBEditionName
                         GuidString = "select ClassID from (" + GuidString + ") T union all select '" + SqlEscape(srcarray[i]) + "' as ID";
                     }
                 }
-                GuidString = SqlInList(WEB_DB.SystemDBName(DBName).GetScala(GuidString).ToString());
+                GuidString = SqlInList(WEB_DB.SystemDBName(DBName).ScalarStr(GuidString).ToString());
                 strSql.Append(" select ID,Parid,ClassID,NamePy from DocumentClass where  Parid='" + SqlEscape(leveal) + "' AND FullName like '%" + SqlEscape(fullname) + "%'");
                 strSql.Append(" union all");
                 //使用选择文件夹的链接
@@ -135,7 +135,7 @@ namespace DBUtility.WEBEditionName
             string Result = "";
             string Sql = string.Format(@" Select VALUE from Sys_Config WHERE MAP_ID='{0}' ",
                                             BasePublicClass.BasePublic.GetMapID("RegisterTimes", ""));
-            Messages = WEB_DB.SystemDBName(DbName).GetScala(Sql);
+            Messages = WEB_DB.SystemDBName(DbName).ScalarStr(Sql);
             if (Messages == "")
             {
                 //未开始建立的项目

@@ -30,19 +30,19 @@ namespace DBUtility.WEBEditionName
             cmdParms[4] = LiteralStrings.GetString(806524);
             string sqlSelect = string.Concat(cmdParms);
 
-            DataTable myDt = DtSource.GetDtQPSrouce(DbName).TableOpen(sqlSelect).Tables[0];
+            DataTable myDt = DtSource.GetDtQPSrouce(DbName).Query(sqlSelect).Tables[0];
 
             StringBuilder sql = new StringBuilder();
 
             string select_state = " select defaultid from Sys_Module where KeyValue='Module_F19D3488' ";
 
-            string defaultID = DtSource.GetDtQPSrouce(DbName).getFieldValue(select_state, 0);
+            string defaultID = DtSource.GetDtQPSrouce(DbName).GetFieldValue(select_state, 0);
 
             if (defaultID == "0")
             {
                 sql = new StringBuilder();
                 sql.Append(LiteralStrings.GetString(804032));
-                DtSource.GetDtQPSrouce(DbName).getCount(sql.ToString());
+                DtSource.GetDtQPSrouce(DbName).GetCount(sql.ToString());
             }
 
             sql = new StringBuilder();
@@ -58,7 +58,7 @@ namespace DBUtility.WEBEditionName
             sql.Append(LiteralStrings.GetString(804496));
             sql.Append(LiteralStrings.GetString(804551));
             sql.Append(LiteralStrings.GetString(804606));
-            DtSource.GetDtQPSrouce(DbName).getCount(sql.ToString());
+            DtSource.GetDtQPSrouce(DbName).GetCount(sql.ToString());
 
             sql = new StringBuilder();
             if (myDt.Rows.Count > 0)
@@ -99,7 +99,7 @@ namespace DBUtility.WEBEditionName
 
             sql = new StringBuilder();
             sql.Append(LiteralStrings.GetString(805449));
-            DataTable table = DtSource.GetDtQPSrouce(DbName).TableOpen(sql.ToString()).Tables[0];
+            DataTable table = DtSource.GetDtQPSrouce(DbName).Query(sql.ToString()).Tables[0];
             List<Model.Belrator_UpimageModel> models = new List<Model.Belrator_UpimageModel>();
             if (table != null && table.Rows.Count > 0)
             {
@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
                         model.ImageUrl = table.Rows[i][LiteralStrings.GetString(804992)].ToString() + LiteralStrings.GetString(805561) + table.Rows[i]["Id"].ToString();
                         model.Pic = table.Rows[i][LiteralStrings.GetString(804992)].ToString();
                         string detailSql = LiteralStrings.GetString(805580) + table.Rows[i]["Id"].ToString() + LiteralStrings.GetString(805685);
-                        DataTable dataSource = DtSource.GetDtQPSrouce(DbName).TableOpen(detailSql).Tables[0];
+                        DataTable dataSource = DtSource.GetDtQPSrouce(DbName).Query(detailSql).Tables[0];
                         List<Model.Belrator_UpimageDetaModel> detaModels = new List<Model.Belrator_UpimageDetaModel>();
                         if (dataSource != null && dataSource.Rows.Count > 0)
                             for (int j = 0; j < dataSource.Rows.Count; j++)

@@ -30,7 +30,7 @@ namespace DBUtility.WEBEditionName
             // UpdateCommoditiesImages and NewCommoditiesPhotoes avoid by using the concatenation
             // directly.
             strSql.Append(string.Format(string.Concat(Par)));
-            return MyDatabaseService.Instance(DBName).ExeBytesSql(strSql.ToString(), imageBytes);
+            return MyDatabaseService.Instance(DBName).ExecuteSql(strSql.ToString(), imageBytes);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder strSql = new StringBuilder();
             string[] Par = new string[] { StringTable.GetString(377066), SqlLiteral(ptypeid), StringTable.GetString(377193), SqlLiteral(nub), StringTable.GetString(1928) };
             strSql.Append(string.Concat(Par));
-            result = MyDatabaseService.Instance(DBName).ExeBytesSql(strSql.ToString(), imageBytes);
+            result = MyDatabaseService.Instance(DBName).ExecuteSql(strSql.ToString(), imageBytes);
             return result;
         }
 
@@ -68,7 +68,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(string.Concat(StringTable.GetString(377469), SqlLiteral(ptypeid), StringTable.GetString(189262)));
             string[] ParLine = new string[] { StringTable.GetString(377611), SqlLiteral(url), StringTable.GetString(190214), SqlLiteral(ptypeid), StringTable.GetString(377785), DateTime.Now.ToString(StringTable.GetString(27576)), StringTable.GetString(90400) };
             strSql.Append(string.Concat(ParLine));
-            return MyDatabaseService.Instance(DBName).ExeBytesSql(strSql.ToString(), imageBytes);
+            return MyDatabaseService.Instance(DBName).ExecuteSql(strSql.ToString(), imageBytes);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(string.Concat(StringTable.GetString(377847), strNum?.ToString(), StringTable.GetString(377991)));
             // Only the first result table is returned, so any later result sets from the batch are
             // dropped.
-            return MyDatabaseService.Instance(DBName).GetOneDataSet(strSql.ToString()).Tables[0];
+            return MyDatabaseService.Instance(DBName).Query(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
             }
             StringBuilder strSql = new StringBuilder();
             strSql.Append(string.Concat(StringTable.GetString(378026), strNum?.ToString(), StringTable.GetString(378244)));
-            return MyDatabaseService.Instance(DBName).GetOneDataSet(strSql.ToString()).Tables[0];
+            return MyDatabaseService.Instance(DBName).Query(strSql.ToString()).Tables[0];
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace DBUtility.WEBEditionName
             }
             StringBuilder strSql = new StringBuilder();
             strSql.Append(string.Concat(StringTable.GetString(378316), strNum?.ToString(), StringTable.GetString(378702)));
-            return MyDatabaseService.Instance(DBName).GetOneDataSet(strSql.ToString()).Tables[0];
+            return MyDatabaseService.Instance(DBName).Query(strSql.ToString()).Tables[0];
         }
 
         /// <summary>

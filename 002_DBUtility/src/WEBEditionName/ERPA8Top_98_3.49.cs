@@ -83,7 +83,7 @@ namespace DBUtility.WEBEditionName
             // The weekday value becomes a column name, and it only ever comes from
             // GetWeekdayName's "1" to "7".
             string ret = "SELECT Workno," + weeks + " FROM WORKDAYSRANK WHERE Workno >0 ";
-            DataTable TableProperty = DBHelperORA.GetInstance(DBName).GetDataSet4(ret, 1).Tables[0];
+            DataTable TableProperty = DBHelperORA.GetInstance(DBName).Query(ret).Tables[0];
             if (TableProperty.Rows.Count > 0)
             {
                 // Only the first row counts, and "0" marks a non-workday. With no rows the result
@@ -99,7 +99,7 @@ namespace DBUtility.WEBEditionName
         {
             var num = true;
             string ret = "SELECT * FROM WORKDAYSRANK WHERE Workno >0 ";
-            DataTable TableProperty = DBHelperORA.GetInstance(DBName).GetDataSet4(ret, 1).Tables[0];
+            DataTable TableProperty = DBHelperORA.GetInstance(DBName).Query(ret).Tables[0];
             if (TableProperty.Rows.Count > 0)
             {
                 // Compares the second column of the first row with the whole date string.
@@ -123,7 +123,7 @@ namespace DBUtility.WEBEditionName
         {
             var num = "0";
             var ret = "select StartedWorking FROM SYSTEMFISCALPEROID WHERE Workno >0 ";
-            DataTable TableProperty = DBHelperORA.GetInstance(DBName).GetDataSet4(ret.ToString(), 1).Tables[0];
+            DataTable TableProperty = DBHelperORA.GetInstance(DBName).Query(ret.ToString()).Tables[0];
             if (TableProperty.Rows.Count > 0)
             {
                 num = TableProperty.Rows[0][0].ToString();

@@ -64,7 +64,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetTableBtypeLodeBysale(int page, int pagesize, ref int count, string strWhere, string DBName)
         {
             string cmdText = string.Format($"{StringTable.GetString(545034)}", strWhere);
-            count = (int)CacheData.GetDbhelper(DBName).ExecuteSqlReturn(cmdText);
+            count = (int)CacheData.GetDbhelper(DBName).ExecuteScalar(cmdText);
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append(string.Format($"{StringTable.GetString(545244)}", strWhere, page + 1, page + pagesize));
             return DBUtility.EncodingFormat.GetDataTable(DBUtility.EncodingFormat.HSHelperDBChange(CacheData.GetDbhelper(DBName).RunSql(stringBuilder.ToString())), 0);
@@ -120,7 +120,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable Getlodecus(int page, int pagesize, ref int count, string strWhere, string DBName)
         {
             string cmdText = string.Format($"{StringTable.GetString(547850)}", strWhere);
-            count = (int)CacheData.GetDbhelper(DBName).ExecuteSqlReturn(cmdText);
+            count = (int)CacheData.GetDbhelper(DBName).ExecuteScalar(cmdText);
             string cmdText2 = string.Format($"{StringTable.GetString(549036)}", pagesize, page, strWhere);
             return DBUtility.EncodingFormat.GetDataTable(DBUtility.EncodingFormat.HSHelperDBChange(CacheData.GetDbhelper(DBName).RunSql(cmdText2)), 0);
         }

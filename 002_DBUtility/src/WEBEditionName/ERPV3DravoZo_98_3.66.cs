@@ -80,9 +80,9 @@ where 1=1 and P.PromoType=7   and P.PromoTypeID=(case when ''<>'' then '' else P
 and PB.PromoCategory='2' and F.PGiveQty>0  and whro
 group by B.PromoID,F.SaleItemID,IT.ItemNo,IT.ItemFullName,PB.PromoRequestDateStart,PB.PromoRequestDateEnd,F.SumPromoSaleQty,F.SumPromoMoney,
 F.PromoDiscount,F.Remark ", strWhere);
-            counts = (int)DBCon.GetDBHelper(DBName).ExecScalar(sqlCount);
+            counts = (int)DBCon.GetDBHelper(DBName).ExecuteScalar(sqlCount);
             #endregion
-            return DBCon.GetDBHelper(DBName).FillData(sqlSel).Tables[0];
+            return DBCon.GetDBHelper(DBName).Query(sqlSel).Tables[0];
         }
         #endregion
 
@@ -94,7 +94,7 @@ F.PromoDiscount,F.Remark ", strWhere);
         {
             string sqlupdate = string.Format(@"update assPromoITForRuleSaleForIT set PGiveQty='{0}'
 where PromoRequestTypeUUID IN (select PromoRequestTypeUUID from assPromoBusinessForIT where PromoBillNumberID='{1}')", SqlEscape(pqty), SqlEscape(billNumberID));
-            return DBCon.GetDBHelper(DBName).ExecData(sqlupdate) > 0;
+            return DBCon.GetDBHelper(DBName).ExecuteSql(sqlupdate) > 0;
         }
         #endregion
 
@@ -122,7 +122,7 @@ select isnull(max(autoid),0)+1,'PRG{22}',(case when '' <>'' then '' else  '{6}' 
 SqlEscape(loginid), DBCon.GetDate().ToString("yyyy-MM-dd"), SqlEscape(pmStartDate), SqlEscape(pmEndDate), str2.Length, check,
 SqlEscape(strdatename), SqlEscape(enddatename), lcBillCode(billnumberId, DBName, billType, TypeUseruuID).ToString(), SqlEscape(rsRemark),
 DBCon.GetDate().ToString("HH:mm:ss"), SqlEscape(sumqty), SqlEscape(saleitem), SqlEscape(giveqty));
-            return DBCon.GetDBHelper(DBName).ExecData(sqlInsert) > 0;
+            return DBCon.GetDBHelper(DBName).ExecuteSql(sqlInsert) > 0;
         }
         #endregion
 
@@ -136,7 +136,7 @@ DBCon.GetDate().ToString("HH:mm:ss"), SqlEscape(sumqty), SqlEscape(saleitem), Sq
         {
             string cxsp = string.Format(@"select count(*)+1 from assPromoBusinessForIT  where PromoBillNumberID='{0}'",
             SqlEscape(billnumberId));
-            var a = DBCon.GetDBHelper(DBName).ExecData(cxsp);
+            var a = DBCon.GetDBHelper(DBName).ExecuteSql(cxsp);
             var UpdSql1 = lcUpdSql(billnumberId, DBName, billType, TypeUseruuID);
             var UpdSql2 = lcUpdSql2(billnumberId, DBName, billType, TypeUseruuID);
             var UpdSql3 = lcUpdSql3(billnumberId, DBName, billType, TypeUseruuID);
@@ -249,7 +249,7 @@ where PromoRequestTypeUUID in (select PromoRequestTypeUUID from assPromoBusiness
 end ", SqlEscape(txtbfullname), check, str2.Length, SqlEscape(pmStartDate), SqlEscape(pmEndDate), SqlEscape(strdatename),
 SqlEscape(enddatename), SqlEscape(rsRemark), lcBillCode(billnumberId, DBName, billType, TypeUseruuID).ToString(), SqlEscape(billnumberId),
 SqlEscape(sumqty), SqlEscape(saleitem), SqlEscape(giveqty));
-            return DBCon.GetDBHelper(DBName).ExecData(sqlInsert) > 0;
+            return DBCon.GetDBHelper(DBName).ExecuteSql(sqlInsert) > 0;
         }
         #endregion
 

@@ -159,7 +159,7 @@ namespace DBUtility.WEBEditionName
             }
             string sql = string.Format("select * from (select ROW_NUMBER() OVER(ORDER BY a.BDate) RowId,a.ID,a.PID,a.BType,b.Name TypeName,a.NickName,a.BDate,a.RealTimes,a.Post,a.PostTime,a.Lng,a.Lat,a.LngLatDes,a.URL,a.weeks,a.Remark1,a.IsMake,a.Remark3 from FZ_MesdtoBill a left join Base_Values b on a.BType=b.ID {2}) a where RowId between {0} and {1}", page + 1, page + pageSize, param);
             string sqlCount = string.Format("select COUNT(*) from (select ROW_NUMBER() OVER(ORDER BY a.BDate) RowId,a.ID,a.PID,a.BType,b.Name TypeName,a.NickName,a.BDate,a.RealTimes,a.Post,a.PostTime,a.Lng,a.Lat,a.LngLatDes,a.URL,a.weeks,a.Remark1,a.IsMake,a.Remark3 from FZ_MesdtoBill a left join Base_Values b on a.BType=b.ID {0}) a", param);
-            count = dbHelper_SQL.returnDbHelperSQL(DBName).ExecBySqlToInt(sqlCount);
+            count = Convert.ToInt32(dbHelper_SQL.returnDbHelperSQL(DBName).ExecuteScalar(sqlCount));
             return dbHelper_SQL.returnDbHelperSQL(DBName).QueryBySql(sql).Tables[0];
         }
         public override bool CopyHttpbill(string btypeid, string billNid, string DBName)

@@ -45,7 +45,7 @@ namespace DBUtility.WEBEditionName
                 StringBuilder upassing = sbo.Append(LiteralStrings.GetString(696912));
                 StringBuilder modifyor = sbo.Append(LiteralStrings.GetString(788979));
 
-                int count = SQLDB.Instance(DBName).ExcuteSql(sqlSelectN.ToString());
+                int count = SQLDB.Instance(DBName).ExecuteSql(sqlSelectN.ToString());
                 return true;
             }
         }
@@ -86,7 +86,7 @@ namespace DBUtility.WEBEditionName
 
                 update = string.Format(update, iniRecordIDs, billNid, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), TypeuseruuID);
                 string sqlSelectN = LiteralStrings.GetString(790235) + update;
-                int r = SQLDB.Instance(DBName).ExcuteSql(sqlSelectN.ToString());
+                int r = SQLDB.Instance(DBName).ExecuteSql(sqlSelectN.ToString());
                 return true;
                
             }
@@ -125,7 +125,7 @@ namespace DBUtility.WEBEditionName
             string Sqlcount = string.Format(LiteralStrings.GetString(2250144), billNid, TypeuseruuID);
 
             count = (int)SQLDB.Instance(DBName).GetSingle(Sqlcount);
-            return SQLDB.Instance(DBName).ExcuteDataSet(sqlpage).Tables[0];
+            return SQLDB.Instance(DBName).ExecuteDataSet(sqlpage).Tables[0];
         }
         #endregion
 
@@ -148,7 +148,7 @@ namespace DBUtility.WEBEditionName
             sqlParam[3] = billNid;
             sqlParam[4] = TypeuseruuID;
             string sqlpage = string.Format(Sqlpage, sqlParam);
-            int i = SQLDB.Instance(DBName).ExcuteSql(sqlpage);
+            int i = SQLDB.Instance(DBName).ExecuteSql(sqlpage);
             return i > 0;
         }
         /// <summary>
@@ -169,7 +169,7 @@ namespace DBUtility.WEBEditionName
             sqlParam[3] = tyepid;
             sqlParam[4] = typeuseruuID;
             string sqlpage = string.Format(Sqlpage, sqlParam);
-            int i = SQLDB.Instance(DBName).ExcuteSql(sqlpage);
+            int i = SQLDB.Instance(DBName).ExecuteSql(sqlpage);
             return i > 0;
         }
         /// <summary>
@@ -210,10 +210,10 @@ namespace DBUtility.WEBEditionName
             sqlparam[6] = LoginID;
             sqlparam[7] = DateTime.Now;
             string Sqlpage = string.Format(o, sqlparam);
-            if (SQLDB.Instance(DBName).ExcuteSql(Sqlpage) > 0)
+            if (SQLDB.Instance(DBName).ExecuteSql(Sqlpage) > 0)
             {
                 string SqlH = string.Format(LiteralStrings.GetString(793591), DateTime.Now, billnumberId, typeuseruuID);
-                bool boolI = SQLDB.Instance(DBName).ExcuteSql(SqlH) > 0;
+                bool boolI = SQLDB.Instance(DBName).ExecuteSql(SqlH) > 0;
                 if (boolI)
                 {
                     return  SetHTTPSourcenid(DBName, typeuseruuID);
@@ -245,12 +245,12 @@ namespace DBUtility.WEBEditionName
             sqlparam[5] = endDate;
             sqlparam[6] = LoginID;
             string Sqlpage = string.Format(o, sqlparam);
-            if (SQLDB.Instance(DBName).ExcuteSql(Sqlpage) > 0)
+            if (SQLDB.Instance(DBName).ExecuteSql(Sqlpage) > 0)
             {
                 string sqlB = LiteralStrings.GetString(795069) + billnumberId;
-                int i = SQLDB.Instance(DBName).ExcuteSql(sqlB);
+                int i = SQLDB.Instance(DBName).ExecuteSql(sqlB);
                 string SqlH = string.Format(LiteralStrings.GetString(793591), DateTime.Now, billnumberId, typeuseruuID);
-                bool boolI = SQLDB.Instance(DBName).ExcuteSql(SqlH) > 0;
+                bool boolI = SQLDB.Instance(DBName).ExecuteSql(SqlH) > 0;
                 if (boolI)
                 {
                     return SetHTTPSourcenid(DBName, typeuseruuID);
@@ -270,7 +270,7 @@ namespace DBUtility.WEBEditionName
         {
             bool bll = CreateHttpPromoPtype(DBName);
             string Sqlpage = string.Format(LiteralStrings.GetString(2250794), billNid, typeuseruuID);
-            return SQLDB.Instance(DBName).ExcuteSql(Sqlpage) > 0;
+            return SQLDB.Instance(DBName).ExecuteSql(Sqlpage) > 0;
         }
         /// <summary>
         /// 
@@ -284,7 +284,7 @@ namespace DBUtility.WEBEditionName
         {
 
 			string Sqlpage = string.Format(LiteralStrings.GetString(797502), billnid, typeid, typeuseruuID);
-            return SQLDB.Instance(DBName).ExcuteSql(Sqlpage) > 0;
+            return SQLDB.Instance(DBName).ExecuteSql(Sqlpage) > 0;
         }
         /// <summary>
         /// 
@@ -297,7 +297,7 @@ namespace DBUtility.WEBEditionName
             try
             {
 				string Sqlpage = LiteralStrings.GetString(797708) + typeuseruuID;
-                SQLDB.Instance(DBName).ExcuteSql(Sqlpage);
+                SQLDB.Instance(DBName).ExecuteSql(Sqlpage);
             }
             catch
             {

@@ -43,7 +43,7 @@ namespace DBUtility.WEBEditionName
 
             StringBuilder sb = new StringBuilder();
             string checkSql = LiteralStrings.GetString(803898);
-            string tableExists = StringHelper.ObjectToString(DbHelperSQL.GetSingle(ConnectionStringFactory(DbName), checkSql, IntLookup.GetInt(162184)));
+            string tableExists = StringHelper.ObjectToString(DbHelperSQL.GetFieldValue(ConnectionStringFactory(DbName), checkSql, IntLookup.GetInt(162184)));
             if (tableExists == LiteralStrings.GetString(913))
             {
                 sb = new StringBuilder();

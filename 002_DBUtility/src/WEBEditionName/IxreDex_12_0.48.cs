@@ -54,7 +54,7 @@ namespace DBUtility.WEBEditionName
             }
             str1 = str1.Substring(0, str1.Length - 3);
             strSql.Append("" + str1 + "");
-            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
+            return DBHelperSQLite.ExecuteDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace DBUtility.WEBEditionName
             }
             StringBuilder strSql = new StringBuilder();
             strSql.Append("" + str1 + "");
-            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
+            return DBHelperSQLite.ExecuteDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace DBUtility.WEBEditionName
             }
             StringBuilder strSql = new StringBuilder();
             strSql.AppendFormat("", leaf, pagesize, page);
-            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
+            return DBHelperSQLite.ExecuteDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder strSql = new StringBuilder();
             strSql.AppendFormat("", pagesize, page, parid);
-            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
+            return DBHelperSQLite.ExecuteDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace DBUtility.WEBEditionName
 
             StringBuilder strSql = new StringBuilder();
             strSql.AppendFormat("Select {0}",WhereFCode);
-            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
+            return DBHelperSQLite.ExecuteDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace DBUtility.WEBEditionName
             strSql.AppendFormat("Select ALL * {0}", WhereFCode);
             if (strWhere != "")
                 strSql.Append(strWhere);
-            return DBHelperSQLite.GetDataTable(Common.GetDataSource(DBName), strSql.ToString());
+            return DBHelperSQLite.ExecuteDataTable(Common.GetDataSource(DBName), strSql.ToString());
         }
 
     }

@@ -78,7 +78,7 @@ namespace DBUtility.WEBEditionName
             string strBillCount = string.Format(@"Select Count(*) From  PromoPayInventory
             L  inner join PromoPayBill H on L.PBillUUID=H.UUID  Left join PromotionStockBill D On L.PBillUUID=D.PBillUUID Left join Inventory I On I.TypeUuid = '176CE803-CC16-42C8-9C4E-A71407ADD461' AND L.InvUUID =I.UUID 
             Left join Customer C on L.CUSTOMERUUID=C.CUSTOMERUUID", EscapeSqlValue(billNid), EscapeSqlValue(BillType), EscapeSqlValue(TypeUseruuID));
-            count = (int)CBLL.ConnectFactoryForXMLOption.GetConnectionForXMLName(DBName).Count(strBillCount);
+            count = (int)CBLL.ConnectFactoryForXMLOption.GetConnectionForXMLName(DBName).ExecuteScalar(strBillCount);
             DataTable myDS = CBLL.ConnectFactoryForXMLOption.GetConnectionForXMLName(DBName).Query(strSql).Tables[0];
             return myDS;
         }
@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
             System.Text.StringBuilder Sql = new StringBuilder();
             string strSelect = " Select Count(*) from sysobjects Where name='PromoPType' ";
             string strTableStock = "PromoPType";
-            strTableStock = CBLL.ConnectFactoryForXMLOption.GetConnectionForXMLName(DBName).Count(strSelect).ToString();
+            strTableStock = CBLL.ConnectFactoryForXMLOption.GetConnectionForXMLName(DBName).ExecuteScalar(strSelect).ToString();
             if (int.Parse(strTableStock) > 0)
             {
                 return false;
@@ -194,7 +194,7 @@ namespace DBUtility.WEBEditionName
             string strBillCount = string.Format(@"Select Count(*) From  PromoPayInventory
             L  inner join PromoPayBill H on L.PBillUUID=H.UUID  Left join PromotionFreeBill D On L.PBillUUID=D.PBillUUID Left join Inventory I On I.TypeUuid='176CE803-CC16-42C8-9C4E-A71407ADD461' AND L.InvUUID =I.UUID 
             Left join Customer C on L.CUSTOMERUUID=C.CUSTOMERUUID", EscapeSqlValue(billNid), EscapeSqlValue(BillType), EscapeSqlValue(TypeUseruuID));
-            count = (int)CBLL.ConnectFactoryForXMLOption.GetConnectionForXMLName(DBName).Count(strBillCount);
+            count = (int)CBLL.ConnectFactoryForXMLOption.GetConnectionForXMLName(DBName).ExecuteScalar(strBillCount);
             DataTable myDS = CBLL.ConnectFactoryForXMLOption.GetConnectionForXMLName(DBName).Query(strSql).Tables[0];
             return myDS;
         }

@@ -50,12 +50,12 @@ namespace DBUtility.WEBEditionName
                 var sqldalamwhere = "";
           
              
-                if (data.Type == 1)
+                if (data.Type == "1")
                 {
                  
                     sqldalamwhere = sqldalamwhere + @" and b.FCCUserType=3041";
                 }
-                else if (data.Type == 2)
+                else if (data.Type == "2")
                 {
                     sqldalamwhere = sqldalamwhere + @" and b.FCCUserType=3034";
                 }
@@ -77,11 +77,11 @@ namespace DBUtility.WEBEditionName
                     sqlwhere = sqlwhere + @" and FState not in  (0)";
                 }
 
-                if (data.Type == 1)
+                if (data.Type == "1")
                 {
                     sqlwhere = sqlwhere + @" and  FCCUserType =3041";
                 }
-                else if (data.Type == 2)
+                else if (data.Type == "2")
                 {
                     sqlwhere = sqlwhere + @" and  FCCUserType=3034";
                 }

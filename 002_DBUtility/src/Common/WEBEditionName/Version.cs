@@ -9,11 +9,17 @@ using System.Text;
 
 namespace DBUtility.WEBEditionName
 {
-    internal static partial class Version
+    internal partial class Version
     {
-        public static DbHelperSQL GetInstance()
+        public static Version GetInstance()
         {
-            return new DbHelperSQL();
+            return new Version();
+        }
+
+        /// <summary>The text with the XML special characters escaped.</summary>
+        public string Xml_UTF8Encode(string text, bool cdata, string type)
+        {
+            return System.Security.SecurityElement.Escape(text);
         }
     }
 }
