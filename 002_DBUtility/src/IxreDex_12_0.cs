@@ -160,7 +160,7 @@ namespace DBUtility
                 // result is true when the insert adds a row.
                 string strSql = string.Format(@"insert into p_type(TypeID,IsStop,mark,TPrice,sprice,BB,typeperson,updatetime)
 select 020,'{0}','{1}','11','11',0,'友邦' ,'{2}'-- where not exists(select 1 from p_type where typeid=020)", SqlEscape(isstop), SqlEscape(typeusercode), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                return SqlHelper.ExecuteNonquery(base.MDConnection(DBName), strSql) != 0;
+                return SqlHelper.ExecuteNonQuery(base.MDConnection(DBName), strSql) != 0;
             }
 
             public override bool AddImgType(string typename, string DBName)
@@ -171,7 +171,7 @@ select 020,'{0}','{1}','11','11',0,'友邦' ,'{2}'-- where not exists(select 1 f
                 string strsql = @"insert into p_imagetype (uniqueid,isstop,disorder,typename,showname,createtime)
             select '{0}',0,0,'{1}','{2}','{3}'";
                 string check = string.Format(strsql, guid, SqlEscape(typename), SqlEscape(typename), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                return SqlHelper.ExecuteNonquery(base.MDConnection(DBName), check) != 0;
+                return SqlHelper.ExecuteNonQuery(base.MDConnection(DBName), check) != 0;
             }
 
             public override bool IsImgType(string typename, string DBName)
@@ -201,7 +201,7 @@ select 020,'{0}','{1}','11','11',0,'友邦' ,'{2}'-- where not exists(select 1 f
                     }
                     string strSql = string.Format("update p_imagetype set typename='{0}',showname='{1}',updatetime='{2}' where id in ({3})"
                     , SqlEscape(typename), SqlEscape(typename), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), num);
-                    return SqlHelper.ExecuteNonquery(base.MDConnection(DBName), strSql) != 0;
+                    return SqlHelper.ExecuteNonQuery(base.MDConnection(DBName), strSql) != 0;
                 }
             }
 
@@ -215,7 +215,7 @@ select 020,'{0}','{1}','11','11',0,'友邦' ,'{2}'-- where not exists(select 1 f
                 }
                 // Both deletes go in one batch, so the result is true when either statement
                 // affected at least one row.
-                return SqlHelper.ExecuteNonquery(base.MDConnection(DBName), strSql) != 0;
+                return SqlHelper.ExecuteNonQuery(base.MDConnection(DBName), strSql) != 0;
             }
 
             private static string SqlEscape(string value)

@@ -51,7 +51,7 @@ namespace DBUtility.WEBEditionName
             return new string[0];
         }
 
-        public string GetHHUnionId(DBUtility.WEBEditionName.IxreDex_12_0 p0, string type, string dBName)
+        public string GetHHUnionId(BaseWEBEditionName p0, string type, string dBName)
         {
             // what this reads or writes is not in the repository: empty answer
             return "";

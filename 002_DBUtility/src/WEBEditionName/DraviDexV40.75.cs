@@ -7,11 +7,6 @@ using System.Reflection;
 
 namespace DBUtility.WEBEditionName
 {
-    public partial class DraviDexV40 : BaseWEBEditionName
-    {
-    }
-
-
     public class WEBEditionNameManger
     {
         /// <summary>
