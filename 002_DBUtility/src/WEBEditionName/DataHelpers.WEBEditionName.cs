@@ -113,8 +113,9 @@ namespace DBUtility
         /// </summary>
         private static List<object> SavePicture(byte[] data, string name, string dbName)
         {
-            string file = ConfigurationManager.AppSettings["FilePath"] + dbName + "/" + Path.GetFileName(name);
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file)));
+            string folder = ConfigurationManager.AppSettings["FilePath"] + Path.GetFileName(dbName) + "/";
+            string file = folder + Path.GetFileName(name);
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder));
             File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), data);
             return new List<object> { file, file };
         }
