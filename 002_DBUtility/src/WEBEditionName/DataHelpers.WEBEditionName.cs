@@ -56,6 +56,9 @@ namespace DBUtility
 
     public partial class DBHelperSQLP
     {
+        /// <summary>The statement on the account database; this helper takes the statement first.</summary>
+        public static DataSet Query(string SQLString, string dbName) => DbHelperSQL.Query(GetConnectionString(dbName), SQLString);
+
         /// <summary>Runs the tool command text on the account; the tool it went to is not in the repository, so nothing runs (0).</summary>
         public static int RunProcedureTool(string par, string dbName) => 0;
 

@@ -34,20 +34,20 @@ namespace DBUtility.WEBEditionName
             {
                 #region 装车单的情况
                 //查出装车单的信息
-                DataTable dtCarLoadBill = DBHelperSQL.GetDataTable(DBHelperSQL.GetCarLoadInfo(carLoadBillID), DBName);
+                DataTable dtCarLoadBill = DBHelperSQL.GetDataTable(DBName, DBHelperSQL.GetCarLoadInfo(carLoadBillID));
                 //派车单如果存在配送单号，则统一成一个配送单号让他派一台车即可
-                string strSaleOrderGeneralBillID = DBHelperSQL.ExecuteGetValue(DBHelperSQL.GetSaleOrderGeneralBillIDFromCarLoudBill(carLoadBillID), DBName).ToString();
+                string strSaleOrderGeneralBillID = DBHelperSQL.ExecuteGetValue(DBName, DBHelperSQL.GetSaleOrderGeneralBillIDFromCarLoudBill(carLoadBillID)).ToString();
                 //查询配送单的信息
-                DataTable dtSaleOrderGeneralBill = DBHelperSQL.GetDataTable(DBHelperSQL.GetSaleOrderGeneralBill(strSaleOrderGeneralBillID), DBName);
+                DataTable dtSaleOrderGeneralBill = DBHelperSQL.GetDataTable(DBName, DBHelperSQL.GetSaleOrderGeneralBill(strSaleOrderGeneralBillID));
                 //装车单的类型
                 string strCarLoadBillType = CommonUtils.GetCarLoadBillType(billType, DBName);
                 //如果需要系统自动派车，则插入派车单信息，否则不处理
                 if (dtCarLoadBill.Rows.Count > 0)
                 {
                     //装车单所属仓库
-                    string strWarehouseMap = DBHelperSQL.ExecuteGetValue(DBHelperSQL.GetBaseInfoMakeLocation(5), DBName).ToString();
+                    string strWarehouseMap = DBHelperSQL.ExecuteGetValue(DBName, DBHelperSQL.GetBaseInfoMakeLocation(5)).ToString();
                     //派车单里面的承运商
-                    string strLogisticsMap = ToStr(dtCarLoadBill.Rows[0]["TranspotCompanyID"]) == "" ? "" : DBHelperSQL.ExecuteGetValue(DBHelperSQL.GetLogisticsName(ToStr(dtCarLoadBill.Rows[0]["TranspotCompanyID"])), DBName).ToString();
+                    string strLogisticsMap = ToStr(dtCarLoadBill.Rows[0]["TranspotCompanyID"]) == "" ? "" : DBHelperSQL.ExecuteGetValue(DBName, DBHelperSQL.GetLogisticsName(ToStr(dtCarLoadBill.Rows[0]["TranspotCompanyID"]))).ToString();
 
                     string strStartDate = System.DateTime.Now.ToString("yyyy-MM-dd");
 
@@ -63,12 +63,12 @@ namespace DBUtility.WEBEditionName
                     if (strTranportEquipmentMap != "")
                     {
                         //查询一下在id
-                        string strLineName = DBHelperSQL.ExecuteGetValue(DBHelperSQL.GetBaseInfoLineName(strTranportEquipmentMap), DBName).ToString();
+                        string strLineName = DBHelperSQL.ExecuteGetValue(DBName, DBHelperSQL.GetBaseInfoLineName(strTranportEquipmentMap)).ToString();
                         //派车单里面的车皮号
                         if (strLineName != "")
                         {
                             //查询在线号
-                            strTranportEquipmentMap = DBHelperSQL.ExecuteGetValue(DBHelperSQL.GetBaseInfoLine(strLineName), DBName).ToString();
+                            strTranportEquipmentMap = DBHelperSQL.ExecuteGetValue(DBName, DBHelperSQL.GetBaseInfoLine(strLineName)).ToString();
                         }
                         else
                         {
@@ -84,7 +84,7 @@ namespace DBUtility.WEBEditionName
 
                     string strMemo = "系统自动生成";
                     //派车的卡号，先分配过来
-                    string strBillID = DBHelperSQL.ExecuteGetValue(DBHelperSQL.GetBillIDState(BillTypeClass.BillTypeDictionary((((int)(BillTypeStruct.BillType.Dispatching)).ToString()).ToString().Trim())), DBName).ToString();
+                    string strBillID = DBHelperSQL.ExecuteGetValue(DBName, DBHelperSQL.GetBillIDState(BillTypeClass.BillTypeDictionary((((int)(BillTypeStruct.BillType.Dispatching)).ToString()).ToString().Trim()))).ToString();
 
                     strInsert = DBHelperSQL.GetDispatchingInsert(strBillID, strWarehouseMap, strStartDate, strStartTime, strEndTime, strArrivedDate, strArrivedTime, strTranportEquipmentMap, strLogisticsMap, strMadeUID, strMadeDate, strState, strMemo);
 
@@ -123,17 +123,17 @@ namespace DBUtility.WEBEditionName
                     #region 如果存在数据执行插入语句
                     if (ToStr(strInsert) != "")
                     {
-                        int DispatchingInsertRowsAffected = DBHelperSQL.ExecuteSql(strInsert.ToString(), DBName);
+                        int DispatchingInsertRowsAffected = DBHelperSQL.ExecuteSql(DBName, strInsert.ToString());
                     }
 
                     if (ToStr(strInsertDetail) != "")
                     {
-                        int DispatchingDetailsInsertRowsAffected = DBHelperSQL.ExecuteSql(strInsertDetail.ToString(), DBName);
+                        int DispatchingDetailsInsertRowsAffected = DBHelperSQL.ExecuteSql(DBName, strInsertDetail.ToString());
                     }
 
                     if (ToStr(strCustomMap) != "")
                     {
-                        int DispatchingDetailsUpdateRowsAffected = DBHelperSQL.ExecuteSql(DBHelperSQL.GetDispatchingDetailsUpdate(strBillID, strCustomMap), DBName);
+                        int DispatchingDetailsUpdateRowsAffected = DBHelperSQL.ExecuteSql(DBName, DBHelperSQL.GetDispatchingDetailsUpdate(strBillID, strCustomMap));
                     }
                     #endregion
                 }
@@ -145,7 +145,7 @@ namespace DBUtility.WEBEditionName
                 //查出发运单的信息
                 string strSaleOrder = DBHelperSQL.GetSaleOrderGeneralBillRelation(billID, billType);
 
-                DataTable dtSaleOrderGeneralBill = DBHelperSQL.GetDataTable(DBHelperSQL.GetSaleOrderGeneralBill(strSaleOrder), DBName);
+                DataTable dtSaleOrderGeneralBill = DBHelperSQL.GetDataTable(DBName, DBHelperSQL.GetSaleOrderGeneralBill(strSaleOrder));
                 //装车单的类型
                 string strCarLoadBillType = CommonUtils.GetCarLoadBillType(billType, DBName);
                 //销售的类型
@@ -154,7 +154,7 @@ namespace DBUtility.WEBEditionName
                 if (dtSaleOrderGeneralBill.Rows.Count > 0)
                 {
                     //装车单所属仓库
-                    string strWarehouseMap = DBHelperSQL.ExecuteGetValue(DBHelperSQL.GetBaseInfoMakeLocation(5), DBName).ToString();
+                    string strWarehouseMap = DBHelperSQL.ExecuteGetValue(DBName, DBHelperSQL.GetBaseInfoMakeLocation(5)).ToString();
 
                     string strStartDate = System.DateTime.Now.ToString("yyyy-MM-dd");
 
@@ -169,12 +169,12 @@ namespace DBUtility.WEBEditionName
                     if (strTranportEquipmentMap != "")
                     {
                         //查询一下在id
-                        string strLineName = DBHelperSQL.ExecuteGetValue(DBHelperSQL.GetBaseInfoLineName(strTranportEquipmentMap), DBName).ToString();
+                        string strLineName = DBHelperSQL.ExecuteGetValue(DBName, DBHelperSQL.GetBaseInfoLineName(strTranportEquipmentMap)).ToString();
                         //派车单里面的车皮号
                         if (strLineName != "")
                         {
                             //查询在线号
-                            strTranportEquipmentMap = DBHelperSQL.ExecuteGetValue(DBHelperSQL.GetBaseInfoLine(strLineName), DBName).ToString();
+                            strTranportEquipmentMap = DBHelperSQL.ExecuteGetValue(DBName, DBHelperSQL.GetBaseInfoLine(strLineName)).ToString();
                         }
                         else
                         {
@@ -194,7 +194,7 @@ namespace DBUtility.WEBEditionName
 
                     string strMemo = "系统自动生成";
                     //派车的卡号，先分配过来
-                    string strBillID = DBHelperSQL.ExecuteGetValue(DBHelperSQL.GetBillIDState(BillTypeClass.BillTypeDictionary((((int)(BillTypeStruct.BillType.Dispatching)).ToString()).ToString().Trim())), DBName).ToString();
+                    string strBillID = DBHelperSQL.ExecuteGetValue(DBName, DBHelperSQL.GetBillIDState(BillTypeClass.BillTypeDictionary((((int)(BillTypeStruct.BillType.Dispatching)).ToString()).ToString().Trim()))).ToString();
 
                     strInsert = DBHelperSQL.GetDispatchingInsert(strBillID, strWarehouseMap, strStartDate, strStartTime, strEndTime, strArrivedDate, strArrivedTime, strTranportEquipmentMap, strLogisticsMap, strMadeUID, strMadeDate, strState, strMemo);
 
@@ -216,7 +216,7 @@ namespace DBUtility.WEBEditionName
                         if (strCustom != "")
                         {
                             //查询一下赋值给派车单
-                            DataTable dt = DBUtility.DBHelperSQL.GetDataTable(DBUtility.DBHelperSQL.GetCustomAddress(strCustom), DBName);
+                            DataTable dt = DBUtility.DBHelperSQL.GetDataTable(DBName, DBUtility.DBHelperSQL.GetCustomAddress(strCustom));
 
                             if (dt != null && dt.Rows.Count > 0)
                             {
@@ -247,17 +247,17 @@ namespace DBUtility.WEBEditionName
                     #region 如果存在数据执行插入语句
                     if (ToStr(strInsert) != "")
                     {
-                        int DispatchingInsertRowsAffected = DBHelperSQL.ExecuteSql(strInsert.ToString(), DBName);
+                        int DispatchingInsertRowsAffected = DBHelperSQL.ExecuteSql(DBName, strInsert.ToString());
                     }
 
                     if (ToStr(strInsertDetail) != "")
                     {
-                        int DispatchingDetailsInsertRowsAffected = DBHelperSQL.ExecuteSql(strInsertDetail.ToString(), DBName);
+                        int DispatchingDetailsInsertRowsAffected = DBHelperSQL.ExecuteSql(DBName, strInsertDetail.ToString());
                     }
 
                     if (ToStr(strCustomMap) != "")
                     {
-                        int DispatchingDetailsUpdateRowsAffected = DBHelperSQL.ExecuteSql(DBHelperSQL.GetDispatchingDetailsUpdate(strBillID, strCustomMap), DBName);
+                        int DispatchingDetailsUpdateRowsAffected = DBHelperSQL.ExecuteSql(DBName, DBHelperSQL.GetDispatchingDetailsUpdate(strBillID, strCustomMap));
                     }
                     #endregion
                 }
