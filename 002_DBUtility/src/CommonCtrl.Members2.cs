@@ -11,9 +11,14 @@ namespace DBUtility
 {
     static partial class CommonCtrl
     {
-        internal static DataTable IListToDictionary(List<string> p0, List<object> p1)
+        internal static Dictionary<TKey, TValue> IListToDictionary<TKey, TValue>(List<TKey> p0, List<TValue> p1)
         {
-            return new DataTable();
+            Dictionary<TKey, TValue> dictionary = new Dictionary<TKey, TValue>();
+            for (int i = 0; i < p0.Count; i++)
+            {
+                dictionary[p0[i]] = p1[i];
+            }
+            return dictionary;
         }
     }
 }

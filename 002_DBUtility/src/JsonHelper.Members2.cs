@@ -11,9 +11,9 @@ namespace DBUtility
 {
     partial class JsonHelper
     {
-        internal static IList<Model.UserMgtClassModel.UserLimitList> DataTableConverterList(DataTable dt)
+        internal static List<T> DataTableConverterList<T>(DataTable dt) where T : new()
         {
-            return default(IList<Model.UserMgtClassModel.UserLimitList>);
+            return Common.DataTableTolistObject<T>(dt);
         }
     }
 }

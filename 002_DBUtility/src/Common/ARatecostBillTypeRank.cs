@@ -11,6 +11,6 @@ namespace DBUtility
 {
     internal static partial class ARatecostBillTypeRank
     {
-        public static readonly string ERPA8Top_1_0 = "";
+        public static readonly int ERPA8Top_1_0 = 1;
     }
 }

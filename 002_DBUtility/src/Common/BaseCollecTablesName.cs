@@ -21,25 +21,25 @@ namespace DBUtility
 
         public static partial class StockBillFlow
         {
-            public static object GetSaveCode(string account)
+            public static string GetSaveCode(string account)
             {
-                return default(object);
+                return "";
             }
         }
 
         public static partial class WxCgBillFlow
         {
-            public static object GetSaveCode(string account)
+            public static string GetSaveCode(string account)
             {
-                return default(object);
+                return "";
             }
         }
 
         public static partial class WxZysbUnChkBill
         {
-            public static object GetSaveCode(string account)
+            public static string GetSaveCode(string account)
             {
-                return default(object);
+                return "";
             }
         }
     }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class BaseTool
     {
-        public static object GetServerTime()
+        public static DateTime GetServerTime()
         {
-            return default(object);
+            return DateTime.Now;
         }
     }
 }

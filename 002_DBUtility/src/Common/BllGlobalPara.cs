@@ -11,6 +11,6 @@ namespace DBUtility
 {
     internal static partial class BllGlobalPara
     {
-        public static readonly string _Count = "";
+        public static readonly int _Count = 500;
     }
 }

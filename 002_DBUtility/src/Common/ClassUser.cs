@@ -21,9 +21,9 @@ namespace DBUtility
             return default(object);
         }
 
-        public static object GetOrderMainStc(string userID)
+        public static string GetOrderMainStc(string userID)
         {
-            return default(object);
+            return "";
         }
     }
 }

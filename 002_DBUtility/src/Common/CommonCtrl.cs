@@ -16,9 +16,9 @@ namespace DBUtility
             return default(object);
         }
 
-        public static string GetNewSqlParameter(string p0, string serial)
+        public static SqlParameter GetNewSqlParameter(string p0, string serial)
         {
-            return "";
+            return new SqlParameter(p0, serial);
         }
 
         public static bool IsNullOrEmpty(string dbName)
@@ -28,7 +28,7 @@ namespace DBUtility
 
         public static bool IsNullOrEmpty(string p0, string empty)
         {
-            return false;
+            return string.IsNullOrEmpty(p0) || p0 == empty;
         }
 
         public static string SwitchDBName(string dbName)

@@ -16,14 +16,15 @@ namespace DBUtility
             return Convert.ToString(p0);
         }
 
-        public static string StringToInt(string money, int p0)
+        public static int StringToInt(string money, int p0)
         {
-            return "";
+            int value;
+            return int.TryParse(money, out value) ? value : p0;
         }
 
-        public static object ToDouble(object p0)
+        public static double ToDouble(object p0)
         {
-            return default(object);
+            return p0 == null || p0 is DBNull ? 0 : Convert.ToDouble(p0);
         }
 
         public static string ToString(string vchType)

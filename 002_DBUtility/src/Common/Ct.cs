@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class Ct
     {
-        public static object CtCS(string p0, int p1, int p2)
+        public static string CtCS(string p0, int p1, int p2)
         {
-            return default(object);
+            return p0;
         }
     }
 }

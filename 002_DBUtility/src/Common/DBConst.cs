@@ -11,8 +11,8 @@ namespace DBUtility
 {
     internal static partial class DBConst
     {
-        public static readonly string PriceDecimals = "";
-        public static readonly string QtyDecimals = "";
+        public static readonly int PriceDecimals = 2;
+        public static readonly int QtyDecimals = 2;
 
         public static string CONST_STRING(string dis_Id)
         {

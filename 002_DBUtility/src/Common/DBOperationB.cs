@@ -16,14 +16,14 @@ namespace DBUtility
             return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, Convert.ToString(p0)));
         }
 
-        public static object ExecuteProc(string dbName, string p0, DataTable resultDataTable, Dictionary<string, object> parameters)
+        public static DataTable ExecuteProc(string dbName, string p0, DataTable resultDataTable, Dictionary<string, object> parameters)
         {
-            return default(object);
+            return SqlHelper.ExecuteProcedure(dbName, p0, resultDataTable, parameters);
         }
 
         public static string ExecuteSqlTran(string dbName, List<string> sqlStringList)
         {
-            return "";
+            return new DbHelperSQL(dbName).ExecuteSqlTran(sqlStringList).ToString();
         }
     }
 }

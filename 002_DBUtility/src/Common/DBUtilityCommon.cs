@@ -23,9 +23,9 @@ namespace DBUtility
 
         public static partial class T
         {
-            public static object ParameterChar(string p0, string operatorId)
+            public static IDataParameter ParameterChar(string p0, string operatorId)
             {
-                return default(object);
+                return new SqlParameter(p0, SqlDbType.Char) { Value = operatorId };
             }
 
             public static string SqlString(string p0, string billType, string billNumberId)

@@ -13,12 +13,12 @@ namespace DBUtility
     {
         public static DataTable ConvertMyDataTable(object p0)
         {
-            return new DataTable();
+            return p0 as DataTable ?? new DataTable();
         }
 
-        public static object GetMessageText(Exception ex)
+        public static string GetMessageText(Exception ex)
         {
-            return default(object);
+            return ex.Message;
         }
     }
 }

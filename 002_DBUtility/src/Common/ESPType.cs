@@ -11,28 +11,28 @@ namespace DBUtility
 {
     internal static partial class ESPType
     {
-        public static readonly string ToIxreDex_BTypeClientGridTitle = "";
-        public static readonly string ToIxreDex_BTypeClientSearch = "";
-        public static readonly string ToIxreDex_BelratorVipCardInfoClientGridTitle = "";
-        public static readonly string ToIxreDex_BelratorVipCardInfoClientSearch = "";
-        public static readonly string ToIxreDex_Belrator_CommentClientGridTitle = "";
-        public static readonly string ToIxreDex_Belrator_CommentClientSearch = "";
-        public static readonly string ToIxreDex_BillBusineTypeClientGridTitle = "";
-        public static readonly string ToIxreDex_BrandInfoClientGridTitle = "";
-        public static readonly string ToIxreDex_BrandInfoClientSearch = "";
-        public static readonly string ToIxreDex_DepartmentClientGridTitle = "";
-        public static readonly string ToIxreDex_DepartmentClientSearch = "";
-        public static readonly string ToIxreDex_EmployeeClientGridTitle = "";
-        public static readonly string ToIxreDex_EmployeeClientSearch = "";
-        public static readonly string ToIxreDex_GroupSalePTypeClientGridTitle = "";
-        public static readonly string ToIxreDex_GroupSalePTypeClientSearch = "";
-        public static readonly string ToIxreDex_GroupSalePTypeDetailClientGridTitle = "";
-        public static readonly string ToIxreDex_GroupSalePTypeDetailClientSearch = "";
-        public static readonly string ToIxreDex_PTypeKWTypeClientGridTitle = "";
-        public static readonly string ToIxreDex_PTypeKWTypeClientSearch = "";
-        public static readonly string ToIxreDex_StockClientGridTitle = "";
-        public static readonly string ToIxreDex_StockClientSearch = "";
-        public static readonly string ToIxreDex_kwTypeClientGridTitle = "";
-        public static readonly string ToIxreDex_kwTypeClientSearch = "";
+        public static readonly int ToIxreDex_BTypeClientGridTitle = 0;
+        public static readonly int ToIxreDex_BTypeClientSearch = 0;
+        public static readonly int ToIxreDex_BelratorVipCardInfoClientGridTitle = 0;
+        public static readonly int ToIxreDex_BelratorVipCardInfoClientSearch = 0;
+        public static readonly int ToIxreDex_Belrator_CommentClientGridTitle = 0;
+        public static readonly int ToIxreDex_Belrator_CommentClientSearch = 0;
+        public static readonly int ToIxreDex_BillBusineTypeClientGridTitle = 0;
+        public static readonly int ToIxreDex_BrandInfoClientGridTitle = 0;
+        public static readonly int ToIxreDex_BrandInfoClientSearch = 0;
+        public static readonly int ToIxreDex_DepartmentClientGridTitle = 0;
+        public static readonly int ToIxreDex_DepartmentClientSearch = 0;
+        public static readonly int ToIxreDex_EmployeeClientGridTitle = 0;
+        public static readonly int ToIxreDex_EmployeeClientSearch = 0;
+        public static readonly int ToIxreDex_GroupSalePTypeClientGridTitle = 0;
+        public static readonly int ToIxreDex_GroupSalePTypeClientSearch = 0;
+        public static readonly int ToIxreDex_GroupSalePTypeDetailClientGridTitle = 0;
+        public static readonly int ToIxreDex_GroupSalePTypeDetailClientSearch = 0;
+        public static readonly int ToIxreDex_PTypeKWTypeClientGridTitle = 0;
+        public static readonly int ToIxreDex_PTypeKWTypeClientSearch = 0;
+        public static readonly int ToIxreDex_StockClientGridTitle = 0;
+        public static readonly int ToIxreDex_StockClientSearch = 0;
+        public static readonly int ToIxreDex_kwTypeClientGridTitle = 0;
+        public static readonly int ToIxreDex_kwTypeClientSearch = 0;
     }
 }

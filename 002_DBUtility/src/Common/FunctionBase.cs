@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class FunctionBase
     {
-        public static object F_TConvert(object p0)
+        public static int F_TConvert(object p0)
         {
-            return default(object);
+            return Convert.ToInt32(p0);
         }
 
         public static bool IsSameVersionDT(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string typeid, string xiwamaxnumber)
@@ -21,9 +21,9 @@ namespace DBUtility
             return false;
         }
 
-        public static object SafeGetRows(DataTable dt)
+        public static int SafeGetRows(DataTable dt)
         {
-            return default(object);
+            return dt == null ? 0 : dt.Rows.Count;
         }
     }
 }

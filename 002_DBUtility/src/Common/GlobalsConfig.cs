@@ -12,7 +12,7 @@ namespace DBUtility
     internal static partial class GlobalsConfig
     {
         public static readonly string DefaultProductSdfTable = "";
-        public static readonly string IntZero = "";
+        public static readonly int IntZero = 0;
         public static readonly string SpanClass = "";
     }
 }

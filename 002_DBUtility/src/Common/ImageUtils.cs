@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class ImageUtils
     {
-        public static string ImgeToStreamStr(object p0, int p1)
+        public static object ImgeToStreamStr(object p0, int p1)
         {
-            return "";
+            return ((List<object>)p0)[p1];
         }
     }
 }

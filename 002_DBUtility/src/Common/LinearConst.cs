@@ -11,6 +11,6 @@ namespace DBUtility
 {
     internal static partial class LinearConst
     {
-        public static readonly string od = "";
+        public const string od = "od";
     }
 }

@@ -11,9 +11,10 @@ namespace DBUtility
 {
     internal static partial class MTPublicDataService
     {
-        public static object GetBillRelationAll(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object p1)
+        public static string GetBillRelationAll(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object p1)
         {
-            return default(object);
+            // what this reads is not in the repository: empty answer
+            return "";
         }
     }
 }

@@ -11,14 +11,16 @@ namespace DBUtility
 {
     internal static partial class SP
     {
-        public static object SP_Get_Sys_OrderReport_ByjSalerQty(string userID, string bClassName, string kClassName, string dClassName, string eClassName, int aNum, string sClassName, string key, string queryType)
+        public static string SP_Get_Sys_OrderReport_ByjSalerQty(string userID, string bClassName, string kClassName, string dClassName, string eClassName, int aNum, string sClassName, string key, string queryType)
         {
-            return default(object);
+            // the statement is not in the repository: empty answer
+            return "";
         }
 
-        public static object SP_Get_Sys_OrderReport_ByjSalerRat(string userID, string queryType, string p0, string p1)
+        public static string SP_Get_Sys_OrderReport_ByjSalerRat(string userID, string queryType, string p0, string p1)
         {
-            return default(object);
+            // the statement is not in the repository: empty answer
+            return "";
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static partial class StringExtension
     {
-        public static bool IsNullOrEmpty(string keyWord)
+        public static bool IsNullOrEmpty(this string keyWord)
         {
             return string.IsNullOrEmpty(Convert.ToString(keyWord));
         }

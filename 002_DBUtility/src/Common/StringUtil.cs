@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static string ConcatStr(string[] todo)
         {
-            return Convert.ToString(todo);
+            return string.Concat(todo);
         }
 
         public static string ConcatStr(object sqlString, object p0)

@@ -11,6 +11,6 @@ namespace DBUtility
 {
     internal static partial class SystemSource
     {
-        public static readonly string Retail_00 = "";
+        public static readonly int Retail_00 = 0;
     }
 }

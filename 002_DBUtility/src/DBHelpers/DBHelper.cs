@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 namespace DBUtility
 {
     /// <summary>The SQL Server helper under the name DBHelper.</summary>
-    public class DBHelper : DbHelperSQL
+    public partial class DBHelper : DbHelperSQL
     {
         public DBHelper(string dbName) : base(dbName) { }
 

@@ -220,7 +220,7 @@ namespace DBUtility
     }
 
     /// <summary>The SQLite helper under the name SqliteHelper.</summary>
-    public class SqliteHelper : DbHelperSQLite
+    public partial class SqliteHelper : DbHelperSQLite
     {
         public string sqliteConnectionString(string dbName) => GetConnectionString(dbName);
         public static string GetWebConSQlite(string dbName) => GetConnectionString(dbName);

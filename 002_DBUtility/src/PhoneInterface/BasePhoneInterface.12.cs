@@ -230,7 +230,7 @@ namespace DBUtility.PhoneInterface
 
             try
             {
-                PublicUtility pub = new PublicUtility();
+                ImageQueryService pub = new ImageQueryService();
                 string order = "";
                 if (pub.Sys_IsAdmin(DbName, LoginID))
                 {

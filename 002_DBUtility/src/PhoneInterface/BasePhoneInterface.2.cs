@@ -21,7 +21,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public string EditionName = InstanceHolder1312.Convert(SingletonHolder1387.Convert(SentinelEmpty032.Get()));
 
-        private PublicUtility pubcls = new PublicUtility();
+        private ImageQueryService pubcls = new ImageQueryService();
 
         public string PNum = StringTable.GetString(913);
 

@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
                 strOutSql = string.Concat(sTEMP1);
             }
             string strChkSales = string.Empty;
-            PublicUtility MyPubClass = new PublicUtility();
+            ImageQueryService MyPubClass = new ImageQueryService();
             if (Sqls.CheckSale(MyPubClass, DbName, loginid))
             {
                 strChkSales = "SA_USERID";

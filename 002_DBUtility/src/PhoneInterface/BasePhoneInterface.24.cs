@@ -47,7 +47,7 @@ namespace DBUtility.PhoneInterface
                     CUSTOMINFO[2] = dt.Rows[0][2].ToString();
                     CUSTOMINFO[3] = dt.Rows[0][3].ToString();
                 }
-                PublicUtility pubr = new PublicUtility();
+                ImageQueryService pubr = new ImageQueryService();
                 System.Text.StringBuilder hzbm = new System.Text.StringBuilder("SubmitMoneyBill");
                 System.Text.StringBuilder hzbm2 = hzbm;
                 string[] hzbm3 = new string[13];
@@ -114,7 +114,7 @@ namespace DBUtility.PhoneInterface
                         {
                             try
                             {
-                                xm = pubr.GetItemGuid(smbm.LstItem[i], smbm.DefCenter + i.ToString(), smbm.DbName)[0].ToString();
+                                xm = pubr.MoneyImage(smbm.LstItem[i], smbm.DefCenter + i.ToString(), smbm.DbName)[0].ToString();
 
                                 //商品body
                                 billBodyBuilder.Append("BillBody");

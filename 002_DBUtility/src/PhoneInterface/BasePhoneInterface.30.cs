@@ -172,5 +172,25 @@ namespace DBUtility.PhoneInterface
         {
             return isTable(DbName, tablename, "");
         }
+
+        //获取账单类型：版本对应的单据类型
+        public string GetBillType(string Version, string ColName, string BillType, string[] args)
+        {
+            return Billtype.GetBillType(Version, BillType);
+        }
+
+        ///<summary>
+        /// 集客版块数据验证：表存在且有所列的每一列（逗号分隔）。
+        ///</summary>
+        public bool isCollData(string DbName, string tablename, string where, string columns, string p0, string p1)
+        {
+            DataTable dt = new DbHelperSQL(DbName).ExecuteDataTable("select name from syscolumns where id=object_id(@table)", new SqlParameter("@table", tablename));
+            return dt.Rows.Count > 0 && columns.Split(',').All(c => dt.AsEnumerable().Any(r => string.Equals(r[0].ToString(), c.Trim(), StringComparison.OrdinalIgnoreCase)));
+        }
+
+        public bool isTable(string DbName, string tablename, string p0)
+        {
+            return new DbHelperSQL(DbName).TabExists(tablename);
+        }
     }
 }

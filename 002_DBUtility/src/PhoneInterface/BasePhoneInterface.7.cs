@@ -30,13 +30,13 @@ namespace DBUtility.PhoneInterface
             string fjid = "";
             string SqlStr = "";
             string date = DateTime.Now.ToString(StringTable.GetString(27576));
-            PublicUtility code = new PublicUtility();
+            ImageQueryService code = new ImageQueryService();
             try
             {
 
                 for (int i = 0; i < imglist.Count; i++)
                 {
-                    fjid = code.GetPaths(imglist[i].Path, imglist[i].ImageStr.ToString() + StringTable.GetString(29621) + model.InDate, DbName)[0].ToString();
+                    fjid = code.SignImage(imglist[i].Path, imglist[i].ImageStr.ToString() + StringTable.GetString(29621) + model.InDate, DbName)[0].ToString();
                     if (i == 0)
                     {
                         SqlStr = string.Format(StringTable.GetString(5108150), zsxid, model.Description, date, model.UserID, model.Latitude + StringTable.GetString(248) + model.Longitude, model.BusinessID, TableName, model.InDate);

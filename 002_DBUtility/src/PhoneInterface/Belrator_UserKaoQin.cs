@@ -252,7 +252,7 @@ namespace DBUtility.PhoneInterface
             string ImageSql = "";
             for (int i = 0; i < back.url.Count; i++)
             {
-                string ImagePath = pubcls.SaveFileSgs(Convert.ToString(back.url[i]), back.WLUserID + "0" + i.ToString(), back.DBCon)[0].ToString();
+                string ImagePath = pubcls.KaoQinImage(Convert.ToString(back.url[i]), back.WLUserID + "0" + i.ToString(), back.DBCon)[0].ToString();
                 ImageSql = ImageSql + string.Format(StringTable.GetString(8956741), SqlValue(back.ListID), i + 1, SqlValue(ImagePath));
             }
 
@@ -516,7 +516,7 @@ namespace DBUtility.PhoneInterface
 
                 for (int i = 0; i < imglist.Count; i++)
                 {
-                    images[i] = pubcls.SaveFileSgs(imglist[i], LoginID + "0" + i.ToString(), DbName)[0].ToString();
+                    images[i] = pubcls.KaoQinImage(imglist[i], LoginID + "0" + i.ToString(), DbName)[0].ToString();
                 }
 
                 sbSql.Append(string.Concat(new string[] {

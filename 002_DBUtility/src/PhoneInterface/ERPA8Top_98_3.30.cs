@@ -93,7 +93,7 @@ namespace DBUtility.PhoneInterface
                     {
                         ImageQueryService pc = clas;
                         string fileContent = UPback.files[i].content.ToString().Trim();
-                        List<object> list = pc.getMgrInfo(fileContent, UPback.ClientId + (i + 1).ToString(), UPback.UserClientIP);
+                        List<object> list = pc.PtypeImage(fileContent, UPback.ClientId + (i + 1).ToString(), UPback.UserClientIP);
 
                         Json = "select ID from MgrFiles where PTypeID='" + EscapeSql(ptypeId) + "' and FileName='" + EscapeSql(UPback.files[i].name.ToString()) + "'";
                         dt = Common.ClsDBUtility.ExecuteDataSet(UPback.UserClientIP, Json).Tables[0];

@@ -150,7 +150,7 @@ namespace DBUtility.PhoneInterface
                 strCmd2, 
                 ") AS A GROUP BY Name  ORDER BY AllReachOrderNum DESC,AllReachOrderQty+AllNoReachOrderQty DESC", 
                 "LIMIT", 
-                PageSize(pageSize, ref pageIndex), 
+                PageLimit(pageSize, ref pageIndex), 
                 ""
             };
             string Cmd = BaseElement.SQLJoin(cmd2);
@@ -196,6 +196,18 @@ namespace DBUtility.PhoneInterface
             AddInfo.Add("PageIndex", pageIndex);
             AddInfo.Add("PageSize", pageSize);
             return BaseHelper.GetDataTableAddInfo(BaseSysInfo.GetDBPTypeYB(this.DBType), FullCmd, UampTimeOutCome, AddInfo);
+        }
+
+        /// <summary>
+        /// The LIMIT arguments (offset,count) of page pageIndex (1-based; a smaller one becomes 1).
+        /// </summary>
+        private static string PageLimit(int pageSize, ref int pageIndex)
+        {
+            if (pageIndex < 1)
+            {
+                pageIndex = 1;
+            }
+            return ((pageIndex - 1) * pageSize).ToString() + "," + pageSize.ToString();
         }
     }
 }

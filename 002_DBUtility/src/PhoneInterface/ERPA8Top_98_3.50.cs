@@ -38,7 +38,7 @@ namespace DBUtility.PhoneInterface
             string SendCar = "";
             var arendC = model.ARENDTYPE;
             var array = (arendC ?? "").Split(';');
-            LossCustomerReport(model.SmallAreaList, model.KHGROUP, ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
+            GetMenuUser(model.SmallAreaList, model.KHGROUP, ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
             if (!string.IsNullOrEmpty(model.EType))
             {
                 string[] parms = new string[5];

@@ -109,9 +109,9 @@ namespace DBUtility.PhoneInterface
             return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
         }
 
-        internal static object ConvertFloat(object p0)
+        internal static decimal ConvertFloat(object p0)
         {
-            return default(object);
+            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
         }
 
         internal static int ConvertInt(object p0)
@@ -189,9 +189,10 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static object GetCurrentBalance(Hashtable pArgs)
+        internal static StringBuilder GetCurrentBalance(Hashtable pArgs)
         {
-            return default(object);
+            // what this reads is not in the repository: empty answer
+            return new StringBuilder();
         }
 
         internal static DataTable GetDZB(string stypeID, string dbName)
@@ -474,9 +475,9 @@ namespace DBUtility.PhoneInterface
             return default(SqlParameter);
         }
 
-        internal static object ParsingString2MutableCol(string accountStr)
+        internal static List<string> ParsingString2MutableCol(string accountStr)
         {
-            return default(object);
+            return new List<string>(accountStr.Split(','));
         }
 
         internal static void ReportLogger(string uscan99name, string jobNo)
@@ -559,7 +560,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string String2ArrayElement(string aRatecostBillType, int p0)
         {
-            return "";
+            string[] items = (aRatecostBillType ?? "").Split(',');
+            return p0 < items.Length ? items[p0] : "";
         }
 
         internal static void WriteReportLog(string dBName, string branchID)

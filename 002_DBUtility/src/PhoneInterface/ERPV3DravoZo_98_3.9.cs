@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
                     int x = i + 1;
                     // The name suffix is 1-based: the third image with ImageType "P" is passed as
                     // "P3". Skipped blank entries still use up their number.
-                    List<object> PicList = pc.GetPicture(sImage, UPback.ImageType + x.ToString(), UPback.DbName);
+                    List<object> PicList = pc.PtypeImage(sImage, UPback.ImageType + x.ToString(), UPback.DbName);
 
                     string[] sqlString = new string[5];
                     sqlString[0] = '\n' + "exec pubfun_insert_picture_temp @usercode = '";
@@ -63,7 +63,7 @@ namespace DBUtility.PhoneInterface
                     DbHelperSQL.ExecuteSql(UPback.DbName, sSql, PicList[0].ToString());
 
                     sSql = string.Concat("exec pubfun_find_picture @usercode = '", SqlText(UPback.UserCode), "',@picpath = '", SqlText(UPback.InsertImageList[i].ImageCode), "'");
-                    Mydt = DbHelperSQL.Query(UPback.DbName, sSql);
+                    Mydt = DbHelperSQL.Query(UPback.DbName, sSql).Tables[0];
                     if (Mydt.Rows.Count > 0)
                     {
                         // The existing row is updated in place by the PicId that

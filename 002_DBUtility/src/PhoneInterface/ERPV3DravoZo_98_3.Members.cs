@@ -11,7 +11,7 @@ namespace DBUtility.PhoneInterface
 {
     partial class ERPV3DravoZo_98_3
     {
-        internal static readonly string BarCodeDataListLength = "";
+        internal static readonly int BarCodeDataListLength = 1000;
         public string CPGUIDS { get; set; }
         internal static readonly string C_PAGE_INDEX = "";
         internal static readonly string C_PAGE_IS_PAGING = "";
@@ -26,11 +26,11 @@ namespace DBUtility.PhoneInterface
         public string ERPType { get; set; }
         public string FNum { get; set; }
         internal static readonly string GeneralCountWhereSQL = "";
-        internal static readonly string IsSybasedatabases = "";
+        internal static readonly bool IsSybasedatabases = false;
         public int MSSQL { get; set; }
         public string OrgID { get; set; }
         public string ServicesID { get; set; }
-        internal static readonly string UnitListLength = "";
+        internal static readonly int UnitListLength = 1000;
         public string connectiondb { get; set; }
         public string connectionuser { get; set; }
         internal static readonly string p_procedure = "";
@@ -367,6 +367,17 @@ namespace DBUtility.PhoneInterface
         internal static string getConnectionString()
         {
             return DbHelperSQL.connectionString;
+        }
+
+        internal SqlHelper SqlHelper
+        {
+            get { return new SqlHelper(); }
+        }
+
+        public string VisitPlan(string orgID, string clientID, string cpGuids)
+        {
+            // the columns of this filter are not in the repository: no filter
+            return "";
         }
 
         public string getOrgUserIDStr(string organizeId, object p0, string dis_Operator, bool p1)

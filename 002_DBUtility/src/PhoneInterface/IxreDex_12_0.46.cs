@@ -23,7 +23,7 @@ namespace DBUtility.PhoneInterface
                     num += Convert.ToDecimal(subModel.data.data.list[i].total);
                 }
             }
-            DataTable result = GetData(subModel.dbname, subModel.userid, subModel.data.data.balance, string.Concat(StringTable.GetString(1928), EscapeSql(subModel.data.data.selectType), StringTable.GetString(1928)));
+            DataTable result = GetBTypeARAPTotalBalance(subModel.dbname, subModel.userid, subModel.data.data.balance, string.Concat(StringTable.GetString(1928), EscapeSql(subModel.data.data.selectType), StringTable.GetString(1928)));
             PrintARAP printARAP;
             if (result.Rows.Count > IntConstants.GetInt(324048))
             {

@@ -87,9 +87,9 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public object DBPreFix(string date)
+        public string DBPreFix(string date)
         {
-            return default(object);
+            return "";
         }
 
         internal static string DRABEVOConn(string companyID)
@@ -159,7 +159,7 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public string GetOrderReportOfBType_SQLWHere(string c_id, string u_id, string userID, string wareHouseID, string retailLines, string orgID, string regionID, string orderStaffID, List<Model.JsonClass.GetOrderReportOfBTypeObject.OrderStateListItem> orderStateList, string companyID)
+        public string GetOrderReportOfBType_SQLWHere(string c_id, string u_id, string userID, string wareHouseID, string retailLines, string orgID, string regionID, string orderStaffID, List<int> orderStateList, string companyID)
         {
             return "";
         }

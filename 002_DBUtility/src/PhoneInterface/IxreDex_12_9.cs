@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
 
         public override List<object> InsertPtype(PTypeRootObject UPback)
         {
-            insertPtype = new List<object>(insertPtype);
+            insertPtype = new Dictionary<string, object>(insertPtype);
             SetValuesByPytypeJsonRoot(insertPtype, "0", "");
             return GetSQLTextToDate(this, UPback);
         }

@@ -20,7 +20,7 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public override List<object> InsertPtype(PTypeRootObject UPback)
         {
-            insertPtype = new List<object>();
+            insertPtype = new Dictionary<string, object>();
             AddPropertyName(insertPtype, "ParentBatch", IntConstants.GetInt(327076));//添加父批次字段
             return base.InsertPtype(UPback);
         }

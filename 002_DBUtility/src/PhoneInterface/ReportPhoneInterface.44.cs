@@ -104,7 +104,7 @@ namespace DBUtility.PhoneInterface
 
             if (!String.IsNullOrWhiteSpace(wheresql))
             {
-                return DbHelperSQLP.QueryP(result, paramList);
+                return DBUtility.DbHelperSQLP.QueryP(result, paramList);
             }
             return null;
         }

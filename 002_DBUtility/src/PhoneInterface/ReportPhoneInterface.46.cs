@@ -14,7 +14,7 @@ namespace DBUtility.PhoneInterface
             string EntName = Sql.GeCargoStatus;
             string OpType = Sql.qualityCheck;
             string ENum = Sql.BillEntity_EmployCode;
-            string EmployCode = ToString(model.EmployCode);
+            string EmployCode = Convert.ToString(model.EmployCode);
             string StatusField = StringTable.GetString(70850);
 
             if (InternalHolder122.IsEqual(EmployCode, "rk_mbus"))

@@ -11,9 +11,15 @@ namespace DBUtility.PhoneInterface
 {
     partial class ReportPhoneInterface
     {
-        internal static string B(string p0, string pageSize)
+        internal static string GetTableName(string companyCode)
         {
+            // the table is not in the repository: empty answer
             return "";
+        }
+
+        internal static string B(string p0, object pageSize)
+        {
+            return Convert.ToString(pageSize);
         }
 
         internal static bool CYSync_VelmeLin(string dbName, string p0)

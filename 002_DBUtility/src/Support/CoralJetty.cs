@@ -9,9 +9,9 @@ namespace Support
 {
     public class CoralJetty
     {
-        public static object GetField(Model.JsonClass.PTypePicPath item) => item.FilePath;
-        public static object GetItemName(Model.JsonClass.PTypePicPath item) => item.FilePath;
-        public static object GetImageData(Model.JsonClass.PTypeImageData item) => item.image;
-        public static object GetValue(Model.JsonClass.PTypeImageData item) => item.image;
+        public static object GetField(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
+        public static object GetItemName(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
+        public static object GetImageData(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
+        public static object GetValue(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
     }
 }

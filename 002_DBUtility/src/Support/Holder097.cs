@@ -9,6 +9,6 @@ namespace Support
 {
     public class Holder097
     {
-        public static string GetValue(Model.JsonClass.GetEmployeeSaleReportRootObject model) => model.Holder097;
+        public static int GetValue(Model.JsonClass.GetEmployeeSaleReportRootObject model) => model.Holder097;
     }
 }

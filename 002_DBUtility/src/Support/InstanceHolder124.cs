@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using DBUtility;
+using Model.JsonClass;
 using DBUtility.PhoneInterface;
 using DBUtility.WEBEditionName;
 using Model.JsonClass;

@@ -12,7 +12,7 @@ namespace Support
 {
     public class SelfHolder041
     {
-        public static string Get(GetProcurementGoodsStatObject m) => m.ErrorCode;
-        public static string GetValue(GetProcurementGoodsStatObject m) => m.ErrorCode;
+        public static int Get(GetProcurementGoodsStatObject m) => m.procurementType;
+        public static int GetValue(GetProcurementGoodsStatObject m) => m.procurementType;
     }
 }

@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder1386
     {
-        public static System.Collections.IList GetValue(Model.JsonClass.SubmitExchangePrizeBillObject back) => back.Codes;
+        public static List<Model.JsonClass.ExchangePrizeBillCode> GetValue(Model.JsonClass.SubmitExchangePrizeBillObject back) => back.Codes;
     }
 }

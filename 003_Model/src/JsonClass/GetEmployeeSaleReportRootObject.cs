@@ -5,7 +5,7 @@ namespace Model.JsonClass
         public DataModel Data { get; set; }
         public string EditionName { get; set; }
         public string EmpCount { get; set; }
-        public string Holder097 { get; set; }
+        public int Holder097 { get; set; }
         public string KTypeID { get; set; }
         public string LoginID { get; set; }
         public string OrderType { get; set; }

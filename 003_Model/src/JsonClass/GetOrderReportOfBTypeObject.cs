@@ -12,7 +12,7 @@ namespace Model.JsonClass
         public string NimbusLodge { get; set; }
         public string orderBy { get; set; }
         public string orderStaffID { get; set; }
-        public List<OrderStateListItem> orderStateList { get; set; }
+        public List<int> orderStateList { get; set; }
         public string orgID { get; set; }
         public string PageIndex { get; set; }
         public string ProCode { get; set; }
@@ -25,9 +25,5 @@ namespace Model.JsonClass
         public string u_id { get; set; }
         public string userID { get; set; }
         public string wareHouseID { get; set; }
-
-        public class OrderStateListItem
-        {
-        }
     }
 }

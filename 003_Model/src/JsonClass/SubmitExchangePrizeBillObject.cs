@@ -8,7 +8,7 @@ namespace Model.JsonClass
         public string RegBill { get; set; }
         public string state { get; set; }
         public string UserID { get; set; }
-        public System.Collections.IList Codes { get; set; }
+        public System.Collections.Generic.List<ExchangePrizeBillCode> Codes { get; set; }
         public string DbName { get; set; }
         public ExchangePrizeBill Bill { get; set; }
     }

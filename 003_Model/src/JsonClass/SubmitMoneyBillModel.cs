@@ -18,7 +18,7 @@ namespace Model.JsonClass
         public string DefCustom { get; set; }
         public string DefWareHouse { get; set; }
         public string EditionName { get; set; }
-        public List<LstItemItem> LstItem { get; set; }
+        public List<string> LstItem { get; set; }
         public string MyId { get; set; }
         public string OPType { get; set; }
         public string Quantity { get; set; }
@@ -27,9 +27,5 @@ namespace Model.JsonClass
         public string TaxId { get; set; }
         public string UID { get; set; }
         public string UserName { get; set; }
-
-        public class LstItemItem
-        {
-        }
     }
 }

@@ -21,10 +21,10 @@ namespace DBUtility
             return Convert.ToString(DbHelperSQL.GetSingle(enterprise, @operator));
         }
 
-        public static object GetTableBodyForDataView(string p0, string stageCode)
+        public static string GetTableBodyForDataView(string p0, string stageCode)
         {
             // what this reads or writes is not in the repository: empty answer
-            return null;
+            return "";
         }
     }
 }

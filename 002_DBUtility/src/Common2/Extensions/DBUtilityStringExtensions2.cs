@@ -118,9 +118,9 @@ namespace DBUtility
             return "";
         }
 
-        public static string SqlParameters(this string value, string p0, string eRPBillType)
+        public static SqlParameter SqlParameters(this string value, string p0, string eRPBillType)
         {
-            return "";
+            return new SqlParameter(p0, eRPBillType);
         }
 
         /// <summary>Runs the query on the SQLite file the connection string p0 names.</summary>
