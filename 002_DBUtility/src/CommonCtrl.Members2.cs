@@ -11,14 +11,15 @@ namespace DBUtility
 {
     static partial class CommonCtrl
     {
+        /// <summary>The keys paired with the values in order.</summary>
         internal static Dictionary<TKey, TValue> IListToDictionary<TKey, TValue>(List<TKey> p0, List<TValue> p1)
         {
-            Dictionary<TKey, TValue> dictionary = new Dictionary<TKey, TValue>();
-            for (int i = 0; i < p0.Count; i++)
+            var result = new Dictionary<TKey, TValue>();
+            for (int i = 0; i < p0.Count && i < p1.Count; i++)
             {
-                dictionary[p0[i]] = p1[i];
+                result[p0[i]] = p1[i];
             }
-            return dictionary;
+            return result;
         }
     }
 }

@@ -11,9 +11,15 @@ namespace DBUtility
 {
     partial class JsonHelper
     {
-        internal static List<T> DataTableConverterList<T>(DataTable dt) where T : new()
+        /// <summary>The rows as objects of T, columns matched to properties by name.</summary>
+        internal static List<T> DataTableConverterList<T>(DataTable dt)
         {
-            return Common.DataTableTolistObject<T>(dt);
+            if (dt == null)
+            {
+                return new List<T>();
+            }
+            string json = Newtonsoft.Json.JsonConvert.SerializeObject(dt);
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<List<T>>(json) ?? new List<T>();
         }
     }
 }

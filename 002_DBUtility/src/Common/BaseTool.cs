@@ -11,6 +11,7 @@ namespace DBUtility
 {
     internal static partial class BaseTool
     {
+        /// <summary>The current date and time.</summary>
         public static DateTime GetServerTime()
         {
             return DateTime.Now;

@@ -21,6 +21,7 @@ namespace DBUtility
             return default(object);
         }
 
+        /// <summary>The user's part of the order statement; its text is not in the repository ("").</summary>
         public static string GetOrderMainStc(string userID)
         {
             return "";

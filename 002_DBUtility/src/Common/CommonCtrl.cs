@@ -16,9 +16,9 @@ namespace DBUtility
             return default(object);
         }
 
-        public static SqlParameter GetNewSqlParameter(string p0, string serial)
+        public static System.Data.SqlClient.SqlParameter GetNewSqlParameter(string p0, string serial)
         {
-            return new SqlParameter(p0, serial);
+            return new System.Data.SqlClient.SqlParameter(p0, (object)serial ?? DBNull.Value);
         }
 
         public static bool IsNullOrEmpty(string dbName)

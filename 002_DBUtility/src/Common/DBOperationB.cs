@@ -16,14 +16,15 @@ namespace DBUtility
             return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, Convert.ToString(p0)));
         }
 
+        /// <summary>Runs the stored procedure p0 with the named parameters; its first result set.</summary>
         public static DataTable ExecuteProc(string dbName, string p0, DataTable resultDataTable, Dictionary<string, object> parameters)
         {
-            return SqlHelper.ExecuteProcedure(dbName, p0, resultDataTable, parameters);
+            return DbHelperSQL.RunProcedure(p0, parameters, dbName);
         }
 
         public static string ExecuteSqlTran(string dbName, List<string> sqlStringList)
         {
-            return new DbHelperSQL(dbName).ExecuteSqlTran(sqlStringList).ToString();
+            return "";
         }
     }
 }

@@ -23,9 +23,9 @@ namespace DBUtility
 
         public static partial class T
         {
-            public static IDataParameter ParameterChar(string p0, string operatorId)
+            public static System.Data.SqlClient.SqlParameter ParameterChar(string p0, string operatorId)
             {
-                return new SqlParameter(p0, SqlDbType.Char) { Value = operatorId };
+                return new System.Data.SqlClient.SqlParameter(p0, (object)operatorId ?? DBNull.Value);
             }
 
             public static string SqlString(string p0, string billType, string billNumberId)

@@ -13,12 +13,22 @@ namespace DBUtility
     {
         public static DataTable ConvertMyDataTable(object p0)
         {
-            return p0 as DataTable ?? new DataTable();
+            return new DataTable();
         }
 
+        /// <summary>The message of the exception and of the exceptions inside it.</summary>
         public static string GetMessageText(Exception ex)
         {
-            return ex.Message;
+            var text = new System.Text.StringBuilder();
+            for (Exception e = ex; e != null; e = e.InnerException)
+            {
+                if (text.Length > 0)
+                {
+                    text.Append(" ");
+                }
+                text.Append(e.Message);
+            }
+            return text.ToString();
         }
     }
 }

@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static int F_TConvert(object p0)
         {
-            return Convert.ToInt32(p0);
+            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
         }
 
         public static bool IsSameVersionDT(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string typeid, string xiwamaxnumber)
@@ -21,6 +21,7 @@ namespace DBUtility
             return false;
         }
 
+        /// <summary>The number of rows; 0 for no table.</summary>
         public static int SafeGetRows(DataTable dt)
         {
             return dt == null ? 0 : dt.Rows.Count;

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class MTPublicDataService
     {
+        /// <summary>The bill relation text of the model; how it was read is not in the repository ("").</summary>
         public static string GetBillRelationAll(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object p1)
         {
-            // what this reads is not in the repository: empty answer
             return "";
         }
     }

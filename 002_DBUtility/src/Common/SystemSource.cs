@@ -11,6 +11,7 @@ namespace DBUtility
 {
     internal static partial class SystemSource
     {
-        public static readonly int Retail_00 = 0;
+        /// <summary>Purchase type "retail" (code 00).</summary>
+        public const int Retail_00 = 0;
     }
 }

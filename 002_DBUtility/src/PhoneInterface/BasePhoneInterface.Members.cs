@@ -196,8 +196,7 @@ namespace DBUtility.PhoneInterface
 
         internal static bool IsTableExist(string dbName, string p0)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return false;
+            return Convert.ToInt32(DbHelperSQL.GetSingle(dbName, "select count(*) from sysobjects where xtype='U' and name=@name", new System.Data.SqlClient.SqlParameter("@name", p0))) > 0;
         }
 
         internal static string[] ObjToArray(int length)
@@ -265,6 +264,15 @@ namespace DBUtility.PhoneInterface
         public DataTable execProcedureToDataTable(string p0, string sqlhttxt, string p1, int pageSize, int pageIndex)
         {
             return new DataTable();
+        }
+
+        /// <summary>
+        /// The receivable/payable-type condition of the transfer statements; its text is not in
+        /// the repository ("").
+        /// </summary>
+        public string MoveToSX_ArapType_ALL(string p0, string p1)
+        {
+            return "";
         }
     }
 }

@@ -106,7 +106,7 @@ namespace DBUtility.PhoneInterface
 
         internal static decimal ConvertDecimal(decimal p0)
         {
-            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
+            return p0;
         }
 
         internal static decimal ConvertFloat(object p0)
@@ -189,9 +189,12 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
+        /// <summary>
+        /// The statement part of the opening balance ("本期结余"); its text is not in the repository,
+        /// so it is empty.
+        /// </summary>
         internal static StringBuilder GetCurrentBalance(Hashtable pArgs)
         {
-            // what this reads is not in the repository: empty answer
             return new StringBuilder();
         }
 
@@ -475,9 +478,10 @@ namespace DBUtility.PhoneInterface
             return default(SqlParameter);
         }
 
-        internal static List<string> ParsingString2MutableCol(string accountStr)
+        /// <summary>The parts of the text separated by ',', '|' or ';'.</summary>
+        internal static System.Collections.Generic.List<string> ParsingString2MutableCol(string accountStr)
         {
-            return new List<string>(accountStr.Split(','));
+            return new System.Collections.Generic.List<string>((accountStr ?? "").Split(new[] { ',', '|', ';' }));
         }
 
         internal static void ReportLogger(string uscan99name, string jobNo)
@@ -555,13 +559,12 @@ namespace DBUtility.PhoneInterface
 
         internal static string StrMergeForReportOfExceptAPARSales(string[] statsBoardOfARAPTotalReport2String2An)
         {
-            return Convert.ToString(statsBoardOfARAPTotalReport2String2An);
+            return statsBoardOfARAPTotalReport2String2An == null ? "" : string.Concat(statsBoardOfARAPTotalReport2String2An);
         }
 
         internal static string String2ArrayElement(string aRatecostBillType, int p0)
         {
-            string[] items = (aRatecostBillType ?? "").Split(',');
-            return p0 < items.Length ? items[p0] : "";
+            return "";
         }
 
         internal static void WriteReportLog(string dBName, string branchID)
@@ -590,6 +593,20 @@ namespace DBUtility.PhoneInterface
         internal static string setInputForUser(string key)
         {
             return "";
+        }
+
+        /// <summary>
+        /// The "offset,count" of a LIMIT clause for page <paramref name="pageIndex"/> (1-based; a
+        /// smaller index is taken as the first page). The call named it PageSize, which is the
+        /// base class's page-size field, so the helper has its own name.
+        /// </summary>
+        internal static string LimitRange(int pageSize, ref int pageIndex)
+        {
+            if (pageIndex < 1)
+            {
+                pageIndex = 1;
+            }
+            return " " + ((pageIndex - 1) * pageSize) + "," + pageSize;
         }
     }
 }

@@ -10,14 +10,6 @@ namespace DBUtility
         }
     }
 
-    internal static class PhoneObjectExtensions
-    {
-        public static string PObjectToString(this object value, bool p0)
-        {
-            return value.PObjectToString();
-        }
-    }
-
     /// <summary>
     /// Runs statements on an account's database.
     /// </summary>

@@ -87,6 +87,7 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
+        /// <summary>The database-name prefix of the dated archive; not in the repository ("").</summary>
         public string DBPreFix(string date)
         {
             return "";
@@ -313,11 +314,6 @@ namespace DBUtility.PhoneInterface
         public string MainOutContractEntry(string key, string id)
         {
             return "";
-        }
-
-        public object MoveToSX_ArapType_ALL(string p0, string p1)
-        {
-            return default(object);
         }
 
         internal static DataTable NewQuerySQL(object p0, string sql, bool p1)
