@@ -9,9 +9,9 @@ namespace Support
 {
     public class CoralJetty
     {
-        public static object GetField(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
-        public static object GetItemName(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
-        public static object GetImageData(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
-        public static object GetValue(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
+        public static string GetField(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
+        public static string GetItemName(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
+        public static string GetImageData(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
+        public static string GetValue(Model.JsonClass.PTypeRootObject.InsertImageListItem item) => item.ImageBase64;
     }
 }

@@ -12,4 +12,11 @@ namespace Model.JsonClass
         public string DbName { get; set; }
         public ExchangePrizeBill Bill { get; set; }
     }
+
+    public class ExchangePrizeBillCode
+    {
+        public string Code { get; set; }
+        public string Qty { get; set; }
+        public string Remark { get; set; }
+    }
 }
