@@ -210,6 +210,14 @@ namespace DBUtility.PhoneInterface
         }
         #endregion
 
+        /// <summary>
+        /// 增加账单（只有账单头）
+        /// </summary>
+        public int Add(string DbName, Model.JsonClass.Billndex model, string EditionName)
+        {
+            return Insert_BillIndex(DbName, model, new List<BillPayList>(), new List<BillMulBrandList>(), new List<BillGatherDataList>(), new List<BillList>(), EditionName);
+        }
+
         #region 新机库增加账单 Code:2-06-01
         /// <summary>
         /// 新机库增加账单

@@ -127,6 +127,19 @@ namespace DBUtility.PhoneInterface
         }
 
 
+        /// <summary>
+        /// 更新现存量：每行的库存数量按仓库、货位、商品与批次写回
+        /// </summary>
+        public bool UpDateInventoryControl(string DbName, System.Collections.Generic.List<Model.Belrator_BillSubmitOfInventoryControl> Models)
+        {
+            bool result = true;
+            foreach (Model.Belrator_BillSubmitOfInventoryControl m in Models)
+            {
+                result = UpDateStockQty(DbName, m.KTypeID, m.CargoID, m.PTypeID, m.GoodsOrder, m.StockQty) && result;
+            }
+            return result;
+        }
+
         #region 获得是否有库存可用
         /// <summary>
         /// 获得是否有库存可用

@@ -40,6 +40,26 @@ namespace DBUtility.PhoneInterface
             }
         }
 
+        /// <summary>
+        /// 添加插鸽标准
+        /// </summary>
+        public bool AddPigeon(string DbName, Model.Pigeon model)
+        {
+            string strSql = "insert into Pigeon(YENO,Nub,Country,NubNum,BirthYear,Sex,Type,CreateTime) values(@YENO,@Nub,@Country,@NubNum,@BirthYear,@Sex,@Type,@CreateTime)";
+            SQLiteParameter[] parameters =
+            {
+                new SQLiteParameter("@YENO", model.YENO),
+                new SQLiteParameter("@Nub", model.Nub),
+                new SQLiteParameter("@Country", model.Country),
+                new SQLiteParameter("@NubNum", model.NubNum),
+                new SQLiteParameter("@BirthYear", model.BirthYear),
+                new SQLiteParameter("@Sex", model.Sex),
+                new SQLiteParameter("@Type", model.Type),
+                new SQLiteParameter("@CreateTime", model.CreateTime)
+            };
+            return DbHelperSQLite.ExecuteSql(DbName, strSql, parameters) > 0;
+        }
+
         private static string SqlText(object value)
         {
             return Convert.ToString(value).Replace("'", "''");

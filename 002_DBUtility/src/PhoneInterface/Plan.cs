@@ -34,6 +34,53 @@ namespace DBUtility.PhoneInterface
 			return DbHelperSQLite.GetDbHelper(DbName).Exists(strSql.ToString());
 		}
 
+        /// <summary>
+        /// 增加一条数据（返回新行的编号）
+        /// </summary>
+        public int Add(string DbName, Model.Plan model)
+        {
+            string strSql = "insert into Plan(BillID,CompID,ContactIDs,ContactTel,Destination,Details,EID,Latitude,Longitude,PlanDate,PlanType,Title) values(@BillID,@CompID,@ContactIDs,@ContactTel,@Destination,@Details,@EID,@Latitude,@Longitude,@PlanDate,@PlanType,@Title);select last_insert_rowid()";
+            return Convert.ToInt32(DbHelperSQLite.Query(DbName, strSql, PlanParameters(model)).Tables[0].Rows[0][0]);
+        }
+
+        /// <summary>
+        /// 更新一条数据（按行程编号BillID）
+        /// </summary>
+        public bool Update(string DbName, Model.Plan model)
+        {
+            string strSql = "update Plan set CompID=@CompID,ContactIDs=@ContactIDs,ContactTel=@ContactTel,Destination=@Destination,Details=@Details,EID=@EID,Latitude=@Latitude,Longitude=@Longitude,PlanDate=@PlanDate,PlanType=@PlanType,Title=@Title where BillID=@BillID";
+            return DbHelperSQLite.ExecuteSql(DbName, strSql, PlanParameters(model)) > 0;
+        }
+
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        public Model.Plan GetModel(string DbName, int Nub)
+        {
+            DataTable dt = DbHelperSQLite.Query(DbName, "select * from Plan where Nub=@Nub", new SQLiteParameter("@Nub", Nub)).Tables[0];
+            List<Model.Plan> list = Common.DataTableTolistObject<Model.Plan>(dt);
+            return list.Count > 0 ? list[0] : null;
+        }
+
+        private static IDataParameter[] PlanParameters(Model.Plan model)
+        {
+            return new IDataParameter[]
+            {
+                new SQLiteParameter("@BillID", model.BillID),
+                new SQLiteParameter("@CompID", model.CompID),
+                new SQLiteParameter("@ContactIDs", model.ContactIDs),
+                new SQLiteParameter("@ContactTel", model.ContactTel),
+                new SQLiteParameter("@Destination", model.Destination),
+                new SQLiteParameter("@Details", model.Details),
+                new SQLiteParameter("@EID", model.EID),
+                new SQLiteParameter("@Latitude", model.Latitude),
+                new SQLiteParameter("@Longitude", model.Longitude),
+                new SQLiteParameter("@PlanDate", model.PlanDate),
+                new SQLiteParameter("@PlanType", model.PlanType),
+                new SQLiteParameter("@Title", model.Title)
+            };
+        }
+
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
