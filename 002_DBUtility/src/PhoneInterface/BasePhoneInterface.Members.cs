@@ -267,33 +267,6 @@ namespace DBUtility.PhoneInterface
         }
 
         /// <summary>
-        /// The bill type of the version's column. The look-up the overload chain ends in is not in
-        /// the repository (and nothing else calls it), so no type is known ("").
-        /// </summary>
-        public string GetBillType(string Version, string ColName, string BillType, string[] args)
-        {
-            return "";
-        }
-
-        /// <summary>
-        /// The customer-collection data check the overload chain ends in; not in the repository
-        /// (and nothing else calls it): no data is confirmed (false).
-        /// </summary>
-        public bool isCollData(string DbName, string tablename, string where, string columns, string p1, string p2)
-        {
-            return false;
-        }
-
-        /// <summary>
-        /// The table check the overload chain ends in; not in the repository (and nothing else
-        /// calls it): no table is confirmed (false).
-        /// </summary>
-        public bool isTable(string DbName, string tablename, string where)
-        {
-            return false;
-        }
-
-        /// <summary>
         /// The receivable/payable-type condition of the transfer statements; its text is not in
         /// the repository ("").
         /// </summary>

@@ -596,15 +596,6 @@ namespace DBUtility.PhoneInterface
         }
 
         /// <summary>
-        /// Sets the permission conditions of the lost-customer statistics for the area list and
-        /// customer group. How they were derived is not in the repository, so the conditions
-        /// the caller holds are left as they are.
-        /// </summary>
-        internal static void LossCustomerReport(object smallAreaList, object customerGroup, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
-        {
-        }
-
-        /// <summary>
         /// The "offset,count" of a LIMIT clause for page <paramref name="pageIndex"/> (1-based; a
         /// smaller index is taken as the first page). The call named it PageSize, which is the
         /// base class's page-size field, so the helper has its own name.

@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
                     int x = i + 1;
                     // The name suffix is 1-based: the third image with ImageType "P" is passed as
                     // "P3". Skipped blank entries still use up their number.
-                    List<object> PicList = pc.GetPicture(sImage, UPback.ImageType + x.ToString(), UPback.DbName);
+                    List<object> PicList = pc.PtypeImage(sImage, UPback.ImageType + x.ToString(), UPback.DbName);
 
                     string[] sqlString = new string[5];
                     sqlString[0] = '\n' + "exec pubfun_insert_picture_temp @usercode = '";

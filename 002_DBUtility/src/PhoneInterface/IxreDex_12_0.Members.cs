@@ -160,7 +160,7 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public string GetOrderReportOfBType_SQLWHere(string c_id, string u_id, string userID, string wareHouseID, string retailLines, string orgID, string regionID, string orderStaffID, List<Model.JsonClass.GetOrderReportOfBTypeObject.OrderStateListItem> orderStateList, string companyID)
+        public string GetOrderReportOfBType_SQLWHere(string c_id, string u_id, string userID, string wareHouseID, string retailLines, string orgID, string regionID, string orderStaffID, List<int> orderStateList, string companyID)
         {
             return "";
         }
@@ -419,15 +419,6 @@ namespace DBUtility.PhoneInterface
 
         internal static void getCompanyAuthority(string dbName, string loginid, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
         {
-        }
-
-        /// <summary>
-        /// The balance rows of the receivable/payable print for the user. The statement is not in
-        /// the repository, so no rows are read.
-        /// </summary>
-        internal static DataTable GetData(string dbName, string userId, object balance, string selectType)
-        {
-            return new DataTable();
         }
     }
 }
