@@ -29,7 +29,7 @@ namespace EVTAVIA
             AddBTypeVisitRootObject AddBTypeVisitData = JsonHelper.DeserializeObj<AddBTypeVisitRootObject>(BelratorValue);
 
             Belrator_CustomerDal Cus = new Belrator_CustomerDal();
-            string ResultString = Cus.AddBTypeVisit(AddBTypeVisitData.OptrId, AddBTypeVisitData.CusId, AddBTypeVisitData.VMark, AddBTypeVisitData.CusMarketName, AddBTypeVisitData.ZhandId, AddBTypeVisitData.ZdName, AddBTypeVisitData.TjOption1, AddBTypeVisitData.TjOption2, AddBTypeVisitData.TjOption3, AddBTypeVisitData.ZhuanTR, AddBTypeVisitData.Zhuanzhang);
+            ReturnList ResultString = Cus.AddBTypeVisit(AddBTypeVisitData.OptrId, AddBTypeVisitData.CusId, AddBTypeVisitData.VMark, AddBTypeVisitData.CusMarketName, AddBTypeVisitData.ZhandId, AddBTypeVisitData.ZdName, AddBTypeVisitData.TjOption1, AddBTypeVisitData.TjOption2, AddBTypeVisitData.TjOption3, AddBTypeVisitData.ZhuanTR, AddBTypeVisitData.Zhuanzhang);
             return JsonHelper.SerializeObjectInJson(ResultString);
         }
 
@@ -192,7 +192,7 @@ namespace EVTAVIA
             try
             {
                 var BelratorBTypeNoteBll = new BLL.Interface.Belrator_BTypeNoteBLL();
-                return JsonHelper.SerializeObjectInJson(BelratorBTypeNoteBll.FinishBTypeNote(FinishData.OptrId, FinishData.ZDName, FinishData.BTypeNoteId, FinishData.FinishDate, FinishData.ReturnDate));
+                return JsonHelper.SerializeObjectInJson(BelratorBTypeNoteBll.FinishData(FinishData.OptrId, FinishData.ZDName, FinishData.BTypeNoteId, FinishData.FinishDate, FinishData.ReturnDate));
             }
             catch (SystemException)
             {

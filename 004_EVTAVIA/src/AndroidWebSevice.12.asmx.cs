@@ -133,19 +133,7 @@ namespace EVTAVIA
             JsonClass.GetProcurementGoodsStatObject GetProcurementGoodsStatObject = fun.GetJsonClass<JsonClass.GetProcurementGoodsStatObject>(BelratorValue);
             if (GetProcurementGoodsStatObject.LtoH == null && GetProcurementGoodsStatObject.whether == null) return "";
             BLL.Interface.GetBusinessBillListReport bll = BLLFactory.BLLFactory<BLL.Interface.GetBusinessBillListReport>.GetFactory();
-            return fun.JsonPack(bll.GetProcurementGoodsStat(new Model.CommonModel.ProcurementStatModel
-            {
-                User_Id = GetProcurementGoodsStatObject.User_Id,
-                Ent_ID = GetProcurementGoodsStatObject.Ent_ID,
-                _LoginId = GetProcurementGoodsStatObject._LoginId,
-                LtoH = GetProcurementGoodsStatObject.LtoH,
-                CurrentPageIndex = GetProcurementGoodsStatObject.CurrentPageIndex,
-                beginDate = GetProcurementGoodsStatObject.beginDate,
-                endDate = GetProcurementGoodsStatObject.endDate,
-                whether = GetProcurementGoodsStatObject.whether,
-                eName = GetProcurementGoodsStatObject.eName,
-                SelectStr = GetProcurementGoodsStatObject.SelectStr,
-            }));
+            return fun.JsonPack(bll.GetProcurementGoodsStat(GetProcurementGoodsStatObject));
         }
         #endregion
         #region 采购-供应商采购统计
@@ -169,18 +157,7 @@ namespace EVTAVIA
             JsonClass.GetProcurementSupplierStatObject GetProcurementSupplierStatObject = fun.GetJsonClass<JsonClass.GetProcurementSupplierStatObject>(BelratorValue);
             if (GetProcurementSupplierStatObject.LtoH == null) return "";
             BLL.Interface.GetBusinessBillListReport bll = BLLFactory.BLLFactory<BLL.Interface.GetBusinessBillListReport>.GetFactory();
-            return fun.JsonPack(bll.GetProcurementSupplierStat(new Model.CommonModel.ProcurementStatModel
-            {
-                User_Id = GetProcurementSupplierStatObject.User_Id,
-                Ent_ID = GetProcurementSupplierStatObject.Ent_ID,
-                _LoginId = GetProcurementSupplierStatObject._LoginId,
-                LtoH = GetProcurementSupplierStatObject.LtoH,
-                CurrentPageIndex = GetProcurementSupplierStatObject.CurrentPageIndex,
-                beginDate = GetProcurementSupplierStatObject.beginDate,
-                endDate = GetProcurementSupplierStatObject.endDate,
-                eName = GetProcurementSupplierStatObject.eName,
-                SelectStr = GetProcurementSupplierStatObject.SelectStr,
-            }));
+            return fun.JsonPack(bll.GetProcurementSupplierStat(GetProcurementSupplierStatObject));
         }
         #endregion
         #region 采购-采购明细
@@ -208,22 +185,7 @@ namespace EVTAVIA
             JsonClass.GetProcurementDetailObject GetProcurementDetailStatObject = fun.GetJsonClass<JsonClass.GetProcurementDetailObject>(BelratorValue);
             if (GetProcurementDetailStatObject.LtoH == null) return "";
             BLL.Interface.GetBusinessBillListReport bll = BLLFactory.BLLFactory<BLL.Interface.GetBusinessBillListReport>.GetFactory();
-            return fun.JsonPack(bll.GetProcurementDetailStat(new Model.CommonModel.ProcurementStatModel
-            {
-                User_Id = GetProcurementDetailStatObject.User_Id,
-                Ent_ID = GetProcurementDetailStatObject.Ent_ID,
-                _LoginId = GetProcurementDetailStatObject._LoginId,
-                LtoH = GetProcurementDetailStatObject.LtoH,
-                CurrentPageIndex = GetProcurementDetailStatObject.CurrentPageIndex,
-                beginDate = GetProcurementDetailStatObject.beginDate,
-                endDate = GetProcurementDetailStatObject.endDate,
-                eName = GetProcurementDetailStatObject.eName,
-                SelectStr = GetProcurementDetailStatObject.SelectStr,
-                OrderType = GetProcurementDetailStatObject.OrderType,
-                SupplierNumber = GetProcurementDetailStatObject.SupplierNumber,
-                ProductCode = GetProcurementDetailStatObject.ProductCode,
-                ProductTypeId = GetProcurementDetailStatObject.ProductTypeId,
-            }));
+            return fun.JsonPack(bll.GetProcurementDetailStat(GetProcurementDetailStatObject));
         }
         #endregion
         #region 手机端查看业务员拍照情况

@@ -204,7 +204,7 @@ namespace EVTAVIA
         {
             PBSGetObject getObject = (PBSGetObject)Belrator_Public.DeprivationObj(BelratorValue, typeof(PBSGetObject));
             WeChatBaseBll weChatBaseBll = new WeChatBaseBll();
-            return Belrator_Public.JsonSerializer(weChatBaseBll.GetCityCompanyList(getObject));
+            return Belrator_Public.JsonSerializer(weChatBaseBll.GetSTypeList(getObject));
         }
 
         [WebMethod(Description = "根据微信号取得用户id信息")]

@@ -32,7 +32,7 @@ namespace EVTAVIA
             }
             else
             {
-                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSTotal(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BTypeBrand().GetBTypeBrandYSTotal(jsonModel));
             }
         }
         #endregion
@@ -53,7 +53,7 @@ namespace EVTAVIA
             }
             else
             {
-                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSArApSumTotal(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BTypeBrand().GetBTypeBrandYSArApSumTotal(jsonModel));
             }
         }
         #endregion
@@ -74,7 +74,7 @@ namespace EVTAVIA
             }
             else
             {
-                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSArApTotal(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BTypeBrand().GetBTypeBrandYSArApTotal(jsonModel));
             }
         }
         #endregion
@@ -95,7 +95,7 @@ namespace EVTAVIA
             }
             else
             {
-                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandYSArApTotalDetail(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BTypeBrand().GetBTypeBrandYSArApTotalDetail(jsonModel));
             }
         }
         #endregion
@@ -116,7 +116,7 @@ namespace EVTAVIA
             }
             else
             {
-                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandArApSumTotal(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BTypeBrand().GetBTypeBrandArApSumTotal(jsonModel));
             }
         }
         #endregion
@@ -137,7 +137,7 @@ namespace EVTAVIA
             }
             else
             {
-                return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandArApTotal(jsonModel));
+                return Newtonsoft.Json.JsonConvert.SerializeObject(new BTypeBrand().GetBTypeBrandArApTotal(jsonModel));
             }
         }
         #endregion
@@ -156,7 +156,7 @@ namespace EVTAVIA
             {
                 return ReturnValue.NoLogin;
             }
-            return Newtonsoft.Json.JsonConvert.SerializeObject(new BillCheckMobileReport().GetBTypeBrandArApTotalDetail(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new BTypeBrand().GetBTypeBrandArApTotalDetail(jsonModel));
         }
         #endregion
         #endregion
@@ -188,7 +188,7 @@ namespace EVTAVIA
         {
             GetCheckFillBillDetailObject jsonModel = (GetCheckFillBillDetailObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(GetCheckFillBillDetailObject));
             GetBusinessBillReport BLL = new GetBusinessBillReport();
-            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetBillHead(jsonModel));
+            return Newtonsoft.Json.JsonConvert.SerializeObject(BLL.GetCheckFillBillDetail(jsonModel));
         }
         #endregion
         #region 提交单据下载更新状态

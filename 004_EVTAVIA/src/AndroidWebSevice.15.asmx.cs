@@ -150,7 +150,7 @@ namespace EVTAVIA {
 		public string GetStatsBoardOfSaleDataReport(String BelratorValue) {
 			var json = MdJsonClass.ConvertJsonStringToObject<GetStatsBoardOfBuyReportObject>(BelratorValue);
 			Belrator_StatsBoardReport entity = GetWlthttpUtilInstance().GetBelrator_StatsBoardReport();
-			return MdJsonClass.ConvertObjectToJsonString(entity.GetStatsBoardOfSaleBaseReport(json));
+			return MdJsonClass.ConvertObjectToJsonString(entity.GetStatsBoardOfSaleDataReport(json));
 		}
 
 		/// <summary>
@@ -268,7 +268,7 @@ namespace EVTAVIA {
 		public string GetBTypeAPARTotal(String BelratorValue) {
 			var json = MdJsonClass.ConvertJsonStringToObject<GetBTypeAPARTotalObject>(BelratorValue);
 			GetStockReport entity = GetWlthttpUtilInstance().GetGetStockReport();
-			return MdJsonClass.ConvertObjectToJsonString(entity.QueryBtypeApCapTotal(json));
+			return MdJsonClass.ConvertObjectToJsonString(entity.GetBTypeAPARTotal(json));
 		}
 	}
 }

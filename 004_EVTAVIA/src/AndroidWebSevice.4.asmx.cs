@@ -90,7 +90,7 @@ namespace EVTAVIA
                     return "";
                 }
 
-                return JsonConvert.SerializeObject(CommonFun.GetSaleTotalReport(jsonStock.UserId, jsonStock));
+                return JsonConvert.SerializeObject(new BLL.Interface.GetStockReport().GetSaleTotalReport(jsonStock));
 
             }
             catch (Exception ex)
@@ -119,9 +119,9 @@ namespace EVTAVIA
                     }
                 }
 
-                BLL.DownExe.DownLoadRelease blldeown = new BLL.DownExe.DownLoadRelease();
+                BLL.Interface.GetStockReport blldeown = new BLL.Interface.GetStockReport();
 
-                return JsonConvert.SerializeObject(blldeown.GetStockReport(jsonStock.UserId, jsonStock.Pguid, jsonStock.PTid, jsonStock.CYid));
+                return JsonConvert.SerializeObject(blldeown.GetList(jsonStock));
 
             }
             catch (Exception ex)
@@ -187,9 +187,9 @@ namespace EVTAVIA
                     }
                 }
 
-                BLL.DownExe.DownLoadRelease blldeown = new BLL.DownExe.DownLoadRelease();
+                BLL.Interface.GetStockReport blldeown = new BLL.Interface.GetStockReport();
 
-                return JsonConvert.SerializeObject(blldeown.GetStockDetailReport(jsonStock.UserId, jsonStock.Pguid, jsonStock.PTid, jsonStock.CYid));
+                return JsonConvert.SerializeObject(blldeown.GetStockDetailReport(jsonStock));
 
             }
             catch (Exception ex)
@@ -274,10 +274,10 @@ namespace EVTAVIA
 
                 if (jsonStock.CTid == 9)
                 {
-                    return JsonConvert.SerializeObject(CommonFun.GetPTypeStockQty(jsonStock.CTid, jsonStock));
+                    return JsonConvert.SerializeObject(new BLL.Interface.GetStockReport().GetPTypeStockQty(jsonStock));
                 }
 
-                return JsonConvert.SerializeObject(CommonFun.GetPTypeStockQty(jsonStock.UserId, jsonStock));
+                return JsonConvert.SerializeObject(new BLL.Interface.GetStockReport().GetPTypeStockQty(jsonStock));
 
             }
             catch (Exception ex)

@@ -278,7 +278,7 @@ namespace EVTAVIA
             {
                 return Common.Common.ConvertModelToJson(BusParam.Success);//接收成功
             }
-            return Common.Common.ConvertModelToJson( ServiceLayer.GetComNoticeRootObject(seriallist.key_head.ToKenid) );
+            return Common.Common.ConvertModelToJson( ServiceLayer.ManageNoticeGetList(seriallist) );
         }
 
 

@@ -116,7 +116,7 @@ namespace EVTAVIA
             }
             else
             {
-                return FJson.ClassToJson(BLL.GetAndits(model.UserName, model.Zt, model.BillType, model.BillTypeFlag, model.Number, model.AndType));
+                return FJson.ClassToJson(BLL.IsAndits(model.UserName, model.Zt, model.BillType, model.BillTypeFlag, model.Number, model.AndType));
             }
         }
 
@@ -224,7 +224,7 @@ namespace EVTAVIA
                 }
 
                 #endregion
-                return FJson.ClassToJson(bll.GetBTypeLastBaiduSign(model.UserName, model.Zt, BTypeType, model.SignType));
+                return FJson.ClassToJson(bll.GetBtypeLastSign(model.UserName, model.Zt, BTypeType, model.SignType));
             }
         }
 

@@ -63,7 +63,7 @@ namespace EVTAVIA
                 try
                 {
                     BLL.Interface.GetVipCard Query = new BLL.Interface.GetVipCard();
-                    return JsonConvert.SerializeObject(Query.GetVipCardList(entity.CompID, entity.Num, entity.page, entity.pagesize, entity.DataType, entity.UserId, entity.Name, entity.Phone, entity.Sex, entity.Birthday, entity.Postion));
+                    return JsonConvert.SerializeObject(Query.GetList(entity.CompID, entity.Num, entity.page, entity.pagesize, entity.DataType, entity.UserId, entity.Name, entity.Phone, entity.Sex, entity.Birthday, entity.Postion));
                 }
                 catch (Exception ex)
                 {
@@ -96,7 +96,7 @@ namespace EVTAVIA
         {
             Model.JsonClass.GetGoodsNumberTrackRootObject entity = JsonConvert.DeserializeObject<Model.JsonClass.GetGoodsNumberTrackRootObject>(BelratorValue);
             BLL.Interface.GetGoodsNumber queryblancenumber = new BLL.Interface.GetGoodsNumber();
-            return JsonConvert.SerializeObject(queryblancenumber.GetGoodsNumberTrackList(entity.CompID, entity.Number, entity.Unit, entity.Stock, entity.GoodsID, entity.DataType, entity.page, entity.pagesize));
+            return JsonConvert.SerializeObject(queryblancenumber.GetListTrack(entity.CompID, entity.Number, entity.Unit, entity.Stock, entity.GoodsID, entity.DataType, entity.page, entity.pagesize));
         }
         
         #region 添加客户

@@ -11,6 +11,7 @@ using WlgjCommon;
 using Model;
 using System.Web.Script.Services;
 using DBUtility;
+using Newtonsoft.Json;
 
 namespace EVTAVIA
 {
@@ -84,7 +85,7 @@ namespace EVTAVIA
         public string UploadUserPortrayal(string BelratorValue)
         {
             var tModle = JsonConvert.DeserializeObject<Model.JsonClass.UploadUserPortrayalObject>(BelratorValue);
-            UploadUserPortrayalObject(tModle);
+            BLL.Interface.UserPortrayalFilterReport.UploadUserPortrayal(tModle);
             return "";
         }
 
@@ -188,7 +189,7 @@ namespace EVTAVIA
         {
             Model.JsonClass.BTypeARAPTotalBalance tModle = (Model.JsonClass.BTypeARAPTotalBalance)JsonAnalyzeHelper.GetJsonObject(BelratorValue, typeof(Model.JsonClass.BTypeARAPTotalBalance));
 
-            return GetJsonArray(BllFactory.GetBTypeARAPTotalBalance(new BLL.com.lxzl.se.dataaccess.mysql.source.dao.GetBTypeARAPTotalBalance(), tModle.AA, tModle.BK, tModle.UID, tModle.ST, tModle.EN));
+            return GetJsonArray(new BLL.Interface.GetStockReport().GetBTypeARAPTotalBalance(tModle.AA, tModle.BK, tModle.UID, tModle.ST, tModle.EN));
         }
     }
 

@@ -54,7 +54,7 @@ namespace EVTAVIA
             }
 
 
-            return JsonRetRoot.OK(new GetReportData().GetBTypeAPTotalReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryDepartment));
+            return JsonRetRoot.OK(new BLL.Interface.GetStockReport().GetBTypeAPTotalReport(model));
         }
 
 
@@ -77,7 +77,7 @@ namespace EVTAVIA
             }
 
 
-            return JsonRetRoot.OK(new GetReportData().GetBTypeAPTotalLinearReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryAP));
+            return JsonRetRoot.OK(new BLL.Interface.GetStockReport().GetBTypeAPTotalLinerReport(model));
 
         }
 
@@ -101,7 +101,7 @@ namespace EVTAVIA
             }
 
 
-            return JsonRetRoot.OK(new GetReportData().GetReceivableListReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryDepartment));
+            return JsonRetRoot.OK(new BLL.Interface.GetStockReport().GetReceivableList(model));
 
         }
 
@@ -123,7 +123,7 @@ namespace EVTAVIA
             }
 
 
-            return JsonRetRoot.OK(new GetReportData().GetPayableListReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryDepartment));
+            return JsonRetRoot.OK(new BLL.Interface.GetStockReport().GetPayableListReport(model));
 
         }
 
@@ -147,8 +147,8 @@ namespace EVTAVIA
                 model.Data.Da_Type_Name = Resources.language.jinwang61411;
 
             }
-            ILB_GetATypeTotalReport byATypeTotalReport = new LB_GetATypeTotalReport();
-            return JsonRetRoot.OK(byATypeTotalReport.GetATypeTotalReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryDepartment, model.Data.Da_Type_Name));
+            BLL.Interface.GetATypeTotalReport byATypeTotalReport = new BLL.Interface.GetATypeTotalReport();
+            return JsonRetRoot.OK(byATypeTotalReport.GetList(model));
 
         }
         [WebMethod(Description = "银行帐户明细帐功能")]
@@ -168,8 +168,8 @@ namespace EVTAVIA
                     model.Data.Da_Type_Name = Resources.language.jinwang61411;
 
                 }
-                ILB_GetATypeTotalReport byATypeTotalReport = new LB_GetATypeTotalReport();
-                return JsonRetRoot.OK(byATypeTotalReport.GetATypeTotalDetailReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryDepartment, model.Data.Da_Type_Name));
+                BLL.Interface.GetATypeTotalReport byATypeTotalReport = new BLL.Interface.GetATypeTotalReport();
+                return JsonRetRoot.OK(byATypeTotalReport.GetDetailList(model));
             }
         }
 
@@ -189,8 +189,8 @@ namespace EVTAVIA
             }
 
 
-            IGetSaleReport getSaleReportdata = new GetSaleReport();
-            return JsonRetRoot.OK(getSaleReportdata.GetPTypeSaleReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.DepartmentName, model.Data.EmployeeName));
+            GetSaleReport getSaleReportdata = new GetSaleReport();
+            return JsonRetRoot.OK(getSaleReportdata.GetPTypeSaleReport(model));
 
         }
 
@@ -213,8 +213,8 @@ namespace EVTAVIA
             }
 
 
-            IGetSaleReport getSaleReportdata = new GetSaleReport();
-            return JsonRetRoot.OK(getSaleReportdata.GetBTypeSaleReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.DepartmentName, model.Data.EmployeeName, model.Data.QueryInput));
+            GetSaleReport getSaleReportdata = new GetSaleReport();
+            return JsonRetRoot.OK(getSaleReportdata.GetBTypeSaleReport(model));
 
         }
         [WebMethod(Description = "职员销售统计表")]
@@ -236,8 +236,8 @@ namespace EVTAVIA
             }
 
 
-            IGetSaleReport getSaleReportdata = new GetSaleReport();
-            return JsonRetRoot.OK(getSaleReportdata.GetEmployeeSaleReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.DepartmentName, model.Data.EmployeeName, model.Data.QueryInput));
+            GetSaleReport getSaleReportdata = new GetSaleReport();
+            return JsonRetRoot.OK(getSaleReportdata.GetEmployeeSaleReport(model));
 
         }
 
@@ -260,8 +260,8 @@ namespace EVTAVIA
             }
 
 
-            IGetSaleReport getSaleReportdata = new GetSaleReport();
-            return JsonRetRoot.OK(getSaleReportdata.GetDTypeSaleReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.DepartmentName, model.Data.EmployeeName));
+            GetSaleReport getSaleReportdata = new GetSaleReport();
+            return JsonRetRoot.OK(getSaleReportdata.GetDTypeSaleReport(model));
 
 
         }
@@ -304,8 +304,8 @@ namespace EVTAVIA
             }
 
 
-            IGetSaleDetailReport getSaleReportdata = new GetSaleDetailReport();
-            return JsonRetRoot.OK(getSaleReportdata.GetPTypeHistorySaleReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.DepartmentName, model.Data.EmployeeName));
+            BLL.Interface.GetSaleDetailReport getSaleReportdata = new BLL.Interface.GetSaleDetailReport();
+            return JsonRetRoot.OK(getSaleReportdata.GetlxList(model));
 
         }
     }

@@ -39,3 +39,22 @@ namespace Resources
         public const string 系统错误 = "系统错误";
     }
 }
+
+namespace Resources
+{
+    /// <summary>
+    /// The mobile reports' resource texts (not in the source: empty).
+    /// </summary>
+    public static class language
+    {
+        public static readonly string a31b37c95PayableReport = "";
+        public static readonly string cglrcffh96780 = "";
+        public static readonly string cglrcffh96781 = "";
+        public static readonly string fkhzBalanceReport = "";
+        public static readonly string jinwang61360 = "";
+        public static readonly string jinwang61361 = "";
+        public static readonly string jinwang61411 = "";
+        public static readonly string spxszbb = "";
+        public static readonly string xszqkReceivableReport = "";
+    }
+}

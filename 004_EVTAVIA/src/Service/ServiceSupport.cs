@@ -148,6 +148,30 @@ namespace EVTAVIA
         }
     }
 
+    /// <summary>
+    /// The id check of the company-bound methods: true (refused) when the request brings no staff id or no
+    /// company id.
+    /// </summary>
+    public class GetDataType
+    {
+        public static bool CheckID(string eid, string compID)
+        {
+            return string.IsNullOrEmpty(eid) || string.IsNullOrEmpty(compID);
+        }
+    }
+
+    /// <summary>
+    /// The company-user check of the report methods: true (refused) when the request brings no token or
+    /// no user code.
+    /// </summary>
+    public class RightManagement
+    {
+        public static bool ValidateCompanyUser(string tokenID, string userCode)
+        {
+            return string.IsNullOrEmpty(tokenID) || string.IsNullOrEmpty(userCode);
+        }
+    }
+
     public enum EnumFormRightType
     {
         KHXSTJB,
