@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    internal static partial class RALMEVELPubClass
+    public static partial class RALMEVELPubClass
     {
         public static readonly string PCHardWareInfo = "";
     }

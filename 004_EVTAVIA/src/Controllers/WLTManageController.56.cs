@@ -49,8 +49,8 @@ namespace EVTAVIA.Controllers
                 model.SetValue("trade_bill_id", TradeBillID);
                 model.SetValue("pay_type", string.IsNullOrWhiteSpace(Pay_Type) ? "" : Pay_Type);
                 model.SetValue("status", string.IsNullOrWhiteSpace(Status) ? "" : Status);
-                ResultMsg resultMsg = GraspPayAction.GetGraspPayAccountData(model, GraspPayAction.PayTypeEnum.all);
-                if (resultMsg.ret_code == GraspPayActionBLL.SUCCESS)
+                ResultMsg resultMsg = GraspPayAction.GraspPayPost(model, GraspPayAction.PayTypeEnum.GetAccountData);
+                if (resultMsg.ResCode == GraspPayActionBLL.SUCCESS)
                 {
                     if (resultMsg.data != null)
                     {
@@ -77,7 +77,7 @@ namespace EVTAVIA.Controllers
                 }
                 else
                 {
-                    resData.message = resultMsg.message;
+                    resData.message = resultMsg.ResMessage;
                     return JsonConvert.SerializeObject(resData);
                 }
             }

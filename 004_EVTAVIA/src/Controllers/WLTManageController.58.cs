@@ -24,15 +24,15 @@ namespace EVTAVIA.Controllers
         {
             // Builds the request for the payment service; dr and ip name the same GraspPayData, so
             // every Add lands in one request.
-            GraspPayData orderInfo = GraspPayData.GetMessageData();
-            orderInfo.Add("Business_Identifier", Common.GetPayMarkID(Business_ID, "PayMark"));
+            GraspPayData orderInfo = new GraspPayData();
+            orderInfo.SetValue("Business_Identifier", Common.GetPayMarkID(Business_ID, "PayMark"));
             GraspPayData dr = orderInfo;
             string dt = "Business_ID";
             DateTime date = TypeParse.ToDateTime(Date);
             // The parsed date is stored under the key "Business_ID", not under a date key; the
             // service receives the day as a "yyyy-MM-dd" value through that key.
-            dr.Add(dt, MySqlHelperPayExtensiton.GetMySqlHelperTime(ref date, "yyyy-MM-dd"));
-            orderInfo.Add("TradeBillID", TradeBillID);
+            dr.SetValue(dt, MySqlHelperPayExtensiton.GetMySqlHelperTime(ref date, "yyyy-MM-dd"));
+            orderInfo.SetValue("TradeBillID", TradeBillID);
             GraspPayData ip = orderInfo;
             string payTypeKey = "Pay_Type";
             string payTypeValue;
@@ -46,18 +46,18 @@ namespace EVTAVIA.Controllers
             {
                 payTypeValue = Pay_Type;
             }
-            ip.Add(payTypeKey, payTypeValue);
+            ip.SetValue(payTypeKey, payTypeValue);
             // Status follows the same rule: "0" becomes an empty value for all statuses.
-            orderInfo.Add("Status", Status.EqualsIgnoreCase("0") ? "" : Status);
-            ResultMsg payBaseResult = GraspPayAction.GetAccountDataByPage(orderInfo, GraspPayAction.PayTypeEnum.getclientaccountdata);
+            orderInfo.SetValue("Status", Status.EqualsIgnoreCase("0") ? "" : Status);
+            ResultMsg payBaseResult = GraspPayAction.GraspPayPost(orderInfo, GraspPayAction.PayTypeEnum.GetAccountData);
             List<ResultPayGetAccountData> datalist = new List<ResultPayGetAccountData>();
             // The list stays empty unless the service answers "OK" with non-null Data, so a failed
             // call still yields a sheet with summary lines and headings and no rows.
-            if (payBaseResult.ResultStatus.EqualsIgnoreCase("OK"))
+            if (payBaseResult.ResCode.EqualsIgnoreCase("OK"))
             {
-                if (payBaseResult.Data != null)
+                if (payBaseResult.ResData != null)
                 {
-                    datalist = JsonConvert.DeserializeObject<List<ResultPayGetAccountData>>(payBaseResult.Data.ToString().Trim());
+                    datalist = JsonConvert.DeserializeObject<List<ResultPayGetAccountData>>(payBaseResult.ResData.ToString().Trim());
                 }
             }
             HSSFWorkbook book = NPOIExcel.CreateExcelBook();

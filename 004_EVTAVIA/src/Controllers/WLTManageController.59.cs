@@ -57,13 +57,13 @@ namespace EVTAVIA.Controllers
                 if ((int)this.business.DbHelper.GetSingle(PwCheckSql) > 0)
                 {
                     BRITEVEL.GraspPayData graspPayData = new BRITEVEL.GraspPayData();
-                    graspPayData["username"] = EnDecrypt.DesEncryptForEdoc(Business_ID.Trim(), "wlrenvonia");
-                    graspPayData["sourceTradeDate"] = BackFeeRecord;
-                    graspPayData["sourceOrderId"] = TradeBillID;
-                    graspPayData["amount"] = Total_Fee;
-                    graspPayData["refundAmount"] = Total_Fee;
-                    BRITEVEL.ResultMsg result = BRITEVEL.GraspPayAction.GraspPay(graspPayData, BRITEVEL.GraspPayAction.PayTypeEnum.rsbackfee);
-                    if (result.sign == "success")
+                    graspPayData.SetValue("username", EnDecrypt.DesEncryptForEdoc(Business_ID.Trim(), "wlrenvonia"));
+                    graspPayData.SetValue("sourceTradeDate", BackFeeRecord);
+                    graspPayData.SetValue("sourceOrderId", TradeBillID);
+                    graspPayData.SetValue("amount", Total_Fee);
+                    graspPayData.SetValue("refundAmount", Total_Fee);
+                    BRITEVEL.ResultMsg result = BRITEVEL.GraspPayAction.GraspPayPost(graspPayData, BRITEVEL.GraspPayAction.PayTypeEnum.Refund);
+                    if (result.ResCode == "success")
                     {
                         string RecordSql = string.Format("insert into dt_backfee(BackFeeRecord,TradeBillID,Total_Fee) values('{0}','{1}','{2}')",
                             EscapeRefundSqlValue(BackFeeRecord), EscapeRefundSqlValue(TradeBillID), EscapeRefundSqlValue(Total_Fee));
@@ -78,7 +78,7 @@ namespace EVTAVIA.Controllers
                     }
                     else
                     {
-                        res.Msg = result.msg;
+                        res.Msg = result.ResMessage;
                         return JsonConvert.SerializeObject(res);
                     }
                 }

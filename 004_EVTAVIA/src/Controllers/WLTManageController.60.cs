@@ -42,11 +42,11 @@ namespace EVTAVIA.Controllers
                         pList.Add(pModel);
                     }
                     BRITEVEL.GraspPayData gpdModel = new BRITEVEL.GraspPayData();
-                    gpdModel[""] = pList;
+                    gpdModel.SetValue("", pList);
                     BRITEVEL.ResultMsg rmModel = BRITEVEL.GraspPayManageBLL.Instance.PayPcUserInfo(gpdModel, (BRITEVEL.GraspPayAction.PayTypeEnum)CommonV.PayType.获取通联支付账户余额);
-                    if (rmModel.ReCode == CommonV.Result.Success)
+                    if (rmModel.ResCode == CommonV.Result.Success)
                     {
-                        if (rmModel.Data != null)
+                        if (rmModel.ResData != null)
                         {
                             if (!string.IsNullOrEmpty(rmModel.Data.data))
                             {
