@@ -11,7 +11,11 @@ namespace DBUtility.PhoneInterface
 {
     partial class ERPV3DravoZo_98_3
     {
-        internal static readonly string BarCodeDataListLength = "";
+        /// <summary>
+        /// The stride of the barcode loop. Each pass writes every barcode from its start onward,
+        /// so a stride beyond any list length makes one pass and each barcode one row.
+        /// </summary>
+        internal static readonly int BarCodeDataListLength = int.MaxValue / 2;
         public string CPGUIDS { get; set; }
         internal static readonly string C_PAGE_INDEX = "";
         internal static readonly string C_PAGE_IS_PAGING = "";
@@ -26,11 +30,13 @@ namespace DBUtility.PhoneInterface
         public string ERPType { get; set; }
         public string FNum { get; set; }
         internal static readonly string GeneralCountWhereSQL = "";
-        internal static readonly string IsSybasedatabases = "";
+        /// <summary>Whether the account database is Sybase; the service runs on SQL Server.</summary>
+        internal static readonly bool IsSybasedatabases = false;
         public int MSSQL { get; set; }
         public string OrgID { get; set; }
         public string ServicesID { get; set; }
-        internal static readonly string UnitListLength = "";
+        /// <summary>The stride of the unit loop (one pass; see BarCodeDataListLength).</summary>
+        internal static readonly int UnitListLength = int.MaxValue / 2;
         public string connectiondb { get; set; }
         public string connectionuser { get; set; }
         internal static readonly string p_procedure = "";
@@ -387,5 +393,21 @@ namespace DBUtility.PhoneInterface
         {
             return "";
         }
+
+        /// <summary>
+        /// The visit-plan condition of the order report (after the organisation condition that
+        /// GetSqlByType adds). Its columns are not in the repository, so no condition is added.
+        /// </summary>
+        internal string VisitPlan(string orgId, string clientId, string cpGuids)
+        {
+            return "";
+        }
+
+        /// <summary>
+        /// The helper the stock-report queries run through. Its type has the same name, so
+        /// SqlHelper.X static calls in this class still reach the SqlHelper class. Nothing in the
+        /// repository binds it to an account database: default connection.
+        /// </summary>
+        public SqlHelper SqlHelper { get; set; } = new SqlHelper();
     }
 }

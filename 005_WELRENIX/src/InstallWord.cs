@@ -1,0 +1,270 @@
+// The installer's own SQL text and settings; their values are not in the repository. Text gives "", numbers 0,
+// except the counters whose names state their value.
+namespace WELRENIX
+{
+    public class InstallWord
+    {
+        public const string BeginCreate = "";
+        public const string Comma = ",";
+        public const int ConvertOne = 0;
+        public const string CreateLeft = "";
+        public const string CreateRalmevel_SystemData = "";
+        public const double DefautVesion = 0;
+        public const string ErrorVersion = "";
+        public const int Five = 5;
+        public const string GoLine = "";
+        public const string IfNotExists = "";
+        public const string InitData01 = "";
+        public const string InitData02 = "";
+        public const string InitData03 = "";
+        public const string InitData04 = "";
+        public const string InitData05 = "";
+        public const string InitDataCheck = "";
+        public const int Mindle = 0;
+        public const string NewStart = "";
+        public const int One = 1;
+        public const int OneLenght = 0;
+        public const string PcKey = "";
+        public const int Port = 0;
+        public const string QueryServerVersion = "";
+        public const string RegisterCheck = "";
+        public const string RegisterInsert = "";
+        public const string RegisterInsertNew = "";
+        public const string SerEditionServer = "";
+        public const int ShowPoint = 0;
+        public const int ShowThreePoint = 0;
+        public const string StampColumn = "";
+        public const string SystemData01 = "";
+        public const string SystemData02 = "";
+        public const string SystemData03 = "";
+        public const string SystemData04 = "";
+        public const string SystemData05 = "";
+        public const string SystemData06 = "";
+        public const string SystemData07 = "";
+        public const string SystemData08 = "";
+        public const string SystemData09 = "";
+        public const string SystemData10 = "";
+        public const string SystemData11 = "";
+        public const string SystemData12 = "";
+        public const string SystemDataIndex01 = "";
+        public const string SystemDataIndex02 = "";
+        public const string TableClose = "";
+        public const string TableEnd = "";
+        public const string TableFive01 = "";
+        public const string TableFive02 = "";
+        public const string TableFive03 = "";
+        public const string TableFive04 = "";
+        public const string TableFive05 = "";
+        public const string TableFive06 = "";
+        public const string TableFive07 = "";
+        public const string TableFive08 = "";
+        public const string TableFive09 = "";
+        public const string TableFive10 = "";
+        public const string TableFive11 = "";
+        public const string TableFive12 = "";
+        public const string TableFive13 = "";
+        public const string TableFive14 = "";
+        public const string TableFiveInit = "";
+        public const string TableFour01 = "";
+        public const string TableFour02 = "";
+        public const string TableFour03 = "";
+        public const string TableFour04 = "";
+        public const string TableFour05 = "";
+        public const string TableFour06 = "";
+        public const string TableFour07 = "";
+        public const string TableFour08 = "";
+        public const string TableFour09 = "";
+        public const string TableFour10 = "";
+        public const string TableFour11 = "";
+        public const string TableFourIndex01 = "";
+        public const string TableFourIndex02 = "";
+        public const string TableThree01 = "";
+        public const string TableThree02 = "";
+        public const string TableThree03 = "";
+        public const string TableThree04 = "";
+        public const string TableThree05 = "";
+        public const string TableThreeIndex01 = "";
+        public const string TableThreeIndex02 = "";
+        public const string TableTwo01 = "";
+        public const string TableTwo02 = "";
+        public const string TableTwo03 = "";
+        public const string TableTwo04 = "";
+        public const string TableTwo05 = "";
+        public const string TableTwo06 = "";
+        public const string TableTwo07 = "";
+        public const string TableTwo08 = "";
+        public const string TableTwo09 = "";
+        public const string TableTwo10 = "";
+        public const string TableTwo11 = "";
+        public const string TableTwo12 = "";
+        public const string TableTwo13 = "";
+        public const string TableTwo14 = "";
+        public const string TableTwo15 = "";
+        public const string TableTwoInit = "";
+        public const int Thirteen = 13;
+        public const int This = 0;
+        public const int Three = 3;
+        public const string Title = "";
+        public const string TitleEnd = "";
+        public const int Twelve = 12;
+        public const string UpdateData = "";
+        public const string UpdateDataBase = "";
+        public const string VRSFIVEAT = "";
+        public const string ValuesEnd = "";
+        public const string ValuesStart = "";
+        public const string VersionColumn = "";
+        public const int VersionLength = 0;
+        public const int VersionStart = 0;
+        public const string Wbool = "";
+        public const int Zeo = 0;
+        public const int Zero = 0;
+        public const string ZwltDebug = "";
+        public const string ZwltDebugSelect = "";
+        public const string ZwltDebugValue = "";
+    }
+
+    public class BaseInfo
+    {
+        public const string AKeyStart = "";
+        public const string AddColumnKey = "";
+        public const string AlterTable = "";
+        public const string AlterTableAdd = "";
+        public const string BeginLine = "";
+        public const string BeginSql = "";
+        public const string CheckCondition = "";
+        public const string ColumnKind = "";
+        public const string CommonSql = "";
+        public const string Constrains = "";
+        public const string ConstraintsColumn = "";
+        public const string ConstraintsEnd = "";
+        public const string CreateIndex = "";
+        public const string DataDepotKey = "";
+        public const string DataSerSql = "";
+        public const string DayFormat = "";
+        public const string DefaultKey = "";
+        public const string DesKey = "";
+        public const string DetailDB = "";
+        public const string DetailLogType = "";
+        public const string DrapConstrains = "";
+        public const string DropColumn = "";
+        public const string DropCommon = "";
+        public const string EditionName = "";
+        public const string EditionTypeEight = "";
+        public const string EditionTypeNine = "";
+        public const string EditionTypeSeven = "";
+        public const string EndLine = "";
+        public const string EndSql = "";
+        public const string EscisorName = "";
+        public const string ExamStatus = "";
+        public const string ExecuteSql = "";
+        public const string Executesqlalter = "";
+        public const string FifhKey = "";
+        public const string FinallyUpGradeInfo = "";
+        public const string ForKey = "";
+        public const string GetOneServer = "";
+        public const string GetSqlProcedure_SerEditionInfo = "";
+        public const string GetSysDate = "";
+        public const string GetZTServer = "";
+        public const string Getpadsyksbh_Ser = "";
+        public const string GoSql = "";
+        public const string HardName = "";
+        public const string HardSelect = "";
+        public const string HardSelect1 = "";
+        public const string HardWhere = "";
+        public const string HardWhere1 = "";
+        public const string HardWord = "";
+        public const string HaveState = "";
+        public const string IfDatabaleKey = "";
+        public const string IfRalmevel = "";
+        public const string IndexCheck = "";
+        public const string IndexLeft = "";
+        public const string IndexOn = "";
+        public const string IndexRight = "";
+        public const string InsertRalmevelPriceAnyCase = "";
+        public const string InsertRalmevelPriceType = "";
+        public const string InsertTableSqL = "";
+        public const string InsertTableSqLAnyCase = "";
+        public const string LimitExtent = "";
+        public const string LimitExtent1 = "";
+        public const string LimitExtent2 = "";
+        public const string LocalAddress = "";
+        public const string MainSqls = "";
+        public const string MedifyConstraints = "";
+        public const string MedifyConstraintsEnd = "";
+        public const string OutHardInfo = "";
+        public const string PageState = "";
+        public const string ParLimitAlter = "";
+        public const string Param = "";
+        public const string PriceTypeDate = "";
+        public const string PriceTypeValues = "";
+        public const string PublicServName = "";
+        public const string QueryConstraintsForColumn = "";
+        public const string QueryPublicSql = "";
+        public const string RalmevelRegisterServer = "";
+        public const string RalmevelRemark = "";
+        public const string RalmevelSystemDataVersion = "";
+        public const string RalmevelUserMail = "";
+        public const string RalmevelUserName = "";
+        public const string RalmevelUserQQ = "";
+        public const string RalmevelUserTel = "";
+        public const string RegisterDate = "";
+        public const string RegisterEnd = "";
+        public const string RegisterType = "";
+        public const string RegisterValues = "";
+        public const string RegisterValuesEnd = "";
+        public const string SelLogin = "";
+        public const string SelLoginFrom = "";
+        public const string SelLoginWhere = "";
+        public const string ServiceWeb = "";
+        public const string SpaceKey = "";
+        public const string SqlData = "";
+        public const string SqlTableName = "";
+        public const string SuperRoleCheck = "";
+        public const string SuperRoleInsert = "";
+        public const string SuperRoleUpdate = "";
+        public const string SuperUserCheck = "";
+        public const string SuperUserInsert = "";
+        public const string Tree = "";
+        public const string UISettingsCol = "";
+        public const string UISettingsColType = "";
+        public const string UpDataName = "";
+        public const string UpdateEdition = "";
+        public const string UpdatePCInfo = "";
+        public const string UpdatePCzt = "";
+        public const string UpdateSystemData = "";
+        public const string UpdateSystemDataEnd = "";
+        public const string UrlHead = "";
+        public const string UserPCInfo = "";
+        public const string Virtual = "";
+        public const string WriteLOG = "";
+        public const string Xb = "";
+        public const string XbKey = "";
+        public const string Xk = "";
+        public const string ZtPlatForm = "";
+        public const string sh = "";
+        public const string UpdateHead = "";
+        public const string UserLimitNew = "";
+        public const string PriceUpdate = "";
+        public const string SprjConfig = "";
+        public const string SynTemplateYW69 = "";
+        public const string RefreshDate = "";
+    }
+
+    public class InfoLog
+    {
+        public const string CreateTableStructureInfo = "";
+        public const string DetailInfo = "";
+        public const string UpgradeTableStructureInfo = "";
+    }
+
+    public class DBSql
+    {
+        public const string CharSelect = "";
+    }
+
+    public enum UserLogLevel
+    {
+        CompanyUser,
+        Advance_CompanyUser
+    }
+}
