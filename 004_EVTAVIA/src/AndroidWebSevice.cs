@@ -16,24 +16,6 @@ namespace EVTAVIA
     /// </summary>
     public partial class AndroidWebSevice : System.Web.Services.WebService
     {
-        [WebMethod(Description = "统计拜访数")]
-        [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
-        public string BaiFangCount(string BelratorValue)
-        {
-            BaiFangCountRootObject model = JsonConvert.DeserializeObject<BaiFangCountRootObject>(BelratorValue);
-
-            if (!string.IsNullOrEmpty(model.Key)&&model.Key.Length == 57925)
-            {
-                return JsonRetRoot.OK(new GetReportData().BaiFangCount(model.Data.DateBegin, model.Data.DateEnd,
-                    model.Data.DepartmentName, model.Data.EmployeeName, this.GetLoginUserId()));
-            }
-            else
-            {
-                return JsonRetRoot.OK(new GetReportData().BaiFangCount(model.Data.DateBegin, model.Data.DateEnd,
-                    model.Data.DepartmentName, model.Data.EmployeeName, ""));
-            }
-           
-        }
 
         [WebMethod(Description = "应收应付报表")]
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
@@ -54,7 +36,7 @@ namespace EVTAVIA
             }
 
 
-            return JsonRetRoot.OK(new GetReportData().GetBTypeAPTotalReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryDepartment));
+            return JsonRetRoot.OK(new BLL.Interface.GetStockReport().GetBTypeAPTotalReport(model));
         }
 
 
@@ -77,7 +59,7 @@ namespace EVTAVIA
             }
 
 
-            return JsonRetRoot.OK(new GetReportData().GetBTypeAPTotalLinearReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryAP));
+            return JsonRetRoot.OK(new BLL.Interface.GetStockReport().GetBTypeAPTotalLinerReport(model));
 
         }
 
@@ -101,7 +83,7 @@ namespace EVTAVIA
             }
 
 
-            return JsonRetRoot.OK(new GetReportData().GetReceivableListReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryDepartment));
+            return JsonRetRoot.OK(new BLL.Interface.GetStockReport().GetReceivableList(model));
 
         }
 
@@ -123,7 +105,7 @@ namespace EVTAVIA
             }
 
 
-            return JsonRetRoot.OK(new GetReportData().GetPayableListReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryDepartment));
+            return JsonRetRoot.OK(new BLL.Interface.GetStockReport().GetPayableListReport(model));
 
         }
 
@@ -147,8 +129,8 @@ namespace EVTAVIA
                 model.Data.Da_Type_Name = Resources.language.jinwang61411;
 
             }
-            ILB_GetATypeTotalReport byATypeTotalReport = new LB_GetATypeTotalReport();
-            return JsonRetRoot.OK(byATypeTotalReport.GetATypeTotalReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryDepartment, model.Data.Da_Type_Name));
+            BLL.Interface.GetATypeTotalReport byATypeTotalReport = new BLL.Interface.GetATypeTotalReport();
+            return JsonRetRoot.OK(byATypeTotalReport.GetList(model));
 
         }
         [WebMethod(Description = "银行帐户明细帐功能")]
@@ -168,8 +150,8 @@ namespace EVTAVIA
                     model.Data.Da_Type_Name = Resources.language.jinwang61411;
 
                 }
-                ILB_GetATypeTotalReport byATypeTotalReport = new LB_GetATypeTotalReport();
-                return JsonRetRoot.OK(byATypeTotalReport.GetATypeTotalDetailReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.QueryDepartment, model.Data.Da_Type_Name));
+                BLL.Interface.GetATypeTotalReport byATypeTotalReport = new BLL.Interface.GetATypeTotalReport();
+                return JsonRetRoot.OK(byATypeTotalReport.GetDetailList(model));
             }
         }
 
@@ -189,8 +171,8 @@ namespace EVTAVIA
             }
 
 
-            IGetSaleReport getSaleReportdata = new GetSaleReport();
-            return JsonRetRoot.OK(getSaleReportdata.GetPTypeSaleReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.DepartmentName, model.Data.EmployeeName));
+            GetSaleReport getSaleReportdata = new GetSaleReport();
+            return JsonRetRoot.OK(getSaleReportdata.GetPTypeSaleReport(model));
 
         }
 
@@ -213,8 +195,8 @@ namespace EVTAVIA
             }
 
 
-            IGetSaleReport getSaleReportdata = new GetSaleReport();
-            return JsonRetRoot.OK(getSaleReportdata.GetBTypeSaleReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.DepartmentName, model.Data.EmployeeName, model.Data.QueryInput));
+            GetSaleReport getSaleReportdata = new GetSaleReport();
+            return JsonRetRoot.OK(getSaleReportdata.GetBTypeSaleReport(model));
 
         }
         [WebMethod(Description = "职员销售统计表")]
@@ -236,8 +218,8 @@ namespace EVTAVIA
             }
 
 
-            IGetSaleReport getSaleReportdata = new GetSaleReport();
-            return JsonRetRoot.OK(getSaleReportdata.GetEmployeeSaleReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.DepartmentName, model.Data.EmployeeName, model.Data.QueryInput));
+            GetSaleReport getSaleReportdata = new GetSaleReport();
+            return JsonRetRoot.OK(getSaleReportdata.GetEmployeeSaleReport(model));
 
         }
 
@@ -260,30 +242,9 @@ namespace EVTAVIA
             }
 
 
-            IGetSaleReport getSaleReportdata = new GetSaleReport();
-            return JsonRetRoot.OK(getSaleReportdata.GetDTypeSaleReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.DepartmentName, model.Data.EmployeeName));
+            GetSaleReport getSaleReportdata = new GetSaleReport();
+            return JsonRetRoot.OK(getSaleReportdata.GetDTypeSaleReport(model));
 
-
-        }
-        [WebMethod(Description = "销售明细报表")]
-        [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
-        public string GetSaleDetailReport(string BelratorValue)
-        {
-
-            GetSaleDetailReportRootObject model = JsonConvert.DeserializeObject<GetSaleDetailReportRootObject>(BelratorValue);
-            if (string.Equals(model.Data.QueryInput, Resources.language.jinwang61360))
-            {
-                if (string.Equals(model.Data.QueryInput, Resources.language.spxszbb))
-                {
-
-                    return "";
-                }
-
-            }
-
-
-            IGetSaleReport getSaleReportdata = new GetSaleReport();
-            return JsonRetRoot.OK(getSaleReportdata.GetSaleDetailReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.DepartmentName, model.Data.EmployeeName));
 
         }
 
@@ -304,8 +265,8 @@ namespace EVTAVIA
             }
 
 
-            IGetSaleDetailReport getSaleReportdata = new GetSaleDetailReport();
-            return JsonRetRoot.OK(getSaleReportdata.GetPTypeHistorySaleReport(model.Data.DateBegin, model.Data.DateEnd, model.Data.DepartmentName, model.Data.EmployeeName));
+            BLL.Interface.GetSaleDetailReport getSaleReportdata = new BLL.Interface.GetSaleDetailReport();
+            return JsonRetRoot.OK(getSaleReportdata.GetlxList(model));
 
         }
     }
