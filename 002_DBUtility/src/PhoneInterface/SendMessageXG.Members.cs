@@ -42,5 +42,9 @@ namespace DBUtility.PhoneInterface
         public void SendMessage(string listID, string authorizername, string wLUserID, string p0, string p1, string dBCon, string phoneType, string p2)
         {
         }
+
+        public void SendMessage(DataTable targets, string authorizername, string wLUserID, int p0, string p1, string dBCon, int phoneType, string p2)
+        {
+        }
     }
 }

@@ -433,6 +433,10 @@ namespace EVTAVIA.Controllers
         /// The root of the product tree the user sees; the ticket carries none, so the whole tree ("").
         /// </summary>
         public string Yid { get; set; } = "";
+        /// <summary>
+        /// The customer the user stands for; the ticket carries none, so no customer ("").
+        /// </summary>
+        public string BtypeId { get; set; } = "";
         public string C_UserID { get { return UserID; } }
         public string USER_ID { get { return UserID; } }
         public string COMPANYCODE { get { return ZTCode; } }

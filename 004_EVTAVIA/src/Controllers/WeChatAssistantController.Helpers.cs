@@ -120,20 +120,3 @@ namespace EVTAVIA.Controllers
         }
     }
 }
-
-namespace WlgjConfigReader.Concern
-{
-    /// <summary>
-    /// Reads the posted settings of the company page.
-    /// </summary>
-    public class BasicDALBase
-    {
-        /// <summary>
-        /// The form values the request brought.
-        /// </summary>
-        public static System.Collections.Specialized.NameValueCollection BasicDALResolution(System.Web.HttpRequestBase request)
-        {
-            return request.Form;
-        }
-    }
-}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
-using EVTAVIA.Model;
 using EVTAVIA.Models.WltSystemDataModel;
 using System.Security.Cryptography;
 using System.Text;

@@ -1,0 +1,8 @@
+// Call-forwarding classes the obfuscated files call (group ctl3).
+namespace Singletons
+{
+    public class SingletonHolder0437
+    {
+        public static BLL.Interface.Belrator_ManageNoticeBLL Invoke() => new BLL.Interface.Belrator_ManageNoticeBLL();
+    }
+}
