@@ -33,7 +33,7 @@ namespace DBUtility
                 return DbHelperSQL.GetSingle(dBName, strBillNumberID);
             }
 
-            public static DataTable getComm(DBUtility.WEBEditionName.WebEditionDataAccess p0, string name, string dBName)
+            public static DataTable getComm(DBUtility.WEBEditionName.BaseWEBEditionName p0, string name, string dBName)
             {
                 return DbHelperSQL.Query(dBName, name).Tables[0];
             }

@@ -11,7 +11,7 @@ namespace DBUtility
 {
     internal static partial class PhoneDBHelperV2
     {
-        public static DataTable GetCloudARAPTotal(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, object eID, object contactId, object businessId, string p1)
+        public static DataTable GetCloudARAPTotal(DBUtility.PhoneInterface.BasePhoneInterface p0, object eID, object contactId, object businessId, string p1)
         {
             return new DataTable();
         }

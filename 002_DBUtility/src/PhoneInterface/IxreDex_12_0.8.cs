@@ -9,7 +9,7 @@ namespace DBUtility.PhoneInterface
     public partial class IxreDex_12_0 : BasePhoneInterface
     {
 
-        protected void MedifyPtypePrice(string DBName, string PtypeId, string UnitID, List<PriceData> PriceData, string UnitRate)
+        protected internal void MedifyPtypePrice(string DBName, string PtypeId, string UnitID, List<PriceData> PriceData, string UnitRate)
         {
             string SQL = string.Empty;
             string UnitPrice = "-1";

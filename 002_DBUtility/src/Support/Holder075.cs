@@ -9,6 +9,6 @@ namespace Support
 {
     public class Holder075
     {
-        internal static string GetColumn(global::DBUtility.PublicUtility utility, string userId, string column, string table) => utility.writestrStr(userId, column, table);
+        internal static string GetColumn(global::DBUtility.ImageQueryService utility, string userId, string column, string table) => utility.writestrStr(userId, column, table);
     }
 }

@@ -9,6 +9,6 @@ namespace Support
 {
     public class Holder127
     {
-        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billName, string dbName) => e.InsertFJsxxsznewtable(billName, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName e, string billName, string dbName) => e.InsertFJsxxsznewtable(billName, dbName);
     }
 }

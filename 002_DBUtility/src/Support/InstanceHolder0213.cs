@@ -16,5 +16,6 @@ namespace Support
     public class InstanceHolder0213
     {
         public static int Invoke(string value) => Convert.ToInt32(value);
+        public static int Invoke(List<Model.JsonClass.PriceData> items) => items == null ? 0 : items.Count;
     }
 }

@@ -15,6 +15,6 @@ namespace Support
 {
     public class InstanceHolder084
     {
-        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billName, string dbName) => e.Insert_LoginPwSettingFun(billName, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName e, string billName, string dbName) => e.Insert_LoginPwSettingFun(billName, dbName);
     }
 }

@@ -13,6 +13,6 @@ namespace Support
     public class ItemQuantityReader
     {
         public static List<PriceData> GetPriceData(UnitList unit) => unit.PriceData;
-        public static string Invoke(UnitList unit) => unit.RateType;
+        public static List<PriceData> Invoke(UnitList unit) => unit.PriceData;
     }
 }

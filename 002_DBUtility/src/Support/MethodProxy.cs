@@ -9,6 +9,6 @@ namespace Support
 {
     public class MethodProxy
     {
-        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billName, string dbName) => e.InsertFJsxxsztable(billName, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName e, string billName, string dbName) => e.InsertFJsxxsztable(billName, dbName);
     }
 }

@@ -12,6 +12,6 @@ namespace Support
 {
     public class SelfHolder061
     {
-        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billNumberId, string ktypeId, string dbName) => e.InsertPromotionKtype(billNumberId, ktypeId, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName e, string billNumberId, string ktypeId, string dbName) => e.InsertPromotionKtype(billNumberId, ktypeId, dbName);
     }
 }

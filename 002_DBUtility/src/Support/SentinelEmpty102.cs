@@ -14,6 +14,6 @@ namespace Support
 {
     public class SentinelEmpty102
     {
-        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billName, string dbName) => e.InsertFJsxxsz36table(billName, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName e, string billName, string dbName) => e.InsertFJsxxsz36table(billName, dbName);
     }
 }

@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder0494
     {
-        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billNumberId, string etypeId, string dbName) => e.InsertPromotionEtype(billNumberId, etypeId, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName e, string billNumberId, string etypeId, string dbName) => e.InsertPromotionEtype(billNumberId, etypeId, dbName);
     }
 }

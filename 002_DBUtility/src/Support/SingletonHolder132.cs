@@ -6,6 +6,6 @@ namespace Support
 {
     public class SingletonHolder132
     {
-        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billNumberId, string btypeId, string dbName) => e.InsertPromotionBtype(billNumberId, btypeId, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName e, string billNumberId, string btypeId, string dbName) => e.InsertPromotionBtype(billNumberId, btypeId, dbName);
     }
 }

@@ -7,6 +7,6 @@ namespace Support
 {
     public class SingletonHolder30
     {
-        internal static int Invoke(DBUtility.WEBEditionName.ERPV3DravoZo_98_3 e, string billNumberId, string dbName) => e.InsertFJsxxsztable(billNumberId, dbName);
+        internal static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName e, string billNumberId, string dbName) => e.InsertFJsxxsztable(billNumberId, dbName);
     }
 }

@@ -14,6 +14,6 @@ namespace Support
 {
     public class SingletonSentinel122
     {
-        public static int Invoke(DBUtility.WEBEditionName.DraviDexV40 e, string billName, string dbName) => e.InsertFJsxxszBase(billName, dbName);
+        public static int Invoke(DBUtility.WEBEditionName.BaseWEBEditionName e, string billName, string dbName) => e.InsertFJsxxszBase(billName, dbName);
     }
 }

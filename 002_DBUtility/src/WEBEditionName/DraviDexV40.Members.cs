@@ -276,6 +276,11 @@ namespace DBUtility.WEBEditionName
             return false;
         }
 
+        public bool UpgradeDBFrom17242To17257(string dbName)
+        {
+            return false;
+        }
+
         public bool UpgradeDBFrom19243MinTo19243(string dbName)
         {
             return false;

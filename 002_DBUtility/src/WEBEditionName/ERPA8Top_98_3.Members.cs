@@ -118,54 +118,6 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
 
-        public int InsertFJsxxsz36table(string str5, string dBName)
-        {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
-        }
-
-        public int InsertFJsxxszBase(string str5, string dBName)
-        {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
-        }
-
-        public int InsertFJsxxsznewtable(string str5, string dBName)
-        {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
-        }
-
-        public int InsertFJsxxsztable(string str5, string dBName)
-        {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
-        }
-
-        public int InsertPromotionBtype(string billNumberId, string btypeId, string dbName)
-        {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
-        }
-
-        public int InsertPromotionEtype(string billCode, string id, string dbName)
-        {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
-        }
-
-        public int InsertPromotionKtype(string billCode, string ktypeId, string dbName)
-        {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
-        }
-
-        public int Insert_LoginPwSettingFun(string str5, string dBName)
-        {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
-        }
-
         internal static bool IsUnionBilltypesAllExist(string dBName)
         {
             return false;

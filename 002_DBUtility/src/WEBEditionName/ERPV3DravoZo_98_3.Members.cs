@@ -136,24 +136,6 @@ namespace DBUtility.WEBEditionName
             return p0.GetPostData(p1, Newtonsoft.Json.JsonConvert.SerializeObject(copydt)) ?? new DBUtility.WEBEditionName.BaseWEBEditionName.ResultCode();
         }
 
-        public int InsertPromotionBtype(string selllistNumbers, string btypeID, string dBName)
-        {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
-        }
-
-        public int InsertPromotionEtype(string selllistNumbers, string etypeID, string dBName)
-        {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
-        }
-
-        public int InsertPromotionKtype(string selllistNumbers, string ktypeID, string dBName)
-        {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
-        }
-
         internal static bool IsAuthority(string sqlcommand)
         {
             return false;

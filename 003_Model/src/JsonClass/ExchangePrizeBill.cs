@@ -10,5 +10,9 @@ namespace Model.JsonClass
         public string Remark { get; set; }
         public string Token036 { get; set; }
         public string UserID { get; set; }
+        public string SingletonHolder1113 { get; set; }
+        public string SingletonHolder1047 { get; set; }
+        public string SingletonHolder492 { get; set; }
+        public string SingletonHolder0316 { get; set; }
     }
 }

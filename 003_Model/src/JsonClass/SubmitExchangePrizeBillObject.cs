@@ -18,5 +18,8 @@ namespace Model.JsonClass
         public string Code { get; set; }
         public string Qty { get; set; }
         public string Remark { get; set; }
+        public string SingletonHolder1164 { get; set; }
+        public string SingletonHolder99 { get; set; }
+        public string SingletonHolder0175 { get; set; }
     }
 }

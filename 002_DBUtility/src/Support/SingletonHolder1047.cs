@@ -1,0 +1,9 @@
+// Call-forwarding classes the obfuscated files call (group P2).
+
+namespace Support
+{
+    public class SingletonHolder1047
+    {
+        public static string GetValue(Model.JsonClass.ExchangePrizeBill bill) => bill.SingletonHolder1047;
+    }
+}
