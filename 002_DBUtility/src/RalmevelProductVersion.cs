@@ -41,7 +41,7 @@ namespace DBUtility
             hid = string.Concat(hid, StringTable.GetString(28339), MD5Encrypt(gethard, StringTable.GetString(28382)), StringTable.GetString(7386));
             String encrypt = string.Concat(StringTable.GetString(28399), hid, StringTable.GetString(28537));
 
-            DataTable dtt = DBUtility.CSControl.DataSetHelper.GetInstance(StringTable.GetString(28546)).Query(encrypt).Tables[0];
+            DataTable dtt = DBUtility.CSControl.DataSetHelper.GetInstance(StringTable.GetString(28546)).DS_Combo_GetGM_MD5(encrypt).Tables[0];
 
             if (dtt.Rows.Count > 0)
             {
@@ -159,7 +159,7 @@ namespace DBUtility
             }
 
             string strsql = string.Concat(StringTable.GetString(28705), strenkey, StringTable.GetString(7386), alstrmess);
-            DataTable dtt = DBUtility.CSControl.DataSetHelper.GetInstance(DbName).Query(strsql).Tables[0];
+            DataTable dtt = DBUtility.CSControl.DataSetHelper.GetInstance(DbName).DS_Combo_GetGM_MD5(strsql).Tables[0];
             if (dtt.Rows.Count > 0)
             {
                 return "";
