@@ -19,6 +19,10 @@ namespace BRITEVEL
         public string code { get; set; }
         public string msg { get; set; }
         public ResultData res_data { get; set; }
+        /// <summary>
+        /// The reply body as the gateway sent it (JSON read dynamically, e.g. data.list).
+        /// </summary>
+        public dynamic data { get; set; }
     }
 
     /// <summary>

@@ -61,7 +61,7 @@ namespace EVTAVIA.Controllers
                             // pages, not a row count; Convert.ToDecimal treats a null amount as 0
                             // but throws on non-numeric text, which the catch turns into an error
                             // reply.
-                            var TotalRowCount = modelList.Sum(item => Convert.ToDecimal(item.amount));
+                            var TotalRowCount = modelList.Sum(item => Convert.ToDecimal(item.Amount));
                             // Paging happens in memory after the full list is fetched. Page is
                             // 1-based: Page 2 with PageSize 10 skips 10 and takes records 11 to
                             // 20. Page 0 gives a negative skip, which Skip treats as zero.

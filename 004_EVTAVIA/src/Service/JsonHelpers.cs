@@ -48,6 +48,14 @@ namespace EVTAVIA
         }
     }
 
+    public class JsonHelpers
+    {
+        public static T ParseJson<T>(string json)
+        {
+            return JsonConvert.DeserializeObject<T>(json);
+        }
+    }
+
     public class JSONhelper
     {
         public static string ToJson(object value)
