@@ -9,7 +9,7 @@ using Model;
 using System.Data.SqlClient;
 namespace BLL.Interface
 {
-    public class GetBusinessInReport : BaseInterfaceBLL
+    public partial class GetBusinessInReport : BaseInterfaceBLL
     {
         public GetBusinessInReport()
         {

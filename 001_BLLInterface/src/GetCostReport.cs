@@ -6,7 +6,7 @@ using Model.JsonClass;
 
 namespace BLL.Interface
 {
-    public class GetCostReport : BaseInterfaceBLL
+    public partial class GetCostReport : BaseInterfaceBLL
     {
         public HashObjectList GetDataTable(GetCostReportRootObject UPback)
         {

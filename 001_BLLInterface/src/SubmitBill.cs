@@ -121,7 +121,7 @@ namespace BLL.Interface
                 DBUtility.PhoneInterface.SubmitBill bll = new DBUtility.PhoneInterface.SubmitBill();
                 BasePhoneInterface BasePhoneInterface = PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName);
                 ReturnList ret = new ReturnList();
-                DBUtility.pubCls pub = new DBUtility.pubCls();
+                DBUtility.ImageQueryService pub = new DBUtility.ImageQueryService();
                 List<ImageLists> listImgs = new List<ImageLists>();
 
                 ImageLists img = null;

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using DBUtility.PhoneInterface;
 namespace DBUtility.PhoneInterface
 {
-   public class Belrator_BillIndex_List
+   public partial class Belrator_BillIndex_List
     {
         public Belrator_BillIndex_List()
         { }

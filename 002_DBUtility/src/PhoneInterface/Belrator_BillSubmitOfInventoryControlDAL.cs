@@ -7,7 +7,7 @@ using DBUtility.PhoneInterface;
 
 namespace DBUtility.PhoneInterface
 {
-    public class Belrator_BillSubmitOfInventoryControlDAL
+    public partial class Belrator_BillSubmitOfInventoryControlDAL
     {
         public Belrator_BillSubmitOfInventoryControlDAL()
         { }

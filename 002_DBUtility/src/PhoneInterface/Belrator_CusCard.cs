@@ -6,7 +6,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// Belrator_CusCard
     /// </summary>
-    public class Belrator_CusCard
+    public partial class Belrator_CusCard
     {
         /// <summary>
         /// Holds no members; only the constructor is defined.

@@ -6,7 +6,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 数据访问类:Belrator_CusCard_list
     /// </summary>
-    public class Belrator_CusCard_list
+    public partial class Belrator_CusCard_list
     {
         /// <summary>
         /// Holds no members; only the default constructor is defined here.

@@ -9,7 +9,7 @@ using RALMEVEL.HashObject;
 
 namespace DBUtility.PhoneInterface
 {
-    public class Belrator_UserKaoQin
+    public partial class Belrator_UserKaoQin
     {
         private ImageQueryService pubcls = new ImageQueryService();
 

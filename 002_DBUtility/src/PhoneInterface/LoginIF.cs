@@ -11,7 +11,7 @@ using Support;
 
 namespace DBUtility.PhoneInterface
 {
-    public class LoginIF
+    public partial class LoginIF
     {
         /// <summary>
         /// 检查用户是否能登陆

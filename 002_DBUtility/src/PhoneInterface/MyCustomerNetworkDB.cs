@@ -5,7 +5,7 @@ using DBUtility;
 
 namespace DBUtility.PhoneInterface
 {
-    public class MyCustomerNetworkDB
+    public partial class MyCustomerNetworkDB
     {     
     }
 }

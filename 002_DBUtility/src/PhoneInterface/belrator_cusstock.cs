@@ -9,7 +9,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// belrator_cusstock
     /// </summary>
-    public class belrator_cusstock
+    public partial class belrator_cusstock
     {
         public belrator_cusstock()
         { }

@@ -6,7 +6,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// 数据访问类:belrator_cusstock_list
     /// </summary>
-    public class belrator_cusstock_list
+    public partial class belrator_cusstock_list
     {
         /// <summary>
         /// Holds no members; only the default constructor is defined here.
