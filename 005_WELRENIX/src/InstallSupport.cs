@@ -222,6 +222,17 @@ namespace WELRENIX
     }
 
     /// <summary>
+    /// 设置表的值加密：与安装程序的 DES 加密（BaseInfo.DesKey）相同
+    /// </summary>
+    public class desINI
+    {
+        public string Encrypt(string Text)
+        {
+            return Text.Encrypt();
+        }
+    }
+
+    /// <summary>
     /// 注册表 install 所在库（与账套同库）的读写
     /// </summary>
     public class OleDb
