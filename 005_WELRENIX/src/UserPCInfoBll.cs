@@ -164,7 +164,20 @@ namespace WELRENIX
         /// <summary>
         /// Free text kept separately from Explain.
         /// </summary>
-        public string Comment { get; set; } 
+        public string Comment { get; set; }
+
+        // 租赁系统的默认角色（Belrator_ZENMEFEN 写入）
+        public string cI_RoleName { get; set; }
+        public string cI_RolePower { get; set; }
+        public string cI_RoleLimits_N { get; set; }
+        public string cI_RoleLimits_V { get; set; }
+        public string cI_RoleLimits_A { get; set; }
+        public string cI_RoleLimits_E { get; set; }
+        public string cI_RoleLimits_D { get; set; }
+        public string cI_RoleLimits_P { get; set; }
+        public string cI_RoleLimits_R { get; set; }
+        public string cI_RoleLimits_I { get; set; }
+        public string cI_RoleLimits_H { get; set; }
     }
     /// <summary>
     /// Reply to a registration request: Regcode carries the result code and Regmess the matching
