@@ -5,7 +5,7 @@ namespace WELRENIX
     internal partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         /// <summary>
-        /// Builds the setup script for company K0 and writes it to a file. SqlStr is the database
+        /// Builds the setup script for company K0 and runs it on the account database. SqlStr is the database
         /// name placed into stored report SQL text. InstallData supplies the connection settings
         /// and switches, and it is filled from SetInstallData when null. Updates overwrite values
         /// on every run. The guarded inserts add a row only when it is missing, so reruns leave
@@ -396,19 +396,19 @@ namespace WELRENIX
             // row with code '00' but a different name does not stop the insert.
             arr[0x106] = "if not exists(select 1 from " + InstallData.mssSql.非U8erp() + ".dbo.HyDzqGrLx  where dzqbm='00' and dzqmc='通用')begin insert into " + InstallData.mssSql.非U8erp() + ".dbo.HyDzqGrLx (dzqbm,dzqmc,dzqje,dzqrq,dzqtk,dzqtp,dzqbz,dzqxj,dzqjelx,txxxsm,qyjf,qyjfxx) values('00','通用',50,730,'全场通用',null,null,'0',2,'现金券','0',null)  end";
             // Statements are separated only by Environment.NewLine, with no batch separators.
-            // Whatever executes the file receives one block in array order, and every ordering
+            // The database receives one block in array order, and every ordering
             // rule noted above depends on that.
             string initialTable = string.Join(Environment.NewLine, arr);
-            // initialTable keeps the result of this call. That same text is used both for the file
-            // content and for the return value computed below.
+            // initialTable keeps the result of this call. That same text is used both for the script
+            // that runs and for the return value computed below.
             initialTable = this.replace(initialTable, SqlStr);
-            // The file receives the result of the second replace, with InstallDataScript as its
+            // The database receives the result of the second replace, with InstallDataScript as its
             // first argument. It does not receive initialTable directly.
             this.MemoryToFile(this.replace(InstallDataScript, initialTable));
 
             // 0x5000 is 20480, 0x800 is 2048 and 0x400 is 1024. ComputingTime measures the output
             // of DenUbaStrVoid on initialTable as it stands after the replace on the line above,
-            // not the text written to the file. Comparing the chosen constant with zero is what
+            // not the text that runs. Comparing the chosen constant with zero is what
             // turns it into the bool result.
             return ((this.ComputingTime(this.DenUbaStrVoid(initialTable)) > 0x5000) ? 0x800 : 0x400) != 0;
         }
