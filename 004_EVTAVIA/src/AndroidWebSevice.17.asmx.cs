@@ -369,6 +369,48 @@ namespace EVTAVIA
         }
         #endregion
 
+        #region 取日报数据（7.8）
+
+        #region 提交日报数据
+
+        [WebMethod(Description = "提交日报数据")]
+        [ScriptMethod(ResponseFormat = ResponseFormat.Json)]
+        public string SubmitDailyData(string BelratorValue)
+        {
+            SubmitDailyData jobj = (SubmitDailyData)JsonClassSerialize.JsonToObject(BelratorValue, typeof(SubmitDailyData));
+            BLL.Interface.Daily daybll = BelraTorSpring.GetDaily();
+            return JsonClassSerialize.ToJson(daybll.SubmitDailyData(jobj));
+        }
+
+        #endregion
+
+        #region 取得我的单日日报数据
+        /// <summary>
+        /// 获取我的日报及当日统计（7.7+）
+        /// </summary>
+        /// <returns></returns>
+        [WebMethod(Description = "获取我的日报及当日统计")]
+        [ScriptMethod(ResponseFormat = ResponseFormat.Json)]
+        public string GetMyDailyReportOfOneDay(string BelratorValue)
+        {
+            GetMyDailyReportOfOneDay jobj = (GetMyDailyReportOfOneDay)JsonClassSerialize.JsonToObject(BelratorValue, typeof(GetMyDailyReportOfOneDay));
+            BLL.Interface.Daily DaySale = BelraTorSpring.GetDaily();
+            return JsonClassSerialize.ToJson(DaySale.GetMyDailyReportOfOneDay(jobj));
+        }
+        #endregion
+
+        #region 获取的他人日报数据
+        [WebMethod(Description = "获取的他人日报数据")]
+        [ScriptMethod(ResponseFormat = ResponseFormat.Json)]
+        public string GetOtherDailyOfOneDay(string BelratorValue)
+        {
+            GetOtherDailyOfOneDay jobj = (GetOtherDailyOfOneDay)JsonClassSerialize.JsonToObject(BelratorValue, typeof(GetOtherDailyOfOneDay));
+            BLL.Interface.Daily DaySale = BelraTorSpring.GetDaily();
+            return JsonClassSerialize.ToJson(DaySale.GetOtherDailyOfOneDay(jobj));
+        }
+        #endregion
+
+        #endregion
 
      
     }

@@ -139,5 +139,40 @@ namespace EVTAVIA
         }
         #endregion
 
+
+        /// <summary>
+        /// 添加计划
+        /// </summary>
+        /// <param name="BelratorValue"></param>
+        /// <returns></returns>
+        [WebMethod(Description = "添加计划"), System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
+        public string AddDaily(String BelratorValue)
+        {
+            Model.JsonClass.AddDailyRootObject entity = JsonConvert.DeserializeObject<Model.JsonClass.AddDailyRootObject>(BelratorValue);
+            global::DBUtility.DbHelperSQL dbHelperSQL = new global::DBUtility.DbHelperSQL();
+            BLL.Interface.Daily theBLL = new BLL.Interface.Daily();
+            Model.Daily tmpEntity = new Model.Daily();
+            tmpEntity.CompId = entity.CompID;//公司编号
+            tmpEntity.ContactIDs = entity.ContactIDs;//往来单位ID
+            tmpEntity.Content = entity.Content;//日报内容
+            tmpEntity.EId = entity.EID; //员工ID
+            tmpEntity.Photo = entity.Photo;//附图
+            tmpEntity.Types = entity.Type;//1、外出（签到） 2、批准 3、签到
+            tmpEntity.WorkStatus = entity.WorkStatus;//工作状态
+            tmpEntity.Longitude = entity.Longitude;//签到经度
+            tmpEntity.Latitude = entity.Latitude;//签到纬度
+            tmpEntity.Destination = entity.Destination;//签到地点
+
+            tmpEntity.BillId = DateTime.Now.ToString(ConstUtil.ORDERNUMBER31);//报告编号自动生成
+
+            tmpEntity.DailyDate = entity.DailyDate;
+            if (GetDataType.CheckID(entity.EID.ToString(), entity.CompID))
+            {
+                return JsonConvert.SerializeObject(WlgjCommon.Common.ConstUtil.DBERROR);
+            }
+
+            //日报保存的返回值，修改了之后返回相对应的数字
+            return (theBLL.Add(entity.CompID, tmpEntity) > 0) ? ConstUtil.SENDCODE : WlgjCommon.Common.ConstUtil.DBERROR;
+        }
     }
 }

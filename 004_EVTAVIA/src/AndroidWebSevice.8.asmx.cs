@@ -20,6 +20,24 @@ namespace EVTAVIA
     public partial class AndroidWebSevice : System.Web.Services.WebService
     {
 
+        [WebMethod(Description = "今日在线报表--经营报表")]
+        [ScriptMethod(ResponseFormat = ResponseFormat.Json)]
+        public string TodayDataa(string BelratorValue)
+        {
+            TodayDataaRootObject obj = new JavaScriptSerializer().Deserialize<TodayDataaRootObject>(BelratorValue);
+            var a = obj;
+            if (string.IsNullOrEmpty(a.WFB001))
+            {
+
+                if (String.IsNullOrEmpty(a.WFB013))
+                {
+                    return JSONhelper.ToJson("账号密码不能为空");
+                }
+            }
+            BLL.Interface.TodayData web = new BLL.Interface.TodayData();
+            return JSONhelper.ToJson(web.TodayyData(obj));
+        }
+
         private string GenerateId()
         {
             long i = 1;

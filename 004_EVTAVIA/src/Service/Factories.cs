@@ -5,13 +5,14 @@ namespace EVTAVIA
     /// <summary>
     /// Where the mobile service gets its business objects from.
     /// </summary>
-    public partial class BelraTorSpring
+    public class BelraTorSpring
     {
         public static Belrator_BillSubmitOfInventoryControlBLL GetBelrator_BillSubmitOfInventoryControlBLL() { return new Belrator_BillSubmitOfInventoryControlBLL(); }
         public static Belrator_EmBaiCusPlann GetBelrator_EmBaiCusPlann() { return new Belrator_EmBaiCusPlann(); }
         public static Belrator_FunctionHelpDescriptionBLL GetBelrator_FunctionHelpDescriptionBLL() { return new Belrator_FunctionHelpDescriptionBLL(); }
         public static Belrator_UserSignData GetBelrator_UserSignData() { return new Belrator_UserSignData(); }
         public static GetBusinessInReport GetBusinessInReport() { return new GetBusinessInReport(); }
+        public static Daily GetDaily() { return new Daily(); }
         public static GetDaySaleList GetDaySaleList() { return new GetDaySaleList(); }
         public static DownLoadGoodsStocksDBBLL GetDownLoadGoodsStocksDBBLL() { return new DownLoadGoodsStocksDBBLL(); }
         public static GetStockReport GetStockReport() { return new GetStockReport(); }
