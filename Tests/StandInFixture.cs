@@ -74,6 +74,8 @@ namespace Tests
             typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
             settings["ConnectionString"] = Encrypt("Data Source=127.0.0.1," + port + ";User ID=sa;Password=standin;");
             settings["FilePath"] = Path.Combine(DataFolder, "files") + "/";
+            // The helpers keep the main connection from when they were first used; a new stand-in has a new port.
+            DBUtility.DbHelperSQL.connectionString = DBUtility.PubConstant.ConnectionString;
         }
 
         /// <summary>

@@ -58,3 +58,36 @@ CREATE TABLE [dbo].[Users] (
     [loginid] [nvarchar](50) NOT NULL PRIMARY KEY,
     [Admin] [int] NOT NULL DEFAULT (0)
 );
+
+-- Menu rights of the web users (web administration's home page: HomeController).
+IF OBJECT_ID(N'[dbo].[Sys_RightB]') IS NULL
+CREATE TABLE [dbo].[Sys_RightB] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Menu_ID] [nvarchar](50) NULL,
+    [Menu_Name] [nvarchar](100) NULL,
+    [Menu_URL] [nvarchar](500) NULL,
+    [relationMenu] [nvarchar](50) NULL,
+    [UserID] [int] NULL,
+    [Show] [bit] NOT NULL DEFAULT (0),
+    [sortid] [int] NULL
+);
+
+-- Customers and their classes (mobile service: GetCheckPhoneBType); i1 = 100 and b3 = 0 mark a top class.
+IF OBJECT_ID(N'[dbo].[Btype]') IS NULL
+CREATE TABLE [dbo].[Btype] (
+    [TypeID] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [Parentid] [nvarchar](50) NULL,
+    [Code] [nvarchar](50) NULL,
+    [EnumType] [nvarchar](20) NULL,
+    [i1] [int] NULL,
+    [b3] [int] NULL
+);
+
+-- Settings dictionary (mobile service: SaleBillBelowMinSalePriceOfPassword).
+IF OBJECT_ID(N'[dbo].[com_dictionary]') IS NULL
+CREATE TABLE [dbo].[com_dictionary] (
+    [DictionaryCode] [nvarchar](100) NULL,
+    [DictionaryDetail] [nvarchar](200) NULL,
+    [isvalid] [varchar](1) NULL,
+    [Sort] [int] NULL
+);

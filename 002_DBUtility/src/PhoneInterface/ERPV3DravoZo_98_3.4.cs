@@ -243,7 +243,7 @@ namespace DBUtility.PhoneInterface
             msg[6] = " union all select *,'' as baseUPCode from " + Menu.Btype.Btype + " where EnumType='btype' and i1=100 and b3=0";  //获取顶级分类
 
             string sqlStr = string.Concat(msg);
-            return SqlHelper.ExecuteDataset(DataBaseConn.ReturnConn(back.DBName), CommandType.Text, sqlStr, new SqlParameter("@TypeID", (object)back.TypeID ?? "")).Tables[0];
+            return SqlHelper.ExecuteDataset(DataBaseConn.ReturnConn(back.DbName), CommandType.Text, sqlStr, new SqlParameter("@TypeID", (object)back.TypeID ?? "")).Tables[0];
         }
 
         #endregion

@@ -5,7 +5,6 @@ namespace Model.JsonClass
         public string BackID { get; set; }
         public string condition { get; set; }
         public string DbName { get; set; }
-        public string DBName { get; set; }
         public string EditionName { get; set; }
         public string TypeID { get; set; }
     }

@@ -1,0 +1,105 @@
+using System;
+using System.Linq;
+using System.Security.Principal;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using System.Web.Security;
+using DBUtility;
+using EVTAVIA;
+using EVTAVIA.Controllers;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Jobs whose SQL is plain, from the web app's entry through the SQL Server stand-in.
+    /// </summary>
+    public class JobTests : IClassFixture<StandInFixture>
+    {
+        private readonly AndroidWebSevice service = new AndroidWebSevice();
+
+        public JobTests(StandInFixture standIn)
+        {
+        }
+
+        private static void Sql(string db, string sql)
+        {
+            new DbHelperSQL(db).ExecuteSql(sql);
+        }
+
+        private JObject Call(Func<string, string> method, object request)
+        {
+            return JObject.Parse(method(JsonConvert.SerializeObject(request)));
+        }
+
+        private sealed class SignedIn : HttpContextBase
+        {
+            private IPrincipal user;
+            public SignedIn(string userId)
+            {
+                user = new GenericPrincipal(new FormsIdentity(new FormsAuthenticationTicket(1, "admin", DateTime.Now, DateTime.Now.AddHours(1), false, userId)), null);
+            }
+            public override IPrincipal User { get => user; set => user = value; }
+            public override HttpSessionStateBase Session => null;
+        }
+
+        private sealed class Home : HomeController
+        {
+            public Home(string userId)
+            {
+                Initialize(new RequestContext(new SignedIn(userId), new RouteData()));
+            }
+        }
+
+        private static string MainMenus(string userId)
+        {
+            return Assert.IsType<System.Web.Mvc.ContentResult>(new Home(userId).getUserLimitMain()).Content;
+        }
+
+        // W2: the signed-in user's visible top menus (with a page) in their order, and their show flags.
+        [Fact]
+        public void HomeMenuRightsListTheUsersVisibleTopMenus()
+        {
+            Sql("", "insert into Sys_RightB(Menu_ID, UserID, Show, Menu_URL, relationMenu, sortid) values"
+                + "('15', 7, 1, '/b', null, 2), ('12', 7, 1, '/a', '', 1), ('13', 7, 0, '/c', null, 3), ('14', 7, 1, '', null, 4),"
+                + "('16', 7, 1, '/d', '12', 5), ('17', 8, 1, '/e', null, 6), ('18', 9, 1, '/f', null, 1)");
+
+            Assert.Equal("12,15", MainMenus("7"));
+            Assert.Equal("OneMenu", MainMenus("9"));
+            Assert.Equal("USERERROR", MainMenus("10"));
+
+            JObject limits = JObject.Parse(new Home("7").GetUserLimits("13,15,17"));
+            Assert.Equal(new JObject { ["13"] = false, ["15"] = true }, limits, JToken.EqualityComparer);
+        }
+
+        // M2: a customer's class check answers its parent and itself with their parents' codes, itself again, and the top classes.
+        [Fact]
+        public void CheckPhoneBTypeAnswersTheCustomerWithItsParentsCode()
+        {
+            Sql("jobs1", "insert into Btype(TypeID, Parentid, Code, EnumType, i1, b3) values"
+                + "('0001', '', 'TOP', 'btype', 100, 0), ('00010001', '0001', 'C1', 'btype', 0, 0)");
+
+            JObject reply = Call(service.GetCheckPhoneBType, new { DbName = "jobs1", EditionName = "ERPV3DravoZo_98_3", TypeID = "00010001" });
+            Assert.Equal("1", (string)reply["RETURNFLAG"]);
+            JArray rows = (JArray)reply["DATAINFO"];
+            Assert.Equal(new[] { "0001:", "00010001:TOP", "00010001:00010001", "0001:" }, rows.Select(r => r["TypeID"] + ":" + r["baseUPCode"]));
+        }
+
+        // M6: a sale below the lowest price passes only with the valid password of the highest sort.
+        [Fact]
+        public void BelowMinSalePricePasswordMustMatchTheValidEntry()
+        {
+            Sql("jobs2", "insert into com_dictionary(DictionaryCode, DictionaryDetail, isvalid, Sort) values"
+                + "('ST_SaleBillBelowMinSalePrice_OfPasswordPwd', 'old', '1', 1), ('ST_SaleBillBelowMinSalePrice_OfPasswordPwd', 'abc', '1', 2),"
+                + "('ST_SaleBillBelowMinSalePrice_OfPasswordPwd', 'off', '0', 3)");
+
+            Func<string, string> check = pwd => (string)Call(service.SaleBillBelowMinSalePriceOfPassword, new { DbName = "jobs2", EditionName = "ERPV3DravoZo_98_3", PwdMd5 = pwd })["RETURNFLAG"];
+            Assert.Equal("0", check(" abc "));
+            Assert.Equal("1", check("old"));
+            Assert.Equal("1", check("off"));
+        }
+    }
+}
