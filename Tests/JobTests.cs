@@ -88,6 +88,28 @@ namespace Tests
             Assert.Equal(new[] { "0001:", "00010001:TOP", "00010001:00010001", "0001:" }, rows.Select(r => r["TypeID"] + ":" + r["baseUPCode"]));
         }
 
+        // M4: a customer's details for its photo page come from the account book the request names.
+        [Fact]
+        public void BTypeImageListAnswersTheCustomersDetails()
+        {
+            Sql("jobs3", "insert into BTypeInfo(BtypeID, BAddress, Longitude, Latitude) values('B1', 'Main St 1', '116.4', '39.9'), ('B2', 'Side St', '1', '2')");
+
+            JToken row = Call(service.GetBTypeImageList, new { AccBook = "jobs3", Account = "B1", EditionName = "ERPV3DravoZo_98_3" })["DATAINFO"].Single();
+            Assert.Equal("Main St 1", (string)row["BAddress"]);
+            Assert.Equal("116.4", (string)row["Longitude"]);
+        }
+
+        // M10: the member card types of the account set, without the table they come from.
+        [Fact]
+        public void VipCardTypeListAnswersTheCardTypes()
+        {
+            Sql("jobs4", "insert into V_ShowCusCardType(customType, sType, DBTable) values('Gold', -1, 'T1'), ('Staff', 0, 'T2')");
+
+            JToken row = Call(service.GetVipCardTypeList, new { DbName = "jobs4", EditionName = "ERPV3DravoZo_98_3" })["DATAINFO"].Single();
+            Assert.Equal("Gold", (string)row["CustomTypeName"]);
+            Assert.Null(row["DBTable"]);
+        }
+
         // M6: a sale below the lowest price passes only with the valid password of the highest sort.
         [Fact]
         public void BelowMinSalePricePasswordMustMatchTheValidEntry()

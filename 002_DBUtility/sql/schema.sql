@@ -91,3 +91,23 @@ CREATE TABLE [dbo].[com_dictionary] (
     [isvalid] [varchar](1) NULL,
     [Sort] [int] NULL
 );
+
+-- Customers' extra details shown with their photos (mobile service: GetBTypeImageList).
+IF OBJECT_ID(N'[dbo].[BTypeInfo]') IS NULL
+CREATE TABLE [dbo].[BTypeInfo] (
+    [BtypeID] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [BComment] [nvarchar](500) NULL,
+    [BAddress] [nvarchar](200) NULL,
+    [BPhone] [nvarchar](50) NULL,
+    [Longitude] [varchar](30) NULL,
+    [Latitude] [varchar](30) NULL
+);
+
+-- Member card types (a view in the account database; mobile service: GetVipCardTypeList lists sType = -1).
+IF OBJECT_ID(N'[dbo].[V_ShowCusCardType]') IS NULL
+CREATE TABLE [dbo].[V_ShowCusCardType] (
+    [ID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [customType] [nvarchar](100) NULL,
+    [sType] [int] NULL,
+    [DBTable] [nvarchar](100) NULL
+);

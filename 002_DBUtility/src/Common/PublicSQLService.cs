@@ -15,5 +15,10 @@ namespace DBUtility
         {
             return "";
         }
+
+        public static string GetModel(Model.JsonClass.GetGetVipCardTypeListObject model)
+        {
+            return model.DbName;
+        }
     }
 }
