@@ -242,7 +242,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetUserDBName(object model)
         {
-            return DbHelperSQL.GetConnectionString(Convert.ToString(model));
+            string dbName = Utils.GetModelPropertyStr(model, "DbName");
+            return dbName == "" ? Utils.GetModelPropertyStr(model, "DBName") : dbName;
         }
 
         public string GetUserNameSql(string pKID, object p0)
