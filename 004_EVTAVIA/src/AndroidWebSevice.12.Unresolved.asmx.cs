@@ -74,31 +74,6 @@ namespace EVTAVIA
         /// CurrentPageIndex	int		是	当前页
         /// beginDate	DateTime		是	开始时间
         /// endDate	DateTime		是	结束时间
-        /// ChangeType	string		是	类型
-        /// CustomerId	string		是	客户ID,多个用豆号隔开
-        /// BillNumber	string		是	单据编号
-        /// MarkDoMain	string		否	双向标记true表示是，false表示否
-        /// whether	bool		是	0为客户，1为订单
-        /// </summary>
-        /// <param name="BelratorValue"></param>
-        /// <returns></returns>
-        [WebMethod(Description = "经营历程单据查看相关附件")]
-        public string GetBillLookFujin(string BelratorValue)
-        {
-            JsonClass.GetBillLookFujinObject GetBillLookFujinObject = fun.GetJsonClass<JsonClass.GetBillLookFujinObject>(BelratorValue);
-            BLL.Interface.GetBusinessBillListReport bll = BLLFactory.BLLFactory<BLL.Interface.GetBusinessBillListReport>.GetFactory();
-            return fun.JsonPack(bll.GetBillLookFujin(GetBillLookFujinObject.User_Id, GetBillLookFujinObject.Ent_ID,
-                GetBillLookFujinObject._LoginId, GetBillLookFujinObject.BillNumber));
-        }
-
-        /// <summary>
-        /// UserId	long		是	会员编号
-        /// Ent_ID	string		是	企业号
-        /// _LoginId	string		是	业务员登录账号
-        /// LtoH	bool		是	是否0升序
-        /// CurrentPageIndex	int		是	当前页
-        /// beginDate	DateTime		是	开始时间
-        /// endDate	DateTime		是	结束时间
         /// ImageType	string		否	图片大分类
         /// ImageCustomerId	string		否	客户ID多个用|隔开
         /// whether	bool		是	用是用户,false是业务员
