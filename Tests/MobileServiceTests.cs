@@ -21,5 +21,11 @@ namespace Tests
             Assert.Equal("false", (string)reply["state"]);
             Assert.Equal("非法请求", (string)reply["msg"]);
         }
+
+        [Fact]
+        public void AccountSetListIsRefusedWithoutARegistration()
+        {
+            Assert.Throws<System.InvalidOperationException>(() => new AndroidWebSevice().GetZTData("any code word"));
+        }
     }
 }
