@@ -8,7 +8,7 @@ using Singletons;
 
 namespace BLL.Interface
 {
-    public class SubmitBill : BaseInterfaceBLL
+    public partial class SubmitBill : BaseInterfaceBLL
     {
         private readonly DBUtility.PhoneInterface.SubmitBill dal = new DBUtility.PhoneInterface.SubmitBill();
 

@@ -22,46 +22,6 @@ namespace EVTAVIA
     /// </summary>
     public partial class AndroidWebSevice : System.Web.Services.WebService
     {
-        /// <summary>
-        /// 客户沟通记录
-        /// </summary>
-        /// <returns></returns>
-        [WebMethod(Description = "客户沟通记录")]
-        [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
-        public bool MyCustomerCommunicate(string BelratorValue)
-        {
-            JsonClass.MyCustomerCommunicateRootObject m = (JsonClass.MyCustomerCommunicateRootObject)Newtonsoft.Json.JsonConvert.DeserializeObject(BelratorValue, typeof(JsonClass.MyCustomerCommunicateRootObject));
-
-            #region 免验证
-            bool sh = false;
-            if (ValidateParameters.noValidateMethod.IndexOf("MyCustomerCommunicate") != -1)
-            {
-                sh = true;
-            }
-            else
-            {
-                //验证加密
-                if (MakingUpTokenVerification.TokenValidation(MakingUpTokenVerification.Decrypt(m.ToKeynStr), m.TimeSpan))
-                {
-                    return sh;
-                }
-            }
-            #endregion
-
-            MyCustomerCommunicate model = new MyCustomerCommunicate();
-            MyCustomerNetworkBLL bll = new MyCustomerNetworkBLL();
-            model.ClientID = MakingUpTokenVerification.Decrypt(m.StartTimeStr);
-            model.Industry_Type = MakingUpTokenVerification.Decrypt(m.ShopTypeCode);
-            model.Communication_type = MakingUpTokenVerification.Decrypt(m.CommunityType);
-            model.Communication_People = MakingUpTokenVerification.Decrypt(m.CommunityPerson);
-            model.Communication_Content = MakingUpTokenVerification.Decrypt(m.CommunityContent);
-            model.Communication_attitude = MakingUpTokenVerification.Decrypt(m.CommunityAttitude);
-            model.Communication_Effect = MakingUpTokenVerification.Decrypt(m.CommunityEffect);
-            model.Next_visit = Convert.ToDateTime(MakingUpTokenVerification.Decrypt(m.NextEmBaiTime));
-            sh = bll.AddMyCustomerCommunicateNoGPS(model,MakingUpTokenVerification.Decrypt(m.Meid)) > 0 ? true : false;
-
-            return sh;
-        }
 
         /// <summary>
         /// 读取已拜访，未拜访
