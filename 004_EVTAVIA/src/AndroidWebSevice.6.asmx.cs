@@ -86,6 +86,23 @@ namespace EVTAVIA
             }
         }
 
+        //查询审核单据
+        [WebMethod(Description = "查询审核单据")]
+        [ScriptMethod(ResponseFormat = ResponseFormat.Json)]
+        public string GetApproved(string BelratorValue)
+        {
+            GetApprovedRootObject model = FJson.FormToClass<GetApprovedRootObject>(BelratorValue, typeof(GetApprovedRootObject));
+            if (FString.IsNullOrWhiteSpace(model.UserName) || FString.IsNullOrWhiteSpace(model.Zt))
+            {
+                return StringTable.GetString(61639);
+            }
+            else
+            {
+                GetApproved BLL = FObject.CreateInterfaceObject<GetApproved>();
+                return FJson.ClassToJson(BLL.GetApproved(model));
+            }
+        }
+
         //查询审核原因
         [WebMethod(Description = "查询审核原因")]
         [ScriptMethod(ResponseFormat = ResponseFormat.Json)]

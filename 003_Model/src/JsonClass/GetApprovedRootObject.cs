@@ -11,6 +11,7 @@ namespace Model.JsonClass
         public string DataBaseName { get; set; }
         public string DbName { get; set; }
         public string Department { get; set; }
+        public string EditionName { get; set; }
         public string ENum { get; set; }
         public string ExpertList { get; set; }
         public string FApprovedType { get; set; }
