@@ -100,8 +100,35 @@ namespace EVTAVIA
         }
         
         #region 添加客户
+        /// <summary>
+        /// 客户基本信息新增
+        /// </summary>
+        /// <param name="BelratorValue"></param>
+        /// <returns></returns>
+        [WebMethod(Description = "客户基本信息新增"), System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
+        public string AddBTypeInfo(String BelratorValue)
+        {
+            Model.JsonClass.AddNewBtypeRootObject entity = JsonConvert.DeserializeObject<Model.JsonClass.AddNewBtypeRootObject>(BelratorValue);
+            BLL.Interface.AddBtypeBLL Query = new BLL.Interface.AddBtypeBLL();
+            return JsonConvert.SerializeObject(Query.AddBTypeMessage(entity));
+        }
         #endregion
         #region 客户修改7.3+
+        /// <summary>
+        /// 7.3的客户修改
+        /// </summary>
+        /// <param name="BelratorValue"></param>
+        /// <returns></returns>
+        [WebMethod(Description = "7.3的客户修改"), System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
+        public string UpdateBTypeInfo(String BelratorValue)
+        {
+            BLL.Interface.AddBtypeBLL addbtypeBLL = new BLL.Interface.AddBtypeBLL();
+            Model.JsonClass.UpdateBTypeRootObject entity = JsonConvert.DeserializeObject<Model.JsonClass.UpdateBTypeRootObject>(BelratorValue);
+            #region 添加图片初始化
+            entity.base64 = entity.base64.ToString().Replace(ConstUtil.BASE64HEAD, "");
+            #endregion
+            return JsonConvert.SerializeObject(addbtypeBLL.UpdateBTypeMessage(entity));
+        }
         #endregion
         #region 判断手机号7.3+
         /// <summary>

@@ -8,6 +8,7 @@ namespace Model.JsonClass
         public string ContractID { get; set; }
         public string CorporateName { get; set; }
         public string DbName { get; set; }
+        public string EditionName { get; set; }
         public string Field_Name { get; set; }
         public string Field5 { get; set; }
         public string Function_Status { get; set; }
