@@ -123,5 +123,19 @@ namespace Tests
             Assert.Equal("1", check("old"));
             Assert.Equal("1", check("off"));
         }
+
+        // M15: the desktop's open notices and tasks, and the customer's task bills joined into one list.
+        [Fact]
+        public void DesktopUndoneMessageListsOpenNoticesAndTheCustomersBills()
+        {
+            Sql("jobs5", "insert into kis.F_MANAGE_COMNOTICE(FCommentNo, FTransactionTypeID, FIsOper, FBTypeID) values"
+                + "('N1', 2, 0, '91079'), ('N2', 2, 1, '91079'), ('N3', 3, 0, '91079')");
+            Sql("jobs5", "insert into kis.F_manage_comnotice_one_stand(BillID, BillFNumber, TransactionTypeIDName, BTypeID) values"
+                + "(5, 'T5', 'visit', '91079'), (7, 'T7', 'visit', '91079'), (9, 'T9', 'visit', 'B2')");
+
+            JToken data = Call(service.GetDesktopUndoneMessage, new { DbName = "jobs5", EditionName = "ERPV3DravoZo_98_3", BTypeID = "91079" })["DATAINFO"];
+            Assert.Equal("5,7", (string)data["AuditMessage"]);
+            Assert.Equal(new[] { "N1", "T5", "T7" }, data["AppData"].Select(r => (string)r["BillNo"]));
+        }
     }
 }

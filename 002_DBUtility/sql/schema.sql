@@ -111,3 +111,43 @@ CREATE TABLE [dbo].[V_ShowCusCardType] (
     [sType] [int] NULL,
     [DBTable] [nvarchar](100) NULL
 );
+
+-- Notices to act on and open tasks of a customer (mobile service: GetDesktopUndoneMessage, GetComNotice, NoticeRead).
+IF OBJECT_ID(N'[kis].[F_MANAGE_COMNOTICE]') IS NULL
+CREATE TABLE [kis].[F_MANAGE_COMNOTICE] (
+    [SID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FCommentNo] [nvarchar](50) NULL,
+    [FDate] [datetime] NULL,
+    [FDateLine] [datetime] NULL,
+    [FRemainDay] [datetime] NULL,
+    [FIsAppraiseEvent] [int] NOT NULL DEFAULT (0),
+    [FContent] [nvarchar](500) NULL,
+    [FTransactionTypeID] [int] NULL,
+    [FIsOper] [int] NOT NULL DEFAULT (0),
+    [FBTypeID] [nvarchar](50) NULL,
+    [FSTATE] [nvarchar](20) NULL
+);
+
+IF OBJECT_ID(N'[kis].[F_manage_comnotice_one_stand]') IS NULL
+CREATE TABLE [kis].[F_manage_comnotice_one_stand] (
+    [TaskID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [BillID] [int] NULL,
+    [BillFNumber] [nvarchar](50) NULL,
+    [Title] [nvarchar](200) NULL,
+    [FormLdFormText] [nvarchar](50) NULL,
+    [BillDate] [datetime] NULL,
+    [BillBalanceDate] [datetime] NULL,
+    [BillFocusDate] [datetime] NULL,
+    [FocusTypeIDName] [nvarchar](50) NULL,
+    [FocusTypeID] [nvarchar](50) NULL,
+    [MoveTypeIDName] [nvarchar](50) NULL,
+    [MoveTypeID] [nvarchar](50) NULL,
+    [ForecastTypeIDName] [nvarchar](50) NULL,
+    [ForecastTypeID] [nvarchar](50) NULL,
+    [FRemainDay] [datetime] NULL,
+    [IsAppraiseEvent] [int] NOT NULL DEFAULT (0),
+    [TransactionTypeIDName] [nvarchar](50) NULL,
+    [FTransactionTypeID] [int] NULL,
+    [CountDate] [datetime] NULL,
+    [BTypeID] [nvarchar](50) NULL
+);

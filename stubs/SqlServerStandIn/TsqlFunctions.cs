@@ -28,6 +28,7 @@ namespace SqlServerStandIn
             c.CreateFunction<object, object, object>("right", (s, n) => Nil(s) || Nil(n) ? null : new string(Text(s).Reverse().Take(Int(n)).Reverse().ToArray()), true);
             c.CreateFunction<object, object, object>("replicate", (s, n) => Nil(s) || Nil(n) ? null : string.Concat(Enumerable.Repeat(Text(s), Math.Max(0, Int(n)))), true);
             c.CreateFunction<object, object>("space", n => Nil(n) ? null : new string(' ', Math.Max(0, Int(n))), true);
+            c.CreateFunction<object, object, object, object, object>("stuff", (s, a, n, w) => Stuff(s, a, n, w), true);
             c.CreateFunction<object>("charindex", a => CharIndex(a), true);
             c.CreateFunction<object, object, object, object>("dateadd", (p, n, d) => Nil(n) || Nil(d) ? null : TsqlDate.Format(DateAdd(Part(p), Int(n), Date(d))), true);
             c.CreateFunction<object, object, object, object>("datediff", (p, a, b) => Nil(a) || Nil(b) ? null : (object)DateDiff(Part(p), Date(a), Date(b)), true);
@@ -61,6 +62,15 @@ namespace SqlServerStandIn
             string find = Text(a[0]), s = Text(a[1]);
             int start = a.Length > 2 && !Nil(a[2]) ? Math.Max(1, Int(a[2])) : 1;
             return start > s.Length ? 0L : s.IndexOf(find, start - 1, StringComparison.OrdinalIgnoreCase) + 1L;
+        }
+
+        static string Stuff(object s, object a, object n, object with)
+        {
+            if (Nil(s) || Nil(a) || Nil(n)) return null;
+            string text = Text(s);
+            int start = Int(a), length = Int(n);
+            if (start < 1 || start > text.Length || length < 0) return null;
+            return text.Remove(start - 1, Math.Min(length, text.Length - start + 1)).Insert(start - 1, Nil(with) ? "" : Text(with));
         }
 
         static string Part(object p)

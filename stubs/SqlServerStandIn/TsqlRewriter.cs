@@ -42,6 +42,7 @@ namespace SqlServerStandIn
             Names(ts, database, r);
             Functions(ts);
             TableHints(ts);
+            XmlPath(ts);
             Top(ts);
             if (!Ddl(ts))
             {
@@ -63,7 +64,7 @@ namespace SqlServerStandIn
             ts.InsertRange(start, with);
         }
 
-        /// <summary>[dbo].t, db..t, db.dbo.t, sys.objects, INFORMATION_SCHEMA.TABLES.</summary>
+        /// <summary>[dbo].t, db..t, db.dbo.t, schema.t, sys.objects, INFORMATION_SCHEMA.TABLES.</summary>
         static void Names(List<Token> ts, string database, Rewritten r)
         {
             for (int i = 0; i < ts.Count; i++)
@@ -96,7 +97,12 @@ namespace SqlServerStandIn
                 {
                     parts = parts.Where((p, k) => k == n - 1 || p != null && !p.Value.Equals("dbo", StringComparison.OrdinalIgnoreCase)).ToList();
                 }
-                if (parts.Count == 2 && (parts[0].Value.Equals("sys", StringComparison.OrdinalIgnoreCase) || parts[0].Value.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase)))
+                bool system = parts.Count == 2 && (parts[0].Value.Equals("sys", StringComparison.OrdinalIgnoreCase) || parts[0].Value.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase));
+                if (parts.Count == 2 && !system && i > 0 && ts[i - 1].IsAny("FROM", "JOIN", "INTO", "UPDATE", "TABLE"))
+                {
+                    parts.RemoveAt(0);  // schema.table (kis.T): one namespace here
+                }
+                if (system)
                 {
                     bool sys = parts[0].Value.Equals("sys", StringComparison.OrdinalIgnoreCase);
                     parts = new List<Token> { new Token(Tok.Quoted, Token.Quote(sys ? "sys." + parts[1].Value.ToLowerInvariant() : "INFORMATION_SCHEMA." + parts[1].Value.ToUpperInvariant())) };
@@ -204,6 +210,27 @@ namespace SqlServerStandIn
                     ts.RemoveRange(i, close + 1 - i);
                     i--;
                 }
+            }
+        }
+
+        /// <summary>(SELECT x FROM ... FOR XML PATH('')) joins the rows' x into one text: group_concat over the select.</summary>
+        static void XmlPath(List<Token> ts)
+        {
+            for (int f = 0; f + 5 < ts.Count; f++)
+            {
+                if (!ts[f].Is("FOR") || !ts[f + 1].Is("XML") || !ts[f + 2].Is("PATH") || ts[f + 4].Text != "''" || ts[f + 5].Type != Tok.RParen) continue;
+                int open = f - 1, from = -1;
+                for (int depth = 0; open >= 0; open--)
+                {
+                    if (ts[open].Type == Tok.RParen) depth++;
+                    else if (ts[open].Type == Tok.LParen && depth-- == 0) break;
+                    else if (depth == 0 && ts[open].Is("FROM")) from = open;
+                }
+                if (open < 0 || from < 0 || !ts[open + 1].Is("SELECT")) continue;
+                Replace(ts, f, f + 6, new[] { new Token(Tok.RParen, ")") });
+                int alias = ts[from - 2].Is("AS") ? from - 2 : from;
+                Replace(ts, alias, from, Tsql.Tokenize(" AS xml_path"));
+                ts.InsertRange(open + 1, Tsql.Tokenize("SELECT group_concat(xml_path, '') FROM ("));
             }
         }
 
