@@ -158,7 +158,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override bool AddTrade(string tradeName, string DBName)
         {
-            string strSql = string.Format("select * from NY_CARTLBM  where name= {0}", EscapeSqlValue(tradeName));
+            string strSql = string.Format("select * from NY_CARTLBM  where name= '{0}'", EscapeSqlValue(tradeName));
             DataTable dt = DbHelperSQL.Query(PubConstant.PubConstantYWYbyPWYDecrypt(DBName), strSql).Tables[0];
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -174,7 +174,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                string addsql = string.Format("INSERT INTO NY_CARTLBM(name)VALUES ({0})", EscapeSqlValue(tradeName));
+                string addsql = string.Format("INSERT INTO NY_CARTLBM(name)VALUES ('{0}')", EscapeSqlValue(tradeName));
                 return DbHelperSQL.ExecuteSql(PubConstant.PubConstantYWYbyPWYDecrypt(DBName), addsql) > 0 ? true : false;
             }
         }
