@@ -137,5 +137,21 @@ namespace Tests
             Assert.Equal("5,7", (string)data["AuditMessage"]);
             Assert.Equal(new[] { "N1", "T5", "T7" }, data["AppData"].Select(r => (string)r["BillNo"]));
         }
+
+        // M19 (A8 edition): stock by cargo area in the named warehouses and period, with the totals of all that match.
+        [Fact]
+        public void StockCargoAreaReportFiltersByWarehouseAndPeriod()
+        {
+            Sql("jobs7", "insert into Wh_Info(Wh_Id, Price) values('W1', 2), ('W2', 5)");
+            Sql("jobs7", "insert into Stock_CargoArea(Wh_Id, Prod_Id, Period, None_Qty, Sum_Qty) values"
+                + "('W1', 'P1', '2026-03-05', 1, 10), ('W2', 'P2', '2026-03-06', 0, 3), ('W1', 'P3', '2026-01-01', 0, 7)");
+
+            JToken data = Call(service.GetStockCargoAreaReport, new { EditionName = "ERPA8Top_98_3", PCode = "jobs7", CountNub = "1",
+                Display = "Wh_Group", PriceType = "Price", Wh = "W1,W2", BeginPeriod = "2026-03-01", EndPeriod = "2026-03-31" })["DATAINFO"];
+            Assert.Equal(13m, (decimal)data["PageCount"]);
+            Assert.Equal(35m, (decimal)data["lrqty"]);
+            JArray rows = JArray.Parse((string)data["DataCollection"]);
+            Assert.Equal(new[] { "P1:20", "P2:15" }, rows.Select(r => r["Prod_Id"] + ":" + (decimal)r["Price_Sum_Amount"]));
+        }
     }
 }

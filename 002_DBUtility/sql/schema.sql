@@ -151,3 +151,25 @@ CREATE TABLE [kis].[F_manage_comnotice_one_stand] (
     [CountDate] [datetime] NULL,
     [BTypeID] [nvarchar](50) NULL
 );
+
+-- Stock by cargo area, warehouses and products (mobile service, A8 edition: GetStockCargoAreaReport).
+IF OBJECT_ID(N'[dbo].[Stock_CargoArea]') IS NULL
+CREATE TABLE [dbo].[Stock_CargoArea] (
+    [Wh_Id] [nvarchar](50) NULL,
+    [Prod_Id] [nvarchar](50) NULL,
+    [Period] [datetime] NULL,
+    [None_Qty] [decimal](18, 4) NULL,
+    [Sum_Qty] [decimal](18, 4) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Wh_Info]') IS NULL
+CREATE TABLE [dbo].[Wh_Info] (
+    [Wh_Id] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [Price] [decimal](18, 4) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Prod]') IS NULL
+CREATE TABLE [dbo].[Prod] (
+    [Prod_Id] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [ProdPrice] [decimal](18, 4) NULL
+);
