@@ -153,5 +153,23 @@ namespace Tests
             JArray rows = JArray.Parse((string)data["DataCollection"]);
             Assert.Equal(new[] { "P1:20", "P2:15" }, rows.Select(r => r["Prod_Id"] + ":" + (decimal)r["Price_Sum_Amount"]));
         }
+
+        // M12 (IxreDex_12_0 edition): the signed records a role may see: the user's own, everyone's for an administrator.
+        [Fact]
+        public void UserSignDataUserListShowsOwnRecordsOrAllToAnAdministrator()
+        {
+            Sql("jobs8", "insert into UserSignMaster(UsmNo, UserNo, BillType, ServiceTypeName, UsdNo_Master) values('M1', 'U1', 'B', 'S', 'D1'), ('M2', 'U2', 'B', 'S', 'D2')");
+            Sql("jobs8", "insert into SignMasterUserData(UsdNo, UsmNo, needmgr) values('D1', 'M1', 'm/a'), ('D2', 'M2', 'm/a'), ('D3', 'M1', 'm/b')");
+            Sql("jobs8", "insert into UserInfo(UserNo, LoginName) values('U1', 'ann'), ('U2', 'bob')");
+            Sql("jobs8", "insert into SysName56_FindBill(ServiceTypeName, TranType, ViewBill) values('S', 'B', 'v')");
+            Sql("jobs8", "insert into Sys56SubMainName_FindName_OBDEVAN(val, BillTypename) values('B', 'Sale')");
+            Sql("jobs8", "insert into RoleResources(RowID, RoleNo, Flag) values(1, 'R1', 1); insert into Resources(RowID, resUrl) values(1, 'm/a')");
+
+            Func<string[]> list = () => Call(service.GetUserSignDataUserList, new { EditionName = "IxreDex_12_0", RealName = "jobs8", compNo = "U1", roleNo = "R1", EstateMgrNo = "" })["DATAINFO"]
+                .Select(r => r["xh"] + ":" + r["UsdNo"] + ":" + r["LoginName"] + ":" + r["BillTypenameEx"] + ":" + r["WLFlag"]).ToArray();
+            Assert.Equal(new[] { "1:D1:ann:Sale:" }, list());
+            Sql("jobs8", "insert into Users(loginid, Admin) values('U1', 1)");
+            Assert.Equal(new[] { "1:D2:bob:Sale:", "2:D1:ann:Sale:" }, list());
+        }
     }
 }

@@ -173,3 +173,65 @@ CREATE TABLE [dbo].[Prod] (
     [Prod_Id] [nvarchar](50) NOT NULL PRIMARY KEY,
     [ProdPrice] [decimal](18, 4) NULL
 );
+
+-- Sign-in templates of users, their signed records, and what roles may see (mobile service, IxreDex_12_0 edition:
+-- GetUserSignDataUserList).
+IF OBJECT_ID(N'[dbo].[UserSignMaster]') IS NULL
+CREATE TABLE [dbo].[UserSignMaster] (
+    [UsmNo] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [UserNo] [nvarchar](50) NULL,
+    [TemplateNo] [nvarchar](50) NULL,
+    [BillType] [nvarchar](50) NULL,
+    [RefBillType] [nvarchar](50) NULL,
+    [ServiceTypeName] [nvarchar](100) NULL,
+    [UsdNo_Master] [nvarchar](50) NULL,
+    [CnType] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[SignMasterUserData]') IS NULL
+CREATE TABLE [dbo].[SignMasterUserData] (
+    [UsdNo] [nvarchar](50) NULL,
+    [UsmNo] [nvarchar](50) NULL,
+    [Bnum] [nvarchar](50) NULL,
+    [EstateMgrNo] [nvarchar](50) NULL,
+    [needmgr] [nvarchar](200) NULL,
+    [ModifyTime] [datetime] NULL,
+    [CreateTime] [datetime] NULL
+);
+
+IF OBJECT_ID(N'[dbo].[UserInfo]') IS NULL
+CREATE TABLE [dbo].[UserInfo] (
+    [UserNo] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [LoginName] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[UserSign56Link]') IS NULL
+CREATE TABLE [dbo].[UserSign56Link] (
+    [BillType] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[SysName56_FindBill]') IS NULL
+CREATE TABLE [dbo].[SysName56_FindBill] (
+    [ServiceTypeName] [nvarchar](100) NULL,
+    [TranType] [nvarchar](50) NULL,
+    [ViewBill] [nvarchar](200) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Sys56SubMainName_FindName_OBDEVAN]') IS NULL
+CREATE TABLE [dbo].[Sys56SubMainName_FindName_OBDEVAN] (
+    [val] [nvarchar](50) NULL,
+    [BillTypename] [nvarchar](100) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[RoleResources]') IS NULL
+CREATE TABLE [dbo].[RoleResources] (
+    [RowID] [int] NULL,
+    [RoleNo] [nvarchar](50) NULL,
+    [Flag] [int] NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Resources]') IS NULL
+CREATE TABLE [dbo].[Resources] (
+    [RowID] [int] NOT NULL PRIMARY KEY,
+    [resUrl] [nvarchar](200) NULL
+);

@@ -44,6 +44,7 @@ namespace SqlServerStandIn
             TableHints(ts);
             XmlPath(ts);
             Top(ts);
+            SelectAliases(ts);
             if (!Ddl(ts))
             {
                 return r;
@@ -260,6 +261,36 @@ namespace SqlServerStandIn
                     limit.Insert(0, Word("LIMIT"));
                     limit[1].Space = " ";
                     ts.InsertRange(end, limit);
+                }
+            }
+        }
+
+        /// <summary>SELECT name = expr, ... becomes SELECT expr AS name, ...</summary>
+        static void SelectAliases(List<Token> ts)
+        {
+            for (int i = 0; i < ts.Count; i++)
+            {
+                if (!ts[i].Is("SELECT")) continue;
+                int s = i + 1 < ts.Count && ts[i + 1].IsAny("DISTINCT", "ALL") ? i + 2 : i + 1;
+                for (int k = s, depth = 0; k <= ts.Count; k++)
+                {
+                    bool end = k == ts.Count || depth == 0 && (ts[k].Type == Tok.RParen || ts[k].Type == Tok.Semi
+                        || ts[k].IsAny("FROM", "INTO", "WHERE", "GROUP", "HAVING", "ORDER", "UNION", "EXCEPT", "INTERSECT"));
+                    if (end || depth == 0 && ts[k].Type == Tok.Comma)
+                    {
+                        if (k - s > 2 && ts[s].IsName && ts[s + 1].Text == "=")
+                        {
+                            Token name = ts[s];
+                            ts[s + 2].Space = name.Space;
+                            name.Space = " ";
+                            ts.InsertRange(k, new[] { Word("AS"), name });
+                            ts.RemoveRange(s, 2);
+                        }
+                        if (end) break;
+                        s = k + 1;
+                    }
+                    else if (ts[k].Type == Tok.LParen) depth++;
+                    else if (ts[k].Type == Tok.RParen) depth--;
                 }
             }
         }

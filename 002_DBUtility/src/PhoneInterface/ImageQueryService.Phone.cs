@@ -76,7 +76,7 @@ namespace DBUtility
             return IsFilterManVisitor(dbName, loginId);
         }
 
-        public bool IsSuperUser(string userId, string dbName)
+        public bool IsSuperUser(string dbName, string userId)
         {
             return IsFilterManVisitor(dbName, userId);
         }
