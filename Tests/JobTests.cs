@@ -123,5 +123,53 @@ namespace Tests
             Assert.Equal("1", check("old"));
             Assert.Equal("1", check("off"));
         }
+
+        // M15: the desktop's open notices and tasks, and the customer's task bills joined into one list.
+        [Fact]
+        public void DesktopUndoneMessageListsOpenNoticesAndTheCustomersBills()
+        {
+            Sql("jobs5", "insert into kis.F_MANAGE_COMNOTICE(FCommentNo, FTransactionTypeID, FIsOper, FBTypeID) values"
+                + "('N1', 2, 0, '91079'), ('N2', 2, 1, '91079'), ('N3', 3, 0, '91079')");
+            Sql("jobs5", "insert into kis.F_manage_comnotice_one_stand(BillID, BillFNumber, TransactionTypeIDName, BTypeID) values"
+                + "(5, 'T5', 'visit', '91079'), (7, 'T7', 'visit', '91079'), (9, 'T9', 'visit', 'B2')");
+
+            JToken data = Call(service.GetDesktopUndoneMessage, new { DbName = "jobs5", EditionName = "ERPV3DravoZo_98_3", BTypeID = "91079" })["DATAINFO"];
+            Assert.Equal("5,7", (string)data["AuditMessage"]);
+            Assert.Equal(new[] { "N1", "T5", "T7" }, data["AppData"].Select(r => (string)r["BillNo"]));
+        }
+
+        // M19 (A8 edition): stock by cargo area in the named warehouses and period, with the totals of all that match.
+        [Fact]
+        public void StockCargoAreaReportFiltersByWarehouseAndPeriod()
+        {
+            Sql("jobs7", "insert into Wh_Info(Wh_Id, Price) values('W1', 2), ('W2', 5)");
+            Sql("jobs7", "insert into Stock_CargoArea(Wh_Id, Prod_Id, Period, None_Qty, Sum_Qty) values"
+                + "('W1', 'P1', '2026-03-05', 1, 10), ('W2', 'P2', '2026-03-06', 0, 3), ('W1', 'P3', '2026-01-01', 0, 7)");
+
+            JToken data = Call(service.GetStockCargoAreaReport, new { EditionName = "ERPA8Top_98_3", PCode = "jobs7", CountNub = "1",
+                Display = "Wh_Group", PriceType = "Price", Wh = "W1,W2", BeginPeriod = "2026-03-01", EndPeriod = "2026-03-31" })["DATAINFO"];
+            Assert.Equal(13m, (decimal)data["PageCount"]);
+            Assert.Equal(35m, (decimal)data["lrqty"]);
+            JArray rows = JArray.Parse((string)data["DataCollection"]);
+            Assert.Equal(new[] { "P1:20", "P2:15" }, rows.Select(r => r["Prod_Id"] + ":" + (decimal)r["Price_Sum_Amount"]));
+        }
+
+        // M12 (IxreDex_12_0 edition): the signed records a role may see: the user's own, everyone's for an administrator.
+        [Fact]
+        public void UserSignDataUserListShowsOwnRecordsOrAllToAnAdministrator()
+        {
+            Sql("jobs8", "insert into UserSignMaster(UsmNo, UserNo, BillType, ServiceTypeName, UsdNo_Master) values('M1', 'U1', 'B', 'S', 'D1'), ('M2', 'U2', 'B', 'S', 'D2')");
+            Sql("jobs8", "insert into SignMasterUserData(UsdNo, UsmNo, needmgr) values('D1', 'M1', 'm/a'), ('D2', 'M2', 'm/a'), ('D3', 'M1', 'm/b')");
+            Sql("jobs8", "insert into UserInfo(UserNo, LoginName) values('U1', 'ann'), ('U2', 'bob')");
+            Sql("jobs8", "insert into SysName56_FindBill(ServiceTypeName, TranType, ViewBill) values('S', 'B', 'v')");
+            Sql("jobs8", "insert into Sys56SubMainName_FindName_OBDEVAN(val, BillTypename) values('B', 'Sale')");
+            Sql("jobs8", "insert into RoleResources(RowID, RoleNo, Flag) values(1, 'R1', 1); insert into Resources(RowID, resUrl) values(1, 'm/a')");
+
+            Func<string[]> list = () => Call(service.GetUserSignDataUserList, new { EditionName = "IxreDex_12_0", RealName = "jobs8", compNo = "U1", roleNo = "R1", EstateMgrNo = "" })["DATAINFO"]
+                .Select(r => r["xh"] + ":" + r["UsdNo"] + ":" + r["LoginName"] + ":" + r["BillTypenameEx"] + ":" + r["WLFlag"]).ToArray();
+            Assert.Equal(new[] { "1:D1:ann:Sale:" }, list());
+            Sql("jobs8", "insert into Users(loginid, Admin) values('U1', 1)");
+            Assert.Equal(new[] { "1:D2:bob:Sale:", "2:D1:ann:Sale:" }, list());
+        }
     }
 }

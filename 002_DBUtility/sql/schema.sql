@@ -111,3 +111,127 @@ CREATE TABLE [dbo].[V_ShowCusCardType] (
     [sType] [int] NULL,
     [DBTable] [nvarchar](100) NULL
 );
+
+-- Notices to act on and open tasks of a customer (mobile service: GetDesktopUndoneMessage, GetComNotice, NoticeRead).
+IF OBJECT_ID(N'[kis].[F_MANAGE_COMNOTICE]') IS NULL
+CREATE TABLE [kis].[F_MANAGE_COMNOTICE] (
+    [SID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FCommentNo] [nvarchar](50) NULL,
+    [FDate] [datetime] NULL,
+    [FDateLine] [datetime] NULL,
+    [FRemainDay] [datetime] NULL,
+    [FIsAppraiseEvent] [int] NOT NULL DEFAULT (0),
+    [FContent] [nvarchar](500) NULL,
+    [FTransactionTypeID] [int] NULL,
+    [FIsOper] [int] NOT NULL DEFAULT (0),
+    [FBTypeID] [nvarchar](50) NULL,
+    [FSTATE] [nvarchar](20) NULL
+);
+
+IF OBJECT_ID(N'[kis].[F_manage_comnotice_one_stand]') IS NULL
+CREATE TABLE [kis].[F_manage_comnotice_one_stand] (
+    [TaskID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [BillID] [int] NULL,
+    [BillFNumber] [nvarchar](50) NULL,
+    [Title] [nvarchar](200) NULL,
+    [FormLdFormText] [nvarchar](50) NULL,
+    [BillDate] [datetime] NULL,
+    [BillBalanceDate] [datetime] NULL,
+    [BillFocusDate] [datetime] NULL,
+    [FocusTypeIDName] [nvarchar](50) NULL,
+    [FocusTypeID] [nvarchar](50) NULL,
+    [MoveTypeIDName] [nvarchar](50) NULL,
+    [MoveTypeID] [nvarchar](50) NULL,
+    [ForecastTypeIDName] [nvarchar](50) NULL,
+    [ForecastTypeID] [nvarchar](50) NULL,
+    [FRemainDay] [datetime] NULL,
+    [IsAppraiseEvent] [int] NOT NULL DEFAULT (0),
+    [TransactionTypeIDName] [nvarchar](50) NULL,
+    [FTransactionTypeID] [int] NULL,
+    [CountDate] [datetime] NULL,
+    [BTypeID] [nvarchar](50) NULL
+);
+
+-- Stock by cargo area, warehouses and products (mobile service, A8 edition: GetStockCargoAreaReport).
+IF OBJECT_ID(N'[dbo].[Stock_CargoArea]') IS NULL
+CREATE TABLE [dbo].[Stock_CargoArea] (
+    [Wh_Id] [nvarchar](50) NULL,
+    [Prod_Id] [nvarchar](50) NULL,
+    [Period] [datetime] NULL,
+    [None_Qty] [decimal](18, 4) NULL,
+    [Sum_Qty] [decimal](18, 4) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Wh_Info]') IS NULL
+CREATE TABLE [dbo].[Wh_Info] (
+    [Wh_Id] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [Price] [decimal](18, 4) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Prod]') IS NULL
+CREATE TABLE [dbo].[Prod] (
+    [Prod_Id] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [ProdPrice] [decimal](18, 4) NULL
+);
+
+-- Sign-in templates of users, their signed records, and what roles may see (mobile service, IxreDex_12_0 edition:
+-- GetUserSignDataUserList).
+IF OBJECT_ID(N'[dbo].[UserSignMaster]') IS NULL
+CREATE TABLE [dbo].[UserSignMaster] (
+    [UsmNo] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [UserNo] [nvarchar](50) NULL,
+    [TemplateNo] [nvarchar](50) NULL,
+    [BillType] [nvarchar](50) NULL,
+    [RefBillType] [nvarchar](50) NULL,
+    [ServiceTypeName] [nvarchar](100) NULL,
+    [UsdNo_Master] [nvarchar](50) NULL,
+    [CnType] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[SignMasterUserData]') IS NULL
+CREATE TABLE [dbo].[SignMasterUserData] (
+    [UsdNo] [nvarchar](50) NULL,
+    [UsmNo] [nvarchar](50) NULL,
+    [Bnum] [nvarchar](50) NULL,
+    [EstateMgrNo] [nvarchar](50) NULL,
+    [needmgr] [nvarchar](200) NULL,
+    [ModifyTime] [datetime] NULL,
+    [CreateTime] [datetime] NULL
+);
+
+IF OBJECT_ID(N'[dbo].[UserInfo]') IS NULL
+CREATE TABLE [dbo].[UserInfo] (
+    [UserNo] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [LoginName] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[UserSign56Link]') IS NULL
+CREATE TABLE [dbo].[UserSign56Link] (
+    [BillType] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[SysName56_FindBill]') IS NULL
+CREATE TABLE [dbo].[SysName56_FindBill] (
+    [ServiceTypeName] [nvarchar](100) NULL,
+    [TranType] [nvarchar](50) NULL,
+    [ViewBill] [nvarchar](200) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Sys56SubMainName_FindName_OBDEVAN]') IS NULL
+CREATE TABLE [dbo].[Sys56SubMainName_FindName_OBDEVAN] (
+    [val] [nvarchar](50) NULL,
+    [BillTypename] [nvarchar](100) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[RoleResources]') IS NULL
+CREATE TABLE [dbo].[RoleResources] (
+    [RowID] [int] NULL,
+    [RoleNo] [nvarchar](50) NULL,
+    [Flag] [int] NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Resources]') IS NULL
+CREATE TABLE [dbo].[Resources] (
+    [RowID] [int] NOT NULL PRIMARY KEY,
+    [resUrl] [nvarchar](200) NULL
+);

@@ -42,7 +42,9 @@ namespace SqlServerStandIn
             Names(ts, database, r);
             Functions(ts);
             TableHints(ts);
+            XmlPath(ts);
             Top(ts);
+            SelectAliases(ts);
             if (!Ddl(ts))
             {
                 return r;
@@ -63,7 +65,7 @@ namespace SqlServerStandIn
             ts.InsertRange(start, with);
         }
 
-        /// <summary>[dbo].t, db..t, db.dbo.t, sys.objects, INFORMATION_SCHEMA.TABLES.</summary>
+        /// <summary>[dbo].t, db..t, db.dbo.t, schema.t, sys.objects, INFORMATION_SCHEMA.TABLES.</summary>
         static void Names(List<Token> ts, string database, Rewritten r)
         {
             for (int i = 0; i < ts.Count; i++)
@@ -96,7 +98,12 @@ namespace SqlServerStandIn
                 {
                     parts = parts.Where((p, k) => k == n - 1 || p != null && !p.Value.Equals("dbo", StringComparison.OrdinalIgnoreCase)).ToList();
                 }
-                if (parts.Count == 2 && (parts[0].Value.Equals("sys", StringComparison.OrdinalIgnoreCase) || parts[0].Value.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase)))
+                bool system = parts.Count == 2 && (parts[0].Value.Equals("sys", StringComparison.OrdinalIgnoreCase) || parts[0].Value.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase));
+                if (parts.Count == 2 && !system && i > 0 && ts[i - 1].IsAny("FROM", "JOIN", "INTO", "UPDATE", "TABLE"))
+                {
+                    parts.RemoveAt(0);  // schema.table (kis.T): one namespace here
+                }
+                if (system)
                 {
                     bool sys = parts[0].Value.Equals("sys", StringComparison.OrdinalIgnoreCase);
                     parts = new List<Token> { new Token(Tok.Quoted, Token.Quote(sys ? "sys." + parts[1].Value.ToLowerInvariant() : "INFORMATION_SCHEMA." + parts[1].Value.ToUpperInvariant())) };
@@ -207,6 +214,27 @@ namespace SqlServerStandIn
             }
         }
 
+        /// <summary>(SELECT x FROM ... FOR XML PATH('')) joins the rows' x into one text: group_concat over the select.</summary>
+        static void XmlPath(List<Token> ts)
+        {
+            for (int f = 0; f + 5 < ts.Count; f++)
+            {
+                if (!ts[f].Is("FOR") || !ts[f + 1].Is("XML") || !ts[f + 2].Is("PATH") || ts[f + 4].Text != "''" || ts[f + 5].Type != Tok.RParen) continue;
+                int open = f - 1, from = -1;
+                for (int depth = 0; open >= 0; open--)
+                {
+                    if (ts[open].Type == Tok.RParen) depth++;
+                    else if (ts[open].Type == Tok.LParen && depth-- == 0) break;
+                    else if (depth == 0 && ts[open].Is("FROM")) from = open;
+                }
+                if (open < 0 || from < 0 || !ts[open + 1].Is("SELECT")) continue;
+                Replace(ts, f, f + 6, new[] { new Token(Tok.RParen, ")") });
+                int alias = ts[from - 2].Is("AS") ? from - 2 : from;
+                Replace(ts, alias, from, Tsql.Tokenize(" AS xml_path"));
+                ts.InsertRange(open + 1, Tsql.Tokenize("SELECT group_concat(xml_path, '') FROM ("));
+            }
+        }
+
         /// <summary>SELECT TOP n ... becomes SELECT ... LIMIT n.</summary>
         static void Top(List<Token> ts)
         {
@@ -233,6 +261,36 @@ namespace SqlServerStandIn
                     limit.Insert(0, Word("LIMIT"));
                     limit[1].Space = " ";
                     ts.InsertRange(end, limit);
+                }
+            }
+        }
+
+        /// <summary>SELECT name = expr, ... becomes SELECT expr AS name, ...</summary>
+        static void SelectAliases(List<Token> ts)
+        {
+            for (int i = 0; i < ts.Count; i++)
+            {
+                if (!ts[i].Is("SELECT")) continue;
+                int s = i + 1 < ts.Count && ts[i + 1].IsAny("DISTINCT", "ALL") ? i + 2 : i + 1;
+                for (int k = s, depth = 0; k <= ts.Count; k++)
+                {
+                    bool end = k == ts.Count || depth == 0 && (ts[k].Type == Tok.RParen || ts[k].Type == Tok.Semi
+                        || ts[k].IsAny("FROM", "INTO", "WHERE", "GROUP", "HAVING", "ORDER", "UNION", "EXCEPT", "INTERSECT"));
+                    if (end || depth == 0 && ts[k].Type == Tok.Comma)
+                    {
+                        if (k - s > 2 && ts[s].IsName && ts[s + 1].Text == "=")
+                        {
+                            Token name = ts[s];
+                            ts[s + 2].Space = name.Space;
+                            name.Space = " ";
+                            ts.InsertRange(k, new[] { Word("AS"), name });
+                            ts.RemoveRange(s, 2);
+                        }
+                        if (end) break;
+                        s = k + 1;
+                    }
+                    else if (ts[k].Type == Tok.LParen) depth++;
+                    else if (ts[k].Type == Tok.RParen) depth--;
                 }
             }
         }
