@@ -19,7 +19,7 @@ namespace EVTAVIA.Controllers
         public DataTable BindDdl = new DataTable();
         private DataTableJson DataToJson = new DataTableJson();
         private global::DBUtility.RalmevelProductVersion wltver = new global::DBUtility.RalmevelProductVersion();
-        private string address = "203.0.113.10";
+        private string address = System.Configuration.ConfigurationManager.AppSettings["RegisterServer"] ?? "203.0.113.10";
         public string shoqtype = "";
         public ActionResult RegistrationInformation()
         {
