@@ -171,5 +171,18 @@ namespace Tests
             Sql("jobs8", "insert into Users(loginid, Admin) values('U1', 1)");
             Assert.Equal(new[] { "1:D2:bob:Sale:", "2:D1:ann:Sale:" }, list());
         }
+
+        // M4 (IxreDex_12_0 edition): the customers not deleted, in number order, each with the area its relationship of value code 7 or 6 names.
+        [Fact]
+        public void AllCustomerGpsListsLiveCustomersWithTheirArea()
+        {
+            Sql("jobs9", "insert into Btype(BTypeNo, BTypeName, Status, BtypeKindSub) values('C2', 'Two', 0, 1), ('C1', 'One', 0, 1), ('C3', 'Gone', 2, 1)");
+            Sql("jobs9", "insert into Relationship(RelationshipNo, MainId, SubId, RelType) values('R1', 'C1', 'X', 1), ('R2', 'C2', 'X', 1)");
+            Sql("jobs9", "insert into RelationshipVT(RelationshipNo, ValType, ValCode, ValNo) values('R1', 5, '71', 'A1'), ('R2', 5, '81', 'A2')");
+            Sql("jobs9", "insert into Area(AreaNo, AreaName, AreaKindSub) values('A1', 'North', 5), ('A2', 'South', 5)");
+
+            JToken rows = Call(service.GetAllCustomerGps, new { EditionName = "IxreDex_12_0", RealName = "jobs9", compNo = "" })["DATAINFO"];
+            Assert.Equal(new[] { "C1:One:North", "C2:Two:" }, rows.Select(r => r["BTypeNo"] + ":" + r["BTypeName"] + ":" + r["area"]));
+        }
     }
 }

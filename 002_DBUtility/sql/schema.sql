@@ -73,14 +73,37 @@ CREATE TABLE [dbo].[Sys_RightB] (
 );
 
 -- Customers and their classes (mobile service: GetCheckPhoneBType); i1 = 100 and b3 = 0 mark a top class.
+-- The IxreDex_12_0 edition keys them by BTypeNo (GetAllCustomerGps: status 2 = deleted).
 IF OBJECT_ID(N'[dbo].[Btype]') IS NULL
 CREATE TABLE [dbo].[Btype] (
-    [TypeID] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [TypeID] [nvarchar](50) NULL,
     [Parentid] [nvarchar](50) NULL,
     [Code] [nvarchar](50) NULL,
     [EnumType] [nvarchar](20) NULL,
     [i1] [int] NULL,
-    [b3] [int] NULL
+    [b3] [int] NULL,
+    [BTypeNo] [nvarchar](40) NULL,
+    [BTypeName] [nvarchar](100) NULL,
+    [Address] [nvarchar](200) NULL,
+    [Mobile1] [nvarchar](50) NULL,
+    [NearPhone] [nvarchar](50) NULL,
+    [Lxr1] [nvarchar](50) NULL,
+    [CreateUserNo] [int] NULL,
+    [ModifyUserNo] [int] NULL,
+    [Status] [int] NULL,
+    [ClientLevel] [nvarchar](50) NULL,
+    [InvoiceTMail] [nvarchar](100) NULL,
+    [DeliveryAddress] [nvarchar](200) NULL,
+    [InvoiceTAddress] [nvarchar](200) NULL,
+    [InvoiceTPhone] [nvarchar](50) NULL,
+    [InvoiceTUnit] [nvarchar](100) NULL,
+    [InvoiceTTaxID] [nvarchar](50) NULL,
+    [InvoiceTBank] [nvarchar](100) NULL,
+    [InvoiceTBankNo] [nvarchar](50) NULL,
+    [SalesMgrNo] [nvarchar](50) NULL,
+    [PidStuffNo] [nvarchar](40) NULL,
+    [SmsPin] [nvarchar](50) NULL,
+    [BtypeKindSub] [int] NULL
 );
 
 -- Settings dictionary (mobile service: SaleBillBelowMinSalePriceOfPassword).
@@ -234,4 +257,50 @@ IF OBJECT_ID(N'[dbo].[Resources]') IS NULL
 CREATE TABLE [dbo].[Resources] (
     [RowID] [int] NOT NULL PRIMARY KEY,
     [resUrl] [nvarchar](200) NULL
+);
+
+-- Customers' price objects, serial settings, indents, and their areas through relationships (mobile service,
+-- IxreDex_12_0 edition: GetAllCustomerGps).
+IF OBJECT_ID(N'[dbo].[BTypeUser]') IS NULL
+CREATE TABLE [dbo].[BTypeUser] (
+    [BTypeNo] [nvarchar](40) NULL,
+    [BqPriceObjNo] [nvarchar](40) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[btypeSerial]') IS NULL
+CREATE TABLE [dbo].[btypeSerial] (
+    [BTypeNo] [nvarchar](40) NULL,
+    [SetUpType] [int] NULL,
+    [WinSerial] [nvarchar](100) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[BTypeIndent]') IS NULL
+CREATE TABLE [dbo].[BTypeIndent] (
+    [BTypeNo] [nvarchar](40) NULL,
+    [Status] [int] NULL,
+    [ValidSpace] [nvarchar](10) NULL,
+    [CreateDate] [datetime] NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Relationship]') IS NULL
+CREATE TABLE [dbo].[Relationship] (
+    [RelationshipNo] [nvarchar](40) NULL,
+    [MainId] [nvarchar](40) NULL,
+    [SubId] [nvarchar](40) NULL,
+    [RelType] [int] NULL
+);
+
+IF OBJECT_ID(N'[dbo].[RelationshipVT]') IS NULL
+CREATE TABLE [dbo].[RelationshipVT] (
+    [RelationshipNo] [nvarchar](40) NULL,
+    [ValType] [int] NULL,
+    [ValCode] [nvarchar](40) NULL,
+    [ValNo] [nvarchar](40) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Area]') IS NULL
+CREATE TABLE [dbo].[Area] (
+    [AreaNo] [nvarchar](40) NULL,
+    [AreaName] [nvarchar](100) NULL,
+    [AreaKindSub] [int] NULL
 );

@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
 
 namespace SqlServerStandIn
@@ -38,6 +40,33 @@ namespace SqlServerStandIn
             c.CreateFunction<object, object>("month", d => Nil(d) ? null : (object)(long)Date(d).Month, true);
             c.CreateFunction<object, object>("day", d => Nil(d) ? null : (object)(long)Date(d).Day, true);
             c.CreateFunction<object>("convert", a => Convert(a), true);
+            c.CreateFunction<object, object, object>("like", (p, s) => Like(p, s, null), true);
+            c.CreateFunction<object, object, object, object>("like", (p, s, e) => Like(p, s, e), true);
+        }
+
+        /// <summary>x LIKE p as SQL Server reads p: %, _, [abc], [a-c] and [^abc], case-insensitive.</summary>
+        static object Like(object pattern, object s, object escape)
+        {
+            if (Nil(pattern) || Nil(s)) return null;
+            string p = Text(pattern), esc = Nil(escape) ? null : Text(escape);
+            var re = new StringBuilder("^");
+            for (int i = 0; i < p.Length; i++)
+            {
+                char ch = p[i];
+                if (esc != null && ch == esc[0] && i + 1 < p.Length) re.Append(Regex.Escape(p[++i].ToString()));
+                else if (ch == '%') re.Append(".*");
+                else if (ch == '_') re.Append('.');
+                else if (ch == '[' && p.IndexOf(']', i + 1) > i + 1)
+                {
+                    int end = p.IndexOf(']', i + 1);
+                    string set = p.Substring(i + 1, end - i - 1);
+                    bool not = set.StartsWith("^");
+                    re.Append(not ? "[^" : "[").Append(Regex.Replace(not ? set.Substring(1) : set, @"[\\\[\]^]", @"\$0")).Append(']');
+                    i = end;
+                }
+                else re.Append(Regex.Escape(ch.ToString()));
+            }
+            return Regex.IsMatch(Text(s), re.Append('$').ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline) ? 1L : 0L;
         }
 
         static bool Nil(object o) => o == null || o is DBNull;
