@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static string getcon(string dbName)
         {
-            return "";
+            return DbHelperSQL.GetConnectionString(dbName);
         }
     }
 }
