@@ -184,5 +184,17 @@ namespace Tests
             JToken rows = Call(service.GetAllCustomerGps, new { EditionName = "IxreDex_12_0", RealName = "jobs9", compNo = "" })["DATAINFO"];
             Assert.Equal(new[] { "C1:One:North", "C2:Two:" }, rows.Select(r => r["BTypeNo"] + ":" + r["BTypeName"] + ":" + r["area"]));
         }
+
+        // M4 (ReportPhoneInterface edition): the notes on customers, the employees' ones filtered by the note text, then the CRM ones closed with a memo.
+        [Fact]
+        public void LookBTypeNoteListsMatchingNotesOfTheNamedAccountBook()
+        {
+            Sql("jobs10", "insert into hrm_office(keyid, dname) values('O1', 'Sales'); insert into hrm_emp(KeyID, empname) values('E1', 'QYFF Li'), ('E2', 'Wang')");
+            Sql("jobs10", "insert into v_WK_EmpBType(Keyid, empid, BUSETYPE, Memo) values('K1', 'E1', 'O1', 'call back'), ('K2', 'E1', 'O1', 'visit'), ('K3', 'E2', 'O1', 'call')");
+            Sql("jobs10", "insert into S_UserInfo(KeyID, Name) values('U1', 'QYFF Zhao'); insert into v_WK_CRMBusiness(Keyid, UserID, BUSETYPE, State, Memo) values('C1', 'U1', 'O1', 3, 'deal'), ('C2', 'U1', 'O1', 2, 'open')");
+
+            JToken rows = Call(service.LookBTypeNote, new { EditionName = "ReportPhoneInterface", DataBaseName = "jobs10", note = "call" })["DATAINFO"];
+            Assert.Equal(new[] { "K1:QYFF Li:Sales", "C1:QYFF Zhao:Sales" }, rows.Select(r => r["Keyid"] + ":" + r["empname"] + ":" + r["PBname"]));
+        }
     }
 }

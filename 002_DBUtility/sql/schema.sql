@@ -304,3 +304,85 @@ CREATE TABLE [dbo].[Area] (
     [AreaName] [nvarchar](100) NULL,
     [AreaKindSub] [int] NULL
 );
+
+-- Notes on customers by employees and by CRM users, with offices, types and trades (mobile service,
+-- ReportPhoneInterface edition: LookBTypeNote).
+IF OBJECT_ID(N'[dbo].[v_WK_EmpBType]') IS NULL
+CREATE TABLE [dbo].[v_WK_EmpBType] (
+    [Keyid] [nvarchar](40) NULL,
+    [Begindate] [datetime] NULL,
+    [Number] [nvarchar](50) NULL,
+    [empid] [nvarchar](40) NULL,
+    [Name] [nvarchar](50) NULL,
+    [BUSETYPE] [nvarchar](40) NULL,
+    [type] [nvarchar](40) NULL,
+    [Trade] [nvarchar](40) NULL,
+    [Memo] [nvarchar](500) NULL,
+    [SJAbbr] [nvarchar](50) NULL,
+    [BRAND] [nvarchar](100) NULL,
+    [Linkman] [nvarchar](50) NULL,
+    [Tel] [nvarchar](50) NULL,
+    [Mobile] [nvarchar](50) NULL,
+    [Email] [nvarchar](100) NULL,
+    [Title] [nvarchar](100) NULL,
+    [ZW] [nvarchar](50) NULL,
+    [CJDATE] [datetime] NULL,
+    [CreateBy] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[v_WK_CRMBusiness]') IS NULL
+CREATE TABLE [dbo].[v_WK_CRMBusiness] (
+    [Keyid] [nvarchar](40) NULL,
+    [Begindate] [datetime] NULL,
+    [Number] [nvarchar](50) NULL,
+    [UserID] [nvarchar](40) NULL,
+    [empname] [nvarchar](50) NULL,
+    [State] [int] NULL,
+    [BUSETYPE] [nvarchar](40) NULL,
+    [type] [nvarchar](40) NULL,
+    [Trade] [nvarchar](40) NULL,
+    [Memo] [nvarchar](500) NULL,
+    [SJAbbr] [nvarchar](50) NULL,
+    [BRAND] [nvarchar](100) NULL,
+    [Linkman] [nvarchar](50) NULL,
+    [Tel] [nvarchar](50) NULL,
+    [Mobile] [nvarchar](50) NULL,
+    [Email] [nvarchar](100) NULL,
+    [Title] [nvarchar](100) NULL,
+    [ZW] [nvarchar](50) NULL,
+    [CJDATE] [datetime] NULL,
+    [CreateBy] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[hrm_emp]') IS NULL
+CREATE TABLE [dbo].[hrm_emp] (
+    [KeyID] [nvarchar](40) NULL,
+    [empname] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[S_UserInfo]') IS NULL
+CREATE TABLE [dbo].[S_UserInfo] (
+    [KeyID] [nvarchar](40) NULL,
+    [Name] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[hrm_office]') IS NULL
+CREATE TABLE [dbo].[hrm_office] (
+    [keyid] [nvarchar](40) NULL,
+    [dname] [nvarchar](100) NULL,
+    [Checkdate] [datetime] NULL,
+    [Taskdate] [datetime] NULL,
+    [Date2] [datetime] NULL
+);
+
+IF OBJECT_ID(N'[dbo].[V_BussinessType]') IS NULL
+CREATE TABLE [dbo].[V_BussinessType] (
+    [keyid] [nvarchar](40) NULL,
+    [TYPE] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[V_BussinessTradeName]') IS NULL
+CREATE TABLE [dbo].[V_BussinessTradeName] (
+    [Keyid] [nvarchar](40) NULL,
+    [TradeName] [nvarchar](100) NULL
+);

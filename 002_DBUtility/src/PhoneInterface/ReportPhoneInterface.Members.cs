@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
 
         internal static string DBFactoryName(string dbName)
         {
-            return "";
+            return dbName;
         }
 
         public bool DownloadLocalChanges(string dbName, string typeid, string xiwamaxnumber)
