@@ -18,7 +18,7 @@ namespace DBUtility
 
         public static string 获取连接字符串(string dbName)
         {
-            return "";
+            return DbHelperSQL.GetConnectionString(dbName);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static object openCOn(string dbName)
         {
-            return default(object);
+            return dbName;
         }
     }
 }

@@ -66,7 +66,7 @@ namespace DBUtility
         {
             public static object AD98_CON(string dbName)
             {
-                return default(object);
+                return dbName;
             }
         }
 

@@ -18,7 +18,7 @@ namespace DBUtility
 
         public static object LinkTypeSys(string dbName)
         {
-            return default(object);
+            return dbName;
         }
 
         public static partial class StringQuery

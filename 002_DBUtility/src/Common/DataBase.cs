@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static object DataBaseRJERPV3II(string dbName)
         {
-            return default(object);
+            return dbName;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static string GetCon(string dbName)
         {
-            return "";
+            return DbHelperSQL.GetConnectionString(dbName);
         }
 
         public static string GetStringByNum(int i, int p0)

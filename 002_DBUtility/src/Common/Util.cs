@@ -13,7 +13,7 @@ namespace DBUtility
     {
         public static string OpenSql(string dbName)
         {
-            return "";
+            return DbHelperSQL.GetConnectionString(dbName);
         }
 
         public static char[] ToJson(BRITEVEL.GraspPayData data)

@@ -101,7 +101,7 @@ namespace DBUtility.PhoneInterface
 
         internal static string ChoiceSqlClient(string dbName)
         {
-            return "";
+            return DbHelperSQL.GetConnectionString(dbName);
         }
 
         internal static decimal ConvertDecimal(decimal p0)
@@ -314,7 +314,7 @@ namespace DBUtility.PhoneInterface
 
         internal static object GetMDB(string dbName)
         {
-            return default(object);
+            return dbName;
         }
 
         internal static DataTable GetManyDataTable(object p0, string strWhere, DataTable dt_str)

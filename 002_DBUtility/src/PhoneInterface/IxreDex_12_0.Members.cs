@@ -172,7 +172,7 @@ namespace DBUtility.PhoneInterface
 
         internal static object GetQuery(string dbName)
         {
-            return default(object);
+            return dbName;
         }
 
         internal static string GetSqlInCondition(string p0, string planCode)
