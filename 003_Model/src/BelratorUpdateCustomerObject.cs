@@ -87,11 +87,11 @@ namespace Model
         public string bookmark { get; set; }
         public string btypeno { get; set; }
         public string DbKey { get; set; }
-        public string DBName { get; set; }
+        public string DBName { get => DbName; set => DbName = value; }
         public string liaisonsid { get; set; }
         public string lockname { get; set; }
         public string RealName { get; set; }
-        public string tel { get; set; }
+        public string tel { get => Tel; set => Tel = value; }
         public string WAYBILL_NO { get; set; }
         public string wherecondition { get; set; }
         public string workid { get; set; }

@@ -59,7 +59,7 @@ namespace Model
         public string Description { get; set; }
         public string ID { get; set; }
         public string InDate { get; set; }
-        public string Loginid { get; set; }
+        public string Loginid { get => LoginID; set => LoginID = value; }
         public string MakeDate { get; set; }
         public string Modifier { get; set; }
         public string ModifyDate { get; set; }

@@ -27,10 +27,10 @@ namespace Model
 
         public string businessID { get; set; }
         public string companyName { get; set; }
-        public string dbName { get; set; }
+        public string dbName { get => DbName; set => DbName = value; }
         public string messageType { get; set; }
         public string teamID { get; set; }
-        public string userID { get; set; }
+        public string userID { get => UserID; set => UserID = value; }
     }
 
     /// <summary>

@@ -80,8 +80,8 @@ namespace Model
         public string Currency_Old { get; set; }
         public string Customer { get; set; }
         public string Date { get; set; }
-        public string dbname { get; set; }
-        public string DbName { get; set; }
+        public string dbname { get => DBName; set => DBName = value; }
+        public string DbName { get => DBName; set => DBName = value; }
         public string DBSql { get; set; }
         public string DiscountAmount { get; set; }
         public string E_Mail { get; set; }

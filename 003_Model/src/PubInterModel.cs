@@ -27,7 +27,7 @@ namespace Model
 
         public string company { get; set; }
         public string compNo { get; set; }
-        public string DbName { get; set; }
+        public string DbName { get => DBName; set => DBName = value; }
         public string DBYear { get; set; }
         public string DeviceID { get; set; }
         public string FCustomerId { get; set; }

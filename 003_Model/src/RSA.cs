@@ -685,7 +685,7 @@ namespace Model
         public string accountdate { get; set; }
         public string amount { get; set; }
         public string billCode { get; set; }
-        public string bTypeid { get; set; }
+        public string bTypeid { get => btypeid; set => btypeid = value; }
         public string btypeid { get; set; }
         public string checkresult { get; set; }
         public string classie { get; set; }
@@ -714,12 +714,12 @@ namespace Model
         public string InsertTime { get; set; }
         public string memo { get; set; }
         public string moduleid { get; set; }
-        public string name { get; set; }
-        public string num { get; set; }
+        public string name { get => Name; set => Name = value; }
+        public string num { get => Num; set => Num = value; }
         public string PageGlobalID { get; set; }
         public string pageID { get; set; }
-        public string pagetype { get; set; }
-        public string PageType { get; set; }
+        public string pagetype { get => pageType; set => pageType = value; }
+        public string PageType { get => pageType; set => pageType = value; }
         public string PricePrintFileID { get; set; }
         public string PricePrintFileType { get; set; }
         public string principal { get; set; }
@@ -729,7 +729,7 @@ namespace Model
         public string sitereform { get; set; }
         public string TableId { get; set; }
         public string Type { get; set; }
-        public string type { get; set; }
+        public string type { get => Type; set => Type = value; }
         public string UID { get; set; }
         public string upDateTime { get; set; }
     }

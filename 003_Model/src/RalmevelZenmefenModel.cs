@@ -20,8 +20,8 @@ namespace Model
             public string OldPassword { get; set; }
             public string NewPassword { get; set; }
 
-            public string NewPassWord { get; set; }
-            public string OldPassWord { get; set; }
+            public string NewPassWord { get => NewPassword; set => NewPassword = value; }
+            public string OldPassWord { get => OldPassword; set => OldPassword = value; }
         }
 
         /// <summary>

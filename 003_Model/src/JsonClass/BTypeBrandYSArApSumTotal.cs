@@ -23,7 +23,7 @@ namespace Model.JsonClass
         public string StatWay { get; set; }
         public string tokenID { get; set; }
         public string UnitID { get; set; }
-        public string userCode { get; set; }
+        public string userCode { get => UserCode; set => UserCode = value; }
         public string UserCode { get; set; }
         public string VoucherType { get; set; }
         public RegisterModel register { get; set; }

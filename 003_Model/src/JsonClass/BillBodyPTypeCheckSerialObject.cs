@@ -6,7 +6,7 @@ namespace Model.JsonClass
         public string BachCtl { get; set; }
         public BaseModel Base { get; set; }
         public string BillCode { get; set; }
-        public string billid { get; set; }
+        public string billid { get => BillID; set => BillID = value; }
         public string BillID { get; set; }
         public string DBName { get; set; }
         public List<string> Details { get; set; }
@@ -30,8 +30,8 @@ namespace Model.JsonClass
         public List<string> ProductID { get; set; }
         public string pstatus { get; set; }
         public string ptype { get; set; }
-        public string ptypeid { get; set; }
-        public string pTypeID { get; set; }
+        public string ptypeid { get => PTypeID; set => PTypeID = value; }
+        public string pTypeID { get => PTypeID; set => PTypeID = value; }
         public string PTypeID { get; set; }
         public string sinv7id { get; set; }
         public string sinv8id { get; set; }
@@ -50,7 +50,7 @@ namespace Model.JsonClass
         public string BillDetailGoodsMxmcZfdj { get; set; }
         public string BillDetailSerial { get; set; }
         public string BillDetailSerialLength { get; set; }
-        public string BillId { get; set; }
+        public string BillId { get => BillID; set => BillID = value; }
         public string DataLogicUserID { get; set; }
         public string Type { get; set; }
         public string WhereCustom { get; set; }

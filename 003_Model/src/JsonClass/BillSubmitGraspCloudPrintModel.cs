@@ -14,7 +14,7 @@ namespace Model.JsonClass
             public string CompanyId { get; set; }
             public string contactId { get; set; }
             public DataModel data { get; set; }
-            public string dbname { get; set; }
+            public string dbname { get => DbName; set => DbName = value; }
             public string EID { get; set; }
             public string GraspSubSaleBill { get; set; }
             public string grspOrderBillDetailed { get; set; }

@@ -12,7 +12,7 @@ namespace Model.JsonClass
         public string EditionName { get; set; }
         public string EID { get; set; }
         public string FormKeyName { get; set; }
-        public string loginid { get; set; }
+        public string loginid { get => LoginID; set => LoginID = value; }
         public string LoginID { get; set; }
         public string SubType { get; set; }
         public string typedata { get; set; }

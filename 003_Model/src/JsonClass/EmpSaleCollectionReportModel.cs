@@ -4,7 +4,7 @@ namespace Model.JsonClass
     {
         public int appKey { get; set; }
         public string BeginDate { get; set; }
-        public string beginDate { get; set; }
+        public string beginDate { get => BeginDate; set => BeginDate = value; }
         public string BeginShopper { get; set; }
         public string ClientCode { get; set; }
         public string currpage { get; set; }
@@ -15,7 +15,7 @@ namespace Model.JsonClass
         public string EmpIDs { get; set; }
         public string EmployeeGroup { get; set; }
         public string EndDate { get; set; }
-        public string endDate { get; set; }
+        public string endDate { get => EndDate; set => EndDate = value; }
         public string EndShopper { get; set; }
         public string LoginID { get; set; }
         public string OperationID { get; set; }

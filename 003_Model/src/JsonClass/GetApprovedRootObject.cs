@@ -37,7 +37,7 @@ namespace Model.JsonClass
         public string QxDate { get; set; }
         public string QxPerson { get; set; }
         public string TypeStatus { get; set; }
-        public string userId { get; set; }
+        public string userId { get => UserID; set => UserID = value; }
         public string UserID { get; set; }
         public string UserName { get; set; }
         public string Zt { get; set; }

@@ -7,7 +7,7 @@ namespace Model.JsonClass
         public string BeginDate { get; set; }
         public string CHercordid { get; set; }
         public string CurPage { get; set; }
-        public string curpage { get; set; }
+        public string curpage { get => CurPage; set => CurPage = value; }
         public string DataBaseName { get; set; }
         public string DbName { get; set; }
         public string EditionName { get; set; }
@@ -23,8 +23,8 @@ namespace Model.JsonClass
         public string FTempTableName { get; set; }
         public string Operator { get; set; }
         public string PageSize { get; set; }
-        public string pagesize { get; set; }
-        public string userId { get; set; }
+        public string pagesize { get => PageSize; set => PageSize = value; }
+        public string userId { get => UserID; set => UserID = value; }
         public string UserID { get; set; }
         public string UserName { get; set; }
         public string Zt { get; set; }

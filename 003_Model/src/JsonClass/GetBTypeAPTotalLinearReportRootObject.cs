@@ -6,7 +6,7 @@ namespace Model.JsonClass
         public string Bdat { get; set; }
         public string ChannelID { get; set; }
         public string Cid { get; set; }
-        public DataModel data { get; set; }
+        public DataModel data { get => Data; set => Data = value; }
         public DataModel Data { get; set; }
         public string dbName { get; set; }
         public string Edat { get; set; }

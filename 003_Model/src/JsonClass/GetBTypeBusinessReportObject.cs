@@ -11,7 +11,7 @@ namespace Model.JsonClass
         public string EditionName { get; set; }
         public string end_consume_date { get; set; }
         public string EndDate { get; set; }
-        public string endDate { get; set; }
+        public string endDate { get => EndDate; set => EndDate = value; }
         public string ETime { get; set; }
         public string HRId { get; set; }
         public string MarketCode { get; set; }

@@ -11,7 +11,7 @@ namespace Model.JsonClass
         public string DataBaseName { get; set; }
         public string DateStatus { get; set; }
         public string DbName { get; set; }
-        public string DBName { get; set; }
+        public string DBName { get => DbName; set => DbName = value; }
         public string Department { get; set; }
         public string EDate { get; set; }
         public string EditionName { get; set; }
@@ -22,7 +22,7 @@ namespace Model.JsonClass
         public string STypeID_ { get; set; }
         public string TypeStatus { get; set; }
         public string UserID { get; set; }
-        public string UserId { get; set; }
+        public string UserId { get => UserID; set => UserID = value; }
         public ValuesModel Values { get; set; }
         public string WhName_Where { get; set; }
 

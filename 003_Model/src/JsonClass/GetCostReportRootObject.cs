@@ -16,7 +16,7 @@ namespace Model.JsonClass
         public string SqlWhere { get; set; }
         public string UNum { get; set; }
         public string UserName { get; set; }
-        public string year { get; set; }
+        public string year { get => YEAR; set => YEAR = value; }
         public string YEAR { get; set; }
         public string MY { get; set; }
 

@@ -3,7 +3,7 @@ namespace Model.JsonClass
     public class GetDispatchBillDetailObject
     {
         public string appNO { get; set; }
-        public string Billno { get; set; }
+        public string Billno { get => BillNo; set => BillNo = value; }
         public string BillNo { get; set; }
         public string Chr_Encode { get; set; }
         public string Chr_Id { get; set; }

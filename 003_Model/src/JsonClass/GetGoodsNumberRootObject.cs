@@ -10,7 +10,7 @@ namespace Model.JsonClass
         public string BillBusiness { get; set; }
         public string BillParamsForInDetail { get; set; }
         public DataModel data { get; set; }
-        public string dbName { get; set; }
+        public string dbName { get => DbName; set => DbName = value; }
         public string DbName { get; set; }
         public string DBSite { get; set; }
         public string DtbFilter { get; set; }

@@ -3,7 +3,7 @@ namespace Model.JsonClass
     public class GetMbImage_GetMbAuditDetail_SubmitRepealMb
     {
         public string DBName { get; set; }
-        public string dbName { get; set; }
+        public string dbName { get => DBName; set => DBName = value; }
         public string EditionName { get; set; }
         public string Id { get; set; }
         public string mbid { get; set; }

@@ -6,7 +6,7 @@ namespace Model.JsonClass
         public string BillCode { get; set; }
         public string BillType { get; set; }
         public string DbName { get; set; }
-        public string DBName { get; set; }
+        public string DBName { get => DbName; set => DbName = value; }
         public string DBSite { get; set; }
         public string EditionName { get; set; }
         public string PID { get; set; }

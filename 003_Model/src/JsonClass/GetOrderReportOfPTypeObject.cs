@@ -36,7 +36,7 @@ namespace Model.JsonClass
         public string shenfen { get; set; }
         public string SortType { get; set; }
         public string Stage { get; set; }
-        public string startdate { get; set; }
+        public string startdate { get => StartDate; set => StartDate = value; }
         public string StartDate { get; set; }
         public string UserID { get; set; }
         public string username { get; set; }

@@ -19,7 +19,7 @@ namespace Model.JsonClass
         public string ProjectCode { get; set; }
         public string PTypeID { get; set; }
         public string PTypeIds { get; set; }
-        public string PTypeIDs { get; set; }
+        public string PTypeIDs { get => PTypeIds; set => PTypeIds = value; }
         public string SearKeyWord { get; set; }
         public string STID { get; set; }
         public string SupplyID { get; set; }

@@ -9,7 +9,7 @@ namespace Model.JsonClass
         public string DbName { get; set; }
         public string EffSql { get; set; }
         public string endDate { get; set; }
-        public string endTime { get; set; }
+        public string endTime { get => Endtime; set => Endtime = value; }
         public string Endtime { get; set; }
         public string KindID { get; set; }
         public string LoginID { get; set; }
@@ -21,7 +21,7 @@ namespace Model.JsonClass
         public string SearchMonth { get; set; }
         public string startDate { get; set; }
         public string starttime { get; set; }
-        public string Starttime { get; set; }
+        public string Starttime { get => starttime; set => starttime = value; }
         public string strEndTime { get; set; }
         public string strStartTime { get; set; }
         public string STypeID { get; set; }

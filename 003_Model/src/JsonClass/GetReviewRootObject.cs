@@ -4,7 +4,7 @@ namespace Model.JsonClass
     {
         public string DbName { get; set; }
         public string flag { get; set; }
-        public string userId { get; set; }
+        public string userId { get => UserID; set => UserID = value; }
         public string UserID { get; set; }
     }
 }

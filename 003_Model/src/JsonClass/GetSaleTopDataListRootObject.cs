@@ -2,7 +2,7 @@ namespace Model.JsonClass
 {
     public class GetSaleTopDataListRootObject
     {
-        public string beginDate { get; set; }
+        public string beginDate { get => BeginDate; set => BeginDate = value; }
         public string BeginDate { get; set; }
         public string BillDate { get; set; }
         public string BillNumberFlag { get; set; }

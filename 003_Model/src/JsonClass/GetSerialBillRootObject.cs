@@ -10,7 +10,7 @@ namespace Model.JsonClass
         public string EndTime { get; set; }
         public string i { get; set; }
         public string KtypeID { get; set; }
-        public string KtypeId { get; set; }
+        public string KtypeId { get => KtypeID; set => KtypeID = value; }
         public string licAccId { get; set; }
         public string PTypeId { get; set; }
         public string SerialNo { get; set; }

@@ -7,7 +7,7 @@ namespace Model.JsonClass
         public string image { get; set; }
         public string ImageID { get; set; }
         public string ImgBlob { get; set; }
-        public string ImgType { get; set; }
+        public string ImgType { get => imgType; set => imgType = value; }
         public string imgType { get; set; }
         public string photoCode { get; set; }
         public string PhotoType { get; set; }

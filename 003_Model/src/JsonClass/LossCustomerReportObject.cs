@@ -4,7 +4,7 @@ namespace Model.JsonClass
     {
         public string Area { get; set; }
         public string Atype { get; set; }
-        public string Begindate { get; set; }
+        public string Begindate { get => BeginDate; set => BeginDate = value; }
         public string BeginDate { get; set; }
         public string BeginTime { get; set; }
         public string BillFromBillDate { get; set; }

@@ -13,7 +13,7 @@ namespace Model.JsonClass
         public string IFilter { get; set; }
         public string KeyWord { get; set; }
         public string LoginID { get; set; }
-        public string mType { get; set; }
+        public string mType { get => mtype; set => mtype = value; }
         public string mtype { get; set; }
         public string nStatus { get; set; }
         public string PageIndex { get; set; }
@@ -30,7 +30,7 @@ namespace Model.JsonClass
         public string TextJ { get; set; }
         public string TypeList { get; set; }
         public string TypeName { get; set; }
-        public string userId { get; set; }
+        public string userId { get => UserId; set => UserId = value; }
         public string UserId { get; set; }
         public string WorkerName { get; set; }
     }

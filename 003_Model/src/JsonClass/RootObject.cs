@@ -28,7 +28,7 @@ namespace Model.JsonClass
         public string subid { get; set; }
         public string sys { get; set; }
         public string Ty1 { get; set; }
-        public string userid { get; set; }
+        public string userid { get => UserId; set => UserId = value; }
         public string UserId { get; set; }
 
         public class BillDataModel

@@ -6,7 +6,7 @@ namespace Model.JsonClass
         public string databaseName { get; set; }
         public string EditionName { get; set; }
         public List<SignDataListObject> signDataList { get; set; }
-        public List<SignDataListObject> SignDataList { get; set; }
+        public List<SignDataListObject> SignDataList { get => signDataList; set => signDataList = value; }
         public string UserName { get; set; }
         public string Zt { get; set; }
     }

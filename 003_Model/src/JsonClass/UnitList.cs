@@ -17,7 +17,7 @@ namespace Model.JsonClass
         public string RateType { get; set; }
         public string UnitCode { get; set; }
         public string UnitID { get; set; }
-        public string UnitId { get; set; }
+        public string UnitId { get => UnitID; set => UnitID = value; }
         public string Extra { get; set; }
 
         public class BarCodeListItem
