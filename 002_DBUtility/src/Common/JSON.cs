@@ -13,12 +13,26 @@ namespace DBUtility
     {
         public static string GetValueNoErr(object p0, string p1)
         {
-            return "";
+            try
+            {
+                return Convert.ToString(Newtonsoft.Json.Linq.JObject.Parse(Convert.ToString(p0)).GetValue(p1, StringComparison.OrdinalIgnoreCase));
+            }
+            catch
+            {
+                return "";
+            }
         }
 
         public static string SerializeNoErr(object model)
         {
-            return "";
+            try
+            {
+                return Newtonsoft.Json.JsonConvert.SerializeObject(model);
+            }
+            catch
+            {
+                return "";
+            }
         }
     }
 }

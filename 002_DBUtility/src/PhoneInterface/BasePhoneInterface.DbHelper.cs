@@ -3,7 +3,7 @@ namespace DBUtility.PhoneInterface
     public abstract partial class BasePhoneInterface
     {
         /// <summary>The helper of the account database dbName.</summary>
-        protected static DbHelperSQL GetDbHelper(string dbName) => new DbHelperSQL(dbName);
+        protected static DbHelperSQL GetDbHelper(string dbName) => new DbHelperSQL(dbName != null && dbName.StartsWith("{") ? JSON.GetValueNoErr(dbName, "DBName") : dbName);
         protected static DbHelperSQL GetDbHelperSQLP(string dbName) => new DbHelperSQL(dbName);
 
         /// <summary>The query on the main connection.</summary>
