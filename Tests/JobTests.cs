@@ -196,5 +196,39 @@ namespace Tests
             JToken rows = Call(service.LookBTypeNote, new { EditionName = "ReportPhoneInterface", DataBaseName = "jobs10", note = "call" })["DATAINFO"];
             Assert.Equal(new[] { "K1:QYFF Li:Sales", "C1:QYFF Zhao:Sales" }, rows.Select(r => r["Keyid"] + ":" + r["empname"] + ":" + r["PBname"]));
         }
+
+        // M2: the phone signs in with an employee code and its password, in the account set it names.
+        [Fact]
+        public void LoginAcceptsOnlyTheEmployeesOwnPassword()
+        {
+            Sql("jobs11", "insert into Personnel(EmployeeCode, UsePWD) values('E1', 'pw1'), ('E2', 'pw2')");
+
+            Func<string, string, bool> login = (user, pwd) => (bool)Call(service.Login, new { Vod = "jobs11", UserName = user, PassWord = pwd })["state"];
+            Assert.True(login("E1", "pw1"));
+            Assert.False(login("E1", "pw2"));
+            Assert.False(login("E3", "pw1"));
+        }
+
+        // M20: the phone brands under the parent the request names.
+        [Fact]
+        public void BTypeBrandYSTotalListsTheBrandsOfTheParent()
+        {
+            Sql("jobs12", "insert into appconfig(EnumType, ParID) values('brand', 'P1'), ('brand', 'P2'), ('color', 'P1'), ('brand', 'P1')");
+
+            JArray rows = JArray.Parse(service.GetBTypeBrandYSTotal(JsonConvert.SerializeObject(new { DBName = "jobs12", EditionName = "ERPV3DravoZo_98_3", ParID = "P1", tokenID = "t", userCode = "u" })));
+            Assert.Equal(new[] { 1, 4 }, rows.Select(r => (int)r["ID"]));
+        }
+
+        // M17 (A8 edition): the dispatch order whose code matches the column its length names.
+        [Fact]
+        public void StockDeliveryOfAreaAllocatedBillFindsTheOrderByItsCode()
+        {
+            Sql("jobs13", "insert into org.MFStockDispatchOrder(DDZL, AppOrderNo, DDLBH, ProdOrder) values('Z1', 'A0000000000000000001', 'D00000001', 'P0001'), ('Z2', 'A0000000000000000002', 'D00000002', 'P0002')");
+
+            Func<string, string> find = code => (string)Call(service.GetStockDeliveryOfAreaAllocatedBill, new { DBName = "jobs13", EditionName = "ERPA8Top_98_3", DeliveryBillCode = code })["DATAINFO"].Single()["DDZL"];
+            Assert.Equal("Z2", find("A0000000000000000002"));
+            Assert.Equal("Z2", find("D00000002"));
+            Assert.Equal("Z2", find("P0002"));
+        }
     }
 }

@@ -386,3 +386,27 @@ CREATE TABLE [dbo].[V_BussinessTradeName] (
     [Keyid] [nvarchar](40) NULL,
     [TradeName] [nvarchar](100) NULL
 );
+
+-- Employees who may sign in on the phone (mobile service: Login).
+IF OBJECT_ID(N'[dbo].[Personnel]') IS NULL
+CREATE TABLE [dbo].[Personnel] (
+    [EmployeeCode] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [UsePWD] [nvarchar](100) NULL
+);
+
+-- Settings by kind and parent, e.g. the phone brands (mobile service: GetBTypeBrandYSTotal, EnumType 'brand').
+IF OBJECT_ID(N'[dbo].[appconfig]') IS NULL
+CREATE TABLE [dbo].[appconfig] (
+    [ID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [EnumType] [nvarchar](50) NULL,
+    [ParID] [nvarchar](50) NULL
+);
+
+-- Dispatch orders of the stock, found by order code (mobile service, A8 edition: GetStockDeliveryOfAreaAllocatedBill).
+IF OBJECT_ID(N'[org].[MFStockDispatchOrder]') IS NULL
+CREATE TABLE [org].[MFStockDispatchOrder] (
+    [DDZL] [nvarchar](50) NULL,
+    [AppOrderNo] [nvarchar](50) NULL,
+    [DDLBH] [nvarchar](50) NULL,
+    [ProdOrder] [nvarchar](50) NULL
+);
