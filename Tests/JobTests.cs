@@ -230,5 +230,35 @@ namespace Tests
             Assert.Equal("Z2", find("D00000002"));
             Assert.Equal("Z2", find("P0002"));
         }
+
+        // M21 (ERPV3DravoZo_98_3 edition): the sales board's leading company by profit, with its sales and its margin counted by the bill details' share.
+        [Fact]
+        public void StatsBoardOfSaleReportShowsTheCompanyOfMostProfit()
+        {
+            Sql("jobs14", "insert into JCompany(CompanyCode, CompanyName) values('C1', 'One'), ('C2', 'Two')");
+            Sql("jobs14", "insert into Erpinventory(Id, FormNo, CompanyCode, BCustomerCode, Uprice, Nums, Ncoporation) values"
+                + "(1, 'F1', 'C1', 'B1', 10, 3, 4), (2, 'F1', 'C1', 'B1', 5, 2, 1), (3, 'F2', 'C2', 'B2', 100, 1, 3)");
+            Sql("jobs14", "insert into ArBillDetail(sheetNo, DetailID, shareBillNum, DataFlag) values('F1', 1, 2, 0), ('F1', 2, 5, 1)");
+
+            JToken data = Call(service.GetStatsBoardOfSaleReport, new { DataFlag = "jobs14", EditionName = "ERPV3DravoZo_98_3", Phone = "p", Verifycode = "v" })["DATAINFO"];
+            Assert.Equal("C1", (string)data["CompanyCode"]);
+            Assert.Equal(40m, (decimal)data["saleTotal"]);
+            Assert.Equal(61m, (decimal)data["GrossMargin"]);
+        }
+
+        // M21 (ERPV3DravoZo_98_3 edition): this month's paid-in money for the users and the customers' payment bookings.
+        [Fact]
+        public void StatsBoardOfARAPTotalReportSumsThisMonthsPayments()
+        {
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), old = DateTime.Now.AddYears(-1).ToString("yyyy-MM-dd");
+            Sql("jobs15", "insert into finance.mpaybusiness(totalsPayMoney, OKTime, PayStatus, dataFlag) values"
+                + "(30, '" + now + "', 1, 0), (7, '" + now + "', 1, 1), (9, '" + old + "', 1, 0), (5, '" + now + "', 0, 0), (12, '" + now + "', 1, 0)");
+            Sql("jobs15", "insert into finance.accountdetail(Debit, CreateTime, TableName, classID, dataFlag) values"
+                + "(8, '" + now + "', 'MPayBusiness', 4, 0), (3, '" + now + "', 'Other', 4, 0), (6, '" + old + "', 'MPayBusiness', 4, 0)");
+
+            JToken data = Call(service.GetStatsBoardOfARAPTotalReport, new { DataFlag = "jobs15", EditionName = "ERPV3DravoZo_98_3", Phone = "p", Verifycode = "v" })["DATAINFO"];
+            Assert.Equal(42m, (decimal)data["user"]["Yes"]);
+            Assert.Equal(8m, (decimal)data["cust"]["Yes"]);
+        }
     }
 }

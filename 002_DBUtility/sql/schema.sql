@@ -410,3 +410,76 @@ CREATE TABLE [org].[MFStockDispatchOrder] (
     [DDLBH] [nvarchar](50) NULL,
     [ProdOrder] [nvarchar](50) NULL
 );
+
+-- Sold stock lines with their companies and the share of their bill details (mobile service, ERPV3DravoZo_98_3
+-- edition: GetStatsBoardOfSaleReport).
+IF OBJECT_ID(N'[dbo].[Erpinventory]') IS NULL
+CREATE TABLE [dbo].[Erpinventory] (
+    [Id] [int] NOT NULL PRIMARY KEY,
+    [FormNo] [nvarchar](50) NULL,
+    [CompanyCode] [nvarchar](50) NULL,
+    [BCustomerCode] [nvarchar](50) NULL,
+    [Uprice] [decimal](18, 4) NULL,
+    [Nums] [decimal](18, 4) NULL,
+    [Ncoporation] [decimal](18, 4) NULL,
+    [CreateTime] [datetime] NULL
+);
+IF OBJECT_ID(N'[dbo].[JCompany]') IS NULL
+CREATE TABLE [dbo].[JCompany] (
+    [CompanyCode] [nvarchar](50) NOT NULL PRIMARY KEY,
+    [CompanyName] [nvarchar](100) NULL
+);
+IF OBJECT_ID(N'[dbo].[ArBillDetail]') IS NULL
+CREATE TABLE [dbo].[ArBillDetail] (
+    [sheetNo] [nvarchar](50) NULL,
+    [DetailID] [int] NULL,
+    [shareBillNum] [decimal](18, 4) NULL,
+    [DataFlag] [int] NOT NULL DEFAULT (0)
+);
+
+-- Payments, account details, acceptances and account bills (mobile service, ERPV3DravoZo_98_3 edition:
+-- GetStatsBoardOfARAPTotalReport).
+IF OBJECT_ID(N'[finance].[mpaybusiness]') IS NULL
+CREATE TABLE [finance].[mpaybusiness] (
+    [totalsPayMoney] [decimal](18, 4) NULL,
+    [RecPayment] [decimal](18, 4) NULL,
+    [OKTime] [datetime] NULL,
+    [OKStatus] [int] NULL,
+    [PayStatus] [int] NULL,
+    [dataFlag] [int] NOT NULL DEFAULT (0)
+);
+IF OBJECT_ID(N'[finance].[accountdetail]') IS NULL
+CREATE TABLE [finance].[accountdetail] (
+    [Debit] [decimal](18, 4) NULL,
+    [CreateTime] [datetime] NULL,
+    [TableName] [nvarchar](50) NULL,
+    [classID] [int] NULL,
+    [dataFlag] [int] NOT NULL DEFAULT (0)
+);
+IF OBJECT_ID(N'[finance].[bacceptreceipt]') IS NULL
+CREATE TABLE [finance].[bacceptreceipt] (
+    [Payable] [decimal](18, 4) NULL,
+    [billstate] [int] NULL,
+    [BillingDate] [datetime] NULL,
+    [dataFlag] [int] NOT NULL DEFAULT (0)
+);
+IF OBJECT_ID(N'[finance].[accountbill]') IS NULL
+CREATE TABLE [finance].[accountbill] (
+    [Money] [decimal](18, 4) NULL,
+    [PayTime] [datetime] NULL,
+    [dataFlag] [int] NOT NULL DEFAULT (0)
+);
+IF OBJECT_ID(N'[finance].[arpacceptreceipt]') IS NULL
+CREATE TABLE [finance].[arpacceptreceipt] (
+    [totalMoney] [decimal](18, 4) NULL,
+    [PayState] [int] NULL,
+    [OKtime] [datetime] NULL,
+    [CreateTime] [datetime] NULL,
+    [dataFlag] [int] NOT NULL DEFAULT (0)
+);
+
+-- The account set's database version (mobile service: the version gate of the day-sale and dispatch reports).
+IF OBJECT_ID(N'[dbo].[cmSystem]') IS NULL
+CREATE TABLE [dbo].[cmSystem] (
+    [DBVersion] [nvarchar](50) NULL
+);
