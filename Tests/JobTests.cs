@@ -260,5 +260,15 @@ namespace Tests
             Assert.Equal(42m, (decimal)data["user"]["Yes"]);
             Assert.Equal(8m, (decimal)data["cust"]["Yes"]);
         }
+
+        // M9: asked again for the code of an order already sent to the payment gateway, the phone gets the order's stored link.
+        [Fact]
+        public void GraspPayQrCodeGivesTheStoredLinkOfAKnownOrder()
+        {
+            Sql("jobs16", "insert into Belrator.Order_PayLog(UserId, ClientSN, LinkAdd) values('U1', 'S1_GP', 'https://pay/1'), ('U2', 'S1_GP', 'https://pay/2'), ('U1', 'S1', 'https://pay/3')");
+
+            string reply = HttpUtility.UrlDecode(service.GetGraspPayQrCode(JsonConvert.SerializeObject(new { AppId = "jobs16", UserId = "U1", ClientSN = "S1", Money = "5" })));
+            Assert.Equal("https://pay/1", (string)JObject.Parse(reply)["DATAINFO"]["LinkAdd"]);
+        }
     }
 }

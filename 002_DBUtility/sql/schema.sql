@@ -483,3 +483,20 @@ IF OBJECT_ID(N'[dbo].[cmSystem]') IS NULL
 CREATE TABLE [dbo].[cmSystem] (
     [DBVersion] [nvarchar](50) NULL
 );
+
+-- Payment orders sent to the payment gateway and their links and results (mobile service: GetGraspPayQrCode,
+-- GetGraspPayQrCodePayStatus, SubmitGraspPayScan).
+IF OBJECT_ID(N'[Belrator].[Order_PayLog]') IS NULL
+CREATE TABLE [Belrator].[Order_PayLog] (
+    [UserId] [nvarchar](50) NULL,
+    [ClientSN] [nvarchar](100) NULL,
+    [LinkAdd] [nvarchar](500) NULL,
+    [PayCode] [nvarchar](100) NULL,
+    [sendStatus] [nvarchar](50) NULL,
+    [PayStatus] [nvarchar](50) NULL,
+    [extTransId] [nvarchar](100) NULL,
+    [Tipfee] [nvarchar](50) NULL,
+    [PayMoney] [nvarchar](50) NULL,
+    [PayTime] [nvarchar](50) NULL,
+    [DiscAmt] [nvarchar](50) NULL
+);
