@@ -500,3 +500,10 @@ CREATE TABLE [Belrator].[Order_PayLog] (
     [PayTime] [nvarchar](50) NULL,
     [DiscAmt] [nvarchar](50) NULL
 );
+
+-- System settings by code (mobile service: whether a login's stock area is limited, GetPTypeDetailInfo).
+IF OBJECT_ID(N'[dbo].[PUB_SYSCONFIG]') IS NULL
+CREATE TABLE [dbo].[PUB_SYSCONFIG] (
+    [PARACODE] [nvarchar](50) NULL,
+    [PARAVALUE] [nvarchar](200) NULL
+);
