@@ -270,5 +270,16 @@ namespace Tests
             string reply = HttpUtility.UrlDecode(service.GetGraspPayQrCode(JsonConvert.SerializeObject(new { AppId = "jobs16", UserId = "U1", ClientSN = "S1", Money = "5" })));
             Assert.Equal("https://pay/1", (string)JObject.Parse(reply)["DATAINFO"]["LinkAdd"]);
         }
+
+        // M5 (IxreDex_12_0 edition): the shop's items whose code or name holds the text, at the member's price system, a missing price as 0.
+        [Fact]
+        public void PTypeStockQtyFindsItemsByCodeOrNameAtTheMembersPrices()
+        {
+            Sql("jobs17", "insert into V_PTypeStockQty(item_code, item_name, Member_price_system_code, item_price) values"
+                + "('A100', 'Shirt', 'V1', 50), ('B200', 'A100 pants', 'V1', null), ('C300', 'Hat', 'V1', 9), ('A100', 'Shirt', 'V2', 60)");
+
+            JArray rows = JArray.Parse(service.GetPTypeStockQty(JsonConvert.SerializeObject(new { EditionName = "IxreDex_12_0", shopcode = "jobs17", UserId = 1, item_code = "A100", vip_sort = "V1" })));
+            Assert.Equal(new[] { "A100:50", "B200:0" }, rows.Select(r => r["item_code"] + ":" + (decimal)r["item_price"]).OrderBy(x => x));
+        }
     }
 }

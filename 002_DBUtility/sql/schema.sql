@@ -507,3 +507,37 @@ CREATE TABLE [dbo].[PUB_SYSCONFIG] (
     [PARACODE] [nvarchar](50) NULL,
     [PARAVALUE] [nvarchar](200) NULL
 );
+
+-- Stock of the shop's items by colour and size, with their prices by member price system (mobile service,
+-- IxreDex_12_0 edition: GetPTypeStockQty).
+IF OBJECT_ID(N'[dbo].[V_PTypeStockQty]') IS NULL
+CREATE TABLE [dbo].[V_PTypeStockQty] (
+    [item_code] [nvarchar](50) NULL,
+    [model_code] [nvarchar](50) NULL,
+    [item_name] [nvarchar](200) NULL,
+    [item_brand] [nvarchar](100) NULL,
+    [item_year] [nvarchar](20) NULL,
+    [item_season] [nvarchar](20) NULL,
+    [item_category] [nvarchar](100) NULL,
+    [item_subcategory] [nvarchar](100) NULL,
+    [item_sex] [nvarchar](20) NULL,
+    [item_price] [decimal](18, 4) NULL,
+    [item_buyprice] [decimal](18, 4) NULL,
+    [discount_price] [decimal](18, 4) NULL,
+    [affirmcos] [decimal](18, 4) NULL,
+    [Item_file] [nvarchar](500) NULL,
+    [FIRST_FILE] [nvarchar](500) NULL,
+    [item_fabric1] [nvarchar](100) NULL,
+    [color_no] [nvarchar](50) NULL,
+    [color_code] [nvarchar](50) NULL,
+    [color_name] [nvarchar](100) NULL,
+    [size_no] [nvarchar](50) NULL,
+    [size_code] [nvarchar](50) NULL,
+    [size_name] [nvarchar](100) NULL,
+    [color_size_id] [nvarchar](50) NULL,
+    [item_status] [nvarchar](20) NULL,
+    [unit_name] [nvarchar](50) NULL,
+    [unit_code] [nvarchar](50) NULL,
+    [Color_price_system_code] [nvarchar](50) NULL,
+    [Member_price_system_code] [nvarchar](50) NULL
+);
