@@ -281,5 +281,16 @@ namespace Tests
             JArray rows = JArray.Parse(service.GetPTypeStockQty(JsonConvert.SerializeObject(new { EditionName = "IxreDex_12_0", shopcode = "jobs17", UserId = 1, item_code = "A100", vip_sort = "V1" })));
             Assert.Equal(new[] { "A100:50", "B200:0" }, rows.Select(r => r["item_code"] + ":" + (decimal)r["item_price"]).OrderBy(x => x));
         }
+
+        // M17 (ERPV3DravoZo_98_3 edition): each scanned frame is marked sent to the server unless it was uploaded or downloaded already or is unknown.
+        [Fact]
+        public void StockDeliveryByDeliveryMarksEachOpenFrameSent()
+        {
+            Sql("jobs18", "insert into DravoZoK(条码, PDAState) values('K1', '已上传'), ('K2', '已下载'), ('K3', '')");
+
+            JToken rows = JObject.Parse(service.SubmitStockDeliveryByDelivery(JsonConvert.SerializeObject(new { DatabaseName = "jobs18", EditionName = "ERPV3DravoZo_98_3", UserCode = "U9", BillFrame = new[] { "K1", "K2", " K3 ", "K4" } })))["DATAINFO"];
+            Assert.Equal(new[] { "K1:提交失败", "K2:提交失败", "K3:已提交服务器", "K4:提交失败" }, rows.Select(r => r["Barcode"] + ":" + r["PDAState"]));
+            Assert.Equal("U9", new DbHelperSQL("jobs18").GetSingle("select 修改人 from DravoZoK where 条码 = 'K3'"));
+        }
     }
 }

@@ -541,3 +541,13 @@ CREATE TABLE [dbo].[V_PTypeStockQty] (
     [Color_price_system_code] [nvarchar](50) NULL,
     [Member_price_system_code] [nvarchar](50) NULL
 );
+
+-- Delivery frames by barcode and their handheld state (mobile service, ERPV3DravoZo_98_3 edition:
+-- SubmitStockDeliveryByDelivery).
+IF OBJECT_ID(N'[dbo].[DravoZoK]') IS NULL
+CREATE TABLE [dbo].[DravoZoK] (
+    [条码] [nvarchar](100) NOT NULL PRIMARY KEY,
+    [PDAState] [nvarchar](50) NULL,
+    [修改人] [nvarchar](50) NULL,
+    [修改时间] [datetime] NULL
+);

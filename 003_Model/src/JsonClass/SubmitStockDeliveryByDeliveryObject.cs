@@ -4,7 +4,7 @@ namespace Model.JsonClass
     public class SubmitStockDeliveryByDeliveryObject
     {
         public string BillCode { get; set; }
-        public List<BillFrameItem> BillFrame { get; set; }
+        public List<string> BillFrame { get; set; }
         public List<BillListItem> BillList { get; set; }
         public string ConnectionString { get; set; }
         public string DatabaseName { get; set; }
@@ -18,10 +18,6 @@ namespace Model.JsonClass
         public string PowerCode { get; set; }
         public string SalesmanId { get; set; }
         public string UserCode { get; set; }
-
-        public class BillFrameItem
-        {
-        }
 
         public class BillListItem
         {
