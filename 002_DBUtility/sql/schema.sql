@@ -410,3 +410,12 @@ CREATE TABLE [org].[MFStockDispatchOrder] (
     [DDLBH] [nvarchar](50) NULL,
     [ProdOrder] [nvarchar](50) NULL
 );
+
+-- Official documents sent (web administration: DailyOfficeController.MailList, GetMailList).
+IF OBJECT_ID(N'[dbo].[BG_PH_DispatchRegistration]') IS NULL
+CREATE TABLE [dbo].[BG_PH_DispatchRegistration] (
+    [gwid] [nvarchar](50) NULL,
+    [MainSend] [nvarchar](200) NULL,
+    [DispatchTitle] [nvarchar](200) NULL,
+    [SubmitDate] [datetime] NULL
+);
