@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Security.Principal;
 using System.Web;
@@ -35,15 +36,28 @@ namespace Tests
             return JObject.Parse(method(JsonConvert.SerializeObject(request)));
         }
 
+        private sealed class Query : HttpRequestBase
+        {
+            private readonly NameValueCollection values;
+            public Query(NameValueCollection values)
+            {
+                this.values = values;
+            }
+            public override string this[string key] => values[key];
+        }
+
         private sealed class SignedIn : HttpContextBase
         {
             private IPrincipal user;
-            public SignedIn(string userId)
+            private readonly HttpRequestBase request;
+            public SignedIn(string userId, NameValueCollection query = null)
             {
                 user = new GenericPrincipal(new FormsIdentity(new FormsAuthenticationTicket(1, "admin", DateTime.Now, DateTime.Now.AddHours(1), false, userId)), null);
+                request = new Query(query ?? new NameValueCollection());
             }
             public override IPrincipal User { get => user; set => user = value; }
             public override HttpSessionStateBase Session => null;
+            public override HttpRequestBase Request => request;
         }
 
         private sealed class Home : HomeController
@@ -51,6 +65,14 @@ namespace Tests
             public Home(string userId)
             {
                 Initialize(new RequestContext(new SignedIn(userId), new RouteData()));
+            }
+        }
+
+        private sealed class DailyOffice : DailyOfficeController
+        {
+            public DailyOffice(NameValueCollection query)
+            {
+                Initialize(new RequestContext(new SignedIn("7", query), new RouteData()));
             }
         }
 
@@ -73,6 +95,24 @@ namespace Tests
 
             JObject limits = JObject.Parse(new Home("7").GetUserLimits("13,15,17"));
             Assert.Equal(new JObject { ["13"] = false, ["15"] = true }, limits, JToken.EqualityComparer);
+        }
+
+        // W9: one page of the documents sent, newest first or in the column the grid sorts by, with the count of all.
+        [Fact]
+        public void MailListPagesTheDocumentsSent()
+        {
+            Sql("", "insert into BG_PH_DispatchRegistration(gwid, MainSend, DispatchTitle, SubmitDate) values"
+                + "('G1', 'Sales', 'Old', '2026-01-01'), ('G2', 'Stock', 'New', '2026-03-01'), ('G3', 'Admin', 'Mid', '2026-02-01')");
+
+            Func<string, string, string> page = (number, sort) =>
+            {
+                JObject reply = JObject.Parse((string)Assert.IsType<JsonResult>(new DailyOffice(new NameValueCollection { ["sidx"] = sort, ["sord"] = "asc" })
+                    .GetMailList(int.Parse(number), 2)).Data);
+                return reply["total"] + ":" + string.Join(",", reply["rows"].Select(r => (string)r["gwid"]));
+            };
+            Assert.Equal("3:G2,G3", page("1", null));
+            Assert.Equal("3:G1", page("2", null));
+            Assert.Equal("3:G3,G1", page("1", "MainSend"));
         }
 
         // M2: a customer's class check answers its parent and itself with their parents' codes, itself again, and the top classes.

@@ -44,6 +44,7 @@ namespace SqlServerStandIn
             TableHints(ts);
             XmlPath(ts);
             Top(ts);
+            OffsetFetch(ts);
             SelectAliases(ts);
             if (!Ddl(ts))
             {
@@ -262,6 +263,23 @@ namespace SqlServerStandIn
                     limit[1].Space = " ";
                     ts.InsertRange(end, limit);
                 }
+            }
+        }
+
+        /// <summary>ORDER BY ... OFFSET n ROWS [FETCH NEXT m ROWS ONLY] becomes ORDER BY ... LIMIT m (or -1) OFFSET n.</summary>
+        static void OffsetFetch(List<Token> ts)
+        {
+            for (int i = 0; i < ts.Count; i++)
+            {
+                int rows = ts[i].Is("OFFSET") ? ts.FindIndex(i + 1, t => t.IsAny("ROW", "ROWS")) : -1;
+                if (rows < 0) continue;
+                int only = rows + 2 < ts.Count && ts[rows + 1].Is("FETCH") ? ts.FindIndex(rows + 3, t => t.IsAny("ROW", "ROWS")) : -1;
+                var with = new List<Token> { Word("LIMIT") };
+                if (only < 0) with.Add(new Token(Tok.Number, "-1"));
+                else with.AddRange(ts.GetRange(rows + 3, only - rows - 3));
+                with.Add(Word("OFFSET"));
+                with.AddRange(ts.GetRange(i + 1, rows - i - 1));
+                Replace(ts, i, only < 0 ? rows + 1 : only + 2, with);
             }
         }
 
