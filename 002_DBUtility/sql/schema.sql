@@ -551,3 +551,12 @@ CREATE TABLE [dbo].[DravoZoK] (
     [修改人] [nvarchar](50) NULL,
     [修改时间] [datetime] NULL
 );
+
+-- Official documents sent (web administration: DailyOfficeController.MailList, GetMailList).
+IF OBJECT_ID(N'[dbo].[BG_PH_DispatchRegistration]') IS NULL
+CREATE TABLE [dbo].[BG_PH_DispatchRegistration] (
+    [gwid] [nvarchar](50) NULL,
+    [MainSend] [nvarchar](200) NULL,
+    [DispatchTitle] [nvarchar](200) NULL,
+    [SubmitDate] [datetime] NULL
+);
