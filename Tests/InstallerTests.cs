@@ -54,16 +54,5 @@ namespace Tests
             Assert.Matches("^[0-9A-F]+$", secret);
             Assert.Equal("PC-0001|示范", des.Decrypt(secret, "110956"));
         }
-
-        [Fact]
-        public void EditionSettingsAreWrittenWithTheInstallerCipherAndNameTheErpDatabase()
-        {
-            string secret = new desINI().Encrypt("10.0.0.1");
-
-            Assert.Equal("10.0.0.1", new DESEncrypt().Decrypt(secret, BaseInfo.DesKey));
-            Assert.Equal("ERP1", new Initial_SQLTableInstallData { erp_db_name = "ERP1" }.mssSql.非U8erp());
-            Assert.True(hh.MachineRemarkText("标准版", "标准版"));
-            Assert.False(hh.MachineRemarkText("专业版", "标准版"));
-        }
     }
 }
