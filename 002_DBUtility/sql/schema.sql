@@ -560,3 +560,49 @@ CREATE TABLE [dbo].[BG_PH_DispatchRegistration] (
     [DispatchTitle] [nvarchar](200) NULL,
     [SubmitDate] [datetime] NULL
 );
+
+-- w15: the installer's account-set registry and registration records (005 SetIntercalate: ZTinfo,
+-- Sysinfo; Register and Install.GetModel: install; HistoricalVersion77.TableData: PhoneMethod_Ser).
+IF OBJECT_ID(N'[dbo].[ZTinfo]') IS NULL
+CREATE TABLE [dbo].[ZTinfo] (
+    [ZTCode] [nvarchar](50) NULL,
+    [ZTName] [nvarchar](100) NULL,
+    [EditionType] [nvarchar](50) NULL,
+    [EditionName] [nvarchar](50) NULL,
+    [ShowEditionName] [nvarchar](50) NULL,
+    [Database] [nvarchar](100) NULL,
+    [VirtualName] [nvarchar](100) NULL
+);
+IF OBJECT_ID(N'[dbo].[Sysinfo]') IS NULL
+CREATE TABLE [dbo].[Sysinfo] (
+    [AccNum] [nvarchar](50) NULL,
+    [AccName] [nvarchar](100) NULL,
+    [Version] [nvarchar](50) NULL,
+    [SubsidiaryName] [nvarchar](100) NULL,
+    [Fzid] [nvarchar](50) NULL
+);
+IF OBJECT_ID(N'[dbo].[install]') IS NULL
+CREATE TABLE [dbo].[install] (
+    [PCID] [nvarchar](200) NULL,
+    [virtualname] [nvarchar](100) NULL,
+    [logindate] [int] NULL,
+    [usedate] [datetime] NULL
+);
+IF OBJECT_ID(N'[dbo].[PhoneMethod_Ser]') IS NULL
+CREATE TABLE [dbo].[PhoneMethod_Ser] (
+    [PlatFormType] [nvarchar](50) NULL,
+    [PhoneType] [int] NULL,
+    [PhoneName] [nvarchar](100) NULL,
+    [_1_1] [int] NULL,
+    [_1_2] [int] NULL,
+    [_1_3] [int] NULL,
+    [_1_4] [int] NULL,
+    [_1_5] [int] NULL,
+    [_1_6] [int] NULL,
+    [_2_1] [int] NULL,
+    [_2_2] [int] NULL,
+    [_2_3] [int] NULL,
+    [_2_4] [int] NULL,
+    [_2_5] [int] NULL,
+    [_2_6] [int] NULL
+);

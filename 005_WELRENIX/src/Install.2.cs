@@ -48,10 +48,16 @@ namespace WELRENIX
         }
 
         /// <summary>
-        /// 把语句片段拼成一条语句
+        /// 按编号取一条升级语句（HistoricalVersion76 的 "0"、"1"、"9"、"10"），或把语句片段拼成一条语句
         /// </summary>
         public string RetrySqlStr(string ConnectionString, params string[] SqlParts)
         {
+            int key;
+            if (SqlParts.Length == 1 && int.TryParse(SqlParts[0], out key))
+            {
+                // The numbered upgrade statements are not in the repository.
+                return "";
+            }
             return string.Concat(SqlParts);
         }
 

@@ -250,6 +250,9 @@ namespace WELRENIX
     {
         public static DataSet GetDataSet(string Sql)
         {
+            // A bare name (Register.IsRegistertab's "Sgmain") is a table: its rows.
+            if (Sql.Trim().IndexOf(' ') < 0)
+                Sql = "select * from [" + Sql.Trim().Replace("]", "]]") + "]";
             return DbHelperSQL.Query(Sql);
         }
 
@@ -306,9 +309,13 @@ namespace WELRENIX
             return new StringBuilder();
         }
 
+        /// <summary>
+        /// 取一个单据字段（Text 为 "字段="）的值，每个字段一个 StringBuilder
+        /// </summary>
         public StringBuilder SetSbSQL(StringBuilder Sql, string Text)
         {
-            return Sql.Append(Text);
+            // The device bill's field values are not in the repository: each field reads 0.
+            return new StringBuilder("0");
         }
 
         public Install NewInstall()

@@ -13,9 +13,10 @@ using System.Net.NetworkInformation;
 namespace WELRENIX
 {
     /// <summary>
-    /// Last shown level; instances of it still load user limits through the level 07 override.
+    /// Last shown level (the current version 756, which the picker's cache starts from); instances of
+    /// it still load user limits through the level 07 override.
     /// </summary>
-    class PhoneInterfaceLevel09 : PhoneInterfaceLevel08
+    class RALMEVELPhoneInterface756 : PhoneInterfaceLevel08
     {
     }
 }

@@ -24,6 +24,9 @@ namespace WELRENIX
                 // CreateInstance returns null when no type has that name, and the null is cached
                 // under that version.
                 BasePhoneInterface bps = (BasePhoneInterface)ass.CreateInstance("WELRENIX.RALMEVELPhoneInterface" + Version);
+                // The editions' own classes (ERPV3DravoZo_98_3, IxreDex_12_0, ...) carry the edition name itself.
+                if (bps == null)
+                    bps = ass.CreateInstance("WELRENIX." + Version) as BasePhoneInterface;
                 lock (objs)
                 {
                     // Checked again inside the lock because two threads can both pass the first
@@ -36,7 +39,9 @@ namespace WELRENIX
             }
             else
             {
-                Object ai = null;
+                // This starting value is overwritten by TryGetValue, which sets ai to null when
+                // the key is absent.
+                Object ai = new RALMEVELPhoneInterface756();
                 operClassesDict.TryGetValue(Version, out ai);
 
                 return (BasePhoneInterface)ai;

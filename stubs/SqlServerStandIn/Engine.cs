@@ -105,6 +105,41 @@ namespace SqlServerStandIn
             return path;
         }
 
+        /// <summary>CREATE DATABASE name ON PRIMARY (...): a new database file (the file clauses are not used).</summary>
+        void CreateDatabase(string db)
+        {
+            if (File.Exists(Path.Combine(dataDir, (db ?? "").ToLowerInvariant() + ".db")))
+            {
+                throw new TsqlException(1801, "Database '" + db + "' already exists. Choose a different database name.");
+            }
+            EnsureDatabase(db);
+        }
+
+        /// <summary>sys.databases, [master]..sysdatabases and sp_databases: the databases held in the data folder.</summary>
+        void ListDatabases()
+        {
+            var sql = new System.Text.StringBuilder(
+                "CREATE TEMP TABLE IF NOT EXISTS \"sys.databases\" (name TEXT COLLATE NOCASE, database_id INTEGER, create_date TEXT, state INTEGER);"
+                + "CREATE TEMP TABLE IF NOT EXISTS sysdatabases (name TEXT COLLATE NOCASE, dbid INTEGER, crdate TEXT, status INTEGER, filename TEXT);"
+                + "CREATE TEMP TABLE IF NOT EXISTS sp_databases (DATABASE_NAME TEXT COLLATE NOCASE, DATABASE_SIZE INTEGER, REMARKS TEXT, CREATED TEXT, FILE_SIZE_MB REAL);"
+                + "DELETE FROM \"sys.databases\"; DELETE FROM sysdatabases; DELETE FROM sp_databases;");
+            int id = 0;
+            foreach (string file in Directory.GetFiles(dataDir, "*.db").OrderBy(f => f, StringComparer.Ordinal))
+            {
+                var info = new FileInfo(file);
+                string name = Token.Literal(Path.GetFileNameWithoutExtension(file)), created = Token.Literal(info.CreationTime.ToString("yyyy-MM-dd HH:mm:ss.fff"));
+                id++;
+                sql.Append("INSERT INTO \"sys.databases\" VALUES (" + name + ", " + id + ", " + created + ", 0);");
+                sql.Append("INSERT INTO sysdatabases VALUES (" + name + ", " + id + ", " + created + ", 0, " + Token.Literal(file) + ");");
+                sql.Append("INSERT INTO sp_databases VALUES (" + name + ", " + info.Length / 1024 + ", NULL, " + created + ", " + Math.Round(info.Length / 1048576.0, 2).ToString(System.Globalization.CultureInfo.InvariantCulture) + ");");
+            }
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql.ToString();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         static SqliteConnection Open(string path)
         {
             var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Pooling = false }.ToString());
@@ -184,6 +219,14 @@ namespace SqlServerStandIn
                 case "SAVE": Save(name); return;
                 case "PRINT": return;
                 case "RETURN": throw new ReturnSignal();
+                case "CREATE" when ts.Count > 2 && ts[1].Is("DATABASE"):
+                    CreateDatabase(ts[2].Value);
+                    w.StatementDone(inProc ? TokenWriter.DoneInProc : TokenWriter.Done, 0, null);
+                    return;
+                case "EXEC" when ts.Count > 1 && ts[ts.Count - 1].Value.Equals("sp_databases", StringComparison.OrdinalIgnoreCase):
+                case "EXECUTE" when ts.Count > 1 && ts[ts.Count - 1].Value.Equals("sp_databases", StringComparison.OrdinalIgnoreCase):
+                    ts = Tsql.Tokenize("SELECT DATABASE_NAME, DATABASE_SIZE, REMARKS FROM sp_databases");
+                    break;
                 case "EXEC": case "EXECUTE":
                     throw new TsqlException(2812, "Could not find stored procedure '" + (ts.Count > 1 ? ts[1].Value : "") + "'.");
                 case "WHILE": case "MERGE":
@@ -195,6 +238,7 @@ namespace SqlServerStandIn
                 return;
             }
             if (Trace) Console.Error.WriteLine("stand-in: " + Database + ": " + r.Sql);
+            if (r.Sql.IndexOf("databases", StringComparison.OrdinalIgnoreCase) >= 0) ListDatabases();
             var rows = Query(r.Sql, vars, out string[] names, out bool[] direct, out string[] decls, out long changes);
             byte done = inProc ? TokenWriter.DoneInProc : TokenWriter.Done;
             if (r.Assign != null)

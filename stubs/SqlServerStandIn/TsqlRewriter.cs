@@ -88,7 +88,11 @@ namespace SqlServerStandIn
                 }
                 string Name(int k) => parts[k]?.Value ?? "";
                 int n = parts.Count;
-                if (n >= 3 && (Name(n - 2) == "" || Name(n - 2).Equals("dbo", StringComparison.OrdinalIgnoreCase)))
+                if (Name(n - 1).Equals("sysdatabases", StringComparison.OrdinalIgnoreCase) || Name(n - 1).Equals("sp_databases", StringComparison.OrdinalIgnoreCase))
+                {
+                    parts = new List<Token> { parts[n - 1] };  // [master]..sysdatabases, master.dbo.sp_databases: the list of databases here
+                }
+                else if (n >= 3 && (Name(n - 2) == "" || Name(n - 2).Equals("dbo", StringComparison.OrdinalIgnoreCase)))
                 {
                     string db = Name(n - 3);
                     bool here = db.Equals(database, StringComparison.OrdinalIgnoreCase) || db.Equals("tempdb", StringComparison.OrdinalIgnoreCase);
