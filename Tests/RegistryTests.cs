@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using DBUtility;
+using WELRENIX;
+using WLTServer.Core.Helper;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The installer (005) and the desktop core's database step (006) against the SQL Server stand-in: the upgrade's
+    /// phone models (I1), the account-set registry and the edition picker (I2), the registration records (I3).
+    /// </summary>
+    public class RegistryTests : IClassFixture<StandInFixture>
+    {
+        private readonly StandInFixture standIn;
+
+        public RegistryTests(StandInFixture standIn)
+        {
+            this.standIn = standIn;
+        }
+
+        private static DataTable Rows(string sql)
+        {
+            return DbHelperSQL.Query(sql).Tables[0];
+        }
+
+        [Fact]
+        public void UpgradeAddsThePhoneModelsOnce()
+        {
+            // The batch goes on to alter Task_filter_iccid_Tbl and others, whose CREATE scripts are hidden text: it stops
+            // there, logs the failure and answers true.
+            Assert.True(new HistoricalVersion77().TableData("ERPV3DravoZo_98_3"));
+            Assert.True(new HistoricalVersion77().TableData("ERPV3DravoZo_98_3"));
+
+            DataTable models = Rows("select PhoneType, PhoneName from PhoneMethod_Ser where PlatFormType = '自选手机接口' order by PhoneType");
+            Assert.Equal(Enumerable.Range(27, 7), models.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["PhoneType"])));
+            Assert.Equal("华为Mate 20X", models.Rows[0]["PhoneName"]);
+        }
+
+        [Fact]
+        public void DesktopCoreCreatesTheDatabaseAndTheRegistryAddsEditsAndListsAnAccountSet()
+        {
+            var main = new SqlConnectionStringBuilder(DbHelperSQL.connectionString);
+            PublicClass.SqlServer = main.DataSource;
+            PublicClass.SqlUser = main.UserID;
+            PublicClass.SqlPwd = main.Password;
+            PublicClass.RunAddress = standIn.DataFolder;
+
+            // The database step runs; the system tables' script after it is hidden text (empty), so the installer stops.
+            Assert.Throws<InvalidOperationException>(() => InstallData.CreateSqlDBAndData("wlt"));
+            Assert.Equal("WLTAT", new SqlConnectionStringBuilder(DbHelperSQL.connectionStringtextSqlNew).InitialCatalog);
+            Assert.Equal(1, Convert.ToInt32(Rows("select count(*) from sys.databases where name = 'WLTAT'").Rows[0][0]));
+
+            var registry = new SetIntercalate();
+            Assert.True(registry.GetezistList("WLTAT"));
+            Assert.False(registry.GetezistList("NoSuchDatabase"));
+            Assert.True(registry.AddZTinfo("ZT9", "Shop", "Standard", "标准版", "标准版", "WLTAT", "wlt"));
+            Assert.True(registry.UpdateZTinfo("ZT9", "Shop two", "Experien", "旗舰版", "旗舰版", "WLTAT", "wlt"));
+            Assert.False(registry.UpdateZTinfo("ZT9", "Shop three", "Basis", "基础版", "基础版", "WLTAT", "other"));
+
+            DataRow set = registry.GetLoginUserSqlStr("select * from ZTinfo where ZTCode = 'ZT9'").Rows.Cast<DataRow>().Single();
+            Assert.Equal("Shop two", set["ZTName"]);
+            Assert.Equal("旗舰版", set["EditionName"]);
+            Assert.True(registry.DELZTinfo("ZT9", "wlt"));
+            Assert.Empty(registry.GetLoginUserSqlStr("select * from ZTinfo where ZTCode = 'ZT9'").Rows.Cast<DataRow>());
+
+            // The picker answers the class of an edition by its name, and the interface levels' current version.
+            Assert.Equal("ERPV3DravoZo_98_3", ChoiceIint.Instance().Choice("ERPV3DravoZo_98_3").GetType().Name);
+            Assert.Equal("IxreDex_13_0", PhoneInterfaceManger.getPhoneInterfaceVersion("IxreDex_13_0").GetType().Name);
+            Assert.Equal("RALMEVELPhoneInterface756", ChoiceIint.Instance().Choice("756").GetType().Name);
+        }
+
+        [Fact]
+        public void PriceTypeCheckReadsEachFieldOnItsOwnAndAnswersFalseWithoutTheDeviceValues()
+        {
+            // Each field is read into its own builder; the device values are not in the repository.
+            BasePhoneInterface current = ChoiceIint.Instance().Choice("756");
+            Assert.False(current.Belrator_PriceType());
+            Assert.False(current.IsExistDefETypeID());
+        }
+
+        [Fact]
+        public void RegistrationRecordsAreReadAndTheLoginCountedForTheVirtualDirectory()
+        {
+            string pcid = new DESEncrypt().Encrypt("PC-42", "110956");
+            DbHelperSQL.ExecuteSql("insert into install (PCID, virtualname, logindate) values ('" + pcid + "', 'reg', 3)");
+            var register = new Register();
+
+            Assert.Equal("PC-42", register.PCIDPass("reg"));
+            Assert.Single(register.GetBelrator_Data(pcid, "reg").Rows.Cast<DataRow>());
+            Assert.Empty(register.GetBelrator_Data(pcid, "other").Rows.Cast<DataRow>());
+            Assert.True(register.UodateLoginDate(pcid, "reg"));
+            Assert.False(register.UodateLoginDate(pcid, "other"));
+            DataRow row = register.GetBelrator_Data(pcid, "reg").Rows[0];
+            Assert.Equal(4, Convert.ToInt32(row["logindate"]));
+            Assert.NotEqual(DBNull.Value, row["usedate"]);
+        }
+    }
+}
