@@ -44,23 +44,32 @@ namespace ServerSentEvent4Net
                 long.TryParse(values.FirstOrDefault(), out lastEventId);
             }
             HttpResponseMessage response = new HttpResponseMessage(HttpStatusCode.OK) { RequestMessage = request };
+            // Under ASP.NET the status line and headers leave only with the first bytes of the body:
+            // a comment line (EventSource skips it) opens the stream as soon as the client connects.
+            bool hosted = System.Web.HttpContext.Current != null;
             response.Content = new PushStreamContent((stream, content, context) =>
             {
                 StreamWriter client = new StreamWriter(stream, new UTF8Encoding(false));
                 lock (clients)
                 {
+                    if (hosted)
+                    {
+                        client.Write(":\n\n");
+                    }
                     if (lastEventId >= 0)
                     {
                         foreach (KeyValuePair<long, string> message in messages.Where(m => m.Key > lastEventId))
                         {
                             client.Write(message.Value);
                         }
-                        client.Flush();
                     }
+                    client.Flush();
                     clients.Add(client);
                 }
             }, new MediaTypeHeaderValue("text/event-stream"));
             response.Headers.CacheControl = new CacheControlHeaderValue { NoCache = true };
+            // nginx in front passes each notice on as it is written instead of holding it in its buffer.
+            response.Headers.Add("X-Accel-Buffering", "no");
             return response;
         }
 
