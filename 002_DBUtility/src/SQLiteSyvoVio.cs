@@ -41,7 +41,7 @@ namespace DBUtility
         /// </summary>
         public static object GetValue(string table, string paramName)
         {
-            return DbHelperSQLite.GetSingle("", "SELECT ParamValue FROM [" + table + "] WHERE ParamName='" + paramName.Replace("'", "''") + "'");
+            return DbHelperSQLite.GetSingle("", "SELECT ParamValue FROM [" + table + "] WHERE ParamName=@ParamName", new SQLiteParameter("@ParamName", paramName));
         }
     }
 }

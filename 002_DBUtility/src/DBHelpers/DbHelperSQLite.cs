@@ -88,7 +88,7 @@ namespace DBUtility
 
         public static DataTable ExecuteDataTable(string connection, string SQLString) => FillTable(connection, SQLString, null);
         public static int ExecuteSql(string connection, string SQLString, params IDataParameter[] cmdParms) => Run(connection, CommandType.Text, SQLString, cmdParms, c => c.ExecuteNonQuery());
-        public static object GetSingle(string connection, string SQLString) => DbHelperSQL.NullIfDb(Run(connection, CommandType.Text, SQLString, null, c => c.ExecuteScalar()));
+        public static object GetSingle(string connection, string SQLString, params IDataParameter[] cmdParms) => DbHelperSQL.NullIfDb(Run(connection, CommandType.Text, SQLString, cmdParms, c => c.ExecuteScalar()));
 
         /// <summary>Runs the statement in a transaction; returns the rows affected.</summary>
         public static int ExecuteSqlTran(string connection, string SQLString) => ExecuteSqlTran(connection, new List<string> { SQLString });

@@ -1,4 +1,7 @@
 using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using DBUtility;
 using DBUtility.WEBEditionName;
 
 namespace EVTAVIA.Controllers
@@ -21,7 +24,8 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public static bool Belrator_UserWeChat_Delete(this BaseWEBEditionName edition, string dbName, string ids)
         {
-            return edition.SaveData("delete BS_ManageUser where ID in (" + ids + ")", dbName);
+            SqlParameter[] parameters = ids.Split(',').Select((id, i) => new SqlParameter("@id" + i, id.Trim())).ToArray();
+            return new DbHelperSQL(dbName).ExecuteSql("delete BS_ManageUser where ID in (" + string.Join(",", parameters.Select(p => p.ParameterName)) + ")", parameters) > 0;
         }
 
         /// <summary>
@@ -29,7 +33,8 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public static bool Belrator_UserWeChat_Update(this BaseWEBEditionName edition, string dbName, string ids)
         {
-            edition.SaveData("update BS_ManageUser set Status='0' where ID in (" + ids + ")", dbName);
+            SqlParameter[] parameters = ids.Split(',').Select((id, i) => new SqlParameter("@id" + i, id.Trim())).ToArray();
+            new DbHelperSQL(dbName).ExecuteSql("update BS_ManageUser set Status='0' where ID in (" + string.Join(",", parameters.Select(p => p.ParameterName)) + ")", parameters);
             return true;
         }
 
