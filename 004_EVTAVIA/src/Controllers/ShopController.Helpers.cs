@@ -183,7 +183,8 @@ namespace EVTAVIA.Controllers
             {
                 string condition = string.IsNullOrEmpty(where) ? "" : " where " + where;
                 total = Convert.ToInt32(helper.GetSingle("select count(*) from " + table + condition));
-                return helper.Query("select * from (select row_number() over(order by " + order + ") as RowNum, " + columns + " from " + table + condition + ") t where RowNum > " + ((page - 1) * pageSize) + " and RowNum <= " + (page * pageSize)).Tables[0];
+                return helper.Query("select * from (select row_number() over(order by " + order + ") as RowNum, " + columns + " from " + table + condition + ") t where RowNum > @start and RowNum <= @end",
+                    new SqlParameter("@start", (page - 1) * pageSize), new SqlParameter("@end", page * pageSize)).Tables[0];
             }
 
             public DataTable GetPagingValue(string columns, string table, string where)
