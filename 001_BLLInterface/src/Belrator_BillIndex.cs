@@ -219,5 +219,21 @@ namespace BLL.Interface
         {
             return dal.GetDtypeId(DbName, typeid);
         }
+
+        /// <summary>
+        /// 打印信息号是否已存在
+        /// </summary>
+        public bool ExistsInfoNo(string DbName, string InfoNo)
+        {
+            return dal.ExistsInfoNo(DbName, InfoNo);
+        }
+
+        /// <summary>
+        /// 重复打印时更新
+        /// </summary>
+        public bool AgainToPrintUpdate(string DbName, string InfoNo)
+        {
+            return dal.AgainToPrintUpdate(DbName, InfoNo);
+        }
     }
 }

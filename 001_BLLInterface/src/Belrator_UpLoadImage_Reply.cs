@@ -98,5 +98,35 @@ namespace BLL.Interface
             return dal.GetPhotoReplyList(DbName, BillID,LoginID,ImageTypeID);
 
         }
+
+        /// <summary>
+        /// 提交照片评论（照片 ImageId 的一条评论）
+        /// </summary>
+        public List<ReturnList> GetInsertData(string ImageId, string BillIdValue, string IntoBillType, string IntoBillTypeLevel, string Reply_Text, string ReplyTreis, string UserId, string UserName)
+        {
+            string sql = "insert into Belrator_UpLoadImage_Reply(ImageId,BillIdValue,IntoBillType,IntoBillTypeLevel,Reply_Text,ReplyTreis,UserId,UserName,ReplyTime)"
+                + " values(@ImageId,@BillIdValue,@IntoBillType,@IntoBillTypeLevel,@Reply_Text,@ReplyTreis,@UserId,@UserName,GETDATE())";
+            int rows = new DBUtility.DbHelperSQL().ExecuteSql(sql,
+                new System.Data.SqlClient.SqlParameter("@ImageId", (object)ImageId ?? DBNull.Value),
+                new System.Data.SqlClient.SqlParameter("@BillIdValue", (object)BillIdValue ?? DBNull.Value),
+                new System.Data.SqlClient.SqlParameter("@IntoBillType", (object)IntoBillType ?? DBNull.Value),
+                new System.Data.SqlClient.SqlParameter("@IntoBillTypeLevel", (object)IntoBillTypeLevel ?? DBNull.Value),
+                new System.Data.SqlClient.SqlParameter("@Reply_Text", (object)Reply_Text ?? DBNull.Value),
+                new System.Data.SqlClient.SqlParameter("@ReplyTreis", (object)ReplyTreis ?? DBNull.Value),
+                new System.Data.SqlClient.SqlParameter("@UserId", (object)UserId ?? DBNull.Value),
+                new System.Data.SqlClient.SqlParameter("@UserName", (object)UserName ?? DBNull.Value));
+            List<ReturnList> list = new List<ReturnList>();
+            list.Add(new ReturnList() { ReturnValue = rows > 0 ? "1" : "0", ErrCaption = "", ValueCaption = "" });
+            return list;
+        }
+
+        /// <summary>
+        /// 照片 ImageId 的评论，按时间先后
+        /// </summary>
+        public DataTable GetReplyData(string ImageId, string PageIndex, string PageSize)
+        {
+            return new DBUtility.DbHelperSQL().ExecuteDataTable("select * from Belrator_UpLoadImage_Reply where ImageId=@ImageId order by ReplyTime",
+                new System.Data.SqlClient.SqlParameter("@ImageId", ImageId));
+        }
     }
 }

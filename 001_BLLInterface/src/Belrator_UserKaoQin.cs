@@ -226,6 +226,23 @@ namespace BLL.Interface
         }
 
         /// <summary>
+        /// 提交考勤记录（手机端的十四个值）：前八个值和照片、说明、手机号、班组、班次交给 SubmitUserKaoQin；
+        /// 第九个值在 SubmitUserKaoQin 中没有位置，不再往下传
+        /// </summary>
+        public List<ReturnList> AddBelrator_UserKaoQin(string DbName, string EditionName, string LoginID, string SignType, string Longitude, string Latitude, string Address, string Distance, string Other, List<string> imglist, string SAY, string PhoneNum, string TeamID, string TimeID)
+        {
+            return SubmitUserKaoQin(DbName, EditionName, LoginID, SignType, Longitude, Latitude, Address, Distance, imglist, SAY, PhoneNum, TeamID, TimeID);
+        }
+
+        /// <summary>
+        /// 提交考勤备注（手机端的九个值）：前八个值交给八个值的 SubmitKaoQinSay，第九个值不再往下传
+        /// </summary>
+        public List<ReturnList> SubmitKaoQinSay(string DbName, string LoginID, string SignType, string SignID, string Say, string Date, string TimeID, string TeamID, string Other)
+        {
+            return SubmitKaoQinSay(DbName, LoginID, SignType, SignID, Say, Date, TimeID, TeamID);
+        }
+
+        /// <summary>
         /// 获得考勤状态
         /// </summary>
         public DataTable GetUserKaoQinState(string DbName, string LoginID, string TeamID)

@@ -174,5 +174,14 @@ namespace BLL.Interface
                 }
             }
         }
+
+        /// <summary>
+        /// 单据提交云打印进行打印
+        /// </summary>
+        public ResultModel GraspCloudPrintByBelrator(BillSubmitGraspCloudPrintModel.Root model)
+        {
+            // the cloud-print job (its address, fields and answer) is not in the repository: no print, -9999 (系统错误)
+            return new ResultModel() { Code = -9999, Msg = "", Data = "" };
+        }
     }
 }

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using System.Data;
 using Model.JsonClass;
 using RALMEVEL.HashObject;
 
@@ -29,5 +30,13 @@ namespace BLL.Interface
             public string Comment { get; set; }
         }
 
+        /// <summary>
+        /// 文档分类列表：ClassId 下未删除的分类（主连接的 tdocument）
+        /// </summary>
+        public DataTable GetProcessList(string UserName, string Status, string ClassId, string PageIndex, string PageSize)
+        {
+            return new DBUtility.DbHelperSQL().ExecuteDataTable("select * from tdocument where deleted=0 and parentid=@ParID",
+                new System.Data.SqlClient.SqlParameter("@ParID", ClassId ?? ""));
+        }
     }
 }

@@ -80,5 +80,42 @@ namespace BLL.Interface
                 return "";
             }
         }
+
+        /// <summary>
+        /// 单据附件列表：TableName 表中 KeyId 单据的附件，给出的条件（单据类型、级别、用户、图片类型）都要相符
+        /// </summary>
+        public DataTable GetBelratorUploadInfoListDataPage(string TableName, string KeyId, string PageIndex, string PageSize, string IntoBillType,
+            string IntoBillTypeLevel, string UserId, string UploadImageType, string FrameImage)
+        {
+            return GetUploadInfo(TableName, new string[] { "KeyId", KeyId, "IntoBillType", IntoBillType, "IntoBillTypeLevel", IntoBillTypeLevel,
+                "UserId", UserId, "UploadImageType", UploadImageType });
+        }
+
+        /// <summary>
+        /// 单据的单个附件：TableName 表中 KeyId 单据的 ImageId 附件
+        /// </summary>
+        public DataTable GetSingleFile(string TableName, string KeyId, string ImageId, string IntoBillType, string IntoBillTypeLevel, string UserId, string UploadImageType)
+        {
+            return GetUploadInfo(TableName, new string[] { "KeyId", KeyId, "ImageId", ImageId, "IntoBillType", IntoBillType,
+                "IntoBillTypeLevel", IntoBillTypeLevel, "UserId", UserId, "UploadImageType", UploadImageType });
+        }
+
+        /// <summary>
+        /// 列名、值成对给出；值为 null（请求中为空）的列不作条件
+        /// </summary>
+        private static DataTable GetUploadInfo(string TableName, string[] columnValues)
+        {
+            System.Text.StringBuilder sql = new System.Text.StringBuilder("select * from " + TableName + " where 1=1");
+            System.Collections.Generic.List<System.Data.SqlClient.SqlParameter> parms = new System.Collections.Generic.List<System.Data.SqlClient.SqlParameter>();
+            for (int i = 0; i < columnValues.Length; i += 2)
+            {
+                if (columnValues[i + 1] != null)
+                {
+                    sql.Append(" and " + columnValues[i] + "=@" + columnValues[i]);
+                    parms.Add(new System.Data.SqlClient.SqlParameter("@" + columnValues[i], columnValues[i + 1]));
+                }
+            }
+            return new DBUtility.DbHelperSQL().ExecuteDataTable(sql.ToString(), parms.ToArray());
+        }
     }
 }

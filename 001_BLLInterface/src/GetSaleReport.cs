@@ -9,7 +9,7 @@ using RALMEVEL.HashObject;
 
 namespace BLL.Interface
 {
-    public class GetSaleReport : BaseInterfaceBLL
+    public partial class GetSaleReport : BaseInterfaceBLL
     {
         public GetSaleReport()
         {

@@ -14,7 +14,7 @@ namespace BLL.Interface
     /// <summary>
     /// 微信接口
     /// </summary>
-    public class WeChatBaseBll : BaseInterfaceBLL
+    public partial class WeChatBaseBll : BaseInterfaceBLL
     {
         /// <summary>
         /// 商品清单

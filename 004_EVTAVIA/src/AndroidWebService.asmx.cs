@@ -130,7 +130,7 @@ namespace EVTAVIA
                 }
                 if (ExcuteValue != 0 && printCount != 0)
                 {
-                    global::DBUtility.PhoneInterface.BasePhoneInterface PhoneInterface = new global::DBUtility.PhoneInterface.BasePhoneInterface(RootObject.fromSource);
+                    global::DBUtility.PhoneInterface.BasePhoneInterface PhoneInterface = global::DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(RootObject.fromSource);
                     object UploadResult = PhoneInterface.UpLoadPrint(RootObject.BillCode, RootObject.moreinfo.InfoNo, RootObject.moreinfo.OperatorId);
                     ErrStr = "ok";
                 }

@@ -71,6 +71,19 @@ namespace EVTAVIA
         }
         #endregion
         #region 提交兑奖券单据接口
+        [WebMethod(Description = "提交兑奖券单据接口")]
+        [ScriptMethod(ResponseFormat = ResponseFormat.Json)]
+        public string SubmitExchangePrizeBill(string BelratorValue)
+        {
+            SubmitExchangePrizeBillObject BelratorObject = JsonConvert.DeserializeObject<SubmitExchangePrizeBillObject>(BelratorValue);
+            var _bll = Extensions.IGetService<Belrator_ExchangePrizeBillBLL>();
+            if (!string.IsNullOrEmpty(MMessage.String.GetValue(BelratorObject.state)))
+            {
+                var _Interface = Extensions.IGetService<SubmitBill>();
+                var Thread = _Interface.SubmitCommonBill(BelratorObject.RegBill, BelratorObject.BrchNo, MMessage.String.GetValue(BelratorObject.state), BaseTypeVersion.EXCHANGE_PRIZE_ORDER, BelratorObject.UserID);
+            }
+            return MMessage.JsonSerializerBySingleData(_bll.SubmitExchangePrizeBill(BelratorObject));
+        }
         #endregion
 
         #region 业务分析数据接口
@@ -142,6 +155,15 @@ namespace EVTAVIA
         }
         #endregion
         #region 7.5 单据提交抓取方法
+        [WebMethod(Description = "7.5 单据提交云打印进行打印")]
+        [ScriptMethod(ResponseFormat = ResponseFormat.Json)]
+        public string BillSubmitGraspCloudPrint(string BelratorValue)
+        {
+            BillSubmitGraspCloudPrintModel.Root BelratorObject = JsonConvert.DeserializeObject<BillSubmitGraspCloudPrintModel.Root>(BelratorValue);
+            var _db = Extensions.IGetService<BillSubmitGraspCloudPrintBLL>();
+            return MMessage.JsonSerializerBySingleData(_db.GraspCloudPrintByBelrator(BelratorObject));
+
+        }
         [ScriptMethod(ResponseFormat = ResponseFormat.Json)]
         [WebMethod(Description = "7.5 获取用户云打印机列表")]
         public string GetUserCloudPrintTeamPrinterList(string BelratorValue)

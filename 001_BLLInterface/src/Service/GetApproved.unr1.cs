@@ -13,5 +13,14 @@ namespace BLL.Interface
         {
             return PhoneInterfaceManger.getPhoneInterfaceVersion(model.EditionName).IsNoApproved(model);
         }
+
+        /// <summary>
+        /// 审批人是否有审批权限
+        /// </summary>
+        public static bool CheckAppr(this GetApproved bll, string AccountID, string Ext, string BillType)
+        {
+            // what this reads is not in the repository: no right is confirmed
+            return false;
+        }
     }
 }
