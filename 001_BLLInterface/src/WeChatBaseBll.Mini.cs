@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using Model.JsonClass;
 using RALMEVEL.HashObject;
-using static Model.WeChatModel;
 
 namespace BLL.Interface
 {
@@ -73,11 +72,11 @@ namespace BLL.Interface
         /// <summary>
         /// 根据微信号取得用户信息：OpenId 为微信号，UserName 为账套名称
         /// </summary>
-        public GetUserData GetUserInfoList(string OpenId, string UserName, string PageIndex, string PageSize)
+        public DataTable GetUserInfoList(string OpenId, string UserName, string PageIndex, string PageSize)
         {
             string EditionName = "", DbName = "", LoginID = "";
             GetPtypeInfoBLL.GetServiceMsg(OpenId, UserName, ref EditionName, ref DbName, ref LoginID);
-            return GetUserList(EditionName, DbName, OpenId);
+            return DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).GetUserList(DbName, OpenId);
         }
 
         /// <summary>

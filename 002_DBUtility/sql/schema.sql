@@ -560,3 +560,82 @@ CREATE TABLE [dbo].[BG_PH_DispatchRegistration] (
     [DispatchTitle] [nvarchar](200) NULL,
     [SubmitDate] [datetime] NULL
 );
+
+-- w12b: the account-set registry and the WeChat ids bound to operators (mobile service: the mini-program lists
+-- through GetPtypeInfoBLL.GetServiceMsg), users by WeChat id (GetUserInfoList), bill types (GetBillTypeList),
+-- photo comments (SubmitPhotoReply, GetPhotoReplyList), document classes (GetDocumentClass).
+IF OBJECT_ID(N'[dbo].[ZTinfo]') IS NULL
+CREATE TABLE [dbo].[ZTinfo] (
+    [ZTCode] [nvarchar](100) NULL,
+    [ZTName] [nvarchar](100) NULL,
+    [EditionType] [nvarchar](50) NULL,
+    [EditionName] [nvarchar](50) NULL,
+    [ShowEditionName] [nvarchar](100) NULL,
+    [Database] [nvarchar](100) NULL,
+    [VirtualName] [nvarchar](100) NULL
+);
+IF OBJECT_ID(N'[dbo].[Belrator_UserWeChat]') IS NULL
+CREATE TABLE [dbo].[Belrator_UserWeChat] (
+    [SysID] [varchar](50) NOT NULL,
+    [WeChatID] [varchar](1000) NOT NULL,
+    [LoginID] [varchar](50) NULL,
+    [Mobile] [varchar](50) NULL,
+    [Person] [varchar](50) NULL,
+    [State] [varchar](50) NULL,
+    [cfilldt] [varchar](50) NULL,
+    [Comment] [varchar](50) NULL
+);
+IF OBJECT_ID(N'[dbo].[belrator_user]') IS NULL
+CREATE TABLE [dbo].[belrator_user] (
+    [id] [nvarchar](50) NULL,
+    [name] [nvarchar](100) NULL,
+    [CorpId] [nvarchar](50) NULL,
+    [BelratorCode] [nvarchar](100) NULL
+);
+IF OBJECT_ID(N'[dbo].[asst_Corp]') IS NULL
+CREATE TABLE [dbo].[asst_Corp] (
+    [id] [nvarchar](50) NULL,
+    [FullName] [nvarchar](200) NULL
+);
+IF OBJECT_ID(N'[dbo].[asst_BillType1]') IS NULL
+CREATE TABLE [dbo].[asst_BillType1] (
+    [BillType] [nvarchar](50) NULL,
+    [billTypeName] [nvarchar](100) NULL,
+    [OrderType] [int] NULL,
+    [UsedOrder] [nvarchar](50) NULL,
+    [BillTypeHeadSource] [nvarchar](50) NULL,
+    [BillDetailPrinType] [nvarchar](50) NULL,
+    [BillPrinPreType] [nvarchar](50) NULL,
+    [BillDetailPManyAccas] [nvarchar](50) NULL,
+    [distriContralType] [nvarchar](50) NULL,
+    [negativeOfGoalTol] [nvarchar](50) NULL,
+    [moneyIsZero] [nvarchar](50) NULL,
+    [totalError] [nvarchar](50) NULL,
+    [hasTaxStyle] [nvarchar](50) NULL,
+    [billTheirObject] [nvarchar](50) NULL,
+    [BillAddMiscCheck] [nvarchar](50) NULL,
+    [BillAddReviewStatus] [nvarchar](50) NULL,
+    [BillDetailDiscountCal] [nvarchar](50) NULL,
+    [BillDetailTaxCal] [nvarchar](50) NULL,
+    [MI_AutoGoalZero] [nvarchar](50) NULL,
+    [BillDetailCanDelete] [nvarchar](50) NULL
+);
+IF OBJECT_ID(N'[dbo].[Belrator_UpLoadImage_Reply]') IS NULL
+CREATE TABLE [dbo].[Belrator_UpLoadImage_Reply] (
+    [ImageId] [nvarchar](50) NULL,
+    [BillIdValue] [nvarchar](50) NULL,
+    [IntoBillType] [nvarchar](50) NULL,
+    [IntoBillTypeLevel] [nvarchar](50) NULL,
+    [Reply_Text] [nvarchar](1000) NULL,
+    [ReplyTreis] [nvarchar](50) NULL,
+    [UserId] [nvarchar](50) NULL,
+    [UserName] [nvarchar](50) NULL,
+    [ReplyTime] [datetime] NULL
+);
+IF OBJECT_ID(N'[dbo].[tdocument]') IS NULL
+CREATE TABLE [dbo].[tdocument] (
+    [parentid] [nvarchar](50) NULL,
+    [deleted] [int] NOT NULL DEFAULT (0),
+    [TypeID] [nvarchar](50) NULL,
+    [FullName] [nvarchar](200) NULL
+);

@@ -295,7 +295,7 @@ namespace DBUtility
             /// </summary>
             public static string Add(string where, string condition, string op = "and")
             {
-                return string.IsNullOrEmpty(where) ? condition : where + " " + op + " " + condition;
+                return string.IsNullOrEmpty(where) ? " where " + condition : where + " " + op + " " + condition;
             }
         }
 
