@@ -77,5 +77,19 @@ namespace Tests
             Assert.Equal("b.jpg", files(service.GetGraspBillFileList, new { TableName = "W12bBillFile", KeyId = "K1", UserId = "u2", PageIndex = "1", PageSize = "10" }));
             Assert.Equal("b.jpg", files(service.GetGraspBillFile, new { TableName = "W12bBillFile", KeyId = "K1", ImageId = "I2", UserId = "" }));
         }
+
+        // M14: the day's summary of the account set: sold and returned quantities and the sales costs in the date range.
+        [Fact]
+        public void ReportDaySumMaryAddsTheDaysSalesReturnsAndCosts()
+        {
+            Sql("", "insert into ZTinfo(ZTCode, ZTName, EditionName, [Database]) values('03', 'w12b day', 'IxreDex_12_0', 'w12bday')");
+            Sql("w12bday", "insert into asst_Inventory(ID) values(1), (2)");
+            Sql("w12bday", "insert into app_Order(ID, DJLX, Date) values(1, 2647, '2026-05-06 09:00'), (2, 2651, '2026-05-06 10:00'), (3, 2647, '2026-05-09 10:00')");
+            Sql("w12bday", "insert into app_OrderDetail(DHId, InventoryId, Qty) values(1, 1, 3), (1, 2, 2), (2, 1, 1), (3, 1, 7)");
+            Sql("w12bday", "insert into Fina_Daybook(InventoryId, TheirObject, PayoutCategory, Money, dayDate) values(1, 4702, 7, 50, '2026-05-06 11:00'), (2, 4702, 7, 20, '2026-05-06 12:00'), (1, 4701, 7, 9, '2026-05-06 12:00')");
+
+            JArray rows = JArray.Parse(Call(service.GetReportDaySumMary, new { AA = "w12b day", ST = "2026-05-06", EN = "2026-05-07", UID = "u1" }));
+            Assert.Equal(new[] { "销售:5:1", "退货:1:0", "销售费用:70:0" }, rows.Select(r => r["sales"] + ":" + (decimal)r["qty"] + ":" + r["trend"]).ToArray());
+        }
     }
 }

@@ -90,12 +90,13 @@ namespace BLL.Interface
         }
 
         /// <summary>
-        /// 今日抄单汇总
+        /// 今日抄单汇总：AA 为账套名称，ST、EN 为起止日期；数据为今日销售报表（销售、退货、销售费用）
         /// </summary>
-        public HashObjectList GetReportDaySumMary(string AA, string ST, string EN, string UID, string MK)
+        public DataTable GetReportDaySumMary(string AA, string ST, string EN, string UID, string MK)
         {
-            // what this reads is not in the repository (no data access sums the day's copied bills): empty answer
-            return new HashObjectList();
+            string EditionName = "", DbName = "", LoginID = "";
+            GetPtypeInfoBLL.GetServiceMsg("", AA, ref EditionName, ref DbName, ref LoginID);
+            return DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).GetToDayReport(DbName, ST, EN);
         }
     }
 }

@@ -639,3 +639,28 @@ CREATE TABLE [dbo].[tdocument] (
     [TypeID] [nvarchar](50) NULL,
     [FullName] [nvarchar](200) NULL
 );
+-- (w12b) the day's sales, returns and sales costs (mobile service: GetReportDaySumMary through GetToDayReport).
+IF OBJECT_ID(N'[dbo].[app_Order]') IS NULL
+CREATE TABLE [dbo].[app_Order] (
+    [ID] [int] NULL,
+    [DJLX] [int] NULL,
+    [Date] [datetime] NULL
+);
+IF OBJECT_ID(N'[dbo].[app_OrderDetail]') IS NULL
+CREATE TABLE [dbo].[app_OrderDetail] (
+    [DHId] [int] NULL,
+    [InventoryId] [int] NULL,
+    [Qty] [decimal](18, 4) NULL
+);
+IF OBJECT_ID(N'[dbo].[asst_Inventory]') IS NULL
+CREATE TABLE [dbo].[asst_Inventory] (
+    [ID] [int] NULL
+);
+IF OBJECT_ID(N'[dbo].[Fina_Daybook]') IS NULL
+CREATE TABLE [dbo].[Fina_Daybook] (
+    [InventoryId] [int] NULL,
+    [TheirObject] [int] NULL,
+    [PayoutCategory] [int] NULL,
+    [Money] [decimal](18, 4) NULL,
+    [dayDate] [datetime] NULL
+);
