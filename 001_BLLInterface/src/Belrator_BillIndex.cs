@@ -219,5 +219,14 @@ namespace BLL.Interface
         {
             return dal.GetDtypeId(DbName, typeid);
         }
+
+        /// <summary>
+        /// 下载客户单: the bill built from the customer card (Model) and its lines (FBDList); how it is built and
+        /// saved is not in the repository: empty answer.
+        /// </summary>
+        public ReturnList UpBtyBcardBuild(string Model, string FBDList)
+        {
+            return new ReturnList();
+        }
     }
 }

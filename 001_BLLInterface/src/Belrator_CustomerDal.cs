@@ -153,5 +153,23 @@ namespace BLL.Interface
                 return new HashObject("200", "e", "e", "");
             }
         }
+
+        /// <summary>
+        /// 今日需拜访的客户列表 of the OMS requests: they carry no account database or edition, and the SQL is not
+        /// in the repository: empty answer.
+        /// </summary>
+        public System.Data.DataTable GetBTypeVisitList(string OptrId, string ZhandId, string ZdName, string CusBarCode, string CusMarketBarCode, string Fenq, string Weeks)
+        {
+            return new System.Data.DataTable();
+        }
+
+        /// <summary>
+        /// 无法拜访签到（跳店）of the OMS requests: no account database or edition in the request (GetVisitNotSign needs
+        /// both); what it saves is not in the repository: empty answer.
+        /// </summary>
+        public ReturnList VisitNotSign(string UserID, string QhdId, string ZdName, string QhdType, string BaiFData, string QdTime, string WeizX, string WeizY, string WeizDZ, string WeizSD, string WeizJD)
+        {
+            return new ReturnList();
+        }
     }
 }

@@ -201,5 +201,32 @@ namespace BLL.Interface
             return new HashObject(HTTP_RESULT.SUCCESS, "", "", result);
         }
         #endregion
+
+        // The OMS visit reports of 004 (读取已拜访/拜访率/拜访详情) run on the OMS connection and name no account
+        // database or edition; the SQL they run over it is not in the repository: empty answers.
+        public System.Data.DataTable GetEmpVisitData(string EmpCode, string ConditionStr, string QYAndCityStr, string NowPage, string RowsOfPage, string BaiFangStart, string BaiFangEnd, string VisitMethod, string EmpJiInName)
+        {
+            return new System.Data.DataTable();
+        }
+
+        public System.Data.DataTable GetVisitLV(string EmpCode, string ConditionStr, string QYAndCityStr, string BaiFangStart, string BaiFangEnd, string VisitMethod, string EmpJiInName)
+        {
+            return new System.Data.DataTable();
+        }
+
+        public System.Data.DataTable VisitPlanCusInfo(string QYAndCityStr, string ShopNumber, string BaiFangStart, string BaiFangEnd)
+        {
+            return new System.Data.DataTable();
+        }
+
+        public System.Data.DataTable VisitPlanSaleReport(string QYAndCityStr, string ShopNumber, string BaiFangStart, string BaiFangEnd, string YearMonth, string Week)
+        {
+            return new System.Data.DataTable();
+        }
+
+        public System.Data.DataTable VisitPlanData(string QYAndCityStr, string ShopNumber, string BaiFangStart, string BaiFangEnd)
+        {
+            return new System.Data.DataTable();
+        }
     }
 }

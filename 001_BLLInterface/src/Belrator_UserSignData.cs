@@ -360,5 +360,21 @@ namespace BLL.Interface
             }
             return dt;
         }
+
+        /// <summary>
+        /// 百度地图签到 by user name and account set (Zt); the SQL of this list is not in the repository: empty answer.
+        /// </summary>
+        public HashObject GetBaiduSign(string UserName, string Zt, string BTypeType)
+        {
+            return new HashObject();
+        }
+
+        /// <summary>
+        /// 签到合计 as the phone asks: hands on to GetSignTotalDatadal for the database, edition, dates and login.
+        /// </summary>
+        public HashObject GetSignTotalData(string DbName, string EditionName, string LoginID, string LtoH, string CurrentPageIndex, string beginDate, string endDate, string SignType)
+        {
+            return GetSignTotalDatadal(DbName, EditionName, beginDate, endDate, LoginID, "");
+        }
     }
 }

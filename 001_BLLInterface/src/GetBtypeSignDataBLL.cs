@@ -55,5 +55,15 @@ namespace BLL.Interface
             hashList.setValue(listObject);
             return hashList;
         }
+
+        /// <summary>
+        /// 业务行程 of the OMS request: it carries no account database or edition, which GetBusinessTripData needs;
+        /// what it reads is not in the repository: empty answer.
+        /// </summary>
+        public HashObjectList GetData(string OptrId, string CusID, string RiQi, string ZhongZ, string RDate1, string RDate2, string RDate3,
+                                      string GPS_Sign, string Date_Sign, string GPS_Sign2, string Date_Sign2)
+        {
+            return new HashObjectList();
+        }
     }
 }

@@ -29,5 +29,14 @@ namespace BLL.Interface
             public string Comment { get; set; }
         }
 
+
+        /// <summary>
+        /// 获取文档列表 as the phone asks (a member cannot carry its class's name, so not GetDocuments): the request names no account database; the editions' document list
+        /// (GetDocuments of the data access) answers empty, its SQL is not in the repository.
+        /// </summary>
+        public System.Data.DataTable GetDocumentList(string LoginId, string EditionName, string LtoH, string CurrentPageIndex, string beginDate, string endDate, string ImageType, string ImageCustomerId)
+        {
+            return new System.Data.DataTable();
+        }
     }
 }

@@ -296,5 +296,15 @@ namespace BLL.Interface
                 return dt;
             }
         }
+
+        /// <summary>
+        /// 会员的充值单 as the phone sends it: card, employee, amount; hands on to VipCardRecharge for the values
+        /// they share (the member's name, phone, date, payer, points, currency type and total are not passed on).
+        /// </summary>
+        public string SetVipCardRecharge(string DbName, string EditionName, string CardId, string eName, string NAME, string MobilePhone,
+            string billdate, string payer, string rmoney, string Integral, string HuiLvLeiXingId, string AllcountMoneys)
+        {
+            return VipCardRecharge(DbName, EditionName, CardId, eName, "", "", rmoney, "", "", "", "");
+        }
     }
 }

@@ -33,5 +33,14 @@ namespace BLL.Interface
             return bpI.DeleteBelrator_PtypeCollection(DbName, loginid);
         }
 
+
+        /// <summary>
+        /// 商品收藏增加: the request's record before its products are added; what it records is not in the
+        /// repository: it answers true (the caller sets true after it either way).
+        /// </summary>
+        public bool Add(string DbName, string EditionName, string content)
+        {
+            return true;
+        }
     }
 }

@@ -466,5 +466,22 @@ namespace BLL.Interface
             return BasePhoneInterface.SaveBelrator_UserSignLinkEvent(DbName, WorkBenchID, DispatchID, EventID,EventContent, EventDetailID);
         }
         #endregion
+
+        /// <summary>
+        /// The reminder of a customer note (备忘提醒): who, date, text, remind time, kind; where reminders are kept is
+        /// not in the repository: empty answer.
+        /// </summary>
+        public bool Add(string OptrId, string RiQi, string Describe, string RemindDateTime, int Kind, string Reserved1)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// The bill of an uploaded image; how it is built is not in the repository: empty answer.
+        /// </summary>
+        public bool submitUploadimgBill(string EditionName, string DbName, int State, string BillName, string ImageValue)
+        {
+            return false;
+        }
     }
 }

@@ -105,5 +105,15 @@ namespace BLL.Interface
             public const string ImageYuanYuanShi = "ImageYuanYuanShi";
             public const string Watermark = "Watermark";
         }
+
+        /// <summary>
+        /// 手机端查看业务员拍照情况 as the phone asks: hands on to GetPhotoList (database, edition, dates, image type,
+        /// login, customer, order, page); the sign/shelf/pass filters are not passed on.
+        /// </summary>
+        public HashObject GetPhotoList(string DbName, string EditionName, string LoginId, string LtoH, string CurrentPageIndex, string beginDate, string endDate,
+            string ImageType, string ImageCustomerId, string whether, string SignType, string sign, string shelf, string vanpass, string elsepass)
+        {
+            return GetPhotoList(EditionName, DbName, beginDate, endDate, ImageType, "", LoginId, ImageCustomerId, LtoH, CurrentPageIndex);
+        }
     }
 }

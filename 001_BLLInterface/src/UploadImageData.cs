@@ -210,5 +210,22 @@ namespace BLL.Interface
             public const string AuditCount = "AuditCount";
             public const string AppData = "AppData";
         }
+
+        // The duplicate checks of an uploaded image (its SHA and the phone's code for it) keep what they
+        // compare in a store that is not in the repository: empty answers (no earlier upload is found).
+        public bool insertImageSHA(string EditionName, string DbName, string ImageValue)
+        {
+            return false;
+        }
+
+        public int GetImageSHA(string EditionName, string DbName, string ImageValue)
+        {
+            return 0;
+        }
+
+        public int GetIdentifyingCodeAndroidValue(string EditionName, string DbName, string ImageValue)
+        {
+            return 0;
+        }
     }
 }

@@ -122,3 +122,22 @@ namespace DBUtility
         public static DataSet RunProcedure(string connection, string SQLString) => DbHelperSQL.Query(connection, SQLString);
     }
 }
+
+namespace DBUtility
+{
+    /// <summary>
+    /// The connection of the OMS visit reports (分公司地区权限): the setting ConnectionStringOMS, AES-encrypted as
+    /// ConnectionString is; without it, the main connection.
+    /// </summary>
+    public class PubConstantOMS
+    {
+        public static string ConnectionStringOMS
+        {
+            get
+            {
+                string encryptString = ConfigurationManager.AppSettings["ConnectionStringOMS"];
+                return string.IsNullOrWhiteSpace(encryptString) ? PubConstant.ConnectionString : BaseHash.AESHelper.AESDecrypt(encryptString);
+            }
+        }
+    }
+}

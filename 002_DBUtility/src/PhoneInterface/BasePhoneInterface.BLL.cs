@@ -73,10 +73,13 @@ namespace DBUtility.PhoneInterface
             return new DataTable();
         }
 
+        /// <summary>
+        /// 商品收藏增加: one product (pTypeId) into the account database's collection, with its time.
+        /// </summary>
         public bool AddBelrator_PtypeCollection(string DbName, Belrator_PtypeCollectionEntity model)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return false;
+            return new DbHelperSQL(DbName).ExecuteSql("insert into Belrator_PtypeCollection (pTypeId, ucretime) values (@pTypeId, @ucretime)",
+                new SqlParameter("@pTypeId", model.pTypeId), new SqlParameter("@ucretime", model.ucretime)) > 0;
         }
 
         public bool IsUserLoging(string loginid, string spaceName, string editionName)
@@ -121,16 +124,25 @@ namespace DBUtility.PhoneInterface
             return new HashObject();
         }
 
+        /// <summary>
+        /// The uploaded image of a bill line (its check sum, type code and id) into the account database.
+        /// </summary>
         public int UploadImagelistAdd(string DbName, UploadImage_list model)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
+            return new DbHelperSQL(DbName).ExecuteSql("insert into UploadImage_list (BillindexImage, checksumvalue, LxCode, LxId) values (@BillindexImage, @checksumvalue, @LxCode, @LxId)",
+                new SqlParameter("@BillindexImage", (object)model.BillindexImage ?? DBNull.Value), new SqlParameter("@checksumvalue", (object)model.checksumvalue ?? DBNull.Value),
+                new SqlParameter("@LxCode", (object)model.LxCode ?? DBNull.Value), new SqlParameter("@LxId", (object)model.LxId ?? DBNull.Value));
         }
 
+        /// <summary>
+        /// The record of an uploaded image (time, product, phone, card, supplier, class, brand) into the account database.
+        /// </summary>
         public int UploadImageAdd(string DbName, UploadImage model)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
+            return new DbHelperSQL(DbName).ExecuteSql("insert into UploadImage (OpTime, PtID, Phone, CARDName, SuppName, PClass, BrandName) values (@OpTime, @PtID, @Phone, @CARDName, @SuppName, @PClass, @BrandName)",
+                new SqlParameter("@OpTime", model.OpTime), new SqlParameter("@PtID", (object)model.PtID ?? DBNull.Value), new SqlParameter("@Phone", (object)model.Phone ?? DBNull.Value),
+                new SqlParameter("@CARDName", (object)model.CARDName ?? DBNull.Value), new SqlParameter("@SuppName", (object)model.SuppName ?? DBNull.Value),
+                new SqlParameter("@PClass", (object)model.PClass ?? DBNull.Value), new SqlParameter("@BrandName", (object)model.BrandName ?? DBNull.Value));
         }
     }
 }

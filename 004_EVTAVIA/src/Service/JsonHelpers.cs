@@ -172,5 +172,14 @@ namespace OBRIVEL.CommonHelper
         {
             return JsonConvert.SerializeObject(value);
         }
+
+        /// <summary>
+        /// The first count of the strings, joined by commas, as Base64 of their UTF-8 bytes.
+        /// </summary>
+        public static string StringArrayToBase64String(string first, string second, int count)
+        {
+            string[] values = new string[] { first, second };
+            return System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(string.Join(",", values, 0, count)));
+        }
     }
 }

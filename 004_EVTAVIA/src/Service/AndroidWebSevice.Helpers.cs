@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DBUtility;
+using Newtonsoft.Json;
+
+namespace EVTAVIA
+{
+    /// <summary>
+    /// Helpers that the visit, image, product-collection and stock web methods call by these short names.
+    /// </summary>
+    public partial class AndroidWebSevice
+    {
+        /// <summary>
+        /// The request check of the visit lists: MD5 of the user id, as the phone sends it in Hash.
+        /// </summary>
+        private static class MD5
+        {
+            public static string MD5Encrypt(string text)
+            {
+                return (text ?? "").GetMD5Hash();
+            }
+        }
+
+        private static class Function
+        {
+            /// <summary>
+            /// The server's time.
+            /// </summary>
+            public static DateTime GetTime()
+            {
+                return DateTime.Now;
+            }
+
+            /// <summary>
+            /// The request is JSON the service can read.
+            /// </summary>
+            public static bool CanVisitData(string BelratorValue)
+            {
+                try
+                {
+                    return JsonConvert.DeserializeObject(BelratorValue) != null;
+                }
+                catch (JsonException)
+                {
+                    return false;
+                }
+            }
+        }
+
+        private static class MessageComParam
+        {
+            public const string 数据格式有误 = "数据格式有误";
+        }
+
+        private static class OMSLogClass
+        {
+            /// <summary>
+            /// One line of the request in the service's day log (Common.WLTGJ.CommonBase.LogPath).
+            /// </summary>
+            public static void PublicAPIWriteLog(AndroidWebSevice service, bool firstflag, string content)
+            {
+                try
+                {
+                    File.AppendAllText(Common.WLTGJ.CommonBase.LogPath + DateTime.Now.ToString("yyyyMMdd") + ".txt",
+                        DateTime.Now.ToString() + "_" + content + Environment.NewLine);
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+
+        private static class ImageControl
+        {
+            /// <summary>
+            /// Saves the uploaded image (Base64) as the other image savers do: a .jpg in the site's upload folder
+            /// of the account database (the upload's Phone), through ImageQueryService, named by the image's MD5 so
+            /// that the same image is one file.
+            /// </summary>
+            public static void ImageToFile(Model.UploadImage model, string ImageValue)
+            {
+                new ImageQueryService().photographImage(ImageValue, "", ImageValue.GetMD5Hash(), model.Phone ?? "");
+            }
+        }
+    }
+}
