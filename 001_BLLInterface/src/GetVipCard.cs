@@ -298,13 +298,13 @@ namespace BLL.Interface
         }
 
         /// <summary>
-        /// 会员的充值单 as the phone sends it: card, employee, amount; hands on to VipCardRecharge for the values
-        /// they share (the member's name, phone, date, payer, points, currency type and total are not passed on).
+        /// 会员的充值单 as the phone sends it: hands on to VipCardRecharge for the values they share (card, employee,
+        /// payment, amount); the member's name, phone, date, points, currency type and total are not passed on.
         /// </summary>
         public string SetVipCardRecharge(string DbName, string EditionName, string CardId, string eName, string NAME, string MobilePhone,
             string billdate, string payer, string rmoney, string Integral, string HuiLvLeiXingId, string AllcountMoneys)
         {
-            return VipCardRecharge(DbName, EditionName, CardId, eName, "", "", rmoney, "", "", "", "");
+            return VipCardRecharge(DbName, EditionName, CardId, eName, "", payer, rmoney, "", "", "", "");
         }
     }
 }

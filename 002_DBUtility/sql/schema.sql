@@ -560,3 +560,29 @@ CREATE TABLE [dbo].[BG_PH_DispatchRegistration] (
     [DispatchTitle] [nvarchar](200) NULL,
     [SubmitDate] [datetime] NULL
 );
+
+-- w12a: the phone's product collection and its uploaded images (mobile service: AddPtypeCollection, UpMoreImage).
+IF OBJECT_ID(N'[dbo].[Belrator_PtypeCollection]') IS NULL
+CREATE TABLE [dbo].[Belrator_PtypeCollection] (
+    [pTypeId] [int] NULL,
+    [ucretime] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[UploadImage]') IS NULL
+CREATE TABLE [dbo].[UploadImage] (
+    [OpTime] [datetime] NULL,
+    [PtID] [nvarchar](100) NULL,
+    [Phone] [nvarchar](100) NULL,
+    [CARDName] [nvarchar](200) NULL,
+    [SuppName] [nvarchar](200) NULL,
+    [PClass] [nvarchar](200) NULL,
+    [BrandName] [nvarchar](200) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[UploadImage_list]') IS NULL
+CREATE TABLE [dbo].[UploadImage_list] (
+    [BillindexImage] [nvarchar](max) NULL,
+    [checksumvalue] [nvarchar](100) NULL,
+    [LxCode] [nvarchar](100) NULL,
+    [LxId] [nvarchar](100) NULL
+);

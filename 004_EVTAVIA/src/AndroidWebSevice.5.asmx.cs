@@ -244,7 +244,7 @@ namespace EVTAVIA
                     return Common.Common.ConvertModelToJson(ErrorValue);
                 }
 
-                if ((Common.Common.getInt32(ImageValue) >= IntImageMaxLenght) || (Common.Common.getInt32(ImageValue) <= IntImageMinLenght))
+                if ((Common.Common.getInt32(ImageValue.Length) >= IntImageMaxLenght) || (Common.Common.getInt32(ImageValue.Length) <= IntImageMinLenght))
                 {
                     Error = BusParam.ImageLargeError;
                 }

@@ -75,12 +75,13 @@ namespace EVTAVIA
         {
             /// <summary>
             /// Saves the uploaded image (Base64) as the other image savers do: a .jpg in the site's upload folder
-            /// of the account database (the upload's Phone), through ImageQueryService, named by the image's MD5 so
-            /// that the same image is one file.
+            /// (setting FilePath), through ImageQueryService, named by the image's MD5 so that the same image is one
+            /// file. The web method saves it before the upload's account is set on the model, so its folder is
+            /// UploadImage rather than an account database's.
             /// </summary>
             public static void ImageToFile(Model.UploadImage model, string ImageValue)
             {
-                new ImageQueryService().photographImage(ImageValue, "", ImageValue.GetMD5Hash(), model.Phone ?? "");
+                new ImageQueryService().photographImage(ImageValue, "", ImageValue.GetMD5Hash(), "UploadImage");
             }
         }
     }
