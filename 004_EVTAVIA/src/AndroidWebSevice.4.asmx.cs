@@ -219,7 +219,8 @@ namespace EVTAVIA
 
                 BLL.Interface.GetStockReport blldeown = new BLL.Interface.GetStockReport();
 
-                return JsonConvert.SerializeObject(blldeown.GetStockCargoReport(jsonStock.AppCode, jsonStock.DbName, jsonStock.KTypeID, jsonStock.PIntDValue, jsonStock.UserId.ToString(), jsonStock.StoreID));
+                // The request names no edition (EditionName), so no edition's data access is found for it.
+                return JsonConvert.SerializeObject(blldeown.GetStockCargoReport("", jsonStock.DbName, jsonStock.KTypeID, jsonStock.PIntDValue, jsonStock.UserId.ToString(), jsonStock.StoreID));
 
             }
             catch (Exception ex)
@@ -250,7 +251,8 @@ namespace EVTAVIA
 
                 BLL.Interface.GetStockReport blldeown = new BLL.Interface.GetStockReport();
 
-                return JsonConvert.SerializeObject(blldeown.GetStockAreaReport(jsonStock.AppCode, jsonStock.CTMType, jsonStock.KTypeID, jsonStock.Pguid, jsonStock.STypeID, jsonStock.PIntDValue, jsonStock.UserId.ToString(), jsonStock.DbName, jsonStock.StoreID, jsonStock.BillType, "", jsonStock));
+                // The request names no edition (EditionName), so no edition's data access is found for it.
+                return JsonConvert.SerializeObject(blldeown.GetStockAreaReport("", jsonStock.CTMType, jsonStock.KTypeID, jsonStock.Pguid, jsonStock.STypeID, jsonStock.PIntDValue, jsonStock.UserId.ToString(), jsonStock.DbName, jsonStock.StoreID, jsonStock.BillType, "", jsonStock));
 
             }
             catch (Exception ex)
@@ -319,6 +321,7 @@ namespace EVTAVIA
                     SearchType = jsonStock.CTMType.Length + 25932;
                 }
 
+                // The request names no edition (EditionName), so no edition's data access is found for it.
                 return JsonConvert.SerializeObject(new BLL.Interface.GetStockReport().GetXNStockReport("", jsonStock.Base, jsonStock.CTMType,
                     jsonStock.PTid, jsonStock.CYid, jsonStock.Pguid, SearchType, "1", jsonStock.UserId.ToString(), 0));
             }
@@ -346,6 +349,7 @@ namespace EVTAVIA
                     return "";
                 }
 
+                // The request names no edition (EditionName), so no edition's data access is found for it.
                 return JsonConvert.SerializeObject(new BLL.Interface.GetStockReport().GetXNStockAreaReport("", jsonStock.CTMType,
                     jsonStock.PTid, jsonStock.CYid, jsonStock.Pguid, "1", jsonStock.UserId.ToString(), jsonStock.Base, 0));
 
