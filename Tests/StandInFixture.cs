@@ -14,7 +14,8 @@ namespace Tests
     /// <summary>
     /// Starts the SQL Server stand-in (stubs/SqlServerStandIn, built by ./run.sh test) on a free loopback port with a
     /// temporary data folder and 002_DBUtility/sql/schema.sql, and points the settings the program reads at it:
-    /// ConnectionString (AES as in Web.config) and FilePath (uploads into the data folder). Stops the stand-in and
+    /// ConnectionString (AES as in Web.config), ConnectionSqliteString (the SQLite files' folder, in the data folder) and
+    /// FilePath (uploads into the data folder). Stops the stand-in and
     /// removes both at the end.
     /// </summary>
     public class StandInFixture : IDisposable
@@ -74,6 +75,8 @@ namespace Tests
             typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
             settings["ConnectionString"] = Encrypt("Data Source=127.0.0.1," + port + ";User ID=sa;Password=standin;");
             settings["FilePath"] = Path.Combine(DataFolder, "files") + "/";
+            // The accounts' SQLite files (DbHelperSQLite): a folder of the data folder, encrypted as in Web.config.
+            settings["ConnectionSqliteString"] = Encrypt(Directory.CreateDirectory(Path.Combine(DataFolder, "sqlite")).FullName);
             // The helpers keep the main connection from when they were first used; a new stand-in has a new port.
             DBUtility.DbHelperSQL.connectionString = DBUtility.PubConstant.ConnectionString;
         }
@@ -97,6 +100,7 @@ namespace Tests
             process.WaitForExit();
             settings.Remove("ConnectionString");
             settings.Remove("FilePath");
+            settings.Remove("ConnectionSqliteString");
             Directory.Delete(DataFolder, true);
         }
     }

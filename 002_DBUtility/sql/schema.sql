@@ -560,3 +560,93 @@ CREATE TABLE [dbo].[BG_PH_DispatchRegistration] (
     [DispatchTitle] [nvarchar](200) NULL,
     [SubmitDate] [datetime] NULL
 );
+
+-- w16: tables the plain SQL of the swept web methods names (issue 16).
+-- Module rights of the account's users: one column per module (a, b, k, d, s, e) and login id, here those of login 1
+-- (BasePhoneInterface.getUserPower: GetBTypeBrandArApSumTotal, GetBTypeBrandYSArApSumTotal).
+IF OBJECT_ID(N'[dbo].[TeamPartUser]') IS NULL
+CREATE TABLE [dbo].[TeamPartUser] (
+    [a1] [nvarchar](50) NULL,
+    [b1] [nvarchar](50) NULL,
+    [k1] [nvarchar](50) NULL,
+    [d1] [nvarchar](50) NULL,
+    [s1] [nvarchar](50) NULL,
+    [e1] [nvarchar](50) NULL
+);
+
+-- Attachments of a bill by its number (mobile service, ERPV3DravoZo_98_3 edition: GetBillLookFujin).
+IF OBJECT_ID(N'[dbo].[BillEnclosure]') IS NULL
+CREATE TABLE [dbo].[BillEnclosure] (
+    [PartnerFullName] [nvarchar](100) NULL,
+    [Payload] [nvarchar](max) NULL
+);
+
+-- Car-load bills of the dispatch database, their deliveries and loading lists (mobile service: GetDispatchCarLoadBillList).
+IF OBJECT_ID(N'[dbo].[dispatch_centralizedloadbill]') IS NULL
+CREATE TABLE [dbo].[dispatch_centralizedloadbill] (
+    [loadbillcode] [nvarchar](50) NULL,
+    [carryingtype] [int] NULL,
+    [vehiclecode] [nvarchar](50) NULL,
+    [carryingquantity] [decimal](18, 2) NULL,
+    [runremark] [nvarchar](200) NULL,
+    [prop1] [nvarchar](100) NULL,
+    [distributionloadbillcode] [nvarchar](50) NULL,
+    [LoginID] [nvarchar](50) NULL,
+    [AccessToken] [nvarchar](200) NULL
+);
+IF OBJECT_ID(N'[dbo].[dispatch_delivery]') IS NULL
+CREATE TABLE [dbo].[dispatch_delivery] (
+    [dispatchcode] [nvarchar](50) NULL,
+    [drivercode] [nvarchar](50) NULL
+);
+IF OBJECT_ID(N'[dbo].[dispatch_loading_list]') IS NULL
+CREATE TABLE [dbo].[dispatch_loading_list] (
+    [loadbillcode] [nvarchar](50) NULL,
+    [drivercode] [nvarchar](50) NULL,
+    [materialareacode] [nvarchar](50) NULL,
+    [isvalid] [nvarchar](10) NULL
+);
+
+-- The storage unit of the account set; the code reads the first column of its first row, the current week
+-- (mobile service: ZtUnique). The column's name is not in the code.
+IF OBJECT_ID(N'[kis].[zt_storageunit]') IS NULL
+CREATE TABLE [kis].[zt_storageunit] (
+    [CurrentWeek] [nvarchar](50) NULL
+);
+
+-- Sales orders by id (mobile service, ERPV3DravoZo_98_3 edition: SubmitStockDeliveryByAllocated).
+IF OBJECT_ID(N'[dbo].[SEOrder]') IS NULL
+CREATE TABLE [dbo].[SEOrder] (
+    [FID] [int] NOT NULL PRIMARY KEY,
+    [FNumber] [nvarchar](50) NULL
+);
+
+-- Serial numbers in stock and the products' categories (mobile service, ERPV3DravoZo_98_3 edition:
+-- BillHeadGetPTypeBySerial, GetSerialStock).
+IF OBJECT_ID(N'[dbo].[StockSerialNumberInfo]') IS NULL
+CREATE TABLE [dbo].[StockSerialNumberInfo] (
+    [StockSerialNumberId] [nvarchar](50) NULL,
+    [SerialNumber] [nvarchar](100) NULL,
+    [PTypeId] [int] NULL,
+    [SerialStatus] [int] NULL,
+    [ReduceId] [int] NULL
+);
+IF OBJECT_ID(N'[dbo].[ProductCategories]') IS NULL
+CREATE TABLE [dbo].[ProductCategories] (
+    [PTypeId] [int] NULL,
+    [ProductPC] [nvarchar](100) NULL
+);
+
+-- Phone users of the WeChat assistant and their companies (mobile service: GetWltUser).
+IF OBJECT_ID(N'[dbo].[belrator_user]') IS NULL
+CREATE TABLE [dbo].[belrator_user] (
+    [id] [int] NOT NULL PRIMARY KEY,
+    [name] [nvarchar](50) NULL,
+    [CorpId] [int] NULL,
+    [BelratorCode] [nvarchar](50) NULL
+);
+IF OBJECT_ID(N'[dbo].[asst_Corp]') IS NULL
+CREATE TABLE [dbo].[asst_Corp] (
+    [id] [int] NOT NULL PRIMARY KEY,
+    [FullName] [nvarchar](100) NULL
+);

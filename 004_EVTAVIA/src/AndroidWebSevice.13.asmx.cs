@@ -40,7 +40,7 @@ namespace EVTAVIA
         {
             PBSGetObject getObject = (PBSGetObject)Belrator_Public.DeprivationObj(BelratorValue, typeof(PBSGetObject));
             WeChatBaseBll weChatBaseBll = new WeChatBaseBll();
-            return Belrator_Public.JsonSerializer(weChatBaseBll.GetRalmevelUser(getObject.UserName, getObject.UserKey, getObject.CompanyId, getObject.PageIndex, ""));
+            return Belrator_Public.JsonSerializer(weChatBaseBll.GetRalmevelUser(getObject.UserName, getObject.UserKey, getObject.EditionName, getObject.PageIndex, ""));
         }
 
         [WebMethod(Description = "获取分支机构信息")]

@@ -42,13 +42,28 @@ namespace DBUtility
 
         #region engine
 
+        /// <summary>Opens the connection; a file without any table (a new one) first gets the tables of sql/sqlite.sql.</summary>
+        protected static void Open(SQLiteConnection connection)
+        {
+            connection.Open();
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM sqlite_master WHERE type='table'", connection))
+            using (StreamReader schema = new StreamReader(typeof(DbHelperSQLite).Assembly.GetManifestResourceStream("sqlite.sql")))
+            {
+                if (Convert.ToInt64(cmd.ExecuteScalar()) == 0)
+                {
+                    cmd.CommandText = schema.ReadToEnd();
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
         protected static T Run<T>(string conn, CommandType type, string sql, IEnumerable parameters, Func<SQLiteCommand, T> action)
         {
             using (SQLiteConnection connection = new SQLiteConnection(GetConnectionString(conn)))
             using (SQLiteCommand cmd = new SQLiteCommand(sql, connection) { CommandType = type })
             {
                 DbHelperSQL.AddParameters(cmd, parameters);
-                connection.Open();
+                Open(connection);
                 try
                 {
                     return action(cmd);
@@ -97,7 +112,7 @@ namespace DBUtility
         {
             using (SQLiteConnection conn = new SQLiteConnection(GetConnectionString(connection)))
             {
-                conn.Open();
+                Open(conn);
                 using (SQLiteTransaction tx = conn.BeginTransaction())
                 {
                     int count = 0;
@@ -149,7 +164,7 @@ namespace DBUtility
             string sql = "INSERT INTO " + tableName + " (" + string.Join(",", columns.Select(c => "[" + c + "]")) + ") VALUES (" + string.Join(",", columns.Select((c, i) => "@p" + i)) + ")";
             using (SQLiteConnection conn = new SQLiteConnection(connStr))
             {
-                conn.Open();
+                Open(conn);
                 using (SQLiteTransaction tx = conn.BeginTransaction())
                 {
                     foreach (DataRow row in table.Rows)

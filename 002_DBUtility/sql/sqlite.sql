@@ -1,0 +1,41 @@
+-- Tables of an account's SQLite file (ConnectionSqliteString: <folder>/<DbName>.db), as the code's own SQL names them.
+-- DbHelperSQLite makes them when it opens a file that has no table yet.
+-- Push device binding (mobile service: Pigeon; DBUtility.PhoneInterface.Pigeon).
+CREATE TABLE IF NOT EXISTS Pigeon (
+    YENO nvarchar(50),
+    Nub nvarchar(50),
+    Country nvarchar(50),
+    NubNum nvarchar(50),
+    BirthYear nvarchar(50),
+    Sex nvarchar(10),
+    Type nvarchar(50),
+    CreateTime datetime
+);
+
+-- Work plans (mobile service: AddPlan; DBUtility.PhoneInterface.Plan, which numbers them by ID).
+CREATE TABLE IF NOT EXISTS Plan (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Nub int,
+    BillID nvarchar(50),
+    CompID nvarchar(50),
+    ContactIDs nvarchar(200),
+    ContactTel nvarchar(50),
+    Destination nvarchar(200),
+    Details nvarchar(2000),
+    EID nvarchar(50),
+    Latitude nvarchar(50),
+    Longitude nvarchar(50),
+    PlanDate nvarchar(50),
+    PlanType nvarchar(10),
+    Title nvarchar(200)
+);
+
+-- Documents and product pictures by class (mobile service: GetPTypeImageList, GetDocumentClass).
+CREATE TABLE IF NOT EXISTS tdocument (
+    parentid int,
+    deleted int DEFAULT 0,
+    PTypeCode nvarchar(50),
+    PicturesName nvarchar(200),
+    PicturesType nvarchar(50),
+    PicturesTxt nvarchar(500)
+);
