@@ -95,7 +95,7 @@ namespace Tests
 
             string answer = service.ZtUnique(JsonConvert.SerializeObject(new { UserName = "ERPV3DravoZo_98_3", Zt = "t16zt" }));
 
-            Assert.Contains("51", answer);
+            Assert.Equal("\"51\"", answer);
         }
 
         [Fact]
