@@ -560,3 +560,186 @@ CREATE TABLE [dbo].[BG_PH_DispatchRegistration] (
     [DispatchTitle] [nvarchar](200) NULL,
     [SubmitDate] [datetime] NULL
 );
+
+-- w13: tables of the data classes' inserts (Add of the model's fields) and the settings read by key
+
+-- Bill lines (Belrator_BillIndex_List.Add; Exists, Delete, belrator_cusstock.gETsTATE read BillNumberID, State).
+IF OBJECT_ID(N'[dbo].[B0006_M_BELRATOR_BILLINDEX_LIST]') IS NULL
+CREATE TABLE [dbo].[B0006_M_BELRATOR_BILLINDEX_LIST] (
+    [PriceType] [nvarchar](200) NULL,
+    [StockQty] [nvarchar](200) NULL,
+    [UsedType] [nvarchar](200) NULL,
+    [DistTotal] [nvarchar](200) NULL,
+    [PreferenTotal] [nvarchar](200) NULL,
+    [PackQty] [nvarchar](200) NULL,
+    [ParBarcode] [nvarchar](200) NULL,
+    [Stockuniqueid] [nvarchar](200) NULL,
+    [SizeID] [nvarchar](200) NULL,
+    [ColorID] [nvarchar](200) NULL,
+    [ColorName] [nvarchar](200) NULL,
+    [SizeName] [nvarchar](200) NULL,
+    [Num] [int] NULL,
+    [BrandTypeID] [nvarchar](200) NULL,
+    [DetailType_] [nvarchar](200) NULL,
+    [BillNumberID] [nvarchar](200) NULL,
+    [DetailRowID] [nvarchar](200) NULL,
+    [STypeID_] [nvarchar](200) NULL,
+    [PTypeID_] [nvarchar](200) NULL,
+    [PTypeName] [nvarchar](200) NULL,
+    [KTypeID_] [nvarchar](200) NULL,
+    [KTypeID2_] [nvarchar](200) NULL,
+    [UnitID_] [nvarchar](200) NULL,
+    [UintNum] [nvarchar](200) NULL,
+    [UintName] [nvarchar](200) NULL,
+    [UintRate] [nvarchar](200) NULL,
+    [PDAQty] [nvarchar](200) NULL,
+    [PDAPrice] [nvarchar](200) NULL,
+    [PDADiscount] [nvarchar](200) NULL,
+    [PDADistPrice] [nvarchar](200) NULL,
+    [GoodSorder] [nvarchar](200) NULL,
+    [GoodsNumber] [nvarchar](200) NULL,
+    [ProduceDate] [nvarchar](200) NULL,
+    [ValidDate] [nvarchar](200) NULL,
+    [Serial] [nvarchar](200) NULL,
+    [Comment] [nvarchar](200) NULL,
+    [OrderID] [nvarchar](200) NULL,
+    [GroupPType] [nvarchar](200) NULL,
+    [GroupPTypeID] [nvarchar](200) NULL,
+    [PromoUUID] [nvarchar](200) NULL,
+    [OrderCode] [nvarchar](200) NULL,
+    [CargoID] [nvarchar](200) NULL,
+    [CargoID2] [nvarchar](200) NULL,
+    [BASEGuid] [nvarchar](200) NULL,
+    [BillCode] [nvarchar](200) NULL,
+    [CargoName] [nvarchar](200) NULL,
+    [CargoWeight] [nvarchar](200) NULL,
+    [CarryGoodsName] [nvarchar](200) NULL,
+    [CarryGoodsNum] [nvarchar](200) NULL,
+    [CBillCode] [nvarchar](200) NULL,
+    [DestinationName] [nvarchar](200) NULL,
+    [DispatchCode] [nvarchar](200) NULL,
+    [DropWaybillDate] [nvarchar](200) NULL,
+    [InfoNo] [nvarchar](200) NULL,
+    [KaHaoNum] [nvarchar](200) NULL,
+    [LoadName] [nvarchar](200) NULL,
+    [OneLoadGuid] [nvarchar](200) NULL,
+    [OperatorId] [nvarchar](200) NULL,
+    [OriginName] [nvarchar](200) NULL,
+    [Packages] [nvarchar](200) NULL,
+    [ParentGuid] [nvarchar](200) NULL,
+    [PrintType] [nvarchar](200) NULL,
+    [ReceiptPerson] [nvarchar](200) NULL,
+    [ReceiveDetails] [nvarchar](200) NULL,
+    [ReceiveName] [nvarchar](200) NULL,
+    [remark] [nvarchar](200) NULL,
+    [Shipper] [nvarchar](200) NULL,
+    [ShipperBillCode] [nvarchar](200) NULL,
+    [SortC] [nvarchar](200) NULL,
+    [TelePhone] [nvarchar](200) NULL,
+    [TPackages] [nvarchar](200) NULL,
+    [TypeDepartureCode] [nvarchar](200) NULL,
+    [UploadType] [nvarchar](200) NULL,
+    [Volume] [nvarchar](200) NULL,
+    [WaybillStatus] [nvarchar](200) NULL,
+    [State] [nvarchar](200) NULL
+);
+
+-- Customer stock lines (belrator_cusstock_list.Add; belrator_cusstock.Exists reads BillNumberID).
+IF OBJECT_ID(N'[dbo].[B0006_BELRATOR_CUSSTOCK_LIST]') IS NULL
+CREATE TABLE [dbo].[B0006_BELRATOR_CUSSTOCK_LIST] (
+    [aprice] [nvarchar](200) NULL,
+    [aprice2] [nvarchar](200) NULL,
+    [cprice] [nvarchar](200) NULL,
+    [cprice2] [nvarchar](200) NULL,
+    [money] [nvarchar](200) NULL,
+    [mprice] [nvarchar](200) NULL,
+    [ntaxamount] [nvarchar](200) NULL,
+    [qty] [nvarchar](200) NULL,
+    [BillNumberID] [nvarchar](200) NULL
+);
+
+-- Customer stock bill heads (belrator_cusstock.Add).
+IF OBJECT_ID(N'[dbo].[belrator_cusstock]') IS NULL
+CREATE TABLE [dbo].[belrator_cusstock] (
+    [ERPBillType] [nvarchar](200) NULL,
+    [BASEGUID] [nvarchar](200) NULL,
+    [InfoNo] [nvarchar](200) NULL,
+    [ONELOADGUID] [nvarchar](200) NULL,
+    [OperatorId] [nvarchar](200) NULL
+);
+
+-- Customer card batches and their lines (Belrator_CusCard.Add, Belrator_CusCard_list.Add).
+IF OBJECT_ID(N'[dbo].[Belrator_CusCard]') IS NULL
+CREATE TABLE [dbo].[Belrator_CusCard] (
+    [ERPBillType] [nvarchar](200) NULL,
+    [BASEGUID] [nvarchar](200) NULL,
+    [InfoNo] [nvarchar](200) NULL,
+    [ONELOADGUID] [nvarchar](200) NULL,
+    [OperatorId] [nvarchar](200) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Belrator_CusCard_list]') IS NULL
+CREATE TABLE [dbo].[Belrator_CusCard_list] (
+    [aprice] [nvarchar](200) NULL,
+    [aprice2] [nvarchar](200) NULL,
+    [cprice] [nvarchar](200) NULL,
+    [cprice2] [nvarchar](200) NULL,
+    [money] [nvarchar](200) NULL,
+    [mprice] [nvarchar](200) NULL,
+    [ntaxamount] [nvarchar](200) NULL,
+    [qty] [nvarchar](200) NULL
+);
+
+-- Customer network and communication records (mobile service M4: MyCustomerNetwork, MyCustomerCommunicate).
+IF OBJECT_ID(N'[dbo].[MyCustomerNetwork]') IS NULL
+CREATE TABLE [dbo].[MyCustomerNetwork] (
+    [AddressC] [nvarchar](200) NULL,
+    [Businessmodel] [nvarchar](200) NULL,
+    [ImportantInformation] [nvarchar](200) NULL,
+    [KeyWord] [nvarchar](200) NULL,
+    [Kxmodel] [nvarchar](200) NULL,
+    [MY] [nvarchar](200) NULL,
+    [Remark] [nvarchar](200) NULL,
+    [TheDam] [nvarchar](200) NULL,
+    [ThoughtChange] [nvarchar](200) NULL,
+    [UserName] [nvarchar](200) NULL,
+    [Xsidentity] [nvarchar](200) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[MyCustomerCommunicate]') IS NULL
+CREATE TABLE [dbo].[MyCustomerCommunicate] (
+    [ClientID] [nvarchar](200) NULL,
+    [Communication_attitude] [nvarchar](200) NULL,
+    [Communication_Content] [nvarchar](200) NULL,
+    [Communication_Effect] [nvarchar](200) NULL,
+    [Communication_People] [nvarchar](200) NULL,
+    [Communication_type] [nvarchar](200) NULL,
+    [Industry_Type] [nvarchar](200) NULL,
+    [Next_visit] [datetime] NULL
+);
+
+-- Submitted bill lines for the stock check (Insert_BillSubmitOfInventoryControl; DeleteTableIsBillTag clears it).
+IF OBJECT_ID(N'[dbo].[B0006_M_BELRATOR_BILLINDEX_ISBILLTAG]') IS NULL
+CREATE TABLE [dbo].[B0006_M_BELRATOR_BILLINDEX_ISBILLTAG] (
+    [SysID] [int] NULL,
+    [BillNumberID] [nvarchar](200) NULL,
+    [BillTag] [nvarchar](200) NULL,
+    [UsedType] [nvarchar](200) NULL,
+    [GroupPType] [nvarchar](200) NULL,
+    [KTypeID] [nvarchar](200) NULL,
+    [CargoID] [nvarchar](200) NULL,
+    [KWTypeID] [nvarchar](200) NULL,
+    [PTypeID] [nvarchar](200) NULL,
+    [GoodsNumber] [nvarchar](200) NULL,
+    [ProduceDate] [nvarchar](200) NULL,
+    [ValidDate] [nvarchar](200) NULL,
+    [CostPrice] [nvarchar](200) NULL,
+    [GoodsOrder] [nvarchar](200) NULL,
+    [StockUniqueID] [nvarchar](200) NULL,
+    [GoodsBatchID] [nvarchar](200) NULL,
+    [InventoryControl] [nvarchar](200) NULL,
+    [BaseQty] [nvarchar](200) NULL,
+    [StockQty] [nvarchar](200) NULL,
+    [Comment] [nvarchar](200) NULL,
+    [OrderID] [nvarchar](200) NULL
+);

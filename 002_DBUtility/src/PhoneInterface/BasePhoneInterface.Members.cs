@@ -122,8 +122,25 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetPageSqlAll(string dbName, string p0, string p1, int count, int pageSize, int pageIndex)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return "";
+            // One page of the query: its rows numbered in the query's own ORDER BY (else by p1), the
+            // rows of page pageIndex (from 1) kept, as CommandMethod.GetSqlPage keeps them.
+            string sql = p0 ?? "";
+            string orderBy = p1;
+            int at = sql.LastIndexOf("order by", StringComparison.OrdinalIgnoreCase);
+            if (at >= 0 && at > sql.LastIndexOf(')'))
+            {
+                orderBy = sql.Substring(at + 8);
+                sql = sql.Substring(0, at);
+            }
+            if (string.IsNullOrWhiteSpace(orderBy))
+            {
+                orderBy = "(SELECT 0)";
+            }
+            // the order names columns of the query's inner tables (b.ItemName): outside, only the name is seen
+            orderBy = System.Text.RegularExpressions.Regex.Replace(orderBy, @"\b\w+\.", "");
+            int first = (Math.Max(pageIndex, 1) - 1) * pageSize + 1;
+            int last = Math.Max(pageIndex, 1) * pageSize;
+            return "select * from (select ROW_NUMBER() OVER(ORDER BY " + orderBy + ") AS number, t_all_.* from (" + sql + ") t_all_) t_page_ where t_page_.number between " + first + " and " + last + " order by t_page_.number";
         }
 
         public string GetRemindIsBizvip(string dbName)
@@ -133,8 +150,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetSysConfigValue(string dbName, string key)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return "";
+            // the setting's value by its code, in the table IsStockAreaNoContrlInfoLimit reads
+            return Convert.ToString(new DbHelperSQL(dbName).GetSingle("SELECT PARAVALUE FROM PUB_SYSCONFIG WHERE PARACODE=@key", new SqlParameter("@key", key ?? "")));
         }
 
         public string GetSysDataCW(string dbName)
@@ -144,8 +161,7 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetSysParameter(string dbName, string key)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return "";
+            return GetSysConfigValue(dbName, key);
         }
 
         public string GetTableFieldSQL(string table, string field, string value)

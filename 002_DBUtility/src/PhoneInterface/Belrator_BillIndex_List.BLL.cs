@@ -5,8 +5,8 @@ namespace DBUtility.PhoneInterface
     {
         public int Add(string EDITIONNAME, string DbName, Model.Belrator_BillIndex_List model)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
+            // one line of the bill into the table that Exists and Delete read
+            return ModelInsert.Add(DbName, "B0006_M_BELRATOR_BILLINDEX_LIST", model);
         }
     }
 }

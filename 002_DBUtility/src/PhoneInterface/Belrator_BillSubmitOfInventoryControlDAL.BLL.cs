@@ -6,8 +6,13 @@ namespace DBUtility.PhoneInterface
     {
         public bool Insert_BillSubmitOfInventoryControl(string DbName, List<Model.Belrator_BillSubmitOfInventoryControl> Model)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return false;
+            // the submitted lines into the bill-tag table that DeleteTableIsBillTag clears
+            bool result = true;
+            foreach (Model.Belrator_BillSubmitOfInventoryControl m in Model)
+            {
+                result = ModelInsert.Add(DbName, "B0006_M_BELRATOR_BILLINDEX_ISBILLTAG", m) > 0 && result;
+            }
+            return result;
         }
     }
 }

@@ -6,8 +6,7 @@ namespace DBUtility.PhoneInterface
     {
         public int Add(string DbName, Billndex model)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
+            return ModelInsert.Add(DbName, "Belrator_CusCard", model);
         }
     }
 }

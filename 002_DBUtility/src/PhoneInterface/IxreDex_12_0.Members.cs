@@ -187,8 +187,7 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetSysConfigValue(string dBName, string p0)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return "";
+            return BasePhoneInterface.GetSysConfigValue(dBName, p0);
         }
 
         internal static void InitCarParkFilter(string carNum, string carPark)

@@ -7,14 +7,12 @@ namespace DBUtility.PhoneInterface
     {
         public int Add(string DbName, MyCustomerNetwork model)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
+            return ModelInsert.Add(DbName, "MyCustomerNetwork", model);
         }
 
         public int MyCustomerCommunicateAdd(string DbName, MyCustomerCommunicate model)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
+            return ModelInsert.Add(DbName, "MyCustomerCommunicate", model);
         }
     }
 }

@@ -6,8 +6,8 @@ namespace DBUtility.PhoneInterface
     {
         public int Add(string DbName, BillList model)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
+            // one line into the customer stock list that belrator_cusstock.Exists reads
+            return ModelInsert.Add(DbName, "B0006_BELRATOR_CUSSTOCK_LIST", model);
         }
     }
 }
