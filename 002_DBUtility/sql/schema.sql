@@ -743,3 +743,43 @@ CREATE TABLE [dbo].[B0006_M_BELRATOR_BILLINDEX_ISBILLTAG] (
     [Comment] [nvarchar](200) NULL,
     [OrderID] [nvarchar](200) NULL
 );
+
+-- Visit plans and their customers (BasePhoneInterface.VisitPlan through Add; Num is the identity the
+-- LINQ mapping names).
+IF OBJECT_ID(N'[dbo].[Belrator_EmBaiCusPlan]') IS NULL
+CREATE TABLE [dbo].[Belrator_EmBaiCusPlan] (
+    [Num] [int] IDENTITY(1,1) NOT NULL,
+    [Address] [nvarchar](200) NULL,
+    [xiwamaxtime] [nvarchar](200) NULL,
+    [Billid] [nvarchar](200) NULL,
+    [ETypeid] [nvarchar](200) NULL,
+    [Name] [nvarchar](200) NULL,
+    [ETypeName] [nvarchar](200) NULL,
+    [BillDate] [nvarchar](200) NULL,
+    [Comment] [nvarchar](200) NULL,
+    [Deleted] [nvarchar](200) NULL,
+    [Isstop] [nvarchar](200) NULL,
+    [BillNumberId] [nvarchar](200) NULL,
+    [File_Pass] [nvarchar](200) NULL,
+    [File_Status] [nvarchar](200) NULL,
+    [LoginId] [nvarchar](200) NULL,
+    [LoginName] [nvarchar](200) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[Belrator_EmBaiCusPlan_list]') IS NULL
+CREATE TABLE [dbo].[Belrator_EmBaiCusPlan_list] (
+    [Num] [int] IDENTITY(1,1) NOT NULL,
+    [Sort] [nvarchar](200) NULL,
+    [xiwamaxtime] [nvarchar](200) NULL,
+    [Billid] [nvarchar](200) NULL,
+    [Customerid] [nvarchar](200) NULL,
+    [CustomerName] [nvarchar](200) NULL,
+    [Image] [nvarchar](200) NULL,
+    [Comment] [nvarchar](200) NULL,
+    [Deleted] [nvarchar](200) NULL,
+    [Isstop] [nvarchar](200) NULL,
+    [BillNumberId] [nvarchar](200) NULL,
+    [Cfyid] [nvarchar](200) NULL,
+    [CusId] [nvarchar](200) NULL,
+    [Ver] [nvarchar](200) NULL
+);

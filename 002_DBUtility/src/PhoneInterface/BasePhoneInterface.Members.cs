@@ -26,8 +26,8 @@ namespace DBUtility.PhoneInterface
 
         internal static int Add(string dbName, object em1)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
+            // the model into the table of its name (Belrator_EmBaiCusPlan, Belrator_EmBaiCusPlan_list)
+            return ModelInsert.Add(dbName, em1.GetType().Name, em1);
         }
 
         internal static string BuildSqlWhere_ZENMEFEN2_SupplierOrCustomer(DBUtility.PhoneInterface.BasePhoneInterface p, string user, string field, string where)
