@@ -1,9 +1,11 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Text;
 using DBUtility;
 using EVTAVIA;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Tests
@@ -54,6 +56,17 @@ namespace Tests
             Assert.Equal(1, com.Rows.Count);
             Assert.Equal("C7", com.Rows[0]["ClientID"]);
             Assert.Equal("new price list", com.Rows[0]["Communication_Content"]);
+        }
+        [Fact]
+        public void M5_GoodsNumbersOfTheV40EditionComeFromItsStockView()
+        {
+            new DbHelperSQL("w13m5").ExecuteSql("insert into v_goodsstocks (KTypeName, KTypeID, ItemNo, ItemName, Standard, spgg, UnitName, Property1, SpellCode, cstypeid, ItemID, BatchNo, gostocks, num0, InCost0, num1, InCost1, NumTotal, CostTotal, price, yfkbl, InCostPrice, OutPrice) "
+                + "values ('Main', 'K1', 'P-01', 'Water', '500ml', 'v1', 'bottle', 'blue', 'SW', '3', 7, 'B9', 12, 10, 20, 2, 4, 12, 24, 2, 0, 2, 3)");
+            // the shop's stock view answers only the items asked for (items = the stock classes)
+            JObject answer = JObject.Parse(service.GetGoodsNumber(JsonConvert.SerializeObject(new { DbName = "w13m5", EditionName = "PhoneInterfaceV40", items = "3" })));
+            JToken row = answer["DATAINFO"].Single();
+            Assert.Equal("P-01", (string)row["spbh"]);
+            Assert.Equal(12m, (decimal)row["kcsl"]);
         }
     }
 }

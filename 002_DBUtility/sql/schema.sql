@@ -783,3 +783,44 @@ CREATE TABLE [dbo].[Belrator_EmBaiCusPlan_list] (
     [CusId] [nvarchar](200) NULL,
     [Ver] [nvarchar](200) NULL
 );
+
+-- Stock by store and item with the day's movements (mobile service M5, PhoneInterfaceV40 edition: GetGoodsNumber).
+IF OBJECT_ID(N'[dbo].[v_goodsstocks]') IS NULL
+CREATE TABLE [dbo].[v_goodsstocks] (
+    [KTypeName] [nvarchar](100) NULL,
+    [KTypeID] [nvarchar](100) NULL,
+    [ItemNo] [nvarchar](100) NULL,
+    [ItemName] [nvarchar](100) NULL,
+    [Standard] [nvarchar](100) NULL,
+    [spgg] [nvarchar](100) NULL,
+    [UnitName] [nvarchar](100) NULL,
+    [Property1] [nvarchar](100) NULL,
+    [SpellCode] [nvarchar](100) NULL,
+    [BatchNo] [nvarchar](100) NULL,
+    [cstypeid] [nvarchar](100) NULL,
+    [CStype1] [nvarchar](100) NULL,
+    [ItemID] [decimal](18, 4) NULL,
+    [gostocks] [decimal](18, 4) NULL,
+    [num0] [decimal](18, 4) NULL,
+    [num1] [decimal](18, 4) NULL,
+    [num2] [decimal](18, 4) NULL,
+    [num3] [decimal](18, 4) NULL,
+    [num4] [decimal](18, 4) NULL,
+    [num5] [decimal](18, 4) NULL,
+    [num6] [decimal](18, 4) NULL,
+    [num7] [decimal](18, 4) NULL,
+    [InCost0] [decimal](18, 4) NULL,
+    [InCost1] [decimal](18, 4) NULL,
+    [InCost3] [decimal](18, 4) NULL,
+    [InCost4] [decimal](18, 4) NULL,
+    [InCost5] [decimal](18, 4) NULL,
+    [InCost6] [decimal](18, 4) NULL,
+    [OutCost2] [decimal](18, 4) NULL,
+    [OutCost7] [decimal](18, 4) NULL,
+    [NumTotal] [decimal](18, 4) NULL,
+    [CostTotal] [decimal](18, 4) NULL,
+    [price] [decimal](18, 4) NULL,
+    [yfkbl] [decimal](18, 4) NULL,
+    [InCostPrice] [decimal](18, 4) NULL,
+    [OutPrice] [decimal](18, 4) NULL
+);

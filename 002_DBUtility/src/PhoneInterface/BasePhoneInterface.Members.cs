@@ -57,7 +57,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string DtToStr(string items)
         {
-            return Convert.ToString(items);
+            // a value the request left out reads as empty text (its callers compare with "")
+            return Convert.ToString((object)items);
         }
 
         public object EmplClient(string p0, string emplCode)
@@ -254,8 +255,8 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable SetIsLock(string dbName, string p0, DataTable dt)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return new DataTable();
+            // the rows of the query, as the overload with the page settings gives them
+            return DbHelperSQL.Query(dbName, p0).Tables[0];
         }
 
         internal static DataTable SetIsLock(string dbName, string sql, DataTable dt, Dictionary<string, object> dict)
