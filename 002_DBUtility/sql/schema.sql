@@ -561,7 +561,7 @@ CREATE TABLE [dbo].[BG_PH_DispatchRegistration] (
     [SubmitDate] [datetime] NULL
 );
 
--- w13: tables of the data classes' inserts (Add of the model's fields) and the settings read by key
+-- w13: tables of the data classes' inserts (Add of the model's fields) and the V40 edition's stock view
 
 -- Bill lines (Belrator_BillIndex_List.Add; Exists, Delete, belrator_cusstock.gETsTATE read BillNumberID, State).
 IF OBJECT_ID(N'[dbo].[B0006_M_BELRATOR_BILLINDEX_LIST]') IS NULL
