@@ -26,8 +26,8 @@ namespace DBUtility.PhoneInterface
 
         internal static int Add(string dbName, object em1)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return 0;
+            // the model into the table of its name (Belrator_EmBaiCusPlan, Belrator_EmBaiCusPlan_list)
+            return ModelInsert.Add(dbName, em1.GetType().Name, em1);
         }
 
         internal static string BuildSqlWhere_ZENMEFEN2_SupplierOrCustomer(DBUtility.PhoneInterface.BasePhoneInterface p, string user, string field, string where)
@@ -57,7 +57,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string DtToStr(string items)
         {
-            return Convert.ToString(items);
+            // a value the request left out reads as empty text (its callers compare with "")
+            return Convert.ToString((object)items);
         }
 
         public object EmplClient(string p0, string emplCode)
@@ -122,8 +123,25 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetPageSqlAll(string dbName, string p0, string p1, int count, int pageSize, int pageIndex)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return "";
+            // One page of the query: its rows numbered in the query's own ORDER BY (else by p1), the
+            // rows of page pageIndex (from 1) kept, as CommandMethod.GetSqlPage keeps them.
+            string sql = p0 ?? "";
+            string orderBy = p1;
+            int at = sql.LastIndexOf("order by", StringComparison.OrdinalIgnoreCase);
+            if (at >= 0 && at > sql.LastIndexOf(')'))
+            {
+                orderBy = sql.Substring(at + 8);
+                sql = sql.Substring(0, at);
+            }
+            if (string.IsNullOrWhiteSpace(orderBy))
+            {
+                orderBy = "(SELECT 0)";
+            }
+            // the order names columns of the query's inner tables (b.ItemName): outside, only the name is seen
+            orderBy = System.Text.RegularExpressions.Regex.Replace(orderBy, @"\b\w+\.", "");
+            int first = (Math.Max(pageIndex, 1) - 1) * pageSize + 1;
+            int last = Math.Max(pageIndex, 1) * pageSize;
+            return "select * from (select ROW_NUMBER() OVER(ORDER BY " + orderBy + ") AS number, t_all_.* from (" + sql + ") t_all_) t_page_ where t_page_.number between " + first + " and " + last + " order by t_page_.number";
         }
 
         public string GetRemindIsBizvip(string dbName)
@@ -133,8 +151,8 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetSysConfigValue(string dbName, string key)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return "";
+            // the setting's value by its code, in the table IsStockAreaNoContrlInfoLimit reads
+            return Convert.ToString(new DbHelperSQL(dbName).GetSingle("SELECT PARAVALUE FROM PUB_SYSCONFIG WHERE PARACODE=@key", new SqlParameter("@key", key ?? "")));
         }
 
         public string GetSysDataCW(string dbName)
@@ -144,8 +162,7 @@ namespace DBUtility.PhoneInterface
 
         internal static string GetSysParameter(string dbName, string key)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return "";
+            return GetSysConfigValue(dbName, key);
         }
 
         public string GetTableFieldSQL(string table, string field, string value)
@@ -238,8 +255,8 @@ namespace DBUtility.PhoneInterface
 
         internal static DataTable SetIsLock(string dbName, string p0, DataTable dt)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return new DataTable();
+            // the rows of the query, as the overload with the page settings gives them
+            return DbHelperSQL.Query(dbName, p0).Tables[0];
         }
 
         internal static DataTable SetIsLock(string dbName, string sql, DataTable dt, Dictionary<string, object> dict)
