@@ -16,10 +16,10 @@ namespace DBUtility
             return p0;
         }
 
+        /// <summary>The statement run on the account's database (Tools.MakeURLSql).</summary>
         public static string GetSqlParameters(object p0, string str)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return "";
+            return Tools.MakeURLSql(Convert.ToString(p0), str);
         }
     }
 }

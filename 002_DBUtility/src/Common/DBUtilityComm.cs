@@ -11,10 +11,10 @@ namespace DBUtility
 {
     internal static partial class DBUtilityComm
     {
+        /// <summary>The first value of the statement on the connection DBConnUtil.GetDBList gives.</summary>
         public static object GetDBmapping(object p0, string a)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return null;
+            return DbHelperSQL.GetSingle(Convert.ToString(p0), a);
         }
     }
 }
