@@ -1067,3 +1067,35 @@ CREATE TABLE [dbo].[v_goodsstocks] (
     [InCostPrice] [decimal](18, 4) NULL,
     [OutPrice] [decimal](18, 4) NULL
 );
+
+-- w13a: the web pickers' areas and the delivery bills' sale count (DBOperation.GetSqlParameters,
+-- DBUtilityComm.GetDBmapping: IxreDex_12_0.GetBtypeSelect, DraviDexV40.GetHttpPtypeSaleNum).
+IF OBJECT_ID(N'[dbo].[Minor_Factory]') IS NULL
+CREATE TABLE [dbo].[Minor_Factory] (
+    [ParentId] [nvarchar](100) NULL,
+    [NameOne] [nvarchar](100) NULL,
+    [FullName] [nvarchar](200) NULL,
+    [NameFour] [nvarchar](100) NULL,
+    [NameTwoCode] [nvarchar](100) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[BillMaster_new]') IS NULL
+CREATE TABLE [dbo].[BillMaster_new] (
+    [UserCode] [nvarchar](50) NULL,
+    [BillID] [nvarchar](50) NULL,
+    [BTypeID] [nvarchar](50) NULL,
+    [TypeCode] [nvarchar](50) NULL,
+    [Etag] [int] NULL,
+    [qty] [decimal](18, 4) NULL,
+    [InDate] [nvarchar](20) NULL,
+    [filid] [nvarchar](50) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[BillDtl]') IS NULL
+CREATE TABLE [dbo].[BillDtl] (
+    [UserCode] [nvarchar](50) NULL,
+    [BillID] [nvarchar](50) NULL,
+    [qty] [decimal](18, 4) NULL,
+    [AddTime] [nvarchar](30) NULL,
+    [Remark] [nvarchar](200) NULL
+);
