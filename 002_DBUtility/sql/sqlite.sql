@@ -27,7 +27,11 @@ CREATE TABLE IF NOT EXISTS Plan (
     Longitude nvarchar(50),
     PlanDate nvarchar(50),
     PlanType nvarchar(10),
-    Title nvarchar(200)
+    Title nvarchar(200),
+    -- the plan list (GetPlan) selects by user, page (Seconds) and time of making
+    UserKey nvarchar(50),
+    Seconds int,
+    PlanCreaeTime datetime
 );
 
 -- Documents and product pictures by class (mobile service: GetPTypeImageList, GetDocumentClass).
@@ -38,4 +42,23 @@ CREATE TABLE IF NOT EXISTS tdocument (
     PicturesName nvarchar(200),
     PicturesType nvarchar(50),
     PicturesTxt nvarchar(500)
+);
+
+-- Customer notes and visits (mobile service: InsertBTypeNote, FinishBTypeNote; BasePhoneInterface.InsertData, FinishData).
+CREATE TABLE IF NOT EXISTS wolinbproperty (
+    wolinbotid INTEGER PRIMARY KEY AUTOINCREMENT,
+    wolinbot_status nvarchar(20),
+    lsmywerp nvarchar(50),
+    wholintegbtypeid nvarchar(50),
+    wolinbotdate nvarchar(50),
+    wolinbotstarttm datetime,
+    wolinbotendtm datetime,
+    positionx nvarchar(50),
+    positiony nvarchar(50),
+    syncflag int,
+    syncdate datetime,
+    mobtypename nvarchar(50),
+    wopropertwcode nvarchar(50),
+    comment nvarchar(500),
+    deleted int DEFAULT 0
 );
