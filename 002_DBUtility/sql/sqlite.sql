@@ -39,3 +39,9 @@ CREATE TABLE IF NOT EXISTS tdocument (
     PicturesType nvarchar(50),
     PicturesTxt nvarchar(500)
 );
+
+-- w13b: the phone's settings (DBUtility.PhoneInterface.IxreDex_12_0: InitializeCSH, UpdateUpLoad), a value per name.
+CREATE TABLE IF NOT EXISTS Params (
+    ParamName nvarchar(50),
+    ParamValue nvarchar(200)
+);

@@ -402,8 +402,9 @@ namespace DBUtility.PhoneInterface
 
         internal static bool UpdateUpLoad(string dbName, string p0)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return false;
+            // the upload status: the UpLoad row of the phone's settings (Params), as InitializeCSH writes them
+            return DbHelperSQLite.ExecuteSql(dbName, "UPDATE Params SET ParamValue=@ParamValue WHERE ParamName='UpLoad'",
+                new System.Data.SQLite.SQLiteParameter("@ParamValue", p0)) > 0;
         }
 
         internal static string WhereBtypeByCompNo(string bNum, string p0, string p1, string compNo)
