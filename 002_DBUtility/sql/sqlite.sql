@@ -62,3 +62,9 @@ CREATE TABLE IF NOT EXISTS wolinbproperty (
     comment nvarchar(500),
     deleted int DEFAULT 0
 );
+
+-- w13b: the phone's settings (DBUtility.PhoneInterface.IxreDex_12_0: InitializeCSH, UpdateUpLoad), a value per name.
+CREATE TABLE IF NOT EXISTS Params (
+    ParamName nvarchar(50),
+    ParamValue nvarchar(200)
+);
