@@ -1099,3 +1099,19 @@ CREATE TABLE [dbo].[BillDtl] (
     [AddTime] [nvarchar](30) NULL,
     [Remark] [nvarchar](200) NULL
 );
+
+-- w17a: the payment pages' merchants (refund password, pay mark) and the refunds made (WLTManage: SubmitRefundPw,
+-- ExportPayAccountData through Common.GetPayMarkID).
+IF OBJECT_ID(N'[dbo].[dt_seller]') IS NULL
+CREATE TABLE [dbo].[dt_seller] (
+    [ID] [nvarchar](50) NOT NULL,
+    [RefundPw] [nvarchar](100) NULL,
+    [PayMark] [nvarchar](100) NULL
+);
+
+IF OBJECT_ID(N'[dbo].[dt_backfee]') IS NULL
+CREATE TABLE [dbo].[dt_backfee] (
+    [BackFeeRecord] [nvarchar](50) NULL,
+    [TradeBillID] [nvarchar](50) NULL,
+    [Total_Fee] [decimal](18, 2) NULL
+);

@@ -25,7 +25,7 @@ namespace EVTAVIA.Controllers
             // Builds the request for the payment service; dr and ip name the same GraspPayData, so
             // every Add lands in one request.
             GraspPayData orderInfo = new GraspPayData();
-            orderInfo.SetValue("Business_Identifier", Common.GetPayMarkID(Business_ID, "PayMark"));
+            orderInfo.SetValue("Business_Identifier", Common.Common.GetPayMarkID(Business_ID, "PayMark"));
             GraspPayData dr = orderInfo;
             string dt = "Business_ID";
             DateTime date = TypeParse.ToDateTime(Date);
@@ -68,7 +68,7 @@ namespace EVTAVIA.Controllers
             for (int headerIndex = 0; headerIndex < 14; headerIndex++)
             {
                 rowIndex = rowIndex + 1;
-                IRow row = sheet.GetRow(rowIndex);
+                IRow row = sheet.CreateRow(rowIndex);
                 NPOI.SS.Util.CellRangeAddress address = new NPOI.SS.Util.CellRangeAddress(rowIndex, rowIndex, 0, 1);
                 int deackRangeCell = sheet.GetDeackRangeCell(address);
                 address = new NPOI.SS.Util.CellRangeAddress(rowIndex, rowIndex, 2, 3);
@@ -91,7 +91,7 @@ namespace EVTAVIA.Controllers
             }
             // Skips one row after the summary block, so the headings land on row 16.
             rowIndex += 2;
-            IRow headRow = sheet.GetRow(rowIndex);
+            IRow headRow = sheet.CreateRow(rowIndex);
             headRow.GetCell(0).SetCellValue("交易流水号");
             headRow.GetCell(1).SetCellValue("交易时间");
             headRow.GetCell(2).SetCellValue("收方");
@@ -108,7 +108,7 @@ namespace EVTAVIA.Controllers
             // service returned them.
             foreach (ResultPayGetAccountData all in datalist)
             {
-                IRow row = sheet.GetRow(rowIndex);
+                IRow row = sheet.CreateRow(rowIndex);
                 row.GetCell(0).SetCellValue(all.Tradebillid);
                 row.GetCell(1).SetCellValue(all.Executetime);
                 row.GetCell(2).SetCellValue(all.Recevier);
