@@ -68,3 +68,10 @@ CREATE TABLE IF NOT EXISTS Params (
     ParamName nvarchar(50),
     ParamValue nvarchar(200)
 );
+
+-- w17c: the login's posters (mobile service: GetPtypeCollection, DeleteBelrator_PtypeCollection).
+CREATE TABLE IF NOT EXISTS belrator_phote (
+    wosowcode nvarchar(50),
+    woph_status nvarchar(20),
+    deleted int DEFAULT 0
+);

@@ -51,7 +51,7 @@ namespace DBUtility.WEBEditionName
         internal static object GetChainHeadquartersFlag(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
             // what this reads or writes is not in the repository: empty answer
-            return null;
+            return "";
         }
 
         internal static string GetColumn()

@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
         internal static object GetPtypeID(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
             // what this reads or writes is not in the repository: empty answer
-            return null;
+            return "";
         }
 
         internal static int ImportFirstPorcess(DataTable dt2, string dBName)

@@ -101,8 +101,8 @@ namespace DBUtility.WEBEditionName
 
         internal static object GetPromoType(string billnumberId, string dBName, string billType, string typeUseruuID)
         {
-            // what this reads or writes is not in the repository: empty answer
-            return null;
+            // what this reads or writes is not in the repository: empty answer (0: pmType is a number)
+            return 0;
         }
 
         internal static string GetRealTableName(string type, string dBName)

@@ -174,12 +174,12 @@ namespace OBRIVEL.CommonHelper
         }
 
         /// <summary>
-        /// The first count of the strings, joined by commas, as Base64 of their UTF-8 bytes.
+        /// The condition GetPtypeCollection appends to its select of belrator_phote: the login's rows (wosowcode,
+        /// as DeleteBelrator_PtypeCollection reads the login); no column is named for the second value (AllCause).
         /// </summary>
         public static string StringArrayToBase64String(string first, string second, int count)
         {
-            string[] values = new string[] { first, second };
-            return System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(string.Join(",", values, 0, count)));
+            return " and wosowcode='" + (first ?? "").Replace("'", "''") + "'";
         }
     }
 }
