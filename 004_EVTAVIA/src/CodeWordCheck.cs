@@ -29,7 +29,7 @@ namespace EVTAVIA
         {
             if ( operClassesDict.Keys.Contains(DbName) == false)
             {
-                DataTable dt = new DBUtility.ExecuteSql( DbName).Query("SELECT MAC,HardDiskSN,CPUUID FROM Wlt_SoftUpdate").Tables[0];
+                DataTable dt = new DBUtility.DbHelperSQL( DbName).Query("SELECT MAC,HardDiskSN,CPUUID FROM Wlt_SoftUpdate").Tables[0];
                 StringBuilder strbuilder = new StringBuilder("");
 
                 if ( dt.Rows.Count >= 1)
@@ -99,7 +99,7 @@ namespace EVTAVIA
             var ss = s.Substring(0, FindChars + 1);
             var ss2 = s2.Substring(0, FindChars2 + 1);
 
-            if (CryptHelper.MD5(ss) == CryptHelper.MD5(ss2)) {
+            if (DEncrypt.GetMD5Hash(ss) == DEncrypt.GetMD5Hash(ss2)) {
                 return ss;
             } else {
                 return "";
