@@ -81,7 +81,7 @@ namespace Tests
 
             string answer = service.GetBillLookFujin(JsonConvert.SerializeObject(new
             {
-                User_Id = "ERPV3DravoZo_98_3", Ent_ID = "t16bill", BillNumber = "B-001", _LoginId = "1"
+                User_Id = "t16bill", Ent_ID = "ERPV3DravoZo_98_3", BillNumber = "B-001", _LoginId = "1"
             }));
 
             Assert.Contains("a.jpg", answer);

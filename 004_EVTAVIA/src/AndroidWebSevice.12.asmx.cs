@@ -109,7 +109,7 @@ namespace EVTAVIA
         {
             JsonClass.GetBillLookFujinObject GetBillLookFujinObject = fun.GetJsonClass<JsonClass.GetBillLookFujinObject>(BelratorValue);
             BLL.Interface.GetBusinessBillListReport bll = BLLFactory.BLLFactory<BLL.Interface.GetBusinessBillListReport>.GetFactory();
-            return fun.JsonPack(bll.GetBillLookFujin(GetBillLookFujinObject.User_Id, GetBillLookFujinObject.Ent_ID,
+            return fun.JsonPack(bll.GetBillLookFujin(GetBillLookFujinObject.Ent_ID, GetBillLookFujinObject.User_Id,
                 GetBillLookFujinObject.BillNumber));
         }
         #endregion
