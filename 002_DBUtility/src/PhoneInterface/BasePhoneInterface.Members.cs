@@ -139,9 +139,7 @@ namespace DBUtility.PhoneInterface
             }
             // the order names columns of the query's inner tables (b.ItemName): outside, only the name is seen
             orderBy = System.Text.RegularExpressions.Regex.Replace(orderBy, @"\b\w+\.", "");
-            int first = (Math.Max(pageIndex, 1) - 1) * pageSize + 1;
-            int last = Math.Max(pageIndex, 1) * pageSize;
-            return "select * from (select ROW_NUMBER() OVER(ORDER BY " + orderBy + ") AS number, t_all_.* from (" + sql + ") t_all_) t_page_ where t_page_.number between " + first + " and " + last + " order by t_page_.number";
+            return CommandMethod.GetSqlPage("select ROW_NUMBER() OVER(ORDER BY " + orderBy + ") AS number, t_all_.* from (" + sql + ") t_all_", pageSize, pageIndex);
         }
 
         public string GetRemindIsBizvip(string dbName)

@@ -11,17 +11,5 @@ namespace Model.JsonClass
         public string TableName { get; set; }
         public string UploadImageType { get; set; }
         public string UserId { get; set; }
-
-        public object RemoveEmpty()
-        {
-            foreach (var p in GetType().GetProperties())
-            {
-                if (p.PropertyType == typeof(string) && (string)p.GetValue(this, null) == "")
-                {
-                    p.SetValue(this, null, null);
-                }
-            }
-            return this;
-        }
     }
 }

@@ -10,17 +10,5 @@ namespace Model.JsonClass
         public string Reply_Text { get; set; }
         public string UserId { get; set; }
         public string UserName { get; set; }
-
-        public object RemoveEmpty()
-        {
-            foreach (var p in GetType().GetProperties())
-            {
-                if (p.PropertyType == typeof(string) && (string)p.GetValue(this, null) == "")
-                {
-                    p.SetValue(this, null, null);
-                }
-            }
-            return this;
-        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using DBUtility;
 using Newtonsoft.Json;
 
@@ -56,18 +55,11 @@ namespace EVTAVIA
         private static class OMSLogClass
         {
             /// <summary>
-            /// One line of the request in the service's day log (Common.WLTGJ.CommonBase.LogPath).
+            /// The request in the service's day log: the service's own WriteLog.
             /// </summary>
             public static void PublicAPIWriteLog(AndroidWebSevice service, bool firstflag, string content)
             {
-                try
-                {
-                    File.AppendAllText(Common.WLTGJ.CommonBase.LogPath + DateTime.Now.ToString("yyyyMMdd") + ".txt",
-                        DateTime.Now.ToString() + "_" + content + Environment.NewLine);
-                }
-                catch (IOException)
-                {
-                }
+                service.WriteLog(firstflag, content);
             }
         }
 
