@@ -61,6 +61,16 @@ namespace Tests
             return Encoded(service.GetPersonDailyList, new { CUSNAME = db, StartDate = start, EndDate = end });
         }
 
+        private static void Sql(string db, string sql)
+        {
+            new DbHelperSQL(db).ExecuteSql(sql);
+        }
+
+        private static string Call(Func<string, string> method, object request)
+        {
+            return method(JsonConvert.SerializeObject(request));
+        }
+
         [Fact]
         public void SubmittedReportComesBackFromTheReaders()
         {
@@ -147,6 +157,20 @@ namespace Tests
             string nub = (string)Mine("daily5", "u1", "2024-05-06")["DailyLogList"].Single()["nub"];
             Assert.Equal("Solo work", (string)One("daily5", "adm", nub)["MyDailycontent"]);
             Assert.ThrowsAny<Exception>(() => One("daily5", "u2", nub));
+        }
+
+        // M14: the day's summary of the account set: sold and returned quantities and the sales costs in the date range.
+        [Fact]
+        public void ReportDaySumMaryAddsTheDaysSalesReturnsAndCosts()
+        {
+            Sql("", "insert into ZTinfo(ZTCode, ZTName, EditionName, [Database]) values('03', 'Day shop', 'IxreDex_12_0', 'daysummary')");
+            Sql("daysummary", "insert into asst_Inventory(ID) values(1), (2)");
+            Sql("daysummary", "insert into app_Order(ID, DJLX, Date) values(1, 2647, '2026-05-06 09:00'), (2, 2651, '2026-05-06 10:00'), (3, 2647, '2026-05-09 10:00')");
+            Sql("daysummary", "insert into app_OrderDetail(DHId, InventoryId, Qty) values(1, 1, 3), (1, 2, 2), (2, 1, 1), (3, 1, 7)");
+            Sql("daysummary", "insert into Fina_Daybook(InventoryId, TheirObject, PayoutCategory, Money, dayDate) values(1, 4702, 7, 50, '2026-05-06 11:00'), (2, 4702, 7, 20, '2026-05-06 12:00'), (1, 4701, 7, 9, '2026-05-06 12:00')");
+
+            JArray rows = JArray.Parse(Call(service.GetReportDaySumMary, new { AA = "Day shop", ST = "2026-05-06", EN = "2026-05-07", UID = "u1" }));
+            Assert.Equal(new[] { "销售:5:1", "退货:1:0", "销售费用:70:0" }, rows.Select(r => r["sales"] + ":" + (decimal)r["qty"] + ":" + r["trend"]).ToArray());
         }
     }
 }

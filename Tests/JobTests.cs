@@ -332,5 +332,23 @@ namespace Tests
             Assert.Equal(new[] { "K1:提交失败", "K2:提交失败", "K3:已提交服务器", "K4:提交失败" }, rows.Select(r => r["Barcode"] + ":" + r["PDAState"]));
             Assert.Equal("U9", new DbHelperSQL("jobs18").GetSingle("select 修改人 from DravoZoK where 条码 = 'K3'"));
         }
+
+        // M17 (ERPV3DravoZo_98_3 edition): an allocated delivery of an order marked 00031_01 is refused with its code.
+        [Fact]
+        public void AnAllocatedDeliveryOfAnOrderMarked00031_01IsRefusedWithItsCode()
+        {
+            Sql("jobs19", "INSERT INTO SEOrder (FID, FNumber) VALUES (5, '00031_01')");
+
+            JObject reply = JObject.Parse(service.SubmitStockDeliveryByAllocated(JsonConvert.SerializeObject(new
+            {
+                EditionName = "ERPV3DravoZo_98_3", connection_str = "jobs19", user_name = "Ann", vouchertype = "1", EmployeeNo = "E1", PowerCode = "P",
+                details = new[] { new { fentryid = "5", voucher_no = "V5" } }
+            })));
+
+            JToken voucher = Assert.Single((JArray)reply["DATAINFO"]);
+            Assert.Equal("70850", (string)voucher["FNumber"]);
+            Assert.Equal("498496", (string)voucher["api_code"]);
+            Assert.Equal("V5", (string)voucher["voucher_no"]);
+        }
     }
 }

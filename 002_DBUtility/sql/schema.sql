@@ -561,7 +561,7 @@ CREATE TABLE [dbo].[BG_PH_DispatchRegistration] (
     [SubmitDate] [datetime] NULL
 );
 
--- w15: the installer's account-set registry and registration records (005 SetIntercalate: ZTinfo,
+-- The installer's account-set registry and registration records (005 SetIntercalate: ZTinfo,
 -- Sysinfo; Register and Install.GetModel: install; HistoricalVersion77.TableData: PhoneMethod_Ser).
 IF OBJECT_ID(N'[dbo].[ZTinfo]') IS NULL
 CREATE TABLE [dbo].[ZTinfo] (
@@ -607,7 +607,7 @@ CREATE TABLE [dbo].[PhoneMethod_Ser] (
     [_2_6] [int] NULL
 );
 
--- w12b: the account-set registry and the WeChat ids bound to operators (mobile service: the mini-program lists
+-- The account-set registry and the WeChat ids bound to operators (mobile service: the mini-program lists
 -- through GetPtypeInfoBLL.GetServiceMsg), users by WeChat id (GetUserInfoList), bill types (GetBillTypeList),
 -- photo comments (SubmitPhotoReply, GetPhotoReplyList), document classes (GetDocumentClass).
 IF OBJECT_ID(N'[dbo].[Belrator_UserWeChat]') IS NULL
@@ -675,7 +675,7 @@ CREATE TABLE [dbo].[tdocument] (
     [TypeID] [nvarchar](50) NULL,
     [FullName] [nvarchar](200) NULL
 );
--- (w12b) the day's sales, returns and sales costs (mobile service: GetReportDaySumMary through GetToDayReport).
+-- The day's sales, returns and sales costs (mobile service: GetReportDaySumMary through GetToDayReport).
 IF OBJECT_ID(N'[dbo].[app_Order]') IS NULL
 CREATE TABLE [dbo].[app_Order] (
     [ID] [int] NULL,
@@ -701,7 +701,7 @@ CREATE TABLE [dbo].[Fina_Daybook] (
     [dayDate] [datetime] NULL
 );
 
--- w12a: the phone's product collection and its uploaded images (mobile service: AddPtypeCollection, UpMoreImage).
+-- The phone's product collection and its uploaded images (mobile service: AddPtypeCollection, UpMoreImage).
 IF OBJECT_ID(N'[dbo].[Belrator_PtypeCollection]') IS NULL
 CREATE TABLE [dbo].[Belrator_PtypeCollection] (
     [pTypeId] [int] NULL,
@@ -727,7 +727,7 @@ CREATE TABLE [dbo].[UploadImage_list] (
     [LxId] [nvarchar](100) NULL
 );
 
--- w16: tables the plain SQL of the swept web methods names (issue 16).
+-- Tables that the plain SQL of the mobile service's web methods names.
 -- Module rights of the account's users: one column per module (a, b, k, d, s, e) and login id, here those of login 1
 -- (BasePhoneInterface.getUserPower: GetBTypeBrandArApSumTotal, GetBTypeBrandYSArApSumTotal).
 IF OBJECT_ID(N'[dbo].[TeamPartUser]') IS NULL
@@ -802,9 +802,10 @@ CREATE TABLE [dbo].[ProductCategories] (
     [PTypeId] [int] NULL,
     [ProductPC] [nvarchar](100) NULL
 );
--- (belrator_user and asst_Corp, which GetWltUser reads, stand in the w12b block above.)
+-- (belrator_user and asst_Corp, which GetWltUser reads, stand in the block of the account-set registry and the
+-- WeChat ids above.)
 
--- w13: tables of the data classes' inserts (Add of the model's fields) and the V40 edition's stock view
+-- Tables of the data classes' inserts (Add of the model's fields) and the V40 edition's stock view
 
 -- Bill lines (Belrator_BillIndex_List.Add; Exists, Delete, belrator_cusstock.gETsTATE read BillNumberID, State).
 IF OBJECT_ID(N'[dbo].[B0006_M_BELRATOR_BILLINDEX_LIST]') IS NULL
@@ -1068,7 +1069,7 @@ CREATE TABLE [dbo].[v_goodsstocks] (
     [OutPrice] [decimal](18, 4) NULL
 );
 
--- w13a: the web pickers' areas and the delivery bills' sale count (DBOperation.GetSqlParameters,
+-- The web pickers' areas and the delivery bills' sale count (DBOperation.GetSqlParameters,
 -- DBUtilityComm.GetDBmapping: IxreDex_12_0.GetBtypeSelect, DraviDexV40.GetHttpPtypeSaleNum).
 IF OBJECT_ID(N'[dbo].[Minor_Factory]') IS NULL
 CREATE TABLE [dbo].[Minor_Factory] (
@@ -1100,7 +1101,7 @@ CREATE TABLE [dbo].[BillDtl] (
     [Remark] [nvarchar](200) NULL
 );
 
--- w17a: the payment pages' merchants (refund password, pay mark) and the refunds made (WLTManage: SubmitRefundPw,
+-- The payment pages' merchants (refund password, pay mark) and the refunds made (WLTManage: SubmitRefundPw,
 -- ExportPayAccountData through Common.GetPayMarkID).
 IF OBJECT_ID(N'[dbo].[dt_seller]') IS NULL
 CREATE TABLE [dbo].[dt_seller] (

@@ -63,13 +63,13 @@ CREATE TABLE IF NOT EXISTS wolinbproperty (
     deleted int DEFAULT 0
 );
 
--- w13b: the phone's settings (DBUtility.PhoneInterface.IxreDex_12_0: InitializeCSH, UpdateUpLoad), a value per name.
+-- The phone's settings (DBUtility.PhoneInterface.IxreDex_12_0: InitializeCSH, UpdateUpLoad), a value per name.
 CREATE TABLE IF NOT EXISTS Params (
     ParamName nvarchar(50),
     ParamValue nvarchar(200)
 );
 
--- w17c: the login's posters (mobile service: GetPtypeCollection, DeleteBelrator_PtypeCollection).
+-- The login's posters (mobile service: GetPtypeCollection, DeleteBelrator_PtypeCollection).
 CREATE TABLE IF NOT EXISTS belrator_phote (
     wosowcode nvarchar(50),
     woph_status nvarchar(20),
