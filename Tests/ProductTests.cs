@@ -100,7 +100,7 @@ namespace Tests
         [Fact]
         public void GoodsNumbersOfTheV40EditionComeFromItsStockView()
         {
-            new DbHelperSQL("goodsstocks").ExecuteSql("insert into v_goodsstocks (KTypeName, KTypeID, ItemNo, ItemName, Standard, spgg, UnitName, Property1, SpellCode, cstypeid, ItemID, BatchNo, gostocks, num0, InCost0, num1, InCost1, NumTotal, CostTotal, price, yfkbl, InCostPrice, OutPrice) "
+            Sql("goodsstocks", "insert into v_goodsstocks (KTypeName, KTypeID, ItemNo, ItemName, Standard, spgg, UnitName, Property1, SpellCode, cstypeid, ItemID, BatchNo, gostocks, num0, InCost0, num1, InCost1, NumTotal, CostTotal, price, yfkbl, InCostPrice, OutPrice) "
                 + "values ('Main', 'K1', 'P-01', 'Water', '500ml', 'v1', 'bottle', 'blue', 'SW', '3', 7, 'B9', 12, 10, 20, 2, 4, 12, 24, 2, 0, 2, 3)");
             // the shop's stock view answers only the items asked for (items = the stock classes)
             JObject answer = JObject.Parse(service.GetGoodsNumber(JsonConvert.SerializeObject(new { DbName = "goodsstocks", EditionName = "PhoneInterfaceV40", items = "3" })));

@@ -12,17 +12,29 @@ namespace BLL.Interface
         /// </summary>
         internal static void GetServiceMsg(string WechatID, string ztname, ref string EditionName, ref string DbName, ref string LoginID)
         {
+            if (!GetZtInfo(ztname, ref EditionName, ref DbName))
+            {
+                return;
+            }
+            object login = new DbHelperSQL(DbName).GetSingle("SELECT LoginID FROM Belrator_UserWeChat WHERE WeChatID=@WeChatID",
+                new SqlParameter("@WeChatID", WechatID ?? ""));
+            LoginID = login == null ? "" : login.ToString();
+        }
+
+        /// <summary>
+        /// 账套名称取得版本和数据库（账套登记表 ZTinfo）；没有该账套时为 false
+        /// </summary>
+        internal static bool GetZtInfo(string ztname, ref string EditionName, ref string DbName)
+        {
             DataTable zt = new DbHelperSQL().ExecuteDataTable("SELECT [EditionName],[Database] FROM [ZTinfo] WHERE [ZTName]=@ZTName",
                 new SqlParameter("@ZTName", ztname ?? ""));
             if (zt.Rows.Count == 0)
             {
-                return;
+                return false;
             }
             EditionName = zt.Rows[0]["EditionName"].ToString();
             DbName = zt.Rows[0]["Database"].ToString();
-            object login = new DbHelperSQL(DbName).GetSingle("SELECT LoginID FROM Belrator_UserWeChat WHERE WeChatID=@WeChatID",
-                new SqlParameter("@WeChatID", WechatID ?? ""));
-            LoginID = login == null ? "" : login.ToString();
+            return true;
         }
 
         /// <summary>

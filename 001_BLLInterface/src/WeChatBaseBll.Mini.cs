@@ -7,7 +7,7 @@ namespace BLL.Interface
 {
     /// <summary>
     /// 小程序的列表接口：请求带微信号（UserKey）和账套名称（CompanyId），
-    /// 版本、数据库和操作员由 GetPtypeInfoBLL.GetServiceMsg 取得，再交给上面的列表方法
+    /// 版本、数据库和操作员由 GetPtypeInfoBLL.GetServiceMsg 取得（不用操作员的只由 GetZtInfo 取版本和数据库），再交给上面的列表方法
     /// </summary>
     public partial class WeChatBaseBll
     {
@@ -74,8 +74,8 @@ namespace BLL.Interface
         /// </summary>
         public DataTable GetUserInfoList(string OpenId, string UserName, string PageIndex, string PageSize)
         {
-            string EditionName = "", DbName = "", LoginID = "";
-            GetPtypeInfoBLL.GetServiceMsg(OpenId, UserName, ref EditionName, ref DbName, ref LoginID);
+            string EditionName = "", DbName = "";
+            GetPtypeInfoBLL.GetZtInfo(UserName, ref EditionName, ref DbName);
             return DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).GetUserList(DbName, OpenId);
         }
 
@@ -84,8 +84,8 @@ namespace BLL.Interface
         /// </summary>
         public HashObjectList GetBTypeDetailInfo(string AA, string BT, string PageNum, string PageSize, string UID)
         {
-            string EditionName = "", DbName = "", LoginID = "";
-            GetPtypeInfoBLL.GetServiceMsg("", AA, ref EditionName, ref DbName, ref LoginID);
+            string EditionName = "", DbName = "";
+            GetPtypeInfoBLL.GetZtInfo(AA, ref EditionName, ref DbName);
             return GetBTypeDetailInfo(DbName, EditionName, BT, UID);
         }
 
@@ -94,8 +94,8 @@ namespace BLL.Interface
         /// </summary>
         public DataTable GetReportDaySumMary(string AA, string ST, string EN, string UID, string MK)
         {
-            string EditionName = "", DbName = "", LoginID = "";
-            GetPtypeInfoBLL.GetServiceMsg("", AA, ref EditionName, ref DbName, ref LoginID);
+            string EditionName = "", DbName = "";
+            GetPtypeInfoBLL.GetZtInfo(AA, ref EditionName, ref DbName);
             return DBUtility.PhoneInterface.PhoneInterfaceManger.getPhoneInterfaceVersion(EditionName).GetToDayReport(DbName, ST, EN);
         }
     }

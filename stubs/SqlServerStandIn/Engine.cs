@@ -74,7 +74,9 @@ namespace SqlServerStandIn
             noCount = false;
         }
 
-        string EnsureDatabase(string db)
+        /// <summary>The database's file, made (with the schema) when it is not there yet; mustBeNew (CREATE DATABASE name
+        /// ON PRIMARY (...), whose file clauses are not used) refuses one that is.</summary>
+        string EnsureDatabase(string db, bool mustBeNew = false)
         {
             if (string.IsNullOrWhiteSpace(db) || db.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || db.Contains(".."))
             {
@@ -85,6 +87,10 @@ namespace SqlServerStandIn
             {
                 if (File.Exists(path))
                 {
+                    if (mustBeNew)
+                    {
+                        throw new TsqlException(1801, "Database '" + db + "' already exists. Choose a different database name.");
+                    }
                     return path;
                 }
                 string tmp = path + ".new";
@@ -103,16 +109,6 @@ namespace SqlServerStandIn
                 Console.Error.WriteLine("stand-in: created database " + db + " (" + path + ")");
             }
             return path;
-        }
-
-        /// <summary>CREATE DATABASE name ON PRIMARY (...): a new database file (the file clauses are not used).</summary>
-        void CreateDatabase(string db)
-        {
-            if (File.Exists(Path.Combine(dataDir, (db ?? "").ToLowerInvariant() + ".db")))
-            {
-                throw new TsqlException(1801, "Database '" + db + "' already exists. Choose a different database name.");
-            }
-            EnsureDatabase(db);
         }
 
         /// <summary>sys.databases, [master]..sysdatabases and sp_databases: the databases held in the data folder.</summary>
@@ -220,14 +216,15 @@ namespace SqlServerStandIn
                 case "PRINT": return;
                 case "RETURN": throw new ReturnSignal();
                 case "CREATE" when ts.Count > 2 && ts[1].Is("DATABASE"):
-                    CreateDatabase(ts[2].Value);
+                    EnsureDatabase(ts[2].Value, true);
                     w.StatementDone(inProc ? TokenWriter.DoneInProc : TokenWriter.Done, 0, null);
                     return;
-                case "EXEC" when ts.Count > 1 && ts[ts.Count - 1].Value.Equals("sp_databases", StringComparison.OrdinalIgnoreCase):
-                case "EXECUTE" when ts.Count > 1 && ts[ts.Count - 1].Value.Equals("sp_databases", StringComparison.OrdinalIgnoreCase):
-                    ts = Tsql.Tokenize("SELECT DATABASE_NAME, DATABASE_SIZE, REMARKS FROM sp_databases");
-                    break;
                 case "EXEC": case "EXECUTE":
+                    if (ts.Count > 1 && ts[ts.Count - 1].Value.Equals("sp_databases", StringComparison.OrdinalIgnoreCase))
+                    {
+                        ts = Tsql.Tokenize("SELECT DATABASE_NAME, DATABASE_SIZE, REMARKS FROM sp_databases");
+                        break;
+                    }
                     throw new TsqlException(2812, "Could not find stored procedure '" + (ts.Count > 1 ? ts[1].Value : "") + "'.");
                 case "WHILE": case "MERGE":
                     throw new TsqlException(102, "The stand-in does not run " + ts[0].Text.ToUpperInvariant() + " statements.");

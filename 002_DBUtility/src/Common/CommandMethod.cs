@@ -15,7 +15,7 @@ namespace DBUtility
         /// </summary>
         public static string GetSqlPage(object p0, int pageSize, int page)
         {
-            string inner = WithoutFinalOrderBy(Convert.ToString(p0));
+            string inner = WithoutFinalOrderBy(Convert.ToString(p0), out _);
             int first = (Math.Max(page, 1) - 1) * pageSize + 1;
             int last = Math.Max(page, 1) * pageSize;
             return "select * from (" + inner + ") t_page_ where t_page_.number between " + first + " and " + last + " order by t_page_.number";
@@ -53,13 +53,16 @@ namespace DBUtility
             return text.EndsWith("OR", StringComparison.OrdinalIgnoreCase) ? text.Substring(0, text.Length - 2) : text;
         }
 
-        private static string WithoutFinalOrderBy(string sql)
+        /// <summary>The query without its own final ORDER BY (one after the last ')'), and that order's columns (else null).</summary>
+        internal static string WithoutFinalOrderBy(string sql, out string orderBy)
         {
             int at = sql.LastIndexOf("order by", StringComparison.OrdinalIgnoreCase);
             if (at > sql.LastIndexOf(')'))
             {
+                orderBy = sql.Substring(at + 8);
                 return sql.Substring(0, at);
             }
+            orderBy = null;
             return sql;
         }
     }

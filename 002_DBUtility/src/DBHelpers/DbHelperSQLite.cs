@@ -47,11 +47,13 @@ namespace DBUtility
         {
             connection.Open();
             using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM sqlite_master WHERE type='table'", connection))
-            using (StreamReader schema = new StreamReader(typeof(DbHelperSQLite).Assembly.GetManifestResourceStream("sqlite.sql")))
             {
                 if (Convert.ToInt64(cmd.ExecuteScalar()) == 0)
                 {
-                    cmd.CommandText = schema.ReadToEnd();
+                    using (StreamReader schema = new StreamReader(typeof(DbHelperSQLite).Assembly.GetManifestResourceStream("sqlite.sql")))
+                    {
+                        cmd.CommandText = schema.ReadToEnd();
+                    }
                     cmd.ExecuteNonQuery();
                 }
             }

@@ -78,8 +78,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public bool AddBelrator_PtypeCollection(string DbName, Belrator_PtypeCollectionEntity model)
         {
-            return new DbHelperSQL(DbName).ExecuteSql("insert into Belrator_PtypeCollection (pTypeId, ucretime) values (@pTypeId, @ucretime)",
-                new SqlParameter("@pTypeId", model.pTypeId), new SqlParameter("@ucretime", model.ucretime)) > 0;
+            return new DbHelperSQL(DbName).ExecuteSql("insert into Belrator_PtypeCollection (pTypeId, ucretime) values (@pTypeId, @ucretime)", model) > 0;
         }
 
         public bool IsUserLoging(string loginid, string spaceName, string editionName)
@@ -129,9 +128,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public int UploadImagelistAdd(string DbName, UploadImage_list model)
         {
-            return new DbHelperSQL(DbName).ExecuteSql("insert into UploadImage_list (BillindexImage, checksumvalue, LxCode, LxId) values (@BillindexImage, @checksumvalue, @LxCode, @LxId)",
-                new SqlParameter("@BillindexImage", (object)model.BillindexImage ?? DBNull.Value), new SqlParameter("@checksumvalue", (object)model.checksumvalue ?? DBNull.Value),
-                new SqlParameter("@LxCode", (object)model.LxCode ?? DBNull.Value), new SqlParameter("@LxId", (object)model.LxId ?? DBNull.Value));
+            return new DbHelperSQL(DbName).ExecuteSql("insert into UploadImage_list (BillindexImage, checksumvalue, LxCode, LxId) values (@BillindexImage, @checksumvalue, @LxCode, @LxId)", model);
         }
 
         /// <summary>
@@ -139,10 +136,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public int UploadImageAdd(string DbName, UploadImage model)
         {
-            return new DbHelperSQL(DbName).ExecuteSql("insert into UploadImage (OpTime, PtID, Phone, CARDName, SuppName, PClass, BrandName) values (@OpTime, @PtID, @Phone, @CARDName, @SuppName, @PClass, @BrandName)",
-                new SqlParameter("@OpTime", model.OpTime), new SqlParameter("@PtID", (object)model.PtID ?? DBNull.Value), new SqlParameter("@Phone", (object)model.Phone ?? DBNull.Value),
-                new SqlParameter("@CARDName", (object)model.CARDName ?? DBNull.Value), new SqlParameter("@SuppName", (object)model.SuppName ?? DBNull.Value),
-                new SqlParameter("@PClass", (object)model.PClass ?? DBNull.Value), new SqlParameter("@BrandName", (object)model.BrandName ?? DBNull.Value));
+            return new DbHelperSQL(DbName).ExecuteSql("insert into UploadImage (OpTime, PtID, Phone, CARDName, SuppName, PClass, BrandName) values (@OpTime, @PtID, @Phone, @CARDName, @SuppName, @PClass, @BrandName)", model);
         }
     }
 }

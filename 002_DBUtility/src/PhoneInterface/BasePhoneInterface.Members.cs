@@ -125,14 +125,8 @@ namespace DBUtility.PhoneInterface
         {
             // One page of the query: its rows numbered in the query's own ORDER BY (else by p1), the
             // rows of page pageIndex (from 1) kept, as CommandMethod.GetSqlPage keeps them.
-            string sql = p0 ?? "";
-            string orderBy = p1;
-            int at = sql.LastIndexOf("order by", StringComparison.OrdinalIgnoreCase);
-            if (at >= 0 && at > sql.LastIndexOf(')'))
-            {
-                orderBy = sql.Substring(at + 8);
-                sql = sql.Substring(0, at);
-            }
+            string sql = CommandMethod.WithoutFinalOrderBy(p0 ?? "", out string orderBy);
+            orderBy = orderBy ?? p1;
             if (string.IsNullOrWhiteSpace(orderBy))
             {
                 orderBy = "(SELECT 0)";
@@ -254,7 +248,7 @@ namespace DBUtility.PhoneInterface
         internal static DataTable SetIsLock(string dbName, string p0, DataTable dt)
         {
             // the rows of the query, as the overload with the page settings gives them
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            return SetIsLock(dbName, p0, dt, null);
         }
 
         internal static DataTable SetIsLock(string dbName, string sql, DataTable dt, Dictionary<string, object> dict)

@@ -185,11 +185,6 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static string GetSysConfigValue(string dBName, string p0)
-        {
-            return BasePhoneInterface.GetSysConfigValue(dBName, p0);
-        }
-
         internal static void InitCarParkFilter(string carNum, string carPark)
         {
         }

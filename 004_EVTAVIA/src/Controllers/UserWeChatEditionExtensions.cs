@@ -24,8 +24,7 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public static bool Belrator_UserWeChat_Delete(this BaseWEBEditionName edition, string dbName, string ids)
         {
-            SqlParameter[] parameters = ids.Split(',').Select((id, i) => new SqlParameter("@id" + i, id.Trim())).ToArray();
-            return new DbHelperSQL(dbName).ExecuteSql("delete BS_ManageUser where ID in (" + string.Join(",", parameters.Select(p => p.ParameterName)) + ")", parameters) > 0;
+            return ExecuteForIds(dbName, "delete BS_ManageUser where ID", ids) > 0;
         }
 
         /// <summary>
@@ -33,9 +32,17 @@ namespace EVTAVIA.Controllers
         /// </summary>
         public static bool Belrator_UserWeChat_Update(this BaseWEBEditionName edition, string dbName, string ids)
         {
-            SqlParameter[] parameters = ids.Split(',').Select((id, i) => new SqlParameter("@id" + i, id.Trim())).ToArray();
-            new DbHelperSQL(dbName).ExecuteSql("update BS_ManageUser set Status='0' where ID in (" + string.Join(",", parameters.Select(p => p.ParameterName)) + ")", parameters);
+            ExecuteForIds(dbName, "update BS_ManageUser set Status='0' where ID", ids);
             return true;
+        }
+
+        /// <summary>
+        /// Runs the statement for the ids (a checked list, each an @id parameter): head + " in (@id0,@id1,...)".
+        /// </summary>
+        private static int ExecuteForIds(string dbName, string head, string ids)
+        {
+            SqlParameter[] parameters = ids.Split(',').Select((id, i) => new SqlParameter("@id" + i, id.Trim())).ToArray();
+            return new DbHelperSQL(dbName).ExecuteSql(head + " in (" + string.Join(",", parameters.Select(p => p.ParameterName)) + ")", parameters);
         }
 
         /// <summary>

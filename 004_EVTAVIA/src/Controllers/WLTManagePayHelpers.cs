@@ -80,13 +80,12 @@ namespace EVTAVIA.Controllers
     {
         public static string Str(object value)
         {
-            return value == null || value == DBNull.Value ? "" : value.ToString();
+            return value.ObjToString();
         }
 
         public static int Int(string value)
         {
-            int result;
-            return int.TryParse(value, out result) ? result : 0;
+            return value.ToInt();
         }
     }
 
