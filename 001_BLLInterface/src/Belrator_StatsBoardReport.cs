@@ -40,7 +40,7 @@ namespace BLL.Interface
                     var value = Result[str];
                     // Keys whose value converts to zero are left out of the report dictionary.
                     // Every other value is treated as a DataTable and flattened through GetDtFind.
-                    if (Convert.ToDecimal(value) != Convert.ToDecimal(0))
+                    if (value is DataTable || Convert.ToDecimal(value) != Convert.ToDecimal(0))
                     {
                         HashReport.Add(str, GetDtFind((DataTable)value));
                     }
@@ -291,10 +291,10 @@ namespace BLL.Interface
                 }
                 else if (model.Period == "halfaYear")
                 {
-                    // Spans the previous calendar year through the current one, in "yyyy" form.
-                    dt = nowTime.AddYears(-1);
-                    strDateAdd = dt.ToString("yyyy");
-                    strDateTo = nowTime.ToString("yyyy");
+                    // Six months up to and including the current one, in "yyyy-MM" form.
+                    dt = nowTime.AddMonths(-5);
+                    strDateAdd = dt.ToString("yyyy-MM");
+                    strDateTo = nowTime.ToString("yyyy-MM");
                 }
                 // If Period is none of the three values handled above, both bounds are still empty
                 // strings when they reach the query.
