@@ -147,7 +147,7 @@ namespace BLL.Interface
             {
                 //上季度
                 EndTime = Convert.ToDateTime(Time.AddMonths(0 - (Time.Month - 1) % 3).ToString("yyyy年MM月")).AddDays(-1).ToString(Format);
-                BeginTime = Convert.ToDateTime(EndTime).AddMonths(-3).AddDays(1).ToString(Format);
+                BeginTime = Convert.ToDateTime(EndTime).AddDays(1).AddMonths(-3).ToString(Format);
             }
             else if (Type == GetDateEnum.CustomQuarter)
             {
