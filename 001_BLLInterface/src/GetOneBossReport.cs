@@ -22,7 +22,7 @@ namespace BLL.Interface
         {
             BasePhoneInterface bp = PhoneInterfaceManger.getPhoneInterfaceVersion(Model.EditionName);
             string Sql = DBHelp.GetStringSqlDefaultValue("GetBTypeWaitBillGatherList.txt", "");
-            Sql=string.Format(Sql,Model.StartData,Model.EndData);
+            Sql=string.Format(Sql,(Model.StartData ?? "").Replace("'", "''"),(Model.EndData ?? "").Replace("'", "''"));
             string WhereSql = "";
             if (Convert.ToDecimal(Model.ToStatus).CompareTo(2) == 0)
             {
