@@ -787,13 +787,13 @@ namespace BLL.Interface
             // money value that cannot be parsed counts as 0.
             Boolean resultSum = Double.TryParse(m.gatherdataList.FirstOrDefault().money, out money);
             total += money;
-            // When the first entry is '总计', its money is added and then subtracted again, so the
-            // result is minus the sum of the payments. For example, with payments 30 and 20 the
-            // result is "-50.00".
+            // When the first entry is '总计', the result is its money minus the sum of the payments.
+            // For example, with a total of 100 and payments 30 and 20 the
+            // result is "50.00".
             if (m.gatherdataList.FirstOrDefault().type == "总计")
             {
                 Boolean a = Double.TryParse(m.gatherdataList.FirstOrDefault().money, out money);
-                total -= money;
+                total = money;
                 foreach (BillPayList p in m.paydataList)
                 {
                     Boolean b = Double.TryParse(p.money, out money);
