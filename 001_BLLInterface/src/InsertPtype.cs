@@ -35,12 +35,14 @@ namespace BLL.Interface
                 }
                 else
                 {
+                     bg = string.Empty;
                      errMessage = "一物一码失败!";
                     strError = strBackString;
                 }
             }
             catch (Exception e)
             {
+                bg = string.Empty;
                 errMessage = "Asynchronous—InsertPtypeInfo,出现异常";
                 strError = "InsertPtype/InsertPTypeInfo调用方法出现异常" + e.Message;
             }
