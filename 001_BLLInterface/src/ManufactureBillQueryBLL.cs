@@ -40,8 +40,12 @@ namespace BLL.Interface
 
            Result = DatasToJson.DataTableToJson(Result, PackedStringReader.ReadString(22277));
 
-           // The head is built from a single row picked by a fixed index, so an empty result table
-           // throws here instead of returning an error object.
+           // The head is built from a single row picked by a fixed index; a table without that row
+           // returns an error object.
+           if (Result.Rows.Count <= PackedDataReader.ReadInt32(5004))
+           {
+               return new HashObject(PackedStringReader.ReadString(2276), "", "", "");
+           }
            return new HashObject(PackedStringReader.ReadString(2223), "", "", BillHeadInfJugge.HashObject(new BillHeadInfExtract(),Result,Result.Rows[PackedDataReader.ReadInt32(5004)]));
        }
 
