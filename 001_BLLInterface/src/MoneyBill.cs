@@ -136,7 +136,7 @@ namespace BLL.Interface
                 try
                 {
                     // The first cell of the first row holds the result; an empty table throws here
-                    // and the catch below leaves the first step's messages unchanged.
+                    // and the catch below returns the error text as the ERP message.
                     string id = dal.GetAuditMoneyBillResult(saMb.MyId, string.Empty, saMb.Id, 0).Rows[0][0].ToString();
 
                     if (id == success)
@@ -159,7 +159,8 @@ namespace BLL.Interface
                 }
                 catch (Exception ex)
                 {
-
+                    erpmessage = ex.Message;
+                    sPushMessage = "审核失败";
                 }
             }
 
