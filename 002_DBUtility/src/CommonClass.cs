@@ -30,13 +30,15 @@ namespace DBUtility
 
         public string GetPCMACaddress()
         {
-            // getPCMAC returns null when no adapter matches, and printNetworkInfo then throws on
-            // the null adapter.
-            return printNetworkInfo(getPCMAC());
+            // getPCMAC returns null when no adapter matches, and an empty string is returned
+            // then.
+            NetworkInterface nic = getPCMAC();
+            return nic == null ? "" : printNetworkInfo(nic);
         }
         public string GetPCMACaddressZENMEFEN()
         {
-            return printNetworkInfo(getPCMAC());
+            NetworkInterface nic = getPCMAC();
+            return nic == null ? "" : printNetworkInfo(nic);
         }
         /// <summary>
         /// 获取本机物理地址
