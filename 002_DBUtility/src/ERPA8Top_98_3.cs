@@ -25,14 +25,14 @@ namespace DBUtility
 
                 if ((SelfHolder037.ToBoolean(InstanceHolder1282.GetValue(editBtype)) ? 1 : 0) == IntConstants.GetInt(39076))
                 {
-                    string idText = InstanceHolder1282.GetValue(editBtype);
+                    string idText = InstanceHolder1282.GetValue(editBtype).Replace("'", "''");
                     char[] separators = new char[IntConstants.GetInt(39080)];
                     separators[IntConstants.GetInt(39084)] = (char)IntConstants.GetInt(39088);
                     string[] idList = idText.Split(separators);
 
                     string[] templateParts = new string[IntConstants.GetInt(39092)];
                     templateParts[IntConstants.GetInt(39096)] = StringTable.GetString(212460);
-                    templateParts[IntConstants.GetInt(39100)] = InstanceHolder1442.Replace(InstanceHolder1282.GetValue(editBtype), StringTable.GetString(248), StringTable.GetString(190214));
+                    templateParts[IntConstants.GetInt(39100)] = InstanceHolder1442.Replace(idText, StringTable.GetString(248), StringTable.GetString(190214));
                     templateParts[IntConstants.GetInt(39104)] = StringTable.GetString(213010);
                     templateParts[IntConstants.GetInt(39108)] = Marker058.GetValue(editBtype);
                     templateParts[IntConstants.GetInt(39112)] = StringTable.GetString(213055);
@@ -42,7 +42,7 @@ namespace DBUtility
                     templateParts[IntConstants.GetInt(39128)] = StringTable.GetString(213414);
                     templateParts[IntConstants.GetInt(39132)] = BtypeIdSource.GetValue(editBtype);
                     templateParts[IntConstants.GetInt(39136)] = StringTable.GetString(214058);
-                    templateParts[IntConstants.GetInt(39140)] = InstanceHolder1442.Replace(InstanceHolder1282.GetValue(editBtype), StringTable.GetString(248), StringTable.GetString(190214));
+                    templateParts[IntConstants.GetInt(39140)] = InstanceHolder1442.Replace(idText, StringTable.GetString(248), StringTable.GetString(190214));
                     templateParts[IntConstants.GetInt(39144)] = StringTable.GetString(213010);
                     templateParts[IntConstants.GetInt(39148)] = Marker058.GetValue(editBtype);
                     templateParts[IntConstants.GetInt(39152)] = StringTable.GetString(214884);
@@ -130,7 +130,7 @@ namespace DBUtility
                         resetParts[IntConstants.GetInt(39324)] = StringTable.GetString(218622);
                         resetParts[IntConstants.GetInt(39328)] = Marker058.GetValue(editBtype);
                         resetParts[IntConstants.GetInt(39332)] = StringTable.GetString(218653);
-                        resetParts[IntConstants.GetInt(39336)] = InstanceHolder1442.Replace(InstanceHolder1282.GetValue(editBtype), StringTable.GetString(248), StringTable.GetString(190214));
+                        resetParts[IntConstants.GetInt(39336)] = InstanceHolder1442.Replace(idText, StringTable.GetString(248), StringTable.GetString(190214));
                         resetParts[IntConstants.GetInt(39340)] = StringTable.GetString(218698);
                         sqlList = string.Concat(resetParts);
 
