@@ -62,7 +62,7 @@ namespace DBUtility
                             sm = rr.CopyToDataTable();
                             bool x = true;
                             int j = 0;
-                            int takenum = 0;
+                            int takenum = sm.Rows.Count;
                             xten.mobile = "";
                             while (x)
                             {
@@ -150,7 +150,7 @@ namespace DBUtility
                             s = dt1.CopyToDataTable();
                             bool x = true;
                             int j = 0;
-                            int takenum = 0;
+                            int takenum = s.Rows.Count;
                             ten.mobile = "";
                             while (x)
                             {
