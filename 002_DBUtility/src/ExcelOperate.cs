@@ -66,6 +66,13 @@ namespace DBUtility
                     {
                         value = "未命名_" + (j + 1);
                     }
+                    //列名重复时追加序号
+                    string baseName = value;
+                    int suffix = 1;
+                    while (dt.Columns.Cast<DataColumn>().Any(c => c.ColumnName == value))
+                    {
+                        value = baseName + "_" + (++suffix);
+                    }
                     DataColumn dc = new DataColumn(value, typeof(string));
                     dt.Columns.Add(dc);
                 }
