@@ -71,8 +71,8 @@ namespace DBUtility
         {
             string pathTourist = "select * from TouristString where DBName='" + dbName
                 + ( string.IsNullOrEmpty(fillName) ? "" : @"\" + fillName );
-            string pathTruckList = @"select * from TruckListString where DBName='" + dbName + "'" +
-                                            ( string.IsNullOrEmpty(fillName) ? "" : fillName + "'" );
+            string pathTruckList = @"select * from TruckListString where DBName='" + dbName +
+                                            ( string.IsNullOrEmpty(fillName) ? "" : @"\" + fillName ) + "'";
 
 
             return ImageQueryService.commImage(this, image, ptypeName, pathTourist, pathTruckList, dbName, 7);
@@ -236,7 +236,7 @@ namespace DBUtility
 
                 DateTime dt2 = DateTime.Now;
                 string dt22 = dt2.ToString("yyyyMMdd");
-                if (dt11.Equals(dt22))
+                if (!dt11.Equals(dt22))
                 {
                     File.Delete(path);
                 }
@@ -266,7 +266,7 @@ namespace DBUtility
         {
             try
             {
-                DateTime dt = TimeZoneInfo.ConvertTimeToUtc(new DateTime(1970, 1, 1));
+                DateTime dt = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 DateTime ddt = dt.ToLocalTime();
                 TimeSpan diff = DateTime.Now - ddt;
                 long timeStamp = (long)diff.TotalMilliseconds;
