@@ -19,7 +19,8 @@ namespace DBUtility.PhoneInterface {
             if (ssqlcurrLogin == "1") {
                 si = string.Format(@" SELECT sName FROM Customer WHERE Linkman1 = '{0}' ", safeLoginId);
             }
-            return Base.SqlConnect.ExecuteScalar(Base.Common.DecryptDataBase(dbName), si).ToString();
+            if (string.IsNullOrEmpty(si)) return string.Empty;
+            return Convert.ToString(Base.SqlConnect.ExecuteScalar(Base.Common.DecryptDataBase(dbName), si));
         }
         public override DataTable IsNoApproved(Model.JsonClass.GetApprovedRootObject model) {
             model.flag = createUrl(model.DbName, model.userId, "3");
@@ -158,7 +159,7 @@ namespace DBUtility.PhoneInterface {
             string mapsql = @" , * ";
 
             string where123 = string.Empty;
-            where123 = @" FROM(SELECT a.*" + sqlmap + @" 
+            where123 = @" FROM(SELECT a.* 
 					,STUFF((SELECT '\' + brand+'-'+LTRIM(bb.nBillQty)                                          
                     FROM   ( 
 								   SELECT br.sName brand, A.nBillID, ss.cUnitName nBillQty FROM ivabrand br (NOLOCK) JOIN ivabrandmulti bra (NOLOCK) ON br.nid_ = bra.nbrandid_ 
@@ -214,11 +215,10 @@ JOIN x_worksite xw ON xw.nsectionsid = sec.cid  WHERE  sec.txt6 IS NOT NULL AND 
             return Common.PublicHelper.ChangeToDataTable(Base.SqlConnect.disposeConnection(Base.Common.DecryptDataBase(json.DbName), dtpsql + where123 + dtpsql + mapsql + where123 + ssml));
         }
         public override bool IsLoginUser(Model.JsonClass.RootObject mode) {
-            string sql = string.Format(@" ALTER PROC Sp_CRMEmployeeLogin 
-            @cUserName_ VARCHAR(50),  -- 账号
+            string sql = string.Format(@" 
+            DECLARE @cUserName_ VARCHAR(50)  -- 账号
             --@sPassword_ VARCHAR(50),	-- 密码
-            @result INT   OUTPUT        -- 1000、客户   -1 失败   2 成功
-            AS
+            DECLARE @result INT         -- 1000、客户   -1 失败   2 成功
             BEGIN
 
                 DECLARE @nCount_ INT
@@ -241,6 +241,7 @@ JOIN x_worksite xw ON xw.nsectionsid = sec.cid  WHERE  sec.txt6 IS NOT NULL AND 
                 IF @nCount_ = 0
 	            BEGIN		
 	                SET @result = -1 	
+	                SELECT @result result
 	                RETURN 	
 	            END
 	            -- 正确 登录成功 
