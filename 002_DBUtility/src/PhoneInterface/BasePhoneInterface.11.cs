@@ -171,7 +171,7 @@ namespace DBUtility.PhoneInterface
                         FormLdFormText_CN = "销售订单";
                         FormLdFormText = FormLdFormText + ",'" + EscapeSql(back.BTypeID) + "'";
                         VisitBillStr = " AND FIsAppraiseEvent=0";
-                        visitFormLdFormText = ",'" + EscapeSql(back.BTypeID) + "'";
+                        visitFormLdFormText = visitFormLdFormText + ",'" + EscapeSql(back.BTypeID) + "'";
                     }
                     else if (back.RoleID == Convert.ToInt32(ReturnJson.ApiStateEnum.OK).ToString())
                     {
