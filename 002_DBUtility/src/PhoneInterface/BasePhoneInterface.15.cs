@@ -122,6 +122,8 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public static string GetNewUserCode(string DbName, string BaseInfo)
         {
+            lock (newUserCodeLock)
+            {
             string num = "";
             int tempcode = 0;
             // Same lookup as in GetBaseInfoAutoCode, but here the counter is advanced and stored
@@ -147,8 +149,8 @@ namespace DBUtility.PhoneInterface
                 // The counter is incremented and saved even when the query returned no rows; it
                 // then starts from 0 and the first code uses 1.
                 tempcode = tempcode + 1;
-                // The new counter is written before the code string is built, so concurrent
-                // callers may read the same stored value and produce equal codes.
+                // The new counter is written before the code string is built; the lock keeps
+                // concurrent callers in this process from reading the same stored value.
                 sql = StringTable.GetString(1197499) + tempcode.ToString() + StringTable.GetString(1197580);
                 DbHelperMySQL.ExecuteSql(MD5Helper.MD5DecryptClass.MD5Decrypt(DbName), sql);
                 // This path pads to 12 digits, unlike the 8 used by GetBaseInfoAutoCode: prefix
@@ -181,9 +183,10 @@ namespace DBUtility.PhoneInterface
                 num = num + tempcode.ToString().PadLeft(12, '0');
             }
             return num;
+            }
         }
 
-
+        private static readonly object newUserCodeLock = new object();
 
     }
 }
