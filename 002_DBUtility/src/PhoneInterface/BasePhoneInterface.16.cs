@@ -32,11 +32,11 @@ namespace DBUtility.PhoneInterface
             string sqlStr = StringTable.GetString(5207536);
             Object[] objArray = ObjectArrayFactory.CreateArray(IntConstants.GetInt(264988));
 
-            objArray[IntConstants.GetInt(264992)] = WorkBenchID;
-            objArray[IntConstants.GetInt(264996)] = EventTime;
-            objArray[IntConstants.GetInt(265000)] = EventID;
-            objArray[IntConstants.GetInt(265004)] = EventName;
-            objArray[IntConstants.GetInt(265008)] = EventDetailID;
+            objArray[IntConstants.GetInt(264992)] = WorkBenchID?.Replace("'", "''");
+            objArray[IntConstants.GetInt(264996)] = EventTime?.Replace("'", "''");
+            objArray[IntConstants.GetInt(265000)] = EventID?.Replace("'", "''");
+            objArray[IntConstants.GetInt(265004)] = EventName?.Replace("'", "''");
+            objArray[IntConstants.GetInt(265008)] = EventDetailID?.Replace("'", "''");
 
             string sql = SingletonSentinel039.BuildSql(sqlStr, objArray);
 
