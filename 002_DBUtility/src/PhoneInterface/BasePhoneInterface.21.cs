@@ -122,7 +122,7 @@ namespace DBUtility.PhoneInterface
 
 
             string strOut = @"
-              SELECT [user_sign_id],[user_type],[user_company_id],[user_code] as UserCode,[user_ename] as UserName,[user_mail],[user_company_post_name] as UserJobs,[user_company_name] as user_company,[deleter_flag],
+              SELECT [user_sign_id],[user_type],[user_company_id],[user_code] as UserCode,[user_ename] as UserName,[user_mail],[user_company_post_name] as UserJobs,[user_company_name] as user_company,[delete_flag],
 [user_sign_time],[user_sign_status],[get_provice],[get_city],[address],[evaluate_result],[finish_work_content],[appendix_url] FROM (" + sql + @"
             )b";
 
