@@ -27,9 +27,9 @@ namespace DBUtility.PhoneInterface
                 string[] temp = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266056));
                 temp[IntConstants.GetInt(266060)] = sqlWhere;
                 temp[IntConstants.GetInt(266064)] = StringTable.GetString(5234314);
-                temp[IntConstants.GetInt(266068)] = SelfHolder0732.GetValue(model);
+                temp[IntConstants.GetInt(266068)] = EscapeSql(SelfHolder0732.GetValue(model));
                 temp[IntConstants.GetInt(266072)] = StringTable.GetString(5137439);
-                temp[IntConstants.GetInt(266076)] = InstanceHolder067.GetValue(model);
+                temp[IntConstants.GetInt(266076)] = EscapeSql(InstanceHolder067.GetValue(model));
                 temp[IntConstants.GetInt(266080)] = StringTable.GetString(5137504);
                 sqlWhere = InstanceHolder0523.JoinStrings(temp);
             }
@@ -62,17 +62,17 @@ namespace DBUtility.PhoneInterface
                 string[] temp2 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266120));
                 temp2[IntConstants.GetInt(266124)] = firstFilter;
                 temp2[IntConstants.GetInt(266128)] = StringTable.GetString(5234698);
-                temp2[IntConstants.GetInt(266132)] = SelfHolder0732.GetValue(model);
+                temp2[IntConstants.GetInt(266132)] = EscapeSql(SelfHolder0732.GetValue(model));
                 temp2[IntConstants.GetInt(266136)] = StringTable.GetString(5234836);
-                temp2[IntConstants.GetInt(266140)] = InstanceHolder067.GetValue(model);
+                temp2[IntConstants.GetInt(266140)] = EscapeSql(InstanceHolder067.GetValue(model));
                 temp2[IntConstants.GetInt(266144)] = StringTable.GetString(5137504);
                 firstFilter = InstanceHolder0523.JoinStrings(temp2);
                 string[] temp3 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266148));
                 temp3[IntConstants.GetInt(266152)] = secondFilter;
                 temp3[IntConstants.GetInt(266156)] = StringTable.GetString(5137301);
-                temp3[IntConstants.GetInt(266160)] = SelfHolder0732.GetValue(model);
+                temp3[IntConstants.GetInt(266160)] = EscapeSql(SelfHolder0732.GetValue(model));
                 temp3[IntConstants.GetInt(266164)] = StringTable.GetString(5234836);
-                temp3[IntConstants.GetInt(266168)] = InstanceHolder067.GetValue(model);
+                temp3[IntConstants.GetInt(266168)] = EscapeSql(InstanceHolder067.GetValue(model));
                 temp3[IntConstants.GetInt(266172)] = StringTable.GetString(5137504);
                 secondFilter = InstanceHolder0523.JoinStrings(temp3);
             }
