@@ -75,7 +75,7 @@ namespace DBUtility.PhoneInterface
                 }
                 else
                 {
-                    StringBuilder strdya = sqlStr.Append(string.Concat(StringTable.GetString(5242219), SqlSafe(gmbm.yszt)));
+                    StringBuilder strdya = sqlStr.Append(string.Concat(StringTable.GetString(5242219), SqlSafe(gmbm.yszt), StringTable.GetString(1928)));
                 }
             }
             if (!string.IsNullOrEmpty(gmbm.zzfs))
