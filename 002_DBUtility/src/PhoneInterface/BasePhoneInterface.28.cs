@@ -38,7 +38,7 @@ namespace DBUtility.PhoneInterface
                     // is case-sensitive, so "false" or "0" take the else branch.
                     if (dtbase.Rows[0]["DictionaryDetail"].ToString() == false.ToString())
                     {
-                        strsql = strsql + " AND rownum=2";
+                        strsql = strsql + " AND rownum<=2";
                     }
                     else
                     {
