@@ -241,9 +241,10 @@ namespace DBUtility.PhoneInterface
                     strWhere = string.Concat(temp);
                 }
                 string Strings2 = strWhere;
-                char[] split2 = new char[2];
+                char[] split2 = new char[3];
                 split2[0] = ' ';
                 split2[1] = 'r';
+                split2[2] = 'o';
                 char[] spli3 = split2;
                 strWhere = Strings2.TrimEnd(spli3);
                 strWhere = strWhere + " )";
