@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
                     UpdateSQL = UpdateSQL + " ,PassWord=@PassWord ";
                 }
                 StringBuilder sb = new StringBuilder();
-                sb.AppendFormat(" UPDATE HY_VIR_WeChatAccount SET ModifyDate=GETDATE() {0} WHERE WeChatID=@WeChatID OR OwnersMobile=@OwnersMobile ", UpdateSQL);
+                sb.AppendFormat(" UPDATE HY_VIR_WeChatAccount SET ModifyDate=GETDATE() {0} WHERE (ISNULL(@WeChatID,'')<>'' AND WeChatID=@WeChatID) OR OwnersMobile=@OwnersMobile ", UpdateSQL);
                 SqlParameter[] parameters = new SqlParameter[3];
                 parameters[0] = new SqlParameter("@WeChatID", WeChatID); //WeChatID
                 parameters[1] = new SqlParameter("@OwnersMobile", Mobile); //业户电话
@@ -229,7 +229,7 @@ namespace DBUtility.PhoneInterface
 " AND ISNULL(O.Weights,0) <=0))  AS IsDispatch  , " +
 " ROW_NUMBER() OVER(ORDER BY A.ReceiptsTime DESC,A.OrderOfCode DESC) AS XH,A.RealName,countComputeFactor,BillTypePlatform,A.DataSource,A.OtherBillCode,carnumentername carname  " +
 " ,(CASE WHEN A.OtherBillCode IS NOT NULL AND A.CarSQS IS NOT NULL AND CarSQS<>'' THEN '1' ELSE CASE WHEN A.DataSource IN ('18', '24') THEN '1' ELSE '0' END END) AS IsSQS" +
-" , (select 1 from HY_STO_Operate where BillID in(" + "select MID from HY_STO_BillSigned where (SignedBy = '" + CommonAppSettings.SIGNEDBYLSLService + "' OR SignedBy = '" + CommonAppSettings.SIGNEDBYIRON + "' OR SignedBy = '" + CommonAppSettings.SIGNEDBYLABOR + "') and BillSubKey='EXITFACTORYCODE' AND SignedValue<>'1' AND SignedValue<>''" + ") and OrderSource='APP车辆签发') as IsPickUp, A.SendUnitCode, A.carInfo,A.carInfoJson,ManualTotalWeight ManuaWeight,TotalWeight " +
+" , (select top 1 1 from HY_STO_Operate where BillID=A.ID and BillID in(" + "select MID from HY_STO_BillSigned where (SignedBy = '" + CommonAppSettings.SIGNEDBYLSLService + "' OR SignedBy = '" + CommonAppSettings.SIGNEDBYIRON + "' OR SignedBy = '" + CommonAppSettings.SIGNEDBYLABOR + "') and BillSubKey='EXITFACTORYCODE' AND SignedValue<>'1' AND SignedValue<>''" + ") and OrderSource='APP车辆签发') as IsPickUp, A.SendUnitCode, A.carInfo,A.carInfoJson,ManualTotalWeight ManuaWeight,TotalWeight " +
 " ,(CASE WHEN  A.BillState=4 THEN 0 ELSE IsWeightSign END) AS IsWeightSign   FROM HY_STO_Bill AS A " +
 " LEFT JOIN HY_STO_BillList AS B ON A.ID=B.MID LEFT JOIN HY_STO_WareHouse AS C ON B.WareHouseID=C.ID LEFT JOIN HY_MD_WareHouse_ExtendedFields AS D ON B.WareHouseID=D.WareHouseID " +
 " LEFT JOIN HY_BD_MaterialHall AS E ON B.MaterialHallID=E.ID " +
@@ -269,7 +269,7 @@ namespace DBUtility.PhoneInterface
             #region//SQL语句组装
             string sqlstr = string.Format(" SELECT A.ID,A.OrderOfCode,A.BillTypeID AS BillType, CASE A.OrderState WHEN 0 THEN '正常' WHEN '-1' THEN '取消' ELSE A.OrderState END AS OrderState,A.ReceiptsTime AS ReceiptDate,A.SubUnitName,A.SubUnitCode ,A.SourceTrafficCode,A.TrafficCode,A.DispatchUnitName,E.MaterialHallName AS FromName,C.WarehouseName AS ToName,D.LHArea,A.Remark,A.RealName AS Name,A.BillSeqID AS BillSequence,IDCard,Idispatch,ReceiptState,A.RelOrderID,A.NextBillTypeID,A.BillState,BillStateNote,SerialNumber,IsAirLine ,E.GetCode,[DataSource],A.carnumentername carname " +
                      "  ,(CASE WHEN A.OtherBillCode IS NOT NULL AND A.CarSQS IS NOT NULL AND CarSQS<>'' THEN '1' ELSE CASE WHEN A.DataSource IN ('18', '24') THEN '1' ELSE '0' END END) AS IsSQS" +
-                     "  , (select 1 from HY_STO_Operate where BillID in(select MID from HY_STO_BillSigned where (SignedBy = '" + CommonAppSettings.SIGNEDBYLSLService + "' OR SignedBy = '" + CommonAppSettings.SIGNEDBYIRON + "'  OR SignedBy = '" + CommonAppSettings.SIGNEDBYLABOR + "') and BillSubKey='EXITFACTORYCODE' AND SignedValue<>'1' AND SignedValue<>'') and OrderSource='APP车辆签发') as IsPickUp, A.SendUnitCode" +
+                     "  , (select top 1 1 from HY_STO_Operate where BillID=A.ID and BillID in(select MID from HY_STO_BillSigned where (SignedBy = '" + CommonAppSettings.SIGNEDBYLSLService + "' OR SignedBy = '" + CommonAppSettings.SIGNEDBYIRON + "'  OR SignedBy = '" + CommonAppSettings.SIGNEDBYLABOR + "') and BillSubKey='EXITFACTORYCODE' AND SignedValue<>'1' AND SignedValue<>'') and OrderSource='APP车辆签发') as IsPickUp, A.SendUnitCode" +
                      "  ,A.carinfo" +
                      "  FROM HY_STO_Bill AS A " +
                      " LEFT JOIN HY_STO_BillList AS B ON A.ID=B.MID LEFT JOIN HY_STO_WareHouse AS C ON B.WareHouseID=C.ID LEFT JOIN HY_MD_WareHouse_ExtendedFields AS D ON B.WareHouseID=D.WareHouseID " +
