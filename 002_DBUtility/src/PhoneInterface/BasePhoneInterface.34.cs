@@ -39,9 +39,9 @@ namespace DBUtility.PhoneInterface
                 }
                 catch (Exception ex)
                 {
-                    // The exception path still sets ResCode "0", which the submit method uses for
-                    // success, so callers must check the bool return rather than the code.
-                    ResCode = "0";
+                    // The exception path sets ResCode "-1", the same failure code as an
+                    // unsuccessful procedure run.
+                    ResCode = "-1";
                     ResMessage = "网络错误或服务器异常";
                     BillUpLoader.UpLoadAndroidExp("ZENMEFENUtility 服务端异常", ExceptingHelper.Expting(ex));
                 }
