@@ -80,9 +80,9 @@ namespace DBUtility.PhoneInterface
                     strSql.Append(EscapeSql(Longitude));
                     strSql.Append("',Latitude = '");
                     strSql.Append(EscapeSql(Latitude));
-                    strSql.Append("' Where ModifyTime > '");
-                    strSql.Append(BaseTool.GetServerTime());
-                    strSql.Append("' and BtypeId = '");
+                    strSql.Append("',ModifyTime = '");
+                    strSql.Append(BaseTool.GetServerTime().ToString("yyyy-MM-dd HH:mm:ss"));
+                    strSql.Append("' Where BtypeId = '");
                     strSql.Append(EscapeSql(btypeid));
                     strSql.Append("'");
                     int bTypeInfos = CommonDB.Instance.GetPool(bname).ExecBySql(strSql.ToString());
