@@ -220,13 +220,13 @@ namespace DBUtility.PhoneInterface
 
             if ((tab2.Rows.Count > 0))
             {
-                if ((_ConvertionHelper.ObjectToDate(tab2.Rows[0][0]) < Convert.ToDateTime("1900-01-01") ? true : (_ConvertionHelper.ObjectToDate(tab2.Rows[0][0]) - Convert.ToDateTime("1753-01-01")).TotalDays < 2000))
+                if (!(_ConvertionHelper.ObjectToDate(tab2.Rows[0][0]) < Convert.ToDateTime("1900-01-01") ? true : (_ConvertionHelper.ObjectToDate(tab2.Rows[0][0]) - Convert.ToDateTime("1753-01-01")).TotalDays < 2000))
                 {
                     //得到当天签到24小时制
                     TimeSpan signall;
                     var Gettodate = _ConvertionHelper.ObjectToDate(model.signindateonly).Date;
                     DateTime gettodate = _ConvertionHelper.ObjectToDate(Gettodate);
-                    signall = _ConvertionHelper.ObjectToDate(tab2.Rows[0][0]).Date - gettodate;
+                    signall = _ConvertionHelper.ObjectToDate(tab2.Rows[0][0]) - gettodate;
                     //时间转化成小时
                     double timeHours = signall.TotalHours;
                     double timeDays = _GetDataHelper.FourToFive(timeHours, 3);
