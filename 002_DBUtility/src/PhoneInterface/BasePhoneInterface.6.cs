@@ -42,7 +42,7 @@ namespace DBUtility.PhoneInterface
             DataTable dt = DBHelperSQLite.Query(DBHelperSQLite.Conn(DbName), strSql).Tables[0];
             if (dt.Rows.Count > 0)
             {
-                if (Convert.ToDateTime(Time) < Convert.ToDateTime(dt.Rows[0][1].ToString()))
+                if (Convert.ToDateTime(Time) < Convert.ToDateTime(dt.Rows[0]["SignTime"].ToString()))
                 {
                     IsFlag = Convert.ToDouble(dt.Rows[0][1].ToString());
                 }
