@@ -39,17 +39,18 @@ namespace DBUtility.PhoneInterface
                     fjid = code.SignImage(imglist[i].Path, imglist[i].ImageStr.ToString() + StringTable.GetString(29621) + model.InDate, DbName)[0].ToString();
                     if (i == 0)
                     {
-                        SqlStr = string.Format(StringTable.GetString(5108150), zsxid, model.Description, date, model.UserID, model.Latitude + StringTable.GetString(248) + model.Longitude, model.BusinessID, TableName, model.InDate);
+                        SqlStr = string.Format(StringTable.GetString(5108150), zsxid, EscapeSqlText(model.Description), date, EscapeSqlText(model.UserID), EscapeSqlText(model.Latitude + StringTable.GetString(248) + model.Longitude), EscapeSqlText(model.BusinessID), TableName, model.InDate);
                         DBCommon.Update(DataHelp.GetDbConn(DbName), SqlStr);
                     }
 
-                    SqlStr = string.Format(StringTable.GetString(5108726), zsxid, imglist[i].BusinessID, imglist[i].Address, fjid, imglist[i].ImageStr, imglist[i].ImageName);
+                    SqlStr = string.Format(StringTable.GetString(5108726), zsxid, EscapeSqlText(imglist[i].BusinessID), EscapeSqlText(imglist[i].Address), fjid, EscapeSqlText(imglist[i].ImageStr), EscapeSqlText(imglist[i].ImageName));
                     DBCommon.Update(DataHelp.GetDbConn(DbName), SqlStr);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                WriteLog(true, ex.ToString());
+                throw;
             }
             return TableName;
         }
@@ -100,11 +101,14 @@ namespace DBUtility.PhoneInterface
         /// <param name="LodeID">经纬度</param>
         public bool CompleteVisit(string DbName,string SignID, string LoginID, string BTypeID,string LodeID)
         {
+            SignID = EscapeSqlText(SignID);
+            LoginID = EscapeSqlText(LoginID);
+            BTypeID = EscapeSqlText(BTypeID);
             string TableName = DBCommon.ExecuteScalar(DataHelp.GetDbConn(DbName), StringTable.GetString(5109433)).ToString();
 
             if (TableName.Equals(DBNames.DataTable_Name))
             {
-                LodeID = string.IsNullOrEmpty(LodeID) ? "" : "'" + LodeID + "'";
+                LodeID = string.IsNullOrEmpty(LodeID) ? "" : "'" + LodeID.Replace("'", "''") + "'";
             }
             else
             {
@@ -129,11 +133,13 @@ namespace DBUtility.PhoneInterface
         /// <param name="LodeID">经纬度</param>
         public bool SigOutVisit(string DbName,string LoginID, string BTypeID, string LodeID)
         {
+            LoginID = EscapeSqlText(LoginID);
+            BTypeID = EscapeSqlText(BTypeID);
             string TableName = DBCommon.ExecuteScalar(DataHelp.GetDbConn(DbName), StringTable.GetString(5109433)).ToString();
 
             if (TableName.Equals(DBNames.DataTable_Name))
             {
-                LodeID = string.IsNullOrEmpty(LodeID) ? "" : "'" + LodeID + "'";
+                LodeID = string.IsNullOrEmpty(LodeID) ? "" : "'" + LodeID.Replace("'", "''") + "'";
             }
             else
             {
