@@ -20,7 +20,7 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public string GetMaxToDaySignDataNotBenchID(string DbName,Belrator_UserSignData model)
         {
-            string strSql = DefaultHolder44.Format(StringTable.GetString(5114509), InstanceHolder1353.GetUserID(model), DataFormatter.GetSystemTabCode(model));
+            string strSql = DefaultHolder44.Format(StringTable.GetString(5114509), EscapeSqlText(InstanceHolder1353.GetUserID(model)), EscapeSqlText(DataFormatter.GetSystemTabCode(model)));
             DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql)), IntConstants.GetInt(262380));
             if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(262384))
             {
@@ -61,8 +61,8 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public string IsSignDataEmBaiCusPlan(string DbName, Belrator_UserSignData model)
         {
-            string strSql = DefaultHolder44.Format(StringTable.GetString(5115299), InstanceHolder1353.GetUserID(model),
-               StaticHolder114.GetBelongPlatForm(model));
+            string strSql = DefaultHolder44.Format(StringTable.GetString(5115299), EscapeSqlText(InstanceHolder1353.GetUserID(model)),
+               EscapeSqlText(StaticHolder114.GetBelongPlatForm(model)));
             DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql)), IntConstants.GetInt(262408));
             if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(262412))
             {
@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface
         public string IsBelratorUserSign(string DbName,Belrator_UserSignData model)
         {
             string strSql = SingletonSentinel140.Format(StringTable.GetString(5116103)
-                , InstanceHolder1353.GetUserID(model), DataFormatter.GetSystemTabCode(model), Holder018.GetMakeDate(model));
+                , EscapeSqlText(InstanceHolder1353.GetUserID(model)), EscapeSqlText(DataFormatter.GetSystemTabCode(model)), EscapeSqlText(Holder018.GetMakeDate(model)));
             DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql)), IntConstants.GetInt(262416));
             if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(262420))
             {
@@ -120,9 +120,9 @@ namespace DBUtility.PhoneInterface
             string[] arrWhere = StringArrayFactory.CreateArray(IntConstants.GetInt(262444));
             arrWhere[IntConstants.GetInt(262448)] = StringTable.GetString(5116687);
             arrWhere[IntConstants.GetInt(262452)] = 
-                InstanceHolder1353.GetUserID(model);
+                EscapeSqlText(InstanceHolder1353.GetUserID(model));
             arrWhere[IntConstants.GetInt(262456)] = StringTable.GetString(5107107);
-            arrWhere[IntConstants.GetInt(262460)] = DataFormatter.GetSystemTabCode(model);
+            arrWhere[IntConstants.GetInt(262460)] = EscapeSqlText(DataFormatter.GetSystemTabCode(model));
             arrWhere[IntConstants.GetInt(262464)] = StringTable.GetString(5116883);
             string strSql = InstanceHolder0523.JoinStrings(arrWhere);
             DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql)), IntConstants.GetInt(262468));
@@ -193,7 +193,7 @@ namespace DBUtility.PhoneInterface
         {
             StringBuilder strSql = MapleForge.CreateStringBuilder();
             StaticHolder089.Append(strSql, StringTable.GetString(5117101));
-            StaticHolder089.Append(strSql, StringFormatter.BuildSelectSql(StringTable.GetString(5117184), BillNumberID, StringTable.GetString(7386)));
+            StaticHolder089.Append(strSql, StringFormatter.BuildSelectSql(StringTable.GetString(5117184), EscapeSqlText(BillNumberID), StringTable.GetString(7386)));
             return SingletonHolder0522.Exists(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql));
         } 
         #endregion
@@ -206,7 +206,7 @@ namespace DBUtility.PhoneInterface
         public DataTable GetImageTypeById(string DbName,string id)
         {
             DataTable dt = SingletonHolder0573.CreateDataTable();
-            string strSql = StringFormatter.BuildSelectSql(StringTable.GetString(5117415), id, StringTable.GetString(5117549));
+            string strSql = StringFormatter.BuildSelectSql(StringTable.GetString(5117415), EscapeSqlText(id), StringTable.GetString(5117549));
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(262608));
         }
         #endregion
