@@ -106,7 +106,7 @@ namespace DBUtility.PhoneInterface
         /// <returns>搜索到的数据</returns>
         public override DataTable GetBTypeBrandYSTotal(BTypeBrandYSTotal m)
         {
-            string sql = RiverAtlas.Format(StringTable.GetString(8243075), BrandModelReader.GetValue(m));
+            string sql = RiverAtlas.Format(StringTable.GetString(8243075), BrandModelReader.GetValue(m)?.Replace("'", "''"));
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder101.GetValue(m)), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(322356));
         }
 
@@ -176,7 +176,7 @@ namespace DBUtility.PhoneInterface
                 }
 
             }
-            string sql = DefaultHolder44.Format(StringTable.GetString(8243791), InstanceHolder0493.GetValue(back), CoralHarbor.GetValue(back));
+            string sql = DefaultHolder44.Format(StringTable.GetString(8243791), InstanceHolder0493.GetValue(back)?.Replace("'", "''"), CoralHarbor.GetValue(back)?.Replace("'", "''"));
             string sumSql = SingletonSentinel039.BuildSql(StringTable.GetString(7459945), ObjectArrayFactory.CreateArray(IntConstants.GetInt(322360)));
             string pageSql = SingletonSentinel039.BuildSql(StringTable.GetString(7460177), ObjectArrayFactory.CreateArray(IntConstants.GetInt(322364)));
             sumSql = SingletonHolder0104.Concat(sumSql, sql);
