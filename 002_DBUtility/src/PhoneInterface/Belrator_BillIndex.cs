@@ -361,58 +361,58 @@ namespace DBUtility.PhoneInterface
             StringBuilder sblist = new StringBuilder();
 
             #region 分店在部分字段
-            if ((model.signaturepicturename == null || !"".Equals(model.signaturepicturename) || !"0".Equals(model.signaturepicturename)) == true)
+            if ((model.signaturepicturename != null && !"".Equals(model.signaturepicturename) && !"0".Equals(model.signaturepicturename)) == true)
             {
-                sbcolum.Append(" signaturepicturename,");
-                sblist.AppendFormat("'{0}',", SqlText(model.signaturepicturename));
+                sbcolum.Append(" signaturepicturename=");
+                sbcolum.AppendFormat("'{0}',", SqlText(model.signaturepicturename));
             }
             if ((model.logisticscompany == null || !"".Equals(model.logisticscompany) || !"0".Equals(model.logisticscompany)) == true)
             {
-                sbcolum.Append(" logisticscompany,");
-                sblist.AppendFormat("'{0}',", SqlText(model.logisticscompany));
+                sbcolum.Append(" logisticscompany=");
+                sbcolum.AppendFormat("'{0}',", SqlText(model.logisticscompany));
             }
             if ((model.logisticsdate == null || !"".Equals(model.logisticsdate)) == true)
             {
-                sbcolum.Append(" logisticsdate,");
-                sblist.AppendFormat("'{0}',", SqlText(model.logisticsdate));
+                sbcolum.Append(" logisticsdate=");
+                sbcolum.AppendFormat("'{0}',", SqlText(model.logisticsdate));
             }
 
             if ((model.signaturepicture == null || !"".Equals(model.signaturepicture)) == true)
             {
-                sbcolum.Append(" signaturepicture,");
-                sblist.AppendFormat("'{0}',", SqlText(model.signaturepicture));
+                sbcolum.Append(" signaturepicture=");
+                sbcolum.AppendFormat("'{0}',", SqlText(model.signaturepicture));
             }
 
 
             if ((model.signaturedatetime == null || !"".Equals(model.signaturedatetime)) == true)
             {
-                sbcolum.Append(" signaturedatetime,");
-                sblist.AppendFormat("'{0}',", SqlText(model.signaturedatetime));
+                sbcolum.Append(" signaturedatetime=");
+                sbcolum.AppendFormat("'{0}',", SqlText(model.signaturedatetime));
             }
 
             if ((model.signaturepictureondelivery == null || !"".Equals(model.signaturepictureondelivery)) == true)
             {
-                sbcolum.Append(" signaturepictureondelivery,");
-                sblist.AppendFormat("'{0}',", SqlText(model.signaturepictureondelivery));
+                sbcolum.Append(" signaturepictureondelivery=");
+                sbcolum.AppendFormat("'{0}',", SqlText(model.signaturepictureondelivery));
             }
 
             if ((model.signaturedatetimeondelivery == null || !"".Equals(model.signaturedatetimeondelivery)) == true)
             {
-                sbcolum.Append(" signaturedatetimeondelivery,");
-                sblist.AppendFormat("'{0}',", SqlText(model.signaturedatetimeondelivery));
+                sbcolum.Append(" signaturedatetimeondelivery=");
+                sbcolum.AppendFormat("'{0}',", SqlText(model.signaturedatetimeondelivery));
             }
 
             if ((model.BillFreight == null || !"".Equals(model.BillFreight)) == true)
             {
-                sbcolum.Append(" BillFreight,");
-                sblist.AppendFormat("'{0}',", SqlText(model.BillFreight));
+                sbcolum.Append(" BillFreight=");
+                sbcolum.AppendFormat("'{0}',", SqlText(model.BillFreight));
             }
             #endregion
 
-            sblist.Append(" where BillNumberID ='" + SqlText(model.BillNumberID));
+            sblist.Append(" where BillNumberID ='" + SqlText(model.BillNumberID) + "'");
             #region 拼接账单头SQL
             sbsql.AppendFormat("update BillIndex set ");
-            sbsql.Append(sbcolum);
+            sbsql.Append(sbcolum.ToString().TrimEnd(','));
             sbsql.Append(sblist);
             #endregion
             return sbsql.ToString();
