@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
             Model.ClientSN = Model.ClientSN + "_GP";
             string sql = string.Format("select LinkAdd from [Belrator].[Order_PayLog] where UserId='{0}' and ClientSN='{1}'", SqlEscape(Model.UserId), SqlEscape(Model.ClientSN));
             DataTable payLog = DAL.GetDbHelper(Model.AppId).ExecuteDataSet(sql).Tables[0];
-            if (payLog.Rows.Count > 0)
+            if (payLog.Rows.Count > 0 && !string.IsNullOrEmpty(payLog.Rows[0]["LinkAdd"].ToString()))
             {
                 d.Add("LinkAdd", payLog.Rows[0]["LinkAdd"].ToString());
                 return d;
@@ -75,7 +75,7 @@ namespace DBUtility.PhoneInterface
                     new SqlParameter("@MbUserId",Model.MbUserId),
                     new SqlParameter("@Memo",""),
                 };
-                int newMainId = DAL.GetDbHelper(Model.AppId).ExecuteCommandText_int(sql.ToString(), parameters);
+                int newMainId = payLog.Rows.Count > 0 ? 1 : DAL.GetDbHelper(Model.AppId).ExecuteCommandText_int(sql.ToString(), parameters);
 
                 if (newMainId > 0)
                 {
