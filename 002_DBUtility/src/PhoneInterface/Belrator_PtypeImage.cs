@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
         {
             DataTable Result = SingletonHolder0573.GetDtModel();
             string TimeStr = "";
-            if (StaticHolder079.IsEqual(EagerKeel.Trim(InstanceHolder0132.ToStringValue(xiwamaxtime)), ""))
+            if (!StaticHolder079.IsEqual(EagerKeel.Trim(InstanceHolder0132.ToStringValue(xiwamaxtime)), ""))
             {
                 TimeStr = StringFormatter.BuildSelectSql(StringTable.GetString(8923774), (xiwamaxtime ?? "").Replace("'", "''"), StringTable.GetString(7386));
             }
