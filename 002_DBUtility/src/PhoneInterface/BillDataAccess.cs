@@ -27,13 +27,15 @@ namespace DBUtility.PhoneInterface
             {
                 TN = new ArrayList();
             }
+            TN = new ArrayList(TN);
 
             if (TN.Contains(BasicInfoChange.Other))
             {
                 #region 其他表格的数据表写入UP数据库
                 if (WriteOtherTablesToSqlite(DbName, typeid, xiwamaxnumber) == true)
                 {
-                    return true;
+                    TN.Remove(BasicInfoChange.Other);
+                    IsSuccess = true;
                 }
                 #endregion
             }
@@ -46,10 +48,15 @@ namespace DBUtility.PhoneInterface
                 IsSuccess = NewStockUpClass.DataTableToSqlite(dt, BasicInfoChange.Ptype, connectstr);
                 if (IsSuccess == true)
                 {
-                    return true;
+                    TN.Remove(BasicInfoChange.Ptype);
                 }
             }
             #endregion
+
+            if (IsSuccess && TN.Count == 0)
+            {
+                return true;
+            }
 
             return base.Belrator_PriceType_BasicInfoData_FillSqlite(DbName, connectstr, typeid, EditionName, xiwamaxnumber, TN);
         }
@@ -69,7 +76,7 @@ namespace DBUtility.PhoneInterface
             }
             string[] Values = new string[5];
             Values[0] = @" SELECT * FROM PCustomQty os WHERE   NOT EXISTS (SELECT * FROM ((SELECT * FROM PRelationQty WHERE ISNULL(IsStop,0)=0 ) c LEFT JOIN PCustomQty a on a.CustomTypeID= c.RelationTypeID ) WHERE c.Ptypeid = os.Ptypeid )  ";
-            Values[1] = strWhere;
+            Values[1] = strWhere.Replace("c.Ptypeid", "os.Ptypeid");
             Values[2] = @"
 		    UNION ALL 
 		    SELECT * FROM ((SELECT * FROM PRelationQty WHERE ISNULL(IsStop,0)=0 ) c LEFT JOIN PCustomQty a on a.CustomTypeID= c.RelationTypeID ) WHERE 1=1 ";
