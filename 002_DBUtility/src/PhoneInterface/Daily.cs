@@ -250,17 +250,18 @@ WHERE [PublisherID]=N'{0}' AND [UserID]=N'{19}';";
                     SqlText(Model.MyDailycontent), SqlText(Model.MyDailysummary), SqlText(Model.MyDailyplan), SqlText(Model.MyDailyhelp),
                     SqlText(Model.MyDailyrelatedlink), SqlText(Model.IsSubmitIndex), SqlText(Model.IsAllDaylog), SqlText(Model.IsAllWeeklog),
                     SqlText(Model.IsAllMonthlog), SqlText(Model.UserID));
-                sql = sql + string.Format("DELETE FROM [dbo].[PhoneInterface_DailyFile] WHERE [PublisherID]=N'{0}';", SqlText(Model.PublisherID));
+                sql = sql + string.Format("IF @@ROWCOUNT > 0 BEGIN DELETE FROM [dbo].[PhoneInterface_DailyFile] WHERE [PublisherID]=N'{0}';", SqlText(Model.PublisherID));
                 for (int i = 0; i < Model.FileArray.Count; i++)
                 {
                     string filepath = imageService.DailyImage(Model.FileArray[i].ImageData, Model.FileArray[i].FileName + "_" + Model.UserID, Model.CUSNAME)[0].ToString();
                     sql = sql + string.Format(@"INSERT INTO [dbo].[PhoneInterface_DailyFile]([PublisherID], [FileName], [FilePath])
 VALUES(N'{0}', N'{1}', N'{2}');", SqlText(Model.PublisherID), SqlText(Model.FileArray[i].FileName), SqlText(filepath));
                 }
+                sql = sql + " END;";
             }
             else
             {
-                sql = string.Format("UPDATE [dbo].[PhoneInterface_Daily] SET [MyDailyisdel]=1 WHERE [PublisherID]=N'{0}';", SqlText(Model.PublisherID));
+                sql = string.Format("UPDATE [dbo].[PhoneInterface_Daily] SET [MyDailyisdel]=1 WHERE [PublisherID]=N'{0}' AND [UserID]=N'{1}';", SqlText(Model.PublisherID), SqlText(Model.UserID));
             }
 
             j = DbHelperFactory.GetDbHelper(Model.CUSNAME).ExecuteSql_ORC(sql);
