@@ -45,7 +45,7 @@ namespace DBUtility.PhoneInterface
             string zipFile = ToolTheSavePhysicalDBName + ".7z";
 
             //解决没有 存储 账套 年份目录的时候 ，报 错 ，抛错Bug 提示 未查找到相关路径
-            string fileE = ToolTheSavePhysicalDBName.Substring(0, ToolTheSavePhysicalDBName.Length - 18);
+            string fileE = ToolTheSavePhysicalDBName.Substring(0, ToolTheSavePhysicalDBName.Length - 16);
             if (!Directory.Exists(fileE))// 如果对应不存在，就创建文件夹
             {
                 var filegf = Directory.CreateDirectory(fileE);
@@ -87,9 +87,9 @@ namespace DBUtility.PhoneInterface
                 // The .7z32 copy is the file whose path goes back to the caller; the .7z is
                 // deleted after zipping.
                 fi.CopyTo(string.Join("", obj));
-                // zipFile is the same .7z path as the source, so File.Create truncates the input
-                // before it is read; err carries whatever exception results.
-                bool flag = ZipFile(ToolTheSavePhysicalDBName + ".7z", zipFile, out err);
+                // The .7z32 copy is read as the source, so writing zipFile does not touch the
+                // input; err carries whatever exception results.
+                bool flag = ZipFile(ToolTheSavePhysicalDBNameTo7z32, zipFile, out err);
                 File.Delete(ToolTheSavePhysicalDBName + ".7z");
                 // Reply is "DeviceID,path.sql,err,path.7z32"; any field with a comma in it will
                 // shift the split.
