@@ -25,7 +25,7 @@ namespace DBUtility.PhoneInterface
                 string[] para = new string[6] { strWhere, " and vce.IsInvalid='0' and vce.OrderTypeID=1 and  vce.[SettlementDate] between '", BeginDate.Replace("'", "''"), "' and '", EndDate.Replace("'", "''"), "'" };
                 strWhere = string.Concat(para);
             }
-            strSql = string.Format(@"select count(*) over(partition by 0) recordsCount from d_VipCardDataClear vce where 1=1 {0}", strWhere);
+            strSql = string.Format(@"select vce.*, count(*) over(partition by 0) recordsCount from d_VipCardDataClear vce where 1=1 {0}", strWhere);
             Dictionary<string, object> paras = new Dictionary<string, object>();
             paras.Add("IsPage", true);//服务端设置分页
             paras.Add("pageIndex", pageIndex);
@@ -56,7 +56,7 @@ select AmountSendRemark as OrderTempRemv  from
 	     (
 		 select at.StaffName+'('+VipCardAmountRemark+')' AmountSendRemark, v.VipCardAmountID  from d_VipCardAmountSendType v        
 		  left join d_AmountSendType a on a.AmountSendTypeID=v.AmountSendTypeID
-          join  D_StaffInformation at on  a.AmountSendUser=at.StaffID where v.DepartMentID=@DepartMentID 
+          join  D_StaffInformation at on  a.AmountSendUser=at.StaffID where v.DepartMentID=j.DepartMentID 
 		   ) v where v.VipCardAmountID= j.VipCardAmountID 
 
 ) OrderTempRemv,'' as OrderTempRemv1,'' as SerialNumber,'' as CouponName ");
