@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
             count = 0;
             SumQty = "0";
             SumTotal = "0";
-            if (Convert.ToInt32(dtFast.Rows.Count) > 1)
+            if (Convert.ToInt32(dtFast.Rows.Count) > 0)
             {
                 count = Convert.ToInt32(dtFast.Rows[0][COUNT_FIELD].ToString());
                 SumQty = string.IsNullOrEmpty(dtFast.Rows[0]["amount"].ToString()) ? "0" : dtFast.Rows[0]["amount"].ToString();
