@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
                 }
                 if (InternalHolder122.IsEqual(typeFlag, StringTable.GetString(253293)))
                 {
-                    sql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4283681), LoginID, StringTable.GetString(4283808)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(247156)));
+                    sql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4283681), EscapeSqlValue(LoginID), StringTable.GetString(4283808)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(247156)));
                     if ((int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), sql) > IntConstants.GetInt(247160))
                     {
                         fieldne = StringTable.GetString(70850);
@@ -37,16 +37,16 @@ namespace DBUtility.PhoneInterface
             }
             if (InternalHolder122.IsEqual(fieldne, StringTable.GetString(70850)))
             {
-                string querySql = StringFormatter.BuildSelectSql(StringTable.GetString(4283907), BTypeID, StringTable.GetString(1928));
+                string querySql = StringFormatter.BuildSelectSql(StringTable.GetString(4283907), EscapeSqlValue(BTypeID), StringTable.GetString(1928));
                 return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), querySql)), IntConstants.GetInt(247164));
             }
             else
             {
                 string[] temlist = StringArrayFactory.CreateStringArray(IntConstants.GetInt(247168));
                 temlist[IntConstants.GetInt(247172)] = StringTable.GetString(4284915);
-                temlist[IntConstants.GetInt(247176)] = LoginID;
+                temlist[IntConstants.GetInt(247176)] = EscapeSqlValue(LoginID);
                 temlist[IntConstants.GetInt(247180)] = StringTable.GetString(4285981);
-                temlist[IntConstants.GetInt(247184)] = BTypeID;
+                temlist[IntConstants.GetInt(247184)] = EscapeSqlValue(BTypeID);
                 temlist[IntConstants.GetInt(247188)] = StringTable.GetString(1928);
                 string querySql = InstanceHolder0523.JoinStrings(temlist);
                 return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), querySql)), IntConstants.GetInt(247192));
@@ -64,23 +64,23 @@ namespace DBUtility.PhoneInterface
                 int proceed = !StaticHolder079.IsEqual(VelvetLodge.GetLoginId(model), StringTable.GetString(139170)) ? IntConstants.GetInt(247208) : ((matched ? 1 : 0) == IntConstants.GetInt(247204) ? 1 : 0);
                 if ((byte)proceed != 0)
                 {
-                    strsql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4286341), VelvetLodge.GetLoginId(model), StringTable.GetString(4286458)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(247212)));
+                    strsql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4286341), EscapeSqlValue(VelvetLodge.GetLoginId(model)), StringTable.GetString(4286458)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(247212)));
                     if ((GildedDais.ToNumber(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ProtectedHolder138.GetDbName(model)), strsql)) > IntConstants.GetInt(247216) ? 1 : 0) == IntConstants.GetInt(247220))
                     {
-                        filterSql = RiverAtlas.Format(StringTable.GetString(4286527), VelvetLodge.GetLoginId(model));
+                        filterSql = RiverAtlas.Format(StringTable.GetString(4286527), EscapeSqlValue(VelvetLodge.GetLoginId(model)));
                     }
                 }
             }
             strsql = RiverAtlas.Format(StringTable.GetString(4286711), SentinelPrimary145.GetFilter(model));
             strsql = SingletonHolder0104.Combine(strsql, RiverAtlas.Format(StringTable.GetString(4288973), SentinelPrimary145.GetFilter(model)));
-            strsql = SingletonHolder0104.Combine(strsql, DefaultHolder44.Format(StringTable.GetString(4289603), SentinelPrimary145.GetFilter(model), VelvetLodge.GetLoginId(model)));
+            strsql = SingletonHolder0104.Combine(strsql, DefaultHolder44.Format(StringTable.GetString(4289603), SentinelPrimary145.GetFilter(model), EscapeSqlValue(VelvetLodge.GetLoginId(model))));
             strsql = SingletonHolder0104.Combine(strsql, DefaultHolder44.Format(StringTable.GetString(4293095), filterSql, SentinelPrimary145.GetFilter(model)));
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder138.GetDbName(model)), strsql);
         }
 
         public override DataTable GetPTypeUnitList(string DBName, string LoginID, string PTypeID)
         {
-            string sql = StringFormatter.BuildSelectSql(StringTable.GetString(4296358), PTypeID, StringTable.GetString(189262));
+            string sql = StringFormatter.BuildSelectSql(StringTable.GetString(4296358), EscapeSqlValue(PTypeID), StringTable.GetString(189262));
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(247392));
         }
 
@@ -93,9 +93,9 @@ namespace DBUtility.PhoneInterface
             {
                 string[] temlist = StringArrayFactory.CreateStringArray(IntConstants.GetInt(247472));
                 temlist[IntConstants.GetInt(247476)] = StringTable.GetString(4298881);
-                temlist[IntConstants.GetInt(247480)] = BillID;
+                temlist[IntConstants.GetInt(247480)] = EscapeSqlValue(BillID);
                 temlist[IntConstants.GetInt(247484)] = StringTable.GetString(706279);
-                temlist[IntConstants.GetInt(247488)] = BillTypeID;
+                temlist[IntConstants.GetInt(247488)] = EscapeSqlValue(BillTypeID);
                 temlist[IntConstants.GetInt(247492)] = StringTable.GetString(1928);
                 wheresql = InstanceHolder0523.JoinStrings(temlist);
             }
@@ -117,9 +117,9 @@ namespace DBUtility.PhoneInterface
             {
                 string[] temlist = StringArrayFactory.CreateStringArray(IntConstants.GetInt(247508));
                 temlist[IntConstants.GetInt(247512)] = StringTable.GetString(4298881);
-                temlist[IntConstants.GetInt(247516)] = BillID;
+                temlist[IntConstants.GetInt(247516)] = EscapeSqlValue(BillID);
                 temlist[IntConstants.GetInt(247520)] = StringTable.GetString(706279);
-                temlist[IntConstants.GetInt(247524)] = BillTypeID;
+                temlist[IntConstants.GetInt(247524)] = EscapeSqlValue(BillTypeID);
                 temlist[IntConstants.GetInt(247528)] = StringTable.GetString(1928);
                 wheresql = InstanceHolder0523.JoinStrings(temlist);
             }
@@ -129,7 +129,7 @@ namespace DBUtility.PhoneInterface
             }
             if ((SelfHolder037.ToBoolean(FileID) ? 1 : 0) == IntConstants.GetInt(247532))
             {
-                wheresql = SingletonHolder28.AppendCondition(wheresql, StringTable.GetString(4300074), FileID, StringTable.GetString(1928));
+                wheresql = SingletonHolder28.AppendCondition(wheresql, StringTable.GetString(4300074), EscapeSqlValue(FileID), StringTable.GetString(1928));
             }
             else
             {
