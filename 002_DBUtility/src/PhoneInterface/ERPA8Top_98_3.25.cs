@@ -19,9 +19,9 @@ namespace DBUtility.PhoneInterface
 				string[] strings = new string[6];
 				strings[0] = business;
 				strings[1] = StringTable.GetString(4300327);
-				strings[2] = back.BeginDate;
+				strings[2] = back.BeginDate.Replace("'", "''");
 				strings[3] = StringTable.GetString(4300418);
-				strings[4] = back.EndDate;
+				strings[4] = back.EndDate.Replace("'", "''");
 				strings[5] = StringTable.GetString(7386);
 				business = string.Concat(strings);
 			}
@@ -45,7 +45,7 @@ namespace DBUtility.PhoneInterface
 			}
 			string business5 = StringTable.GetString(4300662);
 			object[] objects = new object[6];
-			objects[0] = back.Area;
+			objects[0] = (back.Area ?? string.Empty).Replace("'", "''");
 			objects[1] = business;
 			objects[2] = express;
 			objects[3] = business2;
@@ -70,9 +70,9 @@ namespace DBUtility.PhoneInterface
 				string[] strings = new string[6];
 				strings[0] = business;
 				strings[1] = StringTable.GetString(4313962);
-				strings[2] = back.BeginDate;
+				strings[2] = back.BeginDate.Replace("'", "''");
 				strings[3] = StringTable.GetString(4314051);
-				strings[4] = back.EndDate;
+				strings[4] = back.EndDate.Replace("'", "''");
 				strings[5] = StringTable.GetString(7386);
 				business = string.Concat(strings);
 			}
@@ -82,8 +82,8 @@ namespace DBUtility.PhoneInterface
 			}
 			if (string.IsNullOrEmpty(back.Area) == false)
 			{
-				business = SingletonHolder28.AppendCondition(business, StringTable.GetString(4314163), back.Area, StringTable.GetString(267125));
-				business2 = SingletonHolder28.AppendCondition(business2, StringTable.GetString(4314210), back.Area, StringTable.GetString(47756));
+				business = SingletonHolder28.AppendCondition(business, StringTable.GetString(4314163), back.Area.Replace("'", "''"), StringTable.GetString(267125));
+				business2 = SingletonHolder28.AppendCondition(business2, StringTable.GetString(4314210), back.Area.Replace("'", "''"), StringTable.GetString(47756));
 			}
 			if (InternalHolder122.IsEqual(back.QueryType, StringTable.GetString(70850)))
 			{
