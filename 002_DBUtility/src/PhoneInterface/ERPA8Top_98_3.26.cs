@@ -20,9 +20,9 @@ namespace DBUtility.PhoneInterface
                 string[] rangeParts = StringArrayFactory.CreateArray(IntConstants.GetInt(247704));
                 rangeParts[IntConstants.GetInt(247708)] = wheres;
                 rangeParts[IntConstants.GetInt(247712)] = StringTable.GetString(4313962);
-                rangeParts[IntConstants.GetInt(247716)] = Marker031.GetValue(back);
+                rangeParts[IntConstants.GetInt(247716)] = EscapeSqlText(Marker031.GetValue(back));
                 rangeParts[IntConstants.GetInt(247720)] = StringTable.GetString(4314051);
-                rangeParts[IntConstants.GetInt(247724)] = Token135.GetValue(back);
+                rangeParts[IntConstants.GetInt(247724)] = EscapeSqlText(Token135.GetValue(back));
                 rangeParts[IntConstants.GetInt(247728)] = StringTable.GetString(7386);
                 wheres = InstanceHolder0523.JoinStrings(rangeParts);
             }
@@ -32,8 +32,8 @@ namespace DBUtility.PhoneInterface
             }
             if ((SelfHolder037.ToBoolean(SingletonHolder0796.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(247736))
             {
-                wheres = SingletonHolder28.AppendCondition(wheres, StringTable.GetString(4314163), SingletonHolder0796.GetValue(back), StringTable.GetString(267125));
-                Basesql1 = SingletonHolder28.AppendCondition(Basesql1, StringTable.GetString(4314210), SingletonHolder0796.GetValue(back), StringTable.GetString(47756));
+                wheres = SingletonHolder28.AppendCondition(wheres, StringTable.GetString(4314163), EscapeSqlText(SingletonHolder0796.GetValue(back)), StringTable.GetString(267125));
+                Basesql1 = SingletonHolder28.AppendCondition(Basesql1, StringTable.GetString(4314210), EscapeSqlText(SingletonHolder0796.GetValue(back)), StringTable.GetString(47756));
             }
             if (InternalHolder122.IsEqual(SingletonHolder732.GetValue(back), StringTable.GetString(70850)))
             {
