@@ -12,6 +12,9 @@ namespace DBUtility.PhoneInterface
     {
         public override DataTable GetPriceTrackOnLine(string DbName, string PTypeID, string BTypeID, string STYPEID) 
         {
+            PTypeID = EscapeSqlText(PTypeID);
+            BTypeID = EscapeSqlText(BTypeID);
+            STYPEID = EscapeSqlText(STYPEID);
             StringBuilder StrSql = new StringBuilder();
 
             DataTable Dt = new DataTable();
