@@ -17,6 +17,7 @@ namespace DBUtility.PhoneInterface
 
             foreach (Model.JsonClass.UnitList unit in unitList)
             {
+                returnString = string.Empty;
                 Sql = "SELECT PId,PSanCode,PSanName,PCode,PName FROM TBProductClass WHERE " + unit;
                 if (Convert.ToInt32(DbHelperFactory.GetDbHelper(DbName).ExecuteScalar(Sql)) > GlobalsConfig.IntZero)
                 {
