@@ -46,6 +46,7 @@ namespace DBUtility.PhoneInterface
 
                 foreach (Model.JsonClass.UnitList unit in ProtectedHolder051.GetUnitLists(UPback))
                 {
+                    detail1 = detail2 = detail3 = detail4 = detail5 = detail6 = detail7 = detail8 = detail9 = detail10 = detail11 = detail12 = detail13 = detail14 = detail15 = detail16 = detail17 = detail18 = detail19 = StringTable.GetString(70850);
                     foreach (Model.JsonClass.PriceData detail in ItemQuantityReader.GetPriceData(unit))
                     {
                         if ((SelfHolder037.ToBoolean(EagerPylon.GetKey(detail)) ? 1 : 0) == IntConstants.GetInt(248668))
