@@ -118,7 +118,7 @@ namespace DBUtility.PhoneInterface
                         }
                         else
                         {
-                            Json = string.Format("insert into MgrImages(PTypeID,NewFileName,FileSize,Image) values('{0}','{1}',{2},@Image)", EscapeSql(ptypeId), EscapeSql(list[0].ToString()), ((byte[])list[1]).Length);
+                            Json = string.Format("insert into MgrImages(PTypeID,FileName,NewFileName,FileSize,Image) values('{0}','{3}','{1}',{2},@Image)", EscapeSql(ptypeId), EscapeSql(list[0].ToString()), ((byte[])list[1]).Length, EscapeSql(UPback.files[i].name.ToString().Trim()));
                         }
 
                         int imageResult = Common.ClsDBUtility.ExecuteNonQuery(UPback.UserClientIP, Json, (byte[])list[1]);
