@@ -43,10 +43,10 @@ namespace DBUtility.PhoneInterface
                     }
                     else
                     {
-                        faceStr = string.Concat("INSERT INTO ProdImage(TypeID,FaceImageImageExt,ModifiedUserID,IsUpdate,LastUpdateTime,BillImage)VALUES('", EscapeSqlText(UPback.UserID), EscapeSqlText(UPback.data[i].cpTypeID), DateTime.Now.ToString());
+                        faceStr = string.Concat("INSERT INTO ProdImage(TypeID,FaceImageImageExt,ModifiedUserID,IsUpdate,LastUpdateTime,BillImage)VALUES('", EscapeSqlText(UPback.data[i].cpTypeID), "','','", EscapeSqlText(UPback.UserID), "',0,'", DateTime.Now.ToString(), "',NULL)");
                     }
                     int num = SqlDataProvider.ExecuteNonquery(BaseCreateModel.openCOn(UPback.DbName), faceStr, FieldJson[0].ToString());
-                    faceStr = string.Concat("SELECT ImageID FROM ProdImage WHERE ModifiedUserID='", EscapeSqlText(UPback.UserID), "' AND cptypeid=", EscapeSqlText(UPback.data[i].cpTypeID.ToString().Trim()));
+                    faceStr = string.Concat("SELECT ImageID FROM ProdImage WHERE ModifiedUserID='", EscapeSqlText(UPback.UserID), "' AND cptypeid='", EscapeSqlText(UPback.data[i].cpTypeID.ToString().Trim()), "'");
                     dt = SqlDataProvider.ExecuteDataset(BaseCreateModel.openCOn(UPback.DbName), faceStr).Tables[0];
                     if (dt.Rows.Count > 0)
                     {
@@ -108,7 +108,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public void UpdatePtypeUpdateTag(string DbName,string typeid)
         {
-            string JiamiActionStr = string.Format("SELECT * FROM PType WITH(ROWLOCK) WHERE typeid = {0}", EscapeSqlText(typeid.ToString()));
+            string JiamiActionStr = string.Format("SELECT * FROM PType WITH(ROWLOCK) WHERE typeid = '{0}'", EscapeSqlText(typeid.ToString()));
             SqlDataProvider.ExecuteNonquery(BaseCreateModel.openCOn(DbName), JiamiActionStr);
         }
         #endregion
@@ -119,7 +119,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public void UpdateBtypeUpdateTag(string DbName, string typeid)
         {
-            string JiamiActionStr = string.Format("SELECT * FROM btype WITH(ROWLOCK) WHERE typeid = {0}", EscapeSqlText(typeid.ToString()));
+            string JiamiActionStr = string.Format("SELECT * FROM btype WITH(ROWLOCK) WHERE typeid = '{0}'", EscapeSqlText(typeid.ToString()));
             SqlDataProvider.ExecuteNonquery(BaseCreateModel.openCOn(DbName), JiamiActionStr);
         }
         #endregion
@@ -128,7 +128,7 @@ namespace DBUtility.PhoneInterface
         public string UpdateIsService(String DbName, String parid)
         {
             string faceStr = string.Empty;
-            string JiamiActionStr = string.Format("select * From PType where TypeId ={0}", EscapeSqlText(parid));
+            string JiamiActionStr = string.Format("select * From PType where TypeId ='{0}'", EscapeSqlText(parid));
             var ptRow = SqlDataProvider.ExecuteDataset(BaseCreateModel.openCOn(DbName), JiamiActionStr).Tables[0];
             if (ptRow.Rows.Count > 0)
                 faceStr = ptRow.Rows[0]["cptypeid"].ToString();
