@@ -74,15 +74,15 @@ namespace DBUtility.PhoneInterface
             string[] parts = new string[6];
             parts[0] = sStatus;
             parts[1] = StringTable.GetString(4403750);
-            parts[2] = m.StartDate;
+            parts[2] = m.StartDate == null ? null : m.StartDate.Replace("'", "''");
             parts[3] = StringTable.GetString(4388290);
-            parts[4] = m.EndDate;
+            parts[4] = m.EndDate == null ? null : m.EndDate.Replace("'", "''");
             parts[5] = StringTable.GetString(7386);
             sStatus = string.Concat(parts);
-            sStatus = sStatus + StringTable.GetString(4403795) + m.UScan03 + StringTable.GetString(267125);
-            sStatus = sStatus + StringTable.GetString(3814080) + m.SaleNo + StringTable.GetString(267125);
-            sStatus = sStatus + StringTable.GetString(4388335) + m.UScan04 + StringTable.GetString(267125);
-            sStatus = sStatus + StringTable.GetString(4194147) + m.UScan05 + StringTable.GetString(267125);
+            sStatus = sStatus + StringTable.GetString(4403795) + (m.UScan03 == null ? null : m.UScan03.Replace("'", "''")) + StringTable.GetString(267125);
+            sStatus = sStatus + StringTable.GetString(3814080) + (m.SaleNo == null ? null : m.SaleNo.Replace("'", "''")) + StringTable.GetString(267125);
+            sStatus = sStatus + StringTable.GetString(4388335) + (m.UScan04 == null ? null : m.UScan04.Replace("'", "''")) + StringTable.GetString(267125);
+            sStatus = sStatus + StringTable.GetString(4194147) + (m.UScan05 == null ? null : m.UScan05.Replace("'", "''")) + StringTable.GetString(267125);
             sStatus = sStatus + GetFieldValue("',KPNUM='", m.KNum);
             sStatus = sStatus + GetFieldValue("',SPNUM='", m.SNum);
             if (m.COUNTTYPE == IntConstants.GetInt(250528))
