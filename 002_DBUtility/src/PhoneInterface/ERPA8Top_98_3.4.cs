@@ -44,12 +44,10 @@ namespace DBUtility.PhoneInterface
                     // 3. 列名存在
                     if (IsExitsCloumName(DBName, dtCheck.Rows[0]["PropertyValue"].ToString(), EncodingID))//存在  列名判断1
                     {
-                        // PropertyValue is placed in the SQL unquoted, as a table name, and the
-                        // encoding column name is compared as a quoted string literal, so
-                        // Clienttel is matched against the literal text, for example
-                        // 'VW_EncodingID'.
+                        // PropertyValue is placed in the SQL unquoted, as a table name, and
+                        // Clienttel is compared with the encoding column of that table or view.
                         string[] Sheet = { SelectSql, $@" Select * From {dtCheck.Rows[0]["PropertyValue"]}  ",
-                        " Where Clienttel="+ $"'{EncodingID}'" + ""  };
+                        " Where Clienttel="+ EncodingID + ""  };
                         SelectSql = string.Concat(Sheet);
                     }
                 }
@@ -91,27 +89,27 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetBTypeBrandYSTotal(BTypeBrandYSTotal uPback)
         {
             // Stock quantity is a signed sum of per-bill-type totals. Each subquery filters on the
-            // sign of Qty, and some also on nonzero Cost. A subquery with no rows yields NULL, and
-            // NULL in the + and - chain makes the whole 库存数量 NULL. shopCost is wrapped in isnull,
+            // sign of Qty, and some also on nonzero Cost. A subquery with no rows yields NULL, so
+            // each term in the + and - chain is wrapped in isnull. shopCost is wrapped in isnull,
             // but 出货数量 and 销售金额 are not. BillDate is the latest year of a 25352 bill, not a full
             // date. Both filter values are null-coalesced to empty strings and have quotes doubled
             // before formatting.
             string sql = string.Format(@"SELECT cstbrand.Number as 客户编号, cstbrand.BillDate, cstbrand.shopCost,
                    convert(decimal(18, 2), (select sum(Qty) from t_StockBill where t_StockBill.BillTypeID in ('25352') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty < 0)) as 出货数量,
                    cstbrand.OperID,
-                   convert(decimal(18, 2), (select sum(Qty) from t_StockBill where t_StockBill.BillTypeID in ('25303','25306') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty > 0))
+                   convert(decimal(18, 2), (select isnull(sum(Qty), 0) from t_StockBill where t_StockBill.BillTypeID in ('25303','25306') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty > 0))
                                        +
-                   convert(decimal(18, 2), (select sum(Qty) from t_StockBill where t_StockBill.BillTypeID in ('25308','15407','15253') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty < 0))
+                   convert(decimal(18, 2), (select isnull(sum(Qty), 0) from t_StockBill where t_StockBill.BillTypeID in ('25308','15407','15253') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty < 0))
                                        +
-                   convert(decimal(18, 2), (select sum(Qty) from t_StockBill where t_StockBill.BillTypeID in ('25302','15406','15252') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty > 0 and Cost != 0))
+                   convert(decimal(18, 2), (select isnull(sum(Qty), 0) from t_StockBill where t_StockBill.BillTypeID in ('25302','15406','15252') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty > 0 and Cost != 0))
                                        -
-                   convert(decimal(18, 2), (select sum(Qty) from t_StockBill where t_StockBill.BillTypeID in ('25305','15408','15254') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty > 0))
+                   convert(decimal(18, 2), (select isnull(sum(Qty), 0) from t_StockBill where t_StockBill.BillTypeID in ('25305','15408','15254') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty > 0))
                                        -
-                   convert(decimal(18, 2), (select sum(Qty) from t_StockBill where t_StockBill.BillTypeID in ('25304','15404','15250') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty < 0))
+                   convert(decimal(18, 2), (select isnull(sum(Qty), 0) from t_StockBill where t_StockBill.BillTypeID in ('25304','15404','15250') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty < 0))
                                        -
-                   convert(decimal(18, 2), (select sum(Qty) from t_StockBill where t_StockBill.BillTypeID in ('25310','15219') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty < 0 and Cost != 0))
+                   convert(decimal(18, 2), (select isnull(sum(Qty), 0) from t_StockBill where t_StockBill.BillTypeID in ('25310','15219') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty < 0 and Cost != 0))
                                        +
-                   convert(decimal(18, 2), (select sum(Qty) from t_StockBill where t_StockBill.BillTypeID in ('25354') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty < 0))
+                   convert(decimal(18, 2), (select isnull(sum(Qty), 0) from t_StockBill where t_StockBill.BillTypeID in ('25354') and t_StockBill.BTypeID = cstbrand.BTypeID and Qty < 0))
                     as 库存数量,
                    (select sum(FXPrice * Total) from t_StockBillExt where BillID in
                           (select InterID from t_StockBill WHERE BillTypeID = '25352' and BTypeID = cstbrand.BTypeID)) as '销售金额'
