@@ -27,9 +27,9 @@ namespace DBUtility.PhoneInterface
                 string[] cmd = StringArrayFactory.CreateStringArray(IntConstants.GetInt(253112));
                 cmd[IntConstants.GetInt(253116)] = TppType;
                 cmd[IntConstants.GetInt(253120)] = StringTable.GetString(4535021);
-                cmd[IntConstants.GetInt(253124)] = InstanceHolder0352.GetValue(back);
+                cmd[IntConstants.GetInt(253124)] = EscapeSqlText(InstanceHolder0352.GetValue(back));
                 cmd[IntConstants.GetInt(253128)] = StringTable.GetString(47559);
-                cmd[IntConstants.GetInt(253132)] = ProtectedHolder111.GetValue(back);
+                cmd[IntConstants.GetInt(253132)] = EscapeSqlText(ProtectedHolder111.GetValue(back));
                 cmd[IntConstants.GetInt(253136)] = StringTable.GetString(7386);
                 TppType = InstanceHolder0523.JoinStrings(cmd);
             }
@@ -56,27 +56,27 @@ namespace DBUtility.PhoneInterface
                 if (StaticHolder079.IsEqual(BNum, StringTable.GetString(913)))
                 {
                     ReachCount = StringTable.GetString(4535204);
-                    ReachSum = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), Marker058.GetValue(back), StringTable.GetString(4513484));
+                    ReachSum = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4513484));
                 }
                 if (StaticHolder079.IsEqual(KNum, StringTable.GetString(913)))
                 {
                     OrderCount = StringTable.GetString(4535329);
-                    OrderSum = StringFormatter.BuildSelectSql(StringTable.GetString(4535450), Marker058.GetValue(back), StringTable.GetString(4535487));
+                    OrderSum = StringFormatter.BuildSelectSql(StringTable.GetString(4535450), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4535487));
                 }
                 if (StaticHolder079.IsEqual(ENum, StringTable.GetString(913)))
                 {
                     ReplenishCount = StringTable.GetString(4535530);
-                    ReplenishSum = StringFormatter.BuildSelectSql(StringTable.GetString(4535647), Marker058.GetValue(back), StringTable.GetString(4535682));
+                    ReplenishSum = StringFormatter.BuildSelectSql(StringTable.GetString(4535647), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4535682));
                 }
                 if (StaticHolder079.IsEqual(PNum, StringTable.GetString(913)))
                 {
                     PickAnomalyCount = StringTable.GetString(4535723);
-                    PickAnomalySum = StringFormatter.BuildSelectSql(StringTable.GetString(4535846), Marker058.GetValue(back), StringTable.GetString(4535881));
+                    PickAnomalySum = StringFormatter.BuildSelectSql(StringTable.GetString(4535846), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4535881));
                 }
                 if (StaticHolder079.IsEqual(SNum, StringTable.GetString(913)))
                 {
                     OutAnomalyCount = StringTable.GetString(4535922);
-                    OutAnomalySum = StringFormatter.BuildSelectSql(StringTable.GetString(4536039), Marker058.GetValue(back), StringTable.GetString(4536074));
+                    OutAnomalySum = StringFormatter.BuildSelectSql(StringTable.GetString(4536039), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4536074));
                 }
             }
             string[] cmd2 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(253140));
