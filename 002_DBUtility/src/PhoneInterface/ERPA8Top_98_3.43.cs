@@ -69,12 +69,12 @@ namespace DBUtility.PhoneInterface
             string chckOrderNumIf = "0";
             if (string.Compare(back.POrderCheck, "1") == 0)
             {
-                chckOrderNum = "COUNT(DISTINCT BA.OrderID)";
+                chckOrderNum = "BA.OrderID";
                 chckOrderNumIf = "0";
             }
             if (string.Compare(back.POrderCheck, "2") == 0)
             {
-                chckOrderNum = "COUNT(DISTINCT BA.OrderID)";
+                chckOrderNum = "BA.OrderID";
                 chckOrderNumIf = "0";
             }
             string[] fieldVid1 = new string[5];
@@ -155,11 +155,11 @@ namespace DBUtility.PhoneInterface
             };
             string Cmd = BaseElement.SQLJoin(cmd2);
             string Cmd2 = BaseElement.SQLJoin(new string[]{
-                "SELECT IFNULL(SUM(Name),0) FROM (",strCmd2,") AS A GROUP BY Name"});
+                "SELECT IFNULL(SUM(OrderQty),0) FROM (",strCmd2,") AS A UNION ALL SELECT IFNULL(SUM(ReachOrderQty),0) FROM (",strCmd2,") AS A UNION ALL SELECT IFNULL(SUM(NoReachOrderQty),0) FROM (",strCmd2,") AS A UNION ALL SELECT IFNULL(SUM(OrderTotal),0) FROM (",strCmd2,") AS A UNION ALL SELECT IFNULL(SUM(ReachOrderTotal),0) FROM (",strCmd2,") AS A UNION ALL SELECT IFNULL(SUM(NoReachOrderTotal),0) FROM (",strCmd2,") AS A"});
             Cmd2 = BaseElement.SQLJoin(Cmd2," UNION ALL SELECT COUNT(DISTINCT Name) FROM (", strCmd2, ") AS A");
             SumOrderQty = SumReachQty = SumUnQty = SumOrderTotal = SumReachTotal = SumUnTotal = "0";
             DataTable DT1 = BaseHelper.GetDataTable(BaseSysInfo.GetDBPTypeYB(this.DBType), Cmd2, UampTimeOutCome);
-            if (DT1.Rows.Count > 0)
+            if (DT1.Rows.Count > 5)
             {
                 SumOrderQty = BaseHelper.Parse2(DT1.Rows[0], "0");
                 SumReachQty = BaseHelper.Parse2(DT1.Rows[1], "0");
