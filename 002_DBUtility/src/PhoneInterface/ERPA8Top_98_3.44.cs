@@ -14,7 +14,7 @@ namespace DBUtility.PhoneInterface
             string SqlOrClause = null;
             if (back.Key != null && (back.Key.ToString() == "1" || back.Key.ToString() == "2"))
             {
-                string[] todo = new string[]{"(A.ETypeID in ("," select BTypeID from Biz_CustomerUserType where UserID="+back.UserID+" AND BussType=","1","))"};
+                string[] todo = new string[]{"(A.ETypeID in ("," select BTypeID from Biz_CustomerUserType where UserID='"+Convert.ToString(back.UserID).Replace("'", "''")+"' AND BussType=","1","))"};
                 SqlOrClause = StringUtil.ConcatStr(todo);
             }
             //（业务实际配置）根据业务员与片区配置加载可以查询的客户类型
