@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
             string ANumText = model.ANum;
             char[] charANum = new char[1];
             charANum[0] = ',';
-            string[] ANum_2 = ANumText.Split(charANum);
+            string[] ANum_2 = (ANumText ?? "").Split(charANum);
             SQLBulider(model.FilePath, model.CenterIDList, out PNum, out BNum, out KNum, out ANum, out SNum, out ENum);
             if (ANum != "B")
             {
@@ -136,6 +136,7 @@ SUMIF(投诉改动表!A:A,CONCATENATE(SPARKLINE,FI12)");
             SQL_JU.Append(@",投诉改动表!B:B)+SUMIF(投诉改动表!A:A,CONCATENATE(""对比期"",FI12),投诉改动表!B:B) as S1124858,");
             SQL_JU.Append(@"
 SUMIF(投诉改动表!A:A,CONCATENATE(SPARKLINE,FI12)");
+            SQL_JU.Append(@",投诉改动表!B:B),");
             SQL_JU.Append(@"自定义列报告!G480 AS baseTotal, 自定义列报告!H480 AS benchmarkTotal,");
             SQL_JU.Append(@" 自定义列报告!I480 AS zero_HouTai1, 自定义列报告!J480 AS zero_HouTai2,");
             SQL_JU.Append(@" 自定义列报告!BP480 AS theSameEeriod_1,");
