@@ -25,7 +25,7 @@ namespace DBUtility.PhoneInterface
             string STRatecostBillTypeTemp = "";
             string DateStr = "";
             string BillTypeCollectStr = model.BillTypeCollect;
-            string[] BillTypeCollectArr = BillTypeCollectStr.Split(',');
+            string[] BillTypeCollectArr = BillTypeCollectStr == null ? new string[0] : BillTypeCollectStr.Split(',');
 
             WxZysbStatsBoardPhoneLogicInterface.StatsBoardComGetLoggedCuyInfo(this, model.UserID, model.Account, ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
 
@@ -44,7 +44,7 @@ namespace DBUtility.PhoneInterface
 
             if (!string.IsNullOrWhiteSpace(DateTime2Str(EndTime)))
             {
-                DateStr = string.Format("{0}{1}", DateTime2Str(SGroupBillType.xsth), DateTime2Str(EndTime));
+                DateStr = string.Format("{0}{1}", DateTime2Str(BeginTime), DateTime2Str(EndTime));
 
             }
 
@@ -116,7 +116,8 @@ namespace DBUtility.PhoneInterface
             }
 
             string StatsBoardOfARAPTotalReport2String = ",isnull(" + SelectColName(SGroupBillType.BusinessMoney) + ",0) as " + SelectColName(SGroupBillType.BusinessMoney) + " ";
-            if (int.Parse(model.ARatecostBillType) == ARatecostBillTypeRank.ERPA8Top_1_0)
+            int aRatecostRank;
+            if (int.TryParse(model.ARatecostBillType, out aRatecostRank) && aRatecostRank == ARatecostBillTypeRank.ERPA8Top_1_0)
             {
                 DBUtility.PhoneInterface.WxZysbStatsBoardPhoneLogicInterface.GetStatsBoardOfCwdylStateMoney(ref StatsBoardOfARAPTotalReport2String, model.Account);
             }
@@ -247,7 +248,7 @@ namespace DBUtility.PhoneInterface
             string StoreWhereStr = "";
             string TypeWhereStr = "";
             string TypeCollectStr = model.TypeCollect;
-            string[] TypeCollectArr = TypeCollectStr.Split(',');
+            string[] TypeCollectArr = TypeCollectStr == null ? new string[0] : TypeCollectStr.Split(',');
 
             WxZysbStatsBoardPhoneLogicInterface.StatsBoardComGetLoggedCuyInfo(this, model.UserID, model.Account, ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
 
