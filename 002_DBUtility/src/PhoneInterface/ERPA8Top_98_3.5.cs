@@ -61,7 +61,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                strWhere = string.Concat(StringTable.GetString(4098298), UPback.DNum, StringTable.GetString(4098476));
+                strWhere = string.Concat(StringTable.GetString(4098298), UPback.DNum.Replace("'", "''"), StringTable.GetString(4098476));
             }
             string SDate = "";
             if (UPback.MD1 == IntConstants.GetInt(243412))
@@ -80,7 +80,7 @@ namespace DBUtility.PhoneInterface
                 for (int i = IntConstants.GetInt(243432); i < str3.Length; i += IntConstants.GetInt(243436))
                 {
                     string str7 = str3[i];
-                    des = string.Concat(des, StringTable.GetString(4098615), str7, StringTable.GetString(1196787));
+                    des = string.Concat(des, StringTable.GetString(4098615), str7.Replace("'", "''"), StringTable.GetString(1196787));
                 }
                 string aDateStr = des;
                 char[] chArray2 = new char[IntConstants.GetInt(243440)];
