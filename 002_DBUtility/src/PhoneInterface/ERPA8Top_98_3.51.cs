@@ -114,36 +114,36 @@ namespace DBUtility.PhoneInterface
 			string text2 = string.Empty;
 			if ((SelfHolder037.ToBoolean(InstanceHolder079.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254720))
 			{
-				text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630125), InstanceHolder079.GetValue(m), StringTable.GetString(7386));
+				text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630125), EscapeSqlText(InstanceHolder079.GetValue(m)), StringTable.GetString(7386));
 			}
 			if ((SelfHolder037.ToBoolean(Holder102.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254724))
 			{
-				text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630164), Holder102.GetValue(m), StringTable.GetString(7386));
+				text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630164), EscapeSqlText(Holder102.GetValue(m)), StringTable.GetString(7386));
 			}
 			if (InternalHolder114.Check(this, SingletonHolder1074.GetValue(m)))
 			{
 				if ((SelfHolder037.ToBoolean(IrisAtlas.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254728))
 				{
-					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630201), IrisAtlas.GetValue(m), StringTable.GetString(7386));
+					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630201), EscapeSqlText(IrisAtlas.GetValue(m)), StringTable.GetString(7386));
 				}
 				if ((SelfHolder037.ToBoolean(SingletonHolder0924.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254732))
 				{
-					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630236), SingletonHolder0924.GetValue(m), StringTable.GetString(7386));
+					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630236), EscapeSqlText(SingletonHolder0924.GetValue(m)), StringTable.GetString(7386));
 				}
 				if ((SelfHolder037.ToBoolean(SingletonHolder0712.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254736))
 				{
-					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630273), SingletonHolder0712.GetValue(m), StringTable.GetString(1928));
+					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630273), EscapeSqlText(SingletonHolder0712.GetValue(m)), StringTable.GetString(1928));
 				}
 				if ((SelfHolder037.ToBoolean(InstanceHolder0353.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254740))
 				{
-					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630320), InstanceHolder0353.GetValue(m), StringTable.GetString(1928));
+					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630320), EscapeSqlText(InstanceHolder0353.GetValue(m)), StringTable.GetString(1928));
 				}
 				if ((SelfHolder037.ToBoolean(HollowDais.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254744))
 				{
-					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630359), HollowDais.GetValue(m), StringTable.GetString(1928));
+					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630359), EscapeSqlText(HollowDais.GetValue(m)), StringTable.GetString(1928));
 				}
 			}
-			text = DefaultHolder44.Format(StringTable.GetString(4630402), Holder055.GetValue(m), text2);
+			text = DefaultHolder44.Format(StringTable.GetString(4630402), EscapeSqlText(Holder055.GetValue(m)), text2);
 			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text)), IntConstants.GetInt(254748));
 		}
 
@@ -156,7 +156,7 @@ namespace DBUtility.PhoneInterface
 			}
 			if ((SelfHolder037.ToBoolean(ProtectedHolder136.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254756))
 			{
-				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630697), ProtectedHolder136.GetValue(model), StringTable.GetString(1928));
+				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630697), EscapeSqlText(ProtectedHolder136.GetValue(model)), StringTable.GetString(1928));
 			}
 			if ((SelfHolder037.ToBoolean(InstanceHolder0872.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254760))
 			{
@@ -168,9 +168,9 @@ namespace DBUtility.PhoneInterface
 			}
 			string[] parameter = StringArrayFactory.CreateArray(IntConstants.GetInt(254768));
 			parameter[IntConstants.GetInt(254772)] = StringTable.GetString(4630820);
-			parameter[IntConstants.GetInt(254776)] = ProtectedHolder136.GetValue(model);
+			parameter[IntConstants.GetInt(254776)] = EscapeSqlText(ProtectedHolder136.GetValue(model));
 			parameter[IntConstants.GetInt(254780)] = StringTable.GetString(4632314);
-			parameter[IntConstants.GetInt(254784)] = ProtectedHolder136.GetValue(model);
+			parameter[IntConstants.GetInt(254784)] = EscapeSqlText(ProtectedHolder136.GetValue(model));
 			parameter[IntConstants.GetInt(254788)] = StringTable.GetString(4632896);
 			string text2 = RiverAtlas.Concat(InstanceHolder0523.JoinStrings(parameter), text);
 			return SingletonHolder0995.Fill(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(text2), SingletonHolder0573.CreateTable());
