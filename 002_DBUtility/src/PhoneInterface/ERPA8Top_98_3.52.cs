@@ -11,15 +11,15 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetStockHasQtyCargoList(GetStockHasQtyCargoList model)
         {
             string GetdownDataTable = BNum;
-            if (model.emp.ToInt32() == 0)
+            if (model.emp.ToInt32() != 0)
             {
                 GetdownDataTable = GetdownDataTable + "and pandian_emp='" + ToSqlText(model.emp) + "'";
             }
-            if (model.depart.ToInt32() == 0)
+            if (model.depart.ToInt32() != 0)
             {
                 GetdownDataTable = GetdownDataTable + "and pandian_depart='" + ToSqlText(model.depart) + "'";
             }
-            if (model.pandiandanhao.ToInt32() == 0)
+            if (model.pandiandanhao.ToInt32() != 0)
             {
                 GetdownDataTable = GetdownDataTable + "and pandiandanhao='" + ToSqlText(model.pandiandanhao) + "'";
             }
@@ -70,7 +70,7 @@ OFFSET {0} ROW FETCH FIRST 50 ROWS ONLY", new object[3]);
                 condition = BNum;
             }
 
-            string sql = string.Format(Queryalldatabyuserid, set, Querysignorder) + whereuser + ToSqlText(model.page) + condition;
+            string sql = string.Format(Queryalldatabyuserid, set, Querysignorder) + whereuser + model.page.ToInt32() + condition;
             return CommonOperate.GetDataTableBySQL(sql, GetBaseInitArgsBySqlExecArgs());
         }
         public override DataTable GetOneUserSignData(GetOneUserSignDataObject model, ref string SignCounts)
