@@ -136,6 +136,8 @@ namespace DBUtility.PhoneInterface
 
             psql += GetWhereSql(StringTable.GetString(4579176), model.WhereHouseText);
             psql += GetWhereSql(StringTable.GetString(4397534), model.MarketCode);
+            string beginDate = (model.BeginDate ?? "").Replace("'", "''");
+            string endDate = (model.EndDate ?? "").Replace("'", "''");
 
             string[] cid = new string[] { 
                 StringTable.GetString(4642095),
@@ -143,9 +145,9 @@ namespace DBUtility.PhoneInterface
                 StringTable.GetString(4642263),
                 an_select,
                 StringTable.GetString(4642481),
-                model.BeginDate,
+                beginDate,
                 StringTable.GetString(3813902),
-                model.EndDate,
+                endDate,
                 StringTable.GetString(7386),
                 psql,
                 StringTable.GetString(4642526)
@@ -165,7 +167,7 @@ namespace DBUtility.PhoneInterface
                 sum2 = StringTable.GetString(70850);
             }
             string dtp = StringTable.GetString(4643002);
-            object[] dtq = { an_select, psql, model.BeginDate, model.EndDate };
+            object[] dtq = { an_select, psql, beginDate, endDate };
             sqlwhl = string.Format(dtp, dtq);
             dt = MHelper.ExecDataSet(MG.GetSysConn(model.DbAcct), sqlwhl).Tables[0];
             if (dt.Rows.Count > 0)
