@@ -47,7 +47,7 @@ namespace DBUtility.PhoneInterface
             }
             if (Convert.ToBoolean(m.IsWithDraw == 0))
             {
-                erpstatus = @"Union All
+                erpstatus = @"
 select 'ERPBillStatus' as TableName,BillID,BillStatus from SONA where BillID in (Select BillID from BillSDetail where billtype=1110 " + strwhere + @")
 Union All
 select 'ERPBillStatus' as TableName,BillID,BillStatus from SONB where BillID in (Select BillID from BillSDetail where billtype=1286 " + strwhere + @")
@@ -66,7 +66,7 @@ where Type=1 " + strwhere + @"group by BillType,BillID,PTypeID";
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     string billtype = Convert.ToString(dt.Rows[i]["BillType"]);
-                    strsql += @"Union All
+                    strsql += (i > 0 ? "Union All" : "") + @"
 Select '" + billtype + @"' as billtype,BillID,UnitTypeID,PTypeID,BarCode,FCID,WHID,
 WHPositionID,BTypeID,DeptID,BillDate,LockDate,UseDate,Qty,Type,Source,
 CassID,Identity,DefaultWHPositionID,Price,ExplodeDate
@@ -169,7 +169,8 @@ where type<0 " + strwhere + $@"
 select '#t' as TableName,PTypeID,FCID,WHPositionID,WHID,BTypeID,DeptID,Qty,CassID,Notes from #t
 select distinct PTypeID,BarCode 
 from BarCode
-where PTypeID in(Select DISTINCT PTypeID from #t) {strsql}
+where PTypeID in(Select DISTINCT PTypeID from #t)
+{strsql}
 select '#t' as TableName,s.PTypeID,FCID,WHPositionID,WHID,s.BTypeID,s.DeptID,CASE WHEN BillSDetail.Type=1 THEN ABS(s.Qty) ELSE s.Qty END AS Qty,CassID,Notes
 ,case when BillSDetail.Type=1 and BillSDetail.BillType=1110 then BillSDetail.Price else null end as Price
 from #t s
@@ -201,8 +202,11 @@ drop table #t" + erpstatus);
                 }
                 var resultbilldetail = billsdetail;
                 dic.Add("billsdetail", resultbilldetail);
-                var dtstatus = Common.ListToDataSet(Common.DataTableTolistObject<ERPBillStatus>(DataTableService.ToLowerTableColumns(ds.Tables[4])));
-                dic.Add("billstatus", (from table in dtstatus.AsEnumerable() group table by table.Field<string>("BillID") into g select g.First()));
+                if (ds.Tables.Count > 4)
+                {
+                    var dtstatus = Common.ListToDataSet(Common.DataTableTolistObject<ERPBillStatus>(DataTableService.ToLowerTableColumns(ds.Tables[4])));
+                    dic.Add("billstatus", (from table in dtstatus.AsEnumerable() group table by table.Field<string>("BillID") into g select g.First()));
+                }
                 dic.Add("count", m.RecordCount);
             }
             else
