@@ -18,10 +18,10 @@ namespace DBUtility.PhoneInterface
             Dictionary<string, object> modelEntry = new Dictionary<string, object>();
             List<object> resultList = new List<object>();
 
-            for (int i = 0; i < model.DeliveryList.Count; i += 30)
+            for (int i = 0; i < model.DeliveryList.Count; i++)
             {
                 modelEntry = new Dictionary<string, object>();
-                string deliveryCode = StringUtility.FormatString(SQLModeToString.sqlKeyValue0008.ModeDesc, model.DeliveryList[i].deliveryMemo);
+                string deliveryCode = StringUtility.FormatString(SQLModeToString.sqlKeyValue0008.ModeDesc, Convert.ToString(model.DeliveryList[i].deliveryMemo).Replace("'", "''"));
                 DataTable dt = this.DBObject.ExecuteDataTable(deliveryCode);
 
                 if (dt.Rows.Count > 0)
@@ -38,7 +38,7 @@ namespace DBUtility.PhoneInterface
                     }
                     else
                     {
-                        deliveryCode = StringUtility.FormatString(SQLModeToString.sqlKeyValue0004.ModeDesc, model.LocalMachineCode, model.DeliveryList[i].deliveryMemo);
+                        deliveryCode = StringUtility.FormatString(SQLModeToString.sqlKeyValue0004.ModeDesc, model.LocalMachineCode, Convert.ToString(model.DeliveryList[i].deliveryMemo).Replace("'", "''"));
                         int deliveryAmount = this.DBObject.ExecuteScalarInt(deliveryCode);
 
                         if (deliveryAmount > 100)
@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
                 }
                 else
                 {
-                    deliveryCode = StringUtility.FormatString(SQLModeToString.sqlKeyValue0004.ModeDesc, model.LocalMachineCode, model.DeliveryList[i].deliveryMemo);
+                    deliveryCode = StringUtility.FormatString(SQLModeToString.sqlKeyValue0004.ModeDesc, model.LocalMachineCode, Convert.ToString(model.DeliveryList[i].deliveryMemo).Replace("'", "''"));
                     int deliveryAmount = this.DBObject.ExecuteScalarInt(deliveryCode);
 
                     if (deliveryAmount > 99)
