@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
             {
                 TypeWhere = ((TypeWhere + " and (KName like"
                             + ("'%"
-                            + (EscapeSqlText(KTypeid) + "%'))"))));
+                            + (EscapeSqlText(KTypeid) + "%') "))));
             }
 
             sCmd.Append("Select KName,KTypeID,baomingcheng,Spec,BarCode,PNumber,PTypeID,QTY,AVGSALLIMIT,sAVGSALLIMIT,Validity from (");
@@ -110,6 +110,7 @@ namespace DBUtility.PhoneInterface
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
 
