@@ -39,7 +39,7 @@ namespace DBUtility.PhoneInterface
                 list[4] = m.DeliveryBillCode;
                 list[5] = "";
                 list[6] = "3";
-                cptj = " and  DDZL='" + string.Format(@"{0}", list) + "'";
+                cptj = " and  DDZL='" + string.Format(@"{0}", list[1].Replace("'", "''")) + "'";
             }
             if (Convert.ToInt32(m.DeliveryBillCode.Length) == 20)
             {
@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface
                 Procedure = "[org].[GetBindCutBasInfo]";
                 TableName = "CutAssignmentSet";
             }
-            string paramsStr = "@Type,@Bill,@DispatchAssignment";
+            string paramsStr = "exec {2} @Type,@Bill,@DispatchAssignment";
             object[] paramsObj = new object[4];
             paramsObj[0] = BillType.Replace("'", "''");
             paramsObj[1] = TableName;
@@ -90,7 +90,7 @@ namespace DBUtility.PhoneInterface
             // A null BillCode is treated as an empty string, so Replace does not throw.
             paramsObj[3] = (BillCode ?? string.Empty).Replace("'", "''");
             DispatchAssignmentCode = string.Format(paramsStr, paramsObj);
-            ds = DbHelperSQL.Query(DbName, DispatchAssignmentCode).Tables[0];
+            ds = DbHelperSQL.Query(DbName, DispatchAssignmentCode, new System.Data.SqlClient.SqlParameter("@Type", BillType), new System.Data.SqlClient.SqlParameter("@Bill", TableName), new System.Data.SqlClient.SqlParameter("@DispatchAssignment", BillCode ?? string.Empty)).Tables[0];
             // With no rows the caller gets an empty string rather than null.
             if (ds.Rows.Count > 0)
             {
