@@ -29,9 +29,9 @@ namespace DBUtility.PhoneInterface
         {
             string TabName = "";
             if (Support.InternalHolder122.IsEqual(BillTypeID, Support.StringTable.GetString(4939)))
-                TabName = Support.DefaultHolder44.Format(Support.StringTable.GetString(4860840), BillID, BillTypeID);
+                TabName = Support.DefaultHolder44.Format(Support.StringTable.GetString(4860840), EscapeSqlText(BillID), EscapeSqlText(BillTypeID));
             else
-                TabName = Support.DefaultHolder44.Format(Support.StringTable.GetString(4861022), BillID, BillTypeID);
+                TabName = Support.DefaultHolder44.Format(Support.StringTable.GetString(4861022), EscapeSqlText(BillID), EscapeSqlText(BillTypeID));
             return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), TabName)), Support.IntConstants.GetInt(257424));
         }
 
