@@ -15,12 +15,14 @@ namespace DBUtility.PhoneInterface
             DataTable dt = new DataTable();
             List<SqlParameter> cmdparms = new List<SqlParameter>();
 
-            string strSql = "select t.FFullName,a.EMPIDentity,t.EMPParentID,convert(decimal(25,2),a.PrintQty) as PrintQty,a.SumUnitPrice,convert(decimal(25,2),a.LessQty) as LessQty from "
+            string strSql = "select t.FFullName,t.EMPIDentity,t.EMPParentID,convert(decimal(25,2),a.PrintQty) as PrintQty,a.SumUnitPrice,convert(decimal(25,2),a.LessQty) as LessQty from "
                             + "(select EHRIncumbency.EMPIncumbencyPDID FPOSITIONID,EHRIncumbency.EMPIncumbencyPerson,count(HRA8MainPrint.id) as PrintQty,sum(BaseSaleOD.FAllMoney) as SumUnitPrice,sum(case PPSalesOrderM.fisallreturn when 1 then -1*BaseSaleOD.FAllMoney else BaseSaleOD.FAllMoney end) LessQty from PL_HR_A8BillAudit_1 HRA8MainPrint";
             //业务员打印
-            if (UPback.Values.SalerBill == 1)
+            if (UPback.Values.SalerBill == 1 || UPback.Values.SalerCreate != 1)
             {
                 strSql = strSql + " inner join PL_PA_SaleOrderM_3 PPSalesOrderM on PPSalesOrderM.FID=HRA8MainPrint.BillID "
+                                + " left join SM_User BaseUse on BaseUse.FID=PPSalesOrderM.FCreatorID "
+                                + " left join PL_BD_OrgUserRelation_1252 OrgUserRelation on BaseUse.fitemId= OrgUserRelation.FEmpID "
                                 + " left join BT_PA_SaleOrderM BaseSalesOrderM on BaseSalesOrderM.fbillID = PPSalesOrderM.FID "
                                 + " inner join PL_BT_SaleOrderD_245 BaseSaleOD on BaseSaleOD.FMasterID=PPSalesOrderM.FID "
                                 + " left join BD_DE_SalesPerson BaseSalesPerson on BaseSalesPerson.fitemId = BaseSalesOrderM.FSalerID "
@@ -32,7 +34,7 @@ namespace DBUtility.PhoneInterface
 
             }
             //创建人打印
-            if (UPback.Values.SalerCreate == 1)
+            else if (UPback.Values.SalerCreate == 1)
             {
                 strSql = strSql + " inner join PL_PA_SaleOrderM_3 PPSalesOrderM on PPSalesOrderM.FID=HRA8MainPrint.BillID "
                                 + "	inner join (SELECT CT.FCode,max(CT.CreateTime) as CreateTime FROM Fd_CodeAndCreator AS CT where ct.FBillType = 0 "
@@ -58,7 +60,7 @@ namespace DBUtility.PhoneInterface
                               " and convert(char(10),HRA8MainPrint.CreateTime,120)  >= @StartDate and convert(char(10),HRA8MainPrint.CreateTime,120)  <= @EndDate group by EHRIncumbency.EMPIncumbencyPDID,EHRIncumbency.EMPIncumbencyPerson) a " +
                               " inner join (select EHRIncumbency.EMPIncumbencyPDID,EHRPerson.FFullName FEmployerName,EHREdition.FEDate,EHRIncumbency.EMPIncumbencyPerson,EHRPerson.EMPIDentity,EHRPerson.EMPParentID,EHREdition.FPositionCode,EHRPosition.DisplayName FDeptName,"
                               + "EHREdition.FPositionID,EHRPosition.ParentID FPDepartment from PL_HR_EHRT9052_69 EHRPerson left join PL_HR_EHREdition_2093 EHREdition on EHREdition.FID =EHRPerson.FPERID left join PL_HR_EHRPosition_71 EHRPosition on EHRPosition.FID=EHREdition.FPositionID"
-                              + " inner join PL_HR_EHRPositionIncumbency_73 EHRIncumbency on EHRIncumbency.EMPIncumbencyPDID=EHRPosition.FID where EHRIncumbency.EMPIncumbencyState=1 and EHREdition.FIsCurrentVersion=1 ) t on t.EMPIncumbencyPDID=a.FPosition"
+                              + " inner join PL_HR_EHRPositionIncumbency_73 EHRIncumbency on EHRIncumbency.EMPIncumbencyPDID=EHRPosition.FID where EHRIncumbency.EMPIncumbencyState=1 and EHREdition.FIsCurrentVersion=1 ) t on t.EMPIncumbencyPDID=a.FPOSITIONID"
                               + " left join PL_HR_EHRT9052_69 SalerPerson on SalerPerson.EMPIDentity=t.EMPParentID left join PL_HR_EHREdition_2093 EHRSalerPerson on EHRSalerPerson.FID =SalerPerson.FPERID left join PL_HR_EHRPosition_71 EHRPersonPosition on EHRPersonPosition.FID=EHRSalerPerson.FPositionID ";
             cmdparms.Add(new SqlParameter("@LoginFPOSITION", (object)UPback.Values.LoginFPOSITION ?? DBNull.Value));
             cmdparms.Add(new SqlParameter("@StartDate", (object)UPback.Values.StartDate ?? DBNull.Value));
