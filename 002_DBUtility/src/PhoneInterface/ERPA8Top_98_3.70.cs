@@ -158,7 +158,7 @@ namespace DBUtility.PhoneInterface
                 else
                 {
                     string leftSql = string.Format("select ClassLeftID from br_ClassPType_Left where CorpID=@CorpID and ClassLeftID=@ClassLeftID");
-                    int leftClassId = (int)DBHelper.GetDbHelper(model.DBName).ExecuteScalar(leftSql);
+                    int leftClassId = (int)DBHelper.GetDbHelper(model.DBName).ExecuteDataSet(leftSql, new SqlParameter[] { new SqlParameter("@ClassLeftID", model.ClassID) }).Tables[0].Rows[0][0];
                     classIds = string.Concat(classIds, " and a.ClassLeftID=", leftClassId.ToString(), " ");
                 }
                 loadType = (int)LoadType.LEFT;
@@ -180,7 +180,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                cmd = string.Format(@"select {2} PRate,PName,pcode,BarCode from 
+                cmd = string.Format(@"select PRate,PName,pcode,BarCode from 
                         ( select a.PRate,a.PName,a.pcode,a.BarCode,row_number() over(order by a.ClassSubID,a.PCode) rn
                         from br_ptype_base a where CorpID=@CorpID and Action=1 {0})a
                         where rn>{1}", classIds, loadType, int.Parse(model.ClassID.Trim()));
