@@ -35,11 +35,11 @@ namespace DBUtility.PhoneInterface
             string FInvColorSizeString = "";
             if (InternalHolder122.IsEqual(Token023.GetValue(model), StringTable.GetString(913)))
             {
-                otherStr = SingletonHolder28.AppendCondition(otherStr, StringTable.GetString(5018557), InstanceHolder59.GetValue(model), StringTable.GetString(7386));
+                otherStr = SingletonHolder28.AppendCondition(otherStr, StringTable.GetString(5018557), EscapeSqlValue(InstanceHolder59.GetValue(model)), StringTable.GetString(7386));
             }
             else
             {
-                otherStr = SingletonHolder28.AppendCondition(otherStr, StringTable.GetString(5018586), InstanceHolder59.GetValue(model), StringTable.GetString(267125));
+                otherStr = SingletonHolder28.AppendCondition(otherStr, StringTable.GetString(5018586), EscapeSqlValue(InstanceHolder59.GetValue(model)), StringTable.GetString(267125));
             }
             string sql1;
             DataSet p_ds;
@@ -64,13 +64,13 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                string countSql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(5020982), BriskCradle.GetLoginNo(model), StringTable.GetString(1928)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258376)));
+                string countSql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(5020982), EscapeSqlValue(BriskCradle.GetLoginNo(model)), StringTable.GetString(1928)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258376)));
                 int RecordsNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), countSql);
                 int total = SingletonHolder0994.ToInt(SingletonHolder0543.ToNumber(SingletonHolder1132.RoundUp(RecordsNum / IntConstants.GetDivisor(258380))));
-                pcjh = SingletonHolder0104.Concat(pcjh, DefaultHolder44.Format(StringTable.GetString(5021156), BriskCradle.GetLoginNo(model), IntConstants.GetInt(258388)));
+                pcjh = SingletonHolder0104.Concat(pcjh, DefaultHolder44.Format(StringTable.GetString(5021156), EscapeSqlValue(BriskCradle.GetLoginNo(model)), IntConstants.GetInt(258388)));
                 for (int id = IntConstants.GetInt(258392); id < total; id += IntConstants.GetInt(258404))
                 {
-                    pcjh = SingletonHolder0104.Concat(pcjh, DefaultHolder44.Format(StringTable.GetString(5022176), BriskCradle.GetLoginNo(model), (id + IntConstants.GetInt(258396)) * IntConstants.GetInt(258400)));
+                    pcjh = SingletonHolder0104.Concat(pcjh, DefaultHolder44.Format(StringTable.GetString(5022176), EscapeSqlValue(BriskCradle.GetLoginNo(model)), (id + IntConstants.GetInt(258396)) * IntConstants.GetInt(258400)));
                 }
             }
 
@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface
             {
                 DataTable dt1 = SingletonHolder0573.CreateTable();
                 string ztsql = StringTable.GetString(4366187);
-                string sql3 = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4126828), SingletonSentinel010.GetValue(model), StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258408)));
+                string sql3 = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4126828), EscapeSqlValue(SingletonSentinel010.GetValue(model)), StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258408)));
                 dt1 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), sql3)), IntConstants.GetInt(258412));
                 if (InternalHolder122.IsEqual(SingletonSentinel010.GetValue(model), StringTable.GetString(4127136)))
                 {
@@ -106,7 +106,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                FERPIN = SingletonHolder0104.Concat(FERPIN, SingletonSentinel140.Format(StringTable.GetString(5024469), dm, czzt, isexist));
+                FERPIN = SingletonHolder0104.Concat(FERPIN, SingletonSentinel140.Format(StringTable.GetString(5024469), EscapeSqlValue(dm), czzt, isexist));
                 FInvColorSizeString = SingletonSentinel039.BuildSql(StringTable.GetString(5025237), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258432)));
             }
 
@@ -115,7 +115,7 @@ namespace DBUtility.PhoneInterface
             sqlArgs[IntConstants.GetInt(258440)] = otherStr;
             sqlArgs[IntConstants.GetInt(258444)] = pcjh;
             sqlArgs[IntConstants.GetInt(258448)] = FERPIN;
-            sqlArgs[IntConstants.GetInt(258452)] = SingletonHolder0152.GetValue(model);
+            sqlArgs[IntConstants.GetInt(258452)] = EscapeSqlValue(SingletonHolder0152.GetValue(model));
             sqlArgs[IntConstants.GetInt(258456)] = FInvColorSizeString;
             sqlArgs[IntConstants.GetInt(258460)] = AllCount;
             sqlArgs[IntConstants.GetInt(258464)] = (SelfHolder109.GetPageNo(model) - IntConstants.GetInt(258468)) * AllCount;
