@@ -87,7 +87,7 @@ namespace DBUtility.PhoneInterface
             string YflatHouses = StringTable.GetString(735638);
             if ((SelfHolder037.ToBoolean(StaticHolder013.GetOrderId(Model)) ? 1 : 0) == IntConstants.GetInt(258716))
             {
-                YflatHouses = SingletonHolder28.AppendCondition(YflatHouses, StringTable.GetString(5048957), StaticHolder013.GetOrderId(Model), StringTable.GetString(1928));
+                YflatHouses = SingletonHolder28.AppendCondition(YflatHouses, StringTable.GetString(5048957), EscapeSqlText(StaticHolder013.GetOrderId(Model)), StringTable.GetString(1928));
             }
             string sql = DefaultHolder44.FormatSql(StringTable.GetString(5049002), YflatHouses, strSO);
             DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetStoreId(Model)), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(258720));
@@ -101,19 +101,19 @@ namespace DBUtility.PhoneInterface
                 string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(258732));
                 parts[IntConstants.GetInt(258736)] = WarehouseIDs;
                 parts[IntConstants.GetInt(258740)] = StringTable.GetString(5051482);
-                parts[IntConstants.GetInt(258744)] = SupplierCodeReader.GetBeginDate(Model);
+                parts[IntConstants.GetInt(258744)] = EscapeSqlText(SupplierCodeReader.GetBeginDate(Model));
                 parts[IntConstants.GetInt(258748)] = StringTable.GetString(5051577);
-                parts[IntConstants.GetInt(258752)] = Holder023.GetEndDate(Model);
+                parts[IntConstants.GetInt(258752)] = EscapeSqlText(Holder023.GetEndDate(Model));
                 parts[IntConstants.GetInt(258756)] = StringTable.GetString(7386);
                 WarehouseIDs = InstanceHolder0523.JoinStrings(parts);
             }
             if ((SelfHolder037.ToBoolean(GildedUpland.GetCustomerId(Model)) ? 1 : 0) == IntConstants.GetInt(258760))
             {
-                WarehouseIDs = SingletonHolder28.AppendCondition(WarehouseIDs, StringTable.GetString(5051676), GildedUpland.GetCustomerId(Model), StringTable.GetString(7386));
+                WarehouseIDs = SingletonHolder28.AppendCondition(WarehouseIDs, StringTable.GetString(5051676), EscapeSqlText(GildedUpland.GetCustomerId(Model)), StringTable.GetString(7386));
             }
             if ((SelfHolder037.ToBoolean(SingletonHolder0155.GetWarehouseId(Model)) ? 1 : 0) == IntConstants.GetInt(258764))
             {
-                WarehouseIDs = SingletonHolder28.AppendCondition(WarehouseIDs, StringTable.GetString(5051725), SingletonHolder0155.GetWarehouseId(Model), StringTable.GetString(7386));
+                WarehouseIDs = SingletonHolder28.AppendCondition(WarehouseIDs, StringTable.GetString(5051725), EscapeSqlText(SingletonHolder0155.GetWarehouseId(Model)), StringTable.GetString(7386));
             }
             if (InternalHolder122.IsEqual(SentinelPrimary124.GetActionType(Model), StringTable.GetString(913)))
             {
