@@ -32,11 +32,11 @@ namespace DBUtility.PhoneInterface
 
             // Only a three-character StypeID limits the query to one month. starttime must then
             // hold the year at positions 0-3 and the month at 5-6. For example, "2018-03-15" gives
-            // the range 2018-03-01 to 2018-03-31. Day 31 is used for every month.
+            // the range 2018-03-01 to 2018-03-31. The range ends on the last day of that month.
             if (StypeID.Length == 3)//点击月获取所选月数
             {
                 PlanedSuppliyDate1 = GetQueryDateString(starttime.Substring(0, 4) + "-" + starttime.Substring(5, 2) + "-" + "01");
-                PlanedSuppliyDate2 = GetQueryDateString(starttime.Substring(0, 4) + "-" + starttime.Substring(5, 2) + "-" + "31");
+                PlanedSuppliyDate2 = GetQueryDateString(starttime.Substring(0, 4) + "-" + starttime.Substring(5, 2) + "-" + DateTime.DaysInMonth(Convert.ToInt32(starttime.Substring(0, 4)), Convert.ToInt32(starttime.Substring(5, 2))).ToString("00"));
             }
 
             // The outer "where 1=1" lets each later filter be appended as " and ...". Those
@@ -48,9 +48,9 @@ namespace DBUtility.PhoneInterface
                                 left join (SELECT fname,FBillNo,fpaybillno,isnull(d.fauxtaxrate,0)/100+1 as hsl FROM [UF_DATACENTER_2018].[dbo].ICSALE a
                                 inner join  [UF_DATACENTER_2018].[dbo].ICSaleEntry b on a.finterid=b.finterid
                                 inner join [UF_DATACENTER_2018].[dbo].t_Item d on b.FItemId=d.FItemID
-                                where fcheckerid!=0 and a.fbillno in (SELECT fsourcebillno,fpaybillno FROM [ZCKHD].[dbo].WuLiu_BO_BillHead where finstancename='Sale-Dist')
+                                where fcheckerid!=0 and a.fbillno in (SELECT fsourcebillno FROM [ZCKHD].[dbo].WuLiu_BO_BillHead where finstancename='Sale-Dist')
                                 union
-                                SELECT forderbillno as FBillNo,a.fbillno as fpaybillno,isnull(d.fauxtaxrate,0)/100+1 as hsl FROM [ZCKHD].[dbo].ICOrder a 
+                                SELECT d.fname,forderbillno as FBillNo,a.fbillno as fpaybillno,isnull(d.fauxtaxrate,0)/100+1 as hsl FROM [ZCKHD].[dbo].ICOrder a 
                                 inner join [ZCKHD].[dbo].ICOrderEntry b on a.finterid=b.finterid 
                                 inner join [ZCKHD].[dbo].t_Item d on b.FItemId=d.FItemID
                                 where FCheckerID!=0) d on b.fbillno=d.fpaybillno
@@ -108,11 +108,11 @@ namespace DBUtility.PhoneInterface
             // The first row of GetDZB's PUR_BUSINESS_TYPE_DEF decides the fgubun0 code. If StypeID
             // equals that value, '20010101' is used; otherwise '20010102'. That table must return
             // at least one row.
-            string cmdText6 = cmdText1 + string.Format(@" and a.fpaybillno in (select distinct a.fpaybillno from Finline_1_2018.dbo.v_pdverp a inner join Finline_1_2018.dbo.v_base_customervendorinfo b on a.fbtypeid=b.fgubun where a.fgubun='20010101' and a.fcheckflag='X'  and b.fgubun1='{0}' and a.fgubun11 in(select fgubun11 from Finline_1_2018.dbo.v_comboperform where fgubun1='{0}' and fgubun0=(case '{1}' when '{2}' then '20010101' else '20010102' end))) ", BTypeID, StypeID, GetDZB(StypeID, DbName).Rows[0]["PUR_BUSINESS_TYPE_DEF"].ToString());
+            string cmdText6 = cmdText1 + string.Format(@" and t.fbillno in (select distinct a.fpaybillno from Finline_1_2018.dbo.v_pdverp a inner join Finline_1_2018.dbo.v_base_customervendorinfo b on a.fbtypeid=b.fgubun where a.fgubun='20010101' and a.fcheckflag='X'  and b.fgubun1='{0}' and a.fgubun11 in(select fgubun11 from Finline_1_2018.dbo.v_comboperform where fgubun1='{0}' and fgubun0=(case '{1}' when '{2}' then '20010101' else '20010102' end))) ", BTypeID, StypeID, GetDZB(StypeID, DbName).Rows[0]["PUR_BUSINESS_TYPE_DEF"].ToString());
             // This drops rows whose name matches a company linked to this partner with link type
             // 2.
             cmdText6 += string.Format(@" and fname not in (SELECT FCOMPANYNAME FROM KTTINER_UAT.dbo.BASE_CUSTOMERVENDORINFO where 
-                            FACTORYID in(select ICC.FATTRIBUTIONID FROM KTTINER_UAT.dbo.ICCONNECTBETWEENERPANDICP WHERE ICC.FSUPPLIERID ='{0}' AND ICC.FTYPE ='2') )
+                            FACTORYID in(select ICC.FATTRIBUTIONID FROM KTTINER_UAT.dbo.ICCONNECTBETWEENERPANDICP AS ICC WHERE ICC.FSUPPLIERID ='{0}' AND ICC.FTYPE ='2') )
                             ", BTypeID);
 
 
@@ -126,7 +126,7 @@ namespace DBUtility.PhoneInterface
                                 and fgubun8<>'300') ", BTypeID, StypeID, GetDZB(StypeID, DbName).Rows[0]["PUR_BUSINESS_TYPE_DEF"].ToString());
 
             cmdText7 += string.Format(@" and fname not in (SELECT FCOMPANYNAME FROM KTTINER_UAT.dbo.BASE_CUSTOMERVENDORINFO where 
-                            FACTORYID in(select ICC.FATTRIBUTIONID FROM KTTINER_UAT.dbo.ICCONNECTBETWEENERPANDICP WHERE ICC.FSUPPLIERID ='{0}' AND ICC.FTYPE ='2') )
+                            FACTORYID in(select ICC.FATTRIBUTIONID FROM KTTINER_UAT.dbo.ICCONNECTBETWEENERPANDICP AS ICC WHERE ICC.FSUPPLIERID ='{0}' AND ICC.FTYPE ='2') )
                             ", BTypeID);
 
 
@@ -157,7 +157,7 @@ namespace DBUtility.PhoneInterface
                         {
                             // Dividing by hsl (1 + tax rate / 100) removes tax from the amount.
                             // For example, a rate of 13 gives an hsl of 1.13, so 113 / 1.13 = 100.
-                            returnValue = returnValue + ConvertDecimal(ConvertInt(dt1.Rows[i]["BeforeAmount"]) / ConvertInt(dt1.Rows[i]["hsl"]));
+                            returnValue = returnValue + ConvertDecimal(ConvertFloat(dt1.Rows[i]["BeforeAmount"]) / ConvertFloat(dt1.Rows[i]["hsl"]));
                         }
                     }
                 }
@@ -180,7 +180,7 @@ namespace DBUtility.PhoneInterface
                         // document are found. This is the opposite test from the sale branch.
                         if (Convert.ToInt32(dt4.Rows.Count) == 0)
                         {
-                            returnValue = returnValue - ConvertDecimal(ConvertInt(dt1.Rows[i]["BeforeAmount"]) / ConvertInt(dt1.Rows[i]["hsl"]));
+                            returnValue = returnValue - ConvertDecimal(ConvertFloat(dt1.Rows[i]["BeforeAmount"]) / ConvertFloat(dt1.Rows[i]["hsl"]));
                         }
                     }
                 }
@@ -195,9 +195,8 @@ namespace DBUtility.PhoneInterface
             for (int i = 0; i < dt3.Rows.Count; i++)
             {
                 // Only factories 7 and 219 add ERP 4.3 amounts; every other partner's rows are
-                // skipped. This needs the partner lookup to have returned a row whenever dt3 has
-                // rows.
-                if (Convert.ToInt32(dt.Rows[0]["FACTORYID"]) !=7 & Convert.ToInt32(dt.Rows[0]["FACTORYID"]) != 219)
+                // skipped. Rows are also skipped when the partner lookup returned no row.
+                if (dt.Rows.Count == 0 || (Convert.ToInt32(dt.Rows[0]["FACTORYID"]) !=7 & Convert.ToInt32(dt.Rows[0]["FACTORYID"]) != 219))
                 {
                     continue;
                 }
@@ -206,7 +205,7 @@ namespace DBUtility.PhoneInterface
                     // The taxed line value is price times quantity, and it is divided by hsl to
                     // leave the net amount. For example, 11.3 × 10 = 113, and 113 / 1.13 = 100.
                     ERPBeforeAmount = ConvertDecimal(Convert.ToDecimal(dt3.Rows[i]["fauxtaxprice_lk"]) * Convert.ToDecimal(dt3.Rows[i]["FQty"]));
-                    returnValue = returnValue + ConvertDecimal(ConvertDecimal(ERPBeforeAmount) / ConvertInt(dt3.Rows[i]["hsl"]));
+                    returnValue = returnValue + ConvertDecimal(ConvertDecimal(ERPBeforeAmount) / ConvertFloat(dt3.Rows[i]["hsl"]));
                 }
 
             }
@@ -248,11 +247,11 @@ AND (a.fgubun0 LIKE (case '{2}' when '{3}' then '%' else '' end) or  a.fgubun0 L
                 // divided by frate before being subtracted.
                 if (ConvertInt(dt5.Rows[i]["fprinciple"]) == 33 || ConvertInt(dt5.Rows[i]["fprinciple"]) == 85)
                 {
-                    returnValue = returnValue - ConvertDecimal(ConvertInt(dt5.Rows[i]["famount"]));
+                    returnValue = returnValue - ConvertDecimal(ConvertFloat(dt5.Rows[i]["famount"]));
                 }
                 else
                 {
-                    returnValue = returnValue - ConvertDecimal(ConvertInt(dt5.Rows[i]["famount"]) / ConvertFloat(dt5.Rows[i]["frate"]));
+                    returnValue = returnValue - ConvertDecimal(ConvertFloat(dt5.Rows[i]["famount"]) / ConvertFloat(dt5.Rows[i]["frate"]));
                 }
             }
 
