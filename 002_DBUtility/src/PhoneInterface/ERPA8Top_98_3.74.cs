@@ -18,8 +18,8 @@ namespace DBUtility.PhoneInterface
             sqlWhere = CheckLoginInfo(Model.SysType, "cvencode", Model.UserId);
             string dbSql = string.Format(@"
             SELECT apar_CCF_cus_head.cVenCode,cVenName,dbo.Fun_FormatDate(dDate,'yyyy-MM-dd') AS dDate,iCQuantity  ,iCNum ,areaShort , cCheckCode,cMemo,
-            case when iCQuantity != iCNum then sum(iCQuantity- iCNum) else 0 end as wait_Num ,
-             case when iCQuantity != iCNum then  CAST(CAST(sum(iCNum)as decimal(10,2)) / CAST(sum(iCQuantity) as decimal(10,2)) * 100 as decimal(10,0)) else 0 end as list_Rate
+            case when iCQuantity != iCNum then (iCQuantity- iCNum) else 0 end as wait_Num ,
+             case when iCQuantity != iCNum then  CAST(CAST(iCNum as decimal(10,2)) / CAST(iCQuantity as decimal(10,2)) * 100 as decimal(10,0)) else 0 end as list_Rate
              FROM dbo.apar_CCF_cus_head left join apar_vendor on cVen = cVenCode
              left join codetoname on areacode = cVenRegion and codeclass = '208' left join (
             select CCFId AS aid ,  sum(CheckNum) as iCNum from apar_CCF_cus_body where  isCheckAllNumByQA = 'T' and source != 'localDB' and OutClientCode = '{0}' 
@@ -37,6 +37,7 @@ namespace DBUtility.PhoneInterface
             DataTable dtList = DbHelperSQL.GetDbHelper(Model.SysType).ExecuteDataSet(dbSql).Tables[0];
             #region 处理表头数据
 
+            if (dtHead.Rows.Count > 0)
             foreach (DataColumn column in dtHead.Columns)
             {
                 dicReturn.Add(column.ColumnName, dtHead.Rows[0][column.ColumnName].ToString());
