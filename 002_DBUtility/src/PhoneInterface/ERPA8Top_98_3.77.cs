@@ -41,7 +41,7 @@ string sql1 = "";
             string orderSql, whereSql, sql;
             if (Support.InternalHolder122.IsEqual(Support.ProtectedHolder049.GetValue(Model), Support.StringTable.GetString(5043482)))
             {
-                sql2 = Support.SingletonSentinel140.Format(Support.StringTable.GetString(5076410), accountNo, DBConnection, productGUID);
+                sql2 = Support.SingletonSentinel140.Format(Support.StringTable.GetString(5076410), EscapeSqlLiteral(accountNo), DBConnection, EscapeSqlLiteral(productGUID));
                 sql1 = Support.StringTable.GetString(5067507);
             }
             else
