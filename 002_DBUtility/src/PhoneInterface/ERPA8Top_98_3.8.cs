@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                if (LoginID == "system")
+                if (LoginID != "system")
                 {
                     this.GetListLoginId(DbName, LoginID);
                     if (SNum == "1")
