@@ -124,7 +124,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                wheresql = DbUtilityCommon.Comm.GetWhereSQLString(wheresql, "vt.SNum", Comm.WhereIn(m.SJTCODES, "'", ","), "in");
+                wheresql = DbUtilityCommon.Comm.GetWhereSQLString(wheresql, "L1.jmVendorPartNo", Comm.WhereIn(m.SJTCODES, "'", ","), "in");
 
             }
 
@@ -178,6 +178,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
+                selectsql = "select a.* from (select L1.jmVendorPartNo";
                 sumwheres = ",'0' as APPUnit,'0' as APPTotal";
             }
 
