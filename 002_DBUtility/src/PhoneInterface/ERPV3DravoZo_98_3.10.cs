@@ -63,9 +63,9 @@ namespace DBUtility.PhoneInterface
             {
                 foreach (var masterU in UPback.UnitList)
                 {
-                    // The price variables are declared once, outside the unit loop. A price set
-                    // for one unit carries over into the INSERT of every later unit unless that
-                    // unit sends the same card again.
+                    // The price variables are declared once, outside the unit loop, and are
+                    // cleared here so each unit's INSERT only carries the cards that unit sends.
+                    FirPriceS = SecPriceS = ThiPriceS = FirPrice0 = SecPrice0 = ThiPrice0 = FirPrice1 = SecPrice1 = ThiPrice1 = FirPrice2 = SecPrice2 = ThiPrice2 = FirPrice3 = SecPrice3 = ThiPrice3 = FirPrice4 = SecPrice4 = ThiPrice4 = RetailPrice = string.Empty;
                     foreach (var detail in masterU.PriceData)
                     {
                         if (string.IsNullOrEmpty(detail.Card) == false)
@@ -164,9 +164,9 @@ namespace DBUtility.PhoneInterface
 						fDefThiPrice1,fDefThiPrice3,fRetPrice,fDefThiPrice2,fDefThiPrice4,fFormat)
 						VALUES (N'{0}',N'{1}',{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20},{21},N'{22}');",
                           SqlText(masterU.fOffNO), SqlText(masterU.fKeyNo), SqlNumber(StorageCard),
-                          SqlNumber(FirPrice0), SqlNumber(SecPrice0), SqlNumber(ThiPrice0), SqlNumber(FirPrice4), SqlNumber(SecPrice4),
-                          SqlNumber(FirPriceS), SqlNumber(SecPriceS), SqlNumber(ThiPriceS), SqlNumber(FirPrice1), SqlNumber(FirPrice2), SqlNumber(FirPrice3), SqlNumber(SecPrice1), SqlNumber(SecPrice2), SqlNumber(SecPrice3),
-                          SqlNumber(ThiPrice1), SqlNumber(ThiPrice3), SqlNumber(RetailPrice), SqlNumber(ThiPrice2), SqlNumber(ThiPrice4), SqlText(masterU.fFormat));
+                          SqlPrice(FirPrice0), SqlPrice(SecPrice0), SqlPrice(ThiPrice0), SqlPrice(FirPrice4), SqlPrice(SecPrice4),
+                          SqlPrice(FirPriceS), SqlPrice(SecPriceS), SqlPrice(ThiPriceS), SqlPrice(FirPrice1), SqlPrice(FirPrice2), SqlPrice(FirPrice3), SqlPrice(SecPrice1), SqlPrice(SecPrice2), SqlPrice(SecPrice3),
+                          SqlPrice(ThiPrice1), SqlPrice(ThiPrice3), SqlPrice(RetailPrice), SqlPrice(ThiPrice2), SqlPrice(ThiPrice4), SqlText(masterU.fFormat));
                 }
                 // Only rows with a null fRelatTypeID are cleared, so related entries survive. The
                 // single row added below replaces the product's own barcode entry.
@@ -226,11 +226,16 @@ INSERT INTO t_UnitCode(fTypeID,fCode,fFormat");
         {
             decimal number;
             // Only the parse result is checked, and the original text is returned as given. A null
-            // or empty value throws FormatException, so any price card a unit does not send aborts
-            // the whole save.
+            // or empty value throws FormatException.
             if (!decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                 throw new FormatException("Invalid numeric value: " + value);
             return value;
+        }
+
+        private static string SqlPrice(string value)
+        {
+            // A price card the unit does not send is written as NULL.
+            return string.IsNullOrEmpty(value) ? "NULL" : SqlNumber(value);
         }
 
         #endregion
