@@ -20,7 +20,7 @@ namespace DBUtility.PhoneInterface
             sqlStringList.Add(ToolDBSql.PInsertBarCodeLogSql("006", Model, FGetNoNull.JsonSerializerObject(Model), ""));
             for (int i = 0; i < Model.BarCodeDataList.Count; i = i + BarCodeDataListLength)
             {
-                var BarCodeDataList = Model.BarCodeDataList.Skip(i).ToList();
+                var BarCodeDataList = Model.BarCodeDataList.Skip(i).Take(BarCodeDataListLength).ToList();
                 foreach (var item in BarCodeDataList)
                 {
                     // Items whose barcode is empty after GetStrByReplace add no row.
@@ -84,7 +84,7 @@ namespace DBUtility.PhoneInterface
             //判断明码中是否存在此产品
             for (int i = 0; i < unitList.Count; i = i + UnitListLength)
             {
-                var UnitListBarCodeDataL = unitList.Skip(i).ToList();
+                var UnitListBarCodeDataL = unitList.Skip(i).Take(UnitListLength).ToList();
                 foreach (var item in UnitListBarCodeDataL)
                 {
                     if (FGetNoNull.GetStrByReplace(item.BarCode) != "")
