@@ -53,14 +53,14 @@ namespace DBUtility.PhoneInterface
             System.Text.StringBuilder strBeforeData = new System.Text.StringBuilder();
             #region 所有的统计
             string[] p1 = new string[7];
-            p1[0] = @"select sum(OughtSum) as OughtSum from (Select  isnull(sum(isnull(JsFare,0)),0) as OughtSum, isnull(sum(ISNULL(Sett,0)),0) as SettleSum, isnull(sum(case when locked in(0,-1) then OughtSum when locked=1 then OughtSum*Rate end),0) as SettleSum from STtyMain where IsUsed = 1 and IsCheck = 1 and Date<'";
+            p1[0] = @"select sum(OughtSum) as OughtSum from (Select  isnull(sum(isnull(JsFare,0)),0) as OughtSum, isnull(sum(ISNULL(Sett,0)),0) as SettleSum, isnull(sum(case when locked in(0,-1) then OughtSum when locked=1 then OughtSum*Rate end),0) as SettleSum1 from STtyMain where IsUsed = 1 and IsCheck = 1 and Date<'";
             p1[1] = EscapeSqlLiteral(starttime);
             p1[2] = @"' and StatTypeID<>999 and TypeNumber in ('311','315','320') and BillType ='1' and BTypeID ='";
             p1[3] = EscapeSqlLiteral(BTypeID_);
             p1[4] = @"'
 union
 Select isnull(sum(case when StatTypeID=301 then OughtSum when StatTypeID=310 and abs(OughtSum) in (select isnull(SettleSum,0) from BtypeStat where ISNULL(IsUsed,0)=0 and StatTypeID=301) then -OughtSum
-when StatTypeID=305 then (case when locked in(0,-1) then -OughtSum else -Receivable-RecAllow end) else -(RecAllow+case when locked in(0,-1) then OughtSum when locked=1  then OughtSum*Rate end)  end) as SettleSum 
+when StatTypeID=305 then (case when locked in(0,-1) then -OughtSum else -Receivable-RecAllow end) else -(RecAllow+case when locked in(0,-1) then OughtSum when locked=1  then OughtSum*Rate end)  end) as SettleSum, 0, 0 
  from BtypeStat where IsUsed=1 and StatTypeID<>999 and StatTypeID in (301,310,305,330,302,303) and BTypeID ='";
             p1[5] = EscapeSqlLiteral(BTypeID_);
             p1[6] = @"') as tb";
@@ -108,7 +108,7 @@ when StatTypeID=305 then (case when locked in(0,-1) then -OughtSum else -Receiva
             p2[4] = @"'
 union
 Select isnull(sum(case when StatTypeID=301 then OughtSum when StatTypeID=310 and abs(OughtSum) in (select isnull(SettleSum,0) from BtypeStat where ISNULL(IsUsed,0)=0 and StatTypeID=301) then -OughtSum
-when StatTypeID=305 then (case when locked in(0,-1) then -OughtSum else -Receivable-RecAllow end) else -(RecAllow+case when locked in(0,-1) then OughtSum when locked=1  then OughtSum*Rate end)  end) as SettleSum
+when StatTypeID=305 then (case when locked in(0,-1) then -OughtSum else -Receivable-RecAllow end) else -(RecAllow+case when locked in(0,-1) then OughtSum when locked=1  then OughtSum*Rate end)  end) as SettleSum, 0
  from BtypeStat where IsUsed=1 and StatTypeID<>999 and StatTypeID in (301,310,305,330,302,303) and BTypeID ='";
             p2[5] = EscapeSqlLiteral(BTypeID_);
             p2[6] = @"') as tb";
