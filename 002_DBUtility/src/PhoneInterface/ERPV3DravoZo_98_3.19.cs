@@ -15,10 +15,10 @@ namespace DBUtility.PhoneInterface
             string strE = string.Empty;
             string strF = string.Empty;
             string strh = string.Empty;
-            string strBatchNO = back.batchNO;
-            string strItemCode = back.itemCode;
-            string strItemName = back.itemName;
-            string strSize = back.size;
+            string strBatchNO = SqlText(back.batchNO);
+            string strItemCode = SqlText(back.itemCode);
+            string strItemName = SqlText(back.itemName);
+            string strSize = SqlText(back.size);
             string strSupplierCode = back.supplierCode;
             if (back.authSysID != StringTable.GetString(139170))
             {
@@ -49,13 +49,13 @@ namespace DBUtility.PhoneInterface
             {
                 string[] strLogWhere = new string[9];
                 strLogWhere[0] = StringTable.GetString(4126380);
-                strLogWhere[1] = back.startTime;
+                strLogWhere[1] = SqlText(back.startTime);
                 strLogWhere[2] = StringTable.GetString(4126431);
-                strLogWhere[3] = back.startTime;
+                strLogWhere[3] = SqlText(back.startTime);
                 strLogWhere[4] = StringTable.GetString(4126478);
-                strLogWhere[5] = back.startTime;
+                strLogWhere[5] = SqlText(back.startTime);
                 strLogWhere[6] = StringTable.GetString(6939819);
-                strLogWhere[7] = back.startTime;
+                strLogWhere[7] = SqlText(back.startTime);
                 strLogWhere[8] = StringTable.GetString(4633736);
                 strh = string.Concat(strLogWhere);
                 strItemCode = StringTable.GetString(27686);
@@ -78,8 +78,8 @@ namespace DBUtility.PhoneInterface
             strLogFieldList[10] = StringTable.GetString(6944774);
             string strTable = string.Concat(strLogFieldList);
             object[] objArgs = new object[8];
-            objArgs[0] = back.employeeNO;
-            objArgs[1] = back.userid;
+            objArgs[0] = SqlText(back.employeeNO);
+            objArgs[1] = SqlText(back.userid);
             objArgs[2] = strItemCode;
             objArgs[3] = strSupplierCode;
             objArgs[4] = strItemName;
@@ -120,6 +120,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
+                back.batchNO = SqlText(back.batchNO);
                 intStatus = IntConstants.GetInt(298524);
             }
             string strOrderNum = string.Empty;
@@ -140,12 +141,12 @@ namespace DBUtility.PhoneInterface
             strWhereKey[8] = StringTable.GetString(6947666);
             string strTable = string.Concat(strWhereKey);
             object[] objArgs = new object[8];
-            objArgs[0] = back.employeeNO;
-            objArgs[1] = back.userid;
-            objArgs[2] = back.itemCode;
+            objArgs[0] = SqlText(back.employeeNO);
+            objArgs[1] = SqlText(back.userid);
+            objArgs[2] = SqlText(back.itemCode);
             objArgs[3] = back.supplierCode;
-            objArgs[4] = back.beginQty;
-            objArgs[5] = back.endQty;
+            objArgs[4] = SqlText(back.beginQty);
+            objArgs[5] = SqlText(back.endQty);
             objArgs[6] = back.batchNO;
             objArgs[7] = strOrderNum;
             string strSql = string.Format(strTable, objArgs);
