@@ -46,9 +46,9 @@ namespace DBUtility.PhoneInterface {
             var dateParts = new string[IntConstants.GetInt(299120)];
             dateParts[IntConstants.GetInt(299124)] = sqlWhere;
             dateParts[IntConstants.GetInt(299128)] = StringTable.GetString(4403750);
-            dateParts[IntConstants.GetInt(299132)] = SelfHolder0022.GetStartDate(m);
+            dateParts[IntConstants.GetInt(299132)] = EscapeSqlLiteral(SelfHolder0022.GetStartDate(m));
             dateParts[IntConstants.GetInt(299136)] = StringTable.GetString(4388290);
-            dateParts[IntConstants.GetInt(299140)] = StaticHolder019.GetEndDate(m);
+            dateParts[IntConstants.GetInt(299140)] = EscapeSqlLiteral(StaticHolder019.GetEndDate(m));
             dateParts[IntConstants.GetInt(299144)] = StringTable.GetString(7386);
             sqlWhere = string.Concat(dateParts);
 
@@ -84,9 +84,9 @@ namespace DBUtility.PhoneInterface {
         public override DataTable GetSaleTotalReport(GetStockARTotalReport m) {
             var dateParts = new string[IntConstants.GetInt(299300)];
             dateParts[IntConstants.GetInt(299304)] = StringTable.GetString(4236736);
-            dateParts[IntConstants.GetInt(299308)] = InstanceHolder1142.GetStartDate(m);
+            dateParts[IntConstants.GetInt(299308)] = EscapeSqlLiteral(InstanceHolder1142.GetStartDate(m));
             dateParts[IntConstants.GetInt(299312)] = StringTable.GetString(4193988);
-            dateParts[IntConstants.GetInt(299316)] = SelfHolder0922.GetEndDate(m);
+            dateParts[IntConstants.GetInt(299316)] = EscapeSqlLiteral(SelfHolder0922.GetEndDate(m));
             dateParts[IntConstants.GetInt(299320)] = StringTable.GetString(1928);
             var sqlWhere = string.Concat(dateParts);
             sqlWhere += SingletonHolder0865.BuildFilter(this, StringTable.GetString(3813558), InstanceHolder65.GetValue(m));
