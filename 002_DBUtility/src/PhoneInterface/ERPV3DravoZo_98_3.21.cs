@@ -27,11 +27,11 @@ namespace DBUtility.PhoneInterface
 
             if (Loginid == "Admin")
             {
-                where4 = "1=1";
+                where4 = "and 1=1";
             }
             else if (KNum == "1")
             {
-                where4 = "1=1";
+                where4 = "and 1=1";
             }
             else if (PNum == "1")
             {
@@ -42,7 +42,7 @@ namespace DBUtility.PhoneInterface
                 string[] strlist = { "and (a.SalesMan='", loginIdSql, "' or b.FuzerenID ='", loginIdSql, "')" };
                 where4 = string.Concat(strlist);
             }
-            sb.Append(string.Concat("select b.Name,sum(a.Qty) as qty,sum(a.Qty*c.MinUnitCost) as FundsMoney,sum(a.Qty*d.SalePrice1) as salemoney from t_Stock a left join t_StockType b on a.sType=b.SType left join t_GoodsPrice c on a.GoodsID=c.GoodsID inner join S_Goods d on a.GoodsID=d.GoodsID where a.Qty <> 0 ", where4, " group by b.Name order by b.sType asc", where1));
+            sb.Append(string.Concat("select b.Name,sum(a.Qty) as qty,sum(a.Qty*c.MinUnitCost) as FundsMoney,sum(a.Qty*d.SalePrice1) as salemoney from t_Stock a left join t_StockType b on a.sType=b.SType left join t_GoodsPrice c on a.GoodsID=c.GoodsID inner join S_Goods d on a.GoodsID=d.GoodsID where a.Qty <> 0 ", where4, where1, " group by b.Name order by min(b.sType) asc"));
             dt = GiveSqlOption(DbName).ExecuteDataSet(sb.ToString()).Tables[0];
             if (!dt.Columns.Contains("flag"))
             {
