@@ -94,7 +94,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strSql = new StringBuilder();
                 strSql.Append("select distinct i.PayMode,b.SaleNo,convert(varchar(10),b.SaleDate,120) SaleDate, i.ItemName,i.Amount,Price,Qty,convert(varchar(10),Discount*10)+'折' Discount,b.VipCardCode, ");
                 strSql.Append("a.PayName from View_RetailTrans b ");
-                strSql.Append(" left join ( Select PayMode,VipCardCode,SaleNo from dbo.View_RetailTrans where  SaleDate between @BeginDate and @EndDate " + tmpstrWhere + " group by PayMode,VipCardCode,SaleNo ) b1 on b1.VipCardCode=b.VipCardCode and b1.SaleNo=b.SaleNo");
+                strSql.Append(" left join ( Select PayMode,VipCardCode,SaleNo from dbo.View_RetailTrans b where  SaleDate between @BeginDate and @EndDate " + tmpstrWhere + " group by PayMode,VipCardCode,SaleNo ) b1 on b1.VipCardCode=b.VipCardCode and b1.SaleNo=b.SaleNo");
                 strSql.Append(" left join (SELECT top 100 percent sum(convert(numeric(18,2),Amount)) Amount,payno,PayName ");
                 strSql.Append(" FROM dbo.RaEmpowerPay where convert(varchar(10),VoucherDate,120) >= @BeginDate and convert(varchar(10),VoucherDate,120)<= @EndDate group by payno,PayName) a on a.payno=b1.PayMode ");
                 strSql.Append("  left join ( select sum(convert(numeric(18,2),QtyIssued))Qty ,ItemName,ItemNo,convert(numeric(18,2),Price)Price,RetailNo,sum(convert(numeric(18,2),Amount))Amount from View_RetailLine ");
@@ -106,6 +106,14 @@ namespace DBUtility.PhoneInterface
 
             Dictionary<string, object> parameters = new Dictionary<string, object>
             {
+                {
+                    "@BeginDate",
+                    (object)BeginDate ?? DBNull.Value
+                },
+                {
+                    "@EndDate",
+                    (object)EndDate ?? DBNull.Value
+                },
                 {
                     "@isPage",
                     pageSize != 0
@@ -163,7 +171,7 @@ namespace DBUtility.PhoneInterface
             SqlStr += " where convert(varchar(20),i.lsStandardNo) ='" + cardId + "' " + strw;
 
             SqlStr += " union all";
-            SqlStr += " select i.lsCode ,i.lsDate ,i1.Remark lsText,i.lsNumber,i.lsInputOperId lsInputOperId ,'' lsDesc,i.lsText lsDescOne, sum(i2.Amount)as lsValueMoney ,i.lsStandardNo ,'' lsAccount,";
+            SqlStr += " select i.lsCode ,i.lsDate ,i1.Remark lsText,i.lsNumber,i.lsInputOperId lsInputOperId ,i.lsText lsDescOne, sum(i2.Amount)as lsValueMoney ,i.lsStandardNo ,'' lsAccount,";
             SqlStr += "'ICStandardCash' lsType from ICStandardIn i left join ICStandardInLine i2 on i.lsCode=i2.MainID ";
             SqlStr += " left join ICPrePayableDeposit i1 on i.lsNumber=i1.CardNo  and i.lsDate=i1.PrepayDateNO  left join ICCompany c on c.CompanyNo=SUBSTRING(i1.CompanyNo,1,5) ";
             SqlStr += " where convert(varchar(20),i.lsStandardNo)='" + cardId + "' " + strw + " group by i.lsCode,i.lsDate,i.lsText,i.lsNumber,i.lsInputOperId,i.lsStandardNo,i.lsText,i1.Remark";
