@@ -93,7 +93,7 @@ namespace DBUtility.PhoneInterface
             {
                 // "in (@BillType)" compares against one parameter value. A comma-separated string
                 // is matched as a single literal, not split into a list.
-                sql = @"select CodeScope as BTypeScope , CodeExplain as BTypeExplain from CT_CodeExplain Where DataSourceTable in (@BillType)";
+                sql = @" union all select CodeScope as BTypeScope , CodeExplain as BTypeExplain from CT_CodeExplain Where DataSourceTable in (@BillType)";
                 Param.Add("BillType", m.BillType);
             }
             if (string.IsNullOrWhiteSpace(m.BeginningType) == false)
@@ -122,7 +122,7 @@ namespace DBUtility.PhoneInterface
                 Param.Add("IFAdvanceFunds", m.IFAdvanceFunds);
             }
 
-            string str1 = string.Empty;
+            string str1 = " 1=0 ";
 
             string[] value = new string[] { "True", "Yes" };
             // The user-set lookup parameter is added only when UserSetType is exactly "True" or
@@ -134,7 +134,7 @@ namespace DBUtility.PhoneInterface
             }
             // Rows from v9hr_usercchrset come first, followed by the CT_CodeExplain explanations
             // built above.
-            string sql2 = string.Format(@"select CID as BTypeScope , CCCSName as BTypeExplain from v9hr_usercchrset Where {0} union all {1} ", str1, sql);
+            string sql2 = string.Format(@"select CID as BTypeScope , CCCSName as BTypeExplain from v9hr_usercchrset Where {0} {1} ", str1, sql);
            
             return DALFactory.ExecuteDataTable(Connections.GetDbConnectString(m.DbName), sql2, module, Param);
         }
