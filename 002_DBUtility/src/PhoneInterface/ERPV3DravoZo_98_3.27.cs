@@ -47,7 +47,7 @@ namespace DBUtility.PhoneInterface
             StaticHolder089.Append(builder, StringTable.GetString(4255739));
             StaticHolder089.Append(builder, StringTable.GetString(4255977));
             StaticHolder089.Append(builder, SingletonHolder0104.Concat(StringTable.GetString(4256096), signSql));
-            if (StaticHolder079.IsEqual(EagerKeel.TrimValue(sqlwhere), ""))
+            if (!StaticHolder079.IsEqual(EagerKeel.TrimValue(sqlwhere), ""))
             {
                 StaticHolder089.Append(builder, SingletonHolder0104.Concat(StringTable.GetString(7360), sqlwhere));
             }
