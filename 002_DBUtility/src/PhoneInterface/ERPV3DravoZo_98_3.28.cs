@@ -25,16 +25,16 @@ namespace DBUtility.PhoneInterface
                 String[] massglob = new string[6];
                 massglob[0] = massglobs;
                 massglob[1] = StringTable.GetString(4313962);
-                massglob[2] = Marker031.GetValue(back);
+                massglob[2] = Marker031.GetValue(back).Replace("'", "''");
                 massglob[3] = StringTable.GetString(4314051);
-                massglob[4] = Token135.GetValue(back);
+                massglob[4] = Token135.GetValue(back).Replace("'", "''");
                 massglob[5] = StringTable.GetString(7386);
                 massglobs = InstanceHolder0523.JoinStrings(massglob);
             }
             if (!SelfHolder037.ToBoolean(SingletonHolder0796.GetValue(back)))
             {
-                massglobs = SingletonHolder28.AppendCondition(massglobs, StringTable.GetString(4314163), SingletonHolder0796.GetValue(back), StringTable.GetString(267125));
-                SupplierNo = SingletonHolder28.AppendCondition(SupplierNo, StringTable.GetString(4314210), SingletonHolder0796.GetValue(back), StringTable.GetString(47756));
+                massglobs = SingletonHolder28.AppendCondition(massglobs, StringTable.GetString(4314163), SingletonHolder0796.GetValue(back).Replace("'", "''"), StringTable.GetString(267125));
+                SupplierNo = SingletonHolder28.AppendCondition(SupplierNo, StringTable.GetString(4314210), SingletonHolder0796.GetValue(back).Replace("'", "''"), StringTable.GetString(47756));
             }
             if (InternalHolder122.IsEqual(SingletonHolder732.GetValue(back), StringTable.GetString(70850)))
             {
@@ -72,9 +72,9 @@ namespace DBUtility.PhoneInterface
                 String[] massglob = new string[6];
                 massglob[0] = massglobs;
                 massglob[1] = StringTable.GetString(4313962);
-                massglob[2] = Marker031.GetValue(back);
+                massglob[2] = Marker031.GetValue(back).Replace("'", "''");
                 massglob[3] = StringTable.GetString(4314051);
-                massglob[4] = Token135.GetValue(back);
+                massglob[4] = Token135.GetValue(back).Replace("'", "''");
                 massglob[5] = StringTable.GetString(7386);
                 massglobs = InstanceHolder0523.JoinStrings(massglob);
             }
@@ -84,8 +84,8 @@ namespace DBUtility.PhoneInterface
             }
             if (!SelfHolder037.ToBoolean(SingletonHolder0796.GetValue(back)))
             {
-                massglobs = SingletonHolder28.AppendCondition(massglobs, StringTable.GetString(4314163), SingletonHolder0796.GetValue(back), StringTable.GetString(267125));
-                SupplierNo = SingletonHolder28.AppendCondition(SupplierNo, StringTable.GetString(4314210), SingletonHolder0796.GetValue(back), StringTable.GetString(47756));
+                massglobs = SingletonHolder28.AppendCondition(massglobs, StringTable.GetString(4314163), SingletonHolder0796.GetValue(back).Replace("'", "''"), StringTable.GetString(267125));
+                SupplierNo = SingletonHolder28.AppendCondition(SupplierNo, StringTable.GetString(4314210), SingletonHolder0796.GetValue(back).Replace("'", "''"), StringTable.GetString(47756));
             }
             if (InternalHolder122.IsEqual(SingletonHolder732.GetValue(back), StringTable.GetString(70850)))
             {
@@ -136,7 +136,7 @@ namespace DBUtility.PhoneInterface
         /// <param name="loginID">用户</param>
         public override DataTable GetBTypeARAPTotalBalance(string dbName, string loginID, string sTypeID_, string bTypeID_)
         {
-            string sql3 = RiverAtlas.Format(StringTable.GetString(7033213), bTypeID_);
+            string sql3 = RiverAtlas.Format(StringTable.GetString(7033213), (bTypeID_ ?? string.Empty).Replace("'", "''"));
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), sql3)), IntConstants.GetInt(301668));
         }
     }
