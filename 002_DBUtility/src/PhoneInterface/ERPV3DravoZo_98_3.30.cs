@@ -9,11 +9,11 @@ namespace DBUtility.PhoneInterface
     {
         public override DataTable GetPTypeStockQty(GetPTypeStockQtyObject back)
         {
-            back.Corresponding = StringFormatter.BuildSelectSql(StringTable.GetString(1928), back.Corresponding.Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(1928));
+            back.Corresponding = StringFormatter.BuildSelectSql(StringTable.GetString(1928), back.Corresponding.Replace("'", "''").Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(1928));
             string strSql = "";
             if ((SelfHolder037.ToBoolean(back.PtNum) ? 1 : 0) == IntConstants.GetInt(301892))
             {
-                strSql = string.Format(StringTable.GetString(7044443), back.Corresponding, back.ObjectTAG, back.PtNum);
+                strSql = string.Format(StringTable.GetString(7044443), back.Corresponding, (back.ObjectTAG ?? "").Replace("'", "''"), back.PtNum);
             }
             else
             {
@@ -23,7 +23,7 @@ namespace DBUtility.PhoneInterface
                 conditions[IntConstants.GetInt(301908)] = StringTable.GetString(7046953);
                 conditions[IntConstants.GetInt(301912)] = back.Corresponding;
                 conditions[IntConstants.GetInt(301916)] = StringTable.GetString(7047038);
-                conditions[IntConstants.GetInt(301920)] = back.ObjectTAG;
+                conditions[IntConstants.GetInt(301920)] = (back.ObjectTAG ?? "").Replace("'", "''");
                 conditions[IntConstants.GetInt(301924)] = StringTable.GetString(7047127);
                 strSql = string.Join("", conditions);
             }
