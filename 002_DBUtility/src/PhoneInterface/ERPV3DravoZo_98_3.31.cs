@@ -31,6 +31,10 @@ namespace DBUtility.PhoneInterface
                 condition = SingletonHolder28.AppendCondition(firstText, StringTable.GetString(937788), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(302188)), StringTable.GetString(937793))), StringTable.GetString(938572));
             }
 
+            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) <= IntConstants.GetInt(302180))
+            {
+                return;
+            }
             sql = RiverAtlas.ConcatStrings(StringTable.GetString(7047353), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(302192)), StringTable.GetString(939477))));
             dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabaseName(model)), sql)), IntConstants.GetInt(302196));
             string firstValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(302200)), StringTable.GetString(936050)));
