@@ -68,7 +68,7 @@ namespace DBUtility.PhoneInterface
 ";
             SumQty = "0";
             SumTotal = "0";
-            string strTemContition = " 1=1  and  kqty<=25";
+            string strTemContition = " 1=1 ";
             DataTable dtOneTatol = GetTemFView_StockToMdPortal(back.KindType, back.AccountSetID, back.DeptID, back.PTypeNumber, back.CargoKWNumber, back.Ownership, strTemContition);
             if (dtOneTatol.Rows.Count > 0)
             {
@@ -77,8 +77,8 @@ namespace DBUtility.PhoneInterface
             }
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add(C_PAGE_IS_PAGING, pageSize != 0);
-            parameters.Add(C_PAGE_SIZE, pageIndex);
-            parameters.Add(C_PAGE_INDEX, pageSize);
+            parameters.Add(C_PAGE_SIZE, pageSize);
+            parameters.Add(C_PAGE_INDEX, pageIndex);
             return BillDAO.query(this.SqlHelper, strSql + strOrderBy, "FView_StockToMdPortal", "cmpnumber", typeof(CargoPTypeReport), back.EventID, parameters);
         }
         #endregion 货位统计表
