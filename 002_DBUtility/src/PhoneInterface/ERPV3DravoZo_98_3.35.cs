@@ -178,7 +178,7 @@ namespace DBUtility.PhoneInterface
                         UNION 
                         select h.FBillID,h.OperatorID  from (select Number,ModeType,modifydate,MTypeID from (SELECT Number,ModeType,modifydate,MTypeID,ROW_NUMBER ( ) OVER ( PARTITION BY Number ORDER BY modifydate asc ) AS ROW_NUM FROM R_ProductInStock_Log) inside where ROW_NUM = 1)
                         as p inner join ProductInStock as h on p.Number = h.SNumber and p.ModeType = '验收' and p.MTypeID = '1' and p.modifydate > h.CreateDate 
-                        where (CONVERT(VARCHAR(10),h.CreateDate,120) between '{0}' and '{1}') and h.STypeID in ({2}))IN
+                        where (CONVERT(VARCHAR(10),h.CreateDate,120) between '{0}' and '{1}') and h.STypeID in ({2}))unionIds
                         )";
             object[] dParas = new object[4];
             dParas[0] = beginDate == null ? null : beginDate.Replace("'", "''");
