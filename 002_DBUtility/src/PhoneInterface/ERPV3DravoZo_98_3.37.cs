@@ -22,9 +22,9 @@ namespace DBUtility.PhoneInterface
                 string[] Strarr = StringArrayFactory.CreateArray(IntConstants.GetInt(303656));
                 Strarr[IntConstants.GetInt(303660)] = strWhere;
                 Strarr[IntConstants.GetInt(303664)] = StringTable.GetString(4535021);
-                Strarr[IntConstants.GetInt(303668)] = InstanceHolder0352.GetValue(back);
+                Strarr[IntConstants.GetInt(303668)] = EscapeSqlLiteral(InstanceHolder0352.GetValue(back));
                 Strarr[IntConstants.GetInt(303672)] = StringTable.GetString(47559);
-                Strarr[IntConstants.GetInt(303676)] = ProtectedHolder111.GetValue(back);
+                Strarr[IntConstants.GetInt(303676)] = EscapeSqlLiteral(ProtectedHolder111.GetValue(back));
                 Strarr[IntConstants.GetInt(303680)] = StringTable.GetString(7386);
                 strWhere = InstanceHolder0523.JoinStrings(Strarr);
             }
@@ -45,22 +45,22 @@ namespace DBUtility.PhoneInterface
                 if (StaticHolder079.IsEqual(BNum, StringTable.GetString(913)))
                 {
                     zero = StringTable.GetString(4535204);
-                    UnOrderQty2 = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), Marker058.GetValue(back), StringTable.GetString(4513484));
+                    UnOrderQty2 = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4513484));
                 }
                 if (StaticHolder079.IsEqual(KNum, StringTable.GetString(913)))
                 {
                     strSuzeros = StringTable.GetString(4535329);
-                    UnTotalPrice = StringFormatter.BuildSelectSql(StringTable.GetString(4535450), Marker058.GetValue(back), StringTable.GetString(4535487));
+                    UnTotalPrice = StringFormatter.BuildSelectSql(StringTable.GetString(4535450), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4535487));
                 }
                 if (StaticHolder079.IsEqual(ENum, StringTable.GetString(913)))
                 {
                     orderQty2 = StringTable.GetString(4535530);
-                    twoOrderQty = StringFormatter.BuildSelectSql(StringTable.GetString(4535647), Marker058.GetValue(back), StringTable.GetString(4535682));
+                    twoOrderQty = StringFormatter.BuildSelectSql(StringTable.GetString(4535647), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4535682));
                 }
                 if (StaticHolder079.IsEqual(PNum, StringTable.GetString(913)))
                 {
                     totalPrice = StringTable.GetString(4535723);
-                    twoTotalPrice = StringFormatter.BuildSelectSql(StringTable.GetString(4535846), Marker058.GetValue(back), StringTable.GetString(4535881));
+                    twoTotalPrice = StringFormatter.BuildSelectSql(StringTable.GetString(4535846), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4535881));
                 }
             }
             string OrderQty = SingletonHolder28.AppendCondition(zero, strSuzeros, orderQty2, totalPrice);
