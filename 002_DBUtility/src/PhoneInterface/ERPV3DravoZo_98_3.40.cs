@@ -111,9 +111,9 @@ namespace DBUtility.PhoneInterface
             {
                 string[] strArr = new string[IntConstants.GetInt(303980)];
                 strArr[IntConstants.GetInt(303984)] = StringTable.GetString(4562077);
-                strArr[IntConstants.GetInt(303988)] = EndTime;
+                strArr[IntConstants.GetInt(303988)] = EscapeSqlLiteral(EndTime);
                 strArr[IntConstants.GetInt(303992)] = StringTable.GetString(4562124);
-                strArr[IntConstants.GetInt(303996)] = BeginTime;
+                strArr[IntConstants.GetInt(303996)] = EscapeSqlLiteral(BeginTime);
                 strArr[IntConstants.GetInt(304000)] = StringTable.GetString(7386);
                 JsonStr = InstanceHolder0523.JoinStrings(strArr);
             }
@@ -142,6 +142,8 @@ namespace DBUtility.PhoneInterface
                 GroupName = StringTable.GetString(4565124);
             }
 
+            BeginTime = EscapeSqlLiteral(BeginTime);
+            EndTime = EscapeSqlLiteral(EndTime);
             string[] strArr = new string[IntConstants.GetInt(304008)];
             strArr[IntConstants.GetInt(304012)] = StringTable.GetString(7107814);
             strArr[IntConstants.GetInt(304016)] = GroupName;
