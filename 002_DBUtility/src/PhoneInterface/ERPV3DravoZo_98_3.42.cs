@@ -36,7 +36,7 @@ namespace DBUtility.PhoneInterface
                 for (int i = 0; i < rowKeys.Length; i++)
                 {
                     string szKey = StringTable.GetString(rowKeys[i]);
-                    htmp.Add(szKey, dt.Rows[i][szKey].ToString());
+                    htmp.Add(szKey, dt.Rows[0][szKey].ToString());
                 }
             }
 
@@ -83,9 +83,9 @@ namespace DBUtility.PhoneInterface
             {
                 string[] parts = new string[5];
                 parts[0] = StringTable.GetString(4601658);
-                parts[1] = EndTime;
+                parts[1] = (EndTime ?? "").Replace("'", "''");
                 parts[2] = StringTable.GetString(4601745);
-                parts[3] = BeginTime;
+                parts[3] = (BeginTime ?? "").Replace("'", "''");
                 parts[4] = StringTable.GetString(7386);
                 szTime = string.Concat(parts);
             }
