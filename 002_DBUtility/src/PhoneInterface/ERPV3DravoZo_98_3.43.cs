@@ -97,7 +97,7 @@ namespace DBUtility.PhoneInterface
                 order = StringTable.GetString(4606102);
             }
             order = order + (Utils.GetModelPropertyStr(m, "Isv") == I.IsZero ? I.AndisV : I.VisV);
-            if (string.Equals(Utils.GetModelPropertyStr(m, "Supplier"), StringTable.GetString(139170)))
+            if (Utils.IsNotEmptyOrNull(Utils.GetModelPropertyStr(m, "Supplier")) && !string.Equals(Utils.GetModelPropertyStr(m, "Supplier"), StringTable.GetString(139170)))
             {
                 ReportLogger(GetUserDBName(m), Utils.GetModelPropertyStr(m, "Supplier"));
                 Supplier = GetTypeFilter(BNum, StringTable.GetString(3813691), StringTable.GetString(4397278),
