@@ -27,43 +27,43 @@ namespace DBUtility.PhoneInterface
 
             if (string.IsNullOrEmpty(m.BodyIDs) == false)
             {
-                filter = filter + StringTable.GetString(4630125) + m.BodyIDs + StringTable.GetString(7386);
+                filter = filter + StringTable.GetString(4630125) + SqlText(m.BodyIDs) + StringTable.GetString(7386);
             }
 
             if (string.IsNullOrEmpty(m.QIDs) == false)
             {
-                filter = filter + StringTable.GetString(4630164) + m.QIDs + StringTable.GetString(7386);
+                filter = filter + StringTable.GetString(4630164) + SqlText(m.QIDs) + StringTable.GetString(7386);
             }
 
             if (SqlCmdBooks.BillType_XS_XSDD(this, m.BaseAcc))
             {
                 if (string.IsNullOrEmpty(m.VouchIDS) == false)
                 {
-                    filter = filter + StringTable.GetString(4630201) + m.VouchIDS + StringTable.GetString(7386);
+                    filter = filter + StringTable.GetString(4630201) + SqlText(m.VouchIDS) + StringTable.GetString(7386);
                 }
 
                 if (string.IsNullOrEmpty(m.SalesOrders) == false)
                 {
-                    filter = filter + StringTable.GetString(4630236) + m.SalesOrders + StringTable.GetString(7386);
+                    filter = filter + StringTable.GetString(4630236) + SqlText(m.SalesOrders) + StringTable.GetString(7386);
                 }
 
                 if (string.IsNullOrEmpty(m.SalesOrderIDs) == false)
                 {
-                    filter = filter + StringTable.GetString(4630273) + m.SalesOrderIDs + StringTable.GetString(1928);
+                    filter = filter + StringTable.GetString(4630273) + SqlText(m.SalesOrderIDs) + StringTable.GetString(1928);
                 }
 
                 if (string.IsNullOrEmpty(m.cbomInvCode) == false)
                 {
-                    filter = filter + StringTable.GetString(4630320) + m.cbomInvCode + StringTable.GetString(1928);
+                    filter = filter + StringTable.GetString(4630320) + SqlText(m.cbomInvCode) + StringTable.GetString(1928);
                 }
 
                 if (string.IsNullOrEmpty(m.cInvCode) == false)
                 {
-                    filter = filter + StringTable.GetString(4630359) + m.cInvCode + StringTable.GetString(1928);
+                    filter = filter + StringTable.GetString(4630359) + SqlText(m.cInvCode) + StringTable.GetString(1928);
                 }
             }
 
-            sql = string.Format(StringTable.GetString(4630402), m.DbName, filter);
+            sql = string.Format(StringTable.GetString(4630402), SqlText(m.DbName), filter);
 
             return InstanceHolder1363.GetDbHelper(m.BaseAcc).ExecuteDataSet(sql).Tables[0];
         }
@@ -81,24 +81,24 @@ namespace DBUtility.PhoneInterface
 
             if (string.IsNullOrEmpty(model.cInvCode) == false)
             {
-                filter = filter + StringTable.GetString(4630658) + model.cInvCode + StringTable.GetString(7386);
+                filter = filter + StringTable.GetString(4630658) + SqlText(model.cInvCode) + StringTable.GetString(7386);
             }
 
             if (string.IsNullOrEmpty(model.cPosition) == false)
             {
-                filter = filter + StringTable.GetString(4630697) + model.cPosition + StringTable.GetString(1928);
+                filter = filter + StringTable.GetString(4630697) + SqlText(model.cPosition) + StringTable.GetString(1928);
             }
 
             if (string.IsNullOrEmpty(model.cWhCode) == false)
             {
-                filter = filter + StringTable.GetString(4630736) + model.cWhCode.Replace(StringTable.GetString(248), StringTable.GetString(190214)) + StringTable.GetString(90400);
+                filter = filter + StringTable.GetString(4630736) + SqlText(model.cWhCode).Replace(StringTable.GetString(248), StringTable.GetString(190214)) + StringTable.GetString(90400);
             }
 
             string[] strArr = new string[5];
             strArr[0] = StringTable.GetString(4630820);
-            strArr[1] = model.cPosition;
+            strArr[1] = SqlText(model.cPosition);
             strArr[2] = StringTable.GetString(4632314);
-            strArr[3] = model.cPosition;
+            strArr[3] = SqlText(model.cPosition);
             strArr[4] = StringTable.GetString(4632896);
 
             string selMenu = string.Format(string.Concat(strArr), filter);
@@ -119,17 +119,17 @@ namespace DBUtility.PhoneInterface
 
             if (string.IsNullOrEmpty(model.left_right) == false)
             {
-                filter = filter + StringTable.GetString(4633478) + model.left_right + StringTable.GetString(7386);
+                filter = filter + StringTable.GetString(4633478) + SqlText(model.left_right) + StringTable.GetString(7386);
             }
 
             if (string.IsNullOrEmpty(model.cWhCode) == false)
             {
-                filter = filter + StringTable.GetString(4633513) + model.cWhCode + StringTable.GetString(1928);
+                filter = filter + StringTable.GetString(4633513) + SqlText(model.cWhCode) + StringTable.GetString(1928);
             }
 
             if (string.IsNullOrEmpty(model.cPosition) == false)
             {
-                filter = filter + StringTable.GetString(4633548) + model.cPosition + StringTable.GetString(1928);
+                filter = filter + StringTable.GetString(4633548) + SqlText(model.cPosition) + StringTable.GetString(1928);
             }
 
             if (string.IsNullOrEmpty(model.cAisleCode) == false)
@@ -137,11 +137,11 @@ namespace DBUtility.PhoneInterface
                 string[] strArr = new string[8];
                 strArr[0] = filter;
                 strArr[1] = StringTable.GetString(4633585);
-                strArr[2] = model.cAisleCode;
+                strArr[2] = SqlText(model.cAisleCode);
                 strArr[3] = StringTable.GetString(4633638);
-                strArr[4] = model.cAisleCode;
+                strArr[4] = SqlText(model.cAisleCode);
                 strArr[5] = StringTable.GetString(4633689);
-                strArr[6] = model.cAisleCode;
+                strArr[6] = SqlText(model.cAisleCode);
                 strArr[7] = StringTable.GetString(4633736);
 
                 filter = string.Concat(strArr);
@@ -169,11 +169,11 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                tfilter = string.Concat(StringTable.GetString(4634891), model.CurrentSort, StringTable.GetString(1928));
+                tfilter = string.Concat(StringTable.GetString(4634891), SqlText(model.CurrentSort), StringTable.GetString(1928));
             }
 
-            string tfilter2 = string.Concat(StringTable.GetString(4634912), model.CurrentUserId, StringTable.GetString(7386));
-            string tsqlselect2 = string.Format(StringTable.GetString(4634937), model.CurrentUserId);
+            string tfilter2 = string.Concat(StringTable.GetString(4634912), SqlText(model.CurrentUserId), StringTable.GetString(7386));
+            string tsqlselect2 = string.Format(StringTable.GetString(4634937), SqlText(model.CurrentUserId));
             string tsql2 = "";
 
             DataTable tdt = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataSet(tsqlselect2).Tables[0];
@@ -193,7 +193,7 @@ namespace DBUtility.PhoneInterface
                 tfilter2 = StringTable.GetString(735638);
             }
 
-            string tsqlselect_u_r = string.Format(string.Concat(StringTable.GetString(4635614), tsql2, StringTable.GetString(7160382)), tfilter, model.SignDate, tfilter2);
+            string tsqlselect_u_r = string.Format(string.Concat(StringTable.GetString(4635614), tsql2, StringTable.GetString(7160382)), tfilter, SqlText(model.SignDate), tfilter2);
             DataTable rtn = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(tsqlselect_u_r, SingletonHolder0573.CreateParameters());
 
             return rtn;
@@ -214,14 +214,14 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                tfilter = string.Concat(StringTable.GetString(4637010), model.CurrentFormPower, StringTable.GetString(1928));
+                tfilter = string.Concat(StringTable.GetString(4637010), SqlText(model.CurrentFormPower), StringTable.GetString(1928));
             }
-            string tsqlselect_u_r = string.Format(StringTable.GetString(4637051), model.SignDate, tfilter, model.Sid);
+            string tsqlselect_u_r = string.Format(StringTable.GetString(4637051), SqlText(model.SignDate), tfilter, SqlText(model.Sid));
 
             SignCounts = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteScalar(tsqlselect_u_r).ToString();
 
 
-            tsqlselect_u_r = string.Format(StringTable.GetString(4637449), model.SignDate, tfilter, model.Sid);
+            tsqlselect_u_r = string.Format(StringTable.GetString(4637449), SqlText(model.SignDate), tfilter, SqlText(model.Sid));
             DataTable rtn = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(tsqlselect_u_r, SingletonHolder0573.CreateParameters());
 
             return rtn;
