@@ -20,8 +20,9 @@ namespace DBUtility.PhoneInterface
 		}
 		public override bool UpdateOldBtype(BelratorUpdateCustomerObject cus)
 		{
-			string text = RiverAtlas.Format(StringTable.GetString(4639622), SingletonHolder0626.GetCustomerCode(cus));
-			string text2 = RiverAtlas.Format(StringTable.GetString(4640712), SingletonHolder0626.GetCustomerCode(cus));
+			string customerCode = (Convert.ToString(SingletonHolder0626.GetCustomerCode(cus)) ?? "").Replace("'", "''");
+			string text = RiverAtlas.Format(StringTable.GetString(4639622), customerCode);
+			string text2 = RiverAtlas.Format(StringTable.GetString(4640712), customerCode);
 			DataTable dataTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text2)), IntConstants.GetInt(304604));
 			string text3;
 			string text5;
@@ -29,11 +30,11 @@ namespace DBUtility.PhoneInterface
 			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)) > IntConstants.GetInt(304608))
 			{
 				string text4 = SingletonHolder041.BuildCondition(this, StringTable.GetString(4640844), SingletonSentinel100.Substring(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(304612)), StringTable.GetString(406019))), IntConstants.GetInt(304616), IntConstants.GetInt(304620)), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(304624)), StringTable.GetString(230591))), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(304628)), StringTable.GetString(230602))));
-				text = SingletonHolder0104.Concat(text, DefaultHolder44.Format(StringTable.GetString(4640851), text4, SingletonHolder0626.GetCustomerCode(cus)));
+				text = SingletonHolder0104.Concat(text, DefaultHolder44.Format(StringTable.GetString(4640851), text4, customerCode));
 			}
-			text = SingletonHolder0104.Concat(text, RiverAtlas.Format(StringTable.GetString(4641001), SingletonHolder0626.GetCustomerCode(cus)));
+			text = SingletonHolder0104.Concat(text, RiverAtlas.Format(StringTable.GetString(4641001), customerCode));
 			text3 = "";
-			text5 = RiverAtlas.Format(StringTable.GetString(4641731), SingletonHolder0626.GetCustomerCode(cus));
+			text5 = RiverAtlas.Format(StringTable.GetString(4641731), customerCode);
 			dataTable2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text5)), IntConstants.GetInt(304632));
 			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable2)) > IntConstants.GetInt(304636))
 			{
@@ -46,7 +47,7 @@ namespace DBUtility.PhoneInterface
 				dtb[IntConstants.GetInt(304652)] = (char)IntConstants.GetInt(304656);
 				text3 = SingletonHolder1225.TrimEnd(dta, dtb);
 			}
-			text = SingletonHolder0104.Concat(text, DefaultHolder44.Format(StringTable.GetString(4641922), text3, SingletonHolder0626.GetCustomerCode(cus)));
+			text = SingletonHolder0104.Concat(text, DefaultHolder44.Format(StringTable.GetString(4641922), text3, customerCode));
 			return (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text) > IntConstants.GetInt(304660) ? IntConstants.GetInt(304668) : IntConstants.GetInt(304664)) != 0;
 		}
 		public string PrePrice(string type, string btypetype, string selepricetype, string buypricetype)
