@@ -42,9 +42,9 @@ namespace DBUtility.PhoneInterface
             sqlParts[2] = StringTable.GetString(4642263);
             sqlParts[3] = signDate;
             sqlParts[4] = StringTable.GetString(4642481);
-            sqlParts[5] = model.HRId;
+            sqlParts[5] = EscapeSqlLiteral(model.HRId);
             sqlParts[6] = StringTable.GetString(3813902);
-            sqlParts[7] = model.Schema;
+            sqlParts[7] = EscapeSqlLiteral(model.Schema);
             sqlParts[8] = StringTable.GetString(7386);
             sqlParts[9] = storeConsumeDate;
             sqlParts[10] = StringTable.GetString(4642526);
@@ -66,8 +66,8 @@ namespace DBUtility.PhoneInterface
             object[] formatArgs = new object[4];
             formatArgs[0] = signDate;
             formatArgs[1] = storeConsumeDate;
-            formatArgs[2] = model.HRId;
-            formatArgs[3] = model.Schema;
+            formatArgs[2] = EscapeSqlLiteral(model.HRId);
+            formatArgs[3] = EscapeSqlLiteral(model.Schema);
             sql = string.Format(sqlFormat, formatArgs);
             dtstoreConsume = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.DBName), sql).Tables[0];
             if (dtstoreConsume.Rows.Count > 0)
@@ -97,8 +97,8 @@ namespace DBUtility.PhoneInterface
             businessBeginDate = businessBeginDate + this.GetBusinessBeginDate(StringTable.GetString(4644866), model.SettlementDate);
             string sqlFormat = StringTable.GetString(7163208);
             object[] para = new object[5];
-            para[0] = model.HRId;
-            para[1] = model.Schema;
+            para[0] = EscapeSqlLiteral(model.HRId);
+            para[1] = EscapeSqlLiteral(model.Schema);
             para[2] = storeConsumeDate;
             para[3] = signDate;
             para[4] = businessBeginDate;
