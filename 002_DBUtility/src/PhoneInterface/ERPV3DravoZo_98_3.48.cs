@@ -44,9 +44,9 @@ namespace DBUtility.PhoneInterface
                 string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(305044));
                 parts[IntConstants.GetInt(305048)] = BTypeNumberCondition;
                 parts[IntConstants.GetInt(305052)] = StringTable.GetString(4649706);
-                parts[IntConstants.GetInt(305056)] = SingletonHolder1125.GetSearchValue(m);
+                parts[IntConstants.GetInt(305056)] = (SingletonHolder1125.GetSearchValue(m) ?? string.Empty).Replace("'", "''");
                 parts[IntConstants.GetInt(305060)] = StringTable.GetString(47559);
-                parts[IntConstants.GetInt(305064)] = SingletonHolder0774.GetSearchField(m);
+                parts[IntConstants.GetInt(305064)] = (SingletonHolder0774.GetSearchField(m) ?? string.Empty).Replace("'", "''");
                 parts[IntConstants.GetInt(305068)] = StringTable.GetString(1928);
                 BTypeNumberCondition = InstanceHolder0523.JoinStrings(parts);
             }
@@ -69,7 +69,7 @@ namespace DBUtility.PhoneInterface
 
         public override object GetARAPTotal(string DBName, string BillNumberID, string BillType)
         {
-            string condition = RiverAtlas.Format(StringTable.GetString(4658866), BillNumberID);
+            string condition = RiverAtlas.Format(StringTable.GetString(4658866), (BillNumberID ?? string.Empty).Replace("'", "''"));
             DataTable dtBillSource = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), condition)), IntConstants.GetInt(305112));
             PrintARAP m = PrintARAPHolder.Value;
             var rows = GraniteHaven.GetRows(dtBillSource);
