@@ -61,9 +61,9 @@ namespace DBUtility.PhoneInterface
                 {
                     sqlWhere,
                     Support.StringTable.GetString(3813855),
-                    model.IDs,
+                    EscapeSqlText(model.IDs),
                     Support.StringTable.GetString(3813902),
-                    model.SerialProductIDs,
+                    EscapeSqlText(model.SerialProductIDs),
                     Support.StringTable.GetString(7386)
                 };
                 sqlWhere = String.Concat(strParArray);
@@ -75,7 +75,7 @@ namespace DBUtility.PhoneInterface
                 sqlWhere += Support.StringTable.GetString(4098602);
                 foreach (var str in caseArray)
                 {
-                    sqlWhere += Support.StringTable.GetString(4660859) + str + Support.StringTable.GetString(1196787);
+                    sqlWhere += Support.StringTable.GetString(4660859) + EscapeSqlText(str) + Support.StringTable.GetString(1196787);
                 }
                 sqlWhere = sqlWhere.TrimEnd((char)Support.IntConstants.GetInt(305272), (char)Support.IntConstants.GetInt(305280)) + Support.StringTable.GetString(88472);
             }
@@ -84,9 +84,9 @@ namespace DBUtility.PhoneInterface
             {
                 sqlWhere,
                 Support.StringTable.GetString(4660900),
-                model.BeginDate,
+                EscapeSqlText(model.BeginDate),
                 Support.StringTable.GetString(4660941),
-                model.EndDate,
+                EscapeSqlText(model.EndDate),
                 Support.StringTable.GetString(47756)
             };
             sqlWhere = string.Concat(parArray);
