@@ -17,9 +17,9 @@ namespace DBUtility.PhoneInterface
                 string[] para_Where = StringArrayFactory.CreateArray(IntConstants.GetInt(305328));
                 para_Where[IntConstants.GetInt(305332)] = find_List;
                 para_Where[IntConstants.GetInt(305336)] = StringTable.GetString(3813855);
-                para_Where[IntConstants.GetInt(305340)] = InstanceHolder1462.GetValue(model);
+                para_Where[IntConstants.GetInt(305340)] = EscapeSqlValue(InstanceHolder1462.GetValue(model));
                 para_Where[IntConstants.GetInt(305344)] = StringTable.GetString(3813902);
-                para_Where[IntConstants.GetInt(305348)] = InstanceHolder86.GetValue(model);
+                para_Where[IntConstants.GetInt(305348)] = EscapeSqlValue(InstanceHolder86.GetValue(model));
                 para_Where[IntConstants.GetInt(305352)] = StringTable.GetString(7386);
                 find_List = InstanceHolder0523.JoinStrings(para_Where);
             }
@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
                 find_List = SingletonHolder0104.Concat(find_List, StringTable.GetString(4098602));
                 for (int i = IntConstants.GetInt(305372); i < StringArrayLength.GetLength(arrMutiParametersdArray); i += IntConstants.GetInt(305376))
                 {
-                    string strTemp = arrMutiParametersdArray[i];
+                    string strTemp = EscapeSqlValue(arrMutiParametersdArray[i]);
                     find_List = SingletonHolder28.AppendCondition(find_List, StringTable.GetString(4660859), strTemp, StringTable.GetString(1196787));
                 }
                 string strList = find_List;
@@ -44,16 +44,16 @@ namespace DBUtility.PhoneInterface
             string[] rt_Para_Query = StringArrayFactory.CreateArray(IntConstants.GetInt(305400));
             rt_Para_Query[IntConstants.GetInt(305404)] = find_List;
             rt_Para_Query[IntConstants.GetInt(305408)] = StringTable.GetString(4660900);
-            rt_Para_Query[IntConstants.GetInt(305412)] = SingletonHolder1262.GetValue(model);
+            rt_Para_Query[IntConstants.GetInt(305412)] = EscapeSqlValue(SingletonHolder1262.GetValue(model));
             rt_Para_Query[IntConstants.GetInt(305416)] = StringTable.GetString(4660941);
-            rt_Para_Query[IntConstants.GetInt(305420)] = SingletonHolder0026.GetValue(model);
+            rt_Para_Query[IntConstants.GetInt(305420)] = EscapeSqlValue(SingletonHolder0026.GetValue(model));
             rt_Para_Query[IntConstants.GetInt(305424)] = StringTable.GetString(4663324);
-            rt_Para_Query[IntConstants.GetInt(305428)] = NimbusHaven.GetValue(model);
+            rt_Para_Query[IntConstants.GetInt(305428)] = EscapeSqlValue(NimbusHaven.GetValue(model));
             rt_Para_Query[IntConstants.GetInt(305432)] = StringTable.GetString(267125);
             find_List = InstanceHolder0523.JoinStrings(rt_Para_Query);
             if ((SelfHolder037.ToBoolean(SentinelPrimary066.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305436))
             {
-                find_List = SingletonHolder28.AppendCondition(find_List, StringTable.GetString(4663377), InstanceHolder1442.Replace(SentinelPrimary066.GetValue(model), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+                find_List = SingletonHolder28.AppendCondition(find_List, StringTable.GetString(4663377), InstanceHolder1442.Replace(EscapeSqlValue(SentinelPrimary066.GetValue(model)), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
             }
             if (InternalHolder122.IsEqual(SingletonHolder242.GetValue(model), StringTable.GetString(70850)))
             {
@@ -86,9 +86,9 @@ namespace DBUtility.PhoneInterface
                 string[] para_Where = StringArrayFactory.CreateArray(IntConstants.GetInt(305452));
                 para_Where[IntConstants.GetInt(305456)] = find_List;
                 para_Where[IntConstants.GetInt(305460)] = StringTable.GetString(3813855);
-                para_Where[IntConstants.GetInt(305464)] = SingletonHolder0812.GetValue(model);
+                para_Where[IntConstants.GetInt(305464)] = EscapeSqlValue(SingletonHolder0812.GetValue(model));
                 para_Where[IntConstants.GetInt(305468)] = StringTable.GetString(3813902);
-                para_Where[IntConstants.GetInt(305472)] = DeliveredBillCodeReader.GetValue(model);
+                para_Where[IntConstants.GetInt(305472)] = EscapeSqlValue(DeliveredBillCodeReader.GetValue(model));
                 para_Where[IntConstants.GetInt(305476)] = StringTable.GetString(7386);
                 find_List = InstanceHolder0523.JoinStrings(para_Where);
             }
@@ -101,7 +101,7 @@ namespace DBUtility.PhoneInterface
                 find_List = SingletonHolder0104.Concat(find_List, StringTable.GetString(4098602));
                 for (int i = IntConstants.GetInt(305496); i < StringArrayLength.GetLength(arrMutiParametersdArray); i += IntConstants.GetInt(305500))
                 {
-                    string strTemp = arrMutiParametersdArray[i];
+                    string strTemp = EscapeSqlValue(arrMutiParametersdArray[i]);
                     find_List = SingletonHolder28.AppendCondition(find_List, StringTable.GetString(4660859), strTemp, StringTable.GetString(1196787));
                 }
                 string strList = find_List;
@@ -113,11 +113,11 @@ namespace DBUtility.PhoneInterface
             string[] rt_Para_Query = StringArrayFactory.CreateArray(IntConstants.GetInt(305524));
             rt_Para_Query[IntConstants.GetInt(305528)] = find_List;
             rt_Para_Query[IntConstants.GetInt(305532)] = StringTable.GetString(4660900);
-            rt_Para_Query[IntConstants.GetInt(305536)] = SingletonHolder0402.GetValue(model);
+            rt_Para_Query[IntConstants.GetInt(305536)] = EscapeSqlValue(SingletonHolder0402.GetValue(model));
             rt_Para_Query[IntConstants.GetInt(305540)] = StringTable.GetString(4660941);
-            rt_Para_Query[IntConstants.GetInt(305544)] = AmberOutpost.GetValue(model);
+            rt_Para_Query[IntConstants.GetInt(305544)] = EscapeSqlValue(AmberOutpost.GetValue(model));
             rt_Para_Query[IntConstants.GetInt(305548)] = StringTable.GetString(4663324);
-            rt_Para_Query[IntConstants.GetInt(305552)] = EagerCradle.GetValue(model);
+            rt_Para_Query[IntConstants.GetInt(305552)] = EscapeSqlValue(EagerCradle.GetValue(model));
             rt_Para_Query[IntConstants.GetInt(305556)] = StringTable.GetString(47756);
             find_List = InstanceHolder0523.JoinStrings(rt_Para_Query);
             string strQuery = RiverAtlas.Format(StringTable.GetString(4666269), find_List);
