@@ -47,7 +47,8 @@ select FInterID from SEDeliveryNoticeEntry WITH(NOLOCK) WHERE FEntryID={2}
 )
 ", EscapeSqlText(model.vouchertype), EscapeSqlText(model.user_name), DBUtil.ToInt(model.details[i].fentryid));
 
-                        int n = DBUtil.ExecuteNonQuery(SqlInjectFilter(model.connection_str), sql_get_qty);
+                        DataTable qtytable = DBUtil.GetDataTableSQL(SqlInjectFilter(model.connection_str), sql_get_qty, DBUtil.ERPCommandTimeOut);
+                        int n = (qtytable.Rows.Count > 0 && qtytable.Rows[0]["DiffQty"] != DBNull.Value && Convert.ToDecimal(qtytable.Rows[0]["DiffQty"]) > 0) ? 1 : 0;
 
                         if (n > 0)
                         {
