@@ -26,7 +26,7 @@ namespace DBUtility.PhoneInterface
                 // Linked-order check: a row exists only when the bill has at least one detail row
                 // joined on LPKDID. The dispatch tables are checked before the reject tables, so a
                 // PKID found in both takes this branch.
-                if (Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)), "select top 1  ds.JoinYsSaleID 发货关联销售订单主键 from  LD_S_SaleDispatch as ds inner join LD_S_SaleDispatchDetail as dsd on ds.LPKID=dsd.LPKDID  where ds.LPKID=@pkid").Tables[0].Rows.Count > 0)//有业务订单
+                if (Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  ds.JoinYsSaleID 发货关联销售订单主键 from  LD_S_SaleDispatch as ds inner join LD_S_SaleDispatchDetail as dsd on ds.LPKID=dsd.LPKDID  where ds.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)//有业务订单
                 {
                     strSql = string.Format("", model.PKID);
                     stuffData = this.GetDataSet(strSql, PublicSQLService.GetModel(model));
@@ -36,7 +36,7 @@ namespace DBUtility.PhoneInterface
 
                     mkt = string.Format("", model.PKID);
                 }
-                else if (Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)), "select top 1  bd.JoinYsSaleRejectID 退货关联销售订单主键 from  LD_S_SaleReject as bd inner join LD_S_SaleRejectDetail as bdd on bd.LPKID=bdd.LPKEID  where bd.LPKID=@pkid").Tables[0].Rows.Count > 0)
+                else if (Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  bd.JoinYsSaleRejectID 退货关联销售订单主键 from  LD_S_SaleReject as bd inner join LD_S_SaleRejectDetail as bdd on bd.LPKID=bdd.LPKEID  where bd.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)
                 {
                     strSql = string.Format("", model.PKID);
                     stuffData = this.GetDataSet(strSql, PublicSQLService.GetModel(model));
@@ -63,7 +63,7 @@ namespace DBUtility.PhoneInterface
             {
                 // Under a return the same two existence checks run in the same order, so dispatch
                 // linkage still wins over reject linkage.
-                if (Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)), "select top 1  ds.JoinYsSaleID 发货关联销售订单主键 from  LD_S_SaleDispatch as ds inner join LD_S_SaleDispatchDetail as dsd on ds.LPKID=dsd.LPKDID  where ds.LPKID=@pkid").Tables[0].Rows.Count > 0)//有业务订单
+                if (Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  ds.JoinYsSaleID 发货关联销售订单主键 from  LD_S_SaleDispatch as ds inner join LD_S_SaleDispatchDetail as dsd on ds.LPKID=dsd.LPKDID  where ds.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)//有业务订单
                 {
                     strSql = string.Format("");
                     stuffData = this.GetDataSet(strSql, PublicSQLService.GetModel(model));
@@ -73,7 +73,7 @@ namespace DBUtility.PhoneInterface
 
                     mkt = string.Format("", model.PKID);
                 }
-                else if (Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)), "select top 1  bd.JoinYsSaleRejectID 退货关联销售订单主键 from  LD_S_SaleReject as bd inner join LD_S_SaleRejectDetail as bdd on bd.LPKID=bdd.LPKEID  where bd.LPKID=@pkid").Tables[0].Rows.Count > 0)
+                else if (Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  bd.JoinYsSaleRejectID 退货关联销售订单主键 from  LD_S_SaleReject as bd inner join LD_S_SaleRejectDetail as bdd on bd.LPKID=bdd.LPKEID  where bd.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)
                 {
                     strSql = string.Format("");
                     stuffData = this.GetDataSet(strSql, PublicSQLService.GetModel(model));
