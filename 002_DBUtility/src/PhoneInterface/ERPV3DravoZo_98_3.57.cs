@@ -15,12 +15,12 @@ namespace DBUtility.PhoneInterface
             string sWhere = MyDESEncrypt.Decrypt(@"o7SydIU6sTEEknJVhNbwZjt2U20yL1A9aRMNp8bqvzRwpc6WRO2AmTkYhNtBeO9pSZO6ioi0sYk/jxccub4SROoA+k+bsQX9hVU7uOxV69F17pKI2XTg3nNoUi35Hq1+rgCu7gKqHFKFA32a2prBsRUwnUWb9MzOqq1+bQrsCH2XW4Uw7qRFI/v+3t4BL9EwbREHPPzDJqzD/ujrP+MCwGPMVM2RIy/QCXFnoSOESLSg5oJqMAoZM5FMBMBAWYrwMNdlJRRy3BFf8voWZOHtUO/nLNUFECLnHl+ZlElUgPPgKEXXvreCaJKe9YHgPwU+2aYUZf+HJFYX8f1y8+p4QnC8o3Bhx0BITd16IRYz391rZ94a17lwHyIUSMLv8eK3TCfQ3G4EqO220ENdiy4TAjcHF45DXF1lPUbqSOI1PeJ5cPFAwlFnEWbCda6bIIxK+yZPPWU81kYFehZT+qZsMgJ016oij/k1fitjlyW9xq8oXsTFpiRO2AmTkYhNtBeO9pSZO6ioi0k7a4XUji+CBqN7V90RYxEajaCGeyw=", ConstCommon.sDes3key);
             if (ConstCommon.JudgmentDate(back.serperiod) == 1)
             {
-                sWhere += MyDESEncrypt.Decrypt(@"NLkMjZGwB1Z/jAx8dxfYZKeWuRG7SrTPqcBRrOBbVEJ0v3aquOpYkxAWz8o620o2CEb9sipWYRlVd6aXquqw+hGukE81/HHbFw6PDBOU9jblADULqZ8l2QrjvbamuwUna1AXoZDR3F6/Mf5Yuh0v5dixU5Uiep0CrdlVNwvHTRSNk/moekAsxA1obZWc7w==", ConstCommon.sDes3key) + back.serperiod + MyDESEncrypt.Decrypt(@"q7SMztH8ABx1plByk2pnWQ==", ConstCommon.sDes3key);
+                sWhere += MyDESEncrypt.Decrypt(@"NLkMjZGwB1Z/jAx8dxfYZKeWuRG7SrTPqcBRrOBbVEJ0v3aquOpYkxAWz8o620o2CEb9sipWYRlVd6aXquqw+hGukE81/HHbFw6PDBOU9jblADULqZ8l2QrjvbamuwUna1AXoZDR3F6/Mf5Yuh0v5dixU5Uiep0CrdlVNwvHTRSNk/moekAsxA1obZWc7w==", ConstCommon.sDes3key) + back.serperiod.Replace("'", "''") + MyDESEncrypt.Decrypt(@"q7SMztH8ABx1plByk2pnWQ==", ConstCommon.sDes3key);
             }
             if (ConstCommon.JudgmentDate(back.pluid) == 1)
             {
                 sqlTxt += MyDESEncrypt.Decrypt(@"qvwx6mwKZI53VHK0tfW6KWVarL6YiP5fuMiEwErzzCqElvo+19QPUHjW46ARsKeh6C36LnaqpBHvarXoMA7+/w==", ConstCommon.sDes3key);
-                sWhere = sWhere + MyDESEncrypt.Decrypt(@"izT0JNX8nZb+XreLC3CxOb3efwVw/mCADg7ZG+S6790IL+6atGXLE5oNkchCaClFbFAIng==", ConstCommon.sDes3key) + back.pluid + MyDESEncrypt.Decrypt(@"iDItouBHalbb5kQ46W/Wajm8V0Si5iIyvz2zMLgLbTs=", ConstCommon.sDes3key);
+                sWhere = sWhere + MyDESEncrypt.Decrypt(@"izT0JNX8nZb+XreLC3CxOb3efwVw/mCADg7ZG+S6790IL+6atGXLE5oNkchCaClFbFAIng==", ConstCommon.sDes3key) + back.pluid.Replace("'", "''") + MyDESEncrypt.Decrypt(@"iDItouBHalbb5kQ46W/Wajm8V0Si5iIyvz2zMLgLbTs=", ConstCommon.sDes3key);
             }
             if (ConstCommon.JudgmentDate(back.skutype) == 1)
             {
@@ -48,7 +48,7 @@ namespace DBUtility.PhoneInterface
             if (ConstCommon.JudgmentDate(back.tfinbn) == 1)
             {
                 string stfinbn = ConstCommon.sqlWhere(MyDESEncrypt.Decrypt(@"RqrFA3S1f0/1ixLWRQ/hZnGPGFIAkLH/buyjHO6NczI=", ConstCommon.sDes3key), ConstCommon.sDes3key, back.tfinbn);
-                sWhere = sWhere + MyDESEncrypt.Decrypt(@"q+bn8ycDyZgTNANodZfw1ItF6OwGjzMo7qhbi2tJd3Et8VxdOt6xhA0I1qU1xhXI+rC38oBeULsEXGv9TEjohA==", ConstCommon.sDes3key) + stfinbn + MyDESEncrypt.Decrypt(@"sFcpHD4tNtn0/oU8HL9ah/7u1Gw1E/uX4pb0aVtK/FRbaP+5mRCwvD38yQPBonshiQMWp6D+bJ2SQ+L0dNlECQ==", ConstCommon.sDes3key) + back.tfinbn + MyDESEncrypt.Decrypt(@"Yw7ABNNIG2dJ3qGWcLaukRGERdXGEcN+raIFoJ5ZipAgeVp2pQZBHw==", ConstCommon.sDes3key);
+                sWhere = sWhere + MyDESEncrypt.Decrypt(@"q+bn8ycDyZgTNANodZfw1ItF6OwGjzMo7qhbi2tJd3Et8VxdOt6xhA0I1qU1xhXI+rC38oBeULsEXGv9TEjohA==", ConstCommon.sDes3key) + stfinbn + MyDESEncrypt.Decrypt(@"sFcpHD4tNtn0/oU8HL9ah/7u1Gw1E/uX4pb0aVtK/FRbaP+5mRCwvD38yQPBonshiQMWp6D+bJ2SQ+L0dNlECQ==", ConstCommon.sDes3key) + back.tfinbn.Replace("'", "''") + MyDESEncrypt.Decrypt(@"Yw7ABNNIG2dJ3qGWcLaukRGERdXGEcN+raIFoJ5ZipAgeVp2pQZBHw==", ConstCommon.sDes3key);
             }
 
 
