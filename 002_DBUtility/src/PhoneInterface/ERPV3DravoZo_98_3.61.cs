@@ -122,11 +122,11 @@ namespace DBUtility.PhoneInterface
                 } 
 
             }
-            string Whestr = " AND ";
+            string Whestr = "";
 
             if (back.DepartmentNum != "")
             {
-                Whestr = Whestr + GetDepartmentSql(ENum, "outtask", "DepartmentId", back.DepartmentNum);
+                Whestr = " AND " + GetDepartmentSql(ENum, "outtask", "DepartmentId", back.DepartmentNum);
             }
 
             string QuerySql = string.Concat(new string[] {
