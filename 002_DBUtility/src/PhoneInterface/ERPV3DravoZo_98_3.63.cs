@@ -24,12 +24,12 @@ namespace DBUtility.PhoneInterface
 
             if ((SelfHolder037.ToBoolean(BackRequestReader.Get(back)) ? 1 : 0) == IntConstants.GetInt(307720))
             {
-                sWhere = SingletonHolder28.AppendCondition(sWhere, StringTable.GetString(4794418), BackRequestReader.Get(back), StringTable.GetString(4794449));
+                sWhere = SingletonHolder28.AppendCondition(sWhere, StringTable.GetString(4794418), BackRequestReader.Get(back).Replace("'", "''"), StringTable.GetString(4794449));
             }
 
             if ((SelfHolder037.ToBoolean(SingletonHolder1206.Get(back)) ? 1 : 0) == IntConstants.GetInt(307724))
             {
-                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4770029), SingletonHolder1206.Get(back), StringTable.GetString(1928));
+                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4770029), SingletonHolder1206.Get(back).Replace("'", "''"), StringTable.GetString(1928));
             }
 
             if (SelfHolder037.ToBoolean(InstanceHolder0263.Get(back)))
@@ -173,7 +173,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(1152874), StaticHolder024.Get(model), StringTable.GetString(7386));
+                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(1152874), StaticHolder024.Get(model).Replace("'", "''"), StringTable.GetString(7386));
                 iPTQAN = IntConstants.GetInt(307796);
             }
 
@@ -184,7 +184,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                sqlstr = SingletonSentinel140.Format(StringTable.GetString(7329309), strWhere, iPTQAN, SentinelPrimary043.Get(model));
+                sqlstr = SingletonSentinel140.Format(StringTable.GetString(7329309), strWhere, iPTQAN, SentinelPrimary043.Get(model).Replace("'", "''"));
             }
 
             DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), sqlstr)),
@@ -210,13 +210,13 @@ namespace DBUtility.PhoneInterface
 
                 if (SelfHolder037.ToBoolean(ModelSearchReader.Get(model)))
                 {
-                    strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(5013203), SentinelPrimary106.Get(model), StringTable.GetString(267125));
+                    strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(5013203), SentinelPrimary106.Get(model).Replace("'", "''"), StringTable.GetString(267125));
                     sqlstr = RiverAtlas.Format(StringTable.GetString(5013250), strWhere);
                 }
                 else
                 {
-                    strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(5015826), SentinelPrimary106.Get(model), StringTable.GetString(267125));
-                    sqlstr = DefaultHolder44.Format(StringTable.GetString(7331845), strWhere, ModelSearchReader.Get(model));
+                    strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(5015826), SentinelPrimary106.Get(model).Replace("'", "''"), StringTable.GetString(267125));
+                    sqlstr = DefaultHolder44.Format(StringTable.GetString(7331845), strWhere, ModelSearchReader.Get(model).Replace("'", "''"));
                 }
 
                 dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), sqlstr)),
