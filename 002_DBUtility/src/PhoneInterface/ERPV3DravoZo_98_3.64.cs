@@ -19,10 +19,10 @@ namespace DBUtility.PhoneInterface {
             String strPriceSql = "";
             String strString_16 = "";
             if (String.Equals(model.IsPicAndStock, StringTable.GetString(913)) == true) {
-                P_AreaCondition = P_AreaCondition + StringTable.GetString(5018557) + model.AreaCode + StringTable.GetString(7386);
+                P_AreaCondition = P_AreaCondition + StringTable.GetString(5018557) + EscapeSqlText(model.AreaCode) + StringTable.GetString(7386);
             }
             else {
-                P_AreaCondition = P_AreaCondition + StringTable.GetString(5018586) + model.AreaCode + StringTable.GetString(267125);
+                P_AreaCondition = P_AreaCondition + StringTable.GetString(5018586) + EscapeSqlText(model.AreaCode) + StringTable.GetString(267125);
             }
             if (SelfHolder037.ToBoolean(model.MainSortCondition) == true) {
                 String strCountSql = String.Format(StringTable.GetString(5018627), new object[IntConstants.GetInt(307816)]);
@@ -39,12 +39,12 @@ namespace DBUtility.PhoneInterface {
                 }
             }
             else {
-                String strCountSql11 = String.Format(StringTable.GetString(5020982) + model.MainSortCondition + StringTable.GetString(1928), new object[IntConstants.GetInt(307864)]);
+                String strCountSql11 = String.Format(StringTable.GetString(5020982) + EscapeSqlText(model.MainSortCondition) + StringTable.GetString(1928), new object[IntConstants.GetInt(307864)]);
                 int nCount11 = (int)InstanceHolder1363.GetDbHelper(model.ComId).GetSingle(strCountSql11);
                 int nPageCount11 = Convert.ToInt32(Math.Ceiling(nCount11 * 1.0f / IntConstants.GetInt(307868)));
-                res = res + String.Format(StringTable.GetString(5021156), model.MainSortCondition, IntConstants.GetInt(307876));
+                res = res + String.Format(StringTable.GetString(5021156), EscapeSqlText(model.MainSortCondition), IntConstants.GetInt(307876));
                 for (int i = IntConstants.GetInt(307880); i < nPageCount11; i += IntConstants.GetInt(307892)) {
-                    res = res + String.Format(StringTable.GetString(5022176), model.MainSortCondition, (i + IntConstants.GetInt(307884)) * IntConstants.GetInt(307888));
+                    res = res + String.Format(StringTable.GetString(5022176), EscapeSqlText(model.MainSortCondition), (i + IntConstants.GetInt(307884)) * IntConstants.GetInt(307888));
                 }
             }
             if (String.Equals(IrisForge.GetParamValue(model.ComId, StringTable.GetString(5023216)), StringTable.GetString(253293)) == true) {
@@ -53,7 +53,7 @@ namespace DBUtility.PhoneInterface {
             if (String.Equals(model.P_LessStockCondition, StringTable.GetString(5023272)) == true) {
                 DataTable dtP = new DataTable();
                 String pWz = StringTable.GetString(4366187);
-                String sql = String.Format(StringTable.GetString(4126828) + model.PriceType + StringTable.GetString(4127048), new object[IntConstants.GetInt(307896)]);
+                String sql = String.Format(StringTable.GetString(4126828) + EscapeSqlText(model.PriceType) + StringTable.GetString(4127048), new object[IntConstants.GetInt(307896)]);
                 dtP = InstanceHolder1363.GetDbHelper(model.ComId).Query(sql).Tables[IntConstants.GetInt(307900)];
                 if (String.Equals(model.PriceType, StringTable.GetString(4127136)) == true) pWz = StringTable.GetString(4127097);
                 if (dtP.Rows.Count > IntConstants.GetInt(307904)) {
