@@ -145,7 +145,7 @@ from T_Price where FChangeType='0'  and FTYPE='订单' {0}
             BeforeApArTotal = Total.ToString();
             #endregion
 
-            DateTime EndDate = Convert.ToDateTime(Model.EndDate);
+            DateTime EndDate = CommonHelper.IsNull(Model.EndDate) ? DateTime.Today : Convert.ToDateTime(Model.EndDate);
             EndDate = EndDate.AddDays(1);
 
             Total = GetTotal(Model.MID, EndDate.ToString(), Model.DeptMan);
