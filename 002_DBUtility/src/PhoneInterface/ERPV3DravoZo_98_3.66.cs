@@ -9,7 +9,7 @@ namespace DBUtility.PhoneInterface
     partial class ERPV3DravoZo_98_3 : BasePhoneInterface
     {
         private static readonly string[] CheckBillHeadColumns = new string[] {
-            "HeadColumn01", "HeadColumn02", "18", "HeadColumn04", "HeadColumn05",
+            "HeadColumn01", "HeadColumn02", "HeadColumn03", "HeadColumn04", "HeadColumn05",
             "HeadColumn06", "HeadColumn07", "HeadColumn08", "HeadColumn09", "HeadColumn10",
             "HeadColumn11", "HeadColumn12", "HeadColumn13", "HeadColumn14"
         };
