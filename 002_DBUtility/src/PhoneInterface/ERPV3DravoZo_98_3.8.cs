@@ -74,6 +74,7 @@ namespace DBUtility.PhoneInterface
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
