@@ -97,9 +97,14 @@ namespace DBUtility.PhoneInterface
                         }
                         else
                         {
-                            // A page at or under _Count rows ends the loop without being passed to
-                            // the bulk insert. NewCounts is reset to 0 so the offset does not
+                            // A page at or under _Count rows is inserted and then ends the loop.
+                            // NewCounts is reset to 0 so the offset does not
                             // carry past this block.
+                            bl = Function3.SQLiteBulkInsert(dt, WCDictionary.WCDC.GYS.ToString(), connectstr);
+                            if (bl == false)
+                            {
+                                return false;
+                            }
                             NewSupper = false;
                             NewCounts = 0;
                         }
