@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
                 auth = SingletonHolder0104.Join(auth, SingletonHolder1294.GetAuthSql(this, ANum, StringTable.GetString(4098024), StringTable.GetString(6926033), SelfHolder116.GetUserNo(model)));
             }
 
-            sql = StringFormatter.BuildSelectSql(StringTable.GetString(4186759), InstanceHolder02.GetValue(model), StringTable.GetString(1928));
+            sql = StringFormatter.BuildSelectSql(StringTable.GetString(4186759), SqlText(InstanceHolder02.GetValue(model)), StringTable.GetString(1928));
             dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDatabase(model)), sql)), IntConstants.GetInt(298280));
 
             if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(298284))
@@ -37,9 +37,9 @@ namespace DBUtility.PhoneInterface
 
             sql = SingletonSentinel140.Format(
                 StringFormatter.BuildSelectSql(StringTable.GetString(6926054), auth, StringTable.GetString(6930558)),
-                SingletonHolder1093.GetValue(model),
-                DuskyTether.GetValue(model),
-                InstanceHolder02.GetValue(model));
+                SqlText(SingletonHolder1093.GetValue(model)),
+                SqlText(DuskyTether.GetValue(model)),
+                SqlText(InstanceHolder02.GetValue(model)));
 
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDatabase(model)), sql)), IntConstants.GetInt(298296));
         }
@@ -60,12 +60,12 @@ namespace DBUtility.PhoneInterface
 
             if (StaticHolder079.IsEqual(EagerKeel.GetText(InstanceHolder0132.ToStringValue(ProtectedHolder107.GetValue(back))), ""))
             {
-                whereAll = SingletonHolder28.AppendCondition(whereAll, StringTable.GetString(4112352), ProtectedHolder107.GetValue(back), StringTable.GetString(4112387));
+                whereAll = SingletonHolder28.AppendCondition(whereAll, StringTable.GetString(4112352), SqlText(ProtectedHolder107.GetValue(back)), StringTable.GetString(4112387));
             }
 
             if (StaticHolder079.IsEqual(EagerKeel.GetText(InstanceHolder0132.ToStringValue(SingletonHolder0133.GetValue(back))), ""))
             {
-                whereAll = SingletonHolder28.AppendCondition(whereAll, StringTable.GetString(4112400), SingletonHolder0133.GetValue(back), StringTable.GetString(8784));
+                whereAll = SingletonHolder28.AppendCondition(whereAll, StringTable.GetString(4112400), SqlText(SingletonHolder0133.GetValue(back)), StringTable.GetString(8784));
             }
 
             if ((SelfHolder037.ToBoolean(Marker038.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(298300))
@@ -159,13 +159,13 @@ namespace DBUtility.PhoneInterface
 
             string sqlFormat = StringFormatter.BuildSelectSql(StringTable.GetString(6933224), queryA, StringTable.GetString(6937300));
             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(298312));
-            args[IntConstants.GetInt(298316)] = ProtectedHolder113.GetValue(back);
-            args[IntConstants.GetInt(298320)] = Token111.GetValue(back);
-            args[IntConstants.GetInt(298324)] = SelfHolder0662.GetValue(back);
-            args[IntConstants.GetInt(298328)] = SingletonHolder582.GetValue(back);
-            args[IntConstants.GetInt(298332)] = SingletonHolder0695.GetValue(back);
-            args[IntConstants.GetInt(298336)] = SingletonHolder122.GetValue(back);
-            args[IntConstants.GetInt(298340)] = SelfHolder066.GetValue(back);
+            args[IntConstants.GetInt(298316)] = SqlText(ProtectedHolder113.GetValue(back));
+            args[IntConstants.GetInt(298320)] = SqlText(Token111.GetValue(back));
+            args[IntConstants.GetInt(298324)] = SqlText(SelfHolder0662.GetValue(back));
+            args[IntConstants.GetInt(298328)] = SqlText(SingletonHolder582.GetValue(back));
+            args[IntConstants.GetInt(298332)] = SqlText(SingletonHolder0695.GetValue(back));
+            args[IntConstants.GetInt(298336)] = SqlText(SingletonHolder122.GetValue(back));
+            args[IntConstants.GetInt(298340)] = SqlText(SelfHolder066.GetValue(back));
             args[IntConstants.GetInt(298344)] = QueryOutFlag;
             args[IntConstants.GetInt(298348)] = QueryBill;
             string sql = SingletonSentinel039.BuildSql(sqlFormat, args);
