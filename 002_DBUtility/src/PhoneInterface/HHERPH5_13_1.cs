@@ -15,6 +15,10 @@ namespace DBUtility.PhoneInterface
     partial class HHERPH5_13_1 : HHERP_13_0
     {
         public HHERPH5_13_1() { }
+        private static string EscapeSqlText(object value)
+        {
+            return Convert.ToString(value).Replace("'", "''");
+        }
         public override bool Belrator_PriceType_BasicInfoData_FillSqlite(string DbName, string connectstr, string typeid, string EditionName, string xiwamaxnumber, ArrayList TN)
         {
             if (TN == null)
@@ -40,9 +44,9 @@ namespace DBUtility.PhoneInterface
                     int number = TN.IndexOf("BasicInfoPackingSpecification");
                     dt = BasicInfoPackingSpecification(DbName, string.Empty);
                     isok = SaveTableToSqlite(dt, TN[number].ToString(), connectstr);
-                    if (isok)
+                    if (!isok)
                     {
-                        return true;
+                        return false;
                     }
                 }
                 if ((TN.Contains("BasicInfoArticleunit") ? 1 : 0) == 1)
@@ -50,9 +54,9 @@ namespace DBUtility.PhoneInterface
                     int number = TN.IndexOf("BasicInfoArticleunit");
                     dt = BasicInfoArticleunit(DbName, string.Empty);
                     isok = SaveTableToSqlite(dt, TN[number].ToString(), connectstr);
-                    if (isok)
+                    if (!isok)
                     {
-                        return true;
+                        return false;
                     }
                 }
             }
@@ -113,7 +117,7 @@ namespace DBUtility.PhoneInterface
                 {
                     size = Print_GetArchivesSpecificationField(json.ASSID, json.DBSite); //获取需打印档案规格内容
                 }
-                sqll = string.Format(@"select PrintLx,Phone,BillCompany,BillDate,BillTitle,REFERENCENO,REMARKS ,BillOfLADING from BillOfLADINGPrint where VIPCID='{0}' and ASSID='{1}'", json.PID, inslipExecid, size);
+                sqll = string.Format(@"select PrintLx,Phone,BillCompany,BillDate,BillTitle,REFERENCENO,REMARKS ,BillOfLADING from BillOfLADINGPrint where VIPCID='{0}' and ASSID='{1}'", EscapeSqlText(json.PID), inslipExecid, size);
                 return Server.SqlDataBase.Open(json.DBSite).ExecuteDataTable(sqll, data);
             }
         }
@@ -147,26 +151,26 @@ namespace DBUtility.PhoneInterface
             }
             if (back.GetGoodsNumberparams.ARTICLENUMBER.ToString().IsNullOrEmptyOrWhiteSpace() != true)
             {
-                strWhere = strWhere.SpliceString(" AND ART.ARTICLENUMBER LIKE ", back.GetGoodsNumberparams.ARTICLENUMBER, " ");
+                strWhere = strWhere.SpliceString(" AND ART.ARTICLENUMBER LIKE '", EscapeSqlText(back.GetGoodsNumberparams.ARTICLENUMBER), "' ");
             }
-            string sqlWIRE = String.Format(@" ASSID='{0}' ", back.ASSID);
+            string sqlWIRE = String.Format(@" ASSID='{0}' ", EscapeSqlText(back.ASSID));
             dataSource = Server.SqlDataBase.Open(back.DBSite).ExecuteDataTable(sqlWIRE, dataSource);
             if (dataSource.Rows[0]["SOURCEBILLCODE"].ToString() == "")
             {
                 where = where.SpliceString(
-                    " AND MAX.MAXWHID IN (SELECT WHID FROM GoodsStockflagactivityWHInfo WHERE WIRE = '", back.GetGoodsNumberparams.WIRE, "' ",
-                    " AND ASSID = '", back.ASSID, "' ",
+                    " AND MAX.MAXWHID IN (SELECT WHID FROM GoodsStockflagactivityWHInfo WHERE WIRE = '", EscapeSqlText(back.GetGoodsNumberparams.WIRE), "' ",
+                    " AND ASSID = '", EscapeSqlText(back.ASSID), "' ",
                     " AND PANDLING = ", ((byte)back.GetGoodsNumberparams.TYPE).ObjectToInt(), " ",
-                    " AND LoginID = '", back.LoginID, "'", ")");
+                    " AND LoginID = '", EscapeSqlText(back.LoginID), "'", ")");
             }
             else
             {
                 where = where.SpliceString(
-                " AND MAX.MAXWHID IN ( SELECT WHID FROM GoodsStockflagactivityWHInfo WHERE WIRE = '", back.GetGoodsNumberparams.WIRE, "' ",
-                " AND ASSID = '", back.ASSID, "' ",
-                " AND SOURCEBILLCODE= '", dataSource.Rows[0]["SOURCEBILLCODE"], "' ",
+                " AND MAX.MAXWHID IN ( SELECT WHID FROM GoodsStockflagactivityWHInfo WHERE WIRE = '", EscapeSqlText(back.GetGoodsNumberparams.WIRE), "' ",
+                " AND ASSID = '", EscapeSqlText(back.ASSID), "' ",
+                " AND SOURCEBILLCODE= '", EscapeSqlText(dataSource.Rows[0]["SOURCEBILLCODE"]), "' ",
                 " AND PANDLING = ", ((byte)back.GetGoodsNumberparams.TYPE).ObjectToInt(), " ",
-                " AND LoginID = '", back.LoginID, "')");
+                " AND LoginID = '", EscapeSqlText(back.LoginID), "')");
             }
             string[] t = { "SELECT DENSE_RANK() OVER( ORDER BY WH.WHID)AS WH_INDEX,ART.* FROM BasicInfoArchives AS ART LEFT JOIN BasicInfoArticle AS BIA ON BIA.ArticleID = ART.ArticleID LEFT JOIN BasicInfoArchivesType AS BAT ON BAT.ArchivesTypeID = BIA.ArticleType LEFT JOIN BasicInfoMeasureunit AS OMUN ON ART.OrderUnitID = OMUN.MeasureunitID LEFT JOIN BasicInfoMeasureunit AS PUMUN ON ART.ProductionUnitID = PUMUN.MeasureunitID LEFT JOIN BasicInfoMeasureunit AS INMUN ON ART.InventoryUnitID = INMUN.MeasureunitID INNER JOIN BasicInfoWarehouse AS WH ON 1=1 INNER JOIN BasicInfodwpz AS DWPZ ON DWPZ.ArchivesID = ART.ArchivesID INNER JOIN(SELECT ARCHIVESID, MAX(WHID)AS MAXWHID, MAX(Unit) AS MAXWHUNIT, MAX(ASSID) AS MAXASSID, MAX(SourceBillCode) AS SourceBillCode FROM GoodsStockflagactivity ",
                 " GROUP BY ARCHIVESID ",
