@@ -31,14 +31,14 @@ namespace DBUtility.PhoneInterface
                 TN=IDAtable();
             }
             bool Flag=false;
-            // When the list names groupsaletype and that insert reports true, the method returns
-            // at once and none of the later steps or the base fill run.
+            // When the list names groupsaletype and that insert reports true, Flag is set and the
+            // later steps and the base fill still run.
             if(TN.Contains("groupsaletype")==true)
             {
                 int GroupSaleTypeColNum=TN.IndexOf("groupsaletype");
                 if(InsertGroupSalePType(DbName,typeid,xiwamaxnumber)==true)
                 {
-                    return true;
+                    Flag=true;
                 }
 
             }
@@ -50,12 +50,11 @@ namespace DBUtility.PhoneInterface
                 {
                     int SaleVistAjustNum=TN.IndexOf("salevipajust");
                     table = GetViewPTypeSaleVipAjustList(DbName,null,EditionName);
-                    // A true result here ends the method, so curycoupon and the base fill are
-                    // skipped; only a false result lets them run.
+                    // Whatever the result here, curycoupon and the base fill still run.
                     Flag = InputSQLiteTable(table, "salevipajust", connectstr);
                     if (Flag == true)
                     {
-                        return true;
+                        Flag = true;
                     }
                 }
 
