@@ -15,11 +15,11 @@ namespace DBUtility.PhoneInterface
             string _where = "";
             StringBuilder strSql = new StringBuilder();
 
-            if (Support.StaticHolder079.IsEqual(PTypeid.ToString().Trim(), ""))
+            if (!Support.StaticHolder079.IsEqual(PTypeid.ToString().Trim(), ""))
             {
                 _where = _where + (("when pti.number not like '%,%' and pt.shortnumber like '" + ("%") + EscapeSqlValue(PTypeid) + ("%'")));
             }
-            if (Support.StaticHolder079.IsEqual(KTypeid.ToString().Trim(), ""))
+            if (!Support.StaticHolder079.IsEqual(KTypeid.ToString().Trim(), ""))
             {
                 _where = _where + (("when pti.number not like '%,%' and st.shortNumber like '" + ("%") + EscapeSqlValue(KTypeid) + ("%'")));
             }
@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface
             _where = ((SelectDepotSQL(KtypeId))) + 
             ((SelectPType(STypeID_)));
 
-            if (DTcounter.StrToInt((((PtypeId)).Trim())) == int.Parse(("-1")))
+            if (DTcounter.StrToInt((((PtypeId)).Trim())) != int.Parse(("-1")))
             {
                 _where = _where + 
                 (("when pti.number not like '%,%' and pt.shortnumber like '" + ("%") + EscapeSqlValue(PtypeId) + ("%'")));
@@ -97,7 +97,7 @@ namespace DBUtility.PhoneInterface
         {
             DataTable dt = new DataTable();
             string _where = "";
-            if (Support.StaticHolder079.IsEqual(model.CkNo, "-1"))
+            if (!Support.StaticHolder079.IsEqual(model.CkNo, "-1"))
             {
 
                 SelectCKId(model.Dbconstr, model.CkNo);
