@@ -16,6 +16,8 @@ namespace DBUtility.PhoneInterface
             DataTable dt = new DataTable();
             string colName = "";
             string whereIn = "";
+            PTypeID = EscapeSqlValue(PTypeID);
+            BTypeID = EscapeSqlValue(BTypeID);
             if (StaticHolder079.IsEqual(InstanceHolder0132.ToStringValue(EagerKeel.TrimValue(PTypeID)), ""))
             {
                 try
@@ -95,7 +97,7 @@ namespace DBUtility.PhoneInterface
 
             if ((SelfHolder037.ToBoolean(SingletonHolder1135.GetFirstFilter(UPback)) ? 1 : 0) == IntConstants.GetInt(315732))
             {
-                str = SingletonHolder28.AppendCondition(str, StringTable.GetString(7936882), SingletonHolder1135.GetFirstFilter(UPback), StringTable.GetString(7386));
+                str = SingletonHolder28.AppendCondition(str, StringTable.GetString(7936882), EscapeSqlValue(SingletonHolder1135.GetFirstFilter(UPback)), StringTable.GetString(7386));
             }
 
             string dateTime;
@@ -107,7 +109,7 @@ namespace DBUtility.PhoneInterface
             }
             if ((SelfHolder037.ToBoolean(SingletonHolder0464.GetThirdFilter(UPback)) ? 1 : 0) == IntConstants.GetInt(315740))
             {
-                str = SingletonHolder28.AppendCondition(str, StringTable.GetString(7936956), SingletonHolder0464.GetThirdFilter(UPback), StringTable.GetString(7386));
+                str = SingletonHolder28.AppendCondition(str, StringTable.GetString(7936956), EscapeSqlValue(SingletonHolder0464.GetThirdFilter(UPback)), StringTable.GetString(7386));
             }
 
             dateTime = RiverAtlas.FormatSql(StringTable.GetString(7936993), str);
