@@ -22,15 +22,15 @@ namespace DBUtility.PhoneInterface
 			}
 			string[] arrayReplace = StringArrayFactory.CreateArray(IntConstants.GetInt(315752));
 			arrayReplace[IntConstants.GetInt(315756)] = StringTable.GetString(5344628);
-			arrayReplace[IntConstants.GetInt(315760)] = SingletonSentinel071.GetUser(m);
+			arrayReplace[IntConstants.GetInt(315760)] = EscapeSqlLiteral(SingletonSentinel071.GetUser(m));
 			arrayReplace[IntConstants.GetInt(315764)] = StringTable.GetString(7942187);
-			arrayReplace[IntConstants.GetInt(315768)] = SingletonHolder1263.GetNum(m);
+			arrayReplace[IntConstants.GetInt(315768)] = EscapeSqlLiteral(SingletonHolder1263.GetNum(m));
 			arrayReplace[IntConstants.GetInt(315772)] = StringTable.GetString(7386);
 			sqlReplace = InstanceHolder0523.JoinStrings(arrayReplace);
 			attrTable = SingletonHolder0104.Concat(attrTable, InstanceHolder136.GetAttrTable(this, StringTable.GetString(4194033), StringTable.GetString(4194044), InstanceHolder0062.GetAttrValue(m)));
 			if ((SelfHolder037.ToBoolean(StaticHolder123.GetPValue(m)) ? 1 : 0) == IntConstants.GetInt(315776))
 			{
-				sqlReplace = SingletonHolder28.AppendCondition(sqlReplace, StringTable.GetString(4194147), StaticHolder123.GetPValue(m), StringTable.GetString(267125));
+				sqlReplace = SingletonHolder28.AppendCondition(sqlReplace, StringTable.GetString(4194147), EscapeSqlLiteral(StaticHolder123.GetPValue(m)), StringTable.GetString(267125));
 			}
 			if ((SelfHolder037.ToBoolean(SingletonHolder1332.GetVValue(m)) ? 1 : 0) == IntConstants.GetInt(315780))
 			{
@@ -50,7 +50,7 @@ namespace DBUtility.PhoneInterface
 				{
 					InstanceHolder92.SetPValue(m, "");
 				}
-				where = SingletonSentinel140.Format(StringTable.GetString(7943692), branchNoWhere, sqlReplace, StaticHolder123.GetPValue(m));
+				where = SingletonSentinel140.Format(StringTable.GetString(7943692), branchNoWhere, sqlReplace, EscapeSqlLiteral(StaticHolder123.GetPValue(m)));
 			}
 			sql = DefaultHolder44.Format(StringTable.GetString(7945294), where, attrTable);
 			ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), InstanceHolder0132.ToStringValue(sql));
@@ -74,9 +74,9 @@ namespace DBUtility.PhoneInterface
 			}
 			string[] arrayReplace = StringArrayFactory.CreateArray(IntConstants.GetInt(315816));
 			arrayReplace[IntConstants.GetInt(315820)] = StringTable.GetString(5578612);
-			arrayReplace[IntConstants.GetInt(315824)] = SingletonSentinel071.GetUser(m);
+			arrayReplace[IntConstants.GetInt(315824)] = EscapeSqlLiteral(SingletonSentinel071.GetUser(m));
 			arrayReplace[IntConstants.GetInt(315828)] = StringTable.GetString(5578647);
-			arrayReplace[IntConstants.GetInt(315832)] = SingletonHolder1263.GetNum(m);
+			arrayReplace[IntConstants.GetInt(315832)] = EscapeSqlLiteral(SingletonHolder1263.GetNum(m));
 			arrayReplace[IntConstants.GetInt(315836)] = StringTable.GetString(7386);
 			sqlReplace = InstanceHolder0523.JoinStrings(arrayReplace);
 			attrTable = SingletonHolder0104.Concat(attrTable, InstanceHolder136.GetAttrTable(this, StringTable.GetString(4194033), StringTable.GetString(4200024), InstanceHolder0062.GetAttrValue(m)));
@@ -90,7 +90,7 @@ namespace DBUtility.PhoneInterface
 			}
 			if ((SelfHolder037.ToBoolean(StaticHolder123.GetPValue(m)) ? 1 : 0) == IntConstants.GetInt(315848))
 			{
-				sqlReplace = SingletonHolder28.AppendCondition(sqlReplace, StringTable.GetString(4194147), StaticHolder123.GetPValue(m), StringTable.GetString(267125));
+				sqlReplace = SingletonHolder28.AppendCondition(sqlReplace, StringTable.GetString(4194147), EscapeSqlLiteral(StaticHolder123.GetPValue(m)), StringTable.GetString(267125));
 			}
 			string sqlTemplate = StringTable.GetString(7948685);
 			object[] sqlArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(315852));
@@ -109,7 +109,7 @@ namespace DBUtility.PhoneInterface
 			DataTable dt = SingletonHolder0573.CreateDataTable();
 			string strSql = StringFormatter.BuildSelectSql(
 			StringTable.GetString(7954379),
-			BTypeID_,
+			EscapeSqlLiteral(BTypeID_),
 			StringTable.GetString(7386));
 			return SingletonHolder0995.FillDataTable(
 			InstanceHolder1363.GetDbHelper(DbName),
@@ -120,7 +120,7 @@ namespace DBUtility.PhoneInterface
 		{
 			string strSql = StringFormatter.BuildSelectSql(
 			StringTable.GetString(7954637),
-			BTypeID_,
+			EscapeSqlLiteral(BTypeID_),
 			StringTable.GetString(7386));
 			DataTable dt = SingletonHolder0573.CreateDataTable();
 			dt = SingletonHolder0995.FillDataTable(
@@ -135,8 +135,8 @@ namespace DBUtility.PhoneInterface
 			string strSql = "";
 			strSql = DefaultHolder44.Format(
 			StringTable.GetString(7954893),
-			BTypeID_,
-			BeginDate);
+			EscapeSqlLiteral(BTypeID_),
+			EscapeSqlLiteral(BeginDate));
 			return SingletonHolder0995.FillDataTable(
 			InstanceHolder1363.GetDbHelper(DbName),
 			InstanceHolder0132.ToStringValue(strSql),
