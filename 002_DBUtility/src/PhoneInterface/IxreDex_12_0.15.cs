@@ -79,7 +79,7 @@ namespace DBUtility.PhoneInterface
                 JoinStringOfStandardName(model.DbName, model.Bt);
                 erest_id = erest_id + BuildStoreFilter(ANum, StringTable.GetString(4098024), StringTable.GetString(7975355), model.Bt);
             }
-            string sql = string.Format(StringTable.GetString(7975376) + erest_id + StringTable.GetString(7978006), model.BusinessDate, model.TergetDatetime, model.StartTime);
+            string sql = string.Format(StringTable.GetString(7975376) + erest_id + StringTable.GetString(7978006), SqlText(model.BusinessDate), SqlText(model.TergetDatetime), SqlText(model.StartTime));
             return GetDbHelper(model.DbName).ExecuteDataSet(sql).Tables[0];
         }
 
@@ -89,6 +89,11 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetBillLookFujin(string DbName, string BillNumberID)
         {
             throw new NotSupportedException();
+        }
+
+        private static string FormatText(object value)
+        {
+            return EscapeSqlText(value).Replace("{", "{{").Replace("}", "}}");
         }
 
         public override DataTable GetBTypeAPTotalReport(GetBTypeAPTotalReportRootObject model)
@@ -103,7 +108,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                model.ExpectedValue = StringTable.GetString(4204703) + model.TopType;
+                model.ExpectedValue = StringTable.GetString(4204703) + FormatText(model.TopType);
             }
             if (model.States == StringTable.GetString(70850))
             {
@@ -129,11 +134,11 @@ namespace DBUtility.PhoneInterface
                 TopType = string.Concat(new string[]
                 {
                     StringTable.GetString(7980708),
-                    model.TergetDatetime,
+                    FormatText(model.TergetDatetime),
                     StringTable.GetString(7980759),
-                    model.TergetDatetime,
+                    FormatText(model.TergetDatetime),
                     StringTable.GetString(7980810),
-                    model.TergetDatetime,
+                    FormatText(model.TergetDatetime),
                     StringTable.GetString(7980857)
                 });
                 phoneIndent_tableName = StringTable.GetString(4205021);
@@ -169,8 +174,8 @@ namespace DBUtility.PhoneInterface
                 StringTable.GetString(7982878),
                 TopType,
                 StringTable.GetString(7983142),
-                model.TopType,
-                model.States
+                model.ExpectedValue,
+                model.Statess
             });
             string cmdText = string.Format(cmdFormat, model.Pt, (object)intbt, bearCondition);
             return GetDbHelper(model.DbName).ExecuteDataSet(cmdText).Tables[0];
