@@ -38,11 +38,11 @@ namespace DBUtility.PhoneInterface
                 string[] strSqlStr = StringArrayFactory.CreateArray(IntConstants.GetInt(316292));
                 strSqlStr[IntConstants.GetInt(316296)] = channelIdSqlStr;
                 strSqlStr[IntConstants.GetInt(316300)] = StringTable.GetString(7980708);
-                strSqlStr[IntConstants.GetInt(316304)] = StaticHolder053.GetValue(model);
+                strSqlStr[IntConstants.GetInt(316304)] = EscapeSqlText(StaticHolder053.GetValue(model));
                 strSqlStr[IntConstants.GetInt(316308)] = StringTable.GetString(7980759);
-                strSqlStr[IntConstants.GetInt(316312)] = StaticHolder053.GetValue(model);
+                strSqlStr[IntConstants.GetInt(316312)] = EscapeSqlText(StaticHolder053.GetValue(model));
                 strSqlStr[IntConstants.GetInt(316316)] = StringTable.GetString(7980810);
-                strSqlStr[IntConstants.GetInt(316320)] = StaticHolder053.GetValue(model);
+                strSqlStr[IntConstants.GetInt(316320)] = EscapeSqlText(StaticHolder053.GetValue(model));
                 strSqlStr[IntConstants.GetInt(316324)] = StringTable.GetString(7980857);
                 channelIdSqlStr = InstanceHolder0523.JoinStrings(strSqlStr);
             }
