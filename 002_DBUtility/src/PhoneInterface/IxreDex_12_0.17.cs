@@ -17,7 +17,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder cmd = new StringBuilder();
             DataTable dt = new DataTable();
             string UnitWhere = "";
-            if (PTypeID_.Substring(0, 9).Replace("'","") != "-999999999")
+            if (!PTypeID_.Replace("'","").Trim().StartsWith("-999999999"))
             {
                 string PTypeList = ToSqlInList(PTypeID_);
                 try
@@ -29,7 +29,7 @@ namespace DBUtility.PhoneInterface
                     }
                     else
                     {
-                        UnitWhere = String.Format("(det.UnitCode in ({0}) or det.SUnitCode in ({0}) and isnull(det.sizeid,0) in ({1}))", PTypeList, "0,26,34");
+                        UnitWhere = String.Format("and (det.UnitCode in ({0}) or det.SUnitCode in ({0}) and isnull(det.sizeid,0) in ({1}))", PTypeList, "0,26,34");
                     }
                 }
                 catch
@@ -37,7 +37,7 @@ namespace DBUtility.PhoneInterface
                     UnitWhere = String.Format("and (det.UnitCode in ({0}) or det.SUnitCode in ({0}) and isnull(det.sizeid,0)=({1}))", PTypeList, "0");
                 }
             }
-            if (BTypeID_.Substring(0, 9).Replace("'", "") != "-999999999")
+            if (!BTypeID_.Replace("'", "").Trim().StartsWith("-999999999"))
             {
                 UnitWhere = string.Concat(UnitWhere, "  and det.BTypeID in (", ToSqlInList(BTypeID_), ") and  isnull(HH.IsCheck,0)<>0 and HiIHH=0  ");
             }
@@ -148,9 +148,9 @@ namespace DBUtility.PhoneInterface
                         UNITNAME,DBO.rq({{8}},JSRQDATE) JSRQDATE,
                         Round((isnull(YYJE2,0)-isnull(JHJE,0))/(case when isnull(JHJE,0)=0 then 1 else JHJE end)*100,2) MLV,
                         Round((isnull(YYJE2,0)-isnull(YYJE1,0))/(case when isnull(YYJE1,0)=0 then 1 else YYJE1 end)*100,2) SZZ,
-                        Round(YYJE2/YYSL2,4) CGJ,
-                        Round(YYJE2/YYSL2,{{6}}) CGJ,AVGCost PJJG,
-                        {{7}} PriceType,STYPEID,'期初数据' YEAR,'期初数据' MONTH,0 Bortype,ISNULL(serviceType,1) serviceType,
+                        Round(YYJE2/nullif(YYSL2,0),4) CGJ,
+                        Round(YYJE2/nullif(YYSL2,0),{{6}}) CGJ,AVGCost PJJG,
+                        '{{7}}' PriceType,STYPEID,'期初数据' YEAR,'期初数据' MONTH,0 Bortype,ISNULL(serviceType,1) serviceType,
                         ClientBTypeName, ClientStypeName, STypeName, UserCode, UserName
                         from (
                         select 商品编码 UNITID,商品名称 UNITNAME,sum(cast(销售数量 as decimal(18,4))) YYSL1,sum(cast(销售金额 as decimal(18,6))) YYJE1,null JHJE,null JHSL,null YYSL2,null YYJE2,MAX(开始日期) JSRQDATE,null AVGCost,POSTYPE,0 Type,STYPEID,
@@ -164,7 +164,7 @@ namespace DBUtility.PhoneInterface
                         select 商品编码 UNITID,商品名称 UNITNAME,null YYSL1,null YYJE1,null JHJE,null JHSL,sum(cast(销售数量 as decimal(18,4))) YYSL2,sum(cast(销售金额 as decimal(18,6))) YYJE2,MAX(开始日期) JSRQDATE,null AVGCost,POSTYPE,2 Type,STYPEID,
                         ClientBTypeName, ClientStypeName, STypeName, UserCode, UserName, ServiceType
                         from 供应链报表，配送商品参考 表 (NOLOCK) where {1} {0} group by 商品编码,商品名称,POSTYPE,STYPEID, ClientBTypeName, ClientStypeName, STypeName, UserCode, UserName, ServiceType
-                        ) T pivot (MAX(JSRQDATE) for Type in (0,1,2)) aa ", Sql, "1=1");
+                        ) T pivot (MAX(POSTYPE) for Type in ([0],[1],[2])) aa ", Sql, "1=1");
             Query = string.Format(Query, back.StartTime, back.EndTime, back.BTypeID, back.PTypeID, back.OrderBy, back.CurPrice, back.PriceDecimal, PriceProfitType, DateWhere);
             return SqlMMHelper.ExecuteDataSet(GetQuery(back.Account), Query).Tables[0];
         }
