@@ -47,7 +47,7 @@ namespace DBUtility.PhoneInterface
 			string strCostCenter = InstanceHolder0123.Get(back);
 			string strCompanyID = SingletonHolder1412.Get(back);
 			string strProjectID = SingletonHolder0166.Get(back);
-			if (StaticHolder079.IsEqual(StaticHolder136.Get(back), ""))
+			if (!string.IsNullOrEmpty(StaticHolder136.Get(back)))
 			{
 				string strProjectValue = (StaticHolder136.Get(back) ?? "").Replace("'", "''");
 				string[] X = StringArrayFactory.CreateArray(IntConstants.GetInt(316548));
