@@ -18,9 +18,9 @@ namespace DBUtility.PhoneInterface
             string StockID = string.Empty;
             string[] parts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(316772));
             parts[IntConstants.GetInt(316776)] = StringTable.GetString(5631900);
-            parts[IntConstants.GetInt(316780)] = InstanceHolder1142.GetValue(m);
+            parts[IntConstants.GetInt(316780)] = EscapeSqlText(InstanceHolder1142.GetValue(m));
             parts[IntConstants.GetInt(316784)] = StringTable.GetString(5631933);
-            parts[IntConstants.GetInt(316788)] = SelfHolder0922.GetValue(m);
+            parts[IntConstants.GetInt(316788)] = EscapeSqlText(SelfHolder0922.GetValue(m));
             parts[IntConstants.GetInt(316792)] = StringTable.GetString(1928);
             StockID = InstanceHolder0523.JoinStrings(parts);
             StockID = SingletonHolder0104.Concat(StockID, SingletonHolder0865.BuildCondition(this, StringTable.GetString(4193916), InstanceHolder65.GetValue(m)));
@@ -111,15 +111,15 @@ namespace DBUtility.PhoneInterface
             string[] cts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(317016));
             cts[IntConstants.GetInt(317020)] = StockID;
             cts[IntConstants.GetInt(317024)] = StringTable.GetString(5621645);
-            cts[IntConstants.GetInt(317028)] = ProtectedHolder032.GetValue(m);
+            cts[IntConstants.GetInt(317028)] = EscapeSqlText(ProtectedHolder032.GetValue(m));
             cts[IntConstants.GetInt(317032)] = StringTable.GetString(5613394);
-            cts[IntConstants.GetInt(317036)] = SingletonHolder0576.GetValue(m);
+            cts[IntConstants.GetInt(317036)] = EscapeSqlText(SingletonHolder0576.GetValue(m));
             cts[IntConstants.GetInt(317040)] = StringTable.GetString(1928);
             StockID = InstanceHolder0523.JoinStrings(cts);
-            StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016218), SingletonHolder1482.GetValue(m), StringTable.GetString(47756));
-            StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(4194147), SingletonHolder1246.GetValue(m), StringTable.GetString(47756));
+            StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016218), EscapeSqlText(SingletonHolder1482.GetValue(m)), StringTable.GetString(47756));
+            StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(4194147), EscapeSqlText(SingletonHolder1246.GetValue(m)), StringTable.GetString(47756));
             StockID = SingletonHolder0104.Concat(StockID, SingletonHolder0865.BuildCondition(this, StringTable.GetString(8016267), SingletonHolder1098.GetValue(m)));
-            StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016292), StaticHolder025.GetValue(m), StringTable.GetString(47756));
+            StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016292), EscapeSqlText(StaticHolder025.GetValue(m)), StringTable.GetString(47756));
             if ((!StaticHolder079.IsEqual(InstanceHolder061.GetValue(m), StringTable.GetString(38968)) ? IntConstants.GetInt(317048) : ((SelfHolder037.ToBoolean(InstanceHolder061.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317044) ? 1 : 0)) != 0)
             {
                 count = InstanceHolder029.ToInt(InstanceHolder061.GetValue(m)) + IntConstants.GetInt(317052);
