@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
                 // Single quotes are doubled so the search text stays inside the LIKE literal. An
                 // empty search falls back to a condition that matches every row with a non-empty
                 // code.
-                strWhere = "ItemCode Like N'%" + strWhere.Replace("'", "''") + "%'";
+                strWhere = "ItemCode Like '%" + strWhere.Replace("'", "''") + "%'";
             }
             else
             {
@@ -106,7 +106,7 @@ namespace DBUtility.PhoneInterface
         {
             if (strWhere.Length != 0)
             {
-                strWhere = "ItemCode Like N'%" + strWhere.Replace("'", "''") + "%'";
+                strWhere = "ItemCode Like '%" + strWhere.Replace("'", "''") + "%'";
             }
             else
             {
@@ -121,7 +121,7 @@ namespace DBUtility.PhoneInterface
         {
             if (strWhere.Length != 0)
             {
-                strWhere = "ItemCode Like N'%" + strWhere.Replace("'", "''") + "%'";
+                strWhere = "ItemCode Like '%" + strWhere.Replace("'", "''") + "%'";
             }
             else
             {
@@ -186,9 +186,13 @@ namespace DBUtility.PhoneInterface
                     value = "'" + escaped + "'";
                 }
                 strWhere = "PTypeID=" + value;
-                // The LIKE pattern carries the literal text "PTypeID=" in front of the search
-                // value. It is only used when index is given.
-                s20 = "UnitCode Like " + "'%" + "PTypeID=" + escaped + "%'";
+                // The LIKE pattern matches the search value anywhere in the unit code. It is only
+                // used when index is given.
+                s20 = "UnitCode Like " + "'%" + escaped + "%'";
+            }
+            else
+            {
+                strWhere = "1=1";
             }
             // A null index adds no row limit and no UnitCode filter, so the query returns every
             // matching unit.
@@ -198,7 +202,7 @@ namespace DBUtility.PhoneInterface
                 string[] sqlstrArr = new string[] { " AND rownum<=", index.ToString(), " AND ", s20, " " };
                 s2 = string.Concat(sqlstrArr);
             }
-            // When strWhere is empty, the query ends in a dangling AND after the join condition.
+            // When the search text is empty, strWhere holds a condition that matches every unit.
             string[] s = new string[] { "SELECT PTypeID,Data_PTypeUnit.UnitID,UnitName,UnitCode,ScaleOrg", s22, " FROM Data_PTypeUnit, Data_PUnit WHERE Data_PTypeUnit.UnitID=Data_PUnit.UnitID AND ", strWhere, s2 };
             string sqlstr = string.Concat(s);
             return CommonMD.DSToDTClass.DSToDT(new SQLiteSyvoVio(DbName).GetDataSet(sqlstr), 0);
