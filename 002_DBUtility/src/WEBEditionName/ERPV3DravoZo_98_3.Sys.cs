@@ -14,14 +14,14 @@ namespace DBUtility.WEBEditionName
             int boxchoice = IntConstants.GetInt(133492);
             if ((SelfHolder037.ToBoolean(InstanceHolder1282.GetTagExtend(editBtype)) ? 1 : 0) == IntConstants.GetInt(133496))
             {
-                string btypeTagExtend = InstanceHolder1282.GetTagExtend(editBtype);
+                string btypeTagExtend = InstanceHolder1282.GetTagExtend(editBtype).Replace("'", "''");
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(133500));
                 separators[IntConstants.GetInt(133504)] = (char) IntConstants.GetInt(133508);
                 string[] strArray = SingletonHolder0142.Split(btypeTagExtend, separators);
                 DateTime now;
                 string[] strCmdLines = StringArrayFactory.CreateArray(IntConstants.GetInt(133512));
                 strCmdLines[IntConstants.GetInt(133516)] = StringTable.GetString(212460);
-                strCmdLines[IntConstants.GetInt(133520)] = InstanceHolder1442.Replace(InstanceHolder1282.GetTagExtend(editBtype), StringTable.GetString(248), StringTable.GetString(190214));
+                strCmdLines[IntConstants.GetInt(133520)] = InstanceHolder1442.Replace(btypeTagExtend, StringTable.GetString(248), StringTable.GetString(190214));
                 strCmdLines[IntConstants.GetInt(133524)] = StringTable.GetString(213010);
                 strCmdLines[IntConstants.GetInt(133528)] = Marker058.GetProfileId(editBtype);
                 strCmdLines[IntConstants.GetInt(133532)] = StringTable.GetString(213055);
@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
                 strCmdLines[IntConstants.GetInt(133548)] = StringTable.GetString(213414);
                 strCmdLines[IntConstants.GetInt(133552)] = BtypeIdSource.GetBtypeId(editBtype);
                 strCmdLines[IntConstants.GetInt(133556)] = StringTable.GetString(214058);
-                strCmdLines[IntConstants.GetInt(133560)] = InstanceHolder1442.Replace(InstanceHolder1282.GetTagExtend(editBtype), StringTable.GetString(248), StringTable.GetString(190214));
+                strCmdLines[IntConstants.GetInt(133560)] = InstanceHolder1442.Replace(btypeTagExtend, StringTable.GetString(248), StringTable.GetString(190214));
                 strCmdLines[IntConstants.GetInt(133564)] = StringTable.GetString(213010);
                 strCmdLines[IntConstants.GetInt(133568)] = Marker058.GetProfileId(editBtype);
                 strCmdLines[IntConstants.GetInt(133572)] = StringTable.GetString(214884);
@@ -153,7 +153,7 @@ namespace DBUtility.WEBEditionName
                     strUpdateLines[IntConstants.GetInt(133744)] = StringTable.GetString(218622);
                     strUpdateLines[IntConstants.GetInt(133748)] = Marker058.GetProfileId(editBtype);
                     strUpdateLines[IntConstants.GetInt(133752)] = StringTable.GetString(218653);
-                    strUpdateLines[IntConstants.GetInt(133756)] = InstanceHolder1442.Replace(InstanceHolder1282.GetTagExtend(editBtype), StringTable.GetString(248), StringTable.GetString(190214));
+                    strUpdateLines[IntConstants.GetInt(133756)] = InstanceHolder1442.Replace(btypeTagExtend, StringTable.GetString(248), StringTable.GetString(190214));
                     strUpdateLines[IntConstants.GetInt(133760)] = StringTable.GetString(218698);
                     paramAddBtypeSQL = InstanceHolder0523.JoinStrings(strUpdateLines);
                     if (StaticHolder079.IsEqual(btype_tag_extend_date, InstanceHolder1282.GetTagExtend(editBtype)))
