@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
 
             if ((SelfHolder037.ToBoolean(InstanceHolder1282.GetText(editBtype)) ? 1 : 0) == IntConstants.GetInt(211628))
             {
-                string tmp = InstanceHolder1282.GetText(editBtype);
+                string tmp = InstanceHolder1282.GetText(editBtype).Replace("'", "''");
                 char[] sp = CharArrayFactory.CreateArray(IntConstants.GetInt(211632));
                 sp[IntConstants.GetInt(211636)] = (char)IntConstants.GetInt(211640);
                 string[] xs = SingletonHolder0142.Split(tmp, sp);
@@ -22,7 +22,7 @@ namespace DBUtility.WEBEditionName
                 string loadFormat = StringFormatter.BuildSelectSql(StringTable.GetString(3476833), Marker058.GetValue(editBtype), StringTable.GetString(3477819));
                 object[] loadArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(211644));
                 loadArgs[IntConstants.GetInt(211648)] = BtypeIdSource.GetBtypeId(editBtype);
-                loadArgs[IntConstants.GetInt(211652)] = InstanceHolder1442.Replace(InstanceHolder1282.GetText(editBtype), StringTable.GetString(248), StringTable.GetString(190214));
+                loadArgs[IntConstants.GetInt(211652)] = InstanceHolder1442.Replace(tmp, StringTable.GetString(248), StringTable.GetString(190214));
                 loadArgs[IntConstants.GetInt(211656)] = Marker058.GetValue(editBtype);
                 now = SingletonHolder0636.GetNow();
                 loadArgs[IntConstants.GetInt(211660)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762));
@@ -31,7 +31,7 @@ namespace DBUtility.WEBEditionName
 
                 string[] billParts = StringArrayFactory.CreateArray(IntConstants.GetInt(211668));
                 billParts[IntConstants.GetInt(211672)] = StringTable.GetString(3478511);
-                billParts[IntConstants.GetInt(211676)] = InstanceHolder1442.Replace(InstanceHolder1282.GetText(editBtype), StringTable.GetString(248), StringTable.GetString(190214));
+                billParts[IntConstants.GetInt(211676)] = InstanceHolder1442.Replace(tmp, StringTable.GetString(248), StringTable.GetString(190214));
                 billParts[IntConstants.GetInt(211680)] = StringTable.GetString(213010);
                 billParts[IntConstants.GetInt(211684)] = Marker058.GetValue(editBtype);
                 billParts[IntConstants.GetInt(211688)] = StringTable.GetString(3479073);
@@ -131,7 +131,7 @@ namespace DBUtility.WEBEditionName
                     head[IntConstants.GetInt(211892)] = StringTable.GetString(218622);
                     head[IntConstants.GetInt(211896)] = Marker058.GetValue(editBtype);
                     head[IntConstants.GetInt(211900)] = StringTable.GetString(218653);
-                    head[IntConstants.GetInt(211904)] = InstanceHolder1442.Replace(InstanceHolder1282.GetText(editBtype), StringTable.GetString(248), StringTable.GetString(190214));
+                    head[IntConstants.GetInt(211904)] = InstanceHolder1442.Replace(tmp, StringTable.GetString(248), StringTable.GetString(190214));
                     head[IntConstants.GetInt(211908)] = StringTable.GetString(218698);
                     u_sql = InstanceHolder0523.JoinStrings(head);
 
