@@ -108,5 +108,18 @@ namespace Tests
             Assert.Equal("P-01", (string)row["spbh"]);
             Assert.Equal(12m, (decimal)row["kcsl"]);
         }
+
+        // M5: a new product whose serial code check does not pass is not inserted, and the answer does not report success.
+        [Fact]
+        public void ANewProductWhoseSerialCheckFailsIsNotReportedAsAdded()
+        {
+            JObject reply = JObject.Parse(service.AddPTypeInfo(JsonConvert.SerializeObject(new
+            {
+                EditionName = "ERPV3DravoZo_98_3", DbName = "newproduct", PTypeName = "Water", PtypeList = "P-01"
+            })));
+
+            Assert.NotEqual("win", (string)reply["win"]);
+            Assert.Equal("一物一码失败!", (string)reply["marsg"]);
+        }
     }
 }
