@@ -120,6 +120,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AnotherUsersUpdateOrDeleteLeavesTheReportAndItsFiles()
+        {
+            Submit(Report("daily6", "u1", "pub-6", "2024-05-06", "Own text"));
+            string nub = (string)Mine("daily6", "u1", "2024-05-06")["DailyLogList"].Single()["nub"];
+            string path = (string)One("daily6", "u1", nub)["FileArray"].Single()["FilePath"];
+
+            Assert.Equal("false", (string)Submit(Report("daily6", "u2", "pub-6", "2024-05-06", "Other text", "1"))["RETURNFLAG"]);
+            Assert.Equal("false", (string)Submit(Report("daily6", "u2", "pub-6", "2024-05-06", "", "2"))["RETURNFLAG"]);
+
+            JToken one = One("daily6", "u1", nub);
+            Assert.Equal("Own text", (string)one["MyDailycontent"]);
+            Assert.Equal("0", (string)one["MyDailyisdel"]);
+            Assert.Equal(path, (string)one["FileArray"].Single()["FilePath"]);
+        }
+
+        [Fact]
         public void LeaderCountsTheTeamAndOpensItsReports()
         {
             DbHelperFactory db = DbHelperFactory.GetDbHelper("daily4");
