@@ -350,5 +350,33 @@ namespace Tests
             Assert.Equal("498496", (string)voucher["api_code"]);
             Assert.Equal("V5", (string)voucher["voucher_no"]);
         }
+
+        // M10 (A8 edition): a member card's recharge records come back with their details.
+        [Fact]
+        public void VipCardRechargeListsTheRecordsOfTheCard()
+        {
+            Sql("jobs41", "create table d_VipCardDataClear(VipCardID nvarchar(50), IsInvalid nvarchar(1), OrderTypeID int, SettlementDate datetime, VipCardAmount decimal(18, 2))");
+            Sql("jobs41", "insert into d_VipCardDataClear values('C1', '0', 1, '2026-03-02', 100), ('C1', '0', 1, '2026-03-09', 50)");
+
+            JToken rows = JArray.Parse(service.GetVipCardRecharge(JsonConvert.SerializeObject(new { User_Id = "jobs41", Ent_ID = "ERPA8Top_98_3", StyleName = "1" })))[0]["DataObject"];
+            Assert.Equal(new[] { "C1:100", "C1:50" }, rows.Select(r => r["VipCardID"] + ":" + (decimal?)r["VipCardAmount"]));
+        }
+
+        // M10 (A8 edition): a member card's consumption records, with the remark of its department's gift.
+        [Fact]
+        public void VipCardConsumptionListsTheRecordsOfTheCard()
+        {
+            Sql("jobs42", "create table d_VipCardAmount(VipCardAmountID int, VipCardID nvarchar(50), IsInvalid nvarchar(1), VipCardAmountTypeID int, CheckPerson nvarchar(50), OrderType nvarchar(50), VipCardBaseAmount decimal(18, 2), SettlementDate datetime,"
+                + " VipCardAmountTypeName nvarchar(50), CustomerID int, VipCardSendAmount decimal(18, 2), VipCardAmount decimal(18, 2), UpdateVipCardAmount decimal(18, 2), DepartMentID int, MyOperator nvarchar(50), OrderTypeID int, InputDate datetime)");
+            Sql("jobs42", "create table d_Customers(CustomerID int, CustomerName nvarchar(50)); create table d_DepartMent_BasicInfor(DepartMentID int, DepartMentName nvarchar(50), DBDiskName nvarchar(50))");
+            Sql("jobs42", "create table d_VipCardAmountSendType(VipCardAmountID int, AmountSendTypeID int, DepartMentID int, VipCardAmountRemark nvarchar(50)); create table d_AmountSendType(AmountSendTypeID int, AmountSendUser int); create table D_StaffInformation(StaffID int, StaffName nvarchar(50))");
+            Sql("jobs42", "insert into d_VipCardAmount(VipCardAmountID, VipCardID, IsInvalid, OrderTypeID, VipCardAmount, CustomerID, DepartMentID) values(1, 'C1', '0', 2, 30, 7, 3), (2, 'C1', '0', 6, 20, 7, 3)");
+            Sql("jobs42", "insert into d_Customers values(7, 'Bo'); insert into d_DepartMent_BasicInfor values(3, 'Shop', 'D'); insert into d_VipCardAmountSendType values(1, 5, 3, 'gift')");
+            Sql("jobs42", "insert into d_AmountSendType values(5, 9); insert into D_StaffInformation values(9, 'Ann')");
+
+            JToken rows = JArray.Parse(service.GetVipCardConsumption(JsonConvert.SerializeObject(new { User_Id = "jobs42", Ent_ID = "ERPA8Top_98_3", StyleName = "1" })))[0]["DataObject"];
+            Assert.Equal(new[] { "1:Bo:30:Ann(gift)", "2:Bo:20:" }, rows.Select(r => r["VipCardAmountID"] + ":" + r["CustomerName"] + ":" + (decimal?)r["VipCardAmount"] + ":" + r["OrderTempRemv"]));
+        }
+
     }
 }
