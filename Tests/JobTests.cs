@@ -378,5 +378,18 @@ namespace Tests
             Assert.Equal(new[] { "1:Bo:30:Ann(gift)", "2:Bo:20:" }, rows.Select(r => r["VipCardAmountID"] + ":" + r["CustomerName"] + ":" + (decimal?)r["VipCardAmount"] + ":" + r["OrderTempRemv"]));
         }
 
+        // M20 (A8 edition): a customer's stock of one brand counts the bill types it has, the missing ones as none.
+        [Fact]
+        public void BTypeBrandYSTotalCountsTheStockOfACustomerWithoutReturns()
+        {
+            Sql("jobs43", "create table t_BType(BTypeID nvarchar(50), Number nvarchar(50), ETypeID nvarchar(50)); create table t_Emp(ETypeID nvarchar(50), FullName nvarchar(50))");
+            Sql("jobs43", "create table t_StockBill(InterID int, BillTypeID nvarchar(10), BTypeID nvarchar(50), Qty decimal(18, 2), Cost decimal(18, 2), BillDate datetime); create table t_StockBillExt(BillID int, Total decimal(18, 2), FAUXPrice decimal(18, 2), FXPrice decimal(18, 2))");
+            Sql("jobs43", "insert into t_BType values('B1', 'N1', 'E1'); insert into t_Emp values('E1', 'Ann'); insert into t_StockBill values(1, '25303', 'B1', 5, 0, '2026-03-02')");
+
+            JToken row = JArray.Parse(service.GetBTypeBrandYSTotal(JsonConvert.SerializeObject(new { EditionName = "ERPA8Top_98_3", tokenID = "t", userCode = "u",
+                GetBTypeBrandYSTotalJsonClasEx = new { DbNameT = "jobs43", UserIDT = "E1", IDsT = "B1" } }))).Single();
+            Assert.Equal("N1:Ann", row["客户编号"] + ":" + row["OperID"]);
+            Assert.Equal(5m, (decimal?)row["库存数量"]);
+        }
     }
 }
