@@ -88,7 +88,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override DataTable GetBTypeDetailInfo(string DbName, string BTypeID, string LoginID)
         {
-            string sql = StringTable.GetString(8108533) + BTypeID + StringTable.GetString(1928);
+            string sql = StringTable.GetString(8108533) + EscapeSqlValue(BTypeID) + StringTable.GetString(1928);
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(319084)];
         }
         #endregion
@@ -106,16 +106,16 @@ namespace DBUtility.PhoneInterface
             {
                 if ((model.LoginID == StringTable.GetString(38968) ? IntConstants.GetInt(319100) : ((isSoft ? 1 : 0) == IntConstants.GetInt(319096) ? 1 : 0)) != 0)
                 {
-                    select = string.Format(StringTable.GetString(4286341) + model.LoginID + StringTable.GetString(4286458));
+                    select = string.Format(StringTable.GetString(4286341) + EscapeSqlValue(model.LoginID) + StringTable.GetString(4286458));
                     if ((GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(model.DbName), select)) > IntConstants.GetInt(319108) ? 1 : 0) == IntConstants.GetInt(319112))
                     {
-                        lrpj = string.Format(StringTable.GetString(8109201), model.LoginID);
+                        lrpj = string.Format(StringTable.GetString(8109201), EscapeSqlValue(model.LoginID));
                     }
                 }
             }
             string sql = string.Format(StringTable.GetString(8109387), model.PTypeID);
             sql = sql + string.Format(StringTable.GetString(8111475), model.PTypeID);
-            sql = sql + string.Format(StringTable.GetString(8111775), model.LoginID, model.PTypeID);
+            sql = sql + string.Format(StringTable.GetString(8111775), EscapeSqlValue(model.LoginID), model.PTypeID);
             sql = sql + string.Format(StringTable.GetString(8113201), lrpj, model.PTypeID);
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.DbName), sql);
         }
@@ -126,7 +126,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override DataTable GetPTypeUnitList(string DBName, string LoginID, string PTypeID)
         {
-            string UnitSql = StringTable.GetString(8116682) + PTypeID + StringTable.GetString(189262);
+            string UnitSql = StringTable.GetString(8116682) + EscapeSqlValue(PTypeID) + StringTable.GetString(189262);
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), UnitSql).Tables[IntConstants.GetInt(319292)];
         }
         #endregion
@@ -168,7 +168,7 @@ namespace DBUtility.PhoneInterface
             string sqlWhere = string.Empty;
             if ((string.IsNullOrEmpty(BillID) ? IntConstants.GetInt(319368) : ((string.IsNullOrEmpty(BillTypeID) ? 1 : 0) == IntConstants.GetInt(319364) ? 1 : 0)) != 0)
             {
-                sqlWhere = sqlWhere + StringTable.GetString(8119735) + BillID + StringTable.GetString(8119760) + BillTypeID + StringTable.GetString(1928);
+                sqlWhere = sqlWhere + StringTable.GetString(8119735) + EscapeSqlValue(BillID) + StringTable.GetString(8119760) + EscapeSqlValue(BillTypeID) + StringTable.GetString(1928);
             }
             else
                 return dt;
