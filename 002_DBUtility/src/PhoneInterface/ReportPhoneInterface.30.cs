@@ -35,9 +35,9 @@ namespace DBUtility.PhoneInterface
                 string[] TimeParts = StringArrayFactory.CreateArray(IntConstants.GetInt(280876));
                 TimeParts[IntConstants.GetInt(280880)] = WhereBackSql;
                 TimeParts[IntConstants.GetInt(280884)] = StringTable.GetString(5867036);
-                TimeParts[IntConstants.GetInt(280888)] = InstanceHolder0352.GetValue(back);
+                TimeParts[IntConstants.GetInt(280888)] = EscapeSqlValue(InstanceHolder0352.GetValue(back));
                 TimeParts[IntConstants.GetInt(280892)] = StringTable.GetString(47559);
-                TimeParts[IntConstants.GetInt(280896)] = ProtectedHolder111.GetValue(back);
+                TimeParts[IntConstants.GetInt(280896)] = EscapeSqlValue(ProtectedHolder111.GetValue(back));
                 TimeParts[IntConstants.GetInt(280900)] = StringTable.GetString(7386);
                 WhereBackSql = InstanceHolder0523.JoinStrings(TimeParts);
             }
@@ -62,22 +62,22 @@ namespace DBUtility.PhoneInterface
                 if (StaticHolder079.IsEqual(BNum, StringTable.GetString(913)))
                 {
                     JoinStr1 = StringTable.GetString(5867163);
-                    WhereStr1 = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), Marker058.GetValue(back), StringTable.GetString(4513484));
+                    WhereStr1 = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4513484));
                 }
                 if (StaticHolder079.IsEqual(KNum, StringTable.GetString(913)))
                 {
                     JoinStr2 = StringTable.GetString(5867282);
-                    WhereStr2 = StringFormatter.BuildSelectSql(StringTable.GetString(4535450), Marker058.GetValue(back), StringTable.GetString(4535487));
+                    WhereStr2 = StringFormatter.BuildSelectSql(StringTable.GetString(4535450), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4535487));
                 }
                 if (StaticHolder079.IsEqual(ENum, StringTable.GetString(913)))
                 {
                     JoinStr3 = StringTable.GetString(5867407);
-                    WhereStr3 = StringFormatter.BuildSelectSql(StringTable.GetString(4535647), Marker058.GetValue(back), StringTable.GetString(4541502));
+                    WhereStr3 = StringFormatter.BuildSelectSql(StringTable.GetString(4535647), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4541502));
                 }
                 if (StaticHolder079.IsEqual(PNum, StringTable.GetString(913)))
                 {
                     JoinStr4 = StringTable.GetString(5867526);
-                    WhereStr4 = StringFormatter.BuildSelectSql(StringTable.GetString(4535846), Marker058.GetValue(back), StringTable.GetString(4535881));
+                    WhereStr4 = StringFormatter.BuildSelectSql(StringTable.GetString(4535846), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4535881));
                 }
             }
             string JoinSql = SingletonHolder28.AppendCondition(JoinStr1, JoinStr2, JoinStr3, JoinStr4);
