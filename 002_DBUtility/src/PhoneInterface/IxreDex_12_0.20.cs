@@ -42,15 +42,15 @@ namespace DBUtility.PhoneInterface
             string[] dtm = StringArrayFactory.CreateStringArray(IntConstants.GetInt(317284));
             dtm[IntConstants.GetInt(317288)] = strWhere;
             dtm[IntConstants.GetInt(317292)] = StringTable.GetString(5627637);
-            dtm[IntConstants.GetInt(317296)] = SelfHolder0022.GetValue(m);
+            dtm[IntConstants.GetInt(317296)] = EscapeSqlValue(SelfHolder0022.GetValue(m));
             dtm[IntConstants.GetInt(317300)] = StringTable.GetString(5613394);
-            dtm[IntConstants.GetInt(317304)] = StaticHolder019.GetValue(m);
+            dtm[IntConstants.GetInt(317304)] = EscapeSqlValue(StaticHolder019.GetValue(m));
             dtm[IntConstants.GetInt(317308)] = StringTable.GetString(7386);
             strWhere = InstanceHolder0523.JoinStrings(dtm);
 
             if ((SelfHolder037.ToBoolean(SingletonHolder812.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317312))
             {
-                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(8041132), SingletonHolder812.GetValue(m), StringTable.GetString(267125));
+                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(8041132), EscapeSqlValue(SingletonHolder812.GetValue(m)), StringTable.GetString(267125));
             }
 
             if (InternalHolder122.IsEqual(SaleNumberReader.GetValue(m), StringTable.GetString(5627674)))
@@ -59,7 +59,7 @@ namespace DBUtility.PhoneInterface
             }
             else if ((SelfHolder037.ToBoolean(SaleNumberReader.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317316))
             {
-                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(3814080), SaleNumberReader.GetValue(m), StringTable.GetString(267125));
+                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(3814080), EscapeSqlValue(SaleNumberReader.GetValue(m)), StringTable.GetString(267125));
             }
 
             if (InternalHolder122.IsEqual(GildedWharf.GetValue(m), StringTable.GetString(5627674)))
@@ -68,14 +68,14 @@ namespace DBUtility.PhoneInterface
             }
             else if ((SelfHolder037.ToBoolean(GildedWharf.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317320))
             {
-                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(8008978), GildedWharf.GetValue(m), StringTable.GetString(267125));
+                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(8008978), EscapeSqlValue(GildedWharf.GetValue(m)), StringTable.GetString(267125));
             }
 
             strWhere = SingletonHolder0104.Concat(strWhere, SingletonHolder0865.BuildFilter(this, StringTable.GetString(4193916), InstanceHolder122.GetValue(m)));
 
             if ((SelfHolder037.ToBoolean(SingletonHolder1127.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317324))
             {
-                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4194147), SingletonHolder1127.GetValue(m), StringTable.GetString(267125));
+                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4194147), EscapeSqlValue(SingletonHolder1127.GetValue(m)), StringTable.GetString(267125));
             }
 
             if (SingletonHolder0475.GetValue(m) == IntConstants.GetInt(317328))
