@@ -271,6 +271,16 @@ namespace Tests
             Assert.Equal("Z2", find("P0002"));
         }
 
+        // M17 (A8 edition): an eighteen-character code is the DDZL of the order.
+        [Fact]
+        public void StockDeliveryOfAreaAllocatedBillFindsTheOrderByItsDdzl()
+        {
+            Sql("jobs13z", "insert into org.MFStockDispatchOrder(DDZL, AppOrderNo) values('Z00000000000000001', 'A1'), ('Z00000000000000002', 'A2')");
+
+            JToken row = Call(service.GetStockDeliveryOfAreaAllocatedBill, new { DBName = "jobs13z", EditionName = "ERPA8Top_98_3", DeliveryBillCode = "Z00000000000000002" })["DATAINFO"].Single();
+            Assert.Equal("A2", (string)row["AppOrderNo"]);
+        }
+
         // M21 (ERPV3DravoZo_98_3 edition): the sales board's leading company by profit, with its sales and its margin counted by the bill details' share.
         [Fact]
         public void StatsBoardOfSaleReportShowsTheCompanyOfMostProfit()
