@@ -237,6 +237,17 @@ namespace Tests
             Assert.Equal(new[] { "K1:QYFF Li:Sales", "C1:QYFF Zhao:Sales" }, rows.Select(r => r["Keyid"] + ":" + r["empname"] + ":" + r["PBname"]));
         }
 
+        // M4 (ERPV3DravoZo_98_3 edition): the explanations of the codes of the bill type the phone names, with no user-set type.
+        [Fact]
+        public void LookBTypeNoteOfTheERPV3EditionExplainsTheCodesOfTheBillType()
+        {
+            Sql("jobs61", "create table v9hr_usercchrset(CID nvarchar(50), CCCSName nvarchar(50)); create table CT_CodeExplain(CodeScope nvarchar(50), CodeExplain nvarchar(100), DataSourceTable nvarchar(50))");
+            Sql("jobs61", "insert into v9hr_usercchrset values('True', 'Own set'); insert into CT_CodeExplain values('1', 'Visited', 'Visit'), ('2', 'Called', 'Visit'), ('1', 'Paid', 'Pay')");
+
+            JToken rows = Call(service.LookBTypeNote, new { EditionName = "ERPV3DravoZo_98_3", DbName = "jobs61", BillType = "Visit" })["DATAINFO"];
+            Assert.Equal(new[] { "1:Visited", "2:Called" }, rows.Select(r => r["BTypeScope"] + ":" + r["BTypeExplain"]).OrderBy(x => x));
+        }
+
         // M2: the phone signs in with an employee code and its password, in the account set it names.
         [Fact]
         public void LoginAcceptsOnlyTheEmployeesOwnPassword()
