@@ -248,6 +248,20 @@ namespace Tests
             Assert.Equal(new[] { "1:Visited", "2:Called" }, rows.Select(r => r["BTypeScope"] + ":" + r["BTypeExplain"]).OrderBy(x => x));
         }
 
+        // M19 (ERPV3DravoZo_98_3 edition): the stock summed by store type for the head office's admin, in the store types' order.
+        [Fact]
+        public void StockARTotalReportOfTheERPV3EditionSumsTheAdminsStockByStoreType()
+        {
+            Sql("jobs62", "create table t_StockType(SType int, Name nvarchar(50), FuzerenID nvarchar(50)); create table t_Stock(GoodsID nvarchar(50), sType int, Qty decimal(18,2), SalesMan nvarchar(50), ObjID nvarchar(50));"
+                + " create table t_GoodsPrice(GoodsID nvarchar(50), MinUnitCost decimal(18,2)); create table S_Goods(GoodsID nvarchar(50), SalePrice1 decimal(18,2), Field02 int);"
+                + " create table t_UserInfo(UserID nvarchar(50), BrenchID nvarchar(50)); create table t_BaseProfile(Number nvarchar(50), Type nvarchar(10))");
+            Sql("jobs62", "insert into t_StockType values(1, 'North', ''), (2, 'South', ''); insert into t_GoodsPrice values('G1', 10), ('G2', 4); insert into S_Goods values('G1', 15, 0), ('G2', 5, 0);"
+                + " insert into t_Stock values('G1', 1, 2, '', ''), ('G2', 1, 3, '', ''), ('G1', 2, 1, '', ''), ('G2', 2, 0, '', '')");
+
+            JArray rows = JArray.Parse(service.GetStockARTotalReport(JsonConvert.SerializeObject(new { EditionName = "ERPV3DravoZo_98_3", DbName = "jobs62", LoginID = "Admin", UserId = 1 })));
+            Assert.Equal(new[] { "North:5:32:45", "South:1:10:15" }, rows.Select(r => r["Name"] + ":" + (decimal)r["qty"] + ":" + (decimal)r["FundsMoney"] + ":" + (decimal)r["salemoney"]));
+        }
+
         // M2: the phone signs in with an employee code and its password, in the account set it names.
         [Fact]
         public void LoginAcceptsOnlyTheEmployeesOwnPassword()
