@@ -12,8 +12,8 @@ namespace DBUtility.PhoneInterface
     partial class ERPV3DravoZo_98_3
     {
         /// <summary>
-        /// The stride of the barcode loop. Each pass writes every barcode from its start onward,
-        /// so a stride beyond any list length makes one pass and each barcode one row.
+        /// The stride of the barcode loop. Each pass writes the barcodes of one stride, and a
+        /// stride beyond any list length makes one pass.
         /// </summary>
         internal static readonly int BarCodeDataListLength = int.MaxValue / 2;
         public string CPGUIDS { get; set; }
