@@ -27,15 +27,15 @@ namespace DBUtility.PhoneInterface
             }
             else 
             {
-                strType = StringTable.GetString(4637010) + model._Type + StringTable.GetString(1928);
+                strType = StringTable.GetString(4637010) + EscapeSqlLiteral(model._Type) + StringTable.GetString(1928);
             }
 
-            string strSql = string.Format(StringTable.GetString(4637051), model._UserId, strType, model._DateValue);
+            string strSql = string.Format(StringTable.GetString(4637051), EscapeSqlLiteral(model._UserId), strType, EscapeSqlLiteral(model._DateValue));
             //保存返回值,总数
             SignCounts = DbHelperFactory.GetDbHelper(model.DBName).ExecuteScalar(strSql).ToString();
 
             //第二步：执行查询并返回数据集
-            strSql = string.Format(StringTable.GetString(4637449), model._UserId, strType, model._DateValue);
+            strSql = string.Format(StringTable.GetString(4637449), EscapeSqlLiteral(model._UserId), strType, EscapeSqlLiteral(model._DateValue));
 
             return DbHelperFactory.GetDbHelper(model.DBName).ExecuteDataTable(strSql, new Dictionary<string, object>());
         }
@@ -64,20 +64,21 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public override bool UpdateOldBtype(BelratorUpdateCustomerObject cus)
         {
-            string strSql = string.Format(StringTable.GetString(5939656), cus.WAYBILL_NO);
-            string strCheckSql = string.Format(StringTable.GetString(5940734), cus.WAYBILL_NO);
+            string waybillNo = EscapeSqlLiteral(cus.WAYBILL_NO);
+            string strSql = string.Format(StringTable.GetString(5939656), waybillNo);
+            string strCheckSql = string.Format(StringTable.GetString(5940734), waybillNo);
 
             DataTable DT = DbHelperFactory.GetDbHelper(cus.DBName).ExecuteDataSet(strCheckSql).Tables[0];
             if (DT.Rows.Count > 0)
             {
                 string strBNum = EntityHelp.GetBatchno(this, StringTable.GetString(4640844), DT.Rows[0][StringTable.GetString(1426088)].ToString());
-                strSql = strSql + string.Format(StringTable.GetString(4640851), strBNum, cus.WAYBILL_NO);
+                strSql = strSql + string.Format(StringTable.GetString(4640851), strBNum, waybillNo);
             }
 
-            strSql = strSql + string.Format(StringTable.GetString(4641001), cus.WAYBILL_NO);
+            strSql = strSql + string.Format(StringTable.GetString(4641001), waybillNo);
 
             string strNumbers = "";
-            string strQuerySql = string.Format(StringTable.GetString(4641731), cus.WAYBILL_NO);
+            string strQuerySql = string.Format(StringTable.GetString(4641731), waybillNo);
             DataTable DT1 = DbHelperFactory.GetDbHelper(cus.DBName).ExecuteDataSet(strQuerySql).Tables[0];
             if (DT1.Rows.Count > 0)
             {
@@ -88,7 +89,7 @@ namespace DBUtility.PhoneInterface
                 strNumbers = strNumbers.TrimEnd(new char[] { (char)IntConstants.GetInt(281908) });
             }
 
-            strSql = strSql + string.Format(StringTable.GetString(4641922), strNumbers, cus.WAYBILL_NO);
+            strSql = strSql + string.Format(StringTable.GetString(4641922), strNumbers, waybillNo);
 
             return DbHelperFactory.GetDbHelper(cus.DBName).ExecuteNonQuery(strSql) > 0;
         }
