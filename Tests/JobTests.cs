@@ -426,5 +426,26 @@ namespace Tests
             Assert.Equal("N1:Ann", row["客户编号"] + ":" + row["OperID"]);
             Assert.Equal(5m, (decimal?)row["库存数量"]);
         }
+
+        // M17 (ERPV3DravoZo_98_3 edition): an allocated delivery of an order marked 00031 passes when more is picked than its quantity, else it is refused.
+        [Fact]
+        public void AnAllocatedDeliveryOfAnOrderMarked00031PassesWhenMoreIsPickedThanItsQuantity()
+        {
+            Sql("jobs20", "create table SEDeliveryNoticeEntry(FInterID int, FEntryID int)");
+            Sql("jobs20", "create table SEDELIVERYDetail(FSEOutStockID int, FDNDEID int, FInterID int)");
+            Sql("jobs20", "create table SEDeliveryNoticeEntry1(FSEOutStockID int, FPickingQuantity decimal(18, 2), FQty decimal(18, 2))");
+            Sql("jobs20", "INSERT INTO SEOrder (FID, FNumber) VALUES (6, '00031'), (7, '00031')");
+            Sql("jobs20", "insert into SEDeliveryNoticeEntry(FInterID, FEntryID) values(60, 6), (70, 7)");
+            Sql("jobs20", "insert into SEDELIVERYDetail(FSEOutStockID, FDNDEID, FInterID) values(600, 1, 60), (700, 1, 70)");
+            Sql("jobs20", "insert into SEDeliveryNoticeEntry1(FSEOutStockID, FPickingQuantity, FQty) values(600, 5, 3), (700, 2, 4)");
+
+            JObject reply = JObject.Parse(service.SubmitStockDeliveryByAllocated(JsonConvert.SerializeObject(new
+            {
+                EditionName = "ERPV3DravoZo_98_3", connection_str = "jobs20", user_name = "Ann", vouchertype = "1", EmployeeNo = "E1", PowerCode = "P",
+                details = new[] { new { fentryid = "6", voucher_no = "V6" }, new { fentryid = "7", voucher_no = "V7" } }
+            })));
+
+            Assert.Equal(new[] { "V6:00031", "V7:70850" }, ((JArray)reply["DATAINFO"]).Select(v => v["voucher_no"] + ":" + v["FNumber"]));
+        }
     }
 }
