@@ -30,10 +30,10 @@ namespace DBUtility.PhoneInterface
             if (VipCardCode.Trim().Length > 4)
             {
                 string[] arrStr = new string[] {
-                    " ",
-                string.Format("{0}.[HHCode] like '%{1}%' ", "A", VipCardCode.Replace("'", "''")),
+                    "and (",
+                string.Format("{0}.[CardNum] like '%{1}%' ", "AA", VipCardCode.Replace("'", "''")),
                 "OR ",
-                string.Format("{0}.[HHCode] like '%{1}%' ", "C", VipCardCode.Replace("'", "''"))
+                string.Format("{0}.[CardNum] like '%{1}%') ", "AA", VipCardCode.Replace("'", "''"))
             };
 
                 filter = string.Concat(arrStr);
@@ -41,17 +41,17 @@ namespace DBUtility.PhoneInterface
 
             if (VipCardPhone.Trim().Length > 0)
             {
-                filter = filter + string.Format("and {0}.[HHTell]  LIKE '%{1}%' ", "A", VipCardPhone.Replace("'", "''"));
+                filter = filter + string.Format("and {0}.[CardPhone]  LIKE '%{1}%' ", "AA", VipCardPhone.Replace("'", "''"));
             }
 
             if (VipCardName.Trim().Length > 0)
             {
-                filter = filter + string.Format("and {0}.[HHName]  LIKE '%{1}%' ", "A", VipCardName.Replace("'", "''"));
+                filter = filter + string.Format("and {0}.[CardName]  LIKE '%{1}%' ", "AA", VipCardName.Replace("'", "''"));
             }
 
             if (VipCardPhone.Trim().Length > 0)
             {
-                filter = filter + string.Format("and {0}.[HHTell]  LIKE '%{1}%' ", "C", VipCardPhone.Replace("'", "''"));
+                filter = filter + string.Format("and {0}.[CardPhone]  LIKE '%{1}%' ", "AA", VipCardPhone.Replace("'", "''"));
             }
 
             #endregion 过滤条件
@@ -68,9 +68,9 @@ namespace DBUtility.PhoneInterface
             StrSql.Append("'' as CardFlag,isnull(A.ZhiStatus,0) as DefaultStatus,A.HHKaStatus as KaStatus,");
             StrSql.Append("'1900-01-01' as CardValidBeginDate,'1900-01-01' as CardValidEndDate,");
             StrSql.Append("STypeID_=(STUFF((select ',' + ltrim(k.StypeId) FROM [Drabevo_base_shopType] as k WHERE charindex(','+ltrim(k.typecode)+',',','+A.SortNameId+',')>0 FOR XML PATH('')),1,1, '')),");
-            StrSql.Append("b.fittingMode as FittingMode,A.SortNameId,A.Agio as DiscountMoney,A.HHMaxAgio as maxAgio,A.CardPass as password,'' as CardShopStatus,");
+            StrSql.Append("M.fittingMode as FittingMode,A.SortNameId,A.Agio as DiscountMoney,A.HHMaxAgio as maxAgio,A.CardPass as password,'' as CardShopStatus,");
             StrSql.Append("A.integralNum as issuescore,A.LaborCost as IssueCardPrice from Drabevo_base_hhcard as A ");
-            StrSql.Append("LEFT OUTER JOIN Drabevo_base_card_style as B ON B.TypeCode = A.Sort LEFT OUTER JOIN Drabevo_base_bilMode as b on A.sort=B.typecode ");
+            StrSql.Append("LEFT OUTER JOIN Drabevo_base_card_style as B ON B.TypeCode = A.Sort LEFT OUTER JOIN Drabevo_base_bilMode as M on A.sort=M.typecode ");
             StrSql.Append("    ");
             StrSql.Append("UNION ALL ");
             StrSql.Append("SELECT ItemID,A.HHCode as CardNum,A.Isidno as IdentityCard,A.HHName as CardName,A.HHSex as CardSex,");
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
             strWhere = " Select * from " +
                     " (Select RowNumber=row_number() over (order by CDate desc),CardNO as AWLSB,CDate,SType,CFee,GPoints,FPoints," +
                     "GMoney,SMoney,PayTypeName,case when comment is null then '' else Comment end as Remarks,isnull(Prefer,0) as Prefer,1 as state FROM  " +
-                    "Accounting.dbo.t_VipCardConsumption where 1=1 " + filter + ") as T where 1=1 " + filter;
+                    "Accounting.dbo.t_VipCardConsumption as A where 1=1 " + filter + ") as T where 1=1 ";
 
             Dictionary<string, object> dictParam = new Dictionary<string, object>();
 
@@ -178,7 +178,7 @@ namespace DBUtility.PhoneInterface
 
             #endregion 过滤条件
 
-            strWhere = string.Format("Select * from Accounting.dbo.t_VipCardRecharge where 1=1 {0} ", filter);
+            strWhere = string.Format("Select * from Accounting.dbo.t_VipCardRecharge as A where 1=1 {0} ", filter);
 
             Dictionary<string, object> dictParam = new Dictionary<string, object>();
 
