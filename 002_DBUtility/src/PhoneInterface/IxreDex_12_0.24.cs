@@ -59,7 +59,7 @@ namespace DBUtility.PhoneInterface
                 }
                 else
                 {
-                    tyids = string.Concat(StringTable.GetString(8080613), UserId, StringTable.GetString(8080765));
+                    tyids = string.Concat(StringTable.GetString(8080613), EscapeSqlValue(UserId), StringTable.GetString(8080765));
                 }
                 if (KNum == StringTable.GetString(913))
                 {
@@ -69,17 +69,17 @@ namespace DBUtility.PhoneInterface
                 {
                     if (PNum == StringTable.GetString(913))
                     {
-                        cunids = string.Concat(StringTable.GetString(6964100), UserId, StringTable.GetString(5681790));
+                        cunids = string.Concat(StringTable.GetString(6964100), EscapeSqlValue(UserId), StringTable.GetString(5681790));
                     }
                     else
                     {
-                        cunids = string.Concat(new string[] { StringTable.GetString(6964260), UserId, StringTable.GetString(6964510), UserId, StringTable.GetString(6959376) });
+                        cunids = string.Concat(new string[] { StringTable.GetString(6964260), EscapeSqlValue(UserId), StringTable.GetString(6964510), EscapeSqlValue(UserId), StringTable.GetString(6959376) });
                     }
                 }
             }
             if (StaticHolder079.IsEqual(PTypeID_, StringTable.GetString(38968)))
             {
-                ptids = string.Concat(StringTable.GetString(8080806), PTypeID_, StringTable.GetString(267125));
+                ptids = string.Concat(StringTable.GetString(8080806), EscapeSqlValue(PTypeID_), StringTable.GetString(267125));
             }
             string str_KS = string.Empty;
             if (NotZero == IntConstants.GetInt(317980))
@@ -90,7 +90,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strBuilder = new StringBuilder();
             strBuilder.Append(string.Concat(StringTable.GetString(8080849), tyids, StringTable.GetString(8080866)));
             strBuilder.Append(StringTable.GetString(8081018));
-            strBuilder.Append(string.Concat(new string[] { StringTable.GetString(8081200), cunids, StringTable.GetString(8081281), KTypeID_, StringTable.GetString(8081320) }));
+            strBuilder.Append(string.Concat(new string[] { StringTable.GetString(8081200), cunids, StringTable.GetString(8081281), EscapeSqlValue(KTypeID_), StringTable.GetString(8081320) }));
             strBuilder.Append(StringTable.GetString(8081371));
             strBuilder.Append(string.Concat(StringTable.GetString(8081661), ptids, str_KS));
             sb.Append(StringTable.GetString(4251324));
