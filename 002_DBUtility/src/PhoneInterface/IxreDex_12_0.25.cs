@@ -123,7 +123,7 @@ namespace DBUtility.PhoneInterface
                 if (ret)
                 { }
                 else
-                    sWhere = RiverAtlas.Format(StringTable.GetString(4257355), loginid);
+                    sWhere = RiverAtlas.Format(StringTable.GetString(4257355), EscapeSqlValue(loginid));
             }
             #endregion
             if ((SelfHolder037.ToBoolean(sWhere) ? 1 : 0) == IntConstants.GetInt(318192))
@@ -132,11 +132,11 @@ namespace DBUtility.PhoneInterface
             }
             if (StaticHolder079.IsEqual(BtypeId, ""))
             {
-                strColumn = SingletonHolder0104.Concat(strColumn, RiverAtlas.Format(StringTable.GetString(8086022), BtypeId));
+                strColumn = SingletonHolder0104.Concat(strColumn, RiverAtlas.Format(StringTable.GetString(8086022), EscapeSqlValue(BtypeId)));
             }
             if ((SelfHolder037.ToBoolean(EtypeId) ? 1 : 0) == IntConstants.GetInt(318196))
             {
-                strColumn = SingletonHolder0104.Concat(strColumn, RiverAtlas.Format(StringTable.GetString(4257982), EtypeId));
+                strColumn = SingletonHolder0104.Concat(strColumn, RiverAtlas.Format(StringTable.GetString(4257982), EscapeSqlValue(EtypeId)));
             }
 
             StringBuilder sb = StaticHolder089.Append(stb, StringTable.GetString(4258023));
@@ -165,9 +165,9 @@ namespace DBUtility.PhoneInterface
             StringBuilder dte = stb;
             string[] dtf = StringArrayFactory.CreateArray(IntConstants.GetInt(318204));
             dtf[IntConstants.GetInt(318208)] = StringTable.GetString(4260186);
-            dtf[IntConstants.GetInt(318212)] = BeginTime;
+            dtf[IntConstants.GetInt(318212)] = EscapeSqlValue(BeginTime);
             dtf[IntConstants.GetInt(318216)] = StringTable.GetString(4260261);
-            dtf[IntConstants.GetInt(318220)] = EndTime;
+            dtf[IntConstants.GetInt(318220)] = EscapeSqlValue(EndTime);
             dtf[IntConstants.GetInt(318224)] = StringTable.GetString(4112387);
             StringBuilder dtq = StaticHolder089.Append(dte, InstanceHolder0523.JoinStrings(dtf));
 
