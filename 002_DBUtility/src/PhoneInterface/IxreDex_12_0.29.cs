@@ -53,7 +53,7 @@ namespace DBUtility.PhoneInterface
                     DiningTableName = "GetGiftDetailedReport_" + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.startDate, "DB_DATE_RQ", true) + "_" + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.endDate, "DB_DATE_RQ", true) + ".xml";
                 }
 
-                timeBetween = "";
+                timeBetween = " and d.DateTime between " + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.startDate, "DB_DATETIME3", true) + "  and  " + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.endDate, "DB_DATETIME3", true);
 
                 whereSql = " and d.DateTime between " + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.startDate, "DB_DATETIME3", true) + "  and  " + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.endDate, "DB_DATETIME3", true);
             }
