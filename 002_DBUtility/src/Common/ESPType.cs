@@ -22,6 +22,7 @@ namespace DBUtility
         public const int ToIxreDex_Belrator_CommentClientGridTitle = 105;
         public const int ToIxreDex_Belrator_CommentClientSearch = 106;
         public const int ToIxreDex_BillBusineTypeClientGridTitle = 107;
+        public const int ToIxreDex_BillBusineTypeClientSearch = 124;
         public const int ToIxreDex_BrandInfoClientGridTitle = 108;
         public const int ToIxreDex_BrandInfoClientSearch = 109;
         public const int ToIxreDex_DepartmentClientGridTitle = 110;

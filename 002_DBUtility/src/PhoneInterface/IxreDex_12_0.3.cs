@@ -237,7 +237,7 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public DataTable GetBillBusineTypeCYList(string DbName, string strWhere)
         {
-            string strSQL = BuildSQLGetCLList(ESPType.ToIxreDex_BillBusineTypeClientGridTitle);
+            string strSQL = BuildSQLGetCLList(ESPType.ToIxreDex_BillBusineTypeClientSearch);
             DataSet ds = DbHelperSQL.QueryForProPage_MD(DbName, strSQL);
             return BuildClientBeginTable(ds, ESPType.ToIxreDex_BillBusineTypeClientGridTitle);
         }
