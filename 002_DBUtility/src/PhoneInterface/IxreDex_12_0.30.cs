@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
             {
                 result.TodaySale = saleDt.Rows[0]["Today"].ToString();
                 result.YesterdaySale = saleDt.Rows[0]["Yesterday"].ToString();
-                result.CYearSale = saleDt.Rows[0]["Yesterday"].ToString();
+                result.CYearSale = saleDt.Rows[0]["Year"].ToString();
                 result.CMonthSale = saleDt.Rows[0]["Month"].ToString();
                 result.CWeekSale = saleDt.Rows[0]["Week"].ToString();
             }
