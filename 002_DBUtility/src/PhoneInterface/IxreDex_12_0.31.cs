@@ -22,7 +22,8 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public override DataTable GetPTypeStockQty(Model.JsonClass.GetPTypeStockQtyObject back)
         {
-            back.item_code = "%" + back.item_code.Replace("'", "''") + "%";
+            if (!string.IsNullOrEmpty(back.item_code))
+                back.item_code = "%" + back.item_code.Replace("'", "''") + "%";
 
             string sqldata = "";
             string SelectListCont = string.Empty;
