@@ -15,7 +15,7 @@ namespace DBUtility.PhoneInterface
         private void SetDispatchField(DispatchBill model)
         {
             string sql = DefaultHolder44.Format(StringTable.GetString(937832),
-                GraniteForge.GetValue(model), StaticHolder133.GetValue(model));
+                EscapeSqlText(GraniteForge.GetValue(model)), EscapeSqlText(StaticHolder133.GetValue(model)));
             DataTable table = Marker009.ToDataTable(
                 DataSetBuilder.SelectFirstTable(
                     SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql)),
