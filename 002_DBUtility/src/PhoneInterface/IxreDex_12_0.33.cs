@@ -14,9 +14,9 @@ namespace DBUtility.PhoneInterface
             var parameter = "";
             string[] param = new string[5];
             param[0] = StringTable.GetString(4450705);
-            param[1] = model.DispatchPackID;
+            param[1] = EscapeSqlLiteral(model.DispatchPackID);
             param[2] = StringTable.GetString(4450736);
-            param[3] = model.BillNo;
+            param[3] = EscapeSqlLiteral(model.BillNo);
             param[4] = StringTable.GetString(1928);
             parameter = string.Concat(param);
             strSql = string.Format(StringTable.GetString(8189779), parameter);
@@ -37,13 +37,13 @@ namespace DBUtility.PhoneInterface
             if (model.DispatchPackAssignment.VehicleVipName == StringTable.GetString(4447507))
             {
                 strSql1 = StringTable.GetString(4005);
-                strSql = StringTable.GetString(8190581) + model.DispatchPackID + StringTable.GetString(5814944);
+                strSql = StringTable.GetString(8190581) + EscapeSqlLiteral(model.DispatchPackID) + StringTable.GetString(5814944);
                 filePath1 = InstanceHolder1363.GetDbHelper(model.CorpID).GetSingle(strSql).ToString();
             }
             else
             {
                 strSql1 = StringTable.GetString(4075);
-                strSql = StringTable.GetString(8190791) + model.DispatchPackID + StringTable.GetString(8191005);
+                strSql = StringTable.GetString(8190791) + EscapeSqlLiteral(model.DispatchPackID) + StringTable.GetString(8191005);
                 filePath1 = InstanceHolder1363.GetDbHelper(model.CorpID).GetSingle(strSql).ToString();
             }
             string suffix = "";
@@ -62,7 +62,7 @@ namespace DBUtility.PhoneInterface
                 strarr1[0] = StringTable.GetString(8191046);
                 strarr1[1] = parameter;
                 strarr1[2] = StringTable.GetString(217084);
-                strarr1[3] = model.DispatchPackID;
+                strarr1[3] = EscapeSqlLiteral(model.DispatchPackID);
                 strarr1[4] = StringTable.GetString(190214);
                 strarr1[5] = strSql1;
                 strarr1[6] = StringTable.GetString(8191314);
@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface
 
             if (string.IsNullOrEmpty(m.UnitID) == false)
             {
-                UnitID = StringTable.GetString(8200245) + m.UnitID + StringTable.GetString(47756);
+                UnitID = StringTable.GetString(8200245) + EscapeSqlLiteral(m.UnitID) + StringTable.GetString(47756);
             }
 
             string strsql = StringTable.GetString(8200304);
@@ -116,8 +116,8 @@ namespace DBUtility.PhoneInterface
 
             if (string.IsNullOrEmpty(m.BTypeBrand) == false)
             {
-                filter1 = filter1 + StringTable.GetString(8203930) + m.BTypeBrand + StringTable.GetString(1928);
-                brandFilter = m.BTypeBrand;
+                filter1 = filter1 + StringTable.GetString(8203930) + EscapeSqlLiteral(m.BTypeBrand) + StringTable.GetString(1928);
+                brandFilter = EscapeSqlLiteral(m.BTypeBrand);
             }
             if (m.UnitID == StringTable.GetString(913))
             {
@@ -134,7 +134,7 @@ namespace DBUtility.PhoneInterface
             parStr[1] = m.PageIndex;
             parStr[2] = m.PageSize;
             parStr[3] = filter1;
-            parStr[4] = m.BTypeBrand;
+            parStr[4] = EscapeSqlLiteral(m.BTypeBrand);
             parStr[5] = brandFilter;
             parameters = string.Format(strsql, parStr);
             ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(m.CorpID), parameters);
