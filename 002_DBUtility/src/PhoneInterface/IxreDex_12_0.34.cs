@@ -78,7 +78,7 @@ namespace DBUtility.PhoneInterface
             {
                 if ((SelfHolder037.ToBoolean(SingletonHolder1112.GetSearchNo(model)) ? 1 : 0) == IntConstants.GetInt(322388))
                 {
-                    EOIds = SingletonHolder28.AppendCondition(EOIds, StringTable.GetString(8246217), SingletonHolder1112.GetSearchNo(model), StringTable.GetString(1928));
+                    EOIds = SingletonHolder28.AppendCondition(EOIds, StringTable.GetString(8246217), EscapeSqlText(SingletonHolder1112.GetSearchNo(model)), StringTable.GetString(1928));
                 }
             }
 
@@ -109,9 +109,9 @@ namespace DBUtility.PhoneInterface
             {
                 string[] dateRange = StringArrayFactory.CreateArray(IntConstants.GetInt(322400));
                 dateRange[IntConstants.GetInt(322404)] = StringTable.GetString(8249953);
-                dateRange[IntConstants.GetInt(322408)] = SingletonHolder0482.GetBeginDate(model);
+                dateRange[IntConstants.GetInt(322408)] = EscapeSqlText(SingletonHolder0482.GetBeginDate(model));
                 dateRange[IntConstants.GetInt(322412)] = StringTable.GetString(8249984);
-                dateRange[IntConstants.GetInt(322416)] = SummitVault.GetEndDate(model);
+                dateRange[IntConstants.GetInt(322416)] = EscapeSqlText(SummitVault.GetEndDate(model));
                 dateRange[IntConstants.GetInt(322420)] = StringTable.GetString(8784);
                 oSB.Append(InstanceHolder0523.JoinStrings(dateRange));
             }
@@ -145,7 +145,7 @@ namespace DBUtility.PhoneInterface
             {
                 temp = StringTable.GetString(8250644);
             }
-            string str = RiverAtlas.Format(StringFormatter.BuildSelectSql(StringTable.GetString(8250673), temp, StringTable.GetString(8252829)), SingletonHolder1038.GetBillKey(model));
+            string str = RiverAtlas.Format(StringFormatter.BuildSelectSql(StringTable.GetString(8250673), temp, StringTable.GetString(8252829)), EscapeSqlText(SingletonHolder1038.GetBillKey(model)));
 
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetToken(model)), str), IntConstants.GetInt(322436)));
         }
