@@ -29,13 +29,13 @@ namespace DBUtility.PhoneInterface
             StringBuilder sbLegalShow = new StringBuilder();
             if (Convert.ToBoolean(back.HasDeliveryRegulation))
             {
-                StringBuilder sbSql = sbLegalShow.Append(@" exists (select c.ID from PTypeForbidOpe a join ForbidOpe c on a.ForbidOpeID=c.ID and c.TypeID=2  join BillType d on ((a.BillTypeID=d.ID and a.Status=1)
+                StringBuilder sbSql = sbLegalShow.Append(sbLegalShow.Length > 0 ? " and" : "").Append(@" exists (select c.ID from PTypeForbidOpe a join ForbidOpe c on a.ForbidOpeID=c.ID and c.TypeID=2  join BillType d on ((a.BillTypeID=d.ID and a.Status=1)
 or (a.Status=0 and left(d.ID,3)=left(a.BillTypeID,3) and a.BillTypeID not in (select e.BillTypeID from PTypeForbidOpe e join ForbidOpe f on e.ForbidOpeID=f.ID join BillType g on g.ID=e.BillTypeID  and f.TypeID=2 where d.ID=g.ID))
 ) where a.PTypeID=p.inumber and d.InOutFlag=1)");
             }
             if (Convert.ToBoolean(back.HasStockRegulation))
             {
-                StringBuilder sbSql = sbLegalShow.Append(@" exists (select ID from ContraBillType d where w.ID in(d.BillTypeID,0) 
+                StringBuilder sbSql = sbLegalShow.Append(sbLegalShow.Length > 0 ? " and" : "").Append(@" exists (select ID from ContraBillType d where w.ID in(d.BillTypeID,0) 
 and exists (select c.ID from PTypeForbidOpe a join ForbidOpe c on a.ForbidOpeID=c.ID and c.TypeID=1 join BillType d on ((a.BillTypeID=d.ID and a.Status=1)
 or (a.Status=0 and left(d.ID,3)=left(a.BillTypeID,3) and a.BillTypeID not in (select e.BillTypeID from PTypeForbidOpe e join ForbidOpe f on e.ForbidOpeID=f.ID join BillType g on g.ID=e.BillTypeID  and f.TypeID=1 where d.ID=g.ID))
 ) where a.PTypeID=p.iNumber and d.ContraFlag=1 ) )");
@@ -45,19 +45,19 @@ or (a.Status=0 and left(d.ID,3)=left(a.BillTypeID,3) and a.BillTypeID not in (se
             if (Convert.ToBoolean(back.HasExamineCheckSerialStatus))
             {
 
-                StringBuilder sbSql = sbLegalShow.Append(@" exists (select ss.ID from SerialStatus ss,PropertyValue pv where ss.PTypeID=p.iNumber and ss.SerStaID in(1,3) and pv.BatchID=ss.BatchID and pv.PropertyID=25 and pv.PropertyValue=ss.ID )");
+                StringBuilder sbSql = sbLegalShow.Append(sbLegalShow.Length > 0 ? " and" : "").Append(@" exists (select ss.ID from SerialStatus ss,PropertyValue pv where ss.PTypeID=p.iNumber and ss.SerStaID in(1,3) and pv.BatchID=ss.BatchID and pv.PropertyID=25 and pv.PropertyValue=ss.ID )");
             }
 
             //检查款号是否已经吊牌。
             if (Convert.ToBoolean(back.HasIsTagPackCheckSerialStatus))
             {
-                StringBuilder sbSql = sbLegalShow.Append(@" exists (select pv.ID from SerialStatus ss,PropertyValue pv where ss.PTypeID=p.iNumber and ss.SerStaID=2 and pv.BatchID=ss.BatchID and pv.PropertyID=25 and pv.PropertyValue=ss.ID )");
+                StringBuilder sbSql = sbLegalShow.Append(sbLegalShow.Length > 0 ? " and" : "").Append(@" exists (select pv.ID from SerialStatus ss,PropertyValue pv where ss.PTypeID=p.iNumber and ss.SerStaID=2 and pv.BatchID=ss.BatchID and pv.PropertyID=25 and pv.PropertyValue=ss.ID )");
             }
 
             //检查是敏感货否已经审批通过。
             if (Convert.ToBoolean(back.HasExamineIsSensePTypeStatus))
             {
-                StringBuilder sbSql = sbLegalShow.Append(@" exists (select 1 from BillTable bt inner join  BillBody bb on bt.VchCode=bb.VchCode where bt.Status=1 and bt.BillTypeID=69
+                StringBuilder sbSql = sbLegalShow.Append(sbLegalShow.Length > 0 ? " and" : "").Append(@" exists (select 1 from BillTable bt inner join  BillBody bb on bt.VchCode=bb.VchCode where bt.Status=1 and bt.BillTypeID=69
 and bt.IsCheckEnd<>1 and bt.BillNumber=bb.BillNumber  and bb.PTypeID=p.iNumber and p.IsSensePType=1)");
             }
 
@@ -67,7 +67,7 @@ and bt.IsCheckEnd<>1 and bt.BillNumber=bb.BillNumber  and bb.PTypeID=p.iNumber a
                 if (wareHouseIDs.Contains(back.WareHouseID))
                 {
                     sql = string.Format(StringTable.GetString(8255264), new object[] {
-                        back.IntCompanyOrShopID, back.IntShopID, back.PTypeID, back.OperatorID, strSerial,
+                        back.IntCompanyOrShopID, back.IntShopID, EscapeSql(back.PTypeID), EscapeSql(back.OperatorID), strSerial,
                         back.HasDeliveryRegulation, back.HasIsTagPackCheckSerialStatus, back.HasIsExistTypeSN,
                         back.HasStockRegulation, back.HasExamineCheckSerialStatus, back.HasExamineIsSensePTypeStatus,
                         sbLegalShow.ToString(), sbVisualShow.ToString() });
@@ -80,7 +80,7 @@ and bt.IsCheckEnd<>1 and bt.BillNumber=bb.BillNumber  and bb.PTypeID=p.iNumber a
             else if (back.VerifyPType == "VerifyPType(shop)")
             {
                 sql = string.Format(StringTable.GetString(8260648), new object[] {
-                    back.IntCompanyOrShopID, back.IntShopID, back.PTypeID, back.OperatorID, strSerial,
+                    back.IntCompanyOrShopID, back.IntShopID, EscapeSql(back.PTypeID), EscapeSql(back.OperatorID), strSerial,
                     back.HasDeliveryRegulation, back.HasIsTagPackCheckSerialStatus, back.HasIsExistTypeSN,
                     back.HasStockRegulation, back.HasExamineCheckSerialStatus, back.HasExamineIsSensePTypeStatus,
                     sbLegalShow.ToString(), sbVisualShow.ToString() });
