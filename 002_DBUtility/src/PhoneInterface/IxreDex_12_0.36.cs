@@ -25,7 +25,7 @@ namespace DBUtility.PhoneInterface
                 if (PNum == "P")
                 {
                     whereanbcdstr = "a.PlanTypeName ='体验式营销'";
-                    whereanbcdstr2 = string.Format("a.PlanCode={0} and a.PlanTypeName ='体验式营销'", model.ReqUserID);
+                    whereanbcdstr2 = string.Format("a.PlanCode='{0}' and a.PlanTypeName ='体验式营销'", model.ReqUserID);
                 }
             }
 
