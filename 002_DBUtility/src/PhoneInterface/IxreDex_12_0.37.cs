@@ -68,7 +68,7 @@ namespace DBUtility.PhoneInterface
                     lostVisitedSum = string.Concat("SUM(流失已拜访金额)", " AS 已拜访流失金额 ");
                 }
             }
-            string sql = "SELECT SUM(订单数量) AS 订单数量,SUM(未拜访数量) AS 未拜访数量, SUM(未拜访金额) AS 未拜访金额,ISNULL(SUM(已拜访数量),0) AS 已拜访数量,ISNULL(SUM(实际拜访数量),0) AS 实际拜访数量,ISNULL(SUM(拜访金额),0) AS 已拜访金额,SUM(订单金额) AS 订单金额, " + storeSum + " AS 拜访门店金额," + fcSum + " AS 拜访FC金额," + bigSum + " AS 拜访大单金额," + lostSum + " AS 拜访流失金额, " + storeVisitedSum + fcVisitedSum + bigVisitedSum + lostVisitedSum + " FROM (";
+            string sql = "SELECT SUM(订单数量) AS 订单数量,SUM(未拜访数量) AS 未拜访数量, SUM(未拜访金额) AS 未拜访金额,ISNULL(SUM(已拜访数量),0) AS 已拜访数量,ISNULL(SUM(实际拜访数量),0) AS 实际拜访数量,ISNULL(SUM(拜访金额),0) AS 已拜访金额,SUM(订单金额) AS 订单金额, " + storeSum + " AS 拜访门店金额," + fcSum + " AS 拜访FC金额," + bigSum + " AS 拜访大单金额," + lostSum + " AS 拜访流失金额, " + string.Join(",", storeVisitedSum, fcVisitedSum, bigVisitedSum, lostVisitedSum) + " FROM (";
             sql = string.Concat(new string[]
             {
                 sql,
@@ -116,10 +116,7 @@ namespace DBUtility.PhoneInterface
                     ",0) AS 总拜访大单金额,ISNULL(",
                     lostSum,
                     ",0) AS 总拜访流失金额,",
-                    storeVisitedSum,
-                    fcVisitedSum,
-                    bigVisitedSum,
-                    lostVisitedSum
+                    string.Join(",", storeVisitedSum, fcVisitedSum, bigVisitedSum, lostVisitedSum)
                 });
             }
             totalSelect = totalSelect + " FROM (" + sql + ") t2 ";
