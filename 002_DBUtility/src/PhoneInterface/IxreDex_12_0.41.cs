@@ -26,9 +26,9 @@ namespace DBUtility.PhoneInterface
             {
                 string[] paramss1 = new string[5];
                 paramss1[0] = WarpPubClass.getTextByCsid(430531);
-                paramss1[1] = EndTime;
+                paramss1[1] = EscapeSqlText(EndTime);
                 paramss1[2] = WarpPubClass.getTextByCsid(430532);
-                paramss1[3] = BeginTime;
+                paramss1[3] = EscapeSqlText(BeginTime);
                 paramss1[4] = WarpPubClass.getTextByCsid(9994);
                 sqlwhere1 = string.Concat(paramss1);
             }
@@ -69,7 +69,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetStatsBoardOfBTypeSaleTopReport(GetStatsBoardOfInstantSumReportsObject model, string EndTime)
         {
             string sTemp = "";
-            sTemp = WarpPubClass.getTextByCsid(10088) + EndTime;
+            sTemp = WarpPubClass.getTextByCsid(10088) + EscapeSqlText(EndTime);
             return DBHelperSQLite.Query(model.IsGetUrl, sTemp).Tables[0];
         }
 
@@ -79,7 +79,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetStatsBoardOfPTypeSaleTopReport(GetStatsBoardOfBuyReportObject model, string BeginTime, string EndTime)
         {
             string sTemp = "";
-            sTemp = string.Format(WarpPubClass.getTextByCsid(8308038), EndTime, BeginTime);
+            sTemp = string.Format(WarpPubClass.getTextByCsid(8308038), EscapeSqlText(EndTime), EscapeSqlText(BeginTime));
             return DBHelperSQLite.Query(model.IsGetUrl, sTemp).Tables[0];
         }
     }
