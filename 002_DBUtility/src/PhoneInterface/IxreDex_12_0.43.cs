@@ -257,13 +257,14 @@ order by c.BtypeNo");
 
             string sql = string.Format(" update btypeuser set bqpriceobjno=null where estatemgrno=-1 and btypeno in ({0}) ", btypeNoList);
             sql += string.Format(@" update btypeuser set PermitBtype = (select top 1 BqPriceObjNo from UploadCustomer_GPSPricePermitAndProhibit where
-                 BtypeNo in({0}) and PricePermitFlag=1)
+                 BtypeNo = btypeuser.BtypeNo and PricePermitFlag=1)
                  where   estatemgrno=-1  and btypeno in ({0}) ", btypeNoList);
             sql += string.Format(" update btypeuser set ProhibitBtype = null where estatemgrno=-1 and btypeno in ({0}) ", btypeNoList);
 
             string str_BqPriceObjNo = "";
+            Dictionary<string, string> prohibitByBtype = new Dictionary<string, string>();
 
-            string modelSqlStr = string.Format("select BqPriceObjNo FROM dbo.UploadCustomer_GPSPricePermitAndProhibit o WHERE BTypeNo IN ({0}) and PricePermitFlag=0", btypeNoList);
+            string modelSqlStr = string.Format("select BTypeNo,BqPriceObjNo FROM dbo.UploadCustomer_GPSPricePermitAndProhibit o WHERE BTypeNo IN ({0}) and PricePermitFlag=0", btypeNoList);
 
             DataTable dataTable = SQLHelper.GetDbHelper(cus.RealName).ExecuteDataSet(modelSqlStr).Tables[0];
 
@@ -271,13 +272,19 @@ order by c.BtypeNo");
             {
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
-                    str_BqPriceObjNo = str_BqPriceObjNo + "," + dataTable.Rows[i]["BqPriceObjNo"].ToString();
+                    string rowBtypeNo = dataTable.Rows[i]["BTypeNo"].ToString();
+                    string rowObjNo = dataTable.Rows[i]["BqPriceObjNo"].ToString();
+                    prohibitByBtype[rowBtypeNo] = prohibitByBtype.ContainsKey(rowBtypeNo) ? prohibitByBtype[rowBtypeNo] + "," + rowObjNo : rowObjNo;
                 }
 
                 str_BqPriceObjNo = str_BqPriceObjNo.TrimStart(new char[] { ',' });
             }
 
             sql += string.Format(" update btypeuser set ProhibitBtype = '{0}' where   estatemgrno=-1  and btypeno in ({1}) ", EscapeSqlText(str_BqPriceObjNo), btypeNoList);
+            foreach (KeyValuePair<string, string> kv in prohibitByBtype)
+            {
+                sql += string.Format(" update btypeuser set ProhibitBtype = '{0}' where   estatemgrno=-1  and btypeno = '{1}' ", EscapeSqlText(kv.Value), EscapeSqlText(kv.Key));
+            }
 
             return SQLHelper.GetDbHelper(cus.RealName).ExecuteNonQuery(sql) > 0 ? true : false;
         }
