@@ -28,11 +28,11 @@ namespace DBUtility.PhoneInterface
             sqlz[IntConstants.GetInt(323604)] = StringTable.GetString(8375146);
             sqlz[IntConstants.GetInt(323608)] = k;
             sqlz[IntConstants.GetInt(323612)] = StringTable.GetString(5886063);
-            sqlz[IntConstants.GetInt(323616)] = model.start_consume_date;
+            sqlz[IntConstants.GetInt(323616)] = EscapeSqlValue(model.start_consume_date);
             sqlz[IntConstants.GetInt(323620)] = StringTable.GetString(5941166);
-            sqlz[IntConstants.GetInt(323624)] = model.end_consume_date;
+            sqlz[IntConstants.GetInt(323624)] = EscapeSqlValue(model.end_consume_date);
             sqlz[IntConstants.GetInt(323628)] = StringTable.GetString(5941201);
-            sqlz[IntConstants.GetInt(323632)] = model.store_id;
+            sqlz[IntConstants.GetInt(323632)] = EscapeSqlValue(model.store_id);
             sqlz[IntConstants.GetInt(323636)] = StringTable.GetString(8375366);
             string sql = string.Concat(sqlz);
             o = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.user_ticket), sql);
@@ -52,9 +52,9 @@ namespace DBUtility.PhoneInterface
             string cadzz = StringTable.GetString(8375806);
             object[] cadsz = new object[IntConstants.GetInt(323672)];
             cadsz[IntConstants.GetInt(323676)] = k;
-            cadsz[IntConstants.GetInt(323680)] = model.start_consume_date;
-            cadsz[IntConstants.GetInt(323684)] = model.end_consume_date;
-            cadsz[IntConstants.GetInt(323688)] = model.store_id;
+            cadsz[IntConstants.GetInt(323680)] = EscapeSqlValue(model.start_consume_date);
+            cadsz[IntConstants.GetInt(323684)] = EscapeSqlValue(model.end_consume_date);
+            cadsz[IntConstants.GetInt(323688)] = EscapeSqlValue(model.store_id);
             sql = string.Format(cadzz, cadsz);
             p = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.user_ticket), sql).Tables[IntConstants.GetInt(323692)];
 
@@ -79,8 +79,8 @@ namespace DBUtility.PhoneInterface
             d = StringTable.GetString(8374601);
             string l = StringTable.GetString(8379426) + w + StringTable.GetString(8380876);
             object[] adsz = new object[IntConstants.GetInt(323704)];
-            adsz[IntConstants.GetInt(323708)] = model.start_consume_date;
-            adsz[IntConstants.GetInt(323712)] = model.end_consume_date;
+            adsz[IntConstants.GetInt(323708)] = EscapeSqlValue(model.start_consume_date);
+            adsz[IntConstants.GetInt(323712)] = EscapeSqlValue(model.end_consume_date);
             adsz[IntConstants.GetInt(323716)] = d;
             adsz[IntConstants.GetInt(323720)] = c;
             string sql = string.Format(l, adsz);
