@@ -43,7 +43,6 @@ namespace DBUtility.PhoneInterface
                             ",'" , 
                                 EscapeSql(model.ucode) ,
                             "'" , 
-                            "," , 
                              ")"
                     };
                 proc = string.Concat(str);
