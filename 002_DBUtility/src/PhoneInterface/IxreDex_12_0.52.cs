@@ -19,11 +19,11 @@ namespace DBUtility.PhoneInterface
             string text = "";
             if ((SelfHolder037.ToBoolean(SingletonHolder0235.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(325184))
             {
-                text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4749874), SingletonHolder0235.GetValue(model), StringTable.GetString(1928));
+                text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4749874), EscapeSqlValue(SingletonHolder0235.GetValue(model)), StringTable.GetString(1928));
             }
             if ((SelfHolder037.ToBoolean(SecondSignAccessor.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(325188))
             {
-                text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4749911), SecondSignAccessor.GetValue(model), StringTable.GetString(1928));
+                text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4749911), EscapeSqlValue(SecondSignAccessor.GetValue(model)), StringTable.GetString(1928));
             }
             string text2 = RiverAtlas.BuildQuery(StringTable.GetString(8437968), text);
             DataTable dataTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(model)), text2)), IntConstants.GetInt(325192));
@@ -57,14 +57,14 @@ namespace DBUtility.PhoneInterface
             string text2 = StringTable.GetString(735638);
             if ((SelfHolder037.ToBoolean(InstanceHolder050.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(325392))
             {
-                text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4769889), InstanceHolder050.GetValue(model), StringTable.GetString(1928));
+                text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4769889), EscapeSqlValue(InstanceHolder050.GetValue(model)), StringTable.GetString(1928));
             }
             if (SelfHolder037.ToBoolean(InstanceHolder048.GetValue(model)))
             {
                 string text3 = SingletonHolder352.Resolve(this, SingletonHolder1074.GetDatabase(model), Marker058.GetValue(model));
                 SingletonSentinel025.SetValue(model, text3);
             }
-            text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4769918), InstanceHolder048.GetValue(model), StringTable.GetString(1928));
+            text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4769918), EscapeSqlValue(InstanceHolder048.GetValue(model)), StringTable.GetString(1928));
             string text4 = Token146.Lookup(this, SingletonHolder1074.GetDatabase(model));
             if ((SelfHolder037.ToBoolean(text4) ? 1 : 0) == IntConstants.GetInt(325396))
             {
@@ -72,7 +72,7 @@ namespace DBUtility.PhoneInterface
             }
             if ((SelfHolder037.ToBoolean(SelfHolder1082.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(325400))
             {
-                text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4770029), SelfHolder1082.GetValue(model), StringTable.GetString(1928));
+                text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4770029), EscapeSqlValue(SelfHolder1082.GetValue(model)), StringTable.GetString(1928));
             }
             string text6 = "";
             string text7 = "";
