@@ -23,6 +23,7 @@ namespace DBUtility.PhoneInterface {
             if (VdHp.CV(back.BNum).IsObj) {
                 string sqlWhere3 = Star.GetSqlStar(this, back.BNum);
                 back.SqlWhere = sqlWhere3;
+                sqlWhere += sqlWhere3;
             }
 
             if (VdHp.CV(back.ENum).IsObj) {
