@@ -121,7 +121,7 @@ where ns.IsEnableeal=1 and otd.Phonenum is not null and otd.Phonenum<>'' and ns.
         public override DataTable GetBTypeDaySaleSumReport(Model.JsonClass.GetBTypeDaySaleModel Model)
         {
             string strSql = @"SELECT 
-            '' ID, '' UserID,''BTypeName,''TradeDate,''Qty,''TaxMoney,''Profit ";
+            '' ID, '' UserID,''BTypeName,temp.TradeDate,temp.Qty,temp.TaxMoney,temp.Profit,temp.BTypeID ";
 
             string where = @" ";
 
@@ -131,8 +131,7 @@ where ns.IsEnableeal=1 and otd.Phonenum is not null and otd.Phonenum<>'' and ns.
             }
             if (Log.IsNum(Model.SpareField1) == 1)
             {
-                strSql += string.Format(@",MAX(vw.BTypeID) BTypeID ", Model.SpareField1);
-                where += string.Format(@" and v.SpareField1='{0}'", Model.SpareField1);
+                where += string.Format(@" and sbs.SpareField1='{0}'", Model.SpareField1);
             }
 
 
@@ -187,7 +186,7 @@ where ns.IsEnableeal=1 and otd.Phonenum is not null and otd.Phonenum<>'' and ns.
 
             if (Param.HHSoftVer == "TOP" && HHReport.mdl.ReturnInt(Model.UtilDetailIDDateType) > 0)
             {
-                strSql += @" where 1=1 ";
+                strSql += @" inner join V_BaseCustomer vw on vw.BTypeID=temp.BTypeID where 1=1 ";
                 if (!string.IsNullOrWhiteSpace(Model.CityName))
                 {
                     strSql += string.Format(@" and vw.CityName in ({0}) ", Model.CityName);
@@ -219,7 +218,7 @@ where ns.IsEnableeal=1 and otd.Phonenum is not null and otd.Phonenum<>'' and ns.
         public override DataTable GetBTypeDaySaleDetailReport(Model.JsonClass.GetBTypeDaySaleModel Model)
         {
             string strSql = @"SELECT
-            '' ID, '' UserID,''BillID,''BillDate,''BillType,''SpareField1,''ETypeName,''BillNumber,''BTypeName,''BranchName,''GoodsCode,''GoodsName,''Specification,''Name,''Qty,''TaxMoney,''Profit";
+            tmp.ID, '' UserID,tmp.BillID,tmp.BillDate,tmp.BillType,tmp.SpareField1,''ETypeName,''BillNumber,''BTypeName,tmp.BranchName,tmp.BBranchNo,tmp.GoodsCode,tmp.GoodsName,tmp.Specification,tmp.Name,tmp.Qty,tmp.TaxMoney,tmp.Profit";
 
             string strWhere = @" and sbsd.ISNotCalculated=0 ";
             if (!string.IsNullOrWhiteSpace(Model.SpareField1))
