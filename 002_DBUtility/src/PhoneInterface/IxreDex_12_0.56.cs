@@ -85,7 +85,7 @@ namespace DBUtility.PhoneInterface
 			}
 			else
 			{
-				columns = SingletonHolder28.AppendCondition(columns, StringTable.GetString(1152874), StaticHolder024.ReadValue(model), StringTable.GetString(7386));
+				columns = SingletonHolder28.AppendCondition(columns, StringTable.GetString(1152874), EscapeSqlText(StaticHolder024.ReadValue(model)), StringTable.GetString(7386));
 				docNum = IntConstants.GetInt(326200);
 			}
 			string sql = "";
@@ -111,13 +111,13 @@ namespace DBUtility.PhoneInterface
 				string sql = "";
 				if (SelfHolder037.ToBoolean(ModelSearchReader.ReadValue(model)))
 				{
-					sorts = StringFormatter.BuildSelectSql(StringTable.GetString(5013203), SentinelPrimary106.ReadValue(model), StringTable.GetString(267125));
+					sorts = StringFormatter.BuildSelectSql(StringTable.GetString(5013203), EscapeSqlText(SentinelPrimary106.ReadValue(model)), StringTable.GetString(267125));
 					sql = RiverAtlas.Format(StringTable.GetString(8612339), sorts);
 				}
 				else
 				{
-					sorts = StringFormatter.BuildSelectSql(StringTable.GetString(5015826), SentinelPrimary106.ReadValue(model), StringTable.GetString(267125));
-					sql = DefaultHolder44.Format(StringTable.GetString(8614933), sorts, ModelSearchReader.ReadValue(model));
+					sorts = StringFormatter.BuildSelectSql(StringTable.GetString(5015826), EscapeSqlText(SentinelPrimary106.ReadValue(model)), StringTable.GetString(267125));
+					sql = DefaultHolder44.Format(StringTable.GetString(8614933), sorts, EscapeSqlText(ModelSearchReader.ReadValue(model)));
 				}
 				dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), sql)), IntConstants.GetInt(326212));
 			}
@@ -145,7 +145,7 @@ namespace DBUtility.PhoneInterface
 				{
 					string openidzhk = StringTable.GetString(139170);
 					SingletonHolder065.AppendFormat(sbReVal
-						, StringTable.GetString(5043900), Token129.ReadValue(Model));
+						, StringTable.GetString(5043900), EscapeSqlText(Token129.ReadValue(Model)));
 
 					dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), InstanceHolder0132.ToStringValue(sbReVal));
 					if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(326364))
