@@ -26,19 +26,19 @@ namespace DBUtility.PhoneInterface
                 string[] parts = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(326580));
                 parts[Support.IntConstants.GetInt(326584)] = where;
                 parts[Support.IntConstants.GetInt(326588)] = Support.StringTable.GetString(8638923);
-                parts[Support.IntConstants.GetInt(326592)] = Support.SupplierCodeReader.GetValue(Model);
+                parts[Support.IntConstants.GetInt(326592)] = EscapeSqlText(Support.SupplierCodeReader.GetValue(Model));
                 parts[Support.IntConstants.GetInt(326596)] = Support.StringTable.GetString(6184811);
-                parts[Support.IntConstants.GetInt(326600)] = Support.Holder023.GetValue(Model);
+                parts[Support.IntConstants.GetInt(326600)] = EscapeSqlText(Support.Holder023.GetValue(Model));
                 parts[Support.IntConstants.GetInt(326604)] = Support.StringTable.GetString(7386);
                 where = Support.InstanceHolder0523.JoinStrings(parts);
             }
             if ((Support.SelfHolder037.ToBoolean(Support.GildedUpland.GetValue(Model)) ? 1 : 0) == Support.IntConstants.GetInt(326608))
             {
-                where = Support.SingletonHolder28.AppendCondition(where, Support.StringTable.GetString(8639012), Support.GildedUpland.GetValue(Model), Support.StringTable.GetString(7386));
+                where = Support.SingletonHolder28.AppendCondition(where, Support.StringTable.GetString(8639012), EscapeSqlText(Support.GildedUpland.GetValue(Model)), Support.StringTable.GetString(7386));
             }
             if ((Support.SelfHolder037.ToBoolean(Support.SingletonHolder0155.GetValue(Model)) ? 1 : 0) == Support.IntConstants.GetInt(326612))
             {
-                where = Support.SingletonHolder28.AppendCondition(where, Support.StringTable.GetString(5051725), Support.SingletonHolder0155.GetValue(Model), Support.StringTable.GetString(7386));
+                where = Support.SingletonHolder28.AppendCondition(where, Support.StringTable.GetString(5051725), EscapeSqlText(Support.SingletonHolder0155.GetValue(Model)), Support.StringTable.GetString(7386));
             }
             if (Support.InternalHolder122.IsEqual(Support.SentinelPrimary124.GetValue(Model), Support.StringTable.GetString(913)))
             {
