@@ -33,7 +33,7 @@ namespace DBUtility.PhoneInterface
         Marker068.Invoke(stringBuilder1, StringTable.GetString(7900898));
         InstanceHolder054.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), InstanceHolder1442.Invoke(InstanceHolder0132.ToStringValue(stringBuilder1), StringTable.GetString(5787050), StringTable.GetString(13790)), sqlParameterArray1);
         ProtectedHolder141.Invoke(stringBuilder1);
-        SingletonHolder065.Invoke(stringBuilder1, StringTable.GetString(7900947), SelfHolder1052.Invoke(UPback));
+        SingletonHolder065.Invoke(stringBuilder1, StringTable.GetString(7900947), EscapeSqlValue(SelfHolder1052.Invoke(UPback)));
         StaticHolder052.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), InstanceHolder0132.ToStringValue(stringBuilder1));
         ProtectedHolder141.Invoke(stringBuilder1);
         if (Marker040.Invoke(ProtectedHolder051.Invoke(UPback)) > IntConstants.GetInt(314328))
@@ -51,12 +51,12 @@ namespace DBUtility.PhoneInterface
                   int num = SingletonHolder1065.Invoke(HollowHarbor.Invoke(barCodeData)) - IntConstants.GetInt(314340);
                   string[] strArray = StringArrayFactory.CreateArray(IntConstants.GetInt(314344));
                   strArray[IntConstants.GetInt(314348)] = StringTable.GetString(7901040);
-                  strArray[IntConstants.GetInt(314352)] = SelfHolder1052.Invoke(UPback);
+                  strArray[IntConstants.GetInt(314352)] = EscapeSqlValue(SelfHolder1052.Invoke(UPback));
                   strArray[IntConstants.GetInt(314356)] = StringTable.GetString(190214);
                   int num1 = SingletonHolder1065.Invoke(InstanceHolder0272.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1))) - IntConstants.GetInt(314364);
                   strArray[IntConstants.GetInt(314360)] = SingletonHolder0116.ToStringFromRef(ref num1);
                   strArray[IntConstants.GetInt(314368)] = StringTable.GetString(190214);
-                  strArray[IntConstants.GetInt(314372)] = Holder053.Invoke(barCodeData);
+                  strArray[IntConstants.GetInt(314372)] = EscapeSqlValue(Holder053.Invoke(barCodeData));
                   strArray[IntConstants.GetInt(314376)] = StringTable.GetString(190214);
                   strArray[IntConstants.GetInt(314380)] = SingletonHolder0116.ToStringFromRef(ref num);
                   strArray[IntConstants.GetInt(314384)] = StringTable.GetString(7901188);
@@ -68,18 +68,18 @@ namespace DBUtility.PhoneInterface
             {
               enumerator.Dispose();
             }
-            checkSql = DefaultHolder44.Invoke(StringTable.GetString(7901269), SelfHolder1052.Invoke(UPback), (object) index1);
+            checkSql = DefaultHolder44.Invoke(StringTable.GetString(7901269), EscapeSqlValue(SelfHolder1052.Invoke(UPback)), (object) index1);
             if (GildedDais.Invoke(SingletonHolder0173.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), checkSql)) > IntConstants.GetInt(314388))
             {
               string[] strArray1 = StringArrayFactory.CreateArray(IntConstants.GetInt(314392));
               strArray1[IntConstants.GetInt(314396)] = StringTable.GetString(7901423);
-              strArray1[IntConstants.GetInt(314400)] = SentinelPrimary072.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1));
+              strArray1[IntConstants.GetInt(314400)] = EscapeSqlValue(SentinelPrimary072.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1)));
               strArray1[IntConstants.GetInt(314404)] = StringTable.GetString(7901496);
-              strArray1[IntConstants.GetInt(314408)] = EagerKeel.Invoke(SingletonHolder0853.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1)));
+              strArray1[IntConstants.GetInt(314408)] = EscapeSqlValue(EagerKeel.Invoke(SingletonHolder0853.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1))));
               strArray1[IntConstants.GetInt(314412)] = StringTable.GetString(7901515);
-              strArray1[IntConstants.GetInt(314416)] = EagerKeel.Invoke(SelfHolder0652.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1)));
+              strArray1[IntConstants.GetInt(314416)] = EscapeSqlValue(EagerKeel.Invoke(SelfHolder0652.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1))));
               strArray1[IntConstants.GetInt(314420)] = StringTable.GetString(7901536);
-              strArray1[IntConstants.GetInt(314424)] = SelfHolder1052.Invoke(UPback);
+              strArray1[IntConstants.GetInt(314424)] = EscapeSqlValue(SelfHolder1052.Invoke(UPback));
               strArray1[IntConstants.GetInt(314428)] = StringTable.GetString(7901593);
               strArray1[IntConstants.GetInt(314432)] = SingletonHolder0116.ToStringFromRef(ref index1);
               strArray1[IntConstants.GetInt(314436)] = StringTable.GetString(216768);
@@ -89,13 +89,13 @@ namespace DBUtility.PhoneInterface
             {
               string[] strArray2 = StringArrayFactory.CreateArray(IntConstants.GetInt(314440));
               strArray2[IntConstants.GetInt(314444)] = StringTable.GetString(7901620);
-              strArray2[IntConstants.GetInt(314448)] = SelfHolder1052.Invoke(UPback);
+              strArray2[IntConstants.GetInt(314448)] = EscapeSqlValue(SelfHolder1052.Invoke(UPback));
               strArray2[IntConstants.GetInt(314452)] = StringTable.GetString(217084);
-              strArray2[IntConstants.GetInt(314456)] = SentinelPrimary072.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1));
+              strArray2[IntConstants.GetInt(314456)] = EscapeSqlValue(SentinelPrimary072.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1)));
               strArray2[IntConstants.GetInt(314460)] = StringTable.GetString(190214);
-              strArray2[IntConstants.GetInt(314464)] = EagerKeel.Invoke(SingletonHolder0853.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1)));
+              strArray2[IntConstants.GetInt(314464)] = EscapeSqlValue(EagerKeel.Invoke(SingletonHolder0853.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1))));
               strArray2[IntConstants.GetInt(314468)] = StringTable.GetString(190214);
-              strArray2[IntConstants.GetInt(314472)] = EagerKeel.Invoke(SelfHolder0652.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1)));
+              strArray2[IntConstants.GetInt(314472)] = EscapeSqlValue(EagerKeel.Invoke(SelfHolder0652.Invoke(SingletonHolder1327.Invoke(ProtectedHolder051.Invoke(UPback), index1))));
               strArray2[IntConstants.GetInt(314476)] = StringTable.GetString(7901800);
               strArray2[IntConstants.GetInt(314480)] = SingletonHolder0116.ToStringFromRef(ref index1);
               strArray2[IntConstants.GetInt(314484)] = StringTable.GetString(7901817);
@@ -107,9 +107,9 @@ namespace DBUtility.PhoneInterface
             {
               string[] strArray3 = StringArrayFactory.CreateArray(IntConstants.GetInt(314492));
               strArray3[IntConstants.GetInt(314496)] = StringTable.GetString(7901902);
-              strArray3[IntConstants.GetInt(314500)] = SelfHolder1052.Invoke(UPback);
+              strArray3[IntConstants.GetInt(314500)] = EscapeSqlValue(SelfHolder1052.Invoke(UPback));
               strArray3[IntConstants.GetInt(314504)] = StringTable.GetString(7901995);
-              strArray3[IntConstants.GetInt(314508)] = SelfHolder1052.Invoke(UPback);
+              strArray3[IntConstants.GetInt(314508)] = EscapeSqlValue(SelfHolder1052.Invoke(UPback));
               strArray3[IntConstants.GetInt(314512)] = StringTable.GetString(671830);
               Marker068.Invoke(stringBuilder2, InstanceHolder0523.JoinStrings(strArray3));
             }
