@@ -83,10 +83,10 @@ namespace DBUtility.PhoneInterface
                         try
                         {
                             string[] selectParam = new string[5];
-                            selectParam[0] = "select GuidCode from tb_PType_Pic where PtypeID=";
-                            selectParam[1] = ptypeId;
-                            selectParam[2] = " and GuidCode='";
-                            selectParam[3] = UPback.PicPath[PicIndex].FileMD5.ToString();
+                            selectParam[0] = "select GuidCode from tb_PType_Pic where PtypeID='";
+                            selectParam[1] = SqlText(ptypeId);
+                            selectParam[2] = "' and GuidCode='";
+                            selectParam[3] = SqlText(UPback.PicPath[PicIndex].FileMD5.ToString());
                             selectParam[4] = "'";
                             paramInsert = string.Concat(selectParam);
                             todt = DBHelperSQL.PhoneExecuteDataSet(DBHelperSQL.JsonGetString(UPback.DbName), paramInsert).Tables[0];
@@ -94,17 +94,17 @@ namespace DBUtility.PhoneInterface
                             {
                                 string[] stringSparam = new string[5];
                                 stringSparam[0] = "UPDATE tb_PType_Pic SET 	GuidCode='";
-                                stringSparam[1] = ptypeId;
-                                stringSparam[2] = "',Picture='";
-                                stringSparam[3] = UPback.PicPath[PicIndex].FileMD5.ToString();
-                                stringSparam[4] = "'";
+                                stringSparam[1] = SqlText(UPback.PicPath[PicIndex].FileMD5.ToString());
+                                stringSparam[2] = "' WHERE PtypeID='";
+                                stringSparam[3] = SqlText(ptypeId);
+                                stringSparam[4] = "' and GuidCode='" + stringSparam[1] + "'";
                                 paramInsert = string.Concat(stringSparam);
                             }
                             else
                             {
-                                string hsf = "INSERT INTO tb_PType_Pic VALUES({0},'{1}','{2}')";
-                                string param1 = ptypeId;
-                                string param2 = UPback.PicPath[PicIndex].FileMD5.ToString();
+                                string hsf = "INSERT INTO tb_PType_Pic VALUES('{0}','{1}','{2}')";
+                                string param1 = SqlText(ptypeId);
+                                string param2 = SqlText(UPback.PicPath[PicIndex].FileMD5.ToString());
                                 DateTime temp = System.DateTime.Now;
 
                                 paramInsert = string.Format(hsf, param1, param2, temp.ToString());
