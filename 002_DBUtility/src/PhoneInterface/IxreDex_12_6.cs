@@ -19,6 +19,7 @@ namespace DBUtility.PhoneInterface
 		/// </summary>
 		public override bool Belrator_PriceType_BasicInfoData_FillSqlite(string DbName, string connectstr, string typeid, string EditionName, string xiwamaxnumber, ArrayList TN)
 		{
+			ArrayList baseTables = TN;
 			if (TN == null)
 			{
 				TN = new ArrayList();
@@ -44,7 +45,7 @@ namespace DBUtility.PhoneInterface
 					}
 				}
 			}
-			return base.Belrator_PriceType_BasicInfoData_FillSqlite(DbName, connectstr, typeid, EditionName, xiwamaxnumber, TN);
+			return base.Belrator_PriceType_BasicInfoData_FillSqlite(DbName, connectstr, typeid, EditionName, xiwamaxnumber, baseTables);
 		}
 
 		/// <summary>
@@ -90,7 +91,7 @@ namespace DBUtility.PhoneInterface
 				strWhere.Append("left join ( select s.pid, max( case 售价Type when 0 then ljprice end ) '散件价', max( case 售价Type when 1 then ljprice end ) '非合约价', max( case 售价Type when 14 then ljprice end ) '压价', round(sum(case 售价Type when 2 then ljprice else 0 end)+sum(case 售价Type when 4 then ljprice else 0 end)+sum(case 售价Type when 6 then ljprice else 0 end),0) as '优惠价', round(sum(case 售价Type when 8 then ljprice else 0 end)+sum(case 售价Type when 10 then ljprice else 0 end)+sum(case 售价Type when 12 then ljprice else 0 end),0) as '二减优惠价' ");
 				strWhere.Append("from pbom p inner join sprice s on p.BOMID=s.BomID left join psw y on s.spwid=y.pswid ");
 				strWhere.Append("where y.zt = '1' and y.PSWClass <> 0 group by s.pid) as B on A.[PWP_ID] = B.[pid] ");
-				strWhere.Append(string.Format("WHERE {0} order by A.salesprice, A.[商品名称]", str));
+				strWhere.Append(string.Format("{0} order by A.salesprice, A.[商品名称]", str.Trim() == "" ? "" : "WHERE " + str));
 			}
 			return SQLiteHelper.GetDbHelper(back.DbName).FillDataTable(strWhere.ToString(), dt);
 		}
