@@ -17,6 +17,7 @@ namespace DBUtility.PhoneInterface
 
         public override bool Belrator_PriceType_BasicInfoData_FillSqlite(string DbName, string connectstr, string typeid, string EditionName, string xiwamaxnumber, ArrayList TN)
         {
+            ArrayList baseTables = TN;
             if (TN == null)
             {
                 TN = new ArrayList();
@@ -45,7 +46,7 @@ namespace DBUtility.PhoneInterface
                     }
                 }
             }
-            return base.Belrator_PriceType_BasicInfoData_FillSqlite(DbName, connectstr, typeid, EditionName, xiwamaxnumber, TN);
+            return base.Belrator_PriceType_BasicInfoData_FillSqlite(DbName, connectstr, typeid, EditionName, xiwamaxnumber, baseTables);
         }
 
         public override DataTable GetPTypeBarCodeCYList(string DbName, string strWhere)
@@ -54,7 +55,7 @@ namespace DBUtility.PhoneInterface
             {
                 strWhere = "1=1 " + strWhere;
             }
-            string str2 = "SELECT [BarCode] FROM [BarCodeInfo] WHERE " + strWhere;
+            string str2 = "SELECT [BarCode] FROM [BarCodeInfo] WHERE " + (strWhere ?? "1=1");
             return base.Msqlite.Sqlite_GetForTable(SqliteHelper.SqliteConnString(base.DbName(DbName)), str2);
         }
 
