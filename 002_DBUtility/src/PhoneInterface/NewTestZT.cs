@@ -83,7 +83,7 @@ where b.ZT_Code='";
             DataTable dt = new DataTable();
             string sssSQL = @"select a.PATIENT_ID AS patientId,b.MaleGroupName as MaleGroup,patientId=a.PATIENT_ID
 ,Result=(SELECT round(c.VALUE,0) FROM SYSDBA.R_R_B c WHERE c.PATIENTID=a.PATIENT_ID AND c.CUSTOMITEMNAME=b.ManWomanJudge)
-,MaleGroupSex),c.MaleGroupName as MaleGroupWoman,MaleGroupSex=(CASE b.ManWomanJudge WHEN CN_MoveToC(b.ManWomanJudge) THEN
+,c.MaleGroupName as MaleGroupWoman,MaleGroupSex=(CASE b.ManWomanJudge WHEN CN_MoveToC(b.ManWomanJudge) THEN
 (SELECT DUR_VALUE FROM SYSDBA.MANWOMAN_JUDGE WHERE INTERNATIONAL_CODE=b.ManWomanJudge) ELSE '' END)
 from ZT_MDT_ZT_VIRTUALGROUP_CZ a join [dbo].[LIS_PersonPanel] b on a.MaleGroup=b.MaleGroup
 join [dbo].[LIS_PersonPanel]c on a.MaleGroup=c.MaleGroup where a.ZT_Name='" + EscapeSql(virtualname) + "'";
