@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string sql = @"
-                        SELECT max(Btypeid) as Btypeid,
+                        SELECT max(baa.Btypeid) as Btypeid,
                         sum(ISNULL(orgtotal,0)) as orgtotal, 
                         sum(ISNULL(Total-ISNULL(pay,0),0)) AS  Total,
                         sum((case when  baa.vchtype in (22,24)  then  -ISNULL(Total,0) else ISNULL(BaLance,0) end) ) as BaLance  
