@@ -266,7 +266,7 @@ BillingPersonID,NDate,NType,Stat,USERID,CreatEmpID FROM t_BillNumber AS TA Where
                     sumfilter = json.IFilter.Split(',');
                     foreach (var ss in sumfilter)
                     {
-                        matchSql = matchSql.ConJunction("," + (matchSql.Length > 0 ? StringType.单引号 : "") + EscapeSqlValue(ss) + StringType.单引号);
+                        matchSql = matchSql.ConJunction((matchSql.Length > 0 ? "," : "") + StringType.单引号 + EscapeSqlValue(ss) + StringType.单引号);
                     }
                 }
                 if (json.DeCode == StypeID._1754_现流采购退补单 || json.DeCode == StypeID._1755_全球蓝采购退补单)
@@ -276,7 +276,7 @@ BillingPersonID,NDate,NType,Stat,USERID,CreatEmpID FROM t_BillNumber AS TA Where
                     orderFilter = string.Format(@"SELECT BillNumberID, STypeID,DrugTypeID,
 BillingPersonID,NDate,NType,Stat,USERID,CreatEmpID FROM t_BillNumber AS TA Where 1=1 {0} ", sql);
                     badFilter = string.Format(@"SELECT BillNumberID, STypeID,DrugTypeID,
-BillingPersonID,NDate,NType,Stat,USERID,CreatEmpID FROM t_BillNumber AS TA Where 1=1 and Status='{1}' {0} ", sql, matchSql.IsEmpty() ? Bill_Status.已退货 : matchSql);
+BillingPersonID,NDate,NType,Stat,USERID,CreatEmpID FROM t_BillNumber AS TA Where 1=1 and Status in ({1}) {0} ", sql, matchSql.IsEmpty() ? "'" + Bill_Status.已退货 + "'" : matchSql);
                     billType = "1";
                     sql = string.Format(@" {0} and isnull(BillingOriginID,0) = '{1}' ",
                     GetAuditSql(UserPub.BelowAuditColumn.CopyFromBillNumberIdSql(), json.Remaker, "BillNumberID", billType),
