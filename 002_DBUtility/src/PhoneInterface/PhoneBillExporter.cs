@@ -120,23 +120,23 @@ namespace DBUtility.PhoneInterface
             // and EndDate includes the whole day.
             if ((BeginDate.Trim() != ""))
             {
-                whr = string.Concat(whr, "Convert(date,BillDate,101)>='", EscapeSql(BeginDate), "' ");
+                whr = string.Concat(whr, whr == "" ? " WHERE " : " AND ", "Convert(date,BillDate,101)>='", EscapeSql(BeginDate), "' ");
             }
             if ((EndDate.Trim() != ""))
             {
-                whr = string.Concat(whr, "Convert(date,BillDate,101)<='", EscapeSql(EndDate), "' ");
+                whr = string.Concat(whr, whr == "" ? " WHERE " : " AND ", "Convert(date,BillDate,101)<='", EscapeSql(EndDate), "' ");
             }
             if ((WTypeID_.Trim() != ""))
             {
-                whr = string.Concat(whr, "WTypeID='", EscapeSql(WTypeID_), "' ");
+                whr = string.Concat(whr, whr == "" ? " WHERE " : " AND ", "WTypeID='", EscapeSql(WTypeID_), "' ");
             }
             if ((PTypeID_.Trim() != ""))
             {
-                whr = string.Concat(whr, "PTypeID='", EscapeSql(PTypeID_), "' ");
+                whr = string.Concat(whr, whr == "" ? " WHERE " : " AND ", "PTypeID='", EscapeSql(PTypeID_), "' ");
             }
             if ((Comment.Trim() != ""))
             {
-                whr = string.Concat(whr, "Comment like '%", EscapeSql(Comment), "%'");
+                whr = string.Concat(whr, whr == "" ? " WHERE " : " AND ", "Comment like '%", EscapeSql(Comment), "%'");
             }
 
             // These UPDATE statements run on every listing, before the select, and rewrite
