@@ -14,11 +14,11 @@ namespace DBUtility.PhoneInterface
             string SQLTEXT = "";
             string firstQuery = "";
             string secondQuery = "";
-            if (StaticHolder079.IsEqual(EagerKeel.ToStringValue(ename), ""))
+            if (!StaticHolder079.IsEqual(EagerKeel.ToStringValue(ename), ""))
             {
-                firstQuery = StringFormatter.BuildSelectSql(StringTable.GetString(4180015), ename, StringTable.GetString(8784));
+                firstQuery = StringFormatter.BuildSelectSql(StringTable.GetString(4180015), EscapeSqlText(ename), StringTable.GetString(8784));
 
-                secondQuery = StringFormatter.BuildSelectSql(StringTable.GetString(4180048), ename, StringTable.GetString(7386));
+                secondQuery = StringFormatter.BuildSelectSql(StringTable.GetString(4180048), EscapeSqlText(ename), StringTable.GetString(7386));
             }
             string[] frist2parmer = StringArrayFactory.CreateStringArray(IntConstants.GetInt(330324));
             frist2parmer[IntConstants.GetInt(330328)] = StringTable.GetString(4180087);
