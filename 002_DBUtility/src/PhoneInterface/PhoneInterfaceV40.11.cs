@@ -62,9 +62,9 @@ namespace DBUtility.PhoneInterface
 	    dtpramsType = SelfHolder047.ToTable(InstanceHolder42.RunProcedure(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), StringTable.GetString(4367015), dtpramsType, parameters));
 	    string[] sqlupType = StringArrayFactory.CreateArray(IntConstants.GetInt(330484));
 	    sqlupType[IntConstants.GetInt(330488)] = StringTable.GetString(4367042);
-	    sqlupType[IntConstants.GetInt(330492)] = SingletonHolder1063.Read(UPback);
+	    sqlupType[IntConstants.GetInt(330492)] = EscapeSqlText(SingletonHolder1063.Read(UPback));
 	    sqlupType[IntConstants.GetInt(330496)] = StringTable.GetString(231044);
-	    sqlupType[IntConstants.GetInt(330500)] = SingletonHolder0195.Read(UPback);
+	    sqlupType[IntConstants.GetInt(330500)] = EscapeSqlText(SingletonHolder0195.Read(UPback));
 	    sqlupType[IntConstants.GetInt(330504)] = StringTable.GetString(7386);
 	    DataTable dt_cnt;
 	    string strsql = InstanceHolder0523.JoinStrings(sqlupType);
@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
 			dxk[IntConstants.GetInt(330540)] = StringTable.GetString(4374123);
 			dxk[IntConstants.GetInt(330544)] = str;
 			dxk[IntConstants.GetInt(330548)] = StringTable.GetString(4374224);
-			dxk[IntConstants.GetInt(330552)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(pubCxtab), i), StringTable.GetString(404812)));
+			dxk[IntConstants.GetInt(330552)] = EscapeSqlText(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(pubCxtab), i), StringTable.GetString(404812))));
 			dxk[IntConstants.GetInt(330556)] = StringTable.GetString(8784);
 			string dco = InstanceHolder0523.JoinStrings(dxk);
 			DataTable dtretl5 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), dco)), IntConstants.GetInt(330560));
@@ -102,7 +102,7 @@ namespace DBUtility.PhoneInterface
 			    dyj[IntConstants.GetInt(330572)] = StringTable.GetString(4374259);
 			    dyj[IntConstants.GetInt(330576)] = str;
 			    dyj[IntConstants.GetInt(330580)] = StringTable.GetString(4374399);
-			    dyj[IntConstants.GetInt(330584)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(pubCxtab), i), StringTable.GetString(404812)));
+			    dyj[IntConstants.GetInt(330584)] = EscapeSqlText(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(pubCxtab), i), StringTable.GetString(404812))));
 			    dyj[IntConstants.GetInt(330588)] = StringTable.GetString(8784);
 			    dco = InstanceHolder0523.JoinStrings(dyj);
 			}
@@ -118,11 +118,12 @@ namespace DBUtility.PhoneInterface
 		    }
 		    catch
 		    {
+			throw;
 		    }
 		    string fs = null;
 		    try
 		    {
-			fs = SingletonHolder28.AppendCondition(StringTable.GetString(4374652), str, StringTable.GetString(4374908), EagerKeel.Normalize(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(pubCxtab), i), StringTable.GetString(404812)))));
+			fs = SingletonHolder28.AppendCondition(StringTable.GetString(4374652), str, StringTable.GetString(4374908), EscapeSqlText(EagerKeel.Normalize(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(pubCxtab), i), StringTable.GetString(404812))))));
 			DataTable dtretprice = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), fs)), IntConstants.GetInt(330600));
 			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtretprice)) > IntConstants.GetInt(330604))
 			{
