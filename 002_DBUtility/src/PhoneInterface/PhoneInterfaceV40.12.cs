@@ -25,8 +25,8 @@ namespace DBUtility.PhoneInterface
                 "Orderby," + 
                 "TypeCode," + 
                 "PayTypeID," + 
-                UPback.ShopID + " as  ShopID," + 
-                UPback.BillID + " as  BillID," + 
+                ((UPback.ShopID == null || UPback.ShopID == string.Empty) ? "''" : UPback.ShopID) + " as  ShopID," + 
+                ((UPback.BillID == null || UPback.BillID == string.Empty) ? "''" : UPback.BillID) + " as  BillID," + 
                 "isnull(cast(COUNT(distinct  (case when BillID is not null  then BillID  else null  end)) as  float),0)  AS   BillCount," + 
                 "isnull(SUM(isnull(BillMoney, 0)), 0) - isnull(SUM(isnull(ChangeMoney, 0)), 0) AS BillMoney," + 
                 "isnull(SUM(isnull(Qty, 0)), 0) AS XSQty," + 
