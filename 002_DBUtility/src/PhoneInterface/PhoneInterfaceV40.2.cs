@@ -108,9 +108,9 @@ namespace DBUtility.PhoneInterface
                 DbHelperSQL helper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(model));
                 string[] Strarray = StringArrayFactory.CreateStringArray(IntConstants.GetInt(329468));
                 Strarray[IntConstants.GetInt(329472)] = StringTable.GetString(230961);
-                Strarray[IntConstants.GetInt(329476)] = Token028.Read(model);
+                Strarray[IntConstants.GetInt(329476)] = EscapeSqlText(Token028.Read(model));
                 Strarray[IntConstants.GetInt(329480)] = StringTable.GetString(231044);
-                Strarray[IntConstants.GetInt(329484)] = ModelCodeReader.Read(model);
+                Strarray[IntConstants.GetInt(329484)] = EscapeSqlText(ModelCodeReader.Read(model));
                 Strarray[IntConstants.GetInt(329488)] = StringTable.GetString(7386);
                 string jsonstr = DuskyOutpost.RunProcedure(helper, InstanceHolder0523.JoinStrings(Strarray), IntConstants.GetInt(329492));
             }
@@ -120,7 +120,7 @@ namespace DBUtility.PhoneInterface
 
         public override DataTable GetCheckPhoneBType(GetCheckPhoneBTypeObject back)
         {
-            string sql = StringFormatter.BuildSelectSql(StringTable.GetString(1427181), BackModelReader.Read(back), StringTable.GetString(1928));
+            string sql = StringFormatter.BuildSelectSql(StringTable.GetString(1427181), EscapeSqlText(BackModelReader.Read(back)), StringTable.GetString(1928));
             var dt = SingletonHolder0995.FillDataTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(back)), InstanceHolder0132.ToStringValue(sql), SingletonHolder0573.CreateDataTable());
             return dt;
         }
