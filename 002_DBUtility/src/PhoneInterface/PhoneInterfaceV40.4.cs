@@ -29,7 +29,7 @@ namespace DBUtility.PhoneInterface
 
             if (SortID.Equals("23"))//按编号
             {
-                sortValue = "b.ItemName";
+                sortValue = "b.ItemNo";
             }
             else if (SortID.Equals("27"))//按商品名称
             {
@@ -37,7 +37,7 @@ namespace DBUtility.PhoneInterface
             }
             else if (SortID.Equals("25"))//按拼音
             {
-                sortValue = "g.UnitName";
+                sortValue = "b.ItemName COLLATE Chinese_PRC_CI_AS";
             }
             else if (SortID.Equals("28"))//按助记符
             {
@@ -111,7 +111,7 @@ namespace DBUtility.PhoneInterface
 
             if (KTypeID_ != "0")
             {
-                innerSql += " AND j.KTypeID =" + KTypeID_ + " ";
+                innerSql += " AND j.KTypeID ='" + KTypeID_.Replace("'", "''") + "' ";
             }
             else
             {
