@@ -24,24 +24,24 @@ namespace DBUtility.PhoneInterface
             ckWhere += GetTemp1_Name("T.TypeID", stypeid);
             if (Loginid.Equals("1000"))
             {
-                ckqx = " and  T.KypeID in (select  TypeID from ck_info where typeid=t.KTypeID)";
+                ckqx = " and  T.KTypeID in (select  TypeID from ck_info where typeid=t.KTypeID)";
             }
             else if (KNum.Equals("0"))
             {
-                ckqx = " and  T.KypeID in (select  TypeID from ck_info where typeid=t.KTypeID)";
+                ckqx = " and  T.KTypeID in (select  TypeID from ck_info where typeid=t.KTypeID)";
             }
             else if (PNum.Equals("0"))
             {
-                ckqx = " and  T.KypeID in (select  CK_TypeID from Users_Power where status=1 and UserID=" + Loginid + ")";
+                ckqx = " and  T.KTypeID in (select  CK_TypeID from Users_Power where status=1 and UserID=" + SqlId(Loginid) + ")";
             }
             else
             {
                 string[] Paramstr = new string[5];
                 Paramstr[0] = " and T.KTypeID in (select { fn IFNULL(ck.TypeID,0)} from ck_info ck where ck.status=1    and   ck.TypeID not in ( select { fn IFNULL(Users_Power.CK_TypeID,0)} from Users_Power where UserID!=";
-                Paramstr[1] = Loginid;
+                Paramstr[1] = SqlId(Loginid);
                 Paramstr[2] = "  and status=0) and {fn IFNULL(ck.TypeID,0)} in(select CK_TypeID from Users_Power where UserID=";
-                Paramstr[3] = Loginid;
-                Paramstr[4] = ".status=1))";
+                Paramstr[3] = SqlId(Loginid);
+                Paramstr[4] = " and status=1))";
                 ckqx = string.Concat(Paramstr);
             }
             strSql.Append(StringTable.GetString(6959427) + ckqx + StringTable.GetString(6959518) + ckWhere);
@@ -64,7 +64,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                ckqx = StringTable.GetString(8707956) + Loginid + StringTable.GetString(388785);
+                ckqx = StringTable.GetString(8707956) + SqlId(Loginid) + StringTable.GetString(388785);
             }
             strSql.Append(StringTable.GetString(6959891) + ckqx + StringTable.GetString(8708106));
             DataTable dtRelation = GetDbHelper(DbName).ExecuteDataSet(strSql.ToString()).Tables[0];
@@ -101,7 +101,7 @@ namespace DBUtility.PhoneInterface
             else
             {
                 ckqx = StringTable.GetString(8708370);
-                ckWhere = StringTable.GetString(6960666) + Loginid + StringTable.GetString(7386);
+                ckWhere = StringTable.GetString(6960666) + SqlId(Loginid) + StringTable.GetString(7386);
             }
             strSql.Append(StringTable.GetString(8708506));
             strSql.Append(StringTable.GetString(8708774));
@@ -172,6 +172,15 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetStockAreaReport(GetStockAreaReportRootObject m, ref string SumAuxUnitQty)
         {
             return DataTableHolder.Empty;
+        }
+        private static string SqlId(string id)
+        {
+            long n;
+            if (!long.TryParse(id, out n))
+            {
+                throw new ArgumentException("Loginid");
+            }
+            return id;
         }
     }
 }
