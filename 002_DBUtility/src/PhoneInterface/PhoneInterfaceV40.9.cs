@@ -230,6 +230,10 @@ namespace DBUtility.PhoneInterface
             DataTable dt = new DataTable();
             string strSqlStr = "";
             strSqlStr = "Select Ch.RegisterCode as VipCardID,case When ch.Sex=1 Then '男' else '女' end Sex,Uploadfilename as PicName,attachment,Ch.Strong From VIPRegister CH left join VipUpload on CH.Id=VipUpload.VipId left join Upload on Upload.Id = VipUpload.uploadId";
+            if (!string.IsNullOrEmpty(strWhere))
+            {
+                strSqlStr = string.Concat(strSqlStr, " where 1=1 ", strWhere);
+            }
             return Proc.ExecDataSetProcedureReturnDT(DbName, strSqlStr);
         }
         public override DataTable GetXNStockReport(string DbName, string SortID, string STypeID_, string KTypeID_, string PTypeID_, int j, string UserId, string PNum, string KNum, int NotZero)
