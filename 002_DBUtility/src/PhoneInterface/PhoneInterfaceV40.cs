@@ -322,7 +322,7 @@ namespace DBUtility.PhoneInterface
             strSql.Append(" Select BTypeID, ");
             strSql.Append(" Sum(case when BillType = 1501 then case when totalmoney >=0 then 1 else -1 end end) ");
             strSql.Append(" SaleCnt,Sum(case when BillType = 1501 then case when Qty >=0 then 1 else -1 end end) ");
-            strSql.Append(" SalePcCnt,Sum(TotalMoney) SaleMoney,sum(case when BillType = 1501 then Cost else 0 end) SaleCost, ");
+            strSql.Append(" SalePcCnt,Sum(case when BillType = 1501 then TotalMoney else 0 end) SaleMoney,sum(case when BillType = 1501 then Cost else 0 end) SaleCost, ");
             strSql.Append(" Sum(case when BillType = 1502 then case when totalmoney >=0 then 1 else -1 end end) ");
             strSql.Append(" SaleBackCnt,Sum(case when BillType = 1502 then case when Qty >=0 then 1 else -1 end end) ");
             strSql.Append(" SaleBackPcCnt,Sum(case when BillType = 1502 then TotalMoney else 0 end) SaleBackMoney,sum(case when BillType = 1502 then Cost else 0 end) SaleBackCost, ");
