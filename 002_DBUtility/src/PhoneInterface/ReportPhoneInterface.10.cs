@@ -25,9 +25,9 @@ namespace DBUtility.PhoneInterface
 
             string[] strQPType = StringArrayFactory.CreateArray(5);
             strQPType[0] = StringTable.GetString(5578612);
-            strQPType[1] = SingletonSentinel071.GetValue(model);
+            strQPType[1] = SingletonSentinel071.GetValue(model)?.Replace("'", "''");
             strQPType[2] = StringTable.GetString(5578647);
-            strQPType[3] = SingletonHolder1263.GetValue(model);
+            strQPType[3] = SingletonHolder1263.GetValue(model)?.Replace("'", "''");
             strQPType[4] = StringTable.GetString(7386);
             ptypevalue = InstanceHolder0523.JoinStrings(strQPType);
 
@@ -35,11 +35,11 @@ namespace DBUtility.PhoneInterface
 
             if ((SelfHolder037.ToBoolean(SingletonHolder0586.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272576))
             {
-                ptypevalue = SingletonHolder28.AppendCondition(ptypevalue, StringTable.GetString(5578684), SingletonHolder0586.GetValue(model), StringTable.GetString(267125));
+                ptypevalue = SingletonHolder28.AppendCondition(ptypevalue, StringTable.GetString(5578684), SingletonHolder0586.GetValue(model)?.Replace("'", "''"), StringTable.GetString(267125));
             }
             if ((SelfHolder037.ToBoolean(SingletonHolder1332.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272580))
             {
-                ptypevalue = SingletonHolder28.AppendCondition(ptypevalue, StringTable.GetString(5578727), SingletonHolder1332.GetValue(model), StringTable.GetString(267125));
+                ptypevalue = SingletonHolder28.AppendCondition(ptypevalue, StringTable.GetString(5578727), SingletonHolder1332.GetValue(model)?.Replace("'", "''"), StringTable.GetString(267125));
             }
             if ((SelfHolder037.ToBoolean(StaticHolder123.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272584))
             {
@@ -104,11 +104,11 @@ namespace DBUtility.PhoneInterface
 
                 string[] strQ = StringArrayFactory.CreateArray(7);
                 strQ[0] = StringTable.GetString(4204821);
-                strQ[1] = Holder030.GetValue(model);
+                strQ[1] = Holder030.GetValue(model)?.Replace("'", "''");
                 strQ[2] = StringTable.GetString(4204870);
-                strQ[3] = Holder030.GetValue(model);
+                strQ[3] = Holder030.GetValue(model)?.Replace("'", "''");
                 strQ[4] = StringTable.GetString(5588758);
-                strQ[5] = Holder030.GetValue(model);
+                strQ[5] = Holder030.GetValue(model)?.Replace("'", "''");
                 strQ[6] = StringTable.GetString(4204964);
                 QvalueA = InstanceHolder0523.JoinStrings(strQ);
                 title = StringTable.GetString(5588803);
