@@ -17,7 +17,7 @@ namespace DBUtility.PhoneInterface
       if (InternalHolder122.IsEqual(model.Bdat, StringTable.GetString(4204665)))
         model.Bdat = StringTable.GetString(4204680);
       else
-        model.Bdat = StringTable.GetString(4204703) + model.Bdat;
+        model.Bdat = StringTable.GetString(4204703) + (model.Bdat ?? "").Replace("'", "''");
       if (InternalHolder122.IsEqual(model.Edat, StringTable.GetString(70850)))
         model.Edat = StringTable.GetString(4204712);
       else
@@ -30,6 +30,7 @@ namespace DBUtility.PhoneInterface
         TypeRows = SingletonHolder28.AppendCondition(TypeRows, StringTable.GetString(5591031), model.typ, StringTable.GetString(267125));
       if ((SelfHolder037.ToBoolean(model.fd3) ? 1 : 0) == IntConstants.GetInt(272744))
       {
+        model.fd3 = model.fd3?.Replace("'", "''");
         string[] strArray = StringArrayFactory.CreateArray(IntConstants.GetInt(272748));
         strArray[IntConstants.GetInt(272752)] = TypeRows;
         strArray[IntConstants.GetInt(272756)] = StringTable.GetString(4204821);
