@@ -40,11 +40,11 @@ namespace DBUtility.PhoneInterface
             }
             #endregion
 
-            var DataRow1 = SingletonHolder272.GetValue(back);
+            var DataRow1 = EscapeSqlText(SingletonHolder272.GetValue(back));
             var FillDataBase = SingletonHolder0865.Build(this, StringTable.GetString(4221651), SelfHolder0242.GetValue(back));
-            var Rows3 = InstanceHolder0123.GetValue(back);
-            var filterDataCount = SingletonHolder1412.GetValue(back);
-            WhereMark = SingletonHolder0166.GetValue(back);
+            var Rows3 = EscapeSqlText(InstanceHolder0123.GetValue(back));
+            var filterDataCount = EscapeSqlText(SingletonHolder1412.GetValue(back));
+            WhereMark = EscapeSqlText(SingletonHolder0166.GetValue(back));
             if (InternalHolder122.IsEqual(WhereMark, ""))
             {
                 WhereMark = StringTable.GetString(38968);
@@ -54,17 +54,17 @@ namespace DBUtility.PhoneInterface
             {
                 var RowCount = StringArrayFactory.CreateArray(IntConstants.GetInt(273036));
                 RowCount[IntConstants.GetInt(273040)] = StringTable.GetString(5604273);
-                RowCount[IntConstants.GetInt(273044)] = StaticHolder136.GetValue(back);
+                RowCount[IntConstants.GetInt(273044)] = EscapeSqlText(StaticHolder136.GetValue(back));
                 RowCount[IntConstants.GetInt(273048)] = StringTable.GetString(5604322);
-                RowCount[IntConstants.GetInt(273052)] = StaticHolder136.GetValue(back);
+                RowCount[IntConstants.GetInt(273052)] = EscapeSqlText(StaticHolder136.GetValue(back));
                 RowCount[IntConstants.GetInt(273056)] = StringTable.GetString(4126478);
-                RowCount[IntConstants.GetInt(273060)] = StaticHolder136.GetValue(back);
+                RowCount[IntConstants.GetInt(273060)] = EscapeSqlText(StaticHolder136.GetValue(back));
                 RowCount[IntConstants.GetInt(273064)] = StringTable.GetString(5604369);
-                RowCount[IntConstants.GetInt(273068)] = StaticHolder136.GetValue(back);
+                RowCount[IntConstants.GetInt(273068)] = EscapeSqlText(StaticHolder136.GetValue(back));
                 RowCount[IntConstants.GetInt(273072)] = StringTable.GetString(5604416);
-                RowCount[IntConstants.GetInt(273076)] = StaticHolder136.GetValue(back);
+                RowCount[IntConstants.GetInt(273076)] = EscapeSqlText(StaticHolder136.GetValue(back));
                 RowCount[IntConstants.GetInt(273080)] = StringTable.GetString(5604465);
-                RowCount[IntConstants.GetInt(273084)] = StaticHolder136.GetValue(back);
+                RowCount[IntConstants.GetInt(273084)] = EscapeSqlText(StaticHolder136.GetValue(back));
                 RowCount[IntConstants.GetInt(273088)] = StringTable.GetString(4633736);
                 sqlWhere2 = InstanceHolder0523.JoinStrings(RowCount);
 
@@ -95,8 +95,8 @@ namespace DBUtility.PhoneInterface
             #endregion
 
             var dbcontext = ObjectArrayFactory.CreateArray(IntConstants.GetInt(273136));
-            dbcontext[IntConstants.GetInt(273140)] = GildedTether.GetValue(back);
-            dbcontext[IntConstants.GetInt(273144)] = Marker132.GetValue(back);
+            dbcontext[IntConstants.GetInt(273140)] = EscapeSqlValue(GildedTether.GetValue(back));
+            dbcontext[IntConstants.GetInt(273144)] = EscapeSqlValue(Marker132.GetValue(back));
             dbcontext[IntConstants.GetInt(273148)] = DataRow1;
             dbcontext[IntConstants.GetInt(273152)] = FillDataBase;
             dbcontext[IntConstants.GetInt(273156)] = Rows3;
@@ -167,13 +167,13 @@ namespace DBUtility.PhoneInterface
             #endregion
 
             var dbcontext = ObjectArrayFactory.CreateArray(IntConstants.GetInt(273240));
-            dbcontext[IntConstants.GetInt(273244)] = SingletonHolder0834.GetValue(back);
-            dbcontext[IntConstants.GetInt(273248)] = SingletonHolder116.GetValue(back);
-            dbcontext[IntConstants.GetInt(273252)] = SingletonHolder1335.GetValue(back);
-            dbcontext[IntConstants.GetInt(273256)] = SelfHolder063.GetValue(back);
-            dbcontext[IntConstants.GetInt(273260)] = SentinelPrimary081.GetValue(back);
-            dbcontext[IntConstants.GetInt(273264)] = SingletonHolder1105.GetValue(back);
-            dbcontext[IntConstants.GetInt(273268)] = InstanceHolder1423.GetValue(back);
+            dbcontext[IntConstants.GetInt(273244)] = EscapeSqlValue(SingletonHolder0834.GetValue(back));
+            dbcontext[IntConstants.GetInt(273248)] = EscapeSqlValue(SingletonHolder116.GetValue(back));
+            dbcontext[IntConstants.GetInt(273252)] = EscapeSqlValue(SingletonHolder1335.GetValue(back));
+            dbcontext[IntConstants.GetInt(273256)] = EscapeSqlValue(SelfHolder063.GetValue(back));
+            dbcontext[IntConstants.GetInt(273260)] = EscapeSqlValue(SentinelPrimary081.GetValue(back));
+            dbcontext[IntConstants.GetInt(273264)] = EscapeSqlValue(SingletonHolder1105.GetValue(back));
+            dbcontext[IntConstants.GetInt(273268)] = EscapeSqlValue(InstanceHolder1423.GetValue(back));
             var SQLJoin = SingletonSentinel039.BuildSql(sqlBodyAll, dbcontext);
 
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1106.GetValue(back)), SQLJoin)), IntConstants.GetInt(273272));
