@@ -70,9 +70,9 @@ namespace DBUtility.PhoneInterface
                 }
             }
 
-            m.STypeID = GetTypeWhere(StringTable.GetString(4486556), m.STypeID);
+            m.STypeID = GetTypeWhere(StringTable.GetString(4486556), (m.STypeID ?? "").Replace("'", "''"));
             WhereStockSql = WhereStockSql + m.STypeID;
-            WhereSql = string.Format(StringTable.GetString(5656284) + BillIndex + StringTable.GetString(5662358), m.StoreID, WhereStockSql);
+            WhereSql = string.Format(StringTable.GetString(5656284) + BillIndex + StringTable.GetString(5662358), (m.StoreID ?? "").Replace("'", "''"), WhereStockSql);
 
             string TSqlCommand = WhereSql + StringTable.GetString(4138953);
             string VSqlCommand = WhereSql + string.Format(StringTable.GetString(5663586));
@@ -98,7 +98,7 @@ namespace DBUtility.PhoneInterface
         public override string GetTimes(string DbName)
         {
             string SyncTime = Converter.ToString(SqLiteHelper.ExecuteScalar(string.Format("select USER_TIME from system"), DbName));
-            if (Converter.ToInt16(SyncTime) == 0)
+            if (string.IsNullOrEmpty(SyncTime) || SyncTime.Trim() == "0")
             {
                 return "Ã»ÓÐ¼ÇÂ¼";
             }
