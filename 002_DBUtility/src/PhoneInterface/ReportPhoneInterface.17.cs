@@ -192,7 +192,7 @@ namespace DBUtility.PhoneInterface
             str.Append(" PriceLimit, VipPrice, VipPriceLimit, BatchSet, BatchDate, CurMinPrice, Movable, Status, isDelete, Subsets,");
             str.Append(" in_KFirm, in_total, out_total, in_KPrice, Out_KPrice, out_date, PTypeFlag, in_date, Balance, Fcolor, Fsize, Flong, Fwide, Fhigh, FsnManager, Used, Memo, Inorout");
             // The order text from the sort branch is appended after the shared tail.
-            SUM = str.ToString() + Sql1.ToString() + order;
+            SUM = str.ToString() + Sql1.ToString() + " ORDER BY " + order;
 
             Dictionary<string, object> param = new Dictionary<string, object>();
             param.Add("IsPaging", true);
