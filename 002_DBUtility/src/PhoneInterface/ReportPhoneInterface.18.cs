@@ -40,7 +40,7 @@ namespace DBUtility.PhoneInterface
             }
             if (empids.Trim().Length > 0)
             {
-                strSql.Append(empids);
+                where += empids;
             }
             //客户类型
             if (BtypeId != "")
@@ -71,17 +71,18 @@ namespace DBUtility.PhoneInterface
             StringBuilder dsx = strSql.AppendFormat(@" and lc_state not in ('申请','拒绝') and confirmstate='0'");
             StringBuilder dta = strSql.Append(@" and lc_state not in('申请','拒绝') and confirmstate='1' and (confirmuserid='{0}' or confirmuserid = '')");
             StringBuilder dtd = strSql.AppendFormat(@" and confirmstate = '1'");
-            StringBuilder dte = strSql;
+            StringBuilder dte = strSql.Clear();
             string[] dtf = new string[5];
-            dtf[0] = " SELECT * FROM (SELECT KeyID bustripid,Number,djr,djrname,total aa,hrm_depart.dname,hrm_depart.parent,djsm shuoming,dji jiaotongfei,dshuoming,canyins,djdate,qq.state,SZGJKeyId,zsje,CreateBy,djr,hrm_Bustrip.CheckState,lc_state,hrmuser.keyid createbyid,GetDate() subdate,hrm_office.KeyID officeid FROM dbo.hrm_Bustrip INNER JOIN hrm_emp WITH(NOLOCK) ON hrm_bustrip.djr = KeyID LEFT JOIN hrm_depart WITH(NOLOCK) ON hrm_emp.dprotmentId = hrm_depart.KeyID LEFT JOIN hrm_office WITH(NOLOCK) ON hrm_emp.OfficeId = hrm_office.KeyID OUTER APPLY (SELECT TOP 1 SUM(zsje) AS total FROM hrm_exp_detail WHERE pid = hrm_Bustrip.Keyid GROUP BY ParentCode) AS total "
+            dtf[0] = " SELECT * FROM (SELECT hrm_Bustrip.KeyID bustripid,Number,djr,djrname,total aa,hrm_depart.dname,hrm_depart.parent,djsm shuoming,dji jiaotongfei,dshuoming,canyins,djdate,qq.state,SZGJKeyId,zsje,CreateBy,hrm_Bustrip.CheckState,lc_state,hrmuser.keyid createbyid,GetDate() subdate,hrm_office.KeyID officeid FROM dbo.hrm_Bustrip INNER JOIN hrm_emp WITH(NOLOCK) ON hrm_bustrip.djr = hrm_emp.KeyID LEFT JOIN hrm_depart WITH(NOLOCK) ON hrm_emp.dprotmentId = hrm_depart.KeyID LEFT JOIN hrm_office WITH(NOLOCK) ON hrm_emp.OfficeId = hrm_office.KeyID OUTER APPLY (SELECT TOP 1 SUM(zsje) AS total FROM hrm_exp_detail WHERE pid = hrm_Bustrip.Keyid GROUP BY ParentCode) AS total "
                 + " Left join (SELECT top 1 STUSER.MEMO AS State,lzlsh,brand_id FROM dbo.[SPGWorkFlows] INNER JOIN [dbo].[STUSER] ON [dbo].[SPGWorkFlows].[TO_USER] = CAST([dbo].[STUSER].[ID] AS VARCHAR(50)) WHERE COLOR='0000ff' and objecttype='hrm_bustrip' order by lcid desc) qq on qq.brand_id=hrm_Bustrip.keyid Left join (select max(SZGJKeyId) as SZGJKeyId,Sum(zsje) AS zsje,pid from hrm_exp_detail group by pid) a on a.pid=hrm_Bustrip.keyid Left join (select (Initials+' '+Name) as createby,KeyID from S_UserInfo) as s_userinfo on s_userinfo.KeyID=hrm_Bustrip.djr left join hrm_emp as hrmuser WITH(NOLOCK) on hrmuser.UserId=s_userinfo.KeyID "
-                + "  ";
+                + " WHERE hrm_Bustrip.djdate BETWEEN '";
             dtf[1] = EscapeSqlValue(BeginTime);
             dtf[2] = "' and '";
             dtf[3] = EscapeSqlValue(EndTime);
             dtf[4] = "' and confirmstate!='2' and ishidden=0 ";
             StringBuilder dtq = dte.Append(string.Concat(dtf));
             StringBuilder dtu = strSql.Append(" ) aa Where 1=1 " + where);
+            int filterEnd = strSql.Length;
             StringBuilder dtx = strSql.Append(@" and lc_state not in('申请','拒绝')");
             StringBuilder dua = strSql.Append(@" and lc_state in('申请','已阅','拒绝') and confirmstate='1'");
             StringBuilder dud = strSql.Append(@" and lc_state in('申请','拒绝','')");
@@ -92,6 +93,7 @@ namespace DBUtility.PhoneInterface
             {
                 StringBuilder dup = strSql.Append(@" and lc_state = '' and confirmstate='1'");
             }
+            strSql.Length = filterEnd;
 
             var files = new Dictionary<string, object>()
             {
