@@ -114,6 +114,8 @@ namespace DBUtility.PhoneInterface
             return GetQueryData(DBUtility.DESEncrypt.Decrypt(DbName), sbSQL.ToString(), QueryInsertDtSql);
         }
 
+        private static readonly object BaiFangCusinfoLock = new object();
+
         //获取客户拜访信息
 
         public override DataTable GetBaiFangCusinfo(string DbName, string Btypeid)
@@ -122,6 +124,8 @@ namespace DBUtility.PhoneInterface
             System.Data.DataTable QueryInsertDtSql = new System.Data.DataTable();
             StringBuilder sbBTypeInfo = new StringBuilder();
 
+            lock (BaiFangCusinfoLock)
+            {
             string strCheckSQL = Support.StringTable.GetString(4276203);
             // The check value decides whether the setup statement below runs before the snapshot
             // is built; the snapshot steps that follow run either way.
@@ -155,6 +159,7 @@ namespace DBUtility.PhoneInterface
             DbHelperSQL.ExecuteSql(DBUtility.DESEncrypt.Decrypt(DbName), strClearSQL);
 
             return DtBTypeInfo;
+            }
         }
 
 
