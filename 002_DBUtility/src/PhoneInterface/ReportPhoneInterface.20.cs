@@ -59,14 +59,14 @@ namespace DBUtility.PhoneInterface
             sql.AppendLine("Btype.BusinessTermID as BusinessTermId,");
             sql.AppendLine("Btype.BusinessBudgetID as BusinessBudgetId,");
             sql.AppendLine("Btype.Linkman_Rank as Rank");
-            sql.AppendLine("FROM Bill B");
+            sql.AppendLine("FROM Bill B left join Btype on Btype.BTypeID=B.BTypeId");
             sql.AppendFormat("{0} ", sign);
             if (!string.IsNullOrWhiteSpace(sqlwhere))
             {
                 sql.AppendFormat("Where {0} ", sqlwhere);
             }
             sql.AppendLine("GROUP BY B.BTypeID,B.SaleType,Btype.BusinessTermID,Btype.BusinessBudgetID,Btype.Linkman_Rank");
-            sql.AppendLine("ORDER BY convert(nvarchar(23),max(Bill.BillDate),121) Desc");
+            sql.AppendLine("ORDER BY convert(nvarchar(23),max(B.BillDate),121) Desc");
             return dbHelper.DataSetExecuteText(sql.ToString());
         }
         public override DataTable GetBillFileList(string DbName, string IsBusiness, string LoginID, string BillID, string BillType, string BillTypeID)
