@@ -29,7 +29,15 @@ namespace DBUtility.PhoneInterface
                         List<object> lo = GraniteQuarry.BuildImageParameters(cl, imageData, SingletonHolder0104.ConcatPath(imagePath, SingletonHolder0116.ToStringFromRef(ref alen)), SingletonHolder1074.GetConnection(UPback));
 
                         string recordKey = SelfHolder1052.GetRecordKey(UPback);
+                        if (recordKey != null)
+                        {
+                            recordKey = recordKey.Replace("'", "''");
+                        }
                         string itemKey = InstanceHolder0132.ToStringValue(InstanceHolder0752.GetItemKey(imageItem));
+                        if (itemKey != null)
+                        {
+                            itemKey = itemKey.Replace("'", "''");
+                        }
 
                         string[] selectParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(278540));
                         selectParts[IntConstants.GetInt(278544)] = StringTable.GetString(4374123);
@@ -119,6 +127,7 @@ namespace DBUtility.PhoneInterface
             }
             catch
             {
+                throw;
             }
         }
     }
