@@ -28,10 +28,8 @@ namespace DBUtility.PhoneInterface
             {
                 if (!string.IsNullOrEmpty(item1.PriceCode))
                 {
-                    // The text picked here becomes a column name in D_PTypePrice. If a code
-                    // matches no branch, priceCode keeps the previous item's column, or stays
-                    // empty for the first item, and that produces a repeated or blank column in
-                    // the SQL.
+                    // The text picked here becomes a column name in D_PTypePrice. An item whose
+                    // code matches no branch is skipped.
                     if (item1.PriceCode == "0400000")
                     {
                         priceCode = "零售价1";
@@ -147,6 +145,10 @@ namespace DBUtility.PhoneInterface
                     else if (item1.PriceCode == "044000011")
                     {
                         priceCode = "促销价12";
+                    }
+                    else
+                    {
+                        continue;
                     }
                     // priceLog, priceData1 and priceData are built in the same order, so the Nth
                     // column name lines up with the Nth value in the insert. Each piece starts
