@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
                         param.Add(StringTable.GetString(5815242), type);
                         param.Add(StringTable.GetString(5815257), model.FHD_ID);
                         param.Add(StringTable.GetString(1426415), model.Number);
-                        param.Add(StringTable.GetString(229610), imgs + StringTable.GetString(4448066));
+                        param.Add(StringTable.GetString(229610), imgs + FJType);
                         param.Add(StringTable.GetString(5815272), StringTable.GetString(5815285));
                         param.Add(StringTable.GetString(229778), "");
                         param.Add(StringTable.GetString(5815292), "");
@@ -81,6 +81,7 @@ namespace DBUtility.PhoneInterface
                     }
                 } catch
                 {
+                    return false;
                 }
             }
             if (DisImgeList.Count > 1)
@@ -176,7 +177,7 @@ namespace DBUtility.PhoneInterface
             }
             sql = string.Format(StringTable.GetString(5830337), wherePartSql3);
             string sqlFormat = StringTable.GetString(5834203);
-            innerSql = string.Format(sqlFormat, wherePartSql, (model.WerehouseId ?? "").Replace("'", "''"), wherePartSql4, leftjoinsuminv);
+            innerSql = string.Format(sqlFormat, wherePartSql, (model.WerehouseId ?? "").Replace("'", "''"), wherePartSql4, leftjoinsuminv) + innerSql;
             if (!string.IsNullOrEmpty(model.StartDate) && !string.IsNullOrEmpty(model.EndDate))
             {
                 innerSql = string.Concat(innerSql, StringTable.GetString(5837009), model.StartDate.Replace("'", "''"), StringTable.GetString(5837038), model.EndDate.Replace("'", "''"), StringTable.GetString(1928));
