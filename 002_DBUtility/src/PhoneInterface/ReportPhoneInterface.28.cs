@@ -20,11 +20,11 @@ namespace DBUtility.PhoneInterface
             }
             if ("2".Equals(model.isaid))
             {
-                sqlBellAmountCol = string.Format(ConstantValue.DALLY_AUDIT_ISA_ID_2_WITHOUT_BELL_AMOUNT, model.stid);
+                sqlBellAmountCol = string.Format(ConstantValue.DALLY_AUDIT_ISA_ID_2_WITHOUT_BELL_AMOUNT, EscapeSqlValue(model.stid));
             }
             else
             {
-                sqlBellAmountCol = string.Format(ConstantValue.DALLY_AUDIT_ISA_ID_2_WITH_BELL_AMOUNT, model.stid);
+                sqlBellAmountCol = string.Format(ConstantValue.DALLY_AUDIT_ISA_ID_2_WITH_BELL_AMOUNT, EscapeSqlValue(model.stid));
             }
 
             DataTable dt = GetSqlService(model.DBName).Query(sqlBellAmountCol.ToString()).Tables[0];
@@ -65,7 +65,7 @@ namespace DBUtility.PhoneInterface
                 }
                 else
                 {
-                    json = string.Format(ConstantValue.LZS + ":{0}" + ConstantValue.COMMA + "{1}" + ConstantValue.KHZ + ConstantValue.COMMA + ConstantValue.RZM + "{2}", back.stid, back.pstatus, child);
+                    json = string.Format(ConstantValue.LZS + ":{0}" + ConstantValue.COMMA + "{1}" + ConstantValue.KHZ + ConstantValue.COMMA + ConstantValue.RZM + "{2}", EscapeSqlValue(back.stid), EscapeSqlValue(back.pstatus), child);
                 }
             }
             else if ("2158".Equals(back.sinv8id))
@@ -84,10 +84,10 @@ namespace DBUtility.PhoneInterface
             var sql = ProcConst.SP_GetBossOneTable;
             object[] param =
             {
-                beginDate,
-                endDate,
-                STypeID,
-                OperatorID
+                EscapeSqlValue(beginDate),
+                EscapeSqlValue(endDate),
+                EscapeSqlValue(STypeID),
+                EscapeSqlValue(OperatorID)
             };
             var dt = service.Query(string.Format(sql, param), 600).Tables[0];
             return GetSuccess(dt);
