@@ -12,10 +12,10 @@ namespace DBUtility.PhoneInterface
       string mySql = string.Empty;
       string sumSql = string.Empty;
       string pageSql = string.Empty;
-      string where = StringTable.GetString(5870145) + back.startdate + StringTable.GetString(5866883) + back.dandate + StringTable.GetString(5866936) + back.username + StringTable.GetString(5866991);
+      string where = StringTable.GetString(5870145) + EscapeSqlText(back.startdate) + StringTable.GetString(5866883) + EscapeSqlText(back.dandate) + StringTable.GetString(5866936) + EscapeSqlText(back.username) + StringTable.GetString(5866991);
       if (!string.IsNullOrEmpty(back.CusUid) && !string.IsNullOrEmpty(back.CusPid))
       {
-        where = where + StringTable.GetString(5867036) + back.CusUid + StringTable.GetString(47559) + back.CusPid + StringTable.GetString(7386);
+        where = where + StringTable.GetString(5867036) + back.CusUid.Replace("'", "''") + StringTable.GetString(47559) + back.CusPid.Replace("'", "''") + StringTable.GetString(7386);
       }
       where = where + GetAreaWhereSql(StringTable.GetString(5867087), back.lineName);
       if (back.CusGrade == StringTable.GetString(70850))
@@ -36,22 +36,22 @@ namespace DBUtility.PhoneInterface
         if (BNum != StringTable.GetString(913))
         {
           bSql = StringTable.GetString(5867163);
-          bWhere = StringTable.GetString(4513447) + back.qudao + StringTable.GetString(4513484);
+          bWhere = StringTable.GetString(4513447) + EscapeSqlText(back.qudao) + StringTable.GetString(4513484);
         }
         if (KNum != StringTable.GetString(913))
         {
           kSql = StringTable.GetString(5867282);
-          kWhere = StringTable.GetString(4535450) + back.qudao + StringTable.GetString(4535487);
+          kWhere = StringTable.GetString(4535450) + EscapeSqlText(back.qudao) + StringTable.GetString(4535487);
         }
         if (ENum != StringTable.GetString(913))
         {
           eSql = StringTable.GetString(5867407);
-          eWhere = StringTable.GetString(4535647) + back.qudao + StringTable.GetString(4535682);
+          eWhere = StringTable.GetString(4535647) + EscapeSqlText(back.qudao) + StringTable.GetString(4535682);
         }
         if (PNum != StringTable.GetString(913))
         {
           pSql = StringTable.GetString(5870246);
-          pWhere = StringTable.GetString(4535846) + back.qudao + StringTable.GetString(4535881);
+          pWhere = StringTable.GetString(4535846) + EscapeSqlText(back.qudao) + StringTable.GetString(4535881);
         }
       }
       string typeSql = bSql + kSql + eSql + pSql;
