@@ -147,10 +147,10 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                signTypeSql = StringFormatter.BuildSelectSql(StringTable.GetString(4634891), UserSignTypeReader.Read(model), StringTable.GetString(1928));
+                signTypeSql = StringFormatter.BuildSelectSql(StringTable.GetString(4634891), EscapeSqlValue(UserSignTypeReader.Read(model)), StringTable.GetString(1928));
             }
-            string userSql = StringFormatter.BuildSelectSql(StringTable.GetString(4634912), Marker058.GetValue(model), StringTable.GetString(7386));
-            string checkSql = RiverAtlas.Concat(StringTable.GetString(4634937), Marker058.GetValue(model));
+            string userSql = StringFormatter.BuildSelectSql(StringTable.GetString(4634912), EscapeSqlValue(Marker058.GetValue(model)), StringTable.GetString(7386));
+            string checkSql = RiverAtlas.Concat(StringTable.GetString(4634937), EscapeSqlValue(Marker058.GetValue(model)));
             string columnSql = "";
             DataTable checkTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(checkSql))), IntConstants.GetInt(281852));
             if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(checkTable)) > IntConstants.GetInt(281856))
@@ -166,7 +166,7 @@ namespace DBUtility.PhoneInterface
             {
                 userSql = StringTable.GetString(735638);
             }
-            string sql = SingletonSentinel140.Format(StringFormatter.BuildSelectSql(StringTable.GetString(5937920), columnSql, StringTable.GetString(5938216)), signTypeSql, FalconHaven.GetValue(model), userSql);
+            string sql = SingletonSentinel140.Format(StringFormatter.BuildSelectSql(StringTable.GetString(5937920), columnSql, StringTable.GetString(5938216)), signTypeSql, EscapeSqlValue(FalconHaven.GetValue(model)), userSql);
             return SingletonHolder0995.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(sql), SingletonHolder0573.CreateTable());
         }
     }
