@@ -37,11 +37,11 @@ namespace DBUtility.PhoneInterface
                 StringTable.GetString(5885809),
                 str4,
                 StringTable.GetString(5886063),
-                model.S_Time,
+                EscapeSqlLiteral(model.S_Time),
                 StringTable.GetString(5941166),
-                model.E_Time,
+                EscapeSqlLiteral(model.E_Time),
                 StringTable.GetString(5941201),
-                model.User_ID,
+                EscapeSqlLiteral(model.User_ID),
                 StringTable.GetString(5941248)
             };
             string sql = string.Concat(parms);
@@ -58,7 +58,7 @@ namespace DBUtility.PhoneInterface
             {
                 str2 = "0.00";
             }
-            sql = StringTable.GetString(5830337) + str4 + string.Format(StringTable.GetString(5941682), str6, model.User_ID, model.S_Time, model.E_Time);
+            sql = StringTable.GetString(5830337) + str4 + string.Format(StringTable.GetString(5941682), str6, EscapeSqlLiteral(model.User_ID), EscapeSqlLiteral(model.S_Time), EscapeSqlLiteral(model.E_Time));
             dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.Oper), sql).Tables[0];
             if (dt.Rows.Count > 0)
             {
@@ -86,7 +86,7 @@ namespace DBUtility.PhoneInterface
             }
             string text = "";
             text = text + this.GetWhereSqlForMallID(StringTable.GetString(5944467), model.User_ID);
-            string cmdText = string.Format(StringTable.GetString(5944492) + text + StringTable.GetString(5946082), model.S_Time, model.E_Time, str3, str);
+            string cmdText = string.Format(StringTable.GetString(5944492) + text + StringTable.GetString(5946082), EscapeSqlLiteral(model.S_Time), EscapeSqlLiteral(model.E_Time), str3, str);
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.Oper), cmdText).Tables[0];
             return dt;
         }
