@@ -35,7 +35,7 @@ namespace DBUtility.PhoneInterface
 
 		public override object GetARAPTotal(string DBName, string BillNumberID, string BillType)
 		{
-			string sql = RiverAtlas.Format(StringTable.GetString(5949123), BillNumberID);
+			string sql = RiverAtlas.Format(StringTable.GetString(5949123), (BillNumberID ?? string.Empty).Replace("'", "''"));
 			DataTable table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(282208));
 			if (table.Rows.Count > IntConstants.GetInt(282212))
 			{
