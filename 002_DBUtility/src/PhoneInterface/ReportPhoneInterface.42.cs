@@ -17,14 +17,14 @@ namespace DBUtility.PhoneInterface
                 string stateKey = StringTable.GetString(4446565);
                 string messageKey = StringTable.GetString(4669435);
 
-                string sql = string.Format(StringTable.GetString(4668993), model.Rows[i].CMCommodityID);
+                string sql = string.Format(StringTable.GetString(4668993), EscapeSqlText(model.Rows[i].CMCommodityID));
                 DataTable dt = Utils.GetDataTableBySQL(model.GHID, sql);
                 if (dt.Rows.Count > 0)
                 {
                     string state = dt.Rows[0][stateKey].ToString();
                     if (state == StringTable.GetString(913))
                     {
-                        sql = string.Format(StringTable.GetString(4669123), model.UserID, model.SDID, model.Rows[i].CMCommodityID);
+                        sql = string.Format(StringTable.GetString(4669123), EscapeSqlText(model.UserID), EscapeSqlText(model.SDID), EscapeSqlText(model.Rows[i].CMCommodityID));
                         int count = Utils.ExecuteSQL(model.GHID, sql);
                         if (count > 0)
                         {
@@ -51,11 +51,11 @@ namespace DBUtility.PhoneInterface
                     {
                         string[] parts = new string[5];
                         parts[0] = StringTable.GetString(5958755);
-                        parts[1] = model.SDID;
+                        parts[1] = EscapeSqlText(model.SDID);
                         parts[2] = StringTable.GetString(190214);
-                        parts[3] = model.UserID;
+                        parts[3] = EscapeSqlText(model.UserID);
                         parts[4] = StringTable.GetString(5959655);
-                        sql = string.Format(string.Concat(parts), model.Rows[i].CMCommodityID);
+                        sql = string.Format(string.Concat(parts), EscapeSqlText(model.Rows[i].CMCommodityID));
                         int count = Utils.ExecuteSQL(model.GHID, sql);
                         if (count > 0)
                         {
@@ -73,11 +73,11 @@ namespace DBUtility.PhoneInterface
                 {
                     string[] parts = new string[5];
                     parts[0] = StringTable.GetString(5961147);
-                    parts[1] = model.SDID;
+                    parts[1] = EscapeSqlText(model.SDID);
                     parts[2] = StringTable.GetString(190214);
-                    parts[3] = model.UserID;
+                    parts[3] = EscapeSqlText(model.UserID);
                     parts[4] = StringTable.GetString(5959655);
-                    sql = string.Format(string.Concat(parts), model.Rows[i].CMCommodityID);
+                    sql = string.Format(string.Concat(parts), EscapeSqlText(model.Rows[i].CMCommodityID));
                     int count = Utils.ExecuteSQL(model.GHID, sql);
                     if (count > 0)
                     {
