@@ -74,6 +74,7 @@ namespace DBUtility.PhoneInterface
                 m.ShiftOutId,
                 m.ShiftInId,
                 m.ShiftInDriverId,
+                m.ShiftOutDriverId,
                 KeyWords = string.Format("%{0}%", m.KeyWords),
                 m.WareHouseId,
                 m.ProductBarCode,

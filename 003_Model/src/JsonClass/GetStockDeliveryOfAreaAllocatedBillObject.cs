@@ -15,6 +15,7 @@ namespace Model.JsonClass
         public string ProductBarCode { get; set; }
         public string ShiftInDriverId { get; set; }
         public string ShiftInId { get; set; }
+        public string ShiftOutDriverId { get; set; }
         public string ShiftOutId { get; set; }
         public string State { get; set; }
         public string type { get; set; }
