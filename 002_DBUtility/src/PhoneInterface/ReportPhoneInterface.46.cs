@@ -42,37 +42,37 @@ namespace DBUtility.PhoneInterface
 
             if ((SelfHolder037.ToBoolean(Token038.GetValue(model)) ? IntConstants.GetInt(283192) : (SelfHolder037.ToBoolean(InstanceHolder36.GetValue(model)) ? 1 : 0)) == IntConstants.GetInt(283188))
             {
-                Query += StringTable.GetString(6020132) + Token038.GetValue(model) + StringTable.GetString(6020217) + InstanceHolder36.GetValue(model) + StringTable.GetString(1928);
+                Query += StringTable.GetString(6020132) + EscapeSqlValue(Token038.GetValue(model)) + StringTable.GetString(6020217) + EscapeSqlValue(InstanceHolder36.GetValue(model)) + StringTable.GetString(1928);
             }
             if ((SelfHolder037.ToBoolean(Holder093.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283224))
             {
-                Query += StringTable.GetString(6020304) + Holder093.GetValue(model) + StringTable.GetString(7386);
+                Query += StringTable.GetString(6020304) + EscapeSqlValue(Holder093.GetValue(model)) + StringTable.GetString(7386);
             }
             if ((SelfHolder037.ToBoolean(ZephyrVault.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283228))
             {
-                Query += StringTable.GetString(4741210) + ZephyrVault.GetValue(model) + StringTable.GetString(7386);
+                Query += StringTable.GetString(4741210) + EscapeSqlValue(ZephyrVault.GetValue(model)) + StringTable.GetString(7386);
             }
             if ((SelfHolder037.ToBoolean(Holder024.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283232))
             {
-                Query += StringTable.GetString(4741249) + Holder024.GetValue(model) + StringTable.GetString(7386);
+                Query += StringTable.GetString(4741249) + EscapeSqlValue(Holder024.GetValue(model)) + StringTable.GetString(7386);
             }
             if ((SelfHolder037.ToBoolean(SelfHolder0522.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283236))
             {
-                Query += StringTable.GetString(6020343) + SelfHolder0522.GetValue(model) + StringTable.GetString(7386);
+                Query += StringTable.GetString(6020343) + EscapeSqlValue(SelfHolder0522.GetValue(model)) + StringTable.GetString(7386);
             }
             if ((SelfHolder037.ToBoolean(SelfHolder1012.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283240))
             {
-                Query += StringTable.GetString(6020386) + OpType + StringTable.GetString(4741438) + SelfHolder1012.GetValue(model) + StringTable.GetString(388981);
+                Query += StringTable.GetString(6020386) + OpType + StringTable.GetString(4741438) + EscapeSqlValue(SelfHolder1012.GetValue(model)) + StringTable.GetString(388981);
             }
             if ((SelfHolder037.ToBoolean(ProtectedHolder018.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283272))
             {
-                Query += StringTable.GetString(4741492) + ProtectedHolder018.GetValue(model) + StringTable.GetString(7386);
+                Query += StringTable.GetString(4741492) + EscapeSqlValue(ProtectedHolder018.GetValue(model)) + StringTable.GetString(7386);
             }
             if ((SelfHolder037.ToBoolean(StaticHolder100.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283276))
             {
-                Query += StringTable.GetString(4741533) + StaticHolder100.GetValue(model) + StringTable.GetString(267125);
+                Query += StringTable.GetString(4741533) + EscapeSqlValue(StaticHolder100.GetValue(model)) + StringTable.GetString(267125);
             }
-            Query += StringTable.GetString(4741584) + SingletonHolder0086.GetValue(model) + StringTable.GetString(1928);
+            Query += StringTable.GetString(4741584) + EscapeSqlValue(SingletonHolder0086.GetValue(model)) + StringTable.GetString(1928);
 
             string SelectPart = string.Empty;
             string JoinPart = "";
