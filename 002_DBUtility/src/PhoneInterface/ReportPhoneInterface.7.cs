@@ -12,6 +12,9 @@ namespace DBUtility.PhoneInterface
         public DataTable GetCMyingfu(string DbName,string starttime, string endtime, string BTypeID_, string judge)
         {
             DataTable dt_main = new DataTable();
+            starttime = EscapeSqlText(starttime);
+            endtime = EscapeSqlText(endtime);
+            BTypeID_ = EscapeSqlText(BTypeID_);
             // 创建一个StringBuilder对象，用于构建SQL语句
             StringBuilder Sqlborrow = new StringBuilder();
             // 定义一些字符串变量，用于存储日期和客户ID
@@ -94,7 +97,7 @@ namespace DBUtility.PhoneInterface
             }
             beforedata = before;
 
-            string sql = string.Format(StringTable.GetString(5561917) + beforedata.ToString() + StringTable.GetString(5562071), model.Endtime, model.Starttime, model.ContactUnitName);
+            string sql = string.Format(StringTable.GetString(5561917) + beforedata.ToString() + StringTable.GetString(5562071), EscapeSqlText(model.Endtime), EscapeSqlText(model.Starttime), EscapeSqlText(model.ContactUnitName));
 
             return GetDbHelper(model.CompanyName).Query(sql, dt_main);
         }
