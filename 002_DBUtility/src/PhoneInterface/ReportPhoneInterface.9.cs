@@ -26,9 +26,11 @@ namespace DBUtility.PhoneInterface
 
 
             string sql = ""; string ck = ""; string drk = ""; string dck = "";
+            if (edate != null) edate = edate.Replace("'", "''");
 
             if (Function.isnull(ename, "") != "")
             {
+                ename = ename.Replace("'", "''");
                 drk = string.Format(StringTable.GetString(4181479), ename, StringTable.GetString(7386));
                 ck = string.Format(StringTable.GetString(4181516), ename, StringTable.GetString(7386));
                 dck = string.Format(StringTable.GetString(4180048), ename, StringTable.GetString(7386));
@@ -105,7 +107,7 @@ namespace DBUtility.PhoneInterface
             {
                 strWhere2 = strWhere2 + " <> 321041 ";
             }
-            string sql = string.Format(StringTable.GetString(5574892), model.StartTime, model.EndTime,
+            string sql = string.Format(StringTable.GetString(5574892), (model.StartTime ?? "").Replace("'", "''"), (model.EndTime ?? "").Replace("'", "''"),
                 model.ENumber, strWhere2);
 
             return ZPSQLHelper.GetDataSet(C.GetConnstr(model.ClientName), sql).Tables[IntConstants.GetInt(272484)];
@@ -131,9 +133,9 @@ namespace DBUtility.PhoneInterface
 
             string[] nstrs = new string[5];
             nstrs[0] = StringTable.GetString(5578612);
-            nstrs[1] = m.BeginTime;
+            nstrs[1] = (m.BeginTime ?? "").Replace("'", "''");
             nstrs[2] = StringTable.GetString(5578647);
-            nstrs[3] = m.EndTime;
+            nstrs[3] = (m.EndTime ?? "").Replace("'", "''");
             nstrs[4] = StringTable.GetString(7386);
             strWhere1 = Function.GetString(nstrs);
             strWhere2 = strWhere2 + GetTableFieldSQL(StringTable.GetString(4194033), StringTable.GetString(4194044), m.EName);
@@ -150,7 +152,7 @@ namespace DBUtility.PhoneInterface
 
             if (Convert.ToBoolean(m.isSd))
             {
-                strWhere1 = string.Concat(strWhere1, StringTable.GetString(4194147), m.isSF, " and ");
+                strWhere1 = string.Concat(strWhere1, StringTable.GetString(4194147), m.isSd, " and ");
             }
 
             if (m.ENumber == StringTable.GetString(71442))
