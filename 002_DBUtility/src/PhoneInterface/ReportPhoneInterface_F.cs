@@ -19,31 +19,31 @@ namespace DBUtility.PhoneInterface
 			DataTable relatedTable;
 			if (InternalHolder122.IsEqual(InstanceHolder0672.GetSellerUserID(Model), StringTable.GetString(5043482)))
 			{
-				priceTypeFilter = RiverAtlas.Format(StringTable.GetString(6199160), SingletonHolder87.GetPriceType(Model));
+				priceTypeFilter = RiverAtlas.Format(StringTable.GetString(6199160), EscapeSqlValue(SingletonHolder87.GetPriceType(Model)));
 				condition = StringTable.GetString(6199304);
 			}
 			else
 			{
-				string shopStyle = SingletonHolder048.GetShopStyle(Model);
+				string shopStyle = EscapeSqlValue(SingletonHolder048.GetShopStyle(Model));
 				string pTypeSql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4126828), shopStyle, StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(285188)));
 				string pTypeValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), pTypeSql)), IntConstants.GetInt(285192))), IntConstants.GetInt(285196)), StringTable.GetString(229531)));
 				condition = StringFormatter.BuildSelectSql(StringTable.GetString(6199379), pTypeValue, StringTable.GetString(6199402));
 			}
 			string sqlFormat = StringFormatter.BuildSelectSql(StringTable.GetString(6199467), condition, StringTable.GetString(6200155));
 			object[] parameters = ObjectArrayFactory.CreateArray(IntConstants.GetInt(285200));
-			parameters[IntConstants.GetInt(285204)] = StaticHolder022.GetGoodID(Model);
+			parameters[IntConstants.GetInt(285204)] = EscapeSqlValue(StaticHolder022.GetGoodID(Model));
 			parameters[IntConstants.GetInt(285208)] = titleInFieldDispForPType;
 			parameters[IntConstants.GetInt(285212)] = priceTypeFilter;
-			parameters[IntConstants.GetInt(285216)] = FalconAtlas.GetGoodType(Model);
+			parameters[IntConstants.GetInt(285216)] = EscapeSqlValue(FalconAtlas.GetGoodType(Model));
 			strSql = SingletonSentinel039.BuildSql(sqlFormat, parameters);
 			detailTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(285220));
 			if (InternalHolder122.IsEqual(InstanceHolder0672.GetSellerUserID(Model), StringTable.GetString(5043482)))
 			{
-				strSql = DefaultHolder44.Format(StringTable.GetString(6202423), StaticHolder022.GetGoodID(Model), SingletonHolder87.GetPriceType(Model));
+				strSql = DefaultHolder44.Format(StringTable.GetString(6202423), EscapeSqlValue(StaticHolder022.GetGoodID(Model)), EscapeSqlValue(SingletonHolder87.GetPriceType(Model)));
 			}
 			else
 			{
-				string shopStyle = SingletonHolder048.GetShopStyle(Model);
+				string shopStyle = EscapeSqlValue(SingletonHolder048.GetShopStyle(Model));
 				string pTypeSql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4126828), shopStyle, StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(285224)));
 				string pTypeValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), pTypeSql)), IntConstants.GetInt(285228))), IntConstants.GetInt(285232)), StringTable.GetString(229531)));
 				string[] sqlParts = StringArrayFactory.CreateArray(IntConstants.GetInt(285236));
@@ -54,10 +54,10 @@ namespace DBUtility.PhoneInterface
 				sqlParts[IntConstants.GetInt(285256)] = StringTable.GetString(6204153);
 				sqlParts[IntConstants.GetInt(285260)] = pTypeValue;
 				sqlParts[IntConstants.GetInt(285264)] = StringTable.GetString(6204246);
-				strSql = RiverAtlas.Format(InstanceHolder0523.JoinStrings(sqlParts), StaticHolder022.GetGoodID(Model));
+				strSql = RiverAtlas.Format(InstanceHolder0523.JoinStrings(sqlParts), EscapeSqlValue(StaticHolder022.GetGoodID(Model)));
 			}
 			priceTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(285268));
-			strSql = DefaultHolder44.Format(StringTable.GetString(5074557), StaticHolder022.GetGoodID(Model), titleInFieldDispForPType);
+			strSql = DefaultHolder44.Format(StringTable.GetString(5074557), EscapeSqlValue(StaticHolder022.GetGoodID(Model)), titleInFieldDispForPType);
 			relatedTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(285272));
 			int[] keyIds = new int[]
 			{
