@@ -42,7 +42,7 @@ namespace DBUtility.PhoneInterface
                         if (json.Contains("[]"))
                         {
                             datajson = datajson + PushChannelHelp.BillExceptionPublic(device, DBName, json, "[]", billID, submitUserID, ids, PushChannelXG.GetAccountPush(pushModel));
-                            string compensatePlatform = datajson;
+                            string compensatePlatform = json;
                             string compensateDatajson = "[{\"msgContent\":" + json + " ,\"contenttypeshow\":\"0\", \"filetypename\":\"单据\",\"billContent\":1,\"code\":" + billID + ",\"get_time\":\"" + DateTime.Now.ToString("yyyyMMddHHmmss") + "\",\"title\":\"" + submitUserID + "提交的" + ids + "的审批\",\"contenttype\":\"" + ids + "\",\"contentdetail\":\"" + json + "\"}]";
                             datajson = datajson +(PushChannelHelp.CompensateSaveSql(compensatePlatform, compensateDatajson, DBUtility.RedisHelper.Date()));
                             //帐套补偿数据
