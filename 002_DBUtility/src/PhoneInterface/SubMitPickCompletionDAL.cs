@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
             Pick.HandlerId = handlerId;
             Model.Index.AuditorId = string.IsNullOrEmpty(Model.Index.AuditorId) ? StringTable.GetString(70850) : Model.Index.AuditorId;
 
-            string headSql = string.Format(StringTable.GetString(8822626), new object[] {
+            string headSql = string.Format(StringTable.GetString(8822626), EscapeSqlArgs(new object[] {
                 Model.Index.BillId,
                 Model.Index.BillNo,
                 Model.Index.BillDate,
@@ -50,7 +50,7 @@ namespace DBUtility.PhoneInterface
                 Model.Index.AuditorId,
                 Model.Index.Remark,
                 Model.Index.Status
-            });
+            }));
 
             string detailSql = "";
             for (int i = 0; i < Model.Details.Count; i++)
@@ -60,7 +60,7 @@ namespace DBUtility.PhoneInterface
                 item.StationId = string.IsNullOrEmpty(item.StationId) ? StringTable.GetString(70850) : item.StationId;
                 item.EquipmentId = string.IsNullOrEmpty(item.EquipmentId) ? StringTable.GetString(70850) : item.EquipmentId;
                 item.SupplierId = string.IsNullOrEmpty(item.SupplierId) ? StringTable.GetString(70850) : item.SupplierId;
-                detailSql = detailSql + string.Format(StringTable.GetString(8827623), new object[] {
+                detailSql = detailSql + string.Format(StringTable.GetString(8827623), EscapeSqlArgs(new object[] {
                     item.EntryId,
                     item.MaterialId,
                     item.MaterialCode,
@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface
                     item.ExpiryDate,
                     item.Price,
                     item.Remark
-                });
+                }));
             }
 
             List<string> sqlList = new List<string>();
@@ -118,7 +118,7 @@ namespace DBUtility.PhoneInterface
             complete.HandlerId = handlerId;
             Model.Index.AuditorId = string.IsNullOrEmpty(Model.Index.AuditorId) ? StringTable.GetString(70850) : Model.Index.AuditorId;
 
-            string headSql = string.Format(StringTable.GetString(8832837), new object[] {
+            string headSql = string.Format(StringTable.GetString(8832837), EscapeSqlArgs(new object[] {
                 Model.Index.BillId,
                 Model.Index.BillNo,
                 Model.Index.BillDate,
@@ -135,7 +135,7 @@ namespace DBUtility.PhoneInterface
                 Model.Index.AuditorId,
                 Model.Index.Remark,
                 Model.Index.Status
-            });
+            }));
 
             string detailSql = "";
             for (int i = 0; i < Model.Details.Count; i++)
@@ -149,7 +149,7 @@ namespace DBUtility.PhoneInterface
                 item.ProductionDate = string.IsNullOrEmpty(item.ProductionDate) ? StringTable.GetString(70850) : item.ProductionDate;
                 item.ExpiryDate = string.IsNullOrEmpty(item.ExpiryDate) ? StringTable.GetString(70850) : item.ExpiryDate;
                 item.SourceEntryId = string.IsNullOrEmpty(item.SourceEntryId) ? StringTable.GetString(70850) : item.SourceEntryId;
-                detailSql = detailSql + string.Format(StringTable.GetString(8837763), new object[] {
+                detailSql = detailSql + string.Format(StringTable.GetString(8837763), EscapeSqlArgs(new object[] {
                     Model.Index.BillId,
                     item.EntryId,
                     item.MaterialId,
@@ -168,14 +168,14 @@ namespace DBUtility.PhoneInterface
                     item.ExpiryDate,
                     item.SourceEntryId,
                     item.Remark
-                });
+                }));
             }
 
             string materialSql = "";
             for (int i = 0; i < Model.Materials.Count; i++)
             {
                 var material = Model.Materials[i];
-                materialSql = materialSql + string.Format(StringTable.GetString(8843771), new object[] {
+                materialSql = materialSql + string.Format(StringTable.GetString(8843771), EscapeSqlArgs(new object[] {
                     Model.Index.BillId,
                     material.EntryId,
                     material.ParentEntryId,
@@ -199,7 +199,7 @@ namespace DBUtility.PhoneInterface
                     material.ExpiryDate,
                     material.Price,
                     material.Remark
-                });
+                }));
             }
 
             List<string> sqlList = new List<string>();
@@ -223,11 +223,11 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public Boolean SubmitPickBillDataProcedure(SubmitPickBillData Model, ref string vchcode)
         {
-            string sql = string.Format(StringTable.GetString(8849789), Model.Index.BillId);
+            string sql = string.Format(StringTable.GetString(8849789), EscapeSqlArgs(new object[] { Model.Index.BillId }));
             DataSet ds = new DbHelperSQL(Model.DbName).Query(sql);
             if (Convert.ToInt32(ds.Tables[ds.Tables.Count - 1].Rows[0][0]) != 0)
             {
-                sql = string.Format(StringTable.GetString(8850241), Model.Index.BillId);
+                sql = string.Format(StringTable.GetString(8850241), EscapeSqlArgs(new object[] { Model.Index.BillId }));
                 DataTable dt = new DbHelperSQL(Model.DbName).Query(sql).Tables[0];
                 if (dt.Rows.Count > 0)
                 {
@@ -247,11 +247,11 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public Boolean SubmitCompletionBillDataProcedure(SubmitCompletionBillData Model, ref string vchcode)
         {
-            string sql = string.Format(StringTable.GetString(8850398), Model.Index.BillId);
+            string sql = string.Format(StringTable.GetString(8850398), EscapeSqlArgs(new object[] { Model.Index.BillId }));
             DataSet ds = new DbHelperSQL(Model.DbName).Query(sql);
             if (Convert.ToInt32(ds.Tables[ds.Tables.Count - 1].Rows[0][0]) != 0)
             {
-                sql = string.Format(StringTable.GetString(8850862), Model.Index.BillId);
+                sql = string.Format(StringTable.GetString(8850862), EscapeSqlArgs(new object[] { Model.Index.BillId }));
                 DataTable dt = new DbHelperSQL(Model.DbName).Query(sql).Tables[0];
                 if (dt.Rows.Count > 0)
                 {
@@ -263,9 +263,19 @@ namespace DBUtility.PhoneInterface
             return false;
         }
 
+        private static object[] EscapeSqlArgs(object[] args)
+        {
+            for (int i = 0; i < args.Length; i++)
+            {
+                string s = args[i] as string;
+                if (s != null) args[i] = s.Replace("'", "''");
+            }
+            return args;
+        }
+
         public Boolean IsPickBillData(SubmitPickBillData Model)
         {
-            string Sql = string.Format(StringTable.GetString(8851043), Model.Index.BillId);
+            string Sql = string.Format(StringTable.GetString(8851043), EscapeSqlArgs(new object[] { Model.Index.BillId }));
             DataTable dt = new DbHelperSQL(Model.DbName).Query(Sql).Tables[0];
             if (dt.Rows.Count > 0)
             {
@@ -276,7 +286,7 @@ namespace DBUtility.PhoneInterface
 
         public Boolean IsCompletionBillData(SubmitCompletionBillData Model)
         {
-            string Sql = string.Format(StringTable.GetString(8851166), Model.Index.BillId);
+            string Sql = string.Format(StringTable.GetString(8851166), EscapeSqlArgs(new object[] { Model.Index.BillId }));
             DataTable dt = new DbHelperSQL(Model.DbName).Query(Sql).Tables[0];
             if (dt.Rows.Count > 0)
             {
@@ -311,7 +321,7 @@ namespace DBUtility.PhoneInterface
                 if (!string.IsNullOrEmpty(pickBillData.Index.Image2)) filePath.Add(pickBillData.Index.Image2);
                 if (!string.IsNullOrEmpty(pickBillData.Index.Image3)) filePath.Add(pickBillData.Index.Image3);
                 if (!string.IsNullOrEmpty(pickBillData.Index.Image4)) filePath.Add(pickBillData.Index.Image4);
-                sql = string.Format(StringTable.GetString(8851302), pickBillData.Index.BillId, StringTable.GetString(8851580));
+                sql = string.Format(StringTable.GetString(8851302), EscapeSqlArgs(new object[] { pickBillData.Index.BillId })[0], StringTable.GetString(8851580));
                 DataTable dsuse = new DbHelperSQL(pickBillData.DbName).Query(sql).Tables[0];
                 if (dsuse.Rows.Count > 0)
                 {
@@ -350,7 +360,7 @@ namespace DBUtility.PhoneInterface
                 if (!string.IsNullOrEmpty(completionBillData.Index.Image2)) filePath.Add(completionBillData.Index.Image2);
                 if (!string.IsNullOrEmpty(completionBillData.Index.Image3)) filePath.Add(completionBillData.Index.Image3);
                 if (!string.IsNullOrEmpty(completionBillData.Index.Image4)) filePath.Add(completionBillData.Index.Image4);
-                sql = string.Format(StringTable.GetString(8851896), completionBillData.Index.BillId, StringTable.GetString(8851580));
+                sql = string.Format(StringTable.GetString(8851896), EscapeSqlArgs(new object[] { completionBillData.Index.BillId })[0], StringTable.GetString(8851580));
                 DataTable dsuse = new DbHelperSQL(completionBillData.DbName).Query(sql).Tables[0];
                 if (dsuse.Rows.Count > 0)
                 {
