@@ -12,6 +12,11 @@ namespace DBUtility.PhoneInterface
         public SubmitBill()
         { }
 
+        private static string SqlText(object value)
+        {
+            return value == null ? null : value.ToString().Replace("'", "''");
+        }
+
         #region 提交单据
         /// <summary>
         /// 是否存在启用【允许0库存出库】模式的仓库权限设置
@@ -21,7 +26,7 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public bool GetDaata(string DbName, string stockid)
         {
-            string sqlstr = StringTable.GetString(8805501) + stockid + StringTable.GetString(189262);
+            string sqlstr = StringTable.GetString(8805501) + SqlText(stockid) + StringTable.GetString(189262);
 
             DataTable dtAllowOutLowOrNoStock = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), sqlstr).Tables[0];
             bool HadAllowOutLowOrNoStock = false;//是否包含允许出库的仓库
@@ -45,7 +50,7 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public bool fzGetDaata(string DbName, string stockid)
         {
-            string sqlstr = StringTable.GetString(8805749) + stockid + StringTable.GetString(189262);
+            string sqlstr = StringTable.GetString(8805749) + SqlText(stockid) + StringTable.GetString(189262);
 
             DataTable dtAllowOutLowOrNoStock = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), sqlstr).Tables[0];
             bool HadAllowOutLowOrNoStock = false;//是否包含允许出库的仓库
@@ -68,7 +73,7 @@ namespace DBUtility.PhoneInterface
         {
             DataTable dtresult = new DataTable();
             DataTable dt = new DataTable();
-            dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), StringTable.GetString(8805846) + vchcode + StringTable.GetString(1928)).Tables[0];
+            dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), StringTable.GetString(8805846) + SqlText(vchcode) + StringTable.GetString(1928)).Tables[0];
             if (dt.Rows.Count > 0)
             {
                 dtresult = AutoPostingApi.PostingBill(DbHelperSQL.GetConnectionString(DbName), StringTable.GetString(4232996), dt.Rows[0][IntConstants.GetInt(335672)].ToString(), BillIndexType, dtresult);
@@ -84,7 +89,7 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public bool GetCargoCheckDaata(string DbName, string stockid, string klocationid)
         {
-            string sqlstr = StringTable.GetString(8805969) + stockid + StringTable.GetString(8806215) + klocationid + StringTable.GetString(189262);
+            string sqlstr = StringTable.GetString(8805969) + SqlText(stockid) + StringTable.GetString(8806215) + SqlText(klocationid) + StringTable.GetString(189262);
 
             DataTable dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), sqlstr).Tables[0];
 
@@ -157,7 +162,7 @@ namespace DBUtility.PhoneInterface
             sb.Append(StringTable.GetString(8812244));//1
             sb.Append(StringTable.GetString(8812456));//2
             sb.Append(StringTable.GetString(8812519));//3
-            sb.Append(StringTable.GetString(8812590) + BillNumberID + StringTable.GetString(8812641));
+            sb.Append(StringTable.GetString(8812590) + SqlText(BillNumberID) + StringTable.GetString(8812641));
             DataTable dtIssues;
             dtIssues = DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), sb.ToString()).Tables[0];
 
@@ -236,7 +241,7 @@ namespace DBUtility.PhoneInterface
             {
                 Stypeid = StringTable.GetString(139170);
             }
-            string sql = StringTable.GetString(4407581) + billtype + StringTable.GetString(8814968) + Stypeid + StringTable.GetString(1928);
+            string sql = StringTable.GetString(4407581) + SqlText(billtype) + StringTable.GetString(8814968) + SqlText(Stypeid) + StringTable.GetString(1928);
             DataTable dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), sql, IntConstants.GetInt(336356)).Tables[0];
             if (dt.Rows.Count > 0)
             {
@@ -255,7 +260,7 @@ namespace DBUtility.PhoneInterface
         public string GerVchcodeById(string DbName, string billnumberid)
         {
             string vchcode = string.Empty;
-            string sql = StringTable.GetString(8815027) + billnumberid + StringTable.GetString(8815146);
+            string sql = StringTable.GetString(8815027) + SqlText(billnumberid) + StringTable.GetString(8815146);
             DataTable dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), sql, IntConstants.GetInt(336376)).Tables[0];
             if (dt.Rows.Count > 0)
             {
@@ -308,7 +313,7 @@ namespace DBUtility.PhoneInterface
         public bool IsAuditBill(string DbName, string Vchtype)
         {
             string vchcode = string.Empty;
-            string sql = StringTable.GetString(8817040) + Vchtype + StringTable.GetString(1928);
+            string sql = StringTable.GetString(8817040) + SqlText(Vchtype) + StringTable.GetString(1928);
             DataTable dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), sql, IntConstants.GetInt(336456)).Tables[0];
             if (dt.Rows.Count > 0)
             {
@@ -330,7 +335,7 @@ namespace DBUtility.PhoneInterface
 
             DataTable dt = new DataTable();
             string CMPostingResult = "";
-            dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), StringTable.GetString(8817155) + vchcode + StringTable.GetString(1928)).Tables[0];
+            dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), StringTable.GetString(8817155) + SqlText(vchcode) + StringTable.GetString(1928)).Tables[0];
             if (dt.Rows.Count > 0)
             {
                 CMPostingResult = DbHelperSQL.GetSingle(DbHelperSQL.GetConnectionString(DbName), StringTable.GetString(4232996), Cmode, dt.Rows[0][IntConstants.GetInt(336624)].ToString(), dt.Rows[0][IntConstants.GetInt(336632)].ToString());
@@ -365,7 +370,7 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public string GetBillTypeid(string editionname, string DbName, string vchcode)
         {
-            DataTable dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), StringTable.GetString(8819298) + vchcode + StringTable.GetString(1928)).Tables[0];
+            DataTable dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), StringTable.GetString(8819298) + SqlText(vchcode) + StringTable.GetString(1928)).Tables[0];
             string msg = "";
             if (dt.Rows.Count > 0)
             {
@@ -386,7 +391,7 @@ namespace DBUtility.PhoneInterface
             DataTable dt = new DataTable();
             DataTable dtResult = new DataTable();
 
-            dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), StringTable.GetString(8819413) + vchcode + StringTable.GetString(1928)).Tables[0];
+            dt = DBUtility.DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DbName), StringTable.GetString(8819413) + SqlText(vchcode) + StringTable.GetString(1928)).Tables[0];
             if (dt.Rows.Count > 0)
             {
                 string tempvchcode = Common.DESEncrypt.MD5Fun(dt.Rows[0][IntConstants.GetInt(336664)].ToString(), DbName);
@@ -402,7 +407,7 @@ namespace DBUtility.PhoneInterface
             string SQLStr = "";
             foreach (var item in billdata)
             {
-                SQLStr = SQLStr + string.Format(StringTable.GetString(8819555), Marker056.Get(item), InstanceHolder076.Get(item), SingletonHolder79.Get(item), BriskAnchor.Get(item), SingletonHolder72.Get(item), SingletonHolder1212.Get(item), SingletonHolder0042.Get(item));
+                SQLStr = SQLStr + string.Format(StringTable.GetString(8819555), SqlText(Marker056.Get(item)), SqlText(InstanceHolder076.Get(item)), SqlText(SingletonHolder79.Get(item)), SqlText(BriskAnchor.Get(item)), SqlText(SingletonHolder72.Get(item)), SqlText(SingletonHolder1212.Get(item)), SqlText(SingletonHolder0042.Get(item)));
             }
             try
             {
@@ -420,7 +425,7 @@ namespace DBUtility.PhoneInterface
         {
 
             string SQLStr = string.Format(StringTable.GetString(8819893),
-                model.UserID, model.Dateteime, model.Address, model.Longitude, model.Latitude, model.DeviceName);
+                model.UserID, model.Dateteime, SqlText(model.Address), model.Longitude, model.Latitude, SqlText(model.DeviceName));
             int i = Convert.ToInt32(DBUtility.DbHelperSQL.ExecuteScalar(DbHelperSQL.GetConnectionString(model.CompanyInfo.DbName), SQLStr));
             return i > 0 ? true : false;
         }
