@@ -44,7 +44,7 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public static DataTable SqliteBelrator_MyCustomerNetworkCYH(string DbName, string XW)
         {
-            XW = string.IsNullOrEmpty(XW) ? XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 174) : "";
+            XW = string.IsNullOrEmpty(XW) ? XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 174) : string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 204), XW, XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 176));
             string sql = string.Format(XmlServers.WlsSqliteRead.XML_Read(FileSystes.ServersPath.ServerPath, 183), XW);
             return new DBHelper(DbName).Query(sql).Tables[0];
         }
