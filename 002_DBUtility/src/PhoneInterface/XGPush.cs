@@ -13,7 +13,7 @@ namespace DBUtility.PhoneInterface
         private static PushHelper androidPDAPush;
         private static PushHelper iosPush;
         private static PushHelper iosPush2;
-        private static XGPush instance;
+        private static volatile XGPush instance;
         private static object _lock = new object();
         public static XGPush GetInstance()
         {
@@ -25,10 +25,8 @@ namespace DBUtility.PhoneInterface
                     // check build only one instance and one set of channels.
                     if (instance == null)
                     {
-                        // The instance is published before the four helpers are assigned, so a
-                        // thread that sees it non-null outside the lock could still find a helper
-                        // null.
-                        instance = new XGPush();
+                        // The instance is published only after the four helpers are assigned, so a
+                        // thread that sees it non-null outside the lock finds every helper set.
 
                         //android版本推送C1
                         long accessId = 0;
@@ -48,6 +46,7 @@ namespace DBUtility.PhoneInterface
                         ulong accessId2_ = 0;
                         string secrectKey2_ = "IOS_PDA_SECRET_KEY";
                         iosPush2 = new PushHelper((long)accessId2_, secrectKey2_);
+                        instance = new XGPush();
                     }
                 }
             }
