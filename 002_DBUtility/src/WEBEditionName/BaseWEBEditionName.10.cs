@@ -57,7 +57,7 @@ namespace DBUtility.WEBEditionName
                 {
                     string[] CheckParam = new string[5];
                     CheckParam[0] = "SELECT COUNT(*) FROM T_DispatchCarInfo WHERE CarName='";
-                    CheckParam[1] = EscapeSqlValue(each.MyChangeType(carName).Replace(" ", ""));
+                    CheckParam[1] = EscapeSqlValue(each.MyChangeType(carName));
                     CheckParam[2] = "' AND CarID<>'";
                     CheckParam[3] = EscapeSqlValue(carID);
                     CheckParam[4] = "'";
@@ -169,8 +169,8 @@ namespace DBUtility.WEBEditionName
 		                                          ISNULL(A.plmflachinecode,'0') AS plmflachinecode ,
 		                                          ISNULL(A.plmflachineid,'0') AS plmflachineid 
 			                                      FROM WLT_User AS A
-			                                      WHERE A.userId NOT IN(SELECT TOP {0} * FROM (SELECT top {2} A.userId FROM WLT_User AS A WHERE A.userClass=1{1} Order By A.userCode ASC) SubTable) 
-			                                      And A.userClass=1{1} Order By A.userCode ASC", pagesize, strWhere, page);
+			                                      WHERE A.userId NOT IN(SELECT TOP {2} * FROM (SELECT top {2} A.userId FROM WLT_User AS A WHERE A.userClass=1{1} Order By A.userCode ASC) SubTable) 
+			                                      And A.userClass=1{1} Order By A.userCode ASC", pagesize, strWhere, pagesize * (page - 1));
             return DbHelperSQL.Query(DBName, strSql).Tables[0];
         }
 
