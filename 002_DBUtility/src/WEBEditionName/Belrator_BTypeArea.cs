@@ -25,7 +25,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public DataTable GetBTypeArea(string dBName,int pagesize, int page, string parID,ref int count)
         {
-            string selPageStr = string.Format("select top {1}  *  from  Brasadex_BTypeArea  WHERE ParentTypeID='{0}' and TypeID <= (select min(TypeID ) from( select top {2} TypeID  from Brasadex_BTypeArea order by TypeID ) as DNT ) order by TypeID desc", SqlText(parID), pagesize, page);
+            string selPageStr = string.Format("select top {1}  *  from  Brasadex_BTypeArea  WHERE ParentTypeID='{0}' and TypeID <= (select min(TypeID ) from( select top {2} TypeID  from Brasadex_BTypeArea WHERE ParentTypeID='{0}' order by TypeID desc ) as DNT ) order by TypeID desc", SqlText(parID), pagesize, (page - 1) * pagesize + 1);
             string selCouStr = string.Format("select  count(*) from Brasadex_BTypeArea   WHERE ParentTypeID='{0}' and ISNULL(FieldState,0)='0'", SqlText(parID));
             count = Convert.ToInt32(DbHelperSQL.ExecuteScalar(DbHelperSQL.ConnStr(dBName), selCouStr));
             return DbHelperSQL.Query(DbHelperSQL.ConnStr(dBName), selPageStr).Tables[Helpers.IntConstants.GetInt(239092)];
@@ -242,7 +242,7 @@ namespace DBUtility.WEBEditionName
                     }
             }
            
-            string sqlStr = string.Format("select top {0} *  from  Brasadex_BTypeArea  WHERE  1=1  {2}  and TypeID <= (select min(TypeID ) from( select TOP {1} TypeID from Brasadex_BTypeArea WHERE 1=1 {2}   order by TypeID ) as DNT ) order by TypeID", pagesize, page, parIDStr);
+            string sqlStr = string.Format("select top {0} *  from  Brasadex_BTypeArea  WHERE  1=1  {2}  and TypeID >= (select max(TypeID ) from( select TOP {1} TypeID from Brasadex_BTypeArea WHERE 1=1 {2}   order by TypeID ) as DNT ) order by TypeID", pagesize, (page - 1) * pagesize + 1, parIDStr);
             return DbHelperSQL.Query(DbHelperSQL.ConnStr(DBName), sqlStr).Tables[Helpers.IntConstants.GetInt(239604)];
         }
         /// <summary>
@@ -268,11 +268,11 @@ namespace DBUtility.WEBEditionName
             {
                 if (selType.Equals("1"))
                 {
-                    parIDStr = string.Format("and NName like '%{0}%' and TypeID= '{1}'", SqlText(nameORcode), selfParID);
+                    parIDStr = string.Format("and NName like '%{0}%'", SqlText(nameORcode), selfParID);
                 }
                 else if (selType.Equals("2"))
                 {
-                    parIDStr = string.Format("and TypeID like '%{0}%' and TypeID= '{1}'", SqlText(nameORcode), selfParID);
+                    parIDStr = string.Format("and TypeID like '%{0}%'", SqlText(nameORcode), selfParID);
                 }   //名称或编号查询
             }
             
@@ -292,7 +292,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public DataTable GetBTypeAreaBack(int pagesize, int page, string parid, string DBName)
         {
-            string selPageStr = string.Format("select  *  from  Brasadex_BTypeArea WHERE ParentTypeID='{2}' and TypeID <= (select min(TypeID ) from( select  TOP {1} TypeID  from Brasadex_BTypeArea WHERE ParentTypeID='{2}' and ISNULL(FieldState,0)=0  order by TypeID ) as DNT ) order by TypeID ",pagesize, page, SqlText(parid));
+            string selPageStr = string.Format("select top {0} *  from  Brasadex_BTypeArea WHERE ParentTypeID='{2}' and ISNULL(FieldState,0)=0 and TypeID >= (select max(TypeID ) from( select  TOP {1} TypeID  from Brasadex_BTypeArea WHERE ParentTypeID='{2}' and ISNULL(FieldState,0)=0  order by TypeID ) as DNT ) order by TypeID ",pagesize, (page - 1) * pagesize + 1, SqlText(parid));
             return DbHelperSQL.Query(DbHelperSQL.ConnStr(DBName), selPageStr).Tables[Helpers.IntConstants.GetInt(239616)];
         }
         /// <summary>
@@ -303,7 +303,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public int GetBACountBack(string parid, string DBName)
         {
-            string selPageStr = "select  TypeID from Brasadex_BTypeArea ";
+            string selPageStr = "select  count(*) from Brasadex_BTypeArea ";
             selPageStr = string.Format("{0} WHERE  ParentTypeID='{1}' and ISNULL(FieldState,0) = '0'", selPageStr, SqlText(parid));
             return Convert.ToInt32(DbHelperSQL.ExecuteScalar(DbHelperSQL.ConnStr(DBName), selPageStr));
         }
