@@ -41,8 +41,8 @@ namespace DBUtility.WEBEditionName
             // Rows are numbered by xh and one page is cut out of them. For example, pagesize 20
             // and page 3 give rowid 41 to 60. The page must be 1 or more, because page 0 gives a
             // range below 1 and returns no rows.
-            string T_strSql = string.Format(@"with orgs as (select a.*, row_number() over(order by xh) as rowid from yk_Type a where ParentTypeID='{0}') select * from orgs where rowid between {1}*({2}-1)+1 and {1}*{2} ", EscapeSql(parID), pagesize, page);
-            string T_strSql_jilu = string.Format(@"select typeid from yk_Type where ParentTypeID='{0}' and yxbz=1", EscapeSql(parID));
+            string T_strSql = string.Format(@"with orgs as (select a.*, row_number() over(order by xh) as rowid from yk_Type a where ParentTypeID='{0}' and yxbz=1) select * from orgs where rowid between {1}*({2}-1)+1 and {1}*{2} ", EscapeSql(parID), pagesize, page);
+            string T_strSql_jilu = string.Format(@"select count(*) from yk_Type where ParentTypeID='{0}' and yxbz=1", EscapeSql(parID));
 
             count = Convert.ToInt32(DBHelperSQL.GetSingle(dBName, T_strSql_jilu));//总记录数
             DataSet ds = DBHelperSQL.Query(dBName, T_strSql.ToString());
@@ -68,18 +68,18 @@ namespace DBUtility.WEBEditionName
             {
                 string typeid = "";
 
-                string maxSql = string.Format("select typeid from yk_Type where ParentTypeID='{0}' and yxbz=1", EscapeSql(parentTypeID));
+                string maxSql = string.Format("select max(typeid) from yk_Type where ParentTypeID='{0}' and yxbz=1", EscapeSql(parentTypeID));
 
                 // Convert.ToInt32 turns a null or DBNull result into 0, so with no value found the
                 // number starts at 1.
                 int maxNum = Convert.ToInt32(DBHelperSQL.GetSingle(dBName, maxSql)) + 1;   //父节点中最大的值
-                typeid = typeid + Convert.ToString(maxNum);
+                typeid = typeid + Convert.ToString(maxNum).PadLeft(4, '0');
                 // Only the last four characters of the number are kept and put after the parent
-                // id, so a child id is the parent id plus four digits. Substring throws if maxNum
-                // has fewer than four digits.
+                // id, so a child id is the parent id plus four digits. A number with fewer than
+                // four digits is padded with leading zeros first.
                 typeid = (parentTypeID == "" ? "" : parentTypeID) + typeid.Substring(typeid.Length - 4);
                 string fullname2 = Belrator_BTypeClass.GetSpellCode(fullName);
-                string mes = Convert.ToString(DBHelperSQL.GetSingle(dBName, "select typedeep from yk_Type where ParentTypeID='" + EscapeSql(parentTypeID) + "' and yxbz=1))+1"));
+                string mes = Convert.ToString(DBHelperSQL.GetSingle(dBName, "select isnull((select max(typedeep) from yk_Type where ParentTypeID='" + EscapeSql(parentTypeID) + "' and yxbz=1),0)+1"));
 
                 string strSql1 = @"INSERT INTO yk_Type(typeid,ParentTypeID,UserCode,Fullname,FullName2,typedeep,yxbz,Comment,typeimg)
 VALUES(@typeid,@ParentTypeID,@UserCode,@Fullname,@FullName2,@typedeep,1,@Comment,@typeimg)";
