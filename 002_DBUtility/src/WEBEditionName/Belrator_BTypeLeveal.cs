@@ -18,7 +18,7 @@ namespace DBUtility.WEBEditionName
         public DataTable GetBTypeLevel(string dBName,int pagesize, int page, string parID,ref int count)
         {
             string strWhere = string.Concat(" where ParTypeID='", EscapeSql(parID), "' order by createtime desc limit ", pagesize, " offset ", page);
-            string strWhere1 = String.Concat(" where ParTypeID='", EscapeSql(parID), "' order by createtime desc offset 0 rows fetch next 1 rows only");
+            string strWhere1 = String.Concat(" where ParTypeID='", EscapeSql(parID), "'");
             count = (int)DatabaseHelper.ExecuteScalar(dBName, strWhere1);
             return DatabaseHelper.ExecuteDataSet(dBName, strWhere).Tables[0];
 
@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public String AddBtypeLeveles(string dBName, string parentTypeID, string fullName, string userCode, string comment)
         {
-            String strWhereCode = String.Concat(" where usercode='", EscapeSql(userCode), "' order by createtime desc offset 0 rows fetch next 1 rows only");
+            String strWhereCode = String.Concat(" where usercode='", EscapeSql(userCode), "'");
             int count = (int)DatabaseHelper.ExecuteScalar(dBName, strWhereCode);
             if (count > 0) { return "用户代码已经存在了!"; }
             else
@@ -37,7 +37,7 @@ namespace DBUtility.WEBEditionName
                 String strWhereMaxWaveCode = String.Concat(" where ParTypeID='", EscapeSql(parentTypeID), "'");
                 int wavecode = (int)DatabaseHelper.ExecuteScalar(dBName, strWhereMaxWaveCode) + 1;  //取Wavecode  就当一个独立类型
 
-                ParShortName = String.Concat(ParShortName, wavecode.ToString());
+                ParShortName = String.Concat(ParShortName, wavecode.ToString().PadLeft(8, '0'));
                 ParShortName = String.Concat((parentTypeID == "") ? "" : parentTypeID, ParShortName.Substring(ParShortName.Length - 8));
 
                 String chinaMan = GetSpellCode(fullName);
@@ -45,8 +45,8 @@ namespace DBUtility.WEBEditionName
 
 
                 string insertSql = string.Concat(@"insert into Belrator_BTypeLevel 
-                                         values(@id,@parid,@wavecode,@usercode,@fullname,@pinying,@pinyingchchar,@comment,@createTime)");
-                object[] para = new object[7];
+                                         values('{0}','{1}',{7},'{2}','{3}','{4}','{6}','{5}','{8}')");
+                object[] para = new object[9];
                 para[0] = EscapeSql(ParShortName);
                 para[1] = EscapeSql(parentTypeID);
                 para[2] = EscapeSql(userCode);
@@ -54,6 +54,8 @@ namespace DBUtility.WEBEditionName
                 para[4] = EscapeSql(chinaMan);
                 para[5] = EscapeSql(comment);
                 para[6] = EscapeSql(parentValue);
+                para[7] = wavecode;
+                para[8] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
 
                 string sl = string.Format(insertSql, para);
@@ -202,8 +204,8 @@ namespace DBUtility.WEBEditionName
 
                 String chinaMan = GetSpellCode(fullName);
                 string updateSql = @"update Belrator_BTypeLevel 
-                                              set UserCode=@userCode,FullName=@fullName,PinYing=@pinying,Comment=@comment,PinYingChar=@pinYingChar 
-                                               where TypeID=@typeID";
+                                              set UserCode='{0}',FullName='{1}',PinYing='{2}',Comment='{3}',PinYingChar=PinYingChar 
+                                               where TypeID='{4}'";
 
 
                 object[] para = new object[5];
@@ -233,7 +235,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public Boolean DelBtypeLeveles(string dBName, string typeID)
         {
-            string updateSql = @" update Belrator_BTypeLevel set delflag=@delflag where typeID=@typeid or ParTypeID=@typeid";
+            string updateSql = @" update Belrator_BTypeLevel set delflag='{1}' where typeID='{0}' or ParTypeID='{0}'";
 
             object[] para = new object[2];
             para[0] = EscapeSql(typeID);
@@ -304,7 +306,7 @@ namespace DBUtility.WEBEditionName
         ///  </summary>
         public DataTable GetBTypeLevelBack(int pagesize, int page, string parid,string DBName)
         {
-            string strWhere = string.Format("select * from Belrator_BTypeLevel order by createtime desc", new object[0]);
+            string strWhere = string.Format("select * from Belrator_BTypeLevel where ParTypeID='{0}' order by createtime desc offset {2} rows fetch next {1} rows only", new object[] { EscapeSql(parid), pagesize, (page - 1) * pagesize });
 
             return DatabaseHelper.ExecuteDataSet(DBName, strWhere).Tables[0];
 
