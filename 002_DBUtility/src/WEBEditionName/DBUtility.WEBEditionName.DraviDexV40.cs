@@ -32,11 +32,11 @@ namespace DBUtility.WEBEditionName
             }
             if (!string.IsNullOrEmpty(saleitemid))
             {
-                wheresql = wheresql.SqlAppend(CommonTxt.TextWhereQPsaleitem.Replace("@itemName", saleitemid));
+                wheresql = wheresql.SqlAppend(CommonTxt.TextWhereQPsaleitem.Replace("@itemName", EscapeSqlLiteral(saleitemid)));
             }
             if (!string.IsNullOrEmpty(promoName))
             {
-                wheresql = wheresql.SqlAppend(CommonTxt.TextWhereQPpromotionname.Replace("@promotionname", promoName));
+                wheresql = wheresql.SqlAppend(CommonTxt.TextWhereQPpromotionname.Replace("@promotionname", EscapeSqlLiteral(promoName)));
             }
             //获取分页的单号集合
             string promoText = string.Format(CommonTxt.TextQPpromotionnameDH, wheresql, page, pageSize);
@@ -47,7 +47,7 @@ namespace DBUtility.WEBEditionName
 
         public override bool SetPtypeqty(string pqty, string billNumberID, string DBName)
         {
-            string textsql = string.Format(CommonTxt.Updatebarcodepqty, pqty, billNumberID);
+            string textsql = string.Format(CommonTxt.Updatebarcodepqty, EscapeSqlLiteral(pqty), EscapeSqlLiteral(billNumberID));
             return WarehouseDal.WeberplongTemp(SQLHelper.OpenSC(DBName), textsql) > 0;
         }
 
@@ -58,13 +58,13 @@ namespace DBUtility.WEBEditionName
             bool isPos = GetIsPOS(billnumberId, DBName, billType, TypeUseruuID);
             bool isEffective = GetPromotype(billnumberId, DBName, billType, TypeUseruuID);
             string[] promArr = check.Split(CommonTxt.TextqixzifuUP.ToCharArray());
-            string insertpromotionText = string.Format(CommonTxt.PromoGiveSaveInset, billnumberId, billNid, txtbfullname, loginid, DateTime.Now.ToString().Replace(CommonTxt.BillDateReplaceFrom, CommonTxt.BillDateReplaceTo), pmStartDate, pmEndDate, promArr.Length, check, strdatename, enddatename, GetChainHeadquartersFlag(billnumberId, DBName, billType, TypeUseruuID).ToString(),rsRemark,DateTime.Now.ToString(CommonTxt.ConstDateFormat),sumqty,saleitem,giveqty);
+            string insertpromotionText = string.Format(CommonTxt.PromoGiveSaveInset, EscapeSqlLiteral(billnumberId), EscapeSqlLiteral(billNid), EscapeSqlLiteral(txtbfullname), EscapeSqlLiteral(loginid), DateTime.Now.ToString().Replace(CommonTxt.BillDateReplaceFrom, CommonTxt.BillDateReplaceTo), EscapeSqlLiteral(pmStartDate), EscapeSqlLiteral(pmEndDate), promArr.Length, EscapeSqlLiteral(check), EscapeSqlLiteral(strdatename), EscapeSqlLiteral(enddatename), GetChainHeadquartersFlag(billnumberId, DBName, billType, TypeUseruuID).ToString(),EscapeSqlLiteral(rsRemark),DateTime.Now.ToString(CommonTxt.ConstDateFormat),EscapeSqlLiteral(sumqty),EscapeSqlLiteral(saleitem),EscapeSqlLiteral(giveqty));
             return WarehouseDal.WeberplongTemp(SQLHelper.OpenSC(DBName), insertpromotionText) > 0;
         }
 
         public override bool EditSavePromoGive(string check, string pmStartDate, string pmEndDate, string strdatename, string enddatename, string saleitem, string txtbfullname, string rsRemark, string billNid, string billnumberId, string loginid, string DBName, string sumqty, string giveqty, string billType, string TypeUseruuID)
         {
-            string godSql = string.Format(CommonTxt.GetPromotionNameReference, billnumberId);
+            string godSql = string.Format(CommonTxt.GetPromotionNameReference, EscapeSqlLiteral(billnumberId));
             int godCount = WarehouseDal.WeberplongTemp(SQLHelper.OpenSC(DBName), godSql);
 
             bool isChainHeadquarters = GetStoreIsChainHeadquarters(billnumberId, DBName, billType, TypeUseruuID);
@@ -73,10 +73,10 @@ namespace DBUtility.WEBEditionName
             bool isEffective = GetPromotype(billnumberId, DBName, billType, TypeUseruuID);
             string[] promArr = check.Split(CommonTxt.TextqixzifuUP.ToCharArray());
             string updateTemplate = CommonTxt.PromoGiveUpdate + DateTime.Now.ToString(CommonTxt.ConstDateFormat) + CommonTxt.PromoGiveUpdateWhere;
-            string updatepromotionText = string.Format(updateTemplate, txtbfullname,
-                        check, promArr.Length,  pmStartDate, pmEndDate, strdatename, enddatename,  rsRemark,
+            string updatepromotionText = string.Format(updateTemplate, EscapeSqlLiteral(txtbfullname),
+                        EscapeSqlLiteral(check), promArr.Length,  EscapeSqlLiteral(pmStartDate), EscapeSqlLiteral(pmEndDate), EscapeSqlLiteral(strdatename), EscapeSqlLiteral(enddatename),  EscapeSqlLiteral(rsRemark),
                         GetChainHeadquartersFlag(billnumberId, DBName, billType, TypeUseruuID).ToString(),
-                        billnumberId,sumqty,saleitem,giveqty);  
+                        EscapeSqlLiteral(billnumberId),EscapeSqlLiteral(sumqty),EscapeSqlLiteral(saleitem),EscapeSqlLiteral(giveqty));  
 
             return WarehouseDal.WeberplongTemp(SQLHelper.OpenSC(DBName), updatepromotionText) > 0;
         }
