@@ -114,7 +114,7 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder strSql = new StringBuilder();
 
-            StringBuilder strsb = strSql.Append("UPDATE MeterCompanyInfo SET ");
+            StringBuilder strsb = strSql.Append("UPDATE AreaModel SET ");
             strsb.Append("Compary=");
             strsb.Append("'" + SqlEscape(Compary) + "',");
             strsb.Append("Industry=");
