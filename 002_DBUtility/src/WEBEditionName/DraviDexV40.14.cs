@@ -200,7 +200,7 @@ namespace DBUtility.WEBEditionName
         {
             string sqltext = "select b.ftel as 客户名称,b.fmobiletel as 手机号码,a.fdesc as 回访原因,a.floccur as 回访说明,a.fbilldate as 登记时间,a.floginid as 登记人," +
                              "nextdate as 下次回访日期,a.ftel as 回访电话,a.floginname as 回访人,	cusadress as 客户所在地	 from Mk a"+
-                             "	left join Btype b on a.fbtypeid=b.fid and b.ftypeid=@18"+
+                             "	left join Btype b on a.fbtypeid=b.fid and b.ftypeid=18"+
 	                         "	where a.fdtlstype=1050  and convert(varchar(10),a.fbilldate,120)='{0}'	"+
                              "order by a.fbilldate desc";
 
