@@ -55,8 +55,8 @@ namespace DBUtility.WEBEditionName
                 sqlwhere = string.Concat(sqlwhere, " and [记录类型] = ", typeValue);
             }
             // The cast requires GetSingle to return a boxed int.
-            count = (int)DbHelperSQL.GetInstance(DBName).GetSingle(string.Format("select count(ID) from T_WebCrmCustomerReading" + sqlwhere));
-            return DbHelperSQL.GetInstance(DBName).Query(string.Format("select top {2} * from(select top {0} * from V_ToDoMemoer where ID not in (select top {0} ID from V_ToDoMemoer{1} order by ID desc) {1}) t order by ID desc", pagesize, sqlwhere, page)).Tables[0];
+            count = (int)DbHelperSQL.GetInstance(DBName).GetSingle(string.Format("select count(ID) from V_ToDoMemoer where 1=1{0}", sqlwhere));
+            return DbHelperSQL.GetInstance(DBName).Query(string.Format("select top {0} * from V_ToDoMemoer where 1=1{1} and ID not in (select top {2} ID from V_ToDoMemoer where 1=1{1} order by ID desc) order by ID desc", pagesize, sqlwhere, (page - 1) * pagesize)).Tables[0];
         }
         public override DataTable GetCusNoteList(int page, int pagesize, ref int count, string customerid, string DBName)
         {
@@ -104,19 +104,19 @@ namespace DBUtility.WEBEditionName
                 strArray3[3] = "'";
                 sqlWhere = string.Concat(strArray3);
             }
-            count = (int)DbHelperSQL.GetInstance(DBName).GetSingle(string.Format("select count(ID) from CT_Schedule" + sqlWhere));
-            return DbHelperSQL.GetInstance(DBName).Query(string.Format("select top {2} * from(select top {0} * from CT_Schedule where ID not in(select top {0} ID from CT_Schedule{1} ) {1}) t order by ID desc", pagesize, sqlWhere, page)).Tables[0];
+            count = (int)DbHelperSQL.GetInstance(DBName).GetSingle(string.Format("select count(ID) from CT_Schedule where 1=1{0}", sqlWhere));
+            return DbHelperSQL.GetInstance(DBName).Query(string.Format("select top {0} * from CT_Schedule where 1=1{1} and ID not in (select top {2} ID from CT_Schedule where 1=1{1} order by ID desc) order by ID desc", pagesize, sqlWhere, (page - 1) * pagesize)).Tables[0];
         }
         public override DataTable GetMailList(int page, int pagesize, ref int count, string where, string DBName)
         {
             count = (int)DbHelperSQL.GetInstance(DBName).GetSingle("select count(id) from T_newMail");
             DbHelperSQL Instance = DbHelperSQL.GetInstance(DBName);
             string[] strArray = new string[5];
-            strArray[0] = "select ";
+            strArray[0] = "select top ";
             strArray[1] = pagesize.ToString();
-            strArray[2] = "  * from T_newMail  and ID not in (select ";
+            strArray[2] = "  * from T_newMail where 1=1" + where + " and ID not in (select top ";
             strArray[3] = page.ToString();
-            strArray[4] = " ID id from T_newMail  order by ID desc) order by ID desc";
+            strArray[4] = " ID id from T_newMail where 1=1" + where + " order by ID desc) order by ID desc";
             return Instance.Query(string.Concat(strArray)).Tables[0];
         }
     }
