@@ -127,9 +127,9 @@ namespace DBUtility.WEBEditionName
                 sbJson.Append( leveal   + "\",\"FileName\":\"" );
                 sbJson.Append( fullname + "\"," );
                 sbJson.Append( namepy   + "\",\"CreateTime\":\"" );
-                sbJson.Append( DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\"}" );
-                // A second record follows directly, with "IsHaveSub" set to "0" for parid.
-                sbJson.Append( "{\"Id\":\"" + parid + "\",\"IsHaveSub\":\"0\"}" );
+                sbJson.Append( DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\"}," );
+                // A second record follows after a comma, with "IsHaveSub" set to "1" for parid.
+                sbJson.Append( "{\"Id\":\"" + parid + "\",\"IsHaveSub\":\"1\"}," );
             }
             return PostDataReceiver(GetDbHelperSQLObj(DBName) , sbJson.ToString() );
         }
