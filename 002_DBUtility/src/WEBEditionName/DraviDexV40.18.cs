@@ -213,9 +213,9 @@ namespace DBUtility.WEBEditionName
             StringBuilder cmdText = AppendNewSqlStringBuilder();
 
             // The delete runs in the same batch before the insert, so each ptypeid keeps one
-            // QRcoder row. It matches nub to ptypeid, while the insert below writes ptypeid into
+            // QRcoder row. It matches on ptypeid alone, since the insert below writes ptypeid into
             // s3 and an empty nub.
-            cmdText.Append(@"delete from t_CommoditiesImages where ptypeid='" + SqlQuote(ptypeid) + "' and nub='" + SqlQuote(ptypeid) + "' And Pictype='QRcoder';");
+            cmdText.Append(@"delete from t_CommoditiesImages where ptypeid='" + SqlQuote(ptypeid) + "' And Pictype='QRcoder';");
 
             cmdText.Append(@"Insert Into t_CommoditiesImages (picUrl,ptypeid,s2,s3,nub,i1,days,Pictype) values (
 '" + SqlQuote(url) + "','" + SqlQuote(ptypeid) + "','','" + SqlQuote(ptypeid) + "','','0','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','QRcoder')");
