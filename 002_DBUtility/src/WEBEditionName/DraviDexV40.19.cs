@@ -43,13 +43,13 @@ namespace DBUtility.WEBEditionName
             if (Convert.ToString(ptypeid.ToString()) != "")
             {
                 // With no limit here, every sub-category of ptypeid is included.
-                t.AppendFormat("{0}{1}{2}", "and ptypeid in (select ptypeid from List_Type where ctypepid='", EscapeSqlLiteral(ptypeid), "' )");
+                t.AppendFormat("{0}{1}{2}", "and aut.ptypeid in (select ptypeid from List_Type where ctypepid='", EscapeSqlLiteral(ptypeid), "' )");
             }
             StringBuilder strSql = new StringBuilder();
             // The inner join keeps only photos whose category is published. The count condition
             // further requires that category to have type_remark 1. Unlike the other lists,
             // dianzan here counts comment rows rather than summing like_yes.
-            strSql.Append("select pid,phtotnumber,pname,pdescrib,pphotosmall,pphotobig,pphotodate,phits,aut.ptypeid,psofts,pupdate,ptags,t.type_Name, pclicktype,pjeclick, (select count(1) dianzan from comments where comments.wid=photos.pid)  dianzan,'' plikeid,'' plikecount from photos aut  inner join List_Type t  ON (t.ptypeid=aut.ptypeid and t.is_pub=1)   where (SELECT COUNT(1) from list_type where Ptypeid=aut.ptypeid and type_remark=1)>0 " + t);
+            strSql.Append("select pid,phtotnumber,pname,pdescrib,pphotosmall,pphotobig,pphotodate,phits,aut.ptypeid,psofts,pupdate,ptags,t.type_Name, pclicktype,pjeclick, (select count(1) dianzan from comments where comments.wid=aut.pid)  dianzan,'' plikeid,'' plikecount from photos aut  inner join List_Type t  ON (t.ptypeid=aut.ptypeid and t.is_pub=1)   where (SELECT COUNT(1) from list_type where Ptypeid=aut.ptypeid and type_remark=1)>0 " + t);
             strSql.Append(" Order by pupdate Desc");
 
             return QPWeb.ExecuteDataSet(DBHelperSQLite.getDataSourceNew(DBName), strSql.ToString()).Tables[0];
@@ -61,7 +61,7 @@ namespace DBUtility.WEBEditionName
             {
 
                 // numcount is compared as text against ptypeid here, not used as a row count.
-                tj.AppendFormat("{0}{1}{2}{3}{4}", "and ptypeid in (select ptypeid from List_Type where ctypepid='", EscapeSqlLiteral(ptypeid), "' and type_remark=1 and is_pub=1) OR (ptypeid = '", EscapeSqlLiteral(numcount), "' )");
+                tj.AppendFormat("{0}{1}{2}{3}{4}", "and (ptypeid in (select ptypeid from List_Type where ctypepid='", EscapeSqlLiteral(ptypeid), "' and type_remark=1 and is_pub=1) OR (ptypeid = '", EscapeSqlLiteral(numcount), "' ))");
             }
             StringBuilder strSql = new StringBuilder();
             // sum(like_yes) has no COALESCE here, so a photo without comments gets a null dianzan.
