@@ -79,9 +79,9 @@ namespace DBUtility.WEBEditionName
                 {
                     etypeids += ",@etypeid" + i;
                 }
-                // Each id is bound as its own parameter with a trailing "%". For example, "01,02"
-                // gives @etypeid0 = "01%" and @etypeid1 = "02%".
-                sParameters.Add(new SqlParameter("@etypeid" + i, etypeidStrs[i] + "%"));
+                // Each id is bound as its own parameter. For example, "01,02"
+                // gives @etypeid0 = "01" and @etypeid1 = "02".
+                sParameters.Add(new SqlParameter("@etypeid" + i, etypeidStrs[i]));
                 if (i == etypeidStrs.Length - 1)
                 {
                     etypeids += ")";
@@ -106,8 +106,8 @@ namespace DBUtility.WEBEditionName
                 {
                     etypeids += ",@ktypeid" + i;
                 }
-                // Each warehouse id gets a trailing "%", like the employee ids.
-                sParameters.Add(new SqlParameter("@ktypeid" + i, etypeidStrs[i] + "%"));
+                // Each warehouse id is bound as is, like the employee ids.
+                sParameters.Add(new SqlParameter("@ktypeid" + i, etypeidStrs[i]));
                 if (i == etypeidStrs.Length - 1)
                 {
                     etypeids += ")";
