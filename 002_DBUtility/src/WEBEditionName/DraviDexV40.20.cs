@@ -21,29 +21,29 @@ namespace DBUtility.WEBEditionName
             {
                 sqlwhere += " and T.WorlkName like '%" + EscapeSql(fullname) + "%' ";
             }
-            // Both bounds are written whenever either date is non-empty, so an empty begin or end
-            // date goes to DateTime.Parse and throws; callers must pass both dates or neither.
+            // Each bound is written only when its own date is non-empty, so either the begin or
+            // the end date may be given alone.
             if (begindate.Trim().Length != 0 || enddate.Trim().Length != 0)
             {
                 string[] strArrcustomers = new string[6];
                 strArrcustomers[0] = sqlwhere;
-                strArrcustomers[1] = " and T.DateCreated>=";
-                strArrcustomers[2] = ToSqlDate(begindate);
-                strArrcustomers[3] = " and T.DateCreated<=";
-                strArrcustomers[4] = ToSqlDate(enddate);
+                strArrcustomers[1] = begindate.Trim().Length != 0 ? " and T.DateCreated>=" : "";
+                strArrcustomers[2] = begindate.Trim().Length != 0 ? ToSqlDate(begindate) : "";
+                strArrcustomers[3] = enddate.Trim().Length != 0 ? " and T.DateCreated<=" : "";
+                strArrcustomers[4] = enddate.Trim().Length != 0 ? ToSqlDate(enddate) : "";
                 strArrcustomers[5] = " ";
                 sqlwhere = string.Concat(strArrcustomers);
             }
-            // Same rule as the creation-date range: one non-empty next-visit date requires the
-            // other to be parseable too.
+            // Same rule as the creation-date range: each next-visit bound is written only when
+            // its own date is non-empty.
             if (bfbegindate.Trim().Length != 0 || bfenddate.Trim().Length != 0)
             {
                 string[] strArrcustomers = new string[6];
                 strArrcustomers[0] = sqlwhere;
-                strArrcustomers[1] = " and T.NxtVisitDate>=";
-                strArrcustomers[2] = ToSqlDate(bfbegindate);
-                strArrcustomers[3] = " and T.NxtVisitDate<=";
-                strArrcustomers[4] = ToSqlDate(bfenddate);
+                strArrcustomers[1] = bfbegindate.Trim().Length != 0 ? " and T.NxtVisitDate>=" : "";
+                strArrcustomers[2] = bfbegindate.Trim().Length != 0 ? ToSqlDate(bfbegindate) : "";
+                strArrcustomers[3] = bfenddate.Trim().Length != 0 ? " and T.NxtVisitDate<=" : "";
+                strArrcustomers[4] = bfenddate.Trim().Length != 0 ? ToSqlDate(bfenddate) : "";
                 strArrcustomers[5] = " ";
                 sqlwhere = string.Concat(strArrcustomers);
             }
