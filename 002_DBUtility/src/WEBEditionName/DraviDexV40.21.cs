@@ -9,7 +9,7 @@ namespace DBUtility.WEBEditionName
         public override int isResolutionAddress(string btypeid, string DBName)
         {
             StringBuilder sb = Lookups.StringBuilderFactory.Create();
-            StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(390468), btypeid, Lookups.LiteralStrings.GetString(1928)));
+            StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(390468), EscapeSql(btypeid), Lookups.LiteralStrings.GetString(1928)));
             DataTable dtv = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.BuilderText.ToStringValue(sb))), Lookups.IntLookup.GetInt(217812));
             return Lookups.CountOf.GetCount(Lookups.RowCollectionAccessor.GetRows(dtv));
         }
@@ -27,17 +27,17 @@ namespace DBUtility.WEBEditionName
                 {
                     if (i == Support.StringArrayLength.GetLength(strs) - Lookups.IntLookup.GetInt(217836))
                     {
-                        btypeid = Lookups.FilterAppender.Append(btypeid, Lookups.LiteralStrings.GetString(1928), strs[i], Lookups.LiteralStrings.GetString(1928));
+                        btypeid = Lookups.FilterAppender.Append(btypeid, Lookups.LiteralStrings.GetString(1928), EscapeSql(strs[i]), Lookups.LiteralStrings.GetString(1928));
                     }
                     else
                     {
-                        btypeid = Lookups.FilterAppender.Append(btypeid, Lookups.LiteralStrings.GetString(1928), strs[i], Lookups.LiteralStrings.GetString(10934));
+                        btypeid = Lookups.FilterAppender.Append(btypeid, Lookups.LiteralStrings.GetString(1928), EscapeSql(strs[i]), Lookups.LiteralStrings.GetString(10934));
                     }
                 }
             }
             else
             {
-                string tmp = btypeid;
+                string tmp = EscapeSql(btypeid);
                 btypeid = Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(11648), tmp, Lookups.LiteralStrings.GetString(7386));
             }
             StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(390565), btypeid, Lookups.LiteralStrings.GetString(27700)));
@@ -53,7 +53,7 @@ namespace DBUtility.WEBEditionName
 
         public override int ExistBtypeExtendInfo(string btypeid, string DBName)
         {
-            StringBuilder sb = Support.InstanceHolder0713.Create(Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(390820), btypeid, Lookups.LiteralStrings.GetString(1928)));
+            StringBuilder sb = Support.InstanceHolder0713.Create(Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(390820), EscapeSql(btypeid), Lookups.LiteralStrings.GetString(1928)));
             return Lookups.CountOf.GetCount(Lookups.RowCollectionAccessor.GetRows(Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.BuilderText.ToStringValue(sb))), Lookups.IntLookup.GetInt(217848))));
         }
 
@@ -71,7 +71,7 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetLastThreeTimes(string btypeid, string DBName)
         {
-            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(3515295), btypeid, Lookups.LiteralStrings.GetString(3515751)))), Lookups.IntLookup.GetInt(217876));
+            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(3515295), EscapeSql(btypeid), Lookups.LiteralStrings.GetString(3515751)))), Lookups.IntLookup.GetInt(217876));
         }
 
         public override DataTable GetOverdueVisitList(int page, int pagesize, ref int count, string DBName)
@@ -84,22 +84,22 @@ namespace DBUtility.WEBEditionName
         {
             if (Lookups.StringEquality.AreEqual(type, Lookups.LiteralStrings.GetString(395826)))
             {
-                return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(395835), btypeid, Lookups.LiteralStrings.GetString(1928)))), Lookups.IntLookup.GetInt(217884));
+                return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(395835), EscapeSql(btypeid), Lookups.LiteralStrings.GetString(1928)))), Lookups.IntLookup.GetInt(217884));
             }
-            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(396235), btypeid, Lookups.LiteralStrings.GetString(1928)))), Lookups.IntLookup.GetInt(217888));
+            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(396235), EscapeSql(btypeid), Lookups.LiteralStrings.GetString(1928)))), Lookups.IntLookup.GetInt(217888));
         }
 
         public override int SaveStockStandard(string value1, string value2, string typeid, string DBName)
         {
-            string sb = Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(396631), typeid, Lookups.LiteralStrings.GetString(396744));
+            string sb = Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(396631), EscapeSql(typeid), Lookups.LiteralStrings.GetString(396744));
             string[] parameters = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(217892));
             parameters[Lookups.IntLookup.GetInt(217896)] = sb;
             parameters[Lookups.IntLookup.GetInt(217900)] = Lookups.LiteralStrings.GetString(396751);
-            parameters[Lookups.IntLookup.GetInt(217904)] = typeid;
+            parameters[Lookups.IntLookup.GetInt(217904)] = EscapeSql(typeid);
             parameters[Lookups.IntLookup.GetInt(217908)] = Lookups.LiteralStrings.GetString(190214);
-            parameters[Lookups.IntLookup.GetInt(217912)] = value1;
+            parameters[Lookups.IntLookup.GetInt(217912)] = EscapeSql(value1);
             parameters[Lookups.IntLookup.GetInt(217916)] = Lookups.LiteralStrings.GetString(190214);
-            parameters[Lookups.IntLookup.GetInt(217920)] = value2;
+            parameters[Lookups.IntLookup.GetInt(217920)] = EscapeSql(value2);
             parameters[Lookups.IntLookup.GetInt(217924)] = Lookups.LiteralStrings.GetString(90400);
             sb = Lookups.StringJoiner.Concat(parameters);
             return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetConnection(DBName), sb);
@@ -111,15 +111,15 @@ namespace DBUtility.WEBEditionName
             string patten = contion;
             if ((Lookups.StringChecker.IsNullOrEmpty(fullname) ? 1 : 0) == Lookups.IntLookup.GetInt(217928))
             {
-                str = Lookups.FilterAppender.Append(str, Lookups.LiteralStrings.GetString(396852), fullname, Lookups.LiteralStrings.GetString(47756));
+                str = Lookups.FilterAppender.Append(str, Lookups.LiteralStrings.GetString(396852), EscapeSql(fullname), Lookups.LiteralStrings.GetString(47756));
             }
             if ((Lookups.StringChecker.IsNullOrEmpty(code) ? 1 : 0) == Lookups.IntLookup.GetInt(217932))
             {
-                str = Lookups.FilterAppender.Append(str, Lookups.LiteralStrings.GetString(396899), code, Lookups.LiteralStrings.GetString(47756));
+                str = Lookups.FilterAppender.Append(str, Lookups.LiteralStrings.GetString(396899), EscapeSql(code), Lookups.LiteralStrings.GetString(47756));
             }
             if ((Lookups.StringChecker.IsNullOrEmpty(tag) ? 1 : 0) == Lookups.IntLookup.GetInt(217936))
             {
-                str = Lookups.FilterAppender.Append(str, Lookups.LiteralStrings.GetString(396946), tag, Lookups.LiteralStrings.GetString(397244));
+                str = Lookups.FilterAppender.Append(str, Lookups.LiteralStrings.GetString(396946), EscapeSql(tag), Lookups.LiteralStrings.GetString(397244));
             }
             if ((Lookups.StringChecker.IsNullOrEmpty(hasimg) ? 1 : 0) == Lookups.IntLookup.GetInt(217940))
             {
@@ -152,7 +152,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder sb = Lookups.StringBuilderFactory.Create();
             if ((Lookups.StringChecker.IsNullOrEmpty(TypeID) ? 1 : 0) == Lookups.IntLookup.GetInt(217956))
             {
-                StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(2129821), TypeID, Lookups.LiteralStrings.GetString(3515869)));
+                StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(2129821), EscapeSql(TypeID), Lookups.LiteralStrings.GetString(3515869)));
             }
             else
             {
@@ -165,7 +165,7 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder sb = Lookups.StringBuilderFactory.Create();
             string str = "";
-            StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(400619), ptypeid, Lookups.LiteralStrings.GetString(1928)));
+            StringBuilder strSql = Lookups.SqlTextAppender.Append(sb, Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(400619), EscapeSql(ptypeid), Lookups.LiteralStrings.GetString(1928)));
             DataTable dt = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.BuilderText.ToStringValue(sb))), Lookups.IntLookup.GetInt(217964));
             if (Lookups.CountOf.GetCount(Lookups.RowCollectionAccessor.GetRows(dt)) > Lookups.IntLookup.GetInt(217968))
             {
