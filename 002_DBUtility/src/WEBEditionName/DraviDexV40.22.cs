@@ -26,7 +26,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                detailsql.Append(string.Format("select * from (select SynchronousNub,comodity,(select typename from Ptypes where ID = comodity) as comody_name,dele,brief,CONVERT(varchar(100), adddate, 121) as addate,Geniuser,userName,pictures,num,typeid,editor,editorname,editdate,CONVERT(varchar(100), editdate, 121) as editor_date,remark from sgk_tags  " + SaleComoditiesPhirdParty + "{0}) as t where ID between {1} and {2} order by dele desc", strWhere, page + 1, page + pagesize));
+                detailsql.Append(string.Format("select * from (select ROW_NUMBER() OVER (ORDER BY dele desc) as ID,SynchronousNub,comodity,(select typename from Ptypes where ID = comodity) as comody_name,dele,brief,CONVERT(varchar(100), adddate, 121) as addate,Geniuser,userName,pictures,num,typeid,editor,editorname,editdate,CONVERT(varchar(100), editdate, 121) as editor_date,remark from sgk_tags  " + SaleComoditiesPhirdParty + "{0}) as t where ID between {1} and {2} order by dele desc", strWhere, page + 1, page + pagesize));
             }
             return DbHelperSQL.QueryTable(DbHelperSQL.MakeConnection(DBName), detailsql.ToString());
         }
