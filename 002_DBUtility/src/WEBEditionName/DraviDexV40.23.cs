@@ -118,7 +118,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder qs = new StringBuilder();
             qs.Append(string.Format(
                     @"select * from (
-                select ROW_NUMBER() over (order by ITEMID desc) as rownumber,* from a_userrights where 1=1 {2} ) as t where t.rownumber > {0} and t.rownumber<{1} order by t.MENUNUMBER desc;",
+                select ROW_NUMBER() over (order by ITEMID desc) as rownumber,* from a_userrights where 1=1 {2} ) as t where t.rownumber >= {0} and t.rownumber<={1} order by t.MENUNUMBER desc;",
                     page + 1, page + pagesize, qslist.ToString()));
             return DbHelperSQLP.Query(DbHelperSQL.MYSQLTopNew(DBName), qs.ToString()).Tables[0];
         }
