@@ -40,7 +40,7 @@ namespace DBUtility.WEBEditionName
             search = EscapeSqlLiteral(search);
 
             //部门
-            if (StaticHolder079.IsEqual(ParId, ""))
+            if (!StaticHolder079.IsEqual(ParId, ""))
             {
                 where = StringFormatter.BuildSelectSql(StringTable.GetString(420805), ParId,
                     StringTable.GetString(1928));
