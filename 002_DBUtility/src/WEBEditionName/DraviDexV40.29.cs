@@ -99,15 +99,15 @@ namespace DBUtility.WEBEditionName
                         strType = "";
                     }
                 }
-                StrsourceStr.Append(string.Format(@"UPDATE " + Utils.Loginkeyll + " SET {0}={3},SetUpDate={2} WHERE TypeName='{1}'", QuoteSqlIdentifier(TypeValues), EscapeSqlLiteral(TypeName), strType, DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss")));
+                StrsourceStr.Append(string.Format(@"UPDATE " + Utils.Loginkeyll + " SET SystemStatusValues='{0}',SetUpDate='{3}' WHERE TypeName='{1}'", EscapeSqlLiteral(TypeValues), EscapeSqlLiteral(TypeName), strType, DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss")));
             }
             else
             {
-                StrsourceStr.Append(string.Format(@"UPDATE " + Utils.Loginkeyll + " SET {0}={0} WHERE TypeName='{1}'", QuoteSqlIdentifier(TypeValues), EscapeSqlLiteral(TypeName)));
+                StrsourceStr.Append(string.Format(@"UPDATE " + Utils.Loginkeyll + " SET SystemStatusValues='{0}' WHERE TypeName='{1}'", EscapeSqlLiteral(TypeValues), EscapeSqlLiteral(TypeName)));
             }
             if (TypeName.Equals("打印设置"))
             {
-                StrsourceStr.Append(string.Format(@" UPDATE " + Utils.Loginkeyll + " SET SystemStatusValues=0 Where TypeName='打印设置';"));
+                StrsourceStr.Append(string.Format(@" UPDATE " + Utils.Loginkeyll + " SET SystemStatusValues='{0}' Where TypeName='打印设置';", EscapeSqlLiteral(TypeValues)));
             }
             if (TypeName.Equals("保存历史聊天记录"))
             {
@@ -120,6 +120,7 @@ namespace DBUtility.WEBEditionName
                 {
                     StrsourceStr.Append(string.Format(@",SetUpDate='{0}'", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss")));
                 }
+                StrsourceStr.Append(" WHERE TypeName='保存历史聊天记录'");
             }
             if (DBHelperSQL.ExecuteNonQuery(DBName, StrsourceStr.ToString()) > 0)
             {
