@@ -247,9 +247,14 @@ namespace DBUtility.WEBEditionName
 
             string strWhere = "";
 
-            if (!String.IsNullOrEmpty(wufi.fineBill) || !String.IsNullOrEmpty(wufi.BillDate))
+            if (!String.IsNullOrEmpty(wufi.fineBill))
             {
-                String[] arg = { strWhere, "and AuditDate >= '", EscapeSql(wufi.fineBill), "' and AuditDate <'", EscapeSql(wufi.BillDate), "'" };
+                String[] arg = { strWhere, "and AuditDate >= '", EscapeSql(wufi.fineBill), "' " };
+                strWhere = String.Concat(arg);
+            }
+            if (!String.IsNullOrEmpty(wufi.BillDate))
+            {
+                String[] arg = { strWhere, "and AuditDate <'", EscapeSql(wufi.BillDate), "'" };
                 strWhere = String.Concat(arg);
             }
 
@@ -259,7 +264,7 @@ namespace DBUtility.WEBEditionName
             }
             if (!String.IsNullOrEmpty(wufi.PTypeID))
             {
-                strWhere = strWhere + String.Format(@"and (PTypeID ='{0}')", EscapeSql(wufi.PTypeID));
+                strWhere = strWhere + String.Format(@"and (ptype.PTypeID ='{0}')", EscapeSql(wufi.PTypeID));
             }
             if (!String.IsNullOrEmpty(wufi.Departmen))
             {
@@ -279,7 +284,7 @@ namespace DBUtility.WEBEditionName
                                                                 BillDate,
                                                                 Departmen,
                                                                 BTypeID,
-                                                                PTypeID,
+                                                                PSI_Performance_Convert_WebSync_Q.PTypeID,
                                                                 Amount
                                                                 ,ptype.WuCode,ptype.OrderCode,PTypeName
                                                     from PSI_Performance_Convert_WebSync_Q,ptype 
