@@ -207,7 +207,7 @@ namespace DBUtility.WEBEditionName
                             // The insert is run only when this comparison holds; when the
                             // comparison fails and no matching row exists, nothing is written to
                             // this table for the record.
-                            if (StaticHolder079.IsEqual(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), i), StringTable.GetString(232808))), ""))
+                            if (!StaticHolder079.IsEqual(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), i), StringTable.GetString(232808))), ""))
                             {
                                 string[] subs = StringArrayFactory.CreateArray(IntConstants.GetInt(223380));
                                 subs[IntConstants.GetInt(223384)] = StringTable.GetString(497730);
