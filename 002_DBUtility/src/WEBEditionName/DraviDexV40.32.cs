@@ -37,11 +37,11 @@ namespace DBUtility.WEBEditionName
             string where = "";
             if ((Lookups.StringChecker.ToBoolean(lodeName) ? 1 : 0) == Lookups.IntLookup.GetInt(224324))
             {
-                where = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(544102), lodeName, Lookups.LiteralStrings.GetString(1928));
+                where = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(544102), EscapeSqlLiteral(lodeName), Lookups.LiteralStrings.GetString(1928));
             }
             else if ((Lookups.StringChecker.ToBoolean(lodecode) ? 1 : 0) == Lookups.IntLookup.GetInt(224328))
             {
-                where = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(544223), lodecode, Lookups.LiteralStrings.GetString(1928));
+                where = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(544223), EscapeSqlLiteral(lodecode), Lookups.LiteralStrings.GetString(1928));
 
             }
 
