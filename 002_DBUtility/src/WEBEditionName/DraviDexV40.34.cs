@@ -116,8 +116,8 @@ namespace DBUtility.WEBEditionName
             string strQuery = string.Format("select count(id) from myBase_Pur_Sal_Sto_Sup_CusJurisdiction where employees = '{0}' and (copyid =0 or copyid is NULL)", EscapeSqlLiteral(loginid));
             count = (int)SQLHelper.GetSingle(SQLHelper.CreateSqliteDB(DBName), strQuery);
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(string.Format(@"select id,name,etype,ckdata,copyid from myBase_Pur_Sal_Sto_Sup_CusJurisdiction t
-            where t.employees = '{0}' and (copyid =0 or copyid is NULL) and id>={1} and id<={2}", EscapeSqlLiteral(loginid), page + 1, page + pagesize));
+            strSql.Append(string.Format(@"select id,name,etype,ckdata,copyid from (select row_number() over (order by t.id) numb,id,name,etype,ckdata,copyid from myBase_Pur_Sal_Sto_Sup_CusJurisdiction t
+            where t.employees = '{0}' and (copyid =0 or copyid is NULL)) b where numb>={1} and numb<={2}", EscapeSqlLiteral(loginid), page + 1, page + pagesize));
             return SQLHelper._initDB_eacg(SQLHelper.CreateSqliteDB(DBName), strSql.ToString()).Tables[0];
         }
 
