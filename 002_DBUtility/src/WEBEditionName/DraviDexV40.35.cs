@@ -30,7 +30,7 @@ namespace DBUtility.WEBEditionName
                         rows += 10;
 
                         strSql.Append(" insert into FN_CRM_CUSTOMER_LINEJ");  
-                        strSql.Append(" (ID, BILLID, SORT ,NUM, CUSTOMERID ,UpdateDatetime)");  
+                        strSql.Append(" (ID, NUM, BILLID, SORT, CUSTOMERID ,UpdateDatetime)");  
                         strSql.Append(" values(newid(),");
                         strSql.AppendFormat("'{0}',", rows);
                         strSql.AppendFormat("'{0}',", SqlValue(Billid));
@@ -135,7 +135,7 @@ namespace DBUtility.WEBEditionName
                     for (int i = 9; i < Jtable.Rows.Count; i += 10)
                     {
                         strInsert.Append(" insert into FN_CRM_CUSTOMER_LINEJ");
-                        strInsert.Append(" (ID, BILLID, SORT, NUM,CUSTOMERID ,UpdateDatetime)");
+                        strInsert.Append(" (ID, NUM, SORT, CUSTOMERID, BILLID ,UpdateDatetime)");
                         strInsert.Append(" values(newid(),");
                         strInsert.AppendFormat("'{0}',", rows += 10);
                         strInsert.AppendFormat("'{0}',", "1");//写死1 
