@@ -20,7 +20,7 @@ public partial class DraviDexV40 : BaseWEBEditionName
         var sbRet1 = new StringBuilder();
         sbRet1.Append(string.Format("select count(1) sort from T_CallPlanningDetail where ccctid = '{0}' and (customerplace is not null)", EscapeSql(billid)));
         var result = SqlHelper.ExecuteDataTable(SqlHelper.ConnectionStringGondorLocalManagement(DBName), sbRet1.ToString());
-        sort = result.Rows.Count;
+        sort = Convert.ToInt32(result.Rows[0][0]);
         var sbRet = new StringBuilder();
         sbRet.Append($"select TOP 1 * from T_CallPlanningDetail where ccctid = '{EscapeSql(billid)}' and customerplace is not null ");
         var dt = SqlHelper.ExecuteDataTable(SqlHelper.ConnectionStringGondorLocalManagement(DBName), sbRet.ToString());
@@ -128,7 +128,7 @@ public partial class DraviDexV40 : BaseWEBEditionName
     public override int DelNewSimpleCallPlanning(string billid, string customerid, string num, string DBName)
     {
         var sqld = new StringBuilder();
-        sqld.Append($" delete from T_CallPlanning where CCCTID='{EscapeSql(billid)}' and CustomerID='{EscapeSql(customerid)}'  and sort = '{EscapeSql(num)}' ");
+        sqld.Append($" delete from T_CallPlanningDetail where CCCTID='{EscapeSql(billid)}' and CustomerID='{EscapeSql(customerid)}'  and sort = '{EscapeSql(num)}' ");
         var raes = SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringGondorLocalManagement(DBName), sqld.ToString());
         // Renumbering happens only when the delete removed at least one row.
         if (raes > 0)
@@ -142,9 +142,8 @@ public partial class DraviDexV40 : BaseWEBEditionName
             if (dtwe.GetRowCount() > 0)
             {
                 var sbaws = new StringBuilder();
-                // Every stop of the plan is shifted down by one, including those that sorted
-                // before the removed one.
-                sbaws.Append($"update T_CallPlanningDetail set sort = sort -1  where CCCTID='{EscapeSql(billid)}' ");
+                // Only the stops that sorted after the removed one are shifted down by one.
+                sbaws.Append($"update T_CallPlanningDetail set sort = sort -1  where CCCTID='{EscapeSql(billid)}' and sort > '{EscapeSql(num)}' ");
                 SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringGondorLocalManagement(DBName), sbaws.ToString());
             }
         }
