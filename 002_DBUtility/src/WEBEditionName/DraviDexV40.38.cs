@@ -12,17 +12,17 @@ namespace DBUtility.WEBEditionName
 			}
 			else
 			{
-				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), parid, Helpers.StringTable.GetString(1928));
+				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(1928));
 			}
 			if ((Helpers.SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == Helpers.IntConstants.GetInt(225764))
 			{
 				if (Helpers.InternalHolder122.IsEqual(selType, Helpers.StringTable.GetString(913)))
 				{
-					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597786), nameORcode, Helpers.StringTable.GetString(1721804));
+					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(1721804));
 				}
 				else if (Helpers.InternalHolder122.IsEqual(selType, Helpers.StringTable.GetString(71442)))
 				{
-					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597868), nameORcode, Helpers.StringTable.GetString(597903));
+					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(597903));
 				}
 			}
 			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(597936), condition, Helpers.StringTable.GetString(14143));
@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
 		{
 			string[] array = Helpers.StringArrayFactory.CreateStringArray(Helpers.IntConstants.GetInt(225768));
 			array[Helpers.IntConstants.GetInt(225772)] = Helpers.StringTable.GetString(598047);
-			array[Helpers.IntConstants.GetInt(225776)] = parid;
+			array[Helpers.IntConstants.GetInt(225776)] = EscapeSqlLiteral(parid);
 			array[Helpers.IntConstants.GetInt(225780)] = Helpers.StringTable.GetString(598399);
 			int bound = page + Helpers.IntConstants.GetInt(225788);
 			array[Helpers.IntConstants.GetInt(225784)] = Helpers.SingletonHolder0116.ToStringFromRef(ref bound);
@@ -54,7 +54,7 @@ namespace DBUtility.WEBEditionName
 			{
 				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), parid, Helpers.StringTable.GetString(1928));
 			}
-			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(598487), parid, Helpers.StringTable.GetString(148622));
+			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(598487), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(148622));
 			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(Helpers.InstanceHolder1363.GetDbHelper(DBName), text));
 		}
 		public override global::System.Data.DataTable GetBranch(string selType, string nameORcode, int pagesize, int page, string parid, string DBName)
@@ -66,17 +66,17 @@ namespace DBUtility.WEBEditionName
 			}
 			else
 			{
-				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), parid, Helpers.StringTable.GetString(1928));
+				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(1928));
 			}
 			if ((Helpers.SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == Helpers.IntConstants.GetInt(225808))
 			{
 				if (Helpers.InternalHolder122.IsEqual(selType, Helpers.StringTable.GetString(913)))
 				{
-					condition = Helpers.RiverAtlas.Concat(Helpers.StringTable.GetString(598657), nameORcode);
+					condition = Helpers.RiverAtlas.Concat(Helpers.StringTable.GetString(598657), EscapeSqlLiteral(nameORcode));
 				}
 				else
 				{
-					condition = Helpers.RiverAtlas.Concat(Helpers.StringTable.GetString(597117), nameORcode);
+					condition = Helpers.RiverAtlas.Concat(Helpers.StringTable.GetString(597117), EscapeSqlLiteral(nameORcode));
 				}
 			}
 			string[] array = Helpers.StringArrayFactory.CreateStringArray(Helpers.IntConstants.GetInt(225812));
@@ -102,17 +102,17 @@ namespace DBUtility.WEBEditionName
 			}
 			else
 			{
-				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), parid, Helpers.StringTable.GetString(1928));
+				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(1928));
 			}
 			if ((Helpers.SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == Helpers.IntConstants.GetInt(225856))
 			{
 				if (Helpers.InternalHolder122.IsEqual(selType, Helpers.StringTable.GetString(913)))
 				{
-					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597786), nameORcode, Helpers.StringTable.GetString(1721804));
+					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(1721804));
 				}
 				else if (Helpers.InternalHolder122.IsEqual(selType, Helpers.StringTable.GetString(71442)))
 				{
-					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597868), nameORcode, Helpers.StringTable.GetString(597903));
+					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(597903));
 				}
 			}
 			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(599248), condition, Helpers.StringTable.GetString(14143));
@@ -122,7 +122,7 @@ namespace DBUtility.WEBEditionName
 		{
 			string[] array = Helpers.StringArrayFactory.CreateStringArray(Helpers.IntConstants.GetInt(225860));
 			array[Helpers.IntConstants.GetInt(225864)] = Helpers.StringTable.GetString(599359);
-			array[Helpers.IntConstants.GetInt(225868)] = parid;
+			array[Helpers.IntConstants.GetInt(225868)] = EscapeSqlLiteral(parid);
 			array[Helpers.IntConstants.GetInt(225872)] = Helpers.StringTable.GetString(598399);
 			int bound = page + Helpers.IntConstants.GetInt(225880);
 			array[Helpers.IntConstants.GetInt(225876)] = Helpers.SingletonHolder0116.ToStringFromRef(ref bound);
@@ -144,7 +144,7 @@ namespace DBUtility.WEBEditionName
 			{
 				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), parid, Helpers.StringTable.GetString(1928));
 			}
-			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(599711), parid, Helpers.StringTable.GetString(148622));
+			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(599711), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(148622));
 			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(Helpers.InstanceHolder1363.GetDbHelper(DBName), text));
 		}
 		public override global::System.Data.DataTable GetOriginatorSList(string aSel, string aCondition, string DBName)
@@ -173,7 +173,7 @@ namespace DBUtility.WEBEditionName
 				where = Helpers.SingletonHolder28.AppendCondition(where, Helpers.StringTable.GetString(600895), aCondition, Helpers.StringTable.GetString(267125));
 			}
 			string sql = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(2196338), where);
-			if (Helpers.StaticHolder079.IsEqual(strWhere, ""))
+			if (!Helpers.StaticHolder079.IsEqual(strWhere, ""))
 			{
 				sql = Helpers.SingletonHolder0104.Concat(sql, strWhere);
 			}
