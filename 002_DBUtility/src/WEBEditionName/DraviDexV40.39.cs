@@ -20,15 +20,15 @@ namespace DBUtility.WEBEditionName
             string stime = "", etime = "", extracondition = "", remark = "", monthtime = "", whereand = "";
             if ((Lookups.StringChecker.ToBoolean(employeeid) ? 1 : 0) == Lookups.IntLookup.GetInt(225948))
             {
-                whereand = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(601322), employeeid, Lookups.LiteralStrings.GetString(7386));
+                whereand = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(601322), employeeid.Replace("'", "''"), Lookups.LiteralStrings.GetString(7386));
             }
             if ((Lookups.StringChecker.ToBoolean(month) ? 1 : 0) == Lookups.IntLookup.GetInt(225952))
             {
-                monthtime = Lookups.FilterAppender.AppendCondition(monthtime, Lookups.LiteralStrings.GetString(601355), month, Lookups.LiteralStrings.GetString(7386));
+                monthtime = Lookups.FilterAppender.AppendCondition(monthtime, Lookups.LiteralStrings.GetString(601355), month.Replace("'", "''"), Lookups.LiteralStrings.GetString(7386));
             }
             if ((Lookups.StringChecker.ToBoolean(teamid) ? 1 : 0) == Lookups.IntLookup.GetInt(225956))
             {
-                whereand = Lookups.FilterAppender.AppendCondition(whereand, Lookups.LiteralStrings.GetString(601448), teamid, Lookups.LiteralStrings.GetString(90400));
+                whereand = Lookups.FilterAppender.AppendCondition(whereand, Lookups.LiteralStrings.GetString(601448), teamid.Replace("'", "''"), Lookups.LiteralStrings.GetString(90400));
             }
             string monthtext = Lookups.BuilderText.ToStringValue(month);
             char[] separator = Helpers.CharArrayFactory.CreateCharArray(Lookups.IntLookup.GetInt(225960));
