@@ -168,7 +168,7 @@ ORDER BY BBS.BillDate DESC"
 	Select CAST(replicate(' ',[lv]/2)
 + case when len([BCO])%2=1 then replace(BCO,'/',' ') else right(replicate(' ',[lv]/2)
 +BCO,[lv]) end as varchar(max)) AS BCO
-, l.prefix ,lv,Stypeid from b cross join b1
+, b.prefix ,lv,Stypeid from b cross join b1
  )
 select Space(2+lv-len(BCO)) +BCO AS VarCode,prefix +SN.FullName as FullName from b2 left join [SType] as SN on SN.Stypeid=b2.Stypeid
 ORDER BY BCO DESC";
