@@ -128,7 +128,7 @@ namespace DBUtility.WEBEditionName
                 ";SELECT RowNumber,dsNumber,dsDepart,dsEmployee,dsDate,dsStartTime,dsEndTime,dsWorktime,dsNotes,dsuser,dsRemarks,employee,mark FROM (" +
                 "SELECT row_number() OVER (order  BY dsNumber ASC) AS RowNumber,tb.aeState as mark,tb.dsNumber,dsDepart,dsEmployee,dsDate," +
                 "dsStartTime,dsEndTime,dsWorktime,dsNotes,dsuser,dsRemarks,employee from t_dlatestat tb" +
-                " left join t_bsEmployee b on tb.employee=b.aeNumber where b.aeState=1) temp WHERE RowNumber BETWEEN (@pagesize * (@page - 1) + 1) AND (@pagesize * @page) order by RowNumber asc"
+                " left join t_bsEmployee b on tb.employee=b.aeNumber where b.aeState=1 " + strWhere + ") temp WHERE RowNumber BETWEEN (@pagesize * (@page - 1) + 1) AND (@pagesize * @page) order by RowNumber asc"
             };
 
             string resultSQL = string.Concat(sqlParts);
