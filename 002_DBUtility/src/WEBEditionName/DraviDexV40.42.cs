@@ -261,9 +261,8 @@ namespace DBUtility.WEBEditionName
 
             DataTable Dt = SeasonalMedicine.DataBase.RecentlyName.Instance.ExecSELInfo(BaseHelp.getddcodeDB(DBName), cmdText, "");
 
-            // This is the number of rows the count query returns, not the value inside its single
-            // count(1) column.
-            count = Convert.ToInt32(Dt.Rows.Count);
+            // This is the value inside the count query's single count(1) column.
+            count = Convert.ToInt32(Dt.Rows[0][0]);
 
             return SeasonalMedicine.DataBase.RecentlyName.Instance.ExecSELInfo(BaseHelp.getddcodeDB(DBName), Sql, "");
         }
