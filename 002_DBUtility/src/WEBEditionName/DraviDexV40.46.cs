@@ -51,22 +51,22 @@ namespace DBUtility.WEBEditionName
 			bool flag = (SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == IntConstants.GetInt(228608);
 			if (flag)
 			{
-				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660799), btypeid, StringTable.GetString(7386));
+				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660799), EscapeSqlValue(btypeid), StringTable.GetString(7386));
 			}
 			bool flag2 = (SelfHolder037.ToBoolean(loginid) ? 1 : 0) == IntConstants.GetInt(228612);
 			if (flag2)
 			{
-				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660838), loginid, StringTable.GetString(7386));
+				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660838), EscapeSqlValue(loginid), StringTable.GetString(7386));
 			}
 			bool flag3 = (SelfHolder037.ToBoolean(begindate) ? 1 : 0) == IntConstants.GetInt(228616);
 			if (flag3)
 			{
-				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660877), begindate, StringTable.GetString(7386));
+				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660877), EscapeSqlValue(begindate), StringTable.GetString(7386));
 			}
 			bool flag4 = (SelfHolder037.ToBoolean(enddate) ? 1 : 0) == IntConstants.GetInt(228620);
 			if (flag4)
 			{
-				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660940), enddate, StringTable.GetString(7386));
+				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660940), EscapeSqlValue(enddate), StringTable.GetString(7386));
 			}
 			string text2 = RiverAtlas.Combine(StringTable.GetString(664667), text);
 			DataTable result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text2)), IntConstants.GetInt(228624));
@@ -81,13 +81,13 @@ namespace DBUtility.WEBEditionName
 			array[IntConstants.GetInt(228640)] = StringTable.GetString(665795);
 			array[IntConstants.GetInt(228644)] = SingletonHolder0116.ToStringFromRef(ref page);
 			array[IntConstants.GetInt(228648)] = StringTable.GetString(666153);
-			array[IntConstants.GetInt(228652)] = billnumberid;
+			array[IntConstants.GetInt(228652)] = EscapeSqlValue(billnumberid);
 			array[IntConstants.GetInt(228656)] = StringTable.GetString(666317);
-			array[IntConstants.GetInt(228660)] = billnumberid;
+			array[IntConstants.GetInt(228660)] = EscapeSqlValue(billnumberid);
 			array[IntConstants.GetInt(228664)] = StringTable.GetString(7386);
 			string text = InstanceHolder0523.JoinStrings(array);
 			DataTable result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text)), IntConstants.GetInt(228668));
-			string sql = StringFormatter.BuildSelectSql(StringTable.GetString(666372), billnumberid, StringTable.GetString(7386));
+			string sql = StringFormatter.BuildSelectSql(StringTable.GetString(666372), EscapeSqlValue(billnumberid), StringTable.GetString(7386));
 			DataTable dataTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(228672));
 			count = SingletonHolder1065.ParseInt(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(228676)), IntConstants.GetInt(228680))));
 
@@ -100,12 +100,12 @@ namespace DBUtility.WEBEditionName
 			bool flag = (SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == IntConstants.GetInt(228684);
 			if (flag)
 			{
-				condition = StringFormatter.BuildSelectSql(StringTable.GetString(666546), btypeid, StringTable.GetString(7386));
+				condition = StringFormatter.BuildSelectSql(StringTable.GetString(666546), EscapeSqlValue(btypeid), StringTable.GetString(7386));
 			}
 			bool flag2 = (SelfHolder037.ToBoolean(loginid) ? 1 : 0) == IntConstants.GetInt(228688);
 			if (flag2)
 			{
-				condition = StringFormatter.BuildSelectSql(StringTable.GetString(666599), loginid, StringTable.GetString(7386));
+				condition += StringFormatter.BuildSelectSql(StringTable.GetString(666599), EscapeSqlValue(loginid), StringTable.GetString(7386));
 			}
 			StringBuilder stringBuilder = new StringBuilder();
 			string text = StringTable.GetString(7212);
