@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
                     string ptype = EscapeSql(ptypes[i1].Substring(0, ptypes[i1].IndexOf('|')));
                     if (ptype == "0")
                     {
-                        whereStr += string.Format(@" or productid='{0}' ", 0);
+                        whereStr += string.Format(i1 == 0 ? @" productid='{0}' " : @" or productid='{0}' ", 0);
                     }
                     else
                     {
@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
             if (!string.IsNullOrEmpty(cusid))
                 where += string.Format(@" and cusid ='{0}' ", EscapeSql(cusid));
             if (!string.IsNullOrEmpty(empid))
-                where += string.Format(@" and empid ='{0}' ", EscapeSql(empid));
+                where += string.Format(@" and B.empid ='{0}' ", EscapeSql(empid));
             jsonData.Append(@" 
 SELECT	A.autoid,
 		A.ptypeid,
