@@ -11,11 +11,15 @@ namespace DBUtility.PhoneInterface
     {
         #region 拜访客户
 
+        private static readonly object BaiFangCusinfoLock = new object();
+
         /// <summary>
         /// 获取拜访客户
         /// </summary>
         public override DataTable GetBaiFangCusinfo(string DbName, string Btypeid)
         {
+            lock (BaiFangCusinfoLock)
+            {
             #region 拜访客户基础信息
             StringBuilder sb = new StringBuilder();
             DataTable dt = new DataTable();
@@ -45,11 +49,12 @@ namespace DBUtility.PhoneInterface
             sb.Append(StringTable.GetString(8104485));
             sb.Append(StringTable.GetString(8104623));
             bool bol = (StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sb.ToString()) > IntConstants.GetInt(318440) ? IntConstants.GetInt(318448) : IntConstants.GetInt(318444)) != 0;
-            DataTable ZZts = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4278733) + Btypeid + StringTable.GetString(7386)).Tables[IntConstants.GetInt(318452)];
+            DataTable ZZts = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4278733) + EscapeSqlValue(Btypeid) + StringTable.GetString(7386)).Tables[IntConstants.GetInt(318452)];
             string sql = StringTable.GetString(4278804);
             int result = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sql);
             #endregion
             return ZZts;
+            }
         }
         #endregion
 
@@ -60,7 +65,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetDepartmentList(string DBName, string loginid, string Parid, ref int count, int pageSize, int pageIndex)
         {
             DataTable dt = new DataTable();
-            string sqlWhere = @" ANDParID =" + Parid + @" AND ParID <>" + Parid + @" AND CHARINDEX(   CONVERT(NVARCHAR(36),
+            string sqlWhere = @" AND ParID ='" + EscapeSqlValue(Parid) + @"' AND DepartMentid <>'" + EscapeSqlValue(Parid) + @"' AND CHARINDEX(   CONVERT(NVARCHAR(36),
                                                                 DepartMentid) + '/',
                                                            REPLACE(Sp, '(', '/(') + '(') <= 0";
 
@@ -113,10 +118,10 @@ namespace DBUtility.PhoneInterface
                     }
                 }
             }
-            string sql = string.Format(StringTable.GetString(8109387), model.PTypeID);
-            sql = sql + string.Format(StringTable.GetString(8111475), model.PTypeID);
-            sql = sql + string.Format(StringTable.GetString(8111775), EscapeSqlValue(model.LoginID), model.PTypeID);
-            sql = sql + string.Format(StringTable.GetString(8113201), lrpj, model.PTypeID);
+            string sql = string.Format(StringTable.GetString(8109387), EscapeSqlValue(model.PTypeID));
+            sql = sql + string.Format(StringTable.GetString(8111475), EscapeSqlValue(model.PTypeID));
+            sql = sql + string.Format(StringTable.GetString(8111775), EscapeSqlValue(model.LoginID), EscapeSqlValue(model.PTypeID));
+            sql = sql + string.Format(StringTable.GetString(8113201), lrpj, EscapeSqlValue(model.PTypeID));
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.DbName), sql);
         }
         #endregion
@@ -140,7 +145,7 @@ namespace DBUtility.PhoneInterface
             string SigID = "";
             if (SignType != "0")
             {
-                SigID = StringTable.GetString(4255438) + SignType + StringTable.GetString(7386);
+                SigID = StringTable.GetString(4255438) + EscapeSqlValue(SignType) + StringTable.GetString(7386);
             }
             StringBuilder sql = new StringBuilder();
             sql.Append(StringTable.GetString(8116976));
