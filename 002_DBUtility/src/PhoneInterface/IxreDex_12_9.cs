@@ -18,6 +18,7 @@ namespace DBUtility.PhoneInterface
 
         public override bool Belrator_PriceType_BasicInfoData_FillSqlite(string DbName, string connectstr, string typeid, string EditionName, string xiwamaxnumber, ArrayList TN)
         {
+            ArrayList baseTables = TN;
             if (TN == null)
             {
                 TN = new ArrayList();
@@ -46,7 +47,7 @@ namespace DBUtility.PhoneInterface
                     }
                 }
             }
-            return base.Belrator_PriceType_BasicInfoData_FillSqlite(DbName, connectstr, typeid, EditionName, xiwamaxnumber, TN);
+            return base.Belrator_PriceType_BasicInfoData_FillSqlite(DbName, connectstr, typeid, EditionName, xiwamaxnumber, baseTables);
         }
 
         public override DataTable GetPTypeCYList(string DbName, string strWhere)
