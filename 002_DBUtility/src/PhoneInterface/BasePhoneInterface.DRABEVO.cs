@@ -33,8 +33,8 @@ namespace DBUtility.PhoneInterface
 
             if ((SelfHolder037.ToBoolean(SelfHolder105.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(322240))
             {
-                ysyfTzSql = SingletonHolder28.AppendCondition(ysyfTzSql, StringTable.GetString(8203930), SelfHolder105.GetValue(m), StringTable.GetString(1928));
-                BTypeArAPSqlString = SelfHolder105.GetValue(m);
+                ysyfTzSql = SingletonHolder28.AppendCondition(ysyfTzSql, StringTable.GetString(8203930), SelfHolder105.GetValue(m)?.Replace("'", "''"), StringTable.GetString(1928));
+                BTypeArAPSqlString = SelfHolder105.GetValue(m)?.Replace("'", "''");
             }
             if (InternalHolder122.IsEqual(Marker078.GetValue(m), StringTable.GetString(913)))
             {
@@ -51,7 +51,7 @@ namespace DBUtility.PhoneInterface
             infoParam[IntConstants.GetInt(322252)] = SingletonHolder78.GetValue(m);
             infoParam[IntConstants.GetInt(322256)] = InstanceHolder0422.GetValue(m);
             infoParam[IntConstants.GetInt(322260)] = ysyfTzSql;
-            infoParam[IntConstants.GetInt(322264)] = SelfHolder105.GetValue(m);
+            infoParam[IntConstants.GetInt(322264)] = SelfHolder105.GetValue(m)?.Replace("'", "''");
             infoParam[IntConstants.GetInt(322268)] = BTypeArAPSqlString;
             sql = SingletonSentinel039.BuildSql(_sqlInfo, infoParam);
             ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(m)), InstanceHolder0132.ToStringValue(sql));
@@ -77,7 +77,7 @@ namespace DBUtility.PhoneInterface
             string ysyfTzSql = string.Empty;
             if ((SelfHolder037.ToBoolean(SummitForge.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(322308))
             {
-                ysyfTzSql = StringFormatter.BuildSelectSql(StringTable.GetString(8200245), SummitForge.GetValue(m), StringTable.GetString(47756));
+                ysyfTzSql = StringFormatter.BuildSelectSql(StringTable.GetString(8200245), SummitForge.GetValue(m)?.Replace("'", "''"), StringTable.GetString(47756));
             }
             string _sqlInfo = StringTable.GetString(8239391);
             object[] infoParam = ObjectArrayFactory.CreateArray(IntConstants.GetInt(322312));
