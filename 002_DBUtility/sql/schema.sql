@@ -1116,3 +1116,28 @@ CREATE TABLE [dbo].[dt_backfee] (
     [TradeBillID] [nvarchar](50) NULL,
     [Total_Fee] [decimal](18, 2) NULL
 );
+
+-- Member cards' consumption and recharge records, read from the Accounting database (mobile service, IxreDex_12_0
+-- edition: GetVipCard, GetVipCardConsumption, GetVipCardRecharge).
+IF OBJECT_ID(N'[dbo].[t_VipCardConsumption]') IS NULL
+CREATE TABLE [dbo].[t_VipCardConsumption] (
+    [CardNO] [nvarchar](50) NULL,
+    [CDate] [datetime] NULL,
+    [SType] [nvarchar](50) NULL,
+    [CFee] [decimal](18, 2) NULL,
+    [GPoints] [decimal](18, 2) NULL,
+    [FPoints] [decimal](18, 2) NULL,
+    [GMoney] [decimal](18, 2) NULL,
+    [SMoney] [decimal](18, 2) NULL,
+    [PayTypeName] [nvarchar](50) NULL,
+    [Comment] [nvarchar](200) NULL,
+    [Prefer] [decimal](18, 2) NULL,
+    [CardFMoney] [decimal](18, 2) NULL,
+    [CardDate] [datetime] NULL
+);
+
+IF OBJECT_ID(N'[dbo].[t_VipCardRecharge]') IS NULL
+CREATE TABLE [dbo].[t_VipCardRecharge] (
+    [CardNO] [nvarchar](50) NULL,
+    [CDate] [datetime] NULL
+);
