@@ -447,5 +447,19 @@ namespace Tests
 
             Assert.Equal(new[] { "V6:00031", "V7:70850" }, ((JArray)reply["DATAINFO"]).Select(v => v["voucher_no"] + ":" + v["FNumber"]));
         }
+
+        // M10 (IxreDex_12_0 edition): a member card's consumption and recharge records, found by the card's number.
+        [Fact]
+        public void VipCardRecordsOfTheIxreDexEditionAreFoundByTheCardNumber()
+        {
+            Sql("jobs44", "insert into Accounting.dbo.t_VipCardConsumption(CardNO, CDate, CFee) values('X1', '2026-03-02', 30), ('X2', '2026-03-03', 20)");
+            Sql("jobs44", "insert into Accounting.dbo.t_VipCardRecharge(CardNO, CDate) values('X1', '2026-03-01'), ('X2', '2026-03-04')");
+
+            string request = JsonConvert.SerializeObject(new { User_Id = "jobs44", Ent_ID = "IxreDex_12_0", _LoginId = "X1", StyleName = "1" });
+            JToken consumption = JArray.Parse(service.GetVipCardConsumption(request))[0]["DataObject"];
+            Assert.Equal(new[] { "X1:30" }, consumption.Select(r => r["AWLSB"] + ":" + (decimal?)r["CFee"]));
+            Assert.Equal(new[] { "X1" }, JArray.Parse(service.GetVipCardRecharge(request))[0]["DataObject"].Select(r => (string)r["CardNO"]));
+        }
+
     }
 }
