@@ -461,5 +461,14 @@ namespace Tests
             Assert.Equal(new[] { "X1" }, JArray.Parse(service.GetVipCardRecharge(request))[0]["DataObject"].Select(r => (string)r["CardNO"]));
         }
 
+        // M5 (IxreDex_12_0 edition): without an item code, all the shop's items at the member's price system.
+        [Fact]
+        public void PTypeStockQtyWithoutAnItemCodeListsAllItemsAtTheMembersPrices()
+        {
+            Sql("jobs45", "insert into V_PTypeStockQty(item_code, item_name, Member_price_system_code, item_price) values('A1', 'Shirt', 'V1', 50), ('B2', 'Hat', 'V1', 9), ('A1', 'Shirt', 'V2', 60)");
+
+            JArray rows = JArray.Parse(service.GetPTypeStockQty(JsonConvert.SerializeObject(new { EditionName = "IxreDex_12_0", shopcode = "jobs45", UserId = 1, vip_sort = "V1" })));
+            Assert.Equal(new[] { "A1:50", "B2:9" }, rows.Select(r => r["item_code"] + ":" + (decimal)r["item_price"]).OrderBy(x => x));
+        }
     }
 }
