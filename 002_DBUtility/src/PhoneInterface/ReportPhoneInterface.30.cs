@@ -19,11 +19,11 @@ namespace DBUtility.PhoneInterface
 
             string[] WhereParts = StringArrayFactory.CreateArray(IntConstants.GetInt(280836));
             WhereParts[IntConstants.GetInt(280840)] = StringTable.GetString(5866788);
-            WhereParts[IntConstants.GetInt(280844)] = SingletonHolder106.GetValue(back);
+            WhereParts[IntConstants.GetInt(280844)] = EscapeSqlValue(SingletonHolder106.GetValue(back));
             WhereParts[IntConstants.GetInt(280848)] = StringTable.GetString(5866883);
-            WhereParts[IntConstants.GetInt(280852)] = SingletonHolder29.GetValue(back);
+            WhereParts[IntConstants.GetInt(280852)] = EscapeSqlValue(SingletonHolder29.GetValue(back));
             WhereParts[IntConstants.GetInt(280856)] = StringTable.GetString(5866936);
-            WhereParts[IntConstants.GetInt(280860)] = SingletonHolder1342.GetValue(back);
+            WhereParts[IntConstants.GetInt(280860)] = EscapeSqlValue(SingletonHolder1342.GetValue(back));
             WhereParts[IntConstants.GetInt(280864)] = StringTable.GetString(5866991);
             string WhereBackSql = InstanceHolder0523.JoinStrings(WhereParts);
 
