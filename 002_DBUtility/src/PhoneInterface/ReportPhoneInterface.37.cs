@@ -178,7 +178,7 @@ namespace DBUtility.PhoneInterface
                     strValue = "";
                 }
             }
-            return "";
+            return strValue;
         }
 
     }
