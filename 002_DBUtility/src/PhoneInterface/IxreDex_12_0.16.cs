@@ -19,7 +19,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                InstanceHolder093.SetValue(model, SingletonHolder0104.Concat(StringTable.GetString(4204703), ProtectedHolder115.GetValue(model)));
+                InstanceHolder093.SetValue(model, SingletonHolder0104.Concat(StringTable.GetString(4204703), EscapeSqlText(ProtectedHolder115.GetValue(model))));
             }
             if (InternalHolder122.IsEqual(SingletonHolder1033.GetValue(model), StringTable.GetString(70850)))
             {
