@@ -54,8 +54,12 @@ namespace DBUtility.PhoneInterface
             return DBHelper.SelectDataTable(QueryPowerInfo.RebuildDBNameReport(DbName), sqlStr.ToString(), dt);
         }
 
+        private static readonly object BaiFangCusinfoLock = new object();
+
         public override DataTable GetBaiFangCusinfo(string DbName, string Btypeid)
         {
+            lock (BaiFangCusinfoLock)
+            {
             StringBuilder sqlStr = new StringBuilder();
             DataTable dt = new DataTable();
             StringBuilder sqlExitsWhere = new StringBuilder();
@@ -98,6 +102,7 @@ namespace DBUtility.PhoneInterface
             string afterSql = StringTable.GetString(4278804);
             DBHelper.Execute(QueryPowerInfo.RebuildDBNameReport(DbName), afterSql);
             return dt;
+            }
         }
 
         public override DataTable GetDepartmentList(string DBName, string loginid, string Parid, ref int count, int pageSize, int pageIndex)
