@@ -470,5 +470,20 @@ namespace Tests
             JArray rows = JArray.Parse(service.GetPTypeStockQty(JsonConvert.SerializeObject(new { EditionName = "IxreDex_12_0", shopcode = "jobs45", UserId = 1, vip_sort = "V1" })));
             Assert.Equal(new[] { "A1:50", "B2:9" }, rows.Select(r => r["item_code"] + ":" + (decimal)r["item_price"]).OrderBy(x => x));
         }
+
+        // DraviDexV40 edition: one page of a user's schedule entries, newest first, page 1 the first, with the count of all of them.
+        [Fact]
+        public void ScheduleListOfTheDraviDexEditionPagesTheUsersEntries()
+        {
+            Sql("g3schedule", "create table CT_Schedule(ID int, [创建人] nvarchar(50), [姓名] nvarchar(50), [记录时间] datetime)");
+            Sql("g3schedule", "insert into CT_Schedule(ID, [创建人]) values(1, 'U1'), (2, 'U2'), (3, 'U1'), (4, 'U1')");
+
+            int count = 0;
+            Func<int, string> page = number => string.Join(",", DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("DraviDexV40")
+                .GetScheduleList(number, 2, ref count, "", "", "U1", "", "g3schedule").Rows.Cast<System.Data.DataRow>().Select(r => r["ID"]));
+            Assert.Equal("4,3", page(1));
+            Assert.Equal("1", page(2));
+            Assert.Equal(3, count);
+        }
     }
 }
