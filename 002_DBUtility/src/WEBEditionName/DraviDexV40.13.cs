@@ -15,15 +15,16 @@ namespace DBUtility.WEBEditionName
             if ((SelfHolder037.ToBoolean(InstanceHolder1282.GetText(editBtype)) ? 1 : 0) == IntConstants.GetInt(211628))
             {
                 string tmp = InstanceHolder1282.GetText(editBtype).Replace("'", "''");
+                string loginId = EscapeSql(Marker058.GetValue(editBtype));
                 char[] sp = CharArrayFactory.CreateArray(IntConstants.GetInt(211632));
                 sp[IntConstants.GetInt(211636)] = (char)IntConstants.GetInt(211640);
                 string[] xs = SingletonHolder0142.Split(tmp, sp);
 
-                string loadFormat = StringFormatter.BuildSelectSql(StringTable.GetString(3476833), Marker058.GetValue(editBtype), StringTable.GetString(3477819));
+                string loadFormat = StringFormatter.BuildSelectSql(StringTable.GetString(3476833), loginId, StringTable.GetString(3477819));
                 object[] loadArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(211644));
                 loadArgs[IntConstants.GetInt(211648)] = BtypeIdSource.GetBtypeId(editBtype);
                 loadArgs[IntConstants.GetInt(211652)] = InstanceHolder1442.Replace(tmp, StringTable.GetString(248), StringTable.GetString(190214));
-                loadArgs[IntConstants.GetInt(211656)] = Marker058.GetValue(editBtype);
+                loadArgs[IntConstants.GetInt(211656)] = loginId;
                 now = SingletonHolder0636.GetNow();
                 loadArgs[IntConstants.GetInt(211660)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762));
                 string m = SingletonSentinel039.BuildSql(loadFormat, loadArgs);
@@ -33,12 +34,12 @@ namespace DBUtility.WEBEditionName
                 billParts[IntConstants.GetInt(211672)] = StringTable.GetString(3478511);
                 billParts[IntConstants.GetInt(211676)] = InstanceHolder1442.Replace(tmp, StringTable.GetString(248), StringTable.GetString(190214));
                 billParts[IntConstants.GetInt(211680)] = StringTable.GetString(213010);
-                billParts[IntConstants.GetInt(211684)] = Marker058.GetValue(editBtype);
+                billParts[IntConstants.GetInt(211684)] = loginId;
                 billParts[IntConstants.GetInt(211688)] = StringTable.GetString(3479073);
                 now = SingletonHolder0636.GetNow();
                 billParts[IntConstants.GetInt(211692)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762));
                 billParts[IntConstants.GetInt(211696)] = StringTable.GetString(3479245);
-                billParts[IntConstants.GetInt(211700)] = Marker058.GetValue(editBtype);
+                billParts[IntConstants.GetInt(211700)] = loginId;
                 billParts[IntConstants.GetInt(211704)] = StringTable.GetString(215362);
                 string s = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(billParts), ObjectArrayFactory.CreateArray(IntConstants.GetInt(211708)));
                 DataTable t2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(editBtype)), s)), IntConstants.GetInt(211712));
@@ -102,7 +103,7 @@ namespace DBUtility.WEBEditionName
 
                         object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(211836));
                         args[IntConstants.GetInt(211840)] = va;
-                        args[IntConstants.GetInt(211844)] = Marker058.GetValue(editBtype);
+                        args[IntConstants.GetInt(211844)] = loginId;
                         args[IntConstants.GetInt(211848)] = BtypeIdSource.GetBtypeId(editBtype);
                         now = SingletonHolder0636.GetNow();
                         args[IntConstants.GetInt(211852)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576));
@@ -112,7 +113,7 @@ namespace DBUtility.WEBEditionName
                 else
                 {
                     string memo = "";
-                    string memoSql = DefaultHolder44.Format(StringTable.GetString(218262), BtypeIdSource.GetBtypeId(editBtype), Marker058.GetValue(editBtype));
+                    string memoSql = DefaultHolder44.Format(StringTable.GetString(218262), BtypeIdSource.GetBtypeId(editBtype), loginId);
                     DataTable t3 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(editBtype)), memoSql)), IntConstants.GetInt(211860));
                     foreach (DataRow hs in GraniteHaven.GetRows(t3))
                     {
@@ -129,7 +130,7 @@ namespace DBUtility.WEBEditionName
                     head[IntConstants.GetInt(211884)] = StringTable.GetString(218521);
                     head[IntConstants.GetInt(211888)] = BtypeIdSource.GetBtypeId(editBtype);
                     head[IntConstants.GetInt(211892)] = StringTable.GetString(218622);
-                    head[IntConstants.GetInt(211896)] = Marker058.GetValue(editBtype);
+                    head[IntConstants.GetInt(211896)] = loginId;
                     head[IntConstants.GetInt(211900)] = StringTable.GetString(218653);
                     head[IntConstants.GetInt(211904)] = InstanceHolder1442.Replace(tmp, StringTable.GetString(248), StringTable.GetString(190214));
                     head[IntConstants.GetInt(211908)] = StringTable.GetString(218698);
@@ -139,7 +140,7 @@ namespace DBUtility.WEBEditionName
                     {
                         string lodeFormat = StringTable.GetString(218709);
                         now = SingletonHolder0636.GetNow();
-                        string lodeSql = SingletonSentinel140.Format(lodeFormat, SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), BtypeIdSource.GetBtypeId(editBtype), Marker058.GetValue(editBtype));
+                        string lodeSql = SingletonSentinel140.Format(lodeFormat, SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), BtypeIdSource.GetBtypeId(editBtype), loginId);
                         DataTable t5 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(editBtype)), lodeSql)), IntConstants.GetInt(211912));
                         foreach (DataRow rk in GraniteHaven.GetRows(t5))
                         {
@@ -160,7 +161,7 @@ namespace DBUtility.WEBEditionName
                         parts[IntConstants.GetInt(211948)] = StringTable.GetString(228073);
                         parts[IntConstants.GetInt(211952)] = BtypeIdSource.GetBtypeId(editBtype);
                         parts[IntConstants.GetInt(211956)] = StringTable.GetString(218622);
-                        parts[IntConstants.GetInt(211960)] = Marker058.GetValue(editBtype);
+                        parts[IntConstants.GetInt(211960)] = loginId;
                         parts[IntConstants.GetInt(211964)] = StringTable.GetString(228198);
                         parts[IntConstants.GetInt(211968)] = va;
                         parts[IntConstants.GetInt(211972)] = StringTable.GetString(228227);
@@ -169,7 +170,7 @@ namespace DBUtility.WEBEditionName
                         {
                             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(211980));
                             args[IntConstants.GetInt(211984)] = va;
-                            args[IntConstants.GetInt(211988)] = Marker058.GetValue(editBtype);
+                            args[IntConstants.GetInt(211988)] = loginId;
                             args[IntConstants.GetInt(211992)] = BtypeIdSource.GetBtypeId(editBtype);
                             now = SingletonHolder0636.GetNow();
                             args[IntConstants.GetInt(211996)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576));
