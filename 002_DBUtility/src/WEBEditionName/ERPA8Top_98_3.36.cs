@@ -22,7 +22,7 @@ namespace DBUtility.WEBEditionName
             string nloc_chg = "";
             string nextList = "";
 
-            if (StaticHolder079.IsEqual(ParId, ""))
+            if (!StaticHolder079.IsEqual(ParId, ""))
             {
                 strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(420805), SqlQuote(ParId), StringTable.GetString(1928));
             }
