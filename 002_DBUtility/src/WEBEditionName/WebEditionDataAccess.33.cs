@@ -20,7 +20,7 @@ namespace DBUtility.WEBEditionName
 			string YesData = "";
 			string Work_id = "";
 			string Dept_About_WorkDistribute = "";
-			if (Support.StaticHolder079.IsEqual(ParId, ""))
+			if (!Support.StaticHolder079.IsEqual(ParId, ""))
 			{
 				sql = ConditionBuilder.Build(LiteralStrings.GetString(420805), EscapeSqlLiteral(ParId), LiteralStrings.GetString(1928));
 			}
