@@ -26,6 +26,7 @@ namespace DBUtility
                 if ((SelfHolder037.ToBoolean(InstanceHolder1282.GetValue(editBtype)) ? 1 : 0) == IntConstants.GetInt(39076))
                 {
                     string idText = InstanceHolder1282.GetValue(editBtype).Replace("'", "''");
+                    string loginId = EscapeSqlLiteral(Marker058.GetValue(editBtype));
                     char[] separators = new char[IntConstants.GetInt(39080)];
                     separators[IntConstants.GetInt(39084)] = (char)IntConstants.GetInt(39088);
                     string[] idList = idText.Split(separators);
@@ -34,21 +35,21 @@ namespace DBUtility
                     templateParts[IntConstants.GetInt(39096)] = StringTable.GetString(212460);
                     templateParts[IntConstants.GetInt(39100)] = InstanceHolder1442.Replace(idText, StringTable.GetString(248), StringTable.GetString(190214));
                     templateParts[IntConstants.GetInt(39104)] = StringTable.GetString(213010);
-                    templateParts[IntConstants.GetInt(39108)] = Marker058.GetValue(editBtype);
+                    templateParts[IntConstants.GetInt(39108)] = loginId;
                     templateParts[IntConstants.GetInt(39112)] = StringTable.GetString(213055);
                     templateParts[IntConstants.GetInt(39116)] = SingletonHolder0636.Now().ToString(StringTable.GetString(29762));
                     templateParts[IntConstants.GetInt(39120)] = StringTable.GetString(213102);
-                    templateParts[IntConstants.GetInt(39124)] = Marker058.GetValue(editBtype);
+                    templateParts[IntConstants.GetInt(39124)] = loginId;
                     templateParts[IntConstants.GetInt(39128)] = StringTable.GetString(213414);
                     templateParts[IntConstants.GetInt(39132)] = BtypeIdSource.GetValue(editBtype);
                     templateParts[IntConstants.GetInt(39136)] = StringTable.GetString(214058);
                     templateParts[IntConstants.GetInt(39140)] = InstanceHolder1442.Replace(idText, StringTable.GetString(248), StringTable.GetString(190214));
                     templateParts[IntConstants.GetInt(39144)] = StringTable.GetString(213010);
-                    templateParts[IntConstants.GetInt(39148)] = Marker058.GetValue(editBtype);
+                    templateParts[IntConstants.GetInt(39148)] = loginId;
                     templateParts[IntConstants.GetInt(39152)] = StringTable.GetString(214884);
                     templateParts[IntConstants.GetInt(39156)] = SingletonHolder0636.Now().ToString(StringTable.GetString(29762));
                     templateParts[IntConstants.GetInt(39160)] = StringTable.GetString(215050);
-                    templateParts[IntConstants.GetInt(39164)] = Marker058.GetValue(editBtype);
+                    templateParts[IntConstants.GetInt(39164)] = loginId;
                     templateParts[IntConstants.GetInt(39168)] = StringTable.GetString(215362);
                     string cmdStr = SingletonSentinel039.BuildSql(string.Concat(templateParts), new object[IntConstants.GetInt(39172)]);
                     DataTable dt = query(cmdStr, IntConstants.GetInt(39176));
@@ -100,7 +101,7 @@ namespace DBUtility
 
                             object[] args = new object[IntConstants.GetInt(39268)];
                             args[IntConstants.GetInt(39272)] = innRvPara;
-                            args[IntConstants.GetInt(39276)] = Marker058.GetValue(editBtype);
+                            args[IntConstants.GetInt(39276)] = loginId;
                             args[IntConstants.GetInt(39280)] = BtypeIdSource.GetValue(editBtype);
                             args[IntConstants.GetInt(39284)] = SingletonHolder0636.Now().ToString(StringTable.GetString(27576));
                             sqlList += SingletonSentinel039.BuildSql(StringTable.GetString(217384), args);
@@ -111,7 +112,7 @@ namespace DBUtility
                     {
                         #region 重导单据
                         string existingIds = "";
-                        string existingSql = DefaultHolder44.Format(StringTable.GetString(218262), BtypeIdSource.GetValue(editBtype), Marker058.GetValue(editBtype));
+                        string existingSql = DefaultHolder44.Format(StringTable.GetString(218262), BtypeIdSource.GetValue(editBtype), loginId);
                         DataTable existingTable = query(existingSql, IntConstants.GetInt(39292));
                         foreach (DataRow dr in existingTable.Rows)
                         {
@@ -128,7 +129,7 @@ namespace DBUtility
                         resetParts[IntConstants.GetInt(39316)] = StringTable.GetString(218521);
                         resetParts[IntConstants.GetInt(39320)] = BtypeIdSource.GetValue(editBtype);
                         resetParts[IntConstants.GetInt(39324)] = StringTable.GetString(218622);
-                        resetParts[IntConstants.GetInt(39328)] = Marker058.GetValue(editBtype);
+                        resetParts[IntConstants.GetInt(39328)] = loginId;
                         resetParts[IntConstants.GetInt(39332)] = StringTable.GetString(218653);
                         resetParts[IntConstants.GetInt(39336)] = InstanceHolder1442.Replace(idText, StringTable.GetString(248), StringTable.GetString(190214));
                         resetParts[IntConstants.GetInt(39340)] = StringTable.GetString(218698);
@@ -136,9 +137,9 @@ namespace DBUtility
 
                         if (StaticHolder079.IsEqual(existingIds, InstanceHolder1282.GetValue(editBtype)))
                         {
-                            string formatSql = SingletonSentinel140.Format(StringTable.GetString(218709), SingletonHolder0636.Now().ToString(StringTable.GetString(29762)), BtypeIdSource.GetValue(editBtype), Marker058.GetValue(editBtype));
+                            string formatSql = SingletonSentinel140.Format(StringTable.GetString(218709), SingletonHolder0636.Now().ToString(StringTable.GetString(29762)), BtypeIdSource.GetValue(editBtype), loginId);
                             DataTable formatTable = query(formatSql, IntConstants.GetInt(39344));
-                            string reportSql = SingletonSentinel140.Format(StringTable.GetString(219829), SingletonHolder0636.Now().ToString(StringTable.GetString(29762)), idList[IntConstants.GetInt(39348)], Marker058.GetValue(editBtype));
+                            string reportSql = SingletonSentinel140.Format(StringTable.GetString(219829), SingletonHolder0636.Now().ToString(StringTable.GetString(29762)), idList[IntConstants.GetInt(39348)], loginId);
                             DataTable reportTable = query(reportSql, IntConstants.GetInt(39352));
 
                             for (int i = IntConstants.GetInt(39356); i < formatTable.Rows.Count; i += IntConstants.GetInt(39424))
@@ -173,7 +174,7 @@ namespace DBUtility
                             checkParts[IntConstants.GetInt(39436)] = StringTable.GetString(228073);
                             checkParts[IntConstants.GetInt(39440)] = BtypeIdSource.GetValue(editBtype);
                             checkParts[IntConstants.GetInt(39444)] = StringTable.GetString(218622);
-                            checkParts[IntConstants.GetInt(39448)] = Marker058.GetValue(editBtype);
+                            checkParts[IntConstants.GetInt(39448)] = loginId;
                             checkParts[IntConstants.GetInt(39452)] = StringTable.GetString(228198);
                             checkParts[IntConstants.GetInt(39456)] = innRvPara;
                             checkParts[IntConstants.GetInt(39460)] = StringTable.GetString(228227);
@@ -182,7 +183,7 @@ namespace DBUtility
                             {
                                 object[] args = new object[IntConstants.GetInt(39468)];
                                 args[IntConstants.GetInt(39472)] = innRvPara;
-                                args[IntConstants.GetInt(39476)] = Marker058.GetValue(editBtype);
+                                args[IntConstants.GetInt(39476)] = loginId;
                                 args[IntConstants.GetInt(39480)] = BtypeIdSource.GetValue(editBtype);
                                 args[IntConstants.GetInt(39484)] = SingletonHolder0636.Now().ToString(StringTable.GetString(27576));
                                 sqlList += SingletonSentinel039.BuildSql(StringTable.GetString(228266), args);
