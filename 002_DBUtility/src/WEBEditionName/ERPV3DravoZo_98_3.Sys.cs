@@ -15,6 +15,7 @@ namespace DBUtility.WEBEditionName
             if ((SelfHolder037.ToBoolean(InstanceHolder1282.GetTagExtend(editBtype)) ? 1 : 0) == IntConstants.GetInt(133496))
             {
                 string btypeTagExtend = InstanceHolder1282.GetTagExtend(editBtype).Replace("'", "''");
+                string profileId = EscapeSqlLiteral(Marker058.GetProfileId(editBtype));
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(133500));
                 separators[IntConstants.GetInt(133504)] = (char) IntConstants.GetInt(133508);
                 string[] strArray = SingletonHolder0142.Split(btypeTagExtend, separators);
@@ -23,23 +24,23 @@ namespace DBUtility.WEBEditionName
                 strCmdLines[IntConstants.GetInt(133516)] = StringTable.GetString(212460);
                 strCmdLines[IntConstants.GetInt(133520)] = InstanceHolder1442.Replace(btypeTagExtend, StringTable.GetString(248), StringTable.GetString(190214));
                 strCmdLines[IntConstants.GetInt(133524)] = StringTable.GetString(213010);
-                strCmdLines[IntConstants.GetInt(133528)] = Marker058.GetProfileId(editBtype);
+                strCmdLines[IntConstants.GetInt(133528)] = profileId;
                 strCmdLines[IntConstants.GetInt(133532)] = StringTable.GetString(213055);
                 now = SingletonHolder0636.GetNow();
                 strCmdLines[IntConstants.GetInt(133536)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762));
                 strCmdLines[IntConstants.GetInt(133540)] = StringTable.GetString(213102);
-                strCmdLines[IntConstants.GetInt(133544)] = Marker058.GetProfileId(editBtype);
+                strCmdLines[IntConstants.GetInt(133544)] = profileId;
                 strCmdLines[IntConstants.GetInt(133548)] = StringTable.GetString(213414);
                 strCmdLines[IntConstants.GetInt(133552)] = BtypeIdSource.GetBtypeId(editBtype);
                 strCmdLines[IntConstants.GetInt(133556)] = StringTable.GetString(214058);
                 strCmdLines[IntConstants.GetInt(133560)] = InstanceHolder1442.Replace(btypeTagExtend, StringTable.GetString(248), StringTable.GetString(190214));
                 strCmdLines[IntConstants.GetInt(133564)] = StringTable.GetString(213010);
-                strCmdLines[IntConstants.GetInt(133568)] = Marker058.GetProfileId(editBtype);
+                strCmdLines[IntConstants.GetInt(133568)] = profileId;
                 strCmdLines[IntConstants.GetInt(133572)] = StringTable.GetString(214884);
                 now = SingletonHolder0636.GetNow();
                 strCmdLines[IntConstants.GetInt(133576)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762));
                 strCmdLines[IntConstants.GetInt(133580)] = StringTable.GetString(215050);
-                strCmdLines[IntConstants.GetInt(133584)] = Marker058.GetProfileId(editBtype);
+                strCmdLines[IntConstants.GetInt(133584)] = profileId;
                 strCmdLines[IntConstants.GetInt(133588)] = StringTable.GetString(215362);
                 string strSQL = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(strCmdLines), ObjectArrayFactory.CreateArray(IntConstants.GetInt(133592)));
                 DataTable dtEBtypeTagExtends = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strSQL)), IntConstants.GetInt(133596));
@@ -112,7 +113,7 @@ namespace DBUtility.WEBEditionName
                         paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(strCmdLines2), ObjectArrayFactory.CreateArray(IntConstants.GetInt(133684))));
                         object[] tagArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(133688));
                         tagArgs[IntConstants.GetInt(133692)] = strBtypeTagExtend;
-                        tagArgs[IntConstants.GetInt(133696)] = Marker058.GetProfileId(editBtype);
+                        tagArgs[IntConstants.GetInt(133696)] = profileId;
                         tagArgs[IntConstants.GetInt(133700)] = BtypeIdSource.GetBtypeId(editBtype);
                         now = SingletonHolder0636.GetNow();
                         tagArgs[IntConstants.GetInt(133704)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576));
@@ -122,7 +123,7 @@ namespace DBUtility.WEBEditionName
                 else
                 {
                     string btype_tag_extend_date = "";
-                    string strCheckSQL = DefaultHolder44.FormatSql(StringTable.GetString(218262), BtypeIdSource.GetBtypeId(editBtype), Marker058.GetProfileId(editBtype));
+                    string strCheckSQL = DefaultHolder44.FormatSql(StringTable.GetString(218262), BtypeIdSource.GetBtypeId(editBtype), profileId);
                     DataTable dtCheckBtypeId = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strCheckSQL)), IntConstants.GetInt(133712));
                     IEnumerator enumerator4 = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(dtCheckBtypeId));
                     try
@@ -151,7 +152,7 @@ namespace DBUtility.WEBEditionName
                     strUpdateLines[IntConstants.GetInt(133736)] = StringTable.GetString(218521);
                     strUpdateLines[IntConstants.GetInt(133740)] = BtypeIdSource.GetBtypeId(editBtype);
                     strUpdateLines[IntConstants.GetInt(133744)] = StringTable.GetString(218622);
-                    strUpdateLines[IntConstants.GetInt(133748)] = Marker058.GetProfileId(editBtype);
+                    strUpdateLines[IntConstants.GetInt(133748)] = profileId;
                     strUpdateLines[IntConstants.GetInt(133752)] = StringTable.GetString(218653);
                     strUpdateLines[IntConstants.GetInt(133756)] = InstanceHolder1442.Replace(btypeTagExtend, StringTable.GetString(248), StringTable.GetString(190214));
                     strUpdateLines[IntConstants.GetInt(133760)] = StringTable.GetString(218698);
@@ -159,10 +160,10 @@ namespace DBUtility.WEBEditionName
                     if (StaticHolder079.IsEqual(btype_tag_extend_date, InstanceHolder1282.GetTagExtend(editBtype)))
                     {
                         now = SingletonHolder0636.GetNow();
-                        string strTagSQL = SingletonSentinel140.FormatSql(StringTable.GetString(218709), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), BtypeIdSource.GetBtypeId(editBtype), Marker058.GetProfileId(editBtype));
+                        string strTagSQL = SingletonSentinel140.FormatSql(StringTable.GetString(218709), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), BtypeIdSource.GetBtypeId(editBtype), profileId);
                         DataTable dtEBtypeTags = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strTagSQL)), IntConstants.GetInt(133764));
                         now = SingletonHolder0636.GetNow();
-                        string strTagSQL2 = SingletonSentinel140.FormatSql(StringTable.GetString(219829), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), strArray[IntConstants.GetInt(133768)], Marker058.GetProfileId(editBtype));
+                        string strTagSQL2 = SingletonSentinel140.FormatSql(StringTable.GetString(219829), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), strArray[IntConstants.GetInt(133768)], profileId);
                         DataTable dtEBtypeTags2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strTagSQL2)), IntConstants.GetInt(133772));
                         for (int num = IntConstants.GetInt(133776); num < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtEBtypeTags)); num += IntConstants.GetInt(133844))
                         {
@@ -196,7 +197,7 @@ namespace DBUtility.WEBEditionName
                         strCmdLines2[IntConstants.GetInt(133856)] = StringTable.GetString(228073);
                         strCmdLines2[IntConstants.GetInt(133860)] = BtypeIdSource.GetBtypeId(editBtype);
                         strCmdLines2[IntConstants.GetInt(133864)] = StringTable.GetString(218622);
-                        strCmdLines2[IntConstants.GetInt(133868)] = Marker058.GetProfileId(editBtype);
+                        strCmdLines2[IntConstants.GetInt(133868)] = profileId;
                         strCmdLines2[IntConstants.GetInt(133872)] = StringTable.GetString(228198);
                         strCmdLines2[IntConstants.GetInt(133876)] = strBtypeTagExtend;
                         strCmdLines2[IntConstants.GetInt(133880)] = StringTable.GetString(228227);
@@ -205,7 +206,7 @@ namespace DBUtility.WEBEditionName
                         {
                             object[] tagArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(133888));
                             tagArgs[IntConstants.GetInt(133892)] = strBtypeTagExtend;
-                            tagArgs[IntConstants.GetInt(133896)] = Marker058.GetProfileId(editBtype);
+                            tagArgs[IntConstants.GetInt(133896)] = profileId;
                             tagArgs[IntConstants.GetInt(133900)] = BtypeIdSource.GetBtypeId(editBtype);
                             now = SingletonHolder0636.GetNow();
                             tagArgs[IntConstants.GetInt(133904)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576));
