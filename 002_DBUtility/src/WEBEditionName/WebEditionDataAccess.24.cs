@@ -29,7 +29,7 @@ namespace DBUtility.WEBEditionName
         public override int isResolutionAddress(string btypeid, string DBName)
         {
             StringBuilder sql = StringBuilderFactory.Create();
-            SqlTextAppender.Append(sql, ConditionBuilder.Concat(LiteralStrings.GetString(390468), btypeid, LiteralStrings.GetString(1928)));
+            SqlTextAppender.Append(sql, ConditionBuilder.Concat(LiteralStrings.GetString(390468), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928)));
             DataTable table = DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(91864));
             return CountOf.Count(RowCollectionAccessor.GetRows(table));
         }
@@ -48,18 +48,18 @@ namespace DBUtility.WEBEditionName
                 {
                     if (i == Support.StringArrayLength.GetLength(ids) - IntLookup.GetInt(91888))
                     {
-                        btypeid = FilterAppender.Concat(btypeid, LiteralStrings.GetString(1928), ids[i], LiteralStrings.GetString(1928));
+                        btypeid = FilterAppender.Concat(btypeid, LiteralStrings.GetString(1928), EscapeSqlLiteral(ids[i]), LiteralStrings.GetString(1928));
                     }
                     else
                     {
-                        btypeid = FilterAppender.Concat(btypeid, LiteralStrings.GetString(1928), ids[i], LiteralStrings.GetString(10934));
+                        btypeid = FilterAppender.Concat(btypeid, LiteralStrings.GetString(1928), EscapeSqlLiteral(ids[i]), LiteralStrings.GetString(10934));
                     }
                 }
             }
             else
             {
                 string single = btypeid;
-                btypeid = ConditionBuilder.Concat(LiteralStrings.GetString(11648), single, LiteralStrings.GetString(7386));
+                btypeid = ConditionBuilder.Concat(LiteralStrings.GetString(11648), EscapeSqlLiteral(single), LiteralStrings.GetString(7386));
             }
             SqlTextAppender.Append(sql, ConditionBuilder.Concat(LiteralStrings.GetString(390565), btypeid, LiteralStrings.GetString(27700)));
             count = DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql));
@@ -74,7 +74,7 @@ namespace DBUtility.WEBEditionName
 
         public override int ExistBtypeExtendInfo(string btypeid, string DBName)
         {
-            StringBuilder sql = Support.InstanceHolder0713.Create(ConditionBuilder.Concat(LiteralStrings.GetString(390820), btypeid, LiteralStrings.GetString(1928)));
+            StringBuilder sql = Support.InstanceHolder0713.Create(ConditionBuilder.Concat(LiteralStrings.GetString(390820), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928)));
             DataTable table = DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(91900));
             return CountOf.Count(RowCollectionAccessor.GetRows(table));
         }
@@ -93,7 +93,7 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetLastThreeTimes(string btypeid, string DBName)
         {
-            string sql = ConditionBuilder.Concat(LiteralStrings.GetString(1623316), btypeid, LiteralStrings.GetString(391483));
+            string sql = ConditionBuilder.Concat(LiteralStrings.GetString(1623316), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(391483));
             return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql)), IntLookup.GetInt(91928));
         }
 
@@ -108,27 +108,27 @@ namespace DBUtility.WEBEditionName
         {
             if (StringEquality.AreEqual(type, LiteralStrings.GetString(395826)))
             {
-                string planSql = ConditionBuilder.Concat(LiteralStrings.GetString(395835), btypeid, LiteralStrings.GetString(1928));
+                string planSql = ConditionBuilder.Concat(LiteralStrings.GetString(395835), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928));
                 return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), planSql)), IntLookup.GetInt(91936));
             }
             else
             {
-                string noteSql = ConditionBuilder.Concat(LiteralStrings.GetString(396235), btypeid, LiteralStrings.GetString(1928));
+                string noteSql = ConditionBuilder.Concat(LiteralStrings.GetString(396235), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928));
                 return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), noteSql)), IntLookup.GetInt(91940));
             }
         }
 
         public override int SaveStockStandard(string value1, string value2, string typeid, string DBName)
         {
-            string sql = ConditionBuilder.Concat(LiteralStrings.GetString(396631), typeid, LiteralStrings.GetString(396744));
+            string sql = ConditionBuilder.Concat(LiteralStrings.GetString(396631), EscapeSqlLiteral(typeid), LiteralStrings.GetString(396744));
             string[] parts = StringArrayFactory.Create(IntLookup.GetInt(91944));
             parts[IntLookup.GetInt(91948)] = sql;
             parts[IntLookup.GetInt(91952)] = LiteralStrings.GetString(396751);
-            parts[IntLookup.GetInt(91956)] = typeid;
+            parts[IntLookup.GetInt(91956)] = EscapeSqlLiteral(typeid);
             parts[IntLookup.GetInt(91960)] = LiteralStrings.GetString(190214);
-            parts[IntLookup.GetInt(91964)] = value1;
+            parts[IntLookup.GetInt(91964)] = EscapeSqlLiteral(value1);
             parts[IntLookup.GetInt(91968)] = LiteralStrings.GetString(190214);
-            parts[IntLookup.GetInt(91972)] = value2;
+            parts[IntLookup.GetInt(91972)] = EscapeSqlLiteral(value2);
             parts[IntLookup.GetInt(91976)] = LiteralStrings.GetString(90400);
             sql = StringJoiner.Join(parts);
             return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), sql);
@@ -139,15 +139,15 @@ namespace DBUtility.WEBEditionName
             string filter = "";
             if ((StringChecker.IsNullOrEmpty(fullname) ? 1 : 0) == IntLookup.GetInt(91980))
             {
-                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396852), fullname, LiteralStrings.GetString(47756));
+                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396852), EscapeSqlLiteral(fullname), LiteralStrings.GetString(47756));
             }
             if ((StringChecker.IsNullOrEmpty(code) ? 1 : 0) == IntLookup.GetInt(91984))
             {
-                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396899), code, LiteralStrings.GetString(47756));
+                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396899), EscapeSqlLiteral(code), LiteralStrings.GetString(47756));
             }
             if ((StringChecker.IsNullOrEmpty(tag) ? 1 : 0) == IntLookup.GetInt(91988))
             {
-                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396946), tag, LiteralStrings.GetString(397244));
+                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396946), EscapeSqlLiteral(tag), LiteralStrings.GetString(397244));
             }
             if ((StringChecker.IsNullOrEmpty(hasimg) ? 1 : 0) == IntLookup.GetInt(91992))
             {
@@ -181,7 +181,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder sql = StringBuilderFactory.Create();
             if ((StringChecker.IsNullOrEmpty(TypeID) ? 1 : 0) == IntLookup.GetInt(92008))
             {
-                SqlTextAppender.Append(sql, ConditionBuilder.Concat(LiteralStrings.GetString(1623772), TypeID, LiteralStrings.GetString(1624592)));
+                SqlTextAppender.Append(sql, ConditionBuilder.Concat(LiteralStrings.GetString(1623772), EscapeSqlLiteral(TypeID), LiteralStrings.GetString(1624592)));
             }
             else
             {
