@@ -485,5 +485,18 @@ namespace Tests
             Assert.Equal("1", page(2));
             Assert.Equal(3, count);
         }
+
+        // DraviDexV40 edition: the day's customer visit records, each with its customer's name and mobile number.
+        [Fact]
+        public void CusVisitedInfoOfTheDraviDexEditionListsTheDaysVisitsWithTheirCustomers()
+        {
+            Sql("g3visits", "alter table Btype add fid int; alter table Btype add ftypeid int; alter table Btype add ftel nvarchar(50); alter table Btype add fmobiletel nvarchar(50)");
+            Sql("g3visits", "create table Mk(fbtypeid int, fdtlstype int, fbilldate datetime, fdesc nvarchar(50), floccur nvarchar(50), floginid nvarchar(50), nextdate datetime, ftel nvarchar(50), floginname nvarchar(50), cusadress nvarchar(50))");
+            Sql("g3visits", "insert into Btype(fid, ftypeid, ftel, fmobiletel) values(1, 18, 'Shop A', '139'), (1, 17, 'Maker A', '138')");
+            Sql("g3visits", "insert into Mk(fbtypeid, fdtlstype, fbilldate, fdesc) values(1, 1050, '2026-03-05 10:00', 'call'), (1, 1050, '2026-03-04 10:00', 'old'), (1, 7, '2026-03-05 11:00', 'other')");
+
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("DraviDexV40").GetCusVisitedInfo("2026-03-05", "g3visits");
+            Assert.Equal(new[] { "call:Shop A:139" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["回访原因"] + ":" + r["客户名称"] + ":" + r["手机号码"]));
+        }
     }
 }
