@@ -498,5 +498,20 @@ namespace Tests
             System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("DraviDexV40").GetCusVisitedInfo("2026-03-05", "g3visits");
             Assert.Equal(new[] { "call:Shop A:139" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["回访原因"] + ":" + r["客户名称"] + ":" + r["手机号码"]));
         }
+
+        // DraviDexV40 edition: the user rights list gives the whole page after the rows it skips, with the count of all.
+        [Fact]
+        public void UserRightsListOfTheDraviDexEditionGivesWholePages()
+        {
+            Sql("g3rights", "create table a_userrights(ITEMID int, MENUNUMBER int, Loginid nvarchar(50))");
+            Sql("g3rights", "insert into a_userrights values(1, 10, 'a'), (2, 20, 'b'), (3, 30, 'c')");
+
+            int count = 0;
+            Func<int, string> page = skip => string.Join(",", DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("DraviDexV40")
+                .GetWLTUserRightsList(skip, 2, ref count, "", "g3rights").Rows.Cast<System.Data.DataRow>().Select(r => r["ITEMID"]));
+            Assert.Equal("3,2", page(0));
+            Assert.Equal("1", page(2));
+            Assert.Equal(3, count);
+        }
     }
 }
