@@ -33,18 +33,18 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597001), parid, StringTable.GetString(1928));
+                strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
             }
 
             if ((SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == IntConstants.GetInt(56812))
             {
                 if (InternalHolder122.IsEqual(selType, StringTable.GetString(913)))
                 {
-                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597786), nameORcode, StringTable.GetString(597831));
+                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), StringTable.GetString(597831));
                 }
                 else if (InternalHolder122.IsEqual(selType, StringTable.GetString(71442)))
                 {
-                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597868), nameORcode, StringTable.GetString(597903));
+                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), StringTable.GetString(597903));
                 }
             }
 
@@ -61,7 +61,7 @@ namespace DBUtility.WEBEditionName
         {
             string[] senArr = StringArrayFactory.CreateArray(IntConstants.GetInt(56816));
             senArr[IntConstants.GetInt(56820)] = StringTable.GetString(598047);
-            senArr[IntConstants.GetInt(56824)] = parid;
+            senArr[IntConstants.GetInt(56824)] = EscapeSqlLiteral(parid);
             senArr[IntConstants.GetInt(56828)] = StringTable.GetString(598399);
             int position = page + IntConstants.GetInt(56836);
             senArr[IntConstants.GetInt(56832)] = SingletonHolder0116.ToStringFromRef(ref position);
@@ -79,7 +79,7 @@ namespace DBUtility.WEBEditionName
         public override int GetStoreCountBack(string parid, string DBName)
         {
             string strCon = "";
-            strCon = SingletonHolder28.AppendCondition(strCon, StringTable.GetString(598487), parid, StringTable.GetString(148622));
+            strCon = SingletonHolder28.AppendCondition(strCon, StringTable.GetString(598487), EscapeSqlLiteral(parid), StringTable.GetString(148622));
             return GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strCon));
         }
         #endregion
@@ -108,18 +108,18 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597001), parid, StringTable.GetString(1928));
+                strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
             }
 
             if ((SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == IntConstants.GetInt(56856)) //编号和名称
             {
                 if (InternalHolder122.IsEqual(selType, StringTable.GetString(913)))
                 {
-                    strCondition = RiverAtlas.Combine(StringTable.GetString(598657), nameORcode);
+                    strCondition = RiverAtlas.Combine(StringTable.GetString(598657), EscapeSqlLiteral(nameORcode));
                 }
                 else
                 {
-                    strCondition = RiverAtlas.Combine(StringTable.GetString(597117), nameORcode);
+                    strCondition = RiverAtlas.Combine(StringTable.GetString(597117), EscapeSqlLiteral(nameORcode));
                 }
             }
             string[] d = StringArrayFactory.CreateArray(IntConstants.GetInt(56860));
@@ -157,17 +157,17 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597001), parid, StringTable.GetString(1928));
+                strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
             }
             if ((SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == IntConstants.GetInt(56904)) //编号和名称
             {
                 if (InternalHolder122.IsEqual(selType, StringTable.GetString(913)))
                 {
-                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597786), nameORcode, StringTable.GetString(47756));
+                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), StringTable.GetString(47756));
                 }
                 else if (InternalHolder122.IsEqual(selType, StringTable.GetString(71442)))
                 {
-                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597868), nameORcode, StringTable.GetString(1928));
+                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), StringTable.GetString(1928));
                 }
             }
             strCon = SingletonHolder28.AppendCondition(strCon, StringTable.GetString(599248), strCondition, StringTable.GetString(14143));
@@ -188,7 +188,7 @@ namespace DBUtility.WEBEditionName
         {
             string[] d = StringArrayFactory.CreateArray(IntConstants.GetInt(56908));
             d[IntConstants.GetInt(56912)] = StringTable.GetString(599359);
-            d[IntConstants.GetInt(56916)] = parid;
+            d[IntConstants.GetInt(56916)] = EscapeSqlLiteral(parid);
             d[IntConstants.GetInt(56920)] = StringTable.GetString(598399);
             int position = page + IntConstants.GetInt(56928);
             d[IntConstants.GetInt(56924)] = SingletonHolder0116.ToStringFromRef(ref position);
@@ -207,7 +207,7 @@ namespace DBUtility.WEBEditionName
         public override int GetBranchCountBack(string parid, string DBName)
         {
             string strCon = "";
-            strCon = SingletonHolder28.AppendCondition(strCon, StringTable.GetString(599711), parid, StringTable.GetString(148622));
+            strCon = SingletonHolder28.AppendCondition(strCon, StringTable.GetString(599711), EscapeSqlLiteral(parid), StringTable.GetString(148622));
             return GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strCon));
         }
         #endregion
@@ -242,7 +242,7 @@ namespace DBUtility.WEBEditionName
                 jStr9 = SingletonHolder28.AppendCondition(jStr9, StringTable.GetString(600895), aCondition, StringTable.GetString(267125));
             }
             string strCon = SingletonHolder0104.Append(StringTable.GetString(600942), jStr9);
-            if (StaticHolder079.IsEqual(strWhere, ""))
+            if (!StaticHolder079.IsEqual(strWhere, ""))
             {
                 strCon = SingletonHolder0104.Append(strCon, strWhere);
             }
