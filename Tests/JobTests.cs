@@ -513,5 +513,18 @@ namespace Tests
             Assert.Equal("1", page(2));
             Assert.Equal(3, count);
         }
+
+        // DraviDexV40 edition (ShopController.DelNewSimpleCallPlanning): a plan's stop is deleted and only the stops after it move up one.
+        [Fact]
+        public void DelNewSimpleCallPlanningDeletesTheStopAndMovesUpTheLaterOnes()
+        {
+            Sql("jobs91", "create table T_CallPlanningDetail(CCCTID nvarchar(50), CustomerID nvarchar(50), sort int)");
+            Sql("jobs91", "insert into T_CallPlanningDetail values('P1', 'C1', 1), ('P1', 'C2', 2), ('P1', 'C3', 3)");
+
+            Assert.Equal(1, DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("DraviDexV40").DelNewSimpleCallPlanning("P1", "C2", "2", "jobs91"));
+            var rows = new DbHelperSQL("jobs91").Query("select CustomerID, sort from T_CallPlanningDetail order by sort").Tables[0].Rows;
+            Assert.Equal(new[] { "C1:1", "C3:2" }, rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1]));
+        }
+
     }
 }
