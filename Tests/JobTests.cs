@@ -526,5 +526,19 @@ namespace Tests
             Assert.Equal(new[] { "C1:1", "C3:2" }, rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1]));
         }
 
+        // DraviDexV40 edition (DataQueryController.GetAttendanceStatisticsList): the page of attendance statistics holds only the asked employee's rows, as its count does.
+        [Fact]
+        public void AttendanceStatisticsListPagesOnlyTheAskedEmployee()
+        {
+            Sql("jobs92", "create table t_bsEmployee(aeNumber nvarchar(50), aeState int, aeType int)");
+            Sql("jobs92", "create table t_dlatestat(dsNumber int, dsDepart nvarchar(50), dsEmployee nvarchar(50), dsDate nvarchar(20), dsStartTime nvarchar(20), dsEndTime nvarchar(20),"
+                + " dsWorktime nvarchar(20), dsNotes nvarchar(50), dsuser nvarchar(50), dsRemarks nvarchar(50), employee nvarchar(50), aeState int)");
+            Sql("jobs92", "insert into t_bsEmployee values('E1', 1, 0), ('E2', 1, 0); insert into t_dlatestat(dsNumber, employee, aeState) values(1, 'E1', 1), (2, 'E2', 1)");
+
+            int count = 0;
+            var rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("DraviDexV40").GetAttendanceStatisticsList("", "", "E1", 10, 1, ref count, "jobs92").Rows;
+            Assert.Equal(1, count);
+            Assert.Equal(new[] { "E1" }, rows.Cast<System.Data.DataRow>().Select(r => (string)r["employee"]));
+        }
     }
 }
