@@ -117,7 +117,7 @@ namespace DBUtility.PhoneInterface
         {
             insertBtype = new Dictionary<string, object>();
             insertBtype.Add(dt, "");
-            return base.AddBtype(model, "", "", "");
+            return base.AddBtype(model, UpdateReason, Distance, DataType);
 
         }
         /// <summary>
