@@ -18,9 +18,7 @@ namespace DBUtility.PhoneInterface
             // save, which uses this field.
             insertBtype = DbSession.Default.CreateDatabase();
             insertBtype.InitVersion(Isolate.ReadUnCommitted);
-            // The incoming reason, distance and data type are dropped; the base save always
-            // receives empty strings for all three.
-            return base.AddBtype(model, "", "", "");
+            return base.AddBtype(model, UpdateReason, Distance, DataType);
         }
 
         public override List<object> InsertPtype(PTypeRootObject UPback)
