@@ -540,5 +540,16 @@ namespace Tests
             Assert.Equal(1, count);
             Assert.Equal(new[] { "E1" }, rows.Cast<System.Data.DataRow>().Select(r => (string)r["employee"]));
         }
+
+        // GetOrderCallList (PhoneAuditGateway edition): a comma-separated status filter lists the bills in those audit states.
+        [Fact]
+        public void OrderCallListFiltersTheBillsByTheListedAuditStates()
+        {
+            Sql("jobs51", "create table t_BillNumber(BillNumberID nvarchar(50), STypeID nvarchar(10), DrugTypeID nvarchar(10), BillingPersonID nvarchar(50), NDate datetime, NType int, Stat int, USERID nvarchar(50), CreatEmpID nvarchar(50), AuditStat int)");
+            Sql("jobs51", "insert into t_BillNumber(BillNumberID, AuditStat) values('B1', 1), ('B2', 2), ('B3', 3)");
+
+            JArray rows = JArray.Parse(service.GetOrderCallList(JsonConvert.SerializeObject(new { ProCode = "PhoneAuditGateway", DataBase = "jobs51", PageIndex = "1", Stype = "list", DeCode = "1666", IFilter = "1,3" })));
+            Assert.Equal(new[] { "B1", "B3" }, rows.Select(r => (string)r["BillNumberID"]).OrderBy(b => b));
+        }
     }
 }
