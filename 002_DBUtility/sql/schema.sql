@@ -1141,3 +1141,23 @@ CREATE TABLE [dbo].[t_VipCardRecharge] (
     [CardNO] [nvarchar](50) NULL,
     [CDate] [datetime] NULL
 );
+
+-- The areas of the area selector (Belrator_BTypeArea: added, edited, deleted, listed by parent and page).
+IF OBJECT_ID(N'[dbo].[Brasadex_BTypeArea]') IS NULL
+CREATE TABLE [dbo].[Brasadex_BTypeArea] (
+    [TypeID] [nvarchar](50) NOT NULL,
+    [ParentTypeID] [nvarchar](50) NULL,
+    [LoginName] [nvarchar](50) NULL,
+    [NName] [nvarchar](100) NULL,
+    [PYCode] [nvarchar](100) NULL,
+    [Remark] [nvarchar](200) NULL,
+    [NParent] [nvarchar](100) NULL,
+    [SysDel] [int] NULL,
+    [DelState] [int] NULL,
+    [FieldTime] [datetime] NULL,
+    [FieldState] [int] NULL,
+    [DocMan] [nvarchar](50) NULL,
+    [DocTime] [datetime] NULL,
+    [DelMan] [nvarchar](50) NULL,
+    [DelTime] [datetime] NULL
+);
