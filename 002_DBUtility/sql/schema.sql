@@ -1161,3 +1161,10 @@ CREATE TABLE [dbo].[Brasadex_BTypeArea] (
     [DelMan] [nvarchar](50) NULL,
     [DelTime] [datetime] NULL
 );
+
+-- The stores an area is joined to by its id (Belrator_BTypeArea: the area's delivery man, the area count).
+IF OBJECT_ID(N'[dbo].[chaindoc_ChainStore]') IS NULL
+CREATE TABLE [dbo].[chaindoc_ChainStore] (
+    [OperatorID] [nvarchar](50) NULL,
+    [DocMan] [nvarchar](50) NULL
+);
