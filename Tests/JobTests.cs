@@ -551,5 +551,30 @@ namespace Tests
             JArray rows = JArray.Parse(service.GetOrderCallList(JsonConvert.SerializeObject(new { ProCode = "PhoneAuditGateway", DataBase = "jobs51", PageIndex = "1", Stype = "list", DeCode = "1666", IFilter = "1,3" })));
             Assert.Equal(new[] { "B1", "B3" }, rows.Select(r => (string)r["BillNumberID"]).OrderBy(b => b));
         }
+
+        private sealed class Selector : CommonSelectorController
+        {
+            public Selector()
+            {
+                Initialize(new RequestContext(new SignedIn("7"), new RouteData()));
+            }
+        }
+
+        // Area selector (CommonSelector GetBTypeAreaList): one page of a parent's areas, or of the areas whose name has the text, with the count of all.
+        [Fact]
+        public void AreaSelectorPagesTheAreasOfAParentOrOfANameSearch()
+        {
+            Sql("", "insert into Brasadex_BTypeArea(TypeID, ParentTypeID, NName, FieldState) values"
+                + "('10001', '1', 'North', 0), ('10002', '1', 'South', 0), ('10003', '1', 'East', 0), ('20001', '2', 'West', 0)");
+
+            Func<string, string, int, string> page = (selType, name, number) =>
+            {
+                JObject reply = JObject.Parse(Assert.IsType<System.Web.Mvc.ContentResult>(new Selector().GetBTypeAreaList(selType, name, "1", 2, number)).Content);
+                return reply["total"] + ":" + string.Join(",", reply["rows"].Select(r => (string)r["TypeID"]));
+            };
+            Assert.Equal("3:10001,10002", page("", "", 1));
+            Assert.Equal("3:10003", page("", "", 2));
+            Assert.Equal("2:10001,10002", page("1", "th", 1));
+        }
     }
 }
