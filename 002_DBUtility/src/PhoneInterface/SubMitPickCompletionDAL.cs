@@ -223,11 +223,11 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public Boolean SubmitPickBillDataProcedure(SubmitPickBillData Model, ref string vchcode)
         {
-            string sql = string.Format(StringTable.GetString(8849789), EscapeSqlArgs(new object[] { Model.Index.BillId }));
+            string sql = string.Format(StringTable.GetString(8849789), EscapeSqlArgs(Model.Index.BillId));
             DataSet ds = new DbHelperSQL(Model.DbName).Query(sql);
             if (Convert.ToInt32(ds.Tables[ds.Tables.Count - 1].Rows[0][0]) != 0)
             {
-                sql = string.Format(StringTable.GetString(8850241), EscapeSqlArgs(new object[] { Model.Index.BillId }));
+                sql = string.Format(StringTable.GetString(8850241), EscapeSqlArgs(Model.Index.BillId));
                 DataTable dt = new DbHelperSQL(Model.DbName).Query(sql).Tables[0];
                 if (dt.Rows.Count > 0)
                 {
@@ -247,11 +247,11 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public Boolean SubmitCompletionBillDataProcedure(SubmitCompletionBillData Model, ref string vchcode)
         {
-            string sql = string.Format(StringTable.GetString(8850398), EscapeSqlArgs(new object[] { Model.Index.BillId }));
+            string sql = string.Format(StringTable.GetString(8850398), EscapeSqlArgs(Model.Index.BillId));
             DataSet ds = new DbHelperSQL(Model.DbName).Query(sql);
             if (Convert.ToInt32(ds.Tables[ds.Tables.Count - 1].Rows[0][0]) != 0)
             {
-                sql = string.Format(StringTable.GetString(8850862), EscapeSqlArgs(new object[] { Model.Index.BillId }));
+                sql = string.Format(StringTable.GetString(8850862), EscapeSqlArgs(Model.Index.BillId));
                 DataTable dt = new DbHelperSQL(Model.DbName).Query(sql).Tables[0];
                 if (dt.Rows.Count > 0)
                 {
@@ -263,7 +263,7 @@ namespace DBUtility.PhoneInterface
             return false;
         }
 
-        private static object[] EscapeSqlArgs(object[] args)
+        private static object[] EscapeSqlArgs(params object[] args)
         {
             for (int i = 0; i < args.Length; i++)
             {
@@ -275,7 +275,7 @@ namespace DBUtility.PhoneInterface
 
         public Boolean IsPickBillData(SubmitPickBillData Model)
         {
-            string Sql = string.Format(StringTable.GetString(8851043), EscapeSqlArgs(new object[] { Model.Index.BillId }));
+            string Sql = string.Format(StringTable.GetString(8851043), EscapeSqlArgs(Model.Index.BillId));
             DataTable dt = new DbHelperSQL(Model.DbName).Query(Sql).Tables[0];
             if (dt.Rows.Count > 0)
             {
@@ -286,7 +286,7 @@ namespace DBUtility.PhoneInterface
 
         public Boolean IsCompletionBillData(SubmitCompletionBillData Model)
         {
-            string Sql = string.Format(StringTable.GetString(8851166), EscapeSqlArgs(new object[] { Model.Index.BillId }));
+            string Sql = string.Format(StringTable.GetString(8851166), EscapeSqlArgs(Model.Index.BillId));
             DataTable dt = new DbHelperSQL(Model.DbName).Query(Sql).Tables[0];
             if (dt.Rows.Count > 0)
             {
@@ -321,7 +321,7 @@ namespace DBUtility.PhoneInterface
                 if (!string.IsNullOrEmpty(pickBillData.Index.Image2)) filePath.Add(pickBillData.Index.Image2);
                 if (!string.IsNullOrEmpty(pickBillData.Index.Image3)) filePath.Add(pickBillData.Index.Image3);
                 if (!string.IsNullOrEmpty(pickBillData.Index.Image4)) filePath.Add(pickBillData.Index.Image4);
-                sql = string.Format(StringTable.GetString(8851302), EscapeSqlArgs(new object[] { pickBillData.Index.BillId })[0], StringTable.GetString(8851580));
+                sql = string.Format(StringTable.GetString(8851302), EscapeSqlArgs(pickBillData.Index.BillId)[0], StringTable.GetString(8851580));
                 DataTable dsuse = new DbHelperSQL(pickBillData.DbName).Query(sql).Tables[0];
                 if (dsuse.Rows.Count > 0)
                 {
@@ -360,7 +360,7 @@ namespace DBUtility.PhoneInterface
                 if (!string.IsNullOrEmpty(completionBillData.Index.Image2)) filePath.Add(completionBillData.Index.Image2);
                 if (!string.IsNullOrEmpty(completionBillData.Index.Image3)) filePath.Add(completionBillData.Index.Image3);
                 if (!string.IsNullOrEmpty(completionBillData.Index.Image4)) filePath.Add(completionBillData.Index.Image4);
-                sql = string.Format(StringTable.GetString(8851896), EscapeSqlArgs(new object[] { completionBillData.Index.BillId })[0], StringTable.GetString(8851580));
+                sql = string.Format(StringTable.GetString(8851896), EscapeSqlArgs(completionBillData.Index.BillId)[0], StringTable.GetString(8851580));
                 DataTable dsuse = new DbHelperSQL(completionBillData.DbName).Query(sql).Tables[0];
                 if (dsuse.Rows.Count > 0)
                 {
