@@ -5,6 +5,7 @@ using EVTAVIA;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.StandInFixture;
 
 namespace Tests
 {
@@ -19,16 +20,6 @@ namespace Tests
 
         public AccountSetTests(StandInFixture standIn)
         {
-        }
-
-        private static void Sql(string db, string sql)
-        {
-            new DbHelperSQL(db).ExecuteSql(sql);
-        }
-
-        private static string Call(Func<string, string> method, object request)
-        {
-            return method(JsonConvert.SerializeObject(request));
         }
 
         // M1 (ERPV3DravoZo_98_3 edition): the account set's check answers its storage unit's current week.

@@ -5,6 +5,7 @@ using EVTAVIA;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.StandInFixture;
 
 namespace Tests
 {
@@ -18,16 +19,6 @@ namespace Tests
 
         public BillTests(StandInFixture standIn)
         {
-        }
-
-        private static void Sql(string db, string sql)
-        {
-            new DbHelperSQL(db).ExecuteSql(sql);
-        }
-
-        private static string Call(Func<string, string> method, object request)
-        {
-            return method(JsonConvert.SerializeObject(request));
         }
 
         // M6: the bill types of the account set that the WeChat id and the account-set name find.

@@ -7,6 +7,7 @@ using EVTAVIA;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.StandInFixture;
 
 namespace Tests
 {
@@ -59,16 +60,6 @@ namespace Tests
         private JToken Person(string db, string start, string end)
         {
             return Encoded(service.GetPersonDailyList, new { CUSNAME = db, StartDate = start, EndDate = end });
-        }
-
-        private static void Sql(string db, string sql)
-        {
-            new DbHelperSQL(db).ExecuteSql(sql);
-        }
-
-        private static string Call(Func<string, string> method, object request)
-        {
-            return method(JsonConvert.SerializeObject(request));
         }
 
         [Fact]

@@ -12,6 +12,7 @@ using EVTAVIA.Controllers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.StandInFixture;
 
 namespace Tests
 {
@@ -24,11 +25,6 @@ namespace Tests
 
         public JobTests(StandInFixture standIn)
         {
-        }
-
-        private static void Sql(string db, string sql)
-        {
-            new DbHelperSQL(db).ExecuteSql(sql);
         }
 
         private JObject Call(Func<string, string> method, object request)

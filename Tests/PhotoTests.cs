@@ -7,6 +7,7 @@ using EVTAVIA;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.StandInFixture;
 
 namespace Tests
 {
@@ -20,16 +21,6 @@ namespace Tests
 
         public PhotoTests(StandInFixture standIn)
         {
-        }
-
-        private static DbHelperSQL Db(string db)
-        {
-            return new DbHelperSQL(db);
-        }
-
-        private static string Call(Func<string, string> method, object request)
-        {
-            return method(JsonConvert.SerializeObject(request));
         }
 
         private static string Upload(string ticket, string db, string image)

@@ -5,6 +5,7 @@ using EVTAVIA;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.StandInFixture;
 
 namespace Tests
 {
@@ -20,16 +21,6 @@ namespace Tests
 
         public ProductTests(StandInFixture standIn)
         {
-        }
-
-        private static DbHelperSQL Db(string db)
-        {
-            return new DbHelperSQL(db);
-        }
-
-        private static void Sql(string db, string sql)
-        {
-            new DbHelperSQL(db).ExecuteSql(sql);
         }
 
         // M5: the phone adds products to its collection; each product of the request is saved with its time.

@@ -94,6 +94,30 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// An account set's database on the stand-in ("" is the main database of the connection string).
+        /// </summary>
+        public static DBUtility.DbHelperSQL Db(string db)
+        {
+            return new DBUtility.DbHelperSQL(db);
+        }
+
+        /// <summary>
+        /// Runs SQL in an account set's database on the stand-in.
+        /// </summary>
+        public static void Sql(string db, string sql)
+        {
+            Db(db).ExecuteSql(sql);
+        }
+
+        /// <summary>
+        /// Calls a web method with the request as the JSON string the phone sends.
+        /// </summary>
+        public static string Call(Func<string, string> method, object request)
+        {
+            return method(Newtonsoft.Json.JsonConvert.SerializeObject(request));
+        }
+
         public void Dispose()
         {
             process.Kill();
