@@ -35,7 +35,7 @@ namespace DBUtility.WEBEditionName
                 StringBuilder SpareColumns = sql.Append(" `rd1` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段1', "
                     + " `rd2` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段2', "
                     + " `rd3` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段3', "
-                    + " `rd5` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段4', "
+                    + " `rd4` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段4', "
                     + " `rd5` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段5', ");
                 StringBuilder LoginColumns = sql.Append(" `LoginUserName` VARCHAR(50) NOT NULL DEFAULT '' COMMENT '当前操作登录人的名称', "
                     + " `LoginUserID` varchar(36) NOT NULL DEFAULT 'E91C2419-29CC-4F4A-B5FD-F6B4F6246A0C' COMMENT '当前操作登录人的用户ID', ");
@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
                 StringBuilder SpareColumns = sql.Append(" `rd1` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段1', "
                     + " `rd2` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段2', "
                     + " `rd3` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段3', "
-                    + " `rd5` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段4', "
+                    + " `rd4` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段4', "
                     + " `rd5` varchar(100) NOT NULL DEFAULT '' COMMENT '备用字段5', ");
                 StringBuilder LoginColumns = sql.Append(" `LoginUserName` VARCHAR(50) NOT NULL DEFAULT '' COMMENT '当前操作登录人的名称', "
                     + " `LoginUserID` varchar(36) NOT NULL DEFAULT 'E91C2419-29CC-4F4A-B5FD-F6B4F6246A0C' COMMENT '当前操作登录人的用户ID', ");
