@@ -110,13 +110,13 @@ namespace DBUtility.WEBEditionName
             object[] parameters = ObjectArrayFactory.CreateArray(IntConstants.GetInt(230456));
             parameters[IntConstants.GetInt(230460)] = page + IntConstants.GetInt(230464);
             parameters[IntConstants.GetInt(230468)] = page + pagesize;
-            parameters[IntConstants.GetInt(230472)] = billNid;
-            parameters[IntConstants.GetInt(230476)] = BillType;
-            parameters[IntConstants.GetInt(230480)] = TypeUseruuID;
+            parameters[IntConstants.GetInt(230472)] = EscapeSqlLiteral(billNid);
+            parameters[IntConstants.GetInt(230476)] = EscapeSqlLiteral(BillType);
+            parameters[IntConstants.GetInt(230480)] = EscapeSqlLiteral(TypeUseruuID);
             string strSql = SingletonSentinel039.BuildSql(sqlTemplate, parameters);
 
             // 获取总数量存放在count， 变量中
-            string CountStr = SingletonSentinel140.Format(StringTable.GetString(3584325), billNid, BillType, TypeUseruuID);
+            string CountStr = SingletonSentinel140.Format(StringTable.GetString(3584325), EscapeSqlLiteral(billNid), EscapeSqlLiteral(BillType), EscapeSqlLiteral(TypeUseruuID));
             count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), CountStr);
 
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql)), IntConstants.GetInt(230484));
@@ -187,7 +187,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override bool BoolPtomoPtype(string billNumberId, string DBName, string billType, string TypeUseruuID)
         {
-            string strSql = SingletonSentinel140.Format(StringTable.GetString(3585881), billNumberId, billType, TypeUseruuID);
+            string strSql = SingletonSentinel140.Format(StringTable.GetString(3585881), EscapeSqlLiteral(billNumberId), EscapeSqlLiteral(billType), EscapeSqlLiteral(TypeUseruuID));
             return GildedDais.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strSql)) > IntConstants.GetInt(230592);
         }
     }
