@@ -136,7 +136,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override bool UpdateOne(string imie, string VirualName, string DbName)
         {
-            string wherecmd = string.Format(" where fullname='{0}' ", EscapeSql(imie));
+            string wherecmd = string.Format(" where fullname='{0}' ", EscapeSql(VirualName));
 
             string sqlcmd = "";
             sqlcmd += string.Format(
