@@ -13,7 +13,7 @@ namespace DBUtility.WEBEditionName
             string InsertDB = staDate;
             string endDate = endDate1;
             DateTime now = Support.SingletonHolder0636.Invoke();
-            string sqlMemPay = Lookups.SqlTemplateFormatter.Invoke(sqlMemPayTemplate, InsertDB, endDate, Support.SingletonSentinel141.Invoke(ref now, Lookups.LiteralStrings.GetString(29762)));
+            string sqlMemPay = Lookups.SqlTemplateFormatter.Invoke(sqlMemPayTemplate, EscapeSqlText(InsertDB), EscapeSqlText(endDate), Support.SingletonSentinel141.Invoke(ref now, Lookups.LiteralStrings.GetString(29762)));
             DataTable dtMemPay = QueryFirstTable(DBName, sqlMemPay, 235000);
 
             string insertSql = string.Empty;
@@ -37,7 +37,7 @@ namespace DBUtility.WEBEditionName
                     args[Lookups.IntLookup.GetInt(235016)] = billName;
                     args[Lookups.IntLookup.GetInt(235020)] = ReadCell(dtMemPay, i, 740713);
                     args[Lookups.IntLookup.GetInt(235024)] = ReadCell(dtMemPay, i, 229574);
-                    args[Lookups.IntLookup.GetInt(235028)] = LoginId;
+                    args[Lookups.IntLookup.GetInt(235028)] = EscapeSqlText(LoginId);
                     DateTime sendTime = Support.SingletonHolder0636.Invoke();
                     args[Lookups.IntLookup.GetInt(235032)] = Support.InstanceHolder1442.Invoke(Support.InstanceHolder1172.Invoke(ref sendTime), Lookups.LiteralStrings.GetString(2186), Lookups.LiteralStrings.GetString(6467));
                     args[Lookups.IntLookup.GetInt(235036)] = startTime;
@@ -134,7 +134,7 @@ namespace DBUtility.WEBEditionName
                     }
                     string sqlGoods = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(2236404), InInfo, Lookups.LiteralStrings.GetString(1928));
                     DataTable dtGoods = QueryFirstTable(DBName, sqlGoods, 235176);
-                    Gift = string.Empty;
+                    if (i == Lookups.IntLookup.GetInt(235156)) Gift = string.Empty;
                     string previousGift = Gift;
                     string giftTemplate = Lookups.LiteralStrings.GetString(741090);
                     object[] args = Lookups.ObjectArrayFactory.CreateArray(Lookups.IntLookup.GetInt(235180));
