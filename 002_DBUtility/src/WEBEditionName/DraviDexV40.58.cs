@@ -157,9 +157,9 @@ namespace DBUtility.WEBEditionName
                 bool mark = this.SavePromoGive(btypeid, billNid, DBName, BillType, TypeUseruuID);
             }
 
-            string sql_promogive_data = @"select promotionsName
+            string sql_promogive_data = @"select promotionsName from (select row_number() over (order by promotionsName) as rn, promotionsName
                                     from Pretemp_Promolist where  BillID='{2}'
-                                    and BillType={3} and CreateUserID='{4}';"; ;
+                                    and BillType={3} and CreateUserID='{4}') t where rn between {0} and {1};"; ;
 
             string billTypeValue = ToSqlInteger(BillType);
             sql_promogive_data = string.Format(sql_promogive_data, page + 1, page + pagesize, EscapeSqlLiteral(billNid), billTypeValue, EscapeSqlLiteral(TypeUseruuID));
