@@ -22,7 +22,7 @@ namespace DBUtility.WEBEditionName
             {
                 if (i == 0)
                 {
-                    wherestr += string.Format(" like '%{0}|%'", arry[0].Split('|')[0].Replace("'", "''"));
+                    wherestr += string.Format(" ptype like '%{0}|%'", arry[0].Split('|')[0].Replace("'", "''"));
                 }
                 else
                 {
@@ -35,7 +35,7 @@ namespace DBUtility.WEBEditionName
             {
                 DataTable dt1 = DBUtility.PublicMethod.CreateConnection(DBName).Query(string.Format("select convert(money,isnull(dataareanum1,0)+isnull(dataareanum2,0)+isnull(dataareanum3,0)+isnull(dataareanum4,0)+ " +
                     "isnull(dataareanum5,0)+isnull(dataareanum6,0)+isnull(dataareanum7,0)+isnull(dataareanum8,0)+isnull(dataareanum9,0)+isnull(dataareanum10,0)) as num from ptypesuppleratio " +
-                    "where listid in (select listid from ptypesuppler  where ptype={0}) and pkind='查询产品销售统计' ", item["ptype"])).Tables[0];
+                    "where listid in (select listid from ptypesuppler  where ptype='{0}') and pkind='查询产品销售统计' ", item["ptype"].ToString().Replace("'", "''"))).Tables[0];
 
                 string ptypestr = "";
                 if (dt1.Rows.Count > 0)
@@ -99,7 +99,7 @@ namespace DBUtility.WEBEditionName
             }
             if (!string.IsNullOrEmpty(sgb.Supply))
             {
-                strCondition = strCondition + " and p_person.pid = " + sgb.Supply + " ";
+                strCondition = strCondition + " and p_person.pid = '" + sgb.Supply.Replace("'", "''") + "' ";
             }
             count = DBUtility.PublicMethod.CreateConnection(DBName).Query(string.Format("usp_GetExchangePrizeReport '{0}'", strCondition.Replace("'", "''"))).Tables[0].Rows.Count;
             return DBUtility.PublicMethod.CreateConnection(DBName).Query(string.Format("usp_GetExchangePrizeReport '{0}',{1},{2}", strCondition.Replace("'", "''"), page, pageSize)).Tables[0];
