@@ -54,12 +54,12 @@ namespace DBUtility.WEBEditionName
                 else
                 {
                     userwhere.Append(" ");
-                    // aStrDate needs at least three '-' parts, or ss[2] throws
-                    // IndexOutOfRangeException. The second part feeds the year filter and the
-                    // third feeds the Month filter.
+                    // aStrDate needs at least two '-' parts, or ss[1] throws
+                    // IndexOutOfRangeException. The first part feeds the year filter and the
+                    // second feeds the Month filter.
                     string[] ss = aStrDate.Split(Convert.ToChar("-"));
-                    long cc = StringUtil.MyParseInt(ss[1]);
-                    long c2 = StringUtil.MyParseInt(ss[2]);
+                    long cc = StringUtil.MyParseInt(ss[0]);
+                    long c2 = StringUtil.MyParseInt(ss[1]);
                     tblsqlwhere.Append(" and year=" + cc + " and Month=" + c2 + " ");
                     hhwhere.Append(" and year=" + cc + " and Month=" + c2 + " ");
 
@@ -72,9 +72,9 @@ namespace DBUtility.WEBEditionName
                 {
                     for (int i = 0; i < punchTable.Rows.Count; i += 1)
                     {
-                        // Each QDate is appended with a leading comma, building the column list
+                        // QDates are separated by commas, building the column list
                         // that fills {0}.
-                        sqlorder = sqlorder + "," + punchTable.Rows[i]["QDate"].ToString() + " ";
+                        sqlorder = sqlorder + (i == 0 ? "" : ",") + punchTable.Rows[i]["QDate"].ToString() + " ";
                     }
                 }
             }
@@ -109,9 +109,9 @@ namespace DBUtility.WEBEditionName
             object[] formatArgs = new object[]
             {
                 sqlorder,
-                userwhere.ToString(),
-                hhwhere.ToString(),
-                tblsqlwhere.ToString()
+                "1=1 " + userwhere.ToString(),
+                string.Empty,
+                " where 1=1 " + tblsqlwhere.ToString()
             };
             // Every day yields am, pm and om rows, labelled "Month/Day" plus a suffix and DayType,
             // and taken from three unioned shift sets. The pivot then turns times into one column
@@ -158,7 +158,7 @@ namespace DBUtility.WEBEditionName
             string sqlText = string.Format("  with t1 as(select top 1 * from dbo.V_BelriDexNOTEBILLRecord where uid ='{0}' and intime like '%{1}%' )"
                 + "         select [TimeID],[QDate],[InTime],一号上班像1 as OneTime,一号下班像1 as OneTimeOut,二号上班像1 as TwoTime, 二号下班像1 as TwoTimeOut,"
                 + "     三号上班像1 as ThreeTime,三号下班像1 as ThreeTimeOut, 加班上班像1 as OTInTime, 加班下班像1 as OTOutTime,四号上班像1 as FourInTime, 四号下班像1 as FourOutTime,"
-                + "     从t1.一号上班像2 as OneTime2, t1.一号下班像2 as OneTimeOut2,t1.二号上班像2 as TwoTime2,t1.二号下班像2 as TwoTimeOut2,t1.三号上班像2 as ThreeTime2,t1.三号下班像2 as ThreeTimeOut2,"
+                + "     t1.一号上班像2 as OneTime2, t1.一号下班像2 as OneTimeOut2,t1.二号上班像2 as TwoTime2,t1.二号下班像2 as TwoTimeOut2,t1.三号上班像2 as ThreeTime2,t1.三号下班像2 as ThreeTimeOut2,"
                 + "    t1.加班上班像2 as OTInTime2 , t1.加班下班像2 as OTOutTime2,t1.四号上班像2 as FourInTime2,t1.四号下班像2 as FourOutTime2 from   t1 ", SqlText(loginID), SqlText(aFlag), SqlText(aQDate), SqlText(timeID));
             return CommonDB.ReturnDataTable(CommonDB.GetDbHelperSQL(DBName), sqlText);
         }
@@ -239,7 +239,7 @@ namespace DBUtility.WEBEditionName
                 string typeId = typeIds[i].Substring(0, typeIds[i].IndexOf('-'));
                 if (typeId == "1000")
                 {
-                    unionSql += string.Format("select * from V_Http_Bill_12000 where billnid = {0} union all", 0);
+                    unionSql += string.Format((i == 0 ? "" : " union all ") + "select * from V_Http_Bill_12000 where billnid = {0}", 0);
                 }
                 else
                 {
