@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
                 string strinsert = LiteralStrings.GetString(1793752);
-                object[] parms = { ptypeIdSql, billNid, DateTime.Now.ToString(LiteralStrings.GetString(790194)), typeuseruuID };
+                object[] parms = { ptypeIdSql, long.Parse(billNid), DateTime.Now.ToString(LiteralStrings.GetString(790194)), long.Parse(typeuseruuID) };
                 string wheres = string.Format(strinsert, parms);
                 string sqladd = string.Format(LiteralStrings.GetString(790235), wheres);
                 int effet = MStrSql.GetExists_Sql(DBName, sqladd);
@@ -90,9 +90,9 @@ namespace DBUtility.WEBEditionName
             }
             bool iGetHssqllLock = GetHssqlLock(DBName);
             string sql = LiteralStrings.GetString(3622709);
-            object[] parms = { page + 1, page + pagesize, billNid, typeuseruuID };
+            object[] parms = { page + 1, page + pagesize, long.Parse(billNid), long.Parse(typeuseruuID) };
             string wheres = string.Format(sql, parms);
-            string sqlcount = string.Format("select count(*) from HttpPromoPtype where abs(bill_number)={0} and HttpUin={1}", billNid, typeuseruuID);
+            string sqlcount = string.Format("select count(*) from HttpPromoPtype where abs(bill_number)={0} and HttpUin={1}", long.Parse(billNid), long.Parse(typeuseruuID));
             count = (int)MStrSql.ExecuteScalar(DBName, sqlcount);
             DataTable inDgv = DatatableChange.ChangeData(ConvertOperate.DataSetToDataTable(MStrSql.GetAdapterData(DBName, wheres)), 0);
             return inDgv;
@@ -181,7 +181,7 @@ namespace DBUtility.WEBEditionName
         public override bool SavePromoHttpPtpype(string billNid, string DBName, string typeuseruuID)
         {
             bool iGetHssqllLock = GetHssqlLock(DBName);
-            string aa = string.Format("select * from HttpPromoPBnum where billnumber_nid={0} and HttpUin={1}", billNid, typeuseruuID);
+            string aa = string.Format("select * from HttpPromoPBnum where billnumber_nid={0} and HttpUin={1}", long.Parse(billNid), long.Parse(typeuseruuID));
             return MStrSql.GetExists_Sql(DBName, aa) > 0;
         }
         /// <summary>
@@ -190,7 +190,7 @@ namespace DBUtility.WEBEditionName
         public override bool DelHttpPtype(string typeid, string billnid, string DBName, string typeuseruuID)
         {
             string del = "delete from HttpPromoPBnum where billnumber_nid={0} and type_nid ={1} and HttpUin={2}";
-            string str = string.Format(del, billnid, typeid, typeuseruuID);
+            string str = string.Format(del, long.Parse(billnid), long.Parse(typeid), long.Parse(typeuseruuID));
             return MStrSql.GetExists_Sql(DBName, str) > 0;
         }
         /// <summary>
@@ -201,7 +201,7 @@ namespace DBUtility.WEBEditionName
             try
             {
                 string okf = "delete from HttpPromoPtype where HttpUin={0}";
-                string st = string.Format(okf, typeuseruuID);
+                string st = string.Format(okf, long.Parse(typeuseruuID));
                 int count = MStrSql.GetExists_Sql(DBName, st);
             }
             catch (Exception)
