@@ -26,7 +26,7 @@ namespace DBUtility.WEBEditionName
             cmdParms[0] = LiteralStrings.GetString(805716);
             cmdParms[1] = wokType;
             cmdParms[2] = LiteralStrings.GetString(805872);
-            cmdParms[3] = eTypeid;
+            cmdParms[3] = eTypeid.Replace("'", "''");
             cmdParms[4] = LiteralStrings.GetString(806524);
             string sqlSelect = string.Concat(cmdParms);
 
@@ -86,7 +86,7 @@ namespace DBUtility.WEBEditionName
                     values[16] = LiteralStrings.GetString(190214);
                     values[17] = myDt.Rows[i][LiteralStrings.GetString(804958)].ToString();
                     values[18] = LiteralStrings.GetString(190214);
-                    values[19] = eTypeid;
+                    values[19] = eTypeid.Replace("'", "''");
                     values[20] = LiteralStrings.GetString(148622);
                     sql.Append(string.Concat(values));
                 }
