@@ -77,7 +77,7 @@ namespace DBUtility.WEBEditionName
                     {
                         object key = dt.Rows[0][LiteralStrings.GetString(253272)];
                         string keyText = key == null ? null : key.ToString();
-                        storeValue = dbHelper.GetSingle(LiteralStrings.GetString(825810) + keyText + LiteralStrings.GetString(1928)).ToString();
+                        storeValue = Convert.ToString(dbHelper.GetSingle(LiteralStrings.GetString(825810) + keyText + LiteralStrings.GetString(1928)));
                         sql = string.Format(LiteralStrings.GetString(3636415), pagesize, page, storeValue, filter, userFilter);
                     }
                 }
