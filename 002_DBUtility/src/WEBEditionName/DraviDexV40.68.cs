@@ -132,7 +132,7 @@ and d.AddTime>=@startDate");
                 string a = @"
 declare @temp int, @total int;
 if exists(select 1 from BillMaster_new with(nolock) where filid = '" + EscapeSqlValue(line) + @"')
-    select @temp=ISNULL(sum(qty), 0) from BillMaster_new A(nolock) inner join BillDtl b(nolock) on A.BillID= b.BillID and A.usercode = b.UserCode where A.usercode = '" + EscapeSqlValue(loginUser) + @"' and A.typecode = 'GOODS_DELIVERY_STOCK' and A.Etag = 0
+    select @temp=ISNULL(sum(qty), 0) from BillMaster_new A(nolock) inner join BillDtl b(nolock) on A.BillID= b.BillID and A.usercode = b.UserCode where A.usercode = '" + EscapeSqlValue(loginUser) + @"' and A.filid = '" + EscapeSqlValue(line) + @"' and A.typecode = 'GOODS_DELIVERY_STOCK' and A.Etag = 0
     and left(b.AddTime, 10) >= left('" + EscapeSqlValue(submitDate) + @"', 10) and b.remark not in('物流签收', '签收')
 
 SELECT TOP 1 @total = qty 
