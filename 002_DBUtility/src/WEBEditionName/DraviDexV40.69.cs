@@ -98,6 +98,10 @@ namespace DBUtility.WEBEditionName
                         _where += "CHARINDEX('" + EscapeSqlText(Convert.ToString(dr.Rows[i]["EmployeeName"])) + "',ISNULL(c.PersonInCharge,''))>0 or ";
                     }
                 }
+                if (dr.Rows.Count == 0)
+                {
+                    _where += "1=0";
+                }
                 _where += ")";
             }
             //数据状态
@@ -119,6 +123,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
+            searchData = EscapeSqlText(searchData);
             string strSql = string.Format(QPSQLSERIES.QPSTR_GetCustomerVisitData, searchData, _where);
             count = DbHelperMs.Query(strSql, DBName).Tables[0].Rows.Count;
 
@@ -145,7 +150,7 @@ namespace DBUtility.WEBEditionName
         public override System.Data.DataTable GetBelratorCarLoadSourceBillBody(string carLoadBillID, string DBName)
         {
             string sqlStr = "";
-            sqlStr = string.Format(QPSQLSERIES.QPSTR_GetCarLoadSourceBillBody, carLoadBillID);
+            sqlStr = string.Format(QPSQLSERIES.QPSTR_GetCarLoadSourceBillBody, EscapeSqlText(carLoadBillID));
 
             DataTable o = DbHelperMs.Query(sqlStr, DBName).Tables[0];
 
@@ -158,7 +163,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="carloadbillid"></param>
         public override DataTable GetCarLoadBillInfoExcel(string carloadbillid, string DBName)
         {
-            string _GetCarLoadBillInfoExcel = string.Format(QPSQLSERIES.QPSTR_GetCarLoadBillInfoExcel, carloadbillid);
+            string _GetCarLoadBillInfoExcel = string.Format(QPSQLSERIES.QPSTR_GetCarLoadBillInfoExcel, EscapeSqlText(carloadbillid));
             return DbHelperMs.Query(_GetCarLoadBillInfoExcel, DBName).Tables[0];
         }
 
@@ -199,7 +204,7 @@ namespace DBUtility.WEBEditionName
                 _tableHead = "T_BelratorCarLoadBill";
             }
 
-            string sqlStr = string.Format(DraviDexSQLSERIES.DraviDex_GetCarLoadLode, _tableHead, billID);
+            string sqlStr = string.Format(DraviDexSQLSERIES.DraviDex_GetCarLoadLode, _tableHead, EscapeSqlText(billID));
 
             DataTable o = DbHelperMs.Query(sqlStr, DBName).Tables[0];
 
