@@ -36,28 +36,28 @@ namespace DBUtility.WEBEditionName
                 string[] p_c_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206480));
                 p_c_group_ttt[IntConstants.GetInt(206484)] = p_g;
                 p_c_group_ttt[IntConstants.GetInt(206488)] = StringTable.GetString(109877);
-                p_c_group_ttt[IntConstants.GetInt(206492)] = QueryAccessor.ReadPrimaryKey(qsg);
+                p_c_group_ttt[IntConstants.GetInt(206492)] = EscapeSqlText(QueryAccessor.ReadPrimaryKey(qsg));
                 p_c_group_ttt[IntConstants.GetInt(206496)] = StringTable.GetString(47559);
-                p_c_group_ttt[IntConstants.GetInt(206500)] = SelfHolder051.ReadSecondaryKey(qsg);
+                p_c_group_ttt[IntConstants.GetInt(206500)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
                 p_c_group_ttt[IntConstants.GetInt(206504)] = StringTable.GetString(1928);
                 p_g = InstanceHolder0523.JoinStrings(p_c_group_ttt);
 
                 string[] p_cg_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206508));
                 p_cg_group_ttt[IntConstants.GetInt(206512)] = p_gg;
                 p_cg_group_ttt[IntConstants.GetInt(206516)] = StringTable.GetString(109932);
-                p_cg_group_ttt[IntConstants.GetInt(206520)] = QueryAccessor.ReadPrimaryKey(qsg);
+                p_cg_group_ttt[IntConstants.GetInt(206520)] = EscapeSqlText(QueryAccessor.ReadPrimaryKey(qsg));
                 p_cg_group_ttt[IntConstants.GetInt(206524)] = StringTable.GetString(47559);
-                p_cg_group_ttt[IntConstants.GetInt(206528)] = SelfHolder051.ReadSecondaryKey(qsg);
+                p_cg_group_ttt[IntConstants.GetInt(206528)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
                 p_cg_group_ttt[IntConstants.GetInt(206532)] = StringTable.GetString(1928);
                 p_gg = InstanceHolder0523.JoinStrings(p_cg_group_ttt);
             }
             if ((SelfHolder037.ToBoolean(SingletonHolder0156.ReadFlagOne(qsg)) ? 1 : 0) == IntConstants.GetInt(206536))
             {
-                p_ggg = SingletonHolder28.AppendCondition(p_ggg, StringTable.GetString(109989), SingletonHolder0156.ReadFlagOne(qsg), StringTable.GetString(1928));
+                p_ggg = SingletonHolder28.AppendCondition(p_ggg, StringTable.GetString(109989), EscapeSqlText(SingletonHolder0156.ReadFlagOne(qsg)), StringTable.GetString(1928));
             }
             if ((SelfHolder037.ToBoolean(Token083.ReadFlagTwo(qsg)) ? 1 : 0) == IntConstants.GetInt(206540))
             {
-                p_gggg = SingletonHolder28.AppendCondition(p_gggg, StringTable.GetString(110032), Token083.ReadFlagTwo(qsg), StringTable.GetString(90400));
+                p_gggg = SingletonHolder28.AppendCondition(p_gggg, StringTable.GetString(110032), EscapeSqlText(Token083.ReadFlagTwo(qsg)), StringTable.GetString(90400));
             }
             DbHelperSQL db = InstanceHolder1363.GetDbHelper(DBName);
             string sqlTemplate = StringTable.GetString(1316744);
@@ -86,28 +86,28 @@ namespace DBUtility.WEBEditionName
              string[] p_c_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206576));
              p_c_group_ttt[IntConstants.GetInt(206580)] = p_g;
              p_c_group_ttt[IntConstants.GetInt(206584)] = StringTable.GetString(109877);
-             p_c_group_ttt[IntConstants.GetInt(206588)] = QueryAccessor.ReadPrimaryKey(qsg);
+             p_c_group_ttt[IntConstants.GetInt(206588)] = EscapeSqlText(QueryAccessor.ReadPrimaryKey(qsg));
              p_c_group_ttt[IntConstants.GetInt(206592)] = StringTable.GetString(47559);
-             p_c_group_ttt[IntConstants.GetInt(206596)] = SelfHolder051.ReadSecondaryKey(qsg);
+             p_c_group_ttt[IntConstants.GetInt(206596)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
              p_c_group_ttt[IntConstants.GetInt(206600)] = StringTable.GetString(1928);
              p_g = InstanceHolder0523.JoinStrings(p_c_group_ttt);
 
              string[] p_cg_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206604));
              p_cg_group_ttt[IntConstants.GetInt(206608)] = p_gg;
              p_cg_group_ttt[IntConstants.GetInt(206612)] = StringTable.GetString(109932);
-             p_cg_group_ttt[IntConstants.GetInt(206616)] = QueryAccessor.ReadPrimaryKey(qsg);
+             p_cg_group_ttt[IntConstants.GetInt(206616)] = EscapeSqlText(QueryAccessor.ReadPrimaryKey(qsg));
              p_cg_group_ttt[IntConstants.GetInt(206620)] = StringTable.GetString(47559);
-             p_cg_group_ttt[IntConstants.GetInt(206624)] = SelfHolder051.ReadSecondaryKey(qsg);
+             p_cg_group_ttt[IntConstants.GetInt(206624)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
              p_cg_group_ttt[IntConstants.GetInt(206628)] = StringTable.GetString(1928);
              p_gg = InstanceHolder0523.JoinStrings(p_cg_group_ttt);
          }
          if ((SelfHolder037.ToBoolean(SingletonHolder0156.ReadFlagOne(qsg)) ? 1 : 0) == IntConstants.GetInt(206632))
          {
-             p_ggg = SingletonHolder28.AppendCondition(p_ggg, StringTable.GetString(116579), SingletonHolder0156.ReadFlagOne(qsg), StringTable.GetString(1928));
+             p_ggg = SingletonHolder28.AppendCondition(p_ggg, StringTable.GetString(116579), EscapeSqlText(SingletonHolder0156.ReadFlagOne(qsg)), StringTable.GetString(1928));
          }
          if ((SelfHolder037.ToBoolean(Token083.ReadFlagTwo(qsg)) ? 1 : 0) == IntConstants.GetInt(206636))
          {
-             p_gggg = SingletonHolder28.AppendCondition(p_gggg, StringTable.GetString(116618), Token083.ReadFlagTwo(qsg), StringTable.GetString(47756));
+             p_gggg = SingletonHolder28.AppendCondition(p_gggg, StringTable.GetString(116618), EscapeSqlText(Token083.ReadFlagTwo(qsg)), StringTable.GetString(47756));
          }
          DbHelperSQL db = InstanceHolder1363.GetDbHelper(DBName);
          string countTemplate = StringTable.GetString(116667);
@@ -162,7 +162,7 @@ namespace DBUtility.WEBEditionName
          string p_re = "";
          if ((SelfHolder037.ToBoolean(TypeID) ? 1 : 0) == IntConstants.GetInt(206760))
          {
-             p_re = SingletonHolder28.AppendCondition(p_re, StringTable.GetString(1338666), TypeID, StringTable.GetString(1928));
+             p_re = SingletonHolder28.AppendCondition(p_re, StringTable.GetString(1338666), EscapeSqlText(TypeID), StringTable.GetString(1928));
          }
          return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Concat(StringTable.GetString(3450806), p_re))), IntConstants.GetInt(206764));
      }
@@ -172,13 +172,13 @@ namespace DBUtility.WEBEditionName
          string p_re = "";
          if ((SelfHolder037.ToBoolean(TypeID) ? 1 : 0) == IntConstants.GetInt(206768))
          {
-             p_re = SingletonHolder28.AppendCondition(p_re, StringTable.GetString(1338666), TypeID, StringTable.GetString(1928));
+             p_re = SingletonHolder28.AppendCondition(p_re, StringTable.GetString(1338666), EscapeSqlText(TypeID), StringTable.GetString(1928));
          }
          return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Concat(StringTable.GetString(3451820), p_re))), IntConstants.GetInt(206772));
      }
      public override DataTable GetBillBodyByBillId(string DBName,string BillId)
      {
-         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringFormatter.BuildSelectSql(StringTable.GetString(141605), BillId, StringTable.GetString(90400)))), IntConstants.GetInt(206776));
+         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringFormatter.BuildSelectSql(StringTable.GetString(141605), EscapeSqlText(BillId), StringTable.GetString(90400)))), IntConstants.GetInt(206776));
      }
 
    }
