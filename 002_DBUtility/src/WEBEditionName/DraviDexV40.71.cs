@@ -79,9 +79,9 @@ namespace DBUtility.WEBEditionName
                                                     sum(TheDischargeFarMinutes) as TheDischargeFarMinutes,
                                                     sum(TheEnterFactoryWait)  as TheEnterFactoryWait,
                                                     case when (sum(TheCarWeight)>0) then sum(TheLHWeight) else 0 end AS  TheLHWeight,
-                                                    case when (sum(TheCarWeight)>0) then sum(TheLHWeight) else 0 end AS  TheQDDWeight,
-                                                    ( case when (sum(TheCarWeight)>0) then sum(TheLHNum)/sum(TheCarWeight) else 0 end ) as TheLHRate,
-                                                    ( case when (sum(TheCarWeight)>0) then sum(TheLHNum)/sum(TheCarWeight) else 0 end ) as TheQDDRate,
+                                                    case when (sum(TheCarWeight)>0) then sum(TheQDDWeight) else 0 end AS  TheQDDWeight,
+                                                    ( case when (sum(TheCarWeight)>0) then sum(TheLHWeight)/sum(TheCarWeight) else 0 end ) as TheLHRate,
+                                                    ( case when (sum(TheCarWeight)>0) then sum(TheQDDWeight)/sum(TheCarWeight) else 0 end ) as TheQDDRate,
                                                     sum(TheLHNum) as TheLHNum,
                                                     sum(TheLHNum) as TheQDDNum,
                                                     sum(0) as TheOutputValue,
@@ -99,12 +99,12 @@ namespace DBUtility.WEBEditionName
                                                         Left join CLOUD_BDispatchBill_U8 as BdU8 on Ms.ID = BdU8.DispatchBillMID 
                                                         Where Ms.yn=1 and Bd.yn=1 " + strCriteria + @"
                                                         Group By Bd.BCODE ) as r 
-                                        where r.Num not in 
-                                                (Select top " + ((page - 1) * pageSize).ToString() + @" Count(1) as num  from CLOUD_DispatchBill as Ms 
+                                        where r.gUnitKey not in 
+                                                (Select top " + ((page - 1) * pageSize).ToString() + @" Bd.BCODE  from CLOUD_DispatchBill as Ms 
                                                         Left join  CLOUD_BDispatchBill_DraviDex as Bd on Ms.ID = Bd.DispatchBillMID 
                                                         Left join CLOUD_BDispatchBill_U8 as BdU8 on Ms.ID = BdU8.DispatchBillMID 
-                                                        Where Ms.yn=1 and Bd.yn=1 
-                                                        Group By Bd." + BtypeCode + @" ) 
+                                                        Where Ms.yn=1 and Bd.yn=1 " + strCriteria + @"
+                                                        Group By Bd.BCODE order by Bd.BCODE ) 
                                         " + strCriteria4Sort + " " + strG + " ";
 
             return DBUtility.DbHelperSQL.Query(DBName, strSql).Tables[0];
@@ -140,7 +140,7 @@ namespace DBUtility.WEBEditionName
 				    ,( case when (sum(TheCarWeight)>0) then Sum(TheQDDWeight)/Sum(TheCarWeight) else 0 end ) as TheQDDRate, Sum(0) as TheLHNum,Sum(0) as TheQDDNum
 				    ,Sum(0) as TheOutputValue ,Sum(0) AS TheProductionRate
 				    ,Sum(TheReceiveRunNum) AS TheReceiveRunNum,Sum(TheReceiveRunMinutes) AS TheReceiveRunMinutes	,Sum(TheReceiveFarNum) AS TheReceiveFarNum,Sum(TheReceiveFarMinutes) AS TheReceiveFarMinutes
-				    ,Sum(1) AS TheReceiveDischargeCarNum,Sum(TheDischargeRunNum) AS TheReceiveDischargeRunNum,Sum(TheDischargeRunMins) AS TheReceiveDischargeRunMins ,kh as u8kh  , sum(0) as u8jhs, sum(0) as u8dhs,0 as u8jhzs ,0 as u8dhzs
+				    ,Sum(1) AS TheReceiveDischargeCarNum,Sum(TheDischargeRunNum) AS TheReceiveDischargeRunNum,Sum(TheDischargeRunMins) AS TheReceiveDischargeRunMins ,max(kh) as u8kh  , sum(0) as u8jhs, sum(0) as u8dhs,0 as u8jhzs ,0 as u8dhzs
 				    ,sum(case when (TheCarWeight>0 and TheOilNumber=0) then 1 else 0 end) as TheOutOil
                     ,'1' as ser
 					 from CLOUD_DispatchBill as Ms  
