@@ -25,7 +25,7 @@ namespace DBUtility.WEBEditionName
             string ZiDuanName = "";
             int TableType = 0;
 
-            DataTable dataTable = DBHelperSQLite.Query(DBHelperSQLite.connectionStringLocal(DBName), "SELECT Name1,Value FROM wHERE WHERE ID=107").Tables[0];
+            DataTable dataTable = DBHelperSQLite.Query(DBHelperSQLite.connectionStringLocal(DBName), "SELECT Name1,Value FROM [wHERE] WHERE ID=107").Tables[0];
 
             if (clbs != null && !string.IsNullOrEmpty(clbs.BillNo) && !string.IsNullOrEmpty(clbs.SMarkContent))
             {
