@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
             }
 
             string tblName = DBNameClass.GetTbl_GraspPayInUse("1150409");
-            string strCon = $@"SELECT COUNT(B.PayID) FROM {tblName}
+            string strCon = $@"SELECT COUNT(B.PayID) FROM {tblName} AS B
                                  WHERE (RecType=1 OR RecType=3) " + strWhere;
 
 
@@ -48,7 +48,7 @@ namespace DBUtility.WEBEditionName
             string strSQL = $@"select C.BTypeID,ETypeName,Balance,PayID,
                                 Date,RecType,Vchtype,BillCode,CoRemark,C.Remark,AuditorID,AuditDate,
                                 C.Operator,C.MadeDate,Receivables,EditionName,BTypeName from
-                                (b1
+                                (select B.*,ROW_NUMBER() OVER (ORDER BY B.Date DESC,len(B.BillCode) DESC,B.BillCode DESC,B.PayID ASC)-1 AS N
                                  from {tblName} AS B
                                 WHERE (RecType=1 OR RecType=3) " + strWhere + $@" ) C 
                                 LEFT JOIN {DBNameClass.GetTblName_ETypeSet("1150730")} AS E 
@@ -105,26 +105,27 @@ namespace DBUtility.WEBEditionName
                 strWhere += " and " + getStrWhere("1046566", BtypeID, "1046682");
 
             }
+            string strHaving = "";
             if (!string.IsNullOrEmpty(PayStatus))
             {
                 if (PayStatus == "66558")
                 {
-                    strWhere += " and  tshare.balance>0 ";
+                    strHaving += " and  Max(Balance)>0 ";
                 }
                 else if (PayStatus == "67080")
                 {
-                    strWhere += " and  tshare.balance=0 ";
+                    strHaving += " and  Max(Balance)=0 ";
                 }
                 else if (PayStatus == "498496")
                 {
-                    strWhere += " and tshare.balance >0 and tshare.TQty >0 ";
+                    strHaving += " and Max(Balance) >0 and SUM(TQty) >0 ";
                 }
             }
 
             string strCon = @"select count(1) from (select Business_ID, Business_Num as TradeNo,Business_Name as BtypeName,[Date],Max(Balance) AS Balance, SUM(TQty) AS TQty, SUM(TMoney) AS TMoney, SUM(PaidMoney) AS PaidMoney,Business_NO as Domain,Business_ShareNO as ShareWith from RalmevelVip_Business AS BillMain
                             join RalmevelVip_Business_DTl AS RalmevelVip_Business_DTl
                             ON BillMain.Business_ID=RalmevelVip_Business_DTl.BeMadeBillID Where 1=1 " + strWhere + @"
-                            group by Business_ID, Business_Num,Business_Name,[Date],Business_NO,Business_ShareNO) as tshare";
+                            group by Business_ID, Business_Num,Business_Name,[Date],Business_NO,Business_ShareNO having 1=1 " + strHaving + @") as tshare";
             total = (int)SqlHelper.ExecuteScalar(WebDBAccess.GetConSTR(DBName), CommandType.Text, strCon);
 
 
@@ -132,7 +133,7 @@ namespace DBUtility.WEBEditionName
             string strConSum = @"select sum(Balance) AS Balance, SUM(TQty) AS TQty, SUM(TMoney) AS TMoney, SUM(PaidMoney) AS PaidMoney from (select Business_ID, Business_Num as TradeNo,Business_Name as BtypeName,[Date],Max(Balance) AS Balance, SUM(TQty) AS TQty, SUM(TMoney) AS TMoney, SUM(PaidMoney) AS PaidMoney,Business_NO as Domain,Business_ShareNO as ShareWith from RalmevelVip_Business AS BillMain
                             join RalmevelVip_Business_DTl AS RalmevelVip_Business_DTl
                             ON BillMain.Business_ID=RalmevelVip_Business_DTl.BeMadeBillID Where 1=1 " + strWhere + @"
-                            group by Business_ID, Business_Num,Business_Name,[Date],Business_NO,Business_ShareNO) as tshare";
+                            group by Business_ID, Business_Num,Business_Name,[Date],Business_NO,Business_ShareNO having 1=1 " + strHaving + @") as tshare";
             dtSum = SqlHelper.ExecuteDataTable(WebDBAccess.GetConSTR(DBName), CommandType.Text, strConSum);
 
             string strSQL = string.Format(
@@ -142,8 +143,8 @@ namespace DBUtility.WEBEditionName
                             (select top {2} Business_ID from RalmevelVip_Business AS BillMain
                             join RalmevelVip_Business_DTl AS RalmevelVip_Business_DTl
                             ON BillMain.Business_ID=RalmevelVip_Business_DTl.BeMadeBillID Where 1=1 {0}
-                            group by Business_ID, Business_Num,Business_Name,[Date],Business_NO,Business_ShareNO  order by Date Desc)  {0}
-                            group by Business_ID, Business_Num,Business_Name,[Date],Business_NO,Business_ShareNO order by Date Desc", strWhere, pageSize, pageSize * (page - 1));
+                            group by Business_ID, Business_Num,Business_Name,[Date],Business_NO,Business_ShareNO having 1=1 {3} order by Date Desc)  {0}
+                            group by Business_ID, Business_Num,Business_Name,[Date],Business_NO,Business_ShareNO having 1=1 {3} order by Date Desc", strWhere, pageSize, pageSize * (page - 1), strHaving);
 
             DataTable dt = SqlHelper.ExecuteDataTable(WebDBAccess.GetConSTR(DBName), CommandType.Text, strSQL);
             return dt;
