@@ -10,17 +10,25 @@ namespace DBUtility.WEBEditionName
     public class WEBEditionNameManger
     {
         /// <summary>
-        /// Guards writes to operClassesDict.
+        /// Guards reads and writes of operClassesDict.
         /// </summary>
         private static object objs = new object();
 
 
         public static Dictionary<string, object> operClassesDict = new Dictionary<string, object>();
 
+        private static bool ContainsVersion(string version)
+        {
+            lock (objs)
+            {
+                return operClassesDict.Keys.Contains(version);
+            }
+        }
+
         public static BaseWEBEditionName getPhoneInterfaceVersion(String Version)
         {
 
-            if (operClassesDict.Keys.Contains(Version) == false)
+            if (ContainsVersion(Version) == false)
             {
                 Assembly assembly = Assembly.GetExecutingAssembly();
                 // Version must be a class name in this namespace and assembly; otherwise GetType
@@ -48,7 +56,11 @@ namespace DBUtility.WEBEditionName
             else
             {
                 object outObj = new object();
-                bool bl = operClassesDict.TryGetValue(Version, out outObj);
+                bool bl;
+                lock (objs)
+                {
+                    bl = operClassesDict.TryGetValue(Version, out outObj);
+                }
                 return (BaseWEBEditionName)outObj;
             }
         }
