@@ -22,39 +22,39 @@ namespace DBUtility.WEBEditionName
                 string[] RstGZ = StringArrayFactory.CreateArray(IntConstants.GetInt(34780));
                 RstGZ[IntConstants.GetInt(34784)] = where;
                 RstGZ[IntConstants.GetInt(34788)] = StringTable.GetString(151909);
-                RstGZ[IntConstants.GetInt(34792)] = StaticHolder102.GetValue(db);
+                RstGZ[IntConstants.GetInt(34792)] = EscapeSqlLiteral(StaticHolder102.GetValue(db));
                 RstGZ[IntConstants.GetInt(34796)] = StringTable.GetString(151970);
-                RstGZ[IntConstants.GetInt(34800)] = Token049.GetValue(db);
+                RstGZ[IntConstants.GetInt(34800)] = EscapeSqlLiteral(Token049.GetValue(db));
                 RstGZ[IntConstants.GetInt(34804)] = StringTable.GetString(160526);
                 where = InstanceHolder0523.JoinStrings(RstGZ);
 
                 string[] RstCntQuery = StringArrayFactory.CreateArray(IntConstants.GetInt(34808));
                 RstCntQuery[IntConstants.GetInt(34812)] = CntQuery;
                 RstCntQuery[IntConstants.GetInt(34816)] = StringTable.GetString(160543);
-                RstCntQuery[IntConstants.GetInt(34820)] = StaticHolder102.GetValue(db);
+                RstCntQuery[IntConstants.GetInt(34820)] = EscapeSqlLiteral(StaticHolder102.GetValue(db));
                 RstCntQuery[IntConstants.GetInt(34824)] = StringTable.GetString(151970);
-                RstCntQuery[IntConstants.GetInt(34828)] = Token049.GetValue(db);
+                RstCntQuery[IntConstants.GetInt(34828)] = EscapeSqlLiteral(Token049.GetValue(db));
                 RstCntQuery[IntConstants.GetInt(34832)] = StringTable.GetString(160606);
-                RstCntQuery[IntConstants.GetInt(34836)] = StaticHolder102.GetValue(db);
+                RstCntQuery[IntConstants.GetInt(34836)] = EscapeSqlLiteral(StaticHolder102.GetValue(db));
                 RstCntQuery[IntConstants.GetInt(34840)] = StringTable.GetString(89306);
-                RstCntQuery[IntConstants.GetInt(34844)] = Token049.GetValue(db);
+                RstCntQuery[IntConstants.GetInt(34844)] = EscapeSqlLiteral(Token049.GetValue(db));
                 RstCntQuery[IntConstants.GetInt(34848)] = StringTable.GetString(160679);
                 CntQuery = InstanceHolder0523.JoinStrings(RstCntQuery);
 
                 string[] Rsty = StringArrayFactory.CreateArray(IntConstants.GetInt(34852));
                 Rsty[IntConstants.GetInt(34856)] = sql;
                 Rsty[IntConstants.GetInt(34860)] = StringTable.GetString(160706);
-                Rsty[IntConstants.GetInt(34864)] = StaticHolder102.GetValue(db);
+                Rsty[IntConstants.GetInt(34864)] = EscapeSqlLiteral(StaticHolder102.GetValue(db));
                 Rsty[IntConstants.GetInt(34868)] = StringTable.GetString(89306);
-                Rsty[IntConstants.GetInt(34872)] = Token049.GetValue(db);
+                Rsty[IntConstants.GetInt(34872)] = EscapeSqlLiteral(Token049.GetValue(db));
                 Rsty[IntConstants.GetInt(34876)] = StringTable.GetString(148466);
                 sql = InstanceHolder0523.JoinStrings(Rsty);
             }
 
             if ((SelfHolder037.ToBoolean(FlagReader.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(34880))
             {
-                where = SingletonHolder28.AppendCondition(where, StringTable.GetString(152065), FlagReader.GetValue(db), StringTable.GetString(90400));
-                CntQuery = SingletonHolder28.AppendCondition(CntQuery, StringTable.GetString(152065), FlagReader.GetValue(db), StringTable.GetString(90400));
+                where = SingletonHolder28.AppendCondition(where, StringTable.GetString(152065), EscapeSqlLiteral(FlagReader.GetValue(db)), StringTable.GetString(90400));
+                CntQuery = SingletonHolder28.AppendCondition(CntQuery, StringTable.GetString(152065), EscapeSqlLiteral(FlagReader.GetValue(db)), StringTable.GetString(90400));
             }
 
             string innerSql = "";
