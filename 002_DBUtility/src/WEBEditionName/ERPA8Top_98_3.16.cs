@@ -25,13 +25,13 @@ namespace DBUtility.WEBEditionName
                 DbHelperSQL sqldb = DbHelperSQL.GetDbHelperSQLInstance(DBName);
                 string[] chksql = new string[8];
                 chksql[0] = SQLString.CP9Template["P_Btype_CheckMobilePhone"];
-                chksql[1] = mobile;
+                chksql[1] = SqlQuote(mobile);
                 chksql[2] = SQLString.CP9Template["P_Btype_ccmobile"];
-                chksql[3] = mobile;
+                chksql[3] = SqlQuote(mobile);
                 chksql[4] = SQLString.CP9Template["P_Btype_memobile"];
-                chksql[5] = mobile;
+                chksql[5] = SqlQuote(mobile);
                 chksql[6] = SQLString.CP9Template["P_Btype_typeid"];
-                chksql[7] = !string.IsNullOrWhiteSpace(btypeid) ? SQLString.CP9Template["P_Btype_typeidcon"] + btypeid + SQLString.CP9Template["P_Btype_DiffBypid"] : "";//往来单位
+                chksql[7] = !string.IsNullOrWhiteSpace(btypeid) ? SQLString.CP9Template["P_Btype_typeidcon"] + SqlQuote(btypeid) + SQLString.CP9Template["P_Btype_DiffBypid"] : "";//往来单位
                 DataTable dt = DbHelperOleDb.Query(sqldb.ExecuteDataset(string.Join("", chksql))).Tables[SQLNumber.CP9Template["FLAG_0"]];
                 if (dt.Rows.Count > SQLNumber.CP9Template["NUM_0"])
                 {
@@ -93,6 +93,8 @@ namespace DBUtility.WEBEditionName
             string VarD2 = "";
             if (string.IsNullOrWhiteSpace(begindate) == false && string.IsNullOrWhiteSpace(enddate) == false)
             {
+                begindate = SqlQuote(begindate);
+                enddate = SqlQuote(enddate);
                 if (top == SQLNumber.CP9Template["NUM_TOP_CHECK"])
                 {
                     strwhere += string.Format(SQLString.CP9Template["P_GetBtypeFinishTableList_strwhereLode_3Procedure"], begindate, enddate);
@@ -106,11 +108,11 @@ namespace DBUtility.WEBEditionName
             }
             if (string.IsNullOrWhiteSpace(loginid) == false)
             {
-                strwhere += SQLString.CP9Template["P_GetBtypeFinishTableList_strwhereLoginid"] + loginid + SQLString.CP9Template["P_ConditionEnd"];
+                strwhere += SQLString.CP9Template["P_GetBtypeFinishTableList_strwhereLoginid"] + SqlQuote(loginid) + SQLString.CP9Template["P_ConditionEnd"];
             }
             if (string.IsNullOrWhiteSpace(lode) == false)
             {
-                strwhere += SQLString.CP9Template["P_GetBtypeFinishTableList_strwherelode1"] + lode + SQLString.CP9Template["P_ConditionEnd"];
+                strwhere += SQLString.CP9Template["P_GetBtypeFinishTableList_strwherelode1"] + SqlQuote(lode) + SQLString.CP9Template["P_ConditionEnd"];
             }
 
             string sqlString = string.Format(SQLString.CP9Template["P_GetBtypeFinishTableList_sqlString"], strwhere, VarD1, VarD2);
@@ -164,35 +166,35 @@ namespace DBUtility.WEBEditionName
             string strWhere = "";
             if (string.IsNullOrWhiteSpace(beginbilldate) == false && string.IsNullOrWhiteSpace(endbilldate) == false)
             {
-                strWhere += SQLString.CP9Template["ABeginbilldateEndbilldateSqlStrinG"] + beginbilldate + SQLString.CP9Template["P_DateRangeSeparator"] + endbilldate + SQLString.CP9Template["P_ConditionEnd"];
+                strWhere += SQLString.CP9Template["ABeginbilldateEndbilldateSqlStrinG"] + SqlQuote(beginbilldate) + SQLString.CP9Template["P_DateRangeSeparator"] + SqlQuote(endbilldate) + SQLString.CP9Template["P_ConditionEnd"];
             }
             if (string.IsNullOrWhiteSpace(beginusedate) == false && string.IsNullOrWhiteSpace(endusedate) == false)
             {
-                strWhere += SQLString.CP9Template["DFABeginusedateEndusedateSqlStrinG"] + beginusedate + SQLString.CP9Template["P_DateRangeSeparator"] + endusedate + SQLString.CP9Template["P_ConditionEnd"];
+                strWhere += SQLString.CP9Template["DFABeginusedateEndusedateSqlStrinG"] + SqlQuote(beginusedate) + SQLString.CP9Template["P_DateRangeSeparator"] + SqlQuote(endusedate) + SQLString.CP9Template["P_ConditionEnd"];
             }
             if (string.IsNullOrWhiteSpace(loginid) == false)
             {
-                strWhere += SQLString.CP9Template["CPAloginidSqlStrinG"] + loginid + SQLString.CP9Template["P_ConditionEnd"];
+                strWhere += SQLString.CP9Template["CPAloginidSqlStrinG"] + SqlQuote(loginid) + SQLString.CP9Template["P_ConditionEnd"];
             }
             if (string.IsNullOrWhiteSpace(btypeid) == false)
             {
-                strWhere += SQLString.CP9Template["CPAbtypeidSqlStrinG"] + btypeid + SQLString.CP9Template["P_ConditionEnd"];
+                strWhere += SQLString.CP9Template["CPAbtypeidSqlStrinG"] + SqlQuote(btypeid) + SQLString.CP9Template["P_ConditionEnd"];
             }
             if (string.IsNullOrWhiteSpace(moneyname) == false)
             {
-                strWhere += SQLString.CP9Template["CPAVchnoSqlStrinG"] + moneyname + SQLString.CP9Template["P_LikeConditionEnd"];
+                strWhere += SQLString.CP9Template["CPAVchnoSqlStrinG"] + SqlQuote(moneyname) + SQLString.CP9Template["P_LikeConditionEnd"];
             }
             if (string.IsNullOrWhiteSpace(ExplainName) == false)
             {
-                strWhere += SQLString.CP9Template["CPAexplainNameSqlStrinG"] + ExplainName + SQLString.CP9Template["P_LikeConditionEnd"];
+                strWhere += SQLString.CP9Template["CPAexplainNameSqlStrinG"] + SqlQuote(ExplainName) + SQLString.CP9Template["P_LikeConditionEnd"];
             }
             if (string.IsNullOrWhiteSpace(billtypeid) == false)
             {
-                strWhere += SQLString.CP9Template["CPAbilltypeidSqlStrinG"] + billtypeid + SQLString.CP9Template["P_ConditionEnd"];
+                strWhere += SQLString.CP9Template["CPAbilltypeidSqlStrinG"] + SqlQuote(billtypeid) + SQLString.CP9Template["P_ConditionEnd"];
             }
             if (string.IsNullOrWhiteSpace(state) == false)
             {
-                strWhere += SQLString.CP9Template["CPAstateSqlStrinG"] + state + SQLString.CP9Template["P_ConditionEnd"];
+                strWhere += SQLString.CP9Template["CPAstateSqlStrinG"] + SqlQuote(state) + SQLString.CP9Template["P_ConditionEnd"];
             }
             if (string.IsNullOrWhiteSpace(atypeid) == false)
             {
@@ -215,7 +217,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override string GetTypeIDByUserCode(string usercode, string DBName)
         {
-            return StringUtil.ObjectToStr(DbHelperSQL.GetDbHelperSQLInstance(DBName).GetSingle(SQLString.CP9Template["P_GetTypeIDByUserCode"] + usercode + SQLString.CP9Template["P_GetTypeIDByUserCode_end"]));
+            return StringUtil.ObjectToStr(DbHelperSQL.GetDbHelperSQLInstance(DBName).GetSingle(SQLString.CP9Template["P_GetTypeIDByUserCode"] + SqlQuote(usercode) + SQLString.CP9Template["P_GetTypeIDByUserCode_end"]));
         }
         #endregion
 
