@@ -109,7 +109,7 @@ namespace DBUtility.WEBEditionName
                 sqlwhere = Tools.FormatSQLString(sqlwhere, "and  TypeID=@Para1020", typeid, "");
             }
             count = (int)CDataBaseOP.GetScalar(DBName, string.Format("select count(1) ordid from Memo where is_del=0 " + sqlwhere), null, null);
-            return CDataBaseOP.GetDataTable(DBName, string.Format("usp_ExecutePaging @pagesize={0},@fieldlist='* ',@tablename='Memo where is_del=0 {1}',@page={2}", pagesize, sqlwhere, page), null, null, null);
+            return CDataBaseOP.GetDataTable(DBName, string.Format("usp_ExecutePaging @pagesize={0},@fieldlist='* ',@tablename='Memo where is_del=0 {1}',@page={2}", pagesize, sqlwhere.Replace("'", "''"), page), null, null, null);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetCusNoteList(int page, int pagesize, ref int count, string customerid, string DBName)
         {
             string customerValue = customerid ?? "";
-            count = (int)CDataBaseOP.GetScalar(DBName, string.Format("select count(1) ordid from t123 where customerid='{0}'", customerValue.Replace("'", "''")), null, null);
+            count = (int)CDataBaseOP.GetScalar(DBName, string.Format("select count(1) ordid from (select * from t13 where customerid='{0}' union all select * from CustomerNote where customerid='{0}') a", customerValue.Replace("'", "''")), null, null);
             return CDataBaseOP.GetDataTable(DBName, string.Format("usp_ExecutePaging @pagesize={0},@fieldlist='* ',@tablename='(select * from t13 where customerid=''{1}'' union all select * from CustomerNote where customerid=''{1}'') a',@page={2}", pagesize, customerValue.Replace("'", "''''"), page), null, null, null);
 
         }
@@ -146,7 +146,7 @@ namespace DBUtility.WEBEditionName
                           sqlwhere = Tools.FormatSQLString(sqlwhere, "and UPPER(FullName) like @Para1023", fullname, "%'");
                       }
                       count = (int)CDataBaseOP.GetScalar(DBName, String.Format("select count(1) from Schedule where is_del=0 " + sqlwhere), null, null);
-                      return CDataBaseOP.GetDataTable(DBName, String.Format("usp_ExecutePaging @pagesize={0},@fieldlist='* ',@tablename='Schedule where is_del=0 {1}',@page={2}", pagesize, sqlwhere, page), null, null, null);
+                      return CDataBaseOP.GetDataTable(DBName, String.Format("usp_ExecutePaging @pagesize={0},@fieldlist='* ',@tablename='Schedule where is_del=0 {1}',@page={2}", pagesize, sqlwhere.Replace("'", "''"), page), null, null, null);
 
 
         }
