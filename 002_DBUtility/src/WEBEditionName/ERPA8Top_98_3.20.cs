@@ -15,6 +15,7 @@ namespace DBUtility.WEBEditionName
             if ((SelfHolder037.ToBoolean(where) ? 1 : 0) == IntConstants.GetInt(47100))
             {
                 string[] NewSqlPar = new string[IntConstants.GetInt(47104)];
+                where = EscapeSqlText(where);
                 NewSqlPar[IntConstants.GetInt(47108)] = StringTable.GetString(371969);
                 NewSqlPar[IntConstants.GetInt(47112)] = where;
                 NewSqlPar[IntConstants.GetInt(47116)] = StringTable.GetString(372018);
@@ -55,11 +56,11 @@ namespace DBUtility.WEBEditionName
                 {
                     if (i == IntConstants.GetInt(47196))
                     {
-                        strWhere = strWhere + StringTable.GetString(373046) + empNameArr[i] + StringTable.GetString(47756);
+                        strWhere = strWhere + StringTable.GetString(373046) + EscapeSqlText(empNameArr[i]) + StringTable.GetString(47756);
                     }
                     else
                     {
-                        strWhere = strWhere + StringTable.GetString(104722) + empNameArr[i] + StringTable.GetString(47756);
+                        strWhere = strWhere + StringTable.GetString(104722) + EscapeSqlText(empNameArr[i]) + StringTable.GetString(47756);
                     }
                 }
                 strWhere = strWhere + StringTable.GetString(27700);
@@ -80,29 +81,29 @@ namespace DBUtility.WEBEditionName
                 string[] InsertSql = new string[IntConstants.GetInt(47240)];
                 InsertSql[IntConstants.GetInt(47244)] = allSQL;
                 InsertSql[IntConstants.GetInt(47248)] = StringTable.GetString(373760);
-                InsertSql[IntConstants.GetInt(47252)] = Convert.ToString(row[StringTable.GetString(374068)]);
+                InsertSql[IntConstants.GetInt(47252)] = EscapeSqlText(row[StringTable.GetString(374068)]);
                 InsertSql[IntConstants.GetInt(47256)] = StringTable.GetString(190214);
-                InsertSql[IntConstants.GetInt(47260)] = Convert.ToString(row[StringTable.GetString(374081)]);
+                InsertSql[IntConstants.GetInt(47260)] = EscapeSqlText(row[StringTable.GetString(374081)]);
                 InsertSql[IntConstants.GetInt(47264)] = StringTable.GetString(190214);
-                InsertSql[IntConstants.GetInt(47268)] = Utility.FormateHelper.NewFormate(ConnDB.ConnectDB(DBName), row[StringTable.GetString(374081)].ToString());
+                InsertSql[IntConstants.GetInt(47268)] = EscapeSqlText(Utility.FormateHelper.NewFormate(ConnDB.ConnectDB(DBName), row[StringTable.GetString(374081)].ToString()));
                 InsertSql[IntConstants.GetInt(47272)] = StringTable.GetString(190214);
-                InsertSql[IntConstants.GetInt(47276)] = Convert.ToString(row[StringTable.GetString(374098)]);
+                InsertSql[IntConstants.GetInt(47276)] = EscapeSqlText(row[StringTable.GetString(374098)]);
                 InsertSql[IntConstants.GetInt(47280)] = StringTable.GetString(190214);
-                InsertSql[IntConstants.GetInt(47284)] = Convert.ToString(row[StringTable.GetString(374113)]);
+                InsertSql[IntConstants.GetInt(47284)] = EscapeSqlText(row[StringTable.GetString(374113)]);
                 InsertSql[IntConstants.GetInt(47288)] = StringTable.GetString(190214);
-                InsertSql[IntConstants.GetInt(47292)] = Convert.ToString(row[StringTable.GetString(374120)]);
+                InsertSql[IntConstants.GetInt(47292)] = EscapeSqlText(row[StringTable.GetString(374120)]);
                 InsertSql[IntConstants.GetInt(47296)] = StringTable.GetString(190214);
-                InsertSql[IntConstants.GetInt(47300)] = Convert.ToString(row[StringTable.GetString(374127)]);
+                InsertSql[IntConstants.GetInt(47300)] = EscapeSqlText(row[StringTable.GetString(374127)]);
                 InsertSql[IntConstants.GetInt(47304)] = StringTable.GetString(190214);
-                InsertSql[IntConstants.GetInt(47308)] = Convert.ToString(row[StringTable.GetString(374132)]);
+                InsertSql[IntConstants.GetInt(47308)] = EscapeSqlText(row[StringTable.GetString(374132)]);
                 InsertSql[IntConstants.GetInt(47312)] = StringTable.GetString(190214);
                 InsertSql[IntConstants.GetInt(47316)] = (row[StringTable.GetString(374147)].ToString() == StringTable.GetString(374154)) ? StringTable.GetString(374168) : StringTable.GetString(374165);
                 InsertSql[IntConstants.GetInt(47320)] = StringTable.GetString(190214);
-                InsertSql[IntConstants.GetInt(47324)] = Convert.ToString(row[StringTable.GetString(374171)]);
+                InsertSql[IntConstants.GetInt(47324)] = EscapeSqlText(row[StringTable.GetString(374171)]);
                 InsertSql[IntConstants.GetInt(47328)] = StringTable.GetString(190214);
-                InsertSql[IntConstants.GetInt(47332)] = Convert.ToString(row[StringTable.GetString(374182)]);
+                InsertSql[IntConstants.GetInt(47332)] = EscapeSqlText(row[StringTable.GetString(374182)]);
                 InsertSql[IntConstants.GetInt(47336)] = StringTable.GetString(190214);
-                InsertSql[IntConstants.GetInt(47340)] = Convert.ToString(row[StringTable.GetString(374199)]);
+                InsertSql[IntConstants.GetInt(47340)] = EscapeSqlText(row[StringTable.GetString(374199)]);
                 InsertSql[IntConstants.GetInt(47344)] = StringTable.GetString(90400);
                 allSQL = string.Concat(InsertSql);
             }
