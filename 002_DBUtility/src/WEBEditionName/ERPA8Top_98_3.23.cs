@@ -27,7 +27,7 @@ namespace DBUtility.WEBEditionName
             if (itemTable.Rows.Count >= 1)
             {
                 int num2 = 0;
-                for (int i = 0; i < itemTable.Rows.Count; i += 100)
+                for (int i = 0; i < itemTable.Rows.Count; i++)
                 {
                     string icItemID = itemTable.Rows[i]["TypeID"].ToString();
                     StringBuilder builder3 = new StringBuilder();
@@ -37,7 +37,7 @@ namespace DBUtility.WEBEditionName
                     {
                         for (int j = 0; j < dataTable.Rows.Count; j++)
                         {
-                            object obj = dataTable.Rows[j]["ImgData"];
+                            object obj = dataTable.Rows[j]["UpImgData"];
                             byte[] array = obj as byte[];
                             num2 = j;
                             num2 += 100;
