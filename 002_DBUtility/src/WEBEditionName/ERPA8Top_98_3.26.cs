@@ -31,7 +31,7 @@ namespace DBUtility.WEBEditionName
                                      and PHOTO_COMMODITY_DCT_ID = '{1}'", SqlText(ptypeid), SqlText(classid));
             DataTable dt = DbHelperSQL.Query(DbHelperSQL.ConStringEncrypt(DBName), strSql.ToString()).Tables[0];
 
-            return dt.Rows.Count;
+            return Convert.ToInt32(dt.Rows[0][0]) > 0 ? 1 : 0;
         }
         /// <summary>
         /// 新增存储商品关系
@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
             str3.AppendFormat(@"select count(0)
                                 from ncbrm_COMMODITIES_THUMBL_RELATIONSHIP
                                 where CMNTY_RELATE='{0}'", SqlText(ptypeid));
-            int count2 = DbHelperSQL.Query(DbHelperSQL.ConStringEncrypt(DBName), str3.ToString()).Tables[0].Rows.Count;
+            int count2 = Convert.ToInt32(DbHelperSQL.Query(DbHelperSQL.ConStringEncrypt(DBName), str3.ToString()).Tables[0].Rows[0][0]);
             StringBuilder str2 = new StringBuilder();
             // With no links left, count selects what to re-add. "0" inserts a main-type row, and
             // "100" inserts a type-100 row.
