@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder sbWhere = new StringBuilder("");
             if (where.Trim().Length > 0)
             {
-                sbWhere.AppendFormat(" and (LoginId like '%{0}%' or UserName like '%{0}%')", SafeSqlText(where));
+                sbWhere.AppendFormat(" where (LoginId like '%{0}%' or UserName like '%{0}%')", SafeSqlText(where));
             }
             string countText = string.Format("SELECT COUNT(1) FROM dbo.t_Lg_User_Sec {0}", sbWhere);
             count = (int)DBProvider.MyQueryHash(BaseCommonTools.GetHashtable(DBName), countText,"");
@@ -60,11 +60,11 @@ namespace DBUtility.WEBEditionName
             string u = string.Format(@"update t_NU_UserTypeMonth set isstop={1} ,OperatorName='{2}',IsReset=0,operatortime=getdate(),
             virtualTotalName=case OperatorStatus when '停用期可写' then case  isstop when 1 then '{3}' else virtualTotalName end  else virtualTotalName end,
             realityTotalMonth=case OperatorStatus when '停用期可写' then '' else realityTotalMonth end
-             where cast(CONVERT(nvarchar(6),(GETDATE()),112)as int)-cast(OperatorDate as int)>0 and isstop ={0}  {4}", new string[]{typeid,(typeid!="0"?"0":"1"),SafeSqlText(MyCookies.GetFromCookies("OperatorName").ToString()+"hr"),
+             where cast(CONVERT(nvarchar(6),(GETDATE()),112)as int)-cast(OperatorDate as int)>0 and isstop ='{0}'  {4}", new string[]{SafeSqlText(typeid),(typeid!="0"?"0":"1"),SafeSqlText(MyCookies.GetFromCookies("OperatorName").ToString()+"hr"),
                     (DateTime.Now.Day*100+DateTime.Now.TimeOfDay.Hours)+"",sbWhere});
             DataTable dt = DBProvider.MyReturnDatatable(BaseCommonTools.GetHashtable(DBName), string.Format(@"declare @sql nvarchar(500) 
-                               set @sql = N'update  {0} ' exec (@sql);
-	" + u, MyCookies.GetFromCookies("WLTDBName")), 0);
+                               set @sql = N'update  ' + QUOTENAME(N'{0}') + N' ' exec (@sql);
+	" + u, SafeSqlText(Convert.ToString(MyCookies.GetFromCookies("WLTDBName")))), 0);
           
             return dt;
 
@@ -125,7 +125,7 @@ where rownumber  between {0}and {1}
 			when charindex('||','|'+MenuState)>0 then LimitCode+left(MenuState,charindex('|',MenuState)-1) 
 			else LimitCode+MenuState
 			end as LimitCode,
-			t_Rep_SecurityLimit.LimitMark+left(MenuState,charindex('|',MenuState)-1) as LimitMark,
+			t_Rep_SecurityLimit.LimitMark+left(MenuState,charindex('|',MenuState+'|')-1) as LimitMark,
 			OperateCode,OperateName,MenuLocation,OperateIco,OperateIco2,MenuText,IsCondition,IsNeedCheck,ModelId,t_Rep_SecurityLimit.IsHide,
 			t_Rep_SecurityLimit.sideclass,t_Rep_SecurityLimit.FilterBand,DefaultFilter,GridTable,StatisticSum,StatisticNum,CustomSql,
 			t_Rep_SecurityLimit.StatisticAverage,StatisticMax,StatisticMin,StatisticMedian,ProgramName,OperateStyle
@@ -189,7 +189,7 @@ where rownumber  between {0}and {1}
         /// <returns></returns>
         public override bool EditLimitGroup(string LimitId, string limitCode, string limitName, string comment,string DBName)
         {
-            string strSql = string.Format(@"update [dbo].[t_Rep_SecurityLimit] set LimitCode=@LimitCode,LimitName=@LimitName,Comment=@Comment where Id=@Id");
+            string strSql = @"update [dbo].[t_Rep_SecurityLimit] set LimitCode='{0}',LimitName='{1}',Comment='{2}' where Id='{3}'";
             object[] value ={ SafeSqlText(limitCode), SafeSqlText(limitName), SafeSqlText(comment), SafeSqlText(LimitId) };
             strSql = string.Format(strSql, value);
             return ((int)DBProvider.MyQueryHash(BaseCommonTools.GetHashtable(DBName), strSql, "") > 0) ? true : false;
@@ -209,7 +209,6 @@ where rownumber  between {0}and {1}
             {
                 sqlids = string.Format(@"delete from t_Rep_SecurityLimit where t_Rep_SecurityLimit.LimitCode in(select limitcode from t_Rep_SecurityLimit where Parent_Id = '{0}')", SafeSqlText(id));
                 int ff = (int)DBProvider.MyQueryHash(BaseCommonTools.GetHashtable(DBName), sqlids, "");
-                return ff > 0;
             }
             return (int)DBProvider.MyQueryHash(BaseCommonTools.GetHashtable(DBName), string.Format(@"delete from t_Rep_SecurityLimit where Id='{0}'", SafeSqlText(id)), "") > 0;
 
@@ -245,8 +244,8 @@ where rownumber  between {0}and {1}
         public override bool AddLimitGroup(string limitCode, string limitName, string comment,string DBName,string LoginID)
         {
 
-            string strSql = string.Format(@"insert into [dbo].[t_Rep_SecurityLimit](IsHide,LimitCode,LimitName,MenuState,Comment,CreateTime,HaveLimitid,filterCondition,isHide)
-            values(0,@LimitCode,@LimitName,'',@Comment,@CreateTime,0,'',0)");
+            string strSql = @"insert into [dbo].[t_Rep_SecurityLimit](LimitCode,LimitName,MenuState,Comment,CreateTime,HaveLimitid,filterCondition,isHide)
+            values('{0}','{1}','','{2}','{3}',0,'',0)";
             object[] value ={ SafeSqlText(limitCode), SafeSqlText(limitName), SafeSqlText(comment),DateTime.Now.ToString()};
             strSql = string.Format(strSql, value);
             bool bl = ((int)DBProvider.MyQueryHash(BaseCommonTools.GetHashtable(DBName), strSql, "") > 0);
@@ -300,7 +299,7 @@ where rownumber  between {0}and {1}
 			when 9 then '取消审'
             when 27 then '复核'
 			end as LimitCode  from  t_Rep_SecurityLimit 
-			 where isHide=0 and right(Id,2)=29 or right(Id,2)=25 or right(Id,2)=2 or right(Id,2)=3 or right(Id,2)=4 or right(Id,2)=5 or right(Id,2)=9 or right(Id,2)=27 and LimitCode  like'{0}%'",SafeSqlText(id)));
+			 where isHide=0 and (right(Id,2)=29 or right(Id,2)=25 or right(Id,2)=2 or right(Id,2)=3 or right(Id,2)=4 or right(Id,2)=5 or right(Id,2)=9 or right(Id,2)=27) and LimitCode  like'{0}%'",SafeSqlText(id)));
             return DBProvider.MyReturnDatatable(BaseCommonTools.GetHashtable(DBName), sB.ToString(), 0);
         }
 
