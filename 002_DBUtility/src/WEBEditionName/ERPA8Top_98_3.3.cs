@@ -124,27 +124,37 @@ namespace DBUtility.WEBEditionName
 
             if ((wufb.sdate.IsEmpty() ? 0 : 1) == 1)
             {
-                where += Strings.dateAnd1 + wufb.sdate + Strings.yalt1;
+                where += Strings.dateAnd1 + wufb.sdate.Replace("'", "''") + Strings.yalt1;
             }
             if ((wufb.edate.IsEmpty() ? 0 : 1) == 1)
             {
-                where += Strings.dateAnd2 + wufb.edate + Strings.yalt1;
+                where += Strings.dateAnd2 + wufb.edate.Replace("'", "''") + Strings.yalt1;
             }
             if ((wufb.ptypename.IsEmpty() ? 0 : 1) == 1)
             {
-                where += Strings.ppcnamename + wufb.ptypename + Strings.yalt1;
+                where += Strings.ppcnamename + wufb.ptypename.Replace("'", "''") + Strings.yalt1;
             }
             if ((wufb.sTypeName.IsEmpty() ? 0 : 1) == 1)
             {
-                where += Strings.ordetype + wufb.sTypeName + Strings.yalt1;
+                where += Strings.ordetype + wufb.sTypeName.Replace("'", "''") + Strings.yalt1;
             }
 
-            count = new DbHelperSQL(DBName).Query(@"select billno
+            count = new DbHelperSQL(DBName).Query(@"select s.sheetid
       from [sheet] S
+     inner join Sheetbody sb
+        on S.sheetid = SB.SheetId
+      left join mantissa mm
+        on s.btypeid = mm.btypeid
+     where s.billtype in ('91')
+and s.isauditing=0 " + where + @" union all select s.sheetid
+      from treasurysheet S
+     inner join treasurysheetbody sb
+        on S.sheetid = SB.SheetId
      where s.billtype in ('91')
 and s.isauditing=0 " + where).Tables[0].Rows.Count;
             DbHelperSQL cus = new DbHelperSQL(DBName);
             string sql = @"select *
+  from (select y.*, ROW_NUMBER() over(order by y.row_number) as rn
   from ( select s.btypeid,
 			                case
 			                  when s.billtype = '91' then
@@ -193,9 +203,9 @@ and s.isauditing=0 " + where).Tables[0].Rows.Count;
 		              inner join treasurysheetbody sb
 			          on S.sheetid = SB.SheetId
 		              where s.billtype in ('91')
-                        and s.isauditing=0" + where + @") as y
-where row_number > " + pageSize + " * (" + page + @" - 1)
-  and row_number <= " + pageSize + " * (" + page + @")";
+                        and s.isauditing=0" + where + @") as y) as z
+where rn > " + pageSize + " * (" + page + @" - 1)
+  and rn <= " + pageSize + " * (" + page + @")";
             return cus.Query(sql).Tables[0];
         }
 
@@ -205,28 +215,29 @@ where row_number > " + pageSize + " * (" + page + @" - 1)
         public override DataTable GetBelratorWorkBenchUnfinishedIndex(WorkBenchUnfinishedIndex wufi, ref int count, int page, int pageSize, string DBName)
         {
             string where = "";
-            if ((wufi.mtype.IsEmpty() ? 2 : (wufi.btypectype.IsEmpty() ? 1 : 0) == 1 ? 1 : 0) == 1)
+            if ((wufi.mtype.IsEmpty() ? 2 : (wufi.btypectype.IsEmpty() ? 0 : 1) == 1 ? 1 : 0) == 1)
             {
-                string[] da = { where, Strings.yalt, wufi.mtype, Strings.Fin1, wufi.btypectype, Strings.yalt1 };
+                string[] da = { where, Strings.yalt, wufi.mtype.Replace("'", "''"), Strings.Fin1, wufi.btypectype.Replace("'", "''"), Strings.yalt1 };
                 where = string.Concat(da);
             }
             if ((wufi.sdate.IsEmpty() ? 0 : 1) == 1)
             {
-                where += Strings.dateAnd1 + wufi.sdate + Strings.yalt1;
+                where += Strings.dateAnd1 + wufi.sdate.Replace("'", "''") + Strings.yalt1;
             }
             if ((wufi.From_LocationName.IsEmpty() ? 0 : 1) == 1)
             {
-                where += Strings.ppcbintnamename + wufi.From_LocationName + Strings.yalt1;
+                where += Strings.ppcbintnamename + wufi.From_LocationName.Replace("'", "''") + Strings.yalt1;
             }
             if ((wufi.EndDate.IsEmpty() ? 0 : 1) == 1)
             {
-                where += Strings.dateAnd2 + wufi.EndDate + Strings.yalt1;
+                where += Strings.dateAnd2 + wufi.EndDate.Replace("'", "''") + Strings.yalt1;
             }
             count = new DbHelperSQL(DBName).Query(@"select billno
       from [sheet] S
      where s.billtype in ('91')
 and s.isauditing = 0 " + where).Tables[0].Rows.Count;
             string wheresql = @"select *
+  from (select y.*, ROW_NUMBER() over(order by y.row_number) as rn
   from (select s.from_btypeid,
 			                    case
 			                  when s.billtype = '91' then
@@ -271,9 +282,9 @@ and s.isauditing = 0 " + where).Tables[0].Rows.Count;
 		                    from treasurysheet S
 		                   where s.billtype in ('91')
                             and s.isauditing=0" + where + @"
-                           group by s.from_btypeid,s.remark,s.billtype,producea,s.date) as y
-where row_number > " + pageSize + " * (" + page + @" - 1)
-  and row_number <= " + pageSize + " * (" + page + @")";
+                           group by s.from_btypeid,s.remark,s.billtype,producea,s.date) as y) as z
+where rn > " + pageSize + " * (" + page + @" - 1)
+  and rn <= " + pageSize + " * (" + page + @")";
             DbHelperSQL dsp = new DbHelperSQL(DBName);
             return dsp.Query(wheresql).Tables[0];
         }
