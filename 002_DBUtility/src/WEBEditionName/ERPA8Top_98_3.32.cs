@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
             string where = "";
             string selectStr = "";
             string fromStr = "";
-            if (StaticHolder079.IsEqual(ParId, ""))
+            if (!StaticHolder079.IsEqual(ParId, ""))
             {
                 where = StringFormatter.BuildSelectSql(StringTable.GetString(422215), EscapeSql(ParId), StringTable.GetString(1928));
             }
