@@ -35,7 +35,7 @@ namespace DBUtility.WEBEditionName
 
             if (!string.IsNullOrEmpty(search))
             {
-                string safeSearch = EscapeSql(search);
+                string safeSearch = EscapeSql(search).Replace("{", "{{").Replace("}", "}}");
                 string[] arrTemp = new string[5];
                 arrTemp[0] = Lookups.LiteralStrings.GetString(423395);
                 arrTemp[1] = safeSearch;
