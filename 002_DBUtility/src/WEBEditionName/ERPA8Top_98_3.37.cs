@@ -150,7 +150,7 @@ namespace DBUtility.WEBEditionName
             string inSql = EscapeSqlLiteral(LimitType).Replace(",", "','");
 
             inSql = "'" + inSql + "'";
-            string strSql = string.Format(@"update WLTERPLimit set LimitValue='{0}' where LimitId='{1}'  and LimitID in ({2})", EscapeSqlLiteral(LimitValue), EscapeSqlLiteral(LimitId), inSql);
+            string strSql = string.Format(@"update WLTERPLimit set LimitValue='{0}' where LimitGroupID='{1}'  and LimitID in ({2})", EscapeSqlLiteral(LimitValue), EscapeSqlLiteral(LimitId), inSql);
             return SqlHelper.ExecteNonqueryBySql(SqlHelper.GetCon(DBName), strSql) > 0;
         }
         #region 售前架构基表
