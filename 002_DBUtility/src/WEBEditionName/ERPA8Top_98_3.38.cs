@@ -38,7 +38,7 @@ namespace DBUtility.WEBEditionName
         {
 
             StringBuilder strsql = new StringBuilder();
-            strsql.Append( " update  tbAutoCheckInTimeSetting set USE_TINE='" + EscapeSqlText(tine) + "' , WEEKS=-1" );
+            strsql.Append( " update  tbAutoCheckInTimeSetting set TINE='" + EscapeSqlText(tine) + "' , WEEKS=-1" );
 
             return DbHelperSQL.ExecuteSql(DBUtils.GetConnectionString(DBName), strsql.ToString());
         }
@@ -100,7 +100,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder strsql = new StringBuilder();
             strsql.Append(string.Format(" select count(*) from {0} where {1}='{2}'", "tbUserConfigure", "LEVELID", EscapeSqlText(LoginID)));
 
-            return DbHelperSQL.Query(DBUtils.GetConnectionString(DBName), strsql.ToString()).Tables[0].Rows.Count;
+            return Convert.ToInt32(DbHelperSQL.ExecuteScalar(DBUtils.GetConnectionString(DBName), strsql.ToString()));
         }
 
         /// <summary>
