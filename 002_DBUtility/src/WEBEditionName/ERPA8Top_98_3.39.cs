@@ -84,7 +84,7 @@ namespace DBUtility.WEBEditionName
                 }
                 sbParm.AppendFormat(@"insert into [sysLogList](TypeValues,[type],caozuoTypes,createTime) values('{0}','{1}','{2}','{3}');", TypeValues, TypeName, dt, DateTime.Now.ToString());
             }
-            else sbParm.AppendFormat(@"insert into [sysLogList](TypeValues,[type],caozuoTypes,createTime) values('{0}','{1}','{2}','{3}');", TypeValues, TypeName, TypeName == "applyinup" ? "修改申请单-部门全选择" : (TypeName == "accountup" ? "修改费用待办筛选" : (TypeName == "applyup" ? "修改申请单新增权限" : "")));
+            else sbParm.AppendFormat(@"insert into [sysLogList](TypeValues,[type],caozuoTypes,createTime) values('{0}','{1}','{2}','{3}');", TypeValues, TypeName, TypeName == "applyinup" ? "修改申请单-部门全选择" : (TypeName == "accountup" ? "修改费用待办筛选" : (TypeName == "applyup" ? "修改申请单新增权限" : "")), DateTime.Now.ToString());
 
 
             if (TypeName == "applyup")
@@ -94,7 +94,7 @@ namespace DBUtility.WEBEditionName
             if (TypeName == "applyinup")
             {
                 sbParm.AppendFormat(@"declare @applyindepartmentchoice char(1);select top(1) @applyindepartmentchoice = applyindepartmentchoice from systemset where  SystemSet_ID = '1';
-if  @applyindepartmentchoice = '0' or @applyindepartmentchoice is null insert into systemset(SystemSet_ID,applyindepartmentchoice) values('1','{0}') else update systemset set applyindepartmentchoice='{0}' where SystemSet_ID = '1';", TypeValues);
+if not exists(select 1 from systemset where SystemSet_ID = '1') insert into systemset(SystemSet_ID,applyindepartmentchoice) values('1','{0}') else update systemset set applyindepartmentchoice='{0}' where SystemSet_ID = '1';", TypeValues);
             }
             if (TypeName == "accountup")
             {
@@ -148,7 +148,7 @@ if  @applyindepartmentchoice = '0' or @applyindepartmentchoice is null insert in
         }
         public override bool DelImageSealsGy(string DBName)
         {
-            string sql = "update Basic_Parameter set imageBytesyk=null  where service='IMGELOGXT'";
+            string sql = "update Basic_Parameter set imageBytesygbig=null  where service='IMGELOGXT'";
             if (ClsPub.ExecSqlTran(ClsPublic.Decrypt(DBName), sql) > 0)
             {
                 return true;
