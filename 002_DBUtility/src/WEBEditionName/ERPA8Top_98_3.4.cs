@@ -173,7 +173,7 @@ on a.code=m.code)x ORDER BY x.code").Tables[0];
             // The count only includes bills that have rows in the arrival or outstocking views and
             // excludes BillType 'SHN', while the page query below applies neither rule, so the
             // total can differ from the rows paged.
-            count = (int)DbHelperODBC.GetSingle(DbHelperODBC.GetConnection(DBName), @"select count(b.BillNo) from FC_CarLoadBill b ,
+            count = (int)DbHelperODBC.GetSingle(DbHelperODBC.GetConnection(DBName), @"select count(b.BillNo) from FC_CarLoadBill b left join base_btype a on a.Code=b.Btype ,
 (select billid,sum(num) as sumnum from(
 select billid,num from View_BUY_ArrivalSingBills
 union all
