@@ -29,23 +29,23 @@ namespace DBUtility.WEBEditionName
             {
                 if (selType == "SZJ")
                 {
-                    selflag = string.Format(@" and a.CUID like '%{0}%'", EscapeSqlValue(nameORcode));
+                    selflag = selflag + string.Format(@" and a.CUID like '%{0}%'", EscapeSqlValue(nameORcode));
                 }
                 else if (selType == "YSH")
                 {
-                    selflag = string.Format(@" and a.COM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
+                    selflag = selflag + string.Format(@" and a.COM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
                 }
                 else if (selType == "TEST")//测试
                 {
-                    selflag = string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
+                    selflag = selflag + string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
                 }
                 else if (selType == "BTNB")
                 {
-                    selflag = string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
+                    selflag = selflag + string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
                 }
                 else if (selType == "FZT")
                 {
-                    selflag = string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
+                    selflag = selflag + string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
                 }
             }
 
@@ -53,7 +53,7 @@ namespace DBUtility.WEBEditionName
             
             str1[0] = @"select * from ( 
                       select row_number() over(order by BSCM_CODE) as row_Index,
-                         * from ( ";
+                         * from ( select * from BASE_SALESCUSTOMER a ";
 
 
             str1[1] = selflag.ToString();
@@ -119,14 +119,14 @@ namespace DBUtility.WEBEditionName
             
             // The total is counted with the same filter before the page is fetched, so it covers
             // every match and not just the returned page.
-            string totalsql = string.Format(@"select count(1) from BASE_SALESCUSTOMER {0}",SSFlag);
+            string totalsql = string.Format(@"select count(1) from BASE_SALESCUSTOMER a {0}",SSFlag);
             total = Convert.ToInt32(SQLiteHelper.Scalar_Web(SQLiteHelper.GetDbtype(DBName),totalsql));
 
             // Here page is 1-based and row_Index is numbered in BSCM_CODE order. For example,
             // page=3 and pageSize=10 skips 20 rows and returns rows 21 to 30. A page of 0 or less
             // gives a negative offset, so the first pageSize rows come back.
             string sql = string.Format(@"select * from (select row_number() over(order by BSCM_CODE) as row_Index,*
-                         from BASE_SALESCUSTOMER {0})as t where row_Index>{2} limit {1}", SSFlag, pageSize, (page - 1) * pageSize);
+                         from BASE_SALESCUSTOMER a {0})as t where row_Index>{2} limit {1}", SSFlag, pageSize, (page - 1) * pageSize);
 
             return SQLiteHelper.Query_WEB(SQLiteHelper.GetDbtype(DBName),sql).Tables[0];
         }
@@ -150,26 +150,26 @@ namespace DBUtility.WEBEditionName
             {
                 if (selType == "SZJ")
                 {
-                    selflag = string.Format(@" and a.CUID like '%{0}%'", EscapeSqlValue(nameORcode));
+                    selflag = selflag + string.Format(@" and a.CUID like '%{0}%'", EscapeSqlValue(nameORcode));
                 }
                 else if (selType == "YSH")
                 {
-                    selflag = string.Format(@" and a.COM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
+                    selflag = selflag + string.Format(@" and a.COM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
                 }
                 else if (selType == "TEST")//测试
                 {
-                    selflag = string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
+                    selflag = selflag + string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
                 }
                 else if (selType == "BTNB")
                 {
-                    selflag = string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
+                    selflag = selflag + string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
                 }
                 else if (selType == "FZT")
                 {
-                    selflag = string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
+                    selflag = selflag + string.Format(@" and a.BSCM_CODE like '%{0}%' ", EscapeSqlValue(nameORcode));
                 }
             }
-            string sql1 = @"select count(1) from BASE_SALESCUSTOMER " + selflag;
+            string sql1 = @"select count(1) from BASE_SALESCUSTOMER a " + selflag;
             return Convert.ToInt32(SQLiteHelper.Scalar_Web(SQLiteHelper.GetDbtype(DBName), sql1));
         }
         #endregion
@@ -212,7 +212,7 @@ namespace DBUtility.WEBEditionName
         {
             if (string.IsNullOrEmpty(parid))
                 parid = @"00";
-            string sql = "SELECT BSCM_ID,BSCM_CODE,BSCM_NAME,BSCM_ALLNAME from BASE_SALESCUSTOMER  where BSCM_ISLASTLEV='1' and BSCM_CLASSID='" + EscapeSqlValue(parid) + "' and BSCM_STATE='1' ";
+            string sql = "SELECT count(1) from BASE_SALESCUSTOMER  where BSCM_ISLASTLEV='1' and BSCM_CLASSID='" + EscapeSqlValue(parid) + "' and BSCM_STATE='1' ";
             
             return Convert.ToInt32(SQLiteHelper.Scalar_Web(SQLiteHelper.GetDbtype(DBName), sql));
         }
