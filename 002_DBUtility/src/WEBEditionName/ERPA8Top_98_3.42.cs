@@ -13,19 +13,21 @@ namespace DBUtility.WEBEditionName
             var zero2 = "";
             if ((Helpers.SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(54848))
             {
-                str = Helpers.SingletonHolder28.AppendCondition(str, Helpers.StringTable.GetString(519744), btypeid, Helpers.StringTable.GetString(1928));
-                str2 = Helpers.SingletonHolder28.AppendCondition(str2, Helpers.StringTable.GetString(519783), btypeid, Helpers.StringTable.GetString(1928));
-                str3 = Helpers.SingletonHolder28.AppendCondition(str3, Helpers.StringTable.GetString(519818), btypeid, Helpers.StringTable.GetString(1928));
+                str = Helpers.SingletonHolder28.AppendCondition(str, Helpers.StringTable.GetString(519744), SqlText(btypeid), Helpers.StringTable.GetString(1928));
+                str2 = Helpers.SingletonHolder28.AppendCondition(str2, Helpers.StringTable.GetString(519783), SqlText(btypeid), Helpers.StringTable.GetString(1928));
+                str3 = Helpers.SingletonHolder28.AppendCondition(str3, Helpers.StringTable.GetString(519818), SqlText(btypeid), Helpers.StringTable.GetString(1928));
             }
             if ((Helpers.SelfHolder037.ToBoolean(etypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(54852))
             {
-                str4 = Helpers.SingletonHolder28.AppendCondition(str4, Helpers.StringTable.GetString(519855), etypeid, Helpers.StringTable.GetString(1928));
+                str4 = Helpers.SingletonHolder28.AppendCondition(str4, Helpers.StringTable.GetString(519855), SqlText(etypeid), Helpers.StringTable.GetString(1928));
             }
             var hasDateRange = Helpers.SelfHolder037.ToBoolean(begindate)
                 ? Helpers.IntConstants.GetInt(54860) != 0
                 : (Helpers.SelfHolder037.ToBoolean(enddate) ? 1 : 0) == Helpers.IntConstants.GetInt(54856);
             if (hasDateRange)
             {
+                begindate = SqlText(begindate);
+                enddate = SqlText(enddate);
                 str = Helpers.InstanceHolder0523.JoinStrings(FillStrings(54864, str, Helpers.StringTable.GetString(519888), begindate, Helpers.StringTable.GetString(519945), enddate, Helpers.StringTable.GetString(89339)));
                 str2 = Helpers.InstanceHolder0523.JoinStrings(FillStrings(54892, str2, Helpers.StringTable.GetString(519978), begindate, Helpers.StringTable.GetString(519945), enddate, Helpers.StringTable.GetString(89339)));
                 str3 = Helpers.InstanceHolder0523.JoinStrings(FillStrings(54920, str3, Helpers.StringTable.GetString(520031), begindate, Helpers.StringTable.GetString(237335), enddate, Helpers.StringTable.GetString(1928)));
@@ -51,11 +53,11 @@ namespace DBUtility.WEBEditionName
             var stringBuilder = Helpers.MapleForge.Create();
             var now = Helpers.SingletonHolder0636.GetNow();
             var parts = FillStrings(55156,
-                Helpers.StringTable.GetString(542272), billid,
-                Helpers.StringTable.GetString(542634), etypeid,
-                Helpers.StringTable.GetString(190214), name,
-                Helpers.StringTable.GetString(190214), date,
-                Helpers.StringTable.GetString(190214), date,
+                Helpers.StringTable.GetString(542272), SqlText(billid),
+                Helpers.StringTable.GetString(542634), SqlText(etypeid),
+                Helpers.StringTable.GetString(190214), SqlText(name),
+                Helpers.StringTable.GetString(190214), SqlText(date),
+                Helpers.StringTable.GetString(190214), SqlText(date),
                 Helpers.StringTable.GetString(542647),
                 Helpers.SingletonSentinel141.FormatDate(ref now, Helpers.StringTable.GetString(27576)),
                 Helpers.StringTable.GetString(235814));
@@ -67,11 +69,11 @@ namespace DBUtility.WEBEditionName
         {
             var stringBuilder = Helpers.MapleForge.Create();
             var parts = FillStrings(55212,
-                Helpers.StringTable.GetString(542716), etypeid,
-                Helpers.StringTable.GetString(542801), name,
-                Helpers.StringTable.GetString(542828), date,
-                Helpers.StringTable.GetString(542853), date,
-                Helpers.StringTable.GetString(542876), billid,
+                Helpers.StringTable.GetString(542716), SqlText(etypeid),
+                Helpers.StringTable.GetString(542801), SqlText(name),
+                Helpers.StringTable.GetString(542828), SqlText(date),
+                Helpers.StringTable.GetString(542853), SqlText(date),
+                Helpers.StringTable.GetString(542876), SqlText(billid),
                 Helpers.StringTable.GetString(396744));
             Helpers.Marker068.Append(stringBuilder, Helpers.InstanceHolder0523.JoinStrings(parts));
             return Helpers.SingletonHolder482.ExecuteSql(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0132.ToStringValue(stringBuilder));
@@ -81,8 +83,8 @@ namespace DBUtility.WEBEditionName
         {
             var stringBuilder = Helpers.MapleForge.Create();
             var parts = FillStrings(55260,
-                Helpers.StringTable.GetString(542909), billid,
-                Helpers.StringTable.GetString(543020), customerid,
+                Helpers.StringTable.GetString(542909), SqlText(billid),
+                Helpers.StringTable.GetString(543020), SqlText(customerid),
                 Helpers.StringTable.GetString(1928));
             Helpers.Marker068.Append(stringBuilder, Helpers.InstanceHolder0523.JoinStrings(parts));
             var dataSet = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0132.ToStringValue(stringBuilder));
