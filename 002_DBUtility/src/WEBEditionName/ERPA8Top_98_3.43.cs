@@ -97,7 +97,7 @@ namespace DBUtility.WEBEditionName
                 {
                     v = (v + 1);
                     string[] strTwo = new string[11];
-                    strTwo[0] = "insert into Stype_Two(ename,lodeid,loginid,Times,id) select a.ename,'";
+                    strTwo[0] = "insert into Stype_Two(ename,lodeid,loginid,Times,id) values('";
                     strTwo[1] = SqlText(dt.Rows[i][0].ToString());
                     strTwo[2] = "','";
                     strTwo[3] = SqlText(BtypeLode);
@@ -137,7 +137,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetViewCusBaiFangList(int page, int pagesize, ref int count, string userid, string begindate, string enddate, string DBName)
         {
             string str2 = string.Empty;
-            if (DataEncryption.Decrypt(userid).ToString() != DataEncryption.Encrypt("admin").ToString())
+            if (DataEncryption.Decrypt(userid).ToString() != "admin")
             {
                 str2 = str2 + " and (ne.ein in(select BigID from U_user_department where LoginID ='" + SqlText(userid) + "'))";
             }
