@@ -200,7 +200,7 @@ and name not like'%经销商%' {0}) t where rowid between {1} and {2}", wendtion
             strsql.Append(string.Concat(new string[] { @"delete tv_business_jurisdiction from tv_business_jurisdiction a
             left join tv_t_employee t on a.loginbillid=t.billid
             inner join tv_base_right_r r on t.orguid=r.subuid
-            where r.rightid in(", rightid, ") and t.gh <> '", SqlValue(num), "';" }));
+            where r.rightid in(", string.Join(",", rightid.Split(',').Select(x => "'" + SqlValue(x.Trim().Trim('\'')) + "'")), ") and t.gh <> '", SqlValue(num), "';" }));
             return DbHelperSQL.ExecuteSql(ConnectionStringList.GetConnectionString(DBName), strsql.ToString());
         }
         /// <summary>
@@ -219,7 +219,7 @@ and name not like'%经销商%' {0}) t where rowid between {1} and {2}", wendtion
             StringBuilder strWhere = new StringBuilder();
             if (Convert.ToInt32(StrHelp.IsObjectNull(loginid)) == 0)
             {
-                strWhere.Append("and billid like '" + SqlValue(loginid) + "' ");
+                strWhere.Append("and dot.billid like '" + SqlValue(loginid) + "' ");
             }
             if (Convert.ToInt32(StrHelp.IsObjectNull(date)) == 0)
             {
