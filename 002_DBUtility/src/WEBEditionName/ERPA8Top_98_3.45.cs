@@ -16,7 +16,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetNewCallPlanningList(string Billid, ref string etypeid, ref string date,string DBName)
         {
             StringBuilder oStrSql = new StringBuilder();
-            oStrSql.Append("select Code,Name,Sort,bz,Code+','+Name as CustomerInfo from vw_GetCall where Billid=" + CommonFunction.Quotestr(Billid));
+            oStrSql.Append("select Code,Name,Sort,bz,EmpShare,Code+','+Name as CustomerInfo from vw_GetCall where Billid=" + CommonFunction.Quotestr(Billid));
             DataTable oDataTable = DbHelperSQL.GetDataTable(DbHelperSQL.GetConnectionString(DBName), oStrSql.ToString());
             if (oDataTable.Rows.Count > 0)
             {
@@ -62,8 +62,8 @@ namespace DBUtility.WEBEditionName
             {
                 StringBuilder strSql1 = new StringBuilder();
 
-                strSql1.Append("UPDATE xxxDay8"
-                + " set sort=sort-1 "
+                strSql1.Append("UPDATE xxxZB8"
+                + " set SortBy=SortBy-1 "
                 + " WHERE "
                 + "Billid=" + CommonFunction.Quotestr(billid) + " AND "
                 + "SortBy>" + CommonFunction.Quotestr(num) + "");
@@ -73,7 +73,7 @@ namespace DBUtility.WEBEditionName
                 if (dt0.Rows.Count < 1)
                 {
                     StringBuilder oDesSql = new StringBuilder();
-                    oDesSql.Append("select * from xxxDay8 where Billid=" + CommonFunction.Quotestr(billid));
+                    oDesSql.Append("DELETE xxxDay8 where Billid=" + CommonFunction.Quotestr(billid));
                     rows = DbHelperSQL.ExecuteSql(DbHelperSQL.GetConnectionString(DBName), oDesSql.ToString());
                 }
             }
@@ -107,7 +107,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetCusByLode(string strWhere, string DBName)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select `Code`,Name,bz,Code+','+Name as CustomerInfo  from t customer  where " + strWhere);
+            strSql.Append("select Code,Name,bz,EmpShare,Code+','+Name as CustomerInfo  from t customer  where " + strWhere);
             DataTable dt = DbHelperSQL.GetDataTable(DbHelperSQL.GetConnectionString(DBName), strSql.ToString());
 
             if (dt.Rows.Count > 0)
