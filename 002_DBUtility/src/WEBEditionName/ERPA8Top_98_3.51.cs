@@ -98,7 +98,7 @@ namespace DBUtility.WEBEditionName
             {
                 for (int a = IntConstants.GetInt(58704); a < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)); a += IntConstants.GetInt(58708))
                 {
-                    sbreturn = SingletonHolder0104.Concat(StringTable.GetString(248), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), a), StringTable.GetString(639504))));
+                    sbreturn += SingletonHolder0104.Concat(StringTable.GetString(248), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), a), StringTable.GetString(639504))));
                 }
                 sbreturn = StringCutter.Cut(sbreturn, IntConstants.GetInt(58712));
             }
