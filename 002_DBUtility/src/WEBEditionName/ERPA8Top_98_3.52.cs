@@ -31,6 +31,7 @@ namespace DBUtility.WEBEditionName
            {
                wheresql = CommonServer.SqlString_Contact(wheresql, "phi.ImageType=", imagetype);
            }
+           if (wheresql == "") wheresql = "1=1";
            string c1str = string.Empty;
            if (CommonServer.IntTobool(chk1, "成功"))
            {
@@ -93,7 +94,8 @@ namespace DBUtility.WEBEditionName
                wheresql = CommonServer.SqlString_Contact(wheresql, "phi.ImageType=", imagetype);
            }
 
-           string sql = CommonServer.Bulid("SELECT PHotoID,pliUrl FROM dbo.PhotoItemInfo phi left JOIN dbo.PhotoInfo ph  ON phi.PhotoType = ph.ImageTypeCode ", wheresql);
+           if (wheresql == "") wheresql = "1=1";
+           string sql = CommonServer.Bulid("SELECT PHotoID,pliUrl FROM dbo.PhotoItemInfo phi left JOIN dbo.PhotoInfo ph  ON phi.PhotoType = ph.ImageTypeCode left JOIN dbo.BillItemInfo bi ON phi.BillId = bi.BillId left join  dbo.CustInfo ci on ci.CustCode = bi.BillType where ", wheresql);
            return CommonServer.OpenSqlReturnDataTable(DbHelperSQL.GetConnectionString(DBName), sql, "Boopdata");
 
        }
