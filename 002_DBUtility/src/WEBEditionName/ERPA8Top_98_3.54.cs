@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
             //组装查询条件
             if (virualname.Trim().Length == 0)
             {
-                virualname = "[J0000] CHAR(40) NOT NULL";
+                virualname = "1=1";
             }
             else
             {
@@ -21,9 +21,9 @@ namespace DBUtility.WEBEditionName
             string querText = string.Format(@"select a.[DDATE] as 日期, cast(c.YEAR as CHAR(4)) +'-'+ case when c.WEEK >= 0 and c.WEEK < 10 then '0' + cast(c.WEEK as VARCHAR(4)) else cast(c.WEEK as VARCHAR(4)) end as 周,'第'+cast(DATEPART(week,a.[DDATE])-DATEPART(week,DATEADD(day,1-DAY(a.[DDATE]),a.[DDATE]))+1 as CHAR(1))+'周' as 定义周,a.[POSID] as 泊位号,a.[CANID] as 罐号,b.[BZBH] as 班组号,b.[CZDBH] as 机组号,c.[ENCANTYPE] as 罐类型,c.[CANV] as 罐容量,
 case when [ATOP] != 0 then ((a.[AZROV]-a.[ATOP])+((a.[AZROV]-a.[ATOP])/a.[ATOP]*(@CT-@BT))-((a.[AZROV]-a.[ATOP])/a.[ATOP]*(@TWINTER-@TSUMMER))) else 0 end as 计算收油量,
 a.[AV2] as 上传量,
-a.[AZROV] - (a.[AZROV]-a.[ATOP])+((a.[AZROV]-a.[ATOP])/a.[ATOP]*(@CT-@BT))-((a.[AZROV]-a.[ATOP])/a.[ATOP]*(@TWINTER-@TSUMMER)) as 收油误差,
+a.[AZROV] - (a.[AZROV]-a.[ATOP])+case when a.[ATOP] != 0 then ((a.[AZROV]-a.[ATOP])/a.[ATOP]*(@CT-@BT))-((a.[AZROV]-a.[ATOP])/a.[ATOP]*(@TWINTER-@TSUMMER)) else 0 end as 收油误差,
 a.[ADIFF] as 上传误差,
-(a.[AZROV]-a.[ATOP])+((a.[AZROV]-a.[ATOP])/a.[ATOP]*(@CT-@BT))-((a.[AZROV]-a.[ATOP])/a.[ATOP]*(@TWINTER-@TSUMMER)) - a.[ADIFF] as 自动化系统与人工误差
+case when a.[ATOP] != 0 then ((a.[AZROV]-a.[ATOP])+((a.[AZROV]-a.[ATOP])/a.[ATOP]*(@CT-@BT))-((a.[AZROV]-a.[ATOP])/a.[ATOP]*(@TWINTER-@TSUMMER))) else 0 end - a.[ADIFF] as 自动化系统与人工误差
 ,a.[ASOURCE] as 来源 from [F00000] a left join [F30400] c on a.[CANID] = c.[CANID] left join [F20202] b on a.[CUSER] = b.[BH] where {0} group by a.[DDATE],c.YEAR,c.WEEK,DATEPART(week,a.[DDATE]),a.[POSID],c.[ENCANTYPE],a.[CANID],c.[CANV],a.[AZROV],a.[ATOP],a.[AV2],a.[ADIFF],b.[BZBH],b.[CZDBH],a.[ASOURCE]", virualname);
             DataTable dt = DBHelperSQLP.Query(querText, DbName).Tables[0];
             return dt;
@@ -178,11 +178,11 @@ select * from [D00015] where [Cpcusdept]='{0}') a ", EscapeSql(parid));
             }
             if (nub.Trim().Length != 0)
             {
-                where = where + "  and b.PosId like '?" + EscapeSql(nub) + "?'";
+                where = where + "  and b.PosId like '%" + EscapeSql(nub) + "%'";
             }
             string querText = string.Format(@"SELECT  * FROM(
-SELECT  c.Cname as czy,b.PosId 订装站,b.CUSER 操作员,
-       '预设'+cast(round(cast(a.PresetVol as decimal)*b.ii4/100.0000,4)as varchar)+'['+case b.BB1 when 0 then '小油' else '大油' end+'] 已加'+cast(round(b.BQ2/b.ii4*100,4)as varchar)+'%' 装: 装车量,
+SELECT  ROW_NUMBER() OVER(ORDER BY b.TRDT DESC) as SortId,c.Cname as czy,b.PosId 订装站,b.CUSER 操作员,
+       '预设'+cast(round(cast(a.PresetVol as decimal)*b.ii4/100.0000,4)as varchar)+'['+case b.BB1 when 0 then '小油' else '大油' end+'] 已加'+cast(round(b.BQ2/b.ii4*100,4)as varchar)+'%' 装车量,
       b.AV2 实发,a.CardNum 卡号,a.CardSeq 卡流,a.CardType ,b.Befor_Val 油量前,b.After_Val 油量后,
       case when a.cardtype=1 then '用户卡' when a.cardtype=2 then '机站卡' when a.cardtype=3 then '调油卡' when a.cardtype=4 then '监控卡' else '实体' end as 卡类型 ,b.TRRNO 交易单号,
                         CONVERT(varchar(100), TRDT, 120) 交易时间,b.TAMT 金额,a.[Balance] 余额 
