@@ -14,6 +14,10 @@ namespace DBUtility
 
         public static string BriteVelUrl = ConfigurationManager.AppSettings["BriteVel"];//网络支付App
 
+        public static string hzBDVersion = ConfigurationManager.AppSettings["hzBDVersion"];//盘点库
+
+        public static string hzIKeyNameBd = ConfigurationManager.AppSettings["hzIKeyNameBd"];//商品资料库
+
         public static string ConnectionString
         {
             get

@@ -126,7 +126,7 @@ namespace DBUtility.WEBEditionName
                 where = string.Concat(where, string.Format("and ccheckrs.员工ID = '{0}'", empid.Replace("'", "''")));
             }
 
-            sttables.Append(@"select    
+            sttables.Append($@"select    
             门店编码=max(ccheckrs.客户编码) ,
             门店名称=max(ccheckrs.客户名称) ,
             单据编码=max(bills.companycode) ,
@@ -139,7 +139,7 @@ namespace DBUtility.WEBEditionName
             品牌名称 = max(ccheckrs.品牌名称),
             品牌代码 = max(ccheckrs.品牌代码),
             类别名称 = max(ccheckrs.类型名称),
-            类别代码 = max(ccheckrs.类型编码), 
+            类别代码 = max(ccheckrs.类别代码), 
             口味名称 = max(ccheckrs.口味名称),
             口味代码 = max(ccheckrs.口味代码),
             型号名称 = max(ccheckrs.型号名称),
@@ -172,7 +172,7 @@ namespace DBUtility.WEBEditionName
             盘点属性编码 = max(bills.带入单据类型编码), 
             盘点方式编码 = max(bills.CountType), 
             盘点模式编码 = max(bills.PsMode)
-            FROM (select ctypes.*,PGrade
+            FROM (select type.*,PGrade
             from {PubConstant.hzBDVersion}..Bants_CheckPiecesLog as ccheckps
             left join {PubConstant.hzIKeyNameBd}..tbptype as  ptypes on ccheckps.Outter_PCode=ptypes.ptypeid
             left join {PubConstant.hzIKeyNameBd}..setptype as setp on ptypes.ptypeid = setp.ptypeid 
