@@ -96,9 +96,9 @@ namespace DBUtility.WEBEditionName
         /// <param name="teamid">公司编号</param>
         public override DataTable GetPersonList(string teamid,string DBName)
         {
-            // AND binds tighter than OR, so only the 销售员 branch is limited by TF, fullname and
-            // EmployeeType. Rows of kind 工勤人员 or 保管员 come back from every company.
-            string Sql = ClsPub.CombinSqlStr("select Loginname as '姓名',FunctionName as '职位标识' from tb_PersonnelGroupManager where TF='", EscapeSqlText(teamid),"' and fullname not in('超级管理员','大区经理','区域经理','部门超级管理员','省区经理','业务员') and EmployeeType=0 and cKindName='销售员' or cKindName='工勤人员' or cKindName='保管员'");
+            // The kind conditions are grouped, so TF, fullname and EmployeeType limit all three
+            // kinds 销售员, 工勤人员 and 保管员.
+            string Sql = ClsPub.CombinSqlStr("select Loginname as '姓名',FunctionName as '职位标识' from tb_PersonnelGroupManager where TF='", EscapeSqlText(teamid),"' and fullname not in('超级管理员','大区经理','区域经理','部门超级管理员','省区经理','业务员') and EmployeeType=0 and (cKindName='销售员' or cKindName='工勤人员' or cKindName='保管员')");
             return SQLOperation.ExeSqlDT_Query(InStyle.GetDBClr(DBName), Sql).Tables[0];
         }
         /// <summary>
