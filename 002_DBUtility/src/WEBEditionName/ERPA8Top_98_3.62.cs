@@ -77,10 +77,10 @@ namespace DBUtility.WEBEditionName
 		public override bool DelPrmnotionData(string Id, string DBName)
 		{
 			string[] array = new string[5];
-			array[0] = " DELETE FROM t602 WHERE  [sysNumber]=4  AND createdDate='";
+			array[0] = " DELETE FROM t602 WHERE  [sysNumber]=4  AND createdDate<='";
 			DateTime now = DateTime.Now;
 			// The time is formatted to the second, with the literal ":000" added as milliseconds.
-			// Only rows whose createdDate equals that exact value can be deleted.
+			// Rows whose createdDate is at or before that value are deleted.
 			array[1] = now.ToString("yyyy-MM-dd HH:mm:ss:000");
 			array[2] = "' AND patdataid='";
 			array[3] = (Id ?? string.Empty).Replace("'", "''");
@@ -131,9 +131,7 @@ namespace DBUtility.WEBEditionName
 						'~'
 					};
 					string[] array4 = text4.Split(separator2);
-					// The last item contributes the part before '~'. Every other item contributes
-					// the part after '~', so each non-last item must contain '~' or indexing
-					// fails.
+					// Every item contributes the part before '~'.
 					if (i == array.Length - 1)
 					{
 						// The last item gets no trailing comma, which keeps the IN list well
@@ -142,7 +140,7 @@ namespace DBUtility.WEBEditionName
 					}
 					else
 					{
-						text = text + "'" + array4[1].Replace("'", "''") + "',";
+						text = text + "'" + array4[0].Replace("'", "''") + "',";
 					}
 				}
 				string[] array5 = new string[10];
