@@ -48,7 +48,7 @@ namespace DBUtility.WEBEditionName
         {
             string sql = "select Status from v$instance";
             string sql2 = "plsql";
-            sql = SqlHelper.ExecuteScalar(ClsPubVar.CS_ConnectionString(DBName), sql2).ToString();
+            sql = SqlHelper.ExecuteScalar(ClsPubVar.CS_ConnectionString(DBName), sql).ToString();
             if (sql.Equals("OPEN"))
             {
                 return true;
