@@ -53,8 +53,11 @@ namespace DBUtility.WEBEditionName{
 			string GiftInfo=string.Empty;
 			if(Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dt))>Helpers.IntConstants.GetInt(66264))
 			{
+				SQL=string.Empty;
 				for(int i=Helpers.IntConstants.GetInt(66268);i<Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dt));i+=Helpers.IntConstants.GetInt(66340))
 				{
+					Gifts=string.Empty;
+					GiftInfo=string.Empty;
 					POPKeyID=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dt),i),Helpers.StringTable.GetString(740943))));
 					string SQLGift=Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(693621),POPKeyID,Helpers.StringTable.GetString(1928));
 					DataTable dtGift=Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLGift)),Helpers.IntConstants.GetInt(66272));
@@ -65,7 +68,6 @@ namespace DBUtility.WEBEditionName{
 					}
 					string SQLPack=Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(740958),POPKeyID,Helpers.StringTable.GetString(1928));
 					DataTable dtPack=Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLPack)),Helpers.IntConstants.GetInt(66288));
-					SQL=string.Empty;
 					string dsSQL=Helpers.StringTable.GetString(741090);
 					object[] objectItem=Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(66292));
 					objectItem[Helpers.IntConstants.GetInt(66296)]=BillNumberID;
@@ -95,6 +97,8 @@ namespace DBUtility.WEBEditionName{
 			{
 				for(int i=Helpers.IntConstants.GetInt(66352);i<Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dtBill));i+=Helpers.IntConstants.GetInt(66408))
 				{
+					Gifts=string.Empty;
+					GiftInfo=string.Empty;
 					POPKeyID=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtBill),i),Helpers.StringTable.GetString(740943))));
 					string SQLGift=Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(693621),POPKeyID,Helpers.StringTable.GetString(1928));
 					DataTable dtGift=Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLGift)),Helpers.IntConstants.GetInt(66356));
