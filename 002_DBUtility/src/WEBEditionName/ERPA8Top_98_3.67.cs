@@ -65,22 +65,22 @@ namespace DBUtility.WEBEditionName
                     string s = strArray[i].Substring(Constant.INDEX_TWO, Constant.INDEX_THREE);
                     if (s == "[0]")
                     {
-                        idlist = idlist + "default,";
+                        idlist = idlist + (i == Constant.INDEX_ZERO ? "default" : ",default");
                     }
                     else
                     {
                         if (i == Constant.INDEX_ZERO)
                         {
-                            idlist = idlist + "'" + s + "'";
+                            idlist = idlist + "'" + SqlText(s) + "'";
                         }
                         else
                         {
-                            idlist = idlist + ",'" + s + "'";
+                            idlist = idlist + ",'" + SqlText(s) + "'";
                         }
                     }
                 }
                 sql = Resources.Resource.Cmd_SavePromoGive_Promogive;
-                sql = string.Format(sql, idlist, billNid, TypeUseruuID, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"), BillType);
+                sql = string.Format(sql, idlist, SqlText(billNid), TypeUseruuID, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"), BillType);
                 SqlHelper.GetDbHelper(DBName).ExecuteNonQuery(sql);
                 return true;
             }
@@ -133,32 +133,32 @@ namespace DBUtility.WEBEditionName
             string sqlConn = string.Empty;
             if (!string.IsNullOrEmpty(ptypeId))
             {
-                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_Ptypeid, ptypeId);
+                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_Ptypeid, SqlText(ptypeId));
             }
             if (!string.IsNullOrEmpty(strDateLD))
             {
-                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_LDBeginDate, strDateLD);
+                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_LDBeginDate, SqlText(strDateLD));
             }
             if (!string.IsNullOrEmpty(endDateLD))
             {
-                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_LDEndDate, endDateLD);
+                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_LDEndDate, SqlText(endDateLD));
             }
             if (!string.IsNullOrEmpty(strDateCX))
             {
-                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_CXBeginDate, strDateCX);
+                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_CXBeginDate, SqlText(strDateCX));
             }
             if (!string.IsNullOrEmpty(endDateCX))
             {
-                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_CXEndDate, endDateCX);
+                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_CXEndDate, SqlText(endDateCX));
             }
             if (!string.IsNullOrEmpty(saleitemid))
             {
-                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_SaleitemId, saleitemid);
+                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_SaleitemId, SqlText(saleitemid));
             }
 
             if (!string.IsNullOrEmpty(promoName))
             {
-                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_PromoName, promoName);
+                sqlConn = sqlConn + string.Format(Resources.Resource.Cmd_GetPromoGive_SqlConn_PromoName, SqlText(promoName));
             }
 
             string sql = string.Format(Resources.Resource.Cmd_GetPromoGive_Sql, sqlConn, page, pageSize);
@@ -176,7 +176,7 @@ namespace DBUtility.WEBEditionName
         /// <returns>是否成功</returns>
         public override bool SetPtypeqty(string pqty, string billNumberID, string DBName)
         {
-            string sql = string.Format(Resources.Resource.Cmd_SetPtypeqty, pqty, billNumberID);
+            string sql = string.Format(Resources.Resource.Cmd_SetPtypeqty, SqlText(pqty), SqlText(billNumberID));
             return SqlHelper.GetDbHelper(DBName).ExecuteNonQuery(sql) > Constant.INDEX_ZERO;
         }
         /// <summary>
@@ -207,8 +207,8 @@ namespace DBUtility.WEBEditionName
             bool resultBrandData = SetPtypeBrandData(billnumberId, DBName, billType, TypeUseruuID);
             string[] checkarr = check.Split(',');
             string sql = Resources.Resource.Cmd_AddSavePromoGive_UpdatePromoGive;
-            sql = string.Format(sql, billnumberId, billNid, txtbfullname, loginid, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-            pmStartDate, pmEndDate, checkarr.Length, check, strdatename, enddatename, SavePromoTypeData(billnumberId, DBName, billType, TypeUseruuID), rsRemark, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"),
+            sql = string.Format(sql, billnumberId, billNid, SqlText(txtbfullname), loginid, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"),
+            SqlText(pmStartDate), SqlText(pmEndDate), checkarr.Length, check, SqlText(strdatename), SqlText(enddatename), SavePromoTypeData(billnumberId, DBName, billType, TypeUseruuID), SqlText(rsRemark), System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"),
             sumqty, saleitem, giveqty);
             return SqlHelper.GetDbHelper(DBName).ExecuteNonQuery(sql) > Constant.INDEX_ZERO;
         }
