@@ -31,7 +31,7 @@ namespace DBUtility.WEBEditionName
 			}
 			else
 			{
-				strWhereUsers.AppendFormat(Lookups.LiteralStrings.GetString(763990), aLoginID);
+				strWhereUsers.AppendFormat(Lookups.LiteralStrings.GetString(763990), EscapeSqlText(aLoginID));
 			}
 			StringBuilder strWhereIOD = new StringBuilder();
 			StringBuilder strWhereD = new StringBuilder();
@@ -60,18 +60,18 @@ namespace DBUtility.WEBEditionName
 			{
 				if (!string.IsNullOrEmpty(teamid))
 				{
-					strWhereIOD.AppendFormat(Lookups.LiteralStrings.GetString(764813), teamid);
-					strWhereD.AppendFormat(Lookups.LiteralStrings.GetString(764813), teamid);
+					strWhereIOD.AppendFormat(Lookups.LiteralStrings.GetString(764813), EscapeSqlText(teamid));
+					strWhereD.AppendFormat(Lookups.LiteralStrings.GetString(764813), EscapeSqlText(teamid));
 				}
 				if (!string.IsNullOrEmpty(aStrDate) && !string.IsNullOrEmpty(aEndDate))
 				{
-					strWhereIOD.AppendFormat(Lookups.LiteralStrings.GetString(764894), aStrDate, aEndDate);
-					strWhereD.AppendFormat(Lookups.LiteralStrings.GetString(764894), aStrDate, aEndDate);
+					strWhereIOD.AppendFormat(Lookups.LiteralStrings.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
+					strWhereD.AppendFormat(Lookups.LiteralStrings.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
 				}
 				else if (!string.IsNullOrEmpty(aStrDate))
 				{
-					strWhereIOD.AppendFormat(Lookups.LiteralStrings.GetString(765050), aStrDate);
-					strWhereD.AppendFormat(Lookups.LiteralStrings.GetString(765050), aStrDate);
+					strWhereIOD.AppendFormat(Lookups.LiteralStrings.GetString(765050), EscapeSqlText(aStrDate));
+					strWhereD.AppendFormat(Lookups.LiteralStrings.GetString(765050), EscapeSqlText(aStrDate));
 				}
 			}
 			string cmdText = Lookups.LiteralStrings.GetString(775178);
@@ -88,9 +88,9 @@ namespace DBUtility.WEBEditionName
 			DbHelperSQL dbaccess = DBUtilityD.DBHelperFactory(DBName);
 			string[] convertPara = new string[5];
 			convertPara[0] = Lookups.LiteralStrings.GetString(782256);
-			convertPara[1] = TYPE;
+			convertPara[1] = EscapeSqlText(TYPE);
 			convertPara[2] = Lookups.LiteralStrings.GetString(782361);
-			convertPara[3] = month;
+			convertPara[3] = EscapeSqlText(month);
 			convertPara[4] = Lookups.LiteralStrings.GetString(8784);
 			DataTable SQLstring = dbaccess.ExecuteDataSet(string.Concat(convertPara)).Tables[Lookups.IntLookup.GetInt(67060)];
 			return SQLstring;
@@ -99,10 +99,10 @@ namespace DBUtility.WEBEditionName
 		{
 			string cmdText = Lookups.LiteralStrings.GetString(782430);
 			object[] objValue = new object[4];
-			objValue[0] = loginID;
-			objValue[1] = aFlag;
-			objValue[2] = aQDate;
-			objValue[3] = timeID;
+			objValue[0] = EscapeSqlText(loginID);
+			objValue[1] = EscapeSqlText(aFlag);
+			objValue[2] = EscapeSqlText(aQDate);
+			objValue[3] = EscapeSqlText(timeID);
 			string strSSQL = string.Format(cmdText, objValue);
 			return DBUtilityD.DBHelperFactory(DBName).ExecuteDataSet(strSSQL).Tables[Lookups.IntLookup.GetInt(67084)];
 		}
@@ -119,7 +119,7 @@ namespace DBUtility.WEBEditionName
 		}
 		public override bool delHttpBill(string billid, string DBName)
 		{
-			string strSQL = string.Format(Lookups.LiteralStrings.GetString(784280), billid);
+			string strSQL = string.Format(Lookups.LiteralStrings.GetString(784280), EscapeSqlText(billid));
 			return DBUtilityD.DBHelperFactory(DBName).ExecuteNonQuery(strSQL) > 0;
 		}
 		public override DataTable GetHttpBillindex(string btypeid, string date, string endate, string name, int pageSize, int page, ref int count, string DBName)
@@ -127,15 +127,15 @@ namespace DBUtility.WEBEditionName
 			string whereSql = string.Empty;
 			if (!string.IsNullOrEmpty(btypeid))
 			{
-				whereSql = whereSql + string.Format(Lookups.LiteralStrings.GetString(784640), btypeid);
+				whereSql = whereSql + string.Format(Lookups.LiteralStrings.GetString(784640), EscapeSqlText(btypeid));
 			}
 			if (!string.IsNullOrEmpty(date) && !string.IsNullOrEmpty(endate))
 			{
-				whereSql = whereSql + string.Format(Lookups.LiteralStrings.GetString(784683), date, endate);
+				whereSql = whereSql + string.Format(Lookups.LiteralStrings.GetString(784683), EscapeSqlText(date), EscapeSqlText(endate));
 			}
 			if (!string.IsNullOrEmpty(name))
 			{
-				whereSql = string.Concat(whereSql, Lookups.LiteralStrings.GetString(784760), name, Lookups.LiteralStrings.GetString(47756));
+				whereSql = string.Concat(whereSql, Lookups.LiteralStrings.GetString(784760), EscapeSqlText(name), Lookups.LiteralStrings.GetString(47756));
 			}
 			string strSql = string.Format(Lookups.LiteralStrings.GetString(784811), page + Lookups.IntLookup.GetInt(67124), page + pageSize, whereSql);
 			string sqlc = string.Format(Lookups.LiteralStrings.GetString(786237), whereSql);
@@ -156,10 +156,10 @@ namespace DBUtility.WEBEditionName
 				}
 				if (i == 0)
 				{
-					bill = bill + string.Format(Lookups.LiteralStrings.GetString(786416), bikd);
+					bill = bill + string.Format(Lookups.LiteralStrings.GetString(786416), EscapeSqlText(bikd));
 					continue;
 				}
-				bill = bill + string.Format(Lookups.LiteralStrings.GetString(786493), bikd);
+				bill = bill + string.Format(Lookups.LiteralStrings.GetString(786493), EscapeSqlText(bikd));
 			}
 			string sql = string.Format(Lookups.LiteralStrings.GetString(786578), bill);
 			DataTable dtbill = DBUtilityD.DBHelperFactory(DBName).ExecuteDataSet(sql).Tables[Lookups.IntLookup.GetInt(67168)];
