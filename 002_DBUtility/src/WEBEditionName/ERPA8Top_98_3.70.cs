@@ -58,9 +58,9 @@ namespace DBUtility.WEBEditionName
                 for (int i = 0; i < strarry.Length; i++)
                 {
                     string str = strarry[i].Substring(0, 13);
-                    if (str == "167388177230")//协议价
+                    if (str.StartsWith("167388177230", StringComparison.Ordinal))//协议价
                     {
-                        prcode += string.Format(" '{0}'", EscapeSqlText(strarry[0]));
+                        prcode += string.Format(i == 0 ? " '{0}'" : ",'{0}'", EscapeSqlText(strarry[i]));
                         continue;
                     }
 
@@ -169,8 +169,9 @@ namespace DBUtility.WEBEditionName
                 {
                     return BaseUtlity.DeltetePromoOrProTyep(this, DBName, typeuseruuID);
                 }
+                return 1 != 0;
             }
-            return 1 != 0;
+            return false;
         }
 
         public override bool SaveUpdateHttpBill(string billnumberId, string httpBillName, string btypeid, string staDate, string endDate, string LoginID, string DBName, string TypeuseruuID)
@@ -199,8 +200,9 @@ namespace DBUtility.WEBEditionName
                 {
                     return BaseUtlity.DeltetePromoOrProTyep(this, DBName, TypeuseruuID);
                 }
+                return 1 != 0;
             }
-            return 1 != 0;
+            return false;
         }
 
         public override bool SavePromoHttpPtpype(string billNid, string DBName, string typeuseruuID)
