@@ -35,30 +35,30 @@ namespace DBUtility.WEBEditionName
                          + "{0} from(SELECT  WEB_WORK_FLOW.param1 AS path1," +
                                             "WEBEdition.OrderAttchPath AS path2" +
                                           "{1} FROM    HS_CO_ALLOT ( NOLOCK ) AS a" +
-                                  "LEFT JOIN StockBillImage ( NOLOCK ) AS s ON a.LsNum = s.IDS" +
-                                  "LEFT JOIN WEB_WORK_FLOW ( NOLOCK ) ON a.FowID = WEB_WORK_FLOW.FowID" +
-                                                               "AND a.HierarchyID = WEB_WORK_FLOW.HierarchyID" +
-                                  "INNER JOIN WEBEdition WITH ( NOLOCK ) ON WEBEdition.CustomerCode IN" +
+                                  " LEFT JOIN StockBillImage ( NOLOCK ) AS s ON a.LsNum = s.IDS" +
+                                  " LEFT JOIN WEB_WORK_FLOW ( NOLOCK ) ON a.FowID = WEB_WORK_FLOW.FowID" +
+                                                               " AND a.HierarchyID = WEB_WORK_FLOW.HierarchyID" +
+                                  " INNER JOIN WEBEdition WITH ( NOLOCK ) ON WEBEdition.CustomerCode IN" +
                             "(SELECT  CD_WAREHOUSE.SH_NONE9" +
-                             "FROM    CD_WAREHOUSE ( NOLOCK )" +
+                             " FROM    CD_WAREHOUSE ( NOLOCK )" +
                               "WHERE   ID = a.ORI_PARENT_ID_2 )" +
                           "AND WEBEdition.EmployeeCode IN " +
                           "(SELECT  rtEmployee.ID" +
-                           "FROM    RTDataRight AS rtEmplotFee ( NOLOCK )" +
+                           " FROM    RTDataRight AS rtEmplotFee ( NOLOCK )" +
                                     "INNER JOIN rtEmployee ( NOLOCK ) ON rtEmplotFee.lID = rtEmployee.ParentCode" +
-                            "WHERE   rtEmplotFee.BillType = 1370" +
-                                    "AND rtEmplotFee.RelType = 0" +
-                                    "AND a.HANDLE = rtEmplotFee.fID )" +
+                            " WHERE   rtEmplotFee.BillType = 1370" +
+                                    " AND rtEmplotFee.RelType = 0" +
+                                    " AND a.HANDLE = rtEmplotFee.fID )" +
                 "WHERE   a.OP_GUID = '{2}' {3}   AND WEBEdition.IsAllowRead = '1' ) as c";
 
             object[] sqlpar = new object[5];
-            sqlpar[0] = billNid;
-            sqlpar[1] = sqlstr;
-            sqlpar[2] = EscapeSqlValue(staDate);
-            sqlpar[3] = TypeUseruuID;
+            sqlpar[0] = string.Empty;
+            sqlpar[1] = string.Empty;
+            sqlpar[2] = EscapeSqlValue(TypeUseruuID);
+            sqlpar[3] = sqlstr;
 
             string sqlmid = string.Format(sqlStr, sqlpar);
-            return SqlDALHelper.ExecuteNonQuery(SqlDALHelper.GetConnection(DBName), sqlmid) > 0 ? true : false;
+            return SqlDALHelper.ExecuteDataSet(SqlDALHelper.GetConnection(DBName), sqlmid).Tables[0].Rows.Count > 0 ? true : false;
         }
 
 
@@ -74,7 +74,7 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetDataByEmp(string contion, string DbName)
         {
-            string sql = @" select rtEmployee.ID as hiddenID,employee.Code+'['+rtEmployee.Name	+']' as name 
+            string sql = @" select rtEmployee.ID as hiddenID,rtEmployee.Code+'['+rtEmployee.Name	+']' as name 
                             from RTDataRight as rtEmplotFee with (nolock)
                                     inner join rtEmployee with (nolock)
                             on rtEmplotFee.lID=rtEmployee.ParentCode 
@@ -86,7 +86,7 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetDataByImgType(string contion, string DbName)
         {
-            string sql = @" SELECT hc.ID as hiddenID,ht.DESCR +'['+ht.SORT_SEQ+']'  as name FROM (
+            string sql = @" SELECT ht.ID as hiddenID,ht.DESCR +'['+ht.SORT_SEQ+']'  as name FROM (
                                 select DESCR+'['+SORT_SEQ+']' as str
                                 from (
 	                                select
@@ -101,6 +101,7 @@ namespace DBUtility.WEBEditionName
 		                                left join StockBillImage as s on hc.LsNum = s.IDS
 		                                left join hs_type as hs on hs.SH_CODE = s.SH_CODE
 		                                left join hs_type as st on st.SH_CODE = s.SMALLTYPE
+		                                LEFT join hs_type as ht WITH(nolock)  ON ht.DESCR = hs.DESCR and ht.TYP = 1362
 	                                where 1 = 1  {0}
 		                                AND hs.SH_CODE = case WHEN st.DESCR is null or st.DESCR = '' then (
 		                                select
@@ -119,7 +120,6 @@ namespace DBUtility.WEBEditionName
 		                                ) END
 		                                AND hs.DEL_FLG = 0
 		                                and hs.BAK_FLD1 = '要货单图片类别'
-		                                LEFT join hs_type as ht WITH(nolock)  ON ht.DESCR = hs.DESCR and ht.TYP = 1362
 	                                group by
 		                                hc.LsNum,
 		                                hc.SpeName,
