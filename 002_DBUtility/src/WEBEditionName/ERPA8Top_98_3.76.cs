@@ -119,7 +119,7 @@ namespace DBUtility.WEBEditionName
 
             strSql = string.Format("SELECT COUNT(*) AS TotalCount FROM ({0}) AS TAB2", strWhere2);
             DataTable TempTable1 = DbHelperSQL.GetConnection(DbName).Query(strSql).Tables[0];
-            count = TempTable1.Rows.Count;
+            count = Convert.ToInt32(TempTable1.Rows[0]["TotalCount"]);
 
             return Dt_QueryHANDLER;
         }
