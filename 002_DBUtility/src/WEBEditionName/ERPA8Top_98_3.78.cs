@@ -7,7 +7,7 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetPhotoSummaryDataList(string pagetype, string beginDate, string endDate, string btypeID, string imgType, string userID, int page, int pageSize, ref int count, string DBName)
         {
-            string strWhere = string.Empty;
+            string strWhere = " where 1=1";
 
             if (!string.IsNullOrEmpty(beginDate))
             {
@@ -30,23 +30,23 @@ namespace DBUtility.WEBEditionName
             {
                 case "IOCHECK":
 
-                    counttSqlStr = string.Format("select sum({0}) from {1}{2}", "1", "ICCheck", strWhere);
+                    counttSqlStr = string.Format("select sum({0}) from {1} a left join Stock b on a.btypeID=b.btypeID{2}", "1", "ICCheck", strWhere);
                     mssqlStr = string.Format("{0}{1}{2}{3}{4}", PagingDataWEBEditionName_A8.GetSqlString(1, "", "a.ID desc"), "select * from  (select a.FID,a.ID,a.BillCode,a.BillDate,a.STime,a.ETime,a.btypeID,b.btypeName,c.typeName,d.UserCode,d.UserName,a.UserType,a.ArriveTime,a.LA,a.LO,a.PlatAddr,a.BatteryVoltage,a.Addr,a.NetType,a.Sys,a.Machine,a.MacAddr,d.Lock as UserLock,a.SaleID,e.SaleCode,e.SaleName from ICCheck a left join Stock b on a.btypeID=b.btypeID left join UserType c on a.UserType = c.FID left join UserInfo d on a.UserID=d.UserID left join Sale e on a.SaleID=e.SaleID ", strWhere, ") AS temp where ", PagingDataWEBEditionName_A8.GetSqlWhereString(1, "ID"));
                     break;
                 case "SIGN":
-                    counttSqlStr = string.Format("select sum({0}) from {1}{2}", "1", "SignInOut", strWhere);
+                    counttSqlStr = string.Format("select sum({0}) from {1} a left join Stock b on a.btypeID=b.btypeID{2}", "1", "SignInOut", strWhere);
                     mssqlStr = string.Format("{0}{1}{2}{3}{4}", PagingDataWEBEditionName_A8.GetSqlString(1, "", "a.ID desc"), "select * from (select a.FID,a.ID,a.BillCode,a.BillDate,a.STime,a.Etime,a.btypeID,b.btypeName,c.typeName,d.UserCode,d.UserName,a.UserType,a.ArriveTime,a.LA,a.LO,a.PlatAddr,a.BatteryVoltage,a.Addr,a.NetType,a.Sys,a.Machine,a.MacAddr,a.WorkType,d.Lock as UserLock from SignInOut a left join Stock b on a.btypeID=b.btypeID left join UserType c on a.UserType = c.FID left join UserInfo d on a.UserID=d.UserID ", strWhere, " ) as temp where ", PagingDataWEBEditionName_A8.GetSqlWhereString(1, "ID"));
                     break;
                 case "BFPHOTO":
-                    counttSqlStr = string.Format("select sum({0}) from {1}{2}", "1", "BFPhoto", strWhere);
+                    counttSqlStr = string.Format("select sum({0}) from {1} a left join Stock b on a.btypeID=b.btypeID{2}", "1", "BFPhoto", strWhere);
                     mssqlStr = string.Format("{0}{1}{2}{3}{4}", PagingDataWEBEditionName_A8.GetSqlString(1, "", "a.ID desc"), "select * from  (select a.FID,a.ID,a.BillCode,a.BillDate,a.STime,a.Etime,a.btypeID,b.btypeName,b.typeName,d.UserCode,d.UserName,a.UserType,a.ArriveTime,a.LA,a.LO,a.PlatAddr,a.BatteryVoltage,a.Addr,a.Sys,a.Machine,a.MacAddr,d.Lock as UserLock,a.NetType,a.PType,a.UploadStatus from BFPhoto a left join Stock b on a.btypeID=b.btypeID left join 字典类型表 c on b.typeID = c.typeID left join UserInfo d on a.UserID=d.UserID ", strWhere, ") as temp where ", PagingDataWEBEditionName_A8.GetSqlWhereString(1, "ID"));
                     break;
                 case "PORPHOTO":
-                    counttSqlStr = string.Format("select sum({0}) from {1}{2}", "1", "GJPhoto", strWhere);
+                    counttSqlStr = string.Format("select sum({0}) from {1} a left join Stock b on a.btypeID=b.btypeID{2}", "1", "GJPhoto", strWhere);
                     mssqlStr = string.Format("{0}{1}{2}{3}{4}", PagingDataWEBEditionName_A8.GetSqlString(1, "", "a.ID desc"), "select * from (select a.FID,a.ID,a.BillCode,a.BillDate,a.STime,a.Etime,a.btypeID,e.btypeName,e.typeName,d.UserCode,d.UserName,a.UserType,a.ArriveTime,a.LA,a.LO,a.PlatAddr,a.BatteryVoltage,a.Addr,a.Sys,a.Machine,a.MacAddr,d.Lock as UserLock,a.NetType,a.PType,a.UploadStatus from GJPhoto a left join Stock e on a.btypeID = e.btypeID left join UserInfo d on a.UserID = d.UserID ", strWhere, ") as temp where ", PagingDataWEBEditionName_A8.GetSqlWhereString(1, "ID"));
                     break;
                 case "SIGNPHOTO":
-                    counttSqlStr = string.Format("select sum({0}) from {1}{2}", "1", "SignIOPhoto", strWhere);
+                    counttSqlStr = string.Format("select sum({0}) from {1} a left join Stock b on a.btypeID=b.btypeID{2}", "1", "SignIOPhoto", strWhere);
                     mssqlStr = string.Format("{0}{1}{2}{3}{4}", PagingDataWEBEditionName_A8.GetSqlString(1, "", "a.ID desc"), "select * from (select a.FID,a.ID,a.BillCode,a.BillDate,a.STime,a.Etime,a.btypeID,b.btypeName,c.typeName,d.UserCode,d.UserName,a.UserType,a.ArriveTime,a.LA,a.LO,a.PlatAddr,a.BatteryVoltage,a.Addr,a.Sys,a.Machine,a.MacAddr,d.Lock as UserLock,a.NetType,a.PType,a.WorkType from SignIOPhoto a left join Stock b on a.btypeID = b.btypeID left join UserType c on a.UserType = c.FID left join UserInfo d on a.UserID = d.UserID ", strWhere, ") as temp where ", PagingDataWEBEditionName_A8.GetSqlWhereString(1, "ID"));
                     break;
 
@@ -59,7 +59,7 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetPhotoDataList(string pagetype, string beginDate, string endDate, string btypeID, string imgType, string userID, int page, int pageSize, ref int count, string DBName)
         {
-            string strWhere = string.Empty;
+            string strWhere = " where 1=1";
 
             if (!string.IsNullOrEmpty(beginDate))
             {
@@ -78,7 +78,7 @@ namespace DBUtility.WEBEditionName
             string mssqlStr = "";
             string counttSqlStr = "";
 
-            counttSqlStr = string.Format("select sum({0}) from {1}{2}", "1", "Photo", strWhere);
+            counttSqlStr = string.Format("select sum({0}) from {1} a left join Stock b on a.btypeID=b.btypeID{2}", "1", "Photo", strWhere);
             mssqlStr = string.Format("{0}{1}{2}{3}{4}", PagingDataWEBEditionName_A8.GetSqlString(1, "", "a.ID desc"), "select * from (", string.Format("select a.FID,a.ID,a.BillID,a.BillCode,a.BillDate,a.STime,a.Etime,a.btypeID,e.btypeName,e.typeName as RockName,d.UserCode,d.UserName,a.UserType,a.ArriveTime,a.LA,a.LO,a.PlatAddr,a.BatteryVoltage,a.Addr,a.Sys,a.Machine,a.MacAddr,d.Lock as UserLock,b.btypeName as Memo,a.NetType,a.PType,case when a.PType = 0 then '' else (select top 1 typeName from 字典类型表 where 字典类型表.typeId=(case when a.PType= 7 then {0} when a.PType = 1 then {1} when a.PType = 4 then {2} when a.PType = 5 then {3} when a.PType = 2 then {4} when a.PType = 3 then {5} else '' end)) end as PhotoType,a.UploadStatus from Photo a left join Stock b on a.btypeID = b.btypeID left join 字典类型表 c on b.typeID = c.typeID left join Stock e on b.btypeID = e.btypeID left join UserInfo d on a.UserID = d.UserID ", EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.Work), EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.PatrolRecord), EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.Check), EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.Unusual), EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.Transfer), EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.SaleVisit)), strWhere, ") as temp where ", PagingDataWEBEditionName_A8.GetSqlWhereString(1, "ID"));
 
             count = CommonWEBEditionName_A8.ConvertToInt(PageDataAccessWEBEditionName.GetSingle(PageDataAccessWEBEditionName.openConnection(DBName), counttSqlStr));
