@@ -124,7 +124,7 @@ namespace DBUtility.WEBEditionName{
             // Only the first result table is used. The rows carry a constant IndrDirFlag of 1.
             procedures = string.Format(@"SELECT   BillID,SourceMain.SourceBillID,SourceMain.SourceBillNo,BillTypeID,1 as IndrDirFlag 
                             FROM SourceMain
-                            INNER JOIN Source ON SourceMain.SourceBillID = SourceMain.SourceBillID
+                            INNER JOIN Source ON SourceMain.SourceBillID = Source.SourceBillID
                             WHERE BillID ='{0}';", (carLoadBillID ?? "").Replace("'", "''"));
             
             DataTable dt = SqlHelper.ReturnDataSet(DBName, procedures).Tables[0];
@@ -173,16 +173,16 @@ where v.CarLoadBillID='{0}' order by Priority;", (carloadbillid ?? "").Replace("
             // reads the plain contract table.
             if (billType.StylesEqual("28"))
             {
-                objectTable = "[销售合同]";
+                objectTable = "[销售合同分拆]";
             }
             else
             {
-                objectTable = "[销售合同分拆]";
+                objectTable = "[销售合同]";
             }
             // The statement is only built and returned here. The caller must execute it, possibly
             // concatenated with others, since each ends in ';'.
             sql = string.Concat(sql, string.Format(
-                  @"insert into CarLoadBillBodyState(VehicleArrangeBillID,VehicleArrangeBillNo,billTypeID,loadBillID,AccountBillID,priority,rownum,busVolume,weight,Estate) select '{4}','','{1}','{3}','{2}',{5},{6},'{7}','{8}',Estate from (select top 1 States,case SubStrName when '' then  substring(States,charindex(',',States)+1,len(States)) else SubStrName  END as Estate from {0} where states like '%'+SubStrName+'%') s;",
+                  @"insert into CarLoadBillBodyState(VehicleArrangeBillID,VehicleArrangeBillNo,billTypeID,loadBillID,AccountBillID,priority,rownum,busVolume,weight,Estate) select '{4}','','{1}','{3}','{2}',{5},{6},'{7}','{8}',Estate from (select top 1 States,case SubStrName when '' then  substring(States,charindex(',',States)+1,len(States)) else SubStrName  END as Estate from {0} where ID='{3}' and states like '%'+SubStrName+'%') s;",
                   objectTable,
                   (billType ?? "").Replace("'", "''"),
                   (accountBill ?? "").Replace("'", "''"),
@@ -208,11 +208,11 @@ where v.CarLoadBillID='{0}' order by Priority;", (carloadbillid ?? "").Replace("
             // the recorded positions.
             if (billType.StylesEqual("28"))
             {
-                objectTable = "[销售合同]";
+                objectTable = "[销售合同分拆]";
             }
             else
             {
-                objectTable = "[销售合同分拆]";
+                objectTable = "[销售合同]";
             }
             // Volume is Length*Width*Height when Length is non-zero, otherwise 0. If Weight is 0
             // but the volume is not, NetWeight becomes the volume rounded to 3 decimals times
