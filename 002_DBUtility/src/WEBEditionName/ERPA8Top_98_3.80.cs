@@ -139,6 +139,8 @@ namespace DBUtility.WEBEditionName
                                                                      StringTable.GetString(938572));
                 }
 
+                if (GetInSidtrib.Rows.Count == 0) return;
+
                 GetInSidtribSql = RiverAtlas.Combine(StringTable.GetString(938575),
                                                      GetInSidtrib.Rows[IntConstants.GetInt(69556)][StringTable.GetString(939477)].ToString());
                 GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql)), IntConstants.GetInt(69560));
