@@ -70,8 +70,9 @@ namespace DBUtility.WEBEditionName
             string newwhere = ""; string newjoin = "";
             string Wheres = F_GetCarLoadMapBtypeTableSummarySQLWhere(clbs, DispatchBillType, out newwhere, out newjoin, DBName);
 
-            string SQL = "SELECT " + Wheres + " " +
-                        "FROM ";
+            string SQL = "SELECT * " +
+                        "FROM (SELECT " + Wheres + ") as TableNofit ";
+            count = (int)getAggregateResult(DBUtility.SQLHelper.GetConnection(DBName), "Count(*)", " (SELECT " + Wheres + ") as TableNofit ");
 
             return getDataTable(DBUtility.SQLHelper.GetConnection(DBName), SQL);
         }
