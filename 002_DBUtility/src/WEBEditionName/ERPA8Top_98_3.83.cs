@@ -114,15 +114,15 @@ namespace DBUtility.WEBEditionName
 
             string cmdText = "[Web_CarLoadBtypeSummary] '{0}','{1}',{2},{3},{4},{5},'{6}','{7}','{8}'";
             object[] cmdParams = new object[9];
-            cmdParams[0] = strWhere;
-            cmdParams[1] = curDriverLeave;
+            cmdParams[0] = EscapeSqlValue(strWhere);
+            cmdParams[1] = EscapeSqlValue(curDriverLeave);
             cmdParams[2] = pointDisplayNameString[28];
             cmdParams[3] = pointDisplayNameString[29];
             cmdParams[4] = pointDisplayNameString[30];
             cmdParams[5] = pointDisplayNameString[31];
-            cmdParams[6] = customersObjStr;
-            cmdParams[7] = waringStr;
-            cmdParams[8] = strWhere2;
+            cmdParams[6] = EscapeSqlValue(customersObjStr);
+            cmdParams[7] = EscapeSqlValue(waringStr);
+            cmdParams[8] = EscapeSqlValue(strWhere2);
             cmdText_CarLoadBtypeSummary = string.Format(cmdText, cmdParams);
             return cmdText_CarLoadBtypeSummary;
         }
@@ -146,7 +146,7 @@ namespace DBUtility.WEBEditionName
         {
             if (page == 0)
             {
-                string getTotalSql = string.Format("select count(*) from CarLoad_Product_Detail where CarLoad_Product_Detail_CarLoadBillID = '{0}'", EscapeSqlValue(carLoadBillID));
+                string getTotalSql = string.Format("select count(*) from CarLoad_Product where CarLoad_Product_CarLoadBillID = '{0}'", EscapeSqlValue(carLoadBillID));
                 total = Convert.ToInt32(SqlHelper.ExecuteScalar(DBHelper.GetDBEntity(DBName), CommandType.Text, getTotalSql));
             }
 
