@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
             string kindselectsql = GetKindSelectSql(billType, DBName); //获得单据类型选择
             List<string[]> list = new List<string[]>();
             string KindTypeSql = "";
-            KindTypeSql += "select top 1 BillNoType from ttKind where BillType = '" + (kindselectsql ?? "").Replace("'", "''") + "' ";
+            KindTypeSql += "select top 1 BillNoType as keyNo, BillNoType as keyName from ttKind where BillType = '" + (kindselectsql ?? "").Replace("'", "''") + "' ";
 
             DataTable dt = SqlHelpers.GetDbHelper(DBName).Query(KindTypeSql).Tables[0];
 
@@ -123,8 +123,9 @@ namespace DBUtility.WEBEditionName
             string where = "";
             if (!string.IsNullOrWhiteSpace(dispatchDate_begin) || !string.IsNullOrWhiteSpace(dispatchDate_end))
             {
-                where += @"and (CONVERT(varchar(100), BillDate, 23)  >=  " + SqlChar(dispatchDate_begin) + @" and  CONVERT(varchar(100), BillDate, 23)  <= " + SqlChar(dispatchDate_end) + @" ) 
-and (isnull(BillDate2,'') = '' OR (CONVERT(varchar(100), BillDate2, 23)  >=  " + SqlChar(dispatchDate_begin) + @" and  CONVERT(varchar(100), BillDate2, 23)  <=  " + SqlChar(dispatchDate_end) + @"))";
+                string b = SqlChar(dispatchDate_begin ?? ""), e = SqlChar(dispatchDate_end ?? "");
+                where += @"and ((" + b + @" = '' or CONVERT(varchar(100), BillDate, 23)  >=  " + b + @") and  (" + e + @" = '' or CONVERT(varchar(100), BillDate, 23)  <= " + e + @") ) 
+and (isnull(BillDate2,'') = '' OR ((" + b + @" = '' or CONVERT(varchar(100), BillDate2, 23)  >=  " + b + @") and  (" + e + @" = '' or CONVERT(varchar(100), BillDate2, 23)  <=  " + e + @")))";
             } //日期
             if (!string.IsNullOrWhiteSpace(userid))
             {
