@@ -160,7 +160,7 @@ namespace DBUtility.WEBEditionName
             {
                 strWhere = strWhere + " AND  (B2.Mobile='" + EscapeSqlLiteral(Mobile) + "')";
             }
-            if (!string.IsNullOrEmpty(Person))
+            if (!string.IsNullOrEmpty(Person) && Person != "$_#!")
             {
                 if (Person == "$_#!")
                 {
@@ -172,7 +172,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if (Person.Contains("$_#!"))
+            if (!string.IsNullOrEmpty(Person) && Person.Contains("$_#!"))
             {
                 strWhere = strWhere + " AND ISNULL(B2.InnerBalance,0)>0";
             }
