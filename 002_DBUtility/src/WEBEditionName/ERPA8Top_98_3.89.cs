@@ -24,15 +24,15 @@ namespace DBUtility.WEBEditionName
             {
                 fullFive = Convert.ToString(dr["FullName"]);
             }
-            foreach (DataRow dr in dt1.Tables[2].Rows)
+            foreach (DataRow dr in dt1.Tables[0].Rows)
             {
                 fullFoure = Convert.ToString(dr["FullName2"]);
             }
-            foreach (DataRow dr in dt1.Tables[4].Rows)
+            foreach (DataRow dr in dt1.Tables[0].Rows)
             {
                 fullTwo = Convert.ToString(dr["FullName4"]);
             }
-            foreach (DataRow dr in dt1.Tables[6].Rows)
+            foreach (DataRow dr in dt1.Tables[0].Rows)
             {
                 fullThree = Convert.ToString(dr["FullName3"]);
             }
