@@ -23,7 +23,7 @@ namespace DBUtility.WEBEditionName
             string[] strPara = new string[]
             {
                 StringTable.GetString(543632),
-                lodeid,
+                EscapeSqlLiteral(lodeid),
                 StringTable.GetString(544030),
                 where3,
                 StringTable.GetString(544069)
@@ -36,11 +36,11 @@ namespace DBUtility.WEBEditionName
             string where = "";
             if (!string.IsNullOrWhiteSpace(lodeName))
             {
-                where = string.Format($"{StringTable.GetString(544102)}", lodeName, StringTable.GetString(1928));
+                where = string.Format($"{StringTable.GetString(544102)}", EscapeSqlLiteral(lodeName), StringTable.GetString(1928));
             }
             else if (!string.IsNullOrWhiteSpace(lodecode))
             {
-                where = string.Format($"{StringTable.GetString(544223)}", lodecode, StringTable.GetString(1928));
+                where = string.Format($"{StringTable.GetString(544223)}", EscapeSqlLiteral(lodecode), StringTable.GetString(1928));
             }
             DataTable dataTable = DBUtility.EncodingFormat.GetDataTable(DBUtility.EncodingFormat.HSHelperDBChange(CacheData.GetDbhelper(DBName).RunSql(where)), 0);
             return dataTable.Rows.Count;
@@ -52,9 +52,9 @@ namespace DBUtility.WEBEditionName
             string[] value = new string[]
             {
                 StringTable.GetString(544518),
-                num,
+                EscapeSqlLiteral(num),
                 StringTable.GetString(544605),
-                num,
+                EscapeSqlLiteral(num),
                 StringTable.GetString(1928)
             };
             stringBuilder.Append(string.Concat(value));
@@ -96,19 +96,19 @@ namespace DBUtility.WEBEditionName
                     string[] value = new string[]
                     {
                         StringTable.GetString(547090),
-                        customerlist[i],
+                        EscapeSqlLiteral(customerlist[i]),
                         StringTable.GetString(217084),
                         DateTime.Now.ToString(StringTable.GetString(27576)),
                         StringTable.GetString(190214),
-                        lodelist[j].ToString(),
+                        EscapeSqlLiteral(lodelist[j].ToString()),
                         StringTable.GetString(547368),
-                        lodelist[j],
+                        EscapeSqlLiteral(lodelist[j]),
                         StringTable.GetString(547449),
-                        customerlist[i],
+                        EscapeSqlLiteral(customerlist[i]),
                         StringTable.GetString(374490),
                         DateTime.Now.ToString(StringTable.GetString(27576)),
                         StringTable.GetString(547747),
-                        lodelist[j],
+                        EscapeSqlLiteral(lodelist[j]),
                         StringTable.GetString(235814)
                     };
                     stringBuilder.Append(string.Concat(value));
@@ -134,21 +134,21 @@ namespace DBUtility.WEBEditionName
                 string[] value = new string[]
                 {
                     StringTable.GetString(554129),
-                    sort,
+                    long.Parse(sort).ToString(),
                     StringTable.GetString(554319),
-                    lodeid,
+                    EscapeSqlLiteral(lodeid),
                     StringTable.GetString(554346),
-                    lodeid,
+                    EscapeSqlLiteral(lodeid),
                     StringTable.GetString(554381),
-                    num,
+                    long.Parse(num).ToString(),
                     StringTable.GetString(554402),
-                    sort,
+                    long.Parse(sort).ToString(),
                     StringTable.GetString(554485),
-                    sort,
+                    long.Parse(sort).ToString(),
                     StringTable.GetString(554631),
-                    num,
+                    long.Parse(num).ToString(),
                     StringTable.GetString(554658),
-                    lodeid,
+                    EscapeSqlLiteral(lodeid),
                     StringTable.GetString(1928)
                 };
                 stringBuilder2.Append(string.Concat(value));
@@ -159,21 +159,21 @@ namespace DBUtility.WEBEditionName
                 string[] value2 = new string[]
                 {
                     StringTable.GetString(554689),
-                    sort,
+                    long.Parse(sort).ToString(),
                     StringTable.GetString(554319),
-                    lodeid,
+                    EscapeSqlLiteral(lodeid),
                     StringTable.GetString(554346),
-                    lodeid,
+                    EscapeSqlLiteral(lodeid),
                     StringTable.GetString(554879),
-                    num,
+                    long.Parse(num).ToString(),
                     StringTable.GetString(554402),
-                    sort,
+                    long.Parse(sort).ToString(),
                     StringTable.GetString(554904),
-                    sort,
+                    long.Parse(sort).ToString(),
                     StringTable.GetString(554631),
-                    num,
+                    long.Parse(num).ToString(),
                     StringTable.GetString(554658),
-                    lodeid,
+                    EscapeSqlLiteral(lodeid),
                     StringTable.GetString(1928)
                 };
                 stringBuilder3.Append(string.Concat(value2));
