@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
                                 detail.num = detailTable.Rows[j]["col5"].ToString();
                                 detail.amount = detailTable.Rows[j]["col6"].ToString();
                                 detail.memo = detailTable.Rows[j]["Memo"].ToString();
-                                detail.billdate = detailTable.Rows[j]["col7"].ToString();
+                                detail.billdate = detailTable.Rows[j]["BillDate"].ToString();
                                 // This is set on every pass of the inner loop, so model.id stays
                                 // empty when no detail row matches the ID.
                                 model.id = MybbB2.Rows[i]["ID"].ToString();
