@@ -46,7 +46,7 @@ namespace DBUtility.WEBEditionName
                     promotionName = string.Concat(namePrefix, promotionTitle, currentTimeQT.ToString("yyyyMMdd"));
 
                     string sql_insert = sqlMap["InsertPromotion"] as string;
-                    sqlBatch = string.Format(sql_insert, new object[] { selllistNumbers, billCode.Split(new char[] { '-' })[0], promotionName, LoginId,
+                    sqlBatch = string.Format(sql_insert, new object[] { selllistNumbers, billCode.Split(new char[] { '-' })[0], EscapeSql(promotionName), EscapeSql(LoginId),
                         DateTime.Now.ToShortDateString().Replace("/", "-"), beginTime, endTime1, 0, buyNumber, "0.0", "0.0", 0, "10004", DateTime.Now });
 
                     sqlBatch = string.Concat(new string[] { sqlBatch, sqlMap["InsertFStockAlarm"] as string, selllistNumbers,
@@ -90,7 +90,7 @@ namespace DBUtility.WEBEditionName
 
             string newOrderNumber = string.Empty;
 
-            if (selllistNumber.Equals(sqlMap["GetMaxBillCodeNumber"] as string))
+            if (selllistNumber.Length > 8 && selllistNumber.All(char.IsDigit))
             {
                 string factent = selllistNumber.Substring(0, 8);
                 int lastNumInt = Convert.ToInt32(selllistNumber.Substring(8));
@@ -103,6 +103,10 @@ namespace DBUtility.WEBEditionName
                 {
                     newOrderNumber = DateTime.Now.ToString("yyyyMMdd") + "0001";
                 }
+            }
+            else
+            {
+                newOrderNumber = DateTime.Now.ToString("yyyyMMdd") + "0001";
             }
 
             if (DT.Rows.Count > 0)
