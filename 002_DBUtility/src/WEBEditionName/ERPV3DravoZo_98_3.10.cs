@@ -65,7 +65,7 @@ namespace DBUtility.WEBEditionName
 
             count = CountOf.ToInt32(RowCollectionAccessor.GetRows(QueryTable(
                         ConnectionFactory.GetDbHelper(DBName),
-                        LiteralStrings.GetString(146950), IntLookup.GetInt(128648))));
+                        StringAppender.Append(LiteralStrings.GetString(146950), where_task), IntLookup.GetInt(128648))));
 
             DbHelperSQL DBConOA = ConnectionFactory.GetDbHelper(DBName);
 
