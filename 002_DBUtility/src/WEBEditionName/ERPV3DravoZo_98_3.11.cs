@@ -210,19 +210,19 @@ namespace DBUtility.WEBEditionName
 
 
             ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(155353));
-            strwhere = SingletonSentinel039.BuildSql(SingletonHolder28.AppendCondition(StringTable.GetString(155386), CoralDais.Get(db), StringTable.GetString(2068844), ORDER), ObjectArrayFactory.CreateArray(IntConstants.GetInt(129116)));
+            strwhere = SingletonSentinel039.BuildSql(SingletonHolder28.AppendCondition(StringTable.GetString(155386), EscapeSqlValue(CoralDais.Get(db)), StringTable.GetString(2068844), ORDER), ObjectArrayFactory.CreateArray(IntConstants.GetInt(129116)));
             count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strwhere)), IntConstants.GetInt(129120))));
             string[] para = StringArrayFactory.CreateArray(IntConstants.GetInt(129124));
             para[IntConstants.GetInt(129128)] = StringTable.GetString(39311);
             para[IntConstants.GetInt(129132)] = SingletonHolder0116.ToStringFromRef(ref length);
             para[IntConstants.GetInt(129136)] = StringTable.GetString(11648);
-            para[IntConstants.GetInt(129140)] = MachNo;
+            para[IntConstants.GetInt(129140)] = EscapeSqlValue(MachNo);
             para[IntConstants.GetInt(129144)] = StringTable.GetString(2069656);
-            para[IntConstants.GetInt(129148)] = CoralDais.Get(db);
+            para[IntConstants.GetInt(129148)] = EscapeSqlValue(CoralDais.Get(db));
             para[IntConstants.GetInt(129152)] = StringTable.GetString(2071882);
             para[IntConstants.GetInt(129156)] = SingletonHolder0116.ToStringFromRef(ref start);
             para[IntConstants.GetInt(129160)] = StringTable.GetString(159563);
-            para[IntConstants.GetInt(129164)] = CoralDais.Get(db);
+            para[IntConstants.GetInt(129164)] = EscapeSqlValue(CoralDais.Get(db));
             para[IntConstants.GetInt(129168)] = StringTable.GetString(2072958);
             para[IntConstants.GetInt(129172)] = ORDER;
             para[IntConstants.GetInt(129176)] = StringTable.GetString(160420);
