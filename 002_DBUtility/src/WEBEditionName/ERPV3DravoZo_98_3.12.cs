@@ -19,38 +19,38 @@ namespace DBUtility.WEBEditionName
                 string[] range = StringArrayFactory.CreateArray(IntConstants.GetInt(129200));
                 range[IntConstants.GetInt(129204)] = sWhere;
                 range[IntConstants.GetInt(129208)] = StringTable.GetString(151909);
-                range[IntConstants.GetInt(129212)] = StaticHolder102.GetStartValue(db);
+                range[IntConstants.GetInt(129212)] = EscapeSqlValue(StaticHolder102.GetStartValue(db));
                 range[IntConstants.GetInt(129216)] = StringTable.GetString(151970);
-                range[IntConstants.GetInt(129220)] = Token049.GetEndValue(db);
+                range[IntConstants.GetInt(129220)] = EscapeSqlValue(Token049.GetEndValue(db));
                 range[IntConstants.GetInt(129224)] = StringTable.GetString(151997);
                 sWhere = InstanceHolder0523.JoinStrings(range);
 
                 string[] range1 = StringArrayFactory.CreateArray(IntConstants.GetInt(129228));
                 range1[IntConstants.GetInt(129232)] = sWhere1;
                 range1[IntConstants.GetInt(129236)] = StringTable.GetString(160543);
-                range1[IntConstants.GetInt(129240)] = StaticHolder102.GetStartValue(db);
+                range1[IntConstants.GetInt(129240)] = EscapeSqlValue(StaticHolder102.GetStartValue(db));
                 range1[IntConstants.GetInt(129244)] = StringTable.GetString(151970);
-                range1[IntConstants.GetInt(129248)] = Token049.GetEndValue(db);
+                range1[IntConstants.GetInt(129248)] = EscapeSqlValue(Token049.GetEndValue(db));
                 range1[IntConstants.GetInt(129252)] = StringTable.GetString(160606);
-                range1[IntConstants.GetInt(129256)] = StaticHolder102.GetStartValue(db);
+                range1[IntConstants.GetInt(129256)] = EscapeSqlValue(StaticHolder102.GetStartValue(db));
                 range1[IntConstants.GetInt(129260)] = StringTable.GetString(89306);
-                range1[IntConstants.GetInt(129264)] = Token049.GetEndValue(db);
+                range1[IntConstants.GetInt(129264)] = EscapeSqlValue(Token049.GetEndValue(db));
                 range1[IntConstants.GetInt(129268)] = StringTable.GetString(160679);
                 sWhere1 = InstanceHolder0523.JoinStrings(range1);
 
                 string[] range2 = StringArrayFactory.CreateArray(IntConstants.GetInt(129272));
                 range2[IntConstants.GetInt(129276)] = sWhere2;
                 range2[IntConstants.GetInt(129280)] = StringTable.GetString(160706);
-                range2[IntConstants.GetInt(129284)] = StaticHolder102.GetStartValue(db);
+                range2[IntConstants.GetInt(129284)] = EscapeSqlValue(StaticHolder102.GetStartValue(db));
                 range2[IntConstants.GetInt(129288)] = StringTable.GetString(89306);
-                range2[IntConstants.GetInt(129292)] = Token049.GetEndValue(db);
+                range2[IntConstants.GetInt(129292)] = EscapeSqlValue(Token049.GetEndValue(db));
                 range2[IntConstants.GetInt(129296)] = StringTable.GetString(148466);
                 sWhere2 = InstanceHolder0523.JoinStrings(range2);
             }
             if ((SelfHolder037.ToBoolean(FlagReader.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(129300))
             {
-                sWhere = SingletonHolder28.AppendCondition(sWhere, StringTable.GetString(152065), FlagReader.GetValue(db), StringTable.GetString(90400));
-                sWhere1 = SingletonHolder28.AppendCondition(sWhere1, StringTable.GetString(152065), FlagReader.GetValue(db), StringTable.GetString(90400));
+                sWhere = SingletonHolder28.AppendCondition(sWhere, StringTable.GetString(152065), EscapeSqlValue(FlagReader.GetValue(db)), StringTable.GetString(90400));
+                sWhere1 = SingletonHolder28.AppendCondition(sWhere1, StringTable.GetString(152065), EscapeSqlValue(FlagReader.GetValue(db)), StringTable.GetString(90400));
             }
             string join_s = "";
             join_s = RiverAtlas.Format(StringTable.GetString(2073768), sWhere2);
