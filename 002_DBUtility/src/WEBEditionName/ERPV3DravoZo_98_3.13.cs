@@ -26,28 +26,28 @@ namespace DBUtility.WEBEditionName
             switch (TypeS)
             {
                 case "VipCard":
-                    strSql = "select * from ShareTreeView where TreeType='AtbVipCard' and TreeDataType in";
+                    strSql = "select * from ShareTreeView where TreeType='AtbVipCard' and TreeDataType in (@id)";
                     break;
                 case "Item":
-                    strSql = "select * from ShareTreeView where TreeType='AtbItem' and TreeDataType in";
+                    strSql = "select * from ShareTreeView where TreeType='AtbItem' and TreeDataType in (@id)";
                     break;
                 case "Department":
-                    strSql = "select * from ShareTreeView where TreeType='AtbDepartment' and TreeDataType in";
+                    strSql = "select * from ShareTreeView where TreeType='AtbDepartment' and TreeDataType in (@id)";
                     break;
                 case "Customer":
-                    strSql = "select * from ShareTreeView where TreeType='AtbCustomer' and TreeDataType in";
+                    strSql = "select * from ShareTreeView where TreeType='AtbCustomer' and TreeDataType in (@id)";
                     break;
                 case "Supplier":
-                    strSql = "select * from ShareTreeView where TreeType='AtbSupplier' and TreeDataType in";
+                    strSql = "select * from ShareTreeView where TreeType='AtbSupplier' and TreeDataType in (@id)";
                     break;
                 case "Contact":
-                    strSql = "select * from ShareTreeView where TreeType='AtbContact' and TreeDataType in";
+                    strSql = "select * from ShareTreeView where TreeType='AtbContact' and TreeDataType in (@id)";
                     break;
                 case "Sales":
-                    strSql = "select * from ShareTreeView where TreeType='AtbSales' and TreeDataType in";
+                    strSql = "select * from ShareTreeView where TreeType='AtbSales' and TreeDataType in (@id)";
                     break;
                 case "Branch":
-                    strSql = "select * from ShareTreeView where TreeType='AtbBranch' and TreeDataType in";
+                    strSql = "select * from ShareTreeView where TreeType='AtbBranch' and TreeDataType in (@id)";
                     break;
             }
             SqlParameter para = new SqlParameter("@id", id);
