@@ -54,7 +54,7 @@ namespace DBUtility.WEBEditionName
             string sql11 = "'Partner I1','Partner I2'";
             if (dAccount.Rows.Count > 0)
             {
-                sql2 = dAccount.Rows[0]["bizpartner"].ToString().Trim();
+                sql2 = string.Join(",", dAccount.Rows.Cast<System.Data.DataRow>().Select(r => r["bizpartner"].ToString().Trim()));
                 char[] charM = { ',' };
                 List<string> sortListA = sql2.Split(charM).ToList();
                 for (int aa = 0; aa < sortListA.Count; aa++)
