@@ -40,8 +40,8 @@ namespace DBUtility.WEBEditionName
         {
             var validationQuery = new StringBuilder();
 
-            var qtpt = string.Format(@"insert into rz_sealphoto (ptypeid,url,createdate,flag) values ('{1}','{1}',GETDATE(),0)",
-               EscapeSql(ptypeid), EscapeSql(ptypeid));
+            var qtpt = string.Format(@"insert into rz_sealphoto (ptypeid,url,createdate,flag) values ('{0}','{1}',GETDATE(),0)",
+               EscapeSql(ptypeid), EscapeSql(url));
 
             validationQuery.Append(qtpt);
             validationQuery.AppendFormat(" select * from rz_sealphoto  where id in ( select max(id) from  rz_sealphoto where ptypeid='{0}' )", EscapeSql(ptypeid));
@@ -60,16 +60,18 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetPhotosList(string numcount, string ptypeid, string DBName)
         {
             var qerwrds = new System.Text.StringBuilder();
+            var top = "";
 
             if (ptypeid.ToString() != "")
             {
                 var wrds = string.Format(@" and ptypeid in(select ptypeid from rz_commodities where parentid='{0}' or ptypeid='{1}' ) ",
-                   EscapeSql(ptypeid), EscapeSql(numcount));
+                   EscapeSql(ptypeid), EscapeSql(ptypeid));
                 qerwrds.Append(wrds);
+                top = "top " + Convert.ToInt32(numcount) + " ";
             }
             var sqlText = new System.Text.StringBuilder();
 
-            sqlText.AppendFormat("select ptypeid,url,miaoshu,id from rz_sealphoto where flag=0 {0} order by createdate desc ", qerwrds);
+            sqlText.AppendFormat("select {1}ptypeid,url,miaoshu,id from rz_sealphoto where flag=0 {0} order by createdate desc ", qerwrds, top);
 
             return new InstanceSqlHelper().getDataSet(
                     new KeyValuePair<string, string>(
@@ -105,16 +107,18 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetWallShowPhotoes(string numcount, string ptypeid, string DBName)
         {
             System.Text.StringBuilder qerwrds = new System.Text.StringBuilder();
+            var top = "";
 
             if (ptypeid.ToString() != "")
             {
                 var wrds = string.Format(@" and ptypeid in(select ptypeid from rz_commodities where parentid='{0}' or ptypeid='{1}' ) 
-                                            order by createdate desc", EscapeSql(ptypeid), EscapeSql(numcount)); qerwrds.Append(wrds);
+                                            order by createdate desc", EscapeSql(ptypeid), EscapeSql(ptypeid)); qerwrds.Append(wrds);
+                top = "top " + Convert.ToInt32(numcount) + " ";
             }
 
             var sqlText = new System.Text.StringBuilder();
 
-            sqlText.AppendFormat("select ptypeid,url,miaoshu,id from rz_sealphoto where flag=0 {0} ", qerwrds);
+            sqlText.AppendFormat("select {1}ptypeid,url,miaoshu,id from rz_sealphoto where flag=0 {0} ", qerwrds, top);
 
             return new InstanceSqlHelper().getDataSet(
                     new KeyValuePair<string, string>(
