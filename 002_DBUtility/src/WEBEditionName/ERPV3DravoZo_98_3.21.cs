@@ -198,20 +198,19 @@ namespace DBUtility.WEBEditionName
             // filter must refer to B or to unprefixed B_Btype columns; {1} and {2} are the
             // inclusive row bounds.
             string strsql_1 = "select * " +
-            " from ( select ROW_NUMBER() OVER (ORDER BY TypeID) as orderid, orderid as orderid_2, B.typeid,B.FullName,B.SimpleSpell,B.UDCode,B.Barcode,B.TEl,B.Fax,case when B.sex=0 then '男' when B.sex=1 then '女' else '未知' end as sex, B.Creditclass,isnull(A.Name,'') as ClassIDName ,Linkman1,LinkmanTel1,DeleyTel1,B.Address,isnull(LevelRemark,'') as LevelRemark , " +
+            " from ( select ROW_NUMBER() OVER (ORDER BY B.TypeID) as orderid, orderid as orderid_2, B.typeid,B.FullName,B.SimpleSpell,B.UDCode,B.Barcode,B.TEl,B.Fax,case when B.sex=0 then '男' when B.sex=1 then '女' else '未知' end as sex, B.Creditclass,isnull(A.Name,'') as ClassIDName ,Linkman1,LinkmanTel1,DeleyTel1,B.Address,isnull(LevelRemark,'') as LevelRemark , " +
             "Price,isnull(BeginAmount,0) as BeginAmount,isnull(BeginTax,0) as BeginTax,isnull(Arrears,0) as Arrears,isnull(LevelDis,10) as LevelDis,B.Discount,CreditAmount,CreditDay,Creditdate,convert(datetime,convert(char(10),B.InDate,120)) as InDate,convert(datetime,convert(char(10),B.BDate,120)) as BDate,B.Remark,B.BeginVisitOfMonth,B.EndVisitOfMonth,B.AreaPS,B.FieldLeadTypeId,B.State, " +
             "C.Name as AreaPSName,D.Name as FieldLeadTypeName ,I.Name  as StateName,G.Name  as ETypeName,J.Name as LevelIDName,isnull(B.BFTimes,0) as BFTimes,isnull(B.BfBDate,0) as BfBDate " +
-            " from (select *, row_number() over(order by typeid desc) as orderid from B_Btype where DelMark=0 and isSys=0 and abctypeId not in (1,2) " +
+            " from (select *, row_number() over(order by typeid desc) as orderid from B_Btype B where DelMark=0 and isSys=0 and abctypeId not in (1,2) and state not in (1,-1) " +
             "{0}" +
             ")  B left join b_btypeclass A on B.Typeid=A.Btype left join B_Area C on B.AreaPS=C.TypeID " +
             "left join B_FieldLeadType D on B.FieldLeadTypeId=D.TypeID left join (select btype,typeid from b_relationemp where etypetype=1) F on B.TypeID=F.BTYPE left join B_Employee G  on F.TypeID=G.TypeID left join B_State I on B.State=I.TypeID left join B_BTypeBrandLevel J on B.LevelID = J.typeid" +
-            " where  1=1  and orderid_2>={1} and orderid_2<={2} ) as T where state not in (1,-1)";
+            " where  1=1  and B.orderid>={1} and B.orderid<={2} ) as T where state not in (1,-1)";
 
 
-            // The count applies the same filter but also excludes state 1 and -1 before counting,
-            // while the page query removes those states only after the row window is taken, so a
-            // page can hold fewer rows than pagesize even when the count says more remain.
-            string strsql1 = string.Format("select count(1) from b_btype A left join b_btypeclass B on A.Typeid=B.Btype left join B_Area C on A.AreaPS=C.TypeID left join B_FieldLeadType D on A.FieldLeadTypeId=D.TypeID left join (select btype,typeid from b_relationemp where etypetype=1) F on A.TypeID=F.BTYPE left join B_Employee G  on F.TypeID=G.TypeID where A.delmark=0 and A.isSys=0 {0} and A.abctypeId not in (1,2) and A.state not in (1,-1)", strWhere);
+            // The count applies the same filter and excludes state 1 and -1, as the page query
+            // does before its rows are numbered, so pages and count agree.
+            string strsql1 = string.Format("select count(1) from b_btype B left join b_btypeclass A on B.Typeid=A.Btype left join B_Area C on B.AreaPS=C.TypeID left join B_FieldLeadType D on B.FieldLeadTypeId=D.TypeID left join (select btype,typeid from b_relationemp where etypetype=1) F on B.TypeID=F.BTYPE left join B_Employee G  on F.TypeID=G.TypeID where B.delmark=0 and B.isSys=0 {0} and B.abctypeId not in (1,2) and B.state not in (1,-1)", strWhere);
             count = (int)DbHelperSQL_selectuser.GetCount(DBUtility.PubConstant.GetConnectionString(DBName), strsql1);
 
             StringBuilder sb = new StringBuilder();
