@@ -25,8 +25,8 @@ namespace DBUtility.WEBEditionName
         }
 
         /// <summary>
-        /// Reads the highest RelationshipID for this category and class pair, and returns the row
-        /// count of the result table.
+        /// Reads the highest RelationshipID for this category and class pair, and returns 1 when
+        /// one is found, otherwise 0.
         /// </summary>
         public override int ExistsRelationship(string ptypeid,string classid,string DBName)
         {
@@ -36,7 +36,7 @@ namespace DBUtility.WEBEditionName
 
             var par = new[] { new MyParameter("@TypeID", ptypeid), new MyParameter("@ClassID", classid) };
             DataTable dt = DbHelperMySQL.Query(DBName, strSql.ToString(), par).Tables[0];
-            return dt.Rows.Count;
+            return dt.Rows.Count > 0 && dt.Rows[0]["RelationshipID"] != DBNull.Value ? 1 : 0;
         }
 
 
@@ -90,7 +90,7 @@ namespace DBUtility.WEBEditionName
                               
                           };
 
-            var tempResult = DbHelperMySQL.Query(DBName, strTempSql.ToString(), paraTempSql).Tables[0].Rows.Count;
+            var tempResult = Convert.ToInt32(DbHelperMySQL.Query(DBName, strTempSql.ToString(), paraTempSql).Tables[0].Rows[0][0]);
 
             var strSqlCountChange = new StringBuilder();
             MyParameter[] parCountChange;
@@ -107,7 +107,7 @@ namespace DBUtility.WEBEditionName
                     strSqlCountChange.Append(@"Update MD_CommodityPhotoAndType set Count=@Count where TypeID=@TypeID and Count=@Count2");
                     parCountChange = new[]
                           {
-                              new MyParameter("@Count", ptypeid),
+                              new MyParameter("@Count", count),
                               new MyParameter("@TypeID", ptypeid),
                               new MyParameter("@Count2", "6")
                           };
