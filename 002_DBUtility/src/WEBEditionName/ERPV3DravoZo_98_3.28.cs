@@ -20,7 +20,7 @@ namespace DBUtility.WEBEditionName
             string strOrder = "";
             if (StaticHolder079.IsEqual(ParId, ""))
             {
-                strReleasewhere = StringFormatter.BuildSelectSql(StringTable.GetString(420805), ParId, StringTable.GetString(1928));
+                strReleasewhere = StringFormatter.BuildSelectSql(StringTable.GetString(420805), EscapeSqlLiteral(ParId), StringTable.GetString(1928));
             }
             if (InternalHolder122.IsEqual(ParId, ""))
             {
@@ -30,9 +30,9 @@ namespace DBUtility.WEBEditionName
             {
                 string[] arrReleasewhere = StringArrayFactory.CreateArray(IntConstants.GetInt(143640));
                 arrReleasewhere[IntConstants.GetInt(143644)] = StringTable.GetString(420871);
-                arrReleasewhere[IntConstants.GetInt(143648)] = search;
+                arrReleasewhere[IntConstants.GetInt(143648)] = EscapeSqlLiteral(search);
                 arrReleasewhere[IntConstants.GetInt(143652)] = StringTable.GetString(420920);
-                arrReleasewhere[IntConstants.GetInt(143656)] = search;
+                arrReleasewhere[IntConstants.GetInt(143656)] = EscapeSqlLiteral(search);
                 arrReleasewhere[IntConstants.GetInt(143660)] = StringTable.GetString(420969);
                 strReleasewhere = InstanceHolder0523.JoinStrings(arrReleasewhere);
             }
@@ -70,6 +70,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
+                UserId = EscapeSqlLiteral(UserId);
                 string GetControlRangeStr = StringFormatter.BuildSelectSql(StringTable.GetString(421447), UserId, StringTable.GetString(421548));
 
                 string sqlDownload = DuskyOutpost.GetScalarString(InstanceHolder1363.GetDbHelper(DBName), GetControlRangeStr, IntConstants.GetInt(143744));
@@ -157,7 +158,7 @@ namespace DBUtility.WEBEditionName
          
             StringBuilder sb = MapleForge.Create();
 
-            StringBuilder sbSql = Marker068.Append(sb, RiverAtlas.Format(StringTable.GetString(422065), PtypeCode));
+            StringBuilder sbSql = Marker068.Append(sb, RiverAtlas.Format(StringTable.GetString(422065), EscapeSqlLiteral(PtypeCode)));
            
 
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sb))), IntConstants.GetInt(143960));
