@@ -22,19 +22,19 @@ namespace DBUtility.WEBEditionName
 			{
 				if (i == 0)
 				{
-					text += ("N'" + i.ToString());
+					text += ("@" + i.ToString());
 				}
 				else
 				{
-					text = text + "','" + i.ToString();
+					text = text + ",@" + i.ToString();
 				}
 				list.Add(new SqlParameter("@" + i.ToString(), value2[i]));
-				if (i == value2.Length - 1)
+				if (i + 2 >= value2.Length)
 				{
-					text += "'";
+					text += ")";
 				}
 			}
-			return new DbHelperSQL(DBName).Query("SELECT SortName,BTypeCode,ClientTel,ClientContact,Class,Remark,OtherTel,OtherContact,Address,SPID,CountryID,Active,DATEDIFF(d, GetDate(), ExpiredDate) as ExpiredDate FROM Btype WHERE 1=1 AND BTypeId IN ('" + text, list.ToArray()).Tables[0];
+			return new DbHelperSQL(DBName).Query("SELECT SortName,BTypeCode,ClientTel,ClientContact,Class,Remark,OtherTel,OtherContact,Address,SPID,CountryID,Active,DATEDIFF(d, GetDate(), ExpiredDate) as ExpiredDate FROM Btype WHERE 1=1 AND BTypeId IN (" + text, list.ToArray()).Tables[0];
 		}
 
 		public override DataTable GetPTypeByUserSelect(string ptypeid, string DBName)
@@ -49,19 +49,19 @@ namespace DBUtility.WEBEditionName
 			{
 				if (i == 0)
 				{
-					text += ("N'" + i.ToString());
+					text += ("@" + i.ToString());
 				}
 				else
 				{
-					text = text + "','" + i.ToString();
+					text = text + ",@" + i.ToString();
 				}
 				list.Add(new SqlParameter("@" + i.ToString(), value2[i]));
-				if (i == value2.Length - 1)
+				if (i + 2 >= value2.Length)
 				{
-					text += "'";
+					text += ")";
 				}
 			}
-			return new DbHelperSQL(DBName).Query("SELECT ptypeid,Name FROM PSysType WHERE ptypeid IN ('" + text, list.ToArray()).Tables[0];
+			return new DbHelperSQL(DBName).Query("SELECT ptypeid,Name FROM PSysType WHERE ptypeid IN (" + text, list.ToArray()).Tables[0];
 		}
 
 		public override bool ImportCMPeriodPromotionData(string staDate, string endDate, string btypeids, string LoginId, string DBName)
@@ -99,6 +99,10 @@ namespace DBUtility.WEBEditionName
 			{
 				left = "(" + left + " " + wufb.CountryName + " and 1=1)";
 			}
+			if (left == "")
+			{
+				left = "1=1";
+			}
 			count = Convert.ToInt32(new DbHelperSQL(DBName).Query("SELECT Count(BTypeId) FROM Btype WHERE " + left).Tables[0].Rows[0][0]);
 			DbHelperSQL oldDB = new DbHelperSQL(DBName);
 			string[] array = new string[9];
@@ -122,9 +126,9 @@ namespace DBUtility.WEBEditionName
 				string[] array = new string[6];
 				array[0] = left;
 				array[1] = " (";
-				array[2] = wufi.BigClassName;
+				array[2] = wufi.BigClassName ?? "1=1";
 				array[3] = " and ";
-				array[4] = wufi.ClassName;
+				array[4] = wufi.ClassName ?? "1=1";
 				array[5] = " and 1=1)";
 				left = string.Concat(array);
 			}
@@ -143,6 +147,10 @@ namespace DBUtility.WEBEditionName
 			if ((wufi.PSysBrandName != null ? 1 : 0) == 1)
 			{
 				left = "(" + left + " " + wufi.PSysBrandName + " and 1=1)";
+			}
+			if (left == "")
+			{
+				left = "1=1";
 			}
 			count = Convert.ToInt32(new DbHelperSQL(DBName).Query("SELECT Count(1) FROM SPInfo WHERE " + left).Tables[0].Rows[0][0]);
 			DbHelperSQL oldDB = new DbHelperSQL(DBName);
