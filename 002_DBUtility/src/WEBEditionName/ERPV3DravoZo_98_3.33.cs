@@ -42,7 +42,7 @@ namespace DBUtility.WEBEditionName
                 _InParaH[2] = "%' or map_name like '%";
                 _InParaH[3] = _Search;
                 _InParaH[4] = "%')";
-                StrWhere = string.Concat(_InParaH);
+                StrWhere = StrWhere + " and " + string.Concat(_InParaH);
             }
 
             string Sort = "";
