@@ -101,7 +101,7 @@ namespace DBUtility.WEBEditionName
             ORDER BY  Sort  
             OFFSET {1} ROW FETCH NEXT {2}  ROW ONLY)
             ORDER BY LimitType 
-            ", EscapeSql(LimitId), page + 1, page + pagesize);
+            ", EscapeSql(LimitId), page, pagesize);
            return DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DBName), strSQL).Tables[0];
        }
 
@@ -162,7 +162,7 @@ namespace DBUtility.WEBEditionName
        {
             string strSQL = @"SELECT count(1)  FROM (SELECT * FROM V3.[dbo].[fn_ptypeGruopSet])temp";
             count = (int)DbHelperSQL.GetSingle(DbHelperSQL.GetConnectionString(DBName), strSQL);
-            strSQL = string.Format(@" Select ROW_NUMBER() over(ORDER BY 组编号) as rows,组编号,组名称,组描述,执行时间 from (SELECT * FROM V3.[dbo].[fn_ptypeGruopSet])s order by rows desc offset {0} row fetch next {1} row only", page + 1, page + pagesize);
+            strSQL = string.Format(@" Select ROW_NUMBER() over(ORDER BY 组编号) as rows,组编号,组名称,组描述,执行时间 from (SELECT * FROM V3.[dbo].[fn_ptypeGruopSet])s order by rows desc offset {0} row fetch next {1} row only", page, pagesize);
            return DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DBName), strSQL).Tables[0];
        }
 
@@ -180,7 +180,7 @@ namespace DBUtility.WEBEditionName
           when 规则类型='累计购买提点' then '16' end)  end as rows1, 组编号,价格组编号,价格组名称,价格组描述,执行时间,规则类型
             FROM  (SELECT top 100 Percent * FROM [dbo].[fn_ptypeGroupSetContent]('{2}') T )as 组 where 组编号='{2}' 
             ORDER BY 组编号 ASC) tempt
-            order by rows asc offset {0} row fetch next {1} row only", page + 1, page + pagesize, EscapeSql(PtypeCode));
+            order by rows asc offset {0} row fetch next {1} row only", page, pagesize, EscapeSql(PtypeCode));
            return DbHelperSQL.Query(DbHelperSQL.GetConnectionString(DBName), strSQL).Tables[0];
        }
 
