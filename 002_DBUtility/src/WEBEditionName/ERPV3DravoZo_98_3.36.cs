@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
         + " and CONVERT(varchar(100), hs_CardDate, 23)='" + EscapeQuotes(begindate) + "'"
         + " and hs_attState=1 and hs_remark<>'2'"
         + " Group By Hs_EmCode,Hs_FingerCode,Hs_CardDate,Hs_Year,Hs_Month,Hs_Day) D"
-        + " Where " + "CASE WHEN H.H_EmCode=D.Hs_EmCode or H.H_EmCode=D.Hs_FingerCode WHEN 1 THEN 1"
+        + " Where " + "CASE WHEN H.H_EmCode=D.Hs_EmCode or H.H_EmCode=D.Hs_FingerCode THEN 1"
         + " ELSE(CASE substring(H.H_EmCode,len(H.H_EmCode),1) WHEN '+' THEN 1"
         + " else(CASE substring(D.Hs_EmCode,len(D.Hs_EmCode),1) when '+' then 2 else 0 END) END)"
         + " END=0 AND CONVERT(varchar(100), D.Hs_CardDate, 23)='" + EscapeQuotes(enddate) + "' " + "and case when " + weeks
@@ -103,7 +103,7 @@ namespace DBUtility.WEBEditionName
     {
       StringBuilder strSql = new StringBuilder();
       strSql.Append("select count(scanAutoResult_UserList_LoginID) from Erp_setScanAutoCheckInPerson " + "where scanAutoResult_UserList_LoginID='" + EscapeQuotes(LoginID) + "'");
-      return S.GetDataTable(DBName, CommandType.Text, strSql.ToString()).Rows.Count;
+      return Convert.ToInt32(S.GetDataTable(DBName, CommandType.Text, strSql.ToString()).Rows[0][0]);
     }
 
     public override System.Data.DataTable GetNewAutoCheckInPersonList(
@@ -136,7 +136,8 @@ namespace DBUtility.WEBEditionName
     public override string GetPayImageSrc(string type, string DBName)
     {
       StringBuilder strSql = new StringBuilder().Append("select top 1 Erp_UserImageSrc from Base_UserPayScan where Erp_Type='" + EscapeQuotes(type) + "'");
-      return S.GetDataTable(DBName, CommandType.Text, strSql.ToString()).Rows[0][0].ToString();
+      DataTable dt = S.GetDataTable(DBName, CommandType.Text, strSql.ToString());
+      return dt.Rows.Count == 0 ? string.Empty : dt.Rows[0][0].ToString();
     }
 
     public override int UpdateAliOrWeChat(string type, byte[] imagebyte, string src, string DBName)
