@@ -39,37 +39,28 @@ namespace DBUtility.WEBEditionName
 
                 string[] Sql000 = new string[] { 
                     btypeidSql, 
-                    " and LIMITDATE>='", 
-                    begindate, 
-                    "' and LIMITDATE<='", 
-                    enddate, 
-                    "'" 
+                    begindate.Trim() != "" ? " and LIMITDATE>='" + begindate + "'" : "", 
+                    enddate.Trim() != "" ? " and LIMITDATE<='" + enddate + "'" : "" 
                 };
                 btypeidSql = string.Concat(Sql000);
 
                 string[] Sql001 = new string[] { 
                     endtypeidSql, 
-                    " and LIMITDATE>='", 
-                    begindate, 
-                    "' and LIMITDATE<='", 
-                    enddate, 
-                    "'" 
+                    begindate.Trim() != "" ? " and LIMITDATE>='" + begindate + "'" : "", 
+                    enddate.Trim() != "" ? " and LIMITDATE<='" + enddate + "'" : "" 
                 };
                 endtypeidSql = string.Concat(Sql001);
 
                 string[] Sql002 = new string[] { 
                     endtypeidSqlWhere, 
-                    " and LIMITDATE>='", 
-                    begindate, 
-                    "' and LIMITDATE<='", 
-                    enddate, 
-                    "'" 
+                    begindate.Trim() != "" ? " and LIMITDATE>='" + begindate + "'" : "", 
+                    enddate.Trim() != "" ? " and LIMITDATE<='" + enddate + "'" : "" 
                 };
                 endtypeidSqlWhere = string.Concat(Sql002);
             }
 
             if (zero != "") {
-                zeroSql = string.Format(@" and ( (dateformat( LIMITDATE, {0} )+ '23:59:59') < to_char(sysdate,{1} )) ", @"'YYYY-MM-DD'", @"'YYYY-MM-DD HH24:MI:SS'");
+                zeroSql = string.Format(@" and ( (convert(varchar(10), LIMITDATE, {0} ) + ' 23:59:59') < convert(varchar(19), getdate(), {1} )) ", "120", "120");
             }
 
 
