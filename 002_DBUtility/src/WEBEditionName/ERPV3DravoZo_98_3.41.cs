@@ -24,7 +24,7 @@ namespace DBUtility.WEBEditionName
             DbHelperSQL dbHelperSQL = DbHelperFactory.CreateDBHelper(DBName);
             string[] parameterString = new string[5];
             parameterString[0] = LiteralStrings.GetString(543632);
-            parameterString[1] = lodeid;
+            parameterString[1] = EscapeSqlLiteral(lodeid);
             parameterString[2] = LiteralStrings.GetString(544030);
             parameterString[3] = wherecus;
             parameterString[4] = LiteralStrings.GetString(544069);
@@ -41,11 +41,11 @@ namespace DBUtility.WEBEditionName
             string sql = "";
             if (lodeName.Trim() != "")
             {
-                sql = LiteralStrings.GetString(544102) + lodeName + LiteralStrings.GetString(1928);
+                sql = LiteralStrings.GetString(544102) + EscapeSqlLiteral(lodeName) + LiteralStrings.GetString(1928);
             }
             else if (lodecode.Trim() != "")
             {
-                sql = LiteralStrings.GetString(544223) + lodecode + LiteralStrings.GetString(1928);
+                sql = LiteralStrings.GetString(544223) + EscapeSqlLiteral(lodecode) + LiteralStrings.GetString(1928);
             }
 
             DataTable dt = DbHelperFactory.CreateDBHelper(DBName).Query(sql).Tables[0];
@@ -63,9 +63,9 @@ namespace DBUtility.WEBEditionName
             StringBuilder strSql = new StringBuilder();
             string[] parameterstr = new string[5];
             parameterstr[0] = LiteralStrings.GetString(544518);
-            parameterstr[1] = num;
+            parameterstr[1] = EscapeSqlLiteral(num);
             parameterstr[2] = LiteralStrings.GetString(544605);
-            parameterstr[3] = num;
+            parameterstr[3] = EscapeSqlLiteral(num);
             parameterstr[4] = LiteralStrings.GetString(1928);
 
             strSql.Append(string.Concat(parameterstr));
@@ -134,19 +134,19 @@ namespace DBUtility.WEBEditionName
                 {
                     string[] parameterstr = new string[15];
                     parameterstr[0] = LiteralStrings.GetString(547090);
-                    parameterstr[1] = argss[i];
+                    parameterstr[1] = EscapeSqlLiteral(argss[i]);
                     parameterstr[2] = LiteralStrings.GetString(217084);
                     parameterstr[3] = DateTime.Now.ToString(LiteralStrings.GetString(27576));
                     parameterstr[4] = LiteralStrings.GetString(190214);
-                    parameterstr[5] = arrln[j].ToString();
+                    parameterstr[5] = EscapeSqlLiteral(arrln[j].ToString());
                     parameterstr[6] = LiteralStrings.GetString(547368);
-                    parameterstr[7] = arrln[j];
+                    parameterstr[7] = EscapeSqlLiteral(arrln[j]);
                     parameterstr[8] = LiteralStrings.GetString(547449);
-                    parameterstr[9] = argss[i];
+                    parameterstr[9] = EscapeSqlLiteral(argss[i]);
                     parameterstr[10] = LiteralStrings.GetString(374490);
                     parameterstr[11] = DateTime.Now.ToString(LiteralStrings.GetString(27576));
                     parameterstr[12] = LiteralStrings.GetString(547747);
-                    parameterstr[13] = arrln[j];
+                    parameterstr[13] = EscapeSqlLiteral(arrln[j]);
                     parameterstr[14] = LiteralStrings.GetString(235814);
                     strSql.Append(string.Concat(parameterstr));
                 }
@@ -171,21 +171,21 @@ namespace DBUtility.WEBEditionName
             {
                 string[] parameterstr = new string[17];
                 parameterstr[0] = LiteralStrings.GetString(554129);
-                parameterstr[1] = sort;
+                parameterstr[1] = EscapeSqlLiteral(sort);
                 parameterstr[2] = LiteralStrings.GetString(554319);
-                parameterstr[3] = lodeid;
+                parameterstr[3] = EscapeSqlLiteral(lodeid);
                 parameterstr[4] = LiteralStrings.GetString(554346);
-                parameterstr[5] = lodeid;
+                parameterstr[5] = EscapeSqlLiteral(lodeid);
                 parameterstr[6] = LiteralStrings.GetString(554381);
-                parameterstr[7] = num;
+                parameterstr[7] = EscapeSqlLiteral(num);
                 parameterstr[8] = LiteralStrings.GetString(554402);
-                parameterstr[9] = sort;
+                parameterstr[9] = EscapeSqlLiteral(sort);
                 parameterstr[10] = LiteralStrings.GetString(554485);
-                parameterstr[11] = sort;
+                parameterstr[11] = EscapeSqlLiteral(sort);
                 parameterstr[12] = LiteralStrings.GetString(554631);
-                parameterstr[13] = num;
+                parameterstr[13] = EscapeSqlLiteral(num);
                 parameterstr[14] = LiteralStrings.GetString(554658);
-                parameterstr[15] = lodeid;
+                parameterstr[15] = EscapeSqlLiteral(lodeid);
                 parameterstr[16] = LiteralStrings.GetString(1928);
                 strSql.Append(string.Concat(parameterstr));
             }
@@ -193,21 +193,21 @@ namespace DBUtility.WEBEditionName
             {
                 string[] parameterstr = new string[17];
                 parameterstr[0] = LiteralStrings.GetString(554689);
-                parameterstr[1] = sort;
+                parameterstr[1] = EscapeSqlLiteral(sort);
                 parameterstr[2] = LiteralStrings.GetString(554319);
-                parameterstr[3] = lodeid;
+                parameterstr[3] = EscapeSqlLiteral(lodeid);
                 parameterstr[4] = LiteralStrings.GetString(554346);
-                parameterstr[5] = lodeid;
+                parameterstr[5] = EscapeSqlLiteral(lodeid);
                 parameterstr[6] = LiteralStrings.GetString(554879);
-                parameterstr[7] = num;
+                parameterstr[7] = EscapeSqlLiteral(num);
                 parameterstr[8] = LiteralStrings.GetString(554402);
-                parameterstr[9] = sort;
+                parameterstr[9] = EscapeSqlLiteral(sort);
                 parameterstr[10] = LiteralStrings.GetString(554904);
-                parameterstr[11] = sort;
+                parameterstr[11] = EscapeSqlLiteral(sort);
                 parameterstr[12] = LiteralStrings.GetString(554631);
-                parameterstr[13] = num;
+                parameterstr[13] = EscapeSqlLiteral(num);
                 parameterstr[14] = LiteralStrings.GetString(554658);
-                parameterstr[15] = lodeid;
+                parameterstr[15] = EscapeSqlLiteral(lodeid);
                 parameterstr[16] = LiteralStrings.GetString(1928);
                 strSql.Append(string.Concat(parameterstr));
             }
