@@ -21,25 +21,25 @@ namespace DBUtility.WEBEditionName
             string sqlstr1 = "";
             if (state == ((int)Enums.VisitState.submit).ToString())
             {
-                sqlstr = string.Format("select count(*) from tb_sm_visit_detail where VisitId='{0}' and state='{1}'", billid, "0");
-                sqlstr1 = string.Format(@"select * from (select *,rn=row_number() over (order by CreateDate desc) from tb_SM_Visit_Detail where VisitId='{1}' and state=@State) as a where rn between {0} and {2}", pagesize, billid, page);
+                sqlstr = string.Format("select count(*) from tb_sm_visit_detail where VisitId='{0}' and state='{1}'", billid, state);
+                sqlstr1 = string.Format(@"select * from (select *,rn=row_number() over (order by CreateDate desc) from tb_SM_Visit_Detail where VisitId='{1}' and state='{3}') as a where rn between {0} and {2}", page + 1, billid, page + pagesize, state);
             }
             else
                 if (state == ((int)Enums.VisitState.Reply).ToString())
                 {
-                    sqlstr = string.Format("select count(*) from tb_sm_visit_detail where VisitId='{0}' and state='{1}'", billid, "0");
-                    sqlstr1 = string.Format(@"select * from (select *,rn=row_number() over (order by ReplyDate desc) from tb_SM_Visit_Detail where VisitId='{1}' and state=@State) as a where rn between {0} and {2}", pagesize, billid, page);
+                    sqlstr = string.Format("select count(*) from tb_sm_visit_detail where VisitId='{0}' and state='{1}'", billid, state);
+                    sqlstr1 = string.Format(@"select * from (select *,rn=row_number() over (order by ReplyDate desc) from tb_SM_Visit_Detail where VisitId='{1}' and state='{3}') as a where rn between {0} and {2}", page + 1, billid, page + pagesize, state);
                 }
                 else
                     if (state == ((int)Enums.VisitState.NoReply).ToString())
                     {
-                        sqlstr = string.Format("select count(*) from tb_sm_visit_detail where VisitId='{0}' and state='{1}'", billid, "0");
-                        sqlstr1 = string.Format(@"select * from (select *,rn=row_number() over (order by CreateDate desc) from tb_SM_Visit_Detail where VisitId='{1}' and state=@State) as a where rn between {0} and {2}", pagesize, billid, page);
+                        sqlstr = string.Format("select count(*) from tb_sm_visit_detail where VisitId='{0}' and state='{1}'", billid, state);
+                        sqlstr1 = string.Format(@"select * from (select *,rn=row_number() over (order by CreateDate desc) from tb_SM_Visit_Detail where VisitId='{1}' and state='{3}') as a where rn between {0} and {2}", page + 1, billid, page + pagesize, state);
                     }
                     else
                     {
                         sqlstr = string.Format("select count(*) from tb_sm_visit_detail where VisitId='{0}'", billid);
-                        sqlstr1 = string.Format(@"select * from (select *,rn=row_number() over (order by CreateDate desc) from tb_SM_Visit_Detail where VisitId='{1}') as a where rn between {0} and {2}", pagesize, billid, page);
+                        sqlstr1 = string.Format(@"select * from (select *,rn=row_number() over (order by CreateDate desc) from tb_SM_Visit_Detail where VisitId='{1}') as a where rn between {0} and {2}", page + 1, billid, page + pagesize);
                     }
 
             count = (int)DbHelperSQL.GetSingle(ConnectionStringKeyAnalyze.ThreeWebPayConfig(DBName), sqlstr);
@@ -170,17 +170,17 @@ where (t2.rtypeid is null or t2.rtypeid='') and t1.delflag=0 and t1.isusedflag=1
 
             if (loginid.Length!=0)
             {
-                strwhere.Append(string.Format(" and t2.RightId='{0}'",loginid));
+                strwhere.Append(string.Format(" and t2.RightId='{0}'",loginid.Replace("'", "''")));
             }
 
             if (date.Length!=0)
             {
-                strwhere.Append(string.Format(" and convert(char(11),t1.StartDate,120)>='{0}'",date));
+                strwhere.Append(string.Format(" and convert(char(11),t1.StartDate,120)>='{0}'",date.Replace("'", "''")));
             }
 
             if (endDate.Length!=0)
             {
-                strwhere.Append(string.Format(" and convert(char(11),t1.EndDate,120)<='{0}'",endDate));
+                strwhere.Append(string.Format(" and convert(char(11),t1.EndDate,120)<='{0}'",endDate.Replace("'", "''")));
             }
 
             string sqlstr1 = string.Format(@"select count(*) from tb_sm_visit_plan as t1 left join tb_SM_Wde_Jurisdiction as t2 on t1.createid=t2.etypeid where t1.isusedflag=1 and t2.isusedflag=1{0}", strwhere);
@@ -216,9 +216,9 @@ dbo.tb_base_emp_typeInfo as t5 on t1.eTypeId=t5.etypeid where t1.isusedflag=1 an
         {
             StringBuilder sb = new StringBuilder();
 
-            sb.Append(string.Format("update  tb_sm_visit_plan set isusedflag=0,lock=0 where id={0}", billid));
+            sb.Append(string.Format("update  tb_sm_visit_plan set isusedflag=0,lock=0 where id={0};", billid));
 
-            sb.Append(string.Format("update tb_sm_visit_detail set state=10 where id={0}", billid));
+            sb.Append(string.Format("update tb_sm_visit_detail set state=10 where VisitId='{0}'", billid));
 
             return DbHelperSQL.DoAction(ConnectionStringKeyAnalyze.ThreeWebPayConfig(DBName), sb.ToString());
         }
@@ -232,7 +232,7 @@ dbo.tb_base_emp_typeInfo as t5 on t1.eTypeId=t5.etypeid where t1.isusedflag=1 an
 
             StringBuilder sqlstr2 = new StringBuilder();
 
-            sqlstr2.AppendFormat(@"select * from (select t1.id,t1.VisitState,t1.planid,t1.StartDate,t1.EndDate,t1.createid,t2.djr,t1.createdate,rn=row_number() over (order by t1.createdate desc) from tb_Sm_Visit_Plan_Detail as t1 left join tb_Base_Emp_info as t2 on t1.createId=t2.etypeid where t1.planid={1} and isusedflag=1) as a where rn between {0} and {2}", pagesize, billid, page);
+            sqlstr2.AppendFormat(@"select * from (select t1.id,t1.VisitState,t1.planid,t1.StartDate,t1.EndDate,t1.createid,t2.djr,t1.createdate,rn=row_number() over (order by t1.createdate desc) from tb_Sm_Visit_Plan_Detail as t1 left join tb_Base_Emp_info as t2 on t1.createId=t2.etypeid where t1.planid={1} and t1.isusedflag=1) as a where rn between {0} and {2}", page + 1, billid, page + pagesize);
 
             return DbHelperSQL.Query(ConnectionStringKeyAnalyze.ThreeWebPayConfig(DBName), sqlstr2.ToString()).Tables[0];
         }
