@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
+using System.Collections.Generic;
 
 namespace DBUtility.WEBEditionName
 {
@@ -15,6 +16,7 @@ namespace DBUtility.WEBEditionName
             #region 客户拜访计划手工增加客户
             StringBuilder strs = new StringBuilder();
             strs.Append(" select * from dbo.ITCallPlanCustomers  where billid = @billid");
+            List<SqlParameter> notePars = new List<SqlParameter> { NewParam("@billid", Billid) };
             DataTable checkdt = SqlHelper.GetDataTable(SqlHelper.GetConnection(DBName), CommandType.Text, strs.ToString(), new SqlParameter[] { NewParam("@billid", Billid) });
             if (Convert.ToInt32(checkdt.Rows.Count) > 0)
             {
@@ -25,13 +27,14 @@ namespace DBUtility.WEBEditionName
                     {
                         strCode = strCode + 150;
                         StringBuilder strcus = strs;
-                        string[] ITsort_f = { " select TOP 150 CSTM_ID,LINKMAN,'", strCode.ToString(), "' as typeid from ITCUSTOMER where CSTM_ID not in  (select customerid from ITCallPlanning where billid = @billid ) and CODE >", checkdt.Rows[i]["Note"].ToString(), " " };
+                        string[] ITsort_f = { " select TOP 150 CSTM_ID,LINKMAN,'", strCode.ToString(), "' as typeid from ITCUSTOMER where CSTM_ID not in  (select customerid from ITCallPlanning where billid = @billid ) and CODE >", "@note" + i, " " };
+                        notePars.Add(NewParam("@note" + i, checkdt.Rows[i]["Note"].ToString()));
                         strcus.Append(string.Concat(ITsort_f));
                     }
                 }
             }
 
-            int resultx = SqlHelper.ExecuteNonQuery(SqlHelper.GetConnection(DBName), CommandType.Text, strs.ToString(), new SqlParameter[] { NewParam("@billid", Billid) });
+            int resultx = SqlHelper.ExecuteNonQuery(SqlHelper.GetConnection(DBName), CommandType.Text, strs.ToString(), notePars.ToArray());
             #endregion
 
             StringBuilder str = new StringBuilder();
@@ -117,6 +120,7 @@ namespace DBUtility.WEBEditionName
             if (Convert.ToInt32(dt.Rows.Count > 0 ? 1 : 0) > 0)
             {
                 StringBuilder strall = new StringBuilder();
+                List<SqlParameter> notePars = new List<SqlParameter> { NewParam("@billid", strWhere) };
                 if (!string.IsNullOrEmpty(dt.Rows[0]["Note"].ToString()))
                 {
                     int strCode = 0;
@@ -124,10 +128,11 @@ namespace DBUtility.WEBEditionName
                     {
                         strCode = strCode + 150;
                         StringBuilder strcus = strall;
-                        string[] ITsort_f = { " select TOP 150 CSTM_ID,LINKMAN,'", strCode.ToString(), "' as priority from ITCUSTOMER where CODE>", dt.Rows[i]["Note"].ToString(), " and isnull(CSTM_ID,'') not in (select CustomerID from ITCallPlanning where billid = @billid )" };
+                        string[] ITsort_f = { " select TOP 150 CSTM_ID,LINKMAN,'", strCode.ToString(), "' as priority from ITCUSTOMER where CODE>", "@note" + i, " and isnull(CSTM_ID,'') not in (select CustomerID from ITCallPlanning where billid = @billid )" };
+                        notePars.Add(NewParam("@note" + i, dt.Rows[i]["Note"].ToString()));
                         strcus.Append(string.Concat(ITsort_f));
                     }
-                    int strAdd = SqlHelper.ExecuteNonQuery(SqlHelper.GetConnection(DBName), CommandType.Text, strall.ToString(), new SqlParameter[] { NewParam("@billid", strWhere) });
+                    int strAdd = SqlHelper.ExecuteNonQuery(SqlHelper.GetConnection(DBName), CommandType.Text, strall.ToString(), notePars.ToArray());
                 }
             }
             StringBuilder strbus = new StringBuilder();
