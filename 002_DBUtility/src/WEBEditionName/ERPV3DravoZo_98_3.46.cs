@@ -70,7 +70,7 @@ namespace DBUtility.WEBEditionName
             {
                 string csCode = customeridArry[i];
                 string[] valArry = csCode.Split('\'');
-                if (valArry[1] == "")
+                if (valArry.Length < 2 || valArry[1] == "")
                 {
                     strvalue = strvalue + "union all select '" + EscapeSqlLiteralMySql(valArry[0]) + "' ";
                 }
@@ -84,7 +84,7 @@ namespace DBUtility.WEBEditionName
                     { strvalue = strvalue + "union all select '" + EscapeSqlLiteralMySql(valArry[0]) + "' "; }
                 }
             }
-            strvalue = strvalue.Substring(0,strvalue.Length-10);
+            strvalue = "select '' " + strvalue.TrimStart('\'');
             strSql.Append(" select a.CusCode,a.CusTitle,c.code as parentCusCode,0 as [level] from t_customer a ");
             strSql.Append(" left join im_simplecallCustomers b on a.autoid=b.cusAutoid and b.parid = {1}");
             strSql.Append(" left join t_customer c on a.DwxxParentCode=c.code ");
@@ -107,7 +107,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(" left join t_customer c on a.DwxxParentCode=c.code ");
             strSql.Append(" inner join im_simpleCallPlanningCusLevel as cd ");
             strSql.Append(" on cd.bill_id = {1} and cd.AutoId = a.AutoId ");
-            strSql.Append(" where find_in_set ( a.cuscode , '{0}' ) and b.parid is null and cd.deleted =0");  
+            strSql.Append(" where a.cuscode in ( {0} ) and b.parid is null and cd.deleted =0");  
             return DbHelperMySQLP.Query(base.getDataSource(DBName), string.Format(strSql.ToString(), strvalue, "'" + EscapeSqlLiteralMySql(billid) + "'"));
         }
 
@@ -160,7 +160,7 @@ namespace DBUtility.WEBEditionName
             {
                 string csCode = customeridArry[i];
                 string[] valArry = csCode.Split('\'');
-                if (valArry[1] == "")
+                if (valArry.Length < 2 || valArry[1] == "")
                 {
                     strvalue = strvalue + "union all select '" + EscapeSqlLiteralMySql(valArry[0]) + "' ";
                 }
@@ -174,7 +174,7 @@ namespace DBUtility.WEBEditionName
                     { strvalue = strvalue + "union all select '' "; }
                 }
             }
-            strvalue = strvalue.Substring(0, strvalue.Length - 10);
+            strvalue = "select '' " + strvalue.TrimStart('\'');
             strSql.AppendFormat(@" 
 select a.AutoID,a.CusCode,a.CusTitle,z.Code as PCusCode,z.Name as Pname from t_customer a 
 left join  t_customer z on a.DwxxParentCode=z.Code 
@@ -251,7 +251,7 @@ where a.CusCode in ({0})
             if (string.IsNullOrEmpty(parid))
                 str1 = " and DwxxParentCode in (0 ";
             else
-                str1 = string.Format(" and DwxxParentCode in (0 {0},", parid);
+                str1 = string.Format(" and DwxxParentCode in (0,'{0}'", EscapeSqlLiteralMySql(parid));
             if (!string.IsNullOrEmpty(nameORcode))
             {
                 if (selType == "code")
