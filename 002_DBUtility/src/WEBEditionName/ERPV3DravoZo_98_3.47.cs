@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
             }
 
             //根据选择类型，过滤门店
-            if ((PubFun.ObjIsNull(nameORcode) ? 1 : 0) == 1) //根据编码过滤 默认名称
+            if ((PubFun.ObjIsNull(nameORcode) ? 1 : 0) == 0) //根据编码过滤 默认名称
             {
                 if (ReportSql.IfNotEqual(selType, "小店")) //小店没有下级门店
                 {
@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
             {
                 sVCode = string.Format(statusSql, EscapeSqlText(parid));
             }
-            if ((PubFun.ObjIsNull(nameORcode) ? 1 : 0) == 1) //根据编码过滤 默认名称
+            if ((PubFun.ObjIsNull(nameORcode) ? 1 : 0) == 0) //根据编码过滤 默认名称
             {
                 if (ReportSql.IfNotEqual(selType, "小店")) //小店没有下级门店
                 {
@@ -165,7 +165,7 @@ namespace DBUtility.WEBEditionName
             }
 
             //根据选择类型，过滤门店
-            if ((PubFun.ObjIsNull(nameORcode) ? 1 : 0) == 1) //根据编码过滤 默认名称
+            if ((PubFun.ObjIsNull(nameORcode) ? 1 : 0) == 0) //根据编码过滤 默认名称
             {
                 if (ReportSql.IfNotEqual(selType, "小店")) //小店没有下级门店
                 {
