@@ -27,10 +27,15 @@ namespace DBUtility.WEBEditionName
             string where = string.Empty;
             string where1 = string.Empty;
 
-            if (!EG.StrEG.ISNULLOREmpty(starttime) || !EG.StrEG.ISNULLOREmpty(endtime))
+            if (!EG.StrEG.ISNULLOREmpty(starttime))
             {
-                where += string.Format(@"and (RZ_FSSJ between '{0}' and '{1}') ", EscapeSql(starttime), EscapeSql(endtime));
-                where1 += string.Format(@"and (RZ_FSSJ between '{0}' and '{1}') ", EscapeSql(starttime), EscapeSql(endtime));
+                where += string.Format(@"and RZ_FSSJ >= '{0}' ", EscapeSql(starttime));
+                where1 += string.Format(@"and RZ_FSSJ >= '{0}' ", EscapeSql(starttime));
+            }
+            if (!EG.StrEG.ISNULLOREmpty(endtime))
+            {
+                where += string.Format(@"and RZ_FSSJ <= '{0}' ", EscapeSql(endtime));
+                where1 += string.Format(@"and RZ_FSSJ <= '{0}' ", EscapeSql(endtime));
             }
             if (!EG.StrEG.ISNULLOREmpty(employee))
             {
@@ -122,20 +127,23 @@ namespace DBUtility.WEBEditionName
             {
                 where += string.Format(@"and  RZ_btypeid='{0}'", EscapeSql(btypeid));
             }
-            // A date condition is added when either bound is given, and both values go into the
-            // BETWEEN.
-            if (!EG.StrEG.ISNULLOREmpty(starttime) || !EG.StrEG.ISNULLOREmpty(endtime))
+            // A date condition is added for each bound that is given.
+            if (!EG.StrEG.ISNULLOREmpty(starttime))
             {
-                where += string.Format(@" and (RZ_FSSJ between '{0}' and '{1}')", EscapeSql(starttime), EscapeSql(endtime));
+                where += string.Format(@" and RZ_FSSJ >= '{0}'", EscapeSql(starttime));
+            }
+            if (!EG.StrEG.ISNULLOREmpty(endtime))
+            {
+                where += string.Format(@" and RZ_FSSJ <= '{0}'", EscapeSql(endtime));
             }
             // The total is the number of matching rows loaded into memory.
-            count = Convert.ToInt32(new DbHelperSQL(DBName).Query(@"select  * from ICO_HYQD_M where 1=1 and Deleted!=1 " + where).Tables[0].Rows.Count);
+            count = Convert.ToInt32(new DbHelperSQL(DBName).Query(@"select  * from ICO_HYQD_M where 1=1 and isnull(Deleted,0)!=1 " + where).Tables[0].Rows.Count);
             DbHelperSQL objdb = new DbHelperSQL(DBName);
             // Paging uses TOP with NOT IN. The inner query skips the newest page rows, which are
             // selected by the same filter and the same RZ_FSSJ desc order, and the outer query
             // takes the next pagesize rows. Both orders must stay identical, or pages overlap or
             // skip rows.
-            string sqlstring = @"select top {0} HYQD.ID,HYQD.RZ_FSSJ,HYQD.RZ_WKNR,HYQD.RZ_TKCS,HYQD.RZ_btypeid as brandid,HYQD.ABC,HYQD.RZ_FXGL as fxglid,HYQD.RZ_hyzt as hyztid,0 as ZPSL,HYQD.RZ_CJ as BZ,0 as photocount,HYQD.RZ_CHK,isnull(NULLIF(GPS_PL_ID,''),'其它') GPS_PL_ID from ICO_HYQD_M HYQD where 1=1 {1} and HYQD.ID not in (select top {2} ID from ICO_HYQD_M where 1=1 {3} order by RZ_FSSJ desc) order by HYQD.RZ_FSSJ desc";
+            string sqlstring = @"select top {0} HYQD.ID,HYQD.RZ_FSSJ,HYQD.RZ_WKNR,HYQD.RZ_TKCS,HYQD.RZ_btypeid as brandid,HYQD.ABC,HYQD.RZ_FXGL as fxglid,HYQD.RZ_hyzt as hyztid,0 as ZPSL,HYQD.RZ_CJ as BZ,0 as photocount,HYQD.RZ_CHK,isnull(NULLIF(GPS_PL_ID,''),'其它') GPS_PL_ID from ICO_HYQD_M HYQD where 1=1 and isnull(HYQD.Deleted,0)!=1 {1} and HYQD.ID not in (select top {2} ID from ICO_HYQD_M where 1=1 and isnull(Deleted,0)!=1 {3} order by RZ_FSSJ desc) order by HYQD.RZ_FSSJ desc";
             // where fills both {1} and {3}, so the skipped set and the returned set are filtered
             // alike.
             object[] args = new object[] { pagesize, where, page, where };
@@ -155,9 +163,13 @@ namespace DBUtility.WEBEditionName
         public override DataTable ShowCusPhotoList(int pagesize, int page, string begindate, string enddate, string btypeid, string loginid, ref int count, string DBName)
         {
             string where = "";
-            if (!EG.StrEG.ISNULLOREmpty(begindate) || !EG.StrEG.ISNULLOREmpty(enddate))
+            if (!EG.StrEG.ISNULLOREmpty(begindate))
             {
-                where += string.Format(@" and (RZ_FSSJ between '{0}' and '{1}')", EscapeSql(begindate), EscapeSql(enddate));
+                where += string.Format(@" and RZ_FSSJ >= '{0}'", EscapeSql(begindate));
+            }
+            if (!EG.StrEG.ISNULLOREmpty(enddate))
+            {
+                where += string.Format(@" and RZ_FSSJ <= '{0}'", EscapeSql(enddate));
             }
             if (!EG.StrEG.ISNULLOREmpty(btypeid))
             {
