@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
             string strsql2 = string.Format("exec PP_MetersSheet@page={0},@pagesize={1},@billNid={2},@BillType={3},@TypeUseruuID={4}",
                                            page + 1, page + pagesize, billNid, BillType, TypeUseruuID);
             //获取分页器应用的 count 条件 并转换为 int 类型数据
-            string strsql = string.Format("SELECT * FROM vouchers WHERE billnid={0} and billtype='{1}' and UserUUID='{2}'", billNid, BillType, TypeUseruuID);
+            string strsql = string.Format("SELECT * FROM vouchers WHERE billnid={0} and billtype='{1}' and UserUUID='{2}'", billNid, EscapeSqlText(BillType), EscapeSqlText(TypeUseruuID));
             count = (int)DbHelperSQL.GetSingle(DBName, strsql);
             DataTable dt = DbHelperSQL.Query(DBName, strsql2).Tables[0];
             //返回单据数据
@@ -167,7 +167,7 @@ namespace DBUtility.WEBEditionName
         public override bool BoolPtomoPtype(string billNumberId, string DBName, string billType, string TypeUseruuID)
         {
             //声明SQL
-            string sqlstr = string.Format("EXEC dbo.P_BoostExistPtype @billType='{1}',@billNid={0},@UserUUId='{2}'", billNumberId, billType, TypeUseruuID);
+            string sqlstr = string.Format("EXEC dbo.P_BoostExistPtype @billType='{1}',@billNid={0},@UserUUId='{2}'", billNumberId, EscapeSqlText(billType), EscapeSqlText(TypeUseruuID));
             return Convert.ToInt32(DbHelperSQL.GetSingle(DBName, sqlstr)) > 0;
         }
         #endregion
