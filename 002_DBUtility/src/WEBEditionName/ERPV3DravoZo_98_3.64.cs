@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
             string dt3 = staDate;
             string dt4 = endDate1;
             DateTime now = Support.SingletonHolder0636.GetNow();
-            string strPromoInfo = SqlTemplateFormatter.Format(strDDID, dt3, dt4, Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(29762)));
+            string strPromoInfo = SqlTemplateFormatter.Format(strDDID, EscapeSqlText(dt3), EscapeSqlText(dt4), Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(29762)));
             DataTable table = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strPromoInfo)), IntLookup.GetInt(160300));
             string sqlInsert = string.Empty;
             string startDate = string.Empty;
@@ -38,7 +38,7 @@ namespace DBUtility.WEBEditionName
                 values[IntLookup.GetInt(160316)] = billNumberID;
                 values[IntLookup.GetInt(160320)] = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(740713)));
                 values[IntLookup.GetInt(160324)] = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(229574)));
-                values[IntLookup.GetInt(160328)] = LoginId;
+                values[IntLookup.GetInt(160328)] = EscapeSqlText(LoginId);
                 int madeDateIndex = IntLookup.GetInt(160332);
                 now = Support.SingletonHolder0636.GetNow();
                 values[madeDateIndex] = Support.InstanceHolder1442.Transform(Support.InstanceHolder1172.Convert(ref now), LiteralStrings.GetString(2186), LiteralStrings.GetString(6467));
@@ -118,8 +118,11 @@ namespace DBUtility.WEBEditionName
             string str10 = string.Empty;
             if (CountOf.ToInt32(RowCollectionAccessor.GetRows(table)) > IntLookup.GetInt(160452))
             {
+                strGift = string.Empty;
                 for (int i = IntLookup.GetInt(160456); i < CountOf.ToInt32(RowCollectionAccessor.GetRows(table)); i += IntLookup.GetInt(160528))
                 {
+                    str9 = string.Empty;
+                    str10 = string.Empty;
                     str8 = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(740943)));
                     string str5 = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(693621), str8, LiteralStrings.GetString(1928));
                     DataTable table2 = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), str5)), IntLookup.GetInt(160460));
@@ -130,7 +133,6 @@ namespace DBUtility.WEBEditionName
                     }
                     string str6 = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(2236404), str8, LiteralStrings.GetString(1928));
                     DataTable table3 = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), str6)), IntLookup.GetInt(160476));
-                    strGift = string.Empty;
                     string str11 = LiteralStrings.GetString(741090);
                     object[] objArray2 = ObjectArrayFactory.CreateArray(IntLookup.GetInt(160480));
                     objArray2[IntLookup.GetInt(160484)] = BillNumberID;
