@@ -264,15 +264,15 @@ namespace DBUtility.WEBEditionName
             }
 
             StringBuilder strSql = new StringBuilder();
-            // startrow and endrow are returned as plain columns and do not filter the rows. With
-            // page=20 and pagesize=10 they are 21 and 30, and every matching row comes back.
+            // startrow and endrow are returned as columns and bound the row number RN: with
+            // page=20 and pagesize=10 they are 21 and 30, and rows 21 to 30 come back.
             strSql.Append("SELECT " + (page + 1));
             strSql.Append(" AS startrow ");
             strSql.Append(" ," + (page + pagesize));
             strSql.Append(" as endrow,* FROM (SELECT BP.PromoName2 AS name,BP.BillNumberID promoBillNumberId,'0'as promoBillNum,P.ptype, ");
             strSql.Append(" p.PromoExp3,ROW_NUMBER() OVER(ORDER BY P.PromoExp2) AS RN FROM PromoBillDetailsTable P WITH(nolock) ");
             strSql.Append(" LEFT OUTER JOIN BillPromotion BP WITH(NOLOCK) ON P.PromoBillNumberID=BP.BillNumberID ");
-            strSql.Append(" WHERE P.BillType = 26 AND ISNULL(P.PromoBillNumberID,'')='" + EscapeSqlText(billNid) + "' AND P.BillCheckSign >=0 AND ISNULL(P.ptype,'')<>'' AND ISNULL(P.BillType,'')='" + EscapeSqlText(BillType) + "' AND ISNULL(P.CreateBy,'')='" + EscapeSqlText(TypeUseruuID) + "') T ");
+            strSql.Append(" WHERE P.BillType = 26 AND ISNULL(P.PromoBillNumberID,'')='" + EscapeSqlText(billNid) + "' AND P.BillCheckSign >=0 AND ISNULL(P.ptype,'')<>'' AND ISNULL(P.BillType,'')='" + EscapeSqlText(BillType) + "' AND ISNULL(P.CreateBy,'')='" + EscapeSqlText(TypeUseruuID) + "') T WHERE T.RN BETWEEN " + (page + 1) + " AND " + (page + pagesize));
 
             string strSelSql = Tools.ParseToStr(strSql);
 
