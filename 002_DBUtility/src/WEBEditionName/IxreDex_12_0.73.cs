@@ -24,7 +24,7 @@ namespace DBUtility.WEBEditionName
             sqlParts[Lookups.IntLookup.GetInt(200244)] = Lookups.LiteralStrings.GetString(805716);
             sqlParts[Lookups.IntLookup.GetInt(200248)] = strFilterDate;
             sqlParts[Lookups.IntLookup.GetInt(200252)] = Lookups.LiteralStrings.GetString(805872);
-            sqlParts[Lookups.IntLookup.GetInt(200256)] = eTypeid;
+            sqlParts[Lookups.IntLookup.GetInt(200256)] = EscapeSqlText(eTypeid);
             sqlParts[Lookups.IntLookup.GetInt(200260)] = Lookups.LiteralStrings.GetString(806524);
             var sql = Lookups.StringJoiner.JoinStrings(sqlParts);
 
@@ -88,7 +88,7 @@ namespace DBUtility.WEBEditionName
                     values[Lookups.IntLookup.GetInt(200360)] = separator;
                     values[Lookups.IntLookup.GetInt(200364)] = columnText(row, 804958);
                     values[Lookups.IntLookup.GetInt(200368)] = separator;
-                    values[Lookups.IntLookup.GetInt(200372)] = eTypeid;
+                    values[Lookups.IntLookup.GetInt(200372)] = EscapeSqlText(eTypeid);
                     values[Lookups.IntLookup.GetInt(200376)] = Lookups.LiteralStrings.GetString(148622);
                     Lookups.SqlTextAppender.Append(sb, Lookups.StringJoiner.JoinStrings(values));
                 }
