@@ -83,7 +83,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override DataTable GetBelratorCarLoadSourceBillBody(string carLoadBillID, string DBName)
         {
-            string str = string.Format(clsEnum.strBelratorCarLoadMapper_SourceBillBodySql, carLoadBillID);
+            string str = string.Format(clsEnum.strBelratorCarLoadMapper_SourceBillBodySql, SqlText(carLoadBillID));
             DataTable dt = clsDBServer.GetDataTable(DBServer.GetDataTable(DBName, str), 3);
             return dt;
         }
@@ -92,7 +92,7 @@ namespace DBUtility.WEBEditionName
         #region CarLoadPlaHePrint
         public override DataTable GetCarLoadBillInfoExcel(string carloadbillid, string DBName)
         {
-            string str = string.Format(clsEnum.strDCarLoadMapper_CarLoadBillInfoExcel, carloadbillid);
+            string str = string.Format(clsEnum.strDCarLoadMapper_CarLoadBillInfoExcel, SqlText(carloadbillid));
             return clsDBServer.GetDataTable(DBServer.GetDataTable(DBName, str), 3);
         }
         #endregion
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
             {
                 str_pe1 = "POPurchaseBill";
             }
-            string str = string.Format(clsEnum.strCarLoadMapper_GetCarLoadLode, str_pe1, billID);
+            string str = string.Format(clsEnum.strCarLoadMapper_GetCarLoadLode, str_pe1, SqlText(billID));
             return clsDBServer.GetDataTable(DBServer.GetDataTable(DBName, str), 3);
         }
         #endregion
