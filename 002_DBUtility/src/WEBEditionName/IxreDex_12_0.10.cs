@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
             string text = "";
             if ((Lookups.StringChecker.ToBoolean(TypeID) ? 1 : 0) == Lookups.IntLookup.GetInt(169104))
             {
-                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(2438280), TypeID, Lookups.LiteralStrings.GetString(1928));
+                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(2438280), EscapeSqlText(TypeID), Lookups.LiteralStrings.GetString(1928));
             }
             return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2438309), text))), Lookups.IntLookup.GetInt(169108));
         }
@@ -24,14 +24,14 @@ namespace DBUtility.WEBEditionName
             string text = "";
             if ((Lookups.StringChecker.ToBoolean(TypeID) ? 1 : 0) == Lookups.IntLookup.GetInt(169112))
             {
-                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(2438280), TypeID, Lookups.LiteralStrings.GetString(1928));
+                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(2438280), EscapeSqlText(TypeID), Lookups.LiteralStrings.GetString(1928));
             }
             return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2439523), text))), Lookups.IntLookup.GetInt(169116));
         }
 
         public override DataTable GetBillBodyByBillId(string DBName, string BillId)
         {
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(2440259), BillId, Lookups.LiteralStrings.GetString(90400)))), Lookups.IntLookup.GetInt(169120));
+            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(2440259), EscapeSqlText(BillId), Lookups.LiteralStrings.GetString(90400)))), Lookups.IntLookup.GetInt(169120));
         }
 
         public override DataTable GetStypeSelect(string DBName)
@@ -50,7 +50,7 @@ namespace DBUtility.WEBEditionName
             {
                 text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(146860), Helpers.EmberQuarry.GetValue(qt), Lookups.LiteralStrings.GetString(90400));
             }
-            count = Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(146950))), Lookups.IntLookup.GetInt(169136))));
+            count = Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.StringAppender.Append(Lookups.LiteralStrings.GetString(146950), text))), Lookups.IntLookup.GetInt(169136))));
             DbHelperSQL db = Lookups.ConnectionFactory.GetDbHelper(DBName);
             string[] array = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(169140));
             array[Lookups.IntLookup.GetInt(169144)] = Lookups.LiteralStrings.GetString(39311);
