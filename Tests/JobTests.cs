@@ -572,5 +572,21 @@ namespace Tests
             Assert.Equal("3:10003", page("", "", 2));
             Assert.Equal("2:10001,10002", page("1", "th", 1));
         }
+
+        // W11 (DraviDexV40 edition, WLTManageController.SavePromoGive): the bill's gift promotions come a page at a time after the rows skipped, with the count of all.
+        [Fact]
+        public void PromoGiveListOfTheDraviDexEditionPagesTheBillsPromotions()
+        {
+            Sql("jobs101", "create table P_PromoType_List(UUID_P_PromoType_List int); insert into P_PromoType_List values(0)");
+            Sql("jobs101", "create table Pretemp_Promolist(promotionsName nvarchar(50), BillID nvarchar(50), BillType int, CreateUserID nvarchar(50))");
+            Sql("jobs101", "insert into Pretemp_Promolist values('A', 'B1', 1, 'U1'), ('B', 'B1', 1, 'U1'), ('C', 'B1', 1, 'U1'), ('D', 'B2', 1, 'U1')");
+
+            int count = 0;
+            Func<int, string> page = skip => string.Join(",", DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("DraviDexV40")
+                .SavePromoGive(ref count, "", "B1", 2, skip, "jobs101", "1", "U1").Rows.Cast<System.Data.DataRow>().Select(r => r["promotionsName"]));
+            Assert.Equal("A,B", page(0));
+            Assert.Equal("C", page(2));
+            Assert.Equal(3, count);
+        }
     }
 }
