@@ -588,5 +588,23 @@ namespace Tests
             Assert.Equal("C", page(2));
             Assert.Equal(3, count);
         }
+
+        // W31 (DraviDexV40 edition, WLTManageController.GetShareAccountData): the pay status 66558 keeps only the shared accounts with a balance left, in the count, the sums and the page.
+        [Fact]
+        public void ShareAccountDataOfTheDraviDexEditionKeepsTheAccountsWithABalanceLeft()
+        {
+            Sql("jobs102", "create table RalmevelVip_Business(Business_ID int, Business_Num nvarchar(50), Business_Name nvarchar(50), [Date] datetime, Balance float, Business_NO nvarchar(50), Business_ShareNO nvarchar(50))");
+            Sql("jobs102", "create table RalmevelVip_Business_DTl(BeMadeBillID int, TQty float, TMoney float, PaidMoney float)");
+            Sql("jobs102", "insert into RalmevelVip_Business values(1, 'T1', 'Shop A', '2026-03-01', 5, 'D1', 'S1'), (2, 'T2', 'Shop B', '2026-03-02', 0, 'D2', 'S2')");
+            Sql("jobs102", "insert into RalmevelVip_Business_DTl values(1, 2, 10, 5), (2, 1, 8, 8)");
+
+            int total = 0;
+            System.Data.DataTable sums = new System.Data.DataTable();
+            var rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("DraviDexV40")
+                .GetShareAccountData("", "", "", "", "", "66558", ref total, ref sums, 1, 10, "jobs102").Rows;
+            Assert.Equal(1, total);
+            Assert.Equal(new[] { "T1" }, rows.Cast<System.Data.DataRow>().Select(r => (string)r["TradeNo"]));
+            Assert.Equal(5m, Convert.ToDecimal(sums.Rows[0]["Balance"]));
+        }
     }
 }
