@@ -606,5 +606,19 @@ namespace Tests
             Assert.Equal(new[] { "T1" }, rows.Cast<System.Data.DataRow>().Select(r => (string)r["TradeNo"]));
             Assert.Equal(5m, Convert.ToDecimal(sums.Rows[0]["Balance"]));
         }
+
+        // W11 (DraviDexV40 edition, WLTManageController.GetPtypeByPtypeID): the suppliers (pprop 2) whose ptype holds one of the asked item codes.
+        [Fact]
+        public void PtypeByPtypeIDOfTheDraviDexEditionFindsTheSuppliersOfTheAskedItems()
+        {
+            Sql("jobs103", "create table person(ptype nvarchar(50), pprop nvarchar(10))");
+            Sql("jobs103", "create table ptypesuppler(listid int, ptype nvarchar(50))");
+            Sql("jobs103", "create table ptypesuppleratio(listid int, pkind nvarchar(50), dataareanum1 float, dataareanum2 float, dataareanum3 float, dataareanum4 float, dataareanum5 float,"
+                + " dataareanum6 float, dataareanum7 float, dataareanum8 float, dataareanum9 float, dataareanum10 float)");
+            Sql("jobs103", "insert into person values('A01|Shirt', '2'), ('B02|Hat', '2'), ('A01|Shirt', '1')");
+
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("DraviDexV40").GetPtypeByPtypeID("A01|0,C03|1", "jobs103");
+            Assert.Equal(1, rows.Rows.Count);
+        }
     }
 }
