@@ -17,39 +17,39 @@ namespace DBUtility.WEBEditionName
                 string[] S = StringArrayFactory.CreateStringArray(IntLookup.GetInt(169656));
                 S[IntLookup.GetInt(169660)] = Field;
                 S[IntLookup.GetInt(169664)] = LiteralStrings.GetString(151909);
-                S[IntLookup.GetInt(169668)] = Support.StaticHolder102.GetValue(db);
+                S[IntLookup.GetInt(169668)] = EscapeSqlValue(Support.StaticHolder102.GetValue(db));
                 S[IntLookup.GetInt(169672)] = LiteralStrings.GetString(151970);
-                S[IntLookup.GetInt(169676)] = Support.Token049.GetValue(db);
+                S[IntLookup.GetInt(169676)] = EscapeSqlValue(Support.Token049.GetValue(db));
                 S[IntLookup.GetInt(169680)] = LiteralStrings.GetString(151997);
                 Field = StringJoiner.JoinStrings(S);
 
                 string[] A1 = StringArrayFactory.CreateStringArray(IntLookup.GetInt(169684));
                 A1[IntLookup.GetInt(169688)] = Where;
                 A1[IntLookup.GetInt(169692)] = LiteralStrings.GetString(160543);
-                A1[IntLookup.GetInt(169696)] = Support.StaticHolder102.GetValue(db);
+                A1[IntLookup.GetInt(169696)] = EscapeSqlValue(Support.StaticHolder102.GetValue(db));
                 A1[IntLookup.GetInt(169700)] = LiteralStrings.GetString(151970);
-                A1[IntLookup.GetInt(169704)] = Support.Token049.GetValue(db);
+                A1[IntLookup.GetInt(169704)] = EscapeSqlValue(Support.Token049.GetValue(db));
                 A1[IntLookup.GetInt(169708)] = LiteralStrings.GetString(160606);
-                A1[IntLookup.GetInt(169712)] = Support.StaticHolder102.GetValue(db);
+                A1[IntLookup.GetInt(169712)] = EscapeSqlValue(Support.StaticHolder102.GetValue(db));
                 A1[IntLookup.GetInt(169716)] = LiteralStrings.GetString(89306);
-                A1[IntLookup.GetInt(169720)] = Support.Token049.GetValue(db);
+                A1[IntLookup.GetInt(169720)] = EscapeSqlValue(Support.Token049.GetValue(db));
                 A1[IntLookup.GetInt(169724)] = LiteralStrings.GetString(160679);
                 Where = StringJoiner.JoinStrings(A1);
 
                 string[] D = StringArrayFactory.CreateStringArray(IntLookup.GetInt(169728));
                 D[IntLookup.GetInt(169732)] = OrderStr;
                 D[IntLookup.GetInt(169736)] = LiteralStrings.GetString(160706);
-                D[IntLookup.GetInt(169740)] = Support.StaticHolder102.GetValue(db);
+                D[IntLookup.GetInt(169740)] = EscapeSqlValue(Support.StaticHolder102.GetValue(db));
                 D[IntLookup.GetInt(169744)] = LiteralStrings.GetString(89306);
-                D[IntLookup.GetInt(169748)] = Support.Token049.GetValue(db);
+                D[IntLookup.GetInt(169748)] = EscapeSqlValue(Support.Token049.GetValue(db));
                 D[IntLookup.GetInt(169752)] = LiteralStrings.GetString(148466);
                 OrderStr = StringJoiner.JoinStrings(D);
             }
             if ((StringChecker.ToBoolean(Support.FlagReader.GetValue(db)) ? 1 : 0) == IntLookup.GetInt(169756))
             {
-                Field = FilterAppender.AppendCondition(Field, LiteralStrings.GetString(152065), Support.FlagReader.GetValue(db), LiteralStrings.GetString(90400));
+                Field = FilterAppender.AppendCondition(Field, LiteralStrings.GetString(152065), EscapeSqlValue(Support.FlagReader.GetValue(db)), LiteralStrings.GetString(90400));
 
-                Where = FilterAppender.AppendCondition(Where, LiteralStrings.GetString(152065), Support.FlagReader.GetValue(db), LiteralStrings.GetString(90400));
+                Where = FilterAppender.AppendCondition(Where, LiteralStrings.GetString(152065), EscapeSqlValue(Support.FlagReader.GetValue(db)), LiteralStrings.GetString(90400));
             }
 
             string sCount = "";
