@@ -53,8 +53,8 @@ namespace DBUtility.WEBEditionName
 
             if (!string.IsNullOrEmpty(db.Owner))
             {
-                DateStr = string.Concat(DateStr, Lookups.LiteralStrings.GetString(152065), db.Owner, Lookups.LiteralStrings.GetString(90400));
-                ProductStr = string.Concat(ProductStr, Lookups.LiteralStrings.GetString(152065), db.Owner, Lookups.LiteralStrings.GetString(90400));
+                DateStr = string.Concat(DateStr, Lookups.LiteralStrings.GetString(152065), EscapeSqlLiteral(db.Owner), Lookups.LiteralStrings.GetString(90400));
+                ProductStr = string.Concat(ProductStr, Lookups.LiteralStrings.GetString(152065), EscapeSqlLiteral(db.Owner), Lookups.LiteralStrings.GetString(90400));
             }
 
             object[] x3 = new object[5];
