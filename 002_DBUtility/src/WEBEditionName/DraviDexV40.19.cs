@@ -60,8 +60,7 @@ namespace DBUtility.WEBEditionName
             if (Convert.ToString(ptypeid.ToString()) != "")
             {
 
-                // numcount is compared as text against ptypeid here, not used as a row count.
-                tj.AppendFormat("{0}{1}{2}{3}{4}", "and (ptypeid in (select ptypeid from List_Type where ctypepid='", EscapeSqlLiteral(ptypeid), "' and type_remark=1 and is_pub=1) OR (ptypeid = '", EscapeSqlLiteral(numcount), "' ))");
+                tj.AppendFormat("{0}{1}{2}{3}{4}", "and (ptypeid in (select ptypeid from List_Type where ctypepid='", EscapeSqlLiteral(ptypeid), "' and type_remark=1 and is_pub=1) OR (ptypeid = '", EscapeSqlLiteral(ptypeid), "' ))");
             }
             StringBuilder strSql = new StringBuilder();
             // sum(like_yes) has no COALESCE here, so a photo without comments gets a null dianzan.
@@ -84,8 +83,7 @@ namespace DBUtility.WEBEditionName
             if (ptype != null && ptype.Rows.Count > 0)
             {
                 int rowNumber = 0;
-                // The loop steps by 12, so only rows 0, 12, 24 and so on are read.
-                for (int i = 0; i < ptype.Rows.Count; i += 12)
+                for (int i = 0; i < ptype.Rows.Count; i++)
                 {
                     string parentTypeId = ptype.Rows[i]["ptypeid"].ToString();
                     StringBuilder strSql2 = new StringBuilder();
@@ -93,7 +91,7 @@ namespace DBUtility.WEBEditionName
                     DataTable images = QPWeb.ExecuteDataSet(DBHelperSQLite.getDataSourceNew(DBName), strSql2.ToString()).Tables[0];
                     if (images != null && images.Rows.Count > 0)
                     {
-                        for (int j = 0; j < images.Rows.Count; j += 12)
+                        for (int j = 0; j < images.Rows.Count; j++)
                         {
                             byte[] imgbuff = images.Rows[j]["Type_Image"] as byte[];
                             // Categories without an image blob are skipped and produce no row.
@@ -102,7 +100,7 @@ namespace DBUtility.WEBEditionName
                                 continue;
                             }
                             // The stored index is the row position plus 12. For example, j = 0
-                            // stores index 12 and j = 12 stores index 24.
+                            // stores index 12 and j = 1 stores index 13.
                             rowNumber = j;
                             rowNumber += 12;
                             StringBuilder strSql = new StringBuilder();
