@@ -257,23 +257,19 @@ WHERE PhotoTypeID=1 AND ShowPhoto=1 AND CameraShape=2 " + sb + orderby);
             DataTable dt = SQLHelper.ExecuteDataTable(SQLHelper.DBName[DBName], imagesb.ToString());
             if (dt != null && dt.Rows.Count > 0)
             {
-                // The loop steps by 100 over a result capped at TOP 100, so only the row at index
-                // 0 is visited.
-                for (int i = 0; i < dt.Rows.Count; i += 100)//分批次每次100条循环插入
+                for (int i = 0; i < dt.Rows.Count; i++)//分批次每次100条循环插入
                 {
                     string photoid = dt.Rows[i]["BasePhotoID"].ToString();
                     // photoid is read back from the database, not from the caller, and is quoted
                     // as a string literal.
-                    string sqltest = @"SELECT PageNum FROM [BasePhoto] WHERE BasePhotoID IN ('" + photoid + "') AND ISNULL(PageNum,'') <> '' AND ShowPhoto=1 AND CameraShape=2 ";//查询不为空的PageNum
+                    string sqltest = @"SELECT PageNum,PhotoClassImg FROM [BasePhoto] WHERE BasePhotoID IN ('" + photoid + "') AND ISNULL(PageNum,'') <> '' AND ShowPhoto=1 AND CameraShape=2 ";//查询不为空的PageNum
                     DataTable dtset = SQLHelper.ExecuteDataTable(SQLHelper.DBName[DBName], sqltest);
                     if (dtset != null && dtset.Rows.Count > 0)
                     {                     
                         sqltest = @"SELECT PhotoUid FROM [BasePhoto] WHERE BasePhotoID IN ('" + photoid + "') AND PageAddDate is null AND  ISNULL(PageNum,'') <> '' AND ShowPhoto=1 AND CameraShape=2 ";
                         int total1 = SQLHelper.Getrowcount(SQLHelper.DBName[DBName], sqltest);
                         int pagenum = 0;
-                        // This also steps by 100, so only the first PageNum row is used. That
-                        // gives pagenum 100 and the PhotoUid suffix "_100".
-                        for (int m = 0; m < dtset.Rows.Count; m += 100)//分批次更新
+                        for (int m = 0; m < dtset.Rows.Count; m++)//分批次更新
                         {
                             object ptotalpagenum = dtset.Rows[m]["PhotoClassImg"];
                             // The bytes are passed to ExecuteNonQuery as the parameter rather than
