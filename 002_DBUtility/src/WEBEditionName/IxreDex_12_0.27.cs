@@ -40,7 +40,7 @@ namespace DBUtility.WEBEditionName
         }
 
         /// <summary>
-        /// Returns the row count of the result table, not the value that count(*) returns.
+        /// Returns 1 when the product already has this relationship, otherwise 0.
         /// </summary>
         public override int ExistsRelationship(string ptypeid,string classid, string DBName)
         {
@@ -54,7 +54,7 @@ namespace DBUtility.WEBEditionName
                 "'"));
 
             var _result = DBUtility.SqlHelper.ExecuteDataSet(Connection.CreateConnectionString(DBName), CommandType.Text, _strBuilder.ToString()).Tables[0];
-            return _result.Rows.Count;
+            return Convert.ToInt32(_result.Rows[0][0]) > 0 ? 1 : 0;
         }
 
         public override int NewRelationship(string nub, string ptypeid, string classid, string DBName)
@@ -76,8 +76,8 @@ namespace DBUtility.WEBEditionName
         }
 
         /// <summary>
-        /// First writes ptypeid into bigpicpath of the row whose id equals count. The row count of
-        /// the table returned by the select then decides whether a follow-up batch runs.
+        /// First writes ptypeid into bigpicpath of the row whose id equals count. The number of
+        /// commodities that the count query returns then decides whether a follow-up batch runs.
         /// </summary>
         public override int DeleteCommoditiesPhotoes(string ptypeid, string count, string DBName)
         {
@@ -100,10 +100,10 @@ namespace DBUtility.WEBEditionName
                 EscapeSqlLiteral(ptypeid),
                 "'"));
 
-            var _result1 = DBUtility.SqlHelper.ExecuteDataSet(
+            var _result1 = Convert.ToInt32(DBUtility.SqlHelper.ExecuteDataSet(
                                         Connection.CreateConnectionString(DBName),
                                         CommandType.Text, 
-                                        _strBuilderSel.ToString()).Tables[0].Rows.Count;
+                                        _strBuilderSel.ToString()).Tables[0].Rows[0][0]);
 
             var _strBuilderNew = new StringBuilder();
 
