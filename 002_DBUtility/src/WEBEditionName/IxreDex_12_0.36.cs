@@ -100,7 +100,7 @@ namespace DBUtility.WEBEditionName
 
             strSql.AppendFormat("select count(*) from AlertLog where LoginID='{0}'", SqlValue(LoginID));
 
-            return DbHelperSQL.Query(this.klbase(DBName), strSql.ToString()).Tables[0].Rows.Count;
+            return Convert.ToInt32(DbHelperSQL.Query(this.klbase(DBName), strSql.ToString()).Tables[0].Rows[0][0]);
         }
 
         /// <summary>
