@@ -16,7 +16,7 @@ namespace DBUtility.WEBEditionName
             string searchText = search == null ? null : search.Replace("'", "''");
             string userIdText = UserId == null ? null : UserId.Replace("'", "''");
             string parIdText = ParId == null ? null : ParId.Replace("'", "''");
-            if (StaticHolder079.IsEqual(ParId, ""))
+            if (!StaticHolder079.IsEqual(ParId, ""))
             {
                 strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(422215), parIdText, StringTable.GetString(1928));
             }
