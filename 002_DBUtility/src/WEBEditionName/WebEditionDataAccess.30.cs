@@ -16,7 +16,7 @@ namespace DBUtility.WEBEditionName
             string wtkey = "";
             string mssql = "";
             string oracle = "";
-            if (Support.StaticHolder079.IsEqual(ParId, ""))
+            if (!Support.StaticHolder079.IsEqual(ParId, ""))
             {
                 where = Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(422215), EscapeSqlLiteral(ParId), Support.StringTable.GetString(1928));
             }
