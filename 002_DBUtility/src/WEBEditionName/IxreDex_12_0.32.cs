@@ -21,7 +21,7 @@ namespace DBUtility.WEBEditionName
             string safeUserId = UserId == null ? null : UserId.Replace("'", "''");
             string safeParId = ParId == null ? null : ParId.Replace("'", "''");
 
-            if (Support.StaticHolder079.IsEqual(ParId, ""))
+            if (!Support.StaticHolder079.IsEqual(ParId, ""))
             {
                 parCompId = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(422215), safeParId, LiteralStrings.GetString(1928));
             }
