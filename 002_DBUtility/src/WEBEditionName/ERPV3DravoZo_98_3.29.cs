@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
             string resDT;
             string orderFild = "";
             string userIdText = UserId == null ? null : UserId.Replace("'", "''");
-            if (Support.StaticHolder079.IsEqual(ParId, ""))
+            if (!Support.StaticHolder079.IsEqual(ParId, ""))
             {
                 orderFild = Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(422215), ParId == null ? null : ParId.Replace("'", "''"), Support.StringTable.GetString(1928));
             }
