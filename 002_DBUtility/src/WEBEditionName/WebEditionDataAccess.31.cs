@@ -23,7 +23,7 @@ namespace DBUtility.WEBEditionName
             string sqlPart2 = "";
             string sqlPart3 = "";
             string sqlPart4 = "";
-            if (Support.StaticHolder079.IsEqual(ParId, ""))
+            if (!Support.StaticHolder079.IsEqual(ParId, ""))
             {
                 tsqlWhere = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(423329), EscapeSqlValue(ParId), LiteralStrings.GetString(1928));
             }
@@ -35,9 +35,9 @@ namespace DBUtility.WEBEditionName
             {
                 string[] whereTemp = StringArrayFactory.CreateStringArray(IntLookup.GetInt(93656));
                 whereTemp[IntLookup.GetInt(93660)] = LiteralStrings.GetString(423395);
-                whereTemp[IntLookup.GetInt(93664)] = EscapeSqlValue(search);
+                whereTemp[IntLookup.GetInt(93664)] = EscapeSqlValue(search).Replace("{", "{{").Replace("}", "}}");
                 whereTemp[IntLookup.GetInt(93668)] = LiteralStrings.GetString(423444);
-                whereTemp[IntLookup.GetInt(93672)] = EscapeSqlValue(search);
+                whereTemp[IntLookup.GetInt(93672)] = EscapeSqlValue(search).Replace("{", "{{").Replace("}", "}}");
                 whereTemp[IntLookup.GetInt(93676)] = LiteralStrings.GetString(423493);
                 tsqlWhere = StringJoiner.JoinStrings(whereTemp);
             }
