@@ -20,12 +20,11 @@ namespace DBUtility.WEBEditionName
             string VolumeLeft = "";
             string vlookup = "";
             string sql = "";
-            if (StaticHolder079.IsEqual(ParId, ""))
+            if (!StaticHolder079.IsEqual(ParId, ""))
             {
                 // Each value spliced into SQL text goes through EscapeSqlLiteral first.
                 ParIdSel = StringFormatter.BuildSelectSql(StringTable.GetString(423329), EscapeSqlLiteral(ParId), StringTable.GetString(1928));
             }
-            // Checked after the previous branch, so when both tests hold this assignment wins.
             if (InternalHolder122.IsEqual(ParId, ""))
             {
                 ParIdSel = StringTable.GetString(423358);
@@ -36,7 +35,7 @@ namespace DBUtility.WEBEditionName
             {
                 // The search value is embedded twice, each time escaped, so both occurrences stay
                 // inside their quotes.
-                string[] Param = { StringTable.GetString(423395), EscapeSqlLiteral(search), StringTable.GetString(423444), EscapeSqlLiteral(search), StringTable.GetString(423493) };
+                string[] Param = { StringTable.GetString(423395), EscapeSqlLiteral(search).Replace("{", "{{").Replace("}", "}}"), StringTable.GetString(423444), EscapeSqlLiteral(search).Replace("{", "{{").Replace("}", "}}"), StringTable.GetString(423493) };
                 ParIdSel = InstanceHolder0523.JoinStrings(Param);
             }
             Volume = StringTable.GetString(423530);
