@@ -16,7 +16,7 @@ namespace DBUtility.WEBEditionName
 			string secondPart = "";
 			string thirdPart = "";
 			string fourthPart = "";
-			if (StaticHolder079.IsEqual(ParId, ""))
+			if (!StaticHolder079.IsEqual(ParId, ""))
 			{
 				condition = StringFormatter.BuildSelectSql(StringTable.GetString(423329), EscapeSql(ParId), StringTable.GetString(1928));
 			}
@@ -28,9 +28,9 @@ namespace DBUtility.WEBEditionName
 			{
 				string[] searchParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(144292));
 				SetPart(searchParts, 144296, StringTable.GetString(423395));
-				SetPart(searchParts, 144300, EscapeSql(search));
+				SetPart(searchParts, 144300, EscapeSql(search).Replace("{", "{{").Replace("}", "}}"));
 				SetPart(searchParts, 144304, StringTable.GetString(423444));
-				SetPart(searchParts, 144308, EscapeSql(search));
+				SetPart(searchParts, 144308, EscapeSql(search).Replace("{", "{{").Replace("}", "}}"));
 				SetPart(searchParts, 144312, StringTable.GetString(423493));
 				condition = InstanceHolder0523.JoinStrings(searchParts);
 			}
