@@ -620,5 +620,24 @@ namespace Tests
             System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("DraviDexV40").GetPtypeByPtypeID("A01|0,C03|1", "jobs103");
             Assert.Equal(1, rows.Rows.Count);
         }
+
+        // W36 (A8 edition, CommonSelectorController.GetcustomerSelect): the customer lookup pages the last-level customers of class 0103, of a parent or matching the search, and counts them.
+        [Fact]
+        public void CustomerLookupOfTheA8EditionPagesAndCountsTheLastLevelCustomersOfTheClass()
+        {
+            DbHelperSQLite.ExecuteSql("jobs111", "CREATE TABLE BASE_SALESCUSTOMER (BSCM_ID INTEGER, BSCM_CODE TEXT, BSCM_NAME TEXT, BSCM_ALLNAME TEXT, BSCM_ISLASTLEV TEXT, BSCM_CLASSID TEXT, BSCM_PARENTID TEXT, BSCM_STATE TEXT, CUID TEXT, COM_CODE TEXT)");
+            DbHelperSQLite.ExecuteSql("jobs111", "INSERT INTO BASE_SALESCUSTOMER (BSCM_ID, BSCM_CODE, BSCM_ISLASTLEV, BSCM_CLASSID, BSCM_PARENTID, BSCM_STATE) VALUES "
+                + "(7, 'C1', '1', '0103', 'P1', '1'), (8, 'C2', '1', '0103', 'P2', '1'), (9, 'X5', '1', '0103', 'P1', '0'), (10, 'C3', '0', '0103', 'P1', '1'), (11, 'C4', '1', '0200', 'P1', '1')");
+
+            DBUtility.WEBEditionName.BaseWEBEditionName edition = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPA8Top_98_3");
+            Func<string, string, int, string> page = (search, parid, skip) => string.Join(",", edition.GetcustomerSelect("TEST", search, 2, skip, parid, "jobs111")
+                .Rows.Cast<System.Data.DataRow>().Select(r => r["BSCM_CODE"]));
+            Assert.Equal("C1,C2", page("", "", 0));
+            Assert.Equal("X5", page("", "", 2));
+            Assert.Equal("C1,X5", page("", "P1", 0));
+            Assert.Equal("C1,C2", page("C", "", 0));
+            Assert.Equal(2, edition.GetcustomerSelect("TEST", "C", "", "jobs111"));
+            Assert.Equal(2, edition.GetBackcustomerSelect("0103", "jobs111"));
+        }
     }
 }
