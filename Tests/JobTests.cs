@@ -639,5 +639,27 @@ namespace Tests
             Assert.Equal(2, edition.GetcustomerSelect("TEST", "C", "", "jobs111"));
             Assert.Equal(2, edition.GetBackcustomerSelect("0103", "jobs111"));
         }
+
+        // W26 (A8 edition, ShopController.GetBelratorWorkBenchUnfinishedBody): the unchecked stock-count lines of both sheet tables are paged together, a page holding at most its size, with the count of all.
+        [Fact]
+        public void WorkBenchUnfinishedLinesOfTheA8EditionArePagedAcrossBothSheetTables()
+        {
+            Sql("jobs112", "create table sheet(sheetid int, btypeid nvarchar(50), billtype nvarchar(10), remark nvarchar(50), isauditing int, date datetime, MngCode nvarchar(50), SendCode nvarchar(50), billno nvarchar(50));"
+                + " create table treasurysheet(sheetid int, btypeid nvarchar(50), billtype nvarchar(10), remark nvarchar(50), isauditing int, date datetime, MngCode nvarchar(50), SendCode nvarchar(50), billno nvarchar(50))");
+            Sql("jobs112", "create table Sheetbody(id int, SheetId int, pcode nvarchar(50), pname nvarchar(50), szsdg nvarchar(50), producea nvarchar(50));"
+                + " create table treasurysheetbody(id int, SheetId int, pcode nvarchar(50), pname nvarchar(50), szsdg nvarchar(50), producea nvarchar(50)); create table mantissa(btypeid nvarchar(50), FTypeName nvarchar(50))");
+            Sql("jobs112", "insert into sheet values(1, 'B1', '91', 'r', 0, '2026-03-02', 'M', 'S', 'N1'); insert into treasurysheet values(2, 'B2', '91', 'r', 0, '2026-03-03', 'M', 'S', 'N2')");
+            Sql("jobs112", "insert into Sheetbody values(1, 1, 'A', 'a', '1', 'p'), (2, 1, 'B', 'b', '2', 'p'); insert into treasurysheetbody values(3, 2, 'C', 'c', '3', 'p'), (4, 2, 'D', 'd', '4', 'p')");
+
+            int count = 0;
+            Func<int, string[]> page = number => DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPA8Top_98_3")
+                .GetBelratorWorkBenchUnfinishedBody(new Model.Web_Query.WorkBenchUnfinishedBody(), ref count, number, 2, "jobs112")
+                .Rows.Cast<System.Data.DataRow>().Select(r => (string)r["ptypename"]).ToArray();
+            string[] first = page(1), second = page(2);
+            Assert.Equal(2, first.Length);
+            Assert.Equal(2, second.Length);
+            Assert.Equal(new[] { "A,a", "B,b", "C,c", "D,d" }, first.Concat(second).OrderBy(x => x));
+            Assert.Equal(4, count);
+        }
     }
 }
