@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
         {
             for (int i = IntConstants.GetInt(101872); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtEmployee)); i += IntConstants.GetInt(101876))
             {
-                strdate = SingletonHolder0104.Concat(StringTable.GetString(248), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtEmployee), i), StringTable.GetString(639504))));
+                strdate += SingletonHolder0104.Concat(StringTable.GetString(248), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtEmployee), i), StringTable.GetString(639504))));
             }
             strdate = StringCutter.Cut(strdate, IntConstants.GetInt(101880));
         }
