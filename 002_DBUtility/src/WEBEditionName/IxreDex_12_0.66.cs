@@ -29,8 +29,11 @@ namespace DBUtility.WEBEditionName
             DataTable dt = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[0];
             if (Convert.ToInt32(dt.Rows.Count) > 0)
             {
+                sql = string.Empty;
                 for (int i = 0; i < Convert.ToInt32(dt.Rows.Count); i = i + 1)
                 {
+                    strdeductionmoney = String.Empty;
+                    strBillType = String.Empty;
                     strGifUuid = System.Convert.ToString(dt.Rows[i][0]);
                     strbillnumberID = System.Convert.ToString(dt.Rows[i][1]);
                     String[] sqlBillPtypeArray = new string[5];
@@ -43,8 +46,8 @@ namespace DBUtility.WEBEditionName
                     DataTable dt1 = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlGift).Tables[0];
                     if (Convert.ToInt32(dt1.Rows.Count) > 0)
                     {
-                        // When no matching row is found, strdeductionmoney and strBillType keep
-                        // the values from the previous row, or stay empty on the first row.
+                        // When no matching row is found, strdeductionmoney and strBillType stay
+                        // empty for this row.
                         strdeductionmoney = System.Convert.ToString(dt1.Rows[0][3]);
                         strBillType = System.Convert.ToString(dt1.Rows[0][1]);
                     }
@@ -54,9 +57,8 @@ namespace DBUtility.WEBEditionName
                     // here.
                     DataTable dt3 = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlGetTypeUseruuID).Tables[0];
 
-                    sql = string.Empty;
-                    // sql is reassigned on every pass. Only the statement built for the last row
-                    // reaches the single ExecuteNonQuery below.
+                    // Each row's statement is appended, so all of them reach the single
+                    // ExecuteNonQuery below.
                     sql += String.Format(" EXEC  [dbo].PlanAccountForMemberPricing_P_1 '{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}'",
                         QuoteSqlValue(BillNumberID),
                         QuoteSqlValue(strbillnumberID),
@@ -71,7 +73,7 @@ namespace DBUtility.WEBEditionName
 
             }
 
-            // Returns the affected-row count reported for that one statement.
+            // Returns the affected-row count reported for the whole batch.
             return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), sql);
 
         }
