@@ -661,5 +661,19 @@ namespace Tests
             Assert.Equal(new[] { "A,a", "B,b", "C,c", "D,d" }, first.Concat(second).OrderBy(x => x));
             Assert.Equal(4, count);
         }
+
+        // W15 (A8 edition, ShopController.GetNewCallPlanningList): a shared plan's customers are numbered into the plan in their order, and the plan's day gives its employee and date.
+        [Fact]
+        public void NewCallPlanningListNumbersTheCustomersOfASharedPlan()
+        {
+            Sql("jobs121", "create table vw_GetCall(Billid nvarchar(50), Code nvarchar(50), Name nvarchar(50), Sort int, bz nvarchar(50), EmpShare bit)");
+            Sql("jobs121", "create table xxxZB8(SortBy int, billid nvarchar(50), customer nvarchar(100)); create table xxxDay8(Billid nvarchar(50), EmpID nvarchar(50), thedate nvarchar(20))");
+            Sql("jobs121", "insert into vw_GetCall values('P1', 'C1', 'Ann', 1, '', 1), ('P1', 'C2', 'Bo', 2, '', 1), ('P2', 'C3', 'Cy', 1, '', 1); insert into xxxDay8 values('P1', 'E1', '2026-03-05')");
+
+            string etypeid = "", date = "";
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPA8Top_98_3").GetNewCallPlanningList("P1", ref etypeid, ref date, "jobs121");
+            Assert.Equal(new[] { "1:C1,Ann", "2:C2,Bo" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["SortBy"] + ":" + r["customer"]).OrderBy(x => x));
+            Assert.Equal("E1:2026-03-05", etypeid + ":" + date);
+        }
     }
 }
