@@ -152,8 +152,9 @@ namespace DBUtility.WEBEditionName
                 {
                     return ClearHttpPromoPtype(DBName, typeuseruuID);
                 }
+                return true;
             }
-            return true;
+            return false;
         }
         /// <summary>
         /// 保存网购主表信息
@@ -171,8 +172,9 @@ namespace DBUtility.WEBEditionName
                 {
                     return ClearHttpPromoPtype(DBName, TypeuseruuID);
                 }
+                return true;
             }
-            return true;
+            return false;
         }
         /// <summary>
         /// 把网购临时表的数据保存永久表
