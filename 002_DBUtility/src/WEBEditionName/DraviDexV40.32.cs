@@ -22,7 +22,7 @@ namespace DBUtility.WEBEditionName
 
             string[] Parm = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(224296));
             Parm[Lookups.IntLookup.GetInt(224300)] = Lookups.LiteralStrings.GetString(543632);
-            Parm[Lookups.IntLookup.GetInt(224304)] = lodeid;
+            Parm[Lookups.IntLookup.GetInt(224304)] = EscapeSqlLiteral(lodeid);
             Parm[Lookups.IntLookup.GetInt(224308)] = Lookups.LiteralStrings.GetString(544030);
             Parm[Lookups.IntLookup.GetInt(224312)] = str;
             Parm[Lookups.IntLookup.GetInt(224316)] = Lookups.LiteralStrings.GetString(544069);
@@ -56,9 +56,9 @@ namespace DBUtility.WEBEditionName
             StringBuilder strUpdateSQL = Lookups.StringBuilderFactory.Create();
             string[] PARM = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(224348));
             PARM[Lookups.IntLookup.GetInt(224352)] = Lookups.LiteralStrings.GetString(544518);
-            PARM[Lookups.IntLookup.GetInt(224356)] = num;
+            PARM[Lookups.IntLookup.GetInt(224356)] = EscapeSqlLiteral(num);
             PARM[Lookups.IntLookup.GetInt(224360)] = Lookups.LiteralStrings.GetString(544605);
-            PARM[Lookups.IntLookup.GetInt(224364)] = num;
+            PARM[Lookups.IntLookup.GetInt(224364)] = EscapeSqlLiteral(num);
             PARM[Lookups.IntLookup.GetInt(224368)] = Lookups.LiteralStrings.GetString(1928);
             Lookups.SqlTextAppender.Append(strUpdateSQL, Lookups.StringJoiner.JoinStrings(PARM));
 
@@ -108,21 +108,21 @@ namespace DBUtility.WEBEditionName
                 {
                     string[] Parm = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(224428));
                     Parm[Lookups.IntLookup.GetInt(224432)] = Lookups.LiteralStrings.GetString(547090);
-                    Parm[Lookups.IntLookup.GetInt(224436)] = newstr[j];
+                    Parm[Lookups.IntLookup.GetInt(224436)] = EscapeSqlLiteral(newstr[j]);
                     Parm[Lookups.IntLookup.GetInt(224440)] = Lookups.LiteralStrings.GetString(217084);
                     DateTime now = Support.SingletonHolder0636.GetNow();
                     Parm[Lookups.IntLookup.GetInt(224444)] = Support.SingletonSentinel141.FormatDate(ref now, Lookups.LiteralStrings.GetString(27576));
                     Parm[Lookups.IntLookup.GetInt(224448)] = Lookups.LiteralStrings.GetString(190214);
-                    Parm[Lookups.IntLookup.GetInt(224452)] = Lookups.BuilderText.ToStringValue(newline[i]);
+                    Parm[Lookups.IntLookup.GetInt(224452)] = EscapeSqlLiteral(Lookups.BuilderText.ToStringValue(newline[i]));
                     Parm[Lookups.IntLookup.GetInt(224456)] = Lookups.LiteralStrings.GetString(547368);
-                    Parm[Lookups.IntLookup.GetInt(224460)] = newline[i];
+                    Parm[Lookups.IntLookup.GetInt(224460)] = EscapeSqlLiteral(newline[i]);
                     Parm[Lookups.IntLookup.GetInt(224464)] = Lookups.LiteralStrings.GetString(547449);
-                    Parm[Lookups.IntLookup.GetInt(224468)] = newstr[j];
+                    Parm[Lookups.IntLookup.GetInt(224468)] = EscapeSqlLiteral(newstr[j]);
                     Parm[Lookups.IntLookup.GetInt(224472)] = Lookups.LiteralStrings.GetString(374490);
                     now = Support.SingletonHolder0636.GetNow();
                     Parm[Lookups.IntLookup.GetInt(224476)] = Support.SingletonSentinel141.FormatDate(ref now, Lookups.LiteralStrings.GetString(27576));
                     Parm[Lookups.IntLookup.GetInt(224480)] = Lookups.LiteralStrings.GetString(547747);
-                    Parm[Lookups.IntLookup.GetInt(224484)] = newline[i];
+                    Parm[Lookups.IntLookup.GetInt(224484)] = EscapeSqlLiteral(newline[i]);
                     Parm[Lookups.IntLookup.GetInt(224488)] = Lookups.LiteralStrings.GetString(235814);
                     Lookups.SqlTextAppender.Append(strUpdateSQL, Lookups.StringJoiner.JoinStrings(Parm));
                 }
@@ -141,21 +141,21 @@ namespace DBUtility.WEBEditionName
             {
                 string[] sqlParts = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(224500));
                 sqlParts[Lookups.IntLookup.GetInt(224504)] = Lookups.LiteralStrings.GetString(554129);
-                sqlParts[Lookups.IntLookup.GetInt(224508)] = sort;
+                sqlParts[Lookups.IntLookup.GetInt(224508)] = long.Parse(sort).ToString();
                 sqlParts[Lookups.IntLookup.GetInt(224512)] = Lookups.LiteralStrings.GetString(554319);
-                sqlParts[Lookups.IntLookup.GetInt(224516)] = lodeid;
+                sqlParts[Lookups.IntLookup.GetInt(224516)] = EscapeSqlLiteral(lodeid);
                 sqlParts[Lookups.IntLookup.GetInt(224520)] = Lookups.LiteralStrings.GetString(554346);
-                sqlParts[Lookups.IntLookup.GetInt(224524)] = lodeid;
+                sqlParts[Lookups.IntLookup.GetInt(224524)] = EscapeSqlLiteral(lodeid);
                 sqlParts[Lookups.IntLookup.GetInt(224528)] = Lookups.LiteralStrings.GetString(554381);
-                sqlParts[Lookups.IntLookup.GetInt(224532)] = num;
+                sqlParts[Lookups.IntLookup.GetInt(224532)] = long.Parse(num).ToString();
                 sqlParts[Lookups.IntLookup.GetInt(224536)] = Lookups.LiteralStrings.GetString(554402);
-                sqlParts[Lookups.IntLookup.GetInt(224540)] = sort;
+                sqlParts[Lookups.IntLookup.GetInt(224540)] = long.Parse(sort).ToString();
                 sqlParts[Lookups.IntLookup.GetInt(224544)] = Lookups.LiteralStrings.GetString(554485);
-                sqlParts[Lookups.IntLookup.GetInt(224548)] = sort;
+                sqlParts[Lookups.IntLookup.GetInt(224548)] = long.Parse(sort).ToString();
                 sqlParts[Lookups.IntLookup.GetInt(224552)] = Lookups.LiteralStrings.GetString(554631);
-                sqlParts[Lookups.IntLookup.GetInt(224556)] = num;
+                sqlParts[Lookups.IntLookup.GetInt(224556)] = long.Parse(num).ToString();
                 sqlParts[Lookups.IntLookup.GetInt(224560)] = Lookups.LiteralStrings.GetString(554658);
-                sqlParts[Lookups.IntLookup.GetInt(224564)] = lodeid;
+                sqlParts[Lookups.IntLookup.GetInt(224564)] = EscapeSqlLiteral(lodeid);
                 sqlParts[Lookups.IntLookup.GetInt(224568)] = Lookups.LiteralStrings.GetString(1928);
                 Lookups.SqlTextAppender.Append(strUpdateSQL, Lookups.StringJoiner.JoinStrings(sqlParts));
             }
@@ -163,21 +163,21 @@ namespace DBUtility.WEBEditionName
             {
                 string[] sqlParts = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(224572));
                 sqlParts[Lookups.IntLookup.GetInt(224576)] = Lookups.LiteralStrings.GetString(554689);
-                sqlParts[Lookups.IntLookup.GetInt(224580)] = sort;
+                sqlParts[Lookups.IntLookup.GetInt(224580)] = long.Parse(sort).ToString();
                 sqlParts[Lookups.IntLookup.GetInt(224584)] = Lookups.LiteralStrings.GetString(554319);
-                sqlParts[Lookups.IntLookup.GetInt(224588)] = lodeid;
+                sqlParts[Lookups.IntLookup.GetInt(224588)] = EscapeSqlLiteral(lodeid);
                 sqlParts[Lookups.IntLookup.GetInt(224592)] = Lookups.LiteralStrings.GetString(554346);
-                sqlParts[Lookups.IntLookup.GetInt(224596)] = lodeid;
+                sqlParts[Lookups.IntLookup.GetInt(224596)] = EscapeSqlLiteral(lodeid);
                 sqlParts[Lookups.IntLookup.GetInt(224600)] = Lookups.LiteralStrings.GetString(554879);
-                sqlParts[Lookups.IntLookup.GetInt(224604)] = num;
+                sqlParts[Lookups.IntLookup.GetInt(224604)] = long.Parse(num).ToString();
                 sqlParts[Lookups.IntLookup.GetInt(224608)] = Lookups.LiteralStrings.GetString(554402);
-                sqlParts[Lookups.IntLookup.GetInt(224612)] = sort;
+                sqlParts[Lookups.IntLookup.GetInt(224612)] = long.Parse(sort).ToString();
                 sqlParts[Lookups.IntLookup.GetInt(224616)] = Lookups.LiteralStrings.GetString(554904);
-                sqlParts[Lookups.IntLookup.GetInt(224620)] = sort;
+                sqlParts[Lookups.IntLookup.GetInt(224620)] = long.Parse(sort).ToString();
                 sqlParts[Lookups.IntLookup.GetInt(224624)] = Lookups.LiteralStrings.GetString(554631);
-                sqlParts[Lookups.IntLookup.GetInt(224628)] = num;
+                sqlParts[Lookups.IntLookup.GetInt(224628)] = long.Parse(num).ToString();
                 sqlParts[Lookups.IntLookup.GetInt(224632)] = Lookups.LiteralStrings.GetString(554658);
-                sqlParts[Lookups.IntLookup.GetInt(224636)] = lodeid;
+                sqlParts[Lookups.IntLookup.GetInt(224636)] = EscapeSqlLiteral(lodeid);
                 sqlParts[Lookups.IntLookup.GetInt(224640)] = Lookups.LiteralStrings.GetString(1928);
                 Lookups.SqlTextAppender.Append(strUpdateSQL, Lookups.StringJoiner.JoinStrings(sqlParts));
             }
