@@ -675,5 +675,37 @@ namespace Tests
             Assert.Equal(new[] { "1:C1,Ann", "2:C2,Bo" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["SortBy"] + ":" + r["customer"]).OrderBy(x => x));
             Assert.Equal("E1:2026-03-05", etypeid + ":" + date);
         }
+
+        // W23 (ERPA8Top_98_3 edition, ShopController.IntoHttpBill): a return-bill request finds the customer's allotments of the user type in the period.
+        [Fact]
+        public void IntoHttpBillOfTheERPA8EditionFindsTheCustomersAllotmentsInThePeriod()
+        {
+            Sql("jobs131", "create table HS_CO_ALLOT(LsNum nvarchar(50), FowID int, HierarchyID int, ORI_PARENT_ID_2 int, HANDLE int, OP_GUID nvarchar(50), ALLOT_DATE datetime, SPEC_ID_2 nvarchar(50))");
+            Sql("jobs131", "create table StockBillImage(IDS nvarchar(50)); create table WEB_WORK_FLOW(FowID int, HierarchyID int, param1 nvarchar(100))");
+            Sql("jobs131", "create table WEBEdition(CustomerCode nvarchar(50), EmployeeCode int, OrderAttchPath nvarchar(100), IsAllowRead nvarchar(1)); create table CD_WAREHOUSE(ID int, SH_NONE9 nvarchar(50))");
+            Sql("jobs131", "create table RTDataRight(lID int, fID int, BillType int, RelType int); create table rtEmployee(ID int, ParentCode int)");
+            Sql("jobs131", "insert into HS_CO_ALLOT values('L1', 1, 1, 5, 9, 'U1', '2026-03-10', 'W1'); insert into WEB_WORK_FLOW values(1, 1, 'a,b')");
+            Sql("jobs131", "insert into WEBEdition values('C5', 70, 'p', '1'); insert into CD_WAREHOUSE values(5, 'C5'); insert into RTDataRight values(3, 9, 1370, 0); insert into rtEmployee values(70, 3)");
+
+            var edition = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPA8Top_98_3");
+            Assert.True(edition.IntoHttpBill("2026-03-01", "2026-03-31", "W1", "B1", "jobs131", "U1"));
+            Assert.False(edition.IntoHttpBill("2026-04-01", "2026-04-30", "W1", "B1", "jobs131", "U1"));
+        }
+
+        // W33 (ERPA8Top_98_3 edition, WltZenmefenWebController.GetZENMEFENUser): without a person filter, one page of the customers with the count of all.
+        [Fact]
+        public void ZenmefenUserListOfTheERPA8EditionWithoutAPersonListsTheCustomers()
+        {
+            Sql("jobs133", "create table Bw_BaseType(BTypeID nvarchar(50), BTypeMCode nvarchar(50), FullName nvarchar(50), Address nvarchar(50), MNemoCode nvarchar(50), Mobile nvarchar(50), CpTypeID nvarchar(50),"
+                + " BlowOutKind int, BlowOutName nvarchar(50), BlowOutMobile nvarchar(50), BlowOutAddress nvarchar(50), BlowOutPerson nvarchar(50), WebOrder int, Area nvarchar(50), InnerBalance decimal(18,2),"
+                + " WebCreateTime datetime, Status int, ETypeID nvarchar(50))");
+            Sql("jobs133", "create table Bw_CpType(CpTypeID nvarchar(50), FullName nvarchar(50))");
+            Sql("jobs133", "insert into Bw_BaseType(BTypeID, BTypeMCode, FullName, WebOrder, InnerBalance) values('B1', '01001', 'Shop A', 1, 0), ('B2', '01002', 'Shop B', 2, 5), ('B0', '00001', 'Head', 0, 0)");
+
+            int total = 0;
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPA8Top_98_3").GetZENMEFENUser("", "", "", null, ref total, 1, 10, "jobs133");
+            Assert.Equal(2, total);
+            Assert.Equal(new[] { "B2", "B1" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["BTypeID"]));
+        }
     }
 }
