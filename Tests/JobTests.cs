@@ -707,5 +707,18 @@ namespace Tests
             Assert.Equal(2, total);
             Assert.Equal(new[] { "B2", "B1" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["BTypeID"]));
         }
+
+        // W22 (ERPV3DravoZo_98_3 edition, DataQueryController.GetAccountList): the account list keeps the order partners of every partner with receipts, not of the first one only.
+        [Fact]
+        public void AccountListOfTheERPV3EditionKeepsEveryPartnerWithReceipts()
+        {
+            Sql("jobs143", "create table res_orderbill(billunid nvarchar(50), bizpartner nvarchar(50), billdate datetime)");
+            Sql("jobs143", "create table ban_finereceivebill(billbaseunid nvarchar(50), bizpartner nvarchar(50), writeoffamt decimal(18,2), billdate datetime)");
+            Sql("jobs143", "insert into res_orderbill values('U1', 'Partner A1', '2026-03-01'), ('U2', 'Partner B1', '2026-03-01'), ('U3', 'Partner C1', '2026-03-01')");
+            Sql("jobs143", "insert into ban_finereceivebill values('U1', 'Partner A1', 10, '2026-03-02'), ('U2', 'Partner B1', 5, '2026-03-02')");
+
+            var rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPV3DravoZo_98_3").GetAccountList("1=1", "", "", "jobs143").Rows;
+            Assert.Equal(new[] { "Partner A1", "Partner B1" }, rows.Cast<System.Data.DataRow>().Select(r => (string)r["bizpartner"]).OrderBy(p => p));
+        }
     }
 }
