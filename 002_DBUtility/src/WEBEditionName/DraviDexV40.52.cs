@@ -52,8 +52,8 @@ namespace DBUtility.WEBEditionName
                     char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(229576));
                     separators[IntConstants.GetInt(229580)] = (char)IntConstants.GetInt(229584);
                     args[IntConstants.GetInt(229572)] = SingletonHolder0142.Split(billCode, separators)[IntConstants.GetInt(229588)];
-                    args[IntConstants.GetInt(229592)] = title;
-                    args[IntConstants.GetInt(229596)] = LoginId;
+                    args[IntConstants.GetInt(229592)] = EscapeSqlValue(title);
+                    args[IntConstants.GetInt(229596)] = EscapeSqlValue(LoginId);
                     int createIndex = IntConstants.GetInt(229600);
                     DateTime now = SingletonHolder0636.GetNow();
                     args[createIndex] = InstanceHolder1442.Replace(InstanceHolder1172.ToText(ref now), StringTable.GetString(2186), StringTable.GetString(6467));
