@@ -55,8 +55,8 @@ namespace DBUtility.WEBEditionName
                     {
                         newBillId,
                         GetBillCode(DBName),
-                        billTable.Rows[i][LiteralStrings.GetString(1277888)].ToString(),
-                        LoginId,
+                        EscapeSqlValue(billTable.Rows[i][LiteralStrings.GetString(1277888)].ToString()),
+                        EscapeSqlValue(LoginId),
                         DateTime.Now.ToShortDateString().Replace(LiteralStrings.GetString(2186), LiteralStrings.GetString(6467)),
                         startDate,
                         endDate,
