@@ -46,8 +46,8 @@ namespace DBUtility.WEBEditionName
                     object[] paramers = new object[IntConstants.GetInt(193280)];
                     paramers[IntConstants.GetInt(193284)] = pId;
                     paramers[IntConstants.GetInt(193288)] = dtPromotion.Rows[idx][StringTable.GetString(2983445)].ToString();
-                    paramers[IntConstants.GetInt(193292)] = dtPromotion.Rows[idx][StringTable.GetString(1277888)].ToString();
-                    paramers[IntConstants.GetInt(193296)] = LoginId;
+                    paramers[IntConstants.GetInt(193292)] = EscapeSqlValue(dtPromotion.Rows[idx][StringTable.GetString(1277888)].ToString());
+                    paramers[IntConstants.GetInt(193296)] = EscapeSqlValue(LoginId);
                     now = DateTime.Now;
                     paramers[IntConstants.GetInt(193300)] = InstanceHolder1172.Format(ref now).Replace(StringTable.GetString(2186), StringTable.GetString(6467));
                     paramers[IntConstants.GetInt(193304)] = secondValue;
