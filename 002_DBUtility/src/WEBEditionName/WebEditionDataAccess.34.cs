@@ -105,7 +105,7 @@ namespace DBUtility.WEBEditionName
                             WLT_BasicRights.LimitType
                             FROM WLT_LimitGroup
                             left join 
-                            WLT_BasicRights on  WLT_BasicRights.LimitId=WLT_LimitGroup.LimitId where WLT_BasicRights.[RoleID]='{2}')t)List where RowNumber>{0} and RowNumber<={1}", page + 1, page + pagesize, EscapeSqlValue(LimitId));
+                            WLT_BasicRights on  WLT_BasicRights.LimitId=WLT_LimitGroup.LimitId where WLT_BasicRights.[RoleID]='{2}')t)List where RowNumber>{0} and RowNumber<={1}", page, page + pagesize, EscapeSqlValue(LimitId));
           return SQLHelper.ExecuteDataset(DalSql.GetConnection(DBName), pageSql).Tables[0];
 
         }
@@ -134,7 +134,7 @@ namespace DBUtility.WEBEditionName
             string pageSql = string.Format(@"select * from (select List.*,ROW_NUMBER() ");
             pageSql = pageSql + string.Format(@"
                         OVER({0}) as RowNumber
-                        from (select WLT_LimitGroup.*,WLT_Basicrights.LimitType from WLT_LimitGroup inner join WLT_Basicrights on WLT_Basicrights.LimitId = WLT_LimitGroup.LimitId )List where RowNumber>{1} and RowNumber<={2} and List.LimitType='{3}'", sort, page + 1, page + pagesize, EscapeSqlValue(LimitId));
+                        from (select WLT_LimitGroup.*,WLT_Basicrights.LimitType from WLT_LimitGroup inner join WLT_Basicrights on WLT_Basicrights.LimitId = WLT_LimitGroup.LimitId )List where RowNumber>{1} and RowNumber<={2} and List.LimitType='{3}'", sort, page, page + pagesize, EscapeSqlValue(LimitId));
             return SQLHelper.ExecuteDataset(DalSql.GetConnection(DBName), pageSql).Tables[0];
         }
 
@@ -172,7 +172,7 @@ namespace DBUtility.WEBEditionName
             //分页
             pageSql = pageSql + string.Format(@"
                         OVER( order by List.PtypeCode) as RowNumber
-                        from (select RIGHT('0000'+CONVERT(varchar(12),row_number() OVER( order  by [Code] asc)),4) as PtypeCode,[Code] as Ptype,Blank,Remark from WLT_PtypeGroup where PtypeCode!='0000')List)where RowNumber>{0} and RowNumber<={1}", page + 1, page + pagesize);
+                        from (select RIGHT('0000'+CONVERT(varchar(12),row_number() OVER( order  by [Code] asc)),4) as PtypeCode,[Code] as Ptype,Blank,Remark from WLT_PtypeGroup where PtypeCode!='0000')List)where RowNumber>{0} and RowNumber<={1}", page, page + pagesize);
 
             string strCount = string.Format(@"select count(*) from WLT_PtypeGroup where Code!='0000'");
             count = Convert.ToInt32(SQLHelper.ExecuteScalar(DalSql.GetConnection(DBName), strCount));
@@ -188,7 +188,7 @@ namespace DBUtility.WEBEditionName
 
             strCount = string.Format(@"select * from (select List.*,ROW_NUMBER() over(order by List.PtypeCode) as RowNumber 
                                                  from (select RIGHT('0000'+CONVERT(varchar(12),row_number() OVER( order  by [Code] asc)),4) as PtypeCode,[Code] as Ptype,Blank,Remark from WLT_PtypeGroup)List 
-                                                 where List.Ptype = '{2}' or List.Blank like '%{2}%' and List.PtypeCode!='0000')t where RowNumber>{0} and RowNumber<={1}", page + 1, page + pagesize, EscapeSqlValue(PtypeCode));
+                                                 where List.Ptype = '{2}' or List.Blank like '%{2}%' and List.PtypeCode!='0000')t where RowNumber>{0} and RowNumber<={1}", page, page + pagesize, EscapeSqlValue(PtypeCode));
             return SQLHelper.ExecuteDataset(DalSql.GetConnection(DBName), strCount).Tables[0];
 
         }
