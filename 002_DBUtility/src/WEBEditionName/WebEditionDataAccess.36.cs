@@ -119,7 +119,8 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder strSql = new StringBuilder();
             StringBuilder strTemp = strSql.Append("select PaymentImageSrc from Tb_Payment where PaymentType=@type");
-            return QueryWithParameters(DBName, strTemp.ToString(), new SQLiteParameter("@type", type)).Tables[0].Rows[0][0].ToString();
+            DataTable dt = QueryWithParameters(DBName, strTemp.ToString(), new SQLiteParameter("@type", type)).Tables[0];
+            return dt.Rows.Count == 0 ? string.Empty : dt.Rows[0][0].ToString();
         }
         public override int UpdateAliOrWeChat(string type, byte[] imagebyte, string src, string DBName)
         {
