@@ -19,18 +19,15 @@ namespace DBUtility.WEBEditionName
         {
             string ltj = string.Empty;
             string ctj = string.Empty;
-            if (!string.IsNullOrEmpty(starttime) || !string.IsNullOrEmpty(endtime))
+            if (!string.IsNullOrEmpty(starttime))
             {
-                string[] condition = { "", " and a.date>='", "", "' and a.date<='", "", "' " };
-                condition[0] = ltj;
-                condition[2] = string.Format("{0:yyyy-MM-dd}", EscapeSqlLiteral(starttime));
-                condition[4] = string.Format("{0:yyyy-MM-dd}", EscapeSqlLiteral(endtime));
-                ltj = string.Concat(condition);
-                string[] condition1 = { "", " and a.date>='", "", "' and a.date<='", "", "' " };
-                condition1[0] = ctj;
-                condition1[2] = string.Format("{0:yyyy-MM-dd}", EscapeSqlLiteral(starttime));
-                condition1[4] = string.Format("{0:yyyy-MM-dd}", EscapeSqlLiteral(endtime));
-                ctj = string.Concat(condition1);
+                ltj = ltj + " and a.date>='" + EscapeSqlLiteral(starttime) + "' ";
+                ctj = ctj + " and a.date>='" + EscapeSqlLiteral(starttime) + "' ";
+            }
+            if (!string.IsNullOrEmpty(endtime))
+            {
+                ltj = ltj + " and a.date<='" + EscapeSqlLiteral(endtime) + "' ";
+                ctj = ctj + " and a.date<='" + EscapeSqlLiteral(endtime) + "' ";
             }
             if (!string.IsNullOrEmpty(employee))
             {
@@ -110,14 +107,13 @@ namespace DBUtility.WEBEditionName
             {
                 strwhere = SQLStr.Str_Combination(strwhere, "btypeid", btypeid, "=");
             }
-            if (!string.IsNullOrEmpty(starttime) || !string.IsNullOrEmpty(endtime))
+            if (!string.IsNullOrEmpty(starttime))
             {
-
-                string[] dsd = { "", " and date>='", "", "' and date<='", "", "' " };
-                dsd[0] = strwhere;
-                dsd[2] = string.Format("{0:yyyy-MM-dd}", EscapeSqlLiteral(starttime));
-                dsd[4] = string.Format("{0:yyyy-MM-dd}", EscapeSqlLiteral(endtime));
-                strwhere = string.Concat(dsd);
+                strwhere = strwhere + " and date>='" + EscapeSqlLiteral(starttime) + "' ";
+            }
+            if (!string.IsNullOrEmpty(endtime))
+            {
+                strwhere = strwhere + " and date<='" + EscapeSqlLiteral(endtime) + "' ";
             }
              count = (int)(MSSList.SelectCount(DBName, " count(*) from  (select * from  CustomerAttendance  where 1=1 "+strwhere+") as a"));
         
@@ -147,14 +143,13 @@ namespace DBUtility.WEBEditionName
         {
             string strwhere = "";
 
-            if (!string.IsNullOrEmpty(begindate) || !string.IsNullOrEmpty(enddate))
+            if (!string.IsNullOrEmpty(begindate))
             {
-
-                string[] inda = { "", " and addtime>='", "", "' and addtime<='", "", "' " };
-                inda[0] = strwhere;
-                inda[2] = string.Format("{0:yyyy-MM-dd}", EscapeSqlLiteral(begindate));
-                inda[4] = string.Format("{0:yyyy-MM-dd}", EscapeSqlLiteral(enddate));
-                strwhere = string.Concat(inda);
+                strwhere = strwhere + " and addtime>='" + EscapeSqlLiteral(begindate) + "' ";
+            }
+            if (!string.IsNullOrEmpty(enddate))
+            {
+                strwhere = strwhere + " and addtime<='" + EscapeSqlLiteral(enddate) + "' ";
             }
             if (!string.IsNullOrEmpty(btypeid))
             {
