@@ -103,9 +103,13 @@ namespace DBUtility.WEBEditionName
             {
                 where = where + $" and [CMBV_groupid] = '{EscapeSqlLiteral(btypeid)}'";
             }
-            if (!string.IsNullOrEmpty(starttime) || !string.IsNullOrEmpty(endtime))
+            if (!string.IsNullOrEmpty(starttime))
             {
-                where = where + $" and CMBV_starttime between '{EscapeSqlLiteral(starttime)}' and '{EscapeSqlLiteral(endtime)}'";
+                where = where + $" and CMBV_starttime >= '{EscapeSqlLiteral(starttime)}'";
+            }
+            if (!string.IsNullOrEmpty(endtime))
+            {
+                where = where + $" and CMBV_starttime <= '{EscapeSqlLiteral(endtime)}'";
             }
 
             // The total is the row count of a full select that uses the same filter as the page
@@ -125,9 +129,13 @@ namespace DBUtility.WEBEditionName
         public override DataTable ShowCusPhotoList(int pagesize, int page, string begindate, string enddate, string btypeid, string loginid, ref int count, string DBName)
         {
             string sqlwhere = "";
-            if (!string.IsNullOrEmpty(begindate) || !string.IsNullOrEmpty(enddate))
+            if (!string.IsNullOrEmpty(begindate))
             {
-                sqlwhere = sqlwhere + $" and fudate between '{EscapeSqlLiteral(begindate)}' and '{EscapeSqlLiteral(enddate)}'";
+                sqlwhere = sqlwhere + $" and fudate >= '{EscapeSqlLiteral(begindate)}'";
+            }
+            if (!string.IsNullOrEmpty(enddate))
+            {
+                sqlwhere = sqlwhere + $" and fudate <= '{EscapeSqlLiteral(enddate)}'";
             }
 
             if (!string.IsNullOrEmpty(btypeid))
