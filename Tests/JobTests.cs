@@ -720,5 +720,18 @@ namespace Tests
             var rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPV3DravoZo_98_3").GetAccountList("1=1", "", "", "jobs143").Rows;
             Assert.Equal(new[] { "Partner A1", "Partner B1" }, rows.Cast<System.Data.DataRow>().Select(r => (string)r["bizpartner"]).OrderBy(p => p));
         }
+
+        // W17 (ERPV3DravoZo_98_3 edition, DataQueryController.GetCustomerInfoWithMap): the selected customer is found by its id.
+        [Fact]
+        public void BTypeByUserSelectOfTheERPV3EditionFindsTheSelectedCustomer()
+        {
+            Sql("jobs151", "drop table Btype");
+            Sql("jobs151", "create table Btype(BTypeId nvarchar(50), SortName nvarchar(50), BTypeCode nvarchar(50), ClientTel nvarchar(50), ClientContact nvarchar(50), Class nvarchar(50), Remark nvarchar(50),"
+                + " OtherTel nvarchar(50), OtherContact nvarchar(50), Address nvarchar(50), SPID int, CountryID int, Active int, ExpiredDate datetime)");
+            Sql("jobs151", "insert into Btype(BTypeId, SortName, BTypeCode) values('B1', 'Shop A', 'C1'), ('B2', 'Shop B', 'C2')");
+
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPV3DravoZo_98_3").GetBTypeByUserSelect("B1", "jobs151");
+            Assert.Equal(new[] { "Shop A:C1" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["SortName"] + ":" + r["BTypeCode"]));
+        }
     }
 }
