@@ -733,5 +733,19 @@ namespace Tests
             System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPV3DravoZo_98_3").GetBTypeByUserSelect("B1", "jobs151");
             Assert.Equal(new[] { "Shop A:C1" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["SortName"] + ":" + r["BTypeCode"]));
         }
+
+        // W17 (ERPV3DravoZo_98_3 edition, DataQueryController.ShowCusAttendanceList): with only a start date, the field visits from that date on, newest first, without deleted ones, and their count.
+        [Fact]
+        public void CusAttendanceListWithOnlyAStartDateListsTheVisitsFromThatDate()
+        {
+            Sql("jobs153", "create table ICO_HYQD_M(ID int, RZ_FSSJ datetime, RZ_WKNR nvarchar(50), RZ_TKCS nvarchar(50), RZ_btypeid nvarchar(50), ABC nvarchar(50), RZ_FXGL nvarchar(50), RZ_hyzt nvarchar(50),"
+                + " RZ_CJ nvarchar(50), RZ_CHK nvarchar(50), GPS_PL_ID nvarchar(50), RZ_FSZ nvarchar(50), Deleted int)");
+            Sql("jobs153", "insert into ICO_HYQD_M(ID, RZ_FSSJ, Deleted) values(1, '2026-03-01', 0), (2, '2026-03-05', 0), (3, '2026-03-06', 1), (4, '2026-03-08', 0)");
+
+            int count = 0;
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPV3DravoZo_98_3").ShowCusAttendanceList("2026-03-04", "", "", "", 10, 0, ref count, "jobs153");
+            Assert.Equal(new[] { "4", "2" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["ID"].ToString()));
+            Assert.Equal(2, count);
+        }
     }
 }
