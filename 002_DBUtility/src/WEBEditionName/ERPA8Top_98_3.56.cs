@@ -13,11 +13,11 @@ namespace DBUtility.WEBEditionName
             string sqlwhere = "";
             if (!StringChecker.IsEmpty(btypeid))
             {
-                sqlwhere = ConditionBuilder.Concat(LiteralStrings.GetString(666546), QuoteEscape(btypeid), LiteralStrings.GetString(7386));
+                sqlwhere = ConditionBuilder.Concat(LiteralStrings.GetString(666546), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(7386));
             }
             if (!StringChecker.IsEmpty(loginid))
             {
-                sqlwhere = ConditionBuilder.Concat(LiteralStrings.GetString(666599), QuoteEscape(loginid), LiteralStrings.GetString(7386));
+                sqlwhere = ConditionBuilder.Concat(LiteralStrings.GetString(666599), EscapeSqlLiteral(loginid), LiteralStrings.GetString(7386));
             }
             StringBuilder builder;
             string dbuser = LiteralStrings.GetString(662447);
@@ -79,8 +79,8 @@ namespace DBUtility.WEBEditionName
         {
             if (!StringChecker.IsEmpty(Num) && !StringChecker.IsEmpty(Sort) && !StringChecker.IsEmpty(Numon) && !StringChecker.IsEmpty(Sorton))
             {
-                string strsql = DateRangeFormatter.Format(LiteralStrings.GetString(670494), (object)(IntParser.Parse(Sort) - 1), QuoteEscape(Num));
-                strsql = StringAppender.Concat(strsql, DateRangeFormatter.Format(LiteralStrings.GetString(670494), (object)(IntParser.Parse(Sorton) + 1), QuoteEscape(Numon)));
+                string strsql = DateRangeFormatter.Format(LiteralStrings.GetString(670494), (object)(IntParser.Parse(Sort) - 1), EscapeSqlLiteral(Num));
+                strsql = StringAppender.Concat(strsql, DateRangeFormatter.Format(LiteralStrings.GetString(670494), (object)(IntParser.Parse(Sorton) + 1), EscapeSqlLiteral(Numon)));
                 return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), strsql) > 0;
             }
             else
@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
 
         public override bool UpdatSetIsHide(string isHide, string BillName, string DBName)
         {
-            string strsql = DateRangeFormatter.Format(LiteralStrings.GetString(670609), QuoteEscape(isHide), QuoteEscape(BillName));
+            string strsql = DateRangeFormatter.Format(LiteralStrings.GetString(670609), EscapeSqlLiteral(isHide), EscapeSqlLiteral(BillName));
             return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), strsql) > 0;
         }
 
@@ -103,11 +103,11 @@ namespace DBUtility.WEBEditionName
             string strwhere = string.Empty;
             if (!StringChecker.IsEmpty(typeName))
             {
-                strwhere = ConditionBuilder.Concat(LiteralStrings.GetString(645190), QuoteEscape(typeName), LiteralStrings.GetString(7386));
+                strwhere = ConditionBuilder.Concat(LiteralStrings.GetString(645190), EscapeSqlLiteral(typeName), LiteralStrings.GetString(7386));
             }
             string[] parts = StringArrayFactory.CreateStringArray(5);
             parts[0] = LiteralStrings.GetString(670745);
-            parts[1] = QuoteEscape(Billid);
+            parts[1] = EscapeSqlLiteral(Billid);
             parts[2] = LiteralStrings.GetString(7386);
             parts[3] = strwhere;
             parts[4] = LiteralStrings.GetString(671655);
@@ -122,18 +122,18 @@ namespace DBUtility.WEBEditionName
         {
             string[] parts = StringArrayFactory.CreateStringArray(5);
             parts[0] = LiteralStrings.GetString(671690);
-            parts[1] = QuoteEscape(KaoqinDate);
+            parts[1] = EscapeSqlLiteral(KaoqinDate);
             parts[2] = LiteralStrings.GetString(671805);
-            parts[3] = QuoteEscape(type);
+            parts[3] = EscapeSqlLiteral(type);
             parts[4] = LiteralStrings.GetString(671830);
             string x = StringJoiner.JoinStrings(parts);
 
             string[] existParts = StringArrayFactory.CreateStringArray(8);
             existParts[0] = x;
             existParts[1] = LiteralStrings.GetString(671839);
-            existParts[2] = QuoteEscape(KaoqinDate);
+            existParts[2] = EscapeSqlLiteral(KaoqinDate);
             existParts[3] = LiteralStrings.GetString(190214);
-            existParts[4] = QuoteEscape(type);
+            existParts[4] = EscapeSqlLiteral(type);
             existParts[5] = LiteralStrings.GetString(190214);
             DateTime now = Clock.Now();
             existParts[6] = DateText.Format(ref now, LiteralStrings.GetString(27576));
@@ -145,20 +145,15 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetHolidayList(string aType, string teamid, string DBName)
         {
-            string filter = ConditionBuilder.Concat(LiteralStrings.GetString(671999), QuoteEscape(teamid), LiteralStrings.GetString(1928));
+            string filter = ConditionBuilder.Concat(LiteralStrings.GetString(671999), EscapeSqlLiteral(teamid), LiteralStrings.GetString(1928));
             return DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), filter)), 0);
         }
 
         public override int DelHolidayData(string num, string DBName)
         {
-            string x = ConditionBuilder.Concat(LiteralStrings.GetString(672243), QuoteEscape(num), LiteralStrings.GetString(7386));
+            string x = ConditionBuilder.Concat(LiteralStrings.GetString(672243), EscapeSqlLiteral(num), LiteralStrings.GetString(7386));
 
             return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), x);
-        }
-
-        private static string QuoteEscape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
     }
 }

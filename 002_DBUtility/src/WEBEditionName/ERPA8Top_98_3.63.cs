@@ -55,13 +55,13 @@ namespace DBUtility.WEBEditionName
                 string[] bTypes = btypeid.Split(',');
                 string[] sListValue = new string[9];
                 sListValue[0] = LiteralStrings.GetString(708803);
-                sListValue[1] = QuoteEscape(billNid);
+                sListValue[1] = EscapeSqlLiteral(billNid);
                 sListValue[2] = LiteralStrings.GetString(705788);
-                sListValue[3] = QuoteEscape(TypeUseruuID);
+                sListValue[3] = EscapeSqlLiteral(TypeUseruuID);
                 sListValue[4] = LiteralStrings.GetString(190214);
                 sListValue[5] = DateTime.Now.ToString("yyyy-MM-dd");
                 sListValue[6] = LiteralStrings.GetString(190214);
-                sListValue[7] = QuoteEscape(BillType);
+                sListValue[7] = EscapeSqlLiteral(BillType);
                 sListValue[8] = LiteralStrings.GetString(709039);
                 string sql = string.Concat(sListValue);
                 for (int i = 0; i < bTypes.Length; i = i + 1)
@@ -86,11 +86,11 @@ namespace DBUtility.WEBEditionName
                 string[] sqlParts = new string[8];
                 sqlParts[0] = sql;
                 sqlParts[1] = LiteralStrings.GetString(709266);
-                sqlParts[2] = QuoteEscape(billNid);
+                sqlParts[2] = EscapeSqlLiteral(billNid);
                 sqlParts[3] = LiteralStrings.GetString(706238);
-                sqlParts[4] = QuoteEscape(TypeUseruuID);
+                sqlParts[4] = EscapeSqlLiteral(TypeUseruuID);
                 sqlParts[5] = LiteralStrings.GetString(706279);
-                sqlParts[6] = QuoteEscape(BillType);
+                sqlParts[6] = EscapeSqlLiteral(BillType);
                 sqlParts[7] = LiteralStrings.GetString(90400);
                 sql = string.Concat(sqlParts);
                 int count = DbExecutor.ExecuteSql(ConnectionFactory.GetDbHelper(DBName), sql);
