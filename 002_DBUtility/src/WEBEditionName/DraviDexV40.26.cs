@@ -33,9 +33,10 @@ namespace DBUtility.WEBEditionName
             // filter set above is dropped.
             if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == IntConstants.GetInt(219500))
             {
-                // The search value is embedded twice, each time escaped, so both occurrences stay
+                // The search value is escaped once and embedded twice, so both occurrences stay
                 // inside their quotes.
-                string[] Param = { StringTable.GetString(423395), EscapeSqlLiteral(search).Replace("{", "{{").Replace("}", "}}"), StringTable.GetString(423444), EscapeSqlLiteral(search).Replace("{", "{{").Replace("}", "}}"), StringTable.GetString(423493) };
+                string safeSearch = EscapeSqlLiteral(search).Replace("{", "{{").Replace("}", "}}");
+                string[] Param = { StringTable.GetString(423395), safeSearch, StringTable.GetString(423444), safeSearch, StringTable.GetString(423493) };
                 ParIdSel = InstanceHolder0523.JoinStrings(Param);
             }
             Volume = StringTable.GetString(423530);

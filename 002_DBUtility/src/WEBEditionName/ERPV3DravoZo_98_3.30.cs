@@ -26,11 +26,12 @@ namespace DBUtility.WEBEditionName
 			}
 			if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == IntConstants.GetInt(144288))
 			{
+				string safeSearch = EscapeSql(search).Replace("{", "{{").Replace("}", "}}");
 				string[] searchParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(144292));
 				SetPart(searchParts, 144296, StringTable.GetString(423395));
-				SetPart(searchParts, 144300, EscapeSql(search).Replace("{", "{{").Replace("}", "}}"));
+				SetPart(searchParts, 144300, safeSearch);
 				SetPart(searchParts, 144304, StringTable.GetString(423444));
-				SetPart(searchParts, 144308, EscapeSql(search).Replace("{", "{{").Replace("}", "}}"));
+				SetPart(searchParts, 144308, safeSearch);
 				SetPart(searchParts, 144312, StringTable.GetString(423493));
 				condition = InstanceHolder0523.JoinStrings(searchParts);
 			}

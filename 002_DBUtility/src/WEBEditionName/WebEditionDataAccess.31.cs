@@ -34,10 +34,11 @@ namespace DBUtility.WEBEditionName
             if ((StringChecker.ToBoolean(search) ? 1 : 0) == IntLookup.GetInt(93652))
             {
                 string[] whereTemp = StringArrayFactory.CreateStringArray(IntLookup.GetInt(93656));
+                string safeSearch = EscapeFormatBraces(EscapeSqlValue(search));
                 whereTemp[IntLookup.GetInt(93660)] = LiteralStrings.GetString(423395);
-                whereTemp[IntLookup.GetInt(93664)] = EscapeSqlValue(search).Replace("{", "{{").Replace("}", "}}");
+                whereTemp[IntLookup.GetInt(93664)] = safeSearch;
                 whereTemp[IntLookup.GetInt(93668)] = LiteralStrings.GetString(423444);
-                whereTemp[IntLookup.GetInt(93672)] = EscapeSqlValue(search).Replace("{", "{{").Replace("}", "}}");
+                whereTemp[IntLookup.GetInt(93672)] = safeSearch;
                 whereTemp[IntLookup.GetInt(93676)] = LiteralStrings.GetString(423493);
                 tsqlWhere = StringJoiner.JoinStrings(whereTemp);
             }
