@@ -195,14 +195,14 @@ Order by ID desc";
             }
             // The count comes from the first column of the first row that the procedure returns
             // when CountMark is "1". StartIndex 0 and EndIndex 1000 go with that call, and the
-            // page bounds do not. This call passes a copy of the parameters in spr, so @Str and
+            // page bounds do not. This call passes the parameters in spr too, so @Str and
             // @Code filter the count as they filter the page.
             count = Convert.ToInt32(WebOtherSQLData.GetWebOtherSQLData.ReturnDt(DBName, "QP_GetBelratorEmployeeTable",
                 new string[] { "Strwhere", "OrderString", "StartIndex", "EndIndex", "Mode", "CountMark" },
                 new string[] { "" + sqlwhere + "", "", "0", "1000", "" + mode + "", "1" },
-                spr.Select(p => (SqlParameter)((ICloneable)p).Clone()).ToArray()).Rows[0][0]);
+                spr).Rows[0][0]);
             // This second call has an empty CountMark and passes model.Page and model.Rows as
-            // StartIndex and EndIndex. It also passes the parameters in spr.
+            // StartIndex and EndIndex. It passes the same parameters, which DbHelperSQL frees after each call.
             return WebOtherSQLData.GetWebOtherSQLData.ReturnDt(DBName, "QP_GetBelratorEmployeeTable",
                 new string[] { "Strwhere", "OrderString", "StartIndex", "EndIndex", "Mode", "CountMark" },
                 new string[] { "" + sqlwhere + "", "", "" + model.Page + "", "" + model.Rows + "", "" + mode + "", "" }, spr);
@@ -232,11 +232,11 @@ Order by ID desc";
                 mode = Convert.ToInt32(model.ModeSQLCorr);
             }
             // The count is read from the first column of the first row of the CountMark "1" call,
-            // with bounds 0 to 1000 and a copy of the parameters in spr, so it is filtered as the page is.
+            // with bounds 0 to 1000 and the parameters in spr, so it is filtered as the page is.
             count = Convert.ToInt32(WebOtherSQLData.GetWebOtherSQLData.ReturnDt(DBName, "QP_GetBelratorStockTable",
                 new string[] { "Strwhere", "OrderString", "StartIndex", "EndIndex", "Mode", "CountMark" },
                 new string[] { "" + sqlwhere + "", "", "0", "1000", "" + mode + "", "1" },
-                spr.Select(p => (SqlParameter)((ICloneable)p).Clone()).ToArray()).Rows[0][0]);
+                spr).Rows[0][0]);
             // The page call uses model.Page and model.Rows as StartIndex and EndIndex, together
             // with the filter parameters in spr.
             return WebOtherSQLData.GetWebOtherSQLData.ReturnDt(DBName, "QP_GetBelratorStockTable",
