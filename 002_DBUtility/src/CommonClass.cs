@@ -30,15 +30,13 @@ namespace DBUtility
 
         public string GetPCMACaddress()
         {
-            // getPCMAC returns null when no adapter matches, and an empty string is returned
-            // then.
-            NetworkInterface nic = getPCMAC();
-            return nic == null ? "" : printNetworkInfo(nic);
+            // getPCMAC returns null when no adapter matches, and printNetworkInfo then gives an
+            // empty string.
+            return printNetworkInfo(getPCMAC());
         }
         public string GetPCMACaddressZENMEFEN()
         {
-            NetworkInterface nic = getPCMAC();
-            return nic == null ? "" : printNetworkInfo(nic);
+            return printNetworkInfo(getPCMAC());
         }
         /// <summary>
         /// 获取本机物理地址
@@ -96,8 +94,8 @@ namespace DBUtility
         //get物理地址
         private static string printNetworkInfo(NetworkInterface nic)
         {
-            // Gives dash-separated uppercase hex, e.g. "00-1A-2B-3C-4D-5E".
-            return BitConverter.ToString(nic.GetPhysicalAddress().GetAddressBytes());
+            // Gives dash-separated uppercase hex, e.g. "00-1A-2B-3C-4D-5E", or "" for no adapter.
+            return nic == null ? "" : BitConverter.ToString(nic.GetPhysicalAddress().GetAddressBytes());
         }
         //get网卡实例
         private NetworkInterface getPCMAC()
