@@ -85,26 +85,21 @@ namespace DBUtility.PhoneInterface
                         // Paging rule: the loop goes on only while the page just fetched holds
                         // more than BllGlobalPara._Count rows, and each round moves the offset
                         // forward by _Count. With _Count at 500, the offsets run 0, 500, 1000 and
-                        // so on until a page comes back with 500 rows or fewer.
-                        if (FunctionBase.F_TConvert(FunctionBase.SafeGetRows(dt)) > BllGlobalPara._Count)
+                        // so on until a page comes back with 500 rows or fewer. Every page is inserted.
+                        bool fullPage = FunctionBase.F_TConvert(FunctionBase.SafeGetRows(dt)) > BllGlobalPara._Count;
+                        bl = Function3.SQLiteBulkInsert(dt, WCDictionary.WCDC.GYS.ToString(), connectstr);
+                        if (bl == false)
                         {
-                            bl = Function3.SQLiteBulkInsert(dt, WCDictionary.WCDC.GYS.ToString(), connectstr);
-                            if (bl == false)
-                            {
-                                return false;
-                            }
+                            return false;
+                        }
+                        if (fullPage)
+                        {
                             NewCounts = NewCounts + BllGlobalPara._Count;
                         }
                         else
                         {
-                            // A page at or under _Count rows is inserted and then ends the loop.
-                            // NewCounts is reset to 0 so the offset does not
-                            // carry past this block.
-                            bl = Function3.SQLiteBulkInsert(dt, WCDictionary.WCDC.GYS.ToString(), connectstr);
-                            if (bl == false)
-                            {
-                                return false;
-                            }
+                            // A page at or under _Count rows ends the loop. NewCounts is reset to 0
+                            // so the offset does not carry past this block.
                             NewSupper = false;
                             NewCounts = 0;
                         }
