@@ -52,10 +52,6 @@ namespace DBUtility.PhoneInterface
                     table = GetViewPTypeSaleVipAjustList(DbName,null,EditionName);
                     // Whatever the result here, curycoupon and the base fill still run.
                     Flag = InputSQLiteTable(table, "salevipajust", connectstr);
-                    if (Flag == true)
-                    {
-                        Flag = true;
-                    }
                 }
 
                 if (TN.Contains("curycoupon")==true)
