@@ -72,9 +72,10 @@ namespace DBUtility.WEBEditionName
 
             string SQL = "SELECT * " +
                         "FROM (SELECT " + Wheres + ") as TableNofit ";
-            count = (int)getAggregateResult(DBUtility.SQLHelper.GetConnection(DBName), "Count(*)", " (SELECT " + Wheres + ") as TableNofit ");
-
-            return getDataTable(DBUtility.SQLHelper.GetConnection(DBName), SQL);
+            // Nothing is paged here, so the count is the number of rows read.
+            DataTable table = getDataTable(DBUtility.SQLHelper.GetConnection(DBName), SQL);
+            count = table.Rows.Count;
+            return table;
         }
     }
 }
