@@ -162,14 +162,7 @@ namespace DBUtility.WEBEditionName
             }
             if (!string.IsNullOrEmpty(Person) && Person != "$_#!")
             {
-                if (Person == "$_#!")
-                {
-                    strWhere = strWhere + " AND '" + EscapeSqlLiteral(Person) + "' IN (B2.BTypeMCode,B2.SPY,B2.SWB,B2.SPy2,B2.Mobile)";
-                }
-                else
-                {
-                    strWhere = strWhere + " AND (B2.FullName='" + EscapeSqlLiteral(Person) + "')";
-                }
+                strWhere = strWhere + " AND (B2.FullName='" + EscapeSqlLiteral(Person) + "')";
             }
 
             if (!string.IsNullOrEmpty(Person) && Person.Contains("$_#!"))
