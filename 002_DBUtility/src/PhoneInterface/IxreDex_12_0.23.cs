@@ -29,14 +29,7 @@ namespace DBUtility.PhoneInterface
 
             if (VipCardCode.Trim().Length > 4)
             {
-                string[] arrStr = new string[] {
-                    "and (",
-                string.Format("{0}.[CardNum] like '%{1}%' ", "AA", VipCardCode.Replace("'", "''")),
-                "OR ",
-                string.Format("{0}.[CardNum] like '%{1}%') ", "AA", VipCardCode.Replace("'", "''"))
-            };
-
-                filter = string.Concat(arrStr);
+                filter = string.Format("and {0}.[CardNum] like '%{1}%' ", "AA", VipCardCode.Replace("'", "''"));
             }
 
             if (VipCardPhone.Trim().Length > 0)
@@ -47,11 +40,6 @@ namespace DBUtility.PhoneInterface
             if (VipCardName.Trim().Length > 0)
             {
                 filter = filter + string.Format("and {0}.[CardName]  LIKE '%{1}%' ", "AA", VipCardName.Replace("'", "''"));
-            }
-
-            if (VipCardPhone.Trim().Length > 0)
-            {
-                filter = filter + string.Format("and {0}.[CardPhone]  LIKE '%{1}%' ", "AA", VipCardPhone.Replace("'", "''"));
             }
 
             #endregion 过滤条件
