@@ -788,12 +788,9 @@ namespace BLL.Interface
             Boolean resultSum = Double.TryParse(m.gatherdataList.FirstOrDefault().money, out money);
             total += money;
             // When the first entry is '总计', the result is its money minus the sum of the payments.
-            // For example, with a total of 100 and payments 30 and 20 the
-            // result is "50.00".
+            // For example, with a total of 100 and payments 30 and 20 the result is "50.00".
             if (m.gatherdataList.FirstOrDefault().type == "总计")
             {
-                Boolean a = Double.TryParse(m.gatherdataList.FirstOrDefault().money, out money);
-                total = money;
                 foreach (BillPayList p in m.paydataList)
                 {
                     Boolean b = Double.TryParse(p.money, out money);
