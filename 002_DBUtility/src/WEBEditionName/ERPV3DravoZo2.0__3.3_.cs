@@ -88,7 +88,7 @@ namespace DBUtility.WEBEditionName
             string selllistNumber = string.IsNullOrEmpty(Convert.ToString(DT.Rows[0][0])) == true ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
                             : Convert.ToString(DT.Rows[0][0]).Substring(2);
 
-            string newOrderNumber = string.Empty;
+            string newOrderNumber = DateTime.Now.ToString("yyyyMMdd") + "0001";
 
             if (selllistNumber.Length > 8 && selllistNumber.All(char.IsDigit))
             {
@@ -99,14 +99,6 @@ namespace DBUtility.WEBEditionName
                     lastNumInt += 1;
                     newOrderNumber = factent + lastNumInt.ToString("D4");//转换为4位数
                 }
-                else
-                {
-                    newOrderNumber = DateTime.Now.ToString("yyyyMMdd") + "0001";
-                }
-            }
-            else
-            {
-                newOrderNumber = DateTime.Now.ToString("yyyyMMdd") + "0001";
             }
 
             if (DT.Rows.Count > 0)
