@@ -17,52 +17,38 @@ namespace DBUtility.WEBEditionName
 
         public static Dictionary<string, object> operClassesDict = new Dictionary<string, object>();
 
-        private static bool ContainsVersion(string version)
-        {
-            lock (objs)
-            {
-                return operClassesDict.Keys.Contains(version);
-            }
-        }
-
         public static BaseWEBEditionName getPhoneInterfaceVersion(String Version)
         {
-
-            if (ContainsVersion(Version) == false)
+            object outObj;
+            lock (objs)
             {
-                Assembly assembly = Assembly.GetExecutingAssembly();
-                // Version must be a class name in this namespace and assembly; otherwise GetType
-                // returns null and CreateInstance throws.
-                Type type = assembly.GetType("DBUtility.WEBEditionName." + Version);
+                if (operClassesDict.TryGetValue(Version, out outObj))
+                {
+                    return (BaseWEBEditionName)outObj;
+                }
+            }
 
-                BaseWEBEditionName operClass = (BaseWEBEditionName)Activator.CreateInstance(type);
+            Assembly assembly = Assembly.GetExecutingAssembly();
+            // Version must be a class name in this namespace and assembly; otherwise GetType
+            // returns null and CreateInstance throws.
+            Type type = assembly.GetType("DBUtility.WEBEditionName." + Version);
 
-                lock (objs)
+            BaseWEBEditionName operClass = (BaseWEBEditionName)Activator.CreateInstance(type);
+
+            lock (objs)
+            {
+
+                // Checked again under the lock because another thread may have added this
+                // version since the first check; Add would throw on a duplicate key.
+                if (operClassesDict.Keys.Contains(Version) == false)
                 {
 
-                    // Checked again under the lock because another thread may have added this
-                    // version since the first check; Add would throw on a duplicate key.
-                    if (operClassesDict.Keys.Contains(Version) == false)
-                    {
-
-                        operClassesDict.Add(Version, operClass);
-                    }
-
+                    operClassesDict.Add(Version, operClass);
                 }
 
-                return operClass;
+            }
 
-            }
-            else
-            {
-                object outObj = new object();
-                bool bl;
-                lock (objs)
-                {
-                    bl = operClassesDict.TryGetValue(Version, out outObj);
-                }
-                return (BaseWEBEditionName)outObj;
-            }
+            return operClass;
         }
     }
 }
