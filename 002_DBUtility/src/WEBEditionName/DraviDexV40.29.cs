@@ -105,10 +105,6 @@ namespace DBUtility.WEBEditionName
             {
                 StrsourceStr.Append(string.Format(@"UPDATE " + Utils.Loginkeyll + " SET SystemStatusValues='{0}' WHERE TypeName='{1}'", EscapeSqlLiteral(TypeValues), EscapeSqlLiteral(TypeName)));
             }
-            if (TypeName.Equals("打印设置"))
-            {
-                StrsourceStr.Append(string.Format(@" UPDATE " + Utils.Loginkeyll + " SET SystemStatusValues='{0}' Where TypeName='打印设置';", EscapeSqlLiteral(TypeValues)));
-            }
             if (TypeName.Equals("保存历史聊天记录"))
             {
                 StrsourceStr.Append(string.Format(@" UPDATE " + Utils.Loginkeyll + " SET SystemStatusValues=SystemStatusValues"));
@@ -208,12 +204,6 @@ namespace DBUtility.WEBEditionName
             {
                 return false;
             }
-        }
-
-
-        private static string QuoteSqlIdentifier(string value)
-        {
-            return "[" + (value ?? string.Empty).Replace("]", "]]") + "]";
         }
     }
 }
