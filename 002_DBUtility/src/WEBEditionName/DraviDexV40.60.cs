@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
         public override System.Data.DataTable GetExcelPunchListByUser(string aLoginID, string aStrDate, string aEndDate, string aType, string order, string teamid, string DBName)
         {
             string DATE, sqlbody, sqlorder;
-            StringBuilder userwhere, tblsqlwhere, hhwhere;
+            StringBuilder userwhere, tblsqlwhere;
             string beginDate = aStrDate;
             if (StringUtil.IsEmpty(aStrDate))
             {
@@ -43,7 +43,6 @@ namespace DBUtility.WEBEditionName
             
 
             tblsqlwhere = new StringBuilder();
-            hhwhere = new StringBuilder();
 
 
             if (aType == "1")
@@ -61,7 +60,6 @@ namespace DBUtility.WEBEditionName
                     long cc = StringUtil.MyParseInt(ss[0]);
                     long c2 = StringUtil.MyParseInt(ss[1]);
                     tblsqlwhere.Append(" and year=" + cc + " and Month=" + c2 + " ");
-                    hhwhere.Append(" and year=" + cc + " and Month=" + c2 + " ");
 
 
                 }
@@ -84,14 +82,12 @@ namespace DBUtility.WEBEditionName
                 {
                     // SqlNumber throws before the query is built if teamid is not an integer.
                     tblsqlwhere.Append("and Team=" + SqlNumber(teamid));
-                    hhwhere.Append("and Team=" + SqlNumber(teamid));
                 }
 
                 if ((StringUtil.IsEmpty(aStrDate) == false) && (StringUtil.IsEmpty(aEndDate) == false))
                 {
                     // When both dates are given, QDate is bounded on both ends, inclusive.
                     tblsqlwhere.Append("and QDate>='" + SqlText(aStrDate) + "' and QDate<='" + SqlText(aEndDate) + "'");
-                    hhwhere.Append("and QDate>='" + SqlText(aStrDate) + "' and QDate<='" + SqlText(aEndDate) + "'");
                 }
                 else
                 {
@@ -99,7 +95,6 @@ namespace DBUtility.WEBEditionName
                     {
                         // With only a start date, just the lower bound applies.
                         tblsqlwhere.Append("and QDate>='" + SqlText(aStrDate) + "'");
-                        hhwhere.Append("and QDate>='" + SqlText(aStrDate) + "'");
                     }
                 }
             }
