@@ -261,7 +261,6 @@ order by c.BtypeNo");
                  where   estatemgrno=-1  and btypeno in ({0}) ", btypeNoList);
             sql += string.Format(" update btypeuser set ProhibitBtype = null where estatemgrno=-1 and btypeno in ({0}) ", btypeNoList);
 
-            string str_BqPriceObjNo = "";
             Dictionary<string, string> prohibitByBtype = new Dictionary<string, string>();
 
             string modelSqlStr = string.Format("select BTypeNo,BqPriceObjNo FROM dbo.UploadCustomer_GPSPricePermitAndProhibit o WHERE BTypeNo IN ({0}) and PricePermitFlag=0", btypeNoList);
@@ -276,11 +275,9 @@ order by c.BtypeNo");
                     string rowObjNo = dataTable.Rows[i]["BqPriceObjNo"].ToString();
                     prohibitByBtype[rowBtypeNo] = prohibitByBtype.ContainsKey(rowBtypeNo) ? prohibitByBtype[rowBtypeNo] + "," + rowObjNo : rowObjNo;
                 }
-
-                str_BqPriceObjNo = str_BqPriceObjNo.TrimStart(new char[] { ',' });
             }
 
-            sql += string.Format(" update btypeuser set ProhibitBtype = '{0}' where   estatemgrno=-1  and btypeno in ({1}) ", EscapeSqlText(str_BqPriceObjNo), btypeNoList);
+            sql += string.Format(" update btypeuser set ProhibitBtype = '' where   estatemgrno=-1  and btypeno in ({0}) ", btypeNoList);
             foreach (KeyValuePair<string, string> kv in prohibitByBtype)
             {
                 sql += string.Format(" update btypeuser set ProhibitBtype = '{0}' where   estatemgrno=-1  and btypeno = '{1}' ", EscapeSqlText(kv.Value), EscapeSqlText(kv.Key));
