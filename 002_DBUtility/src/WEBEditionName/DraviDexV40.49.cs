@@ -61,20 +61,13 @@ namespace DBUtility.WEBEditionName
                 for (int i1 = 0; i1 < ptypes.Length; i1 = i1 + 1)  //产品类别
                 {
                     string ptype = EscapeSql(ptypes[i1].Substring(0, ptypes[i1].IndexOf('|')));
-                    if (ptype == "0")
+                    if (i1 == 0)
                     {
-                        whereStr += string.Format(i1 == 0 ? @" productid='{0}' " : @" or productid='{0}' ", 0);
+                        whereStr += string.Format(@" productid='{0}' ", ptype);
                     }
                     else
                     {
-                        if (i1 == 0)
-                        {
-                            whereStr += string.Format(@" productid='{0}' ", ptype);
-                        }
-                        else
-                        {
-                            whereStr += string.Format(@" or productid='{0}' ", ptype);
-                        }
+                        whereStr += string.Format(@" or productid='{0}' ", ptype);
                     }
                 }
                 cus = string.Format(@"select * from ctptypealarmset where SearchArea='{1}' and ({0})", whereStr, EscapeSql(btypeid));
