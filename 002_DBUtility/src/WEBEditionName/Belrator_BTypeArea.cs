@@ -254,7 +254,6 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public int GetBACount(string selType,string nameORcode, string parid,string DBName)
         {
-            string selfParID ="";
             string parIDStr = "";
             if (string.IsNullOrEmpty(parid))
             {
@@ -268,11 +267,11 @@ namespace DBUtility.WEBEditionName
             {
                 if (selType.Equals("1"))
                 {
-                    parIDStr = string.Format("and NName like '%{0}%'", SqlText(nameORcode), selfParID);
+                    parIDStr = string.Format("and NName like '%{0}%'", SqlText(nameORcode));
                 }
                 else if (selType.Equals("2"))
                 {
-                    parIDStr = string.Format("and TypeID like '%{0}%'", SqlText(nameORcode), selfParID);
+                    parIDStr = string.Format("and TypeID like '%{0}%'", SqlText(nameORcode));
                 }   //名称或编号查询
             }
             
