@@ -204,7 +204,7 @@ namespace DBUtility.WEBEditionName
 
                 String chinaMan = GetSpellCode(fullName);
                 string updateSql = @"update Belrator_BTypeLevel 
-                                              set UserCode='{0}',FullName='{1}',PinYing='{2}',Comment='{3}',PinYingChar=PinYingChar 
+                                              set UserCode='{0}',FullName='{1}',PinYing='{2}',Comment='{3}' 
                                                where TypeID='{4}'";
 
 
