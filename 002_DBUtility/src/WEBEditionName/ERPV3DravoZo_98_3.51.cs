@@ -63,12 +63,12 @@ namespace DBUtility.WEBEditionName
             cmd[6] = @" order by U.iRowDate desc OFFSET ";
             string[] dsd = cmd;
             int dse = 7;
-            string d = (page + 1).ToString();
+            string d = page.ToString();
             dsd[dse] = d;
             cmd[8] = " ROWS FETCH NEXT ";
             string[] dsj = cmd;
             int dsk = 9;
-            string j = (page + pagesize).ToString();
+            string j = pagesize.ToString();
             dsj[dsk] = j;
             string dso = string.Concat(cmd);
             string[] dsn = new string[7];
@@ -106,8 +106,8 @@ namespace DBUtility.WEBEditionName
         public override bool UpdateImgType(string isstop, string typeusercode, string DBName)
         {
             string str = SysStandardClass.TableName.s_photo + @" SET  IsStop ='{0}',DelSign='{1}'";
-            string str2 = isstop;
-            string str3 = typeusercode;
+            string str2 = EscapeSql(isstop);
+            string str3 = EscapeSql(typeusercode);
 
             string s = string.Format(
                 str,
@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
         }
         public override bool IsImgType(string typename, string DBName)
         {
-            string s = string.Format(@"SELECT m.* FROM s_basephoto m WHERE m.PhotoName='{0}'", typename);
+            string s = string.Format(@"SELECT COUNT(1) FROM s_basephoto m WHERE m.PhotoName='{0}'", EscapeSql(typename));
             DataTable temp = SqlHelper.ExecuteDatableByP(ClassPulicParameters.Sys_DBConnString + DBName, s);
             return ((int)temp.Rows[0][0] > 0 ? true : false);
         }
@@ -144,17 +144,17 @@ namespace DBUtility.WEBEditionName
             }
             string timestr = SysStandardClass.TableName.s_photo + @" SET PhotoName ='{0}',UpdateTime ='{2}' WHERE TypeNum ='{1}'";
 
-            string nametr = typename;
-            string numtr = num;
+            string nametr = EscapeSql(typename);
+            string numtr = EscapeSql(num);
             string s = string.Format(timestr, nametr, numtr, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             return SqlHelper.ExecuteSqlCountByP(ClassPulicParameters.Sys_DBConnString + DBName, s) > 0;
         }
         public override bool deleteImgData(string BillId, string typeid, string DBName)
         {
             string sql = string.Format(@"DELETE from s_basephoto  WHERE 1=1", BillId, typeid);
-            if (SqlHelper.ExecuteDatableByP(ClassPulicParameters.Sys_DBConnString + DBName, string.Format("select  count(1) from  s_basephoto where IsStop='Y' and  BillId='{0}' and 1=1{1}", BillId, string.Empty)).Rows.Count > 0)
+            if (SqlHelper.ExecuteDatableByP(ClassPulicParameters.Sys_DBConnString + DBName, string.Format("select  count(1) from  s_basephoto where IsStop='Y' and  BillId='{0}' and 1=1{1}", EscapeSql(BillId), string.Empty)).Rows.Count > 0)
             {
-                sql = sql + string.Format(@"  AND BillId='{0}' AND 1=1", BillId, string.Empty);
+                sql = sql + string.Format(@"  AND BillId='{0}' AND 1=1", EscapeSql(BillId), string.Empty);
             }
 
             return SqlHelper.ExecuteSqlCountByP(ClassPulicParameters.Sys_DBConnString + DBName, sql) > 0;
@@ -164,11 +164,11 @@ namespace DBUtility.WEBEditionName
             string where = string.Empty;
             if (!string.IsNullOrEmpty(typename))
             {
-                where = string.Format(@" and  {0}='{1}'", typename, "True");
+                where = string.Format(@" and  {0}='{1}'", QuoteName(typename), "True");
             }
             string s = string.Format(
                 @"SELECT m.TypeNum,m.Id,m.PhotoName,Convert(varchar,m.Uploadtime,120) Uploadtime,m.FillId,n.TypeName,n.IsDefault
-                    FROM s_basephoto m LEFT JOIN s_BaseTempletDetailImageType n on m.TypeNum=n.TypeNum  WHERE m.BillId='{0}' and n.DelSign='Y'{1}", BillId, where);
+                    FROM s_basephoto m LEFT JOIN s_BaseTempletDetailImageType n on m.TypeNum=n.TypeNum  WHERE m.BillId='{0}' and n.DelSign='Y'{1}", EscapeSql(BillId), where);
             return SqlHelper.ExecuteDatableByP(ClassPulicParameters.Sys_DBConnString + DBName, s);
         }
 
@@ -176,13 +176,17 @@ namespace DBUtility.WEBEditionName
         {
             var where = "";
             if (!string.IsNullOrEmpty(virtualname))
-                where = string.Format(" AND {0}='{1}'", virtualname, string.Empty);
+                where = string.Format(" AND {0}='{1}'", QuoteName(virtualname), string.Empty);
             else
                 where="";
             string s = string.Format(
-                "Select Top 900  *  From s_BaseSingleImage WITH (NOLOCK) where TypeNum in (select TypeNum from s_BaseTempletDetailImageType where {0} ){1}", where, "  ORDER BY  iRowDate DESC");
+                "Select Top 900  *  From s_BaseSingleImage WITH (NOLOCK) where TypeNum in (select TypeNum from s_BaseTempletDetailImageType where 1=1{0} ){1}", where, "  ORDER BY  iRowDate DESC");
     
             return SqlHelper.ExecuteDatableByP(ClassPulicParameters.Sys_DBConnString + DbName, s);
+        }
+        private static string QuoteName(string name)
+        {
+            return string.Join(".", name.Split('.').Select(p => "[" + p.Replace("]", "]]") + "]"));
         }
     }
 }
