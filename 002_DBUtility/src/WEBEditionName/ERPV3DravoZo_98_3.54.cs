@@ -49,7 +49,7 @@ case when BillFlag=0 then cast(PriceUnit*OrderQty  as  decimal(18,2)) else STOCK
  (OrderQty-Qty) BuyQty,
 cast((OrderQty-Qty)*PriceUnit as decimal(18,2)) AmotBuy,CheckBuyAmount,
 FQty,NeedQty,fPurQty fromCangKu,
-(select isnull(SUM(pp.STOCKQTY),0) from ProductQty pp where pp.PTypeID=p.MainID) fromOthers,
+(select isnull(SUM(pp.STOCKQTY),0) from ProductQty pp where pp.PTypeID=p.PTypeId) fromOthers,
 BillFlag,IsArr,ArrFinished,OrderQty,Scraped,Stopped,RStopCode,MailRStop,FormID from BOfferDiscountStatic p) a
 left join (
 select FCODE from P_UploadFile 
@@ -90,7 +90,7 @@ where RowNo between ({1}-1)*{0}+1 and {1}*{0}", pageSize, page, strsql);
                 strsql = strsql + " and p.DDate <= '" + EscapeSql(enddate) + "'";
             }
             string sql = string.Format(@"select * from (
-select top {0} '' LinkFile,* ,cast(case when FCODE<>0 then 0 else 1 end as bit) HasFile from (
+select row_number() over(order by a.DDate desc) RowNo,'' LinkFile,* ,cast(case when FCODE<>0 then 0 else 1 end as bit) HasFile from (
 select '' f1,p.MainID,FType,Users,DDate,BTypeId,PTypeId,p.BtypeName,p.Mobile,p.SalesName,p.BillNumber,p.PTypeName,p.Brand,StockQty,p.WLNumber,p.unit,p.PriceUnit,p.Qty Qty,p.Price Sell,p.STOCKAMOUNT STOCKAMOUNT,p.Qty-p.OrderQty BuyQty,
 case when p.Qty-p.OrderQty<=0 then 0 else CONVERT(decimal(18,2),(p.Qty-p.OrderQty)*p.PriceUnit) end AmotBuy,p.CheckBuyAmount,
 FQty,NeedQty,fPurQty fromCangKu,
@@ -99,7 +99,7 @@ d.Supply,d.Address,d.RecCountry,d.Tel,d.Fax,d.SaleAddress,d.SPayAccount,d.RecPoP
 d.SaleCountry,d.SaleAddress,d.SaleName,d.SalePercent,d.CurName,d.CurBUCheck Exchange,d.EquDes,
 d.Remark,d.Contact, BillFlag,IsArr,ArrFinished,OrderQty,Scraped,Stopped,RStopCode,MailRStop from sale..Sbill s inner join ERPV3DravoZo_98_3..BOfferDiscountStatic p
 on s.MainID=p.BusiID
-left join Sale..SBill d on s.MainID=d.MainID{2}) a left join (select FCODE from P_UploadFile where BillTypeID=8202 group by FCODE )B on a.MainID=B.FCODE where 1=1 ORDER BY a.DDate desc", pageSize, page, strsql);
+left join Sale..SBill d on s.MainID=d.MainID where 1=1{2}) a left join (select FCODE from P_UploadFile where BillTypeID=8202 group by FCODE )B on a.MainID=B.FCODE) T where RowNo between ({1}-1)*{0}+1 and {1}*{0} ORDER BY RowNo", pageSize, page, strsql);
             string strSql = @"select count(*) ToTalCount from ERPV3DravoZo_98_3..BOfferDiscountStatic p
 where exists(select 1 from sale..Sbill s where s.MainID=p.BusiID)" + strsql;
             DataTable da = DBUtility.CreateConn.GetConn(DBName).ExecuteDataSet(strSql).Tables[0];
@@ -189,7 +189,7 @@ d.Supply,d.Address,d.RecCountry,d.Tel,d.Fax,d.SaleAddress,d.SPayAccount,d.RecPoP
 d.SaleCountry,d.SaleAddress,d.SaleName,d.SalePercent,d.CurName,d.CurBUCheck Exchange,d.EquDes,
 d.Remark,d.Contact,BillFlag,IsArr,ArrFinished,OrderQty,Scraped,Stopped,RStopCode,MailRStop from sale..Sbill s inner join ERPV3DravoZo_98_3..BOfferDiscountStatic p
 on s.MainID=p.BusiID
-left join Sale..SBill d on s.MainID=d.MainID{0}) a left join (select FCODE from P_UploadFile where BillTypeID=8202 group by FCODE )B on a.MainID=B.FCODE where 1=1 ORDER BY a.DDate desc", strsql);
+left join Sale..SBill d on s.MainID=d.MainID where 1=1{0}) a left join (select FCODE from P_UploadFile where BillTypeID=8202 group by FCODE )B on a.MainID=B.FCODE where 1=1 ORDER BY a.DDate desc", strsql);
 
             DataTable dt = DBUtility.CreateConn.GetConn(DBName).ExecuteDataSet(sql1).Tables[0];
             return dt;
@@ -212,7 +212,7 @@ case when BillFlag=0 then cast(PriceUnit*OrderQty  as  decimal(18,2)) else STOCK
  (Qty-OrderQty) BuyQty,
 cast((Qty-OrderQty)*PriceUnit as decimal(18,2)) AmotBuy,CheckBuyAmount,
 FQty,NeedQty,fPurQty fromCangKu,
-(select isnull(SUM(pp.STOCKQTY),0) from ProductQty pp where pp.PTypeID=p.MainID) fromOthers,
+(select isnull(SUM(pp.STOCKQTY),0) from ProductQty pp where pp.PTypeID=p.PTypeId) fromOthers,
 BillFlag,IsArr,ArrFinished,OrderQty,Scraped,Stopped,RStopCode,MailRStop,FormID from  BOfferDiscountStatic p) a 
 left join (
 select FCODE from P_UploadFile 
