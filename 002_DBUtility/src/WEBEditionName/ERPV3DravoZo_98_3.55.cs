@@ -12,8 +12,8 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetBillListData(string btypeid, string loginid, int pageSize, int pIndex, ref int recordCount, string DBName)
         {
-            // perSql holds at most one filter; when both ids parse, the login filter replaces the
-            // bill-type filter rather than adding to it.
+            // perSql holds the optional filters; when both ids parse, the login filter is added
+            // after the bill-type filter.
             string perSql = "";
 
             long billType;
@@ -27,7 +27,7 @@ namespace DBUtility.WEBEditionName
             // so the query runs unfiltered.
             if (long.TryParse(loginid, out loginNumber))
             {
-                perSql = "AND loginid=" + loginNumber + " ";
+                perSql += "AND loginid=" + loginNumber + " ";
             }
 
             StringBuilder sb = new StringBuilder();
