@@ -8,6 +8,7 @@ namespace DBUtility.WEBEditionName
 	{
 		public override System.Data.DataTable GetCusPtypeAlarmSet( string btypeid,  string ptypeid,  string DBName)
 		{
+			btypeid = EscapeSql(btypeid);
 			string str = StringFormatter.BuildSelectSql(StringTable.GetString(681355), btypeid, StringTable.GetString(451871));
 			DataTable table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str)), IntConstants.GetInt(154260));
 			string str2 = string.Empty;
@@ -47,7 +48,7 @@ namespace DBUtility.WEBEditionName
 			string[] array = SingletonHolder0142.Split(str11, separator);
 			for (int i = IntConstants.GetInt(154316); i < StringArrayLength.GetLength(array); i += IntConstants.GetInt(154336))
 			{
-				string str12 = SingletonSentinel100.Substring(array[i], IntConstants.GetInt(154320), SingletonHolder0473.IndexOf(array[i], (char)IntConstants.GetInt(154324)));
+				string str12 = EscapeSql(SingletonSentinel100.Substring(array[i], IntConstants.GetInt(154320), SingletonHolder0473.IndexOf(array[i], (char)IntConstants.GetInt(154324))));
 				if (InternalHolder122.IsEqual(str12, StringTable.GetString(38968)))
 				{
 					str9 = SingletonHolder0104.Concat(str9, RiverAtlas.Format(StringTable.GetString(682807), IntConstants.GetInt(154328)));
@@ -90,19 +91,19 @@ namespace DBUtility.WEBEditionName
 			string condition = "";
 			if ((SelfHolder037.ToBoolean(StartTime) ? 1 : 0) == IntConstants.GetInt(154388))
 			{
-				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(672344), StartTime, StringTable.GetString(7386));
+				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(672344), EscapeSql(StartTime), StringTable.GetString(7386));
 			}
 			if ((SelfHolder037.ToBoolean(EndTime) ? 1 : 0) == IntConstants.GetInt(154392))
 			{
-				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(672387), EndTime, StringTable.GetString(7386));
+				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(672387), EscapeSql(EndTime), StringTable.GetString(7386));
 			}
 			if ((SelfHolder037.ToBoolean(cusid) ? 1 : 0) == IntConstants.GetInt(154396))
 			{
-				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(672432), cusid, StringTable.GetString(7386));
+				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(672432), EscapeSql(cusid), StringTable.GetString(7386));
 			}
 			if ((SelfHolder037.ToBoolean(empid) ? 1 : 0) == IntConstants.GetInt(154400))
 			{
-				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(672469), empid, StringTable.GetString(7386));
+				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(672469), EscapeSql(empid), StringTable.GetString(7386));
 			}
 			Marker068.Append(builder, StringTable.GetString(684293));
 			Marker068.Append(builder, StringTable.GetString(684326));
