@@ -42,11 +42,11 @@ namespace DBUtility.WEBEditionName
             {
                 sb = new StringBuilder();
                 StringBuilder insertColumnName = sb.Append(" Name,");
-                StringBuilder insertColumnValue = sb.Append("'@Name',");
-                StringBuilder updateColumnValue = sb.Append("Name='@Name',");
-                StringBuilder updateCondition = sb.Append(" Name='@Name',");
-                StringBuilder deleteCondition = sb.Append(" Name='@Name',");
-                StringBuilder selectBasic = sb.Append(" Name='@Name'");
+                StringBuilder insertColumnValue = new StringBuilder().Append("'@Name',");
+                StringBuilder updateColumnValue = new StringBuilder().Append("Name='@Name',");
+                StringBuilder updateCondition = new StringBuilder().Append(" Name='@Name',");
+                StringBuilder deleteCondition = new StringBuilder().Append(" Name='@Name',");
+                StringBuilder selectBasic = new StringBuilder().Append(" Name='@Name'");
                 int nResult = DBHelperSQL.CreateSqlAuthorith(DBName, sqlcommand, insertColumnName, insertColumnValue, updateColumnValue, updateCondition, deleteCondition, selectBasic);
                 return nResult != 0 ? true : false;
             }
@@ -95,7 +95,7 @@ namespace DBUtility.WEBEditionName
                 condition = condition + string.Format(" and productid in (select  BSortNO  from BGoodsItem WHERE Name like '%{0}%'  )", SqlEscape(name));
             }
             string sql = string.Format(@"
-            select row_number() OVER(order by PromoBtype.id desc) as rowid,PromoBtype.*,case ptypeid when 0 then '买赠' when 1 then '折让' end as ptype,PromoBtype.ptypeId from PromoBtype where 1=1 {2}
+            select r.rowid,PromoBtype.*,case ptypeid when 0 then '买赠' when 1 then '折让' end as ptype,PromoBtype.ptypeId from PromoBtype inner join (select id,row_number() OVER(order by id desc) as rowid from PromoBtype where 1=1 {2}) r on r.id=PromoBtype.id where r.rowid between {0} and {1} order by r.rowid
             ", page + 1, page + pageSize, condition);
             string sqlcount = string.Format(" select count(PromoBtype.id) as count from PromoBtype where 1=1 {0} ", condition);
             counts = (int)DBHelperSQL.GetScalarDB(DBName, sqlcount);
@@ -191,7 +191,7 @@ namespace DBUtility.WEBEditionName
                 GetNoClient(btypeid, billNid, DBName, BillType, TypeUseruuID);
             }
 
-            string strSql = "NF_VIP_GetPromoBtype";
+            string strSql = " exec NF_VIP_GetPromoBtype {0},{1},'{2}','{3}','{4}'";
             string sql = string.Format(strSql, page + 1, page + pagesize, SqlEscape(billNid), SqlEscape(BillType), SqlEscape(TypeUseruuID));
             string sqlcount = string.Format(" exec NF_VIP_GetPromoBtypeCount '{0}','{1}','{2}'", SqlEscape(billNid), SqlEscape(BillType), SqlEscape(TypeUseruuID));
             count = (int)DBHelperSQL.GetScalarDB(DBName, sqlcount);
