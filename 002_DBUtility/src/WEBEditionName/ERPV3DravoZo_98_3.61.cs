@@ -57,15 +57,15 @@ namespace DBUtility.WEBEditionName
                     var strs = "";
                     var Str = new String[9];
                     Str[0] = Lookups.LiteralStrings.GetString(1755497);
-                    Str[1] = billNid;
+                    Str[1] = EscapeSqlLiteral(billNid);
                     Str[2] = " and TypeUseruuID='";
-                    Str[3] = TypeUseruuID;
+                    Str[3] = EscapeSqlLiteral(TypeUseruuID);
                     Str[4] = Lookups.LiteralStrings.GetString(190214);
                             
                     DateTime Date=DateTime.Now;
                     Str[5] = Date.ToString("yyyyMMdd");
                     Str[6] = Lookups.LiteralStrings.GetString(190214);
-                    Str[7] = BillType;
+                    Str[7] = EscapeSqlLiteral(BillType);
                     Str[8] = Lookups.LiteralStrings.GetString(1755735);
                     strs = string.Join("",Str);
 
