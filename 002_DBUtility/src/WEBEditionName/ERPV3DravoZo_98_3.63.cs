@@ -21,7 +21,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public int SavePromoPtype(string billNumberId, string DBName, string billType, string TypeuseruuID)
         {
-            string strSql = string.Format(LanguageHandle.GetWord("lanSavePromoTpye"), billNumberId, billType, TypeuseruuID);
+            string strSql = string.Format(LanguageHandle.GetWord("lanSavePromoTpye"), EscapeSqlValue(billNumberId), EscapeSqlValue(billType), EscapeSqlValue(TypeuseruuID));
             int iResult = _dbHelper.RunSql(_dbHelper.GetConnStr(DBName), strSql);
             return iResult;
         }
@@ -34,7 +34,7 @@ namespace DBUtility.WEBEditionName
         public bool SavePromoStock(string billNumberId, string DBName, string billType, string TypeuseruuID)
         {
             string strSql = LanguageHandle.GetWord("lanSavePromoStock");
-            strSql = string.Format(strSql, billNumberId, DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), billType, TypeuseruuID);
+            strSql = string.Format(strSql, billNumberId, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), billType, TypeuseruuID);
             int iResult = _dbHelper.RunSql(_dbHelper.GetConnStr(DBName), strSql);
             return iResult > 0 ? true : false;
         }
@@ -47,7 +47,7 @@ namespace DBUtility.WEBEditionName
         public bool SavePromoBtype(string billNumberID, string DBName, string billType, string TypeuseruuID)
         {
             string strSql = LanguageHandle.GetWord("lanSavePromoBtype");
-            strSql = string.Format(strSql, billNumberID, DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), billType, TypeuseruuID);
+            strSql = string.Format(strSql, billNumberID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), billType, TypeuseruuID);
             int iResult = _dbHelper.RunSql(_dbHelper.GetConnStr(DBName), strSql);
             return iResult > 0 ? true : false;
         }
@@ -60,7 +60,7 @@ namespace DBUtility.WEBEditionName
         public bool SavePromoEmploee(string billNumberID, string DBName, string billType, string TypeuseruuID)
         {
             string strSql = LanguageHandle.GetWord("lanSavePromoEmploee");
-            strSql = string.Format(strSql, billNumberID, DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), billType, TypeuseruuID);
+            strSql = string.Format(strSql, billNumberID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), billType, TypeuseruuID);
             int iResult = _dbHelper.RunSql(_dbHelper.GetConnStr(DBName), strSql);
             return iResult > 0 ? true : false;
         }
@@ -73,12 +73,12 @@ namespace DBUtility.WEBEditionName
         public bool SavePromoRule_list(string billNumberID, string DBName, string billType, string TypeuseruuID)
         {
             string strSql = LanguageHandle.GetWord("lanSavePromoRule_list");
-            strSql = string.Format(strSql, DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), billNumberID, billType, TypeuseruuID);
+            strSql = string.Format(strSql, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), billNumberID, billType, TypeuseruuID);
             int iResult = _dbHelper.RunSql(_dbHelper.GetConnStr(DBName), strSql);
             if (iResult > 0)
             {
                 string strSql2 = LanguageHandle.GetWord("lanSavePromoRule_unit");
-                strSql2 = string.Format(strSql2, billNumberID, DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
+                strSql2 = string.Format(strSql2, billNumberID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
                 int ires2 = _dbHelper.RunSql(_dbHelper.GetConnStr(DBName), strSql2);
             }
@@ -118,9 +118,8 @@ namespace DBUtility.WEBEditionName
         public override bool UpdateOne(string imie, string VirualName, string DbName)
         {
             string strSql = LanguageHandle.GetWord("lanUpdate");
-            strSql = string.Format(strSql, imie, "Wap_Teledemocratic_Vote");
-            strSql += LanguageHandle.GetWord("lanUpDate_where");
-            strSql = string.Format(strSql, imie, "1");
+            strSql = string.Format(strSql, EscapeSqlValue(imie), "Wap_Teledemocratic_Vote");
+            strSql += string.Format(LanguageHandle.GetWord("lanUpDate_where"), EscapeSqlValue(imie), "1");
             return _dbHelper.RunSql(_dbHelper.GetConnStr(DbName), strSql) >= 0 ? true : false;
         }
 
