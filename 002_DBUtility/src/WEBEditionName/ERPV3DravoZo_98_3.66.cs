@@ -59,13 +59,13 @@ left join tcPromoTypeProp PT on PT.PromoTypeID=P.PromoTypeID
 left join assPromoITForRuleSaleForIT F on F.PromoRequestTypeUUID=PT.PromoRequestTypeUUID
 left join tsItem IT on IT.ItemNID=F.SaleItemNID
 where 1=1 and P.PromoType=7   and P.PromoTypeID=(case when ''<>'' then '' else P.PromoTypeID end)  
-{0} amd IT.ItemClassID like '02%' and B.ExeState=3 and RC.StateFlag=1 and F.PromoRequestTypeUUID=FI.PromoRequestTypeUUID
-and PB.PromoCategory='2' and F.PGiveQty>0  and whro
+{0} and IT.ItemClassID like '02%' and B.ExeState=3 and RC.StateFlag=1 and F.PromoRequestTypeUUID=FI.PromoRequestTypeUUID
+and PB.PromoCategory='2' and F.PGiveQty>0
 group by B.PromoID,F.SaleItemID,IT.ItemNo,IT.ItemFullName,PB.PromoRequestDateStart,PB.PromoRequestDateEnd,F.SumPromoSaleQty,F.SumPromoMoney,
-F.PromoDiscount,F.Remark order by PB.PromoRequestDateStart {1}", strWhere, page, pageSize);
+F.PromoDiscount,F.Remark order by PB.PromoRequestDateStart offset ({1}-1)*{2} rows fetch next {2} rows only", strWhere, page, pageSize);
 
             #region 获取记录总数
-            string sqlCount = string.Format(@"select B.PromoID,F.SaleItemID,IT.ItemNo,IT.ItemFullName,
+            string sqlCount = string.Format(@"select count(*) from (select B.PromoID,F.SaleItemID,IT.ItemNo,IT.ItemFullName,
 PB.PromoRequestDateStart,PB.PromoRequestDateEnd,F.SumPromoSaleQty,F.SumPromoMoney,
 F.PromoDiscount,F.Remark   
 from tsPromoBill PB left join tsPromoBillBusiness B on B.PromoBillNID =PB.PromoBillNID 
@@ -76,10 +76,10 @@ left join tcPromoTypeProp PT on PT.PromoTypeID=P.PromoTypeID
 left join assPromoITForRuleSaleForIT F on F.PromoRequestTypeUUID=PT.PromoRequestTypeUUID
 left join tsItem IT on IT.ItemNID=F.SaleItemNID
 where 1=1 and P.PromoType=7   and P.PromoTypeID=(case when ''<>'' then '' else P.PromoTypeID end)  
-{0} amd IT.ItemClassID like '02%' and B.ExeState=3 and RC.StateFlag=1 and F.PromoRequestTypeUUID=FI.PromoRequestTypeUUID
-and PB.PromoCategory='2' and F.PGiveQty>0  and whro
+{0} and IT.ItemClassID like '02%' and B.ExeState=3 and RC.StateFlag=1 and F.PromoRequestTypeUUID=FI.PromoRequestTypeUUID
+and PB.PromoCategory='2' and F.PGiveQty>0
 group by B.PromoID,F.SaleItemID,IT.ItemNo,IT.ItemFullName,PB.PromoRequestDateStart,PB.PromoRequestDateEnd,F.SumPromoSaleQty,F.SumPromoMoney,
-F.PromoDiscount,F.Remark ", strWhere);
+F.PromoDiscount,F.Remark) T", strWhere);
             counts = (int)DBCon.GetDBHelper(DBName).ExecuteScalar(sqlCount);
             #endregion
             return DBCon.GetDBHelper(DBName).Query(sqlSel).Tables[0];
@@ -119,7 +119,7 @@ BillComment ,SumPromoSaleQty,SumPromoMoney,AutoRenew,IsAttend,Flag)
 select isnull(max(autoid),0)+1,'PRG{22}',(case when '' <>'' then '' else  '{6}' end),(case when '' <>'' then '' else '{7}' end),'{8}', '{2}','{0}','{1}',
 '{3}','{4}','{5}','',(case when '' <>'' then '' else '{10}' end),'',
 '{9}','{11}','{12}','{13}','{14}',0,0 from assPromoBusinessForIT ", SqlEscape(billnumberId), SqlEscape(billNid), SqlEscape(txtbfullname),
-SqlEscape(loginid), DBCon.GetDate().ToString("yyyy-MM-dd"), SqlEscape(pmStartDate), SqlEscape(pmEndDate), str2.Length, check,
+SqlEscape(loginid), DBCon.GetDate().ToString("yyyy-MM-dd"), SqlEscape(pmStartDate), SqlEscape(pmEndDate), str2.Length, SqlEscape(check),
 SqlEscape(strdatename), SqlEscape(enddatename), lcBillCode(billnumberId, DBName, billType, TypeUseruuID).ToString(), SqlEscape(rsRemark),
 DBCon.GetDate().ToString("HH:mm:ss"), SqlEscape(sumqty), SqlEscape(saleitem), SqlEscape(giveqty));
             return DBCon.GetDBHelper(DBName).ExecuteSql(sqlInsert) > 0;
