@@ -30,7 +30,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                strWhere.AppendFormat(" where a.LoginID='{0}'", aLoginID);
+                strWhere.AppendFormat(" where a.LoginID='{0}'", EscapeSqlText(aLoginID));
             }
             StringBuilder strTimeWhere = new StringBuilder();
             StringBuilder strTimeLTWhere = new StringBuilder();
@@ -60,18 +60,18 @@ namespace DBUtility.WEBEditionName
             {
                 if (PublicFunc.IsEmpty(teamid) == false)
                 {
-                    strTimeWhere.AppendFormat(" and e.ID={0}", teamid);
-                    strTimeLTWhere.AppendFormat(" and e.ID={0}", teamid);
+                    strTimeWhere.AppendFormat(" and e.ID='{0}'", EscapeSqlText(teamid));
+                    strTimeLTWhere.AppendFormat(" and e.ID='{0}'", EscapeSqlText(teamid));
                 }
                 if (PublicFunc.IsEmpty(aStrDate) == false && PublicFunc.IsEmpty(aEndDate) == false)
                 {
-                    strTimeWhere.AppendFormat(" and d.BDate>='{0}' and d.BDate<='{1}'", aStrDate, aEndDate);
-                    strTimeLTWhere.AppendFormat(" and d.BDate>='{0}' and d.BDate<='{1}'", aStrDate, aEndDate);
+                    strTimeWhere.AppendFormat(" and d.BDate>='{0}' and d.BDate<='{1}'", EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
+                    strTimeLTWhere.AppendFormat(" and d.BDate>='{0}' and d.BDate<='{1}'", EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
                 }
                 else if (PublicFunc.IsEmpty(aStrDate) == false)
                 {
-                    strTimeWhere.AppendFormat(" and d.BDate>='{0}'", aStrDate);
-                    strTimeLTWhere.AppendFormat(" and d.BDate>='{0}'", aStrDate);
+                    strTimeWhere.AppendFormat(" and d.BDate>='{0}'", EscapeSqlText(aStrDate));
+                    strTimeLTWhere.AppendFormat(" and d.BDate>='{0}'", EscapeSqlText(aStrDate));
                 }
             }
             string sql;
@@ -111,10 +111,10 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override DataTable GetInOutImg(string loginID, string aQDate, string timeID, string aFlag, string DBName)
         {
-            string sql = string.Format("select primaryKey,{1},Humidity_repeal.ATTENCEPATH,B4millionintf,a.Humidity_humidity,gts.CreateDate from FZ_MesdtoGetTimeSecond a LEFT JOIN FZ_AgentAttenceLocation gl ON a.Humidity_humidity = gl.LocationName LEFT JOIN FZ_MesdtoGetPoint gp ON gl.primaryKey = gp.locationname  LEFT JOIN FZ_MesdtoGetTimeSecond gts ON gp.WORLDRELEASERELATIONSHIP = gts.primaryKey where 1=1 and Humidity_load='{0}' and primaryKey='{3}' and convert (varchar,CreateDate,23)='{2}'  order by Humidity_repeal.ID", loginID
+            string sql = string.Format("select primaryKey,{1},Humidity_repeal.ATTENCEPATH,B4millionintf,a.Humidity_humidity,gts.CreateDate from FZ_MesdtoGetTimeSecond a LEFT JOIN FZ_AgentAttenceLocation gl ON a.Humidity_humidity = gl.LocationName LEFT JOIN FZ_MesdtoGetPoint gp ON gl.primaryKey = gp.locationname  LEFT JOIN FZ_MesdtoGetTimeSecond gts ON gp.WORLDRELEASERELATIONSHIP = gts.primaryKey where 1=1 and Humidity_load='{0}' and primaryKey='{3}' and convert (varchar,CreateDate,23)='{2}'  order by Humidity_repeal.ID", EscapeSqlText(loginID)
                , aFlag
-               , aQDate
-               , timeID);
+               , EscapeSqlText(aQDate)
+               , EscapeSqlText(timeID));
             return dbHelper_SQL.returnDbHelperSQL(DBName).QueryBySql(sql).Tables[0];
 
         }
@@ -138,7 +138,7 @@ namespace DBUtility.WEBEditionName
 
         public override bool delHttpBill(string billid, string DBName)
         {
-            string sql = string.Format("Delete from FZ_MesdtoBill where ID in ({0})", billid);
+            string sql = string.Format("Delete from FZ_MesdtoBill where ID in ({0})", string.Join(",", billid.Split(',').Select(s => "'" + EscapeSqlText(s.Trim()) + "'")));
             return dbHelper_SQL.ExecuteNonQuery(dbHelper_SQL.returnDbHelperSQL(DBName), sql) > 0;
         }
 
@@ -147,15 +147,15 @@ namespace DBUtility.WEBEditionName
             string param = string.Empty;
             if (!PublicFunc.IsEmpty(btypeid))
             {
-                param = param + string.Format(" and a.BType={0} ", btypeid);
+                param = param + string.Format(" and a.BType='{0}' ", EscapeSqlText(btypeid));
             }
             if (!PublicFunc.IsEmpty(date) && !PublicFunc.IsEmpty(endate))//时间筛选
             {
-                param = param + string.Format(" and a.BDate >= '{0}' and a.BDate <= '{1}' ", date, endate);
+                param = param + string.Format(" and a.BDate >= '{0}' and a.BDate <= '{1}' ", EscapeSqlText(date), EscapeSqlText(endate));
             }
             if (!PublicFunc.IsEmpty(name))
             {
-                param = param + " and b.Name like '%" + name + "%' ";
+                param = param + " and b.Name like '%" + EscapeSqlText(name) + "%' ";
             }
             string sql = string.Format("select * from (select ROW_NUMBER() OVER(ORDER BY a.BDate) RowId,a.ID,a.PID,a.BType,b.Name TypeName,a.NickName,a.BDate,a.RealTimes,a.Post,a.PostTime,a.Lng,a.Lat,a.LngLatDes,a.URL,a.weeks,a.Remark1,a.IsMake,a.Remark3 from FZ_MesdtoBill a left join Base_Values b on a.BType=b.ID {2}) a where RowId between {0} and {1}", page + 1, page + pageSize, param);
             string sqlCount = string.Format("select COUNT(*) from (select ROW_NUMBER() OVER(ORDER BY a.BDate) RowId,a.ID,a.PID,a.BType,b.Name TypeName,a.NickName,a.BDate,a.RealTimes,a.Post,a.PostTime,a.Lng,a.Lat,a.LngLatDes,a.URL,a.weeks,a.Remark1,a.IsMake,a.Remark3 from FZ_MesdtoBill a left join Base_Values b on a.BType=b.ID {0}) a", param);
@@ -171,18 +171,11 @@ namespace DBUtility.WEBEditionName
                 string strid = aBtypeid[i].Substring(0, aBtypeid[i].IndexOf('|'));
                 if (PublicFunc.StrullCompare(strid, "0"))
                 {
-                    ridStr = ridStr + string.Format(" select ID from Base_Values where ParentID={0} Union", 0);
+                    ridStr = ridStr + (ridStr.Length > 0 ? " Union" : "") + string.Format(" select ID from Base_Values where ParentID={0}", 0);
                 }
                 else
                 {
-                    if (i == 0)
-                    {
-                        ridStr = ridStr + string.Format(" select ID from Base_Values where  ParentID={0}", strid);
-                    }
-                    else
-                    {
-                        ridStr = ridStr + string.Format(" select ID from Base_Values where  ParentID={0} Union", strid);
-                    }
+                    ridStr = ridStr + (ridStr.Length > 0 ? " Union" : "") + string.Format(" select ID from Base_Values where  ParentID={0}", strid);
                 }
             }
             string sqlCount = string.Format(" select ID from Base_Values where ID in ({0})", ridStr);
