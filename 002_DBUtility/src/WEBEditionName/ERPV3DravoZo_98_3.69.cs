@@ -165,7 +165,7 @@ namespace DBUtility.WEBEditionName
             string Sqlpage = LiteralStrings.GetString(792357);
             object[] sqlParam = new object[5];
             sqlParam[1] = field;
-            sqlParam[2] = value;
+            sqlParam[2] = EscapeSqlText(value);
             sqlParam[3] = tyepid;
             sqlParam[4] = typeuseruuID;
             string sqlpage = string.Format(Sqlpage, sqlParam);
@@ -181,7 +181,7 @@ namespace DBUtility.WEBEditionName
         public override bool BoolHttpBillBtype(string billnumberId, string DBName)
         {
             string o = LiteralStrings.GetString(792543);
-            string Sqlpage = o + billnumberId;
+            string Sqlpage = o + long.Parse(billnumberId);
             int i = Convert.ToInt32(SQLDB.Instance(DBName).GetSingle(Sqlpage));
             return i > 0;
         }
@@ -203,10 +203,10 @@ namespace DBUtility.WEBEditionName
             object[] sqlparam = new object[8];
 
             sqlparam[1] = billnumberId;
-            sqlparam[2] = httpBillName;
+            sqlparam[2] = EscapeSqlText(httpBillName);
             sqlparam[3] = btypeid;
-            sqlparam[4] = staDate;
-            sqlparam[5] = endDate;
+            sqlparam[4] = EscapeSqlText(staDate);
+            sqlparam[5] = EscapeSqlText(endDate);
             sqlparam[6] = LoginID;
             sqlparam[7] = DateTime.Now;
             string Sqlpage = string.Format(o, sqlparam);
@@ -239,10 +239,10 @@ namespace DBUtility.WEBEditionName
             object[] sqlparam = new object[7];
 
             sqlparam[1] = billnumberId;
-            sqlparam[2] = httpBillName;
+            sqlparam[2] = EscapeSqlText(httpBillName);
             sqlparam[3] = btypeid;
-            sqlparam[4] = staDate;
-            sqlparam[5] = endDate;
+            sqlparam[4] = EscapeSqlText(staDate);
+            sqlparam[5] = EscapeSqlText(endDate);
             sqlparam[6] = LoginID;
             string Sqlpage = string.Format(o, sqlparam);
             if (SQLDB.Instance(DBName).ExecuteSql(Sqlpage) > 0)
@@ -269,7 +269,7 @@ namespace DBUtility.WEBEditionName
         public override bool SavePromoHttpPtpype(string billNid, string DBName, string typeuseruuID)
         {
             bool bll = CreateHttpPromoPtype(DBName);
-            string Sqlpage = string.Format(LiteralStrings.GetString(2250794), billNid, typeuseruuID);
+            string Sqlpage = string.Format(LiteralStrings.GetString(2250794), EscapeSqlText(billNid), EscapeSqlText(typeuseruuID));
             return SQLDB.Instance(DBName).ExecuteSql(Sqlpage) > 0;
         }
         /// <summary>
@@ -283,7 +283,7 @@ namespace DBUtility.WEBEditionName
         public override bool DelHttpPtype(string typeid, string billnid, string DBName, string typeuseruuID)
         {
 
-			string Sqlpage = string.Format(LiteralStrings.GetString(797502), billnid, typeid, typeuseruuID);
+			string Sqlpage = string.Format(LiteralStrings.GetString(797502), EscapeSqlText(billnid), EscapeSqlText(typeid), EscapeSqlText(typeuseruuID));
             return SQLDB.Instance(DBName).ExecuteSql(Sqlpage) > 0;
         }
         /// <summary>
@@ -296,7 +296,7 @@ namespace DBUtility.WEBEditionName
         {
             try
             {
-				string Sqlpage = LiteralStrings.GetString(797708) + typeuseruuID;
+				string Sqlpage = LiteralStrings.GetString(797708) + EscapeSqlText(typeuseruuID);
                 SQLDB.Instance(DBName).ExecuteSql(Sqlpage);
             }
             catch
