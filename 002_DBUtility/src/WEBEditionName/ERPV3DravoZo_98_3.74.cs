@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
             // The five parts are joined in order: fixed SQL, chosen date column, SQL up to the
             // opening quote, escaped value, closing quote and ordering.
             string[] datas = new string[5];
-            datas[0] = "Select p.btypeid,c.srcid,p.ocrid,typeid,num,startdate,enddate,b.fullname,p.";
+            datas[0] = "Select p.btypeid,c.srcid,p.ocrid,c.typeid,c.num,c.startdate,c.enddate,b.fullname,p.";
             datas[1] = dateNames;
             // Left joins keep pfoi1 rows that have no image link; the c columns are then null.
             // View_Last supplies no selected column, but each extra matching F5 row repeats a
@@ -58,7 +58,7 @@ namespace DBUtility.WEBEditionName
             string[] datas = new string[5];
             datas[0] = "Select p.";
             datas[1] = dateNames;  //查询日期
-            datas[2] = ",p.etypeid,c.srcid,p.ocrid,typeid,num,startdate,enddate,e.fullname from pfoi1 p left join cic c " +
+            datas[2] = ",p.etypeid,c.srcid,p.ocrid,c.typeid,c.num,c.startdate,c.enddate,e.fullname from pfoi1 p left join cic c " +
                         " on p.typeid=c.fromtypeid and p.num=c.fromnum left join Etype e on e.etypeid = p.etypeid left join View_Last l on l.srcid = c.srcid and l.doctype = 'F5' where p.etypeid='";
             datas[3] = EscapeSqlLiteral(ETYPEID); //查询条件
             datas[4] = "' order by p.startdate desc";
@@ -233,7 +233,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override bool isHighModle(string DbName)
         {
-            string upgradeStr = "Delete from Appmenu where pid='SysDir' and menuname='分类管理'";
+            string upgradeStr = "Select menuname from Appmenu where pid='SysDir' and menuname='分类管理'";
             DataTable dtApp = SQLiteHelper.Query(DbHelperSQLite.connectionStringsForSAP(DbName), upgradeStr).Tables[0];
             if (dtApp != null && dtApp.Rows.Count > 0)
             {
