@@ -15,7 +15,8 @@ namespace DBUtility.WEBEditionName
             StringBuilder sInEntry = new StringBuilder();
             StringBuilder str_tmp = sInEntry.Append("select ROW_NUMBER()over(order by tablename.Date desc) as row, tablename.* from ( \r\n" +
                 " select ItemID,Name,cunliang as qty, \r\n" +
-                " price,total,Date,userid,clientname,ISPricePermission from jsmxb   \r\n");
+                " price,total,Date,userid,clientname,ISPricePermission from jsmxb   \r\n" +
+                " ) as tablename \r\n");
             sFuzzyString = new DbHelperSQL(DbName).GetString(sInEntry.ToString(), 0);
             if (sFuzzyString != "0")
             {
@@ -76,7 +77,7 @@ namespace DBUtility.WEBEditionName
                             sKey = null;
                         }
                         else sKey = oKey.ToString().Replace("'", "''");
-                        sTableName = db.GetSingle(sNameSql + sKey + "'").ToString();
+                        sTableName = Convert.ToString(db.GetSingle(sNameSql + sKey + "'"));
                         string sFormat = "";
                         sSql = string.Format(sFormat, pagesize, page, sTableName, sWhere, sWhereAll);
                     }
