@@ -50,14 +50,13 @@ namespace DBUtility.WEBEditionName
                     }
 
                 }
-                whereSql += " ) ";
+                whereSql += tempduty.Rows.Count == 0 ? " 1=0 ) " : " ) ";
             }
             string tempstate = "";
             if(StaticMathodClass.GetStringRealLength(stateData) != 0)
             {
                 if (StaticMathodClass.StrIsNull(stateData, ""))
                 {
-                    whereSql += string.Format(" AND [当前状态] LIKE '%{0}%'", EscapeSqlText(searchData));//--处理状态
                     if (StaticMathodClass.StrEquel(stateData, "1"))
                     {
                         whereSql += " AND [当前状态] = '开始拜访'";//--处理状态
@@ -110,7 +109,7 @@ namespace DBUtility.WEBEditionName
             {
                 fileds += " AND convert(varchar(10),fromtime,120 )<='" + EscapeSqlText(endDate) + "'";
             }
-            fileds += StaticMathodClass.GetListSearch(this, true, "b.BusinessTypeID", btypeID);
+            fileds += StaticMathodClass.GetListSearch(this, true, "BusinessTypeID", btypeID);
             fileds += StaticMathodClass.GetListSearch(this, true, "imgType", imgType);
             fileds += StaticMathodClass.GetListSearch(this, true, "uidlist", userID);
             #endregion
@@ -153,9 +152,9 @@ namespace DBUtility.WEBEditionName
 
                     SqlString3 = string.Format(@"select ID,CustomerID, acw_customer.CustomerName as 客户信息,last_fromtime as 最新签到时间 from  acw_customer
 	                                                   where acw_customer.YN=1 and  status=1  and  acw_customer.photoid!=0 {0}  and customerId not in 
-	                                                   (select customerid from  WVisitInfo where   YN=1 and  visitid>0 and status=1  and to_days (fromtime) = to_days (now()))
+	                                                   (select customerid from  WVisitInfo where   YN=1 and  visitid>0 and status=1  and DATEDIFF(day, fromtime, GETDATE()) = 0)
 	                                               union 
-		                                                select ID,PlaceID as CustomerID,PlaceName as 客户信息, fromtime as 最新签到时间 from  WPlaceInfo where   YN=1 and  placeid>0  and photoid!=0 and placetype=1 and updatetype <>2 and status=1 and to_days (fromtime) = to_days (now())  {0} 
+		                                                select ID,PlaceID as CustomerID,PlaceName as 客户信息, fromtime as 最新签到时间 from  WPlaceInfo where   YN=1 and  placeid>0  and photoid!=0 and placetype=1 and updatetype <>2 and status=1 and DATEDIFF(day, fromtime, GETDATE()) = 0  {0} 
 	                                          
                                               ", fileds);
                     SQldata = string.Format(pageSql, page, pageSize, SqlString3, "最新签到时间");
@@ -202,7 +201,7 @@ namespace DBUtility.WEBEditionName
             {
                 fileds += " AND convert(varchar(10),fromtime,120 )<='" + EscapeSqlText(endDate) + "'";
             }
-            fileds += StaticMathodClass.GetListSearch(this, true, "b.BusinessTypeID", btypeID);
+            fileds += StaticMathodClass.GetListSearch(this, true, "BusinessTypeID", btypeID);
             fileds += StaticMathodClass.GetListSearch(this, true, "imgType", imgType);
             fileds += StaticMathodClass.GetListSearch(this, true, "uidlist", userID);
             #endregion
