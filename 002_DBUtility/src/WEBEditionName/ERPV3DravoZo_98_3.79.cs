@@ -109,7 +109,7 @@ namespace DBUtility.WEBEditionName
 
                                 string strAddress = dr[0]["Address"] == null ? "" : dr[0]["Address"].ToString();
 
-                                strCustomMap += (i == dtCarLoadBill.Rows.Count - 1) ? ("'" + strCMMap.Replace("'", "''") + "'") : ("'" + strCMMap.Replace("'", "''") + "'" + ",");
+                                strCustomMap += (strCustomMap == "") ? ("'" + strCMMap.Replace("'", "''") + "'") : ("," + "'" + strCMMap.Replace("'", "''") + "'");
 
                                 strInsertDetail += (i == dtCarLoadBill.Rows.Count - 1) ?
                                 DBHelperSQL.GetDispatchingDetailsInsert(strBillID, strWarehouseMap, ToStr(dtCarLoadBill.Rows[i]["MadeUID"]), System.DateTime.Now.ToString("yyyy-MM-dd"), carLoadBillID, strCarLoadBillType, strSaleOrderGeneralBillID, strSaleOrderBillID, strCustom, strLinkman, strPhone, strAddress) :
