@@ -125,7 +125,9 @@ namespace DBUtility.WEBEditionName
             //需要查询的语句
             string[] dbs = new string[ConstUtility.FIVE_INT];
             dbs[0] = ConstUtility.SQL_WEBEDITION_98_3_CARLOADPOINTUNLOAD_BTYPE_SUMMARYLIST;
+            dbs[1] = bus;
             dbs[2] = cfs;
+            dbs[3] = bvs;
             dbs[4] = ConstUtility.SQL_WEBEDITION_98_3_CARLOADPOINTUNLOAD_BTYPE_SUMMARYLIST_WHERE2;
             string css = StringUtility.CmdStr(dbs);
 
