@@ -56,9 +56,9 @@ namespace DBUtility.WEBEditionName
 				string[] whereParts = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165164));
 				whereParts[Lookups.IntLookup.GetInt(165168)] = strWhere;
 				whereParts[Lookups.IntLookup.GetInt(165172)] = Lookups.LiteralStrings.GetString(381627);
-				whereParts[Lookups.IntLookup.GetInt(165176)] = Support.StaticHolder011.GetValue(clbs);
+				whereParts[Lookups.IntLookup.GetInt(165176)] = EscapeSqlText(Support.StaticHolder011.GetValue(clbs));
 				whereParts[Lookups.IntLookup.GetInt(165180)] = Lookups.LiteralStrings.GetString(47559);
-				whereParts[Lookups.IntLookup.GetInt(165184)] = Support.SingletonHolder95.GetValue(clbs);
+				whereParts[Lookups.IntLookup.GetInt(165184)] = EscapeSqlText(Support.SingletonHolder95.GetValue(clbs));
 				whereParts[Lookups.IntLookup.GetInt(165188)] = Lookups.LiteralStrings.GetString(1928);
 				strWhere = Lookups.StringJoiner.JoinStrings(whereParts);
 			}
@@ -70,7 +70,7 @@ namespace DBUtility.WEBEditionName
 				char[] splitChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165196));
 				splitChars[Lookups.IntLookup.GetInt(165200)] = (char)Lookups.IntLookup.GetInt(165204);
 				Support.SingletonHolder1447.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, Support.SingletonHolder0142.Split(pointList, splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
-				strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(949684), Support.GildedPylon.GetValue(clbs), Lookups.LiteralStrings.GetString(27700));
+				strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(949684), EscapeSqlText(Support.GildedPylon.GetValue(clbs)), Lookups.LiteralStrings.GetString(27700));
 			}
 			if ((Lookups.StringChecker.ToBoolean(Support.CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165208))
 			{
@@ -80,7 +80,7 @@ namespace DBUtility.WEBEditionName
 				char[] splitChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165212));
 				splitChars[Lookups.IntLookup.GetInt(165216)] = (char)Lookups.IntLookup.GetInt(165220);
 				Support.DuskySpire.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, Support.SingletonHolder0142.Split(pointList, splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
-				strWhere2 = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(960790), Support.CarLoadStringReader.GetValue(clbs), Lookups.LiteralStrings.GetString(27700));
+				strWhere2 = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(960790), EscapeSqlText(Support.CarLoadStringReader.GetValue(clbs)), Lookups.LiteralStrings.GetString(27700));
 			}
 			if ((Lookups.StringChecker.ToBoolean(Support.SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165224))
 			{
@@ -90,7 +90,7 @@ namespace DBUtility.WEBEditionName
 				char[] splitChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165228));
 				splitChars[Lookups.IntLookup.GetInt(165232)] = (char)Lookups.IntLookup.GetInt(165236);
 				Support.SingletonHolder1322.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, Support.SingletonHolder0142.Split(pointList, splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
-				strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(949883), Support.SingletonHolder0016.GetValue(clbs), Lookups.LiteralStrings.GetString(27700));
+				strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(949883), EscapeSqlText(Support.SingletonHolder0016.GetValue(clbs)), Lookups.LiteralStrings.GetString(27700));
 			}
 			if ((Lookups.StringChecker.ToBoolean(Support.SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165240))
 			{
@@ -156,7 +156,7 @@ namespace DBUtility.WEBEditionName
 				BillRow.Row = Support.DataRowCast.Cast(item);
 				Support.InstanceHolder125.SetColumnValue(BillRow.Row, Lookups.LiteralStrings.GetString(1018089), Support.SingletonHolder0573.Create());
 				IEnumerable<DataRow> carLoadAgoList = Support.SentinelEmpty059.AsEnumerable(dtCarLoadSecondDetails).Where(new Func<DataRow, bool>(BillRow.MatchesRow));
-				Support.InstanceHolder125.SetColumnValue(BillRow.Row, Lookups.LiteralStrings.GetString(1018089), DataTableExtensions.CopyToDataTable<DataRow>(carLoadAgoList));
+				Support.InstanceHolder125.SetColumnValue(BillRow.Row, Lookups.LiteralStrings.GetString(1018089), carLoadAgoList.Any() ? DataTableExtensions.CopyToDataTable<DataRow>(carLoadAgoList) : dtCarLoadSecondDetails.Clone());
 			}
 			return dtCarLoasWeiZHi;
 		}
@@ -165,7 +165,7 @@ namespace DBUtility.WEBEditionName
 		{
 			string BillName = Support.SingletonHolder1086.GetBillName(this, type, DBName);
 			string strSql = "";
-			strSql = Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(2298945), BillName, type);
+			strSql = Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(2298945), BillName, EscapeSqlText(type));
 			return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql)), Lookups.IntLookup.GetInt(165368));
 		}
 
