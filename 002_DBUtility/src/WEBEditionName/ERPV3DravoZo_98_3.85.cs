@@ -114,13 +114,13 @@ namespace DBUtility.WEBEditionName
       FAC.Money AS LastCollectionMoney,FAC.Date,(SumMoney-(CASE WHEN (SumMoney-ISNULL(A.ReceiptReceivableMoney,0.00))<A.Money THEN ISNULL(A.ReceiptReceivableMoney,0.00) ELSE A.Money END))
       AS NotMoney,(CASE WHEN (SumMoney-ISNULL(A.ReceiptReceivableMoney,0.00))<A.Money THEN ISNULL(A.ReceiptReceivableMoney,0.00) ELSE A.Money  END)+DiscountMoney AS CollectionMoneySum  
       FROM ( SELECT BT.Type,MIN(FK.Date) AS BeginDate,MAX(FK.Date) AS EndDate,FK.BillID,FK.BillCode,ET.TypeID AS EmployeeID,ET.Type AS Employee,BT.TypeID AS BtypeID,BT.Type AS Btype,FS.BillCode AS BillCodeDetail,
-       AT.Type AS ATypeName,SUM(ISNULL(FKD.Money,0.00)) AS Money,FK.SumMoney,FK.Date,BT.AttnmanID,MT.Type AS Attnman,BT.Addr,ET.Tel AS AttnTel,BT.Tel,BT.ContacterName,FK.Remark,
+       AT.Type AS ATypeName,SUM(ISNULL(FKD.Money,0.00)) AS Money,FK.SumMoney,FK.Date,BT.AttnmanID,MT.Type AS Attnman,BT.Addr,MT.Tel AS AttnTel,BT.Tel,BT.ContacterName,FK.Remark,
        FK.RecoPerson,FK.BusinessID,FK.Maker,ET.Tel AS MakeTel,FS.ReceiptReceivableMoney,FSL.Number,FK.DiscountMoney
        FROM T_Stock_FeeBill FK WITH(NOLOCK) INNER JOIN dbo.T_Stock_FeeBillDetail FKDT  WITH(NOLOCK) ON FK.BillID=FKDT.BillID LEFT JOIN T_Stock_FinanceBill FS  WITH(NOLOCK)
        ON FS.BillCode=FKDT.SrcBillCode LEFT JOIN T_Stock_FinanceBillDetail FKD WITH (NOLOCK) ON FS.BillID=FKD.BillID LEFT JOIN T_Bill_SaleDispatchDetail FSL WITH(NOLOCK) 
        ON FSL.BillID=FKD.SrcBillID left JOIN dbo.T_DataList_BaseInfo BT  ON FK.BtypeID =BT.TypeID LEFT JOIN dbo.T_DataList_Atype AT ON FK.CarryAtype=AT.TypeID  LEFT JOIN dbo.T_DataList_Employees ET  
        ON FK.EmployeeID=ET.TypeID LEFT JOIN dbo.T_DataList_Manager MT  ON FK.ManagerID=MT.TypeID WHERE FK.Type= 0 AND FK.State =1 " + whereStr + @"AND FKDT.SrcBillType IN('T_Stock_FinanceBill','T_Bill_SaleFastDispatch') 
-       GROUP BY FK.BillID,FK.BillCode,BT.Type,ET.TypeID,ET.Type,BT.TypeID,FS.BillCode,AT.Type,FK.SumMoney,FK.Date,BT.AttnmanID,MT.Type,BT.Addr,ET.Tel,
+       GROUP BY FK.BillID,FK.BillCode,BT.Type,ET.TypeID,ET.Type,BT.TypeID,FS.BillCode,AT.Type,FK.SumMoney,FK.Date,BT.AttnmanID,MT.Type,BT.Addr,MT.Tel,
        BT.Tel,BT.ContacterName,FK.Remark,FK.RecoPerson,FK.BusinessID,FK.Maker,ET.Tel,FS.ReceiptReceivableMoney,FSL.Number,FK.DiscountMoney)A LEFT JOIN (SELECT FK.BtypeID,MAX(FK.Date) AS Date,FKDT.SrcBillCode,SUM(ISNULL(FKDT.Money,0.00)) AS Money 
        FROM dbo.T_Stock_FeeBillDetail FKDT INNER JOIN dbo.T_Stock_FeeBill FK ON FK.BillID=FKDT.BillID  WHERE FK.State=1 AND FK.Type=0  GROUP BY FK.BtypeID ,FKDT.SrcBillCode 
        )FAC ON FAC.BtypeID=A.BtypeID AND FAC.SrcBillCode=A.BillCode LEFT JOIN (SELECT D.SrcBillID,SUM(D.SendNum) AS Number FROM dbo.T_Stock_IoBillDetail D INNER JOIN dbo.T_Stock_IoBill S 
@@ -200,12 +200,12 @@ WHERE FK.State=1 and FK.Type=3 " + whereStr;
             string strSumSql =
                @"SELECT SUM(ISNULL(FK.SumMoney,0)) AS SumMoney,SUM(ISNULL(FK.OpenBalance,0)) AS OpenBalance,SUM(ISNULL(DT.Money,0)) AS Money,
                    SUM(ISNULL(FK.SumMoney,0)-isnull(DT.Money,0)) as NoPayMoney
-                   FROM T_Stock_FeeBill FK WITH (NOLOCK)inner join dbo.T_Stock_FeeBillDetail FKDT WITH (NOLOCK) on FK.BillID=FKDT.BillID
+                   FROM T_Stock_FeeBill FK WITH (NOLOCK)inner join (SELECT DISTINCT BillID FROM dbo.T_Stock_FeeBillDetail WITH (NOLOCK)) FKDT on FK.BillID=FKDT.BillID
                    inner JOIN dbo.T_DataList_BaseInfo BT WITH (NOLOCK) ON FK.BtypeID = BT.TypeID 
                    LEFT JOIN dbo.T_DataList_Employees ET WITH (NOLOCK) ON FK.EmployeeID = ET.TypeID
                    LEFT JOIN dbo.T_DataList_Manager MT WITH (NOLOCK) ON FK.ManagerID = MT.TypeID
                    left join (SELECT A1.BillID,sum(ISNULL(A2.Money,0)) AS Money FROM dbo.T_Stock_FeeBill A1 WITH (NOLOCK) INNER JOIN dbo.T_Stock_FeeBillDetail A2 WITH (NOLOCK) 
-                   ON A1.BillID=A2.BillID WHERE A1.State=1 AND A1.Type=3  GROUP BY A1.BillID,A2.SrcBillCode  )DT on DT.BillID=FK.BillID 
+                   ON A1.BillID=A2.BillID WHERE A1.State=1 AND A1.Type=3  GROUP BY A1.BillID  )DT on DT.BillID=FK.BillID 
                    WHERE FK.State=1 and FK.Type=3 and FK.PayStatus='已支付' " + whereStr;
 
             dtSum = DbHelperSQL.Query(DbHelperSQL.ConnectionStringERP(DBName), strSumSql).Tables[0];
