@@ -91,9 +91,9 @@ namespace DBUtility.WEBEditionName
                 //本月开单
                 else if (data.checkDate == 2)
                 {
-                    // Only the month number is compared, so rows created in the current month of
-                    // any year are included.
-                    strWhereby = strWhereby + @" AND MONTH(A.CreateDate) = MONTH(GETDATE())";
+                    // Both the year and the month are compared, so only rows created in the current
+                    // month of this year are included.
+                    strWhereby = strWhereby + @" AND YEAR(A.CreateDate) = YEAR(GETDATE()) AND MONTH(A.CreateDate) = MONTH(GETDATE())";
                 }
                 // The customer columns are renamed here, for example user names to Remark4 and
                 // Remark5, and the customer's own Remark4 to Remark10 to Remark6 through Remark12.
@@ -193,7 +193,7 @@ WHERE A.iStatus = {0} AND A.IsVisible = 1 {1}
 
                 // StatusNum and BrandNumber start as empty strings rather than null, so a blank
                 // input is sent as an empty value. BrandNumberZJM takes data.BrandNumber exactly
-                // as given, including null or whitespace.
+                // as given, including whitespace; a null is sent as an empty value.
                 var StatusNum = string.Empty;
                 var BrandNumber = string.Empty;
                 var BrandNumberZJM = data.BrandNumber;
@@ -229,19 +229,20 @@ WHERE A.iStatus = {0} AND A.IsVisible = 1 {1}
                           new SqlParameter("@OrderCulomu",data.OrderCulomu),
                           new SqlParameter("@OrderType",data.OrderType),
                           new SqlParameter("@WhereCondition",where),
-                          new SqlParameter("@sBFullName",data.sBFullName),
+                          new SqlParameter("@sBFullName",(object)data.sBFullName??string.Empty),
                           new SqlParameter("@StatusNum",StatusNum),
                           new SqlParameter("@BrandNumber",BrandNumber),
-                          new SqlParameter("@BrandNumberZJM",BrandNumberZJM),
-                          new SqlParameter("@Remark4",Remark4),
-                          new SqlParameter("@Remark5",Remark5),
-                          new SqlParameter("@Remark6",Remark6),
-                          new SqlParameter("@Remark7",Remark7),
-                          new SqlParameter("@Remark8",Remark8),
-                          new SqlParameter("@Remark9",Remark9),
-                          new SqlParameter("@Remark10",Remark10),
-                          new SqlParameter("@Remark11",Remark11),
-                          new SqlParameter("@Remark12",Remark12),
+                          new SqlParameter("@BrandNumberZJM",(object)BrandNumberZJM??string.Empty),
+                          new SqlParameter("@Remark4",(object)Remark4??DBNull.Value),
+                          new SqlParameter("@Remark5",(object)Remark5??DBNull.Value),
+                          new SqlParameter("@Remark6",(object)Remark6??DBNull.Value),
+                          new SqlParameter("@Remark7",(object)Remark7??DBNull.Value),
+                          new SqlParameter("@Remark8",(object)Remark8??DBNull.Value),
+                          new SqlParameter("@Remark9",(object)Remark9??DBNull.Value),
+                          new SqlParameter("@Remark10",(object)Remark10??DBNull.Value),
+                          new SqlParameter("@Remark11",(object)Remark11??DBNull.Value),
+                          new SqlParameter("@Remark12",(object)Remark12??DBNull.Value),
+                          new SqlParameter("@UserID",DBNull.Value),
 
                           new SqlParameter("@Title",data.Title),
                           new SqlParameter("@InvoiceType",data.InvoiceType),
@@ -254,7 +255,7 @@ WHERE A.iStatus = {0} AND A.IsVisible = 1 {1}
                           new SqlParameter("@VIPTimeEnd",(object)data.VIPTimeEnd??DBNull.Value),
                           new SqlParameter("@CreateTimeStart",(object)data.CreateTimeStart??DBNull.Value),
                           new SqlParameter("@CreateTimeEnd",(object)data.CreateTimeEnd??DBNull.Value),
-                          new SqlParameter("@fBaddress",data.fBaddress),
+                          new SqlParameter("@fBaddress",(object)data.fBaddress??DBNull.Value),
                           new SqlParameter("@InvoiceStart",(object)data.InvoiceStart??DBNull.Value),
                           new SqlParameter("@InvoiceEnd",(object)data.InvoiceEnd??DBNull.Value),
                           new SqlParameter("@BalanceStart",(object)data.BalanceStart??DBNull.Value),
@@ -281,9 +282,8 @@ WHERE A.iStatus = {0} AND A.IsVisible = 1 {1}
                 //本月开单
                 if (data.checkDate == 2)
                 {
-                    // As in the sales branch, only the month number is compared, so the same month
-                    // in any year matches.
-                    strWhereby = strWhereby + @" AND MONTH(A.CreateDate) = MONTH(GETDATE())";
+                    // Both the year and the month are compared, as in the sales branch.
+                    strWhereby = strWhereby + @" AND YEAR(A.CreateDate) = YEAR(GETDATE()) AND MONTH(A.CreateDate) = MONTH(GETDATE())";
                 }
 
 
@@ -409,19 +409,20 @@ WHERE A.iStatus = {0} AND A.IsVisible = 1  {1}",
                           new SqlParameter("@OrderCulomu",data.OrderCulomu),
                           new SqlParameter("@OrderType",data.OrderType),
                           new SqlParameter("@WhereCondition",where),
-                          new SqlParameter("@sBFullName",data.sBFullName),
+                          new SqlParameter("@sBFullName",(object)data.sBFullName??string.Empty),
                           new SqlParameter("@StatusNum",StatusNum),
                           new SqlParameter("@BrandNumber",BrandNumber),
-                          new SqlParameter("@BrandNumberZJM",BrandNumberZJM),
-                          new SqlParameter("@Remark4",Remark4),
-                          new SqlParameter("@Remark5",Remark5),
-                          new SqlParameter("@Remark6",Remark6),
-                          new SqlParameter("@Remark7",Remark7),
-                          new SqlParameter("@Remark8",Remark8),
-                          new SqlParameter("@Remark9",Remark9),
-                          new SqlParameter("@Remark10",Remark10),
-                          new SqlParameter("@Remark11",Remark11),
-                          new SqlParameter("@Remark12",Remark12),
+                          new SqlParameter("@BrandNumberZJM",(object)BrandNumberZJM??string.Empty),
+                          new SqlParameter("@Remark4",(object)Remark4??DBNull.Value),
+                          new SqlParameter("@Remark5",(object)Remark5??DBNull.Value),
+                          new SqlParameter("@Remark6",(object)Remark6??DBNull.Value),
+                          new SqlParameter("@Remark7",(object)Remark7??DBNull.Value),
+                          new SqlParameter("@Remark8",(object)Remark8??DBNull.Value),
+                          new SqlParameter("@Remark9",(object)Remark9??DBNull.Value),
+                          new SqlParameter("@Remark10",(object)Remark10??DBNull.Value),
+                          new SqlParameter("@Remark11",(object)Remark11??DBNull.Value),
+                          new SqlParameter("@Remark12",(object)Remark12??DBNull.Value),
+                          new SqlParameter("@UserID",DBNull.Value),
 
                           new SqlParameter("@Title",data.Title),
                           new SqlParameter("@InvoiceType",data.InvoiceType),
@@ -434,7 +435,7 @@ WHERE A.iStatus = {0} AND A.IsVisible = 1  {1}",
                           new SqlParameter("@VIPTimeEnd",(object)data.VIPTimeEnd??DBNull.Value),
                           new SqlParameter("@CreateTimeStart",(object)data.CreateTimeStart??DBNull.Value),
                           new SqlParameter("@CreateTimeEnd",(object)data.CreateTimeEnd??DBNull.Value),
-                          new SqlParameter("@fBaddress",data.fBaddress),
+                          new SqlParameter("@fBaddress",(object)data.fBaddress??DBNull.Value),
                           new SqlParameter("@InvoiceStart",(object)data.InvoiceStart??DBNull.Value),
                           new SqlParameter("@InvoiceEnd",(object)data.InvoiceEnd??DBNull.Value),
                           new SqlParameter("@BalanceStart",(object)data.BalanceStart??DBNull.Value),
@@ -491,9 +492,9 @@ WHERE  iStatus = 0 AND (@UserID IS NULL OR A.LinkID = @UserID) ) AS A
 
                 #region
 
-                var UserID = string.Empty;
+                object UserID = DBNull.Value;
 
-                // A blank UserID is sent as an empty string, not as null.
+                // A blank UserID is sent as a database null, which applies no user filter.
                 if (!string.IsNullOrWhiteSpace(data.UserID))
                 {
                     UserID = data.UserID;
