@@ -72,7 +72,7 @@ WHERE
 WHERE Confirmed=1 {0}{1}{2}{3}
 UNION
 SELECT 2 as First,sum(ISNULL(Quantity,0)) as Quantity  FROM SaleGiftExchangeGiveBackReport
-WHERE Confirmed=1 {0}{3})
+WHERE Confirmed=1 {0}{2})
 SELECT CASE WHEN MIN(d.First) = 1 THEN '礼品数量小计' END as GiftCode,
        CASE WHEN MIN(d.First) = 1 THEN '礼品数量小计'END as GiftName,
        SUM(d.Quantity) as Quantity
