@@ -58,7 +58,7 @@ namespace DBUtility.WEBEditionName
         {
 
             DbHelperSQL helper = DBUtility.OperationWEBEditionName.OperationFactory(DBName);
-            string sql = "exec PROC_GetPromoRule_List ";
+            string sql = "exec PROC_GetPromoRule_List @BillNumberID";
             SqlParameter[] parameters = new SqlParameter[]{
                 new SqlParameter("@BillNumberID", BillNumberID)
             };
@@ -72,7 +72,7 @@ namespace DBUtility.WEBEditionName
         {
 
             DbHelperSQL helper = DBUtility.OperationWEBEditionName.OperationFactory(DBName);
-            string sql = "exec PROC_GetPromoRulePtype ";
+            string sql = "exec PROC_GetPromoRulePtype @BillNumberID";
             SqlParameter[] parameters = new SqlParameter[]{
                 new SqlParameter("@BillNumberID", BillNumberID)
             };
@@ -86,7 +86,7 @@ namespace DBUtility.WEBEditionName
         {
 
             DbHelperSQL helper = DBUtility.OperationWEBEditionName.OperationFactory(DBName);
-            string sql = "exec PROC_GetPromoRuleBtype ";
+            string sql = "exec PROC_GetPromoRuleBtype @BillNumberID";
             SqlParameter[] parameters = new SqlParameter[]{
                 new SqlParameter("@BillNumberID", BillNumberID)
             };
@@ -99,7 +99,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetPromoRuleStock(string BillNumberID, string DBName)
         {
             DbHelperSQL helper = DBUtility.OperationWEBEditionName.OperationFactory(DBName);
-            string sql = "exec PROC_GetPromoRuleStock ";
+            string sql = "exec PROC_GetPromoRuleStock @BillNumberID";
             SqlParameter[] parameters = new SqlParameter[]{
                 new SqlParameter("@BillNumberID", BillNumberID)
             };
@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetPromoRuleEmployee(string BillNumberID, string DBName)
         {
             DbHelperSQL helper = DBUtility.OperationWEBEditionName.OperationFactory(DBName);
-            string sql = "exec PROC_GetPromoRuleEmployee ";
+            string sql = "exec PROC_GetPromoRuleEmployee @BillNumberID";
             SqlParameter[] parameters = new SqlParameter[]{
                 new SqlParameter("@BillNumberID", BillNumberID)
             };
