@@ -20,7 +20,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override Boolean DelPrmnotionData(string Id, string DBName)
         {
-            string sql = String.Format(@" delete from t_PromotionType where CreatDate<='{0}' and TypeID='{1}' and TypeCode='T019' ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), Id);
+            string sql = String.Format(@" delete from t_PromotionType where CreatDate<='{0}' and TypeID='{1}' and TypeCode='T019' ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), EscapeSql(Id));
             int kk = Convert.ToInt32(new SqlPaserHelper(DBName).ExecuteNonQuery(sql));
             return kk > 0 ? true : false;
         }
@@ -42,11 +42,11 @@ namespace DBUtility.WEBEditionName
                 string sql = String.Format(@"insert into T_MarketingUser(ReferenceUUID,ReferenceType,BtypeID,TypeUseruuID,CreatDate,BillType)
 select distinct '{0}','AttrType',am.BtypeID,'{1}','{2}','{3}' from t_AttrMember am
 left join t_Btype t on t.TypeID=am.BtypeID and t.IsStop=0
-where am.IsStop=0 and am.UsedState=0 ", billNid, TypeUseruuID, DateTime.Now.ToString("yyyy-MM-dd"), BillType);
+where am.IsStop=0 and am.UsedState=0 ", EscapeSql(billNid), EscapeSql(TypeUseruuID), DateTime.Now.ToString("yyyy-MM-dd"), EscapeSql(BillType));
                 for (int i = 0; i < arrBtypeid.Count(); i++)
                 {
                     string strBtypeid = arrBtypeid[i];
-                    string[] strType = strBtypeid.Split(new char[] { '@' });
+                    string[] strType = EscapeSql(strBtypeid).Split(new char[] { '@' });
                     if (i == arrBtypeid.Count() - 1)
                     {
                         str = String.Format("{0}'{1}'", str, strType[0]);
@@ -56,7 +56,7 @@ where am.IsStop=0 and am.UsedState=0 ", billNid, TypeUseruuID, DateTime.Now.ToSt
                         str = String.Format("{0}'{1}',", str, strType[0]);
                     }
                 }
-                string dd = String.Format(@"{0} and am.BtypeID in ({1}) and not exists(select 1 from T_MarketingUser m where m.BtypeID=am.BtypeID and m.ReferenceUUID='{2}' and m.TypeUseruuID='{3}' and m.billtype='{4}')", sql, str, billNid, TypeUseruuID, BillType);
+                string dd = String.Format(@"{0} and am.BtypeID in ({1}) and not exists(select 1 from T_MarketingUser m where m.BtypeID=am.BtypeID and m.ReferenceUUID='{2}' and m.TypeUseruuID='{3}' and m.billtype='{4}')", sql, str, EscapeSql(billNid), EscapeSql(TypeUseruuID), EscapeSql(BillType));
                 int kk = Convert.ToInt32(new SqlPaserHelper(DBName).ExecuteNonQuery(dd));
                 return kk > 0 ? true : false;
             }
@@ -93,10 +93,10 @@ for xml path('''')) AttrlstsTr from T_MarketingUser cvp WHERE cvp.ReferenceUUID=
             strSql += " and exists(select 1 from t_attrmember kk where kk.BtypeID=icvp.BtypeID) ";
             #endregion
             strSql += ") p where p.RowNum between ({1}-1)*{0}+1 and {1}*{0}'; exec (@sql)";
-            string sqlData = string.Format(strSql, pagesize, page, billNid, BillType, TypeUseruuID);
+            string sqlData = string.Format(strSql, pagesize, page, EscapeSql(EscapeSql(billNid)), EscapeSql(EscapeSql(BillType)), EscapeSql(EscapeSql(TypeUseruuID)));
 
             string sqll = string.Format(@"select count(*) from T_MarketingUser cvp  WHERE cvp.ReferenceUUID='{0}' AND cvp.ReferenceType = 'AttrType' and cvp.BillType='{1}' and cvp.TypeUseruuID='{2}' "
-                , billNid, BillType, TypeUseruuID);
+                , EscapeSql(billNid), EscapeSql(BillType), EscapeSql(TypeUseruuID));
             count = Convert.ToInt32(new SqlPaserHelper(DBName).ExecuteScalar(sqll));
             return new SqlPaserHelper(DBName).ExecuteDataSet(sqlData).Tables[0];
         }
@@ -209,10 +209,10 @@ SELECT NEWID()
                 string sql = String.Format(@"insert into T_MarketingUser(ReferenceUUID,ReferenceType,BtypeID,TypeUseruuID,CreatDate,BillType)
 select distinct m.NID,'BType',t.TypeID,'{1}','{2}','{3}' from T_MarketingCoupon m,t_Btype t
 where m.CouponFID='{0}' and t.IsStop=0 "
-                    , billNid, TypeUseruuID, DateTime.Now.ToString("yyyy-MM-dd"), BillType);
+                    , EscapeSql(billNid), EscapeSql(TypeUseruuID), DateTime.Now.ToString("yyyy-MM-dd"), EscapeSql(BillType));
                 for (int i = 0; i < arrBtypeid.Count(); i++)
                 {
-                    string strBtypeid = arrBtypeid[i].Substring(0, arrBtypeid[i].IndexOf('@'));
+                    string strBtypeid = EscapeSql(arrBtypeid[i].Substring(0, arrBtypeid[i].IndexOf('@')));
                     if (strBtypeid == "0")
                     {
                         sql = sql + string.Format(" and (1={0}", 1);
@@ -226,7 +226,7 @@ where m.CouponFID='{0}' and t.IsStop=0 "
                         sql = sql + string.Format(" or t.TypeID='{0}'", strBtypeid);
                     }
                 }
-                string kk = String.Format(@"{0}) and not exists (select 1 from T_MarketingUser u where u.BtypeID=t.TypeID and u.ReferenceUUID=m.NID and m.CouponFID='{1}' and m.TypeUseruuID='{2}' and m.billtype='{3}')", sql, billNid, TypeUseruuID, BillType);
+                string kk = String.Format(@"{0}) and not exists (select 1 from T_MarketingUser u where u.BtypeID=t.TypeID and u.ReferenceUUID=m.NID and m.CouponFID='{1}' and m.TypeUseruuID='{2}' and m.billtype='{3}')", sql, EscapeSql(billNid), EscapeSql(TypeUseruuID), EscapeSql(BillType));
                 int kk1 = Convert.ToInt32(new SqlPaserHelper(DBName).ExecuteNonQuery(kk));
                 return true;
             }
