@@ -28,29 +28,31 @@ namespace DBUtility.WEBEditionName
             if (!string.IsNullOrEmpty(editBtype.traveChildTreeData))
             {
 
-                string json = editBtype.traveChildTreeData;
+                string json = EscapeSql(editBtype.traveChildTreeData);
+                string testType = EscapeSql(editBtype.testType);
+                string testClass = EscapeSql(editBtype.testClass);
                 char[] delimiterSpaces = _splitChars;
                 string[] traveTagNameArr = json.Split(delimiterSpaces);
 
                 string sqlYTXX = string.Format(string.Concat(
                                        LiteralStrings.GetString(212460),
-                                       editBtype.traveChildTreeData.Replace(LiteralStrings.GetString(248), LiteralStrings.GetString(190214)),
+                                       json.Replace(LiteralStrings.GetString(248), LiteralStrings.GetString(190214)),
                                        LiteralStrings.GetString(213010),
-                                       editBtype.testClass,
+                                       testClass,
                                        LiteralStrings.GetString(213055),
                                        DateTime.Now.ToString(LiteralStrings.GetString(29762)),
                                        LiteralStrings.GetString(213102),
-                                       editBtype.testClass,
+                                       testClass,
                                        LiteralStrings.GetString(213414),
-                                       editBtype.testType,
+                                       testType,
                                        LiteralStrings.GetString(214058),
-                                       editBtype.traveChildTreeData.Replace(LiteralStrings.GetString(248), LiteralStrings.GetString(190214)),
+                                       json.Replace(LiteralStrings.GetString(248), LiteralStrings.GetString(190214)),
                                        LiteralStrings.GetString(213010),
-                                       editBtype.testClass,
+                                       testClass,
                                        LiteralStrings.GetString(214884),
                                        DateTime.Now.ToString(LiteralStrings.GetString(29762)),
                                        LiteralStrings.GetString(215050),
-                                       editBtype.testClass,
+                                       testClass,
                                        LiteralStrings.GetString(215362)),
                                    new object[0]);
 
@@ -74,10 +76,10 @@ namespace DBUtility.WEBEditionName
                     {
                         ctlStr += string.Format(LiteralStrings.GetString(215407),
                                                 row[LiteralStrings.GetString(216623)],
-                                                editBtype.testType,
-                                                editBtype.proVersion,
+                                                testType,
+                                                EscapeSql(editBtype.proVersion),
                                                 DateTime.Now.ToString(LiteralStrings.GetString(27576)),
-                                                editBtype.userName,
+                                                EscapeSql(editBtype.userName),
                                                 traveTagNameArr[0]);
                     }
                     #endregion
@@ -99,7 +101,7 @@ namespace DBUtility.WEBEditionName
                                                     LiteralStrings.GetString(216800),
                                                     idName,
                                                     LiteralStrings.GetString(217084),
-                                                    editBtype.testType,
+                                                    testType,
                                                     LiteralStrings.GetString(217093),
                                                     idName,
                                                     LiteralStrings.GetString(217345)),
@@ -107,8 +109,8 @@ namespace DBUtility.WEBEditionName
 
                         ctlStr += string.Format(LiteralStrings.GetString(217384),
                                                 traveTagName,
-                                                editBtype.testClass,
-                                                editBtype.testType,
+                                                testClass,
+                                                testType,
                                                 DateTime.Now.ToString(LiteralStrings.GetString(27576)));
                     }
                     #endregion
@@ -116,7 +118,7 @@ namespace DBUtility.WEBEditionName
                 else
                 {
                     string memoList = "";
-                    string sqlString = string.Format(LiteralStrings.GetString(218262), editBtype.testType, editBtype.testClass);
+                    string sqlString = string.Format(LiteralStrings.GetString(218262), testType, testClass);
 
                     DataTable dt = _Access.GetDataSetBySql(editBtype.databaseName, sqlString).Tables[0];
 
@@ -132,25 +134,25 @@ namespace DBUtility.WEBEditionName
 
                     ctlStr = string.Concat(
                                  LiteralStrings.GetString(218521),
-                                 editBtype.testType,
+                                 testType,
                                  LiteralStrings.GetString(218622),
-                                 editBtype.testClass,
+                                 testClass,
                                  LiteralStrings.GetString(218653),
-                                 editBtype.traveChildTreeData.Replace(LiteralStrings.GetString(248), LiteralStrings.GetString(190214)),
+                                 json.Replace(LiteralStrings.GetString(248), LiteralStrings.GetString(190214)),
                                  LiteralStrings.GetString(218698));
 
                     if (memoList == editBtype.traveChildTreeData)
                     {
                         string sqlOld = string.Format(LiteralStrings.GetString(218709),
                                                       DateTime.Now.ToString(LiteralStrings.GetString(29762)),
-                                                      editBtype.testType,
-                                                      editBtype.testClass);
+                                                      testType,
+                                                      testClass);
                         DataTable oldDT = _Access.GetDataSetBySql(editBtype.databaseName, sqlOld).Tables[0];
 
                         string sqlNew = string.Format(LiteralStrings.GetString(219829),
                                                       DateTime.Now.ToString(LiteralStrings.GetString(29762)),
                                                       traveTagNameArr[0],
-                                                      editBtype.testClass);
+                                                      testClass);
                         DataTable newDT = _Access.GetDataSetBySql(editBtype.databaseName, sqlNew).Tables[0];
 
                         for (int i = 0; i < oldDT.Rows.Count; i++)
@@ -160,7 +162,7 @@ namespace DBUtility.WEBEditionName
                                 for (int k = 0; k < newDT.Rows.Count; k++)
                                 {
                                     ctlStr += string.Format(LiteralStrings.GetString(220937),
-                                                            editBtype.testType,
+                                                            testType,
                                                             oldDT.Rows[i][LiteralStrings.GetString(216623)].ToString(),
                                                             traveTagNameArr[0],
                                                             DateTime.Now.ToString(LiteralStrings.GetString(27576)),
@@ -169,7 +171,7 @@ namespace DBUtility.WEBEditionName
                             }
 
                             ctlStr += string.Format(LiteralStrings.GetString(225685),
-                                                    editBtype.testType,
+                                                    testType,
                                                     oldDT.Rows[i][LiteralStrings.GetString(216623)].ToString(),
                                                     traveTagNameArr[0],
                                                     DateTime.Now.ToString(LiteralStrings.GetString(27576)));
@@ -180,9 +182,9 @@ namespace DBUtility.WEBEditionName
                     {
                         string cmd = string.Concat(
                                          LiteralStrings.GetString(228073),
-                                         editBtype.testType,
+                                         testType,
                                          LiteralStrings.GetString(218622),
-                                         editBtype.testClass,
+                                         testClass,
                                          LiteralStrings.GetString(228198),
                                          traveTagName,
                                          LiteralStrings.GetString(228227));
@@ -191,8 +193,8 @@ namespace DBUtility.WEBEditionName
                         {
                             ctlStr += string.Format(LiteralStrings.GetString(228266),
                                                     traveTagName,
-                                                    editBtype.testClass,
-                                                    editBtype.testType,
+                                                    testClass,
+                                                    testType,
                                                     DateTime.Now.ToString(LiteralStrings.GetString(27576)));
                         }
                     }
