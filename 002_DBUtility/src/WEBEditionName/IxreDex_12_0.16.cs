@@ -167,7 +167,7 @@ namespace DBUtility.WEBEditionName
                 con += $" and accountid like '%{accountid.Replace("'", "''")}%'"; 
             }
 
-            count = DBHelperSQL.Query(DBHelperSQL.ConnectionStringFactory(DBName), CommandType.Text, (string.Format(@"SELECT COUNT(1) FROM dbo.MoneyBill WITH ( NOLOCK ) where Billtype=1 {0}", con))).Tables[0].Rows.Count;
+            count = Convert.ToInt32(DBHelperSQL.Query(DBHelperSQL.ConnectionStringFactory(DBName), CommandType.Text, (string.Format(@"SELECT COUNT(1) FROM dbo.MoneyBill WITH ( NOLOCK ) where Billtype=1 {0}", con))).Tables[0].Rows[0][0]);
             return DBHelperSQL.Query(DBHelperSQL.ConnectionStringFactory(DBName), CommandType.Text, (string.Format(@"
               SELECT 
                     Moneybillid,
@@ -212,7 +212,7 @@ namespace DBUtility.WEBEditionName
         }
         public override string GetTypeIDByUserCode(string usercode, string DBName)
         {
-            return DBHelperSQL.ExecuteScalar(DBHelperSQL.ConnectionStringFactory(DBName), CommandType.Text, "SELECT busercode FROM dbo.BType WHERE defaulttype=@usercode", new SqlParameter("@usercode", usercode ?? "")).ToString();
+            return Convert.ToString(DBHelperSQL.ExecuteScalar(DBHelperSQL.ConnectionStringFactory(DBName), CommandType.Text, "SELECT btypeid FROM dbo.BType WHERE defaulttype=@usercode", new SqlParameter("@usercode", usercode ?? "")));
         }
         public override int GetTypeIDByUserCode(string busercode, string logincode, string fullname, string DBName)
         {
@@ -220,7 +220,7 @@ namespace DBUtility.WEBEditionName
         }
         public override int GetNumByBUserCode(string busercode, string DBName)
         {
-            return Convert.ToInt32(DBHelperSQL.ExecuteScalar(DBHelperSQL.ConnectionStringFactory(DBName), CommandType.Text, "SELECT btypeid  FROM dbo.BType WHERE busercode=@busercode", new SqlParameter("@busercode", busercode ?? "")).ToString());
+            return Convert.ToInt32(DBHelperSQL.ExecuteScalar(DBHelperSQL.ConnectionStringFactory(DBName), CommandType.Text, "SELECT btypeid  FROM dbo.BType WHERE busercode=@busercode", new SqlParameter("@busercode", busercode ?? "")));
         }
         public override DataTable GetCusVisitedInfo(string billdate, string DBName)
         {
