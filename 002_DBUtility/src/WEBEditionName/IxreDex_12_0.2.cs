@@ -23,8 +23,8 @@ namespace DBUtility.WEBEditionName
         /// <returns>数据集</returns>
         public override DataTable GetBelratorBtypeTable(BelratorSelector model, ref int count, string DBName)
         {
-            // Holds the WHERE prefix shared by the count and all statements below; every branch
-            // sets it to "1=1".
+            // Holds the WHERE prefix shared by the count and all statements below; it is "1=1"
+            // unless an employee is selected.
             string search_eid = "";
 
             SqlParameter[] parameters = {
@@ -38,9 +38,9 @@ namespace DBUtility.WEBEditionName
             parameters[1].Value = (model.StartDate.ToString("yyyy-MM-dd") != "1000-01-01") ? model.StartDate.ToString("yyyy-MM-dd") : "";
             parameters[2].Value = (model.EndDate.ToString("yyyy-MM-dd") != "1000-01-01") ? model.EndDate.ToString("yyyy-MM-dd") : "";
             search_eid += "1=1";
-            if (model.Employee != "0")
+            if ((string)parameters[0].Value != "0")
             {
-                search_eid = "1=1";
+                search_eid = "eid=@eid";
             }
             // The count uses the same filter and date range as the row query in sql[0], so it
             // matches the number of rows returned.
@@ -55,9 +55,9 @@ namespace DBUtility.WEBEditionName
             sql[0] = "select bench,vchcode,bdate,mtype,blank,xskh,yshk,charge,eid,parsercode,explanation from    v_bank_vouchour WHERE  " + search_eid + "  and CONVERT(varchar,bdate,20) BETWEEN @Start AND @End";
             // The opening balance is sales minus receipts, taken over every partner with any
             // voucher dated before @Start.
-            sql[1] = "select Isnull(sum(xskh),0)-Isnull(sum(yshk),0) from  v_bank_vouchour WHERE parsercode IN (select parsercode from  v_bank_vouchour where bdate<@Start and " + search_eid + " ) ";
+            sql[1] = " ORDER BY parsercode; select Isnull(sum(xskh),0)-Isnull(sum(yshk),0) from  v_bank_vouchour WHERE parsercode IN (select parsercode from  v_bank_vouchour where bdate<@Start and " + search_eid + " ) and ";
             sql[2] = search_eid;
-            sql[4] = " ORDER BY parsercode      ";
+            sql[4] = "; ";
             sql[5] = "  select Isnull(SUM(xskh),0) , Isnull(SUM(yshk),0)  from v_bank_vouchour where parsercode in ( select parsercode from       v_bank_vouchour  where " + search_eid + "   and CONVERT(varchar,bdate,20) BETWEEN @Start AND @End);";
             // Only the first result set of the batch is returned. The other statements run but
             // their results are dropped here.
@@ -86,9 +86,9 @@ namespace DBUtility.WEBEditionName
             parameters[1].Value = (model.StartDate.ToString("yyyy-MM-dd") != "1000-01-01") ? model.StartDate.ToString("yyyy-MM-dd") : "";
             parameters[2].Value = (model.EndDate.ToString("yyyy-MM-dd") != "1000-01-01") ? model.EndDate.ToString("yyyy-MM-dd") : "";
             search_eid += "1=1";
-            if (model.Employee != "0")
+            if ((string)parameters[0].Value != "0")
             {
-                search_eid = "1=1";
+                search_eid = "eid=@eid";
             }
             // The count uses the same filter and date range as the row query in sql[0].
             count = int.Parse(DbHelperSQL.GetSingle(DBName, CommandType.Text, "select COUNT(*) from   v_bank_vouchour WHERE  " + search_eid + "  and CONVERT(varchar,bdate,20) BETWEEN @Start AND @End", parameters).ToString());
@@ -98,9 +98,9 @@ namespace DBUtility.WEBEditionName
             sql[0] = "select bench,vchcode,bdate,mtype,blank,xskh,yshk,charge,eid,parsercode,explanation from    v_bank_vouchour WHERE  " + search_eid + "  and CONVERT(varchar,bdate,20) BETWEEN @Start AND @End";
             // The opening balance is sales minus receipts, taken over every partner with any
             // voucher dated before @Start.
-            sql[1] = "select Isnull(sum(xskh),0)-Isnull(sum(yshk),0) from  v_bank_vouchour WHERE parsercode IN (select parsercode from  v_bank_vouchour where bdate<@Start and " + search_eid + " ) ";
+            sql[1] = " ORDER BY parsercode; select Isnull(sum(xskh),0)-Isnull(sum(yshk),0) from  v_bank_vouchour WHERE parsercode IN (select parsercode from  v_bank_vouchour where bdate<@Start and " + search_eid + " ) and ";
             sql[2] = search_eid;
-            sql[4] = " ORDER BY parsercode      ";
+            sql[4] = "; ";
             sql[5] = "  select Isnull(SUM(xskh),0) , Isnull(SUM(yshk),0)  from v_bank_vouchour where parsercode in ( select parsercode from       v_bank_vouchour  where " + search_eid + "   and CONVERT(varchar,bdate,20) BETWEEN @Start AND @End);";
             // Only the first result set of the batch is returned.
             return db.Query(String.Concat(sql), parameters).Tables[0];
