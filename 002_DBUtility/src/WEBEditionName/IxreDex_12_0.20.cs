@@ -9,20 +9,25 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetMemoList(int page, int pagesize, ref int count, string begindate, string enddate, string userid, string fullname, string state, string typeid, string DBName)
         {
             string where = "";
-            if (!string.IsNullOrWhiteSpace(begindate) || !string.IsNullOrWhiteSpace(enddate))
+            if (!string.IsNullOrWhiteSpace(begindate))
             {
-                where = string.Format("{0} and memoDate>='{1}' and memoDate<='{2}'", where, EscapeSqlLiteral(begindate), EscapeSqlLiteral(enddate));
+                where = string.Format("{0} and memoDate>='{1}'", where, EscapeSqlLiteral(begindate));
+            }
+
+            if (!string.IsNullOrWhiteSpace(enddate))
+            {
+                where = string.Format("{0} and memoDate<='{1}'", where, EscapeSqlLiteral(enddate));
             }
 
 
             if (!string.IsNullOrWhiteSpace(userid))
             {
-                where = string.Format("{0}{1}where userid='{2}' ", where, @" left join  T_UserInfo on T_UserInfo.fullname=memoAssigner ", EscapeSqlLiteral(userid));
+                where = string.Format("{0}{1}where userid='{2}') ", where, @" and memoAssigner in ( select fullname from T_UserInfo ", EscapeSqlLiteral(userid));
             }
 
             if (!string.IsNullOrWhiteSpace(fullname))
             {
-                where = string.Format("{0}{1}where fullname='{2}'", where, @" left join  T_UserInfo on T_UserInfo.fullname=memoAssigner ", EscapeSqlLiteral(fullname));
+                where = string.Format("{0}{1}where fullname='{2}')", where, @" and memoAssigner in ( select fullname from T_UserInfo ", EscapeSqlLiteral(fullname));
             }
 
             if (!string.IsNullOrWhiteSpace(state))
@@ -39,24 +44,29 @@ namespace DBUtility.WEBEditionName
 
             if (!string.IsNullOrWhiteSpace(typeid))
             {
-                where = string.Format("{0}{1}where count(memoInitiator)='{2}'", where, @" inner join ( select memoInitiator from  T_MemoRecord  ", EscapeSqlLiteral(typeid));
+                where = string.Format("{0}{1}having count(memoInitiator)='{2}')", where, @" and memoInitiator in ( select memoInitiator from  T_MemoRecord group by memoInitiator ", EscapeSqlLiteral(typeid));
             }
-            count = DbHelperSQL.CreateDB(DBName).GetCount(string.Format("{0}{1}", "select  from  T_MemoRecord", where));
-            return DbHelperSQL.CreateDB(DBName).Query(string.Format("{0}{1}{2}{3}", "select  from (select row_number()over (order by recordId desc) as rownumber, * from  T_MemoRecord  ", pagesize, where, page)).Tables[0];
+            count = DbHelperSQL.CreateDB(DBName).GetCount(string.Format("{0}{1}", "select * from  T_MemoRecord where 1=1", where));
+            return DbHelperSQL.CreateDB(DBName).Query(string.Format("{0}{1}) as t where rownumber>({2}-1)*{3} and rownumber<={2}*{3}", "select * from (select row_number()over (order by recordId desc) as rownumber, * from  T_MemoRecord where 1=1", where, page, pagesize)).Tables[0];
         }
         public override DataTable GetCusNoteList(int page, int pagesize, ref int count, string customerid, string DBName)
         {
 
             count = DbHelperSQL.CreateDB(DBName).GetCount($"select * from T_MemoRecord where memoTypeName='[拜访记录]' and customerId='{EscapeSqlLiteral(customerid)}'");
-            return DbHelperSQL.CreateDB(DBName).Query($"select * from (select row_number()over (order by recordId desc) as rownumber, * from T_MemoRecord where memoTypeName='[拜访记录]' and customerId='{EscapeSqlLiteral(customerid)}' ) where rownumber>{page}*{pagesize}").Tables[0];
+            return DbHelperSQL.CreateDB(DBName).Query($"select * from (select row_number()over (order by recordId desc) as rownumber, * from T_MemoRecord where memoTypeName='[拜访记录]' and customerId='{EscapeSqlLiteral(customerid)}' ) as t where rownumber>{page}*{pagesize} and rownumber<=({page}+1)*{pagesize}").Tables[0];
 
         }
         public override DataTable GetScheduleList(int page, int pagesize, ref int count, string begindate, string enddate, string userid, string fullname, string DBName)
         {
             string where = "";
-            if (!string.IsNullOrWhiteSpace(begindate) || !string.IsNullOrWhiteSpace(enddate))
+            if (!string.IsNullOrWhiteSpace(begindate))
             {
-                where = string.Format("{0} and memoDate>='{1}' and memoDate<='{2}'", where, EscapeSqlLiteral(begindate), EscapeSqlLiteral(enddate));
+                where = string.Format("{0} and memoDate>='{1}'", where, EscapeSqlLiteral(begindate));
+            }
+
+            if (!string.IsNullOrWhiteSpace(enddate))
+            {
+                where = string.Format("{0} and memoDate<='{1}'", where, EscapeSqlLiteral(enddate));
             }
 
             if (!string.IsNullOrWhiteSpace(userid))
@@ -71,8 +81,8 @@ namespace DBUtility.WEBEditionName
             count = DbHelperSQL.CreateDB(DBName).GetCount("select * from T_MemoRecord  where memoTypeName='[日程安排]'" + @where);
 
             return DbHelperSQL.CreateDB(DBName).Query("select * from (select row_number()over (order by recordId desc) as rownumber, * FROM  T_MemoRecord where memoTypeName='[日程安排]'" +
-                   @where + ")where rownumber>" + page + "*" +
-                   pagesize).Tables[0];
+                   @where + ") as t where rownumber>" + page + "*" +
+                   pagesize + " and rownumber<=(" + page + "+1)*" + pagesize).Tables[0];
         }
         public override DataTable GetMailList(int page, int pagesize, ref int count, string where, string DBName)
         {
@@ -81,8 +91,8 @@ namespace DBUtility.WEBEditionName
                 @where = "where " + where + " and SID not in ( select SID from T_MailFavorites where UserName ='" + where + "') ";
             }
             count = DbHelperSQL.CreateDB(DBName).GetCount("select * from T_mail twhere " + where);
-            return DbHelperSQL.CreateDB(DBName).Query("select Sender from  (select row_number() over(order by SID desc) as rownumber,* from (SELECT DISTINCT top " +  pagesize +  @" SID,Recver,Sender from T_mail " + @where
-                    + " )as fe  where rownumber > " + page +  "*" + pagesize).Tables[0];
+            return DbHelperSQL.CreateDB(DBName).Query("select Sender from  (select row_number() over(order by SID desc) as rownumber,* from (SELECT DISTINCT" + @" SID,Recver,Sender from T_mail " + @where
+                    + " )as fe ) as t where rownumber > " + page +  "*" + pagesize + " and rownumber <= (" + page + "+1)*" + pagesize).Tables[0];
 
         }
     }
