@@ -88,7 +88,7 @@ order by S35ATSettingTB.s35ID desc");
         {
             StringBuilder strsql = new StringBuilder();
             strsql.Append(string.Format(@"insert into dbo.Product_photoes (P_SRC,P_type,P_NUM,PRODUCT_ID,P_RQ, Locking)
-values ('" + SqlText(url) + "','QRCode','" + SqlText(ptypeid) + "','" + SqlText(nub) + "','" + DateTime.Now.ToString("yyyyMMdd") + "','0');"));
+values ('" + SqlText(url) + "','QRCode','" + SqlText(nub) + "','" + SqlText(ptypeid) + "','" + DateTime.Now.ToString("yyyyMMdd") + "','0');"));
 
             return Common.getWebDataCount(Common.WebDBNameToWebSql(DBName), strsql.ToString(), imageBytes);
         }
@@ -112,7 +112,7 @@ values ('" + SqlText(url) + "','QRCode','" + SqlText(ptypeid) + "','" + SqlText(
 
             strsql.Append(
                 @"
-insert into dbo.Product_photoes (P_SRC,P_type,P_NUM,PRODUCT_ID,P_RQ, Locking)
+insert into dbo.Product_photoes (P_SRC,P_type,PRODUCT_ID,P_RQ, Locking)
 values ('" + SqlText(url) + "','QRCode','" + SqlText(ptypeid) + "','" + DateTime.Now.ToString("yyyyMMdd") + "','0');");
 
 
