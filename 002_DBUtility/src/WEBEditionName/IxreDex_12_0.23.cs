@@ -22,9 +22,13 @@ namespace DBUtility.WEBEditionName
             // into typeid=0.
             if (ptypeid != "")
             {
-                // With an empty ptypeid this stays empty and the outer query ends with "in ()",
-                // which the database rejects.
-                str1.Append("select imgid from carimgbase where typeid=" + SqlNumber(ptypeid) + " order by imgid desc limit " + SqlNumber(numcount) + " ");
+                // With an empty ptypeid the else branch below supplies a subquery of every image,
+                // without the type filter or the count.
+                str1.Append("select top " + SqlNumber(numcount) + " imgid from carimgbase where typeid=" + SqlNumber(ptypeid) + " order by imgid desc ");
+            }
+            else
+            {
+                str1.Append("select imgid from carimgbase");
             }
 
 
@@ -50,8 +54,12 @@ namespace DBUtility.WEBEditionName
             if (ptypeid != "")
             {
                 // This query uses "top 30" with its own parentheses, while the other photo queries
-                // use "limit" and get parentheses from the outer query.
+                // use "top" with a given count and get parentheses from the outer query.
                 str1.Append("(select top 30 imgid from carimgbase where typeid=" + SqlNumber(ptypeid) + " order by imgid desc ) ");
+            }
+            else
+            {
+                str1.Append("(select imgid from carimgbase) ");
             }
 
 
@@ -77,7 +85,11 @@ namespace DBUtility.WEBEditionName
             // null.
             if (DBUtility.BaseEncrypt.CheckNotNullOrEmptyCutSpace(ptypeid.ToString()) != "")
             {
-                str1.Append("select imgid from carimgbase where typeid=" + SqlNumber(ptypeid) + " order by imgid desc limit " + SqlNumber(numcount) + " ");
+                str1.Append("select top " + SqlNumber(numcount) + " imgid from carimgbase where typeid=" + SqlNumber(ptypeid) + " order by imgid desc ");
+            }
+            else
+            {
+                str1.Append("select imgid from carimgbase");
             }
 
 
