@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
             else
             {
                 strSql.Append(string.Format(@"SELECT top {1} a.*, b.lid, b.imgId, b.imgHash, b.imgName, b.imgPath, b.ptime, b.operation, b.producer, b.caseId, b.lastHash, b.lastImgId 
-FROM  byte_photo_hs AS a INNER JOIN byte_history AS b ON a.haid = b.uid {0} and uid not in (select top {1}*({2}-1) a.uid from byte_photo_hs AS a INNER JOIN byte_history AS b ON a.haid = b.uid where 1=1 {0})
+FROM  byte_photo_hs AS a INNER JOIN byte_history AS b ON a.haid = b.uid {0} and uid not in (select top ({1}*({2}-1)) a.uid from byte_photo_hs AS a INNER JOIN byte_history AS b ON a.haid = b.uid where 1=1 {0} order by b.ptime desc)
  Order by ptime desc", strWhere, pagesize, page));
             }
             return DbHelperSQL.Query(DBName, strSql.ToString()).Tables[0];
