@@ -109,29 +109,25 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override DataTable GetWLTRightsSetting(int page, int pagesize, ref int count, string strWhere, string DBName)
         {
-            string strSql = string.Format(@"select
-                                             ID,MultRightsTreeId,LimitId,a='权限树:'+ (select Name from V_MultRightsTree t where t.id =r.MultRightsTreeId),b='权限组:'+(select LimitName from TD_Limit l where l.Id =r.LimitId)
-                                             from WLT_RightsSetting r where 1=1 {0}", strWhere);
-
-            count = (int)SqlHelper.ExecuteScalar(CreateSqlConnForUserManage(DBName), strSql);
+            count = (int)SqlHelper.ExecuteScalar(CreateSqlConnForUserManage(DBName), string.Format("select count(*) from WLT_RightsSetting r where 1=1 {0}", strWhere));
 
             StringBuilder strSql2 = new StringBuilder();
             strSql2.Append(string.Format(@"select * from (select *,row_number() over(order by ID) as RowId,
-                                             Cast(a as NVARChar(50))+Cast(b as NVARChar(50)) as zw from WLT_RightsSetting where 1=1 {0}) t where t.RowId>{1}*({2}-1) and t.RowId<={1}*({2})", strWhere, pagesize, page));
+                                             Cast('权限树:'+(select Name from V_MultRightsTree t where t.id =r.MultRightsTreeId) as NVARChar(50))+Cast('权限组:'+(select LimitName from TD_Limit l where l.Id =r.LimitId) as NVARChar(50)) as zw from WLT_RightsSetting r where 1=1 {0}) t where t.RowId>{1}*({2}-1) and t.RowId<={1}*({2})", strWhere, pagesize, page));
 
             return SqlHelper.ExecuteDataTable(CreateSqlConnForUserManage(DBName), strSql2.ToString());
         }
 
         public override bool ExistLimitGroup(string limitCode, string limitName, string DBName)
         {
-            string strSql = string.Format("select * from TD_Limit where LimitCode='{0}' or LimitName='{1}'", SqlSafe(limitCode), SqlSafe(limitName));
+            string strSql = string.Format("select count(*) from TD_Limit where LimitCode='{0}' or LimitName='{1}'", SqlSafe(limitCode), SqlSafe(limitName));
 
             return (int)SqlHelper.ExecuteScalar(CreateSqlConnForUserManage(DBName), strSql) > 0;
         }
 
         public override bool EditLimitGroup(string LimitId, string limitCode, string limitName, string comment, string DBName)
         {
-            string strSql = "update TD_Limit set LimitCode=?,LimitName=?,Comment=? where Id=?";
+            string strSql = "update TD_Limit set LimitCode='{0}',LimitName='{1}',Comment='{2}' where Id='{3}'";
             object[] ins = new object[4] { SqlSafe(limitCode), SqlSafe(limitName), SqlSafe(comment), SqlSafe(LimitId) };
 
             return SqlHelper.ExecuteNonQuery(CreateSqlConnForUserManage(DBName), string.Format(strSql, ins)) > 0;
@@ -139,9 +135,9 @@ namespace DBUtility.WEBEditionName
 
         public override bool DelLimitGroup(string id, string DBName)
         {
-            string strSql = string.Format("select * from WLT_RightsSetting where LimitId='{0}'", SqlSafe(id));
+            string strSql = string.Format("select count(*) from WLT_RightsSetting where LimitId='{0}'", SqlSafe(id));
 
-            if (SqlHelper.ExecuteNonQuery(CreateSqlConnForUserManage(DBName), strSql) > 0)
+            if ((int)SqlHelper.ExecuteScalar(CreateSqlConnForUserManage(DBName), strSql) > 0)
             {
                 /// 将权限组与权限配置对应关系移除
                 strSql = string.Format("delete from WLT_RightsSetting where LimitId='{0}'", SqlSafe(id));
@@ -167,7 +163,7 @@ namespace DBUtility.WEBEditionName
         //添加权限组，返回
         public override bool AddLimitGroup(string limitCode, string limitName, string comment, string DBName, string LoginID)
         {
-            string strSql = "insert into TD_Limit(LimitCode,LimitName,Comment,CreateDate) values(?,?,?,?)";
+            string strSql = "insert into TD_Limit(LimitCode,LimitName,Comment,CreateDate) values('{0}','{1}','{2}','{3}')";
             object[] ins = new object[4] { SqlSafe(limitCode), SqlSafe(limitName), SqlSafe(comment), DateTime.Now.ToString() };
 
             bool isInsert = SqlHelper.ExecuteNonQuery(CreateSqlConnForUserManage(DBName), string.Format(strSql, ins)) > 0;
@@ -184,7 +180,7 @@ namespace DBUtility.WEBEditionName
         //权限组是否可修改（避免修改后的值与之前权限已建组的重复）
         public override bool ExistEditLimitGroup(string LimitId, string limitCode, string limitName, string DBName)
         {
-            string strSql = string.Format("select top 1 * from TD_Limit where (LimitCode='{0}' or LimitName='{1}') and Id!='{2}'", SqlSafe(limitCode), SqlSafe(limitName), SqlSafe(LimitId));
+            string strSql = string.Format("select count(*) from TD_Limit where (LimitCode='{0}' or LimitName='{1}') and Id!='{2}'", SqlSafe(limitCode), SqlSafe(limitName), SqlSafe(LimitId));
 
             return (int)SqlHelper.ExecuteScalar(CreateSqlConnForUserManage(DBName), strSql) > 0;
         }
