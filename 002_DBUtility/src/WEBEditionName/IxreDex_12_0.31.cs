@@ -22,7 +22,7 @@ namespace DBUtility.WEBEditionName
 			{
 				strauth = StringFormatter.BuildSelectSql(StringTable.GetString(420805), EscapeSqlValue(ParId), StringTable.GetString(1928));
 			}
-			if (ParId.EqualsTo("_110"))
+			if (ParId.EqualsTo(""))
 			{
 				strauth = StringTable.GetString(420834);
 			}
