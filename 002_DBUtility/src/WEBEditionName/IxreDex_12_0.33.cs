@@ -248,7 +248,7 @@ namespace DBUtility.WEBEditionName
 				'0' Row,
 				'' searchKey,
 				'{""interfaceURL"":""""}' linkURLParm,
-				'1'  submited,'菜单'  Enterprise from ( (SELECT * FROM  V_ReportQuery  where   QueryNmae<>''  'based WLT老报表'') UNION (SELECT   _RD.ReportDef AS QueryNmae,_RD.ReportID AS TableName,'查询分析' Kind,'基于WLT自定义QV' 'based    WLT老报表',_RD.ReportID AS MenuID,1 AS QueryForRunning, _RD.PageSize,_RD.Creator Operator,'' AS Remark
+				'1'  submited,'菜单'  Enterprise from ( (SELECT * FROM  V_ReportQuery  where   QueryNmae<>'') UNION (SELECT   _RD.ReportDef AS QueryNmae,_RD.ReportID AS TableName,'查询分析' Kind,'基于WLT自定义QV' 'based    WLT老报表',_RD.ReportID AS MenuID,1 AS QueryForRunning, _RD.PageSize,_RD.Creator Operator,'' AS Remark
 				  FROM _S_INF_ReportDefine AS _RD WHERE _RD.IsValid='1')) as T "));
             return BaseBusinessLogic.Query(DBConnectionString.GetCon(DBName), stringBuilder2.ToString());
         }
