@@ -9,6 +9,8 @@ namespace DBUtility.WEBEditionName
         #region  复制基础权限
         public override int CopyWLTBasicRights(string _LoginID, string FromID, string DBName) {
             StringBuilder builder = Lookups.StringBuilderFactory.Create();
+            _LoginID = EscapeSql(_LoginID);
+            FromID = EscapeSql(FromID);
             string[] parameters = Lookups.StringArrayFactory.CreateStringArray(Lookups.IntLookup.GetInt(184400));
             parameters[Lookups.IntLookup.GetInt(184404)] = Lookups.LiteralStrings.GetString(440535);
             parameters[Lookups.IntLookup.GetInt(184408)] = _LoginID;
@@ -62,6 +64,8 @@ namespace DBUtility.WEBEditionName
         public override int UpdateWLTPriceRights(string _LoginID, string FromID, string DBName)
         {
             StringBuilder builder = Lookups.StringBuilderFactory.Create();
+            _LoginID = EscapeSql(_LoginID);
+            FromID = EscapeSql(FromID);
             string[] parameters = Lookups.StringArrayFactory.CreateStringArray(Lookups.IntLookup.GetInt(184576));
             parameters[Lookups.IntLookup.GetInt(184580)] = Lookups.LiteralStrings.GetString(443615);
             parameters[Lookups.IntLookup.GetInt(184584)] = _LoginID;
@@ -81,9 +85,9 @@ namespace DBUtility.WEBEditionName
         #region 根据权限组查，获取此组限制的基础信息集合
         public override DataTable GetLimitGroupSet(int pagesize, int page, string LimitId, ref int count, string DBName)
         {
-            string countSql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(444036), LimitId);
+            string countSql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(444036), EscapeSql(LimitId));
             count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), countSql);
-            string sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2794583), LimitId, pagesize, page);
+            string sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2794583), EscapeSql(LimitId), pagesize, page);
             return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql)), Lookups.IntLookup.GetInt(184616));
         }
         #endregion
@@ -96,6 +100,8 @@ namespace DBUtility.WEBEditionName
         #region 根据权限组查，获取基础信息
         public override DataTable GetBelrator_UserLimitType(string sort, string DBName, ref int count, int pagesize, int page, string LimitId)
         {
+            sort = EscapeSql(sort);
+            LimitId = EscapeSql(LimitId);
             string[] parameters = Lookups.StringArrayFactory.CreateStringArray(Lookups.IntLookup.GetInt(184624));
             parameters[Lookups.IntLookup.GetInt(184628)] = Lookups.LiteralStrings.GetString(445180);
             parameters[Lookups.IntLookup.GetInt(184632)] = sort;
@@ -119,10 +125,10 @@ namespace DBUtility.WEBEditionName
         {
             string sql = Lookups.LiteralStrings.GetString(445988);
             object[] parameters = Lookups.ObjectArrayFactory.CreateParameterArray(Lookups.IntLookup.GetInt(184672));
-            parameters[Lookups.IntLookup.GetInt(184676)] = LimitValue;
-            parameters[Lookups.IntLookup.GetInt(184680)] = LimitId;
-            parameters[Lookups.IntLookup.GetInt(184684)] = Sort;
-            parameters[Lookups.IntLookup.GetInt(184688)] = LimitType;
+            parameters[Lookups.IntLookup.GetInt(184676)] = EscapeSql(LimitValue);
+            parameters[Lookups.IntLookup.GetInt(184680)] = EscapeSql(LimitId);
+            parameters[Lookups.IntLookup.GetInt(184684)] = EscapeSql(Sort);
+            parameters[Lookups.IntLookup.GetInt(184688)] = EscapeSql(LimitType);
             sql = Lookups.QueryFormatter.BuildSql(sql, parameters);
             return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), sql) > Lookups.IntLookup.GetInt(184692);
         }
@@ -130,9 +136,9 @@ namespace DBUtility.WEBEditionName
         #region 更新权限组里面的单个编码
         public override bool UpdateLimitGroupSetList(string LimitValue, string LimitId, string LimitType, string DBName)
         {
-            string _sql = Support.InstanceHolder1442.Concat(LimitType, Lookups.LiteralStrings.GetString(248), Lookups.LiteralStrings.GetString(190214));
+            string _sql = Support.InstanceHolder1442.Concat(EscapeSql(LimitType), Lookups.LiteralStrings.GetString(248), Lookups.LiteralStrings.GetString(190214));
             _sql = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(1928), _sql, Lookups.LiteralStrings.GetString(1928));
-            string sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(446650), LimitValue, LimitId, _sql);
+            string sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(446650), EscapeSql(LimitValue), EscapeSql(LimitId), _sql);
             return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), sql) > Lookups.IntLookup.GetInt(184696);
         }
         #endregion
@@ -148,9 +154,9 @@ namespace DBUtility.WEBEditionName
         #region 获取对应货品组的基础信息
         public override DataTable GetPtypeGroupSet(string PtypeCode, int pagesize, int page, ref int count, string DBName)
         {
-            string countSql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2797847), PtypeCode);
+            string countSql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2797847), EscapeSql(PtypeCode));
             count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), countSql);
-            string sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2798005), pagesize, page, PtypeCode);
+            string sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2798005), pagesize, page, EscapeSql(PtypeCode));
             return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql)), Lookups.IntLookup.GetInt(184704));
         }
         #endregion
@@ -159,9 +165,9 @@ namespace DBUtility.WEBEditionName
         {
             string[] parameters = Lookups.StringArrayFactory.CreateStringArray(Lookups.IntLookup.GetInt(184708));
             parameters[Lookups.IntLookup.GetInt(184712)] = Lookups.LiteralStrings.GetString(448745);
-            parameters[Lookups.IntLookup.GetInt(184716)] = ptypeCode;
+            parameters[Lookups.IntLookup.GetInt(184716)] = EscapeSql(ptypeCode);
             parameters[Lookups.IntLookup.GetInt(184720)] = Lookups.LiteralStrings.GetString(448866);
-            parameters[Lookups.IntLookup.GetInt(184724)] = ptypeName;
+            parameters[Lookups.IntLookup.GetInt(184724)] = EscapeSql(ptypeName);
             parameters[Lookups.IntLookup.GetInt(184728)] = Lookups.LiteralStrings.GetString(448901);
             string Sql = Lookups.StringJoiner.JoinStrings(parameters);
             return (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), Sql) > Lookups.IntLookup.GetInt(184732);
@@ -172,10 +178,10 @@ namespace DBUtility.WEBEditionName
         {
             string template = Lookups.LiteralStrings.GetString(448936);
             object[] parameters = Lookups.ObjectArrayFactory.CreateParameterArray(Lookups.IntLookup.GetInt(184736));
-            parameters[Lookups.IntLookup.GetInt(184740)] = ptypeCode;
-            parameters[Lookups.IntLookup.GetInt(184744)] = ptypeName;
+            parameters[Lookups.IntLookup.GetInt(184740)] = EscapeSql(ptypeCode);
+            parameters[Lookups.IntLookup.GetInt(184744)] = EscapeSql(ptypeName);
             parameters[Lookups.IntLookup.GetInt(184748)] = Lookups.IntLookup.GetInt(184752);
-            parameters[Lookups.IntLookup.GetInt(184756)] = comment;
+            parameters[Lookups.IntLookup.GetInt(184756)] = EscapeSql(comment);
             DateTime now = Support.SingletonHolder0636.GetNow();
             parameters[Lookups.IntLookup.GetInt(184760)] = Support.SingletonHolder0503.ToText(ref now);
             string Sql = Lookups.QueryFormatter.BuildSql(template, parameters);
