@@ -45,10 +45,8 @@ namespace DBUtility.WEBEditionName
         {
             string tem = commodityBtypeid;
             string[] strATemp = tem.Split(',');
-            string strSQL = "INSERT INTO ptype_set(Ptype_Id,Commodity_type,UserDefined) VALUES('";
-            string ptypeDelete = string.Format("DELETE FROM  ptype_set WHERE (Ptype_Id = '{0}'", EscapeSqlLiteral(ptypeid), DateTime.Now);
+            string strSQL = "INSERT INTO ptype_set(Ptype_Id,Commodity_type,UserDefined) VALUES('" + EscapeSqlLiteral(ptypeid);
             string str;
-            string strInsert;
             for (int i = 0; i < strATemp.Length; i = i + 2)
             {
                 string sequenceNumber = strATemp[i].Substring(0, strATemp[i].IndexOf('|'));
@@ -56,8 +54,6 @@ namespace DBUtility.WEBEditionName
                 {
                     strSQL += "','";
                     strSQL += "1";
-                    ptypeDelete += "','";
-                    ptypeDelete += "1";
                 }
                 else
                 {
@@ -65,23 +61,17 @@ namespace DBUtility.WEBEditionName
                     {
                         strSQL += "','";
                         strSQL += EscapeSqlLiteral(sequenceNumber);
-                        ptypeDelete += "','";
-                        ptypeDelete += EscapeSqlLiteral(sequenceNumber);
                     }
                     else
                     {
                         strSQL += "','";
                         strSQL += EscapeSqlLiteral(sequenceNumber);
-                        ptypeDelete += "','";
-                        ptypeDelete += EscapeSqlLiteral(sequenceNumber);
                     }
                 }
             }
-            ptypeDelete += "')" + EscapeSqlLiteral(ptypeid);
+            strSQL += "')";
             str = string.Format("DELETE FROM ptype_set WHERE Ptype_Id = '{1}' {0}", strSQL, EscapeSqlLiteral(ptypeid));
-            strInsert = " " + ptypeDelete;
-            int num = SqlHelper.ExecuteNonQuery(SqlHelper.GetConnectionString(DBName), str);
-            return SqlHelper.ExecuteNonQuery(SqlHelper.GetConnectionString(DBName), strInsert) > 0;
+            return SqlHelper.ExecuteNonQuery(SqlHelper.GetConnectionString(DBName), str) > 0;
         }
         public override DataTable GetFastCommodities(string DBName)
         {
@@ -131,7 +121,7 @@ namespace DBUtility.WEBEditionName
             string strSQL = "select count(Depot_bill_Id) from Ready_to_check";
             count = (int)SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(DBName), strSQL);
             StringBuilder sql = new StringBuilder();
-            StringBuilder qu = sql.Append(string.Format("select top {0} * from Ready_to_check where Ready_Id not in (select top {1} Ready_Id from Ready_to_check ORDER BY CreateDate desc)", pagesize, page));
+            StringBuilder qu = sql.Append(string.Format("select top {0} * from Ready_to_check where Ready_Id not in (select top {1} Ready_Id from Ready_to_check ORDER BY CreateDate desc) ORDER BY CreateDate desc", pagesize, page));
             return SqlHelper.QueryDataTable(SqlHelper.GetConnectionString(DBName), sql.ToString());
         }
         public override DataTable GetALLAutoCheckInList(string DBName)
