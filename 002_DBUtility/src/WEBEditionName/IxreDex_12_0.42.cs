@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
             string Countsql = "select count(1) from btype where ischeck =0    " + strWhere + "";
             count = Convert.ToInt32(DBManager.SQLDBManger.getDbHelper(DBName).GetDataTable(Countsql).Rows[0][0]);
 
-            string SQL = string.Format("select  top {0} ID,typename from btype where ID not in (select top ({1}-1)*{0} ID  from btype " +
+            string SQL = string.Format("select  top {0} ID,typename from btype where ID not in (select top (({1}-1)*{0}) ID  from btype " +
                     " where ischeck =0 {2}  order by ID desc) and ischeck =0 {2} order by ID desc", pagesize, page, strWhere);
 
             return DBManager.SQLDBManger.getDbHelper(DBName).GetDataTable(SQL);
