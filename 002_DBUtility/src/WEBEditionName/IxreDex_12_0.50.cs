@@ -30,7 +30,7 @@ namespace DBUtility.WEBEditionName
             // Uses the current thread's calendar, so the day count (28 to 31 under the Gregorian
             // calendar) follows the culture the request runs under.
             int daysInMonth = Thread.CurrentThread.CurrentCulture.Calendar.GetDaysInMonth(year, int.Parse(month));
-            int day = 0;
+            int day = 1;
             while (day <= daysInMonth)
             {
                 // The cycle setting is checked on every pass. If it lacks this text, the count is
