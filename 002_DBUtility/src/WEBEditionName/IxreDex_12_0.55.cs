@@ -25,7 +25,7 @@ namespace DBUtility.WEBEditionName
             // When that table is absent, nothing is copied and the method still reports success.
             if (dataTable != null && int.Parse(dataTable.Rows[0][0].ToString()) > 0)
             {
-                if (!Convert.ToBoolean(SQLHelper.ExecuteScalar(base.ConnectionStrings(DBName), CommonBase.Method_ColExists("Drabevo_DM_TradeMode", "Alias"), null).ToString()))
+                if (Convert.ToBoolean(SQLHelper.ExecuteScalar(base.ConnectionStrings(DBName), CommonBase.Method_ColExists("Drabevo_DM_TradeMode", "Alias"), null).ToString()))
                 {
                     // Alias is filled with TradeName, so every copied row gets an alias equal to
                     // its name.
@@ -137,7 +137,7 @@ namespace DBUtility.WEBEditionName
             // bills already merged.
             string sqlMerge = string.Format("select * from Drabevo_BD_Merge_Audit where IDIndex Not In (Select IDIndex From Drabevo_BD_Merge) {0}", sqlWhereAudit);
             count = int.Parse(SQLHelper.ExecuteQuery(base.ConnectionStrings(DBName), CommonBase.Method_GetRowCountByCondition("(" + sqlMerge + ")t")).Rows[0][0].ToString());
-            string PageTemp = CommonBase.Method_GetDataByPageCommon("Drabevo_BD_Merge_Audit", "RKIndexAudit desc", pageSize, page, sqlWhereAudit);
+            string PageTemp = CommonBase.Method_GetDataByPageCommon("Drabevo_BD_Merge_Audit", "RKIndexAudit desc", pageSize, page, " and IDIndex Not In (Select IDIndex From Drabevo_BD_Merge)" + sqlWhereAudit);
             return SQLHelper.ExecuteQuery(base.ConnectionStrings(DBName), PageTemp, null);
 
         }
