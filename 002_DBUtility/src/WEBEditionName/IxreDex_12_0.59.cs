@@ -6,6 +6,7 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetCusPtypeAlarmSet(string btypeid, string ptypeid, string DBName)
         {
+            btypeid = EscapeSql(btypeid);
             string sqlAlarm = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(681355), btypeid, Helpers.StringTable.GetString(451871));
 
             DataTable Dtable = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlAlarm)), Helpers.IntConstants.GetInt(192664));
@@ -59,11 +60,11 @@ namespace DBUtility.WEBEditionName
                     }
                     else if (i == Helpers.IntConstants.GetInt(192736))
                     {
-                        joinsql = Helpers.SingletonHolder0104.Concat(joinsql, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(2978242), ptypes));
+                        joinsql = Helpers.SingletonHolder0104.Concat(joinsql, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(2978242), EscapeSql(ptypes)));
                     }
                     else
                     {
-                        joinsql = Helpers.SingletonHolder0104.Concat(joinsql, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(2978329), ptypes));
+                        joinsql = Helpers.SingletonHolder0104.Concat(joinsql, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(2978329), EscapeSql(ptypes)));
                     }
                 }
                 string sqlPtype = Helpers.DefaultHolder44.Format(Helpers.StringTable.GetString(2978424), joinsql, btypeid);
@@ -102,6 +103,10 @@ namespace DBUtility.WEBEditionName
         public override int UpdatePtypeAlarmSetValue(string btypeid, string fieldValue, string fieldValue2, string type, string billnumberid, string DBName)
         {
             string sqlUpdate = "";
+            btypeid = EscapeSql(btypeid);
+            fieldValue = EscapeSql(fieldValue);
+            fieldValue2 = EscapeSql(fieldValue2);
+            billnumberid = EscapeSql(billnumberid);
             if (Helpers.InternalHolder122.IsEqual(type, Helpers.StringTable.GetString(913)))
             {
                 string[] sUpdate = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(192792));
@@ -149,6 +154,8 @@ namespace DBUtility.WEBEditionName
 
         public override bool DelCusPtypeAlarmSet(string btypeid, string billnumberid, string DBName)
         {
+            btypeid = EscapeSql(btypeid);
+            billnumberid = EscapeSql(billnumberid);
             string[] Delentity = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(192896));
             Delentity[Helpers.IntConstants.GetInt(192900)] = Helpers.StringTable.GetString(685957);
             Delentity[Helpers.IntConstants.GetInt(192904)] = billnumberid;
@@ -164,21 +171,21 @@ namespace DBUtility.WEBEditionName
         public override DataTable CheckCusPtypeAlarmSet(string btypeid, string DBName)
         {
             //查询此客户这个类别是否有维护自定义表
-            string Rulesql = Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(2980472), btypeid);
+            string Rulesql = Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(2980472), EscapeSql(btypeid));
             DataTable theCheck = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Rulesql)), Helpers.IntConstants.GetInt(192932));
             return theCheck;
         }
 
         public override DataTable GetPersonList(string teamid, string DBName)
         {
-            string alarmSql = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(686962), teamid, Helpers.StringTable.GetString(1747681));
+            string alarmSql = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(686962), EscapeSql(teamid), Helpers.StringTable.GetString(1747681));
             DataTable Dtable = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), alarmSql)), Helpers.IntConstants.GetInt(192936));
             return Dtable;
         }
 
         public override int IsHavePerson(string LoginID, string DBName)
         {
-            string alarmSql = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(687302), LoginID, Helpers.StringTable.GetString(1928));
+            string alarmSql = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(687302), EscapeSql(LoginID), Helpers.StringTable.GetString(1928));
             DataTable Dtable = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), alarmSql)), Helpers.IntConstants.GetInt(192940));
             return Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(Dtable));
         }
