@@ -159,7 +159,7 @@ namespace DBUtility.WEBEditionName
             {
                 return newDt;
             }
-            beginSize = beginSize < 1 ? 1 : beginSize;
+            beginSize = beginSize < 0 ? 0 : beginSize;
             int endSize = beginSize + pageSize;
             endSize = (endSize > dt.Rows.Count) ? dt.Rows.Count : endSize;
             for (int i = beginSize; i < endSize; i++)
