@@ -10,8 +10,8 @@ namespace DBUtility.WEBEditionName
         {
             string str = StringTable.GetString(2981272);
 
-            string startDate = staDate;
-            string endDate = endDate1;
+            string startDate = EscapeSqlValue(staDate);
+            string endDate = EscapeSqlValue(endDate1);
 
             DateTime now = DateTime.Now;
             string querySql = string.Format(str, startDate, endDate, now.ToString(StringTable.GetString(29762)));
