@@ -40,6 +40,11 @@ namespace DBUtility.WEBEditionName
                         pcate = ptypeTable.Rows[0][Lookups.LiteralStrings.GetString(104475)].ToString();
                         ptypeName = ptypeTable.Rows[0][Lookups.LiteralStrings.GetString(229574)].ToString();
                     }
+                    else
+                    {
+                        pcate = string.Empty;
+                        ptypeName = string.Empty;
+                    }
                     object[] values = {
                         SqlText(dt.Rows[i][Lookups.LiteralStrings.GetString(2982034)].ToString()),
                         SqlText(dt.Rows[i][Lookups.LiteralStrings.GetString(2984783)].ToString()),
@@ -79,7 +84,7 @@ namespace DBUtility.WEBEditionName
             {
                  
                 strSQL = CommService.SpliceStrits("insert mh55023_Commons (Com_parentid,Com_billNumberID,Com_orderNumber,Com_autoID,fanxianbz,guizebz) VALUES " +
-             " (0,0,N'{0}',{1} ,'0 ',0,'" +
+             " (0,N'{0}','0',{1},0,'" +
                      DateTime.Now.ToString() + "')", SqlText(billNumberID), (char)OrderNumberType.BType);
                 return DbHelperSQL.ExecuteSql(DBName, strSQL);
             }
