@@ -92,7 +92,7 @@ namespace DBUtility.WEBEditionName
                 string idsnew = string.Empty;
                 foreach (string id in ids)
                 {
-                    string newid = id.Length <= 2 ? id : "_" + id.Split('_')[1];
+                    string newid = id.Length <= 2 ? id : "_" + id.Substring(id.IndexOf('_') + 1);
                     if (newid == "_*")//全部
                     {
                         idsnew += conn.CreateSqlString("'{0}',", 0);
@@ -109,6 +109,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
 
+                idsnew = idsnew.TrimEnd(',');
                 string sql = @"DELETE FROM T_BILLPROMOSTORE WHERE DSJ NOT IN
 (SELECT DSJ FROM T_BILLPROMOPTYPE WHERE PTYPE in({0})) AND BILLNID='{1}' AND TYPEUSERUUIDS='{2}' AND BILLTYPE = '{4}'";
                 string sqlnew = string.Format(sql, idsnew, EscapeSql(billNid), EscapeSql(TypeUseruuID), conn.ToSqlDateTimeString(DateTime.Now), EscapeSql(BillType));
@@ -202,7 +203,7 @@ namespace DBUtility.WEBEditionName
                 string idsnew = string.Empty;
                 foreach (string id in ids)
                 {
-                    string newid = id.Length <= 2 ? id : "_" + id.Split('_')[1];
+                    string newid = id.Length <= 2 ? id : "_" + id.Substring(id.IndexOf('_') + 1);
                     if (newid == "_*")//全部
                     {
                         idsnew += conn.CreateSqlString("'{0}',", 0);
