@@ -23,7 +23,7 @@ namespace DBUtility.WEBEditionName
 
             string strSqlCount = "SELECT Count(*) from [dbo].[tbl_Promotion_{0}] ptp  left join [dbo].[Base_PromotionCondition] pc on   " +
                               "pc.DBName='{0}' and pc.[ProCondNo]=ptp.Ptypemark           where ptp.BillNumberID='{1}' and ptp.BillType='{2}' and ptp.TypeUseruuID='{3}'";
-            strSqlCount = string.Format(strSqlCount, EscapeSqlIdentifierPart(billNid), EscapeSql(BillType), EscapeSql(TypeUseruuID));
+            strSqlCount = string.Format(strSqlCount, EscapeSqlIdentifierPart(DBName), EscapeSql(billNid), EscapeSql(BillType), EscapeSql(TypeUseruuID));
 
 
             count = Convert.ToInt32(DataBaseManage.Query(DataCenterDB.GetDB(DBName), strSqlCount).Tables[0].Rows[0][0]);
