@@ -167,8 +167,8 @@ namespace DBUtility.WEBEditionName
         public override bool UpdateOne(string imie, string VirualName, string DbName)
         {
             string sql = "update t_user set " +
-                                    " imie ='" + SqlText(imie) + "',` firstLogin `='" + SqlText(imie) + "' " +
-                                    " where virtualName='" + SqlText(VirualName) + "' ";
+                                    " imie ='" + SqlText(imie) + "',firstLogin='" + SqlText(imie) + "' " +
+                                    " where virualName='" + SqlText(VirualName) + "' ";
 
             if (DatabaseOperate.ExecuteSql(GetInPutDataConnectString(DbName), sql) >= 1)
             {
