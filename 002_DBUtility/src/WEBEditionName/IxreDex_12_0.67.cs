@@ -97,7 +97,7 @@ namespace DBUtility.WEBEditionName
             string promo = check;
             string[] str_cs = promo.Split(new Char[] { '|' });
             string promosql = "";
-            promosql = string.Format(string.Concat(@"update PromotionSchemeM set Modifer='{0}',Modified='", DateTime.Now.ToString("yyyy-MM-dd  hh:mm:ss"), @"',strdate1='{3}',strdate2='{4}',PlanQty1='{10}',PlanQty2='{12}',PromoNAMe='{5}',PromoProject='{1}',SaleItemID='{11}',PlanQty3='{2}',PtypeID='{8}',Remark='{7}'
+            promosql = string.Format(string.Concat(@"update PromotionSchemeM set Modifer='{0}',Modified='", DateTime.Now.ToString("yyyy-MM-dd  HH:mm:ss"), @"',strdate1='{3}',strdate2='{4}',PlanQty1='{10}',PlanQty2='{12}',PromoNAMe='{5}',PromoProject='{1}',SaleItemID='{11}',PlanQty3='{2}',PtypeID='{8}',Remark='{7}'
                 where BillNumberID='{9}'")
             , EscapeSql(txtbfullname), EscapeSql(check), str_cs.Length, EscapeSql(pmStartDate), EscapeSql(pmEndDate), EscapeSql(strdatename), EscapeSql(enddatename), EscapeSql(rsRemark)
                     , GetPtypeID(billnumberId, DBName, billType, TypeUseruuID).ToString(), EscapeSql(billnumberId), EscapeSql(sumqty), EscapeSql(saleitem), EscapeSql(giveqty)
