@@ -44,7 +44,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                strModelLoginID.AppendFormat(Lookups.LiteralStrings.GetString(763990), aLoginID);
+                strModelLoginID.AppendFormat(Lookups.LiteralStrings.GetString(763990), EscapeSqlLiteral(aLoginID));
             }
             StringBuilder strWhereSUCID = new StringBuilder();
             StringBuilder strWhereSUCID2 = new StringBuilder();
@@ -75,21 +75,21 @@ namespace DBUtility.WEBEditionName
             {
                 if ((string.IsNullOrEmpty(teamid) ? 1 : 0) == Lookups.IntLookup.GetInt(199388))
                 {
-                    strWhereSUCID.AppendFormat(Lookups.LiteralStrings.GetString(764813), teamid);
-                    strWhereSUCID2.AppendFormat(Lookups.LiteralStrings.GetString(764813), teamid);
+                    strWhereSUCID.AppendFormat(Lookups.LiteralStrings.GetString(764813), EscapeSqlLiteral(teamid));
+                    strWhereSUCID2.AppendFormat(Lookups.LiteralStrings.GetString(764813), EscapeSqlLiteral(teamid));
                 }
                 int hasBothDates = string.IsNullOrEmpty(aStrDate)
                     ? Lookups.IntLookup.GetInt(199396)
                     : ((string.IsNullOrEmpty(aEndDate) ? 1 : 0) == Lookups.IntLookup.GetInt(199392) ? 1 : 0);
                 if (hasBothDates != 0)
                 {
-                    strWhereSUCID.AppendFormat(Lookups.LiteralStrings.GetString(764894), aStrDate, aEndDate);
-                    strWhereSUCID2.AppendFormat(Lookups.LiteralStrings.GetString(764894), aStrDate, aEndDate);
+                    strWhereSUCID.AppendFormat(Lookups.LiteralStrings.GetString(764894), EscapeSqlLiteral(aStrDate), EscapeSqlLiteral(aEndDate));
+                    strWhereSUCID2.AppendFormat(Lookups.LiteralStrings.GetString(764894), EscapeSqlLiteral(aStrDate), EscapeSqlLiteral(aEndDate));
                 }
                 else if ((string.IsNullOrEmpty(aStrDate) ? 1 : 0) == Lookups.IntLookup.GetInt(199400))
                 {
-                    strWhereSUCID.AppendFormat(Lookups.LiteralStrings.GetString(765050), aStrDate);
-                    strWhereSUCID2.AppendFormat(Lookups.LiteralStrings.GetString(765050), aStrDate);
+                    strWhereSUCID.AppendFormat(Lookups.LiteralStrings.GetString(765050), EscapeSqlLiteral(aStrDate));
+                    strWhereSUCID2.AppendFormat(Lookups.LiteralStrings.GetString(765050), EscapeSqlLiteral(aStrDate));
                 }
             }
 
