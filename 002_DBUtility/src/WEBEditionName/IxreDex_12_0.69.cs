@@ -65,7 +65,7 @@ namespace DBUtility.WEBEditionName
                 }
 
                 sql = " and 1=1";
-                dayTable = GETdAY("", fromTimeDate, DBName);
+                dayTable = GETdAY("", string.Format(" and left(replace(WorkDay,'-',''),6)='{0}'", fromTimeDate.Substring(0, 6)), DBName);
                 if (dayTable.Rows.Count > 0)
                 {
                     for (int i = 0; i < dayTable.Rows.Count; i++)
