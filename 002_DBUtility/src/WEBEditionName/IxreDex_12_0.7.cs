@@ -37,7 +37,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override DataTable GetTodayBillTotalWithMap(string btypeid, string DBName)
         {
-            return new DbHelperSQL(DBName).Query("WebGetTodayBillTotalWithMap" + btypeid).Tables[0];
+            return new DbHelperSQL(DBName).Query("WebGetTodayBillTotalWithMap" + "@btypeid", new SqlParameter[] { new SqlParameter("@btypeid", btypeid) }).Tables[0];
         }
         #endregion
 
@@ -47,7 +47,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override DataTable GetCustomerInfoWithMap(string btypeid, string DBName)
         {
-            return new DbHelperSQL(DBName).Query("WebGetCustomerInfoWithMap" + btypeid + "0").Tables[0];
+            return new DbHelperSQL(DBName).Query("WebGetCustomerInfoWithMap" + "@btypeid " + "0", new SqlParameter[] { new SqlParameter("@btypeid", btypeid) }).Tables[0];
         }
         #endregion
 
@@ -57,7 +57,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override DataTable GetPromoPtype(string billnumberid, string DBName)
         {
-            DataTable dt = new DbHelperSQL(DBName).Query("WebGetPromoPtypeBillNumber" + billnumberid + "BillNumber").Tables[0];
+            DataTable dt = new DbHelperSQL(DBName).Query("WebGetPromoPtypeBillNumber" + "@billnumberid " + "BillNumber", new SqlParameter[] { new SqlParameter("@billnumberid", billnumberid) }).Tables[0];
             foreach (DataRow dr in dt.Rows)
             {
                 DataTable dtNew = new DbHelperSQL(DBName).Query("WebGetPromoPtypeNumberID" + dr["PromoPtypeNumberID"].ToString() + "").Tables[0];
