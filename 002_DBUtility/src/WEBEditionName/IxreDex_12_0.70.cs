@@ -79,8 +79,8 @@ namespace DBUtility.WEBEditionName
                 return new DataTable();
             }
             BaseWEBCommon.NewBasePublic().ExecString(DBName);
-            string strSql = string.Format(DBUtility.ParameterHelper.Queryer.QueryApi_HH_Redcurrencysaleordcrmapi_ptype, billNid, TypeuseruuID);
-            string strSqlCount = string.Format(DBUtility.ParameterHelper.Queryer.QueryApi_HH_RedcurrencysaleordcrmapiCount_ptype, billNid, TypeuseruuID);
+            string strSql = string.Format(DBUtility.ParameterHelper.Queryer.QueryApi_HH_Redcurrencysaleordcrmapi_ptype, SqlText(billNid), SqlText(TypeuseruuID));
+            string strSqlCount = string.Format(DBUtility.ParameterHelper.Queryer.QueryApi_HH_RedcurrencysaleordcrmapiCount_ptype, SqlText(billNid), SqlText(TypeuseruuID));
             DbHelperSQL helper = new DbHelperSQLP(DBName);
             count = DbHelperSQL.GetCount(helper, strSqlCount);
             DataTable dt = DbHelperSQL.QueryPageBySQL(helper, strSql, page + DBUtility.ParameterHelper.DataIntType.DataIntType_IntValue_1, pagesize);
@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override string GetHttpPtypeSaleNum(string btypeid, string staDate, string endDate, string DBName)
         {
-            string strSql = string.Format(DBUtility.ParameterHelper.Queryer.Queryapi_rptype_wbhzptype, btypeid, staDate, endDate);
+            string strSql = string.Format(DBUtility.ParameterHelper.Queryer.Queryapi_rptype_wbhzptype, SqlText(btypeid), SqlText(staDate), SqlText(endDate));
             return DbHelperSQL.GetSingle(new DbHelperSQLP(DBName), strSql).ToString();
         }
         public override bool SethttpPricQty(string price, string qty, string billNid, string DBName, string TypeuseruuID)
@@ -124,7 +124,7 @@ namespace DBUtility.WEBEditionName
 
         public override bool BoolHttpBillBtype(string billnumberId, string DBName)
         {
-            string strSql = string.Format(DBUtility.ParameterHelper.DeleteTableDataType.DeleteBoolHttpBillBtype, billnumberId);
+            string strSql = string.Format(DBUtility.ParameterHelper.DeleteTableDataType.DeleteBoolHttpBillBtype, SqlText(billnumberId));
             return DataValueToNum.DateNum.NewStr().GetInt(DbHelperSQL.GetSingle(new DbHelperSQLP(DBName), strSql)) > DBUtility.ParameterHelper.DataIntType.DataIntType_IntValue_0;
         }
 
@@ -165,7 +165,7 @@ namespace DBUtility.WEBEditionName
             if (DbHelperSQL.QueryConn(DBName, _strSql) > DBUtility.ParameterHelper.DataIntType.DataIntType_IntValue_0)
             {
                 string cmdText1 = DBUtility.ParameterHelper.DeleteTableDataType.DeledeHHSQLPtype;
-                cmdText1 = string.Format(cmdText1, billnumberId);
+                cmdText1 = string.Format(cmdText1, SqlText(billnumberId));
                 int value = DbHelperSQL.QueryConn(DBName, cmdText1);
                 string cmdText = DBUtility.DBQuery.StringQuery.NewStr().StringVsFive_Two(DBUtility.ParameterHelper.InsertTableDataType.HHInsertHttpBillLoglXt, DateTime.Now, billnumberId, typeuseruuID);
                 bool restInt = DbHelperSQL.QueryConn(DBName, cmdText) > DBUtility.ParameterHelper.DataIntType.DataIntType_IntValue_0;
@@ -180,13 +180,13 @@ namespace DBUtility.WEBEditionName
         public override bool SavePromoHttpPtpype(string billNid, string DBName, string typeuseruuID)
         {
             BaseWEBCommon.NewBasePublic().ExecString(DBName);
-            string strSql = string.Format(DBUtility.ParameterHelper.InsertTableDataType.InserSavePromoHttpPtpype, billNid, typeuseruuID);
+            string strSql = string.Format(DBUtility.ParameterHelper.InsertTableDataType.InserSavePromoHttpPtpype, SqlText(billNid), SqlText(typeuseruuID));
             return DbHelperSQL.QueryConn(DBName, strSql) > DBUtility.ParameterHelper.DataIntType.DataIntType_IntValue_0;
         }
 
         public override bool DelHttpPtype(string typeid, string billnid, string DBName, string typeuseruuID)
         {
-            string strSql = string.Format(DBUtility.ParameterHelper.DeleteTableDataType.DeleteDelHttpPtype, billnid, typeid, typeuseruuID);
+            string strSql = string.Format(DBUtility.ParameterHelper.DeleteTableDataType.DeleteDelHttpPtype, SqlText(billnid), SqlText(typeid), SqlText(typeuseruuID));
             return DbHelperSQL.QueryConn(DBName, strSql) > DBUtility.ParameterHelper.DataIntType.DataIntType_IntValue_0;
         }
 
@@ -194,15 +194,15 @@ namespace DBUtility.WEBEditionName
         {
             try
             {
-                string strSql = string.Format(DBUtility.ParameterHelper.DeleteTableDataType.DeleteClearHttpPromoPtype, typeuseruuID);
+                string strSql = string.Format(DBUtility.ParameterHelper.DeleteTableDataType.DeleteClearHttpPromoPtype, SqlText(typeuseruuID));
                 int rowsAffected = DbHelperSQL.QueryConn(DBName, strSql);
+                return rowsAffected > DBUtility.ParameterHelper.DataIntType.DataIntType_IntValue_0;
             }
             catch (Exception)
             {
 
                 throw;
             }
-            return DBUtility.ParameterHelper.QueryTableDataType.QueryTableDataTypeDataValue0;
         }
     }
 }
