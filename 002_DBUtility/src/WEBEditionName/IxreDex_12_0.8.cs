@@ -66,7 +66,7 @@ namespace DBUtility.WEBEditionName
             {
                 sql = sql + " and GiftGiveBack.Date between '" + sgb.BeginDate.Replace("'", "''") + "' and '" + sgb.EndDate.Replace("'", "''") + "' ";
             }
-            return SqlHelper.ExecuteDataTable(SqlHelper.GetConnection(DBName), "select Gift.*,PType.PTypeName,PType.CashGift from (select GIVEBACK.PTypeno,SUM(Num) as GNum,salenum ,SUM(NUM*CASHGIFT) as GCashGift from ( select GiftGiveBack.PTypeno,GiftGiveBack.Num,PType.CashGift,giftgiveback.salenum  from GiftGiveBack left join PType on GiftGiveBack.PTypeno = Ptype.SortCode left join stock on stock.id = giftgiveback.check1 where Flag = 0" + sql);
+            return SqlHelper.ExecuteDataTable(SqlHelper.GetConnection(DBName), "select Gift.*,PType.PTypeName,PType.CashGift from (select GIVEBACK.PTypeno,SUM(Num) as GNum,salenum ,SUM(NUM*CASHGIFT) as GCashGift from ( select GiftGiveBack.PTypeno,GiftGiveBack.Num,PType.CashGift,giftgiveback.salenum  from GiftGiveBack left join PType on GiftGiveBack.PTypeno = Ptype.SortCode left join stock on stock.id = giftgiveback.check1 where Flag = 0" + sql + ") as GIVEBACK group by GIVEBACK.PTypeno, GIVEBACK.salenum) as Gift left join PType on Gift.PTypeno = PType.SortCode");
 
         }
         /// <summary>
@@ -84,9 +84,9 @@ namespace DBUtility.WEBEditionName
             {
                 sql = sql + " and Promotion ='" + sgb.Promotion.Replace("'", "''") + "' ";
             }
-            count = SqlHelper.ExecuteDataTable(SqlHelper.GetConnection(DBName), "select count(*) from GiftGiveBack left join ptype on giftgiveback.ptypeno = ptype.sortcode where Flag = 0" + sql).Rows.Count;
+            count = Convert.ToInt32(SqlHelper.ExecuteDataTable(SqlHelper.GetConnection(DBName), "select count(*) from GiftGiveBack left join ptype on giftgiveback.ptypeno = ptype.sortcode where Flag = 0" + sql).Rows[0][0], CultureInfo.InvariantCulture);
 
-            string sql1 = string.Format("select GiftGiveBack.*,ptype.PTypename from GiftGiveBack left join ptype on giftgiveback.ptypeno = ptype.sortcode where Flag = 0{0}", sql, page, pageSize);
+            string sql1 = string.Format("select * from (select GiftGiveBack.*,ptype.PTypename,ROW_NUMBER() over (order by GiftGiveBack.Date) as RowNum from GiftGiveBack left join ptype on giftgiveback.ptypeno = ptype.sortcode where Flag = 0{0}) as T where {2} < 0 or RowNum between ({1} - 1) * {2} + 1 and {1} * {2}", sql, page, pageSize);
             return SqlHelper.ExecuteDataTable(SqlHelper.GetConnection(DBName), sql1);
         }
     }
