@@ -265,7 +265,16 @@ select row_number() over( order by a.acceptDate desc ) as rownumber ,* from Cust
             }
             if (pagetype == "CuReach")
             {
-                strSql = @"select picid, BillNo as billid, ReachDate as createddate, a.imgType, a.btypeID, img, '" + toOther + "' as page from View_GetPhoto_" + pagetype ;
+                strSql = @"select picid, BillNo as billid, ReachDate as createddate, a.imgType, a.btypeID, img, '" + toOther + "' as page from View_GetPhoto_" + pagetype + " a where 1=1 "
+                    + ConcatSql("and a.btypeID", btypeID) + ConcatSql("and a.imgType", imgType) + ConcatSql("and a.userID", userID);
+                if (beginDate.Trim().Length != 0)
+                {
+                    strSql = strSql + " and a.ReachDate >='" + EscapeSqlValue(beginDate) + "' ";
+                }
+                if (endDate.Trim().Length != 0)
+                {
+                    strSql = strSql + " and a.ReachDate <='" + EscapeSqlValue(endDate) + "' ";
+                }
             }
             else
             {
