@@ -47,7 +47,7 @@ namespace DBUtility.WEBEditionName
                 sqlPars[IntConstants.GetInt(201788)] = "开平车时间";
                 sqlPars[IntConstants.GetInt(201792)] = BillTypeName;
                 sqlPars[IntConstants.GetInt(201796)] = StringTable.GetString(1877982);
-                sqlPars[IntConstants.GetInt(201800)] = BillID;
+                sqlPars[IntConstants.GetInt(201800)] = BillID.Replace("'", "''");
                 sqlPars[IntConstants.GetInt(201804)] = "Undeclared_Epidemic";
                 strSql = InstanceHolder0523.JoinStrings(sqlPars);
                 return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql)), IntConstants.GetInt(201808));
