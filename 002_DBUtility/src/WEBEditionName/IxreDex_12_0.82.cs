@@ -20,6 +20,7 @@ namespace DBUtility.WEBEditionName
         {
             if ((IsEmpty(carLoadBillID) ? 1 : 0) == Constant(201812))
             {
+                carLoadBillID = SqlText(carLoadBillID);
                 string sqlCarLoadMan = Lookups.ConditionBuilder.Format(Literal(933765), carLoadBillID, Literal(934939));
                 DataTable dtCarLoadMan = QueryTable(DBName, sqlCarLoadMan, 201816);
 
@@ -128,7 +129,8 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                string sqlCheckOut = Lookups.DateRangeFormatter.Format(Literal(937832), billID, billType);
+                billID = SqlText(billID);
+                string sqlCheckOut = Lookups.DateRangeFormatter.Format(Literal(937832), billID, SqlText(billType));
                 DataTable dtCheckOut = QueryTable(DBName, sqlCheckOut, 202076);
 
                 string filterCondition = "";
@@ -157,7 +159,7 @@ namespace DBUtility.WEBEditionName
                 updateSql = Literal(764748);
 
                 string sqlConfig = "";
-                sqlConfig = Lookups.ConditionBuilder.Format(Literal(939504), billType, Literal(939660));
+                sqlConfig = Lookups.ConditionBuilder.Format(Literal(939504), SqlText(billType), Literal(939660));
                 dtCheckOut = QueryTable(DBName, sqlConfig, 202116);
                 if (RowCount(dtCheckOut) > Constant(202120))
                 {
@@ -186,7 +188,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
 
-                sqlConfig = Lookups.ConditionBuilder.Format(Literal(939504), billType, Literal(940003));
+                sqlConfig = Lookups.ConditionBuilder.Format(Literal(939504), SqlText(billType), Literal(940003));
                 dtCheckOut = QueryTable(DBName, sqlConfig, 202216);
                 if (RowCount(dtCheckOut) > Constant(202220))
                 {
@@ -215,7 +217,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
 
-                sqlConfig = Lookups.ConditionBuilder.Format(Literal(939504), billType, Literal(940064));
+                sqlConfig = Lookups.ConditionBuilder.Format(Literal(939504), SqlText(billType), Literal(940064));
                 dtCheckOut = QueryTable(DBName, sqlConfig, 202316);
                 if (RowCount(dtCheckOut) > Constant(202320))
                 {
@@ -244,7 +246,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
 
-                sqlConfig = Lookups.ConditionBuilder.Format(Literal(939504), billType, Literal(940127));
+                sqlConfig = Lookups.ConditionBuilder.Format(Literal(939504), SqlText(billType), Literal(940127));
                 dtCheckOut = QueryTable(DBName, sqlConfig, 202416);
                 if (RowCount(dtCheckOut) > Constant(202420))
                 {
@@ -273,7 +275,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
 
-                sqlConfig = Lookups.ConditionBuilder.Format(Literal(939504), billType, Literal(940484));
+                sqlConfig = Lookups.ConditionBuilder.Format(Literal(939504), SqlText(billType), Literal(940484));
                 dtCheckOut = QueryTable(DBName, sqlConfig, 202516);
                 if (RowCount(dtCheckOut) > Constant(202520))
                 {
