@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
                             temField = "Soon1";
                         }
                         billTypeIDS = billTypeIDS + "*" + dr["BillTypeID"] + "=" + "{0}[" + "*" + dr["BillTypeID"] + "*].AppendminutesValue" + "*,";
-                        fields = fields + "," + string.Format("Case When {0}={1} THEN 1 ELSE 0 END AS *{2}*", dr["BillTypeName"], temField, dr["BillTypeID"]);
+                        if (temField.Length > 0) fields = fields + "," + string.Format("Case When {0}={1} THEN 1 ELSE 0 END AS *{2}*", dr["BillTypeName"], temField, dr["BillTypeID"]);
                         // The reporting day runs from 03:00 to 02:59 the next day, so
                         // early-morning punches count toward the day before.
                         fields = fields + "," + string.Format("(Select dbo.InOrOutFilter(BillDateID,AttendanceGroupDetailID,{0},'{1}','{2}'))AS *{3}*", dr["BillTypeName"], GetNowDifLastMinDate().ToString("yyyy-MM-dd 03:00:00"), GetNowDifLastMinDate().AddDays(1).ToString("yyyy-MM-dd 02:59:00"), dr["BillTypeID"]);
