@@ -110,7 +110,7 @@ namespace DBUtility.WEBEditionName
 		                                    from GraspPay a join ATypeNo C on a.ATypeID=C.ATypeNo left join UserList d on a.UserID=d.UserNo
                                      Where 1=1 {0}", Where);
             //执行统计总行数
-            total = Convert.ToInt32(DBHelperSQL.GetSingle(DBUtility.Public.getCon(DBName), sql).ToString());
+            total = DBHelperSQL.Query(DBUtility.Public.getCon(DBName), sql).Tables[0].Rows.Count;
 
             string sqlAtypeTtile = string.Empty;
             object[] strArr = new object[4];
@@ -179,6 +179,10 @@ namespace DBUtility.WEBEditionName
             }
             #endregion
 
+            if (string.IsNullOrEmpty(sqlAtypeTtile))
+            {
+                return new DataTable();
+            }
             sql = string.Format(sqlAtypeTtile, strArr);
             DataTable dt = DBHelperSQL.Query(DBUtility.Public.getCon(DBName), sql).Tables[0];
             return dt;
@@ -266,7 +270,7 @@ namespace DBUtility.WEBEditionName
                         then '是' else '否' end as '已冲销'
                         From GraspPay a join ATypeNo c on a.ATypeID=c.ATypeNo left join UserList d on a.UserID=d.UserNo
                         left join CashClass e on a.CashID = e.CashNO
-                         Where a.BillID not in (Select Top {2} BillID From GraspPay Where 1=1 And InOutType=4  {0}) And a.InOutType=4 {0} Order By BillDate
+                         Where a.BillID not in (Select Top {2} a.BillID From GraspPay a join ATypeNo c on a.ATypeID=c.ATypeNo left join UserList d on a.UserID=d.UserNo Where 1=1 And a.InOutType=4  {0} Order By a.BillDate, a.BillID) And a.InOutType=4 {0} Order By a.BillDate, a.BillID
                         Select COUNT(*) From GraspPay a join ATypeNo c on a.ATypeID=c.ATypeNo left join UserList d on a.UserID=d.UserNo Where 1=1 And InOutType=4 {0}", Where, pageSize, (page - 1) * pageSize);
             DataTable result = DBHelperSQL.Query(DBUtility.Public.getCon(DBName), sql).Tables[0];
             return result;
