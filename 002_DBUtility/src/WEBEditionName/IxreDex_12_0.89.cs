@@ -205,7 +205,7 @@ from xtcsb c with(nolock) where ISNULL(upper(IsDelete),0) = '' and TypeID = N'é€
             // Rows are numbered by UserCode. For example, page=2 and pageSize=10 return rn 11..20.
             string sql = $@"with tempbussion as
 			(
-			select ROW_NUMBER()over(order by UserCode) as rn,l.UserCode,l.fullname,l.loginDepartment,l.sex,l.phone,ld.DepartmentName,ld1.LoginDeP,l.UserType from Login l left join logindetail ld on l.UserCode = ld.UserCode 
+			select ROW_NUMBER()over(order by l.UserCode) as rn,l.UserCode,l.fullname,l.loginDepartment,l.sex,l.phone,ld.DepartmentName,ld1.LoginDeP,l.UserType from Login l left join logindetail ld on l.UserCode = ld.UserCode 
 left join logindepartment ld1 on l.loginDepartment=ld1.LoginDeP where isnull(l.IsDelete,'')<>'1' 
 			{where} )select * from tempbussion where rn between {(page - 1) * pageSize + 1} and {((page - 1) * pageSize + pageSize)}";
             DataTable dt = sqlhelper.Select(DbHelperSQL.GetConnectionString(DBName), sql, parameters());
