@@ -64,7 +64,7 @@ namespace DBUtility.WEBEditionName
                                                                                         WHERE                (AccDate BETWEEN @ProcMonthBeginTime AND @ProcMonthEndTime)
                                                                                         AND ((XYType = 'V') OR
                                                                                        (XYType = 'VP'))) 
-                                                                                                                 AS a WHERE   {1}{3}                                                                                                       
+                                                                                                                 AS a WHERE 1=1  {1}{3}                                                                                                       
                                                                                         GROUP BY AccDate, VipNo) AS ZHuiTouLv_2
                                                           GROUP BY SUBSTRING(CONVERT(varchar(200), AccDate, 111), 1, 7)) AS ZHuiTouLv FULL OUTER JOIN
                                                                                 (SELECT     '当月' AS 统计时段, 时间, COUNT(VipNo) AS T1, SUM(RealPayMoney) AS VipPayMoney, COUNT(n) AS CountVip
@@ -77,7 +77,7 @@ namespace DBUtility.WEBEditionName
                                                                                                                                                   WHERE      (TransactionsTypeDetail = 1500) and VipNo <> '' 
                                                                                                                   and isnull(Web_Query.IsVip,'1')<>'0'  
                                                                                                                 )
-                                                                                                                 AS a  WHERE   {1}{3}                                                                                                       
+                                                                                                                 AS a  WHERE 1=1  {1}{3}                                                                                                       
                                                                                                                   GROUP BY 时间, VipNo, DateTransactionPosNo, RealPayMoney) AS ZHuiTouLv_1
                                                                                         GROUP BY 时间, VipNo) AS ZHuiTouLv_0 ON ZHuiTouLv.时间 = ZHuiTouLv_0.时间;", strSub, strSubPtype, strSubVip, strSubBdep);
 
@@ -130,7 +130,7 @@ namespace DBUtility.WEBEditionName
    left join  sdiscountcardtype on sVip.ZKType =sdiscountcardtype.DiscountCardTypeNo
    where (Web_Query.TransactionsTypeDetail = 1500) and Web_Query.VipNo <> '' and isnull(Web_Query.IsVip,'1')<>'0'  
                                                                                                                  ) 
-                                                                                                                 AS a  WHERE   {3} {1} 
+                                                                                                                 AS a  WHERE 1=1  {3} {1} 
                                                                                                                    GROUP BY time, VipNo) AS ZHuiTouLv_2
                                                                                         WHERE      (Expr2 > 1)) AS CountVip
                                                                 FROM          (SELECT DISTINCT m = VipNo, DateTransactionPosNo, 时间 = CONVERT(varchar(200), DateTransactionTime, 111), RealPayMoney
@@ -140,7 +140,7 @@ namespace DBUtility.WEBEditionName
  left join  sdiscountcardtype on sVip.ZKType =sdiscountcardtype.DiscountCardTypeNo
  where (Web_Query.TransactionsTypeDetail = 1500) and Web_Query.VipNo <> '' and isnull(Web_Query.IsVip,'1')<>'0'          
                                                                                                                 ) AS b 
-  WHERE   {3} {1} GROUP BY time, VipNo, DateTransactionPosNo,RealPayMoney) AS ZHuiTouLv_1 
+  WHERE 1=1  {3} {1} GROUP BY time, VipNo, DateTransactionPosNo,RealPayMoney) AS ZHuiTouLv_1 
                                                       GROUP BY 时间,Department,Department1,统计时段,VipPayMoney,T1) AS ZHuiTouLv_0 ON ZHuiTouLv.时间 = ZHuiTouLv_0.时间) AS T WHERE 时间 not in (SELECT top ({4}*{5}) 时间 FROM(
  select  '当日' AS 统计时段,CONVERT(varchar(100), AccDate, 23) AS 时间, COUNT(GuidNo) AS CountVip,'' as Department,'' as Department1
  FROM zPartner left join sVip on zPartner.VipNo=sVip.VipNo where AccDate between @ProcBeginTime and @ProcEndTime  
@@ -160,7 +160,7 @@ namespace DBUtility.WEBEditionName
    left join  sdiscountcardtype on sVip.ZKType =sdiscountcardtype.DiscountCardTypeNo
    where (Web_Query.TransactionsTypeDetail = 1500) and Web_Query.VipNo <> '' and isnull(Web_Query.IsVip,'1')<>'0'                                                                                                             
                                                                                                                 ) 
-                                                                                                                 AS a WHERE   {3} {1} 
+                                                                                                                 AS a WHERE 1=1  {3} {1} 
                                                                                                                    GROUP BY time, VipNo) AS ZHuiTouLv_2
                                                                                         WHERE      (Expr2 > 1)) AS CountVip
                                                                 FROM          (SELECT DISTINCT m = VipNo, DateTransactionPosNo, 时间 = CONVERT(varchar(200), DateTransactionTime, 111), RealPayMoney
@@ -170,7 +170,7 @@ namespace DBUtility.WEBEditionName
  left join  sdiscountcardtype on sVip.ZKType =sdiscountcardtype.DiscountCardTypeNo
  where (Web_Query.TransactionsTypeDetail = 1500) and Web_Query.VipNo <> '' and isnull(Web_Query.IsVip,'1')<>'0'                                                                                                            
                                                                                                                 ) AS b 
-  WHERE   {3} {1} GROUP BY time, VipNo, DateTransactionPosNo,RealPayMoney) AS ZHuiTouLv_1 
+  WHERE 1=1  {3} {1} GROUP BY time, VipNo, DateTransactionPosNo,RealPayMoney) AS ZHuiTouLv_1 
                                                       GROUP BY 时间,Department,Department1,统计时段,VipPayMoney,T1) AS ZHuiTouLv_0 ON ZHuiTouLv.时间 = ZHuiTouLv_0.时间) AS Q order by 时间)", strSub, strSubBdep, strSubVip, strSubPtype,
                                                      page, pageSize);
             string sql_tow = string.Format(@"SELECT * FROM(
@@ -186,7 +186,7 @@ SELECT ZHuiTouLv.统计时段,ZHuiTouLv.时间,Department, Department1, t2,  t1,
     OR
     (XYType = 'VP'))
     ) 
-     AS a WHERE   {3} {1}                                                                                                     
+     AS a WHERE 1=1  {3} {1}                                                                                                     
     GROUP BY AccDate, VipNo) AS ZHuiTouLv_2
 GROUP BY SUBSTRING(CONVERT(varchar(200), AccDate, 111), 1, 7)) AS ZHuiTouLv FULL OUTER JOIN
 ( SELECT     ZHuiTouLv_0.统计时段, ZHuiTouLv_0.时间,Department,Department1, T1, VipPayMoney, CountVip                                            
@@ -200,7 +200,7 @@ GROUP BY SUBSTRING(CONVERT(varchar(200), AccDate, 111), 1, 7)) AS ZHuiTouLv FULL
    WHERE      (TransactionsTypeDetail = 1500) and VipNo <> '' 
                                                                                                                    and isnull(Web_Query.IsVip,'1')<>'0'
                                                                                                                  )
-                                                                                                                 AS a  WHERE   {3} {1} 
+                                                                                                                 AS a  WHERE 1=1  {3} {1} 
                                                                                                                   GROUP BY 时间, VipNo, DateTransactionPosNo, RealPayMoney) AS ZHuiTouLv_1
                                                                                         GROUP BY 时间, VipNo,统计时段,Department,Department1,VipPayMoney,T1) AS ZHuiTouLv_0 ON ZHuiTouLv.时间 = ZHuiTouLv_0.时间) AS T  ", strSub, strSubBdep, strSubVip, strSubPtype);
 
