@@ -41,7 +41,7 @@ namespace DBUtility.WEBEditionName
                 // is inlined as a literal, so single quotes are doubled before concatenation.
                 if (dt.Rows.Count > 1)
                 {
-                    sqlWhere += " or t.寄件人电话 like ('%'+'" + dt.Rows[0]["电话1"].ToString().Replace("'", "''") + "'+'%')";
+                    sqlWhere = " and (1=1" + sqlWhere + " or t.寄件人电话 like ('%'+'" + dt.Rows[0]["电话1"].ToString().Replace("'", "''") + "'+'%'))";
                 }
             }
             else if (codeDr == "16")
