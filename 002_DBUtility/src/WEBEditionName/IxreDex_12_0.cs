@@ -117,7 +117,7 @@ namespace DBUtility.WEBEditionName
             // continue from the last number the caller saw.
             if ((string.IsNullOrWhiteSpace(model.Number) ? 1 : 0) == 0)
             {
-                where = "a.Number>@Number";
+                where = StringPlus.AddSqlAndWhere(where, "a.Number>@Number");
             }
             // The total count uses the same where text and parameters as the page query, so the
             // total and the pages should agree. ChangeInt turns the scalar result into the count
@@ -142,10 +142,10 @@ namespace DBUtility.WEBEditionName
             // warehouses numbered after it.
             if ((string.IsNullOrWhiteSpace(model.Number) ? 1 : 0) == 0)
             {
-                where = "a.Number>@Number";
+                where = StringPlus.AddSqlAndWhere(where, "a.Number>@Number");
             }
 
-            // Only rows with SupplyFID equal to 0 are counted when no Number is given.
+            // Only rows with SupplyFID equal to 0 are counted.
             count = DataConvert.ChangeInt(DbHelperSQLP.GetAsynSingle(DbHelperSQL.OpenConm(DBName), new StringBuilder("select count(1) from (select  a.Flag Id ,a.Name,a.Grade,a.Number,a.Auxiliary,a.Address,a.UniqueHashID from dk_warehouse a (nolock) where " + where + "  ) as old").ToString(), parameters));
             return DbHelperSQLP.Query(DBName, new string[6] { "a.Flag Id,a.Name,a.Grade,a.Number,a.Auxiliary,a.Address,a.UniqueHashID", DataConvert.ChangeStr(model.PageIndex), DataConvert.ChangeStr(model.PageSize), "dk_warehouse", where, "rn ASC" }).Tables[0];
         }
