@@ -43,19 +43,19 @@ namespace DBUtility.WEBEditionName
             }
             if (data.SourceOrgID != -1)
             {
-                strWhere = strWhere + @" AND (dbo.DBD.FSrcShopID = " + data.SourceOrgID + "";
+                strWhere = strWhere + @" AND ((dbo.DBD.FSrcShopID = " + data.SourceOrgID + "";
                 strWhere = strWhere + @" AND dbo.DBD.FType = 'DBG')";
 
                 strWhere = strWhere + @" OR (dbo.DBD.FShopID = " + data.SourceOrgID + "";
-                strWhere = strWhere + @" AND dbo.DBD.FType = 'DBR')";
+                strWhere = strWhere + @" AND dbo.DBD.FType = 'DBR'))";
             }
             if (data.TargetOrgID != -1)
             {
-                strWhere = strWhere + @" AND (dbo.DBD.FShopID = " + data.TargetOrgID + "";
+                strWhere = strWhere + @" AND ((dbo.DBD.FShopID = " + data.TargetOrgID + "";
                 strWhere = strWhere + @" AND dbo.DBD.FType = 'DBG')";
 
                 strWhere = strWhere + @" OR (dbo.DBD.FSrcShopID = " + data.TargetOrgID + "";
-                strWhere = strWhere + @" AND dbo.DBD.FType = 'DBR')";
+                strWhere = strWhere + @" AND dbo.DBD.FType = 'DBR'))";
             }
             //获取审数据
             if (data.cbyFAuditor == "")
@@ -99,7 +99,7 @@ namespace DBUtility.WEBEditionName
                     //获取自动配货单据
                     FID = FID + @" AND (((select  top 1 FConfigValue from SystemProfile WITH(NOLOCK) where FCatalog='General' and FConfigName='AutoThisStore')=1 
 
-                                    and（SHOP.FShopID in (SELECT VSaleOrg.Fid 
+                                    and(SHOP.FShopID in (SELECT VSaleOrg.Fid 
                                                             FROM dbo.TableName_Right WITH(NOLOCK) 
                                                                 INNER JOIN dbo.VSaleOrg WITH(NOLOCK) ON VSaleOrg.Fid =dbo.TableName_Right.TableValue
                                                                 INNER JOIN dbo.TableName WITH(NOLOCK) ON TableName.ID = TableName_Right.TableName_ID 
@@ -113,12 +113,12 @@ namespace DBUtility.WEBEditionName
                                                                                     WHERE [SaleOrgid]=" + UserInfo.FShopID + @" and TableNameEnglish='DataPromission'
                                                                                                         AND RightType = 'cannot_read' and username='" + loginName + @"') 
                                                     AND SHOP.FShopID = dbo.dbd.FShopID),0) =0) 
-                                    or（SHOP.FShopID NOT IN (SELECT VSaleOrg.Fid 
+                                    or(SHOP.FShopID NOT IN (SELECT VSaleOrg.Fid 
                                                                 FROM dbo.TableName_Right WITH(NOLOCK) 
                                                                     INNER JOIN dbo.VSaleOrg WITH(NOLOCK) ON VSaleOrg.Fid =dbo.TableName_Right.TableValue
                                                                     INNER JOIN dbo.TableName AS TableName WITH(NOLOCK) ON TableName.ID = TableName_Right.TableName_ID 
                                                                 WHERE TableNameEnglish='DataPromission' AND RightType = 'cannot_read' and username='" + loginName + "') 									 and  ((select top 1 FConfigValue from SystemProfile WITH(NOLOCK) where FCatalog='General' and FConfigName='AutoThisStore')=0 or SHOP.FShopID !=" + UserInfo.FShopID + @"))
-                                    or（SHOP.FShopID IN (SELECT SHOP.FShopID FROM SHOP WITH(NOLOCK) WHERE SHOP.FShopID NOT IN (SELECT VSaleOrg.Fid  
+                                    or(SHOP.FShopID IN (SELECT SHOP.FShopID FROM SHOP WITH(NOLOCK) WHERE SHOP.FShopID NOT IN (SELECT VSaleOrg.Fid  
                                                                                                                                 FROM dbo.TableName_Right WITH(NOLOCK) 
                                                                                                                                     INNER JOIN dbo.VSaleOrg WITH(NOLOCK) ON VSaleOrg.Fid =dbo.TableName_Right.TableValue
                                                                                                                                     INNER JOIN dbo.TableName WITH(NOLOCK) ON TableName.ID = TableName_Right.TableName_ID 
@@ -131,7 +131,7 @@ namespace DBUtility.WEBEditionName
                 }
 
 
-                strWhere = strWhere + @" AND dbo.dbd.FShopID IN (" + FID + @")";
+                strWhere = strWhere + @" AND dbo.dbd.FID IN (" + FID + @")";
             }
 
             //是否区分机构数据
@@ -142,9 +142,9 @@ namespace DBUtility.WEBEditionName
                     string lv = @"";
                     if (data.LoginUserInfo.FishOrg == true)
                     {
-                        lv += @" ml.FItemLevel LIKE '%" +
+                        lv += @" ml.FItemLevel LIKE '%' + " +
                             " (SELECT FItemLevel FROM SaleOrganization WITH(NOLOCK) WHERE FItemID=" + data.LoginUserInfo.SaleOrgId + @")" +
-                            "%'";
+                            " + '%'";
                         if (lv != "")
                         {
                             strWhere = strWhere + @" AND  EXISTS (SELECT ml.FItemLevel FROM SaleOrganization AS ml WITH(NOLOCK) WHERE  EXISTS 
@@ -172,11 +172,11 @@ namespace DBUtility.WEBEditionName
             }
             else if (data.FType == 2)//部分收货
             {
-                strWhere = strWhere + " AND (dbd.FRealShipQty>0 and dbd.FRealShipQty<dbd.FShipBaseQty)";
+                strWhere = strWhere + " AND (getDBD.FRealShipQty>0 and getDBD.FRealShipQty<dbd.FShipBaseQty)";
             }
             else if (data.FType == 3)//全部收货
             {
-                strWhere = strWhere + " AND getDBD.FRealShipQty>=getDBD.FShipBaseQty ";
+                strWhere = strWhere + " AND getDBD.FRealShipQty>=dbd.FShipBaseQty ";
             }
 
             string sql = @"
@@ -195,7 +195,13 @@ namespace DBUtility.WEBEditionName
                                                     WHERE FMoveDtlID is not null and FMoveDtlID<>'' " + AutomaticAllocationWhere + @"
                                                     GROUP BY FMoveDtlID
                                                     ) AS getDBD ON DBD.FMoveDtlID=getDBD.FMoveDtlID 
-            WHERE FMoveDtlID NOT IN (SELECT TOP " + (data.iPage * data.iPageSize - data.iPageSize) + ") " +
+            WHERE DBD.FMoveDtlID NOT IN (SELECT TOP " + (data.iPage * data.iPageSize - data.iPageSize) + " DBD.FMoveDtlID FROM DBD AS DBD WITH(NOLOCK) " +
+             data.PtypeInnerJoin + data.LoginUserInfo.CustomizeType + "" + strInStoreSQL + "" + data.StockInnerJoin + "" + strRequireOrderSQL +
+             " INNER JOIN (SELECT * FROM PType WITH(NOLOCK) " + data.PtypeWhere + ") AS PType ON dbo.DBD.FPID = dbo.PType.FItemId" +
+             (data.DepartmentId != -1 ? " INNER JOIN Supplier WITH(NOLOCK) ON PType.FSUPID = Supplier.FItemID " : "") +
+             " LEFT JOIN (SELECT ISNULL(SUM(FRealShipQty),0) AS FRealShipQty, FMoveDtlID FROM DBGetDtl WITH(NOLOCK) INNER JOIN DBGetMaster WITH(NOLOCK) ON DBGetDtl.FID=DBGetMaster.FID" +
+             " WHERE FMoveDtlID is not null and FMoveDtlID<>'' " + AutomaticAllocationWhere + " GROUP BY FMoveDtlID) AS getDBD ON DBD.FMoveDtlID=getDBD.FMoveDtlID" +
+             " WHERE FType IN (" + strStoreType + ")" + strWhere + " ORDER BY dbd.Fdsort) " +
              " AND FType IN (" + strStoreType + ")" + strWhere
             + " ORDER BY dbd.Fdsort ";
             string sqlCount = @"SELECT COUNT(dbd.Fid) FROM DBD WITH(NOLOCK) "
@@ -220,14 +226,13 @@ namespace DBUtility.WEBEditionName
             dt.Columns.Add("TFShipBaseQty");
             dt.Columns.Add("TFShipQty");
 
-            NameMatcher nm = new NameMatcher(dt);
             foreach (DataRow dr in dt.Rows)
             {
-                nm["TFAmount"] = ConvertType.ToDecimal(dr["FAmount"]);
-                nm["TFPrice"] = ConvertType.ToDecimal(dr["FPrice"]) * ConvertType.ToDecimal(dr["FAuxPrice"]) / DefDef.PriceScale;
-                nm["TFRealShipQty"] = ConvertType.ToDecimal(dr["FRealShipQty"]);
-                nm["TFShipBaseQty"] = Math.Abs(ConvertType.ToDecimal(dr["FShipBaseQty"])) / Math.Abs(ConvertType.ToDecimal(dr["FAuxPriceQty"])) * ConvertType.ToDecimal(dr["FShipQty"]) / Math.Abs(ConvertType.ToDecimal(dr["FShipQty"]));
-                nm["TFShipQty"] = Math.Abs(ConvertType.ToDecimal(dr["FShipQty"])) / Math.Abs(ConvertType.ToDecimal(dr["FQty"])) * ConvertType.ToDecimal(dr["FShipQty"]) / Math.Abs(ConvertType.ToDecimal(dr["FShipQty"]));
+                dr["TFAmount"] = ConvertType.ToDecimal(dr["FAmount"]);
+                dr["TFPrice"] = ConvertType.ToDecimal(dr["FPrice"]) * ConvertType.ToDecimal(dr["FAuxPrice"]) / DefDef.PriceScale;
+                dr["TFRealShipQty"] = ConvertType.ToDecimal(dr["FRealShipQty"]);
+                dr["TFShipBaseQty"] = ConvertType.ToDecimal(dr["FAuxPriceQty"]) == 0 || ConvertType.ToDecimal(dr["FShipQty"]) == 0 ? 0 : Math.Abs(ConvertType.ToDecimal(dr["FShipBaseQty"])) / Math.Abs(ConvertType.ToDecimal(dr["FAuxPriceQty"])) * ConvertType.ToDecimal(dr["FShipQty"]) / Math.Abs(ConvertType.ToDecimal(dr["FShipQty"]));
+                dr["TFShipQty"] = ConvertType.ToDecimal(dr["FQty"]) == 0 || ConvertType.ToDecimal(dr["FShipQty"]) == 0 ? 0 : Math.Abs(ConvertType.ToDecimal(dr["FShipQty"])) / Math.Abs(ConvertType.ToDecimal(dr["FQty"])) * ConvertType.ToDecimal(dr["FShipQty"]) / Math.Abs(ConvertType.ToDecimal(dr["FShipQty"]));
             }
 
             if (data.LoginUserInfo.IsMobileLogin == true)
@@ -245,14 +250,13 @@ namespace DBUtility.WEBEditionName
                 dtOut.Columns.Add("TFShipBaseQty");
                 dtOut.Columns.Add("TFShipQty");
 
-                NameMatcher nmout = new NameMatcher(dtOut);
                 foreach (DataRow dr in dtOut.Rows)
                 {
-                    nmout["TFAmount"] = ConvertType.ToDecimal(dr["TFAmount"]);
-                    nmout["TFPrice"] = ConvertType.ToDecimal(dr["TFPrice"]) / DefDef.PriceScale;
-                    nmout["TFRealShipQty"] = ConvertType.ToDecimal(dr["TFRealShipQty"]);
-                    nmout["TFShipBaseQty"] = ConvertType.ToDecimal(dr["TFShipBaseQty"]);
-                    nmout["TFShipQty"] = ConvertType.ToDecimal(dr["TFShipQty"]);
+                    dr["TFAmount"] = ConvertType.ToDecimal(dr["TFAmount"]);
+                    dr["TFPrice"] = ConvertType.ToDecimal(dr["TFPrice"]) / DefDef.PriceScale;
+                    dr["TFRealShipQty"] = ConvertType.ToDecimal(dr["TFRealShipQty"]);
+                    dr["TFShipBaseQty"] = ConvertType.ToDecimal(dr["TFShipBaseQty"]);
+                    dr["TFShipQty"] = ConvertType.ToDecimal(dr["TFShipQty"]);
                 }
 
                 //汇总行数据
@@ -264,14 +268,13 @@ namespace DBUtility.WEBEditionName
                     TFShipBaseQty = TFShipBaseQty + ConvertType.ToDecimal(dr["TFShipBaseQty"]);
                     TFShipQty = TFShipQty + ConvertType.ToDecimal(dr["TFShipQty"]);
                 }
-                NameMatcher nmsum = new NameMatcher(dtOut);
                 foreach (DataRow dr in dtOut.Rows)
                 {
-                    TFAmount = TFAmount + ConvertType.ToInt64(nmsum["TFAmount"]);
-                    TFPrice = TFPrice + ConvertType.ToDecimal(nmsum["TFPrice"]);
-                    TFRealShipQty = TFRealShipQty + ConvertType.ToDecimal(nmsum["TFRealShipQty"]);
-                    TFShipBaseQty = TFShipBaseQty + ConvertType.ToDecimal(nmsum["TFShipBaseQty"]);
-                    TFShipQty = TFShipQty + ConvertType.ToDecimal(nmsum["TFShipQty"]);
+                    TFAmount = TFAmount + ConvertType.ToInt64(dr["TFAmount"]);
+                    TFPrice = TFPrice + ConvertType.ToDecimal(dr["TFPrice"]);
+                    TFRealShipQty = TFRealShipQty + ConvertType.ToDecimal(dr["TFRealShipQty"]);
+                    TFShipBaseQty = TFShipBaseQty + ConvertType.ToDecimal(dr["TFShipBaseQty"]);
+                    TFShipQty = TFShipQty + ConvertType.ToDecimal(dr["TFShipQty"]);
                 }
 
 
@@ -312,14 +315,13 @@ namespace DBUtility.WEBEditionName
                 decimal TFShipQty = 0;
                 decimal TFPrice = 0;
                 decimal TFRealShipQty = 0;
-                NameMatcher nmsum = new NameMatcher(ds.Tables[1]);
                 foreach (DataRow dr in ds.Tables[1].Rows)
                 {
-                    TFAmount = TFAmount + ConvertType.ToInt64(nmsum["TFAmount"]);
-                    TFPrice = TFPrice + ConvertType.ToDecimal(nmsum["TFPrice"]);
-                    TFRealShipQty = TFRealShipQty + ConvertType.ToDecimal(nmsum["TFRealShipQty"]);
-                    TFShipBaseQty = TFShipBaseQty + ConvertType.ToDecimal(nmsum["TFShipBaseQty"]);
-                    TFShipQty = TFShipQty + ConvertType.ToDecimal(nmsum["TFShipQty"]);
+                    TFAmount = TFAmount + ConvertType.ToInt64(dr["TFAmount"]);
+                    TFPrice = TFPrice + ConvertType.ToDecimal(dr["TFPrice"]);
+                    TFRealShipQty = TFRealShipQty + ConvertType.ToDecimal(dr["TFRealShipQty"]);
+                    TFShipBaseQty = TFShipBaseQty + ConvertType.ToDecimal(dr["TFShipBaseQty"]);
+                    TFShipQty = TFShipQty + ConvertType.ToDecimal(dr["TFShipQty"]);
                 }
                 DataRow row = dt.NewRow();
                 row["TFAmount"] = TFAmount;
