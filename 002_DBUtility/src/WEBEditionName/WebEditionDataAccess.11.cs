@@ -32,29 +32,29 @@ namespace DBUtility.WEBEditionName
                 string[] SaleCountAddStr1 = new string[] {
                     SaleCountName,
                     LiteralStrings.GetString(109877),
-                    qsg.Time,
+                    qsg.Time.Replace("'", "''"),
                     LiteralStrings.GetString(47559),
-                    qsg.TimeEnd,
+                    qsg.TimeEnd.Replace("'", "''"),
                     LiteralStrings.GetString(1928)
                 };
                 SaleCountName = string.Concat(SaleCountAddStr1);
                 string[] SaleMoneyAddCountStr = new string[] {
                     SaleCountAdd,
                     LiteralStrings.GetString(109932),
-                    qsg.Time,
+                    qsg.Time.Replace("'", "''"),
                     LiteralStrings.GetString(47559),
-                    qsg.TimeEnd,
+                    qsg.TimeEnd.Replace("'", "''"),
                     LiteralStrings.GetString(1928)
                 };
                 SaleCountAdd = string.Concat(SaleMoneyAddCountStr);
             }
             if (!StringChecker.ToBoolean(qsg.BackCardID))
             {
-                SaleDateAddCount = SaleDateAddCount + LiteralStrings.GetString(109989) + qsg.BackCardID + LiteralStrings.GetString(1928);
+                SaleDateAddCount = SaleDateAddCount + LiteralStrings.GetString(109989) + qsg.BackCardID.Replace("'", "''") + LiteralStrings.GetString(1928);
             }
             if (!StringChecker.ToBoolean(qsg.OrderId))
             {
-                SaleMoneyAddCount = SaleMoneyAddCount + LiteralStrings.GetString(110032) + qsg.OrderId + LiteralStrings.GetString(90400);
+                SaleMoneyAddCount = SaleMoneyAddCount + LiteralStrings.GetString(110032) + qsg.OrderId.Replace("'", "''") + LiteralStrings.GetString(90400);
             }
             return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), string.Format(LiteralStrings.GetString(1316744), SaleCountName, SaleDateAddCount, SaleCountAdd, SaleMoneyAddCount)).Tables[0];
         }
@@ -69,16 +69,16 @@ namespace DBUtility.WEBEditionName
             if (!StringChecker.ToBoolean(qsg.Time)
                 && !StringChecker.ToBoolean(qsg.TimeEnd))
             {
-                SaleCountName += LiteralStrings.GetString(109877) + qsg.Time + LiteralStrings.GetString(47559) + qsg.TimeEnd + LiteralStrings.GetString(1928);
-                SaleCountAdd += LiteralStrings.GetString(109932) + qsg.Time + LiteralStrings.GetString(47559) + qsg.TimeEnd + LiteralStrings.GetString(1928);
+                SaleCountName += LiteralStrings.GetString(109877) + qsg.Time.Replace("'", "''") + LiteralStrings.GetString(47559) + qsg.TimeEnd.Replace("'", "''") + LiteralStrings.GetString(1928);
+                SaleCountAdd += LiteralStrings.GetString(109932) + qsg.Time.Replace("'", "''") + LiteralStrings.GetString(47559) + qsg.TimeEnd.Replace("'", "''") + LiteralStrings.GetString(1928);
             }
             if (!StringChecker.ToBoolean(qsg.BackCardID))
             {
-                SaleDateAddCount += LiteralStrings.GetString(116579) + qsg.BackCardID + LiteralStrings.GetString(1928);
+                SaleDateAddCount += LiteralStrings.GetString(116579) + qsg.BackCardID.Replace("'", "''") + LiteralStrings.GetString(1928);
             }
             if (!StringChecker.ToBoolean(qsg.OrderId))
             {
-                SaleMoneyAddCount += LiteralStrings.GetString(116618) + qsg.OrderId + LiteralStrings.GetString(47756);
+                SaleMoneyAddCount += LiteralStrings.GetString(116618) + qsg.OrderId.Replace("'", "''") + LiteralStrings.GetString(47756);
             }
             count = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), String.Format(LiteralStrings.GetString(116667), SaleCountName, SaleMoneyAddCount, SaleCountAdd, SaleDateAddCount)).Tables[0].Rows.Count;
             return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), String.Format(LiteralStrings.GetString(1323240), SaleCountName, SaleMoneyAddCount, SaleCountAdd, SaleDateAddCount, page, pageSize)).Tables[0];
