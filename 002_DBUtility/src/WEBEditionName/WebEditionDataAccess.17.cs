@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
 
                     userFields[5] = "1000";
                     userFields[6] = CustomUserID;
-                    userFields[7] = "ID,Type,TypeID";
+                    userFields[7] = "Type,TypeType,UserID,CreateTime";
                     userFields[8] = String.Format("ID,'{0}','{1}'", editBtype.addOrEditFormType, editBtype.addOrEditFormID); ;
                     userFields[9] = "10110";
 
@@ -155,7 +155,7 @@ namespace DBUtility.WEBEditionName
 
                             userFieldsTempEdit[5] = "1000";
                             userFieldsTempEdit[6] = CustomUserID;
-                            userFieldsTempEdit[7] = "ID,Type,TypeID";
+                            userFieldsTempEdit[7] = "Type,TypeType,UserID,CreateTime";
                             userFieldsTempEdit[8] = String.Format("ID,'{0}','{1}'", editBtype.addOrEditFormType, editBtype.addOrEditFormID);
                             userFieldsTempEdit[9] = "10110";
 
@@ -205,8 +205,8 @@ namespace DBUtility.WEBEditionName
             else
             {
                 strSQL = "";
-                String strSQLType = helper.GetSingleValue(String.Format("Select Field from {0} where Rom='{1}' and ReferenceSet='{2}'", "BfildZYK", editBtype.addOrEditFormType, "13"));
-                DataTable tableType = helper.GetDataTable(String.Format("Select * FROM {0} where {1}='{2}'", editBtype.addOrEditFormType, strSQLType, editBtype.addOrEditFormID));
+                String strSQLType = helper.GetSingleValue(String.Format("Select Field from {0} where Rom='{1}' and ReferenceSet='{2}'", "BfildZYK", EscapeSqlLiteral(editBtype.addOrEditFormType), "13"));
+                DataTable tableType = helper.GetDataTable(String.Format("Select * FROM {0} where {1}='{2}'", EscapeSqlIdentifier(editBtype.addOrEditFormType), strSQLType, EscapeSqlLiteral(editBtype.addOrEditFormID)));
                 IEnumerator myEnumeratorTypeD = tableType.Rows.GetEnumerator();
                 String ttEDTypeValues = "";
                 while (myEnumeratorTypeD.MoveNext())
@@ -226,7 +226,7 @@ namespace DBUtility.WEBEditionName
                 userFieldsTemp[2] = String.Format("Type='{0}' and CheckType='{1}' "
                 , editBtype.addOrEditFormType, editBtype.addOrEditFormType);
 
-                var typeTableTemp = helper.GetDataTable(String.Format("Select CheckID,Type,CheckType,TypeID From  ({0}) a where CheckType='{1}' order by CheckID,Type,ID", userFieldsTemp[12], editBtype.addOrEditFormType)
+                var typeTableTemp = helper.GetDataTable(String.Format("Select CheckID,Type,CheckType,TypeID From  ({0}) a where CheckType='{1}' order by CheckID,Type,ID", userFieldsTemp[12], EscapeSqlLiteral(editBtype.addOrEditFormType))
                   , CommandType.Text);
                 IEnumerator myEnumeratorType = typeTableTemp.Rows.GetEnumerator();
 
@@ -235,7 +235,7 @@ namespace DBUtility.WEBEditionName
                     var rowBType = (DataRow)(myEnumeratorType.Current);
                     if (Convert.ToString(rowBType["CheckID"]) == editBtype.addOrEditFormID)
                     {
-                        ttEDTypeValues = ttEDTypeValues + Convert.ToString(rowBType["TypeID"]) + '\x1a';
+                        ttEDTypeValues = ttEDTypeValues + (ttEDTypeValues.Length > 0 && !ttEDTypeValues.EndsWith("\x1a") ? "\x1a" : "") + Convert.ToString(rowBType["TypeID"]) + '\x1a';
                     }
                 }
                 ttEDTypeValues = ttEDTypeValues.TrimEnd('\x1a');
@@ -243,11 +243,11 @@ namespace DBUtility.WEBEditionName
 
 
                 //删除所有的记录
-                strSQL = strSQL + "Delete BtypeStyle Where " + string.Format("Type='{0}' and TypeType='{1}' and UserID='{2}'", editBtype.addOrEditFormType, editBtype.addOrEditFormType, editBtype.addOrEditFormUserID) + ";";
+                strSQL = strSQL + "Delete BtypeStyle Where " + string.Format("Type='{0}' and TypeType='{1}' and UserID='{2}'", EscapeSqlLiteral(editBtype.addOrEditFormType), EscapeSqlLiteral(editBtype.addOrEditFormType), EscapeSqlLiteral(editBtype.addOrEditFormUserID)) + ";";
 
 
                 //增加Type指定的Type的默认记录
-                strSQL = strSQL + "Insert into BtypeStyle (" + "ID,Type,TypeType,UserID,CreateTime,Caption,ColosID,Style" + ") select " + "ID,'" + editBtype.addOrEditFormType + "','" + editBtype.addOrEditFormType + "','" + editBtype.addOrEditFormUserID + "','" + NowServerTime.ToString("yyyy-MM-dd HH:mm:ss.fff") + "',ID,0,1" + " From TypeUser_ND where ValiFlag='Y' and UserID='" + editBtype.addOrEditFormUserID + "' and charindex(ID,'" + ttEDTypeValues + "')>0" + ";";
+                strSQL = strSQL + "Insert into BtypeStyle (" + "ID,Type,TypeType,UserID,CreateTime,Caption,ColosID,Style" + ") select " + "ID,'" + EscapeSqlLiteral(editBtype.addOrEditFormType) + "','" + EscapeSqlLiteral(editBtype.addOrEditFormType) + "','" + EscapeSqlLiteral(editBtype.addOrEditFormUserID) + "','" + NowServerTime.ToString("yyyy-MM-dd HH:mm:ss.fff") + "',ID,0,1" + " From TypeUser_ND where ValiFlag='Y' and UserID='" + EscapeSqlLiteral(editBtype.addOrEditFormUserID) + "' and charindex(ID,'" + EscapeSqlLiteral(ttEDTypeValues) + "')>0" + ";";
 
                 String ttStrSQLFieldsList = helper.GetSingleValue(String.Format("Select MultipChoiceRowsCount FROM {0} WHERE   {1}='{2}'", "BtypeUserTemp", "ID", "1"));
                 for (int ttIntCount = 0; ttIntCount < ttStrSQLFieldsList.Length; ttIntCount = ttIntCount + 1000)
@@ -260,7 +260,7 @@ namespace DBUtility.WEBEditionName
                         userFieldsTempB[0] = "5000";
                         userFieldsTempB[1] = GetSecondUserID(editBtype.addOrEditFormUserID, editBtype.addOrEditFormCZFlag);
                         userFieldsTempB[2] = String.Format("CheckID='{0}' and CheckType='{1}' and Type='{0}'"
-                        , editBtype.addOrEditFormID, editBtype.addOrEditFormType);
+                        , EscapeSqlLiteral(editBtype.addOrEditFormID), EscapeSqlLiteral(editBtype.addOrEditFormType));
 
                         var tableTempB = helper.GetDataTable(String.Format("Select ID,Type,TypeID From  ({0}) a where {1}  order by ID", userFieldsTempB[12], userFieldsTempB[2])
                           , CommandType.Text);
@@ -270,7 +270,7 @@ namespace DBUtility.WEBEditionName
                         {
                             var rowTempB = (DataRow)(myEnumeratorTempB.Current);
                             strSQL = strSQL + "Insert into BtypeStyle (" + "ID,TypeTemp,Type,TypeType,UserID,CreateTime,Caption,ColosID,Style" + ") Values (" + "'RepReadID',";
-                            strSQL = strSQL + "'" + Convert.ToString(rowTempB["ID"]) + "','" + editBtype.addOrEditFormType + "','" + editBtype.addOrEditFormType + "','" + editBtype.addOrEditFormUserID + "','" + NowServerTime.ToString("yyyy-MM-dd HH:mm:ss.fff") + "'," + "(" + helper.GetSingleValue(string.Format("Select Caption From {0} WHERE   {1}='{2}'", rowTempB["TypeID"], "ID", rowTempB["Type"])) + ")" + ",1,1" + ");";
+                            strSQL = strSQL + "'" + Convert.ToString(rowTempB["ID"]) + "','" + EscapeSqlLiteral(editBtype.addOrEditFormType) + "','" + EscapeSqlLiteral(editBtype.addOrEditFormType) + "','" + EscapeSqlLiteral(editBtype.addOrEditFormUserID) + "','" + NowServerTime.ToString("yyyy-MM-dd HH:mm:ss.fff") + "'," + "'" + EscapeSqlLiteral(helper.GetSingleValue(string.Format("Select Caption From {0} WHERE   {1}='{2}'", rowTempB["TypeID"], "ID", rowTempB["Type"]))) + "'" + ",1,1" + ");";
                         }
                     }
                 }
@@ -280,7 +280,7 @@ namespace DBUtility.WEBEditionName
                 {
 
                     ttEDTypeValues = "";
-                    string ttstrEDContension = string.Format("CheckID='{0}' and CheckType='{1}' and TypeID='{2}'", editBtype.addOrEditFormID, editBtype.addOrEditFormType, itemStrEDType);
+                    string ttstrEDContension = string.Format("CheckID='{0}' and CheckType='{1}' and TypeID='{2}'", EscapeSqlLiteral(editBtype.addOrEditFormID), EscapeSqlLiteral(editBtype.addOrEditFormType), itemStrEDType);
                     DataTable tableTempC = helper.GetDataTable(string.Format("Select ID FROM  ({0}) a where  {1}   ", userFieldsTemp[12], ttstrEDContension), CommandType.Text);
 
                     IEnumerator myEnumeratorTempC = tableTempC.Rows.GetEnumerator();
@@ -291,7 +291,7 @@ namespace DBUtility.WEBEditionName
                     }
                     ttEDTypeValues = ttEDTypeValues.TrimEnd('\x1a');
 
-                    strSQL = strSQL + "Insert into BtypeStyle (" + "ID,TypeTemp,Type,TypeType,UserID,CreateTime,Caption,ColosID,Style" + ") select " + "ID,'" + itemStrEDType + "','" + itemStrEDType + "','" + editBtype.addOrEditFormType + "','" + editBtype.addOrEditFormUserID + "','" + NowServerTime.ToString("yyyy-MM-dd HH:mm:ss.fff") + "',ID,0,1" + " From TypeUser_ND where ValiFlag='Y' and UserID='" + editBtype.addOrEditFormUserID + "' and charindex(ID,'" + ttEDTypeValues + "')>0" + ";";
+                    strSQL = strSQL + "Insert into BtypeStyle (" + "ID,TypeTemp,Type,TypeType,UserID,CreateTime,Caption,ColosID,Style" + ") select " + "ID,'" + itemStrEDType + "','" + itemStrEDType + "','" + EscapeSqlLiteral(editBtype.addOrEditFormType) + "','" + EscapeSqlLiteral(editBtype.addOrEditFormUserID) + "','" + NowServerTime.ToString("yyyy-MM-dd HH:mm:ss.fff") + "',ID,0,1" + " From TypeUser_ND where ValiFlag='Y' and UserID='" + EscapeSqlLiteral(editBtype.addOrEditFormUserID) + "' and charindex(ID,'" + ttEDTypeValues + "')>0" + ";";
                 }
             }
 
@@ -302,6 +302,11 @@ namespace DBUtility.WEBEditionName
 
                 helper.ExecuteNonQuery(strSQL);
             }
+        }
+
+        private static string EscapeSqlIdentifier(string value)
+        {
+            return value == null ? null : "[" + value.Replace("]", "]]") + "]";
         }
     }
 }
