@@ -103,7 +103,7 @@ namespace DBUtility.WEBEditionName
 										              WHERE   dbo.CBalance.TypeID = dbo.BType.TypeID {2}
 										            ) - ( SELECT   ISNULL(SUM(dbo.ARStatement.LendMoney), 0)
 										                  FROM      dbo.ARStatement
-										                  WHERE     dbo.ARStatement.BTypeID = dbo.BType.TypeID {3}
+										                  WHERE     dbo.ARStatement.BTypeID = dbo.BType.TypeID {2}
 										                ) + ( SELECT   ISNULL(SUM(dbo.ARStatement.LendMoney), 0)
 										                      FROM      dbo.ARStatement
 										                      WHERE     dbo.ARStatement.BTypeID = dbo.BType.TypeID {1}
@@ -121,23 +121,22 @@ namespace DBUtility.WEBEditionName
 										                      FROM      dbo.BCost
 										                      WHERE     dbo.BCost.BTypeID = dbo.BType.TypeID {2}
 										                    ) SettlementAmount
-										FROM    ( SELECT    *
-										           FROM      dbo.BType
-										           WHERE     dbo.BType.TypeTag = 2 {0}
-										         ) dbo.BType
-										ORDER BY BType.TypeCode ", newtodate, todate, statetodate);
+										FROM    dbo.BType
+										WHERE   dbo.BType.TypeTag = 2 {0}
+										", newtodate, todate, statetodate);
             count = SqlHelp.RunProcedure(
-                SqlHelp.GetPubConnectionx(DBName), strsql).Tables[0];
+                SqlHelp.GetPubConnectionx(DBName), strsql + " ORDER BY BType.TypeCode ").Tables[0];
             string dss = @"   SELECT  *
-						            FROM    ( SELECT    ROW_NUMBER() OVER ( ORDER BY dbo.V_BTypeTypeID.TypeID ) RowNumber ,
-								                        * FROM  dbo.V_BTypeTypeID) HH
+						            FROM    ( SELECT    ROW_NUMBER() OVER ( ORDER BY T.TypeID ) RowNumber ,
+								                        * FROM  ( {5} ) T) HH
 						            WHERE   RowNumber BETWEEN ( {4} - 1 ) * {3} + 1 AND {4} * {3}";
-            object[] dst = new object[5];
+            object[] dst = new object[6];
             dst[0] = newtodate;
             dst[1] = todate;
             dst[2] = statetodate;
             dst[3] = pagesize;
             dst[4] = page;
+            dst[5] = strsql;
             string strsql2 = string.Format(dss, dst);
 
             return SqlHelp.RunProcedure(SqlHelp.GetPubConnectionx(DBName), strsql2).Tables[0];
@@ -150,7 +149,7 @@ namespace DBUtility.WEBEditionName
         {
             return SqlHelp.RunProcedure(
                 SqlHelp.GetPubConnectionx(DBName), 
-                "SELECT dbo.ProdTypeID.GoodsID FROM dbo.V_ProdTypeID AS ProdTypeID WHERE ISNULL(ProdTypeID.ProdImage,0x)<>0x AND ProdTypeID.IsUsed<>0 ORDER BY ProdCode").Tables[0];
+                "SELECT ProdTypeID.GoodsID FROM dbo.V_ProdTypeID AS ProdTypeID WHERE ISNULL(ProdTypeID.ProdImage,0x)<>0x AND ProdTypeID.IsUsed<>0 ORDER BY ProdCode").Tables[0];
         }
         /// <summary>
         /// 查找所有员工
@@ -185,13 +184,21 @@ namespace DBUtility.WEBEditionName
          string beginbilldate, string endbilldate, string beginusedate, string endusedate, string loginid, string btypeid, string moneyname, string ExplainName, string billtypeid, string state, string atypeid, string accountid, int page, int pagesize, ref int count, string DBName)
         {
             string strwhere = "";
-            if (beginbilldate.IsExistString() || endbilldate.IsExistString())
+            if (beginbilldate.IsExistString())
             {
-                strwhere += SqlHelp.FormatString("AND dbo.FunMoneyBill.MoneyDate BETWEEN '{0}' AND '{1}'", ToSqlText(beginbilldate), ToSqlText(endbilldate));
+                strwhere += SqlHelp.FormatString(" AND dbo.FunMoneyBill.MoneyDate >= '{0}'", ToSqlText(beginbilldate));
             }
-            if (beginusedate.IsExistString() || endusedate.IsExistString())
+            if (endbilldate.IsExistString())
             {
-                strwhere += SqlHelp.FormatString("AND dbo.FunMoneyBill.UseDate BETWEEN '{0}' AND '{1}'", ToSqlText(beginusedate), ToSqlText(endusedate));
+                strwhere += SqlHelp.FormatString(" AND dbo.FunMoneyBill.MoneyDate <= '{0}'", ToSqlText(endbilldate));
+            }
+            if (beginusedate.IsExistString())
+            {
+                strwhere += SqlHelp.FormatString(" AND dbo.FunMoneyBill.UseDate >= '{0}'", ToSqlText(beginusedate));
+            }
+            if (endusedate.IsExistString())
+            {
+                strwhere += SqlHelp.FormatString(" AND dbo.FunMoneyBill.UseDate <= '{0}'", ToSqlText(endusedate));
             }
             if (loginid.IsExistString())
             {
