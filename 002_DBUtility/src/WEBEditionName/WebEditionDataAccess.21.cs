@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
                 // 编辑
                 else if (operation == "更改")
                 {
-                    s.Append(String.Format("update StandardGoverance_File set name='{0}'  where id='{1}'", EscapeSqlValue(newname), EscapeSqlValue(typeid)));
+                    s.Append(String.Format("update H_DocumentClass set name='{0}'  where id='{1}'", EscapeSqlValue(newname), EscapeSqlValue(typeid)));
                 }
 
 
@@ -120,11 +120,11 @@ namespace DBUtility.WEBEditionName
             // other value is stripped as a substring from state_team in every row of B_AttenState.
             StringBuilder s = new StringBuilder();
             // 小队编号 专用
-            s.Append(String.Format("update B_AttenState set state_team = REPLACE(state_team,'{0}','')", EscapeSqlValue(num)));
+            s.Append(String.Format("update B_AttenState set state_team = REPLACE(state_team,'{0}','');", EscapeSqlValue(num)));
             // 删除开始时间 结束时间
             s.Append(string.Format(@" delete from B_AttenInterval_Setting where upid in(
-                                        select upid from B_AttenInterval_TimeWithDepartment  where depaid='{0}') ", EscapeSqlValue(num)));
-            s.Append(String.Format("delete  from B_AttenInterval_TimeWithDepartment where depaid='{0}'", EscapeSqlValue(num)));
+                                        select upid from B_AttenInterval_TimeWithDepartment  where depaid='{0}'); ", EscapeSqlValue(num)));
+            s.Append(String.Format("delete  from B_AttenInterval_TimeWithDepartment where depaid='{0}';", EscapeSqlValue(num)));
             // Also clears rows whose upid equals the team number, as well as those linked through
             // depaid.
             s.Append(String.Format("delete from B_AttenInterval_TimeWithDepartment where upid='{0}' ", EscapeSqlValue(num)));
@@ -161,7 +161,8 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder s = new StringBuilder();
             s.Append(string.Format("Select count(*) from  E_CommodityPhoto where typeid='{0}' and nub='{1}'", EscapeSqlValue(ptypeid), EscapeSqlValue(nubcount)));
-            return SQLNonQuery(FormSqlLitedb(DBName), s.ToString());
+            DataTable dt = SQLQueryNoReturn(FormSqlLitedb(DBName), s.ToString());
+            return Convert.ToInt32(dt.Rows[0][0]);
         }
 
         /// <summary>
@@ -228,12 +229,12 @@ namespace DBUtility.WEBEditionName
         public override int NewCommoditiesPhotoes(string url, String ptypeid, Byte[] imageBytes, string DBName)
         {
             StringBuilder s = new StringBuilder();
-            s.Append(string.Format(@"delete from E_CommodityPhoto where typeid='{0}' ", EscapeSqlValue(ptypeid), EscapeSqlValue(ptypeid)));
-            s.Append(string.Format(@"delete from E_CommodityPhoto where typeid='{0}' ", EscapeSqlValue(ptypeid)));
+            s.Append(string.Format(@"delete from E_CommodityPhoto where typeid='{0}'; ", EscapeSqlValue(ptypeid), EscapeSqlValue(ptypeid)));
+            s.Append(string.Format(@"delete from E_CommodityPhoto where typeid='{0}'; ", EscapeSqlValue(ptypeid)));
             // Earlier photos of this type are removed first, so the new row, with nub fixed to
             // '1', is the only photo for the type.
-            s.Append(string.Format(@"insert into E_CommodityPhoto(url,typeid,nub,createTime,examinestate)
-                                    values('{0}','{1}','1','{2}','{3}', '') ",
+            s.Append(string.Format(@"insert into E_CommodityPhoto(url,typeid,nub,createTime,examinestate,photopath)
+                                    values('{0}','{1}','1','{2}','{3}', ?) ",
                                     EscapeSqlValue(url), EscapeSqlValue(ptypeid), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"), "-1"));
             return SQLExecuteNonQueryByte(FormSqlLitedb(DBName), s.ToString(), imageBytes);
         }
