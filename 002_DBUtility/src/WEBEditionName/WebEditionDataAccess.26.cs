@@ -110,7 +110,7 @@ namespace DBUtility.WEBEditionName
                 }
 
 
-                sql = "select itemid,barbillid,path,data from barirpntdetail where barbillid='" + SqlText(ptypeId) + "'";
+                sql = "select itemid,barbillid,path,data from barirpntdetail where barbillid='" + SqlText(ptypeId) + "' and data is not null";
                 dt = DBHelper.GetDbHelper(DbName).ExecuteDataSet(sql).Tables[0];
                 sql = "";
                 for (int k = 0; k < dt.Rows.Count; k++)
