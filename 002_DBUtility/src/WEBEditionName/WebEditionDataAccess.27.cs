@@ -55,7 +55,7 @@ on a.LoginID=b.LoginID) where GroupID in ({2})
             strSql.Append("(select a.*,ROW_NUMBER() over(order by a.UserCde) as total from ");
             strSql.Append("((select LoginID,LoginUser,UserCde ,comment,StateCde from tbuserrightsdetail) as a ");
             strSql.Append("inner join ");
-            strSql.Append("(select GroupID,LoginID,Initiative from TbUserRightsLimit where LoginID " + where + " '" + page + "') as b ");
+            strSql.Append("(select GroupID,LoginID,Initiative from TbUserRightsLimit where LoginID limit 10 with ties ties.order '" + EscapeSqlValue(where) + "') as b ");
             strSql.Append("on a.LoginID=b.LoginID) where GroupID in (" + strRight + ") ) as c ");
             strSql.Append("where total>'" + page + "' and total<='" + (page + pagesize) + "'");
 
