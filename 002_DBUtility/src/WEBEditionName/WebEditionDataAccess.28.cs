@@ -36,7 +36,7 @@ namespace DBUtility.WEBEditionName
             // The $ delimiters make id 1 match a stored range containing "$1$" but not "$11$".
             // Types with no matching type-3 row get Rights 0 and are the only ones kept. Rows with
             // no commodity type count as well as type 100001.
-            string sql = "select * from (select PK_ScalePriceType as PriceTypeRightsID,PriceTypeName ,case when PriceReadRange is not null then 1 else 0 end as Rights from PersonSalePriceType left join (select * from PriceRightsGroup where PriceRightsType=3 and (CommoditTypeId=100001 or CommoditTypeId is null) and FKUserInfo =" + SqlInteger(userid) + ")R on '$'||PK_ScalePriceType||'$' like '%'||PriceReadRange||'%') where Rights=0;";
+            string sql = "select * from (select PK_ScalePriceType as PriceTypeRightsID,PriceTypeName ,case when PriceReadRange is not null then 1 else 0 end as Rights from PersonSalePriceType left join (select * from PriceRightsGroup where PriceRightsType=3 and (CommoditTypeId=100001 or CommoditTypeId is null) and FKUserInfo =" + SqlInteger(userid) + ")R on PriceReadRange like '%$'||PK_ScalePriceType||'$%') where Rights=0;";
             return singdtb(SqlHelper.ExecuteDatatable(DbHelperSQL.GetConnectionString(DBName), sql), "无符合条件的信息");
         }
         //更新网络版人员价格权限
