@@ -56,11 +56,11 @@ namespace DBUtility.WEBEditionName
             {
                 if (i == 0)
                 {
-                    sql = sql + " and (c.PackSpec like @fuzzyPackSpec" + i;
+                    sql = sql + " and (b.PackSpec like @fuzzyPackSpec" + i;
                 }
                 else
                 {
-                    sql = sql + " or c.PackSpec like @fuzzyPackSpec" + i;
+                    sql = sql + " or b.PackSpec like @fuzzyPackSpec" + i;
                 }
                 // The trailing % makes this a prefix match, so "A" matches any PackSpec starting
                 // with "A".
@@ -74,7 +74,8 @@ namespace DBUtility.WEBEditionName
             // The pack-spec filter is applied inside the subquery, before grouping by goods.
             return SQLHelper.ExecuteQueryDataTable(builderConnString(DBName), @"select d.GoodProd,d.GoodSpec,d.GoodUnit,d.RPrice,d.CountNote,d.GoodsID,d.PrintName,c.PackName,
 	                    c.PackNum,c.PackSpec,c.ParentID,c.PackPrice,d.AuxiliaryID from (select b.* from Goods_001_PackDetails b(nolock)
-                          left join Goods_001 a on b.PackCodeID=a.GUID where 1=1 " + sql + " and a.GStatus='1' group by b.GoodsGUID having count(b.GoodsGUID)>1) c left join Goods_001 d with(nolock) on c.GoodsGUID=d.GUID", param);
+                          left join Goods_001 a on b.PackCodeID=a.GUID where 1=1 " + sql + @" and a.GStatus='1' and b.GoodsGUID in (select b.GoodsGUID from Goods_001_PackDetails b(nolock)
+                          left join Goods_001 a on b.PackCodeID=a.GUID where 1=1 " + sql + " and a.GStatus='1' group by b.GoodsGUID having count(b.GoodsGUID)>1)) c left join Goods_001 d with(nolock) on c.GoodsGUID=d.GUID", param);
         }
     }
 }
