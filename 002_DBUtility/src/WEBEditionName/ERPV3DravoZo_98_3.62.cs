@@ -29,7 +29,7 @@ namespace DBUtility.WEBEditionName
             {
                 sbSql = new StringBuilder();
                 sbSql.Append("ALTER TABLE Ordervouchers add PromoEtype varchar(255)NULL,IsPromoP int NOT NULL  DEFAULT (0)");
-                sbSql.Append("\r\n" + " \r\nUPDATE Ordervouchers SET PromoEtype='',IsPromoP=0");
+                sbSql.Append("\r\n" + " \r\nEXEC('UPDATE Ordervouchers SET PromoEtype='''',IsPromoP=0')");
                 sbSql.Append("\r\n" + " IF (OBJECT_ID('[P_ReptDetailedComputeCompany_New]') IS NOT NULL)");
                 sbSql.Append("\r\n" + "   drop proc [P_ReptDetailedComputeCompany_New]");
                 sbSql.Append("\r\n" + " IF(OBJECT_ID('[P_BoostComputationMonthBymonth]') IS NOT NULL)");
@@ -109,11 +109,11 @@ namespace DBUtility.WEBEditionName
                 bool b = GetNoEmployee(btypeid, billNid, DBName, BillType, TypeUseruuID);
             }
             //声明SQL 
-            string strsql2 = string.Format("exec PP_MetersSheet@page={0},@pagesize={1},@billNid={2},@BillType={3},@TypeUseruuID={4}",
-                                           page + 1, page + pagesize, billNid, BillType, TypeUseruuID);
+            string strsql2 = string.Format("exec PP_MetersSheet @page={0},@pagesize={1},@billNid='{2}',@BillType='{3}',@TypeUseruuID='{4}'",
+                                           page + 1, page + pagesize, EscapeSqlText(billNid), EscapeSqlText(BillType), EscapeSqlText(TypeUseruuID));
             //获取分页器应用的 count 条件 并转换为 int 类型数据
-            string strsql = string.Format("SELECT * FROM vouchers WHERE billnid={0} and billtype='{1}' and UserUUID='{2}'", billNid, EscapeSqlText(BillType), EscapeSqlText(TypeUseruuID));
-            count = (int)DbHelperSQL.GetSingle(DBName, strsql);
+            string strsql = string.Format("SELECT count(*) FROM vouchers WHERE billnid='{0}' and billtype='{1}' and UserUUID='{2}'", EscapeSqlText(billNid), EscapeSqlText(BillType), EscapeSqlText(TypeUseruuID));
+            count = Convert.ToInt32(DbHelperSQL.GetSingle(DBName, strsql));
             DataTable dt = DbHelperSQL.Query(DBName, strsql2).Tables[0];
             //返回单据数据
             return dt;
@@ -131,8 +131,8 @@ namespace DBUtility.WEBEditionName
             bool blQK = DelallColumnSetBoost(DBName);
 
             //声明SQL
-            string strsql = string.Format(@"DELETE FROM VchPromo WHERE  billnid={0} AND billtype='{3}' AND UserUUID='{1}'",
-                                          billNumberID, TypeUseruuID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), billType);
+            string strsql = string.Format(@"DELETE FROM VchPromo WHERE  billnid='{0}' AND billtype='{3}' AND UserUUID='{1}'",
+                                          EscapeSqlText(billNumberID), EscapeSqlText(TypeUseruuID), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), EscapeSqlText(billType));
             strsql = strsql + string.Format("W3aF54IWJd4mBzknXAWPS1p7qBz7GtzCSK9wMRDsQuXEgRgnzbrmJWa7/IBG7Cwib5urVnRfNyHsDnXyrJuZikR89oYGJqXALUTIOndmuzcBglFE+LmPsGO" +
                "owHP2uftYBdH2/FEiBnOlFW+JH0I/P7/x7Tn9P8CeP4pHZ6dyCTLA5O0cs5ZpncBAhiCZMkTSPJGuWXUIbhr6u0b5sXY09cLDLJPz1WrJmP2SngpMXDvF0lxvf2ozmemFcN6km" +
                "X0zCTBa6t5Zt+IzSlIIpCAwprw1ZsCGUGOWnYb7HMEG6kVNsFjvVKIZ8Do4L+nJrEnAz3u33+QB9UShciQFZ69l6gmgyhPkljeZsKYsCAhK91tlkd53HLLGMoQ0hkznyzMyaf9" +
@@ -141,8 +141,8 @@ namespace DBUtility.WEBEditionName
                "CZVIhehmM3uJuD/2jMBDCDYx5ogxrHCrr3aOTzCa0wlhURBMjnFcdbP33Qves/6/b8eJyivtAvzybrG1ZHwWUqqMpueeZWNyKZDIeMsmjfD/S?WzD9J6vIkZ9oTqtz3Q9RCjDWgDCVmT8U+PMWlTZ+GqC+Kvv77lDV" +
                "EdyuPIZviCsJbk87dT1dOSA=",
                billNumberID, TypeUseruuID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), billType);
-            strsql = strsql + string.Format(@"DELETE FROM VchPromo WHERE  billnid={0}  AND billtype='{3}' AND UserUUID='{1}'",
-                                            billNumberID, TypeUseruuID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), billType);
+            strsql = strsql + string.Format(@"DELETE FROM VchPromo WHERE  billnid='{0}'  AND billtype='{3}' AND UserUUID='{1}'",
+                                            EscapeSqlText(billNumberID), EscapeSqlText(TypeUseruuID), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), EscapeSqlText(billType));
             strsql = strsql + string.Format("IVGm7Go+ihbaDZl8mX6vUkidxLueE+bvZROOcZjgxKktcwuQ5oSJhPfJVMu3FTockPHkayEXPvgHnP7cMqkMNBO/cv+HNmUSUw8CRDHjm2DdgGIM" +
                    "JKhf5lf5HZNWcTW92V/xFR861wXvoMFmp0tfLJTOssyjAYSrk8eq5YbNYM8pFzFXphmR2WSa90CN/LwcpMzuqe4FrXIia3Q8RrdQM2Q7dt1uET4h807UnTCnn7gK5zV+5OQPo7" +
                    "9hKyLKb7rFPAk2TBgynMxrNWNUvOhYqojZGwMlz6gFFwIgLhvDUvtqlJC/RAnr7EofMjdjlk9UIGhejET8v9Tpx3Zkk0ILmzYgETW8br2DveLN1epMIDVdv1p8Yb3d" +
@@ -154,8 +154,8 @@ namespace DBUtility.WEBEditionName
                    billNumberID, TypeUseruuID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), billType);
             if (billType == "CGDD")
             {
-                strsql = strsql + string.Format(@"DELETE FROM VchPromo WHERE  billnid={0}  AND billtype='{3}' AND UserUUID='{1}'",
-                                                billNumberID, TypeUseruuID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), billType);
+                strsql = strsql + string.Format(@"DELETE FROM VchPromo WHERE  billnid='{0}'  AND billtype='{3}' AND UserUUID='{1}'",
+                                                EscapeSqlText(billNumberID), EscapeSqlText(TypeUseruuID), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), EscapeSqlText(billType));
             }
 
             return DbHelperSQL.ExecuteSql(DBName, strsql) > 0;
@@ -167,7 +167,7 @@ namespace DBUtility.WEBEditionName
         public override bool BoolPtomoPtype(string billNumberId, string DBName, string billType, string TypeUseruuID)
         {
             //声明SQL
-            string sqlstr = string.Format("EXEC dbo.P_BoostExistPtype @billType='{1}',@billNid={0},@UserUUId='{2}'", billNumberId, EscapeSqlText(billType), EscapeSqlText(TypeUseruuID));
+            string sqlstr = string.Format("EXEC dbo.P_BoostExistPtype @billType='{1}',@billNid='{0}',@UserUUId='{2}'", EscapeSqlText(billNumberId), EscapeSqlText(billType), EscapeSqlText(TypeUseruuID));
             return Convert.ToInt32(DbHelperSQL.GetSingle(DBName, sqlstr)) > 0;
         }
         #endregion
