@@ -17,7 +17,7 @@ namespace DBUtility.WEBEditionName
             }
             if (!StringChecker.IsEmpty(loginid))
             {
-                sqlwhere = ConditionBuilder.Concat(LiteralStrings.GetString(666599), EscapeSqlLiteral(loginid), LiteralStrings.GetString(7386));
+                sqlwhere += ConditionBuilder.Concat(LiteralStrings.GetString(666599), EscapeSqlLiteral(loginid), LiteralStrings.GetString(7386));
             }
             StringBuilder builder;
             string dbuser = LiteralStrings.GetString(662447);
