@@ -92,7 +92,7 @@ namespace DBUtility.WEBEditionName
             }
             if ((SelfHolder037.ToBoolean(loginid) ? 1 : 0) == IntConstants.GetInt(192400))
             {
-                arg = StringFormatter.BuildSelectSql(StringTable.GetString(666599), EscapeSql(loginid), StringTable.GetString(7386));
+                arg += StringFormatter.BuildSelectSql(StringTable.GetString(666599), EscapeSql(loginid), StringTable.GetString(7386));
             }
             StringBuilder builder = MapleForge.CreateBuilder();
             string typeSql = StringTable.GetString(662447);
