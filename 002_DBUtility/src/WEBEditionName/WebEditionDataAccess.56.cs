@@ -18,9 +18,7 @@ namespace DBUtility.WEBEditionName
 
             if ((string.IsNullOrWhiteSpace(loginid) ? 1 : 0) == 0)
             {
-                // This assigns btype rather than appending to it, so when both ids are given only
-                // the login filter is kept.
-                btype = string.Concat(LiteralStrings.GetString(666599), EscapeSqlLiteral(loginid), "'");
+                btype += string.Concat(LiteralStrings.GetString(666599), EscapeSqlLiteral(loginid), "'");
             }
             var sb = new StringBuilder();
             var setting = DuskyOutpost.QueryString(ConnectionFactory.GetDbHelper(DBName), LiteralStrings.GetString(662447), 0);
