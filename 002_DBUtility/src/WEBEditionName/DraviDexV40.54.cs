@@ -55,7 +55,7 @@ namespace DBUtility.WEBEditionName
             try
             {
                 string[] typeids = btypeid.Split(BaseClass.StrTxt.stick);
-                string[] values = new string[] { "billNid='", billNid, "',User_uuid='", TypeUseruuID, "',BillType=", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "',BillType=", BillType, ",btypeid='" };
+                string[] values = new string[] { "billNid='", SqlEscapeMySql(billNid), "',User_uuid='", SqlEscapeMySql(TypeUseruuID), "',BillType=", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "',BillType=", SqlEscapeMySql(BillType), ",btypeid='" };
                 string strInsert = string.Concat(values);
                 for (int i = 0; i < typeids.Length; i++)
                 {
