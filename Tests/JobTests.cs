@@ -747,5 +747,51 @@ namespace Tests
             Assert.Equal(new[] { "4", "2" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["ID"].ToString()));
             Assert.Equal(2, count);
         }
+
+        // W11 (ERPV3DravoZo_98_3 edition, WLTManageController.GetPromoRule): the promotion rules come a page at a time after the rows skipped, newest first, with the count of all.
+        [Fact]
+        public void PromoRuleListOfTheERPV3EditionPagesTheRules()
+        {
+            Sql("jobs200", "create table PromoBtype(id int, ptypeid int, Name nvarchar(50))");
+            Sql("jobs200", "insert into PromoBtype values(1, 0, 'A'), (2, 1, 'B'), (3, 0, 'C')");
+
+            int counts = 0;
+            Func<int, string> page = skip => string.Join(",", DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPV3DravoZo_98_3")
+                .GetPromoRule("", "", "", "", "", "", 2, skip, ref counts, "jobs200").Rows.Cast<System.Data.DataRow>().Select(r => r["Name"]));
+            Assert.Equal("C,B", page(0));
+            Assert.Equal("A", page(2));
+            Assert.Equal(3, counts);
+        }
+
+        // W20 (ERPV3DravoZo_98_3 edition, DataQueryController.GetContent): the stock in other warehouses is the stock of the row's product.
+        [Fact]
+        public void ContentListOfTheERPV3EditionSumsTheStockOfTheRowsProduct()
+        {
+            Sql("jobs201", "create table BOfferDiscountStatic(MainID int, BusiID int, FType int, Users nvarchar(50), DDate datetime, BTypeId int, PTypeId int, BtypeName nvarchar(50), Mobile nvarchar(50),"
+                + " SalesName nvarchar(50), BillNumber nvarchar(50), PTypeName nvarchar(50), Brand nvarchar(50), StockQty float, WLNumber nvarchar(50), unit nvarchar(10), PriceUnit float, Qty float, Price float,"
+                + " STOCKAMOUNT float, OrderQty float, CheckBuyAmount float, FQty float, NeedQty float, fPurQty float, BillFlag int, IsArr int, ArrFinished int, Scraped int, Stopped int, RStopCode int,"
+                + " MailRStop int, FormID int)");
+            Sql("jobs201", "create table ProductQty(PTypeID int, STOCKQTY float); create table P_UploadFile(FCODE int, BillTypeID int)");
+            Sql("jobs201", "create table BPTypeGroupLink(PTypeId int, PGroupId int); create table BPTypeGroup(innerid int, name nvarchar(50))");
+            Sql("jobs201", "insert into BOfferDiscountStatic(MainID, DDate, PTypeId, BillNumber, BillFlag, Qty, OrderQty, PriceUnit, MailRStop, RStopCode, FormID) values(10, '2026-03-01', 5, 'N1', 1, 1, 1, 1, 0, 0, 8100)");
+            Sql("jobs201", "insert into ProductQty values(5, 3), (5, 4), (10, 100)");
+
+            int count = 0;
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPV3DravoZo_98_3").GetContent("", "", "", 10, 1, ref count, "jobs201");
+            Assert.Equal(1, count);
+            Assert.Equal(new[] { 7m }, rows.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r["fromOthers"])));
+        }
+
+        // W19 (ERPV3DravoZo_98_3 edition, DataQueryController.UpdataTypeName): an image type name is found taken or free, a free one without an error.
+        [Fact]
+        public void ImageTypeNameCheckOfTheERPV3EditionTellsATakenNameFromAFreeOne()
+        {
+            Sql("jobs202", "create table s_basephoto(Id int, PhotoName nvarchar(50))");
+            Sql("jobs202", "insert into s_basephoto values(1, 'Shelf')");
+
+            DBUtility.WEBEditionName.BaseWEBEditionName edition = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPV3DravoZo_98_3");
+            Assert.True(edition.IsImgType("Shelf", "jobs202"));
+            Assert.False(edition.IsImgType("Door", "jobs202"));
+        }
     }
 }
