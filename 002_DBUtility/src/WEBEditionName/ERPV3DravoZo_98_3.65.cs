@@ -115,7 +115,7 @@ namespace DBUtility.WEBEditionName
                             + " WHERE isnull(PromoExp2,'')<>'' AND BillType=2 "
                             + " GROUP BY PromoNumberID,PromoExp2  "
                             + " )  S WITH(NOLOCK) "
-                            + " ON S.PromoNumberID=BP.BillNumberID WHERE BP.BillType=26 and left (s.PromoExp2, len(PromoExp2)) = left (PromoExp2, len(BP.PromoExp2))");
+                            + " ON S.PromoNumberID=BP.BillNumberID WHERE BP.BillType=26 and left (s.PromoExp2, len(s.PromoExp2)) = left (BP.PromoExp2, len(BP.PromoExp2))");
                 strSql.Append(" insert into SystemSetTable(TypeName,FieldName,Note)values('PBtype','PBtype',NULL)");
                 int rst = SqlHelper.ExecteNoQueryTypeDB(SqlHelper.OpenConnection(DBName), Tools.ParseToStr(strSql));
                 // True when the combined batch reports any affected rows.
@@ -152,16 +152,14 @@ namespace DBUtility.WEBEditionName
                     string strVipGrade = intList[i].Substring(intList[i].Length - 1);
                     if (strstr == "0001" && strVipGrade == "0")
                     {
-                        strHTML = strHTML + "SELECT " + quotedBillNid + ",1 union all ";
+                        strHTML = strHTML + "SELECT " + quotedBillNid + ",1" + (i != intList.Length - 1 ? " union all " : " ");
                     }
                     else
                     {
                         // Parsing then re-printing drops leading zeros, so "0012" gives 12; a
                         // non-numeric prefix throws and the catch returns false.
                         string typeNum = int.Parse(strstr, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
-                        // Only the last entry omits the trailing "union all". If the last entry
-                        // takes the "0001"/"0" branch, the generated text ends in "union all" and
-                        // the batch fails.
+                        // Only the last entry omits the trailing "union all", in either branch.
                         if (i != intList.Length - 1)
                         {
                             strHTML = strHTML + " SELECT " + quotedBillNid + "," + typeNum + " union all ";
@@ -176,7 +174,7 @@ namespace DBUtility.WEBEditionName
                 string strup_ptype = @"
                                         DECLARE @PromoBillNumberId nvarchar(36)
                                         DECLARE @PromoExp3 nvarchar(500)
-                                        {0}
+                                        SELECT B1,B2 INTO #TempPromo FROM ({0}) T0(B1,B2)
                                         INSERT INTO PromoBillDetailsTable
             (ID,PromoNumberID,Amount,SalesQuantity,TotalAmount,ptype,PromoExp2,BillNumberID,BillType,Type,DepartmentID,BillDate,CreateBy)  
                                         SELECT NewID(),A.PromoNumberId,A.PromoAmount,	0,0,ptypeid,'','',26,1,A.DepartmentID,GETDATE(),'{1}'
@@ -200,7 +198,7 @@ namespace DBUtility.WEBEditionName
 							                                        ON ISNULL(A.Exp2,'')=B.B1 
 							                                         join table_sort  WITH (NOLOCK) t1 on  ptypeid = t1.memory  WHERE  A.BillType=26 and PromoBillNumberId=@PromoBillNumberId AND B2>1) A
                                         WHERE PromoBillDetailsTable.ID=A.ID
-				                                        UPDATE PromoBillDetailsTable SET PromoExp3= @PromoNumberID+'-'+PromoExp2 WHERE PromoExp3 is null and BillNumberID = {2}
+				                                        UPDATE PromoBillDetailsTable SET PromoExp3= @PromoBillNumberId+'-'+PromoExp2 WHERE PromoExp3 is null and BillNumberID = {2}
 				                                        FETCH NEXT FROM CC
 				                                        INTO @PromoBillNumberId
 								                        END
@@ -213,7 +211,7 @@ namespace DBUtility.WEBEditionName
 										        WHERE ISNULL(PromoExp2,'')<>'' AND BillType=2
 										        GROUP BY PromoNumberID,PromoExp2
 									        ) S
-                                        ON S.PromoNumberID=A.BillNumberID and left ( s.PromoExp2,len(PromoExp2) )=left ( a.PromoExp2,len(a.PromoExp2) ) WHERE A.BillType=26 and promonumberid = {2}
+                                        ON S.PromoNumberID=A.BillNumberID and left ( s.PromoExp2,len(s.PromoExp2) )=left ( a.PromoExp2,len(a.PromoExp2) ) WHERE A.BillType=26 and A.promonumberid = {2}
                                      ";
 
                 // {0} is the SELECT list built above, {1} the creator id and {2} the bill id
