@@ -793,5 +793,48 @@ namespace Tests
             Assert.True(edition.IsImgType("Shelf", "jobs202"));
             Assert.False(edition.IsImgType("Door", "jobs202"));
         }
+
+        // W11 (ERPV3DravoZo_98_3 edition, WLTManageController.GetPromoGive): the next-purchase gift promotions come a page at a time, ordered by start date, with the count of all.
+        [Fact]
+        public void PromoGiveOfTheERPV3EditionPagesTheGiftPromotions()
+        {
+            Sql("jobs220", "create table tsPromoBill(PromoBillNID nvarchar(50), PromoBillNumberID nvarchar(50), PromoRequestTypeUUID nvarchar(50), PromoRequestDateStart datetime, PromoRequestDateEnd datetime, PromoCategory nvarchar(10), PromoName nvarchar(50))");
+            Sql("jobs220", "create table tsPromoBillBusiness(PromoBillNID nvarchar(50), PromoID nvarchar(50), ExeState int); create table tsPromoBillReceiveNum(PromoBillNID nvarchar(50), StateFlag int)");
+            Sql("jobs220", "create table assPromoBusinessForIT(PromoBillNumberID nvarchar(50), PromoRequestTypeUUID nvarchar(50)); create table tcPromoTypeProp(PromoRequestTypeUUID nvarchar(50), PromoTypeID nvarchar(50), PromoType int)");
+            Sql("jobs220", "create table assPromoITForRuleSaleForIT(PromoRequestTypeUUID nvarchar(50), SaleItemID nvarchar(50), SaleItemNID nvarchar(50), SumPromoSaleQty int, SumPromoMoney decimal(18,2), PromoDiscount decimal(18,2), Remark nvarchar(50), PGiveQty int)");
+            Sql("jobs220", "create table tsItem(ItemNID nvarchar(50), ItemNo nvarchar(50), ItemFullName nvarchar(50), ItemClassID nvarchar(50))");
+            Sql("jobs220", "insert into tsPromoBill values('N1', 'B1', 'U1', '2026-03-01', '2026-04-01', '2', 'A'), ('N2', 'B2', 'U2', '2026-03-02', '2026-04-01', '2', 'B'), ('N3', 'B3', 'U3', '2026-03-03', '2026-04-01', '2', 'C')");
+            Sql("jobs220", "insert into tsPromoBillBusiness values('N1', 'P1', 3), ('N2', 'P2', 3), ('N3', 'P3', 3); insert into tsPromoBillReceiveNum values('N1', 1), ('N2', 1), ('N3', 1)");
+            Sql("jobs220", "insert into assPromoBusinessForIT values('B1', 'U1'), ('B2', 'U2'), ('B3', 'U3'); insert into tcPromoTypeProp values('U1', 'T1', 7), ('U2', 'T2', 7), ('U3', 'T3', 7)");
+            Sql("jobs220", "insert into assPromoITForRuleSaleForIT values('U1', 'S1', 'I1', 1, 1, 0, '', 1), ('U2', 'S2', 'I2', 1, 1, 0, '', 1), ('U3', 'S3', 'I3', 1, 1, 0, '', 1)");
+            Sql("jobs220", "insert into tsItem values('I1', 'X1', 'Item 1', '0201'), ('I2', 'X2', 'Item 2', '0201'), ('I3', 'X3', 'Item 3', '0201')");
+
+            int counts = 0;
+            var edition = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPV3DravoZo_98_3");
+            Func<int, string> page = number => string.Join(",", edition.GetPromoGive("", "", "", "", "", "", "", 2, number, ref counts, "jobs220")
+                .Rows.Cast<System.Data.DataRow>().Select(r => r["PromoID"]));
+            Assert.Equal("P1,P2", page(1));
+            Assert.Equal("P3", page(2));
+            Assert.Equal(3, counts);
+        }
+
+        // W31 (ERPV3DravoZo_98_3 edition, WLTManageController.GetShareAccountData): the totals count a paid shared bill once, whatever its number of detail lines.
+        [Fact]
+        public void ShareAccountTotalsOfTheERPV3EditionCountEachPaidBillOnce()
+        {
+            Sql("jobs221", "create table T_Stock_FeeBill(BillID nvarchar(50), BillCode nvarchar(50), SumMoney decimal(18,2), OpenBalance decimal(18,2), State int, Type int, PayStatus nvarchar(10), BtypeID nvarchar(50),"
+                + " EmployeeID nvarchar(50), ManagerID nvarchar(50), BusinessID nvarchar(50), Date datetime, ShareAccountNo nvarchar(50), Remark nvarchar(50), OuterContactMan nvarchar(50), OuterContactTel nvarchar(50),"
+                + " Maker nvarchar(50), DispatchAddr nvarchar(50), StartDate datetime, EndDate datetime, WeixinDateTime datetime, WxOrderNo nvarchar(50), WxTradeNo nvarchar(50))");
+            Sql("jobs221", "create table T_Stock_FeeBillDetail(BillID nvarchar(50), SrcBillCode nvarchar(50), Money decimal(18,2)); create table T_DataList_BaseInfo(TypeID nvarchar(50), Type nvarchar(50), Addr nvarchar(50), Tel nvarchar(50), ContacterName nvarchar(50))");
+            Sql("jobs221", "create table T_DataList_Employees(TypeID nvarchar(50), Type nvarchar(50)); create table T_DataList_Manager(TypeID nvarchar(50))");
+            Sql("jobs221", "insert into T_Stock_FeeBill(BillID, BillCode, SumMoney, OpenBalance, State, Type, PayStatus, BtypeID, Date) values('F1', 'FY1', 100, 10, 1, 3, '已支付', 'C1', '2026-03-01')");
+            Sql("jobs221", "insert into T_Stock_FeeBillDetail values('F1', 'S1', 30), ('F1', 'S2', 20); insert into T_DataList_BaseInfo(TypeID, Type) values('C1', 'Shop A')");
+
+            int total = 0;
+            System.Data.DataTable sums = new System.Data.DataTable();
+            DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPV3DravoZo_98_3").GetShareAccountData("", "", "", "", "", "", ref total, ref sums, 1, 10, "jobs221");
+            System.Data.DataRow sum = sums.Rows[0];
+            Assert.Equal("100:10:50:50", string.Join(":", new[] { "SumMoney", "OpenBalance", "Money", "NoPayMoney" }.Select(c => Convert.ToDecimal(sum[c]).ToString("0"))));
+        }
     }
 }
