@@ -44,11 +44,11 @@ namespace DBUtility.WEBEditionName
             string text = "";
             if ((Lookups.StringChecker.ToBoolean(Helpers.ProtectedHolder130.GetValue(qt)) ? 1 : 0) == Lookups.IntLookup.GetInt(169128))
             {
-                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(146809), Helpers.ProtectedHolder130.GetValue(qt), Lookups.LiteralStrings.GetString(47756));
+                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(146809), EscapeSqlText(Helpers.ProtectedHolder130.GetValue(qt)), Lookups.LiteralStrings.GetString(47756));
             }
             if ((Lookups.StringChecker.ToBoolean(Helpers.EmberQuarry.GetValue(qt)) ? 1 : 0) == Lookups.IntLookup.GetInt(169132))
             {
-                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(146860), Helpers.EmberQuarry.GetValue(qt), Lookups.LiteralStrings.GetString(90400));
+                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(146860), EscapeSqlText(Helpers.EmberQuarry.GetValue(qt)), Lookups.LiteralStrings.GetString(90400));
             }
             count = Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.StringAppender.Append(Lookups.LiteralStrings.GetString(146950), text))), Lookups.IntLookup.GetInt(169136))));
             DbHelperSQL db = Lookups.ConnectionFactory.GetDbHelper(DBName);
@@ -78,9 +78,9 @@ namespace DBUtility.WEBEditionName
                 string[] array = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(169196));
                 array[Lookups.IntLookup.GetInt(169200)] = text;
                 array[Lookups.IntLookup.GetInt(169204)] = Lookups.LiteralStrings.GetString(148413);
-                array[Lookups.IntLookup.GetInt(169208)] = Helpers.InstanceHolder1063.GetValue(qu);
+                array[Lookups.IntLookup.GetInt(169208)] = EscapeSqlText(Helpers.InstanceHolder1063.GetValue(qu));
                 array[Lookups.IntLookup.GetInt(169212)] = Lookups.LiteralStrings.GetString(89306);
-                array[Lookups.IntLookup.GetInt(169216)] = Helpers.SingletonHolder0992.GetValue(qu);
+                array[Lookups.IntLookup.GetInt(169216)] = EscapeSqlText(Helpers.SingletonHolder0992.GetValue(qu));
                 array[Lookups.IntLookup.GetInt(169220)] = Lookups.LiteralStrings.GetString(148466);
                 text = Lookups.StringJoiner.JoinStrings(array);
             }
@@ -94,11 +94,11 @@ namespace DBUtility.WEBEditionName
                 {
                     if (i == Lookups.IntLookup.GetInt(169244))
                     {
-                        text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(148489), array2[i], Lookups.LiteralStrings.GetString(47756));
+                        text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(148489), EscapeSqlText(array2[i]), Lookups.LiteralStrings.GetString(47756));
                     }
                     else
                     {
-                        text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(148536), array2[i], Lookups.LiteralStrings.GetString(47756));
+                        text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(148536), EscapeSqlText(array2[i]), Lookups.LiteralStrings.GetString(47756));
                     }
                     if (i == Helpers.StringArrayLength.GetLength(array2) - Lookups.IntLookup.GetInt(169248))
                     {
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
             }
             if ((Lookups.StringChecker.ToBoolean(Helpers.SingletonSentinel034.GetValue(qu)) ? 1 : 0) == Lookups.IntLookup.GetInt(169256))
             {
-                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(148579), Helpers.SingletonSentinel034.GetValue(qu), Lookups.LiteralStrings.GetString(148622));
+                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(148579), EscapeSqlText(Helpers.SingletonSentinel034.GetValue(qu)), Lookups.LiteralStrings.GetString(148622));
             }
             if (Helpers.BriskGantry.Check(Helpers.StaticHolder103.GetValue(qu)))
             {
@@ -138,16 +138,16 @@ namespace DBUtility.WEBEditionName
             DbHelperSQL db = Lookups.ConnectionFactory.GetDbHelper(DBName);
             string[] array = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(169308));
             array[Lookups.IntLookup.GetInt(169312)] = Lookups.LiteralStrings.GetString(2446902);
-            array[Lookups.IntLookup.GetInt(169316)] = name_code;
+            array[Lookups.IntLookup.GetInt(169316)] = EscapeSqlText(name_code);
             array[Lookups.IntLookup.GetInt(169320)] = Lookups.LiteralStrings.GetString(2447136);
-            array[Lookups.IntLookup.GetInt(169324)] = name_code;
+            array[Lookups.IntLookup.GetInt(169324)] = EscapeSqlText(name_code);
             array[Lookups.IntLookup.GetInt(169328)] = Lookups.LiteralStrings.GetString(150177);
             return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(db, Lookups.StringJoiner.JoinStrings(array))), Lookups.IntLookup.GetInt(169332));
         }
 
         public override DataTable GetBossOneTable(string beginDate, string endDate, string STypeID, string OperatorID, string DBName)
         {
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2447183), beginDate, endDate, OperatorID))), Lookups.IntLookup.GetInt(169336));
+            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2447183), EscapeSqlText(beginDate), EscapeSqlText(endDate), EscapeSqlText(OperatorID)))), Lookups.IntLookup.GetInt(169336));
         }
 
         public override int GetNewCustomerCount(string date, string DBName)
