@@ -836,5 +836,67 @@ namespace Tests
             System.Data.DataRow sum = sums.Rows[0];
             Assert.Equal("100:10:50:50", string.Join(":", new[] { "SumMoney", "OpenBalance", "Money", "NoPayMoney" }.Select(c => Convert.ToDecimal(sum[c]).ToString("0"))));
         }
+
+        // W35 (IxreDex_12_0 edition, SelectController.BelratorPtypeSelect): the vouchers dated in the period, and their count, come back from the batch.
+        [Fact]
+        public void BelratorPtypeTableOfTheIxreDexEditionListsTheVouchersOfThePeriod()
+        {
+            Sql("jobs240", "create table v_bank_vouchour(bench nvarchar(50), vchcode int, bdate datetime, mtype nvarchar(50), blank nvarchar(50), xskh decimal(18,2), yshk decimal(18,2), charge decimal(18,2),"
+                + " eid nvarchar(50), parsercode nvarchar(50), explanation nvarchar(50))");
+            Sql("jobs240", "insert into v_bank_vouchour(vchcode, bdate, xskh, yshk, eid, parsercode) values(1, '2026-03-02', 10, 0, 'E1', 'P1'), (2, '2026-03-05', 0, 4, 'E2', 'P2'), (3, '2026-04-01', 1, 0, 'E1', 'P1')");
+
+            int count = 0;
+            var model = new Model.Web_Query.BelratorSelector { StartDate = new DateTime(2026, 3, 1), EndDate = new DateTime(2026, 3, 31) };
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("IxreDex_12_0").GetBelratorPtypeTable(model, ref count, "jobs240");
+            Assert.Equal(new[] { 1, 2 }, rows.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["vchcode"])).OrderBy(v => v));
+            Assert.Equal(2, count);
+        }
+
+        // W21 (IxreDex_12_0 edition, DataQueryController.GetExchangePrizeReport): the gifts given back come a page at a time with the count of all, and the summary adds them up by gift.
+        [Fact]
+        public void ExchangePrizeReportOfTheIxreDexEditionPagesAndSumsTheGiftsGivenBack()
+        {
+            Sql("jobs241", "create table GiftGiveBack(ID int, PTypeno nvarchar(50), Num int, salenum int, check1 int, Flag int, [Date] datetime, Promotion nvarchar(50))");
+            Sql("jobs241", "create table ptype(sortcode nvarchar(50), PTypename nvarchar(50), CashGift decimal(18,2)); create table stock(id int)");
+            Sql("jobs241", "insert into GiftGiveBack values(1, 'G1', 2, 5, 0, 0, '2026-03-01', ''), (2, 'G1', 3, 5, 0, 0, '2026-03-02', ''), (3, 'G2', 1, 6, 0, 0, '2026-03-03', ''), (4, 'G2', 9, 6, 0, 1, '2026-03-04', '')");
+            Sql("jobs241", "insert into ptype values('G1', 'Cup', 2), ('G2', 'Pen', 1)");
+
+            var edition = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("IxreDex_12_0");
+            var query = new Model.Web_Query.Query_SaleGiftExchangeGiveBackReport();
+            int count = 0;
+            Func<int, string> page = number => string.Join(",", edition.GetExchangePrizeReport(query, 2, number, ref count, "jobs241").Rows.Cast<System.Data.DataRow>().Select(r => r["ID"]));
+            Assert.Equal("1,2", page(1));
+            Assert.Equal("3", page(2));
+            Assert.Equal(3, count);
+            Assert.Equal(new[] { "G1:5", "G2:1" }, edition.GetExchangePrizeReportSummary(query, "jobs241").Rows.Cast<System.Data.DataRow>().Select(r => r["PTypeno"] + ":" + r["GNum"]).OrderBy(x => x));
+        }
+
+        // W25 (IxreDex_12_0 edition, ShopController.GetMemoList): the memos a page at a time from page 1, newest first, with the count of all.
+        [Fact]
+        public void MemoListOfTheIxreDexEditionPagesTheMemosFromPageOne()
+        {
+            Sql("jobs242", "create table T_MemoRecord(recordId int, memoDate nvarchar(20), memoAssigner nvarchar(50), memoState nvarchar(1), memoInitiator nvarchar(50), memoTypeName nvarchar(50), customerId nvarchar(50), userid nvarchar(50), fullname nvarchar(50))");
+            Sql("jobs242", "insert into T_MemoRecord(recordId, memoDate, memoState) values(1, '2026-03-01', 'N'), (2, '2026-03-02', 'N'), (3, '2026-03-03', 'Y')");
+
+            var edition = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("IxreDex_12_0");
+            int count = 0;
+            Func<int, string> page = number => string.Join(",", edition.GetMemoList(number, 2, ref count, "", "", "", "", "", "", "jobs242").Rows.Cast<System.Data.DataRow>().Select(r => r["recordId"]));
+            Assert.Equal("3,2", page(1));
+            Assert.Equal("1", page(2));
+            Assert.Equal(3, count);
+        }
+
+        // W25 (IxreDex_12_0 edition, ShopController.GetScheduleList): with only a begin date, the user's schedule entries from that date on, and their count.
+        [Fact]
+        public void ScheduleListOfTheIxreDexEditionWithOnlyABeginDateListsTheEntriesFromThatDate()
+        {
+            Sql("jobs243", "create table T_MemoRecord(recordId int, memoDate nvarchar(20), memoTypeName nvarchar(50), userid nvarchar(50), fullname nvarchar(50))");
+            Sql("jobs243", "insert into T_MemoRecord values(1, '2026-03-01', '[日程安排]', 'U1', 'Ann'), (2, '2026-03-05', '[日程安排]', 'U1', 'Ann'), (3, '2026-03-06', '[拜访记录]', 'U1', 'Ann'), (4, '2026-03-08', '[日程安排]', 'U2', 'Bo')");
+
+            int count = 0;
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("IxreDex_12_0").GetScheduleList(0, 10, ref count, "2026-03-04", "", "U1", "", "jobs243");
+            Assert.Equal(new[] { "2" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["recordId"].ToString()));
+            Assert.Equal(1, count);
+        }
     }
 }
