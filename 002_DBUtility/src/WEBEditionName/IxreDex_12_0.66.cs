@@ -24,7 +24,7 @@ namespace DBUtility.WEBEditionName
             string strdeductionmoney = String.Empty;
             string strBillType = String.Empty;
             string sqlGetTypeUseruuID = string.Empty;
-            sql = " select a.PtypeDetailbill uuid,a.FlagType,a.PtypeID FROM  t_PtypePolicy a   where b.BillNumberID ='" + QuoteSqlValue(BillNumberID) + "'";
+            sql = " select a.PtypeDetailbill uuid,a.FlagType,a.PtypeID FROM  t_PtypePolicy a   where a.BillNumberID ='" + QuoteSqlValue(BillNumberID) + "'";
 
             DataTable dt = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[0];
             if (Convert.ToInt32(dt.Rows.Count) > 0)
@@ -53,17 +53,18 @@ namespace DBUtility.WEBEditionName
                     }
 
                     sqlGetTypeUseruuID = "  select a.ID,b.BTypeUserUUID from t_Type a left join t_btype b on b.TypeUserUUID = a.ID where a.BillNumberID = '" + QuoteSqlValue(strbillnumberID) + "'";
-                    // Rows[0] is read without a count check, so a bill with no t_Type row throws
-                    // here.
+                    // A bill with no t_Type row passes empty type values.
                     DataTable dt3 = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlGetTypeUseruuID).Tables[0];
+                    string strTypeID = dt3.Rows.Count > 0 ? System.Convert.ToString(dt3.Rows[0][0]) : String.Empty;
+                    string strBTypeUserUUID = dt3.Rows.Count > 0 ? System.Convert.ToString(dt3.Rows[0][1]) : String.Empty;
 
                     // Each row's statement is appended, so all of them reach the single
                     // ExecuteNonQuery below.
                     sql += String.Format(" EXEC  [dbo].PlanAccountForMemberPricing_P_1 '{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}'",
                         QuoteSqlValue(BillNumberID),
                         QuoteSqlValue(strbillnumberID),
-                        QuoteSqlValue(System.Convert.ToString(dt3.Rows[0][0])),
-                        QuoteSqlValue(System.Convert.ToString(dt3.Rows[0][1])),
+                        QuoteSqlValue(strTypeID),
+                        QuoteSqlValue(strBTypeUserUUID),
                         QuoteSqlValue(System.Convert.ToString(dt.Rows[i][2])),
                         QuoteSqlValue(strdeductionmoney),
                         QuoteSqlValue(strBillType),
