@@ -16,8 +16,8 @@ namespace DBUtility.WEBEditionName
 
             string SQL = Lookups.LiteralStrings.GetString(2981272);
                 
-                string beginDate = staDate;
-                string endDate = endDate1;
+                string beginDate = staDate == null ? null : staDate.Replace("'", "''");
+                string endDate = endDate1 == null ? null : endDate1.Replace("'", "''");
                 DateTime now = Lookups.Clock.Current();
                 string strSQL = Lookups.SqlTemplateFormatter.Format(SQL, beginDate, endDate, Lookups.DateFormatter.Format(ref now, Lookups.LiteralStrings.GetString(29762)));
                 
@@ -150,6 +150,11 @@ namespace DBUtility.WEBEditionName
 
                         strstaticfield = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(DTPTYPEHEADData), Lookups.IntLookup.GetInt(204896)), Lookups.LiteralStrings.GetString(104475)));
                         strptypefile = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(DTPTYPEHEADData), Lookups.IntLookup.GetInt(204900)), Lookups.LiteralStrings.GetString(229574)));
+                    }
+                    else
+                    {
+                        strstaticfield = string.Empty;
+                        strptypefile = string.Empty;
                     }
 
                         string strInsertFormat = Lookups.LiteralStrings.GetString(2984303);
