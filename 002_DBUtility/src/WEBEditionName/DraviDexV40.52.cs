@@ -15,7 +15,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override bool ImportPeriodPromotionData(string billCode, string staDate, string endDate1, string btypeids, string LoginId, string DBName)
         {
-            string sql = DefaultHolder44.Invoke(StringTable.GetString(3575078), endDate1, staDate);
+            string sql = DefaultHolder44.Invoke(StringTable.GetString(3575078), EscapeSqlValue(endDate1), EscapeSqlValue(staDate));
             //取出周期性的数据
             DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(229552));
             string sqlInsert = string.Empty;
