@@ -898,5 +898,21 @@ namespace Tests
             Assert.Equal(new[] { "2" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["recordId"].ToString()));
             Assert.Equal(1, count);
         }
+
+        // W7 (IxreDex_12_0 edition, DataQueryController.GetAttendanceList): without a list type, the sign-ins of the customer named in the search, newest first, with their count.
+        [Fact]
+        public void AttendanceListOfTheIxreDexEditionFindsTheSignInsOfTheNamedCustomer()
+        {
+            Sql("jobs260", "create table MICHECKIN(CHECKINGID int, USERID nvarchar(50), CHECKINGNUM nvarchar(50), DDATE datetime, RDATE datetime, KETIME int, OFFTIME int, REASON nvarchar(50), BFROM nvarchar(10))");
+            Sql("jobs260", "create table CUUSER(USERID nvarchar(50), USERNAME nvarchar(50)); create table TMELOGIN(LOGINID nvarchar(50), CLIENTID nvarchar(50));"
+                + " create table TMECLIENT(CLIENTID nvarchar(50), IDENTIFICATION nvarchar(50)); create table TMECLIENTCONTACTS(IDENTIFICATION nvarchar(50), CLIENTNAME nvarchar(50))");
+            Sql("jobs260", "insert into MICHECKIN(CHECKINGID, USERID) values(1, 'U1'), (2, 'U2'), (3, 'U1'); insert into CUUSER values('U1', 'Ann'), ('U2', 'Bo');"
+                + " insert into TMELOGIN values('U1', 'C1'), ('U2', 'C2'); insert into TMECLIENT values('C1', 'I1'), ('C2', 'I2'); insert into TMECLIENTCONTACTS values('I1', 'Shop A'), ('I2', 'Shop B')");
+
+            int count = 0;
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("IxreDex_12_0").GetAttendanceList("", "", "", "", "", 10, 1, ref count, "Shop A", "jobs260");
+            Assert.Equal(new[] { "3", "1" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["CHECKINGID"].ToString()));
+            Assert.Equal(2, count);
+        }
     }
 }
