@@ -58,13 +58,13 @@ namespace DBUtility.WEBEditionName
 				}
 				if (String.IsNullOrEmpty(aStrDate) == false && String.IsNullOrEmpty(aEndDate) == false)
 				{
-					StrTeamPageCount.AppendFormat(" and (updateDate between '{0}' and '{1}' or reviewDate between '{0}' and '{1}' or FieldreturnDate between '{0}' and '{1}' or FieldreviewedDate between '{0}' and '{1}')", aStrDate, aEndDate);
-					StrTeamRecordCount.AppendFormat(" and (updateDate between '{0}' and '{1}' or reviewDate between '{0}' and '{1}' or FieldreturnDate between '{0}' and '{1}' or FieldreviewedDate between '{0}' and '{1}')", aStrDate, aEndDate);
+					StrTeamPageCount.AppendFormat(" and (updateDate between '{0}' and '{1}' or reviewDate between '{0}' and '{1}' or FieldreturnDate between '{0}' and '{1}' or FieldreviewedDate between '{0}' and '{1}')", EscapeSqlLiteral(aStrDate), EscapeSqlLiteral(aEndDate));
+					StrTeamRecordCount.AppendFormat(" and (updateDate between '{0}' and '{1}' or reviewDate between '{0}' and '{1}' or FieldreturnDate between '{0}' and '{1}' or FieldreviewedDate between '{0}' and '{1}')", EscapeSqlLiteral(aStrDate), EscapeSqlLiteral(aEndDate));
 				}
 				else if (String.IsNullOrEmpty(aStrDate) == false)
 				{
-					StrTeamPageCount.AppendFormat(" and updateDate>='{0}'", aStrDate);
-					StrTeamRecordCount.AppendFormat(" and updateDate>='{0}'", aStrDate);
+					StrTeamPageCount.AppendFormat(" and updateDate>='{0}'", EscapeSqlLiteral(aStrDate));
+					StrTeamRecordCount.AppendFormat(" and updateDate>='{0}'", EscapeSqlLiteral(aStrDate));
 				}
 			}
 			string strIDList = string.Format(@"SELECT PunchList.ID, ROW_NUMBER() OVER (ORDER BY PunchList.createdate DESC) AS RowNumber, dh.DocNo, dh.DocID, PunchList.tranType, PunchList.punchType, PunchList.Description, PunchList.Comment, PunchList.UserID, convert(varchar(max),PunchList.Username) as Username, dh.tDept, dh.fDept, PunchList.Status, PunchList.createdate, PunchList.updateDate, PunchList.reviewDate, PunchList.photo, dh.panelid
