@@ -123,7 +123,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override bool BoolHttpBillBtype(string billnumberId, string DBName)
         {
-            string aa = string.Format(LiteralStrings.GetString(792543), billnumberId);
+            string aa = string.Format(LiteralStrings.GetString(792543), EscapeSqlText(billnumberId));
             return ConvertOperate.GetConvertInt32(MStrSql.ExecuteScalar(DBName, aa)) > 0;
         }
         /// <summary>
