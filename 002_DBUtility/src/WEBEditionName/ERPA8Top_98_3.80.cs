@@ -13,6 +13,7 @@ namespace DBUtility.WEBEditionName
             //装车单的派工单信息填充
             if ((SelfHolder037.ToBoolean(carLoadBillID) ? 1 : 0) == IntConstants.GetInt(69276))
             {
+                carLoadBillID = EscapeSqlText(carLoadBillID);
                 string GetInSidtribSql = StringFormatter.BuildSelectSql(StringTable.GetString(933765),
                                                                         carLoadBillID,
                                                                         StringTable.GetString(934939));
@@ -125,9 +126,10 @@ namespace DBUtility.WEBEditionName
             else
             {
                 //整单派工信息填充
+                billID = EscapeSqlText(billID);
                 string GetInSidtribSql = DefaultHolder44.Combine(StringTable.GetString(937832),
                                                                  billID,
-                                                                 billType);
+                                                                 EscapeSqlText(billType));
                 DataTable GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql)), IntConstants.GetInt(69540));
                 string OnlyLastName = "";
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69544))
@@ -154,7 +156,7 @@ namespace DBUtility.WEBEditionName
                 string ForeCombine = "";
                 string ForeCombine1 = "";
 
-                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), billType, StringTable.GetString(939660));
+                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(939660));
                 GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine)), IntConstants.GetInt(69580));
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69584))
                 {
@@ -183,7 +185,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
 
-                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), billType, StringTable.GetString(940003));
+                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940003));
                 GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine)), IntConstants.GetInt(69680));
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69684))
                 {
@@ -213,7 +215,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
 
-                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), billType, StringTable.GetString(940064));
+                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940064));
                 GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine)), IntConstants.GetInt(69780));
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69784))
                 {
@@ -243,7 +245,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
 
-                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), billType, StringTable.GetString(940127));
+                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940127));
                 GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine)), IntConstants.GetInt(69880));
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69884))
                 {
@@ -273,7 +275,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
 
-                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), billType, StringTable.GetString(940484));
+                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940484));
                 GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine)), IntConstants.GetInt(69980));
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69984))
                 {
