@@ -914,5 +914,19 @@ namespace Tests
             Assert.Equal(new[] { "3", "1" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["CHECKINGID"].ToString()));
             Assert.Equal(2, count);
         }
+
+        // W33 (IxreDex_12_0 edition, WltZenmefenWebController.GetLoginData): the users not deleted, a page at a time in UserCode order, with the count of all.
+        [Fact]
+        public void LoginDataOfTheIxreDexEditionPagesTheUsersByCode()
+        {
+            Sql("jobs280", "create table Login(UserCode nvarchar(50), fullname nvarchar(50), loginDepartment nvarchar(50), sex nvarchar(10), phone nvarchar(50), UserType nvarchar(10), IsDelete nvarchar(1))");
+            Sql("jobs280", "create table logindetail(UserCode nvarchar(50), DepartmentName nvarchar(50)); create table logindepartment(LoginDeP nvarchar(50))");
+            Sql("jobs280", "insert into Login(UserCode, fullname, IsDelete) values('U3', 'Cy', ''), ('U1', 'Ann', ''), ('U2', 'Bo', '1'), ('U4', 'Di', null); insert into logindetail values('U1', 'Sales')");
+
+            int total = 0;
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("IxreDex_12_0").GetLoginData("", 2, 2, ref total, "jobs280");
+            Assert.Equal(new[] { "U4" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["UserCode"]));
+            Assert.Equal(3, total);
+        }
     }
 }
