@@ -199,9 +199,9 @@ WHERE PhotoTypeID=1 AND ShowPhoto=1 AND CameraShape=2" + sb + orderby);
             {
                 // The inner ORDER BY is allowed only because it sits under TOP. GROUP BY photoid
                 // collapses the multiple Dimform rows of a photo into one before ranking.
-                sb.Append(" and photoid not  in(" + ToIdList(ptypeid) + @") AND photoid IN  (SELECT TOP " + ToId(numcount) + @" d.photoid FROM (SELECT a.photoid from dbo.BasePhoto a
+                sb.Append(" and photoid not  in(" + ToIdList(ptypeid) + @") AND photoid IN  (SELECT TOP " + ToId(numcount) + @" d.photoid FROM (SELECT TOP " + ToId(numcount) + @" a.photoid from dbo.BasePhoto a
 left join [dbo].[Dimform] as dff on a.BasePhotoID=dff.BasePhotoID
-WHERE PhotoTypeID=1 AND ShowPhoto=1 AND CameraShape=2   GROUP by a.photoid ORDER BY case    WHEN   ISNULL(sum(getTwoDimFormCount(dff.dimform)),0)=0 THEN 0   ELSE 1 END DESC,case   WHEN   ISNULL(sum(getTwoDimFormCount(dff.dimform)),0)=0 THEN ''   ELSE LOWER( dbo.SplitStringSec(sum(getTwoDimFormCount(dff.dimform)), '^')) END DESC,  getclfalseCount(a.BasePhotoID)  + getclCount_16_org(a.BasePhotoID) DESC , getclfalsedownCount(a.basephotoid )+getclCount(a.BasePhotoID)DESC   ) AS d)");
+WHERE PhotoTypeID=1 AND ShowPhoto=1 AND CameraShape=2   GROUP by a.photoid, a.BasePhotoID ORDER BY case    WHEN   ISNULL(sum(getTwoDimFormCount(dff.dimform)),0)=0 THEN 0   ELSE 1 END DESC,case   WHEN   ISNULL(sum(getTwoDimFormCount(dff.dimform)),0)=0 THEN ''   ELSE LOWER( dbo.SplitStringSec(sum(getTwoDimFormCount(dff.dimform)), '^')) END DESC,  getclfalseCount(a.BasePhotoID)  + getclCount_16_org(a.BasePhotoID) DESC , getclfalsedownCount(a.basephotoid )+getclCount(a.BasePhotoID)DESC   ) AS d)");
             }
             StringBuilder sb2 = new StringBuilder();
             // Unlike the other lists, the tie-break uses UpFileDateTime with no AddDate fallback.
