@@ -12,15 +12,15 @@ namespace DBUtility.WEBEditionName
             StringBuilder sql = StringBuilderFactory.Create();
             string[] parts = StringArrayFactory.Create(IntLookup.GetInt(91824));
             parts[IntLookup.GetInt(91828)] = LiteralStrings.GetString(390327);
-            parts[IntLookup.GetInt(91832)] = Latitude;
+            parts[IntLookup.GetInt(91832)] = EscapeSqlLiteral(Latitude);
             parts[IntLookup.GetInt(91836)] = LiteralStrings.GetString(390406);
-            parts[IntLookup.GetInt(91840)] = Longitude;
+            parts[IntLookup.GetInt(91840)] = EscapeSqlLiteral(Longitude);
             parts[IntLookup.GetInt(91844)] = LiteralStrings.GetString(235929);
             int dateIndex = IntLookup.GetInt(91848);
             DateTime now = Support.SingletonHolder0636.GetNow();
             parts[dateIndex] = Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(27576));
             parts[IntLookup.GetInt(91852)] = LiteralStrings.GetString(390433);
-            parts[IntLookup.GetInt(91856)] = btypeid;
+            parts[IntLookup.GetInt(91856)] = EscapeSqlLiteral(btypeid);
             parts[IntLookup.GetInt(91860)] = LiteralStrings.GetString(189262);
             SqlTextAppender.Append(sql, StringJoiner.Join(parts));
             return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql));
@@ -162,7 +162,7 @@ namespace DBUtility.WEBEditionName
             }
             if ((StringChecker.IsNullOrEmpty(typeid) ? 1 : 0) == IntLookup.GetInt(91996))
             {
-                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(397606), typeid, LiteralStrings.GetString(397635));
+                filter = FilterAppender.Concat(filter, LiteralStrings.GetString(397606), EscapeSqlLiteral(typeid), LiteralStrings.GetString(397635));
             }
             else
             {
