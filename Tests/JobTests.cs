@@ -359,9 +359,9 @@ namespace Tests
         {
             Sql("jobs18", "insert into DravoZoK(条码, PDAState) values('K1', '已上传'), ('K2', '已下载'), ('K3', '')");
 
-            JToken rows = JObject.Parse(service.SubmitStockDeliveryByDelivery(JsonConvert.SerializeObject(new { DatabaseName = "jobs18", EditionName = "ERPV3DravoZo_98_3", UserCode = "U9", BillFrame = new[] { "K1", "K2", " K3 ", "K4" } })))["DATAINFO"];
+            JToken rows = Call(service.SubmitStockDeliveryByDelivery, new { DatabaseName = "jobs18", EditionName = "ERPV3DravoZo_98_3", UserCode = "U9", BillFrame = new[] { "K1", "K2", " K3 ", "K4" } })["DATAINFO"];
             Assert.Equal(new[] { "K1:提交失败", "K2:提交失败", "K3:已提交服务器", "K4:提交失败" }, rows.Select(r => r["Barcode"] + ":" + r["PDAState"]));
-            Assert.Equal("U9", new DbHelperSQL("jobs18").GetSingle("select 修改人 from DravoZoK where 条码 = 'K3'"));
+            Assert.Equal("U9", Db("jobs18").GetSingle("select 修改人 from DravoZoK where 条码 = 'K3'"));
         }
 
         // M17 (ERPV3DravoZo_98_3 edition): an allocated delivery of an order marked 00031_01 is refused with its code.
@@ -370,11 +370,11 @@ namespace Tests
         {
             Sql("jobs19", "INSERT INTO SEOrder (FID, FNumber) VALUES (5, '00031_01')");
 
-            JObject reply = JObject.Parse(service.SubmitStockDeliveryByAllocated(JsonConvert.SerializeObject(new
+            JObject reply = Call(service.SubmitStockDeliveryByAllocated, new
             {
                 EditionName = "ERPV3DravoZo_98_3", connection_str = "jobs19", user_name = "Ann", vouchertype = "1", EmployeeNo = "E1", PowerCode = "P",
                 details = new[] { new { fentryid = "5", voucher_no = "V5" } }
-            })));
+            });
 
             JToken voucher = Assert.Single((JArray)reply["DATAINFO"]);
             Assert.Equal("70850", (string)voucher["FNumber"]);
@@ -435,11 +435,11 @@ namespace Tests
             Sql("jobs20", "insert into SEDELIVERYDetail(FSEOutStockID, FDNDEID, FInterID) values(600, 1, 60), (700, 1, 70)");
             Sql("jobs20", "insert into SEDeliveryNoticeEntry1(FSEOutStockID, FPickingQuantity, FQty) values(600, 5, 3), (700, 2, 4)");
 
-            JObject reply = JObject.Parse(service.SubmitStockDeliveryByAllocated(JsonConvert.SerializeObject(new
+            JObject reply = Call(service.SubmitStockDeliveryByAllocated, new
             {
                 EditionName = "ERPV3DravoZo_98_3", connection_str = "jobs20", user_name = "Ann", vouchertype = "1", EmployeeNo = "E1", PowerCode = "P",
                 details = new[] { new { fentryid = "6", voucher_no = "V6" }, new { fentryid = "7", voucher_no = "V7" } }
-            })));
+            });
 
             Assert.Equal(new[] { "V6:00031", "V7:70850" }, ((JArray)reply["DATAINFO"]).Select(v => v["voucher_no"] + ":" + v["FNumber"]));
         }
@@ -518,7 +518,7 @@ namespace Tests
             Sql("jobs91", "insert into T_CallPlanningDetail values('P1', 'C1', 1), ('P1', 'C2', 2), ('P1', 'C3', 3)");
 
             Assert.Equal(1, DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("DraviDexV40").DelNewSimpleCallPlanning("P1", "C2", "2", "jobs91"));
-            var rows = new DbHelperSQL("jobs91").Query("select CustomerID, sort from T_CallPlanningDetail order by sort").Tables[0].Rows;
+            var rows = Db("jobs91").Query("select CustomerID, sort from T_CallPlanningDetail order by sort").Tables[0].Rows;
             Assert.Equal(new[] { "C1:1", "C3:2" }, rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1]));
         }
 

@@ -42,10 +42,10 @@ namespace Tests
             DbHelperSQLite.ExecuteSql("posters", "INSERT INTO belrator_phote (wosowcode, woph_status, deleted) VALUES " +
                 "('ann', '已上传', 0), ('ann', '未上传', 1), ('bob', '已上传', 0)");
 
-            JArray rows = JArray.Parse(service.GetPtypeCollection(JsonConvert.SerializeObject(new
+            JArray rows = JArray.Parse(Call(service.GetPtypeCollection, new
             {
                 User_Id = "posters", Ent_ID = "ERPV3DravoZo_98_3", _LoginId = "ann", AllCause = ""
-            })));
+            }));
 
             JToken row = Assert.Single(rows);
             Assert.Equal("已上传", (string)row["woph_status"]);
@@ -58,10 +58,10 @@ namespace Tests
             DbHelperSQLite.ExecuteSql("pictures", "INSERT INTO tdocument (parentid, deleted, PTypeCode, PicturesName, PicturesType, PicturesTxt) VALUES " +
                 "(12, 0, 'P1', 'front.jpg', 'jpg', 'Front'), (12, 1, 'P1', 'old.jpg', 'jpg', 'Old'), (13, 0, 'P1', 'other.jpg', 'jpg', 'Other')");
 
-            JObject reply = JObject.Parse(service.GetPTypeImageList(JsonConvert.SerializeObject(new
+            JObject reply = JObject.Parse(Call(service.GetPTypeImageList, new
             {
                 DbName = "pictures", EditionName = "ERPV3DravoZo_98_3", imagetypeid = "1-2", GoodsCode = "P1,P2", key_head = new { key_value = "1" }
-            })));
+            }));
 
             JArray codes = (JArray)reply["DATAINFO"];
             Assert.Equal("P1", (string)codes[0]["TJResult"]);
@@ -77,10 +77,10 @@ namespace Tests
             Sql("serials", "INSERT INTO StockSerialNumberInfo (StockSerialNumberId, SerialNumber, PTypeId, SerialStatus) VALUES ('41', 'SN-1', 9, 3), ('42', 'SN-2', 9, 3)");
             Sql("serials", "INSERT INTO ProductCategories (PTypeId, ProductPC) VALUES (9, 'Phones')");
 
-            JObject reply = JObject.Parse(service.BillHeadGetPTypeBySerial(JsonConvert.SerializeObject(new
+            JObject reply = JObject.Parse(Call(service.BillHeadGetPTypeBySerial, new
             {
                 UserName = "Ann", Zt = "serials", UserCode = "ERPV3DravoZo_98_3", DbName = "serials", T = "1", PCode = "SN-1", KTypeId = "1"
-            })));
+            }));
 
             JToken serial = Assert.Single((JArray)reply["DATAINFO"]);
             Assert.Equal("41", (string)serial["TypeId"]);
@@ -94,7 +94,7 @@ namespace Tests
             Sql("goodsstocks", "insert into v_goodsstocks (KTypeName, KTypeID, ItemNo, ItemName, Standard, spgg, UnitName, Property1, SpellCode, cstypeid, ItemID, BatchNo, gostocks, num0, InCost0, num1, InCost1, NumTotal, CostTotal, price, yfkbl, InCostPrice, OutPrice) "
                 + "values ('Main', 'K1', 'P-01', 'Water', '500ml', 'v1', 'bottle', 'blue', 'SW', '3', 7, 'B9', 12, 10, 20, 2, 4, 12, 24, 2, 0, 2, 3)");
             // the shop's stock view answers only the items asked for (items = the stock classes)
-            JObject answer = JObject.Parse(service.GetGoodsNumber(JsonConvert.SerializeObject(new { DbName = "goodsstocks", EditionName = "PhoneInterfaceV40", items = "3" })));
+            JObject answer = JObject.Parse(Call(service.GetGoodsNumber, new { DbName = "goodsstocks", EditionName = "PhoneInterfaceV40", items = "3" }));
             JToken row = answer["DATAINFO"].Single();
             Assert.Equal("P-01", (string)row["spbh"]);
             Assert.Equal(12m, (decimal)row["kcsl"]);
@@ -104,10 +104,10 @@ namespace Tests
         [Fact]
         public void ANewProductWhoseSerialCheckFailsIsNotReportedAsAdded()
         {
-            JObject reply = JObject.Parse(service.AddPTypeInfo(JsonConvert.SerializeObject(new
+            JObject reply = JObject.Parse(Call(service.AddPTypeInfo, new
             {
                 EditionName = "ERPV3DravoZo_98_3", DbName = "newproduct", PTypeName = "Water", PtypeList = "P-01"
-            })));
+            }));
 
             Assert.NotEqual("win", (string)reply["win"]);
             Assert.Equal("一物一码失败!", (string)reply["marsg"]);
