@@ -465,6 +465,9 @@ namespace DBUtility.PhoneInterface
         }
 
 
+        // One visit-customer snapshot is built at a time: the editions that build it in a shared work table take this lock.
+        protected static readonly object BaiFangCusinfoLock = new object();
+
         public abstract DataTable GetBaiFangCusinfo(string DbName, string Btypeid);
 
 

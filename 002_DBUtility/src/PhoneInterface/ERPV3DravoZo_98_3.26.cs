@@ -54,8 +54,6 @@ namespace DBUtility.PhoneInterface
             return DBHelper.SelectDataTable(QueryPowerInfo.RebuildDBNameReport(DbName), sqlStr.ToString(), dt);
         }
 
-        private static readonly object BaiFangCusinfoLock = new object();
-
         public override DataTable GetBaiFangCusinfo(string DbName, string Btypeid)
         {
             lock (BaiFangCusinfoLock)

@@ -11,8 +11,6 @@ namespace DBUtility.PhoneInterface
     {
         #region 拜访客户
 
-        private static readonly object BaiFangCusinfoLock = new object();
-
         /// <summary>
         /// 获取拜访客户
         /// </summary>

@@ -114,8 +114,6 @@ namespace DBUtility.PhoneInterface
             return GetQueryData(DBUtility.DESEncrypt.Decrypt(DbName), sbSQL.ToString(), QueryInsertDtSql);
         }
 
-        private static readonly object BaiFangCusinfoLock = new object();
-
         //获取客户拜访信息
 
         public override DataTable GetBaiFangCusinfo(string DbName, string Btypeid)
