@@ -28,16 +28,8 @@ namespace DBUtility.PhoneInterface
                         int alen = i + IntConstants.GetInt(278536);
                         List<object> lo = GraniteQuarry.BuildImageParameters(cl, imageData, SingletonHolder0104.ConcatPath(imagePath, SingletonHolder0116.ToStringFromRef(ref alen)), SingletonHolder1074.GetConnection(UPback));
 
-                        string recordKey = SelfHolder1052.GetRecordKey(UPback);
-                        if (recordKey != null)
-                        {
-                            recordKey = recordKey.Replace("'", "''");
-                        }
-                        string itemKey = InstanceHolder0132.ToStringValue(InstanceHolder0752.GetItemKey(imageItem));
-                        if (itemKey != null)
-                        {
-                            itemKey = itemKey.Replace("'", "''");
-                        }
+                        string recordKey = EscapeSqlText(SelfHolder1052.GetRecordKey(UPback));
+                        string itemKey = EscapeSqlText(InstanceHolder0132.ToStringValue(InstanceHolder0752.GetItemKey(imageItem)));
 
                         string[] selectParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(278540));
                         selectParts[IntConstants.GetInt(278544)] = StringTable.GetString(4374123);
