@@ -168,7 +168,7 @@ namespace DBUtility.WEBEditionName
             count = (Int32)SqlHelper.ExecuteScalar(PublicFunction.GetConn(DBName), countSql);
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(string.Format("select * from (select id,DTypeName,ReceiveDate,warday from (select ROW_NUMBER() over( order by dtypename ) as id,* from GARDARIXAutoCheckIn)A  where A.id>{0} and A.id<={1})B", (page+1), page + pagesize));
+            strSql.Append(string.Format("select * from (select id,DTypeName,ReceiveDate,warday from (select ROW_NUMBER() over( order by dtypename ) as id,* from GARDARIXAutoCheckIn)A  where A.id>{0} and A.id<={1})B", page, page + pagesize));
 
             return SqlHelper.ExecuteDataSet(PublicFunction.GetConn(DBName), strSql.ToString()).Tables[0];
         }
