@@ -55,7 +55,7 @@ namespace DBUtility.WEBEditionName
             {
                 for (int i = 0; i < LoginID.Length; i += 2)
                 {
-                    StringBuilder strTemp = strSql.Append(string.Format(" update dalleto_queue set LoginName=@LoginID{0},LoginName=@LoginName{0} where LoginName=@WhereLoginName{0};", i));
+                    StringBuilder strTemp = strSql.Append(string.Format(" update dalleto_queue set LoginID=@LoginID{0},LoginName=@LoginName{0} where LoginName=@WhereLoginName{0};", i));
                     parameters.Add(new SQLiteParameter("@LoginID" + i, LoginID[i]));
                     parameters.Add(new SQLiteParameter("@LoginName" + i, LoginName[i]));
                     parameters.Add(new SQLiteParameter("@WhereLoginName" + i, LoginName[i + 1]));
@@ -111,8 +111,8 @@ namespace DBUtility.WEBEditionName
         public override int DelAliOrWeChat(string typename, string DBName)
         {
             StringBuilder strSql = new StringBuilder();
-            StringBuilder strTemp = strSql.AppendFormat("{0}{1}{2}", "update  Tb_Payment set PaymentImageSrc=", typename, "");
-            return DbHelperSQLite.ExecuteSql(AccessDBHelper.GetConnection(DBName), strSql.ToString());
+            StringBuilder strTemp = strSql.AppendFormat("{0}{1}{2}", "update  Tb_Payment set PaymentImageSrc=''", " where PaymentType=@PaymentType", "");
+            return ExecuteSqlWithParameters(DBName, strSql.ToString(), new SQLiteParameter("@PaymentType", typename));
         }
 
         public override string GetPayImageSrc(string type, string DBName)
