@@ -92,9 +92,8 @@ namespace DBUtility.WEBEditionName
         }
         public override bool UploadImageSeals(string imgsrc, byte[] imgimageBytes, string DBName)
         {
-            // There is no WHERE clause, so every CommSetting row gets the image bytes and the
-            // UploadSealsUrl name.
-            string sql = string.Format("update CommSetting set TypeValue = @image,Name='{0}' ", EntityBase.UploadSealsUrl);
+            // Only the CommSetting row named UploadSealsUrl gets the image bytes.
+            string sql = string.Format("update CommSetting set TypeValue = @image,Name='{0}' where Name='{0}' ", EntityBase.UploadSealsUrl);
             if (new SqlHelper(DBName.DESDecrypt(), sql, imgimageBytes).Execute() > 0)
             {
                 // The path is written only if the image update affected at least one row;
