@@ -17,7 +17,7 @@ namespace DBUtility.WEBEditionName
             bool flag = false;
             try
             {
-                string strsql = LiteralStrings.GetString(1668995) + typeid + LiteralStrings.GetString(7386);
+                string strsql = LiteralStrings.GetString(1668995) + EscapeSqlLiteral(typeid) + LiteralStrings.GetString(7386);
                 DataTable dt = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strsql).Tables[0];
                 if(dt.Rows.Count > 0)
                 {
