@@ -131,9 +131,9 @@ namespace DBUtility.WEBEditionName
             strSql += "'USER' AS '登録ＰＣ' ";
             strSql += "FROM [Metadata].[dbo].METIEB2 ";
             strSql += "LEFT JOIN [Metadata].[dbo].METIEW1 ";
-            strSql += "	   ON METIEW1.商品番号 = METIEB2.商品番号";
+            strSql += "	   ON METIEW1.商品番号 = METIEB2.商品番号 ";
             strSql += "INNER JOIN [Metadata].[dbo].METIEA ON [Metadata].[dbo].[METIEA].商品番号=[Metadata].[dbo].[METIEB2].商品番号 ";
-            string hstrSql = "select 相手先コード,count(相手先コード) as 済 from [PromotionId] where 相手先コード='" + tableids + "' group by 相手先コード";
+            string hstrSql = "select 相手先コード,count(相手先コード) as 済 from [PromotionId] where 相手先コード='" + tableids.Replace("'", "''") + "' group by 相手先コード";
             System.Data.DataTable dt = DbHelperSQL.Query(DbHelperSQL.ConnectionString(DBName), hstrSql).Tables[0];
             if (dt.Rows.Count == 0)
             {
