@@ -23,7 +23,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetcustomerSelect(string selType, string nameORcode, int pagesize, int page, string parid, string DBName)
         {
             string sql_user = "";
-            if (string.IsNullOrEmpty(parid)) { sql_user = SOLREVIK.SQLResource.businessSelect1; } else { sql_user = string.Format(SOLREVIK.SQLResource.businessSelect2, parid); }
+            if (string.IsNullOrEmpty(parid)) { sql_user = SOLREVIK.SQLResource.businessSelect1; } else { sql_user = string.Format(SOLREVIK.SQLResource.businessSelect2, parid.Replace("'", "''")); }
             if (string.IsNullOrEmpty(nameORcode) == false)
             {
                 nameORcode = nameORcode.Replace("'", "''");
@@ -64,7 +64,7 @@ set @sql='select * from ( select row_number() over(order by cd) as rn, * from ( 
             if (string.IsNullOrEmpty(parid))
             { sql_user += SOLREVIK.SQLResource.businessSelect1; }
             else
-            { sql_user = string.Format(SOLREVIK.SQLResource.businessSelect2, parid); }
+            { sql_user = string.Format(SOLREVIK.SQLResource.businessSelect2, parid.Replace("'", "''")); }
 
             if (!string.IsNullOrEmpty(search))
             {
@@ -100,7 +100,7 @@ set @sql='select * from ( select row_number() over(order by cd) as rn, * from ( 
         public override int GetcustomerSelect(string selType, string nameORcode, string parid, string DBName)
         {
             string sql_user = "";
-            if (string.IsNullOrEmpty(parid)) { sql_user = SOLREVIK.SQLResource.businessSelect1; } else { sql_user = string.Format(SOLREVIK.SQLResource.businessSelect2, parid); }
+            if (string.IsNullOrEmpty(parid)) { sql_user = SOLREVIK.SQLResource.businessSelect1; } else { sql_user = string.Format(SOLREVIK.SQLResource.businessSelect2, parid.Replace("'", "''")); }
             if (!string.IsNullOrEmpty(nameORcode))
             {
                 nameORcode = nameORcode.Replace("'", "''");
@@ -131,14 +131,14 @@ set @sql='select * from ( select row_number() over(order by cd) as rn, * from ( 
         public override DataTable GetBackcustomerSelect(int pagesize, int page, string parid, string DBName)
         {
             if (string.IsNullOrEmpty(parid)) parid = "0";
-            string sql = string.Format(@"Pr_SelCustomerForAuth @suid='{{0}}',@where=' g.Grade=1 and h.EmpCode like (select substring(LongCode,0,CHARINDEX('," + parid + @",',LongCode)+6)) from EmpRelation where childEmp = '{{0}}' and empCode in (select EmpCode from CFGComputerToUser))+'%' ',@where1=' AND c.EmpCode = h.EmpCode',@order='g.Grade',@page='" + (page + 1) + @"',@pagesize=" + (page + pagesize));
+            string sql = string.Format(@"Pr_SelCustomerForAuth @suid='{{0}}',@where=' g.Grade=1 and h.EmpCode like (select substring(LongCode,0,CHARINDEX('," + parid.Replace("'", "''") + @",',LongCode)+6)) from EmpRelation where childEmp = '{{0}}' and empCode in (select EmpCode from CFGComputerToUser))+'%' ',@where1=' AND c.EmpCode = h.EmpCode',@order='g.Grade',@page='" + (page + 1) + @"',@pagesize=" + (page + pagesize));
             return
                 DbHelperSQL.Query(DBName, sql).Tables[0];
         }
         public override int GetBackcustomerSelect(string parid, string DBName)
         {
             if (string.IsNullOrEmpty(parid)) parid = "0";
-            string sql = @"Pr_SelCustomerForAuth @suid='{0}',@where=' g.Grade=1 and h.EmpCode like (select substring(LongCode,0,CHARINDEX('," + parid + @",',LongCode)+6)) from EmpRelation where childEmp = '{0}' and empCode in (select EmpCode from CFGComputerToUser))+'%' ',@where1=' AND c.EmpCode = h.EmpCode',@order='g.Grade',@page='',@pagesize='',@pagecount='@pagecount' OUTPUT,@recordcount='@recordcount' OUTPUT";
+            string sql = @"Pr_SelCustomerForAuth @suid='{0}',@where=' g.Grade=1 and h.EmpCode like (select substring(LongCode,0,CHARINDEX('," + parid.Replace("'", "''") + @",',LongCode)+6)) from EmpRelation where childEmp = '{0}' and empCode in (select EmpCode from CFGComputerToUser))+'%' ',@where1=' AND c.EmpCode = h.EmpCode',@order='g.Grade',@page='',@pagesize='',@pagecount='@pagecount' OUTPUT,@recordcount='@recordcount' OUTPUT";
             return Convert.ToInt32(DBName.GetSingle(sql));
         }
         public override DataTable GetCusBySelect(string typeids, string DBName)
