@@ -35,7 +35,7 @@ namespace DBUtility.WEBEditionName
             sbr.Append(string.Format(@" select DISTINCT Plan_ID,BillNO,BillDate,PlanNO, (  select Customer  from Dt_CusRela_ListQ dl where dl.Plan_ID=a.Plan_ID {0}) as 主顾姓名,
                                         (select Mobile from Dt_CusRela_ListQ dl where dl.Plan_ID=a.Plan_ID  {0}) as 手机号码,
                                         (  select Membership from Dt_CusRela_ListQ dl where dl.Plan_ID=a.Plan_ID  {0}) as 客户级别,Spell
-                                         from [Bill_CusSevCollocation_Plan] a  order by BillDate desc    ", strDataQueryL));
+                                         from [Bill_CusSevCollocation_Plan] a {1} order by BillDate desc    ", strDataQueryL, string.IsNullOrEmpty(strDataQueryL) ? "" : string.Format(" where exists (select 1 from Dt_CusRela_ListQ dl where dl.Plan_ID=a.Plan_ID {0}) ", strDataQueryL)));
             return DbHelperSQL.Create(DBName).Query(sbr.ToString()).Tables[0];
         }
         /// <summary>
@@ -83,14 +83,12 @@ namespace DBUtility.WEBEditionName
                 strJoinTypeids = string.Format(@" left join icstype ict on ict.typeid ='{0}' ", SqlEscape(btypeid));
             }
             //部门
-            if (!string.IsNullOrEmpty(etypeid))
+            if (!string.IsNullOrEmpty(etypeid) && !string.IsNullOrEmpty(strJoinTypeids))
             {
                 stroder = string.Format(@" inner join icsemployee ice on ice.typeid='{0}' and ice.employeeid=ict.id ", SqlEscape(etypeid));
             }
             if (!string.IsNullOrEmpty(begindate) && !string.IsNullOrEmpty(enddate))
             {
-                string[] sqlWhere = new string[] { strwhere, @" and a.BillTime >= '", SqlEscape(begindate), @"' and a.BillTime <= '", SqlEscape(enddate), @"' " };
-                strwhere = string.Concat(sqlWhere);
                 string[] strings = new string[] { strwhereView, @" and a.BillTime >= '", SqlEscape(begindate), @"' and a.BillTime <= '", SqlEscape(enddate), @"' " };
                 strwhereView = string.Concat(strings);
                 string[] strings1 = new string[] { strwhereView1, @" and a.BillTime >= '", SqlEscape(begindate), @"' and a.BillTime <= '", SqlEscape(enddate), @"' " };
@@ -105,12 +103,13 @@ namespace DBUtility.WEBEditionName
                                     select a.nub from Bill_CusSev a 
                                    {0}
                                     {1}
+                                    left join Dt_Members_R ssr on a.Member=ssr.Members
                                     where a.Sign is null {2}) as view1) view1 ,
                                     (select count(1) as FileEIdCount from (
                                     select  a.nub from Bill_CusSev a 
                                     {0}
                                     {1}
-                                    where a.Sign is not null {3}) as view2) view2", strJoinTypeids, stroder, strwhere, strwhereView);
+                                    where a.Sign is not null {3}) as view2) view2", strJoinTypeids, stroder, strwhereView1, strwhereView);
             object objcount = DbHelperSQL.Create(DBName).ExecuteScalar(CommandType.Text, strSql);
             count = objcount == null ? 0 : Convert.ToInt32(objcount);
             strSql = string.Format(@" SELECT * from (
