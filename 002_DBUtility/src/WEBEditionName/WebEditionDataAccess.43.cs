@@ -151,7 +151,7 @@ namespace DBUtility.WEBEditionName
                 orderby = "order by "+ QuoteIdentifier(strWhere) +" desc";
             }
      
-            strSql.Append("Select BPrintCountMak as number From (select * from system_setup " + orderby + ") where DetailId = '").Append(EscapeLiteral(BtypeLode)).Append("' ");
+            strSql.Append("Select AreaSelect, BPrintCountMak as number From (select * from system_setup " + orderby + ") where DetailId = '").Append(EscapeLiteral(BtypeLode)).Append("' ");
             DataTable dt = DBUtility.SQLiteHelper.GetDbHelper(DBName).ExecuteDataset(strSql.ToString()).Tables[0];
             // Stays 1 when the detail has no rows, so the caller gets 1 even though nothing was
             // inserted; otherwise it holds the result of the last insert only.
