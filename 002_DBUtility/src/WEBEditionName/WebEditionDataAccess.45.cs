@@ -75,7 +75,7 @@ namespace DBUtility.WEBEditionName
                     for (int j = 1; j < dt.Rows.Count; j += 2)
                     {
                         i += 1;
-                        strSql.Append("insert into SRF_T_YWGL_DHCH values(newid(),");
+                        strSql.Append(" insert into SRF_T_YWGL_DHCH values(newid(),");
                         strSql.Append("'" + i.ToString() + "','" + EscapeSqlText(Billid) + "',");
                         strSql.Append("'" + EscapeSqlText(dt.Rows[j]["BASENUM"].ToString()) + "',");
                         strSql.Append("'','','','','','','','','','','','','','','','','','','','','','9','1','0')");
