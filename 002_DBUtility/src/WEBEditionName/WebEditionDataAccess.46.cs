@@ -30,7 +30,12 @@ namespace DBUtility.WEBEditionName
                 StringBuilder strSql2 = new StringBuilder();
                 if (string.IsNullOrEmpty(list2.Rows[0]["CL_ID"].ToString()))
                 {
+                    DataTable maxTable = DBNameHelperCMBV.GetDBNameHelper(DBName).ExecuteDataSet(" select max(CL_ID) from CUSTOMER_LINE").Tables[0];
                     int lodeid = 10000;
+                    if (maxTable.Rows.Count > 0 && maxTable.Rows[0][0] != DBNull.Value)
+                    {
+                        lodeid = Math.Max(lodeid, Convert.ToInt32(maxTable.Rows[0][0]));
+                    }
                     for (int c = 0; c < list2.Rows.Count; ++c)
                     {
                         ++lodeid;
