@@ -21,7 +21,7 @@ namespace DBUtility.WEBEditionName
                     strSql2 = " AND ParID IN(Select  Id from  UHealth2017.dbo.ApptBranch where ParID='"
                         + "597001" + "' AND ID=" + parid + ") ";
                 }
-                strSql = " SELECT ISNULL(COUNT(ID),0) AS CountBack FROM  " + "599711" + "  WITH(NOLOCK)  WHERE HFlag<>'" + parid + "148622" + "' ";
+                strSql = " SELECT ISNULL(COUNT(ID),0) AS CountBack FROM  " + "599711" + "  WITH(NOLOCK)  WHERE HFlag<>'" + EscapeSqlValue(parid) + "148622" + "' ";
                 return System.Convert.ToInt32(this.ExecuteScalar(CommandType.Text, this.GetSqlDBName(DBName) + strSql));
 
                   
@@ -32,15 +32,15 @@ namespace DBUtility.WEBEditionName
             string strWhere = string.Empty;
             if (string.Equals(aSel, "Name"))
             {
-                strWhere = strWhere + "  And( Name LIKE" + aCondition + " + '%' ";
+                strWhere = strWhere + "  And( Name LIKE" + aCondition + " + '%') ";
             }
             else if (string.Equals(aSel, "ID"))
             {
-                strWhere = strWhere + "  And( ID LIKE" + aCondition + " + '%' ";
+                strWhere = strWhere + "  And( ID LIKE" + aCondition + " + '%') ";
             }
 
             string strSql = " SELECT ID, Code, Name, Yuname, ParID, OrigiToClassCode, Sort "
-                          + " FROM " + "1722457" + "  WITH(NOLOCK) " + strWhere;
+                          + " FROM " + "1722457" + "  WITH(NOLOCK) WHERE 1=1 " + strWhere;
 
     
                 return this.ExecuteDataTable(this.GetSqlDBName(DBName) + strSql, "100172");
@@ -52,11 +52,11 @@ namespace DBUtility.WEBEditionName
             string strSqlTemp = string.Empty;
             if (string.Equals(aSel, "Name"))
             {
-                strSqlTemp = strSqlTemp + " AND( Name LIKE" + aCondition + " + '%' ";
+                strSqlTemp = strSqlTemp + " AND( Name LIKE" + aCondition + " + '%') ";
             }
             else if (string.Equals(aSel, "ID"))
             {
-                strSqlTemp = strSqlTemp + " AND( ID LIKE" + aCondition + " + '%' ";
+                strSqlTemp = strSqlTemp + " AND( ID LIKE" + aCondition + " + '%') ";
             }
 
             string strSql = " SELECT ID,Account,LoginName,Name,YuName,OperatorType,Sort FROM "
