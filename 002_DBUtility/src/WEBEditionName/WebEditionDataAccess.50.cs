@@ -148,7 +148,7 @@ namespace DBUtility.WEBEditionName
                         dateSeparator[IntLookup.GetInt(100324)] = (char)IntLookup.GetInt(100328);
                         string[] todayParts = Support.SingletonHolder0142.Split(today, dateSeparator);
                         string todayDay = todayParts[IntLookup.GetInt(100332)];
-                        if (Support.SingletonHolder1065.ToInt(todayDay) > Support.SingletonHolder1065.ToInt(Support.SingletonHolder0116.ToStringFromRef(ref day)))
+                        if ((year > now.Year || (year == now.Year && monthNo >= now.Month)) && Support.SingletonHolder1065.ToInt(todayDay) > Support.SingletonHolder1065.ToInt(Support.SingletonHolder0116.ToStringFromRef(ref day)))
                         {
                             Support.InstanceHolder125.SetColumnValue(row, dayColumn, "");
                         }
@@ -260,25 +260,25 @@ namespace DBUtility.WEBEditionName
                     {
                         string[] conditionParts = StringArrayFactory.CreateArray(IntLookup.GetInt(100512));
                         conditionParts[IntLookup.GetInt(100516)] = LiteralStrings.GetString(11648);
-                        conditionParts[IntLookup.GetInt(100520)] = GetTrimmedCell(row, LiteralStrings.GetString(613119));
+                        conditionParts[IntLookup.GetInt(100520)] = GetTrimmedCell(row, LiteralStrings.GetString(613119)).Replace("'", "''");
                         conditionParts[IntLookup.GetInt(100524)] = LiteralStrings.GetString(190214);
-                        conditionParts[IntLookup.GetInt(100528)] = GetTrimmedCell(row, LiteralStrings.GetString(613124));
+                        conditionParts[IntLookup.GetInt(100528)] = GetTrimmedCell(row, LiteralStrings.GetString(613124)).Replace("'", "''");
                         conditionParts[IntLookup.GetInt(100532)] = LiteralStrings.GetString(1928);
                         holidayImpor4 = StringJoiner.JoinStrings(conditionParts);
                     }
                     else if (dayCount == IntLookup.GetInt(100536))
                     {
-                        holidayImpor4 = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(11648), GetTrimmedCell(row, LiteralStrings.GetString(613119)), LiteralStrings.GetString(1928));
+                        holidayImpor4 = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(11648), GetTrimmedCell(row, LiteralStrings.GetString(613119)).Replace("'", "''"), LiteralStrings.GetString(1928));
                     }
                     else if (dayCount == IntLookup.GetInt(100540))
                     {
                         string[] conditionParts = StringArrayFactory.CreateArray(IntLookup.GetInt(100544));
                         conditionParts[IntLookup.GetInt(100548)] = LiteralStrings.GetString(11648);
-                        conditionParts[IntLookup.GetInt(100552)] = GetTrimmedCell(row, LiteralStrings.GetString(613119));
+                        conditionParts[IntLookup.GetInt(100552)] = GetTrimmedCell(row, LiteralStrings.GetString(613119)).Replace("'", "''");
                         conditionParts[IntLookup.GetInt(100556)] = LiteralStrings.GetString(190214);
-                        conditionParts[IntLookup.GetInt(100560)] = GetTrimmedCell(row, LiteralStrings.GetString(613124));
+                        conditionParts[IntLookup.GetInt(100560)] = GetTrimmedCell(row, LiteralStrings.GetString(613124)).Replace("'", "''");
                         conditionParts[IntLookup.GetInt(100564)] = LiteralStrings.GetString(190214);
-                        conditionParts[IntLookup.GetInt(100568)] = GetTrimmedCell(row, LiteralStrings.GetString(613129));
+                        conditionParts[IntLookup.GetInt(100568)] = GetTrimmedCell(row, LiteralStrings.GetString(613129)).Replace("'", "''");
                         conditionParts[IntLookup.GetInt(100572)] = LiteralStrings.GetString(1928);
                         holidayImpor4 = StringJoiner.JoinStrings(conditionParts);
                     }
@@ -293,7 +293,7 @@ namespace DBUtility.WEBEditionName
                     }
                     AppendColumnPair(statSql, row, 100576, 611942, 614063);
                     AppendColumnPair(statSql, row, 100600, 613134, 614088);
-                    SqlTextAppender.Append(statSql, ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(11648), GetTrimmedCell(row, LiteralStrings.GetString(614093)), LiteralStrings.GetString(7391)));
+                    SqlTextAppender.Append(statSql, ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(11648), GetTrimmedCell(row, LiteralStrings.GetString(614093)).Replace("'", "''"), LiteralStrings.GetString(7391)));
                     AppendColumnPair(statSql, row, 100624, 614098, 614103);
                     AppendColumnPair(statSql, row, 100648, 614108, 614113);
                     AppendColumnPair(statSql, row, 100672, 614118, 614123);
@@ -302,7 +302,7 @@ namespace DBUtility.WEBEditionName
                     AppendColumnPair(statSql, row, 100744, 614138, 614143);
                     AppendColumnPair(statSql, row, 100768, 4397, 4185);
                     AppendColumnPair(statSql, row, 100792, 614148, 614153);
-                    SqlTextAppender.Append(statSql, ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(614158), GetTrimmedCell(row, LiteralStrings.GetString(614165)), LiteralStrings.GetString(10934)));
+                    SqlTextAppender.Append(statSql, ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(614158), GetTrimmedCell(row, LiteralStrings.GetString(614165)).Replace("'", "''"), LiteralStrings.GetString(10934)));
                     AppendColumnPair(statSql, row, 100816, 4207, 5160);
                     AppendColumnPair(statSql, row, 100840, 614170, 614175);
                     AppendColumnPair(statSql, row, 100864, 614180, 614185);
@@ -310,9 +310,9 @@ namespace DBUtility.WEBEditionName
                     {
                         string[] totalParts = StringArrayFactory.CreateArray(IntLookup.GetInt(100888));
                         totalParts[IntLookup.GetInt(100892)] = LiteralStrings.GetString(11648);
-                        totalParts[IntLookup.GetInt(100896)] = GetTrimmedCell(row, LiteralStrings.GetString(614190));
+                        totalParts[IntLookup.GetInt(100896)] = GetTrimmedCell(row, LiteralStrings.GetString(614190)).Replace("'", "''");
                         totalParts[IntLookup.GetInt(100900)] = LiteralStrings.GetString(190214);
-                        totalParts[IntLookup.GetInt(100904)] = GetTrimmedCell(row, LiteralStrings.GetString(614195));
+                        totalParts[IntLookup.GetInt(100904)] = GetTrimmedCell(row, LiteralStrings.GetString(614195)).Replace("'", "''");
                         totalParts[IntLookup.GetInt(100908)] = LiteralStrings.GetString(190214);
                         totalParts[IntLookup.GetInt(100912)] = Support.SingletonHolder0232.FormatDouble(ref secondMarkDays);
                         totalParts[IntLookup.GetInt(100916)] = LiteralStrings.GetString(190214);
@@ -332,9 +332,9 @@ namespace DBUtility.WEBEditionName
                     {
                         string[] totalParts = StringArrayFactory.CreateArray(IntLookup.GetInt(100960));
                         totalParts[IntLookup.GetInt(100964)] = LiteralStrings.GetString(11648);
-                        totalParts[IntLookup.GetInt(100968)] = GetTrimmedCell(row, LiteralStrings.GetString(614190));
+                        totalParts[IntLookup.GetInt(100968)] = GetTrimmedCell(row, LiteralStrings.GetString(614190)).Replace("'", "''");
                         totalParts[IntLookup.GetInt(100972)] = LiteralStrings.GetString(190214);
-                        totalParts[IntLookup.GetInt(100976)] = GetTrimmedCell(row, LiteralStrings.GetString(614195));
+                        totalParts[IntLookup.GetInt(100976)] = GetTrimmedCell(row, LiteralStrings.GetString(614195)).Replace("'", "''");
                         totalParts[IntLookup.GetInt(100980)] = LiteralStrings.GetString(10934);
                         totalParts[IntLookup.GetInt(100984)] = holidayImpor4;
                         totalParts[IntLookup.GetInt(100988)] = LiteralStrings.GetString(374485);
@@ -386,9 +386,9 @@ namespace DBUtility.WEBEditionName
         {
             string[] parts = StringArrayFactory.CreateArray(IntLookup.GetInt(keyBase));
             parts[IntLookup.GetInt(keyBase + 4)] = LiteralStrings.GetString(11648);
-            parts[IntLookup.GetInt(keyBase + 8)] = GetTrimmedCell(row, LiteralStrings.GetString(firstColumnId));
+            parts[IntLookup.GetInt(keyBase + 8)] = GetTrimmedCell(row, LiteralStrings.GetString(firstColumnId)).Replace("'", "''");
             parts[IntLookup.GetInt(keyBase + 12)] = LiteralStrings.GetString(190214);
-            parts[IntLookup.GetInt(keyBase + 16)] = GetTrimmedCell(row, LiteralStrings.GetString(secondColumnId));
+            parts[IntLookup.GetInt(keyBase + 16)] = GetTrimmedCell(row, LiteralStrings.GetString(secondColumnId)).Replace("'", "''");
             parts[IntLookup.GetInt(keyBase + 20)] = LiteralStrings.GetString(7391);
             SqlTextAppender.Append(sql, StringJoiner.JoinStrings(parts));
         }
