@@ -116,7 +116,7 @@ namespace DBUtility.WEBEditionName
 
 			// The optional date, customer and driver conditions collected above are appended here,
 			// each one starting with " and".
-			searchCondition.Append(sqlTimeNeed);
+			searchCondition.Append(" where 1=1").Append(sqlTimeNeed);
 			// Rows with an empty p_cap are excluded.
 			StringBuilder selectStr21 = searchCondition.Append(" and p.p_cap!=''");
 
