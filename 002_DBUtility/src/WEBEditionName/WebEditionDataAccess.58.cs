@@ -101,7 +101,6 @@ namespace DBUtility.WEBEditionName
             {
                 tem = string.Concat(tem, " and SaleID='", empid, "'");
             }
-            sb.Append("SELECT @AllCount =COUNT(1) FROM ");
             sb.Append("SELECT PType.PartCode, PType.FullName");
             sb.Append(",Stock.Number,Stock.BigNumber,Stock.SmallNumber");
             sb.Append(",PType.Remark,PType.FirmID,PType.Class1 ");
@@ -112,7 +111,7 @@ namespace DBUtility.WEBEditionName
             sb.Append(",Stock.ReEmpID,HREmp.EmpName ReEmpName,Stock.SortDate ");
             sb.Append(",Stock.BSNumber,Stock.BJNumber,Stock.BigBuyPrice ");
             sb.Append(",Stock.BigPrice,Stock.BigPriceCount ");
-            sb.Append(",Stock.BigFinCost,Stock.AvgBuyFee,Stock.RemainSum ");
+            sb.Append(",Stock.BigFinCost,Stock.CCOST AS AvgBuyFee,Stock.RemainSum ");
             sb.Append(",Stock.RemainM ");
             sb.Append("FROM (SELECT IsNull(Stock.Number,0) AS Number ");
             sb.Append(",IsNull(Stock.BigNumber,0) AS BigNumber ");
@@ -142,9 +141,10 @@ namespace DBUtility.WEBEditionName
             sb.Append("WHERE (Stock.Number <>0  OR (BuyJinF+BuyJinM+ StockM+ LossM+ KcSubMoney-KcAddMoney<>0)) ").Append(tem);
             sb.Append(") As Stock ");
 
-            sb.Append("INNER JOIN Ptype ON Stock.PType ID = PType.PTypeID ");
-            sb.Append("LEFT JOIN StockHouse ON Stock.PTypeIn = SHPType.PTypeID ");
+            sb.Append("INNER JOIN Ptype ON Stock.PtypeID = PType.PTypeID ");
+            sb.Append("LEFT JOIN StockHouse ON Stock.PtypeID = StockHouse.PTypeID ");
             sb.Append(") As Stock ");
+            sb.Append("INNER JOIN Ptype ON Stock.PtypeID = PType.PTypeID ");
             sb.Append("LEFT JOIN HREmp ON Stock.ReEmpID = HREmp.EmpID ");
             return SQLServerHelper.GetDataTable(DBHelper.GetConn(DBName), sb.ToString());
         }
