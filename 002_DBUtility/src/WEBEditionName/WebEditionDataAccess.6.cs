@@ -58,7 +58,7 @@ namespace DBUtility.WEBEditionName
             param[Lookups.IntLookup.GetInt(76960)] = Lookups.LiteralStrings.GetString(1288141);
             param[Lookups.IntLookup.GetInt(76964)] = tblDlySaleMaster;
             param[Lookups.IntLookup.GetInt(76968)] = Lookups.LiteralStrings.GetString(86228);
-            param[Lookups.IntLookup.GetInt(76972)] = billtype;
+            param[Lookups.IntLookup.GetInt(76972)] = EscapeSqlValue(billtype);
             param[Lookups.IntLookup.GetInt(76976)] = Lookups.LiteralStrings.GetString(1288162);
             param[Lookups.IntLookup.GetInt(76980)] = fd;
             param[Lookups.IntLookup.GetInt(76984)] = Lookups.LiteralStrings.GetString(1288344);
@@ -76,7 +76,7 @@ namespace DBUtility.WEBEditionName
             param[Lookups.IntLookup.GetInt(77032)] = Lookups.LiteralStrings.GetString(1289519);
             param[Lookups.IntLookup.GetInt(77036)] = billtype == "165" ? Lookups.LiteralStrings.GetString(1289977) : "";
             param[Lookups.IntLookup.GetInt(77040)] = Lookups.LiteralStrings.GetString(1290022);
-            param[Lookups.IntLookup.GetInt(77044)] = vchcode;
+            param[Lookups.IntLookup.GetInt(77044)] = EscapeSqlValue(vchcode);
             param[Lookups.IntLookup.GetInt(77048)] = Lookups.LiteralStrings.GetString(1290059);
             string sqlstr = string.Concat(param);
             return DataHelperFactory.CreateHelper(DBName).ExecuteDataSet(sqlstr).Tables[Lookups.IntLookup.GetInt(77052)];
