@@ -31,7 +31,7 @@ namespace DBUtility.WEBEditionName
             string Kaoqincompanyaddress, string kaoqincompanylat, string Kaoqinrange,string ifPhoto,string DBName)
         {
             bool i = false;
-            string sql = "select * from ERP_UserExtended";
+            string sql = "select count(*) from T_AttendanceSetting";
 
             DataTable dt_ue = SQLHelper.GetDataTable(Tools.MakeURLSql(DBName,sql), CommandType.Text);
             // Only the first cell of the first row of the result decides between insert and
@@ -73,7 +73,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override bool UpdateLatitudeLongitude(string DBName, string lonLat)
         {
-            string sql = "select * from ERP_UserExtended";
+            string sql = "select count(*) from ERP_UserExtended";
             string sql1 = "";
             // ExecuteScalar yields the first column of the first row, and int.Parse needs that
             // value to be numeric text.
@@ -113,9 +113,6 @@ namespace DBUtility.WEBEditionName
             if (strSql.Equals("0"))
             {
                 sb = new StringBuilder();
-                // The USE statement switches the batch to the database named in it before the
-                // table is created.
-                sb.Append(" USE [XZSaasDB]  ");
                 sb.Append(" SET ANSI_NULLS ON  ");
                 sb.Append(" SET QUOTED_IDENTIFIER ON  ");
                 sb.Append(" CREATE TABLE [dbo].[T_XZRuleType]( ");
@@ -165,11 +162,11 @@ namespace DBUtility.WEBEditionName
             }
             if (strDateLD.IsValueEmpty() == false)
             {
-                where += string.Format(@"and createTime >= '{0}'", EscapeSql(strDateLD));
+                where += string.Format(@"and CreateOn >= '{0}'", EscapeSql(strDateLD));
             }
             if (endDateLD.IsValueEmpty() == false)
             {
-                where += string.Format(@"and createTime <= '{0}'", EscapeSql(endDateLD));
+                where += string.Format(@"and CreateOn <= '{0}'", EscapeSql(endDateLD));
             }
             if (strDateCX.IsValueEmpty() == false)
             {
