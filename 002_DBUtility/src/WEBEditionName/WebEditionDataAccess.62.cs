@@ -30,7 +30,7 @@ namespace DBUtility.WEBEditionName
             string billCode, maxa_Code;
             DateTime dtDate;
             string code;
-            if (contractCode.Rows[0][0].ToString() != "")
+            if (contractCode.Rows.Count > 0 && contractCode.Rows[0][0].ToString() != "")
             {
                 // Strips a two-character prefix from the stored code, so "HT" plus yyyyMMdd plus a
                 // sequence leaves the date and the sequence.
@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
                 {
                     string[] typeArry = btypeidArry[i].Split(new[] { '|' });
                     string typeid = typeArry[0];//客商id
-                    if (i == btypeidArry.Length - 1)
+                    if (i + 2 >= btypeidArry.Length)
                     {
                         dy = dy + "'" + EscapeSqlText(typeid) + "'";
                     }
