@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
                 string aa = string.Concat(strs);
                 for (int j = 0; j < strBtypeids.Length; j++)
                 {
-                    string strbtypeid = strBtypeids[j].Substring(0, strBtypeids[j].IndexOf('|'));
+                    string strbtypeid = strBtypeids[j].IndexOf('|') < 0 ? strBtypeids[j] : strBtypeids[j].Substring(0, strBtypeids[j].IndexOf('|'));
                     if (strbtypeid.ToString() == "All")
                     {
                         aa = string.Concat(aa, string.Format("700001", 1));
@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
                 Sql.Append("[PBillUUID] [char] (50) COLLATE Chinese_PRC_CI_AS NULL ,");
                 Sql.Append("[BillUUID] [char] (50) COLLATE Chinese_PRC_CI_AS NULL ,");
                 Sql.Append("[Time] [datetime] NOT NULL ,");
-                Sql.Append("[TheType] [varchar] (36) COLLATE Chinese_PRC_CI_AS NULL ,");
+                Sql.Append("[TheType] [varchar] (36) COLLATE Chinese_PRC_CI_AS NULL )");
                 int i = CBLL.ConnectFactoryForXMLOption.GetConnectionForXMLName(DBName).ExecuteSql(Sql.ToString());
                 return true;
             }
