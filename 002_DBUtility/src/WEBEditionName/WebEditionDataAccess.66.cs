@@ -33,19 +33,19 @@ namespace DBUtility.WEBEditionName
             }
             if (strDateLD.Length != 0)
             {
-                strwhere = strwhere + string.Format(@" and pStartDate >= '{0}'", strDateLD);
+                strwhere = strwhere + string.Format(@" and pStartDate >= '{0}'", strDateLD.Replace("'", "''"));
             }
             if (endDateLD.Length != 0)
             {
-                strwhere = strwhere + string.Format(" and pStartDate <= '{0} '", endDateLD);
+                strwhere = strwhere + string.Format(" and pStartDate <= '{0} '", endDateLD.Replace("'", "''"));
             }
             if (strDateCX.Length != 0)
             {
-                strwhere = strwhere + string.Format(" and pEndDate >= '{0}'", strDateCX);
+                strwhere = strwhere + string.Format(" and pEndDate >= '{0}'", strDateCX.Replace("'", "''"));
             }
             if (endDateCX.Length != 0)
             {
-                strwhere = strwhere + string.Format(" and pEndDate <= '{0}'", endDateCX);
+                strwhere = strwhere + string.Format(" and pEndDate <= '{0}'", endDateCX.Replace("'", "''"));
             }
             if (saleitemid.Length != 0)
             {
@@ -53,7 +53,7 @@ namespace DBUtility.WEBEditionName
             }
             if (promoName.Length != 0)
             {
-                strwhere = strwhere + string.Format(" and pmname like '%{0}%'", promoName);
+                strwhere = strwhere + string.Format(" and pmname like '%{0}%'", promoName.Replace("'", "''"));
             }
             //构造SQL语句
             string sqlRecord = String.Format(@"select pmNumberID,pmname,pmStartDate,pmEndDate,pstartdatename,penddatename,remark,saleitemid"
@@ -61,8 +61,8 @@ namespace DBUtility.WEBEditionName
                                               + @" from promotion0 where pmid in (select pmid from promotion1 where 1 = 1 {1} group by pmid) {0})T where ID>{2} and ID<={3}"
                                               , strwhere, DBEdition.DBChannelWhere("promotion","pgid"),(page - 1) * pageSize, page * pageSize);
             //构造总条数SQL语句
-            string sqlCount = String.Format(@"select Rows from sys.partitions where OBJECT_ID=(OBJECT_ID('promotion0')) and index_id in(0,1)"
-                                             + @" and OBJECT_ID in (select OBJECT_ID from promotion0 where pmid in (select pmid from promotion1 where 1=1 {1} group by pmid)  {0}) ", strwhere, DBEdition.DBChannelWhere("promotion", "pgid"));
+            string sqlCount = String.Format(@"select count(1) from promotion0"
+                                             + @" where pmid in (select pmid from promotion1 where 1=1 {1} group by pmid)  {0} ", strwhere, DBEdition.DBChannelWhere("promotion", "pgid"));
             counts = Convert.ToInt32(DbHelperSQL.GetSingle(DataHelper.ConnectionStringLocalTransaction(DBName), sqlCount));
             //返回DataTable
             return DataHelper.QueryDatable(DataHelper.ConnectionStringLocalTransaction(DBName), sqlRecord);
@@ -100,8 +100,8 @@ namespace DBUtility.WEBEditionName
             string[] str = check.Split('!');
             string sqlPromo = string.Format(@"insert into promotion0 (pmNumberID,pmRelUserUuID,pmname,loginid,modifieddate,pmStartDate,pmEndDate,pmMax,pstartdateID,pstartdatename,penddatename,pmType,Remark,createdate,pmstartnum,saleitemid,pstartnum) VALUES"
                                             + @" ('{0}','{1}','{2}','{3}','{4}','{5}','{6}',{7},'{8}','{9}','{10}',{11},'{12}','{13}','{14}','{15}','{16}')"
-                                            , billnumberId, billNid, txtbfullname, loginid, DBEdition.ExchangeTime(DateTime.Now), pmStartDate, pmEndDate, str.Length, check, strdatename, enddatename,
-                                            GetPromoType(billnumberId, DBName, billType, TypeUseruuID).ToString(), rsRemark, DBEdition.ExchangeTime(DateTime.Now), sumqty, saleitem, giveqty);
+                                            , billnumberId, billNid, EscapeSql(txtbfullname), loginid, DBEdition.ExchangeTime(DateTime.Now), pmStartDate, pmEndDate, str.Length, check, strdatename, enddatename,
+                                            GetPromoType(billnumberId, DBName, billType, TypeUseruuID).ToString(), EscapeSql(rsRemark), DBEdition.ExchangeTime(DateTime.Now), sumqty, saleitem, giveqty);
             return DbHelperSQL.ExecuteSqlTran(DataHelper.ConnectionStringLocalTransaction(DBName), sqlPromo) > 0;
         }
 
@@ -138,7 +138,7 @@ namespace DBUtility.WEBEditionName
 
             string[] str = check.Split('!');
             string sqlPromo = string.Format(@"update promotion0 set pmname ='{0}',pstartdateID ='{1}',pmmax={2},pmStartDate ='{3}', pmEndDate ='{4}',pstartdatename='{5}', penddatename='{6}',Remark ='{7}',modifieddate ='" + DBEdition.ExchangeTime(DateTime.Now)
-                                          + "' ,pmType ={8},pmstartnum='{10}',saleitemid='{11}',pstartnum='{12}' where pmNumberID ='{9}'", txtbfullname, check, str.Length, pmStartDate, pmEndDate, strdatename, enddatename, rsRemark,
+                                          + "' ,pmType ={8},pmstartnum='{10}',saleitemid='{11}',pstartnum='{12}' where pmNumberID ='{9}'", EscapeSql(txtbfullname), check, str.Length, pmStartDate, pmEndDate, strdatename, enddatename, EscapeSql(rsRemark),
                                             GetPromoType(billnumberId, DBName, billType, TypeUseruuID).ToString(), billnumberId, sumqty, saleitem, giveqty);
 
             return DbHelperSQL.ExecuteSqlTran(DataHelper.ConnectionStringLocalTransaction(DBName), sqlPromo) > 0;
