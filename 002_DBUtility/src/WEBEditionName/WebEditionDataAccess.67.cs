@@ -31,13 +31,13 @@ namespace DBUtility.WEBEditionName
 			{
 				if (String.IsNullOrEmpty(aStrDate) == false)
 				{
-					StrTeam.Append(" and createDate>='{0}'");
+					StrTeam.AppendFormat(" and dh.createDate>='{0}'", dstrDate);
 					string S_s = aStrDate.ToString();
 					string[] s_dt = S_s.Split('-');
 					int selectM = Convert.ToInt32(s_dt[0]);
 					int selectY = Convert.ToInt32(s_dt[1]);
-					StrTeamRecordCount.AppendFormat(" and YEAR(dh.createDate)>={0} and MONTH(dh.createDate)>={1}", selectM, selectY);
-					StrTeamPageCount.AppendFormat(" and YEAR(createDate)>={0} and MONTH(createDate)>={1}", selectM, selectY);
+					StrTeamRecordCount.AppendFormat(" and YEAR(dh.createDate)*100+MONTH(dh.createDate)>={0}", selectM * 100 + selectY);
+					StrTeamPageCount.AppendFormat(" and YEAR(dh.createDate)*100+MONTH(dh.createDate)>={0}", selectM * 100 + selectY);
 				}
 				strUser = " and (UnApproveNum>0 or isnull(dh.fDept,'')='')";
 				DataTable dtTeamNum = DBHelperSQLP.ExecuteDatatable(this, "select max(toTeamNum) as toTeamNum from TransHistory", dstrDate, DBName);
@@ -45,7 +45,7 @@ namespace DBUtility.WEBEditionName
 				{
 					for (int i = 0; i < dtTeamNum.Rows.Count; i += 1)
 					{
-						strUser += " OR(isnull(dh.tDept,'')='" + dtTeamNum.Rows[i]["toTeamNum"].ToString() + "')";
+						strUser = strUser.Insert(strUser.Length - 1, " OR(isnull(dh.tDept,'')='" + dtTeamNum.Rows[i]["toTeamNum"].ToString() + "')");
 					}
 				}
 			}
@@ -72,15 +72,8 @@ namespace DBUtility.WEBEditionName
                 inner join UserDB.dbo.Team as team on cast(dh.tDept as int)= cast(team.ID as int) and {2}
                 WHERE PunchList.tranType='PTRA' and isnull(PunchList.Delflag,0)=0 and isnull(PunchList.PunchType,0)!=4 AND isnull(PunchList.UserID,'')!=''{3}{0}", StrTeamPageCount, StrTeamRecordCount, StrTeam, strUser);
 			StringBuilder strSql = new StringBuilder();
-			string strCheck = "select case when object_id('PunchListPage') is null then '' else 'assigned' end";
-			string strExists = DBHelperSQLP.Open(DBName).GetSingle(strCheck).ToString();
-			if (strExists == "assigned")
-			{
-				strSql.Append("drop table PunchListPage");
-				DBHelperSQLP.Open(DBName).ExecuteSql(strSql.ToString());
-			}
-			strSql = new StringBuilder();
-			strSql.Append("create table PunchListPage (");
+			string pageTable = "PunchListPage_" + Guid.NewGuid().ToString("N");
+			strSql.Append("create table " + pageTable + " (");
 			strSql.Append("ID int,");
 			strSql.Append("RowNumber int,");
 			strSql.Append("DocNo varchar(100),");
@@ -100,13 +93,14 @@ namespace DBUtility.WEBEditionName
 			strSql.Append("photo varchar(max),");
 			strSql.Append("panelid int)");
 			DBHelperSQLP.Open(DBName).ExecuteSql(strSql.ToString());
-			string strInsert = "insert into PunchListPage " + strIDList;
+			string strInsert = "insert into " + pageTable + " " + strIDList;
 			DBHelperSQLP.Open(DBName).Query(strInsert);
-			string strPage = "select count(1) from PunchListPage";
+			string strPage = "select count(1) from " + pageTable;
 			DataTable result = DBHelperSQLP.Open(DBName).Query(strPage).Tables[0];
 			recordCount = Convert.ToInt32(result.Rows[0][0].ToString());
-			strPage = string.Format("select * from PunchListPage where RowNumber between {0} and {1} order by RowNumber", page + 1, page + pageSize);
+			strPage = string.Format("select * from {2} where RowNumber between {0} and {1} order by RowNumber", page + 1, page + pageSize, pageTable);
 			result = DBHelperSQLP.Open(DBName).Query(strPage.ToString()).Tables[0];
+			DBHelperSQLP.Open(DBName).ExecuteSql("drop table " + pageTable);
 			return result;
 		}
 	}
