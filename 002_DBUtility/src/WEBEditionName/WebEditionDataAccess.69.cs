@@ -65,21 +65,21 @@ namespace DBUtility.WEBEditionName
                     string pidid = pid[i].Substring(0, pid[i].IndexOf('-'));
                     if ("undefined" == pidid)
                     {
-                        strin += string.Format("null,");
+                        continue;
                     }
                     else
                     {
-                        if (0 == i)
+                        if (0 == strin.Length)
                         {
-                            strin += string.Format("'{0}'", EscapeSqlLiteral(pidid));
+                            strin += string.Format("('{0}')", EscapeSqlLiteral(pidid));
                         }
                         else
                         {
-                            strin += string.Format(",'{0}'", EscapeSqlLiteral(pidid));
+                            strin += string.Format(",('{0}')", EscapeSqlLiteral(pidid));
                         }
                     }
                 }
-                string sql = "insert into [httpPromoPtype] (typeid,billNid,staDate,TypeuseruuID) select ptypeid,'{1}','{2}','{3}' from ( select {0} ) as ptypeid(ptypeid)";
+                string sql = "insert into [httpPromoPtype] (typeid,billNid,staDate,TypeuseruuID) select ptypeid,'{1}','{2}','{3}' from ( values {0} ) as ptypeid(ptypeid)";
                 sql = string.Format(sql, strin, EscapeSqlLiteral(billNid), DateTime.Now.ToShortDateString(), EscapeSqlLiteral(TypeuseruuID));
                 int k = SQLHelperMD.ExecuteNonQuery(DBUtility.DBTools.ConnectionStringCore(DBName), sql);
             }
@@ -103,7 +103,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
             bool tableb = CreateHttpPromoPtype(DBName);
-            string strsql = "SELECT TOP ({1}) [ID],[typeid],[billNid],[qty],[price],[staDate],[endDate],[Remark],[LatestEditTime],[TypeuseruuID] FROM (SELECT ROW_NUMBER() OVER (ORDER BY [httpPromoPtype].[ID] ASC) AS RowID,[httpPromoPtype].[ID],[typeid],[billNid],[qty],[price],[staDate],[endDate],[httpPromoPtype].[Remark],[httpPromoPtype].[LatestEditTime],[httpPromoPtype].[TypeuseruuID] FROM [httpPromoPtype]) AS T WHERE RowID >= {0} AND RowID <= {1} and billNid='{2}' and [TypeuseruuID] = '{3}' ORDER BY ID ASC";
+            string strsql = "SELECT TOP ({1}) [ID],[typeid],[billNid],[qty],[price],[staDate],[endDate],[Remark],[LatestEditTime],[TypeuseruuID] FROM (SELECT ROW_NUMBER() OVER (ORDER BY [httpPromoPtype].[ID] ASC) AS RowID,[httpPromoPtype].[ID],[typeid],[billNid],[qty],[price],[staDate],[endDate],[httpPromoPtype].[Remark],[httpPromoPtype].[LatestEditTime],[httpPromoPtype].[TypeuseruuID] FROM [httpPromoPtype] WHERE billNid='{2}' and [TypeuseruuID] = '{3}') AS T WHERE RowID >= {0} AND RowID <= {1} ORDER BY ID ASC";
             strsql = string.Format(strsql, page + 1, page + pagesize, EscapeSqlLiteral(billNid), EscapeSqlLiteral(TypeuseruuID));
             string samOne = "select COUNT(*) from httpPromoPtype where [billNid]='{0}' and TypeuseruuID = '{1}'";
             samOne = string.Format(samOne, EscapeSqlLiteral(billNid), EscapeSqlLiteral(TypeuseruuID));
