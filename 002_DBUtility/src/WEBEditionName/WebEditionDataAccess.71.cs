@@ -101,11 +101,12 @@ namespace DBUtility.WEBEditionName
             // group, returned as SUP.
             stb.Append("SELECT IFNULL(batchNum,'其他') AS batchNum,MAX(upDateTime) as upDateTime ");
             stb.Append(",barCode,`billCode`,createStorageid,createUserRole ");
+            stb.Append(",ImageID,ImagePath,ImageClassID ");
             stb.Append(",goodsName,goodscode,mnecode,NumOfPacking,NumPerUnit,producingArea,BatchTime,packUnit ");
             stb.Append(",COUNT(*) AS SUP,DocuemntsNumber as DocuemntsNumber ");
             stb.Append("FROM (");
             stb.Append("SELECT upimage1.* FROM upimage1 join belrator_usedetail on upimage1.BatchNum=belrator_usedetail.BatchNum and  upimage1.ImageClassID=belrator_usedetail.ImageClassID and upimage1.Usepage=belrator_usedetail.Usepage  ");
-            stb.Append(") upimage1  GROUP BY batchNum,barCode,`billCode`,createStorageid,createUserRole");
+            stb.Append(") upimage1  GROUP BY batchNum,barCode,`billCode`,createStorageid,createUserRole,ImageID,ImagePath,ImageClassID");
             stb.Append(",goodsName,goodscode,mnecode,NumOfPacking,NumPerUnit,producingArea,BatchTime,packUnit ");
             DataTable imageTable = DbHelperSQL.Query(DbHelperSQL.GetSqlConn(DbName), stb.ToString()).Tables[0];
 
