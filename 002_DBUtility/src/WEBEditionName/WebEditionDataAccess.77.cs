@@ -22,10 +22,10 @@ namespace DBUtility.WEBEditionName
                 strSql.Append("SELECT  a.typeid as ctypeid,a.fullname AS ctypename,c.typeid AS ctypeidP,c.fullname AS ctypenameP,d.typeid as ctypeidg,d.fullname  as ctypenameG");
                 strSql.Append(" FROM ptype a");
                 strSql.Append(" INNER JOIN ptype c ON a.parid = c.typeid INNER JOIN ptype d ON c.parid = d.typeid");
-                strSql.Append(" INNER JOIN (select ptypeid from SDOUTBILL a inner join SDOUTBILLDETAIL b on a.billnumber=b.billnumber where (submitdate BETWEEN '" + EscapeSqlValue(loginUser) + "' AND '" + EscapeSqlValue(submitDate) + "') GROUP BY ptypeid) k on a.typeid=k.ptypeid");
+                strSql.Append(" INNER JOIN (select ptypeid from SDOUTBILL a inner join SDOUTBILLDETAIL b on a.billnumber=b.billnumber where (submitdate >= '" + EscapeSqlValue(submitDate) + "' AND submitdate < DATEADD(day, 1, '" + EscapeSqlValue(submitDate) + "')) GROUP BY ptypeid) k on a.typeid=k.ptypeid");
                 strSql.Append(" INNER JOIN (select ptypeid");
                 strSql.Append(" FROM SDOUTBILL a INNER JOIN SDOUTBILLDETAIL b ON a.billnumber = b.billnumber");
-                strSql.Append(" where (submitdate BETWEEN '" + EscapeSqlValue(submitDate) + "' AND '" + EscapeSqlValue(loginUser) + "') And a.isauditing=1 AND b.isauditing=1");
+                strSql.Append(" where (submitdate >= '" + EscapeSqlValue(submitDate) + "' AND submitdate < DATEADD(day, 1, '" + EscapeSqlValue(submitDate) + "')) And a.isauditing=1 AND b.isauditing=1");
                 strSql.Append(" GROUP BY ptypeid) k1 on a.typeid=k1.ptypeid");
                 strSql.Append(" WHERE k.ptypeid NOT LIKE '.%' AND k.ptypeid NOT LIKE '-%'");
                 #endregion
@@ -39,10 +39,10 @@ namespace DBUtility.WEBEditionName
                 strSql.Append(",sum(b.jmcost)/Sum(b.billqty) price");
                 strSql.Append(" FROM ptype a");
                 strSql.Append(" INNER JOIN ptype c ON a.parid = c.typeid INNER JOIN ptype d ON c.parid = d.typeid");
-                strSql.Append(" INNER JOIN (SELECT typeid FROM dbo.producttype WHERE dbo.producttype.chanshang LIKE '%" + EscapeSqlValue(line) + "%' AND begindate <= '" + EscapeSqlValue(loginUser) + "' AND enddate >= '" + EscapeSqlValue(loginUser) + "') p ON d.typeid = p.typeid");
+                strSql.Append(" INNER JOIN (SELECT typeid FROM dbo.producttype WHERE dbo.producttype.chanshang LIKE '%" + EscapeSqlValue(line) + "%' AND begindate <= '" + EscapeSqlValue(submitDate) + "' AND enddate >= '" + EscapeSqlValue(submitDate) + "') p ON d.typeid = p.typeid");
                 strSql.Append(" inner join (SELECT ptypeid, sum(b.billqty) as billqty,sum(b.jmcost) jmcost");
                 strSql.Append(" FROM SDOUTBILL a INNER JOIN SDOUTBILLDETAIL b ON a.billnumber = b.billnumber");
-                strSql.Append(" WHERE (submitdate BETWEEN '" + EscapeSqlValue(submitDate) + "' AND '" + EscapeSqlValue(loginUser) + "') AND a.isauditing = 1 AND b.isauditing = 1 AND a.line LIKE '%" + EscapeSqlValue(line) + "%'");
+                strSql.Append(" WHERE (submitdate >= '" + EscapeSqlValue(submitDate) + "' AND submitdate < DATEADD(day, 1, '" + EscapeSqlValue(submitDate) + "')) AND a.isauditing = 1 AND b.isauditing = 1 AND a.line LIKE '%" + EscapeSqlValue(line) + "%'");
                 strSql.Append(" GROUP BY ptypeid) b");
                 strSql.Append(" ON a.typeid = b.ptypeid GROUP BY a.typeid,a.fullname");
                 #endregion
