@@ -23,7 +23,7 @@ namespace DBUtility.WEBEditionName
             // Filters are appended as text, so each fragment carries its own leading keyword. A
             // null date, partner, type or user argument throws on Trim or later use, so callers
             // pass empty strings instead.
-            string whereStr = "";
+            string whereStr = " 1=1";
             // Whitespace-only dates are skipped. The stored date is cut to its first 10 characters
             // in yyyy-mm-dd form (style 120) and compared as text, so beginDate and endDate must
             // use that same form to compare correctly.
@@ -37,9 +37,9 @@ namespace DBUtility.WEBEditionName
             }
             // When DefaultBusinessNumber is 0 the match is exact. Otherwise it uses LIKE, so any %
             // or _ in the value acts as a wildcard.
-            whereStr = string.Format("{0} {1}.btypeID {2} '{3}'", whereStr, "A", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(btypeID));
-            whereStr = string.Format("{0} {1}.imgType {2} '{3}'", whereStr, "C", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(imgType));
-            whereStr = string.Format("{0} {1}.userID {2} '{3}'", whereStr, "B", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(userID));
+            whereStr = string.Format("{0} AND {1}.btypeID {2} '{3}'", whereStr, "A", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(btypeID));
+            whereStr = string.Format("{0} AND {1}.imgType {2} '{3}'", whereStr, "C", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(imgType));
+            whereStr = string.Format("{0} AND {1}.userID {2} '{3}'", whereStr, "B", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(userID));
 
             string strSQL = "";
             string BillID_NP = "";
@@ -56,7 +56,7 @@ namespace DBUtility.WEBEditionName
                                         where {0}  AND bilDirection YIN 
                                         UNION 
                                         SELECT DISTINCT(BillID_NP) FROM  img_CenterInfo WITH(nolock)  
-                                        where {0}  AND bilDirection YANG) D {1}", whereStr, QuoteIdentifier(DBName));
+                                        where {0}  AND bilDirection YANG) D", whereStr);
                     break;
                 case "1": //销售图片
                     BillID_NP = "xBillID";
@@ -65,7 +65,7 @@ namespace DBUtility.WEBEditionName
                                         where {0}  AND bilDirection YIN 
                                         UNION 
                                         SELECT DISTINCT(xBillID) FROM  img_CenterInfo WITH(nolock)  
-                                        where {0}  AND bilDirection YANG) D {1}", whereStr, QuoteIdentifier(DBName));
+                                        where {0}  AND bilDirection YANG) D", whereStr);
                     break;
                 // Stock counts and other stock records share one query with no direction split.
                 case "2"://盘点、进销存、盘库单(库存)
@@ -73,7 +73,7 @@ namespace DBUtility.WEBEditionName
                     BillID_NP = "billID";
                     strSQL = string.Format(@"SELECT COUNT(1) 
                                         FROM (SELECT DISTINCT(billID) FROM  img_CenterInfo WITH(nolock)  
-                                        WHERE {0} ) D {1}", whereStr, QuoteIdentifier(DBName));
+                                        WHERE {0} ) D", whereStr);
                     break;
             }
 
@@ -85,11 +85,11 @@ namespace DBUtility.WEBEditionName
             // modification time.
             string strSQL1 = string.Format(@"SELECT {0}.*,date [操作日期],D.datecreated [创建日期] FROM ( SELECT *,ROW_NUMBER() OVER( ORDER BY {1} ) AS RowNumberStar FROM (SELECT DISTINCT({2}),MIN(DateCreated) [datecreated],MAX(DateModified) date 
                                   FROM  img_CenterInfo WITH(nolock)  
-                                 WHERE {0}  AND {3} YIN GROUP BY {2}) A
+                                 WHERE {4}  AND {3} YIN GROUP BY {2}) A
                                 UNION 
                                 SELECT DISTINCT({2}),MIN(DateCreated) [datecreated],MAX(DateModified) date 
                                   FROM  img_CenterInfo WITH(nolock)  
-                                 WHERE {0}  AND bilDirection YANG GROUP BY {2}) D {4} {5}) {0} ", "D", BillID_NP, " billID,saveType", " D.saveType", whereStr, wh2);
+                                 WHERE {4}  AND bilDirection YANG GROUP BY {2}) D {5}) {0} ", "D", BillID_NP, " billID,saveType", " D.saveType", whereStr, wh2);
             // Paging is applied inside strSQL1, so this outer sort orders only the rows already on
             // the page.
             string strSQL2 = string.Format(@"{0} order by D.date DESC,D.billID",strSQL1);
@@ -103,7 +103,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override DataTable GetPhotoDataList(string pagetype, string beginDate, string endDate, string btypeID, string imgType, string userID, int page, int pageSize, ref int count, string DBName)
         {
-            string whereStr = "";
+            string whereStr = " 1=1";
             if (beginDate.Trim().Length > 0)
             {
                 whereStr = string.Format("{0} {1} '{2}'", whereStr, " AND convert(varchar(10),date,120)>=", EscapeSqlLiteral(beginDate));
@@ -112,9 +112,9 @@ namespace DBUtility.WEBEditionName
             {
                 whereStr = string.Format("{0} {1} '{2}'", whereStr, " AND convert(varchar(10),date,120)<=", EscapeSqlLiteral(endDate));
             }
-            whereStr = string.Format("{0} {1}.btypeID {2} '{3}'", whereStr, "A", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(btypeID));
-            whereStr = string.Format("{0} {1}.imgType {2} '{3}'", whereStr, "C", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(imgType));
-            whereStr = string.Format("{0} {1}.userID {2} '{3}'", whereStr, "B", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(userID));
+            whereStr = string.Format("{0} AND {1}.btypeID {2} '{3}'", whereStr, "A", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(btypeID));
+            whereStr = string.Format("{0} AND {1}.imgType {2} '{3}'", whereStr, "C", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(imgType));
+            whereStr = string.Format("{0} AND {1}.userID {2} '{3}'", whereStr, "B", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(userID));
             // Same 1-based row window as the summary: rows (page-1)*pageSize+1 through
             // page*pageSize.
             string wh2 = string.Format(@" WHERE {1}.RowNumberStar>={2} AND {1}.RowNumberStar<={3}", whereStr, "D", (((page - 1) * pageSize) + 1).ToString(), ((page) * pageSize).ToString());
@@ -181,7 +181,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="billID">单号</param>
         public override DataTable GetPhotoUrl(string pagetype, string beginDate, string endDate, string btypeID, string imgType, string userID, string billID, string DBName)
         {
-            string whereStr = "";
+            string whereStr = " 1=1";
             // billID switches lookup to a single record. The date filters are built the same way
             // on both branches.
             if (billID.Trim().Length > 0)//根据实体ID
@@ -206,15 +206,15 @@ namespace DBUtility.WEBEditionName
                     whereStr = string.Format("{0} {1} '{2}'", whereStr, " AND convert(varchar(10),date,120)<=", EscapeSqlLiteral(endDate));
                 }
             }
-            whereStr = string.Format("{0} {1}.btypeID {2} '{3}'", whereStr, "A", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(btypeID));
-            whereStr = string.Format("{0} {1}.imgType {2} '{3}'", whereStr, "C", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(imgType));
-            whereStr = string.Format("{0} {1}.userID {2} '{3}'", whereStr, "B", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(userID));
+            whereStr = string.Format("{0} AND {1}.btypeID {2} '{3}'", whereStr, "A", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(btypeID));
+            whereStr = string.Format("{0} AND {1}.imgType {2} '{3}'", whereStr, "C", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(imgType));
+            whereStr = string.Format("{0} AND {1}.userID {2} '{3}'", whereStr, "B", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(userID));
             if (billID.Trim().Length > 0)//根据实体ID
             {
                 // The column is chosen the same way as the pagetype switch: "0" BillID_NP, "1"
                 // xBillID, anything else billID. ISNULL lets a bill with no stored ID match an
                 // empty billID.
-                whereStr = string.Format("{0} {1}.{2} {3} '{4}'", whereStr, "A", "ISNULL(" + (pagetype.Equals("0") ? "BillID_NP" : (pagetype.Equals("1") ? "xBillID" : "billID"))+",'')", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(billID));
+                whereStr = string.Format("{0} AND {1} {2} '{3}'", whereStr, "ISNULL(" + (pagetype.Equals("0") ? "BillID_NP" : (pagetype.Equals("1") ? "xBillID" : "billID"))+",'')", DefaultBusinessNumber == 0 ? "=" : "LIKE", EscapeSqlLiteral(billID));
             
             }
             string strSQL = "";
