@@ -26,16 +26,16 @@ namespace DBUtility.WEBEditionName
             {
                 string[] s2 = { where,
                                 LiteralStrings.GetString(1300501),
-                                csbl.FCarID,
+                                csbl.FCarID.Replace("'", "''"),
                                 LiteralStrings.GetString(47559),
-                                csbl.FDriID,
+                                csbl.FDriID.Replace("'", "''"),
                                 LiteralStrings.GetString(1928) };
 
                 where = string.Concat(s2);
             }
             if (MyUtils.Verify.IsEmptyString(csbl.FAssistID) == false)
             {
-                where = string.Concat(where, LiteralStrings.GetString(1300558), Convert.ToString(csbl.FAssistID), LiteralStrings.GetString(47756));
+                where = string.Concat(where, LiteralStrings.GetString(1300558), Convert.ToString(csbl.FAssistID).Replace("'", "''"), LiteralStrings.GetString(47756));
             }
 
             where = where + GetWhereCondition(IntLookup.GetInt(77276) != 0, LiteralStrings.GetString(89421), csbl.FOrgID);
@@ -158,6 +158,10 @@ namespace DBUtility.WEBEditionName
             if (String.Equals(TypeT, LiteralStrings.GetString(99298)))
             {
                 where = LiteralStrings.GetString(99303);
+            }
+            if (String.IsNullOrEmpty(where))
+            {
+                return new DataTable();
             }
 
 
