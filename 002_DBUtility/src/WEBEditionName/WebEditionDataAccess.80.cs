@@ -155,6 +155,10 @@ namespace DBUtility.WEBEditionName
                     else picFolder = InstanceHolder0132.ToStringValue(o_picPath);
                     picPath = SingletonHolder28.AppendCondition(picFolder, LookupText(937788), CellText(dt_SalesBill, 112340, 937793), LookupText(938572));
                 }
+                if (RowCount(dt_SalesBill) <= LookupNumber(112332))
+                {
+                    return;
+                }
                 ContactOperation = RiverAtlas.Format(LookupText(938575), CellText(dt_SalesBill, 112344, 939477));
                 dt_SalesBill = QueryTable(DBName, ContactOperation, 112348);
                 string path1 = CellText(dt_SalesBill, 112352, 936050);
