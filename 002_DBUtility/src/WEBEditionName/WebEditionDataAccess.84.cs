@@ -39,13 +39,13 @@ namespace DBUtility.WEBEditionName
                     else
                     {
                         string[] strSql = new string[7];
-                        strSql[0] = @"SELECT ID FROM dtype WHERE ";
+                        strSql[0] = @"ID IN (SELECT ID FROM dtype WHERE ";
                         strSql[1] = "PGuid";
                         strSql[2] = "='";
                         strSql[3] = parID;
                         strSql[4] = @"' UNION ALL SELECT ID FROM dtype WHERE ";
                         strSql[5] = "ID";
-                        strSql[6] = "='" + parID + "'";
+                        strSql[6] = "='" + parID + "')";
                         productSql = string.Concat(strSql);
                     }
                     appendGraspField = "name";
@@ -53,14 +53,14 @@ namespace DBUtility.WEBEditionName
                 else //查到指定级
                 {
                     string[] strSql = new string[6];
-                    strSql[0] = @"SELECT ID FROM dtype WHERE ";
+                    strSql[0] = @"ID IN (SELECT ID FROM dtype WHERE ";
                     strSql[1] = "ID";
                     strSql[2] = "='";
                     strSql[3] = parID;
                     strSql[4] = @"' UNION ALL SELECT ID FROM dtype2 WHERE ";
                     strSql[5] = "IDS";
                     productSql = string.Concat(strSql);
-                    productSql = productSql + "='" + parID + "'";
+                    productSql = productSql + "='" + parID + "')";
                     string[] fieldSql = new string[5];
                     fieldSql[0] = "AllName('";
                     fieldSql[1] = parID;
