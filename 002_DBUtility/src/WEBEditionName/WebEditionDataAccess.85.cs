@@ -65,11 +65,11 @@ namespace DBUtility.WEBEditionName
                 query = string.Concat(query, i == 0 ? "where" : "and", string.Format(@" EBU_Name like '%{0}%'", EscapeSql(Business_ID)));
                 i++;
             }
-            // Setting either date is enough to add the range. Both values go into BETWEEN exactly
-            // as given.
+            // Setting either date is enough to add the range. A missing bound leaves that side of
+            // the range open.
             if (!string.IsNullOrEmpty(BeginDate) || !string.IsNullOrEmpty(EndDate))
             {
-                query = string.Concat(query, i == 0 ? "where" : "and", string.Format(@" BillDate BETWEEN '{0}' and '{1}' ", EscapeSql(BeginDate), EscapeSql(EndDate)));
+                query = string.Concat(query, i == 0 ? "where" : "and", string.IsNullOrEmpty(EndDate) ? string.Format(@" BillDate >= '{0}' ", EscapeSql(BeginDate)) : string.IsNullOrEmpty(BeginDate) ? string.Format(@" BillDate <= '{0}' ", EscapeSql(EndDate)) : string.Format(@" BillDate BETWEEN '{0}' and '{1}' ", EscapeSql(BeginDate), EscapeSql(EndDate)));
                 i++;
             }
             if (!string.IsNullOrEmpty(ShareUser))
@@ -125,10 +125,10 @@ namespace DBUtility.WEBEditionName
         {
             int i = 0;
             string query = "";
-            // Setting either date adds the BETWEEN range, using both values as passed.
+            // Setting either date adds the range; a missing bound leaves that side open.
             if (!string.IsNullOrEmpty(dispatchDate_begin) || !string.IsNullOrEmpty(dispatchDate_end))
             {
-                query = string.Concat(query, i == 0 ? "where" : "and", string.Format(@" BillDate BETWEEN '{0}' and '{1}' ", EscapeSql(dispatchDate_begin), EscapeSql(dispatchDate_end)));
+                query = string.Concat(query, i == 0 ? "where" : "and", string.IsNullOrEmpty(dispatchDate_end) ? string.Format(@" BillDate >= '{0}' ", EscapeSql(dispatchDate_begin)) : string.IsNullOrEmpty(dispatchDate_begin) ? string.Format(@" BillDate <= '{0}' ", EscapeSql(dispatchDate_end)) : string.Format(@" BillDate BETWEEN '{0}' and '{1}' ", EscapeSql(dispatchDate_begin), EscapeSql(dispatchDate_end)));
                 i++;
             }
             if (!string.IsNullOrEmpty(userid))
@@ -158,11 +158,11 @@ namespace DBUtility.WEBEditionName
             int i = 0;
             string query = "";
             string query2 = "";
-            // Only the date and employee conditions go into the billmain subquery. The status
-            // condition is applied after the join, through query2.
+            // Only the date, employee and bill type conditions go into the billmain subquery. The
+            // status condition is applied after the join, through query2.
             if (!string.IsNullOrEmpty(dispatchDate_begin) || !string.IsNullOrEmpty(dispatchDate_end))
             {
-                query = string.Concat(query, i == 0 ? "where" : "and", string.Format(@" BillDate BETWEEN '{0}' and '{1}' ", EscapeSql(dispatchDate_begin), EscapeSql(dispatchDate_end)));
+                query = string.Concat(query, i == 0 ? "where" : "and", string.IsNullOrEmpty(dispatchDate_end) ? string.Format(@" BillDate >= '{0}' ", EscapeSql(dispatchDate_begin)) : string.IsNullOrEmpty(dispatchDate_begin) ? string.Format(@" BillDate <= '{0}' ", EscapeSql(dispatchDate_end)) : string.Format(@" BillDate BETWEEN '{0}' and '{1}' ", EscapeSql(dispatchDate_begin), EscapeSql(dispatchDate_end)));
                 i++;
             }
             if (!string.IsNullOrEmpty(userid))
@@ -170,21 +170,24 @@ namespace DBUtility.WEBEditionName
                 query = string.Concat(query, i == 0 ? "where" : "and", string.Format(@" EmployeeName = '{0}'", EscapeSql(userid)));
                 i++;
             }
-            // query2 is appended after the join and starts with " and". It is added only when
+            query = string.Concat(query, i == 0 ? "where" : "and", " BillType = 'SendHead'");
+            // query2 is appended after the join and starts with " where". It is added only when
             // dispatchUnCom is exactly "1", and in that case dispatchState is used as the status.
             if (dispatchUnCom == "1")
             {
-                query2 = string.Concat(query2, string.Format(" and (a.BillStatus='{0}')", EscapeSql(dispatchState)));
+                query2 = string.Concat(query2, string.Format(" where (a.BillStatus='{0}')", EscapeSql(dispatchState)));
             }
-            // COUNT(a.PType_ID) skips rows where the left join found no detail line, so bills
-            // without details are not counted.
-            string sql_total =string.Format(@"SELECT COUNT(a.PType_ID) 
+            // The total counts the grouped rows that the page query returns, including bills
+            // without detail lines.
+            string sql_total =string.Format(@"SELECT COUNT(*) FROM (SELECT A.ID 
  FROM (
      SELECT* FROM dbo.billmain 
  {0} 
- AND BillType = 'SendHead'
  ) as A  LEFT JOIN [dbo].[billdetail] as B ON A.ID = B.HeadID
+       LEFT JOIN productinfo as C ON B.PType_ID=C.PTypeID
        {1}
+       Group by A.BillDate,A.ID,A.BillNumber,B.PType_ID,C.PTypeName,B.RateBatch,A.BillStatus
+ ) as T
 ", query, query2);
             total = Convert.ToInt32(Sqlhelper.ExecuteScalar(Sqlhelper.conn(DBName), sql_total));
             // The arguments are taken by position: {0} is pageSize, {1} is the offset, {2} is the
@@ -195,7 +198,6 @@ namespace DBUtility.WEBEditionName
   FROM (
       SELECT* FROM dbo.billmain 
   {2} 
-  AND BillType = 'SendHead'
   ) as A  LEFT JOIN [dbo].[billdetail] as B ON A.ID = B.HeadID
         LEFT JOIN productinfo as C ON B.PType_ID=C.PTypeID
         {4}
