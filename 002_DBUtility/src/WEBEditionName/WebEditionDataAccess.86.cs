@@ -170,7 +170,8 @@ namespace DBUtility.WEBEditionName
                 }
                 else
                 {
-                    Total = 0;
+                    string strSql1 = string.Format(BaseSql, string.Format(CMBVApi_sql.GET_ZENMEFEN_USER_PTYPE, strWhere));
+                    Total = DBHelperDB.ExecuteScalarInt(DBUtility.AppConfigtHelper.stageconnDBNameStr(DBName), strSql1);
 
                 }
 
