@@ -45,16 +45,15 @@ namespace DBUtility.WEBEditionName
                     }
                     string weekName = GetWeekdayName(startDate);
 
-                    // A day can be counted twice: once when its weekday is a working weekday and
-                    // ifdate finds no holiday record for it, and again when IsWeekMatch matches
-                    // it.
+                    // A day is counted once when its weekday is a working weekday and ifdate
+                    // finds no holiday record for it, or otherwise when IsWeekMatch matches it.
                     if (ifWorkDayDate(weekName, DBName))
                     {
                         if (!ifdate(startDate, DBName))
                         {
                             num = num + 1;
                         }
-                        if (IsWeekMatch(startDate, DBName))
+                        else if (IsWeekMatch(startDate, DBName))
                         {
                             num = num + 1;
                         }
@@ -105,15 +104,14 @@ namespace DBUtility.WEBEditionName
             DataTable weeksInformation = DBHelper.getInformation(DBHelper.getConn(DBName), sqlwhere).Tables[0];
             if (weeksInformation.Rows.Count > 0)
             {
-                // Compares only the first column of the first row returned, so just one date can
-                // ever match.
-                if (weeksInformation.Rows[0][0].ToString() == weeks)
+                // Compares the first column of every row returned against the date.
+                foreach (DataRow row in weeksInformation.Rows)
                 {
-                    flag = true;
-                }
-                else
-                {
-                    flag = false;
+                    if (row[0].ToString() == weeks)
+                    {
+                        flag = true;
+                        break;
+                    }
                 }
             }
             return flag;
