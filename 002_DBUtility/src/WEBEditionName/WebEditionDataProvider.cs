@@ -90,7 +90,7 @@ order by WL_CopyRights.Sequence-100000000,WL_CopyRights.ID asc");
                 for (int i = 0; i < strr.Length; i++)
                 {
                     string valtype = strr[i].Substring(0, strr[i].IndexOf('|'));
-                    if (valtype == "0")
+                    if (valtype == "0" && i > 0)
                     {
                         querytype += string.Format(",{0}", 0);
                     }
@@ -129,7 +129,7 @@ order by WL_CopyRights.Sequence-100000000,WL_CopyRights.ID asc");
                 flowType = _drr2["name"].ToString();
             }
             string query = string.Format(@"select WL_Users.ID,WL_Users.Name,B.DeptId,B.DeptName,WL_Users.Sex,WL_Users.Birthday,WL_Users.Address from WL_Users Left Join WL_DeptUsers A on WL_Users.Id=a.UserId Left Join 
-                        WL_Dept B on A.DeptId=B.DeptId Where Etype not in ({0}) and CheckInOut>-1", querytype, admin, userAdmin, userID, userName);
+                        WL_Dept B on A.DeptId=B.DeptId Where {0}CheckInOut>-1", string.IsNullOrEmpty(querytype) ? "" : "Etype not in (" + querytype + ") and ", admin, userAdmin, userID, userName);
             DataTable dt3 = new DbHelperSQL(DBName).Query(query).Tables[0];
             //输出
             StringBuilder strbyO = new StringBuilder();
