@@ -84,14 +84,14 @@ namespace DBUtility
                 {
                     Strparid = string.Format("{0} and cus.name='{1}' ", Strparid, EscapeSqlText(name));
                 }
-                string sql = string.Format(@"SELECT cus.ID as id,cus.name,cus.Customercode as nub,cus.sex,cus.telephone as tel,cus.mobile,cus.email     
+                string sql = string.Format(@"SELECT * FROM (SELECT row_number() over(order by cus.cgid desc) as rn,cus.ID as id,cus.name,cus.Customercode as nub,cus.sex,cus.telephone as tel,cus.mobile,cus.email     
                                    ,cus.fax,cus.log,cus.address,cus.dob,cus.Postcode as post, cus.rdate ,cus.uid,cus.idcard,cus.Nationality,cus.Nation 
 ,cus.Salutation,cus.Tyalling,cus.Nature,cus.Educated,cus.Calling,cus.Marriage,cus.Hobby,cus.HomPage,cus.Company,cus.Branch,cus.PYShort 
 ,Industry.CIName,cusgList.CustomerGroupName as cgname   
-                              FROM      CMCustomer cus   left join [cusg] on cus.cusgid=cusg.id 
+                              FROM      CMCustomer cus   left join [cusg] on cus.cgid=cusg.id 
                              left join CMIndustryType Industry on cus.CITypeID= Industry.CITypeID and  (cus.Customername=Industry.Customername)  
                               LEFT OUTER JOIN CMCustomerGroupList AS cusgList ON  cusgList.CustomerGroupId=cus.cgid  and ( cusgList.CustomerName =cus.customername)
-                              WHERE    {0}    (row_number() over(order by cus.cgid desc))>={1} and (row_number() over(order by cus.cgid desc))<={2}", Strparid, (page + 1), (page + pagesize));
+                              WHERE  1=1  {0}) as t WHERE rn>={1} and rn<={2}", Strparid, (page + 1), (page + pagesize));
                 return SqlHelper.Query(DbHelperSQL.GetConnectionString(DBName), sql).Tables[0];
             }
 
@@ -136,7 +136,7 @@ namespace DBUtility
                               FROM      CMCustomer cus    left join [cusg] on cus.cgid=cusg.id 
                              left join CMIndustryType Industry on cus.CITypeID= Industry.CITypeID and  (cus.Customername=Industry.Customername)  
                               LEFT OUTER JOIN CMCustomerGroupList AS cusgList ON  cusgList.CustomerGroupId=cus.cgid  and ( cusgList.CustomerName =cus.customername)
-                               WHERE    {0} ", Strparid);
+                               WHERE  1=1  {0} ", Strparid);
                 return SqlHelper.ToInt(SqlHelper.GetSingle(DbHelperSQL.GetConnectionString(DBName), sql));
             }
 
@@ -145,16 +145,17 @@ namespace DBUtility
                 string sql = string.Format(@"With Customer As(select cus.ID as id,Name,Customercode as nub,sex,telephone as tel,mobile,email    
               ,fax,log,address,dob,Postcode as post, rdate ,uid,idcard,Nationality,Nation 
               ,Salutation,Tyalling,Nature,Educated,Calling,Marriage,Hobby,HomPage,Company,Branch,PYShort 
+              ,row_number() over(order by rdate desc) as rn
               from CMCustomer as cus  left join cusg on  cus.cgid=cusg.id  where cusg.parid in ({0}))
               Select *,(Select Count(*) from Customer) as total from Customer as cus 
-               WHERE    (row_number() over(order by rdate desc ))>={1} 
-               and (row_number() over(order by rdate desc))<={2}", ToSqlInList(parid), (page + 1), (page + pagesize));
+               WHERE    rn>={1} 
+               and rn<={2}", ToSqlInList(parid), (page + 1), (page + pagesize));
                 return SqlHelper.Query(DbHelperSQL.GetConnectionString(DBName), sql).Tables[0];
             }
 
             public override int GetCustomerCountBack(string parid, string DBName)
             {
-                string sql = string.Format("select 1 as id from CMCustomer as cus left join cusg on  cus.cgid=cusg.id  where cusg.parid in ({0})", ToSqlInList(parid));
+                string sql = string.Format("select count(cus.ID) as id from CMCustomer as cus left join cusg on  cus.cgid=cusg.id  where cusg.parid in ({0})", ToSqlInList(parid));
                 return SqlHelper.ToInt(SqlHelper.GetSingle(DbHelperSQL.GetConnectionString(DBName), sql));
             }
 
@@ -203,13 +204,13 @@ namespace DBUtility
                 if (!string.IsNullOrEmpty(nub))
                     strSql += string.Format(" and cus.CustomerCode='{0}'", EscapeSqlText(nub));
 
-                string sql = string.Format(@"With CMCustomer As (SELECT  row_number() over(order by reg.rdate ) as id1,cus.ID,cus.Name,cus.CustomerCode as nub
+                string sql = string.Format(@"With CusPage As (SELECT  row_number() over(order by reg.rdate ) as id1,cus.ID,cus.Name,cus.CustomerCode as nub
                                         ,Round(reg.Amount,3) as Amount,cus.CgID,Round(reg.Balance,3) as Balance,cus.log,cus.Image as image 
                                         FROM   cmCusRegister as Reg LEFT OUTER JOIN  CMCustomer  AS cus     ON reg.CgID = cus.CgID  and(reg.LogName =cus.name) 
-                                        where (row_number() over(order by reg.rdate )>={0} and (row_number() over(order by reg.rdate ))<={1}){2} 
+                                        where 1=1 {2} 
                                         and    (reg.DBVersion <= (SELECT  DBVersion FROM  cmSystem))) 
-                                         select *,(Select Count(*) from CMCustomer) as total from CMCustomer", (page + 1), (page + pageSize), strSql);
-                string sqlTotal = string.Format(@"SELECT round(sum(reg.Amount * reg.Rebata * 0.01),3) as TotalAmount,round(sum(reg.Balance),3) as TotalBalance 
+                                         select *,(Select Count(*) from CusPage) as total from CusPage where id1>={0} and id1<={1}", (page + 1), (page + pageSize), strSql);
+                string sqlTotal = string.Format(@"SELECT COUNT(*) as TotalCount,round(sum(reg.Amount * reg.Rebata * 0.01),3) as TotalAmount,round(sum(reg.Balance),3) as TotalBalance 
                                     FROM  CMCustomer as cus CROSS JOIN CMCusRegister as reg
 	                                WHERE  (reg.LogName = cus.Name) and (reg.CgID = cus.CgID) and reg.DBversion<=(select  DBVersion from cmSystem) {0}", strSql);
 
