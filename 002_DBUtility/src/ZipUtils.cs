@@ -38,8 +38,8 @@ namespace DBUtility
                             if (IsDirStruct)
                             {
                                 // With IsDirStruct true, each file is stored inside a folder named
-                                // after the file itself, not its parent directory.
-                                ZipEntry ze = zip.AddFile(file, filename);
+                                // after its parent directory.
+                                ZipEntry ze = zip.AddFile(file, fi.Directory.Name);
                             }
                             else
                             {
