@@ -119,7 +119,8 @@ namespace EVTAVIA
                         catch
                         {
                         }
-                        printCount = List_BLL.Add(RootObject.fromSource, RootObject.BillCode, List_Model);
+                        int rowResult = List_BLL.Add(RootObject.fromSource, RootObject.BillCode, List_Model);
+                        printCount = (i == 0 || printCount != 0) ? rowResult : 0;
                     }
                 }
                 catch (Exception ex)
