@@ -36,7 +36,7 @@ namespace BLL.Interface
 
         /// <summary>
         /// 商品收藏增加: the request's record before its products are added; what it records is not in the
-        /// repository: it answers true (the caller sets true after it either way).
+        /// repository: it answers true.
         /// </summary>
         public bool Add(string DbName, string EditionName, string content)
         {

@@ -28,7 +28,6 @@ namespace EVTAVIA
             Model.Belrator_PtypeCollectionEntity model;//实体类
             string hlj = fun.Get_jsonCommonPaContent(PtypeCollectionObject);
             bool IsSave = bll.Add(PtypeCollectionObject.User_Id, PtypeCollectionObject.Ent_ID, hlj);
-            IsSave = true;
             foreach (string str in PtypeCollectionObject.pTypeId)
             {
                 model = new Model.Belrator_PtypeCollectionEntity();
