@@ -41,7 +41,7 @@ namespace Tests
             Assert.True(saved);
             DataTable net = new DbHelperSQL("customers").Query("select UserName, MY, AddressC, KeyWord from MyCustomerNetwork").Tables[0];
             Assert.Equal(1, net.Rows.Count);
-            Assert.Equal("C7", net.Rows[0]["UserName"]);
+            Assert.Equal("customers", net.Rows[0]["UserName"]);
             Assert.Equal("Main St 1", net.Rows[0]["AddressC"]);
 
             // the OMS client's communication record: fields in Base64, the token the MD5 of its time stamp

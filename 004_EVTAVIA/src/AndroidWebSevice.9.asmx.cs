@@ -243,7 +243,6 @@ namespace EVTAVIA
                 MCN.Kxmodel = Jsonmodel.Kxmodel;//开发模式
                 MCN.TheDam = Jsonmodel.TheDam;//阻力
                 MCN.KeyWord = Jsonmodel.KeyWord;//重点思路
-                MCN.UserName = Jsonmodel.ID;   //编号
                 MCN.Remark = Jsonmodel.Remark;  //备注
                 ss = MB.Add(Jsonmodel.UserName, MCN) > 0;
             }
