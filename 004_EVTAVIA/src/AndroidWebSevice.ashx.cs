@@ -106,7 +106,7 @@ namespace EVTAVIA
         public string SubmitMoneyBill(string BelratorValue)
         {
             Model.JsonClass.SubmitMoneyBillModel tModle = (Model.JsonClass.SubmitMoneyBillModel)JsonAnalyzeHelper.GetJsonObject(BelratorValue, typeof(Model.JsonClass.SubmitMoneyBillModel));
-            if (string.IsNullOrEmpty(tModle.appKey))
+            if (!string.IsNullOrEmpty(tModle.appKey))
             {
                 BLL.Interface.SubmitBill tBll2 = BllFactory.CreateSubmitBillBLL();
                 tBll2.SubmitBill(tModle.AA, tModle.UID, tModle.appKey, "63405", tModle.Credential);
