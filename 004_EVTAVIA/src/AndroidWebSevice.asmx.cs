@@ -22,6 +22,7 @@ namespace EVTAVIA
         public AndroidWebSevice()
         {
         }
+        private static readonly object LogLock = new object();
         /// <summary>
         /// 数据过滤
         /// </summary>
@@ -94,7 +95,7 @@ namespace EVTAVIA
                 PropertyInfo[] propertys = list[0].GetType().GetProperties();
                 foreach (PropertyInfo pi in propertys)
                 {
-                    result.Columns.Add(pi.Name, pi.PropertyType);
+                    result.Columns.Add(pi.Name, Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType);
                 }
                 for (int i = 0; i < list.Count; i++)
                 {
@@ -128,6 +129,7 @@ namespace EVTAVIA
             StringBuilder sb = new StringBuilder();
             StreamWriter sw;
 
+            lock (LogLock)
             try
             {
                 if (!File.Exists(LogFileName))
@@ -222,7 +224,7 @@ namespace EVTAVIA
                 else
                 {
                     Msg = "400";
-                    Error = datadt.Rows[0][3].ToString();
+                    Error = "400";
                 }
             }
             return falg;
