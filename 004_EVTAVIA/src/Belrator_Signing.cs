@@ -78,7 +78,7 @@ namespace EVTAVIA
 		/// inserts, and AutoSync.Always reads it back after each insert or update, so any value set
 		/// here before SubmitChanges is overwritten.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_Nub", DbType="Int NOT NULL IDENTITY")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_Nub", DbType="Int NOT NULL IDENTITY")]
 		public int Nub
 		{
 			get
