@@ -20,7 +20,7 @@ namespace EVTAVIA
         /// before insert are ignored.
         /// </summary>
         private int _Num;
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_Num", AutoSync = global::System.Data.Linq.Mapping.AutoSync.Always, DbType = "Int NOT NULL IDENTITY", IsDbGenerated = true)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_Num", AutoSync = global::System.Data.Linq.Mapping.AutoSync.Always, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
         public int Num
         {
             get
