@@ -21,12 +21,12 @@ namespace EVTAVIA
                 );
             #endregion
             #region Js
-            // Files are emitted in the order they are included, so jquery-ui is placed before
-            // jquery.min.js. Check that order before rearranging.
+            // Files are emitted in the order they are included, so jquery.min.js is placed before
+            // jquery-ui. Check that order before rearranging.
             bundles.Add(new ScriptBundle("~/bundles/Scripts")
                         .Include("~/Scripts/json2.min.js")
-                        .Include("~/Scripts/jquery-ui-1.8.0.min.js")
-                        .Include("~/Scripts/jquery.min.js"));
+                        .Include("~/Scripts/jquery.min.js")
+                        .Include("~/Scripts/jquery-ui-1.8.0.min.js"));
             #endregion
             #region Model Css
             // Some paths come from StringTable lookups, so a bundle's full contents cannot be seen
@@ -38,16 +38,16 @@ namespace EVTAVIA
                 .Include("~/Content/bootstrap/css/easyui-acc1.css"));
             #endregion
             #region ModelData Js
-            // Page-data scripts: shared json2 and jquery-ui come first, then the looked-up
-            // scripts, with jquery.min.js near the end.
+            // Page-data scripts: shared json2, jquery.min.js and jquery-ui come first, then the
+            // looked-up scripts.
             bundles.Add(new ScriptBundle("~/Content/ModelDataJs")
                 .Include("~/Scripts/json2.min.js")
+                .Include("~/Scripts/jquery.min.js")
                 .Include("~/Scripts/jquery-ui-1.8.0.min.js")
                 .Include(StringTable.GetString(64013))
                 .Include(StringTable.GetString(64086))
                 .Include(StringTable.GetString(64187))
                 .Include(StringTable.GetString(64234))
-                .Include("~/Scripts/jquery.min.js")
                 .Include(StringTable.GetString(64295))
                 );
             #endregion
@@ -65,14 +65,14 @@ namespace EVTAVIA
             // Shares the 65285 include with the last bundle, so that one file is served twice.
             bundles.Add(new ScriptBundle(StringTable.GetString(64749))
                 .Include("~/Scripts/json2.min.js")
+                .Include("~/Scripts/jquery.min.js")
                 .Include("~/Scripts/jquery-ui-1.8.0.min.js")
                 .Include(StringTable.GetString(64776))
                 .Include(StringTable.GetString(64823))
                 .Include(StringTable.GetString(64886))
                 .Include(StringTable.GetString(65005))
                 .Include(StringTable.GetString(65139))
-                .Include(StringTable.GetString(65285))
-                .Include("~/Scripts/jquery.min.js"));
+                .Include(StringTable.GetString(65285)));
             bundles.Add(new StyleBundle(StringTable.GetString(65368))
                 .Include(StringTable.GetString(63931))
                 .Include("~/Content/bootstrap/css/bootstrap-theme.min.css")
@@ -81,10 +81,10 @@ namespace EVTAVIA
                 .Include("~/Content/bootstrap/css/easyui-acc1.css"));
             bundles.Add(new ScriptBundle(StringTable.GetString(65474))
                 .Include("~/Scripts/json2.min.js")
+                .Include("~/Scripts/jquery.min.js")
                 .Include("~/Scripts/jquery-ui-1.8.0.min.js")
                 .Include(StringTable.GetString(65507))
-                .Include(StringTable.GetString(65285))
-                .Include("~/Scripts/jquery.min.js"));
+                .Include(StringTable.GetString(65285)));
 
         }
     }
