@@ -8,9 +8,8 @@ namespace EVTAVIA
 	/// <summary>
 	/// Each public property maps one column of dbo.CombinationOrderBill through its Storage field.
 	/// LINQ to SQL reads and writes the private field directly when it loads or saves a row, so the
-	/// setters below do not run during materialization. No member is marked IsPrimaryKey, and no
-	/// OrderID-based key is declared, so any identity lookup or change tracking keyed on a primary
-	/// key has nothing to use here.
+	/// setters below do not run during materialization. OrderID is marked IsPrimaryKey, so identity
+	/// lookup and change tracking are keyed on it.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.CombinationOrderBill")]
 	public class CombinationOrderBill
@@ -299,7 +298,7 @@ namespace EVTAVIA
 		/// not sent. AutoSync.Always makes LINQ to SQL read the column back after every insert and
 		/// update, overwriting whatever the object held.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderID", AutoSync=AutoSync.Always, DbType="Int NOT NULL IDENTITY", IsDbGenerated=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderID", AutoSync=AutoSync.Always, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int OrderID
 		{
 			get
