@@ -93,6 +93,7 @@ namespace EVTAVIA.Controllers
             if (string.IsNullOrEmpty(AccountHelper.CurrentLoginAccount(this)))
             {
                 RedirectToRoute(RouteName.login, new { notlogin = true });
+                return JsonString(new ResponseData { state = (int)ResponseState.Failed });
             }
             ResponseData rd = new ResponseData();
             rd.state = (int)ResponseState.Failed;
