@@ -56,7 +56,7 @@ namespace EVTAVIA.Controllers
                 {
                     HttpFileCollection files = System.Web.HttpContext.Current.Request.Files;
                     string readSec = filePath;
-                    for (int j = 0; j < files.Count; j = j + 2)
+                    for (int j = 0; j < files.Count; j++)
                     {
                         //获取文件长度
                         long fileLength = files[j].ContentLength;
