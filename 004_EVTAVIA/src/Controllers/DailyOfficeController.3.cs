@@ -55,7 +55,7 @@ namespace EVTAVIA.Controllers
             {
                 string path1 = Server.MapPath("/");
                 string path2 = WebConfigurationManager.AppSettings["FilePath"];
-                string path = path1 + path2 + DateTime.Now.ToString("yyyy-MM-dd") + "2.zip";
+                string path = path1 + path2 + DateTime.Now.ToString("yyyy-MM-dd") + "2_" + Guid.NewGuid().ToString("N") + ".zip";
                 string url1 = Request.Form["url1"].ToString();
                 string url2 = Request.Form["url2"].ToString();
                 string[] nn = url1.Split(new char[] { ',' });
@@ -72,17 +72,15 @@ namespace EVTAVIA.Controllers
                 Response.ClearHeaders();
                 Response.Buffer = flag1;
                 Response.ContentType = "application/octet-stream";
-                Response.AddHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(fFileInfo.Name, Encoding.UTF8));
+                Response.AddHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(fFileInfo.Name.Substring(0, fFileInfo.Name.LastIndexOf('_')) + ".zip", Encoding.UTF8));
                 Response.AddHeader("Content-Length", fFileInfo.Length.ToString());
                 Response.WriteFile(fFileInfo.FullName);
                 Response.Flush();
                 FileInfo zipFileInfo = new FileInfo(path);
                 //删除压缩文件
                 zipFileInfo.Delete();
-                dr.issuccess = true;
-                dr.content = string.Empty;
 
-                return Json(JsonConvert.SerializeObject(dr));
+                return new EmptyResult();
             }
             catch (Exception ex)
             {
@@ -134,6 +132,7 @@ namespace EVTAVIA.Controllers
             {
                 long size = fs.Length;
                 int array = 2048;
+                Decoder decoder = Encoding.Default.GetDecoder();
                 int sum = 0;
                 int count = 0;
                 while (size > 0)
@@ -153,7 +152,8 @@ namespace EVTAVIA.Controllers
                     {
                         sum = sum + count;
                         size -= count;
-                        string Content = Encoding.Default.GetString(data, 0, count);
+                        char[] chars = new char[Encoding.Default.GetMaxCharCount(count)];
+                        string Content = new string(chars, 0, decoder.GetChars(data, 0, count, chars, 0));
                         json = json.Append(Content);
                     }
                 }
