@@ -20,6 +20,7 @@ namespace EVTAVIA.Controllers
             try
             {
                 Model.Web_Query.Query_UserKaoQinAuditType Audit = new Model.Web_Query.Query_UserKaoQinAuditType();
+                TryUpdateModel(Audit);
                 Model.Web_Query.Query_UserKaoQinAuditSet UserKaoQinAuditSet = new Model.Web_Query.Query_UserKaoQinAuditSet();
                 Model.Web_Query.Query_UserKaoQinAuditType AuditOld = Audit;
                 // AuditOld refers to the same object as Audit, so fields set through either name
@@ -111,9 +112,9 @@ namespace EVTAVIA.Controllers
                         return Content("审核类型编号已存在");
                     }
                     strsql.Append(string.Format("insert into Query_UserKaoQinAuditType(AuditType,DeptID,TypeName,TypeCode,Sort,UpdateTime) values('" + SqlValue(UserKaoQinAuditSet.AuditType) + "','" + SqlValue(Audit.DeptID) + "','" + SqlValue(Audit.TypeName) + "','" + SqlValue(Audit.TypeCode) + "','" + count.ToString() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "');"));
-                    // Creating a type first deletes every approver row for the department before
+                    // Creating a type first deletes any approver rows for the new type code before
                     // inserting the new list.
-                    strsql.Append(string.Format(string.Concat("delete from Query_UserKaoQinAuditSet where DeptID='", SqlValue(Audit.DeptID), "';")));
+                    strsql.Append(string.Format(string.Concat("delete from Query_UserKaoQinAuditSet where AuditType='", SqlValue(UserKaoQinAuditSet.AuditType), "';")));
                     users = UserKaoQinAuditSet.UserIDs.Split(new char[] { ',' });
                     if (users.Length > 0)
                     {
