@@ -25,6 +25,10 @@ namespace EVTAVIA.Controllers
             // employeeid.
             DataTable dt = getWEBEditionName().GetAttendanceStatLat(employeeid, btypeid, time, DBName);
             int rowCount = dt.Rows.Count;
+            if (rowCount == 0)
+            {
+                return View();
+            }
             // With two rows or fewer, one point is built from the first row only, marked "single"
             // and followed by its des text.
             if (rowCount <= 2)
@@ -42,6 +46,7 @@ namespace EVTAVIA.Controllers
                     polylineStr
                 };
                 pointStr = string.Concat(strarray);
+                ViewBag.PointStr = pointStr;
             }
             else
             {
@@ -98,8 +103,8 @@ namespace EVTAVIA.Controllers
                             ",",
                             Convert.ToString(dt.Rows[i]["lat"]).Trim(),
                             ",",
-                            Convert.ToDateTime(Convert.ToString(dt.Rows[rowCount - 1]["date"])).ToString("yyyy-MM-dd HH:mm:ss"),
-                            Convert.ToString(dt.Rows[rowCount - 1]["employeename"]).Trim(),
+                            Convert.ToDateTime(Convert.ToString(dt.Rows[i]["date"])).ToString("yyyy-MM-dd HH:mm:ss"),
+                            Convert.ToString(dt.Rows[i]["employeename"]).Trim(),
                             "|",
                             rowCount.ToString(),
                             "|break"
