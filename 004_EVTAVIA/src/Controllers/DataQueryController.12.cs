@@ -161,6 +161,7 @@ namespace EVTAVIA.Controllers
 
             ViewBag.counts = counts;
             ViewBag.counttable = counttable;
+            Session["counttable"] = counttable;
             
 
             return Content(DataToJson.DataTableToJson(counttable));
@@ -169,7 +170,7 @@ namespace EVTAVIA.Controllers
 
         public FileResult GetExcelCustomerCardStat()
         {
-            DataTable countBegin = DataToHScode.ToHScode(ViewBag.counttable);
+            DataTable countBegin = DataToHScode.ToHScode((DataTable)Session["counttable"]);
             HSSFWorkbook book = new HSSFWorkbook();
             ISheet sheet = book.CreateSheet("Sheet0");
             IRow firstRow = sheet.CreateRow(0);
