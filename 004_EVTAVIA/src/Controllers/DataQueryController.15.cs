@@ -101,7 +101,7 @@ namespace EVTAVIA.Controllers
             // Rewinds the stream to the start after Write so File() sends the workbook bytes from
             // position 0, not an empty tail; the returned offset is always 0.
             long Length = ms.Seek(0, System.IO.SeekOrigin.Begin);
-            return File(ms, "text/plain", "客户商品库存表");
+            return File(ms, "application/vnd.ms-excel", "客户商品库存表.xls");
         }
 
         //客户商品库存预警
