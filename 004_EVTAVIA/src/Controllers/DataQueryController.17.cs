@@ -28,16 +28,15 @@ namespace EVTAVIA.Controllers
             row1.CreateCell(5).SetCellValue("大于等于6个月");
             MemoryStream ms;
             // Data row i goes to sheet row i + 1 because row 0 holds the headers; column 0 gets
-            // the 1-based row number, not CusName.
+            // CusName.
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 var row = sheet.CreateRow(i + 1);
-                row.CreateCell(0).SetCellValue(i + 1);
-                row.CreateCell(1).SetCellValue(dt.Rows[i]["CusName"].ToString());
-                row.CreateCell(2).SetCellValue(dt.Rows[i]["RealName"].ToString());
-                row.CreateCell(3).SetCellValue(dt.Rows[i]["CusCount"].ToString());
-                row.CreateCell(4).SetCellValue(dt.Rows[i]["SignCount"].ToString());
-                row.CreateCell(5).SetCellValue(dt.Rows[i]["ImageCount"].ToString());
+                row.CreateCell(0).SetCellValue(dt.Rows[i]["CusName"].ToString());
+                row.CreateCell(1).SetCellValue(dt.Rows[i]["RealName"].ToString());
+                row.CreateCell(2).SetCellValue(dt.Rows[i]["CusCount"].ToString());
+                row.CreateCell(3).SetCellValue(dt.Rows[i]["SignCount"].ToString());
+                row.CreateCell(4).SetCellValue(dt.Rows[i]["ImageCount"].ToString());
             }
             // The stream must stay open, since FileResult reads it after this method returns.
             ms = new MemoryStream();
