@@ -39,9 +39,12 @@ namespace EVTAVIA.Controllers
             }
 
             var dtPoint = new DataQueryBLL(GCent()).GetPointInfo(dt.Rows[0]["btypeid"].ToString(), GetUserConnStr(), cusname);
-            dt.Rows[0]["lng"] = dtPoint.Rows[0]["lng"].ToString();
-            dt.Rows[0]["lat"] = dtPoint.Rows[0]["lat"].ToString();
-            dt.Rows[0]["ctime"] = dtPoint.Rows[0]["ctime"].ToString();
+            if (dtPoint.Rows.Count > 0)
+            {
+                dt.Rows[0]["lng"] = dtPoint.Rows[0]["lng"].ToString();
+                dt.Rows[0]["lat"] = dtPoint.Rows[0]["lat"].ToString();
+                dt.Rows[0]["ctime"] = dtPoint.Rows[0]["ctime"].ToString();
+            }
             return Content(dt.DataTableToList());
         }
 
