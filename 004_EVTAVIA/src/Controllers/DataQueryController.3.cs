@@ -69,9 +69,9 @@ namespace EVTAVIA.Controllers
 
         public string ZipFile(string[] files, string zipedFileName, string Password, int lv)
         {
-            files = files.Where(f => System.IO.File.Exists(Server.MapPath("Temp\\" + f))).ToArray(); //去掉不存在文件的文件名
+            files = files.Where(f => IsInTempFolder(Server.MapPath("Temp\\" + f)) && System.IO.File.Exists(Server.MapPath("Temp\\" + f))).ToArray(); //去掉不存在文件的文件名
             string zipedFilePath = Server.MapPath("Temp\\" + zipedFileName + ".zip");//获取指定的压缩文件名全路径        
-            if (files.Length == 0) return "";//如果不存在要压缩的文件，则返回“”，简化调用
+            if (files.Length == 0 || !IsInTempFolder(zipedFilePath)) return "";//如果不存在要压缩的文件或压缩文件不在Temp目录，则返回“”，简化调用
 
             //压缩操作
             ZipOutputStream s = new ZipOutputStream(System.IO.File.Create(@zipedFilePath));
