@@ -36,8 +36,8 @@ namespace EVTAVIA.Controllers
                 StringBuilder tqstrSql = new StringBuilder();
                 
 
-                tqstrSql.Append("delete from UploadImages where CreatOperType ='" + ClassLibraryMD.Utility.CommonUtility.GetOperTypeByUser(User) + "'");
-                tqstrSql.Append("delete from ImagesCompare where CreatOperType ='" + ClassLibraryMD.Utility.CommonUtility.GetOperTypeByUser(User) + "'");
+                tqstrSql.Append("update UploadImages set IsDelete=1 where CreatOperType ='" + ClassLibraryMD.Utility.CommonUtility.GetOperTypeByUser(User) + "'");
+                tqstrSql.Append("update ImagesCompare set IsDelete=1 where CreatOperType ='" + ClassLibraryMD.Utility.CommonUtility.GetOperTypeByUser(User) + "'");
 
                 if (DbHelperSQL.CreateDbHelperSQL(DBName).ExecuteSql(tqstrSql.ToString()) >= 0)
                 {
