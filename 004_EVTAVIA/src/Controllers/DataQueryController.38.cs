@@ -150,10 +150,9 @@ namespace EVTAVIA.Controllers
                 // back.
                 dt = new BLL.Interface.BaseInterfaceBLL().GetPageTable(dt, (page / pagesize), pagesize);
                 AjaxTableResult<object> result = new AjaxTableResult<object>();
-                // Integer division gives 0 only when total is below pagesize, so hasNextPage is
-                // true just when all rows fit in less than one page; pagesize of zero throws and
-                // is returned as the message text.
-                result.hasNextPage = total / pagesize == 0;
+                // hasNextPage is true just when rows remain after this page; pagesize of zero
+                // throws and is returned as the message text.
+                result.hasNextPage = (page / pagesize + 1) * pagesize < total;
                 result.total = total;//查询的总数量
                 result.rows = dt;
 
