@@ -98,10 +98,10 @@ namespace EVTAVIA.Controllers
                 curRow.CreateCell(2).SetCellValue(dt.Rows[i]["BTypeName"].ToString());
                 curRow.CreateCell(3).SetCellValue(dt.Rows[i]["UserName"].ToString());
                 curRow.CreateCell(4).SetCellValue(dt.Rows[i]["BillGradeCaption"].ToString());
-                curRow.CreateCell(5).SetCellValue(dt.Rows[i]["LastVisitTime"].ToString());
-                curRow.CreateCell(6).SetCellValue(dt.Rows[i]["LastBillDate"].ToString());
-                curRow.CreateCell(7).SetCellValue(dt.Rows[i]["Address"].ToString());
-                curRow.CreateCell(8).SetCellValue(dt.Rows[i]["BillAmount"].ToString());
+                curRow.CreateCell(5).SetCellValue(dt.Rows[i]["LastBillDate"].ToString());
+                curRow.CreateCell(6).SetCellValue(dt.Rows[i]["LastVisitTime"].ToString());
+                curRow.CreateCell(7).SetCellValue(dt.Rows[i]["BillAmount"].ToString());
+                curRow.CreateCell(8).SetCellValue(dt.Rows[i]["Address"].ToString());
                 curRow.CreateCell(9).SetCellValue(dt.Rows[i]["LinkMan"].ToString());
                 curRow.CreateCell(10).SetCellValue(dt.Rows[i]["Phone"].ToString());
                 rownum++;
