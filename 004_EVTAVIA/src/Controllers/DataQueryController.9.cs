@@ -77,20 +77,20 @@ namespace EVTAVIA.Controllers
             row.CreateCell(9).SetCellValue("审核人2");
             row.CreateCell(10).SetCellValue("审核日期");
 
-            for (int i = 0; i < ds1.Rows.Count; i = i + 3)
+            for (int i = 0; i < ds1.Rows.Count; i++)
             {
                 row = sheet.CreateRow(i + 1);
-                row.CreateCell(0).SetCellValue(i + 1);
-                row.CreateCell(1).SetCellValue(ds1.Rows[i]["DepartmentName"].ToString());
-                row.CreateCell(2).SetCellValue(ds1.Rows[i]["EmployeeName"].ToString());
-                row.CreateCell(3).SetCellValue(ds1.Rows[i]["EmployeeId"].ToString());
-                row.CreateCell(4).SetCellValue(ds1.Rows[i]["LeaveName"].ToString());
-                row.CreateCell(5).SetCellValue(ds1.Rows[i]["StartDate"].ToString());
-                row.CreateCell(6).SetCellValue(ds1.Rows[i]["EndDate"].ToString());
-                row.CreateCell(7).SetCellValue(ds1.Rows[i]["ActualSumDay"].ToString());
-                row.CreateCell(8).SetCellValue(ds1.Rows[i]["CheckUser1"].ToString());
-                row.CreateCell(9).SetCellValue(ds1.Rows[i]["CheckDate1"].ToString());
-                row.CreateCell(10).SetCellValue(ds1.Rows[i]["CheckUser2"].ToString());
+                row.CreateCell(0).SetCellValue(ds1.Rows[i]["DepartmentName"].ToString());
+                row.CreateCell(1).SetCellValue(ds1.Rows[i]["EmployeeName"].ToString());
+                row.CreateCell(2).SetCellValue(ds1.Rows[i]["EmployeeId"].ToString());
+                row.CreateCell(3).SetCellValue(ds1.Rows[i]["LeaveName"].ToString());
+                row.CreateCell(4).SetCellValue(ds1.Rows[i]["StartDate"].ToString());
+                row.CreateCell(5).SetCellValue(ds1.Rows[i]["EndDate"].ToString());
+                row.CreateCell(6).SetCellValue(ds1.Rows[i]["ActualSumDay"].ToString());
+                row.CreateCell(7).SetCellValue(ds1.Rows[i]["CheckUser1"].ToString());
+                row.CreateCell(8).SetCellValue(ds1.Rows[i]["CheckDate1"].ToString());
+                row.CreateCell(9).SetCellValue(ds1.Rows[i]["CheckUser2"].ToString());
+                row.CreateCell(10).SetCellValue(ds1.Rows[i]["CheckDate2"].ToString());
             }
 
             MemoryStream ms1 = new MemoryStream();
