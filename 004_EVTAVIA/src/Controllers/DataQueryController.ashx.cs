@@ -19,6 +19,11 @@ namespace EVTAVIA.Controllers
         /// </summary>    
         public FileResult GetSaleGiftExchangeGiveBackReportExcel()
         {
+            if (!IsWebLogin)  //判断登录超时
+            {
+                return null;
+            }
+
             // The export and the details action read the same four request keys into the query, so
             // a filter added to one must be added to the other.
             Query_SaleGiftExchangeGiveBackReport reportQuery = new Query_SaleGiftExchangeGiveBackReport();
