@@ -183,6 +183,11 @@ namespace EVTAVIA.Controllers
             }
             if (DateTime.TryParse(endate, out parsedDate))
             {
+                // A plain date covers the whole of that day.
+                if (parsedDate.TimeOfDay == TimeSpan.Zero)
+                {
+                    parsedDate = parsedDate.AddDays(1).AddSeconds(-1);
+                }
                 // Appended to the start condition, so when both parse the two conditions apply
                 // together.
                 strwhere = strwhere + BASEFUNC.FormatCmdWhere(" banum.AddDate", parsedDate.ToString("yyyy-MM-dd HH:mm:ss"), "<=");  //日期不为空
