@@ -134,7 +134,7 @@ namespace EVTAVIA.Controllers
                 // are counted per user as sup_count. FlagDay '3' rows are counted per date as
                 // 外勤天数. Style 120 gives "yyyy-mm-dd hh:mi:ss", and stripping '-' and ':' leaves
                 // "yyyymmdd hhmiss" for the sign-in time.
-                string strSql = @"select UserID,UserName,RealName,marketingcenter,sdate,sup_count=count(t.setOutDate),(select count(setOutDate) from T_DayInfo where T_DayInfo.FlagDay='3' and T_DayInfo.SetoutDate=t.sdate) as 外勤天数,(select REPLACE(REPLACE(CONVERT(varchar(100), RequestTime , 120),'-',''),':','') from T_PortRequestLOG where T_PortRequestLOG.UserID=t.UserID and T_PortRequestLOG.RequestTime like '%{1}" +
+                string strSql = @"select UserID,UserName,RealName,marketingcenter,sdate,sup_count=count(t.setOutDate),(select count(setOutDate) from T_DayInfo where T_DayInfo.FlagDay='3' and T_DayInfo.SetoutDate=t.sdate) as 外勤天数,(select top 1 REPLACE(REPLACE(CONVERT(varchar(100), RequestTime , 120),'-',''),':','') from T_PortRequestLOG where T_PortRequestLOG.UserID=t.UserID and T_PortRequestLOG.RequestTime like '%{1}" +
                     " %' order by RequestTime ASC) as 上班签到时间" +
                     " from (select t2.UserID,t2.UserName,t2.RealName,marketingcenter,t1.setOutDate,'{1}" +
                     "' as sdate from Sys_Users as t2 left join(select setOutDate,UserID from T_DayInfo where T_DayInfo.setOutDate" +
@@ -179,7 +179,7 @@ namespace EVTAVIA.Controllers
                 DateTime sTime;
                 if (Request["xkmc"] == "pc")
                 {
-                    for (sTime = DateTime.Now.AddDays(0); sTime < DateTime.Now; sTime = sTime.AddDays(1.0))
+                    for (sTime = DateTime.Now.AddDays(0).Date; sTime < DateTime.Now; sTime = sTime.AddDays(1.0))
                     {
                         DataRow NewRow = dt.NewRow();
                         // Each row is keyed by the short date string, in the server's current
@@ -191,7 +191,7 @@ namespace EVTAVIA.Controllers
                 }
                 else
                 {
-                    for (sTime = DateTime.Now.AddDays(0); sTime < DateTime.Now; sTime = sTime.AddDays(1.0))
+                    for (sTime = DateTime.Now.AddDays(0).Date; sTime < DateTime.Now; sTime = sTime.AddDays(1.0))
                     {
                         DataRow NewRow = dt.NewRow();
                         NewRow["weeknames"] = sTime.ToShortDateString();
