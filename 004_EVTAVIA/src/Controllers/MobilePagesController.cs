@@ -76,8 +76,7 @@ namespace EVTAVIA.Controllers
 
                     #region 返回结果
                     // The row read here is compared with the current time; while it is later than
-                    // now, only the extra field decides success, and dtData's own row count is
-                    // never checked on this path.
+                    // now, only the extra field decides success.
                     if (Convert.ToDateTime(dtDispatch.Rows[0][StringTable.GetString(187503)].ToString()) > DateTime.Now)
                     {
                         if (dtExpand.Rows.Count > 0)
@@ -88,9 +87,9 @@ namespace EVTAVIA.Controllers
                                 // value is set. Only the first row receives the value; any other
                                 // rows keep it null.
                                 dtData.Columns.Add(expandColumn, typeof(string));
-                                // Row 0 is indexed without checking the row count on this path, so
-                                // an empty dtData throws here and ends in the catch block.
-                                dtData.Rows[0][expandColumn] = dtExpand.Rows[0][expandColumn].ToString();
+                                // Row 0 is only set when dtData has rows on this path.
+                                if (dtData.Rows.Count > 0)
+                                    dtData.Rows[0][expandColumn] = dtExpand.Rows[0][expandColumn].ToString();
                                 result.data = dtData;
                                 result.status = StatusCode.Success;
                                 result.message = StringTable.GetString(187551);
@@ -143,11 +142,11 @@ namespace EVTAVIA.Controllers
                 result.message = "未有调度！";
                 return Content(JsonConvert.SerializeObject(result));
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 result.status = StatusCode.Error;
-                // The full exception text, including the stack trace, is returned in the message.
-                result.message = Convert.ToString(e);
+                // A general message is returned; exception details are not sent to the client.
+                result.message = "请求处理失败！";
                 return Content(JsonConvert.SerializeObject(result));
             }
         }
