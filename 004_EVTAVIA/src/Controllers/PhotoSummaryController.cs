@@ -149,6 +149,11 @@ namespace EVTAVIA.Controllers
         /// <param name="userID">用户ID</param>
         public FileResult ExportPhotoSummaryReport(string pagetype, string beginDate, string endDate, string btypeID, string imgType, string userID, int page, int pageSize)
         {
+            if (string.IsNullOrEmpty(this.IsLogOn()))
+            {
+                RedirectToAction("Logonpre", "Home").ExecuteResult(ControllerContext);
+                return this.CreateErrorFileResult();
+            }
             var rowCount = 0;
             var dataSource = getWEBEditionName().GetPhotoSummaryDataList(pagetype, beginDate, endDate, btypeID, imgType, userID,
                    0, int.MaxValue, ref rowCount, DBName);
@@ -219,6 +224,11 @@ namespace EVTAVIA.Controllers
         /// <param name="userID">用户ID</param>
         public FileResult ExportPhotoReport(string pagetype, string beginDate, string endDate, string btypeID, string imgType, string userID, int page, int pageSize)
         {
+            if (string.IsNullOrEmpty(this.IsLogOn()))
+            {
+                RedirectToAction("Logonpre", "Home").ExecuteResult(ControllerContext);
+                return this.CreateErrorFileResult();
+            }
             var rowCount = 0;
             var dataSource = getWEBEditionName().GetPhotoDataList(pagetype, beginDate, endDate, btypeID, imgType, userID,
                   0, int.MaxValue, ref rowCount, DBName);
