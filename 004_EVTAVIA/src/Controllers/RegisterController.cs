@@ -139,7 +139,8 @@ namespace EVTAVIA.Controllers
                 XmlAttribute provinceAttr = xn.Attributes == null ? null : xn.Attributes["provinceid"];
                 if (provinceAttr == null || provinceAttr.Value != provinceId)
                     continue;
-                citylist.Add(new City { Name = xn.SelectSingleNode("@name").InnerText, Pid = pid, City_ID = xn.SelectSingleNode("@name").InnerText });
+                foreach (XmlNode cn in xn.SelectNodes("*[@name]"))
+                    citylist.Add(new City { Name = cn.SelectSingleNode("@name").InnerText, Pid = pid, City_ID = cn.SelectSingleNode("@name").InnerText });
             }
             return citylist;
         }
