@@ -94,7 +94,7 @@ namespace EVTAVIA.Controllers
                     }
                     else
                     {
-                        string dateNow = DateTime.Now.ToString("yyyyMMddHHmm");
+                        string dateNow = DateTime.Now.ToString("yyyyMMddHHmm") + "_" + Guid.NewGuid().ToString("N");
                         string zipFileName = Server.MapPath("/Download/CaptureImages_" + dateNow + ".zip");
                         var s = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(System.IO.File.Create(zipFileName));
                         s.SetLevel(0);
