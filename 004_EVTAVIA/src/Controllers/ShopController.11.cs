@@ -73,7 +73,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                string[] sqlParts = new string[] { "if(exists (select WorkTimeNo from newcallplanning where 1=1 and etypeid='", EscapeSqlValue(etypeid), "' and date_format(WorkTimeNo,'%Y-%m-%d')='", EscapeSqlValue(date), "' ),1,0)" };
+                string[] sqlParts = new string[] { "select case when exists (select WorkTimeNo from newcallplanning where 1=1 and etypeid='", EscapeSqlValue(etypeid), "' and convert(varchar(10),WorkTimeNo,120)='", EscapeSqlValue(date), "' ) then 1 else 0 end" };
                 string sql = string.Concat(sqlParts);
                 if (Convert.ToInt32(DALHelper.GetSingle(sql)) > 0)
                 {
