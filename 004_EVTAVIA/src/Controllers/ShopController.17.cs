@@ -87,7 +87,7 @@ namespace EVTAVIA.Controllers
         public ActionResult V_SimpleSelectCallPlanning()
         {
             ViewBag.Page = Request["Page"];
-            base.ViewData["SimpleCallPlanningID"] = base.ViewData["SimpleCallPlanningID"];
+            base.ViewData["SimpleCallPlanningID"] = Request["SimpleCallPlanningID"];
             base.ViewData["Page"] = Request["Page"];
             base.ViewData["Table"] = Request["Table"];
             base.ViewData["CheckBoxName"] = Request["CheckBoxName"];
