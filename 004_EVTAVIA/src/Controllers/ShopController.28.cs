@@ -87,9 +87,9 @@ namespace EVTAVIA.Controllers
                         "</td><td>",
                         billNo,
                         "</td><td>对标单据：",
-                        dataTable.Rows[0]["BillNo"]?.ToString(),
+                        dataTable.Rows.Count > 0 ? dataTable.Rows[0]["BillNo"]?.ToString() : "",
                         "</td><td>",
-                        dataTable.Rows[0]["TotalMoney"]?.ToString(),
+                        dataTable.Rows.Count > 0 ? dataTable.Rows[0]["TotalMoney"]?.ToString() : "",
                         "</td>"
                     });
                 }
@@ -102,9 +102,9 @@ namespace EVTAVIA.Controllers
                         "</td><td>",
                         billNo,
                         "</td><td>转账对标单据：",
-                        dataTable.Rows[0]["BillNo"]?.ToString(),
+                        dataTable.Rows.Count > 0 ? dataTable.Rows[0]["BillNo"]?.ToString() : "",
                         "</td><td>",
-                        dataTable.Rows[0]["TotalMoney"]?.ToString(),
+                        dataTable.Rows.Count > 0 ? dataTable.Rows[0]["TotalMoney"]?.ToString() : "",
                         "</td>"
                     });
                 }
