@@ -16,7 +16,7 @@ namespace EVTAVIA.Controllers
         public  FileResult ExcelToMoney()
         {
             // The contents of sb are prefixed to the query, so they run before the SELECT.
-            string cmdText = this.sb.ToString() + "SELECT b.Id AS BusinessId, b.StockState AS State, BusinessDate, g.IsVip, GoodNo AS ddNo,(CASE WHEN s.Channel IS NULL THEN (SELECT MAX(sss.Channel) FROM BL_ShopShopUser AS sss WHERE sss.ShopId = g.ShopId AND  sss.UserName = b.FromUser) ELSE s.Channel END) AS Channel FROM dbo.BusinessOrder AS b INNER JOIN dbo.Sys_ShopUser AS s ON s.UserName = b.FromUser INNER JOIN dbo.Sys_GradeIndex AS g ON s.GradeId = g.ID WHERE 1=1";
+            string cmdText = this.sb.ToString() + "SELECT b.Id AS BusinessId, b.StockState AS StockState, BusinessDate, g.IsVip, GoodNo AS ddNo,(CASE WHEN s.Channel IS NULL THEN (SELECT MAX(sss.Channel) FROM BL_ShopShopUser AS sss WHERE sss.ShopId = g.ShopId AND  sss.UserName = b.FromUser) ELSE s.Channel END) AS Channel FROM dbo.BusinessOrder AS b INNER JOIN dbo.Sys_ShopUser AS s ON s.UserName = b.FromUser INNER JOIN dbo.Sys_GradeIndex AS g ON s.GradeId = g.ID WHERE 1=1";
             DataTable dt = DBUtility.SQLHelper.Query(cmdText).Tables[0];
             HSSFWorkbook objHSSFWorkbook = new HSSFWorkbook();
             var objSheet = objHSSFWorkbook.CreateSheet("Sheet1");
@@ -35,13 +35,13 @@ namespace EVTAVIA.Controllers
             dr.CreateCell(10).SetCellValue("");
  
             decimal count = 0;
-            // Only every thirteenth record is exported, starting at index 0.
-            for (int i = 0; i < dt.Rows.Count; i=i+13)
+            // Every record is exported, starting at index 0.
+            for (int i = 0; i < dt.Rows.Count; i++)
             {
-                // The sum covers only the sampled rows. A ddNo that is not numeric throws a
+                // The sum covers every row. A ddNo that is not numeric throws a
                 // FormatException and aborts the export.
                 count = count + Convert.ToDecimal(dt.Rows[i]["ddNo"].ToString());
-                // Sheet row i + 1 keeps row 0 for the heading, so sampled records leave gaps.
+                // Sheet row i + 1 keeps row 0 for the heading.
                 // Index 13 is written to row 14.
                 var drs = objSheet.CreateRow(i + 1);
                 drs.CreateCell(0).SetCellValue(dt.Rows[i]["Channel"].ToString());//渠道
@@ -74,13 +74,11 @@ namespace EVTAVIA.Controllers
                 }
 
 
-                // The total row is written only when the last sampled index equals Count - 13,
-                // which happens only when the row count is a positive multiple of 13. With 26
-                // rows, i takes the values 0 and 13, and the total lands on sheet row 27. With 27
-                // rows, or an empty table, no total row is written.
-                if (i == dt.Rows.Count - 13)
+                // The total row is written after the last record, on the sheet row below it.
+                // With an empty table, no total row is written.
+                if (i == dt.Rows.Count - 1)
                 {
-                    var dr3 = objSheet.CreateRow(i + 14);
+                    var dr3 = objSheet.CreateRow(i + 2);
                     dr3.CreateCell(0).SetCellValue("149681");
                     dr3.CreateCell(1).SetCellValue("");
                     dr3.CreateCell(2).SetCellValue("");
