@@ -19,7 +19,7 @@ namespace EVTAVIA.Controllers
             int i = IntConstants.GetInt(92600);
             while (i < GetDynamicMember(ids, StringTable.GetString(137500)))
             {
-                items = items + (StringTable.GetString(250089) + ids[i] + StringTable.GetString(95399));
+                items = items + (StringTable.GetString(250089) + Convert.ToString((object)ids[i]).Replace("'", "''") + StringTable.GetString(95399));
                 i += IntConstants.GetInt(92716);
             }
 
