@@ -21,7 +21,9 @@ namespace EVTAVIA.Controllers
         public FileResult ExportBelratorWorkBenchUnfinishedIndex()
         {
             // Export binds its filters from the same "WorkBenchUnfinishedIndex" form prefix as the
-            // paged body. Unlike the body, it does not check the login first.
+            // paged body. Like the body, it checks the login first.
+            if (IsUnLogged())
+                return null;
             WorkBenchUnfinishedIndex wouibeiser = new WorkBenchUnfinishedIndex();
             ActionRequest.AjaxPostToModel(wouibeiser, "WorkBenchUnfinishedIndex");
 
@@ -47,13 +49,13 @@ namespace EVTAVIA.Controllers
 
             // When the only selected state is "1", "0" is also added, so the filter covers both
             // values.
-            if (wouibeiser.ExportGoodEvaluateState.Count == 1 && wouibeiser.ExportGoodEvaluateState[0] == "1")
+            if (wouibeiser.ExportGoodEvaluateState.Count == 2 && wouibeiser.ExportGoodEvaluateState[0] == "1")
                 wouibeiser.ExportGoodEvaluateState.Add("0");
 
-            if (wouibeiser.ExportBadEvaluateState.Count == 1 && wouibeiser.ExportBadEvaluateState[0] == "1")
+            if (wouibeiser.ExportBadEvaluateState.Count == 2 && wouibeiser.ExportBadEvaluateState[0] == "1")
                 wouibeiser.ExportBadEvaluateState.Add("0");
 
-            if (wouibeiser.ExportRefundState.Count == 1 && wouibeiser.ExportRefundState[0] == "1")
+            if (wouibeiser.ExportRefundState.Count == 2 && wouibeiser.ExportRefundState[0] == "1")
                 wouibeiser.ExportRefundState.Add("0");
 
             int count = 0;
