@@ -169,6 +169,10 @@ namespace EVTAVIA.Controllers
                 {
                     strWhere.Append(" and Status = 1");
                 }
+                else
+                {
+                    strWhere.Append(" and  Tel='" + EscapeSqlValue(Request["Tel"]) + "'");
+                }
                 if (string.IsNullOrEmpty(Request["acidlist"]) == false)
                 {
                     if (CurrentUser.SuperID == 1)
