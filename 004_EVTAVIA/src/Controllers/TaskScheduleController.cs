@@ -80,8 +80,8 @@ namespace EVTAVIA.Controllers
                 string[] strSql = new string[9];
                 strSql[0] = "update tickets_check_in set is_share=";
                 strSql[1] = int.Parse(endDate).ToString();
-                strSql[2] = "', update_user=";
-                strSql[3] = GetCurrentUserName();
+                strSql[2] = ", update_user='";
+                strSql[3] = (GetCurrentUserName() ?? string.Empty).Replace("'", "''");
                 strSql[4] = "', update_time='";
                 DateTime now = DateTime.Now;
                 strSql[5] = now.ToString("");
