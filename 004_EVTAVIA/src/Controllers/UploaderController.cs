@@ -58,6 +58,11 @@ namespace EVTAVIA.Controllers
             Bitmap output = UploaderController.ResizeImage(btmp, width, height, 200);
 
             Bitmap result = UploaderController.Cut(output, x, y, cropWidth, cropHeight);
+            btmp.Dispose();
+            if (output != null)
+            {
+                output.Dispose();
+            }
 
 
 
@@ -75,11 +80,13 @@ namespace EVTAVIA.Controllers
             string relativePath = "upload/img/" + fileName;
 
             result.Save(savePath);
+            result.Dispose();
 
             FileStream fs = new FileStream(savePath, FileMode.Open);
             byte[] bytes = new byte[(int)fs.Length];
             BinaryReader br = new BinaryReader(fs);
             bytes = br.ReadBytes((int)fs.Length);
+            br.Close();
 
             int addserverRows =  base.getWEBEditionName().NewQRCodeImg(bytes, DBName);
             UpLoadImgResult<object> state = new UpLoadImgResult<object>();
