@@ -51,7 +51,7 @@ namespace EVTAVIA.Controllers
                 {
                     // meno5 takes the 名称 of remark D0253 from TRemarkInfo; ToString2 is applied to
                     // whatever the scalar query returns, including when no row matches.
-                    meno5 = SQLHelper.ExecuteScalar(CommandType.Text, "select 【名称】 from TRemarkInfo where 备注编码='D0253'").ToString2();
+                    meno5 = SQLHelper.ExecuteScalar(CommandType.Text, "select [名称] from TRemarkInfo where 备注编码='D0253'").ToString2();
                 }
                 if (new wlt_AttendanceRecordBLL().SaveAttendanceData(userid, Request["employeeid"], Request["Accessnum"], Request["accesstime"], Request["legal"], meno2, Request["meno3"], meno1, Request["leaveType"], meno4, meno5, Request["hours"], Request["operator"]))
                 {
