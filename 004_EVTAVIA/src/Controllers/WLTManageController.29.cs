@@ -45,7 +45,7 @@ namespace EVTAVIA.Controllers
                     vciFileExtGID = "JPG";
                 }
 
-                string sql = "SELECT B1.A1 vciID,B1.A3 vciRealFileName,B1.A5 vciFileName,B1.A4 vciFileExt, concat('" + vciSize + "','_',(case when (locate(B2.A2, B2.A3)>100) then replace(replace(ifnull(B2.A3,'" + vciFileExtGID + "'),'JFIF','JPG'),'GIF','JPG') else B2.A2 end)) as vciSizeURL FROM ViewCarImages AS B1 LEFT JOIN (SELECT A1,A2,A3 FROM BaseDictionaryInfo WHERE A3 in('BMP','JPG')) AS B2 ON B1.A4 =B2.A1 WHERE A3=1 and B1.A16<>1 ORDER BY A1";
+                string sql = "SELECT B1.A1 vciID,B1.A3 vciRealFileName,B1.A5 vciFileName,B1.A4 vciFileExt, concat('" + vciSize + "','_',(case when (locate(B2.A2, B2.A3)>100) then replace(replace(ifnull(B2.A3,'" + vciFileExtGID + "'),'JFIF','JPG'),'GIF','JPG') else B2.A2 end)) as vciSizeURL FROM ViewCarImages AS B1 LEFT JOIN (SELECT A1,A2,A3 FROM BaseDictionaryInfo WHERE A3 in('BMP','JPG')) AS B2 ON B1.A4 =B2.A1 WHERE B1.A3=1 and B1.A16<>1 ORDER BY B1.A1";
                 DataTable newTable = pubDB.DbHelperMySQL.Query(sql).Tables[0];
 
                 #endregion
