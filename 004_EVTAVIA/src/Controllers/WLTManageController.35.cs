@@ -30,7 +30,7 @@ namespace EVTAVIA.Controllers
             {
                 dynamic tData = JsonConvert.DeserializeObject(Request[StringTable.GetString(396132)]);
 
-                string tUserID = tData[StringTable.GetString(396139)].ToString();
+                string tUserID = tData[StringTable.GetString(396139)].ToString().Replace("'", "''");
 
                 StringBuilder tSql = new StringBuilder();
 
@@ -38,11 +38,11 @@ namespace EVTAVIA.Controllers
                 {
                     if (GetCustomerVisitDayCount(tCustomer[StringTable.GetString(145098)].ToString(), ConnectionString) == IntConstants.GetInt(141168))
                     {
-                        tSql.Append(string.Concat(new string[] { StringTable.GetString(396197), tUserID, StringTable.GetString(237006), DateTime.Now.ToString(StringTable.GetString(61572)), StringTable.GetString(394630) }) + tCustomer[StringTable.GetString(145098)].ToString() + StringTable.GetString(95399));
+                        tSql.Append(string.Concat(new string[] { StringTable.GetString(396197), tUserID, StringTable.GetString(237006), DateTime.Now.ToString(StringTable.GetString(61572)), StringTable.GetString(394630) }) + tCustomer[StringTable.GetString(145098)].ToString().Replace("'", "''") + StringTable.GetString(95399));
                     }
                     else
                     {
-                        tSql.Append(StringTable.GetString(396290) + tUserID + StringTable.GetString(98654) + tCustomer[StringTable.GetString(145098)].ToString() + StringTable.GetString(98654) + DateTime.Now.ToString(StringTable.GetString(61572)) + StringTable.GetString(101606));
+                        tSql.Append(StringTable.GetString(396290) + tUserID + StringTable.GetString(98654) + tCustomer[StringTable.GetString(145098)].ToString().Replace("'", "''") + StringTable.GetString(98654) + DateTime.Now.ToString(StringTable.GetString(61572)) + StringTable.GetString(101606));
                     }
                 }
 
