@@ -26,7 +26,7 @@ namespace EVTAVIA.Controllers
             int Id = Convert.ToInt32(BtypeId);
 
             DataTable OldDt = wlt_BtypeImageService.GetAllList("where BtypeId='" + Id + "'").Tables[0];
-            if (OldDt.Rows.Count > 0)
+            if (OldDt.Rows.Count == 0)
             {
                 return Json("1");
             }
