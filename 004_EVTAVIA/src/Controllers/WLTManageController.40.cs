@@ -98,12 +98,6 @@ namespace EVTAVIA.Controllers
                         //非经销商权限返回工作组
                         if ((new PowerC()).DistributorC())
                         {
-                            // This is its own statement, run before the update below. So when the
-                            // next update sets DownWorkingGroup = WorkingGroup, it copies the
-                            // value already replaced by UpWorkingGroup. If the next update fails,
-                            // this change is not undone.
-                            string sqlUpdateUpWorking = "update " + dataModel.TableName + " set WorkingGroup = UpWorkingGroup where ID = @ID";
-                            DbHelperSQL.ExecuteSql(sqlUpdateUpWorking, new SqlParameter("@ID", Request.Form["instanceId"] ?? ""));
                             // The pause and return branches differ only in OpName ('申请退回' vs
                             // '退回'). Both set OpStatus=1 and isEnable=0 and send the record back
                             // for filling.
@@ -115,6 +109,7 @@ namespace EVTAVIA.Controllers
                                     + " After_AuditingTime = '" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "', "
                                     + " After_Auditingman = @After_Auditingman, "
                                     + " DownWorkingGroup = WorkingGroup, "
+                                    + " WorkingGroup = UpWorkingGroup, "
                                     + " OpName = '申请退回', "
                                     + " isEnable = 0 "
                                     + " where ID=@ID";
@@ -130,6 +125,7 @@ namespace EVTAVIA.Controllers
                                     + " After_AuditingTime = '" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "', "
                                     + " After_Auditingman = @After_Auditingman, "
                                     + " DownWorkingGroup = WorkingGroup, "
+                                    + " WorkingGroup = UpWorkingGroup, "
                                     + " OpName = '退回', "
                                     + " isEnable = 0 "
                                     + " where ID=@ID";
@@ -142,7 +138,7 @@ namespace EVTAVIA.Controllers
                         {
                             if (Request.Form["After_AuditingoptionName"] == "暂停")
                             {
-                                // Unlike the branch above, WorkingGroup is reset in the same
+                                // As in the branch above, WorkingGroup is reset in the same
                                 // statement. SQL Server reads every right-hand side from the row
                                 // as it was before the update, so DownWorkingGroup keeps the old
                                 // WorkingGroup.
