@@ -124,7 +124,7 @@ namespace EVTAVIA.Controllers
 
         public string RestoreSystemBluetoothPrintStyle(string sysID)
         {
-            var deleteSQL = string.Format(@"delete from B_Top_BluetoothPrintStyle where OperateID=0 and SysID='{0}'", EscapeBluetoothSql(sysID));
+            var deleteSQL = string.Format(@"delete from B_Top_BluetoothPrintStyle where OperateID<>0 and SysID='{0}'", EscapeBluetoothSql(sysID));
             var responseData = new ResponseData();
             responseData.Code = ResCommon.Success;
 
@@ -210,7 +210,7 @@ namespace EVTAVIA.Controllers
         public string GetBluetoothPrintTeamUser(string teamID)
         {
             var dbHelper = new DbHelperSQL(this.GetDbString());
-            var sql = string.Format(@"select top 0 UserID,UserName from Base_UserInfo");
+            var sql = string.Format(@"select UserID,UserName from Base_UserInfo");
             var teamUserInfo = new DataTablePair<DataTable, DataTable>(
                 dbHelper.GetDataTable(sql),
                 dbHelper.GetDataTable(string.Format(@"select * from B_Top_BluetoothPrintTeam where SysID='{0}'", EscapeBluetoothSql(teamID))));
