@@ -22,8 +22,8 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult UpdatePtypeShowSortNum()
         {
-            if (IsLogin())
-                RedirectToAction("Login", "User");
+            if (!IsLogin())
+                return RedirectToAction("Login", "User");
 
             string strSql = "";
 
