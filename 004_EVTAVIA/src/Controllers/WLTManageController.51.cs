@@ -138,9 +138,9 @@ namespace EVTAVIA.Controllers
                     aryPara[3] = ToSqlLiteral(dt.Rows[0]["HeadBody"]);
                     aryPara[4] = "' and sysID<>'";
                     aryPara[5] = ToSqlLiteral(sysID);
-                    aryPara[6] = "'";
-                    // Siblings come back in whatever order the query yields, since there is no
-                    // ORDER BY; the new numbers follow that order, not the old suffixes.
+                    aryPara[6] = "' order by len(sysID), sysID";
+                    // Siblings come back ordered by their numeric suffix, so the new numbers
+                    // follow the old suffixes.
                     DataTable dtOther = mydb.Query(string.Concat(aryPara)).Tables[0];
                     int iAutoID = 0;
                     // Siblings get SortNo and sysID suffixes 1..n again, closing the gap left by
@@ -151,8 +151,8 @@ namespace EVTAVIA.Controllers
                     {
                         iAutoID = iAutoID + 1;
                         string strSysID = "XTZD_NB_DD_DDZKZDMC_XAT" + iAutoID.ToString();
-                        // Each update matches on the sibling's sysID as read before this batch,
-                        // while earlier updates in the same batch may already have given another
+                        // Each update matches on the sibling's sysID as read before this batch;
+                        // ascending order means no earlier update in the batch has given another
                         // row that value.
                         strSql = string.Concat(new string[] { strSql, "update pm_troHosFundPlan_w set SortNo='", iAutoID.ToString(), "',sysID='", strSysID,
                             "',OpeTime='", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "' where sysID='", ToSqlLiteral(row["sysID"]), "';" });
