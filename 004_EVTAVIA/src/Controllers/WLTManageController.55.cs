@@ -179,7 +179,7 @@ namespace EVTAVIA.Controllers
         public string GetDailyStyleTable(string styleName, string loginID, int page, int pageSize)
         {
             string appendSQL = "";
-            styleName = styleName.ToString();
+            styleName = Convert.ToString(styleName);
             if (!string.IsNullOrEmpty(styleName))
             {
                 appendSQL = appendSQL + StringTable.GetString(485424) + SqlSafe(styleName) + StringTable.GetString(83595);
