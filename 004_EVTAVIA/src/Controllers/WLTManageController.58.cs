@@ -27,10 +27,10 @@ namespace EVTAVIA.Controllers
             GraspPayData orderInfo = new GraspPayData();
             orderInfo.SetValue("Business_Identifier", Common.Common.GetPayMarkID(Business_ID, "PayMark"));
             GraspPayData dr = orderInfo;
-            string dt = "Business_ID";
+            string dt = "Date";
             DateTime date = TypeParse.ToDateTime(Date);
-            // The parsed date is stored under the key "Business_ID", not under a date key; the
-            // service receives the day as a "yyyy-MM-dd" value through that key.
+            // The parsed date is stored under the key "Date"; the service receives the day as a
+            // "yyyy-MM-dd" value through that key.
             dr.SetValue(dt, MySqlHelperPayExtensiton.GetMySqlHelperTime(ref date, "yyyy-MM-dd"));
             orderInfo.SetValue("TradeBillID", TradeBillID);
             GraspPayData ip = orderInfo;
