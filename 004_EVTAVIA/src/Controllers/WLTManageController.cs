@@ -94,9 +94,9 @@ namespace EVTAVIA.Controllers
                 {
                     bool animal = false;
 
-                    for (int i = 0; i < arrtjs.Count; i += 1)
+                    for (int i = arrtjs.Count - 1; i >= 0; i -= 1)
                     {
-                        if (cellvalue.Contains(arrtj[i]))
+                        if (cellvalue.Contains(arrtjs[i]))
                         {
                             animal = true;
 
