@@ -136,13 +136,13 @@ namespace EVTAVIA.Controllers
                     Json_status m = JsonConvert.DeserializeObject<Json_status>(hardWarestr);
                     if (WEBEditionName == "0")
                     {
-                        public_method.HttpPost(sercer_url + "?action=AddCustomerToQue", "Guid=" + guid + "&nickname=" + sercer_name + "&Phone=" + phoneNo + "&WXSerName=" + Server.HtmlEncode("") + "&Industry=" + industry
-                                                + "&LinkMan=" + Server.HtmlEncode(linkMan) + "&telNo=" + telNo + "&CustomerWXH=" + WeChatNo + "&keyStr=" + m.CheckStr + "&Databse=" + Database);
+                        public_method.HttpPost(sercer_url + "?action=AddCustomerToQue", "Guid=" + HttpUtility.UrlEncode(guid) + "&nickname=" + HttpUtility.UrlEncode(sercer_name) + "&Phone=" + HttpUtility.UrlEncode(phoneNo) + "&WXSerName=" + Server.HtmlEncode("") + "&Industry=" + HttpUtility.UrlEncode(industry)
+                                                + "&LinkMan=" + HttpUtility.UrlEncode(Server.HtmlEncode(linkMan)) + "&telNo=" + HttpUtility.UrlEncode(telNo) + "&CustomerWXH=" + HttpUtility.UrlEncode(WeChatNo) + "&keyStr=" + m.CheckStr + "&Databse=" + HttpUtility.UrlEncode(Database));
                     }
                     else
                     {
-                        public_method.HttpPost(sercer_url + "?action=AddCustomerToQue", "Guid=" + guid + "&nickname=" + sercer_name + "&Phone=" + phoneNo + "&WXSerName=" + Server.HtmlEncode("") + "&Industry=" + industry
-                                               + "&LinkMan=" + Server.HtmlEncode(linkMan) + "&telNo=" + telNo + "&CustomerWXH=" + WeChatNo + "&keyStr=" + m.CheckStr + "&Databse=" + Database);
+                        public_method.HttpPost(sercer_url + "?action=AddCustomerToQue", "Guid=" + HttpUtility.UrlEncode(guid) + "&nickname=" + HttpUtility.UrlEncode(sercer_name) + "&Phone=" + HttpUtility.UrlEncode(phoneNo) + "&WXSerName=" + Server.HtmlEncode("") + "&Industry=" + HttpUtility.UrlEncode(industry)
+                                               + "&LinkMan=" + HttpUtility.UrlEncode(Server.HtmlEncode(linkMan)) + "&telNo=" + HttpUtility.UrlEncode(telNo) + "&CustomerWXH=" + HttpUtility.UrlEncode(WeChatNo) + "&keyStr=" + m.CheckStr + "&Databse=" + HttpUtility.UrlEncode(Database));
                     }
 
                     VisitWEBApi(WEBEditionName, "YYCommon/AddCustomerToQue");
