@@ -241,7 +241,6 @@ namespace EVTAVIA.Controllers
                 {
                     sqlWhere += $" and CustomerLevel = '{SqlSafe(levels)}'";
                 }
-                else
                 {
                     if (AdminLogin.UserOrgId(this) != "0")
                     {
@@ -259,6 +258,10 @@ namespace EVTAVIA.Controllers
                                 sqlWhere += "'" + orgs.Rows[i]["UserOrgId"]?.ToString() + "',";
                             }
                         }
+                        if (orgs.Rows.Count == 0)
+                        {
+                            sqlWhere += "null)";
+                        }
                     }
                 }
                 string sql = "select Picture2 from WltCustomerVisitReport where 1=1" + sqlWhere;
@@ -275,7 +278,7 @@ namespace EVTAVIA.Controllers
                     else
                     {
                         var dt = DateTime.Now;
-                        var fileName = dt.ToString("yyyyMMddHHmmss");
+                        var fileName = dt.ToString("yyyyMMddHHmmss") + "_" + Guid.NewGuid().ToString("N");
                         string zipPath = Server.MapPath("~/Uploading/Zip/" + fileName + ".zip");
                         var stream = new ZipOutputStream(System.IO.File.Create(zipPath));
                         stream.SetLevel(0);
