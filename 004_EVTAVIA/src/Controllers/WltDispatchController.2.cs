@@ -20,9 +20,9 @@ namespace EVTAVIA.Controllers
             {
                 int totalCount = 0;
                 Query_DispathBillSet set = new Query_DispathBillSet();
-                set.dispatchDate_begin = Request.QueryString["Car_Oil"];
-                set.dispatchDate_end = Request.QueryString["Carlength"];
-                set.userid = Request.QueryString["CarType"];
+                set.dispatchDate_begin = Request.QueryString["dispatchDate_begin"] ?? Request.QueryString["Car_Oil"];
+                set.dispatchDate_end = Request.QueryString["dispatchDate_end"] ?? Request.QueryString["Carlength"];
+                set.userid = Request.QueryString["userid"] ?? Request.QueryString["CarType"];
 
                 int pageLength = length >= 0 ? length : 0;
                 System.Data.DataTable dt = getWEBEditionName().GetDispatchRate(start, pageLength, ref totalCount, set, DBName);
