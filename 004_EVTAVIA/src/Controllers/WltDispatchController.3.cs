@@ -88,7 +88,7 @@ namespace EVTAVIA.Controllers
                     DataTable planTable = new WltDispatchBLL(StorageDbName()).GetLoadPlanTable(
                         carLoadBillIndexs[0].DispatchType.ToString(), "'" + string.Join("','", billIDs) + "'", ConStr(), dispatchType2);
                     DataTable userTable = new DbHelperSQL(ConStr()).Query(
-                        Singletons.StringTable.GetString(285546) + StorageUserCode() + "'").Tables[0];
+                        Singletons.StringTable.GetString(285546) + EscapeSqlText(StorageUserCode()) + "'").Tables[0];
 
                     //当天最大流水号
                     int maxSerial = Singletons.IntConstants.GetInt(114096);
@@ -160,21 +160,21 @@ namespace EVTAVIA.Controllers
                                 sql = string.Concat(new string[]
                                 {
                                     sql, Singletons.StringTable.GetString(285907), masterCode, "','", rowNumber.ToString(), "','",
-                                    planRow[Singletons.StringTable.GetString(286553)].ToString(), "','",
-                                    planRow[Singletons.StringTable.GetString(286568)].ToString(), "','",
-                                    planRow[Singletons.StringTable.GetString(140270)].ToString(), Singletons.StringTable.GetString(286583),
-                                    planRow[Singletons.StringTable.GetString(286706)].ToString(), "','",
-                                    planRow[Singletons.StringTable.GetString(286723)].ToString(), "','",
-                                    planRow[Singletons.StringTable.GetString(286738)].ToString(), "','",
-                                    planRow[Singletons.StringTable.GetString(286753)].ToString(), "','",
-                                    planRow[Singletons.StringTable.GetString(284792)].ToString(), Singletons.StringTable.GetString(286583),
-                                    planRow[Singletons.StringTable.GetString(286780)].ToString(), "','",
+                                    EscapeSqlText(planRow[Singletons.StringTable.GetString(286553)].ToString()), "','",
+                                    EscapeSqlText(planRow[Singletons.StringTable.GetString(286568)].ToString()), "','",
+                                    EscapeSqlText(planRow[Singletons.StringTable.GetString(140270)].ToString()), Singletons.StringTable.GetString(286583),
+                                    EscapeSqlText(planRow[Singletons.StringTable.GetString(286706)].ToString()), "','",
+                                    EscapeSqlText(planRow[Singletons.StringTable.GetString(286723)].ToString()), "','",
+                                    EscapeSqlText(planRow[Singletons.StringTable.GetString(286738)].ToString()), "','",
+                                    EscapeSqlText(planRow[Singletons.StringTable.GetString(286753)].ToString()), "','",
+                                    EscapeSqlText(planRow[Singletons.StringTable.GetString(284792)].ToString()), Singletons.StringTable.GetString(286583),
+                                    EscapeSqlText(planRow[Singletons.StringTable.GetString(286780)].ToString()), "','",
                                     Convert.ToDouble(planRow[Singletons.StringTable.GetString(286801)].ToString()).ToString(), "','",
                                     Convert.ToDouble(planRow[Singletons.StringTable.GetString(286814)].ToString()).ToString(), Singletons.StringTable.GetString(286583),
                                     EscapeSqlText(load.DispatchType), "','",
                                     EscapeSqlText(load.PlanCode), "','",
-                                    lastValue1 == null ? null : lastValue1.ToString(), "','",
-                                    lastValue2 == null ? null : lastValue2.ToString(), Singletons.StringTable.GetString(101606)
+                                    lastValue1 == null ? null : EscapeSqlText(lastValue1.ToString()), "','",
+                                    lastValue2 == null ? null : EscapeSqlText(lastValue2.ToString()), Singletons.StringTable.GetString(101606)
                                 });
                             }
                         }
@@ -216,15 +216,15 @@ namespace EVTAVIA.Controllers
                             DateTime.Now.ToString(Singletons.StringTable.GetString(19009)), "','",
                             EscapeSqlText(load.CarrierCode), "','",
                             EscapeSqlText(load.ClaimBillID), "','",
-                            userTable.Rows.Count > 0 ? userTable.Rows[0][Singletons.StringTable.GetString(287504)].ToString() : "", "','",
-                            sumQty.ToString(), Singletons.StringTable.GetString(202799), StorageUserCode(), "','",
+                            userTable.Rows.Count > 0 ? EscapeSqlText(userTable.Rows[0][Singletons.StringTable.GetString(287504)].ToString()) : "", "','",
+                            sumQty.ToString(), Singletons.StringTable.GetString(202799), EscapeSqlText(StorageUserCode()), "','",
                             DateTime.Now.ToString(Singletons.StringTable.GetString(61572)), "','",
                             EscapeSqlText(addressName), "','",
                             EscapeSqlText(address), "','",
                             EscapeSqlText(longitude), "','",
                             EscapeSqlText(latitude), "','",
-                            stowageCodes, "','",
-                            stowageNames, Singletons.StringTable.GetString(287519)
+                            EscapeSqlText(stowageCodes), "','",
+                            EscapeSqlText(stowageNames), Singletons.StringTable.GetString(287519)
                         });
                         groupIndex += 1;
 
