@@ -14,14 +14,14 @@ namespace EVTAVIA.Controllers {
         public string SendNotificationMessage(string loginID, string carloadbillid, string billCode, string DBName, string EditionName) {
             string msgID = string.Empty;
             DataTable dtCarLoad = SingletonHolder0607.Invoke(SingletonHolder0437.Invoke(), DBName, loginID);
-            DataTable dtUser = Holder008.Invoke(InstanceHolder432.Invoke(DBName), StringTable.GetString(302093) + loginID + StringTable.GetString(302206)).Tables[IntConstants.GetInt(115660)];
+            DataTable dtUser = Holder008.Invoke(InstanceHolder432.Invoke(DBName), StringTable.GetString(302093) + EscapeSqlText(loginID) + StringTable.GetString(302206)).Tables[IntConstants.GetInt(115660)];
             string dataStarJson = "";
             if (dtUser.Rows.Count > IntConstants.GetInt(115664)) {
-                dataStarJson = dtUser.Rows[IntConstants.GetInt(115668)][StringTable.GetString(75771)].ToString();
+                dataStarJson = EscapeSqlText(dtUser.Rows[IntConstants.GetInt(115668)][StringTable.GetString(75771)].ToString());
             }
             if (dtCarLoad.Rows.Count > IntConstants.GetInt(115672)) {
                 if ((string.IsNullOrEmpty(carloadbillid) ? 1 : 0) == IntConstants.GetInt(115676)) {
-                    DataTable dtCarList = Holder008.Invoke(InstanceHolder432.Invoke(DBName), StringTable.GetString(302301) + carloadbillid + StringTable.GetString(28575)).Tables[IntConstants.GetInt(115680)];
+                    DataTable dtCarList = Holder008.Invoke(InstanceHolder432.Invoke(DBName), StringTable.GetString(302301) + EscapeSqlText(carloadbillid) + StringTable.GetString(28575)).Tables[IntConstants.GetInt(115680)];
                     for (int j = IntConstants.GetInt(115684); j < dtCarLoad.Rows.Count; j += IntConstants.GetInt(115692)) {
                         string waybillSourceGuid = StringTable.GetString(302461);
                         string remark = "";
@@ -38,8 +38,8 @@ namespace EVTAVIA.Controllers {
                         string carInfo = StringTable.GetString(302470) + row[StringTable.GetString(69990)];
                         msgID = InstanceHolder0557.Invoke(SingletonHolder0503.Invoke(EditionName));
                         StringBuilder sql = new StringBuilder();
-                        sql.Append(StringTable.GetString(101452) + msgID + StringTable.GetString(98654) + loginID + StringTable.GetString(98654) + dataStarJson + StringTable.GetString(101606));
-                        sql.Append(StringTable.GetString(302513) + msgID + StringTable.GetString(191814) + carInfo + StringTable.GetString(98654)
+                        sql.Append(StringTable.GetString(101452) + msgID + StringTable.GetString(98654) + EscapeSqlText(loginID) + StringTable.GetString(98654) + dataStarJson + StringTable.GetString(101606));
+                        sql.Append(StringTable.GetString(302513) + msgID + StringTable.GetString(191814) + EscapeSqlText(carInfo) + StringTable.GetString(98654)
                             + SingletonHolder093.Invoke().ToString(StringTable.GetString(61572)) + StringTable.GetString(98654)
                             + ServiceHolder049.Invoke(this) + StringTable.GetString(98654)
                             + SentinelHolder1222.Invoke(this) + StringTable.GetString(98654)
@@ -60,8 +60,8 @@ namespace EVTAVIA.Controllers {
                     string billInfo = StringTable.GetString(302470) + billCode;
                     msgID = InstanceHolder0557.Invoke(SingletonHolder0503.Invoke(EditionName));
                     StringBuilder sqlBill = new StringBuilder();
-                    sqlBill.Append(StringTable.GetString(101452) + msgID + StringTable.GetString(98654) + loginID + StringTable.GetString(98654) + dataStarJson + StringTable.GetString(101606));
-                    sqlBill.Append(StringTable.GetString(302513) + msgID + StringTable.GetString(191814) + billInfo + StringTable.GetString(98654)
+                    sqlBill.Append(StringTable.GetString(101452) + msgID + StringTable.GetString(98654) + EscapeSqlText(loginID) + StringTable.GetString(98654) + dataStarJson + StringTable.GetString(101606));
+                    sqlBill.Append(StringTable.GetString(302513) + msgID + StringTable.GetString(191814) + EscapeSqlText(billInfo) + StringTable.GetString(98654)
                         + SingletonHolder093.Invoke().ToString(StringTable.GetString(61572)) + StringTable.GetString(98654)
                         + ServiceHolder049.Invoke(this) + StringTable.GetString(98654)
                         + SentinelHolder1222.Invoke(this) + StringTable.GetString(98654)
@@ -75,7 +75,7 @@ namespace EVTAVIA.Controllers {
         public DataTable GetEtypeInfo(string carBillID) {
             DataTable dt = new DataTable();
             if ((string.IsNullOrEmpty(carBillID) ? 1 : 0) == IntConstants.GetInt(115884)) {
-                string strWhere = StaticHolder1253.Invoke(StringTable.GetString(302741), Holder0453.Invoke(carBillID, StringTable.GetString(28587), StringTable.GetString(98654)));
+                string strWhere = StaticHolder1253.Invoke(StringTable.GetString(302741), Holder0453.Invoke(EscapeSqlText(carBillID), StringTable.GetString(28587), StringTable.GetString(98654)));
                 dt = Holder008.Invoke(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), strWhere).Tables[IntConstants.GetInt(115888)];
             }
             return dt;
