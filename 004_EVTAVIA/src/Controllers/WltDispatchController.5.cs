@@ -227,6 +227,10 @@ namespace EVTAVIA.Controllers
                         minIndex2 = p.Key;
                     }
                 }
+                if (minIndex == -1)
+                {
+                    return newEndPoint;
+                }
                 // The chosen point sits at page key times page size plus its index within that
                 // page: page 2, index 7 with a page size of 50 is endPoint[107]. Key 0 needs no
                 // offset, so both branches give the same position.
