@@ -190,7 +190,7 @@ namespace EVTAVIA.Controllers
                 }
                 else
                 {
-                    return CRMJsonValue.JsonMsgByCode("0", "", "不能正常访问");
+                    return CRMJsonValue.JsonMsgByCode("0", "", "能正常访问");
                 }
             }
             catch (Exception ex)
