@@ -68,16 +68,20 @@ namespace EVTAVIA.Controllers
         public ActionResult SetTabSetings()
         {
             DataTable dt = TabSetBLL.GetRoleTabA(SessionHelper.GetConnProject(this), SessionHelper.GetLoginUserRoleID(this));
-            string UserID = "P000008700";
+            string strSql = "";
             foreach (DataRow dr in dt.Rows)
             {
                 string IsHideLast;
                 IsHideLast = Convert.ToInt32(dr["IsHide"]) != 0 ? "" : "1";
-                string[] Sql ={ UserID, "IF NOT EXISTS(SELECT ID FROM Sys_TableSetting WHERE TableName='felaAdd' AND IsAdmin=0 AND BillName='", dr["text"] == null ? null : dr["text"].ToString(), "') INSERT Sys_TableSetting (TableName, IsHide, BillName, TableCode, IsAdmin, EditTime) VALUES('felaAdd', '", IsHideLast, "', '", dr["text"] == null ? null : dr["text"].ToString(), "', '", dr["TableCode"] == null ? null : dr["TableCode"].ToString(), "', 0, getdate()) " };
-                UserID = TranDataToSql.ReturnSqlStringTran(Sql);
+                string[] Sql ={ strSql, "IF NOT EXISTS(SELECT ID FROM Sys_TableSetting WHERE TableName='felaAdd' AND IsAdmin=0 AND BillName='", dr["text"] == null ? null : dr["text"].ToString(), "') INSERT Sys_TableSetting (TableName, IsHide, BillName, TableCode, IsAdmin, EditTime) VALUES('felaAdd', '", IsHideLast, "', '", dr["text"] == null ? null : dr["text"].ToString(), "', '", dr["TableCode"] == null ? null : dr["TableCode"].ToString(), "', 0, getdate()) " };
+                strSql = TranDataToSql.ReturnSqlStringTran(Sql);
             }
-            UserID = UserID + "UPDATE Base_User SET SetIsHide=0;";
-            return ToJson(UserID);
+            strSql = strSql + "UPDATE Base_User SET SetIsHide=0;";
+            if (new DbHelperSQL(SessionHelper.GetConnProject(this)).ExecuteSql(strSql) > 0)
+            {
+                return ToJson(ErrorCode.Code0);
+            }
+            return ToJson(ErrorCode.Code23003);
         }
         /// <summary>
         /// 是否在工作首页显示表格
