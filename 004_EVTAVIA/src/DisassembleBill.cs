@@ -237,6 +237,13 @@ namespace EVTAVIA
 			{
 				return this._outfactorydate;
 			}
+			set
+			{
+				if ((this._outfactorydate != value))
+				{
+					this._outfactorydate = value;
+				}
+			}
 		}
 		
 		/// <summary>
