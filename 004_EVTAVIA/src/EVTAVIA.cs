@@ -444,7 +444,7 @@ namespace EVTAVIA
 		}
 
 		/// <summary>
-		/// There is no setter, so code can read this date but never assign it; LINQ to SQL fills
+		/// Code can read and assign this date; LINQ to SQL fills
 		/// _UseDate directly through Storage when it loads a row.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UseDate", DbType="DateTime")]
@@ -453,6 +453,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._UseDate;
+			}
+			set
+			{
+				if ((this._UseDate != value))
+				{
+					this._UseDate = value;
+				}
 			}
 		}
 
