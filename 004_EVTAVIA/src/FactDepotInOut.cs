@@ -569,9 +569,9 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// There is no setter, but LINQ to SQL fills and reads the _BillDate field directly through
+		/// LINQ to SQL fills and reads the _BillDate field directly through
 		/// Storage. Rows loaded from the table still carry their date. Code that builds a new
-		/// record cannot set the date through this property.
+		/// record can set the date through this property.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BillDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> BillDate
@@ -579,6 +579,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._BillDate;
+			}
+			set
+			{
+				if ((this._BillDate != value))
+				{
+					this._BillDate = value;
+				}
 			}
 		}
 		
