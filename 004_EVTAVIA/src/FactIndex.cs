@@ -234,6 +234,11 @@ namespace EVTAVIA {
 			get {
 				return this._checkTime;
 			}
+			set {
+				if ((this._checkTime != value)) {
+					this._checkTime = value;
+				}
+			}
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RedWord", DbType="Int")]
@@ -371,6 +376,11 @@ namespace EVTAVIA {
 			get {
 				return this._LastUpdateTime;
 			}
+			set {
+				if ((this._LastUpdateTime != value)) {
+					this._LastUpdateTime = value;
+				}
+			}
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Poster", DbType="VarChar(100)")]
@@ -389,6 +399,11 @@ namespace EVTAVIA {
 		public System.Nullable<System.DateTime> PostTime {
 			get {
 				return this._PostTime;
+			}
+			set {
+				if ((this._PostTime != value)) {
+					this._PostTime = value;
+				}
 			}
 		}
 		
