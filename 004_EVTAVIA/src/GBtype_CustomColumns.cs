@@ -67,7 +67,7 @@ namespace EVTAVIA
 		/// back after every insert and update, so a value set here before inserting is overwritten
 		/// rather than saved.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_ID", DbType="BigInt NOT NULL IDENTITY")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_ID", DbType="BigInt NOT NULL IDENTITY")]
         public long ID
 		{
 			get
