@@ -36,7 +36,7 @@ namespace EVTAVIA
 		/// Not database-generated, so the caller supplies ID. An object whose ID is never set
 		/// inserts 0.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL", IsPrimaryKey=true)]
         public int ID
 		{
 			get
