@@ -59,7 +59,7 @@ namespace EVTAVIA
         /// after each insert or update. Any value set before inserting is not the one that ends up
         /// stored.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_ID", DbType="Int NOT NULL IDENTITY")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_ID", DbType="Int NOT NULL IDENTITY")]
         public int ID
         {
             get
