@@ -52,10 +52,10 @@ namespace EVTAVIA
         }
 
         /// <summary>
-        /// Num is database-generated and synced back on every insert and update. It is excluded
-        /// from the WHERE clause of updates.
+        /// Num is database-generated and synced back on every insert and update. It is the primary
+        /// key that identifies the row in the WHERE clause of updates.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Int NOT NULL IDENTITY", IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.Never, AutoSync = AutoSync.Always, Storage = "_Num")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = global::System.Data.Linq.Mapping.UpdateCheck.Never, AutoSync = AutoSync.Always, Storage = "_Num")]
         public int Num
         {
             get
