@@ -197,8 +197,8 @@ namespace EVTAVIA
 			}
 		}
 		/// <summary>
-		/// There is no setter. LINQ to SQL writes the Storage field directly when loading, so this
-		/// holds a value only for rows read from the database. A new object leaves it null.
+		/// LINQ to SQL writes the Storage field directly when loading. A new object leaves it null
+		/// until a value is assigned.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_HandleDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> HandleDate
@@ -206,6 +206,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._HandleDate;
+			}
+			set
+			{
+				if ((this._HandleDate != value))
+				{
+					this._HandleDate = value;
+				}
 			}
 		}
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BillType", DbType="VarChar(100)", CanBeNull=true)]
