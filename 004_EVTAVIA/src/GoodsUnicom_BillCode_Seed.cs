@@ -42,7 +42,7 @@ namespace EVTAVIA
 		/// The column name starts with an underscore, hence the bracketed Name; the storage field
 		/// has a double underscore to avoid clashing with the property.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(DbType="Int NOT NULL IDENTITY", IsDbGenerated=true, UpdateCheck=UpdateCheck.Never, AutoSync=AutoSync.Always, Storage="__ID", Name="[_ID]")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never, AutoSync=AutoSync.Always, Storage="__ID", Name="[_ID]")]
 		public int _ID
 		{
 			get
