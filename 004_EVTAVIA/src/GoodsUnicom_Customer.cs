@@ -7,7 +7,7 @@ namespace EVTAVIA
 	/// <summary>
 	/// Maps to dbo.GoodsUnicom_Customer. The class does not implement INotifyPropertyChanged, so a
 	/// DataContext tracks changes by comparing each column against a snapshot taken when the row
-	/// was loaded. No column is marked IsPrimaryKey.
+	/// was loaded. The identity column Num is marked IsPrimaryKey.
 	/// </summary>
 	[Table(Name="dbo.GoodsUnicom_Customer")]
     public class GoodsUnicom_Customer
@@ -68,7 +68,7 @@ namespace EVTAVIA
         /// SubmitChanges this property holds the number the database chose. A value set here before
         /// inserting is overwritten.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Int NOT NULL IDENTITY", IsDbGenerated = true, UpdateCheck = UpdateCheck.Never, AutoSync = AutoSync.Always, Storage = "_Num")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = UpdateCheck.Never, AutoSync = AutoSync.Always, Storage = "_Num")]
         public int Num
         {
             get
