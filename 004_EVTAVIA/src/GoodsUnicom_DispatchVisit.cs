@@ -45,7 +45,7 @@ namespace EVTAVIA
         /// Identity assigned by SQL Server on insert. AutoSync.Always copies it back after
         /// SubmitChanges.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(IsDbGenerated = true, AutoSync = AutoSync.Always, Storage = "_Num", DbType = "Int NOT NULL IDENTITY")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.Always, Storage = "_Num", DbType = "Int NOT NULL IDENTITY")]
         public int Num
         {
             get
