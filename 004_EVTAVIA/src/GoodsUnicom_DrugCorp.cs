@@ -40,7 +40,7 @@ namespace EVTAVIA
         /// Identity column. SQL Server assigns it on insert, and AutoSync.Always reads it back
         /// after each submit.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Int NOT NULL IDENTITY", IsDbGenerated = true, UpdateCheck = UpdateCheck.Never, AutoSync = AutoSync.Always, Storage = "_Num")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = UpdateCheck.Never, AutoSync = AutoSync.Always, Storage = "_Num")]
         public int Num
         {
             get
