@@ -67,8 +67,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// This property has no setter, so code cannot assign Date_Timer. An inserted row sends
-		/// null for it unless the column is filled on the database side, and a loaded row keeps
+		/// Code can assign Date_Timer before insert. An inserted row sends null for it unless it
+		/// is set or the column is filled on the database side, and a loaded row keeps
 		/// whatever the database holds.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Date_Timer", DbType="DateTime")]
@@ -77,6 +77,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._Date_Timer;
+			}
+			set
+			{
+				if ((this._Date_Timer != value))
+				{
+					this._Date_Timer = value;
+				}
 			}
 		}
 		
