@@ -19,7 +19,7 @@ namespace EVTAVIA
 		/// The database assigns this identity on insert and AutoSync.Always reads it back after
 		/// every insert and update, so any value set before SubmitChanges is overwritten.
 		/// </summary>
-		[Column(IsDbGenerated = true, AutoSync = AutoSync.Always, Storage = "_Id", DbType="BigInt NOT NULL IDENTITY")]
+		[Column(IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.Always, Storage = "_Id", DbType="BigInt NOT NULL IDENTITY")]
 		public long Id
 		{
 			get
