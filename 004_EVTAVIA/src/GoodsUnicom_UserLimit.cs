@@ -51,7 +51,7 @@ namespace EVTAVIA {
         /// the INSERT and read back afterwards through AutoSync.Always, so a value assigned before
         /// submit is replaced.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Num", DbType="BigInt NOT NULL IDENTITY", IsDbGenerated=true, UpdateCheck=UpdateCheck.Never, AutoSync=AutoSync.Always)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Num", DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never, AutoSync=AutoSync.Always)]
         public long Num {
             get {
                 return this._Num;
