@@ -47,7 +47,7 @@ namespace EVTAVIA {
         /// AutoSync.Always. Since it does not set UpdateCheck.Never, it also takes part in the
         /// update check.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Num", DbType="BigInt NOT NULL IDENTITY", IsDbGenerated=true, AutoSync=AutoSync.Always)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Num", DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Always)]
         public long Num {
             get {
                 return this._Num;
