@@ -65,7 +65,7 @@ namespace EVTAVIA
 		/// AutoSync.Always reads it back after every submit, and lines that copy it must wait until
 		/// after the header's insert.
 		/// </summary>
-		[Column(IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_BillNumberId", DbType="Decimal(10,0) NOT NULL IDENTITY")]
+		[Column(IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_BillNumberId", DbType="Decimal(10,0) NOT NULL IDENTITY")]
 		public decimal BillNumberId
 		{
 			get
