@@ -37,7 +37,7 @@ namespace EVTAVIA
         /// insert and update (AutoSync.Always), so any value assigned here before insert is
         /// replaced.
         /// </summary>
-        [Column(Storage = "_ID", AutoSync = AutoSync.Always, DbType = "Int NOT NULL IDENTITY", IsDbGenerated = true)]
+        [Column(Storage = "_ID", AutoSync = AutoSync.Always, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
         public int ID
         {
             get { return this._ID; }
