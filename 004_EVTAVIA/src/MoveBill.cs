@@ -304,7 +304,7 @@ namespace EVTAVIA
         /// not sent on insert. AutoSync.Always reads the value back after both insert and update.
         /// After SubmitChanges, ID holds the key the database chose.
         /// </summary>
-        [Column(Storage="_ID", AutoSync=AutoSync.Always, DbType="Int NOT NULL IDENTITY", IsDbGenerated=true)]
+        [Column(Storage="_ID", AutoSync=AutoSync.Always, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
         public int ID
         {
             get
