@@ -685,7 +685,7 @@ namespace EVTAVIA
 		/// insert. AutoSync.Always reads the generated value back into _id after each submit, so id
 		/// is valid only after SubmitChanges.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", AutoSync=AutoSync.Always, DbType="Int NOT NULL IDENTITY", IsDbGenerated=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", AutoSync=AutoSync.Always, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int id
 		{
 			get
