@@ -28,7 +28,7 @@ namespace EVTAVIA
 		/// IsDbGenerated with AutoSync.Always means SQL Server assigns the identity and LINQ to SQL
 		/// reads it back after insert and update, so a value set here before insert is not stored.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_ID", DbType="Int NOT NULL IDENTITY")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_ID", DbType="Int NOT NULL IDENTITY")]
 		public int ID
 		{
 			get
