@@ -608,6 +608,13 @@ namespace EVTAVIA
 			{
 				return this._checkTime;
 			}
+			set
+			{
+				if ((this._checkTime != value))
+				{
+					this._checkTime = value;
+				}
+			}
 		}
 	}
 }
