@@ -25,7 +25,7 @@ namespace EVTAVIA
         /// The database assigns this identity on insert, and AutoSync.Always copies the generated
         /// value back into the object after each insert or update.
         /// </summary>
-        [Column(IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_ID", DbType="Int NOT NULL IDENTITY")]
+        [Column(IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Always, Storage="_ID", DbType="Int NOT NULL IDENTITY")]
         public int ID
         {
             get
