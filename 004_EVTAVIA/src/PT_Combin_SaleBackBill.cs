@@ -8,7 +8,7 @@ namespace EVTAVIA
 
 	/// <summary>
 	/// Maps one line of a returned bundled-product sale bill to the dbo.PT_Combin_SaleBackBill
-	/// table. No column is marked as the primary key. Setters raise no change notifications, so
+	/// table. The ID column is marked as the primary key. Setters raise no change notifications, so
 	/// LINQ to SQL finds edits by comparing each column with the value it first loaded.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.PT_Combin_SaleBackBill")]
@@ -423,7 +423,7 @@ namespace EVTAVIA
 		/// statements and, because AutoSync is Always, reads it back after every insert and update.
 		/// Any value set here before saving is replaced.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.Always, DbType="Int NOT NULL IDENTITY", IsDbGenerated=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.Always, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int ID
 		{
 			get
