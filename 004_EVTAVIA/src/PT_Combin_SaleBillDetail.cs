@@ -386,9 +386,8 @@ namespace EVTAVIA
 		}
 
 		/// <summary>
-		/// This property has only a getter. LINQ to SQL still fills it from the DateTime column on
-		/// load, because the Column attribute names the backing field as Storage. Code outside the
-		/// class cannot assign it.
+		/// LINQ to SQL fills this property from the DateTime column on load, because the Column
+		/// attribute names the backing field as Storage.
 		/// </summary>
 		[Column(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -396,6 +395,15 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				System.Nullable<System.DateTime> v = this._OutFactoryDate;
+				System.Nullable<System.DateTime> v2 = value;
+				if ((((v.GetValueOrDefault() == v2.GetValueOrDefault()) && (v.HasValue == v2.HasValue)) != true))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 
