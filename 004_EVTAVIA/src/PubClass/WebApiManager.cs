@@ -20,7 +20,12 @@ namespace EVTAVIA.PubClass
         /// <returns></returns>
         public static HttpResponseMessage WebApiHelper(string wmsCalss, string className, dynamic jsonData)
         {
-            if (apiDictionary.Keys.Contains(wmsCalss) == false)
+            bool exists;
+            lock (objs)
+            {
+                exists = apiDictionary.ContainsKey(wmsCalss);
+            }
+            if (exists == false)
             {
                 Assembly assembly = Assembly.Load(Assembly.GetExecutingAssembly().FullName);
 
@@ -37,7 +42,10 @@ namespace EVTAVIA.PubClass
             else
             {
                 object o;
-                apiDictionary.TryGetValue(wmsCalss, out o);
+                lock (objs)
+                {
+                    apiDictionary.TryGetValue(wmsCalss, out o);
+                }
                 return GetWmsMethod(o, className, jsonData);
             }
         }
