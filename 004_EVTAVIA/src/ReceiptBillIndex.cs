@@ -128,7 +128,7 @@ namespace EVTAVIA
 		/// every submit. Any value set before an insert is not sent. Decimal(10,0) holds only whole
 		/// numbers of up to ten digits.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BillNumberID", AutoSync=AutoSync.Always, DbType="Decimal(10,0) NOT NULL IDENTITY", IsDbGenerated=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BillNumberID", AutoSync=AutoSync.Always, DbType="Decimal(10,0) NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public decimal BillNumberID
 		{
 			get
