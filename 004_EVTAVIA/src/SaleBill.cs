@@ -400,9 +400,8 @@ namespace EVTAVIA
         }
 
         /// <summary>
-        /// This property has no setter, so code outside the class cannot change it. LINQ to SQL
-        /// still fills it from the row through the _OutFactoryDate storage field. Because the field
-        /// is only set by loading, new instances leave it null.
+        /// LINQ to SQL fills it from the row through the _OutFactoryDate storage field. New
+        /// instances leave it null until a value is assigned.
         /// </summary>
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_OutFactoryDate", DbType = "DateTime")]
         public System.Nullable<System.DateTime> OutFactoryDate
@@ -410,6 +409,16 @@ namespace EVTAVIA
             get
             {
                 return this._OutFactoryDate;
+            }
+            set
+            {
+                System.Nullable<System.DateTime> v_old = this._OutFactoryDate;
+                System.Nullable<System.DateTime> v_new = value;
+                bool vc_IsModified = ((v_old.HasValue != v_new.HasValue) || (v_new.HasValue && (((System.DateTime)(v_old)) != ((System.DateTime)(v_new)))));
+                if (vc_IsModified)
+                {
+                    this._OutFactoryDate = value;
+                }
             }
         }
 
