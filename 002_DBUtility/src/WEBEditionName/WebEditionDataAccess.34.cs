@@ -127,14 +127,14 @@ namespace DBUtility.WEBEditionName
         {
 
             //获取明细权限设置范围
-            string allsql = string.Format(@"select WLT_Basicrights.LimitType from WLT_Basicrights where LimitId='{0}'", EscapeSqlValue(LimitId));
+            string allsql = string.Format(@"select count(*) from WLT_LimitGroup inner join WLT_Basicrights on WLT_Basicrights.LimitId = WLT_LimitGroup.LimitId where WLT_Basicrights.LimitId='{0}'", EscapeSqlValue(LimitId));
 
             count = Convert.ToInt32(SQLHelper.ExecuteScalar(DalSql.GetConnection(DBName), allsql));
 
             string pageSql = string.Format(@"select * from (select List.*,ROW_NUMBER() ");
             pageSql = pageSql + string.Format(@"
                         OVER({0}) as RowNumber
-                        from (select WLT_LimitGroup.*,WLT_Basicrights.LimitType from WLT_LimitGroup inner join WLT_Basicrights on WLT_Basicrights.LimitId = WLT_LimitGroup.LimitId )List where RowNumber>{1} and RowNumber<={2} and List.LimitType='{3}'", sort, page, page + pagesize, EscapeSqlValue(LimitId));
+                        from (select WLT_LimitGroup.*,WLT_Basicrights.LimitType from WLT_LimitGroup inner join WLT_Basicrights on WLT_Basicrights.LimitId = WLT_LimitGroup.LimitId where WLT_Basicrights.LimitId='{3}')List)t where RowNumber>{1} and RowNumber<={2}", sort, page, page + pagesize, EscapeSqlValue(LimitId));
             return SQLHelper.ExecuteDataset(DalSql.GetConnection(DBName), pageSql).Tables[0];
         }
 
@@ -156,9 +156,8 @@ namespace DBUtility.WEBEditionName
 
         public override bool UpdateLimitGroupSetList(string LimitValue, string LimitId, string LimitType, string DBName)
         {
-            LimitType = LimitType.Replace(",", "'");
             LimitType = "," + LimitType + ",";
-            string UpdateSql = string.Format(@"update WLT_BasicRights set Settings='{0}' where LimitId='{1}'and CHARINDEX(RoleID,'{2}')>0", EscapeSqlValue(LimitValue), EscapeSqlValue(LimitId), EscapeSqlValue(LimitType));
+            string UpdateSql = string.Format(@"update WLT_BasicRights set Settings='{0}' where LimitId='{1}'and CHARINDEX(','+RoleID+',','{2}')>0", EscapeSqlValue(LimitValue), EscapeSqlValue(LimitId), EscapeSqlValue(LimitType));
             return SQLHelper.ExecuteNonQuery(DalSql.GetConnection(DBName), UpdateSql) > 0;
         }
 
@@ -172,7 +171,7 @@ namespace DBUtility.WEBEditionName
             //分页
             pageSql = pageSql + string.Format(@"
                         OVER( order by List.PtypeCode) as RowNumber
-                        from (select RIGHT('0000'+CONVERT(varchar(12),row_number() OVER( order  by [Code] asc)),4) as PtypeCode,[Code] as Ptype,Blank,Remark from WLT_PtypeGroup where PtypeCode!='0000')List)where RowNumber>{0} and RowNumber<={1}", page, page + pagesize);
+                        from (select RIGHT('0000'+CONVERT(varchar(12),row_number() OVER( order  by [Code] asc)),4) as PtypeCode,[Code] as Ptype,Blank,Remark from WLT_PtypeGroup where [Code]!='0000')List)t where RowNumber>{0} and RowNumber<={1}", page, page + pagesize);
 
             string strCount = string.Format(@"select count(*) from WLT_PtypeGroup where Code!='0000'");
             count = Convert.ToInt32(SQLHelper.ExecuteScalar(DalSql.GetConnection(DBName), strCount));
@@ -182,7 +181,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetPtypeGroupSet(string PtypeCode, int pagesize, int page, ref int count, string DBName)
         {
             string strCount = string.Format(@"select count(*) from (select List.*,ROW_NUMBER() over(order by List.PtypeCode) as RowNumber 
-                                                 from (select RIGHT('0000'+CONVERT(varchar(12),row_number() OVER( order  by [Code] asc)),4) as PtypeCode,[Code] as Ptype,Blank,Remark from WLT_PtypeGroup where PtypeCode!='0000')List 
+                                                 from (select RIGHT('0000'+CONVERT(varchar(12),row_number() OVER( order  by [Code] asc)),4) as PtypeCode,[Code] as Ptype,Blank,Remark from WLT_PtypeGroup where [Code]!='0000')List 
                                                  where List.Ptype = '{0}' or List.Blank like '%{0}%')t", EscapeSqlValue(PtypeCode));
             count = Convert.ToInt32(SQLHelper.ExecuteScalar(DalSql.GetConnection(DBName), strCount));
 
