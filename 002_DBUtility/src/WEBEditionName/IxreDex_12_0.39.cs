@@ -11,7 +11,7 @@ namespace DBUtility.WEBEditionName
             bool isreturn = false;
             try
             {
-                string sql = string.Concat(StringTable.GetString(2830389), typeid, StringTable.GetString(7386));
+                string sql = string.Concat(StringTable.GetString(2830389), EscapeSqlLiteral(typeid), StringTable.GetString(7386));
                 DataTable dt1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[0];
                 if (dt1.Rows.Count > 0)
                 {
