@@ -229,6 +229,10 @@ WHERE  ST.Deleted = 0 AND BT.Used = 1 AND BT.Deleted = 0 AND BT.SortTypeID = @id
 ";
                     break;
             }
+            if (string.IsNullOrEmpty(sql))
+            {
+                return new DataTable();
+            }
 
             SqlParameter[] btc =
                 {
