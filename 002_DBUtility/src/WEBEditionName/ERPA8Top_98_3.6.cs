@@ -150,6 +150,10 @@ namespace DBUtility.WEBEditionName
             {
                 unitsType = LiteralStrings.GetString(99303);
             }
+            if (string.IsNullOrEmpty(unitsType))
+            {
+                return new DataTable();
+            }
             System.Data.SqlClient.SqlParameter parentid = SqlParameterFactory.Create(LiteralStrings.GetString(99511), id);
             DbHelperSQL dbHelper = ConnectionFactory.GetDbHelper(DBName);
             System.Data.SqlClient.SqlParameter[] b = SqlParameterArrayFactory.CreateArray(IntLookup.GetInt(33456));
