@@ -143,6 +143,10 @@ namespace DBUtility.WEBEditionName
             {
                 returnstr = StringTable.GetString(99303);
             }
+            if (string.IsNullOrEmpty(returnstr))
+            {
+                return new DataTable();
+            }
             SqlParameter spidTest = SingletonSentinel126.CreateParameter(StringTable.GetString(99511), id);
             DbHelperSQL baseDbHelper = InstanceHolder1363.GetDbHelper(DBName);
             SqlParameter[] parameters = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(127876));
