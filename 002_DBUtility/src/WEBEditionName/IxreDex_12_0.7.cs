@@ -18,6 +18,10 @@ namespace DBUtility.WEBEditionName
                     type = "GetClassificationBProperty";
                     break;
             }
+            if (string.IsNullOrEmpty(type))
+            {
+                return new DataTable();
+            }
             #region SqlParameter参数
             SqlParameter parameter1 = new SqlParameter("@Type", id);
             #endregion
