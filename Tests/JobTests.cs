@@ -928,5 +928,39 @@ namespace Tests
             Assert.Equal(new[] { "U4" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["UserCode"]));
             Assert.Equal(3, total);
         }
+
+        // W17 (WebEditionDataAccess edition, DataQueryController.GetCustomer): the customers of the chosen groups a page at a time after the rows skipped, highest group id first, with the count of all.
+        [Fact]
+        public void CustomerListOfTheWebEditionPagesTheCustomersOfTheGroups()
+        {
+            Sql("jobs320", "create table CMCustomer(ID int, name nvarchar(50), Customercode nvarchar(50), sex nvarchar(10), telephone nvarchar(50), mobile nvarchar(50), email nvarchar(50), fax nvarchar(50), log nvarchar(50),"
+                + " address nvarchar(50), dob datetime, Postcode nvarchar(10), rdate datetime, uid nvarchar(50), idcard nvarchar(50), Nationality nvarchar(50), Nation nvarchar(50), Salutation nvarchar(50), Tyalling nvarchar(50),"
+                + " Nature nvarchar(50), Educated nvarchar(50), Calling nvarchar(50), Marriage nvarchar(50), Hobby nvarchar(50), HomPage nvarchar(50), Company nvarchar(50), Branch nvarchar(50), PYShort nvarchar(50),"
+                + " cgid int, CITypeID int, Customername nvarchar(50))");
+            Sql("jobs320", "create table cusg(id int, parid int); create table CMIndustryType(CITypeID int, CIName nvarchar(50), Customername nvarchar(50));"
+                + " create table CMCustomerGroupList(CustomerGroupId int, CustomerGroupName nvarchar(50), CustomerName nvarchar(50))");
+            Sql("jobs320", "insert into cusg values(1, 5), (2, 5), (3, 6), (4, 5); insert into CMCustomer(ID, name, cgid) values(1, 'A', 1), (2, 'B', 2), (3, 'C', 3), (4, 'D', 4)");
+
+            var edition = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("WebEditionDataAccess");
+            Func<int, string> page = skip => string.Join(",", edition.GetCustomer("", 2, skip, "5", "jobs320").Rows.Cast<System.Data.DataRow>().Select(r => r["name"]));
+            Assert.Equal("D,B", page(0));
+            Assert.Equal("A", page(2));
+            Assert.Equal(3, edition.GetCustomerCount("", "5", "jobs320"));
+        }
+
+        // W28 (WebEditionDataAccess edition, WltDispatchController.GetDetailDispatchPtypeList): without dates or employee, the products of the dispatch bills, summed per bill and product, with the count of those rows.
+        [Fact]
+        public void DispatchProductListOfTheWebEditionWithoutFiltersSumsTheProductsOfTheDispatchBills()
+        {
+            Sql("jobs321", "create table billmain(ID int, BillDate datetime, BillNumber nvarchar(50), EmployeeName nvarchar(50), BillStatus nvarchar(10), BillType nvarchar(50));"
+                + " create table billdetail(HeadID int, PType_ID nvarchar(50), RateBatch nvarchar(50), Qty float, TotalAmount float); create table productinfo(PTypeID nvarchar(50), PTypeName nvarchar(50))");
+            Sql("jobs321", "insert into billmain values(1, '2026-03-01', 'B1', 'Ann', '1', 'SendHead'), (2, '2026-03-02', 'B2', 'Ann', '2', 'SendHead'), (3, '2026-03-03', 'B3', 'Bo', '1', 'Other');"
+                + " insert into billdetail values(1, 'P1', '', 2, 20), (1, 'P1', '', 3, 30), (1, 'P2', '', 1, 5), (3, 'P1', '', 9, 90); insert into productinfo values('P1', 'Cup'), ('P2', 'Pen')");
+
+            int total = 0;
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("WebEditionDataAccess").GetDetailDispatchPtypeList("", "", "", "", "", ref total, 1, 10, "jobs321");
+            Assert.Equal(new[] { "B1:P1:5", "B1:P2:1", "B2::" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["BillNumber"] + ":" + r["PType_ID"] + ":" + r["QTY"]));
+            Assert.Equal(3, total);
+        }
     }
 }
