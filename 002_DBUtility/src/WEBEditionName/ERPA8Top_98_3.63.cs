@@ -66,7 +66,7 @@ namespace DBUtility.WEBEditionName
                 string sql = string.Concat(sListValue);
                 for (int i = 0; i < bTypes.Length; i = i + 1)
                 {
-                    string str = bTypes[i].Substring(0, bTypes[i].IndexOf('$')).Replace("'", "''''");
+                    string str = (bTypes[i].IndexOf('$') < 0 ? bTypes[i] : bTypes[i].Substring(0, bTypes[i].IndexOf('$'))).Replace("'", "''''");
                     if (str == "0")
                     {
                         sql = sql + string.Format("'{0}'", 0);
