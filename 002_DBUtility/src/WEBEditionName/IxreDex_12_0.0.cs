@@ -212,7 +212,7 @@ where m.CouponFID='{0}' and t.IsStop=0 "
                     , EscapeSql(billNid), EscapeSql(TypeUseruuID), DateTime.Now.ToString("yyyy-MM-dd"), EscapeSql(BillType));
                 for (int i = 0; i < arrBtypeid.Count(); i++)
                 {
-                    string strBtypeid = EscapeSql(arrBtypeid[i].Substring(0, arrBtypeid[i].IndexOf('@')));
+                    string strBtypeid = EscapeSql(arrBtypeid[i].IndexOf('@') < 0 ? arrBtypeid[i] : arrBtypeid[i].Substring(0, arrBtypeid[i].IndexOf('@')));
                     if (strBtypeid == "0")
                     {
                         sql = sql + string.Format(" and (1={0}", 1);
