@@ -145,6 +145,7 @@ namespace DBUtility.WEBEditionName
                     else filterText = Lookups.BuilderText.ToText(filterValue);
                     filterCondition = Lookups.FilterAppender.Append(filterText, Literal(937788), CellText(dtCheckOut, 202088, 937793), Literal(938572));
                 }
+                if (RowCount(dtCheckOut) == 0) return;
 
                 string sqlMain = Lookups.SqlFormatter.Format(Literal(2280616), CellText(dtCheckOut, 202092, 939477));
                 dtCheckOut = QueryTable(DBName, sqlMain, 202096);
