@@ -962,5 +962,42 @@ namespace Tests
             Assert.Equal(new[] { "B1:P1:5", "B1:P2:1", "B2::" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["BillNumber"] + ":" + r["PType_ID"] + ":" + r["QTY"]));
             Assert.Equal(3, total);
         }
+
+        private sealed class AuditTypes : DailyOfficeController
+        {
+            public AuditTypes(NameValueCollection form)
+            {
+                Initialize(new RequestContext(new SignedIn("7", form), new RouteData()));
+                ValueProvider = new NameValueCollectionValueProvider(form, System.Globalization.CultureInfo.InvariantCulture);
+            }
+
+            // As the pages encrypt the approvers for HashHelper.DecryptString (key "123").
+            public static string Encrypt(string text)
+            {
+                byte[] key = System.Text.Encoding.ASCII.GetBytes(BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes("123"))).Replace("-", "").Substring(0, 8));
+                using (System.Security.Cryptography.DESCryptoServiceProvider des = new System.Security.Cryptography.DESCryptoServiceProvider())
+                {
+                    byte[] data = System.Text.Encoding.UTF8.GetBytes(text);
+                    return Convert.ToBase64String(des.CreateEncryptor(key, key).TransformFinalBlock(data, 0, data.Length));
+                }
+            }
+        }
+
+        // W8 (DailyOfficeController.UpdateAttenceAuditType): a new audit type keeps the name, code and department the page sends, with its approvers in order.
+        [Fact]
+        public void NewAttendanceAuditTypeKeepsTheSentNameCodeAndDepartment()
+        {
+            Sql("", "create table Query_UserKaoQinAuditType(KID int, AuditType nvarchar(50), DeptID nvarchar(50), TypeName nvarchar(50), TypeCode nvarchar(50), Sort nvarchar(10), UpdateTime nvarchar(20))");
+            Sql("", "create table Query_UserKaoQinAuditSet(AuditType nvarchar(50), DeptID nvarchar(50), UserID nvarchar(50), Sort nvarchar(10), UpdateTime nvarchar(20))");
+
+            NameValueCollection form = new NameValueCollection { ["DeptID"] = "D01", ["TypeName"] = "Leave", ["TypeCode"] = "L1",
+                ["EncryptUray4"] = AuditTypes.Encrypt("U3"), ["EncryptUray6"] = AuditTypes.Encrypt("U4"), ["EncryptUray5"] = AuditTypes.Encrypt("U1,U2") };
+            Assert.Equal("1", Assert.IsType<System.Web.Mvc.ContentResult>(new AuditTypes(form).UpdateAttenceAuditType()).Content);
+
+            System.Data.DataRow type = Db("").Query("select * from Query_UserKaoQinAuditType").Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("D010001:D01:Leave:L1", type["AuditType"] + ":" + type["DeptID"] + ":" + type["TypeName"] + ":" + type["TypeCode"]);
+            Assert.Equal(new[] { "D010001:U1:1", "D010001:U2:2" }, Db("").Query("select * from Query_UserKaoQinAuditSet order by Sort").Tables[0].Rows
+                .Cast<System.Data.DataRow>().Select(r => r["AuditType"] + ":" + r["UserID"] + ":" + r["Sort"]));
+        }
     }
 }
