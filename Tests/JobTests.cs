@@ -999,5 +999,14 @@ namespace Tests
             Assert.Equal(new[] { "D010001:U1:1", "D010001:U2:2" }, Db("").Query("select * from Query_UserKaoQinAuditSet order by Sort").Tables[0].Rows
                 .Cast<System.Data.DataRow>().Select(r => r["AuditType"] + ":" + r["UserID"] + ":" + r["Sort"]));
         }
+
+        // W28 (WltDispatchController.GetDistinct): with no end points to put in order, the answer is a success with empty data.
+        [Fact]
+        public void DispatchRouteOrderOfNoEndPointsIsASuccessWithEmptyData()
+        {
+            JObject reply = JObject.Parse(new WltDispatchController().GetDistinct("121.47,31.23", new System.Collections.Generic.List<WltDispatchController.CusAddress>(), ""));
+            Assert.Equal(1, (int)reply["errorcode"]);
+            Assert.Equal("", (string)reply["data"]);
+        }
     }
 }
