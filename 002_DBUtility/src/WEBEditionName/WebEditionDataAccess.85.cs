@@ -69,7 +69,7 @@ namespace DBUtility.WEBEditionName
             // the range open.
             if (!string.IsNullOrEmpty(BeginDate) || !string.IsNullOrEmpty(EndDate))
             {
-                query = string.Concat(query, i == 0 ? "where" : "and", string.IsNullOrEmpty(EndDate) ? string.Format(@" BillDate >= '{0}' ", EscapeSql(BeginDate)) : string.IsNullOrEmpty(BeginDate) ? string.Format(@" BillDate <= '{0}' ", EscapeSql(EndDate)) : string.Format(@" BillDate BETWEEN '{0}' and '{1}' ", EscapeSql(BeginDate), EscapeSql(EndDate)));
+                query = string.Concat(query, i == 0 ? "where" : "and", BillDateRange(BeginDate, EndDate));
                 i++;
             }
             if (!string.IsNullOrEmpty(ShareUser))
@@ -128,7 +128,7 @@ namespace DBUtility.WEBEditionName
             // Setting either date adds the range; a missing bound leaves that side open.
             if (!string.IsNullOrEmpty(dispatchDate_begin) || !string.IsNullOrEmpty(dispatchDate_end))
             {
-                query = string.Concat(query, i == 0 ? "where" : "and", string.IsNullOrEmpty(dispatchDate_end) ? string.Format(@" BillDate >= '{0}' ", EscapeSql(dispatchDate_begin)) : string.IsNullOrEmpty(dispatchDate_begin) ? string.Format(@" BillDate <= '{0}' ", EscapeSql(dispatchDate_end)) : string.Format(@" BillDate BETWEEN '{0}' and '{1}' ", EscapeSql(dispatchDate_begin), EscapeSql(dispatchDate_end)));
+                query = string.Concat(query, i == 0 ? "where" : "and", BillDateRange(dispatchDate_begin, dispatchDate_end));
                 i++;
             }
             if (!string.IsNullOrEmpty(userid))
@@ -162,7 +162,7 @@ namespace DBUtility.WEBEditionName
             // status condition is applied after the join, through query2.
             if (!string.IsNullOrEmpty(dispatchDate_begin) || !string.IsNullOrEmpty(dispatchDate_end))
             {
-                query = string.Concat(query, i == 0 ? "where" : "and", string.IsNullOrEmpty(dispatchDate_end) ? string.Format(@" BillDate >= '{0}' ", EscapeSql(dispatchDate_begin)) : string.IsNullOrEmpty(dispatchDate_begin) ? string.Format(@" BillDate <= '{0}' ", EscapeSql(dispatchDate_end)) : string.Format(@" BillDate BETWEEN '{0}' and '{1}' ", EscapeSql(dispatchDate_begin), EscapeSql(dispatchDate_end)));
+                query = string.Concat(query, i == 0 ? "where" : "and", BillDateRange(dispatchDate_begin, dispatchDate_end));
                 i++;
             }
             if (!string.IsNullOrEmpty(userid))
@@ -207,6 +207,14 @@ namespace DBUtility.WEBEditionName
             return dt_layout;
         }
         #endregion
+
+        /// <summary>
+        /// The BillDate condition for a range: a missing bound leaves that side of the range open.
+        /// </summary>
+        private static string BillDateRange(string begin, string end)
+        {
+            return string.IsNullOrEmpty(end) ? string.Format(@" BillDate >= '{0}' ", EscapeSql(begin)) : string.IsNullOrEmpty(begin) ? string.Format(@" BillDate <= '{0}' ", EscapeSql(end)) : string.Format(@" BillDate BETWEEN '{0}' and '{1}' ", EscapeSql(begin), EscapeSql(end));
+        }
 
         private static string EscapeSql(string value)
         {
