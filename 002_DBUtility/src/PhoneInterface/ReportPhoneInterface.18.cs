@@ -52,26 +52,7 @@ namespace DBUtility.PhoneInterface
             {
                 where += string.Format("AND djr = '{0}'", EscapeSqlValue(EtypeId));
             }
-            StringBuilder sb = strSql.AppendFormat(@" and lc_state not in('申请','拒绝')");
-            StringBuilder and = strSql.AppendFormat(@" and lc_state in('申请','已阅','拒绝') and confirmstate='1'");
-            StringBuilder cmd = strSql.AppendFormat(@" and lc_state in('申请','拒绝','')");
-            StringBuilder doc = strSql.AppendFormat(@" and lc_state = '申请' and etype='-1' and confirmstate='1'");
-            StringBuilder drw = strSql.AppendFormat(@" and lc_state = '拒绝' and confirmstate='1'");
-            if (siteFunction == true)
-            {
-                StringBuilder drz = strSql.AppendFormat(@" and lc_state = '' and confirmstate='1'");
-            }
-            StringBuilder dsc = strSql.AppendFormat(@" and lc_state in('北京','上海','广州','抄报','已阅')");
-            StringBuilder dsf = strSql.AppendFormat(@" and lc_state in('广州','上海','北京','已阅')");
-            StringBuilder dsi = strSql.AppendFormat(@" and lc_state in('通过','已阅')");
-            StringBuilder dsl = strSql.AppendFormat(" and lc_state in('抄报','已阅')");
-            StringBuilder dso = strSql.AppendFormat(" and lc_state in('未付款','已阅')");
-            StringBuilder dsr = strSql.AppendFormat(" and lc_state in('已阅')");
-            StringBuilder dsu = strSql.AppendFormat(" and lc_state in('已付款','已阅')");
-            StringBuilder dsx = strSql.AppendFormat(@" and lc_state not in ('申请','拒绝') and confirmstate='0'");
-            StringBuilder dta = strSql.Append(@" and lc_state not in('申请','拒绝') and confirmstate='1' and (confirmuserid='{0}' or confirmuserid = '')");
-            StringBuilder dtd = strSql.AppendFormat(@" and confirmstate = '1'");
-            StringBuilder dte = strSql.Clear();
+            StringBuilder dte = strSql;
             string[] dtf = new string[5];
             dtf[0] = " SELECT * FROM (SELECT hrm_Bustrip.KeyID bustripid,Number,djr,djrname,total aa,hrm_depart.dname,hrm_depart.parent,djsm shuoming,dji jiaotongfei,dshuoming,canyins,djdate,qq.state,SZGJKeyId,zsje,CreateBy,hrm_Bustrip.CheckState,lc_state,hrmuser.keyid createbyid,GetDate() subdate,hrm_office.KeyID officeid FROM dbo.hrm_Bustrip INNER JOIN hrm_emp WITH(NOLOCK) ON hrm_bustrip.djr = hrm_emp.KeyID LEFT JOIN hrm_depart WITH(NOLOCK) ON hrm_emp.dprotmentId = hrm_depart.KeyID LEFT JOIN hrm_office WITH(NOLOCK) ON hrm_emp.OfficeId = hrm_office.KeyID OUTER APPLY (SELECT TOP 1 SUM(zsje) AS total FROM hrm_exp_detail WHERE pid = hrm_Bustrip.Keyid GROUP BY ParentCode) AS total "
                 + " Left join (SELECT top 1 STUSER.MEMO AS State,lzlsh,brand_id FROM dbo.[SPGWorkFlows] INNER JOIN [dbo].[STUSER] ON [dbo].[SPGWorkFlows].[TO_USER] = CAST([dbo].[STUSER].[ID] AS VARCHAR(50)) WHERE COLOR='0000ff' and objecttype='hrm_bustrip' order by lcid desc) qq on qq.brand_id=hrm_Bustrip.keyid Left join (select max(SZGJKeyId) as SZGJKeyId,Sum(zsje) AS zsje,pid from hrm_exp_detail group by pid) a on a.pid=hrm_Bustrip.keyid Left join (select (Initials+' '+Name) as createby,KeyID from S_UserInfo) as s_userinfo on s_userinfo.KeyID=hrm_Bustrip.djr left join hrm_emp as hrmuser WITH(NOLOCK) on hrmuser.UserId=s_userinfo.KeyID "
@@ -82,18 +63,6 @@ namespace DBUtility.PhoneInterface
             dtf[4] = "' and confirmstate!='2' and ishidden=0 ";
             StringBuilder dtq = dte.Append(string.Concat(dtf));
             StringBuilder dtu = strSql.Append(" ) aa Where 1=1 " + where);
-            int filterEnd = strSql.Length;
-            StringBuilder dtx = strSql.Append(@" and lc_state not in('申请','拒绝')");
-            StringBuilder dua = strSql.Append(@" and lc_state in('申请','已阅','拒绝') and confirmstate='1'");
-            StringBuilder dud = strSql.Append(@" and lc_state in('申请','拒绝','')");
-            StringBuilder dug = strSql.Append(@" and lc_state = '申请' and etype='-1' and confirmstate='1'");
-            StringBuilder duj = strSql.Append(@" and lc_state = '拒绝' and confirmstate='1'");
-            StringBuilder dum = strSql.Append(@" and lc_state in('北京','上海','广州','抄报','已阅')");
-            if (siteFunction == true)
-            {
-                StringBuilder dup = strSql.Append(@" and lc_state = '' and confirmstate='1'");
-            }
-            strSql.Length = filterEnd;
 
             var files = new Dictionary<string, object>()
             {
