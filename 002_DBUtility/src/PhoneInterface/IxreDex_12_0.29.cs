@@ -53,9 +53,8 @@ namespace DBUtility.PhoneInterface
                     DiningTableName = "GetGiftDetailedReport_" + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.startDate, "DB_DATE_RQ", true) + "_" + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.endDate, "DB_DATE_RQ", true) + ".xml";
                 }
 
-                timeBetween = " and d.DateTime between " + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.startDate, "DB_DATETIME3", true) + "  and  " + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.endDate, "DB_DATETIME3", true);
-
                 whereSql = " and d.DateTime between " + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.startDate, "DB_DATETIME3", true) + "  and  " + Operate.DSToDate(back.reportFormsInfoObj.timeBetween.endDate, "DB_DATETIME3", true);
+                timeBetween = whereSql;
             }
             else if (Operate.DSToStr(back.reportFormsInfoObj.timeBetween, "B").Equals("S"))
             {
