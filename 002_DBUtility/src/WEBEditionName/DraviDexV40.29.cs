@@ -75,31 +75,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder StrsourceStr = new StringBuilder();
             if (TypeName.Equals("备份时间"))
             {
-                string strType = string.Empty;
-                if (TypeName.Equals("备份时间"))
-                {
-                    if (TypeValues.Equals("整合的数据库"))
-                    {
-                        strType = "0";
-                    }
-                    else if (TypeValues.Equals("单个分开的数据库"))
-                    {
-                        strType = "1";
-                    }
-                    else if (TypeValues.Equals("在指定的一个时间备份一次"))
-                    {
-                        strType = "2";
-                    }
-                    else if (TypeValues.Equals("每天间隔多长时间备份一次"))
-                    {
-                        strType = "3";
-                    }
-                    else
-                    {
-                        strType = "";
-                    }
-                }
-                StrsourceStr.Append(string.Format(@"UPDATE " + Utils.Loginkeyll + " SET SystemStatusValues='{0}',SetUpDate='{3}' WHERE TypeName='{1}'", EscapeSqlLiteral(TypeValues), EscapeSqlLiteral(TypeName), strType, DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss")));
+                StrsourceStr.Append(string.Format(@"UPDATE " + Utils.Loginkeyll + " SET SystemStatusValues='{0}',SetUpDate='{2}' WHERE TypeName='{1}'", EscapeSqlLiteral(TypeValues), EscapeSqlLiteral(TypeName), DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss")));
             }
             else
             {
