@@ -37,26 +37,11 @@ namespace DBUtility.WEBEditionName
 
             if (begindate.Trim() != "" || enddate.Trim() != "") {
 
-                string[] Sql000 = new string[] { 
-                    btypeidSql, 
-                    begindate.Trim() != "" ? " and LIMITDATE>='" + begindate + "'" : "", 
-                    enddate.Trim() != "" ? " and LIMITDATE<='" + enddate + "'" : "" 
-                };
-                btypeidSql = string.Concat(Sql000);
-
-                string[] Sql001 = new string[] { 
-                    endtypeidSql, 
-                    begindate.Trim() != "" ? " and LIMITDATE>='" + begindate + "'" : "", 
-                    enddate.Trim() != "" ? " and LIMITDATE<='" + enddate + "'" : "" 
-                };
-                endtypeidSql = string.Concat(Sql001);
-
-                string[] Sql002 = new string[] { 
-                    endtypeidSqlWhere, 
-                    begindate.Trim() != "" ? " and LIMITDATE>='" + begindate + "'" : "", 
-                    enddate.Trim() != "" ? " and LIMITDATE<='" + enddate + "'" : "" 
-                };
-                endtypeidSqlWhere = string.Concat(Sql002);
+                string limitDateSql = (begindate.Trim() != "" ? " and LIMITDATE>='" + begindate + "'" : "")
+                    + (enddate.Trim() != "" ? " and LIMITDATE<='" + enddate + "'" : "");
+                btypeidSql = btypeidSql + limitDateSql;
+                endtypeidSql = endtypeidSql + limitDateSql;
+                endtypeidSqlWhere = endtypeidSqlWhere + limitDateSql;
             }
 
             if (zero != "") {
