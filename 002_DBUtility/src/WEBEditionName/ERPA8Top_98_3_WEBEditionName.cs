@@ -127,6 +127,9 @@ namespace DBUtility.WEBEditionName
 
         public override int UpOrDownCustomersByLode(string lodeid, string sort, string num, string operation, string DBName)
         {
+            sort = long.Parse(sort).ToString();
+            num = long.Parse(num).ToString();
+            lodeid = EscapeSqlLiteral(lodeid);
             StringBuilder stringBuilder = new StringBuilder();
             if (operation == StringTable.GetString(554124))
             {
@@ -134,21 +137,21 @@ namespace DBUtility.WEBEditionName
                 string[] value = new string[]
                 {
                     StringTable.GetString(554129),
-                    long.Parse(sort).ToString(),
+                    sort,
                     StringTable.GetString(554319),
-                    EscapeSqlLiteral(lodeid),
+                    lodeid,
                     StringTable.GetString(554346),
-                    EscapeSqlLiteral(lodeid),
+                    lodeid,
                     StringTable.GetString(554381),
-                    long.Parse(num).ToString(),
+                    num,
                     StringTable.GetString(554402),
-                    long.Parse(sort).ToString(),
+                    sort,
                     StringTable.GetString(554485),
-                    long.Parse(sort).ToString(),
+                    sort,
                     StringTable.GetString(554631),
-                    long.Parse(num).ToString(),
+                    num,
                     StringTable.GetString(554658),
-                    EscapeSqlLiteral(lodeid),
+                    lodeid,
                     StringTable.GetString(1928)
                 };
                 stringBuilder2.Append(string.Concat(value));
@@ -159,21 +162,21 @@ namespace DBUtility.WEBEditionName
                 string[] value2 = new string[]
                 {
                     StringTable.GetString(554689),
-                    long.Parse(sort).ToString(),
+                    sort,
                     StringTable.GetString(554319),
-                    EscapeSqlLiteral(lodeid),
+                    lodeid,
                     StringTable.GetString(554346),
-                    EscapeSqlLiteral(lodeid),
+                    lodeid,
                     StringTable.GetString(554879),
-                    long.Parse(num).ToString(),
+                    num,
                     StringTable.GetString(554402),
-                    long.Parse(sort).ToString(),
+                    sort,
                     StringTable.GetString(554904),
-                    long.Parse(sort).ToString(),
+                    sort,
                     StringTable.GetString(554631),
-                    long.Parse(num).ToString(),
+                    num,
                     StringTable.GetString(554658),
-                    EscapeSqlLiteral(lodeid),
+                    lodeid,
                     StringTable.GetString(1928)
                 };
                 stringBuilder3.Append(string.Concat(value2));
