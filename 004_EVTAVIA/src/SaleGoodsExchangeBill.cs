@@ -386,9 +386,9 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// This property has no setter. LINQ to SQL still fills it on load by writing straight to
-		/// _OutFactoryDate, the field named in Storage. Code outside the class can only read the
-		/// value, so it cannot be changed through the property before a save.
+		/// This property maps a nullable DateTime column. LINQ to SQL fills it on load by writing
+		/// straight to _OutFactoryDate, the field named in Storage. Code outside the class can read
+		/// the value and assign it through the property before a save.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -396,6 +396,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
