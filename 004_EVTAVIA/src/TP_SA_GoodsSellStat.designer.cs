@@ -263,6 +263,13 @@ namespace EVTAVIA
 			{
 				return this._BillDate;
 			}
+			set
+			{
+				if ((this._BillDate != value))
+				{
+					this._BillDate = value;
+				}
+			}
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_xid", DbType="Int")]
