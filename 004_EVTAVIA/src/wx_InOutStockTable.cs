@@ -156,12 +156,20 @@ namespace EVTAVIA
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BillDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> BillDate
 		{
-			// BillDate has no setter, so code cannot assign it through the property. LINQ to SQL
-			// fills it from the column through the _BillDate storage field. Because no change is
-			// ever reported for it, it is not written back on update.
+			// LINQ to SQL fills BillDate from the column through the _BillDate storage field.
+			// Assignments through the property are reported and written back on update.
 			get
 			{
 				return this._BillDate;
+			}
+			set
+			{
+				if ((this._BillDate != value))
+				{
+					this.SendPropertyChanging();
+					this._BillDate = value;
+					this.SendPropertyChanged("BillDate");
+				}
 			}
 		}
 		
@@ -426,11 +434,20 @@ namespace EVTAVIA
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
 		{
-			// OutFactoryDate is read-only like BillDate. It is loaded through _OutFactoryDate and
-			// is never reported as changed by this class.
+			// OutFactoryDate is loaded through _OutFactoryDate, and like BillDate its changes are
+			// reported by this class.
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this.SendPropertyChanging();
+					this._OutFactoryDate = value;
+					this.SendPropertyChanged("OutFactoryDate");
+				}
 			}
 		}
 		
