@@ -62,10 +62,16 @@ namespace WELRENIX
         {
             StringBuilder objSQL = new StringBuilder();
             objSQL.Append("RALMEVEL_CarBluetoothPrintSaleFieldStyle");
+            int count = DbHelperSQL.ProcedureExist(objSQL.ToString());
+            DataBaseScript = FileOperation.ReadProc(objSQL.ToString(), ToolMD.GetDBAssembly(true));
+            DbHelperSQL.ExecuteSql(DbHelperSQL.CreateProcedure(DataBaseScript, objSQL.ToString()));
+
+            objSQL.Length = 0;
             objSQL.Append("RALMEVEL_CarBluetoothPrintSaleFieldStyleView");
 
-            int count = DbHelperSQL.ProcedureExist(objSQL.ToString());
-            DbHelperSQL.ExecuteSql(objSQL.ToString());
+            count = DbHelperSQL.ProcedureExist(objSQL.ToString());
+            DataBaseScript = FileOperation.ReadProc(objSQL.ToString(), ToolMD.GetDBAssembly(true));
+            DbHelperSQL.ExecuteSql(DbHelperSQL.CreateProcedure(DataBaseScript, objSQL.ToString()));
         }
         public void Initial_BluetoothPrintBillTypeDifference()
         {
