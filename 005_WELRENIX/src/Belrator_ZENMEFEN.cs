@@ -194,11 +194,8 @@ namespace WELRENIX
             // If either fails, the method falls through and returns true.
             if (tableUS && tableTT)
             {
-                string iniValue1 = "";
-                // The select list is "1" only for the 标准版 edition name; any other edition leaves
-                // it empty.
-                if (hh.MachineRemarkText(EditionName, "标准版"))
-                    iniValue1 = "1";
+                string iniValue1 = "1";
+                // The select list is "1" for every edition name.
                 string getxml = string.Format("select {0} from WL_TABLE_COL where upper(col_name)=upper('userlevel') and lower(tablename) = 'wl_table_userinfo' and upper(field_namecode) = upper('userlevel')", iniValue1);
                 // More than zero rows means the userlevel column is already registered for
                 // wl_table_userinfo, i.e. the user permission table was already set up.

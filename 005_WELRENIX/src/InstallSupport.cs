@@ -233,17 +233,6 @@ namespace WELRENIX
     }
 
     /// <summary>
-    /// 版本名比较
-    /// </summary>
-    public static class hh
-    {
-        public static bool MachineRemarkText(string EditionName, string Name)
-        {
-            return string.Equals(EditionName, Name);
-        }
-    }
-
-    /// <summary>
     /// 注册表 install 所在库（与账套同库）的读写
     /// </summary>
     public class OleDb
