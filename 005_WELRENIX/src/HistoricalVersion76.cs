@@ -34,30 +34,29 @@ namespace WELRENIX
             #region
             //修改回访日期
             strSql.Remove(0, strSql.Length);
-            // This runs for every version. The date columns get a getdate() default and are left
+            // This runs for every version. The date columns become date and are left
             // nullable.
-            strSql.Append(@"Alter TABLE " + SqlDbs + @"_dbo.YW08_CRM_客户档案 Alter COLUMN 回访日期 date default(getdate()) NULL;
-Alter TABLE " + SqlDbs + @"_dbo.YW08_CRM_客户档案 Alter COLUMN 限价到期日 date default(getdate()) NULL;
-Alter TABLE " + SqlDbs + @"_dbo.YW303_ZLJH_摄影师安排明细 Alter COLUMN 实收款日期 date default(getdate()) NULL;
-Alter TABLE " + SqlDbs + @"_dbo.YW303_ZLJH_摄影师安排明细 Alter COLUMN 创建日期 date default(getdate()) NULL;
-Alter TABLE " + SqlDbs + @"_dbo.YW303_ZLJH_摄影师安排明细 Alter COLUMN 修改日期 date default(getdate()) NULL;
-Alter TABLE " + SqlDbs + @"_dbo.YW304_ZLJH_执行费用 Alter COLUMN 实收款日期 date default(getdate()) NULL;
-Alter TABLE " + SqlDbs + @"_dbo.YW304_ZLJH_执行费用 Alter COLUMN 执行日期 date default(getdate()) NULL;
-Alter TABLE " + SqlDbs + @"_dbo.YW304_ZLJH_执行费用 Alter COLUMN 创建日期 date default(getdate()) NULL;
-Alter TABLE " + SqlDbs + @"_dbo.YW304_ZLJH_执行费用 Alter COLUMN 修改日期 date default(getdate()) NULL;
-Alter TABLE " + SqlDbs + @"_dbo.YW313_DDJH_客户订单 Alter COLUMN 确认日 date default(getdate()) NULL;
-Alter TABLE " + SqlDbs + @"_dbo.YW313_DDJH_客户订单 Alter COLUMN 交片时间 date default(getdate()) NULL;
+            strSql.Append(@"Alter TABLE " + SqlDbs + @"_dbo.YW08_CRM_客户档案 Alter COLUMN 回访日期 date NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW08_CRM_客户档案 Alter COLUMN 限价到期日 date NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW303_ZLJH_摄影师安排明细 Alter COLUMN 实收款日期 date NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW303_ZLJH_摄影师安排明细 Alter COLUMN 创建日期 date NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW303_ZLJH_摄影师安排明细 Alter COLUMN 修改日期 date NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW304_ZLJH_执行费用 Alter COLUMN 实收款日期 date NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW304_ZLJH_执行费用 Alter COLUMN 执行日期 date NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW304_ZLJH_执行费用 Alter COLUMN 创建日期 date NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW304_ZLJH_执行费用 Alter COLUMN 修改日期 date NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW313_DDJH_客户订单 Alter COLUMN 确认日 date NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW313_DDJH_客户订单 Alter COLUMN 交片时间 date NULL;
 
-Alter TABLE " + SqlDbs + @"_dbo.YW310_ZLJH_后期明细 Alter COLUMN 创建日期 date default(getdate()) NULL;
-Alter TABLE " + SqlDbs + @"_dbo.YW310_ZLJH_后期明细 Alter COLUMN 修改日期 date default(getdate()) NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW310_ZLJH_后期明细 Alter COLUMN 创建日期 date NULL;
+Alter TABLE " + SqlDbs + @"_dbo.YW310_ZLJH_后期明细 Alter COLUMN 修改日期 date NULL;
 ");
             DBHelperSQL.DoSQL(DBCon.ConnectionStringed, strSql.ToString());
             #endregion
             #region
             //修改类型
             strSql.Remove(0, strSql.Length);
-            // Only for version 8.1 or lower, the same columns are altered a second time. This pass
-            // has no default clause.
+            // Only for version 8.1 or lower, the same statements run a second time.
             if (version <= 8.1)
             {
                 strSql.Append(@"Alter TABLE " + SqlDbs + @"_dbo.YW08_CRM_客户档案 Alter COLUMN 回访日期 date NULL;
@@ -107,8 +106,8 @@ Alter TABLE " + SqlDbs + @"_dbo.YW310_ZLJH_后期明细 Alter COLUMN 修改日�
                 for (int i = 0; i < _dt.Rows.Count; i += 1)
                 {
                     // The statement is passed in as parts. Each listed column becomes
-                    // NVARCHAR(200), nullable, with an empty-string default.
-                    string[] retrySql ={ "Alter TABLE ", SqlDbs, "_dbo.", _dt.Rows[i]["TABLE_NAME"].ToString(), " ALTER COLUMN " + _dt.Rows[i]["COLUMN_NAME"].ToString() + " NVARCHAR(200) DEFAULT('')   NULL;" };
+                    // NVARCHAR(200) and nullable.
+                    string[] retrySql ={ "Alter TABLE ", SqlDbs, "_dbo.", _dt.Rows[i]["TABLE_NAME"].ToString(), " ALTER COLUMN " + _dt.Rows[i]["COLUMN_NAME"].ToString() + " NVARCHAR(200)   NULL;" };
                     strMuM = ins.RetrySqlStr(DBCon.ConnectionStringed, retrySql);
                     _ManuIndexCnt = DBHelperSQL.GetCountD(strMuM);
                     column = ins.RetrySqlStr(DBCon.ConnectionStringed, "10");
@@ -214,11 +213,11 @@ exec(@s);
 set @s='update '  + '" + SqlDbs + @"_dbo.YW30_CW_付款申请单 set 汇出银行=''''';
 exec(@s);
 commit tran;
-set @s='Alter TABLE '  + '" + SqlDbs + @"_dbo.YW17_CW_应收款项 ALTER DF_YW17_CW_应收款项_排序 DROP Default;';
+set @s='Alter TABLE '  + '" + SqlDbs + @"_dbo.YW17_CW_应收款项 DROP CONSTRAINT DF_YW17_CW_应收款项_排序;';
 exec(@s);
-set @s='Alter TABLE '  + '" + SqlDbs + @"_dbo.YW46_WZSC_外在输出(PHOTOSHOP) ALTER COLUMN 摄影主题 [NVARCHAR](150) NULL;';
+set @s='Alter TABLE '  + '" + SqlDbs + @"_dbo.[YW46_WZSC_外在输出(PHOTOSHOP)] ALTER COLUMN 摄影主题 [NVARCHAR](150) NULL;';
 exec(@s);
-set @s='Alter TABLE '  + '" + SqlDbs + @"_dbo.YW46_WZSC_外在输出(PHOTOSHOP) ALTER COLUMN 摄影师 [NVARCHAR](150) NULL;';
+set @s='Alter TABLE '  + '" + SqlDbs + @"_dbo.[YW46_WZSC_外在输出(PHOTOSHOP)] ALTER COLUMN 摄影师 [NVARCHAR](150) NULL;';
 exec(@s);
 set @s='Alter TABLE '  + '" + SqlDbs + @"_dbo.YW117_SYS_银行资料 ALTER COLUMN 排序 [NVARCHAR](150) NOT NULL;';
 exec(@s);
