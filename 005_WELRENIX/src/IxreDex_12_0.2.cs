@@ -64,13 +64,13 @@ namespace WELRENIX
             // install data is appended last, so it runs after the tables are created.
             string AllScript = PrefixSql + SqlStr;
             AllScript = AllScript + InstallDataScript;
-            SQLHelper.ExecuteSql(AllScript);
+            int result = SQLHelper.ExecuteSql(AllScript);
 
 
 
 
-            // Returns true only when Execute reports a nonzero result.
-            return SQLHelper.Execute(SQLHelper.AddSingleQuotes(SqlStr)) == 0 ? false : true;
+            // Returns true only when ExecuteSql reports a nonzero result.
+            return result == 0 ? false : true;
         }
     }
 }
