@@ -161,11 +161,15 @@ namespace WELRENIX
                     {
                         ex = ex.InnerException;
                     }
-                    // The first failing block always ends the run, and the view refresh is
-                    // skipped. The result is true only when the error message names
-                    // xsf_outtable_inttable_ins; every other failure returns false. Blocks that
-                    // already ran stay committed.
-                    return ex.Message.Contains("xsf_outtable_inttable_ins");
+                    // A block whose error message names xsf_outtable_inttable_ins is tolerated and
+                    // the run goes on with the next block. Every other failure ends the run with
+                    // false, and the view refresh is skipped. Blocks that already ran stay
+                    // committed.
+                    if (ex.Message.Contains("xsf_outtable_inttable_ins"))
+                    {
+                        continue;
+                    }
+                    return false;
                 }
             }
             #endregion
@@ -173,14 +177,15 @@ namespace WELRENIX
             #endregion
 
             #region 视图更新
-            // The views are refreshed only after every block has succeeded, so they are rebuilt
+            // The views are refreshed only after every block has succeeded or failed only with the
+            // tolerated error, so they are rebuilt
             // against the finished tables and functions.
             View_01();
             View_02();
 
             #endregion
 
-            // Reached only when every block has run without an exception.
+            // Reached only when every block has run without an exception other than the tolerated one.
             return true;
         }
     }
