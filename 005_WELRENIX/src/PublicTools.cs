@@ -120,15 +120,14 @@ namespace WELRENIX
             s = (Application.StartupPath + @"\Dll");
             string DataPath = s + @"\" + EditionName + @"Data\";
             string RalmevelDataPath = s + @"\" + EditionName + @"RalmevelData\";
-            // File.Exists returns false for a directory, so these deletes only run when a file
-            // with exactly this name exists.
-            if (File.Exists(DataPath))
+            // Each folder is deleted with its contents when it exists.
+            if (Directory.Exists(DataPath))
             {
-                File.Delete(DataPath);
+                Directory.Delete(DataPath, true);
             }
-            if (File.Exists(RalmevelDataPath))
+            if (Directory.Exists(RalmevelDataPath))
             {
-                File.Delete(RalmevelDataPath);
+                Directory.Delete(RalmevelDataPath, true);
             }
         }
         #endregion
