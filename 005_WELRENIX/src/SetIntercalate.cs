@@ -110,6 +110,7 @@ namespace WELRENIX
             strSql.Append(@"PermissionRecordID,PermissionRecordsName,");
             strSql.Append(@"Filiation,");
             strSql.Append(@"MenuID,Name,PermissionPath,IsAuthorized");
+            strSql.Append(@" from SystemSetting ");
             if (!string.IsNullOrEmpty(strWhere.Trim()))
             {
                 strSql.Append(@" where " + strWhere);
