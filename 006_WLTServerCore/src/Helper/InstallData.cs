@@ -46,6 +46,7 @@ namespace WLTServer.Core.Helper
                     {
 
                         string destsubdir = System.IO.Path.Combine(destination.ToString(), dir.Name);
+                        Directory.CreateDirectory(destsubdir);
                         // The result of the recursive call is ignored; a failure inside a
                         // subfolder throws out to the catch below only if it escapes that call,
                         // which it never does, so subfolder failures don't change the return
