@@ -144,8 +144,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// This property has no setter, so code can only read it; the value comes in through the
-		/// _BillDate storage field when rows are loaded.
+		/// The value comes in through the _BillDate storage field when rows are loaded, and code can
+		/// also assign it through the property before a save.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BillDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> BillDate
@@ -153,6 +153,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._BillDate;
+			}
+			set
+			{
+				if ((this._BillDate != value))
+				{
+					this._BillDate = value;
+				}
 			}
 		}
 		
@@ -387,8 +394,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// Read-only like BillDate: callers cannot change the modify time, and only materialization
-		/// through the storage field fills it.
+		/// Read-only: callers cannot change the modify time, and only materialization through the
+		/// storage field fills it.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FModifyTime", DbType="DateTime")]
 		public System.Nullable<System.DateTime> FModifyTime
