@@ -521,8 +521,8 @@ namespace EVTAVIA
 		}
 
 		/// <summary>
-		/// There is no setter, so the bill date comes only from a loaded row, and a new instance
-		/// holds null.
+		/// A loaded row fills the bill date through _BillDate, and a new instance holds null until it
+		/// is set.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BillDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> BillDate
@@ -530,6 +530,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._BillDate;
+			}
+			set
+			{
+				if ((this._BillDate != value))
+				{
+					this._BillDate = value;
+				}
 			}
 		}
 
@@ -622,7 +629,8 @@ namespace EVTAVIA
 		}
 
 		/// <summary>
-		/// OutFactoryDate has no setter and is filled only from query results.
+		/// OutFactoryDate is filled from query results through _OutFactoryDate and can also be set
+		/// before a save.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -630,6 +638,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 
