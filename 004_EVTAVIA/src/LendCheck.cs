@@ -51,8 +51,8 @@ namespace EVTAVIA
 		}
 
 		/// <summary>
-		/// Has no setter. Because the column names a Storage field, LINQ to SQL fills _BillDate
-		/// directly when a row is loaded, so this column can be read but not assigned from code.
+		/// Because the column names a Storage field, LINQ to SQL fills _BillDate directly when a row
+		/// is loaded; code can also assign it through the property.
 		/// </summary>
 		[Column(Storage="_BillDate", DbType="DateTime")]
 		public DateTime? BillDate
@@ -60,6 +60,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._BillDate;
+			}
+			set
+			{
+				if (this._BillDate != value)
+				{
+					this._BillDate = value;
+				}
 			}
 		}
 
