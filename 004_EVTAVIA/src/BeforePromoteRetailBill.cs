@@ -345,9 +345,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// OutFactoryDate has only a getter, so code can read the value but never assign it through
-		/// this property. LINQ to SQL still fills _OutFactoryDate from query results through the
-		/// Storage field.
+		/// Code can read OutFactoryDate and assign it through this property. LINQ to SQL fills
+		/// _OutFactoryDate from query results through the Storage field.
 		/// </summary>
 		[Column(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -355,6 +354,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
