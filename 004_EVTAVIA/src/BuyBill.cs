@@ -325,9 +325,9 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// No setter is needed. Because the column names its Storage field, LINQ to SQL writes
-		/// _OutFactoryDate directly when it loads a row. Code outside the class can read this value
-		/// but cannot assign it.
+		/// Because the column names its Storage field, LINQ to SQL writes _OutFactoryDate directly
+		/// when it loads a row. Code outside the class can read this value and assign it through the
+		/// setter.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -335,6 +335,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
