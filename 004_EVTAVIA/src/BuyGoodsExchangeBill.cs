@@ -379,8 +379,8 @@ namespace EVTAVIA {
         }
         
         /// <summary>
-        /// This property has only a getter, so the value comes only from rows read from the
-        /// database through the storage field.
+        /// Rows read from the database fill this value through the storage field, and code can also
+        /// assign it through the property.
         /// </summary>
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
         public System.Nullable<System.DateTime> OutFactoryDate
@@ -388,6 +388,13 @@ namespace EVTAVIA {
             get
             {
                 return this._OutFactoryDate;
+            }
+            set
+            {
+                if ((this._OutFactoryDate != value))
+                {
+                    this._OutFactoryDate = value;
+                }
             }
         }
         
