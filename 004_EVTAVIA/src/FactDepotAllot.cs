@@ -207,8 +207,8 @@ namespace EVTAVIA {
 		}
 		
 		/// <summary>
-		/// There is no setter, but loading still fills this column, because LINQ to SQL writes the
-		/// Storage field _OutFactoryDate directly.
+		/// Loading fills this column without the setter, because LINQ to SQL writes the Storage field
+		/// _OutFactoryDate directly.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -216,6 +216,13 @@ namespace EVTAVIA {
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
