@@ -92,8 +92,8 @@ namespace EVTAVIA
         }
 
         /// <summary>
-        /// This property has no setter, so code cannot assign it. Because Storage names
-        /// _OutFactoryDate, LINQ to SQL still fills the field when it loads a row.
+        /// Because Storage names _OutFactoryDate, LINQ to SQL fills the field when it loads a row;
+        /// code assigns it through the setter.
         /// </summary>
         [Column(Storage = "_OutFactoryDate", DbType = "DateTime")]
         public System.Nullable<System.DateTime> OutFactoryDate
@@ -101,6 +101,13 @@ namespace EVTAVIA
             get
             {
                 return this._OutFactoryDate;
+            }
+            set
+            {
+                if ((System.Nullable<System.DateTime>.Equals(this._OutFactoryDate, value) == false))
+                {
+                    this._OutFactoryDate = value;
+                }
             }
         }
 
