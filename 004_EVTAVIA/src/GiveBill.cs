@@ -187,8 +187,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// This property has only a getter. Code outside the class cannot assign it; the value
-		/// comes from the mapped field.
+		/// The value comes from the mapped field, and code outside the class can also assign it
+		/// through the property.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -196,6 +196,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
