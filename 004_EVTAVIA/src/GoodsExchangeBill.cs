@@ -258,8 +258,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// There is no setter, so code cannot assign this value. LINQ to SQL still fills it from
-		/// the row through _OutFactoryDate when it loads data.
+		/// LINQ to SQL fills this value from the row through _OutFactoryDate when it loads data, and
+		/// code can also assign it through the property.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -267,6 +267,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((_OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
