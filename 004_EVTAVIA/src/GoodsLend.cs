@@ -127,8 +127,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// This property has no setter. Its value only arrives through the field that LINQ to SQL
-		/// fills from the column, so calling code can read it but not assign it.
+		/// LINQ to SQL fills this value from the column through its Storage field, and calling code
+		/// can read it and assign it through the property.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -136,6 +136,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
