@@ -219,8 +219,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// There is no setter. LINQ to SQL still fills this from the database through the Storage
-		/// field, but application code can only read it.
+		/// LINQ to SQL fills this from the database through the Storage field, and application code
+		/// can also assign it.
 		/// </summary>
 		[Column(Storage="_OutFactoryDate", DbType="DateTime")]
 		public DateTime? OutFactoryDate
@@ -228,6 +228,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
