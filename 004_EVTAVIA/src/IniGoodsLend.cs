@@ -126,8 +126,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// There is no setter, so other code can only read this value. LINQ to SQL still fills it
-		/// when rows load, by writing to the _OutFactoryDate field named in Storage.
+		/// LINQ to SQL fills this value when rows load, by writing to the _OutFactoryDate field named
+		/// in Storage, and other code can also assign it through the property.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -135,6 +135,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
