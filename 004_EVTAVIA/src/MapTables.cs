@@ -108,8 +108,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// This property has no setter, but the value still loads because LINQ to SQL writes the
-		/// _OutFactoryDate field named in Storage. Code cannot set it.
+		/// The value loads because LINQ to SQL writes the _OutFactoryDate field named in Storage.
+		/// Code can also set it through the property.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -117,6 +117,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
