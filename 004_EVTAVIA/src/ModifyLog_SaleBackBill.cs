@@ -225,13 +225,20 @@ namespace EVTAVIA {
 		}
 
 		/// <summary>
-		/// There is no setter. LINQ to SQL fills _OutFactoryDate straight through the Storage field
-		/// when reading a row, but code cannot assign it. For an instance built with new, it stays
-		/// null.
+		/// LINQ to SQL fills _OutFactoryDate straight through the Storage field when reading a row,
+		/// and code can assign it through the setter. For an instance built with new, it stays null
+		/// until it is set.
 		/// </summary>
 		[Column(Storage = "_OutFactoryDate", DbType = "DateTime")]
 		public DateTime? OutFactoryDate {
 			get { return this._OutFactoryDate; }
+			set {
+				object boxed__OutFactoryDate = (object)this._OutFactoryDate;
+				object boxed_value = (object)value;
+				if ((Comparer<object>.Default.Compare(boxed__OutFactoryDate, boxed_value) != 0)) {
+					this._OutFactoryDate = value;
+				}
+			}
 		}
 
 		[Column(Storage = "_TaxPrice", DbType = "Decimal(24,10)")]
@@ -1009,8 +1016,8 @@ namespace EVTAVIA {
 		}
 
 		/// <summary>
-		/// ModifyTime is read-only, like OutFactoryDate. It is populated only when a row is loaded
-		/// through LINQ to SQL, and it remains null on a newly constructed object.
+		/// ModifyTime is read-only. It is populated only when a row is loaded through LINQ to SQL,
+		/// and it remains null on a newly constructed object.
 		/// </summary>
 		[Column(Storage = "_ModifyTime", DbType = "DateTime")]
 		public DateTime? ModifyTime {
