@@ -268,8 +268,8 @@ namespace EVTAVIA
         }
         
         /// <summary>
-        /// This property has only a getter. Its column is filled from the database through the
-        /// Storage field when the row is read.
+        /// Its column is filled from the database through the Storage field when the row is read,
+        /// and code can also assign it through the property.
         /// </summary>
         [Column(Storage="_OutFactoryDate", DbType="DateTime")]
         public System.Nullable<System.DateTime> OutFactoryDate
@@ -277,6 +277,13 @@ namespace EVTAVIA
             get
             {
                 return this._OutFactoryDate;
+            }
+            set
+            {
+                if ((this._OutFactoryDate != value))
+                {
+                    this._OutFactoryDate = value;
+                }
             }
         }
         
