@@ -351,9 +351,9 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// This property has a getter only. LINQ to SQL writes query results straight into
-		/// _OutFactoryDate through Storage, so loaded rows still carry the date. Code outside the
-		/// class cannot assign it, and it stays null on a newly constructed object.
+		/// LINQ to SQL writes query results straight into _OutFactoryDate through Storage, so loaded
+		/// rows carry the date. Code outside the class can assign it through the property; on a newly
+		/// constructed object it stays null until it is set.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -361,6 +361,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
