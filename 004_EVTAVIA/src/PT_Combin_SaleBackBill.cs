@@ -337,9 +337,9 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// There is no setter, so code cannot assign this value. LINQ to SQL fills it on load by
-		/// writing straight to _OutFactoryDate through the Storage mapping. New lines therefore
-		/// carry null.
+		/// LINQ to SQL fills this value on load by writing straight to _OutFactoryDate through the
+		/// Storage mapping. Code can assign it through the property; new lines carry null until it is
+		/// set.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -347,6 +347,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
