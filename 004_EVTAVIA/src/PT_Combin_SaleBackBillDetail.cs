@@ -351,9 +351,9 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// Getter only, so application code cannot assign the factory-out date through this
-		/// property. LINQ to SQL still writes _OutFactoryDate through Storage when it loads a row.
-		/// On a new object the field stays null, and null is what an insert sends for this column.
+		/// Application code can assign the factory-out date through this property. LINQ to SQL
+		/// writes _OutFactoryDate through Storage when it loads a row. On a new object the field stays
+		/// null until it is set, and null is then what an insert sends for this column.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -361,6 +361,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 		
