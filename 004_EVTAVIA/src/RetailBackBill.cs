@@ -273,8 +273,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// This property has no setter. Its value comes only from the _OutFactoryDate field, which
-		/// LINQ to SQL fills when it reads a row.
+		/// Its value is kept in the _OutFactoryDate field, which LINQ to SQL fills when it reads a row
+		/// and code can set through the property.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -282,6 +282,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
             
 		}
