@@ -180,9 +180,8 @@ namespace EVTAVIA
 		}
 
 		/// <summary>
-		/// This column has only a getter. LINQ to SQL still fills it on load by writing the
-		/// _OutFactoryDate storage field directly, so callers can read the date but not change it
-		/// through the property.
+		/// LINQ to SQL fills this column on load by writing the _OutFactoryDate storage field
+		/// directly, and callers can read the date and change it through the property.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OutFactoryDate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> OutFactoryDate
@@ -190,6 +189,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				if ((this._OutFactoryDate != value))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 
