@@ -344,9 +344,9 @@ namespace EVTAVIA
 		}
 
 		/// <summary>
-		/// This property has no setter. Because Storage names the backing field, LINQ to SQL still
-		/// fills _OutFactoryDate when it loads a row and reads it when it writes one. Code outside
-		/// this class can read the value but cannot assign it.
+		/// Because Storage names the backing field, LINQ to SQL fills _OutFactoryDate when it loads a
+		/// row and reads it when it writes one. Code outside this class can read the value and assign
+		/// it through the setter.
 		/// </summary>
 		[Column(Storage = "_OutFactoryDate", DbType = "DateTime")]
 		public DateTime? OutFactoryDate
@@ -354,6 +354,15 @@ namespace EVTAVIA
 			get
 			{
 				return this._OutFactoryDate;
+			}
+			set
+			{
+				DateTime? outFactoryDate = this._OutFactoryDate;
+				DateTime? nullable = value;
+				if ((outFactoryDate.GetValueOrDefault() != nullable.GetValueOrDefault() ? true : outFactoryDate.HasValue != nullable.HasValue))
+				{
+					this._OutFactoryDate = value;
+				}
 			}
 		}
 
