@@ -222,9 +222,9 @@ namespace WELRENIX
 
             string  TableInsterDataSql = SingletonHolder1002.Invoke(ColumnList);
             TableInsterDataSql = DefaultHolder003.Invoke(TableInsterDataSql, SqlStr);
-            SingletonHolder1482.Invoke(DefaultHolder003.Invoke(this.InstallDataScript, TableInsterDataSql));
+            int result = SingletonHolder1482.Invoke(DefaultHolder003.Invoke(this.InstallDataScript, TableInsterDataSql));
          
-            return (EmptyInstanceHolder19.Invoke(SingletonHolder1232.Invoke(TableInsterDataSql))> ConfigValues.Get(83680) ? ConfigValues.Get(83688) : ConfigValues.Get(83684)) != 0;
+            return (result> ConfigValues.Get(83680) ? ConfigValues.Get(83688) : ConfigValues.Get(83684)) != 0;
         }
 
 

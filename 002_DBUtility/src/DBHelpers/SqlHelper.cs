@@ -194,11 +194,6 @@ namespace DBUtility
         public static DataTable ExecuteSqlTable(string connection, string dbName, string SQLString, params SqlParameter[] cmdParms) => ExecuteDataTable(OnDatabase(connection, dbName), CommandType.Text, SQLString, cmdParms);
         public static bool Exists(string connection, string dbName, string SQLString) => Exists(OnDatabase(connection, dbName), SQLString) > 0;
 
-        public static int Execute(string SQLString) => ExecuteSql(connectionString, SQLString);
-
-        /// <summary>text as a quoted SQL literal.</summary>
-        public static string AddSingleQuotes(string text) => "'" + (text ?? "").Replace("'", "''") + "'";
-
         public static bool IsExistedFilePath(string path) => File.Exists(path);
 
         public static DataSet _initDB_eacg(string connection, string SQLString) => Query(connection, SQLString);
