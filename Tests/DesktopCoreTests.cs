@@ -30,6 +30,10 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(target, "sub"));
             Assert.True(InstallData.CopyDirectory(new DirectoryInfo(source), new DirectoryInfo(target), true));
             Assert.Equal("a", File.ReadAllText(Path.Combine(target, "sub", "a.txt")));
+            // A target without the subfolder gets it made.
+            string bare = NewFolder();
+            Assert.True(InstallData.CopyDirectory(new DirectoryInfo(source), new DirectoryInfo(bare), true));
+            Assert.Equal("a", File.ReadAllText(Path.Combine(bare, "sub", "a.txt")));
 
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
