@@ -119,5 +119,24 @@ namespace Tests
             Assert.Equal(4, Convert.ToInt32(row["logindate"]));
             Assert.NotEqual(DBNull.Value, row["usedate"]);
         }
+
+        [Fact]
+        public void EditionInstallDataRunsItsScriptOnceAndAnswersItsResult()
+        {
+            // The 12.0 edition's table script is hidden text (empty); its install data script runs after it.
+            BasePhoneInterface edition = PhoneInterfaceManger.getPhoneInterfaceVersion("IxreDex_12_0");
+            string script = edition.InstallDataScript;
+            edition.InstallDataScript = "create table jobs460 (x int) insert into jobs460 values (1)";
+            try
+            {
+                Assert.True(edition.Initial_SQLTableInstallData());
+            }
+            finally
+            {
+                edition.InstallDataScript = script;
+            }
+            Assert.Equal(1, Convert.ToInt32(Rows("select count(*) from jobs460").Rows[0][0]));
+        }
+
     }
 }
