@@ -138,5 +138,23 @@ namespace Tests
             Assert.Equal(1, Convert.ToInt32(Rows("select count(*) from jobs460").Rows[0][0]));
         }
 
+        [Fact]
+        public void InterfaceInstallGoesOnAfterTheToleratedTriggerError()
+        {
+            // The interface levels' own blocks are hidden text (empty); the install data script's blocks run first. A block whose
+            // error names the trigger xsf_outtable_inttable_ins is passed over and the blocks after it still run.
+            BasePhoneInterface current = PhoneInterfaceManger.getPhoneInterfaceVersion("756");
+            string script = current.InstallDataScript;
+            current.InstallDataScript = "insert into xsf_outtable_inttable_ins values (1)\nGO\ncreate table jobs461 (x int)";
+            try
+            {
+                Assert.True(current.Initial_SQLTableInstallData());
+            }
+            finally
+            {
+                current.InstallDataScript = script;
+            }
+            Assert.Equal(0, Convert.ToInt32(Rows("select count(*) from jobs461").Rows[0][0]));
+        }
     }
 }
