@@ -155,8 +155,8 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// This property has no setter. Rows loaded from the database still fill it through the
-		/// _Billdate storage field, but code cannot assign it.
+		/// Rows loaded from the database fill it through the _Billdate storage field, and code
+		/// can also assign it through the property.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Billdate", DbType="DateTime")]
 		public System.Nullable<System.DateTime> Billdate
@@ -164,6 +164,13 @@ namespace EVTAVIA
 			get
 			{
 				return this._Billdate;
+			}
+			set
+			{
+				if ((this._Billdate != value))
+				{
+					this._Billdate = value;
+				}
 			}
 		}
 		
@@ -281,7 +288,7 @@ namespace EVTAVIA
 		}
 		
 		/// <summary>
-		/// This property is read-only like Billdate. Loaded rows fill it through _ModifyTime.
+		/// This property is read-only. Loaded rows fill it through _ModifyTime.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ModifyTime", DbType="DateTime")]
 		public System.Nullable<System.DateTime> ModifyTime
