@@ -78,8 +78,8 @@ namespace Tests
         public void RegistryReadsTheMenuRowsFromSystemSetting()
         {
             // The registry database here is jobs420, with the menu table whose columns GetAccountSetData reads too.
-            DbHelperSQL.ExecuteSql("jobs420", "create table SystemSetting(Name nvarchar(50), Type nvarchar(50), IsVersion int, PermissionRecordID nvarchar(50), PermissionRecordsName nvarchar(50), Filiation nvarchar(50), MenuID nvarchar(50), PermissionPath nvarchar(100), IsAuthorized int, OrderID int, VirtualName nvarchar(100))");
-            DbHelperSQL.ExecuteSql("jobs420", "insert into SystemSetting(Name, Type, MenuID, PermissionPath, IsAuthorized) values ('Sales', 'M', 'M1', 'sale', 1), ('Stock', 'M', 'M2', 'stock', 0)");
+            StandInFixture.Sql("jobs420", "create table SystemSetting(Name nvarchar(50), Type nvarchar(50), IsVersion int, PermissionRecordID nvarchar(50), PermissionRecordsName nvarchar(50), Filiation nvarchar(50), MenuID nvarchar(50), PermissionPath nvarchar(100), IsAuthorized int, OrderID int, VirtualName nvarchar(100))");
+            StandInFixture.Sql("jobs420", "insert into SystemSetting(Name, Type, MenuID, PermissionPath, IsAuthorized) values ('Sales', 'M', 'M1', 'sale', 1), ('Stock', 'M', 'M2', 'stock', 0)");
             string registryDb = DbHelperSQL.connectionStringtextSqlNew;
             DbHelperSQL.connectionStringtextSqlNew = new SqlConnectionStringBuilder(DbHelperSQL.connectionString) { InitialCatalog = "jobs420" }.ConnectionString;
             try
