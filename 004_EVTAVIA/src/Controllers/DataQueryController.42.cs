@@ -1,6 +1,0 @@
-namespace EVTAVIA.Controllers
-{
-    public partial class DataQueryController : BaseController
-    {
-    }
-}
