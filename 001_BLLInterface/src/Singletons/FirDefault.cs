@@ -1,4 +1,4 @@
-// Call-forwarding classes the obfuscated files call (group P1) that need types not yet in the build.
+// Call-forwarding classes the obfuscated files call that need types not yet in the build.
 namespace Singletons
 {
     public class FirDefault

@@ -1,4 +1,4 @@
-// Call-forwarding classes the obfuscated files call (group P1).
+// Call-forwarding classes the obfuscated files call.
 namespace Singletons
 {
     public class QueryProxyC3FD

@@ -1,4 +1,4 @@
-// Call-forwarding classes the obfuscated files call (group PF). Which table this fetches is hidden with its name: it answers an empty table.
+// Call-forwarding classes the obfuscated files call. Which table this fetches is hidden with its name: it answers an empty table.
 namespace Singletons
 {
     public class SingletonHolder077

@@ -1,4 +1,4 @@
-// Call-forwarding classes the obfuscated files call (group P1).
+// Call-forwarding classes the obfuscated files call.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,4 @@
-// Call-forwarding classes the obfuscated files call (group P2).
+// Call-forwarding classes the obfuscated files call.
 namespace Helpers
 {
     public class SingletonSentinel141 : Support.SingletonSentinel141 { }

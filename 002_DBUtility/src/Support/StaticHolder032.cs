@@ -1,4 +1,4 @@
-// Call-forwarding classes the obfuscated files call (group P2).
+// Call-forwarding classes the obfuscated files call.
 using System;
 using System.Collections.Generic;
 using DBUtility.WEBEditionName;

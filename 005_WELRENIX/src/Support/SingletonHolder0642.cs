@@ -1,4 +1,4 @@
-// Call-forwarding classes the obfuscated files call (group P3).
+// Call-forwarding classes the obfuscated files call.
 namespace Support
 {
     public class SingletonHolder0642

@@ -1,4 +1,4 @@
-// Call-forwarding classes the obfuscated files call (group PF).
+// Call-forwarding classes the obfuscated files call.
 namespace WELRENIX
 {
     public class SingletonHolder022
