@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    public static class DBUtilityObjectExtensions
+    public static partial class DBUtilityObjectExtensions
     {
         /// <summary>The value converted to T; default(T) for null, DBNull or text that does not convert.</summary>
         public static T ConvertTo<T>(this object value)

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    public static class DBUtilityStringExtensions
+    public static partial class DBUtilityStringExtensions
     {
         public static bool CSIsNull(this string value)
         {

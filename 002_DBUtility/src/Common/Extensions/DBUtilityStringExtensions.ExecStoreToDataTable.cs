@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    public static class DBUtilityStringExtensions2
+    public static partial class DBUtilityStringExtensions
     {
         public static DataTable ExecStoreToDataTable(this string value, object p0, string serialNumberStr, DataTable dt)
         {

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace DBUtility
 {
-    public static class DBUtilityObjectExtensions2
+    public static partial class DBUtilityObjectExtensions
     {
         /// <summary>The date the value holds, moved by p0 days.</summary>
         public static DateTime AddDays(this object value, int p0)
