@@ -1,4 +1,4 @@
-// Call-forwarding classes the obfuscated files call (group ctl3).
+// Call-forwarding classes the obfuscated files call.
 using DBUtility.PhoneInterface;
 
 namespace Singletons
