@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-namespace XgPush
+namespace Push.Xg
 {
     public class PushService
     {

@@ -1,7 +1,8 @@
 using Newtonsoft.Json.Linq;
+using Push;
+using Push.Xg;
 using System;
 using System.Collections.Generic;
-using XgPush;
 using Model;
 using DBUtility;
 
