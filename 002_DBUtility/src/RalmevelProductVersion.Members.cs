@@ -18,9 +18,9 @@ namespace DBUtility
             return Convert.ToString(gethard);
         }
 
-        internal static string ConvertString(string p0)
+        internal static string ConvertString(string value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
 
         internal static bool EQDKow(string p0, Model.Belrator_Register jso, string virtualname, string dbName)

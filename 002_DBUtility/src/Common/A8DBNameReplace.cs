@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class A8DBNameReplace
     {
-        public static object Value(string dBName, string p0, string p1)
+        public static object Value(string dBName, string p0, string sql)
         {
-            return DbHelperSQL.GetSingle(dBName, p1);
+            return DbHelperSQL.GetSingle(dBName, sql);
         }
     }
 }

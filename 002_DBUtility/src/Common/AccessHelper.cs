@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class AccessHelper
     {
-        public static int ExecuteNonQuery(object p0, string sqlStr)
+        public static int ExecuteNonQuery(object connection, string sqlStr)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sqlStr);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sqlStr);
         }
 
-        public static object ExecuteScalar(object p0, object p1)
+        public static object ExecuteScalar(object connection, object sql)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), Convert.ToString(p1));
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), Convert.ToString(sql));
         }
 
         public static string GetConnectionString(string dBName)
@@ -26,9 +26,9 @@ namespace DBUtility
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
 
-        public static DataTable GetDataTable(object p0, object p1)
+        public static DataTable GetDataTable(object connection, object sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), Convert.ToString(p1)).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), Convert.ToString(sql)).Tables[0];
         }
     }
 }

@@ -26,14 +26,14 @@ namespace DBUtility
 
         public static partial class SqlConnect
         {
-            public static object ExecuteScalar(object p0, string si)
+            public static object ExecuteScalar(object connection, string si)
             {
-                return DbHelperSQL.GetSingle(Convert.ToString(p0), si);
+                return DbHelperSQL.GetSingle(Convert.ToString(connection), si);
             }
 
-            public static DataSet disposeConnection(object p0, string p1)
+            public static DataSet disposeConnection(object connection, string sql)
             {
-                return DbHelperSQL.Query(Convert.ToString(p0), p1);
+                return DbHelperSQL.Query(Convert.ToString(connection), sql);
             }
         }
     }

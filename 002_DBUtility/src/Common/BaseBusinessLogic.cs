@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class BaseBusinessLogic
     {
-        public static int Execute(object p0, string p1)
+        public static int Execute(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
-        public static DataTable Query(object p0, string returnString)
+        public static DataTable Query(object connection, string returnString)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), returnString).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), returnString).Tables[0];
         }
     }
 }

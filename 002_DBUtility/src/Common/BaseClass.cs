@@ -21,9 +21,9 @@ namespace DBUtility
             return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
         }
 
-        public static int FormatToIntOrLong(int p0)
+        public static int FormatToIntOrLong(int value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
         public static partial class StrTxt

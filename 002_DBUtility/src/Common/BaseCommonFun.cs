@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class BaseCommonFun
     {
-        public static object QueryConds(object p0, string p1)
+        public static object QueryConds(object connection, string sql)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), p1);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), sql);
         }
     }
 }

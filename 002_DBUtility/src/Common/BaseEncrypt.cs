@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class BaseEncrypt
     {
-        public static string CheckNotNullOrEmptyCutSpace(string p0)
+        public static string CheckNotNullOrEmptyCutSpace(string value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
     }
 }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class BaseHelper
     {
-        public static DataTable GetDataTable(object p0, string cmd2, object uampTimeOutCome)
+        public static DataTable GetDataTable(object connection, string cmd2, object uampTimeOutCome)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), cmd2).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), cmd2).Tables[0];
         }
 
-        public static DataTable GetDataTableAddInfo(object p0, string fullCmd, object uampTimeOutCome, Dictionary<string, object> addInfo)
+        public static DataTable GetDataTableAddInfo(object connection, string fullCmd, object uampTimeOutCome, Dictionary<string, object> addInfo)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), fullCmd).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), fullCmd).Tables[0];
         }
 
         public static string Parse2(DataRow p0, string p1)

@@ -13,9 +13,9 @@ namespace DBUtility
     {
         public static partial class cSQLHelper
         {
-            public static DataSet Query(object p0, string sql)
+            public static DataSet Query(object connection, string sql)
             {
-                return DbHelperSQL.Query(Convert.ToString(p0), sql);
+                return DbHelperSQL.Query(Convert.ToString(connection), sql);
             }
         }
     }

@@ -16,14 +16,14 @@ namespace DBUtility
             return DbHelperSQL.Query(dBName, sql).Tables[0];
         }
 
-        public static DataTable GetDataTable(string dBName, string p0, object p1, object p2, object p3)
+        public static DataTable GetDataTable(string dBName, string sql, object p1, object p2, object p3)
         {
-            return DbHelperSQL.Query(dBName, p0).Tables[0];
+            return DbHelperSQL.Query(dBName, sql).Tables[0];
         }
 
-        public static object GetScalar(string dBName, string p0, object p1, object p2)
+        public static object GetScalar(string dBName, string sql, object p1, object p2)
         {
-            return DbHelperSQL.GetSingle(dBName, p0);
+            return DbHelperSQL.GetSingle(dBName, sql);
         }
     }
 }

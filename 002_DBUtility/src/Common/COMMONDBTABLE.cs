@@ -15,9 +15,9 @@ namespace DBUtility
         {
         }
 
-        public DataTable GetCommonDbTable(string dbName, string dbTable, string p0)
+        public DataTable GetCommonDbTable(string dbName, string dbTable, string sql)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            return DbHelperSQL.Query(dbName, sql).Tables[0];
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class ClassDBS
     {
-        public static DataTable GetDataTable(object p0, string t_BILLTYPE, string dBName)
+        public static DataTable GetDataTable(object connection, string t_BILLTYPE, string dBName)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), t_BILLTYPE).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), t_BILLTYPE).Tables[0];
         }
     }
 }

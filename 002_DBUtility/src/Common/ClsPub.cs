@@ -26,19 +26,19 @@ namespace DBUtility
             return default(char);
         }
 
-        public static DataTable ExecDataTable(object p0, string sql)
+        public static DataTable ExecDataTable(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
 
-        public static int ExecSqlTran(object p0, string p1)
+        public static int ExecSqlTran(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
-        public static int ExecSqlTran(object p0, string sql, byte[] imgimageBytes)
+        public static int ExecSqlTran(object connection, string sql, byte[] imgimageBytes)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
     }
 }

@@ -41,9 +41,9 @@ namespace DBUtility
         }
 
         /// <summary>The condition text as given.</summary>
-        public static string SqlSplicingMouldSql(object p0)
+        public static string SqlSplicingMouldSql(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
 
         /// <summary>The condition without its trailing "OR" joiner.</summary>

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class CommonBusiness
     {
-        public static void ExecuteSql(string p0, string p1)
+        public static void ExecuteSql(string connection, string sql)
         {
-            DbHelperSQL.ExecuteSql(p0, p1);
+            DbHelperSQL.ExecuteSql(connection, sql);
         }
 
         public static object GetDataTable(string dBName, string sql1)
@@ -21,9 +21,9 @@ namespace DBUtility
             return DbHelperSQL.GetSingle(dBName, sql1);
         }
 
-        public static object GetSingle(string p0, string sql1)
+        public static object GetSingle(string connection, string sql1)
         {
-            return DbHelperSQL.GetSingle(p0, sql1);
+            return DbHelperSQL.GetSingle(connection, sql1);
         }
 
         public static int IfDate2Time(object p0, DateTime now, string p1)
@@ -46,14 +46,14 @@ namespace DBUtility
             return default(object);
         }
 
-        public static int ToInt32(object p0)
+        public static int ToInt32(object value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
-        public static string ToString(object p0)
+        public static string ToString(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
     }
 }

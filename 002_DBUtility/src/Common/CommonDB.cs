@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class CommonDB
     {
-        public static int ExecuteSql(object p0, string sqlbody)
+        public static int ExecuteSql(object connection, string sqlbody)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sqlbody);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sqlbody);
         }
 
-        public static int ExecuteSqlCount(object p0, string countSql)
+        public static int ExecuteSqlCount(object connection, string countSql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), countSql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), countSql);
         }
 
         public static DBUtility.DbHelperSQL GetDbHelperSQL(string dBName)
@@ -26,9 +26,9 @@ namespace DBUtility
             return default(DBUtility.DbHelperSQL);
         }
 
-        public static string NoHasText(string p0)
+        public static string NoHasText(string value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
 
         public static DataTable ReturnDataTable(DBUtility.DbHelperSQL p0, string sqlbody)

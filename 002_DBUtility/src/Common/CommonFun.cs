@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class CommonFun
     {
-        public static string CSObjToString(object p0)
+        public static string CSObjToString(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
 
         public static object GetCSFromDB(string userCode, string p0)

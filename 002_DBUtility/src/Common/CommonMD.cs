@@ -21,9 +21,9 @@ namespace DBUtility
 
         public static partial class StringTool
         {
-            public static string ParseString(object p0)
+            public static string ParseString(object value)
             {
-                return Convert.ToString(p0);
+                return Convert.ToString(value);
             }
         }
     }

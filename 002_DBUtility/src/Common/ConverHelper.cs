@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class ConverHelper
     {
-        public static string ToTrim(object p0)
+        public static string ToTrim(object value)
         {
-            return p0 == null ? "" : p0.ToString().Trim();
+            return value == null ? "" : value.ToString().Trim();
         }
     }
 }

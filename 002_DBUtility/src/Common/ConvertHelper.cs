@@ -11,20 +11,20 @@ namespace DBUtility
 {
     internal static partial class ConvertHelper
     {
-        public static string ConToString(object p0)
+        public static string ConToString(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
 
-        /// <summary>The text as a whole number, or p0 when it does not read as one.</summary>
-        public static int StringToInt(string money, int p0)
+        /// <summary>The text as a whole number, or defaultValue when it does not read as one.</summary>
+        public static int StringToInt(string money, int defaultValue)
         {
-            return int.TryParse(money, out int i) ? i : p0;
+            return int.TryParse(money, out int i) ? i : defaultValue;
         }
 
-        public static double ToDouble(object p0)
+        public static double ToDouble(object value)
         {
-            return double.TryParse(Convert.ToString(p0), out double d) ? d : 0;
+            return double.TryParse(Convert.ToString(value), out double d) ? d : 0;
         }
 
         public static string ToString(string vchType)

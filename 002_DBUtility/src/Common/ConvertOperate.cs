@@ -16,9 +16,9 @@ namespace DBUtility
             return default(object);
         }
 
-        public static int GetConvertInt32(object p0)
+        public static int GetConvertInt32(object value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
     }
 }

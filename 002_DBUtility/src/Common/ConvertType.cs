@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class ConvertType
     {
-        public static decimal ToDecimal(object p0)
+        public static decimal ToDecimal(object value)
         {
-            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
+            return decimal.TryParse(Convert.ToString(value), out decimal d) ? d : 0;
         }
 
-        public static int ToInt(object p0)
+        public static int ToInt(object value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
         public static long ToInt64(object p0)

@@ -41,24 +41,24 @@ namespace DBUtility
 
         public static partial class DBHelperSql
         {
-            public static void ExecuteSql(object p0, string p1)
+            public static void ExecuteSql(object connection, string sql)
             {
-                DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+                DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
             }
 
-            public static object GetData(object p0, string sql_cl)
+            public static object GetData(object connection, string sql_cl)
             {
-                return DbHelperSQL.GetSingle(Convert.ToString(p0), sql_cl);
+                return DbHelperSQL.GetSingle(Convert.ToString(connection), sql_cl);
             }
 
-            public static void GetSingleInt(object p0, string p1)
+            public static void GetSingleInt(object connection, string sql)
             {
-                DbHelperSQL.GetSingle(Convert.ToString(p0), p1);
+                DbHelperSQL.GetSingle(Convert.ToString(connection), sql);
             }
 
-            public static DataSet Query(object p0, string sql)
+            public static DataSet Query(object connection, string sql)
             {
-                return DbHelperSQL.Query(Convert.ToString(p0), sql);
+                return DbHelperSQL.Query(Convert.ToString(connection), sql);
             }
         }
 
@@ -77,9 +77,9 @@ namespace DBUtility
                 return new DataTable();
             }
 
-            public static int GetInt(object p0)
+            public static int GetInt(object value)
             {
-                return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+                return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
             }
         }
     }

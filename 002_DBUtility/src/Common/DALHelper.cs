@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class DALHelper
     {
-        public static DataSet ExeDataSet(object p0, string sqlQuery)
+        public static DataSet ExeDataSet(object connection, string sqlQuery)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sqlQuery);
+            return DbHelperSQL.Query(Convert.ToString(connection), sqlQuery);
         }
 
         public static int ExeSql(object p0, string p1)

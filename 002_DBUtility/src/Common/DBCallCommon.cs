@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class DBCallCommon
     {
-        public static DataSet ExeSqlForCloudAndReDT(string p0, string p1)
+        public static DataSet ExeSqlForCloudAndReDT(string connection, string sql)
         {
-            return DbHelperSQL.Query(p0, p1);
+            return DbHelperSQL.Query(connection, sql);
         }
 
         public static string ExeSqlForCloudAndReDTCount(string p0, string sql)

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class DBCommon
     {
-        public static DataSet ExecuteDataSet(object p0, string tableName)
+        public static DataSet ExecuteDataSet(object connection, string tableName)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), tableName);
+            return DbHelperSQL.Query(Convert.ToString(connection), tableName);
         }
 
-        public static object ExecuteScalar(object p0, string tableName)
+        public static object ExecuteScalar(object connection, string tableName)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), tableName);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), tableName);
         }
 
         public static void Update(object p0, string sqlStr)
@@ -33,9 +33,9 @@ namespace DBUtility
                 return DbHelperSQL.GetConnectionString(dbName);
             }
 
-            public static DataTable DataTableFrom(object p0, string permissionController_RecordStr)
+            public static DataTable DataTableFrom(object connection, string permissionController_RecordStr)
             {
-                return DbHelperSQL.Query(Convert.ToString(p0), permissionController_RecordStr).Tables[0];
+                return DbHelperSQL.Query(Convert.ToString(connection), permissionController_RecordStr).Tables[0];
             }
         }
     }

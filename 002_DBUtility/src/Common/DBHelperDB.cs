@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class DBHelperDB
     {
-        public static int ExecuteScalarInt(object p0, string strCountSql)
+        public static int ExecuteScalarInt(object connection, string strCountSql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), strCountSql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), strCountSql);
         }
 
-        public static DataTable ExecuteTable(object p0, string tableSql)
+        public static DataTable ExecuteTable(object connection, string tableSql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), tableSql).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), tableSql).Tables[0];
         }
     }
 }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class DBProvider
     {
-        public static object MyQueryHash(object p0, string getsLimitSql, string p1)
+        public static object MyQueryHash(object connection, string getsLimitSql, string p1)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), getsLimitSql);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), getsLimitSql);
         }
 
-        public static DataTable MyReturnDatatable(object p0, string p1, int p2)
+        public static DataTable MyReturnDatatable(object connection, string sql, int p2)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class DBQuery
     {
-        public static DataTable GetDataSet(object p0, string p1, DataTable dt)
+        public static DataTable GetDataSet(object connection, string sql, DataTable dt)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
 
         public static object LinkTypeSys(string dbName)

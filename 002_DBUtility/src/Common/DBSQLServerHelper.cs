@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class DBSQLServerHelper
     {
-        public static object ExecuteScalar(object p0, string eidSql)
+        public static object ExecuteScalar(object connection, string eidSql)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), eidSql);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), eidSql);
         }
 
         public static string GetConnectionString(string dBName)
@@ -26,9 +26,9 @@ namespace DBUtility
             return new DataTable();
         }
 
-        public static DataTable GetDataTable(object p0, string procName)
+        public static DataTable GetDataTable(object connection, string procName)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), procName).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), procName).Tables[0];
         }
     }
 }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class DBTextHelper
     {
-        public static DataSet ExecuteDataSet(object p0, string p1)
+        public static DataSet ExecuteDataSet(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(Convert.ToString(connection), sql);
         }
 
-        public static int ExecuteNonQuery(object p0, string sql)
+        public static int ExecuteNonQuery(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
         public static string GetScalar(object p0, string sql, int p1)

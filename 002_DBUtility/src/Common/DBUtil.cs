@@ -13,14 +13,14 @@ namespace DBUtility
     {
         public static readonly string ERPCommandTimeOut = "";
 
-        public static int ExecuteNonQuery(string p0, string sql_get_qty)
+        public static int ExecuteNonQuery(string connection, string sql_get_qty)
         {
-            return DbHelperSQL.ExecuteSql(p0, sql_get_qty);
+            return DbHelperSQL.ExecuteSql(connection, sql_get_qty);
         }
 
-        public static DataTable GetDataTableSQL(string p0, string sql, object eRPCommandTimeOut)
+        public static DataTable GetDataTableSQL(string connection, string sql, object eRPCommandTimeOut)
         {
-            return DbHelperSQL.Query(p0, sql).Tables[0];
+            return DbHelperSQL.Query(connection, sql).Tables[0];
         }
 
         public static DbHelperSQL GetDbHelper(string dBName)
@@ -33,9 +33,9 @@ namespace DBUtility
             return int.TryParse(Convert.ToString(fentryid), out int i) ? i : 0;
         }
 
-        public static string ToString(object p0)
+        public static string ToString(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
     }
 }

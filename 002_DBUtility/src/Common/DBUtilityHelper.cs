@@ -21,9 +21,9 @@ namespace DBUtility
             return default(object);
         }
 
-        public static DataTable ExeWhereConvertDataTable(object p0, string dBName)
+        public static DataTable ExeWhereConvertDataTable(object connection, string dBName)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), dBName).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), dBName).Tables[0];
         }
 
         public static string Format(string strSql, object[] objstrfmt)

@@ -23,9 +23,9 @@ namespace DBUtility
             return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sQLString, imgimageBytes);
         }
 
-        public static DataSet GetDataTable(object p0, string sqlstr)
+        public static DataSet GetDataTable(object connection, string sqlstr)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sqlstr);
+            return DbHelperSQL.Query(Convert.ToString(connection), sqlstr);
         }
     }
 }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class DataBaseManage
     {
-        public static int ExecuteSql(object p0, string strSql)
+        public static int ExecuteSql(object connection, string strSql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), strSql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), strSql);
         }
 
-        public static DataSet Query(object p0, string strSqlCount)
+        public static DataSet Query(object connection, string strSqlCount)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), strSqlCount);
+            return DbHelperSQL.Query(Convert.ToString(connection), strSqlCount);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class DataBaseUtility
     {
-        public static int ExecuteNonQuery(string p0, string p1)
+        public static int ExecuteNonQuery(string connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(p0, p1);
+            return DbHelperSQL.ExecuteSql(connection, sql);
         }
 
         public static int ExecuteNonQuery(string p0, string p1, byte[] imageBytes)
@@ -21,9 +21,9 @@ namespace DBUtility
             return DbHelperSQL.ExecuteSql(p0, p1, imageBytes);
         }
 
-        public static DataSet GetDataSet(string p0, string p1)
+        public static DataSet GetDataSet(string connection, string sql)
         {
-            return DbHelperSQL.Query(p0, p1);
+            return DbHelperSQL.Query(connection, sql);
         }
     }
 }

@@ -15,9 +15,9 @@ namespace DBUtility
         {
         }
 
-        public DataTable Call_SqlAdapterDataTable(object p0, string sql, int p1)
+        public DataTable Call_SqlAdapterDataTable(object connection, string sql, int p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
     }
 }

@@ -42,9 +42,9 @@ namespace DBUtility
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
 
-        public static int ExecuteSqlNoLog(object p0, string p1)
+        public static int ExecuteSqlNoLog(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
         public static object GetSingle(int p0, string strSql, string dBName)
@@ -52,19 +52,19 @@ namespace DBUtility
             return DbHelperSQL.GetSingle(dBName, strSql);
         }
 
-        public static object GetSingleNoLog(object p0, string sql)
+        public static object GetSingleNoLog(object connection, string sql)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), sql);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), sql);
         }
 
-        public static DataTable QueryDatable(object p0, string sqlRecord)
+        public static DataTable QueryDatable(object connection, string sqlRecord)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sqlRecord).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sqlRecord).Tables[0];
         }
 
-        public static DataSet QueryDatasetNoLog(object p0, string p1)
+        public static DataSet QueryDatasetNoLog(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(Convert.ToString(connection), sql);
         }
 
         public static DataSet RunSqlDataSetOnline(int p0, string strSql, string dBName)

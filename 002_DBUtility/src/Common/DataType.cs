@@ -16,14 +16,14 @@ namespace DBUtility
             return false;
         }
 
-        public static int GetInt(object p0)
+        public static int GetInt(object value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
-        public static string GetString(object p0)
+        public static string GetString(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
     }
 }

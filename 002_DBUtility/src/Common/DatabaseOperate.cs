@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class DatabaseOperate
     {
-        public static int ExecuteSql(object p0, string sql)
+        public static int ExecuteSql(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
-        public static DataSet QuerySql(object p0, string sql5)
+        public static DataSet QuerySql(object connection, string sql5)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql5);
+            return DbHelperSQL.Query(Convert.ToString(connection), sql5);
         }
     }
 }

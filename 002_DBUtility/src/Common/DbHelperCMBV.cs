@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class DbHelperCMBV
     {
-        public static int ExecuteSql(string dBName, string p0)
+        public static int ExecuteSql(string dBName, string sql)
         {
-            return DbHelperSQL.ExecuteSql(dBName, p0);
+            return DbHelperSQL.ExecuteSql(dBName, sql);
         }
 
         public static object GetSingle(string dBName, string name)
@@ -21,9 +21,9 @@ namespace DBUtility
             return DbHelperSQL.GetSingle(dBName, name);
         }
 
-        public static DataSet Query(string dBName, string p0)
+        public static DataSet Query(string dBName, string sql)
         {
-            return DbHelperSQL.Query(dBName, p0);
+            return DbHelperSQL.Query(dBName, sql);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
     /// </summary>
     internal static partial class DbHelperMySQL
     {
-        public static int ExecuteSql(object p0, string sql)
+        public static int ExecuteSql(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
         public static int ExecuteSql(string dBName, string sql, MyParameter[] par)
@@ -21,9 +21,9 @@ namespace DBUtility
             return DBHelperSQL.ExecuteSqlTran(dBName, sql, MyParameter.ToSqlParameters(par));
         }
 
-        public static DataTable GetDataTable(object p0, string sql)
+        public static DataTable GetDataTable(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
 
         public static DataSet Query(string dBName, string sql, MyParameter[] par)

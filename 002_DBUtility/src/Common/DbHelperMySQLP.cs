@@ -11,19 +11,19 @@ namespace DBUtility
 {
     internal static partial class DbHelperMySQLP
     {
-        public static int ExecuteSql(object p0, string p1)
+        public static int ExecuteSql(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
-        public static object GetSingle(object p0, string strSql)
+        public static object GetSingle(object connection, string strSql)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), strSql);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), strSql);
         }
 
-        public static DataTable Query(object p0, string p1)
+        public static DataTable Query(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
     }
 }

@@ -16,14 +16,14 @@ namespace DBUtility
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
 
-        public static DataSet Query(object p0, string p1)
+        public static DataSet Query(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(Convert.ToString(connection), sql);
         }
 
-        public static object GetSingle(object p0, string p1)
+        public static object GetSingle(object connection, string sql)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), p1);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), sql);
         }
     }
 }

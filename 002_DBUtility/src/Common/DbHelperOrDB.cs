@@ -15,14 +15,14 @@ namespace DBUtility
         {
         }
 
-        public int ExecuteSql(object p0, string json)
+        public int ExecuteSql(object connection, string json)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), json);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), json);
         }
 
-        public DataSet Query(object p0, string sqlcmd)
+        public DataSet Query(object connection, string sqlcmd)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sqlcmd);
+            return DbHelperSQL.Query(Convert.ToString(connection), sqlcmd);
         }
     }
 }

@@ -16,9 +16,9 @@ namespace DBUtility
             return DbHelperSQL.Query(dBName, sql).Tables[0];
         }
 
-        public static DataTable ExecuteTable(string dbName, string p0, DataTable ds)
+        public static DataTable ExecuteTable(string dbName, string sql, DataTable ds)
         {
-            return DbHelperSQL.Query(dbName, p0).Tables[0];
+            return DbHelperSQL.Query(dbName, sql).Tables[0];
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class DbHelperSQLs
     {
-        public static DataSet ExecuteDataset(object p0, string p1)
+        public static DataSet ExecuteDataset(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(Convert.ToString(connection), sql);
         }
 
         public static DataSet ExecuteDataset(DBUtility.DbHelperSQL da, string str, SqlParameter[] paramet)

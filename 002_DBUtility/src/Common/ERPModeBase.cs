@@ -11,19 +11,19 @@ namespace DBUtility
 {
     internal static partial class ERPModeBase
     {
-        public static DataSet ExecuteDataSet(object p0, string sql)
+        public static DataSet ExecuteDataSet(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql);
+            return DbHelperSQL.Query(Convert.ToString(connection), sql);
         }
 
-        public static object GetResultInt(object p0, string text)
+        public static object GetResultInt(object connection, string text)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), text);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), text);
         }
 
-        public static int RunSqlBoolean(object p0, string p1)
+        public static int RunSqlBoolean(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
     }
 }

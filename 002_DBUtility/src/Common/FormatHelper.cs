@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class FormatHelper
     {
-        public static decimal TypeToDecimal(string p0)
+        public static decimal TypeToDecimal(string value)
         {
-            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
+            return decimal.TryParse(Convert.ToString(value), out decimal d) ? d : 0;
         }
     }
 }

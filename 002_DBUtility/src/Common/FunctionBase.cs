@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class FunctionBase
     {
-        public static int F_TConvert(object p0)
+        public static int F_TConvert(object value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
         public static bool IsSameVersionDT(DBUtility.PhoneInterface.ERPV3DravoZo_98_3 p0, string dbName, string typeid, string xiwamaxnumber)

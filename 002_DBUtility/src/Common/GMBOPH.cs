@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class GMBOPH
     {
-        public static int ExecuteNonQuery(object p0, string updateSql)
+        public static int ExecuteNonQuery(object connection, string updateSql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), updateSql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), updateSql);
         }
     }
 }

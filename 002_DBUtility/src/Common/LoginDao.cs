@@ -15,9 +15,9 @@ namespace DBUtility
         {
         }
 
-        public static int ExecuteSql(object p0, string sql)
+        public static int ExecuteSql(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
         public object GetInfo(string dbName)

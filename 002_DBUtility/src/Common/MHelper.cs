@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class MHelper
     {
-        public static DataSet ExecDataSet(object p0, string sqlwhl)
+        public static DataSet ExecDataSet(object connection, string sqlwhl)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sqlwhl);
+            return DbHelperSQL.Query(Convert.ToString(connection), sqlwhl);
         }
     }
 }

@@ -16,9 +16,9 @@ namespace DBUtility
             return DbHelperSQL.Query(Convert.ToString(dESDecrypt), strSql);
         }
 
-        public static int ExecuteNonQuery(object p0, string p1)
+        public static int ExecuteNonQuery(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
     }
 }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class MSSQLOperator
     {
-        public static DataSet GetDataSet(object p0, string where)
+        public static DataSet GetDataSet(object connection, string where)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), where);
+            return DbHelperSQL.Query(Convert.ToString(connection), where);
         }
 
-        public static int NonQuery(object p0, string p1)
+        public static int NonQuery(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class Md5
     {
-        public static string ConvertMd5(string p0)
+        public static string ConvertMd5(string value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
     }
 }

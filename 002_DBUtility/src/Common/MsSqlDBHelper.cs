@@ -11,19 +11,19 @@ namespace DBUtility
 {
     internal static partial class MsSqlDBHelper
     {
-        public static DataTable ExecDataTable(object p0, CommandType p1, string p2)
+        public static DataTable ExecDataTable(object connection, CommandType p1, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p2).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
 
-        public static object ExecScalar(object p0, CommandType p1, string sql)
+        public static object ExecScalar(object connection, CommandType p1, string sql)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), sql);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), sql);
         }
 
-        public static int ExecuteNonQuery(object p0, CommandType p1, string p2)
+        public static int ExecuteNonQuery(object connection, CommandType p1, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p2);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
     }
 }

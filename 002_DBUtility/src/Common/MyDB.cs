@@ -16,9 +16,9 @@ namespace DBUtility
             return new DataTable();
         }
 
-        public static object doselect(string dBName, string p0)
+        public static object doselect(string dBName, string sql)
         {
-            return DbHelperSQL.GetSingle(dBName, p0);
+            return DbHelperSQL.GetSingle(dBName, sql);
         }
 
         public static object doselectscalar(string dBName, string existsSql, int p0)
@@ -26,9 +26,9 @@ namespace DBUtility
             return DbHelperSQL.GetSingle(dBName, existsSql);
         }
 
-        public static int doupdate(string dBName, string p0)
+        public static int doupdate(string dBName, string sql)
         {
-            return DbHelperSQL.ExecuteSql(dBName, p0);
+            return DbHelperSQL.ExecuteSql(dBName, sql);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class NowServerTime
     {
-        public static string ToString(string p0)
+        public static string ToString(string value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
     }
 }

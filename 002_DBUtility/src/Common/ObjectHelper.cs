@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class ObjectHelper
     {
-        public static string ToString(object p0)
+        public static string ToString(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
     }
 }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class PageDataAccessWEBEditionName
     {
-        public static DataTable GetDataTable(object p0, string mssqlStr)
+        public static DataTable GetDataTable(object connection, string mssqlStr)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), mssqlStr).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), mssqlStr).Tables[0];
         }
 
-        public static object GetSingle(object p0, string counttSqlStr)
+        public static object GetSingle(object connection, string counttSqlStr)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), counttSqlStr);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), counttSqlStr);
         }
 
         public static string openConnection(string dBName)

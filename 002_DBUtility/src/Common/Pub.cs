@@ -11,19 +11,19 @@ namespace DBUtility
 {
     internal static partial class Pub
     {
-        public static string ConvertNullToEmptyString(object p0)
+        public static string ConvertNullToEmptyString(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
 
-        public static int ObjectToInt(object p0)
+        public static int ObjectToInt(object value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
-        public static string ObjectToString(object p0)
+        public static string ObjectToString(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
     }
 }

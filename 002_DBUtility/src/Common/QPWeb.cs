@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class QPWeb
     {
-        public static DataSet ExecuteDataSet(string p0, string p1)
+        public static DataSet ExecuteDataSet(string connection, string sql)
         {
-            return DbHelperSQL.Query(p0, p1);
+            return DbHelperSQL.Query(connection, sql);
         }
 
         public static int Insert(string p0, string p1, byte[] imgbuff)

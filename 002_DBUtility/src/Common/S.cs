@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class S
     {
-        public static int ExecuteSql(string dBName, CommandType p0, string p1)
+        public static int ExecuteSql(string dBName, CommandType p0, string sql)
         {
-            return DbHelperSQL.ExecuteSql(dBName, p1);
+            return DbHelperSQL.ExecuteSql(dBName, sql);
         }
 
         public static int ExecuteSqlByImg(string dBName, CommandType p0, string p1, byte[] imagebyte)

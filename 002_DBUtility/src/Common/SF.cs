@@ -62,9 +62,9 @@ namespace DBUtility
                 return result;
             }
 
-            public static string ToStr(int p0)
+            public static string ToStr(int value)
             {
-                return Convert.ToString(p0);
+                return Convert.ToString(value);
             }
         }
     }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class SQLHelp
     {
-        public static int ExecCmd(string dBName, string p0)
+        public static int ExecCmd(string dBName, string sql)
         {
-            return DbHelperSQL.ExecuteSql(dBName, p0);
+            return DbHelperSQL.ExecuteSql(dBName, sql);
         }
 
         public static int ExecOfTransactionByte(string dBName, string strSql, byte[] imgimageBytes)

@@ -11,19 +11,19 @@ namespace DBUtility
 {
     internal static partial class SQLHelperMD
     {
-        public static DataSet ExecuteDataset(object p0, string strsql)
+        public static DataSet ExecuteDataset(object connection, string strsql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), strsql);
+            return DbHelperSQL.Query(Convert.ToString(connection), strsql);
         }
 
-        public static int ExecuteNonQuery(object p0, string p1)
+        public static int ExecuteNonQuery(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
-        public static object GetSingle(object p0, string existsSql)
+        public static object GetSingle(object connection, string existsSql)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), existsSql);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), existsSql);
         }
     }
 }

@@ -11,15 +11,15 @@ namespace DBUtility
 {
     internal static partial class SQLOperation
     {
-        public static DataSet ExeSqlDT_Query(object p0, string sqlstr)
+        public static DataSet ExeSqlDT_Query(object connection, string sqlstr)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sqlstr);
+            return DbHelperSQL.Query(Convert.ToString(connection), sqlstr);
         }
 
         /// <summary>Runs the statement; the number of rows it touched.</summary>
-        public static int ExeSqlDT_Update(object p0, string sql)
+        public static int ExeSqlDT_Update(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
         /// <summary>The current date and time (as the statements stamp their rows).</summary>

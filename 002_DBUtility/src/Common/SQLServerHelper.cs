@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class SQLServerHelper
     {
-        public static DataTable GetDataTable(string p0, string sql)
+        public static DataTable GetDataTable(string connection, string sql)
         {
-            return DbHelperSQL.Query(p0, sql).Tables[0];
+            return DbHelperSQL.Query(connection, sql).Tables[0];
         }
 
-        public static int SqlExecuteNonQuery(string p0, string tem1)
+        public static int SqlExecuteNonQuery(string connection, string tem1)
         {
-            return DbHelperSQL.ExecuteSql(p0, tem1);
+            return DbHelperSQL.ExecuteSql(connection, tem1);
         }
     }
 }

@@ -11,19 +11,19 @@ namespace DBUtility
 {
     internal static partial class SQLiteDbHelper
     {
-        public static DataSet ExecuteDataSet(object p0, string strSql)
+        public static DataSet ExecuteDataSet(object connection, string strSql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), strSql);
+            return DbHelperSQL.Query(Convert.ToString(connection), strSql);
         }
 
-        public static DataSet ExecuteDataSet(object p0, string strSql, SqlParameter[] parameters)
+        public static DataSet ExecuteDataSet(object connection, string strSql, SqlParameter[] parameters)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), strSql);
+            return DbHelperSQL.Query(Convert.ToString(connection), strSql);
         }
 
-        public static int ExecuteNonQuery(object p0, string p1)
+        public static int ExecuteNonQuery(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
     }
 }

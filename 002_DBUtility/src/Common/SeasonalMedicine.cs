@@ -17,14 +17,14 @@ namespace DBUtility
             {
                 public static partial class Instance
                 {
-                    public static int ExecIntInfo(object p0, string cmdText, string p1)
+                    public static int ExecIntInfo(object connection, string cmdText, string p1)
                     {
-                        return DbHelperSQL.ExecuteSql(Convert.ToString(p0), cmdText);
+                        return DbHelperSQL.ExecuteSql(Convert.ToString(connection), cmdText);
                     }
 
-                    public static DataTable ExecSELInfo(object p0, string cmdText, string p1)
+                    public static DataTable ExecSELInfo(object connection, string cmdText, string p1)
                     {
-                        return DbHelperSQL.Query(Convert.ToString(p0), cmdText).Tables[0];
+                        return DbHelperSQL.Query(Convert.ToString(connection), cmdText).Tables[0];
                     }
                 }
             }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class ServiceSQL
     {
-        public static DataTable GetCheckPhoneBType(object p0, string p1, DataTable p2)
+        public static DataTable GetCheckPhoneBType(object connection, string sql, DataTable p2)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
 
         public static string quickCodeMethod(string dbName, string p0)

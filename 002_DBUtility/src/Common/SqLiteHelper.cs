@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class SqLiteHelper
     {
-        public static object ExecuteScalar(string p0, string dbName)
+        public static object ExecuteScalar(string sql, string dbName)
         {
-            return DbHelperSQL.GetSingle(dbName, p0);
+            return DbHelperSQL.GetSingle(dbName, sql);
         }
 
         public static DataTable Fill(string vSqlCommand, string dbName)

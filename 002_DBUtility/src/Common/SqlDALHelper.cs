@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class SqlDALHelper
     {
-        public static DataSet ExecuteDataSet(object p0, string sql)
+        public static DataSet ExecuteDataSet(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql);
+            return DbHelperSQL.Query(Convert.ToString(connection), sql);
         }
 
-        public static int ExecuteNonQuery(object p0, string sqlmid)
+        public static int ExecuteNonQuery(object connection, string sqlmid)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sqlmid);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sqlmid);
         }
 
         public static string GetConnection(string dBName)

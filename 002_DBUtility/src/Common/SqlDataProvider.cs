@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class SqlDataProvider
     {
-        public static DataSet ExecuteDataset(object p0, string faceStr)
+        public static DataSet ExecuteDataset(object connection, string faceStr)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), faceStr);
+            return DbHelperSQL.Query(Convert.ToString(connection), faceStr);
         }
 
-        public static void ExecuteNonquery(object p0, string jiamiActionStr)
+        public static void ExecuteNonquery(object connection, string jiamiActionStr)
         {
-            DbHelperSQL.ExecuteSql(Convert.ToString(p0), jiamiActionStr);
+            DbHelperSQL.ExecuteSql(Convert.ToString(connection), jiamiActionStr);
         }
 
         public static int ExecuteNonquery(object p0, string faceStr, byte[] p1)
@@ -26,9 +26,9 @@ namespace DBUtility
             return DbHelperSQL.ExecuteSql(Convert.ToString(p0), faceStr, p1);
         }
 
-        public static object ExecuteScalar(object p0, string userID)
+        public static object ExecuteScalar(object connection, string userID)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), userID);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), userID);
         }
     }
 }

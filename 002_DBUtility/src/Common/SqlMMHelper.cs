@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class SqlMMHelper
     {
-        public static DataSet ExecuteDataSet(object p0, string query)
+        public static DataSet ExecuteDataSet(object connection, string query)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), query);
+            return DbHelperSQL.Query(Convert.ToString(connection), query);
         }
 
         public static DataTable RunProcedureDataTable(object p0, string p1, DataTable dt)

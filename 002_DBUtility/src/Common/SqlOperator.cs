@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class SqlOperator
     {
-        public static DataTable ExecuteReturnDataTable(object p0, string cmdText, DataTable dt)
+        public static DataTable ExecuteReturnDataTable(object connection, string cmdText, DataTable dt)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), cmdText).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), cmdText).Tables[0];
         }
 
         public static DataTable ExecuteReturnDataTableByPageIndex(object p0, string p1, DataTable dt, Dictionary<string, object> paramDic)

@@ -13,9 +13,9 @@ namespace DBUtility
     {
         public static partial class ResourceManager
         {
-            public static string GetString(string p0)
+            public static string GetString(string value)
             {
-                return Convert.ToString(p0);
+                return Convert.ToString(value);
             }
         }
     }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class Sqlhelper
     {
-        public static object ExecuteScalar(object p0, string sql_total)
+        public static object ExecuteScalar(object connection, string sql_total)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(p0), sql_total);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), sql_total);
         }
 
-        public static DataSet Query(object p0, string sQLString)
+        public static DataSet Query(object connection, string sQLString)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sQLString);
+            return DbHelperSQL.Query(Convert.ToString(connection), sQLString);
         }
 
         public static string conn(string dBName)

@@ -21,9 +21,9 @@ namespace DBUtility
             return new DataTable();
         }
 
-        public static DataTable SearchREP(DBUtility.PhoneInterface.BasePhoneInterface p0, string dbName, string p1)
+        public static DataTable SearchREP(DBUtility.PhoneInterface.BasePhoneInterface p0, string dbName, string sql)
         {
-            return DbHelperSQL.Query(dbName, p1).Tables[0];
+            return DbHelperSQL.Query(dbName, sql).Tables[0];
         }
     }
 }

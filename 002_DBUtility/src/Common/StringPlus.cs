@@ -38,9 +38,9 @@ namespace DBUtility
         }
 
         /// <summary>The text as given.</summary>
-        public static string GetStr(string p0)
+        public static string GetStr(string value)
         {
-            return p0 ?? "";
+            return value ?? "";
         }
 
         public static string GetStr(string p0, string p1, string p2)
@@ -48,9 +48,9 @@ namespace DBUtility
             return string.Concat(p0, p1, p2);
         }
 
-        public static string ObjectToStr(object p0)
+        public static string ObjectToStr(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
 
         public static string StringAdd(string[] strValues)

@@ -36,9 +36,9 @@ namespace DBUtility
             return 0;
         }
 
-        public static int ObjectToInt(object p0)
+        public static int ObjectToInt(object value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
         public static string ObjectToStr(object typeid)

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class SysParameter
     {
-        public static object GetValue(string dbName, string p0, string p1)
+        public static object GetValue(string dbName, string p0, string sql)
         {
-            return DbHelperSQL.GetSingle(dbName, p1);
+            return DbHelperSQL.GetSingle(dbName, sql);
         }
     }
 }

@@ -26,9 +26,9 @@ namespace DBUtility
         {
             public static partial class DalOpt
             {
-                public static int FormatStrToInt(int p0)
+                public static int FormatStrToInt(int value)
                 {
-                    return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+                    return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
                 }
             }
         }

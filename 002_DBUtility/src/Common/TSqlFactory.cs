@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class TSqlFactory
     {
-        public static object GetSingle(string dBName, string p0)
+        public static object GetSingle(string dBName, string sql)
         {
-            return DbHelperSQL.GetSingle(dBName, p0);
+            return DbHelperSQL.GetSingle(dBName, sql);
         }
 
         public static DataSet Query(string dBName, string tSQL)

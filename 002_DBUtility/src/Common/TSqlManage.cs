@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class TSqlManage
     {
-        public static DataTable CreateDataTable(string p0, string dBName)
+        public static DataTable CreateDataTable(string sql, string dBName)
         {
-            return DbHelperSQL.Query(dBName, p0).Tables[0];
+            return DbHelperSQL.Query(dBName, sql).Tables[0];
         }
 
-        public static object ExecuteScalar(string p0, string dBName)
+        public static object ExecuteScalar(string sql, string dBName)
         {
-            return DbHelperSQL.GetSingle(dBName, p0);
+            return DbHelperSQL.GetSingle(dBName, sql);
         }
     }
 }

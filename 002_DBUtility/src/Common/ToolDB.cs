@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class ToolDB
     {
-        public static int GetDBIntByobj(object p0)
+        public static int GetDBIntByobj(object value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
     }
 }

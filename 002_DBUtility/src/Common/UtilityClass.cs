@@ -20,14 +20,14 @@ namespace DBUtility
         {
         }
 
-        public static decimal parseDecimalNull(object p0)
+        public static decimal parseDecimalNull(object value)
         {
-            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
+            return decimal.TryParse(Convert.ToString(value), out decimal d) ? d : 0;
         }
 
-        public static int parseInt(object p0)
+        public static int parseInt(object value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
     }
 }

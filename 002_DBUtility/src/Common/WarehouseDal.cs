@@ -16,9 +16,9 @@ namespace DBUtility
             return Convert.ToInt32(DbHelperSQL.GetSingle(p0, selectpromotext));
         }
 
-        public static DataTable GetDataTable(string p0, string promoText)
+        public static DataTable GetDataTable(string connection, string promoText)
         {
-            return DbHelperSQL.Query(p0, promoText).Tables[0];
+            return DbHelperSQL.Query(connection, promoText).Tables[0];
         }
 
         public static int WeberplongTemp(string p0, string textsql)

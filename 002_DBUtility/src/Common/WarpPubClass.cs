@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class WarpPubClass
     {
-        public static string getTextByCsid(int p0)
+        public static string getTextByCsid(int value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
     }
 }

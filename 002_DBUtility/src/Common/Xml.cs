@@ -16,9 +16,9 @@ namespace DBUtility
             return "";
         }
 
-        public static object Select(string p0, string dbName)
+        public static object Select(string sql, string dbName)
         {
-            return DbHelperSQL.GetSingle(dbName, p0);
+            return DbHelperSQL.GetSingle(dbName, sql);
         }
     }
 }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class ZPSQLHelper
     {
-        public static DataSet GetDataSet(object p0, string sql)
+        public static DataSet GetDataSet(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql);
+            return DbHelperSQL.Query(Convert.ToString(connection), sql);
         }
 
-        public static DataTable GetObjTableX(object p0, string sql2, DataTable df2)
+        public static DataTable GetObjTableX(object connection, string sql2, DataTable df2)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql2).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql2).Tables[0];
         }
     }
 }

@@ -16,9 +16,9 @@ namespace DBUtility
             return "";
         }
 
-        public static DateTime ObjectToDate(object p0)
+        public static DateTime ObjectToDate(object value)
         {
-            return DateTime.TryParse(Convert.ToString(p0), out DateTime d) ? d : DateTime.MinValue;
+            return DateTime.TryParse(Convert.ToString(value), out DateTime d) ? d : DateTime.MinValue;
         }
 
         public static string ObjectToString(double timeDays)

@@ -22,9 +22,9 @@ namespace DBUtility
             return DbHelperSQL.ExecuteSql(dbName, del_sql);
         }
 
-        public static DataTable SignleObjTable(object p0, string cmdstr)
+        public static DataTable SignleObjTable(object connection, string cmdstr)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), cmdstr).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), cmdstr).Tables[0];
         }
     }
 }

@@ -16,14 +16,14 @@ namespace DBUtility
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
 
-        public static DataSet Query(object p0, string strsql)
+        public static DataSet Query(object connection, string strsql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), strsql);
+            return DbHelperSQL.Query(Convert.ToString(connection), strsql);
         }
 
-        public static int RunSql(object p0, string strSql)
+        public static int RunSql(object connection, string strSql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), strSql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), strSql);
         }
     }
 }

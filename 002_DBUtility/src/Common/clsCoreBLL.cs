@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class clsCoreBLL
     {
-        public static DataTable QueryDataTable(object p0, string where, DataTable dt)
+        public static DataTable QueryDataTable(object connection, string where, DataTable dt)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), where).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), where).Tables[0];
         }
     }
 }

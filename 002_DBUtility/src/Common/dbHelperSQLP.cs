@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class dbHelperSQLP
     {
-        public static int ExecuteSql(string dBName, string p0)
+        public static int ExecuteSql(string dBName, string sql)
         {
-            return DbHelperSQL.ExecuteSql(dBName, p0);
+            return DbHelperSQL.ExecuteSql(dBName, sql);
         }
 
-        public static DataSet Query(string dBName, string p0)
+        public static DataSet Query(string dBName, string sql)
         {
-            return DbHelperSQL.Query(dBName, p0);
+            return DbHelperSQL.Query(dBName, sql);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class dbHelper_SQL
     {
-        public static int ExecuteNonQuery(object p0, string sql)
+        public static int ExecuteNonQuery(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sql);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
         public static DBUtility.DbHelperSQL returnDbHelperSQL(string dBName)

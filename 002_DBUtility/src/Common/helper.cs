@@ -26,9 +26,9 @@ namespace DBUtility
             return new DataTable();
         }
 
-        public static int GetInt(string p0)
+        public static int GetInt(string value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
         public static int GetRecordCount(string dbName, string sql)

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class sqlDAL
     {
-        public static int ExecuteSql(object p0, string sqlstr)
+        public static int ExecuteSql(object connection, string sqlstr)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), sqlstr);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sqlstr);
         }
 
-        public static DataSet GetList(object p0, string p1)
+        public static DataSet GetList(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(Convert.ToString(connection), sql);
         }
     }
 }

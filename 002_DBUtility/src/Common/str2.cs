@@ -11,9 +11,9 @@ namespace DBUtility
 {
     internal static partial class str2
     {
-        public static string GetStr(object p0)
+        public static string GetStr(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
     }
 }

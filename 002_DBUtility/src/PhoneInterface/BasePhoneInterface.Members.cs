@@ -256,18 +256,18 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.Query(dbName, sql).Tables[0];
         }
 
-        internal static string StrDtoTable(object p0)
+        internal static string StrDtoTable(object value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
 
         public void ValidaBinRule(string dBName, string type)
         {
         }
 
-        public DataTable execProcedureForLocalSQLToDataTable(object p0, string sqlcount, object servicesID, object connectiondb, object connectionuser, string p1, string p2)
+        public DataTable execProcedureForLocalSQLToDataTable(object connection, string sqlcount, object servicesID, object connectiondb, object connectionuser, string p1, string p2)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sqlcount).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sqlcount).Tables[0];
         }
 
         public DataTable execProcedureToDataTable(string p0, string sqlhttxt, string p1, int pageSize, int pageIndex)

@@ -17,9 +17,9 @@ namespace DBUtility.PhoneInterface
         internal static readonly string VipSG = "";
         internal static readonly string dt = "";
 
-        internal static DataTable GetDataTable(object p0, string sql)
+        internal static DataTable GetDataTable(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
 
         internal static string GetUserPtypeIDs(string userID, string dbName)

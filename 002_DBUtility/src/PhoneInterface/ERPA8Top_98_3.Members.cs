@@ -109,19 +109,19 @@ namespace DBUtility.PhoneInterface
             return p0;
         }
 
-        internal static decimal ConvertFloat(object p0)
+        internal static decimal ConvertFloat(object value)
         {
-            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
+            return decimal.TryParse(Convert.ToString(value), out decimal d) ? d : 0;
         }
 
-        internal static int ConvertInt(object p0)
+        internal static int ConvertInt(object value)
         {
-            return int.TryParse(Convert.ToString(p0), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(value), out int i) ? i : 0;
         }
 
-        internal static decimal ConvertToDecimal(string p0)
+        internal static decimal ConvertToDecimal(string value)
         {
-            return decimal.TryParse(Convert.ToString(p0), out decimal d) ? d : 0;
+            return decimal.TryParse(Convert.ToString(value), out decimal d) ? d : 0;
         }
 
         internal static DataTable CreateDataToJSONTable(DataTable p0)
@@ -144,19 +144,19 @@ namespace DBUtility.PhoneInterface
             return Convert.ToString(endTime);
         }
 
-        internal static DataSet ExecuteDataSet(string p0, string p1)
+        internal static DataSet ExecuteDataSet(string connection, string sql)
         {
-            return DbHelperSQL.Query(p0, p1);
+            return DbHelperSQL.Query(connection, sql);
         }
 
-        internal static DataTable ExecutePageDataTable(string p0, string sql, DataTable dtFast, Dictionary<string, object> pageParams)
+        internal static DataTable ExecutePageDataTable(string connection, string sql, DataTable dtFast, Dictionary<string, object> pageParams)
         {
-            return DbHelperSQL.Query(p0, sql).Tables[0];
+            return DbHelperSQL.Query(connection, sql).Tables[0];
         }
 
-        internal static DataTable FillDataTable(string p0, string sql, DataTable dtFast)
+        internal static DataTable FillDataTable(string connection, string sql, DataTable dtFast)
         {
-            return DbHelperSQL.Query(p0, sql).Tables[0];
+            return DbHelperSQL.Query(connection, sql).Tables[0];
         }
 
         internal static string GetBaseInitArgsBySqlExecArgs()
@@ -317,9 +317,9 @@ namespace DBUtility.PhoneInterface
             return dbName;
         }
 
-        internal static DataTable GetManyDataTable(object p0, string strWhere, DataTable dt_str)
+        internal static DataTable GetManyDataTable(object connection, string strWhere, DataTable dt_str)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), strWhere).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), strWhere).Tables[0];
         }
 
         internal static void GetMenuUser(string dbName, string userId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)
@@ -380,9 +380,9 @@ namespace DBUtility.PhoneInterface
             return default(DBUtility.ImageQueryService);
         }
 
-        internal static string GetQueryDateString(string p0)
+        internal static string GetQueryDateString(string value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
 
         internal static string GetSQL_Bins(string sNum, string p0, string p1, string centerIDList)

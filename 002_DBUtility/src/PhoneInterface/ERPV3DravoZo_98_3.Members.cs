@@ -80,9 +80,9 @@ namespace DBUtility.PhoneInterface
             return DbHelperSQL.GetConnectionString(Convert.ToString(dbName));
         }
 
-        internal static DataTable ConnectDataReader(object p0, string sql, CommandType p1)
+        internal static DataTable ConnectDataReader(object connection, string sql, CommandType p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
 
         internal static object CreateTableLogin(string corpName)

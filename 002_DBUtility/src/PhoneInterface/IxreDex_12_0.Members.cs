@@ -310,14 +310,14 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static DataTable NewQuerySQL(object p0, string sql, bool p1)
+        internal static DataTable NewQuerySQL(object connection, string sql, bool p1)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
 
-        internal static DataTable NewQuerySQL(object p0, string sql, bool p1, Dictionary<string, object> dictionary)
+        internal static DataTable NewQuerySQL(object connection, string sql, bool p1, Dictionary<string, object> dictionary)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
 
         internal static object PrintMsg(Model.PrintARAP printARAP)

@@ -15,9 +15,9 @@ namespace DBUtility.PhoneInterface
         internal static readonly string check = "";
         internal static readonly string verify = "";
 
-        internal static DataTable GetDataTable(object p0, string sql)
+        internal static DataTable GetDataTable(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), sql).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
 
         internal static string Wln2(string dbName, string eNum, string p0, string p1, string userID, string p2)

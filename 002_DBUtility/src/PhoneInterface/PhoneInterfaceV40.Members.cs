@@ -41,9 +41,9 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        public string Top(string p0)
+        public string Top(string value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
 
         internal static void TypeID(string dbName, string loginId, ref string pNum, ref string bNum, ref string kNum, ref string aNum, ref string sNum, ref string eNum)

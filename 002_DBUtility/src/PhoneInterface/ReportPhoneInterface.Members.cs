@@ -239,9 +239,9 @@ namespace DBUtility.PhoneInterface
             return "";
         }
 
-        internal static DataTable GetQueryData(object p0, string p1, DataTable queryInsertDtSql)
+        internal static DataTable GetQueryData(object connection, string sql, DataTable queryInsertDtSql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), sql).Tables[0];
         }
 
         public object[] GetQueryFilter(string kNum, string p0, string p1, string sBillNumber)
@@ -344,9 +344,9 @@ namespace DBUtility.PhoneInterface
             return DBUtility.PhoneInterface.SQLiteFill.SQLiteDataFill(dt, p0, connectstr);
         }
 
-        internal static DataTable NomalSQLExecute(object p0, string strSQL, DataTable dtBTypeList, Dictionary<string, object> parameters)
+        internal static DataTable NomalSQLExecute(object connection, string strSQL, DataTable dtBTypeList, Dictionary<string, object> parameters)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), strSQL).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), strSQL).Tables[0];
         }
 
         internal static string ParamFromType(DBUtility.PhoneInterface.ReportPhoneInterface p0, string pNum, string p1, string p2, string searchType)

@@ -107,9 +107,9 @@ namespace DBUtility.WEBEditionName
             return DbHelperSQL.GetConnectionString(Convert.ToString(dBName));
         }
 
-        public string ToSqlString(string p0)
+        public string ToSqlString(string value)
         {
-            return Convert.ToString(p0);
+            return Convert.ToString(value);
         }
 
         public void UpdatePromotionOfferPrice(string newId, string offerPrice, string dbName)

@@ -230,14 +230,14 @@ namespace DBUtility.WEBEditionName
             return new DbHelperSQL(dBName);
         }
 
-        internal static DataSet PDoForDataSet(object p0, string p1)
+        internal static DataSet PDoForDataSet(object connection, string sql)
         {
-            return DbHelperSQL.Query(Convert.ToString(p0), p1);
+            return DbHelperSQL.Query(Convert.ToString(connection), sql);
         }
 
-        internal static int PDoForInt(object p0, string p1)
+        internal static int PDoForInt(object connection, string sql)
         {
-            return DbHelperSQL.ExecuteSql(Convert.ToString(p0), p1);
+            return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
         internal static int PDoForInt(object p0, string p1, byte[] imageBytes)
