@@ -69,7 +69,7 @@ namespace BLL.Interface
                 // OpenOrCreate does not truncate, but the GUID name means the file is always new.
                 FileStream fileStream = new FileStream(path2, FileMode.OpenOrCreate);
                 BinaryWriter binaryWriter = new BinaryWriter(fileStream);
-                binaryWriter.Write(data, 0, (int)data.Length);
+                binaryWriter.Write(data, 0, data.Length);
                 binaryWriter.Close();
                 fileStream.Close();
                 // Returns a site-relative URL to the saved file; an empty string signals failure.

@@ -30,14 +30,14 @@ namespace Singletons {
             string name = SingletonHolder135.Execute(assembly);
             int commaIndex = Sentinel73.Execute(name, ',');
             if (commaIndex >= 0) name = ZinnBloomHolder.Execute(name, 0, commaIndex);
-            return StringTrimmer.Invoke(name, (object)'&', (object)'&');
+            return StringTrimmer.Invoke(name, '&', '&');
         }
         private static System.Reflection.Assembly OnResourceResolve(object sender, System.ResolveEventArgs args) {
             if ((object)embeddedAssembly != null) {
                 string resourceName;
                 string[] resourceNames = Sentinel46.Execute(embeddedAssembly);
                 int index = 0;
-                while (index < (int)ArrayLengthHelper.GetLength(resourceNames)) {
+                while (index < ArrayLengthHelper.GetLength(resourceNames)) {
                     resourceName = resourceNames[index];
                     if (SingletonHolder142.Invoke(resourceName, SelfHolder01.Execute(args))) return embeddedAssembly;
                     index++;
