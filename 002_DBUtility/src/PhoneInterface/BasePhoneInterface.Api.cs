@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface
                     arraySign[QP.IntConstants.GetInt(264180)] = (char)QP.IntConstants.GetInt(264184);
                     string[] arrARRAY = QP.SingletonHolder0142.Split(arrayBillType, arraySign);  //拆分后的类型ID
                     string condition = "";
-                    for (int iARRAY = QP.IntConstants.GetInt(264188); iARRAY < (int)QP.StringArrayLength.GetLength(arrARRAY); iARRAY += QP.IntConstants.GetInt(264196))
+                    for (int iARRAY = QP.IntConstants.GetInt(264188); iARRAY < QP.StringArrayLength.GetLength(arrARRAY); iARRAY += QP.IntConstants.GetInt(264196))
                     {
                         //将表中的类型ID转换成子查询的字符串
                         string sqlsubBill = QP.EagerKeel.ConvertToString(QP.SingletonHolder047.GetBillTypeCondition(arrARRAY[iARRAY], DbName)/*根据类型ID获取单据类型*/);

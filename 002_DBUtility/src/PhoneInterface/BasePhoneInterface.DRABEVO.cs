@@ -190,9 +190,9 @@ namespace DBUtility.PhoneInterface
             }
             pageSql = StringFormatter.BuildSelectSql(pageSql, sql, PriceSql);
             Dictionary<string, object> pageParams = new Dictionary<string, object>();
-            SingletonSentinel021.AddItem(pageParams, StringTable.GetString(7267), (object)(IntConstants.GetInt(322380) != 0));
-            SingletonSentinel021.AddItem(pageParams, StringTable.GetString(7292), (object)pageIndex);
-            SingletonSentinel021.AddItem(pageParams, StringTable.GetString(7313), (object)pageSize);
+            SingletonSentinel021.AddItem(pageParams, StringTable.GetString(7267), IntConstants.GetInt(322380) != 0);
+            SingletonSentinel021.AddItem(pageParams, StringTable.GetString(7292), pageIndex);
+            SingletonSentinel021.AddItem(pageParams, StringTable.GetString(7313), pageSize);
             DataTable _dt = DataQueryExecutor.ExecutePaged(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(pageSql), SingletonHolder0573.GetEmptyTable(), pageParams);
             return _dt;
         }

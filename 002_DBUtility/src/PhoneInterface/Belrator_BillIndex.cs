@@ -177,7 +177,7 @@ namespace DBUtility.PhoneInterface
         {
             string result = ApplicationKey.PackIdExists;
             string left = "exec BillIndex_Ref @BillNumberID";
-            SqlParameter parameter = new SqlParameter(StrDiction.BillNumberID, (object)BillNumberID);
+            SqlParameter parameter = new SqlParameter(StrDiction.BillNumberID, BillNumberID);
             SqlParameter[] @params = new SqlParameter[1];
             @params[0] = parameter;
             string ReturnValue = new DbHelperSQL(DbName).Query(left, @params).Tables[0].Rows[0][0].ToString();

@@ -100,7 +100,7 @@ namespace DBUtility.PhoneInterface
                 wh = SingletonHolder0104.Concat(wh, StringTable.GetString(4098602));
                 string[] para = ps;
                 int i = IntConstants.GetInt(244508);
-                while (i < (int)StringArrayLength.GetLength(para))
+                while (i < StringArrayLength.GetLength(para))
                 {
                     string str = para[i];
                     wh = SingletonHolder28.AppendCondition(wh, StringTable.GetString(4186730), EscapeSqlValue(str), StringTable.GetString(1196787));

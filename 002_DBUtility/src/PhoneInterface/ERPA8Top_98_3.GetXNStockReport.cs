@@ -194,7 +194,7 @@ namespace DBUtility.PhoneInterface
             prams.Add(StringTable.GetString(4235868), DocDateMax);
             prams.Add(StringTable.GetString(4235883), StringTable.GetString(70850));
             prams.Add(StringTable.GetString(4236649), sortField);
-            prams.Add(StringTable.GetString(4236660), (object)NotZero);
+            prams.Add(StringTable.GetString(4236660), NotZero);
 
             resultTabRet = new DataTable();
             return CommandBuilder.FromStoredProcedure(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4236675), resultTabRet, prams);

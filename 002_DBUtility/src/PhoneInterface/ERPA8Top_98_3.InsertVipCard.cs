@@ -43,8 +43,8 @@ internal partial class ERPA8Top_98_3 : BasePhoneInterface
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(230504), SentinelPrimary128.GetValue(back));
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(691803), SingletonHolder1373.GetValue(back));
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(4256804), Marker017.GetValue(back));
-                SingletonSentinel021.Add(SPParam, StringTable.GetString(4256819), (object)SingletonHolder1065.Convert(SentinelPrimary015.GetValue(back)));
-                SingletonSentinel021.Add(SPParam, StringTable.GetString(4256834), (object)ReturnValue);
+                SingletonSentinel021.Add(SPParam, StringTable.GetString(4256819), SingletonHolder1065.Convert(SentinelPrimary015.GetValue(back)));
+                SingletonSentinel021.Add(SPParam, StringTable.GetString(4256834), ReturnValue);
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(4256843), InstanceHolder0363.GetValue(back));
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(4256862), ProtectedHolder093.GetValue(back));
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(4256871), SingletonHolder1094.GetValue(back));
@@ -64,11 +64,11 @@ internal partial class ERPA8Top_98_3 : BasePhoneInterface
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(4256997), StringTable.GetString(70850));
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(4257006), "");
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(497446), WillowForge.GetValue(back));
-                SingletonSentinel021.Add(SPParam, StringTable.GetString(4257023), (object)IntConstants.GetInt(246056));
+                SingletonSentinel021.Add(SPParam, StringTable.GetString(4257023), IntConstants.GetInt(246056));
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(4257038), StringTable.GetString(70850));
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(4257063), StringTable.GetString(70850));
-                SingletonSentinel021.Add(SPParam, StringTable.GetString(4257086), (object)IntConstants.GetInt(246060));
-                SingletonSentinel021.Add(SPParam, StringTable.GetString(4257115), (object)IntConstants.GetInt(246064));
+                SingletonSentinel021.Add(SPParam, StringTable.GetString(4257086), IntConstants.GetInt(246060));
+                SingletonSentinel021.Add(SPParam, StringTable.GetString(4257115), IntConstants.GetInt(246064));
                 SingletonSentinel021.Add(SPParam, StringTable.GetString(4257140), StringTable.GetString(70850));
                 try
                 {

@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
                 Pars.Add(StringTable.GetString(230504), SentinelPrimary128.GetValue(back));
                 Pars.Add(StringTable.GetString(691803), SingletonHolder1373.GetValue(back));
                 Pars.Add(StringTable.GetString(4256804), Marker017.GetValue(back));
-                Pars.Add(StringTable.GetString(4256819), (object)SingletonHolder1065.Convert(SentinelPrimary015.GetValue(back)));
+                Pars.Add(StringTable.GetString(4256819), SingletonHolder1065.Convert(SentinelPrimary015.GetValue(back)));
                 Pars.Add(StringTable.GetString(4256834), num);
                 Pars.Add(StringTable.GetString(4256843), InstanceHolder0363.GetValue(back));
                 Pars.Add(StringTable.GetString(4256862), ProtectedHolder093.GetValue(back));

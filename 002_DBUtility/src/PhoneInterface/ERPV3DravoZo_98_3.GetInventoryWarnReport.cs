@@ -94,9 +94,9 @@ namespace DBUtility.PhoneInterface
 
             DataTable dt = SingletonHolder0573.Create();
             Dictionary<string, object> parameters = SingletonHolder0332.Create();
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7267), (object)(IntConstants.GetInt(303644) != 0));
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7292), (object)pageIndex);
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7313), (object)pageSize);
+            SingletonSentinel021.Add(parameters, StringTable.GetString(7267), IntConstants.GetInt(303644) != 0);
+            SingletonSentinel021.Add(parameters, StringTable.GetString(7292), pageIndex);
+            SingletonSentinel021.Add(parameters, StringTable.GetString(7313), pageSize);
             return DataQueryExecutor.Query(InstanceHolder1363.GetDbHelper(model.LoginEmp), InstanceHolder0132.ToStringValue(sql), dt, parameters);
         }
     }

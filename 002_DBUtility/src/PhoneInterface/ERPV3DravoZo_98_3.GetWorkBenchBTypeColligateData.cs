@@ -49,7 +49,7 @@ namespace DBUtility.PhoneInterface
             objReturn.Add("TQty", (ds == null || ds.IsNullOrEmptyTable() || ds.Tables[0].Rows.Count <= 0 ? "" : ds.Tables[0].Rows[0]["TQty"].ToString()));
             objReturn.Add("EQty", (ds == null || ds.IsNullOrEmptyTable() || ds.Tables[0].Rows.Count <= 0 ? "" : ds.Tables[0].Rows[0]["EQty"].ToString()));
             // The whole first table, or an empty string when there is none, is returned under "Data" alongside the text totals.
-            objReturn.Add("Data", (ds == null || ds.Tables.Count <= 0 ? (object)"" : ds.Tables[0]));
+            objReturn.Add("Data", (ds == null || ds.Tables.Count <= 0 ? "" : ds.Tables[0]));
             return objReturn;
         }
 

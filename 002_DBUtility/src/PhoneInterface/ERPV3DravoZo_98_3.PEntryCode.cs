@@ -203,7 +203,7 @@ namespace DBUtility.PhoneInterface
                 // Each factor is between 1 and 256, so the product is never driven to zero by a
                 // zero byte. In the default unchecked context it wraps past the long range instead
                 // of throwing. For example, 16 bytes of value 1 give 2^16 = 65536.
-                i *= ((int)b + 1);
+                i *= (b + 1);
             }
             // Subtracting the current ticks can make the result negative. A negative long prints
             // as 16 hex digits in two's complement form.

@@ -177,7 +177,7 @@ namespace DBUtility.PhoneInterface
                 model.ExpectedValue,
                 model.Statess
             });
-            string cmdText = string.Format(cmdFormat, model.Pt, (object)intbt, bearCondition);
+            string cmdText = string.Format(cmdFormat, model.Pt, intbt, bearCondition);
             return GetDbHelper(model.DbName).ExecuteDataSet(cmdText).Tables[0];
         }
     }

@@ -149,7 +149,7 @@ namespace DBUtility.PhoneInterface
             dic["returensql"] = back.ispost != 0;
             dic["pageindex"] = pageIndex;
             dic["pagesize"] = pageSize;
-            return SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, (object)strSQL), CommandType.Text, dic);
+            return SqlHelper.Query(Global.Fun_Replace(DataBLL.LoginStr, strSQL), CommandType.Text, dic);
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface {
             summaryArgs[2] = EscapeSql(LastBeginTime);
             summaryArgs[3] = EscapeSql(LastEndTime);
             string summaryQuery = string.Format(summaryFormat, summaryArgs);
-            System.Data.DataTable resultTable = (System.Data.DataTable)(null);
+            System.Data.DataTable resultTable = null;
             resultTable = DBUtility.DbHelperSQLite.Query(DBUtility.DbHelperSQLite.GetSQLiteConnection(model), summaryQuery).Tables[0];
             // An aggregate query without GROUP BY returns one row even when nothing matches. The
             // sums are then NULL, and DBNull.ToString() gives an empty string.

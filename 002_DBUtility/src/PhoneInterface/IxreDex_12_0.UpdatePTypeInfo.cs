@@ -68,7 +68,7 @@ namespace DBUtility.PhoneInterface
             {
               enumerator.Dispose();
             }
-            checkSql = DefaultHolder44.Invoke(StringTable.GetString(7901269), EscapeSqlValue(SelfHolder1052.Invoke(UPback)), (object) index1);
+            checkSql = DefaultHolder44.Invoke(StringTable.GetString(7901269), EscapeSqlValue(SelfHolder1052.Invoke(UPback)), index1);
             if (GildedDais.Invoke(SingletonHolder0173.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), checkSql)) > IntConstants.GetInt(314388))
             {
               string[] strArray1 = StringArrayFactory.CreateArray(IntConstants.GetInt(314392));

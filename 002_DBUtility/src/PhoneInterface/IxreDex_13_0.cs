@@ -116,7 +116,7 @@ namespace DBUtility.PhoneInterface
             // A new hashtable is created on each call, so field values from an earlier call do not
             // carry over.
             insertPtype = GetHashtable();
-            SetHashtableField(insertPtype, StringTable.GetString(7511027), (object)IntConstants.GetInt(311068));
+            SetHashtableField(insertPtype, StringTable.GetString(7511027), IntConstants.GetInt(311068));
             return O22OPtype(UPback);
         }
     }

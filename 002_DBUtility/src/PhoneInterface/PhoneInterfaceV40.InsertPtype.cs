@@ -143,7 +143,7 @@ namespace DBUtility.PhoneInterface
 			    eaf[IntConstants.GetInt(330624)] = StringTable.GetString(8726076);
 			    string[] ear = eaf;
 			    int eas = IntConstants.GetInt(330628);
-			    db = (int)ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330632))));
+			    db = ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330632))));
 			    ear[eas] = SingletonHolder0116.ToStringFromRef(ref db);
 			    eaf[IntConstants.GetInt(330636)] = StringTable.GetString(8726097);
 			    eaf[IntConstants.GetInt(330640)] = str;
@@ -154,7 +154,7 @@ namespace DBUtility.PhoneInterface
 			}
 			else
 			{
-			    fs = SingletonSentinel140.Format(StringTable.GetString(8726163), str, ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330660))), (int)ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330664)))));
+			    fs = SingletonSentinel140.Format(StringTable.GetString(8726163), str, ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330660))), ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330664)))));
 			}
 			int ecc = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), fs, InstanceHolder0132.ToStringValue(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330668))));
 		    }

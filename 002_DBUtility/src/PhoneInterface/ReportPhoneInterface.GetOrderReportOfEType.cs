@@ -130,9 +130,9 @@ namespace DBUtility.PhoneInterface
             sqlPage = SingletonHolder28.AppendCondition(StringTable.GetString(1310269), sqlBase, StringTable.GetString(5870132), orderBy);
 
             Dictionary<string, object> parameters = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7267), (object)(IntConstants.GetInt(281188) != 0));
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7292), (object)pageIndex);
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7313), (object)pageSize);
+            SingletonSentinel021.Add(parameters, StringTable.GetString(7267), IntConstants.GetInt(281188) != 0);
+            SingletonSentinel021.Add(parameters, StringTable.GetString(7292), pageIndex);
+            SingletonSentinel021.Add(parameters, StringTable.GetString(7313), pageSize);
             return DataQueryExecutor.GetPagedData(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(sqlPage), SingletonHolder0573.CreateTable(), parameters);
         }
         #endregion

@@ -72,7 +72,7 @@ namespace DBUtility.PhoneInterface
             }
             cmd = cmd + " and  HDate <" + model.SearchMonth + " and  B.BTypeID" + model.BTypeID + "【函数涉及账号】7386";
             cmd = cmd + " and c.CurrencyID" + model.MoneyTypeID + "【函数涉及账号】4279607";
-            abc = string.Format("【函数涉及账号】5567979", (object)beforedata, cmd);
+            abc = string.Format("【函数涉及账号】5567979", beforedata, cmd);
             return GetDbHelper(model.pjh).ExecuteDataSet(abc).Tables[0];
         }
 

@@ -15,8 +15,8 @@ namespace Support
 {
     public class InstanceHolder1052
     {
-        public static RALMEVEL.HashObject.HashObject Build(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => (RALMEVEL.HashObject.HashObject)AHS.ADD(state, message, data, result);
-        public static RALMEVEL.HashObject.HashObject BuildResult(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => (RALMEVEL.HashObject.HashObject)AHS.ADD(state, message, data, result);
-        public static RALMEVEL.HashObject.HashObject GetResult(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => (RALMEVEL.HashObject.HashObject)AHS.ADD(state, message, data, result);
+        public static RALMEVEL.HashObject.HashObject Build(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => AHS.ADD(state, message, data, result);
+        public static RALMEVEL.HashObject.HashObject BuildResult(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => AHS.ADD(state, message, data, result);
+        public static RALMEVEL.HashObject.HashObject GetResult(string state, string message, string data, RALMEVEL.HashObject.HashObject result) => AHS.ADD(state, message, data, result);
     }
 }

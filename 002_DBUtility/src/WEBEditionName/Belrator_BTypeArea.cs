@@ -164,8 +164,8 @@ namespace DBUtility.WEBEditionName
             //如果是字母，则直接返回首字母
             if (ZW.Length == Helpers.IntConstants.GetInt(239216)) return CnChar.ToUpper();
 
-            int i1 = (short)(ZW[Helpers.IntConstants.GetInt(239220)]);
-            int i2 = (short)(ZW[Helpers.IntConstants.GetInt(239224)]);
+            int i1 = ZW[Helpers.IntConstants.GetInt(239220)];
+            int i2 = ZW[Helpers.IntConstants.GetInt(239224)];
 
             iCnChar = i1 * Helpers.IntConstants.GetInt(239228) + i2;
 

@@ -153,8 +153,8 @@ VALUES(@typeid,@ParentTypeID,@UserCode,@Fullname,@FullName2,@typedeep,1,@Comment
             }
             else
             {
-                int i1 = (short)(ZW[0]);
-                int i2 = (short)(ZW[1]);
+                int i1 = ZW[0];
+                int i2 = ZW[1];
                 // The first two bytes are joined into one number, high byte first. For example,
                 // bytes 200 and 10 give 200*256+10 = 51210.
                 iCnChar = i1 * 256 + i2;

@@ -93,8 +93,8 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                int i1 = (short)(ZW[0]);
-                int i2 = (short)(ZW[1]);
+                int i1 = ZW[0];
+                int i2 = ZW[1];
                 iCnChar = i1 * 256 + i2;
             }
             if ((iCnChar >= 45217) && (iCnChar <= 45252))

@@ -62,7 +62,7 @@ namespace DBUtility.WEBEditionName
                 string[] btypeidarry = SingletonHolder0142.Split(btypeid, separators);
                 string promoStr = string.Empty;
                 string strSql;
-                for (int i = IntConstants.GetInt(230400); i < (int)StringArrayLength.GetLength(btypeidarry); i += IntConstants.GetInt(230420))
+                for (int i = IntConstants.GetInt(230400); i < StringArrayLength.GetLength(btypeidarry); i += IntConstants.GetInt(230420))
                 {
                     string strstr = SingletonSentinel100.Substring(btypeidarry[i], IntConstants.GetInt(230404), SingletonHolder0473.IndexOf(btypeidarry[i], (char)IntConstants.GetInt(230408)));
                     if (InternalHolder122.IsEqual(strstr, StringTable.GetString(38968)))

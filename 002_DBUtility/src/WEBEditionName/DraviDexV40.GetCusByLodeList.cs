@@ -102,9 +102,9 @@ namespace DBUtility.WEBEditionName
             lineSeparator[Lookups.IntLookup.GetInt(224412)] = (char)Lookups.IntLookup.GetInt(224416);
             string[] newline = Support.SingletonHolder0142.Split(stri, lineSeparator);
             System.Text.StringBuilder strUpdateSQL = Lookups.StringBuilderFactory.Create();
-            for (int j = Lookups.IntLookup.GetInt(224420); j < (int)Support.StringArrayLength.GetLength(newstr); j = j + Lookups.IntLookup.GetInt(224496))
+            for (int j = Lookups.IntLookup.GetInt(224420); j < Support.StringArrayLength.GetLength(newstr); j = j + Lookups.IntLookup.GetInt(224496))
             {
-                for (int i = Lookups.IntLookup.GetInt(224424); i < (int)Support.StringArrayLength.GetLength(newline); i = i + Lookups.IntLookup.GetInt(224492))
+                for (int i = Lookups.IntLookup.GetInt(224424); i < Support.StringArrayLength.GetLength(newline); i = i + Lookups.IntLookup.GetInt(224492))
                 {
                     string[] Parm = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(224428));
                     Parm[Lookups.IntLookup.GetInt(224432)] = Lookups.LiteralStrings.GetString(547090);

@@ -169,7 +169,7 @@ namespace DBUtility.WEBEditionName
             {
                 // Each byte adds a factor from 1 to 256, so zero bytes never zero the product. The
                 // long wraps silently on overflow because the default context is unchecked.
-                num *= ((int)item + 1);
+                num *= (item + 1);
             }
             // A negative difference prints as 16 hex digits of its two's complement, so the length
             // of the result varies.

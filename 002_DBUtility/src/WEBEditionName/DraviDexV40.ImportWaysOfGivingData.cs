@@ -44,7 +44,7 @@ namespace DBUtility.WEBEditionName
                     args[Lookups.IntLookup.GetInt(235040)] = endTime;
                     char[] separators = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(235048));
                     separators[Lookups.IntLookup.GetInt(235052)] = (char)Lookups.IntLookup.GetInt(235056);
-                    args[Lookups.IntLookup.GetInt(235044)] = (int)Support.StringArrayLength.GetLength(Support.SingletonHolder0142.Invoke(cycle, separators));
+                    args[Lookups.IntLookup.GetInt(235044)] = Support.StringArrayLength.GetLength(Support.SingletonHolder0142.Invoke(cycle, separators));
                     args[Lookups.IntLookup.GetInt(235060)] = cycle;
                     args[Lookups.IntLookup.GetInt(235064)] = ReadCell(dtMemPay, i, 740730);
                     args[Lookups.IntLookup.GetInt(235068)] = ReadCell(dtMemPay, i, 740749);

@@ -151,7 +151,7 @@ namespace DBUtility.WEBEditionName
                 strcustorelect = RiverAtlas.Format(StringTable.GetString(648682), EscapeSqlText(name));
             }
 
-            string sql = SingletonSentinel140.Format(StringTable.GetString(648747), strcustorelect, (object)(page + IntConstants.GetInt(228332)), (object)(page + pagesize));
+            string sql = SingletonSentinel140.Format(StringTable.GetString(648747), strcustorelect, page + IntConstants.GetInt(228332), page + pagesize);
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(228336));
 
         }
@@ -200,7 +200,7 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetCustomerBack(int pagesize, int page, string parid, string DBName)
         {
-            string sql = SingletonSentinel140.Format(StringTable.GetString(651778), EscapeSqlText(parid), (object)(page + IntConstants.GetInt(228360)), (object)(page + pagesize));
+            string sql = SingletonSentinel140.Format(StringTable.GetString(651778), EscapeSqlText(parid), page + IntConstants.GetInt(228360), page + pagesize);
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(228364));
         }
 
@@ -222,7 +222,7 @@ namespace DBUtility.WEBEditionName
 
         public override bool DelTrade(int Nub, string DBName)
         {
-            string sql = RiverAtlas.Format(StringTable.GetString(654318), (object)Nub);
+            string sql = RiverAtlas.Format(StringTable.GetString(654318), Nub);
             return (SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sql) > IntConstants.GetInt(228372) ? IntConstants.GetInt(228380) : IntConstants.GetInt(228376)) != 0;
         }
 

@@ -107,7 +107,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
                 string sql1 = $"select * from ba7users inner join ERPA_BaUser_Dept on ba7users.uuID=ERPA_BaUser_Dept.baUserID where ({strWhere1})";
-                int nus = (int)SqlHelper.ExecuteDataTable(ClsPubVar.CS_ConnectionString(DBName), sql1).Rows.Count;
+                int nus = SqlHelper.ExecuteDataTable(ClsPubVar.CS_ConnectionString(DBName), sql1).Rows.Count;
                 return nus > 0;
             }
             catch

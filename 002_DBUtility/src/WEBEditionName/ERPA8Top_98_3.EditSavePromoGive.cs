@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
             object[] Content = Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(66796));
             Content[Support.IntConstants.GetInt(66800)] = EscapeSqlLiteral(txtbfullname);
             Content[Support.IntConstants.GetInt(66804)] = EscapeSqlLiteral(check);
-            Content[Support.IntConstants.GetInt(66808)] = (int)Support.StringArrayLength.GetLength(PinPoint);
+            Content[Support.IntConstants.GetInt(66808)] = Support.StringArrayLength.GetLength(PinPoint);
             Content[Support.IntConstants.GetInt(66812)] = EscapeSqlLiteral(pmStartDate);
             Content[Support.IntConstants.GetInt(66816)] = EscapeSqlLiteral(pmEndDate);
             Content[Support.IntConstants.GetInt(66820)] = EscapeSqlLiteral(strdatename);

@@ -115,7 +115,7 @@ namespace DBUtility.WEBEditionName
             {
                 strwhere = strwhere + " and date<='" + EscapeSqlLiteral(endtime) + "' ";
             }
-             count = (int)(MSSList.SelectCount(DBName, " count(*) from  (select * from  CustomerAttendance  where 1=1 "+strwhere+") as a"));
+             count = MSSList.SelectCount(DBName, " count(*) from  (select * from  CustomerAttendance  where 1=1 "+strwhere+") as a");
         
 
 
@@ -159,7 +159,7 @@ namespace DBUtility.WEBEditionName
             {
                 strwhere = SQLStr.Str_Combination(strwhere, "cusid", loginid, "=");
             }
-           count =(int) (MSSList.SelectCount(DBName,"count(*) from (select * from CusAttendanceImgs where 1=1 " + strwhere + ") as tb "));
+           count = MSSList.SelectCount(DBName,"count(*) from (select * from CusAttendanceImgs where 1=1 " + strwhere + ") as tb ");
            
 
 

@@ -133,9 +133,9 @@ namespace DBUtility.WEBEditionName
 			string text = etypeid;
 			char[] separator = CharArrayFactory.CreateArray(IntConstants.GetInt(32624));
 			separator[IntConstants.GetInt(32628)] = (char)IntConstants.GetInt(32632);
-			string[] array = ((IEnumerable<string>)SingletonHolder0142.Split(text, separator)).ToArray();
+			string[] array = SingletonHolder0142.Split(text, separator).ToArray();
 			int num = IntConstants.GetInt(32636);
-			for (; num < (int)StringArrayLength.GetLength(array); num += IntConstants.GetInt(32648))
+			for (; num < StringArrayLength.GetLength(array); num += IntConstants.GetInt(32648))
 			{
 				// The first item uses a different template from the rest, so the list starts
 				// without a leading joiner.
@@ -152,7 +152,7 @@ namespace DBUtility.WEBEditionName
 				InstanceHolder037.Add(list, SingletonSentinel126.CreateParameter(SingletonHolder0104.Concat(StringTable.GetString(42415), SingletonHolder0116.ToStringFromRef(ref num)), SingletonHolder0104.Concat(array[num], StringTable.GetString(27686))));
 				// After the last item, a closing fragment is appended. If the split yields no
 				// items, this never runs and the query gets no added clause.
-				if (num == (int)StringArrayLength.GetLength(array) - IntConstants.GetInt(32644))
+				if (num == StringArrayLength.GetLength(array) - IntConstants.GetInt(32644))
 				{
 					empty = SingletonHolder0104.Concat(empty, StringTable.GetString(27700));
 				}
@@ -171,9 +171,9 @@ namespace DBUtility.WEBEditionName
 			string text = ktypeid;
 			char[] separator = CharArrayFactory.CreateArray(IntConstants.GetInt(32656));
 			separator[IntConstants.GetInt(32660)] = (char)IntConstants.GetInt(32664);
-			string[] array = ((IEnumerable<string>)SingletonHolder0142.Split(text, separator)).ToArray();
+			string[] array = SingletonHolder0142.Split(text, separator).ToArray();
 			int num = IntConstants.GetInt(32668);
-			for (; num < (int)StringArrayLength.GetLength(array); num += IntConstants.GetInt(32680))
+			for (; num < StringArrayLength.GetLength(array); num += IntConstants.GetInt(32680))
 			{
 				if (num == IntConstants.GetInt(32672))
 				{
@@ -184,7 +184,7 @@ namespace DBUtility.WEBEditionName
 					empty = StringFormatter.BuildSelectSql(empty, StringTable.GetString(42731), SingletonHolder0116.ToStringFromRef(ref num));
 				}
 				InstanceHolder037.Add(list, SingletonSentinel126.CreateParameter(SingletonHolder0104.Concat(StringTable.GetString(42415), SingletonHolder0116.ToStringFromRef(ref num)), SingletonHolder0104.Concat(array[num], StringTable.GetString(27686))));
-				if (num == (int)StringArrayLength.GetLength(array) - IntConstants.GetInt(32676))
+				if (num == StringArrayLength.GetLength(array) - IntConstants.GetInt(32676))
 				{
 					empty = SingletonHolder0104.Concat(empty, StringTable.GetString(27700));
 				}

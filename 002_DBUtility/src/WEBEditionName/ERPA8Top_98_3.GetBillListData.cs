@@ -79,8 +79,8 @@ namespace DBUtility.WEBEditionName
         {
             if (!StringChecker.IsEmpty(Num) && !StringChecker.IsEmpty(Sort) && !StringChecker.IsEmpty(Numon) && !StringChecker.IsEmpty(Sorton))
             {
-                string strsql = DateRangeFormatter.Format(LiteralStrings.GetString(670494), (object)(IntParser.Parse(Sort) - 1), EscapeSqlLiteral(Num));
-                strsql = StringAppender.Concat(strsql, DateRangeFormatter.Format(LiteralStrings.GetString(670494), (object)(IntParser.Parse(Sorton) + 1), EscapeSqlLiteral(Numon)));
+                string strsql = DateRangeFormatter.Format(LiteralStrings.GetString(670494), IntParser.Parse(Sort) - 1, EscapeSqlLiteral(Num));
+                strsql = StringAppender.Concat(strsql, DateRangeFormatter.Format(LiteralStrings.GetString(670494), IntParser.Parse(Sorton) + 1, EscapeSqlLiteral(Numon)));
                 return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), strsql) > 0;
             }
             else

@@ -62,7 +62,7 @@ namespace DBUtility.WEBEditionName
                     string id = ptypeids[i].Substring(0, ptypeids[i].IndexOf('|')).Replace("'", "''");
                     if (id == "")
                     {
-                        ptypewhere = ptypewhere + string.Format("", (object)0);
+                        ptypewhere = ptypewhere + string.Format("", 0);
                     }
                     else
                     {

@@ -137,9 +137,9 @@ where d.Number is not null and (d.SaleClass like '%兑换' or d.SaleClass ='销�
                                     new SqlParameter("@StartTime", (qsg.Start==null || qsg.Start=="" ? "1900-01-01" : qsg.Start)),
                                     new SqlParameter("@EndTime", (qsg.End==null|| qsg.End=="" ? "2999-12-31" : qsg.End)),
                                     new SqlParameter("@sid", (qsg.Sid==0 ||  qsg.Sid==null ? 0 : qsg.Sid)),
-                                    new SqlParameter("@sType",qsg.stype!=null && qsg.stype!="" ? (object)qsg.stype : DBNull.Value),
-                                    new SqlParameter("@productid",qsg.product!=null && qsg.product!="" ? (object)qsg.product : DBNull.Value),
-                                    new SqlParameter("@DlSales",string.IsNullOrWhiteSpace(qsg.empname) == false ? (object)qsg.empname : DBNull.Value),
+                                    new SqlParameter("@sType",qsg.stype!=null && qsg.stype!="" ? qsg.stype : DBNull.Value),
+                                    new SqlParameter("@productid",qsg.product!=null && qsg.product!="" ? qsg.product : DBNull.Value),
+                                    new SqlParameter("@DlSales",string.IsNullOrWhiteSpace(qsg.empname) == false ? qsg.empname : DBNull.Value),
                                     };
             // The IN-list parameters go after the fixed ones. Their names were made unique by
             // InListParameters, so the order does not matter to SQL Server.
@@ -269,9 +269,9 @@ where d.Number is not null and (d.SaleClass like '%兑换' or d.SaleClass ='销�
                                     new SqlParameter("@StartTime", (qsg.Start==null || qsg.Start=="" ? "1900-01-01" : qsg.Start)),
                                     new SqlParameter("@EndTime", (qsg.End==null|| qsg.End=="" ? "2999-12-31" : qsg.End)),
                                     new SqlParameter("@sid", (qsg.Sid==0 ||  qsg.Sid==null ? 0 : qsg.Sid)),
-                                    new SqlParameter("@sType",qsg.stype!=null && qsg.stype!="" ? (object)qsg.stype : DBNull.Value),
-                                    new SqlParameter("@productid",qsg.product!=null && qsg.product!="" ? (object)qsg.product : DBNull.Value),
-                                    new SqlParameter("@DlSales",string.IsNullOrWhiteSpace(qsg.empname) == false ? (object)qsg.empname : DBNull.Value),
+                                    new SqlParameter("@sType",qsg.stype!=null && qsg.stype!="" ? qsg.stype : DBNull.Value),
+                                    new SqlParameter("@productid",qsg.product!=null && qsg.product!="" ? qsg.product : DBNull.Value),
+                                    new SqlParameter("@DlSales",string.IsNullOrWhiteSpace(qsg.empname) == false ? qsg.empname : DBNull.Value),
                                     new SqlParameter("@page", page),
                                     new SqlParameter("@pageSize", pageSize)
                                     };

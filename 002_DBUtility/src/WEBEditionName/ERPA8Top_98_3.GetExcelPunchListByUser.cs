@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
 			byte[] ba_values = Guid.NewGuid().ToByteArray();
 			for (int li_loop = 0; li_loop < ba_values.Length; li_loop += 1)
 			{
-				int li_item = (int)ba_values[li_loop];
+				int li_item = ba_values[li_loop];
 				ll_hashCode *= li_item + Lookups.IntLookup.GetInt(67096);
 			}
 			return string.Format(Lookups.LiteralStrings.GetString(587967), ll_hashCode - DateTime.Now.Ticks);

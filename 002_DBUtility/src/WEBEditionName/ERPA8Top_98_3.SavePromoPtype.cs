@@ -106,22 +106,22 @@ namespace DBUtility.WEBEditionName
           str4 = this.GenerateCode(dataTable1.Rows[index][LiteralStrings.GetString(739300)].ToString());
           string str8 = "INSERT INTO [ServiceTypeUser]\r\n                       ([uuid]\r\n                       ,[Name]\r\n                       ,[LoginId]\r\n                       ,[Pass]\r\n\t                   ,[LoginPass]\r\n                       ,[pid]\r\n                       ,[LastLoginTime]\r\n                       ,[CreateTime]\r\n                       ,[Imie]\r\n                       ,[Status]\r\n                       ,[Ico]\r\n                       ,[LastTime]\r\n                       ,[isRights]\r\n                       ,[wayscode])\r\n                 VALUES\r\n                       (@ID\r\n                       ,@name\r\n                       ,@name\r\n                       ,@Pass\r\n\t\t\t\t\t   ,@Pass\r\n                       ,@pid\r\n                       ,@LastLoginTime\r\n                       ,@LastLoginTime\r\n                       ,'',0,'',@LastLoginTime,'0',@code)";
           object[] objArray = new object[14];
-          objArray[0] = (object) EscapeSqlText(str5);
-          objArray[1] = (object) EscapeSqlText(dataTable1.Rows[index][LiteralStrings.GetString(740713)].ToString());
-          objArray[2] = (object) EscapeSqlText(dataTable1.Rows[index][LiteralStrings.GetString(229574)].ToString());
-          objArray[3] = (object) EscapeSqlText(LoginId);
-          objArray[4] = (object) DateTime.Now.ToString().Replace(LiteralStrings.GetString(2186), LiteralStrings.GetString(6467));
-          objArray[5] = (object) str2;
-          objArray[6] = (object) str3;
+          objArray[0] = EscapeSqlText(str5);
+          objArray[1] = EscapeSqlText(dataTable1.Rows[index][LiteralStrings.GetString(740713)].ToString());
+          objArray[2] = EscapeSqlText(dataTable1.Rows[index][LiteralStrings.GetString(229574)].ToString());
+          objArray[3] = EscapeSqlText(LoginId);
+          objArray[4] = DateTime.Now.ToString().Replace(LiteralStrings.GetString(2186), LiteralStrings.GetString(6467));
+          objArray[5] = str2;
+          objArray[6] = str3;
           // Stores how many segments the generated code splits into, not the code itself. The code
           // is stored separately in the next element.
-          objArray[7] = (object) str4.Split(new char[1] { (char) IntLookup.GetInt(66168) }).Length;
-          objArray[8] = (object) EscapeSqlText(str4);
-          objArray[9] = (object) EscapeSqlText(dataTable1.Rows[index][LiteralStrings.GetString(740730)].ToString());
-          objArray[10] = (object) EscapeSqlText(dataTable1.Rows[index][LiteralStrings.GetString(740749)].ToString());
-          objArray[11] = (object) IntLookup.GetInt(66188);
-          objArray[12] = (object) EscapeSqlText(dataTable1.Rows[index][LiteralStrings.GetString(229778)].ToString());
-          objArray[13] = (object) DateTime.Now;
+          objArray[7] = str4.Split(new char[1] { (char) IntLookup.GetInt(66168) }).Length;
+          objArray[8] = EscapeSqlText(str4);
+          objArray[9] = EscapeSqlText(dataTable1.Rows[index][LiteralStrings.GetString(740730)].ToString());
+          objArray[10] = EscapeSqlText(dataTable1.Rows[index][LiteralStrings.GetString(740749)].ToString());
+          objArray[11] = IntLookup.GetInt(66188);
+          objArray[12] = EscapeSqlText(dataTable1.Rows[index][LiteralStrings.GetString(229778)].ToString());
+          objArray[13] = DateTime.Now;
           str1 = string.Format(str8, objArray);
           int num1 = SQLHelper.ExecuteNonquery(DBName, str1);
           // The follow-up setting rows are written only when the user insert affected a row.

@@ -57,7 +57,7 @@ namespace DBUtility.WEBEditionName
             }
             // When type matches none of the three table names, Sql stays empty and that empty text
             // is what gets executed.
-            return (int)SQLOperation.ExeSqlDT_Update(InStyle.GetDBClr(DBName), Sql);
+            return SQLOperation.ExeSqlDT_Update(InStyle.GetDBClr(DBName), Sql);
         }
         /// <summary>
         /// 删除客户商品设置
@@ -75,7 +75,7 @@ namespace DBUtility.WEBEditionName
             string Sql = ClsPub.CombinSqlStr(sqlHead);
             // Only a positive affected-row count counts as success, so deleting a setting that
             // does not exist returns false.
-            return (int)SQLOperation.ExeSqlDT_Update(InStyle.GetDBClr(DBName), Sql) > 0;
+            return SQLOperation.ExeSqlDT_Update(InStyle.GetDBClr(DBName), Sql) > 0;
         }
         /// <summary>
         /// 判断客户商品是否设置
@@ -139,7 +139,7 @@ namespace DBUtility.WEBEditionName
             }
             // Every delete and insert pair goes to the server as a single batch. With an empty
             // LoginID array the text is empty.
-            return (int)SQLOperation.ExeSqlDT_Update(InStyle.GetDBClr(DBName), Sql.ToString());
+            return SQLOperation.ExeSqlDT_Update(InStyle.GetDBClr(DBName), Sql.ToString());
         }
         /// <summary>
         /// 删除个人账号数据
@@ -150,7 +150,7 @@ namespace DBUtility.WEBEditionName
         public override int DelPersonData(string LoginID,string DBName)
         {
             string Sql = ClsPub.CombinSqlStr("DELETE tb_CustomUser WHERE  LoginID='", EscapeSqlText(LoginID), "'");
-            return (int)SQLOperation.ExeSqlDT_Update(InStyle.GetDBClr(DBName), Sql);
+            return SQLOperation.ExeSqlDT_Update(InStyle.GetDBClr(DBName), Sql);
         }
 
 

@@ -13,7 +13,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override bool ImportPeriodPromotionData(string billCode, string staDate, string endDate1, string btypeids, string LoginId, string DBName)
         {
-            string sql = sqlMap["GetmassPromotionNumber"] as string;
+            string sql = sqlMap["GetmassPromotionNumber"];
             Convert.ToDateTime(staDate);  //起始日期必须为有效日期
             Convert.ToDateTime(endDate1); //结束日期必须为有效日期
             sql = string.Format(sql, endDate1, staDate);
@@ -40,17 +40,17 @@ namespace DBUtility.WEBEditionName
                     endTime1 = currentTimeQT.ToString("yyyy-MM-dd HH:mm:ss");
 
                     buyNumber = "1";
-                    string namePrefix = sqlMap["PromotionNamePrefix"] as string;
+                    string namePrefix = sqlMap["PromotionNamePrefix"];
                     string promotionTitle = BusinessPtypeIDDT.Rows[i]["fullname"].ToString();
                     currentTimeQT = Convert.ToDateTime(BusinessPtypeIDDT.Rows[i]["dateCreate"].ToString());
                     promotionName = string.Concat(namePrefix, promotionTitle, currentTimeQT.ToString("yyyyMMdd"));
 
-                    string sql_insert = sqlMap["InsertPromotion"] as string;
+                    string sql_insert = sqlMap["InsertPromotion"];
                     sqlBatch = string.Format(sql_insert, new object[] { selllistNumbers, billCode.Split(new char[] { '-' })[0], EscapeSql(promotionName), EscapeSql(LoginId),
                         DateTime.Now.ToShortDateString().Replace("/", "-"), beginTime, endTime1, 0, buyNumber, "0.0", "0.0", 0, "10004", DateTime.Now });
 
-                    sqlBatch = string.Concat(new string[] { sqlBatch, sqlMap["InsertFStockAlarm"] as string, selllistNumbers,
-                        sqlMap["InsertFStockAlarmTime"] as string, DateTime.Now.ToString(), sqlMap["InsertFStockAlarmEnd"] as string });
+                    sqlBatch = string.Concat(new string[] { sqlBatch, sqlMap["InsertFStockAlarm"], selllistNumbers,
+                        sqlMap["InsertFStockAlarmTime"], DateTime.Now.ToString(), sqlMap["InsertFStockAlarmEnd"] });
                     int isSuccess = DBHelper.ExecuteNonquery(SqlHelper.ConnectionStringLocalTransaction(DBName), sqlBatch);
 
                     string ptypeID = BusinessPtypeIDDT.Rows[i]["id"].ToString();  //促销商品ID
@@ -83,7 +83,7 @@ namespace DBUtility.WEBEditionName
         {
             string billNumber = string.Empty;
 
-            DataTable DT = this.GetDataTable(sqlMap["GetMaxBillCodeNumber"] as string, DBName);
+            DataTable DT = this.GetDataTable(sqlMap["GetMaxBillCodeNumber"], DBName);
 
             string selllistNumber = string.IsNullOrEmpty(Convert.ToString(DT.Rows[0][0])) == true ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
                             : Convert.ToString(DT.Rows[0][0]).Substring(2);
@@ -103,7 +103,7 @@ namespace DBUtility.WEBEditionName
 
             if (DT.Rows.Count > 0)
             {
-                billNumber = (sqlMap["PromotionBillCodePrefix"] as string) + newOrderNumber;
+                billNumber = sqlMap["PromotionBillCodePrefix"] + newOrderNumber;
             }
 
             return billNumber;
@@ -115,7 +115,7 @@ namespace DBUtility.WEBEditionName
         /// <return>0失败，1成功</return>
         public int InsertPromotionPtype(string billNumberID, string ptypeid, string price, string DBName)
         {
-            string sql = sqlMap["InsertPromotionPtype"] as string;
+            string sql = sqlMap["InsertPromotionPtype"];
             sql = string.Concat(sql, ptypeid, "0");
             DataTable BusinessPtypeInventoryDT = DBHelper.ExecuteDataSet(SqlHelper.ConnectionStringLocalTransaction(DBName), sql).Tables[0];
 
@@ -128,7 +128,7 @@ namespace DBUtility.WEBEditionName
                 endTime = BusinessPtypeInventoryDT.Rows[0]["endDate"].ToString();
             }
 
-            string sql_insert = sqlMap["InsertPromotionPtypesql"] as string;
+            string sql_insert = sqlMap["InsertPromotionPtypesql"];
             sql_insert = string.Format(sql_insert, new object[] {billNumberID, price,
                 beginTime, endTime, "", ptypeid, 0, DateTime.Now.ToString()});
 

@@ -74,7 +74,7 @@ namespace DBUtility.WEBEditionName
                         var re = strr[i].Substring(0, strr[i].IndexOf(':'));
                         if ("" == re)
                         {                          
-                            strs += string.Format(Lookups.LiteralStrings.GetString(449832), (object)0);
+                            strs += string.Format(Lookups.LiteralStrings.GetString(449832), 0);
                         }
                         else
                         {
@@ -194,7 +194,7 @@ namespace DBUtility.WEBEditionName
                     string re = strb;
                     if ("" == re)
                     {
-                        str += string.Format(Lookups.LiteralStrings.GetString(682807), (object)0);
+                        str += string.Format(Lookups.LiteralStrings.GetString(682807), 0);
                     }
                     else
                     {

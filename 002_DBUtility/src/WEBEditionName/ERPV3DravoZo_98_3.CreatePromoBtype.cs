@@ -98,7 +98,7 @@ namespace DBUtility.WEBEditionName
             select r.rowid,PromoBtype.*,case ptypeid when 0 then '买赠' when 1 then '折让' end as ptype,PromoBtype.ptypeId from PromoBtype inner join (select id,row_number() OVER(order by id desc) as rowid from PromoBtype where 1=1 {2}) r on r.id=PromoBtype.id where r.rowid between {0} and {1} order by r.rowid
             ", page + 1, page + pageSize, condition);
             string sqlcount = string.Format(" select count(PromoBtype.id) as count from PromoBtype where 1=1 {0} ", condition);
-            counts = (int)DBHelperSQL.GetScalarDB(DBName, sqlcount);
+            counts = DBHelperSQL.GetScalarDB(DBName, sqlcount);
             return DBHelperSQL.QueryDataTableDB(DBName, sql).Tables[0];
         }
 
@@ -194,7 +194,7 @@ namespace DBUtility.WEBEditionName
             string strSql = " exec NF_VIP_GetPromoBtype {0},{1},'{2}','{3}','{4}'";
             string sql = string.Format(strSql, page + 1, page + pagesize, SqlEscape(billNid), SqlEscape(BillType), SqlEscape(TypeUseruuID));
             string sqlcount = string.Format(" exec NF_VIP_GetPromoBtypeCount '{0}','{1}','{2}'", SqlEscape(billNid), SqlEscape(BillType), SqlEscape(TypeUseruuID));
-            count = (int)DBHelperSQL.GetScalarDB(DBName, sqlcount);
+            count = DBHelperSQL.GetScalarDB(DBName, sqlcount);
 
             return DBHelperSQL.QueryDataTableDB(DBName, sql).Tables[0];
         }

@@ -66,7 +66,7 @@ namespace DBUtility.WEBEditionName
                     string sb = str1[i].Substring(0, str1[i].IndexOf(':'));
                     if (sb == "isgroup")
                     {
-                        aa += string.Format(",'isgroup'", (object)0);
+                        aa += string.Format(",'isgroup'", 0);
                     }
                     else
                     {

@@ -143,7 +143,7 @@ namespace DBUtility.WEBEditionName
 
             count = CommDB.GetDbHelper(DBName).ExecuteDataSet(string.Format(Resources.SQLStrings.Common_GetExchangePrizeReport_Count, strWhere)).Tables[0].Rows.Count;
 
-            return CommDB.GetDbHelper(DBName).ExecuteDataSet(string.Format(Resources.SQLStrings.Common_GetExchangePrizeReport_Page, strWhere, (object)page, (object)pageSize)).Tables[0];
+            return CommDB.GetDbHelper(DBName).ExecuteDataSet(string.Format(Resources.SQLStrings.Common_GetExchangePrizeReport_Page, strWhere, page, pageSize)).Tables[0];
         }        
     }
 }

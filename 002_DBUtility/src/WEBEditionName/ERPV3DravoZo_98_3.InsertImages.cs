@@ -49,7 +49,7 @@ namespace DBUtility.WEBEditionName
                             // that key, so names repeat across different keys.
                             blen = j;
                             blen += 1;
-                            MemoryStream m = new MemoryStream(data, 0, (int)data.Length, true);
+                            MemoryStream m = new MemoryStream(data, 0, data.Length, true);
                             StringBuilder sb = new StringBuilder();
                             StringBuilder sql = sb;
                             // The SQL text is "##" followed by a note column, two backslashes and
@@ -211,7 +211,7 @@ namespace DBUtility.WEBEditionName
             // The count applies the same filter and excludes state 1 and -1, as the page query
             // does before its rows are numbered, so pages and count agree.
             string strsql1 = string.Format("select count(1) from b_btype B left join b_btypeclass A on B.Typeid=A.Btype left join B_Area C on B.AreaPS=C.TypeID left join B_FieldLeadType D on B.FieldLeadTypeId=D.TypeID left join (select btype,typeid from b_relationemp where etypetype=1) F on B.TypeID=F.BTYPE left join B_Employee G  on F.TypeID=G.TypeID where B.delmark=0 and B.isSys=0 {0} and B.abctypeId not in (1,2) and B.state not in (1,-1)", strWhere);
-            count = (int)DbHelperSQL_selectuser.GetCount(DBUtility.PubConstant.GetConnectionString(DBName), strsql1);
+            count = DbHelperSQL_selectuser.GetCount(DBUtility.PubConstant.GetConnectionString(DBName), strsql1);
 
             StringBuilder sb = new StringBuilder();
             // The window is page+1 to page+pagesize, so page is a zero-based row offset, not a

@@ -42,7 +42,7 @@ namespace DBUtility.WEBEditionName
             
             string strNO= "";
             string strUserid= "";
-            DataTable dtNONB = new DbHelperSQL(DBName).Query(string.Format(Lookups.LiteralStrings.GetString(405344))).Tables[0] as DataTable;
+            DataTable dtNONB = new DbHelperSQL(DBName).Query(string.Format(Lookups.LiteralStrings.GetString(405344))).Tables[0];
             foreach (DataRow row1 in dtNONB.Rows)
             {
                 strNO = row1[Lookups.LiteralStrings.GetString(405648)].ToString();
@@ -51,7 +51,7 @@ namespace DBUtility.WEBEditionName
 
             string strNO2 = "";
             string strUserid2 = "";
-            DataTable dtUser = new DbHelperSQL(DBName).Query(string.Format(Lookups.LiteralStrings.GetString(405663))).Tables[0] as DataTable;
+            DataTable dtUser = new DbHelperSQL(DBName).Query(string.Format(Lookups.LiteralStrings.GetString(405663))).Tables[0];
             foreach (DataRow row2 in dtUser.Rows)
             {
                 strNO2 = row2[Lookups.LiteralStrings.GetString(406019)].ToString();
@@ -59,19 +59,19 @@ namespace DBUtility.WEBEditionName
             }
 
             string strType = "";
-            DataTable dtType = new DbHelperSQL(DBName).Query(Lookups.LiteralStrings.GetString(406032)).Tables[0] as DataTable;
+            DataTable dtType = new DbHelperSQL(DBName).Query(Lookups.LiteralStrings.GetString(406032)).Tables[0];
             foreach (DataRow row3 in dtType.Rows)
             {
                 strType = row3[Lookups.LiteralStrings.GetString(406304)].ToString();
             }
 
             string sqlEmp = string.Format(Lookups.LiteralStrings.GetString(406319), sqlDempid, strNO, strUserid, strNO2, strUserid2);
-            DataTable dtemp = new DbHelperSQL(DBName).Query(sqlEmp).Tables[0] as DataTable;
+            DataTable dtemp = new DbHelperSQL(DBName).Query(sqlEmp).Tables[0];
             StringBuilder sbSql = new StringBuilder();
             foreach (DataRow row in dtemp.Rows)
             {
                 DbHelperSQL dbHelper = new DbHelperSQL(DBName);
-                DataTable dtExist = dbHelper.Query(Lookups.LiteralStrings.GetString(408043) + row[Lookups.LiteralStrings.GetString(229458)]?.ToString() + Lookups.LiteralStrings.GetString(408158)).Tables[0] as DataTable;
+                DataTable dtExist = dbHelper.Query(Lookups.LiteralStrings.GetString(408043) + row[Lookups.LiteralStrings.GetString(229458)]?.ToString() + Lookups.LiteralStrings.GetString(408158)).Tables[0];
                 if (dtExist.Rows.Count == 0)
                 {
                     string guid = Guid.NewGuid().ToString();

@@ -79,7 +79,7 @@ namespace DBUtility.WEBEditionName
                             FallowDais.DisposeSafely(disposable);
                         }
                     }
-                    for (int index = IntConstants.GetInt(133644); index < (int) StringArrayLength.GetLength(strArray); index += IntConstants.GetInt(133708))
+                    for (int index = IntConstants.GetInt(133644); index < StringArrayLength.GetLength(strArray); index += IntConstants.GetInt(133708))
                     {
                         string strBtypeTagExtend = strArray[index];
                         string ktag_id = "";
@@ -190,7 +190,7 @@ namespace DBUtility.WEBEditionName
                             paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, SingletonSentinel039.BuildSql(StringTable.GetString(225685), tagArgs));
                         }
                     }
-                    for (int index = IntConstants.GetInt(133848); index < (int) StringArrayLength.GetLength(strArray); index += IntConstants.GetInt(133908))
+                    for (int index = IntConstants.GetInt(133848); index < StringArrayLength.GetLength(strArray); index += IntConstants.GetInt(133908))
                     {
                         string strBtypeTagExtend = strArray[index];
                         string[] strCmdLines2 = StringArrayFactory.CreateArray(IntConstants.GetInt(133852));

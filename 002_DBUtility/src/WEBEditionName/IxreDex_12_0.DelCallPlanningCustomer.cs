@@ -218,7 +218,7 @@ namespace DBUtility.WEBEditionName
             long i = 1;
             byte[] buffer = Guid.NewGuid().ToByteArray();
             for (int j = 0; j < buffer.Length; j++)
-                i *= ((int)buffer[j] + 1);
+                i *= (buffer[j] + 1);
             return string.Format("{0:x}", i - DateTime.Now.Ticks);
         }
         #endregion

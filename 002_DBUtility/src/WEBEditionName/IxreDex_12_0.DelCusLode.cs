@@ -75,21 +75,21 @@ namespace DBUtility.WEBEditionName
 			if (state.Equals("qd"))
 			{
 				cmdTextCount = "select Count(id) from qiandao where v_customerID=" + billid + "";
-				sqlstr = "select top " + pagesize + " v_visitingName,v_Visiting_position,v_Visiting_Time,v_Visiting_Place,v_Visiting_Visitor,v_Visiting_WorkContent from qiandao where v_customerID=" + billid + " and vId  not In (SELECT top "+(int)pagesize * page+" vid FROM qiandao where v_customerID="+billid+" order by v_Visiting_Time desc) order by v_Visiting_Time desc";
+				sqlstr = "select top " + pagesize + " v_visitingName,v_Visiting_position,v_Visiting_Time,v_Visiting_Place,v_Visiting_Visitor,v_Visiting_WorkContent from qiandao where v_customerID=" + billid + " and vId  not In (SELECT top "+pagesize * page+" vid FROM qiandao where v_customerID="+billid+" order by v_Visiting_Time desc) order by v_Visiting_Time desc";
 			}
 			else if (state.Equals("jh"))
 			{
 				cmdTextCount = "select Count(Id) from NF_JhVisit_jiaoliu where v_customerID=" + billid + "";
-				sqlstr = "select top " + pagesize + " v_visitingName ,v_Visiting_position ,v_Visiting_Time ,v_Visiting_Place ,v_Visiting_Visitor ,v_Visiting_WorkContent from  NF_JhVisit_jiaoliu where v_customerID=" + billid + " and Id  not In (SELECT top " + (int)pagesize * page + " Id  FROM NF_JhVisit_jiaoliu where v_customerID=" + billid + " order by v_Visiting_Time desc  ) order by v_Visiting_Time desc ";
+				sqlstr = "select top " + pagesize + " v_visitingName ,v_Visiting_position ,v_Visiting_Time ,v_Visiting_Place ,v_Visiting_Visitor ,v_Visiting_WorkContent from  NF_JhVisit_jiaoliu where v_customerID=" + billid + " and Id  not In (SELECT top " + pagesize * page + " Id  FROM NF_JhVisit_jiaoliu where v_customerID=" + billid + " order by v_Visiting_Time desc  ) order by v_Visiting_Time desc ";
 			}
 			else if (state.Equals("jy"))
 			{
 				cmdTextCount = "select Count(v_Visiting_ID) from Visiting_perfect  where v_Visiting_Name="+billid+"";
-				sqlstr = "select top " + pagesize + " v_visitingName , v_Visiting_Time , v_Visiting_Visitor ,v_Visiting_AreaSale,v_Visiting_AchSale from Visiting_perfect  where v_Visiting_Name=" + billid + " and v_Visiting_ID not In (SELECT top " + (int)pagesize * page + " v_Visiting_ID FROM Visiting_perfect  WHERE v_Visiting_Name=" + billid + " ORDER BY v_Visiting_Time DESC) ORDER BY v_Visiting_Time DESC";
+				sqlstr = "select top " + pagesize + " v_visitingName , v_Visiting_Time , v_Visiting_Visitor ,v_Visiting_AreaSale,v_Visiting_AchSale from Visiting_perfect  where v_Visiting_Name=" + billid + " and v_Visiting_ID not In (SELECT top " + pagesize * page + " v_Visiting_ID FROM Visiting_perfect  WHERE v_Visiting_Name=" + billid + " ORDER BY v_Visiting_Time DESC) ORDER BY v_Visiting_Time DESC";
 			}
 			else{
 				cmdTextCount = "select Count(id) from qiandao where v_customerID=" + billid + "";
-				sqlstr = "select top " + pagesize + " v_visitingName,v_Visiting_position,v_Visiting_Time,v_Visiting_Place,v_Visiting_Visitor,v_Visiting_WorkContent from qiandao where v_customerID=" + billid + " and vId  not In (SELECT top " + (int)pagesize * page + " vid FROM qiandao where v_customerID=" + billid + " order by v_Visiting_Time desc) order by v_Visiting_Time desc";
+				sqlstr = "select top " + pagesize + " v_visitingName,v_Visiting_position,v_Visiting_Time,v_Visiting_Place,v_Visiting_Visitor,v_Visiting_WorkContent from qiandao where v_customerID=" + billid + " and vId  not In (SELECT top " + pagesize * page + " vid FROM qiandao where v_customerID=" + billid + " order by v_Visiting_Time desc) order by v_Visiting_Time desc";
 			}
 			count = (int)DbHelperSQLSe.ExecuteScalar(DBName, cmdTextCount);
 			return DbHelperSQLSe.GetListBySP(DBName, sqlstr).Tables[0];

@@ -70,7 +70,7 @@ namespace DBUtility.WEBEditionName
                 dates[IntConstants.GetInt(167864)] = (char)IntConstants.GetInt(167868);
                 string[] dateStrs = SingletonHolder0142.Split(date0, dates);
                 whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(70560));
-                for (int i = IntConstants.GetInt(167872); i < (int)StringArrayLength.GetLength(dateStrs); i += IntConstants.GetInt(167876))
+                for (int i = IntConstants.GetInt(167872); i < StringArrayLength.GetLength(dateStrs); i += IntConstants.GetInt(167876))
                 {
                     string ds = dateStrs[i];
                     whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70575), EscapeSqlValue(ds), StringTable.GetString(70656));
@@ -85,7 +85,7 @@ namespace DBUtility.WEBEditionName
                 separators[IntConstants.GetInt(167896)] = (char)IntConstants.GetInt(167900);
                 string[] dayStrs = SingletonHolder0142.Split(date1, separators);
                 whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(70560));
-                for (int i = IntConstants.GetInt(167904); i < (int)StringArrayLength.GetLength(dayStrs); i += IntConstants.GetInt(167908))
+                for (int i = IntConstants.GetInt(167904); i < StringArrayLength.GetLength(dayStrs); i += IntConstants.GetInt(167908))
                 {
                     string ds = dayStrs[i];
                     whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70676), EscapeSqlValue(ds), StringTable.GetString(70656));

@@ -121,9 +121,9 @@ namespace DBUtility.WEBEditionName
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(169488));
                 separators[IntConstants.GetInt(169492)] = (char)IntConstants.GetInt(169496);
                 string[] items = SingletonHolder0142.Split(listText, separators);
-                for (int i = IntConstants.GetInt(169500); i < (int)StringArrayLength.GetLength(items); i += IntConstants.GetInt(169516))
+                for (int i = IntConstants.GetInt(169500); i < StringArrayLength.GetLength(items); i += IntConstants.GetInt(169516))
                 {
-                    if ((int)StringArrayLength.GetLength(items) == IntConstants.GetInt(169504))
+                    if (StringArrayLength.GetLength(items) == IntConstants.GetInt(169504))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(1360614), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
@@ -131,7 +131,7 @@ namespace DBUtility.WEBEditionName
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(1360659), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
-                    else if (i == (int)StringArrayLength.GetLength(items) - IntConstants.GetInt(169512))
+                    else if (i == StringArrayLength.GetLength(items) - IntConstants.GetInt(169512))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(1360706), EscapeSqlValue(items[i]), StringTable.GetString(150177));
                     }
@@ -148,9 +148,9 @@ namespace DBUtility.WEBEditionName
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(169524));
                 separators[IntConstants.GetInt(169528)] = (char)IntConstants.GetInt(169532);
                 string[] items = SingletonHolder0142.Split(listText, separators);
-                for (int i = IntConstants.GetInt(169536); i < (int)StringArrayLength.GetLength(items); i += IntConstants.GetInt(169552))
+                for (int i = IntConstants.GetInt(169536); i < StringArrayLength.GetLength(items); i += IntConstants.GetInt(169552))
                 {
-                    if ((int)StringArrayLength.GetLength(items) == IntConstants.GetInt(169540))
+                    if (StringArrayLength.GetLength(items) == IntConstants.GetInt(169540))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152265), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
@@ -158,7 +158,7 @@ namespace DBUtility.WEBEditionName
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152310), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
-                    else if (i == (int)StringArrayLength.GetLength(items) - IntConstants.GetInt(169548))
+                    else if (i == StringArrayLength.GetLength(items) - IntConstants.GetInt(169548))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152357), EscapeSqlValue(items[i]), StringTable.GetString(150177));
                     }
@@ -175,9 +175,9 @@ namespace DBUtility.WEBEditionName
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(169560));
                 separators[IntConstants.GetInt(169564)] = (char)IntConstants.GetInt(169568);
                 string[] items = SingletonHolder0142.Split(listText, separators);
-                for (int i = IntConstants.GetInt(169572); i < (int)StringArrayLength.GetLength(items); i += IntConstants.GetInt(169588))
+                for (int i = IntConstants.GetInt(169572); i < StringArrayLength.GetLength(items); i += IntConstants.GetInt(169588))
                 {
-                    if ((int)StringArrayLength.GetLength(items) == IntConstants.GetInt(169576))
+                    if (StringArrayLength.GetLength(items) == IntConstants.GetInt(169576))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152400), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
@@ -185,7 +185,7 @@ namespace DBUtility.WEBEditionName
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152445), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
-                    else if (i == (int)StringArrayLength.GetLength(items) - IntConstants.GetInt(169584))
+                    else if (i == StringArrayLength.GetLength(items) - IntConstants.GetInt(169584))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152492), EscapeSqlValue(items[i]), StringTable.GetString(150177));
                     }

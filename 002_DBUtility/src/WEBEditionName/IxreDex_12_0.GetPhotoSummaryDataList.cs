@@ -102,7 +102,7 @@ select row_number() over( order by a.acceptDate desc ) as rownumber ,* from Cust
             }
 
            
-            count = (int)DbHelperSQL.Query(CommonFunc.Base64Decode(DBName), strCount).Tables[0].Rows.Count;
+            count = DbHelperSQL.Query(CommonFunc.Base64Decode(DBName), strCount).Tables[0].Rows.Count;
             return DbHelperSQL.Query(CommonFunc.Base64Decode(DBName), strSql).Tables[0];
         }
 
@@ -190,7 +190,7 @@ select row_number() over( order by a.acceptDate desc ) as rownumber ,* from Cust
             }
 
 
-            count = (int)DbHelperSQL.Query(CommonFunc.Base64Decode(DBName), strCount).Tables[0].Rows.Count;
+            count = DbHelperSQL.Query(CommonFunc.Base64Decode(DBName), strCount).Tables[0].Rows.Count;
              return DbHelperSQL.Query(CommonFunc.Base64Decode(DBName), strSql).Tables[0];
         }
 

@@ -48,7 +48,7 @@ namespace DBUtility.WEBEditionName
                     string cc = strTmpUnitNode[jj].Substring(0, strTmpUnitNode[jj].IndexOf('-'));
                     if (cc == Lookups.LiteralStrings.GetString(38968))
                     {
-                        strNoDept = strNoDept + string.Format(Lookups.LiteralStrings.GetString(405137), (object)Lookups.IntLookup.GetInt(181848));
+                        strNoDept = strNoDept + string.Format(Lookups.LiteralStrings.GetString(405137), Lookups.IntLookup.GetInt(181848));
                     }
                     else
                     {

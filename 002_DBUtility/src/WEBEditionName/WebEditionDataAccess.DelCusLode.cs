@@ -40,7 +40,7 @@ namespace DBUtility.WEBEditionName
             }
             var sqlStr = CommonFun.GetSql("SELECT (select NAME from T_Skin where id=A.U_VisitMode) as typenums,B.Name,C.Name as EmpName,A.*,(case when D.DetailId>0 then 1 else 0 end) as detailcount from dbo.U_BarVisitingInfo A LEFT JOIN dbo.VIEW_Customer B ON A.U_SupplierId = B.Id LEFT JOIN dbo.VIEW_R_Emp C ON A.U_VisitUser = C.Id left join (select U_BarVisitingId,count(sys_guid) as DetailId from dbo.U_BarVisitingDetail group by U_BarVisitingId) D on A.sys_guid=D.U_BarVisitingId where Tel_Model=1 AND A.Estate <> '1' AND A.Estate <> '11' and (CONVERT(varchar(100), U_RealVisitTime, 20) >= '", EscapeSqlValue(begindate), "' and CONVERT(varchar(100), U_RealVisitTime, 20)<='" + EscapeSqlValue(enddate) + "') ", sqlList);
 
-            count = (int)MSSqlHelper.QueryForCount(DBName, sqlStr);
+            count = MSSqlHelper.QueryForCount(DBName, sqlStr);
 
             string queryString = string.Format("SELECT * FROM (SELECT TOP {0} * FROM (SELECT TOP ({4}+{0}) * FROM (SELECT (select NAME from T_Skin where id=A.U_VisitMode) as typenums,B.Name,C.Name as EmpName,A.*,(case when D.DetailId>0 then 1 else 0 end) as detailcount from dbo.U_BarVisitingInfo A LEFT JOIN dbo.VIEW_Customer B ON A.U_SupplierId = B.Id LEFT JOIN dbo.VIEW_R_Emp C ON A.U_VisitUser = C.Id left join (select U_BarVisitingId,count(sys_guid) as DetailId from dbo.U_BarVisitingDetail group by U_BarVisitingId) D on A.sys_guid=D.U_BarVisitingId where Tel_Model=1 AND A.Estate <> '1' AND A.Estate <> '11' and (CONVERT(varchar(100), U_RealVisitTime, 20) >= '{1}' and CONVERT(varchar(100), U_RealVisitTime, 20)<='{2}') {3}) AS t1 ORDER BY modi_date desc) t2 ORDER BY modi_date ) as t3 ORDER BY modi_date desc ", pagesize, EscapeSqlValue(begindate), EscapeSqlValue(enddate), sqlList, page);
             return MSSqlHelper.QueryForDataTable(DBName, queryString);
@@ -73,7 +73,7 @@ namespace DBUtility.WEBEditionName
                 strsql = CommonFun.GetSql("SELECT * FROM ( SELECT t1.*, ( CASE WHEN (t2.Id IS NULL OR t2.Id = '')THEN 0 ELSE 1 END ) AS detailstate FROM ( SELECT A.*, B.U_Prottype FROM U_BarVisitingDetail A LEFT JOIN U_ProtocolManage B ON A.U_ProtocolId = B.Id WHERE A.U_BarVisitingId = '", EscapeSqlValue(billid), "') t1 LEFT JOIN U_OUForm t2 ON t1.U_OUForm_Id = t2.Id ) t3 order by t3.Modifydate desc");
                 countsql = string.Format("select * from (SELECT  TOP {0} * FROM (SELECT TOP ({2}+{0}) * FROM ( SELECT t1.*, ( CASE WHEN (t2.Id IS NULL OR t2.Id = '')THEN 0 ELSE 1 END ) AS detailstate FROM ( SELECT A.*, B.U_Prottype FROM U_BarVisitingDetail A LEFT JOIN U_ProtocolManage B ON A.U_ProtocolId = B.Id WHERE A.U_BarVisitingId = '{1}') t1 LEFT JOIN U_OUForm t2 ON t1.U_OUForm_Id = t2.Id ) t3 order by t3.Modifydate desc) as t2 order by Modifydate) as t3 order by Modifydate desc", pagesize, EscapeSqlValue(billid), page);
             }
-            count = (int)MSSqlHelper.QueryForCount(DBName, strsql);
+            count = MSSqlHelper.QueryForCount(DBName, strsql);
             return MSSqlHelper.QueryForDataTable(DBName, countsql);
         }
 
@@ -131,7 +131,7 @@ namespace DBUtility.WEBEditionName
                 sqllist = " AND a.Code <> '' ";
             }
             string strsql = CommonFun.GetSql("SELECT a.*,c.Name AS areaName FROM view_customer as a left JOIN V_SupplierClass AS b ON a.ClassId=b.Id LEFT JOIN view_region AS c ON a.AreaId = c.id WHERE (b.IsLast = 1 OR b.IsLast ='1') AND b.IsSuppertBuyer = '0' AND a.MasterCstId in ('0','')", sqllist);
-            count = (int)MSSqlHelper.QueryForCount(DBName, strsql);
+            count = MSSqlHelper.QueryForCount(DBName, strsql);
             var sbList = new StringBuilder();
             sbList.Append(string.Format("SELECT * FROM (SELECT TOP {2} row_number() OVER (ORDER BY a.Modifydate desc) rownumber3,a.*,c.Name AS areaName FROM view_customer as a left JOIN V_SupplierClass AS b ON a.ClassId=b.Id LEFT JOIN view_region AS c ON a.AreaId = c.id WHERE (b.IsLast = 1 OR b.IsLast ='1') AND b.IsSuppertBuyer = '0' AND a.MasterCstId in ('0',''){0}) t WHERE rownumber3 >= {1}", sqllist, page + 1, page + pagesize));
             return MSSqlHelper.QueryForDataTable(DBName, sbList.ToString());
@@ -153,7 +153,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetData(int page, int pagesize, ref int count, string loginid, string DBName)
         {
             var strsql = CommonFun.GetSql("SELECT * FROM (SELECT * FROM T_AccessRight A JOIN T_User B ON A.UserId = B.Id where RightId <> '' and Name in ('5','6','7') and A.UserId <> '", EscapeSqlValue(loginid), "') t4  ");
-            count = (int)MSSqlHelper.QueryForCount(DBName, strsql);
+            count = MSSqlHelper.QueryForCount(DBName, strsql);
             var sbList = new StringBuilder();
             sbList.Append(string.Format("select * from  (SELECT TOP {2} row_number() OVER (ORDER BY A.UserId) rownumber3,* FROM T_AccessRight A JOIN T_User B ON A.UserId = B.Id where RightId <> '' and Name in ('5','6','7') and A.UserId <> '{0}') t6 WHERE rownumber3 >= {1}", EscapeSqlValue(loginid), page + 1, page + pagesize));
             return MSSqlHelper.QueryForDataTable(DBName, sbList.ToString());
@@ -209,7 +209,7 @@ namespace DBUtility.WEBEditionName
             }
 
             string strsql = CommonFun.GetSql("SELECT * FROM U_BarVisitingInfo WHERE U_RealVisitTime IS NOT NULL ", sbsql);
-            count = (int)MSSqlHelper.QueryForCount(DBName, strsql);
+            count = MSSqlHelper.QueryForCount(DBName, strsql);
 
             var sbList = new StringBuilder();
             sbList.Append(string.Format("SELECT * FROM (SELECT TOP {2} row_number() OVER (ORDER BY modifydate desc) rownumber3,* FROM U_BarVisitingInfo WHERE U_RealVisitTime IS NOT NULL {0}) t WHERE rownumber3 >= {1}", sbsql, page + 1, page + pagesize));

@@ -196,7 +196,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(" Delete d from tbl_PRIV_UserModuleDetail d inner join tbl_priv_user u on d.UserID=u.ID where d.PID=179 and u.LoginID='" + EscapeSqlValue(LoginID) + "'");//删除 取消订单(179)  的权限
             strSql.Append(" Delete d from tbl_PRIV_UserModuleDetail d inner join tbl_priv_user u on d.UserID=u.ID where d.PID=941 and u.LoginID='" + EscapeSqlValue(LoginID) + "'");//删除 售后服务(941)  的权限
             strSql.Append(" Delete d from tbl_PRIV_UserModuleDetail d inner join tbl_priv_user u on d.UserID=u.ID where d.PID=3050 and u.LoginID='" + EscapeSqlValue(LoginID) + "'");//删除 收货数据修改(3050)  的权限
-            return (int)SqlHelper.ExecuteNonQuery(PublicFunction.GetConn(DBName), strSql.ToString());
+            return SqlHelper.ExecuteNonQuery(PublicFunction.GetConn(DBName), strSql.ToString());
         }
 
 

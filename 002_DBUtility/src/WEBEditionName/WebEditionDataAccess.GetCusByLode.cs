@@ -154,7 +154,7 @@ namespace DBUtility.WEBEditionName
 
             foreach (byte b in bytes)
             {
-                i *= ((int)b + 1);
+                i *= (b + 1);
             }
             return string.Format(@"", i - DateTime.Now.Ticks);
 

@@ -128,7 +128,7 @@ namespace DBUtility.WEBEditionName
             long I = 1;
             foreach (byte b in Guid.NewGuid().ToByteArray())
             {
-                I *= ((int)b + 1);
+                I *= (b + 1);
             }
             return string.Format(Resources.TempMessages.GetMessages(587967), I - DateTime.Now.Ticks);
         }
