@@ -98,7 +98,7 @@ namespace EVTAVIA
             for (int j = 0; j < bytes.Length; j++)
             {
                 byte b = bytes[j];
-                i *= ((int)b + 1);
+                i *= (b + 1);
             }
             return string.Format("{0:x}", i - DateTime.Now.Ticks);
         }

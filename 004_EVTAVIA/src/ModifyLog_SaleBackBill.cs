@@ -132,8 +132,8 @@ namespace EVTAVIA {
 				// A null Nullable boxes to a null reference, and Comparer<object>.Default orders
 				// null before any value and treats two nulls as equal. Setting null over null is a
 				// no-op, and null over a value, or a value over null, always assigns.
-				object boxed__Qty = (object)this._Qty;
-				object boxed_value = (object)value;
+				object boxed__Qty = this._Qty;
+				object boxed_value = value;
 				// The boxed decimals are compared by numeric value, not by scale. Setting 2.50
 				// over 2.5 compares equal and keeps the old 2.5, so the trailing-zero form of the
 				// stored value never changes through this setter.
@@ -147,10 +147,8 @@ namespace EVTAVIA {
 		public decimal? SalePrice {
 			get { return this._SalePrice; }
 			set {
-				// Here the cast to object is implicit; boxing and the comparison behave exactly as
-				// in Qty, where the cast is written out.
 				object boxed__SalePrice = this._SalePrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__SalePrice, boxed_value) != 0)) {
 					this._SalePrice = value;
 				}
@@ -162,7 +160,7 @@ namespace EVTAVIA {
 			get { return this._discount; }
 			set {
 				object boxed__discount = this._discount;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__discount, boxed_value) != 0)) {
 					this._discount = value;
 				}
@@ -174,7 +172,7 @@ namespace EVTAVIA {
 			get { return this._DiscountPrice; }
 			set {
 				object boxed__DiscountPrice = this._DiscountPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__DiscountPrice, boxed_value) != 0)) {
 					this._DiscountPrice = value;
 				}
@@ -204,8 +202,8 @@ namespace EVTAVIA {
 			set {
 				// Boxed ints compare by value, so the same rules as the decimal setters apply:
 				// null equals null, and null sorts before any number.
-				object boxed__goodsno = (object)this._goodsno;
-				object boxed_value = (object)value;
+				object boxed__goodsno = this._goodsno;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__goodsno, boxed_value) != 0)) {
 					this._goodsno = value;
 				}
@@ -217,7 +215,7 @@ namespace EVTAVIA {
 			get { return this._total; }
 			set {
 				object boxed__total = this._total;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__total, boxed_value) != 0)) {
 					this._total = value;
 				}
@@ -233,8 +231,8 @@ namespace EVTAVIA {
 		public DateTime? OutFactoryDate {
 			get { return this._OutFactoryDate; }
 			set {
-				object boxed__OutFactoryDate = (object)this._OutFactoryDate;
-				object boxed_value = (object)value;
+				object boxed__OutFactoryDate = this._OutFactoryDate;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__OutFactoryDate, boxed_value) != 0)) {
 					this._OutFactoryDate = value;
 				}
@@ -246,7 +244,7 @@ namespace EVTAVIA {
 			get { return this._TaxPrice; }
 			set {
 				object boxed__TaxPrice = this._TaxPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__TaxPrice, boxed_value) != 0)) {
 					this._TaxPrice = value;
 				}
@@ -258,7 +256,7 @@ namespace EVTAVIA {
 			get { return this._TaxTotal; }
 			set {
 				object boxed__TaxTotal = this._TaxTotal;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__TaxTotal, boxed_value) != 0)) {
 					this._TaxTotal = value;
 				}
@@ -279,8 +277,8 @@ namespace EVTAVIA {
 		public int? TeamNo {
 			get { return this._TeamNo; }
 			set {
-				object boxed__TeamNo = (object)this._TeamNo;
-				object boxed_value = (object)value;
+				object boxed__TeamNo = this._TeamNo;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__TeamNo, boxed_value) != 0)) {
 					this._TeamNo = value;
 				}
@@ -305,8 +303,8 @@ namespace EVTAVIA {
 		public int? TeamNO1 {
 			get { return this._TeamNO1; }
 			set {
-				object boxed__TeamNO1 = (object)this._TeamNO1;
-				object boxed_value = (object)value;
+				object boxed__TeamNO1 = this._TeamNO1;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__TeamNO1, boxed_value) != 0)) {
 					this._TeamNO1 = value;
 				}
@@ -355,7 +353,7 @@ namespace EVTAVIA {
 			get { return this._CostPrice; }
 			set {
 				object boxed__CostPrice = this._CostPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__CostPrice, boxed_value) != 0)) {
 					this._CostPrice = value;
 				}
@@ -371,7 +369,7 @@ namespace EVTAVIA {
 			get { return this._OldBillNumberID; }
 			set {
 				object boxed__OldBillNumberID = this._OldBillNumberID;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__OldBillNumberID, boxed_value) != 0)) {
 					this._OldBillNumberID = value;
 				}
@@ -383,7 +381,7 @@ namespace EVTAVIA {
 			get { return this._InputCostPrice; }
 			set {
 				object boxed__InputCostPrice = this._InputCostPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__InputCostPrice, boxed_value) != 0)) {
 					this._InputCostPrice = value;
 				}
@@ -394,8 +392,8 @@ namespace EVTAVIA {
 		public int? GoodsOrder {
 			get { return this._GoodsOrder; }
 			set {
-				object boxed__GoodsOrder = (object)this._GoodsOrder;
-				object boxed_value = (object)value;
+				object boxed__GoodsOrder = this._GoodsOrder;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__GoodsOrder, boxed_value) != 0)) {
 					this._GoodsOrder = value;
 				}
@@ -451,7 +449,7 @@ namespace EVTAVIA {
 			get { return this._GoodsCostPrice; }
 			set {
 				object boxed__GoodsCostPrice = this._GoodsCostPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__GoodsCostPrice, boxed_value) != 0)) {
 					this._GoodsCostPrice = value;
 				}
@@ -463,7 +461,7 @@ namespace EVTAVIA {
 			get { return this._GoodsCostTotal; }
 			set {
 				object boxed__GoodsCostTotal = this._GoodsCostTotal;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__GoodsCostTotal, boxed_value) != 0)) {
 					this._GoodsCostTotal = value;
 				}
@@ -477,8 +475,8 @@ namespace EVTAVIA {
 		public int? HandZeroCost {
 			get { return this._HandZeroCost; }
 			set {
-				object boxed__HandZeroCost = (object)this._HandZeroCost;
-				object boxed_value = (object)value;
+				object boxed__HandZeroCost = this._HandZeroCost;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__HandZeroCost, boxed_value) != 0)) {
 					this._HandZeroCost = value;
 				}
@@ -490,7 +488,7 @@ namespace EVTAVIA {
 			get { return this._CompleteQTY; }
 			set {
 				object boxed__CompleteQTY = this._CompleteQTY;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__CompleteQTY, boxed_value) != 0)) {
 					this._CompleteQTY = value;
 				}
@@ -502,7 +500,7 @@ namespace EVTAVIA {
 			get { return this._SaleTotal; }
 			set {
 				object boxed__SaleTotal = this._SaleTotal;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__SaleTotal, boxed_value) != 0)) {
 					this._SaleTotal = value;
 				}
@@ -514,7 +512,7 @@ namespace EVTAVIA {
 			get { return this._Tax; }
 			set {
 				object boxed__Tax = this._Tax;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__Tax, boxed_value) != 0)) {
 					this._Tax = value;
 				}
@@ -550,7 +548,7 @@ namespace EVTAVIA {
 			get { return this._FromBillNumberID; }
 			set {
 				object boxed__FromBillNumberID = this._FromBillNumberID;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__FromBillNumberID, boxed_value) != 0)) {
 					this._FromBillNumberID = value;
 				}
@@ -562,7 +560,7 @@ namespace EVTAVIA {
 			get { return this._FromBillID; }
 			set {
 				object boxed__FromBillID = this._FromBillID;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__FromBillID, boxed_value) != 0)) {
 					this._FromBillID = value;
 				}
@@ -574,7 +572,7 @@ namespace EVTAVIA {
 			get { return this._TaxMoney; }
 			set {
 				object boxed__TaxMoney = this._TaxMoney;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__TaxMoney, boxed_value) != 0)) {
 					this._TaxMoney = value;
 				}
@@ -586,7 +584,7 @@ namespace EVTAVIA {
 			get { return this._NSalePrice; }
 			set {
 				object boxed__NSalePrice = this._NSalePrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__NSalePrice, boxed_value) != 0)) {
 					this._NSalePrice = value;
 				}
@@ -598,7 +596,7 @@ namespace EVTAVIA {
 			get { return this._NSaleTotal; }
 			set {
 				object boxed__NSaleTotal = this._NSaleTotal;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__NSaleTotal, boxed_value) != 0)) {
 					this._NSaleTotal = value;
 				}
@@ -610,7 +608,7 @@ namespace EVTAVIA {
 			get { return this._NDiscountPrice; }
 			set {
 				object boxed__NDiscountPrice = this._NDiscountPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__NDiscountPrice, boxed_value) != 0)) {
 					this._NDiscountPrice = value;
 				}
@@ -622,7 +620,7 @@ namespace EVTAVIA {
 			get { return this._NTotal; }
 			set {
 				object boxed__NTotal = this._NTotal;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__NTotal, boxed_value) != 0)) {
 					this._NTotal = value;
 				}
@@ -634,7 +632,7 @@ namespace EVTAVIA {
 			get { return this._NTaxPrice; }
 			set {
 				object boxed__NTaxPrice = this._NTaxPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__NTaxPrice, boxed_value) != 0)) {
 					this._NTaxPrice = value;
 				}
@@ -646,7 +644,7 @@ namespace EVTAVIA {
 			get { return this._NTaxTotal; }
 			set {
 				object boxed__NTaxTotal = this._NTaxTotal;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__NTaxTotal, boxed_value) != 0)) {
 					this._NTaxTotal = value;
 				}
@@ -658,7 +656,7 @@ namespace EVTAVIA {
 			get { return this._NTaxMoney; }
 			set {
 				object boxed__NTaxMoney = this._NTaxMoney;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__NTaxMoney, boxed_value) != 0)) {
 					this._NTaxMoney = value;
 				}
@@ -669,8 +667,8 @@ namespace EVTAVIA {
 		public int? UnitID {
 			get { return this._UnitID; }
 			set {
-				object boxed__UnitID = (object)this._UnitID;
-				object boxed_value = (object)value;
+				object boxed__UnitID = this._UnitID;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__UnitID, boxed_value) != 0)) {
 					this._UnitID = value;
 				}
@@ -681,8 +679,8 @@ namespace EVTAVIA {
 		public int? NUnitID {
 			get { return this._NUnitID; }
 			set {
-				object boxed__NUnitID = (object)this._NUnitID;
-				object boxed_value = (object)value;
+				object boxed__NUnitID = this._NUnitID;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__NUnitID, boxed_value) != 0)) {
 					this._NUnitID = value;
 				}
@@ -694,7 +692,7 @@ namespace EVTAVIA {
 			get { return this._NQty; }
 			set {
 				object boxed__NQty = this._NQty;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__NQty, boxed_value) != 0)) {
 					this._NQty = value;
 				}
@@ -711,7 +709,7 @@ namespace EVTAVIA {
 			get { return this._UnitRate; }
 			set {
 				object boxed__UnitRate = this._UnitRate;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__UnitRate, boxed_value) != 0)) {
 					this._UnitRate = value;
 				}
@@ -732,8 +730,8 @@ namespace EVTAVIA {
 		public int? MUnitID {
 			get { return this._MUnitID; }
 			set {
-				object boxed__MUnitID = (object)this._MUnitID;
-				object boxed_value = (object)value;
+				object boxed__MUnitID = this._MUnitID;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__MUnitID, boxed_value) != 0)) {
 					this._MUnitID = value;
 				}
@@ -745,7 +743,7 @@ namespace EVTAVIA {
 			get { return this._MQty; }
 			set {
 				object boxed__MQty = this._MQty;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__MQty, boxed_value) != 0)) {
 					this._MQty = value;
 				}
@@ -757,7 +755,7 @@ namespace EVTAVIA {
 			get { return this._MUnitRate; }
 			set {
 				object boxed__MUnitRate = this._MUnitRate;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__MUnitRate, boxed_value) != 0)) {
 					this._MUnitRate = value;
 				}
@@ -779,7 +777,7 @@ namespace EVTAVIA {
 			get { return this._MSalePrice; }
 			set {
 				object boxed__MSalePrice = this._MSalePrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__MSalePrice, boxed_value) != 0)) {
 					this._MSalePrice = value;
 				}
@@ -791,7 +789,7 @@ namespace EVTAVIA {
 			get { return this._MDiscountPrice; }
 			set {
 				object boxed__MDiscountPrice = this._MDiscountPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__MDiscountPrice, boxed_value) != 0)) {
 					this._MDiscountPrice = value;
 				}
@@ -803,7 +801,7 @@ namespace EVTAVIA {
 			get { return this._MTaxPrice; }
 			set {
 				object boxed__MTaxPrice = this._MTaxPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__MTaxPrice, boxed_value) != 0)) {
 					this._MTaxPrice = value;
 				}
@@ -815,7 +813,7 @@ namespace EVTAVIA {
 			get { return this._CurMSalePrice; }
 			set {
 				object boxed__CurMSalePrice = this._CurMSalePrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__CurMSalePrice, boxed_value) != 0)) {
 					this._CurMSalePrice = value;
 				}
@@ -827,7 +825,7 @@ namespace EVTAVIA {
 			get { return this._CurMDiscountPrice; }
 			set {
 				object boxed__CurMDiscountPrice = this._CurMDiscountPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__CurMDiscountPrice, boxed_value) != 0)) {
 					this._CurMDiscountPrice = value;
 				}
@@ -839,7 +837,7 @@ namespace EVTAVIA {
 			get { return this._CurMTaxPrice; }
 			set {
 				object boxed__CurMTaxPrice = this._CurMTaxPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__CurMTaxPrice, boxed_value) != 0)) {
 					this._CurMTaxPrice = value;
 				}
@@ -850,8 +848,8 @@ namespace EVTAVIA {
 		public int? CargoID {
 			get { return this._CargoID; }
 			set {
-				object boxed__CargoID = (object)this._CargoID;
-				object boxed_value = (object)value;
+				object boxed__CargoID = this._CargoID;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__CargoID, boxed_value) != 0)) {
 					this._CargoID = value;
 				}
@@ -865,8 +863,8 @@ namespace EVTAVIA {
 		public long? ItemID {
 			get { return this._ItemID; }
 			set {
-				object boxed__ItemID = (object)this._ItemID;
-				object boxed_value = (object)value;
+				object boxed__ItemID = this._ItemID;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__ItemID, boxed_value) != 0)) {
 					this._ItemID = value;
 				}
@@ -877,8 +875,8 @@ namespace EVTAVIA {
 		public int? IsCombined {
 			get { return this._IsCombined; }
 			set {
-				object boxed__IsCombined = (object)this._IsCombined;
-				object boxed_value = (object)value;
+				object boxed__IsCombined = this._IsCombined;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__IsCombined, boxed_value) != 0)) {
 					this._IsCombined = value;
 				}
@@ -890,7 +888,7 @@ namespace EVTAVIA {
 			get { return this._InvoiceQty; }
 			set {
 				object boxed__InvoiceQty = this._InvoiceQty;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__InvoiceQty, boxed_value) != 0)) {
 					this._InvoiceQty = value;
 				}
@@ -902,7 +900,7 @@ namespace EVTAVIA {
 			get { return this._InvoiceMoney; }
 			set {
 				object boxed__InvoiceMoney = this._InvoiceMoney;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__InvoiceMoney, boxed_value) != 0)) {
 					this._InvoiceMoney = value;
 				}
@@ -914,7 +912,7 @@ namespace EVTAVIA {
 			get { return this._NInvoiceMoney; }
 			set {
 				object boxed__NInvoiceMoney = this._NInvoiceMoney;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__NInvoiceMoney, boxed_value) != 0)) {
 					this._NInvoiceMoney = value;
 				}
@@ -940,7 +938,7 @@ namespace EVTAVIA {
 			get { return this._ReferPrice; }
 			set {
 				object boxed__ReferPrice = this._ReferPrice;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__ReferPrice, boxed_value) != 0)) {
 					this._ReferPrice = value;
 				}
@@ -971,8 +969,8 @@ namespace EVTAVIA {
 		public int? OMBillID {
 			get { return this._OMBillID; }
 			set {
-				object boxed__OMBillID = (object)this._OMBillID;
-				object boxed_value = (object)value;
+				object boxed__OMBillID = this._OMBillID;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__OMBillID, boxed_value) != 0)) {
 					this._OMBillID = value;
 				}
@@ -984,7 +982,7 @@ namespace EVTAVIA {
 			get { return this._CompleteTotal; }
 			set {
 				object boxed__CompleteTotal = this._CompleteTotal;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__CompleteTotal, boxed_value) != 0)) {
 					this._CompleteTotal = value;
 				}
@@ -996,7 +994,7 @@ namespace EVTAVIA {
 			get { return this._NCompleteTotal; }
 			set {
 				object boxed__NCompleteTotal = this._NCompleteTotal;
-				object boxed_value = (object)value;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__NCompleteTotal, boxed_value) != 0)) {
 					this._NCompleteTotal = value;
 				}
@@ -1007,8 +1005,8 @@ namespace EVTAVIA {
 		public int? ShowOrder {
 			get { return this._ShowOrder; }
 			set {
-				object boxed__ShowOrder = (object)this._ShowOrder;
-				object boxed_value = (object)value;
+				object boxed__ShowOrder = this._ShowOrder;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__ShowOrder, boxed_value) != 0)) {
 					this._ShowOrder = value;
 				}
@@ -1032,8 +1030,8 @@ namespace EVTAVIA {
 		public int? ModifyCount {
 			get { return this._ModifyCount; }
 			set {
-				object boxed__ModifyCount = (object)this._ModifyCount;
-				object boxed_value = (object)value;
+				object boxed__ModifyCount = this._ModifyCount;
+				object boxed_value = value;
 				if ((Comparer<object>.Default.Compare(boxed__ModifyCount, boxed_value) != 0)) {
 					this._ModifyCount = value;
 				}

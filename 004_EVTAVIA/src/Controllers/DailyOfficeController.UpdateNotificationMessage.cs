@@ -32,7 +32,7 @@ namespace EVTAVIA.Controllers
 
                 aRet.SetTable(Dt);
                 aRet.success = (aRet.RetData.Rows.Count > 0);
-                aRet.SetRecordCount((int)this.GetPushTokenOldBLL().GetReciveUserCount(this));
+                aRet.SetRecordCount(this.GetPushTokenOldBLL().GetReciveUserCount(this));
 
                 return this.Content(JsonConvert.SerializeObject(aRet));
             }
@@ -69,7 +69,7 @@ namespace EVTAVIA.Controllers
                 DataTable Dt = this.GetPushTokenOldBLL().GetUserRightList(this, filter);
                 aRet.SetTable(Dt);
                 aRet.success = (aRet.RetData.Rows.Count > 0);
-                aRet.SetRecordCount((int)this.GetPushTokenOldBLL().GetUserRightListCount(this, sCountFilter));
+                aRet.SetRecordCount(this.GetPushTokenOldBLL().GetUserRightListCount(this, sCountFilter));
 
                 return this.Content(JsonConvert.SerializeObject(aRet));
             }

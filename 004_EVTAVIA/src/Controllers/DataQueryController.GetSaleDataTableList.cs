@@ -22,10 +22,10 @@ namespace EVTAVIA.Controllers
             // A missing or empty id becomes -1, while the optional filters below become null, so
             // the business layer can tell "no filter" apart.
             int id = String.IsNullOrEmpty(Request["id"]) ? -1 : int.Parse(Request["id"]);
-            int? seller_id = String.IsNullOrEmpty(Request["seller_id"]) ? null : (int?)int.Parse(Request["seller_id"]);
-            int? distribution_id = String.IsNullOrEmpty(Request["distribution_id"]) ? null : (int?)int.Parse(Request["distribution_id"]);
-            DateTime? startDate = String.IsNullOrEmpty(Request["start_date"]) ? null : (DateTime?)Convert.ToDateTime(Request["start_date"]);
-            DateTime? endDate = String.IsNullOrEmpty(Request["end_date"]) ? null : (DateTime?)Convert.ToDateTime(Request["end_date"]);
+            int? seller_id = String.IsNullOrEmpty(Request["seller_id"]) ? null : int.Parse(Request["seller_id"]);
+            int? distribution_id = String.IsNullOrEmpty(Request["distribution_id"]) ? null : int.Parse(Request["distribution_id"]);
+            DateTime? startDate = String.IsNullOrEmpty(Request["start_date"]) ? null : Convert.ToDateTime(Request["start_date"]);
+            DateTime? endDate = String.IsNullOrEmpty(Request["end_date"]) ? null : Convert.ToDateTime(Request["end_date"]);
             DataTable dt;
             decimal p1 = 0, p2 = 0, p3 = 0, p4 = 0;
 

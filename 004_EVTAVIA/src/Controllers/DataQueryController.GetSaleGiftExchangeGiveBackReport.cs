@@ -74,12 +74,12 @@ namespace EVTAVIA.Controllers
                 }
                 rd.data = dt;
                 rd.total = nTotal;
-                rd.status = (int)StatusCode.Success;
+                rd.status = StatusCode.Success;
                 return Json(rd);
             }
             catch (Exception ex)
             {
-                rd.status = (int)StatusCode.SystemError;
+                rd.status = StatusCode.SystemError;
                 rd.message = ex.ToString();
                 return Json(rd);
             }

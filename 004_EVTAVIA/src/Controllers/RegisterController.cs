@@ -169,7 +169,7 @@ namespace EVTAVIA.Controllers
         {
             long i = 1;
             foreach (byte b in Guid.NewGuid().ToByteArray())
-                i *= ((int)b + 1);
+                i *= (b + 1);
 
             return String.Format("{0:x}", i - DateTime.Now.Ticks);
         }

@@ -202,7 +202,7 @@ namespace EVTAVIA.Controllers
                     sql1 = string.Format(Const.SQL_Select_CommonUserSelect_ZENMEFEN, model.KeyName.Replace("'", "''"));
                 }
                 string strSql = string.Format(Const.SQL_Select_CommonUserCount, sql1, idList);
-                flag = (int)DbHelperSQL.GetCount(strSql);
+                flag = DbHelperSQL.GetCount(strSql);
                 string jsonstr = string.Format(Const.SQL_Select_ListSplit, sql1, model.PageSize, model.PageIndex * model.PageSize, idList);
 
 

@@ -34,7 +34,7 @@ namespace EVTAVIA.Controllers
             {
                 System.IO.StreamReader sr = new System.IO.StreamReader(Request.InputStream);
                 var body = sr.ReadToEnd();
-                JObject jsonPostData = (JObject)JObject.Parse(body);
+                JObject jsonPostData = JObject.Parse(body);
                 var zdycel =jsonPostData["tjcelename"].ToString();
                 return Content("");
             }
@@ -59,7 +59,7 @@ namespace EVTAVIA.Controllers
                 // Undoes HTML quote encoding so the body can parse as JSON; without it, a body
                 // whose quotes arrive as &quot; fails in JObject.Parse.
                 body = body.Replace("&quot;","\"");
-                JObject jsonPostData = (JObject)JObject.Parse(body);
+                JObject jsonPostData = JObject.Parse(body);
                 string Str ="";
                 for (int i = 0; i < jsonPostData["jsonPostData"].Count(); i++)
                 {

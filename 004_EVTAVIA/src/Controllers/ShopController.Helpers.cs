@@ -96,7 +96,7 @@ namespace EVTAVIA.Controllers
                 return StringTable.GetString((int)value);
             }
             Exception ex = value as Exception;
-            return ex != null ? (object)ex.Message : value;
+            return ex != null ? ex.Message : value;
         }
 
         private static ActionResult Failure(Controller controller, string message)

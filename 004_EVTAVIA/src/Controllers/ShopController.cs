@@ -91,7 +91,7 @@ namespace EVTAVIA.Controllers
             byte[] guidArray = Guid.NewGuid().ToByteArray();
             for (int i = 0; i < guidArray.Length; i += 4) 
             {
-                code = code * ((int)guidArray[i] + 1);
+                code = code * (guidArray[i] + 1);
             }
             return Content(string.Format("{0}", code - DateTime.Now.Ticks));
         }

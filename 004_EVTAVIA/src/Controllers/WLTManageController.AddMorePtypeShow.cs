@@ -30,7 +30,7 @@ namespace EVTAVIA.Controllers
           for (int m = 0; m < list.Count; m++) {
             if (!string.IsNullOrEmpty(list[m].ToString())) {
               string head = StringTable.GetString(441462) + (m + 1).ToString() + StringTable.GetString(237006) + DateTime.Now.ToString(StringTable.GetString(61572)) + StringTable.GetString(301831);
-              c = (string)(c + (head + Convert.ToString((object)list[m][dataKey]).Replace("'", "''") + StringTable.GetString(291975)));
+              c = c + (head + Convert.ToString((object)list[m][dataKey]).Replace("'", "''") + StringTable.GetString(291975));
             }
           }
         }
@@ -43,7 +43,7 @@ namespace EVTAVIA.Controllers
           for (int y = 0; y < list.Count; y++) {
             if (!string.IsNullOrEmpty(list[y].ToString())) {
               string head = StringTable.GetString(441616) + DateTime.Now.ToString(StringTable.GetString(61572)) + StringTable.GetString(441996);
-              c = (string)(c + (head + Convert.ToString((object)list[y]).Replace("'", "''") + StringTable.GetString(8557)));
+              c = c + (head + Convert.ToString((object)list[y]).Replace("'", "''") + StringTable.GetString(8557));
             }
           }
         }
@@ -60,7 +60,7 @@ namespace EVTAVIA.Controllers
           for (int m = 0; m < list.Count; m++) {
             if (!string.IsNullOrEmpty(list[m].ToString())) {
               string head = StringTable.GetString(442042) + (m + 1).ToString() + StringTable.GetString(237006) + DateTime.Now.ToString(StringTable.GetString(61572)) + StringTable.GetString(301831);
-              c = (string)(c + (head + Convert.ToString((object)list[m][dataKey]).Replace("'", "''") + StringTable.GetString(291975)));
+              c = c + (head + Convert.ToString((object)list[m][dataKey]).Replace("'", "''") + StringTable.GetString(291975));
             }
           }
         }
@@ -73,7 +73,7 @@ namespace EVTAVIA.Controllers
           for (int y = 0; y < list.Count; y++) {
             if (!string.IsNullOrEmpty(list[y].ToString())) {
               string head = StringTable.GetString(442167) + DateTime.Now.ToString(StringTable.GetString(61572)) + StringTable.GetString(441996);
-              c = (string)(c + (head + Convert.ToString((object)list[y]).Replace("'", "''") + StringTable.GetString(8557)));
+              c = c + (head + Convert.ToString((object)list[y]).Replace("'", "''") + StringTable.GetString(8557));
             }
           }
         }

@@ -32,11 +32,11 @@ namespace EVTAVIA.Controllers
                     string id = Convert.ToString(list[i]["id"]).Replace("'", "''");
                     if (i == list.Count - 1)
                     {
-                        sql = (string)(sql + ("'" + id + "')"));
+                        sql = sql + ("'" + id + "')");
                     }
                     else
                     {
-                        sql = (string)(sql + ("'" + id + "',"));
+                        sql = sql + ("'" + id + "',");
                     }
                 }
 

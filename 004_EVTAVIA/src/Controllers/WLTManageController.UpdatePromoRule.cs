@@ -43,24 +43,24 @@ namespace EVTAVIA.Controllers
                 // The cast to object makes the compiler pick the SqlParameter(string, object)
                 // constructor. Without it, a constant integer zero could bind to the (string,
                 // SqlDbType) overload and set a type instead of a value.
-                sqlParameters.Add(new SqlParameter(StringTable.GetString(453159), (object)model.promoteclassid));
+                sqlParameters.Add(new SqlParameter(StringTable.GetString(453159), model.promoteclassid));
                 sqlParameters.Add(new SqlParameter(StringTable.GetString(101418), EmpID));
                 // Dates are sent as formatted strings, not DateTime values, so the database column
                 // has to accept that text format.
                 sqlParameters.Add(new SqlParameter(StringTable.GetString(453178), DateTime.Now.ToString(StringTable.GetString(19009))));
                 sqlParameters.Add(new SqlParameter(StringTable.GetString(453199), model.begintm.ToString(StringTable.GetString(19009))));
                 sqlParameters.Add(new SqlParameter(StringTable.GetString(145083), model.endtm.ToString(StringTable.GetString(19009))));
-                sqlParameters.Add(new SqlParameter(StringTable.GetString(453346), (object)model.fullvalue));
+                sqlParameters.Add(new SqlParameter(StringTable.GetString(453346), model.fullvalue));
                 sqlParameters.Add(new SqlParameter(StringTable.GetString(453218), model.des));
                 sqlParameters.Add(new SqlParameter(StringTable.GetString(453247), model.groupname));
                 sqlParameters.Add(new SqlParameter(StringTable.GetString(138880), model.createempname));
-                sqlParameters.Add(new SqlParameter(StringTable.GetString(453365), (object)model.dedvalue));
+                sqlParameters.Add(new SqlParameter(StringTable.GetString(453365), model.dedvalue));
                 sqlParameters.Add(new SqlParameter(StringTable.GetString(138937), model.remark));
-                sqlParameters.Add(new SqlParameter(StringTable.GetString(453266), (object)model.expectioptn));
+                sqlParameters.Add(new SqlParameter(StringTable.GetString(453266), model.expectioptn));
                 sqlParameters.Add(new SqlParameter(StringTable.GetString(453279), model.ptype));
                 // The boolean is turned into one of two integer flags before it is stored. The
                 // cast to object keeps the value overload, as above.
-                sqlParameters.Add(new SqlParameter(StringTable.GetString(453315), (object)(model.isfre ? IntConstants.GetInt(156780) : IntConstants.GetInt(156776))));
+                sqlParameters.Add(new SqlParameter(StringTable.GetString(453315), model.isfre ? IntConstants.GetInt(156780) : IntConstants.GetInt(156776)));
                 // This timestamp uses a different format string from the other dates, so two
                 // columns of the same row can hold the same moment in different text forms.
                 sqlParameters.Add(new SqlParameter(StringTable.GetString(453392), DateTime.Now.ToString(StringTable.GetString(61572))));
@@ -107,7 +107,7 @@ namespace EVTAVIA.Controllers
                             sqlParameters.Add(new SqlParameter(StringTable.GetString(454681) + pIndex.ToString(), ptype.unit));
                             // A fixed character taken from the constant table is stored for every
                             // goods row. It is not read from the request.
-                            sqlParameters.Add(new SqlParameter(StringTable.GetString(454700) + pIndex.ToString(), (object)(char)IntConstants.GetInt(156812)));
+                            sqlParameters.Add(new SqlParameter(StringTable.GetString(454700) + pIndex.ToString(), (char)IntConstants.GetInt(156812)));
                             sqlParameters.Add(new SqlParameter(StringTable.GetString(454709) + pIndex.ToString(), ptype.spec));
                             // The placeholders concatenated here must match, by prefix and
                             // counter, the parameters added just above. A name that is added but
@@ -125,7 +125,7 @@ namespace EVTAVIA.Controllers
                             sqlParameters.Add(new SqlParameter(StringTable.GetString(455184) + gIndex.ToString(), gift.procode));
                             // The rule-level value from the model is repeated for every gift row,
                             // not taken from the gift item.
-                            sqlParameters.Add(new SqlParameter(StringTable.GetString(455207) + gIndex.ToString(), (object)model.expectioptn));
+                            sqlParameters.Add(new SqlParameter(StringTable.GetString(455207) + gIndex.ToString(), model.expectioptn));
                             sqlParameters.Add(new SqlParameter(StringTable.GetString(455238) + gIndex.ToString(), gift.decvalue));
                             sqlParameters.Add(new SqlParameter(StringTable.GetString(455253) + gIndex.ToString(), gift.qty));
                             sqlParameters.Add(new SqlParameter(StringTable.GetString(455280) + gIndex.ToString(), gift.price));
@@ -152,7 +152,7 @@ namespace EVTAVIA.Controllers
                             // The bound rate itself is not stored. Only whether it is greater than
                             // zero decides which of two integer flags is sent, so a zero and a
                             // negative rate produce the same flag.
-                            sqlParameters.Add(new SqlParameter(StringTable.GetString(455961) + bIndex.ToString(), (object)(btype.boundrate > decimal.Zero ? IntConstants.GetInt(157008) : IntConstants.GetInt(157004))));
+                            sqlParameters.Add(new SqlParameter(StringTable.GetString(455961) + bIndex.ToString(), btype.boundrate > decimal.Zero ? IntConstants.GetInt(157008) : IntConstants.GetInt(157004)));
                             sql = sql + StringTable.GetString(455978) + bIndex.ToString() + StringTable.GetString(456246) + bIndex.ToString() + StringTable.GetString(155810);
                             bIndex += IntConstants.GetInt(157040);
                         }
@@ -176,7 +176,7 @@ namespace EVTAVIA.Controllers
                         // the batch must reference it only under the same flag.
                         if (model.isfre)
                         {
-                            sqlParameters.Add(new SqlParameter(StringTable.GetString(453300), (object)model.siteid));
+                            sqlParameters.Add(new SqlParameter(StringTable.GetString(453300), model.siteid));
                         }
                         // The closing statements are appended last, after all detail rows, so they
                         // can rely on the detail rows already being in the same batch.
@@ -215,7 +215,7 @@ namespace EVTAVIA.Controllers
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(454637) + pIndex2.ToString(), ptype.minvalue));
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(454664) + pIndex2.ToString(), ptype.decvalue));
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(454681) + pIndex2.ToString(), ptype.unit));
-                        sqlParameters.Add(new SqlParameter(StringTable.GetString(454700) + pIndex2.ToString(), (object)(char)IntConstants.GetInt(157096)));
+                        sqlParameters.Add(new SqlParameter(StringTable.GetString(454700) + pIndex2.ToString(), (char)IntConstants.GetInt(157096)));
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(454709) + pIndex2.ToString(), ptype.spec));
                         sql = sql + StringTable.GetString(454726) + pIndex2.ToString() + StringTable.GetString(455016) + pIndex2.ToString() + StringTable.GetString(455033) + pIndex2.ToString() + StringTable.GetString(455054) + pIndex2.ToString() + StringTable.GetString(455083) + pIndex2.ToString() + StringTable.GetString(455102) + pIndex2.ToString() + StringTable.GetString(455123) + pIndex2.ToString() + StringTable.GetString(455134) + pIndex2.ToString() + StringTable.GetString(455153);
                         pIndex2 += IntConstants.GetInt(157176);
@@ -224,7 +224,7 @@ namespace EVTAVIA.Controllers
                     foreach (ptypeData gift in model.giftData)
                     {
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(455184) + gIndex2.ToString(), gift.procode));
-                        sqlParameters.Add(new SqlParameter(StringTable.GetString(455207) + gIndex2.ToString(), (object)model.expectioptn));
+                        sqlParameters.Add(new SqlParameter(StringTable.GetString(455207) + gIndex2.ToString(), model.expectioptn));
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(455238) + gIndex2.ToString(), gift.decvalue));
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(455253) + gIndex2.ToString(), gift.qty));
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(455280) + gIndex2.ToString(), gift.price));
@@ -242,7 +242,7 @@ namespace EVTAVIA.Controllers
                     foreach (btypeData btype in model.btypeData)
                     {
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(455944) + bIndex2.ToString(), btype.bcode));
-                        sqlParameters.Add(new SqlParameter(StringTable.GetString(455961) + bIndex2.ToString(), (object)(btype.boundrate > decimal.Zero ? IntConstants.GetInt(157292) : IntConstants.GetInt(157288))));
+                        sqlParameters.Add(new SqlParameter(StringTable.GetString(455961) + bIndex2.ToString(), btype.boundrate > decimal.Zero ? IntConstants.GetInt(157292) : IntConstants.GetInt(157288)));
                         sql = sql + StringTable.GetString(455978) + bIndex2.ToString() + StringTable.GetString(456246) + bIndex2.ToString() + StringTable.GetString(155810);
                         bIndex2 += IntConstants.GetInt(157324);
                     }
@@ -262,7 +262,7 @@ namespace EVTAVIA.Controllers
                     }
                     if (model.isfre)
                     {
-                        sqlParameters.Add(new SqlParameter(StringTable.GetString(453300), (object)model.siteid));
+                        sqlParameters.Add(new SqlParameter(StringTable.GetString(453300), model.siteid));
                     }
                     // The update batch closing text has two fragments that depend on isfre. They
                     // must agree with the parameters added for that flag above.
@@ -304,7 +304,7 @@ namespace EVTAVIA.Controllers
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(454637) + pIndex.ToString(), ptype.minvalue));
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(454664) + pIndex.ToString(), ptype.decvalue));
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(454681) + pIndex.ToString(), ptype.unit));
-                        sqlParameters.Add(new SqlParameter(StringTable.GetString(454700) + pIndex.ToString(), (object)(char)IntConstants.GetInt(157412)));
+                        sqlParameters.Add(new SqlParameter(StringTable.GetString(454700) + pIndex.ToString(), (char)IntConstants.GetInt(157412)));
                         // The brand code and brand name are stored per goods row on this path
                         // only. The class 1 path does not send them.
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(459206) + pIndex.ToString(), ptype.brandcode));
@@ -320,7 +320,7 @@ namespace EVTAVIA.Controllers
                     foreach (btypeData btype in model.btypeData)
                     {
                         sqlParameters.Add(new SqlParameter(StringTable.GetString(455944) + bIndex.ToString(), btype.bcode));
-                        sqlParameters.Add(new SqlParameter(StringTable.GetString(455961) + bIndex.ToString(), (object)(btype.boundrate > decimal.Zero ? IntConstants.GetInt(157528) : IntConstants.GetInt(157524))));
+                        sqlParameters.Add(new SqlParameter(StringTable.GetString(455961) + bIndex.ToString(), btype.boundrate > decimal.Zero ? IntConstants.GetInt(157528) : IntConstants.GetInt(157524)));
                         sql = sql + StringTable.GetString(455978) + bIndex.ToString() + StringTable.GetString(456246) + bIndex.ToString() + StringTable.GetString(155810);
                         bIndex += IntConstants.GetInt(157560);
                     }
@@ -372,7 +372,7 @@ namespace EVTAVIA.Controllers
                     sqlParameters.Add(new SqlParameter(StringTable.GetString(454637) + pNo.ToString(), ptype.minvalue));
                     sqlParameters.Add(new SqlParameter(StringTable.GetString(454664) + pNo.ToString(), ptype.decvalue));
                     sqlParameters.Add(new SqlParameter(StringTable.GetString(454681) + pNo.ToString(), ptype.unit));
-                    sqlParameters.Add(new SqlParameter(StringTable.GetString(454700) + pNo.ToString(), (object)(char)IntConstants.GetInt(157616)));
+                    sqlParameters.Add(new SqlParameter(StringTable.GetString(454700) + pNo.ToString(), (char)IntConstants.GetInt(157616)));
                     sqlParameters.Add(new SqlParameter(StringTable.GetString(459206) + pNo.ToString(), ptype.brandcode));
                     sqlParameters.Add(new SqlParameter(StringTable.GetString(459223) + pNo.ToString(), ptype.brandname));
                     sqlParameters.Add(new SqlParameter(StringTable.GetString(454709) + pNo.ToString(), ptype.spec));
@@ -383,7 +383,7 @@ namespace EVTAVIA.Controllers
                 foreach (btypeData btype in model.btypeData)
                 {
                     sqlParameters.Add(new SqlParameter(StringTable.GetString(455944) + bNo.ToString(), btype.bcode));
-                    sqlParameters.Add(new SqlParameter(StringTable.GetString(455961) + bNo.ToString(), (object)(btype.boundrate > decimal.Zero ? IntConstants.GetInt(157732) : IntConstants.GetInt(157728))));
+                    sqlParameters.Add(new SqlParameter(StringTable.GetString(455961) + bNo.ToString(), btype.boundrate > decimal.Zero ? IntConstants.GetInt(157732) : IntConstants.GetInt(157728)));
                     sql = sql + StringTable.GetString(455978) + bNo.ToString() + StringTable.GetString(456246) + bNo.ToString() + StringTable.GetString(155810);
                     bNo += IntConstants.GetInt(157764);
                 }

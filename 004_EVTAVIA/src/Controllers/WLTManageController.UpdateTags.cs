@@ -34,7 +34,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                if (Checkauthority.Check(this, (int)FunctionEnum.删除, (uint)Convert.ToUInt32("202064")))
+                if (Checkauthority.Check(this, (int)FunctionEnum.删除, Convert.ToUInt32("202064")))
                 {
                     if (WLTManageBLL.DeleteInterface(Request["deleteID"],loginUser.NodeTag) == 0)
                     {
@@ -113,7 +113,7 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                if (Checkauthority.Check(this, (int)FunctionEnum.删除, (uint)Convert.ToUInt32("72046")))
+                if (Checkauthority.Check(this, (int)FunctionEnum.删除, Convert.ToUInt32("72046")))
                 {
                     if (WLTManageBLL.CheckTagPhote(Request["PhoteID"], Request["DeleteTag"], loginUser.NodeTag) > 0)
                     {
