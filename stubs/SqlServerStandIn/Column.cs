@@ -334,7 +334,7 @@ namespace SqlServerStandIn
                         int len = r.ReadUInt16();
                         data = len == 0xFFFF ? null : r.ReadBytes(len);
                     }
-                    return data == null ? null : binary ? data : (object)enc.GetString(data);
+                    return data == null ? null : binary ? data : enc.GetString(data);
                 }
                 case 0x22: case 0x23: case 0x63:
                 {
@@ -345,7 +345,7 @@ namespace SqlServerStandIn
                     int len = r.ReadInt32();
                     if (len == -1) return null;
                     byte[] data = r.ReadBytes(len);
-                    return type == 0x22 ? data : (object)enc.GetString(data);
+                    return type == 0x22 ? data : enc.GetString(data);
                 }
                 case 0xF1:
                 {

@@ -241,19 +241,19 @@ namespace SqlServerStandIn
             if (r.Assign != null)
             {
                 if (rows.Count > 0) Assign(r.Assign, rows[rows.Count - 1], vars);
-                w.StatementDone(done, 0xC1, noCount ? (long?)null : rows.Count);
+                w.StatementDone(done, 0xC1, noCount ? null : rows.Count);
             }
             else if (names != null)
             {
                 var cols = Shape(r.Sql, names, direct, decls, rows);
                 w.ColMetadata(cols);
                 foreach (object[] row in rows) w.Row(cols, row);
-                w.StatementDone(done, 0xC1, noCount ? (long?)null : rows.Count);
+                w.StatementDone(done, 0xC1, noCount ? null : rows.Count);
             }
             else
             {
                 ushort cmd = ts[0].Is("INSERT") ? (ushort)0xC3 : ts[0].Is("DELETE") ? (ushort)0xC4 : ts[0].Is("UPDATE") ? (ushort)0xC5 : (ushort)0;
-                w.StatementDone(done, cmd, cmd == 0 || noCount ? (long?)null : changes);
+                w.StatementDone(done, cmd, cmd == 0 || noCount ? null : changes);
             }
         }
 

@@ -25,7 +25,7 @@ namespace SqlServerStandIn
             c.CreateFunction("getdate", () => TsqlDate.Format(DateTime.Now));
             c.CreateFunction("getutcdate", () => TsqlDate.Format(DateTime.UtcNow));
             c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant());
-            c.CreateFunction<object, object>("len", s => Nil(s) ? null : (object)(long)Text(s).TrimEnd(' ').Length, true);
+            c.CreateFunction<object, object>("len", s => Nil(s) ? null : (long)Text(s).TrimEnd(' ').Length, true);
             c.CreateFunction<object, object, object>("left", (s, n) => Nil(s) || Nil(n) ? null : new string(Text(s).Take(Int(n)).ToArray()), true);
             c.CreateFunction<object, object, object>("right", (s, n) => Nil(s) || Nil(n) ? null : new string(Text(s).Reverse().Take(Int(n)).Reverse().ToArray()), true);
             c.CreateFunction<object, object, object>("replicate", (s, n) => Nil(s) || Nil(n) ? null : string.Concat(Enumerable.Repeat(Text(s), Math.Max(0, Int(n)))), true);
@@ -33,12 +33,12 @@ namespace SqlServerStandIn
             c.CreateFunction<object, object, object, object, object>("stuff", (s, a, n, w) => Stuff(s, a, n, w), true);
             c.CreateFunction<object>("charindex", a => CharIndex(a), true);
             c.CreateFunction<object, object, object, object>("dateadd", (p, n, d) => Nil(n) || Nil(d) ? null : TsqlDate.Format(DateAdd(Part(p), Int(n), Date(d))), true);
-            c.CreateFunction<object, object, object, object>("datediff", (p, a, b) => Nil(a) || Nil(b) ? null : (object)DateDiff(Part(p), Date(a), Date(b)), true);
-            c.CreateFunction<object, object, object>("datepart", (p, d) => Nil(d) ? null : (object)DatePart(Part(p), Date(d)), true);
+            c.CreateFunction<object, object, object, object>("datediff", (p, a, b) => Nil(a) || Nil(b) ? null : DateDiff(Part(p), Date(a), Date(b)), true);
+            c.CreateFunction<object, object, object>("datepart", (p, d) => Nil(d) ? null : DatePart(Part(p), Date(d)), true);
             c.CreateFunction<object, object, object>("datename", (p, d) => Nil(d) ? null : DateName(Part(p), Date(d)), true);
-            c.CreateFunction<object, object>("year", d => Nil(d) ? null : (object)(long)Date(d).Year, true);
-            c.CreateFunction<object, object>("month", d => Nil(d) ? null : (object)(long)Date(d).Month, true);
-            c.CreateFunction<object, object>("day", d => Nil(d) ? null : (object)(long)Date(d).Day, true);
+            c.CreateFunction<object, object>("year", d => Nil(d) ? null : (long)Date(d).Year, true);
+            c.CreateFunction<object, object>("month", d => Nil(d) ? null : (long)Date(d).Month, true);
+            c.CreateFunction<object, object>("day", d => Nil(d) ? null : (long)Date(d).Day, true);
             c.CreateFunction<object>("convert", a => Convert(a), true);
             c.CreateFunction<object, object, object>("like", (p, s) => Like(p, s, null), true);
             c.CreateFunction<object, object, object, object>("like", (p, s, e) => Like(p, s, e), true);
