@@ -134,8 +134,7 @@ namespace DBUtility.PhoneInterface
             sqlParts[IntConstants.GetInt(306240)] = subQuery;
             sqlParts[IntConstants.GetInt(306244)] = StringTable.GetString(4745765);
             string tSql = SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(sqlParts), ptable, pfieldlist, where);
-            DataTable dataTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), tSql), IntConstants.GetInt(306248)));
-            return dataTable;
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), tSql), IntConstants.GetInt(306248)));
         }
 
         public override bool SubmitGraspBillPrintSuccess(SubmitGraspBillPrintSuccess model)

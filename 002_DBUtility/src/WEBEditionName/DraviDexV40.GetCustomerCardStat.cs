@@ -41,8 +41,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder stringBuilder13 = stringBuilder.Append(StringTable.GetString(663978));
             StringBuilder stringBuilder14 = stringBuilder.Append(StringTable.GetString(664122));
             StringBuilder stringBuilder15 = stringBuilder.Append(StringTable.GetString(664638));
-            DataTable dataTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString())), IntConstants.GetInt(228604));
-            return dataTable;
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString())), IntConstants.GetInt(228604));
         }
 
 		public override DataTable GetExcelCustomerCard(string begindate, string enddate, string btypeid, string loginid, string DBName)

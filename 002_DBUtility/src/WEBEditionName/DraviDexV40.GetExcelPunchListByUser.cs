@@ -139,8 +139,7 @@ namespace DBUtility.WEBEditionName
                 + "\r\nselect @month as Month,Day+1 Day,dateadd(dd,1,[Date]),dbo.F_WeekName(DatePart(weekday,Date+1)),[Type] = Case when dbo.F_WeekName(DatePart(weekday,Date+1)) = 'Sunday'or dbo.F_WeekName(DatePart(weekday,Date+1)) = 'Saturday' then 1 else 0 end ,"
                 + "\r\n[DayType] = Case when dbo.F_WeekName(DatePart(weekday,Date+1)) = 'Sunday'or dbo.F_WeekName(DatePart(weekday,Date+1)) = 'Saturday' then '周休日' end from tmd where Day+1 <= @day) select * from tmd ORDER BY Date asc"
             };
-            DataTable dataTable = CommonDB.ReturnDataTable(dbHelperSQL, string.Concat(paras));
-            return dataTable;
+            return CommonDB.ReturnDataTable(dbHelperSQL, string.Concat(paras));
         }
 
         /// <summary>

@@ -44,8 +44,7 @@ namespace DBUtility.WEBEditionName
             string strSQL = "select att.*,t1.userid,t1.rankid,t1.name as names,t1.deptid from att_view_details att with(noLock) left join tbl_userinfo t1 with(noLock) on   t1.userid=att.useridx " + stringBuilder9.ToString();
             int Count;
             string tSQL = NoFunPage.GetPagingRownumberSQL(strSQL, pagesize, page, "adate", out Count);
-            DataTable dataTable = TSqlFactory.Query(DBName, tSQL).Tables[0];
-            return dataTable;
+            return TSqlFactory.Query(DBName, tSQL).Tables[0];
         }
          
         public override DataTable GetAttendanceStatLat(string employeeid, string btypeid, string starttime, string DBName)

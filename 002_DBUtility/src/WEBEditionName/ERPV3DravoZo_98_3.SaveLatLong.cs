@@ -141,8 +141,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetAllLinesForSelect(string DBName)
         {
             StringBuilder sql = new StringBuilder("select id,fname_l2 name from t_customlinename where deleted=0");
-            DataTable dataTable = SqlHelper.GetDataTable(SqlHelper.GetEasyAccountsConnection(DBName), sql.ToString());
-            return dataTable;
+            return SqlHelper.GetDataTable(SqlHelper.GetEasyAccountsConnection(DBName), sql.ToString());
         }
 
         public override int ExistBtypeExtendInfo(string btypeid, string DBName)

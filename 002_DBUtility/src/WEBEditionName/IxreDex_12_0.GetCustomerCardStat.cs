@@ -127,8 +127,7 @@ namespace DBUtility.WEBEditionName
             cmdText = SingletonSentinel039.BuildSql(StringTable.GetString(2968718), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(192424)));
             DataTable table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), cmdText)), IntConstants.GetInt(192428));
             recordCount = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table));
-            DataTable table2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(builder))), IntConstants.GetInt(192432));
-            return table2;
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(builder))), IntConstants.GetInt(192432));
         }
 
         public override DataTable GetTableSet(string DBName)

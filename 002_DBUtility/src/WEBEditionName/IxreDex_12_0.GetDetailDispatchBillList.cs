@@ -182,8 +182,7 @@ WHERE B.OBJID='", EscapeSqlQuote(BillCode), "'");
             }
 
 
-            DataTable dataTable = ExecuteDataTableWithVchcode(StrConn.StrConnOf(DBName), sql, Vchcode);
-            return dataTable;
+            return ExecuteDataTableWithVchcode(StrConn.StrConnOf(DBName), sql, Vchcode);
 
         }
         #endregion
