@@ -111,14 +111,12 @@ namespace EVTAVIA.Controllers
 				DataTable dt = this.DataContext.DbHelper.Query(sqlStr).Tables[0];
 				Rest.data = dt;
 				Rest.code = 0;
-				var str3 = JsonConvert.SerializeObject(Rest);
-				return str3;
+				return JsonConvert.SerializeObject(Rest);
 			}
 			catch (Exception ex)
 			{
 				Rest.msg = ex.Message;
-				var strException4 = JsonConvert.SerializeObject(Rest);
-				return strException4;
+				return JsonConvert.SerializeObject(Rest);
 			}
 		}
 
@@ -131,14 +129,12 @@ namespace EVTAVIA.Controllers
 				DataTable dt = this.DataContext.DbHelper.Query(sqlStr).Tables[0];
 				Rest.data = dt;
 				Rest.code = 0;
-				var str3 = JsonConvert.SerializeObject(Rest);
-				return str3;
+				return JsonConvert.SerializeObject(Rest);
 			}
 			catch (Exception ex)
 			{
 				Rest.msg = ex.Message;
-				var strException4 = JsonConvert.SerializeObject(Rest);
-				return strException4;
+				return JsonConvert.SerializeObject(Rest);
 			}
 		}
 
@@ -160,14 +156,12 @@ namespace EVTAVIA.Controllers
 				DataTable dt = this.DataContext.DbHelper.Query(sqlStr).Tables[0];
 				Rest.data = dt;
 				Rest.code = 0;
-				var str3 = JsonConvert.SerializeObject(Rest);
-				return str3;
+				return JsonConvert.SerializeObject(Rest);
 			}
 			catch (Exception ex)
 			{
 				Rest.msg = ex.Message;
-				var strException4 = JsonConvert.SerializeObject(Rest);
-				return strException4;
+				return JsonConvert.SerializeObject(Rest);
 			}
 		}
 
@@ -185,14 +179,12 @@ namespace EVTAVIA.Controllers
 				DataTable dt = this.DataContext.DbHelper.Query(sqlStr).Tables[0];
 				Rest.data = dt;
 				Rest.code = 0;
-				var str3 = JsonConvert.SerializeObject(Rest);
-				return str3;
+				return JsonConvert.SerializeObject(Rest);
 			}
 			catch (Exception ex)
 			{
 				Rest.msg = ex.Message;
-				var strException4 = JsonConvert.SerializeObject(Rest);
-				return strException4;
+				return JsonConvert.SerializeObject(Rest);
 			}
 		}
 	}
