@@ -33,7 +33,7 @@ namespace EVTAVIA.Controllers
                 DataTable dtresult = CurrentUser.Db.Query("select * FROM PB_DataDict WHERE DataType='P'  ").Tables[0];
                 msgModel.rows = dtresult;
                 msgModel.total = dtresult.Rows.Count;//总记录数
-                msgModel.status = 1;
+                msgModel.status = StatusCode.Success;
 
                 // Json() wraps the already serialized text, so the client receives a JSON string
                 // holding JSON and must parse it twice. Without AllowGet, MVC rejects GET requests
@@ -44,7 +44,7 @@ namespace EVTAVIA.Controllers
             {
                 // On failure, rows stays unset and the exception message goes back in info with
                 // status 0.
-                msgModel.status = 0;
+                msgModel.status = StatusCode.Error;
                 msgModel.info = ex.Message;
                 return Json(JsonConvert.SerializeObject(msgModel));
             }
@@ -72,13 +72,13 @@ namespace EVTAVIA.Controllers
                 msgModel.rows = dtresult;
 
                 msgModel.total = dtresult.Rows.Count;//总记录数
-                msgModel.status = 1;
+                msgModel.status = StatusCode.Success;
 
                 return Json(JsonConvert.SerializeObject(msgModel));
             }
             catch (Exception ex)
             {
-                msgModel.status = 0;
+                msgModel.status = StatusCode.Error;
                 msgModel.info = ex.Message;
                 return Json(JsonConvert.SerializeObject(msgModel));
             }

@@ -90,7 +90,7 @@ namespace EVTAVIA.Controllers
                     {
                         int fls = imginfos.Count();
                         result.Msg = StringTable.GetString(187969) + fls + StringTable.GetString(187990);
-                        result.status = 0;
+                        result.status = StatusCode.Error;
                     }
                     else
                     {
@@ -104,26 +104,26 @@ namespace EVTAVIA.Controllers
                         if (System.IO.File.Exists(zipFileName))
                         {
                             result.Msg = Url.Content("/Download/CaptureImages_" + dateNow + ".zip");
-                            result.status = 1;
+                            result.status = StatusCode.Success;
                         }
                         else
                         {
                             result.Msg = StringTable.GetString(188005);
-                            result.status = 0;
+                            result.status = StatusCode.Error;
                         }
                     }
                 }
                 else
                 {
                     result.Msg = "图片不存在，下载失败！";
-                    result.status = 0;
+                    result.status = StatusCode.Error;
                 }
 
                 return Content(JsonConvert.SerializeObject(result));
             }
             catch (Exception ex)
             {
-                result.status = 0;
+                result.status = StatusCode.Error;
                 result.Msg = ex.Message;
                 return Content(JsonConvert.SerializeObject(result));
             }
