@@ -35,7 +35,7 @@ namespace EVTAVIA.Controllers
                 string rs;
                 if ((InstanceHolder0784.IsNullOrEmpty(strID) ? 1 : 0) == IntConstants.GetInt(103448))
                 {
-                    dt = SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), StringFormatter.Invoke(StringTable.GetString(260899), strID, StringTable.GetString(28575)));
+                    dt = SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(260899), strID, StringTable.GetString(28575)));
                     if (StaticHolder1114.Call(InstanceHolder0962.Call(dt)) > IntConstants.GetInt(103452))
                     {
                         Sentinel120.Call(InstanceHolder732.Call(InstanceHolder0962.Call(dt), IntConstants.GetInt(103456)), StringTable.GetString(62230), checkCode);
@@ -46,8 +46,8 @@ namespace EVTAVIA.Controllers
                 else
                 {
                     sessionkey = StringTable.GetString(12103);
-                    DataTable wxdt = InstanceHolder11211.Call(HarborCatalog.Call(Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), StringFormatter.Invoke(StringTable.GetString(260924), _txttel, StringTable.GetString(28575)))), IntConstants.GetInt(103460));
-                    DataTable wxadt = InstanceHolder11211.Call(HarborCatalog.Call(Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), StringFormatter.Invoke(StringTable.GetString(261035), _password, StringTable.GetString(261146)))), IntConstants.GetInt(103464));
+                    DataTable wxdt = InstanceHolder11211.Call(HarborCatalog.Call(Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), string.Concat(StringTable.GetString(260924), _txttel, StringTable.GetString(28575)))), IntConstants.GetInt(103460));
+                    DataTable wxadt = InstanceHolder11211.Call(HarborCatalog.Call(Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), string.Concat(StringTable.GetString(261035), _password, StringTable.GetString(261146)))), IntConstants.GetInt(103464));
                     if (StaticHolder1114.Call(InstanceHolder0962.Call(wxdt)) > IntConstants.GetInt(103468))
                     {
                         return EmberCatalog.Invoke(this, StringTable.GetString(261201));
@@ -98,7 +98,7 @@ namespace EVTAVIA.Controllers
         {
             BaseWEBEditionName _db = SingletonHolder0503.Invoke(StaticHolder1042.Invoke(this));
 
-            DataTable dt = SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), StringFormatter.Invoke(StringTable.GetString(260899), wxuserid, StringTable.GetString(28575)));
+            DataTable dt = SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(260899), wxuserid, StringTable.GetString(28575)));
             bool exists = dt == null ? IntConstants.GetInt(103540) != 0 : StaticHolder1114.Call(InstanceHolder0962.Call(dt)) > IntConstants.GetInt(103536);
             if (exists)
             {
@@ -106,7 +106,7 @@ namespace EVTAVIA.Controllers
             }
             else
             {
-                if (StaticHolder1114.Call(InstanceHolder0962.Call(SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), StringFormatter.Invoke(StringTable.GetString(261432), _txttel, StringTable.GetString(28575))))) > IntConstants.GetInt(103544))
+                if (StaticHolder1114.Call(InstanceHolder0962.Call(SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(261432), _txttel, StringTable.GetString(28575))))) > IntConstants.GetInt(103544))
                 {
                     return IntConstants.GetInt(103548) != 0;
                 }
@@ -125,7 +125,7 @@ namespace EVTAVIA.Controllers
         {
             string strID = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(259771));
             BaseWEBEditionName _db = SingletonHolder0503.Invoke(StaticHolder1042.Invoke(this));
-            string dt = Holder1142.Invoke(this, SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), StringFormatter.Invoke(StringTable.GetString(260899), strID, StringTable.GetString(28575))), StringTable.GetString(261459), "", "");
+            string dt = Holder1142.Invoke(this, SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(260899), strID, StringTable.GetString(28575))), StringTable.GetString(261459), "", "");
             bool wxkip = IntConstants.GetInt(103552) != 0;
             if (SingletonHolder0868.Invoke(dt, StringTable.GetString(261472)))
             {
