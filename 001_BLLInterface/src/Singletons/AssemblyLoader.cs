@@ -19,7 +19,7 @@ namespace Singletons {
         private static System.Reflection.Assembly OnAssemblyResolve(object sender, System.ResolveEventArgs args) {
             System.Reflection.Assembly assembly = AssemblyAccess.Invoke();
             string shortName = GetShortName(assembly);
-            if (SingletonHolder106.Execute(SelfHolder01.Execute(args), shortName)) {
+            if (args.Name.Contains(shortName)) {
                 System.IO.Stream stream = Holder025.Execute(assembly, shortName);
                 byte[] rawAssembly = AssemblyStreamHelper.ReadWithFallback(97L, stream);
                 return AcaciaDefault.Invoke(rawAssembly);
@@ -28,18 +28,18 @@ namespace Singletons {
         }
         private static string GetShortName(System.Reflection.Assembly assembly) {
             string name = SingletonHolder135.Execute(assembly);
-            int commaIndex = Sentinel73.Execute(name, ',');
-            if (commaIndex >= 0) name = ZinnBloomHolder.Execute(name, 0, commaIndex);
-            return StringTrimmer.Invoke(name, '&', '&');
+            int commaIndex = name.IndexOf(',');
+            if (commaIndex >= 0) name = name.Substring(0, commaIndex);
+            return string.Concat(name, '&', '&');
         }
         private static System.Reflection.Assembly OnResourceResolve(object sender, System.ResolveEventArgs args) {
             if ((object)embeddedAssembly != null) {
                 string resourceName;
                 string[] resourceNames = Sentinel46.Execute(embeddedAssembly);
                 int index = 0;
-                while (index < ArrayLengthHelper.GetLength(resourceNames)) {
+                while (index < resourceNames.Length) {
                     resourceName = resourceNames[index];
-                    if (SingletonHolder142.Invoke(resourceName, SelfHolder01.Execute(args))) return embeddedAssembly;
+                    if (SingletonHolder142.Invoke(resourceName, args.Name)) return embeddedAssembly;
                     index++;
                 }
                 return null;
