@@ -21,9 +21,9 @@ namespace DBUtility
             {
                 string sqlList = "";
                 int mode = IntConstants.GetInt(39072);
-                Func<string, int, DataTable> query = (sql, tableIndex) => Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(editBtype)), sql)), tableIndex);
+                Func<string, int, DataTable> query = (sql, tableIndex) => SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(editBtype)), sql).Tables[tableIndex];
 
-                if ((SelfHolder037.ToBoolean(InstanceHolder1282.GetValue(editBtype)) ? 1 : 0) == IntConstants.GetInt(39076))
+                if ((string.IsNullOrEmpty(InstanceHolder1282.GetValue(editBtype)) ? 1 : 0) == IntConstants.GetInt(39076))
                 {
                     string idText = InstanceHolder1282.GetValue(editBtype).Replace("'", "''");
                     string loginId = EscapeSqlLiteral(Marker058.GetValue(editBtype));
@@ -37,7 +37,7 @@ namespace DBUtility
                     templateParts[IntConstants.GetInt(39104)] = StringTable.GetString(213010);
                     templateParts[IntConstants.GetInt(39108)] = loginId;
                     templateParts[IntConstants.GetInt(39112)] = StringTable.GetString(213055);
-                    templateParts[IntConstants.GetInt(39116)] = SingletonHolder0636.Now().ToString(StringTable.GetString(29762));
+                    templateParts[IntConstants.GetInt(39116)] = DateTime.Now.ToString(StringTable.GetString(29762));
                     templateParts[IntConstants.GetInt(39120)] = StringTable.GetString(213102);
                     templateParts[IntConstants.GetInt(39124)] = loginId;
                     templateParts[IntConstants.GetInt(39128)] = StringTable.GetString(213414);
@@ -47,18 +47,18 @@ namespace DBUtility
                     templateParts[IntConstants.GetInt(39144)] = StringTable.GetString(213010);
                     templateParts[IntConstants.GetInt(39148)] = loginId;
                     templateParts[IntConstants.GetInt(39152)] = StringTable.GetString(214884);
-                    templateParts[IntConstants.GetInt(39156)] = SingletonHolder0636.Now().ToString(StringTable.GetString(29762));
+                    templateParts[IntConstants.GetInt(39156)] = DateTime.Now.ToString(StringTable.GetString(29762));
                     templateParts[IntConstants.GetInt(39160)] = StringTable.GetString(215050);
                     templateParts[IntConstants.GetInt(39164)] = loginId;
                     templateParts[IntConstants.GetInt(39168)] = StringTable.GetString(215362);
-                    string cmdStr = SingletonSentinel039.BuildSql(string.Concat(templateParts), new object[IntConstants.GetInt(39172)]);
+                    string cmdStr = string.Format(string.Concat(templateParts), new object[IntConstants.GetInt(39172)]);
                     DataTable dt = query(cmdStr, IntConstants.GetInt(39176));
 
-                    if (InternalHolder122.IsEqual(Token114.GetValue(editBtype), StringTable.GetString(70850)))
+                    if (string.Equals(Token114.GetValue(editBtype), StringTable.GetString(70850)))
                     {
                         mode = IntConstants.GetInt(39180);
                     }
-                    else if (InternalHolder122.IsEqual(Token114.GetValue(editBtype), StringTable.GetString(913)))
+                    else if (string.Equals(Token114.GetValue(editBtype), StringTable.GetString(913)))
                     {
                         mode = IntConstants.GetInt(39184);
                     }
@@ -72,10 +72,10 @@ namespace DBUtility
                             args[IntConstants.GetInt(39196)] = dr[StringTable.GetString(216623)];
                             args[IntConstants.GetInt(39200)] = BtypeIdSource.GetValue(editBtype);
                             args[IntConstants.GetInt(39204)] = InstanceHolder068.GetValue(editBtype);
-                            args[IntConstants.GetInt(39208)] = SingletonHolder0636.Now().ToString(StringTable.GetString(27576));
+                            args[IntConstants.GetInt(39208)] = DateTime.Now.ToString(StringTable.GetString(27576));
                             args[IntConstants.GetInt(39212)] = StaticHolder083.GetValue(editBtype);
                             args[IntConstants.GetInt(39216)] = idList[IntConstants.GetInt(39220)];
-                            sqlList += SingletonSentinel039.BuildSql(StringTable.GetString(215407), args);
+                            sqlList += string.Format(StringTable.GetString(215407), args);
                         }
 
                         for (int idIndex = IntConstants.GetInt(39224); idIndex < idList.Length; idIndex += IntConstants.GetInt(39288))
@@ -86,7 +86,7 @@ namespace DBUtility
                             DataTable reportTable = query(reportSql, IntConstants.GetInt(39228));
                             foreach (DataRow dr in reportTable.Rows)
                             {
-                                reportId = InstanceHolder0132.ToStringValue(dr[StringTable.GetString(216775)]);
+                                reportId = dr[StringTable.GetString(216775)].ToString();
                             }
 
                             string[] reportParts = new string[IntConstants.GetInt(39232)];
@@ -97,14 +97,14 @@ namespace DBUtility
                             reportParts[IntConstants.GetInt(39252)] = StringTable.GetString(217093);
                             reportParts[IntConstants.GetInt(39256)] = reportId;
                             reportParts[IntConstants.GetInt(39260)] = StringTable.GetString(217345);
-                            sqlList += SingletonSentinel039.BuildSql(string.Concat(reportParts), new object[IntConstants.GetInt(39264)]);
+                            sqlList += string.Format(string.Concat(reportParts), new object[IntConstants.GetInt(39264)]);
 
                             object[] args = new object[IntConstants.GetInt(39268)];
                             args[IntConstants.GetInt(39272)] = innRvPara;
                             args[IntConstants.GetInt(39276)] = loginId;
                             args[IntConstants.GetInt(39280)] = BtypeIdSource.GetValue(editBtype);
-                            args[IntConstants.GetInt(39284)] = SingletonHolder0636.Now().ToString(StringTable.GetString(27576));
-                            sqlList += SingletonSentinel039.BuildSql(StringTable.GetString(217384), args);
+                            args[IntConstants.GetInt(39284)] = DateTime.Now.ToString(StringTable.GetString(27576));
+                            sqlList += string.Format(StringTable.GetString(217384), args);
                         }
                         #endregion
                     }
@@ -112,13 +112,13 @@ namespace DBUtility
                     {
                         #region 重导单据
                         string existingIds = "";
-                        string existingSql = DefaultHolder44.Format(StringTable.GetString(218262), BtypeIdSource.GetValue(editBtype), loginId);
+                        string existingSql = string.Format(StringTable.GetString(218262), BtypeIdSource.GetValue(editBtype), loginId);
                         DataTable existingTable = query(existingSql, IntConstants.GetInt(39292));
                         foreach (DataRow dr in existingTable.Rows)
                         {
-                            if ((SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(dr[StringTable.GetString(218508)])) ? 1 : 0) == IntConstants.GetInt(39296))
+                            if ((string.IsNullOrEmpty(dr[StringTable.GetString(218508)].ToString()) ? 1 : 0) == IntConstants.GetInt(39296))
                             {
-                                existingIds = existingIds + InstanceHolder0132.ToStringValue(dr[StringTable.GetString(218508)]) + StringTable.GetString(248);
+                                existingIds = existingIds + dr[StringTable.GetString(218508)].ToString() + StringTable.GetString(248);
                             }
                         }
                         char[] trimChars = new char[IntConstants.GetInt(39300)];
@@ -135,11 +135,11 @@ namespace DBUtility
                         resetParts[IntConstants.GetInt(39340)] = StringTable.GetString(218698);
                         sqlList = string.Concat(resetParts);
 
-                        if (StaticHolder079.IsEqual(existingIds, InstanceHolder1282.GetValue(editBtype)))
+                        if (string.Equals(existingIds, InstanceHolder1282.GetValue(editBtype)))
                         {
-                            string formatSql = SingletonSentinel140.Format(StringTable.GetString(218709), SingletonHolder0636.Now().ToString(StringTable.GetString(29762)), BtypeIdSource.GetValue(editBtype), loginId);
+                            string formatSql = string.Format(StringTable.GetString(218709), DateTime.Now.ToString(StringTable.GetString(29762)), BtypeIdSource.GetValue(editBtype), loginId);
                             DataTable formatTable = query(formatSql, IntConstants.GetInt(39344));
-                            string reportSql = SingletonSentinel140.Format(StringTable.GetString(219829), SingletonHolder0636.Now().ToString(StringTable.GetString(29762)), idList[IntConstants.GetInt(39348)], loginId);
+                            string reportSql = string.Format(StringTable.GetString(219829), DateTime.Now.ToString(StringTable.GetString(29762)), idList[IntConstants.GetInt(39348)], loginId);
                             DataTable reportTable = query(reportSql, IntConstants.GetInt(39352));
 
                             for (int i = IntConstants.GetInt(39356); i < formatTable.Rows.Count; i += IntConstants.GetInt(39424))
@@ -150,20 +150,20 @@ namespace DBUtility
                                     {
                                         object[] reportArgs = new object[IntConstants.GetInt(39368)];
                                         reportArgs[IntConstants.GetInt(39372)] = BtypeIdSource.GetValue(editBtype);
-                                        reportArgs[IntConstants.GetInt(39376)] = InstanceHolder0132.ToStringValue(formatTable.Rows[i][StringTable.GetString(216623)]);
+                                        reportArgs[IntConstants.GetInt(39376)] = formatTable.Rows[i][StringTable.GetString(216623)].ToString();
                                         reportArgs[IntConstants.GetInt(39380)] = idList[IntConstants.GetInt(39384)];
-                                        reportArgs[IntConstants.GetInt(39388)] = SingletonHolder0636.Now().ToString(StringTable.GetString(27576));
-                                        reportArgs[IntConstants.GetInt(39392)] = InstanceHolder0132.ToStringValue(reportTable.Rows[j][StringTable.GetString(216623)]);
-                                        sqlList += SingletonSentinel039.BuildSql(StringTable.GetString(220937), reportArgs);
+                                        reportArgs[IntConstants.GetInt(39388)] = DateTime.Now.ToString(StringTable.GetString(27576));
+                                        reportArgs[IntConstants.GetInt(39392)] = reportTable.Rows[j][StringTable.GetString(216623)].ToString();
+                                        sqlList += string.Format(StringTable.GetString(220937), reportArgs);
                                     }
                                 }
 
                                 object[] formatArgs = new object[IntConstants.GetInt(39400)];
                                 formatArgs[IntConstants.GetInt(39404)] = BtypeIdSource.GetValue(editBtype);
-                                formatArgs[IntConstants.GetInt(39408)] = InstanceHolder0132.ToStringValue(formatTable.Rows[i][StringTable.GetString(216623)]);
+                                formatArgs[IntConstants.GetInt(39408)] = formatTable.Rows[i][StringTable.GetString(216623)].ToString();
                                 formatArgs[IntConstants.GetInt(39412)] = idList[IntConstants.GetInt(39416)];
-                                formatArgs[IntConstants.GetInt(39420)] = SingletonHolder0636.Now().ToString(StringTable.GetString(27576));
-                                sqlList += SingletonSentinel039.BuildSql(StringTable.GetString(225685), formatArgs);
+                                formatArgs[IntConstants.GetInt(39420)] = DateTime.Now.ToString(StringTable.GetString(27576));
+                                sqlList += string.Format(StringTable.GetString(225685), formatArgs);
                             }
                         }
 
@@ -185,14 +185,14 @@ namespace DBUtility
                                 args[IntConstants.GetInt(39472)] = innRvPara;
                                 args[IntConstants.GetInt(39476)] = loginId;
                                 args[IntConstants.GetInt(39480)] = BtypeIdSource.GetValue(editBtype);
-                                args[IntConstants.GetInt(39484)] = SingletonHolder0636.Now().ToString(StringTable.GetString(27576));
-                                sqlList += SingletonSentinel039.BuildSql(StringTable.GetString(228266), args);
+                                args[IntConstants.GetInt(39484)] = DateTime.Now.ToString(StringTable.GetString(27576));
+                                sqlList += string.Format(StringTable.GetString(228266), args);
                             }
                         }
                         #endregion
                     }
                 }
-                if ((SelfHolder037.ToBoolean(sqlList) ? 1 : 0) == IntConstants.GetInt(39492))
+                if ((string.IsNullOrEmpty(sqlList) ? 1 : 0) == IntConstants.GetInt(39492))
                 {
                     int LastErrNumber = SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(editBtype)), sqlList);
                 }

@@ -21,12 +21,12 @@ namespace DBUtility.PhoneInterface
         {
             string InputValueString = "";
             int operateMode = IntConstants.GetInt(265024);
-            if ((SelfHolder037.ToBoolean(InstanceHolder1282.GetIdList(editBtype)) ? 1 : 0) == IntConstants.GetInt(265028))
+            if ((string.IsNullOrEmpty(InstanceHolder1282.GetIdList(editBtype)) ? 1 : 0) == IntConstants.GetInt(265028))
             {
                 string idListText = EscapeSqlText(InstanceHolder1282.GetIdList(editBtype));
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(265032));
                 separators[IntConstants.GetInt(265036)] = (char)IntConstants.GetInt(265040);
-                string[] idList = SingletonHolder0142.Split(idListText, separators);
+                string[] idList = idListText.Split(separators);
 
                 string[] queryParts = StringArrayFactory.CreateArray(IntConstants.GetInt(265044));
                 queryParts[IntConstants.GetInt(265048)] = StringTable.GetString(212460);
@@ -34,7 +34,7 @@ namespace DBUtility.PhoneInterface
                 queryParts[IntConstants.GetInt(265056)] = StringTable.GetString(213010);
                 queryParts[IntConstants.GetInt(265060)] = Marker058.GetTableName(editBtype);
                 queryParts[IntConstants.GetInt(265064)] = StringTable.GetString(213055);
-                DateTime now = SingletonHolder0636.Now();
+                DateTime now = DateTime.Now;
                 queryParts[IntConstants.GetInt(265068)] = SingletonSentinel141.Format(ref now, StringTable.GetString(29762));
                 queryParts[IntConstants.GetInt(265072)] = StringTable.GetString(213102);
                 queryParts[IntConstants.GetInt(265076)] = Marker058.GetTableName(editBtype);
@@ -47,47 +47,47 @@ namespace DBUtility.PhoneInterface
                 queryParts[IntConstants.GetInt(265104)] = StringTable.GetString(213010);
                 queryParts[IntConstants.GetInt(265108)] = Marker058.GetTableName(editBtype);
                 queryParts[IntConstants.GetInt(265112)] = StringTable.GetString(214884);
-                now = SingletonHolder0636.Now();
+                now = DateTime.Now;
                 queryParts[IntConstants.GetInt(265116)] = SingletonSentinel141.Format(ref now, StringTable.GetString(29762));
                 queryParts[IntConstants.GetInt(265120)] = StringTable.GetString(215050);
                 queryParts[IntConstants.GetInt(265124)] = Marker058.GetTableName(editBtype);
                 queryParts[IntConstants.GetInt(265128)] = StringTable.GetString(215362);
-                string selectSql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(queryParts), ObjectArrayFactory.CreateArray(IntConstants.GetInt(265132)));
-                DataTable sourceTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), selectSql)), IntConstants.GetInt(265136));
+                string selectSql = string.Format(string.Concat(queryParts), ObjectArrayFactory.CreateArray(IntConstants.GetInt(265132)));
+                DataTable sourceTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), selectSql).Tables[IntConstants.GetInt(265136)];
 
-                if (InternalHolder122.IsEqual(Token114.GetOperateType(editBtype), StringTable.GetString(70850)))
+                if (string.Equals(Token114.GetOperateType(editBtype), StringTable.GetString(70850)))
                 {
                     operateMode = IntConstants.GetInt(265140);
                 }
-                else if (InternalHolder122.IsEqual(Token114.GetOperateType(editBtype), StringTable.GetString(913)))
+                else if (string.Equals(Token114.GetOperateType(editBtype), StringTable.GetString(913)))
                 {
                     operateMode = IntConstants.GetInt(265144);
                 }
 
                 if (operateMode == IntConstants.GetInt(265148))
                 {
-                    foreach (DataRow sourceRow in GraniteHaven.GetRows(sourceTable))
+                    foreach (DataRow sourceRow in sourceTable.Rows)
                     {
                         object[] rowArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(265152));
-                        rowArgs[IntConstants.GetInt(265156)] = Token079.GetColumnValue(sourceRow, StringTable.GetString(216623));
+                        rowArgs[IntConstants.GetInt(265156)] = sourceRow[StringTable.GetString(216623)];
                         rowArgs[IntConstants.GetInt(265160)] = BtypeIdSource.GetBtypeId(editBtype);
                         rowArgs[IntConstants.GetInt(265164)] = InstanceHolder068.GetValue(editBtype);
-                        now = SingletonHolder0636.Now();
+                        now = DateTime.Now;
                         rowArgs[IntConstants.GetInt(265168)] = SingletonSentinel141.Format(ref now, StringTable.GetString(27576));
                         rowArgs[IntConstants.GetInt(265172)] = StaticHolder083.GetValue(editBtype);
                         rowArgs[IntConstants.GetInt(265176)] = idList[IntConstants.GetInt(265180)];
-                        InputValueString = SingletonHolder0104.Concat(InputValueString, SingletonSentinel039.BuildSql(StringTable.GetString(215407), rowArgs));
+                        InputValueString = SingletonHolder0104.Concat(InputValueString, string.Format(StringTable.GetString(215407), rowArgs));
                     }
 
                     for (int index = IntConstants.GetInt(265184); index < idList.Length; index += IntConstants.GetInt(265248))
                     {
                         string id = idList[index];
                         string value = "";
-                        string valueSql = StringFormatter.BuildSelectSql(StringTable.GetString(216636), id, StringTable.GetString(216768));
-                        DataTable valueTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), valueSql)), IntConstants.GetInt(265188));
-                        foreach (DataRow valueRow in GraniteHaven.GetRows(valueTable))
+                        string valueSql = string.Concat(StringTable.GetString(216636), id, StringTable.GetString(216768));
+                        DataTable valueTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), valueSql).Tables[IntConstants.GetInt(265188)];
+                        foreach (DataRow valueRow in valueTable.Rows)
                         {
-                            value = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(valueRow, StringTable.GetString(216775)));
+                            value = valueRow[StringTable.GetString(216775)].ToString();
                         }
 
                         string[] updateParts = StringArrayFactory.CreateArray(IntConstants.GetInt(265192));
@@ -98,27 +98,27 @@ namespace DBUtility.PhoneInterface
                         updateParts[IntConstants.GetInt(265212)] = StringTable.GetString(217093);
                         updateParts[IntConstants.GetInt(265216)] = value;
                         updateParts[IntConstants.GetInt(265220)] = StringTable.GetString(217345);
-                        InputValueString = SingletonHolder0104.Concat(InputValueString, SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(updateParts), ObjectArrayFactory.CreateArray(IntConstants.GetInt(265224))));
+                        InputValueString = SingletonHolder0104.Concat(InputValueString, string.Format(string.Concat(updateParts), ObjectArrayFactory.CreateArray(IntConstants.GetInt(265224))));
 
                         object[] logArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(265228));
                         logArgs[IntConstants.GetInt(265232)] = id;
                         logArgs[IntConstants.GetInt(265236)] = Marker058.GetTableName(editBtype);
                         logArgs[IntConstants.GetInt(265240)] = BtypeIdSource.GetBtypeId(editBtype);
-                        now = SingletonHolder0636.Now();
+                        now = DateTime.Now;
                         logArgs[IntConstants.GetInt(265244)] = SingletonSentinel141.Format(ref now, StringTable.GetString(27576));
-                        InputValueString = SingletonHolder0104.Concat(InputValueString, SingletonSentinel039.BuildSql(StringTable.GetString(217384), logArgs));
+                        InputValueString = SingletonHolder0104.Concat(InputValueString, string.Format(StringTable.GetString(217384), logArgs));
                     }
                 }
                 else
                 {
                     string existingIds = "";
-                    string idSql = DefaultHolder44.Format(StringTable.GetString(218262), BtypeIdSource.GetBtypeId(editBtype), Marker058.GetTableName(editBtype));
-                    DataTable idTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), idSql)), IntConstants.GetInt(265252));
-                    foreach (DataRow idRow in GraniteHaven.GetRows(idTable))
+                    string idSql = string.Format(StringTable.GetString(218262), BtypeIdSource.GetBtypeId(editBtype), Marker058.GetTableName(editBtype));
+                    DataTable idTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), idSql).Tables[IntConstants.GetInt(265252)];
+                    foreach (DataRow idRow in idTable.Rows)
                     {
-                        if ((SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(idRow, StringTable.GetString(218508)))) ? 1 : 0) == IntConstants.GetInt(265256))
+                        if ((string.IsNullOrEmpty(idRow[StringTable.GetString(218508)].ToString()) ? 1 : 0) == IntConstants.GetInt(265256))
                         {
-                            existingIds = StringFormatter.BuildSelectSql(existingIds, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(idRow, StringTable.GetString(218508))), StringTable.GetString(248));
+                            existingIds = string.Concat(existingIds, idRow[StringTable.GetString(218508)].ToString(), StringTable.GetString(248));
                         }
                     }
                     char[] trimChars = CharArrayFactory.CreateArray(IntConstants.GetInt(265260));
@@ -133,45 +133,45 @@ namespace DBUtility.PhoneInterface
                     deleteParts[IntConstants.GetInt(265292)] = StringTable.GetString(218653);
                     deleteParts[IntConstants.GetInt(265296)] = InstanceHolder1442.Replace(idListText, StringTable.GetString(248), StringTable.GetString(190214));
                     deleteParts[IntConstants.GetInt(265300)] = StringTable.GetString(218698);
-                    InputValueString = InstanceHolder0523.JoinStrings(deleteParts);
+                    InputValueString = string.Concat(deleteParts);
 
-                    if (StaticHolder079.IsEqual(existingIds, InstanceHolder1282.GetIdList(editBtype)))
+                    if (string.Equals(existingIds, InstanceHolder1282.GetIdList(editBtype)))
                     {
                         string oldFormat = StringTable.GetString(218709);
-                        now = SingletonHolder0636.Now();
-                        string oldSql = SingletonSentinel140.Format(oldFormat, SingletonSentinel141.Format(ref now, StringTable.GetString(29762)), BtypeIdSource.GetBtypeId(editBtype), Marker058.GetTableName(editBtype));
-                        DataTable oldTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), oldSql)), IntConstants.GetInt(265304));
+                        now = DateTime.Now;
+                        string oldSql = string.Format(oldFormat, SingletonSentinel141.Format(ref now, StringTable.GetString(29762)), BtypeIdSource.GetBtypeId(editBtype), Marker058.GetTableName(editBtype));
+                        DataTable oldTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), oldSql).Tables[IntConstants.GetInt(265304)];
                         string newFormat = StringTable.GetString(219829);
-                        now = SingletonHolder0636.Now();
-                        string newSql = SingletonSentinel140.Format(newFormat, SingletonSentinel141.Format(ref now, StringTable.GetString(29762)), idList[IntConstants.GetInt(265308)], Marker058.GetTableName(editBtype));
-                        DataTable newTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), newSql)), IntConstants.GetInt(265312));
+                        now = DateTime.Now;
+                        string newSql = string.Format(newFormat, SingletonSentinel141.Format(ref now, StringTable.GetString(29762)), idList[IntConstants.GetInt(265308)], Marker058.GetTableName(editBtype));
+                        DataTable newTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), newSql).Tables[IntConstants.GetInt(265312)];
 
-                        for (int oldIndex = IntConstants.GetInt(265316); oldIndex < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(oldTable)); oldIndex += IntConstants.GetInt(265384))
+                        for (int oldIndex = IntConstants.GetInt(265316); oldIndex < oldTable.Rows.Count; oldIndex += IntConstants.GetInt(265384))
                         {
                             if (oldIndex == IntConstants.GetInt(265320))
                             {
-                                for (int newIndex = IntConstants.GetInt(265324); newIndex < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(newTable)); newIndex += IntConstants.GetInt(265356))
+                                for (int newIndex = IntConstants.GetInt(265324); newIndex < newTable.Rows.Count; newIndex += IntConstants.GetInt(265356))
                                 {
                                     object[] linkArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(265328));
                                     linkArgs[IntConstants.GetInt(265332)] = BtypeIdSource.GetBtypeId(editBtype);
-                                    linkArgs[IntConstants.GetInt(265336)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(oldTable), oldIndex), StringTable.GetString(216623)));
+                                    linkArgs[IntConstants.GetInt(265336)] = oldTable.Rows[oldIndex][StringTable.GetString(216623)].ToString();
                                     linkArgs[IntConstants.GetInt(265340)] = idList[IntConstants.GetInt(265344)];
-                                    now = SingletonHolder0636.Now();
+                                    now = DateTime.Now;
                                     linkArgs[IntConstants.GetInt(265348)] = SingletonSentinel141.Format(ref now, StringTable.GetString(27576));
-                                    linkArgs[IntConstants.GetInt(265352)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(newTable), newIndex), StringTable.GetString(216623)));
-                                    InputValueString = SingletonHolder0104.Concat(InputValueString, SingletonSentinel039.BuildSql(StringTable.GetString(5210156), linkArgs));
+                                    linkArgs[IntConstants.GetInt(265352)] = newTable.Rows[newIndex][StringTable.GetString(216623)].ToString();
+                                    InputValueString = SingletonHolder0104.Concat(InputValueString, string.Format(StringTable.GetString(5210156), linkArgs));
                                 }
                             }
 
                             object[] oldArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(265360));
                             oldArgs[IntConstants.GetInt(265364)] = BtypeIdSource.GetBtypeId(editBtype);
-                            oldArgs[IntConstants.GetInt(265368)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(oldTable), oldIndex), StringTable.GetString(216623)));
+                            oldArgs[IntConstants.GetInt(265368)] = oldTable.Rows[oldIndex][StringTable.GetString(216623)].ToString();
                             oldArgs[IntConstants.GetInt(265372)] = idList[IntConstants.GetInt(265376)];
-                            now = SingletonHolder0636.Now();
+                            now = DateTime.Now;
                             oldArgs[IntConstants.GetInt(265380)] = SingletonSentinel141.Format(ref now, StringTable.GetString(27576));
-                            InputValueString = SingletonHolder0104.Concat(InputValueString, SingletonSentinel039.BuildSql(StringTable.GetString(5214800), oldArgs));
+                            InputValueString = SingletonHolder0104.Concat(InputValueString, string.Format(StringTable.GetString(5214800), oldArgs));
                         }
-                        InputValueString = SingletonHolder0104.Concat(InputValueString, SingletonSentinel039.BuildSql(StringTable.GetString(5216862), ObjectArrayFactory.CreateArray(IntConstants.GetInt(265388))));
+                        InputValueString = SingletonHolder0104.Concat(InputValueString, string.Format(StringTable.GetString(5216862), ObjectArrayFactory.CreateArray(IntConstants.GetInt(265388))));
                     }
 
                     for (int index = IntConstants.GetInt(265392); index < idList.Length; index += IntConstants.GetInt(265452))
@@ -185,21 +185,21 @@ namespace DBUtility.PhoneInterface
                         countParts[IntConstants.GetInt(265416)] = StringTable.GetString(228198);
                         countParts[IntConstants.GetInt(265420)] = id;
                         countParts[IntConstants.GetInt(265424)] = StringTable.GetString(5217300);
-                        string countSql = InstanceHolder0523.JoinStrings(countParts);
+                        string countSql = string.Concat(countParts);
                         if ((int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), countSql) == IntConstants.GetInt(265428))
                         {
                             object[] insertArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(265432));
                             insertArgs[IntConstants.GetInt(265436)] = id;
                             insertArgs[IntConstants.GetInt(265440)] = Marker058.GetTableName(editBtype);
                             insertArgs[IntConstants.GetInt(265444)] = BtypeIdSource.GetBtypeId(editBtype);
-                            now = SingletonHolder0636.Now();
+                            now = DateTime.Now;
                             insertArgs[IntConstants.GetInt(265448)] = SingletonSentinel141.Format(ref now, StringTable.GetString(27576));
-                            InputValueString = SingletonHolder0104.Concat(InputValueString, SingletonSentinel039.BuildSql(StringTable.GetString(5217337), insertArgs));
+                            InputValueString = SingletonHolder0104.Concat(InputValueString, string.Format(StringTable.GetString(5217337), insertArgs));
                         }
                     }
                 }
             }
-            if ((SelfHolder037.ToBoolean(InputValueString) ? 1 : 0) == IntConstants.GetInt(265456))
+            if ((string.IsNullOrEmpty(InputValueString) ? 1 : 0) == IntConstants.GetInt(265456))
             {
                 SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), InputValueString);
             }

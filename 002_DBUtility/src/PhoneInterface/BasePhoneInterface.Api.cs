@@ -18,7 +18,7 @@ namespace DBUtility.PhoneInterface
         public string GetBillCode(Model.JsonClass.GetBillCodeModel model)
         {
             string Loginid = string.Empty;  //用户标志
-            Loginid = QP.SingletonSentinel039.BuildSql(QP.StringTable.GetString(5148342), QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264128)));
+            Loginid = string.Format(QP.StringTable.GetString(5148342), QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264128)));
             if (QP.GildedDais.ToInt(QP.SingletonHolder0173.ExecuteScalar(QP.InstanceHolder1363.GetDbHelper(QP.SingletonHolder1074.GetDbName(model)), Loginid)) > QP.IntConstants.GetInt(264132))
             {
                 string cus = QP.StringTable.GetString(5148542);
@@ -29,8 +29,8 @@ namespace DBUtility.PhoneInterface
                 doc[QP.IntConstants.GetInt(264148)] = QP.SentinelEmpty138.FormatDate(ref date);
                 date = QP.SingletonHolder0792.GetDate(model);
                 doc[QP.IntConstants.GetInt(264152)] = QP.QuartzAtlas.FormatDate(ref date);
-                Loginid = QP.SingletonSentinel039.BuildSql(cus, doc);
-                return QP.InstanceHolder0132.ToStringValue(QP.SingletonHolder0173.ExecuteScalar(QP.InstanceHolder1363.GetDbHelper(QP.SingletonHolder1074.GetDbName(model)), Loginid));
+                Loginid = string.Format(cus, doc);
+                return QP.SingletonHolder0173.ExecuteScalar(QP.InstanceHolder1363.GetDbHelper(QP.SingletonHolder1074.GetDbName(model)), Loginid).ToString();
             }
             return "";
         }
@@ -43,31 +43,31 @@ namespace DBUtility.PhoneInterface
         {
 
             string warpperSkin = "";//装单皮
-            string Loginid = QP.SingletonSentinel039.BuildSql(QP.StringTable.GetString(292348), QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264156)));//用户名
-            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), QP.InstanceHolder0132.ToStringValue(Loginid), QP.SingletonHolder0573.EmptyParameters());      //指定类型
-            if (QP.ProtectedHolder127.ToInt32(QP.GraniteHaven.GetRows(dtBillType)) > QP.IntConstants.GetInt(264160))
+            string Loginid = string.Format(QP.StringTable.GetString(292348), QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264156)));//用户名
+            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), Loginid.ToString(), new DataTable());      //指定类型
+            if (dtBillType.Rows.Count > QP.IntConstants.GetInt(264160))
             {
-                if ((QP.SelfHolder037.ToBoolean(QP.InstanceHolder0132.ToStringValue(QP.Token079.GetColumnValue(QP.RowAccessor.GetRow(QP.GraniteHaven.GetRows(dtBillType), QP.IntConstants.GetInt(264164)), QP.StringTable.GetString(253272)))) ? 1 : 0) == QP.IntConstants.GetInt(264168))
+                if ((string.IsNullOrEmpty(dtBillType.Rows[QP.IntConstants.GetInt(264164)][QP.StringTable.GetString(253272)].ToString()) ? 1 : 0) == QP.IntConstants.GetInt(264168))
                 {
-                    string arrayBillType = QP.InstanceHolder0132.ToStringValue(QP.Token079.GetColumnValue(QP.RowAccessor.GetRow(QP.GraniteHaven.GetRows(dtBillType), QP.IntConstants.GetInt(264172)), QP.StringTable.GetString(253272)));
+                    string arrayBillType = dtBillType.Rows[QP.IntConstants.GetInt(264172)][QP.StringTable.GetString(253272)].ToString();
                     char[] arraySign = QP.CharArrayFactory.CreateArray(QP.IntConstants.GetInt(264176));
                     arraySign[QP.IntConstants.GetInt(264180)] = (char)QP.IntConstants.GetInt(264184);
-                    string[] arrARRAY = QP.SingletonHolder0142.Split(arrayBillType, arraySign);  //拆分后的类型ID
+                    string[] arrARRAY = arrayBillType.Split(arraySign);  //拆分后的类型ID
                     string condition = "";
-                    for (int iARRAY = QP.IntConstants.GetInt(264188); iARRAY < QP.StringArrayLength.GetLength(arrARRAY); iARRAY += QP.IntConstants.GetInt(264196))
+                    for (int iARRAY = QP.IntConstants.GetInt(264188); iARRAY < arrARRAY.Length; iARRAY += QP.IntConstants.GetInt(264196))
                     {
                         //将表中的类型ID转换成子查询的字符串
                         string sqlsubBill = QP.EagerKeel.ConvertToString(QP.SingletonHolder047.GetBillTypeCondition(arrARRAY[iARRAY], DbName)/*根据类型ID获取单据类型*/);
-                        if ((QP.SelfHolder037.ToBoolean(sqlsubBill) ? 1 : 0) == QP.IntConstants.GetInt(264192))
+                        if ((string.IsNullOrEmpty(sqlsubBill) ? 1 : 0) == QP.IntConstants.GetInt(264192))
                         {
-                            condition = QP.StringFormatter.BuildSelectSql(condition, sqlsubBill, QP.StringTable.GetString(248));
+                            condition = string.Concat(condition, sqlsubBill, QP.StringTable.GetString(248));
                         }
                     }
                     string cus = QP.StringTable.GetString(1928);//分割
                     string doc = condition;
                     char[] trimSign = QP.CharArrayFactory.CreateArray(QP.IntConstants.GetInt(264200));
                     trimSign[QP.IntConstants.GetInt(264204)] = (char)QP.IntConstants.GetInt(264208);
-                    warpperSkin = QP.StringFormatter.BuildSelectSql(cus, QP.InstanceHolder1442.Replace(QP.FallowLantern.TrimChars(doc, trimSign), QP.StringTable.GetString(248), QP.StringTable.GetString(190214)), QP.StringTable.GetString(1928));
+                    warpperSkin = string.Concat(cus, QP.InstanceHolder1442.Replace(QP.FallowLantern.TrimChars(doc, trimSign), QP.StringTable.GetString(248), QP.StringTable.GetString(190214)), QP.StringTable.GetString(1928));
                 }
                 return warpperSkin;
             }
@@ -83,11 +83,11 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public string GetBelratorDefEtypeID(string DbName, string loginid)
         {
-            string Loginid = QP.SingletonSentinel039.BuildSql(QP.StringFormatter.BuildSelectSql(QP.StringTable.GetString(5148948), loginid == null ? loginid : loginid.Replace("'", "''"), QP.StringTable.GetString(1928)), QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264212)));//用户名
-            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), QP.InstanceHolder0132.ToStringValue(Loginid), QP.SingletonHolder0573.EmptyParameters());      //指定类型
-            if (QP.ProtectedHolder127.ToInt32(QP.GraniteHaven.GetRows(dtBillType)) > QP.IntConstants.GetInt(264216))
+            string Loginid = string.Format(string.Concat(QP.StringTable.GetString(5148948), loginid == null ? loginid : loginid.Replace("'", "''"), QP.StringTable.GetString(1928)), QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264212)));//用户名
+            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), Loginid.ToString(), new DataTable());      //指定类型
+            if (dtBillType.Rows.Count > QP.IntConstants.GetInt(264216))
             {
-                return QP.InstanceHolder0132.ToStringValue(QP.Token079.GetColumnValue(QP.RowAccessor.GetRow(QP.GraniteHaven.GetRows(dtBillType), QP.IntConstants.GetInt(264220)), QP.StringTable.GetString(5149063)));
+                return dtBillType.Rows[QP.IntConstants.GetInt(264220)][QP.StringTable.GetString(5149063)].ToString();
             }
             return "";
         }
@@ -98,9 +98,9 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public DataSet GetBalanceSheetReport(Model.JsonClass.GetBalanceSheetReport model)
         {
-            if (QP.InternalHolder122.IsEqual(QP.Token034.GetValue(model), QP.StringTable.GetString(70850))) { QP.SingletonHolder0602.SetValue(model, QP.StringTable.GetString(913)); }
+            if (string.Equals(QP.Token034.GetValue(model), QP.StringTable.GetString(70850))) { QP.SingletonHolder0602.SetValue(model, QP.StringTable.GetString(913)); }
             else { QP.SingletonHolder0602.SetValue(model, QP.StringTable.GetString(70850)); }
-            if (QP.InternalHolder122.IsEqual(QP.SingletonHolder0483.GetValue(model), QP.StringTable.GetString(70850)))
+            if (string.Equals(QP.SingletonHolder0483.GetValue(model), QP.StringTable.GetString(70850)))
             {
                 QP.AmberEmber.SetValue(model, QP.StringTable.GetString(614128));
             }
@@ -111,7 +111,7 @@ namespace DBUtility.PhoneInterface
             Doc[QP.IntConstants.GetInt(264236)] = QP.FieldReader02.GetValue(model);
             Doc[QP.IntConstants.GetInt(264240)] = QP.SingletonHolder0483.GetValue(model);
             Doc[QP.IntConstants.GetInt(264244)] = QP.Token034.GetValue(model);
-            string Conditions = QP.SingletonSentinel039.BuildSql(cus, Doc);//序列化及添加方法         
+            string Conditions = string.Format(cus, Doc);//序列化及添加方法         
             return QP.SingletonHolder022.ExecuteDataSet(QP.InstanceHolder1363.GetDbHelper(QP.SingletonHolder1074.GetDbName(model)), Conditions);
         }
 
@@ -122,9 +122,9 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public DataSet GetIncomeStatementReport(Model.JsonClass.GetIncomeStatementReport model)
         {
-            if (QP.InternalHolder122.IsEqual(QP.SingletonHolder19.GetValue(model), QP.StringTable.GetString(70850))) { QP.SingletonHolder0615.SetValue(model, QP.StringTable.GetString(913)); }
+            if (string.Equals(QP.SingletonHolder19.GetValue(model), QP.StringTable.GetString(70850))) { QP.SingletonHolder0615.SetValue(model, QP.StringTable.GetString(913)); }
             else { QP.SingletonHolder0615.SetValue(model, QP.StringTable.GetString(70850)); }
-            if (QP.InternalHolder122.IsEqual(QP.FieldReader03.GetValue(model), QP.StringTable.GetString(70850)))
+            if (string.Equals(QP.FieldReader03.GetValue(model), QP.StringTable.GetString(70850)))
             {
                 QP.Marker113.SetValue(model, QP.StringTable.GetString(614128));
             }
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
             Doc[QP.IntConstants.GetInt(264268)] = QP.FieldReader03.GetValue(model);
             Doc[QP.IntConstants.GetInt(264272)] = QP.SingletonHolder19.GetValue(model);
             Doc[QP.IntConstants.GetInt(264276)] = QP.SentinelPrimary144.GetValue(model);
-            string Conditions = QP.SingletonSentinel039.BuildSql(cus, Doc);//序列化及添加方法         
+            string Conditions = string.Format(cus, Doc);//序列化及添加方法         
             return QP.SingletonHolder022.ExecuteDataSet(QP.InstanceHolder1363.GetDbHelper(QP.SingletonHolder1074.GetDbName(model)), Conditions);
         }
         /// <summary>
@@ -148,10 +148,10 @@ namespace DBUtility.PhoneInterface
         public static bool RedAccountMustTodayBill(string DbName)
         {
             string sql_RedAccountMustTodayBill = QP.StringTable.GetString(5204838);
-            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), QP.InstanceHolder0132.ToStringValue(sql_RedAccountMustTodayBill), QP.SingletonHolder0573.EmptyParameters());      //指定类型
-            if (QP.ProtectedHolder127.ToInt32(QP.GraniteHaven.GetRows(dtBillType)) > QP.IntConstants.GetInt(264768))
+            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), sql_RedAccountMustTodayBill.ToString(), new DataTable());      //指定类型
+            if (dtBillType.Rows.Count > QP.IntConstants.GetInt(264768))
             {
-                if (QP.InternalHolder122.IsEqual(QP.InstanceHolder0132.ToStringValue(QP.Token079.GetColumnValue(QP.RowAccessor.GetRow(QP.GraniteHaven.GetRows(dtBillType), QP.IntConstants.GetInt(264772)), QP.StringTable.GetString(253272))), QP.StringTable.GetString(253293)))
+                if (string.Equals(dtBillType.Rows[QP.IntConstants.GetInt(264772)][QP.StringTable.GetString(253272)].ToString(), QP.StringTable.GetString(253293)))
                 {
                     return QP.IntConstants.GetInt(264776) != 0;
                 }
@@ -175,8 +175,8 @@ namespace DBUtility.PhoneInterface
         {
             bool Flag = QP.IntConstants.GetInt(264788) != 0;
             string sql = "";
-            if (QP.InternalHolder122.IsEqual(BaseInfo, QP.StringTable.GetString(5205000))) { BaseInfo = QP.StringTable.GetString(5205023); }
-            sql = QP.StringFormatter.BuildSelectSql(QP.StringTable.GetString(5205068), BaseInfo == null ? BaseInfo : BaseInfo.Replace("'", "''"), QP.StringTable.GetString(5205189));
+            if (string.Equals(BaseInfo, QP.StringTable.GetString(5205000))) { BaseInfo = QP.StringTable.GetString(5205023); }
+            sql = string.Concat(QP.StringTable.GetString(5205068), BaseInfo == null ? BaseInfo : BaseInfo.Replace("'", "''"), QP.StringTable.GetString(5205189));
             if (QP.GildedDais.ToInt(QP.SingletonHolder0173.ExecuteScalar(QP.InstanceHolder1363.GetDbHelper(DbName), sql)) > QP.IntConstants.GetInt(264792))
             {
                 Flag = QP.IntConstants.GetInt(264796) != 0;
@@ -192,13 +192,13 @@ namespace DBUtility.PhoneInterface
         public static string IsMoveBillOutKTypeID(string DbName, string loginid)
         {
             string flag = "";
-            string Loginid = QP.StringFormatter.BuildSelectSql(QP.StringTable.GetString(5205232), loginid == null ? loginid : loginid.Replace("'", "''"), QP.StringTable.GetString(1928));//用户名
-            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), QP.InstanceHolder0132.ToStringValue(Loginid), QP.SingletonHolder0573.EmptyParameters());      //指定类型
-            if (QP.ProtectedHolder127.ToInt32(QP.GraniteHaven.GetRows(dtBillType)) > QP.IntConstants.GetInt(264800))
+            string Loginid = string.Concat(QP.StringTable.GetString(5205232), loginid == null ? loginid : loginid.Replace("'", "''"), QP.StringTable.GetString(1928));//用户名
+            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), Loginid.ToString(), new DataTable());      //指定类型
+            if (dtBillType.Rows.Count > QP.IntConstants.GetInt(264800))
             {
-                if ((QP.SelfHolder037.ToBoolean(QP.InstanceHolder0132.ToStringValue(QP.Token079.GetColumnValue(QP.RowAccessor.GetRow(QP.GraniteHaven.GetRows(dtBillType), QP.IntConstants.GetInt(264804)), QP.StringTable.GetString(5205327)))) ? 1 : 0) == QP.IntConstants.GetInt(264808))
+                if ((string.IsNullOrEmpty(dtBillType.Rows[QP.IntConstants.GetInt(264804)][QP.StringTable.GetString(5205327)].ToString()) ? 1 : 0) == QP.IntConstants.GetInt(264808))
                 {
-                    flag = QP.InstanceHolder0132.ToStringValue(QP.Token079.GetColumnValue(QP.RowAccessor.GetRow(QP.GraniteHaven.GetRows(dtBillType), QP.IntConstants.GetInt(264812)), QP.StringTable.GetString(5205327)));
+                    flag = dtBillType.Rows[QP.IntConstants.GetInt(264812)][QP.StringTable.GetString(5205327)].ToString();
                 }
             }
             return flag;
@@ -213,10 +213,10 @@ namespace DBUtility.PhoneInterface
         {
             bool flag = QP.IntConstants.GetInt(264816) != 0;
             string sql = QP.StringTable.GetString(5205364);
-            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), QP.InstanceHolder0132.ToStringValue(sql), QP.SingletonHolder0573.EmptyParameters());      //指定类型
-            if (QP.ProtectedHolder127.ToInt32(QP.GraniteHaven.GetRows(dtBillType)) > QP.IntConstants.GetInt(264820))
+            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), sql.ToString(), new DataTable());      //指定类型
+            if (dtBillType.Rows.Count > QP.IntConstants.GetInt(264820))
             {
-                if (QP.InternalHolder122.IsEqual(QP.InstanceHolder0132.ToStringValue(QP.Token079.GetColumnValue(QP.RowAccessor.GetRow(QP.GraniteHaven.GetRows(dtBillType), QP.IntConstants.GetInt(264824)), QP.StringTable.GetString(253272))), QP.StringTable.GetString(253293)))
+                if (string.Equals(dtBillType.Rows[QP.IntConstants.GetInt(264824)][QP.StringTable.GetString(253272)].ToString(), QP.StringTable.GetString(253293)))
                 {
                     flag = QP.IntConstants.GetInt(264828) != 0;
                 }

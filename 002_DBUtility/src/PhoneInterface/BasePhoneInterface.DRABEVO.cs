@@ -31,12 +31,12 @@ namespace DBUtility.PhoneInterface
             string ysyfTzSql = string.Empty;
             string BTypeArAPSqlString = "";
 
-            if ((SelfHolder037.ToBoolean(SelfHolder105.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(322240))
+            if ((string.IsNullOrEmpty(SelfHolder105.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(322240))
             {
                 ysyfTzSql = SingletonHolder28.AppendCondition(ysyfTzSql, StringTable.GetString(8203930), SelfHolder105.GetValue(m)?.Replace("'", "''"), StringTable.GetString(1928));
                 BTypeArAPSqlString = SelfHolder105.GetValue(m)?.Replace("'", "''");
             }
-            if (InternalHolder122.IsEqual(Marker078.GetValue(m), StringTable.GetString(913)))
+            if (string.Equals(Marker078.GetValue(m), StringTable.GetString(913)))
             {
                 SingletonHolder0205.SetValue(m, StringTable.GetString(8203981));
                 BTypeArAPSqlString = StringTable.GetString(38968);
@@ -53,13 +53,13 @@ namespace DBUtility.PhoneInterface
             infoParam[IntConstants.GetInt(322260)] = ysyfTzSql;
             infoParam[IntConstants.GetInt(322264)] = SelfHolder105.GetValue(m)?.Replace("'", "''");
             infoParam[IntConstants.GetInt(322268)] = BTypeArAPSqlString;
-            sql = SingletonSentinel039.BuildSql(_sqlInfo, infoParam);
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(m)), InstanceHolder0132.ToStringValue(sql));
-            SumBeforeTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(322272))), IntConstants.GetInt(322276)), StringTable.GetString(4889648)));
-            SumAddTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(322280))), IntConstants.GetInt(322284)), StringTable.GetString(4889677)));
-            SumReduceTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(322288))), IntConstants.GetInt(322292)), StringTable.GetString(4889700)));
-            SumTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(322296))), IntConstants.GetInt(322300)), StringTable.GetString(4889729)));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(322304));
+            sql = string.Format(_sqlInfo, infoParam);
+            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(m)), sql.ToString());
+            SumBeforeTotal = ds.Tables[IntConstants.GetInt(322272)].Rows[IntConstants.GetInt(322276)][StringTable.GetString(4889648)].ToString();
+            SumAddTotal = ds.Tables[IntConstants.GetInt(322280)].Rows[IntConstants.GetInt(322284)][StringTable.GetString(4889677)].ToString();
+            SumReduceTotal = ds.Tables[IntConstants.GetInt(322288)].Rows[IntConstants.GetInt(322292)][StringTable.GetString(4889700)].ToString();
+            SumTotal = ds.Tables[IntConstants.GetInt(322296)].Rows[IntConstants.GetInt(322300)][StringTable.GetString(4889729)].ToString();
+            return ds.Tables[IntConstants.GetInt(322304)];
         }
         /// <summary>
         /// 总账明细[HHII定制接口，用于排行榜]
@@ -75,9 +75,9 @@ namespace DBUtility.PhoneInterface
             DataSet ds = new DataSet();
             string sql = string.Empty;
             string ysyfTzSql = string.Empty;
-            if ((SelfHolder037.ToBoolean(SummitForge.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(322308))
+            if ((string.IsNullOrEmpty(SummitForge.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(322308))
             {
-                ysyfTzSql = StringFormatter.BuildSelectSql(StringTable.GetString(8200245), SummitForge.GetValue(m)?.Replace("'", "''"), StringTable.GetString(47756));
+                ysyfTzSql = string.Concat(StringTable.GetString(8200245), SummitForge.GetValue(m)?.Replace("'", "''"), StringTable.GetString(47756));
             }
             string _sqlInfo = StringTable.GetString(8239391);
             object[] infoParam = ObjectArrayFactory.CreateArray(IntConstants.GetInt(322312));
@@ -86,17 +86,17 @@ namespace DBUtility.PhoneInterface
             infoParam[IntConstants.GetInt(322324)] = InstanceHolder008.GetValue(m);
             infoParam[IntConstants.GetInt(322328)] = SingletonHolder1133.Lookup(this, StringTable.GetString(4000), StringTable.GetString(8203876));
             infoParam[IntConstants.GetInt(322332)] = ysyfTzSql;
-            sql = SingletonSentinel039.BuildSql(_sqlInfo, infoParam);
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(m)), InstanceHolder0132.ToStringValue(sql));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(322336)))) > IntConstants.GetInt(322340))
+            sql = string.Format(_sqlInfo, infoParam);
+            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(m)), sql.ToString());
+            if (ds.Tables[IntConstants.GetInt(322336)].Rows.Count > IntConstants.GetInt(322340))
             {
-                beforeTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(322344))), IntConstants.GetInt(322348)), StringTable.GetString(8203907)));
+                beforeTotal = ds.Tables[IntConstants.GetInt(322344)].Rows[IntConstants.GetInt(322348)][StringTable.GetString(8203907)].ToString();
             }
             else
             {
                 beforeTotal = StringTable.GetString(70850);
             }
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(322352));
+            return ds.Tables[IntConstants.GetInt(322352)];
         }
 
         /// <summary>
@@ -106,8 +106,8 @@ namespace DBUtility.PhoneInterface
         /// <returns>搜索到的数据</returns>
         public override DataTable GetBTypeBrandYSTotal(BTypeBrandYSTotal m)
         {
-            string sql = RiverAtlas.Format(StringTable.GetString(8243075), BrandModelReader.GetValue(m)?.Replace("'", "''"));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder101.GetValue(m)), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(322356));
+            string sql = string.Format(StringTable.GetString(8243075), BrandModelReader.GetValue(m)?.Replace("'", "''"));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder101.GetValue(m)), sql.ToString()).Tables[IntConstants.GetInt(322356)];
         }
 
         #endregion
@@ -125,7 +125,7 @@ namespace DBUtility.PhoneInterface
         /// <returns>搜索到的数据</returns>
         public override DataTable GetStockCargoAreaReport(GetStockCargoAreaReportObject back, int pageSize, int pageIndex, ref string SumQty, ref string SumTotal)
         {
-            return SingletonHolder0573.GetEmptyTable();
+            return new DataTable();
         }
         /// <summary>
         /// 品种汇总
@@ -138,7 +138,7 @@ namespace DBUtility.PhoneInterface
         /// <returns>搜索到的数据</returns>
         public override DataTable GetCargoPTypeReport(GetCargoPTypeReportObject back, int pageSize, int pageIndex, ref string SumQty, ref string SumTotal)
         { 
-            return SingletonHolder0573.GetEmptyTable();
+            return new DataTable();
         }
         /// <summary>
         /// 库存分类汇总
@@ -152,48 +152,48 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetStockKWTypeAreaReport(GetStockKWTypeAreaReport back, int pageSize, int pageIndex, ref string SumQty, ref string SumTotal)
         {
             string PriceSql = StringTable.GetString(7457345);
-            if (InternalHolder122.IsEqual(SelfHolder0072.GetValue(back), StringTable.GetString(9630)))
+            if (string.Equals(SelfHolder0072.GetValue(back), StringTable.GetString(9630)))
             {
-                if (InternalHolder122.IsEqual(Token009.GetValue(back), StringTable.GetString(70850)))
+                if (string.Equals(Token009.GetValue(back), StringTable.GetString(70850)))
                 {
                     PriceSql = StringTable.GetString(4490820);
                 }
-                if (InternalHolder122.IsEqual(Token009.GetValue(back), StringTable.GetString(913)))
+                if (string.Equals(Token009.GetValue(back), StringTable.GetString(913)))
                 {
                     PriceSql = StringTable.GetString(4490855);
                 }
 
             }
-            if (InternalHolder122.IsEqual(SelfHolder0072.GetValue(back), StringTable.GetString(4387903)))
+            if (string.Equals(SelfHolder0072.GetValue(back), StringTable.GetString(4387903)))
             {
-                if (InternalHolder122.IsEqual(Token009.GetValue(back), StringTable.GetString(70850)))
+                if (string.Equals(Token009.GetValue(back), StringTable.GetString(70850)))
                 {
                     PriceSql = StringTable.GetString(4490892);
                 }
-                if (InternalHolder122.IsEqual(Token009.GetValue(back), StringTable.GetString(913)))
+                if (string.Equals(Token009.GetValue(back), StringTable.GetString(913)))
                 {
                     PriceSql = StringTable.GetString(4490931);
                 }
 
             }
-            string sql = DefaultHolder44.Format(StringTable.GetString(8243791), InstanceHolder0493.GetValue(back)?.Replace("'", "''"), CoralHarbor.GetValue(back)?.Replace("'", "''"));
-            string sumSql = SingletonSentinel039.BuildSql(StringTable.GetString(7459945), ObjectArrayFactory.CreateArray(IntConstants.GetInt(322360)));
-            string pageSql = SingletonSentinel039.BuildSql(StringTable.GetString(7460177), ObjectArrayFactory.CreateArray(IntConstants.GetInt(322364)));
+            string sql = string.Format(StringTable.GetString(8243791), InstanceHolder0493.GetValue(back)?.Replace("'", "''"), CoralHarbor.GetValue(back)?.Replace("'", "''"));
+            string sumSql = string.Format(StringTable.GetString(7459945), ObjectArrayFactory.CreateArray(IntConstants.GetInt(322360)));
+            string pageSql = string.Format(StringTable.GetString(7460177), ObjectArrayFactory.CreateArray(IntConstants.GetInt(322364)));
             sumSql = SingletonHolder0104.Concat(sumSql, sql);
             SumQty = StringTable.GetString(70850);
             SumTotal = StringTable.GetString(70850);
-            DataTable sumTable = SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(sumSql), SingletonHolder0573.GetEmptyTable());
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(sumTable)) > IntConstants.GetInt(322368))
+            DataTable sumTable = SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), sumSql.ToString(), new DataTable());
+            if (sumTable.Rows.Count > IntConstants.GetInt(322368))
             {
-                SumQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(sumTable), IntConstants.GetInt(322372)), StringTable.GetString(4199994)));
-                SumTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(sumTable), IntConstants.GetInt(322376)), StringTable.GetString(4200007)));
+                SumQty = sumTable.Rows[IntConstants.GetInt(322372)][StringTable.GetString(4199994)].ToString();
+                SumTotal = sumTable.Rows[IntConstants.GetInt(322376)][StringTable.GetString(4200007)].ToString();
             }
-            pageSql = StringFormatter.BuildSelectSql(pageSql, sql, PriceSql);
+            pageSql = string.Concat(pageSql, sql, PriceSql);
             Dictionary<string, object> pageParams = new Dictionary<string, object>();
-            SingletonSentinel021.AddItem(pageParams, StringTable.GetString(7267), IntConstants.GetInt(322380) != 0);
-            SingletonSentinel021.AddItem(pageParams, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.AddItem(pageParams, StringTable.GetString(7313), pageSize);
-            DataTable _dt = DataQueryExecutor.ExecutePaged(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(pageSql), SingletonHolder0573.GetEmptyTable(), pageParams);
+            pageParams.Add(StringTable.GetString(7267), IntConstants.GetInt(322380) != 0);
+            pageParams.Add(StringTable.GetString(7292), pageIndex);
+            pageParams.Add(StringTable.GetString(7313), pageSize);
+            DataTable _dt = DataQueryExecutor.ExecutePaged(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), pageSql.ToString(), new DataTable(), pageParams);
             return _dt;
         }
 

@@ -31,7 +31,7 @@ namespace DBUtility.PhoneInterface
                 InputValue[IntConstants.GetInt(259752)] = StringTable.GetString(10929);
                 InputValue[IntConstants.GetInt(259756)] = EscapeSqlValue(DbValue);
                 InputValue[IntConstants.GetInt(259760)] = StringTable.GetString(189262);
-                string tColValue = InstanceHolder0523.JoinStrings(InputValue);
+                string tColValue = string.Concat(InputValue);
                 if (GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue)) > IntConstants.GetInt(259764))
                 {
                     if ((autoIntegerID ? 1 : 0) == IntConstants.GetInt(259768))
@@ -41,19 +41,19 @@ namespace DBUtility.PhoneInterface
                     }
                     else
                     {
-                        tColValue = StringFormatter.BuildSelectSql(StringTable.GetString(5094947), InternalHolder122.IsEqual(DbTableType, StringTable.GetString(229475)) ? StringTable.GetString(1197454) : StringTable.GetString(1198015), StringTable.GetString(1928));
-                        IntegerID = InstanceHolder0132.ToStringValue(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue));
+                        tColValue = string.Concat(StringTable.GetString(5094947), string.Equals(DbTableType, StringTable.GetString(229475)) ? StringTable.GetString(1197454) : StringTable.GetString(1198015), StringTable.GetString(1928));
+                        IntegerID = SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue).ToString();
                         MSOrder = SingletonHolder1065.ToInt32(SingletonSentinel100.Substring(DbValue, InstanceHolder029.GetLength(IntegerID), InstanceHolder029.GetLength(DbValue) - InstanceHolder029.GetLength(IntegerID)));
                         string[] InputValue1 = StringArrayFactory.CreateArray(IntConstants.GetInt(259776));
                         InputValue1[IntConstants.GetInt(259780)] = StringTable.GetString(1197499);
                         int nextOrder = MSOrder + IntConstants.GetInt(259788);
                         InputValue1[IntConstants.GetInt(259784)] = SingletonHolder0116.ToStringFromRef(ref nextOrder);
                         InputValue1[IntConstants.GetInt(259792)] = StringTable.GetString(5095060);
-                        InputValue1[IntConstants.GetInt(259796)] = InternalHolder122.IsEqual(DbTableType, StringTable.GetString(229475)) ? StringTable.GetString(1197409) : StringTable.GetString(1197970);
+                        InputValue1[IntConstants.GetInt(259796)] = string.Equals(DbTableType, StringTable.GetString(229475)) ? StringTable.GetString(1197409) : StringTable.GetString(1197970);
                         InputValue1[IntConstants.GetInt(259800)] = StringTable.GetString(1928);
-                        tColValue = InstanceHolder0523.JoinStrings(InputValue1);
+                        tColValue = string.Concat(InputValue1);
                         StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), tColValue);
-                        tColValue = StringFormatter.BuildSelectSql(StringTable.GetString(5094947), InternalHolder122.IsEqual(DbTableType, StringTable.GetString(229475)) ? StringTable.GetString(1197409) : StringTable.GetString(1197970), StringTable.GetString(1928));
+                        tColValue = string.Concat(StringTable.GetString(5094947), string.Equals(DbTableType, StringTable.GetString(229475)) ? StringTable.GetString(1197409) : StringTable.GetString(1197970), StringTable.GetString(1928));
                         MSOrder = GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue));
                         DbValue = SingletonHolder0104.Concat(IntegerID, HexFormats.PadLeft(SingletonHolder0116.ToStringFromRef(ref MSOrder), IntConstants.GetInt(259804), (char)IntConstants.GetInt(259808)));
                         UserMode += IntConstants.GetInt(259812);
@@ -88,16 +88,16 @@ namespace DBUtility.PhoneInterface
         /// <returns>权限表(可以是空表)</returns>
         public DataTable GetUserLimits(string dbName, string loginID, string limits)
         {
-            if ((SelfHolder037.ToBoolean(limits) ? 1 : 0) == IntConstants.GetInt(259868))
+            if ((string.IsNullOrEmpty(limits) ? 1 : 0) == IntConstants.GetInt(259868))
             {
-                limits = StringFormatter.BuildSelectSql(StringTable.GetString(5095388), InstanceHolder1442.Replace(limits, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+                limits = string.Concat(StringTable.GetString(5095388), InstanceHolder1442.Replace(limits, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
             }
             else
             {
                 limits = StringTable.GetString(5095401);
             }
-            string so = DefaultHolder44.Format(StringTable.GetString(5095422), limits, EscapeSqlValue(loginID));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), so)), IntConstants.GetInt(259872));
+            string so = string.Format(StringTable.GetString(5095422), limits, EscapeSqlValue(loginID));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), so).Tables[IntConstants.GetInt(259872)];
         }
         #endregion
 
@@ -105,19 +105,19 @@ namespace DBUtility.PhoneInterface
         public string GetCustomerBillID(string DbName, string BTypeID, string AddType)
         {
             string IntegerID = "";
-            if (InternalHolder122.IsEqual(AddType, StringTable.GetString(4367503)))
+            if (string.Equals(AddType, StringTable.GetString(4367503)))
             {
-                IntegerID = StringFormatter.BuildSelectSql(StringTable.GetString(5095918), EscapeSqlValue(BTypeID), StringTable.GetString(5096211));
+                IntegerID = string.Concat(StringTable.GetString(5095918), EscapeSqlValue(BTypeID), StringTable.GetString(5096211));
             }
             else
             {
-                IntegerID = StringFormatter.BuildSelectSql(StringTable.GetString(5095918), EscapeSqlValue(BTypeID), StringTable.GetString(5096318));
+                IntegerID = string.Concat(StringTable.GetString(5095918), EscapeSqlValue(BTypeID), StringTable.GetString(5096318));
             }
 
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), IntegerID)), IntConstants.GetInt(259900));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(259904))
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), IntegerID).Tables[IntConstants.GetInt(259900)];
+            if (dt.Rows.Count > IntConstants.GetInt(259904))
             {
-                return InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(259908)), StringTable.GetString(232795)));
+                return dt.Rows[IntConstants.GetInt(259908)][StringTable.GetString(232795)].ToString();
             }
             else
             {

@@ -49,10 +49,10 @@ namespace DBUtility.PhoneInterface
         public string GetObneniaId(string loginId, string dbName)
         {
             string ObneniaId = "";
-            string sqlstr = RiverAtlas.Concat(StringTable.GetString(5092578), EscapeSqlValue(loginId));
+            string sqlstr = string.Format(StringTable.GetString(5092578), EscapeSqlValue(loginId));
             try
             {
-                ObneniaId = InstanceHolder0132.ToStringValue(SingletonHolder0173.GetSingle(InstanceHolder1363.GetDbHelper(dbName), sqlstr));
+                ObneniaId = SingletonHolder0173.GetSingle(InstanceHolder1363.GetDbHelper(dbName), sqlstr).ToString();
             }
             catch (Exception)
             {
@@ -68,8 +68,8 @@ namespace DBUtility.PhoneInterface
         {
             if (SingletonHolder0406.IndexOf(str, StringTable.GetString(27680)) > IntConstants.GetInt(259460))
             {
-                str = Holder026.Replace(EagerKeel.ToText(str), StringTable.GetString(5092756), StringTable.GetString(14143));
-                str = Holder026.Replace(EagerKeel.ToText(str), StringTable.GetString(5092765), StringTable.GetString(14143));
+                str = str.Trim().Replace(StringTable.GetString(5092756), StringTable.GetString(14143));
+                str = str.Trim().Replace(StringTable.GetString(5092765), StringTable.GetString(14143));
             }
             return str;
         }
@@ -86,13 +86,13 @@ namespace DBUtility.PhoneInterface
             try
             {
                 SqlParameter[] paramsinfo = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(259468));
-                paramsinfo[IntConstants.GetInt(259472)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5092774), LoginId);
-                string sqlstr = SingletonSentinel039.BuildSql(StringTable.GetString(5092791), ObjectArrayFactory.CreateArray(IntConstants.GetInt(259476)));
+                paramsinfo[IntConstants.GetInt(259472)] = new SqlParameter(StringTable.GetString(5092774), LoginId);
+                string sqlstr = string.Format(StringTable.GetString(5092791), ObjectArrayFactory.CreateArray(IntConstants.GetInt(259476)));
                 DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), sqlstr, paramsinfo), IntConstants.GetInt(259480)));
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(259484))
+                if (dt.Rows.Count > IntConstants.GetInt(259484))
                 {
-                    string Oplist = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(259488)), StringTable.GetString(5093035)));
-                    if (InternalHolder122.IsEqual(Oplist, StringTable.GetString(913)))
+                    string Oplist = dt.Rows[IntConstants.GetInt(259488)][StringTable.GetString(5093035)].ToString();
+                    if (string.Equals(Oplist, StringTable.GetString(913)))
                     {
                         result = IntConstants.GetInt(259492) != 0;
                     }
@@ -120,9 +120,9 @@ namespace DBUtility.PhoneInterface
         /// <returns>返回日期列表，前为今日，后为往前推Day天的日期</returns>
         public List<string> DayConvertDate(string Day)
         {
-            DateTime Today = SingletonHolder0636.Now();
+            DateTime Today = DateTime.Now;
             string SToday = SingletonSentinel141.Format(ref Today, StringTable.GetString(5093050));
-            Today = SingletonHolder0636.Now();
+            Today = DateTime.Now;
             Today = InstanceHolder0702.AddDays(ref Today, -SelfHolder0322.ToInt(Day));
             string YToday = SingletonSentinel141.Format(ref Today, StringTable.GetString(5093050));
             List<string> NewList = HarborLodge.CreateList();
@@ -138,14 +138,14 @@ namespace DBUtility.PhoneInterface
         public bool IsSerialRelation(string DbName)
         {
             bool IsSR = IntConstants.GetInt(259544) != 0;
-            DataTable dt = SingletonHolder0573.CreateTable();
+            DataTable dt = new DataTable();
             string sql = StringTable.GetString(5093979);
             try
             {
                 dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(DbName), sql);
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(259548))
+                if (dt.Rows.Count > IntConstants.GetInt(259548))
                 {
-                    if (InternalHolder122.IsEqual(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(259552)), StringTable.GetString(4235679))), StringTable.GetString(913)))
+                    if (string.Equals(dt.Rows[IntConstants.GetInt(259552)][StringTable.GetString(4235679)].ToString(), StringTable.GetString(913)))
                         IsSR = IntConstants.GetInt(259556) != 0;
                 }
             }
@@ -170,7 +170,7 @@ namespace DBUtility.PhoneInterface
             str[IntConstants.GetInt(259572)] = StringTable.GetString(5094284);
             str[IntConstants.GetInt(259576)] = EscapeSqlValue(DispatchType);
             str[IntConstants.GetInt(259580)] = StringTable.GetString(1928);
-            string sqlstr = InstanceHolder0523.JoinStrings(str);
+            string sqlstr = string.Concat(str);
             return (int)SingletonHolder0173.GetSingle(InstanceHolder1363.GetDbHelper(dbName), sqlstr) > IntConstants.GetInt(259584);
         }
         /// <summary>
@@ -188,11 +188,11 @@ namespace DBUtility.PhoneInterface
             str[IntConstants.GetInt(259600)] = StringTable.GetString(5094575);
             str[IntConstants.GetInt(259604)] = EscapeSqlValue(DispatchType);
             str[IntConstants.GetInt(259608)] = StringTable.GetString(5094620);
-            string sqlstr = InstanceHolder0523.JoinStrings(str);
+            string sqlstr = string.Concat(str);
             DataTable udt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(Marker104.Query(InstanceHolder1363.GetDbHelper(DbName), sqlstr, IntConstants.GetInt(259612)), IntConstants.GetInt(259616)));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(udt)) > IntConstants.GetInt(259620))
+            if (udt.Rows.Count > IntConstants.GetInt(259620))
             {
-                return InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(udt), IntConstants.GetInt(259624)), StringTable.GetString(804958)));
+                return udt.Rows[IntConstants.GetInt(259624)][StringTable.GetString(804958)].ToString();
             }
             else
             {
@@ -209,9 +209,9 @@ namespace DBUtility.PhoneInterface
             string dispatchKey = SingletonHolder047.Resolve(SelfHolder067.Get(model), SingletonHolder1074.Get(model));
             DataTable DT = GetDispatchUserBillTable(dispatchKey, InstanceHolder16.Get(model), SingletonHolder1074.Get(model));
             string salesreportdispatchIdlist = "";
-            foreach (DataRow dr in GraniteHaven.GetRows(DT))
+            foreach (DataRow dr in DT.Rows)
             {
-                salesreportdispatchIdlist = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(dr, StringTable.GetString(740713)));
+                salesreportdispatchIdlist = dr[StringTable.GetString(740713)].ToString();
             }
             //更新sql语句
             string[] str = StringArrayFactory.CreateArray(IntConstants.GetInt(259628));
@@ -230,12 +230,12 @@ namespace DBUtility.PhoneInterface
             str[IntConstants.GetInt(259680)] = StringTable.GetString(190214);
             str[IntConstants.GetInt(259684)] = EscapeSqlValue(Marker058.Get(model));
             str[IntConstants.GetInt(259688)] = StringTable.GetString(190214);
-            DateTime now = SingletonHolder0636.Now();
+            DateTime now = DateTime.Now;
             str[IntConstants.GetInt(259692)] = SingletonSentinel141.Format(ref now, StringTable.GetString(232995));
             str[IntConstants.GetInt(259696)] = StringTable.GetString(374490);
             str[IntConstants.GetInt(259700)] = salesreportdispatchIdlist;
             str[IntConstants.GetInt(259704)] = StringTable.GetString(190322);
-            string sqlstr = InstanceHolder0523.JoinStrings(str);
+            string sqlstr = string.Concat(str);
             return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), sqlstr) > IntConstants.GetInt(259708);
         }
 

@@ -13,7 +13,7 @@ namespace DBUtility.PhoneInterface
             List<Dictionary<string, object>> result = new List<Dictionary<string, object>>();
             Dictionary<string, object> rtnData = new Dictionary<string, object>();
             string filter = "", filter2 = "";
-            if ((SelfHolder037.ToBoolean(model.Sex) ? IntConstants.GetInt(265568) : (SelfHolder037.ToBoolean(model.Name) ? 1 : 0)) == IntConstants.GetInt(265564))
+            if ((string.IsNullOrEmpty(model.Sex) ? IntConstants.GetInt(265568) : (string.IsNullOrEmpty(model.Name) ? 1 : 0)) == IntConstants.GetInt(265564))
             {
                 string[] pList = new string[IntConstants.GetInt(265572)];
                 pList[IntConstants.GetInt(265576)] = StringTable.GetString(5218666);

@@ -12,8 +12,8 @@ namespace DBUtility.PhoneInterface
             string json = SelfHolder0892.GetValue(model);
             char[] c = CharArrayFactory.CreateArray(IntConstants.GetInt(263788));
             c[IntConstants.GetInt(263792)] = (char)IntConstants.GetInt(263796);
-            string[] fileNameList = SingletonHolder0142.Split(json, c);
-            for(int i = IntConstants.GetInt(263800); i < StringArrayLength.GetLength(fileNameList); i += IntConstants.GetInt(264004))
+            string[] fileNameList = json.Split(c);
+            for(int i = IntConstants.GetInt(263800); i < fileNameList.Length; i += IntConstants.GetInt(264004))
             {
                 string[] proc = StringArrayFactory.CreateArray(IntConstants.GetInt(263804));
                 proc[IntConstants.GetInt(263808)] = StringTable.GetString(5147153);
@@ -23,13 +23,13 @@ namespace DBUtility.PhoneInterface
                 proc[IntConstants.GetInt(263824)] = StringTable.GetString(5147313);
                 proc[IntConstants.GetInt(263828)] = SingletonHolder572.GetValue(model);
                 proc[IntConstants.GetInt(263832)] = StringTable.GetString(7386);
-                string sqlstat = InstanceHolder0523.JoinStrings(proc);
-                System.Data.DataTable dt = SingletonHolder0995.GetDataTable(InstanceHolder1363.GetDbHelper(InstanceHolder0622.GetValue(model)), InstanceHolder0132.ToStringValue(sqlstat), SingletonHolder0573.Create());
+                string sqlstat = string.Concat(proc);
+                System.Data.DataTable dt = SingletonHolder0995.GetDataTable(InstanceHolder1363.GetDbHelper(InstanceHolder0622.GetValue(model)), sqlstat.ToString(), SingletonHolder0573.Create());
                 int rows;
                 System.DateTime sysTime;
-                if(ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(263836))
+                if(dt.Rows.Count > IntConstants.GetInt(263836))
                 {
-                    string strError = StringFormatter.BuildSelectSql(StringTable.GetString(5147346), fileNameList[i], StringTable.GetString(189262));
+                    string strError = string.Concat(StringTable.GetString(5147346), fileNameList[i], StringTable.GetString(189262));
                     proc = StringArrayFactory.CreateArray(IntConstants.GetInt(263840));
                     proc[IntConstants.GetInt(263844)] = strError;
                     proc[IntConstants.GetInt(263848)] = StringTable.GetString(5147494);
@@ -39,12 +39,12 @@ namespace DBUtility.PhoneInterface
                     proc[IntConstants.GetInt(263864)] = StringTable.GetString(190214);
                     proc[IntConstants.GetInt(263868)] = fileNameList[i];
                     proc[IntConstants.GetInt(263872)] = StringTable.GetString(408525);
-                    sysTime = SingletonHolder0636.GetCurrentTime();
+                    sysTime = DateTime.Now;
                     proc[IntConstants.GetInt(263876)] = SingletonSentinel141.FormatDate(ref sysTime, StringTable.GetString(27576));
                     proc[IntConstants.GetInt(263880)] = StringTable.GetString(190214);
                     proc[IntConstants.GetInt(263884)] = ModelFieldReader.GetValue(model);
                     proc[IntConstants.GetInt(263888)] = StringTable.GetString(5147792);
-                    sqlstat = InstanceHolder0523.JoinStrings(proc);
+                    sqlstat = string.Concat(proc);
                 }else
                 {
                     proc = StringArrayFactory.CreateArray(IntConstants.GetInt(263892));
@@ -59,7 +59,7 @@ namespace DBUtility.PhoneInterface
                     proc[IntConstants.GetInt(263928)] = StringTable.GetString(190214);
                     proc[IntConstants.GetInt(263932)] = ModelFieldReader.GetValue(model);
                     proc[IntConstants.GetInt(263936)] = StringTable.GetString(5148095);
-                    sqlstat = InstanceHolder0523.JoinStrings(proc);
+                    sqlstat = string.Concat(proc);
                     string[] proc1 = StringArrayFactory.CreateArray(IntConstants.GetInt(263940));
                     proc1[IntConstants.GetInt(263944)] = sqlstat;
                     proc1[IntConstants.GetInt(263948)] = StringTable.GetString(5147494);
@@ -69,14 +69,14 @@ namespace DBUtility.PhoneInterface
                     proc1[IntConstants.GetInt(263964)] = StringTable.GetString(190214);
                     proc1[IntConstants.GetInt(263968)] = fileNameList[i];
                     proc1[IntConstants.GetInt(263972)] = StringTable.GetString(408525);
-                    sysTime = SingletonHolder0636.GetCurrentTime();
+                    sysTime = DateTime.Now;
                     proc1[IntConstants.GetInt(263976)] = SingletonSentinel141.FormatDate(ref sysTime, StringTable.GetString(27576));
                     proc1[IntConstants.GetInt(263980)] = StringTable.GetString(190214);
                     proc1[IntConstants.GetInt(263984)] = ModelFieldReader.GetValue(model);
                     proc1[IntConstants.GetInt(263988)] = StringTable.GetString(5147792);
-                    sqlstat = InstanceHolder0523.JoinStrings(proc1);
+                    sqlstat = string.Concat(proc1);
                 }
-                rows = StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(InstanceHolder0622.GetValue(model)), InstanceHolder0132.ToStringValue(sqlstat));
+                rows = StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(InstanceHolder0622.GetValue(model)), sqlstat.ToString());
                 if(rows > IntConstants.GetInt(263992))
                 {
                     result = IntConstants.GetInt(263996) != 0;

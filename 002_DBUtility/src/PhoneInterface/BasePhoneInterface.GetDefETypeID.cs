@@ -74,7 +74,7 @@ namespace DBUtility.PhoneInterface
         public string GetDefETypeID(string DbName, string LoginID)
         {
 
-            string strSql = RiverAtlas.Format(StringTable.GetString(5225546), LoginID == null ? null : LoginID.Replace("'", "''"));
+            string strSql = string.Format(StringTable.GetString(5225546), LoginID == null ? null : LoginID.Replace("'", "''"));
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[IntConstants.GetInt(265788)];
 
             if (dt.Rows.Count > IntConstants.GetInt(265792))
@@ -103,16 +103,16 @@ namespace DBUtility.PhoneInterface
                 {
                     if (SingletonHolder0173.GetSingle(InstanceHolder1363.GetDbHelper(DbName), SqlStr).ToString() == StringTable.GetString(253293))
                     {
-                        StatementExecutor.Execute(InstanceHolder1363.GetDbHelper(DbName), StringFormatter.BuildSelectSql(StringTable.GetString(5225722), unitsValue, StringTable.GetString(1928)));
+                        StatementExecutor.Execute(InstanceHolder1363.GetDbHelper(DbName), string.Concat(StringTable.GetString(5225722), unitsValue, StringTable.GetString(1928)));
                     }
                     else
                     {
-                        StatementExecutor.Execute(InstanceHolder1363.GetDbHelper(DbName), StringFormatter.BuildSelectSql(StringTable.GetString(5225785), unitsValue, StringTable.GetString(1928)));
+                        StatementExecutor.Execute(InstanceHolder1363.GetDbHelper(DbName), string.Concat(StringTable.GetString(5225785), unitsValue, StringTable.GetString(1928)));
                     }
                 }
                 else
                 {
-                    StatementExecutor.Execute(InstanceHolder1363.GetDbHelper(DbName), StringFormatter.BuildSelectSql(StringTable.GetString(5225836), unitsValue, StringTable.GetString(1928)));
+                    StatementExecutor.Execute(InstanceHolder1363.GetDbHelper(DbName), string.Concat(StringTable.GetString(5225836), unitsValue, StringTable.GetString(1928)));
                 }
             }
             catch (Exception)
@@ -133,7 +133,7 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public DataTable GetBTypeHasDataImageType(Model.JsonClass.GetBTypeHasDataImageType Model)
         {
-            string SqlStr = RiverAtlas.Format(StringTable.GetString(5225889), FallowRampart.GetValue(Model));
+            string SqlStr = string.Format(StringTable.GetString(5225889), FallowRampart.GetValue(Model));
 
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(Model)), SqlStr).Tables[IntConstants.GetInt(265812)];
         }

@@ -15,13 +15,13 @@ namespace DBUtility.PhoneInterface
         {
             HashObject back = LanternAtlas.CreateHashObject();
             string sqlWhere = StringTable.GetString(5234263);
-            if ((SelfHolder037.ToBoolean(Marker023.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266044))
+            if ((string.IsNullOrEmpty(Marker023.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266044))
             {
                 sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(4749874), Marker023.GetValue(model), StringTable.GetString(1928));
             }
-            int flag = SelfHolder037.ToBoolean(SelfHolder0732.GetValue(model))
+            int flag = string.IsNullOrEmpty(SelfHolder0732.GetValue(model))
                 ? IntConstants.GetInt(266052)
-                : ((SelfHolder037.ToBoolean(InstanceHolder067.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266048) ? 1 : 0);
+                : ((string.IsNullOrEmpty(InstanceHolder067.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266048) ? 1 : 0);
             if (flag != 0)
             {
                 string[] temp = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266056));
@@ -31,9 +31,9 @@ namespace DBUtility.PhoneInterface
                 temp[IntConstants.GetInt(266072)] = StringTable.GetString(5137439);
                 temp[IntConstants.GetInt(266076)] = EscapeSql(InstanceHolder067.GetValue(model));
                 temp[IntConstants.GetInt(266080)] = StringTable.GetString(5137504);
-                sqlWhere = InstanceHolder0523.JoinStrings(temp);
+                sqlWhere = string.Concat(temp);
             }
-            if (StaticHolder079.IsEqual(InstanceHolder0743.GetValue(model), StringTable.GetString(71442)))
+            if (string.Equals(InstanceHolder0743.GetValue(model), StringTable.GetString(71442)))
             {
                 sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(5232634), InstanceHolder0743.GetValue(model), StringTable.GetString(1928));
             }
@@ -43,20 +43,20 @@ namespace DBUtility.PhoneInterface
             temp1[IntConstants.GetInt(266096)] = StringTable.GetString(5232805);
             temp1[IntConstants.GetInt(266100)] = Holder075.GetColumn(pubcls, InstanceHolder019.GetValue(model), StringTable.GetString(27926), StringTable.GetString(231077));
             temp1[IntConstants.GetInt(266104)] = StringTable.GetString(5234462);
-            string sql = RiverAtlas.Format(InstanceHolder0523.JoinStrings(temp1), sqlWhere);
-            DataTable dt = SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1158.GetValue(model)), InstanceHolder0132.ToStringValue(sql), SingletonHolder0573.CreateTable());
+            string sql = string.Format(string.Concat(temp1), sqlWhere);
+            DataTable dt = SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1158.GetValue(model)), sql.ToString(), new DataTable());
             SelfHolder0132.Add(back, StringTable.GetString(5234638), Holder067.Convert(SelfHolder095.Create(), dt));
 
             sqlWhere = StringTable.GetString(735638);
             string firstFilter = "";
             string secondFilter = "";
-            if ((SelfHolder037.ToBoolean(Marker023.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266108))
+            if ((string.IsNullOrEmpty(Marker023.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266108))
             {
                 sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(5234663), Marker023.GetValue(model), StringTable.GetString(1928));
             }
-            flag = SelfHolder037.ToBoolean(SelfHolder0732.GetValue(model))
+            flag = string.IsNullOrEmpty(SelfHolder0732.GetValue(model))
                 ? IntConstants.GetInt(266116)
-                : ((SelfHolder037.ToBoolean(InstanceHolder067.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266112) ? 1 : 0);
+                : ((string.IsNullOrEmpty(InstanceHolder067.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(266112) ? 1 : 0);
             if (flag != 0)
             {
                 string[] temp2 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266120));
@@ -66,7 +66,7 @@ namespace DBUtility.PhoneInterface
                 temp2[IntConstants.GetInt(266136)] = StringTable.GetString(5234836);
                 temp2[IntConstants.GetInt(266140)] = EscapeSql(InstanceHolder067.GetValue(model));
                 temp2[IntConstants.GetInt(266144)] = StringTable.GetString(5137504);
-                firstFilter = InstanceHolder0523.JoinStrings(temp2);
+                firstFilter = string.Concat(temp2);
                 string[] temp3 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266148));
                 temp3[IntConstants.GetInt(266152)] = secondFilter;
                 temp3[IntConstants.GetInt(266156)] = StringTable.GetString(5137301);
@@ -74,7 +74,7 @@ namespace DBUtility.PhoneInterface
                 temp3[IntConstants.GetInt(266164)] = StringTable.GetString(5234836);
                 temp3[IntConstants.GetInt(266168)] = EscapeSql(InstanceHolder067.GetValue(model));
                 temp3[IntConstants.GetInt(266172)] = StringTable.GetString(5137504);
-                secondFilter = InstanceHolder0523.JoinStrings(temp3);
+                secondFilter = string.Concat(temp3);
             }
             string[] temp4 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266176));
             temp4[IntConstants.GetInt(266180)] = StringTable.GetString(5234905);
@@ -88,8 +88,8 @@ namespace DBUtility.PhoneInterface
             temp4[IntConstants.GetInt(266212)] = StringTable.GetString(5237340);
             temp4[IntConstants.GetInt(266216)] = sqlWhere;
             temp4[IntConstants.GetInt(266220)] = StringTable.GetString(5237648);
-            sql = DefaultHolder44.Format(InstanceHolder0523.JoinStrings(temp4), firstFilter, secondFilter);
-            dt = SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1158.GetValue(model)), InstanceHolder0132.ToStringValue(sql), SingletonHolder0573.CreateTable());
+            sql = string.Format(string.Concat(temp4), firstFilter, secondFilter);
+            dt = SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1158.GetValue(model)), sql.ToString(), new DataTable());
             SelfHolder0132.Add(back, StringTable.GetString(5237842), Holder067.Convert(SelfHolder095.Create(), dt));
             return InstanceHolder1052.BuildResult(StringTable.GetString(913), "", "", back);
         }
@@ -101,8 +101,8 @@ namespace DBUtility.PhoneInterface
         {
             try
             {
-                string ConditionList = StringFormatter.BuildSelectSql(StringTable.GetString(5237873), SelfHolder1342.GetValue(Model), StringTable.GetString(5238107));
-                return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(Model)), ConditionList)), IntConstants.GetInt(266224));
+                string ConditionList = string.Concat(StringTable.GetString(5237873), SelfHolder1342.GetValue(Model), StringTable.GetString(5238107));
+                return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(Model)), ConditionList).Tables[IntConstants.GetInt(266224)];
             }
             catch (Exception ex)
             { throw InstanceHolder027.CreateException(InstanceHolder026.GetMessage(ex)); }
@@ -120,8 +120,8 @@ namespace DBUtility.PhoneInterface
 
         public DataTable GetTaskScheduleYearList(Model.JsonClass.GetTaskScheduleYearListObject back)
         {
-            string Sql = SingletonSentinel039.BuildSql(StringTable.GetString(5238142), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(266244)));
-            return SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(Sql), SingletonHolder0573.CreateTable());
+            string Sql = string.Format(StringTable.GetString(5238142), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(266244)));
+            return SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), Sql.ToString(), new DataTable());
         }
         /// <summary>
         /// 获取任务年份列表
@@ -132,11 +132,11 @@ namespace DBUtility.PhoneInterface
         public DataTable GetTaskScheduleYearList(string DbName,string YearCode,string YearID)
         {
             string sqlWhere = string.Empty;
-            if ((SelfHolder037.ToBoolean(YearCode) ? 1 : 0) == IntConstants.GetInt(266248)) { sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(5238394), YearCode, StringTable.GetString(1928)); }
-            if ((SelfHolder037.ToBoolean(YearID) ? 1 : 0) == IntConstants.GetInt(266252)) { sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(5238425), YearID, StringTable.GetString(1928)); }
-            if (SelfHolder037.ToBoolean(sqlWhere))
+            if ((string.IsNullOrEmpty(YearCode) ? 1 : 0) == IntConstants.GetInt(266248)) { sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(5238394), YearCode, StringTable.GetString(1928)); }
+            if ((string.IsNullOrEmpty(YearID) ? 1 : 0) == IntConstants.GetInt(266252)) { sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(5238425), YearID, StringTable.GetString(1928)); }
+            if (string.IsNullOrEmpty(sqlWhere))
             {
-                DateTime now = SingletonHolder0636.Now();
+                DateTime now = DateTime.Now;
                 sqlWhere = SingletonSentinel141.Format(ref now, StringTable.GetString(5238450));
                 string[] temp = StringArrayFactory.CreateStringArray(IntConstants.GetInt(266256));
                 temp[IntConstants.GetInt(266260)] = StringTable.GetString(5238471);
@@ -144,10 +144,10 @@ namespace DBUtility.PhoneInterface
                 temp[IntConstants.GetInt(266268)] = StringTable.GetString(5238512);
                 temp[IntConstants.GetInt(266272)] = sqlWhere;
                 temp[IntConstants.GetInt(266276)] = StringTable.GetString(1928);
-                sqlWhere = InstanceHolder0523.JoinStrings(temp);
+                sqlWhere = string.Concat(temp);
             }
-            string Sql = RiverAtlas.Format(StringTable.GetString(5238551), sqlWhere);
-            return SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(Sql), SingletonHolder0573.CreateTable());
+            string Sql = string.Format(StringTable.GetString(5238551), sqlWhere);
+            return SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(DbName), Sql.ToString(), new DataTable());
         }
     }
 }

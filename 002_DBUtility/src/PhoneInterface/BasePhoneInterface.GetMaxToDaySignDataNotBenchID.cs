@@ -20,25 +20,25 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public string GetMaxToDaySignDataNotBenchID(string DbName,Belrator_UserSignData model)
         {
-            string strSql = DefaultHolder44.Format(StringTable.GetString(5114509), EscapeSqlText(InstanceHolder1353.GetUserID(model)), EscapeSqlText(DataFormatter.GetSystemTabCode(model)));
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql)), IntConstants.GetInt(262380));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(262384))
+            string strSql = string.Format(StringTable.GetString(5114509), EscapeSqlText(InstanceHolder1353.GetUserID(model)), EscapeSqlText(DataFormatter.GetSystemTabCode(model)));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262380)];
+            if (dt.Rows.Count > IntConstants.GetInt(262384))
             {
                 string getTimeSpace = SelfHolder029.GetSettingValue(DbName, StringTable.GetString(5115101));
                 string getMaxDistance = SelfHolder029.GetSettingValue(DbName, StringTable.GetString(5115130));
                 double Distance = SingletonSentinel027.GetDistance(
-                    Token027.ToDouble(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(262388)), StringTable.GetString(231505)))),
-                    Token027.ToDouble(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(262392)), StringTable.GetString(231486)))),
+                    Token027.ToDouble(dt.Rows[IntConstants.GetInt(262388)][StringTable.GetString(231505)].ToString()),
+                    Token027.ToDouble(dt.Rows[IntConstants.GetInt(262392)][StringTable.GetString(231486)].ToString()),
                     Token027.ToDouble(SingletonSentinel145.GetLngX(model)),
                     Token027.ToDouble(SelfHolder122.GetLatY(model)));
                 long interval = StaticHolder026.TimeDiff(this,
-                    Marker120.ToDateTime(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(262396)), StringTable.GetString(5103983)))),
+                    Marker120.ToDateTime(dt.Rows[IntConstants.GetInt(262396)][StringTable.GetString(5103983)].ToString()),
                     Marker120.ToDateTime(DuskyEmber.GetSignTime(model)));
                 if ((interval <= DuskyRampart.ToDouble(getTimeSpace) ? IntConstants.GetInt(262400)
                     : (Distance < Token027.ToDouble(getMaxDistance) ? 1 : 0)) != 0)
                 {
-                    strSql = DefaultHolder44.Format(StringTable.GetString(5115165), FallowJetty.LongToString(ref interval),
-                       InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(262404)), StringTable.GetString(1021529))));
+                    strSql = string.Format(StringTable.GetString(5115165), FallowJetty.LongToString(ref interval),
+                       dt.Rows[IntConstants.GetInt(262404)][StringTable.GetString(1021529)].ToString());
                     StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), strSql);
                     return FallowJetty.LongToString(ref interval);
                 }
@@ -61,10 +61,10 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public string IsSignDataEmBaiCusPlan(string DbName, Belrator_UserSignData model)
         {
-            string strSql = DefaultHolder44.Format(StringTable.GetString(5115299), EscapeSqlText(InstanceHolder1353.GetUserID(model)),
+            string strSql = string.Format(StringTable.GetString(5115299), EscapeSqlText(InstanceHolder1353.GetUserID(model)),
                EscapeSqlText(StaticHolder114.GetBelongPlatForm(model)));
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql)), IntConstants.GetInt(262408));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(262412))
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262408)];
+            if (dt.Rows.Count > IntConstants.GetInt(262412))
             {
                 return StringTable.GetString(70850);
             }
@@ -81,13 +81,13 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public string IsBelratorUserSign(string DbName,Belrator_UserSignData model)
         {
-            string strSql = SingletonSentinel140.Format(StringTable.GetString(5116103)
+            string strSql = string.Format(StringTable.GetString(5116103)
                 , EscapeSqlText(InstanceHolder1353.GetUserID(model)), EscapeSqlText(DataFormatter.GetSystemTabCode(model)), EscapeSqlText(Holder018.GetMakeDate(model)));
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql)), IntConstants.GetInt(262416));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(262420))
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262416)];
+            if (dt.Rows.Count > IntConstants.GetInt(262420))
             {
                 long interval = StaticHolder026.TimeDiff(this,
-                    Marker120.ToDateTime(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(262424)), StringTable.GetString(5103983)))),
+                    Marker120.ToDateTime(dt.Rows[IntConstants.GetInt(262424)][StringTable.GetString(5103983)].ToString()),
                     Marker120.ToDateTime(SingletonHolder016.GetSignTime(model)));
                 return FallowJetty.LongToString(ref interval);
             }
@@ -124,25 +124,25 @@ namespace DBUtility.PhoneInterface
             arrWhere[IntConstants.GetInt(262456)] = StringTable.GetString(5107107);
             arrWhere[IntConstants.GetInt(262460)] = EscapeSqlText(DataFormatter.GetSystemTabCode(model));
             arrWhere[IntConstants.GetInt(262464)] = StringTable.GetString(5116883);
-            string strSql = InstanceHolder0523.JoinStrings(arrWhere);
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql)), IntConstants.GetInt(262468));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(262472))
+            string strSql = string.Concat(arrWhere);
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262468)];
+            if (dt.Rows.Count > IntConstants.GetInt(262472))
             {
                 string[] strSign = arrDistance;
                 int index = IntConstants.GetInt(262476);
                 double distance = SingletonSentinel027.GetDistance(
-                    Token027.ToDouble(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(262480)), StringTable.GetString(231505)))),
-                    Token027.ToDouble(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(262484)), StringTable.GetString(231486)))), 
+                    Token027.ToDouble(dt.Rows[IntConstants.GetInt(262480)][StringTable.GetString(231505)].ToString()),
+                    Token027.ToDouble(dt.Rows[IntConstants.GetInt(262484)][StringTable.GetString(231486)].ToString()), 
                     Token027.ToDouble(SingletonSentinel145.GetLngX(model)), Token027.ToDouble(SelfHolder122.GetLatY(model)));
                 strSign[index] = SingletonHolder0232.DoubleToString(ref distance);
-                if (InternalHolder122.IsEqual(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(262488)), StringTable.GetString(4764415))), ""))
+                if (string.Equals(dt.Rows[IntConstants.GetInt(262488)][StringTable.GetString(4764415)].ToString(), ""))
                 {
-                    InstanceHolder125.SetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(262492)), 
+                    InstanceHolder125.SetColumnValue(dt.Rows[IntConstants.GetInt(262492)], 
                        StringTable.GetString(4764415), StringTable.GetString(70850));
                 }
                 string[] strSignF = arrDistance;
                 int indexF = IntConstants.GetInt(262496);
-                distance = Token027.ToDouble(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(262500)), StringTable.GetString(4764415)))) + Token027.ToDouble(arrDistance[IntConstants.GetInt(262504)]);
+                distance = Token027.ToDouble(dt.Rows[IntConstants.GetInt(262500)][StringTable.GetString(4764415)].ToString()) + Token027.ToDouble(arrDistance[IntConstants.GetInt(262504)]);
                 strSignF[indexF] = SingletonHolder0232.DoubleToString(ref distance);
                 return strSign;
             }
@@ -191,10 +191,10 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public bool UploadImageExists(string DbName,string BillNumberID)
         {
-            StringBuilder strSql = MapleForge.CreateStringBuilder();
-            StaticHolder089.Append(strSql, StringTable.GetString(5117101));
-            StaticHolder089.Append(strSql, StringFormatter.BuildSelectSql(StringTable.GetString(5117184), EscapeSqlText(BillNumberID), StringTable.GetString(7386)));
-            return SingletonHolder0522.Exists(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql));
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(StringTable.GetString(5117101));
+            strSql.Append(string.Concat(StringTable.GetString(5117184), EscapeSqlText(BillNumberID), StringTable.GetString(7386)));
+            return SingletonHolder0522.Exists(InstanceHolder1363.GetDbHelper(DbName), strSql.ToString());
         } 
         #endregion
 
@@ -205,9 +205,9 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public DataTable GetImageTypeById(string DbName,string id)
         {
-            DataTable dt = SingletonHolder0573.CreateDataTable();
-            string strSql = StringFormatter.BuildSelectSql(StringTable.GetString(5117415), EscapeSqlText(id), StringTable.GetString(5117549));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(262608));
+            DataTable dt = new DataTable();
+            string strSql = string.Concat(StringTable.GetString(5117415), EscapeSqlText(id), StringTable.GetString(5117549));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(262608)];
         }
         #endregion
 

@@ -15,9 +15,9 @@ namespace DBUtility.PhoneInterface
 
             string sql = StringTable.GetString(1456165);
             
-            DataTable back = SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(sql), SingletonHolder0573.GetParameters());
+            DataTable back = SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), sql.ToString(), new DataTable());
           
-            return InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(back), IntConstants.GetInt(264832)), StringTable.GetString(253272)));
+            return back.Rows[IntConstants.GetInt(264832)][StringTable.GetString(253272)].ToString();
 
         }
 
@@ -38,7 +38,7 @@ namespace DBUtility.PhoneInterface
             objArray[IntConstants.GetInt(265004)] = EventName?.Replace("'", "''");
             objArray[IntConstants.GetInt(265008)] = EventDetailID?.Replace("'", "''");
 
-            string sql = SingletonSentinel039.BuildSql(sqlStr, objArray);
+            string sql = string.Format(sqlStr, objArray);
 
             return (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), sql) > IntConstants.GetInt(265012) ? IntConstants.GetInt(265020) : IntConstants.GetInt(265016)) != 0;
         }

@@ -23,17 +23,17 @@ namespace DBUtility.PhoneInterface
             string tableName1 = "";
             var bill = SingletonSentinel087.GetValue(back);
 
-            string nameSql = StringFormatter.BuildSelectSql(StringTable.GetString(5245968), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(1928));
-            DataTable nameTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), nameSql)), IntConstants.GetInt(266900));
-            tableName = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(nameTable), IntConstants.GetInt(266904)), StringTable.GetString(804958)));
+            string nameSql = string.Concat(StringTable.GetString(5245968), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(1928));
+            DataTable nameTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), nameSql).Tables[IntConstants.GetInt(266900)];
+            tableName = nameTable.Rows[IntConstants.GetInt(266904)][StringTable.GetString(804958)].ToString();
 
-            string userSql = StringFormatter.BuildSelectSql(StringTable.GetString(5246079), EscapeSqlText(SingletonSentinel093.GetValue(bill)), StringTable.GetString(1928));
+            string userSql = string.Concat(StringTable.GetString(5246079), EscapeSqlText(SingletonSentinel093.GetValue(bill)), StringTable.GetString(1928));
             if (InstanceHolder147.AreEqual(InstanceHolder0652.GetValue(back), StringTable.GetString(4000)))
             {
-                userSql = StringFormatter.BuildSelectSql(StringTable.GetString(5246178), EscapeSqlText(SingletonSentinel093.GetValue(bill)), StringTable.GetString(1928));
+                userSql = string.Concat(StringTable.GetString(5246178), EscapeSqlText(SingletonSentinel093.GetValue(bill)), StringTable.GetString(1928));
             }
-            DataTable userTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), userSql)), IntConstants.GetInt(266908));
-            tableName1 = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(userTable), IntConstants.GetInt(266912)), StringTable.GetString(229574)));
+            DataTable userTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), userSql).Tables[IntConstants.GetInt(266908)];
+            tableName1 = userTable.Rows[IntConstants.GetInt(266912)][StringTable.GetString(229574)].ToString();
 
             string billTable = StringTable.GetString(5246305);
             object[] objArr = ObjectArrayFactory.CreateArray(IntConstants.GetInt(266916));
@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface
             objArr[IntConstants.GetInt(266976)] = EscapeSqlText(InstanceHolder0912.GetValue(bill));
             objArr[IntConstants.GetInt(266980)] = EscapeSqlText(SelfHolder030.GetValue(bill));
             objArr[IntConstants.GetInt(266984)] = EscapeSqlText(PebbleLodge.GetValue(bill));
-            string sql = SingletonSentinel039.BuildSql(billTable, objArr);
+            string sql = string.Format(billTable, objArr);
 
             string sql2 = "";
             var codes = SingletonHolder1386.GetValue(back);
@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
                 objArr3[IntConstants.GetInt(267012)] = "";
                 objArr3[IntConstants.GetInt(267016)] = EscapeSqlText(InstanceHolder124.GetValue(code));
                 objArr3[IntConstants.GetInt(267020)] = EscapeSqlText(SingletonHolder0175.GetValue(code));
-                sql2 = SingletonHolder0104.Concat(previous, SingletonSentinel039.BuildSql(codeTable, objArr3));
+                sql2 = SingletonHolder0104.Concat(previous, string.Format(codeTable, objArr3));
             }
 
             List<string> Sql = HarborLodge.CreateList();
@@ -93,24 +93,24 @@ namespace DBUtility.PhoneInterface
                 return IntConstants.GetInt(267044) != 0;
             }
 
-            string CodeSql = RiverAtlas.Concat(StringTable.GetString(5251993), EscapeSqlText(InstanceHolder0092.GetValue(bill)));
-            DataTable dataTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), CodeSql)), IntConstants.GetInt(267048));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)) > IntConstants.GetInt(267052))
+            string CodeSql = string.Format(StringTable.GetString(5251993), EscapeSqlText(InstanceHolder0092.GetValue(bill)));
+            DataTable dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), CodeSql).Tables[IntConstants.GetInt(267048)];
+            if (dataTable.Rows.Count > IntConstants.GetInt(267052))
             {
                 string alist = "";
-                for (int i = IntConstants.GetInt(267056); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)); i = i + IntConstants.GetInt(267060))
+                for (int i = IntConstants.GetInt(267056); i < dataTable.Rows.Count; i = i + IntConstants.GetInt(267060))
                 {
-                    string kind = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), i), StringTable.GetString(5252651)));
-                    if (InternalHolder122.IsEqual(kind, StringTable.GetString(913)))
+                    string kind = dataTable.Rows[i][StringTable.GetString(5252651)].ToString();
+                    if (string.Equals(kind, StringTable.GetString(913)))
                     {
-                        string rowValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), i), StringTable.GetString(9630)));
-                        alist = SingletonHolder0104.Concat(alist, DefaultHolder44.Concat(StringTable.GetString(5252672), EscapeSqlText(rowValue), EscapeSqlText(InstanceHolder0092.GetValue(bill))));
+                        string rowValue = dataTable.Rows[i][StringTable.GetString(9630)].ToString();
+                        alist = SingletonHolder0104.Concat(alist, string.Format(StringTable.GetString(5252672), EscapeSqlText(rowValue), EscapeSqlText(InstanceHolder0092.GetValue(bill))));
                     }
-                    kind = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), i), StringTable.GetString(5252651)));
-                    if (InternalHolder122.IsEqual(kind, StringTable.GetString(71442)))
+                    kind = dataTable.Rows[i][StringTable.GetString(5252651)].ToString();
+                    if (string.Equals(kind, StringTable.GetString(71442)))
                     {
-                        string rowValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), i), StringTable.GetString(9630)));
-                        alist = SingletonHolder0104.Concat(alist, DefaultHolder44.Concat(StringTable.GetString(5252830), EscapeSqlText(rowValue), EscapeSqlText(InstanceHolder0092.GetValue(bill))));
+                        string rowValue = dataTable.Rows[i][StringTable.GetString(9630)].ToString();
+                        alist = SingletonHolder0104.Concat(alist, string.Format(StringTable.GetString(5252830), EscapeSqlText(rowValue), EscapeSqlText(InstanceHolder0092.GetValue(bill))));
                     }
                 }
                 StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), alist);

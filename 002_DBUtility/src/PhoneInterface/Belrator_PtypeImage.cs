@@ -25,15 +25,15 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public DataTable CYGetList(string DbName, string xiwamaxtime)
         {
-            DataTable Result = SingletonHolder0573.GetDtModel();
+            DataTable Result = new DataTable();
             string TimeStr = "";
-            if (!StaticHolder079.IsEqual(EagerKeel.Trim(InstanceHolder0132.ToStringValue(xiwamaxtime)), ""))
+            if (!string.Equals(xiwamaxtime.ToString().Trim(), ""))
             {
-                TimeStr = StringFormatter.BuildSelectSql(StringTable.GetString(8923774), (xiwamaxtime ?? "").Replace("'", "''"), StringTable.GetString(7386));
+                TimeStr = string.Concat(StringTable.GetString(8923774), (xiwamaxtime ?? "").Replace("'", "''"), StringTable.GetString(7386));
             }
 
-            string StrSql = StringFormatter.BuildSelectSql(StringTable.GetString(8923813), TimeStr, StringTable.GetString(8923922));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), StrSql)), IntConstants.GetInt(341020));
+            string StrSql = string.Concat(StringTable.GetString(8923813), TimeStr, StringTable.GetString(8923922));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), StrSql).Tables[IntConstants.GetInt(341020)];
         }
     }
 }

@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
         public DataTable GetPhotoReplyList(string DbName, string BillID, string LoginID,string ImageTypeID)
         {
             string strSql = string.Format(StringTable.GetString(8929391), EscapeSql(BillID), EscapeSql(ImageTypeID));
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql)), 0);
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[0];
             return dt;
         }
 

@@ -16,10 +16,10 @@ namespace DBUtility.PhoneInterface
             string UserCode = StringTable.GetString(5302175); //账号
             // The password is derived from the signature carried in the request, so a request with
             // a different signature resolves to a different password for the same account.
-            string cPassword = RiverAtlas.GetUserCodePassWord(UserCode, Marker058.GetSignature(back));
+            string cPassword = string.Format(UserCode, Marker058.GetSignature(back));
             // The service address also comes from the request.
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(Marker104.DataTableQuery(InstanceHolder1363.GetDbHelper(
-                SingletonHolder1074.GetServiceAddress(back)), cPassword, IntConstants.GetInt(269092))), IntConstants.GetInt(269096));
+            return Marker104.DataTableQuery(InstanceHolder1363.GetDbHelper(
+                SingletonHolder1074.GetServiceAddress(back)), cPassword, IntConstants.GetInt(269092)).Tables[IntConstants.GetInt(269096)];
         }
     }
 }

@@ -10,11 +10,11 @@ namespace DBUtility.PhoneInterface
 		{
 			string text = string.Empty;
 			string source = StaticHolder014.GetTableSuffix(this, DbName);
-			if (InternalHolder122.IsEqual(source, StringTable.GetString(199587)))
+			if (string.Equals(source, StringTable.GetString(199587)))
 			{
 				text = StringTable.GetString(4807322);
 			}
-			else if (InternalHolder122.IsEqual(source, StringTable.GetString(4318733)))
+			else if (string.Equals(source, StringTable.GetString(4318733)))
 			{
 				text = "";
 			}
@@ -29,7 +29,7 @@ namespace DBUtility.PhoneInterface
 			totals[IntConstants.GetInt(256924)] = StringTable.GetString(4807584);
 			totals[IntConstants.GetInt(256928)] = usebtype;
 			totals[IntConstants.GetInt(256932)] = StringTable.GetString(14143);
-			string text2 = DefaultHolder44.Concat(InstanceHolder0523.JoinStrings(totals), @where, kwhere);
+			string text2 = string.Format(string.Concat(totals), @where, kwhere);
 
 			string[] goods = StringArrayFactory.CreateArray(IntConstants.GetInt(256936));
 			goods[IntConstants.GetInt(256940)] = StringTable.GetString(4809402);
@@ -45,7 +45,7 @@ namespace DBUtility.PhoneInterface
 			goods[IntConstants.GetInt(256980)] = StringTable.GetString(4813914);
 			goods[IntConstants.GetInt(256984)] = usebtype;
 			goods[IntConstants.GetInt(256988)] = StringTable.GetString(14143);
-			text2 = SingletonHolder0104.Concat(text2, DefaultHolder44.Concat(InstanceHolder0523.JoinStrings(goods), @where, kwhere));
+			text2 = SingletonHolder0104.Concat(text2, string.Format(string.Concat(goods), @where, kwhere));
 
 			string[] quantities = StringArrayFactory.CreateArray(IntConstants.GetInt(256992));
 			quantities[IntConstants.GetInt(256996)] = StringTable.GetString(4814342);
@@ -56,7 +56,7 @@ namespace DBUtility.PhoneInterface
 			quantities[IntConstants.GetInt(257016)] = text;
 			quantities[IntConstants.GetInt(257020)] = StringTable.GetString(4816768);
 			quantities[IntConstants.GetInt(257024)] = usebtype;
-			text2 = SingletonHolder0104.Concat(text2, DefaultHolder44.Concat(InstanceHolder0523.JoinStrings(quantities), @where, kwhere));
+			text2 = SingletonHolder0104.Concat(text2, string.Format(string.Concat(quantities), @where, kwhere));
 
 			string[] specials = StringArrayFactory.CreateArray(IntConstants.GetInt(257028));
 			specials[IntConstants.GetInt(257032)] = StringTable.GetString(4817234);
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
 			specials[IntConstants.GetInt(257052)] = text;
 			specials[IntConstants.GetInt(257056)] = StringTable.GetString(4820010);
 			specials[IntConstants.GetInt(257060)] = usebtype;
-			text2 = SingletonHolder0104.Concat(text2, SingletonSentinel140.Concat(InstanceHolder0523.JoinStrings(specials), @where, kwhere, whereatype1));
+			text2 = SingletonHolder0104.Concat(text2, string.Format(string.Concat(specials), @where, kwhere, whereatype1));
 
 			string[] waiting = StringArrayFactory.CreateArray(IntConstants.GetInt(257064));
 			waiting[IntConstants.GetInt(257068)] = StringTable.GetString(4820638);
@@ -86,7 +86,7 @@ namespace DBUtility.PhoneInterface
 			waiting[IntConstants.GetInt(257120)] = text;
 			waiting[IntConstants.GetInt(257124)] = StringTable.GetString(4832398);
 			waiting[IntConstants.GetInt(257128)] = usebtype;
-			text2 = SingletonHolder0104.Concat(text2, SingletonSentinel140.Concat(InstanceHolder0523.JoinStrings(waiting), @where, kwhere, whereatype7));
+			text2 = SingletonHolder0104.Concat(text2, string.Format(string.Concat(waiting), @where, kwhere, whereatype7));
 
 			string[] payments = StringArrayFactory.CreateArray(IntConstants.GetInt(257132));
 			payments[IntConstants.GetInt(257136)] = StringTable.GetString(4832856);
@@ -95,7 +95,7 @@ namespace DBUtility.PhoneInterface
 			payments[IntConstants.GetInt(257148)] = text;
 			payments[IntConstants.GetInt(257152)] = StringTable.GetString(4833944);
 			payments[IntConstants.GetInt(257156)] = usebtype;
-			text2 = SingletonHolder0104.Concat(text2, DefaultHolder44.Concat(InstanceHolder0523.JoinStrings(payments), @where, kwhere));
+			text2 = SingletonHolder0104.Concat(text2, string.Format(string.Concat(payments), @where, kwhere));
 
 			string[] amounts = StringArrayFactory.CreateArray(IntConstants.GetInt(257160));
 			amounts[IntConstants.GetInt(257164)] = StringTable.GetString(4834478);
@@ -104,7 +104,7 @@ namespace DBUtility.PhoneInterface
 			amounts[IntConstants.GetInt(257176)] = text;
 			amounts[IntConstants.GetInt(257180)] = StringTable.GetString(4835524);
 			amounts[IntConstants.GetInt(257184)] = usebtype;
-			text2 = SingletonHolder0104.Concat(text2, DefaultHolder44.Concat(InstanceHolder0523.JoinStrings(amounts), @where, kwhere));
+			text2 = SingletonHolder0104.Concat(text2, string.Format(string.Concat(amounts), @where, kwhere));
 
 			string[] specialBills = StringArrayFactory.CreateArray(IntConstants.GetInt(257188));
 			specialBills[IntConstants.GetInt(257192)] = StringTable.GetString(4836008);
@@ -117,7 +117,7 @@ namespace DBUtility.PhoneInterface
 			specialBills[IntConstants.GetInt(257220)] = text;
 			specialBills[IntConstants.GetInt(257224)] = StringTable.GetString(4843472);
 			specialBills[IntConstants.GetInt(257228)] = usebtype;
-			text2 = SingletonHolder0104.Concat(text2, SingletonSentinel140.Concat(InstanceHolder0523.JoinStrings(specialBills), @where, kwhere, whereatype3));
+			text2 = SingletonHolder0104.Concat(text2, string.Format(string.Concat(specialBills), @where, kwhere, whereatype3));
 
 			string[] details = StringArrayFactory.CreateArray(IntConstants.GetInt(257232));
 			details[IntConstants.GetInt(257236)] = StringTable.GetString(4843970);
@@ -129,7 +129,7 @@ namespace DBUtility.PhoneInterface
 			details[IntConstants.GetInt(257260)] = StringTable.GetString(4846312);
 			details[IntConstants.GetInt(257264)] = usebtype;
 			details[IntConstants.GetInt(257268)] = StringTable.GetString(14143);
-			text2 = SingletonHolder0104.Concat(text2, DefaultHolder44.Concat(InstanceHolder0523.JoinStrings(details), @where, kwhere));
+			text2 = SingletonHolder0104.Concat(text2, string.Format(string.Concat(details), @where, kwhere));
 
 			string[] receipts = StringArrayFactory.CreateArray(IntConstants.GetInt(257272));
 			receipts[IntConstants.GetInt(257276)] = StringTable.GetString(4846780);
@@ -154,7 +154,7 @@ namespace DBUtility.PhoneInterface
 			receipts[IntConstants.GetInt(257352)] = text;
 			receipts[IntConstants.GetInt(257356)] = StringTable.GetString(4857178);
 			receipts[IntConstants.GetInt(257360)] = usebtype;
-			text2 = SingletonHolder0104.Concat(text2, DefaultHolder44.Concat(InstanceHolder0523.JoinStrings(receipts), @where, kwhere));
+			text2 = SingletonHolder0104.Concat(text2, string.Format(string.Concat(receipts), @where, kwhere));
 
 			string[] returns = StringArrayFactory.CreateArray(IntConstants.GetInt(257364));
 			returns[IntConstants.GetInt(257368)] = StringTable.GetString(4857694);
@@ -163,7 +163,7 @@ namespace DBUtility.PhoneInterface
 			returns[IntConstants.GetInt(257380)] = text;
 			returns[IntConstants.GetInt(257384)] = StringTable.GetString(4858800);
 			returns[IntConstants.GetInt(257388)] = usebtype;
-			text2 = SingletonHolder0104.Concat(text2, DefaultHolder44.Concat(InstanceHolder0523.JoinStrings(returns), @where, kwhere));
+			text2 = SingletonHolder0104.Concat(text2, string.Format(string.Concat(returns), @where, kwhere));
 
 			string[] closing = StringArrayFactory.CreateArray(IntConstants.GetInt(257392));
 			closing[IntConstants.GetInt(257396)] = StringTable.GetString(4859286);
@@ -172,7 +172,7 @@ namespace DBUtility.PhoneInterface
 			closing[IntConstants.GetInt(257408)] = text;
 			closing[IntConstants.GetInt(257412)] = StringTable.GetString(4860344);
 			closing[IntConstants.GetInt(257416)] = usebtype;
-			text2 = SingletonHolder0104.Concat(text2, DefaultHolder44.Concat(InstanceHolder0523.JoinStrings(closing), @where, kwhere));
+			text2 = SingletonHolder0104.Concat(text2, string.Format(string.Concat(closing), @where, kwhere));
 			return text2;
 		}
 	}

@@ -15,7 +15,7 @@ namespace DBUtility.PhoneInterface
         public override System.Data.DataSet GetATypeGatherListReport(GetCollectionTotalSumReportObj back)
         {
             string result = string.Empty, wheres = "", Basesql1 = string.Empty, StationNo = string.Empty, ASumSql = "", ESumSql = "", SSumSql = "", option = string.Empty, yearMonth = StringTable.GetString(4318708);
-            if ((SelfHolder037.ToBoolean(Marker031.GetValue(back)) ? IntConstants.GetInt(247700) : (SelfHolder037.ToBoolean(Token135.GetValue(back)) ? 1 : 0)) == IntConstants.GetInt(247696))
+            if ((string.IsNullOrEmpty(Marker031.GetValue(back)) ? IntConstants.GetInt(247700) : (string.IsNullOrEmpty(Token135.GetValue(back)) ? 1 : 0)) == IntConstants.GetInt(247696))
             {
                 string[] rangeParts = StringArrayFactory.CreateArray(IntConstants.GetInt(247704));
                 rangeParts[IntConstants.GetInt(247708)] = wheres;
@@ -24,27 +24,27 @@ namespace DBUtility.PhoneInterface
                 rangeParts[IntConstants.GetInt(247720)] = StringTable.GetString(4314051);
                 rangeParts[IntConstants.GetInt(247724)] = EscapeSqlText(Token135.GetValue(back));
                 rangeParts[IntConstants.GetInt(247728)] = StringTable.GetString(7386);
-                wheres = InstanceHolder0523.JoinStrings(rangeParts);
+                wheres = string.Concat(rangeParts);
             }
-            if ((SelfHolder037.ToBoolean(FlagAccessor.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(247732))
+            if ((string.IsNullOrEmpty(FlagAccessor.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(247732))
             {
                 wheres = SingletonHolder0104.Concat(wheres, SingletonHolder0865.FormatCondition(this, StringTable.GetString(4314142), FlagAccessor.GetValue(back)));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0796.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(247736))
+            if ((string.IsNullOrEmpty(SingletonHolder0796.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(247736))
             {
                 wheres = SingletonHolder28.AppendCondition(wheres, StringTable.GetString(4314163), EscapeSqlText(SingletonHolder0796.GetValue(back)), StringTable.GetString(267125));
                 Basesql1 = SingletonHolder28.AppendCondition(Basesql1, StringTable.GetString(4314210), EscapeSqlText(SingletonHolder0796.GetValue(back)), StringTable.GetString(47756));
             }
-            if (InternalHolder122.IsEqual(SingletonHolder732.GetValue(back), StringTable.GetString(70850)))
+            if (string.Equals(SingletonHolder732.GetValue(back), StringTable.GetString(70850)))
             {
                 StationNo = StringTable.GetString(4314251);
             }
             option = StaticHolder014.GetOption(this, SingletonHolder1074.GetValue(back));
-            if (InternalHolder122.IsEqual(option, StringTable.GetString(199587)))
+            if (string.Equals(option, StringTable.GetString(199587)))
             {
                 yearMonth = StringTable.GetString(4318772);
             }
-            else if (InternalHolder122.IsEqual(option, StringTable.GetString(4318733)))
+            else if (string.Equals(option, StringTable.GetString(4318733)))
             {
                 yearMonth = StringTable.GetString(4318801);
             }
@@ -53,11 +53,11 @@ namespace DBUtility.PhoneInterface
                 yearMonth = StringTable.GetString(4318866);
             }
             string filterValue = Token146.GetFilterValue(this, SingletonHolder1074.GetValue(back));
-            if ((SelfHolder037.ToBoolean(filterValue) ? 1 : 0) == IntConstants.GetInt(247740))
+            if ((string.IsNullOrEmpty(filterValue) ? 1 : 0) == IntConstants.GetInt(247740))
             {
                 wheres = SingletonHolder28.AppendCondition(wheres, StringTable.GetString(4318895), filterValue, StringTable.GetString(27700));
             }
-            if (StaticHolder079.IsEqual(Marker058.GetValue(back), StringTable.GetString(139170)))
+            if (string.Equals(Marker058.GetValue(back), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(back), Marker058.GetValue(back));
                 ESumSql = SingletonHolder0104.Concat(ESumSql, SingletonHolder1294.BuildSumColumn(this, ENum, StringTable.GetString(3813515), StringTable.GetString(4314336), Marker058.GetValue(back)));
@@ -74,14 +74,14 @@ namespace DBUtility.PhoneInterface
             newArray[IntConstants.GetInt(247772)] = StringTable.GetString(4323744);
             newArray[IntConstants.GetInt(247776)] = ESumSql;
             newArray[IntConstants.GetInt(247780)] = StringTable.GetString(4324556);
-            string sqlFormat = InstanceHolder0523.JoinStrings(newArray);
+            string sqlFormat = string.Concat(newArray);
             object[] sqlArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(247784));
             sqlArgs[IntConstants.GetInt(247788)] = wheres;
             sqlArgs[IntConstants.GetInt(247792)] = Basesql1;
             sqlArgs[IntConstants.GetInt(247796)] = StationNo;
             sqlArgs[IntConstants.GetInt(247800)] = yearMonth;
-            result = SingletonSentinel039.BuildSql(sqlFormat, sqlArgs);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(result));
+            result = string.Format(sqlFormat, sqlArgs);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), result.ToString());
         }
     }
 }

@@ -15,14 +15,14 @@ namespace DBUtility.PhoneInterface
 			string text4 = string.Empty;
 			string text5 = string.Empty;
 			string text6 = string.Empty;
-			DateTime dateTime = SingletonHolder0636.GetNow();
+			DateTime dateTime = DateTime.Now;
 			string text7 = SingletonSentinel141.FormatDate(ref dateTime, StringTable.GetString(29762));
 			string text8 = string.Empty;
 			string text9 = string.Empty;
-			DataTable dataTable = SingletonHolder0573.CreateTable();
-			if (SelfHolder037.ToBoolean(SingletonHolder1462.GetValue(m)))
+			DataTable dataTable = new DataTable();
+			if (string.IsNullOrEmpty(SingletonHolder1462.GetValue(m)))
 			{
-				if (StaticHolder079.IsEqual(Marker058.GetValue(m), StringTable.GetString(139170)))
+				if (string.Equals(Marker058.GetValue(m), StringTable.GetString(139170)))
 				{
 					SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(m), Marker058.GetValue(m));
 					text3 = SingletonHolder1294.BuildWhere(this, this.SNum, StringTable.GetString(3813733), StringTable.GetString(4612808), Marker058.GetValue(m));
@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
 			{
 				text6 = SingletonHolder28.AppendCondition(text6, StringTable.GetString(4612825), InstanceHolder1442.Replace(SingletonHolder1462.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
 			}
-			if ((SelfHolder037.ToBoolean(SingletonHolder1346.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254664))
+			if ((string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254664))
 			{
 				text6 = SingletonHolder28.AppendCondition(text6, StringTable.GetString(4612864), InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
 			}
@@ -41,9 +41,9 @@ namespace DBUtility.PhoneInterface
 			{
 				text9 = StringTable.GetString(4612901);
 				dataTable = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text9);
-				if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)) > IntConstants.GetInt(254668))
+				if (dataTable.Rows.Count > IntConstants.GetInt(254668))
 				{
-					text10 = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(254672)), StringTable.GetString(253272)));
+					text10 = dataTable.Rows[IntConstants.GetInt(254672)][StringTable.GetString(253272)].ToString();
 				}
 			}
 			if (SingletonHolder0856.Matches(text10, StringTable.GetString(253293)))
@@ -57,20 +57,20 @@ namespace DBUtility.PhoneInterface
 			string text11 = string.Empty;
 			text9 = StringTable.GetString(4613297);
 			dataTable = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text9);
-			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)) > IntConstants.GetInt(254676))
+			if (dataTable.Rows.Count > IntConstants.GetInt(254676))
 			{
-				text11 = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(254680)), StringTable.GetString(253272)));
+				text11 = dataTable.Rows[IntConstants.GetInt(254680)][StringTable.GetString(253272)].ToString();
 			}
 			string text12 = string.Empty;
 			text9 = StringTable.GetString(4613501);
 			dataTable = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text9);
-			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable)) > IntConstants.GetInt(254684))
+			if (dataTable.Rows.Count > IntConstants.GetInt(254684))
 			{
-				text12 = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(254688)), StringTable.GetString(253272)));
+				text12 = dataTable.Rows[IntConstants.GetInt(254688)][StringTable.GetString(253272)].ToString();
 			}
-			if (InternalHolder122.IsEqual(text11, StringTable.GetString(253293)))
+			if (string.Equals(text11, StringTable.GetString(253293)))
 			{
-				if (InternalHolder122.IsEqual(text12, StringTable.GetString(253293)))
+				if (string.Equals(text12, StringTable.GetString(253293)))
 				{
 					text12 = StringTable.GetString(4613695);
 				}
@@ -79,7 +79,7 @@ namespace DBUtility.PhoneInterface
 					text12 = StringTable.GetString(4614049);
 				}
 			}
-			else if (InternalHolder122.IsEqual(text12, StringTable.GetString(253293)))
+			else if (string.Equals(text12, StringTable.GetString(253293)))
 			{
 				text12 = StringTable.GetString(4614361);
 			}
@@ -87,12 +87,12 @@ namespace DBUtility.PhoneInterface
 			{
 				text12 = StringTable.GetString(4614669);
 			}
-			if (InstanceHolder147.AreEqual(text8, StringFormatter.BuildSelectSql(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
+			if (InstanceHolder147.AreEqual(text8, string.Concat(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
 			{
-				text = SingletonSentinel039.BuildSql(StringTable.GetString(4614935), ObjectArrayFactory.CreateArray(IntConstants.GetInt(254692)));
-				text2 = RiverAtlas.Concat(SingletonHolder0104.Concat(text12, StringTable.GetString(4616601)), SumTotal);
+				text = string.Format(StringTable.GetString(4614935), ObjectArrayFactory.CreateArray(IntConstants.GetInt(254692)));
+				text2 = string.Format(SingletonHolder0104.Concat(text12, StringTable.GetString(4616601)), SumTotal);
 				text4 = SingletonHolder0584.Check(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), StringTable.GetString(4617023)) ? StringTable.GetString(4617056) : "";
-				text3 = SingletonHolder0104.Concat(text3, DefaultHolder44.Format(StringTable.GetString(4617870), text7, text4));
+				text3 = SingletonHolder0104.Concat(text3, string.Format(StringTable.GetString(4617870), text7, text4));
 			}
 			else
 			{
@@ -104,65 +104,65 @@ namespace DBUtility.PhoneInterface
 			parameter[IntConstants.GetInt(254704)] = text2;
 			parameter[IntConstants.GetInt(254708)] = text3;
 			parameter[IntConstants.GetInt(254712)] = text6;
-			text5 = SingletonSentinel039.BuildSql(st, parameter);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text5)), IntConstants.GetInt(254716));
+			text5 = string.Format(st, parameter);
+			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text5).Tables[IntConstants.GetInt(254716)];
 		}
 
 		public override DataTable BillBodyGetPTypeSerial(BillBodyGetPTypeSerialObject m)
 		{
 			string text = string.Empty;
 			string text2 = string.Empty;
-			if ((SelfHolder037.ToBoolean(InstanceHolder079.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254720))
+			if ((string.IsNullOrEmpty(InstanceHolder079.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254720))
 			{
 				text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630125), EscapeSqlText(InstanceHolder079.GetValue(m)), StringTable.GetString(7386));
 			}
-			if ((SelfHolder037.ToBoolean(Holder102.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254724))
+			if ((string.IsNullOrEmpty(Holder102.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254724))
 			{
 				text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630164), EscapeSqlText(Holder102.GetValue(m)), StringTable.GetString(7386));
 			}
 			if (InternalHolder114.Check(this, SingletonHolder1074.GetValue(m)))
 			{
-				if ((SelfHolder037.ToBoolean(IrisAtlas.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254728))
+				if ((string.IsNullOrEmpty(IrisAtlas.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254728))
 				{
 					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630201), EscapeSqlText(IrisAtlas.GetValue(m)), StringTable.GetString(7386));
 				}
-				if ((SelfHolder037.ToBoolean(SingletonHolder0924.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254732))
+				if ((string.IsNullOrEmpty(SingletonHolder0924.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254732))
 				{
 					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630236), EscapeSqlText(SingletonHolder0924.GetValue(m)), StringTable.GetString(7386));
 				}
-				if ((SelfHolder037.ToBoolean(SingletonHolder0712.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254736))
+				if ((string.IsNullOrEmpty(SingletonHolder0712.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254736))
 				{
 					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630273), EscapeSqlText(SingletonHolder0712.GetValue(m)), StringTable.GetString(1928));
 				}
-				if ((SelfHolder037.ToBoolean(InstanceHolder0353.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254740))
+				if ((string.IsNullOrEmpty(InstanceHolder0353.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254740))
 				{
 					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630320), EscapeSqlText(InstanceHolder0353.GetValue(m)), StringTable.GetString(1928));
 				}
-				if ((SelfHolder037.ToBoolean(HollowDais.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254744))
+				if ((string.IsNullOrEmpty(HollowDais.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254744))
 				{
 					text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4630359), EscapeSqlText(HollowDais.GetValue(m)), StringTable.GetString(1928));
 				}
 			}
-			text = DefaultHolder44.Format(StringTable.GetString(4630402), EscapeSqlText(Holder055.GetValue(m)), text2);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text)), IntConstants.GetInt(254748));
+			text = string.Format(StringTable.GetString(4630402), EscapeSqlText(Holder055.GetValue(m)), text2);
+			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text).Tables[IntConstants.GetInt(254748)];
 		}
 
 		public override DataTable GetPTypeStockCargoQty(GetPTypeStockCargoQtyObject model)
 		{
 			string text = string.Empty;
-			if ((SelfHolder037.ToBoolean(InstanceHolder0082.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254752))
+			if ((string.IsNullOrEmpty(InstanceHolder0082.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254752))
 			{
 				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630658), InstanceHolder0082.GetValue(model), StringTable.GetString(7386));
 			}
-			if ((SelfHolder037.ToBoolean(ProtectedHolder136.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254756))
+			if ((string.IsNullOrEmpty(ProtectedHolder136.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254756))
 			{
 				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630697), EscapeSqlText(ProtectedHolder136.GetValue(model)), StringTable.GetString(1928));
 			}
-			if ((SelfHolder037.ToBoolean(InstanceHolder0872.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254760))
+			if ((string.IsNullOrEmpty(InstanceHolder0872.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254760))
 			{
 				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630736), InstanceHolder1442.Replace(InstanceHolder0872.GetValue(model), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
 			}
-			if ((SelfHolder037.ToBoolean(BriskLantern.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254764))
+			if ((string.IsNullOrEmpty(BriskLantern.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254764))
 			{
 				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630781), InstanceHolder1442.Replace(BriskLantern.GetValue(model), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
 			}
@@ -172,8 +172,8 @@ namespace DBUtility.PhoneInterface
 			parameter[IntConstants.GetInt(254780)] = StringTable.GetString(4632314);
 			parameter[IntConstants.GetInt(254784)] = EscapeSqlText(ProtectedHolder136.GetValue(model));
 			parameter[IntConstants.GetInt(254788)] = StringTable.GetString(4632896);
-			string text2 = RiverAtlas.Concat(InstanceHolder0523.JoinStrings(parameter), text);
-			return SingletonHolder0995.Fill(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(text2), SingletonHolder0573.CreateTable());
+			string text2 = string.Format(string.Concat(parameter), text);
+			return SingletonHolder0995.Fill(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), text2.ToString(), new DataTable());
 		}
 	}
 }

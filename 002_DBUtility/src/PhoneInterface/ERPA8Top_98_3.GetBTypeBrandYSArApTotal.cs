@@ -10,18 +10,18 @@ namespace DBUtility.PhoneInterface
     {
         public override DataTable GetBTypeBrandYSArApTotal(Model.JsonClass.BTypeBrandYSArApSumTotal uPback, ref string SumBeforeTotal, ref string SumAddTotal, ref string SumReduceTotal, ref string SumTotal, ref int count, int pageSize, int pageIndex)
         {
-            string sWhere = StringFormatter.BuildSelectSql(StringTable.GetString(4889746), InstanceHolder0422.Get(uPback), StringTable.GetString(1928));
-            if ((SelfHolder037.ToBoolean(Holder072.Get(uPback)) ? 1 : 0) == IntConstants.GetInt(257736))
+            string sWhere = string.Concat(StringTable.GetString(4889746), InstanceHolder0422.Get(uPback), StringTable.GetString(1928));
+            if ((string.IsNullOrEmpty(Holder072.Get(uPback)) ? 1 : 0) == IntConstants.GetInt(257736))
             {
                 sWhere = SingletonHolder28.AppendCondition(sWhere, StringTable.GetString(4889898), Holder072.Get(uPback), StringTable.GetString(27700));
             }
 
-            if ((SelfHolder037.ToBoolean(SelfHolder105.Get(uPback)) ? 1 : 0) == IntConstants.GetInt(257740))
+            if ((string.IsNullOrEmpty(SelfHolder105.Get(uPback)) ? 1 : 0) == IntConstants.GetInt(257740))
             {
                 sWhere = SingletonHolder28.AppendCondition(sWhere, StringTable.GetString(4889945), SelfHolder105.Get(uPback), StringTable.GetString(1928));
             }
             string sWhere2 = "";
-            if (StaticHolder079.IsEqual(SingletonHolder0125.Get(uPback), StringTable.GetString(139170)))
+            if (string.Equals(SingletonHolder0125.Get(uPback), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, InstanceHolder0673.Get(uPback), SingletonHolder0125.Get(uPback));
 
@@ -39,27 +39,27 @@ namespace DBUtility.PhoneInterface
             ssss[IntConstants.GetInt(257772)] = StringTable.GetString(4895246);
             ssss[IntConstants.GetInt(257776)] = sWhere2;
             ssss[IntConstants.GetInt(257780)] = StringTable.GetString(4896272);
-            string sLindSql = DefaultHolder44.Format(InstanceHolder0523.JoinStrings(ssss), SingletonHolder78.Get(uPback), sWhere);//二次拼接
+            string sLindSql = string.Format(string.Concat(ssss), SingletonHolder78.Get(uPback), sWhere);//二次拼接
 
-            string sSumSql = DefaultHolder44.Format(StringTable.GetString(4896472), sLindSql, StaticHolder015.Get(uPback));
-            string sPageSql = SingletonSentinel140.Format(StringTable.GetString(4897436), sLindSql, StaticHolder015.Get(uPback), SingletonHolder78.Get(uPback));
+            string sSumSql = string.Format(StringTable.GetString(4896472), sLindSql, StaticHolder015.Get(uPback));
+            string sPageSql = string.Format(StringTable.GetString(4897436), sLindSql, StaticHolder015.Get(uPback), SingletonHolder78.Get(uPback));
             string sOrder = string.Empty;
-            if (InternalHolder122.IsEqual(Marker078.Get(uPback), StringTable.GetString(913)))
+            if (string.Equals(Marker078.Get(uPback), StringTable.GetString(913)))
             {
                 sOrder = StringTable.GetString(4898502);
             }
 
-            string StrSQL = SingletonSentinel140.Format(StringTable.GetString(4898533), sSumSql, sPageSql, sOrder);
-            string sTotalSql = RiverAtlas.Format(StringTable.GetString(4900285), StrSQL);
+            string StrSQL = string.Format(StringTable.GetString(4898533), sSumSql, sPageSql, sOrder);
+            string sTotalSql = string.Format(StringTable.GetString(4900285), StrSQL);
 
-            DataTable dtTotal = SingletonHolder0573.CreateTable();
-            dtTotal = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.Get(uPback)), sTotalSql)), IntConstants.GetInt(257784));
-            SumBeforeTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtTotal), IntConstants.GetInt(257788)), StringTable.GetString(4900549)));
-            SumAddTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtTotal), IntConstants.GetInt(257792)), StringTable.GetString(4900578)));
-            SumReduceTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtTotal), IntConstants.GetInt(257796)), StringTable.GetString(4900601)));
-            SumTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtTotal), IntConstants.GetInt(257800)), StringTable.GetString(4200007)));
+            DataTable dtTotal = new DataTable();
+            dtTotal = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.Get(uPback)), sTotalSql).Tables[IntConstants.GetInt(257784)];
+            SumBeforeTotal = dtTotal.Rows[IntConstants.GetInt(257788)][StringTable.GetString(4900549)].ToString();
+            SumAddTotal = dtTotal.Rows[IntConstants.GetInt(257792)][StringTable.GetString(4900578)].ToString();
+            SumReduceTotal = dtTotal.Rows[IntConstants.GetInt(257796)][StringTable.GetString(4900601)].ToString();
+            SumTotal = dtTotal.Rows[IntConstants.GetInt(257800)][StringTable.GetString(4200007)].ToString();
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.Get(uPback)), InstanceHolder0132.ToStringValue(StrSQL))), IntConstants.GetInt(257808));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.Get(uPback)), StrSQL.ToString()).Tables[IntConstants.GetInt(257808)];
         }
 
 
@@ -69,20 +69,20 @@ namespace DBUtility.PhoneInterface
         /// <param name="beforeTotal">合计前</param> 
         public override DataTable GetBTypeBrandYSArApTotalDetail(Model.JsonClass.BTypeBrandYSArApTotalDetail uPback, ref string beforeTotal, ref int count, int pageSize, int pageIndex)
         {
-            DataTable dt = SingletonHolder0573.CreateTable();
-            string sWhere = StringFormatter.BuildSelectSql(StringTable.GetString(4889746), InstanceHolder008.Get(uPback), StringTable.GetString(1928));
-            if ((SelfHolder037.ToBoolean(ProtectedHolder045.Get(uPback)) ? 1 : 0) == IntConstants.GetInt(257812))
+            DataTable dt = new DataTable();
+            string sWhere = string.Concat(StringTable.GetString(4889746), InstanceHolder008.Get(uPback), StringTable.GetString(1928));
+            if ((string.IsNullOrEmpty(ProtectedHolder045.Get(uPback)) ? 1 : 0) == IntConstants.GetInt(257812))
             {
                 sWhere = SingletonHolder28.AppendCondition(sWhere, StringTable.GetString(4900630), ProtectedHolder045.Get(uPback), StringTable.GetString(27700));
             }
 
-            if ((SelfHolder037.ToBoolean(SummitForge.Get(uPback)) ? 1 : 0) == IntConstants.GetInt(257816))
+            if ((string.IsNullOrEmpty(SummitForge.Get(uPback)) ? 1 : 0) == IntConstants.GetInt(257816))
             {
                 sWhere = SingletonHolder28.AppendCondition(sWhere, StringTable.GetString(4889945), SummitForge.Get(uPback), StringTable.GetString(1928));
             }
            
             string sWhere2 = "";
-            if (StaticHolder079.IsEqual(SingletonHolder592.Get(uPback), StringTable.GetString(139170)))
+            if (string.Equals(SingletonHolder592.Get(uPback), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonSentinel097.Get(uPback), SingletonHolder592.Get(uPback));
 
@@ -100,16 +100,16 @@ namespace DBUtility.PhoneInterface
             ssss[IntConstants.GetInt(257848)] = StringTable.GetString(4895246);
             ssss[IntConstants.GetInt(257852)] = sWhere2;
             ssss[IntConstants.GetInt(257856)] = StringTable.GetString(4896272);
-            string sLindSql = DefaultHolder44.Format(InstanceHolder0523.JoinStrings(ssss), BriskRampart.Get(uPback), sWhere);//二次拼接
+            string sLindSql = string.Format(string.Concat(ssss), BriskRampart.Get(uPback), sWhere);//二次拼接
 
-            string sTotalSql = DefaultHolder44.Format(StringTable.GetString(4909789), sLindSql, StaticHolder074.Get(uPback));
-            string sPageSql = SingletonSentinel140.Format(StringTable.GetString(4910371), sLindSql, StaticHolder074.Get(uPback), BriskRampart.Get(uPback));
-            string StrSQL = RiverAtlas.Format(StringTable.GetString(4911433), sPageSql);
+            string sTotalSql = string.Format(StringTable.GetString(4909789), sLindSql, StaticHolder074.Get(uPback));
+            string sPageSql = string.Format(StringTable.GetString(4910371), sLindSql, StaticHolder074.Get(uPback), BriskRampart.Get(uPback));
+            string StrSQL = string.Format(StringTable.GetString(4911433), sPageSql);
 
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.Get(uPback)), sTotalSql)), IntConstants.GetInt(257860));
-            beforeTotal = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetColumnByIndex(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(257864)), IntConstants.GetInt(257868)));
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.Get(uPback)), sTotalSql).Tables[IntConstants.GetInt(257860)];
+            beforeTotal = SingletonHolder0414.GetColumnByIndex(dt.Rows[IntConstants.GetInt(257864)], IntConstants.GetInt(257868)).ToString();
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.Get(uPback)), InstanceHolder0132.ToStringValue(StrSQL))), IntConstants.GetInt(257876));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.Get(uPback)), StrSQL.ToString()).Tables[IntConstants.GetInt(257876)];
         }
     }
 }

@@ -29,11 +29,11 @@ namespace DBUtility.PhoneInterface
 			{
 				business = string.Concat(business, base.EmplClient(StringTable.GetString(4300511), back.EmplCode));
 			}
-			if (InternalHolder122.IsEqual(back.QueryType, StringTable.GetString(70850)))
+			if (string.Equals(back.QueryType, StringTable.GetString(70850)))
 			{
 				express = StringTable.GetString(4300534);
 			}
-			if (StaticHolder079.IsEqual(back.ClientCode, StringTable.GetString(139170)))
+			if (string.Equals(back.ClientCode, StringTable.GetString(139170)))
 			{
 				base.QueryedUserClient(back.Account, back.ClientCode);
 				business2 = string.Concat(
@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
 			objects[4] = business3;
 			objects[5] = business4;
 			string business6 = string.Format(business5, objects);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(back.Account), InstanceHolder0132.ToStringValue(business6)), 0));
+			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(back.Account), business6.ToString()), 0));
 		}
 
 		public override DataSet GetCollectionTotalDetailReport(GetCollectionTotalSumReportObj back)
@@ -85,11 +85,11 @@ namespace DBUtility.PhoneInterface
 				business = SingletonHolder28.AppendCondition(business, StringTable.GetString(4314163), back.Area.Replace("'", "''"), StringTable.GetString(267125));
 				business2 = SingletonHolder28.AppendCondition(business2, StringTable.GetString(4314210), back.Area.Replace("'", "''"), StringTable.GetString(47756));
 			}
-			if (InternalHolder122.IsEqual(back.QueryType, StringTable.GetString(70850)))
+			if (string.Equals(back.QueryType, StringTable.GetString(70850)))
 			{
 				business3 = StringTable.GetString(4314251);
 			}
-			if (StaticHolder079.IsEqual(back.ClientCode, StringTable.GetString(139170)))
+			if (string.Equals(back.ClientCode, StringTable.GetString(139170)))
 			{
 				base.QueryedUserClient(back.Account, back.ClientCode);
 				business5 = string.Concat(
@@ -110,7 +110,7 @@ namespace DBUtility.PhoneInterface
 			back2[7] = business5;
 			back2[8] = StringTable.GetString(4318362);
 			express = string.Format(string.Concat(back2), business, business2, business3);
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(back.Account), InstanceHolder0132.ToStringValue(express));
+			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(back.Account), express.ToString());
 		}
 	}
 }

@@ -22,7 +22,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetOrderReportOfBType(GetOrderReportOfBTypeObject back, ref int pageSize, ref int pageIndex, ref string SumOrderQty, ref string SumReachQty, ref string SumUnQty, ref string SumOrderTotal, ref string SumReachTotal, ref string SumUnTotal)
         {
             string TppType = StringTable.GetString(4534972);
-            if (SelfHolder037.ToBoolean(InstanceHolder0352.GetValue(back)) ? IntConstants.GetInt(253108) != 0 : (SelfHolder037.ToBoolean(ProtectedHolder111.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(253104))
+            if (string.IsNullOrEmpty(InstanceHolder0352.GetValue(back)) ? IntConstants.GetInt(253108) != 0 : (string.IsNullOrEmpty(ProtectedHolder111.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(253104))
             {
                 string[] cmd = StringArrayFactory.CreateStringArray(IntConstants.GetInt(253112));
                 cmd[IntConstants.GetInt(253116)] = TppType;
@@ -31,9 +31,9 @@ namespace DBUtility.PhoneInterface
                 cmd[IntConstants.GetInt(253128)] = StringTable.GetString(47559);
                 cmd[IntConstants.GetInt(253132)] = EscapeSqlText(ProtectedHolder111.GetValue(back));
                 cmd[IntConstants.GetInt(253136)] = StringTable.GetString(7386);
-                TppType = InstanceHolder0523.JoinStrings(cmd);
+                TppType = string.Concat(cmd);
             }
-            if (InternalHolder122.IsEqual(SingletonHolder622.GetValue(back), StringTable.GetString(70850)))
+            if (string.Equals(SingletonHolder622.GetValue(back), StringTable.GetString(70850)))
             {
                 TppType = SingletonHolder0104.Concat(TppType, StringTable.GetString(4535078));
             }
@@ -50,33 +50,33 @@ namespace DBUtility.PhoneInterface
             string ReplenishSum = StringTable.GetString(14143);
             string PickAnomalySum = StringTable.GetString(14143);
             string OutAnomalySum = StringTable.GetString(14143);
-            if (InternalHolder122.IsEqual(Marker058.GetValue(back), StringTable.GetString(38968))) { }
+            if (string.Equals(Marker058.GetValue(back), StringTable.GetString(38968))) { }
             else
             {
-                if (StaticHolder079.IsEqual(BNum, StringTable.GetString(913)))
+                if (string.Equals(BNum, StringTable.GetString(913)))
                 {
                     ReachCount = StringTable.GetString(4535204);
-                    ReachSum = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4513484));
+                    ReachSum = string.Concat(StringTable.GetString(4513447), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4513484));
                 }
-                if (StaticHolder079.IsEqual(KNum, StringTable.GetString(913)))
+                if (string.Equals(KNum, StringTable.GetString(913)))
                 {
                     OrderCount = StringTable.GetString(4535329);
-                    OrderSum = StringFormatter.BuildSelectSql(StringTable.GetString(4535450), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4535487));
+                    OrderSum = string.Concat(StringTable.GetString(4535450), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4535487));
                 }
-                if (StaticHolder079.IsEqual(ENum, StringTable.GetString(913)))
+                if (string.Equals(ENum, StringTable.GetString(913)))
                 {
                     ReplenishCount = StringTable.GetString(4535530);
-                    ReplenishSum = StringFormatter.BuildSelectSql(StringTable.GetString(4535647), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4535682));
+                    ReplenishSum = string.Concat(StringTable.GetString(4535647), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4535682));
                 }
-                if (StaticHolder079.IsEqual(PNum, StringTable.GetString(913)))
+                if (string.Equals(PNum, StringTable.GetString(913)))
                 {
                     PickAnomalyCount = StringTable.GetString(4535723);
-                    PickAnomalySum = StringFormatter.BuildSelectSql(StringTable.GetString(4535846), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4535881));
+                    PickAnomalySum = string.Concat(StringTable.GetString(4535846), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4535881));
                 }
-                if (StaticHolder079.IsEqual(SNum, StringTable.GetString(913)))
+                if (string.Equals(SNum, StringTable.GetString(913)))
                 {
                     OutAnomalyCount = StringTable.GetString(4535922);
-                    OutAnomalySum = StringFormatter.BuildSelectSql(StringTable.GetString(4536039), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4536074));
+                    OutAnomalySum = string.Concat(StringTable.GetString(4536039), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(4536074));
                 }
             }
             string[] cmd2 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(253140));
@@ -85,33 +85,33 @@ namespace DBUtility.PhoneInterface
             cmd2[IntConstants.GetInt(253152)] = ReplenishCount;
             cmd2[IntConstants.GetInt(253156)] = PickAnomalyCount;
             cmd2[IntConstants.GetInt(253160)] = OutAnomalyCount;
-            string UnCountSql = InstanceHolder0523.JoinStrings(cmd2);
+            string UnCountSql = string.Concat(cmd2);
             string[] cmd3 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(253164));
             cmd3[IntConstants.GetInt(253168)] = ReachSum;
             cmd3[IntConstants.GetInt(253172)] = OrderSum;
             cmd3[IntConstants.GetInt(253176)] = ReplenishSum;
             cmd3[IntConstants.GetInt(253180)] = PickAnomalySum;
             cmd3[IntConstants.GetInt(253184)] = OutAnomalySum;
-            string UnSumSql = InstanceHolder0523.JoinStrings(cmd3);
+            string UnSumSql = string.Concat(cmd3);
             string ceSql = StringTable.GetString(4536115);
-            if (InternalHolder122.IsEqual(SelfHolder0772.GetValue(back), StringTable.GetString(9630)))
+            if (string.Equals(SelfHolder0772.GetValue(back), StringTable.GetString(9630)))
             {
-                if (InternalHolder122.IsEqual(NimbusLodge.GetValue(back), StringTable.GetString(70850)))
+                if (string.Equals(NimbusLodge.GetValue(back), StringTable.GetString(70850)))
                 {
                     ceSql = StringTable.GetString(4536156);
                 }
-                if (InternalHolder122.IsEqual(NimbusLodge.GetValue(back), StringTable.GetString(913)))
+                if (string.Equals(NimbusLodge.GetValue(back), StringTable.GetString(913)))
                 {
                     ceSql = StringTable.GetString(4536207);
                 }
             }
-            if (InternalHolder122.IsEqual(SelfHolder0772.GetValue(back), StringTable.GetString(4387903)))
+            if (string.Equals(SelfHolder0772.GetValue(back), StringTable.GetString(4387903)))
             {
-                if (InternalHolder122.IsEqual(NimbusLodge.GetValue(back), StringTable.GetString(70850)))
+                if (string.Equals(NimbusLodge.GetValue(back), StringTable.GetString(70850)))
                 {
                     ceSql = StringTable.GetString(4536256);
                 }
-                if (InternalHolder122.IsEqual(NimbusLodge.GetValue(back), StringTable.GetString(913)))
+                if (string.Equals(NimbusLodge.GetValue(back), StringTable.GetString(913)))
                 {
                     ceSql = StringTable.GetString(4536311);
                 }
@@ -124,10 +124,10 @@ namespace DBUtility.PhoneInterface
             cmd4[IntConstants.GetInt(253204)] = UnCountSql;
             cmd4[IntConstants.GetInt(253208)] = UnSumSql;
             cmd4[IntConstants.GetInt(253212)] = TppType;
-            string selectSql = SingletonSentinel039.BuildSql(storageSql, cmd4);
-            string selectSql2 = SingletonSentinel039.BuildSql(StringTable.GetString(4537680), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(253216)));
-            string ReachSql = SingletonSentinel039.BuildSql(StringTable.GetString(4539414), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(253220)));
-            selectSql2 = StringFormatter.BuildSelectSql(selectSql2, selectSql, StringTable.GetString(4541168));
+            string selectSql = string.Format(storageSql, cmd4);
+            string selectSql2 = string.Format(StringTable.GetString(4537680), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(253216)));
+            string ReachSql = string.Format(StringTable.GetString(4539414), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(253220)));
+            selectSql2 = string.Concat(selectSql2, selectSql, StringTable.GetString(4541168));
             SumOrderQty = StringTable.GetString(70850);
             SumReachQty = StringTable.GetString(70850);
             SumUnQty = StringTable.GetString(70850);
@@ -135,22 +135,22 @@ namespace DBUtility.PhoneInterface
             SumReachTotal = StringTable.GetString(70850);
             SumUnTotal = StringTable.GetString(70850);
 
-            DataTable dt_count = SingletonHolder0995.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(selectSql2), SingletonHolder0573.Create());
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt_count)) > IntConstants.GetInt(253224))
+            DataTable dt_count = SingletonHolder0995.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), selectSql2.ToString(), new DataTable());
+            if (dt_count.Rows.Count > IntConstants.GetInt(253224))
             {
-                SumOrderQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_count), IntConstants.GetInt(253228)), StringTable.GetString(4541183)));
-                SumReachQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_count), IntConstants.GetInt(253232)), StringTable.GetString(4541206)));
-                SumUnQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_count), IntConstants.GetInt(253236)), StringTable.GetString(4541229)));
-                SumOrderTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_count), IntConstants.GetInt(253240)), StringTable.GetString(4541246)));
-                SumReachTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_count), IntConstants.GetInt(253244)), StringTable.GetString(4541273)));
-                SumUnTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_count), IntConstants.GetInt(253248)), StringTable.GetString(4541300)));
+                SumOrderQty = dt_count.Rows[IntConstants.GetInt(253228)][StringTable.GetString(4541183)].ToString();
+                SumReachQty = dt_count.Rows[IntConstants.GetInt(253232)][StringTable.GetString(4541206)].ToString();
+                SumUnQty = dt_count.Rows[IntConstants.GetInt(253236)][StringTable.GetString(4541229)].ToString();
+                SumOrderTotal = dt_count.Rows[IntConstants.GetInt(253240)][StringTable.GetString(4541246)].ToString();
+                SumReachTotal = dt_count.Rows[IntConstants.GetInt(253244)][StringTable.GetString(4541273)].ToString();
+                SumUnTotal = dt_count.Rows[IntConstants.GetInt(253248)][StringTable.GetString(4541300)].ToString();
             }
             ReachSql = SingletonHolder28.AppendCondition(ReachSql, selectSql, StringTable.GetString(4541321), ceSql);
             Dictionary<string, object> dic = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.SetItem(dic, StringTable.GetString(7267), IntConstants.GetInt(253252) != 0);
-            SingletonSentinel021.SetItem(dic, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.SetItem(dic, StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(ReachSql), SingletonHolder0573.Create(), dic);
+            dic.Add(StringTable.GetString(7267), IntConstants.GetInt(253252) != 0);
+            dic.Add(StringTable.GetString(7292), pageIndex);
+            dic.Add(StringTable.GetString(7313), pageSize);
+            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), ReachSql.ToString(), new DataTable(), dic);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace DBUtility.PhoneInterface
             int info = IntConstants.GetInt(248004);
 
 
-                if (StaticHolder079.IsEqual(EagerKeel.Normalize(PTypeID).ToString(), ""))
+                if (string.Equals(PTypeID.Trim().ToString(), ""))
                 {
                     try
                     {
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
                     }
                 }
 
-                if (StaticHolder079.IsEqual(EagerKeel.Normalize(BTypeID).ToString(), ""))
+                if (string.Equals(BTypeID.Trim().ToString(), ""))
                 {
                     ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4359174) + BTypeID + StringTable.GetString(4359275));
                     if (ds.Tables[IntConstants.GetInt(248028)].Rows.Count > IntConstants.GetInt(248032))

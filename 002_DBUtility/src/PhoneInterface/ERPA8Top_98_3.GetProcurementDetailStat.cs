@@ -16,7 +16,7 @@ namespace DBUtility.PhoneInterface
             string str5 = string.Empty;
             string str6 = string.Empty;
             string str7 = string.Empty;
-            if (StaticHolder079.IsEqual(ProtectedHolder121.GetValue(back), StringTable.GetString(139170)))
+            if (string.Equals(ProtectedHolder121.GetValue(back), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, StaticHolder038.GetValue(back), ProtectedHolder121.GetValue(back));
                 str2 = SingletonHolder1294.GetProcurementDetailPriceStat(this, PNum, StringTable.GetString(3813621), StringTable.GetString(4214362), ProtectedHolder121.GetValue(back));
@@ -31,7 +31,7 @@ namespace DBUtility.PhoneInterface
             values[IntConstants.GetInt(244960)] = str4;
             values[IntConstants.GetInt(244964)] = str5;
             values[IntConstants.GetInt(244968)] = item;
-            str6 = InstanceHolder0523.JoinStrings(values);
+            str6 = string.Concat(values);
             string str11 = string.Empty;
             if (SingletonSentinel136.GetValue(back) == IntConstants.GetInt(244972))
             {
@@ -40,27 +40,27 @@ namespace DBUtility.PhoneInterface
             str7 = SingletonHolder0104.StringSplicing(str7, SingletonHolder0865.GetWord(this, StringTable.GetString(4214540), InstanceHolder113.GetValue(back)));
             Marker016.SetValue(back, SingletonHolder0865.GetWord(this, StringTable.GetString(4214559), SingletonHolder0695.GetValue(back)));
             string str12 = "";
-            if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(913)))
+            if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(913)))
             {
                 str12 = StringTable.GetString(4214578);
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(71442)))
+            else if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(71442)))
             {
                 str12 = StringTable.GetString(4214617);
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(498496)))
+            else if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(498496)))
             {
                 str12 = StringTable.GetString(4214658);
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(4345)))
+            else if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(4345)))
             {
                 str12 = StringTable.GetString(4214703);
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(498601)))
+            else if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(498601)))
             {
                 str12 = StringTable.GetString(4214746);
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(4109)))
+            else if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(4109)))
             {
                 str12 = StringTable.GetString(4214791);
             }
@@ -74,7 +74,7 @@ namespace DBUtility.PhoneInterface
             strArray2[IntConstants.GetInt(244988)] = StringTable.GetString(4218977);
             strArray2[IntConstants.GetInt(244992)] = str7;
             strArray2[IntConstants.GetInt(244996)] = StringTable.GetString(4220425);
-            string sqlFormat = InstanceHolder0523.JoinStrings(strArray2);
+            string sqlFormat = string.Concat(strArray2);
             object[] parameters = ObjectArrayFactory.CreateArray(IntConstants.GetInt(245000));
             parameters[IntConstants.GetInt(245004)] = ProtectedHolder113.GetValue(back);
             parameters[IntConstants.GetInt(245008)] = Token111.GetValue(back);
@@ -85,8 +85,8 @@ namespace DBUtility.PhoneInterface
             parameters[IntConstants.GetInt(245028)] = SelfHolder066.GetValue(back);
             parameters[IntConstants.GetInt(245032)] = str11;
             parameters[IntConstants.GetInt(245036)] = str12;
-            string sql = SingletonSentinel039.BuildSql(sqlFormat, parameters);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder038.GetValue(back)), sql)), IntConstants.GetInt(245040));
+            string sql = string.Format(sqlFormat, parameters);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder038.GetValue(back)), sql).Tables[IntConstants.GetInt(245040)];
         }
     }
 }

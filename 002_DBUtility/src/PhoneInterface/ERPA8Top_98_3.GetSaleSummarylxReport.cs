@@ -15,7 +15,7 @@ namespace DBUtility.PhoneInterface
             string sqlStr = string.Empty, sqlExt1 = string.Empty, sqlExt2 = string.Empty, sourceStr = string.Empty, groupByField = string.Empty;
             var rsResult = new DataSet();
 
-            if (StaticHolder079.IsEqual(Marker058.GetValue(m), StringTable.GetString(139170)))
+            if (string.Equals(Marker058.GetValue(m), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(m), Marker058.GetValue(m));
                 sqlExt1 += SingletonHolder1294.Invoke(this, PNum, StringTable.GetString(3813621), StringTable.GetString(3813630), Marker058.GetValue(m));
@@ -34,33 +34,33 @@ namespace DBUtility.PhoneInterface
             groupByField += InstanceHolder136.Invoke(this, StringTable.GetString(4194033), StringTable.GetString(4194044), InstanceHolder0062.GetValue(m));
             sqlExt2 += SingletonHolder0865.Invoke(this, StringTable.GetString(4194065), SingletonHolder0426.GetValue(m));
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder1332.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244604))
+            if ((string.IsNullOrEmpty(SingletonHolder1332.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244604))
             {
                 sqlExt2 = SingletonHolder28.AppendCondition(sqlExt2, StringTable.GetString(4194090), EscapeSqlValue(SingletonHolder1332.GetValue(m)), StringTable.GetString(267125));
             }
-            if ((SelfHolder037.ToBoolean(StaticHolder123.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244608))
+            if ((string.IsNullOrEmpty(StaticHolder123.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244608))
             {
                 sqlExt2 = SingletonHolder28.AppendCondition(sqlExt2, StringTable.GetString(4194147), EscapeSqlValue(StaticHolder123.GetValue(m)), StringTable.GetString(267125));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0586.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244612))
+            if ((string.IsNullOrEmpty(SingletonHolder0586.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244612))
             {
                 sqlExt2 = SingletonHolder28.AppendCondition(sqlExt2, StringTable.GetString(3814080), EscapeSqlValue(SingletonHolder0586.GetValue(m)), StringTable.GetString(267125));
             }
 
-            if (InternalHolder122.IsEqual(SentinelPrimary051.GetValue(m), StringTable.GetString(71442)))
+            if (string.Equals(SentinelPrimary051.GetValue(m), StringTable.GetString(71442)))
             {
-                sourceStr = DefaultHolder44.Combine(StringTable.GetString(4194198), sqlExt1, sqlExt2);
+                sourceStr = string.Format(StringTable.GetString(4194198), sqlExt1, sqlExt2);
             }
             else
             {
-                if (InternalHolder122.IsEqual(StaticHolder123.GetValue(m), StringTable.GetString(38968)))
+                if (string.Equals(StaticHolder123.GetValue(m), StringTable.GetString(38968)))
                 {
                     InstanceHolder92.SetValue(m, "");
                 }
-                sourceStr = SingletonSentinel140.Combine(StringTable.GetString(4195462), sqlExt1, sqlExt2, EscapeSqlValue(StaticHolder123.GetValue(m)));
+                sourceStr = string.Format(StringTable.GetString(4195462), sqlExt1, sqlExt2, EscapeSqlValue(StaticHolder123.GetValue(m)));
             }
 
-            sqlStr = DefaultHolder44.Combine(StringTable.GetString(4197178), sourceStr, groupByField);
+            sqlStr = string.Format(StringTable.GetString(4197178), sourceStr, groupByField);
             rsResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqlStr);
 
             SingletonSentinel088.SetItem(list, IntConstants.GetInt(244616), rsResult.Tables[0].Rows[0][StringTable.GetString(4199994)].ToString());
@@ -74,7 +74,7 @@ namespace DBUtility.PhoneInterface
             string sqlStr = string.Empty, sqlExt1 = string.Empty, sqlExt2 = string.Empty, groupByField = string.Empty;
             var rsResult = new DataSet();
 
-            if (StaticHolder079.IsEqual(Marker058.GetValue(m), StringTable.GetString(139170)))
+            if (string.Equals(Marker058.GetValue(m), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(m), Marker058.GetValue(m));
                 sqlExt1 += SingletonHolder1294.Invoke(this, PNum, StringTable.GetString(3813621), StringTable.GetString(3813630), Marker058.GetValue(m));
@@ -93,15 +93,15 @@ namespace DBUtility.PhoneInterface
             groupByField += InstanceHolder136.Invoke(this, StringTable.GetString(4194033), StringTable.GetString(4200024), InstanceHolder0062.GetValue(m));
             sqlExt2 += SingletonHolder0865.Invoke(this, StringTable.GetString(4194065), SingletonHolder0426.GetValue(m));
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder1332.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244672))
+            if ((string.IsNullOrEmpty(SingletonHolder1332.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244672))
             {
                 sqlExt2 = SingletonHolder28.AppendCondition(sqlExt2, StringTable.GetString(4194090), EscapeSqlValue(SingletonHolder1332.GetValue(m)), StringTable.GetString(267125));
             }
-            if ((SelfHolder037.ToBoolean(StaticHolder123.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244676))
+            if ((string.IsNullOrEmpty(StaticHolder123.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244676))
             {
                 sqlExt2 = SingletonHolder28.AppendCondition(sqlExt2, StringTable.GetString(4194147), EscapeSqlValue(StaticHolder123.GetValue(m)), StringTable.GetString(267125));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0586.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244680))
+            if ((string.IsNullOrEmpty(SingletonHolder0586.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(244680))
             {
                 sqlExt2 = SingletonHolder28.AppendCondition(sqlExt2, StringTable.GetString(3814080), EscapeSqlValue(SingletonHolder0586.GetValue(m)), StringTable.GetString(267125));
             }
@@ -126,7 +126,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override DataTable GetBillLookFujin(string DbName, string BillNumberID)
         {
-            string strSQL = StringFormatter.BuildSelectSql(StringTable.GetString(4204168), EscapeSqlValue(BillNumberID), StringTable.GetString(4204606));
+            string strSQL = string.Concat(StringTable.GetString(4204168), EscapeSqlValue(BillNumberID), StringTable.GetString(4204606));
 
             DataTable ds = new DataTable();
             return SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), strSQL, ds);

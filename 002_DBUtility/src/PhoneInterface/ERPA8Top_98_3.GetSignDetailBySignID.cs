@@ -18,26 +18,26 @@ namespace DBUtility.PhoneInterface
 			HashObject decoded = LanternAtlas.CreateHashObject();
 			string where = "";
 
-			if ((SelfHolder037.ToBoolean(SingletonHolder0235.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(256628))
+			if ((string.IsNullOrEmpty(SingletonHolder0235.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(256628))
 			{
 				where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4749874),
 					SingletonHolder0235.GetValue(model), StringTable.GetString(1928));
 			}
-			if ((SelfHolder037.ToBoolean(SecondSignAccessor.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(256632))
+			if ((string.IsNullOrEmpty(SecondSignAccessor.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(256632))
 			{
 				where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4749911),
 					SecondSignAccessor.GetValue(model), StringTable.GetString(1928));
 			}
 
-			var sql = RiverAtlas.Combine(StringTable.GetString(4749944), where);
+			var sql = string.Format(StringTable.GetString(4749944), where);
 
-			DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(
-				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql)), IntConstants.GetInt(256636));
-			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(256640))
+			DataTable dt = SingletonHolder022.ExecuteDataSet(
+				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(256636)];
+			if (dt.Rows.Count > IntConstants.GetInt(256640))
 			{
 				SelfHolder0132.SetValue(decoded, StringTable.GetString(4751952),
 					InstanceHolder0883.ConvertTable(SelfHolder095.GetInstance(), dt,
-						RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(256644))));
+						dt.Rows[IntConstants.GetInt(256644)]));
 			}
 			else
 			{
@@ -45,14 +45,14 @@ namespace DBUtility.PhoneInterface
 					InstanceHolder0883.ConvertTable(SelfHolder095.GetInstance(), dt, AmberCradle.CreateRow(dt)));
 			}
 
-			sql = RiverAtlas.Combine(StringTable.GetString(4751971), where);
-			dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(
-				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql)), IntConstants.GetInt(256648));
-			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(256652))
+			sql = string.Format(StringTable.GetString(4751971), where);
+			dt = SingletonHolder022.ExecuteDataSet(
+				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(256648)];
+			if (dt.Rows.Count > IntConstants.GetInt(256652))
 			{
 				SelfHolder0132.SetValue(decoded, StringTable.GetString(4754787),
 					InstanceHolder0883.ConvertTable(SelfHolder095.GetInstance(), dt,
-						RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(256656))));
+						dt.Rows[IntConstants.GetInt(256656)]));
 			}
 			else
 			{
@@ -60,9 +60,9 @@ namespace DBUtility.PhoneInterface
 					InstanceHolder0883.ConvertTable(SelfHolder095.GetInstance(), dt, AmberCradle.CreateRow(dt)));
 			}
 
-			sql = RiverAtlas.Combine(StringTable.GetString(4754814), where);
-			dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(
-				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql)), IntConstants.GetInt(256660));
+			sql = string.Format(StringTable.GetString(4754814), where);
+			dt = SingletonHolder022.ExecuteDataSet(
+				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(256660)];
 			SelfHolder0132.SetValue(decoded, StringTable.GetString(4755910),
 				Holder067.ConvertTable(SelfHolder095.GetInstance(), dt));
 
@@ -79,11 +79,11 @@ namespace DBUtility.PhoneInterface
 		{
 			string typeSqlWhere = string.Empty;
 			string setting = StaticHolder014.GetSetting(this, SingletonHolder1074.GetValue(model));
-			if (InternalHolder122.IsEqual(setting, StringTable.GetString(199587)))
+			if (string.Equals(setting, StringTable.GetString(199587)))
 			{
 				typeSqlWhere = StringTable.GetString(4769823);
 			}
-			else if (InternalHolder122.IsEqual(setting, StringTable.GetString(4318733)))
+			else if (string.Equals(setting, StringTable.GetString(4318733)))
 			{
 				typeSqlWhere = "";
 			}
@@ -94,13 +94,13 @@ namespace DBUtility.PhoneInterface
 
 			var where = StringTable.GetString(735638);
 
-			if ((SelfHolder037.ToBoolean(InstanceHolder050.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(256840))
+			if ((string.IsNullOrEmpty(InstanceHolder050.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(256840))
 			{
 				where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4769889),
 					InstanceHolder050.GetValue(model), StringTable.GetString(1928));
 			}
 
-			if (SelfHolder037.ToBoolean(InstanceHolder048.GetValue(model)))
+			if (string.IsNullOrEmpty(InstanceHolder048.GetValue(model)))
 			{
 				var authorizedUsers = SingletonHolder352.GetAuthorizedUsers(this, SingletonHolder1074.GetValue(model), Marker058.GetValue(model));
 				SingletonSentinel025.SetValue(model, authorizedUsers);
@@ -109,45 +109,44 @@ namespace DBUtility.PhoneInterface
 			where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4769918),
 				InstanceHolder048.GetValue(model), StringTable.GetString(1928));
 
-			if ((SelfHolder037.ToBoolean(Holder136.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(256844))
+			if ((string.IsNullOrEmpty(Holder136.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(256844))
 			{
 				where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4769967),
 					Holder136.GetValue(model), StringTable.GetString(1928));
 			}
 
 			string filter = Token146.GetFilter(this, SingletonHolder1074.GetValue(model));
-			if ((SelfHolder037.ToBoolean(filter) ? 1 : 0) == IntConstants.GetInt(256848))
+			if ((string.IsNullOrEmpty(filter) ? 1 : 0) == IntConstants.GetInt(256848))
 			{
 				where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4769996),
 					filter, StringTable.GetString(27700));
 			}
 
-			if ((SelfHolder037.ToBoolean(SelfHolder1082.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(256852))
+			if ((string.IsNullOrEmpty(SelfHolder1082.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(256852))
 			{
 				where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4770029),
 					SelfHolder1082.GetValue(model), StringTable.GetString(1928));
 			}
 
 			var sql = "";
-			if (InternalHolder122.IsEqual(SingletonHolder0823.GetValue(model), StringTable.GetString(4010)))
+			if (string.Equals(SingletonHolder0823.GetValue(model), StringTable.GetString(4010)))
 			{
-				sql = DefaultHolder44.Format(StringTable.GetString(4770060), where, typeSqlWhere);
+				sql = string.Format(StringTable.GetString(4770060), where, typeSqlWhere);
 			}
-			else if (InternalHolder122.IsEqual(SingletonHolder0823.GetValue(model), StringTable.GetString(4777676)))
+			else if (string.Equals(SingletonHolder0823.GetValue(model), StringTable.GetString(4777676)))
 			{
-				sql = DefaultHolder44.Format(StringTable.GetString(4777685), where, typeSqlWhere);
+				sql = string.Format(StringTable.GetString(4777685), where, typeSqlWhere);
 			}
 			else
 			{
-				sql = DefaultHolder44.Format(StringTable.GetString(4781907), where, typeSqlWhere);
+				sql = string.Format(StringTable.GetString(4781907), where, typeSqlWhere);
 			}
 
-			sql = SingletonHolder0104.Concat(sql, SingletonSentinel039.BuildSql(StringTable.GetString(4793173),
+			sql = SingletonHolder0104.Concat(sql, string.Format(StringTable.GetString(4793173),
 				ObjectArrayFactory.CreateArray(IntConstants.GetInt(256856))));
 
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(
-				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(sql))),
-				IntConstants.GetInt(256860));
+			return SingletonHolder022.ExecuteDataSet(
+				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql.ToString()).Tables[IntConstants.GetInt(256860)];
 		}
 		public override Dt1725Table GetDaySaleBTypeList(GetDaySaleBTypeList back)
 		{
@@ -155,19 +154,19 @@ namespace DBUtility.PhoneInterface
 
 			string charCut = StringTable.GetString(14143);
 
-			if ((SelfHolder037.ToBoolean(ProtectedHolder040.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(256864))
+			if ((string.IsNullOrEmpty(ProtectedHolder040.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(256864))
 			{
 				charCut = SingletonHolder28.AppendCondition(charCut, StringTable.GetString(4794418),
 					ProtectedHolder040.GetValue(back), StringTable.GetString(4794449));
 			}
 
-			if ((SelfHolder037.ToBoolean(SingletonHolder1455.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(256868))
+			if ((string.IsNullOrEmpty(SingletonHolder1455.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(256868))
 			{
 				data = SingletonHolder28.AppendCondition(data, StringTable.GetString(4770029),
 					SingletonHolder1455.GetValue(back), StringTable.GetString(1928));
 			}
 
-			if (SelfHolder037.ToBoolean(SingletonHolder0284.GetValue(back)))
+			if (string.IsNullOrEmpty(SingletonHolder0284.GetValue(back)))
 			{
 				var authorizedUsers = SingletonHolder352.GetAuthorizedUsers(this, SingletonHolder1074.GetValue(back), Marker058.GetValue(back));
 				InstanceHolder01.SetValue(back, authorizedUsers);
@@ -176,7 +175,7 @@ namespace DBUtility.PhoneInterface
 			data = SingletonHolder28.AppendCondition(data, StringTable.GetString(4794482),
 				SingletonHolder0284.GetValue(back), StringTable.GetString(1928));
 
-			if ((SelfHolder037.ToBoolean(SingletonHolder1134.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(256872))
+			if ((string.IsNullOrEmpty(SingletonHolder1134.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(256872))
 			{
 				data = SingletonHolder28.AppendCondition(data, StringTable.GetString(4769967),
 					SingletonHolder1134.GetValue(back), StringTable.GetString(1928));
@@ -191,7 +190,7 @@ namespace DBUtility.PhoneInterface
 			string segment7 = StringTable.GetString(4795241);
 
 			string filter = Token146.GetFilter(this, SingletonHolder1074.GetValue(back));
-			if ((SelfHolder037.ToBoolean(filter) ? 1 : 0) == IntConstants.GetInt(256876))
+			if ((string.IsNullOrEmpty(filter) ? 1 : 0) == IntConstants.GetInt(256876))
 			{
 				data = SingletonHolder28.AppendCondition(data, StringTable.GetString(4795533),
 					filter, StringTable.GetString(27700));
@@ -200,12 +199,11 @@ namespace DBUtility.PhoneInterface
 			var where = SingletonHolder342.BuildQuery(this, StringTable.GetString(496373), SingletonHolder1074.GetValue(back),
 				data, charCut, segment1, segment2, segment3, segment4, segment5, segment6, segment7);
 
-			where = SingletonHolder0104.Concat(where, SingletonSentinel039.BuildSql(StringTable.GetString(4795568),
+			where = SingletonHolder0104.Concat(where, string.Format(StringTable.GetString(4795568),
 				ObjectArrayFactory.CreateArray(IntConstants.GetInt(256880))));
 
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(
-				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(where))),
-				IntConstants.GetInt(256884));
+			return SingletonHolder022.ExecuteDataSet(
+				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), where.ToString()).Tables[IntConstants.GetInt(256884)];
 		}
 	}
 }

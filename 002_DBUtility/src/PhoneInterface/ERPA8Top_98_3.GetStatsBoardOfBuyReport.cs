@@ -23,11 +23,11 @@ namespace DBUtility.PhoneInterface
             string classids = SingletonHolder1312.GetClassIds(model);
             char[] separators = new char[IntConstants.GetInt(253708)];
             separators[IntConstants.GetInt(253712)] = (char)IntConstants.GetInt(253716);
-            string[] arr = SingletonHolder0142.Split(classids, separators);
+            string[] arr = classids.Split(separators);
             StaticHolder088.GetQXModel(this, SingletonHolder1074.GetUid(model), Marker058.GetSalerId(model), ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
             //判断是否有日期
 
-            if ((SelfHolder037.ToBoolean(InstanceHolder0973.GetDateFilter(model)) ? 1 : 0) == IntConstants.GetInt(253720))
+            if ((string.IsNullOrEmpty(InstanceHolder0973.GetDateFilter(model)) ? 1 : 0) == IntConstants.GetInt(253720))
             {
                 string[] paras = new string[IntConstants.GetInt(253724)];
                 paras[IntConstants.GetInt(253728)] = StringTable.GetString(4562077);
@@ -35,13 +35,13 @@ namespace DBUtility.PhoneInterface
                 paras[IntConstants.GetInt(253736)] = StringTable.GetString(4562124);
                 paras[IntConstants.GetInt(253740)] = EscapeSqlLiteral(BeginTime);
                 paras[IntConstants.GetInt(253744)] = StringTable.GetString(7386);
-                conDate = InstanceHolder0523.JoinStrings(paras);
+                conDate = string.Concat(paras);
             }
-            if (StaticHolder079.IsEqual(SNum, StringTable.GetString(913)))
+            if (string.Equals(SNum, StringTable.GetString(913)))
             {
-                conModel = StringFormatter.BuildSelectSql(StringTable.GetString(4562173), EscapeSqlLiteral(Marker058.GetSalerId(model)), StringTable.GetString(4562363));
+                conModel = string.Concat(StringTable.GetString(4562173), EscapeSqlLiteral(Marker058.GetSalerId(model)), StringTable.GetString(4562363));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder1312.GetClassIds(model)) ? 1 : 0) == IntConstants.GetInt(253748))
+            if ((string.IsNullOrEmpty(SingletonHolder1312.GetClassIds(model)) ? 1 : 0) == IntConstants.GetInt(253748))
             {
                 conDate = SingletonHolder0104.Append(conDate, StringTable.GetString(4098602));
                 foreach (var dj in arr)
@@ -54,8 +54,8 @@ namespace DBUtility.PhoneInterface
                 conDate = FallowLantern.TrimChars(conDate, trimChars);
                 conDate = SingletonHolder0104.Append(conDate, StringTable.GetString(27700));
             }
-            strSql = DefaultHolder44.FormatSql(StringTable.GetString(4562453), conModel, conDate);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUid(model)), strSql)), IntConstants.GetInt(253780));
+            strSql = string.Format(StringTable.GetString(4562453), conModel, conDate);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUid(model)), strSql).Tables[IntConstants.GetInt(253780)];
         }
         #endregion
         #region 进销存_采购明细统计表  采购趋势
@@ -76,12 +76,12 @@ namespace DBUtility.PhoneInterface
             string classids = SingletonHolder1312.GetClassIds(model);
             char[] separators = new char[IntConstants.GetInt(253784)];
             separators[IntConstants.GetInt(253788)] = (char)IntConstants.GetInt(253792);
-            string[] arr = SingletonHolder0142.Split(classids, separators);
-            DataTable dt = SingletonHolder0573.CreateDataTable();
+            string[] arr = classids.Split(separators);
+            DataTable dt = new DataTable();
             Dictionary<string, object> dic = SingletonHolder0332.CreateDictionary();
             StaticHolder088.GetQXModel(this, SingletonHolder1074.GetUid(model), Marker058.GetSalerId(model), ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
 
-            if (InternalHolder122.IsEqual(Type, StringTable.GetString(4564091)))
+            if (string.Equals(Type, StringTable.GetString(4564091)))
             {
                 difCol = StringTable.GetString(4564098);
                 ver = StringTable.GetString(4564139);
@@ -92,11 +92,11 @@ namespace DBUtility.PhoneInterface
                 ver = StringTable.GetString(4565124);
             }
 
-            if (StaticHolder079.IsEqual(SNum, StringTable.GetString(913)))
+            if (string.Equals(SNum, StringTable.GetString(913)))
             {
-                conModel = StringFormatter.BuildSelectSql(StringTable.GetString(4565189), EscapeSqlLiteral(Marker058.GetSalerId(model)), StringTable.GetString(4565375));
+                conModel = string.Concat(StringTable.GetString(4565189), EscapeSqlLiteral(Marker058.GetSalerId(model)), StringTable.GetString(4565375));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder1312.GetClassIds(model)) ? 1 : 0) == IntConstants.GetInt(253796))
+            if ((string.IsNullOrEmpty(SingletonHolder1312.GetClassIds(model)) ? 1 : 0) == IntConstants.GetInt(253796))
             {
                 conDate = SingletonHolder0104.Append(conDate, StringTable.GetString(4098602));
                 foreach (var dj in arr)
@@ -123,15 +123,15 @@ namespace DBUtility.PhoneInterface
             parts[IntConstants.GetInt(253868)] = EscapeSqlLiteral(EndTime);
             parts[IntConstants.GetInt(253872)] = StringTable.GetString(7386);
             parts[IntConstants.GetInt(253876)] = conDate;
-            strSql = InstanceHolder0523.JoinStrings(parts);
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUid(model)), strSql)), IntConstants.GetInt(253880));
+            strSql = string.Concat(parts);
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUid(model)), strSql).Tables[IntConstants.GetInt(253880)];
 
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(253884))
+            if (dt.Rows.Count > IntConstants.GetInt(253884))
             {
-                firstTime = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(253888)), IntConstants.GetInt(253892)));
+                firstTime = SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(253888)], IntConstants.GetInt(253892)).ToString();
             }
 
-            if (StaticHolder079.IsEqual(SingletonHolder1045.GetProductUid(model), StringTable.GetString(4565938)))
+            if (string.Equals(SingletonHolder1045.GetProductUid(model), StringTable.GetString(4565938)))
             {
                 string trendFormat = StringTable.GetString(4565947);
                 object[] trendArgs = new object[IntConstants.GetInt(253896)];
@@ -141,7 +141,7 @@ namespace DBUtility.PhoneInterface
                 trendArgs[IntConstants.GetInt(253912)] = ver;
                 trendArgs[IntConstants.GetInt(253916)] = difCol;
                 trendArgs[IntConstants.GetInt(253920)] = conDate;
-                strSql = SingletonSentinel039.BuildSql(trendFormat, trendArgs);
+                strSql = string.Format(trendFormat, trendArgs);
             }
             else
             {
@@ -152,11 +152,11 @@ namespace DBUtility.PhoneInterface
                 trendArgs[IntConstants.GetInt(253936)] = ver;
                 trendArgs[IntConstants.GetInt(253940)] = difCol;
                 trendArgs[IntConstants.GetInt(253944)] = conDate;
-                strSql = SingletonSentinel039.BuildSql(trendFormat, trendArgs);
+                strSql = string.Format(trendFormat, trendArgs);
             }
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUid(model)), strSql)), IntConstants.GetInt(253948));
-            Token068.Add(dic, StringTable.GetString(4200007), firstTime);
-            Token068.Add(dic, StringTable.GetString(4569375), dt);
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUid(model)), strSql).Tables[IntConstants.GetInt(253948)];
+            dic.Add(StringTable.GetString(4200007), firstTime);
+            dic.Add(StringTable.GetString(4569375), dt);
 
             return dic;
         }

@@ -15,7 +15,7 @@ namespace DBUtility.PhoneInterface
 			string text3 = "";
 			string text4 = "";
 			string text5 = "";
-			if (StaticHolder079.IsEqual(Loginid, StringTable.GetString(139170)))
+			if (string.Equals(Loginid, StringTable.GetString(139170)))
 			{
 				SingletonHolder0344.ReportLogger(this, DbName, Loginid);
 				text = SingletonHolder1294.GetUserShopWhere(this, PNum, StringTable.GetString(3813621), StringTable.GetString(4239707), Loginid);
@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
 				text3 = SingletonHolder1294.GetUserShopWhere(this, ANum, StringTable.GetString(4098024), StringTable.GetString(4239768), Loginid);
 				text5 = SingletonHolder1294.GetUserShopWhere(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4239787), Loginid);
 			}
-			DataTable dataTable = SingletonHolder0573.CreateDataTable();
+			DataTable dataTable = new DataTable();
 			string sql = "";
 			string text6 = "";
 			string text7 = "";
@@ -36,8 +36,8 @@ namespace DBUtility.PhoneInterface
 			array[IntConstants.GetInt(245640)] = text;
 			array[IntConstants.GetInt(245644)] = text2;
 			array[IntConstants.GetInt(245648)] = StringTable.GetString(4240247);
-			sql = RiverAtlas.FormatSql(InstanceHolder0523.JoinStrings(array), SingletonHolder0104.Concat(text6, text7));
-			dataTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(245652));
+			sql = string.Format(string.Concat(array), SingletonHolder0104.Concat(text6, text7));
+			dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245652)];
 			if ((InstanceHolder0412.Contains(Token057.GetColumns(dataTable), StringTable.GetString(4240352)) ? 1 : 0) == IntConstants.GetInt(245656))
 			{
 				SingletonHolder009.AddColumn(Token057.GetColumns(dataTable), StringTable.GetString(4240352), SingletonSentinel035.GetTypeFromHandle(StringTypeHandle.GetTypeHandle()));
@@ -48,17 +48,17 @@ namespace DBUtility.PhoneInterface
 			array2[IntConstants.GetInt(245672)] = StringTable.GetString(4240611);
 			array2[IntConstants.GetInt(245676)] = InstanceHolder1442.Replace(text2, StringTable.GetString(4239749), StringTable.GetString(4240853));
 			array2[IntConstants.GetInt(245680)] = StringTable.GetString(4240874);
-			sql = RiverAtlas.FormatSql(InstanceHolder0523.JoinStrings(array2), InstanceHolder1442.Replace(text6, StringTable.GetString(4239749), StringTable.GetString(4240853)));
-			DataTable dataTable2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(245684));
-			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable2)) > IntConstants.GetInt(245688))
+			sql = string.Format(string.Concat(array2), InstanceHolder1442.Replace(text6, StringTable.GetString(4239749), StringTable.GetString(4240853)));
+			DataTable dataTable2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245684)];
+			if (dataTable2.Rows.Count > IntConstants.GetInt(245688))
 			{
-				IEnumerator enumerator = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(dataTable));
+				IEnumerator enumerator = ProtectedHolder050.GetEnumerator(dataTable.Rows);
 				try
 				{
 					while (EnumeratorMoveNext.HasNext(enumerator))
 					{
 						DataRow dataRow = DataRowCast.ToDataRow(SingletonHolder1216.GetCurrentItem(enumerator));
-						InstanceHolder125.SetColumnValue(dataRow, StringTable.GetString(4240352), InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable2), IntConstants.GetInt(245692)), IntConstants.GetInt(245696))));
+						InstanceHolder125.SetColumnValue(dataRow, StringTable.GetString(4240352), SingletonHolder0414.GetItem(dataTable2.Rows[IntConstants.GetInt(245692)], IntConstants.GetInt(245696)).ToString());
 					}
 				}
 				finally
@@ -84,18 +84,18 @@ namespace DBUtility.PhoneInterface
 			array3[IntConstants.GetInt(245720)] = StringTable.GetString(4241842);
 			array3[IntConstants.GetInt(245724)] = InstanceHolder1442.Replace(text2, StringTable.GetString(4242466), "");
 			array3[IntConstants.GetInt(245728)] = StringTable.GetString(4242471);
-			sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(array3), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(245732)));
-			DataTable dataTable3 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(245736));
-			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dataTable3)) > IntConstants.GetInt(245740))
+			sql = string.Format(string.Concat(array3), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(245732)));
+			DataTable dataTable3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245736)];
+			if (dataTable3.Rows.Count > IntConstants.GetInt(245740))
 			{
-				IEnumerator enumerator2 = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(dataTable));
+				IEnumerator enumerator2 = ProtectedHolder050.GetEnumerator(dataTable.Rows);
 				try
 				{
 					while (EnumeratorMoveNext.HasNext(enumerator2))
 					{
 						DataRow dataRow2 = DataRowCast.ToDataRow(SingletonHolder1216.GetCurrentItem(enumerator2));
-						InstanceHolder125.SetColumnValue(dataRow2, StringTable.GetString(4241072), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable3), IntConstants.GetInt(245744)), StringTable.GetString(4241072))));
-						InstanceHolder125.SetColumnValue(dataRow2, StringTable.GetString(4241087), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable3), IntConstants.GetInt(245748)), StringTable.GetString(4241087))));
+						InstanceHolder125.SetColumnValue(dataRow2, StringTable.GetString(4241072), dataTable3.Rows[IntConstants.GetInt(245744)][StringTable.GetString(4241072)].ToString());
+						InstanceHolder125.SetColumnValue(dataRow2, StringTable.GetString(4241087), dataTable3.Rows[IntConstants.GetInt(245748)][StringTable.GetString(4241087)].ToString());
 					}
 				}
 				finally
@@ -111,14 +111,14 @@ namespace DBUtility.PhoneInterface
 		}
 		public override DataTable GetVipCard(string DbName, string VipCardCode, string VipCardName, string VipCardPhone, string BeginDate, string EndDate, string STypeID_, string CardType, string CardZT, ref int count, int pageSize, int pageIndex)
 		{
-			DataTable result = SingletonHolder0573.CreateDataTable();
-			StringBuilder stringBuilder = MapleForge.CreateStringBuilder();
-			StaticHolder089.Append(stringBuilder, StringTable.GetString(4243147));
-			StaticHolder089.Append(stringBuilder, StringTable.GetString(4243725));
-			StaticHolder089.Append(stringBuilder, StringTable.GetString(4243933));
-			StaticHolder089.Append(stringBuilder, StringTable.GetString(4244243));
-			StaticHolder089.Append(stringBuilder, StringTable.GetString(4244391));
-			StaticHolder089.Append(stringBuilder, StringTable.GetString(4244492));
+			DataTable result = new DataTable();
+			StringBuilder stringBuilder = new StringBuilder();
+			stringBuilder.Append(StringTable.GetString(4243147));
+			stringBuilder.Append(StringTable.GetString(4243725));
+			stringBuilder.Append(StringTable.GetString(4243933));
+			stringBuilder.Append(StringTable.GetString(4244243));
+			stringBuilder.Append(StringTable.GetString(4244391));
+			stringBuilder.Append(StringTable.GetString(4244492));
 			string[] array = StringArrayFactory.CreateStringArray(IntConstants.GetInt(245752));
 			array[IntConstants.GetInt(245756)] = StringTable.GetString(4244626);
 			array[IntConstants.GetInt(245760)] = EscapeSqlLiteral(VipCardCode);
@@ -129,13 +129,13 @@ namespace DBUtility.PhoneInterface
 			array[IntConstants.GetInt(245780)] = StringTable.GetString(4244815);
 			array[IntConstants.GetInt(245784)] = EscapeSqlLiteral(VipCardPhone);
 			array[IntConstants.GetInt(245788)] = StringTable.GetString(267125);
-			StaticHolder089.Append(stringBuilder, InstanceHolder0523.JoinStrings(array));
-			StaticHolder089.Append(stringBuilder, StringTable.GetString(4244858));
+			stringBuilder.Append(string.Concat(array));
+			stringBuilder.Append(StringTable.GetString(4244858));
 			Dictionary<string, object> dictionary = SingletonHolder0332.CreateDictionary();
-			SingletonSentinel021.AddEntry(dictionary, StringTable.GetString(7267), IntConstants.GetInt(245792) != 0);
-			SingletonSentinel021.AddEntry(dictionary, StringTable.GetString(7292), pageIndex);
-			SingletonSentinel021.AddEntry(dictionary, StringTable.GetString(7313), pageSize);
-			return DataQueryExecutor.LoadTable(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(stringBuilder), result, dictionary);
+			dictionary.Add(StringTable.GetString(7267), IntConstants.GetInt(245792) != 0);
+			dictionary.Add(StringTable.GetString(7292), pageIndex);
+			dictionary.Add(StringTable.GetString(7313), pageSize);
+			return DataQueryExecutor.LoadTable(InstanceHolder1363.GetDbHelper(DbName), stringBuilder.ToString(), result, dictionary);
 		}
 		public override string VipCardRecharge(string DbName, string CardNO, string ETypeID_, string STypeID_, string PayAtypeID_, string PayMoney, string Preferential, string Comment, string LoginID, string BillCode)
 		{

@@ -10,27 +10,27 @@ namespace DBUtility.PhoneInterface
 	{
 		public override DataTable GetTaskScheduleReport(Model.JsonClass.GetTaskScheduleReportObject back, string begindate, string enddate)
 		{
-			if ((SelfHolder037.ToBoolean(InstanceHolder111.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(258104))
+			if ((string.IsNullOrEmpty(InstanceHolder111.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(258104))
 			{
 				string trackCode = InstanceHolder1442.Replace(InstanceHolder111.GetValue(back), StringTable.GetString(248), StringTable.GetString(190214));
-				SingletonHolder1236.SetValue(back, StringFormatter.BuildSelectSql(StringTable.GetString(4984454), trackCode, StringTable.GetString(90400)));
+				SingletonHolder1236.SetValue(back, string.Concat(StringTable.GetString(4984454), trackCode, StringTable.GetString(90400)));
 			}
 			string sql = string.Empty;
 			string CreatorType = "";
-			if (InternalHolder122.IsEqual(Token030.GetValue(back), StringTable.GetString(70850)))
+			if (string.Equals(Token030.GetValue(back), StringTable.GetString(70850)))
 			{
-				if (InternalHolder122.IsEqual(SingletonHolder1088.GetValue(back), StringTable.GetString(4387903)))
+				if (string.Equals(SingletonHolder1088.GetValue(back), StringTable.GetString(4387903)))
 				{
 					CreatorType = StringTable.GetString(4984491);
 				}
 			}
-			else if (InternalHolder122.IsEqual(SingletonHolder1088.GetValue(back), StringTable.GetString(4387903)))
+			else if (string.Equals(SingletonHolder1088.GetValue(back), StringTable.GetString(4387903)))
 			{
 				CreatorType = StringTable.GetString(4984564);
 			}
 			string Note = StringTable.GetString(14143);
 			string NoteStatus = "";
-			if (StaticHolder079.IsEqual(Marker058.GetValue(back), StringTable.GetString(139170)))
+			if (string.Equals(Marker058.GetValue(back), StringTable.GetString(139170)))
 			{
 				SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(back), Marker058.GetValue(back));
 				Note = SingletonHolder0104.Append(Note, SingletonHolder1294.BuildFilter(this, ENum, StringTable.GetString(3813515), StringTable.GetString(4984635), Marker058.GetValue(back)));
@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
 			sqlParts[IntConstants.GetInt(258160)] = StringTable.GetString(4990999);
 			sqlParts[IntConstants.GetInt(258164)] = Note;
 			sqlParts[IntConstants.GetInt(258168)] = StringTable.GetString(4992065);
-			string sqlTemplate = InstanceHolder0523.JoinStrings(sqlParts);
+			string sqlTemplate = string.Concat(sqlParts);
 			object[] objparam = ObjectArrayFactory.CreateArray(IntConstants.GetInt(258172));
 			objparam[IntConstants.GetInt(258176)] = SingletonHolder1156.GetValue(back);
 			objparam[IntConstants.GetInt(258180)] = begindate;
@@ -61,30 +61,30 @@ namespace DBUtility.PhoneInterface
 			objparam[IntConstants.GetInt(258192)] = InstanceHolder111.GetValue(back);
 			objparam[IntConstants.GetInt(258196)] = SingletonHolder1002.GetValue(back);
 			objparam[IntConstants.GetInt(258200)] = CreatorType;
-			sql = SingletonSentinel039.BuildSql(sqlTemplate, objparam);
+			sql = string.Format(sqlTemplate, objparam);
 			var dbHelper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back));
 			var dataSet = SingletonHolder022.ExecuteDataSet(dbHelper, sql);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(dataSet), IntConstants.GetInt(258204));
+			return dataSet.Tables[IntConstants.GetInt(258204)];
 		}
 		public override DataTable GetBTypeDaySaleSumReport(Model.JsonClass.GetBTypeDaySaleModel back)
 		{
 			string whereStr = StringTable.GetString(4794409);
 			string billFilter = StringTable.GetString(14143);
-			if ((SelfHolder037.ToBoolean(BackRequestReader.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(258208))
+			if ((string.IsNullOrEmpty(BackRequestReader.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(258208))
 			{
 				billFilter = SingletonHolder28.AppendCondition(billFilter, StringTable.GetString(4794418), BackRequestReader.GetValue(back), StringTable.GetString(4794449));
 			}
-			if ((SelfHolder037.ToBoolean(SingletonHolder1206.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(258212))
+			if ((string.IsNullOrEmpty(SingletonHolder1206.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(258212))
 			{
 				whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(4770029), SingletonHolder1206.GetValue(back), StringTable.GetString(1928));
 			}
-			if (SelfHolder037.ToBoolean(InstanceHolder0263.GetValue(back)))
+			if (string.IsNullOrEmpty(InstanceHolder0263.GetValue(back)))
 			{
 				string resolvedFilter = SingletonHolder352.ResolveFilter(this, SingletonHolder1074.GetValue(back), Marker058.GetValue(back));
 				SingletonHolder078.SetValue(back, resolvedFilter);
 			}
 			whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(4794482), InstanceHolder0263.GetValue(back), StringTable.GetString(1928));
-			if ((SelfHolder037.ToBoolean(ProtectedHolder096.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(258216))
+			if ((string.IsNullOrEmpty(ProtectedHolder096.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(258216))
 			{
 				whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(4769967), ProtectedHolder096.GetValue(back), StringTable.GetString(1928));
 			}
@@ -96,22 +96,22 @@ namespace DBUtility.PhoneInterface
 			string sqlPart6 = StringTable.GetString(4795168);
 			string sqlPart7 = StringTable.GetString(4795241);
 			string userFilter = Token146.GetFilter(this, SingletonHolder1074.GetValue(back));
-			if ((SelfHolder037.ToBoolean(userFilter) ? 1 : 0) == IntConstants.GetInt(258220))
+			if ((string.IsNullOrEmpty(userFilter) ? 1 : 0) == IntConstants.GetInt(258220))
 			{
 				whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(4795533), userFilter, StringTable.GetString(27700));
 			}
 			string stateFilter = "";
-			if (StaticHolder079.IsEqual(Marker058.GetValue(back), StringTable.GetString(38968)))
+			if (string.Equals(Marker058.GetValue(back), StringTable.GetString(38968)))
 			{
 				SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(back), Marker058.GetValue(back));
 				stateFilter = SingletonHolder1294.BuildFilter(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4992287), Marker058.GetValue(back));
 			}
 			string sql = SingletonHolder342.BuildReportSql(this, StringTable.GetString(496373), SingletonHolder1074.GetValue(back), whereStr, billFilter, sqlPart1, sqlPart2, sqlPart3, sqlPart4, sqlPart5, sqlPart6, sqlPart7);
-			string stateSql = StringFormatter.BuildSelectSql(StringTable.GetString(4992304), stateFilter, StringTable.GetString(4997194));
-			sql = SingletonHolder0104.Append(sql, SingletonSentinel039.BuildSql(stateSql, ObjectArrayFactory.CreateArray(IntConstants.GetInt(258224))));
+			string stateSql = string.Concat(StringTable.GetString(4992304), stateFilter, StringTable.GetString(4997194));
+			sql = SingletonHolder0104.Append(sql, string.Format(stateSql, ObjectArrayFactory.CreateArray(IntConstants.GetInt(258224))));
 			var dbHelper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back));
-			var dataSet = SingletonHolder022.ExecuteDataSet(dbHelper, InstanceHolder0132.ToStringValue(sql));
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(dataSet), IntConstants.GetInt(258228));
+			var dataSet = SingletonHolder022.ExecuteDataSet(dbHelper, sql.ToString());
+			return dataSet.Tables[IntConstants.GetInt(258228)];
 		}
 	}
 }

@@ -8,14 +8,14 @@ namespace DBUtility.PhoneInterface
     {
         public override DataTable GetWeifang(string ename, string edate, string DbName)
         {
-            DataTable dtkk = SingletonHolder0573.NewTable();
+            DataTable dtkk = new DataTable();
 
             string pds = "", pds1 = "", pds2 = "", pds3 = "";
-            if (StaticHolder079.IsEqual(EagerKeel.GetPrefix(ename), "PSX"))
+            if (string.Equals(ename.Trim(), "PSX"))
             {
-                pds = StringFormatter.BuildSelectSql(StringTable.GetString(4181479), EscapeSqlValue(ename), StringTable.GetString(7386));
-                pds1 = StringFormatter.BuildSelectSql(StringTable.GetString(4181516), EscapeSqlValue(ename), StringTable.GetString(7386));
-                pds2 = StringFormatter.BuildSelectSql(StringTable.GetString(4180048), EscapeSqlValue(ename), StringTable.GetString(7386));
+                pds = string.Concat(StringTable.GetString(4181479), EscapeSqlValue(ename), StringTable.GetString(7386));
+                pds1 = string.Concat(StringTable.GetString(4181516), EscapeSqlValue(ename), StringTable.GetString(7386));
+                pds2 = string.Concat(StringTable.GetString(4180048), EscapeSqlValue(ename), StringTable.GetString(7386));
             }
 
             string[] param = StringArrayFactory.CreateArray(IntConstants.GetInt(244304));
@@ -24,14 +24,14 @@ namespace DBUtility.PhoneInterface
             param[IntConstants.GetInt(244316)] = StringTable.GetString(8784);
             param[IntConstants.GetInt(244320)] = pds1;
             param[IntConstants.GetInt(244324)] = StringTable.GetString(4181691);
-            string queryStrpd = InstanceHolder0523.JoinStrings(param);
+            string queryStrpd = string.Concat(param);
 
-            DataTable dt = SingletonHolder0573.NewTable();
-            dt = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(queryStrpd), dt);
+            DataTable dt = new DataTable();
+            dt = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), queryStrpd.ToString(), dt);
 
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(244328))
+            if (dt.Rows.Count > IntConstants.GetInt(244328))
             {
-                if (StaticHolder079.IsEqual(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(244332)), IntConstants.GetInt(244336))), ""))
+                if (string.Equals(SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(244332)], IntConstants.GetInt(244336)).ToString(), ""))
                 {
                     string[] pds4 = StringArrayFactory.CreateArray(IntConstants.GetInt(244340));
                     pds4[IntConstants.GetInt(244344)] = StringTable.GetString(4181728);
@@ -45,7 +45,7 @@ namespace DBUtility.PhoneInterface
                     pds4[IntConstants.GetInt(244376)] = StringTable.GetString(4182417);
                     pds4[IntConstants.GetInt(244380)] = EscapeSqlValue(edate);
                     pds4[IntConstants.GetInt(244384)] = StringTable.GetString(4182793);
-                    pds3 = InstanceHolder0523.JoinStrings(pds4);
+                    pds3 = string.Concat(pds4);
                 }
                 else
                 {
@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
                     pds5[IntConstants.GetInt(244400)] = StringTable.GetString(4182955);
                     pds5[IntConstants.GetInt(244404)] = EscapeSqlValue(edate);
                     pds5[IntConstants.GetInt(244408)] = StringTable.GetString(4182992);
-                    pds3 = InstanceHolder0523.JoinStrings(pds5);
+                    pds3 = string.Concat(pds5);
                 }
             }
             else
@@ -67,10 +67,10 @@ namespace DBUtility.PhoneInterface
                 param1[IntConstants.GetInt(244428)] = EscapeSqlValue(edate);
                 param1[IntConstants.GetInt(244432)] = StringTable.GetString(4183778);
 
-                pds3 = InstanceHolder0523.JoinStrings(param1);
+                pds3 = string.Concat(param1);
             }
 
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(pds3), dtkk);
+            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), pds3.ToString(), dtkk);
         }
 
         public override DataTable GetATypeTotalDetailList(Model.JsonClass.GetATypeTotalDetailReportRootObject model)
@@ -79,28 +79,28 @@ namespace DBUtility.PhoneInterface
             string Batch = "";
             string wh = StringTable.GetString(735638);
             string[] ps = EmptyStringArrays.Value;
-            DataTable dt = SingletonHolder0573.NewTable();
+            DataTable dt = new DataTable();
 
-            if (StaticHolder079.IsEqual(SelfHolder116.GetKufangbm(model), StringTable.GetString(139170)))
+            if (string.Equals(SelfHolder116.GetKufangbm(model), StringTable.GetString(139170)))
             {
                 StaticHolder088.Gettotal(this, Marker063.GetDbName(model), SelfHolder116.GetKufangbm(model), ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
             }
 
-            if (StaticHolder079.IsEqual(SelfHolder116.GetKufangbm(model), StringTable.GetString(139170)))
+            if (string.Equals(SelfHolder116.GetKufangbm(model), StringTable.GetString(139170)))
             {
                 Batch = SingletonHolder0104.Concat(Batch, SingletonHolder1294.GetWhere(this, ANum, StringTable.GetString(4098024), StringTable.GetString(4186711), SelfHolder116.GetKufangbm(model)));
             }
 
-            if ((SelfHolder037.ToBoolean(InstanceHolder038.GetInvcodes(model)) ? 1 : 0) == IntConstants.GetInt(244492))
+            if ((string.IsNullOrEmpty(InstanceHolder038.GetInvcodes(model)) ? 1 : 0) == IntConstants.GetInt(244492))
             {
                 string invcodes = InstanceHolder038.GetInvcodes(model);
                 char[] sp = CharArrayFactory.CreateArray(IntConstants.GetInt(244496));
                 sp[IntConstants.GetInt(244500)] = (char)IntConstants.GetInt(244504);
-                ps = SingletonHolder0142.Split(invcodes, sp);
+                ps = invcodes.Split(sp);
                 wh = SingletonHolder0104.Concat(wh, StringTable.GetString(4098602));
                 string[] para = ps;
                 int i = IntConstants.GetInt(244508);
-                while (i < StringArrayLength.GetLength(para))
+                while (i < para.Length)
                 {
                     string str = para[i];
                     wh = SingletonHolder28.AppendCondition(wh, StringTable.GetString(4186730), EscapeSqlValue(str), StringTable.GetString(1196787));
@@ -113,24 +113,24 @@ namespace DBUtility.PhoneInterface
                 wh = SingletonHolder0104.Concat(FallowLantern.TrimChars(whText, tc), StringTable.GetString(88472));
             }
 
-            date = StringFormatter.BuildSelectSql(StringTable.GetString(4186759), EscapeSqlValue(InstanceHolder02.GetInvcode(model)), StringTable.GetString(1928));
+            date = string.Concat(StringTable.GetString(4186759), EscapeSqlValue(InstanceHolder02.GetInvcode(model)), StringTable.GetString(1928));
 
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDbName(model)), date)), IntConstants.GetInt(244536));
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDbName(model)), date).Tables[IntConstants.GetInt(244536)];
 
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(244540))
+            if (dt.Rows.Count > IntConstants.GetInt(244540))
             {
-                CoralEmber.SetValue(model, InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(244544)), IntConstants.GetInt(244548))));
+                CoralEmber.SetValue(model, SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(244544)], IntConstants.GetInt(244548)).ToString());
             }
 
-            string sqlFormat = StringFormatter.BuildSelectSql(StringTable.GetString(4186842), Batch, StringTable.GetString(4191320));
+            string sqlFormat = string.Concat(StringTable.GetString(4186842), Batch, StringTable.GetString(4191320));
             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(244552));
             args[IntConstants.GetInt(244556)] = EscapeSqlValue(Convert.ToString(SingletonHolder1093.GetBeginDate(model)));
             args[IntConstants.GetInt(244560)] = EscapeSqlValue(Convert.ToString(DuskyTether.GetEndDate(model)));
             args[IntConstants.GetInt(244564)] = EscapeSqlValue(InstanceHolder02.GetInvcode(model));
             args[IntConstants.GetInt(244568)] = wh;
-            date = SingletonSentinel039.BuildSql(sqlFormat, args);
+            date = string.Format(sqlFormat, args);
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDbName(model)), date)), IntConstants.GetInt(244572));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDbName(model)), date).Tables[IntConstants.GetInt(244572)];
         }
 
     }

@@ -28,11 +28,11 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetBillInfo(string BillTypeID, string BillID, string DBName)
         {
             string TabName = "";
-            if (Support.InternalHolder122.IsEqual(BillTypeID, Support.StringTable.GetString(4939)))
-                TabName = Support.DefaultHolder44.Format(Support.StringTable.GetString(4860840), EscapeSqlText(BillID), EscapeSqlText(BillTypeID));
+            if (string.Equals(BillTypeID, Support.StringTable.GetString(4939)))
+                TabName = string.Format(Support.StringTable.GetString(4860840), EscapeSqlText(BillID), EscapeSqlText(BillTypeID));
             else
-                TabName = Support.DefaultHolder44.Format(Support.StringTable.GetString(4861022), EscapeSqlText(BillID), EscapeSqlText(BillTypeID));
-            return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), TabName)), Support.IntConstants.GetInt(257424));
+                TabName = string.Format(Support.StringTable.GetString(4861022), EscapeSqlText(BillID), EscapeSqlText(BillTypeID));
+            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), TabName).Tables[Support.IntConstants.GetInt(257424)];
         }
 
 
@@ -45,16 +45,16 @@ namespace DBUtility.PhoneInterface
         {
             string sqlDate = Support.StringTable.GetString(83812);
             string statusText = Support.StringTable.GetString(4010);
-            if (Support.InternalHolder122.IsEqual(Support.SingletonHolder09.GetBillType(model), Support.StringTable.GetString(89603)))
+            if (string.Equals(Support.SingletonHolder09.GetBillType(model), Support.StringTable.GetString(89603)))
             {
                 sqlDate = Support.StringTable.GetString(83958);
                 statusText = Support.StringTable.GetString(4078);
             }
 
-            DataTable billInfoTable = Support.SingletonHolder0573.CreateTable();
+            DataTable billInfoTable = new DataTable();
 
 
-            if ((Support.SelfHolder037.ToBoolean(Support.InstanceHolder16.GetBillID(model)) ? 1 : 0) == Support.IntConstants.GetInt(257428))
+            if ((string.IsNullOrEmpty(Support.InstanceHolder16.GetBillID(model)) ? 1 : 0) == Support.IntConstants.GetInt(257428))
             {
                 //需要获取 订单数据
                 string sql = Support.StringTable.GetString(4861202);
@@ -67,9 +67,9 @@ namespace DBUtility.PhoneInterface
                 sqlParams[Support.IntConstants.GetInt(257452)] = Support.Marker058.GetActionUserName(model);
                 sqlParams[Support.IntConstants.GetInt(257456)] = sqlDate;
 
-                string text = Support.SingletonSentinel039.BuildSql(sql, sqlParams);
+                string text = string.Format(sql, sqlParams);
 
-                billInfoTable = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetDBName(model)), text)), Support.IntConstants.GetInt(257460));
+                billInfoTable = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetDBName(model)), text).Tables[Support.IntConstants.GetInt(257460)];
 
             }
 
@@ -85,16 +85,16 @@ namespace DBUtility.PhoneInterface
         {
             string sqlDate = Support.StringTable.GetString(83812);
             string statusText = Support.StringTable.GetString(4010);
-            if (Support.InternalHolder122.IsEqual(Support.SingletonHolder09.GetBillType(model), Support.StringTable.GetString(89603)))
+            if (string.Equals(Support.SingletonHolder09.GetBillType(model), Support.StringTable.GetString(89603)))
             {
                 sqlDate = Support.StringTable.GetString(83958);
                 statusText = Support.StringTable.GetString(4078);
             }
 
-            DataTable billInfoTable = Support.SingletonHolder0573.CreateTable();
+            DataTable billInfoTable = new DataTable();
 
 
-            if ((Support.SelfHolder037.ToBoolean(Support.InstanceHolder16.GetBillID(model)) ? 1 : 0) == Support.IntConstants.GetInt(257464))
+            if ((string.IsNullOrEmpty(Support.InstanceHolder16.GetBillID(model)) ? 1 : 0) == Support.IntConstants.GetInt(257464))
             {
                 //需要获取 订单数据
                 string sql = Support.StringTable.GetString(4864728);
@@ -107,9 +107,9 @@ namespace DBUtility.PhoneInterface
                 sqlParams[Support.IntConstants.GetInt(257488)] = Support.Marker058.GetActionUserName(model);
                 sqlParams[Support.IntConstants.GetInt(257492)] = sqlDate;
 
-                string text = Support.SingletonSentinel039.BuildSql(sql, sqlParams);
+                string text = string.Format(sql, sqlParams);
 
-                billInfoTable = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetDBName(model)), text)), Support.IntConstants.GetInt(257496));
+                billInfoTable = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetDBName(model)), text).Tables[Support.IntConstants.GetInt(257496)];
 
             }
 
@@ -139,19 +139,19 @@ namespace DBUtility.PhoneInterface
             string GetDispatchWherePower = string.Empty;
             GetDispatchWherePower = Support.SingletonHolder0104.Concat(GetDispatchWherePower, Support.SingletonHolder0865.BeDispatchWherePower(this, Support.StringTable.GetString(4194065), Support.Holder072.GetUserCode(uPback)));
             // 获取 单据来源
-            if ((Support.SelfHolder037.ToBoolean(Support.SelfHolder105.GetSource(uPback)) ? 1 : 0) == Support.IntConstants.GetInt(257612))
+            if ((string.IsNullOrEmpty(Support.SelfHolder105.GetSource(uPback)) ? 1 : 0) == Support.IntConstants.GetInt(257612))
             {
                 GetDispatchWherePower = Support.SingletonHolder28.AppendCondition(GetDispatchWherePower, Support.StringTable.GetString(4872252), Support.SelfHolder105.GetSource(uPback), Support.StringTable.GetString(1928));
             }
 
             string redt = string.Empty;
-            if (Support.InternalHolder122.IsEqual(Support.Marker078.GetOverdue(uPback), Support.StringTable.GetString(913)))
+            if (string.Equals(Support.Marker078.GetOverdue(uPback), Support.StringTable.GetString(913)))
             {
                 redt = Support.StringTable.GetString(4872305);    //红色预期付款日（已过天）
             }
             string andSName = ""; //客户 模糊查询
             string andBName = ""; //供应商 模糊查询
-            if (Support.StaticHolder079.IsEqual(Support.SingletonHolder0125.GetKeyword(uPback), Support.StringTable.GetString(139170)))
+            if (string.Equals(Support.SingletonHolder0125.GetKeyword(uPback), Support.StringTable.GetString(139170)))
             {
                 Support.SingletonHolder0344.ReportLogger(this, Support.InstanceHolder0673.GetDBName(uPback), Support.SingletonHolder0125.GetKeyword(uPback));
                 andSName = Support.SingletonHolder0104.Concat(andSName, Support.SingletonHolder1294.AndName(this, SNum, Support.StringTable.GetString(3813733), Support.StringTable.GetString(4872362), Support.SingletonHolder0125.GetKeyword(uPback)));
@@ -170,19 +170,19 @@ namespace DBUtility.PhoneInterface
             sqlSingleArrSup[Support.IntConstants.GetInt(257648)] = andSName;
             sqlSingleArrSup[Support.IntConstants.GetInt(257652)] = Support.StringTable.GetString(4882487);
 
-            string sqlSingleSup = Support.SingletonSentinel140.Format(Support.InstanceHolder0523.JoinStrings(sqlSingleArrSup), Support.SingletonHolder78.GetERPType(uPback), andBName, GetDispatchWherePower);
+            string sqlSingleSup = string.Format(string.Concat(sqlSingleArrSup), Support.SingletonHolder78.GetERPType(uPback), andBName, GetDispatchWherePower);
 
-            string sqlSFASup = Support.DefaultHolder44.Format(Support.StringTable.GetString(4882981), sqlSingleSup, Support.StaticHolder015.GetWhere(uPback));
+            string sqlSFASup = string.Format(Support.StringTable.GetString(4882981), sqlSingleSup, Support.StaticHolder015.GetWhere(uPback));
 
-            string sql01 = Support.SingletonSentinel140.Format(Support.StringTable.GetString(4883921), sqlSingleSup, Support.StaticHolder015.GetWhere(uPback), Support.SingletonHolder78.GetERPType(uPback));
+            string sql01 = string.Format(Support.StringTable.GetString(4883921), sqlSingleSup, Support.StaticHolder015.GetWhere(uPback), Support.SingletonHolder78.GetERPType(uPback));
 
-            string sqlUnion = Support.DefaultHolder44.Format(Support.StringTable.GetString(4884963), sqlSFASup, sql01);
+            string sqlUnion = string.Format(Support.StringTable.GetString(4884963), sqlSFASup, sql01);
             int Temcount = Support.IntConstants.GetInt(257656);
-            if (Support.SelfHolder037.ToBoolean(Support.InstanceHolder0422.GetRowNum(uPback)))
+            if (string.IsNullOrEmpty(Support.InstanceHolder0422.GetRowNum(uPback)))
             {
                 Support.ZephyrAtlas.SetRowNum(uPback, Support.StringTable.GetString(38968));
             }
-            if (Support.InternalHolder122.IsEqual(Support.InstanceHolder0422.GetRowNum(uPback), Support.StringTable.GetString(38968)))
+            if (string.Equals(Support.InstanceHolder0422.GetRowNum(uPback), Support.StringTable.GetString(38968)))
             {
                 //0获取数据总数量
                 Temcount = Support.IntConstants.GetInt(257660);
@@ -199,7 +199,7 @@ namespace DBUtility.PhoneInterface
             sqlAllParams[Support.IntConstants.GetInt(257680)] = Support.InstanceHolder0422.GetRowNum(uPback);
             sqlAllParams[Support.IntConstants.GetInt(257684)] = redt;
             sqlAllParams[Support.IntConstants.GetInt(257688)] = Support.InstanceHolder1442.Replace(andBName, Support.StringTable.GetString(4649550), Support.StringTable.GetString(4888007));
-            string DamFilePathsql = Support.SingletonSentinel039.BuildSql(sqlAll, sqlAllParams);
+            string DamFilePathsql = string.Format(sqlAll, sqlAllParams);
             // 金额汇总字段
             string sqlSum = Support.StringTable.GetString(4888024);
 
@@ -208,18 +208,18 @@ namespace DBUtility.PhoneInterface
             sqlSumParams[Support.IntConstants.GetInt(257700)] = Temcount;
             sqlSumParams[Support.IntConstants.GetInt(257704)] = Support.InstanceHolder0422.GetRowNum(uPback);
             sqlSumParams[Support.IntConstants.GetInt(257708)] = redt;
-            string sqlSumText = Support.SingletonSentinel039.BuildSql(sqlSum, sqlSumParams);
-            DataTable dtGoods = Support.SingletonHolder0573.CreateTable();
-            dtGoods = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.InstanceHolder0673.GetDBName(uPback)), sqlSumText)), Support.IntConstants.GetInt(257712));
-            sumBeforeTotal = Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(dtGoods), Support.IntConstants.GetInt(257716)), Support.StringTable.GetString(4889648)));
-            sumAddTotal = Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(dtGoods), Support.IntConstants.GetInt(257720)), Support.StringTable.GetString(4889677)));
-            sumReduceTotal = Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(dtGoods), Support.IntConstants.GetInt(257724)), Support.StringTable.GetString(4889700)));
-            sumTotal = Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(dtGoods), Support.IntConstants.GetInt(257728)), Support.StringTable.GetString(4889729)));
+            string sqlSumText = string.Format(sqlSum, sqlSumParams);
+            DataTable dtGoods = new DataTable();
+            dtGoods = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.InstanceHolder0673.GetDBName(uPback)), sqlSumText).Tables[Support.IntConstants.GetInt(257712)];
+            sumBeforeTotal = dtGoods.Rows[Support.IntConstants.GetInt(257716)][Support.StringTable.GetString(4889648)].ToString();
+            sumAddTotal = dtGoods.Rows[Support.IntConstants.GetInt(257720)][Support.StringTable.GetString(4889677)].ToString();
+            sumReduceTotal = dtGoods.Rows[Support.IntConstants.GetInt(257724)][Support.StringTable.GetString(4889700)].ToString();
+            sumTotal = dtGoods.Rows[Support.IntConstants.GetInt(257728)][Support.StringTable.GetString(4889729)].ToString();
 
             Dictionary<string, object> pagerParam = Support.SingletonHolder0332.CreateDictionary();
-            Support.SingletonSentinel021.Add(pagerParam, Support.StringTable.GetString(7267), Support.IntConstants.GetInt(257732) != 0);
-            Support.SingletonSentinel021.Add(pagerParam, Support.StringTable.GetString(7292), pageIndex);
-            Support.SingletonSentinel021.Add(pagerParam, Support.StringTable.GetString(7313), pageSize);
+            pagerParam.Add(Support.StringTable.GetString(7267), Support.IntConstants.GetInt(257732) != 0);
+            pagerParam.Add(Support.StringTable.GetString(7292), pageIndex);
+            pagerParam.Add(Support.StringTable.GetString(7313), pageSize);
 
             DataTable dt = Support.DataQueryExecutor.ExecutePager(Support.InstanceHolder1363.GetDbHelper(Support.InstanceHolder0673.GetDBName(uPback)), DamFilePathsql, dtGoods, pagerParam);
             return dt;

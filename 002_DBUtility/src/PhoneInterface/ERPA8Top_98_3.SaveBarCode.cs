@@ -49,105 +49,105 @@ namespace DBUtility.PhoneInterface
                     detail1 = detail2 = detail3 = detail4 = detail5 = detail6 = detail7 = detail8 = detail9 = detail10 = detail11 = detail12 = detail13 = detail14 = detail15 = detail16 = detail17 = detail18 = detail19 = StringTable.GetString(70850);
                     foreach (Model.JsonClass.PriceData detail in ItemQuantityReader.GetPriceData(unit))
                     {
-                        if ((SelfHolder037.ToBoolean(EagerPylon.GetKey(detail)) ? 1 : 0) == IntConstants.GetInt(248668))
+                        if ((string.IsNullOrEmpty(EagerPylon.GetKey(detail)) ? 1 : 0) == IntConstants.GetInt(248668))
                         {
                             string key = EagerPylon.GetKey(detail);
-                            if (InternalHolder122.IsEqual(key, StringTable.GetString(4365300)))
+                            if (string.Equals(key, StringTable.GetString(4365300)))
                             {
                                 detail1 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(4365311)))
+                            else if (string.Equals(key, StringTable.GetString(4365311)))
                             {
                                 detail2 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(4365322)))
+                            else if (string.Equals(key, StringTable.GetString(4365322)))
                             {
                                 detail3 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(4365333)))
+                            else if (string.Equals(key, StringTable.GetString(4365333)))
                             {
                                 detail4 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(4365344)))
+                            else if (string.Equals(key, StringTable.GetString(4365344)))
                             {
                                 detail5 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(139170)))
+                            else if (string.Equals(key, StringTable.GetString(139170)))
                             {
                                 detail6 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(230685)))
+                            else if (string.Equals(key, StringTable.GetString(230685)))
                             {
                                 detail7 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(1425920)))
+                            else if (string.Equals(key, StringTable.GetString(1425920)))
                             {
                                 detail8 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(1425931)))
+                            else if (string.Equals(key, StringTable.GetString(1425931)))
                             {
                                 detail9 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(1425942)))
+                            else if (string.Equals(key, StringTable.GetString(1425942)))
                             {
                                 detail10 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(1425953)))
+                            else if (string.Equals(key, StringTable.GetString(1425953)))
                             {
                                 detail11 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(1425967)))
+                            else if (string.Equals(key, StringTable.GetString(1425967)))
                             {
                                 detail12 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(1425978)))
+                            else if (string.Equals(key, StringTable.GetString(1425978)))
                             {
                                 detail13 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(1425989)))
+                            else if (string.Equals(key, StringTable.GetString(1425989)))
                             {
                                 detail14 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(1426000)))
+                            else if (string.Equals(key, StringTable.GetString(1426000)))
                             {
                                 detail15 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(1426077)))
+                            else if (string.Equals(key, StringTable.GetString(1426077)))
                             {
                                 detail16 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(4365366)))
+                            else if (string.Equals(key, StringTable.GetString(4365366)))
                             {
                                 detail17 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(1426066)))
+                            else if (string.Equals(key, StringTable.GetString(1426066)))
                             {
                                 detail18 = InstanceHolder34.GetValue(detail);
                             }
-                            else if (InternalHolder122.IsEqual(key, StringTable.GetString(4365355)))
+                            else if (string.Equals(key, StringTable.GetString(4365355)))
                             {
                                 detail19 = InstanceHolder34.GetValue(detail);
                             }
                         }
                     }
                     string unitType = InstanceHolder0272.GetKind(unit);
-                    if (InternalHolder122.IsEqual(unitType, StringTable.GetString(913)))
+                    if (string.Equals(unitType, StringTable.GetString(913)))
                     {
                         baseCode = Marker022.GetCode(unit);
                     }
-                    else if (InternalHolder122.IsEqual(unitType, StringTable.GetString(71442)))
+                    else if (string.Equals(unitType, StringTable.GetString(71442)))
                     {
                         secondCode = Marker022.GetCode(unit);
-                        secondExtra = SelfHolder037.ToBoolean(SingletonHolder0853.GetExtra(unit)) ? "" : SingletonHolder0853.GetExtra(unit);
+                        secondExtra = string.IsNullOrEmpty(SingletonHolder0853.GetExtra(unit)) ? "" : SingletonHolder0853.GetExtra(unit);
                     }
-                    else if (InternalHolder122.IsEqual(unitType, StringTable.GetString(498496)))
+                    else if (string.Equals(unitType, StringTable.GetString(498496)))
                     {
                         thirdCode = Marker022.GetCode(unit);
-                        thirdExtra = SelfHolder037.ToBoolean(SingletonHolder0853.GetExtra(unit)) ? "" : SingletonHolder0853.GetExtra(unit);
+                        thirdExtra = string.IsNullOrEmpty(SingletonHolder0853.GetExtra(unit)) ? "" : SingletonHolder0853.GetExtra(unit);
                     }
                     if (BirchVault.GetLength(SentinelPrimary141.GetName(unit)) > IntConstants.GetInt(248780))
                     {
-                        shortName = InstanceHolder0132.ToStringValue(Holder053.Normalize(SingletonHolder0012.Take(SentinelPrimary141.GetName(unit), IntConstants.GetInt(248784))));
+                        shortName = SingletonHolder0012.Take(SentinelPrimary141.GetName(unit), IntConstants.GetInt(248784)).Trim().ToString();
                     }
                     object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(248788));
                     args[IntConstants.GetInt(248792)] = Marker022.GetCode(unit);
@@ -173,22 +173,22 @@ namespace DBUtility.PhoneInterface
                     args[IntConstants.GetInt(248872)] = detail18;
                     args[IntConstants.GetInt(248876)] = detail19;
                     args[IntConstants.GetInt(248880)] = SingletonHolder0853.GetExtra(unit);
-                    strSql = SingletonHolder0104.Concat(strSql, SingletonSentinel039.BuildSql(StringTable.GetString(4371444), args));
+                    strSql = SingletonHolder0104.Concat(strSql, string.Format(StringTable.GetString(4371444), args));
                 }
-                strSql = SingletonHolder0104.Concat(strSql, RiverAtlas.Format(StringTable.GetString(4371732), ptypeid));
-                if ((SelfHolder037.ToBoolean(SelfHolder1052.GetCode(UPback)) ? 1 : 0) == IntConstants.GetInt(248884))
+                strSql = SingletonHolder0104.Concat(strSql, string.Format(StringTable.GetString(4371732), ptypeid));
+                if ((string.IsNullOrEmpty(SelfHolder1052.GetCode(UPback)) ? 1 : 0) == IntConstants.GetInt(248884))
                 {
-                    strSql = SingletonHolder0104.Concat(strSql, RiverAtlas.Format(StringTable.GetString(4371849), SelfHolder1052.GetCode(UPback)));
+                    strSql = SingletonHolder0104.Concat(strSql, string.Format(StringTable.GetString(4371849), SelfHolder1052.GetCode(UPback)));
                 }
-                string mainCode = SelfHolder037.ToBoolean(thirdCode) ? (SelfHolder037.ToBoolean(secondCode) ? baseCode : secondCode) : thirdCode;
-                string mainExtra = SelfHolder037.ToBoolean(thirdCode) ? (SelfHolder037.ToBoolean(secondCode) ? StringTable.GetString(913) : secondExtra) : thirdExtra;
-                string secondUnitCode = SelfHolder037.ToBoolean(thirdCode) ? (SelfHolder037.ToBoolean(secondCode) ? secondCode : baseCode) : secondCode;
-                string secondUnitType = SelfHolder037.ToBoolean(thirdCode) ? (SelfHolder037.ToBoolean(secondCode) ? StringTable.GetString(10858) : StringTable.GetString(913)) : secondExtra;
-                string thirdUnitCode = SelfHolder037.ToBoolean(thirdCode) ? thirdCode : baseCode;
-                string thirdUnitType = SelfHolder037.ToBoolean(thirdCode) ? StringTable.GetString(10858) : StringTable.GetString(913);
-                columns = SingletonSentinel039.BuildSql(StringTable.GetString(4371974), ObjectArrayFactory.CreateArray(IntConstants.GetInt(248888)));
-                values = SingletonSentinel140.Format(StringTable.GetString(4372120), ptypeid, mainCode, mainExtra);
-                if ((SelfHolder037.ToBoolean(secondUnitCode) ? 1 : 0) == IntConstants.GetInt(248892))
+                string mainCode = string.IsNullOrEmpty(thirdCode) ? (string.IsNullOrEmpty(secondCode) ? baseCode : secondCode) : thirdCode;
+                string mainExtra = string.IsNullOrEmpty(thirdCode) ? (string.IsNullOrEmpty(secondCode) ? StringTable.GetString(913) : secondExtra) : thirdExtra;
+                string secondUnitCode = string.IsNullOrEmpty(thirdCode) ? (string.IsNullOrEmpty(secondCode) ? secondCode : baseCode) : secondCode;
+                string secondUnitType = string.IsNullOrEmpty(thirdCode) ? (string.IsNullOrEmpty(secondCode) ? StringTable.GetString(10858) : StringTable.GetString(913)) : secondExtra;
+                string thirdUnitCode = string.IsNullOrEmpty(thirdCode) ? thirdCode : baseCode;
+                string thirdUnitType = string.IsNullOrEmpty(thirdCode) ? StringTable.GetString(10858) : StringTable.GetString(913);
+                columns = string.Format(StringTable.GetString(4371974), ObjectArrayFactory.CreateArray(IntConstants.GetInt(248888)));
+                values = string.Format(StringTable.GetString(4372120), ptypeid, mainCode, mainExtra);
+                if ((string.IsNullOrEmpty(secondUnitCode) ? 1 : 0) == IntConstants.GetInt(248892))
                 {
                     columns = SingletonHolder0104.Concat(columns, StringTable.GetString(4372175));
                     string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(248896));
@@ -198,9 +198,9 @@ namespace DBUtility.PhoneInterface
                     parts[IntConstants.GetInt(248912)] = StringTable.GetString(217084);
                     parts[IntConstants.GetInt(248916)] = secondUnitType;
                     parts[IntConstants.GetInt(248920)] = StringTable.GetString(1928);
-                    values = InstanceHolder0523.JoinStrings(parts);
+                    values = string.Concat(parts);
                 }
-                if ((SelfHolder037.ToBoolean(thirdUnitCode) ? 1 : 0) == IntConstants.GetInt(248924))
+                if ((string.IsNullOrEmpty(thirdUnitCode) ? 1 : 0) == IntConstants.GetInt(248924))
                 {
                     columns = SingletonHolder0104.Concat(columns, StringTable.GetString(4372237));
                     string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(248928));
@@ -210,13 +210,13 @@ namespace DBUtility.PhoneInterface
                     parts[IntConstants.GetInt(248944)] = StringTable.GetString(217084);
                     parts[IntConstants.GetInt(248948)] = thirdUnitType;
                     parts[IntConstants.GetInt(248952)] = StringTable.GetString(1928);
-                    values = InstanceHolder0523.JoinStrings(parts);
+                    values = string.Concat(parts);
                 }
                 columns = SingletonHolder0104.Concat(columns, StringTable.GetString(4147671));
                 values = SingletonHolder0104.Concat(values, StringTable.GetString(4372292));
-                strSql = StringFormatter.BuildSelectSql(strSql, columns, values);
+                strSql = string.Concat(strSql, columns, values);
             }
-            if ((SelfHolder037.ToBoolean(strSql) ? 1 : 0) == IntConstants.GetInt(248956))
+            if ((string.IsNullOrEmpty(strSql) ? 1 : 0) == IntConstants.GetInt(248956))
             {
                 StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), strSql);
             }

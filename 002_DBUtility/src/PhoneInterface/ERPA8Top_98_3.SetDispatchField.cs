@@ -10,17 +10,17 @@ namespace DBUtility.PhoneInterface
     {
         private void SetDispatchField(DispatchBill model)
         {
-            string sqlUseID = DefaultHolder44.Format(StringTable.GetString(937832), GraniteForge.GetBillId(model), StaticHolder133.GetAreaId(model));
+            string sqlUseID = string.Format(StringTable.GetString(937832), GraniteForge.GetBillId(model), StaticHolder133.GetAreaId(model));
             DataTable dtdata = QueryDispatchTable(model, sqlUseID, 251268);
             string zdt = "";
             if (HasDispatchRows(dtdata, 251272))
             {
-                object zt = Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtdata), IntConstants.GetInt(251276)), StringTable.GetString(740713));
-                string fieldsJson = zt == null ? null : InstanceHolder0132.ToStringValue(zt);
+                object zt = dtdata.Rows[IntConstants.GetInt(251276)][StringTable.GetString(740713)];
+                string fieldsJson = zt == null ? null : zt.ToString();
                 zdt = SingletonHolder28.AppendCondition(fieldsJson, StringTable.GetString(937788), ReadDispatchCell(dtdata, 251280, 937793), StringTable.GetString(938572));
             }
 
-            sqlUseID = RiverAtlas.Format(StringTable.GetString(4446884), ReadDispatchCell(dtdata, 251284, 939477));
+            sqlUseID = string.Format(StringTable.GetString(4446884), ReadDispatchCell(dtdata, 251284, 939477));
             dtdata = QueryDispatchTable(model, sqlUseID, 251288);
             string qcye = ReadDispatchCell(dtdata, 251292, 936050);
             string qmye = ReadDispatchCell(dtdata, 251296, 936089);
@@ -29,11 +29,11 @@ namespace DBUtility.PhoneInterface
             string zhxbz = SingletonHolder047.Combine(StaticHolder133.GetAreaId(model), SingletonHolder1074.GetConnectionKey(model));
             string sqlstr = sqlUseID;
 
-            string x = StringFormatter.BuildSelectSql(StringTable.GetString(939504), StaticHolder133.GetAreaId(model), StringTable.GetString(939660));
+            string x = string.Concat(StringTable.GetString(939504), StaticHolder133.GetAreaId(model), StringTable.GetString(939660));
             dtdata = QueryDispatchTable(model, x, 251308);
             if (HasDispatchRows(dtdata, 251312))
             {
-                if ((SelfHolder037.ToBoolean(ReadDispatchCell(dtdata, 251316, 936129)) ? 1 : 0) == IntConstants.GetInt(251320))
+                if ((string.IsNullOrEmpty(ReadDispatchCell(dtdata, 251316, 936129)) ? 1 : 0) == IntConstants.GetInt(251320))
                 {
                     string[] dsds = StringArrayFactory.CreateArray(IntConstants.GetInt(251324));
                     dsds[IntConstants.GetInt(251328)] = StringTable.GetString(936327);
@@ -43,15 +43,15 @@ namespace DBUtility.PhoneInterface
                     dsds[IntConstants.GetInt(251352)] = StringTable.GetString(937441);
                     dsds[IntConstants.GetInt(251356)] = ReadDispatchCell(dtdata, 251360, 936129);
                     dsds[IntConstants.GetInt(251364)] = StringTable.GetString(939727);
-                    sqlstr = SingletonSentinel140.BuildProcedure(InstanceHolder0523.JoinStrings(dsds), GraniteForge.GetBillId(model), zhxbz, qcye);
+                    sqlstr = string.Format(string.Concat(dsds), GraniteForge.GetBillId(model), zhxbz, qcye);
                 }
             }
 
-            x = StringFormatter.BuildSelectSql(StringTable.GetString(939504), StaticHolder133.GetAreaId(model), StringTable.GetString(940003));
+            x = string.Concat(StringTable.GetString(939504), StaticHolder133.GetAreaId(model), StringTable.GetString(940003));
             dtdata = QueryDispatchTable(model, x, 251368);
             if (HasDispatchRows(dtdata, 251372))
             {
-                if ((SelfHolder037.ToBoolean(ReadDispatchCell(dtdata, 251376, 936129)) ? 1 : 0) == IntConstants.GetInt(251380))
+                if ((string.IsNullOrEmpty(ReadDispatchCell(dtdata, 251376, 936129)) ? 1 : 0) == IntConstants.GetInt(251380))
                 {
                     string previous = sqlstr;
                     string[] adw = StringArrayFactory.CreateArray(IntConstants.GetInt(251384));
@@ -62,15 +62,15 @@ namespace DBUtility.PhoneInterface
                     adw[IntConstants.GetInt(251412)] = StringTable.GetString(937441);
                     adw[IntConstants.GetInt(251416)] = ReadDispatchCell(dtdata, 251420, 936129);
                     adw[IntConstants.GetInt(251424)] = StringTable.GetString(939727);
-                    sqlstr = SingletonHolder0104.Concat(previous, SingletonSentinel140.BuildProcedure(InstanceHolder0523.JoinStrings(adw), GraniteForge.GetBillId(model), zhxbz, qmye));
+                    sqlstr = SingletonHolder0104.Concat(previous, string.Format(string.Concat(adw), GraniteForge.GetBillId(model), zhxbz, qmye));
                 }
             }
 
-            x = StringFormatter.BuildSelectSql(StringTable.GetString(939504), StaticHolder133.GetAreaId(model), StringTable.GetString(940064));
+            x = string.Concat(StringTable.GetString(939504), StaticHolder133.GetAreaId(model), StringTable.GetString(940064));
             dtdata = QueryDispatchTable(model, x, 251428);
             if (HasDispatchRows(dtdata, 251432))
             {
-                if ((SelfHolder037.ToBoolean(ReadDispatchCell(dtdata, 251436, 936129)) ? 1 : 0) == IntConstants.GetInt(251440))
+                if ((string.IsNullOrEmpty(ReadDispatchCell(dtdata, 251436, 936129)) ? 1 : 0) == IntConstants.GetInt(251440))
                 {
                     string previous = sqlstr;
                     string[] aes = StringArrayFactory.CreateArray(IntConstants.GetInt(251444));
@@ -81,15 +81,15 @@ namespace DBUtility.PhoneInterface
                     aes[IntConstants.GetInt(251472)] = StringTable.GetString(937441);
                     aes[IntConstants.GetInt(251476)] = ReadDispatchCell(dtdata, 251480, 936129);
                     aes[IntConstants.GetInt(251484)] = StringTable.GetString(939727);
-                    sqlstr = SingletonHolder0104.Concat(previous, SingletonSentinel140.BuildProcedure(InstanceHolder0523.JoinStrings(aes), GraniteForge.GetBillId(model), zhxbz, entname));
+                    sqlstr = SingletonHolder0104.Concat(previous, string.Format(string.Concat(aes), GraniteForge.GetBillId(model), zhxbz, entname));
                 }
             }
 
-            x = StringFormatter.BuildSelectSql(StringTable.GetString(939504), StaticHolder133.GetAreaId(model), StringTable.GetString(940127));
+            x = string.Concat(StringTable.GetString(939504), StaticHolder133.GetAreaId(model), StringTable.GetString(940127));
             dtdata = QueryDispatchTable(model, x, 251488);
             if (HasDispatchRows(dtdata, 251492))
             {
-                if ((SelfHolder037.ToBoolean(ReadDispatchCell(dtdata, 251496, 936129)) ? 1 : 0) == IntConstants.GetInt(251500))
+                if ((string.IsNullOrEmpty(ReadDispatchCell(dtdata, 251496, 936129)) ? 1 : 0) == IntConstants.GetInt(251500))
                 {
                     string previous = sqlstr;
                     string[] dds = StringArrayFactory.CreateArray(IntConstants.GetInt(251504));
@@ -100,15 +100,15 @@ namespace DBUtility.PhoneInterface
                     dds[IntConstants.GetInt(251532)] = StringTable.GetString(937441);
                     dds[IntConstants.GetInt(251536)] = ReadDispatchCell(dtdata, 251540, 936129);
                     dds[IntConstants.GetInt(251544)] = StringTable.GetString(940198);
-                    sqlstr = SingletonHolder0104.Concat(previous, SingletonSentinel140.BuildProcedure(InstanceHolder0523.JoinStrings(dds), GraniteForge.GetBillId(model), zhxbz, zdt));
+                    sqlstr = SingletonHolder0104.Concat(previous, string.Format(string.Concat(dds), GraniteForge.GetBillId(model), zhxbz, zdt));
                 }
             }
 
-            x = StringFormatter.BuildSelectSql(StringTable.GetString(939504), StaticHolder133.GetAreaId(model), StringTable.GetString(940484));
+            x = string.Concat(StringTable.GetString(939504), StaticHolder133.GetAreaId(model), StringTable.GetString(940484));
             dtdata = QueryDispatchTable(model, x, 251548);
             if (HasDispatchRows(dtdata, 251552))
             {
-                if ((SelfHolder037.ToBoolean(ReadDispatchCell(dtdata, 251556, 936129)) ? 1 : 0) == IntConstants.GetInt(251560))
+                if ((string.IsNullOrEmpty(ReadDispatchCell(dtdata, 251556, 936129)) ? 1 : 0) == IntConstants.GetInt(251560))
                 {
                     string previous = sqlstr;
                     string[] eis = StringArrayFactory.CreateArray(IntConstants.GetInt(251564));
@@ -119,7 +119,7 @@ namespace DBUtility.PhoneInterface
                     eis[IntConstants.GetInt(251592)] = StringTable.GetString(937441);
                     eis[IntConstants.GetInt(251596)] = ReadDispatchCell(dtdata, 251600, 936129);
                     eis[IntConstants.GetInt(251604)] = StringTable.GetString(939727);
-                    sqlstr = SingletonHolder0104.Concat(previous, SingletonSentinel140.BuildProcedure(InstanceHolder0523.JoinStrings(eis), GraniteForge.GetBillId(model), zhxbz, driver));
+                    sqlstr = SingletonHolder0104.Concat(previous, string.Format(string.Concat(eis), GraniteForge.GetBillId(model), zhxbz, driver));
                 }
             }
 
@@ -128,17 +128,17 @@ namespace DBUtility.PhoneInterface
 
         private static DataTable QueryDispatchTable(DispatchBill model, string sql, int tableKey)
         {
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql)), IntConstants.GetInt(tableKey));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(tableKey)];
         }
 
         private static bool HasDispatchRows(DataTable table, int countKey)
         {
-            return ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table)) > IntConstants.GetInt(countKey);
+            return table.Rows.Count > IntConstants.GetInt(countKey);
         }
 
         private static string ReadDispatchCell(DataTable table, int rowKey, int columnKey)
         {
-            return InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(table), IntConstants.GetInt(rowKey)), StringTable.GetString(columnKey)));
+            return table.Rows[IntConstants.GetInt(rowKey)][StringTable.GetString(columnKey)].ToString();
         }
     }
 }

@@ -17,34 +17,34 @@ namespace DBUtility.PhoneInterface
             {
                 Dictionary<string, object> dic = SingletonHolder0332.CreateDictionary();
 
-                string sql = RiverAtlas.Format(StringTable.GetString(4668993), Marker111.GetValue(SingletonHolder1435.GetItem(SingletonHolder1427.GetRecords(model), i)));
-                DataTable dt_docketReport = SingletonHolder0995.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), InstanceHolder0132.ToStringValue(sql), SingletonHolder0573.GetParameters());
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt_docketReport)) > IntConstants.GetInt(255876))
+                string sql = string.Format(StringTable.GetString(4668993), Convert.ToString(SingletonHolder1427.GetRecords(model)[i]));
+                DataTable dt_docketReport = SingletonHolder0995.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), sql.ToString(), new DataTable());
+                if (dt_docketReport.Rows.Count > IntConstants.GetInt(255876))
                 {
-                    if (InternalHolder122.IsEqual(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_docketReport), IntConstants.GetInt(255880)), StringTable.GetString(4446565))), StringTable.GetString(913)))
+                    if (string.Equals(dt_docketReport.Rows[IntConstants.GetInt(255880)][StringTable.GetString(4446565)].ToString(), StringTable.GetString(913)))
                     {
-                        sql = SingletonSentinel140.Format(StringTable.GetString(4669123), Marker058.GetModelValue(model), SelfHolder145.GetModelText(model), Marker111.GetValue(SingletonHolder1435.GetItem(SingletonHolder1427.GetRecords(model), i)));
+                        sql = string.Format(StringTable.GetString(4669123), Marker058.GetModelValue(model), SelfHolder145.GetModelText(model), Convert.ToString(SingletonHolder1427.GetRecords(model)[i]));
                         int count = StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), sql);
                         if (count > IntConstants.GetInt(255884))
                         {
-                            SingletonSentinel021.SetValue(dic, StringTable.GetString(4446565), StringTable.GetString(913));
-                            SingletonSentinel021.SetValue(dic, StringTable.GetString(4669435), "");
+                            dic.Add(StringTable.GetString(4446565), StringTable.GetString(913));
+                            dic.Add(StringTable.GetString(4669435), "");
                         }
                         else
                         {
-                            SingletonSentinel021.SetValue(dic, StringTable.GetString(4446565), StringTable.GetString(70850));
-                            SingletonSentinel021.SetValue(dic, StringTable.GetString(4669435), StringTable.GetString(4669458));
+                            dic.Add(StringTable.GetString(4446565), StringTable.GetString(70850));
+                            dic.Add(StringTable.GetString(4669435), StringTable.GetString(4669458));
                         }
                     }
-                    else if (InternalHolder122.IsEqual(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_docketReport), IntConstants.GetInt(255888)), StringTable.GetString(4446565))), StringTable.GetString(71442)))
+                    else if (string.Equals(dt_docketReport.Rows[IntConstants.GetInt(255888)][StringTable.GetString(4446565)].ToString(), StringTable.GetString(71442)))
                     {
-                        SingletonSentinel021.SetValue(dic, StringTable.GetString(4446565), StringTable.GetString(70850));
-                        SingletonSentinel021.SetValue(dic, StringTable.GetString(4669435), StringTable.GetString(4669471));
+                        dic.Add(StringTable.GetString(4446565), StringTable.GetString(70850));
+                        dic.Add(StringTable.GetString(4669435), StringTable.GetString(4669471));
                     }
-                    else if (InternalHolder122.IsEqual(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_docketReport), IntConstants.GetInt(255892)), StringTable.GetString(4446565))), StringTable.GetString(498496)))
+                    else if (string.Equals(dt_docketReport.Rows[IntConstants.GetInt(255892)][StringTable.GetString(4446565)].ToString(), StringTable.GetString(498496)))
                     {
-                        SingletonSentinel021.SetValue(dic, StringTable.GetString(4446565), StringTable.GetString(70850));
-                        SingletonSentinel021.SetValue(dic, StringTable.GetString(4669435), StringTable.GetString(4669482));
+                        dic.Add(StringTable.GetString(4446565), StringTable.GetString(70850));
+                        dic.Add(StringTable.GetString(4669435), StringTable.GetString(4669482));
                     }
                     else
                     {
@@ -54,17 +54,17 @@ namespace DBUtility.PhoneInterface
                         dmys[IntConstants.GetInt(255908)] = StringTable.GetString(190214);
                         dmys[IntConstants.GetInt(255912)] = Marker058.GetModelValue(model);
                         dmys[IntConstants.GetInt(255916)] = StringTable.GetString(4670415);
-                        sql = RiverAtlas.Format(InstanceHolder0523.JoinStrings(dmys), Marker111.GetValue(SingletonHolder1435.GetItem(SingletonHolder1427.GetRecords(model), i)));
+                        sql = string.Format(string.Concat(dmys), Convert.ToString(SingletonHolder1427.GetRecords(model)[i]));
                         int count = StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), sql);
                         if (count > IntConstants.GetInt(255920))
                         {
-                            SingletonSentinel021.SetValue(dic, StringTable.GetString(4446565), StringTable.GetString(913));
-                            SingletonSentinel021.SetValue(dic, StringTable.GetString(4669435), "");
+                            dic.Add(StringTable.GetString(4446565), StringTable.GetString(913));
+                            dic.Add(StringTable.GetString(4669435), "");
                         }
                         else
                         {
-                            SingletonSentinel021.SetValue(dic, StringTable.GetString(4446565), StringTable.GetString(70850));
-                            SingletonSentinel021.SetValue(dic, StringTable.GetString(4669435), StringTable.GetString(4671903));
+                            dic.Add(StringTable.GetString(4446565), StringTable.GetString(70850));
+                            dic.Add(StringTable.GetString(4669435), StringTable.GetString(4671903));
                         }
                     }
                 }
@@ -76,22 +76,22 @@ namespace DBUtility.PhoneInterface
                     dmyss[IntConstants.GetInt(255936)] = StringTable.GetString(190214);
                     dmyss[IntConstants.GetInt(255940)] = Marker058.GetModelValue(model);
                     dmyss[IntConstants.GetInt(255944)] = StringTable.GetString(4670415);
-                    sql = RiverAtlas.Format(InstanceHolder0523.JoinStrings(dmyss), Marker111.GetValue(SingletonHolder1435.GetItem(SingletonHolder1427.GetRecords(model), i)));
+                    sql = string.Format(string.Concat(dmyss), Convert.ToString(SingletonHolder1427.GetRecords(model)[i]));
                     int count = StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), sql);
                     if (count > IntConstants.GetInt(255948))
                     {
-                        SingletonSentinel021.SetValue(dic, StringTable.GetString(4446565), StringTable.GetString(913));
-                        SingletonSentinel021.SetValue(dic, StringTable.GetString(4669435), "");
+                        dic.Add(StringTable.GetString(4446565), StringTable.GetString(913));
+                        dic.Add(StringTable.GetString(4669435), "");
                     }
                     else
                     {
-                        SingletonSentinel021.SetValue(dic, StringTable.GetString(4446565), StringTable.GetString(70850));
-                        SingletonSentinel021.SetValue(dic, StringTable.GetString(4669435), StringTable.GetString(4671903));
+                        dic.Add(StringTable.GetString(4446565), StringTable.GetString(70850));
+                        dic.Add(StringTable.GetString(4669435), StringTable.GetString(4671903));
                     }
                 }
 
-                SingletonSentinel021.SetValue(dic, StringTable.GetString(232795), Marker111.GetValue(SingletonHolder1435.GetItem(SingletonHolder1427.GetRecords(model), i)));
-                SingletonSentinel021.SetValue(dic, StringTable.GetString(740713), CodeHelper.GetCode(SingletonHolder1435.GetItem(SingletonHolder1427.GetRecords(model), i)));
+                dic.Add(StringTable.GetString(232795), Convert.ToString(SingletonHolder1427.GetRecords(model)[i]));
+                dic.Add(StringTable.GetString(740713), CodeHelper.GetCode(SingletonHolder1427.GetRecords(model)[i]));
 
                 SelfHolder018.AddItem(data, dic);
             }

@@ -9,64 +9,64 @@ namespace DBUtility.PhoneInterface
         public override void UpdateBIllDispatchState(GetDispatchBillListModel model)
         {
             string type = string.Empty;
-            DataTable SendTable = SingletonHolder0573.CreateDataTable();
-            DataTable SendTable1 = SingletonHolder0573.CreateDataTable();
-            DataTable SendTable2 = SingletonHolder0573.CreateDataTable();
+            DataTable SendTable = new DataTable();
+            DataTable SendTable1 = new DataTable();
+            DataTable SendTable2 = new DataTable();
             string CustId = "";
             string CustId2 = "";
             string Isbizvip = SentinelEmpty136.CheckRemindIsBizvip(this, SingletonHolder1074.GetDbKey(model));
-            if (InternalHolder122.IsEqual(Isbizvip, StringTable.GetString(481436)))
+            if (string.Equals(Isbizvip, StringTable.GetString(481436)))
             {
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4680280))), IntConstants.GetInt(256124)))) > IntConstants.GetInt(256128))
+                if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(256124)].Rows.Count > IntConstants.GetInt(256128))
                 {
-                    CustId = RiverAtlas.Format(StringTable.GetString(4680484), Marker058.GetBillId(model));
+                    CustId = string.Format(StringTable.GetString(4680484), Marker058.GetBillId(model));
                     SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
-                    CustId2 = RiverAtlas.Format(StringTable.GetString(4682738), Marker058.GetBillId(model));
+                    CustId2 = string.Format(StringTable.GetString(4682738), Marker058.GetBillId(model));
                     SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
-                    type = RiverAtlas.Format(StringTable.GetString(4685234), Marker058.GetBillId(model));
+                    type = string.Format(StringTable.GetString(4685234), Marker058.GetBillId(model));
                 }
-                else if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4687796))), IntConstants.GetInt(256132)))) > IntConstants.GetInt(256136))
+                else if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(256132)].Rows.Count > IntConstants.GetInt(256136))
                 {
-                    CustId = RiverAtlas.Format(StringTable.GetString(4687996), Marker058.GetBillId(model));
+                    CustId = string.Format(StringTable.GetString(4687996), Marker058.GetBillId(model));
                     SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
-                    CustId2 = RiverAtlas.Format(StringTable.GetString(4690246), Marker058.GetBillId(model));
+                    CustId2 = string.Format(StringTable.GetString(4690246), Marker058.GetBillId(model));
                     SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
-                    type = RiverAtlas.Format(StringTable.GetString(4692738), Marker058.GetBillId(model));
+                    type = string.Format(StringTable.GetString(4692738), Marker058.GetBillId(model));
                 }
                 else
                 {
-                    CustId = RiverAtlas.Format(StringTable.GetString(4695296), Marker058.GetBillId(model));
+                    CustId = string.Format(StringTable.GetString(4695296), Marker058.GetBillId(model));
                     SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
-                    CustId2 = RiverAtlas.Format(StringTable.GetString(4697540), Marker058.GetBillId(model));
+                    CustId2 = string.Format(StringTable.GetString(4697540), Marker058.GetBillId(model));
                     SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
-                    type = RiverAtlas.Format(StringTable.GetString(4700026), Marker058.GetBillId(model));
+                    type = string.Format(StringTable.GetString(4700026), Marker058.GetBillId(model));
                 }
             }
-            else if (InternalHolder122.IsEqual(Isbizvip, StringTable.GetString(481314)))
+            else if (string.Equals(Isbizvip, StringTable.GetString(481314)))
             {
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4680280))), IntConstants.GetInt(256140)))) > IntConstants.GetInt(256144))
+                if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(256140)].Rows.Count > IntConstants.GetInt(256144))
                 {
-                    CustId = SingletonSentinel039.BuildSql(StringTable.GetString(4702552), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256148)));
+                    CustId = string.Format(StringTable.GetString(4702552), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256148)));
                     SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
-                    CustId2 = SingletonSentinel039.BuildSql(StringTable.GetString(4705352), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256152)));
+                    CustId2 = string.Format(StringTable.GetString(4705352), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256152)));
                     SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
-                    type = RiverAtlas.Format(StringTable.GetString(4707874), Marker058.GetBillId(model));
+                    type = string.Format(StringTable.GetString(4707874), Marker058.GetBillId(model));
                 }
-                else if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4687796))), IntConstants.GetInt(256156)))) > IntConstants.GetInt(256160))
+                else if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(256156)].Rows.Count > IntConstants.GetInt(256160))
                 {
-                    CustId = SingletonSentinel039.BuildSql(StringTable.GetString(4709584), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256164)));
+                    CustId = string.Format(StringTable.GetString(4709584), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256164)));
                     SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
-                    CustId2 = SingletonSentinel039.BuildSql(StringTable.GetString(4712380), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256168)));
+                    CustId2 = string.Format(StringTable.GetString(4712380), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256168)));
                     SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
-                    type = RiverAtlas.Format(StringTable.GetString(4714898), Marker058.GetBillId(model));
+                    type = string.Format(StringTable.GetString(4714898), Marker058.GetBillId(model));
                 }
                 else
                 {
-                    CustId = SingletonSentinel039.BuildSql(StringTable.GetString(4716604), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256172)));
+                    CustId = string.Format(StringTable.GetString(4716604), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256172)));
                     SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
-                    CustId2 = SingletonSentinel039.BuildSql(StringTable.GetString(4719390), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256176)));
+                    CustId2 = string.Format(StringTable.GetString(4719390), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256176)));
                     SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
-                    type = RiverAtlas.Format(StringTable.GetString(4721898), Marker058.GetBillId(model));
+                    type = string.Format(StringTable.GetString(4721898), Marker058.GetBillId(model));
                 }
             }
             if (SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), type) > IntConstants.GetInt(256180))
@@ -80,7 +80,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetVipCardTypeList(GetGetVipCardTypeListObject m)
         {
             string str = StringTable.GetString(4723594);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(m)), str)), IntConstants.GetInt(256216));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(m)), str).Tables[IntConstants.GetInt(256216)];
         }
     }
 }

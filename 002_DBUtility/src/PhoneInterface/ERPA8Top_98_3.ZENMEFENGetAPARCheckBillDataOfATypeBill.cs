@@ -18,31 +18,31 @@ namespace DBUtility.PhoneInterface
             string TStrFilter = "";
 
             TStrFilter = InternalHolder129.GetFilterValue(this, ModelSerializer.GetDatabaseKey(Model), StringTable.GetString(1231415), SingletonSentinel031.GetTypeCode(Model));
-            string TStrSql = RiverAtlas.FormatSql(StringTable.GetString(5062627), InstanceHolder0222.GetQueryValue(Model));
-            DataTable TLangdtCheckBill = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql)), IntConstants.GetInt(258900));
+            string TStrSql = string.Format(StringTable.GetString(5062627), InstanceHolder0222.GetQueryValue(Model));
+            DataTable TLangdtCheckBill = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql).Tables[IntConstants.GetInt(258900)];
 
-            TStrSql = RiverAtlas.FormatSql(StringFormatter.BuildSelectSql(StringTable.GetString(5063951), TStrFilter, StringTable.GetString(5064299)), InstanceHolder0222.GetQueryValue(Model));
-            DataTable TLangdtDetail = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql)), IntConstants.GetInt(258904));
+            TStrSql = string.Format(string.Concat(StringTable.GetString(5063951), TStrFilter, StringTable.GetString(5064299)), InstanceHolder0222.GetQueryValue(Model));
+            DataTable TLangdtDetail = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql).Tables[IntConstants.GetInt(258904)];
 
             string TStrKey = StringTable.GetString(5059018);
-            Token068.AddEntry(TdicCheckBillDataReturn, TStrKey, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(TLangdtCheckBill), IntConstants.GetInt(258908)), TStrKey)));
+            TdicCheckBillDataReturn.Add(TStrKey, TLangdtCheckBill.Rows[IntConstants.GetInt(258908)][TStrKey].ToString());
             TStrKey = StringTable.GetString(3874012);
-            Token068.AddEntry(TdicCheckBillDataReturn, TStrKey, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(TLangdtCheckBill), IntConstants.GetInt(258912)), TStrKey)));
+            TdicCheckBillDataReturn.Add(TStrKey, TLangdtCheckBill.Rows[IntConstants.GetInt(258912)][TStrKey].ToString());
             TStrKey = StringTable.GetString(1231415);
-            Token068.AddEntry(TdicCheckBillDataReturn, TStrKey, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(TLangdtCheckBill), IntConstants.GetInt(258916)), TStrKey)));
+            TdicCheckBillDataReturn.Add(TStrKey, TLangdtCheckBill.Rows[IntConstants.GetInt(258916)][TStrKey].ToString());
             TStrKey = StringTable.GetString(1277888);
-            Token068.AddEntry(TdicCheckBillDataReturn, TStrKey, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(TLangdtCheckBill), IntConstants.GetInt(258920)), TStrKey)));
+            TdicCheckBillDataReturn.Add(TStrKey, TLangdtCheckBill.Rows[IntConstants.GetInt(258920)][TStrKey].ToString());
             TStrKey = StringTable.GetString(740713);
-            Token068.AddEntry(TdicCheckBillDataReturn, TStrKey, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(TLangdtCheckBill), IntConstants.GetInt(258924)), TStrKey)));
+            TdicCheckBillDataReturn.Add(TStrKey, TLangdtCheckBill.Rows[IntConstants.GetInt(258924)][TStrKey].ToString());
             TStrKey = StringTable.GetString(5059112);
-            Token068.AddEntry(TdicCheckBillDataReturn, TStrKey, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(TLangdtCheckBill), IntConstants.GetInt(258928)), TStrKey)));
+            TdicCheckBillDataReturn.Add(TStrKey, TLangdtCheckBill.Rows[IntConstants.GetInt(258928)][TStrKey].ToString());
             TStrKey = StringTable.GetString(4763821);
-            Token068.AddEntry(TdicCheckBillDataReturn, TStrKey, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(TLangdtCheckBill), IntConstants.GetInt(258932)), TStrKey)));
+            TdicCheckBillDataReturn.Add(TStrKey, TLangdtCheckBill.Rows[IntConstants.GetInt(258932)][TStrKey].ToString());
             TStrKey = StringTable.GetString(4097893);
-            Token068.AddEntry(TdicCheckBillDataReturn, TStrKey, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(TLangdtCheckBill), IntConstants.GetInt(258936)), TStrKey)));
+            TdicCheckBillDataReturn.Add(TStrKey, TLangdtCheckBill.Rows[IntConstants.GetInt(258936)][TStrKey].ToString());
             TStrKey = StringTable.GetString(229778);
-            Token068.AddEntry(TdicCheckBillDataReturn, TStrKey, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(TLangdtCheckBill), IntConstants.GetInt(258940)), TStrKey)));
-            Token068.AddEntry(TdicCheckBillDataReturn, StringTable.GetString(4569375), TLangdtDetail);
+            TdicCheckBillDataReturn.Add(TStrKey, TLangdtCheckBill.Rows[IntConstants.GetInt(258940)][TStrKey].ToString());
+            TdicCheckBillDataReturn.Add(StringTable.GetString(4569375), TLangdtDetail);
 
 
             return TdicCheckBillDataReturn;
@@ -50,8 +50,8 @@ namespace DBUtility.PhoneInterface
         }
         public override DataTable KHTPTypeSerialTrace(KHTPTypeSerialTrace Model, ref string ResCode, ref string ResMessage)
         {
-            string TStrSql = RiverAtlas.FormatSql(StringTable.GetString(5064621), TraceValueReader.GetQueryValue(Model));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql)), IntConstants.GetInt(258944));
+            string TStrSql = string.Format(StringTable.GetString(5064621), TraceValueReader.GetQueryValue(Model));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql).Tables[IntConstants.GetInt(258944)];
         }
 
 

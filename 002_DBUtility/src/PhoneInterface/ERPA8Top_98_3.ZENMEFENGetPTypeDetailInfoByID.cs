@@ -16,25 +16,25 @@ namespace DBUtility.PhoneInterface {
             Dictionary<string, object> result = SingletonHolder0332.Create();
             string sql;
             DataTable detailTable, extraTable, lastTable;
-            bool directMode = InternalHolder122.IsEqual(InstanceHolder0672.GetValue(Model), StringTable.GetString(5043482));
+            bool directMode = string.Equals(InstanceHolder0672.GetValue(Model), StringTable.GetString(5043482));
 
             if (directMode) {
-                selectPart = SingletonSentinel140.Format(StringTable.GetString(5067221), firstValue, secondValue, thirdValue);
+                selectPart = string.Format(StringTable.GetString(5067221), firstValue, secondValue, thirdValue);
                 joinPart = StringTable.GetString(5067507);
             } else {
                 string filterValue = LookupFilterValue(Model, 258948, 258952, 258956);
-                selectPart = SingletonSentinel039.BuildSql(StringTable.GetString(5067578), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(258960)));
-                joinPart = StringFormatter.BuildSelectSql(StringTable.GetString(5067754), filterValue, StringTable.GetString(5067775));
+                selectPart = string.Format(StringTable.GetString(5067578), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(258960)));
+                joinPart = string.Concat(StringTable.GetString(5067754), filterValue, StringTable.GetString(5067775));
             }
 
-            string detailTemplate = StringFormatter.BuildSelectSql(StringTable.GetString(5067832), joinPart, StringTable.GetString(5068526));
+            string detailTemplate = string.Concat(StringTable.GetString(5067832), joinPart, StringTable.GetString(5068526));
             object[] detailArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(258964));
             detailArgs[IntConstants.GetInt(258968)] = StaticHolder022.GetValue(Model);
             detailArgs[IntConstants.GetInt(258972)] = baseKey;
             detailArgs[IntConstants.GetInt(258976)] = selectPart;
             detailArgs[IntConstants.GetInt(258980)] = FalconAtlas.GetValue(Model);
-            sql = SingletonSentinel039.BuildSql(detailTemplate, detailArgs);
-            detailTable = QueryTable(Model, InstanceHolder0132.ToStringValue(sql), IntConstants.GetInt(258984));
+            sql = string.Format(detailTemplate, detailArgs);
+            detailTable = QueryTable(Model, sql.ToString(), IntConstants.GetInt(258984));
 
             if (directMode) {
                 string extraTemplate = StringTable.GetString(5070982);
@@ -43,7 +43,7 @@ namespace DBUtility.PhoneInterface {
                 extraArgs[IntConstants.GetInt(258996)] = firstValue;
                 extraArgs[IntConstants.GetInt(259000)] = secondValue;
                 extraArgs[IntConstants.GetInt(259004)] = thirdValue;
-                sql = SingletonSentinel039.BuildSql(extraTemplate, extraArgs);
+                sql = string.Format(extraTemplate, extraArgs);
             } else {
                 string otherFilterValue = LookupFilterValue(Model, 259008, 259012, 259016);
                 string[] extraParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(259020));
@@ -54,12 +54,12 @@ namespace DBUtility.PhoneInterface {
                 extraParts[IntConstants.GetInt(259040)] = StringTable.GetString(5072896);
                 extraParts[IntConstants.GetInt(259044)] = otherFilterValue;
                 extraParts[IntConstants.GetInt(259048)] = StringTable.GetString(5072979);
-                sql = RiverAtlas.Format(InstanceHolder0523.JoinStrings(extraParts), StaticHolder022.GetValue(Model));
+                sql = string.Format(string.Concat(extraParts), StaticHolder022.GetValue(Model));
             }
-            extraTable = QueryTable(Model, InstanceHolder0132.ToStringValue(sql), IntConstants.GetInt(259052));
+            extraTable = QueryTable(Model, sql.ToString(), IntConstants.GetInt(259052));
 
-            sql = DefaultHolder44.Format(StringTable.GetString(5074557), StaticHolder022.GetValue(Model), baseKey);
-            lastTable = QueryTable(Model, InstanceHolder0132.ToStringValue(sql), IntConstants.GetInt(259056));
+            sql = string.Format(StringTable.GetString(5074557), StaticHolder022.GetValue(Model), baseKey);
+            lastTable = QueryTable(Model, sql.ToString(), IntConstants.GetInt(259056));
 
             int[] columnIds = { 403862, 5075315, 5075324, 5075343, 1018402, 1018419, 27952, 1278283, 1216173, 104573, 104523, 5075362, 5075381, 5075396, 229778, 5075421, 5075444, 5075467, 5075492 };
             for (int i = 0; i < columnIds.Length; i++) {
@@ -74,8 +74,8 @@ namespace DBUtility.PhoneInterface {
         private string LookupFilterValue(ZENMEFENGetPTypeDetailInfoByIDModel model, int argsConstant, int tableConstant, int rowConstant) {
             string filterValue = StringTable.GetString(4127097);
             string filterKey = SingletonHolder048.GetValue(model);
-            if (StaticHolder079.IsEqual(filterKey, StringTable.GetString(4127136))) {
-                string lookupSql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4126828), filterKey, StringTable.GetString(4127048)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(argsConstant)));
+            if (string.Equals(filterKey, StringTable.GetString(4127136))) {
+                string lookupSql = string.Format(string.Concat(StringTable.GetString(4126828), filterKey, StringTable.GetString(4127048)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(argsConstant)));
                 DataTable lookupTable = QueryTable(model, lookupSql, IntConstants.GetInt(tableConstant));
                 filterValue = ReadCell(lookupTable, IntConstants.GetInt(rowConstant), StringTable.GetString(229531));
             }
@@ -83,11 +83,11 @@ namespace DBUtility.PhoneInterface {
         }
 
         private DataTable QueryTable(ZENMEFENGetPTypeDetailInfoByIDModel model, string sql, int tableIndex) {
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(model)), sql)), tableIndex);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(model)), sql).Tables[tableIndex];
         }
 
         private static string ReadCell(DataTable table, int rowIndex, string column) {
-            return InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(table), rowIndex), column));
+            return table.Rows[rowIndex][column].ToString();
         }
     }
 }

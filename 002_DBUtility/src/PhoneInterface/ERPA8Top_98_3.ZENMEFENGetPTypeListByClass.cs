@@ -33,7 +33,7 @@ namespace DBUtility.PhoneInterface
             string FERPINMain = StringTable.GetString(253293);
             string FERPIN = "";
             string FInvColorSizeString = "";
-            if (InternalHolder122.IsEqual(Token023.GetValue(model), StringTable.GetString(913)))
+            if (string.Equals(Token023.GetValue(model), StringTable.GetString(913)))
             {
                 otherStr = SingletonHolder28.AppendCondition(otherStr, StringTable.GetString(5018557), EscapeSqlValue(InstanceHolder59.GetValue(model)), StringTable.GetString(7386));
             }
@@ -45,69 +45,69 @@ namespace DBUtility.PhoneInterface
             DataSet p_ds;
             DataTable p_dt;
 
-            if (SelfHolder037.ToBoolean(BriskCradle.GetLoginNo(model)))
+            if (string.IsNullOrEmpty(BriskCradle.GetLoginNo(model)))
             {
-                string countSql = SingletonSentinel039.BuildSql(StringTable.GetString(5018627), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258328)));
+                string countSql = string.Format(StringTable.GetString(5018627), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258328)));
                 int RecordsNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), countSql);
                 int total = SingletonHolder0994.ToInt(SingletonHolder0543.ToNumber(SingletonHolder1132.RoundUp(RecordsNum / IntConstants.GetDivisor(258332))));
-                pcjh = SingletonHolder0104.Concat(pcjh, RiverAtlas.Format(StringTable.GetString(5018777), IntConstants.GetInt(258340)));
+                pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5018777), IntConstants.GetInt(258340)));
                 for (int id = IntConstants.GetInt(258344); id < total; id += IntConstants.GetInt(258356))
                 {
-                    pcjh = SingletonHolder0104.Concat(pcjh, RiverAtlas.Format(StringTable.GetString(5019743), (id + IntConstants.GetInt(258348)) * IntConstants.GetInt(258352)));
+                    pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5019743), (id + IntConstants.GetInt(258348)) * IntConstants.GetInt(258352)));
                 }
-                string mainSql = SingletonSentinel039.BuildSql(StringTable.GetString(5020731), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258360)));
-                DataTable mainTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), mainSql)), IntConstants.GetInt(258364));
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(mainTable)) > IntConstants.GetInt(258368))
+                string mainSql = string.Format(StringTable.GetString(5020731), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258360)));
+                DataTable mainTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), mainSql).Tables[IntConstants.GetInt(258364)];
+                if (mainTable.Rows.Count > IntConstants.GetInt(258368))
                 {
-                    FERPINMain = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(mainTable), IntConstants.GetInt(258372)), StringTable.GetString(5020965)));
+                    FERPINMain = mainTable.Rows[IntConstants.GetInt(258372)][StringTable.GetString(5020965)].ToString();
                 }
             }
             else
             {
-                string countSql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(5020982), EscapeSqlValue(BriskCradle.GetLoginNo(model)), StringTable.GetString(1928)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258376)));
+                string countSql = string.Format(string.Concat(StringTable.GetString(5020982), EscapeSqlValue(BriskCradle.GetLoginNo(model)), StringTable.GetString(1928)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258376)));
                 int RecordsNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), countSql);
                 int total = SingletonHolder0994.ToInt(SingletonHolder0543.ToNumber(SingletonHolder1132.RoundUp(RecordsNum / IntConstants.GetDivisor(258380))));
-                pcjh = SingletonHolder0104.Concat(pcjh, DefaultHolder44.Format(StringTable.GetString(5021156), EscapeSqlValue(BriskCradle.GetLoginNo(model)), IntConstants.GetInt(258388)));
+                pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5021156), EscapeSqlValue(BriskCradle.GetLoginNo(model)), IntConstants.GetInt(258388)));
                 for (int id = IntConstants.GetInt(258392); id < total; id += IntConstants.GetInt(258404))
                 {
-                    pcjh = SingletonHolder0104.Concat(pcjh, DefaultHolder44.Format(StringTable.GetString(5022176), EscapeSqlValue(BriskCradle.GetLoginNo(model)), (id + IntConstants.GetInt(258396)) * IntConstants.GetInt(258400)));
+                    pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5022176), EscapeSqlValue(BriskCradle.GetLoginNo(model)), (id + IntConstants.GetInt(258396)) * IntConstants.GetInt(258400)));
                 }
             }
 
-            if (StaticHolder079.IsEqual(IrisForge.Lookup(ModelSerializer.GetCustNo(model), StringTable.GetString(5023216)), StringTable.GetString(253293)))
+            if (string.Equals(IrisForge.Lookup(ModelSerializer.GetCustNo(model), StringTable.GetString(5023216)), StringTable.GetString(253293)))
             {
                 otherStr = SingletonHolder0104.Concat(otherStr, StringTable.GetString(5023241));
             }
 
-            if (InternalHolder122.IsEqual(Marker109.GetValue(model), StringTable.GetString(5023272)))
+            if (string.Equals(Marker109.GetValue(model), StringTable.GetString(5023272)))
             {
-                DataTable dt1 = SingletonHolder0573.CreateTable();
+                DataTable dt1 = new DataTable();
                 string ztsql = StringTable.GetString(4366187);
-                string sql3 = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4126828), EscapeSqlValue(SingletonSentinel010.GetValue(model)), StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258408)));
-                dt1 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), sql3)), IntConstants.GetInt(258412));
-                if (InternalHolder122.IsEqual(SingletonSentinel010.GetValue(model), StringTable.GetString(4127136)))
+                string sql3 = string.Format(string.Concat(StringTable.GetString(4126828), EscapeSqlValue(SingletonSentinel010.GetValue(model)), StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258408)));
+                dt1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), sql3).Tables[IntConstants.GetInt(258412)];
+                if (string.Equals(SingletonSentinel010.GetValue(model), StringTable.GetString(4127136)))
                 {
                     ztsql = StringTable.GetString(4127097);
                 }
 
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt1)) > IntConstants.GetInt(258416))
+                if (dt1.Rows.Count > IntConstants.GetInt(258416))
                 {
-                    ztsql = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt1), IntConstants.GetInt(258420)), StringTable.GetString(229531)));
+                    ztsql = dt1.Rows[IntConstants.GetInt(258420)][StringTable.GetString(229531)].ToString();
                 }
-                FERPIN = SingletonHolder0104.Concat(FERPIN, SingletonSentinel039.BuildSql(StringTable.GetString(5023291), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258424))));
-                if (InternalHolder122.IsEqual(FERPINMain, StringTable.GetString(253293)))
+                FERPIN = SingletonHolder0104.Concat(FERPIN, string.Format(StringTable.GetString(5023291), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258424))));
+                if (string.Equals(FERPINMain, StringTable.GetString(253293)))
                 {
-                    FInvColorSizeString = RiverAtlas.Format(StringTable.GetString(5024029), ztsql);
+                    FInvColorSizeString = string.Format(StringTable.GetString(5024029), ztsql);
                 }
                 else
                 {
-                    FInvColorSizeString = SingletonSentinel039.BuildSql(StringTable.GetString(5024275), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258428)));
+                    FInvColorSizeString = string.Format(StringTable.GetString(5024275), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258428)));
                 }
             }
             else
             {
-                FERPIN = SingletonHolder0104.Concat(FERPIN, SingletonSentinel140.Format(StringTable.GetString(5024469), EscapeSqlValue(dm), czzt, isexist));
-                FInvColorSizeString = SingletonSentinel039.BuildSql(StringTable.GetString(5025237), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258432)));
+                FERPIN = SingletonHolder0104.Concat(FERPIN, string.Format(StringTable.GetString(5024469), EscapeSqlValue(dm), czzt, isexist));
+                FInvColorSizeString = string.Format(StringTable.GetString(5025237), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258432)));
             }
 
             string sqlFormat = StringTable.GetString(5025507);
@@ -120,14 +120,14 @@ namespace DBUtility.PhoneInterface
             sqlArgs[IntConstants.GetInt(258460)] = AllCount;
             sqlArgs[IntConstants.GetInt(258464)] = (SelfHolder109.GetPageNo(model) - IntConstants.GetInt(258468)) * AllCount;
             sqlArgs[IntConstants.GetInt(258472)] = sldf;
-            sql1 = SingletonSentinel039.BuildSql(sqlFormat, sqlArgs);
+            sql1 = string.Format(sqlFormat, sqlArgs);
             p_ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), sql1);
-            p_dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(p_ds), IntConstants.GetInt(258476));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(p_dt)) > IntConstants.GetInt(258480))
+            p_dt = p_ds.Tables[IntConstants.GetInt(258476)];
+            if (p_dt.Rows.Count > IntConstants.GetInt(258480))
             {
-                RowCount = (int)SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(p_dt), IntConstants.GetInt(258484)), IntConstants.GetInt(258488));
+                RowCount = (int)SingletonHolder0414.GetItem(p_dt.Rows[IntConstants.GetInt(258484)], IntConstants.GetInt(258488));
             }
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(p_ds), IntConstants.GetInt(258492));
+            return p_ds.Tables[IntConstants.GetInt(258492)];
         }
     }
 }

@@ -15,11 +15,11 @@ string productGUID = Support.SelfHolder141.GetValue(this, Support.ModelSerialize
             string sql5 = Support.StringTable.GetString(5075528);
 string sql1 = "";
             string sql2 = "";
-            if (Support.InternalHolder122.IsEqual(Support.Holder059.GetValue(Model), Support.StringTable.GetString(5075381)))
+            if (string.Equals(Support.Holder059.GetValue(Model), Support.StringTable.GetString(5075381)))
             {
                 sql5 = Support.SingletonHolder28.AppendCondition(sql5, Support.StringTable.GetString(5075557), EscapeSqlLiteral(Support.StaticHolder061.GetValue(Model)), Support.StringTable.GetString(4221903));
             }
-            else if (Support.InternalHolder122.IsEqual(Support.Holder059.GetValue(Model), Support.StringTable.GetString(5075789)))
+            else if (string.Equals(Support.Holder059.GetValue(Model), Support.StringTable.GetString(5075789)))
             {
                 string[] textList = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(259136));
                 textList[Support.IntConstants.GetInt(259140)] = sql5;
@@ -32,33 +32,33 @@ string sql1 = "";
                 textList[Support.IntConstants.GetInt(259168)] = Support.StringTable.GetString(5076138);
                 textList[Support.IntConstants.GetInt(259172)] = EscapeSqlLiteral(Support.StaticHolder061.GetValue(Model));
                 textList[Support.IntConstants.GetInt(259176)] = Support.StringTable.GetString(5076366);
-                sql5 = Support.InstanceHolder0523.JoinStrings(textList);
+                sql5 = string.Concat(textList);
             }
-            if(Support.StaticHolder079.IsEqual(Support.IrisForge.GetSetting(Support.ModelSerializer.GetDbKey(Model), Support.StringTable.GetString(5023216)), Support.StringTable.GetString(253293)))
+            if(string.Equals(Support.IrisForge.GetSetting(Support.ModelSerializer.GetDbKey(Model), Support.StringTable.GetString(5023216)), Support.StringTable.GetString(253293)))
             {
                 sql5 = Support.SingletonHolder0104.Concat(sql5, Support.StringTable.GetString(5076379));
             }
             string orderSql, whereSql, sql;
-            if (Support.InternalHolder122.IsEqual(Support.ProtectedHolder049.GetValue(Model), Support.StringTable.GetString(5043482)))
+            if (string.Equals(Support.ProtectedHolder049.GetValue(Model), Support.StringTable.GetString(5043482)))
             {
-                sql2 = Support.SingletonSentinel140.Format(Support.StringTable.GetString(5076410), EscapeSqlLiteral(accountNo), DBConnection, EscapeSqlLiteral(productGUID));
+                sql2 = string.Format(Support.StringTable.GetString(5076410), EscapeSqlLiteral(accountNo), DBConnection, EscapeSqlLiteral(productGUID));
                 sql1 = Support.StringTable.GetString(5067507);
             }
             else
             {
                 string sForeignCurrency = Support.StringTable.GetString(4127097);
                 string sCcyno = Support.InstanceHolder0863.GetValue(Model);
-                if (Support.StaticHolder079.IsEqual(sCcyno, Support.StringTable.GetString(4127136)))
+                if (string.Equals(sCcyno, Support.StringTable.GetString(4127136)))
                 {
-                    string funcExRate = Support.SingletonSentinel039.BuildSql(Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(4126828), EscapeSqlLiteral(sCcyno), Support.StringTable.GetString(4127048)), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259180)));
-                    sForeignCurrency = Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetItem(Support.GraniteHaven.GetRows(Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetDbKey(Model)), funcExRate)), Support.IntConstants.GetInt(259184))), Support.IntConstants.GetInt(259188)), Support.StringTable.GetString(229531)));
+                    string funcExRate = string.Format(string.Concat(Support.StringTable.GetString(4126828), EscapeSqlLiteral(sCcyno), Support.StringTable.GetString(4127048)), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259180)));
+                    sForeignCurrency = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetDbKey(Model)), funcExRate).Tables[Support.IntConstants.GetInt(259184)].Rows[Support.IntConstants.GetInt(259188)][Support.StringTable.GetString(229531)].ToString();
                 }
-                sql2 = Support.SingletonSentinel039.BuildSql(Support.StringTable.GetString(5067578), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259192)));
-                sql1 = Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(5067754), sForeignCurrency, Support.StringTable.GetString(5067775));
+                sql2 = string.Format(Support.StringTable.GetString(5067578), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259192)));
+                sql1 = string.Concat(Support.StringTable.GetString(5067754), sForeignCurrency, Support.StringTable.GetString(5067775));
             }
-            if(Support.SelfHolder037.ToBoolean(Support.SingletonHolder1036.GetValue(Model)))
+            if(string.IsNullOrEmpty(Support.SingletonHolder1036.GetValue(Model)))
             {
-                whereSql = Support.SingletonSentinel039.BuildSql(Support.StringTable.GetString(5076696), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259196)));
+                whereSql = string.Format(Support.StringTable.GetString(5076696), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259196)));
                 orderSql = Support.StringTable.GetString(5077962);
             }
             else
@@ -69,7 +69,7 @@ string sql1 = "";
                 textList1[Support.IntConstants.GetInt(259212)] = Support.StringTable.GetString(5078728);
                 textList1[Support.IntConstants.GetInt(259216)] = EscapeSqlLiteral(Support.SingletonHolder1036.GetValue(Model));
                 textList1[Support.IntConstants.GetInt(259220)] = Support.StringTable.GetString(190322);
-                whereSql = Support.SingletonSentinel039.BuildSql(Support.InstanceHolder0523.JoinStrings(textList1), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259224)));
+                whereSql = string.Format(string.Concat(textList1), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259224)));
                 orderSql = Support.StringTable.GetString(5079694);
             }
             string[] textList2 = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(259228));
@@ -78,22 +78,22 @@ string sql1 = "";
             textList2[Support.IntConstants.GetInt(259240)] = Support.StringTable.GetString(5080350);
             textList2[Support.IntConstants.GetInt(259244)] = orderSql;
             textList2[Support.IntConstants.GetInt(259248)] = Support.StringTable.GetString(5081460);
-            string selectSql = Support.InstanceHolder0523.JoinStrings(textList2);
+            string selectSql = string.Concat(textList2);
             object[] formatArgs = Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259252));
             formatArgs[Support.IntConstants.GetInt(259256)] = sql5;
             formatArgs[Support.IntConstants.GetInt(259260)] = accountName;
             formatArgs[Support.IntConstants.GetInt(259264)] = sql2;
-            formatArgs[Support.IntConstants.GetInt(259268)] = EscapeSqlLiteral(Support.InstanceHolder0132.ToStringValue(Support.SingletonHolder127.GetValue(Model)));
-            sql = Support.SingletonHolder0104.Concat(whereSql, Support.SingletonSentinel039.BuildSql(selectSql, formatArgs));
-            DataTable dt = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetDbKey(Model)), Support.InstanceHolder0132.ToStringValue(sql))), Support.IntConstants.GetInt(259272));
+            formatArgs[Support.IntConstants.GetInt(259268)] = EscapeSqlLiteral(Support.SingletonHolder127.GetValue(Model).ToString());
+            sql = Support.SingletonHolder0104.Concat(whereSql, string.Format(selectSql, formatArgs));
+            DataTable dt = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetDbKey(Model)), sql.ToString()).Tables[Support.IntConstants.GetInt(259272)];
             return dt;
         }
                 public override DataTable WeChatLoginGetInfo(Model.PubInterModel model)
         {       
                         SqlParameter[] arrSqlPara = Support.SqlParameterArrayFactory.CreateArray(Support.IntConstants.GetInt(259276));
-                        arrSqlPara[Support.IntConstants.GetInt(259280)] = Support.SingletonSentinel126.CreateParameter(Support.StringTable.GetString(4436347), Support.Marker058.GetValue(model));
-                        string sql = Support.SingletonSentinel039.BuildSql(Support.StringTable.GetString(5082996), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259284)));
-                        return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.QueryExecutor.Execute(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetDbKey(model)), sql, arrSqlPara)), Support.IntConstants.GetInt(259288));
+                        arrSqlPara[Support.IntConstants.GetInt(259280)] = new SqlParameter(Support.StringTable.GetString(4436347), Support.Marker058.GetValue(model));
+                        string sql = string.Format(Support.StringTable.GetString(5082996), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259284)));
+                        return Support.QueryExecutor.Execute(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetDbKey(model)), sql, arrSqlPara).Tables[Support.IntConstants.GetInt(259288)];
         }
 
         private static string EscapeSqlLiteral(string value)

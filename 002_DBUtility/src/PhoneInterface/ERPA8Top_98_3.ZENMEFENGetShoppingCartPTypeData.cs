@@ -12,11 +12,11 @@ namespace DBUtility.PhoneInterface
     {
         public override DataTable ZENMEFENGetShoppingCartPTypeData(ShoppingClassModel.ZENMEFENGetShoppingCartPTypeDataReqData Model, ref string ResCode, ref string ResMessage)
         {
-            DataTable dt = SingletonHolder0573.CreateTable();
+            DataTable dt = new DataTable();
 
             try
             {
-                StringBuilder sbSql = MapleForge.CreateBuilder();
+                StringBuilder sbSql = new StringBuilder();
                 string Category = "";
                 string TranType = "";
                 string cla3_Name = DefaultHolder28.GetClassName(this, ModelSerializer.GetStoreId(Model));
@@ -25,21 +25,21 @@ namespace DBUtility.PhoneInterface
                 DefaultHolder100.ResolveWarehouse(this, ModelSerializer.GetStoreId(Model), ref clarowid, ref strSO);
 
                 string cmClarowid = SelfHolder141.GetClassRowId(this, ModelSerializer.GetStoreId(Model), LanternForge.GetFormId(Model));
-                if (InternalHolder122.IsEqual(InstanceHolder0112.GetSortType(Model), StringTable.GetString(5043482)))
+                if (string.Equals(InstanceHolder0112.GetSortType(Model), StringTable.GetString(5043482)))
                 {
-                    Category = SingletonSentinel140.FormatSql(StringTable.GetString(5043503), clarowid, strSO, cmClarowid);
+                    Category = string.Format(StringTable.GetString(5043503), clarowid, strSO, cmClarowid);
                     TranType = StringTable.GetString(5043785);
                 }
                 else
                 {
                     string cus_TmTyp = StringTable.GetString(4127097);
-                    if (StaticHolder079.IsEqual(Token129.GetQueryFilter(Model), StringTable.GetString(4127136)))
+                    if (string.Equals(Token129.GetQueryFilter(Model), StringTable.GetString(4127136)))
                     {
                         SingletonHolder065.AppendFormat(sbSql, StringTable.GetString(5043900), Token129.GetQueryFilter(Model));
-                        dt = IrisLodge.QueryTable(InstanceHolder1363.GetDbHelper(ModelSerializer.GetStoreId(Model)), InstanceHolder0132.ToStringValue(sbSql));
-                        if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(258636))
+                        dt = IrisLodge.QueryTable(InstanceHolder1363.GetDbHelper(ModelSerializer.GetStoreId(Model)), sbSql.ToString());
+                        if (dt.Rows.Count > IntConstants.GetInt(258636))
                         {
-                            cus_TmTyp = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(258640)), StringTable.GetString(229531)));
+                            cus_TmTyp = dt.Rows[IntConstants.GetInt(258640)][StringTable.GetString(229531)].ToString();
                         }
                         else
                         {
@@ -48,7 +48,7 @@ namespace DBUtility.PhoneInterface
                             return dt;
                         }
                     }
-                    Category = SingletonSentinel039.BuildSql(StringTable.GetString(5044189), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258644)));
+                    Category = string.Format(StringTable.GetString(5044189), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258644)));
                     string[] Form = StringArrayFactory.CreateArray(IntConstants.GetInt(258648));
                     Form[IntConstants.GetInt(258652)] = StringTable.GetString(5044671);
                     Form[IntConstants.GetInt(258656)] = cus_TmTyp;
@@ -57,20 +57,20 @@ namespace DBUtility.PhoneInterface
                     Form[IntConstants.GetInt(258668)] = StringTable.GetString(5044763);
                     Form[IntConstants.GetInt(258672)] = cus_TmTyp;
                     Form[IntConstants.GetInt(258676)] = StringTable.GetString(5044846);
-                    TranType = InstanceHolder0523.JoinStrings(Form);
+                    TranType = string.Concat(Form);
                     ProtectedHolder141.Clear(sbSql);
                 }
                 InstanceHolder0922.AppendFormat(sbSql, StringTable.GetString(5044921), TranType, Category);
-                TranType = InstanceHolder0132.ToStringValue(sbSql);
-                TranType = SingletonHolder0104.Concat(TranType, SingletonSentinel039.BuildSql(StringTable.GetString(5048633), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258680))));
+                TranType = sbSql.ToString();
+                TranType = SingletonHolder0104.Concat(TranType, string.Format(StringTable.GetString(5048633), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258680))));
                 SqlParameter[] parms = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(258684));
-                parms[IntConstants.GetInt(258688)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5031736), LanternForge.GetFormId(Model));
-                parms[IntConstants.GetInt(258692)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378308), InstanceHolder112.GetWarehouseId(Model));
-                parms[IntConstants.GetInt(258696)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378325), JuniperQuarry.GetPageSize(Model));
-                parms[IntConstants.GetInt(258700)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048829), Token129.GetQueryFilter(Model));
-                parms[IntConstants.GetInt(258704)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048850), InstanceHolder146.GetTimeStamp(Model));
-                parms[IntConstants.GetInt(258708)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048869), cla3_Name);
-                dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.GetStoreId(Model)), TranType, parms)), IntConstants.GetInt(258712));
+                parms[IntConstants.GetInt(258688)] = new SqlParameter(StringTable.GetString(5031736), LanternForge.GetFormId(Model));
+                parms[IntConstants.GetInt(258692)] = new SqlParameter(StringTable.GetString(4378308), InstanceHolder112.GetWarehouseId(Model));
+                parms[IntConstants.GetInt(258696)] = new SqlParameter(StringTable.GetString(4378325), JuniperQuarry.GetPageSize(Model));
+                parms[IntConstants.GetInt(258700)] = new SqlParameter(StringTable.GetString(5048829), Token129.GetQueryFilter(Model));
+                parms[IntConstants.GetInt(258704)] = new SqlParameter(StringTable.GetString(5048850), InstanceHolder146.GetTimeStamp(Model));
+                parms[IntConstants.GetInt(258708)] = new SqlParameter(StringTable.GetString(5048869), cla3_Name);
+                dt = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.GetStoreId(Model)), TranType, parms).Tables[IntConstants.GetInt(258712)];
                 ResCode = StringTable.GetString(913);
             }
             catch (Exception err)
@@ -85,18 +85,18 @@ namespace DBUtility.PhoneInterface
         {
             string strSO = DefaultHolder28.GetClassName(this, ModelSerializer.GetStoreId(Model));
             string YflatHouses = StringTable.GetString(735638);
-            if ((SelfHolder037.ToBoolean(StaticHolder013.GetOrderId(Model)) ? 1 : 0) == IntConstants.GetInt(258716))
+            if ((string.IsNullOrEmpty(StaticHolder013.GetOrderId(Model)) ? 1 : 0) == IntConstants.GetInt(258716))
             {
                 YflatHouses = SingletonHolder28.AppendCondition(YflatHouses, StringTable.GetString(5048957), EscapeSqlText(StaticHolder013.GetOrderId(Model)), StringTable.GetString(1928));
             }
-            string sql = DefaultHolder44.FormatSql(StringTable.GetString(5049002), YflatHouses, strSO);
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetStoreId(Model)), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(258720));
+            string sql = string.Format(StringTable.GetString(5049002), YflatHouses, strSO);
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetStoreId(Model)), sql.ToString()).Tables[IntConstants.GetInt(258720)];
             return dt;
         }
         public override DataTable ZENMEFENGetAPARCheckReport(GetAPARStrModel.ZENMEFENGetAPARCheckReport Model, ref string ResCode, ref string ResMessage, ref string BeforeApArTotal, ref string SumApArTotal)
         {
             string WarehouseIDs = "";
-            if ((SelfHolder037.ToBoolean(SupplierCodeReader.GetBeginDate(Model)) ? IntConstants.GetInt(258728) : ((SelfHolder037.ToBoolean(Holder023.GetEndDate(Model)) ? 1 : 0) == IntConstants.GetInt(258724) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(SupplierCodeReader.GetBeginDate(Model)) ? IntConstants.GetInt(258728) : ((string.IsNullOrEmpty(Holder023.GetEndDate(Model)) ? 1 : 0) == IntConstants.GetInt(258724) ? 1 : 0)) != 0)
             {
                 string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(258732));
                 parts[IntConstants.GetInt(258736)] = WarehouseIDs;
@@ -105,32 +105,32 @@ namespace DBUtility.PhoneInterface
                 parts[IntConstants.GetInt(258748)] = StringTable.GetString(5051577);
                 parts[IntConstants.GetInt(258752)] = EscapeSqlText(Holder023.GetEndDate(Model));
                 parts[IntConstants.GetInt(258756)] = StringTable.GetString(7386);
-                WarehouseIDs = InstanceHolder0523.JoinStrings(parts);
+                WarehouseIDs = string.Concat(parts);
             }
-            if ((SelfHolder037.ToBoolean(GildedUpland.GetCustomerId(Model)) ? 1 : 0) == IntConstants.GetInt(258760))
+            if ((string.IsNullOrEmpty(GildedUpland.GetCustomerId(Model)) ? 1 : 0) == IntConstants.GetInt(258760))
             {
                 WarehouseIDs = SingletonHolder28.AppendCondition(WarehouseIDs, StringTable.GetString(5051676), EscapeSqlText(GildedUpland.GetCustomerId(Model)), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0155.GetWarehouseId(Model)) ? 1 : 0) == IntConstants.GetInt(258764))
+            if ((string.IsNullOrEmpty(SingletonHolder0155.GetWarehouseId(Model)) ? 1 : 0) == IntConstants.GetInt(258764))
             {
                 WarehouseIDs = SingletonHolder28.AppendCondition(WarehouseIDs, StringTable.GetString(5051725), EscapeSqlText(SingletonHolder0155.GetWarehouseId(Model)), StringTable.GetString(7386));
             }
-            if (InternalHolder122.IsEqual(SentinelPrimary124.GetActionType(Model), StringTable.GetString(913)))
+            if (string.Equals(SentinelPrimary124.GetActionType(Model), StringTable.GetString(913)))
             {
                 WarehouseIDs = SingletonHolder0104.Concat(WarehouseIDs, StringTable.GetString(5051776));
             }
-            else if (InternalHolder122.IsEqual(SentinelPrimary124.GetActionType(Model), StringTable.GetString(71442)))
+            else if (string.Equals(SentinelPrimary124.GetActionType(Model), StringTable.GetString(71442)))
             {
                 WarehouseIDs = SingletonHolder0104.Concat(WarehouseIDs, StringTable.GetString(5051873));
             }
-            else if (InternalHolder122.IsEqual(SentinelPrimary124.GetActionType(Model), StringTable.GetString(498496)))
+            else if (string.Equals(SentinelPrimary124.GetActionType(Model), StringTable.GetString(498496)))
             {
                 WarehouseIDs = SingletonHolder0104.Concat(WarehouseIDs, StringTable.GetString(5052149));
             }
             string strSelect = NimbusForge.GetRowFilter(ModelSerializer.GetStoreId(Model), SingletonHolder091.GetOperatorId(Model));
             WarehouseIDs = SingletonHolder28.AppendCondition(WarehouseIDs, StringTable.GetString(5052369), strSelect, StringTable.GetString(1928));
-            string Sql = RiverAtlas.FormatSql(StringTable.GetString(5052406), WarehouseIDs);
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetStoreId(Model)), InstanceHolder0132.ToStringValue(Sql))), IntConstants.GetInt(258768));
+            string Sql = string.Format(StringTable.GetString(5052406), WarehouseIDs);
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetStoreId(Model)), Sql.ToString()).Tables[IntConstants.GetInt(258768)];
             decimal balance = StaticHolder085.GetBalance(this, ModelSerializer.GetStoreId(Model), SupplierCodeReader.GetBeginDate(Model), GildedUpland.GetCustomerId(Model), strSelect);
             BeforeApArTotal = InstanceHolder1382.ToText(ref balance);
             string storeId = ModelSerializer.GetStoreId(Model);

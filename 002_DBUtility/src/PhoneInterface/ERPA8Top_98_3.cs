@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface
             }
 
             // Only this typeid copies data; any other typeid goes straight to the final return.
-            if (InternalHolder122.IsEqual(typeid, StringTable.GetString(71442)))
+            if (string.Equals(typeid, StringTable.GetString(71442)))
             {
                 //返回记录集
                 DataTable dt = new DataTable();
@@ -123,7 +123,7 @@ namespace DBUtility.PhoneInterface
                         dt = SingletonHolder1118.LoadPage(this, DbName, null, pageIndex);
                         // A page with more rows than the configured count is treated as data;
                         // otherwise the table is taken to be exhausted.
-                        if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(240728))
+                        if (dt.Rows.Count > IntConstants.GetInt(240728))
                         {
                             //检查是否有实际数据
                             isok = SingletonHolder27.TableExist(dt, StringTable.GetString(3772643), connectstr);
@@ -190,7 +190,7 @@ namespace DBUtility.PhoneInterface
                     // This paged table is copied only when the scalar returned by the query
                     // matches the expected string; the scalar is converted to a string before the
                     // comparison.
-                    if (InternalHolder122.IsEqual(InstanceHolder0132.ToStringValue(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), sql)), StringTable.GetString(253293)))
+                    if (string.Equals(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), sql).ToString(), StringTable.GetString(253293)))
                     {
                         // hasMore was cleared when the previous paged loop ended; it is set again
                         // here, otherwise this loop would never run.
@@ -200,7 +200,7 @@ namespace DBUtility.PhoneInterface
                             dt = SingletonHolder772.LoadPage(this, DbName, null, pageIndex);
                             // Same row-count rule as the first paged loop: more rows than the
                             // configured count means data, otherwise paging stops.
-                            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(240792))
+                            if (dt.Rows.Count > IntConstants.GetInt(240792))
                             {
                                 //检查是否有实际数据
                                 isok = SingletonHolder27.TableExist(dt, StringTable.GetString(3772919), connectstr);

@@ -33,7 +33,7 @@ namespace DBUtility.PhoneInterface
                 num = IntConstants.GetInt(259292);
                 // The number sent to the procedure depends on a single field of the member; any
                 // value other than the compared one takes the else branch.
-                if (InternalHolder122.IsEqual(InstanceHolder106.GetValue(back), StringTable.GetString(374165)))
+                if (string.Equals(InstanceHolder106.GetValue(back), StringTable.GetString(374165)))
                 {
                     num = IntConstants.GetInt(259296);
                 }
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
                 string state = StringTable.GetString(70850);
                 // The state parameter keeps its default unless the member field matches the
                 // compared value exactly.
-                if (InternalHolder122.IsEqual(Holder074.GetValue(back), StringTable.GetString(253293)))
+                if (string.Equals(Holder074.GetValue(back), StringTable.GetString(253293)))
                 {
                     state = StringTable.GetString(913);
                 }
@@ -98,9 +98,9 @@ namespace DBUtility.PhoneInterface
                 // The procedure's reply is taken from a fixed row and column of its result only
                 // when it returned rows; otherwise the existing record is looked up with the same
                 // two values sent to the procedure.
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(259316))
+                if (dt.Rows.Count > IntConstants.GetInt(259316))
                 {
-                    msg = EagerKeel.Clean(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(259320)), IntConstants.GetInt(259324))));
+                    msg = SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(259320)], IntConstants.GetInt(259324)).ToString().Trim();
                 }
                 else
                 {
@@ -113,11 +113,11 @@ namespace DBUtility.PhoneInterface
                     arr[IntConstants.GetInt(259340)] = StringTable.GetString(4257315);
                     arr[IntConstants.GetInt(259344)] = EscapeSqlValue(NumberValueFormatter.Format(back));
                     arr[IntConstants.GetInt(259348)] = StringTable.GetString(7386);
-                    string sql = InstanceHolder0523.JoinStrings(arr);
-                    DataTable dt2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql)), IntConstants.GetInt(259352));
-                    if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt2)) > IntConstants.GetInt(259356))
+                    string sql = string.Concat(arr);
+                    DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(259352)];
+                    if (dt2.Rows.Count > IntConstants.GetInt(259356))
                     {
-                        msg = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt2), IntConstants.GetInt(259360)), IntConstants.GetInt(259364)));
+                        msg = SingletonHolder0414.GetItem(dt2.Rows[IntConstants.GetInt(259360)], IntConstants.GetInt(259364)).ToString();
                     }
                     else
                     {
@@ -126,7 +126,7 @@ namespace DBUtility.PhoneInterface
                 }
                 // An empty or blank reply, from either the procedure or the lookup, turns into the
                 // fixed error code instead of being returned as is.
-                if (InternalHolder122.IsEqual(EagerKeel.Clean(msg), ""))
+                if (string.Equals(msg.Trim(), ""))
                 {
                     return StringTable.GetString(4257342);
                 }

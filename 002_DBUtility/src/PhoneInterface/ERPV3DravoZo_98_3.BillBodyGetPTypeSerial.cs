@@ -103,7 +103,7 @@ namespace DBUtility.PhoneInterface
 
             string selMenu = string.Format(string.Concat(strArr), filter);
 
-            return InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(selMenu, SingletonHolder0573.CreateParameters());
+            return InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(selMenu, new DataTable());
         }
         #endregion
 
@@ -149,7 +149,7 @@ namespace DBUtility.PhoneInterface
 
             string selMenu = string.Format(StringTable.GetString(4633745), filter);
 
-            return InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(selMenu, SingletonHolder0573.CreateParameters());
+            return InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(selMenu, new DataTable());
         }
         #endregion
 
@@ -194,7 +194,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string tsqlselect_u_r = string.Format(string.Concat(StringTable.GetString(4635614), tsql2, StringTable.GetString(7160382)), tfilter, SqlText(model.SignDate), tfilter2);
-            DataTable rtn = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(tsqlselect_u_r, SingletonHolder0573.CreateParameters());
+            DataTable rtn = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(tsqlselect_u_r, new DataTable());
 
             return rtn;
         }
@@ -222,7 +222,7 @@ namespace DBUtility.PhoneInterface
 
 
             tsqlselect_u_r = string.Format(StringTable.GetString(4637449), SqlText(model.SignDate), tfilter, SqlText(model.Sid));
-            DataTable rtn = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(tsqlselect_u_r, SingletonHolder0573.CreateParameters());
+            DataTable rtn = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(tsqlselect_u_r, new DataTable());
 
             return rtn;
         }

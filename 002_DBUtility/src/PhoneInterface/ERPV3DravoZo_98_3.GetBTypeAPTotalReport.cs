@@ -16,12 +16,12 @@ namespace DBUtility.PhoneInterface
             string strDate1 = string.Empty;
             string strWHIDGroup = string.Empty;
             string BTypeIDS = string.Empty;
-            if (InternalHolder122.IsEqual(Marker070.Get(model), StringTable.GetString(4204665))){
+            if (string.Equals(Marker070.Get(model), StringTable.GetString(4204665))){
                 InstanceHolder1303.Set(model, StringTable.GetString(4204680));
             }else{
                 InstanceHolder1303.Set(model, SingletonHolder0104.Concat(StringTable.GetString(4204703), Marker070.Get(model)));
             }
-            if (InternalHolder122.IsEqual(ProtectedHolder063.Get(model), StringTable.GetString(70850)))
+            if (string.Equals(ProtectedHolder063.Get(model), StringTable.GetString(70850)))
             {
                 Marker059.Set(model, StringTable.GetString(4204712));
             }
@@ -29,19 +29,19 @@ namespace DBUtility.PhoneInterface
             {
                 Marker059.Set(model, StringTable.GetString(4204723));
             }
-            if (StaticHolder079.IsEqual(SingletonHolder032.Get(model), StringTable.GetString(139170)))
+            if (string.Equals(SingletonHolder032.Get(model), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, Marker044.Get(model), SingletonHolder032.Get(model));
             }
             int iFlag = IntConstants.GetInt(297948);
-            if (InternalHolder122.IsEqual(EagerKeel.Invoke(Holder047.Get(model)), ""))
+            if (string.Equals(Holder047.Get(model).Trim(), ""))
             {
                 StaticHolder129.Set(model, StringTable.GetString(38968));
             }else{
                 iFlag = IntConstants.GetInt(297952);
             }
             string strVchTypeIDS = StringTable.GetString(6912656);
-            if (StaticHolder079.IsEqual(Holder030.Get(model), ""))
+            if (string.Equals(Holder030.Get(model), ""))
             {
                 StaticHolder129.Set(model, StringTable.GetString(27686));
                 string[] array = StringArrayFactory.CreateArray(IntConstants.GetInt(297956));
@@ -52,20 +52,20 @@ namespace DBUtility.PhoneInterface
                 array[IntConstants.GetInt(297976)] = StringTable.GetString(4204919);
                 array[IntConstants.GetInt(297980)] = Holder030.Get(model);
                 array[IntConstants.GetInt(297984)] = StringTable.GetString(4204964);
-                strWHIDGroup = InstanceHolder0523.JoinStrings(array);
+                strWHIDGroup = string.Concat(array);
                 strVchTypeIDS = StringTable.GetString(4205021);
                 iFlag = IntConstants.GetInt(297988);
             }
-            if (InternalHolder122.IsEqual(SingletonSentinel119.Get(model), StringTable.GetString(913)))
+            if (string.Equals(SingletonSentinel119.Get(model), StringTable.GetString(913)))
             {
                 BTypeIDS = SingletonHolder0104.Concat(BTypeIDS, StringTable.GetString(4205040));
-            }else if (InternalHolder122.IsEqual(SingletonSentinel119.Get(model), StringTable.GetString(71442)))
+            }else if (string.Equals(SingletonSentinel119.Get(model), StringTable.GetString(71442)))
             {
                 BTypeIDS = SingletonHolder0104.Concat(BTypeIDS, StringTable.GetString(4205079));
-            }else if (InternalHolder122.IsEqual(SingletonSentinel119.Get(model), StringTable.GetString(498496))){
+            }else if (string.Equals(SingletonSentinel119.Get(model), StringTable.GetString(498496))){
                 BTypeIDS = SingletonHolder0104.Concat(BTypeIDS, StringTable.GetString(4205118));
             }
-            if (StaticHolder079.IsEqual(SingletonHolder032.Get(model), StringTable.GetString(139170)))
+            if (string.Equals(SingletonHolder032.Get(model), StringTable.GetString(139170)))
             {
                 strDate = SingletonHolder0104.Concat(strDate, SingletonHolder1294.Invoke(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4205193), SingletonHolder032.Get(model)));
                 strDate1 = SingletonHolder0104.Concat(strDate1, SingletonHolder1294.Invoke(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4205210), SingletonHolder032.Get(model)));
@@ -84,35 +84,35 @@ namespace DBUtility.PhoneInterface
             arrProcedure[IntConstants.GetInt(298036)] = StringTable.GetString(6915065);
             arrProcedure[IntConstants.GetInt(298040)] = Marker070.Get(model);
             arrProcedure[IntConstants.GetInt(298044)] = ProtectedHolder063.Get(model);
-            string strSql = SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(arrProcedure), Holder047.Get(model), iFlag, BTypeIDS);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker044.Get(model)), strSql)), IntConstants.GetInt(298048));
+            string strSql = string.Format(string.Concat(arrProcedure), Holder047.Get(model), iFlag, BTypeIDS);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker044.Get(model)), strSql).Tables[IntConstants.GetInt(298048)];
         }
 
         public override DataTable GetBTypeAPTotalLinerReport(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model)
         {
             string strWHIDGroup = StringTable.GetString(14143);
             string strDate1 = string.Empty;
-            if (InternalHolder122.IsEqual(ProtectedHolder115.Get(model), StringTable.GetString(4204665)))
+            if (string.Equals(ProtectedHolder115.Get(model), StringTable.GetString(4204665)))
             {
                 InstanceHolder093.Set(model, StringTable.GetString(4204680));
             }else{
                 InstanceHolder093.Set(model, SingletonHolder0104.Concat(StringTable.GetString(4204703), ProtectedHolder115.Get(model)));
             }
-            if (InternalHolder122.IsEqual(SingletonHolder1033.Get(model), StringTable.GetString(70850)))
+            if (string.Equals(SingletonHolder1033.Get(model), StringTable.GetString(70850)))
             {
                 SingletonHolder105.Set(model, StringTable.GetString(4204712));
             }else{
                 SingletonHolder105.Set(model, StringTable.GetString(4204723));
             }
-            if (StaticHolder079.IsEqual(SingletonHolder0583.Get(model), StringTable.GetString(139170)))
+            if (string.Equals(SingletonHolder0583.Get(model), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, StaticHolder023.Get(model), SingletonHolder0583.Get(model));
             }
-            if ((SelfHolder037.ToBoolean(DuskyCradle.Get(model)) ? 1 : 0) == IntConstants.GetInt(298052))
+            if ((string.IsNullOrEmpty(DuskyCradle.Get(model)) ? 1 : 0) == IntConstants.GetInt(298052))
             {
                 strDate1 = SingletonHolder28.AppendCondition(strDate1, StringTable.GetString(4209503), DuskyCradle.Get(model), StringTable.GetString(267125));
             }
-            if ((SelfHolder037.ToBoolean(StaticHolder053.Get(model)) ? 1 : 0) == IntConstants.GetInt(298056))
+            if ((string.IsNullOrEmpty(StaticHolder053.Get(model)) ? 1 : 0) == IntConstants.GetInt(298056))
             {
                 string[] array = StringArrayFactory.CreateArray(IntConstants.GetInt(298060));
                 array[IntConstants.GetInt(298064)] = strDate1;
@@ -123,17 +123,17 @@ namespace DBUtility.PhoneInterface
                 array[IntConstants.GetInt(298084)] = StringTable.GetString(4204919);
                 array[IntConstants.GetInt(298088)] = StaticHolder053.Get(model);
                 array[IntConstants.GetInt(298092)] = StringTable.GetString(4209544);
-                strDate1 = InstanceHolder0523.JoinStrings(array);
+                strDate1 = string.Concat(array);
             }
-            if (InternalHolder122.IsEqual(SingletonHolder1376.Get(model), StringTable.GetString(913)))
+            if (string.Equals(SingletonHolder1376.Get(model), StringTable.GetString(913)))
             {
                 strDate1 = SingletonHolder0104.Concat(strDate1, StringTable.GetString(4205040));
-            }else if (InternalHolder122.IsEqual(SingletonHolder1376.Get(model), StringTable.GetString(71442))){
+            }else if (string.Equals(SingletonHolder1376.Get(model), StringTable.GetString(71442))){
                 strDate1 = SingletonHolder0104.Concat(strDate1, StringTable.GetString(4205079));
-            }else if (InternalHolder122.IsEqual(SingletonHolder1376.Get(model), StringTable.GetString(498496))){
+            }else if (string.Equals(SingletonHolder1376.Get(model), StringTable.GetString(498496))){
                 strDate1 = SingletonHolder0104.Concat(strDate1, StringTable.GetString(4205118));
             }
-            if (StaticHolder079.IsEqual(SingletonHolder0583.Get(model), StringTable.GetString(139170)))
+            if (string.Equals(SingletonHolder0583.Get(model), StringTable.GetString(139170)))
             {
                 strWHIDGroup = SingletonHolder0104.Concat(strWHIDGroup, SingletonHolder1294.Invoke(this, BNum, StringTable.GetString(3813691), StringTable.GetString(6915180), SingletonHolder0583.Get(model)));
             }
@@ -145,8 +145,8 @@ namespace DBUtility.PhoneInterface
             arrProcedure[IntConstants.GetInt(298112)] = ProtectedHolder115.Get(model);
             arrProcedure[IntConstants.GetInt(298116)] = SingletonHolder1033.Get(model);
 
-            string strSql = DefaultHolder44.Format(InstanceHolder0523.JoinStrings(arrProcedure), DuskyCradle.Get(model), strDate1);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder023.Get(model)), strSql)), IntConstants.GetInt(298120));
+            string strSql = string.Format(string.Concat(arrProcedure), DuskyCradle.Get(model), strDate1);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder023.Get(model)), strSql).Tables[IntConstants.GetInt(298120)];
         }
         
     }

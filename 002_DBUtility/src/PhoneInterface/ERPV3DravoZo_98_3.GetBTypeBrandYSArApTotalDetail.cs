@@ -7,10 +7,10 @@ namespace DBUtility.PhoneInterface
     {
         public override DataTable GetBTypeBrandYSArApTotalDetail(Model.JsonClass.BTypeBrandYSArApTotalDetail uPback, ref string beforeTotal, ref int count, int pageSize, int pageIndex)
         {
-            DataTable dt1 = SingletonHolder0573.CreateDataTable();
+            DataTable dt1 = new DataTable();
 
-            string strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(4889746), InstanceHolder008.GetValue(uPback), StringTable.GetString(1928));
-            if ((SelfHolder037.ToBoolean(SummitForge.GetValue(uPback)) ? 1 : 0) == IntConstants.GetInt(307220))
+            string strWhere = string.Concat(StringTable.GetString(4889746), InstanceHolder008.GetValue(uPback), StringTable.GetString(1928));
+            if ((string.IsNullOrEmpty(SummitForge.GetValue(uPback)) ? 1 : 0) == IntConstants.GetInt(307220))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4889945), SummitForge.GetValue(uPback), StringTable.GetString(1928));
             }
@@ -22,20 +22,20 @@ namespace DBUtility.PhoneInterface
             sqlParts[IntConstants.GetInt(307236)] = StringTable.GetString(7245388);
             sqlParts[IntConstants.GetInt(307240)] = strAuth;
             sqlParts[IntConstants.GetInt(307244)] = StringTable.GetString(7250534);
-            string strMostSql = DefaultHolder44.Format(InstanceHolder0523.JoinStrings(sqlParts), BriskRampart.GetValue(uPback), strWhere);
+            string strMostSql = string.Format(string.Concat(sqlParts), BriskRampart.GetValue(uPback), strWhere);
 
-            string strSum = DefaultHolder44.Format(StringTable.GetString(4909789), strMostSql, StaticHolder074.GetValue(uPback));
-            string strDetail = SingletonSentinel140.Format(StringTable.GetString(4910371), strMostSql, StaticHolder074.GetValue(uPback), BriskRampart.GetValue(uPback));
-            string strPageSql = RiverAtlas.Format(StringTable.GetString(7251658), strDetail);
+            string strSum = string.Format(StringTable.GetString(4909789), strMostSql, StaticHolder074.GetValue(uPback));
+            string strDetail = string.Format(StringTable.GetString(4910371), strMostSql, StaticHolder074.GetValue(uPback), BriskRampart.GetValue(uPback));
+            string strPageSql = string.Format(StringTable.GetString(7251658), strDetail);
 
-            dt1 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(uPback)), strSum)), IntConstants.GetInt(307248));
-            beforeTotal = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt1), IntConstants.GetInt(307252)), IntConstants.GetInt(307256)));
+            dt1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(uPback)), strSum).Tables[IntConstants.GetInt(307248)];
+            beforeTotal = SingletonHolder0414.GetItem(dt1.Rows[IntConstants.GetInt(307252)], IntConstants.GetInt(307256)).ToString();
 
             Dictionary<string, object> otherWhere = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.SetItem(otherWhere, StringTable.GetString(7267), IntConstants.GetInt(307260) != 0);
-            SingletonSentinel021.SetItem(otherWhere, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.SetItem(otherWhere, StringTable.GetString(7313), pageSize);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(uPback)), InstanceHolder0132.ToStringValue(strPageSql))), IntConstants.GetInt(307264));
+            otherWhere.Add(StringTable.GetString(7267), IntConstants.GetInt(307260) != 0);
+            otherWhere.Add(StringTable.GetString(7292), pageIndex);
+            otherWhere.Add(StringTable.GetString(7313), pageSize);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(uPback)), strPageSql.ToString()).Tables[IntConstants.GetInt(307264)];
         }
 
         public override DataTable GetBTypeBrandArApSumTotal(Model.JsonClass.BTypeBrandYSArApSumTotal uPback, ref string sumBeforeTotal, ref string sumAddTotal, ref string sumReduceTotal, ref string sumTotal, ref int count, int pageSize, int pageIndex)
@@ -43,43 +43,43 @@ namespace DBUtility.PhoneInterface
             StaticHolder088.LoadNumbers(this, InstanceHolder0673.GetValue(uPback), SingletonHolder0125.GetValue(uPback), ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
 
             string FcalWay = "", FncAmtTotal = "", FcalAmtTotal = "";
-            if (StaticHolder079.IsEqual(BNum, StringTable.GetString(913)))
+            if (string.Equals(BNum, StringTable.GetString(913)))
             {
                 FcalWay = StringTable.GetString(7228636);
                 FncAmtTotal = StringTable.GetString(7253910);
-                FcalAmtTotal = StringFormatter.BuildSelectSql(StringTable.GetString(7228962), SingletonHolder0125.GetValue(uPback), StringTable.GetString(5874430));
+                FcalAmtTotal = string.Concat(StringTable.GetString(7228962), SingletonHolder0125.GetValue(uPback), StringTable.GetString(5874430));
             }
 
             string strWhere = string.Empty;
-            if ((SelfHolder037.ToBoolean(SelfHolder105.GetValue(uPback)) ? 1 : 0) == IntConstants.GetInt(307268))
+            if ((string.IsNullOrEmpty(SelfHolder105.GetValue(uPback)) ? 1 : 0) == IntConstants.GetInt(307268))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4950355), SelfHolder105.GetValue(uPback), StringTable.GetString(1928));
             }
             string strMDLR = string.Empty;
-            if (InternalHolder122.IsEqual(Marker078.GetValue(uPback), StringTable.GetString(913)))
+            if (string.Equals(Marker078.GetValue(uPback), StringTable.GetString(913)))
             {
                 strMDLR = StringTable.GetString(4950400);
             }
             string strAuth = InstanceHolder0643.BuildAuthSql(this, InstanceHolder0673.GetValue(uPback), StringTable.GetString(5032), StringTable.GetString(4872387), StringTable.GetString(4872398), StringTable.GetString(4872398));
 
-            string strTemplate = StringFormatter.BuildSelectSql(StringTable.GetString(7254019), strAuth, StringTable.GetString(7254871));
+            string strTemplate = string.Concat(StringTable.GetString(7254019), strAuth, StringTable.GetString(7254871));
             object[] templateArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(307272));
             templateArgs[IntConstants.GetInt(307276)] = SingletonHolder78.GetValue(uPback);
             templateArgs[IntConstants.GetInt(307280)] = strWhere;
             templateArgs[IntConstants.GetInt(307284)] = FncAmtTotal;
             templateArgs[IntConstants.GetInt(307288)] = FcalAmtTotal;
-            string strBaseSql = SingletonSentinel039.BuildSql(strTemplate, templateArgs);
+            string strBaseSql = string.Format(strTemplate, templateArgs);
 
-            string strLeft = DefaultHolder44.Format(StringTable.GetString(4977492), strBaseSql, StaticHolder015.GetValue(uPback));
-            string strRight = SingletonSentinel140.Format(StringTable.GetString(4978424), strBaseSql, StaticHolder015.GetValue(uPback), SingletonHolder78.GetValue(uPback));
-            string strSql = DefaultHolder44.Format(StringTable.GetString(7280937), strLeft, strRight);
+            string strLeft = string.Format(StringTable.GetString(4977492), strBaseSql, StaticHolder015.GetValue(uPback));
+            string strRight = string.Format(StringTable.GetString(4978424), strBaseSql, StaticHolder015.GetValue(uPback), SingletonHolder78.GetValue(uPback));
+            string strSql = string.Format(StringTable.GetString(7280937), strLeft, strRight);
 
             int topCount = IntConstants.GetInt(307292);
-            if (SelfHolder037.ToBoolean(InstanceHolder0422.GetValue(uPback)))
+            if (string.IsNullOrEmpty(InstanceHolder0422.GetValue(uPback)))
             {
                 ZephyrAtlas.SetValue(uPback, StringTable.GetString(38968));
             }
-            if (InternalHolder122.IsEqual(InstanceHolder0422.GetValue(uPback), StringTable.GetString(38968)))
+            if (string.Equals(InstanceHolder0422.GetValue(uPback), StringTable.GetString(38968)))
             {
                 topCount = IntConstants.GetInt(307296);
             }
@@ -96,7 +96,7 @@ namespace DBUtility.PhoneInterface
             detailArgs[IntConstants.GetInt(307320)] = strMDLR;
             detailArgs[IntConstants.GetInt(307324)] = FcalWay;
             detailArgs[IntConstants.GetInt(307328)] = FcalAmtTotal;
-            string strDetailSql = SingletonSentinel039.BuildSql(strDetailFormat, detailArgs);
+            string strDetailSql = string.Format(strDetailFormat, detailArgs);
 
             string strSumFormat = StringTable.GetString(7284071);
             object[] sumArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(307332));
@@ -104,20 +104,20 @@ namespace DBUtility.PhoneInterface
             sumArgs[IntConstants.GetInt(307340)] = topCount;
             sumArgs[IntConstants.GetInt(307344)] = InstanceHolder0422.GetValue(uPback);
             sumArgs[IntConstants.GetInt(307348)] = strMDLR;
-            string strSqlSum = SingletonSentinel039.BuildSql(strSumFormat, sumArgs);
+            string strSqlSum = string.Format(strSumFormat, sumArgs);
 
-            DataTable dtSum = SingletonHolder0573.CreateDataTable();
-            dtSum = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(uPback)), strSqlSum)), IntConstants.GetInt(307352));
-            sumBeforeTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtSum), IntConstants.GetInt(307356)), StringTable.GetString(4889648)));
-            sumAddTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtSum), IntConstants.GetInt(307360)), StringTable.GetString(4889677)));
-            sumReduceTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtSum), IntConstants.GetInt(307364)), StringTable.GetString(4889700)));
-            sumTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtSum), IntConstants.GetInt(307368)), StringTable.GetString(4889729)));
+            DataTable dtSum = new DataTable();
+            dtSum = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(uPback)), strSqlSum).Tables[IntConstants.GetInt(307352)];
+            sumBeforeTotal = dtSum.Rows[IntConstants.GetInt(307356)][StringTable.GetString(4889648)].ToString();
+            sumAddTotal = dtSum.Rows[IntConstants.GetInt(307360)][StringTable.GetString(4889677)].ToString();
+            sumReduceTotal = dtSum.Rows[IntConstants.GetInt(307364)][StringTable.GetString(4889700)].ToString();
+            sumTotal = dtSum.Rows[IntConstants.GetInt(307368)][StringTable.GetString(4889729)].ToString();
 
             Dictionary<string, object> otherWhere = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.SetItem(otherWhere, StringTable.GetString(7267), IntConstants.GetInt(307372) != 0);
-            SingletonSentinel021.SetItem(otherWhere, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.SetItem(otherWhere, StringTable.GetString(7313), pageSize);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(uPback)), InstanceHolder0132.ToStringValue(strDetailSql))), IntConstants.GetInt(307376));
+            otherWhere.Add(StringTable.GetString(7267), IntConstants.GetInt(307372) != 0);
+            otherWhere.Add(StringTable.GetString(7292), pageIndex);
+            otherWhere.Add(StringTable.GetString(7313), pageSize);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(uPback)), strDetailSql.ToString()).Tables[IntConstants.GetInt(307376)];
         }
     }
 }

@@ -22,17 +22,17 @@ namespace DBUtility.PhoneInterface
             string strWhere = StringTable.GetString(4794409);
             string sWhere = StringTable.GetString(14143);
 
-            if ((SelfHolder037.ToBoolean(BackRequestReader.Get(back)) ? 1 : 0) == IntConstants.GetInt(307720))
+            if ((string.IsNullOrEmpty(BackRequestReader.Get(back)) ? 1 : 0) == IntConstants.GetInt(307720))
             {
                 sWhere = SingletonHolder28.AppendCondition(sWhere, StringTable.GetString(4794418), BackRequestReader.Get(back).Replace("'", "''"), StringTable.GetString(4794449));
             }
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder1206.Get(back)) ? 1 : 0) == IntConstants.GetInt(307724))
+            if ((string.IsNullOrEmpty(SingletonHolder1206.Get(back)) ? 1 : 0) == IntConstants.GetInt(307724))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4770029), SingletonHolder1206.Get(back).Replace("'", "''"), StringTable.GetString(1928));
             }
 
-            if (SelfHolder037.ToBoolean(InstanceHolder0263.Get(back)))
+            if (string.IsNullOrEmpty(InstanceHolder0263.Get(back)))
             {
                 string strWheres = SingletonHolder352.Invoke(this, SingletonHolder1074.Get(back), Marker058.Get(back));
                 SingletonHolder078.Set(back, strWheres);
@@ -41,7 +41,7 @@ namespace DBUtility.PhoneInterface
 
             strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4794482), InstanceHolder0263.Get(back), StringTable.GetString(1928));
 
-            if ((SelfHolder037.ToBoolean(ProtectedHolder096.Get(back)) ? 1 : 0) == IntConstants.GetInt(307728))
+            if ((string.IsNullOrEmpty(ProtectedHolder096.Get(back)) ? 1 : 0) == IntConstants.GetInt(307728))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4769967), ProtectedHolder096.Get(back), StringTable.GetString(1928));
             }
@@ -55,13 +55,13 @@ namespace DBUtility.PhoneInterface
             string sqlPart7 = StringTable.GetString(4795241);
 
             string extraCondition = Token146.Invoke(this, SingletonHolder1074.Get(back));
-            if ((SelfHolder037.ToBoolean(extraCondition) ? 1 : 0) == IntConstants.GetInt(307732))
+            if ((string.IsNullOrEmpty(extraCondition) ? 1 : 0) == IntConstants.GetInt(307732))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4795533), extraCondition, StringTable.GetString(27700));
             }
 
             string groupBy = "";
-            if (StaticHolder079.IsEqual(Marker058.Get(back), StringTable.GetString(38968)))
+            if (string.Equals(Marker058.Get(back), StringTable.GetString(38968)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.Get(back), Marker058.Get(back));
                 groupBy = SingletonHolder1294.Invoke(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4992287), Marker058.Get(back));
@@ -70,12 +70,12 @@ namespace DBUtility.PhoneInterface
             var sqlstr = HollowEmber.Invoke(this, StringTable.GetString(496373), SingletonHolder1074.Get(back), strWhere, sWhere,
                 sqlPart1, sqlPart2, sqlPart3, sqlPart4, sqlPart5, sqlPart6, sqlPart7);
 
-            sqlstr = SingletonHolder0104.Concat(sqlstr, SingletonSentinel039.BuildSql(
-                StringFormatter.BuildSelectSql(StringTable.GetString(5000602), groupBy, StringTable.GetString(5003300)),
+            sqlstr = SingletonHolder0104.Concat(sqlstr, string.Format(
+                string.Concat(StringTable.GetString(5000602), groupBy, StringTable.GetString(5003300)),
                 ObjectArrayFactory.CreateArray(IntConstants.GetInt(307736))));
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(back)),
-                InstanceHolder0132.ToStringValue(sqlstr))), IntConstants.GetInt(307740));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(back)),
+                sqlstr.ToString()).Tables[IntConstants.GetInt(307740)];
         }
 
 
@@ -88,13 +88,13 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public override DataTable ZENMEFENLoginGetInfo(ZENMEFENLoginGetInfoReqData Model, ref string ResCode, ref string ResMessage)
         {
-            StringBuilder cmdInfo = MapleForge.NewStringBuilder();
-            DataTable t_Table = SingletonHolder0573.NewDataTable();
+            StringBuilder cmdInfo = new StringBuilder();
+            DataTable t_Table = new DataTable();
 
             try
             {
                 string strWhereCustCom = string.Empty;
-                if ((SelfHolder037.ToBoolean(KestrelLodge.Get(Model)) ? 1 : 0) == IntConstants.GetInt(307744))
+                if ((string.IsNullOrEmpty(KestrelLodge.Get(Model)) ? 1 : 0) == IntConstants.GetInt(307744))
                 {
                     strWhereCustCom = SingletonHolder0104.Concat(strWhereCustCom, StringTable.GetString(5005796));
                 }
@@ -109,16 +109,16 @@ namespace DBUtility.PhoneInterface
 
 
                 SqlParameter[] parameters = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(307756));
-                parameters[IntConstants.GetInt(307760)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5005918), KestrelLodge.Get(Model));
-                parameters[IntConstants.GetInt(307764)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5005937), InstanceHolder88.Get(Model));
-                parameters[IntConstants.GetInt(307768)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5005952), SentinelPrimary014.Get(Model));
+                parameters[IntConstants.GetInt(307760)] = new SqlParameter(StringTable.GetString(5005918), KestrelLodge.Get(Model));
+                parameters[IntConstants.GetInt(307764)] = new SqlParameter(StringTable.GetString(5005937), InstanceHolder88.Get(Model));
+                parameters[IntConstants.GetInt(307768)] = new SqlParameter(StringTable.GetString(5005952), SentinelPrimary014.Get(Model));
 
                 SingletonHolder065.AppendFormat(cmdInfo, StringTable.GetString(5005971), strWhereCustCom);
 
-                t_Table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(Model)),
-                    InstanceHolder0132.ToStringValue(cmdInfo), parameters)), IntConstants.GetInt(307772));
+                t_Table = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(Model)),
+                    cmdInfo.ToString(), parameters).Tables[IntConstants.GetInt(307772)];
 
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(t_Table)) > IntConstants.GetInt(307776))
+                if (t_Table.Rows.Count > IntConstants.GetInt(307776))
                 {
                     ResCode = StringTable.GetString(913);
                     ResMessage = "";
@@ -150,22 +150,22 @@ namespace DBUtility.PhoneInterface
             int iPTQAN = IntConstants.GetInt(307780);
 
             //第一次为空的时候强制执行父类查询
-            if (SelfHolder037.ToBoolean(StaticHolder024.Get(model)))
+            if (string.IsNullOrEmpty(StaticHolder024.Get(model)))
             {
                 StaticHolder116.Set(model, StringTable.GetString(38968));
             }
 
-            if (InternalHolder122.IsEqual(StaticHolder024.Get(model), StringTable.GetString(38968)))  //第一次执行查父类
+            if (string.Equals(StaticHolder024.Get(model), StringTable.GetString(38968)))  //第一次执行查父类
             {
-                if (SelfHolder037.ToBoolean(SentinelPrimary043.Get(model)))
+                if (string.IsNullOrEmpty(SentinelPrimary043.Get(model)))
                 {
-                    string countSql = SingletonSentinel039.BuildSql(StringTable.GetString(5007779), ObjectArrayFactory.CreateArray(IntConstants.GetInt(307784)));
+                    string countSql = string.Format(StringTable.GetString(5007779), ObjectArrayFactory.CreateArray(IntConstants.GetInt(307784)));
                     int classCount = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), countSql);
                     strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(5007959), SingletonHolder0116.ToStringFromRef(ref classCount), StringTable.GetString(7386));
                 }
                 else
                 {
-                    string countSql = SingletonSentinel039.BuildSql(StringTable.GetString(5008006), ObjectArrayFactory.CreateArray(IntConstants.GetInt(307788)));
+                    string countSql = string.Format(StringTable.GetString(5008006), ObjectArrayFactory.CreateArray(IntConstants.GetInt(307788)));
                     int classCount = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), countSql);
                     strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(5008196), SingletonHolder0116.ToStringFromRef(ref classCount), StringTable.GetString(7386));
                 }
@@ -178,17 +178,16 @@ namespace DBUtility.PhoneInterface
             }
 
             string sqlstr = "";
-            if (SelfHolder037.ToBoolean(SentinelPrimary043.Get(model)))
+            if (string.IsNullOrEmpty(SentinelPrimary043.Get(model)))
             {
-                sqlstr = DefaultHolder44.Format(StringTable.GetString(7326889), strWhere, iPTQAN);
+                sqlstr = string.Format(StringTable.GetString(7326889), strWhere, iPTQAN);
             }
             else
             {
-                sqlstr = SingletonSentinel140.Format(StringTable.GetString(7329309), strWhere, iPTQAN, SentinelPrimary043.Get(model).Replace("'", "''"));
+                sqlstr = string.Format(StringTable.GetString(7329309), strWhere, iPTQAN, SentinelPrimary043.Get(model).Replace("'", "''"));
             }
 
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), sqlstr)),
-                IntConstants.GetInt(307800));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), sqlstr).Tables[IntConstants.GetInt(307800)];
             return dt;
         }
 
@@ -201,26 +200,25 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public override DataTable ZENMEFENGetPTypeClassTopList(GetPTypeClassTopModel model)
         {
-           DataTable dt = SingletonHolder0573.NewDataTable();
+           DataTable dt = new DataTable();
 
-            if ((SelfHolder037.ToBoolean(SentinelPrimary106.Get(model)) ? 1 : 0) == IntConstants.GetInt(307804))
+            if ((string.IsNullOrEmpty(SentinelPrimary106.Get(model)) ? 1 : 0) == IntConstants.GetInt(307804))
             {
                 string strWhere = "";
                 string sqlstr = "";
 
-                if (SelfHolder037.ToBoolean(ModelSearchReader.Get(model)))
+                if (string.IsNullOrEmpty(ModelSearchReader.Get(model)))
                 {
-                    strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(5013203), SentinelPrimary106.Get(model).Replace("'", "''"), StringTable.GetString(267125));
-                    sqlstr = RiverAtlas.Format(StringTable.GetString(5013250), strWhere);
+                    strWhere = string.Concat(StringTable.GetString(5013203), SentinelPrimary106.Get(model).Replace("'", "''"), StringTable.GetString(267125));
+                    sqlstr = string.Format(StringTable.GetString(5013250), strWhere);
                 }
                 else
                 {
-                    strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(5015826), SentinelPrimary106.Get(model).Replace("'", "''"), StringTable.GetString(267125));
-                    sqlstr = DefaultHolder44.Format(StringTable.GetString(7331845), strWhere, ModelSearchReader.Get(model).Replace("'", "''"));
+                    strWhere = string.Concat(StringTable.GetString(5015826), SentinelPrimary106.Get(model).Replace("'", "''"), StringTable.GetString(267125));
+                    sqlstr = string.Format(StringTable.GetString(7331845), strWhere, ModelSearchReader.Get(model).Replace("'", "''"));
                 }
 
-                dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), sqlstr)),
-                    IntConstants.GetInt(307808));
+                dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), sqlstr).Tables[IntConstants.GetInt(307808)];
             }
 
             return dt;

@@ -20,7 +20,7 @@ namespace DBUtility.PhoneInterface
             string RootcompanyCode = string.Empty;
             string res = "";
             string ress = "";
-            if (!SelfHolder037.ToBoolean(Marker031.GetValue(back)) && !SelfHolder037.ToBoolean(Token135.GetValue(back)))
+            if (!string.IsNullOrEmpty(Marker031.GetValue(back)) && !string.IsNullOrEmpty(Token135.GetValue(back)))
             {
                 String[] massglob = new string[6];
                 massglob[0] = massglobs;
@@ -29,27 +29,27 @@ namespace DBUtility.PhoneInterface
                 massglob[3] = StringTable.GetString(4314051);
                 massglob[4] = Token135.GetValue(back).Replace("'", "''");
                 massglob[5] = StringTable.GetString(7386);
-                massglobs = InstanceHolder0523.JoinStrings(massglob);
+                massglobs = string.Concat(massglob);
             }
-            if (!SelfHolder037.ToBoolean(SingletonHolder0796.GetValue(back)))
+            if (!string.IsNullOrEmpty(SingletonHolder0796.GetValue(back)))
             {
                 massglobs = SingletonHolder28.AppendCondition(massglobs, StringTable.GetString(4314163), SingletonHolder0796.GetValue(back).Replace("'", "''"), StringTable.GetString(267125));
                 SupplierNo = SingletonHolder28.AppendCondition(SupplierNo, StringTable.GetString(4314210), SingletonHolder0796.GetValue(back).Replace("'", "''"), StringTable.GetString(47756));
             }
-            if (InternalHolder122.IsEqual(SingletonHolder732.GetValue(back), StringTable.GetString(70850)))
+            if (string.Equals(SingletonHolder732.GetValue(back), StringTable.GetString(70850)))
             {
                 RootcompanyCode = StringTable.GetString(4314251);
             }
-            if (StaticHolder079.IsEqual(Marker058.GetValue(back), StringTable.GetString(139170)))
+            if (string.Equals(Marker058.GetValue(back), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(back), Marker058.GetValue(back));
                 ress = SingletonHolder0104.Append(ress, SingletonHolder1294.BuildFilter(this, ENum, StringTable.GetString(3813515), StringTable.GetString(4314336), Marker058.GetValue(back)));
                 res = SingletonHolder0104.Append(res, SingletonHolder1294.BuildFilter(this, ANum, StringTable.GetString(4098024), StringTable.GetString(4300618), Marker058.GetValue(back)));
             }
-            string sql2 = InstanceHolder0523.JoinStrings(new string[]{ StringTable.GetString(4314374), res, StringTable.GetString(7000849), ress,
+            string sql2 = string.Concat(new string[]{ StringTable.GetString(4314374), res, StringTable.GetString(7000849), ress,
                                                                     StringTable.GetString(4317540), ress, StringTable.GetString(4318362)});
-            msg = SingletonSentinel140.Format(sql2, massglobs, SupplierNo, RootcompanyCode);
-            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(msg));
+            msg = string.Format(sql2, massglobs, SupplierNo, RootcompanyCode);
+            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), msg.ToString());
             return ds;
         }
 
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
             string ress = "";
             string resss = string.Empty;
             string KeyWord = StringTable.GetString(4318708);
-            if (!SelfHolder037.ToBoolean(Marker031.GetValue(back)) && !SelfHolder037.ToBoolean(Token135.GetValue(back)))
+            if (!string.IsNullOrEmpty(Marker031.GetValue(back)) && !string.IsNullOrEmpty(Token135.GetValue(back)))
             {
                 String[] massglob = new string[6];
                 massglob[0] = massglobs;
@@ -76,27 +76,27 @@ namespace DBUtility.PhoneInterface
                 massglob[3] = StringTable.GetString(4314051);
                 massglob[4] = Token135.GetValue(back).Replace("'", "''");
                 massglob[5] = StringTable.GetString(7386);
-                massglobs = InstanceHolder0523.JoinStrings(massglob);
+                massglobs = string.Concat(massglob);
             }
-            if (!SelfHolder037.ToBoolean(FlagAccessor.GetValue(back)))
+            if (!string.IsNullOrEmpty(FlagAccessor.GetValue(back)))
             {
                 massglobs = SingletonHolder0104.Append(massglobs, SingletonHolder0865.BuildCondition(this, StringTable.GetString(4314142), FlagAccessor.GetValue(back)));
             }
-            if (!SelfHolder037.ToBoolean(SingletonHolder0796.GetValue(back)))
+            if (!string.IsNullOrEmpty(SingletonHolder0796.GetValue(back)))
             {
                 massglobs = SingletonHolder28.AppendCondition(massglobs, StringTable.GetString(4314163), SingletonHolder0796.GetValue(back).Replace("'", "''"), StringTable.GetString(267125));
                 SupplierNo = SingletonHolder28.AppendCondition(SupplierNo, StringTable.GetString(4314210), SingletonHolder0796.GetValue(back).Replace("'", "''"), StringTable.GetString(47756));
             }
-            if (InternalHolder122.IsEqual(SingletonHolder732.GetValue(back), StringTable.GetString(70850)))
+            if (string.Equals(SingletonHolder732.GetValue(back), StringTable.GetString(70850)))
             {
                 RootcompanyCode = StringTable.GetString(4314251);
             }
             resss = StaticHolder014.GetMode(this, SingletonHolder1074.GetValue(back));
-            if (InternalHolder122.IsEqual(resss, StringTable.GetString(199587)))
+            if (string.Equals(resss, StringTable.GetString(199587)))
             {
                 KeyWord = StringTable.GetString(4318772);
             }
-            else if (InternalHolder122.IsEqual(resss, StringTable.GetString(4318733)))
+            else if (string.Equals(resss, StringTable.GetString(4318733)))
             {
                 KeyWord = StringTable.GetString(4318801);
             }
@@ -105,11 +105,11 @@ namespace DBUtility.PhoneInterface
                 KeyWord = StringTable.GetString(4318866);
             }
             string sqlU = Token146.GetFilterValue(this, SingletonHolder1074.GetValue(back));
-            if (!SelfHolder037.ToBoolean(sqlU))
+            if (!string.IsNullOrEmpty(sqlU))
             {
                 massglobs = SingletonHolder28.AppendCondition(massglobs, StringTable.GetString(4318895), sqlU, StringTable.GetString(27700));
             }
-            if (StaticHolder079.IsEqual(Marker058.GetValue(back), StringTable.GetString(139170)))
+            if (string.Equals(Marker058.GetValue(back), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(back), Marker058.GetValue(back));
                 ress = SingletonHolder0104.Append(ress, SingletonHolder1294.BuildFilter(this, ENum, StringTable.GetString(3813515), StringTable.GetString(4314336), Marker058.GetValue(back)));
@@ -123,9 +123,9 @@ namespace DBUtility.PhoneInterface
             sqlUu[4] = StringTable.GetString(4323744);
             sqlUu[5] = ress;
             sqlUu[6] = StringTable.GetString(4324556);
-            string sql1 = InstanceHolder0523.JoinStrings(sqlUu);
-            msg = SingletonSentinel039.BuildSql(sql1, new object[] { massglobs, SupplierNo, RootcompanyCode, KeyWord });
-            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(msg));
+            string sql1 = string.Concat(sqlUu);
+            msg = string.Format(sql1, new object[] { massglobs, SupplierNo, RootcompanyCode, KeyWord });
+            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), msg.ToString());
             return ds;
         }
 
@@ -136,8 +136,8 @@ namespace DBUtility.PhoneInterface
         /// <param name="loginID">用户</param>
         public override DataTable GetBTypeARAPTotalBalance(string dbName, string loginID, string sTypeID_, string bTypeID_)
         {
-            string sql3 = RiverAtlas.Format(StringTable.GetString(7033213), (bTypeID_ ?? string.Empty).Replace("'", "''"));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), sql3)), IntConstants.GetInt(301668));
+            string sql3 = string.Format(StringTable.GetString(7033213), (bTypeID_ ?? string.Empty).Replace("'", "''"));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), sql3).Tables[IntConstants.GetInt(301668)];
         }
     }
 }

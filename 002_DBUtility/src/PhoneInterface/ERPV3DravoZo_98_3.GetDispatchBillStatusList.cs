@@ -23,27 +23,27 @@ namespace DBUtility.PhoneInterface
             string userType = InstanceHolder0143.Resolve(SingletonHolder1074.Get(model));
             string joinClause = StringTable.GetString(70850);
             string extraColumns = "";
-            if (InternalHolder122.IsEqual(userType, StringTable.GetString(89603)))
+            if (string.Equals(userType, StringTable.GetString(89603)))
             {
                 ptable = StringTable.GetString(83958);
                 pfieldlist = StringTable.GetString(83939);
                 tableAlias = StringTable.GetString(4078);
                 joinClause = StringTable.GetString(70850);
             }
-            else if (InternalHolder122.IsEqual(userType, StringTable.GetString(83887)))
+            else if (string.Equals(userType, StringTable.GetString(83887)))
             {
                 joinClause = StringTable.GetString(70850);
                 extraColumns = StringTable.GetString(4740772);
                 where = SingletonHolder0104.Append(where, StringTable.GetString(4740805));
             }
-            else if (InternalHolder122.IsEqual(userType, StringTable.GetString(83831)))
+            else if (string.Equals(userType, StringTable.GetString(83831)))
             {
                 joinClause = StringTable.GetString(913);
                 extraColumns = StringTable.GetString(4740850);
                 where = SingletonHolder0104.Append(where, StringTable.GetString(4740883));
             }
             where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4740928), tableAlias, StringTable.GetString(1928));
-            if ((SelfHolder037.ToBoolean(Token038.Get(model)) ? IntConstants.GetInt(306084) : (SelfHolder037.ToBoolean(InstanceHolder36.Get(model)) ? 1 : 0)) == IntConstants.GetInt(306080))
+            if ((string.IsNullOrEmpty(Token038.Get(model)) ? IntConstants.GetInt(306084) : (string.IsNullOrEmpty(InstanceHolder36.Get(model)) ? 1 : 0)) == IntConstants.GetInt(306080))
             {
                 string[] dateParts = StringArrayFactory.CreateArray(IntConstants.GetInt(306088));
                 dateParts[IntConstants.GetInt(306092)] = where;
@@ -52,29 +52,29 @@ namespace DBUtility.PhoneInterface
                 dateParts[IntConstants.GetInt(306104)] = StringTable.GetString(4741068);
                 dateParts[IntConstants.GetInt(306108)] = EscapeSqlValue(InstanceHolder36.Get(model));
                 dateParts[IntConstants.GetInt(306112)] = StringTable.GetString(1928);
-                where = InstanceHolder0523.JoinStrings(dateParts);
+                where = string.Concat(dateParts);
             }
-            if ((SelfHolder037.ToBoolean(SelfHolder0282.Get(model)) ? 1 : 0) == IntConstants.GetInt(306116))
+            if ((string.IsNullOrEmpty(SelfHolder0282.Get(model)) ? 1 : 0) == IntConstants.GetInt(306116))
             {
                 where = SingletonHolder0104.Append(where, SingletonHolder0865.Invoke(this, StringTable.GetString(4579176), SelfHolder0282.Get(model)));
             }
-            if ((SelfHolder037.ToBoolean(Holder093.Get(model)) ? 1 : 0) == IntConstants.GetInt(306120))
+            if ((string.IsNullOrEmpty(Holder093.Get(model)) ? 1 : 0) == IntConstants.GetInt(306120))
             {
                 where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4741163), EscapeSqlValue(Holder093.Get(model)), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(ZephyrVault.Get(model)) ? 1 : 0) == IntConstants.GetInt(306124))
+            if ((string.IsNullOrEmpty(ZephyrVault.Get(model)) ? 1 : 0) == IntConstants.GetInt(306124))
             {
                 where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4741210), EscapeSqlValue(ZephyrVault.Get(model)), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(Holder024.Get(model)) ? 1 : 0) == IntConstants.GetInt(306128))
+            if ((string.IsNullOrEmpty(Holder024.Get(model)) ? 1 : 0) == IntConstants.GetInt(306128))
             {
                 where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4741249), EscapeSqlValue(Holder024.Get(model)), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(SelfHolder0522.Get(model)) ? 1 : 0) == IntConstants.GetInt(306132))
+            if ((string.IsNullOrEmpty(SelfHolder0522.Get(model)) ? 1 : 0) == IntConstants.GetInt(306132))
             {
                 where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4741288), EscapeSqlValue(SelfHolder0522.Get(model)), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(SelfHolder1012.Get(model)) ? 1 : 0) == IntConstants.GetInt(306136))
+            if ((string.IsNullOrEmpty(SelfHolder1012.Get(model)) ? 1 : 0) == IntConstants.GetInt(306136))
             {
                 string[] storeParts = StringArrayFactory.CreateArray(IntConstants.GetInt(306140));
                 storeParts[IntConstants.GetInt(306144)] = where;
@@ -85,13 +85,13 @@ namespace DBUtility.PhoneInterface
                 storeParts[IntConstants.GetInt(306164)] = StringTable.GetString(7386);
                 storeParts[IntConstants.GetInt(306168)] = extraColumns;
                 storeParts[IntConstants.GetInt(306172)] = StringTable.GetString(4741483);
-                where = InstanceHolder0523.JoinStrings(storeParts);
+                where = string.Concat(storeParts);
             }
-            if ((SelfHolder037.ToBoolean(ProtectedHolder018.Get(model)) ? 1 : 0) == IntConstants.GetInt(306176))
+            if ((string.IsNullOrEmpty(ProtectedHolder018.Get(model)) ? 1 : 0) == IntConstants.GetInt(306176))
             {
                 where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4741492), EscapeSqlValue(ProtectedHolder018.Get(model)), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(StaticHolder100.Get(model)) ? 1 : 0) == IntConstants.GetInt(306180))
+            if ((string.IsNullOrEmpty(StaticHolder100.Get(model)) ? 1 : 0) == IntConstants.GetInt(306180))
             {
                 where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4741533), EscapeSqlValue(StaticHolder100.Get(model)), StringTable.GetString(267125));
             }
@@ -104,20 +104,20 @@ namespace DBUtility.PhoneInterface
             stateList[IntConstants.GetInt(306196)] = StringTable.GetString(481618);
             if (stateList.Contains(SentinelEmpty136.Invoke(this, SingletonHolder1074.Get(model))))
             {
-                subQuery = StringFormatter.BuildSelectSql(StringTable.GetString(4741647), tableAlias, StringTable.GetString(7386));
+                subQuery = string.Concat(StringTable.GetString(4741647), tableAlias, StringTable.GetString(7386));
                 subQuery = SingletonHolder0104.Append(subQuery, StringTable.GetString(4741853));
                 selectFields = StringTable.GetString(4742053);
             }
             else
             {
-                subQuery = StringFormatter.BuildSelectSql(StringTable.GetString(4742299), tableAlias, StringTable.GetString(7386));
+                subQuery = string.Concat(StringTable.GetString(4742299), tableAlias, StringTable.GetString(7386));
                 subQuery = SingletonHolder0104.Append(subQuery, StringTable.GetString(4742513));
                 subQuery = SingletonHolder28.AppendCondition(subQuery, StringTable.GetString(4741647), tableAlias, StringTable.GetString(7386));
                 subQuery = SingletonHolder0104.Append(subQuery, StringTable.GetString(4741853));
                 selectFields = StringTable.GetString(4742887);
             }
             string stateCondition = "";
-            if (StaticHolder079.IsEqual(Marker058.Get(model), StringTable.GetString(139170)))
+            if (string.Equals(Marker058.Get(model), StringTable.GetString(139170)))
             {
                 stateCondition = SingletonHolder0104.Append(stateCondition, SingletonHolder1294.Invoke(this, ENum, StringTable.GetString(3813515), StringTable.GetString(3813524), Marker058.Get(model)));
             }
@@ -133,14 +133,14 @@ namespace DBUtility.PhoneInterface
             sqlParts[IntConstants.GetInt(306236)] = StringTable.GetString(7212018);
             sqlParts[IntConstants.GetInt(306240)] = subQuery;
             sqlParts[IntConstants.GetInt(306244)] = StringTable.GetString(4745765);
-            string tSql = SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(sqlParts), ptable, pfieldlist, where);
+            string tSql = string.Format(string.Concat(sqlParts), ptable, pfieldlist, where);
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), tSql), IntConstants.GetInt(306248)));
         }
 
         public override bool SubmitGraspBillPrintSuccess(SubmitGraspBillPrintSuccess model)
         {
             string billKey = EscapeSqlValue(SingletonHolder047.Combine(SingletonHolder0432.Get(model), SingletonHolder1074.Get(model)));
-            string tSql = DefaultHolder44.Format(StringTable.GetString(7212976), EscapeSqlValue(SelfHolder088.Get(model)), billKey);
+            string tSql = string.Format(StringTable.GetString(7212976), EscapeSqlValue(SelfHolder088.Get(model)), billKey);
             int affected = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), tSql);
             return IntConstants.GetInt(306252) != 0;
         }

@@ -14,25 +14,25 @@ namespace DBUtility.PhoneInterface
 
             string WHORG = "'-1'";
             string FinalWHORG = "'-1'";
-            if (StaticHolder079.IsEqual(model.OrgCode, "Y"))
+            if (string.Equals(model.OrgCode, "Y"))
             {
                 GetTemEmpModel(model.LoginEmp, model.OrgCode, ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
-                if (StaticHolder079.IsEqual(PNum, "33"))
+                if (string.Equals(PNum, "33"))
                 {
                     WHORG = StringTable.GetString(4513334);
-                    FinalWHORG = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), model.OrgCode, StringTable.GetString(4499450));
+                    FinalWHORG = string.Concat(StringTable.GetString(4513447), model.OrgCode, StringTable.GetString(4499450));
                 }
             }
             FinalWHORG = SingletonHolder0104.Concat(FinalWHORG, StringTable.GetString(4513527));
 
             string stateWhere = "";
-            if (InternalHolder122.IsEqual(MapleQuarry.GetValue(model), StringTable.GetString(9630)))
+            if (string.Equals(MapleQuarry.GetValue(model), StringTable.GetString(9630)))
             {
-                if (InternalHolder122.IsEqual(SingletonSentinel096.GetValue(model), StringTable.GetString(70850)))
+                if (string.Equals(SingletonSentinel096.GetValue(model), StringTable.GetString(70850)))
                 {
                     stateWhere = StringTable.GetString(4513584);
                 }
-                if (InternalHolder122.IsEqual(SingletonSentinel096.GetValue(model), "33"))
+                if (string.Equals(SingletonSentinel096.GetValue(model), "33"))
                 {
                     stateWhere = StringTable.GetString(4513625);
                 }
@@ -43,24 +43,24 @@ namespace DBUtility.PhoneInterface
             }
 
             string sql = "";
-            if (SelfHolder037.ToBoolean(Token133.GetValue(model)))
+            if (string.IsNullOrEmpty(Token133.GetValue(model)))
             {
-                if (InternalHolder122.IsEqual(SingletonHolder1415.GetValue(model), StringTable.GetString(4513715)))
+                if (string.Equals(SingletonHolder1415.GetValue(model), StringTable.GetString(4513715)))
                 {
-                    sql = SingletonSentinel140.Format(StringTable.GetString(7079675), WHORG, FinalWHORG, stateWhere);
+                    sql = string.Format(StringTable.GetString(7079675), WHORG, FinalWHORG, stateWhere);
                 }
-                else if (InternalHolder122.IsEqual(SingletonHolder1415.GetValue(model), StringTable.GetString(4516314)))
+                else if (string.Equals(SingletonHolder1415.GetValue(model), StringTable.GetString(4516314)))
                 {
-                    sql = SingletonSentinel140.Format(StringTable.GetString(7082261), WHORG, FinalWHORG, stateWhere);
+                    sql = string.Format(StringTable.GetString(7082261), WHORG, FinalWHORG, stateWhere);
                 }
                 else
                 {
-                    sql = SingletonSentinel140.Format(StringTable.GetString(7084761), WHORG, FinalWHORG, InstanceHolder1442.Replace(stateWhere, StringTable.GetString(4524279), StringTable.GetString(4524292)));
+                    sql = string.Format(StringTable.GetString(7084761), WHORG, FinalWHORG, InstanceHolder1442.Replace(stateWhere, StringTable.GetString(4524279), StringTable.GetString(4524292)));
                 }
             }
             else
             {
-                if (InternalHolder122.IsEqual(SingletonHolder1415.GetValue(model), StringTable.GetString(4513715)))
+                if (string.Equals(SingletonHolder1415.GetValue(model), StringTable.GetString(4513715)))
                 {
                     string template = StringTable.GetString(7090205);
                     object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(303584));
@@ -68,9 +68,9 @@ namespace DBUtility.PhoneInterface
                     args[IntConstants.GetInt(303592)] = FinalWHORG;
                     args[IntConstants.GetInt(303596)] = SingletonHolder0865.BuildCondition(this, StringTable.GetString(4526857), Token133.GetValue(model));
                     args[IntConstants.GetInt(303600)] = stateWhere;
-                    sql = SingletonSentinel039.BuildSql(template, args);
+                    sql = string.Format(template, args);
                 }
-                else if (InternalHolder122.IsEqual(SingletonHolder1415.GetValue(model), StringTable.GetString(4516314)))
+                else if (string.Equals(SingletonHolder1415.GetValue(model), StringTable.GetString(4516314)))
                 {
                     string template = StringTable.GetString(7092751);
                     object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(303604));
@@ -78,7 +78,7 @@ namespace DBUtility.PhoneInterface
                     args[IntConstants.GetInt(303612)] = FinalWHORG;
                     args[IntConstants.GetInt(303616)] = SingletonHolder0865.BuildCondition(this, StringTable.GetString(4526857), Token133.GetValue(model));
                     args[IntConstants.GetInt(303620)] = stateWhere;
-                    sql = SingletonSentinel039.BuildSql(template, args);
+                    sql = string.Format(template, args);
                 }
                 else
                 {
@@ -88,16 +88,16 @@ namespace DBUtility.PhoneInterface
                     args[IntConstants.GetInt(303632)] = FinalWHORG;
                     args[IntConstants.GetInt(303636)] = SingletonHolder0865.BuildCondition(this, StringTable.GetString(4526857), Token133.GetValue(model));
                     args[IntConstants.GetInt(303640)] = InstanceHolder1442.Replace(stateWhere, StringTable.GetString(4524279), StringTable.GetString(4524292));
-                    sql = SingletonSentinel039.BuildSql(template, args);
+                    sql = string.Format(template, args);
                 }
             }
 
-            DataTable dt = SingletonHolder0573.Create();
+            DataTable dt = new DataTable();
             Dictionary<string, object> parameters = SingletonHolder0332.Create();
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7267), IntConstants.GetInt(303644) != 0);
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Query(InstanceHolder1363.GetDbHelper(model.LoginEmp), InstanceHolder0132.ToStringValue(sql), dt, parameters);
+            parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(303644) != 0);
+            parameters.Add(StringTable.GetString(7292), pageIndex);
+            parameters.Add(StringTable.GetString(7313), pageSize);
+            return DataQueryExecutor.Query(InstanceHolder1363.GetDbHelper(model.LoginEmp), sql.ToString(), dt, parameters);
         }
     }
 }

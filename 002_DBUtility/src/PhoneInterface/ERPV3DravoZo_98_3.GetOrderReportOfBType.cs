@@ -18,7 +18,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetOrderReportOfBType(GetOrderReportOfBTypeObject back, ref int pageSize, ref int pageIndex, ref string SumOrderQty, ref string SumReachQty, ref string SumUnQty, ref string SumOrderTotal, ref string SumReachTotal, ref string SumUnTotal)
         {
             string strWhere = StringTable.GetString(4534972);
-            if ((SelfHolder037.ToBoolean(InstanceHolder0352.GetValue(back)) ? IntConstants.GetInt(303652) : (SelfHolder037.ToBoolean(ProtectedHolder111.GetValue(back)) ? 1 : 0)) == IntConstants.GetInt(303648)) {
+            if ((string.IsNullOrEmpty(InstanceHolder0352.GetValue(back)) ? IntConstants.GetInt(303652) : (string.IsNullOrEmpty(ProtectedHolder111.GetValue(back)) ? 1 : 0)) == IntConstants.GetInt(303648)) {
                 string[] Strarr = StringArrayFactory.CreateArray(IntConstants.GetInt(303656));
                 Strarr[IntConstants.GetInt(303660)] = strWhere;
                 Strarr[IntConstants.GetInt(303664)] = StringTable.GetString(4535021);
@@ -26,9 +26,9 @@ namespace DBUtility.PhoneInterface
                 Strarr[IntConstants.GetInt(303672)] = StringTable.GetString(47559);
                 Strarr[IntConstants.GetInt(303676)] = EscapeSqlLiteral(ProtectedHolder111.GetValue(back));
                 Strarr[IntConstants.GetInt(303680)] = StringTable.GetString(7386);
-                strWhere = InstanceHolder0523.JoinStrings(Strarr);
+                strWhere = string.Concat(Strarr);
             }
-            if (InternalHolder122.IsEqual(SingletonHolder622.GetValue(back), StringTable.GetString(70850))) {
+            if (string.Equals(SingletonHolder622.GetValue(back), StringTable.GetString(70850))) {
                 strWhere = SingletonHolder0104.Concat(strWhere, StringTable.GetString(4535078));
             }
             strWhere = SingletonHolder0104.Concat(strWhere, SingletonHolder0865.BuildWhere(this, StringTable.GetString(4535181), ReportTypeReader.GetValue(back)));
@@ -41,49 +41,49 @@ namespace DBUtility.PhoneInterface
             string UnTotalPrice = StringTable.GetString(14143);
             string twoOrderQty = StringTable.GetString(14143);
             string twoTotalPrice = StringTable.GetString(14143);
-            if (!InternalHolder122.IsEqual(Marker058.GetValue(back), StringTable.GetString(38968))) {
-                if (StaticHolder079.IsEqual(BNum, StringTable.GetString(913)))
+            if (!string.Equals(Marker058.GetValue(back), StringTable.GetString(38968))) {
+                if (string.Equals(BNum, StringTable.GetString(913)))
                 {
                     zero = StringTable.GetString(4535204);
-                    UnOrderQty2 = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4513484));
+                    UnOrderQty2 = string.Concat(StringTable.GetString(4513447), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4513484));
                 }
-                if (StaticHolder079.IsEqual(KNum, StringTable.GetString(913)))
+                if (string.Equals(KNum, StringTable.GetString(913)))
                 {
                     strSuzeros = StringTable.GetString(4535329);
-                    UnTotalPrice = StringFormatter.BuildSelectSql(StringTable.GetString(4535450), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4535487));
+                    UnTotalPrice = string.Concat(StringTable.GetString(4535450), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4535487));
                 }
-                if (StaticHolder079.IsEqual(ENum, StringTable.GetString(913)))
+                if (string.Equals(ENum, StringTable.GetString(913)))
                 {
                     orderQty2 = StringTable.GetString(4535530);
-                    twoOrderQty = StringFormatter.BuildSelectSql(StringTable.GetString(4535647), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4535682));
+                    twoOrderQty = string.Concat(StringTable.GetString(4535647), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4535682));
                 }
-                if (StaticHolder079.IsEqual(PNum, StringTable.GetString(913)))
+                if (string.Equals(PNum, StringTable.GetString(913)))
                 {
                     totalPrice = StringTable.GetString(4535723);
-                    twoTotalPrice = StringFormatter.BuildSelectSql(StringTable.GetString(4535846), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4535881));
+                    twoTotalPrice = string.Concat(StringTable.GetString(4535846), EscapeSqlLiteral(Marker058.GetValue(back)), StringTable.GetString(4535881));
                 }
             }
             string OrderQty = SingletonHolder28.AppendCondition(zero, strSuzeros, orderQty2, totalPrice);
             string OrderTotal = SingletonHolder28.AppendCondition(UnOrderQty2, UnTotalPrice, twoOrderQty, twoTotalPrice);
             string zero2 = StringTable.GetString(7100847);
-            if (InternalHolder122.IsEqual(SelfHolder0772.GetValue(back), StringTable.GetString(9630)))
+            if (string.Equals(SelfHolder0772.GetValue(back), StringTable.GetString(9630)))
             {
-                if (InternalHolder122.IsEqual(NimbusLodge.GetValue(back), StringTable.GetString(70850)))
+                if (string.Equals(NimbusLodge.GetValue(back), StringTable.GetString(70850)))
                 {
                     zero2 = StringTable.GetString(4536156);
                 }
-                if (InternalHolder122.IsEqual(NimbusLodge.GetValue(back), StringTable.GetString(913)))
+                if (string.Equals(NimbusLodge.GetValue(back), StringTable.GetString(913)))
                 {
                     zero2 = StringTable.GetString(4536207);
                 }
             }
-            if (InternalHolder122.IsEqual(SelfHolder0772.GetValue(back), StringTable.GetString(4387903)))
+            if (string.Equals(SelfHolder0772.GetValue(back), StringTable.GetString(4387903)))
             {
-                if (InternalHolder122.IsEqual(NimbusLodge.GetValue(back), StringTable.GetString(70850)))
+                if (string.Equals(NimbusLodge.GetValue(back), StringTable.GetString(70850)))
                 {
                     zero2 = StringTable.GetString(4536256);
                 }
-                if (InternalHolder122.IsEqual(NimbusLodge.GetValue(back), StringTable.GetString(913)))
+                if (string.Equals(NimbusLodge.GetValue(back), StringTable.GetString(913)))
                 {
                     zero2 = StringTable.GetString(4536311);
                 }
@@ -96,32 +96,32 @@ namespace DBUtility.PhoneInterface
             sqlArgs[IntConstants.GetInt(303700)] = OrderQty;
             sqlArgs[IntConstants.GetInt(303704)] = OrderTotal;
             sqlArgs[IntConstants.GetInt(303708)] = strWhere;
-            string strSql = SingletonSentinel039.BuildSql(sqlFormat, sqlArgs);
-            string Sql = SingletonSentinel039.BuildSql(StringTable.GetString(4537680), ObjectArrayFactory.CreateArray(IntConstants.GetInt(303712)));
-            string pageSql = SingletonSentinel039.BuildSql(StringTable.GetString(4539414), ObjectArrayFactory.CreateArray(IntConstants.GetInt(303716)));
-            Sql = StringFormatter.BuildSelectSql(Sql, strSql, StringTable.GetString(4541168));
+            string strSql = string.Format(sqlFormat, sqlArgs);
+            string Sql = string.Format(StringTable.GetString(4537680), ObjectArrayFactory.CreateArray(IntConstants.GetInt(303712)));
+            string pageSql = string.Format(StringTable.GetString(4539414), ObjectArrayFactory.CreateArray(IntConstants.GetInt(303716)));
+            Sql = string.Concat(Sql, strSql, StringTable.GetString(4541168));
             SumOrderQty = StringTable.GetString(70850);
             SumReachQty = StringTable.GetString(70850);
             SumUnQty = StringTable.GetString(70850);
             SumOrderTotal = StringTable.GetString(70850);
             SumReachTotal = StringTable.GetString(70850);
             SumUnTotal = StringTable.GetString(70850);
-            DataTable dt = SingletonHolder0995.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(Sql), SingletonHolder0573.GetCommandType());
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(303720))
+            DataTable dt = SingletonHolder0995.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), Sql.ToString(), new DataTable());
+            if (dt.Rows.Count > IntConstants.GetInt(303720))
             {
-                SumOrderQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(303724)), StringTable.GetString(4541183)));
-                SumReachQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(303728)), StringTable.GetString(4541206)));
-                SumUnQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(303732)), StringTable.GetString(4541229)));
-                SumOrderTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(303736)), StringTable.GetString(4541246)));
-                SumReachTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(303740)), StringTable.GetString(4541273)));
-                SumUnTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(303744)), StringTable.GetString(4541300)));
+                SumOrderQty = dt.Rows[IntConstants.GetInt(303724)][StringTable.GetString(4541183)].ToString();
+                SumReachQty = dt.Rows[IntConstants.GetInt(303728)][StringTable.GetString(4541206)].ToString();
+                SumUnQty = dt.Rows[IntConstants.GetInt(303732)][StringTable.GetString(4541229)].ToString();
+                SumOrderTotal = dt.Rows[IntConstants.GetInt(303736)][StringTable.GetString(4541246)].ToString();
+                SumReachTotal = dt.Rows[IntConstants.GetInt(303740)][StringTable.GetString(4541273)].ToString();
+                SumUnTotal = dt.Rows[IntConstants.GetInt(303744)][StringTable.GetString(4541300)].ToString();
             }
             pageSql = SingletonHolder28.AppendCondition(pageSql, strSql, StringTable.GetString(4541321), zero2);
             Dictionary<string, object> outputobjects = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.Add(outputobjects, StringTable.GetString(7267), IntConstants.GetInt(303748) != 0);
-            SingletonSentinel021.Add(outputobjects, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.Add(outputobjects, StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(pageSql), SingletonHolder0573.GetCommandType(), outputobjects);
+            outputobjects.Add(StringTable.GetString(7267), IntConstants.GetInt(303748) != 0);
+            outputobjects.Add(StringTable.GetString(7292), pageIndex);
+            outputobjects.Add(StringTable.GetString(7313), pageSize);
+            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), pageSql.ToString(), new DataTable(), outputobjects);
         }
     }
 }

@@ -9,9 +9,9 @@ namespace DBUtility.PhoneInterface
     {
         public override DataTable GetPTypeStockQty(GetPTypeStockQtyObject back)
         {
-            back.Corresponding = StringFormatter.BuildSelectSql(StringTable.GetString(1928), back.Corresponding.Replace("'", "''").Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(1928));
+            back.Corresponding = string.Concat(StringTable.GetString(1928), back.Corresponding.Replace("'", "''").Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(1928));
             string strSql = "";
-            if ((SelfHolder037.ToBoolean(back.PtNum) ? 1 : 0) == IntConstants.GetInt(301892))
+            if ((string.IsNullOrEmpty(back.PtNum) ? 1 : 0) == IntConstants.GetInt(301892))
             {
                 strSql = string.Format(StringTable.GetString(7044443), back.Corresponding, (back.ObjectTAG ?? "").Replace("'", "''"), back.PtNum);
             }
@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
                 conditions[IntConstants.GetInt(301924)] = StringTable.GetString(7047127);
                 strSql = string.Join("", conditions);
             }
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(GetConnectionString(back)), strSql)), IntConstants.GetInt(301928));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(GetConnectionString(back)), strSql).Tables[IntConstants.GetInt(301928)];
         }
     }
 }

@@ -93,7 +93,7 @@ namespace DBUtility.PhoneInterface
                     bool IsExist = Marker013.CheckedHasWeight(m.DbName);
                     if (IsExist == true)
                     {
-                        if (SelfHolder037.ToBoolean(WeightUnitID) == false)
+                        if (string.IsNullOrEmpty(WeightUnitID) == false)
                         {
                             where = "";
                             sqlWhere = StringTable.GetString(4135289) + WeightUnitID.Replace(StringTable.GetString(248), StringTable.GetString(190214)) + StringTable.GetString(148622);
@@ -102,11 +102,11 @@ namespace DBUtility.PhoneInterface
                 }
             }
             sqlWhere = sqlWhere + SingletonHolder0865.GetWhereToStr(this, StringTable.GetString(4126255), m.Data.OperatorIDList);
-            if (SelfHolder037.ToBoolean(m.Data.Sort))
+            if (string.IsNullOrEmpty(m.Data.Sort))
             {
                 sqlWhere = sqlWhere + StringTable.GetString(6861397) + m.Data.Sort.Replace(StringTable.GetString(248), StringTable.GetString(190214)) + StringTable.GetString(267125);
             }
-            selectSql = DefaultHolder44.SelectStockAreaReport(StringTable.GetString(6861444) + where + StringTable.GetString(6863602), m.Data.Sort, sqlWhere + paraName);
+            selectSql = string.Format(StringTable.GetString(6861444) + where + StringTable.GetString(6863602), m.Data.Sort, sqlWhere + paraName);
             string detailSql = selectSql + StringTable.GetString(4138953);
             string sumSql = selectSql + string.Format(StringTable.GetString(4139028));
             DataTable dtSum = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(m.DbName), sumSql).Tables[0];

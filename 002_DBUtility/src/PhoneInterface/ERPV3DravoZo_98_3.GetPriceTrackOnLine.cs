@@ -25,23 +25,23 @@ namespace DBUtility.PhoneInterface
             string _secpr_last_OutPTypeID = string.Empty;
 
             int fromType = IntConstants.GetInt(295184);
-            if (StaticHolder079.IsEqual(InstanceHolder0132.ToStringValue(EagerKeel.Trim(PTypeID)), ""))
+            if (string.Equals(PTypeID.Trim().ToString(), ""))
             {
                 try
                 {
                     string _VType = PTypeID;
                     char[] delimiter = CharArrayFactory.CreateCharArray(IntConstants.GetInt(295188));
                     delimiter[IntConstants.GetInt(295192)] = (char)IntConstants.GetInt(295196);
-                    string[] split = SingletonHolder0142.Split(_VType, delimiter);
-                    if (StringArrayLength.GetLength(split) == IntConstants.GetInt(295200))
+                    string[] split = _VType.Split(delimiter);
+                    if (split.Length == IntConstants.GetInt(295200))
                     {
-                        _ZZType = StringFormatter.BuildSelectSql(StringTable.GetString(4359016), PTypeID, StringTable.GetString(7386));
-                        _BTypeName = StringFormatter.BuildSelectSql(StringTable.GetString(4359051), PTypeID, StringTable.GetString(7386));
+                        _ZZType = string.Concat(StringTable.GetString(4359016), PTypeID, StringTable.GetString(7386));
+                        _BTypeName = string.Concat(StringTable.GetString(4359051), PTypeID, StringTable.GetString(7386));
                     }
                     else
                     {
-                        _ZZType = StringFormatter.BuildSelectSql(StringTable.GetString(4359092), PTypeID, StringTable.GetString(88472));
-                        _BTypeName = StringFormatter.BuildSelectSql(StringTable.GetString(4359129), PTypeID, StringTable.GetString(88472));
+                        _ZZType = string.Concat(StringTable.GetString(4359092), PTypeID, StringTable.GetString(88472));
+                        _BTypeName = string.Concat(StringTable.GetString(4359129), PTypeID, StringTable.GetString(88472));
                     }
                     if (_ZZType.Contains((char)IntConstants.GetInt(295204)))
                     {
@@ -51,24 +51,24 @@ namespace DBUtility.PhoneInterface
                 }
                 catch (Exception)
                 {
-                    _ZZType = StringFormatter.BuildSelectSql(StringTable.GetString(4359016), PTypeID, StringTable.GetString(7386));
-                    _BTypeName = StringFormatter.BuildSelectSql(StringTable.GetString(4359051), PTypeID, StringTable.GetString(7386));
+                    _ZZType = string.Concat(StringTable.GetString(4359016), PTypeID, StringTable.GetString(7386));
+                    _BTypeName = string.Concat(StringTable.GetString(4359051), PTypeID, StringTable.GetString(7386));
                 }
             }
-            if (StaticHolder079.IsEqual(InstanceHolder0132.ToStringValue(EagerKeel.Trim(BTypeID)), ""))
+            if (string.Equals(BTypeID.Trim().ToString(), ""))
             {
-                _PriceROut = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), StringFormatter.BuildSelectSql(StringTable.GetString(4359174), BTypeID, StringTable.GetString(4359275)));
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(_PriceROut), IntConstants.GetInt(295208)))) > IntConstants.GetInt(295212))
+                _PriceROut = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), string.Concat(StringTable.GetString(4359174), BTypeID, StringTable.GetString(4359275)));
+                if (_PriceROut.Tables[IntConstants.GetInt(295208)].Rows.Count > IntConstants.GetInt(295212))
                 {
-                    if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(_PriceROut), IntConstants.GetInt(295216)))) > IntConstants.GetInt(295220))
+                    if (_PriceROut.Tables[IntConstants.GetInt(295216)].Rows.Count > IntConstants.GetInt(295220))
                     {
-                        _FPTypeID = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(_PriceROut), IntConstants.GetInt(295224))), IntConstants.GetInt(295228)), IntConstants.GetInt(295232)));
+                        _FPTypeID = SingletonHolder0414.GetItem(_PriceROut.Tables[IntConstants.GetInt(295224)].Rows[IntConstants.GetInt(295228)], IntConstants.GetInt(295232)).ToString();
                         _FPTypeID = _FPTypeID == null ? null : _FPTypeID.Replace("'", "''");
                     }
-                    if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(_PriceROut), IntConstants.GetInt(295236)))) > IntConstants.GetInt(295240))
+                    if (_PriceROut.Tables[IntConstants.GetInt(295236)].Rows.Count > IntConstants.GetInt(295240))
                     {
                         fromType = IntConstants.GetInt(295244);
-                        _OutPTypeID = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(_PriceROut), IntConstants.GetInt(295248))), IntConstants.GetInt(295252)), IntConstants.GetInt(295256)));
+                        _OutPTypeID = SingletonHolder0414.GetItem(_PriceROut.Tables[IntConstants.GetInt(295248)].Rows[IntConstants.GetInt(295252)], IntConstants.GetInt(295256)).ToString();
                         _OutPTypeID = _OutPTypeID == null ? null : _OutPTypeID.Replace("'", "''");
                     }
                 }
@@ -76,41 +76,41 @@ namespace DBUtility.PhoneInterface
                 _secpr_RetPTypeID = SingletonHolder28.AppendCondition(_ZZType, StringTable.GetString(4359907), _OutPTypeID, StringTable.GetString(7386));
                 _secpr_last_OutPTypeID = SingletonHolder28.AppendCondition(_ZZType, StringTable.GetString(4359907), _RetPTypeID, StringTable.GetString(7386));
             }
-            StaticHolder089.Append(strZZSql, StringFormatter.BuildSelectSql(StringTable.GetString(4359940), BTypeID, StringTable.GetString(4360045)));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4360193));
-            StaticHolder089.Append(strZZSql, StringFormatter.BuildSelectSql(StringTable.GetString(4360593), _BTypeName, StringTable.GetString(4360704)));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4360723));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4360901));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4361031));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4361243));
-            StaticHolder089.Append(strZZSql, SingletonHolder0104.Concat(StringTable.GetString(6864996), _secpr_OutPTypeID));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4361534));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4361696));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4361864));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4362052));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4362332));
-            StaticHolder089.Append(strZZSql, SingletonHolder0104.Concat(StringTable.GetString(6865176), _secpr_RetPTypeID));
-            StaticHolder089.Append(strZZSql, StringFormatter.BuildSelectSql(StringTable.GetString(4362842), SingletonHolder0116.ToStringFromRef(ref fromType), StringTable.GetString(4363038)));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4363099));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4363397));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4363424));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4363558));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4363688));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4363834));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4363905));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4363996));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4364051));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4364092));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4364125));
-            StaticHolder089.Append(strZZSql, SingletonHolder0104.Concat(StringTable.GetString(6865438), _secpr_last_OutPTypeID));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4364213));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4364423));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4364526));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4364563));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4364652));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4364737));
-            StaticHolder089.Append(strZZSql, StringTable.GetString(4365121));
-            return SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strZZSql), _TypeNoPriceExNoRate);
+            strZZSql.Append(string.Concat(StringTable.GetString(4359940), BTypeID, StringTable.GetString(4360045)));
+            strZZSql.Append(StringTable.GetString(4360193));
+            strZZSql.Append(string.Concat(StringTable.GetString(4360593), _BTypeName, StringTable.GetString(4360704)));
+            strZZSql.Append(StringTable.GetString(4360723));
+            strZZSql.Append(StringTable.GetString(4360901));
+            strZZSql.Append(StringTable.GetString(4361031));
+            strZZSql.Append(StringTable.GetString(4361243));
+            strZZSql.Append(SingletonHolder0104.Concat(StringTable.GetString(6864996), _secpr_OutPTypeID));
+            strZZSql.Append(StringTable.GetString(4361534));
+            strZZSql.Append(StringTable.GetString(4361696));
+            strZZSql.Append(StringTable.GetString(4361864));
+            strZZSql.Append(StringTable.GetString(4362052));
+            strZZSql.Append(StringTable.GetString(4362332));
+            strZZSql.Append(SingletonHolder0104.Concat(StringTable.GetString(6865176), _secpr_RetPTypeID));
+            strZZSql.Append(string.Concat(StringTable.GetString(4362842), SingletonHolder0116.ToStringFromRef(ref fromType), StringTable.GetString(4363038)));
+            strZZSql.Append(StringTable.GetString(4363099));
+            strZZSql.Append(StringTable.GetString(4363397));
+            strZZSql.Append(StringTable.GetString(4363424));
+            strZZSql.Append(StringTable.GetString(4363558));
+            strZZSql.Append(StringTable.GetString(4363688));
+            strZZSql.Append(StringTable.GetString(4363834));
+            strZZSql.Append(StringTable.GetString(4363905));
+            strZZSql.Append(StringTable.GetString(4363996));
+            strZZSql.Append(StringTable.GetString(4364051));
+            strZZSql.Append(StringTable.GetString(4364092));
+            strZZSql.Append(StringTable.GetString(4364125));
+            strZZSql.Append(SingletonHolder0104.Concat(StringTable.GetString(6865438), _secpr_last_OutPTypeID));
+            strZZSql.Append(StringTable.GetString(4364213));
+            strZZSql.Append(StringTable.GetString(4364423));
+            strZZSql.Append(StringTable.GetString(4364526));
+            strZZSql.Append(StringTable.GetString(4364563));
+            strZZSql.Append(StringTable.GetString(4364652));
+            strZZSql.Append(StringTable.GetString(4364737));
+            strZZSql.Append(StringTable.GetString(4365121));
+            return SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), strZZSql.ToString(), _TypeNoPriceExNoRate);
         }
     }
 }

@@ -12,62 +12,62 @@ namespace DBUtility.PhoneInterface
         {
             string query = string.Empty;
             string fileSql = "";
-            query = SingletonSentinel039.BuildSql(StringTable.GetString(4286157), ObjectArrayFactory.CreateArray(IntConstants.GetInt(300888)));
+            query = string.Format(StringTable.GetString(4286157), ObjectArrayFactory.CreateArray(IntConstants.GetInt(300888)));
             bool isExitPic = DeltaVault.Check(ProtectedHolder138.GetDbName(model), VelvetLodge.GetPTypeId(model));
 
             if (GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ProtectedHolder138.GetDbName(model)), query)) > IntConstants.GetInt(300892))
             {
-                if (!StaticHolder079.IsEqual(VelvetLodge.GetPTypeId(model), StringTable.GetString(139170)) ? IntConstants.GetInt(300900) != 0 : (isExitPic ? 1 : 0) == IntConstants.GetInt(300896))
+                if (!string.Equals(VelvetLodge.GetPTypeId(model), StringTable.GetString(139170)) ? IntConstants.GetInt(300900) != 0 : (isExitPic ? 1 : 0) == IntConstants.GetInt(300896))
                 {
-                    query = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4286341), EscapeSql(VelvetLodge.GetPTypeId(model)), StringTable.GetString(4286458)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(300904)));
+                    query = string.Format(string.Concat(StringTable.GetString(4286341), EscapeSql(VelvetLodge.GetPTypeId(model)), StringTable.GetString(4286458)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(300904)));
 
                     if ((GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ProtectedHolder138.GetDbName(model)), query)) > IntConstants.GetInt(300908) ? 1 : 0) == IntConstants.GetInt(300912))
                     {
-                        fileSql = RiverAtlas.Format(StringTable.GetString(4286527), EscapeSql(VelvetLodge.GetPTypeId(model)));
+                        fileSql = string.Format(StringTable.GetString(4286527), EscapeSql(VelvetLodge.GetPTypeId(model)));
                     }
                 }
             }
 
-            query = RiverAtlas.Format(StringTable.GetString(4286711), SentinelPrimary145.GetKeyId(model));
-            query = SingletonHolder0104.Concat(query, RiverAtlas.Format(StringTable.GetString(4288973), SentinelPrimary145.GetKeyId(model)));
-            query = SingletonHolder0104.Concat(query, DefaultHolder44.Format(StringTable.GetString(4289603), SentinelPrimary145.GetKeyId(model), EscapeSql(VelvetLodge.GetPTypeId(model))));
-            query = SingletonHolder0104.Concat(query, DefaultHolder44.Format(StringTable.GetString(4293095), fileSql, SentinelPrimary145.GetKeyId(model)));
+            query = string.Format(StringTable.GetString(4286711), SentinelPrimary145.GetKeyId(model));
+            query = SingletonHolder0104.Concat(query, string.Format(StringTable.GetString(4288973), SentinelPrimary145.GetKeyId(model)));
+            query = SingletonHolder0104.Concat(query, string.Format(StringTable.GetString(4289603), SentinelPrimary145.GetKeyId(model), EscapeSql(VelvetLodge.GetPTypeId(model))));
+            query = SingletonHolder0104.Concat(query, string.Format(StringTable.GetString(4293095), fileSql, SentinelPrimary145.GetKeyId(model)));
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder138.GetDbName(model)), query);
         }
 
         public override DataSet GetBtypeLastUserSign(string DbName, string sqlwhere, string SignType)
         {
             string signSql = "";
-            if (StaticHolder079.IsEqual(SignType, StringTable.GetString(71442)))
+            if (string.Equals(SignType, StringTable.GetString(71442)))
             {
-                signSql = StringFormatter.BuildSelectSql(StringTable.GetString(4255438), EscapeSql(SignType), StringTable.GetString(7386));
+                signSql = string.Concat(StringTable.GetString(4255438), EscapeSql(SignType), StringTable.GetString(7386));
             }
-            StringBuilder builder = MapleForge.CreateBuilder();
-            StaticHolder089.Append(builder, StringTable.GetString(4255473));
-            StaticHolder089.Append(builder, StringTable.GetString(4255739));
-            StaticHolder089.Append(builder, StringTable.GetString(4255977));
-            StaticHolder089.Append(builder, SingletonHolder0104.Concat(StringTable.GetString(4256096), signSql));
-            if (!StaticHolder079.IsEqual(EagerKeel.TrimValue(sqlwhere), ""))
+            StringBuilder builder = new StringBuilder();
+            builder.Append(StringTable.GetString(4255473));
+            builder.Append(StringTable.GetString(4255739));
+            builder.Append(StringTable.GetString(4255977));
+            builder.Append(SingletonHolder0104.Concat(StringTable.GetString(4256096), signSql));
+            if (!string.Equals(sqlwhere.Trim(), ""))
             {
-                StaticHolder089.Append(builder, SingletonHolder0104.Concat(StringTable.GetString(7360), sqlwhere));
+                builder.Append(SingletonHolder0104.Concat(StringTable.GetString(7360), sqlwhere));
             }
-            StaticHolder089.Append(builder, StringTable.GetString(4256171));
-            StaticHolder089.Append(builder, StringTable.GetString(6983506));
-            StaticHolder089.Append(builder, StringTable.GetString(4256647));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(builder));
+            builder.Append(StringTable.GetString(4256171));
+            builder.Append(StringTable.GetString(6983506));
+            builder.Append(StringTable.GetString(4256647));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), builder.ToString());
         }
 
         public override DataTable GetPTypeUnitList(string DBName, string LoginID, string PTypeID)
         {
-            string sql = StringFormatter.BuildSelectSql(StringTable.GetString(4296358), EscapeSql(PTypeID), StringTable.GetString(189262));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(301084));
+            string sql = string.Concat(StringTable.GetString(4296358), EscapeSql(PTypeID), StringTable.GetString(189262));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(301084)];
         }
 
         public override DataTable GetBillFileList(string DbName, string IsBusiness, string LoginID, string BillID, string BillType, string BillTypeID)
         {
-            DataTable table = SingletonHolder0573.CreateTable();
+            DataTable table = new DataTable();
             string where = string.Empty;
-            if (SelfHolder037.ToBoolean(BillID) ? IntConstants.GetInt(301160) != 0 : (SelfHolder037.ToBoolean(BillTypeID) ? 1 : 0) == IntConstants.GetInt(301156))
+            if (string.IsNullOrEmpty(BillID) ? IntConstants.GetInt(301160) != 0 : (string.IsNullOrEmpty(BillTypeID) ? 1 : 0) == IntConstants.GetInt(301156))
             {
                 string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(301164));
                 parts[IntConstants.GetInt(301168)] = StringTable.GetString(4298881);
@@ -75,22 +75,22 @@ namespace DBUtility.PhoneInterface
                 parts[IntConstants.GetInt(301176)] = StringTable.GetString(706279);
                 parts[IntConstants.GetInt(301180)] = EscapeSql(BillTypeID);
                 parts[IntConstants.GetInt(301184)] = StringTable.GetString(1928);
-                where = InstanceHolder0523.JoinStrings(parts);
+                where = string.Concat(parts);
             }
             else
             {
                 return table;
             }
-            string sql = RiverAtlas.Format(StringTable.GetString(4298912), where);
-            table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql)), IntConstants.GetInt(301188));
+            string sql = string.Format(StringTable.GetString(4298912), where);
+            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(301188)];
             return table;
         }
 
         public override DataTable GetGraspBillFile(string DbName, string IsBusiness, string LoginID, string BillID, string BillType, string BillTypeID, string FileID)
         {
-            DataTable table = SingletonHolder0573.CreateTable();
+            DataTable table = new DataTable();
             string where = string.Empty;
-            if (SelfHolder037.ToBoolean(BillID) ? IntConstants.GetInt(301196) != 0 : (SelfHolder037.ToBoolean(BillTypeID) ? 1 : 0) == IntConstants.GetInt(301192))
+            if (string.IsNullOrEmpty(BillID) ? IntConstants.GetInt(301196) != 0 : (string.IsNullOrEmpty(BillTypeID) ? 1 : 0) == IntConstants.GetInt(301192))
             {
                 string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(301200));
                 parts[IntConstants.GetInt(301204)] = StringTable.GetString(4298881);
@@ -98,13 +98,13 @@ namespace DBUtility.PhoneInterface
                 parts[IntConstants.GetInt(301212)] = StringTable.GetString(706279);
                 parts[IntConstants.GetInt(301216)] = EscapeSql(BillTypeID);
                 parts[IntConstants.GetInt(301220)] = StringTable.GetString(1928);
-                where = InstanceHolder0523.JoinStrings(parts);
+                where = string.Concat(parts);
             }
             else
             {
                 return table;
             }
-            if ((SelfHolder037.ToBoolean(FileID) ? 1 : 0) == IntConstants.GetInt(301224))
+            if ((string.IsNullOrEmpty(FileID) ? 1 : 0) == IntConstants.GetInt(301224))
             {
                 where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4300074), EscapeSql(FileID), StringTable.GetString(1928));
             }
@@ -112,8 +112,8 @@ namespace DBUtility.PhoneInterface
             {
                 return table;
             }
-            string sql = RiverAtlas.Format(StringTable.GetString(4300095), where);
-            table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql)), IntConstants.GetInt(301228));
+            string sql = string.Format(StringTable.GetString(4300095), where);
+            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(301228)];
             return table;
         }
 
@@ -123,7 +123,7 @@ namespace DBUtility.PhoneInterface
             string dateSql = "";
             string employeeLimit = "";
             string accountLimit = "";
-            if (SelfHolder037.ToBoolean(Marker031.GetStartValue(back)) ? IntConstants.GetInt(301236) != 0 : (SelfHolder037.ToBoolean(Token135.GetEndValue(back)) ? 1 : 0) == IntConstants.GetInt(301232))
+            if (string.IsNullOrEmpty(Marker031.GetStartValue(back)) ? IntConstants.GetInt(301236) != 0 : (string.IsNullOrEmpty(Token135.GetEndValue(back)) ? 1 : 0) == IntConstants.GetInt(301232))
             {
                 string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(301240));
                 parts[IntConstants.GetInt(301244)] = dateSql;
@@ -132,13 +132,13 @@ namespace DBUtility.PhoneInterface
                 parts[IntConstants.GetInt(301256)] = StringTable.GetString(4300418);
                 parts[IntConstants.GetInt(301260)] = EscapeSql(Token135.GetEndValue(back));
                 parts[IntConstants.GetInt(301264)] = StringTable.GetString(7386);
-                dateSql = InstanceHolder0523.JoinStrings(parts);
+                dateSql = string.Concat(parts);
             }
-            if (InternalHolder122.IsEqual(SingletonHolder732.GetOption(back), StringTable.GetString(70850)))
+            if (string.Equals(SingletonHolder732.GetOption(back), StringTable.GetString(70850)))
             {
                 optionSql = StringTable.GetString(4300534);
             }
-            if (StaticHolder079.IsEqual(Marker058.GetFilterId(back), StringTable.GetString(139170)))
+            if (string.Equals(Marker058.GetFilterId(back), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetDbName(back), Marker058.GetFilterId(back));
                 employeeLimit = SingletonHolder0104.Concat(employeeLimit, SingletonHolder1294.BuildLimit(this, ENum, StringTable.GetString(3813515), StringTable.GetString(4300595), Marker058.GetFilterId(back)));
@@ -151,8 +151,8 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(301280)] = optionSql;
             args[IntConstants.GetInt(301284)] = employeeLimit;
             args[IntConstants.GetInt(301288)] = accountLimit;
-            string sql = SingletonSentinel039.BuildSql(format, args);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(back)), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(301292));
+            string sql = string.Format(format, args);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(back)), sql.ToString()).Tables[IntConstants.GetInt(301292)];
         }
 
     }

@@ -52,30 +52,30 @@ namespace DBUtility.PhoneInterface {
             dateParts[IntConstants.GetInt(299144)] = StringTable.GetString(7386);
             sqlWhere = string.Concat(dateParts);
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder812.GetFilter(m)) ? 1 : 0) == IntConstants.GetInt(299148)) {
+            if ((string.IsNullOrEmpty(SingletonHolder812.GetFilter(m)) ? 1 : 0) == IntConstants.GetInt(299148)) {
                 sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(4403795), SingletonHolder812.GetFilter(m), StringTable.GetString(267125));
             }
-            if ((SelfHolder037.ToBoolean(SaleNumberReader.GetSaleNumber(m)) ? 1 : 0) == IntConstants.GetInt(299152)) {
+            if ((string.IsNullOrEmpty(SaleNumberReader.GetSaleNumber(m)) ? 1 : 0) == IntConstants.GetInt(299152)) {
                 sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(3814080), SaleNumberReader.GetSaleNumber(m), StringTable.GetString(267125));
             }
-            if ((SelfHolder037.ToBoolean(GildedWharf.GetFilter(m)) ? 1 : 0) == IntConstants.GetInt(299156)) {
+            if ((string.IsNullOrEmpty(GildedWharf.GetFilter(m)) ? 1 : 0) == IntConstants.GetInt(299156)) {
                 sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(4388335), GildedWharf.GetFilter(m), StringTable.GetString(267125));
             }
 
             sqlWhere += SingletonHolder0865.BuildFilter(this, StringTable.GetString(4193916), InstanceHolder122.GetValue(m));
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder1127.GetFilter(m)) ? 1 : 0) == IntConstants.GetInt(299160)) {
+            if ((string.IsNullOrEmpty(SingletonHolder1127.GetFilter(m)) ? 1 : 0) == IntConstants.GetInt(299160)) {
                 sqlWhere = SingletonHolder28.AppendCondition(sqlWhere, StringTable.GetString(4194147), SingletonHolder1127.GetFilter(m), StringTable.GetString(267125));
             }
             if (SingletonHolder0475.GetState(m) == IntConstants.GetInt(299164)) {
                 sqlWhere += StringTable.GetString(4388745);
             }
 
-            sql = RiverAtlas.Combine(StringFormatter.BuildSelectSql(StringTable.GetString(4403927), powerSql, StringTable.GetString(6956016)), sqlWhere + btypeSql);
+            sql = string.Format(string.Concat(StringTable.GetString(4403927), powerSql, StringTable.GetString(6956016)), sqlWhere + btypeSql);
 
             var dbHelper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(m));
-            var tables = DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(dbHelper, sql));
-            return Marker009.ToDataTable(tables, IntConstants.GetInt(299168));
+            var tables = SingletonHolder022.ExecuteDataSet(dbHelper, sql).Tables;
+            return tables[IntConstants.GetInt(299168)];
         }
 
         /// <summary>

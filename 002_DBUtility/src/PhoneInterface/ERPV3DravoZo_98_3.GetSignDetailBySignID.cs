@@ -14,25 +14,25 @@ namespace DBUtility.PhoneInterface
         {
             HashObject hash = LanternAtlas.Create();
             string displayMember = "";
-            if ((SelfHolder037.ToBoolean(SingletonHolder0235.Get(model)) ? 1 : 0) == IntConstants.GetInt(306256))
+            if ((string.IsNullOrEmpty(SingletonHolder0235.Get(model)) ? 1 : 0) == IntConstants.GetInt(306256))
             {
                 displayMember = SingletonHolder28.AppendCondition(displayMember, StringTable.GetString(4749874),
                     SingletonHolder0235.Get(model), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(SecondSignAccessor.Get(model)) ? 1 : 0) == IntConstants.GetInt(306260))
+            if ((string.IsNullOrEmpty(SecondSignAccessor.Get(model)) ? 1 : 0) == IntConstants.GetInt(306260))
             {
                 displayMember = SingletonHolder28.AppendCondition(displayMember, StringTable.GetString(4749911),
                     SecondSignAccessor.Get(model), StringTable.GetString(1928));
             }
-            string where = RiverAtlas.Format(StringTable.GetString(4749944), displayMember);
+            string where = string.Format(StringTable.GetString(4749944), displayMember);
 
-            var dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(
-                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), where)), IntConstants.GetInt(306264));
+            var dt = SingletonHolder022.ExecuteDataSet(
+                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), where).Tables[IntConstants.GetInt(306264)];
 
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(306268))
+            if (dt.Rows.Count > IntConstants.GetInt(306268))
             {
                 SelfHolder0132.Add(hash, StringTable.GetString(4751952), InstanceHolder0883.Convert(SelfHolder095.Instance(), dt,
-                    RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(306272))));
+                    dt.Rows[IntConstants.GetInt(306272)]));
             }
             else
             {
@@ -40,14 +40,14 @@ namespace DBUtility.PhoneInterface
                     AmberCradle.GetValue(dt)));
             }
 
-            where = RiverAtlas.Format(StringTable.GetString(7217044), displayMember);
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(
-                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), where)), IntConstants.GetInt(306276));
+            where = string.Format(StringTable.GetString(7217044), displayMember);
+            dt = SingletonHolder022.ExecuteDataSet(
+                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), where).Tables[IntConstants.GetInt(306276)];
 
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(306280))
+            if (dt.Rows.Count > IntConstants.GetInt(306280))
             {
                 SelfHolder0132.Add(hash, StringTable.GetString(4754787), InstanceHolder0883.Convert(SelfHolder095.Instance(), dt,
-                    RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(306284))));
+                    dt.Rows[IntConstants.GetInt(306284)]));
             }
             else
             {
@@ -55,9 +55,9 @@ namespace DBUtility.PhoneInterface
                     AmberCradle.GetValue(dt)));
             }
 
-            where = RiverAtlas.Format(StringTable.GetString(4754814), displayMember);
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(
-                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), where)), IntConstants.GetInt(306288));
+            where = string.Format(StringTable.GetString(4754814), displayMember);
+            dt = SingletonHolder022.ExecuteDataSet(
+                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), where).Tables[IntConstants.GetInt(306288)];
             SelfHolder0132.Add(hash, StringTable.GetString(4755910), Holder067.Convert(SelfHolder095.Instance(), dt));
 
             return InstanceHolder1052.Build(StringTable.GetString(913), "", "", hash);
@@ -67,11 +67,11 @@ namespace DBUtility.PhoneInterface
         {
             string THWhere = string.Empty;
             string flag = StaticHolder014.Check(this, SingletonHolder1074.Get(model));
-            if (InternalHolder122.IsEqual(flag, StringTable.GetString(199587)))
+            if (string.Equals(flag, StringTable.GetString(199587)))
             {
                 THWhere = StringTable.GetString(4769823);
             }
-            else if (InternalHolder122.IsEqual(flag, StringTable.GetString(4318733)))
+            else if (string.Equals(flag, StringTable.GetString(4318733)))
             {
                 THWhere = "";
             }
@@ -81,79 +81,78 @@ namespace DBUtility.PhoneInterface
             }
 
             string baseWhere = StringTable.GetString(735638);
-            if ((SelfHolder037.ToBoolean(InstanceHolder050.Get(model)) ? 1 : 0) == IntConstants.GetInt(306468))
+            if ((string.IsNullOrEmpty(InstanceHolder050.Get(model)) ? 1 : 0) == IntConstants.GetInt(306468))
             {
                 baseWhere = SingletonHolder28.AppendCondition(baseWhere, StringTable.GetString(4769889),
                     InstanceHolder050.Get(model), StringTable.GetString(1928));
             }
-            if (SelfHolder037.ToBoolean(InstanceHolder048.Get(model)))
+            if (string.IsNullOrEmpty(InstanceHolder048.Get(model)))
             {
                 string value = SingletonHolder352.Resolve(this, SingletonHolder1074.Get(model), Marker058.Get(model));
                 SingletonSentinel025.Set(model, value);
             }
             baseWhere = SingletonHolder28.AppendCondition(baseWhere, StringTable.GetString(4769918),
                 InstanceHolder048.Get(model), StringTable.GetString(1928));
-            if ((SelfHolder037.ToBoolean(Holder136.Get(model)) ? 1 : 0) == IntConstants.GetInt(306472))
+            if ((string.IsNullOrEmpty(Holder136.Get(model)) ? 1 : 0) == IntConstants.GetInt(306472))
             {
                 baseWhere = SingletonHolder28.AppendCondition(baseWhere, StringTable.GetString(4769967),
                     Holder136.Get(model), StringTable.GetString(1928));
             }
 
             string after93 = Token146.Check(this, SingletonHolder1074.Get(model));
-            if ((SelfHolder037.ToBoolean(after93) ? 1 : 0) == IntConstants.GetInt(306476))
+            if ((string.IsNullOrEmpty(after93) ? 1 : 0) == IntConstants.GetInt(306476))
             {
                 baseWhere = SingletonHolder28.AppendCondition(baseWhere, StringTable.GetString(4769996),
                     after93, StringTable.GetString(27700));
             }
-            if ((SelfHolder037.ToBoolean(SelfHolder1082.Get(model)) ? 1 : 0) == IntConstants.GetInt(306480))
+            if ((string.IsNullOrEmpty(SelfHolder1082.Get(model)) ? 1 : 0) == IntConstants.GetInt(306480))
             {
                 baseWhere = SingletonHolder28.AppendCondition(baseWhere, StringTable.GetString(4770029),
                     SelfHolder1082.Get(model), StringTable.GetString(1928));
             }
 
             string where = "";
-            if (InternalHolder122.IsEqual(SingletonHolder0823.Get(model), StringTable.GetString(4010)))
+            if (string.Equals(SingletonHolder0823.Get(model), StringTable.GetString(4010)))
             {
-                where = DefaultHolder44.Format(StringTable.GetString(4770060), baseWhere, THWhere);
+                where = string.Format(StringTable.GetString(4770060), baseWhere, THWhere);
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder0823.Get(model), StringTable.GetString(4777676)))
+            else if (string.Equals(SingletonHolder0823.Get(model), StringTable.GetString(4777676)))
             {
-                where = DefaultHolder44.Format(StringTable.GetString(4777685), baseWhere, THWhere);
+                where = string.Format(StringTable.GetString(4777685), baseWhere, THWhere);
             }
             else
             {
-                where = DefaultHolder44.Format(StringTable.GetString(4781907), baseWhere, THWhere);
+                where = string.Format(StringTable.GetString(4781907), baseWhere, THWhere);
             }
-            where = SingletonHolder0104.Concat(where, SingletonSentinel039.BuildSql(StringTable.GetString(4793173),
+            where = SingletonHolder0104.Concat(where, string.Format(StringTable.GetString(4793173),
                 ObjectArrayFactory.CreateArray(IntConstants.GetInt(306484))));
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(
-                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), InstanceHolder0132.ToStringValue(where))),
-                IntConstants.GetInt(306488));
+            return SingletonHolder022.ExecuteDataSet(
+                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), where.ToString()).Tables[IntConstants.GetInt(306488)];
         }
 
         public override DataTable GetDaySaleBTypeList(GetDaySaleBTypeList back)
         {
             string baseWhere = StringTable.GetString(4794409);
             string SALERWhere = StringTable.GetString(14143);
-            if ((SelfHolder037.ToBoolean(ProtectedHolder040.Get(back)) ? 1 : 0) == IntConstants.GetInt(306492))
+            if ((string.IsNullOrEmpty(ProtectedHolder040.Get(back)) ? 1 : 0) == IntConstants.GetInt(306492))
             {
                 SALERWhere = SingletonHolder28.AppendCondition(SALERWhere, StringTable.GetString(4794418),
                     ProtectedHolder040.Get(back), StringTable.GetString(4794449));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder1455.Get(back)) ? 1 : 0) == IntConstants.GetInt(306496))
+            if ((string.IsNullOrEmpty(SingletonHolder1455.Get(back)) ? 1 : 0) == IntConstants.GetInt(306496))
             {
                 baseWhere = SingletonHolder28.AppendCondition(baseWhere, StringTable.GetString(4770029),
                     SingletonHolder1455.Get(back), StringTable.GetString(1928));
             }
-            if (SelfHolder037.ToBoolean(SingletonHolder0284.Get(back)))
+            if (string.IsNullOrEmpty(SingletonHolder0284.Get(back)))
             {
                 string value = SingletonHolder352.Resolve(this, SingletonHolder1074.Get(back), Marker058.Get(back));
                 InstanceHolder01.Set(back, value);
             }
             baseWhere = SingletonHolder28.AppendCondition(baseWhere, StringTable.GetString(4794482),
                 SingletonHolder0284.Get(back), StringTable.GetString(1928));
-            if ((SelfHolder037.ToBoolean(SingletonHolder1134.Get(back)) ? 1 : 0) == IntConstants.GetInt(306500))
+            if ((string.IsNullOrEmpty(SingletonHolder1134.Get(back)) ? 1 : 0) == IntConstants.GetInt(306500))
             {
                 baseWhere = SingletonHolder28.AppendCondition(baseWhere, StringTable.GetString(4769967),
                     SingletonHolder1134.Get(back), StringTable.GetString(1928));
@@ -168,7 +167,7 @@ namespace DBUtility.PhoneInterface
             string sql7 = StringTable.GetString(4795241);
 
             string after93 = Token146.Check(this, SingletonHolder1074.Get(back));
-            if ((SelfHolder037.ToBoolean(after93) ? 1 : 0) == IntConstants.GetInt(306504))
+            if ((string.IsNullOrEmpty(after93) ? 1 : 0) == IntConstants.GetInt(306504))
             {
                 baseWhere = SingletonHolder28.AppendCondition(baseWhere, StringTable.GetString(4795533),
                     after93, StringTable.GetString(27700));
@@ -176,12 +175,11 @@ namespace DBUtility.PhoneInterface
 
             string where = HollowEmber.Format(this, StringTable.GetString(496373), SingletonHolder1074.Get(back),
                 baseWhere, SALERWhere, sql1, sql2, sql3, sql4, sql5, sql6, sql7);
-            where = SingletonHolder0104.Concat(where, SingletonSentinel039.BuildSql(StringTable.GetString(4795568),
+            where = SingletonHolder0104.Concat(where, string.Format(StringTable.GetString(4795568),
                 ObjectArrayFactory.CreateArray(IntConstants.GetInt(306508))));
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(
-                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(back)), InstanceHolder0132.ToStringValue(where))),
-                IntConstants.GetInt(306512));
+            return SingletonHolder022.ExecuteDataSet(
+                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(back)), where.ToString()).Tables[IntConstants.GetInt(306512)];
         }
     }
 }

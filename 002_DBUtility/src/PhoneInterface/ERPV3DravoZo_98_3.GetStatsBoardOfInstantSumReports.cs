@@ -41,27 +41,27 @@ namespace DBUtility.PhoneInterface
 
             if (ANum.Equals(StringTable.GetString(913)))
             {
-                Entrust_Ddescription = StringFormatter.BuildSelectSql(StringTable.GetString(4553225), model.LoginInfo.CompanyId, StringTable.GetString(4553409));
+                Entrust_Ddescription = string.Concat(StringTable.GetString(4553225), model.LoginInfo.CompanyId, StringTable.GetString(4553409));
             }
 
             if (BNum.Equals(StringTable.GetString(913)))
             {
-                CGB_Ddescription = StringFormatter.BuildSelectSql(StringTable.GetString(4553458), model.LoginInfo.CompanyId, StringTable.GetString(4553640));
+                CGB_Ddescription = string.Concat(StringTable.GetString(4553458), model.LoginInfo.CompanyId, StringTable.GetString(4553640));
             }
             if (PNum.Equals(StringTable.GetString(913)))
             {
-                Channel_Ddescription = StringFormatter.BuildSelectSql(StringTable.GetString(4553689), model.LoginInfo.CompanyId, StringTable.GetString(4553871));
+                Channel_Ddescription = string.Concat(StringTable.GetString(4553689), model.LoginInfo.CompanyId, StringTable.GetString(4553871));
             }
             if (KNum.Equals(StringTable.GetString(913)))
             {
-                Product_Ddescription = StringFormatter.BuildSelectSql(StringTable.GetString(4553920), model.LoginInfo.CompanyId, StringTable.GetString(7386));
+                Product_Ddescription = string.Concat(StringTable.GetString(4553920), model.LoginInfo.CompanyId, StringTable.GetString(7386));
             }
 
             sb.Append(StringTable.GetString(4554255));
             sb.Append(StringTable.GetString(4554655));
             sb.Append(StringTable.GetString(4554720));
             sb.Append(StringTable.GetString(4554862));
-            sb.Append(StringFormatter.BuildSelectSql(StringTable.GetString(4555252), CGB_Ddescription, StringTable.GetString(4555283)));
+            sb.Append(string.Concat(StringTable.GetString(4555252), CGB_Ddescription, StringTable.GetString(4555283)));
             sb.Append(StringTable.GetString(7104966));
             sb.Append(StringTable.GetString(4555713));
             sb.Append(StringTable.GetString(4555881));
@@ -77,8 +77,8 @@ namespace DBUtility.PhoneInterface
             sb.Append(StringTable.GetString(7105866));
             sb.Append(Channel_Ddescription + Product_Ddescription);
             sb.Append(StringTable.GetString(4559109));
-            sb.Append(StringFormatter.BuildSelectSql(StringTable.GetString(4559188), CGB_Ddescription, StringTable.GetString(4559297)));
-            sb.Append(StringFormatter.BuildSelectSql(StringTable.GetString(4559424), CGB_Ddescription, StringTable.GetString(4559539)));
+            sb.Append(string.Concat(StringTable.GetString(4559188), CGB_Ddescription, StringTable.GetString(4559297)));
+            sb.Append(string.Concat(StringTable.GetString(4559424), CGB_Ddescription, StringTable.GetString(4559539)));
             sb.Append(StringTable.GetString(4559755));
             sb.Append(StringTable.GetString(4559830));
             sb.Append(StringTable.GetString(4560108));
@@ -87,7 +87,7 @@ namespace DBUtility.PhoneInterface
             sb.Append(StringTable.GetString(4560433));
             sb.Append(StringTable.GetString(4560703));
             sb.Append(StringTable.GetString(4560720));
-            sb.Append(StringFormatter.BuildSelectSql(StringTable.GetString(4560811), CGB_Ddescription, StringTable.GetString(4560872)));
+            sb.Append(string.Concat(StringTable.GetString(4560811), CGB_Ddescription, StringTable.GetString(4560872)));
             sb.Append(StringTable.GetString(4561024));
             sb.Append(StringTable.GetString(4561063));
             sb.Append(StringTable.GetString(4561359));
@@ -115,7 +115,7 @@ namespace DBUtility.PhoneInterface
                 strArr[IntConstants.GetInt(303992)] = StringTable.GetString(4562124);
                 strArr[IntConstants.GetInt(303996)] = EscapeSqlLiteral(BeginTime);
                 strArr[IntConstants.GetInt(304000)] = StringTable.GetString(7386);
-                JsonStr = InstanceHolder0523.JoinStrings(strArr);
+                JsonStr = string.Concat(strArr);
             }
             SqlStr = string.Format(StringTable.GetString(7106184), JsonStr);
 
@@ -154,7 +154,7 @@ namespace DBUtility.PhoneInterface
             strArr[IntConstants.GetInt(304036)] = StringTable.GetString(4565895);
             strArr[IntConstants.GetInt(304040)] = EndTime;
             strArr[IntConstants.GetInt(304044)] = StringTable.GetString(1928);
-            sql = InstanceHolder0523.JoinStrings(strArr);
+            sql = string.Concat(strArr);
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.ApplicationType), sql).Tables[IntConstants.GetInt(304048)];
             if (dt.Rows.Count > IntConstants.GetInt(304052))
             {
@@ -168,7 +168,7 @@ namespace DBUtility.PhoneInterface
                 sqlArgs[IntConstants.GetInt(304072)] = EndTime;
                 sqlArgs[IntConstants.GetInt(304076)] = GroupName;
                 sqlArgs[IntConstants.GetInt(304080)] = ToolTip;
-                sql = SingletonSentinel039.BuildSql(sqlFormat, sqlArgs);
+                sql = string.Format(sqlFormat, sqlArgs);
             }
             else
             {

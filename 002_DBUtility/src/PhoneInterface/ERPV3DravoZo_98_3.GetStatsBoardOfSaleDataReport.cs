@@ -20,7 +20,7 @@ namespace DBUtility.PhoneInterface
             param1[2] = LastBeginTime;
             param1[3] = LastEndTime;
 
-            strSql = SingletonSentinel039.BuildSql(strSql, param1);
+            strSql = string.Format(strSql, param1);
 
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), strSql).Tables[0];
 
@@ -40,7 +40,7 @@ namespace DBUtility.PhoneInterface
                 }
             }
 
-            string szSql = DefaultHolder44.FormatSql(StringTable.GetString(7136702), BeginTime, EndTime);
+            string szSql = string.Format(StringTable.GetString(7136702), BeginTime, EndTime);
             string szPlaceholder = StringTable.GetString(4599444);
 
             string szSql1 = szSql.Replace(szPlaceholder, StringTable.GetString(4005));
@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
             dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), szSql3).Tables[0];
             htmp.Add(StringTable.GetString(4599595), dt);
 
-            strSql = DefaultHolder44.FormatSql(StringTable.GetString(7139122), BeginTime, EndTime);
+            strSql = string.Format(StringTable.GetString(7139122), BeginTime, EndTime);
             dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), strSql).Tables[0];
             htmp.Add(StringTable.GetString(4601306), dt);
 
@@ -78,7 +78,7 @@ namespace DBUtility.PhoneInterface
         {
             string szTime = "";
 
-            bool bFlag = SelfHolder037.ToBoolean(SingletonHolder027.GetValue(model));
+            bool bFlag = string.IsNullOrEmpty(SingletonHolder027.GetValue(model));
             if ((bFlag ? 1 : 0) == IntConstants.GetInt(304296))
             {
                 string[] parts = new string[5];
@@ -90,7 +90,7 @@ namespace DBUtility.PhoneInterface
                 szTime = string.Concat(parts);
             }
 
-            string szSql = RiverAtlas.FormatSql(StringTable.GetString(4601834), szTime);
+            string szSql = string.Format(StringTable.GetString(4601834), szTime);
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), szSql).Tables[0];
         }
     }

@@ -12,7 +12,7 @@ namespace DBUtility.PhoneInterface
         public override System.Data.DataTable GetStockDeliveryOfAllocatedBill(Model.JsonClass.GetStockDeliveryOfAllocatedBillObject model, int pageSize, int pageIndex)
         {
             string find_List = "";
-            if (SelfHolder037.ToBoolean(InstanceHolder1462.GetValue(model)) ? IntConstants.GetInt(305324) != 0 : (SelfHolder037.ToBoolean(InstanceHolder86.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305320))
+            if (string.IsNullOrEmpty(InstanceHolder1462.GetValue(model)) ? IntConstants.GetInt(305324) != 0 : (string.IsNullOrEmpty(InstanceHolder86.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305320))
             {
                 string[] para_Where = StringArrayFactory.CreateArray(IntConstants.GetInt(305328));
                 para_Where[IntConstants.GetInt(305332)] = find_List;
@@ -21,16 +21,16 @@ namespace DBUtility.PhoneInterface
                 para_Where[IntConstants.GetInt(305344)] = StringTable.GetString(3813902);
                 para_Where[IntConstants.GetInt(305348)] = EscapeSqlValue(InstanceHolder86.GetValue(model));
                 para_Where[IntConstants.GetInt(305352)] = StringTable.GetString(7386);
-                find_List = InstanceHolder0523.JoinStrings(para_Where);
+                find_List = string.Concat(para_Where);
             }
-            if ((SelfHolder037.ToBoolean(SentinelPrimary104.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305356))
+            if ((string.IsNullOrEmpty(SentinelPrimary104.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305356))
             {
                 string key = SentinelPrimary104.GetValue(model);
                 char[] chrTemp = CharArrayFactory.CreateArray(IntConstants.GetInt(305360));
                 chrTemp[IntConstants.GetInt(305364)] = (char)IntConstants.GetInt(305368);
-                string[] arrMutiParametersdArray = SingletonHolder0142.Split(key, chrTemp);
+                string[] arrMutiParametersdArray = key.Split(chrTemp);
                 find_List = SingletonHolder0104.Concat(find_List, StringTable.GetString(4098602));
-                for (int i = IntConstants.GetInt(305372); i < StringArrayLength.GetLength(arrMutiParametersdArray); i += IntConstants.GetInt(305376))
+                for (int i = IntConstants.GetInt(305372); i < arrMutiParametersdArray.Length; i += IntConstants.GetInt(305376))
                 {
                     string strTemp = EscapeSqlValue(arrMutiParametersdArray[i]);
                     find_List = SingletonHolder28.AppendCondition(find_List, StringTable.GetString(4660859), strTemp, StringTable.GetString(1196787));
@@ -50,29 +50,29 @@ namespace DBUtility.PhoneInterface
             rt_Para_Query[IntConstants.GetInt(305424)] = StringTable.GetString(4663324);
             rt_Para_Query[IntConstants.GetInt(305428)] = EscapeSqlValue(NimbusHaven.GetValue(model));
             rt_Para_Query[IntConstants.GetInt(305432)] = StringTable.GetString(267125);
-            find_List = InstanceHolder0523.JoinStrings(rt_Para_Query);
-            if ((SelfHolder037.ToBoolean(SentinelPrimary066.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305436))
+            find_List = string.Concat(rt_Para_Query);
+            if ((string.IsNullOrEmpty(SentinelPrimary066.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305436))
             {
                 find_List = SingletonHolder28.AppendCondition(find_List, StringTable.GetString(4663377), InstanceHolder1442.Replace(EscapeSqlValue(SentinelPrimary066.GetValue(model)), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
             }
-            if (InternalHolder122.IsEqual(SingletonHolder242.GetValue(model), StringTable.GetString(70850)))
+            if (string.Equals(SingletonHolder242.GetValue(model), StringTable.GetString(70850)))
             {
                 find_List = SingletonHolder0104.Concat(find_List, StringTable.GetString(4663430));
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder242.GetValue(model), StringTable.GetString(913)))
+            else if (string.Equals(SingletonHolder242.GetValue(model), StringTable.GetString(913)))
             {
                 find_List = SingletonHolder0104.Concat(find_List, StringTable.GetString(4663493));
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder242.GetValue(model), StringTable.GetString(71442)))
+            else if (string.Equals(SingletonHolder242.GetValue(model), StringTable.GetString(71442)))
             {
                 find_List = SingletonHolder0104.Concat(find_List, StringTable.GetString(4663540));
             }
-            string strQuery = RiverAtlas.Format(StringTable.GetString(4663587), find_List);
+            string strQuery = string.Format(StringTable.GetString(4663587), find_List);
             Dictionary<string, object> dirPara = SingletonHolder0332.Create();
-            SingletonSentinel021.SetItem(dirPara, StringTable.GetString(7267), IntConstants.GetInt(305440) != 0);
-            SingletonSentinel021.SetItem(dirPara, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.SetItem(dirPara, StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(strQuery), SingletonHolder0573.Create(), dirPara);
+            dirPara.Add(StringTable.GetString(7267), IntConstants.GetInt(305440) != 0);
+            dirPara.Add(StringTable.GetString(7292), pageIndex);
+            dirPara.Add(StringTable.GetString(7313), pageSize);
+            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), strQuery.ToString(), SingletonHolder0573.Create(), dirPara);
         }
         
         /// <summary>
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
         public override System.Data.DataTable GetStockDeliveryOfDeliveredBill(Model.JsonClass.GetStockDeliveryOfDeliveredBillObject model, int pageSize, int pageIndex)
         {
             string find_List = "";
-            if (SelfHolder037.ToBoolean(SingletonHolder0812.GetValue(model)) ? IntConstants.GetInt(305448) != 0 : (SelfHolder037.ToBoolean(DeliveredBillCodeReader.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305444))
+            if (string.IsNullOrEmpty(SingletonHolder0812.GetValue(model)) ? IntConstants.GetInt(305448) != 0 : (string.IsNullOrEmpty(DeliveredBillCodeReader.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305444))
             {
                 string[] para_Where = StringArrayFactory.CreateArray(IntConstants.GetInt(305452));
                 para_Where[IntConstants.GetInt(305456)] = find_List;
@@ -90,16 +90,16 @@ namespace DBUtility.PhoneInterface
                 para_Where[IntConstants.GetInt(305468)] = StringTable.GetString(3813902);
                 para_Where[IntConstants.GetInt(305472)] = EscapeSqlValue(DeliveredBillCodeReader.GetValue(model));
                 para_Where[IntConstants.GetInt(305476)] = StringTable.GetString(7386);
-                find_List = InstanceHolder0523.JoinStrings(para_Where);
+                find_List = string.Concat(para_Where);
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder89.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305480))
+            if ((string.IsNullOrEmpty(SingletonHolder89.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305480))
             {
                 string key = SingletonHolder89.GetValue(model);
                 char[] chrTemp = CharArrayFactory.CreateArray(IntConstants.GetInt(305484));
                 chrTemp[IntConstants.GetInt(305488)] = (char)IntConstants.GetInt(305492);
-                string[] arrMutiParametersdArray = SingletonHolder0142.Split(key, chrTemp);
+                string[] arrMutiParametersdArray = key.Split(chrTemp);
                 find_List = SingletonHolder0104.Concat(find_List, StringTable.GetString(4098602));
-                for (int i = IntConstants.GetInt(305496); i < StringArrayLength.GetLength(arrMutiParametersdArray); i += IntConstants.GetInt(305500))
+                for (int i = IntConstants.GetInt(305496); i < arrMutiParametersdArray.Length; i += IntConstants.GetInt(305500))
                 {
                     string strTemp = EscapeSqlValue(arrMutiParametersdArray[i]);
                     find_List = SingletonHolder28.AppendCondition(find_List, StringTable.GetString(4660859), strTemp, StringTable.GetString(1196787));
@@ -119,13 +119,13 @@ namespace DBUtility.PhoneInterface
             rt_Para_Query[IntConstants.GetInt(305548)] = StringTable.GetString(4663324);
             rt_Para_Query[IntConstants.GetInt(305552)] = EscapeSqlValue(EagerCradle.GetValue(model));
             rt_Para_Query[IntConstants.GetInt(305556)] = StringTable.GetString(47756);
-            find_List = InstanceHolder0523.JoinStrings(rt_Para_Query);
-            string strQuery = RiverAtlas.Format(StringTable.GetString(4666269), find_List);
+            find_List = string.Concat(rt_Para_Query);
+            string strQuery = string.Format(StringTable.GetString(4666269), find_List);
             Dictionary<string, object> dirPara = SingletonHolder0332.Create();
-            SingletonSentinel021.SetItem(dirPara, StringTable.GetString(7267), IntConstants.GetInt(305560) != 0);
-            SingletonSentinel021.SetItem(dirPara, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.SetItem(dirPara, StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(strQuery), SingletonHolder0573.Create(), dirPara);
+            dirPara.Add(StringTable.GetString(7267), IntConstants.GetInt(305560) != 0);
+            dirPara.Add(StringTable.GetString(7292), pageIndex);
+            dirPara.Add(StringTable.GetString(7313), pageSize);
+            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), strQuery.ToString(), SingletonHolder0573.Create(), dirPara);
         }
     }
 }

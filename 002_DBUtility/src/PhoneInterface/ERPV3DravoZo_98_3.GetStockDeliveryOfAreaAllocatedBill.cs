@@ -14,7 +14,7 @@ namespace DBUtility.PhoneInterface
         {
             string Tsql = string.Empty;
             string FilterMx = string.Empty;
-            if ((SelfHolder037.ToBoolean(InstanceHolder144.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305728))
+            if ((string.IsNullOrEmpty(InstanceHolder144.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305728))
             {
                 string[] str = new string[5];
                 str[0] = StringTable.GetString(4673624);
@@ -24,19 +24,19 @@ namespace DBUtility.PhoneInterface
                 str[4] = StringTable.GetString(7386);
                 FilterMx = string.Concat(str);
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder1463.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305756))
+            if ((string.IsNullOrEmpty(SingletonHolder1463.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305756))
             {
                 FilterMx = string.Concat(FilterMx, StringTable.GetString(4673681), EscapeSql(SingletonHolder1463.GetValue(m)), StringTable.GetString(47756));
             }
-            if ((SelfHolder037.ToBoolean(InstanceHolder1162.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305760))
+            if ((string.IsNullOrEmpty(InstanceHolder1162.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305760))
             {
                 FilterMx = string.Concat(FilterMx, StringTable.GetString(4673730), EscapeSql(InstanceHolder1162.GetValue(m)), StringTable.GetString(47756));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0453.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305764))
+            if ((string.IsNullOrEmpty(SingletonHolder0453.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305764))
             {
                 FilterMx = string.Concat(FilterMx, StringTable.GetString(4673779), EscapeSql(SingletonHolder0453.GetValue(m)), StringTable.GetString(47756));
             }
-            if ((SelfHolder037.ToBoolean(DeliveryReader.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305768))
+            if ((string.IsNullOrEmpty(DeliveryReader.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305768))
             {
                 FilterMx = string.Concat(FilterMx, StringTable.GetString(4673828), EscapeSql(DeliveryReader.GetValue(m)), StringTable.GetString(47756));
             }
@@ -51,7 +51,7 @@ namespace DBUtility.PhoneInterface
                 {
                     FilterMx = FilterMx + StringTable.GetString(4673936);
                 }
-                if ((SelfHolder037.ToBoolean(SelfHolder0792.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305772))
+                if ((string.IsNullOrEmpty(SelfHolder0792.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(305772))
                 {
                     FilterMx = string.Concat(FilterMx, StringTable.GetString(4673999), EscapeSql(SelfHolder0792.GetValue(m)), StringTable.GetString(267125));
                 }
@@ -74,7 +74,7 @@ namespace DBUtility.PhoneInterface
                 Tsql = StringTable.GetString(4676986) + FilterMx;
             }
 
-            DataTable dta = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), Tsql)), IntConstants.GetInt(305776));
+            DataTable dta = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), Tsql).Tables[IntConstants.GetInt(305776)];
             return dta;
         }
 
@@ -96,7 +96,7 @@ namespace DBUtility.PhoneInterface
             args[2] = billtype;
             args[3] = EscapeSql(BillCode);
             Sql = string.Format(FilterSql, args);
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), Sql)), IntConstants.GetInt(305800));
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), Sql).Tables[IntConstants.GetInt(305800)];
             if (dt.Rows.Count > IntConstants.GetInt(305804))
             {
                 return dt.Rows[IntConstants.GetInt(305808)][IntConstants.GetInt(305812)].ToString();

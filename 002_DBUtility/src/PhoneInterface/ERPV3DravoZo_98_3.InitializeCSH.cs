@@ -121,7 +121,7 @@ namespace DBUtility.PhoneInterface
 
         public static DataTable SqliteBelrator_UserCYH(string DbName, string XW)
         {
-            if ((SelfHolder037.ToBoolean(XW) ? 1 : 0) == IntConstants.GetInt(292388))
+            if ((string.IsNullOrEmpty(XW) ? 1 : 0) == IntConstants.GetInt(292388))
             {
                 XW = StringTable.GetString(6602189) + XW + StringTable.GetString(1928);
             }
@@ -130,7 +130,7 @@ namespace DBUtility.PhoneInterface
                 XW = StringTable.GetString(3807245);
             }
             string sql = StringTable.GetString(6602230) + XW;
-            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(sql)).Tables[IntConstants.GetInt(292392)]);
+            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(292392)]);
         }
 
 
@@ -139,7 +139,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override DataTable GetPTypeDefaultStockCargoCYList(string DbName, string strWhere)
         {
-            if ((SelfHolder037.ToBoolean(strWhere) ? 1 : 0) == IntConstants.GetInt(292396))
+            if ((string.IsNullOrEmpty(strWhere) ? 1 : 0) == IntConstants.GetInt(292396))
             {
                 strWhere = StringTable.GetString(3776625) + strWhere + StringTable.GetString(7386);
 
@@ -152,7 +152,7 @@ namespace DBUtility.PhoneInterface
             string sql = ProductLocationTableAll(DbName, StringTable.GetString(3776719), StringTable.GetString(3776744), StringTable.GetString(3776753), StringTable.GetString(3776753));
             string dkTableName = StringTable.GetString(3776768) + sql + StringTable.GetString(3776833) + strWhere;
 
-            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(dkTableName)).Tables[IntConstants.GetInt(292400)]);
+            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), dkTableName.ToString()).Tables[IntConstants.GetInt(292400)]);
         }
 
 
@@ -164,7 +164,7 @@ namespace DBUtility.PhoneInterface
 
         public override DataTable GetFeiYongCYList(string DbName, string strWhere)
         {
-            if ((SelfHolder037.ToBoolean(strWhere) ? 1 : 0) == IntConstants.GetInt(292404))
+            if ((string.IsNullOrEmpty(strWhere) ? 1 : 0) == IntConstants.GetInt(292404))
             {
                 strWhere = StringTable.GetString(3782784) + strWhere + StringTable.GetString(7386);
             }
@@ -180,7 +180,7 @@ namespace DBUtility.PhoneInterface
 
         public override DataTable GetATypeCYList(string DbName, string strWhere)
         {
-            if ((SelfHolder037.ToBoolean(strWhere) ? 1 : 0) == IntConstants.GetInt(292412))
+            if ((string.IsNullOrEmpty(strWhere) ? 1 : 0) == IntConstants.GetInt(292412))
             {
                 strWhere = StringTable.GetString(3782784) + strWhere + StringTable.GetString(7386);
             }
@@ -194,7 +194,7 @@ namespace DBUtility.PhoneInterface
 
         public override DataTable GetIncomeCYList(string DbName, string strWhere)
         {
-            if ((SelfHolder037.ToBoolean(strWhere) ? 1 : 0) == IntConstants.GetInt(292420))
+            if ((string.IsNullOrEmpty(strWhere) ? 1 : 0) == IntConstants.GetInt(292420))
             {
                 strWhere = StringTable.GetString(3782784) + strWhere + StringTable.GetString(7386);
             }
@@ -217,7 +217,7 @@ namespace DBUtility.PhoneInterface
         {
             string strWhere = string.Empty;
             string sql = string.Empty;
-            if ((SelfHolder037.ToBoolean(IxverixMaxNumber) ? 1 : 0) == IntConstants.GetInt(292428))
+            if ((string.IsNullOrEmpty(IxverixMaxNumber) ? 1 : 0) == IntConstants.GetInt(292428))
             {
                 strWhere = StringTable.GetString(3777077) + IxverixMaxNumber;
             }
@@ -243,7 +243,7 @@ namespace DBUtility.PhoneInterface
 
         public DataTable GetGroupSalePTypeCYList(string DbName, string strWhere)
         {
-            if (SelfHolder037.ToBoolean(strWhere))
+            if (string.IsNullOrEmpty(strWhere))
             {
                 strWhere = StringTable.GetString(3780263);
             }

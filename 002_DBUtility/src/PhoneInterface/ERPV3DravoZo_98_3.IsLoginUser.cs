@@ -44,21 +44,21 @@ namespace DBUtility.PhoneInterface
             string sqlWhereS = string.Empty;
 
             #region 组合查询条件
-            if (StaticHolder079.IsEqual(BNum, StringTable.GetString(913)))
+            if (string.Equals(BNum, StringTable.GetString(913)))
             {
                 sqlWhere = StringTable.GetString(7228636);
-                sqlWhereT = StringFormatter.BuildSelectSql(StringTable.GetString(7228745), SingletonHolder0125.GetTimeStage(uPback), StringTable.GetString(7228913));
-                sqlWhereF = StringFormatter.BuildSelectSql(StringTable.GetString(7228962), SingletonHolder0125.GetTimeStage(uPback), StringTable.GetString(5874430));
+                sqlWhereT = string.Concat(StringTable.GetString(7228745), SingletonHolder0125.GetTimeStage(uPback), StringTable.GetString(7228913));
+                sqlWhereF = string.Concat(StringTable.GetString(7228962), SingletonHolder0125.GetTimeStage(uPback), StringTable.GetString(5874430));
             }
 
-            if ((SelfHolder037.ToBoolean(SelfHolder105.GetSign(uPback)) ? 1 : 0) == IntConstants.GetInt(307052))
+            if ((string.IsNullOrEmpty(SelfHolder105.GetSign(uPback)) ? 1 : 0) == IntConstants.GetInt(307052))
             {
                 sqlWhereS = SingletonHolder28.AppendCondition(sqlWhereS, StringTable.GetString(4872252), SelfHolder105.GetSign(uPback), StringTable.GetString(1928));
             }
             #endregion
 
             string _sqlWhereKQS = string.Empty;
-            if (InternalHolder122.IsEqual(Marker078.GetStatus(uPback), StringTable.GetString(913)))
+            if (string.Equals(Marker078.GetStatus(uPback), StringTable.GetString(913)))
             {
                 _sqlWhereKQS = StringTable.GetString(7228999);
             }
@@ -72,17 +72,17 @@ namespace DBUtility.PhoneInterface
             paramSql[IntConstants.GetInt(307072)] = rightWhere;
             paramSql[IntConstants.GetInt(307076)] = StringTable.GetString(7234310);
 
-            string strSql = SingletonSentinel140.FormatSql(InstanceHolder0523.JoinStrings(paramSql), SingletonHolder78.GetBTypeId(uPback), sqlWhereT, sqlWhereS);
-            string signSql = DefaultHolder44.FormatSql(StringTable.GetString(4882981), strSql, StaticHolder015.GetGroupField(uPback));
-            string signSumSql = SingletonSentinel140.FormatSql(StringTable.GetString(4883921), strSql, StaticHolder015.GetGroupField(uPback), SingletonHolder78.GetBTypeId(uPback));
-            string unionSql = DefaultHolder44.FormatSql(StringTable.GetString(4884963), signSql, signSumSql);
+            string strSql = string.Format(string.Concat(paramSql), SingletonHolder78.GetBTypeId(uPback), sqlWhereT, sqlWhereS);
+            string signSql = string.Format(StringTable.GetString(4882981), strSql, StaticHolder015.GetGroupField(uPback));
+            string signSumSql = string.Format(StringTable.GetString(4883921), strSql, StaticHolder015.GetGroupField(uPback), SingletonHolder78.GetBTypeId(uPback));
+            string unionSql = string.Format(StringTable.GetString(4884963), signSql, signSumSql);
 
             int sumTotalFlag = IntConstants.GetInt(307080);
-            if (SelfHolder037.ToBoolean(InstanceHolder0422.GetGridMergeStatus(uPback)))
+            if (string.IsNullOrEmpty(InstanceHolder0422.GetGridMergeStatus(uPback)))
             {
                 ZephyrAtlas.SetGridMergeStatus(uPback, StringTable.GetString(38968));
             }
-            if (InternalHolder122.IsEqual(InstanceHolder0422.GetGridMergeStatus(uPback), StringTable.GetString(38968)))
+            if (string.Equals(InstanceHolder0422.GetGridMergeStatus(uPback), StringTable.GetString(38968)))
             {
                 sumTotalFlag = IntConstants.GetInt(307084);
             }
@@ -97,7 +97,7 @@ namespace DBUtility.PhoneInterface
             pageParams[IntConstants.GetInt(307100)] = sumTotalFlag;
             pageParams[IntConstants.GetInt(307104)] = InstanceHolder0422.GetGridMergeStatus(uPback);
             pageParams[IntConstants.GetInt(307108)] = _sqlWhereKQS;
-            string pageSql = SingletonSentinel039.BuildSql(pageSqlFormat, pageParams);
+            string pageSql = string.Format(pageSqlFormat, pageParams);
 
             string sumSqlFormat = StringTable.GetString(7237258);
             object[] sumParams = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(307112));
@@ -107,21 +107,21 @@ namespace DBUtility.PhoneInterface
             sumParams[IntConstants.GetInt(307128)] = _sqlWhereKQS;
             sumParams[IntConstants.GetInt(307132)] = sqlWhere;
             sumParams[IntConstants.GetInt(307136)] = sqlWhereF;
-            string sumSql = SingletonSentinel039.BuildSql(sumSqlFormat, sumParams);
+            string sumSql = string.Format(sumSqlFormat, sumParams);
 
             // 汇总列
-            DataTable dtSum = SingletonHolder0573.CreateTable();
-            dtSum = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetDbName(uPback)), sumSql)), IntConstants.GetInt(307140));
+            DataTable dtSum = new DataTable();
+            dtSum = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetDbName(uPback)), sumSql).Tables[IntConstants.GetInt(307140)];
 
-            sumBeforeTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtSum), IntConstants.GetInt(307144)), StringTable.GetString(4889648)));
-            sumAddTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtSum), IntConstants.GetInt(307148)), StringTable.GetString(4889677)));
-            sumReduceTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtSum), IntConstants.GetInt(307152)), StringTable.GetString(4889700)));
-            sumTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtSum), IntConstants.GetInt(307156)), StringTable.GetString(4889729)));
+            sumBeforeTotal = dtSum.Rows[IntConstants.GetInt(307144)][StringTable.GetString(4889648)].ToString();
+            sumAddTotal = dtSum.Rows[IntConstants.GetInt(307148)][StringTable.GetString(4889677)].ToString();
+            sumReduceTotal = dtSum.Rows[IntConstants.GetInt(307152)][StringTable.GetString(4889700)].ToString();
+            sumTotal = dtSum.Rows[IntConstants.GetInt(307156)][StringTable.GetString(4889729)].ToString();
 
             Dictionary<string, object> extraParams = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.AddItem(extraParams, StringTable.GetString(7267), IntConstants.GetInt(307160) != 0);
-            SingletonSentinel021.AddItem(extraParams, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.AddItem(extraParams, StringTable.GetString(7313), pageSize);
+            extraParams.Add(StringTable.GetString(7267), IntConstants.GetInt(307160) != 0);
+            extraParams.Add(StringTable.GetString(7292), pageIndex);
+            extraParams.Add(StringTable.GetString(7313), pageSize);
 
             return DataQueryExecutor.GetPaginationData(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetDbName(uPback)), pageSql, dtSum, extraParams);
         }
@@ -130,8 +130,8 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetBTypeBrandYSArApTotal(BTypeBrandYSArApSumTotal uPback, ref string SumBeforeTotal, ref string SumAddTotal,
             ref string SumReduceTotal, ref string SumTotal, ref int count, int pageSize, int pageIndex)
         {
-            string sqlWhereI = StringFormatter.BuildSelectSql(StringTable.GetString(7239032), InstanceHolder0422.GetGridMergeStatus(uPback), StringTable.GetString(1928));
-            if ((SelfHolder037.ToBoolean(SelfHolder105.GetSign(uPback)) ? 1 : 0) == IntConstants.GetInt(307164))
+            string sqlWhereI = string.Concat(StringTable.GetString(7239032), InstanceHolder0422.GetGridMergeStatus(uPback), StringTable.GetString(1928));
+            if ((string.IsNullOrEmpty(SelfHolder105.GetSign(uPback)) ? 1 : 0) == IntConstants.GetInt(307164))
             {
                 sqlWhereI = SingletonHolder28.AppendCondition(sqlWhereI, StringTable.GetString(7239067), SelfHolder105.GetSign(uPback), StringTable.GetString(1928));
             }
@@ -145,34 +145,34 @@ namespace DBUtility.PhoneInterface
             paramSql[IntConstants.GetInt(307184)] = rightWhere;
             paramSql[IntConstants.GetInt(307188)] = StringTable.GetString(7244264);
 
-            string strSql = DefaultHolder44.FormatSql(InstanceHolder0523.JoinStrings(paramSql), SingletonHolder78.GetBTypeId(uPback), sqlWhereI);
-            string signSql = DefaultHolder44.FormatSql(StringTable.GetString(4896472), strSql, StaticHolder015.GetGroupField(uPback));
-            string signSumSql = SingletonSentinel140.FormatSql(StringTable.GetString(4897436), strSql, StaticHolder015.GetGroupField(uPback), SingletonHolder78.GetBTypeId(uPback));
+            string strSql = string.Format(string.Concat(paramSql), SingletonHolder78.GetBTypeId(uPback), sqlWhereI);
+            string signSql = string.Format(StringTable.GetString(4896472), strSql, StaticHolder015.GetGroupField(uPback));
+            string signSumSql = string.Format(StringTable.GetString(4897436), strSql, StaticHolder015.GetGroupField(uPback), SingletonHolder78.GetBTypeId(uPback));
 
             string _sqlWhereKQS = string.Empty;
-            if (InternalHolder122.IsEqual(Marker078.GetStatus(uPback), StringTable.GetString(913)))
+            if (string.Equals(Marker078.GetStatus(uPback), StringTable.GetString(913)))
             {
                 _sqlWhereKQS = StringTable.GetString(4898502);
             }
 
-            string resultSql1 = SingletonSentinel140.FormatSql(StringTable.GetString(4898533), signSql, signSumSql, _sqlWhereKQS);
-            string SelectSql = RiverAtlas.FormatSql(StringTable.GetString(4900285), resultSql1);
+            string resultSql1 = string.Format(StringTable.GetString(4898533), signSql, signSumSql, _sqlWhereKQS);
+            string SelectSql = string.Format(StringTable.GetString(4900285), resultSql1);
 
             // 汇总列
-            DataTable dt = SingletonHolder0573.CreateTable();
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetDbName(uPback)), SelectSql)), IntConstants.GetInt(307192));
+            DataTable dt = new DataTable();
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetDbName(uPback)), SelectSql).Tables[IntConstants.GetInt(307192)];
 
-            SumBeforeTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(307196)), StringTable.GetString(4900549)));
-            SumAddTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(307200)), StringTable.GetString(4900578)));
-            SumReduceTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(307204)), StringTable.GetString(4900601)));
-            SumTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(307208)), StringTable.GetString(4200007)));
+            SumBeforeTotal = dt.Rows[IntConstants.GetInt(307196)][StringTable.GetString(4900549)].ToString();
+            SumAddTotal = dt.Rows[IntConstants.GetInt(307200)][StringTable.GetString(4900578)].ToString();
+            SumReduceTotal = dt.Rows[IntConstants.GetInt(307204)][StringTable.GetString(4900601)].ToString();
+            SumTotal = dt.Rows[IntConstants.GetInt(307208)][StringTable.GetString(4200007)].ToString();
 
             Dictionary<string, object> extraParams = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.AddItem(extraParams, StringTable.GetString(7267), IntConstants.GetInt(307212) != 0);
-            SingletonSentinel021.AddItem(extraParams, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.AddItem(extraParams, StringTable.GetString(7313), pageSize);
+            extraParams.Add(StringTable.GetString(7267), IntConstants.GetInt(307212) != 0);
+            extraParams.Add(StringTable.GetString(7292), pageIndex);
+            extraParams.Add(StringTable.GetString(7313), pageSize);
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetDbName(uPback)), InstanceHolder0132.ToStringValue(resultSql1))), IntConstants.GetInt(307216));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetDbName(uPback)), resultSql1.ToString()).Tables[IntConstants.GetInt(307216)];
         }
     }
 }

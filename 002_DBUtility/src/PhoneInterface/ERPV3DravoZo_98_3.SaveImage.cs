@@ -20,9 +20,9 @@ namespace DBUtility.PhoneInterface
             {
                 for (int index = IntConstants.GetInt(295820); index < SingletonHolder0075.GetCount(SingletonSentinel063.GetData(UPback)); index = index + IntConstants.GetInt(295944))
                 {
-                    if ((SelfHolder037.ToBoolean(EagerKeel.TrimValue(InstanceHolder0132.ToStringValue(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index)))) ? 1 : 0) == IntConstants.GetInt(295824))
+                    if ((string.IsNullOrEmpty(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index).ToString().Trim()) ? 1 : 0) == IntConstants.GetInt(295824))
                     {
-                        string name = EagerKeel.TrimValue(InstanceHolder0132.ToStringValue(CoralJetty.GetItemName(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index))));
+                        string name = CoralJetty.GetItemName(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index)).ToString().Trim();
                         string prefix = SingletonHolder0195.GetPrefix(UPback);
                         int number = index + IntConstants.GetInt(295828);
                         List<object> param = GraniteQuarry.LoadImage(pb, name, SingletonHolder0104.Concat(prefix, SingletonHolder0116.ToStringFromRef(ref number)), SingletonHolder1074.GetConnectionName(UPback));
@@ -32,8 +32,8 @@ namespace DBUtility.PhoneInterface
                         ss[IntConstants.GetInt(295844)] = StringTable.GetString(4374224);
                         ss[IntConstants.GetInt(295848)] = InstanceHolder0752.GetItemCode(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index));
                         ss[IntConstants.GetInt(295852)] = StringTable.GetString(8784);
-                        times = InstanceHolder0523.JoinStrings(ss);
-                        if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times), IntConstants.GetInt(295856))))) > IntConstants.GetInt(295860))
+                        times = string.Concat(ss);
+                        if (Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times), IntConstants.GetInt(295856))).Rows.Count > IntConstants.GetInt(295860))
                         {
                             string[] s = StringArrayFactory.CreateArray(IntConstants.GetInt(295864));
                             s[IntConstants.GetInt(295868)] = StringTable.GetString(4374259);
@@ -41,32 +41,32 @@ namespace DBUtility.PhoneInterface
                             s[IntConstants.GetInt(295876)] = StringTable.GetString(4374399);
                             s[IntConstants.GetInt(295880)] = InstanceHolder0752.GetItemCode(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index));
                             s[IntConstants.GetInt(295884)] = StringTable.GetString(8784);
-                            times = InstanceHolder0523.JoinStrings(s);
+                            times = string.Concat(s);
                         }
                         else
                         {
                             string a = StringTable.GetString(4374434);
                             string b = ptypeId;
-                            string c = InstanceHolder0132.ToStringValue(InstanceHolder0752.GetItemCode(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index)));
-                            DateTime d = SingletonHolder0636.Now();
-                            times = SingletonSentinel140.Format(a, b, c, SingletonHolder0503.DateToString(ref d));
+                            string c = InstanceHolder0752.GetItemCode(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index)).ToString();
+                            DateTime d = DateTime.Now;
+                            times = string.Format(a, b, c, SingletonHolder0503.DateToString(ref d));
                         }
-                        int i = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times, InstanceHolder0132.ToStringValue(SingletonHolder099.GetListItem(param, IntConstants.GetInt(295888))));
+                        int i = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times, SingletonHolder099.GetListItem(param, IntConstants.GetInt(295888)).ToString());
                         times = SingletonHolder28.AppendCondition(StringTable.GetString(4374652), ptypeId, StringTable.GetString(4374908), InstanceHolder0752.GetItemCode(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index)));
                         dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times), IntConstants.GetInt(295892)));
-                        if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(295896))
+                        if (dt.Rows.Count > IntConstants.GetInt(295896))
                         {
                             string w = StringTable.GetString(4374953);
                             object[] pp = ObjectArrayFactory.CreateArray(IntConstants.GetInt(295900));
-                            pp[IntConstants.GetInt(295904)] = InstanceHolder0132.ToStringValue(SingletonHolder099.GetListItem(param, IntConstants.GetInt(295908)));
+                            pp[IntConstants.GetInt(295904)] = SingletonHolder099.GetListItem(param, IntConstants.GetInt(295908)).ToString();
                             pp[IntConstants.GetInt(295912)] = ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetListItem(param, IntConstants.GetInt(295916))));
                             pp[IntConstants.GetInt(295920)] = ptypeId;
-                            pp[IntConstants.GetInt(295924)] = EagerKeel.TrimValue(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(295928)), StringTable.GetString(4375197))));
-                            times = SingletonSentinel039.BuildSql(w, pp);
+                            pp[IntConstants.GetInt(295924)] = dt.Rows[IntConstants.GetInt(295928)][StringTable.GetString(4375197)].ToString().Trim();
+                            times = string.Format(w, pp);
                         }
                         else
                         {
-                            times = SingletonSentinel140.Format(StringTable.GetString(6866436), ptypeId, InstanceHolder0132.ToStringValue(SingletonHolder099.GetListItem(param, IntConstants.GetInt(295932))), ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetListItem(param, IntConstants.GetInt(295936)))));
+                            times = string.Format(StringTable.GetString(6866436), ptypeId, SingletonHolder099.GetListItem(param, IntConstants.GetInt(295932)).ToString(), ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetListItem(param, IntConstants.GetInt(295936)))));
                         }
                         int g = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times, ByteArrayCast.Cast(SingletonHolder099.GetListItem(param, IntConstants.GetInt(295940))));
                     }

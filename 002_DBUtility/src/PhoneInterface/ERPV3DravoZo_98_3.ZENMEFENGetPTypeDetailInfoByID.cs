@@ -35,34 +35,34 @@ namespace DBUtility.PhoneInterface
       string Sql;
       DataTable dtDetail, dtPic, dtSpec;
 
-      if (InternalHolder122.IsEqual(InstanceHolder0672.GetRelationFID(Model), StringTable.GetString(5043482)))
+      if (string.Equals(InstanceHolder0672.GetRelationFID(Model), StringTable.GetString(5043482)))
       {
-        SqlPicWhere = SingletonSentinel140.Format(StringTable.GetString(7356153), FVideo, JSSpec, FUseStockNoProcess);
+        SqlPicWhere = string.Format(StringTable.GetString(7356153), FVideo, JSSpec, FUseStockNoProcess);
         SqlSpec = StringTable.GetString(5067507);
       }
       else
       {
         string FRelationInterID = StringTable.GetString(4127097);
         string FRelationNumber = SingletonHolder048.GetRelationNumber(Model);
-        if (StaticHolder079.IsEqual(FRelationNumber, StringTable.GetString(4127136)))
+        if (string.Equals(FRelationNumber, StringTable.GetString(4127136)))
         {
-          string SqlRelation = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4126828), FRelationNumber, StringTable.GetString(4127048)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308396)));
-          FRelationInterID = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), SqlRelation)), IntConstants.GetInt(308400))), IntConstants.GetInt(308404)), StringTable.GetString(229531)));
+          string SqlRelation = string.Format(string.Concat(StringTable.GetString(4126828), FRelationNumber, StringTable.GetString(4127048)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308396)));
+          FRelationInterID = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), SqlRelation).Tables[IntConstants.GetInt(308400)].Rows[IntConstants.GetInt(308404)][StringTable.GetString(229531)].ToString();
         }
-        SqlPicWhere = SingletonSentinel039.BuildSql(StringTable.GetString(5067578), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308408)));
-        SqlSpec = StringFormatter.BuildSelectSql(StringTable.GetString(5067754), FRelationInterID, StringTable.GetString(5067775));
+        SqlPicWhere = string.Format(StringTable.GetString(5067578), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308408)));
+        SqlSpec = string.Concat(StringTable.GetString(5067754), FRelationInterID, StringTable.GetString(5067775));
       }
 
-      string SqlFormat = StringFormatter.BuildSelectSql(StringTable.GetString(7356437), SqlSpec, StringTable.GetString(5068526));
+      string SqlFormat = string.Concat(StringTable.GetString(7356437), SqlSpec, StringTable.GetString(5068526));
       object[] SqlArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308412));
       SqlArgs[IntConstants.GetInt(308416)] = StaticHolder022.GetInterID(Model);
       SqlArgs[IntConstants.GetInt(308420)] = FCPicNames;
       SqlArgs[IntConstants.GetInt(308424)] = SqlPicWhere;
       SqlArgs[IntConstants.GetInt(308428)] = FalconAtlas.GetFilterValue(Model);
-      Sql = SingletonSentinel039.BuildSql(SqlFormat, SqlArgs);
-      dtDetail = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), InstanceHolder0132.ToStringValue(Sql))), IntConstants.GetInt(308432));
+      Sql = string.Format(SqlFormat, SqlArgs);
+      dtDetail = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), Sql.ToString()).Tables[IntConstants.GetInt(308432)];
 
-      if (InternalHolder122.IsEqual(InstanceHolder0672.GetRelationFID(Model), StringTable.GetString(5043482)))
+      if (string.Equals(InstanceHolder0672.GetRelationFID(Model), StringTable.GetString(5043482)))
       {
         string PicFormat = StringTable.GetString(7357129);
         object[] PicArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308436));
@@ -70,16 +70,16 @@ namespace DBUtility.PhoneInterface
         PicArgs[IntConstants.GetInt(308444)] = FVideo;
         PicArgs[IntConstants.GetInt(308448)] = JSSpec;
         PicArgs[IntConstants.GetInt(308452)] = FUseStockNoProcess;
-        Sql = SingletonSentinel039.BuildSql(PicFormat, PicArgs);
+        Sql = string.Format(PicFormat, PicArgs);
       }
       else
       {
         string FRelationInterID = StringTable.GetString(4127097);
         string FRelationNumber = SingletonHolder048.GetRelationNumber(Model);
-        if (StaticHolder079.IsEqual(FRelationNumber, StringTable.GetString(4127136)))
+        if (string.Equals(FRelationNumber, StringTable.GetString(4127136)))
         {
-          string SqlRelation = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4126828), FRelationNumber, StringTable.GetString(4127048)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308456)));
-          FRelationInterID = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), SqlRelation)), IntConstants.GetInt(308460))), IntConstants.GetInt(308464)), StringTable.GetString(229531)));
+          string SqlRelation = string.Format(string.Concat(StringTable.GetString(4126828), FRelationNumber, StringTable.GetString(4127048)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308456)));
+          FRelationInterID = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), SqlRelation).Tables[IntConstants.GetInt(308460)].Rows[IntConstants.GetInt(308464)][StringTable.GetString(229531)].ToString();
         }
         string[] PicParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(308468));
         PicParts[IntConstants.GetInt(308472)] = StringTable.GetString(5072576);
@@ -89,35 +89,35 @@ namespace DBUtility.PhoneInterface
         PicParts[IntConstants.GetInt(308488)] = StringTable.GetString(5072896);
         PicParts[IntConstants.GetInt(308492)] = FRelationInterID;
         PicParts[IntConstants.GetInt(308496)] = StringTable.GetString(5072979);
-        Sql = RiverAtlas.FillSql(InstanceHolder0523.JoinStrings(PicParts), StaticHolder022.GetInterID(Model));
+        Sql = string.Format(string.Concat(PicParts), StaticHolder022.GetInterID(Model));
       }
-      dtPic = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), InstanceHolder0132.ToStringValue(Sql))), IntConstants.GetInt(308500));
+      dtPic = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), Sql.ToString()).Tables[IntConstants.GetInt(308500)];
 
-      Sql = DefaultHolder44.FormatSql(StringTable.GetString(5074557), StaticHolder022.GetInterID(Model), FCPicNames);
-      dtSpec = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), InstanceHolder0132.ToStringValue(Sql))), IntConstants.GetInt(308504));
+      Sql = string.Format(StringTable.GetString(5074557), StaticHolder022.GetInterID(Model), FCPicNames);
+      dtSpec = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), Sql.ToString()).Tables[IntConstants.GetInt(308504)];
 
-      var detailRows = GraniteHaven.GetRows(dtDetail);
-      Token068.Add(mm, StringTable.GetString(403862), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308508)), StringTable.GetString(403862))));
-      Token068.Add(mm, StringTable.GetString(5075315), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308512)), StringTable.GetString(5075315))));
-      Token068.Add(mm, StringTable.GetString(5075324), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308516)), StringTable.GetString(5075324))));
-      Token068.Add(mm, StringTable.GetString(5075343), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308520)), StringTable.GetString(5075343))));
-      Token068.Add(mm, StringTable.GetString(1018402), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308524)), StringTable.GetString(1018402))));
-      Token068.Add(mm, StringTable.GetString(1018419), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308528)), StringTable.GetString(1018419))));
-      Token068.Add(mm, StringTable.GetString(27952), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308532)), StringTable.GetString(27952))));
-      Token068.Add(mm, StringTable.GetString(1278283), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308536)), StringTable.GetString(1278283))));
-      Token068.Add(mm, StringTable.GetString(1216173), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308540)), StringTable.GetString(1216173))));
-      Token068.Add(mm, StringTable.GetString(104573), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308544)), StringTable.GetString(104573))));
-      Token068.Add(mm, StringTable.GetString(104523), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308548)), StringTable.GetString(104523))));
-      Token068.Add(mm, StringTable.GetString(5075362), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308552)), StringTable.GetString(5075362))));
-      Token068.Add(mm, StringTable.GetString(5075381), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308556)), StringTable.GetString(5075381))));
-      Token068.Add(mm, StringTable.GetString(5075396), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308560)), StringTable.GetString(5075396))));
-      Token068.Add(mm, StringTable.GetString(229778), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308564)), StringTable.GetString(229778))));
-      Token068.Add(mm, StringTable.GetString(5075421), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308568)), StringTable.GetString(5075421))));
-      Token068.Add(mm, StringTable.GetString(5075444), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308572)), StringTable.GetString(5075444))));
-      Token068.Add(mm, StringTable.GetString(5075467), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308576)), StringTable.GetString(5075467))));
-      Token068.Add(mm, StringTable.GetString(5075492), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(detailRows, IntConstants.GetInt(308580)), StringTable.GetString(5075492))));
-      Token068.Add(mm, StringTable.GetString(5075511), dtPic);
-      Token068.Add(mm, StringTable.GetString(4649531), dtSpec);
+      var detailRows = dtDetail.Rows;
+      mm.Add(StringTable.GetString(403862), detailRows[IntConstants.GetInt(308508)][StringTable.GetString(403862)].ToString());
+      mm.Add(StringTable.GetString(5075315), detailRows[IntConstants.GetInt(308512)][StringTable.GetString(5075315)].ToString());
+      mm.Add(StringTable.GetString(5075324), detailRows[IntConstants.GetInt(308516)][StringTable.GetString(5075324)].ToString());
+      mm.Add(StringTable.GetString(5075343), detailRows[IntConstants.GetInt(308520)][StringTable.GetString(5075343)].ToString());
+      mm.Add(StringTable.GetString(1018402), detailRows[IntConstants.GetInt(308524)][StringTable.GetString(1018402)].ToString());
+      mm.Add(StringTable.GetString(1018419), detailRows[IntConstants.GetInt(308528)][StringTable.GetString(1018419)].ToString());
+      mm.Add(StringTable.GetString(27952), detailRows[IntConstants.GetInt(308532)][StringTable.GetString(27952)].ToString());
+      mm.Add(StringTable.GetString(1278283), detailRows[IntConstants.GetInt(308536)][StringTable.GetString(1278283)].ToString());
+      mm.Add(StringTable.GetString(1216173), detailRows[IntConstants.GetInt(308540)][StringTable.GetString(1216173)].ToString());
+      mm.Add(StringTable.GetString(104573), detailRows[IntConstants.GetInt(308544)][StringTable.GetString(104573)].ToString());
+      mm.Add(StringTable.GetString(104523), detailRows[IntConstants.GetInt(308548)][StringTable.GetString(104523)].ToString());
+      mm.Add(StringTable.GetString(5075362), detailRows[IntConstants.GetInt(308552)][StringTable.GetString(5075362)].ToString());
+      mm.Add(StringTable.GetString(5075381), detailRows[IntConstants.GetInt(308556)][StringTable.GetString(5075381)].ToString());
+      mm.Add(StringTable.GetString(5075396), detailRows[IntConstants.GetInt(308560)][StringTable.GetString(5075396)].ToString());
+      mm.Add(StringTable.GetString(229778), detailRows[IntConstants.GetInt(308564)][StringTable.GetString(229778)].ToString());
+      mm.Add(StringTable.GetString(5075421), detailRows[IntConstants.GetInt(308568)][StringTable.GetString(5075421)].ToString());
+      mm.Add(StringTable.GetString(5075444), detailRows[IntConstants.GetInt(308572)][StringTable.GetString(5075444)].ToString());
+      mm.Add(StringTable.GetString(5075467), detailRows[IntConstants.GetInt(308576)][StringTable.GetString(5075467)].ToString());
+      mm.Add(StringTable.GetString(5075492), detailRows[IntConstants.GetInt(308580)][StringTable.GetString(5075492)].ToString());
+      mm.Add(StringTable.GetString(5075511), dtPic);
+      mm.Add(StringTable.GetString(4649531), dtSpec);
       return mm;
     }
   }

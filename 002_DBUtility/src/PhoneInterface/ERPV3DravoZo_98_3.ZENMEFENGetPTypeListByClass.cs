@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface {
             else {
                 P_AreaCondition = P_AreaCondition + StringTable.GetString(5018586) + EscapeSqlText(model.AreaCode) + StringTable.GetString(267125);
             }
-            if (SelfHolder037.ToBoolean(model.MainSortCondition) == true) {
+            if (string.IsNullOrEmpty(model.MainSortCondition) == true) {
                 String strCountSql = String.Format(StringTable.GetString(5018627), new object[IntConstants.GetInt(307816)]);
                 int nCount = (int)InstanceHolder1363.GetDbHelper(model.ComId).GetSingle(strCountSql);
                 int nPageCount = Convert.ToInt32(Math.Ceiling(nCount * 1.0f / IntConstants.GetInt(307820)));

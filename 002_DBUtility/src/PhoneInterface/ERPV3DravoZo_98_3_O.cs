@@ -21,27 +21,27 @@ namespace DBUtility.PhoneInterface
 
             DataTable dt = new DataTable();
 
-            if (StaticHolder079.IsEqual(SelfHolder116.GetUserNo(model), StringTable.GetString(139170)))
+            if (string.Equals(SelfHolder116.GetUserNo(model), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, Marker063.GetDatabase(model), SelfHolder116.GetUserNo(model));
                 auth = SingletonHolder0104.Join(auth, SingletonHolder1294.GetAuthSql(this, ANum, StringTable.GetString(4098024), StringTable.GetString(6926033), SelfHolder116.GetUserNo(model)));
             }
 
-            sql = StringFormatter.BuildSelectSql(StringTable.GetString(4186759), SqlText(InstanceHolder02.GetValue(model)), StringTable.GetString(1928));
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDatabase(model)), sql)), IntConstants.GetInt(298280));
+            sql = string.Concat(StringTable.GetString(4186759), SqlText(InstanceHolder02.GetValue(model)), StringTable.GetString(1928));
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDatabase(model)), sql).Tables[IntConstants.GetInt(298280)];
 
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(298284))
+            if (dt.Rows.Count > IntConstants.GetInt(298284))
             {
-                CoralEmber.SetValue(model, InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(298288)), IntConstants.GetInt(298292))));
+                CoralEmber.SetValue(model, SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(298288)], IntConstants.GetInt(298292)).ToString());
             }
 
-            sql = SingletonSentinel140.Format(
-                StringFormatter.BuildSelectSql(StringTable.GetString(6926054), auth, StringTable.GetString(6930558)),
+            sql = string.Format(
+                string.Concat(StringTable.GetString(6926054), auth, StringTable.GetString(6930558)),
                 SqlText(SingletonHolder1093.GetValue(model)),
                 SqlText(DuskyTether.GetValue(model)),
                 SqlText(InstanceHolder02.GetValue(model)));
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDatabase(model)), sql)), IntConstants.GetInt(298296));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDatabase(model)), sql).Tables[IntConstants.GetInt(298296)];
         }
         #endregion
 
@@ -58,40 +58,40 @@ namespace DBUtility.PhoneInterface
             string whereAll = "";
             StringBuilder sql = new StringBuilder();
 
-            if (StaticHolder079.IsEqual(EagerKeel.GetText(InstanceHolder0132.ToStringValue(ProtectedHolder107.GetValue(back))), ""))
+            if (string.Equals(ProtectedHolder107.GetValue(back).ToString().Trim(), ""))
             {
                 whereAll = SingletonHolder28.AppendCondition(whereAll, StringTable.GetString(4112352), SqlText(ProtectedHolder107.GetValue(back)), StringTable.GetString(4112387));
             }
 
-            if (StaticHolder079.IsEqual(EagerKeel.GetText(InstanceHolder0132.ToStringValue(SingletonHolder0133.GetValue(back))), ""))
+            if (string.Equals(SingletonHolder0133.GetValue(back).ToString().Trim(), ""))
             {
                 whereAll = SingletonHolder28.AppendCondition(whereAll, StringTable.GetString(4112400), SqlText(SingletonHolder0133.GetValue(back)), StringTable.GetString(8784));
             }
 
-            if ((SelfHolder037.ToBoolean(Marker038.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(298300))
+            if ((string.IsNullOrEmpty(Marker038.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(298300))
             {
                 whereAll = SingletonHolder28.AppendCondition(whereAll, StringTable.GetString(4213719), Marker038.GetValue(back), StringTable.GetString(1928));
             }
 
-            StaticHolder089.Append(sql, StringTable.GetString(4213756));
-            StaticHolder089.Append(sql, StringTable.GetString(4214094));
-            StaticHolder089.Append(sql, StringTable.GetString(6932968));
-            StaticHolder089.Append(sql, StringTable.GetString(4112999));
-            StaticHolder089.Append(sql, StringTable.GetString(4113231));
-            StaticHolder089.Append(sql, StringTable.GetString(4113266));
-            StaticHolder089.Append(sql, StringTable.GetString(4113353));
+            sql.Append(StringTable.GetString(4213756));
+            sql.Append(StringTable.GetString(4214094));
+            sql.Append(StringTable.GetString(6932968));
+            sql.Append(StringTable.GetString(4112999));
+            sql.Append(StringTable.GetString(4113231));
+            sql.Append(StringTable.GetString(4113266));
+            sql.Append(StringTable.GetString(4113353));
 
-            if (StaticHolder079.IsEqual(DuskyOutpost.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(back)), StringTable.GetString(4113517), IntConstants.GetInt(298304)), StringTable.GetString(70850)))
+            if (string.Equals(DuskyOutpost.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(back)), StringTable.GetString(4113517), IntConstants.GetInt(298304)), StringTable.GetString(70850)))
             {
-                StaticHolder089.Append(sql, StringTable.GetString(6874981));
+                sql.Append(StringTable.GetString(6874981));
             }
 
-            StaticHolder089.Append(sql, SingletonHolder0104.Join(StringTable.GetString(6875263), whereAll));
-            StaticHolder089.Append(sql, StringTable.GetString(4114067));
-            StaticHolder089.Append(sql, StringTable.GetString(4114247));
-            StaticHolder089.Append(sql, StringTable.GetString(6933098));
+            sql.Append(SingletonHolder0104.Join(StringTable.GetString(6875263), whereAll));
+            sql.Append(StringTable.GetString(4114067));
+            sql.Append(StringTable.GetString(4114247));
+            sql.Append(StringTable.GetString(6933098));
 
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(back)), InstanceHolder0132.ToStringValue(sql), dt);
+            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(back)), sql.ToString(), dt);
         }
         #endregion
 
@@ -109,7 +109,7 @@ namespace DBUtility.PhoneInterface
             string QueryBillType2 = string.Empty;
             string QueryBillType3 = string.Empty;
             string queryA = string.Empty;
-            if (StaticHolder079.IsEqual(ProtectedHolder121.GetUserNo(back), StringTable.GetString(139170)))
+            if (string.Equals(ProtectedHolder121.GetUserNo(back), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, StaticHolder038.GetDatabase(back), ProtectedHolder121.GetUserNo(back));
                 QueryBillType1 = SingletonHolder1294.GetAuthSql(this, PNum, StringTable.GetString(3813621), StringTable.GetString(4214362), ProtectedHolder121.GetUserNo(back));
@@ -128,27 +128,27 @@ namespace DBUtility.PhoneInterface
             Marker016.SetValue(back, SingletonHolder0865.BuildFilter(this, StringTable.GetString(4214559), SingletonHolder0695.GetValue(back)));
 
             string QueryBill = "";
-            if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(913)))
+            if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(913)))
             {
                 QueryBill = StringTable.GetString(4214578);
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(71442)))
+            else if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(71442)))
             {
                 QueryBill = StringTable.GetString(4214617);
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(498496)))
+            else if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(498496)))
             {
                 QueryBill = StringTable.GetString(4214658);
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(4345)))
+            else if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(4345)))
             {
                 QueryBill = StringTable.GetString(4214703);
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(498601)))
+            else if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(498601)))
             {
                 QueryBill = StringTable.GetString(4214746);
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder1366.GetValue(back), StringTable.GetString(4109)))
+            else if (string.Equals(SingletonHolder1366.GetValue(back), StringTable.GetString(4109)))
             {
                 QueryBill = StringTable.GetString(4214791);
             }
@@ -157,7 +157,7 @@ namespace DBUtility.PhoneInterface
                 QueryBill = StringTable.GetString(4214834);
             }
 
-            string sqlFormat = StringFormatter.BuildSelectSql(StringTable.GetString(6933224), queryA, StringTable.GetString(6937300));
+            string sqlFormat = string.Concat(StringTable.GetString(6933224), queryA, StringTable.GetString(6937300));
             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(298312));
             args[IntConstants.GetInt(298316)] = SqlText(ProtectedHolder113.GetValue(back));
             args[IntConstants.GetInt(298320)] = SqlText(Token111.GetValue(back));
@@ -168,9 +168,9 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(298340)] = SqlText(SelfHolder066.GetValue(back));
             args[IntConstants.GetInt(298344)] = QueryOutFlag;
             args[IntConstants.GetInt(298348)] = QueryBill;
-            string sql = SingletonSentinel039.BuildSql(sqlFormat, args);
+            string sql = string.Format(sqlFormat, args);
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder038.GetDatabase(back)), sql)), IntConstants.GetInt(298352));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder038.GetDatabase(back)), sql).Tables[IntConstants.GetInt(298352)];
         }
         #endregion
     }

@@ -25,7 +25,7 @@ namespace DBUtility.PhoneInterface
 			try
 			{
 				state = IntConstants.GetInt(308740);
-				if (InternalHolder122.IsEqual(back.type, StringTable.GetString(374165)))
+				if (string.Equals(back.type, StringTable.GetString(374165)))
 				{
 					state = IntConstants.GetInt(308744);
 				}
@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
 				dictionary.Add(StringTable.GetString(4256948), StringTable.GetString(70850));
 				dictionary.Add(StringTable.GetString(4256969), StringTable.GetString(70850));
 				string value = StringTable.GetString(70850);
-				if (InternalHolder122.IsEqual(back.SourceVip, StringTable.GetString(253293)))
+				if (string.Equals(back.SourceVip, StringTable.GetString(253293)))
 				{
 					value = StringTable.GetString(913);
 				}
@@ -113,7 +113,7 @@ namespace DBUtility.PhoneInterface
 				}
 				// A whitespace-only value from either source counts as no result and yields the
 				// empty-result message rather than the value.
-				if (InternalHolder122.IsEqual(text.Trim(), ""))
+				if (string.Equals(text.Trim(), ""))
 				{
 					return StringTable.GetString(4257342);
 				}

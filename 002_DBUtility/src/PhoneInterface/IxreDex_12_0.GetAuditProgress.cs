@@ -15,56 +15,56 @@ namespace DBUtility.PhoneInterface
             sqlParts[IntConstants.GetInt(313612)] = StringTable.GetString(5549607);
             sqlParts[IntConstants.GetInt(313616)] = SelfHolder0122.GetValue(model);
             sqlParts[IntConstants.GetInt(313620)] = StringTable.GetString(7386);
-            string auditSql = InstanceHolder0523.JoinStrings(sqlParts);
+            string auditSql = string.Concat(sqlParts);
             string msg = StringTable.GetString(70850);
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder0982.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313624))
+            if ((string.IsNullOrEmpty(SingletonHolder0982.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313624))
             {
                 auditSql = SingletonHolder28.AppendCondition(auditSql, StringTable.GetString(5549684), SingletonHolder0982.GetValue(model), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0973.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313628))
+            if ((string.IsNullOrEmpty(SingletonHolder0973.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313628))
             {
                 auditSql = SingletonHolder28.AppendCondition(auditSql, StringTable.GetString(5549711), SingletonHolder0973.GetValue(model), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder41.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313632))
+            if ((string.IsNullOrEmpty(SingletonHolder41.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313632))
             {
                 auditSql = SingletonHolder28.AppendCondition(auditSql, StringTable.GetString(5549740), SingletonHolder41.GetValue(model), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(Marker108.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313636))
+            if ((string.IsNullOrEmpty(Marker108.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313636))
             {
                 auditSql = SingletonHolder28.AppendCondition(auditSql, StringTable.GetString(5549769), Marker108.GetValue(model), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0265.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313640))
+            if ((string.IsNullOrEmpty(SingletonHolder0265.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313640))
             {
                 auditSql = SingletonHolder28.AppendCondition(auditSql, StringTable.GetString(5549798), SingletonHolder0265.GetValue(model), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(AuditOwnerReader.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313644))
+            if ((string.IsNullOrEmpty(AuditOwnerReader.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(313644))
             {
                 auditSql = SingletonHolder28.AppendCondition(auditSql, StringTable.GetString(5549827), AuditOwnerReader.GetValue(model), StringTable.GetString(47756));
             }
 
-            if (InternalHolder122.IsEqual(Holder028.GetValue(model), StringTable.GetString(70850)))
+            if (string.Equals(Holder028.GetValue(model), StringTable.GetString(70850)))
             {
                 msg = StringTable.GetString(7888432);
             }
-            else if (InternalHolder122.IsEqual(Holder028.GetValue(model), StringTable.GetString(913)))
+            else if (string.Equals(Holder028.GetValue(model), StringTable.GetString(913)))
             {
                 msg = StringTable.GetString(7888792);
             }
 
             string dispLordEorr = "";
-            if (StaticHolder079.IsEqual(Marker058.GetValue(model), StringTable.GetString(38968)))
+            if (string.Equals(Marker058.GetValue(model), StringTable.GetString(38968)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(model), Marker058.GetValue(model));
                 dispLordEorr = SingletonHolder0104.Concat(dispLordEorr, SingletonHolder1294.Invoke(this, ENum, StringTable.GetString(3813515), StringTable.GetString(4378941), Marker058.GetValue(model)));
-                if (InternalHolder122.IsEqual(SelfHolder029.Apply(SingletonHolder1074.GetValue(model), StringTable.GetString(482342)), StringTable.GetString(487087)))
+                if (string.Equals(SelfHolder029.Apply(SingletonHolder1074.GetValue(model), StringTable.GetString(482342)), StringTable.GetString(487087)))
                 {
                     auditSql = SingletonHolder28.AppendCondition(auditSql, StringTable.GetString(4794482), InstanceHolder077.Invoke(this, SingletonHolder1074.GetValue(model), Marker058.GetValue(model)), StringTable.GetString(1928));
                 }
             }
 
-            string resultSql = SingletonSentinel140.Format(StringTable.GetString(7888879), auditSql, dispLordEorr, msg);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), resultSql)), IntConstants.GetInt(313648));
+            string resultSql = string.Format(StringTable.GetString(7888879), auditSql, dispLordEorr, msg);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), resultSql).Tables[IntConstants.GetInt(313648)];
         }
 
         public override DataTable GetAuditBillQty(Model.JsonClass.GetAuditBillQty model)
@@ -77,7 +77,7 @@ namespace DBUtility.PhoneInterface
             strParams[IntConstants.GetInt(313660)] = SingletonSentinel126.CreateParameter(StringTable.GetString(7888260), StringTable.GetString(70850));
             strParams[IntConstants.GetInt(313664)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5547035), StaticHolder094.GetValue(model));
             strParams[IntConstants.GetInt(313668)] = SingletonSentinel126.CreateParameter(StringTable.GetString(7888277), StringTable.GetString(913));
-            strParams[IntConstants.GetInt(313672)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378274), InternalHolder122.IsEqual(SelfHolder0432.GetValue(model), StringTable.GetString(913)) ? "" : SelfHolder0432.GetValue(model));
+            strParams[IntConstants.GetInt(313672)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378274), string.Equals(SelfHolder0432.GetValue(model), StringTable.GetString(913)) ? "" : SelfHolder0432.GetValue(model));
             strParams[IntConstants.GetInt(313676)] = SingletonSentinel126.CreateParameter(StringTable.GetString(1182418), "");
             strParams[IntConstants.GetInt(313680)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4139665), Holder041.GetValue(model));
             strParams[IntConstants.GetInt(313684)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4139686), SingletonHolder0752.GetValue(model));
@@ -94,7 +94,7 @@ namespace DBUtility.PhoneInterface
             strParams2[IntConstants.GetInt(313720)] = SingletonSentinel126.CreateParameter(StringTable.GetString(7888260), StringTable.GetString(70850));
             strParams2[IntConstants.GetInt(313724)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5547035), StaticHolder094.GetValue(model));
             strParams2[IntConstants.GetInt(313728)] = SingletonSentinel126.CreateParameter(StringTable.GetString(7888277), StringTable.GetString(913));
-            strParams2[IntConstants.GetInt(313732)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378274), InternalHolder122.IsEqual(SelfHolder0432.GetValue(model), StringTable.GetString(913)) ? "" : SelfHolder0432.GetValue(model));
+            strParams2[IntConstants.GetInt(313732)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378274), string.Equals(SelfHolder0432.GetValue(model), StringTable.GetString(913)) ? "" : SelfHolder0432.GetValue(model));
             strParams2[IntConstants.GetInt(313736)] = SingletonSentinel126.CreateParameter(StringTable.GetString(1182418), "");
             strParams2[IntConstants.GetInt(313740)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4139665), Holder041.GetValue(model));
             strParams2[IntConstants.GetInt(313744)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4139686), SingletonHolder0752.GetValue(model));
@@ -106,11 +106,11 @@ namespace DBUtility.PhoneInterface
             strParams2[IntConstants.GetInt(313768)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378359), StringTable.GetString(913));
             tdt = DataAccess.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), StringTable.GetString(7888357), strParams2, tdt);
 
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(tdt)) > IntConstants.GetInt(313772))
+            if (tdt.Rows.Count > IntConstants.GetInt(313772))
             {
-                for (int i = IntConstants.GetInt(313776); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(tdt)); i += IntConstants.GetInt(313780))
+                for (int i = IntConstants.GetInt(313776); i < tdt.Rows.Count; i += IntConstants.GetInt(313780))
                 {
-                    RowAdder.Add(dt, RowAccessor.GetRow(GraniteHaven.GetRows(tdt), i));
+                    dt.ImportRow(tdt.Rows[i]);
                 }
             }
 

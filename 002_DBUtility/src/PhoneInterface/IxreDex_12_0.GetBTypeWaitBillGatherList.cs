@@ -35,24 +35,24 @@ namespace DBUtility.PhoneInterface
             StringBuilder oSB = new StringBuilder();
 
             //获取能看到的客户ID集合和客户负责人ID集合
-            if (StaticHolder079.IsEqual(Marker058.GetOwnerType(model), StringTable.GetString(38968)))
+            if (string.Equals(Marker058.GetOwnerType(model), StringTable.GetString(38968)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetToken(model), Marker058.GetOwnerType(model));
 
-                if (StaticHolder079.IsEqual(ENum, StringTable.GetString(913)))
+                if (string.Equals(ENum, StringTable.GetString(913)))
                 {
                     EOIdsSql = StringTable.GetString(8245857);
                     EOIds = SingletonHolder28.AppendCondition(EOIds, StringTable.GetString(4499409), Marker058.GetOwnerType(model), StringTable.GetString(7386));
                 }
             }
 
-            if ((SelfHolder037.ToBoolean(SelfHolder132.GetAssociateId(model)) ? 1 : 0) == IntConstants.GetInt(322384))
+            if ((string.IsNullOrEmpty(SelfHolder132.GetAssociateId(model)) ? 1 : 0) == IntConstants.GetInt(322384))
             {
                 EOIds = SingletonHolder28.AppendCondition(EOIds, StringTable.GetString(8245989), SelfHolder132.GetAssociateId(model), StringTable.GetString(7386));
             }
 
             string OrderType = StringTable.GetString(8246024);
-            if (InternalHolder122.IsEqual(SingletonHolder1454.GetOrderType(model), StringTable.GetString(913)))
+            if (string.Equals(SingletonHolder1454.GetOrderType(model), StringTable.GetString(913)))
             {
                 OrderType = StringTable.GetString(8246071);
             }
@@ -61,11 +61,11 @@ namespace DBUtility.PhoneInterface
                 OrderType = StringTable.GetString(8246102);
             }
 
-            if (InternalHolder122.IsEqual(SingletonHolder0374.GetSortField(model), StringTable.GetString(913)))
+            if (string.Equals(SingletonHolder0374.GetSortField(model), StringTable.GetString(913)))
             {
                 Holder083.SetSortField(model, StringTable.GetString(8246129));
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder0374.GetSortField(model), StringTable.GetString(71442)))
+            else if (string.Equals(SingletonHolder0374.GetSortField(model), StringTable.GetString(71442)))
             {
                 Holder083.SetSortField(model, StringTable.GetString(8246174));
             }
@@ -74,9 +74,9 @@ namespace DBUtility.PhoneInterface
                 Holder083.SetSortField(model, StringTable.GetString(735638));
             }
 
-            if (InternalHolder122.IsEqual(SingletonHolder0055.GetSearchType(model), StringTable.GetString(913)))
+            if (string.Equals(SingletonHolder0055.GetSearchType(model), StringTable.GetString(913)))
             {
-                if ((SelfHolder037.ToBoolean(SingletonHolder1112.GetSearchNo(model)) ? 1 : 0) == IntConstants.GetInt(322388))
+                if ((string.IsNullOrEmpty(SingletonHolder1112.GetSearchNo(model)) ? 1 : 0) == IntConstants.GetInt(322388))
                 {
                     EOIds = SingletonHolder28.AppendCondition(EOIds, StringTable.GetString(8246217), EscapeSqlText(SingletonHolder1112.GetSearchNo(model)), StringTable.GetString(1928));
                 }
@@ -103,9 +103,9 @@ namespace DBUtility.PhoneInterface
             oSB.Append(SingletonHolder0104.Concat(StringTable.GetString(8249418), EOIdsSql));
             oSB.Append(SingletonHolder28.AppendCondition(StringTable.GetString(8249756), OrderType, StringTable.GetString(8249799), EOIds));
 
-            if (SelfHolder037.ToBoolean(SingletonHolder0482.GetBeginDate(model))
+            if (string.IsNullOrEmpty(SingletonHolder0482.GetBeginDate(model))
                 ? IntConstants.GetInt(322396) != 0
-                : (SelfHolder037.ToBoolean(SummitVault.GetEndDate(model)) ? 1 : 0) == IntConstants.GetInt(322392))
+                : (string.IsNullOrEmpty(SummitVault.GetEndDate(model)) ? 1 : 0) == IntConstants.GetInt(322392))
             {
                 string[] dateRange = StringArrayFactory.CreateArray(IntConstants.GetInt(322400));
                 dateRange[IntConstants.GetInt(322404)] = StringTable.GetString(8249953);
@@ -113,14 +113,14 @@ namespace DBUtility.PhoneInterface
                 dateRange[IntConstants.GetInt(322412)] = StringTable.GetString(8249984);
                 dateRange[IntConstants.GetInt(322416)] = EscapeSqlText(SummitVault.GetEndDate(model));
                 dateRange[IntConstants.GetInt(322420)] = StringTable.GetString(8784);
-                oSB.Append(InstanceHolder0523.JoinStrings(dateRange));
+                oSB.Append(string.Concat(dateRange));
             }
 
-            oSB.Append(StringFormatter.BuildSelectSql(StringTable.GetString(8250017), SingletonHolder0374.GetSortField(model), StringTable.GetString(8250367)));
+            oSB.Append(string.Concat(StringTable.GetString(8250017), SingletonHolder0374.GetSortField(model), StringTable.GetString(8250367)));
 
             //分页
             int skipRows = (SingletonHolder1065.ToInt(SingletonHolder0753.GetPageIndex(model)) - IntConstants.GetInt(322424)) * IntConstants.GetInt(322428);
-            oSB.Append(StringFormatter.BuildSelectSql(StringTable.GetString(8250402), SingletonHolder0116.ToStringFromRef(ref skipRows), StringTable.GetString(8250527)));
+            oSB.Append(string.Concat(StringTable.GetString(8250402), SingletonHolder0116.ToStringFromRef(ref skipRows), StringTable.GetString(8250527)));
             oSB.Append(StringTable.GetString(8250574));
 
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetToken(model)), oSB.ToString()), IntConstants.GetInt(322432)));
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetBillGatherData(GetBillGatherData model)
         {
             string temp = "";
-            if (InternalHolder122.IsEqual(InstanceHolder138.GetCheckNumberType(model), StringTable.GetString(913)))
+            if (string.Equals(InstanceHolder138.GetCheckNumberType(model), StringTable.GetString(913)))
             {
                 temp = StringTable.GetString(8250615);
             }
@@ -145,7 +145,7 @@ namespace DBUtility.PhoneInterface
             {
                 temp = StringTable.GetString(8250644);
             }
-            string str = RiverAtlas.Format(StringFormatter.BuildSelectSql(StringTable.GetString(8250673), temp, StringTable.GetString(8252829)), EscapeSqlText(SingletonHolder1038.GetBillKey(model)));
+            string str = string.Format(string.Concat(StringTable.GetString(8250673), temp, StringTable.GetString(8252829)), EscapeSqlText(SingletonHolder1038.GetBillKey(model)));
 
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetToken(model)), str), IntConstants.GetInt(322436)));
         }

@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface {
                                 " order by a.MAuto " +
 
                                 "", 13,20);
-            return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(back)), Support.InstanceHolder0132.ToStringValue(Sql))), Support.IntConstants.GetInt(325452));
+            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(back)), Sql.ToString()).Tables[Support.IntConstants.GetInt(325452)];
         }
         #endregion
 
@@ -173,7 +173,7 @@ namespace DBUtility.PhoneInterface {
 
                                 "", 13, 20);
             string empFilter = "";
-            if (Support.StaticHolder079.IsEqual(Support.Marker058.GetValue(back), Support.StringTable.GetString(38968))) {
+            if (string.Equals(Support.Marker058.GetValue(back), Support.StringTable.GetString(38968))) {
                 Support.SingletonHolder0344.ReportLogger(this, Support.SingletonHolder1074.GetValue(back), Support.Marker058.GetValue(back));
                 empFilter = Support.SingletonHolder1294.BuildCondition(this, ENum, Support.StringTable.GetString(3813515), Support.StringTable.GetString(8503411), Support.Marker058.GetValue(back));
             }
@@ -184,8 +184,8 @@ namespace DBUtility.PhoneInterface {
             dtd[Support.IntConstants.GetInt(325480)] = Support.StringTable.GetString(8506798);
             dtd[Support.IntConstants.GetInt(325484)] = EscapeSqlLiteral(back.BNum);
             dtd[Support.IntConstants.GetInt(325488)] = Support.StringTable.GetString(8506909);
-            dtc = Support.SingletonHolder0104.WrapSql(dtc, Support.SingletonSentinel039.BuildSql(Support.InstanceHolder0523.JoinStrings(dtd), Support.ObjectArrayFactory.CreateParameterArray(Support.IntConstants.GetInt(325492))));
-            return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(back)), Support.InstanceHolder0132.ToStringValue(dtc))), Support.IntConstants.GetInt(325496));
+            dtc = Support.SingletonHolder0104.WrapSql(dtc, string.Format(string.Concat(dtd), Support.ObjectArrayFactory.CreateParameterArray(Support.IntConstants.GetInt(325492))));
+            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(back)), dtc.ToString()).Tables[Support.IntConstants.GetInt(325496)];
         }
         #endregion
 

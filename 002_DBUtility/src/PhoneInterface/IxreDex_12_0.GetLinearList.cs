@@ -77,7 +77,7 @@ namespace DBUtility.PhoneInterface
                     }
                 }
             }
-            if (StaticHolder079.IsEqual(PTypeID_, StringTable.GetString(38968)))
+            if (string.Equals(PTypeID_, StringTable.GetString(38968)))
             {
                 ptids = string.Concat(StringTable.GetString(8080806), EscapeSqlValue(PTypeID_), StringTable.GetString(267125));
             }
@@ -103,8 +103,8 @@ namespace DBUtility.PhoneInterface
             if (dt.Rows.Count > IntConstants.GetInt(318012))
             {
                 count = Convert.ToInt32(dt.Rows[IntConstants.GetInt(318016)][StringTable.GetString(4251585)].ToString());
-                SumQty = SelfHolder037.ToBoolean(dt.Rows[IntConstants.GetInt(318020)][StringTable.GetString(4199994)].ToString()) ? StringTable.GetString(70850) : dt.Rows[IntConstants.GetInt(318024)][StringTable.GetString(4199994)].ToString();
-                SumTotal = SelfHolder037.ToBoolean(dt.Rows[IntConstants.GetInt(318028)][StringTable.GetString(4200007)].ToString()) ? StringTable.GetString(70850) : dt.Rows[IntConstants.GetInt(318032)][StringTable.GetString(4200007)].ToString();
+                SumQty = string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(318020)][StringTable.GetString(4199994)].ToString()) ? StringTable.GetString(70850) : dt.Rows[IntConstants.GetInt(318024)][StringTable.GetString(4199994)].ToString();
+                SumTotal = string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(318028)][StringTable.GetString(4200007)].ToString()) ? StringTable.GetString(70850) : dt.Rows[IntConstants.GetInt(318032)][StringTable.GetString(4200007)].ToString();
             }
             sb = new StringBuilder();
             sb.Append(StringTable.GetString(8081702));

@@ -71,13 +71,13 @@ namespace DBUtility.PhoneInterface
             values[IntConstants.GetInt(313048)] = StringTable.GetString(7852389);
             values[IntConstants.GetInt(313052)] = str3;
             values[IntConstants.GetInt(313056)] = StringTable.GetString(7853575);
-            string strSql = RiverAtlas.Concat(InstanceHolder0523.JoinStrings(values), BillHeadJsonReader.Read(Model));
+            string strSql = string.Format(string.Concat(values), BillHeadJsonReader.Read(Model));
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetParameterId(Model)), strSql), IntConstants.GetInt(313060)));
         }
 
         public override DataTable GetManufactureBillQueryOfBillBody(GetManufactureBillQueryOfBillBody Model)
         {
-            string strSql = RiverAtlas.Concat(StringTable.GetString(7853707), InstanceHolder0223.Read(Model));
+            string strSql = string.Format(StringTable.GetString(7853707), InstanceHolder0223.Read(Model));
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetParameterId(Model)), strSql), IntConstants.GetInt(313064)));
         }
 
@@ -119,35 +119,35 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetBTypeARAPTotalBalance(string dbName, string loginID, string sTypeID_, string bTypeID_)
         {
             string strSql = " Select FFeeStandard from T_Organization where FItemClassID ='4' and FParentID=@FParentID";
-            SqlParameter[] commandParameters = new SqlParameter[] { SingletonSentinel126.CreateParameter("@FParentID", bTypeID_) };
+            SqlParameter[] commandParameters = new SqlParameter[] { new SqlParameter("@FParentID", bTypeID_) };
             return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), strSql, commandParameters), IntConstants.GetInt(313148)));
         }
 
         public override DataTable GetOrderCallBodyList(GetOrderCallBodyList json)
         {
             string strSql = "";
-            DataTable table = SingletonHolder0573.CreateTable();
+            DataTable table = new DataTable();
             string identification = SingletonHolder047.GetIdentification(SingletonHolder1283.GetKey(json), SingletonHolder1074.GetParameterId(json));
-            if (InternalHolder122.IsEqual(SingletonHolder1283.GetKey(json), StringTable.GetString(4665)))
+            if (string.Equals(SingletonHolder1283.GetKey(json), StringTable.GetString(4665)))
             {
-                strSql = DefaultHolder44.Format(StringTable.GetString(7867514), SingletonHolder86.GetValue(json), identification);
+                strSql = string.Format(StringTable.GetString(7867514), SingletonHolder86.GetValue(json), identification);
             }
             else
             {
                 string outContractEntry = "";
-                if (InternalHolder122.IsEqual(SingletonHolder1283.GetKey(json), StringTable.GetString(4078)))
+                if (string.Equals(SingletonHolder1283.GetKey(json), StringTable.GetString(4078)))
                 {
                     outContractEntry = DefaultHolder05.MainOutContractEntry(this, SingletonHolder1283.GetKey(json), SingletonHolder1074.GetParameterId(json));
                 }
-                strSql = SingletonSentinel140.Format(StringTable.GetString(7876402), SingletonHolder86.GetValue(json), identification, outContractEntry);
+                strSql = string.Format(StringTable.GetString(7876402), SingletonHolder86.GetValue(json), identification, outContractEntry);
             }
-            return SingletonHolder0995.ReplaceDataTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetParameterId(json)), InstanceHolder0132.ToStringValue(strSql), table);
+            return SingletonHolder0995.ReplaceDataTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetParameterId(json)), strSql.ToString(), table);
         }
 
         public override DataTable GetCheckPhoneBType(GetCheckPhoneBTypeObject back)
         {
-            string strSql = StringFormatter.BuildSelectSql(StringTable.GetString(2511015), BackModelReader.Read(back), StringTable.GetString(1928));
-            return SingletonHolder0995.ReplaceDataTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetParameterId(back)), InstanceHolder0132.ToStringValue(strSql), SingletonHolder0573.CreateTable());
+            string strSql = string.Concat(StringTable.GetString(2511015), BackModelReader.Read(back), StringTable.GetString(1928));
+            return SingletonHolder0995.ReplaceDataTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetParameterId(back)), strSql.ToString(), new DataTable());
         }
     }
 }

@@ -20,24 +20,24 @@ namespace DBUtility.PhoneInterface
         {
             var sqlConditionStrKey = "";
             var countCondition = "";
-            sqlConditionStrKey = SingletonSentinel039.BuildSql(StringTable.GetString(4286157), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(318236)));
+            sqlConditionStrKey = string.Format(StringTable.GetString(4286157), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(318236)));
             if (GildedDais.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey)) > IntConstants.GetInt(318240))
             {
-                sqlConditionStrKey = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4286341), EscapeSqlLiteral(Marker058.GetValue(model)), StringTable.GetString(4286458)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(318244)));
+                sqlConditionStrKey = string.Format(string.Concat(StringTable.GetString(4286341), EscapeSqlLiteral(Marker058.GetValue(model)), StringTable.GetString(4286458)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(318244)));
                 if ((GildedDais.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey)) > IntConstants.GetInt(318248) ? 1 : 0) == IntConstants.GetInt(318252))
                 {
-                    countCondition = RiverAtlas.FormatSql(StringTable.GetString(8086558), EscapeSqlLiteral(Marker058.GetValue(model)));
+                    countCondition = string.Format(StringTable.GetString(8086558), EscapeSqlLiteral(Marker058.GetValue(model)));
                 }
             }
-            if (StaticHolder079.IsEqual(SingletonHolder0683.GetValue(model), ""))
+            if (string.Equals(SingletonHolder0683.GetValue(model), ""))
             {
-                sqlConditionStrKey = DefaultHolder44.FormatSql(StringTable.GetString(8086706), InstanceHolder1442.ReplaceText(EscapeSqlLiteral(SingletonHolder070.GetValue(model)), StringTable.GetString(248), StringTable.GetString(190214)), EscapeSqlLiteral(SingletonHolder0683.GetValue(model)));
+                sqlConditionStrKey = string.Format(StringTable.GetString(8086706), InstanceHolder1442.ReplaceText(EscapeSqlLiteral(SingletonHolder070.GetValue(model)), StringTable.GetString(248), StringTable.GetString(190214)), EscapeSqlLiteral(SingletonHolder0683.GetValue(model)));
             }
             else
             {
                 sqlConditionStrKey = "";
             }
-            sqlConditionStrKey = SingletonHolder0104.ConcatText(sqlConditionStrKey, SingletonSentinel140.FormatSql(StringTable.GetString(8087606), countCondition, InstanceHolder1442.ReplaceText(EscapeSqlLiteral(SingletonHolder070.GetValue(model)), StringTable.GetString(248), StringTable.GetString(190214)), EscapeSqlLiteral(SentinelPrimary067.GetValue(model))));
+            sqlConditionStrKey = SingletonHolder0104.ConcatText(sqlConditionStrKey, string.Format(StringTable.GetString(8087606), countCondition, InstanceHolder1442.ReplaceText(EscapeSqlLiteral(SingletonHolder070.GetValue(model)), StringTable.GetString(248), StringTable.GetString(190214)), EscapeSqlLiteral(SentinelPrimary067.GetValue(model))));
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey);
         }
 		 
@@ -48,17 +48,17 @@ namespace DBUtility.PhoneInterface
         public override DataTable LookBTypeNote(LookBTypeNoteRootObject m)
         {
             //返回结果集   
-            var dsr = SingletonHolder0573.CreateTable();
+            var dsr = new DataTable();
             var sqlConditionStr = "";
-            if ((SelfHolder037.ToBoolean(SingletonHolder0833.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(318256))
+            if ((string.IsNullOrEmpty(SingletonHolder0833.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(318256))
             {
-                sqlConditionStr = StringFormatter.BuildSelectSql(StringTable.GetString(4260960), EscapeSqlLiteral(SingletonHolder0833.GetValue(m)), StringTable.GetString(7386));
+                sqlConditionStr = string.Concat(StringTable.GetString(4260960), EscapeSqlLiteral(SingletonHolder0833.GetValue(m)), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(GildedBeacon.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(318260))
+            if ((string.IsNullOrEmpty(GildedBeacon.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(318260))
             {
                 sqlConditionStr = SingletonHolder28.AppendCondition(sqlConditionStr, StringTable.GetString(4261029), EscapeSqlLiteral(GildedBeacon.GetValue(m)), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(StaticHolder091.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(318264))
+            if ((string.IsNullOrEmpty(StaticHolder091.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(318264))
             {
                 string[] rangeParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(318268));
                 rangeParts[IntConstants.GetInt(318272)] = sqlConditionStr;
@@ -67,13 +67,13 @@ namespace DBUtility.PhoneInterface
                 rangeParts[IntConstants.GetInt(318284)] = StringTable.GetString(4261127);
                 rangeParts[IntConstants.GetInt(318288)] = EscapeSqlLiteral(KestrelQuarry.GetValue(m));
                 rangeParts[IntConstants.GetInt(318292)] = StringTable.GetString(7386);
-                sqlConditionStr = InstanceHolder0523.JoinStrings(rangeParts);
+                sqlConditionStr = string.Concat(rangeParts);
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0063.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(318296))
+            if ((string.IsNullOrEmpty(SingletonHolder0063.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(318296))
             {
                 sqlConditionStr = SingletonHolder28.AppendCondition(sqlConditionStr, StringTable.GetString(4261162), EscapeSqlLiteral(SingletonHolder0063.GetValue(m)), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0343.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(318300))
+            if ((string.IsNullOrEmpty(SingletonHolder0343.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(318300))
             {
                 sqlConditionStr = SingletonHolder28.AppendCondition(sqlConditionStr, StringTable.GetString(4261187), EscapeSqlLiteral(SingletonHolder0343.GetValue(m)), StringTable.GetString(7386));
             }
@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface
             strBTypeArr[IntConstants.GetInt(318312)] = StringTable.GetString(139170);
             if ((strBTypeArr.Contains(Marker058.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(318316))
             {
-                strBType = RiverAtlas.FormatSql(StringTable.GetString(4261260), Marker058.GetValue(m));
+                strBType = string.Format(StringTable.GetString(4261260), Marker058.GetValue(m));
             }
             var sqlParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(318320));
             sqlParts[IntConstants.GetInt(318324)] = StringTable.GetString(8090652);
@@ -91,7 +91,7 @@ namespace DBUtility.PhoneInterface
             sqlParts[IntConstants.GetInt(318332)] = StringTable.GetString(4263432);
             sqlParts[IntConstants.GetInt(318336)] = sqlConditionStr;
             sqlParts[IntConstants.GetInt(318340)] = StringTable.GetString(4263732);
-            var sqlok = InstanceHolder0523.JoinStrings(sqlParts);
+            var sqlok = string.Concat(sqlParts);
             return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sqlok, dsr);
         }
         /// <summary>
@@ -102,8 +102,8 @@ namespace DBUtility.PhoneInterface
             var conditionStr = "";
             var keyword = EscapeSqlLiteral(Condition);
             //返回结果集   
-            var dsr = SingletonHolder0573.CreateTable();
-            if (InternalHolder122.IsEqual(ConditionType, StringTable.GetString(4263783)))
+            var dsr = new DataTable();
+            if (string.Equals(ConditionType, StringTable.GetString(4263783)))
             {
                 string[] searchParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(318344));
                 searchParts[IntConstants.GetInt(318348)] = StringTable.GetString(8091840);
@@ -115,32 +115,32 @@ namespace DBUtility.PhoneInterface
                 searchParts[IntConstants.GetInt(318372)] = StringTable.GetString(8091991);
                 searchParts[IntConstants.GetInt(318376)] = keyword;
                 searchParts[IntConstants.GetInt(318380)] = StringTable.GetString(4263978);
-                conditionStr = InstanceHolder0523.JoinStrings(searchParts);
+                conditionStr = string.Concat(searchParts);
             }
-            else if (InternalHolder122.IsEqual(ConditionType, StringTable.GetString(4263993)))
+            else if (string.Equals(ConditionType, StringTable.GetString(4263993)))
             {
-                conditionStr = StringFormatter.BuildSelectSql(StringTable.GetString(8092052), keyword, StringTable.GetString(267125));
+                conditionStr = string.Concat(StringTable.GetString(8092052), keyword, StringTable.GetString(267125));
             }
-            else if (InternalHolder122.IsEqual(ConditionType, StringTable.GetString(229458)))
+            else if (string.Equals(ConditionType, StringTable.GetString(229458)))
             {
-                conditionStr = StringFormatter.BuildSelectSql(StringTable.GetString(8092101), keyword, StringTable.GetString(267125));
+                conditionStr = string.Concat(StringTable.GetString(8092101), keyword, StringTable.GetString(267125));
             }
-            else if (InternalHolder122.IsEqual(ConditionType, StringTable.GetString(229574)))
+            else if (string.Equals(ConditionType, StringTable.GetString(229574)))
             {
-                conditionStr = StringFormatter.BuildSelectSql(StringTable.GetString(8092154), keyword, StringTable.GetString(267125));
+                conditionStr = string.Concat(StringTable.GetString(8092154), keyword, StringTable.GetString(267125));
             }
-            else if (InternalHolder122.IsEqual(ConditionType, StringTable.GetString(4264155)))
+            else if (string.Equals(ConditionType, StringTable.GetString(4264155)))
             { 
-                conditionStr = StringFormatter.BuildSelectSql(StringTable.GetString(8092207), keyword, StringTable.GetString(267125));
+                conditionStr = string.Concat(StringTable.GetString(8092207), keyword, StringTable.GetString(267125));
             }
             //组合语句           
             string sqlFormat = StringTable.GetString(8092268);
-            DateTime dbCurTime = SingletonHolder0636.GetNow();
-            string strSql = SingletonSentinel140.FormatSql(sqlFormat, conditionStr, SingletonSentinel141.FormatDate(ref dbCurTime, StringTable.GetString(29762)), EscapeSqlLiteral(LoginID));
+            DateTime dbCurTime = DateTime.Now;
+            string strSql = string.Format(sqlFormat, conditionStr, SingletonSentinel141.FormatDate(ref dbCurTime, StringTable.GetString(29762)), EscapeSqlLiteral(LoginID));
             Dictionary<string, object> parameters = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.SetValue(parameters, StringTable.GetString(7267), IntConstants.GetInt(318384) != 0);
-            SingletonSentinel021.SetValue(parameters, StringTable.GetString(7292), CountNub * IntConstants.GetInt(318388));
-            SingletonSentinel021.SetValue(parameters, StringTable.GetString(7313), PageSize);
+            parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(318384) != 0);
+            parameters.Add(StringTable.GetString(7292), CountNub * IntConstants.GetInt(318388));
+            parameters.Add(StringTable.GetString(7313), PageSize);
 
             //返回数据集          
             return DataQueryExecutor.FillTable(InstanceHolder1363.GetDbHelper(DbName), strSql, dsr, parameters);
@@ -151,14 +151,14 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override DataTable GetBaiFangSaleReport(string DbName, string Btypeid, string BeginDate, string EndDate)
         {
-            StringBuilder strSql = MapleForge.CreateBuilder();
-            var dtVal = SingletonHolder0573.CreateTable();
-            Marker068.Append(strSql, StringTable.GetString(8101294));
-            Marker068.Append(strSql, StringTable.GetString(8101686));
-            Marker068.Append(strSql, StringTable.GetString(8101892));
-            Marker068.Append(strSql, StringTable.GetString(8101991));
-            Marker068.Append(strSql, StringTable.GetString(8102175));
-            Marker068.Append(strSql, StringTable.GetString(8102371));
+            StringBuilder strSql = new StringBuilder();
+            var dtVal = new DataTable();
+            strSql.Append(StringTable.GetString(8101294));
+            strSql.Append(StringTable.GetString(8101686));
+            strSql.Append(StringTable.GetString(8101892));
+            strSql.Append(StringTable.GetString(8101991));
+            strSql.Append(StringTable.GetString(8102175));
+            strSql.Append(StringTable.GetString(8102371));
             var whereParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(318392));
             whereParts[IntConstants.GetInt(318396)] = StringTable.GetString(8102575);
             whereParts[IntConstants.GetInt(318400)] = EscapeSqlLiteral(Btypeid);
@@ -167,10 +167,10 @@ namespace DBUtility.PhoneInterface
             whereParts[IntConstants.GetInt(318412)] = StringTable.GetString(5705259);
             whereParts[IntConstants.GetInt(318416)] = EscapeSqlLiteral(EndDate);
             whereParts[IntConstants.GetInt(318420)] = StringTable.GetString(496610);
-            Marker068.Append(strSql, InstanceHolder0523.JoinStrings(whereParts));
-            Marker068.Append(strSql, StringTable.GetString(8102646));
-            Marker068.Append(strSql, StringTable.GetString(8102826));
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql), dtVal);
+            strSql.Append(string.Concat(whereParts));
+            strSql.Append(StringTable.GetString(8102646));
+            strSql.Append(StringTable.GetString(8102826));
+            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), strSql.ToString(), dtVal);
         }
 
 		#endregion

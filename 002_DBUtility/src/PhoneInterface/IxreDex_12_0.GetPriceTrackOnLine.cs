@@ -18,22 +18,22 @@ namespace DBUtility.PhoneInterface
             string whereIn = "";
             PTypeID = EscapeSqlValue(PTypeID);
             BTypeID = EscapeSqlValue(BTypeID);
-            if (StaticHolder079.IsEqual(InstanceHolder0132.ToStringValue(EagerKeel.TrimValue(PTypeID)), ""))
+            if (string.Equals(PTypeID.Trim().ToString(), ""))
             {
                 try
                 {
                     char[] separator = CharArrayFactory.CreateArray(IntConstants.GetInt(315708));
                     separator[IntConstants.GetInt(315712)] = (char)IntConstants.GetInt(315716);
-                    string[] arrayPTypeID = SingletonHolder0142.Split(PTypeID, separator);
-                    if (StringArrayLength.GetLength(arrayPTypeID) == IntConstants.GetInt(315720))
+                    string[] arrayPTypeID = PTypeID.Split(separator);
+                    if (arrayPTypeID.Length == IntConstants.GetInt(315720))
                     {
-                        colName = StringFormatter.BuildSelectSql(StringTable.GetString(7931826), PTypeID, StringTable.GetString(7386));
-                        whereIn = StringFormatter.BuildSelectSql(StringTable.GetString(7931875), PTypeID, StringTable.GetString(7386));
+                        colName = string.Concat(StringTable.GetString(7931826), PTypeID, StringTable.GetString(7386));
+                        whereIn = string.Concat(StringTable.GetString(7931875), PTypeID, StringTable.GetString(7386));
                     }
                     else
                     {
-                        colName = StringFormatter.BuildSelectSql(StringTable.GetString(7931922), PTypeID, StringTable.GetString(88472));
-                        whereIn = StringFormatter.BuildSelectSql(StringTable.GetString(7931973), PTypeID, StringTable.GetString(88472));
+                        colName = string.Concat(StringTable.GetString(7931922), PTypeID, StringTable.GetString(88472));
+                        whereIn = string.Concat(StringTable.GetString(7931973), PTypeID, StringTable.GetString(88472));
                     }
                     if (colName.Contains((char)IntConstants.GetInt(315724)))
                     {
@@ -43,26 +43,26 @@ namespace DBUtility.PhoneInterface
                 }
                 catch
                 {
-                    colName = StringFormatter.BuildSelectSql(StringTable.GetString(7931826), PTypeID, StringTable.GetString(7386));
-                    whereIn = StringFormatter.BuildSelectSql(StringTable.GetString(7931875), PTypeID, StringTable.GetString(7386));
+                    colName = string.Concat(StringTable.GetString(7931826), PTypeID, StringTable.GetString(7386));
+                    whereIn = string.Concat(StringTable.GetString(7931875), PTypeID, StringTable.GetString(7386));
                 }
             }
-            if (StaticHolder079.IsEqual(InstanceHolder0132.ToStringValue(EagerKeel.TrimValue(BTypeID)), ""))
+            if (string.Equals(BTypeID.Trim().ToString(), ""))
             {
                 colName = SingletonHolder28.AppendCondition(colName, StringTable.GetString(7932024), BTypeID, StringTable.GetString(7386));
                 whereIn = SingletonHolder28.AppendCondition(whereIn, StringTable.GetString(7932071), BTypeID, StringTable.GetString(7386));
             }
             strSql = new StringBuilder();
             AppendPriceTrackParts(strSql, 7932118, 7932502, 7933068, 7933352, 7933638, 4106810, 4104695, 7933914, 7934168, 4106810, 7934374, 7934453, 7934532);
-            StaticHolder089.Append(strSql, SingletonHolder0104.FormatText(StringTable.GetString(7934625), colName));
+            strSql.Append(SingletonHolder0104.FormatText(StringTable.GetString(7934625), colName));
             AppendPriceTrackParts(strSql, 7934853, 7934936, 4105159, 7934453, 7934943);
-            StaticHolder089.Append(strSql, SingletonHolder0104.FormatText(StringTable.GetString(7935034), whereIn));
+            strSql.Append(SingletonHolder0104.FormatText(StringTable.GetString(7935034), whereIn));
             AppendPriceTrackParts(strSql, 7934853, 7934936, 7935260, 7935271, 7935443, 7935568, 7935579, 4104695);
-            StaticHolder089.Append(strSql, SingletonHolder0104.FormatText(StringTable.GetString(7935600), colName));
+            strSql.Append(SingletonHolder0104.FormatText(StringTable.GetString(7935600), colName));
             AppendPriceTrackParts(strSql, 7934853, 7935860, 7935579, 4104695);
-            StaticHolder089.Append(strSql, SingletonHolder0104.FormatText(StringTable.GetString(7936098), whereIn));
+            strSql.Append(SingletonHolder0104.FormatText(StringTable.GetString(7936098), whereIn));
             AppendPriceTrackParts(strSql, 7936360, 7936445, 7936675);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(315728));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(315728)];
         }
 
         private static string ReplaceMarkers(string text)
@@ -76,7 +76,7 @@ namespace DBUtility.PhoneInterface
         {
             foreach (int partId in partIds)
             {
-                StaticHolder089.Append(sql, StringTable.GetString(partId));
+                sql.Append(StringTable.GetString(partId));
             }
         }
 
@@ -95,25 +95,25 @@ namespace DBUtility.PhoneInterface
 
             string str = StringTable.GetString(735638);
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder1135.GetFirstFilter(UPback)) ? 1 : 0) == IntConstants.GetInt(315732))
+            if ((string.IsNullOrEmpty(SingletonHolder1135.GetFirstFilter(UPback)) ? 1 : 0) == IntConstants.GetInt(315732))
             {
                 str = SingletonHolder28.AppendCondition(str, StringTable.GetString(7936882), EscapeSqlValue(SingletonHolder1135.GetFirstFilter(UPback)), StringTable.GetString(7386));
             }
 
             string dateTime;
             DataTable result;
-            if ((SelfHolder037.ToBoolean(Token130.GetSecondFilter(UPback)) ? 1 : 0) == IntConstants.GetInt(315736))
+            if ((string.IsNullOrEmpty(Token130.GetSecondFilter(UPback)) ? 1 : 0) == IntConstants.GetInt(315736))
             {
                 string num = SingletonHolder047.BuildRangeValue(Token130.GetSecondFilter(UPback), SingletonHolder1074.GetDbName(UPback));
                 str = SingletonHolder28.AppendCondition(str, StringTable.GetString(7936919), num, StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0464.GetThirdFilter(UPback)) ? 1 : 0) == IntConstants.GetInt(315740))
+            if ((string.IsNullOrEmpty(SingletonHolder0464.GetThirdFilter(UPback)) ? 1 : 0) == IntConstants.GetInt(315740))
             {
                 str = SingletonHolder28.AppendCondition(str, StringTable.GetString(7936956), EscapeSqlValue(SingletonHolder0464.GetThirdFilter(UPback)), StringTable.GetString(7386));
             }
 
-            dateTime = RiverAtlas.FormatSql(StringTable.GetString(7936993), str);
-            result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), InstanceHolder0132.ToStringValue(dateTime))), IntConstants.GetInt(315744));
+            dateTime = string.Format(StringTable.GetString(7936993), str);
+            result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), dateTime.ToString()).Tables[IntConstants.GetInt(315744)];
 
             return result;
         }

@@ -19,7 +19,7 @@ namespace DBUtility.PhoneInterface
 			string strENum = string.Empty;
 			string strSQL = string.Empty;
 			string strERPKind = string.Empty;
-			if (StaticHolder079.IsEqual(SingletonHolder0923.Get(back), StringTable.GetString(38968)))
+			if (string.Equals(SingletonHolder0923.Get(back), StringTable.GetString(38968)))
 			{
 				SingletonHolder0344.ReportLogger(this, ProtectedHolder083.Get(back), SingletonHolder0923.Get(back));
 				strPNum = SingletonHolder1294.StructPurchase(this, PNum, StringTable.GetString(3813621), StringTable.GetString(4214362), SingletonHolder0923.Get(back));
@@ -29,7 +29,7 @@ namespace DBUtility.PhoneInterface
 			}
 			strERPKind = SingletonHolder28.AppendCondition(strPNum, strBNum, strENum, strTurnOver);
 			int ErrorCodeTemp = IntConstants.GetInt(316536);
-			if (InternalHolder122.IsEqual(EagerKeel.Normalize(SingletonHolder0166.Get(back)), ""))
+			if (string.Equals(SingletonHolder0166.Get(back).Trim(), ""))
 			{
 				SingletonHolder0814.Set(back, StringTable.GetString(38968));
 			}
@@ -41,7 +41,7 @@ namespace DBUtility.PhoneInterface
 			string strOrderNumCondition = string.Empty;
 			if (SelfHolder041.Get(back) == IntConstants.GetInt(316544))
 				strOrderNumCondition = StringTable.GetString(4221561);
-			string strRealTable = StringFormatter.BuildSelectSql(StringTable.GetString(5604198), SingletonHolder0116.ToStringFromRef(ref ErrorCodeTemp), StringTable.GetString(27700));
+			string strRealTable = string.Concat(StringTable.GetString(5604198), SingletonHolder0116.ToStringFromRef(ref ErrorCodeTemp), StringTable.GetString(27700));
 			string strChartContent = SingletonHolder272.Get(back);
 			string strChartSQL = SelfHolder0242.Get(back);
 			string strCostCenter = InstanceHolder0123.Get(back);
@@ -60,7 +60,7 @@ namespace DBUtility.PhoneInterface
 				X[IntConstants.GetInt(316576)] = StringTable.GetString(7995513);
 				X[IntConstants.GetInt(316580)] = strProjectValue;
 				X[IntConstants.GetInt(316584)] = StringTable.GetString(4221903);
-				strSQL = InstanceHolder0523.JoinStrings(X);
+				strSQL = string.Concat(X);
 				strRealTable = StringTable.GetString(4221914);
 				strChartContent = StringTable.GetString(27686);
 				strChartSQL = "";
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
 			ds[IntConstants.GetInt(316624)] = StringTable.GetString(7999791);
 			ds[IntConstants.GetInt(316628)] = strSQL;
 			ds[IntConstants.GetInt(316632)] = StringTable.GetString(8001065);
-			string newls7 = InstanceHolder0523.JoinStrings(ds);
+			string newls7 = string.Concat(ds);
 			object[] X2 = ObjectArrayFactory.CreateArray(IntConstants.GetInt(316636));
 			X2[IntConstants.GetInt(316640)] = GildedTether.Get(back);
 			X2[IntConstants.GetInt(316644)] = Marker132.Get(back);
@@ -91,8 +91,8 @@ namespace DBUtility.PhoneInterface
 			X2[IntConstants.GetInt(316660)] = strCompanyID;
 			X2[IntConstants.GetInt(316664)] = strProjectID;
 			X2[IntConstants.GetInt(316668)] = strOrderNumCondition;
-			string newls3 = SingletonSentinel039.BuildSql(newls7, X2);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder083.Get(back)), newls3)), IntConstants.GetInt(316672));
+			string newls3 = string.Format(newls7, X2);
+			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder083.Get(back)), newls3).Tables[IntConstants.GetInt(316672)];
 		}
 
 
@@ -102,7 +102,7 @@ namespace DBUtility.PhoneInterface
 			string strPNum = string.Empty;
 			string strBNum = string.Empty;
 			string strENum = string.Empty;
-			if (StaticHolder079.IsEqual(InstanceHolder0932.Get(back), StringTable.GetString(38968)))
+			if (string.Equals(InstanceHolder0932.Get(back), StringTable.GetString(38968)))
 			{
 			    SingletonHolder0344.ReportLogger(this, SingletonHolder1106.Get(back), InstanceHolder0932.Get(back));
     			strPNum = SingletonHolder1294.StructPurchase(this, PNum, StringTable.GetString(3813621), StringTable.GetString(8001217), InstanceHolder0932.Get(back));
@@ -112,7 +112,7 @@ namespace DBUtility.PhoneInterface
 		    }
 		    string strERPKind = SingletonHolder28.AppendCondition(strPNum, strBNum, strENum, strTurnOver);
             int ErrorCodeTemp = IntConstants.GetInt(316676);
-            if (InternalHolder122.IsEqual(EagerKeel.Normalize(InstanceHolder1423.Get(back)), ""))
+            if (string.Equals(InstanceHolder1423.Get(back).Trim(), ""))
             {
                 SingletonHolder097.Set(back, StringTable.GetString(38968));
             }
@@ -136,7 +136,7 @@ namespace DBUtility.PhoneInterface
 			ds[IntConstants.GetInt(316724)] = StringTable.GetString(8005768);
             ds[IntConstants.GetInt(316728)] = strOrderNumCondition;
 			ds[IntConstants.GetInt(316732)] = StringTable.GetString(8006018);
-			string newls7 = InstanceHolder0523.JoinStrings(ds);
+			string newls7 = string.Concat(ds);
 			object[] X = ObjectArrayFactory.CreateArray(IntConstants.GetInt(316736));
 			X[IntConstants.GetInt(316740)] = SingletonHolder0834.Get(back);
 			X[IntConstants.GetInt(316744)] = SingletonHolder116.Get(back);
@@ -145,8 +145,8 @@ namespace DBUtility.PhoneInterface
 			X[IntConstants.GetInt(316756)] = SentinelPrimary081.Get(back);
 			X[IntConstants.GetInt(316760)] = SingletonHolder1105.Get(back);
 			X[IntConstants.GetInt(316764)] = InstanceHolder1423.Get(back);
-			string newls3 = SingletonSentinel039.BuildSql(newls7, X);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1106.Get(back)), newls3)), IntConstants.GetInt(316768));
+			string newls3 = string.Format(newls7, X);
+			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1106.Get(back)), newls3).Tables[IntConstants.GetInt(316768)];
 		}
 
 	}

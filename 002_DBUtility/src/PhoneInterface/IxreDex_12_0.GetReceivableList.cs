@@ -23,12 +23,12 @@ namespace DBUtility.PhoneInterface
             DataTable dsJJ = SingletonHolder0686.GetCustomerAccountByTime(this, StaticHolder034.GetInUid(model), SelfHolder035.GetEffectiveDate(model), SingletonHolder0093.GetEndDate(model));
             if (dsJJ.Rows.Count > IntConstants.GetInt(315900))
             {
-                if (StaticHolder079.IsEqual(dsJJ.Rows[IntConstants.GetInt(315904)][IntConstants.GetInt(315908)].ToString(), ""))
+                if (string.Equals(dsJJ.Rows[IntConstants.GetInt(315904)][IntConstants.GetInt(315908)].ToString(), ""))
                 {
                     beforedata = SingletonSentinel083.ToDecimal(dsJJ.Rows[IntConstants.GetInt(315912)][IntConstants.GetInt(315916)].ToString());
                 }
             }
-            string sql = string.Format(StringFormatter.BuildSelectSql(StringTable.GetString(5790239), beforedata.ToString(), StringTable.GetString(7956229)), SqlText(Convert.ToString(SingletonHolder0093.GetEndDate(model))), Holder058.GetEffSql(model), SqlText(Convert.ToString(SelfHolder035.GetEffectiveDate(model))));
+            string sql = string.Format(string.Concat(StringTable.GetString(5790239), beforedata.ToString(), StringTable.GetString(7956229)), SqlText(Convert.ToString(SingletonHolder0093.GetEndDate(model))), Holder058.GetEffSql(model), SqlText(Convert.ToString(SelfHolder035.GetEffectiveDate(model))));
             return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(StaticHolder034.GetInUid(model)), sql, result);
 
         }
@@ -40,12 +40,12 @@ namespace DBUtility.PhoneInterface
             DataTable ds = SingletonHolder0686.GetCustomerAccountByTime(this, StaticHolder034.GetInUid(model), SelfHolder035.GetEffectiveDate(model), SingletonHolder0093.GetEndDate(model));
             if (ds.Rows.Count > IntConstants.GetInt(315920))
             {
-                if (StaticHolder079.IsEqual(ds.Rows[IntConstants.GetInt(315920)][IntConstants.GetInt(315924)].ToString(), ""))
+                if (string.Equals(ds.Rows[IntConstants.GetInt(315920)][IntConstants.GetInt(315924)].ToString(), ""))
                 {
                     beforedata = SingletonSentinel083.ToDecimal(ds.Rows[IntConstants.GetInt(315928)][IntConstants.GetInt(315932)].ToString());
                 }
             }
-            string sql = string.Format(StringFormatter.BuildSelectSql(StringTable.GetString(5790239), beforedata.ToString(), StringTable.GetString(7962977)), SqlText(Convert.ToString(SingletonHolder0093.GetEndDate(model))), Holder058.GetEffSql(model), SqlText(Convert.ToString(SelfHolder035.GetEffectiveDate(model))));
+            string sql = string.Format(string.Concat(StringTable.GetString(5790239), beforedata.ToString(), StringTable.GetString(7962977)), SqlText(Convert.ToString(SingletonHolder0093.GetEndDate(model))), Holder058.GetEffSql(model), SqlText(Convert.ToString(SelfHolder035.GetEffectiveDate(model))));
             return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(StaticHolder034.GetInUid(model)), sql, result);
         }
 
@@ -55,10 +55,10 @@ namespace DBUtility.PhoneInterface
             string stree = "";
             string w = "";
             string w2 = "";
-            if (StaticHolder079.IsEqual(EagerKeel.Normalize(ename), "全部"))
+            if (string.Equals(ename.Trim(), "全部"))
             {
-                w = StringFormatter.BuildSelectSql(StringTable.GetString(4180015), SqlText(ename), StringTable.GetString(8784));
-                w2 = StringFormatter.BuildSelectSql(StringTable.GetString(4180048), SqlText(ename), StringTable.GetString(7386));
+                w = string.Concat(StringTable.GetString(4180015), SqlText(ename), StringTable.GetString(8784));
+                w2 = string.Concat(StringTable.GetString(4180048), SqlText(ename), StringTable.GetString(7386));
             }
             string[] s = new string[IntConstants.GetInt(315936)];
             s[IntConstants.GetInt(315940)] = StringTable.GetString(7969535);
@@ -87,17 +87,17 @@ namespace DBUtility.PhoneInterface
             s[IntConstants.GetInt(315992)] = SqlText(ename);
             s[IntConstants.GetInt(315996)] = StringTable.GetString(7970974);
             string sh4 = string.Concat(s);
-            if (StaticHolder079.IsEqual(EagerKeel.Normalize(ename), "全部"))
+            if (string.Equals(ename.Trim(), "全部"))
             {
-                w = StringFormatter.BuildSelectSql(StringTable.GetString(4181479), SqlText(ename), StringTable.GetString(7386));
-                w2 = StringFormatter.BuildSelectSql(StringTable.GetString(4180048), SqlText(ename), StringTable.GetString(7386));
+                w = string.Concat(StringTable.GetString(4181479), SqlText(ename), StringTable.GetString(7386));
+                w2 = string.Concat(StringTable.GetString(4180048), SqlText(ename), StringTable.GetString(7386));
             }
 
             DataTable ds = new DataTable();
             ds = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), sh4, ds);
             if (ds.Rows.Count > IntConstants.GetInt(316000))
             {
-                if (StaticHolder079.IsEqual(ds.Rows[IntConstants.GetInt(316004)][IntConstants.GetInt(316008)].ToString(), ""))
+                if (string.Equals(ds.Rows[IntConstants.GetInt(316004)][IntConstants.GetInt(316008)].ToString(), ""))
                 {
                     string[] dim = new string[IntConstants.GetInt(316012)];
                     dim[IntConstants.GetInt(316016)] = StringTable.GetString(7971011);

@@ -14,22 +14,22 @@ namespace DBUtility.PhoneInterface
         {
             string strSql = string.Empty, strWhere = string.Empty, strOrderBy = string.Empty, strPLBH = string.Empty;
             string strOrder = SentinelPrimary017.GetValue(m);
-            if (InternalHolder122.IsEqual(strOrder, StringTable.GetString(913)))
+            if (string.Equals(strOrder, StringTable.GetString(913)))
                 strOrderBy = StringTable.GetString(5626927);
-            else if (InternalHolder122.IsEqual(strOrder, StringTable.GetString(71442)))
+            else if (string.Equals(strOrder, StringTable.GetString(71442)))
                 strOrderBy = StringTable.GetString(5627014);
-            else if (InternalHolder122.IsEqual(strOrder, StringTable.GetString(498496)))
+            else if (string.Equals(strOrder, StringTable.GetString(498496)))
                 strOrderBy = StringTable.GetString(5627113);
-            else if (InternalHolder122.IsEqual(strOrder, StringTable.GetString(4345)))
+            else if (string.Equals(strOrder, StringTable.GetString(4345)))
                 strOrderBy = StringTable.GetString(5627220);
-            else if (InternalHolder122.IsEqual(strOrder, StringTable.GetString(498601)))
+            else if (string.Equals(strOrder, StringTable.GetString(498601)))
                 strOrderBy = StringTable.GetString(5627339);
-            else if (InternalHolder122.IsEqual(strOrder, StringTable.GetString(4109)))
+            else if (string.Equals(strOrder, StringTable.GetString(4109)))
                 strOrderBy = StringTable.GetString(5627469);
             else
                 strOrderBy = StringTable.GetString(5627568);
 
-            if (StaticHolder079.IsEqual(Marker058.GetValue(m), StringTable.GetString(38968)))
+            if (string.Equals(Marker058.GetValue(m), StringTable.GetString(38968)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(m), Marker058.GetValue(m));
                 strPLBH = SingletonHolder0104.Concat(strPLBH, SingletonHolder1294.BuildCondition(this, PNum, StringTable.GetString(3813621), StringTable.GetString(3813630), Marker058.GetValue(m)));
@@ -46,34 +46,34 @@ namespace DBUtility.PhoneInterface
             dtm[IntConstants.GetInt(317300)] = StringTable.GetString(5613394);
             dtm[IntConstants.GetInt(317304)] = EscapeSqlValue(StaticHolder019.GetValue(m));
             dtm[IntConstants.GetInt(317308)] = StringTable.GetString(7386);
-            strWhere = InstanceHolder0523.JoinStrings(dtm);
+            strWhere = string.Concat(dtm);
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder812.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317312))
+            if ((string.IsNullOrEmpty(SingletonHolder812.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317312))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(8041132), EscapeSqlValue(SingletonHolder812.GetValue(m)), StringTable.GetString(267125));
             }
 
-            if (InternalHolder122.IsEqual(SaleNumberReader.GetValue(m), StringTable.GetString(5627674)))
+            if (string.Equals(SaleNumberReader.GetValue(m), StringTable.GetString(5627674)))
             {
                 strWhere = SingletonHolder0104.Concat(strWhere, StringTable.GetString(5627689));
             }
-            else if ((SelfHolder037.ToBoolean(SaleNumberReader.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317316))
+            else if ((string.IsNullOrEmpty(SaleNumberReader.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317316))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(3814080), EscapeSqlValue(SaleNumberReader.GetValue(m)), StringTable.GetString(267125));
             }
 
-            if (InternalHolder122.IsEqual(GildedWharf.GetValue(m), StringTable.GetString(5627674)))
+            if (string.Equals(GildedWharf.GetValue(m), StringTable.GetString(5627674)))
             {
                 strWhere = SingletonHolder0104.Concat(strWhere, StringTable.GetString(8041175));
             }
-            else if ((SelfHolder037.ToBoolean(GildedWharf.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317320))
+            else if ((string.IsNullOrEmpty(GildedWharf.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317320))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(8008978), EscapeSqlValue(GildedWharf.GetValue(m)), StringTable.GetString(267125));
             }
 
             strWhere = SingletonHolder0104.Concat(strWhere, SingletonHolder0865.BuildFilter(this, StringTable.GetString(4193916), InstanceHolder122.GetValue(m)));
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder1127.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317324))
+            if ((string.IsNullOrEmpty(SingletonHolder1127.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317324))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4194147), EscapeSqlValue(SingletonHolder1127.GetValue(m)), StringTable.GetString(267125));
             }
@@ -83,8 +83,8 @@ namespace DBUtility.PhoneInterface
                 strWhere = SingletonHolder0104.Concat(strWhere, StringTable.GetString(8041220));
             }
 
-            strSql = RiverAtlas.Combine(StringFormatter.BuildSelectSql(StringTable.GetString(8041305), strPLBH, StringTable.GetString(8043597)), SingletonHolder0104.Concat(strWhere, strOrderBy));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), strSql)), IntConstants.GetInt(317332));
+            strSql = string.Format(string.Concat(StringTable.GetString(8041305), strPLBH, StringTable.GetString(8043597)), SingletonHolder0104.Concat(strWhere, strOrderBy));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), strSql).Tables[IntConstants.GetInt(317332)];
         }
 
         public DataTable GetKwStockAreaReport(string DbName, string SortID, string KTypeID_, string PTypeID_, string STypeID_, string KNum,

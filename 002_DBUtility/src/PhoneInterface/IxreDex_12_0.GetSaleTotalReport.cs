@@ -14,7 +14,7 @@ namespace DBUtility.PhoneInterface
         /// <returns>汇总结果表</returns>
         public override DataTable GetSaleTotalReport(GetStockARTotalReport m)
         {
-            StringBuilder sqd = MapleForge.CreateBuilder();
+            StringBuilder sqd = new StringBuilder();
             string StockID = string.Empty;
             string[] parts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(316772));
             parts[IntConstants.GetInt(316776)] = StringTable.GetString(5631900);
@@ -22,29 +22,29 @@ namespace DBUtility.PhoneInterface
             parts[IntConstants.GetInt(316784)] = StringTable.GetString(5631933);
             parts[IntConstants.GetInt(316788)] = EscapeSqlText(SelfHolder0922.GetValue(m));
             parts[IntConstants.GetInt(316792)] = StringTable.GetString(1928);
-            StockID = InstanceHolder0523.JoinStrings(parts);
+            StockID = string.Concat(parts);
             StockID = SingletonHolder0104.Concat(StockID, SingletonHolder0865.BuildCondition(this, StringTable.GetString(4193916), InstanceHolder65.GetValue(m)));
-            StaticHolder089.Append(sqd, StringTable.GetString(8006160));
-            StaticHolder089.Append(sqd, StringTable.GetString(5632136));
-            StaticHolder089.Append(sqd, StringTable.GetString(5632259));
-            StaticHolder089.Append(sqd, StringTable.GetString(5632409));
-            StaticHolder089.Append(sqd, StringTable.GetString(8006324));
-            StaticHolder089.Append(sqd, StringTable.GetString(8006476));
-            StaticHolder089.Append(sqd, StringTable.GetString(8006644));
-            StaticHolder089.Append(sqd, StringTable.GetString(8006896));
-            StaticHolder089.Append(sqd, StringTable.GetString(8007152));
-            StaticHolder089.Append(sqd, StringTable.GetString(8007328));
-            StaticHolder089.Append(sqd, StringFormatter.BuildSelectSql(StringTable.GetString(11311), StockID, StringTable.GetString(8007498)));
-            StaticHolder089.Append(sqd, StringTable.GetString(5633645));
-            StaticHolder089.Append(sqd, StringTable.GetString(5633672));
-            StaticHolder089.Append(sqd, StringTable.GetString(8007545));
-            StaticHolder089.Append(sqd, SingletonHolder0104.Concat(StringTable.GetString(8008163), StockID));
-            StaticHolder089.Append(sqd, StringTable.GetString(5634145));
-            StaticHolder089.Append(sqd, StringTable.GetString(8008246));
-            StaticHolder089.Append(sqd, StringTable.GetString(8008321));
-            StaticHolder089.Append(sqd, SingletonHolder0104.Concat(StringTable.GetString(8008829), StockID));
-            StaticHolder089.Append(sqd, StringTable.GetString(5634545));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1426.GetValue(m)), InstanceHolder0132.ToStringValue(sqd))), IntConstants.GetInt(316796));
+            sqd.Append(StringTable.GetString(8006160));
+            sqd.Append(StringTable.GetString(5632136));
+            sqd.Append(StringTable.GetString(5632259));
+            sqd.Append(StringTable.GetString(5632409));
+            sqd.Append(StringTable.GetString(8006324));
+            sqd.Append(StringTable.GetString(8006476));
+            sqd.Append(StringTable.GetString(8006644));
+            sqd.Append(StringTable.GetString(8006896));
+            sqd.Append(StringTable.GetString(8007152));
+            sqd.Append(StringTable.GetString(8007328));
+            sqd.Append(string.Concat(StringTable.GetString(11311), StockID, StringTable.GetString(8007498)));
+            sqd.Append(StringTable.GetString(5633645));
+            sqd.Append(StringTable.GetString(5633672));
+            sqd.Append(StringTable.GetString(8007545));
+            sqd.Append(SingletonHolder0104.Concat(StringTable.GetString(8008163), StockID));
+            sqd.Append(StringTable.GetString(5634145));
+            sqd.Append(StringTable.GetString(8008246));
+            sqd.Append(StringTable.GetString(8008321));
+            sqd.Append(SingletonHolder0104.Concat(StringTable.GetString(8008829), StockID));
+            sqd.Append(StringTable.GetString(5634545));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1426.GetValue(m)), sqd.ToString()).Tables[IntConstants.GetInt(316796)];
         }
 
         /// <summary>
@@ -64,16 +64,16 @@ namespace DBUtility.PhoneInterface
             string eaa = string.Empty;
             string eds = string.Empty;
             int count = IntConstants.GetInt(316980);
-            if ((SelfHolder037.ToBoolean(SingletonHolder0506.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(316984))
+            if ((string.IsNullOrEmpty(SingletonHolder0506.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(316984))
             {
                 string orderType = SingletonHolder0506.GetValue(m);
-                if (InternalHolder122.IsEqual(orderType, StringTable.GetString(9630)))
+                if (string.Equals(orderType, StringTable.GetString(9630)))
                     order = StringTable.GetString(4387927);
-                else if (InternalHolder122.IsEqual(orderType, StringTable.GetString(230591)))
+                else if (string.Equals(orderType, StringTable.GetString(230591)))
                     order = StringTable.GetString(4387956);
-                else if (InternalHolder122.IsEqual(orderType, StringTable.GetString(4387903)))
+                else if (string.Equals(orderType, StringTable.GetString(4387903)))
                     order = StringTable.GetString(4387989);
-                else if (InternalHolder122.IsEqual(orderType, StringTable.GetString(4387914)))
+                else if (string.Equals(orderType, StringTable.GetString(4387914)))
                     order = StringTable.GetString(4388022);
                 else
                     order = StringTable.GetString(8016036);
@@ -83,14 +83,14 @@ namespace DBUtility.PhoneInterface
                 order = StringTable.GetString(8016036);
             }
 
-            if ((SelfHolder037.ToBoolean(ReportFieldReader.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(316988))
+            if ((string.IsNullOrEmpty(ReportFieldReader.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(316988))
             {
                 if (SingletonHolder0856.AreEqual(ReportFieldReader.GetValue(m), StringTable.GetString(70850)))
                     order = SingletonHolder0104.Concat(order, StringTable.GetString(4388096));
                 else
                     order = SingletonHolder0104.Concat(order, StringTable.GetString(4388109));
             }
-            if (StaticHolder079.IsEqual(Marker058.GetValue(m), StringTable.GetString(38968)))
+            if (string.Equals(Marker058.GetValue(m), StringTable.GetString(38968)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(m), Marker058.GetValue(m));
                 eaa = SingletonHolder1294.BuildFilter(this, BNum, StringTable.GetString(3813691), StringTable.GetString(8016075), Marker058.GetValue(m));
@@ -104,7 +104,7 @@ namespace DBUtility.PhoneInterface
                 ns[IntConstants.GetInt(317004)] = eds;
                 ns[IntConstants.GetInt(317008)] = eda;
                 ns[IntConstants.GetInt(317012)] = edo;
-                addWhere = InstanceHolder0523.JoinStrings(ns);
+                addWhere = string.Concat(ns);
             }
 
             StockID = StringTable.GetString(8016125);
@@ -115,12 +115,12 @@ namespace DBUtility.PhoneInterface
             cts[IntConstants.GetInt(317032)] = StringTable.GetString(5613394);
             cts[IntConstants.GetInt(317036)] = EscapeSqlText(SingletonHolder0576.GetValue(m));
             cts[IntConstants.GetInt(317040)] = StringTable.GetString(1928);
-            StockID = InstanceHolder0523.JoinStrings(cts);
+            StockID = string.Concat(cts);
             StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016218), EscapeSqlText(SingletonHolder1482.GetValue(m)), StringTable.GetString(47756));
             StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(4194147), EscapeSqlText(SingletonHolder1246.GetValue(m)), StringTable.GetString(47756));
             StockID = SingletonHolder0104.Concat(StockID, SingletonHolder0865.BuildCondition(this, StringTable.GetString(8016267), SingletonHolder1098.GetValue(m)));
             StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016292), EscapeSqlText(StaticHolder025.GetValue(m)), StringTable.GetString(47756));
-            if ((!StaticHolder079.IsEqual(InstanceHolder061.GetValue(m), StringTable.GetString(38968)) ? IntConstants.GetInt(317048) : ((SelfHolder037.ToBoolean(InstanceHolder061.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317044) ? 1 : 0)) != 0)
+            if ((!string.Equals(InstanceHolder061.GetValue(m), StringTable.GetString(38968)) ? IntConstants.GetInt(317048) : ((string.IsNullOrEmpty(InstanceHolder061.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317044) ? 1 : 0)) != 0)
             {
                 count = InstanceHolder029.ToInt(InstanceHolder061.GetValue(m)) + IntConstants.GetInt(317052);
                 StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016339), InstanceHolder061.GetValue(m), StringTable.GetString(47756));
@@ -139,13 +139,13 @@ namespace DBUtility.PhoneInterface
             dra[IntConstants.GetInt(317072)] = StringTable.GetString(8021483);
             dra[IntConstants.GetInt(317076)] = InstanceHolder061.GetValue(m);
             dra[IntConstants.GetInt(317080)] = StringTable.GetString(8021520);
-            sqld = SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(dra), addWhere, StockID, count);
-            if (InternalHolder122.IsEqual(InstanceHolder061.GetValue(m), StringTable.GetString(38968)))
+            sqld = string.Format(string.Concat(dra), addWhere, StockID, count);
+            if (string.Equals(InstanceHolder061.GetValue(m), StringTable.GetString(38968)))
             {
-                sqld = SingletonHolder0104.Concat(sqld, DefaultHolder44.Format(StringTable.GetString(8021565), addWhere, StockID));
+                sqld = SingletonHolder0104.Concat(sqld, string.Format(StringTable.GetString(8021565), addWhere, StockID));
             }
-            sqld = SingletonSentinel039.BuildSql(SingletonHolder28.AppendCondition(StringTable.GetString(8025769), sqld, StringTable.GetString(515425), order), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(317084)));
-            DataTable qtable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqld)), IntConstants.GetInt(317088));
+            sqld = string.Format(SingletonHolder28.AppendCondition(StringTable.GetString(8025769), sqld, StringTable.GetString(515425), order), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(317084)));
+            DataTable qtable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqld).Tables[IntConstants.GetInt(317088)];
             return qtable;
         }
     }

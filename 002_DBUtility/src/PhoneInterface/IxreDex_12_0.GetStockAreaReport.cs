@@ -19,48 +19,48 @@ namespace DBUtility.PhoneInterface
             string userFilter = string.Empty;
             string userSetting = string.Empty;
             string billType = InstanceHolder95.GetValue(m);
-            if (InternalHolder122.IsEqual(billType, StringTable.GetString(913)))
+            if (string.Equals(billType, StringTable.GetString(913)))
             {
                 typeWhere = StringTable.GetString(4387927);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(71442)))
+            else if (string.Equals(billType, StringTable.GetString(71442)))
             {
                 typeWhere = StringTable.GetString(8056811);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(498496)))
+            else if (string.Equals(billType, StringTable.GetString(498496)))
             {
                 typeWhere = StringTable.GetString(8056848);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(4345)))
+            else if (string.Equals(billType, StringTable.GetString(4345)))
             {
                 typeWhere = StringTable.GetString(8056881);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(498601)))
+            else if (string.Equals(billType, StringTable.GetString(498601)))
             {
                 typeWhere = StringTable.GetString(8056922);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(4109)))
+            else if (string.Equals(billType, StringTable.GetString(4109)))
             {
                 typeWhere = StringTable.GetString(8056989);
             }
 
             bool isChecked = DeltaVault.Check(SingletonHolder1074.GetDbName(m), Marker058.GetUserId(m));
-            if ((!StaticHolder079.IsEqual(Marker058.GetUserId(m), StringTable.GetString(38968))
+            if ((!string.Equals(Marker058.GetUserId(m), StringTable.GetString(38968))
                     ? IntConstants.GetInt(317628)
                     : ((isChecked ? 1 : 0) == IntConstants.GetInt(317624) ? 1 : 0)) != 0)
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetDbName(m), Marker058.GetUserId(m));
                 userFilter = SingletonHolder1294.GetUserFilter(this, KNum, StringTable.GetString(3813549), StringTable.GetString(8057064), Marker058.GetUserId(m));
-                if (InternalHolder122.IsEqual(SingletonHolder0634.GetValue(m), StringTable.GetString(913)))
+                if (string.Equals(SingletonHolder0634.GetValue(m), StringTable.GetString(913)))
                 {
                     userSetting = InstanceHolder121.GetUserSetting(SingletonHolder1074.GetDbName(m), Marker058.GetUserId(m));
                     bool flag = Marker013.Check(SingletonHolder1074.GetDbName(m));
                     if ((flag ? 1 : 0) == IntConstants.GetInt(317632))
                     {
-                        if ((SelfHolder037.ToBoolean(userSetting) ? 1 : 0) == IntConstants.GetInt(317636))
+                        if ((string.IsNullOrEmpty(userSetting) ? 1 : 0) == IntConstants.GetInt(317636))
                         {
                             userFilter = "";
-                            sqlWhere = StringFormatter.BuildSelectSql(StringTable.GetString(8057085),
+                            sqlWhere = string.Concat(StringTable.GetString(8057085),
                                 InstanceHolder1442.Replace(userSetting, StringTable.GetString(248), StringTable.GetString(190214)),
                                 StringTable.GetString(90400));
                         }
@@ -68,10 +68,10 @@ namespace DBUtility.PhoneInterface
                 }
             }
 
-            if ((SelfHolder037.ToBoolean(StaticHolder145.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317640))
+            if ((string.IsNullOrEmpty(StaticHolder145.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317640))
             {
                 tableName = StringTable.GetString(8057128);
-                joinSql = StringFormatter.BuildSelectSql(StringTable.GetString(8057171), StaticHolder145.GetValue(m), StringTable.GetString(7386));
+                joinSql = string.Concat(StringTable.GetString(8057171), StaticHolder145.GetValue(m), StringTable.GetString(7386));
             }
 
             sqlWhere = SingletonHolder0104.Concat(sqlWhere,
@@ -82,32 +82,24 @@ namespace DBUtility.PhoneInterface
             parts[IntConstants.GetInt(317656)] = StringTable.GetString(8058987);
             parts[IntConstants.GetInt(317660)] = userFilter;
             parts[IntConstants.GetInt(317664)] = StringTable.GetString(8059425);
-            string template = InstanceHolder0523.JoinStrings(parts);
+            string template = string.Concat(parts);
             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(317668));
             args[IntConstants.GetInt(317672)] = tableName;
             args[IntConstants.GetInt(317676)] = joinSql;
             args[IntConstants.GetInt(317680)] = InstanceHolder071.GetValue(m);
             args[IntConstants.GetInt(317684)] = SingletonHolder0104.Concat(sqlWhere, typeWhere);
-            sql = SingletonSentinel039.BuildSql(template, args);
+            sql = string.Format(template, args);
             string dataSql = SingletonHolder0104.Concat(sql, StringTable.GetString(4138953));
             string totalSql = SingletonHolder0104.Concat(sql,
-                SingletonSentinel039.BuildSql(StringTable.GetString(8060823), ObjectArrayFactory.CreateArray(IntConstants.GetInt(317688))));
-            DataTable totalTable = Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(
-                    SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), totalSql)),
-                IntConstants.GetInt(317692));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(totalTable)) > IntConstants.GetInt(317696))
+                string.Format(StringTable.GetString(8060823), ObjectArrayFactory.CreateArray(IntConstants.GetInt(317688))));
+            DataTable totalTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), totalSql).Tables[IntConstants.GetInt(317692)];
+            if (totalTable.Rows.Count > IntConstants.GetInt(317696))
             {
-                SumAuxUnitQty = InstanceHolder0132.ToStringValue(
-                    Token079.GetColumnValue(
-                        RowAccessor.GetRow(GraniteHaven.GetRows(totalTable), IntConstants.GetInt(317700)),
-                        StringTable.GetString(4139638)));
+                SumAuxUnitQty = totalTable.Rows[IntConstants.GetInt(317700)][StringTable.GetString(4139638)].ToString(
+);
             }
 
-            return Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(
-                    SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), dataSql)),
-                IntConstants.GetInt(317704));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), dataSql).Tables[IntConstants.GetInt(317704)];
         }
 
         /// <summary>
@@ -118,22 +110,22 @@ namespace DBUtility.PhoneInterface
             string sql = string.Empty;
             string ndate = string.Empty;
             string wdate = string.Empty;
-            DataTable returnDT = SingletonHolder0573.CreateTable();
+            DataTable returnDT = new DataTable();
             SqlParameter[] pars;
             string stockType = SelfHolder0702.GetValue(m);
-            if (InternalHolder122.IsEqual(stockType, StringTable.GetString(913)))
+            if (string.Equals(stockType, StringTable.GetString(913)))
             {
                 ndate = StringTable.GetString(4139796);
             }
-            else if (InternalHolder122.IsEqual(stockType, StringTable.GetString(71442)))
+            else if (string.Equals(stockType, StringTable.GetString(71442)))
             {
                 ndate = StringTable.GetString(4139837);
             }
-            else if (InternalHolder122.IsEqual(stockType, StringTable.GetString(498601)))
+            else if (string.Equals(stockType, StringTable.GetString(498601)))
             {
                 ndate = StringTable.GetString(4139868);
             }
-            else if (InternalHolder122.IsEqual(stockType, StringTable.GetString(4109)))
+            else if (string.Equals(stockType, StringTable.GetString(4109)))
             {
                 ndate = StringTable.GetString(4139919);
             }
@@ -142,48 +134,42 @@ namespace DBUtility.PhoneInterface
                 ndate = StringTable.GetString(8062317);
             }
 
-            if (StaticHolder079.IsEqual(Marker058.GetUserId(m), StringTable.GetString(139170)))
+            if (string.Equals(Marker058.GetUserId(m), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetDbName(m), Marker058.GetUserId(m));
                 wdate = SingletonHolder0104.Concat(wdate,
                     SingletonHolder1294.GetUserFilter(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4139771), Marker058.GetUserId(m)));
             }
 
-            sql = SingletonSentinel039.BuildSql(StringTable.GetString(8062364), ObjectArrayFactory.CreateArray(IntConstants.GetInt(317708)));
+            sql = string.Format(StringTable.GetString(8062364), ObjectArrayFactory.CreateArray(IntConstants.GetInt(317708)));
             SqlParameter[] para = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(317712));
-            para[IntConstants.GetInt(317716)] = SingletonSentinel126.CreateParameter(StringTable.GetString(8067764), InstanceHolder1243.GetValue(m));
-            para[IntConstants.GetInt(317720)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4367715), InstanceHolder0442.GetValue(m));
-            para[IntConstants.GetInt(317724)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378325), InstanceHolder62.GetValue(m));
+            para[IntConstants.GetInt(317716)] = new SqlParameter(StringTable.GetString(8067764), InstanceHolder1243.GetValue(m));
+            para[IntConstants.GetInt(317720)] = new SqlParameter(StringTable.GetString(4367715), InstanceHolder0442.GetValue(m));
+            para[IntConstants.GetInt(317724)] = new SqlParameter(StringTable.GetString(4378325), InstanceHolder62.GetValue(m));
             pars = para;
-            returnDT = Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(
-                    QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sql, pars)),
-                IntConstants.GetInt(317728));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(returnDT)) > IntConstants.GetInt(317732))
+            returnDT = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sql, pars).Tables[IntConstants.GetInt(317728)];
+            if (returnDT.Rows.Count > IntConstants.GetInt(317732))
             {
-                BeforeData = InstanceHolder0132.ToStringValue(
-                    SingletonHolder0414.GetItem(
-                        RowAccessor.GetRow(GraniteHaven.GetRows(returnDT), IntConstants.GetInt(317736)),
-                        IntConstants.GetInt(317740)));
+                BeforeData = SingletonHolder0414.GetItem(
+                        returnDT.Rows[IntConstants.GetInt(317736)],
+                        IntConstants.GetInt(317740)).ToString(
+);
             }
 
-            sql = RiverAtlas.Format(SingletonHolder0104.Concat(StringTable.GetString(8067787), ndate), wdate);
+            sql = string.Format(SingletonHolder0104.Concat(StringTable.GetString(8067787), ndate), wdate);
             SqlParameter[] parameters = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(317744));
-            parameters[IntConstants.GetInt(317748)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4139665), InstanceHolder1243.GetValue(m));
-            parameters[IntConstants.GetInt(317752)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4139686), SingletonHolder1124.GetValue(m));
-            parameters[IntConstants.GetInt(317756)] = SingletonSentinel126.CreateParameter(StringTable.GetString(1221471),
+            parameters[IntConstants.GetInt(317748)] = new SqlParameter(StringTable.GetString(4139665), InstanceHolder1243.GetValue(m));
+            parameters[IntConstants.GetInt(317752)] = new SqlParameter(StringTable.GetString(4139686), SingletonHolder1124.GetValue(m));
+            parameters[IntConstants.GetInt(317756)] = new SqlParameter(StringTable.GetString(1221471),
                 SingletonHolder0104.Concat(Holder054.GetValue(m), StringTable.GetString(27686)));
-            parameters[IntConstants.GetInt(317760)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378308),
+            parameters[IntConstants.GetInt(317760)] = new SqlParameter(StringTable.GetString(4378308),
                 SingletonHolder0104.Concat(SentinelPrimary052.GetValue(m), StringTable.GetString(27686)));
-            parameters[IntConstants.GetInt(317764)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4367715),
+            parameters[IntConstants.GetInt(317764)] = new SqlParameter(StringTable.GetString(4367715),
                 SingletonHolder0104.Concat(InstanceHolder0442.GetValue(m), StringTable.GetString(27686)));
-            parameters[IntConstants.GetInt(317768)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378325),
+            parameters[IntConstants.GetInt(317768)] = new SqlParameter(StringTable.GetString(4378325),
                 SingletonHolder0104.Concat(InstanceHolder62.GetValue(m), StringTable.GetString(27686)));
             pars = parameters;
-            return Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(
-                    QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sql, pars)),
-                IntConstants.GetInt(317772));
+            return QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sql, pars).Tables[IntConstants.GetInt(317772)];
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace DBUtility.PhoneInterface
         {
             string sql = string.Empty;
             string whereSql = string.Empty;
-            if ((SelfHolder037.ToBoolean(InstanceHolder144.Get(m)) ? 1 : 0) == IntConstants.GetInt(324608))
+            if ((string.IsNullOrEmpty(InstanceHolder144.Get(m)) ? 1 : 0) == IntConstants.GetInt(324608))
             {
                 string[] conditionValues = StringArrayFactory.CreateArray(IntConstants.GetInt(324612));
                 conditionValues[IntConstants.GetInt(324616)] = StringTable.GetString(5962049);
@@ -26,44 +26,44 @@ namespace DBUtility.PhoneInterface
                 conditionValues[IntConstants.GetInt(324624)] = StringTable.GetString(47559);
                 conditionValues[IntConstants.GetInt(324628)] = EscapeSqlLiteral(BillDetailReader.Get(m));
                 conditionValues[IntConstants.GetInt(324632)] = StringTable.GetString(7386);
-                whereSql = InstanceHolder0523.JoinStrings(conditionValues);
+                whereSql = string.Concat(conditionValues);
             }
-            if ((SelfHolder037.ToBoolean(InstanceHolder1162.Get(m)) ? 1 : 0) == IntConstants.GetInt(324636))
+            if ((string.IsNullOrEmpty(InstanceHolder1162.Get(m)) ? 1 : 0) == IntConstants.GetInt(324636))
             {
                 whereSql = SingletonHolder28.AppendCondition(whereSql, StringTable.GetString(4673730), EscapeSqlLiteral(InstanceHolder1162.Get(m)), StringTable.GetString(47756));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0453.Get(m)) ? 1 : 0) == IntConstants.GetInt(324640))
+            if ((string.IsNullOrEmpty(SingletonHolder0453.Get(m)) ? 1 : 0) == IntConstants.GetInt(324640))
             {
                 whereSql = SingletonHolder28.AppendCondition(whereSql, StringTable.GetString(4673779), EscapeSqlLiteral(SingletonHolder0453.Get(m)), StringTable.GetString(47756));
             }
-            if ((SelfHolder037.ToBoolean(DeliveryReader.Get(m)) ? 1 : 0) == IntConstants.GetInt(324644))
+            if ((string.IsNullOrEmpty(DeliveryReader.Get(m)) ? 1 : 0) == IntConstants.GetInt(324644))
             {
                 whereSql = SingletonHolder28.AppendCondition(whereSql, StringTable.GetString(5344528), EscapeSqlLiteral(DeliveryReader.Get(m)), StringTable.GetString(47756));
             }
-            if (InternalHolder122.IsEqual(SelfHolder048.Get(m), StringTable.GetString(913)))
+            if (string.Equals(SelfHolder048.Get(m), StringTable.GetString(913)))
             {
                 whereSql = SingletonHolder0104.Concat(whereSql, StringTable.GetString(4673881));
             }
             else
             {
-                if (InternalHolder122.IsEqual(SelfHolder048.Get(m), StringTable.GetString(71442)))
+                if (string.Equals(SelfHolder048.Get(m), StringTable.GetString(71442)))
                 {
                     whereSql = SingletonHolder0104.Concat(whereSql, StringTable.GetString(4673936));
                 }
-                if ((SelfHolder037.ToBoolean(SelfHolder0792.Get(m)) ? 1 : 0) == IntConstants.GetInt(324648))
+                if ((string.IsNullOrEmpty(SelfHolder0792.Get(m)) ? 1 : 0) == IntConstants.GetInt(324648))
                 {
                     whereSql = SingletonHolder28.AppendCondition(whereSql, StringTable.GetString(4673999), EscapeSqlLiteral(SelfHolder0792.Get(m)), StringTable.GetString(267125));
                 }
             }
-            if (InternalHolder122.IsEqual(Holder100.Get(m), StringTable.GetString(913)))
+            if (string.Equals(Holder100.Get(m), StringTable.GetString(913)))
             {
                 whereSql = SingletonHolder0104.Concat(whereSql, StringTable.GetString(4674050));
             }
-            else if (InternalHolder122.IsEqual(Holder100.Get(m), StringTable.GetString(71442)))
+            else if (string.Equals(Holder100.Get(m), StringTable.GetString(71442)))
             {
                 whereSql = SingletonHolder0104.Concat(whereSql, StringTable.GetString(4674095));
             }
-            if (InternalHolder122.IsEqual(SingletonHolder0653.Normalize(StaticHolder134.Get(m)), StringTable.GetString(4672334)))
+            if (string.Equals(StaticHolder134.Get(m).ToString(), StringTable.GetString(4672334)))
             {
                 sql = SingletonHolder0104.Concat(StringTable.GetString(8404348), whereSql);
             }
@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
             {
                 sql = SingletonHolder0104.Concat(StringTable.GetString(8407540), whereSql);
             }
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(m)), sql)), IntConstants.GetInt(324652));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(m)), sql).Tables[IntConstants.GetInt(324652)];
         }
 
         /// <summary>
@@ -87,9 +87,9 @@ namespace DBUtility.PhoneInterface
             string columnBillType = StringTable.GetString(5968428);
             string sCommand = string.Empty;
 
-            DataTable dtState = SingletonHolder0573.CreateTable();
+            DataTable dtState = new DataTable();
 
-            if (InternalHolder122.IsEqual(SingletonHolder0653.Normalize(BillType), StringTable.GetString(4672334)))
+            if (string.Equals(BillType.ToString(), StringTable.GetString(4672334)))
             {
                 BillId = StringTable.GetString(4075);
                 columnBillType = StringTable.GetString(5968441);
@@ -101,13 +101,13 @@ namespace DBUtility.PhoneInterface
             sqlValues[IntConstants.GetInt(324664)] = columnBillType;
             sqlValues[IntConstants.GetInt(324668)] = BillId;
             sqlValues[IntConstants.GetInt(324672)] = EscapeSqlLiteral(BillCode);
-            sCommand = SingletonSentinel039.BuildSql(sqlFormat, sqlValues);
+            sCommand = string.Format(sqlFormat, sqlValues);
 
-            dtState = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sCommand)), IntConstants.GetInt(324676));
+            dtState = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sCommand).Tables[IntConstants.GetInt(324676)];
 
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtState)) > IntConstants.GetInt(324680))
+            if (dtState.Rows.Count > IntConstants.GetInt(324680))
             {
-                return InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dtState), IntConstants.GetInt(324684)), IntConstants.GetInt(324688)));
+                return SingletonHolder0414.GetItem(dtState.Rows[IntConstants.GetInt(324684)], IntConstants.GetInt(324688)).ToString();
             }
             else
                 return StringHolder.Empty;

@@ -15,11 +15,11 @@ namespace DBUtility.PhoneInterface
             string _where = "";
             StringBuilder strSql = new StringBuilder();
 
-            if (!Support.StaticHolder079.IsEqual(PTypeid.ToString().Trim(), ""))
+            if (!string.Equals(PTypeid.ToString().Trim(), ""))
             {
                 _where = _where + (("when pti.number not like '%,%' and pt.shortnumber like '" + ("%") + EscapeSqlValue(PTypeid) + ("%'")));
             }
-            if (!Support.StaticHolder079.IsEqual(KTypeid.ToString().Trim(), ""))
+            if (!string.Equals(KTypeid.ToString().Trim(), ""))
             {
                 _where = _where + (("when pti.number not like '%,%' and st.shortNumber like '" + ("%") + EscapeSqlValue(KTypeid) + ("%'")));
             }
@@ -97,7 +97,7 @@ namespace DBUtility.PhoneInterface
         {
             DataTable dt = new DataTable();
             string _where = "";
-            if (!Support.StaticHolder079.IsEqual(model.CkNo, "-1"))
+            if (!string.Equals(model.CkNo, "-1"))
             {
 
                 SelectCKId(model.Dbconstr, model.CkNo);
@@ -135,7 +135,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable BillHeadGetPTypeBySerial(BillHeadGetPTypeBySerialRootObject m)
         {
             StringBuilder where = new StringBuilder();
-            if (Support.InternalHolder122.IsEqual(m.BillTypeId, "36000"))
+            if (string.Equals(m.BillTypeId, "36000"))
                 {
                     where.Append((("and pt.PNumber  in(select PNumber from icstkbilldetail as idt where ((idt.StkBillTypeID='880007' and idt.QTY>0)")
                       + (("or (idt.StkBillTypeID='880029' and idt.QTY>0) ")
@@ -143,7 +143,7 @@ namespace DBUtility.PhoneInterface
                          + (("or (idt.StkBillTypeID='880027' and idt.QTY>0) "
                                       + (")))")))))));
                 }
-                else if (Support.InternalHolder122.IsEqual(m.BillTypeId, "36001"))
+                else if (string.Equals(m.BillTypeId, "36001"))
                 {
                     where.Append((("and qu.SerialNumber  in (select SerialNumber from SerialBarCodeinf where createBillNumber  ='" + ("' and  godStatus <> '1') ")
                                        + (" ")

@@ -16,10 +16,10 @@ namespace DBUtility.PhoneInterface
             DataSet ds = InstanceHolder0612.Create();
             Dictionary<string, object> _Dic = SingletonHolder0332.Create();
             string sql = string.Empty;
-            sql = RiverAtlas.GetSql(StringTable.GetString(8381268), SentinelPrimary093.ToJson(queryModel));
+            sql = string.Format(StringTable.GetString(8381268), SentinelPrimary093.ToJson(queryModel));
             // The connection key comes from the request, so the query runs against the database
             // chosen for that caller.
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(queryModel)), InstanceHolder0132.ToStringValue(sql));
+            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(queryModel)), sql.ToString());
             // Each call adds one first-row value keyed by its column name; calls are independent,
             // so their order only affects dictionary insertion order.
             SetCellValue(_Dic, ds, StringTable.GetString(4649363), IntConstants.GetInt(323728), IntConstants.GetInt(323732), IntConstants.GetInt(323736), IntConstants.GetInt(323740));
@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
             SetCellValue(_Dic, ds, StringTable.GetString(4649491), IntConstants.GetInt(323840), IntConstants.GetInt(323844), IntConstants.GetInt(323848), IntConstants.GetInt(323852));
             SetCellValue(_Dic, ds, StringTable.GetString(4649514), IntConstants.GetInt(323856), IntConstants.GetInt(323860), IntConstants.GetInt(323864), IntConstants.GetInt(323868));
             // The result table is added last, under its own key, alongside the single values.
-            Token068.SetValue(_Dic, StringTable.GetString(4649531), Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(323872)));
+            Token068.SetValue(_Dic, StringTable.GetString(4649531), ds.Tables[IntConstants.GetInt(323872)]);
             return _Dic;
         }
 
@@ -45,7 +45,7 @@ namespace DBUtility.PhoneInterface
             string value;
             // The guard is strict: a count equal to minRows still yields an empty string, so the
             // table must have more than minRows rows before the value row is read.
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), countTableIndex))) <= minRows)
+            if (ds.Tables[countTableIndex].Rows.Count <= minRows)
             {
                 // An empty string, not null, is stored so the key is always present in the result
                 // for the client.
@@ -53,7 +53,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                value = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), valueTableIndex)), rowIndex), column));
+                value = ds.Tables[valueTableIndex].Rows[rowIndex][column].ToString();
             }
             Token068.SetValue(dic, column, value);
         }

@@ -23,26 +23,26 @@ namespace DBUtility.PhoneInterface
             {
                 Dictionary<string, object> parameter = InstanceHolder1223.CopyParameters(insertVipCard);
                 Dictionary<string, object> vipCards = SingletonHolder0332.CreateDictionary();
-                DataTable vipTable = SingletonHolder0573.CreateDataTable();
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085516), StringTable.GetString(14169));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085533), "");
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085546), DateValueFormatter.Format(back));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085559), SentinelPrimary128.GetValue(back));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085582), SingletonHolder1373.GetValue(back));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085601), SingletonHolder1065.ConvertValue(SentinelPrimary015.GetValue(back)));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085622), StringTable.GetString(70850));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085641), NumberValueFormatter.Format(back));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085662), SelfHolder053.GetValue(back));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085679), ProtectedHolder093.GetValue(back));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085698), InstanceHolder0363.GetValue(back));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085721), SingletonHolder1094.GetValue(back));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(229778), InstanceHolder021.GetValue(back));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(497446), WillowForge.GetValue(back));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085740), StringTable.GetString(70850));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085757), StringTable.GetString(70850));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085772), "");
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085793), StringTable.GetString(70850));
-                SingletonSentinel021.SetItem(parameter, StringTable.GetString(8085822), StringTable.GetString(70850));
+                DataTable vipTable = new DataTable();
+                parameter.Add(StringTable.GetString(8085516), StringTable.GetString(14169));
+                parameter.Add(StringTable.GetString(8085533), "");
+                parameter.Add(StringTable.GetString(8085546), DateValueFormatter.Format(back));
+                parameter.Add(StringTable.GetString(8085559), SentinelPrimary128.GetValue(back));
+                parameter.Add(StringTable.GetString(8085582), SingletonHolder1373.GetValue(back));
+                parameter.Add(StringTable.GetString(8085601), SingletonHolder1065.ConvertValue(SentinelPrimary015.GetValue(back)));
+                parameter.Add(StringTable.GetString(8085622), StringTable.GetString(70850));
+                parameter.Add(StringTable.GetString(8085641), NumberValueFormatter.Format(back));
+                parameter.Add(StringTable.GetString(8085662), SelfHolder053.GetValue(back));
+                parameter.Add(StringTable.GetString(8085679), ProtectedHolder093.GetValue(back));
+                parameter.Add(StringTable.GetString(8085698), InstanceHolder0363.GetValue(back));
+                parameter.Add(StringTable.GetString(8085721), SingletonHolder1094.GetValue(back));
+                parameter.Add(StringTable.GetString(229778), InstanceHolder021.GetValue(back));
+                parameter.Add(StringTable.GetString(497446), WillowForge.GetValue(back));
+                parameter.Add(StringTable.GetString(8085740), StringTable.GetString(70850));
+                parameter.Add(StringTable.GetString(8085757), StringTable.GetString(70850));
+                parameter.Add(StringTable.GetString(8085772), "");
+                parameter.Add(StringTable.GetString(8085793), StringTable.GetString(70850));
+                parameter.Add(StringTable.GetString(8085822), StringTable.GetString(70850));
 
                 #region 调用
                 try
@@ -52,9 +52,9 @@ namespace DBUtility.PhoneInterface
                 catch { }
                 #endregion
                 string result = "";
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(vipTable)) > IntConstants.GetInt(318132))
+                if (vipTable.Rows.Count > IntConstants.GetInt(318132))
                 {
-                    result = EagerKeel.Normalize(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(vipTable), IntConstants.GetInt(318136)), IntConstants.GetInt(318140))));
+                    result = SingletonHolder0414.GetItem(vipTable.Rows[IntConstants.GetInt(318136)], IntConstants.GetInt(318140)).ToString().Trim();
                 }
                 else
                 {
@@ -64,18 +64,18 @@ namespace DBUtility.PhoneInterface
                     sqlList[IntConstants.GetInt(318156)] = StringTable.GetString(8085985);
                     sqlList[IntConstants.GetInt(318160)] = NumberValueFormatter.Format(back);
                     sqlList[IntConstants.GetInt(318164)] = StringTable.GetString(496610);
-                    string sqlStr = InstanceHolder0523.JoinStrings(sqlList);
-                    DataTable resultTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sqlStr)), IntConstants.GetInt(318168));
-                    if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(resultTable)) > IntConstants.GetInt(318172))
+                    string sqlStr = string.Concat(sqlList);
+                    DataTable resultTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sqlStr).Tables[IntConstants.GetInt(318168)];
+                    if (resultTable.Rows.Count > IntConstants.GetInt(318172))
                     {
-                        result = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(resultTable), IntConstants.GetInt(318176)), IntConstants.GetInt(318180)));
+                        result = SingletonHolder0414.GetItem(resultTable.Rows[IntConstants.GetInt(318176)], IntConstants.GetInt(318180)).ToString();
                     }
                     else
                     {
                         result = "";
                     }
                 }
-                if (InternalHolder122.IsEqual(EagerKeel.Normalize(result), ""))
+                if (string.Equals(result.Trim(), ""))
                 {
                     return StringTable.GetString(4257342);
                 }
@@ -107,61 +107,61 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetBusinessTripData(string DbName, string BeginTime, string EndTime, string EtypeId,
                                                   string BtypeId, string loginid, ref int count, int pageSize, int pageIndex)
         {
-            DataTable dt = SingletonHolder0573.CreateDataTable();
+            DataTable dt = new DataTable();
 
-            StringBuilder stb = MapleForge.CreateStringBuilder();
+            StringBuilder stb = new StringBuilder();
 
             string strColumn = "";
 
             string sWhere = string.Empty;
             #region 员工权限
             bool isJobNumber = IntConstants.GetInt(318184) != 0;
-            if ((SelfHolder037.ToBoolean(loginid) ? 1 : 0) == IntConstants.GetInt(318188))
+            if ((string.IsNullOrEmpty(loginid) ? 1 : 0) == IntConstants.GetInt(318188))
             {
                 isJobNumber = SelfHolder0162.CheckJobNumber(this, DbName, loginid);
                 bool ret = isJobNumber;
                 if (ret)
                 { }
                 else
-                    sWhere = RiverAtlas.Format(StringTable.GetString(4257355), EscapeSqlValue(loginid));
+                    sWhere = string.Format(StringTable.GetString(4257355), EscapeSqlValue(loginid));
             }
             #endregion
-            if ((SelfHolder037.ToBoolean(sWhere) ? 1 : 0) == IntConstants.GetInt(318192))
+            if ((string.IsNullOrEmpty(sWhere) ? 1 : 0) == IntConstants.GetInt(318192))
             {
-                StaticHolder089.Append(stb, sWhere);
+                stb.Append(sWhere);
             }
-            if (StaticHolder079.IsEqual(BtypeId, ""))
+            if (string.Equals(BtypeId, ""))
             {
-                strColumn = SingletonHolder0104.Concat(strColumn, RiverAtlas.Format(StringTable.GetString(8086022), EscapeSqlValue(BtypeId)));
+                strColumn = SingletonHolder0104.Concat(strColumn, string.Format(StringTable.GetString(8086022), EscapeSqlValue(BtypeId)));
             }
-            if ((SelfHolder037.ToBoolean(EtypeId) ? 1 : 0) == IntConstants.GetInt(318196))
+            if ((string.IsNullOrEmpty(EtypeId) ? 1 : 0) == IntConstants.GetInt(318196))
             {
-                strColumn = SingletonHolder0104.Concat(strColumn, RiverAtlas.Format(StringTable.GetString(4257982), EscapeSqlValue(EtypeId)));
+                strColumn = SingletonHolder0104.Concat(strColumn, string.Format(StringTable.GetString(4257982), EscapeSqlValue(EtypeId)));
             }
 
-            StringBuilder sb = StaticHolder089.Append(stb, StringTable.GetString(4258023));
-            StringBuilder and = StaticHolder089.Append(stb, StringTable.GetString(4258211));
+            StringBuilder sb = stb.Append(StringTable.GetString(4258023));
+            StringBuilder and = stb.Append(StringTable.GetString(4258211));
                
             #region SQL
-            StringBuilder cmd = StaticHolder089.Append(stb, StringTable.GetString(5689674));
-            StringBuilder doc = StaticHolder089.Append(stb, StringTable.GetString(4258619));
-            StringBuilder drw = StaticHolder089.Append(stb, StringTable.GetString(4258797));
+            StringBuilder cmd = stb.Append(StringTable.GetString(5689674));
+            StringBuilder doc = stb.Append(StringTable.GetString(4258619));
+            StringBuilder drw = stb.Append(StringTable.GetString(4258797));
             if ((isJobNumber ? 1 : 0) == IntConstants.GetInt(318200))
             {
-                StringBuilder drz = StaticHolder089.Append(stb, StringTable.GetString(4258850));
+                StringBuilder drz = stb.Append(StringTable.GetString(4258850));
             }
-            StringBuilder dsc = StaticHolder089.Append(stb, StringTable.GetString(4258947));
+            StringBuilder dsc = stb.Append(StringTable.GetString(4258947));
             #endregion
             #region SQL where
-            StringBuilder dsf = StaticHolder089.Append(stb, StringTable.GetString(4258972));
-            StringBuilder dsi = StaticHolder089.Append(stb, StringTable.GetString(4259142));
-            StringBuilder dsl = StaticHolder089.Append(stb, StringTable.GetString(4259225));
-            StringBuilder dso = StaticHolder089.Append(stb, StringTable.GetString(8086063));
-            StringBuilder dsr = StaticHolder089.Append(stb, StringTable.GetString(4259603));
-            StringBuilder dsu = StaticHolder089.Append(stb, StringTable.GetString(4259739));
-            StringBuilder dsx = StaticHolder089.Append(stb, StringTable.GetString(8086283));
-            StringBuilder dta = StaticHolder089.Append(stb, StringTable.GetString(8086376));
-            StringBuilder dtd = StaticHolder089.Append(stb, StringTable.GetString(4260079));
+            StringBuilder dsf = stb.Append(StringTable.GetString(4258972));
+            StringBuilder dsi = stb.Append(StringTable.GetString(4259142));
+            StringBuilder dsl = stb.Append(StringTable.GetString(4259225));
+            StringBuilder dso = stb.Append(StringTable.GetString(8086063));
+            StringBuilder dsr = stb.Append(StringTable.GetString(4259603));
+            StringBuilder dsu = stb.Append(StringTable.GetString(4259739));
+            StringBuilder dsx = stb.Append(StringTable.GetString(8086283));
+            StringBuilder dta = stb.Append(StringTable.GetString(8086376));
+            StringBuilder dtd = stb.Append(StringTable.GetString(4260079));
             StringBuilder dte = stb;
             string[] dtf = StringArrayFactory.CreateArray(IntConstants.GetInt(318204));
             dtf[IntConstants.GetInt(318208)] = StringTable.GetString(4260186);
@@ -169,29 +169,29 @@ namespace DBUtility.PhoneInterface
             dtf[IntConstants.GetInt(318216)] = StringTable.GetString(4260261);
             dtf[IntConstants.GetInt(318220)] = EscapeSqlValue(EndTime);
             dtf[IntConstants.GetInt(318224)] = StringTable.GetString(4112387);
-            StringBuilder dtq = StaticHolder089.Append(dte, InstanceHolder0523.JoinStrings(dtf));
+            StringBuilder dtq = dte.Append(string.Concat(dtf));
 
-            StringBuilder dtu = StaticHolder089.Append(stb, SingletonHolder0104.Concat(StringTable.GetString(14143), strColumn));
-            StringBuilder dtx = StaticHolder089.Append(stb, StringTable.GetString(4260332));
+            StringBuilder dtu = stb.Append(SingletonHolder0104.Concat(StringTable.GetString(14143), strColumn));
+            StringBuilder dtx = stb.Append(StringTable.GetString(4260332));
            
-            StringBuilder dua = StaticHolder089.Append(stb, StringTable.GetString(4260393));
-            StringBuilder dud = StaticHolder089.Append(stb, StringTable.GetString(4260402));
-            StringBuilder dug = StaticHolder089.Append(stb, StringTable.GetString(4260453));
+            StringBuilder dua = stb.Append(StringTable.GetString(4260393));
+            StringBuilder dud = stb.Append(StringTable.GetString(4260402));
+            StringBuilder dug = stb.Append(StringTable.GetString(4260453));
 
-            StringBuilder duj = StaticHolder089.Append(stb, StringTable.GetString(4260530));
-            StringBuilder dum = StaticHolder089.Append(stb, StringTable.GetString(4260880));
+            StringBuilder duj = stb.Append(StringTable.GetString(4260530));
+            StringBuilder dum = stb.Append(StringTable.GetString(4260880));
             if ((isJobNumber ? 1 : 0) == IntConstants.GetInt(318228))
             {
-                StringBuilder dup = StaticHolder089.Append(stb, StringTable.GetString(4260923));
+                StringBuilder dup = stb.Append(StringTable.GetString(4260923));
             }
 
             #endregion
             Dictionary<string, object> duq = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.SetItem(duq, StringTable.GetString(7267), IntConstants.GetInt(318232) != 0);
-            SingletonSentinel021.SetItem(duq, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.SetItem(duq, StringTable.GetString(7313), pageSize);
+            duq.Add(StringTable.GetString(7267), IntConstants.GetInt(318232) != 0);
+            duq.Add(StringTable.GetString(7292), pageIndex);
+            duq.Add(StringTable.GetString(7313), pageSize);
             Dictionary<string, object> parameter = duq;
-            return DataQueryExecutor.QueryPage(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(stb), dt, parameter);
+            return DataQueryExecutor.QueryPage(InstanceHolder1363.GetDbHelper(DbName), stb.ToString(), dt, parameter);
         }
     }
 }

@@ -18,10 +18,10 @@ namespace DBUtility.PhoneInterface
 			{
 				for (int i = IntConstants.GetInt(315060); i < SingletonHolder0075.GetCount(SingletonSentinel063.GetItems(UPback)); i += IntConstants.GetInt(315148))
 				{
-					if ((SelfHolder037.ToBoolean(EagerKeel.Clean(InstanceHolder0132.ToStringValue(CoralJetty.GetValue(SingletonHolder672.GetItem(SingletonSentinel063.GetItems(UPback), i))))) ? 1 : 0) == IntConstants.GetInt(315064))
+					if ((string.IsNullOrEmpty(CoralJetty.GetValue(SingletonHolder672.GetItem(SingletonSentinel063.GetItems(UPback), i)).ToString().Trim()) ? 1 : 0) == IntConstants.GetInt(315064))
 					{
 						ImageQueryService c = cls;
-						string ptypeId = EagerKeel.Clean(InstanceHolder0132.ToStringValue(CoralJetty.GetValue(SingletonHolder672.GetItem(SingletonSentinel063.GetItems(UPback), i))));
+						string ptypeId = CoralJetty.GetValue(SingletonHolder672.GetItem(SingletonSentinel063.GetItems(UPback), i)).ToString().Trim();
 						string ptype_ctype = SingletonHolder0195.GetText(UPback);
 						List<object> olist;
 						DataTable ptable;
@@ -33,49 +33,49 @@ namespace DBUtility.PhoneInterface
 						jsonparment[IntConstants.GetInt(315076)] = StringTable.GetString(4374123);
 						jsonparment[IntConstants.GetInt(315080)] = SelfHolder1052.GetCode(UPback);
 						jsonparment[IntConstants.GetInt(315084)] = StringTable.GetString(7905682);
-						jsonparment[IntConstants.GetInt(315088)] = InstanceHolder0132.ToStringValue(InstanceHolder0752.GetId(SingletonHolder672.GetItem(SingletonSentinel063.GetItems(UPback), i)));
+						jsonparment[IntConstants.GetInt(315088)] = InstanceHolder0752.GetId(SingletonHolder672.GetItem(SingletonSentinel063.GetItems(UPback), i)).ToString();
 						jsonparment[IntConstants.GetInt(315092)] = StringTable.GetString(7386);
-						aNum = InstanceHolder0523.JoinStrings(jsonparment);
+						aNum = string.Concat(jsonparment);
 						ptable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
 							SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)), aNum),
 							IntConstants.GetInt(315096)));
-						if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(ptable)) > IntConstants.GetInt(315100))
+						if (ptable.Rows.Count > IntConstants.GetInt(315100))
 						{
 							string[] array2 = StringArrayFactory.CreateArray(IntConstants.GetInt(315104));
 							array2[IntConstants.GetInt(315108)] = StringTable.GetString(4375484);
 							array2[IntConstants.GetInt(315112)] = SelfHolder1052.GetCode(UPback);
 							array2[IntConstants.GetInt(315116)] = StringTable.GetString(7905682);
-							array2[IntConstants.GetInt(315120)] = InstanceHolder0132.ToStringValue(InstanceHolder0752.GetId(SingletonHolder672.GetItem(SingletonSentinel063.GetItems(UPback), i)));
+							array2[IntConstants.GetInt(315120)] = InstanceHolder0752.GetId(SingletonHolder672.GetItem(SingletonSentinel063.GetItems(UPback), i)).ToString();
 							array2[IntConstants.GetInt(315124)] = StringTable.GetString(7386);
-							aNum = InstanceHolder0523.JoinStrings(array2);
+							aNum = string.Concat(array2);
 						}
 						else
 						{
 							string sqlText = StringTable.GetString(4374434);
 							string cityCode = SelfHolder1052.GetCode(UPback);
-							string itemId = InstanceHolder0132.ToStringValue(InstanceHolder0752.GetId(SingletonHolder672.GetItem(SingletonSentinel063.GetItems(UPback), i)));
-							DateTime localtime = SingletonHolder0636.Now();
-							aNum = SingletonSentinel140.Concat(sqlText, cityCode, itemId, SingletonHolder0503.ToText(ref localtime));
+							string itemId = InstanceHolder0752.GetId(SingletonHolder672.GetItem(SingletonSentinel063.GetItems(UPback), i)).ToString();
+							DateTime localtime = DateTime.Now;
+							aNum = string.Format(sqlText, cityCode, itemId, SingletonHolder0503.ToText(ref localtime));
 						}
 						int ReturnCode = InstanceHolder0273.ExecuteNonQuery(
 							InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)),
 							aNum,
-							InstanceHolder0132.ToStringValue(SingletonHolder099.GetAt(olist, IntConstants.GetInt(315128))));
+							SingletonHolder099.GetAt(olist, IntConstants.GetInt(315128)).ToString());
 						if (i == IntConstants.GetInt(315132))
 						{
-							aNum = StringFormatter.BuildSelectSql(StringTable.GetString(7905371),
+							aNum = string.Concat(StringTable.GetString(7905371),
 								SelfHolder1052.GetCode(UPback),
 								StringTable.GetString(1928));
-							if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
+							if (Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
 								SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)), aNum),
-								IntConstants.GetInt(315136))))) > IntConstants.GetInt(315140))
+								IntConstants.GetInt(315136))).Rows.Count > IntConstants.GetInt(315140))
 							{
-								aNum = StringFormatter.BuildSelectSql(StringTable.GetString(7905452),
+								aNum = string.Concat(StringTable.GetString(7905452),
 									SelfHolder1052.GetCode(UPback), StringTable.GetString(7386));
 							}
 							else
 							{
-								aNum = RiverAtlas.Concat(StringTable.GetString(7905559), SelfHolder1052.GetCode(UPback));
+								aNum = string.Format(StringTable.GetString(7905559), SelfHolder1052.GetCode(UPback));
 							}
 							int ReturnCode2 = InstanceHolder64.ExecuteNonQuery(
 								InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)),
@@ -91,13 +91,13 @@ namespace DBUtility.PhoneInterface
 
 		public void UpdatePtypeUpdateTag(string DbName, string typeid)
 		{
-			string Json = RiverAtlas.Concat(StringTable.GetString(7905717), InstanceHolder0132.ToStringValue(typeid));
+			string Json = string.Format(StringTable.GetString(7905717), typeid.ToString());
 			int count = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), Json);
 		}
 
 		public static void UpdateBtypeUpdateTag(string DbName, string typeid)
 		{
-			string Json = RiverAtlas.Concat(StringTable.GetString(2511242), InstanceHolder0132.ToStringValue(typeid));
+			string Json = string.Format(StringTable.GetString(2511242), typeid.ToString());
 			int count = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), Json);
 		}
 
@@ -111,31 +111,31 @@ namespace DBUtility.PhoneInterface
 			string EmployeeID = StringTable.GetString(7906851);
 			string DataSource = StringTable.GetString(7906862);
 			string TransNo = string.Empty;
-			if (StaticHolder079.IsEqual(Marker058.GetValue(UPback), StringTable.GetString(38968)))
+			if (string.Equals(Marker058.GetValue(UPback), StringTable.GetString(38968)))
 			{
 				SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetDatabase(UPback), Marker058.GetValue(UPback));
 				whereSql = SingletonHolder0104.Concat(whereSql, SingletonHolder1294.GetDateSql(this, ANum,
 					StringTable.GetString(4098024), StringTable.GetString(7906877), Marker058.GetValue(UPback)));
 			}
-			if (SelfHolder037.ToBoolean(FieldReader.Read(UPback))) SingletonSentinel092.SetValue(UPback, "");
+			if (string.IsNullOrEmpty(FieldReader.Read(UPback))) SingletonSentinel092.SetValue(UPback, "");
 			if (SingletonHolder0856.AreEqual(FieldReader.Read(UPback), StringTable.GetString(7906896))) SingletonSentinel092.SetValue(UPback, "");
 			SqlParameter[] dtSearch = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(315220));
-			dtSearch[IntConstants.GetInt(315224)] = SingletonSentinel126.CreateParameter(StringTable.GetString(7906917), FieldReader.Read(UPback));
+			dtSearch[IntConstants.GetInt(315224)] = new SqlParameter(StringTable.GetString(7906917), FieldReader.Read(UPback));
 			SqlParameter[] param = dtSearch;
 			System.Data.DataTable dt_UsedTime = new System.Data.DataTable();
-			FileName = SingletonSentinel039.BuildSql(StringTable.GetString(7906932), ObjectArrayFactory.CreateArray(IntConstants.GetInt(315228)));
+			FileName = string.Format(StringTable.GetString(7906932), ObjectArrayFactory.CreateArray(IntConstants.GetInt(315228)));
 			dt_UsedTime = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
 				QueryExecutor.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)), FileName, param),
 				IntConstants.GetInt(315232)));
-			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt_UsedTime)) > IntConstants.GetInt(315236))
+			if (dt_UsedTime.Rows.Count > IntConstants.GetInt(315236))
 			{
-				StartDate = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_UsedTime), IntConstants.GetInt(315240)), StringTable.GetString(7913678)));
-				EndDate = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_UsedTime), IntConstants.GetInt(315244)), StringTable.GetString(7913699)));
-				EmployeeID = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_UsedTime), IntConstants.GetInt(315248)), StringTable.GetString(7913720)));
-				DataSource = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_UsedTime), IntConstants.GetInt(315252)), StringTable.GetString(7913745)));
-				TransNo = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_UsedTime), IntConstants.GetInt(315256)), StringTable.GetString(7913762)));
+				StartDate = dt_UsedTime.Rows[IntConstants.GetInt(315240)][StringTable.GetString(7913678)].ToString();
+				EndDate = dt_UsedTime.Rows[IntConstants.GetInt(315244)][StringTable.GetString(7913699)].ToString();
+				EmployeeID = dt_UsedTime.Rows[IntConstants.GetInt(315248)][StringTable.GetString(7913720)].ToString();
+				DataSource = dt_UsedTime.Rows[IntConstants.GetInt(315252)][StringTable.GetString(7913745)].ToString();
+				TransNo = dt_UsedTime.Rows[IntConstants.GetInt(315256)][StringTable.GetString(7913762)].ToString();
 			}
-			if (SelfHolder037.ToBoolean(SingletonHolder084.GetKey(UPback)))
+			if (string.IsNullOrEmpty(SingletonHolder084.GetKey(UPback)))
 			{
 				SentinelPrimary005.SetKey(UPback, StringTable.GetString(1425931));
 			}
@@ -145,7 +145,7 @@ namespace DBUtility.PhoneInterface
 				orderSql = StringTable.GetString(7913785);
 			}
 			SqlParameter[] parameters = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(315264));
-			parameters[IntConstants.GetInt(315268)] = SingletonSentinel126.CreateParameter(StringTable.GetString(7913830), SingletonHolder084.GetKey(UPback));
+			parameters[IntConstants.GetInt(315268)] = new SqlParameter(StringTable.GetString(7913830), SingletonHolder084.GetKey(UPback));
 			param = parameters;
 			string[] sqlParts = StringArrayFactory.CreateArray(IntConstants.GetInt(315272));
 			sqlParts[IntConstants.GetInt(315276)] = StringTable.GetString(7913847);
@@ -157,7 +157,7 @@ namespace DBUtility.PhoneInterface
 			sqlParts[IntConstants.GetInt(315300)] = StringTable.GetString(7916659);
 			sqlParts[IntConstants.GetInt(315304)] = whereSql;
 			sqlParts[IntConstants.GetInt(315308)] = StringTable.GetString(7916949);
-			FileName = RiverAtlas.Concat(InstanceHolder0523.JoinStrings(sqlParts), orderSql);
+			FileName = string.Format(string.Concat(sqlParts), orderSql);
 			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
 				QueryExecutor.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)), FileName, param),
 				IntConstants.GetInt(315312)));

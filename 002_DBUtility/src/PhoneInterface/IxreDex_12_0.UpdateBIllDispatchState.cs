@@ -23,64 +23,64 @@ namespace DBUtility
                 string sLunHuiWeb = "";
                 string sLunHuiTaLblist = SentinelEmpty136.GetResponse(this, SingletonHolder1074.GetUserNo(model));
 
-                if (InternalHolder122.IsEqual(sLunHuiTaLblist, StringTable.GetString(481436)))
+                if (string.Equals(sLunHuiTaLblist, StringTable.GetString(481436)))
                 {
                     if (QueryFirstValue(model, StringTable.GetString(4680280), IntConstants.GetInt(324692)) > IntConstants.GetInt(324696))
                     {
-                        sSql = RiverAtlas.Format(StringTable.GetString(5968882), Marker058.GetBillNo(model));
+                        sSql = string.Format(StringTable.GetString(5968882), Marker058.GetBillNo(model));
                         lblist = InstanceHolder1402.QueryTable(this, sSql, SingletonHolder1074.GetUserNo(model));
 
-                        sLunHuiWeb = RiverAtlas.Format(StringTable.GetString(5971086), Marker058.GetBillNo(model));
+                        sLunHuiWeb = string.Format(StringTable.GetString(5971086), Marker058.GetBillNo(model));
                         llist = InstanceHolder1402.QueryTable(this, sLunHuiWeb, SingletonHolder1074.GetUserNo(model));
-                        sMsg = RiverAtlas.Format(StringTable.GetString(8410712), Marker058.GetBillNo(model));
+                        sMsg = string.Format(StringTable.GetString(8410712), Marker058.GetBillNo(model));
                     }
                     else if (QueryFirstValue(model, StringTable.GetString(4687796), IntConstants.GetInt(324700)) > IntConstants.GetInt(324704))
                     {
-                        sSql = RiverAtlas.Format(StringTable.GetString(5976020), Marker058.GetBillNo(model));
+                        sSql = string.Format(StringTable.GetString(5976020), Marker058.GetBillNo(model));
                         lblist = InstanceHolder1402.QueryTable(this, sSql, SingletonHolder1074.GetUserNo(model));
 
-                        sLunHuiWeb = RiverAtlas.Format(StringTable.GetString(5978220), Marker058.GetBillNo(model));
+                        sLunHuiWeb = string.Format(StringTable.GetString(5978220), Marker058.GetBillNo(model));
                         llist = InstanceHolder1402.QueryTable(this, sLunHuiWeb, SingletonHolder1074.GetUserNo(model));
-                        sMsg = RiverAtlas.Format(StringTable.GetString(8413210), Marker058.GetBillNo(model));
+                        sMsg = string.Format(StringTable.GetString(8413210), Marker058.GetBillNo(model));
                     }
                     else
                     {
-                        sSql = RiverAtlas.Format(StringTable.GetString(5983146), Marker058.GetBillNo(model));
+                        sSql = string.Format(StringTable.GetString(5983146), Marker058.GetBillNo(model));
                         lblist = InstanceHolder1402.QueryTable(this, sSql, SingletonHolder1074.GetUserNo(model));
 
-                        sLunHuiWeb = RiverAtlas.Format(StringTable.GetString(5985372), Marker058.GetBillNo(model));
+                        sLunHuiWeb = string.Format(StringTable.GetString(5985372), Marker058.GetBillNo(model));
                         llist = InstanceHolder1402.QueryTable(this, sLunHuiWeb, SingletonHolder1074.GetUserNo(model));
-                        sMsg = RiverAtlas.Format(StringTable.GetString(8415704), Marker058.GetBillNo(model));
+                        sMsg = string.Format(StringTable.GetString(8415704), Marker058.GetBillNo(model));
                     }
                 }
-                else if (InternalHolder122.IsEqual(sLunHuiTaLblist, StringTable.GetString(481314)))
+                else if (string.Equals(sLunHuiTaLblist, StringTable.GetString(481314)))
                 {
                     if (QueryFirstValue(model, StringTable.GetString(4680280), IntConstants.GetInt(324708)) > IntConstants.GetInt(324712))
                     {
-                        sSql = SingletonSentinel039.BuildSql(StringTable.GetString(5990342), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324716)));
+                        sSql = string.Format(StringTable.GetString(5990342), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324716)));
                         lblist = InstanceHolder1402.QueryTable(this, sSql, SingletonHolder1074.GetUserNo(model));
 
-                        sLunHuiWeb = SingletonSentinel039.BuildSql(StringTable.GetString(5993084), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324720)));
+                        sLunHuiWeb = string.Format(StringTable.GetString(5993084), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324720)));
                         llist = InstanceHolder1402.QueryTable(this, sLunHuiWeb, SingletonHolder1074.GetUserNo(model));
-                        sMsg = RiverAtlas.Format(StringTable.GetString(5995548), Marker058.GetBillNo(model));
+                        sMsg = string.Format(StringTable.GetString(5995548), Marker058.GetBillNo(model));
                     }
                     else if (QueryFirstValue(model, StringTable.GetString(4687796), IntConstants.GetInt(324724)) > IntConstants.GetInt(324728))
                     {
-                        sSql = SingletonSentinel039.BuildSql(StringTable.GetString(5997210), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324732)));
+                        sSql = string.Format(StringTable.GetString(5997210), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324732)));
                         lblist = InstanceHolder1402.QueryTable(this, sSql, SingletonHolder1074.GetUserNo(model));
 
-                        sLunHuiWeb = SingletonSentinel039.BuildSql(StringTable.GetString(5999942), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324736)));
+                        sLunHuiWeb = string.Format(StringTable.GetString(5999942), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324736)));
                         llist = InstanceHolder1402.QueryTable(this, sLunHuiWeb, SingletonHolder1074.GetUserNo(model));
-                        sMsg = RiverAtlas.Format(StringTable.GetString(8418218), Marker058.GetBillNo(model));
+                        sMsg = string.Format(StringTable.GetString(8418218), Marker058.GetBillNo(model));
                     }
                     else
                     {
-                        sSql = SingletonSentinel039.BuildSql(StringTable.GetString(6004060), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324740)));
+                        sSql = string.Format(StringTable.GetString(6004060), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324740)));
                         lblist = InstanceHolder1402.QueryTable(this, sSql, SingletonHolder1074.GetUserNo(model));
 
-                        sLunHuiWeb = SingletonSentinel039.BuildSql(StringTable.GetString(6006826), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324744)));
+                        sLunHuiWeb = string.Format(StringTable.GetString(6006826), ObjectArrayFactory.CreateArray(IntConstants.GetInt(324744)));
                         llist = InstanceHolder1402.QueryTable(this, sLunHuiWeb, SingletonHolder1074.GetUserNo(model));
-                        sMsg = RiverAtlas.Format(StringTable.GetString(6009314), Marker058.GetBillNo(model));
+                        sMsg = string.Format(StringTable.GetString(6009314), Marker058.GetBillNo(model));
                     }
                 }
 
@@ -97,15 +97,15 @@ namespace DBUtility
             private int QueryFirstValue(GetDispatchBillListModel model, string sql, int tableIndex)
             {
                 var helper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserNo(model));
-                DataTable table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(helper, sql)), tableIndex);
-                return ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table));
+                DataTable table = SingletonHolder022.ExecuteDataSet(helper, sql).Tables[tableIndex];
+                return table.Rows.Count;
             }
 
             public override DataTable GetVipCardTypeList(GetGetVipCardTypeListObject m)
             {
                 string sSql = StringTable.GetString(8419876);
                 var helper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserNo(m));
-                return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(helper, sSql)), IntConstants.GetInt(324784));
+                return SingletonHolder022.ExecuteDataSet(helper, sSql).Tables[IntConstants.GetInt(324784)];
             }
         }
     }

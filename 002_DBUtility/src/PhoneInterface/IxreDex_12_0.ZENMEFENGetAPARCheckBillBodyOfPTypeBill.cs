@@ -15,9 +15,9 @@ namespace DBUtility.PhoneInterface
         public override DataTable ZENMEFENGetAPARCheckBillBodyOfPTypeBill(Model.GetAPARStrModel.ZENMEFENGetAPARCheckBillBodyOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {
             string condition = DefaultHolder28.Invoke(this, ModelSerializer.GetValue(Model));
-            string sql = DefaultHolder44.Format(StringTable.GetString(8647721), EagerBeacon.GetValue(Model), condition);
+            string sql = string.Format(StringTable.GetString(8647721), EagerBeacon.GetValue(Model), condition);
             DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetValue(Model)), sql);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(326716));
+            return ds.Tables[IntConstants.GetInt(326716)];
         }
 
         /// <summary>
@@ -27,24 +27,24 @@ namespace DBUtility.PhoneInterface
         {
             Dictionary<string, object> object_Dic = SingletonHolder0332.Create();
 
-            string sql = RiverAtlas.Format(StringTable.GetString(8650601), InstanceHolder0222.GetValue(Model));
+            string sql = string.Format(StringTable.GetString(8650601), InstanceHolder0222.GetValue(Model));
             DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetValue(Model)), sql);
-            DataTable headTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(326720));
+            DataTable headTable = ds.Tables[IntConstants.GetInt(326720)];
 
-            sql = DefaultHolder44.Format(StringTable.GetString(8652507), InstanceHolder0222.GetValue(Model), SingletonHolder047.Invoke(SingletonSentinel031.GetValue(Model), ModelSerializer.GetValue(Model)));
+            sql = string.Format(StringTable.GetString(8652507), InstanceHolder0222.GetValue(Model), SingletonHolder047.Invoke(SingletonSentinel031.GetValue(Model), ModelSerializer.GetValue(Model)));
             ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetValue(Model)), sql);
-            DataTable bodyTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(326724));
+            DataTable bodyTable = ds.Tables[IntConstants.GetInt(326724)];
 
             int[] keyIds = { 5059018, 3874012, 1231415, 1277888, 740713, 5059112, 4763821, 4097893, 229778 };
             int[] rowIds = { 326728, 326732, 326736, 326740, 326744, 326748, 326752, 326756, 326760 };
             for (int i = 0; i < keyIds.Length; i++)
             {
                 string key = StringTable.GetString(keyIds[i]);
-                var row = RowAccessor.GetRow(GraniteHaven.GetRows(headTable), IntConstants.GetInt(rowIds[i]));
-                Token068.Add(object_Dic, key, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, key)));
+                var row = headTable.Rows[IntConstants.GetInt(rowIds[i])];
+                object_Dic.Add(key, row[key].ToString());
             }
 
-            Token068.Add(object_Dic, StringTable.GetString(4569375), bodyTable);
+            object_Dic.Add(StringTable.GetString(4569375), bodyTable);
 
             return object_Dic;
         }
@@ -54,9 +54,9 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override DataTable KHTPTypeSerialTrace(Model.GetAPARStrModel.KHTPTypeSerialTrace Model, ref string ResCode, ref string ResMessage)
         {
-            string sql = DefaultHolder44.Format(StringTable.GetString(8653321), FirstValueReader.GetValue(Model), SecondValueReader.GetValue(Model));
+            string sql = string.Format(StringTable.GetString(8653321), FirstValueReader.GetValue(Model), SecondValueReader.GetValue(Model));
             DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetValue(Model)), sql);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(326764));
+            return ds.Tables[IntConstants.GetInt(326764)];
         }
     }
 }

@@ -21,7 +21,7 @@ namespace DBUtility.PhoneInterface
         public override System.Data.DataTable ZENMEFENGetAPARCheckReport(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport Model, ref string ResCode, ref string ResMessage, ref string BeforeApArTotal, ref string SumApArTotal)
         {
             string where = "";
-            if ((Support.SelfHolder037.ToBoolean(Support.SupplierCodeReader.GetValue(Model)) ? Support.IntConstants.GetInt(326576) : ((Support.SelfHolder037.ToBoolean(Support.Holder023.GetValue(Model)) ? 1 : 0) == Support.IntConstants.GetInt(326572) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(Support.SupplierCodeReader.GetValue(Model)) ? Support.IntConstants.GetInt(326576) : ((string.IsNullOrEmpty(Support.Holder023.GetValue(Model)) ? 1 : 0) == Support.IntConstants.GetInt(326572) ? 1 : 0)) != 0)
             {
                 string[] parts = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(326580));
                 parts[Support.IntConstants.GetInt(326584)] = where;
@@ -30,35 +30,35 @@ namespace DBUtility.PhoneInterface
                 parts[Support.IntConstants.GetInt(326596)] = Support.StringTable.GetString(6184811);
                 parts[Support.IntConstants.GetInt(326600)] = EscapeSqlText(Support.Holder023.GetValue(Model));
                 parts[Support.IntConstants.GetInt(326604)] = Support.StringTable.GetString(7386);
-                where = Support.InstanceHolder0523.JoinStrings(parts);
+                where = string.Concat(parts);
             }
-            if ((Support.SelfHolder037.ToBoolean(Support.GildedUpland.GetValue(Model)) ? 1 : 0) == Support.IntConstants.GetInt(326608))
+            if ((string.IsNullOrEmpty(Support.GildedUpland.GetValue(Model)) ? 1 : 0) == Support.IntConstants.GetInt(326608))
             {
                 where = Support.SingletonHolder28.AppendCondition(where, Support.StringTable.GetString(8639012), EscapeSqlText(Support.GildedUpland.GetValue(Model)), Support.StringTable.GetString(7386));
             }
-            if ((Support.SelfHolder037.ToBoolean(Support.SingletonHolder0155.GetValue(Model)) ? 1 : 0) == Support.IntConstants.GetInt(326612))
+            if ((string.IsNullOrEmpty(Support.SingletonHolder0155.GetValue(Model)) ? 1 : 0) == Support.IntConstants.GetInt(326612))
             {
                 where = Support.SingletonHolder28.AppendCondition(where, Support.StringTable.GetString(5051725), EscapeSqlText(Support.SingletonHolder0155.GetValue(Model)), Support.StringTable.GetString(7386));
             }
-            if (Support.InternalHolder122.IsEqual(Support.SentinelPrimary124.GetValue(Model), Support.StringTable.GetString(913)))
+            if (string.Equals(Support.SentinelPrimary124.GetValue(Model), Support.StringTable.GetString(913)))
             {
                 where = Support.SingletonHolder0104.Concat(where, Support.StringTable.GetString(6184955));
             }
-            else if (Support.InternalHolder122.IsEqual(Support.SentinelPrimary124.GetValue(Model), Support.StringTable.GetString(71442)))
+            else if (string.Equals(Support.SentinelPrimary124.GetValue(Model), Support.StringTable.GetString(71442)))
             {
                 where = Support.SingletonHolder0104.Concat(where, Support.StringTable.GetString(8639053));
             }
-            else if (Support.InternalHolder122.IsEqual(Support.SentinelPrimary124.GetValue(Model), Support.StringTable.GetString(498496)))
+            else if (string.Equals(Support.SentinelPrimary124.GetValue(Model), Support.StringTable.GetString(498496)))
             {
                 where = Support.SingletonHolder0104.Concat(where, Support.StringTable.GetString(8639323));
             }
-            string sql = Support.RiverAtlas.Concat(Support.StringTable.GetString(8639537), where);
-            System.Data.DataTable result = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetValue(Model)), Support.InstanceHolder0132.ToStringValue(sql))), Support.IntConstants.GetInt(326616));
-            sql = Support.DefaultHolder44.Format(Support.StringTable.GetString(8642331), Support.GildedUpland.GetValue(Model), Support.SupplierCodeReader.GetValue(Model));
+            string sql = string.Format(Support.StringTable.GetString(8639537), where);
+            System.Data.DataTable result = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetValue(Model)), sql.ToString()).Tables[Support.IntConstants.GetInt(326616)];
+            sql = string.Format(Support.StringTable.GetString(8642331), Support.GildedUpland.GetValue(Model), Support.SupplierCodeReader.GetValue(Model));
             System.Data.DataTable totals = Support.SingletonHolder0686.QueryTotal(this, Support.ModelSerializer.GetValue(Model), Support.GildedUpland.GetValue(Model), Support.SupplierCodeReader.GetValue(Model));
-            if (Support.ProtectedHolder127.ToInt32(Support.GraniteHaven.GetRows(totals)) > Support.IntConstants.GetInt(326620))
+            if (totals.Rows.Count > Support.IntConstants.GetInt(326620))
             {
-                BeforeApArTotal = Support.InstanceHolder0132.ToStringValue(Support.SingletonHolder0414.GetItem(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(totals), Support.IntConstants.GetInt(326624)), Support.IntConstants.GetInt(326628)));
+                BeforeApArTotal = Support.SingletonHolder0414.GetItem(totals.Rows[Support.IntConstants.GetInt(326624)], Support.IntConstants.GetInt(326628)).ToString();
             }
             else
             {
@@ -70,9 +70,9 @@ namespace DBUtility.PhoneInterface
             System.DateTime endDate = Support.Marker120.ToDateTime(Support.Holder023.GetValue(Model));
             endDate = Support.InstanceHolder0702.AddDays(ref endDate, Support.IntConstants.GetDouble(326632));
             totals = Support.SingletonHolder0686.QueryTotal(owner, dbName, state, Support.SingletonHolder0503.FormatDate(ref endDate));
-            if (Support.ProtectedHolder127.ToInt32(Support.GraniteHaven.GetRows(totals)) > Support.IntConstants.GetInt(326640))
+            if (totals.Rows.Count > Support.IntConstants.GetInt(326640))
             {
-                SumApArTotal = Support.InstanceHolder0132.ToStringValue(Support.SingletonHolder0414.GetItem(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(totals), Support.IntConstants.GetInt(326644)), Support.IntConstants.GetInt(326648)));
+                SumApArTotal = Support.SingletonHolder0414.GetItem(totals.Rows[Support.IntConstants.GetInt(326644)], Support.IntConstants.GetInt(326648)).ToString();
             }
             else
             {
@@ -83,24 +83,24 @@ namespace DBUtility.PhoneInterface
         public override System.Collections.Generic.Dictionary<string, object> ZENMEFENGetAPARCheckBillHeadOfPTypeBill(Model.GetAPARStrModel.ZENMEFENGetAPARCheckBillHeadOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {
             System.Collections.Generic.Dictionary<string, object> dicText = Support.SingletonHolder0332.CreateDictionary();
-            string sqlWhere = Support.DefaultHolder44.Format(Support.StringTable.GetString(8643625), Support.SingletonHolder1213.GetValue(Model), Support.SingletonHolder0896.GetValue(Model));
-            System.Data.DataTable head = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetValue(Model)), sqlWhere)), Support.IntConstants.GetInt(326652));
-            sqlWhere = Support.DefaultHolder44.Format(Support.StringTable.GetString(8646791), Support.SingletonHolder1213.GetValue(Model), Support.SingletonHolder047.Compose(Support.SingletonHolder0896.GetValue(Model), Support.ModelSerializer.GetValue(Model)));
-            System.Data.DataTable details = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetValue(Model)), sqlWhere)), Support.IntConstants.GetInt(326656));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(5059018), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326660)), Support.StringTable.GetString(5059018))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(3874012), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326664)), Support.StringTable.GetString(3874012))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(1231415), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326668)), Support.StringTable.GetString(1231415))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(1277888), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326672)), Support.StringTable.GetString(1277888))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(740713), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326676)), Support.StringTable.GetString(740713))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(5059041), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326680)), Support.StringTable.GetString(5059041))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(5059062), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326684)), Support.StringTable.GetString(5059062))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(5059085), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326688)), Support.StringTable.GetString(5059085))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(5059112), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326692)), Support.StringTable.GetString(5059112))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(4763821), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326696)), Support.StringTable.GetString(4763821))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(5059133), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326700)), Support.StringTable.GetString(5059133))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(5059160), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326704)), Support.StringTable.GetString(5059160))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(4097893), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326708)), Support.StringTable.GetString(4097893))));
-            Support.Token068.Set(dicText, Support.StringTable.GetString(229778), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(head), Support.IntConstants.GetInt(326712)), Support.StringTable.GetString(229778))));
+            string sqlWhere = string.Format(Support.StringTable.GetString(8643625), Support.SingletonHolder1213.GetValue(Model), Support.SingletonHolder0896.GetValue(Model));
+            System.Data.DataTable head = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetValue(Model)), sqlWhere).Tables[Support.IntConstants.GetInt(326652)];
+            sqlWhere = string.Format(Support.StringTable.GetString(8646791), Support.SingletonHolder1213.GetValue(Model), Support.SingletonHolder047.Compose(Support.SingletonHolder0896.GetValue(Model), Support.ModelSerializer.GetValue(Model)));
+            System.Data.DataTable details = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetValue(Model)), sqlWhere).Tables[Support.IntConstants.GetInt(326656)];
+            Support.Token068.Set(dicText, Support.StringTable.GetString(5059018), head.Rows[Support.IntConstants.GetInt(326660)][Support.StringTable.GetString(5059018)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(3874012), head.Rows[Support.IntConstants.GetInt(326664)][Support.StringTable.GetString(3874012)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(1231415), head.Rows[Support.IntConstants.GetInt(326668)][Support.StringTable.GetString(1231415)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(1277888), head.Rows[Support.IntConstants.GetInt(326672)][Support.StringTable.GetString(1277888)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(740713), head.Rows[Support.IntConstants.GetInt(326676)][Support.StringTable.GetString(740713)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(5059041), head.Rows[Support.IntConstants.GetInt(326680)][Support.StringTable.GetString(5059041)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(5059062), head.Rows[Support.IntConstants.GetInt(326684)][Support.StringTable.GetString(5059062)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(5059085), head.Rows[Support.IntConstants.GetInt(326688)][Support.StringTable.GetString(5059085)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(5059112), head.Rows[Support.IntConstants.GetInt(326692)][Support.StringTable.GetString(5059112)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(4763821), head.Rows[Support.IntConstants.GetInt(326696)][Support.StringTable.GetString(4763821)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(5059133), head.Rows[Support.IntConstants.GetInt(326700)][Support.StringTable.GetString(5059133)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(5059160), head.Rows[Support.IntConstants.GetInt(326704)][Support.StringTable.GetString(5059160)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(4097893), head.Rows[Support.IntConstants.GetInt(326708)][Support.StringTable.GetString(4097893)].ToString());
+            Support.Token068.Set(dicText, Support.StringTable.GetString(229778), head.Rows[Support.IntConstants.GetInt(326712)][Support.StringTable.GetString(229778)].ToString());
             Support.Token068.Set(dicText, Support.StringTable.GetString(5059191), details);
             return dicText;
         }

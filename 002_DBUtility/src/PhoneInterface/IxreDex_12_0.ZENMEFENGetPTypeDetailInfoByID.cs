@@ -25,48 +25,48 @@ namespace DBUtility.PhoneInterface
             #endregion
 
             #region 逻辑
-            if (InternalHolder122.IsEqual(InstanceHolder0672.ReadMode(Model), StringTable.GetString(5043482)))
+            if (string.Equals(InstanceHolder0672.ReadMode(Model), StringTable.GetString(5043482)))
             {
-                Condition = RiverAtlas.Combine(StringTable.GetString(8655915), SingletonHolder87.ReadValue(Model));
+                Condition = string.Format(StringTable.GetString(8655915), SingletonHolder87.ReadValue(Model));
                 Clause = StringTable.GetString(8656213);
             }
             else
             {
                 string SourceText = SingletonHolder048.ReadText(Model);
-                string LookupSql = SingletonSentinel039.BuildSql(
-                    StringFormatter.BuildSelectSql(StringTable.GetString(8046722), InstanceHolder1442.Replace(SourceText, StringTable.GetString(139170), StringTable.GetString(8047130)), StringTable.GetString(7386)),
+                string LookupSql = string.Format(
+                    string.Concat(StringTable.GetString(8046722), InstanceHolder1442.Replace(SourceText, StringTable.GetString(139170), StringTable.GetString(8047130)), StringTable.GetString(7386)),
                     ObjectArrayFactory.CreateArray(IntConstants.GetInt(326768)));
-                DataTable LookupTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), LookupSql)), IntConstants.GetInt(326772));
-                var LookupRow = RowAccessor.GetRow(GraniteHaven.GetRows(LookupTable), IntConstants.GetInt(326776));
-                string LookupValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(LookupRow, StringTable.GetString(4127147)));
-                Condition = SingletonSentinel039.BuildSql(
-                    StringFormatter.BuildSelectSql(StringTable.GetString(8656312), LookupValue, StringTable.GetString(8656460)),
+                DataTable LookupTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), LookupSql).Tables[IntConstants.GetInt(326772)];
+                var LookupRow = LookupTable.Rows[IntConstants.GetInt(326776)];
+                string LookupValue = LookupRow[StringTable.GetString(4127147)].ToString();
+                Condition = string.Format(
+                    string.Concat(StringTable.GetString(8656312), LookupValue, StringTable.GetString(8656460)),
                     ObjectArrayFactory.CreateArray(IntConstants.GetInt(326780)));
                 Clause = StringTable.GetString(8656600);
             }
 
-            string DetailFormat = StringFormatter.BuildSelectSql(StringTable.GetString(8656732), Clause, StringTable.GetString(8657388));
+            string DetailFormat = string.Concat(StringTable.GetString(8656732), Clause, StringTable.GetString(8657388));
             object[] DetailArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(326784));
             DetailArgs[IntConstants.GetInt(326788)] = StaticHolder022.ReadCode(Model);
             DetailArgs[IntConstants.GetInt(326792)] = BaseValue;
             DetailArgs[IntConstants.GetInt(326796)] = Condition;
             DetailArgs[IntConstants.GetInt(326800)] = FalconAtlas.ReadName(Model);
-            string strSql = SingletonSentinel039.BuildSql(DetailFormat, DetailArgs);
-            DataTable dtDetail = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(326804));
+            string strSql = string.Format(DetailFormat, DetailArgs);
+            DataTable dtDetail = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), strSql.ToString()).Tables[IntConstants.GetInt(326804)];
 
-            if (InternalHolder122.IsEqual(InstanceHolder0672.ReadMode(Model), StringTable.GetString(5043482)))
+            if (string.Equals(InstanceHolder0672.ReadMode(Model), StringTable.GetString(5043482)))
             {
-                strSql = DefaultHolder44.Format(StringTable.GetString(8659622), StaticHolder022.ReadCode(Model), SingletonHolder87.ReadValue(Model));
+                strSql = string.Format(StringTable.GetString(8659622), StaticHolder022.ReadCode(Model), SingletonHolder87.ReadValue(Model));
             }
             else
             {
                 string ListSourceText = SingletonHolder048.ReadText(Model);
-                string ListLookupSql = SingletonSentinel039.BuildSql(
-                    StringFormatter.BuildSelectSql(StringTable.GetString(8046722), InstanceHolder1442.Replace(ListSourceText, StringTable.GetString(139170), StringTable.GetString(8047130)), StringTable.GetString(7386)),
+                string ListLookupSql = string.Format(
+                    string.Concat(StringTable.GetString(8046722), InstanceHolder1442.Replace(ListSourceText, StringTable.GetString(139170), StringTable.GetString(8047130)), StringTable.GetString(7386)),
                     ObjectArrayFactory.CreateArray(IntConstants.GetInt(326808)));
-                DataTable ListLookupTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), ListLookupSql)), IntConstants.GetInt(326812));
-                var ListLookupRow = RowAccessor.GetRow(GraniteHaven.GetRows(ListLookupTable), IntConstants.GetInt(326816));
-                string ListLookupValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(ListLookupRow, StringTable.GetString(4127147)));
+                DataTable ListLookupTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), ListLookupSql).Tables[IntConstants.GetInt(326812)];
+                var ListLookupRow = ListLookupTable.Rows[IntConstants.GetInt(326816)];
+                string ListLookupValue = ListLookupRow[StringTable.GetString(4127147)].ToString();
 
                 string[] SqlParts = StringArrayFactory.CreateArray(IntConstants.GetInt(326820));
                 SqlParts[IntConstants.GetInt(326824)] = StringTable.GetString(8660842);
@@ -74,12 +74,12 @@ namespace DBUtility.PhoneInterface
                 SqlParts[IntConstants.GetInt(326832)] = StringTable.GetString(8662218);
                 SqlParts[IntConstants.GetInt(326836)] = ListLookupValue;
                 SqlParts[IntConstants.GetInt(326840)] = StringTable.GetString(8662652);
-                strSql = RiverAtlas.Combine(InstanceHolder0523.JoinStrings(SqlParts), StaticHolder022.ReadCode(Model));
+                strSql = string.Format(string.Concat(SqlParts), StaticHolder022.ReadCode(Model));
             }
-            DataTable dtList = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(326844));
+            DataTable dtList = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), strSql.ToString()).Tables[IntConstants.GetInt(326844)];
 
-            strSql = DefaultHolder44.Format(StringTable.GetString(5074557), StaticHolder022.ReadCode(Model), BaseValue);
-            DataTable dtBanner = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(326848));
+            strSql = string.Format(StringTable.GetString(5074557), StaticHolder022.ReadCode(Model), BaseValue);
+            DataTable dtBanner = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), strSql.ToString()).Tables[IntConstants.GetInt(326848)];
 
             #endregion
 
@@ -90,11 +90,11 @@ namespace DBUtility.PhoneInterface
             for (int i = 0; i < KeyIds.Length; i++)
             {
                 string Key = StringTable.GetString(KeyIds[i]);
-                var DetailRow = RowAccessor.GetRow(GraniteHaven.GetRows(dtDetail), IntConstants.GetInt(RowIds[i]));
-                Token068.Add(di, Key, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(DetailRow, Key)));
+                var DetailRow = dtDetail.Rows[IntConstants.GetInt(RowIds[i])];
+                di.Add(Key, DetailRow[Key].ToString());
             }
-            Token068.Add(di, StringTable.GetString(5075511), dtList);
-            Token068.Add(di, StringTable.GetString(4649531), dtBanner);
+            di.Add(StringTable.GetString(5075511), dtList);
+            di.Add(StringTable.GetString(4649531), dtBanner);
 
             #endregion
 

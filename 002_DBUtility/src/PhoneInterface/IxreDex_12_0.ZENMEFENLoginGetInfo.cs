@@ -12,12 +12,12 @@ namespace DBUtility.PhoneInterface
 		public override DataTable ZENMEFENLoginGetInfo(Model.UserMgtClassModel.ZENMEFENLoginGetInfoReqData Model
 			 , ref string ResCode, ref string ResMessage)
 		{
-			StringBuilder SqlStr = MapleForge.CreateBuilder();
-			DataTable retData = SingletonHolder0573.CreateTable();
+			StringBuilder SqlStr = new StringBuilder();
+			DataTable retData = new DataTable();
 			try
 			{
 				string strzhk = string.Empty;
-				if ((SelfHolder037.ToBoolean(KestrelLodge.ReadValue(Model)) ? 1 : 0) == IntConstants.GetInt(326148))
+				if ((string.IsNullOrEmpty(KestrelLodge.ReadValue(Model)) ? 1 : 0) == IntConstants.GetInt(326148))
 				{
 					strzhk = SingletonHolder0104.Concat(strzhk, StringTable.GetString(5005796));
 				}
@@ -30,14 +30,14 @@ namespace DBUtility.PhoneInterface
 				}
 
 				SqlParameter[] parm = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(326160));
-				parm[IntConstants.GetInt(326164)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5005918), KestrelLodge.ReadValue(Model));
-				parm[IntConstants.GetInt(326168)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5005937), InstanceHolder88.ReadValue(Model));
-				parm[IntConstants.GetInt(326172)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5005952), SentinelPrimary014.ReadValue(Model));
+				parm[IntConstants.GetInt(326164)] = new SqlParameter(StringTable.GetString(5005918), KestrelLodge.ReadValue(Model));
+				parm[IntConstants.GetInt(326168)] = new SqlParameter(StringTable.GetString(5005937), InstanceHolder88.ReadValue(Model));
+				parm[IntConstants.GetInt(326172)] = new SqlParameter(StringTable.GetString(5005952), SentinelPrimary014.ReadValue(Model));
 
 				StringBuilder cmd = SingletonHolder065.AppendFormat(SqlStr, StringTable.GetString(8606107), strzhk);
-				retData = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), InstanceHolder0132.ToStringValue(SqlStr), parm)), IntConstants.GetInt(326176));
+				retData = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), SqlStr.ToString(), parm).Tables[IntConstants.GetInt(326176)];
 
-				if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(retData)) > IntConstants.GetInt(326180))
+				if (retData.Rows.Count > IntConstants.GetInt(326180))
 				{
 					ResCode = StringTable.GetString(913);
 					ResMessage = "";
@@ -62,22 +62,22 @@ namespace DBUtility.PhoneInterface
 			string columns = "";
 			int docNum = IntConstants.GetInt(326184);
 
-			if (SelfHolder037.ToBoolean(StaticHolder024.ReadValue(model)))
+			if (string.IsNullOrEmpty(StaticHolder024.ReadValue(model)))
 			{
 				StaticHolder116.WriteValue(model, StringTable.GetString(38968));
 			}
 
-			if (InternalHolder122.IsEqual(StaticHolder024.ReadValue(model), StringTable.GetString(38968)))
+			if (string.Equals(StaticHolder024.ReadValue(model), StringTable.GetString(38968)))
 			{
-				if (SelfHolder037.ToBoolean(SentinelPrimary043.ReadValue(model)))
+				if (string.IsNullOrEmpty(SentinelPrimary043.ReadValue(model)))
 				{
-					string TopDocCount = SingletonSentinel039.BuildSql(StringTable.GetString(5007779), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326188)));
+					string TopDocCount = string.Format(StringTable.GetString(5007779), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326188)));
 					int topdocNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), TopDocCount);
 					columns = SingletonHolder28.AppendCondition(columns, StringTable.GetString(5007959), SingletonHolder0116.ToStringFromRef(ref topdocNum), StringTable.GetString(7386));
 				}
 				else
 				{
-					string TopDocCount = SingletonSentinel039.BuildSql(StringTable.GetString(5008006), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326192)));
+					string TopDocCount = string.Format(StringTable.GetString(5008006), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326192)));
 					int topdocNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), TopDocCount);
 					columns = SingletonHolder28.AppendCondition(columns, StringTable.GetString(5008196), SingletonHolder0116.ToStringFromRef(ref topdocNum), StringTable.GetString(7386));
 				}
@@ -89,37 +89,37 @@ namespace DBUtility.PhoneInterface
 				docNum = IntConstants.GetInt(326200);
 			}
 			string sql = "";
-			if (SelfHolder037.ToBoolean(SentinelPrimary043.ReadValue(model)))
+			if (string.IsNullOrEmpty(SentinelPrimary043.ReadValue(model)))
 			{
-				sql = DefaultHolder44.Format(StringTable.GetString(8607359), columns, docNum);
+				sql = string.Format(StringTable.GetString(8607359), columns, docNum);
 			}
 			else
 			{
-				sql = SingletonSentinel140.Format(StringTable.GetString(8609791), columns, docNum, SentinelPrimary043.ReadValue(model));
+				sql = string.Format(StringTable.GetString(8609791), columns, docNum, SentinelPrimary043.ReadValue(model));
 			}
 
-			DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), sql)), IntConstants.GetInt(326204));
+			DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), sql).Tables[IntConstants.GetInt(326204)];
 			return dt;
 		}
 
 		public override DataTable ZENMEFENGetPTypeClassTopList(Model.ShoppingClassModel.GetPTypeClassTopModel model)
 		{
-			DataTable dt = SingletonHolder0573.CreateTable();
-			if ((SelfHolder037.ToBoolean(SentinelPrimary106.ReadValue(model)) ? 1 : 0) == IntConstants.GetInt(326208))
+			DataTable dt = new DataTable();
+			if ((string.IsNullOrEmpty(SentinelPrimary106.ReadValue(model)) ? 1 : 0) == IntConstants.GetInt(326208))
 			{
 				string sorts = "";
 				string sql = "";
-				if (SelfHolder037.ToBoolean(ModelSearchReader.ReadValue(model)))
+				if (string.IsNullOrEmpty(ModelSearchReader.ReadValue(model)))
 				{
-					sorts = StringFormatter.BuildSelectSql(StringTable.GetString(5013203), EscapeSqlText(SentinelPrimary106.ReadValue(model)), StringTable.GetString(267125));
-					sql = RiverAtlas.Format(StringTable.GetString(8612339), sorts);
+					sorts = string.Concat(StringTable.GetString(5013203), EscapeSqlText(SentinelPrimary106.ReadValue(model)), StringTable.GetString(267125));
+					sql = string.Format(StringTable.GetString(8612339), sorts);
 				}
 				else
 				{
-					sorts = StringFormatter.BuildSelectSql(StringTable.GetString(5015826), EscapeSqlText(SentinelPrimary106.ReadValue(model)), StringTable.GetString(267125));
-					sql = DefaultHolder44.Format(StringTable.GetString(8614933), sorts, EscapeSqlText(ModelSearchReader.ReadValue(model)));
+					sorts = string.Concat(StringTable.GetString(5015826), EscapeSqlText(SentinelPrimary106.ReadValue(model)), StringTable.GetString(267125));
+					sql = string.Format(StringTable.GetString(8614933), sorts, EscapeSqlText(ModelSearchReader.ReadValue(model)));
 				}
-				dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), sql)), IntConstants.GetInt(326212));
+				dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), sql).Tables[IntConstants.GetInt(326212)];
 			}
 			return dt;
 		}
@@ -127,18 +127,18 @@ namespace DBUtility.PhoneInterface
 		public override DataTable ZENMEFENGetShoppingCartPTypeData(Model.ShoppingClassModel.ZENMEFENGetShoppingCartPTypeDataReqData Model
 			  , ref string ResCode, ref string ResMessage)
 		{
-			DataTable dt = SingletonHolder0573.CreateTable();
+			DataTable dt = new DataTable();
 			try
 			{
 
-				StringBuilder sbReVal = MapleForge.CreateBuilder();
+				StringBuilder sbReVal = new StringBuilder();
 
 				string Conditions = string.Empty;
 				string Pagination = string.Empty;
 				string openid = DefaultHolder28.GetOpenId(this, ModelSerializer.GetToken(Model));
-				if (InternalHolder122.IsEqual(InstanceHolder0112.ReadValue(Model), StringTable.GetString(5043482)))
+				if (string.Equals(InstanceHolder0112.ReadValue(Model), StringTable.GetString(5043482)))
 				{
-					Conditions = SingletonSentinel039.BuildSql(StringTable.GetString(8622211), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326360)));
+					Conditions = string.Format(StringTable.GetString(8622211), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326360)));
 					Pagination = StringTable.GetString(8622531);
 				}
 				else
@@ -147,10 +147,10 @@ namespace DBUtility.PhoneInterface
 					SingletonHolder065.AppendFormat(sbReVal
 						, StringTable.GetString(5043900), EscapeSqlText(Token129.ReadValue(Model)));
 
-					dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), InstanceHolder0132.ToStringValue(sbReVal));
-					if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(326364))
+					dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), sbReVal.ToString());
+					if (dt.Rows.Count > IntConstants.GetInt(326364))
 					{
-						openidzhk = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(326368)), StringTable.GetString(4127147)));
+						openidzhk = dt.Rows[IntConstants.GetInt(326368)][StringTable.GetString(4127147)].ToString();
 					}
 					else
 					{
@@ -158,7 +158,7 @@ namespace DBUtility.PhoneInterface
 						ResMessage = StringTable.GetString(5044174);
 						return dt;
 					}
-					Conditions = RiverAtlas.Format(StringTable.GetString(8622658), openidzhk);
+					Conditions = string.Format(StringTable.GetString(8622658), openidzhk);
 					Pagination = StringTable.GetString(8623490);
 					ProtectedHolder141.Clear(sbReVal);
 				}
@@ -167,20 +167,20 @@ namespace DBUtility.PhoneInterface
 				InstanceHolder0922.AppendFormat(sbReVal
 					, StringTable.GetString(8623880), Pagination, Conditions);
 
-				Pagination = InstanceHolder0132.ToStringValue(sbReVal);
-				Pagination = SingletonHolder0104.Concat(Pagination, SingletonSentinel039.BuildSql(StringTable.GetString(8627480),
+				Pagination = sbReVal.ToString();
+				Pagination = SingletonHolder0104.Concat(Pagination, string.Format(StringTable.GetString(8627480),
 					ObjectArrayFactory.CreateArray(IntConstants.GetInt(326372))));
 
 
 				SqlParameter[] parm = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(326376));
-				parm[IntConstants.GetInt(326380)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5031736), LanternForge.ReadValue(Model));
-				parm[IntConstants.GetInt(326384)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378308), InstanceHolder112.ReadValue(Model));
-				parm[IntConstants.GetInt(326388)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378325), JuniperQuarry.ReadValue(Model));
-				parm[IntConstants.GetInt(326392)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048829), Token129.ReadValue(Model));
-				parm[IntConstants.GetInt(326396)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048850), InstanceHolder146.ReadValue(Model));
-				parm[IntConstants.GetInt(326400)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048869), openid);
+				parm[IntConstants.GetInt(326380)] = new SqlParameter(StringTable.GetString(5031736), LanternForge.ReadValue(Model));
+				parm[IntConstants.GetInt(326384)] = new SqlParameter(StringTable.GetString(4378308), InstanceHolder112.ReadValue(Model));
+				parm[IntConstants.GetInt(326388)] = new SqlParameter(StringTable.GetString(4378325), JuniperQuarry.ReadValue(Model));
+				parm[IntConstants.GetInt(326392)] = new SqlParameter(StringTable.GetString(5048829), Token129.ReadValue(Model));
+				parm[IntConstants.GetInt(326396)] = new SqlParameter(StringTable.GetString(5048850), InstanceHolder146.ReadValue(Model));
+				parm[IntConstants.GetInt(326400)] = new SqlParameter(StringTable.GetString(5048869), openid);
 
-				dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), Pagination, parm)), IntConstants.GetInt(326404));
+				dt = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), Pagination, parm).Tables[IntConstants.GetInt(326404)];
 
 				ResCode = StringTable.GetString(913);
 				ResMessage = "";

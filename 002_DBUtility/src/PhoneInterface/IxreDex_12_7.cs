@@ -13,7 +13,7 @@ namespace DBUtility.PhoneInterface
         {
             insertVipCard = InstanceHolder1223.Convert(insertVipCard);
 
-            SingletonSentinel021.Write(insertVipCard, StringTable.GetString(7617238), "");
+            insertVipCard.Add(StringTable.GetString(7617238), "");
 
             return base.InsertVipCard(DbName, back);
         }
@@ -22,23 +22,23 @@ namespace DBUtility.PhoneInterface
         {
             string dsMa = string.Empty;
             string strWhere = "";
-            if (InternalHolder122.IsEqual(Token030.GetValue(back), StringTable.GetString(70850)))
+            if (string.Equals(Token030.GetValue(back), StringTable.GetString(70850)))
             {
-                if (InternalHolder122.IsEqual(SingletonHolder1088.GetValue(back), StringTable.GetString(4387903)))
+                if (string.Equals(SingletonHolder1088.GetValue(back), StringTable.GetString(4387903)))
                 {
                     strWhere = StringTable.GetString(4984491);
                 }
             }
             else
             {
-                if (InternalHolder122.IsEqual(SingletonHolder1088.GetValue(back), StringTable.GetString(4387903)))
+                if (string.Equals(SingletonHolder1088.GetValue(back), StringTable.GetString(4387903)))
                 {
                     strWhere = StringTable.GetString(4984564);
                 }
             }
 
             string Str5 = StringTable.GetString(14143);
-            if (StaticHolder079.IsEqual(Marker058.GetValue(back), StringTable.GetString(139170)))
+            if (string.Equals(Marker058.GetValue(back), StringTable.GetString(139170)))
             {
                 Str5 = SingletonHolder0104.Concat(Str5, SingletonHolder1294.Build(this, ENum, StringTable.GetString(3813515), StringTable.GetString(7617261), Marker058.GetValue(back)));
             }
@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
             strings[IntConstants.GetInt(310760)] = StringTable.GetString(7618174);
             strings[IntConstants.GetInt(310764)] = Str5;
             strings[IntConstants.GetInt(310768)] = StringTable.GetString(5922506);
-            string format = InstanceHolder0523.JoinStrings(strings);
+            string format = string.Concat(strings);
 
             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(310772));
             args[IntConstants.GetInt(310776)] = SingletonHolder1156.GetValue(back);
@@ -61,9 +61,9 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(310788)] = InstanceHolder0063.GetValue(back);
             args[IntConstants.GetInt(310792)] = SingletonHolder1002.GetValue(back);
             args[IntConstants.GetInt(310796)] = strWhere;
-            dsMa = SingletonSentinel039.BuildSql(format, args);
+            dsMa = string.Format(format, args);
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), dsMa)), IntConstants.GetInt(310800));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), dsMa).Tables[IntConstants.GetInt(310800)];
         }
 
         public override DataTable GetBTypeAPARTotal(GetBTypeAPARTotalObject m, string SumTotal)
@@ -72,19 +72,19 @@ namespace DBUtility.PhoneInterface
             string sumStr = string.Empty;
             string dateStr = string.Empty;
             string sqlStr = string.Empty;
-            DateTime now = SingletonHolder0636.Now();
+            DateTime now = DateTime.Now;
             string nowStr = SingletonSentinel141.Format(ref now, StringTable.GetString(29762));
             string joinStr = string.Empty;
             string checkSql = string.Empty;
-            DataTable dt = SingletonHolder0573.Create();
+            DataTable dt = new DataTable();
             string option = StringTable.GetString(487087);
 
             if (InstanceHolder147.Contains(ProtectedHolder034.GetValue(m), StringTable.GetString(4078)))
             {
                 checkSql = StringTable.GetString(4612901);
                 dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(310804))
-                    option = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(310808)), StringTable.GetString(253272)));
+                if (dt.Rows.Count > IntConstants.GetInt(310804))
+                    option = dt.Rows[IntConstants.GetInt(310808)][StringTable.GetString(253272)].ToString();
             }
             if (SingletonHolder0856.AreEqual(option, StringTable.GetString(253293)))
             {
@@ -98,35 +98,35 @@ namespace DBUtility.PhoneInterface
             string firstSetting = string.Empty;
             checkSql = StringTable.GetString(4613297);
             dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(310812))
-                firstSetting = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(310816)), StringTable.GetString(253272)));
+            if (dt.Rows.Count > IntConstants.GetInt(310812))
+                firstSetting = dt.Rows[IntConstants.GetInt(310816)][StringTable.GetString(253272)].ToString();
 
             string groupStr = string.Empty;
             checkSql = StringTable.GetString(4613501);
             dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(310820))
-                groupStr = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(310824)), StringTable.GetString(253272)));
+            if (dt.Rows.Count > IntConstants.GetInt(310820))
+                groupStr = dt.Rows[IntConstants.GetInt(310824)][StringTable.GetString(253272)].ToString();
 
-            if (InternalHolder122.IsEqual(firstSetting, StringTable.GetString(253293)))
+            if (string.Equals(firstSetting, StringTable.GetString(253293)))
             {
-                if (InternalHolder122.IsEqual(groupStr, StringTable.GetString(253293)))
+                if (string.Equals(groupStr, StringTable.GetString(253293)))
                     groupStr = StringTable.GetString(7624332);
                 else
                     groupStr = StringTable.GetString(7624610);
             }
             else
             {
-                if (InternalHolder122.IsEqual(groupStr, StringTable.GetString(253293)))
+                if (string.Equals(groupStr, StringTable.GetString(253293)))
                     groupStr = StringTable.GetString(7624848);
                 else
                     groupStr = StringTable.GetString(7625102);
             }
 
-            if (InstanceHolder147.Contains(joinStr, StringFormatter.BuildSelectSql(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
+            if (InstanceHolder147.Contains(joinStr, string.Concat(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
             {
-                dsMa = SingletonSentinel039.BuildSql(StringTable.GetString(7625316), ObjectArrayFactory.CreateArray(IntConstants.GetInt(310828)));
-                sumStr = RiverAtlas.Combine(SingletonHolder0104.Concat(groupStr, StringTable.GetString(7626982)), SumTotal);
-                dateStr = DefaultHolder44.Format(StringTable.GetString(7627412), SelfHolder037.ToBoolean(SingletonHolder1346.GetValue(m)) ? "" : InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), nowStr);
+                dsMa = string.Format(StringTable.GetString(7625316), ObjectArrayFactory.CreateArray(IntConstants.GetInt(310828)));
+                sumStr = string.Format(SingletonHolder0104.Concat(groupStr, StringTable.GetString(7626982)), SumTotal);
+                dateStr = string.Format(StringTable.GetString(7627412), string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? "" : InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), nowStr);
             }
             else
             {
@@ -138,10 +138,10 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(310836)] = dsMa;
             args[IntConstants.GetInt(310840)] = sumStr;
             args[IntConstants.GetInt(310844)] = dateStr;
-            args[IntConstants.GetInt(310848)] = SelfHolder037.ToBoolean(SingletonHolder1346.GetValue(m)) ? "" : StringFormatter.BuildSelectSql(StringTable.GetString(7636582), InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
-            sqlStr = SingletonSentinel039.BuildSql(format, args);
+            args[IntConstants.GetInt(310848)] = string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? "" : string.Concat(StringTable.GetString(7636582), InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+            sqlStr = string.Format(format, args);
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqlStr)), IntConstants.GetInt(310852));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqlStr).Tables[IntConstants.GetInt(310852)];
         }
     }
 }

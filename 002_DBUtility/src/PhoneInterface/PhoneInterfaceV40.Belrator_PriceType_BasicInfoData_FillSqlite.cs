@@ -19,12 +19,12 @@ namespace DBUtility.PhoneInterface
             // This flag is the method's result on every early return, so a failure before the
             // card-key reset returns this starting value rather than a per-step status.
             bool dataHaveChanged_ = IntConstants.GetInt(331028) != 0;
-            StringBuilder StrCreatTableBasic_InfoSqlite101 = MapleForge.Create();
+            StringBuilder StrCreatTableBasic_InfoSqlite101 = new StringBuilder();
             SingletonSentinel139.SetLength(StrCreatTableBasic_InfoSqlite101, IntConstants.GetInt(331032));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8731339));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731339));
             // Each ExecuteNonQuery result is compared against its own threshold; a statement below
             // it stops the whole build and later tables are never created.
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(StrCreatTableBasic_InfoSqlite101));
+            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331036))
             {
                 return dataHaveChanged_;
@@ -48,7 +48,7 @@ namespace DBUtility.PhoneInterface
                 {
                     ls_list = SingletonHolder0104.Concat(StringTable.GetString(8731400), SingletonHolder0116.ToStringFromRef(ref j));
                 }
-                Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8731407));
+                StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731407));
                 // The pieces are joined in slot order, so the index must fill the slots that sit
                 // between the fixed fragments.
                 string[] command = StringArrayFactory.CreateArray(IntConstants.GetInt(331052));
@@ -59,8 +59,8 @@ namespace DBUtility.PhoneInterface
                 command[IntConstants.GetInt(331072)] = StringTable.GetString(8731600);
                 command[IntConstants.GetInt(331076)] = SingletonHolder0116.ToStringFromRef(ref j);
                 command[IntConstants.GetInt(331080)] = StringTable.GetString(8731629);
-                Marker068.Append(StrCreatTableBasic_InfoSqlite101, InstanceHolder0523.JoinStrings(command));
-                value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(StrCreatTableBasic_InfoSqlite101));
+                StrCreatTableBasic_InfoSqlite101.Append(string.Concat(command));
+                value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
                 if (value < IntConstants.GetInt(331084))
                 {
                     return dataHaveChanged_;
@@ -72,7 +72,7 @@ namespace DBUtility.PhoneInterface
             SingletonSentinel139.SetLength(StrCreatTableBasic_InfoSqlite101, IntConstants.GetInt(331096));
             for (int j2 = IntConstants.GetInt(331100); j2 < IntConstants.GetInt(331140); j2 += IntConstants.GetInt(331136))
             {
-                Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8731648));
+                StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731648));
                 string[] command2 = StringArrayFactory.CreateArray(IntConstants.GetInt(331104));
                 command2[IntConstants.GetInt(331108)] = StringTable.GetString(8731794);
                 command2[IntConstants.GetInt(331112)] = SingletonHolder0116.ToStringFromRef(ref j2);
@@ -81,18 +81,18 @@ namespace DBUtility.PhoneInterface
                 command2[IntConstants.GetInt(331124)] = StringTable.GetString(8731821);
                 command2[IntConstants.GetInt(331128)] = SingletonHolder0116.ToStringFromRef(ref j2);
                 command2[IntConstants.GetInt(331132)] = StringTable.GetString(189262);
-                Marker068.Append(StrCreatTableBasic_InfoSqlite101, InstanceHolder0523.JoinStrings(command2));
+                StrCreatTableBasic_InfoSqlite101.Append(string.Concat(command2));
             }
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(StrCreatTableBasic_InfoSqlite101));
+            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331144))
             {
                 return dataHaveChanged_;
             }
 
             SingletonSentinel139.SetLength(StrCreatTableBasic_InfoSqlite101, IntConstants.GetInt(331148));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8731848));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8731992));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(StrCreatTableBasic_InfoSqlite101));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731848));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731992));
+            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331152))
             {
                 return dataHaveChanged_;
@@ -101,29 +101,29 @@ namespace DBUtility.PhoneInterface
             // The same leading fragment is appended before each of three different statements, so
             // they are sent together as one batch.
             SingletonSentinel139.SetLength(StrCreatTableBasic_InfoSqlite101, IntConstants.GetInt(331156));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8731848));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8732079));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8731848));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8732170));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8731848));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8732257));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(StrCreatTableBasic_InfoSqlite101));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731848));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8732079));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731848));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8732170));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731848));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8732257));
+            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331160))
             {
                 return dataHaveChanged_;
             }
 
             SingletonSentinel139.SetLength(StrCreatTableBasic_InfoSqlite101, IntConstants.GetInt(331164));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(5304029));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(StrCreatTableBasic_InfoSqlite101));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(5304029));
+            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331168))
             {
                 return dataHaveChanged_;
             }
 
             SingletonSentinel139.SetLength(StrCreatTableBasic_InfoSqlite101, IntConstants.GetInt(331172));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8732348));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(StrCreatTableBasic_InfoSqlite101));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8732348));
+            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331176))
             {
                 return dataHaveChanged_;
@@ -131,40 +131,40 @@ namespace DBUtility.PhoneInterface
 
             // A fresh buffer is used here, and the result of the next execute is not checked, so a
             // failure to stamp the export time does not stop the build.
-            StrCreatTableBasic_InfoSqlite101 = MapleForge.Create();
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8732618));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8732741));
+            StrCreatTableBasic_InfoSqlite101 = new StringBuilder();
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8732618));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8732741));
             string timeStatement = StringTable.GetString(8732903);
-            DateTime now = SingletonHolder0636.Now();
+            DateTime now = DateTime.Now;
             // The current local time is formatted and placed inside the statement text, so the
             // stamp records when this database was built.
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringFormatter.BuildSelectSql(timeStatement, SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576)), StringTable.GetString(8732984)));
-            StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(StrCreatTableBasic_InfoSqlite101));
+            StrCreatTableBasic_InfoSqlite101.Append(string.Concat(timeStatement, SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576)), StringTable.GetString(8732984)));
+            StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
 
             // From here on, early returns carry this new value instead of the starting one, so
             // failures after the time stamp report differently from failures before it.
             dataHaveChanged_ = IntConstants.GetInt(331184) != 0;
             // Two table-and-index statements share the same leading and trailing fragments and
             // differ only in their middle parts.
-            StrCreatTableBasic_InfoSqlite101 = MapleForge.Create();
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8733089));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8733198));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8733440));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(7646586));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(7646681));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(StrCreatTableBasic_InfoSqlite101));
+            StrCreatTableBasic_InfoSqlite101 = new StringBuilder();
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733089));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733198));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733440));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(7646586));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(7646681));
+            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331188))
             {
                 return dataHaveChanged_;
             }
 
             SingletonSentinel139.SetLength(StrCreatTableBasic_InfoSqlite101, IntConstants.GetInt(331192));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8733089));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8733551));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8733793));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(7646586));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8733904));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(StrCreatTableBasic_InfoSqlite101));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733089));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733551));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733793));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(7646586));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733904));
+            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331196))
             {
                 return dataHaveChanged_;
@@ -174,10 +174,10 @@ namespace DBUtility.PhoneInterface
             // The address value is placed between fixed fragments to build the statement that
             // seeds this table.
             string ls_Address = StringTable.GetString(913);
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8733965));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringTable.GetString(8734044));
-            Marker068.Append(StrCreatTableBasic_InfoSqlite101, StringFormatter.BuildSelectSql(StringTable.GetString(8734153), ls_Address, StringTable.GetString(189262)));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(StrCreatTableBasic_InfoSqlite101));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733965));
+            StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8734044));
+            StrCreatTableBasic_InfoSqlite101.Append(string.Concat(StringTable.GetString(8734153), ls_Address, StringTable.GetString(189262)));
+            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331204))
             {
                 return dataHaveChanged_;
@@ -197,7 +197,7 @@ namespace DBUtility.PhoneInterface
 
             // Only this data type pulls the price and basic-info tables and pushes them to the
             // remote database.
-            if (InternalHolder122.IsEqual(typeid, StringTable.GetString(71442)))
+            if (string.Equals(typeid, StringTable.GetString(71442)))
             {
                 // selectIds and tableIds are paired by position: the k-th select fills the k-th
                 // remote table, so both arrays must keep the same length and order.
@@ -208,7 +208,7 @@ namespace DBUtility.PhoneInterface
                     string ls_SelectTNData = StringTable.GetString(selectIds[k]);
                     // The loaded table is shaped with a per-step value taken at a stride of 12
                     // from a fixed base, so each k reads its own group of constants.
-                    DataTable dt_new_Find = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(ls_SelectTNData))), IntConstants.GetInt(331228 + k * 12));
+                    DataTable dt_new_Find = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), ls_SelectTNData.ToString()).Tables[IntConstants.GetInt(331228 + k * 12)];
                     bool flag = SingletonHolder27.SyncTable(dt_new_Find, StringTable.GetString(tableIds[k]), connectstr);
                     // The first push whose result matches this step's expected value ends the loop
                     // and returns that step's own result; later tables are not pushed.

@@ -76,7 +76,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder Api = sb.Append(StringTable.GetString(4244243));
             StringBuilder Con = sb.Append(StringTable.GetString(4244391));
             StringBuilder Dru = sb.Append(StringTable.GetString(4244492));
-            StringBuilder Dsa = sb.Append(StringFormatter.BuildSelectSql(StringTable.GetString(14143), where, StringTable.GetString(764748)));
+            StringBuilder Dsa = sb.Append(string.Concat(StringTable.GetString(14143), where, StringTable.GetString(764748)));
             StringBuilder Dsd = sb.Append(StringTable.GetString(8711219));
 
             Dictionary<string, object> dic = new Dictionary<string, object>();
@@ -137,8 +137,8 @@ namespace DBUtility.PhoneInterface
             Dictionary<string, object> m = new Dictionary<string, object>();
             m.Add(StringTable.GetString(4097423), Cmode);
             m.Add(StringTable.GetString(4097442), (char)IntConstants.GetInt(330044));
-            m.Add(StringTable.GetString(4097475), SingletonHolder0636.GetDate().ToString(StringTable.GetString(29762)));
-            m.Add(StringTable.GetString(4097494), SingletonHolder0636.GetDate().ToString(StringTable.GetString(29762)));
+            m.Add(StringTable.GetString(4097475), DateTime.Now.ToString(StringTable.GetString(29762)));
+            m.Add(StringTable.GetString(4097494), DateTime.Now.ToString(StringTable.GetString(29762)));
             if (string.Equals(Cmode, StringTable.GetString(13835)))
             {
                 m.Add(StringTable.GetString(4097509), StringTable.GetString(38968));

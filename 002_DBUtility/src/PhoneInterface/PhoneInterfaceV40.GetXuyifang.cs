@@ -10,15 +10,15 @@ namespace DBUtility.PhoneInterface
         
         public override System.Data.DataTable GetXuyifang(string ename, string edate, string DbName)
         {
-            System.Data.DataTable dttable = SingletonHolder0573.CreateDataTable();
+            System.Data.DataTable dttable = new DataTable();
             string SQLTEXT = "";
             string firstQuery = "";
             string secondQuery = "";
-            if (!StaticHolder079.IsEqual(EagerKeel.ToStringValue(ename), ""))
+            if (!string.Equals(ename.Trim(), ""))
             {
-                firstQuery = StringFormatter.BuildSelectSql(StringTable.GetString(4180015), EscapeSqlText(ename), StringTable.GetString(8784));
+                firstQuery = string.Concat(StringTable.GetString(4180015), EscapeSqlText(ename), StringTable.GetString(8784));
 
-                secondQuery = StringFormatter.BuildSelectSql(StringTable.GetString(4180048), EscapeSqlText(ename), StringTable.GetString(7386));
+                secondQuery = string.Concat(StringTable.GetString(4180048), EscapeSqlText(ename), StringTable.GetString(7386));
             }
             string[] frist2parmer = StringArrayFactory.CreateStringArray(IntConstants.GetInt(330324));
             frist2parmer[IntConstants.GetInt(330328)] = StringTable.GetString(4180087);
@@ -30,8 +30,8 @@ namespace DBUtility.PhoneInterface
             frist2parmer[IntConstants.GetInt(330352)] = StringTable.GetString(7386);
             frist2parmer[IntConstants.GetInt(330356)] = secondQuery;
             frist2parmer[IntConstants.GetInt(330360)] = StringTable.GetString(4181013);
-            SQLTEXT = InstanceHolder0523.JoinStrings(frist2parmer);
-            return SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SQLTEXT), dttable);
+            SQLTEXT = string.Concat(frist2parmer);
+            return SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), SQLTEXT.ToString(), dttable);
         }
 
         public override bool ifDataTrue(string DbName, string billnumberid, string BillTypeID)

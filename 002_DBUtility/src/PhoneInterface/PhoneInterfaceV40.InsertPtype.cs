@@ -67,22 +67,22 @@ namespace DBUtility.PhoneInterface
 	    sqlupType[IntConstants.GetInt(330500)] = EscapeSqlText(SingletonHolder0195.Read(UPback));
 	    sqlupType[IntConstants.GetInt(330504)] = StringTable.GetString(7386);
 	    DataTable dt_cnt;
-	    string strsql = InstanceHolder0523.JoinStrings(sqlupType);
-	    dt_cnt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), strsql)), IntConstants.GetInt(330508));
-	    if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt_cnt)) == IntConstants.GetInt(330512))
+	    string strsql = string.Concat(sqlupType);
+	    dt_cnt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), strsql).Tables[IntConstants.GetInt(330508)];
+	    if (dt_cnt.Rows.Count == IntConstants.GetInt(330512))
 	    {
-		str = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt_cnt), IntConstants.GetInt(330516)), IntConstants.GetInt(330520)));
+		str = SingletonHolder0414.GetItem(dt_cnt.Rows[IntConstants.GetInt(330516)], IntConstants.GetInt(330520)).ToString();
 	    }
 	    DataTable pubCxtab = new DataTable();
 	    pubCxtab = CoralQuarry.Load(SingletonSentinel063.Read(UPback));
-	    int jfs = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(pubCxtab));
-	    for (int i = IntConstants.GetInt(330524); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(pubCxtab)); i = i + IntConstants.GetInt(330672))
+	    int jfs = pubCxtab.Rows.Count;
+	    for (int i = IntConstants.GetInt(330524); i < pubCxtab.Rows.Count; i = i + IntConstants.GetInt(330672))
 	    {
-		if ((SelfHolder037.ToBoolean(EagerKeel.Normalize(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(pubCxtab), i), StringTable.GetString(404499))))) ? 1 : 0) == IntConstants.GetInt(330528))
+		if ((string.IsNullOrEmpty(pubCxtab.Rows[i][StringTable.GetString(404499)].ToString().Trim()) ? 1 : 0) == IntConstants.GetInt(330528))
 		{
 		    ImageQueryService pubCntcxss = new ImageQueryService();
 		    ImageQueryService dwy = pubCntcxss;
-		    string dxe = EagerKeel.Normalize(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(pubCxtab), i), StringTable.GetString(404499))));
+		    string dxe = pubCxtab.Rows[i][StringTable.GetString(404499)].ToString().Trim();
 		    string dxf = SingletonHolder0195.Read(UPback);
 		    int db = i + IntConstants.GetInt(330532);
 		    InsertSQLList = GraniteQuarry.InsertPrice(dwy, dxe, SingletonHolder0104.Combine(dxf, SingletonHolder0116.ToStringFromRef(ref db)), SingletonHolder1074.Read(UPback));
@@ -92,29 +92,29 @@ namespace DBUtility.PhoneInterface
 			dxk[IntConstants.GetInt(330540)] = StringTable.GetString(4374123);
 			dxk[IntConstants.GetInt(330544)] = str;
 			dxk[IntConstants.GetInt(330548)] = StringTable.GetString(4374224);
-			dxk[IntConstants.GetInt(330552)] = EscapeSqlText(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(pubCxtab), i), StringTable.GetString(404812))));
+			dxk[IntConstants.GetInt(330552)] = EscapeSqlText(pubCxtab.Rows[i][StringTable.GetString(404812)].ToString());
 			dxk[IntConstants.GetInt(330556)] = StringTable.GetString(8784);
-			string dco = InstanceHolder0523.JoinStrings(dxk);
-			DataTable dtretl5 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), dco)), IntConstants.GetInt(330560));
-			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtretl5)) > IntConstants.GetInt(330564))
+			string dco = string.Concat(dxk);
+			DataTable dtretl5 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), dco).Tables[IntConstants.GetInt(330560)];
+			if (dtretl5.Rows.Count > IntConstants.GetInt(330564))
 			{
 			    string[] dyj = StringArrayFactory.CreateArray(IntConstants.GetInt(330568));
 			    dyj[IntConstants.GetInt(330572)] = StringTable.GetString(4374259);
 			    dyj[IntConstants.GetInt(330576)] = str;
 			    dyj[IntConstants.GetInt(330580)] = StringTable.GetString(4374399);
-			    dyj[IntConstants.GetInt(330584)] = EscapeSqlText(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(pubCxtab), i), StringTable.GetString(404812))));
+			    dyj[IntConstants.GetInt(330584)] = EscapeSqlText(pubCxtab.Rows[i][StringTable.GetString(404812)].ToString());
 			    dyj[IntConstants.GetInt(330588)] = StringTable.GetString(8784);
-			    dco = InstanceHolder0523.JoinStrings(dyj);
+			    dco = string.Concat(dyj);
 			}
 			else
 			{
 			    string dzb = StringTable.GetString(8725833);
 			    string dzc = str;
 			    object dzd = i + IntConstants.GetInt(330592);
-			    DateTime dt = SingletonHolder0636.Now();
-			    dco = SingletonSentinel140.Format(dzb, dzc, dzd, SingletonHolder0503.ToText(ref dt));
+			    DateTime dt = DateTime.Now;
+			    dco = string.Format(dzb, dzc, dzd, SingletonHolder0503.ToText(ref dt));
 			}
-			int dzm = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), dco, InstanceHolder0132.ToStringValue(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330596))));
+			int dzm = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), dco, SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330596)).ToString());
 		    }
 		    catch
 		    {
@@ -123,9 +123,9 @@ namespace DBUtility.PhoneInterface
 		    string fs = null;
 		    try
 		    {
-			fs = SingletonHolder28.AppendCondition(StringTable.GetString(4374652), str, StringTable.GetString(4374908), EscapeSqlText(EagerKeel.Normalize(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(pubCxtab), i), StringTable.GetString(404812))))));
-			DataTable dtretprice = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), fs)), IntConstants.GetInt(330600));
-			if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtretprice)) > IntConstants.GetInt(330604))
+			fs = SingletonHolder28.AppendCondition(StringTable.GetString(4374652), str, StringTable.GetString(4374908), EscapeSqlText(pubCxtab.Rows[i][StringTable.GetString(404812)].ToString().Trim()));
+			DataTable dtretprice = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), fs).Tables[IntConstants.GetInt(330600)];
+			if (dtretprice.Rows.Count > IntConstants.GetInt(330604))
 			{
 			    string[] eaf = StringArrayFactory.CreateArray(IntConstants.GetInt(330608));
 			    eaf[IntConstants.GetInt(330612)] = StringTable.GetString(8725971);
@@ -138,7 +138,7 @@ namespace DBUtility.PhoneInterface
 				ean = null;
 			    }
 			    else
-				ean = InstanceHolder0132.ToStringValue(eam);
+				ean = eam.ToString();
 			    eaj[eak] = ean;
 			    eaf[IntConstants.GetInt(330624)] = StringTable.GetString(8726076);
 			    string[] ear = eaf;
@@ -148,15 +148,15 @@ namespace DBUtility.PhoneInterface
 			    eaf[IntConstants.GetInt(330636)] = StringTable.GetString(8726097);
 			    eaf[IntConstants.GetInt(330640)] = str;
 			    eaf[IntConstants.GetInt(330644)] = StringTable.GetString(8726132);
-			    eaf[IntConstants.GetInt(330648)] = EagerKeel.Normalize(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtretprice), IntConstants.GetInt(330652)), StringTable.GetString(4375197))));
+			    eaf[IntConstants.GetInt(330648)] = dtretprice.Rows[IntConstants.GetInt(330652)][StringTable.GetString(4375197)].ToString().Trim();
 			    eaf[IntConstants.GetInt(330656)] = StringTable.GetString(7386);
-			    fs = InstanceHolder0523.JoinStrings(eaf);
+			    fs = string.Concat(eaf);
 			}
 			else
 			{
-			    fs = SingletonSentinel140.Format(StringTable.GetString(8726163), str, ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330660))), ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330664)))));
+			    fs = string.Format(StringTable.GetString(8726163), str, ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330660))), ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330664)))));
 			}
-			int ecc = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), fs, InstanceHolder0132.ToStringValue(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330668))));
+			int ecc = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), fs, SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330668)).ToString());
 		    }
 		    catch
 		    {

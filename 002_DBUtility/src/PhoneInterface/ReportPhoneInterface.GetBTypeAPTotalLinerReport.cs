@@ -14,21 +14,21 @@ namespace DBUtility.PhoneInterface
     {
       string Msg = StringTable.GetString(14143);
       string TypeRows = string.Empty;
-      if (InternalHolder122.IsEqual(model.Bdat, StringTable.GetString(4204665)))
+      if (string.Equals(model.Bdat, StringTable.GetString(4204665)))
         model.Bdat = StringTable.GetString(4204680);
       else
         model.Bdat = StringTable.GetString(4204703) + (model.Bdat ?? "").Replace("'", "''");
-      if (InternalHolder122.IsEqual(model.Edat, StringTable.GetString(70850)))
+      if (string.Equals(model.Edat, StringTable.GetString(70850)))
         model.Edat = StringTable.GetString(4204712);
       else
         model.Edat = StringTable.GetString(4204723);
-      if (StaticHolder079.IsEqual(model.Tp, StringTable.GetString(139170)))
+      if (string.Equals(model.Tp, StringTable.GetString(139170)))
       {
         this.GetAndSetPBAKDates(model.Cid, model.Tp, ref this.PNum, ref this.BNum, ref this.KNum, ref this.ANum, ref this.SNum, ref this.ENum);
       }
-      if ((SelfHolder037.ToBoolean(model.typ) ? 1 : 0) == IntConstants.GetInt(272740))
+      if ((string.IsNullOrEmpty(model.typ) ? 1 : 0) == IntConstants.GetInt(272740))
         TypeRows = SingletonHolder28.AppendCondition(TypeRows, StringTable.GetString(5591031), model.typ, StringTable.GetString(267125));
-      if ((SelfHolder037.ToBoolean(model.fd3) ? 1 : 0) == IntConstants.GetInt(272744))
+      if ((string.IsNullOrEmpty(model.fd3) ? 1 : 0) == IntConstants.GetInt(272744))
       {
         model.fd3 = model.fd3?.Replace("'", "''");
         string[] strArray = StringArrayFactory.CreateArray(IntConstants.GetInt(272748));
@@ -40,21 +40,21 @@ namespace DBUtility.PhoneInterface
         strArray[IntConstants.GetInt(272772)] = StringTable.GetString(5588758);
         strArray[IntConstants.GetInt(272776)] = model.fd3;
         strArray[IntConstants.GetInt(272780)] = StringTable.GetString(4204964);
-        TypeRows = InstanceHolder0523.JoinStrings(strArray);
+        TypeRows = string.Concat(strArray);
       }
-      if (InternalHolder122.IsEqual(model.Bcode, StringTable.GetString(913)))
+      if (string.Equals(model.Bcode, StringTable.GetString(913)))
       {
         TypeRows = TypeRows + StringTable.GetString(4205040);
       }
-      else if (InternalHolder122.IsEqual(model.Bcode, StringTable.GetString(71442)))
+      else if (string.Equals(model.Bcode, StringTable.GetString(71442)))
       {
         TypeRows = TypeRows + StringTable.GetString(4205079);
       }
-      else if (InternalHolder122.IsEqual(model.Bcode, StringTable.GetString(498496)))
+      else if (string.Equals(model.Bcode, StringTable.GetString(498496)))
       {
         TypeRows = TypeRows + StringTable.GetString(4205118);
       }
-      if (StaticHolder079.IsEqual(model.Tp, StringTable.GetString(139170)))
+      if (string.Equals(model.Tp, StringTable.GetString(139170)))
       {
         Msg = Msg + this.GetGroupItemsForGroupInventory(this.BNum, StringTable.GetString(3813691), StringTable.GetString(4205193), model.Tp);
       }
@@ -64,8 +64,8 @@ namespace DBUtility.PhoneInterface
       strArray1[IntConstants.GetInt(272796)] = StringTable.GetString(5592974);
       strArray1[IntConstants.GetInt(272800)] = model.Bdat;
       strArray1[IntConstants.GetInt(272804)] = model.Edat;
-      string nonMlString = DefaultHolder44.AddNonMlString(InstanceHolder0523.JoinStrings(strArray1), model.typ, TypeRows);
-      return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.Cid), nonMlString)), IntConstants.GetInt(272808));
+      string nonMlString = string.Format(string.Concat(strArray1), model.typ, TypeRows);
+      return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.Cid), nonMlString).Tables[IntConstants.GetInt(272808)];
     }
 
     /// <summary>
@@ -80,56 +80,56 @@ namespace DBUtility.PhoneInterface
       string str3 = StringTable.GetString(5593411);
       string str4 = StringTable.GetString(5593573);
       string s = StringTable.GetString(5593739);
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5593812));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5594146));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5594324));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5537126));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5537183));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5594381));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5594406));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5594740) + str1);
+      stringBuilder.Append(StringTable.GetString(5593812));
+      stringBuilder.Append(StringTable.GetString(5594146));
+      stringBuilder.Append(StringTable.GetString(5594324));
+      stringBuilder.Append(StringTable.GetString(5537126));
+      stringBuilder.Append(StringTable.GetString(5537183));
+      stringBuilder.Append(StringTable.GetString(5594381));
+      stringBuilder.Append(StringTable.GetString(5594406));
+      stringBuilder.Append(StringTable.GetString(5594740) + str1);
       string[] strArray = StringArrayFactory.CreateArray(IntConstants.GetInt(272812));
       strArray[IntConstants.GetInt(272816)] = StringTable.GetString(5594968);
       strArray[IntConstants.GetInt(272820)] = SingletonHolder0133.GetShopId(back);
       strArray[IntConstants.GetInt(272824)] = StringTable.GetString(5595007);
       strArray[IntConstants.GetInt(272828)] = ProtectedHolder107.GetFilterValue(back);
       strArray[IntConstants.GetInt(272832)] = StringTable.GetString(1722727);
-      StaticHolder089.Append(stringBuilder, InstanceHolder0523.JoinStrings(strArray));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5595050));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5595216));
+      stringBuilder.Append(string.Concat(strArray));
+      stringBuilder.Append(StringTable.GetString(5595050));
+      stringBuilder.Append(StringTable.GetString(5595216));
       string[] strArray1 = StringArrayFactory.CreateArray(IntConstants.GetInt(272836));
       strArray1[IntConstants.GetInt(272840)] = StringTable.GetString(5595374);
       strArray1[IntConstants.GetInt(272844)] = str2;
       strArray1[IntConstants.GetInt(272848)] = StringTable.GetString(5595566);
       strArray1[IntConstants.GetInt(272852)] = SingletonHolder0133.GetShopId(back);
       strArray1[IntConstants.GetInt(272856)] = StringTable.GetString(267125);
-      StaticHolder089.Append(stringBuilder, InstanceHolder0523.JoinStrings(strArray1));
-      StaticHolder089.Append(stringBuilder, StringFormatter.BuildSelectSql(StringTable.GetString(5595605), ProtectedHolder107.GetFilterValue(back), StringTable.GetString(5595658)));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5595870));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5595949));
-      StaticHolder089.Append(stringBuilder, StringFormatter.BuildSelectSql(StringTable.GetString(5596227), str3, StringTable.GetString(11570)));
+      stringBuilder.Append(string.Concat(strArray1));
+      stringBuilder.Append(string.Concat(StringTable.GetString(5595605), ProtectedHolder107.GetFilterValue(back), StringTable.GetString(5595658)));
+      stringBuilder.Append(StringTable.GetString(5595870));
+      stringBuilder.Append(StringTable.GetString(5595949));
+      stringBuilder.Append(string.Concat(StringTable.GetString(5596227), str3, StringTable.GetString(11570)));
       string[] strArray2 = StringArrayFactory.CreateArray(IntConstants.GetInt(272860));
       strArray2[IntConstants.GetInt(272864)] = StringTable.GetString(5596256);
       strArray2[IntConstants.GetInt(272868)] = SingletonHolder0133.GetShopId(back);
       strArray2[IntConstants.GetInt(272872)] = StringTable.GetString(5595007);
       strArray2[IntConstants.GetInt(272876)] = ProtectedHolder107.GetFilterValue(back);
       strArray2[IntConstants.GetInt(272880)] = StringTable.GetString(5596301);
-      StaticHolder089.Append(stringBuilder, InstanceHolder0523.JoinStrings(strArray2));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5596378));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5596564));
-      StaticHolder089.Append(stringBuilder, StringFormatter.BuildSelectSql(StringTable.GetString(5596720), str4, StringTable.GetString(764748)));
+      stringBuilder.Append(string.Concat(strArray2));
+      stringBuilder.Append(StringTable.GetString(5596378));
+      stringBuilder.Append(StringTable.GetString(5596564));
+      stringBuilder.Append(string.Concat(StringTable.GetString(5596720), str4, StringTable.GetString(764748)));
       string[] strArray3 = StringArrayFactory.CreateArray(IntConstants.GetInt(272884));
       strArray3[IntConstants.GetInt(272888)] = StringTable.GetString(5596942);
       strArray3[IntConstants.GetInt(272892)] = SingletonHolder0133.GetShopId(back);
       strArray3[IntConstants.GetInt(272896)] = StringTable.GetString(5595007);
       strArray3[IntConstants.GetInt(272900)] = ProtectedHolder107.GetFilterValue(back);
       strArray3[IntConstants.GetInt(272904)] = StringTable.GetString(5596989);
-      StaticHolder089.Append(stringBuilder, InstanceHolder0523.JoinStrings(strArray3));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5597161));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5597497));
-      StaticHolder089.Append(stringBuilder, StringTable.GetString(5597845));
-      StaticHolder089.Append(stringBuilder, StringFormatter.BuildSelectSql(StringTable.GetString(5597950), s, StringTable.GetString(5598073)));
-      return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCid(back)), InstanceHolder0132.ToStringValue(stringBuilder), dataTable);
+      stringBuilder.Append(string.Concat(strArray3));
+      stringBuilder.Append(StringTable.GetString(5597161));
+      stringBuilder.Append(StringTable.GetString(5597497));
+      stringBuilder.Append(StringTable.GetString(5597845));
+      stringBuilder.Append(string.Concat(StringTable.GetString(5597950), s, StringTable.GetString(5598073)));
+      return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCid(back)), stringBuilder.ToString(), dataTable);
     }
   }
 }

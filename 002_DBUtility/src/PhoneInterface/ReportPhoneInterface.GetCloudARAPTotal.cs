@@ -26,10 +26,10 @@ namespace DBUtility.PhoneInterface
                     surplusMoney = SingletonHolder0315.Add(surplusMoney, SingletonSentinel083.ToDecimal(SingletonHolder1155.GetValue(SingletonHolder1188.ElementAt(Holder036.GetItems(subModel), i))));
                 }
             }
-            dtValue = SelfHolder1372.QueryCloudTotal(this, SingletonHolder1074.GetCode(subModel), Marker058.GetBillCode(subModel), SingletonHolder1314.Get(UmberVault.Get(subModel)), StringFormatter.BuildSelectSql(StringTable.GetString(1928), EscapeSqlLiteral(SingletonHolder45.Get(UmberVault.Get(subModel))), StringTable.GetString(1928)));
+            dtValue = SelfHolder1372.QueryCloudTotal(this, SingletonHolder1074.GetCode(subModel), Marker058.GetBillCode(subModel), SingletonHolder1314.Get(UmberVault.Get(subModel)), string.Concat(StringTable.GetString(1928), EscapeSqlLiteral(SingletonHolder45.Get(UmberVault.Get(subModel))), StringTable.GetString(1928)));
 
             pr = PrintARAPHolder.Value;
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtValue)) > IntConstants.GetInt(282264))
+            if (dtValue.Rows.Count > IntConstants.GetInt(282264))
             {
                 Model.PrintARAP txtt = SelfHolder131.Create();
                 BillNumberSetter.Set(txtt, BirchHaven.Get(UmberVault.Get(subModel)));
@@ -37,13 +37,13 @@ namespace DBUtility.PhoneInterface
                 EagerSpire.Set(txtt, StringTable.GetString(913));
                 InstanceHolder1062.Set(txtt, InstanceHolder1362.Get(UmberVault.Get(subModel)));
                 SingletonHolder076.Set(txtt, SingletonHolder45.Get(UmberVault.Get(subModel)));
-                SingletonHolder0816.Set(txtt, SelfHolder037.ToBoolean(StaticHolder076.Get(UmberVault.Get(subModel))) ? StringTable.GetString(70850) : StaticHolder076.Get(UmberVault.Get(subModel)));
+                SingletonHolder0816.Set(txtt, string.IsNullOrEmpty(StaticHolder076.Get(UmberVault.Get(subModel))) ? StringTable.GetString(70850) : StaticHolder076.Get(UmberVault.Get(subModel)));
                 Token110.Set(txtt, InstanceHolder1382.Format(ref surplusMoney));
-                SingletonHolder0333.Set(txtt, SelfHolder037.ToBoolean(SingletonHolder702.Get(UmberVault.Get(subModel))) ? StringTable.GetString(70850) : SingletonHolder702.Get(UmberVault.Get(subModel)));
-                Holder051.Set(txtt, SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtValue), IntConstants.GetInt(282268)), StringTable.GetString(4241072)))) ? StringTable.GetString(70850) : InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtValue), IntConstants.GetInt(282272)), StringTable.GetString(4241072))));
-                CedarForge.Set(txtt, SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtValue), IntConstants.GetInt(282276)), StringTable.GetString(4241087)))) ? StringTable.GetString(70850) : InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtValue), IntConstants.GetInt(282280)), StringTable.GetString(4241087))));
-                AddressSetter.Set(txtt, SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtValue), IntConstants.GetInt(282284)), StringTable.GetString(4660844)))) ? StringTable.GetString(70850) : InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtValue), IntConstants.GetInt(282288)), StringTable.GetString(4660844))));
-                SentinelPrimary076.Set(txtt, SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtValue), IntConstants.GetInt(282292)), StringTable.GetString(4649463)))) ? StringTable.GetString(70850) : InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtValue), IntConstants.GetInt(282296)), StringTable.GetString(4649463))));
+                SingletonHolder0333.Set(txtt, string.IsNullOrEmpty(SingletonHolder702.Get(UmberVault.Get(subModel))) ? StringTable.GetString(70850) : SingletonHolder702.Get(UmberVault.Get(subModel)));
+                Holder051.Set(txtt, string.IsNullOrEmpty(dtValue.Rows[IntConstants.GetInt(282268)][StringTable.GetString(4241072)].ToString()) ? StringTable.GetString(70850) : dtValue.Rows[IntConstants.GetInt(282272)][StringTable.GetString(4241072)].ToString());
+                CedarForge.Set(txtt, string.IsNullOrEmpty(dtValue.Rows[IntConstants.GetInt(282276)][StringTable.GetString(4241087)].ToString()) ? StringTable.GetString(70850) : dtValue.Rows[IntConstants.GetInt(282280)][StringTable.GetString(4241087)].ToString());
+                AddressSetter.Set(txtt, string.IsNullOrEmpty(dtValue.Rows[IntConstants.GetInt(282284)][StringTable.GetString(4660844)].ToString()) ? StringTable.GetString(70850) : dtValue.Rows[IntConstants.GetInt(282288)][StringTable.GetString(4660844)].ToString());
+                SentinelPrimary076.Set(txtt, string.IsNullOrEmpty(dtValue.Rows[IntConstants.GetInt(282292)][StringTable.GetString(4649463)].ToString()) ? StringTable.GetString(70850) : dtValue.Rows[IntConstants.GetInt(282296)][StringTable.GetString(4649463)].ToString());
                 pr = txtt;
                 return SelfHolder1302.BuildResult(this, pr);
             }
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetStockDeliveryOfUnallocatedBill(Model.JsonClass.GetStockDeliveryOfUnallocatedBillObject model, int pageSize, int pageIndex)
         {
             string no_send_bill = "";
-            if ((SelfHolder037.ToBoolean(SelfHolder0642.Get(model)) ? IntConstants.GetInt(282304) : ((SelfHolder037.ToBoolean(SingletonHolder632.Get(model)) ? 1 : 0) == IntConstants.GetInt(282300) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(SelfHolder0642.Get(model)) ? IntConstants.GetInt(282304) : ((string.IsNullOrEmpty(SingletonHolder632.Get(model)) ? 1 : 0) == IntConstants.GetInt(282300) ? 1 : 0)) != 0)
             {
                 string[] strRange = StringArrayFactory.CreateArray(IntConstants.GetInt(282308));
                 strRange[IntConstants.GetInt(282312)] = no_send_bill;
@@ -76,21 +76,21 @@ namespace DBUtility.PhoneInterface
                 strRange[IntConstants.GetInt(282324)] = StringTable.GetString(5951092);
                 strRange[IntConstants.GetInt(282328)] = EscapeSqlLiteral(SingletonHolder632.Get(model));
                 strRange[IntConstants.GetInt(282332)] = StringTable.GetString(7386);
-                no_send_bill = InstanceHolder0523.JoinStrings(strRange);
+                no_send_bill = string.Concat(strRange);
             }
             string[] old_bill_code_split;
             string strSql;
             Dictionary<string, object> parameters;
-            if ((SelfHolder037.ToBoolean(BillCodesAccessor.Get(model)) ? 1 : 0) == IntConstants.GetInt(282336))
+            if ((string.IsNullOrEmpty(BillCodesAccessor.Get(model)) ? 1 : 0) == IntConstants.GetInt(282336))
             {
                 string old_bill_code_o = BillCodesAccessor.Get(model);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(282340));
                 separators[IntConstants.GetInt(282344)] = (char)IntConstants.GetInt(282348);
-                old_bill_code_split = SingletonHolder0142.Split(old_bill_code_o, separators);
+                old_bill_code_split = old_bill_code_o.Split(separators);
                 no_send_bill = SingletonHolder0104.Concat(no_send_bill, StringTable.GetString(4098602));
                 string[] codes = old_bill_code_split;
                 int i = IntConstants.GetInt(282352);
-                while (i < StringArrayLength.GetLength(codes))
+                while (i < codes.Length)
                 {
                     string code = codes[i];
                     no_send_bill = SingletonHolder28.AppendCondition(no_send_bill, StringTable.GetString(4660859), EscapeSqlLiteral(code), StringTable.GetString(1196787));
@@ -109,14 +109,14 @@ namespace DBUtility.PhoneInterface
             strDataSql[IntConstants.GetInt(282396)] = StringTable.GetString(5951222);
             strDataSql[IntConstants.GetInt(282400)] = EscapeSqlLiteral(BriskSpire.Get(model));
             strDataSql[IntConstants.GetInt(282404)] = StringTable.GetString(47756);
-            no_send_bill = InstanceHolder0523.JoinStrings(strDataSql);
-            strSql = RiverAtlas.Format(StringTable.GetString(5951271), no_send_bill);
+            no_send_bill = string.Concat(strDataSql);
+            strSql = string.Format(StringTable.GetString(5951271), no_send_bill);
             parameters = SingletonHolder0332.Create();
-            SingletonSentinel021.SetValue(parameters, StringTable.GetString(7267), IntConstants.GetInt(282408) != 0);
-            SingletonSentinel021.SetValue(parameters, StringTable.GetString(7267), IntConstants.GetInt(282412) != 0);
-            SingletonSentinel021.SetValue(parameters, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.SetValue(parameters, StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCode(model)), InstanceHolder0132.ToStringValue(strSql), SingletonHolder0573.Create(), parameters);
+            parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(282408) != 0);
+            parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(282412) != 0);
+            parameters.Add(StringTable.GetString(7292), pageIndex);
+            parameters.Add(StringTable.GetString(7313), pageSize);
+            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCode(model)), strSql.ToString(), new DataTable(), parameters);
         }
 
     }

@@ -17,7 +17,7 @@ namespace DBUtility.PhoneInterface
             string EmployCode = Convert.ToString(model.EmployCode);
             string StatusField = StringTable.GetString(70850);
 
-            if (InternalHolder122.IsEqual(EmployCode, "rk_mbus"))
+            if (string.Equals(EmployCode, "rk_mbus"))
             {
                 EntName = Sql.CargoStatus;
                 OpType = Sql._qualityCheck;
@@ -25,7 +25,7 @@ namespace DBUtility.PhoneInterface
                 Query += StringTable.GetString(5344717);
                 StatusField = StringTable.GetString(70850);
             }
-            else if (InternalHolder122.IsEqual(EmployCode, "rk_walk"))
+            else if (string.Equals(EmployCode, "rk_walk"))
             {
                 Query += StringTable.GetString(6020072);
                 Query += StringTable.GetString(5344717);
@@ -40,35 +40,35 @@ namespace DBUtility.PhoneInterface
             }
             Query += StringTable.GetString(4740928) + ENum + StringTable.GetString(1928);
 
-            if ((SelfHolder037.ToBoolean(Token038.GetValue(model)) ? IntConstants.GetInt(283192) : (SelfHolder037.ToBoolean(InstanceHolder36.GetValue(model)) ? 1 : 0)) == IntConstants.GetInt(283188))
+            if ((string.IsNullOrEmpty(Token038.GetValue(model)) ? IntConstants.GetInt(283192) : (string.IsNullOrEmpty(InstanceHolder36.GetValue(model)) ? 1 : 0)) == IntConstants.GetInt(283188))
             {
                 Query += StringTable.GetString(6020132) + EscapeSqlValue(Token038.GetValue(model)) + StringTable.GetString(6020217) + EscapeSqlValue(InstanceHolder36.GetValue(model)) + StringTable.GetString(1928);
             }
-            if ((SelfHolder037.ToBoolean(Holder093.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283224))
+            if ((string.IsNullOrEmpty(Holder093.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283224))
             {
                 Query += StringTable.GetString(6020304) + EscapeSqlValue(Holder093.GetValue(model)) + StringTable.GetString(7386);
             }
-            if ((SelfHolder037.ToBoolean(ZephyrVault.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283228))
+            if ((string.IsNullOrEmpty(ZephyrVault.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283228))
             {
                 Query += StringTable.GetString(4741210) + EscapeSqlValue(ZephyrVault.GetValue(model)) + StringTable.GetString(7386);
             }
-            if ((SelfHolder037.ToBoolean(Holder024.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283232))
+            if ((string.IsNullOrEmpty(Holder024.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283232))
             {
                 Query += StringTable.GetString(4741249) + EscapeSqlValue(Holder024.GetValue(model)) + StringTable.GetString(7386);
             }
-            if ((SelfHolder037.ToBoolean(SelfHolder0522.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283236))
+            if ((string.IsNullOrEmpty(SelfHolder0522.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283236))
             {
                 Query += StringTable.GetString(6020343) + EscapeSqlValue(SelfHolder0522.GetValue(model)) + StringTable.GetString(7386);
             }
-            if ((SelfHolder037.ToBoolean(SelfHolder1012.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283240))
+            if ((string.IsNullOrEmpty(SelfHolder1012.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283240))
             {
                 Query += StringTable.GetString(6020386) + OpType + StringTable.GetString(4741438) + EscapeSqlValue(SelfHolder1012.GetValue(model)) + StringTable.GetString(388981);
             }
-            if ((SelfHolder037.ToBoolean(ProtectedHolder018.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283272))
+            if ((string.IsNullOrEmpty(ProtectedHolder018.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283272))
             {
                 Query += StringTable.GetString(4741492) + EscapeSqlValue(ProtectedHolder018.GetValue(model)) + StringTable.GetString(7386);
             }
-            if ((SelfHolder037.ToBoolean(StaticHolder100.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283276))
+            if ((string.IsNullOrEmpty(StaticHolder100.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(283276))
             {
                 Query += StringTable.GetString(4741533) + EscapeSqlValue(StaticHolder100.GetValue(model)) + StringTable.GetString(267125);
             }
@@ -98,7 +98,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string ExtraWhere = "";
-            if (StaticHolder079.IsEqual(Marker058.GetValue(model), StringTable.GetString(139170)))
+            if (string.Equals(Marker058.GetValue(model), StringTable.GetString(139170)))
             {
                 ExtraWhere += SingletonHolder1294.Invoke(this, ENum, StringTable.GetString(3813515), StringTable.GetString(3813524), Marker058.GetValue(model));
             }
@@ -109,7 +109,7 @@ namespace DBUtility.PhoneInterface
                 + StringTable.GetString(6022380) + SelectPart + StringTable.GetString(6023320),
                 EntName, Query);
 
-            DataTable tableStatus = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.EmployCode), SqlString)), IntConstants.GetInt(283344));
+            DataTable tableStatus = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.EmployCode), SqlString).Tables[IntConstants.GetInt(283344)];
 
             return tableStatus;
         }

@@ -13,20 +13,20 @@ namespace DBUtility.PhoneInterface
                 , ref ANum, ref SNum, ref ENum);
             string xNum = StringTable.GetString(14143);
             string xRank = StringTable.GetString(14143);
-            if (StaticHolder079.IsEqual(InstanceHolder114.GetValue(model), StringTable.GetString(139170)))
+            if (string.Equals(InstanceHolder114.GetValue(model), StringTable.GetString(139170)))
             {
-                if (StaticHolder079.IsEqual(PNum, StringTable.GetString(913)))
+                if (string.Equals(PNum, StringTable.GetString(913)))
                 {
                     xNum = StringTable.GetString(4513334);
-                    xRank = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), InstanceHolder114.GetValue(model), StringTable.GetString(4252910));
+                    xRank = string.Concat(StringTable.GetString(4513447), InstanceHolder114.GetValue(model), StringTable.GetString(4252910));
                 }
             } 
             string xGoodsCNT = "";
-            if (InternalHolder122.IsEqual(MapleQuarry.GetValue(model), StringTable.GetString(9630))){
-                if(InternalHolder122.IsEqual(SingletonSentinel096.GetValue(model), StringTable.GetString(70850))){
+            if (string.Equals(MapleQuarry.GetValue(model), StringTable.GetString(9630))){
+                if(string.Equals(SingletonSentinel096.GetValue(model), StringTable.GetString(70850))){
                       xGoodsCNT = StringTable.GetString(4513584);
                 }
-                if (InternalHolder122.IsEqual(SingletonSentinel096.GetValue(model), StringTable.GetString(913)))
+                if (string.Equals(SingletonSentinel096.GetValue(model), StringTable.GetString(913)))
                 {
                       xGoodsCNT = StringTable.GetString(4513625);
                 }
@@ -36,25 +36,25 @@ namespace DBUtility.PhoneInterface
                 xGoodsCNT = StringTable.GetString(5853721);
             }
             string sqlR = "";
-            if (SelfHolder037.ToBoolean(Token133.GetValue(model)))
+            if (string.IsNullOrEmpty(Token133.GetValue(model)))
             {
-                if (InternalHolder122.IsEqual(SingletonHolder1415.GetValue(model), StringTable.GetString(4513715)))
+                if (string.Equals(SingletonHolder1415.GetValue(model), StringTable.GetString(4513715)))
                 {
-                    sqlR = SingletonSentinel140.Format(StringTable.GetString(5853766), xNum, xRank, xGoodsCNT);
+                    sqlR = string.Format(StringTable.GetString(5853766), xNum, xRank, xGoodsCNT);
                 }
-                else if (InternalHolder122.IsEqual(SingletonHolder1415.GetValue(model), StringTable.GetString(4516314)))
+                else if (string.Equals(SingletonHolder1415.GetValue(model), StringTable.GetString(4516314)))
                 {
-                    sqlR = SingletonSentinel140.Format(StringTable.GetString(5855228), xNum, xRank, xGoodsCNT);
+                    sqlR = string.Format(StringTable.GetString(5855228), xNum, xRank, xGoodsCNT);
                 }
                 else
                 {
-                    sqlR = SingletonSentinel140.Format(StringTable.GetString(5856610), xNum, xRank,
+                    sqlR = string.Format(StringTable.GetString(5856610), xNum, xRank,
                         InstanceHolder1442.Replace(InstanceHolder1442.Replace(xGoodsCNT, StringTable.GetString(4524279), StringTable.GetString(4524292)), StringTable.GetString(229458), StringTable.GetString(5075324)));
                 }
             }
             else
             {
-                if (InternalHolder122.IsEqual(SingletonHolder1415.GetValue(model), StringTable.GetString(4513715)))
+                if (string.Equals(SingletonHolder1415.GetValue(model), StringTable.GetString(4513715)))
                 {
                     string sqlFormat = StringTable.GetString(5859770);
                     object[] sqlArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(280772));
@@ -62,9 +62,9 @@ namespace DBUtility.PhoneInterface
                     sqlArgs[IntConstants.GetInt(280780)] = xRank;
                     sqlArgs[IntConstants.GetInt(280784)] = SingletonHolder0865.GetCondition(this, StringTable.GetString(4526857), Token133.GetValue(model));
                     sqlArgs[IntConstants.GetInt(280788)] = xGoodsCNT;
-                    sqlR = SingletonSentinel039.BuildSql(sqlFormat, sqlArgs);
+                    sqlR = string.Format(sqlFormat, sqlArgs);
                 }
-                else if (InternalHolder122.IsEqual(SingletonHolder1415.GetValue(model), StringTable.GetString(4516314)))
+                else if (string.Equals(SingletonHolder1415.GetValue(model), StringTable.GetString(4516314)))
                 {
                     string sqlFormat = StringTable.GetString(5861418);
                     object[] sqlArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(280792));
@@ -72,7 +72,7 @@ namespace DBUtility.PhoneInterface
                     sqlArgs[IntConstants.GetInt(280800)] = xRank;
                     sqlArgs[IntConstants.GetInt(280804)] = SingletonHolder0865.GetCondition(this, StringTable.GetString(4526857), Token133.GetValue(model));
                     sqlArgs[IntConstants.GetInt(280808)] = xGoodsCNT;
-                    sqlR = SingletonSentinel039.BuildSql(sqlFormat, sqlArgs);
+                    sqlR = string.Format(sqlFormat, sqlArgs);
                 }
                 else
                 {
@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface
                     sqlArgs[IntConstants.GetInt(280820)] = xRank;
                     sqlArgs[IntConstants.GetInt(280824)] = SingletonHolder0865.GetCondition(this, StringTable.GetString(4526857), Token133.GetValue(model));
                     sqlArgs[IntConstants.GetInt(280828)] = InstanceHolder1442.Replace(InstanceHolder1442.Replace(xGoodsCNT, StringTable.GetString(4524279), StringTable.GetString(4524292)), StringTable.GetString(229458), StringTable.GetString(5075324));
-                    sqlR = SingletonSentinel039.BuildSql(sqlFormat, sqlArgs);
+                    sqlR = string.Format(sqlFormat, sqlArgs);
                 }
             }
 
@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
             sqlParams.Add(StringTable.GetString(7267), IntConstants.GetInt(280832) != 0);
             sqlParams.Add(StringTable.GetString(7292), pageIndex);
             sqlParams.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(InventoryModelReader.GetValue(model)), InstanceHolder0132.ToStringValue(sqlR), table, sqlParams);
+            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(InventoryModelReader.GetValue(model)), sqlR.ToString(), table, sqlParams);
         }
     }
 }

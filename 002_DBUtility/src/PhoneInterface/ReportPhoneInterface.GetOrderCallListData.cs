@@ -45,13 +45,13 @@ namespace DBUtility.PhoneInterface
             }
 
             //状态条件
-            if ((SelfHolder037.ToBoolean(json.Status) ? 1 : 0) == IntConstants.GetInt(271088))
+            if ((string.IsNullOrEmpty(json.Status) ? 1 : 0) == IntConstants.GetInt(271088))
             {
                 statusWhere = StringTable.GetString(5506849) + EscapeSql(json.Status) + StringTable.GetString(90400);
             }
 
             //分类查询条件
-            if ((SelfHolder037.ToBoolean(json.PTypeList) ? 1 : 0) == IntConstants.GetInt(271096))
+            if ((string.IsNullOrEmpty(json.PTypeList) ? 1 : 0) == IntConstants.GetInt(271096))
             {
                 string[] items = json.PTypeList.Split(new char[] { (char)IntConstants.GetInt(271108) });
                 typeWhere += StringTable.GetString(4098602);
@@ -70,7 +70,7 @@ namespace DBUtility.PhoneInterface
             typeWhere += StringTable.GetString(5506892);
 
             //关键字查询条件
-            if ((SelfHolder037.ToBoolean(json.KeyWord) ? 1 : 0) == IntConstants.GetInt(271168))
+            if ((string.IsNullOrEmpty(json.KeyWord) ? 1 : 0) == IntConstants.GetInt(271168))
             {
                 typeWhere = string.Empty;
                 string keyWord = EscapeSql(json.KeyWord);
@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                if ((SelfHolder037.ToBoolean(HollowGantry.GetValue(json.DbName, StringTable.GetString(3814425), StringTable.GetString(253293))) ? 1 : 0) == IntConstants.GetInt(271232))
+                if ((string.IsNullOrEmpty(HollowGantry.GetValue(json.DbName, StringTable.GetString(3814425), StringTable.GetString(253293))) ? 1 : 0) == IntConstants.GetInt(271232))
                 {
                     storagelimit = "";
                     organizationlimit = "";
@@ -100,7 +100,7 @@ namespace DBUtility.PhoneInterface
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(271264) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);
-            return InstanceHolder1363.GetDbHelper(json.DbName).Query(InstanceHolder0132.ToStringValue(strSql), dataTable, parameters);
+            return InstanceHolder1363.GetDbHelper(json.DbName).Query(strSql.ToString(), dataTable, parameters);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace DBUtility.PhoneInterface
                 strSQL = string.Format(StringTable.GetString(5523232), EscapeSql(json.BillCode), printLinkMan, cgType, cgCondition);
             }
 
-            return InstanceHolder1363.GetDbHelper(json.DbName).Query(InstanceHolder0132.ToStringValue(strSQL), dataTable);
+            return InstanceHolder1363.GetDbHelper(json.DbName).Query(strSQL.ToString(), dataTable);
         }
 
         /// <summary>

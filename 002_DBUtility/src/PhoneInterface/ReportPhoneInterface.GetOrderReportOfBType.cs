@@ -25,11 +25,11 @@ namespace DBUtility.PhoneInterface
             WhereParts[IntConstants.GetInt(280856)] = StringTable.GetString(5866936);
             WhereParts[IntConstants.GetInt(280860)] = EscapeSqlValue(SingletonHolder1342.GetValue(back));
             WhereParts[IntConstants.GetInt(280864)] = StringTable.GetString(5866991);
-            string WhereBackSql = InstanceHolder0523.JoinStrings(WhereParts);
+            string WhereBackSql = string.Concat(WhereParts);
 
-            int timeCheck = SelfHolder037.ToBoolean(InstanceHolder0352.GetValue(back))
+            int timeCheck = string.IsNullOrEmpty(InstanceHolder0352.GetValue(back))
                 ? IntConstants.GetInt(280872)
-                : (SelfHolder037.ToBoolean(ProtectedHolder111.GetValue(back)) ? 1 : 0);
+                : (string.IsNullOrEmpty(ProtectedHolder111.GetValue(back)) ? 1 : 0);
             if (timeCheck == IntConstants.GetInt(280868))
             {
                 string[] TimeParts = StringArrayFactory.CreateArray(IntConstants.GetInt(280876));
@@ -39,10 +39,10 @@ namespace DBUtility.PhoneInterface
                 TimeParts[IntConstants.GetInt(280892)] = StringTable.GetString(47559);
                 TimeParts[IntConstants.GetInt(280896)] = EscapeSqlValue(ProtectedHolder111.GetValue(back));
                 TimeParts[IntConstants.GetInt(280900)] = StringTable.GetString(7386);
-                WhereBackSql = InstanceHolder0523.JoinStrings(TimeParts);
+                WhereBackSql = string.Concat(TimeParts);
             }
             WhereBackSql = SingletonHolder0104.Append(WhereBackSql, SingletonHolder0865.BuildCondition(this, StringTable.GetString(5867087), ReportTypeReader.Read(back)));
-            if (InternalHolder122.IsEqual(SingletonHolder622.GetValue(back), StringTable.GetString(70850)))
+            if (string.Equals(SingletonHolder622.GetValue(back), StringTable.GetString(70850)))
             {
                 WhereBackSql = SingletonHolder0104.Append(WhereBackSql, StringTable.GetString(5867114));
             }
@@ -57,27 +57,27 @@ namespace DBUtility.PhoneInterface
             string WhereStr2 = StringTable.GetString(14143);
             string WhereStr3 = StringTable.GetString(14143);
             string WhereStr4 = StringTable.GetString(14143);
-            if (StaticHolder079.IsEqual(Marker058.GetValue(back), StringTable.GetString(38968)))
+            if (string.Equals(Marker058.GetValue(back), StringTable.GetString(38968)))
             {
-                if (StaticHolder079.IsEqual(BNum, StringTable.GetString(913)))
+                if (string.Equals(BNum, StringTable.GetString(913)))
                 {
                     JoinStr1 = StringTable.GetString(5867163);
-                    WhereStr1 = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4513484));
+                    WhereStr1 = string.Concat(StringTable.GetString(4513447), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4513484));
                 }
-                if (StaticHolder079.IsEqual(KNum, StringTable.GetString(913)))
+                if (string.Equals(KNum, StringTable.GetString(913)))
                 {
                     JoinStr2 = StringTable.GetString(5867282);
-                    WhereStr2 = StringFormatter.BuildSelectSql(StringTable.GetString(4535450), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4535487));
+                    WhereStr2 = string.Concat(StringTable.GetString(4535450), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4535487));
                 }
-                if (StaticHolder079.IsEqual(ENum, StringTable.GetString(913)))
+                if (string.Equals(ENum, StringTable.GetString(913)))
                 {
                     JoinStr3 = StringTable.GetString(5867407);
-                    WhereStr3 = StringFormatter.BuildSelectSql(StringTable.GetString(4535647), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4541502));
+                    WhereStr3 = string.Concat(StringTable.GetString(4535647), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4541502));
                 }
-                if (StaticHolder079.IsEqual(PNum, StringTable.GetString(913)))
+                if (string.Equals(PNum, StringTable.GetString(913)))
                 {
                     JoinStr4 = StringTable.GetString(5867526);
-                    WhereStr4 = StringFormatter.BuildSelectSql(StringTable.GetString(4535846), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4535881));
+                    WhereStr4 = string.Concat(StringTable.GetString(4535846), EscapeSqlValue(Marker058.GetValue(back)), StringTable.GetString(4535881));
                 }
             }
             string JoinSql = SingletonHolder28.AppendCondition(JoinStr1, JoinStr2, JoinStr3, JoinStr4);
@@ -88,24 +88,24 @@ namespace DBUtility.PhoneInterface
             WhereAllParts[IntConstants.GetInt(280916)] = WhereStr2;
             WhereAllParts[IntConstants.GetInt(280920)] = WhereStr3;
             WhereAllParts[IntConstants.GetInt(280924)] = WhereStr4;
-            WhereBackSql = InstanceHolder0523.JoinStrings(WhereAllParts);
+            WhereBackSql = string.Concat(WhereAllParts);
 
             string OrderStr = StringTable.GetString(5867647);
-            if (InternalHolder122.IsEqual(SelfHolder0772.GetValue(back), StringTable.GetString(9630)))
+            if (string.Equals(SelfHolder0772.GetValue(back), StringTable.GetString(9630)))
             {
                 OrderStr = StringTable.GetString(5867698);
             }
-            if (InternalHolder122.IsEqual(SelfHolder0772.GetValue(back), StringTable.GetString(4387903)))
+            if (string.Equals(SelfHolder0772.GetValue(back), StringTable.GetString(4387903)))
             {
                 OrderStr = StringTable.GetString(5867737);
             }
-            if (InternalHolder122.IsEqual(NimbusLodge.GetValue(back), StringTable.GetString(70850)))
+            if (string.Equals(NimbusLodge.GetValue(back), StringTable.GetString(70850)))
             {
                 OrderStr = SingletonHolder0104.Append(OrderStr, StringTable.GetString(5867780));
             }
 
-            SQLStr = DefaultHolder44.Format(StringTable.GetString(5867793), JoinSql, WhereBackSql);
-            SQLStrCount = StringFormatter.BuildSelectSql(StringTable.GetString(5869801), SQLStr, StringTable.GetString(5870121));
+            SQLStr = string.Format(StringTable.GetString(5867793), JoinSql, WhereBackSql);
+            SQLStrCount = string.Concat(StringTable.GetString(5869801), SQLStr, StringTable.GetString(5870121));
 
             SumOrderQty = StringTable.GetString(70850);
             SumReachQty = StringTable.GetString(70850);
@@ -114,27 +114,27 @@ namespace DBUtility.PhoneInterface
             SumReachTotal = StringTable.GetString(70850);
             SumUnTotal = StringTable.GetString(70850);
 
-            DataTable dt = SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(SQLStrCount), SingletonHolder0573.Create());
+            DataTable dt = SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), SQLStrCount.ToString(), new DataTable());
 
-            var rows = GraniteHaven.GetRows(dt);
-            if (ProtectedHolder127.ToInt32(rows) > IntConstants.GetInt(280928))
+            var rows = dt.Rows;
+            if (rows.Count > IntConstants.GetInt(280928))
             {
-                SumOrderQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(rows, IntConstants.GetInt(280932)), StringTable.GetString(4541183)));
-                SumReachQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(rows, IntConstants.GetInt(280936)), StringTable.GetString(4541206)));
-                SumUnQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(rows, IntConstants.GetInt(280940)), StringTable.GetString(4541229)));
-                SumOrderTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(rows, IntConstants.GetInt(280944)), StringTable.GetString(4541246)));
-                SumReachTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(rows, IntConstants.GetInt(280948)), StringTable.GetString(4541273)));
-                SumUnTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(rows, IntConstants.GetInt(280952)), StringTable.GetString(4541300)));
+                SumOrderQty = rows[IntConstants.GetInt(280932)][StringTable.GetString(4541183)].ToString();
+                SumReachQty = rows[IntConstants.GetInt(280936)][StringTable.GetString(4541206)].ToString();
+                SumUnQty = rows[IntConstants.GetInt(280940)][StringTable.GetString(4541229)].ToString();
+                SumOrderTotal = rows[IntConstants.GetInt(280944)][StringTable.GetString(4541246)].ToString();
+                SumReachTotal = rows[IntConstants.GetInt(280948)][StringTable.GetString(4541273)].ToString();
+                SumUnTotal = rows[IntConstants.GetInt(280952)][StringTable.GetString(4541300)].ToString();
             }
 
             SQLStrIndex = SingletonHolder28.AppendCondition(StringTable.GetString(1310269), SQLStr, StringTable.GetString(5870132), OrderStr);
 
             Dictionary<string, object> ParamDic = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.Add(ParamDic, StringTable.GetString(7267), IntConstants.GetInt(280956) != 0);
-            SingletonSentinel021.Add(ParamDic, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.Add(ParamDic, StringTable.GetString(7313), pageSize);
+            ParamDic.Add(StringTable.GetString(7267), IntConstants.GetInt(280956) != 0);
+            ParamDic.Add(StringTable.GetString(7292), pageIndex);
+            ParamDic.Add(StringTable.GetString(7313), pageSize);
 
-            return DataQueryExecutor.QueryPage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(SQLStrIndex), SingletonHolder0573.Create(), ParamDic);
+            return DataQueryExecutor.QueryPage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), SQLStrIndex.ToString(), new DataTable(), ParamDic);
         }
     }
 }

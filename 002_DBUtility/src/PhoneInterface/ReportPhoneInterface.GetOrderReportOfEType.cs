@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
             String sqlPage = string.Empty;
 
             string eType = StringTable.GetString(5874288);
-            if ((SelfHolder037.ToBoolean(SentinelPrimary062.GetValue(back)) ? IntConstants.GetInt(281088) : ((SelfHolder037.ToBoolean(StaticHolder120.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(281084) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(SentinelPrimary062.GetValue(back)) ? IntConstants.GetInt(281088) : ((string.IsNullOrEmpty(StaticHolder120.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(281084) ? 1 : 0)) != 0)
             {
                 string[] str = StringArrayFactory.CreateStringArray(IntConstants.GetInt(281092));
                 str[IntConstants.GetInt(281096)] = eType;
@@ -33,22 +33,22 @@ namespace DBUtility.PhoneInterface
                 str[IntConstants.GetInt(281108)] = StringTable.GetString(47559);
                 str[IntConstants.GetInt(281112)] = (StaticHolder120.GetValue(back) ?? string.Empty).Replace("'", "''");
                 str[IntConstants.GetInt(281116)] = StringTable.GetString(7386);
-                eType = InstanceHolder0523.JoinStrings(str);
+                eType = string.Concat(str);
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder742.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(281120))
+            if ((string.IsNullOrEmpty(SingletonHolder742.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(281120))
             {
                 eType = SingletonHolder28.AppendCondition(eType, StringTable.GetString(4673730), (SingletonHolder742.GetValue(back) ?? string.Empty).Replace("'", "''"), StringTable.GetString(267125));
             }
             eType = SingletonHolder0104.Concat(eType, SingletonHolder0865.BuildWhere(this, StringTable.GetString(5867087), FieldReader.GetValue(back)));
-            if ((SelfHolder037.ToBoolean(SelfHolder101.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(281124))
+            if ((string.IsNullOrEmpty(SelfHolder101.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(281124))
             {
                 eType = SingletonHolder28.AppendCondition(eType, StringTable.GetString(5344479), (SelfHolder101.GetValue(back) ?? string.Empty).Replace("'", "''"), StringTable.GetString(267125));
             }
-            if ((SelfHolder037.ToBoolean(SelfHolder0842.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(281128))
+            if ((string.IsNullOrEmpty(SelfHolder0842.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(281128))
             {
                 eType = SingletonHolder28.AppendCondition(eType, StringTable.GetString(5874379), (SelfHolder0842.GetValue(back) ?? string.Empty).Replace("'", "''"), StringTable.GetString(267125));
             }
-            if (InternalHolder122.IsEqual(QueryParamReader.GetValue(back), StringTable.GetString(70850)))
+            if (string.Equals(QueryParamReader.GetValue(back), StringTable.GetString(70850)))
             {
                 eType = SingletonHolder0104.Concat(eType, StringTable.GetString(5867114));
             }
@@ -63,27 +63,27 @@ namespace DBUtility.PhoneInterface
             string text4 = StringTable.GetString(14143);
             string text6 = StringTable.GetString(14143);
             string text8 = StringTable.GetString(14143);
-            if (StaticHolder079.IsEqual(Marker058.GetValue(back), StringTable.GetString(38968)))
+            if (string.Equals(Marker058.GetValue(back), StringTable.GetString(38968)))
             {
-                if (StaticHolder079.IsEqual(BNum, StringTable.GetString(913)))
+                if (string.Equals(BNum, StringTable.GetString(913)))
                 {
                     text = StringTable.GetString(5867163);
-                    text2 = StringFormatter.BuildSelectSql(StringTable.GetString(4513447), (Marker058.GetValue(back) ?? string.Empty).Replace("'", "''"), StringTable.GetString(5874430));
+                    text2 = string.Concat(StringTable.GetString(4513447), (Marker058.GetValue(back) ?? string.Empty).Replace("'", "''"), StringTable.GetString(5874430));
                 }
-                if (StaticHolder079.IsEqual(KNum, StringTable.GetString(913)))
+                if (string.Equals(KNum, StringTable.GetString(913)))
                 {
                     text3 = StringTable.GetString(5867282);
-                    text4 = StringFormatter.BuildSelectSql(StringTable.GetString(4535450), (Marker058.GetValue(back) ?? string.Empty).Replace("'", "''"), StringTable.GetString(4541459));
+                    text4 = string.Concat(StringTable.GetString(4535450), (Marker058.GetValue(back) ?? string.Empty).Replace("'", "''"), StringTable.GetString(4541459));
                 }
-                if (StaticHolder079.IsEqual(ENum, StringTable.GetString(913)))
+                if (string.Equals(ENum, StringTable.GetString(913)))
                 {
                     text5 = StringTable.GetString(5867407);
-                    text6 = StringFormatter.BuildSelectSql(StringTable.GetString(4535647), (Marker058.GetValue(back) ?? string.Empty).Replace("'", "''"), StringTable.GetString(4535682));
+                    text6 = string.Concat(StringTable.GetString(4535647), (Marker058.GetValue(back) ?? string.Empty).Replace("'", "''"), StringTable.GetString(4535682));
                 }
-                if (StaticHolder079.IsEqual(PNum, StringTable.GetString(913)))
+                if (string.Equals(PNum, StringTable.GetString(913)))
                 {
                     text7 = StringTable.GetString(5867526);
-                    text8 = StringFormatter.BuildSelectSql(StringTable.GetString(4535846), (Marker058.GetValue(back) ?? string.Empty).Replace("'", "''"), StringTable.GetString(4535881));
+                    text8 = string.Concat(StringTable.GetString(4535846), (Marker058.GetValue(back) ?? string.Empty).Replace("'", "''"), StringTable.GetString(4535881));
                 }
             }
             string text9 = SingletonHolder28.AppendCondition(text, text3, text5, text7);
@@ -93,47 +93,47 @@ namespace DBUtility.PhoneInterface
             parts[IntConstants.GetInt(281144)] = text4;
             parts[IntConstants.GetInt(281148)] = text6;
             parts[IntConstants.GetInt(281152)] = text8;
-            eType = InstanceHolder0523.JoinStrings(parts);
+            eType = string.Concat(parts);
 
             string orderBy = StringTable.GetString(4550098);
-            if (InternalHolder122.IsEqual(ProductCodeReader.GetValue(back), StringTable.GetString(9630)))
+            if (string.Equals(ProductCodeReader.GetValue(back), StringTable.GetString(9630)))
             {
                 orderBy = StringTable.GetString(5874473);
             }
-            if (InternalHolder122.IsEqual(ProductCodeReader.GetValue(back), StringTable.GetString(4387903)))
+            if (string.Equals(ProductCodeReader.GetValue(back), StringTable.GetString(4387903)))
             {
                 orderBy = StringTable.GetString(5874512);
             }
-            if (InternalHolder122.IsEqual(Marker025.GetValue(back), StringTable.GetString(70850)))
+            if (string.Equals(Marker025.GetValue(back), StringTable.GetString(70850)))
             {
                 orderBy = SingletonHolder0104.Concat(orderBy, StringTable.GetString(5867780));
             }
 
-            sqlBase = DefaultHolder44.FormatString(StringTable.GetString(5874555), text9, eType);
-            sqlSum = StringFormatter.BuildSelectSql(StringTable.GetString(5869801), sqlBase, StringTable.GetString(5870132));
+            sqlBase = string.Format(StringTable.GetString(5874555), text9, eType);
+            sqlSum = string.Concat(StringTable.GetString(5869801), sqlBase, StringTable.GetString(5870132));
             SumOrderQty = StringTable.GetString(70850);
             SumReachQty = StringTable.GetString(70850);
             SumUnQty = StringTable.GetString(70850);
             SumOrderTotal = StringTable.GetString(70850);
             SumReachTotal = StringTable.GetString(70850);
             SumUnTotal = StringTable.GetString(70850);
-            DataTable sumTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(sqlSum))), IntConstants.GetInt(281156));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(sumTable)) > IntConstants.GetInt(281160))
+            DataTable sumTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), sqlSum.ToString()).Tables[IntConstants.GetInt(281156)];
+            if (sumTable.Rows.Count > IntConstants.GetInt(281160))
             {
-                SumOrderQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(sumTable), IntConstants.GetInt(281164)), StringTable.GetString(4541183)));
-                SumReachQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(sumTable), IntConstants.GetInt(281168)), StringTable.GetString(4541206)));
-                SumUnQty = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(sumTable), IntConstants.GetInt(281172)), StringTable.GetString(4541229)));
-                SumOrderTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(sumTable), IntConstants.GetInt(281176)), StringTable.GetString(4541246)));
-                SumReachTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(sumTable), IntConstants.GetInt(281180)), StringTable.GetString(4541273)));
-                SumUnTotal = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(sumTable), IntConstants.GetInt(281184)), StringTable.GetString(4541300)));
+                SumOrderQty = sumTable.Rows[IntConstants.GetInt(281164)][StringTable.GetString(4541183)].ToString();
+                SumReachQty = sumTable.Rows[IntConstants.GetInt(281168)][StringTable.GetString(4541206)].ToString();
+                SumUnQty = sumTable.Rows[IntConstants.GetInt(281172)][StringTable.GetString(4541229)].ToString();
+                SumOrderTotal = sumTable.Rows[IntConstants.GetInt(281176)][StringTable.GetString(4541246)].ToString();
+                SumReachTotal = sumTable.Rows[IntConstants.GetInt(281180)][StringTable.GetString(4541273)].ToString();
+                SumUnTotal = sumTable.Rows[IntConstants.GetInt(281184)][StringTable.GetString(4541300)].ToString();
             }
             sqlPage = SingletonHolder28.AppendCondition(StringTable.GetString(1310269), sqlBase, StringTable.GetString(5870132), orderBy);
 
             Dictionary<string, object> parameters = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7267), IntConstants.GetInt(281188) != 0);
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.GetPagedData(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), InstanceHolder0132.ToStringValue(sqlPage), SingletonHolder0573.CreateTable(), parameters);
+            parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(281188) != 0);
+            parameters.Add(StringTable.GetString(7292), pageIndex);
+            parameters.Add(StringTable.GetString(7313), pageSize);
+            return DataQueryExecutor.GetPagedData(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), sqlPage.ToString(), new DataTable(), parameters);
         }
         #endregion
         #region 采购执行统计
@@ -144,8 +144,8 @@ namespace DBUtility.PhoneInterface
         {
             string sql = "";
             string SqlWhere = "";
-            DataTable table = SingletonHolder0573.CreateTable();
-            if ((SelfHolder037.ToBoolean(InstanceHolder0973.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(281264))
+            DataTable table = new DataTable();
+            if ((string.IsNullOrEmpty(InstanceHolder0973.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(281264))
             {
                 String[] arr = StringArrayFactory.CreateStringArray(IntConstants.GetInt(281268));
                 arr[IntConstants.GetInt(281272)] = StringTable.GetString(5884643);
@@ -153,11 +153,11 @@ namespace DBUtility.PhoneInterface
                 arr[IntConstants.GetInt(281280)] = StringTable.GetString(5884678);
                 arr[IntConstants.GetInt(281284)] = (BeginTime ?? string.Empty).Replace("'", "''");
                 arr[IntConstants.GetInt(281288)] = StringTable.GetString(7386);
-                SqlWhere = InstanceHolder0523.JoinStrings(arr);
+                SqlWhere = string.Concat(arr);
             }
 
-            sql = RiverAtlas.Format(StringTable.GetString(5884715), SqlWhere);
-            table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql)), IntConstants.GetInt(281292));
+            sql = string.Format(StringTable.GetString(5884715), SqlWhere);
+            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(281292)];
             return table;
         }
 

@@ -8,9 +8,9 @@ namespace DBUtility.PhoneInterface
     {
         public override DataTable GetPTypeStockQty(GetPTypeStockQtyObject back)
         {
-            SingletonHolder1217.ExecuteProcedure(back, StringFormatter.BuildSelectSql(StringTable.GetString(1928), InstanceHolder1442.ReplaceText(EscapeSqlText(SingletonHolder0433.GetValue(back)), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(1928)));
-            string mySql_ = DefaultHolder44.FormatString(StringTable.GetString(5807280), SingletonHolder0433.GetValue(back), EscapeSqlText(SelfHolder107.GetValue(back)));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder086.GetValue(back)), mySql_)), IntConstants.GetInt(279384));
+            SingletonHolder1217.ExecuteProcedure(back, string.Concat(StringTable.GetString(1928), InstanceHolder1442.ReplaceText(EscapeSqlText(SingletonHolder0433.GetValue(back)), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(1928)));
+            string mySql_ = string.Format(StringTable.GetString(5807280), SingletonHolder0433.GetValue(back), EscapeSqlText(SelfHolder107.GetValue(back)));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder086.GetValue(back)), mySql_).Tables[IntConstants.GetInt(279384)];
         }
     }
 }

@@ -18,7 +18,7 @@ namespace DBUtility.PhoneInterface
             var StartDate1 = string.Empty;
             var sqlWhere1 = string.Empty;
             var sqlWhere2 = string.Empty;
-            if (StaticHolder079.IsEqual(SingletonHolder0923.GetValue(back), StringTable.GetString(139170)))
+            if (string.Equals(SingletonHolder0923.GetValue(back), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, ProtectedHolder083.GetValue(back), SingletonHolder0923.GetValue(back));
                 StartDate = SingletonHolder1294.GetTime(this, PNum, StringTable.GetString(3813621), StringTable.GetString(4214362), SingletonHolder0923.GetValue(back));
@@ -30,7 +30,7 @@ namespace DBUtility.PhoneInterface
 
             var Nums = IntConstants.GetInt(273028);
             var WhereMark = string.Empty;
-            if (InternalHolder122.IsEqual(EagerKeel.ToText(SingletonHolder0166.GetValue(back)), ""))
+            if (string.Equals(SingletonHolder0166.GetValue(back).Trim(), ""))
             {
                 SingletonHolder0814.SetValue(back, StringTable.GetString(38968));
             }
@@ -45,12 +45,12 @@ namespace DBUtility.PhoneInterface
             var Rows3 = EscapeSqlText(InstanceHolder0123.GetValue(back));
             var filterDataCount = EscapeSqlText(SingletonHolder1412.GetValue(back));
             WhereMark = EscapeSqlText(SingletonHolder0166.GetValue(back));
-            if (InternalHolder122.IsEqual(WhereMark, ""))
+            if (string.Equals(WhereMark, ""))
             {
                 WhereMark = StringTable.GetString(38968);
             }
-            var SelectColumns = StringFormatter.BuildSelectSql(StringTable.GetString(5604198), SingletonHolder0116.ToStringFromRef(ref Nums), StringTable.GetString(27700));
-            if (StaticHolder079.IsEqual(StaticHolder136.GetValue(back), ""))
+            var SelectColumns = string.Concat(StringTable.GetString(5604198), SingletonHolder0116.ToStringFromRef(ref Nums), StringTable.GetString(27700));
+            if (string.Equals(StaticHolder136.GetValue(back), ""))
             {
                 var RowCount = StringArrayFactory.CreateArray(IntConstants.GetInt(273036));
                 RowCount[IntConstants.GetInt(273040)] = StringTable.GetString(5604273);
@@ -66,7 +66,7 @@ namespace DBUtility.PhoneInterface
                 RowCount[IntConstants.GetInt(273080)] = StringTable.GetString(5604465);
                 RowCount[IntConstants.GetInt(273084)] = EscapeSqlText(StaticHolder136.GetValue(back));
                 RowCount[IntConstants.GetInt(273088)] = StringTable.GetString(4633736);
-                sqlWhere2 = InstanceHolder0523.JoinStrings(RowCount);
+                sqlWhere2 = string.Concat(RowCount);
 
                 DataRow1 = StringTable.GetString(27686);
                 Rows3 = StringTable.GetString(27686);
@@ -91,7 +91,7 @@ namespace DBUtility.PhoneInterface
             sqlBody[IntConstants.GetInt(273124)] = StringTable.GetString(4226121);
             sqlBody[IntConstants.GetInt(273128)] = SelectColumns;
             sqlBody[IntConstants.GetInt(273132)] = StringTable.GetString(5608641);
-            var sqlBodyAll = InstanceHolder0523.JoinStrings(sqlBody);
+            var sqlBodyAll = string.Concat(sqlBody);
             #endregion
 
             var dbcontext = ObjectArrayFactory.CreateArray(IntConstants.GetInt(273136));
@@ -104,9 +104,9 @@ namespace DBUtility.PhoneInterface
             dbcontext[IntConstants.GetInt(273164)] = WhereMark;
             dbcontext[IntConstants.GetInt(273168)] = PhaseCount;
             dbcontext[IntConstants.GetInt(273172)] = sqlWhere2;
-            var SQLJoin = SingletonSentinel039.BuildSql(sqlBodyAll, dbcontext);
+            var SQLJoin = string.Format(sqlBodyAll, dbcontext);
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder083.GetValue(back)), SQLJoin)), IntConstants.GetInt(273176));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder083.GetValue(back)), SQLJoin).Tables[IntConstants.GetInt(273176)];
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace DBUtility.PhoneInterface
             var EndDate = string.Empty;
             var StartDate1 = string.Empty;
             var sqlWhere1 = string.Empty;
-            if (StaticHolder079.IsEqual(InstanceHolder0932.GetValue(back), StringTable.GetString(139170)))
+            if (string.Equals(InstanceHolder0932.GetValue(back), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1106.GetValue(back), InstanceHolder0932.GetValue(back));
                 StartDate = SingletonHolder1294.GetTime(this, PNum, StringTable.GetString(3813621), StringTable.GetString(2384997), InstanceHolder0932.GetValue(back));
@@ -133,7 +133,7 @@ namespace DBUtility.PhoneInterface
             sqlWhere1 = SingletonHolder28.AppendCondition(StartDate, EndDate, StartDate1, TransTime);
 
             var Nums = IntConstants.GetInt(273180);
-            if (InternalHolder122.IsEqual(EagerKeel.ToText(InstanceHolder1423.GetValue(back)), ""))
+            if (string.Equals(InstanceHolder1423.GetValue(back).Trim(), ""))
             {
                 SingletonHolder097.SetValue(back, StringTable.GetString(38968));
             }
@@ -163,7 +163,7 @@ namespace DBUtility.PhoneInterface
             sqlBody[IntConstants.GetInt(273228)] = StringTable.GetString(5612947);
             sqlBody[IntConstants.GetInt(273232)] = sqlnvl;
             sqlBody[IntConstants.GetInt(273236)] = StringTable.GetString(5613221);
-            var sqlBodyAll = InstanceHolder0523.JoinStrings(sqlBody);
+            var sqlBodyAll = string.Concat(sqlBody);
             #endregion
 
             var dbcontext = ObjectArrayFactory.CreateArray(IntConstants.GetInt(273240));
@@ -174,9 +174,9 @@ namespace DBUtility.PhoneInterface
             dbcontext[IntConstants.GetInt(273260)] = EscapeSqlValue(SentinelPrimary081.GetValue(back));
             dbcontext[IntConstants.GetInt(273264)] = EscapeSqlValue(SingletonHolder1105.GetValue(back));
             dbcontext[IntConstants.GetInt(273268)] = EscapeSqlValue(InstanceHolder1423.GetValue(back));
-            var SQLJoin = SingletonSentinel039.BuildSql(sqlBodyAll, dbcontext);
+            var SQLJoin = string.Format(sqlBodyAll, dbcontext);
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1106.GetValue(back)), SQLJoin)), IntConstants.GetInt(273272));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1106.GetValue(back)), SQLJoin).Tables[IntConstants.GetInt(273272)];
         }
 
     }

@@ -18,27 +18,27 @@ namespace DBUtility.PhoneInterface
             string ItemNumber = string.Empty;
             string BillNameColumnValue = SentinelPrimary017.GetValue(m);
             #region 单据类型名称
-            if (InternalHolder122.IsEqual(BillNameColumnValue, StringTable.GetString(913)))
+            if (string.Equals(BillNameColumnValue, StringTable.GetString(913)))
             {
                 WareHouseName = StringTable.GetString(5626927);
             }
-            else if (InternalHolder122.IsEqual(BillNameColumnValue, StringTable.GetString(71442)))
+            else if (string.Equals(BillNameColumnValue, StringTable.GetString(71442)))
             {
                 WareHouseName = StringTable.GetString(5627014);
             }
-            else if (InternalHolder122.IsEqual(BillNameColumnValue, StringTable.GetString(498496)))
+            else if (string.Equals(BillNameColumnValue, StringTable.GetString(498496)))
             {
                 WareHouseName = StringTable.GetString(5627113);
             }
-            else if (InternalHolder122.IsEqual(BillNameColumnValue, StringTable.GetString(4345)))
+            else if (string.Equals(BillNameColumnValue, StringTable.GetString(4345)))
             {
                 WareHouseName = StringTable.GetString(5627220);
             }
-            else if (InternalHolder122.IsEqual(BillNameColumnValue, StringTable.GetString(498601)))
+            else if (string.Equals(BillNameColumnValue, StringTable.GetString(498601)))
             {
                 WareHouseName = StringTable.GetString(5627339);
             }
-            else if (InternalHolder122.IsEqual(BillNameColumnValue, StringTable.GetString(4109)))
+            else if (string.Equals(BillNameColumnValue, StringTable.GetString(4109)))
             {
                 WareHouseName = StringTable.GetString(5627469);
             }
@@ -47,7 +47,7 @@ namespace DBUtility.PhoneInterface
                 WareHouseName = StringTable.GetString(5627568);
             }
             #endregion
-            if (StaticHolder079.IsEqual(Marker058.GetValue(m), StringTable.GetString(139170)))
+            if (string.Equals(Marker058.GetValue(m), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(m), Marker058.GetValue(m));
                 ItemNumber = SingletonHolder0104.Concat(ItemNumber, SingletonHolder1294.BuildColumn(this, PNum, StringTable.GetString(3813621), StringTable.GetString(3813630), Marker058.GetValue(m)));
@@ -63,23 +63,23 @@ namespace DBUtility.PhoneInterface
             tmp[IntConstants.GetInt(273740)] = StringTable.GetString(5613394);
             tmp[IntConstants.GetInt(273744)] = EscapeSqlValue(StaticHolder019.GetValue(m));
             tmp[IntConstants.GetInt(273748)] = StringTable.GetString(7386);
-            title = InstanceHolder0523.JoinStrings(tmp);
+            title = string.Concat(tmp);
             title = SingletonHolder28.AppendCondition(title, StringTable.GetString(4403795), EscapeSqlValue(SingletonHolder812.GetValue(m)), StringTable.GetString(267125));
             title = SingletonHolder28.AppendCondition(title, StringTable.GetString(4194147), EscapeSqlValue(SingletonHolder1127.GetValue(m)), StringTable.GetString(267125));
             title = SingletonHolder0104.Concat(title, SingletonHolder0865.BuildColumn(this, StringTable.GetString(4193916), EscapeSqlValue(InstanceHolder122.GetValue(m))));
-            if (InternalHolder122.IsEqual(SaleNumberReader.GetValue(m), StringTable.GetString(5627674)))
+            if (string.Equals(SaleNumberReader.GetValue(m), StringTable.GetString(5627674)))
             {
                 title = SingletonHolder0104.Concat(title, StringTable.GetString(5627689));
             }
-            else if ((SelfHolder037.ToBoolean(SaleNumberReader.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(273752))
+            else if ((string.IsNullOrEmpty(SaleNumberReader.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(273752))
             {
                 title = SingletonHolder28.AppendCondition(title, StringTable.GetString(3814080), EscapeSqlValue(SaleNumberReader.GetValue(m)), StringTable.GetString(267125));
             }
-            if (InternalHolder122.IsEqual(GildedWharf.GetValue(m), StringTable.GetString(5627674)))
+            if (string.Equals(GildedWharf.GetValue(m), StringTable.GetString(5627674)))
             {
                 title = SingletonHolder0104.Concat(title, StringTable.GetString(5627736));
             }
-            else if ((SelfHolder037.ToBoolean(GildedWharf.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(273756))
+            else if ((string.IsNullOrEmpty(GildedWharf.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(273756))
             {
                 title = SingletonHolder28.AppendCondition(title, StringTable.GetString(5613480), EscapeSqlValue(GildedWharf.GetValue(m)), StringTable.GetString(267125));
             }
@@ -87,8 +87,8 @@ namespace DBUtility.PhoneInterface
             {
                 title = SingletonHolder0104.Concat(title, StringTable.GetString(4388745));
             }
-            strsql = RiverAtlas.Combine(StringFormatter.BuildSelectSql(StringTable.GetString(5627787), ItemNumber, StringTable.GetString(5630091)), SingletonHolder0104.Concat(title, WareHouseName));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), strsql)), IntConstants.GetInt(273764));
+            strsql = string.Format(string.Concat(StringTable.GetString(5627787), ItemNumber, StringTable.GetString(5630091)), SingletonHolder0104.Concat(title, WareHouseName));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), strsql).Tables[IntConstants.GetInt(273764)];
         }
         #endregion
         #region 进销存报表
@@ -101,29 +101,29 @@ namespace DBUtility.PhoneInterface
             tmp[IntConstants.GetInt(273904)] = StringTable.GetString(5631933);
             tmp[IntConstants.GetInt(273908)] = EscapeSqlValue(SelfHolder0922.GetValue(m));
             tmp[IntConstants.GetInt(273912)] = StringTable.GetString(1928);
-            title = InstanceHolder0523.JoinStrings(tmp);
+            title = string.Concat(tmp);
             title = SingletonHolder0104.Concat(title, SingletonHolder0865.BuildColumn(this, StringTable.GetString(3813558), EscapeSqlValue(InstanceHolder65.GetValue(m))));
-            DataTable dt = SingletonHolder0573.CreateTable();
-            StringBuilder sql = MapleForge.CreateBuilder();
-            StaticHolder089.Append(sql, StringTable.GetString(5631970));
-            StaticHolder089.Append(sql, StringTable.GetString(5632136));
-            StaticHolder089.Append(sql, StringTable.GetString(5632259));
-            StaticHolder089.Append(sql, StringTable.GetString(5632409));
-            StaticHolder089.Append(sql, StringTable.GetString(5632532));
-            StaticHolder089.Append(sql, StringTable.GetString(5632686));
-            StaticHolder089.Append(sql, StringTable.GetString(5633096));
-            StaticHolder089.Append(sql, StringTable.GetString(5633366));
-            StaticHolder089.Append(sql, StringFormatter.BuildSelectSql(StringTable.GetString(5633493), title, StringTable.GetString(5633600)));
-            StaticHolder089.Append(sql, StringTable.GetString(5633645));
-            StaticHolder089.Append(sql, StringTable.GetString(5633672));
-            StaticHolder089.Append(sql, StringTable.GetString(5633765));
-            StaticHolder089.Append(sql, SingletonHolder0104.Concat(StringTable.GetString(11311), title));
-            StaticHolder089.Append(sql, StringTable.GetString(5634145));
-            StaticHolder089.Append(sql, StringTable.GetString(5634174));
-            StaticHolder089.Append(sql, StringTable.GetString(5634251));
-            StaticHolder089.Append(sql, SingletonHolder0104.Concat(StringTable.GetString(11311), title));
-            StaticHolder089.Append(sql, StringTable.GetString(5634545));
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1426.GetValue(m)), InstanceHolder0132.ToStringValue(sql), dt);
+            DataTable dt = new DataTable();
+            StringBuilder sql = new StringBuilder();
+            sql.Append(StringTable.GetString(5631970));
+            sql.Append(StringTable.GetString(5632136));
+            sql.Append(StringTable.GetString(5632259));
+            sql.Append(StringTable.GetString(5632409));
+            sql.Append(StringTable.GetString(5632532));
+            sql.Append(StringTable.GetString(5632686));
+            sql.Append(StringTable.GetString(5633096));
+            sql.Append(StringTable.GetString(5633366));
+            sql.Append(string.Concat(StringTable.GetString(5633493), title, StringTable.GetString(5633600)));
+            sql.Append(StringTable.GetString(5633645));
+            sql.Append(StringTable.GetString(5633672));
+            sql.Append(StringTable.GetString(5633765));
+            sql.Append(SingletonHolder0104.Concat(StringTable.GetString(11311), title));
+            sql.Append(StringTable.GetString(5634145));
+            sql.Append(StringTable.GetString(5634174));
+            sql.Append(StringTable.GetString(5634251));
+            sql.Append(SingletonHolder0104.Concat(StringTable.GetString(11311), title));
+            sql.Append(StringTable.GetString(5634545));
+            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1426.GetValue(m)), sql.ToString(), dt);
         }
         #endregion
 

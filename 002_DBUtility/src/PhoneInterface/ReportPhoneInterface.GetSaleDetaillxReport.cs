@@ -15,7 +15,7 @@ namespace DBUtility.PhoneInterface
             string paymentvalue = string.Empty;
             DataSet ds = new DataSet();
 
-            if (StaticHolder079.IsEqual(Marker058.GetValue(model), StringTable.GetString(38968)))
+            if (string.Equals(Marker058.GetValue(model), StringTable.GetString(38968)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetValue(model), Marker058.GetValue(model));
 
@@ -29,21 +29,21 @@ namespace DBUtility.PhoneInterface
             strQPType[2] = StringTable.GetString(5578647);
             strQPType[3] = SingletonHolder1263.GetValue(model)?.Replace("'", "''");
             strQPType[4] = StringTable.GetString(7386);
-            ptypevalue = InstanceHolder0523.JoinStrings(strQPType);
+            ptypevalue = string.Concat(strQPType);
 
             paymentvalue = SingletonHolder0104.Append(paymentvalue, InstanceHolder136.GetPaymentHeadlxStr(this, StringTable.GetString(4194033), StringTable.GetString(4200024), InstanceHolder0062.GetValue(model)));
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder0586.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272576))
+            if ((string.IsNullOrEmpty(SingletonHolder0586.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272576))
             {
                 ptypevalue = SingletonHolder28.AppendCondition(ptypevalue, StringTable.GetString(5578684), SingletonHolder0586.GetValue(model)?.Replace("'", "''"), StringTable.GetString(267125));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder1332.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272580))
+            if ((string.IsNullOrEmpty(SingletonHolder1332.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272580))
             {
                 ptypevalue = SingletonHolder28.AppendCondition(ptypevalue, StringTable.GetString(5578727), SingletonHolder1332.GetValue(model)?.Replace("'", "''"), StringTable.GetString(267125));
             }
-            if ((SelfHolder037.ToBoolean(StaticHolder123.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272584))
+            if ((string.IsNullOrEmpty(StaticHolder123.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(272584))
             {
-                ptypevalue = SingletonHolder0104.Append(ptypevalue, RiverAtlas.Format(StringTable.GetString(5584338), StaticHolder123.GetValue(model)));
+                ptypevalue = SingletonHolder0104.Append(ptypevalue, string.Format(StringTable.GetString(5584338), StaticHolder123.GetValue(model)));
             }
             string sqlstr = StringTable.GetString(5584401);
             object[] param = ObjectArrayFactory.CreateArray(4);
@@ -51,11 +51,11 @@ namespace DBUtility.PhoneInterface
             param[1] = SingletonHolder1133.BuildHeader(this, StringTable.GetString(5149715), StringTable.GetString(5379387));
             param[2] = paymentvalue;
             param[3] = ptypevalue;
-            result = SingletonSentinel039.BuildSql(sqlstr, param);
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(result));
-            SingletonSentinel088.InsertItem(list, IntConstants.GetInt(272608), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(272612))), IntConstants.GetInt(272616)), StringTable.GetString(4199994))));
-            SingletonSentinel088.InsertItem(list, IntConstants.GetInt(272620), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(272624))), IntConstants.GetInt(272628)), StringTable.GetString(4200007))));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), IntConstants.GetInt(272632));
+            result = string.Format(sqlstr, param);
+            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), result.ToString());
+            SingletonSentinel088.InsertItem(list, IntConstants.GetInt(272608), ds.Tables[IntConstants.GetInt(272612)].Rows[IntConstants.GetInt(272616)][StringTable.GetString(4199994)].ToString());
+            SingletonSentinel088.InsertItem(list, IntConstants.GetInt(272620), ds.Tables[IntConstants.GetInt(272624)].Rows[IntConstants.GetInt(272628)][StringTable.GetString(4200007)].ToString());
+            return ds.Tables[IntConstants.GetInt(272632)];
         }
 
         public override DataTable GetBTypeAPTotalReport(GetBTypeAPTotalReportRootObject model)
@@ -65,7 +65,7 @@ namespace DBUtility.PhoneInterface
             string paymentValue = string.Empty;
             string QvalueA = string.Empty;
 
-            if (InternalHolder122.IsEqual(Marker070.GetValue(model), StringTable.GetString(4204665)))
+            if (string.Equals(Marker070.GetValue(model), StringTable.GetString(4204665)))
             {
                 InstanceHolder1303.SetValue(model, StringTable.GetString(4204680));
             }
@@ -73,7 +73,7 @@ namespace DBUtility.PhoneInterface
             {
                 InstanceHolder1303.SetValue(model, SingletonHolder0104.Append(StringTable.GetString(4204703), Marker070.GetValue(model)));
             }
-            if (InternalHolder122.IsEqual(ProtectedHolder063.GetValue(model), StringTable.GetString(70850)))
+            if (string.Equals(ProtectedHolder063.GetValue(model), StringTable.GetString(70850)))
             {
                 Marker059.SetValue(model, StringTable.GetString(4204712));
             }
@@ -82,13 +82,13 @@ namespace DBUtility.PhoneInterface
                 Marker059.SetValue(model, StringTable.GetString(4204723));
             }
 
-            if (StaticHolder079.IsEqual(SingletonHolder032.GetValue(model), StringTable.GetString(139170)))
+            if (string.Equals(SingletonHolder032.GetValue(model), StringTable.GetString(139170)))
             {
                 StaticHolder088.GetADD(this, Marker044.GetValue(model), SingletonHolder032.GetValue(model), ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
             }
 
             int AFormat = IntConstants.GetInt(272636);
-            if (InternalHolder122.IsEqual(EagerKeel.GetText(Holder047.GetValue(model)), ""))
+            if (string.Equals(Holder047.GetValue(model).Trim(), ""))
             {
                 StaticHolder129.SetValue(model, StringTable.GetString(38968));
             }
@@ -98,7 +98,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string title = StringTable.GetString(5588685);
-            if (StaticHolder079.IsEqual(Holder030.GetValue(model), ""))
+            if (string.Equals(Holder030.GetValue(model), ""))
             {
                 StaticHolder129.SetValue(model, StringTable.GetString(27686));
 
@@ -110,25 +110,25 @@ namespace DBUtility.PhoneInterface
                 strQ[4] = StringTable.GetString(5588758);
                 strQ[5] = Holder030.GetValue(model)?.Replace("'", "''");
                 strQ[6] = StringTable.GetString(4204964);
-                QvalueA = InstanceHolder0523.JoinStrings(strQ);
+                QvalueA = string.Concat(strQ);
                 title = StringTable.GetString(5588803);
                 AFormat = IntConstants.GetInt(272676);
             }
 
-            if (InternalHolder122.IsEqual(SingletonSentinel119.GetValue(model), StringTable.GetString(913)))
+            if (string.Equals(SingletonSentinel119.GetValue(model), StringTable.GetString(913)))
             {
                 paymentValue = SingletonHolder0104.Append(paymentValue, StringTable.GetString(4205040));
             }
-            else if (InternalHolder122.IsEqual(SingletonSentinel119.GetValue(model), StringTable.GetString(71442)))
+            else if (string.Equals(SingletonSentinel119.GetValue(model), StringTable.GetString(71442)))
             {
                 paymentValue = SingletonHolder0104.Append(paymentValue, StringTable.GetString(4205079));
             }
-            else if (InternalHolder122.IsEqual(SingletonSentinel119.GetValue(model), StringTable.GetString(498496)))
+            else if (string.Equals(SingletonSentinel119.GetValue(model), StringTable.GetString(498496)))
             {
                 paymentValue = SingletonHolder0104.Append(paymentValue, StringTable.GetString(4205118));
             }
 
-            if (StaticHolder079.IsEqual(SingletonHolder032.GetValue(model), StringTable.GetString(139170)))
+            if (string.Equals(SingletonHolder032.GetValue(model), StringTable.GetString(139170)))
             {
                 valueOfAccount = SingletonHolder0104.Append(valueOfAccount, SingletonHolder1294.GetStrLengthAndPadLeft(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4205193), SingletonHolder032.GetValue(model)));
             }
@@ -148,8 +148,8 @@ namespace DBUtility.PhoneInterface
             sqlParts[11] = Marker070.GetValue(model);
             sqlParts[12] = ProtectedHolder063.GetValue(model);
 
-            result = SingletonSentinel140.FormatSql(InstanceHolder0523.JoinStrings(sqlParts), Holder047.GetValue(model), AFormat, paymentValue);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker044.GetValue(model)), result)), IntConstants.GetInt(272736));
+            result = string.Format(string.Concat(sqlParts), Holder047.GetValue(model), AFormat, paymentValue);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker044.GetValue(model)), result).Tables[IntConstants.GetInt(272736)];
         }
     }
 }

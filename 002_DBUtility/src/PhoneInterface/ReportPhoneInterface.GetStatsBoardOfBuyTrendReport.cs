@@ -57,7 +57,7 @@ namespace DBUtility.PhoneInterface
             // The second query depends on the account's category. One branch fills a format string
             // with the begin time, end time, group-by and select parts in that order, so the
             // placeholders in that text must match this order.
-            if (StaticHolder079.IsEqual(SingletonHolder1045.GetCategory(model), StringTable.GetString(4565938)))
+            if (string.Equals(SingletonHolder1045.GetCategory(model), StringTable.GetString(4565938)))
             {
                 string ds = StringTable.GetString(5886135);
                 object[] dsvar = new object[IntConstants.GetInt(281352)];
@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
             {
                 // The other branch passes only the begin time plus the grouping parts. The end
                 // time is not used in this branch.
-                sql = SingletonSentinel140.Combine(StringTable.GetString(5887861), EscapeSql(BeginTime), groupBy, selStr);
+                sql = string.Format(StringTable.GetString(5887861), EscapeSql(BeginTime), groupBy, selStr);
             }
 
             dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(281372)];
@@ -96,7 +96,7 @@ namespace DBUtility.PhoneInterface
             }
             // The boolean from GetCtypeId is turned into 1 or 0 and compared with a constant. Only
             // on a match is the date-bounded ctypeId fragment built; otherwise it stays empty.
-            if ((SelfHolder037.ToBoolean(InstanceHolder0973.GetCtypeId(model)) ? 1 : 0) == IntConstants.GetInt(281376))
+            if ((string.IsNullOrEmpty(InstanceHolder0973.GetCtypeId(model)) ? 1 : 0) == IntConstants.GetInt(281376))
             {
                 string[] ctypeName = new string[IntConstants.GetInt(281380)];
                 ctypeName[IntConstants.GetInt(281384)] = StringTable.GetString(5884643);
@@ -108,21 +108,21 @@ namespace DBUtility.PhoneInterface
             }
             // All Append calls write into the same reCondition builder, so the statement is built
             // in the order of these calls. The returned builders are never read.
-            System.Text.StringBuilder dsa = StaticHolder089.Append(reCondition, StringTable.GetString(5889819));
-            System.Text.StringBuilder dsb = StaticHolder089.Append(reCondition, StringTable.GetString(5889977));
-            System.Text.StringBuilder dsc = StaticHolder089.Append(reCondition, StringTable.GetString(5890283));
-            System.Text.StringBuilder dsd = StaticHolder089.Append(reCondition, SingletonHolder0104.Combine(StringTable.GetString(5890605), ctypeId));
+            System.Text.StringBuilder dsa = reCondition.Append(StringTable.GetString(5889819));
+            System.Text.StringBuilder dsb = reCondition.Append(StringTable.GetString(5889977));
+            System.Text.StringBuilder dsc = reCondition.Append(StringTable.GetString(5890283));
+            System.Text.StringBuilder dsd = reCondition.Append(SingletonHolder0104.Combine(StringTable.GetString(5890605), ctypeId));
             if (btypeOrPType == StringTable.GetString(70850))
             {
                 // When the flag is true, the begin-time filter is dropped and an empty string is
                 // combined instead.
-                System.Text.StringBuilder dse = StaticHolder089.Append(reCondition, SingletonHolder0104.Combine(StringTable.GetString(5890791), SelfHolder037.ToBoolean(InstanceHolder0973.GetCtypeId(model)) ? "" : StringFormatter.BuildSelectSql(StringTable.GetString(5890971), EscapeSql(BeginTime), StringTable.GetString(1928))));
+                System.Text.StringBuilder dse = reCondition.Append(SingletonHolder0104.Combine(StringTable.GetString(5890791), string.IsNullOrEmpty(InstanceHolder0973.GetCtypeId(model)) ? "" : string.Concat(StringTable.GetString(5890971), EscapeSql(BeginTime), StringTable.GetString(1928))));
             }
             else
             {
-                System.Text.StringBuilder dsp = StaticHolder089.Append(reCondition, SingletonHolder0104.Combine(StringTable.GetString(5891000), SelfHolder037.ToBoolean(InstanceHolder0973.GetCtypeId(model)) ? "" : StringFormatter.BuildSelectSql(StringTable.GetString(5891220), EscapeSql(BeginTime), StringTable.GetString(1928))));
+                System.Text.StringBuilder dsp = reCondition.Append(SingletonHolder0104.Combine(StringTable.GetString(5891000), string.IsNullOrEmpty(InstanceHolder0973.GetCtypeId(model)) ? "" : string.Concat(StringTable.GetString(5891220), EscapeSql(BeginTime), StringTable.GetString(1928))));
             }
-            System.Text.StringBuilder dsf = StaticHolder089.Append(reCondition, StringTable.GetString(5891261));
+            System.Text.StringBuilder dsf = reCondition.Append(StringTable.GetString(5891261));
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), reCondition.ToString()).Tables[IntConstants.GetInt(281404)];
         }
         public override Dictionary<string, object> GetStatsBoardOfARAPTotalReport(GetStatsBoardOfInstantSumReportsObject model)
@@ -158,7 +158,7 @@ namespace DBUtility.PhoneInterface
         {
             // Only the end time reaches this query. Any start of the period comes from the SQL
             // text itself.
-            string sql = RiverAtlas.Combine(StringTable.GetString(5892789), EscapeSql(EndTime));
+            string sql = string.Format(StringTable.GetString(5892789), EscapeSql(EndTime));
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(281444)];
         }
         public override DataTable GetStatsBoardOfPTypeSaleTopReport(GetStatsBoardOfBuyReportObject model, string BeginTime, string EndTime)
@@ -166,7 +166,7 @@ namespace DBUtility.PhoneInterface
             string sql = "";
             // The end time is passed before the begin time, matching the order the format text
             // expects.
-            sql = DefaultHolder44.Format(StringTable.GetString(5894247), EscapeSql(EndTime), EscapeSql(BeginTime));
+            sql = string.Format(StringTable.GetString(5894247), EscapeSql(EndTime), EscapeSql(BeginTime));
 
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(281448)];
         }

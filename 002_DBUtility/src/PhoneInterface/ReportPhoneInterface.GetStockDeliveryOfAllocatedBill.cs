@@ -16,7 +16,7 @@ namespace DBUtility.PhoneInterface
         {
             string MSQL = "";
 
-            if ((SelfHolder037.ToBoolean(InstanceHolder1462.GetValue(model)) ? IntConstants.GetInt(282420) : ((SelfHolder037.ToBoolean(InstanceHolder86.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(282416) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(InstanceHolder1462.GetValue(model)) ? IntConstants.GetInt(282420) : ((string.IsNullOrEmpty(InstanceHolder86.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(282416) ? 1 : 0)) != 0)
             {
                 string[] request = StringArrayFactory.CreateArray(IntConstants.GetInt(282424));
                 request[IntConstants.GetInt(282428)] = MSQL;
@@ -26,19 +26,19 @@ namespace DBUtility.PhoneInterface
                 request[IntConstants.GetInt(282444)] = EscapeSqlLiteral(InstanceHolder86.GetValue(model));
                 request[IntConstants.GetInt(282448)] = StringTable.GetString(7386);
 
-                MSQL = InstanceHolder0523.JoinStrings(request);
+                MSQL = string.Concat(request);
             }
 
-            if ((SelfHolder037.ToBoolean(SentinelPrimary104.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(282452))
+            if ((string.IsNullOrEmpty(SentinelPrimary104.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(282452))
             {
                 string OrgM = SentinelPrimary104.GetValue(model);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(282456));
                 separators[IntConstants.GetInt(282460)] = (char)IntConstants.GetInt(282464);
-                string[] spt = SingletonHolder0142.Split(OrgM, separators);
+                string[] spt = OrgM.Split(separators);
 
                 MSQL = SingletonHolder0104.Concat(MSQL, StringTable.GetString(4098602));
 
-                for (int index = IntConstants.GetInt(282468); index < StringArrayLength.GetLength(spt); index += IntConstants.GetInt(282472))
+                for (int index = IntConstants.GetInt(282468); index < spt.Length; index += IntConstants.GetInt(282472))
                 {
                     string val = spt[index];
                     MSQL = SingletonHolder28.AppendCondition(MSQL, StringTable.GetString(4660859), EscapeSqlLiteral(val), StringTable.GetString(1196787));
@@ -59,39 +59,39 @@ namespace DBUtility.PhoneInterface
             parts[IntConstants.GetInt(282520)] = StringTable.GetString(4663324);
             parts[IntConstants.GetInt(282524)] = EscapeSqlLiteral(NimbusHaven.GetValue(model));
             parts[IntConstants.GetInt(282528)] = StringTable.GetString(267125);
-            MSQL = InstanceHolder0523.JoinStrings(parts);
+            MSQL = string.Concat(parts);
 
-            if ((SelfHolder037.ToBoolean(SentinelPrimary066.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(282532))
+            if ((string.IsNullOrEmpty(SentinelPrimary066.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(282532))
             {
                 MSQL = SingletonHolder28.AppendCondition(MSQL, StringTable.GetString(4663377), InstanceHolder1442.Replace(EscapeSqlLiteral(SentinelPrimary066.GetValue(model)), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
             }
 
-            if (InternalHolder122.IsEqual(SingletonHolder242.GetValue(model), StringTable.GetString(70850)))
+            if (string.Equals(SingletonHolder242.GetValue(model), StringTable.GetString(70850)))
             {
                 MSQL = SingletonHolder0104.Concat(MSQL, StringTable.GetString(4663430));
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder242.GetValue(model), StringTable.GetString(913)))
+            else if (string.Equals(SingletonHolder242.GetValue(model), StringTable.GetString(913)))
             {
                 MSQL = SingletonHolder0104.Concat(MSQL, StringTable.GetString(4663493));
             }
-            else if (InternalHolder122.IsEqual(SingletonHolder242.GetValue(model), StringTable.GetString(71442)))
+            else if (string.Equals(SingletonHolder242.GetValue(model), StringTable.GetString(71442)))
             {
                 MSQL = SingletonHolder0104.Concat(MSQL, StringTable.GetString(4663540));
             }
 
-            string query = RiverAtlas.Format(StringTable.GetString(5953517), MSQL);
+            string query = string.Format(StringTable.GetString(5953517), MSQL);
             Dictionary<string, object> parameters = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7267), IntConstants.GetInt(282536) != 0);
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.ExecuteQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(query), SingletonHolder0573.GetDefault(), parameters);
+            parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(282536) != 0);
+            parameters.Add(StringTable.GetString(7292), pageIndex);
+            parameters.Add(StringTable.GetString(7313), pageSize);
+            return DataQueryExecutor.ExecuteQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), query.ToString(), new DataTable(), parameters);
         }
 
         public override DataTable GetStockDeliveryOfDeliveredBill(GetStockDeliveryOfDeliveredBillObject model, int pageSize, int pageIndex)
         {
             string MSQL = "";
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder0812.GetValue(model)) ? IntConstants.GetInt(282544) : ((SelfHolder037.ToBoolean(DeliveredBillCodeReader.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(282540) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(SingletonHolder0812.GetValue(model)) ? IntConstants.GetInt(282544) : ((string.IsNullOrEmpty(DeliveredBillCodeReader.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(282540) ? 1 : 0)) != 0)
             {
                 string[] request = StringArrayFactory.CreateArray(IntConstants.GetInt(282548));
                 request[IntConstants.GetInt(282552)] = MSQL;
@@ -101,19 +101,19 @@ namespace DBUtility.PhoneInterface
                 request[IntConstants.GetInt(282568)] = EscapeSqlLiteral(DeliveredBillCodeReader.GetValue(model));
                 request[IntConstants.GetInt(282572)] = StringTable.GetString(7386);
 
-                MSQL = InstanceHolder0523.JoinStrings(request);
+                MSQL = string.Concat(request);
             }
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder89.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(282576))
+            if ((string.IsNullOrEmpty(SingletonHolder89.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(282576))
             {
                 string OrgM = SingletonHolder89.GetValue(model);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(282580));
                 separators[IntConstants.GetInt(282584)] = (char)IntConstants.GetInt(282588);
-                string[] spt = SingletonHolder0142.Split(OrgM, separators);
+                string[] spt = OrgM.Split(separators);
 
                 MSQL = SingletonHolder0104.Concat(MSQL, StringTable.GetString(4098602));
 
-                for (int index = IntConstants.GetInt(282592); index < StringArrayLength.GetLength(spt); index += IntConstants.GetInt(282596))
+                for (int index = IntConstants.GetInt(282592); index < spt.Length; index += IntConstants.GetInt(282596))
                 {
                     string val = spt[index];
                     MSQL = SingletonHolder28.AppendCondition(MSQL, StringTable.GetString(4660859), EscapeSqlLiteral(val), StringTable.GetString(1196787));
@@ -134,14 +134,14 @@ namespace DBUtility.PhoneInterface
             parts[IntConstants.GetInt(282644)] = StringTable.GetString(4663324);
             parts[IntConstants.GetInt(282648)] = EscapeSqlLiteral(EagerCradle.GetValue(model));
             parts[IntConstants.GetInt(282652)] = StringTable.GetString(47756);
-            MSQL = InstanceHolder0523.JoinStrings(parts);
+            MSQL = string.Concat(parts);
 
-            string query = RiverAtlas.Format(StringTable.GetString(5956117), MSQL);
+            string query = string.Format(StringTable.GetString(5956117), MSQL);
             Dictionary<string, object> parameters = SingletonHolder0332.CreateDictionary();
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7267), IntConstants.GetInt(282656) != 0);
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7292), pageIndex);
-            SingletonSentinel021.Add(parameters, StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.ExecuteQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), InstanceHolder0132.ToStringValue(query), SingletonHolder0573.GetDefault(), parameters);
+            parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(282656) != 0);
+            parameters.Add(StringTable.GetString(7292), pageIndex);
+            parameters.Add(StringTable.GetString(7313), pageSize);
+            return DataQueryExecutor.ExecuteQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), query.ToString(), new DataTable(), parameters);
         }
 
     }

@@ -15,28 +15,28 @@ namespace DBUtility.PhoneInterface
 			DataSet dataSetsql_sel_Select_BTypeSupV = new DataSet();
 			Dictionary<string, object> dictionaryVersion = SingletonHolder0332.Create();
 			string sql = string.Empty;
-			sql = RiverAtlas.Format(StringTable.GetString(5946205), SentinelPrimary093.GetQueryArgument(m));
+			sql = string.Format(StringTable.GetString(5946205), SentinelPrimary093.GetQueryArgument(m));
 			dataSetsql_sel_Select_BTypeSupV = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDBName(m)), sql);
 			Dictionary<string, object> dictionary = dictionaryVersion;
 			string key = StringTable.GetString(4649363);
 			string value = ((dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282060)].Rows.Count <= IntConstants.GetInt(282064)) ? "" : dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282068)].Rows[IntConstants.GetInt(282072)][StringTable.GetString(4649363)].ToString());
-			Token068.Add(dictionary, key, value);
-			Token068.Add(dictionaryVersion, StringTable.GetString(4649388), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282076)].Rows.Count > IntConstants.GetInt(282080)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282084)].Rows[IntConstants.GetInt(282088)][StringTable.GetString(4649388)].ToString() : "");
-			Token068.Add(dictionaryVersion, StringTable.GetString(4649413), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282092)].Rows.Count > IntConstants.GetInt(282096)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282100)].Rows[IntConstants.GetInt(282104)][StringTable.GetString(4649413)].ToString() : "");
-			Token068.Add(dictionaryVersion, StringTable.GetString(4649438), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282108)].Rows.Count > IntConstants.GetInt(282112)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282116)].Rows[IntConstants.GetInt(282120)][StringTable.GetString(4649438)].ToString() : "");
-			Token068.Add(dictionaryVersion, StringTable.GetString(4241072), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282124)].Rows.Count > IntConstants.GetInt(282128)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282132)].Rows[IntConstants.GetInt(282136)][StringTable.GetString(4241072)].ToString() : "");
-			Token068.Add(dictionaryVersion, StringTable.GetString(4649463), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282140)].Rows.Count > IntConstants.GetInt(282144)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282148)].Rows[IntConstants.GetInt(282152)][StringTable.GetString(4649463)].ToString() : "");
-			Token068.Add(dictionaryVersion, StringTable.GetString(4649478), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282156)].Rows.Count > IntConstants.GetInt(282160)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282164)].Rows[IntConstants.GetInt(282168)][StringTable.GetString(4649478)].ToString() : "");
-			Token068.Add(dictionaryVersion, StringTable.GetString(4649491), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282172)].Rows.Count > IntConstants.GetInt(282176)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282180)].Rows[IntConstants.GetInt(282184)][StringTable.GetString(4649491)].ToString() : "");
-			Token068.Add(dictionaryVersion, StringTable.GetString(4649514), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282188)].Rows.Count > IntConstants.GetInt(282192)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282196)].Rows[IntConstants.GetInt(282200)][StringTable.GetString(4649514)].ToString() : "");
-			Token068.Add(dictionaryVersion, StringTable.GetString(4649531), dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282204)]);
+			dictionary.Add(key, value);
+			dictionaryVersion.Add(StringTable.GetString(4649388), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282076)].Rows.Count > IntConstants.GetInt(282080)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282084)].Rows[IntConstants.GetInt(282088)][StringTable.GetString(4649388)].ToString() : "");
+			dictionaryVersion.Add(StringTable.GetString(4649413), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282092)].Rows.Count > IntConstants.GetInt(282096)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282100)].Rows[IntConstants.GetInt(282104)][StringTable.GetString(4649413)].ToString() : "");
+			dictionaryVersion.Add(StringTable.GetString(4649438), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282108)].Rows.Count > IntConstants.GetInt(282112)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282116)].Rows[IntConstants.GetInt(282120)][StringTable.GetString(4649438)].ToString() : "");
+			dictionaryVersion.Add(StringTable.GetString(4241072), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282124)].Rows.Count > IntConstants.GetInt(282128)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282132)].Rows[IntConstants.GetInt(282136)][StringTable.GetString(4241072)].ToString() : "");
+			dictionaryVersion.Add(StringTable.GetString(4649463), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282140)].Rows.Count > IntConstants.GetInt(282144)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282148)].Rows[IntConstants.GetInt(282152)][StringTable.GetString(4649463)].ToString() : "");
+			dictionaryVersion.Add(StringTable.GetString(4649478), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282156)].Rows.Count > IntConstants.GetInt(282160)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282164)].Rows[IntConstants.GetInt(282168)][StringTable.GetString(4649478)].ToString() : "");
+			dictionaryVersion.Add(StringTable.GetString(4649491), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282172)].Rows.Count > IntConstants.GetInt(282176)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282180)].Rows[IntConstants.GetInt(282184)][StringTable.GetString(4649491)].ToString() : "");
+			dictionaryVersion.Add(StringTable.GetString(4649514), (dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282188)].Rows.Count > IntConstants.GetInt(282192)) ? dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282196)].Rows[IntConstants.GetInt(282200)][StringTable.GetString(4649514)].ToString() : "");
+			dictionaryVersion.Add(StringTable.GetString(4649531), dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282204)]);
 			return dictionaryVersion;
 		}
 
 		public override object GetARAPTotal(string DBName, string BillNumberID, string BillType)
 		{
-			string sql = RiverAtlas.Format(StringTable.GetString(5949123), (BillNumberID ?? string.Empty).Replace("'", "''"));
-			DataTable table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(282208));
+			string sql = string.Format(StringTable.GetString(5949123), (BillNumberID ?? string.Empty).Replace("'", "''"));
+			DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(282208)];
 			if (table.Rows.Count > IntConstants.GetInt(282212))
 			{
 				return SelfHolder1302.Invoke(this, new PrintARAP

@@ -33,8 +33,8 @@ namespace DBUtility.PhoneInterface
             SqlParts[14] = StringTable.GetString(5678176);
             SqlParts[15] = EscapeSql(BillType);
             SqlParts[16] = StringTable.GetString(5681131);
-            var Sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(SqlParts), new object[0]);
-            if (InternalHolder122.IsEqual(BillType, StringTable.GetString(4701)))
+            var Sql = string.Format(string.Concat(SqlParts), new object[0]);
+            if (string.Equals(BillType, StringTable.GetString(4701)))
             {
                 var StateParts = new string[8];
                 StateParts[0] = Sql;
@@ -45,9 +45,9 @@ namespace DBUtility.PhoneInterface
                 StateParts[5] = StringTable.GetString(5681313);
                 StateParts[6] = EscapeSql(OperatorId);
                 StateParts[7] = StringTable.GetString(5681328);
-                Sql = InstanceHolder0523.JoinStrings(StateParts);
+                Sql = string.Concat(StateParts);
             }
-            else if (InternalHolder122.IsEqual(BillType, StringTable.GetString(4708)))
+            else if (string.Equals(BillType, StringTable.GetString(4708)))
             {
                 var StateParts = new string[8];
                 StateParts[0] = Sql;
@@ -58,12 +58,12 @@ namespace DBUtility.PhoneInterface
                 StateParts[5] = StringTable.GetString(5681313);
                 StateParts[6] = EscapeSql(OperatorId);
                 StateParts[7] = StringTable.GetString(5681328);
-                Sql = InstanceHolder0523.JoinStrings(StateParts);
+                Sql = string.Concat(StateParts);
             }
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), Sql)), 0);
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > 0)
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), Sql).Tables[0];
+            if (dt.Rows.Count > 0)
             {
-                CurMsg = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(GraniteHaven.GetRows(dt)[0], StringTable.GetString(9656)));
+                CurMsg = dt.Rows[0][StringTable.GetString(9656)].ToString();
                 IsAuditClick = true;
             }
             return IsAuditClick;

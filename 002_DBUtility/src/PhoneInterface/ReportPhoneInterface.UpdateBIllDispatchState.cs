@@ -22,78 +22,70 @@ namespace DBUtility.PhoneInterface
 
             string printSetting = SentinelEmpty136.GetSetting(this, SingletonHolder1074.GetUserCode(model));
 
-            if (InternalHolder122.IsEqual(printSetting, StringTable.GetString(481436)))
+            if (string.Equals(printSetting, StringTable.GetString(481436)))
             {
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
-                        SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4680280))),
-                        IntConstants.GetInt(282908)))) > IntConstants.GetInt(282912))
+                if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(282908)].Rows.Count > IntConstants.GetInt(282912))
                 {
-                    tableName2 = RiverAtlas.Format(StringTable.GetString(5968882), Marker058.GetValue(model));
+                    tableName2 = string.Format(StringTable.GetString(5968882), Marker058.GetValue(model));
                     dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
 
-                    tableName3 = RiverAtlas.Format(StringTable.GetString(5971086), Marker058.GetValue(model));
+                    tableName3 = string.Format(StringTable.GetString(5971086), Marker058.GetValue(model));
                     dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
 
-                    tableName = RiverAtlas.Format(StringTable.GetString(5973532), Marker058.GetValue(model));
+                    tableName = string.Format(StringTable.GetString(5973532), Marker058.GetValue(model));
                 }
-                else if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
-                        SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4687796))),
-                        IntConstants.GetInt(282916)))) > IntConstants.GetInt(282920))
+                else if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(282916)].Rows.Count > IntConstants.GetInt(282920))
                 {
-                    tableName2 = RiverAtlas.Format(StringTable.GetString(5976020), Marker058.GetValue(model));
+                    tableName2 = string.Format(StringTable.GetString(5976020), Marker058.GetValue(model));
                     dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
 
-                    tableName3 = RiverAtlas.Format(StringTable.GetString(5978220), Marker058.GetValue(model));
+                    tableName3 = string.Format(StringTable.GetString(5978220), Marker058.GetValue(model));
                     dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
 
-                    tableName = RiverAtlas.Format(StringTable.GetString(5980662), Marker058.GetValue(model));
+                    tableName = string.Format(StringTable.GetString(5980662), Marker058.GetValue(model));
                 }
                 else
                 {
-                    tableName2 = RiverAtlas.Format(StringTable.GetString(5983146), Marker058.GetValue(model));
+                    tableName2 = string.Format(StringTable.GetString(5983146), Marker058.GetValue(model));
                     dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
 
-                    tableName3 = RiverAtlas.Format(StringTable.GetString(5985372), Marker058.GetValue(model));
+                    tableName3 = string.Format(StringTable.GetString(5985372), Marker058.GetValue(model));
                     dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
 
-                    tableName = RiverAtlas.Format(StringTable.GetString(5987842), Marker058.GetValue(model));
+                    tableName = string.Format(StringTable.GetString(5987842), Marker058.GetValue(model));
                 }
             }
-            else if (InternalHolder122.IsEqual(printSetting, StringTable.GetString(481314)))
+            else if (string.Equals(printSetting, StringTable.GetString(481314)))
             {
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
-                        SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4680280))),
-                        IntConstants.GetInt(282924)))) > IntConstants.GetInt(282928))
+                if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(282924)].Rows.Count > IntConstants.GetInt(282928))
                 {
-                    tableName2 = SingletonSentinel039.BuildSql(StringTable.GetString(5990342), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282932)));
+                    tableName2 = string.Format(StringTable.GetString(5990342), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282932)));
                     dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
 
-                    tableName3 = SingletonSentinel039.BuildSql(StringTable.GetString(5993084), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282936)));
+                    tableName3 = string.Format(StringTable.GetString(5993084), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282936)));
                     dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
 
-                    tableName = RiverAtlas.Format(StringTable.GetString(5995548), Marker058.GetValue(model));
+                    tableName = string.Format(StringTable.GetString(5995548), Marker058.GetValue(model));
                 }
-                else if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
-                        SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4687796))),
-                        IntConstants.GetInt(282940)))) > IntConstants.GetInt(282944))
+                else if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(282940)].Rows.Count > IntConstants.GetInt(282944))
                 {
-                    tableName2 = SingletonSentinel039.BuildSql(StringTable.GetString(5997210), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282948)));
+                    tableName2 = string.Format(StringTable.GetString(5997210), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282948)));
                     dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
 
-                    tableName3 = SingletonSentinel039.BuildSql(StringTable.GetString(5999942), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282952)));
+                    tableName3 = string.Format(StringTable.GetString(5999942), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282952)));
                     dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
 
-                    tableName = RiverAtlas.Format(StringTable.GetString(6002402), Marker058.GetValue(model));
+                    tableName = string.Format(StringTable.GetString(6002402), Marker058.GetValue(model));
                 }
                 else
                 {
-                    tableName2 = SingletonSentinel039.BuildSql(StringTable.GetString(6004060), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282956)));
+                    tableName2 = string.Format(StringTable.GetString(6004060), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282956)));
                     dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
 
-                    tableName3 = SingletonSentinel039.BuildSql(StringTable.GetString(6006826), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282960)));
+                    tableName3 = string.Format(StringTable.GetString(6006826), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282960)));
                     dtCopies3 = InstanceHolder1402.QueryTable(this, tableName3, SingletonHolder1074.GetUserCode(model));
 
-                    tableName = RiverAtlas.Format(StringTable.GetString(6009314), Marker058.GetValue(model));
+                    tableName = string.Format(StringTable.GetString(6009314), Marker058.GetValue(model));
                 }
             }
 

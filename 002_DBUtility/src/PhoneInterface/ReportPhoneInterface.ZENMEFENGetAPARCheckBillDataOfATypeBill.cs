@@ -20,11 +20,11 @@ namespace DBUtility.PhoneInterface
         {
             Dictionary<string, object> r_Dictionary = SingletonHolder0332.CreateDictionary();
 
-            string DictionarySql = RiverAtlas.Format(StringTable.GetString(6194834), InstanceHolder0222.GetValue(Model));
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Serialize(Model)), DictionarySql)), IntConstants.GetInt(285140));
+            string DictionarySql = string.Format(StringTable.GetString(6194834), InstanceHolder0222.GetValue(Model));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Serialize(Model)), DictionarySql).Tables[IntConstants.GetInt(285140)];
 
-            DictionarySql = DefaultHolder44.Format(StringTable.GetString(6196168), InstanceHolder0222.GetValue(Model), SingletonHolder047.Combine(SingletonSentinel031.GetValue(Model), ModelSerializer.Serialize(Model)));
-            DataTable dict = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Serialize(Model)), DictionarySql)), IntConstants.GetInt(285144));
+            DictionarySql = string.Format(StringTable.GetString(6196168), InstanceHolder0222.GetValue(Model), SingletonHolder047.Combine(SingletonSentinel031.GetValue(Model), ModelSerializer.Serialize(Model)));
+            DataTable dict = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Serialize(Model)), DictionarySql).Tables[IntConstants.GetInt(285144)];
 
             AddRowValue(r_Dictionary, dt, 5059018, 285148);
             AddRowValue(r_Dictionary, dt, 3874012, 285152);
@@ -35,7 +35,7 @@ namespace DBUtility.PhoneInterface
             AddRowValue(r_Dictionary, dt, 4763821, 285172);
             AddRowValue(r_Dictionary, dt, 4097893, 285176);
             AddRowValue(r_Dictionary, dt, 229778, 285180);
-            Token068.Add(r_Dictionary, StringTable.GetString(4569375), dict);
+            r_Dictionary.Add(StringTable.GetString(4569375), dict);
             return r_Dictionary;
         }
 
@@ -44,8 +44,8 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override DataTable KHTPTypeSerialTrace(KHTPTypeSerialTrace Model, ref string ResCode, ref string ResMessage)
         {
-            string where = RiverAtlas.Format(StringTable.GetString(6196848), SerialTraceValueReader.GetValue(Model));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Serialize(Model)), where)), IntConstants.GetInt(285184));
+            string where = string.Format(StringTable.GetString(6196848), SerialTraceValueReader.GetValue(Model));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Serialize(Model)), where).Tables[IntConstants.GetInt(285184)];
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface
         private static void AddRowValue(Dictionary<string, object> target, DataTable table, int keyId, int rowConstantId)
         {
             string key = StringTable.GetString(keyId);
-            Token068.Add(target, key, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(table), IntConstants.GetInt(rowConstantId)), key)));
+            target.Add(key, table.Rows[IntConstants.GetInt(rowConstantId)][key].ToString());
         }
     }
 }

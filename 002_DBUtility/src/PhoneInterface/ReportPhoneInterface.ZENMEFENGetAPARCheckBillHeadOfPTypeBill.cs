@@ -16,25 +16,25 @@ namespace DBUtility.PhoneInterface
         public override Dictionary<string, object> ZENMEFENGetAPARCheckBillHeadOfPTypeBill(ZENMEFENGetAPARCheckBillHeadOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {
             Dictionary<string, object> dictionary = SingletonHolder0332.CreateDictionary();
-            string str = DefaultHolder44.Format(StringTable.GetString(6188448), SingletonHolder1213.GetKeyValue(Model), SingletonHolder0896.GetFilterValue(Model));
-            DataTable table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseName(Model)), str)), IntConstants.GetInt(285072));
-            str = DefaultHolder44.Format(StringTable.GetString(6191582), SingletonHolder1213.GetKeyValue(Model), SingletonHolder047.BuildCondition(SingletonHolder0896.GetFilterValue(Model), ModelSerializer.GetDatabaseName(Model)));
-            DataTable table2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseName(Model)), str)), IntConstants.GetInt(285076));
+            string str = string.Format(StringTable.GetString(6188448), SingletonHolder1213.GetKeyValue(Model), SingletonHolder0896.GetFilterValue(Model));
+            DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseName(Model)), str).Tables[IntConstants.GetInt(285072)];
+            str = string.Format(StringTable.GetString(6191582), SingletonHolder1213.GetKeyValue(Model), SingletonHolder047.BuildCondition(SingletonHolder0896.GetFilterValue(Model), ModelSerializer.GetDatabaseName(Model)));
+            DataTable table2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseName(Model)), str).Tables[IntConstants.GetInt(285076)];
             for (int i = 0; i < HeadFieldKeys.Length; i++)
             {
                 string key = StringTable.GetString(HeadFieldKeys[i]);
-                var row = RowAccessor.GetRow(GraniteHaven.GetRows(table), IntConstants.GetInt(285080 + (i * 4)));
-                Token068.AddEntry(dictionary, key, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, key)));
+                var row = table.Rows[IntConstants.GetInt(285080 + (i * 4))];
+                dictionary.Add(key, row[key].ToString());
             }
-            Token068.AddEntry(dictionary, StringTable.GetString(5059191), table2);
+            dictionary.Add(StringTable.GetString(5059191), table2);
             return dictionary;
         }
 
         public override DataTable ZENMEFENGetAPARCheckBillBodyOfPTypeBill(ZENMEFENGetAPARCheckBillBodyOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {
             string filter = DefaultHolder28.BuildFilter(this, ModelSerializer.GetDatabaseName(Model));
-            string str2 = DefaultHolder44.Format(StringTable.GetString(6192244), EagerBeacon.GetBillId(Model), filter);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseName(Model)), str2)), IntConstants.GetInt(285136));
+            string str2 = string.Format(StringTable.GetString(6192244), EagerBeacon.GetBillId(Model), filter);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseName(Model)), str2).Tables[IntConstants.GetInt(285136)];
         }
     }
 }

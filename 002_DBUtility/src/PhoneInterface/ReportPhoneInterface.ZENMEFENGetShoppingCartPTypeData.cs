@@ -26,31 +26,26 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public override DataTable ZENMEFENGetShoppingCartPTypeData(Model.ShoppingClassModel.ZENMEFENGetShoppingCartPTypeDataReqData Model,ref string ResCode, ref string ResMessage)
         {
-            DataTable shop = SingletonHolder0573.CreateTable();
+            DataTable shop = new DataTable();
             try
             {
-                StringBuilder strSql = MapleForge.CreateBuilder();
+                StringBuilder strSql = new StringBuilder();
                 string warehouseCode = string.Empty;
                 string sqlText = string.Empty;
                 string strWhere = DefaultHolder28.GetScopeWhere(this, ModelSerializer.GetUserIdentity(Model));
-                if (InternalHolder122.IsEqual(InstanceHolder0112.Get(Model), StringTable.GetString(5043482)))
+                if (string.Equals(InstanceHolder0112.Get(Model), StringTable.GetString(5043482)))
                 {
-                    warehouseCode = SingletonSentinel039.BuildSql(StringTable.GetString(6177930), ObjectArrayFactory.CreateArray(IntConstants.GetInt(284904)));
+                    warehouseCode = string.Format(StringTable.GetString(6177930), ObjectArrayFactory.CreateArray(IntConstants.GetInt(284904)));
                     sqlText = StringTable.GetString(6178080);
                 }
                 else
                 {
                     SingletonHolder065.AppendFormat(strSql, StringTable.GetString(6178390), EscapeSqlText(Token129.Get(Model)));
-                    DataTable lookupTable = Marker009.ToDataTable(
-                        DataSetBuilder.SelectFirstTable(
-                            SingletonHolder022.ExecuteDataSet(
+                    DataTable lookupTable = SingletonHolder022.ExecuteDataSet(
                                 InstanceHolder1363.GetDbHelper(ModelSerializer.GetUserIdentity(Model)),
-                                InstanceHolder0132.ToStringValue(strSql))),
-                        IntConstants.GetInt(284908));
-                    string lookupValue = InstanceHolder0132.ToStringValue(
-                        Token079.GetColumnValue(
-                            RowAccessor.GetRow(GraniteHaven.GetRows(lookupTable), IntConstants.GetInt(284912)),
-                            StringTable.GetString(229531)));
+                                strSql.ToString()).Tables[IntConstants.GetInt(284908)];
+                    string lookupValue = lookupTable.Rows[IntConstants.GetInt(284912)][StringTable.GetString(229531)].ToString(
+);
 
                     string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(284916));
                     parts[IntConstants.GetInt(284920)] = StringTable.GetString(6178664);
@@ -60,28 +55,25 @@ namespace DBUtility.PhoneInterface
                     parts[IntConstants.GetInt(284936)] = StringTable.GetString(6178762);
                     parts[IntConstants.GetInt(284940)] = lookupValue;
                     parts[IntConstants.GetInt(284944)] = StringTable.GetString(6178851);
-                    sqlText = InstanceHolder0523.JoinStrings(parts);
+                    sqlText = string.Concat(parts);
                     ProtectedHolder141.ClearBuilder(strSql);
                 }
                 InstanceHolder0922.AppendFormat(strSql, StringTable.GetString(6178930), sqlText, warehouseCode);
-                sqlText = InstanceHolder0132.ToStringValue(strSql);
-                sqlText = SingletonHolder0104.Concat(sqlText, SingletonSentinel039.BuildSql(StringTable.GetString(5048633), ObjectArrayFactory.CreateArray(IntConstants.GetInt(284948))));
+                sqlText = strSql.ToString();
+                sqlText = SingletonHolder0104.Concat(sqlText, string.Format(StringTable.GetString(5048633), ObjectArrayFactory.CreateArray(IntConstants.GetInt(284948))));
 
                 SqlParameter[] workParamB = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(284952));
-                workParamB[IntConstants.GetInt(284956)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5031736), LanternForge.Get(Model));
-                workParamB[IntConstants.GetInt(284960)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378308), InstanceHolder112.Get(Model));
-                workParamB[IntConstants.GetInt(284964)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378325), JuniperQuarry.Get(Model));
-                workParamB[IntConstants.GetInt(284968)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048829), Token129.Get(Model));
-                workParamB[IntConstants.GetInt(284972)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048850), InstanceHolder146.Get(Model));
-                workParamB[IntConstants.GetInt(284976)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5048869), strWhere);
+                workParamB[IntConstants.GetInt(284956)] = new SqlParameter(StringTable.GetString(5031736), LanternForge.Get(Model));
+                workParamB[IntConstants.GetInt(284960)] = new SqlParameter(StringTable.GetString(4378308), InstanceHolder112.Get(Model));
+                workParamB[IntConstants.GetInt(284964)] = new SqlParameter(StringTable.GetString(4378325), JuniperQuarry.Get(Model));
+                workParamB[IntConstants.GetInt(284968)] = new SqlParameter(StringTable.GetString(5048829), Token129.Get(Model));
+                workParamB[IntConstants.GetInt(284972)] = new SqlParameter(StringTable.GetString(5048850), InstanceHolder146.Get(Model));
+                workParamB[IntConstants.GetInt(284976)] = new SqlParameter(StringTable.GetString(5048869), strWhere);
 
-                shop = Marker009.ToDataTable(
-                    DataSetBuilder.SelectFirstTable(
-                        QueryExecutor.Execute(
+                shop = QueryExecutor.Execute(
                             InstanceHolder1363.GetDbHelper(ModelSerializer.GetUserIdentity(Model)),
                             sqlText,
-                            workParamB)),
-                    IntConstants.GetInt(284980));
+                            workParamB).Tables[IntConstants.GetInt(284980)];
                 ResCode = StringTable.GetString(913);
             }
             catch (Exception e)
@@ -111,18 +103,15 @@ namespace DBUtility.PhoneInterface
 
             string end = StringTable.GetString(735638);
 
-            if ((SelfHolder037.ToBoolean(StaticHolder013.Get(Model)) ? 1 : 0) == IntConstants.GetInt(284984))
+            if ((string.IsNullOrEmpty(StaticHolder013.Get(Model)) ? 1 : 0) == IntConstants.GetInt(284984))
             {
                 end = SingletonHolder28.AppendCondition(end, StringTable.GetString(5048957), EscapeSqlText(StaticHolder013.Get(Model)), StringTable.GetString(1928));
             }
 
-            string strSql = DefaultHolder44.Format(StringTable.GetString(6182310), end, scopeWhere);
-            DataTable dt = Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(
-                    SingletonHolder022.ExecuteDataSet(
+            string strSql = string.Format(StringTable.GetString(6182310), end, scopeWhere);
+            DataTable dt = SingletonHolder022.ExecuteDataSet(
                         InstanceHolder1363.GetDbHelper(ModelSerializer.GetUserIdentity(Model)),
-                        InstanceHolder0132.ToStringValue(strSql))),
-                IntConstants.GetInt(284988));
+                        strSql.ToString()).Tables[IntConstants.GetInt(284988)];
 
             return dt;
         }
@@ -141,9 +130,9 @@ namespace DBUtility.PhoneInterface
         public override DataTable ZENMEFENGetAPARCheckReport(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport Model, ref string ResCode, ref string ResMessage, ref string BeforeApArTotal, ref string SumApArTotal)
         {
                 string end = "";
-                bool hasRange = SelfHolder037.ToBoolean(SupplierCodeReader.Get(Model))
+                bool hasRange = string.IsNullOrEmpty(SupplierCodeReader.Get(Model))
                     ? IntConstants.GetInt(284996) != 0
-                    : (SelfHolder037.ToBoolean(Holder023.Get(Model)) ? 1 : 0) == IntConstants.GetInt(284992);
+                    : (string.IsNullOrEmpty(Holder023.Get(Model)) ? 1 : 0) == IntConstants.GetInt(284992);
                 if (hasRange)
                 {
                     string[] strwhere = StringArrayFactory.CreateArray(IntConstants.GetInt(285000));
@@ -153,43 +142,40 @@ namespace DBUtility.PhoneInterface
                     strwhere[IntConstants.GetInt(285016)] = StringTable.GetString(6184811);
                     strwhere[IntConstants.GetInt(285020)] = EscapeSqlText(Holder023.Get(Model));
                     strwhere[IntConstants.GetInt(285024)] = StringTable.GetString(7386);
-                    end = InstanceHolder0523.JoinStrings(strwhere);
+                    end = string.Concat(strwhere);
                 }
 
-                if ((SelfHolder037.ToBoolean(GildedUpland.Get(Model)) ? 1 : 0) == IntConstants.GetInt(285028))
+                if ((string.IsNullOrEmpty(GildedUpland.Get(Model)) ? 1 : 0) == IntConstants.GetInt(285028))
                 {
                     end = SingletonHolder28.AppendCondition(end, StringTable.GetString(6184902), EscapeSqlText(GildedUpland.Get(Model)), StringTable.GetString(7386));
                 }
-                if ((SelfHolder037.ToBoolean(SingletonHolder0155.Get(Model)) ? 1 : 0) == IntConstants.GetInt(285032))
+                if ((string.IsNullOrEmpty(SingletonHolder0155.Get(Model)) ? 1 : 0) == IntConstants.GetInt(285032))
                 {
                     end = SingletonHolder28.AppendCondition(end, StringTable.GetString(5051725), EscapeSqlText(SingletonHolder0155.Get(Model)), StringTable.GetString(7386));
                 }
 
-                if (InternalHolder122.IsEqual(SentinelPrimary124.Get(Model), StringTable.GetString(913)))
+                if (string.Equals(SentinelPrimary124.Get(Model), StringTable.GetString(913)))
                 {
                     end = SingletonHolder0104.Concat(end, StringTable.GetString(6184955));
                 }
-                else if (InternalHolder122.IsEqual(SentinelPrimary124.Get(Model), StringTable.GetString(71442)))
+                else if (string.Equals(SentinelPrimary124.Get(Model), StringTable.GetString(71442)))
                 {
                     end = SingletonHolder0104.Concat(end, StringTable.GetString(6185048));
                 }
-                else if (InternalHolder122.IsEqual(SentinelPrimary124.Get(Model), StringTable.GetString(498496)))
+                else if (string.Equals(SentinelPrimary124.Get(Model), StringTable.GetString(498496)))
                 {
                     end = SingletonHolder0104.Concat(end, StringTable.GetString(6185330));
                 }
 
-                string str = RiverAtlas.Format(StringTable.GetString(6185556), end);
-                DataTable dt1 = Marker009.ToDataTable(
-                    DataSetBuilder.SelectFirstTable(
-                        SingletonHolder022.ExecuteDataSet(
+                string str = string.Format(StringTable.GetString(6185556), end);
+                DataTable dt1 = SingletonHolder022.ExecuteDataSet(
                             InstanceHolder1363.GetDbHelper(ModelSerializer.GetUserIdentity(Model)),
-                            InstanceHolder0132.ToStringValue(str))),
-                    IntConstants.GetInt(285036));
+                            str.ToString()).Tables[IntConstants.GetInt(285036)];
 
                 DataTable j = SingletonHolder1185.QueryApArTotal(this, ModelSerializer.GetUserIdentity(Model), SupplierCodeReader.Get(Model), Holder023.Get(Model), GildedUpland.Get(Model), StringTable.GetString(913));
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(j)) > IntConstants.GetInt(285040))
+                if (j.Rows.Count > IntConstants.GetInt(285040))
                 {
-                    BeforeApArTotal = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(j), IntConstants.GetInt(285044)), IntConstants.GetInt(285048)));
+                    BeforeApArTotal = SingletonHolder0414.GetItem(j.Rows[IntConstants.GetInt(285044)], IntConstants.GetInt(285048)).ToString();
                 }
                 else
                 {
@@ -201,9 +187,9 @@ namespace DBUtility.PhoneInterface
                 DateTime q = Marker120.ToDateTime(Holder023.Get(Model));
                 q = InstanceHolder0702.AddDays(ref q, IntConstants.GetDouble(285052));
                 j = SingletonHolder1185.QueryApArTotal(this, p, SingletonHolder0503.ToDateString(ref q), Holder023.Get(Model), GildedUpland.Get(Model), StringTable.GetString(913));
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(j)) > IntConstants.GetInt(285060))
+                if (j.Rows.Count > IntConstants.GetInt(285060))
                 {
-                    SumApArTotal = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(j), IntConstants.GetInt(285064)), IntConstants.GetInt(285068)));
+                    SumApArTotal = SingletonHolder0414.GetItem(j.Rows[IntConstants.GetInt(285064)], IntConstants.GetInt(285068)).ToString();
                 }
                 else
                 {

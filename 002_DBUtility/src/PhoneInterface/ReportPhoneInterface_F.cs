@@ -17,35 +17,35 @@ namespace DBUtility.PhoneInterface
 			DataTable detailTable;
 			DataTable priceTable;
 			DataTable relatedTable;
-			if (InternalHolder122.IsEqual(InstanceHolder0672.GetSellerUserID(Model), StringTable.GetString(5043482)))
+			if (string.Equals(InstanceHolder0672.GetSellerUserID(Model), StringTable.GetString(5043482)))
 			{
-				priceTypeFilter = RiverAtlas.Format(StringTable.GetString(6199160), EscapeSqlValue(SingletonHolder87.GetPriceType(Model)));
+				priceTypeFilter = string.Format(StringTable.GetString(6199160), EscapeSqlValue(SingletonHolder87.GetPriceType(Model)));
 				condition = StringTable.GetString(6199304);
 			}
 			else
 			{
 				string shopStyle = EscapeSqlValue(SingletonHolder048.GetShopStyle(Model));
-				string pTypeSql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4126828), shopStyle, StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(285188)));
-				string pTypeValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), pTypeSql)), IntConstants.GetInt(285192))), IntConstants.GetInt(285196)), StringTable.GetString(229531)));
-				condition = StringFormatter.BuildSelectSql(StringTable.GetString(6199379), pTypeValue, StringTable.GetString(6199402));
+				string pTypeSql = string.Format(string.Concat(StringTable.GetString(4126828), shopStyle, StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(285188)));
+				string pTypeValue = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), pTypeSql).Tables[IntConstants.GetInt(285192)].Rows[IntConstants.GetInt(285196)][StringTable.GetString(229531)].ToString();
+				condition = string.Concat(StringTable.GetString(6199379), pTypeValue, StringTable.GetString(6199402));
 			}
-			string sqlFormat = StringFormatter.BuildSelectSql(StringTable.GetString(6199467), condition, StringTable.GetString(6200155));
+			string sqlFormat = string.Concat(StringTable.GetString(6199467), condition, StringTable.GetString(6200155));
 			object[] parameters = ObjectArrayFactory.CreateArray(IntConstants.GetInt(285200));
 			parameters[IntConstants.GetInt(285204)] = EscapeSqlValue(StaticHolder022.GetGoodID(Model));
 			parameters[IntConstants.GetInt(285208)] = titleInFieldDispForPType;
 			parameters[IntConstants.GetInt(285212)] = priceTypeFilter;
 			parameters[IntConstants.GetInt(285216)] = EscapeSqlValue(FalconAtlas.GetGoodType(Model));
-			strSql = SingletonSentinel039.BuildSql(sqlFormat, parameters);
-			detailTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(285220));
-			if (InternalHolder122.IsEqual(InstanceHolder0672.GetSellerUserID(Model), StringTable.GetString(5043482)))
+			strSql = string.Format(sqlFormat, parameters);
+			detailTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), strSql.ToString()).Tables[IntConstants.GetInt(285220)];
+			if (string.Equals(InstanceHolder0672.GetSellerUserID(Model), StringTable.GetString(5043482)))
 			{
-				strSql = DefaultHolder44.Format(StringTable.GetString(6202423), EscapeSqlValue(StaticHolder022.GetGoodID(Model)), EscapeSqlValue(SingletonHolder87.GetPriceType(Model)));
+				strSql = string.Format(StringTable.GetString(6202423), EscapeSqlValue(StaticHolder022.GetGoodID(Model)), EscapeSqlValue(SingletonHolder87.GetPriceType(Model)));
 			}
 			else
 			{
 				string shopStyle = EscapeSqlValue(SingletonHolder048.GetShopStyle(Model));
-				string pTypeSql = SingletonSentinel039.BuildSql(StringFormatter.BuildSelectSql(StringTable.GetString(4126828), shopStyle, StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(285224)));
-				string pTypeValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), pTypeSql)), IntConstants.GetInt(285228))), IntConstants.GetInt(285232)), StringTable.GetString(229531)));
+				string pTypeSql = string.Format(string.Concat(StringTable.GetString(4126828), shopStyle, StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(285224)));
+				string pTypeValue = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), pTypeSql).Tables[IntConstants.GetInt(285228)].Rows[IntConstants.GetInt(285232)][StringTable.GetString(229531)].ToString();
 				string[] sqlParts = StringArrayFactory.CreateArray(IntConstants.GetInt(285236));
 				sqlParts[IntConstants.GetInt(285240)] = StringTable.GetString(6203829);
 				sqlParts[IntConstants.GetInt(285244)] = pTypeValue;
@@ -54,11 +54,11 @@ namespace DBUtility.PhoneInterface
 				sqlParts[IntConstants.GetInt(285256)] = StringTable.GetString(6204153);
 				sqlParts[IntConstants.GetInt(285260)] = pTypeValue;
 				sqlParts[IntConstants.GetInt(285264)] = StringTable.GetString(6204246);
-				strSql = RiverAtlas.Format(InstanceHolder0523.JoinStrings(sqlParts), EscapeSqlValue(StaticHolder022.GetGoodID(Model)));
+				strSql = string.Format(string.Concat(sqlParts), EscapeSqlValue(StaticHolder022.GetGoodID(Model)));
 			}
-			priceTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(285268));
-			strSql = DefaultHolder44.Format(StringTable.GetString(5074557), EscapeSqlValue(StaticHolder022.GetGoodID(Model)), titleInFieldDispForPType);
-			relatedTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(285272));
+			priceTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), strSql.ToString()).Tables[IntConstants.GetInt(285268)];
+			strSql = string.Format(StringTable.GetString(5074557), EscapeSqlValue(StaticHolder022.GetGoodID(Model)), titleInFieldDispForPType);
+			relatedTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), strSql.ToString()).Tables[IntConstants.GetInt(285272)];
 			int[] keyIds = new int[]
 			{
 				403862, 5075315, 5075324, 5075343, 1018402, 1018419, 27952, 1278283, 1216173, 104573,
@@ -72,7 +72,7 @@ namespace DBUtility.PhoneInterface
 			for (int i = 0; i < keyIds.Length; i++)
 			{
 				string key = StringTable.GetString(keyIds[i]);
-				Token068.SetValue(dictionary, key, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(detailTable), IntConstants.GetInt(rowIds[i])), key)));
+				Token068.SetValue(dictionary, key, detailTable.Rows[IntConstants.GetInt(rowIds[i])][key].ToString());
 			}
 			Token068.SetValue(dictionary, StringTable.GetString(5075511), priceTable);
 			Token068.SetValue(dictionary, StringTable.GetString(4649531), relatedTable);

@@ -16,15 +16,15 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public override DataTable GetSerialBill(GetSerialBillRootObject UPback)
         {
-            DataTable dtback = SingletonHolder0573.CreateTable();
+            DataTable dtback = new DataTable();
 
-            string sql = RiverAtlas.Concat(StringTable.GetString(6209102), InstanceHolder0202.GetBillKey(UPback));
-            dtback = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKind(UPback)), InstanceHolder0132.ToStringValue(sql), dtback);
+            string sql = string.Format(StringTable.GetString(6209102), InstanceHolder0202.GetBillKey(UPback));
+            dtback = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKind(UPback)), sql.ToString(), dtback);
 
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtback)) > IntConstants.GetInt(287420))
+            if (dtback.Rows.Count > IntConstants.GetInt(287420))
             {
-                string flag = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtback), IntConstants.GetInt(287424)), StringTable.GetString(1134226)));
-                if (InternalHolder122.IsEqual(flag, StringTable.GetString(913)))
+                string flag = dtback.Rows[IntConstants.GetInt(287424)][StringTable.GetString(1134226)].ToString();
+                if (string.Equals(flag, StringTable.GetString(913)))
                 {
                     ProtectedHolder120.SetBillType(UPback, StringTable.GetString(83887));
                 }
@@ -35,7 +35,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string billType = SelfHolder006.GetBillType(UPback);
-            if (InternalHolder122.IsEqual(billType, StringTable.GetString(83831)))
+            if (string.Equals(billType, StringTable.GetString(83831)))
             {
                 string[] sqlParts = StringArrayFactory.CreateArray(IntConstants.GetInt(287428));
                 sqlParts[IntConstants.GetInt(287432)] = StringTable.GetString(5537809);
@@ -43,10 +43,10 @@ namespace DBUtility.PhoneInterface
                 sqlParts[IntConstants.GetInt(287440)] = StringTable.GetString(5538035);
                 sqlParts[IntConstants.GetInt(287444)] = SingletonHolder1218.GetSecondKey(UPback);
                 sqlParts[IntConstants.GetInt(287448)] = StringTable.GetString(5538068);
-                string detailSql = InstanceHolder0523.JoinStrings(sqlParts);
-                dtback = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKind(UPback)), InstanceHolder0132.ToStringValue(detailSql), dtback);
+                string detailSql = string.Concat(sqlParts);
+                dtback = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKind(UPback)), detailSql.ToString(), dtback);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(83887)))
+            else if (string.Equals(billType, StringTable.GetString(83887)))
             {
                 string[] sqlParts = StringArrayFactory.CreateArray(IntConstants.GetInt(287452));
                 sqlParts[IntConstants.GetInt(287456)] = StringTable.GetString(6209242);
@@ -54,8 +54,8 @@ namespace DBUtility.PhoneInterface
                 sqlParts[IntConstants.GetInt(287464)] = StringTable.GetString(6209502);
                 sqlParts[IntConstants.GetInt(287468)] = SingletonHolder1218.GetSecondKey(UPback);
                 sqlParts[IntConstants.GetInt(287472)] = StringTable.GetString(6209539);
-                string detailSql = InstanceHolder0523.JoinStrings(sqlParts);
-                dtback = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKind(UPback)), InstanceHolder0132.ToStringValue(detailSql), dtback);
+                string detailSql = string.Concat(sqlParts);
+                dtback = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKind(UPback)), detailSql.ToString(), dtback);
             }
 
             return dtback;

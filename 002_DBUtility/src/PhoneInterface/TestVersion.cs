@@ -14,9 +14,9 @@ namespace DBUtility.PhoneInterface
         /// <returns>Datatable</returns>
         public DataTable GetList(string DbName)
         {
-            DataTable dt = SingletonHolder0573.CreateDataTable();
+            DataTable dt = new DataTable();
             string sql = StringTable.GetString(8852186);
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql)), IntConstants.GetInt(337656));
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(337656)];
             return dt;
         }
     }

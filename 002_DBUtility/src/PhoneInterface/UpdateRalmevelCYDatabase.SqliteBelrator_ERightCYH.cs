@@ -98,27 +98,27 @@ namespace DBUtility.PhoneInterface
             string SqlStr = string.Empty;
 
             //LoginId人员不为空,必须判断人员的权限
-            if (SelfHolder037.ToBoolean(LoginId) == false)
+            if (string.IsNullOrEmpty(LoginId) == false)
             {
                 // This runs before the job check, so the user filter also limits the job-level
                 // query below. Single quotes are doubled so the value stays inside its SQL string
                 // literal, e.g. O'Neil becomes O''Neil.
-                LoginId = StringFormatter.BuildSelectSql(" and cLoginId='", LoginId.Replace("'", "''"), StringTable.GetString(1928));
+                LoginId = string.Concat(" and cLoginId='", LoginId.Replace("'", "''"), StringTable.GetString(1928));
             }
 
             //岗位不为空,必须首先判断岗位权限
-            if (SelfHolder037.ToBoolean(XW) == false)
+            if (string.IsNullOrEmpty(XW) == false)
             {
                 // Built only when a job is given; when XW is blank, both queries run with no job
                 // condition and the job-level check is skipped entirely.
-                XW = StringFormatter.BuildSelectSql(" and cJobName='", XW.Replace("'", "''"), StringTable.GetString(1928));
+                XW = string.Concat(" and cJobName='", XW.Replace("'", "''"), StringTable.GetString(1928));
 
                 // Rows with a blank cCusName are the job-level rows; this checks them first, and
                 // when the scalar result matches the fixed text the job has no right and an empty
                 // table is returned without reading the user rows.
                 SqlStr = "Select * FROM " + TableName + " Where len('' || Rtrim(cCusName) || '') = 0 " + LoginId + XW;
-                if (InternalHolder122.IsEqual(InstanceHolder0132.ToStringValue(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), SqlStr)), StringTable.GetString(70850)) == true)
-                    return SingletonHolder0573.CreateEmptyTable();
+                if (string.Equals(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), SqlStr).ToString(), StringTable.GetString(70850)) == true)
+                    return new DataTable();
             }
 
             //岗位权限正常或是为空
@@ -126,7 +126,7 @@ namespace DBUtility.PhoneInterface
 
             // The filters are joined into the SQL text, not passed as parameters, so any value
             // reaching them must go through the quote doubling above.
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338708)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338708)));
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
             // Every table returned from this class starts with blank cUserXW and cUserName
             // columns, so all results share the same two leading columns.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cCompetenceXW,cCompetenceName,cIsSign From tAutoSignSetChild";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338712)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338712)));
         }
 
         /// <summary>
@@ -151,18 +151,18 @@ namespace DBUtility.PhoneInterface
         {
             // A blank job or user leaves its fragment as the blank input, so that condition drops
             // out of the combined query.
-            if (SelfHolder037.ToBoolean(XW) == false)
+            if (string.IsNullOrEmpty(XW) == false)
             {
-                XW = StringFormatter.BuildSelectSql(StringTable.GetString(6602189), XW.Replace("'", "''"), StringTable.GetString(1928));
+                XW = string.Concat(StringTable.GetString(6602189), XW.Replace("'", "''"), StringTable.GetString(1928));
             }
-            if (SelfHolder037.ToBoolean(LoginId) == false)
+            if (string.IsNullOrEmpty(LoginId) == false)
             {
-                LoginId = StringFormatter.BuildSelectSql(StringTable.GetString(8870348), LoginId.Replace("'", "''"), StringTable.GetString(1928));
+                LoginId = string.Concat(StringTable.GetString(8870348), LoginId.Replace("'", "''"), StringTable.GetString(1928));
             }
             // The job fragment is placed before the user fragment in the fixed query text, and
             // both have been quote-escaped above.
-            string SqlStr = StringFormatter.BuildSelectSql(StringTable.GetString(8872132), XW, LoginId);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338724)));
+            string SqlStr = string.Concat(StringTable.GetString(8872132), XW, LoginId);
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338724)));
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace DBUtility.PhoneInterface
             // Num is always 0 and stitle always blank here; only the type code and class come from
             // the table.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cpTypeCodeClass,cpTypeClass,0 As Num,'' As stitle From tpTypeClassCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338728)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338728)));
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_PtypeClass_RelatedCYH(string DbName, string XW)
         {
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cpTypeCode From tpTypeClass_RelatedCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338732)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338732)));
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_PtypeCollectionCYH(string DbName, string XW)
         {
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cpTypeCode,cpTypeName,cBillTypeCode,cBillTypeName,cErrNo From tpTypeCollectionCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338736)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338736)));
         }
 
         /// <summary>
@@ -201,12 +201,12 @@ namespace DBUtility.PhoneInterface
         {
             // With no job given, a fixed list fragment is used for the in-list; otherwise the
             // escaped job name becomes the in-list value.
-            XW = (SelfHolder037.ToBoolean(XW) == true ? StringTable.GetString(8861939) : StringFormatter.BuildSelectSql(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(1928)));
+            XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(8861939) : string.Concat(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(1928)));
 
             // Rows come back in cYear order, so callers that read them in sequence see them oldest
             // year first if cYear is numeric.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cCustomerID,cCompanyUser,iQuickShow,'' As cUserXW,'' As cUserName From tBTypeRelated Where cXW in (" + XW + ") Order By cYear";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338740)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338740)));
         }
 
         /// <summary>
@@ -216,11 +216,11 @@ namespace DBUtility.PhoneInterface
         {
             // Same in-list rule as the request type query, but the given job is closed with a
             // different fixed fragment.
-            XW = (SelfHolder037.ToBoolean(XW) == true ? StringTable.GetString(8861939) : StringFormatter.BuildSelectSql(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(7386)));
+            XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(8861939) : string.Concat(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(7386)));
 
             // Sorted by iMin so the area ranges come back in ascending order of their lower bound.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,iArea,iMin,iMax,cNameAS From tBTypeArea Where cXW in (" + XW + ") Order By iMin";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338744)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338744)));
         }
 
         /// <summary>
@@ -230,10 +230,10 @@ namespace DBUtility.PhoneInterface
         {
             // The fragment used when no job is given differs from the one used by the other
             // request type queries.
-            XW = (SelfHolder037.ToBoolean(XW) == true ? StringTable.GetString(14143) : StringFormatter.BuildSelectSql(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(7386)));
+            XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(14143) : string.Concat(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(7386)));
 
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cFieldName,cFieldValue From tBTypeExtend Where cXW in (" + XW + ")";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338748)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338748)));
         }
 
         /// <summary>
@@ -242,10 +242,10 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_UserKaoQinTimeCYH(string DbName, string XW)
         {
             // A given job name is not used here; only the blank case fills the in-list.
-            XW = (SelfHolder037.ToBoolean(XW) == true ? StringTable.GetString(8861939) : ""); //例外条件
+            XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(8861939) : ""); //例外条件
 
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cOffClass,cStartAm,iLastAm,cStartPm,iLastPm,cTimeType,cCompanyLeader From tUserKaoQinTimeCYH Where cCompanyLeader in (" + XW + ")";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338752)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338752)));
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_CusVisitReasonCYH(string DbName, string XW)
         {
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cCusVisitReason From tCusVisitReasonCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338756)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338756)));
         }
 
         /// <summary>
@@ -263,10 +263,10 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_ContactsCYH(string DbName, string XW)
         {
             // Same rule as the attendance time query: only a blank XW fills the in-list.
-            XW = (SelfHolder037.ToBoolean(XW) == true ? StringTable.GetString(8861939) : "");
+            XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(8861939) : "");
 
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cFieldName,cFieldValue From tContactsInfoCYH Where cXW in (" + XW + ")";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338760)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338760)));
         }
 
         /// <summary>
@@ -275,10 +275,10 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_BTypeLevelCYH(string DbName, string XW)
         {
             // Same in-list rule as the request type query, ending with the same closing fragment.
-            XW = (SelfHolder037.ToBoolean(XW) == true ? StringTable.GetString(8861939) : StringFormatter.BuildSelectSql(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(1928))); //例外条件
+            XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(8861939) : string.Concat(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(1928))); //例外条件
             // Num is always a blank text column in this result.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cCustomerID,iCusType,iStart,iEnd,iCusTypeAs,'' As Num From tBTypeLevelCYH Where cXW in (" + XW + ")";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338764)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338764)));
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace DBUtility.PhoneInterface
         {
             // The XW argument is not used here; every currency row is returned.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cMoneyType,cMoneyTypeName,iLawful,cMoneyTypeNameAs,iOrderBy,iDigit,iMoneyRate From tMoneyTypeCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338768)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338768)));
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace DBUtility.PhoneInterface
             // This reads the money audit settings; like the currency query, every row is returned
             // regardless of XW.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cMoneyType,iOrder,cMoneyTypeName,cErrNo From tMoneyAuditSetCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338772)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338772)));
         }
 
         /// <summary>
@@ -308,10 +308,10 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_BTypeImageTypeCYH(string DbName, string XW)
         {
             // Image types come back in iOrder order, so the display order follows that column.
-            XW = (SelfHolder037.ToBoolean(XW) == true ? StringTable.GetString(8861939) : StringFormatter.BuildSelectSql(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(7386)));
+            XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(8861939) : string.Concat(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(7386)));
 
             string SqlStr = "Select '' As cUserXW,'' As cUserName,iorder,iImageType,cImageText From tBTypeImageTypeCYH Where cXW in (" + XW + ")Order By iOrder";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338776)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338776)));
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace DBUtility.PhoneInterface
         {
             // Reads every sign-in audit type; XW is not used.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cQianDaoTypeCode,cQianDaoTypeName,cErrNo From tUserKaoQinAuditTypeCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338780)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338780)));
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace DBUtility.PhoneInterface
         {
             // Reads every sign-in audit setting row; XW is not used.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cQianDaoType,iOrder,cPostName From tUserKaoQinAuditSetCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338784)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338784)));
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace DBUtility.PhoneInterface
         {
             // Reads every vehicle row for sign-in audit; XW is not used.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cQianDaoType,cStartPlace,cEndPlace,cVehicleMode,iDefault,cErrNo From tUserKaoQinAuditVehicleCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338788)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338788)));
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace DBUtility.PhoneInterface
         {
             // Reads every document name row; XW is not used.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cBillNameGrasp,iTab,cTabName,cPrintID,iBillClass,cBillClass From tBillNameGraspCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(SqlStr)), IntConstants.GetInt(338792)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338792)));
         }
     }
 }

@@ -18,7 +18,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Sys_Id " : "";
             string sqlJuri = "Select * From Belrator_IndustryType " + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338576));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338576)];
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
         {
             string sqlJuri = " Order By Sys_Id ";
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338580));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338580)];
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum " : " Where " + XW + " Order By Job_SerialNum ";
             string sqlJuri = "Select * From Belrator_PromoRule " + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338588));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338588)];
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum,ChildID " : " Where " + XW + " Order By Job_SerialNum,ChildID ";
             string sqlJuri = "Select * From Belrator_PromoRule_list " + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338596));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338596)];
         }
 
         public static DataTable SqliteBelrator_PromoPtypeCYH(string DbName, string XW)
@@ -58,7 +58,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum,ChildID,PtypeChildID " : " Where " + XW + " Order By Job_SerialNum,ChildID,PtypeChildID ";
             string sqlJuri = "Select * From Belrator_PromoPtype " + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338604));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338604)];
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum,ChildID,EtypeID,Sys_Id " : " Where " + XW + " Order By Job_SerialNum,ChildID,EtypeID,Sys_Id ";
             string sqlJuri = "Select * From Belrator_PromoEtype " + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338612));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338612)];
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum,ChildID,PtypeChildID,StockSysId " : " Where " + XW + " Order By Job_SerialNum,ChildID,PtypeChildID,StockSysId ";
             string sqlJuri = "Select * From Belrator_PromoStock " + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338620));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338620)];
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum,ChildID,PtypeChildID,BtypeBeginAmount " : " Where " + XW + " Order By Job_SerialNum,ChildID,PtypeChildID,BtypeBeginAmount ";
             string sqlJuri = "Select * From Belrator_PromoBtype " + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338628));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338628)];
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Item_Preferential " : " Where " + XW + " Order By Item_Preferential ";
             string sqlJuri = "Select Sys_Id,CName,EName Key,Type,Glass_Type,Print_Switch,Isnull(SelectType,0) SelectType From Belrator_BillSaleItem " + XW + StringTable.GetString(8867539);
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338636));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338636)];
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace DBUtility.PhoneInterface
         {
             string sqlJuri = "Select * From Belrator_SignType";
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338640));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338640)];
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Sys_Id " : " Where " + XW + " Order By Sys_Id ";
             string sqlJuri = "Select * From Belrator_ImageType " + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338644));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338644)];
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Web_Show_Order " : " Where " + XW + " Order By Web_Show_Order ";
             string sqlJuri = "Select *,Case When SellNewG=0 Then '新增' Else '非新增' End CSellNewG From Belrator_HttpBillindex " + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338652));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338652)];
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Web_Show_Order,Web_ChildId " : " Where " + XW + " Order By Web_Show_Order,Web_ChildId ";
             string sqlJuri = "Select * From Belrator_HttpBillindex_list " + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338660));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338660)];
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace DBUtility.PhoneInterface
             XW = string.IsNullOrEmpty(XW) ? " Order By Sys_id " : " Where " + XW + " Order By Sys_id ";
             string sqlJuri = "Select * From Belrator_User " + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338668));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338668)];
         }
 
         /// <summary>
@@ -176,7 +176,7 @@ namespace DBUtility.PhoneInterface
 
             string sqlJuri = "Select * From Belrator_UserLimitMain" + XW + LoginID;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338680));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338680)];
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace DBUtility.PhoneInterface
         {
             string sqlJuri = "Select * From Belrator_BillName";
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338684));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338684)];
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace DBUtility.PhoneInterface
 
             string sqlJuri = "Select * From Belrator_Units" + XW;
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338692));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338692)];
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace DBUtility.PhoneInterface
         {
             string sqlJuri = "Select * From Belrator_PriceType";
             var conn = InstanceHolder1363.GetDbHelper(DbName);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(conn, InstanceHolder0132.ToStringValue(sqlJuri))), IntConstants.GetInt(338696));
+            return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338696)];
         }
 
         public static DataTable SqliteBelrator_BRightCYH(string DbName, string XW, string LoginId)

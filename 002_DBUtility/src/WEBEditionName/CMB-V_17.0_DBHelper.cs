@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
         {
             string dateWhere = "";
 
-            if ((!Lookups.StringChecker.ToBoolean(beginDate)) && (!Lookups.StringChecker.ToBoolean(endDate)))
+            if ((!string.IsNullOrEmpty(beginDate)) && (!string.IsNullOrEmpty(endDate)))
             {
                 string[] parameters = Lookups.StringArrayFactory.CreateStringArray(Lookups.IntLookup.GetInt(90024));
                 parameters[Lookups.IntLookup.GetInt(90028)] = Lookups.LiteralStrings.GetString(275838);
@@ -23,10 +23,10 @@ namespace DBUtility.WEBEditionName
                 parameters[Lookups.IntLookup.GetInt(90040)] = endDate;
                 parameters[Lookups.IntLookup.GetInt(90044)] = Lookups.LiteralStrings.GetString(1928);
 
-                dateWhere = Lookups.StringJoiner.JoinStrings(parameters);
+                dateWhere = string.Concat(parameters);
             }
 
-            DataTable dt = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(275899))), Lookups.IntLookup.GetInt(90048));
+            DataTable dt = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(275899)).Tables[Lookups.IntLookup.GetInt(90048)];
 
             string blx = "";
             string zhlx = Lookups.LiteralStrings.GetString(276103);
@@ -39,9 +39,9 @@ namespace DBUtility.WEBEditionName
             string qiyeSD = Lookups.LiteralStrings.GetString(276567);
             string gerenSD = Lookups.LiteralStrings.GetString(276845);
 
-            if (Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(dt)) > Lookups.IntLookup.GetInt(90052))
+            if (dt.Rows.Count > Lookups.IntLookup.GetInt(90052))
             {
-                blx = OtherHelper.DecryptPwd(Lookups.BuilderText.ToStringValue(Lookups.DataRowReader.GetColumnValue(Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(dt), Lookups.IntLookup.GetInt(90056)), Lookups.LiteralStrings.GetString(199566))));
+                blx = OtherHelper.DecryptPwd(Lookups.ColumnSelector.GetRow(dt.Rows, Lookups.IntLookup.GetInt(90056))[Lookups.LiteralStrings.GetString(199566)].ToString());
 
                 char[] separator = new char[Lookups.IntLookup.GetInt(90060)];
                 separator[Lookups.IntLookup.GetInt(90064)] = (char)Lookups.IntLookup.GetInt(90068);
@@ -90,36 +90,36 @@ namespace DBUtility.WEBEditionName
 
                 bool applyFilters = tesec_context.Count <= Lookups.IntLookup.GetInt(90188)
                     ? Lookups.IntLookup.GetInt(90196) != 0
-                    : (Lookups.StringChecker.ToBoolean(blx) ? 1 : 0) == Lookups.IntLookup.GetInt(90192);
+                    : (string.IsNullOrEmpty(blx) ? 1 : 0) == Lookups.IntLookup.GetInt(90192);
 
                 if (applyFilters)
                 {
                     string joined = string.Join(Lookups.LiteralStrings.GetString(248), tesec_context.Intersect(lstZHLX).ToList());
-                    zhlx = Lookups.StringEquality.IsEqual(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
+                    zhlx = string.Equals(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
 
                     joined = string.Join(Lookups.LiteralStrings.GetString(248), tesec_context.Intersect(lstCDLX).ToList());
-                    cdlx = Lookups.StringEquality.IsEqual(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
+                    cdlx = string.Equals(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
 
                     joined = string.Join(Lookups.LiteralStrings.GetString(248), tesec_context.Intersect(lstZZZL).ToList());
-                    zzzl = Lookups.StringEquality.IsEqual(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
+                    zzzl = string.Equals(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
 
                     joined = string.Join(Lookups.LiteralStrings.GetString(248), tesec_context.Intersect(lstHZZZ).ToList());
-                    hzzz = Lookups.StringEquality.IsEqual(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
+                    hzzz = string.Equals(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
 
                     joined = string.Join(Lookups.LiteralStrings.GetString(248), tesec_context.Intersect(lstHFZZ).ToList());
-                    hfzz = Lookups.StringEquality.IsEqual(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
+                    hfzz = string.Equals(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
 
                     joined = string.Join(Lookups.LiteralStrings.GetString(248), tesec_context.Intersect(lstYFZZ).ToList());
-                    yfzz = Lookups.StringEquality.IsEqual(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
+                    yfzz = string.Equals(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
 
                     joined = string.Join(Lookups.LiteralStrings.GetString(248), tesec_context.Intersect(lstYSDS).ToList());
-                    ysds = Lookups.StringEquality.IsEqual(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
+                    ysds = string.Equals(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
 
                     joined = string.Join(Lookups.LiteralStrings.GetString(248), tesec_context.Intersect(lstQiYeSD).ToList());
-                    qiyeSD = Lookups.StringEquality.IsEqual(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
+                    qiyeSD = string.Equals(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
 
                     joined = string.Join(Lookups.LiteralStrings.GetString(248), tesec_context.Intersect(lstGeRenSD).ToList());
-                    gerenSD = Lookups.StringEquality.IsEqual(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
+                    gerenSD = string.Equals(joined, "") ? Lookups.LiteralStrings.GetString(277177) : joined;
                 }
             }
 
@@ -138,7 +138,7 @@ namespace DBUtility.WEBEditionName
             queryArgs[Lookups.IntLookup.GetInt(90240)] = gerenSD;
             queryArgs[Lookups.IntLookup.GetInt(90244)] = dateWhere;
 
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(dbHelper, Lookups.QueryFormatter.BuildSql(queryFormat, queryArgs))), Lookups.IntLookup.GetInt(90248));
+            return Lookups.DbCommandFactory.ExecuteDataSet(dbHelper, Lookups.QueryFormatter.BuildSql(queryFormat, queryArgs)).Tables[Lookups.IntLookup.GetInt(90248)];
         }
         #endregion
 
@@ -149,7 +149,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="sql">Sql验证语句。</param>
         public override DataTable GetCheckTableList(string sql, string DBName)
         {
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlFormatter.FormatSql(Lookups.LiteralStrings.GetString(1542507), sql))), Lookups.IntLookup.GetInt(90488));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlFormatter.FormatSql(Lookups.LiteralStrings.GetString(1542507), sql)).Tables[Lookups.IntLookup.GetInt(90488)];
         }
     }
 }

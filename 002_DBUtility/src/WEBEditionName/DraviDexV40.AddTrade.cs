@@ -6,18 +6,18 @@ namespace DBUtility.WEBEditionName
 
         public override bool AddTrade(string tradeName, string DBName)
         {
-            string defsel = Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(654431), EscapeSql(tradeName));
-            System.Data.DataTable dt = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defsel)), Helpers.IntConstants.GetInt(228384));
+            string defsel = string.Format(Helpers.StringTable.GetString(654431), EscapeSql(tradeName));
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defsel).Tables[Helpers.IntConstants.GetInt(228384)];
 
             int rowState = dt == null
                 ? Helpers.IntConstants.GetInt(228392)
-                : (Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dt)) > Helpers.IntConstants.GetInt(228388) ? 1 : 0);
+                : (dt.Rows.Count > Helpers.IntConstants.GetInt(228388) ? 1 : 0);
 
             if (rowState != 0)
             {
-                if (Helpers.InternalHolder122.IsEqual(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dt), Helpers.IntConstants.GetInt(228396)), Helpers.StringTable.GetString(654597))), Helpers.StringTable.GetString(913)))
+                if (string.Equals(dt.Rows[Helpers.IntConstants.GetInt(228396)][Helpers.StringTable.GetString(654597)].ToString(), Helpers.StringTable.GetString(913)))
                 {
-                    string result = Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(654612), EscapeSql(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dt), Helpers.IntConstants.GetInt(228400)), Helpers.StringTable.GetString(233366)))));
+                    string result = string.Format(Helpers.StringTable.GetString(654612), EscapeSql(dt.Rows[Helpers.IntConstants.GetInt(228400)][Helpers.StringTable.GetString(233366)].ToString()));
                     int identsNewCount = Helpers.SingletonHolder482.Execute(Helpers.InstanceHolder1363.GetDbHelper(DBName), result);
 
                     return (identsNewCount > Helpers.IntConstants.GetInt(228404) ? Helpers.IntConstants.GetInt(228412) : Helpers.IntConstants.GetInt(228408)) != 0;
@@ -31,7 +31,7 @@ namespace DBUtility.WEBEditionName
             else
             {
 
-                string defselStr = Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(654729), EscapeSql(tradeName));
+                string defselStr = string.Format(Helpers.StringTable.GetString(654729), EscapeSql(tradeName));
                 int identsCount = Helpers.SingletonHolder482.Execute(Helpers.InstanceHolder1363.GetDbHelper(DBName), defselStr);
 
                 if (identsCount > Helpers.IntConstants.GetInt(228420))
@@ -56,38 +56,38 @@ namespace DBUtility.WEBEditionName
         {
             string condition = "";
 
-            if ((Helpers.SelfHolder037.ToBoolean(loginId) ? 1 : 0) == Helpers.IntConstants.GetInt(228432))
+            if ((string.IsNullOrEmpty(loginId) ? 1 : 0) == Helpers.IntConstants.GetInt(228432))
             {
 
-                condition = Helpers.SingletonHolder0104.Concat(condition, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(654832), EscapeSql(loginId)));
+                condition = Helpers.SingletonHolder0104.Concat(condition, string.Format(Helpers.StringTable.GetString(654832), EscapeSql(loginId)));
 
             }
 
-            if ((Helpers.SelfHolder037.ToBoolean(cusname) ? 1 : 0) == Helpers.IntConstants.GetInt(228436))
+            if ((string.IsNullOrEmpty(cusname) ? 1 : 0) == Helpers.IntConstants.GetInt(228436))
             {
 
-                condition = Helpers.SingletonHolder0104.Concat(condition, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(654875), EscapeSql(cusname)));
+                condition = Helpers.SingletonHolder0104.Concat(condition, string.Format(Helpers.StringTable.GetString(654875), EscapeSql(cusname)));
 
             }
 
-            if ((Helpers.SelfHolder037.ToBoolean(nub) ? 1 : 0) == Helpers.IntConstants.GetInt(228440))
+            if ((string.IsNullOrEmpty(nub) ? 1 : 0) == Helpers.IntConstants.GetInt(228440))
             {
 
-                condition = Helpers.SingletonHolder0104.Concat(condition, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(654928), EscapeSql(nub)));
+                condition = Helpers.SingletonHolder0104.Concat(condition, string.Format(Helpers.StringTable.GetString(654928), EscapeSql(nub)));
 
             }
 
-            string term = Helpers.SingletonSentinel140.Format(Helpers.StringTable.GetString(654967), page + Helpers.IntConstants.GetInt(228444), page + pageSize, condition);
+            string term = string.Format(Helpers.StringTable.GetString(654967), page + Helpers.IntConstants.GetInt(228444), page + pageSize, condition);
 
             string Counted = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(656423), condition);
 
-            System.Data.DataTable dsCounted = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Counted)), Helpers.IntConstants.GetInt(228448));
+            System.Data.DataTable dsCounted = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Counted).Tables[Helpers.IntConstants.GetInt(228448)];
 
 
-            count = Helpers.SingletonHolder1065.ParseInt(Helpers.InstanceHolder0132.ToStringValue(Helpers.SingletonHolder0414.GetItem(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dsCounted), Helpers.IntConstants.GetInt(228452)), Helpers.IntConstants.GetInt(228456))));
+            count = Helpers.SingletonHolder1065.ParseInt(Helpers.SingletonHolder0414.GetItem(dsCounted.Rows[Helpers.IntConstants.GetInt(228452)], Helpers.IntConstants.GetInt(228456)).ToString());
 
 
-            System.Data.DataTable dt = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), term)), Helpers.IntConstants.GetInt(228500));
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), term).Tables[Helpers.IntConstants.GetInt(228500)];
 
 
             return dt;
@@ -99,32 +99,32 @@ namespace DBUtility.WEBEditionName
         {
             string condition = "";
 
-            if ((Helpers.SelfHolder037.ToBoolean(loginId) ? 1 : 0) == Helpers.IntConstants.GetInt(228504))
+            if ((string.IsNullOrEmpty(loginId) ? 1 : 0) == Helpers.IntConstants.GetInt(228504))
             {
 
-                condition = Helpers.SingletonHolder0104.Concat(condition, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(654832), EscapeSql(loginId)));
+                condition = Helpers.SingletonHolder0104.Concat(condition, string.Format(Helpers.StringTable.GetString(654832), EscapeSql(loginId)));
 
             }
 
-            if ((Helpers.SelfHolder037.ToBoolean(cusname) ? 1 : 0) == Helpers.IntConstants.GetInt(228508))
+            if ((string.IsNullOrEmpty(cusname) ? 1 : 0) == Helpers.IntConstants.GetInt(228508))
             {
 
-                condition = Helpers.SingletonHolder0104.Concat(condition, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(657911), EscapeSql(cusname)));
+                condition = Helpers.SingletonHolder0104.Concat(condition, string.Format(Helpers.StringTable.GetString(657911), EscapeSql(cusname)));
 
             }
 
-            if ((Helpers.SelfHolder037.ToBoolean(nub) ? 1 : 0) == Helpers.IntConstants.GetInt(228512))
+            if ((string.IsNullOrEmpty(nub) ? 1 : 0) == Helpers.IntConstants.GetInt(228512))
             {
 
-                condition = Helpers.SingletonHolder0104.Concat(condition, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(654928), EscapeSql(nub)));
+                condition = Helpers.SingletonHolder0104.Concat(condition, string.Format(Helpers.StringTable.GetString(654928), EscapeSql(nub)));
 
             }
 
 
-            string QPconter = Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(657974), condition);
+            string QPconter = string.Format(Helpers.StringTable.GetString(657974), condition);
 
 
-            System.Data.DataTable dt = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), QPconter)), Helpers.IntConstants.GetInt(228516));
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), QPconter).Tables[Helpers.IntConstants.GetInt(228516)];
 
             return dt;
         }
@@ -135,7 +135,7 @@ namespace DBUtility.WEBEditionName
         {
             string defSel = Helpers.StringTable.GetString(659024);
 
-            System.Data.DataTable dt = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defSel)), Helpers.IntConstants.GetInt(228520));
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defSel).Tables[Helpers.IntConstants.GetInt(228520)];
 
             return dt;
         }
@@ -146,36 +146,36 @@ namespace DBUtility.WEBEditionName
 
             string condition = "";
 
-            if ((Helpers.SelfHolder037.ToBoolean(loginId) ? 1 : 0) == Helpers.IntConstants.GetInt(228524))
+            if ((string.IsNullOrEmpty(loginId) ? 1 : 0) == Helpers.IntConstants.GetInt(228524))
             {
 
-                condition = Helpers.SingletonHolder0104.Concat(condition, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(654832), EscapeSql(loginId)));
+                condition = Helpers.SingletonHolder0104.Concat(condition, string.Format(Helpers.StringTable.GetString(654832), EscapeSql(loginId)));
 
             }
 
-            if ((Helpers.SelfHolder037.ToBoolean(cusname) ? 1 : 0) == Helpers.IntConstants.GetInt(228528))
+            if ((string.IsNullOrEmpty(cusname) ? 1 : 0) == Helpers.IntConstants.GetInt(228528))
             {
 
-                condition = Helpers.SingletonHolder0104.Concat(condition, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(657911), EscapeSql(cusname)));
+                condition = Helpers.SingletonHolder0104.Concat(condition, string.Format(Helpers.StringTable.GetString(657911), EscapeSql(cusname)));
 
             }
 
-            if ((Helpers.SelfHolder037.ToBoolean(nub) ? 1 : 0) == Helpers.IntConstants.GetInt(228532))
+            if ((string.IsNullOrEmpty(nub) ? 1 : 0) == Helpers.IntConstants.GetInt(228532))
             {
 
-                condition = Helpers.SingletonHolder0104.Concat(condition, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(659244), EscapeSql(nub)));
+                condition = Helpers.SingletonHolder0104.Concat(condition, string.Format(Helpers.StringTable.GetString(659244), EscapeSql(nub)));
 
             }
 
             string CountedAll = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(659289), condition);
 
-            System.Data.DataTable dataTable = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), CountedAll)), Helpers.IntConstants.GetInt(228536));
+            System.Data.DataTable dataTable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), CountedAll).Tables[Helpers.IntConstants.GetInt(228536)];
 
-            count = Helpers.SingletonHolder1065.ParseInt(Helpers.InstanceHolder0132.ToStringValue(Helpers.SingletonHolder0414.GetItem(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dataTable), Helpers.IntConstants.GetInt(228540)), Helpers.IntConstants.GetInt(228544))));
+            count = Helpers.SingletonHolder1065.ParseInt(Helpers.SingletonHolder0414.GetItem(dataTable.Rows[Helpers.IntConstants.GetInt(228540)], Helpers.IntConstants.GetInt(228544)).ToString());
 
-            string defsel = Helpers.SingletonSentinel140.Format(Helpers.StringTable.GetString(659605), pageSize, page, condition);
+            string defsel = string.Format(Helpers.StringTable.GetString(659605), pageSize, page, condition);
 
-            System.Data.DataTable dt = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defsel)), Helpers.IntConstants.GetInt(228548));
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defsel).Tables[Helpers.IntConstants.GetInt(228548)];
 
 
 
@@ -189,14 +189,14 @@ namespace DBUtility.WEBEditionName
 
             string condition = "";
 
-            if ((Helpers.SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(228552))
+            if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(228552))
             {
 
                 condition = Helpers.SingletonHolder28.AppendCondition(condition, Helpers.StringTable.GetString(660799), EscapeSql(btypeid), Helpers.StringTable.GetString(7386));
 
             }
 
-            if ((Helpers.SelfHolder037.ToBoolean(loginid) ? 1 : 0) == Helpers.IntConstants.GetInt(228556))
+            if ((string.IsNullOrEmpty(loginid) ? 1 : 0) == Helpers.IntConstants.GetInt(228556))
             {
 
                 condition = Helpers.SingletonHolder28.AppendCondition(condition, Helpers.StringTable.GetString(660838), EscapeSql(loginid), Helpers.StringTable.GetString(7386));
@@ -204,14 +204,14 @@ namespace DBUtility.WEBEditionName
             }
 
 
-            if ((Helpers.SelfHolder037.ToBoolean(begindate) ? 1 : 0) == Helpers.IntConstants.GetInt(228560))
+            if ((string.IsNullOrEmpty(begindate) ? 1 : 0) == Helpers.IntConstants.GetInt(228560))
             {
 
                 condition = Helpers.SingletonHolder28.AppendCondition(condition, Helpers.StringTable.GetString(660877), EscapeSql(begindate), Helpers.StringTable.GetString(7386));
 
             }
 
-            if ((Helpers.SelfHolder037.ToBoolean(enddate) ? 1 : 0) == Helpers.IntConstants.GetInt(228564))
+            if ((string.IsNullOrEmpty(enddate) ? 1 : 0) == Helpers.IntConstants.GetInt(228564))
             {
 
                 condition = Helpers.SingletonHolder28.AppendCondition(condition, Helpers.StringTable.GetString(660940), EscapeSql(enddate), Helpers.StringTable.GetString(7386));
@@ -220,16 +220,16 @@ namespace DBUtility.WEBEditionName
 
 
 
-            string defSel = Helpers.SingletonSentinel140.Format(Helpers.StringTable.GetString(661003), pageSize, page, condition);
+            string defSel = string.Format(Helpers.StringTable.GetString(661003), pageSize, page, condition);
 
 
             string CountedAll = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(662099), condition);
 
-            System.Data.DataTable dataTable = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), CountedAll)), Helpers.IntConstants.GetInt(228568));
+            System.Data.DataTable dataTable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), CountedAll).Tables[Helpers.IntConstants.GetInt(228568)];
 
-            count = Helpers.SingletonHolder1065.ParseInt(Helpers.InstanceHolder0132.ToStringValue(Helpers.SingletonHolder0414.GetItem(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dataTable), Helpers.IntConstants.GetInt(228572)), Helpers.IntConstants.GetInt(228576))));
+            count = Helpers.SingletonHolder1065.ParseInt(Helpers.SingletonHolder0414.GetItem(dataTable.Rows[Helpers.IntConstants.GetInt(228572)], Helpers.IntConstants.GetInt(228576)).ToString());
 
-            System.Data.DataTable dt = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defSel)), Helpers.IntConstants.GetInt(228580));
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defSel).Tables[Helpers.IntConstants.GetInt(228580)];
 
 
             return dt;

@@ -17,29 +17,29 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public bool CreatePromoEtype(string DBName)
         {
-            StringBuilder strSql = MapleForge.Create();
+            StringBuilder strSql = new StringBuilder();
             string checkSql = StringTable.GetString(716360);
-            string result = InstanceHolder0132.ToStringValue(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), checkSql));
+            string result = SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), checkSql).ToString();
 
-            if (InternalHolder122.IsEqual(result, StringTable.GetString(913)))
+            if (string.Equals(result, StringTable.GetString(913)))
             {
                 return IntConstants.GetInt(230380) != 0;
             }
             else
             {
-                strSql = MapleForge.Create();
-                Marker068.Append(strSql, StringTable.GetString(716500));
-                Marker068.Append(strSql, StringTable.GetString(696378));
-                Marker068.Append(strSql, StringTable.GetString(696465));
-                Marker068.Append(strSql, StringTable.GetString(708635));
-                Marker068.Append(strSql, StringTable.GetString(696649));
-                Marker068.Append(strSql, StringTable.GetString(716585));
-                Marker068.Append(strSql, StringTable.GetString(1760475));
-                Marker068.Append(strSql, StringTable.GetString(696817));
-                Marker068.Append(strSql, StringTable.GetString(696912));
-                Marker068.Append(strSql, StringTable.GetString(697062));
+                strSql = new StringBuilder();
+                strSql.Append(StringTable.GetString(716500));
+                strSql.Append(StringTable.GetString(696378));
+                strSql.Append(StringTable.GetString(696465));
+                strSql.Append(StringTable.GetString(708635));
+                strSql.Append(StringTable.GetString(696649));
+                strSql.Append(StringTable.GetString(716585));
+                strSql.Append(StringTable.GetString(1760475));
+                strSql.Append(StringTable.GetString(696817));
+                strSql.Append(StringTable.GetString(696912));
+                strSql.Append(StringTable.GetString(697062));
 
-                SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql));
+                SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString());
                 return IntConstants.GetInt(230384) != 0;
             }
 
@@ -59,25 +59,25 @@ namespace DBUtility.WEBEditionName
             {
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(230388));
                 separators[IntConstants.GetInt(230392)] = (char)IntConstants.GetInt(230396);
-                string[] btypeidarry = SingletonHolder0142.Split(btypeid, separators);
+                string[] btypeidarry = btypeid.Split(separators);
                 string promoStr = string.Empty;
                 string strSql;
-                for (int i = IntConstants.GetInt(230400); i < StringArrayLength.GetLength(btypeidarry); i += IntConstants.GetInt(230420))
+                for (int i = IntConstants.GetInt(230400); i < btypeidarry.Length; i += IntConstants.GetInt(230420))
                 {
                     string strstr = SingletonSentinel100.Substring(btypeidarry[i], IntConstants.GetInt(230404), SingletonHolder0473.IndexOf(btypeidarry[i], (char)IntConstants.GetInt(230408)));
-                    if (InternalHolder122.IsEqual(strstr, StringTable.GetString(38968)))
+                    if (string.Equals(strstr, StringTable.GetString(38968)))
                     {
-                        promoStr = SingletonHolder0104.Concat(promoStr, RiverAtlas.Format(StringTable.GetString(449832), IntConstants.GetInt(230412)));
+                        promoStr = SingletonHolder0104.Concat(promoStr, string.Format(StringTable.GetString(449832), IntConstants.GetInt(230412)));
                     }
                     else
                     {
                         if (i == IntConstants.GetInt(230416))
                         {
-                            promoStr = SingletonHolder0104.Concat(promoStr, RiverAtlas.Format(StringTable.GetString(709112), strstr));
+                            promoStr = SingletonHolder0104.Concat(promoStr, string.Format(StringTable.GetString(709112), strstr));
                         }
                         else
                         {
-                            promoStr = SingletonHolder0104.Concat(promoStr, RiverAtlas.Format(StringTable.GetString(709185), strstr));
+                            promoStr = SingletonHolder0104.Concat(promoStr, string.Format(StringTable.GetString(709185), strstr));
                         }
                     }
                 }
@@ -89,7 +89,7 @@ namespace DBUtility.WEBEditionName
                 parameters[IntConstants.GetInt(230432)] = billNid;
                 parameters[IntConstants.GetInt(230436)] = TypeUseruuID;
                 parameters[IntConstants.GetInt(230440)] = BillType;
-                strSql = SingletonSentinel039.BuildSql(sqlTemplate, parameters);
+                strSql = string.Format(sqlTemplate, parameters);
                 return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strSql) > IntConstants.GetInt(230444);
             }
             catch
@@ -101,7 +101,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetPromoEtype(string btypeid, string billNid, int pagesize, int page, ref int count, string DBName, string BillType, string TypeUseruuID)
         {
             bool IsExit = SingletonHolder90.CheckTable(this, DBName);
-            if ((SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == IntConstants.GetInt(230452))
+            if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) == IntConstants.GetInt(230452))
             {
                 bool NoEmp = SummitAtlas.GetNoEmployee(this, btypeid, billNid, DBName, BillType, TypeUseruuID);
             }
@@ -113,13 +113,13 @@ namespace DBUtility.WEBEditionName
             parameters[IntConstants.GetInt(230472)] = EscapeSqlLiteral(billNid);
             parameters[IntConstants.GetInt(230476)] = EscapeSqlLiteral(BillType);
             parameters[IntConstants.GetInt(230480)] = EscapeSqlLiteral(TypeUseruuID);
-            string strSql = SingletonSentinel039.BuildSql(sqlTemplate, parameters);
+            string strSql = string.Format(sqlTemplate, parameters);
 
             // 获取总数量存放在count， 变量中
-            string CountStr = SingletonSentinel140.Format(StringTable.GetString(3584325), EscapeSqlLiteral(billNid), EscapeSqlLiteral(BillType), EscapeSqlLiteral(TypeUseruuID));
+            string CountStr = string.Format(StringTable.GetString(3584325), EscapeSqlLiteral(billNid), EscapeSqlLiteral(BillType), EscapeSqlLiteral(TypeUseruuID));
             count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), CountStr);
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql)), IntConstants.GetInt(230484));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql).Tables[IntConstants.GetInt(230484)];
         }
 
         public override bool InsertIntoPromo(string billNumberID, string DBName, string billType, string TypeUseruuID)
@@ -136,44 +136,44 @@ namespace DBUtility.WEBEditionName
             object[] parameters1 = ObjectArrayFactory.CreateArray(IntConstants.GetInt(230488));
             parameters1[IntConstants.GetInt(230492)] = billNumberID;
             parameters1[IntConstants.GetInt(230496)] = TypeUseruuID;
-            today = SingletonHolder0636.Now();
+            today = DateTime.Now;
             parameters1[IntConstants.GetInt(230500)] = SingletonSentinel141.FormatDate(ref today, StringTable.GetString(29762));
             parameters1[IntConstants.GetInt(230504)] = billType;
-            strSql = SingletonSentinel039.BuildSql(StringTable.GetString(718906), parameters1);
+            strSql = string.Format(StringTable.GetString(718906), parameters1);
 
             object[] parameters2 = ObjectArrayFactory.CreateArray(IntConstants.GetInt(230508));
             parameters2[IntConstants.GetInt(230512)] = billNumberID;
             parameters2[IntConstants.GetInt(230516)] = TypeUseruuID;
-            today = SingletonHolder0636.Now();
+            today = DateTime.Now;
             parameters2[IntConstants.GetInt(230520)] = SingletonSentinel141.FormatDate(ref today, StringTable.GetString(29762));
             parameters2[IntConstants.GetInt(230524)] = billType;
-            strSql = SingletonHolder0104.Concat(strSql, SingletonSentinel039.BuildSql(StringTable.GetString(719692), parameters2));
+            strSql = SingletonHolder0104.Concat(strSql, string.Format(StringTable.GetString(719692), parameters2));
 
             object[] parameters3 = ObjectArrayFactory.CreateArray(IntConstants.GetInt(230528));
             parameters3[IntConstants.GetInt(230532)] = billNumberID;
             parameters3[IntConstants.GetInt(230536)] = TypeUseruuID;
-            today = SingletonHolder0636.Now();
+            today = DateTime.Now;
             parameters3[IntConstants.GetInt(230540)] = SingletonSentinel141.FormatDate(ref today, StringTable.GetString(29762));
             parameters3[IntConstants.GetInt(230544)] = billType;
-            strSql = SingletonHolder0104.Concat(strSql, SingletonSentinel039.BuildSql(StringTable.GetString(1762888), parameters3));
+            strSql = SingletonHolder0104.Concat(strSql, string.Format(StringTable.GetString(1762888), parameters3));
 
             object[] parameters4 = ObjectArrayFactory.CreateArray(IntConstants.GetInt(230548));
             parameters4[IntConstants.GetInt(230552)] = billNumberID;
             parameters4[IntConstants.GetInt(230556)] = TypeUseruuID;
-            today = SingletonHolder0636.Now();
+            today = DateTime.Now;
             parameters4[IntConstants.GetInt(230560)] = SingletonSentinel141.FormatDate(ref today, StringTable.GetString(29762));
             parameters4[IntConstants.GetInt(230564)] = billType;
-            strSql = SingletonHolder0104.Concat(strSql, SingletonSentinel039.BuildSql(StringTable.GetString(3584915), parameters4));
+            strSql = SingletonHolder0104.Concat(strSql, string.Format(StringTable.GetString(3584915), parameters4));
 
-            if (InternalHolder122.IsEqual(billType, StringTable.GetString(722302)))
+            if (string.Equals(billType, StringTable.GetString(722302)))
             {
                 object[] parameters5 = ObjectArrayFactory.CreateArray(IntConstants.GetInt(230568));
                 parameters5[IntConstants.GetInt(230572)] = billNumberID;
                 parameters5[IntConstants.GetInt(230576)] = TypeUseruuID;
-                today = SingletonHolder0636.Now();
+                today = DateTime.Now;
                 parameters5[IntConstants.GetInt(230580)] = SingletonSentinel141.FormatDate(ref today, StringTable.GetString(29762));
                 parameters5[IntConstants.GetInt(230584)] = billType;
-                strSql = SingletonHolder0104.Concat(strSql, SingletonSentinel039.BuildSql(StringTable.GetString(2228042), parameters5));
+                strSql = SingletonHolder0104.Concat(strSql, string.Format(StringTable.GetString(2228042), parameters5));
             }
             return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strSql) > IntConstants.GetInt(230588);
         }
@@ -187,7 +187,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override bool BoolPtomoPtype(string billNumberId, string DBName, string billType, string TypeUseruuID)
         {
-            string strSql = SingletonSentinel140.Format(StringTable.GetString(3585881), EscapeSqlLiteral(billNumberId), EscapeSqlLiteral(billType), EscapeSqlLiteral(TypeUseruuID));
+            string strSql = string.Format(StringTable.GetString(3585881), EscapeSqlLiteral(billNumberId), EscapeSqlLiteral(billType), EscapeSqlLiteral(TypeUseruuID));
             return GildedDais.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strSql)) > IntConstants.GetInt(230592);
         }
     }

@@ -13,7 +13,7 @@ namespace DBUtility.WEBEditionName
         {
 
             string str = "";
-            if ((Lookups.StringChecker.ToBoolean(where) ? 1 : 0) == Lookups.IntLookup.GetInt(224292))
+            if ((string.IsNullOrEmpty(where) ? 1 : 0) == Lookups.IntLookup.GetInt(224292))
             {
                 str = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(367558), where, Lookups.LiteralStrings.GetString(47756));
             }
@@ -27,7 +27,7 @@ namespace DBUtility.WEBEditionName
             Parm[Lookups.IntLookup.GetInt(224312)] = str;
             Parm[Lookups.IntLookup.GetInt(224316)] = Lookups.LiteralStrings.GetString(544069);
 
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(dbsql, Lookups.StringJoiner.JoinStrings(Parm))), Lookups.IntLookup.GetInt(224320));
+            return Lookups.DbCommandFactory.ExecuteDataSet(dbsql, string.Concat(Parm)).Tables[Lookups.IntLookup.GetInt(224320)];
 
         }
 
@@ -35,34 +35,34 @@ namespace DBUtility.WEBEditionName
         {
 
             string where = "";
-            if ((Lookups.StringChecker.ToBoolean(lodeName) ? 1 : 0) == Lookups.IntLookup.GetInt(224324))
+            if ((string.IsNullOrEmpty(lodeName) ? 1 : 0) == Lookups.IntLookup.GetInt(224324))
             {
                 where = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(544102), EscapeSqlLiteral(lodeName), Lookups.LiteralStrings.GetString(1928));
             }
-            else if ((Lookups.StringChecker.ToBoolean(lodecode) ? 1 : 0) == Lookups.IntLookup.GetInt(224328))
+            else if ((string.IsNullOrEmpty(lodecode) ? 1 : 0) == Lookups.IntLookup.GetInt(224328))
             {
                 where = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(544223), EscapeSqlLiteral(lodecode), Lookups.LiteralStrings.GetString(1928));
 
             }
 
-            var dt = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), where)), Lookups.IntLookup.GetInt(224332));
+            var dt = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), where).Tables[Lookups.IntLookup.GetInt(224332)];
 
-            return Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(dt));
+            return dt.Rows.Count;
         }
 
         public override int DeleteBtypeLode(string num, string DBName)
         {
 
-            StringBuilder strUpdateSQL = Lookups.StringBuilderFactory.Create();
+            StringBuilder strUpdateSQL = new StringBuilder();
             string[] PARM = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(224348));
             PARM[Lookups.IntLookup.GetInt(224352)] = Lookups.LiteralStrings.GetString(544518);
             PARM[Lookups.IntLookup.GetInt(224356)] = EscapeSqlLiteral(num);
             PARM[Lookups.IntLookup.GetInt(224360)] = Lookups.LiteralStrings.GetString(544605);
             PARM[Lookups.IntLookup.GetInt(224364)] = EscapeSqlLiteral(num);
             PARM[Lookups.IntLookup.GetInt(224368)] = Lookups.LiteralStrings.GetString(1928);
-            Lookups.SqlTextAppender.Append(strUpdateSQL, Lookups.StringJoiner.JoinStrings(PARM));
+            strUpdateSQL.Append(string.Concat(PARM));
 
-            return Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.BuilderText.ToStringValue(strUpdateSQL));
+            return Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), strUpdateSQL.ToString());
         }
 
         public override System.Data.DataTable GetTableBtypeLodeBysale(int page, int pagesize, ref int count, string strWhere, string DBName)
@@ -70,17 +70,17 @@ namespace DBUtility.WEBEditionName
             var countsql = Lookups.SqlFormatter.Combine(Lookups.LiteralStrings.GetString(545034), strWhere);
 
             count = (int)Lookups.ProcedureCaller.GetSingle(Lookups.ConnectionFactory.GetDbHelper(DBName), countsql);
-            StringBuilder strSql = Lookups.StringBuilderFactory.Create();
-            Lookups.SqlTextAppender.Append(strSql, Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(545244), strWhere, page + Lookups.IntLookup.GetInt(224380), page + pagesize));
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.BuilderText.ToStringValue(strSql))), Lookups.IntLookup.GetInt(224384));
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(545244), strWhere, page + Lookups.IntLookup.GetInt(224380), page + pagesize));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql.ToString()).Tables[Lookups.IntLookup.GetInt(224384)];
 
         }
 
         public override System.Data.DataTable GetCustomeresByLode(string strWhere, string DBName)
         {
-            StringBuilder strSql = Lookups.StringBuilderFactory.Create();
-            Lookups.SqlTextAppender.Append(strSql, Lookups.SqlFormatter.Combine(Lookups.LiteralStrings.GetString(3541310), strWhere));
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.BuilderText.ToStringValue(strSql))), Lookups.IntLookup.GetInt(224388));
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(Lookups.SqlFormatter.Combine(Lookups.LiteralStrings.GetString(3541310), strWhere));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql.ToString()).Tables[Lookups.IntLookup.GetInt(224388)];
 
         }
 
@@ -89,46 +89,46 @@ namespace DBUtility.WEBEditionName
             var where = Lookups.SqlFormatter.Combine(Lookups.LiteralStrings.GetString(547850), strWhere);
             count = (int)Lookups.ProcedureCaller.GetSingle(Lookups.ConnectionFactory.GetDbHelper(DBName), where);
             string strSql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(3542510), pagesize, page, strWhere);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql)), Lookups.IntLookup.GetInt(224392));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql).Tables[Lookups.IntLookup.GetInt(224392)];
         }
 
         public override int CopyeCustomerLodes(string etypeid, string str, string linenums, string DBName)
         {
             char[] separator = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(224396));
             separator[Lookups.IntLookup.GetInt(224400)] = (char)Lookups.IntLookup.GetInt(224404);
-            string[] newstr = Support.SingletonHolder0142.Split(str, separator);
+            string[] newstr = str.Split(separator);
             string stri = linenums;
             char[] lineSeparator = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(224408));
             lineSeparator[Lookups.IntLookup.GetInt(224412)] = (char)Lookups.IntLookup.GetInt(224416);
-            string[] newline = Support.SingletonHolder0142.Split(stri, lineSeparator);
-            System.Text.StringBuilder strUpdateSQL = Lookups.StringBuilderFactory.Create();
-            for (int j = Lookups.IntLookup.GetInt(224420); j < Support.StringArrayLength.GetLength(newstr); j = j + Lookups.IntLookup.GetInt(224496))
+            string[] newline = stri.Split(lineSeparator);
+            System.Text.StringBuilder strUpdateSQL = new StringBuilder();
+            for (int j = Lookups.IntLookup.GetInt(224420); j < newstr.Length; j = j + Lookups.IntLookup.GetInt(224496))
             {
-                for (int i = Lookups.IntLookup.GetInt(224424); i < Support.StringArrayLength.GetLength(newline); i = i + Lookups.IntLookup.GetInt(224492))
+                for (int i = Lookups.IntLookup.GetInt(224424); i < newline.Length; i = i + Lookups.IntLookup.GetInt(224492))
                 {
                     string[] Parm = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(224428));
                     Parm[Lookups.IntLookup.GetInt(224432)] = Lookups.LiteralStrings.GetString(547090);
                     Parm[Lookups.IntLookup.GetInt(224436)] = EscapeSqlLiteral(newstr[j]);
                     Parm[Lookups.IntLookup.GetInt(224440)] = Lookups.LiteralStrings.GetString(217084);
-                    DateTime now = Support.SingletonHolder0636.GetNow();
+                    DateTime now = DateTime.Now;
                     Parm[Lookups.IntLookup.GetInt(224444)] = Support.SingletonSentinel141.FormatDate(ref now, Lookups.LiteralStrings.GetString(27576));
                     Parm[Lookups.IntLookup.GetInt(224448)] = Lookups.LiteralStrings.GetString(190214);
-                    Parm[Lookups.IntLookup.GetInt(224452)] = EscapeSqlLiteral(Lookups.BuilderText.ToStringValue(newline[i]));
+                    Parm[Lookups.IntLookup.GetInt(224452)] = EscapeSqlLiteral(newline[i].ToString());
                     Parm[Lookups.IntLookup.GetInt(224456)] = Lookups.LiteralStrings.GetString(547368);
                     Parm[Lookups.IntLookup.GetInt(224460)] = EscapeSqlLiteral(newline[i]);
                     Parm[Lookups.IntLookup.GetInt(224464)] = Lookups.LiteralStrings.GetString(547449);
                     Parm[Lookups.IntLookup.GetInt(224468)] = EscapeSqlLiteral(newstr[j]);
                     Parm[Lookups.IntLookup.GetInt(224472)] = Lookups.LiteralStrings.GetString(374490);
-                    now = Support.SingletonHolder0636.GetNow();
+                    now = DateTime.Now;
                     Parm[Lookups.IntLookup.GetInt(224476)] = Support.SingletonSentinel141.FormatDate(ref now, Lookups.LiteralStrings.GetString(27576));
                     Parm[Lookups.IntLookup.GetInt(224480)] = Lookups.LiteralStrings.GetString(547747);
                     Parm[Lookups.IntLookup.GetInt(224484)] = EscapeSqlLiteral(newline[i]);
                     Parm[Lookups.IntLookup.GetInt(224488)] = Lookups.LiteralStrings.GetString(235814);
-                    Lookups.SqlTextAppender.Append(strUpdateSQL, Lookups.StringJoiner.JoinStrings(Parm));
+                    strUpdateSQL.Append(string.Concat(Parm));
                 }
             }
 
-            return Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.BuilderText.ToStringValue(strUpdateSQL));
+            return Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), strUpdateSQL.ToString());
 
         }
 
@@ -136,8 +136,8 @@ namespace DBUtility.WEBEditionName
         public override int UpOrDownCustomersByLode(string lodeid, string sort, string num, string operation, string DBName)
         {
 
-            StringBuilder strUpdateSQL = Lookups.StringBuilderFactory.Create();
-            if (Lookups.StringEquality.IsEqual(operation, Lookups.LiteralStrings.GetString(554124)))
+            StringBuilder strUpdateSQL = new StringBuilder();
+            if (string.Equals(operation, Lookups.LiteralStrings.GetString(554124)))
             {
                 string[] sqlParts = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(224500));
                 sqlParts[Lookups.IntLookup.GetInt(224504)] = Lookups.LiteralStrings.GetString(554129);
@@ -157,7 +157,7 @@ namespace DBUtility.WEBEditionName
                 sqlParts[Lookups.IntLookup.GetInt(224560)] = Lookups.LiteralStrings.GetString(554658);
                 sqlParts[Lookups.IntLookup.GetInt(224564)] = EscapeSqlLiteral(lodeid);
                 sqlParts[Lookups.IntLookup.GetInt(224568)] = Lookups.LiteralStrings.GetString(1928);
-                Lookups.SqlTextAppender.Append(strUpdateSQL, Lookups.StringJoiner.JoinStrings(sqlParts));
+                strUpdateSQL.Append(string.Concat(sqlParts));
             }
             else
             {
@@ -179,10 +179,10 @@ namespace DBUtility.WEBEditionName
                 sqlParts[Lookups.IntLookup.GetInt(224632)] = Lookups.LiteralStrings.GetString(554658);
                 sqlParts[Lookups.IntLookup.GetInt(224636)] = EscapeSqlLiteral(lodeid);
                 sqlParts[Lookups.IntLookup.GetInt(224640)] = Lookups.LiteralStrings.GetString(1928);
-                Lookups.SqlTextAppender.Append(strUpdateSQL, Lookups.StringJoiner.JoinStrings(sqlParts));
+                strUpdateSQL.Append(string.Concat(sqlParts));
             }
 
-            return Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.BuilderText.ToStringValue(strUpdateSQL));
+            return Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), strUpdateSQL.ToString());
 
         }
 

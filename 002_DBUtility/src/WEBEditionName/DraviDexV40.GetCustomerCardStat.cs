@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
             string text = StringTable.GetString(7212);
             string text2 = StringTable.GetString(662447);
             text = DuskyOutpost.GetSingle(InstanceHolder1363.GetDbHelper(DBName), text2, IntConstants.GetInt(228584));
-            if (InternalHolder122.IsEqual(text, StringTable.GetString(913)))
+            if (string.Equals(text, StringTable.GetString(913)))
             {
                 stringBuilder = new StringBuilder();
                 StringBuilder stringBuilder2 = stringBuilder.Append(StringTable.GetString(662595));
@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
             num = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), text2);
             string text3 = StringTable.GetString(663458);
 
-            dtTitle = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text3)), IntConstants.GetInt(228600));
+            dtTitle = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text3).Tables[IntConstants.GetInt(228600)];
 
             stringBuilder = new StringBuilder();
             StringBuilder stringBuilder10 = stringBuilder.Append(StringTable.GetString(663543));
@@ -41,34 +41,34 @@ namespace DBUtility.WEBEditionName
             StringBuilder stringBuilder13 = stringBuilder.Append(StringTable.GetString(663978));
             StringBuilder stringBuilder14 = stringBuilder.Append(StringTable.GetString(664122));
             StringBuilder stringBuilder15 = stringBuilder.Append(StringTable.GetString(664638));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString())), IntConstants.GetInt(228604));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString()).Tables[IntConstants.GetInt(228604)];
         }
 
 		public override DataTable GetExcelCustomerCard(string begindate, string enddate, string btypeid, string loginid, string DBName)
 		{
 			string text = "";
-			bool flag = (SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == IntConstants.GetInt(228608);
+			bool flag = (string.IsNullOrEmpty(btypeid) ? 1 : 0) == IntConstants.GetInt(228608);
 			if (flag)
 			{
 				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660799), EscapeSqlValue(btypeid), StringTable.GetString(7386));
 			}
-			bool flag2 = (SelfHolder037.ToBoolean(loginid) ? 1 : 0) == IntConstants.GetInt(228612);
+			bool flag2 = (string.IsNullOrEmpty(loginid) ? 1 : 0) == IntConstants.GetInt(228612);
 			if (flag2)
 			{
 				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660838), EscapeSqlValue(loginid), StringTable.GetString(7386));
 			}
-			bool flag3 = (SelfHolder037.ToBoolean(begindate) ? 1 : 0) == IntConstants.GetInt(228616);
+			bool flag3 = (string.IsNullOrEmpty(begindate) ? 1 : 0) == IntConstants.GetInt(228616);
 			if (flag3)
 			{
 				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660877), EscapeSqlValue(begindate), StringTable.GetString(7386));
 			}
-			bool flag4 = (SelfHolder037.ToBoolean(enddate) ? 1 : 0) == IntConstants.GetInt(228620);
+			bool flag4 = (string.IsNullOrEmpty(enddate) ? 1 : 0) == IntConstants.GetInt(228620);
 			if (flag4)
 			{
 				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660940), EscapeSqlValue(enddate), StringTable.GetString(7386));
 			}
-			string text2 = RiverAtlas.Combine(StringTable.GetString(664667), text);
-			DataTable result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text2)), IntConstants.GetInt(228624));
+			string text2 = string.Format(StringTable.GetString(664667), text);
+			DataTable result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text2).Tables[IntConstants.GetInt(228624)];
 			return result;
 		}
 
@@ -84,11 +84,11 @@ namespace DBUtility.WEBEditionName
 			array[IntConstants.GetInt(228656)] = StringTable.GetString(666317);
 			array[IntConstants.GetInt(228660)] = EscapeSqlValue(billnumberid);
 			array[IntConstants.GetInt(228664)] = StringTable.GetString(7386);
-			string text = InstanceHolder0523.JoinStrings(array);
-			DataTable result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text)), IntConstants.GetInt(228668));
-			string sql = StringFormatter.BuildSelectSql(StringTable.GetString(666372), EscapeSqlValue(billnumberid), StringTable.GetString(7386));
-			DataTable dataTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(228672));
-			count = SingletonHolder1065.ParseInt(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dataTable), IntConstants.GetInt(228676)), IntConstants.GetInt(228680))));
+			string text = string.Concat(array);
+			DataTable result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text).Tables[IntConstants.GetInt(228668)];
+			string sql = string.Concat(StringTable.GetString(666372), EscapeSqlValue(billnumberid), StringTable.GetString(7386));
+			DataTable dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(228672)];
+			count = SingletonHolder1065.ParseInt(SingletonHolder0414.GetItem(dataTable.Rows[IntConstants.GetInt(228676)], IntConstants.GetInt(228680)).ToString());
 
 			return result;
         }
@@ -96,21 +96,21 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetBillListData(string btypeid, string loginid, int pageSize, int pIndex, ref int recordCount, string DBName)
 		{
 			string condition = "";
-			bool flag = (SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == IntConstants.GetInt(228684);
+			bool flag = (string.IsNullOrEmpty(btypeid) ? 1 : 0) == IntConstants.GetInt(228684);
 			if (flag)
 			{
-				condition = StringFormatter.BuildSelectSql(StringTable.GetString(666546), EscapeSqlValue(btypeid), StringTable.GetString(7386));
+				condition = string.Concat(StringTable.GetString(666546), EscapeSqlValue(btypeid), StringTable.GetString(7386));
 			}
-			bool flag2 = (SelfHolder037.ToBoolean(loginid) ? 1 : 0) == IntConstants.GetInt(228688);
+			bool flag2 = (string.IsNullOrEmpty(loginid) ? 1 : 0) == IntConstants.GetInt(228688);
 			if (flag2)
 			{
-				condition += StringFormatter.BuildSelectSql(StringTable.GetString(666599), EscapeSqlValue(loginid), StringTable.GetString(7386));
+				condition += string.Concat(StringTable.GetString(666599), EscapeSqlValue(loginid), StringTable.GetString(7386));
 			}
 			StringBuilder stringBuilder = new StringBuilder();
 			string text = StringTable.GetString(7212);
 			string text2 = StringTable.GetString(662447);
 			text = DuskyOutpost.GetSingle(InstanceHolder1363.GetDbHelper(DBName), text2, IntConstants.GetInt(228692));
-			if (InternalHolder122.IsEqual(text, StringTable.GetString(913)))
+			if (string.Equals(text, StringTable.GetString(913)))
 			{
 				stringBuilder = new StringBuilder();
 				StringBuilder stringBuilder2 = stringBuilder.Append(StringTable.GetString(662595));
@@ -128,30 +128,30 @@ namespace DBUtility.WEBEditionName
 
 			stringBuilder = new StringBuilder();
 			StringBuilder stringBuilder8 = stringBuilder.Append(StringTable.GetString(667147));
-			StringBuilder stringBuilder9 = stringBuilder.Append(StringFormatter.BuildSelectSql(StringTable.GetString(667212), SingletonHolder0116.ToStringFromRef(ref pageSize), StringTable.GetString(667261)));
+			StringBuilder stringBuilder9 = stringBuilder.Append(string.Concat(StringTable.GetString(667212), SingletonHolder0116.ToStringFromRef(ref pageSize), StringTable.GetString(667261)));
 			StringBuilder stringBuilder10 = stringBuilder.Append(StringTable.GetString(667417));
 			StringBuilder stringBuilder11 = stringBuilder.Append(StringTable.GetString(663774));
 			StringBuilder stringBuilder12 = stringBuilder.Append(StringTable.GetString(663978));
 			StringBuilder stringBuilder13 = stringBuilder.Append(StringTable.GetString(667627));
 			string text4 = StringTable.GetString(667899);
 			int offset = pageSize * (pIndex - IntConstants.GetInt(228708));
-			StringBuilder stringBuilder14 = stringBuilder.Append(StringFormatter.BuildSelectSql(text4, SingletonHolder0116.ToStringFromRef(ref offset), StringTable.GetString(667984)));
+			StringBuilder stringBuilder14 = stringBuilder.Append(string.Concat(text4, SingletonHolder0116.ToStringFromRef(ref offset), StringTable.GetString(667984)));
 			StringBuilder stringBuilder15 = stringBuilder.Append(StringTable.GetString(668107));
 			StringBuilder stringBuilder16 = stringBuilder.Append(StringTable.GetString(668347));
 			StringBuilder stringBuilder17 = stringBuilder.Append(StringTable.GetString(668535));
 			StringBuilder stringBuilder18 = stringBuilder.Append(StringTable.GetString(664638));
 
-			text3 = SingletonSentinel039.BuildSql(StringTable.GetString(668847), ObjectArrayFactory.CreateArray(IntConstants.GetInt(228712)));
-			DataTable table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text3)), IntConstants.GetInt(228716));
-			recordCount = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table));
-			DataTable result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString())), IntConstants.GetInt(228720));
+			text3 = string.Format(StringTable.GetString(668847), ObjectArrayFactory.CreateArray(IntConstants.GetInt(228712)));
+			DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text3).Tables[IntConstants.GetInt(228716)];
+			recordCount = table.Rows.Count;
+			DataTable result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString()).Tables[IntConstants.GetInt(228720)];
 			return result;
 		}
 
         public override DataTable GetTableSet(string DBName)
         {
             string text = StringTable.GetString(1743033);
-            DataTable result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text)), IntConstants.GetInt(228724));
+            DataTable result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text).Tables[IntConstants.GetInt(228724)];
             return result;
         }
     }

@@ -17,7 +17,7 @@ namespace DBUtility.WEBEditionName
             
             string caozuotype = "";
 
-            if (InternalHolder122.IsEqual(dateType, StringTable.GetString(802699)))
+            if (string.Equals(dateType, StringTable.GetString(802699)))
             {
                 caozuotype = StringTable.GetString(802710);
             }
@@ -32,41 +32,41 @@ namespace DBUtility.WEBEditionName
             ArrayPagetype[IntConstants.GetInt(237088)] = StringTable.GetString(808675);
             ArrayPagetype[IntConstants.GetInt(237092)] = Date;
             ArrayPagetype[IntConstants.GetInt(237096)] = StringTable.GetString(809431);
-            string strPagetype = InstanceHolder0523.JoinStrings(ArrayPagetype);
+            string strPagetype = string.Concat(ArrayPagetype);
 
             DataTable dtMediaMessage = QueryTable(DbName, strPagetype, IntConstants.GetInt(237100));
-            StringBuilder strSql_updates = MapleForge.Create();
+            StringBuilder strSql_updates = new StringBuilder();
             string Ret = StringTable.GetString(7212);
             string strSql = StringTable.GetString(803898);
             Ret = DuskyOutpost.ReadValue(InstanceHolder1363.GetDbHelper(DbName), strSql, IntConstants.GetInt(237104));
             int Count;
-            if (InternalHolder122.IsEqual(Ret, StringTable.GetString(913)))
+            if (string.Equals(Ret, StringTable.GetString(913)))
             {
-                strSql_updates = MapleForge.Create();
-                Marker068.Append(strSql_updates, StringTable.GetString(804032));
-                bool Flag = (StaticHolder052.GetCount(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql_updates)) > IntConstants.GetInt(237108) ? IntConstants.GetInt(237116) : IntConstants.GetInt(237112)) != 0;
+                strSql_updates = new StringBuilder();
+                strSql_updates.Append(StringTable.GetString(804032));
+                bool Flag = (StaticHolder052.GetCount(InstanceHolder1363.GetDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237108) ? IntConstants.GetInt(237116) : IntConstants.GetInt(237112)) != 0;
             }
 
-            strSql_updates = MapleForge.Create();
-            Marker068.Append(strSql_updates, StringTable.GetString(804101));
-            Marker068.Append(strSql_updates, StringTable.GetString(612279));
-            Marker068.Append(strSql_updates, StringTable.GetString(804176));
-            Marker068.Append(strSql_updates, StringTable.GetString(804227));
-            Marker068.Append(strSql_updates, StringTable.GetString(804276));
-            Marker068.Append(strSql_updates, StringTable.GetString(804333));
-            Marker068.Append(strSql_updates, StringTable.GetString(804388));
-            Marker068.Append(strSql_updates, StringTable.GetString(678980));
-            Marker068.Append(strSql_updates, StringTable.GetString(804445));
-            Marker068.Append(strSql_updates, StringTable.GetString(804496));
-            Marker068.Append(strSql_updates, StringTable.GetString(804551));
-            Marker068.Append(strSql_updates, StringTable.GetString(804606));
-            Count = StaticHolder052.GetCount(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql_updates));
-            strSql_updates = MapleForge.Create();
+            strSql_updates = new StringBuilder();
+            strSql_updates.Append(StringTable.GetString(804101));
+            strSql_updates.Append(StringTable.GetString(612279));
+            strSql_updates.Append(StringTable.GetString(804176));
+            strSql_updates.Append(StringTable.GetString(804227));
+            strSql_updates.Append(StringTable.GetString(804276));
+            strSql_updates.Append(StringTable.GetString(804333));
+            strSql_updates.Append(StringTable.GetString(804388));
+            strSql_updates.Append(StringTable.GetString(678980));
+            strSql_updates.Append(StringTable.GetString(804445));
+            strSql_updates.Append(StringTable.GetString(804496));
+            strSql_updates.Append(StringTable.GetString(804551));
+            strSql_updates.Append(StringTable.GetString(804606));
+            Count = StaticHolder052.GetCount(InstanceHolder1363.GetDbHelper(DbName), strSql_updates.ToString());
+            strSql_updates = new StringBuilder();
             if (CountRows(dtMediaMessage) > IntConstants.GetInt(237120))
             {
                 for (int i = IntConstants.GetInt(237124); i < CountRows(dtMediaMessage); i += IntConstants.GetInt(237216))
                 {
-                    Marker068.Append(strSql_updates, StringTable.GetString(804659));
+                    strSql_updates.Append(StringTable.GetString(804659));
                     string[] ArrayValues = StringArrayFactory.CreateStringArray(IntConstants.GetInt(237128));
                     ArrayValues[IntConstants.GetInt(237132)] = StringTable.GetString(804883);
                     ArrayValues[IntConstants.GetInt(237136)] = ReadCell(dtMediaMessage, i, StringTable.GetString(804906));
@@ -89,29 +89,29 @@ namespace DBUtility.WEBEditionName
                     ArrayValues[IntConstants.GetInt(237204)] = StringTable.GetString(190214);
                     ArrayValues[IntConstants.GetInt(237208)] = ReadCell(dtMediaMessage, i, StringTable.GetString(584936));
                     ArrayValues[IntConstants.GetInt(237212)] = StringTable.GetString(148622);
-                    Marker068.Append(strSql_updates, InstanceHolder0523.JoinStrings(ArrayValues));
+                    strSql_updates.Append(string.Concat(ArrayValues));
                 }
-                bool MOFlag = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql_updates)) > IntConstants.GetInt(237220) ? IntConstants.GetInt(237228) : IntConstants.GetInt(237224)) != 0;
+                bool MOFlag = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237220) ? IntConstants.GetInt(237228) : IntConstants.GetInt(237224)) != 0;
             }
-            strSql_updates = MapleForge.Create();
-            Marker068.Append(strSql_updates, StringTable.GetString(809669));
-            bool statuss = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql_updates)) > IntConstants.GetInt(237232) ? IntConstants.GetInt(237240) : IntConstants.GetInt(237236)) != 0;
-            strSql_updates = MapleForge.Create();
-            Marker068.Append(strSql_updates, StringTable.GetString(805449));
-            DataTable dt = QueryTable(DbName, InstanceHolder0132.ToStringValue(strSql_updates), IntConstants.GetInt(237244));
+            strSql_updates = new StringBuilder();
+            strSql_updates.Append(StringTable.GetString(809669));
+            bool statuss = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237232) ? IntConstants.GetInt(237240) : IntConstants.GetInt(237236)) != 0;
+            strSql_updates = new StringBuilder();
+            strSql_updates.Append(StringTable.GetString(805449));
+            DataTable dt = QueryTable(DbName, strSql_updates.ToString(), IntConstants.GetInt(237244));
             List<Belrator_UpimageModel> u_imglist = Holder118.Create();
             if ((dt == null ? IntConstants.GetInt(237252) : (CountRows(dt) > IntConstants.GetInt(237248) ? 1 : 0)) != 0)
             {
                 Belrator_UpimageModel u_img = BelratorUpImageHolder.EmptyUpimage;
                 for (int k = IntConstants.GetInt(237256); k < CountRows(dt); k += IntConstants.GetInt(237280))
                 {
-                    if (StaticHolder079.IsEqual(ReadCell(dt, k, StringTable.GetString(804926)), StringTable.GetString(913)))
+                    if (string.Equals(ReadCell(dt, k, StringTable.GetString(804926)), StringTable.GetString(913)))
                     {
                         u_img = SingletonHolder0785.Create();
                         SingletonHolder0832.Set(u_img, ReadCell(dt, k, StringTable.GetString(805550)));
-                        SelfHolder003.Set(u_img, StringFormatter.BuildSelectSql(ReadCell(dt, k, StringTable.GetString(804992)), StringTable.GetString(805561), ReadCell(dt, k, StringTable.GetString(584936))));
+                        SelfHolder003.Set(u_img, string.Concat(ReadCell(dt, k, StringTable.GetString(804992)), StringTable.GetString(805561), ReadCell(dt, k, StringTable.GetString(584936))));
                         SingletonHolder025.Set(u_img, ReadCell(dt, k, StringTable.GetString(804992)));
-                        string strDetaSql = StringFormatter.BuildSelectSql(StringTable.GetString(805580), ReadCell(dt, k, StringTable.GetString(584936)), StringTable.GetString(805685));
+                        string strDetaSql = string.Concat(StringTable.GetString(805580), ReadCell(dt, k, StringTable.GetString(584936)), StringTable.GetString(805685));
                         DataTable u_imgdetadt = QueryTable(DbName, strDetaSql, IntConstants.GetInt(237260));
                         List<Belrator_UpimageDetaModel> u_imgdetalst = InstanceHolder1192.Create();
                         Belrator_UpimageDetaModel u_imgdeta = UpimageDetaHolder.Value;
@@ -136,20 +136,20 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            strSql_updates = MapleForge.Create();
-            Marker068.Append(strSql_updates, StringTable.GetString(804032));
-            bool uinfo = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), InstanceHolder0132.ToStringValue(strSql_updates)) > IntConstants.GetInt(237284) ? IntConstants.GetInt(237292) : IntConstants.GetInt(237288)) != 0;
+            strSql_updates = new StringBuilder();
+            strSql_updates.Append(StringTable.GetString(804032));
+            bool uinfo = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237284) ? IntConstants.GetInt(237292) : IntConstants.GetInt(237288)) != 0;
             return u_imglist;
         }
 
         private static DataTable QueryTable(string DbName, string sql, int index)
         {
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql)), index);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[index];
         }
 
         private static string ReadCell(DataTable table, int row, string column)
         {
-            return InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(table), row), column));
+            return table.Rows[row][column].ToString();
         }
     }
 }

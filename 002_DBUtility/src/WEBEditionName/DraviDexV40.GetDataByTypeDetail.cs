@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
         public override List<Belrator_UpimageModel> GetDataByTypeDetail(string imgType, string dateType, string pagetype, string DbName)
         {
             string edid = "";
-            if (InternalHolder122.IsEqual(dateType, StringTable.GetString(802699)))
+            if (string.Equals(dateType, StringTable.GetString(802699)))
             {
                 edid = StringTable.GetString(802710);
             }
@@ -30,35 +30,35 @@ namespace DBUtility.WEBEditionName
             string prsql = string.Concat(prlist);
             // The source rows are read before the working table is dropped and rebuilt, so this
             // read does not see the rebuild.
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), prsql)), IntConstants.GetInt(236880));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), prsql).Tables[IntConstants.GetInt(236880)];
             StringBuilder sb = new StringBuilder();
             string IDSql = StringTable.GetString(803898);
             // The result of this lookup decides whether the statement below runs before the table
             // is created again.
             string IDDtr = DuskyOutpost.GetValue(InstanceHolder1363.GetDbHelper(DbName), IDSql, IntConstants.GetInt(236884));
-            if (InternalHolder122.IsEqual(IDDtr, StringTable.GetString(913)))
+            if (string.Equals(IDDtr, StringTable.GetString(913)))
             {
                 // Each statement gets a fresh builder so no text from an earlier statement is
                 // carried into the next one.
                 sb = new StringBuilder();
                 // This is the same statement text that runs at the end of the method, so the
                 // method begins and ends with it.
-                Marker068.Append(sb, StringTable.GetString(804032));
+                sb.Append(StringTable.GetString(804032));
                 StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DbName), sb.ToString());
             }
             sb = new StringBuilder();
-            Marker068.Append(sb, StringTable.GetString(804101));
-            Marker068.Append(sb, StringTable.GetString(612279));
-            Marker068.Append(sb, StringTable.GetString(804176));
-            Marker068.Append(sb, StringTable.GetString(804227));
-            Marker068.Append(sb, StringTable.GetString(804276));
-            Marker068.Append(sb, StringTable.GetString(804333));
-            Marker068.Append(sb, StringTable.GetString(804388));
-            Marker068.Append(sb, StringTable.GetString(678980));
-            Marker068.Append(sb, StringTable.GetString(804445));
-            Marker068.Append(sb, StringTable.GetString(804496));
-            Marker068.Append(sb, StringTable.GetString(804551));
-            Marker068.Append(sb, StringTable.GetString(804606));
+            sb.Append(StringTable.GetString(804101));
+            sb.Append(StringTable.GetString(612279));
+            sb.Append(StringTable.GetString(804176));
+            sb.Append(StringTable.GetString(804227));
+            sb.Append(StringTable.GetString(804276));
+            sb.Append(StringTable.GetString(804333));
+            sb.Append(StringTable.GetString(804388));
+            sb.Append(StringTable.GetString(678980));
+            sb.Append(StringTable.GetString(804445));
+            sb.Append(StringTable.GetString(804496));
+            sb.Append(StringTable.GetString(804551));
+            sb.Append(StringTable.GetString(804606));
             // The create text is built from many fragments and must run as one statement before
             // any rows are inserted.
             StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DbName), sb.ToString());
@@ -70,7 +70,7 @@ namespace DBUtility.WEBEditionName
                 {
                     // All row inserts go into one builder and run in a single Execute call after
                     // the loop.
-                    Marker068.Append(sb, StringTable.GetString(804659));
+                    sb.Append(StringTable.GetString(804659));
                     string[] values = new string[IntConstants.GetInt(236908)];
                     values[IntConstants.GetInt(236912)] = StringTable.GetString(804883);
                     // Every column value is escaped, because a quote in stored data would
@@ -97,18 +97,18 @@ namespace DBUtility.WEBEditionName
                     // for all rows in one call.
                     values[IntConstants.GetInt(236988)] = EscapeSqlValue(imgType);
                     values[IntConstants.GetInt(236992)] = StringTable.GetString(148622);
-                    Marker068.Append(sb, string.Concat(values));
+                    sb.Append(string.Concat(values));
                 }
                 StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DbName), sb.ToString());
             }
             sb = new StringBuilder();
-            Marker068.Append(sb, StringTable.GetString(808077));
+            sb.Append(StringTable.GetString(808077));
             // This runs after the inserts and before the working table is read back, so the read
             // sees its effect.
             SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), sb.ToString());
             sb = new StringBuilder();
-            Marker068.Append(sb, StringTable.GetString(805449));
-            DataTable dt2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sb.ToString())), IntConstants.GetInt(237024));
+            sb.Append(StringTable.GetString(805449));
+            DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sb.ToString()).Tables[IntConstants.GetInt(237024)];
             List<Belrator_UpimageModel> Belrator_UpimageModels = new List<Belrator_UpimageModel>();
             // A null table yields the constant on the left; otherwise the row count is compared as
             // unsigned against the limit.
@@ -121,7 +121,7 @@ namespace DBUtility.WEBEditionName
                 {
                     // Only rows whose column equals this value become entries; all other rows are
                     // skipped.
-                    if (StaticHolder079.IsEqual(dt2.Rows[i][StringTable.GetString(804926)].ToString(), StringTable.GetString(913)))
+                    if (string.Equals(dt2.Rows[i][StringTable.GetString(804926)].ToString(), StringTable.GetString(913)))
                     {
                         model = new Belrator_UpimageModel();
                         SingletonHolder0832.Set(model, dt2.Rows[i][StringTable.GetString(805550)].ToString());
@@ -131,7 +131,7 @@ namespace DBUtility.WEBEditionName
                         // Each kept row runs its own detail query, so the query count grows with
                         // the number of kept rows.
                         string detaSql = string.Concat(StringTable.GetString(805580), EscapeSqlValue(dt2.Rows[i][StringTable.GetString(584936)].ToString()), StringTable.GetString(805685));
-                        DataTable dtDeta = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), detaSql)), IntConstants.GetInt(237040));
+                        DataTable dtDeta = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), detaSql).Tables[IntConstants.GetInt(237040)];
                         List<Belrator_UpimageDetaModel> Belrator_UpimageDetaModels = new List<Belrator_UpimageDetaModel>();
                         Belrator_UpimageDetaModel detamodel = UpimageDetaHolder.Value;
                         // When the detail query returns nothing, the entry still gets an empty
@@ -163,7 +163,7 @@ namespace DBUtility.WEBEditionName
             sb = new StringBuilder();
             // Runs on the normal path only; an exception earlier in the method skips this final
             // statement.
-            Marker068.Append(sb, StringTable.GetString(804032));
+            sb.Append(StringTable.GetString(804032));
             SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), sb.ToString());
             return Belrator_UpimageModels;
         }

@@ -13,9 +13,9 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetDispatchRate(int start, int length, ref int count, Query_DispathBillSet db, string DBName)
         {
             string whereStr = "";
-            if ((Lookups.StringChecker.IsNotEmpty(Lookups.FilterValueReader.Read(db))
+            if ((string.IsNullOrEmpty(Lookups.FilterValueReader.Read(db))
                     ? Lookups.IntLookup.Get(207332)
-                    : ((Lookups.StringChecker.IsNotEmpty(Lookups.SecondFilterValueReader.Read(db)) ? 1 : 0) == Lookups.IntLookup.Get(207328) ? 1 : 0)) != 0)
+                    : ((string.IsNullOrEmpty(Lookups.SecondFilterValueReader.Read(db)) ? 1 : 0) == Lookups.IntLookup.Get(207328) ? 1 : 0)) != 0)
             {
                 string[] parts = Lookups.StringArrayFactory.Create(Lookups.IntLookup.Get(207336));
                 parts[Lookups.IntLookup.Get(207340)] = whereStr;
@@ -24,22 +24,17 @@ namespace DBUtility.WEBEditionName
                 parts[Lookups.IntLookup.Get(207352)] = Lookups.LiteralStrings.Get(151970);
                 parts[Lookups.IntLookup.Get(207356)] = EscapeSql(Lookups.SecondFilterValueReader.Read(db));
                 parts[Lookups.IntLookup.Get(207360)] = Lookups.LiteralStrings.Get(151997);
-                whereStr = Lookups.StringJoiner.Concat(parts);
+                whereStr = string.Concat(parts);
             }
-            if ((Lookups.StringChecker.IsNotEmpty(Lookups.ThirdFilterValueReader.Read(db)) ? 1 : 0) == Lookups.IntLookup.Get(207364))
+            if ((string.IsNullOrEmpty(Lookups.ThirdFilterValueReader.Read(db)) ? 1 : 0) == Lookups.IntLookup.Get(207364))
             {
                 whereStr = Lookups.FilterAppender.Append(whereStr, Lookups.LiteralStrings.Get(152065), EscapeSql(Lookups.ThirdFilterValueReader.Read(db)), Lookups.LiteralStrings.Get(90400));
             }
             string sql = "";
             sql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.Get(3458474), whereStr);
-            count = Lookups.CountOf.Get(
-                Lookups.RowCollectionAccessor.GetRows(
-                    Lookups.DataTableBuilder.GetTable(
-                        Lookups.SqlQueryRunner.GetTables(
-                            Lookups.DbCommandFactory.Query(
+            count = Lookups.DbCommandFactory.Query(
                                 Lookups.ConnectionFactory.GetDbHelper(DBName),
-                                Lookups.SqlFormatter.Format(Lookups.LiteralStrings.Get(3474000), whereStr))),
-                        Lookups.IntLookup.Get(207368))));
+                                Lookups.SqlFormatter.Format(Lookups.LiteralStrings.Get(3474000), whereStr)).Tables[Lookups.IntLookup.Get(207368)].Rows.Count;
             DbHelperSQL dba = Lookups.ConnectionFactory.GetDbHelper(DBName);
             string dbsql = Lookups.LiteralStrings.Get(3475090);
             object[] ps = Lookups.ObjectArrayFactory.Create(Lookups.IntLookup.Get(207372));
@@ -47,10 +42,7 @@ namespace DBUtility.WEBEditionName
             ps[Lookups.IntLookup.Get(207380)] = whereStr;
             ps[Lookups.IntLookup.Get(207384)] = start;
             ps[Lookups.IntLookup.Get(207388)] = sql;
-            return Lookups.DataTableBuilder.GetTable(
-                Lookups.SqlQueryRunner.GetTables(
-                    Lookups.DbCommandFactory.Query(dba, Lookups.QueryFormatter.Format(dbsql, ps))),
-                Lookups.IntLookup.Get(207392));
+            return Lookups.DbCommandFactory.Query(dba, Lookups.QueryFormatter.Format(dbsql, ps)).Tables[Lookups.IntLookup.Get(207392)];
         }
 
     }

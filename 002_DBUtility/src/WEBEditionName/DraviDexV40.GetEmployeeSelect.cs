@@ -12,13 +12,13 @@ namespace DBUtility.WEBEditionName
    {
        public override DataTable GetEmployeeSelect(string DBName)
        {
-           return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(109613))), IntConstants.GetInt(206464));
+           return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(109613)).Tables[IntConstants.GetInt(206464)];
 
        }
 
        public override DataTable GetEmployeeSelectN(string DBName)
        {
-           return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(109745))), IntConstants.GetInt(206468));
+           return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(109745)).Tables[IntConstants.GetInt(206468)];
 
        }
 
@@ -28,9 +28,9 @@ namespace DBUtility.WEBEditionName
             string p_gg = "";
             string p_ggg = "";
             string p_gggg = "";
-            int groupFlag = SelfHolder037.ToBoolean(QueryAccessor.ReadPrimaryKey(qsg))
+            int groupFlag = string.IsNullOrEmpty(QueryAccessor.ReadPrimaryKey(qsg))
                 ? IntConstants.GetInt(206476)
-                : ((SelfHolder037.ToBoolean(SelfHolder051.ReadSecondaryKey(qsg)) ? 1 : 0) == IntConstants.GetInt(206472) ? 1 : 0);
+                : ((string.IsNullOrEmpty(SelfHolder051.ReadSecondaryKey(qsg)) ? 1 : 0) == IntConstants.GetInt(206472) ? 1 : 0);
             if (groupFlag != 0)
             {
                 string[] p_c_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206480));
@@ -40,7 +40,7 @@ namespace DBUtility.WEBEditionName
                 p_c_group_ttt[IntConstants.GetInt(206496)] = StringTable.GetString(47559);
                 p_c_group_ttt[IntConstants.GetInt(206500)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
                 p_c_group_ttt[IntConstants.GetInt(206504)] = StringTable.GetString(1928);
-                p_g = InstanceHolder0523.JoinStrings(p_c_group_ttt);
+                p_g = string.Concat(p_c_group_ttt);
 
                 string[] p_cg_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206508));
                 p_cg_group_ttt[IntConstants.GetInt(206512)] = p_gg;
@@ -49,13 +49,13 @@ namespace DBUtility.WEBEditionName
                 p_cg_group_ttt[IntConstants.GetInt(206524)] = StringTable.GetString(47559);
                 p_cg_group_ttt[IntConstants.GetInt(206528)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
                 p_cg_group_ttt[IntConstants.GetInt(206532)] = StringTable.GetString(1928);
-                p_gg = InstanceHolder0523.JoinStrings(p_cg_group_ttt);
+                p_gg = string.Concat(p_cg_group_ttt);
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0156.ReadFlagOne(qsg)) ? 1 : 0) == IntConstants.GetInt(206536))
+            if ((string.IsNullOrEmpty(SingletonHolder0156.ReadFlagOne(qsg)) ? 1 : 0) == IntConstants.GetInt(206536))
             {
                 p_ggg = SingletonHolder28.AppendCondition(p_ggg, StringTable.GetString(109989), EscapeSqlText(SingletonHolder0156.ReadFlagOne(qsg)), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(Token083.ReadFlagTwo(qsg)) ? 1 : 0) == IntConstants.GetInt(206540))
+            if ((string.IsNullOrEmpty(Token083.ReadFlagTwo(qsg)) ? 1 : 0) == IntConstants.GetInt(206540))
             {
                 p_gggg = SingletonHolder28.AppendCondition(p_gggg, StringTable.GetString(110032), EscapeSqlText(Token083.ReadFlagTwo(qsg)), StringTable.GetString(90400));
             }
@@ -66,8 +66,8 @@ namespace DBUtility.WEBEditionName
             sqlArgs[IntConstants.GetInt(206552)] = p_ggg;
             sqlArgs[IntConstants.GetInt(206556)] = p_gg;
             sqlArgs[IntConstants.GetInt(206560)] = p_gggg;
-            string sqlStr = SingletonSentinel039.BuildSql(sqlTemplate, sqlArgs);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(db, sqlStr)), IntConstants.GetInt(206564));
+            string sqlStr = string.Format(sqlTemplate, sqlArgs);
+            return SingletonHolder022.ExecuteDataSet(db, sqlStr).Tables[IntConstants.GetInt(206564)];
         }
 
 
@@ -78,9 +78,9 @@ namespace DBUtility.WEBEditionName
          string p_gg = "";
          string p_ggg = "";
          string p_gggg = "";
-         int groupFlag = SelfHolder037.ToBoolean(QueryAccessor.ReadPrimaryKey(qsg))
+         int groupFlag = string.IsNullOrEmpty(QueryAccessor.ReadPrimaryKey(qsg))
              ? IntConstants.GetInt(206572)
-             : ((SelfHolder037.ToBoolean(SelfHolder051.ReadSecondaryKey(qsg)) ? 1 : 0) == IntConstants.GetInt(206568) ? 1 : 0);
+             : ((string.IsNullOrEmpty(SelfHolder051.ReadSecondaryKey(qsg)) ? 1 : 0) == IntConstants.GetInt(206568) ? 1 : 0);
          if (groupFlag != 0)
          {
              string[] p_c_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206576));
@@ -90,7 +90,7 @@ namespace DBUtility.WEBEditionName
              p_c_group_ttt[IntConstants.GetInt(206592)] = StringTable.GetString(47559);
              p_c_group_ttt[IntConstants.GetInt(206596)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
              p_c_group_ttt[IntConstants.GetInt(206600)] = StringTable.GetString(1928);
-             p_g = InstanceHolder0523.JoinStrings(p_c_group_ttt);
+             p_g = string.Concat(p_c_group_ttt);
 
              string[] p_cg_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206604));
              p_cg_group_ttt[IntConstants.GetInt(206608)] = p_gg;
@@ -99,13 +99,13 @@ namespace DBUtility.WEBEditionName
              p_cg_group_ttt[IntConstants.GetInt(206620)] = StringTable.GetString(47559);
              p_cg_group_ttt[IntConstants.GetInt(206624)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
              p_cg_group_ttt[IntConstants.GetInt(206628)] = StringTable.GetString(1928);
-             p_gg = InstanceHolder0523.JoinStrings(p_cg_group_ttt);
+             p_gg = string.Concat(p_cg_group_ttt);
          }
-         if ((SelfHolder037.ToBoolean(SingletonHolder0156.ReadFlagOne(qsg)) ? 1 : 0) == IntConstants.GetInt(206632))
+         if ((string.IsNullOrEmpty(SingletonHolder0156.ReadFlagOne(qsg)) ? 1 : 0) == IntConstants.GetInt(206632))
          {
              p_ggg = SingletonHolder28.AppendCondition(p_ggg, StringTable.GetString(116579), EscapeSqlText(SingletonHolder0156.ReadFlagOne(qsg)), StringTable.GetString(1928));
          }
-         if ((SelfHolder037.ToBoolean(Token083.ReadFlagTwo(qsg)) ? 1 : 0) == IntConstants.GetInt(206636))
+         if ((string.IsNullOrEmpty(Token083.ReadFlagTwo(qsg)) ? 1 : 0) == IntConstants.GetInt(206636))
          {
              p_gggg = SingletonHolder28.AppendCondition(p_gggg, StringTable.GetString(116618), EscapeSqlText(Token083.ReadFlagTwo(qsg)), StringTable.GetString(47756));
          }
@@ -116,7 +116,7 @@ namespace DBUtility.WEBEditionName
          countArgs[IntConstants.GetInt(206648)] = p_gggg;
          countArgs[IntConstants.GetInt(206652)] = p_gg;
          countArgs[IntConstants.GetInt(206656)] = p_ggg;
-         count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(db, SingletonSentinel039.BuildSql(countTemplate, countArgs))), IntConstants.GetInt(206660))));
+         count = SingletonHolder022.ExecuteDataSet(db, string.Format(countTemplate, countArgs)).Tables[IntConstants.GetInt(206660)].Rows.Count;
 
          string listTemplate = StringTable.GetString(3434490);
          object[] listArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(206664));
@@ -126,16 +126,16 @@ namespace DBUtility.WEBEditionName
          listArgs[IntConstants.GetInt(206680)] = p_ggg;
          listArgs[IntConstants.GetInt(206684)] = page;
          listArgs[IntConstants.GetInt(206688)] = pageSize;
-         string sqlStr = SingletonSentinel039.BuildSql(listTemplate, listArgs);
+         string sqlStr = string.Format(listTemplate, listArgs);
     
-         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlStr)), IntConstants.GetInt(206692));
+         return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlStr).Tables[IntConstants.GetInt(206692)];
 
      }
 
 
      public override DataTable GetPtypeSelect(string DBName)
      {
-         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(138047))), IntConstants.GetInt(206696));
+         return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(138047)).Tables[IntConstants.GetInt(206696)];
      }
 
 
@@ -146,39 +146,39 @@ namespace DBUtility.WEBEditionName
          sqlParts[IntConstants.GetInt(206704)] = StringTable.GetString(39311);
          sqlParts[IntConstants.GetInt(206708)] = SingletonHolder0116.ToStringFromRef(ref pageSize);
          sqlParts[IntConstants.GetInt(206712)] = StringTable.GetString(3449778);
-         int flag = InternalHolder122.IsEqual(ticketType, StringTable.GetString(139170)) ? IntConstants.GetInt(206724) : IntConstants.GetInt(206720);
+         int flag = string.Equals(ticketType, StringTable.GetString(139170)) ? IntConstants.GetInt(206724) : IntConstants.GetInt(206720);
          sqlParts[IntConstants.GetInt(206716)] = SingletonHolder0116.ToStringFromRef(ref flag);
          sqlParts[IntConstants.GetInt(206728)] = StringTable.GetString(139181);
          sqlParts[IntConstants.GetInt(206732)] = SingletonHolder0116.ToStringFromRef(ref page);
          sqlParts[IntConstants.GetInt(206736)] = StringTable.GetString(139250);
-         flag = InternalHolder122.IsEqual(ticketType, StringTable.GetString(139170)) ? IntConstants.GetInt(206748) : IntConstants.GetInt(206744);
+         flag = string.Equals(ticketType, StringTable.GetString(139170)) ? IntConstants.GetInt(206748) : IntConstants.GetInt(206744);
          sqlParts[IntConstants.GetInt(206740)] = SingletonHolder0116.ToStringFromRef(ref flag);
          sqlParts[IntConstants.GetInt(206752)] = StringTable.GetString(139424);
-         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(db, InstanceHolder0523.JoinStrings(sqlParts))), IntConstants.GetInt(206756));
+         return SingletonHolder022.ExecuteDataSet(db, string.Concat(sqlParts)).Tables[IntConstants.GetInt(206756)];
      }
 
      public override DataTable GetCollectionAccount(string TypeID,string DBName)
      {
          string p_re = "";
-         if ((SelfHolder037.ToBoolean(TypeID) ? 1 : 0) == IntConstants.GetInt(206760))
+         if ((string.IsNullOrEmpty(TypeID) ? 1 : 0) == IntConstants.GetInt(206760))
          {
              p_re = SingletonHolder28.AppendCondition(p_re, StringTable.GetString(1338666), EscapeSqlText(TypeID), StringTable.GetString(1928));
          }
-         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Concat(StringTable.GetString(3450806), p_re))), IntConstants.GetInt(206764));
+         return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(3450806), p_re)).Tables[IntConstants.GetInt(206764)];
      }
 
      public override DataTable GetExpenseSubject(string TypeID, string DBName)
      {
          string p_re = "";
-         if ((SelfHolder037.ToBoolean(TypeID) ? 1 : 0) == IntConstants.GetInt(206768))
+         if ((string.IsNullOrEmpty(TypeID) ? 1 : 0) == IntConstants.GetInt(206768))
          {
              p_re = SingletonHolder28.AppendCondition(p_re, StringTable.GetString(1338666), EscapeSqlText(TypeID), StringTable.GetString(1928));
          }
-         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Concat(StringTable.GetString(3451820), p_re))), IntConstants.GetInt(206772));
+         return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(3451820), p_re)).Tables[IntConstants.GetInt(206772)];
      }
      public override DataTable GetBillBodyByBillId(string DBName,string BillId)
      {
-         return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringFormatter.BuildSelectSql(StringTable.GetString(141605), EscapeSqlText(BillId), StringTable.GetString(90400)))), IntConstants.GetInt(206776));
+         return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(141605), EscapeSqlText(BillId), StringTable.GetString(90400))).Tables[IntConstants.GetInt(206776)];
      }
 
    }

@@ -23,20 +23,20 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override DataTable GetModifyCustomerList(string datatype,string uploadliginid,string shnehezt,string uploadzt,string stardate,string enddate,string customerId,string loginUser,string DBName)
         {
-            DataTable dt = SingletonHolder0573.NewDataTable();
+            DataTable dt = new DataTable();
             string stringwhere = string.Empty;
-            System.Text.StringBuilder str = MapleForge.NewStringBuilder();
-            if ((SelfHolder037.ToBoolean(datatype) ? 1 : 0) == IntConstants.GetInt(222792))
+            System.Text.StringBuilder str = new StringBuilder();
+            if ((string.IsNullOrEmpty(datatype) ? 1 : 0) == IntConstants.GetInt(222792))
             {
                 stringwhere = SingletonHolder28.AppendCondition(stringwhere, StringTable.GetString(488713), EscapeSqlLiteral(datatype), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(uploadliginid) ? 1 : 0) == IntConstants.GetInt(222796))
+            if ((string.IsNullOrEmpty(uploadliginid) ? 1 : 0) == IntConstants.GetInt(222796))
             {
                 stringwhere = SingletonHolder28.AppendCondition(stringwhere, StringTable.GetString(488748), EscapeSqlLiteral(uploadliginid), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(shnehezt) ? 1 : 0) == IntConstants.GetInt(222800))
+            if ((string.IsNullOrEmpty(shnehezt) ? 1 : 0) == IntConstants.GetInt(222800))
             {
-                if (InternalHolder122.IsEqual(EagerKeel.ToText(shnehezt), StringTable.GetString(913)))
+                if (string.Equals(shnehezt.Trim(), StringTable.GetString(913)))
                 {
                    stringwhere = SingletonHolder0104.Combine(stringwhere, StringTable.GetString(488781));
                 }
@@ -45,9 +45,9 @@ namespace DBUtility.WEBEditionName
                     stringwhere = SingletonHolder0104.Combine(stringwhere, StringTable.GetString(488816));
                 }
             }
-            if ((SelfHolder037.ToBoolean(uploadzt) ? 1 : 0) == IntConstants.GetInt(222804))
+            if ((string.IsNullOrEmpty(uploadzt) ? 1 : 0) == IntConstants.GetInt(222804))
             {
-                if (InternalHolder122.IsEqual(EagerKeel.ToText(uploadzt), StringTable.GetString(913)))
+                if (string.Equals(uploadzt.Trim(), StringTable.GetString(913)))
                 {
                     stringwhere = SingletonHolder0104.Combine(stringwhere, StringTable.GetString(488851));
                 }
@@ -56,27 +56,27 @@ namespace DBUtility.WEBEditionName
                     stringwhere = SingletonHolder0104.Combine(stringwhere, StringTable.GetString(488888));
                 }
             }
-            if ((SelfHolder037.ToBoolean(loginUser) ? 1 : 0) == IntConstants.GetInt(222808))
+            if ((string.IsNullOrEmpty(loginUser) ? 1 : 0) == IntConstants.GetInt(222808))
             {
                 stringwhere = SingletonHolder28.AppendCondition(stringwhere, StringTable.GetString(488925), EscapeSqlLiteral(loginUser), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(stardate) ? 1 : 0) == IntConstants.GetInt(222812))
+            if ((string.IsNullOrEmpty(stardate) ? 1 : 0) == IntConstants.GetInt(222812))
             {
                 stringwhere = SingletonHolder28.AppendCondition(stringwhere, StringTable.GetString(488966), EscapeSqlLiteral(stardate), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(enddate) ? 1 : 0) == IntConstants.GetInt(222816))
+            if ((string.IsNullOrEmpty(enddate) ? 1 : 0) == IntConstants.GetInt(222816))
             {
                 stringwhere = SingletonHolder28.AppendCondition(stringwhere, StringTable.GetString(489005), EscapeSqlLiteral(enddate), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(customerId) ? 1 : 0) == IntConstants.GetInt(222820)) stringwhere = SingletonHolder28.AppendCondition(stringwhere, StringTable.GetString(489044), EscapeSqlLiteral(customerId), StringTable.GetString(1928));
-            Marker068.Append(str, StringTable.GetString(3535699));
-            Marker068.Append(str, StringTable.GetString(489983));
-            Marker068.Append(str, StringTable.GetString(3536711));
-            Marker068.Append(str, StringTable.GetString(490701));
-            Marker068.Append(str, StringTable.GetString(490851));
-            Marker068.Append(str, StringTable.GetString(491003));
-            Marker068.Append(str, StringFormatter.BuildSelectSql(StringTable.GetString(491289), stringwhere, StringTable.GetString(491378)));
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(str))), IntConstants.GetInt(222824));
+            if ((string.IsNullOrEmpty(customerId) ? 1 : 0) == IntConstants.GetInt(222820)) stringwhere = SingletonHolder28.AppendCondition(stringwhere, StringTable.GetString(489044), EscapeSqlLiteral(customerId), StringTable.GetString(1928));
+            str.Append(StringTable.GetString(3535699));
+            str.Append(StringTable.GetString(489983));
+            str.Append(StringTable.GetString(3536711));
+            str.Append(StringTable.GetString(490701));
+            str.Append(StringTable.GetString(490851));
+            str.Append(StringTable.GetString(491003));
+            str.Append(string.Concat(StringTable.GetString(491289), stringwhere, StringTable.GetString(491378)));
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str.ToString()).Tables[IntConstants.GetInt(222824)];
                 return dt;
         }
         /// <summary>
@@ -87,7 +87,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override int DeleteModifyBtype(string id, string DBName)
         {
-            string sqlstr = RiverAtlas.Format(StringTable.GetString(492179), EscapeSqlLiteral(id));
+            string sqlstr = string.Format(StringTable.GetString(492179), EscapeSqlLiteral(id));
             return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), sqlstr);
         }
         /// <summary>
@@ -107,8 +107,8 @@ namespace DBUtility.WEBEditionName
             strArr[IntConstants.GetInt(222848)] = StringTable.GetString(2827187);
             strArr[IntConstants.GetInt(222852)] = safeId;
             strArr[IntConstants.GetInt(222856)] = StringTable.GetString(1928);
-            string str = InstanceHolder0523.JoinStrings(strArr);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str)), IntConstants.GetInt(222860));
+            string str = string.Concat(strArr);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str).Tables[IntConstants.GetInt(222860)];
         }
         /// <summary>
         /// 修改客户信息回到修改界面
@@ -117,21 +117,21 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override DataTable UpdateBtypeModify(string typeid,string DBName)
         {
-            DataTable dt = SingletonHolder0573.NewDataTable();
-            StringBuilder str=MapleForge.NewStringBuilder();
-            Marker068.Append(str, StringTable.GetString(3537311));
-            Marker068.Append(str, StringTable.GetString(3537631));
-            Marker068.Append(str, StringTable.GetString(493094));
-            Marker068.Append(str, StringTable.GetString(3538113));
-            Marker068.Append(str, StringTable.GetString(490701));
-            Marker068.Append(str, StringTable.GetString(493834));
-            Marker068.Append(str, StringTable.GetString(491003));
-            Marker068.Append(str, StringTable.GetString(3538625));
-            Marker068.Append(str, StringTable.GetString(494341));
-            Marker068.Append(str, StringTable.GetString(494430));
-            Marker068.Append(str, StringTable.GetString(494545));
-            Marker068.Append(str, StringFormatter.BuildSelectSql(StringTable.GetString(494658), EscapeSqlLiteral(typeid), StringTable.GetString(1928)));
-         dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(str))), IntConstants.GetInt(222864));
+            DataTable dt = new DataTable();
+            StringBuilder str=new StringBuilder();
+            str.Append(StringTable.GetString(3537311));
+            str.Append(StringTable.GetString(3537631));
+            str.Append(StringTable.GetString(493094));
+            str.Append(StringTable.GetString(3538113));
+            str.Append(StringTable.GetString(490701));
+            str.Append(StringTable.GetString(493834));
+            str.Append(StringTable.GetString(491003));
+            str.Append(StringTable.GetString(3538625));
+            str.Append(StringTable.GetString(494341));
+            str.Append(StringTable.GetString(494430));
+            str.Append(StringTable.GetString(494545));
+            str.Append(string.Concat(StringTable.GetString(494658), EscapeSqlLiteral(typeid), StringTable.GetString(1928)));
+         dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str.ToString()).Tables[IntConstants.GetInt(222864)];
          return dt;
         }
         /// <summary>
@@ -154,7 +154,7 @@ namespace DBUtility.WEBEditionName
             string btypeArea, string Etypeid, string VisitDay, string ARCredit, string DBName)
         {
             string DateTimeValue;
-            System.DateTime dt = SingletonHolder0636.GetNow();
+            System.DateTime dt = DateTime.Now;
             DateTimeValue = SingletonSentinel141.FormatDate(ref dt, StringTable.GetString(29762));
             string sqlstr = StringTable.GetString(494707);
             object[] parameterys = ObjectArrayFactory.CreateArray(IntConstants.GetInt(222868));
@@ -170,7 +170,7 @@ namespace DBUtility.WEBEditionName
             parameterys[IntConstants.GetInt(222908)] = EscapeSqlLiteral(btypeArea);
             parameterys[IntConstants.GetInt(222912)] = EscapeSqlLiteral(VisitDay);
             parameterys[IntConstants.GetInt(222916)] = EscapeSqlLiteral(ARCredit);
-            string sql = SingletonSentinel039.BuildSql(sqlstr, parameterys);
+            string sql = string.Format(sqlstr, parameterys);
             return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), sql);
         }
         /// <summary>
@@ -185,19 +185,19 @@ namespace DBUtility.WEBEditionName
             strArr[IntConstants.GetInt(222924)] = StringTable.GetString(495151);
             string[] strArr1 = strArr;
             int num = IntConstants.GetInt(222928);
-            System.DateTime dt = SingletonHolder0636.GetNow();
+            System.DateTime dt = DateTime.Now;
                 strArr1[num] = SingletonSentinel141.FormatDate(ref dt, StringTable.GetString(29762));
             strArr[IntConstants.GetInt(222932)] = StringTable.GetString(495270);
             strArr[IntConstants.GetInt(222936)] = EscapeSqlLiteral(loginId);
             strArr[IntConstants.GetInt(222940)] = StringTable.GetString(495293);
             string[] strArr2 = strArr;
             int num2 = IntConstants.GetInt(222944);
-            dt = SingletonHolder0636.GetNow();
+            dt = DateTime.Now;
             strArr2[num2] = SingletonSentinel141.FormatDate(ref dt, StringTable.GetString(29762));
             strArr[IntConstants.GetInt(222948)] = StringTable.GetString(235960);
             strArr[IntConstants.GetInt(222952)] = EscapeSqlLiteral(cid);
             strArr[IntConstants.GetInt(222956)] = StringTable.GetString(1928);
-            string sql = InstanceHolder0523.JoinStrings(strArr);
+            string sql = string.Concat(strArr);
             return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), sql) > IntConstants.GetInt(222960);
         }
 

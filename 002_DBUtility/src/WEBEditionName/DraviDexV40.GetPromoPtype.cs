@@ -20,10 +20,10 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetPromoPtype(string billnumberid, string DBName)
         {
-            DataTable tdDataTable = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), LiteralStrings.GetString(103444) + billnumberid + LiteralStrings.GetString(104244))), IntLookup.GetInt(206064));
+            DataTable tdDataTable = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), LiteralStrings.GetString(103444) + billnumberid + LiteralStrings.GetString(104244)).Tables[IntLookup.GetInt(206064)];
             foreach (DataRow dr in tdDataTable.Rows)
             {
-                DataTable tdDataTableSub = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), LiteralStrings.GetString(104279) + dr[LiteralStrings.GetString(104431)].ToString() + LiteralStrings.GetString(1928))), IntLookup.GetInt(206068));
+                DataTable tdDataTableSub = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), LiteralStrings.GetString(104279) + dr[LiteralStrings.GetString(104431)].ToString() + LiteralStrings.GetString(1928)).Tables[IntLookup.GetInt(206068)];
                 string tdStrSql = "";
                 if (tdDataTableSub.Rows.Count > 0)
                 {

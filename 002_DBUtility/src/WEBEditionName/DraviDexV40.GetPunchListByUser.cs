@@ -10,9 +10,9 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetPunchListByUser(string aLoginID, string aStrDate, string aEndDate, string aType, int pageSize, int page, ref int recordCount, string order, string teamid, string DBName)
         {
             string strDate = aStrDate;
-            if (SelfHolder037.ToBoolean(aStrDate))
+            if (string.IsNullOrEmpty(aStrDate))
             {
-                DateTime dt = SingletonHolder0636.GetDate();
+                DateTime dt = DateTime.Now;
                 strDate = InstanceHolder1172.FormatDate(ref dt);
             }
             DateTime d = Marker120.ParseDate(strDate);
@@ -20,28 +20,28 @@ namespace DBUtility.WEBEditionName
 
             string strWhere = "";
 
-            StringBuilder strtemp3 = MapleForge.Create();
+            StringBuilder strtemp3 = new StringBuilder();
 
-            if (SelfHolder037.ToBoolean(aLoginID))
+            if (string.IsNullOrEmpty(aLoginID))
             {
-                StringBuilder strtemp1 = Marker068.Append(strtemp3, StringTable.GetString(763965));
+                StringBuilder strtemp1 = strtemp3.Append(StringTable.GetString(763965));
             }
             else
             {
                 StringBuilder strtemp4 = SingletonHolder065.AppendFormat(strtemp3, StringTable.GetString(763990), EscapeSqlText(aLoginID));
             }
 
-            StringBuilder topsql = MapleForge.Create();
-            StringBuilder topsqls = MapleForge.Create();
-            if (InternalHolder122.IsEqual(aType, StringTable.GetString(70850)))
+            StringBuilder topsql = new StringBuilder();
+            StringBuilder topsqls = new StringBuilder();
+            if (string.Equals(aType, StringTable.GetString(70850)))
             {
-                if ((SelfHolder037.ToBoolean(aStrDate) ? 1 : 0) == IntConstants.GetInt(235744))
+                if ((string.IsNullOrEmpty(aStrDate) ? 1 : 0) == IntConstants.GetInt(235744))
                 {
-                    StringBuilder strtemp5 = Marker068.Append(strtemp3, StringTable.GetString(764061));
-                    string strDay = InstanceHolder0132.ToStringValue(aStrDate);
+                    StringBuilder strtemp5 = strtemp3.Append(StringTable.GetString(764061));
+                    string strDay = aStrDate.ToString();
                     char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(235748));
                     separators[IntConstants.GetInt(235752)] = (char)IntConstants.GetInt(235756);
-                    string[] sday = SingletonHolder0142.Split(strDay, separators);
+                    string[] sday = strDay.Split(separators);
 
                     int tt = SingletonHolder1065.Parse(sday[IntConstants.GetInt(235760)]);
                     int tt2 = SingletonHolder1065.Parse(sday[IntConstants.GetInt(235764)]);
@@ -53,29 +53,29 @@ namespace DBUtility.WEBEditionName
                 strWhere = StringTable.GetString(764748);
 
                 DataTable dt = Holder101.GetTable(this, StringTable.GetString(71442), strMonth, DBName);
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(235768))
+                if (dt.Rows.Count > IntConstants.GetInt(235768))
                 {
-                    for (int i = IntConstants.GetInt(235772); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)); i += IntConstants.GetInt(235776))
+                    for (int i = IntConstants.GetInt(235772); i < dt.Rows.Count; i += IntConstants.GetInt(235776))
                     {
-                        strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(764753), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetItem(GraniteHaven.GetRows(dt), i), StringTable.GetString(764792))), StringTable.GetString(496610));
+                        strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(764753), dt.Rows[i][StringTable.GetString(764792)].ToString(), StringTable.GetString(496610));
                     }
                 }
             }
-            else if (InternalHolder122.IsEqual(aType, StringTable.GetString(913)))
+            else if (string.Equals(aType, StringTable.GetString(913)))
             {
                 //查询团队卡
-                if ((SelfHolder037.ToBoolean(teamid) ? 1 : 0) == IntConstants.GetInt(235780))
+                if ((string.IsNullOrEmpty(teamid) ? 1 : 0) == IntConstants.GetInt(235780))
                 {
                     StringBuilder strtemp8 = SingletonHolder065.AppendFormat(topsql, StringTable.GetString(764813), EscapeSqlText(teamid));
                     StringBuilder strtemp9 = SingletonHolder065.AppendFormat(topsqls, StringTable.GetString(764813), EscapeSqlText(teamid));
                 }
 
-                if (SelfHolder037.ToBoolean(aStrDate) ? IntConstants.GetInt(235788) != 0 : (SelfHolder037.ToBoolean(aEndDate) ? 1 : 0) == IntConstants.GetInt(235784))
+                if (string.IsNullOrEmpty(aStrDate) ? IntConstants.GetInt(235788) != 0 : (string.IsNullOrEmpty(aEndDate) ? 1 : 0) == IntConstants.GetInt(235784))
                 {
                     StringBuilder strtemp10 = InstanceHolder0922.AppendFormat(topsql, StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
                     StringBuilder strtemp11 = InstanceHolder0922.AppendFormat(topsqls, StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
                 }
-                else if ((SelfHolder037.ToBoolean(aStrDate) ? 1 : 0) == IntConstants.GetInt(235792))
+                else if ((string.IsNullOrEmpty(aStrDate) ? 1 : 0) == IntConstants.GetInt(235792))
                 {
                     StringBuilder strtemp12 = SingletonHolder065.AppendFormat(topsql, StringTable.GetString(765050), EscapeSqlText(aStrDate));
                     StringBuilder strtemp13 = SingletonHolder065.AppendFormat(topsqls, StringTable.GetString(765050), EscapeSqlText(aStrDate));
@@ -88,41 +88,41 @@ namespace DBUtility.WEBEditionName
             sqlArgs[IntConstants.GetInt(235804)] = topsqls;
             sqlArgs[IntConstants.GetInt(235808)] = strtemp3;
             sqlArgs[IntConstants.GetInt(235812)] = strWhere;
-            string strSql = SingletonSentinel039.BuildSql(sqlFormat, sqlArgs);
+            string strSql = string.Format(sqlFormat, sqlArgs);
 
-            StringBuilder strtemp = MapleForge.Create();
+            StringBuilder strtemp = new StringBuilder();
             string strCheckSql = StringTable.GetString(772405);
 
-            string strCheck = InstanceHolder0132.ToStringValue(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strCheckSql));
-            if (InternalHolder122.IsEqual(strCheck, StringTable.GetString(913)))
+            string strCheck = SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strCheckSql).ToString();
+            if (string.Equals(strCheck, StringTable.GetString(913)))
             {
-                strtemp = MapleForge.Create();
-                StringBuilder teamref = Marker068.Append(strtemp, StringTable.GetString(772547));
-                Boolean teamsdag = (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strtemp)) > IntConstants.GetInt(235816) ? IntConstants.GetInt(235824) : IntConstants.GetInt(235820)) != 0;
+                strtemp = new StringBuilder();
+                StringBuilder teamref = strtemp.Append(StringTable.GetString(772547));
+                Boolean teamsdag = (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strtemp.ToString()) > IntConstants.GetInt(235816) ? IntConstants.GetInt(235824) : IntConstants.GetInt(235820)) != 0;
             }
-            strtemp = MapleForge.Create();
-            StringBuilder strtemp2 = Marker068.Append(strtemp, StringTable.GetString(772624));
+            strtemp = new StringBuilder();
+            StringBuilder strtemp2 = strtemp.Append(StringTable.GetString(772624));
 
-            StringBuilder strtemp18 = Marker068.Append(strtemp, StringTable.GetString(636443));
-            StringBuilder strtemp25 = Marker068.Append(strtemp, StringTable.GetString(678925));
-            StringBuilder strtemp3dd = Marker068.Append(strtemp, StringTable.GetString(772707));
-            StringBuilder strtemp32 = Marker068.Append(strtemp, StringTable.GetString(772764));
-            StringBuilder strtemp39 = Marker068.Append(strtemp, StringTable.GetString(772817));
-            StringBuilder strtemp41 = Marker068.Append(strtemp, StringTable.GetString(772882));
-            StringBuilder strtemp42 = Marker068.Append(strtemp, StringTable.GetString(772947));
-            StringBuilder strtemp43 = Marker068.Append(strtemp, StringTable.GetString(773008));
-            StringBuilder strtemp44 = Marker068.Append(strtemp, StringTable.GetString(773071));
-            StringBuilder strtemp45 = Marker068.Append(strtemp, StringTable.GetString(773130));
-            StringBuilder strtemp46 = Marker068.Append(strtemp, StringTable.GetString(773187));
-            StringBuilder strtemp47 = Marker068.Append(strtemp, StringTable.GetString(773252));
-            StringBuilder strtemp48 = Marker068.Append(strtemp, StringTable.GetString(773317));
-            StringBuilder strtemp49 = Marker068.Append(strtemp, StringTable.GetString(773380));
-            StringBuilder strtemp50 = Marker068.Append(strtemp, StringTable.GetString(773431));
-            StringBuilder strtemp51 = Marker068.Append(strtemp, StringTable.GetString(773482));
-            StringBuilder strtemp52 = Marker068.Append(strtemp, StringTable.GetString(773545));
-            StringBuilder strtemp53 = Marker068.Append(strtemp, StringTable.GetString(773604));
+            StringBuilder strtemp18 = strtemp.Append(StringTable.GetString(636443));
+            StringBuilder strtemp25 = strtemp.Append(StringTable.GetString(678925));
+            StringBuilder strtemp3dd = strtemp.Append(StringTable.GetString(772707));
+            StringBuilder strtemp32 = strtemp.Append(StringTable.GetString(772764));
+            StringBuilder strtemp39 = strtemp.Append(StringTable.GetString(772817));
+            StringBuilder strtemp41 = strtemp.Append(StringTable.GetString(772882));
+            StringBuilder strtemp42 = strtemp.Append(StringTable.GetString(772947));
+            StringBuilder strtemp43 = strtemp.Append(StringTable.GetString(773008));
+            StringBuilder strtemp44 = strtemp.Append(StringTable.GetString(773071));
+            StringBuilder strtemp45 = strtemp.Append(StringTable.GetString(773130));
+            StringBuilder strtemp46 = strtemp.Append(StringTable.GetString(773187));
+            StringBuilder strtemp47 = strtemp.Append(StringTable.GetString(773252));
+            StringBuilder strtemp48 = strtemp.Append(StringTable.GetString(773317));
+            StringBuilder strtemp49 = strtemp.Append(StringTable.GetString(773380));
+            StringBuilder strtemp50 = strtemp.Append(StringTable.GetString(773431));
+            StringBuilder strtemp51 = strtemp.Append(StringTable.GetString(773482));
+            StringBuilder strtemp52 = strtemp.Append(StringTable.GetString(773545));
+            StringBuilder strtemp53 = strtemp.Append(StringTable.GetString(773604));
 
-            int cagtas = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strtemp));
+            int cagtas = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strtemp.ToString());
 
             string tcs = SingletonHolder0104.Format(StringTable.GetString(773657), strSql);
 
@@ -130,13 +130,13 @@ namespace DBUtility.WEBEditionName
 
             string sqlGetMaxID = StringTable.GetString(774131);
 
-            DataTable dt3 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlGetMaxID)), IntConstants.GetInt(235828));
+            DataTable dt3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlGetMaxID).Tables[IntConstants.GetInt(235828)];
 
-            recordCount = SingletonHolder1065.Parse(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetValue(RowAccessor.GetItem(GraniteHaven.GetRows(dt3), IntConstants.GetInt(235832)), IntConstants.GetInt(235836))));
+            recordCount = SingletonHolder1065.Parse(SingletonHolder0414.GetValue(dt3.Rows[IntConstants.GetInt(235832)], IntConstants.GetInt(235836)).ToString());
 
-            sqlGetMaxID = DefaultHolder44.Format(StringTable.GetString(774228), page + IntConstants.GetInt(235840), page + pageSize);
+            sqlGetMaxID = string.Format(StringTable.GetString(774228), page + IntConstants.GetInt(235840), page + pageSize);
 
-            DataTable dt2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sqlGetMaxID))), IntConstants.GetInt(235844));
+            DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlGetMaxID.ToString()).Tables[IntConstants.GetInt(235844)];
 
             return dt2;
         }

@@ -21,19 +21,17 @@ namespace DBUtility.WEBEditionName
             string 栏位2 = "";
             string 日期条件 = "";
             string sql = "";
-            DataTable dt_SysLanguage_Offset = Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122))),
-                IntConstants.GetInt(238688));
+            DataTable dt_SysLanguage_Offset = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(238688)];
 
             #region 调度单类型分类
-            if (InternalHolder122.IsEqual(DispatchBillType, StringTable.GetString(83887)))
+            if (string.Equals(DispatchBillType, StringTable.GetString(83887)))
             {
                 栏位2 = StringTable.GetString(4010);
                 栏位1 = StringTable.GetString(83795);
                 栏位3 = StringTable.GetString(83812);
                 strWhere = SingletonHolder0104.Append(strWhere, StringTable.GetString(960628));
             }
-            else if (InternalHolder122.IsEqual(DispatchBillType, StringTable.GetString(83831)))
+            else if (string.Equals(DispatchBillType, StringTable.GetString(83831)))
             {
                 栏位2 = StringTable.GetString(4010);
                 栏位1 = StringTable.GetString(83795);
@@ -46,7 +44,7 @@ namespace DBUtility.WEBEditionName
                 栏位1 = StringTable.GetString(83939);
                 栏位3 = StringTable.GetString(83958);
                 strWhere = SingletonHolder0104.Append(strWhere, StringTable.GetString(950129));
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt_SysLanguage_Offset)) > IntConstants.GetInt(238692))
+                if (dt_SysLanguage_Offset.Rows.Count > IntConstants.GetInt(238692))
                 {
                     strWhere = SingletonHolder0104.Append(strWhere, StringTable.GetString(950180));
                 }
@@ -55,22 +53,22 @@ namespace DBUtility.WEBEditionName
 
              #region 调度单栏位名称不一样
             string[] feildNames = SingletonHolder0323.GetFieldNames(this, DBName);
-            if (SelfHolder037.ToBoolean(feildNames[IntConstants.GetInt(238696)]))
+            if (string.IsNullOrEmpty(feildNames[IntConstants.GetInt(238696)]))
             {
                 feildNames[IntConstants.GetInt(238700)] = StringTable.GetString(27961);
                 feildNames[IntConstants.GetInt(238704)] = StringTable.GetString(950749);
             }
 
-            if (SelfHolder037.ToBoolean(feildNames[IntConstants.GetInt(238708)]))
+            if (string.IsNullOrEmpty(feildNames[IntConstants.GetInt(238708)]))
             {
                 feildNames[IntConstants.GetInt(238712)] = StringTable.GetString(27961);
                 feildNames[IntConstants.GetInt(238716)] = StringTable.GetString(950749);
             }
              #endregion
 
-            if ((SelfHolder037.ToBoolean(StaticHolder011.GetValue(clbs))
+            if ((string.IsNullOrEmpty(StaticHolder011.GetValue(clbs))
                 ? IntConstants.GetInt(238724)
-                : ((SelfHolder037.ToBoolean(SingletonHolder95.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238720) ? 1 : 0)) != 0)
+                : ((string.IsNullOrEmpty(SingletonHolder95.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238720) ? 1 : 0)) != 0)
             {
                 string[] conditionParts = StringArrayFactory.CreateArray(IntConstants.GetInt(238728));
                 conditionParts[IntConstants.GetInt(238732)] = strWhere;
@@ -79,53 +77,53 @@ namespace DBUtility.WEBEditionName
                 conditionParts[IntConstants.GetInt(238744)] = StringTable.GetString(47559);
                 conditionParts[IntConstants.GetInt(238748)] = SingletonHolder95.GetValue(clbs);
                 conditionParts[IntConstants.GetInt(238752)] = StringTable.GetString(1928);
-                strWhere = InstanceHolder0523.JoinStrings(conditionParts);
+                strWhere = string.Concat(conditionParts);
             }
 
-            if ((SelfHolder037.ToBoolean(GildedPylon.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238756))
+            if ((string.IsNullOrEmpty(GildedPylon.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238756))
             {
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(238760));
                 separators[IntConstants.GetInt(238764)] = (char)IntConstants.GetInt(238768);
                 SingletonHolder1447.SetValue(clbs,
-                    StringFormatter.BuildSelectSql(StringTable.GetString(1928),
-                    SingletonHolder1367.Join(StringTable.GetString(190214), SingletonHolder0142.Split(GildedPylon.GetValue(clbs), separators).ToArray()),
+                    string.Concat(StringTable.GetString(1928),
+                    SingletonHolder1367.Join(StringTable.GetString(190214), GildedPylon.GetValue(clbs).Split(separators).ToArray()),
                     StringTable.GetString(1928)));
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(949684), GildedPylon.GetValue(clbs), StringTable.GetString(27700));
             }
 
-            if ((SelfHolder037.ToBoolean(CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238772))
+            if ((string.IsNullOrEmpty(CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238772))
             {
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(238776));
                 separators[IntConstants.GetInt(238780)] = (char)IntConstants.GetInt(238784);
                 DuskySpire.SetValue(clbs,
-                    StringFormatter.BuildSelectSql(StringTable.GetString(1928),
-                    SingletonHolder1367.Join(StringTable.GetString(190214), SingletonHolder0142.Split(CarLoadStringReader.GetValue(clbs), separators).ToArray()),
+                    string.Concat(StringTable.GetString(1928),
+                    SingletonHolder1367.Join(StringTable.GetString(190214), CarLoadStringReader.GetValue(clbs).Split(separators).ToArray()),
                     StringTable.GetString(1928)));
-                strWhere2 = StringFormatter.BuildSelectSql(StringTable.GetString(960790), CarLoadStringReader.GetValue(clbs), StringTable.GetString(27700));
+                strWhere2 = string.Concat(StringTable.GetString(960790), CarLoadStringReader.GetValue(clbs), StringTable.GetString(27700));
             }
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238788))
+            if ((string.IsNullOrEmpty(SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238788))
             {
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(238792));
                 separators[IntConstants.GetInt(238796)] = (char)IntConstants.GetInt(238800);
                 SingletonHolder1322.SetValue(clbs,
-                    StringFormatter.BuildSelectSql(StringTable.GetString(1928),
-                    SingletonHolder1367.Join(StringTable.GetString(190214), SingletonHolder0142.Split(SingletonHolder0016.GetValue(clbs), separators).ToArray()),
+                    string.Concat(StringTable.GetString(1928),
+                    SingletonHolder1367.Join(StringTable.GetString(190214), SingletonHolder0016.GetValue(clbs).Split(separators).ToArray()),
                     StringTable.GetString(1928)));
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(949883), SingletonHolder0016.GetValue(clbs), StringTable.GetString(27700));
             }
 
-            if ((SelfHolder037.ToBoolean(SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238804))
+            if ((string.IsNullOrEmpty(SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238804))
             {
-                if (InternalHolder122.IsEqual(SingletonSentinel018.GetValue(clbs), StringTable.GetString(70850)))
+                if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(70850)))
                 {
                     日期条件 = SingletonHolder28.AppendCondition(日期条件, StringTable.GetString(950215), 栏位2, StringTable.GetString(950425));
                 }
-                else if (InternalHolder122.IsEqual(SingletonSentinel018.GetValue(clbs), StringTable.GetString(913)))
+                else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(913)))
                 {
                     日期条件 = SingletonHolder28.AppendCondition(日期条件, StringTable.GetString(950215), 栏位2, StringTable.GetString(950474));
                 }
-                else if (InternalHolder122.IsEqual(SingletonSentinel018.GetValue(clbs), StringTable.GetString(71442)))
+                else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(71442)))
                 {
                     日期条件 = SingletonHolder28.AppendCondition(日期条件, StringTable.GetString(950523), 栏位2, StringTable.GetString(90400));
                 }
@@ -142,7 +140,7 @@ namespace DBUtility.WEBEditionName
             formatArgs[IntConstants.GetInt(238852)] = 日期条件;
             formatArgs[IntConstants.GetInt(238856)] = 栏位3;
             formatArgs[IntConstants.GetInt(238860)] = strWhere2;
-            sql = SingletonSentinel039.BuildSql(format, formatArgs);
+            sql = string.Format(format, formatArgs);
             return sql;
         }
 
@@ -164,10 +162,8 @@ namespace DBUtility.WEBEditionName
         {
             string feild = SingletonHolder1086.GetUserField(this, type, DBName);
             string strWhere = "";
-            strWhere = RiverAtlas.Format(StringTable.GetString(3742047), feild);
-            return Marker009.ToDataTable(
-              DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strWhere)),
-              IntConstants.GetInt(238896));
+            strWhere = string.Format(StringTable.GetString(3742047), feild);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strWhere).Tables[IntConstants.GetInt(238896)];
         }
 
         public override string GetDifBillUserField(string DBName)
@@ -178,31 +174,31 @@ namespace DBUtility.WEBEditionName
         public override string GetBillTypeID(string billType, string DBName)
         {
             string strWhere = "";
-            if (InternalHolder122.IsEqual(billType, StringTable.GetString(4058)))
+            if (string.Equals(billType, StringTable.GetString(4058)))
             {
                 strWhere = StringTable.GetString(4055);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(4102)))
+            else if (string.Equals(billType, StringTable.GetString(4102)))
             {
                 strWhere = StringTable.GetString(4097);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(4112)))
+            else if (string.Equals(billType, StringTable.GetString(4112)))
             {
                 strWhere = StringTable.GetString(4109);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(4078)))
+            else if (string.Equals(billType, StringTable.GetString(4078)))
             {
                 strWhere = StringTable.GetString(4075);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(4010)))
+            else if (string.Equals(billType, StringTable.GetString(4010)))
             {
                 strWhere = StringTable.GetString(4005);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(4156)))
+            else if (string.Equals(billType, StringTable.GetString(4156)))
             {
                 strWhere = StringTable.GetString(4149);
             }
-            else if (InternalHolder122.IsEqual(billType, StringTable.GetString(4132)))
+            else if (string.Equals(billType, StringTable.GetString(4132)))
             {
                 strWhere = StringTable.GetString(4127);
             }
@@ -223,10 +219,8 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetAtypeBankList(string DBName)
         {
-            string select = SingletonSentinel039.BuildSql(StringTable.GetString(3743279), ObjectArrayFactory.CreateArray(IntConstants.GetInt(238936)));
-            DataTable dt_SysLanguage_Offset = Marker009.ToDataTable(
-                 DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), select)),
-                 IntConstants.GetInt(238940));
+            string select = string.Format(StringTable.GetString(3743279), ObjectArrayFactory.CreateArray(IntConstants.GetInt(238936)));
+            DataTable dt_SysLanguage_Offset = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), select).Tables[IntConstants.GetInt(238940)];
             return dt_SysLanguage_Offset;
         }
     }

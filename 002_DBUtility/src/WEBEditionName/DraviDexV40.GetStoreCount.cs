@@ -6,23 +6,23 @@ namespace DBUtility.WEBEditionName
 		{
 			string text = "";
 			string condition = "";
-			if (Helpers.SelfHolder037.ToBoolean(parid))
+			if (string.IsNullOrEmpty(parid))
 			{
 				condition = Helpers.StringTable.GetString(596962);
 			}
 			else
 			{
-				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(1928));
+				condition = string.Concat(Helpers.StringTable.GetString(597001), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(1928));
 			}
-			if ((Helpers.SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == Helpers.IntConstants.GetInt(225764))
+			if ((string.IsNullOrEmpty(nameORcode) ? 1 : 0) == Helpers.IntConstants.GetInt(225764))
 			{
-				if (Helpers.InternalHolder122.IsEqual(selType, Helpers.StringTable.GetString(913)))
+				if (string.Equals(selType, Helpers.StringTable.GetString(913)))
 				{
-					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(1721804));
+					condition = string.Concat(Helpers.StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(1721804));
 				}
-				else if (Helpers.InternalHolder122.IsEqual(selType, Helpers.StringTable.GetString(71442)))
+				else if (string.Equals(selType, Helpers.StringTable.GetString(71442)))
 				{
-					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(597903));
+					condition = string.Concat(Helpers.StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(597903));
 				}
 			}
 			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(597936), condition, Helpers.StringTable.GetString(14143));
@@ -40,19 +40,19 @@ namespace DBUtility.WEBEditionName
 			bound = page + pagesize;
 			array[Helpers.IntConstants.GetInt(225796)] = Helpers.SingletonHolder0116.ToStringFromRef(ref bound);
 			array[Helpers.IntConstants.GetInt(225800)] = Helpers.StringTable.GetString(598456);
-			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0523.JoinStrings(array)), Helpers.IntConstants.GetInt(225804)));
+			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), string.Concat(array)), Helpers.IntConstants.GetInt(225804)));
 		}
 		public override int GetStoreCountBack(string parid, string DBName)
 		{
 			string text = "";
 			string condition = "";
-			if (Helpers.SelfHolder037.ToBoolean(parid))
+			if (string.IsNullOrEmpty(parid))
 			{
 				condition = Helpers.StringTable.GetString(596962);
 			}
 			else
 			{
-				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), parid, Helpers.StringTable.GetString(1928));
+				condition = string.Concat(Helpers.StringTable.GetString(597001), parid, Helpers.StringTable.GetString(1928));
 			}
 			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(598487), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(148622));
 			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(Helpers.InstanceHolder1363.GetDbHelper(DBName), text));
@@ -60,23 +60,23 @@ namespace DBUtility.WEBEditionName
 		public override global::System.Data.DataTable GetBranch(string selType, string nameORcode, int pagesize, int page, string parid, string DBName)
 		{
 			string condition = "";
-			if (Helpers.SelfHolder037.ToBoolean(parid))
+			if (string.IsNullOrEmpty(parid))
 			{
 				condition = Helpers.StringTable.GetString(596962);
 			}
 			else
 			{
-				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(1928));
+				condition = string.Concat(Helpers.StringTable.GetString(597001), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(1928));
 			}
-			if ((Helpers.SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == Helpers.IntConstants.GetInt(225808))
+			if ((string.IsNullOrEmpty(nameORcode) ? 1 : 0) == Helpers.IntConstants.GetInt(225808))
 			{
-				if (Helpers.InternalHolder122.IsEqual(selType, Helpers.StringTable.GetString(913)))
+				if (string.Equals(selType, Helpers.StringTable.GetString(913)))
 				{
-					condition = Helpers.RiverAtlas.Concat(Helpers.StringTable.GetString(598657), EscapeSqlLiteral(nameORcode));
+					condition = string.Format(Helpers.StringTable.GetString(598657), EscapeSqlLiteral(nameORcode));
 				}
 				else
 				{
-					condition = Helpers.RiverAtlas.Concat(Helpers.StringTable.GetString(597117), EscapeSqlLiteral(nameORcode));
+					condition = string.Format(Helpers.StringTable.GetString(597117), EscapeSqlLiteral(nameORcode));
 				}
 			}
 			string[] array = Helpers.StringArrayFactory.CreateStringArray(Helpers.IntConstants.GetInt(225812));
@@ -89,30 +89,30 @@ namespace DBUtility.WEBEditionName
 			bound = page + pagesize;
 			array[Helpers.IntConstants.GetInt(225840)] = Helpers.SingletonHolder0116.ToStringFromRef(ref bound);
 			array[Helpers.IntConstants.GetInt(225844)] = Helpers.StringTable.GetString(597755);
-			string sql = Helpers.SingletonSentinel039.BuildSql(Helpers.InstanceHolder0523.JoinStrings(array), Helpers.ObjectArrayFactory.CreateParameterArray(Helpers.IntConstants.GetInt(225848)));
+			string sql = string.Format(string.Concat(array), Helpers.ObjectArrayFactory.CreateParameterArray(Helpers.IntConstants.GetInt(225848)));
 			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sql), Helpers.IntConstants.GetInt(225852)));
 		}
 		public override int GetBranchCount(string selType, string nameORcode, string parid, string DBName)
 		{
 			string text = "";
 			string condition = "";
-			if (Helpers.SelfHolder037.ToBoolean(parid))
+			if (string.IsNullOrEmpty(parid))
 			{
 				condition = Helpers.StringTable.GetString(596962);
 			}
 			else
 			{
-				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(1928));
+				condition = string.Concat(Helpers.StringTable.GetString(597001), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(1928));
 			}
-			if ((Helpers.SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == Helpers.IntConstants.GetInt(225856))
+			if ((string.IsNullOrEmpty(nameORcode) ? 1 : 0) == Helpers.IntConstants.GetInt(225856))
 			{
-				if (Helpers.InternalHolder122.IsEqual(selType, Helpers.StringTable.GetString(913)))
+				if (string.Equals(selType, Helpers.StringTable.GetString(913)))
 				{
-					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(1721804));
+					condition = string.Concat(Helpers.StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(1721804));
 				}
-				else if (Helpers.InternalHolder122.IsEqual(selType, Helpers.StringTable.GetString(71442)))
+				else if (string.Equals(selType, Helpers.StringTable.GetString(71442)))
 				{
-					condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(597903));
+					condition = string.Concat(Helpers.StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), Helpers.StringTable.GetString(597903));
 				}
 			}
 			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(599248), condition, Helpers.StringTable.GetString(14143));
@@ -130,19 +130,19 @@ namespace DBUtility.WEBEditionName
 			bound = page + pagesize;
 			array[Helpers.IntConstants.GetInt(225888)] = Helpers.SingletonHolder0116.ToStringFromRef(ref bound);
 			array[Helpers.IntConstants.GetInt(225892)] = Helpers.StringTable.GetString(598456);
-			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0523.JoinStrings(array)), Helpers.IntConstants.GetInt(225896)));
+			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), string.Concat(array)), Helpers.IntConstants.GetInt(225896)));
 		}
 		public override int GetBranchCountBack(string parid, string DBName)
 		{
 			string text = "";
 			string condition = "";
-			if (Helpers.SelfHolder037.ToBoolean(parid))
+			if (string.IsNullOrEmpty(parid))
 			{
 				condition = Helpers.StringTable.GetString(596962);
 			}
 			else
 			{
-				condition = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(597001), parid, Helpers.StringTable.GetString(1928));
+				condition = string.Concat(Helpers.StringTable.GetString(597001), parid, Helpers.StringTable.GetString(1928));
 			}
 			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(599711), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(148622));
 			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(Helpers.InstanceHolder1363.GetDbHelper(DBName), text));
@@ -150,11 +150,11 @@ namespace DBUtility.WEBEditionName
 		public override global::System.Data.DataTable GetOriginatorSList(string aSel, string aCondition, string DBName)
 		{
 			string where = string.Empty;
-			if (Helpers.InternalHolder122.IsEqual(aSel, Helpers.StringTable.GetString(70850)))
+			if (string.Equals(aSel, Helpers.StringTable.GetString(70850)))
 			{
 				where = Helpers.SingletonHolder28.AppendCondition(where, Helpers.StringTable.GetString(600504), aCondition, Helpers.StringTable.GetString(267125));
 			}
-			else if (Helpers.InternalHolder122.IsEqual(aSel, Helpers.StringTable.GetString(913)))
+			else if (string.Equals(aSel, Helpers.StringTable.GetString(913)))
 			{
 				where = Helpers.SingletonHolder28.AppendCondition(where, Helpers.StringTable.GetString(600549), aCondition, Helpers.StringTable.GetString(267125));
 			}
@@ -164,16 +164,16 @@ namespace DBUtility.WEBEditionName
 		public override global::System.Data.DataTable GetUserListMore(string aSel, string aCondition, string strWhere, string DBName)
 		{
 			string where = string.Empty;
-			if (Helpers.InternalHolder122.IsEqual(aSel, Helpers.StringTable.GetString(70850)))
+			if (string.Equals(aSel, Helpers.StringTable.GetString(70850)))
 			{
 				where = Helpers.SingletonHolder28.AppendCondition(where, Helpers.StringTable.GetString(600848), aCondition, Helpers.StringTable.GetString(267125));
 			}
-			else if (Helpers.InternalHolder122.IsEqual(aSel, Helpers.StringTable.GetString(913)))
+			else if (string.Equals(aSel, Helpers.StringTable.GetString(913)))
 			{
 				where = Helpers.SingletonHolder28.AppendCondition(where, Helpers.StringTable.GetString(600895), aCondition, Helpers.StringTable.GetString(267125));
 			}
 			string sql = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(2196338), where);
-			if (!Helpers.StaticHolder079.IsEqual(strWhere, ""))
+			if (!string.Equals(strWhere, ""))
 			{
 				sql = Helpers.SingletonHolder0104.Concat(sql, strWhere);
 			}

@@ -40,19 +40,19 @@ namespace DBUtility.WEBEditionName
             search = EscapeSqlLiteral(search);
 
             //部门
-            if (!StaticHolder079.IsEqual(ParId, ""))
+            if (!string.Equals(ParId, ""))
             {
-                where = StringFormatter.BuildSelectSql(StringTable.GetString(420805), ParId,
+                where = string.Concat(StringTable.GetString(420805), ParId,
                     StringTable.GetString(1928));
             }
 
             //根部门
-            if (InternalHolder122.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
                 where = StringTable.GetString(420834);
             }
 
-            if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == IntConstants.GetInt(220364))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntConstants.GetInt(220364))
             {
                 string[] dtbuf = StringArrayFactory.CreateArray(IntConstants.GetInt(220368));
                 dtbuf[IntConstants.GetInt(220372)] = StringTable.GetString(420871);
@@ -60,7 +60,7 @@ namespace DBUtility.WEBEditionName
                 dtbuf[IntConstants.GetInt(220380)] = StringTable.GetString(420920);
                 dtbuf[IntConstants.GetInt(220384)] = search;
                 dtbuf[IntConstants.GetInt(220388)] = StringTable.GetString(420969);
-                where = InstanceHolder0523.JoinStrings(dtbuf);
+                where = string.Concat(dtbuf);
             }
 
             cols = StringTable.GetString(421006);
@@ -68,7 +68,7 @@ namespace DBUtility.WEBEditionName
             sttb = StringTable.GetString(421046);
             thtb = StringTable.GetString(229441);
 
-            if (InternalHolder122.IsEqual(UserId, StringTable.GetString(139170)))
+            if (string.Equals(UserId, StringTable.GetString(139170)))
             {
                 string[] fromsql = StringArrayFactory.CreateArray(IntConstants.GetInt(220392));
                 fromsql[IntConstants.GetInt(220396)] = StringTable.GetString(421065);
@@ -87,17 +87,17 @@ namespace DBUtility.WEBEditionName
                 fromsql[IntConstants.GetInt(220448)] = UserId;
                 fromsql[IntConstants.GetInt(220452)] = StringTable.GetString(421379);
                 fromsql[IntConstants.GetInt(220456)] = where;
-                dtbret = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(fromsql),
+                dtbret = string.Format(string.Concat(fromsql),
                     ObjectArrayFactory.CreateArray(IntConstants.GetInt(220460)));
             }
             else
             {
-                string str = StringFormatter.BuildSelectSql(StringTable.GetString(434859), UserId,
+                string str = string.Concat(StringTable.GetString(434859), UserId,
                     StringTable.GetString(421548));
                 string str1 = DuskyOutpost.QueryString(InstanceHolder1363.GetDbHelper(DBName), str, 
                     IntConstants.GetInt(220464));
 
-                if (InternalHolder122.IsEqual(str1, StringTable.GetString(71442)))
+                if (string.Equals(str1, StringTable.GetString(71442)))
                 {
                     string[] fromsql = StringArrayFactory.CreateArray(IntConstants.GetInt(220468));
                     fromsql[IntConstants.GetInt(220472)] = StringTable.GetString(421749);
@@ -112,10 +112,10 @@ namespace DBUtility.WEBEditionName
                     fromsql[IntConstants.GetInt(220508)] = sttb;
                     fromsql[IntConstants.GetInt(220512)] = StringTable.GetString(434960);
                     fromsql[IntConstants.GetInt(220516)] = where;
-                    dtbret = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(fromsql),
+                    dtbret = string.Format(string.Concat(fromsql),
                         ObjectArrayFactory.CreateArray(IntConstants.GetInt(220520)));
                 }
-                else if (InternalHolder122.IsEqual(str1, StringTable.GetString(70850)))
+                else if (string.Equals(str1, StringTable.GetString(70850)))
                 {
                     string[] fromsql = StringArrayFactory.CreateArray(IntConstants.GetInt(220524));
                     fromsql[IntConstants.GetInt(220528)] = StringTable.GetString(421749);
@@ -130,7 +130,7 @@ namespace DBUtility.WEBEditionName
                     fromsql[IntConstants.GetInt(220564)] = sttb;
                     fromsql[IntConstants.GetInt(220568)] = StringTable.GetString(435067);
                     fromsql[IntConstants.GetInt(220572)] = where;
-                    dtbret = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(fromsql),
+                    dtbret = string.Format(string.Concat(fromsql),
                         ObjectArrayFactory.CreateArray(IntConstants.GetInt(220576)));
                 }
                 else
@@ -152,15 +152,12 @@ namespace DBUtility.WEBEditionName
                     fromsql[IntConstants.GetInt(220636)] = UserId;
                     fromsql[IntConstants.GetInt(220640)] = StringTable.GetString(421379);
                     fromsql[IntConstants.GetInt(220644)] = where;
-                    dtbret = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(fromsql),
+                    dtbret = string.Format(string.Concat(fromsql),
                         ObjectArrayFactory.CreateArray(IntConstants.GetInt(220648)));
                 }
             }
 
-            return Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(
-                    SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), dtbret)),
-                IntConstants.GetInt(220652));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), dtbret).Tables[IntConstants.GetInt(220652)];
         }
 
         #endregion
@@ -175,14 +172,11 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override DataTable GetWLTCopyRightsList(string where, string DBName)
         {
-            StringBuilder sbldr = MapleForge.Create();
-            Marker068.AppendText(sbldr, StringFormatter.BuildSelectSql(StringTable.GetString(439239), where,
+            StringBuilder sbldr = new StringBuilder();
+            sbldr.Append(string.Concat(StringTable.GetString(439239), where,
                 StringTable.GetString(439829)));
-            return Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(
-                    SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
-                        InstanceHolder0132.ToStringValue(sbldr))),
-                IntConstants.GetInt(220696));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
+                        sbldr.ToString()).Tables[IntConstants.GetInt(220696)];
         }
 
         #endregion
@@ -202,8 +196,8 @@ namespace DBUtility.WEBEditionName
             _LoginID = EscapeSqlLiteral(_LoginID);
             FromID = EscapeSqlLiteral(FromID);
 
-            StringBuilder sbldr = MapleForge.Create();
-            Marker068.AppendText(sbldr, StringFormatter.BuildSelectSql(StringTable.GetString(439860), _LoginID,
+            StringBuilder sbldr = new StringBuilder();
+            sbldr.Append(string.Concat(StringTable.GetString(439860), _LoginID,
                 StringTable.GetString(189262)));
             StringBuilder sbldr1 = sbldr;
             string[] fromsql = StringArrayFactory.CreateArray(IntConstants.GetInt(220700));
@@ -212,9 +206,9 @@ namespace DBUtility.WEBEditionName
             fromsql[IntConstants.GetInt(220712)] = StringTable.GetString(440253);
             fromsql[IntConstants.GetInt(220716)] = FromID;
             fromsql[IntConstants.GetInt(220720)] = StringTable.GetString(1928);
-            Marker068.AppendText(sbldr1, InstanceHolder0523.JoinStrings(fromsql));
+            sbldr1.Append(string.Concat(fromsql));
             return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName),
-                InstanceHolder0132.ToStringValue(sbldr));
+                sbldr.ToString());
         }
 
         #endregion

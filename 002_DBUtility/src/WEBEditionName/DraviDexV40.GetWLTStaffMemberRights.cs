@@ -20,9 +20,9 @@ namespace DBUtility.WEBEditionName
             string duty = Helpers.StringTable.GetString(14143);
             string staff = "";
             string restrict = string.Empty;
-            if ((Helpers.SelfHolder037.ToBoolean(ParId) ? 1 : 0) == Helpers.IntConstants.GetInt(220084))
+            if ((string.IsNullOrEmpty(ParId) ? 1 : 0) == Helpers.IntConstants.GetInt(220084))
             {
-                restrict = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(433698), EscapeSqlLiteral(ParId), Helpers.StringTable.GetString(1928));
+                restrict = string.Concat(Helpers.StringTable.GetString(433698), EscapeSqlLiteral(ParId), Helpers.StringTable.GetString(1928));
             }
             else
             {
@@ -30,7 +30,7 @@ namespace DBUtility.WEBEditionName
             }
             // This check runs after the ParId check on purpose: its result overwrites restrict, so
             // swapping the two blocks would let the parent filter win over the search.
-            if ((Helpers.SelfHolder037.ToBoolean(search) ? 1 : 0) == Helpers.IntConstants.GetInt(220088))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == Helpers.IntConstants.GetInt(220088))
             {
                 string[] sqlArr = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(220092));
                 sqlArr[Helpers.IntConstants.GetInt(220096)] = Helpers.StringTable.GetString(420871);
@@ -42,7 +42,7 @@ namespace DBUtility.WEBEditionName
                 sqlArr[Helpers.IntConstants.GetInt(220112)] = Helpers.StringTable.GetString(420969);
                 // When a search term is given, this filter replaces the parent-node filter built
                 // above, so a search is not limited by ParId.
-                restrict = Helpers.InstanceHolder0523.JoinStrings(sqlArr);
+                restrict = string.Concat(sqlArr);
             }
             sqlcontent = Helpers.StringTable.GetString(421006);
             emp = Helpers.StringTable.GetString(421027);
@@ -53,7 +53,7 @@ namespace DBUtility.WEBEditionName
 
             // The administrator path skips the role lookup entirely and so never runs the extra
             // scalar query.
-            if (Helpers.InternalHolder122.IsEqual(UserId, Helpers.StringTable.GetString(139170)))
+            if (string.Equals(UserId, Helpers.StringTable.GetString(139170)))
             {
                 // Each query is built as an ordered array of fragments that are joined with no
                 // separator; the slot order is the SQL order, so fragments can only be moved
@@ -80,18 +80,18 @@ namespace DBUtility.WEBEditionName
                 // staff is placed both near the start and at the end of the query, so a change to
                 // it affects both places.
                 retStrArrs[Helpers.IntConstants.GetInt(220180)] = staff;
-                sql3 = Helpers.InstanceHolder0523.JoinStrings(retStrArrs);
+                sql3 = string.Concat(retStrArrs);
             }
             else
             {
-                string sqlGetZhiWei = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(434038), EscapeSqlLiteral(UserId), Helpers.StringTable.GetString(421548));
+                string sqlGetZhiWei = string.Concat(Helpers.StringTable.GetString(434038), EscapeSqlLiteral(UserId), Helpers.StringTable.GetString(421548));
 
                 // The role lookup decides which of the three query shapes is used; a value
                 // matching neither known entry falls through to the last branch.
                 string tableName = Helpers.DuskyOutpost.ExecuteScalarString(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlGetZhiWei, Helpers.IntConstants.GetInt(220184));
                 // This branch and the next one put no user id into the query, so for these roles
                 // the list depends only on restrict, not on who is asking.
-                if (Helpers.InternalHolder122.IsEqual(tableName, Helpers.StringTable.GetString(71442)))
+                if (string.Equals(tableName, Helpers.StringTable.GetString(71442)))
                 {
                     string[] retStrArrs = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(220188));
                     retStrArrs[Helpers.IntConstants.GetInt(220192)] = Helpers.StringTable.GetString(433807);
@@ -106,9 +106,9 @@ namespace DBUtility.WEBEditionName
                     retStrArrs[Helpers.IntConstants.GetInt(220228)] = restrict;
                     retStrArrs[Helpers.IntConstants.GetInt(220232)] = Helpers.StringTable.GetString(421426);
                     retStrArrs[Helpers.IntConstants.GetInt(220236)] = staff;
-                    sql3 = Helpers.InstanceHolder0523.JoinStrings(retStrArrs);
+                    sql3 = string.Concat(retStrArrs);
                 }
-                else if (Helpers.InternalHolder122.IsEqual(tableName, Helpers.StringTable.GetString(70850)))
+                else if (string.Equals(tableName, Helpers.StringTable.GetString(70850)))
                 {
                     string[] retStrArrs = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(220240));
                     retStrArrs[Helpers.IntConstants.GetInt(220244)] = Helpers.StringTable.GetString(433807);
@@ -123,7 +123,7 @@ namespace DBUtility.WEBEditionName
                     retStrArrs[Helpers.IntConstants.GetInt(220280)] = restrict;
                     retStrArrs[Helpers.IntConstants.GetInt(220284)] = Helpers.StringTable.GetString(421426);
                     retStrArrs[Helpers.IntConstants.GetInt(220288)] = staff;
-                    sql3 = Helpers.InstanceHolder0523.JoinStrings(retStrArrs);
+                    sql3 = string.Concat(retStrArrs);
                 }
                 else
                 {
@@ -146,12 +146,12 @@ namespace DBUtility.WEBEditionName
                     retStrArrs[Helpers.IntConstants.GetInt(220348)] = restrict;
                     retStrArrs[Helpers.IntConstants.GetInt(220352)] = Helpers.StringTable.GetString(421426);
                     retStrArrs[Helpers.IntConstants.GetInt(220356)] = staff;
-                    sql3 = Helpers.InstanceHolder0523.JoinStrings(retStrArrs);
+                    sql3 = string.Concat(retStrArrs);
                 }
             }
             // Only the first table of the result set is returned; any further result sets the
             // query produces are dropped.
-            return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sql3)), Helpers.IntConstants.GetInt(220360));
+            return Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sql3).Tables[Helpers.IntConstants.GetInt(220360)];
         }
 
         private static string EscapeSqlLiteral(string value)

@@ -16,16 +16,16 @@ namespace DBUtility.WEBEditionName
             string searchText = search == null ? null : search.Replace("'", "''");
             string userIdText = UserId == null ? null : UserId.Replace("'", "''");
             string parIdText = ParId == null ? null : ParId.Replace("'", "''");
-            if (!StaticHolder079.IsEqual(ParId, ""))
+            if (!string.Equals(ParId, ""))
             {
-                strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(422215), parIdText, StringTable.GetString(1928));
+                strWhere = string.Concat(StringTable.GetString(422215), parIdText, StringTable.GetString(1928));
             }
-            if (InternalHolder122.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
                 strWhere = StringTable.GetString(422244);
             }
 
-            if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == IntConstants.GetInt(219176))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntConstants.GetInt(219176))
             {
                 string[] Instring = StringArrayFactory.CreateArray(IntConstants.GetInt(219180));
                 Instring[IntConstants.GetInt(219184)] = StringTable.GetString(422281);
@@ -33,13 +33,13 @@ namespace DBUtility.WEBEditionName
                 Instring[IntConstants.GetInt(219192)] = StringTable.GetString(422330);
                 Instring[IntConstants.GetInt(219196)] = searchText;
                 Instring[IntConstants.GetInt(219200)] = StringTable.GetString(422379);
-                strWhere = InstanceHolder0523.JoinStrings(Instring);
+                strWhere = string.Concat(Instring);
             }
             string strField = StringTable.GetString(422416);
             string strFrom = StringTable.GetString(422437);
             string strWTCompanies = StringTable.GetString(421046);
             string strwhere = StringTable.GetString(229441);
-            if (InternalHolder122.IsEqual(UserId, StringTable.GetString(139170)))
+            if (string.Equals(UserId, StringTable.GetString(139170)))
             {
                 string[] cmd = StringArrayFactory.CreateArray(IntConstants.GetInt(219204));
                 cmd[IntConstants.GetInt(219208)] = StringTable.GetString(422456);
@@ -60,13 +60,13 @@ namespace DBUtility.WEBEditionName
                 cmd[IntConstants.GetInt(219268)] = strWhere;
                 cmd[IntConstants.GetInt(219272)] = StringTable.GetString(421426);
                 cmd[IntConstants.GetInt(219276)] = strwhere;
-                sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(cmd), ObjectArrayFactory.CreateArray(IntConstants.GetInt(219280)));
+                sql = string.Format(string.Concat(cmd), ObjectArrayFactory.CreateArray(IntConstants.GetInt(219280)));
             }
             else
             {
-                string strWhere1 = StringFormatter.BuildSelectSql(StringTable.GetString(422756), userIdText, StringTable.GetString(421548));
+                string strWhere1 = string.Concat(StringTable.GetString(422756), userIdText, StringTable.GetString(421548));
                 string strFrom1 = DuskyOutpost.GetScalar(InstanceHolder1363.GetDbHelper(DBName), strWhere1, IntConstants.GetInt(219284));
-                if (InternalHolder122.IsEqual(strFrom1, StringTable.GetString(71442)))
+                if (string.Equals(strFrom1, StringTable.GetString(71442)))
                 {
                     string[] dte = StringArrayFactory.CreateArray(IntConstants.GetInt(219288));
                     dte[IntConstants.GetInt(219292)] = StringTable.GetString(422857);
@@ -83,9 +83,9 @@ namespace DBUtility.WEBEditionName
                     dte[IntConstants.GetInt(219336)] = strWhere;
                     dte[IntConstants.GetInt(219340)] = StringTable.GetString(421426);
                     dte[IntConstants.GetInt(219344)] = strwhere;
-                    sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(dte), ObjectArrayFactory.CreateArray(IntConstants.GetInt(219348)));
+                    sql = string.Format(string.Concat(dte), ObjectArrayFactory.CreateArray(IntConstants.GetInt(219348)));
                 }
-                else if (InternalHolder122.IsEqual(strFrom1, StringTable.GetString(70850)))
+                else if (string.Equals(strFrom1, StringTable.GetString(70850)))
                 {
                     string[] dug = StringArrayFactory.CreateArray(IntConstants.GetInt(219352));
                     dug[IntConstants.GetInt(219356)] = StringTable.GetString(422857);
@@ -102,7 +102,7 @@ namespace DBUtility.WEBEditionName
                     dug[IntConstants.GetInt(219400)] = strWhere;
                     dug[IntConstants.GetInt(219404)] = StringTable.GetString(421426);
                     dug[IntConstants.GetInt(219408)] = strwhere;
-                    sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(dug), ObjectArrayFactory.CreateArray(IntConstants.GetInt(219412)));
+                    sql = string.Format(string.Concat(dug), ObjectArrayFactory.CreateArray(IntConstants.GetInt(219412)));
                 }
                 else
                 {
@@ -125,10 +125,10 @@ namespace DBUtility.WEBEditionName
                     dvf[IntConstants.GetInt(219480)] = strWhere;
                     dvf[IntConstants.GetInt(219484)] = StringTable.GetString(421426);
                     dvf[IntConstants.GetInt(219488)] = strwhere;
-                    sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(dvf), ObjectArrayFactory.CreateArray(IntConstants.GetInt(219492)));
+                    sql = string.Format(string.Concat(dvf), ObjectArrayFactory.CreateArray(IntConstants.GetInt(219492)));
                 }
             }
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(219496));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(219496)];
         }
     }
 }

@@ -29,7 +29,7 @@ namespace DBUtility.WEBEditionName
             int txcount = IntConstants.GetInt(226876);
             //考勤类型
             string kqms = SingletonHolder70.GetCyclePeriod(this, DBName);
-            if (InternalHolder122.IsEqual(kqms, StringTable.GetString(70850)))
+            if (string.Equals(kqms, StringTable.GetString(70850)))
             {
             }
             else
@@ -39,12 +39,12 @@ namespace DBUtility.WEBEditionName
                 string years;
 
                 //月份(周期)
-                DateTime dtyms = SingletonHolder0636.GetNow();
+                DateTime dtyms = DateTime.Now;
                 m = SingletonSentinel141.FormatDate(ref dtyms, StringTable.GetString(614739));
-                string n = InstanceHolder0132.ToStringValue(m);
+                string n = m.ToString();
                 char[] c = CharArrayFactory.CreateCharArray(IntConstants.GetInt(226880));
                 c[IntConstants.GetInt(226884)] = (char)IntConstants.GetInt(226888);
-                string[] sn = SingletonHolder0142.Split(n, c);
+                string[] sn = n.Split(c);
                 day = SingletonHolder1065.ParseInt(sn[IntConstants.GetInt(226892)]);
                 years = sn[IntConstants.GetInt(226896)];
 
@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
                             att[IntConstants.GetInt(226920)] = years;
                             att[IntConstants.GetInt(226924)] = StringTable.GetString(614754);
                             att[IntConstants.GetInt(226928)] = SingletonHolder0116.ToStringFromRef(ref i);
-                            tid = InstanceHolder0523.JoinStrings(att);
+                            tid = string.Concat(att);
                         }
                         else
                         {
@@ -73,7 +73,7 @@ namespace DBUtility.WEBEditionName
                             cc[IntConstants.GetInt(226944)] = years;
                             cc[IntConstants.GetInt(226948)] = StringTable.GetString(6467);
                             cc[IntConstants.GetInt(226952)] = SingletonHolder0116.ToStringFromRef(ref i);
-                            tid = InstanceHolder0523.JoinStrings(cc);
+                            tid = string.Concat(cc);
                         }
 
                         string sql = InstanceHolder135.BuildQuery(this, tid);
@@ -117,11 +117,11 @@ namespace DBUtility.WEBEditionName
         public override bool ifdate(string weeks, string DBName)
         {
             bool isdate = IntConstants.GetInt(226980) != 0;
-            string sql = StringFormatter.BuildSelectSql(StringTable.GetString(614759), EscapeSql(weeks), StringTable.GetString(614901));
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(226984));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(226988))
+            string sql = string.Concat(StringTable.GetString(614759), EscapeSql(weeks), StringTable.GetString(614901));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(226984)];
+            if (dt.Rows.Count > IntConstants.GetInt(226988))
             {
-                if (InternalHolder122.IsEqual(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(226992)), IntConstants.GetInt(226996))), StringTable.GetString(70850)))
+                if (string.Equals(SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(226992)], IntConstants.GetInt(226996)).ToString(), StringTable.GetString(70850)))
                 {
                     isdate = IntConstants.GetInt(227000) != 0;
                 }
@@ -143,10 +143,10 @@ namespace DBUtility.WEBEditionName
         {
             bool isdate = IntConstants.GetInt(227008) != 0;
             string sql = StringTable.GetString(614934);
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(227012));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(227016))
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(227012)];
+            if (dt.Rows.Count > IntConstants.GetInt(227016))
             {
-                if (InstanceHolder147.Matches(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(227020)), IntConstants.GetInt(227024))), weeks))
+                if (InstanceHolder147.Matches(SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(227020)], IntConstants.GetInt(227024)).ToString(), weeks))
                 {
                     isdate = IntConstants.GetInt(227028) != 0;
                 }
@@ -187,10 +187,10 @@ namespace DBUtility.WEBEditionName
         {
             string kqms = StringTable.GetString(70850);
             string sql = StringTable.GetString(615072);
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(227068));
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(227072))
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql.ToString()).Tables[IntConstants.GetInt(227068)];
+            if (dt.Rows.Count > IntConstants.GetInt(227072))
             {
-                kqms = InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(227076)), IntConstants.GetInt(227080)));
+                kqms = SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(227076)], IntConstants.GetInt(227080)).ToString();
             }
             return kqms;
         }
@@ -210,34 +210,34 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetAttendanceList(string starttime, string endtime, string employee, string zt, string rg, int pagesize, int page, ref int count, string cusname, string DBName)
         {
             string sql = string.Empty;
-            if ((SelfHolder037.ToBoolean(starttime) ? IntConstants.GetInt(227088) : ((SelfHolder037.ToBoolean(endtime) ? 1 : 0) == IntConstants.GetInt(227084) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(starttime) ? IntConstants.GetInt(227088) : ((string.IsNullOrEmpty(endtime) ? 1 : 0) == IntConstants.GetInt(227084) ? 1 : 0)) != 0)
             {
                 string[] cc = StringArrayFactory.CreateStringArray(IntConstants.GetInt(227092));
                 cc[IntConstants.GetInt(227096)] = sql;
                 cc[IntConstants.GetInt(227100)] = StringTable.GetString(615171);
-                cc[IntConstants.GetInt(227104)] = InstanceHolder0132.ToStringValue(EscapeSql(starttime));
+                cc[IntConstants.GetInt(227104)] = EscapeSql(starttime).ToString();
                 cc[IntConstants.GetInt(227108)] = StringTable.GetString(237335);
-                cc[IntConstants.GetInt(227112)] = InstanceHolder0132.ToStringValue(EscapeSql(endtime));
+                cc[IntConstants.GetInt(227112)] = EscapeSql(endtime).ToString();
                 cc[IntConstants.GetInt(227116)] = StringTable.GetString(7386);
-                sql = InstanceHolder0523.JoinStrings(cc);
+                sql = string.Concat(cc);
             }
-            if ((SelfHolder037.ToBoolean(employee) ? 1 : 0) == IntConstants.GetInt(227120))
+            if ((string.IsNullOrEmpty(employee) ? 1 : 0) == IntConstants.GetInt(227120))
             {
                 sql = SingletonHolder28.AppendCondition(sql, StringTable.GetString(615274), EscapeSql(employee), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(zt) ? 1 : 0) == IntConstants.GetInt(227124))
+            if ((string.IsNullOrEmpty(zt) ? 1 : 0) == IntConstants.GetInt(227124))
             {
                 sql = SingletonHolder28.AppendCondition(sql, StringTable.GetString(2920642), EscapeSql(zt), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(cusname) ? 1 : 0) == IntConstants.GetInt(227128))
+            if ((string.IsNullOrEmpty(cusname) ? 1 : 0) == IntConstants.GetInt(227128))
             {
                 sql = SingletonHolder28.AppendCondition(sql, StringTable.GetString(519046), EscapeSql(cusname), StringTable.GetString(47756));
             }
 
-            string strSql = StringFormatter.BuildSelectSql(StringTable.GetString(629590), sql, StringTable.GetString(3568505));
+            string strSql = string.Concat(StringTable.GetString(629590), sql, StringTable.GetString(3568505));
             //读取数据
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql)), IntConstants.GetInt(227132));
-            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql).Tables[IntConstants.GetInt(227132)];
+            count = dt.Rows.Count;
             string[] s = StringArrayFactory.CreateStringArray(IntConstants.GetInt(227136));
             s[IntConstants.GetInt(227140)] = StringTable.GetString(3568675);
             s[IntConstants.GetInt(227144)] = sql;
@@ -247,8 +247,8 @@ namespace DBUtility.WEBEditionName
             s[IntConstants.GetInt(227160)] = StringTable.GetString(514326);
             ki = page + pagesize;
             s[IntConstants.GetInt(227164)] = SingletonHolder0116.ToStringFromRef(ref ki);
-            string sqlString = InstanceHolder0523.JoinStrings(s);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlString)), IntConstants.GetInt(227168));
+            string sqlString = string.Concat(s);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlString).Tables[IntConstants.GetInt(227168)];
         }
         #endregion
 

@@ -21,7 +21,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetImageByCusDETAIL(string BTYPEID, string choosetype, string DbName)
         {
             string StrDate = "";
-            if (Lookups.StringEquality.IsEqual(choosetype, "originalimage"))
+            if (string.Equals(choosetype, "originalimage"))
             {
 
                 StrDate = "OriginalImageUrl";
@@ -36,8 +36,8 @@ namespace DBUtility.WEBEditionName
             parameterValues[Lookups.IntLookup.GetInt(237308)] = Lookups.LiteralStrings.GetString(810267);
             parameterValues[Lookups.IntLookup.GetInt(237312)] = EscapeSqlValue(BTYPEID);//客户ID
             parameterValues[Lookups.IntLookup.GetInt(237316)] = Lookups.LiteralStrings.GetString(811612);
-            string sqlImage = Lookups.StringJoiner.JoinStrings(parameterValues);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sqlImage)), Lookups.IntLookup.GetInt(237320));
+            string sqlImage = string.Concat(parameterValues);
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sqlImage).Tables[Lookups.IntLookup.GetInt(237320)];
 
         }
 
@@ -49,7 +49,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetImageByEmpDetail(string ETYPEID, string choosetype, string DbName)
         {
             string StrDate = "";
-            if (Lookups.StringEquality.IsEqual(choosetype, "originalimage"))
+            if (string.Equals(choosetype, "originalimage"))
             {
 
                 StrDate = "OriginalImageUrl";
@@ -64,8 +64,8 @@ namespace DBUtility.WEBEditionName
             parameterValues[Lookups.IntLookup.GetInt(237336)] = Lookups.LiteralStrings.GetString(811056);
             parameterValues[Lookups.IntLookup.GetInt(237340)] = EscapeSqlValue(ETYPEID);//员工ID
             parameterValues[Lookups.IntLookup.GetInt(237344)] = Lookups.LiteralStrings.GetString(811612);
-            string sqlImage = Lookups.StringJoiner.JoinStrings(parameterValues);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sqlImage)), Lookups.IntLookup.GetInt(237348));
+            string sqlImage = string.Concat(parameterValues);
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sqlImage).Tables[Lookups.IntLookup.GetInt(237348)];
 
 
         }
@@ -80,7 +80,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetImageByTypeDetail(string TYPEID, string choosetype, string DbName)
         {
             string StrDate = "";
-            if (Lookups.StringEquality.IsEqual(choosetype, "originalimage"))
+            if (string.Equals(choosetype, "originalimage"))
             {
 
                 StrDate = "OriginalImageUrl";
@@ -95,8 +95,8 @@ namespace DBUtility.WEBEditionName
             parameterValues[Lookups.IntLookup.GetInt(237364)] = Lookups.LiteralStrings.GetString(811685);
             parameterValues[Lookups.IntLookup.GetInt(237368)] = EscapeSqlValue(TYPEID);//产品ID
             parameterValues[Lookups.IntLookup.GetInt(237372)] = Lookups.LiteralStrings.GetString(812253);
-            string sqlImage = Lookups.StringJoiner.JoinStrings(parameterValues);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sqlImage)), Lookups.IntLookup.GetInt(237376));
+            string sqlImage = string.Concat(parameterValues);
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sqlImage).Tables[Lookups.IntLookup.GetInt(237376)];
 
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetImageByDateDetail(string Date, string choosetype, string DbName)
         {
             string StrDate = "";
-            if (Lookups.StringEquality.IsEqual(choosetype, "originalimage"))
+            if (string.Equals(choosetype, "originalimage"))
             {
                 StrDate = "OriginalImageUrl";
             }
@@ -123,8 +123,8 @@ namespace DBUtility.WEBEditionName
             parameterValues[Lookups.IntLookup.GetInt(237392)] = Lookups.LiteralStrings.GetString(812324);
             parameterValues[Lookups.IntLookup.GetInt(237396)] = EscapeSqlValue(Date);//时间查询
             parameterValues[Lookups.IntLookup.GetInt(237400)] = Lookups.LiteralStrings.GetString(812918);
-            string sqlImage = Lookups.StringJoiner.JoinStrings(parameterValues);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sqlImage)), Lookups.IntLookup.GetInt(237404));
+            string sqlImage = string.Concat(parameterValues);
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sqlImage).Tables[Lookups.IntLookup.GetInt(237404)];
 
         }
 
@@ -139,10 +139,10 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetPhotoDetailDataUrl(string id, string dateType, string pagetype, string DbName)
         {
             string sql = string.Empty;
-            if (Lookups.StringEquality.IsEqual(pagetype, "ImgItemDetail"))
+            if (string.Equals(pagetype, "ImgItemDetail"))
             {
                 string StrDate = "";
-                if (Lookups.StringEquality.IsEqual(dateType, "originalimage"))
+                if (string.Equals(dateType, "originalimage"))
                 {
 
                     StrDate = "OriginalImageUrl";
@@ -157,12 +157,12 @@ namespace DBUtility.WEBEditionName
                 parameterValues[Lookups.IntLookup.GetInt(237420)] = Lookups.LiteralStrings.GetString(813150);
                 parameterValues[Lookups.IntLookup.GetInt(237424)] = EscapeSqlValue(id);
                 parameterValues[Lookups.IntLookup.GetInt(237428)] = Lookups.LiteralStrings.GetString(803766);
-                sql = Lookups.StringJoiner.JoinStrings(parameterValues);
+                sql = string.Concat(parameterValues);
             }
-            else if (Lookups.StringEquality.IsEqual(pagetype, "Import"))
+            else if (string.Equals(pagetype, "Import"))
             {
                 string StrDate = "";
-                if (Lookups.StringEquality.IsEqual(dateType, "originalimage"))
+                if (string.Equals(dateType, "originalimage"))
                 {
 
                     StrDate = "OriginalImageUrl";
@@ -177,12 +177,12 @@ namespace DBUtility.WEBEditionName
                 parameterValues[Lookups.IntLookup.GetInt(237444)] = Lookups.LiteralStrings.GetString(813871);
                 parameterValues[Lookups.IntLookup.GetInt(237448)] = EscapeSqlValue(id);
                 parameterValues[Lookups.IntLookup.GetInt(237452)] = Lookups.LiteralStrings.GetString(806524);
-                sql = Lookups.StringJoiner.JoinStrings(parameterValues);
+                sql = string.Concat(parameterValues);
             }
-            else if (Lookups.StringEquality.IsEqual(pagetype, "Export"))
+            else if (string.Equals(pagetype, "Export"))
             {
                 string StrDate = "";
-                if (Lookups.StringEquality.IsEqual(dateType, "originalimage"))
+                if (string.Equals(dateType, "originalimage"))
                 {
 
                     StrDate = "OriginalImageUrl";
@@ -197,12 +197,12 @@ namespace DBUtility.WEBEditionName
                 parameterValues[Lookups.IntLookup.GetInt(237468)] = Lookups.LiteralStrings.GetString(814470);
                 parameterValues[Lookups.IntLookup.GetInt(237472)] = EscapeSqlValue(id);
                 parameterValues[Lookups.IntLookup.GetInt(237476)] = Lookups.LiteralStrings.GetString(807753);
-                sql = Lookups.StringJoiner.JoinStrings(parameterValues);
+                sql = string.Concat(parameterValues);
             }
-            else if (Lookups.StringEquality.IsEqual(pagetype, "check"))
+            else if (string.Equals(pagetype, "check"))
             {
                 string StrDate = "";
-                if (Lookups.StringEquality.IsEqual(dateType, "originalimage"))
+                if (string.Equals(dateType, "originalimage"))
                 {
 
                     StrDate = "OriginalImageUrl";
@@ -217,10 +217,10 @@ namespace DBUtility.WEBEditionName
                 parameterValues[Lookups.IntLookup.GetInt(237492)] = Lookups.LiteralStrings.GetString(815079);
                 parameterValues[Lookups.IntLookup.GetInt(237496)] = EscapeSqlValue(id);
                 parameterValues[Lookups.IntLookup.GetInt(237500)] = Lookups.LiteralStrings.GetString(809431);
-                sql = Lookups.StringJoiner.JoinStrings(parameterValues);
+                sql = string.Concat(parameterValues);
             }
 
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql)), Lookups.IntLookup.GetInt(237504));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql).Tables[Lookups.IntLookup.GetInt(237504)];
         }
 
 
@@ -232,7 +232,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable RefreshImage(string DbName)
         {
             string sql = " Exec spCMIRefreshImage";
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql)), Lookups.IntLookup.GetInt(237508));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql).Tables[Lookups.IntLookup.GetInt(237508)];
 
         }
         #endregion
@@ -243,11 +243,11 @@ namespace DBUtility.WEBEditionName
         public override int DeleteImage(string typeid, string num, string DbName)
         {
             string strWhere = String.Empty;
-            if ((Lookups.StringChecker.Check(num) ? 1 : 0) == Lookups.IntLookup.GetInt(237512))
+            if ((string.IsNullOrEmpty(num) ? 1 : 0) == Lookups.IntLookup.GetInt(237512))
                 strWhere = Lookups.ConditionBuilder.Build("NUM='", EscapeSqlValue(num), "'");
-            if ((Lookups.StringChecker.Check(typeid) ? 1 : 0) == Lookups.IntLookup.GetInt(237516))
+            if ((string.IsNullOrEmpty(typeid) ? 1 : 0) == Lookups.IntLookup.GetInt(237516))
                 strWhere = Lookups.FilterAppender.AppendCondition(strWhere, " AND TYPEID='", EscapeSqlValue(typeid), "'");
-            string sql = Lookups.StringAppender.Append("delete ImgList WHERE  ", strWhere);
+            string sql = string.Concat("delete ImgList WHERE  ", strWhere);
             return Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.GetDbHelper(DbName), sql);
         }
         #endregion
@@ -262,10 +262,10 @@ namespace DBUtility.WEBEditionName
         {
             string sql = "SELECT top 1 [NUM] FROM [SYSPARA]";
 
-            DataTable dt = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql)), Lookups.IntLookup.GetInt(237520));
-            if ((dt == null ? Lookups.IntLookup.GetInt(237528) : (Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(dt)) > Lookups.IntLookup.GetInt(237524) ? 1 : 0)) != 0)
+            DataTable dt = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql).Tables[Lookups.IntLookup.GetInt(237520)];
+            if ((dt == null ? Lookups.IntLookup.GetInt(237528) : (dt.Rows.Count > Lookups.IntLookup.GetInt(237524) ? 1 : 0)) != 0)
             {
-                if (Lookups.StringEquality.IsEqual(Lookups.BuilderText.ToStringValue(Lookups.DataRowReader.GetColumnValue(Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(dt), Lookups.IntLookup.GetInt(237532)), Lookups.LiteralStrings.GetString(816289))), Lookups.LiteralStrings.GetString(253293)))
+                if (string.Equals(Lookups.ColumnSelector.GetRow(dt.Rows, Lookups.IntLookup.GetInt(237532))[Lookups.LiteralStrings.GetString(816289)].ToString(), Lookups.LiteralStrings.GetString(253293)))
                     return Lookups.IntLookup.GetInt(237536) != 0;
                 else
                     return Lookups.IntLookup.GetInt(237540) != 0;

@@ -15,9 +15,9 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override bool ImportPeriodPromotionData(string billCode, string staDate, string endDate1, string btypeids, string LoginId, string DBName)
         {
-            string sql = DefaultHolder44.Invoke(StringTable.GetString(3575078), EscapeSqlValue(endDate1), EscapeSqlValue(staDate));
+            string sql = string.Format(StringTable.GetString(3575078), EscapeSqlValue(endDate1), EscapeSqlValue(staDate));
             //取出周期性的数据
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(229552));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(229552)];
             string sqlInsert = string.Empty;
             string startTime = string.Empty;//开始日期
             string endTime = string.Empty;//结束日期
@@ -25,37 +25,37 @@ namespace DBUtility.WEBEditionName
             string newId = string.Empty;
             string title = string.Empty;
 
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(229556))
+            if (dt.Rows.Count > IntConstants.GetInt(229556))
             {
-                for (int i = IntConstants.GetInt(229560); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)); i += IntConstants.GetInt(229680))
+                for (int i = IntConstants.GetInt(229560); i < dt.Rows.Count; i += IntConstants.GetInt(229680))
                 {
                     billCode = Holder117.Invoke(this, DBName);
                     newId = CoralBeacon.Invoke(this);
-                    var row = RowAccessor.GetRow(GraniteHaven.GetRows(dt), i);
+                    var row = dt.Rows[i];
 
                     //开始时间
-                    DateTime date = VelvetVault.ToDateTime(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(691784))));
+                    DateTime date = VelvetVault.ToDateTime(row[StringTable.GetString(691784)].ToString());
                     startTime = SingletonSentinel141.FormatDate(ref date, StringTable.GetString(29762));
                     //结束时间
-                    date = VelvetVault.ToDateTime(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(691803))));
+                    date = VelvetVault.ToDateTime(row[StringTable.GetString(691803)].ToString());
                     endTime = SingletonSentinel141.FormatDate(ref date, StringTable.GetString(29762));
                     remarks = StringTable.GetString(691818);
 
                     string titleFormat = StringTable.GetString(691859);
-                    string titleName = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(229574)));
-                    date = VelvetVault.ToDateTime(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(691864))));
-                    title = StringFormatter.BuildSelectSql(titleFormat, titleName, SingletonSentinel141.FormatDate(ref date, StringTable.GetString(27814)));
+                    string titleName = row[StringTable.GetString(229574)].ToString();
+                    date = VelvetVault.ToDateTime(row[StringTable.GetString(691864)].ToString());
+                    title = string.Concat(titleFormat, titleName, SingletonSentinel141.FormatDate(ref date, StringTable.GetString(27814)));
 
                     string sqlFormat = StringTable.GetString(2214252);
                     object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(229564));
                     args[IntConstants.GetInt(229568)] = newId;
                     char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(229576));
                     separators[IntConstants.GetInt(229580)] = (char)IntConstants.GetInt(229584);
-                    args[IntConstants.GetInt(229572)] = SingletonHolder0142.Split(billCode, separators)[IntConstants.GetInt(229588)];
+                    args[IntConstants.GetInt(229572)] = billCode.Split(separators)[IntConstants.GetInt(229588)];
                     args[IntConstants.GetInt(229592)] = EscapeSqlValue(title);
                     args[IntConstants.GetInt(229596)] = EscapeSqlValue(LoginId);
                     int createIndex = IntConstants.GetInt(229600);
-                    DateTime now = SingletonHolder0636.GetNow();
+                    DateTime now = DateTime.Now;
                     args[createIndex] = InstanceHolder1442.Replace(InstanceHolder1172.ToText(ref now), StringTable.GetString(2186), StringTable.GetString(6467));
                     args[IntConstants.GetInt(229604)] = startTime;
                     args[IntConstants.GetInt(229608)] = endTime;
@@ -65,8 +65,8 @@ namespace DBUtility.WEBEditionName
                     args[IntConstants.GetInt(229628)] = StringTable.GetString(693338);
                     args[IntConstants.GetInt(229632)] = IntConstants.GetInt(229636);
                     args[IntConstants.GetInt(229640)] = StringTable.GetString(693355);
-                    args[IntConstants.GetInt(229644)] = SingletonHolder0636.GetNow();
-                    sqlInsert = SingletonSentinel039.BuildSql(sqlFormat, args);
+                    args[IntConstants.GetInt(229644)] = DateTime.Now;
+                    sqlInsert = string.Format(sqlFormat, args);
 
                     string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(229648));
                     parts[IntConstants.GetInt(229652)] = sqlInsert;
@@ -74,17 +74,17 @@ namespace DBUtility.WEBEditionName
                     parts[IntConstants.GetInt(229660)] = newId;
                     parts[IntConstants.GetInt(229664)] = StringTable.GetString(190214);
                     int dateIndex = IntConstants.GetInt(229668);
-                    now = SingletonHolder0636.GetNow();
+                    now = DateTime.Now;
                     parts[dateIndex] = SingletonHolder0503.ToText(ref now);
                     parts[IntConstants.GetInt(229672)] = StringTable.GetString(693514);
-                    sqlInsert = InstanceHolder0523.JoinStrings(parts);
+                    sqlInsert = string.Concat(parts);
 
                     int result = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sqlInsert);
-                    string ptypeids = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(9615)));
-                    string includePro = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(693523)));
-                    string incRetrial = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(693548)));
-                    string incOfferPrice = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(693563)));
-                    string incRePay = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(230655)));
+                    string ptypeids = row[StringTable.GetString(9615)].ToString();
+                    string includePro = row[StringTable.GetString(693523)].ToString();
+                    string incRetrial = row[StringTable.GetString(693548)].ToString();
+                    string incOfferPrice = row[StringTable.GetString(693563)].ToString();
+                    string incRePay = row[StringTable.GetString(230655)].ToString();
                     if (result > IntConstants.GetInt(229676))
                     {
                         SingletonHolder1278.Invoke(this, newId, ptypeids, includePro, DBName);
@@ -113,36 +113,36 @@ namespace DBUtility.WEBEditionName
             string temp;
             DateTime now;
             string value;
-            if (!InternalHolder122.IsEqual(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(229692)), IntConstants.GetInt(229696))), ""))
+            if (!string.Equals(SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(229692)], IntConstants.GetInt(229696)).ToString(), ""))
             {
-                value = StringCutter.Cut(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(229700)), IntConstants.GetInt(229704))), IntConstants.GetInt(229708));
+                value = StringCutter.Cut(SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(229700)], IntConstants.GetInt(229704)).ToString(), IntConstants.GetInt(229708));
             }
             else
             {
-                now = SingletonHolder0636.GetNow();
+                now = DateTime.Now;
                 value = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762));
             }
             count = value;
             temp = string.Empty;
 
-            if (StaticHolder079.IsEqual(count, StringTable.GetString(70850)))
+            if (string.Equals(count, StringTable.GetString(70850)))
             {
                 string temp1 = SingletonSentinel100.Cut(count, IntConstants.GetInt(229712), IntConstants.GetInt(229716));
                 int number = SingletonHolder1065.ToInt32(StringCutter.Cut(count, IntConstants.GetInt(229720)));
                 string datePart = temp1;
-                now = SingletonHolder0636.GetNow();
-                if (InternalHolder122.IsEqual(datePart, SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27814))))
+                now = DateTime.Now;
+                if (string.Equals(datePart, SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27814))))
                 {
                     number += IntConstants.GetInt(229724);
                     temp = SingletonHolder0104.Concat(temp1, Holder071.FormatInt(ref number, StringTable.GetString(693578)));
                 }
                 else
                 {
-                    now = SingletonHolder0636.GetNow();
+                    now = DateTime.Now;
                     temp = SingletonHolder0104.Concat(SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27814)), StringTable.GetString(693595));
                 }
             }
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(229728))
+            if (dt.Rows.Count > IntConstants.GetInt(229728))
             {
                 newBillCode = SingletonHolder0104.Concat(StringTable.GetString(693612), temp);
             }
@@ -159,15 +159,15 @@ namespace DBUtility.WEBEditionName
         /// <returns>受影响的行数</returns>
         public int InsertPromotionPtype(string billNumberID, string ptypeid, string price, string DBName)
         {
-            string sql = StringFormatter.BuildSelectSql(StringTable.GetString(693621), ptypeid, StringTable.GetString(1928));
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(229732));
+            string sql = string.Concat(StringTable.GetString(693621), ptypeid, StringTable.GetString(1928));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(229732)];
 
             string remark = string.Empty;
             string barCode = string.Empty;
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(229736))
+            if (dt.Rows.Count > IntConstants.GetInt(229736))
             {
-                remark = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(229740)), StringTable.GetString(104475)));
-                barCode = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(229744)), StringTable.GetString(104523)));
+                remark = dt.Rows[IntConstants.GetInt(229740)][StringTable.GetString(104475)].ToString();
+                barCode = dt.Rows[IntConstants.GetInt(229744)][StringTable.GetString(104523)].ToString();
             }
             //整理促销商品 
             string sqlTemp = StringTable.GetString(742036);
@@ -180,9 +180,9 @@ namespace DBUtility.WEBEditionName
             args[IntConstants.GetInt(229772)] = ptypeid;
             args[IntConstants.GetInt(229776)] = IntConstants.GetInt(229780);
             int dateIndex = IntConstants.GetInt(229784);
-            DateTime now = SingletonHolder0636.GetNow();
+            DateTime now = DateTime.Now;
             args[dateIndex] = SingletonHolder0503.ToText(ref now);
-            string sqlInset = SingletonSentinel039.BuildSql(sqlTemp, args);
+            string sqlInset = string.Format(sqlTemp, args);
             return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sqlInset);
         }
     }

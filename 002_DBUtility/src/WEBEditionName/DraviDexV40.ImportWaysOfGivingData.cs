@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
             string sqlMemPayTemplate = Lookups.LiteralStrings.GetString(736281);
             string InsertDB = staDate;
             string endDate = endDate1;
-            DateTime now = Support.SingletonHolder0636.Invoke();
+            DateTime now = DateTime.Now;
             string sqlMemPay = Lookups.SqlTemplateFormatter.Invoke(sqlMemPayTemplate, EscapeSqlText(InsertDB), EscapeSqlText(endDate), Support.SingletonSentinel141.Invoke(ref now, Lookups.LiteralStrings.GetString(29762)));
             DataTable dtMemPay = QueryFirstTable(DBName, sqlMemPay, 235000);
 
@@ -38,19 +38,19 @@ namespace DBUtility.WEBEditionName
                     args[Lookups.IntLookup.GetInt(235020)] = ReadCell(dtMemPay, i, 740713);
                     args[Lookups.IntLookup.GetInt(235024)] = ReadCell(dtMemPay, i, 229574);
                     args[Lookups.IntLookup.GetInt(235028)] = EscapeSqlText(LoginId);
-                    DateTime sendTime = Support.SingletonHolder0636.Invoke();
+                    DateTime sendTime = DateTime.Now;
                     args[Lookups.IntLookup.GetInt(235032)] = Support.InstanceHolder1442.Invoke(Support.InstanceHolder1172.Invoke(ref sendTime), Lookups.LiteralStrings.GetString(2186), Lookups.LiteralStrings.GetString(6467));
                     args[Lookups.IntLookup.GetInt(235036)] = startTime;
                     args[Lookups.IntLookup.GetInt(235040)] = endTime;
                     char[] separators = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(235048));
                     separators[Lookups.IntLookup.GetInt(235052)] = (char)Lookups.IntLookup.GetInt(235056);
-                    args[Lookups.IntLookup.GetInt(235044)] = Support.StringArrayLength.GetLength(Support.SingletonHolder0142.Invoke(cycle, separators));
+                    args[Lookups.IntLookup.GetInt(235044)] = cycle.Split(separators).Length;
                     args[Lookups.IntLookup.GetInt(235060)] = cycle;
                     args[Lookups.IntLookup.GetInt(235064)] = ReadCell(dtMemPay, i, 740730);
                     args[Lookups.IntLookup.GetInt(235068)] = ReadCell(dtMemPay, i, 740749);
                     args[Lookups.IntLookup.GetInt(235072)] = Lookups.IntLookup.GetInt(235076);
                     args[Lookups.IntLookup.GetInt(235080)] = ReadCell(dtMemPay, i, 229778);
-                    args[Lookups.IntLookup.GetInt(235084)] = Support.SingletonHolder0636.Invoke();
+                    args[Lookups.IntLookup.GetInt(235084)] = DateTime.Now;
                     insertSql = Lookups.QueryFormatter.BuildSql(insertTemplate, args);
 
                     int affected = Lookups.DbExecutor.Invoke(Lookups.ConnectionFactory.GetDbHelper(DBName), insertSql);
@@ -83,29 +83,29 @@ namespace DBUtility.WEBEditionName
             }
             if (cycle.Contains((char)Lookups.IntLookup.GetInt(235112)))
             {
-                PHPEditionModule = Lookups.StringAppender.Invoke(PHPEditionModule, Lookups.LiteralStrings.GetString(740771));
+                PHPEditionModule = string.Concat(PHPEditionModule, Lookups.LiteralStrings.GetString(740771));
             }
             if (cycle.Contains((char)Lookups.IntLookup.GetInt(235116)))
             {
-                PHPEditionModule = Lookups.StringAppender.Invoke(PHPEditionModule, Lookups.LiteralStrings.GetString(740778));
+                PHPEditionModule = string.Concat(PHPEditionModule, Lookups.LiteralStrings.GetString(740778));
             }
             if (cycle.Contains((char)Lookups.IntLookup.GetInt(235120)))
             {
-                PHPEditionModule = Lookups.StringAppender.Invoke(PHPEditionModule, Lookups.LiteralStrings.GetString(740785));
+                PHPEditionModule = string.Concat(PHPEditionModule, Lookups.LiteralStrings.GetString(740785));
             }
             if (cycle.Contains((char)Lookups.IntLookup.GetInt(235124)))
             {
-                PHPEditionModule = Lookups.StringAppender.Invoke(PHPEditionModule, Lookups.LiteralStrings.GetString(740792));
+                PHPEditionModule = string.Concat(PHPEditionModule, Lookups.LiteralStrings.GetString(740792));
             }
             if (cycle.Contains((char)Lookups.IntLookup.GetInt(235128)))
             {
-                PHPEditionModule = Lookups.StringAppender.Invoke(PHPEditionModule, Lookups.LiteralStrings.GetString(740799));
+                PHPEditionModule = string.Concat(PHPEditionModule, Lookups.LiteralStrings.GetString(740799));
             }
             if (cycle.Contains((char)Lookups.IntLookup.GetInt(235132)))
             {
-                PHPEditionModule = Lookups.StringAppender.Invoke(PHPEditionModule, Lookups.LiteralStrings.GetString(740806));
+                PHPEditionModule = string.Concat(PHPEditionModule, Lookups.LiteralStrings.GetString(740806));
             }
-            if (Lookups.StringChecker.ToBoolean(PHPEditionModule) == (Lookups.IntLookup.GetInt(235136) != 0)) PHPEditionModule = Support.StaticHolder087.Invoke(PHPEditionModule, Support.InstanceHolder029.Invoke(PHPEditionModule) - Lookups.IntLookup.GetInt(235140), Lookups.IntLookup.GetInt(235144));
+            if (string.IsNullOrEmpty(PHPEditionModule) == (Lookups.IntLookup.GetInt(235136) != 0)) PHPEditionModule = Support.StaticHolder087.Invoke(PHPEditionModule, Support.InstanceHolder029.Invoke(PHPEditionModule) - Lookups.IntLookup.GetInt(235140), Lookups.IntLookup.GetInt(235144));
             return PHPEditionModule;
         }
         /// <summary>
@@ -145,9 +145,9 @@ namespace DBUtility.WEBEditionName
                     args[Lookups.IntLookup.GetInt(235208)] = ReadCell(dtMemPayDetail, i, 9630);
                     args[Lookups.IntLookup.GetInt(235212)] = GoodsID;
                     args[Lookups.IntLookup.GetInt(235216)] = GoodsIDNo;
-                    args[Lookups.IntLookup.GetInt(235220)] = Support.SingletonHolder0636.Invoke();
+                    args[Lookups.IntLookup.GetInt(235220)] = DateTime.Now;
                     args[Lookups.IntLookup.GetInt(235224)] = "";
-                    Gift = Lookups.StringAppender.Invoke(previousGift, Lookups.QueryFormatter.BuildSql(giftTemplate, args));
+                    Gift = string.Concat(previousGift, Lookups.QueryFormatter.BuildSql(giftTemplate, args));
                 }
             }
             return Lookups.DbExecutor.Invoke(Lookups.ConnectionFactory.GetDbHelper(DBName), Gift);
@@ -155,17 +155,17 @@ namespace DBUtility.WEBEditionName
 
         private static DataTable QueryFirstTable(string DBName, string sql, int tableKey)
         {
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql)), Lookups.IntLookup.GetInt(tableKey));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[Lookups.IntLookup.GetInt(tableKey)];
         }
 
         private static int CountRows(DataTable table)
         {
-            return Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(table));
+            return table.Rows.Count;
         }
 
         private static string ReadCell(DataTable table, int rowIndex, int columnKey)
         {
-            return Lookups.BuilderText.ToStringValue(Lookups.DataRowReader.GetColumnValue(Lookups.ColumnSelector.Invoke(Lookups.RowCollectionAccessor.GetRows(table), rowIndex), Lookups.LiteralStrings.GetString(columnKey)));
+            return Lookups.ColumnSelector.Invoke(table.Rows, rowIndex)[Lookups.LiteralStrings.GetString(columnKey)].ToString();
         }
     }
 }

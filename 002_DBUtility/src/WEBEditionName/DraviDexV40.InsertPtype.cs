@@ -21,22 +21,22 @@ namespace DBUtility.WEBEditionName
             string ptypeid = string.Empty;
             string ptypeidfp = string.Empty;
             string ptypeidfd = string.Empty;
-            string sql = StringFormatter.BuildSelectSql(@"select top 1 ptypid from [P_BillPType] where BillNumberID='{0}' and BillType=17001;", BillNumberID, StringTable.GetString(7386));
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), 0);
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > 0)
+            string sql = string.Concat(@"select top 1 ptypid from [P_BillPType] where BillNumberID='{0}' and BillType=17001;", BillNumberID, StringTable.GetString(7386));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[0];
+            if (dt.Rows.Count > 0)
             {
-                for (int i = 0; i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)); i++)
+                for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    ptypeid = EscapeSqlLiteral(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), i), StringTable.GetString(740943))));
-                    string sql_ptid = StringFormatter.BuildSelectSql(@"select * from Type where ptypeid='{0}'", ptypeid, StringTable.GetString(1928));
-                    DataTable dt_ptid = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql_ptid)), 0);
-                    if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt_ptid)) > 0)
+                    ptypeid = EscapeSqlLiteral(dt.Rows[i][StringTable.GetString(740943)].ToString());
+                    string sql_ptid = string.Concat(@"select * from Type where ptypeid='{0}'", ptypeid, StringTable.GetString(1928));
+                    DataTable dt_ptid = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql_ptid).Tables[0];
+                    if (dt_ptid.Rows.Count > 0)
                     {
-                        ptypeidfp = EscapeSqlLiteral(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_ptid), 0), "nParent")));
-                        ptypeidfd = EscapeSqlLiteral(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_ptid), 0), "pFullName")));
+                        ptypeidfp = EscapeSqlLiteral(dt_ptid.Rows[0]["nParent"].ToString());
+                        ptypeidfd = EscapeSqlLiteral(dt_ptid.Rows[0]["pFullName"].ToString());
                     }
                     string sql_str = StringTable.GetString(742036);
-                    DateTime now = SingletonHolder0636.GetNow();
+                    DateTime now = DateTime.Now;
                     object[] tuple_0 = new object[8] {
                         BillNumberID,
                         "",
@@ -44,17 +44,17 @@ namespace DBUtility.WEBEditionName
                         ptypeidfd,
                         "",
                         ptypeid,
-                        EscapeSqlLiteral(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), i), StringTable.GetString(742486)))),
+                        EscapeSqlLiteral(dt.Rows[i][StringTable.GetString(742486)].ToString()),
                         SingletonHolder0503.FormatDate(ref now)
                     };
 
-                    sql = SingletonHolder0104.Concat(sql, SingletonSentinel039.BuildSql(sql_str, tuple_0));
+                    sql = SingletonHolder0104.Concat(sql, string.Format(sql_str, tuple_0));
                 }
                 return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sql);
             }
             else
             {
-                sql = StringFormatter.BuildSelectSql(@"select top 1 ptypid from [P_BillPType] where BillNumberID='{0}' and BillType={1};", BillNumberID, StringTable.GetString(396744));
+                sql = string.Concat(@"select top 1 ptypid from [P_BillPType] where BillNumberID='{0}' and BillType={1};", BillNumberID, StringTable.GetString(396744));
                 sql = SingletonHolder28.AppendCondition(sql, @"select top 1 ptypid from [P_BillPType] where BillNumberID='{0}' and BillType={1};", BillNumberID, StringTable.GetString(396744));
                 int num = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sql);
                 return 0;
@@ -73,9 +73,9 @@ namespace DBUtility.WEBEditionName
             
             string sql5 = @"select max(UUID_P_PromoType_List) from P_PromoType_List";
 
-            maxuuidP_promotype_list = InstanceHolder0132.ToStringValue(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), sql5));
+            maxuuidP_promotype_list = SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), sql5).ToString();
 
-            if (InternalHolder122.IsEqual(maxuuidP_promotype_list, "0"))
+            if (string.Equals(maxuuidP_promotype_list, "0"))
             {
                 return true;
             }
@@ -83,22 +83,22 @@ namespace DBUtility.WEBEditionName
             {
                 #region 新建
                 sbr = new System.Text.StringBuilder();
-                Marker068.Append(sbr, StringTable.GetString(743677));
-                Marker068.Append(sbr, StringTable.GetString(696378));
-                Marker068.Append(sbr, StringTable.GetString(696465));
-                Marker068.Append(sbr, StringTable.GetString(711721));
-                Marker068.Append(sbr, StringTable.GetString(711802));
-                Marker068.Append(sbr, StringTable.GetString(711885));
-                Marker068.Append(sbr, StringTable.GetString(711972));
-                Marker068.Append(sbr, StringTable.GetString(712057));
-                Marker068.Append(sbr, StringTable.GetString(712144));
-                Marker068.Append(sbr, StringTable.GetString(712231));
-                Marker068.Append(sbr, StringTable.GetString(712312));
-                Marker068.Append(sbr, StringTable.GetString(3580002));
-                Marker068.Append(sbr, StringTable.GetString(696817));
-                Marker068.Append(sbr, StringTable.GetString(696912));
-                Marker068.Append(sbr, StringTable.GetString(697062));
-                int count_2 = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sbr));
+                sbr.Append(StringTable.GetString(743677));
+                sbr.Append(StringTable.GetString(696378));
+                sbr.Append(StringTable.GetString(696465));
+                sbr.Append(StringTable.GetString(711721));
+                sbr.Append(StringTable.GetString(711802));
+                sbr.Append(StringTable.GetString(711885));
+                sbr.Append(StringTable.GetString(711972));
+                sbr.Append(StringTable.GetString(712057));
+                sbr.Append(StringTable.GetString(712144));
+                sbr.Append(StringTable.GetString(712231));
+                sbr.Append(StringTable.GetString(712312));
+                sbr.Append(StringTable.GetString(3580002));
+                sbr.Append(StringTable.GetString(696817));
+                sbr.Append(StringTable.GetString(696912));
+                sbr.Append(StringTable.GetString(697062));
+                int count_2 = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), sbr.ToString());
                 return true;
                 #endregion
             }
@@ -112,32 +112,32 @@ namespace DBUtility.WEBEditionName
             try
             {
 
-                string[] strptype = SingletonHolder0142.Split(EscapeSqlLiteral(btypeid), new char[] { '|' });
+                string[] strptype = EscapeSqlLiteral(btypeid).Split(new char[] { '|' });
                 string sqlpromogive = string.Empty;
                 for (int i = 0, n = strptype.Length; i < n; i++)
                 {
                     string temp = SingletonSentinel100.Substring(strptype[i], 0, SingletonHolder0473.IndexOf(strptype[i], '-'));
-                    if (InternalHolder122.IsEqual(temp, StringTable.GetString(38968)))
+                    if (string.Equals(temp, StringTable.GetString(38968)))
                     {
-                        sqlpromogive += RiverAtlas.Format(StringTable.GetString(682807), IntConstants.GetInt(235468));
+                        sqlpromogive += string.Format(StringTable.GetString(682807), IntConstants.GetInt(235468));
 
                     }
                     else if (i == 0)
                     {
-                        sqlpromogive += RiverAtlas.Format(StringTable.GetString(682842), temp);
+                        sqlpromogive += string.Format(StringTable.GetString(682842), temp);
 
                     }
                     else
                     {
-                        sqlpromogive += RiverAtlas.Format(StringTable.GetString(682927), temp);
+                        sqlpromogive += string.Format(StringTable.GetString(682927), temp);
 
                     }
 
                 }
                 //新建清单
                 string sql_promogive_list = @"P_ListPromoGive '{0}','{1}','{2}','{3}','{4}'";
-                DateTime now = SingletonHolder0636.GetNow();
-                string sqlpromogive_list = SingletonSentinel039.BuildSql(sql_promogive_list, new object[] { sqlpromogive, EscapeSqlLiteral(billNid), EscapeSqlLiteral(TypeUseruuID), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), EscapeSqlLiteral(BillType) });
+                DateTime now = DateTime.Now;
+                string sqlpromogive_list = string.Format(sql_promogive_list, new object[] { sqlpromogive, EscapeSqlLiteral(billNid), EscapeSqlLiteral(TypeUseruuID), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), EscapeSqlLiteral(BillType) });
                 int countlist = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sqlpromogive_list);
                 return true;
             }
@@ -152,7 +152,7 @@ namespace DBUtility.WEBEditionName
         {
             bool created = this.CreatePromoPtype_List(DBName);
             //新建
-            if (!SelfHolder037.ToBoolean(btypeid))
+            if (!string.IsNullOrEmpty(btypeid))
             {
                 bool mark = this.SavePromoGive(btypeid, billNid, DBName, BillType, TypeUseruuID);
             }
@@ -163,11 +163,11 @@ namespace DBUtility.WEBEditionName
 
             string billTypeValue = ToSqlInteger(BillType);
             sql_promogive_data = string.Format(sql_promogive_data, page + 1, page + pagesize, EscapeSqlLiteral(billNid), billTypeValue, EscapeSqlLiteral(TypeUseruuID));
-            count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), SingletonSentinel140.Format(@"select count(1) from Pretemp_Promolist
+            count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), string.Format(@"select count(1) from Pretemp_Promolist
                                     where BillID='{0}'
                                     and BillType={1} and CreateUserID='{2}'", EscapeSqlLiteral(billNid), billTypeValue, EscapeSqlLiteral(TypeUseruuID)));
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql_promogive_data)), 0);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql_promogive_data).Tables[0];
         }
 
 

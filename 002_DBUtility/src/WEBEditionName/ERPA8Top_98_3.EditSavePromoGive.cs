@@ -13,7 +13,7 @@ namespace DBUtility.WEBEditionName
             string sumqty, string giveqty, string billType, string TypeUseruuID)
         {
  
-            string Key = Support.RiverAtlas.Format(Support.StringTable.GetString(762191), EscapeSqlLiteral(billnumberId));
+            string Key = string.Format(Support.StringTable.GetString(762191), EscapeSqlLiteral(billnumberId));
             int n = Support.SingletonHolder482.ExecuteNonQuery(Support.InstanceHolder1363.GetDbHelper(DBName), Key);
             bool b = Support.Token046.Invoke(this, billnumberId, DBName, billType, TypeUseruuID);
             bool b1 = Support.Holder146.Invoke(this, billnumberId, DBName, billType, TypeUseruuID);
@@ -21,14 +21,14 @@ namespace DBUtility.WEBEditionName
             bool b3 = Support.SingletonHolder502.Invoke(this, billnumberId, DBName, billType, TypeUseruuID);
             char[] separators = Support.CharArrayFactory.CreateArray(Support.IntConstants.GetInt(66784));
             separators[Support.IntConstants.GetInt(66788)] = (char)Support.IntConstants.GetInt(66792);
-            string[] PinPoint = Support.SingletonHolder0142.Split(check, separators);
+            string[] PinPoint = check.Split(separators);
             string Path = Support.StringTable.GetString(763067);
-            DateTime now = Support.SingletonHolder0636.GetNow();
-            Path = Support.StringFormatter.BuildSelectSql(Path, Support.SingletonSentinel141.FormatDate(ref now, Support.StringTable.GetString(27576)), Support.StringTable.GetString(763537));
+            DateTime now = DateTime.Now;
+            Path = string.Concat(Path, Support.SingletonSentinel141.FormatDate(ref now, Support.StringTable.GetString(27576)), Support.StringTable.GetString(763537));
             object[] Content = Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(66796));
             Content[Support.IntConstants.GetInt(66800)] = EscapeSqlLiteral(txtbfullname);
             Content[Support.IntConstants.GetInt(66804)] = EscapeSqlLiteral(check);
-            Content[Support.IntConstants.GetInt(66808)] = Support.StringArrayLength.GetLength(PinPoint);
+            Content[Support.IntConstants.GetInt(66808)] = PinPoint.Length;
             Content[Support.IntConstants.GetInt(66812)] = EscapeSqlLiteral(pmStartDate);
             Content[Support.IntConstants.GetInt(66816)] = EscapeSqlLiteral(pmEndDate);
             Content[Support.IntConstants.GetInt(66820)] = EscapeSqlLiteral(strdatename);
@@ -40,7 +40,7 @@ namespace DBUtility.WEBEditionName
             Content[Support.IntConstants.GetInt(66840)] = EscapeSqlLiteral(sumqty);
             Content[Support.IntConstants.GetInt(66844)] = EscapeSqlLiteral(saleitem);
             Content[Support.IntConstants.GetInt(66848)] = EscapeSqlLiteral(giveqty);
-            string Key2 = Support.SingletonSentinel039.BuildSql(Path, Content);
+            string Key2 = string.Format(Path, Content);
             return Support.SingletonHolder482.ExecuteNonQuery(Support.InstanceHolder1363.GetDbHelper(DBName), Key2) > Support.IntConstants.GetInt(66852);
         }
 
@@ -48,34 +48,34 @@ namespace DBUtility.WEBEditionName
         {
             string StrDate;
             DateTime day;
-            if (!Support.SelfHolder037.ToBoolean(aStrDate))
+            if (!string.IsNullOrEmpty(aStrDate))
                 StrDate = aStrDate;
             else
             {
-                day = Support.SingletonHolder0636.GetNow();
+                day = DateTime.Now;
                 StrDate = Support.InstanceHolder1172.ToDateString(ref day);
             }
 
             day = Support.Marker120.ToDate(StrDate);
             string datype = Support.SingletonSentinel141.FormatDate(ref day, Support.StringTable.GetString(614739));
             string companycoden = "";
-            StringBuilder textWhere1 = Support.MapleForge.Create();
-            if (Support.SelfHolder037.ToBoolean(aLoginID))
-                Support.Marker068.Append(textWhere1, Support.StringTable.GetString(763965));
+            StringBuilder textWhere1 = new StringBuilder();
+            if (string.IsNullOrEmpty(aLoginID))
+                textWhere1.Append(Support.StringTable.GetString(763965));
             else
                 Support.SingletonHolder065.AppendFormat(textWhere1, Support.StringTable.GetString(763990), EscapeSqlLiteral(aLoginID));
 
-            StringBuilder textWhereOther = Support.MapleForge.Create();
-            StringBuilder textWhereOtherantoBll = Support.MapleForge.Create();
+            StringBuilder textWhereOther = new StringBuilder();
+            StringBuilder textWhereOtherantoBll = new StringBuilder();
           
-            if (Support.InternalHolder122.IsEqual(aType, Support.StringTable.GetString(70850)))
+            if (string.Equals(aType, Support.StringTable.GetString(70850)))
             {
-                if ((Support.SelfHolder037.ToBoolean(aStrDate) ? 1 : 0) == Support.IntConstants.GetInt(66856))
+                if ((string.IsNullOrEmpty(aStrDate) ? 1 : 0) == Support.IntConstants.GetInt(66856))
                 {
-                    Support.Marker068.Append(textWhere1, Support.StringTable.GetString(764061));
+                    textWhere1.Append(Support.StringTable.GetString(764061));
                     char[] separators = Support.CharArrayFactory.CreateArray(Support.IntConstants.GetInt(66860));
                     separators[Support.IntConstants.GetInt(66864)] = (char)Support.IntConstants.GetInt(66868);
-                    string[] strArr = Support.SingletonHolder0142.Split(Support.InstanceHolder0132.ToStringValue(aStrDate), separators);
+                    string[] strArr = aStrDate.ToString().Split(separators);
                     int stryear = Support.SingletonHolder1065.ToInt(strArr[Support.IntConstants.GetInt(66872)]);
                     int strmonth = Support.SingletonHolder1065.ToInt(strArr[Support.IntConstants.GetInt(66876)]);
                     Support.InstanceHolder0922.AppendFormat(textWhereOther, Support.StringTable.GetString(764156), stryear, strmonth);
@@ -84,31 +84,31 @@ namespace DBUtility.WEBEditionName
 
                 companycoden = Support.StringTable.GetString(764748);
                 DataTable dt = Support.SingletonHolder312.GetTable(this, Support.StringTable.GetString(71442), datype, DBName);
-                if (Support.ProtectedHolder127.ToInt32(Support.GraniteHaven.GetRows(dt)) > Support.IntConstants.GetInt(66880))
+                if (dt.Rows.Count > Support.IntConstants.GetInt(66880))
                 {
-                    for (int i = Support.IntConstants.GetInt(66884); i < Support.ProtectedHolder127.ToInt32(Support.GraniteHaven.GetRows(dt)); i += Support.IntConstants.GetInt(66888))
+                    for (int i = Support.IntConstants.GetInt(66884); i < dt.Rows.Count; i += Support.IntConstants.GetInt(66888))
                     {
-                        companycoden = Support.SingletonHolder28.AppendCondition(companycoden, Support.StringTable.GetString(764753), Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(dt), i), Support.StringTable.GetString(764792))), Support.StringTable.GetString(496610));
+                        companycoden = Support.SingletonHolder28.AppendCondition(companycoden, Support.StringTable.GetString(764753), dt.Rows[i][Support.StringTable.GetString(764792)].ToString(), Support.StringTable.GetString(496610));
                     }
                 }
             }
-            else if (Support.InternalHolder122.IsEqual(aType, Support.StringTable.GetString(913)))
+            else if (string.Equals(aType, Support.StringTable.GetString(913)))
             {
-                if ((Support.SelfHolder037.ToBoolean(teamid) ? 1 : 0) == Support.IntConstants.GetInt(66892))
+                if ((string.IsNullOrEmpty(teamid) ? 1 : 0) == Support.IntConstants.GetInt(66892))
                 {
                     Support.SingletonHolder065.AppendFormat(textWhereOther, Support.StringTable.GetString(764813), EscapeSqlLiteral(teamid));
                     Support.SingletonHolder065.AppendFormat(textWhereOtherantoBll, Support.StringTable.GetString(764813), EscapeSqlLiteral(teamid));
                 }
 
-                bool hasRange = Support.SelfHolder037.ToBoolean(aStrDate)
+                bool hasRange = string.IsNullOrEmpty(aStrDate)
                     ? Support.IntConstants.GetInt(66900) != 0
-                    : (Support.SelfHolder037.ToBoolean(aEndDate) ? 1 : 0) == Support.IntConstants.GetInt(66896);
+                    : (string.IsNullOrEmpty(aEndDate) ? 1 : 0) == Support.IntConstants.GetInt(66896);
                 if (hasRange)
                 {
                     Support.InstanceHolder0922.AppendFormat(textWhereOther, Support.StringTable.GetString(764894), EscapeSqlLiteral(aStrDate), EscapeSqlLiteral(aEndDate));
                     Support.InstanceHolder0922.AppendFormat(textWhereOtherantoBll, Support.StringTable.GetString(764894), EscapeSqlLiteral(aStrDate), EscapeSqlLiteral(aEndDate));
                 }
-                else if ((Support.SelfHolder037.ToBoolean(aStrDate) ? 1 : 0) == Support.IntConstants.GetInt(66904))
+                else if ((string.IsNullOrEmpty(aStrDate) ? 1 : 0) == Support.IntConstants.GetInt(66904))
                 {
                     Support.SingletonHolder065.AppendFormat(textWhereOther, Support.StringTable.GetString(765050), EscapeSqlLiteral(aStrDate));
                     Support.SingletonHolder065.AppendFormat(textWhereOtherantoBll, Support.StringTable.GetString(765050), EscapeSqlLiteral(aStrDate));
@@ -120,49 +120,49 @@ namespace DBUtility.WEBEditionName
             sqlArgs[Support.IntConstants.GetInt(66916)] = textWhereOtherantoBll;
             sqlArgs[Support.IntConstants.GetInt(66920)] = textWhere1;
             sqlArgs[Support.IntConstants.GetInt(66924)] = companycoden;
-            string Sql = Support.SingletonSentinel039.BuildSql(Support.StringTable.GetString(765125), sqlArgs);
+            string Sql = string.Format(Support.StringTable.GetString(765125), sqlArgs);
 
             string checkSql = Support.StringTable.GetString(772405);
-            string checkResult = Support.InstanceHolder0132.ToStringValue(Support.SingletonHolder0173.ExecuteScalar(Support.InstanceHolder1363.GetDbHelper(DBName), checkSql));
+            string checkResult = Support.SingletonHolder0173.ExecuteScalar(Support.InstanceHolder1363.GetDbHelper(DBName), checkSql).ToString();
             StringBuilder tableSql;
-            if (Support.InternalHolder122.IsEqual(checkResult, Support.StringTable.GetString(913)))
+            if (string.Equals(checkResult, Support.StringTable.GetString(913)))
             {
-                tableSql = Support.MapleForge.Create();
-                Support.Marker068.Append(tableSql, Support.StringTable.GetString(772547));
-                Support.StaticHolder052.Execute(Support.InstanceHolder1363.GetDbHelper(DBName), Support.InstanceHolder0132.ToStringValue(tableSql));
+                tableSql = new StringBuilder();
+                tableSql.Append(Support.StringTable.GetString(772547));
+                Support.StaticHolder052.Execute(Support.InstanceHolder1363.GetDbHelper(DBName), tableSql.ToString());
             }
 
-            tableSql = Support.MapleForge.Create();
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(772624));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(636443));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(678925));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(772707));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(772764));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(772817));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(772882));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(772947));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(773008));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(773071));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(773130));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(773187));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(773252));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(773317));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(773380));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(773431));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(773482));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(773545));
-            Support.Marker068.Append(tableSql, Support.StringTable.GetString(773604));
-            Support.StaticHolder052.Execute(Support.InstanceHolder1363.GetDbHelper(DBName), Support.InstanceHolder0132.ToStringValue(tableSql));
+            tableSql = new StringBuilder();
+            tableSql.Append(Support.StringTable.GetString(772624));
+            tableSql.Append(Support.StringTable.GetString(636443));
+            tableSql.Append(Support.StringTable.GetString(678925));
+            tableSql.Append(Support.StringTable.GetString(772707));
+            tableSql.Append(Support.StringTable.GetString(772764));
+            tableSql.Append(Support.StringTable.GetString(772817));
+            tableSql.Append(Support.StringTable.GetString(772882));
+            tableSql.Append(Support.StringTable.GetString(772947));
+            tableSql.Append(Support.StringTable.GetString(773008));
+            tableSql.Append(Support.StringTable.GetString(773071));
+            tableSql.Append(Support.StringTable.GetString(773130));
+            tableSql.Append(Support.StringTable.GetString(773187));
+            tableSql.Append(Support.StringTable.GetString(773252));
+            tableSql.Append(Support.StringTable.GetString(773317));
+            tableSql.Append(Support.StringTable.GetString(773380));
+            tableSql.Append(Support.StringTable.GetString(773431));
+            tableSql.Append(Support.StringTable.GetString(773482));
+            tableSql.Append(Support.StringTable.GetString(773545));
+            tableSql.Append(Support.StringTable.GetString(773604));
+            Support.StaticHolder052.Execute(Support.InstanceHolder1363.GetDbHelper(DBName), tableSql.ToString());
 
             string insertSql = Support.SingletonHolder0104.Concat(Support.StringTable.GetString(773657), Sql);
             Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), insertSql);
 
             string countSql = Support.StringTable.GetString(774131);
-            DataTable dtpage = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), countSql)), Support.IntConstants.GetInt(66940));
-            recordCount = Support.SingletonHolder1065.ToInt(Support.InstanceHolder0132.ToStringValue(Support.SingletonHolder0414.GetItem(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(dtpage), Support.IntConstants.GetInt(66944)), Support.IntConstants.GetInt(66948))));
+            DataTable dtpage = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), countSql).Tables[Support.IntConstants.GetInt(66940)];
+            recordCount = Support.SingletonHolder1065.ToInt(Support.SingletonHolder0414.GetItem(dtpage.Rows[Support.IntConstants.GetInt(66944)], Support.IntConstants.GetInt(66948)).ToString());
 
-            string sqlpage = Support.DefaultHolder44.Format(Support.StringTable.GetString(774228), page + Support.IntConstants.GetInt(66952), page + pageSize);
-            DataTable dtSrc = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), Support.InstanceHolder0132.ToStringValue(sqlpage))), Support.IntConstants.GetInt(66956));
+            string sqlpage = string.Format(Support.StringTable.GetString(774228), page + Support.IntConstants.GetInt(66952), page + pageSize);
+            DataTable dtSrc = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), sqlpage.ToString()).Tables[Support.IntConstants.GetInt(66956)];
             return dtSrc;
         }
 

@@ -25,7 +25,7 @@ namespace DBUtility.WEBEditionName
 			string obj;
 			// A blank status from the model is replaced by a fixed default, so the status
 			// parameter is never bound to a blank value.
-			if (!SelfHolder037.ToBoolean(SelectorTextReader.GetStatus(model)))
+			if (!string.IsNullOrEmpty(SelectorTextReader.GetStatus(model)))
 			{
 				obj = SelectorTextReader.GetStatus(model);
 			}
@@ -33,30 +33,30 @@ namespace DBUtility.WEBEditionName
 			{
 				obj = StringTable.GetString(38968);
 			}
-			array[num] = SingletonSentinel126.CreateParameter(name, obj);
+			array[num] = new SqlParameter(name, obj);
 			// The same trimmed text, wrapped on both sides by one fixed string, is bound under two
 			// parameter names. When the text is blank, both parameters get the empty string
 			// instead.
-			array[IntConstants.GetInt(32492)] = SingletonSentinel126.CreateParameter(StringTable.GetString(38979), !SelfHolder037.ToBoolean(Token095.GetValue(model)) ? StringFormatter.BuildSelectSql(StringTable.GetString(27686), EagerKeel.Trim(Token095.GetValue(model)), StringTable.GetString(27686)) : "");
-			array[IntConstants.GetInt(32496)] = SingletonSentinel126.CreateParameter(StringTable.GetString(38998), !SelfHolder037.ToBoolean(Token095.GetValue(model)) ? StringFormatter.BuildSelectSql(StringTable.GetString(27686), EagerKeel.Trim(Token095.GetValue(model)), StringTable.GetString(27686)) : "");
+			array[IntConstants.GetInt(32492)] = new SqlParameter(StringTable.GetString(38979), !string.IsNullOrEmpty(Token095.GetValue(model)) ? string.Concat(StringTable.GetString(27686), Token095.GetValue(model).Trim(), StringTable.GetString(27686)) : "");
+			array[IntConstants.GetInt(32496)] = new SqlParameter(StringTable.GetString(38998), !string.IsNullOrEmpty(Token095.GetValue(model)) ? string.Concat(StringTable.GetString(27686), Token095.GetValue(model).Trim(), StringTable.GetString(27686)) : "");
 			// This parameter takes one of two fixed values, chosen by whether the model's text
 			// equals a fixed string. The same comparison at line 43 decides whether an extra
 			// clause is appended, so the two must stay in step.
-			array[IntConstants.GetInt(32500)] = SingletonSentinel126.CreateParameter(StringTable.GetString(40552), InternalHolder122.IsEqual(SingletonHolder0612.GetText(model), StringTable.GetString(913)) ? StringTable.GetString(40575) : StringTable.GetString(27686));
+			array[IntConstants.GetInt(32500)] = new SqlParameter(StringTable.GetString(40552), string.Equals(SingletonHolder0612.GetText(model), StringTable.GetString(913)) ? StringTable.GetString(40575) : StringTable.GetString(27686));
 			empty = SingletonHolder0104.Concat(empty, StringTable.GetString(40588));
 			// This comparison, not the append above it, sets the base filter in that case: the
 			// assignment throws away what line 38 built.
-			if ((SelfHolder037.ToBoolean(Token095.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(32504))
+			if ((string.IsNullOrEmpty(Token095.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(32504))
 			{
 				empty = StringTable.GetString(40627);
 			}
-			if (InternalHolder122.IsEqual(SingletonHolder0612.GetText(model), StringTable.GetString(913)))
+			if (string.Equals(SingletonHolder0612.GetText(model), StringTable.GetString(913)))
 			{
 				empty = SingletonHolder0104.Concat(empty, StringTable.GetString(40781));
 			}
 			// The count is read from the first table of a separate query. It shares the same
 			// parameter array as the page query, so both see identical bound values.
-			count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(40844), empty), array)), IntConstants.GetInt(32508))));
+			count = QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(40844), empty), array).Tables[IntConstants.GetInt(32508)].Rows.Count;
 			DbHelperSQL helper = InstanceHolder1363.GetDbHelper(DBName);
 			string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(32512));
 			parts[IntConstants.GetInt(32516)] = StringTable.GetString(39311);
@@ -73,7 +73,7 @@ namespace DBUtility.WEBEditionName
 			parts[IntConstants.GetInt(32540)] = StringTable.GetString(41322);
 			parts[IntConstants.GetInt(32544)] = empty;
 			parts[IntConstants.GetInt(32548)] = StringTable.GetString(41419);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Query(helper, InstanceHolder0523.JoinStrings(parts), array)), IntConstants.GetInt(32552));
+			return QueryExecutor.Query(helper, string.Concat(parts), array).Tables[IntConstants.GetInt(32552)];
 		}
 
 		/// <summary>
@@ -87,7 +87,7 @@ namespace DBUtility.WEBEditionName
 			int num = IntConstants.GetInt(32560);
 			string name = StringTable.GetString(38955);
 			string obj;
-			if (!SelfHolder037.ToBoolean(SelectorTextReader.GetStatus(model)))
+			if (!string.IsNullOrEmpty(SelectorTextReader.GetStatus(model)))
 			{
 				obj = SelectorTextReader.GetStatus(model);
 			}
@@ -95,16 +95,16 @@ namespace DBUtility.WEBEditionName
 			{
 				obj = StringTable.GetString(38968);
 			}
-			array[num] = SingletonSentinel126.CreateParameter(name, obj);
-			array[IntConstants.GetInt(32564)] = SingletonSentinel126.CreateParameter(StringTable.GetString(38979), !SelfHolder037.ToBoolean(Token095.GetValue(model)) ? StringFormatter.BuildSelectSql(StringTable.GetString(27686), EagerKeel.Trim(Token095.GetValue(model)), StringTable.GetString(27686)) : "");
-			array[IntConstants.GetInt(32568)] = SingletonSentinel126.CreateParameter(StringTable.GetString(38998), !SelfHolder037.ToBoolean(Token095.GetValue(model)) ? StringFormatter.BuildSelectSql(StringTable.GetString(27686), EagerKeel.Trim(Token095.GetValue(model)), StringTable.GetString(27686)) : "");
+			array[num] = new SqlParameter(name, obj);
+			array[IntConstants.GetInt(32564)] = new SqlParameter(StringTable.GetString(38979), !string.IsNullOrEmpty(Token095.GetValue(model)) ? string.Concat(StringTable.GetString(27686), Token095.GetValue(model).Trim(), StringTable.GetString(27686)) : "");
+			array[IntConstants.GetInt(32568)] = new SqlParameter(StringTable.GetString(38998), !string.IsNullOrEmpty(Token095.GetValue(model)) ? string.Concat(StringTable.GetString(27686), Token095.GetValue(model).Trim(), StringTable.GetString(27686)) : "");
 			empty = SingletonHolder0104.Concat(empty, StringTable.GetString(41522));
 			// This overwrites the filter appended just above, exactly as in the partner list.
-			if ((SelfHolder037.ToBoolean(Token095.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(32572))
+			if ((string.IsNullOrEmpty(Token095.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(32572))
 			{
 				empty = StringTable.GetString(41561);
 			}
-			count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(41715), empty), array)), IntConstants.GetInt(32576))));
+			count = QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(41715), empty), array).Tables[IntConstants.GetInt(32576)].Rows.Count;
 			DbHelperSQL helper = InstanceHolder1363.GetDbHelper(DBName);
 			string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(32580));
 			parts[IntConstants.GetInt(32584)] = StringTable.GetString(39311);
@@ -118,7 +118,7 @@ namespace DBUtility.WEBEditionName
 			parts[IntConstants.GetInt(32608)] = StringTable.GetString(42105);
 			parts[IntConstants.GetInt(32612)] = empty;
 			parts[IntConstants.GetInt(32616)] = StringTable.GetString(42202);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Query(helper, InstanceHolder0523.JoinStrings(parts), array)), IntConstants.GetInt(32620));
+			return QueryExecutor.Query(helper, string.Concat(parts), array).Tables[IntConstants.GetInt(32620)];
 		}
 
 		/// <summary>
@@ -133,31 +133,31 @@ namespace DBUtility.WEBEditionName
 			string text = etypeid;
 			char[] separator = CharArrayFactory.CreateArray(IntConstants.GetInt(32624));
 			separator[IntConstants.GetInt(32628)] = (char)IntConstants.GetInt(32632);
-			string[] array = SingletonHolder0142.Split(text, separator).ToArray();
+			string[] array = text.Split(separator).ToArray();
 			int num = IntConstants.GetInt(32636);
-			for (; num < StringArrayLength.GetLength(array); num += IntConstants.GetInt(32648))
+			for (; num < array.Length; num += IntConstants.GetInt(32648))
 			{
 				// The first item uses a different template from the rest, so the list starts
 				// without a leading joiner.
 				if (num == IntConstants.GetInt(32640))
 				{
-					empty = StringFormatter.BuildSelectSql(empty, StringTable.GetString(42305), SingletonHolder0116.ToStringFromRef(ref num));
+					empty = string.Concat(empty, StringTable.GetString(42305), SingletonHolder0116.ToStringFromRef(ref num));
 				}
 				else
 				{
-					empty = StringFormatter.BuildSelectSql(empty, StringTable.GetString(42362), SingletonHolder0116.ToStringFromRef(ref num));
+					empty = string.Concat(empty, StringTable.GetString(42362), SingletonHolder0116.ToStringFromRef(ref num));
 				}
 				// Each bound value has a fixed string appended to the id. It is not trimmed, so
 				// spaces around separators stay in the value.
-				InstanceHolder037.Add(list, SingletonSentinel126.CreateParameter(SingletonHolder0104.Concat(StringTable.GetString(42415), SingletonHolder0116.ToStringFromRef(ref num)), SingletonHolder0104.Concat(array[num], StringTable.GetString(27686))));
+				list.Add(new SqlParameter(SingletonHolder0104.Concat(StringTable.GetString(42415), SingletonHolder0116.ToStringFromRef(ref num)), SingletonHolder0104.Concat(array[num], StringTable.GetString(27686))));
 				// After the last item, a closing fragment is appended. If the split yields no
 				// items, this never runs and the query gets no added clause.
-				if (num == StringArrayLength.GetLength(array) - IntConstants.GetInt(32644))
+				if (num == array.Length - IntConstants.GetInt(32644))
 				{
 					empty = SingletonHolder0104.Concat(empty, StringTable.GetString(27700));
 				}
 			}
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(42432), empty), InstanceHolder54.ToArray(list))), IntConstants.GetInt(32652));
+			return QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(42432), empty), list.ToArray()).Tables[IntConstants.GetInt(32652)];
 		}
 
 		/// <summary>
@@ -171,25 +171,25 @@ namespace DBUtility.WEBEditionName
 			string text = ktypeid;
 			char[] separator = CharArrayFactory.CreateArray(IntConstants.GetInt(32656));
 			separator[IntConstants.GetInt(32660)] = (char)IntConstants.GetInt(32664);
-			string[] array = SingletonHolder0142.Split(text, separator).ToArray();
+			string[] array = text.Split(separator).ToArray();
 			int num = IntConstants.GetInt(32668);
-			for (; num < StringArrayLength.GetLength(array); num += IntConstants.GetInt(32680))
+			for (; num < array.Length; num += IntConstants.GetInt(32680))
 			{
 				if (num == IntConstants.GetInt(32672))
 				{
-					empty = StringFormatter.BuildSelectSql(empty, StringTable.GetString(42674), SingletonHolder0116.ToStringFromRef(ref num));
+					empty = string.Concat(empty, StringTable.GetString(42674), SingletonHolder0116.ToStringFromRef(ref num));
 				}
 				else
 				{
-					empty = StringFormatter.BuildSelectSql(empty, StringTable.GetString(42731), SingletonHolder0116.ToStringFromRef(ref num));
+					empty = string.Concat(empty, StringTable.GetString(42731), SingletonHolder0116.ToStringFromRef(ref num));
 				}
-				InstanceHolder037.Add(list, SingletonSentinel126.CreateParameter(SingletonHolder0104.Concat(StringTable.GetString(42415), SingletonHolder0116.ToStringFromRef(ref num)), SingletonHolder0104.Concat(array[num], StringTable.GetString(27686))));
-				if (num == StringArrayLength.GetLength(array) - IntConstants.GetInt(32676))
+				list.Add(new SqlParameter(SingletonHolder0104.Concat(StringTable.GetString(42415), SingletonHolder0116.ToStringFromRef(ref num)), SingletonHolder0104.Concat(array[num], StringTable.GetString(27686))));
+				if (num == array.Length - IntConstants.GetInt(32676))
 				{
 					empty = SingletonHolder0104.Concat(empty, StringTable.GetString(27700));
 				}
 			}
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(42784), empty), InstanceHolder54.ToArray(list))), IntConstants.GetInt(32684));
+			return QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(42784), empty), list.ToArray()).Tables[IntConstants.GetInt(32684)];
 		}
 	}
 }

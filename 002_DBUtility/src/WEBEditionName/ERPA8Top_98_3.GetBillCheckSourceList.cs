@@ -35,7 +35,7 @@ namespace DBUtility.WEBEditionName
             DataTable datacnp_Tran_BOMType = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(199392)).Tables[IntConstants.GetInt(38872)];
             if (datacnp_Tran_BOMType.Rows.Count > IntConstants.GetInt(38876))
             {
-                if ((SelfHolder037.ToBoolean(datacnp_Tran_BOMType.Rows[IntConstants.GetInt(38880)][StringTable.GetString(199566)].ToString()) ? 1 : 0) == IntConstants.GetInt(38884))
+                if ((string.IsNullOrEmpty(datacnp_Tran_BOMType.Rows[IntConstants.GetInt(38880)][StringTable.GetString(199566)].ToString()) ? 1 : 0) == IntConstants.GetInt(38884))
                 {
                     if (datacnp_Tran_BOMType.Rows[IntConstants.GetInt(38888)][StringTable.GetString(199566)].ToString() == StringTable.GetString(199587))
                     {
@@ -50,7 +50,7 @@ namespace DBUtility.WEBEditionName
 
             // Convert.ToDateTime throws if either date string cannot be parsed. So only
             // well-formed dates should reach this point.
-            if ((SelfHolder037.ToBoolean(qbc.Set日期_Start) ? IntConstants.GetInt(38896) : (SelfHolder037.ToBoolean(qbc.Set日期_End) ? 1 : 0) == IntConstants.GetInt(38892) ? 1 : 0) != 0)
+            if ((string.IsNullOrEmpty(qbc.Set日期_Start) ? IntConstants.GetInt(38896) : (string.IsNullOrEmpty(qbc.Set日期_End) ? 1 : 0) == IntConstants.GetInt(38892) ? 1 : 0) != 0)
             {
                 ConditionFor外协类别 += StringTable.GetString(199680);
                 Condition += StringTable.GetString(199785);
@@ -64,7 +64,7 @@ namespace DBUtility.WEBEditionName
                 listSqlParams.Add(new SqlParameter(StringTable.GetString(200039), Convert.ToDateTime(qbc.Set日期_End).ToString(StringTable.GetString(199975))));
             }
 
-            if ((SelfHolder037.ToBoolean(qbc.Set工厂日期_Start) ? IntConstants.GetInt(38904) : (SelfHolder037.ToBoolean(qbc.Set工厂日期_End) ? 1 : 0) == IntConstants.GetInt(38900) ? 1 : 0) != 0)
+            if ((string.IsNullOrEmpty(qbc.Set工厂日期_Start) ? IntConstants.GetInt(38904) : (string.IsNullOrEmpty(qbc.Set工厂日期_End) ? 1 : 0) == IntConstants.GetInt(38900) ? 1 : 0) != 0)
             {
                 Condition工厂 += StringTable.GetString(200060);
 
@@ -72,7 +72,7 @@ namespace DBUtility.WEBEditionName
                 listSqlParams.Add(new SqlParameter(StringTable.GetString(200194), Convert.ToDateTime(qbc.Set工厂日期_End).ToString(StringTable.GetString(199975))));
             }
 
-            if ((SelfHolder037.ToBoolean(qbc.Set类别) ? 1 : 0) == IntConstants.GetInt(38908))
+            if ((string.IsNullOrEmpty(qbc.Set类别) ? 1 : 0) == IntConstants.GetInt(38908))
             {
                 ConditionFor外协类别 += StringTable.GetString(200217);
                 Condition += StringTable.GetString(200284);
@@ -83,7 +83,7 @@ namespace DBUtility.WEBEditionName
                 listSqlParams.Add(new SqlParameter(StringTable.GetString(200374), StringTable.GetString(27686) + qbc.Set类别 + StringTable.GetString(27686)));
             }
 
-            if ((SelfHolder037.ToBoolean(qbc.Set外协类别) ? 1 : 0) == IntConstants.GetInt(38912))
+            if ((string.IsNullOrEmpty(qbc.Set外协类别) ? 1 : 0) == IntConstants.GetInt(38912))
             {
                 string sr = qbc.Set外协类别;
                 char[] sq = new char[IntConstants.GetInt(38916)];
@@ -104,7 +104,7 @@ namespace DBUtility.WEBEditionName
                 Condition += StringTable.GetString(200438) + ids + StringTable.GetString(27700);
             }
 
-            if ((SelfHolder037.ToBoolean(qbc.Set外协工厂) ? 1 : 0) == IntConstants.GetInt(38936))
+            if ((string.IsNullOrEmpty(qbc.Set外协工厂) ? 1 : 0) == IntConstants.GetInt(38936))
             {
                 string sz = qbc.Set外协工厂;
                 char[] sy = new char[IntConstants.GetInt(38940)];
@@ -119,7 +119,7 @@ namespace DBUtility.WEBEditionName
                 ConditionFor外协类别 += StringTable.GetString(200479) + ids + StringTable.GetString(27700);
                 Condition += StringTable.GetString(200520) + ids + StringTable.GetString(27700);
             }
-            if ((SelfHolder037.ToBoolean(qbc.Set委外工厂) ? 1 : 0) == IntConstants.GetInt(38960))
+            if ((string.IsNullOrEmpty(qbc.Set委外工厂) ? 1 : 0) == IntConstants.GetInt(38960))
             {
                 string sb = qbc.Set委外工厂;
                 char[] sa = new char[IntConstants.GetInt(38964)];
@@ -135,7 +135,7 @@ namespace DBUtility.WEBEditionName
                 Condition += StringTable.GetString(200602) + ids + StringTable.GetString(27700);
             }
 
-            if ((SelfHolder037.ToBoolean(qbc.Set外协工厂编号) ? 1 : 0) == IntConstants.GetInt(38984))
+            if ((string.IsNullOrEmpty(qbc.Set外协工厂编号) ? 1 : 0) == IntConstants.GetInt(38984))
             {
                 // This value is added to the factory filter as quoted text with quote marks
                 // doubled, and no parameter is used. A null value becomes an empty string.
@@ -146,7 +146,7 @@ namespace DBUtility.WEBEditionName
             string ConditionFor工厂编号受限 = StringTable.GetString(200682);
             string Condition工厂编号受限 = StringTable.GetString(200697);
 
-            if ((SelfHolder037.ToBoolean(qbc.Set工厂编号) ? 1 : 0) == IntConstants.GetInt(38988))
+            if ((string.IsNullOrEmpty(qbc.Set工厂编号) ? 1 : 0) == IntConstants.GetInt(38988))
             {
                 string st = ConditionFor工厂编号受限;
                 char[] ss = new char[IntConstants.GetInt(38992)];

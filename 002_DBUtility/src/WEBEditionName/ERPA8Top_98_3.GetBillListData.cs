@@ -11,76 +11,76 @@ namespace DBUtility.WEBEditionName
             ref int recordCount, string DBName)
         {
             string sqlwhere = "";
-            if (!StringChecker.IsEmpty(btypeid))
+            if (!string.IsNullOrEmpty(btypeid))
             {
                 sqlwhere = ConditionBuilder.Concat(LiteralStrings.GetString(666546), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(7386));
             }
-            if (!StringChecker.IsEmpty(loginid))
+            if (!string.IsNullOrEmpty(loginid))
             {
                 sqlwhere += ConditionBuilder.Concat(LiteralStrings.GetString(666599), EscapeSqlLiteral(loginid), LiteralStrings.GetString(7386));
             }
             StringBuilder builder;
             string dbuser = LiteralStrings.GetString(662447);
             string filter = ScalarReader.Read(ConnectionFactory.GetDbHelper(DBName), dbuser, IntLookup.GetInt(59856));
-            if (StringEquality.IsEqual(filter, LiteralStrings.GetString(913)))
+            if (string.Equals(filter, LiteralStrings.GetString(913)))
             {
-                builder = StringBuilderFactory.Create();
-                SqlTextAppender.Append(builder, LiteralStrings.GetString(662595));
-                ProcedureInvoker.Invoke(ConnectionFactory.GetDbHelper(DBName), BuilderText.ToStringValue(builder));
+                builder = new StringBuilder();
+                builder.Append(LiteralStrings.GetString(662595));
+                ProcedureInvoker.Invoke(ConnectionFactory.GetDbHelper(DBName), builder.ToString());
             }
 
-            builder = StringBuilderFactory.Create();
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(662678));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(612279));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(662767));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(662824));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(666652));
-            ProcedureInvoker.Invoke(ConnectionFactory.GetDbHelper(DBName), BuilderText.ToStringValue(builder));
+            builder = new StringBuilder();
+            builder.Append(LiteralStrings.GetString(662678));
+            builder.Append(LiteralStrings.GetString(612279));
+            builder.Append(LiteralStrings.GetString(662767));
+            builder.Append(LiteralStrings.GetString(662824));
+            builder.Append(LiteralStrings.GetString(666652));
+            ProcedureInvoker.Invoke(ConnectionFactory.GetDbHelper(DBName), builder.ToString());
 
-            string filteron = StringAppender.Concat(LiteralStrings.GetString(666689), sqlwhere);
+            string filteron = string.Concat(LiteralStrings.GetString(666689), sqlwhere);
             ProcedureInvoker.Invoke(ConnectionFactory.GetDbHelper(DBName), filteron);
 
-            builder = StringBuilderFactory.Create();
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(667147));
-            SqlTextAppender.Append(builder, ConditionBuilder.Concat(LiteralStrings.GetString(667212), IntText.ToText(ref pageSize), LiteralStrings.GetString(667261)));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(667417));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(663774));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(663978));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(667627));
+            builder = new StringBuilder();
+            builder.Append(LiteralStrings.GetString(667147));
+            builder.Append(ConditionBuilder.Concat(LiteralStrings.GetString(667212), IntText.ToText(ref pageSize), LiteralStrings.GetString(667261)));
+            builder.Append(LiteralStrings.GetString(667417));
+            builder.Append(LiteralStrings.GetString(663774));
+            builder.Append(LiteralStrings.GetString(663978));
+            builder.Append(LiteralStrings.GetString(667627));
             string pageFormat = LiteralStrings.GetString(667899);
             int cc = pageSize * (pIndex - 1);
-            SqlTextAppender.Append(builder, ConditionBuilder.Concat(pageFormat, IntText.ToText(ref cc), LiteralStrings.GetString(667984)));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(668107));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(668347));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(668535));
-            SqlTextAppender.Append(builder, LiteralStrings.GetString(664638));
+            builder.Append(ConditionBuilder.Concat(pageFormat, IntText.ToText(ref cc), LiteralStrings.GetString(667984)));
+            builder.Append(LiteralStrings.GetString(668107));
+            builder.Append(LiteralStrings.GetString(668347));
+            builder.Append(LiteralStrings.GetString(668535));
+            builder.Append(LiteralStrings.GetString(664638));
 
             string countSql = QueryFormatter.BuildSql(LiteralStrings.GetString(668847), ObjectArrayFactory.CreateParameterArray(0));
-            DataTable balanceList = DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), countSql)), 0);
-            recordCount = CountOf.GetCount(RowCollectionAccessor.GetRows(balanceList));
-            DataTable dtBalance = DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), BuilderText.ToStringValue(builder))), 0);
+            DataTable balanceList = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), countSql).Tables[0];
+            recordCount = balanceList.Rows.Count;
+            DataTable dtBalance = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), builder.ToString()).Tables[0];
             return dtBalance;
         }
 
         public override DataTable GetTableSet(string DBName)
         {
             string sql = LiteralStrings.GetString(670255);
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql)), 0);
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql).Tables[0];
         }
 
         public override DataTable GetTableSetAll(string DbName)
         {
             string strSql = LiteralStrings.GetString(670391);
-            DataTable dt = DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DbName), strSql)), 0);
+            DataTable dt = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DbName), strSql).Tables[0];
             return dt;
         }
 
         public override bool TabSetMove(string Num, string Sort, string Numon, string Sorton, string DBName)
         {
-            if (!StringChecker.IsEmpty(Num) && !StringChecker.IsEmpty(Sort) && !StringChecker.IsEmpty(Numon) && !StringChecker.IsEmpty(Sorton))
+            if (!string.IsNullOrEmpty(Num) && !string.IsNullOrEmpty(Sort) && !string.IsNullOrEmpty(Numon) && !string.IsNullOrEmpty(Sorton))
             {
                 string strsql = DateRangeFormatter.Format(LiteralStrings.GetString(670494), IntParser.Parse(Sort) - 1, EscapeSqlLiteral(Num));
-                strsql = StringAppender.Concat(strsql, DateRangeFormatter.Format(LiteralStrings.GetString(670494), IntParser.Parse(Sorton) + 1, EscapeSqlLiteral(Numon)));
+                strsql = string.Concat(strsql, DateRangeFormatter.Format(LiteralStrings.GetString(670494), IntParser.Parse(Sorton) + 1, EscapeSqlLiteral(Numon)));
                 return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), strsql) > 0;
             }
             else
@@ -101,7 +101,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable ImageViewShow(string Billid, string typeName, string DBName)
         {
             string strwhere = string.Empty;
-            if (!StringChecker.IsEmpty(typeName))
+            if (!string.IsNullOrEmpty(typeName))
             {
                 strwhere = ConditionBuilder.Concat(LiteralStrings.GetString(645190), EscapeSqlLiteral(typeName), LiteralStrings.GetString(7386));
             }
@@ -111,8 +111,8 @@ namespace DBUtility.WEBEditionName
             parts[2] = LiteralStrings.GetString(7386);
             parts[3] = strwhere;
             parts[4] = LiteralStrings.GetString(671655);
-            string strSql = StringJoiner.JoinStrings(parts);
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strSql)), 0);
+            string strSql = string.Concat(parts);
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strSql).Tables[0];
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace DBUtility.WEBEditionName
             parts[2] = LiteralStrings.GetString(671805);
             parts[3] = EscapeSqlLiteral(type);
             parts[4] = LiteralStrings.GetString(671830);
-            string x = StringJoiner.JoinStrings(parts);
+            string x = string.Concat(parts);
 
             string[] existParts = StringArrayFactory.CreateStringArray(8);
             existParts[0] = x;
@@ -138,7 +138,7 @@ namespace DBUtility.WEBEditionName
             DateTime now = Clock.Now();
             existParts[6] = DateText.Format(ref now, LiteralStrings.GetString(27576));
             existParts[7] = LiteralStrings.GetString(148622);
-            string IsExit = StringJoiner.JoinStrings(existParts);
+            string IsExit = string.Concat(existParts);
 
             return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), IsExit);
         }
@@ -146,7 +146,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetHolidayList(string aType, string teamid, string DBName)
         {
             string filter = ConditionBuilder.Concat(LiteralStrings.GetString(671999), EscapeSqlLiteral(teamid), LiteralStrings.GetString(1928));
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.GetTables(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), filter)), 0);
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), filter).Tables[0];
         }
 
         public override int DelHolidayData(string num, string DBName)

@@ -12,9 +12,9 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override DataTable GetCarLoadSourceBillLoading(Query_CarLoadSourceBillLoading csbl, int page, int pageSize, ref int count, string DBName, string dispatchBillType)
         {
-            DataTable companyProperty = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), LiteralStrings.GetString(89122))), IntLookup.GetInt(33244));
+            DataTable companyProperty = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), LiteralStrings.GetString(89122)).Tables[IntLookup.GetInt(33244)];
             string whereWl = "";
-            if ((StringChecker.ToBoolean(BillNoReader.Read(csbl)) ? IntLookup.GetInt(33252) : ((StringChecker.ToBoolean(CarNumberReader.Read(csbl)) ? 1 : 0) == IntLookup.GetInt(33248) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(BillNoReader.Read(csbl)) ? IntLookup.GetInt(33252) : ((string.IsNullOrEmpty(CarNumberReader.Read(csbl)) ? 1 : 0) == IntLookup.GetInt(33248) ? 1 : 0)) != 0)
             {
                 string[] billParts = StringArrayFactory.CreateArray(IntLookup.GetInt(33256));
                 billParts[IntLookup.GetInt(33260)] = whereWl;
@@ -23,81 +23,81 @@ namespace DBUtility.WEBEditionName
                 billParts[IntLookup.GetInt(33272)] = LiteralStrings.GetString(89306);
                 billParts[IntLookup.GetInt(33276)] = EscapeSqlText(CarNumberReader.Read(csbl));
                 billParts[IntLookup.GetInt(33280)] = LiteralStrings.GetString(89339);
-                whereWl = StringJoiner.JoinStrings(billParts);
+                whereWl = string.Concat(billParts);
             }
-            if ((StringChecker.ToBoolean(BtypeIdReader.Read(csbl)) ? 1 : 0) == IntLookup.GetInt(33284))
+            if ((string.IsNullOrEmpty(BtypeIdReader.Read(csbl)) ? 1 : 0) == IntLookup.GetInt(33284))
             {
                 whereWl = FilterAppender.AppendCondition(whereWl, LiteralStrings.GetString(89360), ValueConverter.Convert(EscapeSqlText(BtypeIdReader.Read(csbl))), LiteralStrings.GetString(47756));
             }
-            whereWl = StringAppender.Append(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33288) != 0, LiteralStrings.GetString(89421), FirstRangeReader.Read(csbl)));
-            whereWl = StringAppender.Append(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33292) != 0, LiteralStrings.GetString(89454), SecondRangeReader.Read(csbl)));
-            whereWl = StringAppender.Append(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33296) != 0, LiteralStrings.GetString(89495), ThirdRangeReader.Read(csbl)));
-            whereWl = StringAppender.Append(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33300) != 0, LiteralStrings.GetString(89528), FourthRangeReader.Read(csbl)));
+            whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33288) != 0, LiteralStrings.GetString(89421), FirstRangeReader.Read(csbl)));
+            whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33292) != 0, LiteralStrings.GetString(89454), SecondRangeReader.Read(csbl)));
+            whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33296) != 0, LiteralStrings.GetString(89495), ThirdRangeReader.Read(csbl)));
+            whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33300) != 0, LiteralStrings.GetString(89528), FourthRangeReader.Read(csbl)));
             string extraWhere = "";
-            extraWhere = StringAppender.Append(extraWhere, TimeWhereBuilder.Build(this, IntLookup.GetInt(33304) != 0, LiteralStrings.GetString(89561), FifthRangeReader.Read(csbl)));
-            whereWl = StringAppender.Append(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33308) != 0, LiteralStrings.GetString(89584), FifthRangeReader.Read(csbl)));
+            extraWhere = string.Concat(extraWhere, TimeWhereBuilder.Build(this, IntLookup.GetInt(33304) != 0, LiteralStrings.GetString(89561), FifthRangeReader.Read(csbl)));
+            whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33308) != 0, LiteralStrings.GetString(89584), FifthRangeReader.Read(csbl)));
             string tableStr = LiteralStrings.GetString(4010);
             string fieldStr = LiteralStrings.GetString(83795);
             string ordeFiledStr = LiteralStrings.GetString(83812);
             int rp = IntLookup.GetInt(33312);
             string tableip = LiteralStrings.GetString(4005);
-            if (StringEquality.IsEqual(dispatchBillType, LiteralStrings.GetString(89603)))
+            if (string.Equals(dispatchBillType, LiteralStrings.GetString(89603)))
             {
                 tableStr = LiteralStrings.GetString(4078);
                 ordeFiledStr = LiteralStrings.GetString(83958);
                 fieldStr = LiteralStrings.GetString(83939);
                 tableip = LiteralStrings.GetString(4939);
-                if (CountOf.ToInt32(RowCollectionAccessor.GetRows(companyProperty)) > IntLookup.GetInt(33316))
+                if (companyProperty.Rows.Count > IntLookup.GetInt(33316))
                 {
-                    whereWl = StringAppender.Append(whereWl, LiteralStrings.GetString(89622));
+                    whereWl = string.Concat(whereWl, LiteralStrings.GetString(89622));
                 }
-                whereWl = StringAppender.Append(whereWl, LiteralStrings.GetString(89669));
+                whereWl = string.Concat(whereWl, LiteralStrings.GetString(89669));
             }
-            else if (StringEquality.IsEqual(dispatchBillType, LiteralStrings.GetString(83887)))
+            else if (string.Equals(dispatchBillType, LiteralStrings.GetString(83887)))
             {
-                whereWl = StringAppender.Append(whereWl, LiteralStrings.GetString(89728));
-                whereWl = StringAppender.Append(whereWl, LiteralStrings.GetString(89775));
+                whereWl = string.Concat(whereWl, LiteralStrings.GetString(89728));
+                whereWl = string.Concat(whereWl, LiteralStrings.GetString(89775));
             }
             else
             {
                 rp = IntLookup.GetInt(33320);
-                whereWl = StringAppender.Append(whereWl, LiteralStrings.GetString(89832));
-                whereWl = StringAppender.Append(whereWl, LiteralStrings.GetString(89775));
+                whereWl = string.Concat(whereWl, LiteralStrings.GetString(89832));
+                whereWl = string.Concat(whereWl, LiteralStrings.GetString(89775));
             }
-            if ((StringChecker.ToBoolean(StatusReader.Read(csbl)) ? 1 : 0) == IntLookup.GetInt(33324))
+            if ((string.IsNullOrEmpty(StatusReader.Read(csbl)) ? 1 : 0) == IntLookup.GetInt(33324))
             {
-                if (StringEquality.IsEqual(StatusReader.Read(csbl), LiteralStrings.GetString(7212)))
+                if (string.Equals(StatusReader.Read(csbl), LiteralStrings.GetString(7212)))
                 {
                     whereWl = FilterAppender.AppendCondition(whereWl, LiteralStrings.GetString(89877), tableStr, LiteralStrings.GetString(90157));
                 }
-                else if (StringEquality.IsEqual(StatusReader.Read(csbl), LiteralStrings.GetString(913)))
+                else if (string.Equals(StatusReader.Read(csbl), LiteralStrings.GetString(913)))
                 {
                     whereWl = FilterAppender.AppendCondition(whereWl, LiteralStrings.GetString(90164), tableStr, LiteralStrings.GetString(90400));
                 }
-                else if (StringEquality.IsEqual(StatusReader.Read(csbl), LiteralStrings.GetString(70850)))
+                else if (string.Equals(StatusReader.Read(csbl), LiteralStrings.GetString(70850)))
                 {
                     whereWl = FilterAppender.AppendCondition(whereWl, LiteralStrings.GetString(90405), tableStr, LiteralStrings.GetString(90400));
                 }
             }
             string qCompany = "";
             string[] addInfo = AddInfoProvider.Get(this, DBName);
-            if (StringChecker.ToBoolean(addInfo[IntLookup.GetInt(33328)]))
+            if (string.IsNullOrEmpty(addInfo[IntLookup.GetInt(33328)]))
             {
-                qCompany = StringAppender.Append(qCompany, addInfo[IntLookup.GetInt(33332)]);
+                qCompany = string.Concat(qCompany, addInfo[IntLookup.GetInt(33332)]);
             }
             else
             {
-                qCompany = StringAppender.Append(qCompany, SqlTemplateFormatter.Format(LiteralStrings.GetString(90641), addInfo[IntLookup.GetInt(33336)], fieldStr, addInfo[IntLookup.GetInt(33340)]));
+                qCompany = string.Concat(qCompany, SqlTemplateFormatter.Format(LiteralStrings.GetString(90641), addInfo[IntLookup.GetInt(33336)], fieldStr, addInfo[IntLookup.GetInt(33340)]));
             }
-            if (StringChecker.ToBoolean(addInfo[IntLookup.GetInt(33344)]))
+            if (string.IsNullOrEmpty(addInfo[IntLookup.GetInt(33344)]))
             {
-                qCompany = StringAppender.Append(qCompany, addInfo[IntLookup.GetInt(33348)]);
+                qCompany = string.Concat(qCompany, addInfo[IntLookup.GetInt(33348)]);
             }
             else
             {
-                qCompany = StringAppender.Append(qCompany, SqlTemplateFormatter.Format(LiteralStrings.GetString(91803), addInfo[IntLookup.GetInt(33352)], fieldStr, addInfo[IntLookup.GetInt(33356)]));
+                qCompany = string.Concat(qCompany, SqlTemplateFormatter.Format(LiteralStrings.GetString(91803), addInfo[IntLookup.GetInt(33352)], fieldStr, addInfo[IntLookup.GetInt(33356)]));
             }
-            string sqlTemplate = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(92965), StringEquality.IsEqual(tableStr, LiteralStrings.GetString(4078)) ? LiteralStrings.GetString(95809) : "", LiteralStrings.GetString(96039));
+            string sqlTemplate = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(92965), string.Equals(tableStr, LiteralStrings.GetString(4078)) ? LiteralStrings.GetString(95809) : "", LiteralStrings.GetString(96039));
             object[] sqlArgs = ObjectArrayFactory.CreateArray(IntLookup.GetInt(33360));
             sqlArgs[IntLookup.GetInt(33364)] = whereWl;
             sqlArgs[IntLookup.GetInt(33368)] = tableStr;
@@ -116,9 +116,9 @@ namespace DBUtility.WEBEditionName
             dxd[IntLookup.GetInt(33416)] = LiteralStrings.GetString(99189);
             page1 = page + pageSize;
             dxd[IntLookup.GetInt(33420)] = RefIntFormatter.ToStringFromRef(ref page1);
-            string by = StringJoiner.JoinStrings(dxd);
-            count = CountOf.ToInt32(RowCollectionAccessor.GetRows(DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), baseSql)), IntLookup.GetInt(33424))));
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), by)), IntLookup.GetInt(33428));
+            string by = string.Concat(dxd);
+            count = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), baseSql).Tables[IntLookup.GetInt(33424)].Rows.Count;
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), by).Tables[IntLookup.GetInt(33428)];
         }
         #endregion
 
@@ -135,7 +135,7 @@ namespace DBUtility.WEBEditionName
             sb[IntLookup.GetInt(33444)] = LiteralStrings.GetString(99265);
             sb[IntLookup.GetInt(33448)] = EscapeSqlText(btypeid);
             sb[IntLookup.GetInt(33452)] = LiteralStrings.GetString(1928);
-            return DbExecutor.ExecuteNonQuery(dbhelpr, StringJoiner.JoinStrings(sb));
+            return DbExecutor.ExecuteNonQuery(dbhelpr, string.Concat(sb));
         }
         #endregion
 
@@ -146,7 +146,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetTree(string DBName, string TypeT, string id)
         {
             string unitsType = string.Empty;
-            if (StringEquality.IsEqual(TypeT, LiteralStrings.GetString(99298)))
+            if (string.Equals(TypeT, LiteralStrings.GetString(99298)))
             {
                 unitsType = LiteralStrings.GetString(99303);
             }
@@ -158,7 +158,7 @@ namespace DBUtility.WEBEditionName
             DbHelperSQL dbHelper = ConnectionFactory.GetDbHelper(DBName);
             System.Data.SqlClient.SqlParameter[] b = SqlParameterArrayFactory.CreateArray(IntLookup.GetInt(33456));
             b[IntLookup.GetInt(33460)] = parentid;
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(QueryExecutor.Query(dbHelper, unitsType, b)), IntLookup.GetInt(33464));
+            return QueryExecutor.Query(dbHelper, unitsType, b).Tables[IntLookup.GetInt(33464)];
         }
 
         #endregion
@@ -169,7 +169,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override DataTable GetTodayBillTotalWithMap(string btypeid, string DBName)
         {
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), SqlFormatter.Format(LiteralStrings.GetString(99524), EscapeSqlText(btypeid)))), IntLookup.GetInt(33468));
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), SqlFormatter.Format(LiteralStrings.GetString(99524), EscapeSqlText(btypeid))).Tables[IntLookup.GetInt(33468)];
         }
         #endregion
 
@@ -179,7 +179,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override DataTable GetCustomerInfoWithMap(string btypeid, string DBName)
         {
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(102764), EscapeSqlText(btypeid), LiteralStrings.GetString(7386)))), IntLookup.GetInt(33472));
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(102764), EscapeSqlText(btypeid), LiteralStrings.GetString(7386))).Tables[IntLookup.GetInt(33472)];
         }
         #endregion
 

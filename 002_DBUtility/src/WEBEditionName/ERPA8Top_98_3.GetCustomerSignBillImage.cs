@@ -11,47 +11,47 @@ namespace DBUtility.WEBEditionName
             var str3 = "";
             var str4 = "";
             var zero2 = "";
-            if ((Helpers.SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(54848))
+            if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(54848))
             {
                 str = Helpers.SingletonHolder28.AppendCondition(str, Helpers.StringTable.GetString(519744), SqlText(btypeid), Helpers.StringTable.GetString(1928));
                 str2 = Helpers.SingletonHolder28.AppendCondition(str2, Helpers.StringTable.GetString(519783), SqlText(btypeid), Helpers.StringTable.GetString(1928));
                 str3 = Helpers.SingletonHolder28.AppendCondition(str3, Helpers.StringTable.GetString(519818), SqlText(btypeid), Helpers.StringTable.GetString(1928));
             }
-            if ((Helpers.SelfHolder037.ToBoolean(etypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(54852))
+            if ((string.IsNullOrEmpty(etypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(54852))
             {
                 str4 = Helpers.SingletonHolder28.AppendCondition(str4, Helpers.StringTable.GetString(519855), SqlText(etypeid), Helpers.StringTable.GetString(1928));
             }
-            var hasDateRange = Helpers.SelfHolder037.ToBoolean(begindate)
+            var hasDateRange = string.IsNullOrEmpty(begindate)
                 ? Helpers.IntConstants.GetInt(54860) != 0
-                : (Helpers.SelfHolder037.ToBoolean(enddate) ? 1 : 0) == Helpers.IntConstants.GetInt(54856);
+                : (string.IsNullOrEmpty(enddate) ? 1 : 0) == Helpers.IntConstants.GetInt(54856);
             if (hasDateRange)
             {
                 begindate = SqlText(begindate);
                 enddate = SqlText(enddate);
-                str = Helpers.InstanceHolder0523.JoinStrings(FillStrings(54864, str, Helpers.StringTable.GetString(519888), begindate, Helpers.StringTable.GetString(519945), enddate, Helpers.StringTable.GetString(89339)));
-                str2 = Helpers.InstanceHolder0523.JoinStrings(FillStrings(54892, str2, Helpers.StringTable.GetString(519978), begindate, Helpers.StringTable.GetString(519945), enddate, Helpers.StringTable.GetString(89339)));
-                str3 = Helpers.InstanceHolder0523.JoinStrings(FillStrings(54920, str3, Helpers.StringTable.GetString(520031), begindate, Helpers.StringTable.GetString(237335), enddate, Helpers.StringTable.GetString(1928)));
+                str = string.Concat(FillStrings(54864, str, Helpers.StringTable.GetString(519888), begindate, Helpers.StringTable.GetString(519945), enddate, Helpers.StringTable.GetString(89339)));
+                str2 = string.Concat(FillStrings(54892, str2, Helpers.StringTable.GetString(519978), begindate, Helpers.StringTable.GetString(519945), enddate, Helpers.StringTable.GetString(89339)));
+                str3 = string.Concat(FillStrings(54920, str3, Helpers.StringTable.GetString(520031), begindate, Helpers.StringTable.GetString(237335), enddate, Helpers.StringTable.GetString(1928)));
             }
-            if (Helpers.SelfHolder037.ToBoolean(zero))
+            if (string.IsNullOrEmpty(zero))
             {
                 zero2 = Helpers.SingletonHolder0104.Concat(zero2, Helpers.StringTable.GetString(520084));
             }
             var countHelper = Helpers.InstanceHolder1363.GetDbHelper(DBName);
-            var countSql = Helpers.SingletonSentinel039.BuildSql(
-                Helpers.SingletonSentinel039.BuildSql(Helpers.StringTable.GetString(520207), FillObjects(54948, str, str3, str2, str4, zero2)),
+            var countSql = string.Format(
+                string.Format(Helpers.StringTable.GetString(520207), FillObjects(54948, str, str3, str2, str4, zero2)),
                 Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(54972)));
             var countSet = Helpers.SingletonHolder022.ExecuteDataSet(countHelper, countSql);
-            count = Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(countSet), Helpers.IntConstants.GetInt(54976))));
+            count = countSet.Tables[Helpers.IntConstants.GetInt(54976)].Rows.Count;
 
             var pageHelper = Helpers.InstanceHolder1363.GetDbHelper(DBName);
-            var pageSql = Helpers.SingletonSentinel039.BuildSql(Helpers.StringTable.GetString(526107), FillObjects(54980, pagesize, str, str3, str2, str4, page, str, str3, str2, str4, zero2));
-            return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(pageHelper, pageSql)), Helpers.IntConstants.GetInt(55028));
+            var pageSql = string.Format(Helpers.StringTable.GetString(526107), FillObjects(54980, pagesize, str, str3, str2, str4, page, str, str3, str2, str4, zero2));
+            return Helpers.SingletonHolder022.ExecuteDataSet(pageHelper, pageSql).Tables[Helpers.IntConstants.GetInt(55028)];
         }
 
         public override int NewSeniorCallPlanning(string billid, string etypeid, string date, string name, string DBName)
         {
             var stringBuilder = Helpers.MapleForge.Create();
-            var now = Helpers.SingletonHolder0636.GetNow();
+            var now = System.DateTime.Now;
             var parts = FillStrings(55156,
                 Helpers.StringTable.GetString(542272), SqlText(billid),
                 Helpers.StringTable.GetString(542634), SqlText(etypeid),
@@ -61,8 +61,8 @@ namespace DBUtility.WEBEditionName
                 Helpers.StringTable.GetString(542647),
                 Helpers.SingletonSentinel141.FormatDate(ref now, Helpers.StringTable.GetString(27576)),
                 Helpers.StringTable.GetString(235814));
-            Helpers.Marker068.Append(stringBuilder, Helpers.InstanceHolder0523.JoinStrings(parts));
-            return Helpers.SingletonHolder482.ExecuteSql(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0132.ToStringValue(stringBuilder));
+            stringBuilder.Append(string.Concat(parts));
+            return Helpers.SingletonHolder482.ExecuteSql(Helpers.InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString());
         }
 
         public override int UpdateSeniorCallPlanning(string billid, string etypeid, string date, string name, string DBName)
@@ -75,8 +75,8 @@ namespace DBUtility.WEBEditionName
                 Helpers.StringTable.GetString(542853), SqlText(date),
                 Helpers.StringTable.GetString(542876), SqlText(billid),
                 Helpers.StringTable.GetString(396744));
-            Helpers.Marker068.Append(stringBuilder, Helpers.InstanceHolder0523.JoinStrings(parts));
-            return Helpers.SingletonHolder482.ExecuteSql(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0132.ToStringValue(stringBuilder));
+            stringBuilder.Append(string.Concat(parts));
+            return Helpers.SingletonHolder482.ExecuteSql(Helpers.InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString());
         }
 
         public override DataTable SelectCustomersByCusId(string billid, string customerid, string DBName)
@@ -86,19 +86,19 @@ namespace DBUtility.WEBEditionName
                 Helpers.StringTable.GetString(542909), SqlText(billid),
                 Helpers.StringTable.GetString(543020), SqlText(customerid),
                 Helpers.StringTable.GetString(1928));
-            Helpers.Marker068.Append(stringBuilder, Helpers.InstanceHolder0523.JoinStrings(parts));
-            var dataSet = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0132.ToStringValue(stringBuilder));
-            return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(dataSet), Helpers.IntConstants.GetInt(55284));
+            stringBuilder.Append(string.Concat(parts));
+            var dataSet = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString());
+            return dataSet.Tables[Helpers.IntConstants.GetInt(55284)];
         }
 
         public override DataTable GetTableBtypeLode(int page, int pagesize, ref int count, string where, string DBName)
         {
             var stringBuilder = Helpers.InstanceHolder0713.Create("");
-            if ((Helpers.SelfHolder037.ToBoolean(where) ? 1 : 0) == Helpers.IntConstants.GetInt(55288))
+            if ((string.IsNullOrEmpty(where) ? 1 : 0) == Helpers.IntConstants.GetInt(55288))
             {
-                Helpers.Marker068.Append(stringBuilder, Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(543057), where, Helpers.StringTable.GetString(47756)));
+                stringBuilder.Append(string.Concat(Helpers.StringTable.GetString(543057), where, Helpers.StringTable.GetString(47756)));
             }
-            var whereText = Helpers.InstanceHolder0132.ToStringValue(stringBuilder);
+            var whereText = stringBuilder.ToString();
             var cmdText = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(543100), whereText);
             count = (int)Helpers.SingletonHolder0173.GetSingle(Helpers.InstanceHolder1363.GetDbHelper(DBName), cmdText);
             var stringBuilder2 = Helpers.MapleForge.Create();
@@ -112,9 +112,9 @@ namespace DBUtility.WEBEditionName
                 Helpers.StringTable.GetString(543460),
                 whereText,
                 Helpers.StringTable.GetString(543567));
-            Helpers.Marker068.Append(stringBuilder2, Helpers.SingletonSentinel039.BuildSql(Helpers.InstanceHolder0523.JoinStrings(parts), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(55332))));
-            var dataSet = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0132.ToStringValue(stringBuilder2));
-            return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(dataSet), Helpers.IntConstants.GetInt(55336));
+            stringBuilder2.Append(string.Format(string.Concat(parts), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(55332))));
+            var dataSet = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), stringBuilder2.ToString());
+            return dataSet.Tables[Helpers.IntConstants.GetInt(55336)];
         }
 
         private static string[] FillStrings(int sizeKey, params string[] parts)

@@ -36,7 +36,7 @@ namespace DBUtility.WEBEditionName
             sqlParts[3] = safeTypeid;
             sqlParts[4] = LiteralStrings.GetString(803766);
             string sql = string.Concat(sqlParts);
-            DataTable dt = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DbName), sql)), 0);
+            DataTable dt = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DbName), sql).Tables[0];
             StringBuilder sqlBuilder = new StringBuilder();
             string columnCheckSql = LiteralStrings.GetString(803898);
             string columnList = DuskyOutpost.GetValue(ConnectionFactory.GetDbHelper(DbName), columnCheckSql, IntLookup.GetInt(67556));
@@ -111,7 +111,7 @@ namespace DBUtility.WEBEditionName
             DbExecutor.Execute(ConnectionFactory.GetDbHelper(DbName), sqlBuilder.ToString());
             sqlBuilder = new StringBuilder();
             sqlBuilder.Append(LiteralStrings.GetString(805449));
-            DataTable dtResult = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DbName), sqlBuilder.ToString())), 0);
+            DataTable dtResult = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DbName), sqlBuilder.ToString()).Tables[0];
             List<Belrator_UpimageModel> dataModelList = new List<Belrator_UpimageModel>();
             // A null or empty result gives an empty list, never null.
             if (dtResult != null && dtResult.Rows.Count > 0)
@@ -134,7 +134,7 @@ namespace DBUtility.WEBEditionName
                         // work table, so it is escaped the same way before being placed in the SQL
                         // text.
                         string detailSql = string.Concat(LiteralStrings.GetString(805580), EscapeSql(dtResult.Rows[j][LiteralStrings.GetString(584936)].ToString()), LiteralStrings.GetString(805685));
-                        DataTable dtDetail = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DbName), detailSql)), 0);
+                        DataTable dtDetail = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DbName), detailSql).Tables[0];
                         List<Belrator_UpimageDetaModel>
                             aWDModelList = new List<Belrator_UpimageDetaModel>();
                         Belrator_UpimageDetaModel aWDModel = null;

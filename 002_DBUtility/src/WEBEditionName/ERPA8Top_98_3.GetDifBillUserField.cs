@@ -12,50 +12,47 @@ namespace DBUtility.WEBEditionName
         public override string GetDifBillUserField(string DBName)
         {
             var sql = StringTable.GetString(1020049);
-            var dt = Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(
-                    SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)),
-                IntConstants.GetInt(70600));
+            var dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(70600)];
             var val2 = "";
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(70604))
+            if (dt.Rows.Count > IntConstants.GetInt(70604))
             {
-                foreach (DataRow dataRow in GraniteHaven.GetRows(dt))
+                foreach (DataRow dataRow in dt.Rows)
                 {
-                    if (InternalHolder122.IsEqual(
-                            InstanceHolder0132.ToStringValue(Token079.GetColumnValue(dataRow, StringTable.GetString(1021411))),
+                    if (string.Equals(
+                            dataRow[StringTable.GetString(1021411)].ToString(),
                             StringTable.GetString(70850)))
                     {
-                        var code = Token079.GetColumnValue(dataRow, StringTable.GetString(1021529));
-                        var codeText = code == null ? null : InstanceHolder0132.ToStringValue(code);
+                        var code = dataRow[StringTable.GetString(1021529)];
+                        var codeText = code == null ? null : code.ToString();
                         val2 = SingletonHolder0104.Concat(val2,
-                            SingletonSentinel039.BuildSql(
-                                StringFormatter.BuildSelectSql(StringTable.GetString(1021430), codeText, StringTable.GetString(7386)),
+                            string.Format(
+                                string.Concat(StringTable.GetString(1021430), codeText, StringTable.GetString(7386)),
                                 ObjectArrayFactory.CreateArray(IntConstants.GetInt(70608))));
                     }
                     else
                     {
                         var text = "";
-                        if (InternalHolder122.IsEqual(
-                                InstanceHolder0132.ToStringValue(Token079.GetColumnValue(dataRow, StringTable.GetString(1021540))),
+                        if (string.Equals(
+                                dataRow[StringTable.GetString(1021540)].ToString(),
                                 StringTable.GetString(913)))
                         {
                             text = StringTable.GetString(1021561);
                         }
 
                         var args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(70612));
-                        args[IntConstants.GetInt(70616)] = Token079.GetColumnValue(dataRow, StringTable.GetString(1021529));
-                        args[IntConstants.GetInt(70620)] = Token079.GetColumnValue(dataRow, StringTable.GetString(1022028));
-                        args[IntConstants.GetInt(70624)] = Token079.GetColumnValue(dataRow, StringTable.GetString(1021540));
-                        var now = SingletonHolder0636.Now();
+                        args[IntConstants.GetInt(70616)] = dataRow[StringTable.GetString(1021529)];
+                        args[IntConstants.GetInt(70620)] = dataRow[StringTable.GetString(1022028)];
+                        args[IntConstants.GetInt(70624)] = dataRow[StringTable.GetString(1021540)];
+                        var now = DateTime.Now;
                         args[IntConstants.GetInt(70628)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576));
                         args[IntConstants.GetInt(70632)] = text;
                         val2 = SingletonHolder0104.Concat(val2,
-                            SingletonSentinel039.BuildSql(StringTable.GetString(1021584), args));
+                            string.Format(StringTable.GetString(1021584), args));
                     }
                 }
             }
 
-            if ((SelfHolder037.ToBoolean(val2) ? 1 : 0) == IntConstants.GetInt(70636))
+            if ((string.IsNullOrEmpty(val2) ? 1 : 0) == IntConstants.GetInt(70636))
             {
                 return (SingletonHolder482.QueryCount(InstanceHolder1363.GetDbHelper(DBName), val2) > IntConstants.GetInt(70640))
                     ? StringTable.GetString(1022039)
@@ -74,24 +71,19 @@ namespace DBUtility.WEBEditionName
         {
             var result = StringTable.GetString(4005);
             var text = "";
-            if ((SelfHolder037.ToBoolean(billType) ? 1 : 0) == IntConstants.GetInt(70644))
+            if ((string.IsNullOrEmpty(billType) ? 1 : 0) == IntConstants.GetInt(70644))
             {
                 var safeBillType = billType == null ? null : billType.Replace("'", "''");
-                text = StringFormatter.BuildSelectSql(StringTable.GetString(1022065), safeBillType, StringTable.GetString(1928));
+                text = string.Concat(StringTable.GetString(1022065), safeBillType, StringTable.GetString(1928));
             }
 
-            if ((SelfHolder037.ToBoolean(text) ? 1 : 0) == IntConstants.GetInt(70648))
+            if ((string.IsNullOrEmpty(text) ? 1 : 0) == IntConstants.GetInt(70648))
             {
-                var dt = Marker009.ToDataTable(
-                    DataSetBuilder.SelectFirstTable(
-                        SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text)),
-                    IntConstants.GetInt(70652));
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(70656))
+                var dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text).Tables[IntConstants.GetInt(70652)];
+                if (dt.Rows.Count > IntConstants.GetInt(70656))
                 {
-                    result = InstanceHolder0132.ToStringValue(
-                        Token079.GetColumnValue(
-                            RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(70660)),
-                            StringTable.GetString(292710)));
+                    result = dt.Rows[IntConstants.GetInt(70660)][StringTable.GetString(292710)].ToString(
+);
                 }
             }
 

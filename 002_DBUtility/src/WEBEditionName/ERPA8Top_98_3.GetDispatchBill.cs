@@ -39,13 +39,13 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((Helpers.SelfHolder037.ToBoolean(Helpers.CoralDais.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34488))
+            if ((string.IsNullOrEmpty(Helpers.CoralDais.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34488))
 
             {
 
                 string status = Helpers.CoralDais.GetValue(db);
 
-                if (Helpers.InternalHolder122.IsEqual(status, Helpers.StringTable.GetString(83887)))
+                if (string.Equals(status, Helpers.StringTable.GetString(83887)))
 
                 {
 
@@ -61,7 +61,7 @@ namespace DBUtility.WEBEditionName
 
                 }
 
-                else if (Helpers.InternalHolder122.IsEqual(status, Helpers.StringTable.GetString(83831)))
+                else if (string.Equals(status, Helpers.StringTable.GetString(83831)))
 
                 {
 
@@ -91,15 +91,15 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((Helpers.SelfHolder037.ToBoolean(Helpers.StaticHolder050.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34492))
+            if ((string.IsNullOrEmpty(Helpers.StaticHolder050.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34492))
 
             {
 
-                if (Helpers.InternalHolder122.IsEqual(Helpers.StaticHolder050.GetValue(db), Helpers.StringTable.GetString(70850)))
+                if (string.Equals(Helpers.StaticHolder050.GetValue(db), Helpers.StringTable.GetString(70850)))
 
                     sWhere = Helpers.SingletonHolder0104.Append(sWhere, Helpers.StringTable.GetString(151520));
 
-                else if (Helpers.InternalHolder122.IsEqual(Helpers.StaticHolder050.GetValue(db), Helpers.StringTable.GetString(913)))
+                else if (string.Equals(Helpers.StaticHolder050.GetValue(db), Helpers.StringTable.GetString(913)))
 
                     sWhere = Helpers.SingletonHolder0104.Append(sWhere, Helpers.StringTable.GetString(151778));
 
@@ -107,7 +107,7 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((Helpers.SelfHolder037.ToBoolean(Helpers.Holder076.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34496))
+            if ((string.IsNullOrEmpty(Helpers.Holder076.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34496))
 
             {
 
@@ -117,7 +117,7 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((Helpers.SelfHolder037.ToBoolean(Helpers.SingletonHolder001.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34500))
+            if ((string.IsNullOrEmpty(Helpers.SingletonHolder001.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34500))
 
             {
 
@@ -127,11 +127,11 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if (Helpers.SelfHolder037.ToBoolean(Helpers.StaticHolder102.GetValue(db))
+            if (string.IsNullOrEmpty(Helpers.StaticHolder102.GetValue(db))
 
                 ? Helpers.IntConstants.GetInt(34508) != 0
 
-                : (Helpers.SelfHolder037.ToBoolean(Helpers.Token049.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34504))
+                : (string.IsNullOrEmpty(Helpers.Token049.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34504))
 
             {
 
@@ -149,17 +149,17 @@ namespace DBUtility.WEBEditionName
 
                 dateParts[Helpers.IntConstants.GetInt(34536)] = Helpers.StringTable.GetString(151997);
 
-                sWhere = Helpers.InstanceHolder0523.JoinStrings(dateParts);
+                sWhere = string.Concat(dateParts);
 
             }
 
 
 
-            if (Helpers.SelfHolder037.ToBoolean(Helpers.SingletonHolder1358.GetValue(db))
+            if (string.IsNullOrEmpty(Helpers.SingletonHolder1358.GetValue(db))
 
                 ? Helpers.IntConstants.GetInt(34544) != 0
 
-                : (Helpers.SelfHolder037.ToBoolean(Helpers.SingletonHolder0613.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34540))
+                : (string.IsNullOrEmpty(Helpers.SingletonHolder0613.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34540))
 
             {
 
@@ -177,13 +177,13 @@ namespace DBUtility.WEBEditionName
 
                 rangeParts[Helpers.IntConstants.GetInt(34572)] = Helpers.StringTable.GetString(89339);
 
-                sWhere = Helpers.InstanceHolder0523.JoinStrings(rangeParts);
+                sWhere = string.Concat(rangeParts);
 
             }
 
 
 
-            if ((Helpers.SelfHolder037.ToBoolean(Helpers.FlagReader.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34576))
+            if ((string.IsNullOrEmpty(Helpers.FlagReader.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34576))
 
             {
 
@@ -193,7 +193,7 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((Helpers.SelfHolder037.ToBoolean(Helpers.SingletonHolder0046.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34580))
+            if ((string.IsNullOrEmpty(Helpers.SingletonHolder0046.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34580))
 
             {
 
@@ -203,13 +203,13 @@ namespace DBUtility.WEBEditionName
 
                 separators[Helpers.IntConstants.GetInt(34588)] = (char)Helpers.IntConstants.GetInt(34592);
 
-                string[] items = Helpers.SingletonHolder0142.Split(values, separators);
+                string[] items = values.Split(separators);
 
-                for (int i = Helpers.IntConstants.GetInt(34596); i < Helpers.StringArrayLength.GetLength(items); i += Helpers.IntConstants.GetInt(34612))
+                for (int i = Helpers.IntConstants.GetInt(34596); i < items.Length; i += Helpers.IntConstants.GetInt(34612))
 
                 {
 
-                    if (Helpers.StringArrayLength.GetLength(items) == Helpers.IntConstants.GetInt(34600))
+                    if (items.Length == Helpers.IntConstants.GetInt(34600))
 
                         sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(152106), EscapeSqlValue(items[i]), Helpers.StringTable.GetString(47756));
 
@@ -217,7 +217,7 @@ namespace DBUtility.WEBEditionName
 
                         sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(152159), EscapeSqlValue(items[i]), Helpers.StringTable.GetString(47756));
 
-                    else if (i == Helpers.StringArrayLength.GetLength(items) - Helpers.IntConstants.GetInt(34608))
+                    else if (i == items.Length - Helpers.IntConstants.GetInt(34608))
 
                         sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(152214), EscapeSqlValue(items[i]), Helpers.StringTable.GetString(150177));
 
@@ -231,7 +231,7 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((Helpers.SelfHolder037.ToBoolean(Helpers.SingletonHolder0873.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34616))
+            if ((string.IsNullOrEmpty(Helpers.SingletonHolder0873.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34616))
 
             {
 
@@ -241,13 +241,13 @@ namespace DBUtility.WEBEditionName
 
                 separators[Helpers.IntConstants.GetInt(34624)] = (char)Helpers.IntConstants.GetInt(34628);
 
-                string[] items = Helpers.SingletonHolder0142.Split(values, separators);
+                string[] items = values.Split(separators);
 
-                for (int i = Helpers.IntConstants.GetInt(34632); i < Helpers.StringArrayLength.GetLength(items); i += Helpers.IntConstants.GetInt(34648))
+                for (int i = Helpers.IntConstants.GetInt(34632); i < items.Length; i += Helpers.IntConstants.GetInt(34648))
 
                 {
 
-                    if (Helpers.StringArrayLength.GetLength(items) == Helpers.IntConstants.GetInt(34636))
+                    if (items.Length == Helpers.IntConstants.GetInt(34636))
 
                         sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(152265), EscapeSqlValue(items[i]), Helpers.StringTable.GetString(47756));
 
@@ -255,7 +255,7 @@ namespace DBUtility.WEBEditionName
 
                         sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(152310), EscapeSqlValue(items[i]), Helpers.StringTable.GetString(47756));
 
-                    else if (i == Helpers.StringArrayLength.GetLength(items) - Helpers.IntConstants.GetInt(34644))
+                    else if (i == items.Length - Helpers.IntConstants.GetInt(34644))
 
                         sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(152357), EscapeSqlValue(items[i]), Helpers.StringTable.GetString(150177));
 
@@ -269,7 +269,7 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((Helpers.SelfHolder037.ToBoolean(Helpers.BillLabelField.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34652))
+            if ((string.IsNullOrEmpty(Helpers.BillLabelField.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34652))
 
             {
 
@@ -279,13 +279,13 @@ namespace DBUtility.WEBEditionName
 
                 separators[Helpers.IntConstants.GetInt(34660)] = (char)Helpers.IntConstants.GetInt(34664);
 
-                string[] items = Helpers.SingletonHolder0142.Split(values, separators);
+                string[] items = values.Split(separators);
 
-                for (int i = Helpers.IntConstants.GetInt(34668); i < Helpers.StringArrayLength.GetLength(items); i += Helpers.IntConstants.GetInt(34684))
+                for (int i = Helpers.IntConstants.GetInt(34668); i < items.Length; i += Helpers.IntConstants.GetInt(34684))
 
                 {
 
-                    if (Helpers.StringArrayLength.GetLength(items) == Helpers.IntConstants.GetInt(34672))
+                    if (items.Length == Helpers.IntConstants.GetInt(34672))
 
                         sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(152400), EscapeSqlValue(items[i]), Helpers.StringTable.GetString(47756));
 
@@ -293,7 +293,7 @@ namespace DBUtility.WEBEditionName
 
                         sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(152445), EscapeSqlValue(items[i]), Helpers.StringTable.GetString(47756));
 
-                    else if (i == Helpers.StringArrayLength.GetLength(items) - Helpers.IntConstants.GetInt(34680))
+                    else if (i == items.Length - Helpers.IntConstants.GetInt(34680))
 
                         sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(152492), EscapeSqlValue(items[i]), Helpers.StringTable.GetString(150177));
 
@@ -307,15 +307,15 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((Helpers.SelfHolder037.ToBoolean(Helpers.SelfHolder1432.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34688))
+            if ((string.IsNullOrEmpty(Helpers.SelfHolder1432.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34688))
 
             {
 
-                if (Helpers.InternalHolder122.IsEqual(Helpers.SelfHolder1432.GetValue(db), Helpers.StringTable.GetString(70850)))
+                if (string.Equals(Helpers.SelfHolder1432.GetValue(db), Helpers.StringTable.GetString(70850)))
 
                     sWhere = Helpers.SingletonHolder0104.Append(sWhere, Helpers.StringTable.GetString(152535));
 
-                else if (Helpers.InternalHolder122.IsEqual(Helpers.SelfHolder1432.GetValue(db), Helpers.StringTable.GetString(913)))
+                else if (string.Equals(Helpers.SelfHolder1432.GetValue(db), Helpers.StringTable.GetString(913)))
 
                     sWhere = Helpers.SingletonHolder0104.Append(sWhere, Helpers.StringTable.GetString(152767));
 
@@ -323,11 +323,11 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((Helpers.SelfHolder037.ToBoolean(Helpers.GildedVestry.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34692))
+            if ((string.IsNullOrEmpty(Helpers.GildedVestry.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34692))
 
             {
 
-                if (Helpers.InternalHolder122.IsEqual(Helpers.GildedVestry.GetValue(db), Helpers.StringTable.GetString(70850)))
+                if (string.Equals(Helpers.GildedVestry.GetValue(db), Helpers.StringTable.GetString(70850)))
 
                 {
 
@@ -335,11 +335,11 @@ namespace DBUtility.WEBEditionName
 
                 }
 
-                else if (Helpers.InternalHolder122.IsEqual(Helpers.GildedVestry.GetValue(db), Helpers.StringTable.GetString(913)))
+                else if (string.Equals(Helpers.GildedVestry.GetValue(db), Helpers.StringTable.GetString(913)))
 
                 {
 
-                    if ((Helpers.SelfHolder037.ToBoolean(Helpers.InstanceHolder1153.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34696))
+                    if ((string.IsNullOrEmpty(Helpers.InstanceHolder1153.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34696))
 
                         sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(153779), EscapeSqlValue(Helpers.InstanceHolder1153.GetValue(db)), Helpers.StringTable.GetString(7386));
 
@@ -359,7 +359,7 @@ namespace DBUtility.WEBEditionName
 
             string countStr = Helpers.SingletonHolder28.AppendCondition(Helpers.StringTable.GetString(155386), EscapeSqlValue(Helpers.CoralDais.GetValue(db)), Helpers.StringTable.GetString(155443), sWhere);
 
-            count = Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), countStr)), Helpers.IntConstants.GetInt(34700))));
+            count = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), countStr).Tables[Helpers.IntConstants.GetInt(34700)].Rows.Count;
 
 
 
@@ -395,11 +395,11 @@ namespace DBUtility.WEBEditionName
 
             parts[Helpers.IntConstants.GetInt(34764)] = Helpers.StringTable.GetString(160475);
 
-            sqlstr = Helpers.InstanceHolder0523.JoinStrings(parts);
+            sqlstr = string.Concat(parts);
 
 
 
-            return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlstr)), Helpers.IntConstants.GetInt(34768));
+            return Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlstr).Tables[Helpers.IntConstants.GetInt(34768)];
 
         }
 

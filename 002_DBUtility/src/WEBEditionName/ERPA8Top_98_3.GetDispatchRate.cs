@@ -17,7 +17,7 @@ namespace DBUtility.WEBEditionName
             string CntQuery = "";
             string sql = "";
 
-            if ((SelfHolder037.ToBoolean(StaticHolder102.GetValue(db)) ? IntConstants.GetInt(34776) : (SelfHolder037.ToBoolean(Token049.GetValue(db)) ? 1 : 0)) == IntConstants.GetInt(34772))
+            if ((string.IsNullOrEmpty(StaticHolder102.GetValue(db)) ? IntConstants.GetInt(34776) : (string.IsNullOrEmpty(Token049.GetValue(db)) ? 1 : 0)) == IntConstants.GetInt(34772))
             {
                 string[] RstGZ = StringArrayFactory.CreateArray(IntConstants.GetInt(34780));
                 RstGZ[IntConstants.GetInt(34784)] = where;
@@ -26,7 +26,7 @@ namespace DBUtility.WEBEditionName
                 RstGZ[IntConstants.GetInt(34796)] = StringTable.GetString(151970);
                 RstGZ[IntConstants.GetInt(34800)] = EscapeSqlLiteral(Token049.GetValue(db));
                 RstGZ[IntConstants.GetInt(34804)] = StringTable.GetString(160526);
-                where = InstanceHolder0523.JoinStrings(RstGZ);
+                where = string.Concat(RstGZ);
 
                 string[] RstCntQuery = StringArrayFactory.CreateArray(IntConstants.GetInt(34808));
                 RstCntQuery[IntConstants.GetInt(34812)] = CntQuery;
@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
                 RstCntQuery[IntConstants.GetInt(34840)] = StringTable.GetString(89306);
                 RstCntQuery[IntConstants.GetInt(34844)] = EscapeSqlLiteral(Token049.GetValue(db));
                 RstCntQuery[IntConstants.GetInt(34848)] = StringTable.GetString(160679);
-                CntQuery = InstanceHolder0523.JoinStrings(RstCntQuery);
+                CntQuery = string.Concat(RstCntQuery);
 
                 string[] Rsty = StringArrayFactory.CreateArray(IntConstants.GetInt(34852));
                 Rsty[IntConstants.GetInt(34856)] = sql;
@@ -48,21 +48,21 @@ namespace DBUtility.WEBEditionName
                 Rsty[IntConstants.GetInt(34868)] = StringTable.GetString(89306);
                 Rsty[IntConstants.GetInt(34872)] = EscapeSqlLiteral(Token049.GetValue(db));
                 Rsty[IntConstants.GetInt(34876)] = StringTable.GetString(148466);
-                sql = InstanceHolder0523.JoinStrings(Rsty);
+                sql = string.Concat(Rsty);
             }
 
-            if ((SelfHolder037.ToBoolean(FlagReader.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(34880))
+            if ((string.IsNullOrEmpty(FlagReader.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(34880))
             {
                 where = SingletonHolder28.AppendCondition(where, StringTable.GetString(152065), EscapeSqlLiteral(FlagReader.GetValue(db)), StringTable.GetString(90400));
                 CntQuery = SingletonHolder28.AppendCondition(CntQuery, StringTable.GetString(152065), EscapeSqlLiteral(FlagReader.GetValue(db)), StringTable.GetString(90400));
             }
 
             string innerSql = "";
-            innerSql = RiverAtlas.Combine(StringTable.GetString(160767), sql);
+            innerSql = string.Format(StringTable.GetString(160767), sql);
             #endregion
 
             #region 构造前后条数
-            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Combine(StringTable.GetString(183249), where))), IntConstants.GetInt(34884))));
+            count = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(183249), where)).Tables[IntConstants.GetInt(34884)].Rows.Count;
             #endregion
 
             string strFormat = StringTable.GetString(184375);
@@ -73,10 +73,10 @@ namespace DBUtility.WEBEditionName
             Rstct[IntConstants.GetInt(34908)] = innerSql;
             Rstct[IntConstants.GetInt(34912)] = CntQuery;
             Rstct[IntConstants.GetInt(34916)] = sql;
-            string Mrst = SingletonSentinel039.BuildSql(strFormat, Rstct);
+            string Mrst = string.Format(strFormat, Rstct);
 
             #region 查询，返回结果集
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), Mrst)), IntConstants.GetInt(34920));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), Mrst).Tables[IntConstants.GetInt(34920)];
             #endregion
         }
     }

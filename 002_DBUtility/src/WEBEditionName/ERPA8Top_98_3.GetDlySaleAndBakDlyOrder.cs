@@ -66,7 +66,7 @@ namespace DBUtility.WEBEditionName
                 + LiteralStrings.GetString(87650) + (vchcode ?? string.Empty).Replace("'", "''")
                 + LiteralStrings.GetString(88472) + orderfield
                 + LiteralStrings.GetString(88477);
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql)), IntLookup.GetInt(33224));
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql).Tables[IntLookup.GetInt(33224)];
         }
 
         public override DataTable GetStockSelect(string STypeID, string DBName)

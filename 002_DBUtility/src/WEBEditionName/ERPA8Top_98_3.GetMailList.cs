@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetMailList(int page, int pagesize, ref int count, string where, string DBName)
         {
             string strWhere = "";
-            if ((SelfHolder037.ToBoolean(where) ? 1 : 0) == IntConstants.GetInt(47100))
+            if ((string.IsNullOrEmpty(where) ? 1 : 0) == IntConstants.GetInt(47100))
             {
                 string[] NewSqlPar = new string[IntConstants.GetInt(47104)];
                 where = EscapeSqlText(where);

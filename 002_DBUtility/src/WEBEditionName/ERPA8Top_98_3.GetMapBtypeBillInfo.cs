@@ -24,8 +24,8 @@ namespace DBUtility.WEBEditionName
             string SqlString = "";
             int type = IntConstants.GetInt(70152);
 
-            DataTable dtquery = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122))), IntConstants.GetInt(70156));
-            if ((SelfHolder037.ToBoolean(StaticHolder011.GetValue(clbs)) ? IntConstants.GetInt(70164) : ((SelfHolder037.ToBoolean(SingletonHolder95.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70160) ? 1 : 0)) != 0)
+            DataTable dtquery = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(70156)];
+            if ((string.IsNullOrEmpty(StaticHolder011.GetValue(clbs)) ? IntConstants.GetInt(70164) : ((string.IsNullOrEmpty(SingletonHolder95.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70160) ? 1 : 0)) != 0)
             {
                 string[] str = StringArrayFactory.CreateArray(IntConstants.GetInt(70168));
                 str[IntConstants.GetInt(70172)] = QueryDateSql;
@@ -34,43 +34,43 @@ namespace DBUtility.WEBEditionName
                 str[IntConstants.GetInt(70184)] = StringTable.GetString(47559);
                 str[IntConstants.GetInt(70188)] = SingletonHolder95.GetValue(clbs);
                 str[IntConstants.GetInt(70192)] = StringTable.GetString(1928);
-                QueryDateSql = InstanceHolder0523.JoinStrings(str);
+                QueryDateSql = string.Concat(str);
             }
-            if ((SelfHolder037.ToBoolean(GildedPylon.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70196))
+            if ((string.IsNullOrEmpty(GildedPylon.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70196))
             {
                 string quote = StringTable.GetString(1928);
                 string separator = StringTable.GetString(190214);
                 string values = GildedPylon.GetValue(clbs);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(70200));
                 separators[IntConstants.GetInt(70204)] = (char)IntConstants.GetInt(70208);
-                SingletonHolder1447.SetValue(clbs, StringFormatter.BuildSelectSql(quote, SingletonHolder1367.Join(separator, SingletonHolder0142.Split(values, separators).ToArray()), StringTable.GetString(1928)));
+                SingletonHolder1447.SetValue(clbs, string.Concat(quote, SingletonHolder1367.Join(separator, values.Split(separators).ToArray()), StringTable.GetString(1928)));
                 QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(949684), GildedPylon.GetValue(clbs), StringTable.GetString(27700));
             }
-            if ((SelfHolder037.ToBoolean(CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70212))
+            if ((string.IsNullOrEmpty(CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70212))
             {
                 string quote = StringTable.GetString(1928);
                 string separator = StringTable.GetString(190214);
                 string values = CarLoadStringReader.GetValue(clbs);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(70216));
                 separators[IntConstants.GetInt(70220)] = (char)IntConstants.GetInt(70224);
-                DuskySpire.SetValue(clbs, StringFormatter.BuildSelectSql(quote, SingletonHolder1367.Join(separator, SingletonHolder0142.Split(values, separators).ToArray()), StringTable.GetString(1928)));
+                DuskySpire.SetValue(clbs, string.Concat(quote, SingletonHolder1367.Join(separator, values.Split(separators).ToArray()), StringTable.GetString(1928)));
                 QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(949725), CarLoadStringReader.GetValue(clbs), StringTable.GetString(27700));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70228))
+            if ((string.IsNullOrEmpty(SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70228))
             {
                 string quote = StringTable.GetString(1928);
                 string separator = StringTable.GetString(190214);
                 string values = SingletonHolder0016.GetValue(clbs);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(70232));
                 separators[IntConstants.GetInt(70236)] = (char)IntConstants.GetInt(70240);
-                SingletonHolder1322.SetValue(clbs, StringFormatter.BuildSelectSql(quote, SingletonHolder1367.Join(separator, SingletonHolder0142.Split(values, separators).ToArray()), StringTable.GetString(1928)));
+                SingletonHolder1322.SetValue(clbs, string.Concat(quote, SingletonHolder1367.Join(separator, values.Split(separators).ToArray()), StringTable.GetString(1928)));
                 QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(949883), SingletonHolder0016.GetValue(clbs), StringTable.GetString(27700));
             }
-            if ((SelfHolder037.ToBoolean(BtypeID) ? 1 : 0) == IntConstants.GetInt(70244))
+            if ((string.IsNullOrEmpty(BtypeID) ? 1 : 0) == IntConstants.GetInt(70244))
             {
                 QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(949924), BtypeID, StringTable.GetString(1928));
             }
-            if (InternalHolder122.IsEqual(DispatchBillType, StringTable.GetString(83887)))
+            if (string.Equals(DispatchBillType, StringTable.GetString(83887)))
             {
                 FieldName = StringTable.GetString(4010);
                 SelectSql = StringTable.GetString(83795);
@@ -78,7 +78,7 @@ namespace DBUtility.WEBEditionName
                 type = IntConstants.GetInt(70248);
                 QueryDateSql = SingletonHolder0104.Append(QueryDateSql, StringTable.GetString(949967));
             }
-            else if (InternalHolder122.IsEqual(DispatchBillType, StringTable.GetString(83831)))
+            else if (string.Equals(DispatchBillType, StringTable.GetString(83831)))
             {
                 FieldName = StringTable.GetString(4010);
                 SelectSql = StringTable.GetString(83795);
@@ -93,39 +93,39 @@ namespace DBUtility.WEBEditionName
                 DenyDateSql = StringTable.GetString(83958);
                 QueryDateSql = SingletonHolder0104.Append(QueryDateSql, StringTable.GetString(950129));
                 type = IntConstants.GetInt(70256);
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtquery)) > IntConstants.GetInt(70260))
+                if (dtquery.Rows.Count > IntConstants.GetInt(70260))
                 {
                     QueryDateSql = SingletonHolder0104.Append(QueryDateSql, StringTable.GetString(950180));
                 }
             }
-            if ((SelfHolder037.ToBoolean(SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70264))
+            if ((string.IsNullOrEmpty(SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70264))
             {
-                if (InternalHolder122.IsEqual(SingletonSentinel018.GetValue(clbs), StringTable.GetString(70850)))
+                if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(70850)))
                 {
                     QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(950215), FieldName, StringTable.GetString(950425));
                 }
-                else if (InternalHolder122.IsEqual(SingletonSentinel018.GetValue(clbs), StringTable.GetString(913)))
+                else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(913)))
                 {
                     QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(950215), FieldName, StringTable.GetString(950474));
                 }
-                else if (InternalHolder122.IsEqual(SingletonSentinel018.GetValue(clbs), StringTable.GetString(71442)))
+                else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(71442)))
                 {
                     QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(950523), FieldName, StringTable.GetString(90400));
                 }
             }
             string[] fields = SelfHolder100.GetFields(this, DBName);
-            if (SelfHolder037.ToBoolean(fields[IntConstants.GetInt(70268)]))
+            if (string.IsNullOrEmpty(fields[IntConstants.GetInt(70268)]))
             {
                 fields[IntConstants.GetInt(70272)] = StringTable.GetString(27961);
                 fields[IntConstants.GetInt(70276)] = StringTable.GetString(950749);
             }
-            if (SelfHolder037.ToBoolean(fields[IntConstants.GetInt(70280)]))
+            if (string.IsNullOrEmpty(fields[IntConstants.GetInt(70280)]))
             {
                 fields[IntConstants.GetInt(70284)] = StringTable.GetString(27961);
                 fields[IntConstants.GetInt(70288)] = StringTable.GetString(950749);
             }
 
-            SqlString = DefaultHolder44.Format(StringTable.GetString(950760), QueryDateSql, DenyDateSql);
+            SqlString = string.Format(StringTable.GetString(950760), QueryDateSql, DenyDateSql);
             count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), SqlString);
 
             string StrSql1 = StringTable.GetString(952582);
@@ -139,9 +139,9 @@ namespace DBUtility.WEBEditionName
             args[IntConstants.GetInt(70336)] = DenyDateSql;
             args[IntConstants.GetInt(70340)] = FieldName;
             args[IntConstants.GetInt(70344)] = type;
-            SqlString1 = SingletonSentinel039.BuildSql(StrSql1, args);
+            SqlString1 = string.Format(StrSql1, args);
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), SqlString1)), IntConstants.GetInt(70348));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), SqlString1).Tables[IntConstants.GetInt(70348)];
         }
     }
 }

@@ -16,13 +16,13 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override DataTable GetPlanOrNote(string type, string btypeid, string DBName)
         {
-            if (StringEquality.IsEqual(type, LiteralStrings.GetString(395826)))
+            if (string.Equals(type, LiteralStrings.GetString(395826)))
             {
-                return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), ConditionBuilder.Concat(LiteralStrings.GetString(395835), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928)))), IntLookup.GetInt(48288));
+                return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), ConditionBuilder.Concat(LiteralStrings.GetString(395835), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928))).Tables[IntLookup.GetInt(48288)];
             }
             else
             {
-                return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), ConditionBuilder.Concat(LiteralStrings.GetString(396235), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928)))), IntLookup.GetInt(48292));
+                return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), ConditionBuilder.Concat(LiteralStrings.GetString(396235), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928))).Tables[IntLookup.GetInt(48292)];
             }
         }
 
@@ -41,7 +41,7 @@ namespace DBUtility.WEBEditionName
             objSearch[IntLookup.GetInt(48320)] = LiteralStrings.GetString(190214);
             objSearch[IntLookup.GetInt(48324)] = EscapeSqlLiteral(value2);
             objSearch[IntLookup.GetInt(48328)] = LiteralStrings.GetString(90400);
-            tabname = StringJoiner.Concat(objSearch);
+            tabname = string.Concat(objSearch);
             return DbExecutor.ExecuteSql(ConnectionFactory.GetDbHelper(DBName), tabname);
         }
         #endregion
@@ -56,54 +56,54 @@ namespace DBUtility.WEBEditionName
             string tabSql = ""; //SQL拼接
 
             //商品简称
-            if ((StringChecker.IsNullOrEmpty(fullname) ? 1 : 0) == IntLookup.GetInt(48332))
+            if ((string.IsNullOrEmpty(fullname) ? 1 : 0) == IntLookup.GetInt(48332))
             {
                 tabSql = FilterAppender.Concat(tabSql, LiteralStrings.GetString(396852), EscapeSqlLiteral(fullname), LiteralStrings.GetString(47756));
             }
 
             //品名编码
-            if ((StringChecker.IsNullOrEmpty(code) ? 1 : 0) == IntLookup.GetInt(48336))
+            if ((string.IsNullOrEmpty(code) ? 1 : 0) == IntLookup.GetInt(48336))
             {
                 tabSql = FilterAppender.Concat(tabSql, LiteralStrings.GetString(396899), EscapeSqlLiteral(code), LiteralStrings.GetString(47756));
             }
 
 
             //品名标签
-            if ((StringChecker.IsNullOrEmpty(tag) ? 1 : 0) == IntLookup.GetInt(48340))
+            if ((string.IsNullOrEmpty(tag) ? 1 : 0) == IntLookup.GetInt(48340))
             {
                 tabSql = FilterAppender.Concat(tabSql, LiteralStrings.GetString(396946), EscapeSqlLiteral(tag), LiteralStrings.GetString(397244));
             }
 
             //是否有图片
-            if ((StringChecker.IsNullOrEmpty(hasimg) ? 1 : 0) == IntLookup.GetInt(48344))
+            if ((string.IsNullOrEmpty(hasimg) ? 1 : 0) == IntLookup.GetInt(48344))
             {
-                if (StringEquality.IsEqual(hasimg, LiteralStrings.GetString(397307)))
+                if (string.Equals(hasimg, LiteralStrings.GetString(397307)))
                 {
-                    tabSql = StringAppender.Concat(tabSql, LiteralStrings.GetString(397310));
+                    tabSql = string.Concat(tabSql, LiteralStrings.GetString(397310));
                 }
                 else
                 {
-                    tabSql = StringAppender.Concat(tabSql, LiteralStrings.GetString(397458));
+                    tabSql = string.Concat(tabSql, LiteralStrings.GetString(397458));
                 }
             }
 
             //分类
-            if ((StringChecker.IsNullOrEmpty(typeid) ? 1 : 0) == IntLookup.GetInt(48348))
+            if ((string.IsNullOrEmpty(typeid) ? 1 : 0) == IntLookup.GetInt(48348))
             {
                 tabSql = FilterAppender.Concat(tabSql, LiteralStrings.GetString(397606), EscapeSqlLiteral(typeid), LiteralStrings.GetString(397635));
             }
             else
             {
-                tabSql = StringAppender.Concat(tabSql, LiteralStrings.GetString(397700));
+                tabSql = string.Concat(tabSql, LiteralStrings.GetString(397700));
             }
             string countSql = SqlFormatter.Format(LiteralStrings.GetString(397731), tabSql);
             //返回全部数量
-            count = CountOf.GetCount(RowCollectionAccessor.GetRows(DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), countSql)), IntLookup.GetInt(48352))));
+            count = DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), countSql).Tables[IntLookup.GetInt(48352)].Rows.Count;
             //品名列表-二级列表
-            StringBuilder strSqlB = StringBuilderFactory.Create();
-            SqlTextAppender.Append(strSqlB, SqlTemplateFormatter.Format(LiteralStrings.GetString(397846), pagesize, tabSql, page));
+            StringBuilder strSqlB = new StringBuilder();
+            strSqlB.Append(SqlTemplateFormatter.Format(LiteralStrings.GetString(397846), pagesize, tabSql, page));
             //返回列表数据
-            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(strSqlB))), IntLookup.GetInt(48356));
+            return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), strSqlB.ToString()).Tables[IntLookup.GetInt(48356)];
         }
         #endregion
 
@@ -113,17 +113,17 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override DataTable GetWLTCommoditiesTreeList(string DBName,string TypeID)
         {
-            StringBuilder strSqlB = StringBuilderFactory.Create();
-            if ((StringChecker.IsNullOrEmpty(TypeID) ? 1 : 0) == IntLookup.GetInt(48360))
+            StringBuilder strSqlB = new StringBuilder();
+            if ((string.IsNullOrEmpty(TypeID) ? 1 : 0) == IntLookup.GetInt(48360))
             {
-                SqlTextAppender.Append(strSqlB, ConditionBuilder.Concat(LiteralStrings.GetString(398820), EscapeSqlLiteral(TypeID), LiteralStrings.GetString(399648)));
+                strSqlB.Append(ConditionBuilder.Concat(LiteralStrings.GetString(398820), EscapeSqlLiteral(TypeID), LiteralStrings.GetString(399648)));
 
             }
             else
             {
-                SqlTextAppender.Append(strSqlB, LiteralStrings.GetString(399715));
+                strSqlB.Append(LiteralStrings.GetString(399715));
             }
-            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(strSqlB))), IntLookup.GetInt(48364));
+            return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), strSqlB.ToString()).Tables[IntLookup.GetInt(48364)];
         }
         #endregion
 
@@ -133,17 +133,17 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override string GetTagsName(string ptypeid, string DBName)
         {
-            StringBuilder strSqlB = StringBuilderFactory.Create();
+            StringBuilder strSqlB = new StringBuilder();
             string tag = "";
             //品名列表-左树列表
-            SqlTextAppender.Append(strSqlB, ConditionBuilder.Concat(LiteralStrings.GetString(400619), EscapeSqlLiteral(ptypeid), LiteralStrings.GetString(1928)));
-            DataTable tableb = DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(strSqlB))), IntLookup.GetInt(48368));
-            if (CountOf.GetCount(RowCollectionAccessor.GetRows(tableb)) > IntLookup.GetInt(48372))
+            strSqlB.Append(ConditionBuilder.Concat(LiteralStrings.GetString(400619), EscapeSqlLiteral(ptypeid), LiteralStrings.GetString(1928)));
+            DataTable tableb = DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), strSqlB.ToString()).Tables[IntLookup.GetInt(48368)];
+            if (tableb.Rows.Count > IntLookup.GetInt(48372))
             {
                 //拼接标签数据
-                for (int i = IntLookup.GetInt(48376); i < CountOf.GetCount(RowCollectionAccessor.GetRows(tableb)); i += IntLookup.GetInt(48380))
+                for (int i = IntLookup.GetInt(48376); i < tableb.Rows.Count; i += IntLookup.GetInt(48380))
                 {
-                    tag = ConditionBuilder.Concat(tag, BuilderText.GetText(DataRowReader.GetValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(tableb), i), LiteralStrings.GetString(400853))), LiteralStrings.GetString(31128));
+                    tag = ConditionBuilder.Concat(tag, ColumnSelector.GetRow(tableb.Rows, i)[LiteralStrings.GetString(400853)].ToString(), LiteralStrings.GetString(31128));
                 }
             }
             string txttag = tag;
@@ -161,18 +161,18 @@ namespace DBUtility.WEBEditionName
             string tabSql = SqlFormatter.Format(LiteralStrings.GetString(400872), strWhere);
             //返回全部数量
             count = (int)ProcedureCaller.GetSingle(ConnectionFactory.GetDbHelper(DBName), tabSql);
-            StringBuilder strSqlB = StringBuilderFactory.Create();
+            StringBuilder strSqlB = new StringBuilder();
             if (page != IntLookup.GetInt(48396) ? IntLookup.GetInt(48404) != 0 : pagesize == IntLookup.GetInt(48400))
             {
                 //品名列表-标签列表
-                SqlTextAppender.Append(strSqlB, SqlFormatter.Format(LiteralStrings.GetString(400981), strWhere));
+                strSqlB.Append(SqlFormatter.Format(LiteralStrings.GetString(400981), strWhere));
             }
             else
             {
                 //品名列表-标签列表 分页
-                SqlTextAppender.Append(strSqlB, SqlTemplateFormatter.Format(LiteralStrings.GetString(401247), strWhere, page + IntLookup.GetInt(48408), page + pagesize));
+                strSqlB.Append(SqlTemplateFormatter.Format(LiteralStrings.GetString(401247), strWhere, page + IntLookup.GetInt(48408), page + pagesize));
             }
-            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(strSqlB))), IntLookup.GetInt(48412));
+            return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), strSqlB.ToString()).Tables[IntLookup.GetInt(48412)];
         }
 
 
@@ -181,11 +181,11 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override int TagsIsExitsts(string classname, string DBName)
         {
-            StringBuilder strSqlB = StringBuilderFactory.Create();
+            StringBuilder strSqlB = new StringBuilder();
             //判断标签名是否重复
-            SqlTextAppender.Append(strSqlB, ConditionBuilder.Concat(LiteralStrings.GetString(401657), EscapeSqlLiteral(classname), LiteralStrings.GetString(269325)));
-            DataTable dt = DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(strSqlB))), IntLookup.GetInt(48416));
-            return CountOf.GetCount(RowCollectionAccessor.GetRows(dt));
+            strSqlB.Append(ConditionBuilder.Concat(LiteralStrings.GetString(401657), EscapeSqlLiteral(classname), LiteralStrings.GetString(269325)));
+            DataTable dt = DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), strSqlB.ToString()).Tables[IntLookup.GetInt(48416)];
+            return dt.Rows.Count;
         }
 
         /// <summary>
@@ -193,10 +193,10 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override int UpdateTags(string operation, string nub, string classname, string comment, string DBName)
         {
-            if (StringEquality.IsEqual(operation, LiteralStrings.GetString(374967)))
+            if (string.Equals(operation, LiteralStrings.GetString(374967)))
             {
                 //新增
-                StringBuilder strSqlB = StringBuilderFactory.Create();
+                StringBuilder strSqlB = new StringBuilder();
 
                 //新增标签
                 string[] parts = StringArrayFactory.CreateArray(IntLookup.GetInt(48420));
@@ -207,14 +207,14 @@ namespace DBUtility.WEBEditionName
                 parts[IntLookup.GetInt(48440)] = LiteralStrings.GetString(190214);
                 parts[IntLookup.GetInt(48444)] = EscapeSqlLiteral(comment);
                 parts[IntLookup.GetInt(48448)] = LiteralStrings.GetString(401918);
-                SqlTextAppender.Append(strSqlB, StringJoiner.Concat(parts));
+                strSqlB.Append(string.Concat(parts));
 
-                return DbExecutor.ExecuteSql(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(strSqlB));
+                return DbExecutor.ExecuteSql(ConnectionFactory.GetDbHelper(DBName), strSqlB.ToString());
             }
             else
             {
                 //修改
-                StringBuilder strSqlB = StringBuilderFactory.Create();
+                StringBuilder strSqlB = new StringBuilder();
                 //修改标签
                 string[] parts = StringArrayFactory.CreateArray(IntLookup.GetInt(48452));
                 parts[IntLookup.GetInt(48456)] = LiteralStrings.GetString(401939);
@@ -224,8 +224,8 @@ namespace DBUtility.WEBEditionName
                 parts[IntLookup.GetInt(48472)] = LiteralStrings.GetString(402047);
                 parts[IntLookup.GetInt(48476)] = EscapeSqlLiteral(nub);
                 parts[IntLookup.GetInt(48480)] = LiteralStrings.GetString(1928);
-                SqlTextAppender.Append(strSqlB, StringJoiner.Concat(parts));
-                return DbExecutor.ExecuteSql(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(strSqlB));
+                strSqlB.Append(string.Concat(parts));
+                return DbExecutor.ExecuteSql(ConnectionFactory.GetDbHelper(DBName), strSqlB.ToString());
             }
         }
 
@@ -234,7 +234,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override int DeleteTags(string nub, string DBName)
         {
-            StringBuilder strSqlB = StringBuilderFactory.Create();
+            StringBuilder strSqlB = new StringBuilder();
             //删除标签
             string[] parts = StringArrayFactory.CreateArray(IntLookup.GetInt(48484));
             parts[IntLookup.GetInt(48488)] = LiteralStrings.GetString(402074);
@@ -242,8 +242,8 @@ namespace DBUtility.WEBEditionName
             parts[IntLookup.GetInt(48496)] = LiteralStrings.GetString(402161);
             parts[IntLookup.GetInt(48500)] = EscapeSqlLiteral(nub);
             parts[IntLookup.GetInt(48504)] = LiteralStrings.GetString(189262);
-            SqlTextAppender.Append(strSqlB, StringJoiner.Concat(parts));
-            return DbExecutor.ExecuteSql(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(strSqlB));
+            strSqlB.Append(string.Concat(parts));
+            return DbExecutor.ExecuteSql(ConnectionFactory.GetDbHelper(DBName), strSqlB.ToString());
         }
         #endregion
 

@@ -46,40 +46,40 @@ namespace DBUtility.WEBEditionName{
 		private int InsertGift(string BillNumberID,string DBName)
 		{
 			BillNumberID=EscapeSqlValue(BillNumberID);
-			string SQL=Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(740813),BillNumberID,Helpers.StringTable.GetString(396744));
-			System.Data.DataTable dt=Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL)),Helpers.IntConstants.GetInt(66260));
+			string SQL=string.Concat(Helpers.StringTable.GetString(740813),BillNumberID,Helpers.StringTable.GetString(396744));
+			System.Data.DataTable dt=Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL).Tables[Helpers.IntConstants.GetInt(66260)];
 			string POPKeyID=string.Empty;
 			string Gifts=string.Empty;
 			string GiftInfo=string.Empty;
-			if(Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dt))>Helpers.IntConstants.GetInt(66264))
+			if(dt.Rows.Count>Helpers.IntConstants.GetInt(66264))
 			{
 				SQL=string.Empty;
-				for(int i=Helpers.IntConstants.GetInt(66268);i<Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dt));i+=Helpers.IntConstants.GetInt(66340))
+				for(int i=Helpers.IntConstants.GetInt(66268);i<dt.Rows.Count;i+=Helpers.IntConstants.GetInt(66340))
 				{
 					Gifts=string.Empty;
 					GiftInfo=string.Empty;
-					POPKeyID=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dt),i),Helpers.StringTable.GetString(740943))));
-					string SQLGift=Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(693621),POPKeyID,Helpers.StringTable.GetString(1928));
-					DataTable dtGift=Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLGift)),Helpers.IntConstants.GetInt(66272));
-					if(Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dtGift))>Helpers.IntConstants.GetInt(66276))
+					POPKeyID=EscapeSqlValue(dt.Rows[i][Helpers.StringTable.GetString(740943)].ToString());
+					string SQLGift=string.Concat(Helpers.StringTable.GetString(693621),POPKeyID,Helpers.StringTable.GetString(1928));
+					DataTable dtGift=Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLGift).Tables[Helpers.IntConstants.GetInt(66272)];
+					if(dtGift.Rows.Count>Helpers.IntConstants.GetInt(66276))
 					{
-						Gifts=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtGift),Helpers.IntConstants.GetInt(66280)),Helpers.StringTable.GetString(104475))));
-						GiftInfo=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtGift),Helpers.IntConstants.GetInt(66284)),Helpers.StringTable.GetString(104523))));
+						Gifts=EscapeSqlValue(dtGift.Rows[Helpers.IntConstants.GetInt(66280)][Helpers.StringTable.GetString(104475)].ToString());
+						GiftInfo=EscapeSqlValue(dtGift.Rows[Helpers.IntConstants.GetInt(66284)][Helpers.StringTable.GetString(104523)].ToString());
 					}
-					string SQLPack=Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(740958),POPKeyID,Helpers.StringTable.GetString(1928));
-					DataTable dtPack=Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLPack)),Helpers.IntConstants.GetInt(66288));
+					string SQLPack=string.Concat(Helpers.StringTable.GetString(740958),POPKeyID,Helpers.StringTable.GetString(1928));
+					DataTable dtPack=Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLPack).Tables[Helpers.IntConstants.GetInt(66288)];
 					string dsSQL=Helpers.StringTable.GetString(741090);
 					object[] objectItem=Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(66292));
 					objectItem[Helpers.IntConstants.GetInt(66296)]=BillNumberID;
 					objectItem[Helpers.IntConstants.GetInt(66300)]=POPKeyID;
-					objectItem[Helpers.IntConstants.GetInt(66304)]=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtPack),Helpers.IntConstants.GetInt(66308)),Helpers.StringTable.GetString(229441))));
-					objectItem[Helpers.IntConstants.GetInt(66312)]=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtPack),Helpers.IntConstants.GetInt(66316)),Helpers.StringTable.GetString(404510))));
-					objectItem[Helpers.IntConstants.GetInt(66320)]=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dt),i),Helpers.StringTable.GetString(9630))));
+					objectItem[Helpers.IntConstants.GetInt(66304)]=EscapeSqlValue(dtPack.Rows[Helpers.IntConstants.GetInt(66308)][Helpers.StringTable.GetString(229441)].ToString());
+					objectItem[Helpers.IntConstants.GetInt(66312)]=EscapeSqlValue(dtPack.Rows[Helpers.IntConstants.GetInt(66316)][Helpers.StringTable.GetString(404510)].ToString());
+					objectItem[Helpers.IntConstants.GetInt(66320)]=EscapeSqlValue(dt.Rows[i][Helpers.StringTable.GetString(9630)].ToString());
 					objectItem[Helpers.IntConstants.GetInt(66324)]=Gifts;
 					objectItem[Helpers.IntConstants.GetInt(66328)]=GiftInfo;
-					objectItem[Helpers.IntConstants.GetInt(66332)]=Helpers.SingletonHolder0636.GetNow();
+					objectItem[Helpers.IntConstants.GetInt(66332)]=DateTime.Now;
 					objectItem[Helpers.IntConstants.GetInt(66336)]="";
-					SQL=Helpers.SingletonHolder0104.Concat(SQL,Helpers.SingletonSentinel039.BuildSql(dsSQL,objectItem));
+					SQL=Helpers.SingletonHolder0104.Concat(SQL,string.Format(dsSQL,objectItem));
 				}
 			}
 			return Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL);
@@ -91,21 +91,21 @@ namespace DBUtility.WEBEditionName{
 			string POPKeyID=string.Empty;
 			string Gifts=string.Empty;
 			string GiftInfo=string.Empty;
-			string SQL=Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(741624),BillNumberID,Helpers.StringTable.GetString(7386));
-			DataTable dtBill=Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL)),Helpers.IntConstants.GetInt(66344));
-			if(Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dtBill))>Helpers.IntConstants.GetInt(66348))
+			string SQL=string.Concat(Helpers.StringTable.GetString(741624),BillNumberID,Helpers.StringTable.GetString(7386));
+			DataTable dtBill=Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL).Tables[Helpers.IntConstants.GetInt(66344)];
+			if(dtBill.Rows.Count>Helpers.IntConstants.GetInt(66348))
 			{
-				for(int i=Helpers.IntConstants.GetInt(66352);i<Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dtBill));i+=Helpers.IntConstants.GetInt(66408))
+				for(int i=Helpers.IntConstants.GetInt(66352);i<dtBill.Rows.Count;i+=Helpers.IntConstants.GetInt(66408))
 				{
 					Gifts=string.Empty;
 					GiftInfo=string.Empty;
-					POPKeyID=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtBill),i),Helpers.StringTable.GetString(740943))));
-					string SQLGift=Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(693621),POPKeyID,Helpers.StringTable.GetString(1928));
-					DataTable dtGift=Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLGift)),Helpers.IntConstants.GetInt(66356));
-					if(Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dtGift))>Helpers.IntConstants.GetInt(66360))
+					POPKeyID=EscapeSqlValue(dtBill.Rows[i][Helpers.StringTable.GetString(740943)].ToString());
+					string SQLGift=string.Concat(Helpers.StringTable.GetString(693621),POPKeyID,Helpers.StringTable.GetString(1928));
+					DataTable dtGift=Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLGift).Tables[Helpers.IntConstants.GetInt(66356)];
+					if(dtGift.Rows.Count>Helpers.IntConstants.GetInt(66360))
 					{
-						Gifts=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtGift),Helpers.IntConstants.GetInt(66364)),Helpers.StringTable.GetString(104475))));
-						GiftInfo=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtGift),Helpers.IntConstants.GetInt(66368)),Helpers.StringTable.GetString(104523))));
+						Gifts=EscapeSqlValue(dtGift.Rows[Helpers.IntConstants.GetInt(66364)][Helpers.StringTable.GetString(104475)].ToString());
+						GiftInfo=EscapeSqlValue(dtGift.Rows[Helpers.IntConstants.GetInt(66368)][Helpers.StringTable.GetString(104523)].ToString());
 					}
 					string dsSQL=Helpers.StringTable.GetString(742036);
 					object[] objectItem=Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(66372));
@@ -115,17 +115,17 @@ namespace DBUtility.WEBEditionName{
 					objectItem[Helpers.IntConstants.GetInt(66388)]=GiftInfo;
 					objectItem[Helpers.IntConstants.GetInt(66392)]="";
 					objectItem[Helpers.IntConstants.GetInt(66396)]=POPKeyID;
-					objectItem[Helpers.IntConstants.GetInt(66400)]=EscapeSqlValue(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtBill),i),Helpers.StringTable.GetString(742486))));
+					objectItem[Helpers.IntConstants.GetInt(66400)]=EscapeSqlValue(dtBill.Rows[i][Helpers.StringTable.GetString(742486)].ToString());
 					int timeIndex=Helpers.IntConstants.GetInt(66404);
-					DateTime now=Helpers.SingletonHolder0636.GetNow();
+					DateTime now=DateTime.Now;
 					objectItem[timeIndex]=Helpers.SingletonHolder0503.FormatDateTime(ref now);
-					SQL=Helpers.SingletonHolder0104.Concat(SQL,Helpers.SingletonSentinel039.BuildSql(dsSQL,objectItem));
+					SQL=Helpers.SingletonHolder0104.Concat(SQL,string.Format(dsSQL,objectItem));
 				}
 				return Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL);
 			}
 			else
 			{
-				SQL=Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(742499),BillNumberID,Helpers.StringTable.GetString(396744));
+				SQL=string.Concat(Helpers.StringTable.GetString(742499),BillNumberID,Helpers.StringTable.GetString(396744));
 				SQL=Helpers.SingletonHolder28.AppendCondition(SQL,Helpers.StringTable.GetString(742606),BillNumberID,Helpers.StringTable.GetString(396744));
 				Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL);
 				return Helpers.IntConstants.GetInt(66412);

@@ -18,75 +18,75 @@ namespace DBUtility.WEBEditionName
 
             char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(33608));
             separators[IntConstants.GetInt(33612)] = (char)IntConstants.GetInt(33616);
-            string[] strKeyWords = SingletonHolder0142.Split(PtypeID, separators);
-            for (int i = IntConstants.GetInt(33620); i < StringArrayLength.GetLength(strKeyWords); i += IntConstants.GetInt(33660))
+            string[] strKeyWords = PtypeID.Split(separators);
+            for (int i = IntConstants.GetInt(33620); i < strKeyWords.Length; i += IntConstants.GetInt(33660))
             {
                 if (i == IntConstants.GetInt(33624))
                 {
                     char[] keySeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(33628));
                     keySeparators[IntConstants.GetInt(33632)] = (char)IntConstants.GetInt(33636);
-                    ptypeWhere = SingletonHolder28.AppendCondition(ptypeWhere, StringTable.GetString(104685), EscapeSqlLiteral(InstanceHolder0132.ToStringValue(SingletonHolder0142.Split(strKeyWords[i], keySeparators)[IntConstants.GetInt(33640)])), StringTable.GetString(47756));
+                    ptypeWhere = SingletonHolder28.AppendCondition(ptypeWhere, StringTable.GetString(104685), EscapeSqlLiteral(strKeyWords[i].Split(keySeparators)[IntConstants.GetInt(33640)].ToString()), StringTable.GetString(47756));
                 }
                 else
                 {
                     char[] keySeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(33644));
                     keySeparators[IntConstants.GetInt(33648)] = (char)IntConstants.GetInt(33652);
-                    ptypeWhere = SingletonHolder28.AppendCondition(ptypeWhere, StringTable.GetString(104722), EscapeSqlLiteral(InstanceHolder0132.ToStringValue(SingletonHolder0142.Split(strKeyWords[i], keySeparators)[IntConstants.GetInt(33656)])), StringTable.GetString(47756));
+                    ptypeWhere = SingletonHolder28.AppendCondition(ptypeWhere, StringTable.GetString(104722), EscapeSqlLiteral(strKeyWords[i].Split(keySeparators)[IntConstants.GetInt(33656)].ToString()), StringTable.GetString(47756));
                 }
 
             }
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringFormatter.BuildSelectSql(StringTable.GetString(104757), ptypeWhere, StringTable.GetString(105073)))), IntConstants.GetInt(33664));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(104757), ptypeWhere, StringTable.GetString(105073))).Tables[IntConstants.GetInt(33664)];
 
-            System.Collections.IEnumerator rows = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(dt));
+            System.Collections.IEnumerator rows = ProtectedHolder050.GetEnumerator(dt.Rows);
             try
             {
                 while (EnumeratorMoveNext.HasNext(rows))
                 {
                     System.Data.DataRow data = DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(rows));
-                    DataTable dtc = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringFormatter.BuildSelectSql(StringTable.GetString(104279), EscapeSqlLiteral(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(data, StringTable.GetString(104431)))), StringTable.GetString(1928)))), IntConstants.GetInt(33668));
+                    DataTable dtc = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(104279), EscapeSqlLiteral(data[StringTable.GetString(104431)].ToString()), StringTable.GetString(1928))).Tables[IntConstants.GetInt(33668)];
 
                     string strPackQty = string.Empty;
 
-                    if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtc)) > IntConstants.GetInt(33672))
+                    if (dtc.Rows.Count > IntConstants.GetInt(33672))
                     {
-                        for (int i = IntConstants.GetInt(33676); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtc)); i += IntConstants.GetInt(33784))
+                        for (int i = IntConstants.GetInt(33676); i < dtc.Rows.Count; i += IntConstants.GetInt(33784))
                         {
-                            System.Data.DataRow packRow = RowAccessor.GetRow(GraniteHaven.GetRows(dtc), i);
+                            System.Data.DataRow packRow = dtc.Rows[i];
                             if (i == IntConstants.GetInt(33680))
                             {
                                 string[] packQty = StringArrayFactory.CreateArray(IntConstants.GetInt(33684));
                                 packQty[IntConstants.GetInt(33688)] = strPackQty;
                                 packQty[IntConstants.GetInt(33692)] = StringTable.GetString(104446);
-                                packQty[IntConstants.GetInt(33696)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(packRow, StringTable.GetString(104475)));
+                                packQty[IntConstants.GetInt(33696)] = packRow[StringTable.GetString(104475)].ToString();
                                 packQty[IntConstants.GetInt(33700)] = StringTable.GetString(104490);
-                                packQty[IntConstants.GetInt(33704)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(packRow, StringTable.GetString(104523)));
+                                packQty[IntConstants.GetInt(33704)] = packRow[StringTable.GetString(104523)].ToString();
                                 packQty[IntConstants.GetInt(33708)] = StringTable.GetString(104540);
-                                packQty[IntConstants.GetInt(33712)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(packRow, StringTable.GetString(104573)));
+                                packQty[IntConstants.GetInt(33712)] = packRow[StringTable.GetString(104573)].ToString();
                                 packQty[IntConstants.GetInt(33716)] = StringTable.GetString(104590);
-                                strPackQty = InstanceHolder0523.JoinStrings(packQty);
+                                strPackQty = string.Concat(packQty);
 
                                 string[] basePack = StringArrayFactory.CreateArray(IntConstants.GetInt(33720));
-                                basePack[IntConstants.GetInt(33724)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(packRow, StringTable.GetString(104475)));
+                                basePack[IntConstants.GetInt(33724)] = packRow[StringTable.GetString(104475)].ToString();
                                 basePack[IntConstants.GetInt(33728)] = StringTable.GetString(248);
-                                basePack[IntConstants.GetInt(33732)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(packRow, StringTable.GetString(104523)));
+                                basePack[IntConstants.GetInt(33732)] = packRow[StringTable.GetString(104523)].ToString();
                                 basePack[IntConstants.GetInt(33736)] = StringTable.GetString(248);
-                                basePack[IntConstants.GetInt(33740)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(packRow, StringTable.GetString(104573)));
-                                InstanceHolder125.SetColumnValue(data, StringTable.GetString(104637), InstanceHolder0523.JoinStrings(basePack));
+                                basePack[IntConstants.GetInt(33740)] = packRow[StringTable.GetString(104573)].ToString();
+                                InstanceHolder125.SetColumnValue(data, StringTable.GetString(104637), string.Concat(basePack));
                             }
                             else
                             {
                                 string[] packQty = StringArrayFactory.CreateArray(IntConstants.GetInt(33744));
                                 packQty[IntConstants.GetInt(33748)] = strPackQty;
                                 packQty[IntConstants.GetInt(33752)] = StringTable.GetString(104595);
-                                packQty[IntConstants.GetInt(33756)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(packRow, StringTable.GetString(104475)));
+                                packQty[IntConstants.GetInt(33756)] = packRow[StringTable.GetString(104475)].ToString();
                                 packQty[IntConstants.GetInt(33760)] = StringTable.GetString(104490);
-                                packQty[IntConstants.GetInt(33764)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(packRow, StringTable.GetString(104523)));
+                                packQty[IntConstants.GetInt(33764)] = packRow[StringTable.GetString(104523)].ToString();
                                 packQty[IntConstants.GetInt(33768)] = StringTable.GetString(104540);
-                                packQty[IntConstants.GetInt(33772)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(packRow, StringTable.GetString(104573)));
+                                packQty[IntConstants.GetInt(33772)] = packRow[StringTable.GetString(104573)].ToString();
                                 packQty[IntConstants.GetInt(33776)] = StringTable.GetString(104590);
-                                strPackQty = InstanceHolder0523.JoinStrings(packQty);
+                                strPackQty = string.Concat(packQty);
                             }
-                            if (i == ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtc)) - IntConstants.GetInt(33780))
+                            if (i == dtc.Rows.Count - IntConstants.GetInt(33780))
                             {
                                 strPackQty = SingletonHolder0104.Concat(strPackQty, StringTable.GetString(985));
                             }
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
         {
             string lockup = string.Empty;
 
-            if ((SelfHolder037.ToBoolean(QueryAccessor.ReadPrimaryKey(sgb)) ? IntConstants.GetInt(33792) : ((SelfHolder037.ToBoolean(SelfHolder051.ReadSecondaryKey(sgb)) ? 1 : 0) == IntConstants.GetInt(33788) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(QueryAccessor.ReadPrimaryKey(sgb)) ? IntConstants.GetInt(33792) : ((string.IsNullOrEmpty(SelfHolder051.ReadSecondaryKey(sgb)) ? 1 : 0) == IntConstants.GetInt(33788) ? 1 : 0)) != 0)
             {
                 string[] light = StringArrayFactory.CreateArray(IntConstants.GetInt(33796));
                 light[IntConstants.GetInt(33800)] = lockup;
@@ -117,16 +117,16 @@ namespace DBUtility.WEBEditionName
                 light[IntConstants.GetInt(33812)] = StringTable.GetString(47559);
                 light[IntConstants.GetInt(33816)] = EscapeSqlLiteral(SelfHolder051.ReadSecondaryKey(sgb));
                 light[IntConstants.GetInt(33820)] = StringTable.GetString(1928);
-                lockup = InstanceHolder0523.JoinStrings(light);
+                lockup = string.Concat(light);
             }
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Format(StringTable.GetString(105183), lockup))), IntConstants.GetInt(33824));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(105183), lockup)).Tables[IntConstants.GetInt(33824)];
         }
 
         public override System.Data.DataTable GetExchangePrizeReport(Model.Web_Query.Query_SaleGiftExchangeGiveBackReport sgb, int pageSize, int page, ref int count, string DBName)
         {
             string lockrl = string.Empty;
 
-            if ((SelfHolder037.ToBoolean(QueryAccessor.ReadPrimaryKey(sgb)) ? IntConstants.GetInt(33832) : ((SelfHolder037.ToBoolean(SelfHolder051.ReadSecondaryKey(sgb)) ? 1 : 0) == IntConstants.GetInt(33828) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(QueryAccessor.ReadPrimaryKey(sgb)) ? IntConstants.GetInt(33832) : ((string.IsNullOrEmpty(SelfHolder051.ReadSecondaryKey(sgb)) ? 1 : 0) == IntConstants.GetInt(33828) ? 1 : 0)) != 0)
             {
                 string[] left = StringArrayFactory.CreateArray(IntConstants.GetInt(33836));
                 left[IntConstants.GetInt(33840)] = lockrl;
@@ -135,14 +135,14 @@ namespace DBUtility.WEBEditionName
                 left[IntConstants.GetInt(33852)] = StringTable.GetString(47559);
                 left[IntConstants.GetInt(33856)] = EscapeSqlLiteral(SelfHolder051.ReadSecondaryKey(sgb));
                 left[IntConstants.GetInt(33860)] = StringTable.GetString(1928);
-                lockrl = InstanceHolder0523.JoinStrings(left);
+                lockrl = string.Concat(left);
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0156.ReadFlagOne(sgb)) ? 1 : 0) == IntConstants.GetInt(33864))
+            if ((string.IsNullOrEmpty(SingletonHolder0156.ReadFlagOne(sgb)) ? 1 : 0) == IntConstants.GetInt(33864))
             {
                 lockrl = SingletonHolder28.AppendCondition(lockrl, StringTable.GetString(106124), EscapeSqlLiteral(SingletonHolder0156.ReadFlagOne(sgb)), StringTable.GetString(1928));
             }
-            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Format(StringTable.GetString(106163), lockrl))), IntConstants.GetInt(33868))));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), SingletonSentinel140.Format(StringTable.GetString(106549), lockrl, page, pageSize))), IntConstants.GetInt(33872));
+            count = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(106163), lockrl)).Tables[IntConstants.GetInt(33868)].Rows.Count;
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(106549), lockrl, page, pageSize)).Tables[IntConstants.GetInt(33872)];
         }
 
     }

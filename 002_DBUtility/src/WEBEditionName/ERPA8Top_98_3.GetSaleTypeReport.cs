@@ -12,21 +12,21 @@ namespace DBUtility.WEBEditionName {
             string sqlWheStr = string.Empty, sqlParivateKeyUnionALL = string.Empty;
             string safeParID = EscapeSqlValue(parID), safePtypeName = EscapeSqlValue(ptypeName);
             string safeBeginDate = EscapeSqlValue(beginDate), safeEndDate = EscapeSqlValue(endDate);
-            if (Helpers.InstanceHolder1023.Check(Helpers.EagerKeel.Normalize(ptypeName))) {
+            if (string.IsNullOrEmpty(ptypeName.Trim())) {
                 #region Sql语句构建
 
-                int maxNumber = Helpers.InternalHolder122.IsEqual(parID, Strings.GetString(38968)) ? Ints.GetInt(70668) : Ints.GetInt(70664);
+                int maxNumber = string.Equals(parID, Strings.GetString(38968)) ? Ints.GetInt(70668) : Ints.GetInt(70664);
                 if (lastLevel) {
                     //最末节点
                     string lastLevelWhere;
-                    if (!Helpers.InternalHolder122.IsEqual(parID, Strings.GetString(38968))) {
+                    if (!string.Equals(parID, Strings.GetString(38968))) {
                         string[] lastLevelParts = Helpers.StringArrayFactory.CreateStringArray(Ints.GetInt(70672));
                         lastLevelParts[Ints.GetInt(70676)] = Strings.GetString(1022243);
                         lastLevelParts[Ints.GetInt(70680)] = safeParID;
                         lastLevelParts[Ints.GetInt(70684)] = Strings.GetString(1022330);
                         lastLevelParts[Ints.GetInt(70688)] = safeParID;
                         lastLevelParts[Ints.GetInt(70692)] = Strings.GetString(1928);
-                        lastLevelWhere = Helpers.InstanceHolder0523.JoinStrings(lastLevelParts);
+                        lastLevelWhere = string.Concat(lastLevelParts);
                     } else {
                         lastLevelWhere = Strings.GetString(1022341);
                     }
@@ -40,7 +40,7 @@ namespace DBUtility.WEBEditionName {
                     whereParts[Ints.GetInt(70708)] = Strings.GetString(1022395);
                     whereParts[Ints.GetInt(70712)] = safeParID;
                     whereParts[Ints.GetInt(70716)] = Strings.GetString(1022424);
-                    sqlWheStr = Helpers.InstanceHolder0523.JoinStrings(whereParts);
+                    sqlWheStr = string.Concat(whereParts);
 
                     string[] unionParts = Helpers.StringArrayFactory.CreateStringArray(Ints.GetInt(70720));
                     unionParts[Ints.GetInt(70724)] = Strings.GetString(1022459);
@@ -48,11 +48,11 @@ namespace DBUtility.WEBEditionName {
                     unionParts[Ints.GetInt(70732)] = Strings.GetString(1022510);
                     unionParts[Ints.GetInt(70736)] = Helpers.SingletonHolder0116.ToStringFromRef(ref maxNumber);
                     unionParts[Ints.GetInt(70740)] = Strings.GetString(27700);
-                    sqlParivateKeyUnionALL = Helpers.InstanceHolder0523.JoinStrings(unionParts);
+                    sqlParivateKeyUnionALL = string.Concat(unionParts);
                 }
                 #endregion
             } else {
-                sqlWheStr = Helpers.StringFormatter.BuildSelectSql(Strings.GetString(1022517), safePtypeName, Strings.GetString(1022562));
+                sqlWheStr = string.Concat(Strings.GetString(1022517), safePtypeName, Strings.GetString(1022562));
                 sqlParivateKeyUnionALL = Strings.GetString(9615);
             }
             string sqlString = Helpers.SingletonHolder0104.Concat(Strings.GetString(1022593), sqlWheStr);
@@ -83,8 +83,8 @@ namespace DBUtility.WEBEditionName {
             bonusParts1[Ints.GetInt(70824)] = Strings.GetString(1025122);
             bonusParts1[Ints.GetInt(70828)] = isPage
                 ? Helpers.InstanceHolder0243.BuildFragment(this, Ints.GetInt(70832) != 0, Strings.GetString(9615), cikeys)
-                : Helpers.StringFormatter.BuildSelectSql(Strings.GetString(1025360), sqlString, Strings.GetString(1025429));
-            string sqlSaleBonus = Helpers.InstanceHolder0523.JoinStrings(bonusParts1);
+                : string.Concat(Strings.GetString(1025360), sqlString, Strings.GetString(1025429));
+            string sqlSaleBonus = string.Concat(bonusParts1);
 
             string[] bonusParts2 = Helpers.StringArrayFactory.CreateStringArray(Ints.GetInt(70836));
             bonusParts2[Ints.GetInt(70840)] = Strings.GetString(1025440);
@@ -116,8 +116,8 @@ namespace DBUtility.WEBEditionName {
             bonusParts2[Ints.GetInt(70944)] = Strings.GetString(1031787);
             bonusParts2[Ints.GetInt(70948)] = isPage
                 ? Helpers.InstanceHolder0243.BuildFragment(this, Ints.GetInt(70952) != 0, Strings.GetString(9615), cikeys)
-                : Helpers.StringFormatter.BuildSelectSql(Strings.GetString(1025360), sqlString, Strings.GetString(1025429));
-            sqlSaleBonus = Helpers.InstanceHolder0523.JoinStrings(bonusParts2);
+                : string.Concat(Strings.GetString(1025360), sqlString, Strings.GetString(1025429));
+            sqlSaleBonus = string.Concat(bonusParts2);
 
             string[] marginParts1 = Helpers.StringArrayFactory.CreateStringArray(Ints.GetInt(70956));
             marginParts1[Ints.GetInt(70960)] = Strings.GetString(1032033);
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName {
             marginParts1[Ints.GetInt(71036)] = Strings.GetString(1034901);
             marginParts1[Ints.GetInt(71040)] = sqlString;
             marginParts1[Ints.GetInt(71044)] = Strings.GetString(1035117);
-            string sqlGrossMargin = Helpers.InstanceHolder0523.JoinStrings(marginParts1);
+            string sqlGrossMargin = string.Concat(marginParts1);
 
             string[] marginParts2 = Helpers.StringArrayFactory.CreateStringArray(Ints.GetInt(71048));
             marginParts2[Ints.GetInt(71052)] = Strings.GetString(1032033);
@@ -173,15 +173,15 @@ namespace DBUtility.WEBEditionName {
             marginParts2[Ints.GetInt(71156)] = Strings.GetString(1042181);
             marginParts2[Ints.GetInt(71160)] = sqlString;
             marginParts2[Ints.GetInt(71164)] = Strings.GetString(1035117);
-            sqlGrossMargin = Helpers.InstanceHolder0523.JoinStrings(marginParts2);
+            sqlGrossMargin = string.Concat(marginParts2);
             #endregion //Sql语句
 
             string sqlCount = Helpers.SingletonHolder0104.Concat(Strings.GetString(1042445), sqlWheStr);
             Dictionary<string, object> result = Helpers.SingletonHolder0332.Create();
-            Helpers.Token068.Add(result, Strings.GetString(1042423), dtRoot);
-            Helpers.Token068.Add(result, Strings.GetString(1042434), (int)Helpers.SingletonHolder0173.GetScalar(dbhelper, sqlCount));
-            Helpers.Token068.Add(result, Strings.GetString(1042534), Helpers.IrisLodge.Query(dbhelper, sqlSaleBonus));
-            Helpers.Token068.Add(result, Strings.GetString(1042543), Helpers.IrisLodge.Query(dbhelper, sqlGrossMargin));
+            result.Add(Strings.GetString(1042423), dtRoot);
+            result.Add(Strings.GetString(1042434), (int)Helpers.SingletonHolder0173.GetScalar(dbhelper, sqlCount));
+            result.Add(Strings.GetString(1042534), Helpers.IrisLodge.Query(dbhelper, sqlSaleBonus));
+            result.Add(Strings.GetString(1042543), Helpers.IrisLodge.Query(dbhelper, sqlGrossMargin));
             return result;
         }
 

@@ -27,24 +27,24 @@ namespace DBUtility.WEBEditionName
             string strCondition = "";
 
             //父类为空不传条件
-            if (SelfHolder037.ToBoolean(parid))
+            if (string.IsNullOrEmpty(parid))
             {
                 strCondition = StringTable.GetString(596962);
             }
             else
             {
-                strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
+                strCondition = string.Concat(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
             }
 
-            if ((SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == IntConstants.GetInt(56812))
+            if ((string.IsNullOrEmpty(nameORcode) ? 1 : 0) == IntConstants.GetInt(56812))
             {
-                if (InternalHolder122.IsEqual(selType, StringTable.GetString(913)))
+                if (string.Equals(selType, StringTable.GetString(913)))
                 {
-                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), StringTable.GetString(597831));
+                    strCondition = string.Concat(StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), StringTable.GetString(597831));
                 }
-                else if (InternalHolder122.IsEqual(selType, StringTable.GetString(71442)))
+                else if (string.Equals(selType, StringTable.GetString(71442)))
                 {
-                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), StringTable.GetString(597903));
+                    strCondition = string.Concat(StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), StringTable.GetString(597903));
                 }
             }
 
@@ -69,8 +69,8 @@ namespace DBUtility.WEBEditionName
             position = page + pagesize;
             senArr[IntConstants.GetInt(56844)] = SingletonHolder0116.ToStringFromRef(ref position);
             senArr[IntConstants.GetInt(56848)] = StringTable.GetString(598456);
-            string strSen = InstanceHolder0523.JoinStrings(senArr);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSen)), IntConstants.GetInt(56852));
+            string strSen = string.Concat(senArr);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSen).Tables[IntConstants.GetInt(56852)];
         }
         #endregion
 
@@ -102,24 +102,24 @@ namespace DBUtility.WEBEditionName
             string strCondition = "";
 
             //父类为空不传条件
-            if (SelfHolder037.ToBoolean(parid))
+            if (string.IsNullOrEmpty(parid))
             {
                 strCondition = StringTable.GetString(596962);
             }
             else
             {
-                strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
+                strCondition = string.Concat(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
             }
 
-            if ((SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == IntConstants.GetInt(56856)) //编号和名称
+            if ((string.IsNullOrEmpty(nameORcode) ? 1 : 0) == IntConstants.GetInt(56856)) //编号和名称
             {
-                if (InternalHolder122.IsEqual(selType, StringTable.GetString(913)))
+                if (string.Equals(selType, StringTable.GetString(913)))
                 {
-                    strCondition = RiverAtlas.Combine(StringTable.GetString(598657), EscapeSqlLiteral(nameORcode));
+                    strCondition = string.Format(StringTable.GetString(598657), EscapeSqlLiteral(nameORcode));
                 }
                 else
                 {
-                    strCondition = RiverAtlas.Combine(StringTable.GetString(597117), EscapeSqlLiteral(nameORcode));
+                    strCondition = string.Format(StringTable.GetString(597117), EscapeSqlLiteral(nameORcode));
                 }
             }
             string[] d = StringArrayFactory.CreateArray(IntConstants.GetInt(56860));
@@ -132,8 +132,8 @@ namespace DBUtility.WEBEditionName
             position = page + pagesize;
             d[IntConstants.GetInt(56888)] = SingletonHolder0116.ToStringFromRef(ref position);
             d[IntConstants.GetInt(56892)] = StringTable.GetString(597755);
-            string sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(d), ObjectArrayFactory.CreateArray(IntConstants.GetInt(56896)));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(56900));
+            string sql = string.Format(string.Concat(d), ObjectArrayFactory.CreateArray(IntConstants.GetInt(56896)));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(56900)];
         }
         #endregion
 
@@ -151,23 +151,23 @@ namespace DBUtility.WEBEditionName
             string strCon = "";
             string strCondition = "";
             //父类为空不传条件
-            if (SelfHolder037.ToBoolean(parid))
+            if (string.IsNullOrEmpty(parid))
             {
                 strCondition = StringTable.GetString(596962);
             }
             else
             {
-                strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
+                strCondition = string.Concat(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == IntConstants.GetInt(56904)) //编号和名称
+            if ((string.IsNullOrEmpty(nameORcode) ? 1 : 0) == IntConstants.GetInt(56904)) //编号和名称
             {
-                if (InternalHolder122.IsEqual(selType, StringTable.GetString(913)))
+                if (string.Equals(selType, StringTable.GetString(913)))
                 {
-                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), StringTable.GetString(47756));
+                    strCondition = string.Concat(StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), StringTable.GetString(47756));
                 }
-                else if (InternalHolder122.IsEqual(selType, StringTable.GetString(71442)))
+                else if (string.Equals(selType, StringTable.GetString(71442)))
                 {
-                    strCondition = StringFormatter.BuildSelectSql(StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), StringTable.GetString(1928));
+                    strCondition = string.Concat(StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), StringTable.GetString(1928));
                 }
             }
             strCon = SingletonHolder28.AppendCondition(strCon, StringTable.GetString(599248), strCondition, StringTable.GetString(14143));
@@ -197,8 +197,8 @@ namespace DBUtility.WEBEditionName
             d[IntConstants.GetInt(56936)] = SingletonHolder0116.ToStringFromRef(ref position);
             d[IntConstants.GetInt(56940)] = StringTable.GetString(598456);
 
-            string sql = InstanceHolder0523.JoinStrings(d);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(56944));
+            string sql = string.Concat(d);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(56944)];
         }
         #endregion
 
@@ -217,36 +217,36 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetOriginatorSList(string aSel, string aCondition, string DBName)
         {
             string jStr9 = string.Empty;
-            if (InternalHolder122.IsEqual(aSel, StringTable.GetString(70850)))
+            if (string.Equals(aSel, StringTable.GetString(70850)))
             {
                 jStr9 = SingletonHolder28.AppendCondition(jStr9, StringTable.GetString(600504), aCondition, StringTable.GetString(597831));
             }
-            else if (InternalHolder122.IsEqual(aSel, StringTable.GetString(913)))
+            else if (string.Equals(aSel, StringTable.GetString(913)))
             {
                 jStr9 = SingletonHolder28.AppendCondition(jStr9, StringTable.GetString(600549), aCondition, StringTable.GetString(597831));
             }
             string strCon = SingletonHolder0104.Append(StringTable.GetString(600594), jStr9);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strCon)), IntConstants.GetInt(57004));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strCon).Tables[IntConstants.GetInt(57004)];
         }
 
         //条件查询用户
         public override DataTable GetUserListMore(string aSel, string aCondition, string strWhere, string DBName)
         {
             string jStr9 = string.Empty;
-            if (InternalHolder122.IsEqual(aSel, StringTable.GetString(70850)))
+            if (string.Equals(aSel, StringTable.GetString(70850)))
             {
                 jStr9 = SingletonHolder28.AppendCondition(jStr9, StringTable.GetString(600848), aCondition, StringTable.GetString(267125));
             }
-            else if (InternalHolder122.IsEqual(aSel, StringTable.GetString(913)))
+            else if (string.Equals(aSel, StringTable.GetString(913)))
             {
                 jStr9 = SingletonHolder28.AppendCondition(jStr9, StringTable.GetString(600895), aCondition, StringTable.GetString(267125));
             }
             string strCon = SingletonHolder0104.Append(StringTable.GetString(600942), jStr9);
-            if (!StaticHolder079.IsEqual(strWhere, ""))
+            if (!string.Equals(strWhere, ""))
             {
                 strCon = SingletonHolder0104.Append(strCon, strWhere);
             }
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strCon)), IntConstants.GetInt(57008));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strCon).Tables[IntConstants.GetInt(57008)];
         }
         #endregion
     }

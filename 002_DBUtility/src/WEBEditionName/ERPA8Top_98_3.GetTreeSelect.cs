@@ -59,7 +59,7 @@ namespace DBUtility.WEBEditionName
 			array[0] = sqlParameter;
 			DataSet ds = QueryExecutor.GetDataSet(dbHelper, cus, array);
 			int num = IntConstants.GetInt(38856);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), num);
+			return ds.Tables[num];
 		}
 		
 		/// <summary>
@@ -97,7 +97,7 @@ namespace DBUtility.WEBEditionName
 			array[0] = sqlParameter;
 			DataSet ds = QueryExecutor.GetDataSet(dbHelper, cus, array);
 			int num = IntConstants.GetInt(38868);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(ds), num);
+			return ds.Tables[num];
 		}
 	}
 }

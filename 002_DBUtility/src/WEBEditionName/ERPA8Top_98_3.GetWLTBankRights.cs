@@ -18,7 +18,7 @@ namespace DBUtility.WEBEditionName
             string FMine_Type_m = "";
             string FMine_Type3 = "";
             string strWhere = "";
-            DataTable dtMine_Type = SingletonHolder0573.CreateTable();
+            DataTable dtMine_Type = new DataTable();
 
             InstanceHolder17.InitTable(dtMine_Type);
 
@@ -26,16 +26,16 @@ namespace DBUtility.WEBEditionName
             if (UserId != null) UserId = UserId.Replace("'", "''");
             if (search != null) search = search.Replace("'", "''");
 
-            if (InternalHolder122.IsEqual(typeId, ""))
+            if (string.Equals(typeId, ""))
             {
                 sqlCmd = res(424511);
             }
 
-            if (StaticHolder079.IsEqual(typeId, ""))
+            if (string.Equals(typeId, ""))
             {
-                sqlCmd = StringFormatter.BuildSelectSql(res(424548), typeId, res(1928));
+                sqlCmd = string.Concat(res(424548), typeId, res(1928));
             }
-            if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == num(50404))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == num(50404))
             {
                 string[] drs1 = StringArrayFactory.CreateArray(num(50408));
                 drs1[num(50412)] = res(424579);
@@ -43,7 +43,7 @@ namespace DBUtility.WEBEditionName
                 drs1[num(50420)] = res(424628);
                 drs1[num(50424)] = search;
                 drs1[num(50428)] = res(424677);
-                sqlCmd = InstanceHolder0523.JoinStrings(drs1);
+                sqlCmd = string.Concat(drs1);
                 sqlCmd = SingletonHolder0104.Concat(sqlCmd, res(424746));
             }
 
@@ -53,7 +53,7 @@ namespace DBUtility.WEBEditionName
             strWhere = res(229441);
             string a3 = res(425187);
 
-            if (InternalHolder122.IsEqual(typeId, res(38968)))
+            if (string.Equals(typeId, res(38968)))
                 sqlCmd = SingletonHolder0104.Concat(sqlCmd, res(425329));
             else if ((InstanceHolder029.ParseInt(typeId) < num(50432) ? num(50440) : InstanceHolder029.ParseInt(typeId) < num(50436) ? 1 : 0) != 0)
             {
@@ -62,10 +62,10 @@ namespace DBUtility.WEBEditionName
             }
             else if ((InstanceHolder029.ParseInt(typeId) < num(50444) ? 1 : 0) == num(50448))
             {
-                if (InternalHolder122.IsEqual(typeId, res(425684)))
+                if (string.Equals(typeId, res(425684)))
                 {
                     a3 = string.Empty;
-                    sqlCmd = StringFormatter.BuildSelectSql(res(425705), typeId, res(426545));
+                    sqlCmd = string.Concat(res(425705), typeId, res(426545));
                     FMine_Type3 = res(426711);
                 }
                 else
@@ -76,7 +76,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if (InternalHolder122.IsEqual(UserId, res(38968)))
+            if (string.Equals(UserId, res(38968)))
             {
                 string[] drs = StringArrayFactory.CreateArray(num(50452));
                 drs[num(50456)] = res(427788);
@@ -95,13 +95,13 @@ namespace DBUtility.WEBEditionName
                 drs[num(50508)] = sqlCmd;
                 drs[num(50512)] = res(14143);
                 drs[num(50516)] = a3;
-                SQL = InstanceHolder0523.JoinStrings(drs);
+                SQL = string.Concat(drs);
             }
             else
             {
-                string ds = StringFormatter.BuildSelectSql(res(428113), UserId, res(421548));
+                string ds = string.Concat(res(428113), UserId, res(421548));
                 string dt = DuskyOutpost.QueryString(InstanceHolder1363.GetDbHelper(DBName), ds, num(50520));
-                if (InternalHolder122.IsEqual(dt, res(71442)))
+                if (string.Equals(dt, res(71442)))
                 {
                     if (InstanceHolder029.ParseInt(typeId) == num(50524))
                     {
@@ -120,9 +120,9 @@ namespace DBUtility.WEBEditionName
                         drs[num(50576)] = UserId;
                         drs[num(50580)] = res(428064);
                         drs[num(50584)] = sqlCmd;
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, res(38968)))
+                    else if (string.Equals(typeId, res(38968)))
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(50588));
                         drs[num(50592)] = res(428214);
@@ -140,9 +140,9 @@ namespace DBUtility.WEBEditionName
                         drs[num(50640)] = res(428064);
                         drs[num(50644)] = sqlCmd;
                         drs[num(50648)] = res(428482);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
-                    else if ((!StaticHolder079.IsEqual(typeId, res(38968)) ? num(50656) : InstanceHolder029.ParseInt(typeId) == num(50652) ? 1 : 0) != 0)
+                    else if ((!string.Equals(typeId, res(38968)) ? num(50656) : InstanceHolder029.ParseInt(typeId) == num(50652) ? 1 : 0) != 0)
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(50660));
                         drs[num(50664)] = res(428702);
@@ -150,9 +150,9 @@ namespace DBUtility.WEBEditionName
                         drs[num(50672)] = res(429088);
                         drs[num(50676)] = typeId;
                         drs[num(50680)] = res(429374);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, res(429562)))
+                    else if (string.Equals(typeId, res(429562)))
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(50684));
                         drs[num(50688)] = res(429583);
@@ -160,7 +160,7 @@ namespace DBUtility.WEBEditionName
                         drs[num(50696)] = res(429959);
                         drs[num(50700)] = typeId;
                         drs[num(50704)] = res(430050);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
                     else
                     {
@@ -170,10 +170,10 @@ namespace DBUtility.WEBEditionName
                         drs[num(50720)] = res(429959);
                         drs[num(50724)] = typeId;
                         drs[num(50728)] = res(430258);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
                 }
-                else if (InternalHolder122.IsEqual(dt, res(70850)))
+                else if (string.Equals(dt, res(70850)))
                 {
                     if (InstanceHolder029.ParseInt(typeId) == num(50732))
                     {
@@ -192,9 +192,9 @@ namespace DBUtility.WEBEditionName
                         drs[num(50784)] = UserId;
                         drs[num(50788)] = res(428064);
                         drs[num(50792)] = sqlCmd;
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, res(38968)))
+                    else if (string.Equals(typeId, res(38968)))
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(50796));
                         drs[num(50800)] = res(428214);
@@ -212,9 +212,9 @@ namespace DBUtility.WEBEditionName
                         drs[num(50848)] = res(428064);
                         drs[num(50852)] = sqlCmd;
                         drs[num(50856)] = res(428482);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
-                    else if ((!StaticHolder079.IsEqual(typeId, res(38968)) ? num(50864) : InstanceHolder029.ParseInt(typeId) == num(50860) ? 1 : 0) != 0)
+                    else if ((!string.Equals(typeId, res(38968)) ? num(50864) : InstanceHolder029.ParseInt(typeId) == num(50860) ? 1 : 0) != 0)
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(50868));
                         drs[num(50872)] = res(430560);
@@ -222,9 +222,9 @@ namespace DBUtility.WEBEditionName
                         drs[num(50880)] = res(430982);
                         drs[num(50884)] = typeId;
                         drs[num(50888)] = res(431202);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, res(431502)))
+                    else if (string.Equals(typeId, res(431502)))
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(50892));
                         drs[num(50896)] = res(431523);
@@ -232,7 +232,7 @@ namespace DBUtility.WEBEditionName
                         drs[num(50904)] = res(429959);
                         drs[num(50908)] = typeId;
                         drs[num(50912)] = res(430050);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
                     else
                     {
@@ -242,7 +242,7 @@ namespace DBUtility.WEBEditionName
                         drs[num(50928)] = res(431899);
                         drs[num(50932)] = typeId;
                         drs[num(50936)] = res(431990);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
                 }
                 else
@@ -265,9 +265,9 @@ namespace DBUtility.WEBEditionName
                         drs[num(50996)] = res(428064);
                         drs[num(51000)] = sqlCmd;
                         drs[num(51004)] = res(7360);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, res(38968)))
+                    else if (string.Equals(typeId, res(38968)))
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(51008));
                         drs[num(51012)] = res(428214);
@@ -285,9 +285,9 @@ namespace DBUtility.WEBEditionName
                         drs[num(51060)] = res(428064);
                         drs[num(51064)] = sqlCmd;
                         drs[num(51068)] = res(432474);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
-                    else if ((!StaticHolder079.IsEqual(typeId, res(38968)) ? num(51076) : InstanceHolder029.ParseInt(typeId) == num(51072) ? 1 : 0) != 0)
+                    else if ((!string.Equals(typeId, res(38968)) ? num(51076) : InstanceHolder029.ParseInt(typeId) == num(51072) ? 1 : 0) != 0)
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(51080));
                         drs[num(51084)] = res(430560);
@@ -295,9 +295,9 @@ namespace DBUtility.WEBEditionName
                         drs[num(51092)] = res(432674);
                         drs[num(51096)] = typeId;
                         drs[num(51100)] = res(432956);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, res(429562)))
+                    else if (string.Equals(typeId, res(429562)))
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(51104));
                         drs[num(51108)] = res(433138);
@@ -305,7 +305,7 @@ namespace DBUtility.WEBEditionName
                         drs[num(51116)] = res(429959);
                         drs[num(51120)] = typeId;
                         drs[num(51124)] = res(430050);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
                     else
                     {
@@ -315,12 +315,12 @@ namespace DBUtility.WEBEditionName
                         drs[num(51140)] = res(429959);
                         drs[num(51144)] = typeId;
                         drs[num(51148)] = res(433548);
-                        SQL = InstanceHolder0523.JoinStrings(drs);
+                        SQL = string.Concat(drs);
                     }
                 }
             }
             return
-                Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), SQL)), num(51152));
+                SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), SQL).Tables[num(51152)];
         }
     }
 }

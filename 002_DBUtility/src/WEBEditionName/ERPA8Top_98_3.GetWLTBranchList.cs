@@ -22,15 +22,15 @@ namespace DBUtility.WEBEditionName
             string nloc_chg = "";
             string nextList = "";
 
-            if (!StaticHolder079.IsEqual(ParId, ""))
+            if (!string.Equals(ParId, ""))
             {
-                strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(420805), SqlQuote(ParId), StringTable.GetString(1928));
+                strWhere = string.Concat(StringTable.GetString(420805), SqlQuote(ParId), StringTable.GetString(1928));
             }
-            if (InternalHolder122.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
                 strWhere = StringTable.GetString(420834);
             }
-            if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == IntConstants.GetInt(51436))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntConstants.GetInt(51436))
             {
                 string[] dt = StringArrayFactory.CreateArray(IntConstants.GetInt(51440));
                 dt[IntConstants.GetInt(51444)] = StringTable.GetString(420871);
@@ -38,7 +38,7 @@ namespace DBUtility.WEBEditionName
                 dt[IntConstants.GetInt(51452)] = StringTable.GetString(420920);
                 dt[IntConstants.GetInt(51456)] = SqlQuote(search);
                 dt[IntConstants.GetInt(51460)] = StringTable.GetString(420969);
-                strWhere = InstanceHolder0523.JoinStrings(dt);
+                strWhere = string.Concat(dt);
             }
 
             ncolList = StringTable.GetString(421006);
@@ -46,7 +46,7 @@ namespace DBUtility.WEBEditionName
             nloc_chg = StringTable.GetString(421046);
             nextList = StringTable.GetString(229441);
 
-            if (InternalHolder122.IsEqual(UserId, StringTable.GetString(139170)))
+            if (string.Equals(UserId, StringTable.GetString(139170)))
             {
                 string[] cmd = StringArrayFactory.CreateArray(IntConstants.GetInt(51464));
                 cmd[IntConstants.GetInt(51468)] = StringTable.GetString(421065);
@@ -65,13 +65,13 @@ namespace DBUtility.WEBEditionName
                 cmd[IntConstants.GetInt(51520)] = SqlQuote(UserId);
                 cmd[IntConstants.GetInt(51524)] = StringTable.GetString(421379);
                 cmd[IntConstants.GetInt(51528)] = strWhere;
-                sqlSource = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(cmd), ObjectArrayFactory.CreateArray(IntConstants.GetInt(51532)));
+                sqlSource = string.Format(string.Concat(cmd), ObjectArrayFactory.CreateArray(IntConstants.GetInt(51532)));
             }
             else
             {
-                string sqlCost = StringFormatter.BuildSelectSql(StringTable.GetString(434859), SqlQuote(UserId), StringTable.GetString(421548));
+                string sqlCost = string.Concat(StringTable.GetString(434859), SqlQuote(UserId), StringTable.GetString(421548));
                 string oleDb = DuskyOutpost.GetScalarString(InstanceHolder1363.GetDbHelper(DBName), sqlCost, IntConstants.GetInt(51536));
-                if (InternalHolder122.IsEqual(oleDb, StringTable.GetString(71442)))
+                if (string.Equals(oleDb, StringTable.GetString(71442)))
                 {
                     string[] dtb = StringArrayFactory.CreateArray(IntConstants.GetInt(51540));
                     dtb[IntConstants.GetInt(51544)] = StringTable.GetString(421749);
@@ -86,9 +86,9 @@ namespace DBUtility.WEBEditionName
                     dtb[IntConstants.GetInt(51580)] = nloc_chg;
                     dtb[IntConstants.GetInt(51584)] = StringTable.GetString(434960);
                     dtb[IntConstants.GetInt(51588)] = strWhere;
-                    sqlSource = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(dtb), ObjectArrayFactory.CreateArray(IntConstants.GetInt(51592)));
+                    sqlSource = string.Format(string.Concat(dtb), ObjectArrayFactory.CreateArray(IntConstants.GetInt(51592)));
                 }
-                else if (InternalHolder122.IsEqual(oleDb, StringTable.GetString(70850)))
+                else if (string.Equals(oleDb, StringTable.GetString(70850)))
                 {
                     string[] dua = StringArrayFactory.CreateArray(IntConstants.GetInt(51596));
                     dua[IntConstants.GetInt(51600)] = StringTable.GetString(421749);
@@ -103,7 +103,7 @@ namespace DBUtility.WEBEditionName
                     dua[IntConstants.GetInt(51636)] = nloc_chg;
                     dua[IntConstants.GetInt(51640)] = StringTable.GetString(435067);
                     dua[IntConstants.GetInt(51644)] = strWhere;
-                    sqlSource = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(dua), ObjectArrayFactory.CreateArray(IntConstants.GetInt(51648)));
+                    sqlSource = string.Format(string.Concat(dua), ObjectArrayFactory.CreateArray(IntConstants.GetInt(51648)));
                 }
                 else
                 {
@@ -124,35 +124,35 @@ namespace DBUtility.WEBEditionName
                     duw[IntConstants.GetInt(51708)] = SqlQuote(UserId);
                     duw[IntConstants.GetInt(51712)] = StringTable.GetString(421379);
                     duw[IntConstants.GetInt(51716)] = strWhere;
-                    sqlSource = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(duw), ObjectArrayFactory.CreateArray(IntConstants.GetInt(51720)));
+                    sqlSource = string.Format(string.Concat(duw), ObjectArrayFactory.CreateArray(IntConstants.GetInt(51720)));
                 }
             }
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlSource)), IntConstants.GetInt(51724));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlSource).Tables[IntConstants.GetInt(51724)];
         }
         /// <summary>
         /// 查询模块授权列表
         /// </summary>
         public override DataTable GetWLTCopyRightsList(string where, string DBName)
         {
-            StringBuilder strSql = MapleForge.Create();
-            Marker068.Append(strSql, StringFormatter.BuildSelectSql(StringTable.GetString(439239), where, StringTable.GetString(439829)));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(51768));
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(string.Concat(StringTable.GetString(439239), where, StringTable.GetString(439829)));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString()).Tables[IntConstants.GetInt(51768)];
         }
         /// <summary>
         /// 授权管理
         /// </summary>
         public override int DeleteWLTRights(string _LoginID, string FromID, string DBName)
         {
-            StringBuilder strSql = MapleForge.Create();
-            Marker068.Append(strSql, StringFormatter.BuildSelectSql(StringTable.GetString(439860), SqlQuote(_LoginID), StringTable.GetString(189262)));
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(string.Concat(StringTable.GetString(439860), SqlQuote(_LoginID), StringTable.GetString(189262)));
             string[] sqlParts = StringArrayFactory.CreateArray(IntConstants.GetInt(51772));
             sqlParts[IntConstants.GetInt(51776)] = StringTable.GetString(439955);
             sqlParts[IntConstants.GetInt(51780)] = SqlQuote(_LoginID);
             sqlParts[IntConstants.GetInt(51784)] = StringTable.GetString(440253);
             sqlParts[IntConstants.GetInt(51788)] = SqlQuote(FromID);
             sqlParts[IntConstants.GetInt(51792)] = StringTable.GetString(1928);
-            Marker068.Append(strSql, InstanceHolder0523.JoinStrings(sqlParts));
-            return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql));
+            strSql.Append(string.Concat(sqlParts));
+            return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString());
         }
 
     }

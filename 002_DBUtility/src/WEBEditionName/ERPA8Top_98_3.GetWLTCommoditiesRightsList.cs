@@ -14,16 +14,16 @@ namespace DBUtility.WEBEditionName
         {
             string strWrite = "";
             string strWhere = "";
-            if (Helpers.StaticHolder079.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
-                strWhere = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(420805), EscapeSqlLiteral(ParId), "id");
+                strWhere = string.Concat(Helpers.StringTable.GetString(420805), EscapeSqlLiteral(ParId), "id");
             }
-            if (Helpers.InternalHolder122.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
                 strWhere = Helpers.StringTable.GetString(420834);
             }
             //下单通，加搜索条件
-            if ((Helpers.SelfHolder037.ToBoolean(search) ? 1 : 0) == Helpers.IntConstants.GetInt(49428))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == Helpers.IntConstants.GetInt(49428))
             {
                 string[] sqlwhere = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49432));
                 sqlwhere[Helpers.IntConstants.GetInt(49436)] = Helpers.StringTable.GetString(420871);
@@ -31,13 +31,13 @@ namespace DBUtility.WEBEditionName
                 sqlwhere[Helpers.IntConstants.GetInt(49444)] = Helpers.StringTable.GetString(420920);
                 sqlwhere[Helpers.IntConstants.GetInt(49448)] = EscapeSqlLiteral(search);
                 sqlwhere[Helpers.IntConstants.GetInt(49452)] = Helpers.StringTable.GetString(420969);
-                strWhere = Helpers.InstanceHolder0523.JoinStrings(sqlwhere);
+                strWhere = string.Concat(sqlwhere);
             }
             string vIsset = "isnull(a.is_set,0)";
             string vMid = "is_retail";
             string vOrder = "goodsClass,goodsSeq";
             string vOutput = "ok_limit_num";
-            if (Helpers.InternalHolder122.IsEqual(UserId, Helpers.StringTable.GetString(139170)))
+            if (string.Equals(UserId, Helpers.StringTable.GetString(139170)))
             {
                 string[] Sqls = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49456));
                 Sqls[Helpers.IntConstants.GetInt(49460)] = Helpers.StringTable.GetString(421065);
@@ -58,13 +58,13 @@ namespace DBUtility.WEBEditionName
                 Sqls[Helpers.IntConstants.GetInt(49520)] = strWhere;
                 Sqls[Helpers.IntConstants.GetInt(49524)] = Helpers.StringTable.GetString(421426);
                 Sqls[Helpers.IntConstants.GetInt(49528)] = vOutput;
-                strWrite = Helpers.SingletonSentinel039.BuildSql(Helpers.InstanceHolder0523.JoinStrings(Sqls), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49532)));
+                strWrite = string.Format(string.Concat(Sqls), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49532)));
             }
             else
             {
-                string vubCarNo = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(421447), EscapeSqlLiteral(UserId), Helpers.StringTable.GetString(421548));
+                string vubCarNo = string.Concat(Helpers.StringTable.GetString(421447), EscapeSqlLiteral(UserId), Helpers.StringTable.GetString(421548));
                 string vusGetWlt = Helpers.DuskyOutpost.GetneedbackValue(Helpers.InstanceHolder1363.GetDbHelper(DBName), vubCarNo, Helpers.IntConstants.GetInt(49536));
-                if (Helpers.InternalHolder122.IsEqual(vusGetWlt, Helpers.StringTable.GetString(71442)))
+                if (string.Equals(vusGetWlt, Helpers.StringTable.GetString(71442)))
                 {
                     string[] Sqls = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49540));
                     Sqls[Helpers.IntConstants.GetInt(49544)] = Helpers.StringTable.GetString(421591);
@@ -81,9 +81,9 @@ namespace DBUtility.WEBEditionName
                     Sqls[Helpers.IntConstants.GetInt(49588)] = strWhere;
                     Sqls[Helpers.IntConstants.GetInt(49592)] = Helpers.StringTable.GetString(421426);
                     Sqls[Helpers.IntConstants.GetInt(49596)] = vOutput;
-                    strWrite = Helpers.SingletonSentinel039.BuildSql(Helpers.InstanceHolder0523.JoinStrings(Sqls), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49600)));
+                    strWrite = string.Format(string.Concat(Sqls), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49600)));
                 }
-                else if (Helpers.InternalHolder122.IsEqual(vusGetWlt, Helpers.StringTable.GetString(70850)))
+                else if (string.Equals(vusGetWlt, Helpers.StringTable.GetString(70850)))
                 {
                     string[] Sqls = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49604));
                     Sqls[Helpers.IntConstants.GetInt(49608)] = Helpers.StringTable.GetString(421749);
@@ -100,7 +100,7 @@ namespace DBUtility.WEBEditionName
                     Sqls[Helpers.IntConstants.GetInt(49652)] = strWhere;
                     Sqls[Helpers.IntConstants.GetInt(49656)] = Helpers.StringTable.GetString(421426);
                     Sqls[Helpers.IntConstants.GetInt(49660)] = vOutput;
-                    strWrite = Helpers.SingletonSentinel039.BuildSql(Helpers.InstanceHolder0523.JoinStrings(Sqls), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49664)));
+                    strWrite = string.Format(string.Concat(Sqls), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49664)));
                 }
                 else
                 {
@@ -123,17 +123,17 @@ namespace DBUtility.WEBEditionName
                     Sqls[Helpers.IntConstants.GetInt(49732)] = strWhere;
                     Sqls[Helpers.IntConstants.GetInt(49736)] = Helpers.StringTable.GetString(421426);
                     Sqls[Helpers.IntConstants.GetInt(49740)] = vOutput;
-                    strWrite = Helpers.SingletonSentinel039.BuildSql(Helpers.InstanceHolder0523.JoinStrings(Sqls), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49744)));
+                    strWrite = string.Format(string.Concat(Sqls), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49744)));
                 }
             }
-            return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), strWrite)), Helpers.IntConstants.GetInt(49748));
+            return Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), strWrite).Tables[Helpers.IntConstants.GetInt(49748)];
         }
 
         public override DataTable GetCommoditiesByGroup(string PtypeCode, string DBName)
         {
-            StringBuilder sbFrom = Helpers.MapleForge.CreateBuilder();
-            Helpers.Marker068.AppendText(sbFrom, Helpers.RiverAtlas.FormatSql(Helpers.StringTable.GetString(422065), EscapeSqlLiteral(PtypeCode)));
-            return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Helpers.InstanceHolder0132.ToStringValue(sbFrom))), Helpers.IntConstants.GetInt(49752));
+            StringBuilder sbFrom = new StringBuilder();
+            sbFrom.Append(string.Format(Helpers.StringTable.GetString(422065), EscapeSqlLiteral(PtypeCode)));
+            return Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sbFrom.ToString()).Tables[Helpers.IntConstants.GetInt(49752)];
         }
 
     }

@@ -15,7 +15,7 @@ namespace DBUtility.WEBEditionName
             string computer = string.Empty;
             // The truth of ParId is turned into 0 or 1 and compared with a looked-up number, so
             // which branch runs depends on that stored value.
-            if ((StringChecker.ToBoolean(ParId) ? 1 : 0) == IntLookup.GetInt(51156))
+            if ((string.IsNullOrEmpty(ParId) ? 1 : 0) == IntLookup.GetInt(51156))
             {
                 computer = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(433698), EscapeSqlLiteral(ParId), LiteralStrings.GetString(1928));
             }
@@ -25,11 +25,11 @@ namespace DBUtility.WEBEditionName
             }
             // This append runs after the if/else above, so it applies to whichever filter that
             // pair produced whenever ParId tests true.
-            if (StringChecker.ToBoolean(ParId))
+            if (string.IsNullOrEmpty(ParId))
             {
-                computer = StringAppender.Append(computer, LiteralStrings.GetString(433764));
+                computer = string.Concat(computer, LiteralStrings.GetString(433764));
             }
-            if ((StringChecker.ToBoolean(search) ? 1 : 0) == IntLookup.GetInt(51160))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntLookup.GetInt(51160))
             {
                 string safeSearch = EscapeSqlLiteral(search);
                 // The array length and every index are looked up, and the slots are filled in
@@ -42,7 +42,7 @@ namespace DBUtility.WEBEditionName
                 args[IntLookup.GetInt(51184)] = LiteralStrings.GetString(420969);
                 // When search text is present, this assignment replaces the whole filter, so the
                 // conditions built from ParId above do not reach the query.
-                computer = StringJoiner.JoinStrings(args);
+                computer = string.Concat(args);
             }
             // These four fragments are set before the user check because every query shape below
             // embeds them. This assignment also overwrites the value accession was given at
@@ -56,7 +56,7 @@ namespace DBUtility.WEBEditionName
             string safeUserId = EscapeSqlLiteral(UserId);
             // A user id that matches this stored text skips the database lookup of the user's kind
             // and gets its own query, which still filters by the user id.
-            if (StringEquality.IsEqual(UserId, LiteralStrings.GetString(139170)))
+            if (string.Equals(UserId, LiteralStrings.GetString(139170)))
             {
                 string[] equals = StringArrayFactory.CreateStringArray(IntLookup.GetInt(51188));
                 equals[IntLookup.GetInt(51192)] = LiteralStrings.GetString(433807);
@@ -75,7 +75,7 @@ namespace DBUtility.WEBEditionName
                 equals[IntLookup.GetInt(51244)] = computer;
                 equals[IntLookup.GetInt(51248)] = LiteralStrings.GetString(421426);
                 equals[IntLookup.GetInt(51252)] = parameter;
-                sql = StringJoiner.JoinStrings(equals);
+                sql = string.Concat(equals);
             }
             else
             {
@@ -85,7 +85,7 @@ namespace DBUtility.WEBEditionName
                 string value = ScalarQuery.ExecuteScalar(ConnectionFactory.GetDbHelper(DBName), state, IntLookup.GetInt(51256));
                 // Neither this shape nor the next embeds the user id; only the fallback shape and
                 // the matched-user shape above filter by it.
-                if (StringEquality.IsEqual(value, LiteralStrings.GetString(71442)))
+                if (string.Equals(value, LiteralStrings.GetString(71442)))
                 {
                     string[] equals = StringArrayFactory.CreateStringArray(IntLookup.GetInt(51260));
                     equals[IntLookup.GetInt(51264)] = LiteralStrings.GetString(433807);
@@ -100,9 +100,9 @@ namespace DBUtility.WEBEditionName
                     equals[IntLookup.GetInt(51300)] = computer;
                     equals[IntLookup.GetInt(51304)] = LiteralStrings.GetString(421426);
                     equals[IntLookup.GetInt(51308)] = parameter;
-                    sql = StringJoiner.JoinStrings(equals);
+                    sql = string.Concat(equals);
                 }
-                else if (StringEquality.IsEqual(value, LiteralStrings.GetString(70850)))
+                else if (string.Equals(value, LiteralStrings.GetString(70850)))
                 {
                     string[] equals = StringArrayFactory.CreateStringArray(IntLookup.GetInt(51312));
                     equals[IntLookup.GetInt(51316)] = LiteralStrings.GetString(433807);
@@ -117,7 +117,7 @@ namespace DBUtility.WEBEditionName
                     equals[IntLookup.GetInt(51352)] = computer;
                     equals[IntLookup.GetInt(51356)] = LiteralStrings.GetString(421426);
                     equals[IntLookup.GetInt(51360)] = parameter;
-                    sql = StringJoiner.JoinStrings(equals);
+                    sql = string.Concat(equals);
                 }
                 else
                 {
@@ -138,11 +138,11 @@ namespace DBUtility.WEBEditionName
                     equals[IntLookup.GetInt(51420)] = computer;
                     equals[IntLookup.GetInt(51424)] = LiteralStrings.GetString(421426);
                     equals[IntLookup.GetInt(51428)] = parameter;
-                    sql = StringJoiner.JoinStrings(equals);
+                    sql = string.Concat(equals);
                 }
             }
             // Only the first table of the returned data set is kept and converted.
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql)), IntLookup.GetInt(51432));
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql).Tables[IntLookup.GetInt(51432)];
         }
 
 	}

@@ -144,7 +144,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), _sqlText)), Lookups.IntLookup.GetInt(50400));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), _sqlText).Tables[Lookups.IntLookup.GetInt(50400)];
         }
 
     }

@@ -12,15 +12,15 @@ namespace DBUtility.WEBEditionName
             string where = "";
             string selectStr = "";
             string fromStr = "";
-            if (!StaticHolder079.IsEqual(ParId, ""))
+            if (!string.Equals(ParId, ""))
             {
-                where = StringFormatter.BuildSelectSql(StringTable.GetString(422215), EscapeSql(ParId), StringTable.GetString(1928));
+                where = string.Concat(StringTable.GetString(422215), EscapeSql(ParId), StringTable.GetString(1928));
             }
-            if (InternalHolder122.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
                 where = StringTable.GetString(422244);
             }
-            if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == IntConstants.GetInt(49756))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntConstants.GetInt(49756))
             {
                 string[] arrs_dd_ = StringArrayFactory.CreateArray(5);
                 arrs_dd_[0] = StringTable.GetString(422281);
@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
                 arrs_dd_[2] = StringTable.GetString(422330);
                 arrs_dd_[3] = EscapeSql(search);
                 arrs_dd_[4] = StringTable.GetString(422379);
-                where = InstanceHolder0523.JoinStrings(arrs_dd_);
+                where = string.Concat(arrs_dd_);
             }
 
             selectStr = StringTable.GetString(422416);
@@ -36,7 +36,7 @@ namespace DBUtility.WEBEditionName
 
             string isdbfrist = StringTable.GetString(421046);
             string isdbfristindex = StringTable.GetString(229441);
-            if (InternalHolder122.IsEqual(UserId, StringTable.GetString(139170)))
+            if (string.Equals(UserId, StringTable.GetString(139170)))
             {
 
                 string[] arrs_ab_ = StringArrayFactory.CreateArray(18);
@@ -58,13 +58,13 @@ namespace DBUtility.WEBEditionName
                 arrs_ab_[15] = where;
                 arrs_ab_[16] = StringTable.GetString(421426);
                 arrs_ab_[17] = isdbfristindex;
-                sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(arrs_ab_), ObjectArrayFactory.CreateArray(IntConstants.GetInt(49860)));
+                sql = string.Format(string.Concat(arrs_ab_), ObjectArrayFactory.CreateArray(IntConstants.GetInt(49860)));
             }
             else
             {
-                string selRole = StringFormatter.BuildSelectSql(StringTable.GetString(422756), EscapeSql(UserId), StringTable.GetString(421548));
+                string selRole = string.Concat(StringTable.GetString(422756), EscapeSql(UserId), StringTable.GetString(421548));
                 string vartype = DuskyOutpost.getDbItem(InstanceHolder1363.GetDbHelper(DBName), selRole, IntConstants.GetInt(49864));
-                if (InternalHolder122.IsEqual(vartype, StringTable.GetString(71442)))
+                if (string.Equals(vartype, StringTable.GetString(71442)))
                 {
 
                     string[] arrs_ddw_ = StringArrayFactory.CreateArray(14);
@@ -82,9 +82,9 @@ namespace DBUtility.WEBEditionName
                     arrs_ddw_[11] = where;
                     arrs_ddw_[12] = StringTable.GetString(421426);
                     arrs_ddw_[13] = isdbfristindex;
-                    sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(arrs_ddw_), ObjectArrayFactory.CreateArray(IntConstants.GetInt(49928)));
+                    sql = string.Format(string.Concat(arrs_ddw_), ObjectArrayFactory.CreateArray(IntConstants.GetInt(49928)));
                 }
-                else if (InternalHolder122.IsEqual(vartype, StringTable.GetString(70850)))
+                else if (string.Equals(vartype, StringTable.GetString(70850)))
                 {
 
                     string[] arrs_dds_ = StringArrayFactory.CreateArray(14);
@@ -102,7 +102,7 @@ namespace DBUtility.WEBEditionName
                     arrs_dds_[11] = where;
                     arrs_dds_[12] = StringTable.GetString(421426);
                     arrs_dds_[13] = isdbfristindex;
-                    sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(arrs_dds_), ObjectArrayFactory.CreateArray(IntConstants.GetInt(49992)));
+                    sql = string.Format(string.Concat(arrs_dds_), ObjectArrayFactory.CreateArray(IntConstants.GetInt(49992)));
                 }
                 else
                 {
@@ -125,10 +125,10 @@ namespace DBUtility.WEBEditionName
                     arrs_dvs[15] = where;
                     arrs_dvs[16] = StringTable.GetString(421426);
                     arrs_dvs[17] = isdbfristindex;
-                    sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(arrs_dvs), ObjectArrayFactory.CreateArray(IntConstants.GetInt(50072)));
+                    sql = string.Format(string.Concat(arrs_dvs), ObjectArrayFactory.CreateArray(IntConstants.GetInt(50072)));
                 }
             }
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(50076));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(50076)];
         }
 
     }

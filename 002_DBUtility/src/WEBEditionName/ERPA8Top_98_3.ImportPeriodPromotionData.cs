@@ -7,33 +7,33 @@ namespace DBUtility.WEBEditionName
     {
         public override bool ImportPeriodPromotionData(string billCode, string staDate, string endDate1, string btypeids, string LoginId, string DBName)
         {
-            string sqlSelectCms = Helpers.DefaultHolder44.Format(Helpers.StringTable.GetString(689208), EscapeSqlText(endDate1), EscapeSqlText(staDate));
-            DataTable dtCm = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlSelectCms)), Helpers.IntConstants.GetInt(60716));
+            string sqlSelectCms = string.Format(Helpers.StringTable.GetString(689208), EscapeSqlText(endDate1), EscapeSqlText(staDate));
+            DataTable dtCm = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlSelectCms).Tables[Helpers.IntConstants.GetInt(60716)];
             string sqlInsert = string.Empty;
             string firstDate = string.Empty;
             string lastDate = string.Empty;
             string formatdate3 = string.Empty;
             string tBillCode = string.Empty;
             string remark = string.Empty;
-            if (Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dtCm)) > Helpers.IntConstants.GetInt(60720))
+            if (dtCm.Rows.Count > Helpers.IntConstants.GetInt(60720))
             {
-                for (var i = Helpers.IntConstants.GetInt(60724); i < Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dtCm)); i += Helpers.IntConstants.GetInt(60844))
+                for (var i = Helpers.IntConstants.GetInt(60724); i < dtCm.Rows.Count; i += Helpers.IntConstants.GetInt(60844))
                 {
                     billCode = Helpers.SelfHolder075.Invoke(this, DBName);
                     tBillCode = Helpers.CoralBeacon.Invoke(this);
-                    var row = Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtCm), i);
+                    var row = dtCm.Rows[i];
 
-                    DateTime sD = Helpers.VelvetVault.ToDateTime(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(row, Helpers.StringTable.GetString(691784))));
+                    DateTime sD = Helpers.VelvetVault.ToDateTime(row[Helpers.StringTable.GetString(691784)].ToString());
                     firstDate = Helpers.SingletonSentinel141.Format(ref sD, Helpers.StringTable.GetString(29762));
 
-                    DateTime dD = Helpers.VelvetVault.ToDateTime(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(row, Helpers.StringTable.GetString(691803))));
+                    DateTime dD = Helpers.VelvetVault.ToDateTime(row[Helpers.StringTable.GetString(691803)].ToString());
                     lastDate = Helpers.SingletonSentinel141.Format(ref dD, Helpers.StringTable.GetString(29762));
                     formatdate3 = Helpers.StringTable.GetString(691818);
 
                     string prefix = Helpers.StringTable.GetString(691859);
-                    string rq = Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(row, Helpers.StringTable.GetString(229574)));
-                    DateTime wD = Helpers.VelvetVault.ToDateTime(Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(row, Helpers.StringTable.GetString(691864))));
-                    remark = Helpers.StringFormatter.BuildSelectSql(prefix, rq, Helpers.SingletonSentinel141.Format(ref wD, Helpers.StringTable.GetString(27814)));
+                    string rq = row[Helpers.StringTable.GetString(229574)].ToString();
+                    DateTime wD = Helpers.VelvetVault.ToDateTime(row[Helpers.StringTable.GetString(691864)].ToString());
+                    remark = string.Concat(prefix, rq, Helpers.SingletonSentinel141.Format(ref wD, Helpers.StringTable.GetString(27814)));
 
                     string insertFormat = Helpers.StringTable.GetString(691883);
                     object[] qsnd = Helpers.ObjectArrayFactory.CreateParameterArray(Helpers.IntConstants.GetInt(60728));
@@ -41,11 +41,11 @@ namespace DBUtility.WEBEditionName
                     int codeIndex = Helpers.IntConstants.GetInt(60736);
                     char[] separators = Helpers.CharArrayFactory.CreateCharArray(Helpers.IntConstants.GetInt(60740));
                     separators[Helpers.IntConstants.GetInt(60744)] = (char)Helpers.IntConstants.GetInt(60748);
-                    qsnd[codeIndex] = Helpers.SingletonHolder0142.Split(billCode, separators)[Helpers.IntConstants.GetInt(60752)];
+                    qsnd[codeIndex] = billCode.Split(separators)[Helpers.IntConstants.GetInt(60752)];
                     qsnd[Helpers.IntConstants.GetInt(60756)] = EscapeSqlText(remark);
                     qsnd[Helpers.IntConstants.GetInt(60760)] = EscapeSqlText(LoginId);
                     int timeIndex = Helpers.IntConstants.GetInt(60764);
-                    DateTime now = Helpers.SingletonHolder0636.Now();
+                    DateTime now = DateTime.Now;
                     qsnd[timeIndex] = Helpers.InstanceHolder1442.Invoke(Helpers.InstanceHolder1172.Invoke(ref now), Helpers.StringTable.GetString(2186), Helpers.StringTable.GetString(6467));
                     qsnd[Helpers.IntConstants.GetInt(60768)] = firstDate;
                     qsnd[Helpers.IntConstants.GetInt(60772)] = lastDate;
@@ -55,8 +55,8 @@ namespace DBUtility.WEBEditionName
                     qsnd[Helpers.IntConstants.GetInt(60792)] = Helpers.StringTable.GetString(693338);
                     qsnd[Helpers.IntConstants.GetInt(60796)] = Helpers.IntConstants.GetInt(60800);
                     qsnd[Helpers.IntConstants.GetInt(60804)] = Helpers.StringTable.GetString(693355);
-                    qsnd[Helpers.IntConstants.GetInt(60808)] = Helpers.SingletonHolder0636.Now();
-                    sqlInsert = Helpers.SingletonSentinel039.BuildSql(insertFormat, qsnd);
+                    qsnd[Helpers.IntConstants.GetInt(60808)] = DateTime.Now;
+                    sqlInsert = string.Format(insertFormat, qsnd);
 
                     string[] parts = Helpers.StringArrayFactory.CreateStringArray(Helpers.IntConstants.GetInt(60812));
                     parts[Helpers.IntConstants.GetInt(60816)] = sqlInsert;
@@ -64,18 +64,18 @@ namespace DBUtility.WEBEditionName
                     parts[Helpers.IntConstants.GetInt(60824)] = tBillCode;
                     parts[Helpers.IntConstants.GetInt(60828)] = Helpers.StringTable.GetString(190214);
                     int stampIndex = Helpers.IntConstants.GetInt(60832);
-                    DateTime stamp = Helpers.SingletonHolder0636.Now();
+                    DateTime stamp = DateTime.Now;
                     parts[stampIndex] = Helpers.SingletonHolder0503.Invoke(ref stamp);
                     parts[Helpers.IntConstants.GetInt(60836)] = Helpers.StringTable.GetString(693514);
-                    sqlInsert = Helpers.InstanceHolder0523.JoinStrings(parts);
+                    sqlInsert = string.Concat(parts);
                     //调用导入
                     int inserted = Helpers.SingletonHolder482.Execute(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlInsert);
 
-                    string aa = Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(row, Helpers.StringTable.GetString(9615)));
-                    string bb = Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(row, Helpers.StringTable.GetString(693523)));
-                    string cc = Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(row, Helpers.StringTable.GetString(693548)));
-                    string dd = Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(row, Helpers.StringTable.GetString(693563)));
-                    string ff = Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(row, Helpers.StringTable.GetString(230655)));
+                    string aa = row[Helpers.StringTable.GetString(9615)].ToString();
+                    string bb = row[Helpers.StringTable.GetString(693523)].ToString();
+                    string cc = row[Helpers.StringTable.GetString(693548)].ToString();
+                    string dd = row[Helpers.StringTable.GetString(693563)].ToString();
+                    string ff = row[Helpers.StringTable.GetString(230655)].ToString();
 
                     if (inserted > Helpers.IntConstants.GetInt(60840))
                     {
@@ -96,32 +96,32 @@ namespace DBUtility.WEBEditionName
             string vjly = string.Empty;
             DataTable dtBill = Helpers.SingletonHolder1145.Invoke(this, Helpers.StringTable.GetString(70850), DBName);
             string data;
-            if (!Helpers.InternalHolder122.IsEqual(Helpers.InstanceHolder0132.ToStringValue(Helpers.SingletonHolder0414.GetItem(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtBill), Helpers.IntConstants.GetInt(60856)), Helpers.IntConstants.GetInt(60860))), ""))
-                data = Helpers.StringCutter.Cut(Helpers.InstanceHolder0132.ToStringValue(Helpers.SingletonHolder0414.GetItem(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtBill), Helpers.IntConstants.GetInt(60864)), Helpers.IntConstants.GetInt(60868))), Helpers.IntConstants.GetInt(60872));
+            if (!string.Equals(Helpers.SingletonHolder0414.GetItem(dtBill.Rows[Helpers.IntConstants.GetInt(60856)], Helpers.IntConstants.GetInt(60860)).ToString(), ""))
+                data = Helpers.StringCutter.Cut(Helpers.SingletonHolder0414.GetItem(dtBill.Rows[Helpers.IntConstants.GetInt(60864)], Helpers.IntConstants.GetInt(60868)).ToString(), Helpers.IntConstants.GetInt(60872));
             else
             {
-                DateTime now = Helpers.SingletonHolder0636.Now();
+                DateTime now = DateTime.Now;
                 data = Helpers.SingletonSentinel141.Format(ref now, Helpers.StringTable.GetString(29762));
             }
             string lsbh = data;
             string xlh = string.Empty;
-            if (Helpers.StaticHolder079.IsEqual(lsbh, Helpers.StringTable.GetString(70850)))
+            if (string.Equals(lsbh, Helpers.StringTable.GetString(70850)))
             {
                 string ls = Helpers.SingletonSentinel100.Cut(lsbh, Helpers.IntConstants.GetInt(60876), Helpers.IntConstants.GetInt(60880));
                 int jssj = Helpers.SingletonHolder1065.ToInt32(Helpers.StringCutter.Cut(lsbh, Helpers.IntConstants.GetInt(60884)));
-                DateTime today = Helpers.SingletonHolder0636.Now();
-                if (Helpers.InternalHolder122.IsEqual(ls, Helpers.SingletonSentinel141.Format(ref today, Helpers.StringTable.GetString(27814))))
+                DateTime today = DateTime.Now;
+                if (string.Equals(ls, Helpers.SingletonSentinel141.Format(ref today, Helpers.StringTable.GetString(27814))))
                 {
                     jssj = jssj + Helpers.IntConstants.GetInt(60888);
                     xlh = Helpers.SingletonHolder0104.Concat(ls, Helpers.Holder071.Invoke(ref jssj, Helpers.StringTable.GetString(693578)));
                 }
                 else
                 {
-                    today = Helpers.SingletonHolder0636.Now();
+                    today = DateTime.Now;
                     xlh = Helpers.SingletonHolder0104.Concat(Helpers.SingletonSentinel141.Format(ref today, Helpers.StringTable.GetString(27814)), Helpers.StringTable.GetString(693595));
                 }
             }
-            if (Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dtBill)) > Helpers.IntConstants.GetInt(60892))
+            if (dtBill.Rows.Count > Helpers.IntConstants.GetInt(60892))
             {
                 vjly = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(693612), xlh);
             }
@@ -137,14 +137,14 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public int InsertPromotionPtype(string billNumberID, string ptypeid, string price, string DBName)
         {
-            string sqlPtype = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(693621), EscapeSqlText(ptypeid), Helpers.StringTable.GetString(1928));
-            DataTable dtPType = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlPtype)), Helpers.IntConstants.GetInt(60896));
+            string sqlPtype = string.Concat(Helpers.StringTable.GetString(693621), EscapeSqlText(ptypeid), Helpers.StringTable.GetString(1928));
+            DataTable dtPType = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlPtype).Tables[Helpers.IntConstants.GetInt(60896)];
             string modelName = string.Empty;
             string sizeName = string.Empty;
-            if (Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(dtPType)) > Helpers.IntConstants.GetInt(60900))
+            if (dtPType.Rows.Count > Helpers.IntConstants.GetInt(60900))
             {
-                modelName = Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtPType), Helpers.IntConstants.GetInt(60904)), Helpers.StringTable.GetString(104475)));
-                sizeName = Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(dtPType), Helpers.IntConstants.GetInt(60908)), Helpers.StringTable.GetString(104523)));
+                modelName = dtPType.Rows[Helpers.IntConstants.GetInt(60904)][Helpers.StringTable.GetString(104475)].ToString();
+                sizeName = dtPType.Rows[Helpers.IntConstants.GetInt(60908)][Helpers.StringTable.GetString(104523)].ToString();
             }
             string insertFormat = Helpers.StringTable.GetString(693753);
             object[] values = Helpers.ObjectArrayFactory.CreateParameterArray(Helpers.IntConstants.GetInt(60912));
@@ -156,9 +156,9 @@ namespace DBUtility.WEBEditionName
             values[Helpers.IntConstants.GetInt(60936)] = EscapeSqlText(ptypeid);
             values[Helpers.IntConstants.GetInt(60940)] = Helpers.IntConstants.GetInt(60944);
             int timeIndex = Helpers.IntConstants.GetInt(60948);
-            DateTime now = Helpers.SingletonHolder0636.Now();
+            DateTime now = DateTime.Now;
             values[timeIndex] = Helpers.SingletonHolder0503.Invoke(ref now);
-            string sql = Helpers.SingletonSentinel039.BuildSql(insertFormat, values);
+            string sql = string.Format(insertFormat, values);
             return Helpers.SingletonHolder482.Execute(Helpers.InstanceHolder1363.GetDbHelper(DBName), sql);
         }
 

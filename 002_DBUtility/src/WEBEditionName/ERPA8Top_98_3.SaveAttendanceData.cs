@@ -6,10 +6,10 @@ namespace DBUtility.WEBEditionName
         {
             bool result = Support.IntConstants.GetInt(60456) != 0;
             string strExp = Support.StringTable.GetString(687842);
-            System.Data.DataTable dt = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strExp)), Support.IntConstants.GetInt(60460));
+            System.Data.DataTable dt = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strExp).Tables[Support.IntConstants.GetInt(60460)];
             string str;
             System.DateTime dtnow;
-            if (Support.InternalHolder122.IsEqual(Support.InstanceHolder0132.ToStringValue(Support.SingletonHolder0414.GetItem(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(dt), Support.IntConstants.GetInt(60464)), Support.IntConstants.GetInt(60468))), Support.StringTable.GetString(70850)))
+            if (string.Equals(Support.SingletonHolder0414.GetItem(dt.Rows[Support.IntConstants.GetInt(60464)], Support.IntConstants.GetInt(60468)).ToString(), Support.StringTable.GetString(70850)))
             {
                 string[] dtt = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(60472));
                 dtt[Support.IntConstants.GetInt(60476)] = Support.StringTable.GetString(687933);
@@ -31,14 +31,14 @@ namespace DBUtility.WEBEditionName
                 dtt[Support.IntConstants.GetInt(60540)] = Support.StringTable.GetString(190214);
                 dtt[Support.IntConstants.GetInt(60544)] = EscapeSql(KaoqinBeginTime);
                 dtt[Support.IntConstants.GetInt(60548)] = Support.StringTable.GetString(190214);
-                dtnow = Support.SingletonHolder0636.GetNow();
+                dtnow = System.DateTime.Now;
                 dtt[Support.IntConstants.GetInt(60552)] = Support.SingletonSentinel141.FormatDateTime(ref dtnow, Support.StringTable.GetString(27576));
                 dtt[Support.IntConstants.GetInt(60556)] = Support.StringTable.GetString(190214);
                 dtt[Support.IntConstants.GetInt(60560)] = EscapeSql(Kaoqinrange);
                 dtt[Support.IntConstants.GetInt(60564)] = Support.StringTable.GetString(190214);
                 dtt[Support.IntConstants.GetInt(60568)] = EscapeSql(ifPhoto);
                 dtt[Support.IntConstants.GetInt(60572)] = Support.StringTable.GetString(148622);
-                str = Support.InstanceHolder0523.JoinStrings(dtt);
+                str = string.Concat(dtt);
                 result = (Support.SingletonHolder482.ExecuteNonQuery(Support.InstanceHolder1363.GetDbHelper(DBName), str) > Support.IntConstants.GetInt(60576) ? Support.IntConstants.GetInt(60584) : Support.IntConstants.GetInt(60580)) != 0;
             }
             else
@@ -63,14 +63,14 @@ namespace DBUtility.WEBEditionName
                 dttt[Support.IntConstants.GetInt(60656)] = Support.StringTable.GetString(688757);
                 dttt[Support.IntConstants.GetInt(60660)] = EscapeSql(KaoqinBeginTime);
                 dttt[Support.IntConstants.GetInt(60664)] = Support.StringTable.GetString(235929);
-                dtnow = Support.SingletonHolder0636.GetNow();
+                dtnow = System.DateTime.Now;
                 dttt[Support.IntConstants.GetInt(60668)] = Support.SingletonSentinel141.FormatDateTime(ref dtnow, Support.StringTable.GetString(27576));
                 dttt[Support.IntConstants.GetInt(60672)] = Support.StringTable.GetString(688796);
                 dttt[Support.IntConstants.GetInt(60676)] = EscapeSql(Kaoqinrange);
                 dttt[Support.IntConstants.GetInt(60680)] = Support.StringTable.GetString(688827);
                 dttt[Support.IntConstants.GetInt(60684)] = EscapeSql(ifPhoto);
                 dttt[Support.IntConstants.GetInt(60688)] = Support.StringTable.GetString(8784);
-                str = Support.InstanceHolder0523.JoinStrings(dttt);
+                str = string.Concat(dttt);
                 result = (Support.SingletonHolder482.ExecuteNonQuery(Support.InstanceHolder1363.GetDbHelper(DBName), str) > Support.IntConstants.GetInt(60692) ? Support.IntConstants.GetInt(60700) : Support.IntConstants.GetInt(60696)) != 0;
             }
             return result;
@@ -82,14 +82,14 @@ namespace DBUtility.WEBEditionName
             string flagstr = string.Empty;
             if ((int)Support.SingletonHolder0173.ExecuteScalar(Support.InstanceHolder1363.GetDbHelper(DBName), datebsaeGuid) > Support.IntConstants.GetInt(60704))
             {
-                flagstr = Support.RiverAtlas.Concat(Support.StringTable.GetString(688850), EscapeSql(lonLat));
+                flagstr = string.Format(Support.StringTable.GetString(688850), EscapeSql(lonLat));
             }
             else
             {
                 string str1 = Support.StringTable.GetString(688963);
                 string str2 = EscapeSql(lonLat);
-                System.DateTime dtnow = Support.SingletonHolder0636.GetNow();
-                flagstr = Support.DefaultHolder44.Concat(str1, str2, Support.SingletonSentinel141.FormatDateTime(ref dtnow, Support.StringTable.GetString(27576)));
+                System.DateTime dtnow = System.DateTime.Now;
+                flagstr = string.Format(str1, str2, Support.SingletonSentinel141.FormatDateTime(ref dtnow, Support.StringTable.GetString(27576)));
             }
             return Support.SingletonHolder482.ExecuteNonQuery(Support.InstanceHolder1363.GetDbHelper(DBName), flagstr) > Support.IntConstants.GetInt(60708);
         }
@@ -97,7 +97,7 @@ namespace DBUtility.WEBEditionName
         public override System.Data.DataTable GetAttendanceSetting(string DBName)
         {
             string str = Support.StringTable.GetString(689131);
-            return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), str)), Support.IntConstants.GetInt(60712));
+            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), str).Tables[Support.IntConstants.GetInt(60712)];
         }
 
     }

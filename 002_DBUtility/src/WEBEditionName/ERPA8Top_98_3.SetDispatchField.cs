@@ -11,25 +11,25 @@ namespace DBUtility.WEBEditionName
         public override void SetDispatchField(string billID, string billType, string carLoadBillID, string DBName)
         {
             //装车单的派工单信息填充
-            if ((SelfHolder037.ToBoolean(carLoadBillID) ? 1 : 0) == IntConstants.GetInt(69276))
+            if ((string.IsNullOrEmpty(carLoadBillID) ? 1 : 0) == IntConstants.GetInt(69276))
             {
                 carLoadBillID = EscapeSqlText(carLoadBillID);
-                string GetInSidtribSql = StringFormatter.BuildSelectSql(StringTable.GetString(933765),
+                string GetInSidtribSql = string.Concat(StringTable.GetString(933765),
                                                                         carLoadBillID,
                                                                         StringTable.GetString(934939));
-                DataTable GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql)), IntConstants.GetInt(69280));
-                string GetFlagSql = RiverAtlas.Combine(StringTable.GetString(935014),
+                DataTable GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql).Tables[IntConstants.GetInt(69280)];
+                string GetFlagSql = string.Format(StringTable.GetString(935014),
                                                        carLoadBillID);
-                DataTable GetFlag = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetFlagSql)), IntConstants.GetInt(69284));
-                string ForeString = SelfHolder037.ToBoolean(GetFlag.Rows[IntConstants.GetInt(69288)][StringTable.GetString(936050)].ToString())
+                DataTable GetFlag = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetFlagSql).Tables[IntConstants.GetInt(69284)];
+                string ForeString = string.IsNullOrEmpty(GetFlag.Rows[IntConstants.GetInt(69288)][StringTable.GetString(936050)].ToString())
                     ? "" : SingletonHolder0104.Combine(GetFlag.Rows[IntConstants.GetInt(69292)][StringTable.GetString(936050)].ToString(), StringTable.GetString(10884));
-                string ForeString1 = SelfHolder037.ToBoolean(GetFlag.Rows[IntConstants.GetInt(69296)][StringTable.GetString(936089)].ToString())
+                string ForeString1 = string.IsNullOrEmpty(GetFlag.Rows[IntConstants.GetInt(69296)][StringTable.GetString(936089)].ToString())
                     ? "" : SingletonHolder0104.Combine(GetFlag.Rows[IntConstants.GetInt(69300)][StringTable.GetString(936089)].ToString(), StringTable.GetString(10884));
-                string ForeString2 = SelfHolder037.ToBoolean(GetFlag.Rows[IntConstants.GetInt(69304)][StringTable.GetString(936104)].ToString())
+                string ForeString2 = string.IsNullOrEmpty(GetFlag.Rows[IntConstants.GetInt(69304)][StringTable.GetString(936104)].ToString())
                     ? "" : SingletonHolder0104.Combine(GetFlag.Rows[IntConstants.GetInt(69308)][StringTable.GetString(936104)].ToString(), StringTable.GetString(10884));
-                string ForeString3 = SelfHolder037.ToBoolean(GetFlag.Rows[IntConstants.GetInt(69312)][StringTable.GetString(740713)].ToString())
+                string ForeString3 = string.IsNullOrEmpty(GetFlag.Rows[IntConstants.GetInt(69312)][StringTable.GetString(740713)].ToString())
                     ? "" : GetFlag.Rows[IntConstants.GetInt(69316)][StringTable.GetString(740713)].ToString();
-                string ForeString4 = SelfHolder037.ToBoolean(GetFlag.Rows[IntConstants.GetInt(69320)][StringTable.GetString(229574)].ToString())
+                string ForeString4 = string.IsNullOrEmpty(GetFlag.Rows[IntConstants.GetInt(69320)][StringTable.GetString(229574)].ToString())
                     ? "" : SingletonHolder0104.Combine(GetFlag.Rows[IntConstants.GetInt(69324)][StringTable.GetString(229574)].ToString(), StringTable.GetString(10884));
                 string ForeCombineSql = "";
                 string LaterCombineSql = "";
@@ -37,9 +37,9 @@ namespace DBUtility.WEBEditionName
                 {
                     string RowID = GetInSidtribRow[StringTable.GetString(936129)].ToString();
                     string RowFlag = GetInSidtribRow[StringTable.GetString(936150)].ToString();
-                    if ((SelfHolder037.ToBoolean(RowID) ? 1 : 0) == IntConstants.GetInt(69328))
+                    if ((string.IsNullOrEmpty(RowID) ? 1 : 0) == IntConstants.GetInt(69328))
                     {
-                        if ((SelfHolder037.ToBoolean(RowFlag) ? 1 : 0) == IntConstants.GetInt(69332))
+                        if ((string.IsNullOrEmpty(RowFlag) ? 1 : 0) == IntConstants.GetInt(69332))
                         {
                             string RowBillID = GetInSidtribRow[StringTable.GetString(232795)].ToString();
                             string RowBillType = GetInSidtribRow[StringTable.GetString(292710)].ToString();
@@ -53,9 +53,9 @@ namespace DBUtility.WEBEditionName
                             ForeCombine[IntConstants.GetInt(69360)] = StringTable.GetString(936265);
                             ForeCombine[IntConstants.GetInt(69364)] = RowBillType;
                             ForeCombine[IntConstants.GetInt(69368)] = StringTable.GetString(189262);
-                            ForeCombineSql = InstanceHolder0523.JoinStrings(ForeCombine);
+                            ForeCombineSql = string.Concat(ForeCombine);
 
-                            if (InternalHolder122.IsEqual(RowFlag, StringTable.GetString(936298)))
+                            if (string.Equals(RowFlag, StringTable.GetString(936298)))
                             {
                                 string[] ForeCombine1 = new string[IntConstants.GetInt(69372)];
                                 ForeCombine1[IntConstants.GetInt(69376)] = StringTable.GetString(936327);
@@ -65,9 +65,9 @@ namespace DBUtility.WEBEditionName
                                 ForeCombine1[IntConstants.GetInt(69392)] = StringTable.GetString(937441);
                                 ForeCombine1[IntConstants.GetInt(69396)] = RowID;
                                 ForeCombine1[IntConstants.GetInt(69400)] = StringTable.GetString(937458);
-                                LaterCombineSql = SingletonHolder0104.Combine(LaterCombineSql, SingletonSentinel140.Combine(InstanceHolder0523.JoinStrings(ForeCombine1), RowBillID, RowBillType, ForeString));
+                                LaterCombineSql = SingletonHolder0104.Combine(LaterCombineSql, string.Format(string.Concat(ForeCombine1), RowBillID, RowBillType, ForeString));
                             }
-                            if (InternalHolder122.IsEqual(RowFlag, StringTable.GetString(937732)))
+                            if (string.Equals(RowFlag, StringTable.GetString(937732)))
                             {
                                 string[] ForeCombine1 = new string[IntConstants.GetInt(69404)];
                                 ForeCombine1[IntConstants.GetInt(69408)] = StringTable.GetString(936327);
@@ -77,9 +77,9 @@ namespace DBUtility.WEBEditionName
                                 ForeCombine1[IntConstants.GetInt(69424)] = StringTable.GetString(937441);
                                 ForeCombine1[IntConstants.GetInt(69428)] = RowID;
                                 ForeCombine1[IntConstants.GetInt(69432)] = StringTable.GetString(937458);
-                                LaterCombineSql = SingletonHolder0104.Combine(LaterCombineSql, SingletonSentinel140.Combine(InstanceHolder0523.JoinStrings(ForeCombine1), RowBillID, RowBillType, ForeString1));
+                                LaterCombineSql = SingletonHolder0104.Combine(LaterCombineSql, string.Format(string.Concat(ForeCombine1), RowBillID, RowBillType, ForeString1));
                             }
-                            if (InternalHolder122.IsEqual(RowFlag, StringTable.GetString(936104)))
+                            if (string.Equals(RowFlag, StringTable.GetString(936104)))
                             {
                                 string[] ForeCombine1 = new string[IntConstants.GetInt(69436)];
                                 ForeCombine1[IntConstants.GetInt(69440)] = StringTable.GetString(936327);
@@ -89,9 +89,9 @@ namespace DBUtility.WEBEditionName
                                 ForeCombine1[IntConstants.GetInt(69456)] = StringTable.GetString(937441);
                                 ForeCombine1[IntConstants.GetInt(69460)] = RowID;
                                 ForeCombine1[IntConstants.GetInt(69464)] = StringTable.GetString(937458);
-                                LaterCombineSql = SingletonHolder0104.Combine(LaterCombineSql, SingletonSentinel140.Combine(InstanceHolder0523.JoinStrings(ForeCombine1), RowBillID, RowBillType, ForeString2));
+                                LaterCombineSql = SingletonHolder0104.Combine(LaterCombineSql, string.Format(string.Concat(ForeCombine1), RowBillID, RowBillType, ForeString2));
                             }
-                            if (InternalHolder122.IsEqual(RowFlag, StringTable.GetString(937755)))
+                            if (string.Equals(RowFlag, StringTable.GetString(937755)))
                             {
                                 string[] ForeCombine1 = new string[IntConstants.GetInt(69468)];
                                 ForeCombine1[IntConstants.GetInt(69472)] = StringTable.GetString(936327);
@@ -101,11 +101,11 @@ namespace DBUtility.WEBEditionName
                                 ForeCombine1[IntConstants.GetInt(69488)] = StringTable.GetString(937441);
                                 ForeCombine1[IntConstants.GetInt(69492)] = RowID;
                                 ForeCombine1[IntConstants.GetInt(69496)] = StringTable.GetString(937458);
-                                string MarkValue = SelfHolder037.ToBoolean(ForeString3)
+                                string MarkValue = string.IsNullOrEmpty(ForeString3)
                                     ? "" : SingletonHolder28.AppendCondition(ForeString3, StringTable.GetString(937788), GetInSidtribRow[StringTable.GetString(937793)].ToString(), StringTable.GetString(937806));
-                                LaterCombineSql = SingletonHolder0104.Combine(LaterCombineSql, SingletonSentinel140.Combine(InstanceHolder0523.JoinStrings(ForeCombine1), RowBillID, RowBillType, MarkValue));
+                                LaterCombineSql = SingletonHolder0104.Combine(LaterCombineSql, string.Format(string.Concat(ForeCombine1), RowBillID, RowBillType, MarkValue));
                             }
-                            if (InternalHolder122.IsEqual(RowFlag, StringTable.GetString(937811)))
+                            if (string.Equals(RowFlag, StringTable.GetString(937811)))
                             {
                                 string[] ForeCombine1 = new string[IntConstants.GetInt(69500)];
                                 ForeCombine1[IntConstants.GetInt(69504)] = StringTable.GetString(936327);
@@ -115,22 +115,22 @@ namespace DBUtility.WEBEditionName
                                 ForeCombine1[IntConstants.GetInt(69520)] = StringTable.GetString(937441);
                                 ForeCombine1[IntConstants.GetInt(69524)] = RowID;
                                 ForeCombine1[IntConstants.GetInt(69528)] = StringTable.GetString(937458);
-                                LaterCombineSql = SingletonHolder0104.Combine(LaterCombineSql, SingletonSentinel140.Combine(InstanceHolder0523.JoinStrings(ForeCombine1), RowBillID, RowBillType, ForeString4));
+                                LaterCombineSql = SingletonHolder0104.Combine(LaterCombineSql, string.Format(string.Concat(ForeCombine1), RowBillID, RowBillType, ForeString4));
                             }
                         }
                     }
                 }
-                if ((SelfHolder037.ToBoolean(ForeCombineSql) ? 1 : 0) == IntConstants.GetInt(69532)) SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), ForeCombineSql);
-                if ((SelfHolder037.ToBoolean(LaterCombineSql) ? 1 : 0) == IntConstants.GetInt(69536)) SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), LaterCombineSql);
+                if ((string.IsNullOrEmpty(ForeCombineSql) ? 1 : 0) == IntConstants.GetInt(69532)) SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), ForeCombineSql);
+                if ((string.IsNullOrEmpty(LaterCombineSql) ? 1 : 0) == IntConstants.GetInt(69536)) SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), LaterCombineSql);
             }
             else
             {
                 //整单派工信息填充
                 billID = EscapeSqlText(billID);
-                string GetInSidtribSql = DefaultHolder44.Combine(StringTable.GetString(937832),
+                string GetInSidtribSql = string.Format(StringTable.GetString(937832),
                                                                  billID,
                                                                  EscapeSqlText(billType));
-                DataTable GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql)), IntConstants.GetInt(69540));
+                DataTable GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql).Tables[IntConstants.GetInt(69540)];
                 string OnlyLastName = "";
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69544))
                 {
@@ -143,9 +143,9 @@ namespace DBUtility.WEBEditionName
 
                 if (GetInSidtrib.Rows.Count == 0) return;
 
-                GetInSidtribSql = RiverAtlas.Combine(StringTable.GetString(938575),
+                GetInSidtribSql = string.Format(StringTable.GetString(938575),
                                                      GetInSidtrib.Rows[IntConstants.GetInt(69556)][StringTable.GetString(939477)].ToString());
-                GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql)), IntConstants.GetInt(69560));
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql).Tables[IntConstants.GetInt(69560)];
 
                 string OnlyStringString = GetInSidtrib.Rows[IntConstants.GetInt(69564)][StringTable.GetString(936050)].ToString();
                 string OnlyStringString1 = GetInSidtrib.Rows[IntConstants.GetInt(69568)][StringTable.GetString(936089)].ToString();
@@ -156,11 +156,11 @@ namespace DBUtility.WEBEditionName
                 string ForeCombine = "";
                 string ForeCombine1 = "";
 
-                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(939660));
-                GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine)), IntConstants.GetInt(69580));
+                ForeCombine = string.Concat(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(939660));
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69580)];
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69584))
                 {
-                    if ((SelfHolder037.ToBoolean(GetInSidtrib.Rows[IntConstants.GetInt(69588)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69592))
+                    if ((string.IsNullOrEmpty(GetInSidtrib.Rows[IntConstants.GetInt(69588)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69592))
                     {
                         string[] ForeCombine1Temp = new string[IntConstants.GetInt(69596)];
                         ForeCombine1Temp[IntConstants.GetInt(69600)] = ForeCombine1;
@@ -171,7 +171,7 @@ namespace DBUtility.WEBEditionName
                         ForeCombine1Temp[IntConstants.GetInt(69624)] = StringTable.GetString(936265);
                         ForeCombine1Temp[IntConstants.GetInt(69628)] = FlagValueString;
                         ForeCombine1Temp[IntConstants.GetInt(69632)] = StringTable.GetString(189262);
-                        ForeCombine1 = InstanceHolder0523.JoinStrings(ForeCombine1Temp);
+                        ForeCombine1 = string.Concat(ForeCombine1Temp);
 
                         string[] ForeCombine1LastTemp = new string[IntConstants.GetInt(69636)];
                         ForeCombine1LastTemp[IntConstants.GetInt(69640)] = StringTable.GetString(936327);
@@ -181,15 +181,15 @@ namespace DBUtility.WEBEditionName
                         ForeCombine1LastTemp[IntConstants.GetInt(69664)] = StringTable.GetString(937441);
                         ForeCombine1LastTemp[IntConstants.GetInt(69668)] = GetInSidtrib.Rows[IntConstants.GetInt(69672)][StringTable.GetString(936129)].ToString();
                         ForeCombine1LastTemp[IntConstants.GetInt(69676)] = StringTable.GetString(939727);
-                        GetInSidtribSql = SingletonSentinel140.Combine(InstanceHolder0523.JoinStrings(ForeCombine1LastTemp), billID, FlagValueString, OnlyStringString);
+                        GetInSidtribSql = string.Format(string.Concat(ForeCombine1LastTemp), billID, FlagValueString, OnlyStringString);
                     }
                 }
 
-                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940003));
-                GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine)), IntConstants.GetInt(69680));
+                ForeCombine = string.Concat(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940003));
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69680)];
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69684))
                 {
-                    if ((SelfHolder037.ToBoolean(GetInSidtrib.Rows[IntConstants.GetInt(69688)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69692))
+                    if ((string.IsNullOrEmpty(GetInSidtrib.Rows[IntConstants.GetInt(69688)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69692))
                     {
                         string[] ForeCombine1Temp = new string[IntConstants.GetInt(69696)];
                         ForeCombine1Temp[IntConstants.GetInt(69700)] = ForeCombine1;
@@ -200,7 +200,7 @@ namespace DBUtility.WEBEditionName
                         ForeCombine1Temp[IntConstants.GetInt(69724)] = StringTable.GetString(936265);
                         ForeCombine1Temp[IntConstants.GetInt(69728)] = FlagValueString;
                         ForeCombine1Temp[IntConstants.GetInt(69732)] = StringTable.GetString(189262);
-                        ForeCombine1 = InstanceHolder0523.JoinStrings(ForeCombine1Temp);
+                        ForeCombine1 = string.Concat(ForeCombine1Temp);
 
                         string ForeCombine1Last = GetInSidtribSql;
                         string[] ForeCombine1LastTemp = new string[IntConstants.GetInt(69736)];
@@ -211,15 +211,15 @@ namespace DBUtility.WEBEditionName
                         ForeCombine1LastTemp[IntConstants.GetInt(69764)] = StringTable.GetString(937441);
                         ForeCombine1LastTemp[IntConstants.GetInt(69768)] = GetInSidtrib.Rows[IntConstants.GetInt(69772)][StringTable.GetString(936129)].ToString();
                         ForeCombine1LastTemp[IntConstants.GetInt(69776)] = StringTable.GetString(939727);
-                        GetInSidtribSql = SingletonHolder0104.Combine(ForeCombine1Last, SingletonSentinel140.Combine(InstanceHolder0523.JoinStrings(ForeCombine1LastTemp), billID, FlagValueString, OnlyStringString1));
+                        GetInSidtribSql = SingletonHolder0104.Combine(ForeCombine1Last, string.Format(string.Concat(ForeCombine1LastTemp), billID, FlagValueString, OnlyStringString1));
                     }
                 }
 
-                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940064));
-                GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine)), IntConstants.GetInt(69780));
+                ForeCombine = string.Concat(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940064));
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69780)];
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69784))
                 {
-                    if ((SelfHolder037.ToBoolean(GetInSidtrib.Rows[IntConstants.GetInt(69788)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69792))
+                    if ((string.IsNullOrEmpty(GetInSidtrib.Rows[IntConstants.GetInt(69788)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69792))
                     {
                         string[] ForeCombine1Temp = new string[IntConstants.GetInt(69796)];
                         ForeCombine1Temp[IntConstants.GetInt(69800)] = ForeCombine1;
@@ -230,7 +230,7 @@ namespace DBUtility.WEBEditionName
                         ForeCombine1Temp[IntConstants.GetInt(69824)] = StringTable.GetString(936265);
                         ForeCombine1Temp[IntConstants.GetInt(69828)] = FlagValueString;
                         ForeCombine1Temp[IntConstants.GetInt(69832)] = StringTable.GetString(189262);
-                        ForeCombine1 = InstanceHolder0523.JoinStrings(ForeCombine1Temp);
+                        ForeCombine1 = string.Concat(ForeCombine1Temp);
 
                         string ForeCombine1Last = GetInSidtribSql;
                         string[] ForeCombine1LastTemp = new string[IntConstants.GetInt(69836)];
@@ -241,15 +241,15 @@ namespace DBUtility.WEBEditionName
                         ForeCombine1LastTemp[IntConstants.GetInt(69864)] = StringTable.GetString(937441);
                         ForeCombine1LastTemp[IntConstants.GetInt(69868)] = GetInSidtrib.Rows[IntConstants.GetInt(69872)][StringTable.GetString(936129)].ToString();
                         ForeCombine1LastTemp[IntConstants.GetInt(69876)] = StringTable.GetString(939727);
-                        GetInSidtribSql = SingletonHolder0104.Combine(ForeCombine1Last, SingletonSentinel140.Combine(InstanceHolder0523.JoinStrings(ForeCombine1LastTemp), billID, FlagValueString, OnlyStringString2));
+                        GetInSidtribSql = SingletonHolder0104.Combine(ForeCombine1Last, string.Format(string.Concat(ForeCombine1LastTemp), billID, FlagValueString, OnlyStringString2));
                     }
                 }
 
-                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940127));
-                GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine)), IntConstants.GetInt(69880));
+                ForeCombine = string.Concat(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940127));
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69880)];
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69884))
                 {
-                    if ((SelfHolder037.ToBoolean(GetInSidtrib.Rows[IntConstants.GetInt(69888)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69892))
+                    if ((string.IsNullOrEmpty(GetInSidtrib.Rows[IntConstants.GetInt(69888)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69892))
                     {
                         string[] ForeCombine1Temp = new string[IntConstants.GetInt(69896)];
                         ForeCombine1Temp[IntConstants.GetInt(69900)] = ForeCombine1;
@@ -260,7 +260,7 @@ namespace DBUtility.WEBEditionName
                         ForeCombine1Temp[IntConstants.GetInt(69924)] = StringTable.GetString(936265);
                         ForeCombine1Temp[IntConstants.GetInt(69928)] = FlagValueString;
                         ForeCombine1Temp[IntConstants.GetInt(69932)] = StringTable.GetString(189262);
-                        ForeCombine1 = InstanceHolder0523.JoinStrings(ForeCombine1Temp);
+                        ForeCombine1 = string.Concat(ForeCombine1Temp);
 
                         string ForeCombine1Last = GetInSidtribSql;
                         string[] ForeCombine1LastTemp = new string[IntConstants.GetInt(69936)];
@@ -271,15 +271,15 @@ namespace DBUtility.WEBEditionName
                         ForeCombine1LastTemp[IntConstants.GetInt(69964)] = StringTable.GetString(937441);
                         ForeCombine1LastTemp[IntConstants.GetInt(69968)] = GetInSidtrib.Rows[IntConstants.GetInt(69972)][StringTable.GetString(936129)].ToString();
                         ForeCombine1LastTemp[IntConstants.GetInt(69976)] = StringTable.GetString(940198);
-                        GetInSidtribSql = SingletonHolder0104.Combine(ForeCombine1Last, SingletonSentinel140.Combine(InstanceHolder0523.JoinStrings(ForeCombine1LastTemp), billID, FlagValueString, OnlyLastName));
+                        GetInSidtribSql = SingletonHolder0104.Combine(ForeCombine1Last, string.Format(string.Concat(ForeCombine1LastTemp), billID, FlagValueString, OnlyLastName));
                     }
                 }
 
-                ForeCombine = StringFormatter.BuildSelectSql(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940484));
-                GetInSidtrib = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine)), IntConstants.GetInt(69980));
+                ForeCombine = string.Concat(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940484));
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69980)];
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69984))
                 {
-                    if ((SelfHolder037.ToBoolean(GetInSidtrib.Rows[IntConstants.GetInt(69988)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69992))
+                    if ((string.IsNullOrEmpty(GetInSidtrib.Rows[IntConstants.GetInt(69988)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69992))
                     {
                         string[] ForeCombine1Temp = new string[IntConstants.GetInt(69996)];
                         ForeCombine1Temp[IntConstants.GetInt(70000)] = ForeCombine1;
@@ -290,7 +290,7 @@ namespace DBUtility.WEBEditionName
                         ForeCombine1Temp[IntConstants.GetInt(70024)] = StringTable.GetString(936265);
                         ForeCombine1Temp[IntConstants.GetInt(70028)] = FlagValueString;
                         ForeCombine1Temp[IntConstants.GetInt(70032)] = StringTable.GetString(189262);
-                        ForeCombine1 = InstanceHolder0523.JoinStrings(ForeCombine1Temp);
+                        ForeCombine1 = string.Concat(ForeCombine1Temp);
 
                         string ForeCombine1Last = GetInSidtribSql;
                         string[] ForeCombine1LastTemp = new string[IntConstants.GetInt(70036)];
@@ -301,11 +301,11 @@ namespace DBUtility.WEBEditionName
                         ForeCombine1LastTemp[IntConstants.GetInt(70064)] = StringTable.GetString(937441);
                         ForeCombine1LastTemp[IntConstants.GetInt(70068)] = GetInSidtrib.Rows[IntConstants.GetInt(70072)][StringTable.GetString(936129)].ToString();
                         ForeCombine1LastTemp[IntConstants.GetInt(70076)] = StringTable.GetString(939727);
-                        GetInSidtribSql = SingletonHolder0104.Combine(ForeCombine1Last, SingletonSentinel140.Combine(InstanceHolder0523.JoinStrings(ForeCombine1LastTemp), billID, FlagValueString, OnlyStringString3));
+                        GetInSidtribSql = SingletonHolder0104.Combine(ForeCombine1Last, string.Format(string.Concat(ForeCombine1LastTemp), billID, FlagValueString, OnlyStringString3));
                     }
                 }
 
-                if ((SelfHolder037.ToBoolean(ForeCombine1) ? 1 : 0) == IntConstants.GetInt(70080)) SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), ForeCombine1);
+                if ((string.IsNullOrEmpty(ForeCombine1) ? 1 : 0) == IntConstants.GetInt(70080)) SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), ForeCombine1);
                 SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql);
             }
         }

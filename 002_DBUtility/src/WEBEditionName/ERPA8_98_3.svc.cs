@@ -17,22 +17,22 @@ namespace DBUtility.WEBEditionName
             string teamWhere = "";
             string employeeWhere = "";
             string teamid2 = "";
-            if ((SelfHolder037.ToBoolean(employeeid) ? 1 : 0) == IntConstants.GetInt(57012))
+            if ((string.IsNullOrEmpty(employeeid) ? 1 : 0) == IntConstants.GetInt(57012))
             {
-                employeeWhere = StringFormatter.BuildSelectSql(StringTable.GetString(601322), (employeeid ?? "").Replace("'", "''"), StringTable.GetString(7386));
+                employeeWhere = string.Concat(StringTable.GetString(601322), (employeeid ?? "").Replace("'", "''"), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(month) ? 1 : 0) == IntConstants.GetInt(57016))
+            if ((string.IsNullOrEmpty(month) ? 1 : 0) == IntConstants.GetInt(57016))
             {
                 teamid2 = SingletonHolder28.AppendCondition(teamid2, StringTable.GetString(601355), (month ?? "").Replace("'", "''"), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(teamid) ? 1 : 0) == IntConstants.GetInt(57020))
+            if ((string.IsNullOrEmpty(teamid) ? 1 : 0) == IntConstants.GetInt(57020))
             {
                 employeeWhere = SingletonHolder28.AppendCondition(employeeWhere, StringTable.GetString(601448), (teamid ?? "").Replace("'", "''"), StringTable.GetString(90400));
             }
-            string monthText = InstanceHolder0132.ToStringValue(month);
+            string monthText = month.ToString();
             char[] monthSeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(57024));
             monthSeparators[IntConstants.GetInt(57028)] = (char)IntConstants.GetInt(57032);
-            string[] str = SingletonHolder0142.Split(monthText, monthSeparators);
+            string[] str = monthText.Split(monthSeparators);
             int start = SingletonHolder1065.ParseInt(str[IntConstants.GetInt(57036)]);
             int end = SingletonHolder1065.ParseInt(str[IntConstants.GetInt(57040)]);
             int days = SingletonHolder1032.GetDays(SingletonHolder512.Get(SingletonHolder0245.Get(SingletonHolder0033.Get())), start, end);
@@ -56,55 +56,55 @@ namespace DBUtility.WEBEditionName
             }
             DataTable dt = new DataTable();
             StringBuilder strSql = new StringBuilder();
-            Marker068.Append(strSql, StringTable.GetString(602571));
-            Marker068.Append(strSql, StringTable.GetString(602937));
-            Marker068.Append(strSql, StringTable.GetString(603297));
-            Marker068.Append(strSql, StringTable.GetString(603523));
-            Marker068.Append(strSql, SingletonHolder0104.Concat(StringTable.GetString(603791), orderbyynwendu));
-            Marker068.Append(strSql, StringTable.GetString(603888));
-            Marker068.Append(strSql, StringTable.GetString(604044));
-            Marker068.Append(strSql, StringTable.GetString(604206));
-            Marker068.Append(strSql, StringTable.GetString(604321));
-            Marker068.Append(strSql, StringTable.GetString(604436));
-            Marker068.Append(strSql, StringTable.GetString(604553));
-            Marker068.Append(strSql, StringTable.GetString(604664));
-            Marker068.Append(strSql, StringTable.GetString(604777));
-            Marker068.Append(strSql, StringTable.GetString(604915));
-            Marker068.Append(strSql, StringTable.GetString(605083));
-            Marker068.Append(strSql, StringTable.GetString(605255));
-            Marker068.Append(strSql, StringTable.GetString(605429));
-            Marker068.Append(strSql, StringTable.GetString(605599));
-            Marker068.Append(strSql, SingletonHolder0104.Concat(StringTable.GetString(605771), orderbywangluo));
+            strSql.Append(StringTable.GetString(602571));
+            strSql.Append(StringTable.GetString(602937));
+            strSql.Append(StringTable.GetString(603297));
+            strSql.Append(StringTable.GetString(603523));
+            strSql.Append(SingletonHolder0104.Concat(StringTable.GetString(603791), orderbyynwendu));
+            strSql.Append(StringTable.GetString(603888));
+            strSql.Append(StringTable.GetString(604044));
+            strSql.Append(StringTable.GetString(604206));
+            strSql.Append(StringTable.GetString(604321));
+            strSql.Append(StringTable.GetString(604436));
+            strSql.Append(StringTable.GetString(604553));
+            strSql.Append(StringTable.GetString(604664));
+            strSql.Append(StringTable.GetString(604777));
+            strSql.Append(StringTable.GetString(604915));
+            strSql.Append(StringTable.GetString(605083));
+            strSql.Append(StringTable.GetString(605255));
+            strSql.Append(StringTable.GetString(605429));
+            strSql.Append(StringTable.GetString(605599));
+            strSql.Append(SingletonHolder0104.Concat(StringTable.GetString(605771), orderbywangluo));
             InstanceHolder0922.Append(strSql, StringTable.GetString(605812), teamid2, employeeWhere);
-            dtKaoQian = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql))), IntConstants.GetInt(57056));
+            dtKaoQian = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString()).Tables[IntConstants.GetInt(57056)];
             dtZhiBan = SingletonSentinel030.Invoke(this, dtKaoQian, StringTable.GetString(611942), StringTable.GetString(611963), StringTable.GetString(611972));
             StringBuilder strSql1 = new StringBuilder();
             string settingSql = StringTable.GetString(611983);
             string setting = DuskyOutpost.GetValue(InstanceHolder1363.GetDbHelper(DBName), settingSql, IntConstants.GetInt(57060));
-            if (InternalHolder122.IsEqual(setting, StringTable.GetString(913)))
+            if (string.Equals(setting, StringTable.GetString(913)))
             {
                 strSql1 = new StringBuilder();
-                Marker068.Append(strSql1, StringTable.GetString(612123));
-                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql1));
+                strSql1.Append(StringTable.GetString(612123));
+                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DBName), strSql1.ToString());
             }
             strSql1 = new StringBuilder();
-            Marker068.Append(strSql1, StringTable.GetString(612198));
-            Marker068.Append(strSql1, StringTable.GetString(612279));
-            Marker068.Append(strSql1, StringTable.GetString(612354));
-            Marker068.Append(strSql1, StringTable.GetString(612415));
+            strSql1.Append(StringTable.GetString(612198));
+            strSql1.Append(StringTable.GetString(612279));
+            strSql1.Append(StringTable.GetString(612354));
+            strSql1.Append(StringTable.GetString(612415));
             for (int i = IntConstants.GetInt(57076); (i > days ? 1 : 0) == IntConstants.GetInt(57084); i += IntConstants.GetInt(57080))
             {
-                Marker068.Append(strSql1, StringFormatter.BuildSelectSql(StringTable.GetString(612472), SingletonHolder0116.ToStringFromRef(ref i), StringTable.GetString(612479)));
+                strSql1.Append(string.Concat(StringTable.GetString(612472), SingletonHolder0116.ToStringFromRef(ref i), StringTable.GetString(612479)));
             }
-            Marker068.Append(strSql1, StringTable.GetString(612516));
-            Marker068.Append(strSql1, StringTable.GetString(612575));
-            Marker068.Append(strSql1, StringTable.GetString(612632));
-            Marker068.Append(strSql1, StringTable.GetString(612685));
-            Marker068.Append(strSql1, StringTable.GetString(612744));
-            Marker068.Append(strSql1, StringTable.GetString(612801));
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql1));
+            strSql1.Append(StringTable.GetString(612516));
+            strSql1.Append(StringTable.GetString(612575));
+            strSql1.Append(StringTable.GetString(612632));
+            strSql1.Append(StringTable.GetString(612685));
+            strSql1.Append(StringTable.GetString(612744));
+            strSql1.Append(StringTable.GetString(612801));
+            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), strSql1.ToString());
             int k = IntConstants.GetInt(57104);
-            while (k < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtZhiBan)))
+            while (k < dtZhiBan.Rows.Count)
             {
                 double days1 = IntConstants.GetDouble(57108);
                 double effdays = IntConstants.GetDouble(57116);
@@ -112,8 +112,8 @@ namespace DBUtility.WEBEditionName
                 int wlgwfj = IntConstants.GetInt(57128);
                 int wlfjbz = IntConstants.GetInt(57132);
                 double zdqqyf = IntConstants.GetDouble(57136);
-                var row = RowAccessor.GetRow(GraniteHaven.GetRows(dtZhiBan), k);
-                Func<string, string> cell = key => EagerKeel.Trim(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, key)));
+                var row = dtZhiBan.Rows[k];
+                Func<string, string> cell = key => row[key].ToString().Trim();
                 Func<string, string> sqlCell = key => (cell(key) ?? "").Replace("'", "''");
                 int day = IntConstants.GetInt(57144);
                 while ((day > days ? 1 : 0) == IntConstants.GetInt(57336))
@@ -127,19 +127,19 @@ namespace DBUtility.WEBEditionName
                     {
                         week = SingletonHolder0116.ToStringFromRef(ref day);
                     }
-                    if (!InstanceHolder147.Contains(WillowHaven.Invoke(this, StringFormatter.BuildSelectSql((month ?? "").Replace("'", "''"), StringTable.GetString(6467), week), DBName), week))
+                    if (!InstanceHolder147.Contains(WillowHaven.Invoke(this, string.Concat((month ?? "").Replace("'", "''"), StringTable.GetString(6467), week), DBName), week))
                     {
-                        DateTime now = SingletonHolder0636.Now();
+                        DateTime now = DateTime.Now;
                         string nowText = SingletonSentinel141.Format(ref now, StringTable.GetString(613084));
                         char[] nowSeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(57152));
                         nowSeparators[IntConstants.GetInt(57156)] = (char)IntConstants.GetInt(57160);
-                        string[] nowParts = SingletonHolder0142.Split(nowText, nowSeparators);
+                        string[] nowParts = nowText.Split(nowSeparators);
                         string nowPart = nowParts[IntConstants.GetInt(57164)];
                         if (SingletonHolder1065.ParseInt(nowPart) > SingletonHolder1065.ParseInt(SingletonHolder0116.ToStringFromRef(ref day)))
                         {
                             InstanceHolder125.SetColumnValue(row, week, "");
                         }
-                        else if (InternalHolder122.IsEqual(cell(week), StringTable.GetString(70850)))
+                        else if (string.Equals(cell(week), StringTable.GetString(70850)))
                         {
                             InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
                             zdqqyf += IntConstants.GetDouble(57168);
@@ -149,87 +149,87 @@ namespace DBUtility.WEBEditionName
                             string value = cell(week);
                             char[] halfSeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(57176));
                             halfSeparators[IntConstants.GetInt(57180)] = (char)IntConstants.GetInt(57184);
-                            string[] halves = SingletonHolder0142.Split(value, halfSeparators);
+                            string[] halves = value.Split(halfSeparators);
                             string firstHalf = halves[IntConstants.GetInt(57188)];
                             char[] firstSeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(57192));
                             firstSeparators[IntConstants.GetInt(57196)] = (char)IntConstants.GetInt(57200);
-                            string[] firstParts = SingletonHolder0142.Split(firstHalf, firstSeparators);
+                            string[] firstParts = firstHalf.Split(firstSeparators);
                             string firstStatus = firstParts[IntConstants.GetInt(57204)];
                             string secondHalf = halves[IntConstants.GetInt(57212)];
                             char[] secondSeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(57216));
                             secondSeparators[IntConstants.GetInt(57220)] = (char)IntConstants.GetInt(57224);
-                            string[] secondParts = SingletonHolder0142.Split(secondHalf, secondSeparators);
+                            string[] secondParts = secondHalf.Split(secondSeparators);
                             string secondStatus = secondParts[IntConstants.GetInt(57228)];
-                            if (InternalHolder122.IsEqual(firstStatus, StringTable.GetString(70850)))
+                            if (string.Equals(firstStatus, StringTable.GetString(70850)))
                             {
-                                if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(70850)))
+                                if (string.Equals(secondStatus, StringTable.GetString(70850)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613106));
                                     days1 += IntConstants.GetDouble(57236);
                                 }
-                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(913)))
+                                else if (string.Equals(secondStatus, StringTable.GetString(913)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613109));
                                     effdays += IntConstants.GetDouble(57244);
                                 }
-                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(71442)))
+                                else if (string.Equals(secondStatus, StringTable.GetString(71442)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
                                     zdqqyf += IntConstants.GetDouble(57252);
                                 }
-                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(498496)))
+                                else if (string.Equals(secondStatus, StringTable.GetString(498496)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
                                     zdqqyf += IntConstants.GetDouble(57260);
                                 }
                             }
-                            else if (InternalHolder122.IsEqual(firstStatus, StringTable.GetString(913)))
+                            else if (string.Equals(firstStatus, StringTable.GetString(913)))
                             {
-                                if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(70850)))
+                                if (string.Equals(secondStatus, StringTable.GetString(70850)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613114));
                                     wljz += IntConstants.GetInt(57268);
                                 }
-                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(913)))
+                                else if (string.Equals(secondStatus, StringTable.GetString(913)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613114));
                                     wljz += IntConstants.GetInt(57272);
                                 }
-                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(71442)))
+                                else if (string.Equals(secondStatus, StringTable.GetString(71442)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
                                     zdqqyf += IntConstants.GetDouble(57276);
                                 }
-                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(498496)))
+                                else if (string.Equals(secondStatus, StringTable.GetString(498496)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
                                     zdqqyf += IntConstants.GetDouble(57284);
                                 }
                             }
-                            else if (InternalHolder122.IsEqual(firstStatus, StringTable.GetString(71442)))
+                            else if (string.Equals(firstStatus, StringTable.GetString(71442)))
                             {
-                                if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(70850)))
+                                if (string.Equals(secondStatus, StringTable.GetString(70850)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
                                     zdqqyf += IntConstants.GetDouble(57292);
                                 }
-                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(913)))
+                                else if (string.Equals(secondStatus, StringTable.GetString(913)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
                                     zdqqyf += IntConstants.GetDouble(57300);
                                 }
-                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(71442)))
+                                else if (string.Equals(secondStatus, StringTable.GetString(71442)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
                                     zdqqyf += IntConstants.GetDouble(57308);
                                 }
-                                else if (InternalHolder122.IsEqual(secondStatus, StringTable.GetString(498496)))
+                                else if (string.Equals(secondStatus, StringTable.GetString(498496)))
                                 {
                                     InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
                                     effdays += IntConstants.GetDouble(57316);
                                 }
                             }
-                            else if (InternalHolder122.IsEqual(firstStatus, StringTable.GetString(498496)))
+                            else if (string.Equals(firstStatus, StringTable.GetString(498496)))
                             {
                                 InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
                                 effdays += IntConstants.GetDouble(57324);
@@ -238,7 +238,7 @@ namespace DBUtility.WEBEditionName
                     }
                     day += IntConstants.GetInt(57332);
                 }
-                if (!InternalHolder122.IsEqual(cell(StringTable.GetString(611942)), ""))
+                if (!string.Equals(cell(StringTable.GetString(611942)), ""))
                 {
                     if (days == IntConstants.GetInt(57340))
                     {
@@ -248,11 +248,11 @@ namespace DBUtility.WEBEditionName
                         workParts[IntConstants.GetInt(57356)] = StringTable.GetString(190214);
                         workParts[IntConstants.GetInt(57360)] = sqlCell(StringTable.GetString(613124));
                         workParts[IntConstants.GetInt(57364)] = StringTable.GetString(1928);
-                        teamWhere = InstanceHolder0523.JoinStrings(workParts);
+                        teamWhere = string.Concat(workParts);
                     }
                     else if (days == IntConstants.GetInt(57368))
                     {
-                        teamWhere = StringFormatter.BuildSelectSql(StringTable.GetString(11648), sqlCell(StringTable.GetString(613119)), StringTable.GetString(1928));
+                        teamWhere = string.Concat(StringTable.GetString(11648), sqlCell(StringTable.GetString(613119)), StringTable.GetString(1928));
                     }
                     else if (days == IntConstants.GetInt(57372))
                     {
@@ -264,16 +264,16 @@ namespace DBUtility.WEBEditionName
                         workParts[IntConstants.GetInt(57396)] = StringTable.GetString(190214);
                         workParts[IntConstants.GetInt(57400)] = sqlCell(StringTable.GetString(613129));
                         workParts[IntConstants.GetInt(57404)] = StringTable.GetString(1928);
-                        teamWhere = InstanceHolder0523.JoinStrings(workParts);
+                        teamWhere = string.Concat(workParts);
                     }
                     strSql1 = new StringBuilder();
-                    if (SelfHolder037.ToBoolean(orderbywangluo2))
+                    if (string.IsNullOrEmpty(orderbywangluo2))
                     {
-                        Marker068.Append(strSql1, StringTable.GetString(613139));
+                        strSql1.Append(StringTable.GetString(613139));
                     }
                     else
                     {
-                        Marker068.Append(strSql1, StringFormatter.BuildSelectSql(StringTable.GetString(613599), orderbywangluo2, StringTable.GetString(613923)));
+                        strSql1.Append(string.Concat(StringTable.GetString(613599), orderbywangluo2, StringTable.GetString(613923)));
                     }
 
                     string[] values1 = StringArrayFactory.CreateArray(IntConstants.GetInt(57408));
@@ -282,7 +282,7 @@ namespace DBUtility.WEBEditionName
                     values1[IntConstants.GetInt(57420)] = StringTable.GetString(190214);
                     values1[IntConstants.GetInt(57424)] = sqlCell(StringTable.GetString(614063));
                     values1[IntConstants.GetInt(57428)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values1));
+                    strSql1.Append(string.Concat(values1));
 
                     string[] values2 = StringArrayFactory.CreateArray(IntConstants.GetInt(57432));
                     values2[IntConstants.GetInt(57436)] = StringTable.GetString(11648);
@@ -290,9 +290,9 @@ namespace DBUtility.WEBEditionName
                     values2[IntConstants.GetInt(57444)] = StringTable.GetString(190214);
                     values2[IntConstants.GetInt(57448)] = sqlCell(StringTable.GetString(614088));
                     values2[IntConstants.GetInt(57452)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values2));
+                    strSql1.Append(string.Concat(values2));
 
-                    Marker068.Append(strSql1, StringFormatter.BuildSelectSql(StringTable.GetString(11648), sqlCell(StringTable.GetString(614093)), StringTable.GetString(7391)));
+                    strSql1.Append(string.Concat(StringTable.GetString(11648), sqlCell(StringTable.GetString(614093)), StringTable.GetString(7391)));
 
                     string[] values3 = StringArrayFactory.CreateArray(IntConstants.GetInt(57456));
                     values3[IntConstants.GetInt(57460)] = StringTable.GetString(11648);
@@ -300,7 +300,7 @@ namespace DBUtility.WEBEditionName
                     values3[IntConstants.GetInt(57468)] = StringTable.GetString(190214);
                     values3[IntConstants.GetInt(57472)] = sqlCell(StringTable.GetString(614103));
                     values3[IntConstants.GetInt(57476)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values3));
+                    strSql1.Append(string.Concat(values3));
 
                     string[] values4 = StringArrayFactory.CreateArray(IntConstants.GetInt(57480));
                     values4[IntConstants.GetInt(57484)] = StringTable.GetString(11648);
@@ -308,7 +308,7 @@ namespace DBUtility.WEBEditionName
                     values4[IntConstants.GetInt(57492)] = StringTable.GetString(190214);
                     values4[IntConstants.GetInt(57496)] = sqlCell(StringTable.GetString(614113));
                     values4[IntConstants.GetInt(57500)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values4));
+                    strSql1.Append(string.Concat(values4));
 
                     string[] values5 = StringArrayFactory.CreateArray(IntConstants.GetInt(57504));
                     values5[IntConstants.GetInt(57508)] = StringTable.GetString(11648);
@@ -316,7 +316,7 @@ namespace DBUtility.WEBEditionName
                     values5[IntConstants.GetInt(57516)] = StringTable.GetString(190214);
                     values5[IntConstants.GetInt(57520)] = sqlCell(StringTable.GetString(614123));
                     values5[IntConstants.GetInt(57524)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values5));
+                    strSql1.Append(string.Concat(values5));
 
                     string[] values6 = StringArrayFactory.CreateArray(IntConstants.GetInt(57528));
                     values6[IntConstants.GetInt(57532)] = StringTable.GetString(11648);
@@ -324,7 +324,7 @@ namespace DBUtility.WEBEditionName
                     values6[IntConstants.GetInt(57540)] = StringTable.GetString(190214);
                     values6[IntConstants.GetInt(57544)] = sqlCell(StringTable.GetString(4005));
                     values6[IntConstants.GetInt(57548)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values6));
+                    strSql1.Append(string.Concat(values6));
 
                     string[] values7 = StringArrayFactory.CreateArray(IntConstants.GetInt(57552));
                     values7[IntConstants.GetInt(57556)] = StringTable.GetString(11648);
@@ -332,7 +332,7 @@ namespace DBUtility.WEBEditionName
                     values7[IntConstants.GetInt(57564)] = StringTable.GetString(190214);
                     values7[IntConstants.GetInt(57568)] = sqlCell(StringTable.GetString(614133));
                     values7[IntConstants.GetInt(57572)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values7));
+                    strSql1.Append(string.Concat(values7));
 
                     string[] values8 = StringArrayFactory.CreateArray(IntConstants.GetInt(57576));
                     values8[IntConstants.GetInt(57580)] = StringTable.GetString(11648);
@@ -340,7 +340,7 @@ namespace DBUtility.WEBEditionName
                     values8[IntConstants.GetInt(57588)] = StringTable.GetString(190214);
                     values8[IntConstants.GetInt(57592)] = sqlCell(StringTable.GetString(614143));
                     values8[IntConstants.GetInt(57596)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values8));
+                    strSql1.Append(string.Concat(values8));
 
                     string[] values9 = StringArrayFactory.CreateArray(IntConstants.GetInt(57600));
                     values9[IntConstants.GetInt(57604)] = StringTable.GetString(11648);
@@ -348,7 +348,7 @@ namespace DBUtility.WEBEditionName
                     values9[IntConstants.GetInt(57612)] = StringTable.GetString(190214);
                     values9[IntConstants.GetInt(57616)] = sqlCell(StringTable.GetString(4185));
                     values9[IntConstants.GetInt(57620)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values9));
+                    strSql1.Append(string.Concat(values9));
 
                     string[] values10 = StringArrayFactory.CreateArray(IntConstants.GetInt(57624));
                     values10[IntConstants.GetInt(57628)] = StringTable.GetString(11648);
@@ -356,9 +356,9 @@ namespace DBUtility.WEBEditionName
                     values10[IntConstants.GetInt(57636)] = StringTable.GetString(190214);
                     values10[IntConstants.GetInt(57640)] = sqlCell(StringTable.GetString(614153));
                     values10[IntConstants.GetInt(57644)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values10));
+                    strSql1.Append(string.Concat(values10));
 
-                    Marker068.Append(strSql1, StringFormatter.BuildSelectSql(StringTable.GetString(614158), sqlCell(StringTable.GetString(614165)), StringTable.GetString(10934)));
+                    strSql1.Append(string.Concat(StringTable.GetString(614158), sqlCell(StringTable.GetString(614165)), StringTable.GetString(10934)));
 
                     string[] values11 = StringArrayFactory.CreateArray(IntConstants.GetInt(57648));
                     values11[IntConstants.GetInt(57652)] = StringTable.GetString(11648);
@@ -366,7 +366,7 @@ namespace DBUtility.WEBEditionName
                     values11[IntConstants.GetInt(57660)] = StringTable.GetString(190214);
                     values11[IntConstants.GetInt(57664)] = sqlCell(StringTable.GetString(5160));
                     values11[IntConstants.GetInt(57668)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values11));
+                    strSql1.Append(string.Concat(values11));
 
                     string[] values12 = StringArrayFactory.CreateArray(IntConstants.GetInt(57672));
                     values12[IntConstants.GetInt(57676)] = StringTable.GetString(11648);
@@ -374,7 +374,7 @@ namespace DBUtility.WEBEditionName
                     values12[IntConstants.GetInt(57684)] = StringTable.GetString(190214);
                     values12[IntConstants.GetInt(57688)] = sqlCell(StringTable.GetString(614175));
                     values12[IntConstants.GetInt(57692)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values12));
+                    strSql1.Append(string.Concat(values12));
 
                     string[] values13 = StringArrayFactory.CreateArray(IntConstants.GetInt(57696));
                     values13[IntConstants.GetInt(57700)] = StringTable.GetString(11648);
@@ -382,9 +382,9 @@ namespace DBUtility.WEBEditionName
                     values13[IntConstants.GetInt(57708)] = StringTable.GetString(190214);
                     values13[IntConstants.GetInt(57712)] = sqlCell(StringTable.GetString(614185));
                     values13[IntConstants.GetInt(57716)] = StringTable.GetString(7391);
-                    Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(values13));
+                    strSql1.Append(string.Concat(values13));
 
-                    if (SelfHolder037.ToBoolean(teamWhere))
+                    if (string.IsNullOrEmpty(teamWhere))
                     {
                         string[] totals = StringArrayFactory.CreateArray(IntConstants.GetInt(57720));
                         totals[IntConstants.GetInt(57724)] = StringTable.GetString(11648);
@@ -404,7 +404,7 @@ namespace DBUtility.WEBEditionName
                         totals[IntConstants.GetInt(57780)] = StringTable.GetString(388972);
                         totals[IntConstants.GetInt(57784)] = SingletonHolder0232.ToStringFromRef(ref days1);
                         totals[IntConstants.GetInt(57788)] = StringTable.GetString(90400);
-                        Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(totals));
+                        strSql1.Append(string.Concat(totals));
                     }
                     else
                     {
@@ -428,17 +428,17 @@ namespace DBUtility.WEBEditionName
                         totals[IntConstants.GetInt(57860)] = StringTable.GetString(388972);
                         totals[IntConstants.GetInt(57864)] = SingletonHolder0232.ToStringFromRef(ref days1);
                         totals[IntConstants.GetInt(57868)] = StringTable.GetString(90400);
-                        Marker068.Append(strSql1, InstanceHolder0523.JoinStrings(totals));
+                        strSql1.Append(string.Concat(totals));
                     }
-                    SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql1));
+                    SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), strSql1.ToString());
                 }
                 k += IntConstants.GetInt(57884);
             }
 
             int pageOption = InstanceHolder0232.Invoke(this, DBName);
             string sqlCount2 = StringTable.GetString(614200);
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlCount2)), IntConstants.GetInt(57888));
-            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt));
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlCount2).Tables[IntConstants.GetInt(57888)];
+            count = dt.Rows.Count;
 
             string[] pageParts = StringArrayFactory.CreateArray(IntConstants.GetInt(57892));
             pageParts[IntConstants.GetInt(57896)] = StringTable.GetString(614305);
@@ -448,11 +448,11 @@ namespace DBUtility.WEBEditionName
             pageParts[IntConstants.GetInt(57912)] = StringTable.GetString(614502);
             pageParts[IntConstants.GetInt(57916)] = SingletonHolder0116.ToStringFromRef(ref page);
             pageParts[IntConstants.GetInt(57920)] = StringTable.GetString(614654);
-            sqlCount2 = InstanceHolder0523.JoinStrings(pageParts);
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlCount2)), IntConstants.GetInt(57924));
+            sqlCount2 = string.Concat(pageParts);
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlCount2).Tables[IntConstants.GetInt(57924)];
             strSql1 = new StringBuilder();
-            Marker068.Append(strSql1, StringTable.GetString(612123));
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(strSql1));
+            strSql1.Append(StringTable.GetString(612123));
+            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), strSql1.ToString());
             return dt;
         }
     }

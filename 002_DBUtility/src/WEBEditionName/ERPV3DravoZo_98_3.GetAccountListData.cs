@@ -30,29 +30,29 @@ namespace DBUtility.WEBEditionName
             userID = EscapeSqlLiteral(userID);
             ktypeID = EscapeSqlLiteral(ktypeID);
 
-            string strSQL = Support.SingletonSentinel039.BuildSql(Support.StringTable.GetString(292348), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(140920)));
-            DataTable dtTmp = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL)), Support.IntConstants.GetInt(140924));
+            string strSQL = string.Format(Support.StringTable.GetString(292348), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(140920)));
+            DataTable dtTmp = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL).Tables[Support.IntConstants.GetInt(140924)];
 
             string strTmp = "";
 
             //获取符合条件的ID集合
-            if (Support.ProtectedHolder127.ToInt32(Support.GraniteHaven.GetRows(dtTmp)) > Support.IntConstants.GetInt(140928))
+            if (dtTmp.Rows.Count > Support.IntConstants.GetInt(140928))
             {
-                if ((Support.SelfHolder037.ToBoolean(Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(dtTmp), Support.IntConstants.GetInt(140932)), Support.StringTable.GetString(253272)))) ? 1 : 0) == Support.IntConstants.GetInt(140936))
+                if ((string.IsNullOrEmpty(dtTmp.Rows[Support.IntConstants.GetInt(140932)][Support.StringTable.GetString(253272)].ToString()) ? 1 : 0) == Support.IntConstants.GetInt(140936))
                 {
                     //查询条件
-                    strSQL = Support.SingletonSentinel039.BuildSql(Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(292522), Support.InstanceHolder1442.Replace(Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(dtTmp), Support.IntConstants.GetInt(140940)), Support.StringTable.GetString(253272))), Support.StringTable.GetString(248), Support.StringTable.GetString(190214)), Support.StringTable.GetString(90400)), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(140944)));
-                    dtTmp = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL)), Support.IntConstants.GetInt(140948));
+                    strSQL = string.Format(string.Concat(Support.StringTable.GetString(292522), Support.InstanceHolder1442.Replace(dtTmp.Rows[Support.IntConstants.GetInt(140940)][Support.StringTable.GetString(253272)].ToString(), Support.StringTable.GetString(248), Support.StringTable.GetString(190214)), Support.StringTable.GetString(90400)), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(140944)));
+                    dtTmp = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL).Tables[Support.IntConstants.GetInt(140948)];
 
-                    System.Collections.IEnumerator rowEnumerator = Support.ProtectedHolder050.GetEnumerator(Support.GraniteHaven.GetRows(dtTmp));
+                    System.Collections.IEnumerator rowEnumerator = Support.ProtectedHolder050.GetEnumerator(dtTmp.Rows);
                     try
                     {
                         while (Support.EnumeratorMoveNext.HasNext(rowEnumerator))
                         {
                             DataRow ItemDT = Support.DataRowCast.Cast(Support.SingletonHolder1216.GetCurrentItem(rowEnumerator));
-                            if ((Support.SelfHolder037.ToBoolean(Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(ItemDT, Support.StringTable.GetString(292710)))) ? 1 : 0) == Support.IntConstants.GetInt(140952))
+                            if ((string.IsNullOrEmpty(ItemDT[Support.StringTable.GetString(292710)].ToString()) ? 1 : 0) == Support.IntConstants.GetInt(140952))
                             {
-                                strTmp = Support.StringFormatter.BuildSelectSql(strTmp, Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(ItemDT, Support.StringTable.GetString(292710))), Support.StringTable.GetString(248));
+                                strTmp = string.Concat(strTmp, ItemDT[Support.StringTable.GetString(292710)].ToString(), Support.StringTable.GetString(248));
                             }
                         }
                     }
@@ -70,13 +70,13 @@ namespace DBUtility.WEBEditionName
             strSQL = Support.StringTable.GetString(292731);
 
             //符合条件的单据总数量
-            string strCountSQL = Support.SingletonSentinel039.BuildSql(Support.StringTable.GetString(292772), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(140968)));
-            DataTable dtCountsTmp = Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strCountSQL)), Support.IntConstants.GetInt(140972));
+            string strCountSQL = string.Format(Support.StringTable.GetString(292772), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(140968)));
+            DataTable dtCountsTmp = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strCountSQL).Tables[Support.IntConstants.GetInt(140972)];
 
             string SumMoney = Support.StringTable.GetString(293046);
-            if (Support.ProtectedHolder127.ToInt32(Support.GraniteHaven.GetRows(dtCountsTmp)) > Support.IntConstants.GetInt(140976))
+            if (dtCountsTmp.Rows.Count > Support.IntConstants.GetInt(140976))
             {
-                SumMoney = Support.InstanceHolder0132.ToStringValue(Support.Token079.GetColumnValue(Support.RowAccessor.GetRow(Support.GraniteHaven.GetRows(dtCountsTmp), Support.IntConstants.GetInt(140980)), Support.StringTable.GetString(253272)));
+                SumMoney = dtCountsTmp.Rows[Support.IntConstants.GetInt(140980)][Support.StringTable.GetString(253272)].ToString();
             }
 
             string strWhere = "";
@@ -85,9 +85,9 @@ namespace DBUtility.WEBEditionName
 
             string strWhereKtype = "";
 
-            strCounts = Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(293069), Support.InstanceHolder1442.Replace(strTmp, Support.StringTable.GetString(248), Support.StringTable.GetString(190214)), Support.StringTable.GetString(148622));
+            strCounts = string.Concat(Support.StringTable.GetString(293069), Support.InstanceHolder1442.Replace(strTmp, Support.StringTable.GetString(248), Support.StringTable.GetString(190214)), Support.StringTable.GetString(148622));
 
-            if ((Support.SelfHolder037.ToBoolean(beginDate) ? Support.IntConstants.GetInt(140988) : ((Support.SelfHolder037.ToBoolean(endDate) ? 1 : 0) == Support.IntConstants.GetInt(140984) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(beginDate) ? Support.IntConstants.GetInt(140988) : ((string.IsNullOrEmpty(endDate) ? 1 : 0) == Support.IntConstants.GetInt(140984) ? 1 : 0)) != 0)
             {
 				string[] WhereList = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(140992));
 				WhereList[Support.IntConstants.GetInt(140996)] = strWhere;
@@ -96,7 +96,7 @@ namespace DBUtility.WEBEditionName
 				WhereList[Support.IntConstants.GetInt(141008)] = Support.StringTable.GetString(47559);
 				WhereList[Support.IntConstants.GetInt(141012)] = endDate;
 				WhereList[Support.IntConstants.GetInt(141016)] = Support.StringTable.GetString(7386);
-				strWhere = Support.InstanceHolder0523.JoinStrings(WhereList);
+				strWhere = string.Concat(WhereList);
 
 				string[] WhereKType = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(141020));
 				WhereKType[Support.IntConstants.GetInt(141024)] = strWhereKtype;
@@ -105,26 +105,26 @@ namespace DBUtility.WEBEditionName
 				WhereKType[Support.IntConstants.GetInt(141036)] = Support.StringTable.GetString(47559);
 				WhereKType[Support.IntConstants.GetInt(141040)] = endDate;
 				WhereKType[Support.IntConstants.GetInt(141044)] = Support.StringTable.GetString(7386);
-				strWhereKtype = Support.InstanceHolder0523.JoinStrings(WhereKType);
+				strWhereKtype = string.Concat(WhereKType);
 			}
 
-			if ((Support.SelfHolder037.ToBoolean(userID) ? 1 : 0) == Support.IntConstants.GetInt(141048))
+			if ((string.IsNullOrEmpty(userID) ? 1 : 0) == Support.IntConstants.GetInt(141048))
             {
                 strWhere = Support.SingletonHolder28.AppendCondition(strWhere, Support.StringTable.GetString(293215), userID, Support.StringTable.GetString(7386));
                 strWhereKtype = Support.SingletonHolder28.AppendCondition(strWhereKtype, Support.StringTable.GetString(293215), userID, Support.StringTable.GetString(7386));
             }
 
-			if ((Support.SelfHolder037.ToBoolean(ktypeID) ? 1 : 0) == Support.IntConstants.GetInt(141052))
+			if ((string.IsNullOrEmpty(ktypeID) ? 1 : 0) == Support.IntConstants.GetInt(141052))
             {
                 strWhere = Support.SingletonHolder28.AppendCondition(strWhere, Support.StringTable.GetString(293250), ktypeID, Support.StringTable.GetString(7386));
                 strWhereKtype = Support.SingletonHolder28.AppendCondition(strWhereKtype, Support.StringTable.GetString(293250), ktypeID, Support.StringTable.GetString(7386));
             }
 
-            if (Support.InternalHolder122.IsEqual(SumMoney, Support.StringTable.GetString(293046)))
+            if (string.Equals(SumMoney, Support.StringTable.GetString(293046)))
             {
                 strSQL = Support.StringTable.GetString(341815);
             }
-            else if (Support.InternalHolder122.IsEqual(SumMoney, Support.StringTable.GetString(199587)))
+            else if (string.Equals(SumMoney, Support.StringTable.GetString(199587)))
             {
                 strSQL = Support.StringTable.GetString(293324);
             }
@@ -134,9 +134,9 @@ namespace DBUtility.WEBEditionName
 			Conditions[Support.IntConstants.GetInt(141064)] = strWhere;
 			Conditions[Support.IntConstants.GetInt(141068)] = strWhereKtype;
 			Conditions[Support.IntConstants.GetInt(141072)] = strCounts;
-			strSQL = Support.SingletonSentinel039.BuildSql(Support.StringTable.GetString(293363), Conditions);
+			strSQL = string.Format(Support.StringTable.GetString(293363), Conditions);
 
-			return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL)), Support.IntConstants.GetInt(141076));
+			return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL).Tables[Support.IntConstants.GetInt(141076)];
 		}
 
         #endregion
@@ -144,7 +144,7 @@ namespace DBUtility.WEBEditionName
         #region 获取审核数据的表
         public override DataTable GetCheckTableList(string sql, string DBName)
         {
-			return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), Support.RiverAtlas.Format(Support.StringTable.GetString(334307), sql))), Support.IntConstants.GetInt(141080));
+			return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), string.Format(Support.StringTable.GetString(334307), sql)).Tables[Support.IntConstants.GetInt(141080)];
         }
         #endregion
     }

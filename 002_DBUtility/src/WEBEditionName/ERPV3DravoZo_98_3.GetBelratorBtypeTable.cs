@@ -23,8 +23,8 @@ namespace DBUtility.WEBEditionName
             sp[IntConstants.GetInt(126916)] = new SqlParameter(StringTable.GetString(38955), !string.IsNullOrEmpty(SelectorTextReader.GetText(model)) ? SelectorTextReader.GetText(model) : StringTable.GetString(38968));
             // This and the next parameter get the same wrapped value; when Token095 is empty both
             // are bound to an empty string rather than left out.
-            sp[IntConstants.GetInt(126920)] = new SqlParameter(StringTable.GetString(38979), !string.IsNullOrEmpty(Token095.GetValue(model)) ? StringTable.GetString(27686) + EagerKeel.Apply(Token095.GetValue(model)) + StringTable.GetString(27686) : "");
-            sp[IntConstants.GetInt(126924)] = new SqlParameter(StringTable.GetString(38998), !string.IsNullOrEmpty(Token095.GetValue(model)) ? StringTable.GetString(27686) + EagerKeel.Apply(Token095.GetValue(model)) + StringTable.GetString(27686) : "");
+            sp[IntConstants.GetInt(126920)] = new SqlParameter(StringTable.GetString(38979), !string.IsNullOrEmpty(Token095.GetValue(model)) ? StringTable.GetString(27686) + Token095.GetValue(model).Trim() + StringTable.GetString(27686) : "");
+            sp[IntConstants.GetInt(126924)] = new SqlParameter(StringTable.GetString(38998), !string.IsNullOrEmpty(Token095.GetValue(model)) ? StringTable.GetString(27686) + Token095.GetValue(model).Trim() + StringTable.GetString(27686) : "");
             sp[IntConstants.GetInt(126928)] = new SqlParameter(StringTable.GetString(40552), SingletonHolder0612.GetValue(model) == StringTable.GetString(913) ? StringTable.GetString(40575) : StringTable.GetString(27686));
             where = where + StringTable.GetString(40588);
             // Assignment, not append: when this holds, the filter started just above is discarded
@@ -68,8 +68,8 @@ namespace DBUtility.WEBEditionName
             var where = "";
             SqlParameter[] sp = new SqlParameter[IntConstants.GetInt(126984)];
             sp[IntConstants.GetInt(126988)] = new SqlParameter(StringTable.GetString(38955), !string.IsNullOrEmpty(SelectorTextReader.GetText(model)) ? SelectorTextReader.GetText(model) : StringTable.GetString(38968));
-            sp[IntConstants.GetInt(126992)] = new SqlParameter(StringTable.GetString(38979), !string.IsNullOrEmpty(Token095.GetValue(model)) ? StringTable.GetString(27686) + EagerKeel.Apply(Token095.GetValue(model)) + StringTable.GetString(27686) : "");
-            sp[IntConstants.GetInt(126996)] = new SqlParameter(StringTable.GetString(38998), !string.IsNullOrEmpty(Token095.GetValue(model)) ? StringTable.GetString(27686) + EagerKeel.Apply(Token095.GetValue(model)) + StringTable.GetString(27686) : "");
+            sp[IntConstants.GetInt(126992)] = new SqlParameter(StringTable.GetString(38979), !string.IsNullOrEmpty(Token095.GetValue(model)) ? StringTable.GetString(27686) + Token095.GetValue(model).Trim() + StringTable.GetString(27686) : "");
+            sp[IntConstants.GetInt(126996)] = new SqlParameter(StringTable.GetString(38998), !string.IsNullOrEmpty(Token095.GetValue(model)) ? StringTable.GetString(27686) + Token095.GetValue(model).Trim() + StringTable.GetString(27686) : "");
             where = where + StringTable.GetString(41522);
             // Replaces the filter set just above instead of extending it.
             if ((string.IsNullOrEmpty(Token095.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(127000))

@@ -8,26 +8,26 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetBtypeSelectN(string DBName)
         {
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName),
-                Lookups.LiteralStrings.GetString(49476))), Lookups.IntLookup.GetInt(127360));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName),
+                Lookups.LiteralStrings.GetString(49476)).Tables[Lookups.IntLookup.GetInt(127360)];
         }
 
         public override DataTable GetBelratorCarLoadBillBody(string billid, string DBName)
         {
             string sqlstr_where = Lookups.SqlFormatter.Concat(Lookups.LiteralStrings.GetString(49601), EscapeSqlLiteral(billid));
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlstr_where)), Lookups.IntLookup.GetInt(127364));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlstr_where).Tables[Lookups.IntLookup.GetInt(127364)];
         }
 
         public override DataTable GetBelratorCarLoadBillBodyDetailExcel(string billid, string DBName)
         {
             string sqlstr_where = Lookups.SqlFormatter.Concat(Lookups.LiteralStrings.GetString(59887), EscapeSqlLiteral(billid));
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlstr_where)), Lookups.IntLookup.GetInt(127368));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlstr_where).Tables[Lookups.IntLookup.GetInt(127368)];
         }
 
         public override DataTable GetBelratorCarLoadBillIndex(Model.Web_Query.Query_CarLoadBillIndex clbi, int page, int pageSize, ref int count, string DBName)
         {
             string StrWhere = "";
-            if (Lookups.StringChecker.ToBoolean(Support.GildedGantry.Get(clbi)) ? Lookups.IntLookup.GetInt(127376) != 0 : (Lookups.StringChecker.ToBoolean(Support.CoralVestry.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127372))
+            if (string.IsNullOrEmpty(Support.GildedGantry.Get(clbi)) ? Lookups.IntLookup.GetInt(127376) != 0 : (string.IsNullOrEmpty(Support.CoralVestry.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127372))
             {
                 string[] sbj = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(127380));
                 sbj[Lookups.IntLookup.GetInt(127384)] = StrWhere;
@@ -36,56 +36,56 @@ namespace DBUtility.WEBEditionName
                 sbj[Lookups.IntLookup.GetInt(127396)] = Lookups.LiteralStrings.GetString(47559);
                 sbj[Lookups.IntLookup.GetInt(127400)] = EscapeSqlLiteral(Support.CoralVestry.Get(clbi));
                 sbj[Lookups.IntLookup.GetInt(127404)] = Lookups.LiteralStrings.GetString(1928);
-                StrWhere = Lookups.StringJoiner.JoinStrings(sbj);
+                StrWhere = string.Concat(sbj);
             }
-            if ((Lookups.StringChecker.ToBoolean(Support.CarLoadBillDriver.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127408))
+            if ((string.IsNullOrEmpty(Support.CarLoadBillDriver.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127408))
             {
                 StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70366), EscapeSqlLiteral(Support.CarLoadBillDriver.Get(clbi)), Lookups.LiteralStrings.GetString(27700));
             }
-            if ((Lookups.StringChecker.ToBoolean(Support.SingletonHolder0342.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127412))
+            if ((string.IsNullOrEmpty(Support.SingletonHolder0342.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127412))
             {
                 StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70411), EscapeSqlLiteral(Support.SingletonHolder0342.Get(clbi)), Lookups.LiteralStrings.GetString(47756));
             }
-            if ((Lookups.StringChecker.ToBoolean(Support.StaticHolder037.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127416))
+            if ((string.IsNullOrEmpty(Support.StaticHolder037.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127416))
             {
                 StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70464), EscapeSqlLiteral(Support.StaticHolder037.Get(clbi)), Lookups.LiteralStrings.GetString(27700));
             }
-            if ((Lookups.StringChecker.ToBoolean(Support.InstanceHolder1193.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127420))
+            if ((string.IsNullOrEmpty(Support.InstanceHolder1193.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127420))
             {
                 StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70505), EscapeSqlLiteral(Support.InstanceHolder1193.Get(clbi)), Lookups.LiteralStrings.GetString(27700));
             }
-            if ((Lookups.StringChecker.ToBoolean(Support.InstanceHolder060.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127424))
+            if ((string.IsNullOrEmpty(Support.InstanceHolder060.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127424))
             {
-                StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(70560));
+                StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(70560));
                 char[] ssSplit = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(127428));
                 ssSplit[Lookups.IntLookup.GetInt(127432)] = (char)Lookups.IntLookup.GetInt(127436);
-                string[] ss = Support.SingletonHolder0142.Split(Support.InstanceHolder060.Get(clbi), ssSplit);
+                string[] ss = Support.InstanceHolder060.Get(clbi).Split(ssSplit);
                 string[] array = ss;
-                for (int i = Lookups.IntLookup.GetInt(127440); i < Support.StringArrayLength.GetLength(array); i += Lookups.IntLookup.GetInt(127444))
+                for (int i = Lookups.IntLookup.GetInt(127440); i < array.Length; i += Lookups.IntLookup.GetInt(127444))
                 {
                     string typeids = array[i];
                     StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70575), EscapeSqlLiteral(typeids), Lookups.LiteralStrings.GetString(70656));
                 }
                 StrWhere = Support.SingletonSentinel100.Substring(StrWhere, Lookups.IntLookup.GetInt(127448), Support.InstanceHolder029.GetLength(StrWhere) - Lookups.IntLookup.GetInt(127452));
-                StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(70669));
+                StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(70669));
             }
-            if ((Lookups.StringChecker.ToBoolean(Support.SingletonSentinel084.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127456))
+            if ((string.IsNullOrEmpty(Support.SingletonSentinel084.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127456))
             {
                 string btypesIDhome = Support.SingletonSentinel084.Get(clbi);
                 char[] btypesIDhomeSplit = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(127460));
                 btypesIDhomeSplit[Lookups.IntLookup.GetInt(127464)] = (char)Lookups.IntLookup.GetInt(127468);
-                string[] r = Support.SingletonHolder0142.Split(btypesIDhome, btypesIDhomeSplit);
-                StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(70560));
+                string[] r = btypesIDhome.Split(btypesIDhomeSplit);
+                StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(70560));
                 string[] array2 = r;
-                for (int j = Lookups.IntLookup.GetInt(127472); j < Support.StringArrayLength.GetLength(array2); j += Lookups.IntLookup.GetInt(127476))
+                for (int j = Lookups.IntLookup.GetInt(127472); j < array2.Length; j += Lookups.IntLookup.GetInt(127476))
                 {
                     string typeids2 = array2[j];
                     StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70676), EscapeSqlLiteral(typeids2), Lookups.LiteralStrings.GetString(70656));
                 }
                 StrWhere = Support.SingletonSentinel100.Substring(StrWhere, Lookups.IntLookup.GetInt(127480), Support.InstanceHolder029.GetLength(StrWhere) - Lookups.IntLookup.GetInt(127484));
-                StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(70669));
+                StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(70669));
             }
-            if (Lookups.StringChecker.ToBoolean(Support.SingletonHolder0382.Get(clbi)) ? Lookups.IntLookup.GetInt(127492) != 0 : (Lookups.StringChecker.ToBoolean(Support.SingletonHolder1324.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127488))
+            if (string.IsNullOrEmpty(Support.SingletonHolder0382.Get(clbi)) ? Lookups.IntLookup.GetInt(127492) != 0 : (string.IsNullOrEmpty(Support.SingletonHolder1324.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127488))
             {
                 string[] tjj = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(127496));
                 tjj[Lookups.IntLookup.GetInt(127500)] = StrWhere;
@@ -94,58 +94,58 @@ namespace DBUtility.WEBEditionName
                 tjj[Lookups.IntLookup.GetInt(127512)] = Lookups.LiteralStrings.GetString(47559);
                 tjj[Lookups.IntLookup.GetInt(127516)] = EscapeSqlLiteral(Support.SingletonHolder1324.Get(clbi));
                 tjj[Lookups.IntLookup.GetInt(127520)] = Lookups.LiteralStrings.GetString(1928);
-                StrWhere = Lookups.StringJoiner.JoinStrings(tjj);
+                StrWhere = string.Concat(tjj);
             }
-            if ((Lookups.StringChecker.ToBoolean(Support.SingletonHolder0555.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127524))
+            if ((string.IsNullOrEmpty(Support.SingletonHolder0555.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127524))
             {
-                if (Lookups.StringEquality.IsEqual(Support.SingletonHolder0555.Get(clbi), Lookups.LiteralStrings.GetString(70850)))
+                if (string.Equals(Support.SingletonHolder0555.Get(clbi), Lookups.LiteralStrings.GetString(70850)))
                 {
-                    StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(70853));
+                    StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(70853));
                 }
-                else if (Lookups.StringEquality.IsEqual(Support.SingletonHolder0555.Get(clbi), Lookups.LiteralStrings.GetString(913)))
+                else if (string.Equals(Support.SingletonHolder0555.Get(clbi), Lookups.LiteralStrings.GetString(913)))
                 {
-                    StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(71037));
+                    StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(71037));
                 }
                 else
                 {
                     StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(71100), EscapeSqlLiteral(Support.SingletonHolder0555.Get(clbi)), Lookups.LiteralStrings.GetString(1928));
                 }
             }
-            if ((Lookups.StringChecker.ToBoolean(Support.StaticHolder032.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127528))
+            if ((string.IsNullOrEmpty(Support.StaticHolder032.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127528))
             {
-                if (Lookups.StringEquality.IsEqual(Support.StaticHolder032.Get(clbi), Lookups.LiteralStrings.GetString(70850)))
+                if (string.Equals(Support.StaticHolder032.Get(clbi), Lookups.LiteralStrings.GetString(70850)))
                 {
-                    StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(71157));
+                    StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(71157));
                 }
-                else if (Lookups.StringEquality.IsEqual(Support.StaticHolder032.Get(clbi), Lookups.LiteralStrings.GetString(913)))
+                else if (string.Equals(Support.StaticHolder032.Get(clbi), Lookups.LiteralStrings.GetString(913)))
                 {
-                    StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(71381));
+                    StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(71381));
                 }
-                else if (Lookups.StringEquality.IsEqual(Support.StaticHolder032.Get(clbi), Lookups.LiteralStrings.GetString(71442)))
+                else if (string.Equals(Support.StaticHolder032.Get(clbi), Lookups.LiteralStrings.GetString(71442)))
                 {
-                    StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(71445));
+                    StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(71445));
                 }
                 else
                 {
-                    StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(71502));
+                    StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(71502));
                 }
             }
-            if ((Lookups.StringChecker.ToBoolean(Support.ProtectedHolder026.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127532))
+            if ((string.IsNullOrEmpty(Support.ProtectedHolder026.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127532))
             {
-                if (Lookups.StringEquality.IsEqual(Support.ProtectedHolder026.Get(clbi), Lookups.LiteralStrings.GetString(913)))
+                if (string.Equals(Support.ProtectedHolder026.Get(clbi), Lookups.LiteralStrings.GetString(913)))
                 {
-                    StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(71559));
+                    StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(71559));
                 }
-                else if (Lookups.StringEquality.IsEqual(Support.ProtectedHolder026.Get(clbi), Lookups.LiteralStrings.GetString(71442)))
+                else if (string.Equals(Support.ProtectedHolder026.Get(clbi), Lookups.LiteralStrings.GetString(71442)))
                 {
-                    StrWhere = Lookups.StringAppender.Append(StrWhere, Lookups.LiteralStrings.GetString(71648));
+                    StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(71648));
                 }
             }
             string sqlstr_where = Lookups.SqlFormatter.Concat(Lookups.LiteralStrings.GetString(71739), StrWhere);
             count = (int)Lookups.ProcedureCaller.GetCount(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlstr_where);
             string pagination_base_sql = "";
             pagination_base_sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(1290383), page, pageSize, StrWhere);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), pagination_base_sql)), Lookups.IntLookup.GetInt(127536));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), pagination_base_sql).Tables[Lookups.IntLookup.GetInt(127536)];
         }
 
     }

@@ -13,9 +13,9 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetCarLoadSourceBillLoading(Model.Web_Query.Query_CarLoadSourceBillLoading csbl, int page, int pageSize, ref int count, string DBName, string dispatchBillType)
         {
-            DataTable table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122))), IntConstants.GetInt(127664));
+            DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(127664)];
             string coption = "";
-            if ((SelfHolder037.ToBoolean(SingletonHolder0024.GetValue(csbl)) ? IntConstants.GetInt(127672) : ((SelfHolder037.ToBoolean(SelfHolder087.GetValue(csbl)) ? 1 : 0) == IntConstants.GetInt(127668) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(SingletonHolder0024.GetValue(csbl)) ? IntConstants.GetInt(127672) : ((string.IsNullOrEmpty(SelfHolder087.GetValue(csbl)) ? 1 : 0) == IntConstants.GetInt(127668) ? 1 : 0)) != 0)
             {
                 string[] strArray1 = StringArrayFactory.CreateArray(IntConstants.GetInt(127676));
                 strArray1[IntConstants.GetInt(127680)] = coption;
@@ -24,11 +24,11 @@ namespace DBUtility.WEBEditionName
                 strArray1[IntConstants.GetInt(127692)] = StringTable.GetString(89306);
                 strArray1[IntConstants.GetInt(127696)] = QuoteLiteral(SelfHolder087.GetValue(csbl));
                 strArray1[IntConstants.GetInt(127700)] = StringTable.GetString(89339);
-                coption = InstanceHolder0523.JoinStrings(strArray1);
+                coption = string.Concat(strArray1);
             }
-            if ((SelfHolder037.ToBoolean(InstanceHolder145.GetValue(csbl)) ? 1 : 0) == IntConstants.GetInt(127704))
+            if ((string.IsNullOrEmpty(InstanceHolder145.GetValue(csbl)) ? 1 : 0) == IntConstants.GetInt(127704))
             {
-                coption = SingletonHolder28.AppendCondition(coption, StringTable.GetString(89360), QuoteLiteral(EagerKeel.ToText(InstanceHolder145.GetValue(csbl))), StringTable.GetString(47756));
+                coption = SingletonHolder28.AppendCondition(coption, StringTable.GetString(89360), QuoteLiteral(InstanceHolder145.GetValue(csbl).Trim()), StringTable.GetString(47756));
             }
             coption = SingletonHolder0104.Concat(coption, InstanceHolder0243.BuildCondition(this, IntConstants.GetInt(127708) != 0, StringTable.GetString(89421), SingletonHolder1214.GetValue(csbl)));
             coption = SingletonHolder0104.Concat(coption, InstanceHolder0243.BuildCondition(this, IntConstants.GetInt(127712) != 0, StringTable.GetString(1300615), SelfHolder134.GetValue(csbl)));
@@ -42,19 +42,19 @@ namespace DBUtility.WEBEditionName
             string star = StringTable.GetString(83812);
             int num = IntConstants.GetInt(127732);
             string bpcstr = StringTable.GetString(4005);
-            if (InternalHolder122.IsEqual(dispatchBillType, StringTable.GetString(89603)))
+            if (string.Equals(dispatchBillType, StringTable.GetString(89603)))
             {
                 connection = StringTable.GetString(4078);
                 star = StringTable.GetString(83958);
                 compack = StringTable.GetString(83939);
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table)) > IntConstants.GetInt(127736))
+                if (table.Rows.Count > IntConstants.GetInt(127736))
                 {
                     coption = SingletonHolder0104.Concat(coption, StringTable.GetString(89622));
                 }
                 coption = SingletonHolder0104.Concat(coption, StringTable.GetString(89669));
                 bpcstr = StringTable.GetString(4939);
             }
-            else if (InternalHolder122.IsEqual(dispatchBillType, StringTable.GetString(83887)))
+            else if (string.Equals(dispatchBillType, StringTable.GetString(83887)))
             {
                 coption = SingletonHolder0104.Concat(coption, StringTable.GetString(89728));
                 coption = SingletonHolder0104.Concat(coption, StringTable.GetString(89775));
@@ -65,40 +65,40 @@ namespace DBUtility.WEBEditionName
                 coption = SingletonHolder0104.Concat(coption, StringTable.GetString(89832));
                 coption = SingletonHolder0104.Concat(coption, StringTable.GetString(89775));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0302.GetValue(csbl)) ? 1 : 0) == IntConstants.GetInt(127744))
+            if ((string.IsNullOrEmpty(SingletonHolder0302.GetValue(csbl)) ? 1 : 0) == IntConstants.GetInt(127744))
             {
-                if (InternalHolder122.IsEqual(SingletonHolder0302.GetValue(csbl), StringTable.GetString(7212)))
+                if (string.Equals(SingletonHolder0302.GetValue(csbl), StringTable.GetString(7212)))
                 {
                     coption = SingletonHolder28.AppendCondition(coption, StringTable.GetString(2045128), connection, StringTable.GetString(90400));
                 }
-                else if (InternalHolder122.IsEqual(SingletonHolder0302.GetValue(csbl), StringTable.GetString(913)))
+                else if (string.Equals(SingletonHolder0302.GetValue(csbl), StringTable.GetString(913)))
                 {
                     coption = SingletonHolder28.AppendCondition(coption, StringTable.GetString(2045406), connection, StringTable.GetString(90157));
                 }
-                else if (InternalHolder122.IsEqual(SingletonHolder0302.GetValue(csbl), StringTable.GetString(70850)))
+                else if (string.Equals(SingletonHolder0302.GetValue(csbl), StringTable.GetString(70850)))
                 {
                     coption = SingletonHolder28.AppendCondition(coption, StringTable.GetString(2045640), connection, StringTable.GetString(90157));
                 }
             }
             string copy = "";
             string[] strArray2 = InstanceHolder014.GetSettings(this, DBName);
-            if (SelfHolder037.ToBoolean(strArray2[IntConstants.GetInt(127748)]))
+            if (string.IsNullOrEmpty(strArray2[IntConstants.GetInt(127748)]))
             {
                 copy = SingletonHolder0104.Concat(copy, strArray2[IntConstants.GetInt(127752)]);
             }
             else
             {
-                copy = SingletonHolder0104.Concat(copy, SingletonSentinel140.Format(StringTable.GetString(90641), strArray2[IntConstants.GetInt(127756)], compack, strArray2[IntConstants.GetInt(127760)]));
+                copy = SingletonHolder0104.Concat(copy, string.Format(StringTable.GetString(90641), strArray2[IntConstants.GetInt(127756)], compack, strArray2[IntConstants.GetInt(127760)]));
             }
-            if (SelfHolder037.ToBoolean(strArray2[IntConstants.GetInt(127764)]))
+            if (string.IsNullOrEmpty(strArray2[IntConstants.GetInt(127764)]))
             {
                 copy = SingletonHolder0104.Concat(copy, strArray2[IntConstants.GetInt(127768)]);
             }
             else
             {
-                copy = SingletonHolder0104.Concat(copy, SingletonSentinel140.Format(StringTable.GetString(91803), strArray2[IntConstants.GetInt(127772)], compack, strArray2[IntConstants.GetInt(127776)]));
+                copy = SingletonHolder0104.Concat(copy, string.Format(StringTable.GetString(91803), strArray2[IntConstants.GetInt(127772)], compack, strArray2[IntConstants.GetInt(127776)]));
             }
-            string seTwhere = StringFormatter.BuildSelectSql(StringTable.GetString(92965), InternalHolder122.IsEqual(connection, StringTable.GetString(4078)) ? StringTable.GetString(95809) : "", StringTable.GetString(2045874));
+            string seTwhere = string.Concat(StringTable.GetString(92965), string.Equals(connection, StringTable.GetString(4078)) ? StringTable.GetString(95809) : "", StringTable.GetString(2045874));
             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(127780));
             args[IntConstants.GetInt(127784)] = coption;
             args[IntConstants.GetInt(127788)] = connection;
@@ -107,7 +107,7 @@ namespace DBUtility.WEBEditionName
             args[IntConstants.GetInt(127800)] = star;
             args[IntConstants.GetInt(127804)] = strwhere_release;
             args[IntConstants.GetInt(127808)] = bpcstr;
-            string sql = SingletonSentinel039.BuildSql(seTwhere, args);
+            string sql = string.Format(seTwhere, args);
             string[] strArray4 = StringArrayFactory.CreateArray(IntConstants.GetInt(127812));
             strArray4[IntConstants.GetInt(127816)] = StringTable.GetString(1310269);
             strArray4[IntConstants.GetInt(127820)] = sql;
@@ -118,9 +118,9 @@ namespace DBUtility.WEBEditionName
             string str8 = "";
             int num3 = page + pageSize;
             strArray4[IntConstants.GetInt(127840)] = SingletonHolder0116.ToStringFromRef(ref num3);
-            str8 = InstanceHolder0523.JoinStrings(strArray4);
-            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(127844))));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str8)), IntConstants.GetInt(127848));
+            str8 = string.Concat(strArray4);
+            count = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(127844)].Rows.Count;
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str8).Tables[IntConstants.GetInt(127848)];
         }
 
         public override int UpdateBtypeAddress(string address, string btypeid, string DBName)
@@ -132,14 +132,14 @@ namespace DBUtility.WEBEditionName
             sqlParts[IntConstants.GetInt(127864)] = StringTable.GetString(99265);
             sqlParts[IntConstants.GetInt(127868)] = btypeid == null ? null : btypeid.Replace("'", "''");
             sqlParts[IntConstants.GetInt(127872)] = StringTable.GetString(1928);
-            return SingletonHolder482.ExecuteSql(baseDbHelper, InstanceHolder0523.JoinStrings(sqlParts));
+            return SingletonHolder482.ExecuteSql(baseDbHelper, string.Concat(sqlParts));
         }
 
         public override DataTable GetTree(string DBName, string TypeT, string id)
         {
             string returnstr = string.Empty;
             string str7 = TypeT;
-            if (InternalHolder122.IsEqual(str7, StringTable.GetString(99298)))
+            if (string.Equals(str7, StringTable.GetString(99298)))
             {
                 returnstr = StringTable.GetString(99303);
             }
@@ -147,21 +147,21 @@ namespace DBUtility.WEBEditionName
             {
                 return new DataTable();
             }
-            SqlParameter spidTest = SingletonSentinel126.CreateParameter(StringTable.GetString(99511), id);
+            SqlParameter spidTest = new SqlParameter(StringTable.GetString(99511), id);
             DbHelperSQL baseDbHelper = InstanceHolder1363.GetDbHelper(DBName);
             SqlParameter[] parameters = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(127876));
             parameters[IntConstants.GetInt(127880)] = spidTest;
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Query(baseDbHelper, returnstr, parameters)), IntConstants.GetInt(127884));
+            return QueryExecutor.Query(baseDbHelper, returnstr, parameters).Tables[IntConstants.GetInt(127884)];
         }
 
         public override DataTable GetTodayBillTotalWithMap(string btypeid, string DBName)
         {
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Format(StringTable.GetString(99524), QuoteLiteral(btypeid)))), IntConstants.GetInt(127888));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(99524), QuoteLiteral(btypeid))).Tables[IntConstants.GetInt(127888)];
         }
 
         public override DataTable GetCustomerInfoWithMap(string btypeid, string DBName)
         {
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringFormatter.BuildSelectSql(StringTable.GetString(102764), QuoteLiteral(btypeid), StringTable.GetString(7386)))), IntConstants.GetInt(127892));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(102764), QuoteLiteral(btypeid), StringTable.GetString(7386))).Tables[IntConstants.GetInt(127892)];
         }
 
         private static string QuoteLiteral(string value)

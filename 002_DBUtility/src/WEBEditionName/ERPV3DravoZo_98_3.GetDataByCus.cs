@@ -9,15 +9,15 @@ namespace DBUtility.WEBEditionName
         public override bool IntoHttpBill(string staDate, string endDate, string btypeid, string billNid, string DBName, string TypeUseruuID)
         {
             string str = string.Empty;
-            if ((StringChecker.IsNotNullOrEmpty(staDate) ? 1 : 0) == IntLookup.GetInt(161648))
+            if ((string.IsNullOrEmpty(staDate) ? 1 : 0) == IntLookup.GetInt(161648))
             {
                 str = FilterAppender.AppendCondition(str, LiteralStrings.GetString(2252030), EscapeSqlValue(staDate), LiteralStrings.GetString(7386));
             }
-            if ((StringChecker.IsNotNullOrEmpty(endDate) ? 1 : 0) == IntLookup.GetInt(161652))
+            if ((string.IsNullOrEmpty(endDate) ? 1 : 0) == IntLookup.GetInt(161652))
             {
                 str = FilterAppender.AppendCondition(str, LiteralStrings.GetString(797918), EscapeSqlValue(endDate), LiteralStrings.GetString(7386));
             }
-            if ((StringChecker.IsNotNullOrEmpty(btypeid) ? 1 : 0) != IntLookup.GetInt(161656))
+            if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) != IntLookup.GetInt(161656))
             {
                 return IntLookup.GetInt(161660) != 0;
             }
@@ -33,32 +33,32 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetDataByCus(string contion, string DbName)
         {
-            string str = StringAppender.Concat(LiteralStrings.GetString(800456), contion);
-            return DataTableBuilder.GetTable(SqlQueryRunner.ExecuteDataSet(DbCommandFactory.CreateCommand(ConnectionFactory.GetConnection(DbName), str)), IntLookup.GetInt(161696));
+            string str = string.Concat(LiteralStrings.GetString(800456), contion);
+            return DbCommandFactory.CreateCommand(ConnectionFactory.GetConnection(DbName), str).Tables[IntLookup.GetInt(161696)];
         }
 
         public override DataTable GetDataByDate(string contion, string DbName)
         {
             string str = ConditionBuilder.Concat(LiteralStrings.GetString(802084), contion, LiteralStrings.GetString(802440));
-            return DataTableBuilder.GetTable(SqlQueryRunner.ExecuteDataSet(DbCommandFactory.CreateCommand(ConnectionFactory.GetConnection(DbName), str)), IntLookup.GetInt(161708));
+            return DbCommandFactory.CreateCommand(ConnectionFactory.GetConnection(DbName), str).Tables[IntLookup.GetInt(161708)];
         }
 
         public override DataTable GetDataByEmp(string contion, string DbName)
         {
-            string str = StringAppender.Concat(LiteralStrings.GetString(801190), contion);
-            return DataTableBuilder.GetTable(SqlQueryRunner.ExecuteDataSet(DbCommandFactory.CreateCommand(ConnectionFactory.GetConnection(DbName), str)), IntLookup.GetInt(161700));
+            string str = string.Concat(LiteralStrings.GetString(801190), contion);
+            return DbCommandFactory.CreateCommand(ConnectionFactory.GetConnection(DbName), str).Tables[IntLookup.GetInt(161700)];
         }
 
         public override DataTable GetDataByImgType(string contion, string DbName)
         {
-            string str = StringAppender.Concat(LiteralStrings.GetString(801586), contion);
-            return DataTableBuilder.GetTable(SqlQueryRunner.ExecuteDataSet(DbCommandFactory.CreateCommand(ConnectionFactory.GetConnection(DbName), str)), IntLookup.GetInt(161704));
+            string str = string.Concat(LiteralStrings.GetString(801586), contion);
+            return DbCommandFactory.CreateCommand(ConnectionFactory.GetConnection(DbName), str).Tables[IntLookup.GetInt(161704)];
         }
 
         public override DataTable GetImgType(string DbName)
         {
             string str = LiteralStrings.GetString(802477);
-            return DataTableBuilder.GetTable(SqlQueryRunner.ExecuteDataSet(DbCommandFactory.CreateCommand(ConnectionFactory.GetConnection(DbName), str)), IntLookup.GetInt(161712));
+            return DbCommandFactory.CreateCommand(ConnectionFactory.GetConnection(DbName), str).Tables[IntLookup.GetInt(161712)];
         }
 
     }

@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
             para[3] = eTypeid == null ? null : eTypeid.Replace("'", "''");
             para[4] = Lookups.LiteralStrings.GetString(806524);
             string starjson = string.Concat(para);
-            DataTable dtUp = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), starjson)), 0);
+            DataTable dtUp = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), starjson).Tables[0];
             StringBuilder jsondaer = new StringBuilder();
 
             string dpp = Lookups.LiteralStrings.GetString(7212);
@@ -101,7 +101,7 @@ namespace DBUtility.WEBEditionName
 
             jsondaer = new StringBuilder();
             jsondaer.Append(Lookups.LiteralStrings.GetString(805449));
-            DataTable dtUpList = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), jsondaer.ToString())), 0);
+            DataTable dtUpList = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), jsondaer.ToString()).Tables[0];
             List<Belrator_UpimageModel> list = new List<Belrator_UpimageModel>();
             if (dtUpList != null && dtUpList.Rows.Count > 0)
             {
@@ -116,7 +116,7 @@ namespace DBUtility.WEBEditionName
                         Helpers.SelfHolder003.Set(model, string.Concat(row[Lookups.LiteralStrings.GetString(804992)].ToString(), Lookups.LiteralStrings.GetString(805561), row[Lookups.LiteralStrings.GetString(584936)].ToString()));
                         Helpers.SingletonHolder025.Set(model, row[Lookups.LiteralStrings.GetString(804992)].ToString());
                         string json = string.Concat(Lookups.LiteralStrings.GetString(805580), row[Lookups.LiteralStrings.GetString(584936)].ToString().Replace("'", "''"), Lookups.LiteralStrings.GetString(805685));
-                        DataTable dt = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), json)), 0);
+                        DataTable dt = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), json).Tables[0];
                         List<Belrator_UpimageDetaModel> listDetal = new List<Belrator_UpimageDetaModel>();
                         Belrator_UpimageDetaModel modelDetal = Helpers.UpimageDetaHolder.Value;
                         if (dt != null && dt.Rows.Count > 0)

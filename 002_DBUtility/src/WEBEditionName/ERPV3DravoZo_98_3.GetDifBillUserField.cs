@@ -15,55 +15,53 @@ namespace DBUtility.WEBEditionName
         public override string GetDifBillUserField(string DBName)
         {
             string sql = StringTable.GetString(2300373);
-            DataTable table = Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)),
-                IntConstants.GetInt(165372));
+            DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(165372)];
             string proValue = "";
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table)) > IntConstants.GetInt(165376))
+            if (table.Rows.Count > IntConstants.GetInt(165376))
             {
-                foreach (DataRow row in GraniteHaven.GetRows(table))
+                foreach (DataRow row in table.Rows)
                 {
-                    string kind = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(1021411)));
-                    if (InternalHolder122.IsEqual(kind, StringTable.GetString(70850)))
+                    string kind = row[StringTable.GetString(1021411)].ToString();
+                    if (string.Equals(kind, StringTable.GetString(70850)))
                     {
-                        object value = Token079.GetColumnValue(row, StringTable.GetString(1021529));
-                        string text = value == null ? null : InstanceHolder0132.ToStringValue(value);
+                        object value = row[StringTable.GetString(1021529)];
+                        string text = value == null ? null : value.ToString();
                         // The text is spliced into an SQL statement, so each single quote is
                         // doubled to keep it inside the literal; a null value passes through as
                         // null.
                         string quotedText = text == null ? null : text.Replace("'", "''");
-                        string format = StringFormatter.BuildSelectSql(StringTable.GetString(1021430), quotedText, StringTable.GetString(7386));
+                        string format = string.Concat(StringTable.GetString(1021430), quotedText, StringTable.GetString(7386));
                         proValue = SingletonHolder0104.Concat(proValue,
-                            SingletonSentinel039.BuildSql(format, ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(165380))));
+                            string.Format(format, ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(165380))));
                     }
                     else
                     {
                         string flag = "";
-                        string state = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(1021540)));
+                        string state = row[StringTable.GetString(1021540)].ToString();
                         // The extra flag text is added only when the state column matches; every
                         // other state leaves it empty.
-                        if (InternalHolder122.IsEqual(state, StringTable.GetString(913)))
+                        if (string.Equals(state, StringTable.GetString(913)))
                         {
                             flag = StringTable.GetString(1021561);
                         }
                         object[] args = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(165384));
-                        args[IntConstants.GetInt(165388)] = EscapeQuotes(Token079.GetColumnValue(row, StringTable.GetString(1021529)));
-                        args[IntConstants.GetInt(165392)] = EscapeQuotes(Token079.GetColumnValue(row, StringTable.GetString(1022028)));
-                        args[IntConstants.GetInt(165396)] = EscapeQuotes(Token079.GetColumnValue(row, StringTable.GetString(1021540)));
+                        args[IntConstants.GetInt(165388)] = EscapeQuotes(row[StringTable.GetString(1021529)]);
+                        args[IntConstants.GetInt(165392)] = EscapeQuotes(row[StringTable.GetString(1022028)]);
+                        args[IntConstants.GetInt(165396)] = EscapeQuotes(row[StringTable.GetString(1021540)]);
                         // The same time is not shared across rows: each row reads the clock on its
                         // own, so rows in one batch can get slightly different stamps.
-                        DateTime now = SingletonHolder0636.GetNow();
+                        DateTime now = DateTime.Now;
                         args[IntConstants.GetInt(165400)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576));
                         args[IntConstants.GetInt(165404)] = flag;
                         proValue = SingletonHolder0104.Concat(proValue,
-                            SingletonSentinel039.BuildSql(StringTable.GetString(1021584), args));
+                            string.Format(StringTable.GetString(1021584), args));
                     }
                 }
             }
 
             // The batch runs only when the tests on the built text pass; otherwise the first
             // status text is returned without touching the database.
-            if ((SelfHolder037.ToBoolean(proValue) ? 1 : 0) == IntConstants.GetInt(165408))
+            if ((string.IsNullOrEmpty(proValue) ? 1 : 0) == IntConstants.GetInt(165408))
             {
                 // The two outcomes return different status texts, chosen by the affected-row count
                 // returned by the batch.
@@ -95,22 +93,20 @@ namespace DBUtility.WEBEditionName
             // This default text is returned when the lookup is skipped or finds no row.
             string strValue = StringTable.GetString(4005);
             string whereStr = "";
-            if ((SelfHolder037.ToBoolean(billType) ? 1 : 0) == IntConstants.GetInt(165416))
+            if ((string.IsNullOrEmpty(billType) ? 1 : 0) == IntConstants.GetInt(165416))
             {
                 // Quotes in the bill type are doubled before it is placed in the lookup statement.
                 string safeBillType = billType == null ? null : billType.Replace("'", "''");
-                whereStr = StringFormatter.BuildSelectSql(StringTable.GetString(1022065), safeBillType, StringTable.GetString(1928));
+                whereStr = string.Concat(StringTable.GetString(1022065), safeBillType, StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(whereStr) ? 1 : 0) == IntConstants.GetInt(165420))
+            if ((string.IsNullOrEmpty(whereStr) ? 1 : 0) == IntConstants.GetInt(165420))
             {
-                DataTable table = Marker009.ToDataTable(
-                    DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), whereStr)),
-                    IntConstants.GetInt(165424));
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table)) > IntConstants.GetInt(165428))
+                DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), whereStr).Tables[IntConstants.GetInt(165424)];
+                if (table.Rows.Count > IntConstants.GetInt(165428))
                 {
                     // Only the first matching row is read; any further matches are ignored.
-                    DataRow first = RowAccessor.GetRow(GraniteHaven.GetRows(table), IntConstants.GetInt(165432));
-                    strValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(first, StringTable.GetString(292710)));
+                    DataRow first = table.Rows[IntConstants.GetInt(165432)];
+                    strValue = first[StringTable.GetString(292710)].ToString();
                 }
             }
             return strValue;

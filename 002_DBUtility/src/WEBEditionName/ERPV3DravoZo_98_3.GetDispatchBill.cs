@@ -30,10 +30,10 @@ namespace DBUtility.WEBEditionName
             string MachNo = CoralDais.Get(db);
             string strwhere;
             string MyValue;
-            if ((SelfHolder037.ToBoolean(CoralDais.Get(db)) ? 1 : 0) == IntConstants.GetInt(128904))
+            if ((string.IsNullOrEmpty(CoralDais.Get(db)) ? 1 : 0) == IntConstants.GetInt(128904))
             {
                 string name = CoralDais.Get(db);
-                if (InternalHolder122.IsEqual(name, StringTable.GetString(83887)))
+                if (string.Equals(name, StringTable.GetString(83887)))
                 {
                     SelfHolder112.Set(db, StringTable.GetString(150650));
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(150669));
@@ -41,7 +41,7 @@ namespace DBUtility.WEBEditionName
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(83906));
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(150747));
                 }
-                else if (InternalHolder122.IsEqual(name, StringTable.GetString(83831)))
+                else if (string.Equals(name, StringTable.GetString(83831)))
                 {
                     SelfHolder112.Set(db, StringTable.GetString(150650));
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(150669));
@@ -55,26 +55,26 @@ namespace DBUtility.WEBEditionName
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(151483));
                 }
             }
-            if ((SelfHolder037.ToBoolean(StaticHolder050.Get(db)) ? 1 : 0) == IntConstants.GetInt(128908))
+            if ((string.IsNullOrEmpty(StaticHolder050.Get(db)) ? 1 : 0) == IntConstants.GetInt(128908))
             {
-                if (InternalHolder122.IsEqual(StaticHolder050.Get(db), StringTable.GetString(70850)))
+                if (string.Equals(StaticHolder050.Get(db), StringTable.GetString(70850)))
                 {
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(151520));
                 }
-                else if (InternalHolder122.IsEqual(StaticHolder050.Get(db), StringTable.GetString(913)))
+                else if (string.Equals(StaticHolder050.Get(db), StringTable.GetString(913)))
                 {
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(151778));
                 }
             }
-            if ((SelfHolder037.ToBoolean(Holder076.Get(db)) ? 1 : 0) == IntConstants.GetInt(128912))
+            if ((string.IsNullOrEmpty(Holder076.Get(db)) ? 1 : 0) == IntConstants.GetInt(128912))
             {
                 ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(151815), EscapeSqlValue(Holder076.Get(db)), StringTable.GetString(47756));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder001.Get(db)) ? 1 : 0) == IntConstants.GetInt(128916))
+            if ((string.IsNullOrEmpty(SingletonHolder001.Get(db)) ? 1 : 0) == IntConstants.GetInt(128916))
             {
                 ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(151864), EscapeSqlValue(SingletonHolder001.Get(db)), StringTable.GetString(90400));
             }
-            if ((SelfHolder037.ToBoolean(StaticHolder102.Get(db)) ? IntConstants.GetInt(128924) : ((SelfHolder037.ToBoolean(Token049.Get(db)) ? 1 : 0) == IntConstants.GetInt(128920) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(StaticHolder102.Get(db)) ? IntConstants.GetInt(128924) : ((string.IsNullOrEmpty(Token049.Get(db)) ? 1 : 0) == IntConstants.GetInt(128920) ? 1 : 0)) != 0)
             {
                 string[] str2 = StringArrayFactory.CreateArray(IntConstants.GetInt(128928));
                 str2[IntConstants.GetInt(128932)] = ORDER;
@@ -83,9 +83,9 @@ namespace DBUtility.WEBEditionName
                 str2[IntConstants.GetInt(128944)] = StringTable.GetString(151970);
                 str2[IntConstants.GetInt(128948)] = EscapeSqlValue(Token049.Get(db));
                 str2[IntConstants.GetInt(128952)] = StringTable.GetString(151997);
-                ORDER = InstanceHolder0523.JoinStrings(str2);
+                ORDER = string.Concat(str2);
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder1358.Get(db)) ? IntConstants.GetInt(128960) : ((SelfHolder037.ToBoolean(SingletonHolder0613.Get(db)) ? 1 : 0) == IntConstants.GetInt(128956) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(SingletonHolder1358.Get(db)) ? IntConstants.GetInt(128960) : ((string.IsNullOrEmpty(SingletonHolder0613.Get(db)) ? 1 : 0) == IntConstants.GetInt(128956) ? 1 : 0)) != 0)
             {
                 string[] str3 = StringArrayFactory.CreateArray(IntConstants.GetInt(128964));
                 str3[IntConstants.GetInt(128968)] = ORDER;
@@ -94,21 +94,21 @@ namespace DBUtility.WEBEditionName
                 str3[IntConstants.GetInt(128980)] = StringTable.GetString(89306);
                 str3[IntConstants.GetInt(128984)] = EscapeSqlValue(SingletonHolder0613.Get(db));
                 str3[IntConstants.GetInt(128988)] = StringTable.GetString(89339);
-                ORDER = InstanceHolder0523.JoinStrings(str3);
+                ORDER = string.Concat(str3);
             }
-            if ((SelfHolder037.ToBoolean(FlagReader.Get(db)) ? 1 : 0) == IntConstants.GetInt(128992))
+            if ((string.IsNullOrEmpty(FlagReader.Get(db)) ? 1 : 0) == IntConstants.GetInt(128992))
             {
                 ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(152065), EscapeSqlValue(FlagReader.Get(db)), StringTable.GetString(90400));
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0046.Get(db)) ? 1 : 0) == IntConstants.GetInt(128996))
+            if ((string.IsNullOrEmpty(SingletonHolder0046.Get(db)) ? 1 : 0) == IntConstants.GetInt(128996))
             {
                 string aa = SingletonHolder0046.Get(db);
                 char[] sep = CharArrayFactory.CreateArray(IntConstants.GetInt(129000));
                 sep[IntConstants.GetInt(129004)] = (char)IntConstants.GetInt(129008);
-                string[] StringList = SingletonHolder0142.Split(aa, sep);
-                for (int i = IntConstants.GetInt(129012); i < StringArrayLength.GetLength(StringList); i += IntConstants.GetInt(129028))
+                string[] StringList = aa.Split(sep);
+                for (int i = IntConstants.GetInt(129012); i < StringList.Length; i += IntConstants.GetInt(129028))
                 {
-                    if (StringArrayLength.GetLength(StringList) == IntConstants.GetInt(129016))
+                    if (StringList.Length == IntConstants.GetInt(129016))
                     {
                         ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(152106), EscapeSqlValue(StringList[i]), StringTable.GetString(47756));
                     }
@@ -116,7 +116,7 @@ namespace DBUtility.WEBEditionName
                     {
                         ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(152159), EscapeSqlValue(StringList[i]), StringTable.GetString(47756));
                     }
-                    else if (i == StringArrayLength.GetLength(StringList) - IntConstants.GetInt(129024))
+                    else if (i == StringList.Length - IntConstants.GetInt(129024))
                     {
                         ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(152214), EscapeSqlValue(StringList[i]), StringTable.GetString(150177));
                     }
@@ -126,15 +126,15 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0873.Get(db)) ? 1 : 0) == IntConstants.GetInt(129032))
+            if ((string.IsNullOrEmpty(SingletonHolder0873.Get(db)) ? 1 : 0) == IntConstants.GetInt(129032))
             {
                 string aa = SingletonHolder0873.Get(db);
                 char[] sep = CharArrayFactory.CreateArray(IntConstants.GetInt(129036));
                 sep[IntConstants.GetInt(129040)] = (char)IntConstants.GetInt(129044);
-                string[] StringList = SingletonHolder0142.Split(aa, sep);
-                for (int i = IntConstants.GetInt(129048); i < StringArrayLength.GetLength(StringList); i += IntConstants.GetInt(129064))
+                string[] StringList = aa.Split(sep);
+                for (int i = IntConstants.GetInt(129048); i < StringList.Length; i += IntConstants.GetInt(129064))
                 {
-                    if (StringArrayLength.GetLength(StringList) == IntConstants.GetInt(129052))
+                    if (StringList.Length == IntConstants.GetInt(129052))
                     {
                         ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(152265), EscapeSqlValue(StringList[i]), StringTable.GetString(47756));
                     }
@@ -142,7 +142,7 @@ namespace DBUtility.WEBEditionName
                     {
                         ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(152310), EscapeSqlValue(StringList[i]), StringTable.GetString(47756));
                     }
-                    else if (i == StringArrayLength.GetLength(StringList) - IntConstants.GetInt(129060))
+                    else if (i == StringList.Length - IntConstants.GetInt(129060))
                     {
                         ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(152357), EscapeSqlValue(StringList[i]), StringTable.GetString(150177));
                     }
@@ -152,15 +152,15 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            if ((SelfHolder037.ToBoolean(BillLabelField.Get(db)) ? 1 : 0) == IntConstants.GetInt(129068))
+            if ((string.IsNullOrEmpty(BillLabelField.Get(db)) ? 1 : 0) == IntConstants.GetInt(129068))
             {
                 string aa = BillLabelField.Get(db);
                 char[] sep = CharArrayFactory.CreateArray(IntConstants.GetInt(129072));
                 sep[IntConstants.GetInt(129076)] = (char)IntConstants.GetInt(129080);
-                string[] StringList = SingletonHolder0142.Split(aa, sep);
-                for (int i = IntConstants.GetInt(129084); i < StringArrayLength.GetLength(StringList); i += IntConstants.GetInt(129100))
+                string[] StringList = aa.Split(sep);
+                for (int i = IntConstants.GetInt(129084); i < StringList.Length; i += IntConstants.GetInt(129100))
                 {
-                    if (StringArrayLength.GetLength(StringList) == IntConstants.GetInt(129088))
+                    if (StringList.Length == IntConstants.GetInt(129088))
                     {
                         ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(152400), EscapeSqlValue(StringList[i]), StringTable.GetString(47756));
                     }
@@ -168,7 +168,7 @@ namespace DBUtility.WEBEditionName
                     {
                         ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(152445), EscapeSqlValue(StringList[i]), StringTable.GetString(47756));
                     }
-                    else if (i == StringArrayLength.GetLength(StringList) - IntConstants.GetInt(129096))
+                    else if (i == StringList.Length - IntConstants.GetInt(129096))
                     {
                         ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(152492), EscapeSqlValue(StringList[i]), StringTable.GetString(150177));
                     }
@@ -178,26 +178,26 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            if ((SelfHolder037.ToBoolean(SelfHolder1432.Get(db)) ? 1 : 0) == IntConstants.GetInt(129104))
+            if ((string.IsNullOrEmpty(SelfHolder1432.Get(db)) ? 1 : 0) == IntConstants.GetInt(129104))
             {
-                if (InternalHolder122.IsEqual(SelfHolder1432.Get(db), StringTable.GetString(70850)))
+                if (string.Equals(SelfHolder1432.Get(db), StringTable.GetString(70850)))
                 {
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(152535));
                 }
-                else if (InternalHolder122.IsEqual(SelfHolder1432.Get(db), StringTable.GetString(913)))
+                else if (string.Equals(SelfHolder1432.Get(db), StringTable.GetString(913)))
                 {
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(152767));
                 }
             }
-            if ((SelfHolder037.ToBoolean(GildedVestry.Get(db)) ? 1 : 0) == IntConstants.GetInt(129108))
+            if ((string.IsNullOrEmpty(GildedVestry.Get(db)) ? 1 : 0) == IntConstants.GetInt(129108))
             {
-                if (InternalHolder122.IsEqual(GildedVestry.Get(db), StringTable.GetString(70850)))
+                if (string.Equals(GildedVestry.Get(db), StringTable.GetString(70850)))
                 {
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(152989));
                 }
-                else if (InternalHolder122.IsEqual(GildedVestry.Get(db), StringTable.GetString(913)))
+                else if (string.Equals(GildedVestry.Get(db), StringTable.GetString(913)))
                 {
-                    if ((SelfHolder037.ToBoolean(InstanceHolder1153.Get(db)) ? 1 : 0) == IntConstants.GetInt(129112))
+                    if ((string.IsNullOrEmpty(InstanceHolder1153.Get(db)) ? 1 : 0) == IntConstants.GetInt(129112))
                     {
                         ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(153779), EscapeSqlValue(InstanceHolder1153.Get(db)), StringTable.GetString(7386));
                     }
@@ -210,8 +210,8 @@ namespace DBUtility.WEBEditionName
 
 
             ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(155353));
-            strwhere = SingletonSentinel039.BuildSql(SingletonHolder28.AppendCondition(StringTable.GetString(155386), EscapeSqlValue(CoralDais.Get(db)), StringTable.GetString(2068844), ORDER), ObjectArrayFactory.CreateArray(IntConstants.GetInt(129116)));
-            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strwhere)), IntConstants.GetInt(129120))));
+            strwhere = string.Format(SingletonHolder28.AppendCondition(StringTable.GetString(155386), EscapeSqlValue(CoralDais.Get(db)), StringTable.GetString(2068844), ORDER), ObjectArrayFactory.CreateArray(IntConstants.GetInt(129116)));
+            count = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strwhere).Tables[IntConstants.GetInt(129120)].Rows.Count;
             string[] para = StringArrayFactory.CreateArray(IntConstants.GetInt(129124));
             para[IntConstants.GetInt(129128)] = StringTable.GetString(39311);
             para[IntConstants.GetInt(129132)] = SingletonHolder0116.ToStringFromRef(ref length);
@@ -228,8 +228,8 @@ namespace DBUtility.WEBEditionName
             para[IntConstants.GetInt(129176)] = StringTable.GetString(160420);
             para[IntConstants.GetInt(129180)] = ORDER;
             para[IntConstants.GetInt(129184)] = StringTable.GetString(160475);
-            MyValue = InstanceHolder0523.JoinStrings(para);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), MyValue)), IntConstants.GetInt(129188));
+            MyValue = string.Concat(para);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), MyValue).Tables[IntConstants.GetInt(129188)];
         }
 
         }

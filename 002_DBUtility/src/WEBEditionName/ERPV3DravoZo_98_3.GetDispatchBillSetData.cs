@@ -22,7 +22,7 @@ namespace DBUtility.WEBEditionName
             // uses always see the same value.
             string selectStrNoPaging = SingletonHolder1254.Get(data);
             if (
-                InternalHolder122.IsEqual(
+                string.Equals(
                     selectStrNoPaging,
                     StringTable.GetString(83887)
                 )
@@ -43,7 +43,7 @@ namespace DBUtility.WEBEditionName
                 );
             }
             else if (
-                InternalHolder122.IsEqual(
+                string.Equals(
                     selectStrNoPaging,
                     StringTable.GetString(83831)
                 )
@@ -81,9 +81,9 @@ namespace DBUtility.WEBEditionName
             // second flag is turned into 0 or 1 and compared with a constant. The same pattern is
             // used in the next check.
             if (
-                SelfHolder037.ToBoolean(SingletonHolder1295.Get(data))
+                string.IsNullOrEmpty(SingletonHolder1295.Get(data))
                     ? IntConstants.GetInt(166852) != 0
-                    : (SelfHolder037.ToBoolean(SentinelPrimary048.Get(data)) ? 1 : 0)
+                    : (string.IsNullOrEmpty(SentinelPrimary048.Get(data)) ? 1 : 0)
                         == IntConstants.GetInt(166848)
             )
             {
@@ -93,9 +93,9 @@ namespace DBUtility.WEBEditionName
                 );
             }
             if (
-                SelfHolder037.ToBoolean(SingletonHolder57.Get(data))
+                string.IsNullOrEmpty(SingletonHolder57.Get(data))
                     ? IntConstants.GetInt(166860) != 0
-                    : (SelfHolder037.ToBoolean(FieldAccessor.Get(data)) ? 1 : 0)
+                    : (string.IsNullOrEmpty(FieldAccessor.Get(data)) ? 1 : 0)
                         == IntConstants.GetInt(166856)
             )
             {
@@ -156,7 +156,7 @@ namespace DBUtility.WEBEditionName
                 // placeholders must fit that size.
                 DeductionRate = SingletonHolder0104.Concat(
                     DeductionRate,
-                    SingletonSentinel039.BuildSql(
+                    string.Format(
                         StringTable.GetString(1176110),
                         ObjectArrayFactory.CreateArray(IntConstants.GetInt(166884))
                     )
@@ -170,13 +170,13 @@ namespace DBUtility.WEBEditionName
                 // This nested choice is reached only when the branch above does not match. Its two
                 // branches use different templates.
                 if (
-                    (SelfHolder037.ToBoolean(InstanceHolder75.Get(data)) ? 1 : 0)
+                    (string.IsNullOrEmpty(InstanceHolder75.Get(data)) ? 1 : 0)
                     == IntConstants.GetInt(166892)
                 )
                 {
                     DeductionRate = SingletonHolder0104.Concat(
                         DeductionRate,
-                        SingletonSentinel039.BuildSql(
+                        string.Format(
                             StringTable.GetString(1178082),
                             ObjectArrayFactory.CreateArray(IntConstants.GetInt(166896))
                         )
@@ -186,7 +186,7 @@ namespace DBUtility.WEBEditionName
                 {
                     DeductionRate = SingletonHolder0104.Concat(
                         DeductionRate,
-                        SingletonSentinel039.BuildSql(
+                        string.Format(
                             StringTable.GetString(1180074),
                             ObjectArrayFactory.CreateArray(IntConstants.GetInt(166900))
                         )
@@ -236,7 +236,7 @@ namespace DBUtility.WEBEditionName
                 )
             );
             if (
-                (SelfHolder037.ToBoolean(StaticHolder084.Get(data)) ? 1 : 0)
+                (string.IsNullOrEmpty(StaticHolder084.Get(data)) ? 1 : 0)
                 == IntConstants.GetInt(166920)
             )
             {
@@ -248,44 +248,44 @@ namespace DBUtility.WEBEditionName
             // The array length must cover every index set below. An index past the end throws
             // IndexOutOfRangeException before any query runs.
             SqlParameter[] cmdParms = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(166924));
-            cmdParms[IntConstants.GetInt(166928)] = SingletonSentinel126.Create(
+            cmdParms[IntConstants.GetInt(166928)] = new SqlParameter(
                 StringTable.GetString(1182202),
                 SingletonHolder1254.Get(data)
             );
-            cmdParms[IntConstants.GetInt(166932)] = SingletonSentinel126.Create(
+            cmdParms[IntConstants.GetInt(166932)] = new SqlParameter(
                 StringTable.GetString(1182237),
                 SingletonHolder1295.Get(data)
             );
-            cmdParms[IntConstants.GetInt(166936)] = SingletonSentinel126.Create(
+            cmdParms[IntConstants.GetInt(166936)] = new SqlParameter(
                 StringTable.GetString(1182268),
                 SentinelPrimary048.Get(data)
             );
             // The suffix is joined to the value before binding. The resulting pattern travels as a
             // parameter value and is never spliced into the SQL text. The next parameter works the
             // same way.
-            cmdParms[IntConstants.GetInt(166940)] = SingletonSentinel126.Create(
+            cmdParms[IntConstants.GetInt(166940)] = new SqlParameter(
                 StringTable.GetString(1182295),
                 SingletonHolder0104.Concat(
                     SingletonHolder57.Get(data),
                     StringTable.GetString(1182334)
                 )
             );
-            cmdParms[IntConstants.GetInt(166944)] = SingletonSentinel126.Create(
+            cmdParms[IntConstants.GetInt(166944)] = new SqlParameter(
                 StringTable.GetString(1182347),
                 SingletonHolder0104.Concat(
                     FieldAccessor.Get(data),
                     StringTable.GetString(1182382)
                 )
             );
-            cmdParms[IntConstants.GetInt(166948)] = SingletonSentinel126.Create(
+            cmdParms[IntConstants.GetInt(166948)] = new SqlParameter(
                 StringTable.GetString(1182395),
                 InstanceHolder75.Get(data)
             );
             // The request value is wrapped between the same string on both sides before it is
             // bound.
-            cmdParms[IntConstants.GetInt(166952)] = SingletonSentinel126.Create(
+            cmdParms[IntConstants.GetInt(166952)] = new SqlParameter(
                 StringTable.GetString(1182418),
-                StringFormatter.BuildSelectSql(
+                string.Concat(
                     StringTable.GetString(27686),
                     StaticHolder084.Get(data),
                     StringTable.GetString(27686)
@@ -305,7 +305,7 @@ namespace DBUtility.WEBEditionName
             formatArgs[IntConstants.GetInt(166972)] =
                 (Token113.Get(data) - IntConstants.GetInt(166976)) * InstanceHolder0733.Get(data);
             formatArgs[IntConstants.GetInt(166980)] = cloumname;
-            string txtSql = SingletonSentinel039.BuildSql(sqlTemplate, formatArgs);
+            string txtSql = string.Format(sqlTemplate, formatArgs);
 
             // A single call returns both result sets. The count and the page rows are then read
             // from the same DataSet by different indexes.
@@ -314,26 +314,23 @@ namespace DBUtility.WEBEditionName
                 txtSql,
                 cmdParms
             );
-            DataTable countTable = Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(ds),
+            DataTable countTable = ds.Tables[
                 IntConstants.GetInt(166984)
-            );
+            ];
             // The count is read from one row and one column of the count table. An empty table
             // throws when the row is read. A value that is not a boxed int, or is DBNull, throws
             // InvalidCastException on the cast.
             Total = (int)SingletonHolder0414.GetItem(
-                RowAccessor.GetRow(
-                    GraniteHaven.GetRows(countTable),
+                countTable.Rows[
                     IntConstants.GetInt(166988)
-                ),
+                ],
                 IntConstants.GetInt(166992)
             );
             // The returned table is the page of rows. Its column set follows the cloumname chosen
             // in the branches above.
-            return Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(ds),
+            return ds.Tables[
                 IntConstants.GetInt(166996)
-            );
+            ];
         }
 
         /// <summary>

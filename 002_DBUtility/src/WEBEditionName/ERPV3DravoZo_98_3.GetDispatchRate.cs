@@ -11,9 +11,9 @@ namespace DBUtility.WEBEditionName
             string sWhere = "";
             string sWhere1 = "";
             string sWhere2 = "";
-            int hasRange = SelfHolder037.ToBoolean(StaticHolder102.GetStartValue(db))
+            int hasRange = string.IsNullOrEmpty(StaticHolder102.GetStartValue(db))
                 ? IntConstants.GetInt(129196)
-                : ((SelfHolder037.ToBoolean(Token049.GetEndValue(db)) ? 1 : 0) == IntConstants.GetInt(129192) ? 1 : 0);
+                : ((string.IsNullOrEmpty(Token049.GetEndValue(db)) ? 1 : 0) == IntConstants.GetInt(129192) ? 1 : 0);
             if ((byte)hasRange != 0)
             {
                 string[] range = StringArrayFactory.CreateArray(IntConstants.GetInt(129200));
@@ -23,7 +23,7 @@ namespace DBUtility.WEBEditionName
                 range[IntConstants.GetInt(129216)] = StringTable.GetString(151970);
                 range[IntConstants.GetInt(129220)] = EscapeSqlValue(Token049.GetEndValue(db));
                 range[IntConstants.GetInt(129224)] = StringTable.GetString(151997);
-                sWhere = InstanceHolder0523.JoinStrings(range);
+                sWhere = string.Concat(range);
 
                 string[] range1 = StringArrayFactory.CreateArray(IntConstants.GetInt(129228));
                 range1[IntConstants.GetInt(129232)] = sWhere1;
@@ -36,7 +36,7 @@ namespace DBUtility.WEBEditionName
                 range1[IntConstants.GetInt(129260)] = StringTable.GetString(89306);
                 range1[IntConstants.GetInt(129264)] = EscapeSqlValue(Token049.GetEndValue(db));
                 range1[IntConstants.GetInt(129268)] = StringTable.GetString(160679);
-                sWhere1 = InstanceHolder0523.JoinStrings(range1);
+                sWhere1 = string.Concat(range1);
 
                 string[] range2 = StringArrayFactory.CreateArray(IntConstants.GetInt(129272));
                 range2[IntConstants.GetInt(129276)] = sWhere2;
@@ -45,17 +45,17 @@ namespace DBUtility.WEBEditionName
                 range2[IntConstants.GetInt(129288)] = StringTable.GetString(89306);
                 range2[IntConstants.GetInt(129292)] = EscapeSqlValue(Token049.GetEndValue(db));
                 range2[IntConstants.GetInt(129296)] = StringTable.GetString(148466);
-                sWhere2 = InstanceHolder0523.JoinStrings(range2);
+                sWhere2 = string.Concat(range2);
             }
-            if ((SelfHolder037.ToBoolean(FlagReader.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(129300))
+            if ((string.IsNullOrEmpty(FlagReader.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(129300))
             {
                 sWhere = SingletonHolder28.AppendCondition(sWhere, StringTable.GetString(152065), EscapeSqlValue(FlagReader.GetValue(db)), StringTable.GetString(90400));
                 sWhere1 = SingletonHolder28.AppendCondition(sWhere1, StringTable.GetString(152065), EscapeSqlValue(FlagReader.GetValue(db)), StringTable.GetString(90400));
             }
             string join_s = "";
-            join_s = RiverAtlas.Format(StringTable.GetString(2073768), sWhere2);
-            DataSet countSet = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), RiverAtlas.Format(StringTable.GetString(183249), sWhere));
-            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(countSet), IntConstants.GetInt(129304))));
+            join_s = string.Format(StringTable.GetString(2073768), sWhere2);
+            DataSet countSet = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(183249), sWhere));
+            count = countSet.Tables[IntConstants.GetInt(129304)].Rows.Count;
             string sql = StringTable.GetString(2096234);
             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(129308));
             args[IntConstants.GetInt(129312)] = length;
@@ -64,8 +64,8 @@ namespace DBUtility.WEBEditionName
             args[IntConstants.GetInt(129328)] = join_s;
             args[IntConstants.GetInt(129332)] = sWhere1;
             args[IntConstants.GetInt(129336)] = sWhere2;
-            string find_value = SingletonSentinel039.BuildSql(sql, args);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), find_value)), IntConstants.GetInt(129340));
+            string find_value = string.Format(sql, args);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), find_value).Tables[IntConstants.GetInt(129340)];
         }
     }
 }

@@ -12,16 +12,16 @@ namespace DBUtility.WEBEditionName
             string str2 = string.Empty;
             string sOutStock = string.Empty;
             string BillTypeName = Lookups.LiteralStrings.Get(70850);
-            if (Lookups.StringEquality.AreEqual(billtype, Lookups.LiteralStrings.Get(4010)))
+            if (string.Equals(billtype, Lookups.LiteralStrings.Get(4010)))
             {
                 str = Lookups.LiteralStrings.Get(83795);
                 str2 = Lookups.LiteralStrings.Get(83812);
-                if (Lookups.StringEquality.AreEqual(dispatchBillType, Lookups.LiteralStrings.Get(83831)))
+                if (string.Equals(dispatchBillType, Lookups.LiteralStrings.Get(83831)))
                 {
                     sOutStock = Lookups.LiteralStrings.Get(83854);
                     BillTypeName = Lookups.LiteralStrings.Get(913);
                 }
-                else if (Lookups.StringEquality.AreEqual(dispatchBillType, Lookups.LiteralStrings.Get(83887)))
+                else if (string.Equals(dispatchBillType, Lookups.LiteralStrings.Get(83887)))
                 {
                     sOutStock = Lookups.LiteralStrings.Get(83906);
                 }
@@ -39,23 +39,23 @@ namespace DBUtility.WEBEditionName
             // When the stored path in this slot is blank, the fallback entry is appended as it is.
             // Otherwise the path is formatted into a template together with the selected table
             // piece.
-            if (Lookups.StringChecker.IsNullOrWhiteSpace(strArray[Lookups.IntLookup.Get(127540)]))
+            if (string.IsNullOrEmpty(strArray[Lookups.IntLookup.Get(127540)]))
             {
-                str4 = Lookups.StringAppender.Append(str4, strArray[Lookups.IntLookup.Get(127544)]);
+                str4 = string.Concat(str4, strArray[Lookups.IntLookup.Get(127544)]);
             }
             else
             {
                 // The table piece str is chosen above from the bill type, so this text must be
                 // built after that branch runs.
-                str4 = Lookups.StringAppender.Append(str4, Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.Get(83979), strArray[Lookups.IntLookup.Get(127548)], str, strArray[Lookups.IntLookup.Get(127552)]));
+                str4 = string.Concat(str4, Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.Get(83979), strArray[Lookups.IntLookup.Get(127548)], str, strArray[Lookups.IntLookup.Get(127552)]));
             }
-            if (Lookups.StringChecker.IsNullOrWhiteSpace(strArray[Lookups.IntLookup.Get(127556)]))
+            if (string.IsNullOrEmpty(strArray[Lookups.IntLookup.Get(127556)]))
             {
-                str4 = Lookups.StringAppender.Append(str4, strArray[Lookups.IntLookup.Get(127560)]);
+                str4 = string.Concat(str4, strArray[Lookups.IntLookup.Get(127560)]);
             }
             else
             {
-                str4 = Lookups.StringAppender.Append(str4, Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.Get(85095), strArray[Lookups.IntLookup.Get(127564)], str, strArray[Lookups.IntLookup.Get(127568)]));
+                str4 = string.Concat(str4, Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.Get(85095), strArray[Lookups.IntLookup.Get(127564)], str, strArray[Lookups.IntLookup.Get(127568)]));
             }
             // The query is built by joining fixed template pieces with the values between them.
             // Keep the slot order as it is, because each value fills the gap left by the template
@@ -71,11 +71,11 @@ namespace DBUtility.WEBEditionName
             cus[Lookups.IntLookup.Get(127596)] = str4;
             cus[Lookups.IntLookup.Get(127600)] = Lookups.LiteralStrings.Get(86475);
             // Both branches give the same piece, so this slot does not change with the bill type.
-            cus[Lookups.IntLookup.Get(127604)] = Lookups.StringEquality.AreEqual(billtype, Lookups.LiteralStrings.Get(4078)) ? Lookups.LiteralStrings.Get(87177) : Lookups.LiteralStrings.Get(87177);
+            cus[Lookups.IntLookup.Get(127604)] = string.Equals(billtype, Lookups.LiteralStrings.Get(4078)) ? Lookups.LiteralStrings.Get(87177) : Lookups.LiteralStrings.Get(87177);
             cus[Lookups.IntLookup.Get(127608)] = Lookups.LiteralStrings.Get(87202);
             cus[Lookups.IntLookup.Get(127612)] = str;
             cus[Lookups.IntLookup.Get(127616)] = Lookups.LiteralStrings.Get(87283);
-            cus[Lookups.IntLookup.Get(127620)] = Lookups.StringEquality.AreEqual(billtype, Lookups.LiteralStrings.Get(4078)) ? Lookups.LiteralStrings.Get(87483) : Lookups.LiteralStrings.Get(9630);
+            cus[Lookups.IntLookup.Get(127620)] = string.Equals(billtype, Lookups.LiteralStrings.Get(4078)) ? Lookups.LiteralStrings.Get(87483) : Lookups.LiteralStrings.Get(9630);
             cus[Lookups.IntLookup.Get(127624)] = Lookups.LiteralStrings.Get(87508);
             cus[Lookups.IntLookup.Get(127628)] = str2;
             cus[Lookups.IntLookup.Get(127632)] = Lookups.LiteralStrings.Get(87650);
@@ -85,21 +85,21 @@ namespace DBUtility.WEBEditionName
             cus[Lookups.IntLookup.Get(127640)] = Lookups.LiteralStrings.Get(88472);
             cus[Lookups.IntLookup.Get(127644)] = sOutStock;
             cus[Lookups.IntLookup.Get(127648)] = Lookups.LiteralStrings.Get(88477);
-            Str = Lookups.StringJoiner.Join(cus);
+            Str = string.Concat(cus);
 
             // The command runs against the database named by the caller, and the table at the
             // given index of the result is returned.
-            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.ExecuteDataSet(Lookups.DbCommandFactory.Create(Lookups.ConnectionFactory.GetDbHelper(DBName), Str)), Lookups.IntLookup.Get(127652));
+            return Lookups.DbCommandFactory.Create(Lookups.ConnectionFactory.GetDbHelper(DBName), Str).Tables[Lookups.IntLookup.Get(127652)];
         }
 
         public override DataTable GetStockSelect(string STypeID, string DBName)
         {
-            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.ExecuteDataSet(Lookups.DbCommandFactory.Create(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.Get(1300119))), Lookups.IntLookup.Get(127656));
+            return Lookups.DbCommandFactory.Create(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.Get(1300119)).Tables[Lookups.IntLookup.Get(127656)];
         }
 
         public override DataTable GetStockSelectN(string DBName, string stypeId)
         {
-            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.ExecuteDataSet(Lookups.DbCommandFactory.Create(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.Get(1300244))), Lookups.IntLookup.Get(127660));
+            return Lookups.DbCommandFactory.Create(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.Get(1300244)).Tables[Lookups.IntLookup.Get(127660)];
         }
 
     }

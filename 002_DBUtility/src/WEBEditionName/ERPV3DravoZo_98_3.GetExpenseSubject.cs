@@ -13,7 +13,7 @@ namespace DBUtility.WEBEditionName
         {
             string where = "";
 
-            if ((StringChecker.Check(TypeID) ? 1 : 0) == IntLookup.GetInt(128624))
+            if ((string.IsNullOrEmpty(TypeID) ? 1 : 0) == IntLookup.GetInt(128624))
             {
                 where = FilterAppender.AppendCondition(where, LiteralStrings.GetString(139526), EscapeSqlValue(TypeID)
                     , LiteralStrings.GetString(1928));
@@ -51,21 +51,21 @@ namespace DBUtility.WEBEditionName
         {
             string where_task = "";
 
-            if ((StringChecker.Check(qt.TaskObjectTypeID) ? 1 : 0) == IntLookup.GetInt(128640))
+            if ((string.IsNullOrEmpty(qt.TaskObjectTypeID) ? 1 : 0) == IntLookup.GetInt(128640))
             {
                 where_task = FilterAppender.AppendCondition(where_task, LiteralStrings.GetString(146809),
                       EscapeSqlValue(qt.TaskObjectTypeID), LiteralStrings.GetString(47756));
             }
 
-            if ((StringChecker.Check(qt.TaskMainTypeID) ? 1 : 0) == IntLookup.GetInt(128644))
+            if ((string.IsNullOrEmpty(qt.TaskMainTypeID) ? 1 : 0) == IntLookup.GetInt(128644))
             {
                 where_task = FilterAppender.AppendCondition(where_task, LiteralStrings.GetString(146860),
                        EscapeSqlValue(qt.TaskMainTypeID), LiteralStrings.GetString(90400));
             }
 
-            count = CountOf.ToInt32(RowCollectionAccessor.GetRows(QueryTable(
+            count = QueryTable(
                         ConnectionFactory.GetDbHelper(DBName),
-                        StringAppender.Append(LiteralStrings.GetString(146950), where_task), IntLookup.GetInt(128648))));
+                        string.Concat(LiteralStrings.GetString(146950), where_task), IntLookup.GetInt(128648)).Rows.Count;
 
             DbHelperSQL DBConOA = ConnectionFactory.GetDbHelper(DBName);
 
@@ -80,7 +80,7 @@ namespace DBUtility.WEBEditionName
             sqlParts[IntLookup.GetInt(128684)] = where_task;
             sqlParts[IntLookup.GetInt(128688)] = LiteralStrings.GetString(148157);
 
-            return QueryTable(DBConOA, StringJoiner.JoinStrings(sqlParts), IntLookup.GetInt(128692));
+            return QueryTable(DBConOA, string.Concat(sqlParts), IntLookup.GetInt(128692));
         }
 
 
@@ -99,9 +99,9 @@ namespace DBUtility.WEBEditionName
         {
             string whereCmd = "";
 
-            if ((StringChecker.Check(ModuleKeyValue.Get(qu))
+            if ((string.IsNullOrEmpty(ModuleKeyValue.Get(qu))
                 ? IntLookup.GetInt(128704)
-                : ((StringChecker.Check(ModuleCodeValue.Get(qu)) ? 1 : 0) == IntLookup.GetInt(128700) ? 1 : 0)) != 0)
+                : ((string.IsNullOrEmpty(ModuleCodeValue.Get(qu)) ? 1 : 0) == IntLookup.GetInt(128700) ? 1 : 0)) != 0)
             {
                 string[] moduleParts = StringArrayFactory.CreateArray(IntLookup.GetInt(128708));
                 moduleParts[IntLookup.GetInt(128712)] = whereCmd;
@@ -110,17 +110,17 @@ namespace DBUtility.WEBEditionName
                 moduleParts[IntLookup.GetInt(128724)] = LiteralStrings.GetString(89306);
                 moduleParts[IntLookup.GetInt(128728)] = EscapeSqlValue(ModuleCodeValue.Get(qu));
                 moduleParts[IntLookup.GetInt(128732)] = LiteralStrings.GetString(148466);
-                whereCmd = StringJoiner.JoinStrings(moduleParts);
+                whereCmd = string.Concat(moduleParts);
             }
 
-            if ((StringChecker.Check(TypeListValue.Get(qu)) ? 1 : 0) == IntLookup.GetInt(128736))
+            if ((string.IsNullOrEmpty(TypeListValue.Get(qu)) ? 1 : 0) == IntLookup.GetInt(128736))
             {
                 string typeList = TypeListValue.Get(qu);
                 char[] separators = CharArrayFactory.CreateArray(IntLookup.GetInt(128740));
                 separators[IntLookup.GetInt(128744)] = (char)IntLookup.GetInt(128748);
                 string[] types = StringSplitter.Split(typeList, separators);
 
-                for (int i = IntLookup.GetInt(128752); i < StringArrayLength.GetLength(types); i += IntLookup.GetInt(128764))
+                for (int i = IntLookup.GetInt(128752); i < types.Length; i += IntLookup.GetInt(128764))
                 {
                     if (i == IntLookup.GetInt(128756))
                     {
@@ -133,14 +133,14 @@ namespace DBUtility.WEBEditionName
                             EscapeSqlValue(types[i]), LiteralStrings.GetString(47756));
                     }
 
-                    if (i == StringArrayLength.GetLength(types) - IntLookup.GetInt(128760))
+                    if (i == types.Length - IntLookup.GetInt(128760))
                     {
-                        whereCmd = StringAppender.Append(whereCmd, LiteralStrings.GetString(27700));
+                        whereCmd = string.Concat(whereCmd, LiteralStrings.GetString(27700));
                     }
                 }
             }
 
-            if ((StringChecker.Check(SearchTextValue.Get(qu)) ? 1 : 0) == IntLookup.GetInt(128768))
+            if ((string.IsNullOrEmpty(SearchTextValue.Get(qu)) ? 1 : 0) == IntLookup.GetInt(128768))
             {
                 whereCmd = FilterAppender.AppendCondition(whereCmd, LiteralStrings.GetString(148579),
                     EscapeSqlValue(SearchTextValue.Get(qu)), LiteralStrings.GetString(148622));
@@ -148,18 +148,18 @@ namespace DBUtility.WEBEditionName
 
             if (FlagCheck.IsSet(SizeFlagValue.Get(qu)))
             {
-                whereCmd = StringAppender.Append(whereCmd, LiteralStrings.GetString(148629));
+                whereCmd = string.Concat(whereCmd, LiteralStrings.GetString(148629));
             }
             else
             {
-                whereCmd = StringAppender.Append(whereCmd, LiteralStrings.GetString(148700));
+                whereCmd = string.Concat(whereCmd, LiteralStrings.GetString(148700));
             }
 
 
-            count = CountOf.ToInt32(RowCollectionAccessor.GetRows(QueryTable(
+            count = QueryTable(
                         ConnectionFactory.GetDbHelper(DBName),
-                        StringAppender.Append(LiteralStrings.GetString(148737), whereCmd),
-                        IntLookup.GetInt(128772))));
+                        string.Concat(LiteralStrings.GetString(148737), whereCmd),
+                        IntLookup.GetInt(128772)).Rows.Count;
 
             string[] pageParts = StringArrayFactory.CreateArray(IntLookup.GetInt(128776));
             pageParts[IntLookup.GetInt(128780)] = LiteralStrings.GetString(39311);
@@ -172,7 +172,7 @@ namespace DBUtility.WEBEditionName
             pageParts[IntLookup.GetInt(128808)] = whereCmd;
             pageParts[IntLookup.GetInt(128812)] = LiteralStrings.GetString(149893);
 
-            string sql = QueryFormatter.BuildSql(StringJoiner.JoinStrings(pageParts),
+            string sql = QueryFormatter.BuildSql(string.Concat(pageParts),
                 ObjectArrayFactory.CreateArray(IntLookup.GetInt(128816)));
 
             return QueryTable(ConnectionFactory.GetDbHelper(DBName), sql, IntLookup.GetInt(128820));
@@ -193,7 +193,7 @@ namespace DBUtility.WEBEditionName
             prams[IntLookup.GetInt(128840)] = safeCode;
             prams[IntLookup.GetInt(128844)] = LiteralStrings.GetString(150177);
 
-            return QueryTable(DBConOA, StringJoiner.JoinStrings(prams), IntLookup.GetInt(128848));
+            return QueryTable(DBConOA, string.Concat(prams), IntLookup.GetInt(128848));
         }
 
 
@@ -234,15 +234,14 @@ namespace DBUtility.WEBEditionName
 
             prams[IntLookup.GetInt(128896)] = LiteralStrings.GetString(1928);
 
-            return CountOf.ToInt32(RowCollectionAccessor.GetRows(QueryTable(DBConOA,
-                StringJoiner.JoinStrings(prams), IntLookup.GetInt(128900))));
+            return QueryTable(DBConOA,
+                string.Concat(prams), IntLookup.GetInt(128900)).Rows.Count;
         }
 
 
         private static DataTable QueryTable(DbHelperSQL db, string sql, int index)
         {
-            return DataTableBuilder.ToDataTable(
-                SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(db, sql)), index);
+            return DbCommandFactory.ExecuteDataSet(db, sql).Tables[index];
         }
 
 

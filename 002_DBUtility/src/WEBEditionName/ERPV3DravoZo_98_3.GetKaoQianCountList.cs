@@ -15,20 +15,20 @@ namespace DBUtility.WEBEditionName
             string rowRemark = "";
             string monthFilter = "";
             string employeeFilter = "";
-            if ((SelfHolder037.ToBoolean(employeeid) ? 1 : 0) == IntConstants.GetInt(151160))
+            if ((string.IsNullOrEmpty(employeeid) ? 1 : 0) == IntConstants.GetInt(151160))
             {
-                employeeFilter = StringFormatter.BuildSelectSql(StringTable.GetString(601322), EscapeKaoQianSql(employeeid), StringTable.GetString(7386));
+                employeeFilter = string.Concat(StringTable.GetString(601322), EscapeKaoQianSql(employeeid), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(month) ? 1 : 0) == IntConstants.GetInt(151164))
+            if ((string.IsNullOrEmpty(month) ? 1 : 0) == IntConstants.GetInt(151164))
             {
                 monthFilter = SingletonHolder28.AppendCondition(monthFilter, StringTable.GetString(601355), EscapeKaoQianSql(month), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(teamid) ? 1 : 0) == IntConstants.GetInt(151168))
+            if ((string.IsNullOrEmpty(teamid) ? 1 : 0) == IntConstants.GetInt(151168))
             {
                 employeeFilter = SingletonHolder28.AppendCondition(employeeFilter, StringTable.GetString(601448), EscapeKaoQianSql(teamid), StringTable.GetString(90400));
             }
 
-            string[] monthParts = SplitKaoQianText(InstanceHolder0132.ToStringValue(month), 151172);
+            string[] monthParts = SplitKaoQianText(month.ToString(), 151172);
             int year = SingletonHolder1065.ParseInt(monthParts[IntConstants.GetInt(151184)]);
             int monthNumber = SingletonHolder1065.ParseInt(monthParts[IntConstants.GetInt(151188)]);
             int daysInMonth = SingletonHolder1032.GetDays(SingletonHolder512.GetCalendar(SingletonHolder0245.GetFormat(SingletonHolder0033.GetCurrent())), year, monthNumber);
@@ -51,50 +51,50 @@ namespace DBUtility.WEBEditionName
                 updateColumns = StringTable.GetString(602406);
             }
 
-            StringBuilder querySql = MapleForge.CreateBuilder();
+            StringBuilder querySql = new StringBuilder();
             foreach (int textId in new int[] { 602571, 602937, 603297, 603523 })
             {
-                Marker068.Append(querySql, StringTable.GetString(textId));
+                querySql.Append(StringTable.GetString(textId));
             }
-            Marker068.Append(querySql, SingletonHolder0104.Concat(StringTable.GetString(603791), dayColumns));
+            querySql.Append(SingletonHolder0104.Concat(StringTable.GetString(603791), dayColumns));
             foreach (int textId in new int[] { 603888, 2196718, 604206, 604321, 604436, 604553, 604664, 604777, 604915, 605083, 605255, 605429, 605599 })
             {
-                Marker068.Append(querySql, StringTable.GetString(textId));
+                querySql.Append(StringTable.GetString(textId));
             }
-            Marker068.Append(querySql, SingletonHolder0104.Concat(StringTable.GetString(605771), dayColumnsTail));
+            querySql.Append(SingletonHolder0104.Concat(StringTable.GetString(605771), dayColumnsTail));
             InstanceHolder0922.AppendAll(querySql, StringTable.GetString(605812), monthFilter, employeeFilter);
-            DataTable sourceTable = QueryKaoQianTable(DBName, InstanceHolder0132.ToStringValue(querySql), 151204);
+            DataTable sourceTable = QueryKaoQianTable(DBName, querySql.ToString(), 151204);
             DataTable attendanceTable = SingletonSentinel030.Transform(this, sourceTable, StringTable.GetString(611942), StringTable.GetString(611963), StringTable.GetString(611972));
 
             string columnCheckSql = StringTable.GetString(611983);
             string columnCheck = DuskyOutpost.QueryValue(InstanceHolder1363.GetDbHelper(DBName), columnCheckSql, IntConstants.GetInt(151208));
             StringBuilder commandSql;
-            if (InternalHolder122.IsEqual(columnCheck, StringTable.GetString(913)))
+            if (string.Equals(columnCheck, StringTable.GetString(913)))
             {
-                commandSql = MapleForge.CreateBuilder();
-                Marker068.Append(commandSql, StringTable.GetString(612123));
-                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(commandSql));
+                commandSql = new StringBuilder();
+                commandSql.Append(StringTable.GetString(612123));
+                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DBName), commandSql.ToString());
             }
 
-            commandSql = MapleForge.CreateBuilder();
+            commandSql = new StringBuilder();
             foreach (int textId in new int[] { 612198, 612279, 612354, 612415 })
             {
-                Marker068.Append(commandSql, StringTable.GetString(textId));
+                commandSql.Append(StringTable.GetString(textId));
             }
             for (int day = IntConstants.GetInt(151224); (day > daysInMonth ? 1 : 0) == IntConstants.GetInt(151232); day += IntConstants.GetInt(151228))
             {
-                Marker068.Append(commandSql, StringFormatter.BuildSelectSql(StringTable.GetString(612472), SingletonHolder0116.ToStringFromRef(ref day), StringTable.GetString(612479)));
+                commandSql.Append(string.Concat(StringTable.GetString(612472), SingletonHolder0116.ToStringFromRef(ref day), StringTable.GetString(612479)));
             }
             foreach (int textId in new int[] { 612516, 612575, 612632, 612685, 612744, 612801 })
             {
-                Marker068.Append(commandSql, StringTable.GetString(textId));
+                commandSql.Append(StringTable.GetString(textId));
             }
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(commandSql));
+            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), commandSql.ToString());
 
             int rowIndex = IntConstants.GetInt(151252);
-            while (rowIndex < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(attendanceTable)))
+            while (rowIndex < attendanceTable.Rows.Count)
             {
-                DataRow row = RowAccessor.GetRow(GraniteHaven.GetRows(attendanceTable), rowIndex);
+                DataRow row = attendanceTable.Rows[rowIndex];
                 double firstTotal = IntConstants.GetDouble(151256);
                 double secondTotal = IntConstants.GetDouble(151264);
                 int firstCount = IntConstants.GetInt(151272);
@@ -113,16 +113,16 @@ namespace DBUtility.WEBEditionName
                     {
                         dayKey = SingletonHolder0116.ToStringFromRef(ref dayNumber);
                     }
-                    if (!InstanceHolder147.Matches(WillowHaven.Lookup(this, StringFormatter.BuildSelectSql(month, StringTable.GetString(6467), dayKey), DBName), dayKey))
+                    if (!InstanceHolder147.Matches(WillowHaven.Lookup(this, string.Concat(month, StringTable.GetString(6467), dayKey), DBName), dayKey))
                     {
-                        DateTime now = SingletonHolder0636.GetNow();
+                        DateTime now = DateTime.Now;
                         string today = SingletonSentinel141.Format(ref now, StringTable.GetString(613084));
                         string todayDay = SplitKaoQianText(today, 151300)[IntConstants.GetInt(151312)];
                         if (SingletonHolder1065.ParseInt(todayDay) > SingletonHolder1065.ParseInt(SingletonHolder0116.ToStringFromRef(ref dayNumber)))
                         {
                             InstanceHolder125.SetColumnValue(row, dayKey, "");
                         }
-                        else if (InternalHolder122.IsEqual(ReadKaoQianCell(row, dayKey), StringTable.GetString(70850)))
+                        else if (string.Equals(ReadKaoQianCell(row, dayKey), StringTable.GetString(70850)))
                         {
                             InstanceHolder125.SetColumnValue(row, dayKey, StringTable.GetString(613103));
                             thirdTotal += IntConstants.GetDouble(151316);
@@ -140,76 +140,76 @@ namespace DBUtility.WEBEditionName
                             string markC = StringTable.GetString(71442);
                             string markD = StringTable.GetString(498496);
                             string otherMark = StringTable.GetString(613103);
-                            if (InternalHolder122.IsEqual(firstMark, markA))
+                            if (string.Equals(firstMark, markA))
                             {
-                                if (InternalHolder122.IsEqual(secondMark, markA))
+                                if (string.Equals(secondMark, markA))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, StringTable.GetString(613106));
                                     firstTotal += IntConstants.GetDouble(151384);
                                 }
-                                else if (InternalHolder122.IsEqual(secondMark, markB))
+                                else if (string.Equals(secondMark, markB))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, StringTable.GetString(613109));
                                     secondTotal += IntConstants.GetDouble(151392);
                                 }
-                                else if (InternalHolder122.IsEqual(secondMark, markC))
+                                else if (string.Equals(secondMark, markC))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, otherMark);
                                     thirdTotal += IntConstants.GetDouble(151400);
                                 }
-                                else if (InternalHolder122.IsEqual(secondMark, markD))
+                                else if (string.Equals(secondMark, markD))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, otherMark);
                                     thirdTotal += IntConstants.GetDouble(151408);
                                 }
                             }
-                            else if (InternalHolder122.IsEqual(firstMark, markB))
+                            else if (string.Equals(firstMark, markB))
                             {
-                                if (InternalHolder122.IsEqual(secondMark, markA))
+                                if (string.Equals(secondMark, markA))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, StringTable.GetString(613114));
                                     firstCount += IntConstants.GetInt(151416);
                                 }
-                                else if (InternalHolder122.IsEqual(secondMark, markB))
+                                else if (string.Equals(secondMark, markB))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, StringTable.GetString(613114));
                                     firstCount += IntConstants.GetInt(151420);
                                 }
-                                else if (InternalHolder122.IsEqual(secondMark, markC))
+                                else if (string.Equals(secondMark, markC))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, otherMark);
                                     thirdTotal += IntConstants.GetDouble(151424);
                                 }
-                                else if (InternalHolder122.IsEqual(secondMark, markD))
+                                else if (string.Equals(secondMark, markD))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, otherMark);
                                     thirdTotal += IntConstants.GetDouble(151432);
                                 }
                             }
-                            else if (InternalHolder122.IsEqual(firstMark, markC))
+                            else if (string.Equals(firstMark, markC))
                             {
-                                if (InternalHolder122.IsEqual(secondMark, markA))
+                                if (string.Equals(secondMark, markA))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, otherMark);
                                     thirdTotal += IntConstants.GetDouble(151440);
                                 }
-                                else if (InternalHolder122.IsEqual(secondMark, markB))
+                                else if (string.Equals(secondMark, markB))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, otherMark);
                                     thirdTotal += IntConstants.GetDouble(151448);
                                 }
-                                else if (InternalHolder122.IsEqual(secondMark, markC))
+                                else if (string.Equals(secondMark, markC))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, otherMark);
                                     thirdTotal += IntConstants.GetDouble(151456);
                                 }
-                                else if (InternalHolder122.IsEqual(secondMark, markD))
+                                else if (string.Equals(secondMark, markD))
                                 {
                                     InstanceHolder125.SetColumnValue(row, dayKey, otherMark);
                                     secondTotal += IntConstants.GetDouble(151464);
                                 }
                             }
-                            else if (InternalHolder122.IsEqual(firstMark, markD))
+                            else if (string.Equals(firstMark, markD))
                             {
                                 InstanceHolder125.SetColumnValue(row, dayKey, otherMark);
                                 secondTotal += IntConstants.GetDouble(151472);
@@ -219,7 +219,7 @@ namespace DBUtility.WEBEditionName
                     dayNumber += IntConstants.GetInt(151480);
                 }
 
-                if (!InternalHolder122.IsEqual(ReadKaoQianCell(row, StringTable.GetString(611942)), ""))
+                if (!string.Equals(ReadKaoQianCell(row, StringTable.GetString(611942)), ""))
                 {
                     if (daysInMonth == IntConstants.GetInt(151488))
                     {
@@ -232,7 +232,7 @@ namespace DBUtility.WEBEditionName
                     }
                     else if (daysInMonth == IntConstants.GetInt(151516))
                     {
-                        rowRemark = StringFormatter.BuildSelectSql(StringTable.GetString(11648), ReadKaoQianSqlValue(row, StringTable.GetString(613119)), StringTable.GetString(1928));
+                        rowRemark = string.Concat(StringTable.GetString(11648), ReadKaoQianSqlValue(row, StringTable.GetString(613119)), StringTable.GetString(1928));
                     }
                     else if (daysInMonth == IntConstants.GetInt(151520))
                     {
@@ -246,18 +246,18 @@ namespace DBUtility.WEBEditionName
                             StringTable.GetString(1928));
                     }
 
-                    commandSql = MapleForge.CreateBuilder();
-                    if (SelfHolder037.ToBoolean(updateColumns))
+                    commandSql = new StringBuilder();
+                    if (string.IsNullOrEmpty(updateColumns))
                     {
-                        Marker068.Append(commandSql, StringTable.GetString(613139));
+                        commandSql.Append(StringTable.GetString(613139));
                     }
                     else
                     {
-                        Marker068.Append(commandSql, StringFormatter.BuildSelectSql(StringTable.GetString(613599), updateColumns, StringTable.GetString(613923)));
+                        commandSql.Append(string.Concat(StringTable.GetString(613599), updateColumns, StringTable.GetString(613923)));
                     }
                     AppendKaoQianCellPair(commandSql, row, 151556, 611942, 614063);
                     AppendKaoQianCellPair(commandSql, row, 151580, 613134, 614088);
-                    Marker068.Append(commandSql, StringFormatter.BuildSelectSql(StringTable.GetString(11648), ReadKaoQianSqlValue(row, StringTable.GetString(614093)), StringTable.GetString(7391)));
+                    commandSql.Append(string.Concat(StringTable.GetString(11648), ReadKaoQianSqlValue(row, StringTable.GetString(614093)), StringTable.GetString(7391)));
                     AppendKaoQianCellPair(commandSql, row, 151604, 614098, 614103);
                     AppendKaoQianCellPair(commandSql, row, 151628, 614108, 614113);
                     AppendKaoQianCellPair(commandSql, row, 151652, 614118, 614123);
@@ -266,13 +266,13 @@ namespace DBUtility.WEBEditionName
                     AppendKaoQianCellPair(commandSql, row, 151724, 614138, 614143);
                     AppendKaoQianCellPair(commandSql, row, 151748, 4397, 4185);
                     AppendKaoQianCellPair(commandSql, row, 151772, 614148, 614153);
-                    Marker068.Append(commandSql, StringFormatter.BuildSelectSql(StringTable.GetString(614158), ReadKaoQianSqlValue(row, StringTable.GetString(614165)), StringTable.GetString(10934)));
+                    commandSql.Append(string.Concat(StringTable.GetString(614158), ReadKaoQianSqlValue(row, StringTable.GetString(614165)), StringTable.GetString(10934)));
                     AppendKaoQianCellPair(commandSql, row, 151796, 4207, 5160);
                     AppendKaoQianCellPair(commandSql, row, 151820, 614170, 614175);
                     AppendKaoQianCellPair(commandSql, row, 151844, 614180, 614185);
-                    if (SelfHolder037.ToBoolean(rowRemark))
+                    if (string.IsNullOrEmpty(rowRemark))
                     {
-                        Marker068.Append(commandSql, JoinKaoQianParts(151868,
+                        commandSql.Append(JoinKaoQianParts(151868,
                             StringTable.GetString(11648),
                             ReadKaoQianSqlValue(row, StringTable.GetString(614190)),
                             StringTable.GetString(190214),
@@ -293,7 +293,7 @@ namespace DBUtility.WEBEditionName
                     }
                     else
                     {
-                        Marker068.Append(commandSql, JoinKaoQianParts(151940,
+                        commandSql.Append(JoinKaoQianParts(151940,
                             StringTable.GetString(11648),
                             ReadKaoQianSqlValue(row, StringTable.GetString(614190)),
                             StringTable.GetString(190214),
@@ -314,7 +314,7 @@ namespace DBUtility.WEBEditionName
                             SingletonHolder0232.FormatDouble(ref firstTotal),
                             StringTable.GetString(90400)));
                     }
-                    SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(commandSql));
+                    SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), commandSql.ToString());
                 }
                 rowIndex += IntConstants.GetInt(152032);
             }
@@ -322,7 +322,7 @@ namespace DBUtility.WEBEditionName
             int pagingValue = InstanceHolder0232.GetValue(this, DBName);
             string pageSql = StringTable.GetString(614200);
             DataTable resultTable = QueryKaoQianTable(DBName, pageSql, 152036);
-            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(resultTable));
+            count = resultTable.Rows.Count;
             pageSql = JoinKaoQianParts(152040,
                 StringTable.GetString(614305),
                 SingletonHolder0116.ToStringFromRef(ref pagesize),
@@ -332,9 +332,9 @@ namespace DBUtility.WEBEditionName
                 SingletonHolder0116.ToStringFromRef(ref page),
                 StringTable.GetString(614654));
             resultTable = QueryKaoQianTable(DBName, pageSql, 152072);
-            commandSql = MapleForge.CreateBuilder();
-            Marker068.Append(commandSql, StringTable.GetString(612123));
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(commandSql));
+            commandSql = new StringBuilder();
+            commandSql.Append(StringTable.GetString(612123));
+            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), commandSql.ToString());
             return resultTable;
         }
 
@@ -345,7 +345,7 @@ namespace DBUtility.WEBEditionName
 
         private static string ReadKaoQianCell(DataRow row, string column)
         {
-            return EagerKeel.Clean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, column)));
+            return row[column].ToString().Trim();
         }
 
         private static string ReadKaoQianSqlValue(DataRow row, string column)
@@ -357,7 +357,7 @@ namespace DBUtility.WEBEditionName
         {
             char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(constantId));
             separators[IntConstants.GetInt(constantId + 4)] = (char)IntConstants.GetInt(constantId + 8);
-            return SingletonHolder0142.Split(text, separators);
+            return text.Split(separators);
         }
 
         private static string JoinKaoQianParts(int constantId, params string[] values)
@@ -367,12 +367,12 @@ namespace DBUtility.WEBEditionName
             {
                 parts[IntConstants.GetInt(constantId + 4 * (i + 1))] = values[i];
             }
-            return InstanceHolder0523.JoinStrings(parts);
+            return string.Concat(parts);
         }
 
         private static void AppendKaoQianCellPair(StringBuilder sql, DataRow row, int constantId, int firstColumnId, int secondColumnId)
         {
-            Marker068.Append(sql, JoinKaoQianParts(constantId,
+            sql.Append(JoinKaoQianParts(constantId,
                 StringTable.GetString(11648),
                 ReadKaoQianSqlValue(row, StringTable.GetString(firstColumnId)),
                 StringTable.GetString(190214),
@@ -382,7 +382,7 @@ namespace DBUtility.WEBEditionName
 
         private static DataTable QueryKaoQianTable(string DBName, string sql, int constantId)
         {
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(constantId));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(constantId)];
         }
     }
 }

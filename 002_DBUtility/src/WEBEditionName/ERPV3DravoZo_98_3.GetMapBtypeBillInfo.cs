@@ -26,9 +26,9 @@ namespace DBUtility.WEBEditionName
 			string sql = "";
 			string sql2 = "";
 			int businessbilltypes = IntConstants.GetInt(164924);
-			DataTable table = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122))), IntConstants.GetInt(164928));
+			DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(164928)];
 
-			if (SelfHolder037.ToBoolean(StaticHolder011.GetBeginDate(clbs)) ? IntConstants.GetInt(164936) != 0 : (SelfHolder037.ToBoolean(SingletonHolder95.GetEndDate(clbs)) ? 1 : 0) == IntConstants.GetInt(164932))
+			if (string.IsNullOrEmpty(StaticHolder011.GetBeginDate(clbs)) ? IntConstants.GetInt(164936) != 0 : (string.IsNullOrEmpty(SingletonHolder95.GetEndDate(clbs)) ? 1 : 0) == IntConstants.GetInt(164932))
 			{
 				string[] parts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(164940));
 				parts[IntConstants.GetInt(164944)] = condition;
@@ -37,34 +37,34 @@ namespace DBUtility.WEBEditionName
 				parts[IntConstants.GetInt(164956)] = StringTable.GetString(47559);
 				parts[IntConstants.GetInt(164960)] = SingletonHolder95.GetEndDate(clbs);
 				parts[IntConstants.GetInt(164964)] = StringTable.GetString(1928);
-				condition = InstanceHolder0523.JoinStrings(parts);
+				condition = string.Concat(parts);
 			}
-			if ((SelfHolder037.ToBoolean(GildedPylon.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(164968))
+			if ((string.IsNullOrEmpty(GildedPylon.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(164968))
 			{
 				char[] separator = CharArrayFactory.CreateCharArray(IntConstants.GetInt(164972));
 				separator[IntConstants.GetInt(164976)] = (char)IntConstants.GetInt(164980);
-				SingletonHolder1447.SetValue(clbs, StringFormatter.BuildSelectSql(StringTable.GetString(1928), SingletonHolder1367.Join(StringTable.GetString(190214), SingletonHolder0142.Split(GildedPylon.GetValue(clbs), separator).ToArray()), StringTable.GetString(1928)));
+				SingletonHolder1447.SetValue(clbs, string.Concat(StringTable.GetString(1928), SingletonHolder1367.Join(StringTable.GetString(190214), GildedPylon.GetValue(clbs).Split(separator).ToArray()), StringTable.GetString(1928)));
 				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(949684), GildedPylon.GetValue(clbs), StringTable.GetString(27700));
 			}
-			if ((SelfHolder037.ToBoolean(CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(164984))
+			if ((string.IsNullOrEmpty(CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(164984))
 			{
 				char[] separator = CharArrayFactory.CreateCharArray(IntConstants.GetInt(164988));
 				separator[IntConstants.GetInt(164992)] = (char)IntConstants.GetInt(164996);
-				DuskySpire.SetValue(clbs, StringFormatter.BuildSelectSql(StringTable.GetString(1928), SingletonHolder1367.Join(StringTable.GetString(190214), SingletonHolder0142.Split(CarLoadStringReader.GetValue(clbs), separator).ToArray()), StringTable.GetString(1928)));
+				DuskySpire.SetValue(clbs, string.Concat(StringTable.GetString(1928), SingletonHolder1367.Join(StringTable.GetString(190214), CarLoadStringReader.GetValue(clbs).Split(separator).ToArray()), StringTable.GetString(1928)));
 				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(2281502), CarLoadStringReader.GetValue(clbs), StringTable.GetString(27700));
 			}
-			if ((SelfHolder037.ToBoolean(SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(165000))
+			if ((string.IsNullOrEmpty(SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(165000))
 			{
 				char[] separator = CharArrayFactory.CreateCharArray(IntConstants.GetInt(165004));
 				separator[IntConstants.GetInt(165008)] = (char)IntConstants.GetInt(165012);
-				SingletonHolder1322.SetValue(clbs, StringFormatter.BuildSelectSql(StringTable.GetString(1928), SingletonHolder1367.Join(StringTable.GetString(190214), SingletonHolder0142.Split(SingletonHolder0016.GetValue(clbs), separator).ToArray()), StringTable.GetString(1928)));
+				SingletonHolder1322.SetValue(clbs, string.Concat(StringTable.GetString(1928), SingletonHolder1367.Join(StringTable.GetString(190214), SingletonHolder0016.GetValue(clbs).Split(separator).ToArray()), StringTable.GetString(1928)));
 				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(949883), SingletonHolder0016.GetValue(clbs), StringTable.GetString(27700));
 			}
-			if ((SelfHolder037.ToBoolean(BtypeID) ? 1 : 0) == IntConstants.GetInt(165016))
+			if ((string.IsNullOrEmpty(BtypeID) ? 1 : 0) == IntConstants.GetInt(165016))
 			{
 				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(949924), BtypeID, StringTable.GetString(1928));
 			}
-			if (InternalHolder122.IsEqual(DispatchBillType, StringTable.GetString(83887)))
+			if (string.Equals(DispatchBillType, StringTable.GetString(83887)))
 			{
 				btypetable = StringTable.GetString(4010);
 				goodcolumnname = StringTable.GetString(83795);
@@ -72,7 +72,7 @@ namespace DBUtility.WEBEditionName
 				businessbilltypes = IntConstants.GetInt(165020);
 				condition = SingletonHolder0104.Append(condition, StringTable.GetString(949967));
 			}
-			else if (InternalHolder122.IsEqual(DispatchBillType, StringTable.GetString(83831)))
+			else if (string.Equals(DispatchBillType, StringTable.GetString(83831)))
 			{
 				btypetable = StringTable.GetString(4010);
 				goodcolumnname = StringTable.GetString(83795);
@@ -87,39 +87,39 @@ namespace DBUtility.WEBEditionName
 				btypejoin = StringTable.GetString(83958);
 				condition = SingletonHolder0104.Append(condition, StringTable.GetString(950129));
 				businessbilltypes = IntConstants.GetInt(165028);
-				if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table)) > IntConstants.GetInt(165032))
+				if (table.Rows.Count > IntConstants.GetInt(165032))
 				{
 					condition = SingletonHolder0104.Append(condition, StringTable.GetString(950180));
 				}
 			}
-			if ((SelfHolder037.ToBoolean(SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(165036))
+			if ((string.IsNullOrEmpty(SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(165036))
 			{
-				if (InternalHolder122.IsEqual(SingletonSentinel018.GetValue(clbs), StringTable.GetString(70850)))
+				if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(70850)))
 				{
 					condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(950215), btypetable, StringTable.GetString(950425));
 				}
-				else if (InternalHolder122.IsEqual(SingletonSentinel018.GetValue(clbs), StringTable.GetString(913)))
+				else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(913)))
 				{
 					condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(950215), btypetable, StringTable.GetString(950474));
 				}
-				else if (InternalHolder122.IsEqual(SingletonSentinel018.GetValue(clbs), StringTable.GetString(71442)))
+				else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(71442)))
 				{
 					condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(950523), btypetable, StringTable.GetString(90400));
 				}
 			}
 			string[] datetimecolumnname = InstanceHolder014.GetDateTimeColumnNames(this, DBName);
-			if (SelfHolder037.ToBoolean(datetimecolumnname[IntConstants.GetInt(165040)]))
+			if (string.IsNullOrEmpty(datetimecolumnname[IntConstants.GetInt(165040)]))
 			{
 				datetimecolumnname[IntConstants.GetInt(165044)] = StringTable.GetString(27961);
 				datetimecolumnname[IntConstants.GetInt(165048)] = StringTable.GetString(950749);
 			}
-			if (SelfHolder037.ToBoolean(datetimecolumnname[IntConstants.GetInt(165052)]))
+			if (string.IsNullOrEmpty(datetimecolumnname[IntConstants.GetInt(165052)]))
 			{
 				datetimecolumnname[IntConstants.GetInt(165056)] = StringTable.GetString(27961);
 				datetimecolumnname[IntConstants.GetInt(165060)] = StringTable.GetString(950749);
 			}
 
-			sql2 = DefaultHolder44.FormatSql(StringTable.GetString(950760), condition, btypejoin);
+			sql2 = string.Format(StringTable.GetString(950760), condition, btypejoin);
 
 			count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), sql2);
 			string item = StringTable.GetString(2281575);
@@ -133,8 +133,8 @@ namespace DBUtility.WEBEditionName
 			parameters[IntConstants.GetInt(165108)] = btypejoin;
 			parameters[IntConstants.GetInt(165112)] = btypetable;
 			parameters[IntConstants.GetInt(165116)] = businessbilltypes;
-			sql = SingletonSentinel039.BuildSql(item, parameters);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(165120));
+			sql = string.Format(item, parameters);
+			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(165120)];
 		}
 	}
 }

@@ -7,10 +7,10 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetPromoPtype(string billnumberid, string DBName)
         {   
-            DataTable at = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(103444), EscapeSqlValue(billnumberid), LiteralStrings.GetString(104244)))), IntLookup.GetInt(127896));
+            DataTable at = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(103444), EscapeSqlValue(billnumberid), LiteralStrings.GetString(104244))).Tables[IntLookup.GetInt(127896)];
             foreach (DataRow r in at.Rows)
             {
-                DataTable dt = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(104279), EscapeSqlValue(r[LiteralStrings.GetString(104431)].ToString()), LiteralStrings.GetString(1928)))), IntLookup.GetInt(127900));
+                DataTable dt = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(104279), EscapeSqlValue(r[LiteralStrings.GetString(104431)].ToString()), LiteralStrings.GetString(1928))).Tables[IntLookup.GetInt(127900)];
                 string iids = "";
                 if (dt.Rows.Count > 0)
                 {

@@ -21,12 +21,12 @@ namespace DBUtility.WEBEditionName
             var sqlDbWeb = InstanceHolder1363.GetDbHelper(dbName);
             string whereStatement = string.Empty;
             string condition = string.Empty;
-            if (InstanceHolder1023.IsNullOrEmpty(EagerKeel.TrimValue(ptypeName)))
+            if (string.IsNullOrEmpty(ptypeName.Trim()))
             {
-                int type = InternalHolder122.IsEqual(parID, StringTable.GetString(38968)) ? IntConstants.GetInt(165440) : IntConstants.GetInt(165436);
+                int type = string.Equals(parID, StringTable.GetString(38968)) ? IntConstants.GetInt(165440) : IntConstants.GetInt(165436);
                 if (lastLevel)
                 {
-                    if (!InternalHolder122.IsEqual(parID, StringTable.GetString(38968)))
+                    if (!string.Equals(parID, StringTable.GetString(38968)))
                     {
                         string[] whereParts = StringArrayFactory.CreateArray(IntConstants.GetInt(165444));
                         whereParts[IntConstants.GetInt(165448)] = StringTable.GetString(1022243);
@@ -34,7 +34,7 @@ namespace DBUtility.WEBEditionName
                         whereParts[IntConstants.GetInt(165456)] = StringTable.GetString(1022330);
                         whereParts[IntConstants.GetInt(165460)] = EscapeSqlLiteral(parID);
                         whereParts[IntConstants.GetInt(165464)] = StringTable.GetString(1928);
-                        whereStatement = InstanceHolder0523.JoinStrings(whereParts);
+                        whereStatement = string.Concat(whereParts);
                     }
                     else
                         whereStatement = StringTable.GetString(1022341);
@@ -48,7 +48,7 @@ namespace DBUtility.WEBEditionName
                     whereParts[IntConstants.GetInt(165480)] = StringTable.GetString(1022395);
                     whereParts[IntConstants.GetInt(165484)] = EscapeSqlLiteral(parID);
                     whereParts[IntConstants.GetInt(165488)] = StringTable.GetString(1022424);
-                    whereStatement = InstanceHolder0523.JoinStrings(whereParts);
+                    whereStatement = string.Concat(whereParts);
 
                     string[] conditionParts = StringArrayFactory.CreateArray(IntConstants.GetInt(165492));
                     conditionParts[IntConstants.GetInt(165496)] = StringTable.GetString(1022459);
@@ -56,12 +56,12 @@ namespace DBUtility.WEBEditionName
                     conditionParts[IntConstants.GetInt(165504)] = StringTable.GetString(1022510);
                     conditionParts[IntConstants.GetInt(165508)] = SingletonHolder0116.ToStringFromRef(ref type);
                     conditionParts[IntConstants.GetInt(165512)] = StringTable.GetString(27700);
-                    condition = InstanceHolder0523.JoinStrings(conditionParts);
+                    condition = string.Concat(conditionParts);
                 }
             }
             else
             {
-                whereStatement = StringFormatter.BuildSelectSql(StringTable.GetString(1022517), EscapeSqlLiteral(ptypeName), StringTable.GetString(1022562));
+                whereStatement = string.Concat(StringTable.GetString(1022517), EscapeSqlLiteral(ptypeName), StringTable.GetString(1022562));
                 condition = StringTable.GetString(9615);
             }
             string orderStatement = SingletonHolder0104.Concat(StringTable.GetString(1022593), whereStatement);
@@ -100,8 +100,8 @@ namespace DBUtility.WEBEditionName
             detailParts[IntConstants.GetInt(165716)] = StringTable.GetString(1031787);
             /* 下级的数据 */
             detailParts[IntConstants.GetInt(165720)] = isPage ? InstanceHolder0243.BuildFilter(this, IntConstants.GetInt(165724) != 0, StringTable.GetString(9615), saleTypeIds) :
-                StringFormatter.BuildSelectSql(StringTable.GetString(1025360), orderStatement, StringTable.GetString(1025429));
-            var sql1 = InstanceHolder0523.JoinStrings(detailParts);
+                string.Concat(StringTable.GetString(1025360), orderStatement, StringTable.GetString(1025429));
+            var sql1 = string.Concat(detailParts);
 
             string[] summaryParts = StringArrayFactory.CreateArray(IntConstants.GetInt(165728));
             summaryParts[IntConstants.GetInt(165732)] = StringTable.GetString(1032033);
@@ -133,13 +133,13 @@ namespace DBUtility.WEBEditionName
             summaryParts[IntConstants.GetInt(165836)] = StringTable.GetString(1042181);
             summaryParts[IntConstants.GetInt(165840)] = orderStatement;
             summaryParts[IntConstants.GetInt(165844)] = StringTable.GetString(1035117);
-            var sql2 = InstanceHolder0523.JoinStrings(summaryParts);
+            var sql2 = string.Concat(summaryParts);
 
             var dictionary = SingletonHolder0332.Create();
-            Token068.Add(dictionary, StringTable.GetString(1042423), dataTable);
-            Token068.Add(dictionary, StringTable.GetString(1042434), (int)SingletonHolder0173.GetSingle(sqlDbWeb, SingletonHolder0104.Concat(StringTable.GetString(1042445), whereStatement)));
-            Token068.Add(dictionary, StringTable.GetString(1042534), IrisLodge.Query(sqlDbWeb, sql1));
-            Token068.Add(dictionary, StringTable.GetString(1042543), IrisLodge.Query(sqlDbWeb, sql2));
+            dictionary.Add(StringTable.GetString(1042423), dataTable);
+            dictionary.Add(StringTable.GetString(1042434), (int)SingletonHolder0173.GetSingle(sqlDbWeb, SingletonHolder0104.Concat(StringTable.GetString(1042445), whereStatement)));
+            dictionary.Add(StringTable.GetString(1042534), IrisLodge.Query(sqlDbWeb, sql1));
+            dictionary.Add(StringTable.GetString(1042543), IrisLodge.Query(sqlDbWeb, sql2));
             return dictionary;
         }
 

@@ -14,44 +14,44 @@ namespace DBUtility.WEBEditionName
 			string BillCTable = "";
 			string strWhere1 = "";
 			string Body = "";
-			DataTable dtlSType = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(89122))), Lookups.IntLookup.GetInt(165124));
-			if (Lookups.StringEquality.IsEqual(DispatchBillType, Lookups.LiteralStrings.GetString(83887)))
+			DataTable dtlSType = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(89122)).Tables[Lookups.IntLookup.GetInt(165124)];
+			if (string.Equals(DispatchBillType, Lookups.LiteralStrings.GetString(83887)))
 			{
 				strWhere1 = Lookups.LiteralStrings.GetString(4010);
 				MapPoint = Lookups.LiteralStrings.GetString(83795);
 				BillColumn = Lookups.LiteralStrings.GetString(83812);
-				strWhere = Lookups.StringAppender.Append(strWhere, Lookups.LiteralStrings.GetString(960628));
+				strWhere = string.Concat(strWhere, Lookups.LiteralStrings.GetString(960628));
 			}
-			else if (Lookups.StringEquality.IsEqual(DispatchBillType, Lookups.LiteralStrings.GetString(83831)))
+			else if (string.Equals(DispatchBillType, Lookups.LiteralStrings.GetString(83831)))
 			{
 				strWhere1 = Lookups.LiteralStrings.GetString(4010);
 				MapPoint = Lookups.LiteralStrings.GetString(83795);
 				BillColumn = Lookups.LiteralStrings.GetString(83812);
-				strWhere = Lookups.StringAppender.Append(strWhere, Lookups.LiteralStrings.GetString(960709));
+				strWhere = string.Concat(strWhere, Lookups.LiteralStrings.GetString(960709));
 			}
 			else
 			{
 				strWhere1 = Lookups.LiteralStrings.GetString(4078);
 				MapPoint = Lookups.LiteralStrings.GetString(83939);
 				BillColumn = Lookups.LiteralStrings.GetString(83958);
-				strWhere = Lookups.StringAppender.Append(strWhere, Lookups.LiteralStrings.GetString(950129));
-				if (Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(dtlSType)) > Lookups.IntLookup.GetInt(165128))
+				strWhere = string.Concat(strWhere, Lookups.LiteralStrings.GetString(950129));
+				if (dtlSType.Rows.Count > Lookups.IntLookup.GetInt(165128))
 				{
-					strWhere = Lookups.StringAppender.Append(strWhere, Lookups.LiteralStrings.GetString(950180));
+					strWhere = string.Concat(strWhere, Lookups.LiteralStrings.GetString(950180));
 				}
 			}
 			string[] BodyFields = Support.InstanceHolder014.GetBodyFields(this, DBName);
-			if (Lookups.StringChecker.ToBoolean(BodyFields[Lookups.IntLookup.GetInt(165132)]))
+			if (string.IsNullOrEmpty(BodyFields[Lookups.IntLookup.GetInt(165132)]))
 			{
 				BodyFields[Lookups.IntLookup.GetInt(165136)] = Lookups.LiteralStrings.GetString(27961);
 				BodyFields[Lookups.IntLookup.GetInt(165140)] = Lookups.LiteralStrings.GetString(950749);
 			}
-			if (Lookups.StringChecker.ToBoolean(BodyFields[Lookups.IntLookup.GetInt(165144)]))
+			if (string.IsNullOrEmpty(BodyFields[Lookups.IntLookup.GetInt(165144)]))
 			{
 				BodyFields[Lookups.IntLookup.GetInt(165148)] = Lookups.LiteralStrings.GetString(27961);
 				BodyFields[Lookups.IntLookup.GetInt(165152)] = Lookups.LiteralStrings.GetString(950749);
 			}
-			if ((Lookups.StringChecker.ToBoolean(Support.StaticHolder011.GetValue(clbs)) ? Lookups.IntLookup.GetInt(165160) : ((Lookups.StringChecker.ToBoolean(Support.SingletonHolder95.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165156) ? 1 : 0)) != 0)
+			if ((string.IsNullOrEmpty(Support.StaticHolder011.GetValue(clbs)) ? Lookups.IntLookup.GetInt(165160) : ((string.IsNullOrEmpty(Support.SingletonHolder95.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165156) ? 1 : 0)) != 0)
 			{
 				string[] whereParts = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165164));
 				whereParts[Lookups.IntLookup.GetInt(165168)] = strWhere;
@@ -60,49 +60,49 @@ namespace DBUtility.WEBEditionName
 				whereParts[Lookups.IntLookup.GetInt(165180)] = Lookups.LiteralStrings.GetString(47559);
 				whereParts[Lookups.IntLookup.GetInt(165184)] = EscapeSqlText(Support.SingletonHolder95.GetValue(clbs));
 				whereParts[Lookups.IntLookup.GetInt(165188)] = Lookups.LiteralStrings.GetString(1928);
-				strWhere = Lookups.StringJoiner.JoinStrings(whereParts);
+				strWhere = string.Concat(whereParts);
 			}
-			if ((Lookups.StringChecker.ToBoolean(Support.GildedPylon.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165192))
+			if ((string.IsNullOrEmpty(Support.GildedPylon.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165192))
 			{
 				string quoteFormat = Lookups.LiteralStrings.GetString(1928);
 				string separator = Lookups.LiteralStrings.GetString(190214);
 				string pointList = Support.GildedPylon.GetValue(clbs);
 				char[] splitChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165196));
 				splitChars[Lookups.IntLookup.GetInt(165200)] = (char)Lookups.IntLookup.GetInt(165204);
-				Support.SingletonHolder1447.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, Support.SingletonHolder0142.Split(pointList, splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
+				Support.SingletonHolder1447.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, pointList.Split(splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
 				strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(949684), EscapeSqlText(Support.GildedPylon.GetValue(clbs)), Lookups.LiteralStrings.GetString(27700));
 			}
-			if ((Lookups.StringChecker.ToBoolean(Support.CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165208))
+			if ((string.IsNullOrEmpty(Support.CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165208))
 			{
 				string quoteFormat = Lookups.LiteralStrings.GetString(1928);
 				string separator = Lookups.LiteralStrings.GetString(190214);
 				string pointList = Support.CarLoadStringReader.GetValue(clbs);
 				char[] splitChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165212));
 				splitChars[Lookups.IntLookup.GetInt(165216)] = (char)Lookups.IntLookup.GetInt(165220);
-				Support.DuskySpire.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, Support.SingletonHolder0142.Split(pointList, splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
+				Support.DuskySpire.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, pointList.Split(splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
 				strWhere2 = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(960790), EscapeSqlText(Support.CarLoadStringReader.GetValue(clbs)), Lookups.LiteralStrings.GetString(27700));
 			}
-			if ((Lookups.StringChecker.ToBoolean(Support.SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165224))
+			if ((string.IsNullOrEmpty(Support.SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165224))
 			{
 				string quoteFormat = Lookups.LiteralStrings.GetString(1928);
 				string separator = Lookups.LiteralStrings.GetString(190214);
 				string pointList = Support.SingletonHolder0016.GetValue(clbs);
 				char[] splitChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165228));
 				splitChars[Lookups.IntLookup.GetInt(165232)] = (char)Lookups.IntLookup.GetInt(165236);
-				Support.SingletonHolder1322.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, Support.SingletonHolder0142.Split(pointList, splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
+				Support.SingletonHolder1322.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, pointList.Split(splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
 				strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(949883), EscapeSqlText(Support.SingletonHolder0016.GetValue(clbs)), Lookups.LiteralStrings.GetString(27700));
 			}
-			if ((Lookups.StringChecker.ToBoolean(Support.SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165240))
+			if ((string.IsNullOrEmpty(Support.SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165240))
 			{
-				if (Lookups.StringEquality.IsEqual(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(70850)))
+				if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(70850)))
 				{
 					BillCTable = Lookups.FilterAppender.AppendCondition(BillCTable, Lookups.LiteralStrings.GetString(950215), strWhere1, Lookups.LiteralStrings.GetString(950425));
 				}
-				else if (Lookups.StringEquality.IsEqual(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(913)))
+				else if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(913)))
 				{
 					BillCTable = Lookups.FilterAppender.AppendCondition(BillCTable, Lookups.LiteralStrings.GetString(950215), strWhere1, Lookups.LiteralStrings.GetString(950474));
 				}
-				else if (Lookups.StringEquality.IsEqual(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(71442)))
+				else if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(71442)))
 				{
 					BillCTable = Lookups.FilterAppender.AppendCondition(BillCTable, Lookups.LiteralStrings.GetString(950523), strWhere1, Lookups.LiteralStrings.GetString(90400));
 				}
@@ -131,7 +131,7 @@ namespace DBUtility.WEBEditionName
 				total = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql);
 			}
 			strWhere = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(979325), EscapeSqlText(carLoadBillID), page * pageSize + Lookups.IntLookup.GetInt(165304), page * pageSize + pageSize);
-			return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strWhere)), Lookups.IntLookup.GetInt(165308));
+			return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strWhere).Tables[Lookups.IntLookup.GetInt(165308)];
 		}
 
 		public override DataTable GetBelratorCarLoadBillBodyDetailPrint(string type, string carLoadBillID, int page, int pageSize, ref int total, string DBName)
@@ -142,19 +142,19 @@ namespace DBUtility.WEBEditionName
 				total = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql);
 			}
 			string strWhere = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(998355), EscapeSqlText(carLoadBillID), page * pageSize + Lookups.IntLookup.GetInt(165316), page * pageSize + pageSize);
-			strWhere = Lookups.StringAppender.Append(strWhere, Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(1008941), EscapeSqlText(carLoadBillID), page * pageSize + Lookups.IntLookup.GetInt(165320), page * pageSize + pageSize));
+			strWhere = string.Concat(strWhere, Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(1008941), EscapeSqlText(carLoadBillID), page * pageSize + Lookups.IntLookup.GetInt(165320), page * pageSize + pageSize));
 			DataSet carLoasWeiZHi = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strWhere);
-			DataTable dtCarLoasWeiZHi = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(carLoasWeiZHi), Lookups.IntLookup.GetInt(165324));
-			DataTable dtCarLoadSecondDetails = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(carLoasWeiZHi), Lookups.IntLookup.GetInt(165328));
+			DataTable dtCarLoasWeiZHi = carLoasWeiZHi.Tables[Lookups.IntLookup.GetInt(165324)];
+			DataTable dtCarLoadSecondDetails = carLoasWeiZHi.Tables[Lookups.IntLookup.GetInt(165328)];
 			if ((Support.InstanceHolder0412.Contains(Support.Token057.GetColumns(dtCarLoasWeiZHi), Lookups.LiteralStrings.GetString(1018089)) ? 1 : 0) == Lookups.IntLookup.GetInt(165332))
 			{
 				Support.SingletonHolder009.AddColumn(Support.Token057.GetColumns(dtCarLoasWeiZHi), Lookups.LiteralStrings.GetString(1018089), Support.SingletonSentinel035.GetTypeFromHandle(Support.DataTableTypeHandle.GetTypeHandle()));
 			}
-			foreach (object item in Lookups.RowCollectionAccessor.GetRows(dtCarLoasWeiZHi))
+			foreach (object item in dtCarLoasWeiZHi.Rows)
 			{
 				RowFilter BillRow = Support.DefaultHolder78.Create();
 				BillRow.Row = Support.DataRowCast.Cast(item);
-				Support.InstanceHolder125.SetColumnValue(BillRow.Row, Lookups.LiteralStrings.GetString(1018089), Support.SingletonHolder0573.Create());
+				Support.InstanceHolder125.SetColumnValue(BillRow.Row, Lookups.LiteralStrings.GetString(1018089), new DataTable());
 				IEnumerable<DataRow> carLoadAgoList = Support.SentinelEmpty059.AsEnumerable(dtCarLoadSecondDetails).Where(new Func<DataRow, bool>(BillRow.MatchesRow));
 				Support.InstanceHolder125.SetColumnValue(BillRow.Row, Lookups.LiteralStrings.GetString(1018089), carLoadAgoList.Any() ? DataTableExtensions.CopyToDataTable<DataRow>(carLoadAgoList) : dtCarLoadSecondDetails.Clone());
 			}
@@ -166,7 +166,7 @@ namespace DBUtility.WEBEditionName
 			string BillName = Support.SingletonHolder1086.GetBillName(this, type, DBName);
 			string strSql = "";
 			strSql = Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(2298945), BillName, EscapeSqlText(type));
-			return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql)), Lookups.IntLookup.GetInt(165368));
+			return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql).Tables[Lookups.IntLookup.GetInt(165368)];
 		}
 
 	}

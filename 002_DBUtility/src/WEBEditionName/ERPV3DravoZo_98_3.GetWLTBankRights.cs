@@ -23,18 +23,18 @@ namespace DBUtility.WEBEditionName
             string searchValue = search == null ? null : search.Replace("'", "''");
             string userIdValue = UserId == null ? null : UserId.Replace("'", "''");
             string typeIdValue = typeId == null ? null : typeId.Replace("'", "''");
-            DataTable dt = SingletonHolder0573.CreateTable();
+            DataTable dt = new DataTable();
             InstanceHolder17.InitData(dt);
-            if (StaticHolder079.IsEqual(typeId, ""))
+            if (string.Equals(typeId, ""))
             {
-                whereTypeIdstr = StringFormatter.BuildSelectSql(StringTable.GetString(424548), typeIdValue,
+                whereTypeIdstr = string.Concat(StringTable.GetString(424548), typeIdValue,
                     StringTable.GetString(1928));
             }
-            if (InternalHolder122.IsEqual(typeId, ""))
+            if (string.Equals(typeId, ""))
             {
                 whereTypeIdstr = StringTable.GetString(424511);
             }
-            if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == IntConstants.GetInt(144612))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntConstants.GetInt(144612))
             {
 
                 string[] dbs = StringArrayFactory.CreateArray(IntConstants.GetInt(144616));
@@ -43,7 +43,7 @@ namespace DBUtility.WEBEditionName
                 dbs[IntConstants.GetInt(144628)] = StringTable.GetString(424628);
                 dbs[IntConstants.GetInt(144632)] = searchValue;
                 dbs[IntConstants.GetInt(144636)] = StringTable.GetString(424677);
-                whereTypeIdstr = InstanceHolder0523.JoinStrings(dbs);
+                whereTypeIdstr = string.Concat(dbs);
                 whereTypeIdstr = SingletonHolder0104.Append(whereTypeIdstr, StringTable.GetString(424746));
             }
             fieldcodetype = StringTable.GetString(425122);
@@ -51,7 +51,7 @@ namespace DBUtility.WEBEditionName
             bankname = StringTable.GetString(425164);
             banadd = StringTable.GetString(229441);
             banacc = StringTable.GetString(425187);
-            if (InternalHolder122.IsEqual(typeId, StringTable.GetString(38968)))
+            if (string.Equals(typeId, StringTable.GetString(38968)))
             {
                 whereTypeIdstr = SingletonHolder0104.Append(whereTypeIdstr, StringTable.GetString(425329));
             }
@@ -63,10 +63,10 @@ namespace DBUtility.WEBEditionName
             }
             else if ((InstanceHolder029.ToInt(typeId) < IntConstants.GetInt(144652) ? 1 : 0) == IntConstants.GetInt(144656))
             {
-                if (InternalHolder122.IsEqual(typeId, StringTable.GetString(425684)))
+                if (string.Equals(typeId, StringTable.GetString(425684)))
                 {
                     banacc = "";
-                    whereTypeIdstr = StringFormatter.BuildSelectSql(StringTable.GetString(425705),
+                    whereTypeIdstr = string.Concat(StringTable.GetString(425705),
                         typeIdValue, StringTable.GetString(426545));
                 }
                 else
@@ -77,7 +77,7 @@ namespace DBUtility.WEBEditionName
                         StringTable.GetString(427624));
                 }
             }
-            if (InternalHolder122.IsEqual(UserId, StringTable.GetString(38968)))
+            if (string.Equals(UserId, StringTable.GetString(38968)))
             {
                 string[] dts = StringArrayFactory.CreateArray(IntConstants.GetInt(144660));
                 dts[IntConstants.GetInt(144664)] = StringTable.GetString(427788);
@@ -96,13 +96,13 @@ namespace DBUtility.WEBEditionName
                 dts[IntConstants.GetInt(144716)] = whereTypeIdstr;
                 dts[IntConstants.GetInt(144720)] = StringTable.GetString(14143);
                 dts[IntConstants.GetInt(144724)] = banacc;
-                sqlcodes = InstanceHolder0523.JoinStrings(dts);
+                sqlcodes = string.Concat(dts);
             }
             else
             {
-                string cxright = StringFormatter.BuildSelectSql(StringTable.GetString(428113), userIdValue, StringTable.GetString(421548));
+                string cxright = string.Concat(StringTable.GetString(428113), userIdValue, StringTable.GetString(421548));
                 string where = DuskyOutpost.GetFieldCodes(InstanceHolder1363.GetDbHelper(DBName), cxright, IntConstants.GetInt(144728));
-                if (InternalHolder122.IsEqual(where, StringTable.GetString(71442)))
+                if (string.Equals(where, StringTable.GetString(71442)))
                 {
                     if (InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(144732))
                     {
@@ -121,9 +121,9 @@ namespace DBUtility.WEBEditionName
                         dvc[IntConstants.GetInt(144784)] = userIdValue;
                         dvc[IntConstants.GetInt(144788)] = StringTable.GetString(428064);
                         dvc[IntConstants.GetInt(144792)] = whereTypeIdstr;
-                        sqlcodes = InstanceHolder0523.JoinStrings(dvc);
+                        sqlcodes = string.Concat(dvc);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, StringTable.GetString(38968)))
+                    else if (string.Equals(typeId, StringTable.GetString(38968)))
                     {
                         string[] dwc = StringArrayFactory.CreateArray(IntConstants.GetInt(144796));
                         dwc[IntConstants.GetInt(144800)] = StringTable.GetString(428214);
@@ -141,9 +141,9 @@ namespace DBUtility.WEBEditionName
                         dwc[IntConstants.GetInt(144848)] = StringTable.GetString(428064);
                         dwc[IntConstants.GetInt(144852)] = whereTypeIdstr;
                         dwc[IntConstants.GetInt(144856)] = StringTable.GetString(428482);
-                        sqlcodes = InstanceHolder0523.JoinStrings(dwc);
+                        sqlcodes = string.Concat(dwc);
                     }
-                    else if (!StaticHolder079.IsEqual(typeId, StringTable.GetString(38968)) || InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(144860))
+                    else if (!string.Equals(typeId, StringTable.GetString(38968)) || InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(144860))
                     {
                         string[] dxh = StringArrayFactory.CreateArray(IntConstants.GetInt(144868));
                         dxh[IntConstants.GetInt(144872)] = StringTable.GetString(2135231);
@@ -151,9 +151,9 @@ namespace DBUtility.WEBEditionName
                         dxh[IntConstants.GetInt(144880)] = StringTable.GetString(2135615);
                         dxh[IntConstants.GetInt(144884)] = typeIdValue;
                         dxh[IntConstants.GetInt(144888)] = StringTable.GetString(429374);
-                        sqlcodes = InstanceHolder0523.JoinStrings(dxh);
+                        sqlcodes = string.Concat(dxh);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, StringTable.GetString(429562)))
+                    else if (string.Equals(typeId, StringTable.GetString(429562)))
                     {
                         string[] dxv = StringArrayFactory.CreateArray(IntConstants.GetInt(144892));
                         dxv[IntConstants.GetInt(144896)] = StringTable.GetString(429583);
@@ -161,7 +161,7 @@ namespace DBUtility.WEBEditionName
                         dxv[IntConstants.GetInt(144904)] = StringTable.GetString(429959);
                         dxv[IntConstants.GetInt(144908)] = typeIdValue;
                         dxv[IntConstants.GetInt(144912)] = StringTable.GetString(430050);
-                        sqlcodes = InstanceHolder0523.JoinStrings(dxv);
+                        sqlcodes = string.Concat(dxv);
                     } 
                     else
                     {
@@ -171,10 +171,10 @@ namespace DBUtility.WEBEditionName
                         dyg[IntConstants.GetInt(144928)] = StringTable.GetString(429959);
                         dyg[IntConstants.GetInt(144932)] = typeIdValue;
                         dyg[IntConstants.GetInt(144936)] = StringTable.GetString(430258);
-                        sqlcodes = InstanceHolder0523.JoinStrings(dyg);
+                        sqlcodes = string.Concat(dyg);
                     }
                 }
-                else if (InternalHolder122.IsEqual(where, StringTable.GetString(70850)))
+                else if (string.Equals(where, StringTable.GetString(70850)))
                 {
                     if (InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(144940))
                     {
@@ -193,9 +193,9 @@ namespace DBUtility.WEBEditionName
                         dyv[IntConstants.GetInt(144992)] = userIdValue;
                         dyv[IntConstants.GetInt(144996)] = StringTable.GetString(428064);
                         dyv[IntConstants.GetInt(145000)] = whereTypeIdstr;
-                        sqlcodes = InstanceHolder0523.JoinStrings(dyv);
+                        sqlcodes = string.Concat(dyv);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, StringTable.GetString(38968)))
+                    else if (string.Equals(typeId, StringTable.GetString(38968)))
                     {
                         string[] dzv = StringArrayFactory.CreateArray(IntConstants.GetInt(145004));
                         dzv[IntConstants.GetInt(145008)] = StringTable.GetString(428214);
@@ -213,9 +213,9 @@ namespace DBUtility.WEBEditionName
                         dzv[IntConstants.GetInt(145056)] = StringTable.GetString(428064);
                         dzv[IntConstants.GetInt(145060)] = whereTypeIdstr;
                         dzv[IntConstants.GetInt(145064)] = StringTable.GetString(428482);
-                        sqlcodes = InstanceHolder0523.JoinStrings(dzv);
+                        sqlcodes = string.Concat(dzv);
                     }
-                    else if (!StaticHolder079.IsEqual(typeId, StringTable.GetString(38968)) || InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(145068))
+                    else if (!string.Equals(typeId, StringTable.GetString(38968)) || InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(145068))
                     {
                         string[] eba = StringArrayFactory.CreateArray(IntConstants.GetInt(145076));
                         eba[IntConstants.GetInt(145080)] = StringTable.GetString(2135903);
@@ -223,9 +223,9 @@ namespace DBUtility.WEBEditionName
                         eba[IntConstants.GetInt(145088)] = StringTable.GetString(2136321);
                         eba[IntConstants.GetInt(145092)] = typeIdValue;
                         eba[IntConstants.GetInt(145096)] = StringTable.GetString(431202);
-                        sqlcodes = InstanceHolder0523.JoinStrings(eba);
+                        sqlcodes = string.Concat(eba);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, StringTable.GetString(431502)))
+                    else if (string.Equals(typeId, StringTable.GetString(431502)))
                     {
                         string[] ebo = StringArrayFactory.CreateArray(IntConstants.GetInt(145100));
                         ebo[IntConstants.GetInt(145104)] = StringTable.GetString(431523);
@@ -233,7 +233,7 @@ namespace DBUtility.WEBEditionName
                         ebo[IntConstants.GetInt(145112)] = StringTable.GetString(429959);
                         ebo[IntConstants.GetInt(145116)] = typeIdValue;
                         ebo[IntConstants.GetInt(145120)] = StringTable.GetString(430050);
-                        sqlcodes = InstanceHolder0523.JoinStrings(ebo);
+                        sqlcodes = string.Concat(ebo);
                     }
                     else
                     {
@@ -243,7 +243,7 @@ namespace DBUtility.WEBEditionName
                         ebz[IntConstants.GetInt(145136)] = StringTable.GetString(431899);
                         ebz[IntConstants.GetInt(145140)] = typeIdValue;
                         ebz[IntConstants.GetInt(145144)] = StringTable.GetString(431990);
-                        sqlcodes = InstanceHolder0523.JoinStrings(ebz);
+                        sqlcodes = string.Concat(ebz);
                     }
                 }
                 else
@@ -266,9 +266,9 @@ namespace DBUtility.WEBEditionName
                         ecl[IntConstants.GetInt(145204)] = StringTable.GetString(428064);
                         ecl[IntConstants.GetInt(145208)] = whereTypeIdstr;
                         ecl[IntConstants.GetInt(145212)] = StringTable.GetString(7360);
-                        sqlcodes = InstanceHolder0523.JoinStrings(ecl);
+                        sqlcodes = string.Concat(ecl);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, StringTable.GetString(38968)))
+                    else if (string.Equals(typeId, StringTable.GetString(38968)))
                     {
                         string[] edo = StringArrayFactory.CreateArray(IntConstants.GetInt(145216));
                         edo[IntConstants.GetInt(145220)] = StringTable.GetString(428214);
@@ -286,9 +286,9 @@ namespace DBUtility.WEBEditionName
                         edo[IntConstants.GetInt(145268)] = StringTable.GetString(428064);
                         edo[IntConstants.GetInt(145272)] = whereTypeIdstr;
                         edo[IntConstants.GetInt(145276)] = StringTable.GetString(432474);
-                        sqlcodes = InstanceHolder0523.JoinStrings(edo);
+                        sqlcodes = string.Concat(edo);
                     }
-                    else if (!StaticHolder079.IsEqual(typeId, StringTable.GetString(38968))
+                    else if (!string.Equals(typeId, StringTable.GetString(38968))
                         || InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(145280))
                     {
                         string[] eet = StringArrayFactory.CreateArray(IntConstants.GetInt(145288));
@@ -297,9 +297,9 @@ namespace DBUtility.WEBEditionName
                         eet[IntConstants.GetInt(145300)] = StringTable.GetString(2136543);
                         eet[IntConstants.GetInt(145304)] = typeIdValue;
                         eet[IntConstants.GetInt(145308)] = StringTable.GetString(432956);
-                        sqlcodes = InstanceHolder0523.JoinStrings(eet);
+                        sqlcodes = string.Concat(eet);
                     }
-                    else if (InternalHolder122.IsEqual(typeId, StringTable.GetString(429562)))
+                    else if (string.Equals(typeId, StringTable.GetString(429562)))
                     {
                         string[] efh = StringArrayFactory.CreateArray(IntConstants.GetInt(145312));
                         efh[IntConstants.GetInt(145316)] = StringTable.GetString(433138);
@@ -307,7 +307,7 @@ namespace DBUtility.WEBEditionName
                         efh[IntConstants.GetInt(145324)] = StringTable.GetString(429959);
                         efh[IntConstants.GetInt(145328)] = typeIdValue;
                         efh[IntConstants.GetInt(145332)] = StringTable.GetString(430050);
-                        sqlcodes = InstanceHolder0523.JoinStrings(efh);
+                        sqlcodes = string.Concat(efh);
                     }
                     else
                     {
@@ -317,11 +317,11 @@ namespace DBUtility.WEBEditionName
                         efs[IntConstants.GetInt(145348)] = StringTable.GetString(429959);
                         efs[IntConstants.GetInt(145352)] = typeIdValue;
                         efs[IntConstants.GetInt(145356)] = StringTable.GetString(433548);
-                        sqlcodes = InstanceHolder0523.JoinStrings(efs);
+                        sqlcodes = string.Concat(efs);
                     }
                 }
             }
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlcodes)), IntConstants.GetInt(145360));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlcodes).Tables[IntConstants.GetInt(145360)];
         }
 
     }

@@ -18,15 +18,15 @@ namespace DBUtility.WEBEditionName
             string strTableName = "";
             string strTableWhere = "";
             string strOrder = "";
-            if (StaticHolder079.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
-                strReleasewhere = StringFormatter.BuildSelectSql(StringTable.GetString(420805), EscapeSqlLiteral(ParId), StringTable.GetString(1928));
+                strReleasewhere = string.Concat(StringTable.GetString(420805), EscapeSqlLiteral(ParId), StringTable.GetString(1928));
             }
-            if (InternalHolder122.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
                 strReleasewhere = StringTable.GetString(420834);
             }
-            if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == IntConstants.GetInt(143636))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntConstants.GetInt(143636))
             {
                 string[] arrReleasewhere = StringArrayFactory.CreateArray(IntConstants.GetInt(143640));
                 arrReleasewhere[IntConstants.GetInt(143644)] = StringTable.GetString(420871);
@@ -34,7 +34,7 @@ namespace DBUtility.WEBEditionName
                 arrReleasewhere[IntConstants.GetInt(143652)] = StringTable.GetString(420920);
                 arrReleasewhere[IntConstants.GetInt(143656)] = EscapeSqlLiteral(search);
                 arrReleasewhere[IntConstants.GetInt(143660)] = StringTable.GetString(420969);
-                strReleasewhere = InstanceHolder0523.JoinStrings(arrReleasewhere);
+                strReleasewhere = string.Concat(arrReleasewhere);
             }
 
             SqlFiledName = StringTable.GetString(421006);
@@ -43,7 +43,7 @@ namespace DBUtility.WEBEditionName
             strOrder = StringTable.GetString(229441);
      
            
-            if (InternalHolder122.IsEqual(UserId, StringTable.GetString(139170)))
+            if (string.Equals(UserId, StringTable.GetString(139170)))
             {
                 string[] sqlparameter = StringArrayFactory.CreateArray(IntConstants.GetInt(143664));
                 sqlparameter[IntConstants.GetInt(143668)] = StringTable.GetString(421065);
@@ -66,16 +66,16 @@ namespace DBUtility.WEBEditionName
                 sqlparameter[IntConstants.GetInt(143736)] = strOrder;
 
      
-                strsql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(sqlparameter), ObjectArrayFactory.CreateArray(IntConstants.GetInt(143740)));
+                strsql = string.Format(string.Concat(sqlparameter), ObjectArrayFactory.CreateArray(IntConstants.GetInt(143740)));
             }
             else
             {
                 UserId = EscapeSqlLiteral(UserId);
-                string GetControlRangeStr = StringFormatter.BuildSelectSql(StringTable.GetString(421447), UserId, StringTable.GetString(421548));
+                string GetControlRangeStr = string.Concat(StringTable.GetString(421447), UserId, StringTable.GetString(421548));
 
                 string sqlDownload = DuskyOutpost.GetScalarString(InstanceHolder1363.GetDbHelper(DBName), GetControlRangeStr, IntConstants.GetInt(143744));
 
-                if (InternalHolder122.IsEqual(sqlDownload, StringTable.GetString(71442)))
+                if (string.Equals(sqlDownload, StringTable.GetString(71442)))
                 {
                     string[] sqlparameterByConfig = StringArrayFactory.CreateArray(IntConstants.GetInt(143748));
                     sqlparameterByConfig[IntConstants.GetInt(143752)] = StringTable.GetString(421591);
@@ -94,9 +94,9 @@ namespace DBUtility.WEBEditionName
                     sqlparameterByConfig[IntConstants.GetInt(143804)] = strOrder;
 
 
-                    strsql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(sqlparameterByConfig), ObjectArrayFactory.CreateArray(IntConstants.GetInt(143808)));
+                    strsql = string.Format(string.Concat(sqlparameterByConfig), ObjectArrayFactory.CreateArray(IntConstants.GetInt(143808)));
                 }
-                else if (InternalHolder122.IsEqual(sqlDownload, StringTable.GetString(70850)))
+                else if (string.Equals(sqlDownload, StringTable.GetString(70850)))
                 {
                     string[] sqlparameterByAll = StringArrayFactory.CreateArray(IntConstants.GetInt(143812));
                     sqlparameterByAll[IntConstants.GetInt(143816)] = StringTable.GetString(421749);
@@ -115,7 +115,7 @@ namespace DBUtility.WEBEditionName
                     sqlparameterByAll[IntConstants.GetInt(143868)] = strOrder;
 
 
-                    strsql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(sqlparameterByAll), ObjectArrayFactory.CreateArray(IntConstants.GetInt(143872)));
+                    strsql = string.Format(string.Concat(sqlparameterByAll), ObjectArrayFactory.CreateArray(IntConstants.GetInt(143872)));
                 }
                 else
                 {
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
 
                         
 
-                    strsql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(sqlparameterByDefault), ObjectArrayFactory.CreateArray(IntConstants.GetInt(143952)));
+                    strsql = string.Format(string.Concat(sqlparameterByDefault), ObjectArrayFactory.CreateArray(IntConstants.GetInt(143952)));
 
                 }
             }
@@ -149,19 +149,19 @@ namespace DBUtility.WEBEditionName
 
 
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strsql)), IntConstants.GetInt(143956));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strsql).Tables[IntConstants.GetInt(143956)];
         }
 
         public override DataTable GetCommoditiesByGroup(string PtypeCode, string DBName)
         {
             
          
-            StringBuilder sb = MapleForge.Create();
+            StringBuilder sb = new StringBuilder();
 
-            StringBuilder sbSql = Marker068.Append(sb, RiverAtlas.Format(StringTable.GetString(422065), EscapeSqlLiteral(PtypeCode)));
+            StringBuilder sbSql = sb.Append(string.Format(StringTable.GetString(422065), EscapeSqlLiteral(PtypeCode)));
            
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sb))), IntConstants.GetInt(143960));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sb.ToString()).Tables[IntConstants.GetInt(143960)];
         }
     }
 }

@@ -21,21 +21,21 @@ namespace DBUtility.WEBEditionName
             string emtInOneYear = "";
             string strWhere = string.Empty;
 
-            if ((SelfHolder037.ToBoolean(ParId) ? 1 : 0) == IntConstants.GetInt(145364))
+            if ((string.IsNullOrEmpty(ParId) ? 1 : 0) == IntConstants.GetInt(145364))
             {
-                strWhere = StringFormatter.BuildSelectSql(StringTable.GetString(433698), EscapeSqlValue(ParId), StringTable.GetString(1928));
+                strWhere = string.Concat(StringTable.GetString(433698), EscapeSqlValue(ParId), StringTable.GetString(1928));
             }
             else
             {
                 strWhere = StringTable.GetString(433725);
             }
 
-            if (SelfHolder037.ToBoolean(ParId))
+            if (string.IsNullOrEmpty(ParId))
             {
                 strWhere = SingletonHolder0104.Append(strWhere, StringTable.GetString(433764));
             }
 
-            if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == IntConstants.GetInt(145368))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntConstants.GetInt(145368))
             {
                 string[] SqlParses = StringArrayFactory.CreateArray(IntConstants.GetInt(145372));
                 SqlParses[IntConstants.GetInt(145376)] = StringTable.GetString(420871);
@@ -43,7 +43,7 @@ namespace DBUtility.WEBEditionName
                 SqlParses[IntConstants.GetInt(145384)] = StringTable.GetString(420920);
                 SqlParses[IntConstants.GetInt(145388)] = EscapeSqlValue(search);
                 SqlParses[IntConstants.GetInt(145392)] = StringTable.GetString(420969);
-                strWhere = InstanceHolder0523.JoinStrings(SqlParses);
+                strWhere = string.Concat(SqlParses);
             }
 
             UserIdSql = StringTable.GetString(421006);
@@ -51,7 +51,7 @@ namespace DBUtility.WEBEditionName
             strTable = StringTable.GetString(421046);
             emtInOneYear = StringTable.GetString(229441);
 
-            if (InternalHolder122.IsEqual(UserId, StringTable.GetString(139170)))
+            if (string.Equals(UserId, StringTable.GetString(139170)))
             {
                 string[] SqlPartly = StringArrayFactory.CreateArray(IntConstants.GetInt(145396));
                 SqlPartly[IntConstants.GetInt(145400)] = StringTable.GetString(433807);
@@ -70,14 +70,14 @@ namespace DBUtility.WEBEditionName
                 SqlPartly[IntConstants.GetInt(145452)] = strWhere;
                 SqlPartly[IntConstants.GetInt(145456)] = StringTable.GetString(421426);
                 SqlPartly[IntConstants.GetInt(145460)] = emtInOneYear;
-                strSql = InstanceHolder0523.JoinStrings(SqlPartly);
+                strSql = string.Concat(SqlPartly);
             }
             else
             {
-                string orgSql = StringFormatter.BuildSelectSql(StringTable.GetString(434038), EscapeSqlValue(UserId), StringTable.GetString(421548));
+                string orgSql = string.Concat(StringTable.GetString(434038), EscapeSqlValue(UserId), StringTable.GetString(421548));
                 string qOrgId = DuskyOutpost.QueryScalar(InstanceHolder1363.GetDbHelper(DBName), orgSql, IntConstants.GetInt(145464));
 
-                if (InternalHolder122.IsEqual(qOrgId, StringTable.GetString(71442)))
+                if (string.Equals(qOrgId, StringTable.GetString(71442)))
                 {
                     string[] PartsSql = StringArrayFactory.CreateArray(IntConstants.GetInt(145468));
                     PartsSql[IntConstants.GetInt(145472)] = StringTable.GetString(433807);
@@ -92,9 +92,9 @@ namespace DBUtility.WEBEditionName
                     PartsSql[IntConstants.GetInt(145508)] = strWhere;
                     PartsSql[IntConstants.GetInt(145512)] = StringTable.GetString(421426);
                     PartsSql[IntConstants.GetInt(145516)] = emtInOneYear;
-                    strSql = InstanceHolder0523.JoinStrings(PartsSql);
+                    strSql = string.Concat(PartsSql);
                 }
-                else if (InternalHolder122.IsEqual(qOrgId, StringTable.GetString(70850)))
+                else if (string.Equals(qOrgId, StringTable.GetString(70850)))
                 {
                     string[] PartsSql = StringArrayFactory.CreateArray(IntConstants.GetInt(145520));
                     PartsSql[IntConstants.GetInt(145524)] = StringTable.GetString(433807);
@@ -109,7 +109,7 @@ namespace DBUtility.WEBEditionName
                     PartsSql[IntConstants.GetInt(145560)] = strWhere;
                     PartsSql[IntConstants.GetInt(145564)] = StringTable.GetString(421426);
                     PartsSql[IntConstants.GetInt(145568)] = emtInOneYear;
-                    strSql = InstanceHolder0523.JoinStrings(PartsSql);
+                    strSql = string.Concat(PartsSql);
                 }
                 else
                 {
@@ -130,11 +130,11 @@ namespace DBUtility.WEBEditionName
                     PartsSql[IntConstants.GetInt(145628)] = strWhere;
                     PartsSql[IntConstants.GetInt(145632)] = StringTable.GetString(421426);
                     PartsSql[IntConstants.GetInt(145636)] = emtInOneYear;
-                    strSql = InstanceHolder0523.JoinStrings(PartsSql);
+                    strSql = string.Concat(PartsSql);
                 }
             }
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql)), IntConstants.GetInt(145640));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql).Tables[IntConstants.GetInt(145640)];
         }
 
     }

@@ -16,15 +16,15 @@ namespace DBUtility.WEBEditionName
 			string secondPart = "";
 			string thirdPart = "";
 			string fourthPart = "";
-			if (!StaticHolder079.IsEqual(ParId, ""))
+			if (!string.Equals(ParId, ""))
 			{
-				condition = StringFormatter.BuildSelectSql(StringTable.GetString(423329), EscapeSql(ParId), StringTable.GetString(1928));
+				condition = string.Concat(StringTable.GetString(423329), EscapeSql(ParId), StringTable.GetString(1928));
 			}
-			if (InternalHolder122.IsEqual(ParId, ""))
+			if (string.Equals(ParId, ""))
 			{
 				condition = StringTable.GetString(423358);
 			}
-			if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == IntConstants.GetInt(144288))
+			if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntConstants.GetInt(144288))
 			{
 				string safeSearch = EscapeSql(search).Replace("{", "{{").Replace("}", "}}");
 				string[] searchParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(144292));
@@ -33,13 +33,13 @@ namespace DBUtility.WEBEditionName
 				SetPart(searchParts, 144304, StringTable.GetString(423444));
 				SetPart(searchParts, 144308, safeSearch);
 				SetPart(searchParts, 144312, StringTable.GetString(423493));
-				condition = InstanceHolder0523.JoinStrings(searchParts);
+				condition = string.Concat(searchParts);
 			}
 			firstPart = StringTable.GetString(423530);
 			secondPart = StringTable.GetString(423551);
 			thirdPart = StringTable.GetString(421046);
 			fourthPart = StringTable.GetString(229441);
-			if (InternalHolder122.IsEqual(UserId, StringTable.GetString(139170)))
+			if (string.Equals(UserId, StringTable.GetString(139170)))
 			{
 				string[] parts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(144316));
 				SetPart(parts, 144320, StringTable.GetString(423570));
@@ -60,13 +60,13 @@ namespace DBUtility.WEBEditionName
 				SetPart(parts, 144380, condition);
 				SetPart(parts, 144384, StringTable.GetString(421426));
 				SetPart(parts, 144388, fourthPart);
-				sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(parts), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(144392)));
+				sql = string.Format(string.Concat(parts), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(144392)));
 			}
 			else
 			{
-				string userQuery = StringFormatter.BuildSelectSql(StringTable.GetString(423895), EscapeSql(UserId), StringTable.GetString(421548));
+				string userQuery = string.Concat(StringTable.GetString(423895), EscapeSql(UserId), StringTable.GetString(421548));
 				string userType = DuskyOutpost.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), userQuery, IntConstants.GetInt(144396));
-				if (InternalHolder122.IsEqual(userType, StringTable.GetString(71442)))
+				if (string.Equals(userType, StringTable.GetString(71442)))
 				{
 					string[] parts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(144400));
 					SetPart(parts, 144404, StringTable.GetString(423996));
@@ -83,9 +83,9 @@ namespace DBUtility.WEBEditionName
 					SetPart(parts, 144448, condition);
 					SetPart(parts, 144452, StringTable.GetString(421426));
 					SetPart(parts, 144456, fourthPart);
-					sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(parts), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(144460)));
+					sql = string.Format(string.Concat(parts), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(144460)));
 				}
-				else if (InternalHolder122.IsEqual(userType, StringTable.GetString(70850)))
+				else if (string.Equals(userType, StringTable.GetString(70850)))
 				{
 					string[] parts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(144464));
 					SetPart(parts, 144468, StringTable.GetString(424150));
@@ -102,7 +102,7 @@ namespace DBUtility.WEBEditionName
 					SetPart(parts, 144512, condition);
 					SetPart(parts, 144516, StringTable.GetString(421426));
 					SetPart(parts, 144520, fourthPart);
-					sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(parts), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(144524)));
+					sql = string.Format(string.Concat(parts), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(144524)));
 				}
 				else
 				{
@@ -125,10 +125,10 @@ namespace DBUtility.WEBEditionName
 					SetPart(parts, 144592, condition);
 					SetPart(parts, 144596, StringTable.GetString(421426));
 					SetPart(parts, 144600, fourthPart);
-					sql = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(parts), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(144604)));
+					sql = string.Format(string.Concat(parts), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(144604)));
 				}
 			}
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(144608));
+			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(144608)];
 		}
 
 		private static void SetPart(string[] parts, int indexKey, string value)

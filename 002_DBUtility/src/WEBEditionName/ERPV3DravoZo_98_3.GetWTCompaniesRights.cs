@@ -14,15 +14,15 @@ namespace DBUtility.WEBEditionName
             string resDT;
             string orderFild = "";
             string userIdText = UserId == null ? null : UserId.Replace("'", "''");
-            if (!Support.StaticHolder079.IsEqual(ParId, ""))
+            if (!string.Equals(ParId, ""))
             {
-                orderFild = Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(422215), ParId == null ? null : ParId.Replace("'", "''"), Support.StringTable.GetString(1928));
+                orderFild = string.Concat(Support.StringTable.GetString(422215), ParId == null ? null : ParId.Replace("'", "''"), Support.StringTable.GetString(1928));
             }
-            if (Support.InternalHolder122.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
                 orderFild = Support.StringTable.GetString(422244);
             }
-            if ((Support.SelfHolder037.ToBoolean(search) ? 1 : 0) == Support.IntConstants.GetInt(143964))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == Support.IntConstants.GetInt(143964))
             {
                 string searchText = search == null ? null : search.Replace("'", "''");
                 string[] searchSQL = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(143968));
@@ -31,14 +31,14 @@ namespace DBUtility.WEBEditionName
                 searchSQL[Support.IntConstants.GetInt(143980)] = Support.StringTable.GetString(422330);
                 searchSQL[Support.IntConstants.GetInt(143984)] = searchText;
                 searchSQL[Support.IntConstants.GetInt(143988)] = Support.StringTable.GetString(422379);
-                orderFild = Support.InstanceHolder0523.JoinStrings(searchSQL);
+                orderFild = string.Concat(searchSQL);
             }
             //搞定 orderFild
             string fileds = Support.StringTable.GetString(422416);
             string tables = Support.StringTable.GetString(422437);
             string where = Support.StringTable.GetString(421046);
             string group = Support.StringTable.GetString(229441);
-            if (Support.InternalHolder122.IsEqual(UserId, Support.StringTable.GetString(139170)))
+            if (string.Equals(UserId, Support.StringTable.GetString(139170)))
             {
                 string[] mainSQL = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(143992));
                 mainSQL[Support.IntConstants.GetInt(143996)] = Support.StringTable.GetString(422456);
@@ -59,14 +59,14 @@ namespace DBUtility.WEBEditionName
                 mainSQL[Support.IntConstants.GetInt(144056)] = orderFild;
                 mainSQL[Support.IntConstants.GetInt(144060)] = Support.StringTable.GetString(421426);
                 mainSQL[Support.IntConstants.GetInt(144064)] = group;
-                resDT = Support.SingletonSentinel039.BuildSql(Support.InstanceHolder0523.JoinStrings(mainSQL), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(144068)));
+                resDT = string.Format(string.Concat(mainSQL), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(144068)));
             }
             else
             {
-                string userWhere = Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(422756), userIdText, Support.StringTable.GetString(421548));
+                string userWhere = string.Concat(Support.StringTable.GetString(422756), userIdText, Support.StringTable.GetString(421548));
                 string idS = Support.DuskyOutpost.GetFieldValue(Support.InstanceHolder1363.GetDbHelper(DBName), userWhere, Support.IntConstants.GetInt(144072));
 
-                if (Support.InternalHolder122.IsEqual(idS, Support.StringTable.GetString(71442)))
+                if (string.Equals(idS, Support.StringTable.GetString(71442)))
                 {
                     string[] szz = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(144076));
                     szz[Support.IntConstants.GetInt(144080)] = Support.StringTable.GetString(422857);
@@ -83,11 +83,11 @@ namespace DBUtility.WEBEditionName
                     szz[Support.IntConstants.GetInt(144124)] = orderFild;
                     szz[Support.IntConstants.GetInt(144128)] = Support.StringTable.GetString(421426);
                     szz[Support.IntConstants.GetInt(144132)] = group;
-                    resDT = Support.SingletonSentinel039.BuildSql(Support.InstanceHolder0523.JoinStrings(szz), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(144136)));
+                    resDT = string.Format(string.Concat(szz), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(144136)));
                 }
                 else
                 {
-                    if (Support.InternalHolder122.IsEqual(idS, Support.StringTable.GetString(70850)))
+                    if (string.Equals(idS, Support.StringTable.GetString(70850)))
                     {
                         string[] zz = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(144140));
                         zz[Support.IntConstants.GetInt(144144)] = Support.StringTable.GetString(422857);
@@ -104,7 +104,7 @@ namespace DBUtility.WEBEditionName
                         zz[Support.IntConstants.GetInt(144188)] = orderFild;
                         zz[Support.IntConstants.GetInt(144192)] = Support.StringTable.GetString(421426);
                         zz[Support.IntConstants.GetInt(144196)] = group;
-                        resDT = Support.SingletonSentinel039.BuildSql(Support.InstanceHolder0523.JoinStrings(zz), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(144200)));
+                        resDT = string.Format(string.Concat(zz), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(144200)));
                     }
                     else
                     {
@@ -127,11 +127,11 @@ namespace DBUtility.WEBEditionName
                         sqlItem[Support.IntConstants.GetInt(144268)] = orderFild;
                         sqlItem[Support.IntConstants.GetInt(144272)] = Support.StringTable.GetString(421426);
                         sqlItem[Support.IntConstants.GetInt(144276)] = group;
-                        resDT = Support.SingletonSentinel039.BuildSql(Support.InstanceHolder0523.JoinStrings(sqlItem), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(144280)));
+                        resDT = string.Format(string.Concat(sqlItem), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(144280)));
                     }
                 }
             }
-            return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), resDT)), Support.IntConstants.GetInt(144284));
+            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), resDT).Tables[Support.IntConstants.GetInt(144284)];
         }
     }
 }

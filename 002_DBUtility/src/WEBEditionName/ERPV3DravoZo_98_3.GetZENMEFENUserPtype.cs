@@ -9,11 +9,11 @@ namespace DBUtility.WEBEditionName
         {
             string sqlU8AccUser = Lookups.QueryFormatter.BuildSql(Lookups.LiteralStrings.GetString(1152744), Lookups.ObjectArrayFactory.CreateParameterArray(Lookups.IntLookup.GetInt(166220)));
             int count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlU8AccUser);
-            DataTable dtZENMEFENUser = Support.SingletonHolder0573.NewDataTable();
+            DataTable dtZENMEFENUser = new DataTable();
             if (count > Lookups.IntLookup.GetInt(166224))
             {
                 string strWhere = "";
-                if ((Lookups.StringChecker.ToBoolean(Support.BriskTether.GetKey(model)) ? 1 : 0) == Lookups.IntLookup.GetInt(166228))
+                if ((string.IsNullOrEmpty(Support.BriskTether.GetKey(model)) ? 1 : 0) == Lookups.IntLookup.GetInt(166228))
                 {
                     strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(1152874), Support.BriskTether.GetKey(model), Lookups.LiteralStrings.GetString(7386));
                 }
@@ -30,7 +30,7 @@ namespace DBUtility.WEBEditionName
                 objZENMEFENUser[Lookups.IntLookup.GetInt(166244)] = (Support.SentinelPrimary113.GetIndex(model) - Lookups.IntLookup.GetInt(166248)) * Support.CoralAnchor.GetSize(model);
                 objZENMEFENUser[Lookups.IntLookup.GetInt(166252)] = Support.SingletonHolder1258.GetOrder(model);
                 string strSql = Lookups.QueryFormatter.BuildSql(strZENMEFENUser, objZENMEFENUser);
-                dtZENMEFENUser = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql)), Lookups.IntLookup.GetInt(166256));
+                dtZENMEFENUser = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql).Tables[Lookups.IntLookup.GetInt(166256)];
             }
             else
             {

@@ -13,47 +13,47 @@ namespace DBUtility.WEBEditionName
             string strDDID = LiteralStrings.GetString(736281);
             string dt3 = staDate;
             string dt4 = endDate1;
-            DateTime now = Support.SingletonHolder0636.GetNow();
+            DateTime now = DateTime.Now;
             string strPromoInfo = SqlTemplateFormatter.Format(strDDID, EscapeSqlText(dt3), EscapeSqlText(dt4), Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(29762)));
-            DataTable table = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strPromoInfo)), IntLookup.GetInt(160300));
+            DataTable table = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strPromoInfo).Tables[IntLookup.GetInt(160300)];
             string sqlInsert = string.Empty;
             string startDate = string.Empty;
             string endDate = string.Empty;
             string cycleText = string.Empty;
             string billNumberID = string.Empty;
-            if (CountOf.ToInt32(RowCollectionAccessor.GetRows(table)) <= IntLookup.GetInt(160304))
+            if (table.Rows.Count <= IntLookup.GetInt(160304))
             {
                 return IntLookup.GetInt(160404) != 0;
             }
-            for (int i = IntLookup.GetInt(160308); i < CountOf.ToInt32(RowCollectionAccessor.GetRows(table)); i += IntLookup.GetInt(160396))
+            for (int i = IntLookup.GetInt(160308); i < table.Rows.Count; i += IntLookup.GetInt(160396))
             {
-                billNumberID = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(739295)));
-                now = Support.VelvetVault.ToDateTime(BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(691784))));
+                billNumberID = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(739295)].ToString();
+                now = Support.VelvetVault.ToDateTime(ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(691784)].ToString());
                 startDate = Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(29762));
-                now = Support.VelvetVault.ToDateTime(BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(691803))));
+                now = Support.VelvetVault.ToDateTime(ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(691803)].ToString());
                 endDate = Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(29762));
-                cycleText = Support.SingletonHolder0713.Invoke(this, BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(739300))));
+                cycleText = Support.SingletonHolder0713.Invoke(this, ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(739300)].ToString());
                 string strInsert = LiteralStrings.GetString(739317);
                 object[] values = ObjectArrayFactory.CreateArray(IntLookup.GetInt(160312));
                 values[IntLookup.GetInt(160316)] = billNumberID;
-                values[IntLookup.GetInt(160320)] = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(740713)));
-                values[IntLookup.GetInt(160324)] = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(229574)));
+                values[IntLookup.GetInt(160320)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(740713)].ToString();
+                values[IntLookup.GetInt(160324)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(229574)].ToString();
                 values[IntLookup.GetInt(160328)] = EscapeSqlText(LoginId);
                 int madeDateIndex = IntLookup.GetInt(160332);
-                now = Support.SingletonHolder0636.GetNow();
+                now = DateTime.Now;
                 values[madeDateIndex] = Support.InstanceHolder1442.Transform(Support.InstanceHolder1172.Convert(ref now), LiteralStrings.GetString(2186), LiteralStrings.GetString(6467));
                 values[IntLookup.GetInt(160336)] = startDate;
                 values[IntLookup.GetInt(160340)] = endDate;
                 int countIndex = IntLookup.GetInt(160344);
                 char[] separator = Support.CharArrayFactory.CreateArray(IntLookup.GetInt(160348));
                 separator[IntLookup.GetInt(160352)] = (char)IntLookup.GetInt(160356);
-                values[countIndex] = Support.StringArrayLength.GetLength(Support.SingletonHolder0142.Split(cycleText, separator));
+                values[countIndex] = cycleText.Split(separator).Length;
                 values[IntLookup.GetInt(160360)] = cycleText;
-                values[IntLookup.GetInt(160364)] = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(740730)));
-                values[IntLookup.GetInt(160368)] = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(740749)));
+                values[IntLookup.GetInt(160364)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(740730)].ToString();
+                values[IntLookup.GetInt(160368)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(740749)].ToString();
                 values[IntLookup.GetInt(160372)] = IntLookup.GetInt(160376);
-                values[IntLookup.GetInt(160380)] = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(229778)));
-                values[IntLookup.GetInt(160384)] = Support.SingletonHolder0636.GetNow();
+                values[IntLookup.GetInt(160380)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(229778)].ToString();
+                values[IntLookup.GetInt(160384)] = DateTime.Now;
                 sqlInsert = QueryFormatter.BuildSql(strInsert, values);
                 int affected = DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), sqlInsert);
                 if (affected > IntLookup.GetInt(160388))
@@ -80,29 +80,29 @@ namespace DBUtility.WEBEditionName
             }
             if (cycle.Contains<char>((char)IntLookup.GetInt(160412)))
             {
-                str = StringAppender.Append(str, LiteralStrings.GetString(740771));
+                str = string.Concat(str, LiteralStrings.GetString(740771));
             }
             if (cycle.Contains<char>((char)IntLookup.GetInt(160416)))
             {
-                str = StringAppender.Append(str, LiteralStrings.GetString(740778));
+                str = string.Concat(str, LiteralStrings.GetString(740778));
             }
             if (cycle.Contains<char>((char)IntLookup.GetInt(160420)))
             {
-                str = StringAppender.Append(str, LiteralStrings.GetString(740785));
+                str = string.Concat(str, LiteralStrings.GetString(740785));
             }
             if (cycle.Contains<char>((char)IntLookup.GetInt(160424)))
             {
-                str = StringAppender.Append(str, LiteralStrings.GetString(740792));
+                str = string.Concat(str, LiteralStrings.GetString(740792));
             }
             if (cycle.Contains<char>((char)IntLookup.GetInt(160428)))
             {
-                str = StringAppender.Append(str, LiteralStrings.GetString(740799));
+                str = string.Concat(str, LiteralStrings.GetString(740799));
             }
             if (cycle.Contains<char>((char)IntLookup.GetInt(160432)))
             {
-                str = StringAppender.Append(str, LiteralStrings.GetString(740806));
+                str = string.Concat(str, LiteralStrings.GetString(740806));
             }
-            if ((StringChecker.ToBoolean(str) ? 1 : 0) == IntLookup.GetInt(160436))
+            if ((string.IsNullOrEmpty(str) ? 1 : 0) == IntLookup.GetInt(160436))
             {
                 str = Support.StaticHolder087.Slice(str, Support.InstanceHolder029.GetLength(str) - IntLookup.GetInt(160440), IntLookup.GetInt(160444));
             }
@@ -112,39 +112,39 @@ namespace DBUtility.WEBEditionName
         private int InsertGift(string BillNumberID, string DBName)
         {
             string strGift = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(740813), BillNumberID, LiteralStrings.GetString(396744));
-            DataTable table = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strGift)), IntLookup.GetInt(160448));
+            DataTable table = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strGift).Tables[IntLookup.GetInt(160448)];
             string str8 = string.Empty;
             string str9 = string.Empty;
             string str10 = string.Empty;
-            if (CountOf.ToInt32(RowCollectionAccessor.GetRows(table)) > IntLookup.GetInt(160452))
+            if (table.Rows.Count > IntLookup.GetInt(160452))
             {
                 strGift = string.Empty;
-                for (int i = IntLookup.GetInt(160456); i < CountOf.ToInt32(RowCollectionAccessor.GetRows(table)); i += IntLookup.GetInt(160528))
+                for (int i = IntLookup.GetInt(160456); i < table.Rows.Count; i += IntLookup.GetInt(160528))
                 {
                     str9 = string.Empty;
                     str10 = string.Empty;
-                    str8 = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(740943)));
+                    str8 = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(740943)].ToString();
                     string str5 = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(693621), str8, LiteralStrings.GetString(1928));
-                    DataTable table2 = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), str5)), IntLookup.GetInt(160460));
-                    if (CountOf.ToInt32(RowCollectionAccessor.GetRows(table2)) > IntLookup.GetInt(160464))
+                    DataTable table2 = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), str5).Tables[IntLookup.GetInt(160460)];
+                    if (table2.Rows.Count > IntLookup.GetInt(160464))
                     {
-                        str9 = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table2), IntLookup.GetInt(160468)), LiteralStrings.GetString(104475)));
-                        str10 = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table2), IntLookup.GetInt(160472)), LiteralStrings.GetString(104523)));
+                        str9 = ColumnSelector.GetRow(table2.Rows, IntLookup.GetInt(160468))[LiteralStrings.GetString(104475)].ToString();
+                        str10 = ColumnSelector.GetRow(table2.Rows, IntLookup.GetInt(160472))[LiteralStrings.GetString(104523)].ToString();
                     }
                     string str6 = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(2236404), str8, LiteralStrings.GetString(1928));
-                    DataTable table3 = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), str6)), IntLookup.GetInt(160476));
+                    DataTable table3 = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), str6).Tables[IntLookup.GetInt(160476)];
                     string str11 = LiteralStrings.GetString(741090);
                     object[] objArray2 = ObjectArrayFactory.CreateArray(IntLookup.GetInt(160480));
                     objArray2[IntLookup.GetInt(160484)] = BillNumberID;
                     objArray2[IntLookup.GetInt(160488)] = str8;
-                    objArray2[IntLookup.GetInt(160492)] = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table3), IntLookup.GetInt(160496)), LiteralStrings.GetString(229441)));
-                    objArray2[IntLookup.GetInt(160500)] = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table3), IntLookup.GetInt(160504)), LiteralStrings.GetString(404510)));
-                    objArray2[IntLookup.GetInt(160508)] = BuilderText.ToStringValue(DataRowReader.GetColumnValue(ColumnSelector.GetRow(RowCollectionAccessor.GetRows(table), i), LiteralStrings.GetString(9630)));
+                    objArray2[IntLookup.GetInt(160492)] = ColumnSelector.GetRow(table3.Rows, IntLookup.GetInt(160496))[LiteralStrings.GetString(229441)].ToString();
+                    objArray2[IntLookup.GetInt(160500)] = ColumnSelector.GetRow(table3.Rows, IntLookup.GetInt(160504))[LiteralStrings.GetString(404510)].ToString();
+                    objArray2[IntLookup.GetInt(160508)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(9630)].ToString();
                     objArray2[IntLookup.GetInt(160512)] = str9;
                     objArray2[IntLookup.GetInt(160516)] = str10;
-                    objArray2[IntLookup.GetInt(160520)] = Support.SingletonHolder0636.GetNow();
+                    objArray2[IntLookup.GetInt(160520)] = DateTime.Now;
                     objArray2[IntLookup.GetInt(160524)] = "";
-                    strGift = StringAppender.Append(strGift, QueryFormatter.BuildSql(str11, objArray2));
+                    strGift = string.Concat(strGift, QueryFormatter.BuildSql(str11, objArray2));
                 }
             }
             return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), strGift);

@@ -12,13 +12,13 @@ namespace DBUtility.WEBEditionName
         {
             string paramAddBtypeSQL = "";
             int boxchoice = IntConstants.GetInt(133492);
-            if ((SelfHolder037.ToBoolean(InstanceHolder1282.GetTagExtend(editBtype)) ? 1 : 0) == IntConstants.GetInt(133496))
+            if ((string.IsNullOrEmpty(InstanceHolder1282.GetTagExtend(editBtype)) ? 1 : 0) == IntConstants.GetInt(133496))
             {
                 string btypeTagExtend = InstanceHolder1282.GetTagExtend(editBtype).Replace("'", "''");
                 string profileId = EscapeSqlLiteral(Marker058.GetProfileId(editBtype));
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(133500));
                 separators[IntConstants.GetInt(133504)] = (char) IntConstants.GetInt(133508);
-                string[] strArray = SingletonHolder0142.Split(btypeTagExtend, separators);
+                string[] strArray = btypeTagExtend.Split(separators);
                 DateTime now;
                 string[] strCmdLines = StringArrayFactory.CreateArray(IntConstants.GetInt(133512));
                 strCmdLines[IntConstants.GetInt(133516)] = StringTable.GetString(212460);
@@ -26,7 +26,7 @@ namespace DBUtility.WEBEditionName
                 strCmdLines[IntConstants.GetInt(133524)] = StringTable.GetString(213010);
                 strCmdLines[IntConstants.GetInt(133528)] = profileId;
                 strCmdLines[IntConstants.GetInt(133532)] = StringTable.GetString(213055);
-                now = SingletonHolder0636.GetNow();
+                now = DateTime.Now;
                 strCmdLines[IntConstants.GetInt(133536)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762));
                 strCmdLines[IntConstants.GetInt(133540)] = StringTable.GetString(213102);
                 strCmdLines[IntConstants.GetInt(133544)] = profileId;
@@ -37,38 +37,38 @@ namespace DBUtility.WEBEditionName
                 strCmdLines[IntConstants.GetInt(133564)] = StringTable.GetString(213010);
                 strCmdLines[IntConstants.GetInt(133568)] = profileId;
                 strCmdLines[IntConstants.GetInt(133572)] = StringTable.GetString(214884);
-                now = SingletonHolder0636.GetNow();
+                now = DateTime.Now;
                 strCmdLines[IntConstants.GetInt(133576)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762));
                 strCmdLines[IntConstants.GetInt(133580)] = StringTable.GetString(215050);
                 strCmdLines[IntConstants.GetInt(133584)] = profileId;
                 strCmdLines[IntConstants.GetInt(133588)] = StringTable.GetString(215362);
-                string strSQL = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(strCmdLines), ObjectArrayFactory.CreateArray(IntConstants.GetInt(133592)));
-                DataTable dtEBtypeTagExtends = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strSQL)), IntConstants.GetInt(133596));
-                if (InternalHolder122.IsEqual(Token114.GetMode(editBtype), StringTable.GetString(70850)))
+                string strSQL = string.Format(string.Concat(strCmdLines), ObjectArrayFactory.CreateArray(IntConstants.GetInt(133592)));
+                DataTable dtEBtypeTagExtends = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strSQL).Tables[IntConstants.GetInt(133596)];
+                if (string.Equals(Token114.GetMode(editBtype), StringTable.GetString(70850)))
                 {
                     boxchoice = IntConstants.GetInt(133600);
                 }
-                else if (InternalHolder122.IsEqual(Token114.GetMode(editBtype), StringTable.GetString(913)))
+                else if (string.Equals(Token114.GetMode(editBtype), StringTable.GetString(913)))
                 {
                     boxchoice = IntConstants.GetInt(133604);
                 }
                 if (boxchoice == IntConstants.GetInt(133608))
                 {
-                    IEnumerator enumerator = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(dtEBtypeTagExtends));
+                    IEnumerator enumerator = ProtectedHolder050.GetEnumerator(dtEBtypeTagExtends.Rows);
                     try
                     {
                         while (EnumeratorMoveNext.HasNext(enumerator))
                         {
                             DataRow dr = DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(enumerator));
                             object[] linkArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(133612));
-                            linkArgs[IntConstants.GetInt(133616)] = Token079.GetColumnValue(dr, StringTable.GetString(216623));
+                            linkArgs[IntConstants.GetInt(133616)] = dr[StringTable.GetString(216623)];
                             linkArgs[IntConstants.GetInt(133620)] = BtypeIdSource.GetBtypeId(editBtype);
                             linkArgs[IntConstants.GetInt(133624)] = InstanceHolder068.GetUserId(editBtype);
-                            now = SingletonHolder0636.GetNow();
+                            now = DateTime.Now;
                             linkArgs[IntConstants.GetInt(133628)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576));
                             linkArgs[IntConstants.GetInt(133632)] = StaticHolder083.GetUserName(editBtype);
                             linkArgs[IntConstants.GetInt(133636)] = strArray[IntConstants.GetInt(133640)];
-                            paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, SingletonSentinel039.BuildSql(StringTable.GetString(215407), linkArgs));
+                            paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, string.Format(StringTable.GetString(215407), linkArgs));
                         }
                     }
                     finally
@@ -79,19 +79,19 @@ namespace DBUtility.WEBEditionName
                             FallowDais.DisposeSafely(disposable);
                         }
                     }
-                    for (int index = IntConstants.GetInt(133644); index < StringArrayLength.GetLength(strArray); index += IntConstants.GetInt(133708))
+                    for (int index = IntConstants.GetInt(133644); index < strArray.Length; index += IntConstants.GetInt(133708))
                     {
                         string strBtypeTagExtend = strArray[index];
                         string ktag_id = "";
-                        string strSelectSQL = StringFormatter.BuildSelectSql(StringTable.GetString(216636), strBtypeTagExtend, StringTable.GetString(216768));
-                        DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strSelectSQL)), IntConstants.GetInt(133648));
-                        IEnumerator enumerator5 = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(dt));
+                        string strSelectSQL = string.Concat(StringTable.GetString(216636), strBtypeTagExtend, StringTable.GetString(216768));
+                        DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strSelectSQL).Tables[IntConstants.GetInt(133648)];
+                        IEnumerator enumerator5 = ProtectedHolder050.GetEnumerator(dt.Rows);
                         try
                         {
                             while (EnumeratorMoveNext.HasNext(enumerator5))
                             {
                                 DataRow selectData = DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(enumerator5));
-                                ktag_id = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(selectData, StringTable.GetString(216775)));
+                                ktag_id = selectData[StringTable.GetString(216775)].ToString();
                             }
                         }
                         finally
@@ -110,30 +110,30 @@ namespace DBUtility.WEBEditionName
                         strCmdLines2[IntConstants.GetInt(133672)] = StringTable.GetString(217093);
                         strCmdLines2[IntConstants.GetInt(133676)] = ktag_id;
                         strCmdLines2[IntConstants.GetInt(133680)] = StringTable.GetString(217345);
-                        paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(strCmdLines2), ObjectArrayFactory.CreateArray(IntConstants.GetInt(133684))));
+                        paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, string.Format(string.Concat(strCmdLines2), ObjectArrayFactory.CreateArray(IntConstants.GetInt(133684))));
                         object[] tagArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(133688));
                         tagArgs[IntConstants.GetInt(133692)] = strBtypeTagExtend;
                         tagArgs[IntConstants.GetInt(133696)] = profileId;
                         tagArgs[IntConstants.GetInt(133700)] = BtypeIdSource.GetBtypeId(editBtype);
-                        now = SingletonHolder0636.GetNow();
+                        now = DateTime.Now;
                         tagArgs[IntConstants.GetInt(133704)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576));
-                        paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, SingletonSentinel039.BuildSql(StringTable.GetString(217384), tagArgs));
+                        paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, string.Format(StringTable.GetString(217384), tagArgs));
                     }
                 }
                 else
                 {
                     string btype_tag_extend_date = "";
-                    string strCheckSQL = DefaultHolder44.FormatSql(StringTable.GetString(218262), BtypeIdSource.GetBtypeId(editBtype), profileId);
-                    DataTable dtCheckBtypeId = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strCheckSQL)), IntConstants.GetInt(133712));
-                    IEnumerator enumerator4 = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(dtCheckBtypeId));
+                    string strCheckSQL = string.Format(StringTable.GetString(218262), BtypeIdSource.GetBtypeId(editBtype), profileId);
+                    DataTable dtCheckBtypeId = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strCheckSQL).Tables[IntConstants.GetInt(133712)];
+                    IEnumerator enumerator4 = ProtectedHolder050.GetEnumerator(dtCheckBtypeId.Rows);
                     try
                     {
                         while (EnumeratorMoveNext.HasNext(enumerator4))
                         {
                             DataRow dr = DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(enumerator4));
-                            if ((SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(dr, StringTable.GetString(218508)))) ? 1 : 0) == IntConstants.GetInt(133716))
+                            if ((string.IsNullOrEmpty(dr[StringTable.GetString(218508)].ToString()) ? 1 : 0) == IntConstants.GetInt(133716))
                             {
-                                btype_tag_extend_date = StringFormatter.BuildSelectSql(btype_tag_extend_date, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(dr, StringTable.GetString(218508))), StringTable.GetString(248));
+                                btype_tag_extend_date = string.Concat(btype_tag_extend_date, dr[StringTable.GetString(218508)].ToString(), StringTable.GetString(248));
                             }
                         }
                     }
@@ -156,41 +156,41 @@ namespace DBUtility.WEBEditionName
                     strUpdateLines[IntConstants.GetInt(133752)] = StringTable.GetString(218653);
                     strUpdateLines[IntConstants.GetInt(133756)] = InstanceHolder1442.Replace(btypeTagExtend, StringTable.GetString(248), StringTable.GetString(190214));
                     strUpdateLines[IntConstants.GetInt(133760)] = StringTable.GetString(218698);
-                    paramAddBtypeSQL = InstanceHolder0523.JoinStrings(strUpdateLines);
-                    if (StaticHolder079.IsEqual(btype_tag_extend_date, InstanceHolder1282.GetTagExtend(editBtype)))
+                    paramAddBtypeSQL = string.Concat(strUpdateLines);
+                    if (string.Equals(btype_tag_extend_date, InstanceHolder1282.GetTagExtend(editBtype)))
                     {
-                        now = SingletonHolder0636.GetNow();
-                        string strTagSQL = SingletonSentinel140.FormatSql(StringTable.GetString(218709), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), BtypeIdSource.GetBtypeId(editBtype), profileId);
-                        DataTable dtEBtypeTags = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strTagSQL)), IntConstants.GetInt(133764));
-                        now = SingletonHolder0636.GetNow();
-                        string strTagSQL2 = SingletonSentinel140.FormatSql(StringTable.GetString(219829), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), strArray[IntConstants.GetInt(133768)], profileId);
-                        DataTable dtEBtypeTags2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strTagSQL2)), IntConstants.GetInt(133772));
-                        for (int num = IntConstants.GetInt(133776); num < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtEBtypeTags)); num += IntConstants.GetInt(133844))
+                        now = DateTime.Now;
+                        string strTagSQL = string.Format(StringTable.GetString(218709), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), BtypeIdSource.GetBtypeId(editBtype), profileId);
+                        DataTable dtEBtypeTags = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strTagSQL).Tables[IntConstants.GetInt(133764)];
+                        now = DateTime.Now;
+                        string strTagSQL2 = string.Format(StringTable.GetString(219829), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), strArray[IntConstants.GetInt(133768)], profileId);
+                        DataTable dtEBtypeTags2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strTagSQL2).Tables[IntConstants.GetInt(133772)];
+                        for (int num = IntConstants.GetInt(133776); num < dtEBtypeTags.Rows.Count; num += IntConstants.GetInt(133844))
                         {
                             if (num == IntConstants.GetInt(133780))
                             {
-                                for (int k = IntConstants.GetInt(133784); k < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtEBtypeTags2)); k += IntConstants.GetInt(133816))
+                                for (int k = IntConstants.GetInt(133784); k < dtEBtypeTags2.Rows.Count; k += IntConstants.GetInt(133816))
                                 {
                                     object[] linkArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(133788));
                                     linkArgs[IntConstants.GetInt(133792)] = BtypeIdSource.GetBtypeId(editBtype);
-                                    linkArgs[IntConstants.GetInt(133796)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtEBtypeTags), num), StringTable.GetString(216623)));
+                                    linkArgs[IntConstants.GetInt(133796)] = dtEBtypeTags.Rows[num][StringTable.GetString(216623)].ToString();
                                     linkArgs[IntConstants.GetInt(133800)] = strArray[IntConstants.GetInt(133804)];
-                                    now = SingletonHolder0636.GetNow();
+                                    now = DateTime.Now;
                                     linkArgs[IntConstants.GetInt(133808)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576));
-                                    linkArgs[IntConstants.GetInt(133812)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtEBtypeTags2), k), StringTable.GetString(216623)));
-                                    paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, SingletonSentinel039.BuildSql(StringTable.GetString(220937), linkArgs));
+                                    linkArgs[IntConstants.GetInt(133812)] = dtEBtypeTags2.Rows[k][StringTable.GetString(216623)].ToString();
+                                    paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, string.Format(StringTable.GetString(220937), linkArgs));
                                 }
                             }
                             object[] tagArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(133820));
                             tagArgs[IntConstants.GetInt(133824)] = BtypeIdSource.GetBtypeId(editBtype);
-                            tagArgs[IntConstants.GetInt(133828)] = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtEBtypeTags), num), StringTable.GetString(216623)));
+                            tagArgs[IntConstants.GetInt(133828)] = dtEBtypeTags.Rows[num][StringTable.GetString(216623)].ToString();
                             tagArgs[IntConstants.GetInt(133832)] = strArray[IntConstants.GetInt(133836)];
-                            now = SingletonHolder0636.GetNow();
+                            now = DateTime.Now;
                             tagArgs[IntConstants.GetInt(133840)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576));
-                            paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, SingletonSentinel039.BuildSql(StringTable.GetString(225685), tagArgs));
+                            paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, string.Format(StringTable.GetString(225685), tagArgs));
                         }
                     }
-                    for (int index = IntConstants.GetInt(133848); index < StringArrayLength.GetLength(strArray); index += IntConstants.GetInt(133908))
+                    for (int index = IntConstants.GetInt(133848); index < strArray.Length; index += IntConstants.GetInt(133908))
                     {
                         string strBtypeTagExtend = strArray[index];
                         string[] strCmdLines2 = StringArrayFactory.CreateArray(IntConstants.GetInt(133852));
@@ -201,21 +201,21 @@ namespace DBUtility.WEBEditionName
                         strCmdLines2[IntConstants.GetInt(133872)] = StringTable.GetString(228198);
                         strCmdLines2[IntConstants.GetInt(133876)] = strBtypeTagExtend;
                         strCmdLines2[IntConstants.GetInt(133880)] = StringTable.GetString(228227);
-                        string strCountSQL = InstanceHolder0523.JoinStrings(strCmdLines2);
+                        string strCountSQL = string.Concat(strCmdLines2);
                         if ((int) SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strCountSQL) == IntConstants.GetInt(133884))
                         {
                             object[] tagArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(133888));
                             tagArgs[IntConstants.GetInt(133892)] = strBtypeTagExtend;
                             tagArgs[IntConstants.GetInt(133896)] = profileId;
                             tagArgs[IntConstants.GetInt(133900)] = BtypeIdSource.GetBtypeId(editBtype);
-                            now = SingletonHolder0636.GetNow();
+                            now = DateTime.Now;
                             tagArgs[IntConstants.GetInt(133904)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576));
-                            paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, SingletonSentinel039.BuildSql(StringTable.GetString(228266), tagArgs));
+                            paramAddBtypeSQL = SingletonHolder0104.Append(paramAddBtypeSQL, string.Format(StringTable.GetString(228266), tagArgs));
                         }
                     }
                 }
             }
-            if ((SelfHolder037.ToBoolean(paramAddBtypeSQL) ? 1 : 0) == IntConstants.GetInt(133912))
+            if ((string.IsNullOrEmpty(paramAddBtypeSQL) ? 1 : 0) == IntConstants.GetInt(133912))
             {
                 int result = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), paramAddBtypeSQL);
             }

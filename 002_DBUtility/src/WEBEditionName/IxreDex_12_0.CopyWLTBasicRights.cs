@@ -8,7 +8,7 @@ namespace DBUtility.WEBEditionName
     {
         #region  复制基础权限
         public override int CopyWLTBasicRights(string _LoginID, string FromID, string DBName) {
-            StringBuilder builder = Lookups.StringBuilderFactory.Create();
+            StringBuilder builder = new StringBuilder();
             _LoginID = EscapeSql(_LoginID);
             FromID = EscapeSql(FromID);
             string[] parameters = Lookups.StringArrayFactory.CreateStringArray(Lookups.IntLookup.GetInt(184400));
@@ -55,15 +55,15 @@ namespace DBUtility.WEBEditionName
             parameters[Lookups.IntLookup.GetInt(184564)] = Lookups.LiteralStrings.GetString(443437);
             parameters[Lookups.IntLookup.GetInt(184568)] = FromID;
             parameters[Lookups.IntLookup.GetInt(184572)] = Lookups.LiteralStrings.GetString(189262);
-            Lookups.SqlTextAppender.Append(builder, Lookups.StringJoiner.JoinStrings(parameters));
-            return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.BuilderText.ToStringValue(builder));
+            builder.Append(string.Concat(parameters));
+            return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), builder.ToString());
         }
         #endregion
 
         #region  复制价格权限
         public override int UpdateWLTPriceRights(string _LoginID, string FromID, string DBName)
         {
-            StringBuilder builder = Lookups.StringBuilderFactory.Create();
+            StringBuilder builder = new StringBuilder();
             _LoginID = EscapeSql(_LoginID);
             FromID = EscapeSql(FromID);
             string[] parameters = Lookups.StringArrayFactory.CreateStringArray(Lookups.IntLookup.GetInt(184576));
@@ -72,13 +72,13 @@ namespace DBUtility.WEBEditionName
             parameters[Lookups.IntLookup.GetInt(184588)] = Lookups.LiteralStrings.GetString(443720);
             parameters[Lookups.IntLookup.GetInt(184592)] = _LoginID;
             parameters[Lookups.IntLookup.GetInt(184596)] = Lookups.LiteralStrings.GetString(443898);
-            DateTime now = Support.SingletonHolder0636.GetNow();
+            DateTime now = DateTime.Now;
             parameters[Lookups.IntLookup.GetInt(184600)] = Support.SingletonSentinel141.ToText(ref now, Lookups.LiteralStrings.GetString(27576));
             parameters[Lookups.IntLookup.GetInt(184604)] = Lookups.LiteralStrings.GetString(443943);
             parameters[Lookups.IntLookup.GetInt(184608)] = FromID;
             parameters[Lookups.IntLookup.GetInt(184612)] = Lookups.LiteralStrings.GetString(189262);
-            Lookups.SqlTextAppender.Append(builder, Lookups.StringJoiner.JoinStrings(parameters));
-            return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.BuilderText.ToStringValue(builder));
+            builder.Append(string.Concat(parameters));
+            return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), builder.ToString());
         }
         #endregion
 
@@ -88,13 +88,13 @@ namespace DBUtility.WEBEditionName
             string countSql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(444036), EscapeSql(LimitId));
             count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), countSql);
             string sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2794583), EscapeSql(LimitId), pagesize, page);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql)), Lookups.IntLookup.GetInt(184616));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[Lookups.IntLookup.GetInt(184616)];
         }
         #endregion
         #region 获取菜单无限之分类查询码
         public override DataTable GetTreeTabel(string DBName, string sql)
         {
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql)), Lookups.IntLookup.GetInt(184620));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[Lookups.IntLookup.GetInt(184620)];
         }
         #endregion
         #region 根据权限组查，获取基础信息
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
             parameters[Lookups.IntLookup.GetInt(184636)] = Lookups.LiteralStrings.GetString(445295);
             parameters[Lookups.IntLookup.GetInt(184640)] = LimitId;
             parameters[Lookups.IntLookup.GetInt(184644)] = Lookups.LiteralStrings.GetString(1928);
-            string countSql = Lookups.StringJoiner.JoinStrings(parameters);
+            string countSql = string.Concat(parameters);
             count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), countSql);
             string template = Lookups.LiteralStrings.GetString(2795863);
             object[] args = Lookups.ObjectArrayFactory.CreateParameterArray(Lookups.IntLookup.GetInt(184648));
@@ -117,7 +117,7 @@ namespace DBUtility.WEBEditionName
             args[Lookups.IntLookup.GetInt(184660)] = page;
             args[Lookups.IntLookup.GetInt(184664)] = LimitId;
             string sql = Lookups.QueryFormatter.BuildSql(template, args);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql)), Lookups.IntLookup.GetInt(184668));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[Lookups.IntLookup.GetInt(184668)];
         }
         #endregion
         #region 更新权限组基础信息
@@ -148,7 +148,7 @@ namespace DBUtility.WEBEditionName
             string countSql = Lookups.LiteralStrings.GetString(447296);
             count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), countSql);
             string sql = Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(2796965), pagesize, page);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql)), Lookups.IntLookup.GetInt(184700));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[Lookups.IntLookup.GetInt(184700)];
         }
         #endregion
         #region 获取对应货品组的基础信息
@@ -157,7 +157,7 @@ namespace DBUtility.WEBEditionName
             string countSql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2797847), EscapeSql(PtypeCode));
             count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), countSql);
             string sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2798005), pagesize, page, EscapeSql(PtypeCode));
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql)), Lookups.IntLookup.GetInt(184704));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[Lookups.IntLookup.GetInt(184704)];
         }
         #endregion
         #region 是否可以添加货品编码
@@ -169,7 +169,7 @@ namespace DBUtility.WEBEditionName
             parameters[Lookups.IntLookup.GetInt(184720)] = Lookups.LiteralStrings.GetString(448866);
             parameters[Lookups.IntLookup.GetInt(184724)] = EscapeSql(ptypeName);
             parameters[Lookups.IntLookup.GetInt(184728)] = Lookups.LiteralStrings.GetString(448901);
-            string Sql = Lookups.StringJoiner.JoinStrings(parameters);
+            string Sql = string.Concat(parameters);
             return (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), Sql) > Lookups.IntLookup.GetInt(184732);
         }
         #endregion
@@ -182,7 +182,7 @@ namespace DBUtility.WEBEditionName
             parameters[Lookups.IntLookup.GetInt(184744)] = EscapeSql(ptypeName);
             parameters[Lookups.IntLookup.GetInt(184748)] = Lookups.IntLookup.GetInt(184752);
             parameters[Lookups.IntLookup.GetInt(184756)] = EscapeSql(comment);
-            DateTime now = Support.SingletonHolder0636.GetNow();
+            DateTime now = DateTime.Now;
             parameters[Lookups.IntLookup.GetInt(184760)] = Support.SingletonHolder0503.ToText(ref now);
             string Sql = Lookups.QueryFormatter.BuildSql(template, parameters);
             return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), Sql) > Lookups.IntLookup.GetInt(184764);

@@ -14,34 +14,34 @@ namespace DBUtility.WEBEditionName
             string columnsPart = StringTable.GetString(2543763);
             string groupPart = StringTable.GetString(2543824);
 
-            string sql = SingletonSentinel039.BuildSql(StringTable.GetString(292348), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179576)));
-            DataTable settingTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(179580));
+            string sql = string.Format(StringTable.GetString(292348), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179576)));
+            DataTable settingTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(179580)];
 
             string idList = "";
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(settingTable)) > IntConstants.GetInt(179584))
+            if (settingTable.Rows.Count > IntConstants.GetInt(179584))
             {
-                if ((SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(settingTable), IntConstants.GetInt(179588)), StringTable.GetString(253272)))) ? 1 : 0) == IntConstants.GetInt(179592))
+                if ((string.IsNullOrEmpty(settingTable.Rows[IntConstants.GetInt(179588)][StringTable.GetString(253272)].ToString()) ? 1 : 0) == IntConstants.GetInt(179592))
                 {
-                    sql = SingletonSentinel039.BuildSql(
-                        StringFormatter.BuildSelectSql(
+                    sql = string.Format(
+                        string.Concat(
                             StringTable.GetString(292522),
                             InstanceHolder1442.Replace(
-                                InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(settingTable), IntConstants.GetInt(179596)), StringTable.GetString(253272))),
+                                settingTable.Rows[IntConstants.GetInt(179596)][StringTable.GetString(253272)].ToString(),
                                 StringTable.GetString(248),
                                 StringTable.GetString(190214)),
                             StringTable.GetString(90400)),
                         ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179600)));
-                    settingTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(179604));
+                    settingTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(179604)];
 
-                    IEnumerator rowEnumerator = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(settingTable));
+                    IEnumerator rowEnumerator = ProtectedHolder050.GetEnumerator(settingTable.Rows);
                     try
                     {
                         while (EnumeratorMoveNext.HasNext(rowEnumerator))
                         {
                             DataRow row = DataRowCast.ToDataRow(SingletonHolder1216.GetCurrentItem(rowEnumerator));
-                            if ((SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(292710)))) ? 1 : 0) == IntConstants.GetInt(179608))
+                            if ((string.IsNullOrEmpty(row[StringTable.GetString(292710)].ToString()) ? 1 : 0) == IntConstants.GetInt(179608))
                             {
-                                idList = StringFormatter.BuildSelectSql(idList, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, StringTable.GetString(292710))), StringTable.GetString(248));
+                                idList = string.Concat(idList, row[StringTable.GetString(292710)].ToString(), StringTable.GetString(248));
                             }
                         }
                     }
@@ -59,22 +59,22 @@ namespace DBUtility.WEBEditionName
             }
 
             string tablePart = "";
-            string modeSql = SingletonSentinel039.BuildSql(StringTable.GetString(292772), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179624)));
-            DataTable modeTable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), modeSql)), IntConstants.GetInt(179628));
+            string modeSql = string.Format(StringTable.GetString(292772), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179624)));
+            DataTable modeTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), modeSql).Tables[IntConstants.GetInt(179628)];
 
             string settingValue = StringTable.GetString(293046);
-            if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(modeTable)) > IntConstants.GetInt(179632))
+            if (modeTable.Rows.Count > IntConstants.GetInt(179632))
             {
-                settingValue = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(modeTable), IntConstants.GetInt(179636)), StringTable.GetString(253272)));
+                settingValue = modeTable.Rows[IntConstants.GetInt(179636)][StringTable.GetString(253272)].ToString();
             }
 
-            string whereMain = StringFormatter.BuildSelectSql(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
-            string whereDetail = StringFormatter.BuildSelectSql(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
-            string whereExtra = StringFormatter.BuildSelectSql(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+            string whereMain = string.Concat(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+            string whereDetail = string.Concat(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+            string whereExtra = string.Concat(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
 
-            bool hasDateRange = SelfHolder037.ToBoolean(beginDate)
+            bool hasDateRange = string.IsNullOrEmpty(beginDate)
                 ? IntConstants.GetInt(179644) != 0
-                : (SelfHolder037.ToBoolean(endDate) ? 1 : 0) == IntConstants.GetInt(179640);
+                : (string.IsNullOrEmpty(endDate) ? 1 : 0) == IntConstants.GetInt(179640);
             if (hasDateRange)
             {
                 string[] mainParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(179648));
@@ -84,7 +84,7 @@ namespace DBUtility.WEBEditionName
                 mainParts[IntConstants.GetInt(179664)] = StringTable.GetString(47559);
                 mainParts[IntConstants.GetInt(179668)] = EscapeSqlValue(endDate);
                 mainParts[IntConstants.GetInt(179672)] = StringTable.GetString(7386);
-                whereMain = InstanceHolder0523.JoinStrings(mainParts);
+                whereMain = string.Concat(mainParts);
 
                 string[] detailParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(179676));
                 detailParts[IntConstants.GetInt(179680)] = whereDetail;
@@ -93,7 +93,7 @@ namespace DBUtility.WEBEditionName
                 detailParts[IntConstants.GetInt(179692)] = StringTable.GetString(47559);
                 detailParts[IntConstants.GetInt(179696)] = EscapeSqlValue(endDate);
                 detailParts[IntConstants.GetInt(179700)] = StringTable.GetString(7386);
-                whereDetail = InstanceHolder0523.JoinStrings(detailParts);
+                whereDetail = string.Concat(detailParts);
 
                 string[] extraParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(179704));
                 extraParts[IntConstants.GetInt(179708)] = whereExtra;
@@ -102,17 +102,17 @@ namespace DBUtility.WEBEditionName
                 extraParts[IntConstants.GetInt(179720)] = StringTable.GetString(47559);
                 extraParts[IntConstants.GetInt(179724)] = EscapeSqlValue(endDate);
                 extraParts[IntConstants.GetInt(179728)] = StringTable.GetString(7386);
-                whereExtra = InstanceHolder0523.JoinStrings(extraParts);
+                whereExtra = string.Concat(extraParts);
             }
 
-            if ((SelfHolder037.ToBoolean(userID) ? 1 : 0) == IntConstants.GetInt(179732))
+            if ((string.IsNullOrEmpty(userID) ? 1 : 0) == IntConstants.GetInt(179732))
             {
                 whereMain = SingletonHolder28.AppendCondition(whereMain, StringTable.GetString(1456095), EscapeSqlValue(userID), StringTable.GetString(7386));
                 whereDetail = SingletonHolder28.AppendCondition(whereDetail, StringTable.GetString(1456095), EscapeSqlValue(userID), StringTable.GetString(7386));
                 whereExtra = SingletonHolder28.AppendCondition(whereExtra, StringTable.GetString(1456095), EscapeSqlValue(userID), StringTable.GetString(7386));
             }
 
-            if ((SelfHolder037.ToBoolean(ktypeID) ? 1 : 0) == IntConstants.GetInt(179736))
+            if ((string.IsNullOrEmpty(ktypeID) ? 1 : 0) == IntConstants.GetInt(179736))
             {
                 whereMain = SingletonHolder28.AppendCondition(whereMain, StringTable.GetString(293250), EscapeSqlValue(ktypeID), StringTable.GetString(7386));
                 whereDetail = SingletonHolder28.AppendCondition(whereDetail, StringTable.GetString(1456130), EscapeSqlValue(ktypeID), StringTable.GetString(7386));
@@ -135,14 +135,14 @@ namespace DBUtility.WEBEditionName
             string rangePart = StringTable.GetString(2544381);
             string appendPart = "";
 
-            if (InternalHolder122.IsEqual(settingValue, StringTable.GetString(293046)))
+            if (string.Equals(settingValue, StringTable.GetString(293046)))
             {
                 tablePart = StringTable.GetString(1456799);
                 extraPart = StringTable.GetString(1456836);
             }
             else
             {
-                if (InternalHolder122.IsEqual(settingValue, StringTable.GetString(199587)))
+                if (string.Equals(settingValue, StringTable.GetString(199587)))
                 {
                     appendPart = StringTable.GetString(2544816);
                     tablePart = StringTable.GetString(1456913);
@@ -153,18 +153,18 @@ namespace DBUtility.WEBEditionName
                     tablePart = StringTable.GetString(1456799);
                     extraPart = "";
                 }
-                subQuery1 = RiverAtlas.FormatQuery(StringTable.GetString(2544857), whereMain);
-                subQuery2 = RiverAtlas.FormatQuery(StringTable.GetString(2549591), whereMain);
-                subQuery3 = DefaultHolder44.FormatQuery(StringTable.GetString(2554477), rangePart, whereMain);
-                subQuery4 = RiverAtlas.FormatQuery(StringTable.GetString(2561621), whereMain);
-                subQuery5 = RiverAtlas.FormatQuery(StringTable.GetString(2563805), whereMain);
-                subQuery6 = DefaultHolder44.FormatQuery(StringTable.GetString(2566047), rangePart, whereMain);
-                subQuery7 = DefaultHolder44.FormatQuery(StringTable.GetString(2567737), rangePart, whereMain);
-                subQuery8 = RiverAtlas.FormatQuery(StringTable.GetString(2570853), whereMain);
-                subQuery9 = RiverAtlas.FormatQuery(StringTable.GetString(2578309), whereMain);
+                subQuery1 = string.Format(StringTable.GetString(2544857), whereMain);
+                subQuery2 = string.Format(StringTable.GetString(2549591), whereMain);
+                subQuery3 = string.Format(StringTable.GetString(2554477), rangePart, whereMain);
+                subQuery4 = string.Format(StringTable.GetString(2561621), whereMain);
+                subQuery5 = string.Format(StringTable.GetString(2563805), whereMain);
+                subQuery6 = string.Format(StringTable.GetString(2566047), rangePart, whereMain);
+                subQuery7 = string.Format(StringTable.GetString(2567737), rangePart, whereMain);
+                subQuery8 = string.Format(StringTable.GetString(2570853), whereMain);
+                subQuery9 = string.Format(StringTable.GetString(2578309), whereMain);
             }
 
-            bool isDefaultSetting = InternalHolder122.IsEqual(settingValue, StringTable.GetString(293046));
+            bool isDefaultSetting = string.Equals(settingValue, StringTable.GetString(293046));
 
             string queryTemplate = StringTable.GetString(2580029);
             object[] queryArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179740));
@@ -189,8 +189,8 @@ namespace DBUtility.WEBEditionName
             queryArgs[IntConstants.GetInt(179816)] = whereExtra;
             queryArgs[IntConstants.GetInt(179820)] = appendPart;
 
-            string querySql = SingletonSentinel039.BuildSql(queryTemplate, queryArgs);
-            DataTable result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), querySql)), IntConstants.GetInt(179824));
+            string querySql = string.Format(queryTemplate, queryArgs);
+            DataTable result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), querySql).Tables[IntConstants.GetInt(179824)];
             return result;
         }
 

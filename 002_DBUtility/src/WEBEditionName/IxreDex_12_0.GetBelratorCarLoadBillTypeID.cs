@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
                 BillTypeID = "39";
             }
             
-            if ((SelfHolder037.ToBoolean(BillID) ? 1 : 0) == IntConstants.GetInt(201772))
+            if ((string.IsNullOrEmpty(BillID) ? 1 : 0) == IntConstants.GetInt(201772))
             {
                 string[] sqlPars = StringArrayFactory.CreateStringArray(IntConstants.GetInt(201776));
                 sqlPars[IntConstants.GetInt(201780)] = "erp";
@@ -49,10 +49,10 @@ namespace DBUtility.WEBEditionName
                 sqlPars[IntConstants.GetInt(201796)] = StringTable.GetString(1877982);
                 sqlPars[IntConstants.GetInt(201800)] = BillID.Replace("'", "''");
                 sqlPars[IntConstants.GetInt(201804)] = "Undeclared_Epidemic";
-                strSql = InstanceHolder0523.JoinStrings(sqlPars);
-                return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql)), IntConstants.GetInt(201808));
+                strSql = string.Concat(sqlPars);
+                return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql).Tables[IntConstants.GetInt(201808)];
             }
-            else return SingletonHolder0573.GetDefaultResult();
+            else return new DataTable();
 
         }
     }

@@ -14,29 +14,29 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetBtypeSelectN(string DBName)
         {
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
-                                    StringTable.GetString(2364445))), IntConstants.GetInt(167792));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
+                                    StringTable.GetString(2364445)).Tables[IntConstants.GetInt(167792)];
         }
 
         public override DataTable GetBelratorCarLoadBillBody(string billid, string DBName)
         {
-            string strSql = RiverAtlas.Format(StringTable.GetString(2364609), EscapeSqlValue(billid));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
-                                    strSql)), IntConstants.GetInt(167796));
+            string strSql = string.Format(StringTable.GetString(2364609), EscapeSqlValue(billid));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
+                                    strSql).Tables[IntConstants.GetInt(167796)];
         }
 
         public override DataTable GetBelratorCarLoadBillBodyDetailExcel(string billid, string DBName)
         {
-            string strSql = RiverAtlas.Format(StringTable.GetString(2368431), EscapeSqlValue(billid));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
-                                    strSql)), IntConstants.GetInt(167800));
+            string strSql = string.Format(StringTable.GetString(2368431), EscapeSqlValue(billid));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
+                                    strSql).Tables[IntConstants.GetInt(167800)];
         }
         public override DataTable GetBelratorCarLoadBillIndex(Query_CarLoadBillIndex clbi, int page, int pageSize, ref int count, string DBName)
         {
             string whereStr = "";
-            if (SelfHolder037.ToBoolean(GildedGantry.Get(clbi))
+            if (string.IsNullOrEmpty(GildedGantry.Get(clbi))
                     ? IntConstants.GetInt(167808) != 0
-                    : (SelfHolder037.ToBoolean(CoralVestry.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167804))
+                    : (string.IsNullOrEmpty(CoralVestry.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167804))
             {
                 string[] paras = StringArrayFactory.CreateArray(IntConstants.GetInt(167812));
                 paras[IntConstants.GetInt(167816)] = whereStr;
@@ -45,32 +45,32 @@ namespace DBUtility.WEBEditionName
                 paras[IntConstants.GetInt(167828)] = StringTable.GetString(47559);
                 paras[IntConstants.GetInt(167832)] = EscapeSqlValue(CoralVestry.Get(clbi));
                 paras[IntConstants.GetInt(167836)] = StringTable.GetString(1928);
-                whereStr = InstanceHolder0523.JoinStrings(paras);
+                whereStr = string.Concat(paras);
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0342.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167840))
+            if ((string.IsNullOrEmpty(SingletonHolder0342.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167840))
             {
                 whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70411), EscapeSqlValue(SingletonHolder0342.Get(clbi)), StringTable.GetString(47756));
             }
-            if ((SelfHolder037.ToBoolean(CarLoadBillDriver.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167844))
+            if ((string.IsNullOrEmpty(CarLoadBillDriver.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167844))
             {
                 whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70366), EscapeSqlValue(CarLoadBillDriver.Get(clbi)), StringTable.GetString(27700));
             }
-            if ((SelfHolder037.ToBoolean(StaticHolder037.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167848))
+            if ((string.IsNullOrEmpty(StaticHolder037.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167848))
             {
                 whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70464), EscapeSqlValue(StaticHolder037.Get(clbi)), StringTable.GetString(27700));
             }
-            if ((SelfHolder037.ToBoolean(InstanceHolder1193.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167852))
+            if ((string.IsNullOrEmpty(InstanceHolder1193.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167852))
             {
                 whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70505), EscapeSqlValue(InstanceHolder1193.Get(clbi)), StringTable.GetString(27700));
             }
-            if ((SelfHolder037.ToBoolean(InstanceHolder060.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167856))
+            if ((string.IsNullOrEmpty(InstanceHolder060.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167856))
             {
                 string date0 = InstanceHolder060.Get(clbi);
                 char[] dates = CharArrayFactory.CreateArray(IntConstants.GetInt(167860));
                 dates[IntConstants.GetInt(167864)] = (char)IntConstants.GetInt(167868);
-                string[] dateStrs = SingletonHolder0142.Split(date0, dates);
+                string[] dateStrs = date0.Split(dates);
                 whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(70560));
-                for (int i = IntConstants.GetInt(167872); i < StringArrayLength.GetLength(dateStrs); i += IntConstants.GetInt(167876))
+                for (int i = IntConstants.GetInt(167872); i < dateStrs.Length; i += IntConstants.GetInt(167876))
                 {
                     string ds = dateStrs[i];
                     whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70575), EscapeSqlValue(ds), StringTable.GetString(70656));
@@ -78,14 +78,14 @@ namespace DBUtility.WEBEditionName
                 whereStr = SingletonSentinel100.Substring(whereStr, IntConstants.GetInt(167880), InstanceHolder029.GetLength(whereStr) - IntConstants.GetInt(167884));
                 whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(70669));
             }
-            if ((SelfHolder037.ToBoolean(SingletonSentinel084.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167888))
+            if ((string.IsNullOrEmpty(SingletonSentinel084.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167888))
             {
                 string date1 = SingletonSentinel084.Get(clbi);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(167892));
                 separators[IntConstants.GetInt(167896)] = (char)IntConstants.GetInt(167900);
-                string[] dayStrs = SingletonHolder0142.Split(date1, separators);
+                string[] dayStrs = date1.Split(separators);
                 whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(70560));
-                for (int i = IntConstants.GetInt(167904); i < StringArrayLength.GetLength(dayStrs); i += IntConstants.GetInt(167908))
+                for (int i = IntConstants.GetInt(167904); i < dayStrs.Length; i += IntConstants.GetInt(167908))
                 {
                     string ds = dayStrs[i];
                     whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70676), EscapeSqlValue(ds), StringTable.GetString(70656));
@@ -93,9 +93,9 @@ namespace DBUtility.WEBEditionName
                 whereStr = SingletonSentinel100.Substring(whereStr, IntConstants.GetInt(167912), InstanceHolder029.GetLength(whereStr) - IntConstants.GetInt(167916));
                 whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(70669));
             }
-            if (SelfHolder037.ToBoolean(SingletonHolder0382.Get(clbi))
+            if (string.IsNullOrEmpty(SingletonHolder0382.Get(clbi))
                     ? IntConstants.GetInt(167924) != 0
-                    : (SelfHolder037.ToBoolean(SingletonHolder1324.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167920))
+                    : (string.IsNullOrEmpty(SingletonHolder1324.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167920))
             {
                 string[] paras = StringArrayFactory.CreateArray(IntConstants.GetInt(167928));
                 paras[IntConstants.GetInt(167932)] = whereStr;
@@ -104,15 +104,15 @@ namespace DBUtility.WEBEditionName
                 paras[IntConstants.GetInt(167944)] = StringTable.GetString(47559);
                 paras[IntConstants.GetInt(167948)] = EscapeSqlValue(SingletonHolder1324.Get(clbi));
                 paras[IntConstants.GetInt(167952)] = StringTable.GetString(1928);
-                whereStr = InstanceHolder0523.JoinStrings(paras);
+                whereStr = string.Concat(paras);
             }
-            if ((SelfHolder037.ToBoolean(SingletonHolder0555.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167956))
+            if ((string.IsNullOrEmpty(SingletonHolder0555.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167956))
             {
-                if (InternalHolder122.IsEqual(SingletonHolder0555.Get(clbi), StringTable.GetString(70850)))
+                if (string.Equals(SingletonHolder0555.Get(clbi), StringTable.GetString(70850)))
                 {
                     whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(70853));
                 }
-                else if (InternalHolder122.IsEqual(SingletonHolder0555.Get(clbi), StringTable.GetString(913)))
+                else if (string.Equals(SingletonHolder0555.Get(clbi), StringTable.GetString(913)))
                 {
                     whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(71037));
                 }
@@ -121,17 +121,17 @@ namespace DBUtility.WEBEditionName
                     whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(71100), EscapeSqlValue(SingletonHolder0555.Get(clbi)), StringTable.GetString(1928));
                 }
             }
-            if ((SelfHolder037.ToBoolean(StaticHolder032.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167960))
+            if ((string.IsNullOrEmpty(StaticHolder032.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167960))
             {
-                if (InternalHolder122.IsEqual(StaticHolder032.Get(clbi), StringTable.GetString(70850)))
+                if (string.Equals(StaticHolder032.Get(clbi), StringTable.GetString(70850)))
                 {
                     whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(71157));
                 }
-                else if (InternalHolder122.IsEqual(StaticHolder032.Get(clbi), StringTable.GetString(913)))
+                else if (string.Equals(StaticHolder032.Get(clbi), StringTable.GetString(913)))
                 {
                     whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(71381));
                 }
-                else if (InternalHolder122.IsEqual(StaticHolder032.Get(clbi), StringTable.GetString(71442)))
+                else if (string.Equals(StaticHolder032.Get(clbi), StringTable.GetString(71442)))
                 {
                     whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(71445));
                 }
@@ -140,23 +140,23 @@ namespace DBUtility.WEBEditionName
                     whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(71502));
                 }
             }
-            if ((SelfHolder037.ToBoolean(ProtectedHolder026.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167964))
+            if ((string.IsNullOrEmpty(ProtectedHolder026.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167964))
             {
-                if (InternalHolder122.IsEqual(ProtectedHolder026.Get(clbi), StringTable.GetString(913)))
+                if (string.Equals(ProtectedHolder026.Get(clbi), StringTable.GetString(913)))
                 {
                     whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(71559));
                 }
-                else if (InternalHolder122.IsEqual(ProtectedHolder026.Get(clbi), StringTable.GetString(71442)))
+                else if (string.Equals(ProtectedHolder026.Get(clbi), StringTable.GetString(71442)))
                 {
                     whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(71648));
                 }
             }
 
-            string strWhere = RiverAtlas.Format(StringTable.GetString(2373089), whereStr);
+            string strWhere = string.Format(StringTable.GetString(2373089), whereStr);
             count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strWhere);
-            string strSql = SingletonSentinel140.Format(StringTable.GetString(2375543), page, pageSize, whereStr);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
-                                    strSql)), IntConstants.GetInt(167968));
+            string strSql = string.Format(StringTable.GetString(2375543), page, pageSize, whereStr);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
+                                    strSql).Tables[IntConstants.GetInt(167968)];
         }
 
     } 

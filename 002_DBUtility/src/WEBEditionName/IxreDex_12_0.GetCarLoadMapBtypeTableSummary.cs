@@ -12,11 +12,11 @@ namespace DBUtility.WEBEditionName
         public override System.Data.DataTable GetCarLoadMapBtypeTableSummary(Query_CarLoadBtypeSummary clbs, string DispatchBillType, ref int count, int page, int pageSize, string DBName)
         {
             string Loadoutbills = "";
-            if (Lookups.StringEquality.IsEqual(DispatchBillType, Lookups.LiteralStrings.GetString(83887)))
+            if (string.Equals(DispatchBillType, Lookups.LiteralStrings.GetString(83887)))
             {
                 Loadoutbills = Lookups.LiteralStrings.GetString(1300648);
             }
-            else if (Lookups.StringEquality.IsEqual(DispatchBillType, Lookups.LiteralStrings.GetString(83831)))
+            else if (string.Equals(DispatchBillType, Lookups.LiteralStrings.GetString(83831)))
             {
                 Loadoutbills = Lookups.LiteralStrings.GetString(1300648);
             }
@@ -46,8 +46,8 @@ namespace DBUtility.WEBEditionName
             loadResult[Lookups.IntLookup.GetInt(202664)] = Lookups.LiteralStrings.GetString(946636);
             loadResult[Lookups.IntLookup.GetInt(202668)] = Gall;
             loadResult[Lookups.IntLookup.GetInt(202672)] = Lookups.LiteralStrings.GetString(946770);
-            string Searchsql = Lookups.StringJoiner.JoinStrings(loadResult);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Searchsql)), Lookups.IntLookup.GetInt(202676));
+            string Searchsql = string.Concat(loadResult);
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Searchsql).Tables[Lookups.IntLookup.GetInt(202676)];
         }
         public override System.Data.DataTable GetCarLoadMapBtypeListSummary(Query_CarLoadBtypeSummary clbs, string DispatchBillType, ref int count, string DBName)
         {
@@ -55,15 +55,15 @@ namespace DBUtility.WEBEditionName
             string Gall = "";
             string whereStr = Support.SingletonHolder0824.GetMapBtypeLoadOut(this, clbs, DispatchBillType, ref Loadoutbills, ref Gall, DBName);
             string Searchsql = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(3218791), whereStr, Lookups.LiteralStrings.GetString(949036));
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Searchsql)), Lookups.IntLookup.GetInt(202680));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Searchsql).Tables[Lookups.IntLookup.GetInt(202680)];
         }
 
         public override System.Data.DataTable GetMapBtypeBillInfo(Query_CarLoadBtypeSummary clbs, string DispatchBillType, string BtypeID, ref int count, string DBName)
         {
             string cockStr = "", LoadBillName = "", Loadoutbills = "", selectStr = "";
             int ncol = Lookups.IntLookup.GetInt(202684);
-            System.Data.DataTable dttmp = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(3220403))), Lookups.IntLookup.GetInt(202688));
-            if (Lookups.StringChecker.ToBoolean(Support.StaticHolder011.GetValue(clbs)) ? Lookups.IntLookup.GetInt(202696) != 0 : (Lookups.StringChecker.ToBoolean(Support.SingletonHolder95.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(202692))
+            System.Data.DataTable dttmp = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(3220403)).Tables[Lookups.IntLookup.GetInt(202688)];
+            if (string.IsNullOrEmpty(Support.StaticHolder011.GetValue(clbs)) ? Lookups.IntLookup.GetInt(202696) != 0 : (string.IsNullOrEmpty(Support.SingletonHolder95.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(202692))
             {
                 string[] mulparas = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(202700));
                 mulparas[Lookups.IntLookup.GetInt(202704)] = cockStr;
@@ -72,67 +72,67 @@ namespace DBUtility.WEBEditionName
                 mulparas[Lookups.IntLookup.GetInt(202716)] = Lookups.LiteralStrings.GetString(47559);
                 mulparas[Lookups.IntLookup.GetInt(202720)] = EscapeSqlLiteral(Support.SingletonHolder95.GetValue(clbs));
                 mulparas[Lookups.IntLookup.GetInt(202724)] = Lookups.LiteralStrings.GetString(1928);
-                cockStr = Lookups.StringJoiner.JoinStrings(mulparas);
+                cockStr = string.Concat(mulparas);
             }
-            cockStr = Lookups.StringAppender.Append(cockStr, Support.InstanceHolder0243.BuildCondition(this, Lookups.IntLookup.GetInt(202728) != 0, Lookups.LiteralStrings.GetString(1888055), Support.SingletonHolder0016.GetValue(clbs)));
-            cockStr = Lookups.StringAppender.Append(cockStr, Support.InstanceHolder0243.BuildCondition(this, Lookups.IntLookup.GetInt(202732) != 0, Lookups.LiteralStrings.GetString(1888076), Support.CarLoadStringReader.GetValue(clbs)));
-            if ((Lookups.StringChecker.ToBoolean(BtypeID) ? 1 : 0) == Lookups.IntLookup.GetInt(202736))
+            cockStr = string.Concat(cockStr, Support.InstanceHolder0243.BuildCondition(this, Lookups.IntLookup.GetInt(202728) != 0, Lookups.LiteralStrings.GetString(1888055), Support.SingletonHolder0016.GetValue(clbs)));
+            cockStr = string.Concat(cockStr, Support.InstanceHolder0243.BuildCondition(this, Lookups.IntLookup.GetInt(202732) != 0, Lookups.LiteralStrings.GetString(1888076), Support.CarLoadStringReader.GetValue(clbs)));
+            if ((string.IsNullOrEmpty(BtypeID) ? 1 : 0) == Lookups.IntLookup.GetInt(202736))
             {
                 cockStr = Lookups.FilterAppender.AppendCondition(cockStr, Lookups.LiteralStrings.GetString(1888129), EscapeSqlLiteral(BtypeID), Lookups.LiteralStrings.GetString(1928));
             }
 
-            if (Lookups.StringEquality.IsEqual(DispatchBillType, Lookups.LiteralStrings.GetString(83887)))
+            if (string.Equals(DispatchBillType, Lookups.LiteralStrings.GetString(83887)))
             {
                 selectStr = Lookups.LiteralStrings.GetString(4010);
                 LoadBillName = Lookups.LiteralStrings.GetString(1285829);
                 Loadoutbills = Lookups.LiteralStrings.GetString(1300648);
                 ncol = Lookups.IntLookup.GetInt(202740);
-                cockStr = Lookups.StringAppender.Append(cockStr, Lookups.LiteralStrings.GetString(1888164));
+                cockStr = string.Concat(cockStr, Lookups.LiteralStrings.GetString(1888164));
             }
-            else if (Lookups.StringEquality.IsEqual(DispatchBillType, Lookups.LiteralStrings.GetString(83831)))
+            else if (string.Equals(DispatchBillType, Lookups.LiteralStrings.GetString(83831)))
             {
                 selectStr = Lookups.LiteralStrings.GetString(4010);
                 LoadBillName = Lookups.LiteralStrings.GetString(1285855);
                 Loadoutbills = Lookups.LiteralStrings.GetString(1300648);
                 ncol = Lookups.IntLookup.GetInt(202744);
-                cockStr = Lookups.StringAppender.Append(cockStr, Lookups.LiteralStrings.GetString(1888241));
+                cockStr = string.Concat(cockStr, Lookups.LiteralStrings.GetString(1888241));
             }
             else
             {
                 selectStr = Lookups.LiteralStrings.GetString(4078);
                 LoadBillName = Lookups.LiteralStrings.GetString(1285903);
                 Loadoutbills = Lookups.LiteralStrings.GetString(1285926);
-                cockStr = Lookups.StringAppender.Append(cockStr, Lookups.LiteralStrings.GetString(3220506));
+                cockStr = string.Concat(cockStr, Lookups.LiteralStrings.GetString(3220506));
                 ncol = Lookups.IntLookup.GetInt(202748);
-                if (Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(dttmp)) > Lookups.IntLookup.GetInt(202752))
+                if (dttmp.Rows.Count > Lookups.IntLookup.GetInt(202752))
                 {
-                    cockStr = Lookups.StringAppender.Append(cockStr, Lookups.LiteralStrings.GetString(3220551));
+                    cockStr = string.Concat(cockStr, Lookups.LiteralStrings.GetString(3220551));
                 }
             }
 
-            if ((Lookups.StringChecker.ToBoolean(Support.SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(202756))
+            if ((string.IsNullOrEmpty(Support.SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(202756))
             {
-                if (Lookups.StringEquality.IsEqual(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(70850)))
+                if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(70850)))
                 {
                     cockStr = Lookups.FilterAppender.AppendCondition(cockStr, Lookups.LiteralStrings.GetString(1888442), selectStr, Lookups.LiteralStrings.GetString(950425));
                 }
-                else if (Lookups.StringEquality.IsEqual(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(913)))
+                else if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(913)))
                 {
                     cockStr = Lookups.FilterAppender.AppendCondition(cockStr, Lookups.LiteralStrings.GetString(1888442), selectStr, Lookups.LiteralStrings.GetString(950474));
                 }
-                else if (Lookups.StringEquality.IsEqual(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(71442)))
+                else if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(71442)))
                 {
                     cockStr = Lookups.FilterAppender.AppendCondition(cockStr, Lookups.LiteralStrings.GetString(1888642), selectStr, Lookups.LiteralStrings.GetString(90400));
                 }
             }
 
             string[] sumClp = Support.InstanceHolder0502.GetColumns(this, DBName);
-            if (Lookups.StringChecker.ToBoolean(sumClp[Lookups.IntLookup.GetInt(202760)]))
+            if (string.IsNullOrEmpty(sumClp[Lookups.IntLookup.GetInt(202760)]))
             {
                 sumClp[Lookups.IntLookup.GetInt(202764)] = Lookups.LiteralStrings.GetString(27961);
                 sumClp[Lookups.IntLookup.GetInt(202768)] = Lookups.LiteralStrings.GetString(950749);
             }
-            if (Lookups.StringChecker.ToBoolean(sumClp[Lookups.IntLookup.GetInt(202772)]))
+            if (string.IsNullOrEmpty(sumClp[Lookups.IntLookup.GetInt(202772)]))
             {
                 sumClp[Lookups.IntLookup.GetInt(202776)] = Lookups.LiteralStrings.GetString(27961);
                 sumClp[Lookups.IntLookup.GetInt(202780)] = Lookups.LiteralStrings.GetString(950749);
@@ -143,11 +143,11 @@ namespace DBUtility.WEBEditionName
 
             string[] loadResult = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(202784));
             loadResult[Lookups.IntLookup.GetInt(202788)] = Lookups.LiteralStrings.GetString(3222402);
-            loadResult[Lookups.IntLookup.GetInt(202792)] = Lookups.StringEquality.IsEqual(sumClp[Lookups.IntLookup.GetInt(202796)], Lookups.LiteralStrings.GetString(2384957)) ? Lookups.LiteralStrings.GetString(2384997) : Lookups.LiteralStrings.GetString(2384978);
+            loadResult[Lookups.IntLookup.GetInt(202792)] = string.Equals(sumClp[Lookups.IntLookup.GetInt(202796)], Lookups.LiteralStrings.GetString(2384957)) ? Lookups.LiteralStrings.GetString(2384997) : Lookups.LiteralStrings.GetString(2384978);
             loadResult[Lookups.IntLookup.GetInt(202800)] = Lookups.LiteralStrings.GetString(3224678);
-            loadResult[Lookups.IntLookup.GetInt(202804)] = Lookups.StringEquality.IsEqual(sumClp[Lookups.IntLookup.GetInt(202808)], Lookups.LiteralStrings.GetString(2384957)) ? Lookups.LiteralStrings.GetString(2384997) : Lookups.LiteralStrings.GetString(2384978);
+            loadResult[Lookups.IntLookup.GetInt(202804)] = string.Equals(sumClp[Lookups.IntLookup.GetInt(202808)], Lookups.LiteralStrings.GetString(2384957)) ? Lookups.LiteralStrings.GetString(2384997) : Lookups.LiteralStrings.GetString(2384978);
             loadResult[Lookups.IntLookup.GetInt(202812)] = Lookups.LiteralStrings.GetString(3226474);
-            string loadFormat = Lookups.StringJoiner.JoinStrings(loadResult);
+            string loadFormat = string.Concat(loadResult);
 
             object[] loadArgs = Lookups.ObjectArrayFactory.CreateArray(Lookups.IntLookup.GetInt(202816));
             loadArgs[Lookups.IntLookup.GetInt(202820)] = cockStr;
@@ -160,7 +160,7 @@ namespace DBUtility.WEBEditionName
             loadArgs[Lookups.IntLookup.GetInt(202864)] = selectStr;
             loadArgs[Lookups.IntLookup.GetInt(202868)] = ncol;
             string loadSql = Lookups.QueryFormatter.BuildSql(loadFormat, loadArgs);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), loadSql)), Lookups.IntLookup.GetInt(202872));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), loadSql).Tables[Lookups.IntLookup.GetInt(202872)];
         }
 
     }

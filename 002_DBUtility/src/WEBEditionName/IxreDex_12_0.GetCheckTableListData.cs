@@ -8,33 +8,33 @@ namespace DBUtility.WEBEditionName
     {
        public  override  DataTable GetCheckTableListData(string Date, string userID, string ktypeID, string DBName)
        {
-           string ChecktablenameListSql = SingletonSentinel039.BuildSql(StringTable.GetString(292348), ObjectArrayFactory.CreateArray(IntConstants.GetInt(179828)));
-           DataTable ChecktablenameListResult = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ChecktablenameListSql)), IntConstants.GetInt(179832));
+           string ChecktablenameListSql = string.Format(StringTable.GetString(292348), ObjectArrayFactory.CreateArray(IntConstants.GetInt(179828)));
+           DataTable ChecktablenameListResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ChecktablenameListSql).Tables[IntConstants.GetInt(179832)];
 
            string getBillIdListSql = "";
 
-           if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(ChecktablenameListResult)) > IntConstants.GetInt(179836))
+           if (ChecktablenameListResult.Rows.Count > IntConstants.GetInt(179836))
            {
-               string firstName = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(ChecktablenameListResult), IntConstants.GetInt(179840)), StringTable.GetString(253272)));
+               string firstName = ChecktablenameListResult.Rows[IntConstants.GetInt(179840)][StringTable.GetString(253272)].ToString();
 
-               if ((SelfHolder037.ToBoolean(firstName) ? 1 : 0) == IntConstants.GetInt(179844))
+               if ((string.IsNullOrEmpty(firstName) ? 1 : 0) == IntConstants.GetInt(179844))
                {
-                   string nameList = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(ChecktablenameListResult), IntConstants.GetInt(179848)), StringTable.GetString(253272)));
-                   string nameListSql = StringFormatter.BuildSelectSql(StringTable.GetString(292522), InstanceHolder1442.Replace(nameList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+                   string nameList = ChecktablenameListResult.Rows[IntConstants.GetInt(179848)][StringTable.GetString(253272)].ToString();
+                   string nameListSql = string.Concat(StringTable.GetString(292522), InstanceHolder1442.Replace(nameList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
 
-                   ChecktablenameListSql = SingletonSentinel039.BuildSql(nameListSql, ObjectArrayFactory.CreateArray(IntConstants.GetInt(179852)));
-                   ChecktablenameListResult = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ChecktablenameListSql)), IntConstants.GetInt(179856));
+                   ChecktablenameListSql = string.Format(nameListSql, ObjectArrayFactory.CreateArray(IntConstants.GetInt(179852)));
+                   ChecktablenameListResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ChecktablenameListSql).Tables[IntConstants.GetInt(179856)];
 
-                   IEnumerator rowEnumerator = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(ChecktablenameListResult));
+                   IEnumerator rowEnumerator = ProtectedHolder050.GetEnumerator(ChecktablenameListResult.Rows);
                    try
                    {
                        while (EnumeratorMoveNext.HasNext(rowEnumerator))
                        {
                            DataRow dr = DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(rowEnumerator));
 
-                           if ((SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(dr, StringTable.GetString(292710)))) ? 1 : 0) == IntConstants.GetInt(179860))
+                           if ((string.IsNullOrEmpty(dr[StringTable.GetString(292710)].ToString()) ? 1 : 0) == IntConstants.GetInt(179860))
                            {
-                               getBillIdListSql = StringFormatter.BuildSelectSql(getBillIdListSql, InstanceHolder0132.ToStringValue(Token079.GetColumnValue(dr, StringTable.GetString(292710))), StringTable.GetString(248));
+                               getBillIdListSql = string.Concat(getBillIdListSql, dr[StringTable.GetString(292710)].ToString(), StringTable.GetString(248));
                            }
                        }
                    }
@@ -63,34 +63,34 @@ namespace DBUtility.WEBEditionName
            sqlwhere = SingletonHolder28.AppendCondition(sqlwhere, StringTable.GetString(1456007), InstanceHolder1442.Replace(getBillIdListSql, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
            sqlwhereother = SingletonHolder28.AppendCondition(sqlwhereother, StringTable.GetString(1456007), InstanceHolder1442.Replace(getBillIdListSql, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
 
-           if ((SelfHolder037.ToBoolean(Date) ? 1 : 0) == IntConstants.GetInt(179876))
+           if ((string.IsNullOrEmpty(Date) ? 1 : 0) == IntConstants.GetInt(179876))
            {
                string safeDate = EscapeSql(Date);
                sqlwhere = SingletonHolder28.AppendCondition(sqlwhere, StringTable.GetString(1549897), safeDate, StringTable.GetString(7386));
                sqlwhereother = SingletonHolder28.AppendCondition(sqlwhereother, StringTable.GetString(1549897), safeDate, StringTable.GetString(7386));
            }
 
-           if ((SelfHolder037.ToBoolean(userID) ? 1 : 0) == IntConstants.GetInt(179880))
+           if ((string.IsNullOrEmpty(userID) ? 1 : 0) == IntConstants.GetInt(179880))
            {
                string safeUserID = EscapeSql(userID);
                sqlwhere = SingletonHolder28.AppendCondition(sqlwhere, StringTable.GetString(1456095), safeUserID, StringTable.GetString(7386));
                sqlwhereother = SingletonHolder28.AppendCondition(sqlwhereother, StringTable.GetString(1456095), safeUserID, StringTable.GetString(7386));
            }
 
-           if ((SelfHolder037.ToBoolean(ktypeID) ? 1 : 0) == IntConstants.GetInt(179884))
+           if ((string.IsNullOrEmpty(ktypeID) ? 1 : 0) == IntConstants.GetInt(179884))
            {
                string safeKtypeID = EscapeSql(ktypeID);
                sqlwhere = SingletonHolder28.AppendCondition(sqlwhere, StringTable.GetString(293250), safeKtypeID, StringTable.GetString(7386));
                sqlwhereother = SingletonHolder28.AppendCondition(sqlwhereother, StringTable.GetString(293250), safeKtypeID, StringTable.GetString(7386));
            }
 
-           string checkTypeSql = SingletonSentinel039.BuildSql(StringTable.GetString(292772), ObjectArrayFactory.CreateArray(IntConstants.GetInt(179888)));
-           DataTable checkTypeResult = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), checkTypeSql)), IntConstants.GetInt(179892));
+           string checkTypeSql = string.Format(StringTable.GetString(292772), ObjectArrayFactory.CreateArray(IntConstants.GetInt(179888)));
+           DataTable checkTypeResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), checkTypeSql).Tables[IntConstants.GetInt(179892)];
 
            string checkType = StringTable.GetString(293046);
-           if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(checkTypeResult)) > IntConstants.GetInt(179896))
+           if (checkTypeResult.Rows.Count > IntConstants.GetInt(179896))
            {
-               checkType = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(checkTypeResult), IntConstants.GetInt(179900)), StringTable.GetString(253272)));
+               checkType = checkTypeResult.Rows[IntConstants.GetInt(179900)][StringTable.GetString(253272)].ToString();
            }
 
            string strfields = "";
@@ -105,14 +105,14 @@ namespace DBUtility.WEBEditionName
            string strquery9 = "";
            string strgroup = "";
 
-           if (InternalHolder122.IsEqual(checkType, StringTable.GetString(293046)))
+           if (string.Equals(checkType, StringTable.GetString(293046)))
            {
                strfields = SingletonHolder0104.Append(strfields, StringTable.GetString(1456799));
                strgroup = SingletonHolder0104.Append(strgroup, StringTable.GetString(2630709));
            }
            else
            {
-               if (InternalHolder122.IsEqual(checkType, StringTable.GetString(199587)))
+               if (string.Equals(checkType, StringTable.GetString(199587)))
                {
                    strfields = SingletonHolder0104.Append(strfields, StringTable.GetString(1456913));
                    strfields = SingletonHolder0104.Append(strfields, StringTable.GetString(2544816));
@@ -124,18 +124,18 @@ namespace DBUtility.WEBEditionName
                    strgroup = SingletonHolder0104.Append(strgroup, StringTable.GetString(2630748));
                }
 
-               strquery1 = RiverAtlas.Format(StringTable.GetString(2630787), sqlwhere);
-               strquery2 = RiverAtlas.Format(StringTable.GetString(2650443), sqlwhere);
-               strquery3 = RiverAtlas.Format(StringTable.GetString(2653669), sqlwhere);
-               strquery4 = DefaultHolder44.Format(StringTable.GetString(2656975), sqlfragment3, sqlwhere);
-               strquery5 = DefaultHolder44.Format(StringTable.GetString(2659725), sqlfragment3, sqlwhere);
-               strquery6 = RiverAtlas.Format(StringTable.GetString(2664855), sqlwhere);
-               strquery7 = RiverAtlas.Format(StringTable.GetString(2667605), sqlwhere);
-               strquery8 = RiverAtlas.Format(StringTable.GetString(2670085), sqlwhere);
-               strquery9 = RiverAtlas.Format(StringTable.GetString(2673049), sqlwhere);
+               strquery1 = string.Format(StringTable.GetString(2630787), sqlwhere);
+               strquery2 = string.Format(StringTable.GetString(2650443), sqlwhere);
+               strquery3 = string.Format(StringTable.GetString(2653669), sqlwhere);
+               strquery4 = string.Format(StringTable.GetString(2656975), sqlfragment3, sqlwhere);
+               strquery5 = string.Format(StringTable.GetString(2659725), sqlfragment3, sqlwhere);
+               strquery6 = string.Format(StringTable.GetString(2664855), sqlwhere);
+               strquery7 = string.Format(StringTable.GetString(2667605), sqlwhere);
+               strquery8 = string.Format(StringTable.GetString(2670085), sqlwhere);
+               strquery9 = string.Format(StringTable.GetString(2673049), sqlwhere);
            }
 
-           bool isDefaultCheckType = InternalHolder122.IsEqual(checkType, StringTable.GetString(293046));
+           bool isDefaultCheckType = string.Equals(checkType, StringTable.GetString(293046));
 
            string billListFormat = StringTable.GetString(2675979);
            object[] billListArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(179904));
@@ -157,9 +157,9 @@ namespace DBUtility.WEBEditionName
            billListArgs[IntConstants.GetInt(179968)] = isDefaultCheckType ? "" : strquery9;
            billListArgs[IntConstants.GetInt(179972)] = strgroup;
 
-           string sqlbillListselectByWhere = SingletonSentinel039.BuildSql(billListFormat, billListArgs);
+           string sqlbillListselectByWhere = string.Format(billListFormat, billListArgs);
 
-           DataTable billListselectByWhereResult = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlbillListselectByWhere)), IntConstants.GetInt(179976));
+           DataTable billListselectByWhereResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlbillListselectByWhere).Tables[IntConstants.GetInt(179976)];
 
            return billListselectByWhereResult;
        }

@@ -12,45 +12,45 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetCollectionAccount(string TypeID, string DBName)
         {
             string text = "";
-            if ((Lookups.StringChecker.ToBoolean(TypeID) ? 1 : 0) == Lookups.IntLookup.GetInt(169104))
+            if ((string.IsNullOrEmpty(TypeID) ? 1 : 0) == Lookups.IntLookup.GetInt(169104))
             {
                 text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(2438280), EscapeSqlText(TypeID), Lookups.LiteralStrings.GetString(1928));
             }
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2438309), text))), Lookups.IntLookup.GetInt(169108));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2438309), text)).Tables[Lookups.IntLookup.GetInt(169108)];
         }
 
         public override DataTable GetExpenseSubject(string TypeID, string DBName)
         {
             string text = "";
-            if ((Lookups.StringChecker.ToBoolean(TypeID) ? 1 : 0) == Lookups.IntLookup.GetInt(169112))
+            if ((string.IsNullOrEmpty(TypeID) ? 1 : 0) == Lookups.IntLookup.GetInt(169112))
             {
                 text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(2438280), EscapeSqlText(TypeID), Lookups.LiteralStrings.GetString(1928));
             }
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2439523), text))), Lookups.IntLookup.GetInt(169116));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2439523), text)).Tables[Lookups.IntLookup.GetInt(169116)];
         }
 
         public override DataTable GetBillBodyByBillId(string DBName, string BillId)
         {
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(2440259), EscapeSqlText(BillId), Lookups.LiteralStrings.GetString(90400)))), Lookups.IntLookup.GetInt(169120));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(2440259), EscapeSqlText(BillId), Lookups.LiteralStrings.GetString(90400))).Tables[Lookups.IntLookup.GetInt(169120)];
         }
 
         public override DataTable GetStypeSelect(string DBName)
         {
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(146659))), Lookups.IntLookup.GetInt(169124));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(146659)).Tables[Lookups.IntLookup.GetInt(169124)];
         }
 
         public override DataTable GetTaskScheduleEmployeeTarget(string DBName, int page, int pageSize, ref int count, Query_TaskSchedule qt)
         {
             string text = "";
-            if ((Lookups.StringChecker.ToBoolean(Helpers.ProtectedHolder130.GetValue(qt)) ? 1 : 0) == Lookups.IntLookup.GetInt(169128))
+            if ((string.IsNullOrEmpty(Helpers.ProtectedHolder130.GetValue(qt)) ? 1 : 0) == Lookups.IntLookup.GetInt(169128))
             {
                 text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(146809), EscapeSqlText(Helpers.ProtectedHolder130.GetValue(qt)), Lookups.LiteralStrings.GetString(47756));
             }
-            if ((Lookups.StringChecker.ToBoolean(Helpers.EmberQuarry.GetValue(qt)) ? 1 : 0) == Lookups.IntLookup.GetInt(169132))
+            if ((string.IsNullOrEmpty(Helpers.EmberQuarry.GetValue(qt)) ? 1 : 0) == Lookups.IntLookup.GetInt(169132))
             {
                 text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(146860), EscapeSqlText(Helpers.EmberQuarry.GetValue(qt)), Lookups.LiteralStrings.GetString(90400));
             }
-            count = Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.StringAppender.Append(Lookups.LiteralStrings.GetString(146950), text))), Lookups.IntLookup.GetInt(169136))));
+            count = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), string.Concat(Lookups.LiteralStrings.GetString(146950), text)).Tables[Lookups.IntLookup.GetInt(169136)].Rows.Count;
             DbHelperSQL db = Lookups.ConnectionFactory.GetDbHelper(DBName);
             string[] array = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(169140));
             array[Lookups.IntLookup.GetInt(169144)] = Lookups.LiteralStrings.GetString(39311);
@@ -62,18 +62,18 @@ namespace DBUtility.WEBEditionName
             array[Lookups.IntLookup.GetInt(169168)] = Lookups.LiteralStrings.GetString(148114);
             array[Lookups.IntLookup.GetInt(169172)] = text;
             array[Lookups.IntLookup.GetInt(169176)] = Lookups.LiteralStrings.GetString(148157);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(db, Lookups.StringJoiner.JoinStrings(array))), Lookups.IntLookup.GetInt(169180));
+            return Lookups.DbCommandFactory.ExecuteDataSet(db, string.Concat(array)).Tables[Lookups.IntLookup.GetInt(169180)];
         }
 
         public override DataTable GetEmployeeCheckBoxGroup(string DBName, string STypeID)
         {
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(2445455))), Lookups.IntLookup.GetInt(169184));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(2445455)).Tables[Lookups.IntLookup.GetInt(169184)];
         }
 
         public override DataTable GetUploadImages(Query_UploadImages qu, int page, int pageSize, ref int count, string DBName)
         {
             string text = "";
-            if ((Lookups.StringChecker.ToBoolean(Helpers.InstanceHolder1063.GetValue(qu)) ? Lookups.IntLookup.GetInt(169192) : ((Lookups.StringChecker.ToBoolean(Helpers.SingletonHolder0992.GetValue(qu)) ? 1 : 0) == Lookups.IntLookup.GetInt(169188) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(Helpers.InstanceHolder1063.GetValue(qu)) ? Lookups.IntLookup.GetInt(169192) : ((string.IsNullOrEmpty(Helpers.SingletonHolder0992.GetValue(qu)) ? 1 : 0) == Lookups.IntLookup.GetInt(169188) ? 1 : 0)) != 0)
             {
                 string[] array = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(169196));
                 array[Lookups.IntLookup.GetInt(169200)] = text;
@@ -82,15 +82,15 @@ namespace DBUtility.WEBEditionName
                 array[Lookups.IntLookup.GetInt(169212)] = Lookups.LiteralStrings.GetString(89306);
                 array[Lookups.IntLookup.GetInt(169216)] = EscapeSqlText(Helpers.SingletonHolder0992.GetValue(qu));
                 array[Lookups.IntLookup.GetInt(169220)] = Lookups.LiteralStrings.GetString(148466);
-                text = Lookups.StringJoiner.JoinStrings(array);
+                text = string.Concat(array);
             }
-            if ((Lookups.StringChecker.ToBoolean(Helpers.SingletonSentinel037.GetValue(qu)) ? 1 : 0) == Lookups.IntLookup.GetInt(169224))
+            if ((string.IsNullOrEmpty(Helpers.SingletonSentinel037.GetValue(qu)) ? 1 : 0) == Lookups.IntLookup.GetInt(169224))
             {
                 string text2 = Helpers.SingletonSentinel037.GetValue(qu);
                 char[] separators = Helpers.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(169228));
                 separators[Lookups.IntLookup.GetInt(169232)] = (char)Lookups.IntLookup.GetInt(169236);
-                string[] array2 = Helpers.SingletonHolder0142.Split(text2, separators);
-                for (int i = Lookups.IntLookup.GetInt(169240); i < Helpers.StringArrayLength.GetLength(array2); i += Lookups.IntLookup.GetInt(169252))
+                string[] array2 = text2.Split(separators);
+                for (int i = Lookups.IntLookup.GetInt(169240); i < array2.Length; i += Lookups.IntLookup.GetInt(169252))
                 {
                     if (i == Lookups.IntLookup.GetInt(169244))
                     {
@@ -100,25 +100,25 @@ namespace DBUtility.WEBEditionName
                     {
                         text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(148536), EscapeSqlText(array2[i]), Lookups.LiteralStrings.GetString(47756));
                     }
-                    if (i == Helpers.StringArrayLength.GetLength(array2) - Lookups.IntLookup.GetInt(169248))
+                    if (i == array2.Length - Lookups.IntLookup.GetInt(169248))
                     {
-                        text = Lookups.StringAppender.Append(text, Lookups.LiteralStrings.GetString(27700));
+                        text = string.Concat(text, Lookups.LiteralStrings.GetString(27700));
                     }
                 }
             }
-            if ((Lookups.StringChecker.ToBoolean(Helpers.SingletonSentinel034.GetValue(qu)) ? 1 : 0) == Lookups.IntLookup.GetInt(169256))
+            if ((string.IsNullOrEmpty(Helpers.SingletonSentinel034.GetValue(qu)) ? 1 : 0) == Lookups.IntLookup.GetInt(169256))
             {
                 text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(148579), EscapeSqlText(Helpers.SingletonSentinel034.GetValue(qu)), Lookups.LiteralStrings.GetString(148622));
             }
             if (Helpers.BriskGantry.Check(Helpers.StaticHolder103.GetValue(qu)))
             {
-                text = Lookups.StringAppender.Append(text, Lookups.LiteralStrings.GetString(2445813));
+                text = string.Concat(text, Lookups.LiteralStrings.GetString(2445813));
             }
             else
             {
-                text = Lookups.StringAppender.Append(text, Lookups.LiteralStrings.GetString(148700));
+                text = string.Concat(text, Lookups.LiteralStrings.GetString(148700));
             }
-            count = Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.StringAppender.Append(Lookups.LiteralStrings.GetString(148737), text))), Lookups.IntLookup.GetInt(169260))));
+            count = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), string.Concat(Lookups.LiteralStrings.GetString(148737), text)).Tables[Lookups.IntLookup.GetInt(169260)].Rows.Count;
             DbHelperSQL db = Lookups.ConnectionFactory.GetDbHelper(DBName);
             string[] array3 = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(169264));
             array3[Lookups.IntLookup.GetInt(169268)] = Lookups.LiteralStrings.GetString(39311);
@@ -130,7 +130,7 @@ namespace DBUtility.WEBEditionName
             array3[Lookups.IntLookup.GetInt(169292)] = Lookups.LiteralStrings.GetString(149854);
             array3[Lookups.IntLookup.GetInt(169296)] = text;
             array3[Lookups.IntLookup.GetInt(169300)] = Lookups.LiteralStrings.GetString(149893);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(db, Lookups.StringJoiner.JoinStrings(array3))), Lookups.IntLookup.GetInt(169304));
+            return Lookups.DbCommandFactory.ExecuteDataSet(db, string.Concat(array3)).Tables[Lookups.IntLookup.GetInt(169304)];
         }
 
         public override DataTable GetBtypeByCodeOrName(string name_code, string DBName)
@@ -142,12 +142,12 @@ namespace DBUtility.WEBEditionName
             array[Lookups.IntLookup.GetInt(169320)] = Lookups.LiteralStrings.GetString(2447136);
             array[Lookups.IntLookup.GetInt(169324)] = EscapeSqlText(name_code);
             array[Lookups.IntLookup.GetInt(169328)] = Lookups.LiteralStrings.GetString(150177);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(db, Lookups.StringJoiner.JoinStrings(array))), Lookups.IntLookup.GetInt(169332));
+            return Lookups.DbCommandFactory.ExecuteDataSet(db, string.Concat(array)).Tables[Lookups.IntLookup.GetInt(169332)];
         }
 
         public override DataTable GetBossOneTable(string beginDate, string endDate, string STypeID, string OperatorID, string DBName)
         {
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2447183), EscapeSqlText(beginDate), EscapeSqlText(endDate), EscapeSqlText(OperatorID)))), Lookups.IntLookup.GetInt(169336));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2447183), EscapeSqlText(beginDate), EscapeSqlText(endDate), EscapeSqlText(OperatorID))).Tables[Lookups.IntLookup.GetInt(169336)];
         }
 
         public override int GetNewCustomerCount(string date, string DBName)
@@ -165,7 +165,7 @@ namespace DBUtility.WEBEditionName
             dateTime = Helpers.Marker120.Parse(date);
             array3[num2] = Helpers.SingletonSentinel141.Format(ref dateTime, Lookups.LiteralStrings.GetString(29762));
             array[Lookups.IntLookup.GetInt(169360)] = Lookups.LiteralStrings.GetString(2447643);
-            return Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(db, Lookups.StringJoiner.JoinStrings(array))), Lookups.IntLookup.GetInt(169364))));
+            return Lookups.DbCommandFactory.ExecuteDataSet(db, string.Concat(array)).Tables[Lookups.IntLookup.GetInt(169364)].Rows.Count;
         }
     }
 }

@@ -7,14 +7,14 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetCusPtypeAlarmSet(string btypeid, string ptypeid, string DBName)
         {
             btypeid = EscapeSql(btypeid);
-            string sqlAlarm = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(681355), btypeid, Helpers.StringTable.GetString(451871));
+            string sqlAlarm = string.Concat(Helpers.StringTable.GetString(681355), btypeid, Helpers.StringTable.GetString(451871));
 
-            DataTable Dtable = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlAlarm)), Helpers.IntConstants.GetInt(192664));
+            DataTable Dtable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlAlarm).Tables[Helpers.IntConstants.GetInt(192664)];
 
             string systime = string.Empty;
-            if (Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(Dtable)) > Helpers.IntConstants.GetInt(192668))
+            if (Dtable.Rows.Count > Helpers.IntConstants.GetInt(192668))
             {
-                systime = Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(Dtable), Helpers.IntConstants.GetInt(192672)), Helpers.StringTable.GetString(681474)));
+                systime = Dtable.Rows[Helpers.IntConstants.GetInt(192672)][Helpers.StringTable.GetString(681474)].ToString();
             }
             else
             {
@@ -26,23 +26,23 @@ namespace DBUtility.WEBEditionName
                 sAlarm[Helpers.IntConstants.GetInt(192692)] = btypeid;
                 sAlarm[Helpers.IntConstants.GetInt(192696)] = Helpers.StringTable.GetString(681677);
 
-                sqlAlarm = Helpers.InstanceHolder0523.JoinStrings(sAlarm);
+                sqlAlarm = string.Concat(sAlarm);
 
                 int nAlarm = Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlAlarm);
             }
 
             string wheresqlPtype = "";
-            if ((Helpers.SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(192700))
+            if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) == Helpers.IntConstants.GetInt(192700))
             {
-                wheresqlPtype = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(681700), btypeid, Helpers.StringTable.GetString(8784));
+                wheresqlPtype = string.Concat(Helpers.StringTable.GetString(681700), btypeid, Helpers.StringTable.GetString(8784));
             }
             string joinsql = string.Empty;
             string sqlWhere = string.Empty;
             DataTable Datatable = new DataTable();
-            if (Helpers.SelfHolder037.ToBoolean(ptypeid))
+            if (string.IsNullOrEmpty(ptypeid))
             {
-                sqlWhere = Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(2977182), wheresqlPtype);
-                Datatable = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlWhere)), Helpers.IntConstants.GetInt(192704));
+                sqlWhere = string.Format(Helpers.StringTable.GetString(2977182), wheresqlPtype);
+                Datatable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlWhere).Tables[Helpers.IntConstants.GetInt(192704)];
                 return Datatable;
             }
             else
@@ -50,30 +50,30 @@ namespace DBUtility.WEBEditionName
                 string ptypeList = ptypeid;
                 char[] pstrwhere = Helpers.CharArrayFactory.CreateArray(Helpers.IntConstants.GetInt(192708));
                 pstrwhere[Helpers.IntConstants.GetInt(192712)] = (char)Helpers.IntConstants.GetInt(192716);
-                string[] pstr = Helpers.SingletonHolder0142.Split(ptypeList, pstrwhere);
-                for (int i = Helpers.IntConstants.GetInt(192720); i < Helpers.StringArrayLength.GetLength(pstr); i += Helpers.IntConstants.GetInt(192740))
+                string[] pstr = ptypeList.Split(pstrwhere);
+                for (int i = Helpers.IntConstants.GetInt(192720); i < pstr.Length; i += Helpers.IntConstants.GetInt(192740))
                 {
                     string ptypes = Helpers.SingletonSentinel100.Substring(pstr[i], Helpers.IntConstants.GetInt(192724), Helpers.SingletonHolder0473.IndexOf(pstr[i], (char)Helpers.IntConstants.GetInt(192728)));
-                    if (Helpers.InternalHolder122.IsEqual(ptypes, Helpers.StringTable.GetString(38968)))
+                    if (string.Equals(ptypes, Helpers.StringTable.GetString(38968)))
                     {
-                        joinsql = Helpers.SingletonHolder0104.Concat(joinsql, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(682807), Helpers.IntConstants.GetInt(192732)));
+                        joinsql = Helpers.SingletonHolder0104.Concat(joinsql, string.Format(Helpers.StringTable.GetString(682807), Helpers.IntConstants.GetInt(192732)));
                     }
                     else if (i == Helpers.IntConstants.GetInt(192736))
                     {
-                        joinsql = Helpers.SingletonHolder0104.Concat(joinsql, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(2978242), EscapeSql(ptypes)));
+                        joinsql = Helpers.SingletonHolder0104.Concat(joinsql, string.Format(Helpers.StringTable.GetString(2978242), EscapeSql(ptypes)));
                     }
                     else
                     {
-                        joinsql = Helpers.SingletonHolder0104.Concat(joinsql, Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(2978329), EscapeSql(ptypes)));
+                        joinsql = Helpers.SingletonHolder0104.Concat(joinsql, string.Format(Helpers.StringTable.GetString(2978329), EscapeSql(ptypes)));
                     }
                 }
-                string sqlPtype = Helpers.DefaultHolder44.Format(Helpers.StringTable.GetString(2978424), joinsql, btypeid);
-                DataTable ptypeTable = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlPtype)), Helpers.IntConstants.GetInt(192744));
+                string sqlPtype = string.Format(Helpers.StringTable.GetString(2978424), joinsql, btypeid);
+                DataTable ptypeTable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlPtype).Tables[Helpers.IntConstants.GetInt(192744)];
 
-                if (Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(ptypeTable)) > Helpers.IntConstants.GetInt(192748))
+                if (ptypeTable.Rows.Count > Helpers.IntConstants.GetInt(192748))
                 {
                     string sqls = string.Empty;
-                    for (int j = Helpers.IntConstants.GetInt(192752); j < Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(ptypeTable)); j += Helpers.IntConstants.GetInt(192784))
+                    for (int j = Helpers.IntConstants.GetInt(192752); j < ptypeTable.Rows.Count; j += Helpers.IntConstants.GetInt(192784))
                     {
                         string[] sampaPtype = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(192756));
 
@@ -81,15 +81,15 @@ namespace DBUtility.WEBEditionName
                         sampaPtype[Helpers.IntConstants.GetInt(192764)] = Helpers.StringTable.GetString(684010);
                         sampaPtype[Helpers.IntConstants.GetInt(192768)] = systime;
                         sampaPtype[Helpers.IntConstants.GetInt(192772)] = Helpers.StringTable.GetString(190214);
-                        sampaPtype[Helpers.IntConstants.GetInt(192776)] = Helpers.InstanceHolder0132.ToStringValue(Helpers.Token079.GetColumnValue(Helpers.RowAccessor.GetRow(Helpers.GraniteHaven.GetRows(ptypeTable), j), Helpers.StringTable.GetString(231077)));
+                        sampaPtype[Helpers.IntConstants.GetInt(192776)] = ptypeTable.Rows[j][Helpers.StringTable.GetString(231077)].ToString();
                         sampaPtype[Helpers.IntConstants.GetInt(192780)] = Helpers.StringTable.GetString(684246);
 
-                        sqls = Helpers.InstanceHolder0523.JoinStrings(sampaPtype);
+                        sqls = string.Concat(sampaPtype);
                     }
                     int Num = Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqls);
                 }
-                sqlWhere = Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(2979414), wheresqlPtype);
-                Datatable = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlWhere)), Helpers.IntConstants.GetInt(192788));
+                sqlWhere = string.Format(Helpers.StringTable.GetString(2979414), wheresqlPtype);
+                Datatable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlWhere).Tables[Helpers.IntConstants.GetInt(192788)];
                 return Datatable;
             }
         }
@@ -107,7 +107,7 @@ namespace DBUtility.WEBEditionName
             fieldValue = EscapeSql(fieldValue);
             fieldValue2 = EscapeSql(fieldValue2);
             billnumberid = EscapeSql(billnumberid);
-            if (Helpers.InternalHolder122.IsEqual(type, Helpers.StringTable.GetString(913)))
+            if (string.Equals(type, Helpers.StringTable.GetString(913)))
             {
                 string[] sUpdate = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(192792));
                 sUpdate[Helpers.IntConstants.GetInt(192796)] = Helpers.StringTable.GetString(685535);
@@ -120,9 +120,9 @@ namespace DBUtility.WEBEditionName
                 sUpdate[Helpers.IntConstants.GetInt(192824)] = billnumberid;
                 sUpdate[Helpers.IntConstants.GetInt(192828)] = Helpers.StringTable.GetString(1928);
 
-                sqlUpdate = Helpers.InstanceHolder0523.JoinStrings(sUpdate);
+                sqlUpdate = string.Concat(sUpdate);
             }
-            else if (Helpers.InternalHolder122.IsEqual(type, Helpers.StringTable.GetString(71442)))
+            else if (string.Equals(type, Helpers.StringTable.GetString(71442)))
             {
                 string[] LsUpdate = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(192832));
                 LsUpdate[Helpers.IntConstants.GetInt(192836)] = Helpers.StringTable.GetString(685747);
@@ -133,9 +133,9 @@ namespace DBUtility.WEBEditionName
                 LsUpdate[Helpers.IntConstants.GetInt(192856)] = billnumberid;
                 LsUpdate[Helpers.IntConstants.GetInt(192860)] = Helpers.StringTable.GetString(1928);
 
-                sqlUpdate = Helpers.InstanceHolder0523.JoinStrings(LsUpdate);
+                sqlUpdate = string.Concat(LsUpdate);
             }
-            else if (Helpers.InternalHolder122.IsEqual(type, Helpers.StringTable.GetString(498496)))
+            else if (string.Equals(type, Helpers.StringTable.GetString(498496)))
             {
                 string[] TsUpdate = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(192864));
                 TsUpdate[Helpers.IntConstants.GetInt(192868)] = Helpers.StringTable.GetString(685852);
@@ -146,7 +146,7 @@ namespace DBUtility.WEBEditionName
                 TsUpdate[Helpers.IntConstants.GetInt(192888)] = billnumberid;
                 TsUpdate[Helpers.IntConstants.GetInt(192892)] = Helpers.StringTable.GetString(1928);
 
-                sqlUpdate = Helpers.InstanceHolder0523.JoinStrings(TsUpdate);
+                sqlUpdate = string.Concat(TsUpdate);
             }
             int nAlarm = Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlUpdate);
             return nAlarm;
@@ -163,7 +163,7 @@ namespace DBUtility.WEBEditionName
             Delentity[Helpers.IntConstants.GetInt(192912)] = btypeid;
             Delentity[Helpers.IntConstants.GetInt(192916)] = Helpers.StringTable.GetString(1928);
 
-            string delSql = Helpers.InstanceHolder0523.JoinStrings(Delentity);
+            string delSql = string.Concat(Delentity);
             bool isDel = (Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName), delSql) > Helpers.IntConstants.GetInt(192920) ? Helpers.IntConstants.GetInt(192928) : Helpers.IntConstants.GetInt(192924)) != 0;
             return isDel;
         }
@@ -171,23 +171,23 @@ namespace DBUtility.WEBEditionName
         public override DataTable CheckCusPtypeAlarmSet(string btypeid, string DBName)
         {
             //查询此客户这个类别是否有维护自定义表
-            string Rulesql = Helpers.RiverAtlas.Format(Helpers.StringTable.GetString(2980472), EscapeSql(btypeid));
-            DataTable theCheck = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Rulesql)), Helpers.IntConstants.GetInt(192932));
+            string Rulesql = string.Format(Helpers.StringTable.GetString(2980472), EscapeSql(btypeid));
+            DataTable theCheck = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Rulesql).Tables[Helpers.IntConstants.GetInt(192932)];
             return theCheck;
         }
 
         public override DataTable GetPersonList(string teamid, string DBName)
         {
-            string alarmSql = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(686962), EscapeSql(teamid), Helpers.StringTable.GetString(1747681));
-            DataTable Dtable = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), alarmSql)), Helpers.IntConstants.GetInt(192936));
+            string alarmSql = string.Concat(Helpers.StringTable.GetString(686962), EscapeSql(teamid), Helpers.StringTable.GetString(1747681));
+            DataTable Dtable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), alarmSql).Tables[Helpers.IntConstants.GetInt(192936)];
             return Dtable;
         }
 
         public override int IsHavePerson(string LoginID, string DBName)
         {
-            string alarmSql = Helpers.StringFormatter.BuildSelectSql(Helpers.StringTable.GetString(687302), EscapeSql(LoginID), Helpers.StringTable.GetString(1928));
-            DataTable Dtable = Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), alarmSql)), Helpers.IntConstants.GetInt(192940));
-            return Helpers.ProtectedHolder127.ToInt32(Helpers.GraniteHaven.GetRows(Dtable));
+            string alarmSql = string.Concat(Helpers.StringTable.GetString(687302), EscapeSql(LoginID), Helpers.StringTable.GetString(1928));
+            DataTable Dtable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), alarmSql).Tables[Helpers.IntConstants.GetInt(192940)];
+            return Dtable.Rows.Count;
         }
     }
 }

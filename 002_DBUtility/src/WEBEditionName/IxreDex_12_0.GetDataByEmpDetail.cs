@@ -11,10 +11,10 @@ namespace DBUtility.WEBEditionName
         public override List<Belrator_UpimageModel> GetDataByEmpDetail(string eTypeid, string dateType, string pagetype, string DbName)
         {
             Func<DataRow, int, string> columnText = (dataRow, columnId) =>
-                Lookups.BuilderText.ToStringValue(Lookups.DataRowReader.GetColumnValue(dataRow, Lookups.LiteralStrings.GetString(columnId)));
+                dataRow[Lookups.LiteralStrings.GetString(columnId)].ToString();
 
             var strFilterDate = "";
-            if (Lookups.StringEquality.IsEqual(dateType, "对账"))
+            if (string.Equals(dateType, "对账"))
                 strFilterDate = "srcc_verifydate";
             else
             {
@@ -26,48 +26,45 @@ namespace DBUtility.WEBEditionName
             sqlParts[Lookups.IntLookup.GetInt(200252)] = Lookups.LiteralStrings.GetString(805872);
             sqlParts[Lookups.IntLookup.GetInt(200256)] = EscapeSqlText(eTypeid);
             sqlParts[Lookups.IntLookup.GetInt(200260)] = Lookups.LiteralStrings.GetString(806524);
-            var sql = Lookups.StringJoiner.JoinStrings(sqlParts);
+            var sql = string.Concat(sqlParts);
 
-            var eDetail = Lookups.DataTableBuilder.ToDataTable(
-                Lookups.SqlQueryRunner.SelectFirstTable(
-                    Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql)),
-                Lookups.IntLookup.GetInt(200264));
+            var eDetail = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql).Tables[Lookups.IntLookup.GetInt(200264)];
 
             var strSql = "select ans_value FROM T_ANSInfo where ans_code='SRC.ImageDir'";
             var strPath = Support.DuskyOutpost.GetScalar(Lookups.ConnectionFactory.GetDbHelper(DbName), strSql, Lookups.IntLookup.GetInt(200268));
 
             StringBuilder sb;
-            if (Lookups.StringEquality.IsEqual(strPath, Lookups.LiteralStrings.GetString(913)))
+            if (string.Equals(strPath, Lookups.LiteralStrings.GetString(913)))
             {
-                sb = Lookups.StringBuilderFactory.Create();
-                Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804032));
-                Lookups.ProcedureInvoker.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DbName), Lookups.BuilderText.ToStringValue(sb));
+                sb = new StringBuilder();
+                sb.Append(Lookups.LiteralStrings.GetString(804032));
+                Lookups.ProcedureInvoker.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DbName), sb.ToString());
             }
 
-            sb = Lookups.StringBuilderFactory.Create();
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804101));
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(612279));
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804176));
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804227));
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804276));
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804333));
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804388));
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(678980));
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804445));
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804496));
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804551));
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804606));
-            Lookups.ProcedureInvoker.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DbName), Lookups.BuilderText.ToStringValue(sb));
+            sb = new StringBuilder();
+            sb.Append(Lookups.LiteralStrings.GetString(804101));
+            sb.Append(Lookups.LiteralStrings.GetString(612279));
+            sb.Append(Lookups.LiteralStrings.GetString(804176));
+            sb.Append(Lookups.LiteralStrings.GetString(804227));
+            sb.Append(Lookups.LiteralStrings.GetString(804276));
+            sb.Append(Lookups.LiteralStrings.GetString(804333));
+            sb.Append(Lookups.LiteralStrings.GetString(804388));
+            sb.Append(Lookups.LiteralStrings.GetString(678980));
+            sb.Append(Lookups.LiteralStrings.GetString(804445));
+            sb.Append(Lookups.LiteralStrings.GetString(804496));
+            sb.Append(Lookups.LiteralStrings.GetString(804551));
+            sb.Append(Lookups.LiteralStrings.GetString(804606));
+            Lookups.ProcedureInvoker.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DbName), sb.ToString());
 
-            sb = Lookups.StringBuilderFactory.Create();
-            var detailRows = Lookups.RowCollectionAccessor.GetRows(eDetail);
-            if (Lookups.CountOf.ToInt32(detailRows) > Lookups.IntLookup.GetInt(200284))
+            sb = new StringBuilder();
+            var detailRows = eDetail.Rows;
+            if (detailRows.Count > Lookups.IntLookup.GetInt(200284))
             {
                 var separator = Lookups.LiteralStrings.GetString(190214);
-                for (int i = Lookups.IntLookup.GetInt(200288); i < Lookups.CountOf.ToInt32(detailRows); i += Lookups.IntLookup.GetInt(200380))
+                for (int i = Lookups.IntLookup.GetInt(200288); i < detailRows.Count; i += Lookups.IntLookup.GetInt(200380))
                 {
                     var row = Lookups.ColumnSelector.GetRow(detailRows, i);
-                    Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804659));
+                    sb.Append(Lookups.LiteralStrings.GetString(804659));
                     var values = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(200292));
                     values[Lookups.IntLookup.GetInt(200296)] = Lookups.LiteralStrings.GetString(804883);
                     values[Lookups.IntLookup.GetInt(200300)] = EscapeSqlText(columnText(row, 804906));
@@ -90,30 +87,27 @@ namespace DBUtility.WEBEditionName
                     values[Lookups.IntLookup.GetInt(200368)] = separator;
                     values[Lookups.IntLookup.GetInt(200372)] = EscapeSqlText(eTypeid);
                     values[Lookups.IntLookup.GetInt(200376)] = Lookups.LiteralStrings.GetString(148622);
-                    Lookups.SqlTextAppender.Append(sb, Lookups.StringJoiner.JoinStrings(values));
+                    sb.Append(string.Concat(values));
                 }
-                Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DbName), Lookups.BuilderText.ToStringValue(sb));
+                Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DbName), sb.ToString());
             }
 
-            sb = Lookups.StringBuilderFactory.Create();
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(806647));
-            Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DbName), Lookups.BuilderText.ToStringValue(sb));
+            sb = new StringBuilder();
+            sb.Append(Lookups.LiteralStrings.GetString(806647));
+            Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DbName), sb.ToString());
 
-            sb = Lookups.StringBuilderFactory.Create();
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(805449));
-            var imageTable = Lookups.DataTableBuilder.ToDataTable(
-                Lookups.SqlQueryRunner.SelectFirstTable(
-                    Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), Lookups.BuilderText.ToStringValue(sb))),
-                Lookups.IntLookup.GetInt(200408));
+            sb = new StringBuilder();
+            sb.Append(Lookups.LiteralStrings.GetString(805449));
+            var imageTable = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sb.ToString()).Tables[Lookups.IntLookup.GetInt(200408)];
 
             var list = Support.Holder118.CreateList();
-            if (imageTable != null && Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(imageTable)) > Lookups.IntLookup.GetInt(200412))
+            if (imageTable != null && imageTable.Rows.Count > Lookups.IntLookup.GetInt(200412))
             {
-                var imageRows = Lookups.RowCollectionAccessor.GetRows(imageTable);
-                for (int i = Lookups.IntLookup.GetInt(200420); i < Lookups.CountOf.ToInt32(imageRows); i += Lookups.IntLookup.GetInt(200444))
+                var imageRows = imageTable.Rows;
+                for (int i = Lookups.IntLookup.GetInt(200420); i < imageRows.Count; i += Lookups.IntLookup.GetInt(200444))
                 {
                     var imageRow = Lookups.ColumnSelector.GetRow(imageRows, i);
-                    if (Support.StaticHolder079.IsEqual(columnText(imageRow, 804926), Lookups.LiteralStrings.GetString(913)))
+                    if (string.Equals(columnText(imageRow, 804926), Lookups.LiteralStrings.GetString(913)))
                     {
                         var upimage = Support.SingletonHolder0785.Create();
                         Support.SingletonHolder0832.Set(upimage, columnText(imageRow, 805550));
@@ -121,16 +115,13 @@ namespace DBUtility.WEBEditionName
                         Support.SingletonHolder025.Set(upimage, columnText(imageRow, 804992));
 
                         var detailSql = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(805580), columnText(imageRow, 584936), Lookups.LiteralStrings.GetString(805685));
-                        var detailTable = Lookups.DataTableBuilder.ToDataTable(
-                            Lookups.SqlQueryRunner.SelectFirstTable(
-                                Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), detailSql)),
-                            Lookups.IntLookup.GetInt(200424));
+                        var detailTable = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), detailSql).Tables[Lookups.IntLookup.GetInt(200424)];
 
                         var details = Support.InstanceHolder1192.Create();
-                        if (detailTable != null && Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(detailTable)) > Lookups.IntLookup.GetInt(200428))
+                        if (detailTable != null && detailTable.Rows.Count > Lookups.IntLookup.GetInt(200428))
                         {
-                            var detailTableRows = Lookups.RowCollectionAccessor.GetRows(detailTable);
-                            for (int j = Lookups.IntLookup.GetInt(200436); j < Lookups.CountOf.ToInt32(detailTableRows); j += Lookups.IntLookup.GetInt(200440))
+                            var detailTableRows = detailTable.Rows;
+                            for (int j = Lookups.IntLookup.GetInt(200436); j < detailTableRows.Count; j += Lookups.IntLookup.GetInt(200440))
                             {
                                 var detailRow = Lookups.ColumnSelector.GetRow(detailTableRows, j);
                                 var detail = Support.SingletonHolder0434.Create();
@@ -151,9 +142,9 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            sb = Lookups.StringBuilderFactory.Create();
-            Lookups.SqlTextAppender.Append(sb, Lookups.LiteralStrings.GetString(804032));
-            Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DbName), Lookups.BuilderText.ToStringValue(sb));
+            sb = new StringBuilder();
+            sb.Append(Lookups.LiteralStrings.GetString(804032));
+            Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DbName), sb.ToString());
             return list;
         }
     }

@@ -15,10 +15,10 @@ namespace DBUtility.WEBEditionName
 
             string isUpload = CoralDais.GetValue(db);
 
-            if ((SelfHolder037.ToBoolean(CoralDais.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169368))
+            if ((string.IsNullOrEmpty(CoralDais.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169368))
             {
                 string uploadState = CoralDais.GetValue(db);
-                if (InternalHolder122.IsEqual(uploadState, StringTable.GetString(83887)))
+                if (string.Equals(uploadState, StringTable.GetString(83887)))
                 {
                     SelfHolder112.SetValue(db, StringTable.GetString(1300648));
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(1360111));
@@ -26,15 +26,15 @@ namespace DBUtility.WEBEditionName
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(2447747));
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(83906));
 
-                    DataTable dt2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2447786))), IntConstants.GetInt(169372));
-                    if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt2)) > IntConstants.GetInt(169376))
+                    DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2447786)).Tables[IntConstants.GetInt(169372)];
+                    if (dt2.Rows.Count > IntConstants.GetInt(169376))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(2447891),
-                            InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt2), IntConstants.GetInt(169380)), StringTable.GetString(2447922))),
+                            dt2.Rows[IntConstants.GetInt(169380)][StringTable.GetString(2447922)].ToString(),
                             StringTable.GetString(2447943));
                     }
                 }
-                else if (InternalHolder122.IsEqual(uploadState, StringTable.GetString(83831)))
+                else if (string.Equals(uploadState, StringTable.GetString(83831)))
                 {
                     SelfHolder112.SetValue(db, StringTable.GetString(1300648));
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(1360111));
@@ -49,10 +49,10 @@ namespace DBUtility.WEBEditionName
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(2447706));
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(2447747));
 
-                    DataTable dt3 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2447991))), IntConstants.GetInt(169384));
-                    if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt3)) > IntConstants.GetInt(169388))
+                    DataTable dt3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2447991)).Tables[IntConstants.GetInt(169384)];
+                    if (dt3.Rows.Count > IntConstants.GetInt(169388))
                     {
-                        if (StaticHolder079.IsEqual(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt3), IntConstants.GetInt(169392)), StringTable.GetString(2448076))), StringTable.GetString(70850)))
+                        if (string.Equals(dt3.Rows[IntConstants.GetInt(169392)][StringTable.GetString(2448076)].ToString(), StringTable.GetString(70850)))
                         {
                             whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(2448089));
                         }
@@ -60,31 +60,31 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if ((SelfHolder037.ToBoolean(StaticHolder050.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169396))
+            if ((string.IsNullOrEmpty(StaticHolder050.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169396))
             {
-                if (InternalHolder122.IsEqual(StaticHolder050.GetValue(db), StringTable.GetString(70850)))
+                if (string.Equals(StaticHolder050.GetValue(db), StringTable.GetString(70850)))
                 {
                     whereStr2 = SingletonHolder0104.Append(whereStr2, StringTable.GetString(1360278));
                 }
-                else if (InternalHolder122.IsEqual(StaticHolder050.GetValue(db), StringTable.GetString(913)))
+                else if (string.Equals(StaticHolder050.GetValue(db), StringTable.GetString(913)))
                 {
                     whereStr2 = SingletonHolder0104.Append(whereStr2, StringTable.GetString(151778));
                 }
             }
 
-            if ((SelfHolder037.ToBoolean(Holder076.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169400))
+            if ((string.IsNullOrEmpty(Holder076.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169400))
             {
                 whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(1360524), EscapeSqlValue(Holder076.GetValue(db)), StringTable.GetString(47756));
             }
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder001.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169404))
+            if ((string.IsNullOrEmpty(SingletonHolder001.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169404))
             {
                 whereStr2 = SingletonHolder28.AppendCondition(whereStr2, StringTable.GetString(151864), EscapeSqlValue(SingletonHolder001.GetValue(db)), StringTable.GetString(90400));
             }
 
-            if ((SelfHolder037.ToBoolean(StaticHolder102.GetValue(db))
+            if ((string.IsNullOrEmpty(StaticHolder102.GetValue(db))
                 ? IntConstants.GetInt(169412)
-                : ((SelfHolder037.ToBoolean(Token049.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169408) ? 1 : 0)) != 0)
+                : ((string.IsNullOrEmpty(Token049.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169408) ? 1 : 0)) != 0)
             {
                 string[] Lltemp11 = StringArrayFactory.CreateArray(IntConstants.GetInt(169416));
                 Lltemp11[IntConstants.GetInt(169420)] = whereStr2;
@@ -93,12 +93,12 @@ namespace DBUtility.WEBEditionName
                 Lltemp11[IntConstants.GetInt(169432)] = StringTable.GetString(151970);
                 Lltemp11[IntConstants.GetInt(169436)] = EscapeSqlValue(Token049.GetValue(db));
                 Lltemp11[IntConstants.GetInt(169440)] = StringTable.GetString(151997);
-                whereStr2 = InstanceHolder0523.JoinStrings(Lltemp11);
+                whereStr2 = string.Concat(Lltemp11);
             }
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder1358.GetValue(db))
+            if ((string.IsNullOrEmpty(SingletonHolder1358.GetValue(db))
                 ? IntConstants.GetInt(169448)
-                : ((SelfHolder037.ToBoolean(SingletonHolder0613.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169444) ? 1 : 0)) != 0)
+                : ((string.IsNullOrEmpty(SingletonHolder0613.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169444) ? 1 : 0)) != 0)
             {
                 string[] Lltemp4 = StringArrayFactory.CreateArray(IntConstants.GetInt(169452));
                 Lltemp4[IntConstants.GetInt(169456)] = whereStr1;
@@ -107,23 +107,23 @@ namespace DBUtility.WEBEditionName
                 Lltemp4[IntConstants.GetInt(169468)] = StringTable.GetString(47559);
                 Lltemp4[IntConstants.GetInt(169472)] = EscapeSqlValue(SingletonHolder0613.GetValue(db));
                 Lltemp4[IntConstants.GetInt(169476)] = StringTable.GetString(1928);
-                whereStr1 = InstanceHolder0523.JoinStrings(Lltemp4);
+                whereStr1 = string.Concat(Lltemp4);
             }
 
-            if ((SelfHolder037.ToBoolean(FlagReader.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169480))
+            if ((string.IsNullOrEmpty(FlagReader.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169480))
             {
                 whereStr2 = SingletonHolder28.AppendCondition(whereStr2, StringTable.GetString(152065), EscapeSqlValue(FlagReader.GetValue(db)), StringTable.GetString(90400));
             }
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder0046.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169484))
+            if ((string.IsNullOrEmpty(SingletonHolder0046.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169484))
             {
                 string listText = SingletonHolder0046.GetValue(db);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(169488));
                 separators[IntConstants.GetInt(169492)] = (char)IntConstants.GetInt(169496);
-                string[] items = SingletonHolder0142.Split(listText, separators);
-                for (int i = IntConstants.GetInt(169500); i < StringArrayLength.GetLength(items); i += IntConstants.GetInt(169516))
+                string[] items = listText.Split(separators);
+                for (int i = IntConstants.GetInt(169500); i < items.Length; i += IntConstants.GetInt(169516))
                 {
-                    if (StringArrayLength.GetLength(items) == IntConstants.GetInt(169504))
+                    if (items.Length == IntConstants.GetInt(169504))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(1360614), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
@@ -131,7 +131,7 @@ namespace DBUtility.WEBEditionName
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(1360659), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
-                    else if (i == StringArrayLength.GetLength(items) - IntConstants.GetInt(169512))
+                    else if (i == items.Length - IntConstants.GetInt(169512))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(1360706), EscapeSqlValue(items[i]), StringTable.GetString(150177));
                     }
@@ -142,15 +142,15 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if ((SelfHolder037.ToBoolean(SingletonHolder0873.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169520))
+            if ((string.IsNullOrEmpty(SingletonHolder0873.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169520))
             {
                 string listText = SingletonHolder0873.GetValue(db);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(169524));
                 separators[IntConstants.GetInt(169528)] = (char)IntConstants.GetInt(169532);
-                string[] items = SingletonHolder0142.Split(listText, separators);
-                for (int i = IntConstants.GetInt(169536); i < StringArrayLength.GetLength(items); i += IntConstants.GetInt(169552))
+                string[] items = listText.Split(separators);
+                for (int i = IntConstants.GetInt(169536); i < items.Length; i += IntConstants.GetInt(169552))
                 {
-                    if (StringArrayLength.GetLength(items) == IntConstants.GetInt(169540))
+                    if (items.Length == IntConstants.GetInt(169540))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152265), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
@@ -158,7 +158,7 @@ namespace DBUtility.WEBEditionName
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152310), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
-                    else if (i == StringArrayLength.GetLength(items) - IntConstants.GetInt(169548))
+                    else if (i == items.Length - IntConstants.GetInt(169548))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152357), EscapeSqlValue(items[i]), StringTable.GetString(150177));
                     }
@@ -169,15 +169,15 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if ((SelfHolder037.ToBoolean(BillLabelField.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169556))
+            if ((string.IsNullOrEmpty(BillLabelField.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169556))
             {
                 string listText = BillLabelField.GetValue(db);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(169560));
                 separators[IntConstants.GetInt(169564)] = (char)IntConstants.GetInt(169568);
-                string[] items = SingletonHolder0142.Split(listText, separators);
-                for (int i = IntConstants.GetInt(169572); i < StringArrayLength.GetLength(items); i += IntConstants.GetInt(169588))
+                string[] items = listText.Split(separators);
+                for (int i = IntConstants.GetInt(169572); i < items.Length; i += IntConstants.GetInt(169588))
                 {
-                    if (StringArrayLength.GetLength(items) == IntConstants.GetInt(169576))
+                    if (items.Length == IntConstants.GetInt(169576))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152400), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
@@ -185,7 +185,7 @@ namespace DBUtility.WEBEditionName
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152445), EscapeSqlValue(items[i]), StringTable.GetString(47756));
                     }
-                    else if (i == StringArrayLength.GetLength(items) - IntConstants.GetInt(169584))
+                    else if (i == items.Length - IntConstants.GetInt(169584))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(152492), EscapeSqlValue(items[i]), StringTable.GetString(150177));
                     }
@@ -196,27 +196,27 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if ((SelfHolder037.ToBoolean(SelfHolder1432.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169592))
+            if ((string.IsNullOrEmpty(SelfHolder1432.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169592))
             {
-                if (InternalHolder122.IsEqual(SelfHolder1432.GetValue(db), StringTable.GetString(70850)))
+                if (string.Equals(SelfHolder1432.GetValue(db), StringTable.GetString(70850)))
                 {
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(1360749));
                 }
-                else if (InternalHolder122.IsEqual(SelfHolder1432.GetValue(db), StringTable.GetString(913)))
+                else if (string.Equals(SelfHolder1432.GetValue(db), StringTable.GetString(913)))
                 {
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(1360969));
                 }
             }
 
-            if ((SelfHolder037.ToBoolean(GildedVestry.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169596))
+            if ((string.IsNullOrEmpty(GildedVestry.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169596))
             {
-                if (InternalHolder122.IsEqual(GildedVestry.GetValue(db), StringTable.GetString(70850)))
+                if (string.Equals(GildedVestry.GetValue(db), StringTable.GetString(70850)))
                 {
                     whereStr2 = SingletonHolder0104.Append(whereStr2, StringTable.GetString(152989));
                 }
-                else if (InternalHolder122.IsEqual(GildedVestry.GetValue(db), StringTable.GetString(913)))
+                else if (string.Equals(GildedVestry.GetValue(db), StringTable.GetString(913)))
                 {
-                    if ((SelfHolder037.ToBoolean(InstanceHolder1153.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169600))
+                    if ((string.IsNullOrEmpty(InstanceHolder1153.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169600))
                     {
                         whereStr2 = SingletonHolder28.AppendCondition(whereStr2, StringTable.GetString(153779), EscapeSqlValue(InstanceHolder1153.GetValue(db)), StringTable.GetString(7386));
                     }
@@ -227,7 +227,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            string countSql = DefaultHolder44.Format(StringFormatter.BuildSelectSql(StringTable.GetString(2448134), EscapeSqlValue(CoralDais.GetValue(db)), StringTable.GetString(2449278)), whereStr1, whereStr2);
+            string countSql = string.Format(string.Concat(StringTable.GetString(2448134), EscapeSqlValue(CoralDais.GetValue(db)), StringTable.GetString(2449278)), whereStr1, whereStr2);
             count = (int)SingletonHolder0173.GetCount(InstanceHolder1363.GetDbHelper(DBName), countSql);
 
             string[] lltemp5 = StringArrayFactory.CreateArray(IntConstants.GetInt(169604));
@@ -240,9 +240,9 @@ namespace DBUtility.WEBEditionName
             lltemp5[IntConstants.GetInt(169632)] = StringTable.GetString(2455618);
             lltemp5[IntConstants.GetInt(169636)] = SingletonHolder0116.ToStringFromRef(ref start);
             lltemp5[IntConstants.GetInt(169640)] = StringTable.GetString(2460614);
-            string Query = DefaultHolder44.Format(InstanceHolder0523.JoinStrings(lltemp5), whereStr1, whereStr2);
+            string Query = string.Format(string.Concat(lltemp5), whereStr1, whereStr2);
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), Query)), IntConstants.GetInt(169644));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), Query).Tables[IntConstants.GetInt(169644)];
         }
 
     }

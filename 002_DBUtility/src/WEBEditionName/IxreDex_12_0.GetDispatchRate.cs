@@ -10,9 +10,9 @@ namespace DBUtility.WEBEditionName
             string Field = "";
             string OrderStr = "";
             string Where = "";
-            if (StringChecker.ToBoolean(Support.StaticHolder102.GetValue(db))
+            if (string.IsNullOrEmpty(Support.StaticHolder102.GetValue(db))
                 ? IntLookup.GetInt(169652) != 0
-                : (StringChecker.ToBoolean(Support.Token049.GetValue(db)) ? 1 : 0) == IntLookup.GetInt(169648))
+                : (string.IsNullOrEmpty(Support.Token049.GetValue(db)) ? 1 : 0) == IntLookup.GetInt(169648))
             {
                 string[] S = StringArrayFactory.CreateStringArray(IntLookup.GetInt(169656));
                 S[IntLookup.GetInt(169660)] = Field;
@@ -21,7 +21,7 @@ namespace DBUtility.WEBEditionName
                 S[IntLookup.GetInt(169672)] = LiteralStrings.GetString(151970);
                 S[IntLookup.GetInt(169676)] = EscapeSqlValue(Support.Token049.GetValue(db));
                 S[IntLookup.GetInt(169680)] = LiteralStrings.GetString(151997);
-                Field = StringJoiner.JoinStrings(S);
+                Field = string.Concat(S);
 
                 string[] A1 = StringArrayFactory.CreateStringArray(IntLookup.GetInt(169684));
                 A1[IntLookup.GetInt(169688)] = Where;
@@ -34,7 +34,7 @@ namespace DBUtility.WEBEditionName
                 A1[IntLookup.GetInt(169716)] = LiteralStrings.GetString(89306);
                 A1[IntLookup.GetInt(169720)] = EscapeSqlValue(Support.Token049.GetValue(db));
                 A1[IntLookup.GetInt(169724)] = LiteralStrings.GetString(160679);
-                Where = StringJoiner.JoinStrings(A1);
+                Where = string.Concat(A1);
 
                 string[] D = StringArrayFactory.CreateStringArray(IntLookup.GetInt(169728));
                 D[IntLookup.GetInt(169732)] = OrderStr;
@@ -43,9 +43,9 @@ namespace DBUtility.WEBEditionName
                 D[IntLookup.GetInt(169744)] = LiteralStrings.GetString(89306);
                 D[IntLookup.GetInt(169748)] = EscapeSqlValue(Support.Token049.GetValue(db));
                 D[IntLookup.GetInt(169752)] = LiteralStrings.GetString(148466);
-                OrderStr = StringJoiner.JoinStrings(D);
+                OrderStr = string.Concat(D);
             }
-            if ((StringChecker.ToBoolean(Support.FlagReader.GetValue(db)) ? 1 : 0) == IntLookup.GetInt(169756))
+            if ((string.IsNullOrEmpty(Support.FlagReader.GetValue(db)) ? 1 : 0) == IntLookup.GetInt(169756))
             {
                 Field = FilterAppender.AppendCondition(Field, LiteralStrings.GetString(152065), EscapeSqlValue(Support.FlagReader.GetValue(db)), LiteralStrings.GetString(90400));
 
@@ -56,14 +56,9 @@ namespace DBUtility.WEBEditionName
 
             sCount = SqlFormatter.Format(LiteralStrings.GetString(2462680), OrderStr);
 
-            count = CountOf.ToInt32(
-                RowCollectionAccessor.GetRows(
-                    DataTableBuilder.ToDataTable(
-                        SqlQueryRunner.SelectFirstTable(
-                            DbCommandFactory.ExecuteDataSet(
+            count = DbCommandFactory.ExecuteDataSet(
                                 ConnectionFactory.GetDbHelper(DBName),
-                                SqlFormatter.Format(LiteralStrings.GetString(183249), Field))),
-                        IntLookup.GetInt(169760))));
+                                SqlFormatter.Format(LiteralStrings.GetString(183249), Field)).Tables[IntLookup.GetInt(169760)].Rows.Count;
 
             string sOrderGoods = LiteralStrings.GetString(2484994);
 
@@ -77,10 +72,7 @@ namespace DBUtility.WEBEditionName
 
             string sql = QueryFormatter.BuildSql(sOrderGoods, objArray1);
 
-            return DataTableBuilder.ToDataTable(
-                SqlQueryRunner.SelectFirstTable(
-                    DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql)),
-                IntLookup.GetInt(169796));
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql).Tables[IntLookup.GetInt(169796)];
 		}
 	}
 }

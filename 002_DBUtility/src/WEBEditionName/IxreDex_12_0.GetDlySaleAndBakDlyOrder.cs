@@ -22,14 +22,14 @@ namespace DBUtility.WEBEditionName
             string masterTable = StringTable.GetString(70850);//表头名
 
             #region 关联单据类型
-            if (InternalHolder122.IsEqual(dispatchBillType, StringTable.GetString(83831)))
+            if (string.Equals(dispatchBillType, StringTable.GetString(83831)))
             {
                 invCreateTag = StringTable.GetString(1285855);
                 gbillTable = StringTable.GetString(1300648);
                 masterTable = StringTable.GetString(913);
                 billtype = StringTable.GetString(4010);
             }
-            else if (InternalHolder122.IsEqual(dispatchBillType, StringTable.GetString(83887)))
+            else if (string.Equals(dispatchBillType, StringTable.GetString(83887)))
             {
                 invCreateTag = StringTable.GetString(1285829);
                 gbillTable = StringTable.GetString(1300648);
@@ -50,31 +50,31 @@ namespace DBUtility.WEBEditionName
 
             string[] dsNameArr = InstanceHolder0502.GetDatabaseConn(this, DBName);
 
-            if (SelfHolder037.ToBoolean(dsNameArr[IntConstants.GetInt(167972)]))
+            if (string.IsNullOrEmpty(dsNameArr[IntConstants.GetInt(167972)]))
             {
                 ExtractlWhereClause = SingletonHolder0104.Concat(ExtractlWhereClause, dsNameArr[IntConstants.GetInt(167976)]);
             }
             else
             {
-                string joinTable = StringFormatter.BuildSelectSql(StringTable.GetString(2384295),
-                    InternalHolder122.IsEqual(dsNameArr[IntConstants.GetInt(167980)], StringTable.GetString(2384957)) ? StringTable.GetString(2384997) : StringTable.GetString(2384978),
+                string joinTable = string.Concat(StringTable.GetString(2384295),
+                    string.Equals(dsNameArr[IntConstants.GetInt(167980)], StringTable.GetString(2384957)) ? StringTable.GetString(2384997) : StringTable.GetString(2384978),
                     StringTable.GetString(2385014));
                 ExtractlWhereClause = SingletonHolder0104.Concat(ExtractlWhereClause,
-                    SingletonSentinel140.DataBaseStringTerm(joinTable, dsNameArr[IntConstants.GetInt(167984)],
+                    string.Format(joinTable, dsNameArr[IntConstants.GetInt(167984)],
                     invCreateTag, dsNameArr[IntConstants.GetInt(167988)]));
             }
 
-            if (SelfHolder037.ToBoolean(dsNameArr[IntConstants.GetInt(167992)]))
+            if (string.IsNullOrEmpty(dsNameArr[IntConstants.GetInt(167992)]))
             {
                 ExtractlWhereClause = SingletonHolder0104.Concat(ExtractlWhereClause, dsNameArr[IntConstants.GetInt(167996)]);
             }
             else
             {
-                string joinTable = StringFormatter.BuildSelectSql(StringTable.GetString(2385386),
-                    InternalHolder122.IsEqual(dsNameArr[IntConstants.GetInt(168000)], StringTable.GetString(2384957)) ? StringTable.GetString(2384997) : StringTable.GetString(2384978),
+                string joinTable = string.Concat(StringTable.GetString(2385386),
+                    string.Equals(dsNameArr[IntConstants.GetInt(168000)], StringTable.GetString(2384957)) ? StringTable.GetString(2384997) : StringTable.GetString(2384978),
                     StringTable.GetString(2386048));
                 ExtractlWhereClause = SingletonHolder0104.Concat(ExtractlWhereClause,
-                    SingletonSentinel140.DataBaseStringTerm(joinTable, dsNameArr[IntConstants.GetInt(168004)],
+                    string.Format(joinTable, dsNameArr[IntConstants.GetInt(168004)],
                     invCreateTag, dsNameArr[IntConstants.GetInt(168008)]));
             }
             #endregion 过滤表间关系
@@ -90,38 +90,32 @@ namespace DBUtility.WEBEditionName
             dsi[IntConstants.GetInt(168032)] = StringTable.GetString(2386420);
             dsi[IntConstants.GetInt(168036)] = ExtractlWhereClause;//过滤条件
             dsi[IntConstants.GetInt(168040)] = StringTable.GetString(2386788);
-            dsi[IntConstants.GetInt(168044)] = InternalHolder122.IsEqual(billtype, StringTable.GetString(4078)) ? StringTable.GetString(87177) : StringTable.GetString(87177);
+            dsi[IntConstants.GetInt(168044)] = string.Equals(billtype, StringTable.GetString(4078)) ? StringTable.GetString(87177) : StringTable.GetString(87177);
             dsi[IntConstants.GetInt(168048)] = StringTable.GetString(1289206);
-            dsi[IntConstants.GetInt(168052)] = InternalHolder122.IsEqual(billtype, StringTable.GetString(4010))
-                ? (InternalHolder122.IsEqual(masterTable, StringTable.GetString(70850)) ? StringTable.GetString(1285829) : StringTable.GetString(1285855))
+            dsi[IntConstants.GetInt(168052)] = string.Equals(billtype, StringTable.GetString(4010))
+                ? (string.Equals(masterTable, StringTable.GetString(70850)) ? StringTable.GetString(1285829) : StringTable.GetString(1285855))
                 : StringTable.GetString(1285903);
             dsi[IntConstants.GetInt(168056)] = StringTable.GetString(2387450);
-            dsi[IntConstants.GetInt(168060)] = InternalHolder122.IsEqual(billtype, StringTable.GetString(4078)) ? StringTable.GetString(1289421) : StringTable.GetString(9630);
+            dsi[IntConstants.GetInt(168060)] = string.Equals(billtype, StringTable.GetString(4078)) ? StringTable.GetString(1289421) : StringTable.GetString(9630);
             dsi[IntConstants.GetInt(168064)] = StringTable.GetString(2387642);
             dsi[IntConstants.GetInt(168068)] = gbillTable;
             dsi[IntConstants.GetInt(168072)] = StringTable.GetString(2387715);
             dsi[IntConstants.GetInt(168076)] = vchcode == null ? null : vchcode.Replace("'", "''");
             dsi[IntConstants.GetInt(168080)] = StringTable.GetString(2388809);
-            string strSqlSentences = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(dsi), ObjectArrayFactory.CreateArray(IntConstants.GetInt(168084)));
-            DataTable dt = Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSqlSentences)),
-                IntConstants.GetInt(168088));
+            string strSqlSentences = string.Format(string.Concat(dsi), ObjectArrayFactory.CreateArray(IntConstants.GetInt(168084)));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSqlSentences).Tables[IntConstants.GetInt(168088)];
             return dt;
             #endregion 数据表处理
         }
 
         public override DataTable GetStockSelect(string STypeID, string DBName)
         {
-            return Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2389171))),
-                IntConstants.GetInt(168092));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2389171)).Tables[IntConstants.GetInt(168092)];
         }
 
         public override DataTable GetStockSelectN(string DBName, string stypeId)
         {
-            return Marker009.ToDataTable(
-                DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2389335))),
-                IntConstants.GetInt(168096));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2389335)).Tables[IntConstants.GetInt(168096)];
         }
 
         #endregion

@@ -32,23 +32,23 @@ namespace DBUtility.WEBEditionName
             string workcardwhere = "";
             string monthsql = "";
             string andsql = "";
-            if ((SelfHolder037.ToBoolean(employeeid) ? 1 : 0) == IntConstants.GetInt(189524))
+            if ((string.IsNullOrEmpty(employeeid) ? 1 : 0) == IntConstants.GetInt(189524))
             {
-                andsql = StringFormatter.BuildSelectSql(StringTable.GetString(601322), EscapeKaoQianSql(employeeid), StringTable.GetString(7386));
+                andsql = string.Concat(StringTable.GetString(601322), EscapeKaoQianSql(employeeid), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(month) ? 1 : 0) == IntConstants.GetInt(189528))
+            if ((string.IsNullOrEmpty(month) ? 1 : 0) == IntConstants.GetInt(189528))
             {
                 monthsql = SingletonHolder28.AppendCondition(monthsql, StringTable.GetString(601355), EscapeKaoQianSql(month), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(teamid) ? 1 : 0) == IntConstants.GetInt(189532))
+            if ((string.IsNullOrEmpty(teamid) ? 1 : 0) == IntConstants.GetInt(189532))
             {
                 andsql = SingletonHolder28.AppendCondition(andsql, StringTable.GetString(601448), EscapeKaoQianSql(teamid), StringTable.GetString(90400));
             }
             #region 获取日期维度
-            string addtime = InstanceHolder0132.ToStringValue(month);
+            string addtime = month.ToString();
             char[] a = CharArrayFactory.CreateArray(IntConstants.GetInt(189536));
             a[IntConstants.GetInt(189540)] = (char)IntConstants.GetInt(189544);
-            string[] b = SingletonHolder0142.Split(addtime, a);
+            string[] b = addtime.Split(a);
             int yearid = SingletonHolder1065.ParseInt(b[IntConstants.GetInt(189548)]);
             int monthid = SingletonHolder1065.ParseInt(b[IntConstants.GetInt(189552)]);
             int count1 = SingletonHolder1032.GetDaysInMonth(SingletonHolder512.GetCalendar(SingletonHolder0245.GetCulture(SingletonHolder0033.GetInstance())), yearid, monthid);
@@ -72,58 +72,58 @@ namespace DBUtility.WEBEditionName
             }
             #endregion
             StringBuilder sqlstringtable = new StringBuilder();
-            Marker068.Append(sqlstringtable, StringTable.GetString(602571));
-            Marker068.Append(sqlstringtable, StringTable.GetString(602937));
-            Marker068.Append(sqlstringtable, StringTable.GetString(603297));
-            Marker068.Append(sqlstringtable, StringTable.GetString(603523));
-            Marker068.Append(sqlstringtable, SingletonHolder0104.Concat(StringTable.GetString(603791), begintime));
-            Marker068.Append(sqlstringtable, StringTable.GetString(603888));
-            Marker068.Append(sqlstringtable, StringTable.GetString(604044));
-            Marker068.Append(sqlstringtable, StringTable.GetString(604206));
-            Marker068.Append(sqlstringtable, StringTable.GetString(604321));
-            Marker068.Append(sqlstringtable, StringTable.GetString(604436));
-            Marker068.Append(sqlstringtable, StringTable.GetString(604553));
-            Marker068.Append(sqlstringtable, StringTable.GetString(604664));
-            Marker068.Append(sqlstringtable, StringTable.GetString(604777));
-            Marker068.Append(sqlstringtable, StringTable.GetString(604915));
-            Marker068.Append(sqlstringtable, StringTable.GetString(605083));
-            Marker068.Append(sqlstringtable, StringTable.GetString(605255));
-            Marker068.Append(sqlstringtable, StringTable.GetString(605429));
-            Marker068.Append(sqlstringtable, StringTable.GetString(605599));
-            Marker068.Append(sqlstringtable, SingletonHolder0104.Concat(StringTable.GetString(605771), endtime));
+            sqlstringtable.Append(StringTable.GetString(602571));
+            sqlstringtable.Append(StringTable.GetString(602937));
+            sqlstringtable.Append(StringTable.GetString(603297));
+            sqlstringtable.Append(StringTable.GetString(603523));
+            sqlstringtable.Append(SingletonHolder0104.Concat(StringTable.GetString(603791), begintime));
+            sqlstringtable.Append(StringTable.GetString(603888));
+            sqlstringtable.Append(StringTable.GetString(604044));
+            sqlstringtable.Append(StringTable.GetString(604206));
+            sqlstringtable.Append(StringTable.GetString(604321));
+            sqlstringtable.Append(StringTable.GetString(604436));
+            sqlstringtable.Append(StringTable.GetString(604553));
+            sqlstringtable.Append(StringTable.GetString(604664));
+            sqlstringtable.Append(StringTable.GetString(604777));
+            sqlstringtable.Append(StringTable.GetString(604915));
+            sqlstringtable.Append(StringTable.GetString(605083));
+            sqlstringtable.Append(StringTable.GetString(605255));
+            sqlstringtable.Append(StringTable.GetString(605429));
+            sqlstringtable.Append(StringTable.GetString(605599));
+            sqlstringtable.Append(SingletonHolder0104.Concat(StringTable.GetString(605771), endtime));
             InstanceHolder0922.AppendFormat(sqlstringtable, StringTable.GetString(605812), monthsql, andsql);
-            DataTable dtyuangong = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sqlstringtable))), IntConstants.GetInt(189568));
+            DataTable dtyuangong = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlstringtable.ToString()).Tables[IntConstants.GetInt(189568)];
             DataTable returntable = SingletonSentinel030.FilterTable(this, dtyuangong, StringTable.GetString(611942), StringTable.GetString(611963), StringTable.GetString(611972));
 
             StringBuilder sbwhere = new StringBuilder();
             string tablename = DuskyOutpost.GetScalarText(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(611983), IntConstants.GetInt(189572));
-            if (InternalHolder122.IsEqual(tablename, StringTable.GetString(913)))
+            if (string.Equals(tablename, StringTable.GetString(913)))
             {
                 sbwhere = new StringBuilder();
-                Marker068.Append(sbwhere, StringTable.GetString(612123));
-                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sbwhere));
+                sbwhere.Append(StringTable.GetString(612123));
+                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DBName), sbwhere.ToString());
             }
 
             sbwhere = new StringBuilder();
-            Marker068.Append(sbwhere, StringTable.GetString(612198));
-            Marker068.Append(sbwhere, StringTable.GetString(612279));
-            Marker068.Append(sbwhere, StringTable.GetString(612354));
-            Marker068.Append(sbwhere, StringTable.GetString(612415));
+            sbwhere.Append(StringTable.GetString(612198));
+            sbwhere.Append(StringTable.GetString(612279));
+            sbwhere.Append(StringTable.GetString(612354));
+            sbwhere.Append(StringTable.GetString(612415));
             for (int dayindex = IntConstants.GetInt(189588); (dayindex > count1 ? 1 : 0) == IntConstants.GetInt(189596); dayindex += IntConstants.GetInt(189592))
             {
-                Marker068.Append(sbwhere, StringFormatter.BuildSelectSql(StringTable.GetString(612472), SingletonHolder0116.ToStringFromRef(ref dayindex), StringTable.GetString(612479)));
+                sbwhere.Append(string.Concat(StringTable.GetString(612472), SingletonHolder0116.ToStringFromRef(ref dayindex), StringTable.GetString(612479)));
             }
-            Marker068.Append(sbwhere, StringTable.GetString(612516));
-            Marker068.Append(sbwhere, StringTable.GetString(612575));
-            Marker068.Append(sbwhere, StringTable.GetString(612632));
-            Marker068.Append(sbwhere, StringTable.GetString(612685));
-            Marker068.Append(sbwhere, StringTable.GetString(612744));
-            Marker068.Append(sbwhere, StringTable.GetString(612801));
-            SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sbwhere));
+            sbwhere.Append(StringTable.GetString(612516));
+            sbwhere.Append(StringTable.GetString(612575));
+            sbwhere.Append(StringTable.GetString(612632));
+            sbwhere.Append(StringTable.GetString(612685));
+            sbwhere.Append(StringTable.GetString(612744));
+            sbwhere.Append(StringTable.GetString(612801));
+            SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sbwhere.ToString());
 
-            for (int i = IntConstants.GetInt(189616); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(returntable)); i += IntConstants.GetInt(190396))
+            for (int i = IntConstants.GetInt(189616); i < returntable.Rows.Count; i += IntConstants.GetInt(190396))
             {
-                DataRow row = RowAccessor.GetRow(GraniteHaven.GetRows(returntable), i);
+                DataRow row = returntable.Rows[i];
                 double wdaysum = IntConstants.GetDouble(189620);
                 double fdaysum = IntConstants.GetDouble(189628);
                 int fsum = IntConstants.GetInt(189636);
@@ -141,15 +141,15 @@ namespace DBUtility.WEBEditionName
                     {
                         workCard = SingletonHolder0116.ToStringFromRef(ref j);
                     }
-                    if (InstanceHolder147.Contains(WillowHaven.GetDayRecord(this, StringFormatter.BuildSelectSql(month, StringTable.GetString(6467), workCard), DBName), workCard))
+                    if (InstanceHolder147.Contains(WillowHaven.GetDayRecord(this, string.Concat(month, StringTable.GetString(6467), workCard), DBName), workCard))
                     {
                         continue;
                     }
-                    DateTime addtime1 = SingletonHolder0636.Now();
+                    DateTime addtime1 = DateTime.Now;
                     string nowTime = SingletonSentinel141.Format(ref addtime1, StringTable.GetString(613084));
                     char[] fenge = CharArrayFactory.CreateArray(IntConstants.GetInt(189664));
                     fenge[IntConstants.GetInt(189668)] = (char)IntConstants.GetInt(189672);
-                    string[] timedate = SingletonHolder0142.Split(nowTime, fenge);
+                    string[] timedate = nowTime.Split(fenge);
                     string nowDate = timedate[IntConstants.GetInt(189676)];
                     if (SingletonHolder1065.ParseInt(nowDate) > SingletonHolder1065.ParseInt(SingletonHolder0116.ToStringFromRef(ref j)))
                     {
@@ -157,7 +157,7 @@ namespace DBUtility.WEBEditionName
                         continue;
                     }
                     string cardText = ReadKaoQianCell(row, workCard);
-                    if (InternalHolder122.IsEqual(cardText, StringTable.GetString(70850)))
+                    if (string.Equals(cardText, StringTable.GetString(70850)))
                     {
                         InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
                         dsum += IntConstants.GetDouble(189680);
@@ -166,85 +166,85 @@ namespace DBUtility.WEBEditionName
                     {
                         char[] table = CharArrayFactory.CreateArray(IntConstants.GetInt(189688));
                         table[IntConstants.GetInt(189692)] = (char)IntConstants.GetInt(189696);
-                        string[] workCardTime = SingletonHolder0142.Split(cardText, table);
+                        string[] workCardTime = cardText.Split(table);
                         char[] inSeparator = CharArrayFactory.CreateArray(IntConstants.GetInt(189704));
                         inSeparator[IntConstants.GetInt(189708)] = (char)IntConstants.GetInt(189712);
-                        string[] inParts = SingletonHolder0142.Split(workCardTime[IntConstants.GetInt(189700)], inSeparator);
+                        string[] inParts = workCardTime[IntConstants.GetInt(189700)].Split(inSeparator);
                         string InTime = inParts[IntConstants.GetInt(189716)];
                         char[] outSeparator = CharArrayFactory.CreateArray(IntConstants.GetInt(189728));
                         outSeparator[IntConstants.GetInt(189732)] = (char)IntConstants.GetInt(189736);
-                        string[] outParts = SingletonHolder0142.Split(workCardTime[IntConstants.GetInt(189724)], outSeparator);
+                        string[] outParts = workCardTime[IntConstants.GetInt(189724)].Split(outSeparator);
                         string OutTime1 = outParts[IntConstants.GetInt(189740)];
-                        if (InternalHolder122.IsEqual(InTime, StringTable.GetString(70850)))
+                        if (string.Equals(InTime, StringTable.GetString(70850)))
                         {
-                            if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(70850)))
+                            if (string.Equals(OutTime1, StringTable.GetString(70850)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613106));
                                 wdaysum += IntConstants.GetDouble(189748);
                             }
-                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(913)))
+                            else if (string.Equals(OutTime1, StringTable.GetString(913)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613109));
                                 fdaysum += IntConstants.GetDouble(189756);
                             }
-                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(71442)))
+                            else if (string.Equals(OutTime1, StringTable.GetString(71442)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
                                 dsum += IntConstants.GetDouble(189764);
                             }
-                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(498496)))
+                            else if (string.Equals(OutTime1, StringTable.GetString(498496)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
                                 dsum += IntConstants.GetDouble(189772);
                             }
                         }
-                        else if (InternalHolder122.IsEqual(InTime, StringTable.GetString(913)))
+                        else if (string.Equals(InTime, StringTable.GetString(913)))
                         {
-                            if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(70850)))
+                            if (string.Equals(OutTime1, StringTable.GetString(70850)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613114));
                                 fsum += IntConstants.GetInt(189780);
                             }
-                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(913)))
+                            else if (string.Equals(OutTime1, StringTable.GetString(913)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613114));
                                 fsum += IntConstants.GetInt(189784);
                             }
-                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(71442)))
+                            else if (string.Equals(OutTime1, StringTable.GetString(71442)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
                                 dsum += IntConstants.GetDouble(189788);
                             }
-                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(498496)))
+                            else if (string.Equals(OutTime1, StringTable.GetString(498496)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
                                 dsum += IntConstants.GetDouble(189796);
                             }
                         }
-                        else if (InternalHolder122.IsEqual(InTime, StringTable.GetString(71442)))
+                        else if (string.Equals(InTime, StringTable.GetString(71442)))
                         {
-                            if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(70850)))
+                            if (string.Equals(OutTime1, StringTable.GetString(70850)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
                                 dsum += IntConstants.GetDouble(189804);
                             }
-                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(913)))
+                            else if (string.Equals(OutTime1, StringTable.GetString(913)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
                                 dsum += IntConstants.GetDouble(189812);
                             }
-                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(71442)))
+                            else if (string.Equals(OutTime1, StringTable.GetString(71442)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
                                 dsum += IntConstants.GetDouble(189820);
                             }
-                            else if (InternalHolder122.IsEqual(OutTime1, StringTable.GetString(498496)))
+                            else if (string.Equals(OutTime1, StringTable.GetString(498496)))
                             {
                                 InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
                                 fdaysum += IntConstants.GetDouble(189828);
                             }
                         }
-                        else if (InternalHolder122.IsEqual(InTime, StringTable.GetString(498496)))
+                        else if (string.Equals(InTime, StringTable.GetString(498496)))
                         {
                             InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
                             fdaysum += IntConstants.GetDouble(189836);
@@ -252,7 +252,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
 
-                if (InternalHolder122.IsEqual(ReadKaoQianCell(row, StringTable.GetString(611942)), ""))
+                if (string.Equals(ReadKaoQianCell(row, StringTable.GetString(611942)), ""))
                 {
                     continue;
                 }
@@ -265,7 +265,7 @@ namespace DBUtility.WEBEditionName
                 }
                 else if (count1 == IntConstants.GetInt(189880))
                 {
-                    workcardwhere = StringFormatter.BuildSelectSql(StringTable.GetString(11648), SqlKaoQianCell(row, 613119), StringTable.GetString(1928));
+                    workcardwhere = string.Concat(StringTable.GetString(11648), SqlKaoQianCell(row, 613119), StringTable.GetString(1928));
                 }
                 else if (count1 == IntConstants.GetInt(189884))
                 {
@@ -276,32 +276,32 @@ namespace DBUtility.WEBEditionName
                         StringTable.GetString(1928));
                 }
                 sbwhere = new StringBuilder();
-                if (SelfHolder037.ToBoolean(datacol))
+                if (string.IsNullOrEmpty(datacol))
                 {
-                    Marker068.Append(sbwhere, StringTable.GetString(613139));
+                    sbwhere.Append(StringTable.GetString(613139));
                 }
                 else
                 {
-                    Marker068.Append(sbwhere, StringFormatter.BuildSelectSql(StringTable.GetString(613599), datacol, StringTable.GetString(613923)));
+                    sbwhere.Append(string.Concat(StringTable.GetString(613599), datacol, StringTable.GetString(613923)));
                 }
-                Marker068.Append(sbwhere, JoinKaoQianParts(189920, StringTable.GetString(11648), SqlKaoQianCell(row, 611942), StringTable.GetString(190214), SqlKaoQianCell(row, 614063), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(189944, StringTable.GetString(11648), SqlKaoQianCell(row, 613134), StringTable.GetString(190214), SqlKaoQianCell(row, 614088), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, StringFormatter.BuildSelectSql(StringTable.GetString(11648), SqlKaoQianCell(row, 614093), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(189968, StringTable.GetString(11648), SqlKaoQianCell(row, 614098), StringTable.GetString(190214), SqlKaoQianCell(row, 614103), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(189992, StringTable.GetString(11648), SqlKaoQianCell(row, 614108), StringTable.GetString(190214), SqlKaoQianCell(row, 614113), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(190016, StringTable.GetString(11648), SqlKaoQianCell(row, 614118), StringTable.GetString(190214), SqlKaoQianCell(row, 614123), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(190040, StringTable.GetString(11648), SqlKaoQianCell(row, 614128), StringTable.GetString(190214), SqlKaoQianCell(row, 4005), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(190064, StringTable.GetString(11648), SqlKaoQianCell(row, 4433), StringTable.GetString(190214), SqlKaoQianCell(row, 614133), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(190088, StringTable.GetString(11648), SqlKaoQianCell(row, 614138), StringTable.GetString(190214), SqlKaoQianCell(row, 614143), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(190112, StringTable.GetString(11648), SqlKaoQianCell(row, 4397), StringTable.GetString(190214), SqlKaoQianCell(row, 4185), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(190136, StringTable.GetString(11648), SqlKaoQianCell(row, 614148), StringTable.GetString(190214), SqlKaoQianCell(row, 614153), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, StringFormatter.BuildSelectSql(StringTable.GetString(614158), SqlKaoQianCell(row, 614165), StringTable.GetString(10934)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(190160, StringTable.GetString(11648), SqlKaoQianCell(row, 4207), StringTable.GetString(190214), SqlKaoQianCell(row, 5160), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(190184, StringTable.GetString(11648), SqlKaoQianCell(row, 614170), StringTable.GetString(190214), SqlKaoQianCell(row, 614175), StringTable.GetString(7391)));
-                Marker068.Append(sbwhere, JoinKaoQianParts(190208, StringTable.GetString(11648), SqlKaoQianCell(row, 614180), StringTable.GetString(190214), SqlKaoQianCell(row, 614185), StringTable.GetString(7391)));
-                if (SelfHolder037.ToBoolean(workcardwhere))
+                sbwhere.Append(JoinKaoQianParts(189920, StringTable.GetString(11648), SqlKaoQianCell(row, 611942), StringTable.GetString(190214), SqlKaoQianCell(row, 614063), StringTable.GetString(7391)));
+                sbwhere.Append(JoinKaoQianParts(189944, StringTable.GetString(11648), SqlKaoQianCell(row, 613134), StringTable.GetString(190214), SqlKaoQianCell(row, 614088), StringTable.GetString(7391)));
+                sbwhere.Append(string.Concat(StringTable.GetString(11648), SqlKaoQianCell(row, 614093), StringTable.GetString(7391)));
+                sbwhere.Append(JoinKaoQianParts(189968, StringTable.GetString(11648), SqlKaoQianCell(row, 614098), StringTable.GetString(190214), SqlKaoQianCell(row, 614103), StringTable.GetString(7391)));
+                sbwhere.Append(JoinKaoQianParts(189992, StringTable.GetString(11648), SqlKaoQianCell(row, 614108), StringTable.GetString(190214), SqlKaoQianCell(row, 614113), StringTable.GetString(7391)));
+                sbwhere.Append(JoinKaoQianParts(190016, StringTable.GetString(11648), SqlKaoQianCell(row, 614118), StringTable.GetString(190214), SqlKaoQianCell(row, 614123), StringTable.GetString(7391)));
+                sbwhere.Append(JoinKaoQianParts(190040, StringTable.GetString(11648), SqlKaoQianCell(row, 614128), StringTable.GetString(190214), SqlKaoQianCell(row, 4005), StringTable.GetString(7391)));
+                sbwhere.Append(JoinKaoQianParts(190064, StringTable.GetString(11648), SqlKaoQianCell(row, 4433), StringTable.GetString(190214), SqlKaoQianCell(row, 614133), StringTable.GetString(7391)));
+                sbwhere.Append(JoinKaoQianParts(190088, StringTable.GetString(11648), SqlKaoQianCell(row, 614138), StringTable.GetString(190214), SqlKaoQianCell(row, 614143), StringTable.GetString(7391)));
+                sbwhere.Append(JoinKaoQianParts(190112, StringTable.GetString(11648), SqlKaoQianCell(row, 4397), StringTable.GetString(190214), SqlKaoQianCell(row, 4185), StringTable.GetString(7391)));
+                sbwhere.Append(JoinKaoQianParts(190136, StringTable.GetString(11648), SqlKaoQianCell(row, 614148), StringTable.GetString(190214), SqlKaoQianCell(row, 614153), StringTable.GetString(7391)));
+                sbwhere.Append(string.Concat(StringTable.GetString(614158), SqlKaoQianCell(row, 614165), StringTable.GetString(10934)));
+                sbwhere.Append(JoinKaoQianParts(190160, StringTable.GetString(11648), SqlKaoQianCell(row, 4207), StringTable.GetString(190214), SqlKaoQianCell(row, 5160), StringTable.GetString(7391)));
+                sbwhere.Append(JoinKaoQianParts(190184, StringTable.GetString(11648), SqlKaoQianCell(row, 614170), StringTable.GetString(190214), SqlKaoQianCell(row, 614175), StringTable.GetString(7391)));
+                sbwhere.Append(JoinKaoQianParts(190208, StringTable.GetString(11648), SqlKaoQianCell(row, 614180), StringTable.GetString(190214), SqlKaoQianCell(row, 614185), StringTable.GetString(7391)));
+                if (string.IsNullOrEmpty(workcardwhere))
                 {
-                    Marker068.Append(sbwhere, JoinKaoQianParts(190232,
+                    sbwhere.Append(JoinKaoQianParts(190232,
                         StringTable.GetString(11648), SqlKaoQianCell(row, 614190),
                         StringTable.GetString(190214), SqlKaoQianCell(row, 614195),
                         StringTable.GetString(190214), SingletonHolder0232.ToStringFromRef(ref fdaysum),
@@ -314,7 +314,7 @@ namespace DBUtility.WEBEditionName
                 }
                 else
                 {
-                    Marker068.Append(sbwhere, JoinKaoQianParts(190304,
+                    sbwhere.Append(JoinKaoQianParts(190304,
                         StringTable.GetString(11648), SqlKaoQianCell(row, 614190),
                         StringTable.GetString(190214), SqlKaoQianCell(row, 614195),
                         StringTable.GetString(10934), workcardwhere,
@@ -326,28 +326,28 @@ namespace DBUtility.WEBEditionName
                         StringTable.GetString(388972), SingletonHolder0232.ToStringFromRef(ref wdaysum),
                         StringTable.GetString(90400)));
                 }
-                SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sbwhere));
+                SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sbwhere.ToString());
             }
 
             int total = InstanceHolder0232.GetTotal(this, DBName);
             string sql = StringTable.GetString(614200);
-            DataTable table1 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(190400));
-            count = ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table1));
+            DataTable table1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(190400)];
+            count = table1.Rows.Count;
             sql = JoinKaoQianParts(190404,
                 StringTable.GetString(614305), SingletonHolder0116.ToStringFromRef(ref pagesize),
                 StringTable.GetString(614334), SingletonHolder0116.ToStringFromRef(ref total),
                 StringTable.GetString(614502), SingletonHolder0116.ToStringFromRef(ref page),
                 StringTable.GetString(614654));
-            table1 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(190436));
+            table1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(190436)];
             sbwhere = new StringBuilder();
-            Marker068.Append(sbwhere, StringTable.GetString(612123));
-            SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sbwhere));
+            sbwhere.Append(StringTable.GetString(612123));
+            SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sbwhere.ToString());
             return table1;
         }
 
         private static string ReadKaoQianCell(DataRow row, string column)
         {
-            return EagerKeel.Trim(InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, column)));
+            return row[column].ToString().Trim();
         }
 
         private static string SqlKaoQianCell(DataRow row, int columnKey)
@@ -367,7 +367,7 @@ namespace DBUtility.WEBEditionName
             {
                 parts[IntConstants.GetInt(sizeKey + 4 * (n + 1))] = values[n];
             }
-            return InstanceHolder0523.JoinStrings(parts);
+            return string.Concat(parts);
         }
         #endregion
     }

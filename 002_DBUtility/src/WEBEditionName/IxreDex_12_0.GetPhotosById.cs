@@ -11,7 +11,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetPhotosById(string BillId, string typename, string DBName)
         {
             string strClass = string.Empty;
-            if ((Lookups.StringChecker.ToBoolean(typename) ? 1 : 0) == Lookups.IntLookup.GetInt(191556))
+            if ((string.IsNullOrEmpty(typename) ? 1 : 0) == Lookups.IntLookup.GetInt(191556))
             {
                 strClass = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(645190),
                     EscapeSqlValue(typename),
@@ -22,8 +22,8 @@ namespace DBUtility.WEBEditionName
                 EscapeSqlValue(BillId),
                 EscapeSqlValue(typename));
 
-            DataTableCollection dataTableResult = Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Q2));
-            return Lookups.DataTableBuilder.ToDataTable(dataTableResult, Lookups.IntLookup.GetInt(191560));//转换成web能接受的标准DataTable
+            DataTableCollection dataTableResult = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Q2).Tables;
+            return dataTableResult[Lookups.IntLookup.GetInt(191560)];//转换成web能接受的标准DataTable
         }
 
         public override DataTable GetAllRegisterInfo(string virtualname, string DbName)
@@ -88,7 +88,7 @@ Lookups.LiteralStrings.GetString(646675));
         public override bool SaveRegSoftware(string Cusercode, string Company, string Sheng, string Shi, string RegisterType, string Person, string Tel, string Usercount, string Payfor, string banben, string id, string virtualname, string DbName)
         {
             string g = "";
-            if ((Lookups.StringChecker.ToBoolean(virtualname) ? 1 : 0) == Lookups.IntLookup.GetInt(191692))
+            if ((string.IsNullOrEmpty(virtualname) ? 1 : 0) == Lookups.IntLookup.GetInt(191692))
                 g = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(646265),
                     EscapeSqlValue(virtualname),
                     Lookups.LiteralStrings.GetString(1928));
@@ -121,7 +121,7 @@ Lookups.LiteralStrings.GetString(646675));
             c[Lookups.IntLookup.GetInt(191788)] = Lookups.LiteralStrings.GetString(647217);
             c[Lookups.IntLookup.GetInt(191792)] = g;
             c[Lookups.IntLookup.GetInt(191796)] = Lookups.LiteralStrings.GetString(88472);
-            string Q2 = Lookups.StringJoiner.JoinStrings(c);
+            string Q2 = string.Concat(c);
             if (Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DbName), Q2) >= Lookups.IntLookup.GetInt(191800))
                 return Lookups.IntLookup.GetInt(191808) != 0;
             else

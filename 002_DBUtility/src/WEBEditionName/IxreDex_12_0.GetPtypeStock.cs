@@ -26,25 +26,25 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetPtypeStock(string StartTime, string EndTime, string cusid, string empid, int pageSize, int page, ref int count, string DBName)
         {
             #region 构造查询条件
-            StringBuilder sbWhere = Lookups.StringBuilderFactory.Create();
+            StringBuilder sbWhere = new StringBuilder();
 
             string sqlwhere = "";
             // Each filter is added only when its text passes the check. Every value goes through
             // EscapeSqlText before it is placed between the quote strings, because the condition
             // is built as SQL text, not as parameters.
-            if ((Lookups.StringChecker.ToBoolean(StartTime) ? 1 : 0) == Lookups.IntLookup.GetInt(192584))
+            if ((string.IsNullOrEmpty(StartTime) ? 1 : 0) == Lookups.IntLookup.GetInt(192584))
             {
                 sqlwhere = Lookups.FilterAppender.AppendCondition(sqlwhere, Lookups.LiteralStrings.GetString(672344), EscapeSqlText(StartTime), Lookups.LiteralStrings.GetString(7386));
             }
-            if ((Lookups.StringChecker.ToBoolean(EndTime) ? 1 : 0) == Lookups.IntLookup.GetInt(192588))
+            if ((string.IsNullOrEmpty(EndTime) ? 1 : 0) == Lookups.IntLookup.GetInt(192588))
             {
                 sqlwhere = Lookups.FilterAppender.AppendCondition(sqlwhere, Lookups.LiteralStrings.GetString(672387), EscapeSqlText(EndTime), Lookups.LiteralStrings.GetString(7386));
             }
-            if ((Lookups.StringChecker.ToBoolean(cusid) ? 1 : 0) == Lookups.IntLookup.GetInt(192592))
+            if ((string.IsNullOrEmpty(cusid) ? 1 : 0) == Lookups.IntLookup.GetInt(192592))
             {
                 sqlwhere = Lookups.FilterAppender.AppendCondition(sqlwhere, Lookups.LiteralStrings.GetString(672432), EscapeSqlText(cusid), Lookups.LiteralStrings.GetString(7386));
             }
-            if ((Lookups.StringChecker.ToBoolean(empid) ? 1 : 0) == Lookups.IntLookup.GetInt(192596))
+            if ((string.IsNullOrEmpty(empid) ? 1 : 0) == Lookups.IntLookup.GetInt(192596))
             {
                 sqlwhere = Lookups.FilterAppender.AppendCondition(sqlwhere, Lookups.LiteralStrings.GetString(672469), EscapeSqlText(empid), Lookups.LiteralStrings.GetString(7386));
             }
@@ -55,13 +55,13 @@ namespace DBUtility.WEBEditionName
             int[] headParts = { 2971048, 2971262, 2971544, 2971856, 2971929, 2972063, 2972269, 2972425, 2972581, 2972961, 2973123, 2973339, 2973567, 2973919, 2974121, 2974321, 2974527, 2974735, 2974921, 2975111, 2975327, 2975535 };
             foreach (int part in headParts)
             {
-                Lookups.SqlTextAppender.Append(sbWhere, Lookups.LiteralStrings.GetString(part));
+                sbWhere.Append(Lookups.LiteralStrings.GetString(part));
             }
-            Lookups.SqlTextAppender.Append(sbWhere, Lookups.StringAppender.Concat(Lookups.LiteralStrings.GetString(2975729), sqlwhere));
+            sbWhere.Append(string.Concat(Lookups.LiteralStrings.GetString(2975729), sqlwhere));
             int[] tailParts = { 2975854, 2975994, 2976206, 2976422, 2976620, 2976832 };
             foreach (int part in tailParts)
             {
-                Lookups.SqlTextAppender.Append(sbWhere, Lookups.LiteralStrings.GetString(part));
+                sbWhere.Append(Lookups.LiteralStrings.GetString(part));
             }
             #endregion
             #region sql语句
@@ -70,32 +70,32 @@ namespace DBUtility.WEBEditionName
             StringBuilder sbTemp;
             // The extra statement runs only when the stored setting matches. It must finish before
             // the working table is prepared and filled below.
-            if (Lookups.StringEquality.IsEqual(settingValue, Lookups.LiteralStrings.GetString(913)))
+            if (string.Equals(settingValue, Lookups.LiteralStrings.GetString(913)))
             {
-                sbTemp = Lookups.StringBuilderFactory.Create();
-                Lookups.SqlTextAppender.Append(sbTemp, Lookups.LiteralStrings.GetString(678457));
-                Lookups.ProcedureInvoker.Execute(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.BuilderText.ToStringValue(sbTemp));
+                sbTemp = new StringBuilder();
+                sbTemp.Append(Lookups.LiteralStrings.GetString(678457));
+                Lookups.ProcedureInvoker.Execute(Lookups.ConnectionFactory.GetDbHelper(DBName), sbTemp.ToString());
             }
-            sbTemp = Lookups.StringBuilderFactory.Create();
+            sbTemp = new StringBuilder();
             int[] tempParts = { 678526, 636443, 678601, 678648, 678705, 678758, 678811, 678868, 678925, 678980, 679039, 679096, 679155, 679212, 679269, 679328, 679387, 679446, 679503, 679560 };
             foreach (int part in tempParts)
             {
-                Lookups.SqlTextAppender.Append(sbTemp, Lookups.LiteralStrings.GetString(part));
+                sbTemp.Append(Lookups.LiteralStrings.GetString(part));
             }
             // This prepares the working data that the fill statement writes into. It has to run
             // before fillSql, otherwise the fill has nothing to target.
-            Lookups.ProcedureInvoker.Execute(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.BuilderText.ToStringValue(sbTemp));
+            Lookups.ProcedureInvoker.Execute(Lookups.ConnectionFactory.GetDbHelper(DBName), sbTemp.ToString());
 
-            string fillSql = Lookups.StringAppender.Concat(Lookups.LiteralStrings.GetString(679615), Lookups.BuilderText.ToStringValue(sbWhere));
+            string fillSql = string.Concat(Lookups.LiteralStrings.GetString(679615), sbWhere.ToString());
             Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.GetDbHelper(DBName), fillSql);
             #endregion
 
             #region 分页
             string commod = Lookups.LiteralStrings.GetString(680065);
-            DataTable tb = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), commod)), Lookups.IntLookup.GetInt(192616));
+            DataTable tb = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), commod).Tables[Lookups.IntLookup.GetInt(192616)];
             // The total is read from one cell of the count query's result and parsed as an
             // integer. A non-numeric value there makes the parse fail before any page is returned.
-            count = Lookups.IntParser.Parse(Lookups.BuilderText.ToStringValue(Lookups.CellReader.GetValue(Lookups.ColumnSelector.Select(Lookups.RowCollectionAccessor.GetRows(tb), Lookups.IntLookup.GetInt(192620)), Lookups.IntLookup.GetInt(192624))));
+            count = Lookups.IntParser.Parse(Lookups.ColumnSelector.Select(tb.Rows, Lookups.IntLookup.GetInt(192620))[Lookups.IntLookup.GetInt(192624)].ToString());
 
             // The paging command is joined from alternating fixed text and the two numbers, page
             // size then page number. Their slots must stay in this order for the command to read
@@ -106,10 +106,10 @@ namespace DBUtility.WEBEditionName
             pageParts[Lookups.IntLookup.GetInt(192640)] = Lookups.LiteralStrings.GetString(680154);
             pageParts[Lookups.IntLookup.GetInt(192644)] = Lookups.IntFormatter.ToStringFromRef(ref page);
             pageParts[Lookups.IntLookup.GetInt(192648)] = Lookups.LiteralStrings.GetString(680928);
-            commod = Lookups.StringJoiner.JoinStrings(pageParts);
+            commod = string.Concat(pageParts);
             #endregion
 
-            tb = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.BuilderText.ToStringValue(commod))), Lookups.IntLookup.GetInt(192652));
+            tb = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), commod.ToString()).Tables[Lookups.IntLookup.GetInt(192652)];
             return tb;
         }
         public override DataTable GetPtypeById(string typeId, string DBName)
@@ -117,7 +117,7 @@ namespace DBUtility.WEBEditionName
             // typeId is escaped before being embedded in the select text, for the same reason as
             // the report filters.
             string sqlComm = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(2977022), EscapeSqlText(typeId), Lookups.LiteralStrings.GetString(7386));
-            DataTable tb = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlComm)), Lookups.IntLookup.GetInt(192656));
+            DataTable tb = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlComm).Tables[Lookups.IntLookup.GetInt(192656)];
             return tb;
         }
         /// <summary>

@@ -31,12 +31,12 @@ namespace DBUtility.WEBEditionName
             parID = EscapeSqlValue(parID);
             string seachWhere = string.Empty;
             string seachGroupBy = string.Empty;
-            if (InstanceHolder1023.Check(EagerKeel.Normalize(ptypeName)))
+            if (string.IsNullOrEmpty(ptypeName.Trim()))
             {
-                int localePropertyTypeID = InternalHolder122.IsEqual(parID, StringTable.GetString(38968)) ? IntConstants.GetInt(203196) : IntConstants.GetInt(203192);
+                int localePropertyTypeID = string.Equals(parID, StringTable.GetString(38968)) ? IntConstants.GetInt(203196) : IntConstants.GetInt(203192);
                 if (lastLevel)
                 {
-                    string strBuilder = !InternalHolder122.IsEqual(parID, StringTable.GetString(38968)) ?
+                    string strBuilder = !string.Equals(parID, StringTable.GetString(38968)) ?
                         string.Concat(
                                 StringTable.GetString(3282536),
                                 parID,
@@ -68,7 +68,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                seachWhere = StringFormatter.BuildSelectSql(StringTable.GetString(3282724), ptypeName, StringTable.GetString(3282771));
+                seachWhere = string.Concat(StringTable.GetString(3282724), ptypeName, StringTable.GetString(3282771));
                 seachGroupBy = StringTable.GetString(9615);
             }
             string sql = SingletonHolder0104.Append(
@@ -97,7 +97,7 @@ namespace DBUtility.WEBEditionName
                     StringTable.GetString(1936235) +
                     seachGroupBy +
                     StringTable.GetString(3288566) +
-                    (isPage ? InstanceHolder0243.BuildCondition(this, IntConstants.GetInt(203360) != 0, StringTable.GetString(9615), ids2) : StringFormatter.BuildSelectSql(StringTable.GetString(1025360), sql, StringTable.GetString(1025429)));
+                    (isPage ? InstanceHolder0243.BuildCondition(this, IntConstants.GetInt(203360) != 0, StringTable.GetString(9615), ids2) : string.Concat(StringTable.GetString(1025360), sql, StringTable.GetString(1025429)));
             string dt2Sql = string.Concat(new string[] {
                                                         StringTable.GetString(3288788),
                                                         seachGroupBy,
@@ -121,10 +121,10 @@ namespace DBUtility.WEBEditionName
                                                         sql,
                                                         StringTable.GetString(3295104) });
             Dictionary<string, object> dict = new Dictionary<string, object>();
-            Token068.Add(dict, StringTable.GetString(1042423), dataTable);
-            Token068.Add(dict, StringTable.GetString(1042434), (int)SingletonHolder0173.ExecuteScalar(dbHelperSQL, SingletonHolder0104.Append(StringTable.GetString(1042445), seachWhere)));
-            Token068.Add(dict, StringTable.GetString(1042534), IrisLodge.Query(dbHelperSQL, strBuilder2));
-            Token068.Add(dict, StringTable.GetString(1042543), IrisLodge.Query(dbHelperSQL, dt2Sql));
+            dict.Add(StringTable.GetString(1042423), dataTable);
+            dict.Add(StringTable.GetString(1042434), (int)SingletonHolder0173.ExecuteScalar(dbHelperSQL, SingletonHolder0104.Append(StringTable.GetString(1042445), seachWhere)));
+            dict.Add(StringTable.GetString(1042534), IrisLodge.Query(dbHelperSQL, strBuilder2));
+            dict.Add(StringTable.GetString(1042543), IrisLodge.Query(dbHelperSQL, dt2Sql));
             return dict;
         }
 

@@ -18,15 +18,15 @@ namespace DBUtility.WEBEditionName
 			String comFiledName = "";
 			String buyFiledName = "";
 			String okFiledName = "";
-			if (StaticHolder079.IsEqual(ParId, ""))
+			if (string.Equals(ParId, ""))
 			{
-				strauth = StringFormatter.BuildSelectSql(StringTable.GetString(420805), EscapeSqlValue(ParId), StringTable.GetString(1928));
+				strauth = string.Concat(StringTable.GetString(420805), EscapeSqlValue(ParId), StringTable.GetString(1928));
 			}
 			if (ParId.EqualsTo(""))
 			{
 				strauth = StringTable.GetString(420834);
 			}
-			if ((SelfHolder037.ToBoolean(search) ? 1 : 0) == IntConstants.GetInt(182424))
+			if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntConstants.GetInt(182424))
 			{
 				string[] sqlFormat = {
 									StringTable.GetString(2783485),
@@ -66,7 +66,7 @@ namespace DBUtility.WEBEditionName
 			}
 			else
 			{
-				string FComId = StringFormatter.BuildSelectSql(StringTable.GetString(421447), EscapeSqlValue(UserId), StringTable.GetString(421548));
+				string FComId = string.Concat(StringTable.GetString(421447), EscapeSqlValue(UserId), StringTable.GetString(421548));
 				string com = DuskyOutpost.GetValue(InstanceHolder1363.GetDbHelper(DBName), FComId, IntConstants.GetInt(182524));
 				if (com.EqualsTo(StringTable.GetString(71442)))
 				{
@@ -170,13 +170,13 @@ namespace DBUtility.WEBEditionName
 					strSql = string.Concat(sqlFormat);
 				}
 			}
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql)), IntConstants.GetInt(182808));
+			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql).Tables[IntConstants.GetInt(182808)];
 		}
 		public override DataTable GetCommoditiesByGroup(string PtypeCode, string DBName)
 		{
 			StringBuilder strSql = new StringBuilder();
-			Marker068.Append(strSql, RiverAtlas.Format(StringTable.GetString(422065), EscapeSqlValue(PtypeCode)));
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString())), IntConstants.GetInt(182812));
+			strSql.Append(string.Format(StringTable.GetString(422065), EscapeSqlValue(PtypeCode)));
+			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString()).Tables[IntConstants.GetInt(182812)];
 		}
 	}
 }

@@ -21,15 +21,15 @@ namespace DBUtility.WEBEditionName
             string safeUserId = UserId == null ? null : UserId.Replace("'", "''");
             string safeParId = ParId == null ? null : ParId.Replace("'", "''");
 
-            if (!Support.StaticHolder079.IsEqual(ParId, ""))
+            if (!string.Equals(ParId, ""))
             {
                 parCompId = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(422215), safeParId, LiteralStrings.GetString(1928));
             }
-            if (StringEquality.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
                 parCompId = LiteralStrings.GetString(422244);
             }
-            if ((StringChecker.ToBoolean(search) ? 1 : 0) == IntLookup.GetInt(182816))//搜索
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntLookup.GetInt(182816))//搜索
             {
                 string safeSearch = search == null ? null : search.Replace("'", "''");
                 string[] value = new string[5];
@@ -38,7 +38,7 @@ namespace DBUtility.WEBEditionName
                 value[2] = LiteralStrings.GetString(2784819);
                 value[3] = safeSearch;
                 value[4] = LiteralStrings.GetString(2784870);
-                parCompId = StringJoiner.JoinStrings(value);
+                parCompId = string.Concat(value);
             }
 
 
@@ -49,7 +49,7 @@ namespace DBUtility.WEBEditionName
             sortField = LiteralStrings.GetString(2509774);
 
 
-            if (StringEquality.IsEqual(UserId, LiteralStrings.GetString(38968)))
+            if (string.Equals(UserId, LiteralStrings.GetString(38968)))
             {
                 string[] value = new string[18];
                 value[0] = LiteralStrings.GetString(2784974);
@@ -70,16 +70,16 @@ namespace DBUtility.WEBEditionName
                 value[15] = parCompId;
                 value[16] = LiteralStrings.GetString(2785025);
                 value[17] = sortField;
-                appSqlWhere = StringJoiner.JoinStrings(value);
+                appSqlWhere = string.Concat(value);
             }
             else
             {
                 string rightSql = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(422756), safeUserId, LiteralStrings.GetString(421548));
                 string userRole = Support.DuskyOutpost.GetScalar(ConnectionFactory.GetDbHelper(DBName), rightSql, IntLookup.GetInt(182920));
 
-                if (StringEquality.IsEqual(userRole, LiteralStrings.GetString(71442)))
+                if (string.Equals(userRole, LiteralStrings.GetString(71442)))
                 {
-                    if (StringEquality.IsEqual(ParId, LiteralStrings.GetString(38968)))
+                    if (string.Equals(ParId, LiteralStrings.GetString(38968)))
                     {
                         string[] value = new string[12];
                         value[0] = LiteralStrings.GetString(2785084);
@@ -94,7 +94,7 @@ namespace DBUtility.WEBEditionName
                         value[9] = remarks;
                         value[10] = LiteralStrings.GetString(2785137);
                         value[11] = sortField;
-                        appSqlWhere = StringJoiner.JoinStrings(value);
+                        appSqlWhere = string.Concat(value);
                     }
                     else
                     {
@@ -113,12 +113,12 @@ namespace DBUtility.WEBEditionName
                         value[11] = parCompId;
                         value[12] = LiteralStrings.GetString(2785333);
                         value[13] = sortField;
-                        appSqlWhere = StringJoiner.JoinStrings(value);
+                        appSqlWhere = string.Concat(value);
                     }
                 }
-                else if (StringEquality.IsEqual(userRole, LiteralStrings.GetString(70850)))
+                else if (string.Equals(userRole, LiteralStrings.GetString(70850)))
                 {
-                    if (StringEquality.IsEqual(ParId, LiteralStrings.GetString(38968)))
+                    if (string.Equals(ParId, LiteralStrings.GetString(38968)))
                     {
                         string[] value = new string[12];
                         value[0] = LiteralStrings.GetString(2785390);
@@ -133,7 +133,7 @@ namespace DBUtility.WEBEditionName
                         value[9] = remarks;
                         value[10] = LiteralStrings.GetString(2785441);
                         value[11] = sortField;
-                        appSqlWhere = StringJoiner.JoinStrings(value);
+                        appSqlWhere = string.Concat(value);
                     }
                     else
                     {
@@ -152,7 +152,7 @@ namespace DBUtility.WEBEditionName
                         value[11] = parCompId;
                         value[12] = LiteralStrings.GetString(2785025);
                         value[13] = sortField;
-                        appSqlWhere = StringJoiner.JoinStrings(value);
+                        appSqlWhere = string.Concat(value);
                     }
                 }
                 else
@@ -176,11 +176,11 @@ namespace DBUtility.WEBEditionName
                     value[15] = parCompId;
                     value[16] = LiteralStrings.GetString(2785025);
                     value[17] = sortField;
-                    appSqlWhere = StringJoiner.JoinStrings(value);
+                    appSqlWhere = string.Concat(value);
                 }
             }
 
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), appSqlWhere)), IntLookup.GetInt(183224));
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), appSqlWhere).Tables[IntLookup.GetInt(183224)];
         }
 
     }

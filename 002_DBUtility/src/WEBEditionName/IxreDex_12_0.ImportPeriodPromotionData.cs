@@ -16,7 +16,7 @@ namespace DBUtility.WEBEditionName
             DateTime now = DateTime.Now;
             string querySql = string.Format(str, startDate, endDate, now.ToString(StringTable.GetString(29762)));
 
-            DataTable dtPromotion = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), querySql)), IntConstants.GetInt(193244));
+            DataTable dtPromotion = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), querySql).Tables[IntConstants.GetInt(193244)];
 
             string tmp = string.Empty;
             string secondValue = string.Empty;
@@ -81,7 +81,7 @@ namespace DBUtility.WEBEditionName
 
                     string supplieridsSQL = string.Concat(StringTable.GetString(2983548), pId, StringTable.GetString(1928));
 
-                    DataTable dt2 = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), supplieridsSQL)), IntConstants.GetInt(193380));
+                    DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), supplieridsSQL).Tables[IntConstants.GetInt(193380)];
 
                     if (resultPromotionInster > IntConstants.GetInt(193384))
                     {

@@ -225,7 +225,7 @@ namespace DBUtility.WEBEditionName
             // comes first.
             bool stuts = CreatePromoPtype_List(DBName);
             // The postings are saved before the page is read, so the page already includes them.
-            if (Lookups.StringChecker.IsNotNull(btypeid) == true)
+            if (string.IsNullOrEmpty(btypeid) == true)
             {
                 bool blcun = SavePromoGive(btypeid, billNid, DBName, BillType, TypeUseruuID);
             }

@@ -144,7 +144,7 @@ namespace DBUtility.WEBEditionName
                         }
                         else
                         {
-                            if (!StaticHolder079.IsEqual(dt1.Rows[i][StringTable.GetString(232808)].ToString(), ""))
+                            if (!string.Equals(dt1.Rows[i][StringTable.GetString(232808)].ToString(), ""))
                             {
                                 strUpdate = string.Concat(
                                     StringTable.GetString(497730),

@@ -27,11 +27,11 @@ namespace DBUtility.WEBEditionName
                 string sqlCarLoadDetails = Lookups.SqlFormatter.Format(Literal(935014), carLoadBillID);
                 DataTable dtCarLoadDetails = QueryTable(DBName, sqlCarLoadDetails, 201820);
 
-                string firstSuffix = IsEmpty(CellText(dtCarLoadDetails, 201824, 936050)) ? "" : Lookups.StringAppender.Concat(CellText(dtCarLoadDetails, 201828, 936050), Literal(10884));
-                string secondSuffix = IsEmpty(CellText(dtCarLoadDetails, 201832, 936089)) ? "" : Lookups.StringAppender.Concat(CellText(dtCarLoadDetails, 201836, 936089), Literal(10884));
-                string thirdSuffix = IsEmpty(CellText(dtCarLoadDetails, 201840, 936104)) ? "" : Lookups.StringAppender.Concat(CellText(dtCarLoadDetails, 201844, 936104), Literal(10884));
+                string firstSuffix = IsEmpty(CellText(dtCarLoadDetails, 201824, 936050)) ? "" : string.Concat(CellText(dtCarLoadDetails, 201828, 936050), Literal(10884));
+                string secondSuffix = IsEmpty(CellText(dtCarLoadDetails, 201832, 936089)) ? "" : string.Concat(CellText(dtCarLoadDetails, 201836, 936089), Literal(10884));
+                string thirdSuffix = IsEmpty(CellText(dtCarLoadDetails, 201840, 936104)) ? "" : string.Concat(CellText(dtCarLoadDetails, 201844, 936104), Literal(10884));
                 string filterTemplate = IsEmpty(CellText(dtCarLoadDetails, 201848, 740713)) ? "" : CellText(dtCarLoadDetails, 201852, 740713);
-                string fifthSuffix = IsEmpty(CellText(dtCarLoadDetails, 201856, 229574)) ? "" : Lookups.StringAppender.Concat(CellText(dtCarLoadDetails, 201860, 229574), Literal(10884));
+                string fifthSuffix = IsEmpty(CellText(dtCarLoadDetails, 201856, 229574)) ? "" : string.Concat(CellText(dtCarLoadDetails, 201860, 229574), Literal(10884));
 
                 string updateSql = "";
                 string detailSql = "";
@@ -51,9 +51,9 @@ namespace DBUtility.WEBEditionName
                             updateParts[Constant(201896)] = Literal(3212180);
                             updateParts[Constant(201900)] = RowText(drMan, 292710);
                             updateParts[Constant(201904)] = Literal(216768);
-                            updateSql = Lookups.StringJoiner.Concat(updateParts);
+                            updateSql = string.Concat(updateParts);
 
-                            if (Lookups.StringEquality.AreEqual(RowText(drMan, 936150), Literal(936298)))
+                            if (string.Equals(RowText(drMan, 936150), Literal(936298)))
                             {
                                 string[] detailParts = Lookups.StringArrayFactory.Create(Constant(201908));
                                 detailParts[Constant(201912)] = Literal(3212211);
@@ -63,9 +63,9 @@ namespace DBUtility.WEBEditionName
                                 detailParts[Constant(201928)] = Literal(937441);
                                 detailParts[Constant(201932)] = RowText(drMan, 936129);
                                 detailParts[Constant(201936)] = Literal(3213283);
-                                detailSql = Lookups.StringAppender.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(Lookups.StringJoiner.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), firstSuffix));
+                                detailSql = string.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), firstSuffix));
                             }
-                            if (Lookups.StringEquality.AreEqual(RowText(drMan, 936150), Literal(937732)))
+                            if (string.Equals(RowText(drMan, 936150), Literal(937732)))
                             {
                                 string[] detailParts = Lookups.StringArrayFactory.Create(Constant(201940));
                                 detailParts[Constant(201944)] = Literal(3212211);
@@ -75,9 +75,9 @@ namespace DBUtility.WEBEditionName
                                 detailParts[Constant(201960)] = Literal(937441);
                                 detailParts[Constant(201964)] = RowText(drMan, 936129);
                                 detailParts[Constant(201968)] = Literal(3213559);
-                                detailSql = Lookups.StringAppender.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(Lookups.StringJoiner.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), secondSuffix));
+                                detailSql = string.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), secondSuffix));
                             }
-                            if (Lookups.StringEquality.AreEqual(RowText(drMan, 936150), Literal(936104)))
+                            if (string.Equals(RowText(drMan, 936150), Literal(936104)))
                             {
                                 string[] detailParts = Lookups.StringArrayFactory.Create(Constant(201972));
                                 detailParts[Constant(201976)] = Literal(3212211);
@@ -87,9 +87,9 @@ namespace DBUtility.WEBEditionName
                                 detailParts[Constant(201992)] = Literal(937441);
                                 detailParts[Constant(201996)] = RowText(drMan, 936129);
                                 detailParts[Constant(202000)] = Literal(3213283);
-                                detailSql = Lookups.StringAppender.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(Lookups.StringJoiner.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), thirdSuffix));
+                                detailSql = string.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), thirdSuffix));
                             }
-                            if (Lookups.StringEquality.AreEqual(RowText(drMan, 936150), Literal(937755)))
+                            if (string.Equals(RowText(drMan, 936150), Literal(937755)))
                             {
                                 string[] detailParts = Lookups.StringArrayFactory.Create(Constant(202004));
                                 detailParts[Constant(202008)] = Literal(3212211);
@@ -100,9 +100,9 @@ namespace DBUtility.WEBEditionName
                                 detailParts[Constant(202028)] = RowText(drMan, 936129);
                                 detailParts[Constant(202032)] = Literal(3213833);
                                 string filterSuffix = IsEmpty(filterTemplate) ? "" : Lookups.FilterAppender.Append(filterTemplate, Literal(937788), RowText(drMan, 937793), Literal(937806));
-                                detailSql = Lookups.StringAppender.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(Lookups.StringJoiner.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), filterSuffix));
+                                detailSql = string.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), filterSuffix));
                             }
-                            if (Lookups.StringEquality.AreEqual(RowText(drMan, 936150), Literal(937811)))
+                            if (string.Equals(RowText(drMan, 936150), Literal(937811)))
                             {
                                 string[] detailParts = Lookups.StringArrayFactory.Create(Constant(202036));
                                 detailParts[Constant(202040)] = Literal(3212211);
@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
                                 detailParts[Constant(202056)] = Literal(937441);
                                 detailParts[Constant(202060)] = RowText(drMan, 936129);
                                 detailParts[Constant(202064)] = Literal(3213283);
-                                detailSql = Lookups.StringAppender.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(Lookups.StringJoiner.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), fifthSuffix));
+                                detailSql = string.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), fifthSuffix));
                             }
                         }
                     }
@@ -142,7 +142,7 @@ namespace DBUtility.WEBEditionName
                     {
                         filterText = null;
                     }
-                    else filterText = Lookups.BuilderText.ToText(filterValue);
+                    else filterText = filterValue.ToString();
                     filterCondition = Lookups.FilterAppender.Append(filterText, Literal(937788), CellText(dtCheckOut, 202088, 937793), Literal(938572));
                 }
                 if (RowCount(dtCheckOut) == 0) return;
@@ -175,7 +175,7 @@ namespace DBUtility.WEBEditionName
                         updateParts[Constant(202160)] = Literal(3212180);
                         updateParts[Constant(202164)] = billTypeValue;
                         updateParts[Constant(202168)] = Literal(216768);
-                        updateSql = Lookups.StringJoiner.Concat(updateParts);
+                        updateSql = string.Concat(updateParts);
 
                         string[] detailParts = Lookups.StringArrayFactory.Create(Constant(202172));
                         detailParts[Constant(202176)] = Literal(3212211);
@@ -185,7 +185,7 @@ namespace DBUtility.WEBEditionName
                         detailParts[Constant(202200)] = Literal(937441);
                         detailParts[Constant(202204)] = CellText(dtCheckOut, 202208, 936129);
                         detailParts[Constant(202212)] = Literal(3214119);
-                        sqlMain = Lookups.SqlTemplateFormatter.Format(Lookups.StringJoiner.Concat(detailParts), billID, billTypeValue, firstValue);
+                        sqlMain = Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), billID, billTypeValue, firstValue);
                     }
                 }
 
@@ -204,7 +204,7 @@ namespace DBUtility.WEBEditionName
                         updateParts[Constant(202260)] = Literal(3212180);
                         updateParts[Constant(202264)] = billTypeValue;
                         updateParts[Constant(202268)] = Literal(216768);
-                        updateSql = Lookups.StringJoiner.Concat(updateParts);
+                        updateSql = string.Concat(updateParts);
 
                         string[] detailParts = Lookups.StringArrayFactory.Create(Constant(202272));
                         detailParts[Constant(202276)] = Literal(3212211);
@@ -214,7 +214,7 @@ namespace DBUtility.WEBEditionName
                         detailParts[Constant(202300)] = Literal(937441);
                         detailParts[Constant(202304)] = CellText(dtCheckOut, 202308, 936129);
                         detailParts[Constant(202312)] = Literal(1880982);
-                        sqlMain = Lookups.StringAppender.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(Lookups.StringJoiner.Concat(detailParts), billID, billTypeValue, secondValue));
+                        sqlMain = string.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), billID, billTypeValue, secondValue));
                     }
                 }
 
@@ -233,7 +233,7 @@ namespace DBUtility.WEBEditionName
                         updateParts[Constant(202360)] = Literal(3212180);
                         updateParts[Constant(202364)] = billTypeValue;
                         updateParts[Constant(202368)] = Literal(216768);
-                        updateSql = Lookups.StringJoiner.Concat(updateParts);
+                        updateSql = string.Concat(updateParts);
 
                         string[] detailParts = Lookups.StringArrayFactory.Create(Constant(202372));
                         detailParts[Constant(202376)] = Literal(3212211);
@@ -243,7 +243,7 @@ namespace DBUtility.WEBEditionName
                         detailParts[Constant(202400)] = Literal(937441);
                         detailParts[Constant(202404)] = CellText(dtCheckOut, 202408, 936129);
                         detailParts[Constant(202412)] = Literal(3214119);
-                        sqlMain = Lookups.StringAppender.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(Lookups.StringJoiner.Concat(detailParts), billID, billTypeValue, thirdValue));
+                        sqlMain = string.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), billID, billTypeValue, thirdValue));
                     }
                 }
 
@@ -262,7 +262,7 @@ namespace DBUtility.WEBEditionName
                         updateParts[Constant(202460)] = Literal(3212180);
                         updateParts[Constant(202464)] = billTypeValue;
                         updateParts[Constant(202468)] = Literal(216768);
-                        updateSql = Lookups.StringJoiner.Concat(updateParts);
+                        updateSql = string.Concat(updateParts);
 
                         string[] detailParts = Lookups.StringArrayFactory.Create(Constant(202472));
                         detailParts[Constant(202476)] = Literal(3212211);
@@ -272,7 +272,7 @@ namespace DBUtility.WEBEditionName
                         detailParts[Constant(202500)] = Literal(937441);
                         detailParts[Constant(202504)] = CellText(dtCheckOut, 202508, 936129);
                         detailParts[Constant(202512)] = Literal(3214397);
-                        sqlMain = Lookups.StringAppender.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(Lookups.StringJoiner.Concat(detailParts), billID, billTypeValue, filterCondition));
+                        sqlMain = string.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), billID, billTypeValue, filterCondition));
                     }
                 }
 
@@ -291,7 +291,7 @@ namespace DBUtility.WEBEditionName
                         updateParts[Constant(202560)] = Literal(3212180);
                         updateParts[Constant(202564)] = billTypeValue;
                         updateParts[Constant(202568)] = Literal(216768);
-                        updateSql = Lookups.StringJoiner.Concat(updateParts);
+                        updateSql = string.Concat(updateParts);
 
                         string[] detailParts = Lookups.StringArrayFactory.Create(Constant(202572));
                         detailParts[Constant(202576)] = Literal(3212211);
@@ -301,7 +301,7 @@ namespace DBUtility.WEBEditionName
                         detailParts[Constant(202600)] = Literal(937441);
                         detailParts[Constant(202604)] = CellText(dtCheckOut, 202608, 936129);
                         detailParts[Constant(202612)] = Literal(3214119);
-                        sqlMain = Lookups.StringAppender.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(Lookups.StringJoiner.Concat(detailParts), billID, billTypeValue, fifthValue));
+                        sqlMain = string.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), billID, billTypeValue, fifthValue));
                     }
                 }
 
@@ -322,12 +322,12 @@ namespace DBUtility.WEBEditionName
 
         private static bool IsEmpty(string value)
         {
-            return Lookups.StringChecker.IsEmpty(value);
+            return string.IsNullOrEmpty(value);
         }
 
         private static DataTable QueryTable(string DBName, string sql, int tableKey)
         {
-            return Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.ExecuteDataSet(Lookups.DbCommandFactory.Create(Lookups.ConnectionFactory.Get(DBName), sql)), Constant(tableKey));
+            return Lookups.DbCommandFactory.Create(Lookups.ConnectionFactory.Get(DBName), sql).Tables[Constant(tableKey)];
         }
 
         private static int ExecuteSql(string DBName, string sql)
@@ -337,27 +337,27 @@ namespace DBUtility.WEBEditionName
 
         private static DataRowCollection TableRows(DataTable table)
         {
-            return Lookups.RowCollectionAccessor.GetRows(table);
+            return table.Rows;
         }
 
         private static int RowCount(DataTable table)
         {
-            return Lookups.CountOf.Get(TableRows(table));
+            return TableRows(table).Count;
         }
 
         private static object CellValue(DataTable table, int rowKey, int columnKey)
         {
-            return Lookups.DataRowReader.GetValue(Lookups.ColumnSelector.GetRow(TableRows(table), Constant(rowKey)), Literal(columnKey));
+            return Lookups.ColumnSelector.GetRow(TableRows(table), Constant(rowKey))[Literal(columnKey)];
         }
 
         private static string CellText(DataTable table, int rowKey, int columnKey)
         {
-            return Lookups.BuilderText.ToText(CellValue(table, rowKey, columnKey));
+            return CellValue(table, rowKey, columnKey).ToString();
         }
 
         private static string RowText(DataRow row, int columnKey)
         {
-            return Lookups.BuilderText.ToText(Lookups.DataRowReader.GetValue(row, Literal(columnKey)));
+            return row[Literal(columnKey)].ToString();
         }
     }
 }

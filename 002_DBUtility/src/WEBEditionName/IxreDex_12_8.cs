@@ -21,18 +21,18 @@ namespace DBUtility.WEBEditionName
                 DateTime now = Lookups.Clock.Current();
                 string strSQL = Lookups.SqlTemplateFormatter.Format(SQL, beginDate, endDate, Lookups.DateFormatter.Format(ref now, Lookups.LiteralStrings.GetString(29762)));
                 
-                DataTable dtypeyn = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), strSQL)), Lookups.IntLookup.GetInt(204672));
+                DataTable dtypeyn = Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), strSQL).Tables[Lookups.IntLookup.GetInt(204672)];
                 string strExecutesql = string.Empty, SQL1 = string.Empty, oid = string.Empty, strSQL2null = string.Empty, strsqlOut = string.Empty;
                 
-                if (Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(dtypeyn)) > Lookups.IntLookup.GetInt(204676))
+                if (dtypeyn.Rows.Count > Lookups.IntLookup.GetInt(204676))
                 {
-                    for (int i = Lookups.IntLookup.GetInt(204680); i < Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(dtypeyn)); i += Lookups.IntLookup.GetInt(204844))
+                    for (int i = Lookups.IntLookup.GetInt(204680); i < dtypeyn.Rows.Count; i += Lookups.IntLookup.GetInt(204844))
                     {
-                        var row = Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(dtypeyn), i);
-                        strsqlOut = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982034)));
-                            SQL1 = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982049)));
-                            oid = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982078)));
-                            if (Lookups.StringEquality.AreEqual(Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982103))), Lookups.LiteralStrings.GetString(70850)))
+                        var row = Lookups.ColumnSelector.GetRow(dtypeyn.Rows, i);
+                        strsqlOut = row[Lookups.LiteralStrings.GetString(2982034)].ToString();
+                            SQL1 = row[Lookups.LiteralStrings.GetString(2982049)].ToString();
+                            oid = row[Lookups.LiteralStrings.GetString(2982078)].ToString();
+                            if (string.Equals(row[Lookups.LiteralStrings.GetString(2982103)].ToString(), Lookups.LiteralStrings.GetString(70850)))
                             {
 
                             strSQL2null = Lookups.LiteralStrings.GetString(1277495);
@@ -42,14 +42,14 @@ namespace DBUtility.WEBEditionName
                             else
                             {
                             strSQL2null = Lookups.CharReplacer.Replace(
-                                Lookups.StringSlicer.Slice(Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982122))), Lookups.IntLookup.GetInt(204692), Lookups.IntLookup.GetInt(204696)),
+                                row[Lookups.LiteralStrings.GetString(2982122)].ToString().Remove(Lookups.IntLookup.GetInt(204692), Lookups.IntLookup.GetInt(204696)),
                                 (char)Lookups.IntLookup.GetInt(204700), (char)Lookups.IntLookup.GetInt(204704));
                             }
                         string strSonSQL = Lookups.LiteralStrings.GetString(2982139);
                         object[] objsqlout = Lookups.ObjectArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204708));
                         objsqlout[Lookups.IntLookup.GetInt(204712)] = strsqlOut;
-                        objsqlout[Lookups.IntLookup.GetInt(204716)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2983445)));
-                        objsqlout[Lookups.IntLookup.GetInt(204720)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(1277888)));
+                        objsqlout[Lookups.IntLookup.GetInt(204716)] = row[Lookups.LiteralStrings.GetString(2983445)].ToString();
+                        objsqlout[Lookups.IntLookup.GetInt(204720)] = row[Lookups.LiteralStrings.GetString(1277888)].ToString();
                         objsqlout[Lookups.IntLookup.GetInt(204724)] = LoginId;
                         int dateIndex = Lookups.IntLookup.GetInt(204728);
                         now = Lookups.Clock.Current();
@@ -61,10 +61,10 @@ namespace DBUtility.WEBEditionName
                         separators[Lookups.IntLookup.GetInt(204748)] = (char)Lookups.IntLookup.GetInt(204752);
                         objsqlout[partCountIndex] = Lookups.ArrayLength.GetLength(Lookups.StringSplitter.Split(strSQL2null, separators));
                         objsqlout[Lookups.IntLookup.GetInt(204756)] = strSQL2null;
-                        objsqlout[Lookups.IntLookup.GetInt(204760)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2983458)));
-                        objsqlout[Lookups.IntLookup.GetInt(204764)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2983487)));
-                        objsqlout[Lookups.IntLookup.GetInt(204768)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2983512)));
-                        objsqlout[Lookups.IntLookup.GetInt(204772)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2983533)));
+                        objsqlout[Lookups.IntLookup.GetInt(204760)] = row[Lookups.LiteralStrings.GetString(2983458)].ToString();
+                        objsqlout[Lookups.IntLookup.GetInt(204764)] = row[Lookups.LiteralStrings.GetString(2983487)].ToString();
+                        objsqlout[Lookups.IntLookup.GetInt(204768)] = row[Lookups.LiteralStrings.GetString(2983512)].ToString();
+                        objsqlout[Lookups.IntLookup.GetInt(204772)] = row[Lookups.LiteralStrings.GetString(2983533)].ToString();
                         objsqlout[Lookups.IntLookup.GetInt(204776)] = Lookups.Clock.Current();
                         strExecutesql = Lookups.QueryFormatter.BuildSql(strSonSQL, objsqlout);
 
@@ -77,18 +77,18 @@ namespace DBUtility.WEBEditionName
                         now = Lookups.Clock.Current();
                         sqlParts[timeIndex] = Lookups.DateText.ToText(ref now);
                         sqlParts[Lookups.IntLookup.GetInt(204804)] = Lookups.LiteralStrings.GetString(693514);
-                        strExecutesql = Lookups.StringJoiner.Join(sqlParts);
+                        strExecutesql = string.Concat(sqlParts);
                         
                         int insertresultout = Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strExecutesql);
 
-                        string etypeid = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(693548)));
-                        string btypeid = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(693563)));
-                        string ktypeid = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(230655)));
+                        string etypeid = row[Lookups.LiteralStrings.GetString(693548)].ToString();
+                        string btypeid = row[Lookups.LiteralStrings.GetString(693563)].ToString();
+                        string ktypeid = row[Lookups.LiteralStrings.GetString(230655)].ToString();
                         string ptypeSql = Lookups.ConditionBuilder.Build(Lookups.LiteralStrings.GetString(2983548), strsqlOut, Lookups.LiteralStrings.GetString(1928));
-                        DataTable dtPtype = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), ptypeSql)), Lookups.IntLookup.GetInt(204808));
+                        DataTable dtPtype = Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), ptypeSql).Tables[Lookups.IntLookup.GetInt(204808)];
                         if (insertresultout > Lookups.IntLookup.GetInt(204812))
                             {
-                                int ptypeCount = Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(dtPtype));
+                                int ptypeCount = dtPtype.Rows.Count;
 
                                 if (ptypeCount == Lookups.IntLookup.GetInt(204816))
                                 {
@@ -104,7 +104,7 @@ namespace DBUtility.WEBEditionName
                                     updateParts[Lookups.IntLookup.GetInt(204832)] = Lookups.LiteralStrings.GetString(2983985);
                                     updateParts[Lookups.IntLookup.GetInt(204836)] = strsqlOut;
                                     updateParts[Lookups.IntLookup.GetInt(204840)] = Lookups.LiteralStrings.GetString(396744);
-                                    strExecutesql = Lookups.StringJoiner.Join(updateParts);
+                                    strExecutesql = string.Concat(updateParts);
                                     insertresultout = Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strExecutesql);
 
                                     insertresultout = InsertPtype(dtPtype, DBName);
@@ -130,26 +130,26 @@ namespace DBUtility.WEBEditionName
         {
             string strSQL = string.Empty, goodsfiled = string.Empty, goodstypeids = string.Empty, strstaticfield = string.Empty, strptypefile = string.Empty;
                 
-                if (Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(dt)) > Lookups.IntLookup.GetInt(204856))
+                if (dt.Rows.Count > Lookups.IntLookup.GetInt(204856))
                 {
-                    for (int i = Lookups.IntLookup.GetInt(204860); i < Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(dt)); i += Lookups.IntLookup.GetInt(204940))
+                    for (int i = Lookups.IntLookup.GetInt(204860); i < dt.Rows.Count; i += Lookups.IntLookup.GetInt(204940))
                     {
-                        var row = Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(dt), i);
-                        goodsfiled = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2984030)));
-                        goodstypeids = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2984041)));
+                        var row = Lookups.ColumnSelector.GetRow(dt.Rows, i);
+                        goodsfiled = row[Lookups.LiteralStrings.GetString(2984030)].ToString();
+                        goodstypeids = row[Lookups.LiteralStrings.GetString(2984041)].ToString();
                         string[] strSQL2 = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204864));
                         strSQL2[Lookups.IntLookup.GetInt(204868)] = Lookups.LiteralStrings.GetString(2984056);
                         strSQL2[Lookups.IntLookup.GetInt(204872)] = goodstypeids;
                         strSQL2[Lookups.IntLookup.GetInt(204876)] = Lookups.LiteralStrings.GetString(2984274);
                         strSQL2[Lookups.IntLookup.GetInt(204880)] = goodsfiled;
                         strSQL2[Lookups.IntLookup.GetInt(204884)] = Lookups.LiteralStrings.GetString(7386);
-                        string headSql = Lookups.StringJoiner.Join(strSQL2);
-                    DataTable DTPTYPEHEADData = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), headSql)), Lookups.IntLookup.GetInt(204888));
-                    if (Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(DTPTYPEHEADData)) > Lookups.IntLookup.GetInt(204892))
+                        string headSql = string.Concat(strSQL2);
+                    DataTable DTPTYPEHEADData = Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), headSql).Tables[Lookups.IntLookup.GetInt(204888)];
+                    if (DTPTYPEHEADData.Rows.Count > Lookups.IntLookup.GetInt(204892))
                     {
 
-                        strstaticfield = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(DTPTYPEHEADData), Lookups.IntLookup.GetInt(204896)), Lookups.LiteralStrings.GetString(104475)));
-                        strptypefile = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(DTPTYPEHEADData), Lookups.IntLookup.GetInt(204900)), Lookups.LiteralStrings.GetString(229574)));
+                        strstaticfield = Lookups.ColumnSelector.GetRow(DTPTYPEHEADData.Rows, Lookups.IntLookup.GetInt(204896))[Lookups.LiteralStrings.GetString(104475)].ToString();
+                        strptypefile = Lookups.ColumnSelector.GetRow(DTPTYPEHEADData.Rows, Lookups.IntLookup.GetInt(204900))[Lookups.LiteralStrings.GetString(229574)].ToString();
                     }
                     else
                     {
@@ -159,17 +159,17 @@ namespace DBUtility.WEBEditionName
 
                         string strInsertFormat = Lookups.LiteralStrings.GetString(2984303);
                         object[] insertArgs = Lookups.ObjectArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204904));
-                        insertArgs[Lookups.IntLookup.GetInt(204908)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2982034)));
-                        insertArgs[Lookups.IntLookup.GetInt(204912)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2984783)));
+                        insertArgs[Lookups.IntLookup.GetInt(204908)] = row[Lookups.LiteralStrings.GetString(2982034)].ToString();
+                        insertArgs[Lookups.IntLookup.GetInt(204912)] = row[Lookups.LiteralStrings.GetString(2984783)].ToString();
                         insertArgs[Lookups.IntLookup.GetInt(204916)] = strstaticfield;
                         insertArgs[Lookups.IntLookup.GetInt(204920)] = strptypefile;
-                        insertArgs[Lookups.IntLookup.GetInt(204924)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(804926)));
+                        insertArgs[Lookups.IntLookup.GetInt(204924)] = row[Lookups.LiteralStrings.GetString(804926)].ToString();
                         insertArgs[Lookups.IntLookup.GetInt(204928)] = goodstypeids;
-                        insertArgs[Lookups.IntLookup.GetInt(204932)] = Lookups.BuilderText.GetText(Lookups.DataRowReader.GetValue(row, Lookups.LiteralStrings.GetString(2984804)));
+                        insertArgs[Lookups.IntLookup.GetInt(204932)] = row[Lookups.LiteralStrings.GetString(2984804)].ToString();
                         int timeIndex = Lookups.IntLookup.GetInt(204936);
                         DateTime now = Lookups.Clock.Current();
                         insertArgs[timeIndex] = Lookups.DateText.ToText(ref now);
-                        strSQL = Lookups.StringAppender.Append(strSQL, Lookups.QueryFormatter.BuildSql(strInsertFormat, insertArgs));
+                        strSQL = string.Concat(strSQL, Lookups.QueryFormatter.BuildSql(strInsertFormat, insertArgs));
                     }
                 }
 
@@ -181,7 +181,7 @@ namespace DBUtility.WEBEditionName
             string strSQL1=string.Empty;
             DateTime now;
 
-            if (Lookups.StringChecker.Check(etypeid))
+            if (string.IsNullOrEmpty(etypeid))
             {
                 string strFormat = Lookups.LiteralStrings.GetString(2985491);
                 now = Lookups.Clock.Current();
@@ -209,8 +209,8 @@ namespace DBUtility.WEBEditionName
 
           string  strSQL1 = "";
           DateTime now;
-            DataTable Btypedt = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), Lookups.ConditionBuilder.Build(Lookups.LiteralStrings.GetString(3418487), billNumberID, Lookups.LiteralStrings.GetString(3418588)))), Lookups.IntLookup.GetInt(204972));
-                if (Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(Btypedt)) == Lookups.IntLookup.GetInt(204976))
+            DataTable Btypedt = Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), Lookups.ConditionBuilder.Build(Lookups.LiteralStrings.GetString(3418487), billNumberID, Lookups.LiteralStrings.GetString(3418588))).Tables[Lookups.IntLookup.GetInt(204972)];
+                if (Btypedt.Rows.Count == Lookups.IntLookup.GetInt(204976))
                 {
                     string strFormat = Lookups.LiteralStrings.GetString(3418627);
                     now = Lookups.Clock.Current();
@@ -232,8 +232,8 @@ namespace DBUtility.WEBEditionName
 
          string   strSQL = "";
          DateTime now;
-            DataTable Stocktypedt = Lookups.DataTableBuilder.GetTable(Lookups.SqlQueryRunner.GetTables(Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), Lookups.ConditionBuilder.Build(Lookups.LiteralStrings.GetString(3418487), billNumberID, Lookups.LiteralStrings.GetString(3419341)))), Lookups.IntLookup.GetInt(204988));
-                if (Lookups.CountOf.Get(Lookups.RowCollectionAccessor.GetRows(Stocktypedt)) == Lookups.IntLookup.GetInt(204992))
+            DataTable Stocktypedt = Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), Lookups.ConditionBuilder.Build(Lookups.LiteralStrings.GetString(3418487), billNumberID, Lookups.LiteralStrings.GetString(3419341))).Tables[Lookups.IntLookup.GetInt(204988)];
+                if (Stocktypedt.Rows.Count == Lookups.IntLookup.GetInt(204992))
                 {
                     string strFormat = Lookups.LiteralStrings.GetString(3419380);
                     now = Lookups.Clock.Current();

@@ -15,47 +15,47 @@ namespace DBUtility.WEBEditionName
     public override DataTable GetAttendanceStatisticsList(string starttime, string endtime, string employee, int pagesize, int page, ref int count, string DBName)
     {
         string where = string.Empty;
-        int hasDate = SelfHolder037.ToBoolean(starttime)
+        int hasDate = string.IsNullOrEmpty(starttime)
             ? IntConstants.GetInt(101636)
-            : ((SelfHolder037.ToBoolean(endtime) ? 1 : 0) == IntConstants.GetInt(101632) ? 1 : 0);
+            : ((string.IsNullOrEmpty(endtime) ? 1 : 0) == IntConstants.GetInt(101632) ? 1 : 0);
         if (hasDate != 0)
         {
             string[] subStrArr = StringArrayFactory.CreateArray(IntConstants.GetInt(101640));
             subStrArr[IntConstants.GetInt(101644)] = where;
             subStrArr[IntConstants.GetInt(101648)] = StringTable.GetString(636009);
-            subStrArr[IntConstants.GetInt(101652)] = InstanceHolder0132.ToStringValue(EscapeSqlLiteral(starttime));
+            subStrArr[IntConstants.GetInt(101652)] = EscapeSqlLiteral(starttime).ToString();
             subStrArr[IntConstants.GetInt(101656)] = StringTable.GetString(237335);
-            subStrArr[IntConstants.GetInt(101660)] = InstanceHolder0132.ToStringValue(EscapeSqlLiteral(endtime));
+            subStrArr[IntConstants.GetInt(101660)] = EscapeSqlLiteral(endtime).ToString();
             subStrArr[IntConstants.GetInt(101664)] = StringTable.GetString(7386);
-            where = InstanceHolder0523.JoinStrings(subStrArr);//检查日期
+            where = string.Concat(subStrArr);//检查日期
         }
 
-        if ((SelfHolder037.ToBoolean(employee) ? 1 : 0) == IntConstants.GetInt(101668))
+        if ((string.IsNullOrEmpty(employee) ? 1 : 0) == IntConstants.GetInt(101668))
         {
             where = SingletonHolder28.AppendCondition(where, StringTable.GetString(636108), EscapeSqlLiteral(employee), StringTable.GetString(1928));//按照姓名查询
         }
 
-        StringBuilder itemsql = MapleForge.CreateBuilder();
+        StringBuilder itemsql = new StringBuilder();
 
         string settingKey = StringTable.GetString(636141);
         string setting = DuskyOutpost.GetScalarText(InstanceHolder1363.GetDbHelper(DBName), settingKey, IntConstants.GetInt(101672));
-        if (InternalHolder122.IsEqual(setting, StringTable.GetString(913)))
+        if (string.Equals(setting, StringTable.GetString(913)))
         {
-            itemsql = MapleForge.CreateBuilder();
-            Marker068.Append(itemsql, StringTable.GetString(636283));
-            StaticHolder052.ExecuteCount(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(itemsql));
+            itemsql = new StringBuilder();
+            itemsql.Append(StringTable.GetString(636283));
+            StaticHolder052.ExecuteCount(InstanceHolder1363.GetDbHelper(DBName), itemsql.ToString());
         }
 
-        itemsql = MapleForge.CreateBuilder();
-        Marker068.Append(itemsql, StringTable.GetString(636360));
-        Marker068.Append(itemsql, StringTable.GetString(636443));
-        Marker068.Append(itemsql, StringTable.GetString(612354));
-        Marker068.Append(itemsql, StringTable.GetString(636488));
-        Marker068.Append(itemsql, StringTable.GetString(636553));
-        Marker068.Append(itemsql, StringTable.GetString(636610));
-        StaticHolder052.ExecuteCount(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(itemsql));
+        itemsql = new StringBuilder();
+        itemsql.Append(StringTable.GetString(636360));
+        itemsql.Append(StringTable.GetString(636443));
+        itemsql.Append(StringTable.GetString(612354));
+        itemsql.Append(StringTable.GetString(636488));
+        itemsql.Append(StringTable.GetString(636553));
+        itemsql.Append(StringTable.GetString(636610));
+        StaticHolder052.ExecuteCount(InstanceHolder1363.GetDbHelper(DBName), itemsql.ToString());
 
-        string countsql = StringFormatter.BuildSelectSql(StringTable.GetString(1738465), where, StringTable.GetString(1739031));
+        string countsql = string.Concat(StringTable.GetString(1738465), where, StringTable.GetString(1739031));
         count = SingletonHolder482.GetCount(InstanceHolder1363.GetDbHelper(DBName), countsql);
 
         string[] pageArr = StringArrayFactory.CreateArray(IntConstants.GetInt(101688));
@@ -64,55 +64,55 @@ namespace DBUtility.WEBEditionName
         pageArr[IntConstants.GetInt(101700)] = StringTable.GetString(637550);
         pageArr[IntConstants.GetInt(101704)] = SingletonHolder0116.ToStringFromRef(ref page);
         pageArr[IntConstants.GetInt(101708)] = StringTable.GetString(637798);
-        string pagesql = InstanceHolder0523.JoinStrings(pageArr);
+        string pagesql = string.Concat(pageArr);
 
-        DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), pagesql)), IntConstants.GetInt(101712));
+        DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), pagesql).Tables[IntConstants.GetInt(101712)];
 
         return dt;
     }
 
     public override DataTable GetAttendanceStatLat(string employeeid, string btypeid, string starttime, string DBName)
     {
-        StringBuilder itemsql = MapleForge.CreateBuilder();
-        Marker068.Append(itemsql, StringTable.GetString(637875));
-        Marker068.Append(itemsql, StringTable.GetString(638075));
-        Marker068.Append(itemsql, StringTable.GetString(638297));
-        Marker068.Append(itemsql, StringTable.GetString(1739327));
-        Marker068.Append(itemsql, StringTable.GetString(638841));
-        Marker068.Append(itemsql, StringTable.GetString(638902));
-        Marker068.Append(itemsql, StringTable.GetString(638987));
+        StringBuilder itemsql = new StringBuilder();
+        itemsql.Append(StringTable.GetString(637875));
+        itemsql.Append(StringTable.GetString(638075));
+        itemsql.Append(StringTable.GetString(638297));
+        itemsql.Append(StringTable.GetString(1739327));
+        itemsql.Append(StringTable.GetString(638841));
+        itemsql.Append(StringTable.GetString(638902));
+        itemsql.Append(StringTable.GetString(638987));
         if (InstanceHolder029.GetLength(employeeid) > IntConstants.GetInt(101716))
         {
-            Marker068.Append(itemsql, StringFormatter.BuildSelectSql(StringTable.GetString(639072), EscapeSqlLiteral(employeeid), StringTable.GetString(7386)));
+            itemsql.Append(string.Concat(StringTable.GetString(639072), EscapeSqlLiteral(employeeid), StringTable.GetString(7386)));
         }
         if (InstanceHolder029.GetLength(starttime) > IntConstants.GetInt(101720))
         {
             if (InstanceHolder029.GetLength(starttime) > IntConstants.GetInt(101724))
             {
-                Marker068.Append(itemsql, StringFormatter.BuildSelectSql(StringTable.GetString(1739589), EscapeSqlLiteral(starttime), StringTable.GetString(7386)));
+                itemsql.Append(string.Concat(StringTable.GetString(1739589), EscapeSqlLiteral(starttime), StringTable.GetString(7386)));
             }
             else
             {
-                Marker068.Append(itemsql, StringFormatter.BuildSelectSql(StringTable.GetString(1739620), EscapeSqlLiteral(starttime), StringTable.GetString(7386)));
+                itemsql.Append(string.Concat(StringTable.GetString(1739620), EscapeSqlLiteral(starttime), StringTable.GetString(7386)));
             }
         }
-        if ((SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == IntConstants.GetInt(101728))
+        if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) == IntConstants.GetInt(101728))
         {
-            Marker068.Append(itemsql, StringFormatter.BuildSelectSql(StringTable.GetString(639207), EscapeSqlLiteral(btypeid), StringTable.GetString(1928)));
+            itemsql.Append(string.Concat(StringTable.GetString(639207), EscapeSqlLiteral(btypeid), StringTable.GetString(1928)));
         }
-        Marker068.Append(itemsql, StringTable.GetString(1739683));
-        return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(itemsql))), IntConstants.GetInt(101732));
+        itemsql.Append(StringTable.GetString(1739683));
+        return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), itemsql.ToString()).Tables[IntConstants.GetInt(101732)];
     }
     public override string ifdatecount(string weeks, string DBName)
     {
         string strdate = "";
-        string ifdatesql = StringFormatter.BuildSelectSql(StringTable.GetString(639326), EscapeSqlLiteral(weeks), StringTable.GetString(614901));
-        DataTable dtEmployee = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ifdatesql)), IntConstants.GetInt(101864));
-        if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtEmployee)) > IntConstants.GetInt(101868))
+        string ifdatesql = string.Concat(StringTable.GetString(639326), EscapeSqlLiteral(weeks), StringTable.GetString(614901));
+        DataTable dtEmployee = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ifdatesql).Tables[IntConstants.GetInt(101864)];
+        if (dtEmployee.Rows.Count > IntConstants.GetInt(101868))
         {
-            for (int i = IntConstants.GetInt(101872); i < ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtEmployee)); i += IntConstants.GetInt(101876))
+            for (int i = IntConstants.GetInt(101872); i < dtEmployee.Rows.Count; i += IntConstants.GetInt(101876))
             {
-                strdate += SingletonHolder0104.Concat(StringTable.GetString(248), InstanceHolder0132.ToStringValue(Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dtEmployee), i), StringTable.GetString(639504))));
+                strdate += SingletonHolder0104.Concat(StringTable.GetString(248), dtEmployee.Rows[i][StringTable.GetString(639504)].ToString());
             }
             strdate = StringCutter.Cut(strdate, IntConstants.GetInt(101880));
         }
@@ -123,11 +123,11 @@ namespace DBUtility.WEBEditionName
     {
         bool settimeljb = IntConstants.GetInt(101884) != 0;
 
-        string ifdatesql = StringFormatter.BuildSelectSql(StringTable.GetString(614759), EscapeSqlLiteral(weeks), StringTable.GetString(639511));
-        DataTable dtEmployee = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ifdatesql)), IntConstants.GetInt(101888));
-        if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dtEmployee)) > IntConstants.GetInt(101892))
+        string ifdatesql = string.Concat(StringTable.GetString(614759), EscapeSqlLiteral(weeks), StringTable.GetString(639511));
+        DataTable dtEmployee = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ifdatesql).Tables[IntConstants.GetInt(101888)];
+        if (dtEmployee.Rows.Count > IntConstants.GetInt(101892))
         {
-            if (InternalHolder122.IsEqual(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetItem(RowAccessor.GetRow(GraniteHaven.GetRows(dtEmployee), IntConstants.GetInt(101896)), IntConstants.GetInt(101900))), StringTable.GetString(70850)))
+            if (string.Equals(SingletonHolder0414.GetItem(dtEmployee.Rows[IntConstants.GetInt(101896)], IntConstants.GetInt(101900)).ToString(), StringTable.GetString(70850)))
             {
                 settimeljb = IntConstants.GetInt(101904) != 0;
             }
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetUserDataTable(string DBName)
         {
             string sql = StringTable.GetString(639544);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(101912));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(101912)];
         }
 
         #region GetPhotoQueryUrl(获取照片查询链接)
@@ -150,28 +150,28 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetPhotoQueryUrl(string bdate, string edate, string etypeid, string btypeid, string imagetype, string chk1, string DBName)
         {
             string where = "";
-            if ((SelfHolder037.ToBoolean(bdate) ? 1 : 0) == IntConstants.GetInt(101916))
+            if ((string.IsNullOrEmpty(bdate) ? 1 : 0) == IntConstants.GetInt(101916))
             {
-                where = RiverAtlas.Format(StringTable.GetString(639698), EscapeSqlLiteral(bdate));
+                where = string.Format(StringTable.GetString(639698), EscapeSqlLiteral(bdate));
             }
-            if ((SelfHolder037.ToBoolean(edate) ? 1 : 0) == IntConstants.GetInt(101920))
+            if ((string.IsNullOrEmpty(edate) ? 1 : 0) == IntConstants.GetInt(101920))
             {
-                where = SingletonHolder0104.Concat(where, RiverAtlas.Format(StringTable.GetString(639777), EscapeSqlLiteral(edate)));
+                where = SingletonHolder0104.Concat(where, string.Format(StringTable.GetString(639777), EscapeSqlLiteral(edate)));
             }
-            if ((SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == IntConstants.GetInt(101924))
+            if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) == IntConstants.GetInt(101924))
             {
-                where = SingletonHolder0104.Concat(where, RiverAtlas.Format(StringTable.GetString(639858), EscapeSqlLiteral(btypeid)));
+                where = SingletonHolder0104.Concat(where, string.Format(StringTable.GetString(639858), EscapeSqlLiteral(btypeid)));
             }
-            if ((SelfHolder037.ToBoolean(etypeid) ? 1 : 0) == IntConstants.GetInt(101928))
+            if ((string.IsNullOrEmpty(etypeid) ? 1 : 0) == IntConstants.GetInt(101928))
             {
-                where = SingletonHolder0104.Concat(where, RiverAtlas.Format(StringTable.GetString(642985), EscapeSqlLiteral(etypeid)));
+                where = SingletonHolder0104.Concat(where, string.Format(StringTable.GetString(642985), EscapeSqlLiteral(etypeid)));
             }
-            if ((SelfHolder037.ToBoolean(imagetype) ? 1 : 0) == IntConstants.GetInt(101932))
+            if ((string.IsNullOrEmpty(imagetype) ? 1 : 0) == IntConstants.GetInt(101932))
             {
-                where = SingletonHolder0104.Concat(where, RiverAtlas.Format(StringTable.GetString(639942), EscapeSqlLiteral(imagetype)));
+                where = SingletonHolder0104.Concat(where, string.Format(StringTable.GetString(639942), EscapeSqlLiteral(imagetype)));
             }
-            string sql1 = RiverAtlas.Format(StringTable.GetString(643030), where);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql1)), IntConstants.GetInt(101936));
+            string sql1 = string.Format(StringTable.GetString(643030), where);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql1).Tables[IntConstants.GetInt(101936)];
         }
         #endregion
 

@@ -22,11 +22,11 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetCarLoadMapBtypeTableSummary(Query_CarLoadBtypeSummary clbs, string DispatchBillType, ref int count, int page, int pageSize, string DBName)
         {
             string DispatchBillIDName = "";
-            if (InternalHolder122.IsEqual(DispatchBillType, StringTable.GetString(83887)))
+            if (string.Equals(DispatchBillType, StringTable.GetString(83887)))
             {
                 DispatchBillIDName = StringTable.GetString(1300648);
             }
-            else if (InternalHolder122.IsEqual(DispatchBillType, StringTable.GetString(83831)))
+            else if (string.Equals(DispatchBillType, StringTable.GetString(83831)))
             {
                 DispatchBillIDName = StringTable.GetString(1300648);
             }
@@ -37,7 +37,7 @@ namespace DBUtility.WEBEditionName
             string SelectAppId = "";
             string SelectFromAppId = "";
             string SelectBillTypeSql = SingletonSentinel072.BuildBillTypeWhere(this, clbs, DispatchBillType, ref SelectAppId, ref SelectFromAppId, DBName);
-            string CountSql = StringFormatter.BuildSelectSql(StringTable.GetString(940543), SelectBillTypeSql, StringTable.GetString(940741));
+            string CountSql = string.Concat(StringTable.GetString(940543), SelectBillTypeSql, StringTable.GetString(940741));
             count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), CountSql);
             //生成查询待配载列表语句
             string[] sb = StringArrayFactory.CreateArray(IntConstants.GetInt(112892));
@@ -55,8 +55,8 @@ namespace DBUtility.WEBEditionName
             sb[IntConstants.GetInt(112940)] = StringTable.GetString(946636);
             sb[IntConstants.GetInt(112944)] = SelectFromAppId;
             sb[IntConstants.GetInt(112948)] = StringTable.GetString(946770);
-            string ExecSql = InstanceHolder0523.JoinStrings(sb);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ExecSql)), IntConstants.GetInt(112952));
+            string ExecSql = string.Concat(sb);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ExecSql).Tables[IntConstants.GetInt(112952)];
         }
 
         /// <summary>
@@ -74,11 +74,11 @@ namespace DBUtility.WEBEditionName
 
             string SelectBillTypeSql = SingletonSentinel072.BuildBillTypeWhere(this, clbs, DispatchBillType, ref SelectAppId, ref SelectFromAppId, DBName);
 
-            string ExecSql = StringFormatter.BuildSelectSql(StringTable.GetString(1886398),
+            string ExecSql = string.Concat(StringTable.GetString(1886398),
             SelectBillTypeSql,
             StringTable.GetString(949036)
             );
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ExecSql)), IntConstants.GetInt(112956));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ExecSql).Tables[IntConstants.GetInt(112956)];
         }
 
         /// <summary>
@@ -99,11 +99,11 @@ namespace DBUtility.WEBEditionName
             string SearchWhere = "";
             string SQL = "";
             int Outputtype = IntConstants.GetInt(112960);
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(1300369))), IntConstants.GetInt(112964));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(1300369)).Tables[IntConstants.GetInt(112964)];
 
-            bool hasRange = SelfHolder037.ToBoolean(StaticHolder011.GetRangeStart(clbs))
+            bool hasRange = string.IsNullOrEmpty(StaticHolder011.GetRangeStart(clbs))
                 ? IntConstants.GetInt(112972) != 0
-                : (SelfHolder037.ToBoolean(SingletonHolder95.GetRangeEnd(clbs)) ? 1 : 0) == IntConstants.GetInt(112968);
+                : (string.IsNullOrEmpty(SingletonHolder95.GetRangeEnd(clbs)) ? 1 : 0) == IntConstants.GetInt(112968);
             if (hasRange)
             {
                 string[] rangeParts = StringArrayFactory.CreateArray(IntConstants.GetInt(112976));
@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
                 rangeParts[IntConstants.GetInt(112992)] = StringTable.GetString(47559);
                 rangeParts[IntConstants.GetInt(112996)] = EscapeSqlValue(SingletonHolder95.GetRangeEnd(clbs));
                 rangeParts[IntConstants.GetInt(113000)] = StringTable.GetString(1928);
-                SelectBillTypeSql = InstanceHolder0523.JoinStrings(rangeParts);
+                SelectBillTypeSql = string.Concat(rangeParts);
             }
             SelectBillTypeSql = SingletonHolder0104.Append(SelectBillTypeSql,
                 InstanceHolder0243.BuildAppFilter(this, IntConstants.GetInt(113004) != 0, StringTable.GetString(1888055), SingletonHolder0016.GetFilterValue(clbs))
@@ -121,11 +121,11 @@ namespace DBUtility.WEBEditionName
             SelectBillTypeSql = SingletonHolder0104.Append(SelectBillTypeSql,
                 InstanceHolder0243.BuildAppFilter(this, IntConstants.GetInt(113008) != 0, StringTable.GetString(1888076), CarLoadStringReader.ReadValue(clbs))
                 );
-            if ((SelfHolder037.ToBoolean(BtypeID) ? 1 : 0) == IntConstants.GetInt(113012))
+            if ((string.IsNullOrEmpty(BtypeID) ? 1 : 0) == IntConstants.GetInt(113012))
             {
                 SelectBillTypeSql = SingletonHolder28.AppendCondition(SelectBillTypeSql, StringTable.GetString(1888129), EscapeSqlValue(BtypeID), StringTable.GetString(1928));
             }
-            if (InternalHolder122.IsEqual(DispatchBillType, StringTable.GetString(83887)))
+            if (string.Equals(DispatchBillType, StringTable.GetString(83887)))
             {
                 LogisticsModeWhere = StringTable.GetString(4010);
                 In = StringTable.GetString(1285829);
@@ -133,7 +133,7 @@ namespace DBUtility.WEBEditionName
                 Outputtype = IntConstants.GetInt(113016);
                 SelectBillTypeSql = SingletonHolder0104.Append(SelectBillTypeSql, StringTable.GetString(1888164));
             }
-            else if (InternalHolder122.IsEqual(DispatchBillType, StringTable.GetString(83831)))
+            else if (string.Equals(DispatchBillType, StringTable.GetString(83831)))
             {
                 LogisticsModeWhere = StringTable.GetString(4010);
                 In = StringTable.GetString(1285855);
@@ -148,40 +148,40 @@ namespace DBUtility.WEBEditionName
                 DispatchBillIDName = StringTable.GetString(1285926);
                 SelectBillTypeSql = SingletonHolder0104.Append(SelectBillTypeSql, StringTable.GetString(1888322));
                 Outputtype = IntConstants.GetInt(113024);
-                if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(dt)) > IntConstants.GetInt(113028))
+                if (dt.Rows.Count > IntConstants.GetInt(113028))
                 {
                     SelectBillTypeSql = SingletonHolder0104.Append(SelectBillTypeSql, StringTable.GetString(1888397));
                 }
             }
 
-            if ((SelfHolder037.ToBoolean(SingletonSentinel018.GetState(clbs)) ? 1 : 0) == IntConstants.GetInt(113032))
+            if ((string.IsNullOrEmpty(SingletonSentinel018.GetState(clbs)) ? 1 : 0) == IntConstants.GetInt(113032))
             {
-                if (InternalHolder122.IsEqual(SingletonSentinel018.GetState(clbs), StringTable.GetString(70850)))
+                if (string.Equals(SingletonSentinel018.GetState(clbs), StringTable.GetString(70850)))
                 {
                     SelectBillTypeSql = SingletonHolder28.AppendCondition(SelectBillTypeSql, StringTable.GetString(1888442), LogisticsModeWhere, StringTable.GetString(950425));
                 }
-                else if (InternalHolder122.IsEqual(SingletonSentinel018.GetState(clbs), StringTable.GetString(913)))
+                else if (string.Equals(SingletonSentinel018.GetState(clbs), StringTable.GetString(913)))
                 {
                     SelectBillTypeSql = SingletonHolder28.AppendCondition(SelectBillTypeSql, StringTable.GetString(1888442), LogisticsModeWhere, StringTable.GetString(950474));
                 }
-                else if (InternalHolder122.IsEqual(SingletonSentinel018.GetState(clbs), StringTable.GetString(71442)))
+                else if (string.Equals(SingletonSentinel018.GetState(clbs), StringTable.GetString(71442)))
                 {
                     SelectBillTypeSql = SingletonHolder28.AppendCondition(SelectBillTypeSql, StringTable.GetString(1888642), LogisticsModeWhere, StringTable.GetString(90400));
                 }
             }
 
             string[] SelectAppInfo = InternalHolder011.GetSearchAppInfo(this, DBName);
-            if (SelfHolder037.ToBoolean(SelectAppInfo[IntConstants.GetInt(113036)]))
+            if (string.IsNullOrEmpty(SelectAppInfo[IntConstants.GetInt(113036)]))
             {
                 SelectAppInfo[IntConstants.GetInt(113040)] = StringTable.GetString(27961);
                 SelectAppInfo[IntConstants.GetInt(113044)] = StringTable.GetString(950749);
             }
-            if (SelfHolder037.ToBoolean(SelectAppInfo[IntConstants.GetInt(113048)]))
+            if (string.IsNullOrEmpty(SelectAppInfo[IntConstants.GetInt(113048)]))
             {
                 SelectAppInfo[IntConstants.GetInt(113052)] = StringTable.GetString(27961);
                 SelectAppInfo[IntConstants.GetInt(113056)] = StringTable.GetString(950749);
             }
-            SQL = DefaultHolder44.Format(StringTable.GetString(1888858), SelectBillTypeSql, DispatchBillIDName);
+            SQL = string.Format(StringTable.GetString(1888858), SelectBillTypeSql, DispatchBillIDName);
             count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), SQL);
 
             string searchFormat = StringTable.GetString(1890658);
@@ -195,8 +195,8 @@ namespace DBUtility.WEBEditionName
             searchArgs[IntConstants.GetInt(113104)] = DispatchBillIDName;
             searchArgs[IntConstants.GetInt(113108)] = LogisticsModeWhere;
             searchArgs[IntConstants.GetInt(113112)] = Outputtype;
-            SearchWhere = SingletonSentinel039.BuildSql(searchFormat, searchArgs);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), SearchWhere)), IntConstants.GetInt(113116));
+            SearchWhere = string.Format(searchFormat, searchArgs);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), SearchWhere).Tables[IntConstants.GetInt(113116)];
         }
 
         #endregion

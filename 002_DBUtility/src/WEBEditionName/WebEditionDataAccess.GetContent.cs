@@ -12,29 +12,29 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetContent(string loginId, string cusname, string nub, int pageSize, int page, ref int count, string DBName)
         {
             string strWhere = "";
-            if ((SelfHolder037.ToBoolean(loginId) ? 1 : 0) == IntConstants.GetInt(102856))
+            if ((string.IsNullOrEmpty(loginId) ? 1 : 0) == IntConstants.GetInt(102856))
             {
-                strWhere = SingletonHolder0104.Concat(strWhere, RiverAtlas.Format(StringTable.GetString(654832), EscapeSqlValue(loginId)));
+                strWhere = SingletonHolder0104.Concat(strWhere, string.Format(StringTable.GetString(654832), EscapeSqlValue(loginId)));
             }
-            if ((SelfHolder037.ToBoolean(cusname) ? 1 : 0) == IntConstants.GetInt(102860))
+            if ((string.IsNullOrEmpty(cusname) ? 1 : 0) == IntConstants.GetInt(102860))
             {
-                strWhere = SingletonHolder0104.Concat(strWhere, RiverAtlas.Format(StringTable.GetString(657911), EscapeSqlValue(cusname)));
+                strWhere = SingletonHolder0104.Concat(strWhere, string.Format(StringTable.GetString(657911), EscapeSqlValue(cusname)));
             }
-            if ((SelfHolder037.ToBoolean(nub) ? 1 : 0) == IntConstants.GetInt(102864))
+            if ((string.IsNullOrEmpty(nub) ? 1 : 0) == IntConstants.GetInt(102864))
             {
-                strWhere = SingletonHolder0104.Concat(strWhere, RiverAtlas.Format(StringTable.GetString(659244), EscapeSqlValue(nub)));
+                strWhere = SingletonHolder0104.Concat(strWhere, string.Format(StringTable.GetString(659244), EscapeSqlValue(nub)));
             }
             string sql = SingletonHolder0104.Concat(StringTable.GetString(659289), strWhere);
 
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(102868));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(102868)];
 
-            count = SingletonHolder1065.ToInt(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(102872)), IntConstants.GetInt(102876))));
+            count = SingletonHolder1065.ToInt(SingletonHolder0414.GetValue(dt.Rows[IntConstants.GetInt(102872)], IntConstants.GetInt(102876)).ToString());
 
             string bigsql = "";
 
-            bigsql = SingletonSentinel140.Format(StringTable.GetString(659605), pageSize, page, strWhere);
+            bigsql = string.Format(StringTable.GetString(659605), pageSize, page, strWhere);
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), bigsql)), IntConstants.GetInt(102880));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), bigsql).Tables[IntConstants.GetInt(102880)];
         }
 
 
@@ -44,29 +44,29 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetCustomerCard(string begindate, string enddate, string btypeid, string loginid, int pageSize, int page, ref int count, string DBName)
         {
             string strWhere = "";
-            if ((SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == IntConstants.GetInt(102884))
+            if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) == IntConstants.GetInt(102884))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(660799), EscapeSqlValue(btypeid), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(loginid) ? 1 : 0) == IntConstants.GetInt(102888))
+            if ((string.IsNullOrEmpty(loginid) ? 1 : 0) == IntConstants.GetInt(102888))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(660838), EscapeSqlValue(loginid), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(begindate) ? 1 : 0) == IntConstants.GetInt(102892))
+            if ((string.IsNullOrEmpty(begindate) ? 1 : 0) == IntConstants.GetInt(102892))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(660877), EscapeSqlValue(begindate), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(enddate) ? 1 : 0) == IntConstants.GetInt(102896))
+            if ((string.IsNullOrEmpty(enddate) ? 1 : 0) == IntConstants.GetInt(102896))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(660940), EscapeSqlValue(enddate), StringTable.GetString(7386));
             }
-            string sql = SingletonSentinel140.Format(StringTable.GetString(661003), pageSize, page, strWhere);
+            string sql = string.Format(StringTable.GetString(661003), pageSize, page, strWhere);
 
             string selsql = SingletonHolder0104.Concat(StringTable.GetString(662099), strWhere);
 
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), selsql)), IntConstants.GetInt(102900));
-            count = SingletonHolder1065.ToInt(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt), IntConstants.GetInt(102904)), IntConstants.GetInt(102908))));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(102912));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), selsql).Tables[IntConstants.GetInt(102900)];
+            count = SingletonHolder1065.ToInt(SingletonHolder0414.GetValue(dt.Rows[IntConstants.GetInt(102904)], IntConstants.GetInt(102908)).ToString());
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(102912)];
         }
 
         /// <summary>
@@ -75,38 +75,38 @@ namespace DBUtility.WEBEditionName
         /// <param name="contion">查询条件</param> 
         public override DataTable GetCustomerCardStat(string contion, ref DataTable dtTitle, string DBName)
         {
-            StringBuilder sql = MapleForge.Create();
+            StringBuilder sql = new StringBuilder();
             string cardsql = StringTable.GetString(7212);
             string ckSql = StringTable.GetString(662447);
             cardsql = DuskyOutpost.GetScalar(InstanceHolder1363.GetDbHelper(DBName), ckSql, IntConstants.GetInt(102916));
             int result;
             string titleSql;
             string insertSql;
-            if (InternalHolder122.IsEqual(cardsql, StringTable.GetString(913)))
+            if (string.Equals(cardsql, StringTable.GetString(913)))
             {
-                sql = MapleForge.Create();
-                Marker068.Append(sql, StringTable.GetString(662595));
-                bool IsTran = (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sql)) > IntConstants.GetInt(102920) ? IntConstants.GetInt(102928) : IntConstants.GetInt(102924)) != 0;
+                sql = new StringBuilder();
+                sql.Append(StringTable.GetString(662595));
+                bool IsTran = (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sql.ToString()) > IntConstants.GetInt(102920) ? IntConstants.GetInt(102928) : IntConstants.GetInt(102924)) != 0;
             }
-            sql = MapleForge.Create();
-            Marker068.Append(sql, StringTable.GetString(662678));
-            Marker068.Append(sql, StringTable.GetString(612279));
-            Marker068.Append(sql, StringTable.GetString(662767));
-            Marker068.Append(sql, StringTable.GetString(662824));
-            Marker068.Append(sql, StringTable.GetString(662885));
-            result = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sql));
+            sql = new StringBuilder();
+            sql.Append(StringTable.GetString(662678));
+            sql.Append(StringTable.GetString(612279));
+            sql.Append(StringTable.GetString(662767));
+            sql.Append(StringTable.GetString(662824));
+            sql.Append(StringTable.GetString(662885));
+            result = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sql.ToString());
             insertSql = SingletonHolder0104.Concat(StringTable.GetString(662920), contion);
             result = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), insertSql);
             titleSql = StringTable.GetString(663458);
-            dtTitle = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), titleSql)), IntConstants.GetInt(102932));
-            sql = MapleForge.Create();
-            Marker068.Append(sql, StringTable.GetString(663543));
-            Marker068.Append(sql, StringTable.GetString(1742355));
-            Marker068.Append(sql, StringTable.GetString(663774));
-            Marker068.Append(sql, StringTable.GetString(663978));
-            Marker068.Append(sql, StringTable.GetString(1742521));
-            Marker068.Append(sql, StringTable.GetString(664638));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sql))), IntConstants.GetInt(102936));
+            dtTitle = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), titleSql).Tables[IntConstants.GetInt(102932)];
+            sql = new StringBuilder();
+            sql.Append(StringTable.GetString(663543));
+            sql.Append(StringTable.GetString(1742355));
+            sql.Append(StringTable.GetString(663774));
+            sql.Append(StringTable.GetString(663978));
+            sql.Append(StringTable.GetString(1742521));
+            sql.Append(StringTable.GetString(664638));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql.ToString()).Tables[IntConstants.GetInt(102936)];
         }
 
         /// <summary>
@@ -115,24 +115,24 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetExcelCustomerCard(string begindate, string enddate, string btypeid, string loginid, string DBName)
         {
             string strWhere = "";
-            if ((SelfHolder037.ToBoolean(btypeid) ? 1 : 0) == IntConstants.GetInt(102940))
+            if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) == IntConstants.GetInt(102940))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(660799), EscapeSqlValue(btypeid), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(loginid) ? 1 : 0) == IntConstants.GetInt(102944))
+            if ((string.IsNullOrEmpty(loginid) ? 1 : 0) == IntConstants.GetInt(102944))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(660838), EscapeSqlValue(loginid), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(begindate) ? 1 : 0) == IntConstants.GetInt(102948))
+            if ((string.IsNullOrEmpty(begindate) ? 1 : 0) == IntConstants.GetInt(102948))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(660877), EscapeSqlValue(begindate), StringTable.GetString(7386));
             }
-            if ((SelfHolder037.ToBoolean(enddate) ? 1 : 0) == IntConstants.GetInt(102952))
+            if ((string.IsNullOrEmpty(enddate) ? 1 : 0) == IntConstants.GetInt(102952))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(660940), EscapeSqlValue(enddate), StringTable.GetString(7386));
             }
-            string sql = RiverAtlas.Format(StringTable.GetString(664667), strWhere);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(102956));
+            string sql = string.Format(StringTable.GetString(664667), strWhere);
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(102956)];
         }
 
         /// <summary>
@@ -151,14 +151,14 @@ namespace DBUtility.WEBEditionName
             args[IntConstants.GetInt(102988)] = StringTable.GetString(666317);
             args[IntConstants.GetInt(102992)] = safeBillNumber;
             args[IntConstants.GetInt(102996)] = StringTable.GetString(7386);
-            string sql = InstanceHolder0523.JoinStrings(args);
+            string sql = string.Concat(args);
 
-            DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(103000));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(103000)];
 
-            string selsql = StringFormatter.BuildSelectSql(StringTable.GetString(666372), safeBillNumber, StringTable.GetString(7386));
+            string selsql = string.Concat(StringTable.GetString(666372), safeBillNumber, StringTable.GetString(7386));
 
-            DataTable selDt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), selsql)), IntConstants.GetInt(103004));
-            count = SingletonHolder1065.ToInt(InstanceHolder0132.ToStringValue(SingletonHolder0414.GetValue(RowAccessor.GetRow(GraniteHaven.GetRows(selDt), IntConstants.GetInt(103008)), IntConstants.GetInt(103012))));
+            DataTable selDt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), selsql).Tables[IntConstants.GetInt(103004)];
+            count = SingletonHolder1065.ToInt(SingletonHolder0414.GetValue(selDt.Rows[IntConstants.GetInt(103008)], IntConstants.GetInt(103012)).ToString());
 
             return dt;
         }

@@ -18,7 +18,7 @@ namespace DBUtility.WEBEditionName
 			string text = "";
 			// The date filter is chosen only by whether dateType equals one lookup string. Any
 			// other value, including null or an unknown type, falls through to the else branch.
-			if (Lookups.StringEquality.IsEqual(dateType, Lookups.LiteralStrings.GetString(802699)))
+			if (string.Equals(dateType, Lookups.LiteralStrings.GetString(802699)))
 			{
 				text = Lookups.LiteralStrings.GetString(802710);
 			}
@@ -34,45 +34,45 @@ namespace DBUtility.WEBEditionName
 			// parts of the array come from fixed lookup strings.
 			queryParts[Lookups.IntLookup.GetInt(110520)] = EscapeDetailSqlValue(eTypeid);
 			queryParts[Lookups.IntLookup.GetInt(110524)] = Lookups.LiteralStrings.GetString(806524);
-			string cmdText = Lookups.StringJoiner.JoinStrings(queryParts);
+			string cmdText = string.Concat(queryParts);
 			DataTable dataTable = QueryDetailTable(DbName, cmdText, 110528);
 			string commandText = Lookups.LiteralStrings.GetString(803898);
 			string countResult = DuskyOutpost.GetValue(Lookups.ConnectionFactory.GetDbHelper(DbName), commandText, Lookups.IntLookup.GetInt(110532));
 			StringBuilder stringBuilder;
 			// The extra statement runs only when the count query returns exactly the lookup value
 			// tested here. Any other result, including null, skips it.
-			if (Lookups.StringEquality.IsEqual(countResult, Lookups.LiteralStrings.GetString(913)))
+			if (string.Equals(countResult, Lookups.LiteralStrings.GetString(913)))
 			{
-				stringBuilder = Lookups.StringBuilderFactory.Create();
-				Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804032));
-				Lookups.ProcedureInvoker.Invoke(Lookups.ConnectionFactory.GetDbHelper(DbName), Lookups.BuilderText.ToStringValue(stringBuilder));
+				stringBuilder = new StringBuilder();
+				stringBuilder.Append(Lookups.LiteralStrings.GetString(804032));
+				Lookups.ProcedureInvoker.Invoke(Lookups.ConnectionFactory.GetDbHelper(DbName), stringBuilder.ToString());
 			}
 			// These fragments are appended in order into one batch. Reordering them changes the
 			// SQL text that is sent as a single invocation.
-			stringBuilder = Lookups.StringBuilderFactory.Create();
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804101));
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(612279));
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804176));
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804227));
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804276));
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804333));
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804388));
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(678980));
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804445));
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804496));
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804551));
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804606));
-			Lookups.ProcedureInvoker.Invoke(Lookups.ConnectionFactory.GetDbHelper(DbName), Lookups.BuilderText.ToStringValue(stringBuilder));
-			stringBuilder = Lookups.StringBuilderFactory.Create();
+			stringBuilder = new StringBuilder();
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(804101));
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(612279));
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(804176));
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(804227));
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(804276));
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(804333));
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(804388));
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(678980));
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(804445));
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(804496));
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(804551));
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(804606));
+			Lookups.ProcedureInvoker.Invoke(Lookups.ConnectionFactory.GetDbHelper(DbName), stringBuilder.ToString());
+			stringBuilder = new StringBuilder();
 			// When the first query returns no rows, no insert batch is built and nothing is
 			// executed. This avoids sending an empty command.
-			if (Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(dataTable)) > Lookups.IntLookup.GetInt(110548))
+			if (dataTable.Rows.Count > Lookups.IntLookup.GetInt(110548))
 			{
-				for (int i = Lookups.IntLookup.GetInt(110552); i < Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(dataTable)); i += Lookups.IntLookup.GetInt(110644))
+				for (int i = Lookups.IntLookup.GetInt(110552); i < dataTable.Rows.Count; i += Lookups.IntLookup.GetInt(110644))
 				{
 					// Each row adds its own statement prefix, so the builder holds one statement
 					// per source row. The whole batch is executed once after the loop.
-					Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804659));
+					stringBuilder.Append(Lookups.LiteralStrings.GetString(804659));
 					string separator = Lookups.LiteralStrings.GetString(190214);
 					string[] rowParts = Lookups.StringArrayFactory.CreateStringArray(Lookups.IntLookup.GetInt(110556));
 					rowParts[Lookups.IntLookup.GetInt(110560)] = Lookups.LiteralStrings.GetString(804883);
@@ -100,28 +100,28 @@ namespace DBUtility.WEBEditionName
 					// value read from the source row.
 					rowParts[Lookups.IntLookup.GetInt(110636)] = EscapeDetailSqlValue(eTypeid);
 					rowParts[Lookups.IntLookup.GetInt(110640)] = Lookups.LiteralStrings.GetString(148622);
-					Lookups.SqlTextAppender.Append(stringBuilder, Lookups.StringJoiner.JoinStrings(rowParts));
+					stringBuilder.Append(string.Concat(rowParts));
 				}
-				Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.GetDbHelper(DbName), Lookups.BuilderText.ToStringValue(stringBuilder));
+				Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.GetDbHelper(DbName), stringBuilder.ToString());
 			}
 			// This statement runs after the optional insert batch and before the read-back, so the
 			// read-back sees its effect.
-			stringBuilder = Lookups.StringBuilderFactory.Create();
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(806647));
-			Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.GetDbHelper(DbName), Lookups.BuilderText.ToStringValue(stringBuilder));
-			stringBuilder = Lookups.StringBuilderFactory.Create();
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(805449));
-			DataTable dataTable2 = QueryDetailTable(DbName, Lookups.BuilderText.ToStringValue(stringBuilder), 110672);
+			stringBuilder = new StringBuilder();
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(806647));
+			Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.GetDbHelper(DbName), stringBuilder.ToString());
+			stringBuilder = new StringBuilder();
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(805449));
+			DataTable dataTable2 = QueryDetailTable(DbName, stringBuilder.ToString(), 110672);
 			List<Belrator_UpimageModel> list = Holder118.CreateList();
 			// Both sides are cast to uint, so the row count is compared as unsigned. A null table
 			// skips the loop and leaves the result list empty.
-			if (dataTable2 != null && (uint)Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(dataTable2)) > (uint)Lookups.IntLookup.GetInt(110676))
+			if (dataTable2 != null && (uint)dataTable2.Rows.Count > (uint)Lookups.IntLookup.GetInt(110676))
 			{
-				for (int i = Lookups.IntLookup.GetInt(110684); i < Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(dataTable2)); i += Lookups.IntLookup.GetInt(110708))
+				for (int i = Lookups.IntLookup.GetInt(110684); i < dataTable2.Rows.Count; i += Lookups.IntLookup.GetInt(110708))
 				{
 					// Only rows whose column matches the lookup value become image records. Other
 					// rows are skipped entirely.
-					if (StaticHolder079.IsEqual(ReadDetailColumn(dataTable2, i, 804926), Lookups.LiteralStrings.GetString(913)))
+					if (string.Equals(ReadDetailColumn(dataTable2, i, 804926), Lookups.LiteralStrings.GetString(913)))
 					{
 						Belrator_UpimageModel belrator_UpimageModel = SingletonHolder0785.CreateModel();
 						SingletonHolder0832.Set(belrator_UpimageModel, ReadDetailColumn(dataTable2, i, 805550));
@@ -134,9 +134,9 @@ namespace DBUtility.WEBEditionName
 						List<Belrator_UpimageDetaModel> list2 = InstanceHolder1192.CreateDetailList();
 						// A record whose detail query returns null or no rows still gets added,
 						// with an empty detail list.
-						if (detailTable != null && (uint)Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(detailTable)) > (uint)Lookups.IntLookup.GetInt(110692))
+						if (detailTable != null && (uint)detailTable.Rows.Count > (uint)Lookups.IntLookup.GetInt(110692))
 						{
-							for (int j = Lookups.IntLookup.GetInt(110700); j < Lookups.CountOf.ToInt32(Lookups.RowCollectionAccessor.GetRows(detailTable)); j += Lookups.IntLookup.GetInt(110704))
+							for (int j = Lookups.IntLookup.GetInt(110700); j < detailTable.Rows.Count; j += Lookups.IntLookup.GetInt(110704))
 							{
 								Belrator_UpimageDetaModel belrator_UpimageDetaModel = SingletonHolder0434.CreateDetail();
 								SingletonHolder143.Set(belrator_UpimageDetaModel, ReadDetailColumn(detailTable, j, 804906));
@@ -161,9 +161,9 @@ namespace DBUtility.WEBEditionName
 			}
 			// The same statement text as the conditional one above runs here unconditionally
 			// before returning. Here it goes through DbExecutor rather than ProcedureInvoker.
-			stringBuilder = Lookups.StringBuilderFactory.Create();
-			Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(804032));
-			Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.GetDbHelper(DbName), Lookups.BuilderText.ToStringValue(stringBuilder));
+			stringBuilder = new StringBuilder();
+			stringBuilder.Append(Lookups.LiteralStrings.GetString(804032));
+			Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.GetDbHelper(DbName), stringBuilder.ToString());
 			return list;
 		}
 
@@ -173,7 +173,7 @@ namespace DBUtility.WEBEditionName
 		/// </summary>
 		private static DataTable QueryDetailTable(string DbName, string sql, int tableIndexId)
 		{
-			return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql)), Lookups.IntLookup.GetInt(tableIndexId));
+			return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql).Tables[Lookups.IntLookup.GetInt(tableIndexId)];
 		}
 
 		/// <summary>
@@ -182,7 +182,7 @@ namespace DBUtility.WEBEditionName
 		/// </summary>
 		private static string ReadDetailColumn(DataTable table, int rowIndex, int columnNameId)
 		{
-			return Lookups.BuilderText.ToStringValue(Lookups.DataRowReader.GetColumnValue(Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(table), rowIndex), Lookups.LiteralStrings.GetString(columnNameId)));
+			return Lookups.ColumnSelector.GetRow(table.Rows, rowIndex)[Lookups.LiteralStrings.GetString(columnNameId)].ToString();
 		}
 
 		/// <summary>

@@ -27,7 +27,7 @@ namespace DBUtility.WEBEditionName
             string SaleDateAddCount = String.Empty;
             string SaleCountAdd = String.Empty;
             string SaleMoneyAddCount = String.Empty;
-            if (!StringChecker.ToBoolean(qsg.Time) && !StringChecker.ToBoolean(qsg.TimeEnd))
+            if (!string.IsNullOrEmpty(qsg.Time) && !string.IsNullOrEmpty(qsg.TimeEnd))
             {
                 string[] SaleCountAddStr1 = new string[] {
                     SaleCountName,
@@ -48,11 +48,11 @@ namespace DBUtility.WEBEditionName
                 };
                 SaleCountAdd = string.Concat(SaleMoneyAddCountStr);
             }
-            if (!StringChecker.ToBoolean(qsg.BackCardID))
+            if (!string.IsNullOrEmpty(qsg.BackCardID))
             {
                 SaleDateAddCount = SaleDateAddCount + LiteralStrings.GetString(109989) + qsg.BackCardID.Replace("'", "''") + LiteralStrings.GetString(1928);
             }
-            if (!StringChecker.ToBoolean(qsg.OrderId))
+            if (!string.IsNullOrEmpty(qsg.OrderId))
             {
                 SaleMoneyAddCount = SaleMoneyAddCount + LiteralStrings.GetString(110032) + qsg.OrderId.Replace("'", "''") + LiteralStrings.GetString(90400);
             }
@@ -66,17 +66,17 @@ namespace DBUtility.WEBEditionName
             string SaleCountAdd = String.Empty;
             string SaleMoneyAddCount = String.Empty;
 
-            if (!StringChecker.ToBoolean(qsg.Time)
-                && !StringChecker.ToBoolean(qsg.TimeEnd))
+            if (!string.IsNullOrEmpty(qsg.Time)
+                && !string.IsNullOrEmpty(qsg.TimeEnd))
             {
                 SaleCountName += LiteralStrings.GetString(109877) + qsg.Time.Replace("'", "''") + LiteralStrings.GetString(47559) + qsg.TimeEnd.Replace("'", "''") + LiteralStrings.GetString(1928);
                 SaleCountAdd += LiteralStrings.GetString(109932) + qsg.Time.Replace("'", "''") + LiteralStrings.GetString(47559) + qsg.TimeEnd.Replace("'", "''") + LiteralStrings.GetString(1928);
             }
-            if (!StringChecker.ToBoolean(qsg.BackCardID))
+            if (!string.IsNullOrEmpty(qsg.BackCardID))
             {
                 SaleDateAddCount += LiteralStrings.GetString(116579) + qsg.BackCardID.Replace("'", "''") + LiteralStrings.GetString(1928);
             }
-            if (!StringChecker.ToBoolean(qsg.OrderId))
+            if (!string.IsNullOrEmpty(qsg.OrderId))
             {
                 SaleMoneyAddCount += LiteralStrings.GetString(116618) + qsg.OrderId.Replace("'", "''") + LiteralStrings.GetString(47756);
             }

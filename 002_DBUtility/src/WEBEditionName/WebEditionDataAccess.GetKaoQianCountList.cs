@@ -20,31 +20,31 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override DataTable GetKaoQianCountList(string month, string employeeid, int pagesize, int page, ref int count, string teamid, string DBName)
         {
-            DataTable EmployeeDt = Support.SingletonHolder0573.CreateTable();
-            DataTable ReturnDt = Support.SingletonHolder0573.CreateTable();
+            DataTable EmployeeDt = new DataTable();
+            DataTable ReturnDt = new DataTable();
             string holidaySysid = "";
             string holidayImpor1 = "";
             string holidayImpor2 = "";
             string holidayImpor4 = "";
             string holidayImpor = "";
             string holidayImporType = "";
-            if ((StringChecker.ToBoolean(employeeid) ? 1 : 0) == IntLookup.GetInt(100180))
+            if ((string.IsNullOrEmpty(employeeid) ? 1 : 0) == IntLookup.GetInt(100180))
             {
                 holidayImporType = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(601322), (employeeid ?? "").Replace("'", "''"), LiteralStrings.GetString(7386));
             }
-            if ((StringChecker.ToBoolean(month) ? 1 : 0) == IntLookup.GetInt(100184))
+            if ((string.IsNullOrEmpty(month) ? 1 : 0) == IntLookup.GetInt(100184))
             {
                 holidayImpor = FilterAppender.AppendCondition(holidayImpor, LiteralStrings.GetString(601355), (month ?? "").Replace("'", "''"), LiteralStrings.GetString(7386));
             }
-            if ((StringChecker.ToBoolean(teamid) ? 1 : 0) == IntLookup.GetInt(100188))
+            if ((string.IsNullOrEmpty(teamid) ? 1 : 0) == IntLookup.GetInt(100188))
             {
                 holidayImporType = FilterAppender.AppendCondition(holidayImporType, LiteralStrings.GetString(601448), (teamid ?? "").Replace("'", "''"), LiteralStrings.GetString(90400));
             }
 
-            string monthText = BuilderText.ToStringValue(month);
+            string monthText = month.ToString();
             char[] monthSeparator = Support.CharArrayFactory.CreateArray(IntLookup.GetInt(100192));
             monthSeparator[IntLookup.GetInt(100196)] = (char)IntLookup.GetInt(100200);
-            string[] monthSplit = Support.SingletonHolder0142.Split(monthText, monthSeparator);
+            string[] monthSplit = monthText.Split(monthSeparator);
 
             int year = Support.SingletonHolder1065.ToInt(monthSplit[IntLookup.GetInt(100204)]);
             int monthNo = Support.SingletonHolder1065.ToInt(monthSplit[IntLookup.GetInt(100208)]);
@@ -67,61 +67,61 @@ namespace DBUtility.WEBEditionName
                 holidayImpor1 = LiteralStrings.GetString(602236);
                 holidayImpor2 = LiteralStrings.GetString(602406);
             }
-            DataTable ResultDt = Support.SingletonHolder0573.CreateTable();
-            StringBuilder sql = StringBuilderFactory.Create();
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(602571));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(602937));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(603297));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(603523));
-            SqlTextAppender.Append(sql, StringAppender.Concat(LiteralStrings.GetString(603791), holidaySysid));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(603888));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(604044));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(604206));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(604321));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(604436));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(604553));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(604664));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(604777));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(604915));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(605083));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(605255));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(605429));
-            SqlTextAppender.Append(sql, LiteralStrings.GetString(605599));
-            SqlTextAppender.Append(sql, StringAppender.Concat(LiteralStrings.GetString(605771), holidayImpor1));
+            DataTable ResultDt = new DataTable();
+            StringBuilder sql = new StringBuilder();
+            sql.Append(LiteralStrings.GetString(602571));
+            sql.Append(LiteralStrings.GetString(602937));
+            sql.Append(LiteralStrings.GetString(603297));
+            sql.Append(LiteralStrings.GetString(603523));
+            sql.Append(string.Concat(LiteralStrings.GetString(603791), holidaySysid));
+            sql.Append(LiteralStrings.GetString(603888));
+            sql.Append(LiteralStrings.GetString(604044));
+            sql.Append(LiteralStrings.GetString(604206));
+            sql.Append(LiteralStrings.GetString(604321));
+            sql.Append(LiteralStrings.GetString(604436));
+            sql.Append(LiteralStrings.GetString(604553));
+            sql.Append(LiteralStrings.GetString(604664));
+            sql.Append(LiteralStrings.GetString(604777));
+            sql.Append(LiteralStrings.GetString(604915));
+            sql.Append(LiteralStrings.GetString(605083));
+            sql.Append(LiteralStrings.GetString(605255));
+            sql.Append(LiteralStrings.GetString(605429));
+            sql.Append(LiteralStrings.GetString(605599));
+            sql.Append(string.Concat(LiteralStrings.GetString(605771), holidayImpor1));
             Support.InstanceHolder0922.AppendFormat(sql, LiteralStrings.GetString(605812), holidayImpor, holidayImporType);
-            EmployeeDt = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), BuilderText.ToStringValue(sql))), IntLookup.GetInt(100224));
+            EmployeeDt = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql.ToString()).Tables[IntLookup.GetInt(100224)];
             ReturnDt = Support.SingletonSentinel030.Invoke(this, EmployeeDt, LiteralStrings.GetString(611942), LiteralStrings.GetString(611963), LiteralStrings.GetString(611972));
 
-            StringBuilder statSql = StringBuilderFactory.Create();
+            StringBuilder statSql = new StringBuilder();
             string checkQuery = LiteralStrings.GetString(611983);
             string checkResult = Support.DuskyOutpost.Invoke(ConnectionFactory.GetDbHelper(DBName), checkQuery, IntLookup.GetInt(100228));
-            if (StringEquality.IsEqual(checkResult, LiteralStrings.GetString(913)))
+            if (string.Equals(checkResult, LiteralStrings.GetString(913)))
             {
-                statSql = StringBuilderFactory.Create();
-                SqlTextAppender.Append(statSql, LiteralStrings.GetString(612123));
-                ProcedureInvoker.Execute(ConnectionFactory.GetDbHelper(DBName), BuilderText.ToStringValue(statSql));
+                statSql = new StringBuilder();
+                statSql.Append(LiteralStrings.GetString(612123));
+                ProcedureInvoker.Execute(ConnectionFactory.GetDbHelper(DBName), statSql.ToString());
             }
-            statSql = StringBuilderFactory.Create();
-            SqlTextAppender.Append(statSql, LiteralStrings.GetString(612198));
-            SqlTextAppender.Append(statSql, LiteralStrings.GetString(612279));
-            SqlTextAppender.Append(statSql, LiteralStrings.GetString(612354));
-            SqlTextAppender.Append(statSql, LiteralStrings.GetString(612415));
+            statSql = new StringBuilder();
+            statSql.Append(LiteralStrings.GetString(612198));
+            statSql.Append(LiteralStrings.GetString(612279));
+            statSql.Append(LiteralStrings.GetString(612354));
+            statSql.Append(LiteralStrings.GetString(612415));
             for (int i = IntLookup.GetInt(100244); (i > dayCount ? 1 : 0) == IntLookup.GetInt(100252); i += IntLookup.GetInt(100248))
             {
-                SqlTextAppender.Append(statSql, ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(612472), Support.SingletonHolder0116.ToStringFromRef(ref i), LiteralStrings.GetString(612479)));
+                statSql.Append(ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(612472), Support.SingletonHolder0116.ToStringFromRef(ref i), LiteralStrings.GetString(612479)));
             }
-            SqlTextAppender.Append(statSql, LiteralStrings.GetString(612516));
-            SqlTextAppender.Append(statSql, LiteralStrings.GetString(612575));
-            SqlTextAppender.Append(statSql, LiteralStrings.GetString(612632));
-            SqlTextAppender.Append(statSql, LiteralStrings.GetString(612685));
-            SqlTextAppender.Append(statSql, LiteralStrings.GetString(612744));
-            SqlTextAppender.Append(statSql, LiteralStrings.GetString(612801));
-            DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), BuilderText.ToStringValue(statSql));
+            statSql.Append(LiteralStrings.GetString(612516));
+            statSql.Append(LiteralStrings.GetString(612575));
+            statSql.Append(LiteralStrings.GetString(612632));
+            statSql.Append(LiteralStrings.GetString(612685));
+            statSql.Append(LiteralStrings.GetString(612744));
+            statSql.Append(LiteralStrings.GetString(612801));
+            DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), statSql.ToString());
 
             int rowIndex = IntLookup.GetInt(100272);
-            while (rowIndex < CountOf.ToInt32(RowCollectionAccessor.GetRows(ReturnDt)))
+            while (rowIndex < ReturnDt.Rows.Count)
             {
-                DataRow row = ColumnSelector.GetRow(RowCollectionAccessor.GetRows(ReturnDt), rowIndex);
+                DataRow row = ColumnSelector.GetRow(ReturnDt.Rows, rowIndex);
                 double firstMarkDays = IntLookup.GetDouble(100276);
                 double secondMarkDays = IntLookup.GetDouble(100284);
                 int missingMarks = IntLookup.GetInt(100292);
@@ -134,7 +134,7 @@ namespace DBUtility.WEBEditionName
                     string dayColumn = "";
                     if (day < IntLookup.GetInt(100316))
                     {
-                        dayColumn = StringAppender.Concat(LiteralStrings.GetString(70850), Support.SingletonHolder0116.ToStringFromRef(ref day));
+                        dayColumn = string.Concat(LiteralStrings.GetString(70850), Support.SingletonHolder0116.ToStringFromRef(ref day));
                     }
                     else
                     {
@@ -142,11 +142,11 @@ namespace DBUtility.WEBEditionName
                     }
                     if (!Support.InstanceHolder147.Contains(Support.WillowHaven.Invoke(this, ConditionBuilder.BuildSelectSql(month, LiteralStrings.GetString(6467), dayColumn), DBName), dayColumn))
                     {
-                        DateTime now = Support.SingletonHolder0636.Now();
+                        DateTime now = DateTime.Now;
                         string today = Support.SingletonSentinel141.Format(ref now, LiteralStrings.GetString(613084));
                         char[] dateSeparator = Support.CharArrayFactory.CreateArray(IntLookup.GetInt(100320));
                         dateSeparator[IntLookup.GetInt(100324)] = (char)IntLookup.GetInt(100328);
-                        string[] todayParts = Support.SingletonHolder0142.Split(today, dateSeparator);
+                        string[] todayParts = today.Split(dateSeparator);
                         string todayDay = todayParts[IntLookup.GetInt(100332)];
                         if ((year > now.Year || (year == now.Year && monthNo >= now.Month)) && Support.SingletonHolder1065.ToInt(todayDay) > Support.SingletonHolder1065.ToInt(Support.SingletonHolder0116.ToStringFromRef(ref day)))
                         {
@@ -155,7 +155,7 @@ namespace DBUtility.WEBEditionName
                         else
                         {
                             string cellText = GetTrimmedCell(row, dayColumn);
-                            if (StringEquality.IsEqual(cellText, LiteralStrings.GetString(70850)))
+                            if (string.Equals(cellText, LiteralStrings.GetString(70850)))
                             {
                                 Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613103));
                                 otherDays += IntLookup.GetDouble(100336);
@@ -164,87 +164,87 @@ namespace DBUtility.WEBEditionName
                             {
                                 char[] halfSeparator = Support.CharArrayFactory.CreateArray(IntLookup.GetInt(100344));
                                 halfSeparator[IntLookup.GetInt(100348)] = (char)IntLookup.GetInt(100352);
-                                string[] halves = Support.SingletonHolder0142.Split(cellText, halfSeparator);
+                                string[] halves = cellText.Split(halfSeparator);
                                 string firstHalf = halves[IntLookup.GetInt(100356)];
                                 char[] firstSeparator = Support.CharArrayFactory.CreateArray(IntLookup.GetInt(100360));
                                 firstSeparator[IntLookup.GetInt(100364)] = (char)IntLookup.GetInt(100368);
-                                string[] firstParts = Support.SingletonHolder0142.Split(firstHalf, firstSeparator);
+                                string[] firstParts = firstHalf.Split(firstSeparator);
                                 string firstMark = firstParts[IntLookup.GetInt(100372)];
                                 string secondHalf = halves[IntLookup.GetInt(100380)];
                                 char[] secondSeparator = Support.CharArrayFactory.CreateArray(IntLookup.GetInt(100384));
                                 secondSeparator[IntLookup.GetInt(100388)] = (char)IntLookup.GetInt(100392);
-                                string[] secondParts = Support.SingletonHolder0142.Split(secondHalf, secondSeparator);
+                                string[] secondParts = secondHalf.Split(secondSeparator);
                                 string secondMark = secondParts[IntLookup.GetInt(100396)];
-                                if (StringEquality.IsEqual(firstMark, LiteralStrings.GetString(70850)))
+                                if (string.Equals(firstMark, LiteralStrings.GetString(70850)))
                                 {
-                                    if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(70850)))
+                                    if (string.Equals(secondMark, LiteralStrings.GetString(70850)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613106));
                                         firstMarkDays += IntLookup.GetDouble(100404);
                                     }
-                                    else if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(913)))
+                                    else if (string.Equals(secondMark, LiteralStrings.GetString(913)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613109));
                                         secondMarkDays += IntLookup.GetDouble(100412);
                                     }
-                                    else if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(71442)))
+                                    else if (string.Equals(secondMark, LiteralStrings.GetString(71442)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613103));
                                         otherDays += IntLookup.GetDouble(100420);
                                     }
-                                    else if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(498496)))
+                                    else if (string.Equals(secondMark, LiteralStrings.GetString(498496)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613103));
                                         otherDays += IntLookup.GetDouble(100428);
                                     }
                                 }
-                                else if (StringEquality.IsEqual(firstMark, LiteralStrings.GetString(913)))
+                                else if (string.Equals(firstMark, LiteralStrings.GetString(913)))
                                 {
-                                    if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(70850)))
+                                    if (string.Equals(secondMark, LiteralStrings.GetString(70850)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613114));
                                         missingMarks += IntLookup.GetInt(100436);
                                     }
-                                    else if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(913)))
+                                    else if (string.Equals(secondMark, LiteralStrings.GetString(913)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613114));
                                         missingMarks += IntLookup.GetInt(100440);
                                     }
-                                    else if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(71442)))
+                                    else if (string.Equals(secondMark, LiteralStrings.GetString(71442)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613103));
                                         otherDays += IntLookup.GetDouble(100444);
                                     }
-                                    else if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(498496)))
+                                    else if (string.Equals(secondMark, LiteralStrings.GetString(498496)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613103));
                                         otherDays += IntLookup.GetDouble(100452);
                                     }
                                 }
-                                else if (StringEquality.IsEqual(firstMark, LiteralStrings.GetString(71442)))
+                                else if (string.Equals(firstMark, LiteralStrings.GetString(71442)))
                                 {
-                                    if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(70850)))
+                                    if (string.Equals(secondMark, LiteralStrings.GetString(70850)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613103));
                                         otherDays += IntLookup.GetDouble(100460);
                                     }
-                                    else if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(913)))
+                                    else if (string.Equals(secondMark, LiteralStrings.GetString(913)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613103));
                                         otherDays += IntLookup.GetDouble(100468);
                                     }
-                                    else if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(71442)))
+                                    else if (string.Equals(secondMark, LiteralStrings.GetString(71442)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613103));
                                         otherDays += IntLookup.GetDouble(100476);
                                     }
-                                    else if (StringEquality.IsEqual(secondMark, LiteralStrings.GetString(498496)))
+                                    else if (string.Equals(secondMark, LiteralStrings.GetString(498496)))
                                     {
                                         Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613103));
                                         secondMarkDays += IntLookup.GetDouble(100484);
                                     }
                                 }
-                                else if (StringEquality.IsEqual(firstMark, LiteralStrings.GetString(498496)))
+                                else if (string.Equals(firstMark, LiteralStrings.GetString(498496)))
                                 {
                                     Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613103));
                                     secondMarkDays += IntLookup.GetDouble(100492);
@@ -254,7 +254,7 @@ namespace DBUtility.WEBEditionName
                     }
                     day += IntLookup.GetInt(100500);
                 }
-                if (!StringEquality.IsEqual(GetTrimmedCell(row, LiteralStrings.GetString(611942)), ""))
+                if (!string.Equals(GetTrimmedCell(row, LiteralStrings.GetString(611942)), ""))
                 {
                     if (dayCount == IntLookup.GetInt(100508))
                     {
@@ -264,7 +264,7 @@ namespace DBUtility.WEBEditionName
                         conditionParts[IntLookup.GetInt(100524)] = LiteralStrings.GetString(190214);
                         conditionParts[IntLookup.GetInt(100528)] = GetTrimmedCell(row, LiteralStrings.GetString(613124)).Replace("'", "''");
                         conditionParts[IntLookup.GetInt(100532)] = LiteralStrings.GetString(1928);
-                        holidayImpor4 = StringJoiner.JoinStrings(conditionParts);
+                        holidayImpor4 = string.Concat(conditionParts);
                     }
                     else if (dayCount == IntLookup.GetInt(100536))
                     {
@@ -280,20 +280,20 @@ namespace DBUtility.WEBEditionName
                         conditionParts[IntLookup.GetInt(100564)] = LiteralStrings.GetString(190214);
                         conditionParts[IntLookup.GetInt(100568)] = GetTrimmedCell(row, LiteralStrings.GetString(613129)).Replace("'", "''");
                         conditionParts[IntLookup.GetInt(100572)] = LiteralStrings.GetString(1928);
-                        holidayImpor4 = StringJoiner.JoinStrings(conditionParts);
+                        holidayImpor4 = string.Concat(conditionParts);
                     }
-                    statSql = StringBuilderFactory.Create();
-                    if (StringChecker.ToBoolean(holidayImpor2))
+                    statSql = new StringBuilder();
+                    if (string.IsNullOrEmpty(holidayImpor2))
                     {
-                        SqlTextAppender.Append(statSql, LiteralStrings.GetString(613139));
+                        statSql.Append(LiteralStrings.GetString(613139));
                     }
                     else
                     {
-                        SqlTextAppender.Append(statSql, ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(613599), holidayImpor2, LiteralStrings.GetString(613923)));
+                        statSql.Append(ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(613599), holidayImpor2, LiteralStrings.GetString(613923)));
                     }
                     AppendColumnPair(statSql, row, 100576, 611942, 614063);
                     AppendColumnPair(statSql, row, 100600, 613134, 614088);
-                    SqlTextAppender.Append(statSql, ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(11648), GetTrimmedCell(row, LiteralStrings.GetString(614093)).Replace("'", "''"), LiteralStrings.GetString(7391)));
+                    statSql.Append(ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(11648), GetTrimmedCell(row, LiteralStrings.GetString(614093)).Replace("'", "''"), LiteralStrings.GetString(7391)));
                     AppendColumnPair(statSql, row, 100624, 614098, 614103);
                     AppendColumnPair(statSql, row, 100648, 614108, 614113);
                     AppendColumnPair(statSql, row, 100672, 614118, 614123);
@@ -302,11 +302,11 @@ namespace DBUtility.WEBEditionName
                     AppendColumnPair(statSql, row, 100744, 614138, 614143);
                     AppendColumnPair(statSql, row, 100768, 4397, 4185);
                     AppendColumnPair(statSql, row, 100792, 614148, 614153);
-                    SqlTextAppender.Append(statSql, ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(614158), GetTrimmedCell(row, LiteralStrings.GetString(614165)).Replace("'", "''"), LiteralStrings.GetString(10934)));
+                    statSql.Append(ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(614158), GetTrimmedCell(row, LiteralStrings.GetString(614165)).Replace("'", "''"), LiteralStrings.GetString(10934)));
                     AppendColumnPair(statSql, row, 100816, 4207, 5160);
                     AppendColumnPair(statSql, row, 100840, 614170, 614175);
                     AppendColumnPair(statSql, row, 100864, 614180, 614185);
-                    if (StringChecker.ToBoolean(holidayImpor4))
+                    if (string.IsNullOrEmpty(holidayImpor4))
                     {
                         string[] totalParts = StringArrayFactory.CreateArray(IntLookup.GetInt(100888));
                         totalParts[IntLookup.GetInt(100892)] = LiteralStrings.GetString(11648);
@@ -326,7 +326,7 @@ namespace DBUtility.WEBEditionName
                         totalParts[IntLookup.GetInt(100948)] = LiteralStrings.GetString(388972);
                         totalParts[IntLookup.GetInt(100952)] = Support.SingletonHolder0232.FormatDouble(ref firstMarkDays);
                         totalParts[IntLookup.GetInt(100956)] = LiteralStrings.GetString(90400);
-                        SqlTextAppender.Append(statSql, StringJoiner.JoinStrings(totalParts));
+                        statSql.Append(string.Concat(totalParts));
                     }
                     else
                     {
@@ -350,16 +350,16 @@ namespace DBUtility.WEBEditionName
                         totalParts[IntLookup.GetInt(101028)] = LiteralStrings.GetString(388972);
                         totalParts[IntLookup.GetInt(101032)] = Support.SingletonHolder0232.FormatDouble(ref firstMarkDays);
                         totalParts[IntLookup.GetInt(101036)] = LiteralStrings.GetString(90400);
-                        SqlTextAppender.Append(statSql, StringJoiner.JoinStrings(totalParts));
+                        statSql.Append(string.Concat(totalParts));
                     }
-                    DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), BuilderText.ToStringValue(statSql));
+                    DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), statSql.ToString());
                 }
                 rowIndex += IntLookup.GetInt(101052);
             }
             int pagingValue = Support.InstanceHolder0232.Invoke(this, DBName);
             string pageSql = LiteralStrings.GetString(614200);
-            ResultDt = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), pageSql)), IntLookup.GetInt(101056));
-            count = CountOf.ToInt32(RowCollectionAccessor.GetRows(ResultDt));
+            ResultDt = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), pageSql).Tables[IntLookup.GetInt(101056)];
+            count = ResultDt.Rows.Count;
             string[] pageParts = StringArrayFactory.CreateArray(IntLookup.GetInt(101060));
             pageParts[IntLookup.GetInt(101064)] = LiteralStrings.GetString(614305);
             pageParts[IntLookup.GetInt(101068)] = Support.SingletonHolder0116.ToStringFromRef(ref pagesize);
@@ -368,18 +368,18 @@ namespace DBUtility.WEBEditionName
             pageParts[IntLookup.GetInt(101080)] = LiteralStrings.GetString(614502);
             pageParts[IntLookup.GetInt(101084)] = Support.SingletonHolder0116.ToStringFromRef(ref page);
             pageParts[IntLookup.GetInt(101088)] = LiteralStrings.GetString(614654);
-            pageSql = StringJoiner.JoinStrings(pageParts);
-            ResultDt = DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), pageSql)), IntLookup.GetInt(101092));
-            statSql = StringBuilderFactory.Create();
-            SqlTextAppender.Append(statSql, LiteralStrings.GetString(612123));
-            DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), BuilderText.ToStringValue(statSql));
+            pageSql = string.Concat(pageParts);
+            ResultDt = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), pageSql).Tables[IntLookup.GetInt(101092)];
+            statSql = new StringBuilder();
+            statSql.Append(LiteralStrings.GetString(612123));
+            DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), statSql.ToString());
             return ResultDt;
         }
         #endregion
 
         private static string GetTrimmedCell(DataRow row, string column)
         {
-            return Support.EagerKeel.Trim(BuilderText.ToStringValue(DataRowReader.GetColumnValue(row, column)));
+            return row[column].ToString().Trim();
         }
 
         private static void AppendColumnPair(StringBuilder sql, DataRow row, int keyBase, int firstColumnId, int secondColumnId)
@@ -390,7 +390,7 @@ namespace DBUtility.WEBEditionName
             parts[IntLookup.GetInt(keyBase + 12)] = LiteralStrings.GetString(190214);
             parts[IntLookup.GetInt(keyBase + 16)] = GetTrimmedCell(row, LiteralStrings.GetString(secondColumnId)).Replace("'", "''");
             parts[IntLookup.GetInt(keyBase + 20)] = LiteralStrings.GetString(7391);
-            SqlTextAppender.Append(sql, StringJoiner.JoinStrings(parts));
+            sql.Append(string.Concat(parts));
         }
     }
 }

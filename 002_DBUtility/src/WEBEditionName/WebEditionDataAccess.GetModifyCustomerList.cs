@@ -16,17 +16,17 @@ namespace DBUtility.WEBEditionName
             DataTable dt = new DataTable();
             string ssql = string.Empty;
             StringBuilder dss = new StringBuilder();
-            if ((SelfHolder037.ToBoolean(datatype) ? 1 : 0) == IntConstants.GetInt(97020))
+            if ((string.IsNullOrEmpty(datatype) ? 1 : 0) == IntConstants.GetInt(97020))
             {
                 ssql = string.Concat(ssql, StringTable.GetString(488713), QuoteSqlValue(datatype), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(uploadliginid) ? 1 : 0) == IntConstants.GetInt(97024))
+            if ((string.IsNullOrEmpty(uploadliginid) ? 1 : 0) == IntConstants.GetInt(97024))
             {
                 ssql = string.Concat(ssql, StringTable.GetString(488748), QuoteSqlValue(uploadliginid), StringTable.GetString(1928));
             }
-            if ((SelfHolder037.ToBoolean(shnehezt) ? 1 : 0) == IntConstants.GetInt(97028))
+            if ((string.IsNullOrEmpty(shnehezt) ? 1 : 0) == IntConstants.GetInt(97028))
             {
-                if (InternalHolder122.IsEqual(EagerKeel.Normalize(shnehezt), StringTable.GetString(913)))
+                if (string.Equals(shnehezt.Trim(), StringTable.GetString(913)))
                 {
                     ssql = string.Concat(ssql, StringTable.GetString(488781));
                 }
@@ -35,9 +35,9 @@ namespace DBUtility.WEBEditionName
                     ssql = string.Concat(ssql, StringTable.GetString(488816));
                 }
             }
-           if ((SelfHolder037.ToBoolean(uploadzt) ? 1 : 0) == IntConstants.GetInt(97032))
+           if ((string.IsNullOrEmpty(uploadzt) ? 1 : 0) == IntConstants.GetInt(97032))
             {
-                if (InternalHolder122.IsEqual(EagerKeel.Normalize(uploadzt), StringTable.GetString(913)))
+                if (string.Equals(uploadzt.Trim(), StringTable.GetString(913)))
                 {
                     ssql = string.Concat(ssql, StringTable.GetString(488851));
                 }
@@ -46,19 +46,19 @@ namespace DBUtility.WEBEditionName
                     ssql = string.Concat(ssql, StringTable.GetString(488888));
                 }
             }
-           if ((SelfHolder037.ToBoolean(loginUser) ? 1 : 0) == IntConstants.GetInt(97036))
+           if ((string.IsNullOrEmpty(loginUser) ? 1 : 0) == IntConstants.GetInt(97036))
             {
                 ssql = string.Concat(ssql, StringTable.GetString(488925), QuoteSqlValue(loginUser), StringTable.GetString(1928));
             }
-           if ((SelfHolder037.ToBoolean(stardate) ? 1 : 0) == IntConstants.GetInt(97040))
+           if ((string.IsNullOrEmpty(stardate) ? 1 : 0) == IntConstants.GetInt(97040))
             {
                 ssql = string.Concat(ssql, StringTable.GetString(488966), QuoteSqlValue(stardate), StringTable.GetString(7386));
             }
-           if ((SelfHolder037.ToBoolean(enddate) ? 1 : 0) == IntConstants.GetInt(97044))
+           if ((string.IsNullOrEmpty(enddate) ? 1 : 0) == IntConstants.GetInt(97044))
             {
                 ssql = string.Concat(ssql, StringTable.GetString(489005), QuoteSqlValue(enddate), StringTable.GetString(7386));
             }
-           if ((SelfHolder037.ToBoolean(customerId) ? 1 : 0) == IntConstants.GetInt(97048))
+           if ((string.IsNullOrEmpty(customerId) ? 1 : 0) == IntConstants.GetInt(97048))
             {
                 ssql = string.Concat(ssql, StringTable.GetString(489044), QuoteSqlValue(customerId), StringTable.GetString(1928));
             }
@@ -67,7 +67,7 @@ namespace DBUtility.WEBEditionName
             dss.Append(StringTable.GetString(1665415));
             dss.Append(StringTable.GetString(490701));
             dss.Append(string.Concat(StringTable.GetString(1665935), ssql, StringTable.GetString(491378)));
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), dss.ToString())), IntConstants.GetInt(97052));
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), dss.ToString()).Tables[IntConstants.GetInt(97052)];
 
             return dt;
         }
@@ -93,7 +93,7 @@ namespace DBUtility.WEBEditionName
 
             string ssql = string.Concat(sqls);
  
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ssql)), IntConstants.GetInt(97088));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ssql).Tables[IntConstants.GetInt(97088)];
         }
 
         public override DataTable UpdateBtypeModify(string typeid, string DBName)
@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
             dss.Append(StringTable.GetString(494430));
             dss.Append(StringTable.GetString(494545));
             dss.Append(string.Concat(StringTable.GetString(494658), QuoteSqlValue(typeid), StringTable.GetString(1928)));
-            dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), dss.ToString())), IntConstants.GetInt(97092));
+            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), dss.ToString()).Tables[IntConstants.GetInt(97092)];
           
             return dt;
         }
@@ -120,7 +120,7 @@ namespace DBUtility.WEBEditionName
         public override int SaveModifyBtype(string typeid,string newPerson,string newTel,string newPhone,string newAddress,string btypeName,string btypeClass,string btypeArea,string Etypeid,string VisitDay,string ARCredit,string DBName)
         {
             string tDate, ssql;
-            DateTime dd = SingletonHolder0636.GetCurrentDate();
+            DateTime dd = DateTime.Now;
             tDate = SingletonSentinel141.FormatDate(ref dd, StringTable.GetString(29762));
             string updatesqlf = StringTable.GetString(494707);
            
@@ -147,13 +147,13 @@ namespace DBUtility.WEBEditionName
             string[] sqls = StringArrayFactory.CreateArray(IntConstants.GetInt(97148));
             sqls[IntConstants.GetInt(97152)] = StringTable.GetString(495151);
             string ssql;
-            DateTime dd = SingletonHolder0636.GetCurrentDate();
+            DateTime dd = DateTime.Now;
             sqls[IntConstants.GetInt(97156)] = SingletonSentinel141.FormatDate(ref dd, StringTable.GetString(29762));
             sqls[IntConstants.GetInt(97160)] = StringTable.GetString(495270);
             sqls[IntConstants.GetInt(97164)] = QuoteSqlValue(loginId);
             sqls[IntConstants.GetInt(97168)] = StringTable.GetString(495293);
 
-            dd = SingletonHolder0636.GetCurrentDate();
+            dd = DateTime.Now;
             sqls[IntConstants.GetInt(97172)] = SingletonSentinel141.FormatDate(ref dd, StringTable.GetString(29762));
             sqls[IntConstants.GetInt(97176)] = StringTable.GetString(235960);
             sqls[IntConstants.GetInt(97180)] = QuoteSqlValue(cid);

@@ -12,13 +12,13 @@ namespace DBUtility.WEBEditionName
 
 			// When parid passes the check but its parsed value fails the comparison, text stays
 			// empty and the outer query runs with no filter.
-			if ((SelfHolder037.ToBoolean(parid) ? 1 : 0) == IntConstants.GetInt(99912))
+			if ((string.IsNullOrEmpty(parid) ? 1 : 0) == IntConstants.GetInt(99912))
 			{
 				// Both sides are cast to uint, so a negative parse result counts as a very large
 				// value and also passes this check.
 				if ((uint)InstanceHolder029.ParseInt(parid) > (uint)IntConstants.GetInt(99916))
 				{
-					text = StringFormatter.BuildSelectSql(StringTable.GetString(596292), EscapeSqlLiteral(parid), StringTable.GetString(7386));
+					text = string.Concat(StringTable.GetString(596292), EscapeSqlLiteral(parid), StringTable.GetString(7386));
 				}
 			}
 			else
@@ -28,29 +28,29 @@ namespace DBUtility.WEBEditionName
 			// A search filter is built only when aSel is set, or when aCondition matches the
 			// required truth value. An aSel value that matches none of the three cases below
 			// leaves the parent filter in place.
-			if ((SelfHolder037.ToBoolean(aSel) ? IntConstants.GetInt(99924) : ((SelfHolder037.ToBoolean(aCondition) ? 1 : 0) == IntConstants.GetInt(99920) ? 1 : 0)) != 0)
+			if ((string.IsNullOrEmpty(aSel) ? IntConstants.GetInt(99924) : ((string.IsNullOrEmpty(aCondition) ? 1 : 0) == IntConstants.GetInt(99920) ? 1 : 0)) != 0)
 			{
-				if (InternalHolder122.IsEqual(aSel, StringTable.GetString(70850)))
+				if (string.Equals(aSel, StringTable.GetString(70850)))
 				{
 					// Each search clause replaces the parent filter rather than adding to it, so a
 					// name or code search ignores parid.
-					text = StringFormatter.BuildSelectSql(StringTable.GetString(596356), EscapeSqlLiteral(EagerKeel.Normalize(aCondition)), StringTable.GetString(596401));
+					text = string.Concat(StringTable.GetString(596356), EscapeSqlLiteral(aCondition.Trim()), StringTable.GetString(596401));
 				}
-				else if (InternalHolder122.IsEqual(aSel, StringTable.GetString(913)))
+				else if (string.Equals(aSel, StringTable.GetString(913)))
 				{
-					text = StringFormatter.BuildSelectSql(StringTable.GetString(596442), EscapeSqlLiteral(EagerKeel.Normalize(aCondition)), StringTable.GetString(596485));
+					text = string.Concat(StringTable.GetString(596442), EscapeSqlLiteral(aCondition.Trim()), StringTable.GetString(596485));
 				}
-				else if (InternalHolder122.IsEqual(aSel, StringTable.GetString(71442)))
+				else if (string.Equals(aSel, StringTable.GetString(71442)))
 				{
-					text = StringFormatter.BuildSelectSql(StringTable.GetString(596528), EscapeSqlLiteral(EagerKeel.Normalize(aCondition)), StringTable.GetString(596567));
+					text = string.Concat(StringTable.GetString(596528), EscapeSqlLiteral(aCondition.Trim()), StringTable.GetString(596567));
 				}
 			}
 			SingletonHolder0573.CreateTable();
-			string query = StringFormatter.BuildSelectSql(StringTable.GetString(1721539), text, StringTable.GetString(596822));
+			string query = string.Concat(StringTable.GetString(1721539), text, StringTable.GetString(596822));
 			System.Data.DataTable result;
 			try
 			{
-				result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query)), IntConstants.GetInt(99928));
+				result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query).Tables[IntConstants.GetInt(99928)];
 			}
 			catch (System.Exception ex)
 			{
@@ -68,8 +68,8 @@ namespace DBUtility.WEBEditionName
 			{
 				// Parid is placed in the SQL text as a quoted literal, so it must pass through the
 				// escape first.
-				query = RiverAtlas.FormatSql(StringTable.GetString(596865), EscapeSqlLiteral(Parid));
-				result = InstanceHolder0132.ToStringValue(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), query));
+				query = string.Format(StringTable.GetString(596865), EscapeSqlLiteral(Parid));
+				result = SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), query).ToString();
 			}
 			catch (System.Exception ex)
 			{
@@ -82,27 +82,27 @@ namespace DBUtility.WEBEditionName
 		public override System.Data.DataTable GetStore(string selType, string nameORcode, int pagesize, int page, string parid, string DBName)
 		{
 			string text = "";
-			if (SelfHolder037.ToBoolean(parid))
+			if (string.IsNullOrEmpty(parid))
 			{
 				text = StringTable.GetString(1721763);
 			}
 			else
 			{
-				text = StringFormatter.BuildSelectSql(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
+				text = string.Concat(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
 			}
 			// A name or code search replaces the parent filter built above, so results are not
 			// limited to parid.
-			if ((SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == IntConstants.GetInt(99932))
+			if ((string.IsNullOrEmpty(nameORcode) ? 1 : 0) == IntConstants.GetInt(99932))
 			{
 				// Only one selType value picks the first search; every other selType, including
 				// null, falls through to the second.
-				if (InternalHolder122.IsEqual(selType, StringTable.GetString(913)))
+				if (string.Equals(selType, StringTable.GetString(913)))
 				{
-					text = RiverAtlas.FormatSql(StringTable.GetString(597030), EscapeSqlLiteral(nameORcode));
+					text = string.Format(StringTable.GetString(597030), EscapeSqlLiteral(nameORcode));
 				}
 				else
 				{
-					text = RiverAtlas.FormatSql(StringTable.GetString(597117), EscapeSqlLiteral(nameORcode));
+					text = string.Format(StringTable.GetString(597117), EscapeSqlLiteral(nameORcode));
 				}
 			}
 			string[] value = StringArrayFactory.CreateArray(IntConstants.GetInt(99936));
@@ -125,11 +125,11 @@ namespace DBUtility.WEBEditionName
 			value[IntConstants.GetInt(99968)] = StringTable.GetString(597755);
 			// The fragments are joined in array order, so the filter must stay between the query
 			// head and the paging bounds.
-			string query = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(value), ObjectArrayFactory.CreateArray(IntConstants.GetInt(99972)));
+			string query = string.Format(string.Concat(value), ObjectArrayFactory.CreateArray(IntConstants.GetInt(99972)));
 			System.Data.DataTable result;
 			try
 			{
-				result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query)), IntConstants.GetInt(99976));
+				result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query).Tables[IntConstants.GetInt(99976)];
 			}
 			catch (System.Exception ex)
 			{
@@ -141,25 +141,25 @@ namespace DBUtility.WEBEditionName
 		{
 			string value = "";
 			string text = "";
-			if (SelfHolder037.ToBoolean(parid))
+			if (string.IsNullOrEmpty(parid))
 			{
 				text = StringTable.GetString(1721763);
 			}
 			else
 			{
-				text = StringFormatter.BuildSelectSql(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
+				text = string.Concat(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
 			}
-			if ((SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == IntConstants.GetInt(99980))
+			if ((string.IsNullOrEmpty(nameORcode) ? 1 : 0) == IntConstants.GetInt(99980))
 			{
 				// Unlike GetStore, a selType that matches neither case keeps the parent filter, so
 				// counts and page contents can disagree for such input.
-				if (InternalHolder122.IsEqual(selType, StringTable.GetString(913)))
+				if (string.Equals(selType, StringTable.GetString(913)))
 				{
-					text = StringFormatter.BuildSelectSql(StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), StringTable.GetString(1721804));
+					text = string.Concat(StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), StringTable.GetString(1721804));
 				}
-				else if (InternalHolder122.IsEqual(selType, StringTable.GetString(71442)))
+				else if (string.Equals(selType, StringTable.GetString(71442)))
 				{
-					text = StringFormatter.BuildSelectSql(StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), StringTable.GetString(597903));
+					text = string.Concat(StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), StringTable.GetString(597903));
 				}
 			}
 			value = SingletonHolder28.AppendCondition(value, StringTable.GetString(597936), text, StringTable.GetString(14143));
@@ -196,21 +196,21 @@ namespace DBUtility.WEBEditionName
 			num = page + pagesize;
 			endTarget[endIndex] = SingletonHolder0116.ToStringFromRef(ref num);
 			value[IntConstants.GetInt(100016)] = StringTable.GetString(598456);
-			string query = InstanceHolder0523.JoinStrings(value);
+			string query = string.Concat(value);
 			// Any exception from this call is passed on to the caller.
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query)), IntConstants.GetInt(100020));
+			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query).Tables[IntConstants.GetInt(100020)];
 		}
 		public override int GetStoreCountBack(string parid, string DBName)
 		{
 			string value = "";
 			string text = "";
-			if (SelfHolder037.ToBoolean(parid))
+			if (string.IsNullOrEmpty(parid))
 			{
 				text = StringTable.GetString(1721763);
 			}
 			else
 			{
-				text = StringFormatter.BuildSelectSql(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
+				text = string.Concat(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
 			}
 			// Only parid is used in the count; text above does not affect the result. Any database
 			// error reaches the caller.
@@ -220,25 +220,25 @@ namespace DBUtility.WEBEditionName
 		public override System.Data.DataTable GetBranch(string selType, string nameORcode, int pagesize, int page, string parid, string DBName)
 		{
 			string text = "";
-			if (SelfHolder037.ToBoolean(parid))
+			if (string.IsNullOrEmpty(parid))
 			{
 				text = StringTable.GetString(1721763);
 			}
 			else
 			{
-				text = StringFormatter.BuildSelectSql(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
+				text = string.Concat(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
 			}
-			if ((SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == IntConstants.GetInt(100024))
+			if ((string.IsNullOrEmpty(nameORcode) ? 1 : 0) == IntConstants.GetInt(100024))
 			{
 				// As in GetStore, any selType other than the first match uses the second search
 				// form.
-				if (InternalHolder122.IsEqual(selType, StringTable.GetString(913)))
+				if (string.Equals(selType, StringTable.GetString(913)))
 				{
-					text = RiverAtlas.FormatSql(StringTable.GetString(598657), EscapeSqlLiteral(nameORcode));
+					text = string.Format(StringTable.GetString(598657), EscapeSqlLiteral(nameORcode));
 				}
 				else
 				{
-					text = RiverAtlas.FormatSql(StringTable.GetString(1721839), EscapeSqlLiteral(nameORcode));
+					text = string.Format(StringTable.GetString(1721839), EscapeSqlLiteral(nameORcode));
 				}
 			}
 			string[] value = StringArrayFactory.CreateArray(IntConstants.GetInt(100028));
@@ -255,11 +255,11 @@ namespace DBUtility.WEBEditionName
 			num = page + pagesize;
 			endTarget[endIndex] = SingletonHolder0116.ToStringFromRef(ref num);
 			value[IntConstants.GetInt(100060)] = StringTable.GetString(597755);
-			string query = SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(value), ObjectArrayFactory.CreateArray(IntConstants.GetInt(100064)));
+			string query = string.Format(string.Concat(value), ObjectArrayFactory.CreateArray(IntConstants.GetInt(100064)));
 			System.Data.DataTable result;
 			try
 			{
-				result = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query)), IntConstants.GetInt(100068));
+				result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query).Tables[IntConstants.GetInt(100068)];
 			}
 			catch (System.Exception ex)
 			{
@@ -274,23 +274,23 @@ namespace DBUtility.WEBEditionName
 		{
 			string value = "";
 			string text = "";
-			if (SelfHolder037.ToBoolean(parid))
+			if (string.IsNullOrEmpty(parid))
 			{
 				text = StringTable.GetString(1721763);
 			}
 			else
 			{
-				text = StringFormatter.BuildSelectSql(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
+				text = string.Concat(StringTable.GetString(597001), EscapeSqlLiteral(parid), StringTable.GetString(1928));
 			}
-			if ((SelfHolder037.ToBoolean(nameORcode) ? 1 : 0) == IntConstants.GetInt(100072))
+			if ((string.IsNullOrEmpty(nameORcode) ? 1 : 0) == IntConstants.GetInt(100072))
 			{
-				if (InternalHolder122.IsEqual(selType, StringTable.GetString(913)))
+				if (string.Equals(selType, StringTable.GetString(913)))
 				{
-					text = StringFormatter.BuildSelectSql(StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), StringTable.GetString(1721804));
+					text = string.Concat(StringTable.GetString(597786), EscapeSqlLiteral(nameORcode), StringTable.GetString(1721804));
 				}
-				else if (InternalHolder122.IsEqual(selType, StringTable.GetString(71442)))
+				else if (string.Equals(selType, StringTable.GetString(71442)))
 				{
-					text = StringFormatter.BuildSelectSql(StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), StringTable.GetString(597903));
+					text = string.Concat(StringTable.GetString(597868), EscapeSqlLiteral(nameORcode), StringTable.GetString(597903));
 				}
 			}
 			value = SingletonHolder28.AppendCondition(value, StringTable.GetString(599248), text, StringTable.GetString(14143));
@@ -324,8 +324,8 @@ namespace DBUtility.WEBEditionName
 			num = page + pagesize;
 			endTarget[endIndex] = SingletonHolder0116.ToStringFromRef(ref num);
 			value[IntConstants.GetInt(100108)] = StringTable.GetString(598456);
-			string query = InstanceHolder0523.JoinStrings(value);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query)), IntConstants.GetInt(100112));
+			string query = string.Concat(value);
+			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query).Tables[IntConstants.GetInt(100112)];
 		}
 	}
 }

@@ -20,15 +20,15 @@ namespace DBUtility.WEBEditionName
 			string YesData = "";
 			string Work_id = "";
 			string Dept_About_WorkDistribute = "";
-			if (!Support.StaticHolder079.IsEqual(ParId, ""))
+			if (!string.Equals(ParId, ""))
 			{
 				sql = ConditionBuilder.Build(LiteralStrings.GetString(420805), EscapeSqlLiteral(ParId), LiteralStrings.GetString(1928));
 			}
-			if (StringEquality.AreEqual(ParId, ""))
+			if (string.Equals(ParId, ""))
 			{
 				sql = LiteralStrings.GetString(420834);
 			}
-			if ((StringChecker.Check(search) ? 1 : 0) == IntLookup.GetInt(94544))
+			if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntLookup.GetInt(94544))
 			{
 				string[] strs = StringArrayFactory.Create(IntLookup.GetInt(94548));
 				strs[IntLookup.GetInt(94552)] = LiteralStrings.GetString(420871);
@@ -36,7 +36,7 @@ namespace DBUtility.WEBEditionName
 				strs[IntLookup.GetInt(94560)] = LiteralStrings.GetString(420920);
 				strs[IntLookup.GetInt(94564)] = EscapeSqlLiteral(search);
 				strs[IntLookup.GetInt(94568)] = LiteralStrings.GetString(420969);
-				sql = StringJoiner.Join(strs);
+				sql = string.Concat(strs);
 			}
 			YesData = LiteralStrings.GetString(421006);
 			Work_id = LiteralStrings.GetString(421027);
@@ -44,7 +44,7 @@ namespace DBUtility.WEBEditionName
 			string userrole = LiteralStrings.GetString(229441);
 
 
-			if (StringEquality.AreEqual(UserId, LiteralStrings.GetString(139170)))
+			if (string.Equals(UserId, LiteralStrings.GetString(139170)))
 			{
 				string[] strs = StringArrayFactory.Create(IntLookup.GetInt(94572));
 				strs[IntLookup.GetInt(94576)] = LiteralStrings.GetString(421065);
@@ -64,14 +64,14 @@ namespace DBUtility.WEBEditionName
 				strs[IntLookup.GetInt(94632)] = LiteralStrings.GetString(421379);
 				strs[IntLookup.GetInt(94636)] = sql;
 
-				sqlwhere = QueryFormatter.Format(StringJoiner.Join(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94640)));
+				sqlwhere = QueryFormatter.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94640)));
 			}
 			else
 			{
 				string sqlRole = ConditionBuilder.Build(LiteralStrings.GetString(434859), EscapeSqlLiteral(UserId), LiteralStrings.GetString(421548));
 
 				string Role = Support.DuskyOutpost.QueryValue(ConnectionFactory.Create(DBName), sqlRole, IntLookup.GetInt(94644));
-				if (StringEquality.AreEqual(Role, LiteralStrings.GetString(71442)))
+				if (string.Equals(Role, LiteralStrings.GetString(71442)))
 				{
 					string[] strs = StringArrayFactory.Create(IntLookup.GetInt(94648));
 					strs[IntLookup.GetInt(94652)] = LiteralStrings.GetString(421749);
@@ -87,9 +87,9 @@ namespace DBUtility.WEBEditionName
 					strs[IntLookup.GetInt(94692)] = LiteralStrings.GetString(434960);
 					strs[IntLookup.GetInt(94696)] = sql;
 
-					sqlwhere = QueryFormatter.Format(StringJoiner.Join(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94700)));
+					sqlwhere = QueryFormatter.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94700)));
 				}
-				else if (StringEquality.AreEqual(Role, LiteralStrings.GetString(70850)))
+				else if (string.Equals(Role, LiteralStrings.GetString(70850)))
 				{
 					string[] strs = StringArrayFactory.Create(IntLookup.GetInt(94704));
 					strs[IntLookup.GetInt(94708)] = LiteralStrings.GetString(421749);
@@ -105,7 +105,7 @@ namespace DBUtility.WEBEditionName
 					strs[IntLookup.GetInt(94748)] = LiteralStrings.GetString(435067);
 					strs[IntLookup.GetInt(94752)] = sql;
 
-					sqlwhere = QueryFormatter.Format(StringJoiner.Join(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94756)));
+					sqlwhere = QueryFormatter.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94756)));
 				}
 				else
 				{
@@ -127,11 +127,11 @@ namespace DBUtility.WEBEditionName
 					strs[IntLookup.GetInt(94820)] = LiteralStrings.GetString(421379);
 					strs[IntLookup.GetInt(94824)] = sql;
 
-					sqlwhere = QueryFormatter.Format(StringJoiner.Join(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94828)));
+					sqlwhere = QueryFormatter.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94828)));
 				}
 			}
 
-			return DataTableBuilder.Build(SqlQueryRunner.Run(DbCommandFactory.Create(ConnectionFactory.Create(DBName), sqlwhere)), IntLookup.GetInt(94832));
+			return DbCommandFactory.Create(ConnectionFactory.Create(DBName), sqlwhere).Tables[IntLookup.GetInt(94832)];
 		}
 
 		/// <summary>
@@ -139,10 +139,10 @@ namespace DBUtility.WEBEditionName
 		/// </summary>
         public override DataTable GetWLTCopyRightsList(string where, string DBName)
 		{
-			StringBuilder sb = StringBuilderFactory.Create();
+			StringBuilder sb = new StringBuilder();
 
-			SqlTextAppender.Append(sb, ConditionBuilder.Build(LiteralStrings.GetString(1638262), where, LiteralStrings.GetString(1638898)));
-			return DataTableBuilder.Build(SqlQueryRunner.Run(DbCommandFactory.Create(ConnectionFactory.Create(DBName), BuilderText.GetText(sb))), IntLookup.GetInt(94876));
+			sb.Append(ConditionBuilder.Build(LiteralStrings.GetString(1638262), where, LiteralStrings.GetString(1638898)));
+			return DbCommandFactory.Create(ConnectionFactory.Create(DBName), sb.ToString()).Tables[IntLookup.GetInt(94876)];
 		}
 
 
@@ -151,8 +151,8 @@ namespace DBUtility.WEBEditionName
 		/// </summary>
         public override int DeleteWLTRights(string _LoginID, string FromID, string DBName)
 		{
-			StringBuilder MySql = StringBuilderFactory.Create();
-			SqlTextAppender.Append(MySql, ConditionBuilder.Build(LiteralStrings.GetString(439860), EscapeSqlLiteral(_LoginID), LiteralStrings.GetString(189262)));
+			StringBuilder MySql = new StringBuilder();
+			MySql.Append(ConditionBuilder.Build(LiteralStrings.GetString(439860), EscapeSqlLiteral(_LoginID), LiteralStrings.GetString(189262)));
 
 			string[] strs = StringArrayFactory.Create(IntLookup.GetInt(94880));
 			strs[IntLookup.GetInt(94884)] = LiteralStrings.GetString(439955);
@@ -161,9 +161,9 @@ namespace DBUtility.WEBEditionName
 			strs[IntLookup.GetInt(94896)] = EscapeSqlLiteral(FromID);
 			strs[IntLookup.GetInt(94900)] = LiteralStrings.GetString(1928);
 
-			SqlTextAppender.Append(MySql, StringJoiner.Join(strs));
+			MySql.Append(string.Concat(strs));
 
-			return DbExecutor.Execute(ConnectionFactory.Create(DBName), BuilderText.GetText(MySql));
+			return DbExecutor.Execute(ConnectionFactory.Create(DBName), MySql.ToString());
 		}
 
 	}

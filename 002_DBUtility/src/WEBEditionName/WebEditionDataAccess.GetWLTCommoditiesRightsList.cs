@@ -89,7 +89,7 @@ namespace DBUtility.WEBEditionName
                         + LiteralStrings.GetString(421379) + PType);
                 }
             }
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), WLTRights)), IntLookup.GetInt(93352));
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), WLTRights).Tables[IntLookup.GetInt(93352)];
         }
         /// <summary>
         /// 4.7.0.0 获取商品类别
@@ -98,7 +98,7 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder strSQL = new StringBuilder();
             StringBuilder strSQLAppend = strSQL.Append(string.Format(LiteralStrings.GetString(422065), EscapeSqlText(PtypeCode)));
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strSQL.ToString())), IntLookup.GetInt(93356));
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strSQL.ToString()).Tables[IntLookup.GetInt(93356)];
         }
 
     }

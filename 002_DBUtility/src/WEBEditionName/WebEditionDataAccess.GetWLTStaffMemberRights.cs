@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
                     sqlauser = string.Concat(paras_sq3);
                 }
             }
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlauser)), Lookups.IntLookup.GetInt(94540));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlauser).Tables[Lookups.IntLookup.GetInt(94540)];
         }
 
     }

@@ -23,15 +23,15 @@ namespace DBUtility.WEBEditionName
             string sqlPart2 = "";
             string sqlPart3 = "";
             string sqlPart4 = "";
-            if (!Support.StaticHolder079.IsEqual(ParId, ""))
+            if (!string.Equals(ParId, ""))
             {
                 tsqlWhere = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(423329), EscapeSqlValue(ParId), LiteralStrings.GetString(1928));
             }
-            if (StringEquality.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
                 tsqlWhere = LiteralStrings.GetString(423358);
             }
-            if ((StringChecker.ToBoolean(search) ? 1 : 0) == IntLookup.GetInt(93652))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == IntLookup.GetInt(93652))
             {
                 string[] whereTemp = StringArrayFactory.CreateStringArray(IntLookup.GetInt(93656));
                 string safeSearch = EscapeFormatBraces(EscapeSqlValue(search));
@@ -40,14 +40,14 @@ namespace DBUtility.WEBEditionName
                 whereTemp[IntLookup.GetInt(93668)] = LiteralStrings.GetString(423444);
                 whereTemp[IntLookup.GetInt(93672)] = safeSearch;
                 whereTemp[IntLookup.GetInt(93676)] = LiteralStrings.GetString(423493);
-                tsqlWhere = StringJoiner.JoinStrings(whereTemp);
+                tsqlWhere = string.Concat(whereTemp);
             }
 
             sqlPart1 = LiteralStrings.GetString(423530);
             sqlPart2 = LiteralStrings.GetString(423551);
             sqlPart3 = LiteralStrings.GetString(421046);
             sqlPart4 = LiteralStrings.GetString(229441);
-            if (StringEquality.IsEqual(UserId, LiteralStrings.GetString(139170)))
+            if (string.Equals(UserId, LiteralStrings.GetString(139170)))
             {
                 string[] tsSql1 = StringArrayFactory.CreateStringArray(IntLookup.GetInt(93680));
                 tsSql1[IntLookup.GetInt(93684)] = LiteralStrings.GetString(423570);
@@ -66,13 +66,13 @@ namespace DBUtility.WEBEditionName
                 tsSql1[IntLookup.GetInt(93736)] = EscapeSqlValue(UserId);
                 tsSql1[IntLookup.GetInt(93740)] = LiteralStrings.GetString(423848);
                 tsSql1[IntLookup.GetInt(93744)] = tsqlWhere;
-                qx = QueryFormatter.BuildSql(StringJoiner.JoinStrings(tsSql1), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93748)));
+                qx = QueryFormatter.BuildSql(string.Concat(tsSql1), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93748)));
             }
             else
             {
                 string userSql = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(423895), EscapeSqlValue(UserId), LiteralStrings.GetString(421548));
                 string userScope = Support.DuskyOutpost.ExecuteScalarText(ConnectionFactory.GetDbHelper(DBName), userSql, IntLookup.GetInt(93752));
-                if (StringEquality.IsEqual(userScope, LiteralStrings.GetString(71442)))
+                if (string.Equals(userScope, LiteralStrings.GetString(71442)))
                 {
                     string[] tsSql2 = StringArrayFactory.CreateStringArray(IntLookup.GetInt(93756));
                     tsSql2[IntLookup.GetInt(93760)] = LiteralStrings.GetString(1631485);
@@ -87,9 +87,9 @@ namespace DBUtility.WEBEditionName
                     tsSql2[IntLookup.GetInt(93796)] = sqlPart3;
                     tsSql2[IntLookup.GetInt(93800)] = LiteralStrings.GetString(424043);
                     tsSql2[IntLookup.GetInt(93804)] = tsqlWhere;
-                    qx = QueryFormatter.BuildSql(StringJoiner.JoinStrings(tsSql2), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93808)));
+                    qx = QueryFormatter.BuildSql(string.Concat(tsSql2), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93808)));
                 }
-                else if (StringEquality.IsEqual(userScope, LiteralStrings.GetString(70850)))
+                else if (string.Equals(userScope, LiteralStrings.GetString(70850)))
                 {
                     string[] tsSql3 = StringArrayFactory.CreateStringArray(IntLookup.GetInt(93812));
                     tsSql3[IntLookup.GetInt(93816)] = LiteralStrings.GetString(424302);
@@ -104,7 +104,7 @@ namespace DBUtility.WEBEditionName
                     tsSql3[IntLookup.GetInt(93852)] = sqlPart3;
                     tsSql3[IntLookup.GetInt(93856)] = LiteralStrings.GetString(424197);
                     tsSql3[IntLookup.GetInt(93860)] = tsqlWhere;
-                    qx = QueryFormatter.BuildSql(StringJoiner.JoinStrings(tsSql3), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93864)));
+                    qx = QueryFormatter.BuildSql(string.Concat(tsSql3), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93864)));
                 }
                 else
                 {
@@ -125,10 +125,10 @@ namespace DBUtility.WEBEditionName
                     tsSql4[IntLookup.GetInt(93924)] = EscapeSqlValue(UserId);
                     tsSql4[IntLookup.GetInt(93928)] = LiteralStrings.GetString(423848);
                     tsSql4[IntLookup.GetInt(93932)] = tsqlWhere;
-                    qx = QueryFormatter.BuildSql(StringJoiner.JoinStrings(tsSql4), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93936)));
+                    qx = QueryFormatter.BuildSql(string.Concat(tsSql4), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93936)));
                 }
             }
-            return DataTableBuilder.ToDataTable(SqlQueryRunner.SelectFirstTable(DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), qx)), IntLookup.GetInt(93940));
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), qx).Tables[IntLookup.GetInt(93940)];
         }
 
     }

@@ -16,15 +16,15 @@ namespace DBUtility.WEBEditionName
             string wtkey = "";
             string mssql = "";
             string oracle = "";
-            if (!Support.StaticHolder079.IsEqual(ParId, ""))
+            if (!string.Equals(ParId, ""))
             {
-                where = Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(422215), EscapeSqlLiteral(ParId), Support.StringTable.GetString(1928));
+                where = string.Concat(Support.StringTable.GetString(422215), EscapeSqlLiteral(ParId), Support.StringTable.GetString(1928));
             }
-            if (Support.InternalHolder122.IsEqual(ParId, ""))
+            if (string.Equals(ParId, ""))
             {
                 where = Support.StringTable.GetString(422244);
             }
-            if ((Support.SelfHolder037.ToBoolean(search) ? 1 : 0) == Support.IntConstants.GetInt(93360))
+            if ((string.IsNullOrEmpty(search) ? 1 : 0) == Support.IntConstants.GetInt(93360))
             {
                 string[] wheres = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(93364));
                 wheres[Support.IntConstants.GetInt(93368)] = Support.StringTable.GetString(422281);
@@ -32,13 +32,13 @@ namespace DBUtility.WEBEditionName
                 wheres[Support.IntConstants.GetInt(93376)] = Support.StringTable.GetString(422330);
                 wheres[Support.IntConstants.GetInt(93380)] = EscapeSqlLiteral(search);
                 wheres[Support.IntConstants.GetInt(93384)] = Support.StringTable.GetString(422379);
-                where = Support.InstanceHolder0523.JoinStrings(wheres);
+                where = string.Concat(wheres);
             }
             select = Support.StringTable.GetString(422416);
             wtkey = Support.StringTable.GetString(422437);
             mssql = Support.StringTable.GetString(421046);
             oracle = Support.StringTable.GetString(229441);
-            if (Support.InternalHolder122.IsEqual(UserId, Support.StringTable.GetString(139170)))
+            if (string.Equals(UserId, Support.StringTable.GetString(139170)))
             {
                 string[] SqlCmd = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(93388));
                 SqlCmd[Support.IntConstants.GetInt(93392)] = Support.StringTable.GetString(423120);
@@ -57,13 +57,13 @@ namespace DBUtility.WEBEditionName
                 SqlCmd[Support.IntConstants.GetInt(93444)] = EscapeSqlLiteral(UserId);
                 SqlCmd[Support.IntConstants.GetInt(93448)] = Support.StringTable.GetString(422709);
                 SqlCmd[Support.IntConstants.GetInt(93452)] = where;
-                _sqlCompaniesRights = Support.SingletonSentinel039.BuildSql(Support.InstanceHolder0523.JoinStrings(SqlCmd), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(93456)));
+                _sqlCompaniesRights = string.Format(string.Concat(SqlCmd), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(93456)));
             }
             else
             {
-                string userSql = Support.StringFormatter.BuildSelectSql(Support.StringTable.GetString(422756), EscapeSqlLiteral(UserId), Support.StringTable.GetString(421548));
+                string userSql = string.Concat(Support.StringTable.GetString(422756), EscapeSqlLiteral(UserId), Support.StringTable.GetString(421548));
                 string queryResult = Support.DuskyOutpost.QueryScalar(Support.InstanceHolder1363.GetDbHelper(DBName), userSql, Support.IntConstants.GetInt(93460));
-                if (Support.InternalHolder122.IsEqual(queryResult, Support.StringTable.GetString(71442)))
+                if (string.Equals(queryResult, Support.StringTable.GetString(71442)))
                 {
                     string[] SqlCmd = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(93464));
                     SqlCmd[Support.IntConstants.GetInt(93468)] = Support.StringTable.GetString(422857);
@@ -78,9 +78,9 @@ namespace DBUtility.WEBEditionName
                     SqlCmd[Support.IntConstants.GetInt(93504)] = mssql;
                     SqlCmd[Support.IntConstants.GetInt(93508)] = Support.StringTable.GetString(422908);
                     SqlCmd[Support.IntConstants.GetInt(93512)] = where;
-                    _sqlCompaniesRights = Support.SingletonSentinel039.BuildSql(Support.InstanceHolder0523.JoinStrings(SqlCmd), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(93516)));
+                    _sqlCompaniesRights = string.Format(string.Concat(SqlCmd), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(93516)));
                 }
-                else if (Support.InternalHolder122.IsEqual(queryResult, Support.StringTable.GetString(70850)))
+                else if (string.Equals(queryResult, Support.StringTable.GetString(70850)))
                 {
                     string[] SqlCmd = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(93520));
                     SqlCmd[Support.IntConstants.GetInt(93524)] = Support.StringTable.GetString(422857);
@@ -95,7 +95,7 @@ namespace DBUtility.WEBEditionName
                     SqlCmd[Support.IntConstants.GetInt(93560)] = mssql;
                     SqlCmd[Support.IntConstants.GetInt(93564)] = Support.StringTable.GetString(423015);
                     SqlCmd[Support.IntConstants.GetInt(93568)] = where;
-                    _sqlCompaniesRights = Support.SingletonSentinel039.BuildSql(Support.InstanceHolder0523.JoinStrings(SqlCmd), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(93572)));
+                    _sqlCompaniesRights = string.Format(string.Concat(SqlCmd), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(93572)));
                 }
                 else
                 {
@@ -116,10 +116,10 @@ namespace DBUtility.WEBEditionName
                     SqlCmd[Support.IntConstants.GetInt(93632)] = EscapeSqlLiteral(UserId);
                     SqlCmd[Support.IntConstants.GetInt(93636)] = Support.StringTable.GetString(422709);
                     SqlCmd[Support.IntConstants.GetInt(93640)] = where;
-                    _sqlCompaniesRights = Support.SingletonSentinel039.BuildSql(Support.InstanceHolder0523.JoinStrings(SqlCmd), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(93644)));
+                    _sqlCompaniesRights = string.Format(string.Concat(SqlCmd), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(93644)));
                 }
             }
-            return Support.Marker009.ToDataTable(Support.DataSetBuilder.SelectFirstTable(Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), _sqlCompaniesRights)), Support.IntConstants.GetInt(93648));
+            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), _sqlCompaniesRights).Tables[Support.IntConstants.GetInt(93648)];
         }
 
     }

@@ -15,7 +15,7 @@ namespace DBUtility.WEBEditionName
             // The choosetype test picks one of two fixed fragments. Any value other than the
             // matching literal, including null, falls to the else branch.
             string type = "";
-            if (Lookups.StringEquality.IsEqual(choosetype, Lookups.LiteralStrings.GetString(802699)))
+            if (string.Equals(choosetype, Lookups.LiteralStrings.GetString(802699)))
             {
                 type = Lookups.LiteralStrings.GetString(802710);
             }
@@ -33,10 +33,10 @@ namespace DBUtility.WEBEditionName
             // goes in as is.
             val[Lookups.IntLookup.GetInt(111180)] = EscapeSqlValue(BTYPEID);
             val[Lookups.IntLookup.GetInt(111184)] = Lookups.LiteralStrings.GetString(811612);
-            string xmlStr = Lookups.StringJoiner.JoinStrings(val);
+            string xmlStr = string.Concat(val);
             // Only the first table of the returned set is converted. Any further result sets from
             // the statement are ignored.
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), xmlStr)), Lookups.IntLookup.GetInt(111188));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), xmlStr).Tables[Lookups.IntLookup.GetInt(111188)];
         }
         #endregion
 
@@ -47,7 +47,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetImageByEmpDetail(string ETYPEID, string choosetype ,string DbName)
         {
             string type = "";
-            if (Lookups.StringEquality.IsEqual(choosetype, Lookups.LiteralStrings.GetString(802699)))
+            if (string.Equals(choosetype, Lookups.LiteralStrings.GetString(802699)))
             {
                 type = Lookups.LiteralStrings.GetString(802710);
             }
@@ -63,8 +63,8 @@ namespace DBUtility.WEBEditionName
             val[Lookups.IntLookup.GetInt(111204)] = Lookups.LiteralStrings.GetString(811056);
             val[Lookups.IntLookup.GetInt(111208)] = EscapeSqlValue(ETYPEID);
             val[Lookups.IntLookup.GetInt(111212)] = Lookups.LiteralStrings.GetString(811612);
-            string xmlStr = Lookups.StringJoiner.JoinStrings(val);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), xmlStr)), Lookups.IntLookup.GetInt(111216));
+            string xmlStr = string.Concat(val);
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), xmlStr).Tables[Lookups.IntLookup.GetInt(111216)];
         }
         #endregion
 
@@ -75,7 +75,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetImageByTypeDetail(string TYPEID, string choosetype ,string DbName)
         {
             string type = "";
-            if (Lookups.StringEquality.IsEqual(choosetype, Lookups.LiteralStrings.GetString(802699)))
+            if (string.Equals(choosetype, Lookups.LiteralStrings.GetString(802699)))
             {
                 type = Lookups.LiteralStrings.GetString(802710);
             }
@@ -90,8 +90,8 @@ namespace DBUtility.WEBEditionName
             val[Lookups.IntLookup.GetInt(111232)] = Lookups.LiteralStrings.GetString(811685);
             val[Lookups.IntLookup.GetInt(111236)] = EscapeSqlValue(TYPEID);
             val[Lookups.IntLookup.GetInt(111240)] = Lookups.LiteralStrings.GetString(812253);
-            string xmlStr = Lookups.StringJoiner.JoinStrings(val);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), xmlStr)), Lookups.IntLookup.GetInt(111244));
+            string xmlStr = string.Concat(val);
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), xmlStr).Tables[Lookups.IntLookup.GetInt(111244)];
         }
         #endregion
 
@@ -102,7 +102,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetImageByDateDetail(string Date, string choosetype ,string DbName)
         {
             string type = "";
-            if (Lookups.StringEquality.IsEqual(choosetype, Lookups.LiteralStrings.GetString(802699)))
+            if (string.Equals(choosetype, Lookups.LiteralStrings.GetString(802699)))
             {
                 type = Lookups.LiteralStrings.GetString(802710);
             }
@@ -118,8 +118,8 @@ namespace DBUtility.WEBEditionName
             val[Lookups.IntLookup.GetInt(111260)] = Lookups.LiteralStrings.GetString(812324);
             val[Lookups.IntLookup.GetInt(111264)] = EscapeSqlValue(Date);
             val[Lookups.IntLookup.GetInt(111268)] = Lookups.LiteralStrings.GetString(812918);
-            string xmlStr = Lookups.StringJoiner.JoinStrings(val);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), xmlStr)), Lookups.IntLookup.GetInt(111272));
+            string xmlStr = string.Concat(val);
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), xmlStr).Tables[Lookups.IntLookup.GetInt(111272)];
         }
         #endregion
 
@@ -135,10 +135,10 @@ namespace DBUtility.WEBEditionName
 
             // Each branch uses the same dateType switch. The branches differ only in the fixed
             // fragments placed around the escaped id.
-            if (Lookups.StringEquality.IsEqual(pagetype, Lookups.LiteralStrings.GetString(496321)))
+            if (string.Equals(pagetype, Lookups.LiteralStrings.GetString(496321)))
             {
                 string type = "";
-                if (Lookups.StringEquality.IsEqual(dateType, Lookups.LiteralStrings.GetString(802699)))
+                if (string.Equals(dateType, Lookups.LiteralStrings.GetString(802699)))
                 {
                     type = Lookups.LiteralStrings.GetString(802710);
                 }
@@ -152,12 +152,12 @@ namespace DBUtility.WEBEditionName
                 val[Lookups.IntLookup.GetInt(111288)] = Lookups.LiteralStrings.GetString(813150);
                 val[Lookups.IntLookup.GetInt(111292)] =EscapeSqlValue(id);
                 val[Lookups.IntLookup.GetInt(111296)] = Lookups.LiteralStrings.GetString(803766);
-                cmd = Lookups.StringJoiner.JoinStrings(val);
+                cmd = string.Concat(val);
             }
-            else if (Lookups.StringEquality.IsEqual(pagetype, Lookups.LiteralStrings.GetString(813850)))
+            else if (string.Equals(pagetype, Lookups.LiteralStrings.GetString(813850)))
             {
                 string type = "";
-                if (Lookups.StringEquality.IsEqual(dateType, Lookups.LiteralStrings.GetString(802699)))
+                if (string.Equals(dateType, Lookups.LiteralStrings.GetString(802699)))
                 {
                     type = Lookups.LiteralStrings.GetString(802710);
                 }
@@ -171,12 +171,12 @@ namespace DBUtility.WEBEditionName
                 val[Lookups.IntLookup.GetInt(111312)] = Lookups.LiteralStrings.GetString(813871);
                 val[Lookups.IntLookup.GetInt(111316)] = EscapeSqlValue(id);
                 val[Lookups.IntLookup.GetInt(111320)] = Lookups.LiteralStrings.GetString(806524);
-                cmd = Lookups.StringJoiner.JoinStrings(val);
+                cmd = string.Concat(val);
             }
-            else if (Lookups.StringEquality.IsEqual(pagetype, Lookups.LiteralStrings.GetString(814451)))
+            else if (string.Equals(pagetype, Lookups.LiteralStrings.GetString(814451)))
             {
                 string type = "";
-                if (Lookups.StringEquality.IsEqual(dateType, Lookups.LiteralStrings.GetString(802699)))
+                if (string.Equals(dateType, Lookups.LiteralStrings.GetString(802699)))
                 {
                     type = Lookups.LiteralStrings.GetString(802710);
                 }
@@ -190,12 +190,12 @@ namespace DBUtility.WEBEditionName
                 val[Lookups.IntLookup.GetInt(111336)] = Lookups.LiteralStrings.GetString(814470);
                 val[Lookups.IntLookup.GetInt(111340)] = EscapeSqlValue(id);
                 val[Lookups.IntLookup.GetInt(111344)] =Lookups.LiteralStrings.GetString(807753);
-                cmd = Lookups.StringJoiner.JoinStrings(val);
+                cmd = string.Concat(val);
             }
-            else if (Lookups.StringEquality.IsEqual(pagetype, Lookups.LiteralStrings.GetString(815060)))
+            else if (string.Equals(pagetype, Lookups.LiteralStrings.GetString(815060)))
             {
                 string type = "";
-                if (Lookups.StringEquality.IsEqual(dateType, Lookups.LiteralStrings.GetString(802699)))
+                if (string.Equals(dateType, Lookups.LiteralStrings.GetString(802699)))
                 {
                     type = Lookups.LiteralStrings.GetString(802710);
                 }
@@ -209,11 +209,11 @@ namespace DBUtility.WEBEditionName
                 val[Lookups.IntLookup.GetInt(111360)] = Lookups.LiteralStrings.GetString(815079);
                 val[Lookups.IntLookup.GetInt(111364)] = EscapeSqlValue(id);
                 val[Lookups.IntLookup.GetInt(111368)] =Lookups.LiteralStrings.GetString(809431);
-                cmd = Lookups.StringJoiner.JoinStrings(val);
+                cmd = string.Concat(val);
             }
             // All branches share one execution path, so the shape of the result depends only on
             // which fragments were chosen above.
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), cmd)), Lookups.IntLookup.GetInt(111372));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), cmd).Tables[Lookups.IntLookup.GetInt(111372)];
         }
         #endregion
 
@@ -225,7 +225,7 @@ namespace DBUtility.WEBEditionName
         {
             // The whole statement is one fixed literal, with no caller input and no filter.
             string xmlStr = Lookups.LiteralStrings.GetString(815763);
-            return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), xmlStr)), Lookups.IntLookup.GetInt(111376));
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), xmlStr).Tables[Lookups.IntLookup.GetInt(111376)];
         }
         #endregion
 
@@ -240,14 +240,14 @@ namespace DBUtility.WEBEditionName
             string whereStr = string.Empty;
             // The num filter is added only when the null-or-empty test, mapped to 1 or 0, equals
             // the looked-up flag. The same rule applies to typeid below.
-            if ((Lookups.StringChecker.IsNullOrEmpty(num) ? 1 : 0) == Lookups.IntLookup.GetInt(111380))
+            if ((string.IsNullOrEmpty(num) ? 1 : 0) == Lookups.IntLookup.GetInt(111380))
                 whereStr = Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(815989), EscapeSqlValue(num), Lookups.LiteralStrings.GetString(1928));
             // This appends to whatever the num step produced. Keep this order so the typeid
             // condition follows the num condition.
-            if ((Lookups.StringChecker.IsNullOrEmpty(typeid) ? 1 : 0) == Lookups.IntLookup.GetInt(111384))
+            if ((string.IsNullOrEmpty(typeid) ? 1 : 0) == Lookups.IntLookup.GetInt(111384))
                 whereStr = Lookups.FilterAppender.Concat(whereStr, Lookups.LiteralStrings.GetString(816010), EscapeSqlValue(typeid), Lookups.LiteralStrings.GetString(1928));
             // The base statement comes first and the built condition is appended after it.
-            string cmd = Lookups.StringAppender.Concat(Lookups.LiteralStrings.GetString(816049), whereStr);
+            string cmd = string.Concat(Lookups.LiteralStrings.GetString(816049), whereStr);
             // Returns the affected-row count reported by ExecuteNonQuery.
             return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DbName), cmd);
         }
@@ -260,17 +260,17 @@ namespace DBUtility.WEBEditionName
         public override bool isHighModle(string DbName)
         {
             string sql = Lookups.LiteralStrings.GetString(816168);
-            DataTable dt = Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql)), Lookups.IntLookup.GetInt(111388));
+            DataTable dt = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql).Tables[Lookups.IntLookup.GetInt(111388)];
             // A null table does not throw; the answer then comes from a looked-up constant instead
             // of a row count.
             bool hasRows = dt == null
                 ? Lookups.IntLookup.GetInt(111396) != 0
-                : Lookups.CountOf.Count(Lookups.RowCollectionAccessor.GetRows(dt)) > Lookups.IntLookup.GetInt(111392);
+                : dt.Rows.Count > Lookups.IntLookup.GetInt(111392);
             if (hasRows)
             {
                 // Only the first row's named column is read. Its text form must equal the fixed
                 // literal exactly for the first result.
-                if (Lookups.StringEquality.IsEqual(Lookups.BuilderText.ToStringValue(Lookups.DataRowReader.GetColumnValue(Lookups.ColumnSelector.GetRow(Lookups.RowCollectionAccessor.GetRows(dt), Lookups.IntLookup.GetInt(111400)), Lookups.LiteralStrings.GetString(816289))), Lookups.LiteralStrings.GetString(253293)))
+                if (string.Equals(Lookups.ColumnSelector.GetRow(dt.Rows, Lookups.IntLookup.GetInt(111400))[Lookups.LiteralStrings.GetString(816289)].ToString(), Lookups.LiteralStrings.GetString(253293)))
                 {
                     return Lookups.IntLookup.GetInt(111404) != 0;
                 }

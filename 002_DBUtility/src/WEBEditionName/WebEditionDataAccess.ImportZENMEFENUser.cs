@@ -62,20 +62,20 @@ namespace DBUtility.WEBEditionName
                         spar += String.Format(StringTable.GetString(2015588), carArgs);
                     }
                     DataTable exdt = SingletonHolder022.ExecuteDataSet(SqlHelpers.DBConnetStringHelper(DBName), spar).Tables[IntConstants.GetInt(114176)];
-                    DataRow[] validRows = exdt.AsEnumerable().Where(T => StaticHolder079.IsEqual(T[StringTable.GetString(229238)].ObjToStr(), "")).ToArray();
+                    DataRow[] validRows = exdt.AsEnumerable().Where(T => string.Equals(T[StringTable.GetString(229238)].ObjToStr(), "")).ToArray();
                     DataTable checkdt = new DataTable();
                     if (validRows.Count() > IntConstants.GetInt(114180))
                     {
                         checkdt = validRows.CopyToDataTable();
                         ResultCode result = DefaultHolder27.CheckMobiles(this, StringTable.GetString(1160898), SingletonHolder0606.ToJson(checkdt));
-                        if (InternalHolder122.IsEqual(SentinelPrimary140.GetCode(result), StringTable.GetString(70850)))
+                        if (string.Equals(SentinelPrimary140.GetCode(result), StringTable.GetString(70850)))
                         {
                             return SelfHolder042.GetMessage(result);
                         }
                         if (InstanceHolder029.GetLength(SelfHolder042.GetMessage(result)) > IntConstants.GetInt(114184))
                         {
                             FirstMobileFilter filter = new FirstMobileFilter();
-                            filter.mobile = StringFormatter.BuildSelectSql(StringTable.GetString(248), SelfHolder042.GetMessage(result), StringTable.GetString(248));
+                            filter.mobile = string.Concat(StringTable.GetString(248), SelfHolder042.GetMessage(result), StringTable.GetString(248));
                             sameMobile = SelfHolder042.GetMessage(result);
                             DataRow[] sameRows = exdt.AsEnumerable().Where(filter.IsMobileMatchOne).ToArray();
                             exdt = new DataTable();
@@ -119,7 +119,7 @@ namespace DBUtility.WEBEditionName
                         }
                         spar += String.Format(format, rowArgs);
                     }
-                    if ((SelfHolder037.ToBoolean(spar) ? 1 : 0) == IntConstants.GetInt(114276))
+                    if ((string.IsNullOrEmpty(spar) ? 1 : 0) == IntConstants.GetInt(114276))
                     {
                         SingletonHolder482.ExecuteSql(dbh, spar);
                     }
@@ -146,20 +146,20 @@ namespace DBUtility.WEBEditionName
                     }
 
                     DataTable excdt = SingletonHolder022.ExecuteDataSet(SqlHelpers.DBConnetStringHelper(DBName), spar).Tables[IntConstants.GetInt(114340)];
-                    DataRow[] validRows = excdt.AsEnumerable().Where(T => StaticHolder079.IsEqual(T[StringTable.GetString(229238)].ObjToStr(), "")).ToArray();
+                    DataRow[] validRows = excdt.AsEnumerable().Where(T => string.Equals(T[StringTable.GetString(229238)].ObjToStr(), "")).ToArray();
                     DataTable checkdt = new DataTable();
                     if (validRows.Count() > IntConstants.GetInt(114344))
                     {
                         checkdt = validRows.CopyToDataTable();
                         ResultCode result = DefaultHolder27.CheckMobiles(this, StringTable.GetString(1160898), SingletonHolder0606.ToJson(checkdt));
-                        if (InternalHolder122.IsEqual(SentinelPrimary140.GetCode(result), StringTable.GetString(70850)))
+                        if (string.Equals(SentinelPrimary140.GetCode(result), StringTable.GetString(70850)))
                         {
                             return SelfHolder042.GetMessage(result);
                         }
                         if (InstanceHolder029.GetLength(SelfHolder042.GetMessage(result)) > IntConstants.GetInt(114348))
                         {
                             MobileFilterTwo filter = new MobileFilterTwo();
-                            filter.mobile = StringFormatter.BuildSelectSql(StringTable.GetString(248), SelfHolder042.GetMessage(result), StringTable.GetString(248));
+                            filter.mobile = string.Concat(StringTable.GetString(248), SelfHolder042.GetMessage(result), StringTable.GetString(248));
                             sameMobile = SelfHolder042.GetMessage(result);
                             DataRow[] sameRows = excdt.AsEnumerable().Where(filter.IsMobileMatchTwo).ToArray();
                             excdt = new DataTable();
@@ -203,7 +203,7 @@ namespace DBUtility.WEBEditionName
                         }
                         spar += String.Format(format, rowArgs);
                     }
-                    if ((SelfHolder037.ToBoolean(spar) ? 1 : 0) == IntConstants.GetInt(114440))
+                    if ((string.IsNullOrEmpty(spar) ? 1 : 0) == IntConstants.GetInt(114440))
                     {
                         SingletonHolder482.ExecuteSql(dbh, spar);
                     }

@@ -51,19 +51,19 @@ namespace DBUtility.WEBEditionName
 		{
 			string text = "";
 			string value = "";
-			if ((Lookups.StringChecker.ToBoolean(name) ? 1 : 0) == Lookups.IntLookup.GetInt(109252))
+			if ((string.IsNullOrEmpty(name) ? 1 : 0) == Lookups.IntLookup.GetInt(109252))
 			{
 				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735464), Lookups.ValueTransformer.Transform(name), Lookups.LiteralStrings.GetString(47756));
 			}
-			if ((Lookups.StringChecker.ToBoolean(type) ? 1 : 0) == Lookups.IntLookup.GetInt(109256))
+			if ((string.IsNullOrEmpty(type) ? 1 : 0) == Lookups.IntLookup.GetInt(109256))
 			{
 				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735509), Lookups.ValueTransformer.Transform(type), Lookups.LiteralStrings.GetString(47756));
 			}
-			if ((Lookups.StringChecker.ToBoolean(tel) ? 1 : 0) == Lookups.IntLookup.GetInt(109260))
+			if ((string.IsNullOrEmpty(tel) ? 1 : 0) == Lookups.IntLookup.GetInt(109260))
 			{
 				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735556), Lookups.ValueTransformer.Transform(tel), Lookups.LiteralStrings.GetString(47756));
 			}
-			if ((Lookups.StringChecker.ToBoolean(imie) ? 1 : 0) == Lookups.IntLookup.GetInt(109264))
+			if ((string.IsNullOrEmpty(imie) ? 1 : 0) == Lookups.IntLookup.GetInt(109264))
 			{
 				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735601), Lookups.ValueTransformer.Transform(imie), Lookups.LiteralStrings.GetString(47756));
 			}
@@ -74,8 +74,8 @@ namespace DBUtility.WEBEditionName
 			parts[Lookups.IntLookup.GetInt(109280)] = Lookups.LiteralStrings.GetString(88472);
 			parts[Lookups.IntLookup.GetInt(109284)] = text;
 			parts[Lookups.IntLookup.GetInt(109288)] = Lookups.LiteralStrings.GetString(736017);
-			string obj = Lookups.StringJoiner.JoinStrings(parts);
-			return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), obj)), Lookups.IntLookup.GetInt(109292));
+			string obj = string.Concat(parts);
+			return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), obj).Tables[Lookups.IntLookup.GetInt(109292)];
 		}
 
 		public override bool UpdateOne(string imie, string VirualName, string DbName)
@@ -92,31 +92,31 @@ namespace DBUtility.WEBEditionName
 
 		public bool CreatePromoPtype_List(string DBName)
 		{
-			StringBuilder stringBuilder = Lookups.StringBuilderFactory.Create();
+			StringBuilder stringBuilder = new StringBuilder();
 			string text = Lookups.LiteralStrings.GetString(7212);
 			string value = Lookups.LiteralStrings.GetString(743527);
-			text = Lookups.BuilderText.ToStringValue(Lookups.ProcedureCaller.GetSingle(Lookups.ConnectionFactory.GetDbHelper(DBName), value));
-			if (Lookups.StringEquality.IsEqual(text, Lookups.LiteralStrings.GetString(913)))
+			text = Lookups.ProcedureCaller.GetSingle(Lookups.ConnectionFactory.GetDbHelper(DBName), value).ToString();
+			if (string.Equals(text, Lookups.LiteralStrings.GetString(913)))
 			{
 				return Lookups.IntLookup.GetInt(109312) != 0;
 			}
-			stringBuilder = Lookups.StringBuilderFactory.Create();
-			StringBuilder stringBuilder2 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(1771570));
-			StringBuilder stringBuilder3 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(696378));
-			StringBuilder stringBuilder4 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(696465));
-			StringBuilder stringBuilder5 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(711721));
-			StringBuilder stringBuilder6 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(711802));
-			StringBuilder stringBuilder7 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(711885));
-			StringBuilder stringBuilder8 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(711972));
-			StringBuilder stringBuilder9 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(712057));
-			StringBuilder stringBuilder10 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(712144));
-			StringBuilder stringBuilder11 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(712231));
-			StringBuilder stringBuilder12 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(712312));
-			StringBuilder stringBuilder13 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(1771667));
-			StringBuilder stringBuilder14 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(696817));
-			StringBuilder stringBuilder15 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(696912));
-			StringBuilder stringBuilder16 = Lookups.SqlTextAppender.Append(stringBuilder, Lookups.LiteralStrings.GetString(697062));
-			int num = Lookups.ProcedureInvoker.Execute(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.BuilderText.ToStringValue(stringBuilder));
+			stringBuilder = new StringBuilder();
+			StringBuilder stringBuilder2 = stringBuilder.Append(Lookups.LiteralStrings.GetString(1771570));
+			StringBuilder stringBuilder3 = stringBuilder.Append(Lookups.LiteralStrings.GetString(696378));
+			StringBuilder stringBuilder4 = stringBuilder.Append(Lookups.LiteralStrings.GetString(696465));
+			StringBuilder stringBuilder5 = stringBuilder.Append(Lookups.LiteralStrings.GetString(711721));
+			StringBuilder stringBuilder6 = stringBuilder.Append(Lookups.LiteralStrings.GetString(711802));
+			StringBuilder stringBuilder7 = stringBuilder.Append(Lookups.LiteralStrings.GetString(711885));
+			StringBuilder stringBuilder8 = stringBuilder.Append(Lookups.LiteralStrings.GetString(711972));
+			StringBuilder stringBuilder9 = stringBuilder.Append(Lookups.LiteralStrings.GetString(712057));
+			StringBuilder stringBuilder10 = stringBuilder.Append(Lookups.LiteralStrings.GetString(712144));
+			StringBuilder stringBuilder11 = stringBuilder.Append(Lookups.LiteralStrings.GetString(712231));
+			StringBuilder stringBuilder12 = stringBuilder.Append(Lookups.LiteralStrings.GetString(712312));
+			StringBuilder stringBuilder13 = stringBuilder.Append(Lookups.LiteralStrings.GetString(1771667));
+			StringBuilder stringBuilder14 = stringBuilder.Append(Lookups.LiteralStrings.GetString(696817));
+			StringBuilder stringBuilder15 = stringBuilder.Append(Lookups.LiteralStrings.GetString(696912));
+			StringBuilder stringBuilder16 = stringBuilder.Append(Lookups.LiteralStrings.GetString(697062));
+			int num = Lookups.ProcedureInvoker.Execute(Lookups.ConnectionFactory.GetDbHelper(DBName), stringBuilder.ToString());
 			return Lookups.IntLookup.GetInt(109316) != 0;
 		}
 
@@ -129,20 +129,20 @@ namespace DBUtility.WEBEditionName
 				separators[Lookups.IntLookup.GetInt(109324)] = (char)Lookups.IntLookup.GetInt(109328);
 				string[] array = Lookups.StringSplitter.Split(btypeid, separators);
 				string text = string.Empty;
-				for (int i = Lookups.IntLookup.GetInt(109332); i < Lookups.StringArrayLength.GetLength(array); i += Lookups.IntLookup.GetInt(109352))
+				for (int i = Lookups.IntLookup.GetInt(109332); i < array.Length; i += Lookups.IntLookup.GetInt(109352))
 				{
 					string text2 = Lookups.SubstringExtractor.Extract(array[i], Lookups.IntLookup.GetInt(109336), Lookups.CharIndexFinder.Find(array[i], (char)Lookups.IntLookup.GetInt(109340)));
-					if (Lookups.StringEquality.IsEqual(text2, Lookups.LiteralStrings.GetString(38968)))
+					if (string.Equals(text2, Lookups.LiteralStrings.GetString(38968)))
 					{
-						text = Lookups.StringAppender.Append(text, Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(682807), Lookups.IntLookup.GetInt(109344)));
+						text = string.Concat(text, Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(682807), Lookups.IntLookup.GetInt(109344)));
 					}
 					else if (i == Lookups.IntLookup.GetInt(109348))
 					{
-						text = Lookups.StringAppender.Append(text, Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(1771750), text2));
+						text = string.Concat(text, Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(1771750), text2));
 					}
 					else
 					{
-						text = Lookups.StringAppender.Append(text, Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(1771841), text2));
+						text = string.Concat(text, Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(1771841), text2));
 					}
 				}
 				string text3 = Lookups.LiteralStrings.GetString(1771942);
@@ -167,7 +167,7 @@ namespace DBUtility.WEBEditionName
 		public override DataTable SavePromoGive(ref int count, string btypeid, string billNid, int pagesize, int page, string DBName, string BillType, string TypeUseruuID)
 		{
 			bool flag = Lookups.PromoListInvoker.Invoke(this, DBName);
-			if ((Lookups.StringChecker.ToBoolean(btypeid) ? 1 : 0) == Lookups.IntLookup.GetInt(109388))
+			if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) == Lookups.IntLookup.GetInt(109388))
 			{
 				bool flag2 = Lookups.PromoGiveInvoker.Invoke(this, btypeid, billNid, DBName, BillType, TypeUseruuID);
 			}
@@ -180,7 +180,7 @@ namespace DBUtility.WEBEditionName
 			args[Lookups.IntLookup.GetInt(109416)] = TypeUseruuID;
 			string text2 = Lookups.QueryFormatter.BuildSql(text, args);
 			count = (int)Lookups.ProcedureCaller.GetSingle(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(1774984), BillType, TypeUseruuID));
-			return Lookups.DataTableBuilder.ToDataTable(Lookups.SqlQueryRunner.SelectFirstTable(Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), text2)), Lookups.IntLookup.GetInt(109420));
+			return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), text2).Tables[Lookups.IntLookup.GetInt(109420)];
 		}
 	}
 }

@@ -15,9 +15,9 @@ namespace DBUtility.WEBEditionName
 
             if ((IsBlank(carLoadBillID) ? 1 : 0) == LookupNumber(112036))
             {
-                string qurCarLoadSQL = StringFormatter.BuildSelectSql(LookupText(933765), carLoadBillID, LookupText(934939));
+                string qurCarLoadSQL = string.Concat(LookupText(933765), carLoadBillID, LookupText(934939));
                 DataTable dt_CarLoadFiles = QueryTable(DBName, qurCarLoadSQL, 112040);
-                string qurCarLoadPath = RiverAtlas.Format(LookupText(935014), carLoadBillID);
+                string qurCarLoadPath = string.Format(LookupText(935014), carLoadBillID);
                 DataTable dt_CarLoadPath = QueryTable(DBName, qurCarLoadPath, 112044);
                 string path1 = IsBlank(CellText(dt_CarLoadPath, 112048, 936050)) ? "" : SingletonHolder0104.Append(CellText(dt_CarLoadPath, 112052, 936050), LookupText(10884));
                 string path2 = IsBlank(CellText(dt_CarLoadPath, 112056, 936089)) ? "" : SingletonHolder0104.Append(CellText(dt_CarLoadPath, 112060, 936089), LookupText(10884));
@@ -26,7 +26,7 @@ namespace DBUtility.WEBEditionName
                 string path5 = IsBlank(CellText(dt_CarLoadPath, 112080, 229574)) ? "" : SingletonHolder0104.Append(CellText(dt_CarLoadPath, 112084, 229574), LookupText(10884));
                 string location_idsql = "";
                 string end_idsql = "";
-                IEnumerator data = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(dt_CarLoadFiles));
+                IEnumerator data = ProtectedHolder050.GetEnumerator(dt_CarLoadFiles.Rows);
                 try
                 {
                     while (EnumeratorMoveNext.HasNext(data))
@@ -47,9 +47,9 @@ namespace DBUtility.WEBEditionName
                                 insertParts[LookupNumber(112108)] = LookupText(1878560);
                                 insertParts[LookupNumber(112112)] = fileId;
                                 insertParts[LookupNumber(112116)] = LookupText(1879054);
-                                location_idsql = SingletonHolder0104.Append(location_idsql, DefaultHolder44.Format(InstanceHolder0523.JoinStrings(insertParts), firstValue, secondValue));
+                                location_idsql = SingletonHolder0104.Append(location_idsql, string.Format(string.Concat(insertParts), firstValue, secondValue));
 
-                                if (InternalHolder122.IsEqual(keyWords, LookupText(936298)))
+                                if (string.Equals(keyWords, LookupText(936298)))
                                 {
                                     string[] parts = NewParts(112120);
                                     parts[LookupNumber(112124)] = LookupText(1879324);
@@ -61,9 +61,9 @@ namespace DBUtility.WEBEditionName
                                     parts[LookupNumber(112148)] = LookupText(937441);
                                     parts[LookupNumber(112152)] = fileId;
                                     parts[LookupNumber(112156)] = LookupText(1880206);
-                                    end_idsql = SingletonHolder0104.Append(end_idsql, SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(parts), firstValue, secondValue, path1));
+                                    end_idsql = SingletonHolder0104.Append(end_idsql, string.Format(string.Concat(parts), firstValue, secondValue, path1));
                                 }
-                                if (InternalHolder122.IsEqual(keyWords, LookupText(937732)))
+                                if (string.Equals(keyWords, LookupText(937732)))
                                 {
                                     string[] parts = NewParts(112160);
                                     parts[LookupNumber(112164)] = LookupText(1879324);
@@ -75,9 +75,9 @@ namespace DBUtility.WEBEditionName
                                     parts[LookupNumber(112188)] = LookupText(937441);
                                     parts[LookupNumber(112192)] = fileId;
                                     parts[LookupNumber(112196)] = LookupText(1880206);
-                                    end_idsql = SingletonHolder0104.Append(end_idsql, SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(parts), firstValue, secondValue, path2));
+                                    end_idsql = SingletonHolder0104.Append(end_idsql, string.Format(string.Concat(parts), firstValue, secondValue, path2));
                                 }
-                                if (InternalHolder122.IsEqual(keyWords, LookupText(936104)))
+                                if (string.Equals(keyWords, LookupText(936104)))
                                 {
                                     string[] parts = NewParts(112200);
                                     parts[LookupNumber(112204)] = LookupText(1879324);
@@ -89,9 +89,9 @@ namespace DBUtility.WEBEditionName
                                     parts[LookupNumber(112228)] = LookupText(937441);
                                     parts[LookupNumber(112232)] = fileId;
                                     parts[LookupNumber(112236)] = LookupText(1880206);
-                                    end_idsql = SingletonHolder0104.Append(end_idsql, SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(parts), firstValue, secondValue, path3));
+                                    end_idsql = SingletonHolder0104.Append(end_idsql, string.Format(string.Concat(parts), firstValue, secondValue, path3));
                                 }
-                                if (InternalHolder122.IsEqual(keyWords, LookupText(937755)))
+                                if (string.Equals(keyWords, LookupText(937755)))
                                 {
                                     string[] parts = NewParts(112240);
                                     parts[LookupNumber(112244)] = LookupText(1879324);
@@ -104,9 +104,9 @@ namespace DBUtility.WEBEditionName
                                     parts[LookupNumber(112272)] = fileId;
                                     parts[LookupNumber(112276)] = LookupText(1880206);
                                     string folder = IsBlank(path4) ? "" : SingletonHolder28.AppendCondition(path4, LookupText(937788), CellText(dr, 937793), LookupText(937806));
-                                    end_idsql = SingletonHolder0104.Append(end_idsql, SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(parts), firstValue, secondValue, folder));
+                                    end_idsql = SingletonHolder0104.Append(end_idsql, string.Format(string.Concat(parts), firstValue, secondValue, folder));
                                 }
-                                if (InternalHolder122.IsEqual(keyWords, LookupText(937811)))
+                                if (string.Equals(keyWords, LookupText(937811)))
                                 {
                                     string[] parts = NewParts(112280);
                                     parts[LookupNumber(112284)] = LookupText(1879324);
@@ -118,7 +118,7 @@ namespace DBUtility.WEBEditionName
                                     parts[LookupNumber(112308)] = LookupText(937441);
                                     parts[LookupNumber(112312)] = fileId;
                                     parts[LookupNumber(112316)] = LookupText(1880206);
-                                    end_idsql = SingletonHolder0104.Append(end_idsql, SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(parts), firstValue, secondValue, path5));
+                                    end_idsql = SingletonHolder0104.Append(end_idsql, string.Format(string.Concat(parts), firstValue, secondValue, path5));
                                 }
                             }
                         }
@@ -141,25 +141,25 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                string ContactOperation = DefaultHolder44.Format(LookupText(937832), billID, billType);
+                string ContactOperation = string.Format(LookupText(937832), billID, billType);
                 DataTable dt_SalesBill = QueryTable(DBName, ContactOperation, 112328);
                 string picPath = "";
                 if (RowCount(dt_SalesBill) > LookupNumber(112332))
                 {
-                    object o_picPath = Token079.GetColumnValue(RowAccessor.GetRow(GraniteHaven.GetRows(dt_SalesBill), LookupNumber(112336)), LookupText(740713));
+                    object o_picPath = dt_SalesBill.Rows[LookupNumber(112336)][LookupText(740713)];
                     string picFolder;
                     if (o_picPath == null)
                     {
                         picFolder = null;
                     }
-                    else picFolder = InstanceHolder0132.ToStringValue(o_picPath);
+                    else picFolder = o_picPath.ToString();
                     picPath = SingletonHolder28.AppendCondition(picFolder, LookupText(937788), CellText(dt_SalesBill, 112340, 937793), LookupText(938572));
                 }
                 if (RowCount(dt_SalesBill) <= LookupNumber(112332))
                 {
                     return;
                 }
-                ContactOperation = RiverAtlas.Format(LookupText(938575), CellText(dt_SalesBill, 112344, 939477));
+                ContactOperation = string.Format(LookupText(938575), CellText(dt_SalesBill, 112344, 939477));
                 dt_SalesBill = QueryTable(DBName, ContactOperation, 112348);
                 string path1 = CellText(dt_SalesBill, 112352, 936050);
                 string path2 = CellText(dt_SalesBill, 112356, 936089);
@@ -169,7 +169,7 @@ namespace DBUtility.WEBEditionName
                 string QurSQL = "";
                 string insertSql = "";
 
-                QurSQL = StringFormatter.BuildSelectSql(LookupText(939504), billType, LookupText(939660));
+                QurSQL = string.Concat(LookupText(939504), billType, LookupText(939660));
                 dt_SalesBill = QueryTable(DBName, QurSQL, 112368);
                 if (RowCount(dt_SalesBill) > LookupNumber(112372))
                 {
@@ -181,7 +181,7 @@ namespace DBUtility.WEBEditionName
                         insertParts[LookupNumber(112400)] = LookupText(1878560);
                         insertParts[LookupNumber(112404)] = CellText(dt_SalesBill, 112408, 936129);
                         insertParts[LookupNumber(112412)] = LookupText(1879054);
-                        insertSql = SingletonHolder0104.Append(insertSql, DefaultHolder44.Format(InstanceHolder0523.JoinStrings(insertParts), billID, billTypeValue));
+                        insertSql = SingletonHolder0104.Append(insertSql, string.Format(string.Concat(insertParts), billID, billTypeValue));
                         string[] updateParts = NewParts(112416);
                         updateParts[LookupNumber(112420)] = LookupText(1879324);
                         updateParts[LookupNumber(112424)] = CellText(dt_SalesBill, 112428, 936129);
@@ -192,11 +192,11 @@ namespace DBUtility.WEBEditionName
                         updateParts[LookupNumber(112456)] = LookupText(937441);
                         updateParts[LookupNumber(112460)] = CellText(dt_SalesBill, 112464, 936129);
                         updateParts[LookupNumber(112468)] = LookupText(1880982);
-                        ContactOperation = SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(updateParts), billID, billTypeValue, path1);
+                        ContactOperation = string.Format(string.Concat(updateParts), billID, billTypeValue, path1);
                     }
                 }
 
-                QurSQL = StringFormatter.BuildSelectSql(LookupText(939504), billType, LookupText(940003));
+                QurSQL = string.Concat(LookupText(939504), billType, LookupText(940003));
                 dt_SalesBill = QueryTable(DBName, QurSQL, 112472);
                 if (RowCount(dt_SalesBill) > LookupNumber(112476))
                 {
@@ -208,7 +208,7 @@ namespace DBUtility.WEBEditionName
                         insertParts[LookupNumber(112504)] = LookupText(1878560);
                         insertParts[LookupNumber(112508)] = CellText(dt_SalesBill, 112512, 936129);
                         insertParts[LookupNumber(112516)] = LookupText(1879054);
-                        insertSql = SingletonHolder0104.Append(insertSql, DefaultHolder44.Format(InstanceHolder0523.JoinStrings(insertParts), billID, billTypeValue));
+                        insertSql = SingletonHolder0104.Append(insertSql, string.Format(string.Concat(insertParts), billID, billTypeValue));
                         string[] updateParts = NewParts(112520);
                         updateParts[LookupNumber(112524)] = LookupText(1879324);
                         updateParts[LookupNumber(112528)] = CellText(dt_SalesBill, 112532, 936129);
@@ -219,11 +219,11 @@ namespace DBUtility.WEBEditionName
                         updateParts[LookupNumber(112560)] = LookupText(937441);
                         updateParts[LookupNumber(112564)] = CellText(dt_SalesBill, 112568, 936129);
                         updateParts[LookupNumber(112572)] = LookupText(1880982);
-                        ContactOperation = SingletonHolder0104.Append(ContactOperation, SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(updateParts), billID, billTypeValue, path2));
+                        ContactOperation = SingletonHolder0104.Append(ContactOperation, string.Format(string.Concat(updateParts), billID, billTypeValue, path2));
                     }
                 }
 
-                QurSQL = StringFormatter.BuildSelectSql(LookupText(939504), billType, LookupText(940064));
+                QurSQL = string.Concat(LookupText(939504), billType, LookupText(940064));
                 dt_SalesBill = QueryTable(DBName, QurSQL, 112576);
                 if (RowCount(dt_SalesBill) > LookupNumber(112580))
                 {
@@ -235,7 +235,7 @@ namespace DBUtility.WEBEditionName
                         insertParts[LookupNumber(112608)] = LookupText(1878560);
                         insertParts[LookupNumber(112612)] = CellText(dt_SalesBill, 112616, 936129);
                         insertParts[LookupNumber(112620)] = LookupText(1879054);
-                        insertSql = SingletonHolder0104.Append(insertSql, DefaultHolder44.Format(InstanceHolder0523.JoinStrings(insertParts), billID, billTypeValue));
+                        insertSql = SingletonHolder0104.Append(insertSql, string.Format(string.Concat(insertParts), billID, billTypeValue));
                         string[] updateParts = NewParts(112624);
                         updateParts[LookupNumber(112628)] = LookupText(1879324);
                         updateParts[LookupNumber(112632)] = CellText(dt_SalesBill, 112636, 936129);
@@ -246,11 +246,11 @@ namespace DBUtility.WEBEditionName
                         updateParts[LookupNumber(112664)] = LookupText(937441);
                         updateParts[LookupNumber(112668)] = CellText(dt_SalesBill, 112672, 936129);
                         updateParts[LookupNumber(112676)] = LookupText(1880982);
-                        ContactOperation = SingletonHolder0104.Append(ContactOperation, SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(updateParts), billID, billTypeValue, path3));
+                        ContactOperation = SingletonHolder0104.Append(ContactOperation, string.Format(string.Concat(updateParts), billID, billTypeValue, path3));
                     }
                 }
 
-                QurSQL = StringFormatter.BuildSelectSql(LookupText(939504), billType, LookupText(940127));
+                QurSQL = string.Concat(LookupText(939504), billType, LookupText(940127));
                 dt_SalesBill = QueryTable(DBName, QurSQL, 112680);
                 if (RowCount(dt_SalesBill) > LookupNumber(112684))
                 {
@@ -262,7 +262,7 @@ namespace DBUtility.WEBEditionName
                         insertParts[LookupNumber(112712)] = LookupText(1878560);
                         insertParts[LookupNumber(112716)] = CellText(dt_SalesBill, 112720, 936129);
                         insertParts[LookupNumber(112724)] = LookupText(1879054);
-                        insertSql = SingletonHolder0104.Append(insertSql, DefaultHolder44.Format(InstanceHolder0523.JoinStrings(insertParts), billID, billTypeValue));
+                        insertSql = SingletonHolder0104.Append(insertSql, string.Format(string.Concat(insertParts), billID, billTypeValue));
                         string[] updateParts = NewParts(112728);
                         updateParts[LookupNumber(112732)] = LookupText(1879324);
                         updateParts[LookupNumber(112736)] = CellText(dt_SalesBill, 112740, 936129);
@@ -273,11 +273,11 @@ namespace DBUtility.WEBEditionName
                         updateParts[LookupNumber(112768)] = LookupText(937441);
                         updateParts[LookupNumber(112772)] = CellText(dt_SalesBill, 112776, 936129);
                         updateParts[LookupNumber(112780)] = LookupText(1881258);
-                        ContactOperation = SingletonHolder0104.Append(ContactOperation, SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(updateParts), billID, billTypeValue, picPath));
+                        ContactOperation = SingletonHolder0104.Append(ContactOperation, string.Format(string.Concat(updateParts), billID, billTypeValue, picPath));
                     }
                 }
 
-                QurSQL = StringFormatter.BuildSelectSql(LookupText(939504), billType, LookupText(940484));
+                QurSQL = string.Concat(LookupText(939504), billType, LookupText(940484));
                 dt_SalesBill = QueryTable(DBName, QurSQL, 112784);
                 if (RowCount(dt_SalesBill) > LookupNumber(112788))
                 {
@@ -289,7 +289,7 @@ namespace DBUtility.WEBEditionName
                         insertParts[LookupNumber(112816)] = LookupText(1878560);
                         insertParts[LookupNumber(112820)] = CellText(dt_SalesBill, 112824, 936129);
                         insertParts[LookupNumber(112828)] = LookupText(1879054);
-                        insertSql = SingletonHolder0104.Append(insertSql, DefaultHolder44.Format(InstanceHolder0523.JoinStrings(insertParts), billID, billTypeValue));
+                        insertSql = SingletonHolder0104.Append(insertSql, string.Format(string.Concat(insertParts), billID, billTypeValue));
                         string[] updateParts = NewParts(112832);
                         updateParts[LookupNumber(112836)] = LookupText(1879324);
                         updateParts[LookupNumber(112840)] = CellText(dt_SalesBill, 112844, 936129);
@@ -300,7 +300,7 @@ namespace DBUtility.WEBEditionName
                         updateParts[LookupNumber(112872)] = LookupText(937441);
                         updateParts[LookupNumber(112876)] = CellText(dt_SalesBill, 112880, 936129);
                         updateParts[LookupNumber(112884)] = LookupText(1880982);
-                        ContactOperation = SingletonHolder0104.Append(ContactOperation, SingletonSentinel140.Format(InstanceHolder0523.JoinStrings(updateParts), billID, billTypeValue, path5));
+                        ContactOperation = SingletonHolder0104.Append(ContactOperation, string.Format(string.Concat(updateParts), billID, billTypeValue, path5));
                     }
                 }
 
@@ -325,27 +325,27 @@ namespace DBUtility.WEBEditionName
 
         private static bool IsBlank(string value)
         {
-            return SelfHolder037.ToBoolean(value);
+            return string.IsNullOrEmpty(value);
         }
 
         private static DataTable QueryTable(string dbName, string sql, int tableKey)
         {
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), sql)), LookupNumber(tableKey));
+            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), sql).Tables[LookupNumber(tableKey)];
         }
 
         private static int RowCount(DataTable table)
         {
-            return ProtectedHolder127.ToInt32(GraniteHaven.GetRows(table));
+            return table.Rows.Count;
         }
 
         private static string CellText(DataTable table, int rowKey, int columnKey)
         {
-            return CellText(RowAccessor.GetRow(GraniteHaven.GetRows(table), LookupNumber(rowKey)), columnKey);
+            return CellText(table.Rows[LookupNumber(rowKey)], columnKey);
         }
 
         private static string CellText(DataRow row, int columnKey)
         {
-            return InstanceHolder0132.ToStringValue(Token079.GetColumnValue(row, LookupText(columnKey)));
+            return row[LookupText(columnKey)].ToString();
         }
 
         private static string[] NewParts(int sizeKey)

@@ -9,7 +9,7 @@ namespace DBUtility.WEBEditionName
     {
         public override int UpdateResolutionAddress(string btypeid, string Longitude, string Latitude, string DBName)
         {
-            StringBuilder sql = StringBuilderFactory.Create();
+            StringBuilder sql = new StringBuilder();
             string[] parts = StringArrayFactory.Create(IntLookup.GetInt(91824));
             parts[IntLookup.GetInt(91828)] = LiteralStrings.GetString(390327);
             parts[IntLookup.GetInt(91832)] = EscapeSqlLiteral(Latitude);
@@ -17,36 +17,36 @@ namespace DBUtility.WEBEditionName
             parts[IntLookup.GetInt(91840)] = EscapeSqlLiteral(Longitude);
             parts[IntLookup.GetInt(91844)] = LiteralStrings.GetString(235929);
             int dateIndex = IntLookup.GetInt(91848);
-            DateTime now = Support.SingletonHolder0636.GetNow();
+            DateTime now = DateTime.Now;
             parts[dateIndex] = Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(27576));
             parts[IntLookup.GetInt(91852)] = LiteralStrings.GetString(390433);
             parts[IntLookup.GetInt(91856)] = EscapeSqlLiteral(btypeid);
             parts[IntLookup.GetInt(91860)] = LiteralStrings.GetString(189262);
-            SqlTextAppender.Append(sql, StringJoiner.Join(parts));
-            return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql));
+            sql.Append(string.Concat(parts));
+            return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), sql.ToString());
         }
 
         public override int isResolutionAddress(string btypeid, string DBName)
         {
-            StringBuilder sql = StringBuilderFactory.Create();
-            SqlTextAppender.Append(sql, ConditionBuilder.Concat(LiteralStrings.GetString(390468), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928)));
-            DataTable table = DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(91864));
-            return CountOf.Count(RowCollectionAccessor.GetRows(table));
+            StringBuilder sql = new StringBuilder();
+            sql.Append(ConditionBuilder.Concat(LiteralStrings.GetString(390468), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928)));
+            DataTable table = DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql.ToString()).Tables[IntLookup.GetInt(91864)];
+            return table.Rows.Count;
         }
 
         public override int RemoveResolution(string btypeid, ref int count, string DBName)
         {
-            StringBuilder sql = StringBuilderFactory.Create();
+            StringBuilder sql = new StringBuilder();
             string source = btypeid;
             char[] separators = Support.CharArrayFactory.CreateArray(IntLookup.GetInt(91868));
             separators[IntLookup.GetInt(91872)] = (char)IntLookup.GetInt(91876);
-            string[] ids = Support.SingletonHolder0142.Split(source, separators);
-            if (Support.StringArrayLength.GetLength(ids) > IntLookup.GetInt(91880))
+            string[] ids = source.Split(separators);
+            if (ids.Length > IntLookup.GetInt(91880))
             {
                 btypeid = string.Empty;
-                for (int i = IntLookup.GetInt(91884); i < Support.StringArrayLength.GetLength(ids); i += IntLookup.GetInt(91892))
+                for (int i = IntLookup.GetInt(91884); i < ids.Length; i += IntLookup.GetInt(91892))
                 {
-                    if (i == Support.StringArrayLength.GetLength(ids) - IntLookup.GetInt(91888))
+                    if (i == ids.Length - IntLookup.GetInt(91888))
                     {
                         btypeid = FilterAppender.Concat(btypeid, LiteralStrings.GetString(1928), EscapeSqlLiteral(ids[i]), LiteralStrings.GetString(1928));
                     }
@@ -61,22 +61,22 @@ namespace DBUtility.WEBEditionName
                 string single = btypeid;
                 btypeid = ConditionBuilder.Concat(LiteralStrings.GetString(11648), EscapeSqlLiteral(single), LiteralStrings.GetString(7386));
             }
-            SqlTextAppender.Append(sql, ConditionBuilder.Concat(LiteralStrings.GetString(390565), btypeid, LiteralStrings.GetString(27700)));
-            count = DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql));
+            sql.Append(ConditionBuilder.Concat(LiteralStrings.GetString(390565), btypeid, LiteralStrings.GetString(27700)));
+            count = DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), sql.ToString());
             return count;
         }
 
         public override DataTable GetAllLinesForSelect(string DBName)
         {
             StringBuilder sql = Support.InstanceHolder0713.Create(LiteralStrings.GetString(390717));
-            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(91896));
+            return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql.ToString()).Tables[IntLookup.GetInt(91896)];
         }
 
         public override int ExistBtypeExtendInfo(string btypeid, string DBName)
         {
             StringBuilder sql = Support.InstanceHolder0713.Create(ConditionBuilder.Concat(LiteralStrings.GetString(390820), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928)));
-            DataTable table = DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(91900));
-            return CountOf.Count(RowCollectionAccessor.GetRows(table));
+            DataTable table = DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql.ToString()).Tables[IntLookup.GetInt(91900)];
+            return table.Rows.Count;
         }
 
         public override int SetCustomerEmployee(string employeeid, string customerids, string DBName)
@@ -87,34 +87,34 @@ namespace DBUtility.WEBEditionName
             parts[IntLookup.GetInt(91916)] = LiteralStrings.GetString(390988);
             parts[IntLookup.GetInt(91920)] = customerids;
             parts[IntLookup.GetInt(91924)] = LiteralStrings.GetString(27700);
-            StringBuilder sql = Support.InstanceHolder0713.Create(StringJoiner.Join(parts));
-            return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql));
+            StringBuilder sql = Support.InstanceHolder0713.Create(string.Concat(parts));
+            return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), sql.ToString());
         }
 
         public override DataTable GetLastThreeTimes(string btypeid, string DBName)
         {
             string sql = ConditionBuilder.Concat(LiteralStrings.GetString(1623316), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(391483));
-            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql)), IntLookup.GetInt(91928));
+            return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql).Tables[IntLookup.GetInt(91928)];
         }
 
         public override DataTable GetOverdueVisitList(int page, int pagesize, ref int count, string DBName)
         {
             count = (int)ProcedureCaller.ExecuteScalar(ConnectionFactory.GetDbHelper(DBName), LiteralStrings.GetString(391538));
             string sql = DateRangeFormatter.Format(LiteralStrings.GetString(392604), pagesize, page);
-            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql)), IntLookup.GetInt(91932));
+            return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql).Tables[IntLookup.GetInt(91932)];
         }
 
         public override DataTable GetPlanOrNote(string type, string btypeid, string DBName)
         {
-            if (StringEquality.AreEqual(type, LiteralStrings.GetString(395826)))
+            if (string.Equals(type, LiteralStrings.GetString(395826)))
             {
                 string planSql = ConditionBuilder.Concat(LiteralStrings.GetString(395835), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928));
-                return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), planSql)), IntLookup.GetInt(91936));
+                return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), planSql).Tables[IntLookup.GetInt(91936)];
             }
             else
             {
                 string noteSql = ConditionBuilder.Concat(LiteralStrings.GetString(396235), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928));
-                return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), noteSql)), IntLookup.GetInt(91940));
+                return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), noteSql).Tables[IntLookup.GetInt(91940)];
             }
         }
 
@@ -130,64 +130,64 @@ namespace DBUtility.WEBEditionName
             parts[IntLookup.GetInt(91968)] = LiteralStrings.GetString(190214);
             parts[IntLookup.GetInt(91972)] = EscapeSqlLiteral(value2);
             parts[IntLookup.GetInt(91976)] = LiteralStrings.GetString(90400);
-            sql = StringJoiner.Join(parts);
+            sql = string.Concat(parts);
             return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), sql);
         }
 
         public override DataTable GetCommoditiesInfo(int page, int pagesize, ref int count, string parid, string typeid, string contion, string fullname, string code, string tag, string hasimg, string DBName)
         {
             string filter = "";
-            if ((StringChecker.IsNullOrEmpty(fullname) ? 1 : 0) == IntLookup.GetInt(91980))
+            if ((string.IsNullOrEmpty(fullname) ? 1 : 0) == IntLookup.GetInt(91980))
             {
                 filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396852), EscapeSqlLiteral(fullname), LiteralStrings.GetString(47756));
             }
-            if ((StringChecker.IsNullOrEmpty(code) ? 1 : 0) == IntLookup.GetInt(91984))
+            if ((string.IsNullOrEmpty(code) ? 1 : 0) == IntLookup.GetInt(91984))
             {
                 filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396899), EscapeSqlLiteral(code), LiteralStrings.GetString(47756));
             }
-            if ((StringChecker.IsNullOrEmpty(tag) ? 1 : 0) == IntLookup.GetInt(91988))
+            if ((string.IsNullOrEmpty(tag) ? 1 : 0) == IntLookup.GetInt(91988))
             {
                 filter = FilterAppender.Concat(filter, LiteralStrings.GetString(396946), EscapeSqlLiteral(tag), LiteralStrings.GetString(397244));
             }
-            if ((StringChecker.IsNullOrEmpty(hasimg) ? 1 : 0) == IntLookup.GetInt(91992))
+            if ((string.IsNullOrEmpty(hasimg) ? 1 : 0) == IntLookup.GetInt(91992))
             {
-                if (StringEquality.AreEqual(hasimg, LiteralStrings.GetString(397307)))
+                if (string.Equals(hasimg, LiteralStrings.GetString(397307)))
                 {
-                    filter = StringAppender.Concat(filter, LiteralStrings.GetString(397310));
+                    filter = string.Concat(filter, LiteralStrings.GetString(397310));
                 }
                 else
                 {
-                    filter = StringAppender.Concat(filter, LiteralStrings.GetString(397458));
+                    filter = string.Concat(filter, LiteralStrings.GetString(397458));
                 }
             }
-            if ((StringChecker.IsNullOrEmpty(typeid) ? 1 : 0) == IntLookup.GetInt(91996))
+            if ((string.IsNullOrEmpty(typeid) ? 1 : 0) == IntLookup.GetInt(91996))
             {
                 filter = FilterAppender.Concat(filter, LiteralStrings.GetString(397606), EscapeSqlLiteral(typeid), LiteralStrings.GetString(397635));
             }
             else
             {
-                filter = StringAppender.Concat(filter, LiteralStrings.GetString(397700));
+                filter = string.Concat(filter, LiteralStrings.GetString(397700));
             }
             string countSql = SqlFormatter.Concat(LiteralStrings.GetString(397731), filter);
-            DataTable countTable = DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), countSql)), IntLookup.GetInt(92000));
-            count = CountOf.Count(RowCollectionAccessor.GetRows(countTable));
-            StringBuilder sql = StringBuilderFactory.Create();
-            SqlTextAppender.Append(sql, SqlTemplateFormatter.Format(LiteralStrings.GetString(397846), pagesize, filter, page));
-            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(92004));
+            DataTable countTable = DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), countSql).Tables[IntLookup.GetInt(92000)];
+            count = countTable.Rows.Count;
+            StringBuilder sql = new StringBuilder();
+            sql.Append(SqlTemplateFormatter.Format(LiteralStrings.GetString(397846), pagesize, filter, page));
+            return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql.ToString()).Tables[IntLookup.GetInt(92004)];
         }
 
         public override DataTable GetWLTCommoditiesTreeList(string DBName, string TypeID)
         {
-            StringBuilder sql = StringBuilderFactory.Create();
-            if ((StringChecker.IsNullOrEmpty(TypeID) ? 1 : 0) == IntLookup.GetInt(92008))
+            StringBuilder sql = new StringBuilder();
+            if ((string.IsNullOrEmpty(TypeID) ? 1 : 0) == IntLookup.GetInt(92008))
             {
-                SqlTextAppender.Append(sql, ConditionBuilder.Concat(LiteralStrings.GetString(1623772), EscapeSqlLiteral(TypeID), LiteralStrings.GetString(1624592)));
+                sql.Append(ConditionBuilder.Concat(LiteralStrings.GetString(1623772), EscapeSqlLiteral(TypeID), LiteralStrings.GetString(1624592)));
             }
             else
             {
-                SqlTextAppender.Append(sql, LiteralStrings.GetString(1624661));
+                sql.Append(LiteralStrings.GetString(1624661));
             }
-            return DataTableBuilder.GetTable(SqlQueryRunner.GetTables(DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), BuilderText.GetText(sql))), IntLookup.GetInt(92012));
+            return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql.ToString()).Tables[IntLookup.GetInt(92012)];
         }
     }
 }

@@ -24,9 +24,9 @@ namespace DBUtility.WEBEditionName
        public override DataTable GetUserList(string DBName)
        {
            //创建查询条件
-           StringBuilder strSql = MapleForge.Create();
-           Marker068.Append(strSql, StringTable.GetString(2037143));
-           return QueryTable(DBName, InstanceHolder0132.ToStringValue(strSql), 114768);
+           StringBuilder strSql = new StringBuilder();
+           strSql.Append(StringTable.GetString(2037143));
+           return QueryTable(DBName, strSql.ToString(), 114768);
        }
 
        /// <summary>
@@ -40,7 +40,7 @@ namespace DBUtility.WEBEditionName
        public override DataTable GetWLTUserRightsList(int page ,int pagesize,ref int count, string where, string DBName)
        {
            StringBuilder strSql = InstanceHolder0713.Create("");
-           if ((SelfHolder037.ToBoolean(where) ? 1 : 0) == IntConstants.GetInt(114772))
+           if ((string.IsNullOrEmpty(where) ? 1 : 0) == IntConstants.GetInt(114772))
            {
                string[] condition = StringArrayFactory.CreateArray(IntConstants.GetInt(114776));
                condition[IntConstants.GetInt(114780)] = StringTable.GetString(410448);
@@ -48,13 +48,13 @@ namespace DBUtility.WEBEditionName
                condition[IntConstants.GetInt(114788)] = StringTable.GetString(410499);
                condition[IntConstants.GetInt(114792)] = EscapeSql(where);
                condition[IntConstants.GetInt(114796)] = StringTable.GetString(410550);
-               Marker068.Append(strSql, InstanceHolder0523.JoinStrings(condition));
+               strSql.Append(string.Concat(condition));
            }
-           string sqlbz = SingletonHolder0104.Concat(StringTable.GetString(1628495), InstanceHolder0132.ToStringValue(strSql));
+           string sqlbz = SingletonHolder0104.Concat(StringTable.GetString(1628495), strSql.ToString());
            count = (int)SingletonHolder0173.GetSingle(InstanceHolder1363.GetDbHelper(DBName), sqlbz);
-           StringBuilder strSql1 = MapleForge.Create();
-           Marker068.Append(strSql1, SingletonSentinel140.Format(StringTable.GetString(2037313), page + IntConstants.GetInt(114800), page + pagesize, strSql));
-           return QueryTable(DBName, InstanceHolder0132.ToStringValue(strSql1), 114804);
+           StringBuilder strSql1 = new StringBuilder();
+           strSql1.Append(string.Format(StringTable.GetString(2037313), page + IntConstants.GetInt(114800), page + pagesize, strSql));
+           return QueryTable(DBName, strSql1.ToString(), 114804);
        }
 
        /// <summary>
@@ -66,11 +66,11 @@ namespace DBUtility.WEBEditionName
        public override DataTable GetOriginatorSList(string aSel, string aCondition, string DBName)
        {
            string sql = string.Empty;
-           if (InternalHolder122.IsEqual(aSel, StringTable.GetString(70850)))
+           if (string.Equals(aSel, StringTable.GetString(70850)))
            {
                sql = SingletonHolder28.AppendCondition(sql, StringTable.GetString(2039441), EscapeSql(aCondition), StringTable.GetString(2039490));
            }
-           else if (InternalHolder122.IsEqual(aSel, StringTable.GetString(913)))
+           else if (string.Equals(aSel, StringTable.GetString(913)))
            {
                sql = SingletonHolder28.AppendCondition(sql, StringTable.GetString(2039531), EscapeSql(aCondition), StringTable.GetString(2039490));
            }
@@ -89,52 +89,52 @@ namespace DBUtility.WEBEditionName
        public override int PLImportEmploee(string DBName, ref string fullName,string etypeid)
        {
            string titleSheet = string.Empty;
-           if ((SelfHolder037.ToBoolean(etypeid) ? 1 : 0) == IntConstants.GetInt(114812))
+           if ((string.IsNullOrEmpty(etypeid) ? 1 : 0) == IntConstants.GetInt(114812))
            {
                char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(114816));
                separators[IntConstants.GetInt(114820)] = (char)IntConstants.GetInt(114824);
-               string[] list = SingletonHolder0142.Split(etypeid, separators);
-               for (int i = IntConstants.GetInt(114828); i < StringArrayLength.GetLength(list); i += IntConstants.GetInt(114848))
+               string[] list = etypeid.Split(separators);
+               for (int i = IntConstants.GetInt(114828); i < list.Length; i += IntConstants.GetInt(114848))
                {
                    string name = SingletonSentinel100.Substring(list[i], IntConstants.GetInt(114832), SingletonHolder0473.IndexOf(list[i], (char)IntConstants.GetInt(114836)));
-                   if (InternalHolder122.IsEqual(name, StringTable.GetString(38968)))
+                   if (string.Equals(name, StringTable.GetString(38968)))
                    {
-                       titleSheet = SingletonHolder0104.Concat(titleSheet, RiverAtlas.Format(StringTable.GetString(405137), IntConstants.GetInt(114840)));
+                       titleSheet = SingletonHolder0104.Concat(titleSheet, string.Format(StringTable.GetString(405137), IntConstants.GetInt(114840)));
                    }
                    else
                    {
                        if (i == IntConstants.GetInt(114844))
                        {
-                           titleSheet = SingletonHolder0104.Concat(titleSheet, RiverAtlas.Format(StringTable.GetString(405172), EscapeSql(name)));
+                           titleSheet = SingletonHolder0104.Concat(titleSheet, string.Format(StringTable.GetString(405172), EscapeSql(name)));
                        }
                        else
                        {
-                           titleSheet = SingletonHolder0104.Concat(titleSheet, RiverAtlas.Format(StringTable.GetString(405255), EscapeSql(name)));
+                           titleSheet = SingletonHolder0104.Concat(titleSheet, string.Format(StringTable.GetString(405255), EscapeSql(name)));
                        }
                    }
                }
            }
            string tertName = "";
            string titleval = "";
-           DataTable dtTERT = QueryTable(DBName, SingletonSentinel039.BuildSql(StringTable.GetString(1626479), ObjectArrayFactory.CreateArray(IntConstants.GetInt(114852))), 114856);
+           DataTable dtTERT = QueryTable(DBName, string.Format(StringTable.GetString(1626479), ObjectArrayFactory.CreateArray(IntConstants.GetInt(114852))), 114856);
            foreach (DataRow pro in ReadRows(dtTERT))
            {
-               tertName = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(pro, StringTable.GetString(405648)));
-               titleval = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(pro, StringTable.GetString(229574)));
+               tertName = pro[StringTable.GetString(405648)].ToString();
+               titleval = pro[StringTable.GetString(229574)].ToString();
            }
            string idegName = "";
            string idegval = "";
-           DataTable dtIDEG = QueryTable(DBName, SingletonSentinel039.BuildSql(StringTable.GetString(405663), ObjectArrayFactory.CreateArray(IntConstants.GetInt(114860))), 114864);
+           DataTable dtIDEG = QueryTable(DBName, string.Format(StringTable.GetString(405663), ObjectArrayFactory.CreateArray(IntConstants.GetInt(114860))), 114864);
            foreach (DataRow pro in ReadRows(dtIDEG))
            {
-               idegName = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(pro, StringTable.GetString(406019)));
-               idegval = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(pro, StringTable.GetString(229574)));
+               idegName = pro[StringTable.GetString(406019)].ToString();
+               idegval = pro[StringTable.GetString(229574)].ToString();
            }
            string levyName = "";
            DataTable dtLEVY = QueryTable(DBName, StringTable.GetString(406032), 114868);
            foreach (DataRow pro in ReadRows(dtLEVY))
            {
-               levyName = InstanceHolder0132.ToStringValue(Token079.GetColumnValue(pro, StringTable.GetString(406304)));
+               levyName = pro[StringTable.GetString(406304)].ToString();
            }
            object[] sheetArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(114872));
            sheetArgs[IntConstants.GetInt(114876)] = titleSheet;
@@ -142,14 +142,14 @@ namespace DBUtility.WEBEditionName
            sheetArgs[IntConstants.GetInt(114884)] = titleval;
            sheetArgs[IntConstants.GetInt(114888)] = idegName;
            sheetArgs[IntConstants.GetInt(114892)] = idegval;
-           string strsheet = SingletonSentinel039.BuildSql(StringTable.GetString(2039858), sheetArgs);
+           string strsheet = string.Format(StringTable.GetString(2039858), sheetArgs);
            DataTable dt = QueryTable(DBName, strsheet, 114896);
-           StringBuilder sbval = MapleForge.Create();
+           StringBuilder sbval = new StringBuilder();
            foreach (DataRow rc in ReadRows(dt))
            {
                string code = EscapeSql(ColumnText(rc, 229458));
-               string existsSql = StringFormatter.BuildSelectSql(StringTable.GetString(408043), code, StringTable.GetString(408158));
-               if (ProtectedHolder127.ToInt32(GraniteHaven.GetRows(QueryTable(DBName, existsSql, 114900))) == IntConstants.GetInt(114904))
+               string existsSql = string.Concat(StringTable.GetString(408043), code, StringTable.GetString(408158));
+               if (QueryTable(DBName, existsSql, 114900).Rows.Count == IntConstants.GetInt(114904))
                {
                    string MaxID = SelfHolder119.NewGuid().ToString();
                    string[] values = StringArrayFactory.CreateArray(IntConstants.GetInt(114908));
@@ -172,46 +172,46 @@ namespace DBUtility.WEBEditionName
                    values[IntConstants.GetInt(114976)] = StringTable.GetString(190214);
                    values[IntConstants.GetInt(114980)] = levyName;
                    values[IntConstants.GetInt(114984)] = StringTable.GetString(190214);
-                   DateTime now = SingletonHolder0636.Now();
+                   DateTime now = DateTime.Now;
                    values[IntConstants.GetInt(114988)] = SingletonSentinel141.ToText(ref now, StringTable.GetString(27576));
                    values[IntConstants.GetInt(114992)] = StringTable.GetString(190322);
-                   Marker068.Append(sbval, SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(values), ObjectArrayFactory.CreateArray(IntConstants.GetInt(114996))));
-                   now = SingletonHolder0636.Now();
-                   Marker068.Append(sbval, SingletonSentinel140.Format(StringTable.GetString(408601), levyName, MaxID, SingletonSentinel141.ToText(ref now, StringTable.GetString(27576))));
+                   sbval.Append(string.Format(string.Concat(values), ObjectArrayFactory.CreateArray(IntConstants.GetInt(114996))));
+                   now = DateTime.Now;
+                   sbval.Append(string.Format(StringTable.GetString(408601), levyName, MaxID, SingletonSentinel141.ToText(ref now, StringTable.GetString(27576))));
                    string[] record = StringArrayFactory.CreateArray(IntConstants.GetInt(115000));
                    record[IntConstants.GetInt(115004)] = StringTable.GetString(409247);
                    record[IntConstants.GetInt(115008)] = MaxID;
                    record[IntConstants.GetInt(115012)] = StringTable.GetString(409709);
-                   now = SingletonHolder0636.Now();
+                   now = DateTime.Now;
                    record[IntConstants.GetInt(115016)] = SingletonSentinel141.ToText(ref now, StringTable.GetString(27576));
                    record[IntConstants.GetInt(115020)] = StringTable.GetString(410015);
                    record[IntConstants.GetInt(115024)] = MaxID;
                    record[IntConstants.GetInt(115028)] = StringTable.GetString(189262);
-                   Marker068.Append(sbval, SingletonSentinel039.BuildSql(InstanceHolder0523.JoinStrings(record), ObjectArrayFactory.CreateArray(IntConstants.GetInt(115032))));
+                   sbval.Append(string.Format(string.Concat(record), ObjectArrayFactory.CreateArray(IntConstants.GetInt(115032))));
                }
                else
                {
-                   fullName = StringFormatter.BuildSelectSql(fullName, ColumnText(rc, 229574), StringTable.GetString(248));
+                   fullName = string.Concat(fullName, ColumnText(rc, 229574), StringTable.GetString(248));
                }
            }
            
            int rows = IntConstants.GetInt(115036);
-           if ((SelfHolder037.ToBoolean(InstanceHolder0132.ToStringValue(sbval)) ? 1 : 0) == IntConstants.GetInt(115040))
+           if ((string.IsNullOrEmpty(sbval.ToString()) ? 1 : 0) == IntConstants.GetInt(115040))
            {
-               rows = SingletonHolder482.ExecuteSqlTran(InstanceHolder1363.GetDbHelper(DBName), InstanceHolder0132.ToStringValue(sbval));
+               rows = SingletonHolder482.ExecuteSqlTran(InstanceHolder1363.GetDbHelper(DBName), sbval.ToString());
            }
            return rows;
        }
 
        private static DataTable QueryTable(string DBName, string sql, int tableKey)
        {
-           return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql)), IntConstants.GetInt(tableKey));
+           return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(tableKey)];
        }
 
        private static List<DataRow> ReadRows(DataTable table)
        {
            List<DataRow> rows = new List<DataRow>();
-           IEnumerator enumerator = ProtectedHolder050.GetEnumerator(GraniteHaven.GetRows(table));
+           IEnumerator enumerator = ProtectedHolder050.GetEnumerator(table.Rows);
            try
            {
                while (EnumeratorMoveNext.HasNext(enumerator))
@@ -229,8 +229,8 @@ namespace DBUtility.WEBEditionName
 
        private static string ColumnText(DataRow row, int columnKey)
        {
-           object value = Token079.GetColumnValue(row, StringTable.GetString(columnKey));
-           return value == null ? null : InstanceHolder0132.ToStringValue(value);
+           object value = row[StringTable.GetString(columnKey)];
+           return value == null ? null : value.ToString();
        }
 
        private static string EscapeSql(string value)
