@@ -10,11 +10,11 @@ namespace EVTAVIA.Controllers
     {
         public ActionResult DeleteFromWorkBenchTeamUser()
         {
-            if (InstanceHolder0784.IsNullOrEmpty(SentinelHolder1222.Invoke(this)))
+            if (string.IsNullOrEmpty(SentinelHolder1222.Invoke(this)))
             {
                 return Holder052.Invoke(this, StringTable.GetString(117799), StringTable.GetString(65724));
             }
-            dynamic ids = InstanceHolder0712.Invoke(InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(113218)));
+            dynamic ids = InstanceHolder0712.Invoke(this.Request[StringTable.GetString(113218)]);
             string items = "";
             int i = IntConstants.GetInt(92600);
             while (i < GetDynamicMember(ids, StringTable.GetString(137500)))

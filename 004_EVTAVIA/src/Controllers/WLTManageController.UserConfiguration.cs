@@ -16,21 +16,21 @@ namespace EVTAVIA.Controllers
         public ActionResult UserConfiguration()
         {
             DataTable settingTable = ConfigTableLoader.Load(SingletonHolder0503.Get(StaticHolder1042.Get(this)), Singletons.ControllerContext.Get(this));
-            string sign = InstanceHolder1123.AsString(StaticHolder022.Get(this));
+            string sign = StaticHolder022.Get(this).ToString();
             int expected = IntConstants.GetInt(119416);
             if (SingletonHolder0868.AreEqual(sign, Holder0993.Format(ref expected)))
             {
                 // The default row is added before the loop below so that it gets the same
                 // normalisation as stored rows. It only goes into the in-memory table; this method
                 // never writes it back.
-                DataRow newRow = Weald.NewRow(settingTable);
+                DataRow newRow = settingTable.NewRow();
                 Sentinel120.SetValue(newRow, StringTable.GetString(77446), StringTable.GetString(323533));
                 Sentinel120.SetValue(newRow, StringTable.GetString(77484), StringTable.GetString(347257));
                 // This column is deliberately left as an empty string rather than unset.
                 Sentinel120.SetValue(newRow, StringTable.GetString(69477), "");
                 Sentinel120.SetValue(newRow, StringTable.GetString(66265), StringTable.GetString(347268));
                 Sentinel120.SetValue(newRow, StringTable.GetString(68713), StringTable.GetString(347275));
-                InstanceHolder1149.Add(InstanceHolder0962.Rows(settingTable), newRow);
+                settingTable.Rows.Add(newRow);
             }
 
             DataTable listTable = StaticHolder0563.Load(SingletonHolder0503.Get(StaticHolder1042.Get(this)), Singletons.ControllerContext.Get(this));
@@ -58,9 +58,9 @@ namespace EVTAVIA.Controllers
             string valueColumn = StringTable.GetString(66265);
             // Runs over every row, including a default row appended above. If several rows share a
             // key, the last one wins for the captured variable.
-            for (int index = IntConstants.GetInt(119420); index < StaticHolder1114.Count(InstanceHolder0962.Rows(settingTable)); index += IntConstants.GetInt(119424))
+            for (int index = IntConstants.GetInt(119420); index < settingTable.Rows.Count; index += IntConstants.GetInt(119424))
             {
-                DataRow row = InstanceHolder732.Row(InstanceHolder0962.Rows(settingTable), index);
+                DataRow row = settingTable.Rows[index];
                 if (IsKey(row, StringTable.GetString(347344)))
                 {
                     splitThree = CellText(row, valueColumn);
@@ -128,7 +128,7 @@ namespace EVTAVIA.Controllers
                     // others.
                     if (Holder1402.IsChanged(CellText(row, valueColumn), ""))
                     {
-                        prefixedValue = StaticHolder1266.Concat(StringTable.GetString(347937), CellText(row, valueColumn));
+                        prefixedValue = string.Concat(StringTable.GetString(347937), CellText(row, valueColumn));
                     }
                 }
                 if (IsKey(row, StringTable.GetString(347998)))
@@ -166,15 +166,15 @@ namespace EVTAVIA.Controllers
             // Builds the list text one row at a time around an opening piece set earlier. The last
             // row gets a different trailing piece from the others, and a closing piece is appended
             // after the loop. With no rows, the result is just the opening and closing pieces.
-            for (int index = IntConstants.GetInt(119428); index < StaticHolder1114.Count(InstanceHolder0962.Rows(listTable)); index += IntConstants.GetInt(119492))
+            for (int index = IntConstants.GetInt(119428); index < listTable.Rows.Count; index += IntConstants.GetInt(119492))
             {
-                object cell = BlankSlot.GetValue(InstanceHolder732.Row(InstanceHolder0962.Rows(listTable), index), StringTable.GetString(138716));
+                object cell = listTable.Rows[index][StringTable.GetString(138716)];
                 // A null cell becomes a null piece rather than an exception. The concatenation
                 // then adds nothing for it.
-                string cellText = cell == null ? null : InstanceHolder1123.AsString(cell);
+                string cellText = cell == null ? null : cell.ToString();
                 // Recomputes the row count on each pass. This relies on `listTable` not changing
                 // inside the loop.
-                if (index == StaticHolder1114.Count(InstanceHolder0962.Rows(listTable)) - IntConstants.GetInt(119432))
+                if (index == listTable.Rows.Count - IntConstants.GetInt(119432))
                 {
                     string[] parts = StringArrayFactory.Create(IntConstants.GetInt(119436));
                     parts[IntConstants.GetInt(119440)] = listText;
@@ -183,7 +183,7 @@ namespace EVTAVIA.Controllers
                     parts[IntConstants.GetInt(119452)] = StringTable.GetString(348405);
                     parts[IntConstants.GetInt(119456)] = cellText;
                     parts[IntConstants.GetInt(119460)] = StringTable.GetString(62592);
-                    listText = SingletonHolder051.Concat(parts);
+                    listText = string.Concat(parts);
                 }
                 else
                 {
@@ -194,10 +194,10 @@ namespace EVTAVIA.Controllers
                     parts[IntConstants.GetInt(119480)] = StringTable.GetString(348405);
                     parts[IntConstants.GetInt(119484)] = cellText;
                     parts[IntConstants.GetInt(119488)] = StringTable.GetString(67200);
-                    listText = SingletonHolder051.Concat(parts);
+                    listText = string.Concat(parts);
                 }
             }
-            listText = StaticHolder1266.Concat(listText, StringTable.GetString(40411));
+            listText = string.Concat(listText, StringTable.GetString(40411));
 
             // Pre-sets these keys so the view always finds them, even when the split below is
             // skipped or has too few parts.
@@ -208,13 +208,13 @@ namespace EVTAVIA.Controllers
             // Splits only when the value is non-empty. Parts are copied to the view only when the
             // part count exceeds the checked minimum, so a short value leaves the earlier defaults
             // in place.
-            if ((InstanceHolder0784.IsNullOrEmpty(splitTwo) ? 1 : 0) == IntConstants.GetInt(119568))
+            if ((string.IsNullOrEmpty(splitTwo) ? 1 : 0) == IntConstants.GetInt(119568))
             {
                 char[] separators = CharArrayFactory.Create(IntConstants.GetInt(119572));
                 separators[IntConstants.GetInt(119576)] = (char)IntConstants.GetInt(119580);
                 // Uses a single separator character. Consecutive separators produce empty parts,
                 // which are passed through as they are.
-                string[] parts = SharedHolder113.Split(splitTwo, separators);
+                string[] parts = splitTwo.Split(separators);
                 for (int index = IntConstants.GetInt(119584); index < parts.Length; index += IntConstants.GetInt(119656))
                 {
                     if (parts.Length > IntConstants.GetInt(119588))
@@ -233,11 +233,11 @@ namespace EVTAVIA.Controllers
 
             // Same pattern as the split above, for three view keys. They were already pre-set to
             // empty, so a missing part shows as empty.
-            if ((InstanceHolder0784.IsNullOrEmpty(splitThree) ? 1 : 0) == IntConstants.GetInt(119660))
+            if ((string.IsNullOrEmpty(splitThree) ? 1 : 0) == IntConstants.GetInt(119660))
             {
                 char[] separators = CharArrayFactory.Create(IntConstants.GetInt(119664));
                 separators[IntConstants.GetInt(119668)] = (char)IntConstants.GetInt(119672);
-                string[] parts = SharedHolder113.Split(splitThree, separators);
+                string[] parts = splitThree.Split(separators);
                 for (int index = IntConstants.GetInt(119676); index < parts.Length; index += IntConstants.GetInt(119780))
                 {
                     if (parts.Length > IntConstants.GetInt(119680))
@@ -291,7 +291,7 @@ namespace EVTAVIA.Controllers
         /// </summary>
         private static string CellText(DataRow row, string column)
         {
-            return InstanceHolder1123.AsString(BlankSlot.GetValue(row, column));
+            return row[column].ToString();
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace EVTAVIA.Controllers
         /// </summary>
         private void PutWhen(string value, int expectedEmpty, string name)
         {
-            if ((InstanceHolder0784.IsNullOrEmpty(value) ? 1 : 0) == expectedEmpty)
+            if ((string.IsNullOrEmpty(value) ? 1 : 0) == expectedEmpty)
             {
                 ViewData[name] = value;
             }

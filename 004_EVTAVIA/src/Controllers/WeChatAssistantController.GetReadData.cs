@@ -46,7 +46,7 @@ namespace EVTAVIA.Controllers
             }
             else
             {
-                ViewData[StringTable.GetString(260087)] = InstanceHolder1314.GetValue().ToString();
+                ViewData[StringTable.GetString(260087)] = Guid.NewGuid().ToString();
                 ViewData[StringTable.GetString(259925)] = StringTable.GetString(259859);
                 return IntConstants.GetInt(102756) != 0;
             }

@@ -20,25 +20,25 @@ namespace EVTAVIA.Controllers
         {
             try
             {
-                string strID = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(259771));
-                string _password = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(138716));
-                string _txttel = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(97582));
-                string _txtperson = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(260876));
-                string _txtcmarks = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(260070));
-                string _cblogin = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(61151));
-                string checkCode = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(188792));
+                string strID = this.Request[StringTable.GetString(259771)];
+                string _password = this.Request[StringTable.GetString(138716)];
+                string _txttel = this.Request[StringTable.GetString(97582)];
+                string _txtperson = this.Request[StringTable.GetString(260876)];
+                string _txtcmarks = this.Request[StringTable.GetString(260070)];
+                string _cblogin = this.Request[StringTable.GetString(61151)];
+                string checkCode = this.Request[StringTable.GetString(188792)];
                 string sessionkey = "";
 
                 BaseWEBEditionName _db = SingletonHolder0503.Invoke(StaticHolder1042.Invoke(this));
-                string wxuserid = InstanceHolder1314.Invoke().ToString();
-                DataTable dt = DataTableFactory.Invoke();
+                string wxuserid = Guid.NewGuid().ToString();
+                DataTable dt = new DataTable();
                 string rs;
-                if ((InstanceHolder0784.IsNullOrEmpty(strID) ? 1 : 0) == IntConstants.GetInt(103448))
+                if ((string.IsNullOrEmpty(strID) ? 1 : 0) == IntConstants.GetInt(103448))
                 {
                     dt = SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(260899), strID, StringTable.GetString(28575)));
-                    if (StaticHolder1114.Call(InstanceHolder0962.Call(dt)) > IntConstants.GetInt(103452))
+                    if (dt.Rows.Count > IntConstants.GetInt(103452))
                     {
-                        Sentinel120.Call(InstanceHolder732.Call(InstanceHolder0962.Call(dt), IntConstants.GetInt(103456)), StringTable.GetString(62230), checkCode);
+                        Sentinel120.Call(dt.Rows[IntConstants.GetInt(103456)], StringTable.GetString(62230), checkCode);
                     }
                     wxuserid = strID;
                     sessionkey = StringTable.GetString(202064);
@@ -46,13 +46,13 @@ namespace EVTAVIA.Controllers
                 else
                 {
                     sessionkey = StringTable.GetString(12103);
-                    DataTable wxdt = InstanceHolder11211.Call(HarborCatalog.Call(Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), string.Concat(StringTable.GetString(260924), _txttel, StringTable.GetString(28575)))), IntConstants.GetInt(103460));
-                    DataTable wxadt = InstanceHolder11211.Call(HarborCatalog.Call(Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), string.Concat(StringTable.GetString(261035), _password, StringTable.GetString(261146)))), IntConstants.GetInt(103464));
-                    if (StaticHolder1114.Call(InstanceHolder0962.Call(wxdt)) > IntConstants.GetInt(103468))
+                    DataTable wxdt = Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), string.Concat(StringTable.GetString(260924), _txttel, StringTable.GetString(28575))).Tables[IntConstants.GetInt(103460)];
+                    DataTable wxadt = Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), string.Concat(StringTable.GetString(261035), _password, StringTable.GetString(261146))).Tables[IntConstants.GetInt(103464)];
+                    if (wxdt.Rows.Count > IntConstants.GetInt(103468))
                     {
                         return EmberCatalog.Invoke(this, StringTable.GetString(261201));
                     }
-                    if (StaticHolder1114.Call(InstanceHolder0962.Call(wxadt)) > IntConstants.GetInt(103472))
+                    if (wxadt.Rows.Count > IntConstants.GetInt(103472))
                     {
                         return EmberCatalog.Invoke(this, StringTable.GetString(261238));
                     }
@@ -73,7 +73,7 @@ namespace EVTAVIA.Controllers
                     sqlarr[IntConstants.GetInt(103520)] = StringTable.GetString(261394);
                     sqlarr[IntConstants.GetInt(103524)] = _cblogin;
                     sqlarr[IntConstants.GetInt(103528)] = StringTable.GetString(261413);
-                    dt = InstanceHolder11211.Call(HarborCatalog.Call(Holder008.Call(getdbsql, SingletonHolder051.Invoke(sqlarr))), IntConstants.GetInt(103532));
+                    dt = Holder008.Call(getdbsql, string.Concat(sqlarr)).Tables[IntConstants.GetInt(103532)];
                 }
                 rs = Holder1142.Invoke(this, dt, sessionkey, _txtcmarks, _txtperson);
                 if (SingletonHolder0868.Invoke(rs, StringTable.GetString(137511)))
@@ -89,7 +89,7 @@ namespace EVTAVIA.Controllers
             }
             catch (Exception ex)
             {
-                return EmberCatalog.Invoke(this, InstanceHolder0278.Call(ex));
+                return EmberCatalog.Invoke(this, ex.Message);
             }
             
         }
@@ -99,14 +99,14 @@ namespace EVTAVIA.Controllers
             BaseWEBEditionName _db = SingletonHolder0503.Invoke(StaticHolder1042.Invoke(this));
 
             DataTable dt = SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(260899), wxuserid, StringTable.GetString(28575)));
-            bool exists = dt == null ? IntConstants.GetInt(103540) != 0 : StaticHolder1114.Call(InstanceHolder0962.Call(dt)) > IntConstants.GetInt(103536);
+            bool exists = dt == null ? IntConstants.GetInt(103540) != 0 : dt.Rows.Count > IntConstants.GetInt(103536);
             if (exists)
             {
                 return VacantSignal.Call(_db, Singletons.ControllerContext.Invoke(this), wxuserid, _password, _cblogin, _txttel, _txtperson, _txtcmarks, StringTable.GetString(202064));
             }
             else
             {
-                if (StaticHolder1114.Call(InstanceHolder0962.Call(SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(261432), _txttel, StringTable.GetString(28575))))) > IntConstants.GetInt(103544))
+                if (SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(261432), _txttel, StringTable.GetString(28575))).Rows.Count > IntConstants.GetInt(103544))
                 {
                     return IntConstants.GetInt(103548) != 0;
                 }
@@ -123,7 +123,7 @@ namespace EVTAVIA.Controllers
         /// <returns></returns>
         public ActionResult RelieveMiniProgramUsers()
         {
-            string strID = InstanceHolder1026.Call(SentinelHolder0412.Invoke(this), StringTable.GetString(259771));
+            string strID = this.Request[StringTable.GetString(259771)];
             BaseWEBEditionName _db = SingletonHolder0503.Invoke(StaticHolder1042.Invoke(this));
             string dt = Holder1142.Invoke(this, SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(260899), strID, StringTable.GetString(28575))), StringTable.GetString(261459), "", "");
             bool wxkip = IntConstants.GetInt(103552) != 0;

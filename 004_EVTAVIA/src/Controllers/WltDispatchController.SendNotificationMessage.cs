@@ -40,7 +40,7 @@ namespace EVTAVIA.Controllers {
                         StringBuilder sql = new StringBuilder();
                         sql.Append(StringTable.GetString(101452) + msgID + StringTable.GetString(98654) + EscapeSqlText(loginID) + StringTable.GetString(98654) + dataStarJson + StringTable.GetString(101606));
                         sql.Append(StringTable.GetString(302513) + msgID + StringTable.GetString(191814) + EscapeSqlText(carInfo) + StringTable.GetString(98654)
-                            + SingletonHolder093.Invoke().ToString(StringTable.GetString(61572)) + StringTable.GetString(98654)
+                            + System.DateTime.Now.ToString(StringTable.GetString(61572)) + StringTable.GetString(98654)
                             + ServiceHolder049.Invoke(this) + StringTable.GetString(98654)
                             + SentinelHolder1222.Invoke(this) + StringTable.GetString(98654)
                             + dataStarJson + StringTable.GetString(101606));
@@ -62,7 +62,7 @@ namespace EVTAVIA.Controllers {
                     StringBuilder sqlBill = new StringBuilder();
                     sqlBill.Append(StringTable.GetString(101452) + msgID + StringTable.GetString(98654) + EscapeSqlText(loginID) + StringTable.GetString(98654) + dataStarJson + StringTable.GetString(101606));
                     sqlBill.Append(StringTable.GetString(302513) + msgID + StringTable.GetString(191814) + EscapeSqlText(billInfo) + StringTable.GetString(98654)
-                        + SingletonHolder093.Invoke().ToString(StringTable.GetString(61572)) + StringTable.GetString(98654)
+                        + System.DateTime.Now.ToString(StringTable.GetString(61572)) + StringTable.GetString(98654)
                         + ServiceHolder049.Invoke(this) + StringTable.GetString(98654)
                         + SentinelHolder1222.Invoke(this) + StringTable.GetString(98654)
                         + dataStarJson + StringTable.GetString(101606));
@@ -75,7 +75,7 @@ namespace EVTAVIA.Controllers {
         public DataTable GetEtypeInfo(string carBillID) {
             DataTable dt = new DataTable();
             if ((string.IsNullOrEmpty(carBillID) ? 1 : 0) == IntConstants.GetInt(115884)) {
-                string strWhere = StaticHolder1253.Invoke(StringTable.GetString(302741), Holder0453.Invoke(EscapeSqlText(carBillID), StringTable.GetString(28587), StringTable.GetString(98654)));
+                string strWhere = string.Concat(StringTable.GetString(302741), EscapeSqlText(carBillID).Replace(StringTable.GetString(28587), StringTable.GetString(98654)));
                 dt = Holder008.Invoke(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), strWhere).Tables[IntConstants.GetInt(115888)];
             }
             return dt;

@@ -1,8 +1,0 @@
-// Call-forwarding classes the obfuscated files call.
-namespace Singletons
-{
-    public class SingletonHolder0632
-    {
-        public static string Call(string text) => text.Trim();
-    }
-}
