@@ -4,7 +4,7 @@ namespace BLL {
         public LoginBLL() {
         }
         public System.Data.DataTable getZTInfo(string virtualname) {
-            if ((Singletons.Marker019B.Invoke(virtualname) ? 1 : 0) == Singletons.PackedDataReader.ReadInt32(492)) return Singletons.Marker0BF7.Execute(Singletons.SingletonHolder0802.Execute(Singletons.EmberRef.Execute(Singletons.MapleSlot.Invoke(Singletons.PackedStringReader.ReadString(1709)), Singletons.SingletonHolder0622.Invoke(Singletons.PackedStringReader.ReadString(1722), virtualname, Singletons.PackedStringReader.ReadString(1837)))), Singletons.PackedDataReader.ReadInt32(496)); else return Singletons.Marker0BF7.Execute(Singletons.SingletonHolder0802.Execute(Singletons.EmberRef.Execute(Singletons.MapleSlot.Invoke(Singletons.PackedStringReader.ReadString(1709)), Singletons.PackedStringReader.ReadString(1842))), Singletons.PackedDataReader.ReadInt32(500));
+            if ((string.IsNullOrEmpty(virtualname) ? 1 : 0) == Singletons.PackedDataReader.ReadInt32(492)) return Singletons.EmberRef.Execute(Singletons.MapleSlot.Invoke(Singletons.PackedStringReader.ReadString(1709)), Singletons.SingletonHolder0622.Invoke(Singletons.PackedStringReader.ReadString(1722), virtualname, Singletons.PackedStringReader.ReadString(1837))).Tables[Singletons.PackedDataReader.ReadInt32(496)]; else return Singletons.EmberRef.Execute(Singletons.MapleSlot.Invoke(Singletons.PackedStringReader.ReadString(1709)), Singletons.PackedStringReader.ReadString(1842)).Tables[Singletons.PackedDataReader.ReadInt32(500)];
         }
     }
 }

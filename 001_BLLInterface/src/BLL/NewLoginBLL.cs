@@ -5,10 +5,10 @@ namespace BLL {
         public NewLoginBLL() {
         }
         public System.Data.DataTable getZTInfo(string virtualname) {
-            if ((Singletons.Marker019B.Invoke(virtualname) ? 1 : 0) == Singletons.PackedDataReader.ReadInt32(504)) return Singletons.Marker0BF7.Execute(Singletons.SingletonHolder0802.Execute(Singletons.EmberRef.Execute(Singletons.MapleSlot.Invoke(Singletons.PackedStringReader.ReadString(2004)), Singletons.SingletonHolder0622.Invoke(Singletons.PackedStringReader.ReadString(1722), virtualname, Singletons.PackedStringReader.ReadString(1837)))), Singletons.PackedDataReader.ReadInt32(508)); else return Singletons.Marker0BF7.Execute(Singletons.SingletonHolder0802.Execute(Singletons.EmberRef.Execute(Singletons.MapleSlot.Invoke(Singletons.PackedStringReader.ReadString(2004)), Singletons.PackedStringReader.ReadString(1842))), Singletons.PackedDataReader.ReadInt32(512));
+            if ((string.IsNullOrEmpty(virtualname) ? 1 : 0) == Singletons.PackedDataReader.ReadInt32(504)) return Singletons.EmberRef.Execute(Singletons.MapleSlot.Invoke(Singletons.PackedStringReader.ReadString(2004)), Singletons.SingletonHolder0622.Invoke(Singletons.PackedStringReader.ReadString(1722), virtualname, Singletons.PackedStringReader.ReadString(1837))).Tables[Singletons.PackedDataReader.ReadInt32(508)]; else return Singletons.EmberRef.Execute(Singletons.MapleSlot.Invoke(Singletons.PackedStringReader.ReadString(2004)), Singletons.PackedStringReader.ReadString(1842)).Tables[Singletons.PackedDataReader.ReadInt32(512)];
         }
         public System.Data.DataTable getZTInfoWithZTCode(string ZTCode) {
-            return Singletons.Marker0BF7.Execute(Singletons.SingletonHolder0802.Execute(Singletons.EmberRef.Execute(Singletons.MapleSlot.Invoke(Singletons.PackedStringReader.ReadString(2004)), Singletons.SingletonHolder0622.Invoke(Singletons.PackedStringReader.ReadString(2031), ZTCode, Singletons.PackedStringReader.ReadString(1837)))), Singletons.PackedDataReader.ReadInt32(516));
+            return Singletons.EmberRef.Execute(Singletons.MapleSlot.Invoke(Singletons.PackedStringReader.ReadString(2004)), Singletons.SingletonHolder0622.Invoke(Singletons.PackedStringReader.ReadString(2031), ZTCode, Singletons.PackedStringReader.ReadString(1837))).Tables[Singletons.PackedDataReader.ReadInt32(516)];
         }
     }
 }
