@@ -33,7 +33,7 @@ namespace DBUtility
 
                     string[] templateParts = new string[IntConstants.GetInt(39092)];
                     templateParts[IntConstants.GetInt(39096)] = StringTable.GetString(212460);
-                    templateParts[IntConstants.GetInt(39100)] = InstanceHolder1442.Replace(idText, StringTable.GetString(248), StringTable.GetString(190214));
+                    templateParts[IntConstants.GetInt(39100)] = idText.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                     templateParts[IntConstants.GetInt(39104)] = StringTable.GetString(213010);
                     templateParts[IntConstants.GetInt(39108)] = loginId;
                     templateParts[IntConstants.GetInt(39112)] = StringTable.GetString(213055);
@@ -43,7 +43,7 @@ namespace DBUtility
                     templateParts[IntConstants.GetInt(39128)] = StringTable.GetString(213414);
                     templateParts[IntConstants.GetInt(39132)] = BtypeIdSource.GetValue(editBtype);
                     templateParts[IntConstants.GetInt(39136)] = StringTable.GetString(214058);
-                    templateParts[IntConstants.GetInt(39140)] = InstanceHolder1442.Replace(idText, StringTable.GetString(248), StringTable.GetString(190214));
+                    templateParts[IntConstants.GetInt(39140)] = idText.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                     templateParts[IntConstants.GetInt(39144)] = StringTable.GetString(213010);
                     templateParts[IntConstants.GetInt(39148)] = loginId;
                     templateParts[IntConstants.GetInt(39152)] = StringTable.GetString(214884);
@@ -123,7 +123,7 @@ namespace DBUtility
                         }
                         char[] trimChars = new char[IntConstants.GetInt(39300)];
                         trimChars[IntConstants.GetInt(39304)] = (char)IntConstants.GetInt(39308);
-                        existingIds = FallowLantern.TrimChars(existingIds, trimChars);
+                        existingIds = existingIds.TrimEnd(trimChars);
 
                         string[] resetParts = new string[IntConstants.GetInt(39312)];
                         resetParts[IntConstants.GetInt(39316)] = StringTable.GetString(218521);
@@ -131,7 +131,7 @@ namespace DBUtility
                         resetParts[IntConstants.GetInt(39324)] = StringTable.GetString(218622);
                         resetParts[IntConstants.GetInt(39328)] = loginId;
                         resetParts[IntConstants.GetInt(39332)] = StringTable.GetString(218653);
-                        resetParts[IntConstants.GetInt(39336)] = InstanceHolder1442.Replace(idText, StringTable.GetString(248), StringTable.GetString(190214));
+                        resetParts[IntConstants.GetInt(39336)] = idText.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                         resetParts[IntConstants.GetInt(39340)] = StringTable.GetString(218698);
                         sqlList = string.Concat(resetParts);
 

@@ -30,7 +30,7 @@ namespace DBUtility.PhoneInterface
 
                 string[] queryParts = StringArrayFactory.CreateArray(IntConstants.GetInt(265044));
                 queryParts[IntConstants.GetInt(265048)] = StringTable.GetString(212460);
-                queryParts[IntConstants.GetInt(265052)] = InstanceHolder1442.Replace(idListText, StringTable.GetString(248), StringTable.GetString(190214));
+                queryParts[IntConstants.GetInt(265052)] = idListText.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                 queryParts[IntConstants.GetInt(265056)] = StringTable.GetString(213010);
                 queryParts[IntConstants.GetInt(265060)] = Marker058.GetTableName(editBtype);
                 queryParts[IntConstants.GetInt(265064)] = StringTable.GetString(213055);
@@ -43,7 +43,7 @@ namespace DBUtility.PhoneInterface
                 queryParts[IntConstants.GetInt(265088)] = StringTable.GetString(5208620);
                 queryParts[IntConstants.GetInt(265092)] = BtypeIdSource.GetBtypeId(editBtype);
                 queryParts[IntConstants.GetInt(265096)] = StringTable.GetString(5209326);
-                queryParts[IntConstants.GetInt(265100)] = InstanceHolder1442.Replace(idListText, StringTable.GetString(248), StringTable.GetString(190214));
+                queryParts[IntConstants.GetInt(265100)] = idListText.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                 queryParts[IntConstants.GetInt(265104)] = StringTable.GetString(213010);
                 queryParts[IntConstants.GetInt(265108)] = Marker058.GetTableName(editBtype);
                 queryParts[IntConstants.GetInt(265112)] = StringTable.GetString(214884);
@@ -123,7 +123,7 @@ namespace DBUtility.PhoneInterface
                     }
                     char[] trimChars = CharArrayFactory.CreateArray(IntConstants.GetInt(265260));
                     trimChars[IntConstants.GetInt(265264)] = (char)IntConstants.GetInt(265268);
-                    existingIds = FallowLantern.TrimChars(existingIds, trimChars);
+                    existingIds = existingIds.TrimEnd(trimChars);
 
                     string[] deleteParts = StringArrayFactory.CreateArray(IntConstants.GetInt(265272));
                     deleteParts[IntConstants.GetInt(265276)] = StringTable.GetString(218521);
@@ -131,7 +131,7 @@ namespace DBUtility.PhoneInterface
                     deleteParts[IntConstants.GetInt(265284)] = StringTable.GetString(218622);
                     deleteParts[IntConstants.GetInt(265288)] = Marker058.GetTableName(editBtype);
                     deleteParts[IntConstants.GetInt(265292)] = StringTable.GetString(218653);
-                    deleteParts[IntConstants.GetInt(265296)] = InstanceHolder1442.Replace(idListText, StringTable.GetString(248), StringTable.GetString(190214));
+                    deleteParts[IntConstants.GetInt(265296)] = idListText.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                     deleteParts[IntConstants.GetInt(265300)] = StringTable.GetString(218698);
                     InputValueString = string.Concat(deleteParts);
 

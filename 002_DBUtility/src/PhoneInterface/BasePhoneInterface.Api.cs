@@ -19,7 +19,7 @@ namespace DBUtility.PhoneInterface
         {
             string Loginid = string.Empty;  //用户标志
             Loginid = string.Format(QP.StringTable.GetString(5148342), QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264128)));
-            if (QP.GildedDais.ToInt(QP.SingletonHolder0173.ExecuteScalar(QP.InstanceHolder1363.GetDbHelper(QP.SingletonHolder1074.GetDbName(model)), Loginid)) > QP.IntConstants.GetInt(264132))
+            if (Convert.ToInt32(QP.SingletonHolder0173.ExecuteScalar(QP.InstanceHolder1363.GetDbHelper(QP.SingletonHolder1074.GetDbName(model)), Loginid)) > QP.IntConstants.GetInt(264132))
             {
                 string cus = QP.StringTable.GetString(5148542);
                 object[] doc = QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264136));
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
                     string doc = condition;
                     char[] trimSign = QP.CharArrayFactory.CreateArray(QP.IntConstants.GetInt(264200));
                     trimSign[QP.IntConstants.GetInt(264204)] = (char)QP.IntConstants.GetInt(264208);
-                    warpperSkin = string.Concat(cus, QP.InstanceHolder1442.Replace(QP.FallowLantern.TrimChars(doc, trimSign), QP.StringTable.GetString(248), QP.StringTable.GetString(190214)), QP.StringTable.GetString(1928));
+                    warpperSkin = string.Concat(cus, doc.TrimEnd(trimSign).Replace(QP.StringTable.GetString(248), QP.StringTable.GetString(190214)), QP.StringTable.GetString(1928));
                 }
                 return warpperSkin;
             }
@@ -177,7 +177,7 @@ namespace DBUtility.PhoneInterface
             string sql = "";
             if (string.Equals(BaseInfo, QP.StringTable.GetString(5205000))) { BaseInfo = QP.StringTable.GetString(5205023); }
             sql = string.Concat(QP.StringTable.GetString(5205068), BaseInfo == null ? BaseInfo : BaseInfo.Replace("'", "''"), QP.StringTable.GetString(5205189));
-            if (QP.GildedDais.ToInt(QP.SingletonHolder0173.ExecuteScalar(QP.InstanceHolder1363.GetDbHelper(DbName), sql)) > QP.IntConstants.GetInt(264792))
+            if (Convert.ToInt32(QP.SingletonHolder0173.ExecuteScalar(QP.InstanceHolder1363.GetDbHelper(DbName), sql)) > QP.IntConstants.GetInt(264792))
             {
                 Flag = QP.IntConstants.GetInt(264796) != 0;
             }

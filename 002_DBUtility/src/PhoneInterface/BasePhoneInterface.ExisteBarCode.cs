@@ -17,7 +17,7 @@ namespace DBUtility.PhoneInterface
             int UserMode = IntConstants.GetInt(259716);
             bool existe = IntConstants.GetInt(259720) != 0;
             bool autoIntegerID = IntConstants.GetInt(259724) != 0;
-            if (SelfHolder001.IsNullOrEmpty(DbName))
+            if (string.IsNullOrEmpty(DbName))
             {
                 autoIntegerID = IntConstants.GetInt(259728) != 0;
             }
@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
                 InputValue[IntConstants.GetInt(259756)] = EscapeSqlValue(DbValue);
                 InputValue[IntConstants.GetInt(259760)] = StringTable.GetString(189262);
                 string tColValue = string.Concat(InputValue);
-                if (GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue)) > IntConstants.GetInt(259764))
+                if (Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue)) > IntConstants.GetInt(259764))
                 {
                     if ((autoIntegerID ? 1 : 0) == IntConstants.GetInt(259768))
                     {
@@ -43,7 +43,7 @@ namespace DBUtility.PhoneInterface
                     {
                         tColValue = string.Concat(StringTable.GetString(5094947), string.Equals(DbTableType, StringTable.GetString(229475)) ? StringTable.GetString(1197454) : StringTable.GetString(1198015), StringTable.GetString(1928));
                         IntegerID = SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue).ToString();
-                        MSOrder = SingletonHolder1065.ToInt32(SingletonSentinel100.Substring(DbValue, InstanceHolder029.GetLength(IntegerID), InstanceHolder029.GetLength(DbValue) - InstanceHolder029.GetLength(IntegerID)));
+                        MSOrder = SingletonHolder1065.ToInt32(DbValue.Substring(IntegerID.Length, DbValue.Length - IntegerID.Length));
                         string[] InputValue1 = StringArrayFactory.CreateArray(IntConstants.GetInt(259776));
                         InputValue1[IntConstants.GetInt(259780)] = StringTable.GetString(1197499);
                         int nextOrder = MSOrder + IntConstants.GetInt(259788);
@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface
                         tColValue = string.Concat(InputValue1);
                         StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), tColValue);
                         tColValue = string.Concat(StringTable.GetString(5094947), string.Equals(DbTableType, StringTable.GetString(229475)) ? StringTable.GetString(1197409) : StringTable.GetString(1197970), StringTable.GetString(1928));
-                        MSOrder = GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue));
+                        MSOrder = Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue));
                         DbValue = SingletonHolder0104.Concat(IntegerID, HexFormats.PadLeft(SingletonHolder0116.ToStringFromRef(ref MSOrder), IntConstants.GetInt(259804), (char)IntConstants.GetInt(259808)));
                         UserMode += IntConstants.GetInt(259812);
                     }
@@ -90,7 +90,7 @@ namespace DBUtility.PhoneInterface
         {
             if ((string.IsNullOrEmpty(limits) ? 1 : 0) == IntConstants.GetInt(259868))
             {
-                limits = string.Concat(StringTable.GetString(5095388), InstanceHolder1442.Replace(limits, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+                limits = string.Concat(StringTable.GetString(5095388), limits.Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
             }
             else
             {

@@ -19,7 +19,7 @@ namespace DBUtility.PhoneInterface
         /// <summary>
         /// 系统版本
         /// </summary>
-        public string EditionName = InstanceHolder1312.Convert(SingletonHolder1387.Convert(SentinelEmpty032.Get()));
+        public string EditionName = InstanceHolder1312.Convert(SingletonHolder1387.Convert(string.Empty));
 
         private ImageQueryService pubcls = new ImageQueryService();
 
@@ -66,7 +66,7 @@ namespace DBUtility.PhoneInterface
         /// <returns>返回处理后的字符串</returns>
         public static string NormalizeText(string str)
         {
-            if (SingletonHolder0406.IndexOf(str, StringTable.GetString(27680)) > IntConstants.GetInt(259460))
+            if (str.IndexOf(StringTable.GetString(27680)) > IntConstants.GetInt(259460))
             {
                 str = str.Trim().Replace(StringTable.GetString(5092756), StringTable.GetString(14143));
                 str = str.Trim().Replace(StringTable.GetString(5092765), StringTable.GetString(14143));
@@ -109,7 +109,7 @@ namespace DBUtility.PhoneInterface
             catch (Exception e)
             {
                 result = IntConstants.GetInt(259504) != 0;
-                Holder031.Log(InstanceHolder026.GetMessage(e));
+                Holder031.Log(e.Message);
             }
             return result;
         }
@@ -123,11 +123,11 @@ namespace DBUtility.PhoneInterface
             DateTime Today = DateTime.Now;
             string SToday = SingletonSentinel141.Format(ref Today, StringTable.GetString(5093050));
             Today = DateTime.Now;
-            Today = InstanceHolder0702.AddDays(ref Today, -SelfHolder0322.ToInt(Day));
+            Today = InstanceHolder0702.AddDays(ref Today, -Convert.ToInt32(Day));
             string YToday = SingletonSentinel141.Format(ref Today, StringTable.GetString(5093050));
-            List<string> NewList = HarborLodge.CreateList();
-            FallowGantry.Add(NewList, SToday);
-            FallowGantry.Add(NewList, YToday);
+            List<string> NewList = new List<string>();
+            NewList.Add(SToday);
+            NewList.Add(YToday);
             return NewList;
         }
         /// <summary>
@@ -151,7 +151,7 @@ namespace DBUtility.PhoneInterface
             }
             catch (Exception e)
             {
-                Holder031.Log(SingletonHolder0104.Concat(StringTable.GetString(5094106), InstanceHolder026.GetMessage(e)));
+                Holder031.Log(SingletonHolder0104.Concat(StringTable.GetString(5094106), e.Message));
             }
             return IsSR;
         }

@@ -90,7 +90,7 @@ namespace DBUtility.PhoneInterface
             }
             catch (Exception e)
             {
-                string errorMssage = InstanceHolder026.GetExceptionMessage(e);
+                string errorMssage = e.Message;
                 result = new DataTable();
             }
             return result;

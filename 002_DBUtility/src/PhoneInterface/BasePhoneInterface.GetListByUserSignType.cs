@@ -105,7 +105,7 @@ namespace DBUtility.PhoneInterface
                 return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(Model)), ConditionList).Tables[IntConstants.GetInt(266224)];
             }
             catch (Exception ex)
-            { throw InstanceHolder027.CreateException(InstanceHolder026.GetMessage(ex)); }
+            { throw new Exception(ex.Message); }
         }
 
         public bool DownLoadGoodsStocksDB(Model.PubInterModel Model, string ConnectStr)

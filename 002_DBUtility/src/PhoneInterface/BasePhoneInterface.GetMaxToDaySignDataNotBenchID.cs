@@ -32,9 +32,9 @@ namespace DBUtility.PhoneInterface
                     Token027.ToDouble(SingletonSentinel145.GetLngX(model)),
                     Token027.ToDouble(SelfHolder122.GetLatY(model)));
                 long interval = StaticHolder026.TimeDiff(this,
-                    Marker120.ToDateTime(dt.Rows[IntConstants.GetInt(262396)][StringTable.GetString(5103983)].ToString()),
-                    Marker120.ToDateTime(DuskyEmber.GetSignTime(model)));
-                if ((interval <= DuskyRampart.ToDouble(getTimeSpace) ? IntConstants.GetInt(262400)
+                    Convert.ToDateTime(dt.Rows[IntConstants.GetInt(262396)][StringTable.GetString(5103983)].ToString()),
+                    Convert.ToDateTime(DuskyEmber.GetSignTime(model)));
+                if ((interval <= Convert.ToDouble(getTimeSpace) ? IntConstants.GetInt(262400)
                     : (Distance < Token027.ToDouble(getMaxDistance) ? 1 : 0)) != 0)
                 {
                     strSql = string.Format(StringTable.GetString(5115165), FallowJetty.LongToString(ref interval),
@@ -87,8 +87,8 @@ namespace DBUtility.PhoneInterface
             if (dt.Rows.Count > IntConstants.GetInt(262420))
             {
                 long interval = StaticHolder026.TimeDiff(this,
-                    Marker120.ToDateTime(dt.Rows[IntConstants.GetInt(262424)][StringTable.GetString(5103983)].ToString()),
-                    Marker120.ToDateTime(SingletonHolder016.GetSignTime(model)));
+                    Convert.ToDateTime(dt.Rows[IntConstants.GetInt(262424)][StringTable.GetString(5103983)].ToString()),
+                    Convert.ToDateTime(SingletonHolder016.GetSignTime(model)));
                 return FallowJetty.LongToString(ref interval);
             }
             return StringTable.GetString(70850);
@@ -100,8 +100,8 @@ namespace DBUtility.PhoneInterface
         {
             long Second = IntConstants.GetInt(262428);
             TimeSpan sp;
-            DateTime dtemp = SingletonHolder0510.ToDateTime(t2);
-            sp = SentinelEmpty031.Subtract(ref dtemp, SingletonHolder0510.ToDateTime(t));
+            DateTime dtemp = Convert.ToDateTime(t2);
+            sp = SentinelEmpty031.Subtract(ref dtemp, Convert.ToDateTime(t));
             Second = (long)SingletonHolder059.GetTotalSeconds(ref sp);
             return Second;
         }
@@ -175,10 +175,10 @@ namespace DBUtility.PhoneInterface
             double radLat2 = Holder108.Rad(lat2);
             double a = radLat1 - radLat2;
             double b = Holder108.Rad(lng1) - Holder108.Rad(lng2);
-            double result = IntConstants.GetDouble(262532) * Token093.Asin(SelfHolder0592.Sqrt(InstanceHolder1233.Pow(SingletonHolder212.Sin(a / IntConstants.GetDouble(262540)), IntConstants.GetDouble(262548)) + InstanceHolder105.Cos(radLat1) * InstanceHolder105.Cos(radLat2) 
-                * InstanceHolder1233.Pow(SingletonHolder212.Sin(b / IntConstants.GetDouble(262556)), IntConstants.GetDouble(262564))));
+            double result = IntConstants.GetDouble(262532) * Math.Asin(Math.Sqrt(Math.Pow(Math.Sin(a / IntConstants.GetDouble(262540)), IntConstants.GetDouble(262548)) + Math.Cos(radLat1) * Math.Cos(radLat2) 
+                * Math.Pow(Math.Sin(b / IntConstants.GetDouble(262556)), IntConstants.GetDouble(262564))));
             result = result * IntConstants.GetDouble(262572);
-            result = SingletonHolder282.Round(result * IntConstants.GetDouble(262580)) / IntConstants.GetDouble(262588);
+            result = Math.Round(result * IntConstants.GetDouble(262580)) / IntConstants.GetDouble(262588);
             return result;
         }
 

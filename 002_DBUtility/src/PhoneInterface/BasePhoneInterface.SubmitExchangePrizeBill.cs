@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
             tableName = nameTable.Rows[IntConstants.GetInt(266904)][StringTable.GetString(804958)].ToString();
 
             string userSql = string.Concat(StringTable.GetString(5246079), EscapeSqlText(SingletonSentinel093.GetValue(bill)), StringTable.GetString(1928));
-            if (InstanceHolder147.AreEqual(InstanceHolder0652.GetValue(back), StringTable.GetString(4000)))
+            if (InstanceHolder0652.GetValue(back).Contains(StringTable.GetString(4000)))
             {
                 userSql = string.Concat(StringTable.GetString(5246178), EscapeSqlText(SingletonSentinel093.GetValue(bill)), StringTable.GetString(1928));
             }
@@ -74,9 +74,9 @@ namespace DBUtility.PhoneInterface
                 sql2 = SingletonHolder0104.Concat(previous, string.Format(codeTable, objArr3));
             }
 
-            List<string> Sql = HarborLodge.CreateList();
-            FallowGantry.Add(Sql, sql);
-            FallowGantry.Add(Sql, sql2);
+            List<string> Sql = new List<string>();
+            Sql.Add(sql);
+            Sql.Add(sql2);
 
             object result = SingletonHolder056.ExecuteTransaction(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), Sql);
             int query = IntConstants.GetInt(267028);
@@ -86,7 +86,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                query = GildedDais.ToInt32(result);
+                query = Convert.ToInt32(result);
             }
             if ((query > IntConstants.GetInt(267036) ? 1 : 0) == IntConstants.GetInt(267040))
             {

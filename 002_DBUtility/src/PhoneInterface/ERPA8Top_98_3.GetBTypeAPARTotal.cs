@@ -30,14 +30,14 @@ namespace DBUtility.PhoneInterface
 			}
 			else
 			{
-				text6 = SingletonHolder28.AppendCondition(text6, StringTable.GetString(4612825), InstanceHolder1442.Replace(SingletonHolder1462.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+				text6 = SingletonHolder28.AppendCondition(text6, StringTable.GetString(4612825), SingletonHolder1462.GetValue(m).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
 			}
 			if ((string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(254664))
 			{
-				text6 = SingletonHolder28.AppendCondition(text6, StringTable.GetString(4612864), InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+				text6 = SingletonHolder28.AppendCondition(text6, StringTable.GetString(4612864), SingletonHolder1346.GetValue(m).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
 			}
 			string text10 = StringTable.GetString(487087);
-			if (InstanceHolder147.AreEqual(ProtectedHolder034.GetValue(m), StringTable.GetString(4078)))
+			if (ProtectedHolder034.GetValue(m).Contains(StringTable.GetString(4078)))
 			{
 				text9 = StringTable.GetString(4612901);
 				dataTable = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text9);
@@ -87,7 +87,7 @@ namespace DBUtility.PhoneInterface
 			{
 				text12 = StringTable.GetString(4614669);
 			}
-			if (InstanceHolder147.AreEqual(text8, string.Concat(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
+			if (text8.Contains(string.Concat(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
 			{
 				text = string.Format(StringTable.GetString(4614935), ObjectArrayFactory.CreateArray(IntConstants.GetInt(254692)));
 				text2 = string.Format(SingletonHolder0104.Concat(text12, StringTable.GetString(4616601)), SumTotal);
@@ -160,11 +160,11 @@ namespace DBUtility.PhoneInterface
 			}
 			if ((string.IsNullOrEmpty(InstanceHolder0872.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254760))
 			{
-				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630736), InstanceHolder1442.Replace(InstanceHolder0872.GetValue(model), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630736), InstanceHolder0872.GetValue(model).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
 			}
 			if ((string.IsNullOrEmpty(BriskLantern.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(254764))
 			{
-				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630781), InstanceHolder1442.Replace(BriskLantern.GetValue(model), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4630781), BriskLantern.GetValue(model).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
 			}
 			string[] parameter = StringArrayFactory.CreateArray(IntConstants.GetInt(254768));
 			parameter[IntConstants.GetInt(254772)] = StringTable.GetString(4630820);

@@ -39,8 +39,8 @@ namespace DBUtility.PhoneInterface {
             string strResult = string.Format(StringTable.GetString(4942580), strPageSql);
 
             _dtResult = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(uPback)), strTotalSql), IntConstants.GetInt(257912)));
-            beforeTotal = SingletonHolder0414.GetItem(_dtResult.Rows[IntConstants.GetInt(257916)], IntConstants.GetInt(257920)).ToString();
-            Dictionary<string, object> _parameters = SingletonHolder0332.CreateParameters();
+            beforeTotal = _dtResult.Rows[IntConstants.GetInt(257916)][IntConstants.GetInt(257920)].ToString();
+            Dictionary<string, object> _parameters = new Dictionary<string, object>();
             _parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(257924) != 0);
             _parameters.Add(StringTable.GetString(7292), pageIndex);
             _parameters.Add(StringTable.GetString(7313), pageSize);
@@ -91,7 +91,7 @@ namespace DBUtility.PhoneInterface {
             SumReduceTotal = _dtResult.Rows[IntConstants.GetInt(257976)][StringTable.GetString(4900601)].ToString();
             SumTotal = _dtResult.Rows[IntConstants.GetInt(257980)][StringTable.GetString(4200007)].ToString();
 
-            Dictionary<string, object> _parameters = SingletonHolder0332.CreateParameters();
+            Dictionary<string, object> _parameters = new Dictionary<string, object>();
             _parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(257984) != 0);
             _parameters.Add(StringTable.GetString(7292), pageIndex);
             _parameters.Add(StringTable.GetString(7313), pageSize);

@@ -107,7 +107,7 @@ namespace DBUtility.PhoneInterface
             string StrSQL = string.Format(StringTable.GetString(4911433), sPageSql);
 
             dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.Get(uPback)), sTotalSql).Tables[IntConstants.GetInt(257860)];
-            beforeTotal = SingletonHolder0414.GetColumnByIndex(dt.Rows[IntConstants.GetInt(257864)], IntConstants.GetInt(257868)).ToString();
+            beforeTotal = dt.Rows[IntConstants.GetInt(257864)][IntConstants.GetInt(257868)].ToString();
 
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.Get(uPback)), StrSQL.ToString()).Tables[IntConstants.GetInt(257876)];
         }

@@ -146,7 +146,7 @@ namespace DBUtility.PhoneInterface
                 SumUnTotal = dt_count.Rows[IntConstants.GetInt(253248)][StringTable.GetString(4541300)].ToString();
             }
             ReachSql = SingletonHolder28.AppendCondition(ReachSql, selectSql, StringTable.GetString(4541321), ceSql);
-            Dictionary<string, object> dic = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> dic = new Dictionary<string, object>();
             dic.Add(StringTable.GetString(7267), IntConstants.GetInt(253252) != 0);
             dic.Add(StringTable.GetString(7292), pageIndex);
             dic.Add(StringTable.GetString(7313), pageSize);

@@ -63,8 +63,8 @@ namespace DBUtility.PhoneInterface
             sqlStr = string.Format(StringTable.GetString(4197178), sourceStr, groupByField);
             rsResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqlStr);
 
-            SingletonSentinel088.SetItem(list, IntConstants.GetInt(244616), rsResult.Tables[0].Rows[0][StringTable.GetString(4199994)].ToString());
-            SingletonSentinel088.SetItem(list, IntConstants.GetInt(244628), rsResult.Tables[0].Rows[0][StringTable.GetString(4200007)].ToString());
+            list.Insert(IntConstants.GetInt(244616), rsResult.Tables[0].Rows[0][StringTable.GetString(4199994)].ToString());
+            list.Insert(IntConstants.GetInt(244628), rsResult.Tables[0].Rows[0][StringTable.GetString(4200007)].ToString());
 
             return rsResult.Tables[0];
         }
@@ -116,8 +116,8 @@ namespace DBUtility.PhoneInterface
 
             rsResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqlStr);
 
-            SingletonSentinel088.SetItem(list, IntConstants.GetInt(244704), rsResult.Tables[0].Rows[0][StringTable.GetString(4199994)].ToString());
-            SingletonSentinel088.SetItem(list, IntConstants.GetInt(244716), rsResult.Tables[0].Rows[0][StringTable.GetString(4200007)].ToString());
+            list.Insert(IntConstants.GetInt(244704), rsResult.Tables[0].Rows[0][StringTable.GetString(4199994)].ToString());
+            list.Insert(IntConstants.GetInt(244716), rsResult.Tables[0].Rows[0][StringTable.GetString(4200007)].ToString());
             return rsResult.Tables[0];
         }
 

@@ -42,7 +42,7 @@ namespace DBUtility.PhoneInterface
 			else
 			{
 				SelfHolder0132.SetValue(decoded, StringTable.GetString(4751952),
-					InstanceHolder0883.ConvertTable(SelfHolder095.GetInstance(), dt, AmberCradle.CreateRow(dt)));
+					InstanceHolder0883.ConvertTable(SelfHolder095.GetInstance(), dt, dt.NewRow()));
 			}
 
 			sql = string.Format(StringTable.GetString(4751971), where);
@@ -57,7 +57,7 @@ namespace DBUtility.PhoneInterface
 			else
 			{
 				SelfHolder0132.SetValue(decoded, StringTable.GetString(4754787),
-					InstanceHolder0883.ConvertTable(SelfHolder095.GetInstance(), dt, AmberCradle.CreateRow(dt)));
+					InstanceHolder0883.ConvertTable(SelfHolder095.GetInstance(), dt, dt.NewRow()));
 			}
 
 			sql = string.Format(StringTable.GetString(4754814), where);

@@ -51,7 +51,7 @@ namespace DBUtility.PhoneInterface
                 char[] trimChars = new char[IntConstants.GetInt(253760)];
                 trimChars[IntConstants.GetInt(253764)] = (char)IntConstants.GetInt(253768);
                 trimChars[IntConstants.GetInt(253772)] = (char)IntConstants.GetInt(253776);
-                conDate = FallowLantern.TrimChars(conDate, trimChars);
+                conDate = conDate.TrimEnd(trimChars);
                 conDate = SingletonHolder0104.Append(conDate, StringTable.GetString(27700));
             }
             strSql = string.Format(StringTable.GetString(4562453), conModel, conDate);
@@ -78,7 +78,7 @@ namespace DBUtility.PhoneInterface
             separators[IntConstants.GetInt(253788)] = (char)IntConstants.GetInt(253792);
             string[] arr = classids.Split(separators);
             DataTable dt = new DataTable();
-            Dictionary<string, object> dic = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> dic = new Dictionary<string, object>();
             StaticHolder088.GetQXModel(this, SingletonHolder1074.GetUid(model), Marker058.GetSalerId(model), ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
 
             if (string.Equals(Type, StringTable.GetString(4564091)))
@@ -106,7 +106,7 @@ namespace DBUtility.PhoneInterface
                 char[] trimChars = new char[IntConstants.GetInt(253808)];
                 trimChars[IntConstants.GetInt(253812)] = (char)IntConstants.GetInt(253816);
                 trimChars[IntConstants.GetInt(253820)] = (char)IntConstants.GetInt(253824);
-                conDate = FallowLantern.TrimChars(conDate, trimChars);
+                conDate = conDate.TrimEnd(trimChars);
                 conDate = SingletonHolder0104.Append(conDate, StringTable.GetString(27700));
             }
 
@@ -128,7 +128,7 @@ namespace DBUtility.PhoneInterface
 
             if (dt.Rows.Count > IntConstants.GetInt(253884))
             {
-                firstTime = SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(253888)], IntConstants.GetInt(253892)).ToString();
+                firstTime = dt.Rows[IntConstants.GetInt(253888)][IntConstants.GetInt(253892)].ToString();
             }
 
             if (string.Equals(SingletonHolder1045.GetProductUid(model), StringTable.GetString(4565938)))

@@ -38,27 +38,27 @@ namespace DBUtility.PhoneInterface
 			array[IntConstants.GetInt(245648)] = StringTable.GetString(4240247);
 			sql = string.Format(string.Concat(array), SingletonHolder0104.Concat(text6, text7));
 			dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245652)];
-			if ((InstanceHolder0412.Contains(Token057.GetColumns(dataTable), StringTable.GetString(4240352)) ? 1 : 0) == IntConstants.GetInt(245656))
+			if ((dataTable.Columns.Contains(StringTable.GetString(4240352)) ? 1 : 0) == IntConstants.GetInt(245656))
 			{
-				SingletonHolder009.AddColumn(Token057.GetColumns(dataTable), StringTable.GetString(4240352), SingletonSentinel035.GetTypeFromHandle(StringTypeHandle.GetTypeHandle()));
+				dataTable.Columns.Add(StringTable.GetString(4240352), SingletonSentinel035.GetTypeFromHandle(StringTypeHandle.GetTypeHandle()));
 			}
 			string[] array2 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(245660));
 			array2[IntConstants.GetInt(245664)] = StringTable.GetString(4240377);
 			array2[IntConstants.GetInt(245668)] = text3;
 			array2[IntConstants.GetInt(245672)] = StringTable.GetString(4240611);
-			array2[IntConstants.GetInt(245676)] = InstanceHolder1442.Replace(text2, StringTable.GetString(4239749), StringTable.GetString(4240853));
+			array2[IntConstants.GetInt(245676)] = text2.Replace(StringTable.GetString(4239749), StringTable.GetString(4240853));
 			array2[IntConstants.GetInt(245680)] = StringTable.GetString(4240874);
-			sql = string.Format(string.Concat(array2), InstanceHolder1442.Replace(text6, StringTable.GetString(4239749), StringTable.GetString(4240853)));
+			sql = string.Format(string.Concat(array2), text6.Replace(StringTable.GetString(4239749), StringTable.GetString(4240853)));
 			DataTable dataTable2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245684)];
 			if (dataTable2.Rows.Count > IntConstants.GetInt(245688))
 			{
 				IEnumerator enumerator = ProtectedHolder050.GetEnumerator(dataTable.Rows);
 				try
 				{
-					while (EnumeratorMoveNext.HasNext(enumerator))
+					while (enumerator.MoveNext())
 					{
-						DataRow dataRow = DataRowCast.ToDataRow(SingletonHolder1216.GetCurrentItem(enumerator));
-						InstanceHolder125.SetColumnValue(dataRow, StringTable.GetString(4240352), SingletonHolder0414.GetItem(dataTable2.Rows[IntConstants.GetInt(245692)], IntConstants.GetInt(245696)).ToString());
+						DataRow dataRow = DataRowCast.ToDataRow(enumerator.Current);
+						InstanceHolder125.SetColumnValue(dataRow, StringTable.GetString(4240352), dataTable2.Rows[IntConstants.GetInt(245692)][IntConstants.GetInt(245696)].ToString());
 					}
 				}
 				finally
@@ -70,19 +70,19 @@ namespace DBUtility.PhoneInterface
 					}
 				}
 			}
-			if ((InstanceHolder0412.Contains(Token057.GetColumns(dataTable), StringTable.GetString(4241072)) ? 1 : 0) == IntConstants.GetInt(245700))
+			if ((dataTable.Columns.Contains(StringTable.GetString(4241072)) ? 1 : 0) == IntConstants.GetInt(245700))
 			{
-				SingletonHolder009.AddColumn(Token057.GetColumns(dataTable), StringTable.GetString(4241072), SingletonSentinel035.GetTypeFromHandle(StringTypeHandle.GetTypeHandle()));
+				dataTable.Columns.Add(StringTable.GetString(4241072), SingletonSentinel035.GetTypeFromHandle(StringTypeHandle.GetTypeHandle()));
 			}
-			if ((InstanceHolder0412.Contains(Token057.GetColumns(dataTable), StringTable.GetString(4241087)) ? 1 : 0) == IntConstants.GetInt(245704))
+			if ((dataTable.Columns.Contains(StringTable.GetString(4241087)) ? 1 : 0) == IntConstants.GetInt(245704))
 			{
-				SingletonHolder009.AddColumn(Token057.GetColumns(dataTable), StringTable.GetString(4241087), SingletonSentinel035.GetTypeFromHandle(StringTypeHandle.GetTypeHandle()));
+				dataTable.Columns.Add(StringTable.GetString(4241087), SingletonSentinel035.GetTypeFromHandle(StringTypeHandle.GetTypeHandle()));
 			}
 			string[] array3 = StringArrayFactory.CreateStringArray(IntConstants.GetInt(245708));
 			array3[IntConstants.GetInt(245712)] = StringTable.GetString(4241102);
 			array3[IntConstants.GetInt(245716)] = text5;
 			array3[IntConstants.GetInt(245720)] = StringTable.GetString(4241842);
-			array3[IntConstants.GetInt(245724)] = InstanceHolder1442.Replace(text2, StringTable.GetString(4242466), "");
+			array3[IntConstants.GetInt(245724)] = text2.Replace(StringTable.GetString(4242466), "");
 			array3[IntConstants.GetInt(245728)] = StringTable.GetString(4242471);
 			sql = string.Format(string.Concat(array3), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(245732)));
 			DataTable dataTable3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245736)];
@@ -91,9 +91,9 @@ namespace DBUtility.PhoneInterface
 				IEnumerator enumerator2 = ProtectedHolder050.GetEnumerator(dataTable.Rows);
 				try
 				{
-					while (EnumeratorMoveNext.HasNext(enumerator2))
+					while (enumerator2.MoveNext())
 					{
-						DataRow dataRow2 = DataRowCast.ToDataRow(SingletonHolder1216.GetCurrentItem(enumerator2));
+						DataRow dataRow2 = DataRowCast.ToDataRow(enumerator2.Current);
 						InstanceHolder125.SetColumnValue(dataRow2, StringTable.GetString(4241072), dataTable3.Rows[IntConstants.GetInt(245744)][StringTable.GetString(4241072)].ToString());
 						InstanceHolder125.SetColumnValue(dataRow2, StringTable.GetString(4241087), dataTable3.Rows[IntConstants.GetInt(245748)][StringTable.GetString(4241087)].ToString());
 					}
@@ -131,7 +131,7 @@ namespace DBUtility.PhoneInterface
 			array[IntConstants.GetInt(245788)] = StringTable.GetString(267125);
 			stringBuilder.Append(string.Concat(array));
 			stringBuilder.Append(StringTable.GetString(4244858));
-			Dictionary<string, object> dictionary = SingletonHolder0332.CreateDictionary();
+			Dictionary<string, object> dictionary = new Dictionary<string, object>();
 			dictionary.Add(StringTable.GetString(7267), IntConstants.GetInt(245792) != 0);
 			dictionary.Add(StringTable.GetString(7292), pageIndex);
 			dictionary.Add(StringTable.GetString(7313), pageSize);
@@ -139,7 +139,7 @@ namespace DBUtility.PhoneInterface
 		}
 		public override string VipCardRecharge(string DbName, string CardNO, string ETypeID_, string STypeID_, string PayAtypeID_, string PayMoney, string Preferential, string Comment, string LoginID, string BillCode)
 		{
-			throw NotSupportedFactory.Create();
+			throw new NotSupportedException();
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace DBUtility.PhoneInterface
 		{
 			if ((string.IsNullOrEmpty(InstanceHolder111.GetValue(back)) ? 1 : 0) == IntConstants.GetInt(258104))
 			{
-				string trackCode = InstanceHolder1442.Replace(InstanceHolder111.GetValue(back), StringTable.GetString(248), StringTable.GetString(190214));
+				string trackCode = InstanceHolder111.GetValue(back).Replace(StringTable.GetString(248), StringTable.GetString(190214));
 				SingletonHolder1236.SetValue(back, string.Concat(StringTable.GetString(4984454), trackCode, StringTable.GetString(90400)));
 			}
 			string sql = string.Empty;
@@ -46,9 +46,9 @@ namespace DBUtility.PhoneInterface
 			sqlParts[IntConstants.GetInt(258136)] = StringTable.GetString(4986183);
 			sqlParts[IntConstants.GetInt(258140)] = NoteStatus;
 			sqlParts[IntConstants.GetInt(258144)] = StringTable.GetString(4986913);
-			sqlParts[IntConstants.GetInt(258148)] = InstanceHolder1442.Replace(InstanceHolder111.GetValue(back), StringTable.GetString(4097878), StringTable.GetString(4984654));
+			sqlParts[IntConstants.GetInt(258148)] = InstanceHolder111.GetValue(back).Replace(StringTable.GetString(4097878), StringTable.GetString(4984654));
 			sqlParts[IntConstants.GetInt(258152)] = StringTable.GetString(4987095);
-			sqlParts[IntConstants.GetInt(258156)] = InstanceHolder1442.Replace(InstanceHolder111.GetValue(back), StringTable.GetString(4097878), StringTable.GetString(4300639));
+			sqlParts[IntConstants.GetInt(258156)] = InstanceHolder111.GetValue(back).Replace(StringTable.GetString(4097878), StringTable.GetString(4300639));
 			sqlParts[IntConstants.GetInt(258160)] = StringTable.GetString(4990999);
 			sqlParts[IntConstants.GetInt(258164)] = Note;
 			sqlParts[IntConstants.GetInt(258168)] = StringTable.GetString(4992065);

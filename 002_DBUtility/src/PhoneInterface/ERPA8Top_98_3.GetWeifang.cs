@@ -31,7 +31,7 @@ namespace DBUtility.PhoneInterface
 
             if (dt.Rows.Count > IntConstants.GetInt(244328))
             {
-                if (string.Equals(SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(244332)], IntConstants.GetInt(244336)).ToString(), ""))
+                if (string.Equals(dt.Rows[IntConstants.GetInt(244332)][IntConstants.GetInt(244336)].ToString(), ""))
                 {
                     string[] pds4 = StringArrayFactory.CreateArray(IntConstants.GetInt(244340));
                     pds4[IntConstants.GetInt(244344)] = StringTable.GetString(4181728);
@@ -110,7 +110,7 @@ namespace DBUtility.PhoneInterface
                 char[] tc = CharArrayFactory.CreateArray(IntConstants.GetInt(244516));
                 tc[IntConstants.GetInt(244520)] = (char)IntConstants.GetInt(244524);
                 tc[IntConstants.GetInt(244528)] = (char)IntConstants.GetInt(244532);
-                wh = SingletonHolder0104.Concat(FallowLantern.TrimChars(whText, tc), StringTable.GetString(88472));
+                wh = SingletonHolder0104.Concat(whText.TrimEnd(tc), StringTable.GetString(88472));
             }
 
             date = string.Concat(StringTable.GetString(4186759), EscapeSqlValue(InstanceHolder02.GetInvcode(model)), StringTable.GetString(1928));
@@ -119,7 +119,7 @@ namespace DBUtility.PhoneInterface
 
             if (dt.Rows.Count > IntConstants.GetInt(244540))
             {
-                CoralEmber.SetValue(model, SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(244544)], IntConstants.GetInt(244548)).ToString());
+                CoralEmber.SetValue(model, dt.Rows[IntConstants.GetInt(244544)][IntConstants.GetInt(244548)].ToString());
             }
 
             string sqlFormat = string.Concat(StringTable.GetString(4186842), Batch, StringTable.GetString(4191320));

@@ -21,8 +21,8 @@ internal partial class ERPA8Top_98_3 : BasePhoneInterface
             DataTable Dt2;
             try
             {
-                SPParam = SingletonHolder0332.CreateDictionary();
-                Paras = SingletonHolder0332.CreateDictionary();
+                SPParam = new Dictionary<string, object>();
+                Paras = new Dictionary<string, object>();
                 Dt = new DataTable();
                 ReturnValue = IntConstants.GetInt(246044);
                 if (string.Equals(InstanceHolder106.GetValue(back), StringTable.GetString(374165)))
@@ -39,7 +39,7 @@ internal partial class ERPA8Top_98_3 : BasePhoneInterface
                 SPParam.Add(StringTable.GetString(4256738), StringTable.GetString(7212));
                 SPParam.Add(StringTable.GetString(4256757), DateValueFormatter.Format(back));
                 SPParam.Add(StringTable.GetString(4256780), NumberValueFormatter.Format(back));
-                SPParam.Add(StringTable.GetString(4256791), InternalHolder067.Convert(NumberValueFormatter.Format(back)));
+                SPParam.Add(StringTable.GetString(4256791), Convert.ToInt32(NumberValueFormatter.Format(back)));
                 SPParam.Add(StringTable.GetString(230504), SentinelPrimary128.GetValue(back));
                 SPParam.Add(StringTable.GetString(691803), SingletonHolder1373.GetValue(back));
                 SPParam.Add(StringTable.GetString(4256804), Marker017.GetValue(back));
@@ -81,7 +81,7 @@ internal partial class ERPA8Top_98_3 : BasePhoneInterface
                 ErrMsg = "";
                 if (Dt.Rows.Count > IntConstants.GetInt(246068))
                 {
-                    ErrMsg = SingletonHolder0414.GetItem(Dt.Rows[IntConstants.GetInt(246072)], IntConstants.GetInt(246076)).ToString().Trim();
+                    ErrMsg = Dt.Rows[IntConstants.GetInt(246072)][IntConstants.GetInt(246076)].ToString().Trim();
                 }
                 else
                 {
@@ -95,7 +95,7 @@ internal partial class ERPA8Top_98_3 : BasePhoneInterface
                     Dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), Sign).Tables[IntConstants.GetInt(246104)];
                     if (Dt2.Rows.Count > IntConstants.GetInt(246108))
                     {
-                        ErrMsg = SingletonHolder0414.GetItem(Dt2.Rows[IntConstants.GetInt(246112)], IntConstants.GetInt(246116)).ToString();
+                        ErrMsg = Dt2.Rows[IntConstants.GetInt(246112)][IntConstants.GetInt(246116)].ToString();
                     }
                     else
                     {
@@ -108,7 +108,7 @@ internal partial class ERPA8Top_98_3 : BasePhoneInterface
                     return StringTable.GetString(4257342);
                 }
 
-                SingletonHolder32.Dispose(Dt);
+                Dt.Dispose();
                 return ErrMsg;
             }
             catch

@@ -189,7 +189,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                Temcount = Support.InstanceHolder029.ToInt(Support.InstanceHolder0422.GetRowNum(uPback)) + Support.IntConstants.GetInt(257664);
+                Temcount = Support.InstanceHolder0422.GetRowNum(uPback).Length + Support.IntConstants.GetInt(257664);
             }
             string sqlAll = Support.StringTable.GetString(4886229);
 
@@ -198,7 +198,7 @@ namespace DBUtility.PhoneInterface
             sqlAllParams[Support.IntConstants.GetInt(257676)] = Temcount;
             sqlAllParams[Support.IntConstants.GetInt(257680)] = Support.InstanceHolder0422.GetRowNum(uPback);
             sqlAllParams[Support.IntConstants.GetInt(257684)] = redt;
-            sqlAllParams[Support.IntConstants.GetInt(257688)] = Support.InstanceHolder1442.Replace(andBName, Support.StringTable.GetString(4649550), Support.StringTable.GetString(4888007));
+            sqlAllParams[Support.IntConstants.GetInt(257688)] = andBName.Replace(Support.StringTable.GetString(4649550), Support.StringTable.GetString(4888007));
             string DamFilePathsql = string.Format(sqlAll, sqlAllParams);
             // 金额汇总字段
             string sqlSum = Support.StringTable.GetString(4888024);
@@ -216,7 +216,7 @@ namespace DBUtility.PhoneInterface
             sumReduceTotal = dtGoods.Rows[Support.IntConstants.GetInt(257724)][Support.StringTable.GetString(4889700)].ToString();
             sumTotal = dtGoods.Rows[Support.IntConstants.GetInt(257728)][Support.StringTable.GetString(4889729)].ToString();
 
-            Dictionary<string, object> pagerParam = Support.SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> pagerParam = new Dictionary<string, object>();
             pagerParam.Add(Support.StringTable.GetString(7267), Support.IntConstants.GetInt(257732) != 0);
             pagerParam.Add(Support.StringTable.GetString(7292), pageIndex);
             pagerParam.Add(Support.StringTable.GetString(7313), pageSize);

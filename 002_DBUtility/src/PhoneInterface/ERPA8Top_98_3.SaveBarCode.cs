@@ -145,7 +145,7 @@ namespace DBUtility.PhoneInterface
                         thirdCode = Marker022.GetCode(unit);
                         thirdExtra = string.IsNullOrEmpty(SingletonHolder0853.GetExtra(unit)) ? "" : SingletonHolder0853.GetExtra(unit);
                     }
-                    if (BirchVault.GetLength(SentinelPrimary141.GetName(unit)) > IntConstants.GetInt(248780))
+                    if (SentinelPrimary141.GetName(unit).Length > IntConstants.GetInt(248780))
                     {
                         shortName = SingletonHolder0012.Take(SentinelPrimary141.GetName(unit), IntConstants.GetInt(248784)).Trim().ToString();
                     }

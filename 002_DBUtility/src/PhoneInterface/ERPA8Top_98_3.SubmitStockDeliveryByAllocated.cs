@@ -11,11 +11,11 @@ namespace DBUtility.PhoneInterface
     {
         public override List<Object> SubmitStockDeliveryByAllocated(SubmitStockDeliveryByAllocatedObject model)
         {
-            List<object> data = SingletonHolder1285.CreateList();
+            List<object> data = new List<object>();
 
-            for (var i = IntConstants.GetInt(255872); i < SingletonHolder0263.GetLength(SingletonHolder1427.GetRecords(model)); i += IntConstants.GetInt(255952))
+            for (var i = IntConstants.GetInt(255872); i < SingletonHolder1427.GetRecords(model).Count; i += IntConstants.GetInt(255952))
             {
-                Dictionary<string, object> dic = SingletonHolder0332.CreateDictionary();
+                Dictionary<string, object> dic = new Dictionary<string, object>();
 
                 string sql = string.Format(StringTable.GetString(4668993), Convert.ToString(SingletonHolder1427.GetRecords(model)[i]));
                 DataTable dt_docketReport = SingletonHolder0995.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), sql.ToString(), new DataTable());
@@ -93,7 +93,7 @@ namespace DBUtility.PhoneInterface
                 dic.Add(StringTable.GetString(232795), Convert.ToString(SingletonHolder1427.GetRecords(model)[i]));
                 dic.Add(StringTable.GetString(740713), CodeHelper.GetCode(SingletonHolder1427.GetRecords(model)[i]));
 
-                SelfHolder018.AddItem(data, dic);
+                data.Add(dic);
             }
 
             return data;

@@ -14,7 +14,7 @@ namespace DBUtility.PhoneInterface
 
         public override Dictionary<string, Object> ZENMEFENGetAPARCheckBillDataOfATypeBill(ZENMEFENGetAPARCheckBillDataOfATypeBill Model, ref string ResCode, ref string ResMessage)
         {
-            Dictionary<string, object> TdicCheckBillDataReturn = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> TdicCheckBillDataReturn = new Dictionary<string, object>();
             string TStrFilter = "";
 
             TStrFilter = InternalHolder129.GetFilterValue(this, ModelSerializer.GetDatabaseKey(Model), StringTable.GetString(1231415), SingletonSentinel031.GetTypeCode(Model));

@@ -13,7 +13,7 @@ namespace DBUtility.PhoneInterface {
             string thirdValue = SelfHolder141.Resolve(this, ModelSerializer.GetDatabaseKey(Model), SingletonHolder1448.GetValue(Model));
             string selectPart = "";
             string joinPart = "";
-            Dictionary<string, object> result = SingletonHolder0332.Create();
+            Dictionary<string, object> result = new Dictionary<string, object>();
             string sql;
             DataTable detailTable, extraTable, lastTable;
             bool directMode = string.Equals(InstanceHolder0672.GetValue(Model), StringTable.GetString(5043482));

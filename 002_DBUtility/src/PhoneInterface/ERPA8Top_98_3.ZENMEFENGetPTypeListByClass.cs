@@ -49,7 +49,7 @@ namespace DBUtility.PhoneInterface
             {
                 string countSql = string.Format(StringTable.GetString(5018627), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258328)));
                 int RecordsNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), countSql);
-                int total = SingletonHolder0994.ToInt(SingletonHolder0543.ToNumber(SingletonHolder1132.RoundUp(RecordsNum / IntConstants.GetDivisor(258332))));
+                int total = System.Convert.ToInt32(System.Convert.ToDecimal(System.Math.Ceiling(RecordsNum / IntConstants.GetDivisor(258332))));
                 pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5018777), IntConstants.GetInt(258340)));
                 for (int id = IntConstants.GetInt(258344); id < total; id += IntConstants.GetInt(258356))
                 {
@@ -66,7 +66,7 @@ namespace DBUtility.PhoneInterface
             {
                 string countSql = string.Format(string.Concat(StringTable.GetString(5020982), EscapeSqlValue(BriskCradle.GetLoginNo(model)), StringTable.GetString(1928)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258376)));
                 int RecordsNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), countSql);
-                int total = SingletonHolder0994.ToInt(SingletonHolder0543.ToNumber(SingletonHolder1132.RoundUp(RecordsNum / IntConstants.GetDivisor(258380))));
+                int total = System.Convert.ToInt32(System.Convert.ToDecimal(System.Math.Ceiling(RecordsNum / IntConstants.GetDivisor(258380))));
                 pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5021156), EscapeSqlValue(BriskCradle.GetLoginNo(model)), IntConstants.GetInt(258388)));
                 for (int id = IntConstants.GetInt(258392); id < total; id += IntConstants.GetInt(258404))
                 {
@@ -125,7 +125,7 @@ namespace DBUtility.PhoneInterface
             p_dt = p_ds.Tables[IntConstants.GetInt(258476)];
             if (p_dt.Rows.Count > IntConstants.GetInt(258480))
             {
-                RowCount = (int)SingletonHolder0414.GetItem(p_dt.Rows[IntConstants.GetInt(258484)], IntConstants.GetInt(258488));
+                RowCount = (int)p_dt.Rows[IntConstants.GetInt(258484)][IntConstants.GetInt(258488)];
             }
             return p_ds.Tables[IntConstants.GetInt(258492)];
         }

@@ -35,7 +35,7 @@ namespace DBUtility.PhoneInterface
                     string cus_TmTyp = StringTable.GetString(4127097);
                     if (string.Equals(Token129.GetQueryFilter(Model), StringTable.GetString(4127136)))
                     {
-                        SingletonHolder065.AppendFormat(sbSql, StringTable.GetString(5043900), Token129.GetQueryFilter(Model));
+                        sbSql.AppendFormat(StringTable.GetString(5043900), Token129.GetQueryFilter(Model));
                         dt = IrisLodge.QueryTable(InstanceHolder1363.GetDbHelper(ModelSerializer.GetStoreId(Model)), sbSql.ToString());
                         if (dt.Rows.Count > IntConstants.GetInt(258636))
                         {
@@ -58,9 +58,9 @@ namespace DBUtility.PhoneInterface
                     Form[IntConstants.GetInt(258672)] = cus_TmTyp;
                     Form[IntConstants.GetInt(258676)] = StringTable.GetString(5044846);
                     TranType = string.Concat(Form);
-                    ProtectedHolder141.Clear(sbSql);
+                    sbSql.Clear();
                 }
-                InstanceHolder0922.AppendFormat(sbSql, StringTable.GetString(5044921), TranType, Category);
+                sbSql.AppendFormat(StringTable.GetString(5044921), TranType, Category);
                 TranType = sbSql.ToString();
                 TranType = SingletonHolder0104.Concat(TranType, string.Format(StringTable.GetString(5048633), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258680))));
                 SqlParameter[] parms = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(258684));
@@ -77,7 +77,7 @@ namespace DBUtility.PhoneInterface
             {
                 ResCode = StringTable.GetString(70850);
                 ResMessage = StringTable.GetString(4095800);
-                Holder031.WriteLog(SingletonHolder28.AppendCondition(StringTable.GetString(5007711), SingletonHolder0212.ToText(Model), StringTable.GetString(5048878), InstanceHolder026.GetMessage(err)));
+                Holder031.WriteLog(SingletonHolder28.AppendCondition(StringTable.GetString(5007711), SingletonHolder0212.ToText(Model), StringTable.GetString(5048878), err.Message));
             }
             return dt;
         }
@@ -134,7 +134,7 @@ namespace DBUtility.PhoneInterface
             decimal balance = StaticHolder085.GetBalance(this, ModelSerializer.GetStoreId(Model), SupplierCodeReader.GetBeginDate(Model), GildedUpland.GetCustomerId(Model), strSelect);
             BeforeApArTotal = InstanceHolder1382.ToText(ref balance);
             string storeId = ModelSerializer.GetStoreId(Model);
-            DateTime endDate = Marker120.ToDateTime(Holder023.GetEndDate(Model));
+            DateTime endDate = Convert.ToDateTime(Holder023.GetEndDate(Model));
             endDate = InstanceHolder0702.AddDays(ref endDate, IntConstants.GetDouble(258772));
             balance = StaticHolder085.GetBalance(this, storeId, SingletonHolder0503.ToText(ref endDate), GildedUpland.GetCustomerId(Model), strSelect);
             SumApArTotal = InstanceHolder1382.ToText(ref balance);

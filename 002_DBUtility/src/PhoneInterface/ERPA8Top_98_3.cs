@@ -45,7 +45,7 @@ namespace DBUtility.PhoneInterface
             // This check runs before any table is loaded; when the named table's presence in TN
             // matches the configured value and Token118 reports the configured result, the method
             // ends without copying anything.
-            if ((ListContainsChecker.Contains(TN, StringTable.GetString(3772575)) ? 1 : 0) == IntConstants.GetInt(240660))
+            if ((TN.Contains(StringTable.GetString(3772575)) ? 1 : 0) == IntConstants.GetInt(240660))
             {
                 if ((Token118.Check(this, DbName, typeid, xiwamaxnumber) ? 1 : 0) == IntConstants.GetInt(240664))
                 {
@@ -102,7 +102,7 @@ namespace DBUtility.PhoneInterface
 
                 // From here on, some tables are loaded only when their name's presence in TN
                 // matches the configured value; the others in between are loaded unconditionally.
-                if ((ListContainsChecker.Contains(TN, StringTable.GetString(3772632)) ? 1 : 0) == IntConstants.GetInt(240712))
+                if ((TN.Contains(StringTable.GetString(3772632)) ? 1 : 0) == IntConstants.GetInt(240712))
                 {
                     dt = SingletonHolder011.Load(this, DbName, StringHolder.Empty);
                     //检查是否有实际数据
@@ -114,7 +114,7 @@ namespace DBUtility.PhoneInterface
                 }
 
                 //分页填充数据
-                if ((ListContainsChecker.Contains(TN, StringTable.GetString(3772643)) ? 1 : 0) == IntConstants.GetInt(240724))
+                if ((TN.Contains(StringTable.GetString(3772643)) ? 1 : 0) == IntConstants.GetInt(240724))
                 {
                     while (hasMore)
                     {
@@ -149,7 +149,7 @@ namespace DBUtility.PhoneInterface
                     }
                 }
 
-                if ((ListContainsChecker.Contains(TN, StringTable.GetString(3772662)) ? 1 : 0) == IntConstants.GetInt(240752))
+                if ((TN.Contains(StringTable.GetString(3772662)) ? 1 : 0) == IntConstants.GetInt(240752))
                 {
                     dt = SixthTableLoader.Load(this, DbName, StringHolder.Empty);
                     //检查是否有实际数据
@@ -160,7 +160,7 @@ namespace DBUtility.PhoneInterface
                     }
                 }
 
-                if ((ListContainsChecker.Contains(TN, StringTable.GetString(3772691)) ? 1 : 0) == IntConstants.GetInt(240764))
+                if ((TN.Contains(StringTable.GetString(3772691)) ? 1 : 0) == IntConstants.GetInt(240764))
                 {
                     dt = InstanceHolder1263.Load(this, DbName, StringHolder.Empty);
                     //检查是否有实际数据
@@ -171,7 +171,7 @@ namespace DBUtility.PhoneInterface
                     }
                 }
 
-                if ((ListContainsChecker.Contains(TN, StringTable.GetString(3772732)) ? 1 : 0) == IntConstants.GetInt(240776))
+                if ((TN.Contains(StringTable.GetString(3772732)) ? 1 : 0) == IntConstants.GetInt(240776))
                 {
                     dt = Token070.Load(this, DbName, StringHolder.Empty);
                     //检查是否有实际数据
@@ -225,7 +225,7 @@ namespace DBUtility.PhoneInterface
                 {
                 }
 
-                if ((ListContainsChecker.Contains(TN, StringTable.GetString(3772948)) ? 1 : 0) == IntConstants.GetInt(240816))
+                if ((TN.Contains(StringTable.GetString(3772948)) ? 1 : 0) == IntConstants.GetInt(240816))
                 {
                     dt = SelfHolder125.Load(this, DbName, StringHolder.Empty);
                     //检查是否有实际数据
@@ -236,7 +236,7 @@ namespace DBUtility.PhoneInterface
                     }
                 }
 
-                if ((ListContainsChecker.Contains(TN, StringTable.GetString(229475)) ? 1 : 0) == IntConstants.GetInt(240828))
+                if ((TN.Contains(StringTable.GetString(229475)) ? 1 : 0) == IntConstants.GetInt(240828))
                 {
                     dt = SingletonHolder1203.Load(this, DbName, StringHolder.Empty);
                     //检查是否有实际数据

@@ -48,7 +48,7 @@ namespace DBUtility.PhoneInterface
                 Pars.Add(StringTable.GetString(4256780), NumberValueFormatter.Format(back));
                 // Sends the same formatted value as the previous parameter, passed through a
                 // conversion, under another parameter name.
-                Pars.Add(StringTable.GetString(4256791), InternalHolder067.Convert(NumberValueFormatter.Format(back)));
+                Pars.Add(StringTable.GetString(4256791), Convert.ToInt32(NumberValueFormatter.Format(back)));
                 Pars.Add(StringTable.GetString(230504), SentinelPrimary128.GetValue(back));
                 Pars.Add(StringTable.GetString(691803), SingletonHolder1373.GetValue(back));
                 Pars.Add(StringTable.GetString(4256804), Marker017.GetValue(back));
@@ -100,7 +100,7 @@ namespace DBUtility.PhoneInterface
                 // two values sent to the procedure.
                 if (dt.Rows.Count > IntConstants.GetInt(259316))
                 {
-                    msg = SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(259320)], IntConstants.GetInt(259324)).ToString().Trim();
+                    msg = dt.Rows[IntConstants.GetInt(259320)][IntConstants.GetInt(259324)].ToString().Trim();
                 }
                 else
                 {
@@ -117,7 +117,7 @@ namespace DBUtility.PhoneInterface
                     DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(259352)];
                     if (dt2.Rows.Count > IntConstants.GetInt(259356))
                     {
-                        msg = SingletonHolder0414.GetItem(dt2.Rows[IntConstants.GetInt(259360)], IntConstants.GetInt(259364)).ToString();
+                        msg = dt2.Rows[IntConstants.GetInt(259360)][IntConstants.GetInt(259364)].ToString();
                     }
                     else
                     {
@@ -130,7 +130,7 @@ namespace DBUtility.PhoneInterface
                 {
                     return StringTable.GetString(4257342);
                 }
-                SingletonHolder32.Clear(dt);
+                dt.Clear();
                 return msg;
             }
             catch

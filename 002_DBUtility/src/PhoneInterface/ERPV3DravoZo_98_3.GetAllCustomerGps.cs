@@ -29,7 +29,7 @@ namespace DBUtility.PhoneInterface
 			DataTable dataTable2;
 			if (dataTable.Rows.Count > IntConstants.GetInt(304608))
 			{
-				string text4 = SingletonHolder041.BuildCondition(this, StringTable.GetString(4640844), SingletonSentinel100.Substring(dataTable.Rows[IntConstants.GetInt(304612)][StringTable.GetString(406019)].ToString(), IntConstants.GetInt(304616), IntConstants.GetInt(304620)), dataTable.Rows[IntConstants.GetInt(304624)][StringTable.GetString(230591)].ToString(), dataTable.Rows[IntConstants.GetInt(304628)][StringTable.GetString(230602)].ToString());
+				string text4 = SingletonHolder041.BuildCondition(this, StringTable.GetString(4640844), dataTable.Rows[IntConstants.GetInt(304612)][StringTable.GetString(406019)].ToString().Substring(IntConstants.GetInt(304616), IntConstants.GetInt(304620)), dataTable.Rows[IntConstants.GetInt(304624)][StringTable.GetString(230591)].ToString(), dataTable.Rows[IntConstants.GetInt(304628)][StringTable.GetString(230602)].ToString());
 				text = SingletonHolder0104.Concat(text, string.Format(StringTable.GetString(4640851), text4, customerCode));
 			}
 			text = SingletonHolder0104.Concat(text, string.Format(StringTable.GetString(4641001), customerCode));
@@ -45,7 +45,7 @@ namespace DBUtility.PhoneInterface
 				string dta = text3;
 				char[] dtb = CharArrayFactory.CreateCharArray(IntConstants.GetInt(304648));
 				dtb[IntConstants.GetInt(304652)] = (char)IntConstants.GetInt(304656);
-				text3 = SingletonHolder1225.TrimEnd(dta, dtb);
+				text3 = dta.TrimEnd(dtb);
 			}
 			text = SingletonHolder0104.Concat(text, string.Format(StringTable.GetString(4641922), text3, customerCode));
 			return (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text) > IntConstants.GetInt(304660) ? IntConstants.GetInt(304668) : IntConstants.GetInt(304664)) != 0;

@@ -29,9 +29,9 @@ namespace DBUtility.PhoneInterface
             string strPageSql = string.Format(StringTable.GetString(7251658), strDetail);
 
             dt1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(uPback)), strSum).Tables[IntConstants.GetInt(307248)];
-            beforeTotal = SingletonHolder0414.GetItem(dt1.Rows[IntConstants.GetInt(307252)], IntConstants.GetInt(307256)).ToString();
+            beforeTotal = dt1.Rows[IntConstants.GetInt(307252)][IntConstants.GetInt(307256)].ToString();
 
-            Dictionary<string, object> otherWhere = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> otherWhere = new Dictionary<string, object>();
             otherWhere.Add(StringTable.GetString(7267), IntConstants.GetInt(307260) != 0);
             otherWhere.Add(StringTable.GetString(7292), pageIndex);
             otherWhere.Add(StringTable.GetString(7313), pageSize);
@@ -85,7 +85,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                topCount = InstanceHolder029.ToInt(InstanceHolder0422.GetValue(uPback)) + IntConstants.GetInt(307300);
+                topCount = InstanceHolder0422.GetValue(uPback).Length + IntConstants.GetInt(307300);
             }
 
             string strDetailFormat = StringTable.GetString(7282123);
@@ -113,7 +113,7 @@ namespace DBUtility.PhoneInterface
             sumReduceTotal = dtSum.Rows[IntConstants.GetInt(307364)][StringTable.GetString(4889700)].ToString();
             sumTotal = dtSum.Rows[IntConstants.GetInt(307368)][StringTable.GetString(4889729)].ToString();
 
-            Dictionary<string, object> otherWhere = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> otherWhere = new Dictionary<string, object>();
             otherWhere.Add(StringTable.GetString(7267), IntConstants.GetInt(307372) != 0);
             otherWhere.Add(StringTable.GetString(7292), pageIndex);
             otherWhere.Add(StringTable.GetString(7313), pageSize);

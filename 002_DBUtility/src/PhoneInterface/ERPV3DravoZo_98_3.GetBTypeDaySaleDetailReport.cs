@@ -113,7 +113,7 @@ namespace DBUtility.PhoneInterface
                 parameters[IntConstants.GetInt(307764)] = new SqlParameter(StringTable.GetString(5005937), InstanceHolder88.Get(Model));
                 parameters[IntConstants.GetInt(307768)] = new SqlParameter(StringTable.GetString(5005952), SentinelPrimary014.Get(Model));
 
-                SingletonHolder065.AppendFormat(cmdInfo, StringTable.GetString(5005971), strWhereCustCom);
+                cmdInfo.AppendFormat(StringTable.GetString(5005971), strWhereCustCom);
 
                 t_Table = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(Model)),
                     cmdInfo.ToString(), parameters).Tables[IntConstants.GetInt(307772)];
@@ -134,7 +134,7 @@ namespace DBUtility.PhoneInterface
             {
                 ResCode = StringTable.GetString(70850);
                 ResMessage = StringTable.GetString(4095800);
-                Holder031.LogError(SingletonHolder28.AppendCondition(StringTable.GetString(5007711), InstanceHolder0212.Get(Model), StringTable.GetString(5007724), InstanceHolder026.Get(ex)));
+                Holder031.LogError(SingletonHolder28.AppendCondition(StringTable.GetString(5007711), InstanceHolder0212.Get(Model), StringTable.GetString(5007724), ex.Message));
             }
             return t_Table;
         }

@@ -19,8 +19,8 @@ namespace DBUtility.PhoneInterface
             string BTypeNumberCondition = string.Empty;
             string whereSearch = string.Empty;
             string otherCondition = string.Empty;
-            DataSet ds_Data = InstanceHolder0612.CreateDataSet();
-            Dictionary<string, object> returnDictionary = SingletonHolder0332.CreateDictionary();
+            DataSet ds_Data = new DataSet();
+            Dictionary<string, object> returnDictionary = new Dictionary<string, object>();
             if (string.Equals(Marker058.GetPlatform(m), StringTable.GetString(139170)))
             {
                 SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetDbName(m), Marker058.GetPlatform(m));
@@ -60,9 +60,9 @@ namespace DBUtility.PhoneInterface
             ds_Data = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sQL.ToString());
 
             var tables = ds_Data.Tables;
-            returnDictionary.Add(StringTable.GetString(4658783), SingletonHolder0414.GetItem(tables[IntConstants.GetInt(305072)].Rows[IntConstants.GetInt(305076)], IntConstants.GetInt(305080)));
-            returnDictionary.Add(StringTable.GetString(4658804), SingletonHolder0414.GetItem(tables[IntConstants.GetInt(305084)].Rows[IntConstants.GetInt(305088)], IntConstants.GetInt(305092)));
-            returnDictionary.Add(StringTable.GetString(4658833), SingletonHolder0414.GetItem(tables[IntConstants.GetInt(305096)].Rows[IntConstants.GetInt(305100)], IntConstants.GetInt(305104)));
+            returnDictionary.Add(StringTable.GetString(4658783), tables[IntConstants.GetInt(305072)].Rows[IntConstants.GetInt(305076)][IntConstants.GetInt(305080)]);
+            returnDictionary.Add(StringTable.GetString(4658804), tables[IntConstants.GetInt(305084)].Rows[IntConstants.GetInt(305088)][IntConstants.GetInt(305092)]);
+            returnDictionary.Add(StringTable.GetString(4658833), tables[IntConstants.GetInt(305096)].Rows[IntConstants.GetInt(305100)][IntConstants.GetInt(305104)]);
             returnDictionary.Add(StringTable.GetString(4569375), tables[IntConstants.GetInt(305108)]);
             return returnDictionary;
         }

@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
                 }
                 else
                 {
-                    sql = string.Format(StringTable.GetString(7084761), WHORG, FinalWHORG, InstanceHolder1442.Replace(stateWhere, StringTable.GetString(4524279), StringTable.GetString(4524292)));
+                    sql = string.Format(StringTable.GetString(7084761), WHORG, FinalWHORG, stateWhere.Replace(StringTable.GetString(4524279), StringTable.GetString(4524292)));
                 }
             }
             else
@@ -87,13 +87,13 @@ namespace DBUtility.PhoneInterface
                     args[IntConstants.GetInt(303628)] = WHORG;
                     args[IntConstants.GetInt(303632)] = FinalWHORG;
                     args[IntConstants.GetInt(303636)] = SingletonHolder0865.BuildCondition(this, StringTable.GetString(4526857), Token133.GetValue(model));
-                    args[IntConstants.GetInt(303640)] = InstanceHolder1442.Replace(stateWhere, StringTable.GetString(4524279), StringTable.GetString(4524292));
+                    args[IntConstants.GetInt(303640)] = stateWhere.Replace(StringTable.GetString(4524279), StringTable.GetString(4524292));
                     sql = string.Format(template, args);
                 }
             }
 
             DataTable dt = new DataTable();
-            Dictionary<string, object> parameters = SingletonHolder0332.Create();
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(303644) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);

@@ -117,7 +117,7 @@ namespace DBUtility.PhoneInterface
                 SumUnTotal = dt.Rows[IntConstants.GetInt(303744)][StringTable.GetString(4541300)].ToString();
             }
             pageSql = SingletonHolder28.AppendCondition(pageSql, strSql, StringTable.GetString(4541321), zero2);
-            Dictionary<string, object> outputobjects = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> outputobjects = new Dictionary<string, object>();
             outputobjects.Add(StringTable.GetString(7267), IntConstants.GetInt(303748) != 0);
             outputobjects.Add(StringTable.GetString(7292), pageIndex);
             outputobjects.Add(StringTable.GetString(7313), pageSize);

@@ -45,8 +45,8 @@ namespace DBUtility.PhoneInterface
                     }
                     if (_ZZType.Contains((char)IntConstants.GetInt(295204)))
                     {
-                        _ZZType = InstanceHolder1442.Replace(InstanceHolder1442.Replace(InstanceHolder1442.Replace(_ZZType, StringTable.GetString(27697), StringTable.GetString(403877)), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(27700), StringTable.GetString(90400));
-                        _BTypeName = InstanceHolder1442.Replace(InstanceHolder1442.Replace(InstanceHolder1442.Replace(_BTypeName, StringTable.GetString(27697), StringTable.GetString(403877)), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(27700), StringTable.GetString(90400));
+                        _ZZType = _ZZType.Replace(StringTable.GetString(27697), StringTable.GetString(403877)).Replace(StringTable.GetString(248), StringTable.GetString(190214)).Replace(StringTable.GetString(27700), StringTable.GetString(90400));
+                        _BTypeName = _BTypeName.Replace(StringTable.GetString(27697), StringTable.GetString(403877)).Replace(StringTable.GetString(248), StringTable.GetString(190214)).Replace(StringTable.GetString(27700), StringTable.GetString(90400));
                     }
                 }
                 catch (Exception)
@@ -62,13 +62,13 @@ namespace DBUtility.PhoneInterface
                 {
                     if (_PriceROut.Tables[IntConstants.GetInt(295216)].Rows.Count > IntConstants.GetInt(295220))
                     {
-                        _FPTypeID = SingletonHolder0414.GetItem(_PriceROut.Tables[IntConstants.GetInt(295224)].Rows[IntConstants.GetInt(295228)], IntConstants.GetInt(295232)).ToString();
+                        _FPTypeID = _PriceROut.Tables[IntConstants.GetInt(295224)].Rows[IntConstants.GetInt(295228)][IntConstants.GetInt(295232)].ToString();
                         _FPTypeID = _FPTypeID == null ? null : _FPTypeID.Replace("'", "''");
                     }
                     if (_PriceROut.Tables[IntConstants.GetInt(295236)].Rows.Count > IntConstants.GetInt(295240))
                     {
                         fromType = IntConstants.GetInt(295244);
-                        _OutPTypeID = SingletonHolder0414.GetItem(_PriceROut.Tables[IntConstants.GetInt(295248)].Rows[IntConstants.GetInt(295252)], IntConstants.GetInt(295256)).ToString();
+                        _OutPTypeID = _PriceROut.Tables[IntConstants.GetInt(295248)].Rows[IntConstants.GetInt(295252)][IntConstants.GetInt(295256)].ToString();
                         _OutPTypeID = _OutPTypeID == null ? null : _OutPTypeID.Replace("'", "''");
                     }
                 }

@@ -15,7 +15,7 @@ namespace DBUtility.PhoneInterface
             string str3 = string.Empty;
             string str4 = string.Empty;
             string str5 = string.Empty;
-            DataSet ds = Support.InstanceHolder0612.CreateDataSet();
+            DataSet ds = new DataSet();
             if (string.Equals(Support.Marker058.GetValue(m), Support.StringTable.GetString(139170)))
             {
                 Support.SingletonHolder0344.ReportLogger(this, Support.SingletonHolder1074.GetValue(m), Support.Marker058.GetValue(m));
@@ -52,9 +52,9 @@ namespace DBUtility.PhoneInterface
             str = string.Format(Support.StringTable.GetString(6919055), str4, str5);
             ds = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(m)), str.ToString());
             DataTable totals = ds.Tables[Support.IntConstants.GetInt(298168)];
-            Support.SingletonSentinel088.Insert(list, Support.IntConstants.GetInt(298164), totals.Rows[Support.IntConstants.GetInt(298172)][Support.StringTable.GetString(4199994)].ToString());
+            list.Insert(Support.IntConstants.GetInt(298164), totals.Rows[Support.IntConstants.GetInt(298172)][Support.StringTable.GetString(4199994)].ToString());
             totals = ds.Tables[Support.IntConstants.GetInt(298180)];
-            Support.SingletonSentinel088.Insert(list, Support.IntConstants.GetInt(298176), totals.Rows[Support.IntConstants.GetInt(298184)][Support.StringTable.GetString(4200007)].ToString());
+            list.Insert(Support.IntConstants.GetInt(298176), totals.Rows[Support.IntConstants.GetInt(298184)][Support.StringTable.GetString(4200007)].ToString());
             return ds.Tables[Support.IntConstants.GetInt(298188)];
         }
         public override DataTable GetSaleDetaillxReport(Model.JsonClass.GetPTypeHistorySaleReportObject m, ref List<string> list)
@@ -63,7 +63,7 @@ namespace DBUtility.PhoneInterface
             string str2 = string.Empty;
             string str3 = string.Empty;
             string str4 = string.Empty;
-            DataSet ds = Support.InstanceHolder0612.CreateDataSet();
+            DataSet ds = new DataSet();
             if (string.Equals(Support.Marker058.GetValue(m), Support.StringTable.GetString(139170)))
             {
                 Support.SingletonHolder0344.ReportLogger(this, Support.SingletonHolder1074.GetValue(m), Support.Marker058.GetValue(m));
@@ -89,9 +89,9 @@ namespace DBUtility.PhoneInterface
             str = string.Format(format, va);
             ds = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(m)), str.ToString());
             DataTable totals = ds.Tables[Support.IntConstants.GetInt(298256)];
-            Support.SingletonSentinel088.Insert(list, Support.IntConstants.GetInt(298252), totals.Rows[Support.IntConstants.GetInt(298260)][Support.StringTable.GetString(4199994)].ToString());
+            list.Insert(Support.IntConstants.GetInt(298252), totals.Rows[Support.IntConstants.GetInt(298260)][Support.StringTable.GetString(4199994)].ToString());
             totals = ds.Tables[Support.IntConstants.GetInt(298268)];
-            Support.SingletonSentinel088.Insert(list, Support.IntConstants.GetInt(298264), totals.Rows[Support.IntConstants.GetInt(298272)][Support.StringTable.GetString(4200007)].ToString());
+            list.Insert(Support.IntConstants.GetInt(298264), totals.Rows[Support.IntConstants.GetInt(298272)][Support.StringTable.GetString(4200007)].ToString());
             return ds.Tables[Support.IntConstants.GetInt(298276)];
         }
     }

@@ -37,7 +37,7 @@ namespace DBUtility.PhoneInterface
             else
             {
                 SelfHolder0132.Add(hash, StringTable.GetString(4751952), InstanceHolder0883.Convert(SelfHolder095.Instance(), dt,
-                    AmberCradle.GetValue(dt)));
+                    dt.NewRow()));
             }
 
             where = string.Format(StringTable.GetString(7217044), displayMember);
@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
             else
             {
                 SelfHolder0132.Add(hash, StringTable.GetString(4754787), InstanceHolder0883.Convert(SelfHolder095.Instance(), dt,
-                    AmberCradle.GetValue(dt)));
+                    dt.NewRow()));
             }
 
             where = string.Format(StringTable.GetString(4754814), displayMember);

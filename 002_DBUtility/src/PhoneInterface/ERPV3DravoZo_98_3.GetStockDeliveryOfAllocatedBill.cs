@@ -39,7 +39,7 @@ namespace DBUtility.PhoneInterface
                 char[] chrTrim = CharArrayFactory.CreateArray(IntConstants.GetInt(305380));
                 chrTrim[IntConstants.GetInt(305384)] = (char)IntConstants.GetInt(305388);
                 chrTrim[IntConstants.GetInt(305392)] = (char)IntConstants.GetInt(305396);
-                find_List = SingletonHolder0104.Concat(FallowLantern.TrimChars(strList, chrTrim), StringTable.GetString(88472));
+                find_List = SingletonHolder0104.Concat(strList.TrimEnd(chrTrim), StringTable.GetString(88472));
             }
             string[] rt_Para_Query = StringArrayFactory.CreateArray(IntConstants.GetInt(305400));
             rt_Para_Query[IntConstants.GetInt(305404)] = find_List;
@@ -53,7 +53,7 @@ namespace DBUtility.PhoneInterface
             find_List = string.Concat(rt_Para_Query);
             if ((string.IsNullOrEmpty(SentinelPrimary066.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(305436))
             {
-                find_List = SingletonHolder28.AppendCondition(find_List, StringTable.GetString(4663377), InstanceHolder1442.Replace(EscapeSqlValue(SentinelPrimary066.GetValue(model)), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+                find_List = SingletonHolder28.AppendCondition(find_List, StringTable.GetString(4663377), EscapeSqlValue(SentinelPrimary066.GetValue(model)).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
             }
             if (string.Equals(SingletonHolder242.GetValue(model), StringTable.GetString(70850)))
             {
@@ -68,7 +68,7 @@ namespace DBUtility.PhoneInterface
                 find_List = SingletonHolder0104.Concat(find_List, StringTable.GetString(4663540));
             }
             string strQuery = string.Format(StringTable.GetString(4663587), find_List);
-            Dictionary<string, object> dirPara = SingletonHolder0332.Create();
+            Dictionary<string, object> dirPara = new Dictionary<string, object>();
             dirPara.Add(StringTable.GetString(7267), IntConstants.GetInt(305440) != 0);
             dirPara.Add(StringTable.GetString(7292), pageIndex);
             dirPara.Add(StringTable.GetString(7313), pageSize);
@@ -108,7 +108,7 @@ namespace DBUtility.PhoneInterface
                 char[] chrTrim = CharArrayFactory.CreateArray(IntConstants.GetInt(305504));
                 chrTrim[IntConstants.GetInt(305508)] = (char)IntConstants.GetInt(305512);
                 chrTrim[IntConstants.GetInt(305516)] = (char)IntConstants.GetInt(305520);
-                find_List = SingletonHolder0104.Concat(FallowLantern.TrimChars(strList, chrTrim), StringTable.GetString(88472));
+                find_List = SingletonHolder0104.Concat(strList.TrimEnd(chrTrim), StringTable.GetString(88472));
             }
             string[] rt_Para_Query = StringArrayFactory.CreateArray(IntConstants.GetInt(305524));
             rt_Para_Query[IntConstants.GetInt(305528)] = find_List;
@@ -121,7 +121,7 @@ namespace DBUtility.PhoneInterface
             rt_Para_Query[IntConstants.GetInt(305556)] = StringTable.GetString(47756);
             find_List = string.Concat(rt_Para_Query);
             string strQuery = string.Format(StringTable.GetString(4666269), find_List);
-            Dictionary<string, object> dirPara = SingletonHolder0332.Create();
+            Dictionary<string, object> dirPara = new Dictionary<string, object>();
             dirPara.Add(StringTable.GetString(7267), IntConstants.GetInt(305560) != 0);
             dirPara.Add(StringTable.GetString(7292), pageIndex);
             dirPara.Add(StringTable.GetString(7313), pageSize);

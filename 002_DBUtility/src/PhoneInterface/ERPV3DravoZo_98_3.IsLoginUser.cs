@@ -88,7 +88,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                sumTotalFlag = InstanceHolder029.ToInt(InstanceHolder0422.GetGridMergeStatus(uPback)) + IntConstants.GetInt(307088);
+                sumTotalFlag = InstanceHolder0422.GetGridMergeStatus(uPback).Length + IntConstants.GetInt(307088);
             }
 
             string pageSqlFormat = StringTable.GetString(7235546);
@@ -118,7 +118,7 @@ namespace DBUtility.PhoneInterface
             sumReduceTotal = dtSum.Rows[IntConstants.GetInt(307152)][StringTable.GetString(4889700)].ToString();
             sumTotal = dtSum.Rows[IntConstants.GetInt(307156)][StringTable.GetString(4889729)].ToString();
 
-            Dictionary<string, object> extraParams = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> extraParams = new Dictionary<string, object>();
             extraParams.Add(StringTable.GetString(7267), IntConstants.GetInt(307160) != 0);
             extraParams.Add(StringTable.GetString(7292), pageIndex);
             extraParams.Add(StringTable.GetString(7313), pageSize);
@@ -167,7 +167,7 @@ namespace DBUtility.PhoneInterface
             SumReduceTotal = dt.Rows[IntConstants.GetInt(307204)][StringTable.GetString(4900601)].ToString();
             SumTotal = dt.Rows[IntConstants.GetInt(307208)][StringTable.GetString(4200007)].ToString();
 
-            Dictionary<string, object> extraParams = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> extraParams = new Dictionary<string, object>();
             extraParams.Add(StringTable.GetString(7267), IntConstants.GetInt(307212) != 0);
             extraParams.Add(StringTable.GetString(7292), pageIndex);
             extraParams.Add(StringTable.GetString(7313), pageSize);

@@ -51,24 +51,24 @@ namespace DBUtility.PhoneInterface
                             DateTime d = DateTime.Now;
                             times = string.Format(a, b, c, SingletonHolder0503.DateToString(ref d));
                         }
-                        int i = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times, SingletonHolder099.GetListItem(param, IntConstants.GetInt(295888)).ToString());
+                        int i = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times, param[IntConstants.GetInt(295888)].ToString());
                         times = SingletonHolder28.AppendCondition(StringTable.GetString(4374652), ptypeId, StringTable.GetString(4374908), InstanceHolder0752.GetItemCode(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index)));
                         dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times), IntConstants.GetInt(295892)));
                         if (dt.Rows.Count > IntConstants.GetInt(295896))
                         {
                             string w = StringTable.GetString(4374953);
                             object[] pp = ObjectArrayFactory.CreateArray(IntConstants.GetInt(295900));
-                            pp[IntConstants.GetInt(295904)] = SingletonHolder099.GetListItem(param, IntConstants.GetInt(295908)).ToString();
-                            pp[IntConstants.GetInt(295912)] = ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetListItem(param, IntConstants.GetInt(295916))));
+                            pp[IntConstants.GetInt(295904)] = param[IntConstants.GetInt(295908)].ToString();
+                            pp[IntConstants.GetInt(295912)] = ByteArrayCast.Cast(param[IntConstants.GetInt(295916)]).Length;
                             pp[IntConstants.GetInt(295920)] = ptypeId;
                             pp[IntConstants.GetInt(295924)] = dt.Rows[IntConstants.GetInt(295928)][StringTable.GetString(4375197)].ToString().Trim();
                             times = string.Format(w, pp);
                         }
                         else
                         {
-                            times = string.Format(StringTable.GetString(6866436), ptypeId, SingletonHolder099.GetListItem(param, IntConstants.GetInt(295932)).ToString(), ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetListItem(param, IntConstants.GetInt(295936)))));
+                            times = string.Format(StringTable.GetString(6866436), ptypeId, param[IntConstants.GetInt(295932)].ToString(), ByteArrayCast.Cast(param[IntConstants.GetInt(295936)]).Length);
                         }
-                        int g = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times, ByteArrayCast.Cast(SingletonHolder099.GetListItem(param, IntConstants.GetInt(295940))));
+                        int g = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times, ByteArrayCast.Cast(param[IntConstants.GetInt(295940)]));
                     }
                 }
             }

@@ -31,7 +31,7 @@ namespace DBUtility.PhoneInterface
 
       string SqlPicWhere = "";
       string SqlSpec = "";
-      Dictionary<string, object> mm = SingletonHolder0332.CreateDictionary();
+      Dictionary<string, object> mm = new Dictionary<string, object>();
       string Sql;
       DataTable dtDetail, dtPic, dtSpec;
 

@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
 
             if (dt.Rows.Count > IntConstants.GetInt(298284))
             {
-                CoralEmber.SetValue(model, SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(298288)], IntConstants.GetInt(298292)).ToString());
+                CoralEmber.SetValue(model, dt.Rows[IntConstants.GetInt(298288)][IntConstants.GetInt(298292)].ToString());
             }
 
             sql = string.Format(

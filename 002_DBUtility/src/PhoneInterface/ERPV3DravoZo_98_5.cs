@@ -38,7 +38,7 @@ namespace DBUtility.PhoneInterface
 				dictionary.Add(StringTable.GetString(4256738), StringTable.GetString(7212));
 				dictionary.Add(StringTable.GetString(4256757), back.VipCardCode);
 				dictionary.Add(StringTable.GetString(4256780), back.VipType);
-				dictionary.Add(StringTable.GetString(4256791), InternalHolder067.ResolveVipType(back.VipType));
+				dictionary.Add(StringTable.GetString(4256791), Convert.ToInt32(back.VipType));
 				dictionary.Add(StringTable.GetString(230504), back.VipCardName);
 				dictionary.Add(StringTable.GetString(691803), back.Mobile);
 				dictionary.Add(StringTable.GetString(4256804), back.RgisterStore);

@@ -11,8 +11,8 @@ namespace DBUtility.PhoneInterface
 			string bankSql = string.Empty;
 			string dateWhere = string.Empty;
 			string selectedFilter = "";
-			DataSet dataSet = InstanceHolder0612.CreateDataSet();
-			Dictionary<string, object> result = SingletonHolder0332.CreateDictionary();
+			DataSet dataSet = new DataSet();
+			Dictionary<string, object> result = new Dictionary<string, object>();
 			if (string.Equals(Marker058.GetValue(m), StringTable.GetString(38968)))
 			{
 				SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetDBName(m), Marker058.GetValue(m));
@@ -57,9 +57,9 @@ namespace DBUtility.PhoneInterface
 			args[IntConstants.GetInt(323948)] = bankSql;
 			string sql = string.Format(template, args);
 			dataSet = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDBName(m)), sql.ToString());
-			result.Add(StringTable.GetString(4658783), SingletonHolder0414.GetItem(dataSet.Tables[IntConstants.GetInt(323952)].Rows[IntConstants.GetInt(323956)], IntConstants.GetInt(323960)));
-			result.Add(StringTable.GetString(4658804), SingletonHolder0414.GetItem(dataSet.Tables[IntConstants.GetInt(323964)].Rows[IntConstants.GetInt(323968)], IntConstants.GetInt(323972)));
-			result.Add(StringTable.GetString(4658833), SingletonHolder0414.GetItem(dataSet.Tables[IntConstants.GetInt(323976)].Rows[IntConstants.GetInt(323980)], IntConstants.GetInt(323984)));
+			result.Add(StringTable.GetString(4658783), dataSet.Tables[IntConstants.GetInt(323952)].Rows[IntConstants.GetInt(323956)][IntConstants.GetInt(323960)]);
+			result.Add(StringTable.GetString(4658804), dataSet.Tables[IntConstants.GetInt(323964)].Rows[IntConstants.GetInt(323968)][IntConstants.GetInt(323972)]);
+			result.Add(StringTable.GetString(4658833), dataSet.Tables[IntConstants.GetInt(323976)].Rows[IntConstants.GetInt(323980)][IntConstants.GetInt(323984)]);
 			result.Add(StringTable.GetString(4569375), dataSet.Tables[IntConstants.GetInt(323988)]);
 			return result;
 		}

@@ -119,7 +119,7 @@ namespace DBUtility.PhoneInterface
             oSB.Append(string.Concat(StringTable.GetString(8250017), SingletonHolder0374.GetSortField(model), StringTable.GetString(8250367)));
 
             //分页
-            int skipRows = (SingletonHolder1065.ToInt(SingletonHolder0753.GetPageIndex(model)) - IntConstants.GetInt(322424)) * IntConstants.GetInt(322428);
+            int skipRows = (System.Convert.ToInt32(SingletonHolder0753.GetPageIndex(model)) - IntConstants.GetInt(322424)) * IntConstants.GetInt(322428);
             oSB.Append(string.Concat(StringTable.GetString(8250402), SingletonHolder0116.ToStringFromRef(ref skipRows), StringTable.GetString(8250527)));
             oSB.Append(StringTable.GetString(8250574));
 

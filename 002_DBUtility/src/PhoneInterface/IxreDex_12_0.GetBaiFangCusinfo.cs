@@ -105,12 +105,12 @@ namespace DBUtility.PhoneInterface
             string lrpj = "";
             select = string.Format(StringTable.GetString(4286157));
             bool isSoft = DeltaVault.JudgeOperateIsSoft(model.DbName, model.LoginID);
-            if (GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(model.DbName), select)) > IntConstants.GetInt(319092))
+            if (Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(model.DbName), select)) > IntConstants.GetInt(319092))
             {
                 if ((model.LoginID == StringTable.GetString(38968) ? IntConstants.GetInt(319100) : ((isSoft ? 1 : 0) == IntConstants.GetInt(319096) ? 1 : 0)) != 0)
                 {
                     select = string.Format(StringTable.GetString(4286341) + EscapeSqlValue(model.LoginID) + StringTable.GetString(4286458));
-                    if ((GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(model.DbName), select)) > IntConstants.GetInt(319108) ? 1 : 0) == IntConstants.GetInt(319112))
+                    if ((Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(model.DbName), select)) > IntConstants.GetInt(319108) ? 1 : 0) == IntConstants.GetInt(319112))
                     {
                         lrpj = string.Format(StringTable.GetString(8109201), EscapeSqlValue(model.LoginID));
                     }

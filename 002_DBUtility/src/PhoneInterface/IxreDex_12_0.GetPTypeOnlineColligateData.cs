@@ -21,23 +21,23 @@ namespace DBUtility.PhoneInterface
             var sqlConditionStrKey = "";
             var countCondition = "";
             sqlConditionStrKey = string.Format(StringTable.GetString(4286157), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(318236)));
-            if (GildedDais.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey)) > IntConstants.GetInt(318240))
+            if (Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey)) > IntConstants.GetInt(318240))
             {
                 sqlConditionStrKey = string.Format(string.Concat(StringTable.GetString(4286341), EscapeSqlLiteral(Marker058.GetValue(model)), StringTable.GetString(4286458)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(318244)));
-                if ((GildedDais.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey)) > IntConstants.GetInt(318248) ? 1 : 0) == IntConstants.GetInt(318252))
+                if ((Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey)) > IntConstants.GetInt(318248) ? 1 : 0) == IntConstants.GetInt(318252))
                 {
                     countCondition = string.Format(StringTable.GetString(8086558), EscapeSqlLiteral(Marker058.GetValue(model)));
                 }
             }
             if (string.Equals(SingletonHolder0683.GetValue(model), ""))
             {
-                sqlConditionStrKey = string.Format(StringTable.GetString(8086706), InstanceHolder1442.ReplaceText(EscapeSqlLiteral(SingletonHolder070.GetValue(model)), StringTable.GetString(248), StringTable.GetString(190214)), EscapeSqlLiteral(SingletonHolder0683.GetValue(model)));
+                sqlConditionStrKey = string.Format(StringTable.GetString(8086706), EscapeSqlLiteral(SingletonHolder070.GetValue(model)).Replace(StringTable.GetString(248), StringTable.GetString(190214)), EscapeSqlLiteral(SingletonHolder0683.GetValue(model)));
             }
             else
             {
                 sqlConditionStrKey = "";
             }
-            sqlConditionStrKey = SingletonHolder0104.ConcatText(sqlConditionStrKey, string.Format(StringTable.GetString(8087606), countCondition, InstanceHolder1442.ReplaceText(EscapeSqlLiteral(SingletonHolder070.GetValue(model)), StringTable.GetString(248), StringTable.GetString(190214)), EscapeSqlLiteral(SentinelPrimary067.GetValue(model))));
+            sqlConditionStrKey = SingletonHolder0104.ConcatText(sqlConditionStrKey, string.Format(StringTable.GetString(8087606), countCondition, EscapeSqlLiteral(SingletonHolder070.GetValue(model)).Replace(StringTable.GetString(248), StringTable.GetString(190214)), EscapeSqlLiteral(SentinelPrimary067.GetValue(model))));
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey);
         }
 		 
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
             string sqlFormat = StringTable.GetString(8092268);
             DateTime dbCurTime = DateTime.Now;
             string strSql = string.Format(sqlFormat, conditionStr, SingletonSentinel141.FormatDate(ref dbCurTime, StringTable.GetString(29762)), EscapeSqlLiteral(LoginID));
-            Dictionary<string, object> parameters = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(318384) != 0);
             parameters.Add(StringTable.GetString(7292), CountNub * IntConstants.GetInt(318388));
             parameters.Add(StringTable.GetString(7313), PageSize);

@@ -67,9 +67,9 @@ namespace DBUtility.PhoneInterface
 
         private static string ReplaceMarkers(string text)
         {
-            string result = InstanceHolder1442.ReplaceText(text, StringTable.GetString(27697), StringTable.GetString(403877));
-            result = InstanceHolder1442.ReplaceText(result, StringTable.GetString(248), StringTable.GetString(190214));
-            return InstanceHolder1442.ReplaceText(result, StringTable.GetString(27700), StringTable.GetString(90400));
+            string result = text.Replace(StringTable.GetString(27697), StringTable.GetString(403877));
+            result = result.Replace(StringTable.GetString(248), StringTable.GetString(190214));
+            return result.Replace(StringTable.GetString(27700), StringTable.GetString(90400));
         }
 
         private static void AppendPriceTrackParts(StringBuilder sql, params int[] partIds)
@@ -85,13 +85,13 @@ namespace DBUtility.PhoneInterface
             var dbByte = new DataTable();
             DataRow dataRow = DataRowHolder.Row;
 
-            Token140.AddColumn(Token057.GetColumns(dbByte), StringTable.GetString(3874012));
-            Token140.AddColumn(Token057.GetColumns(dbByte), StringTable.GetString(7936752));
-            Token140.AddColumn(Token057.GetColumns(dbByte), StringTable.GetString(7936773));
-            Token140.AddColumn(Token057.GetColumns(dbByte), StringTable.GetString(7936802));
-            Token140.AddColumn(Token057.GetColumns(dbByte), StringTable.GetString(7936825));
-            Token140.AddColumn(Token057.GetColumns(dbByte), StringTable.GetString(7936844));
-            Token140.AddColumn(Token057.GetColumns(dbByte), StringTable.GetString(7936861));
+            dbByte.Columns.Add(StringTable.GetString(3874012));
+            dbByte.Columns.Add(StringTable.GetString(7936752));
+            dbByte.Columns.Add(StringTable.GetString(7936773));
+            dbByte.Columns.Add(StringTable.GetString(7936802));
+            dbByte.Columns.Add(StringTable.GetString(7936825));
+            dbByte.Columns.Add(StringTable.GetString(7936844));
+            dbByte.Columns.Add(StringTable.GetString(7936861));
 
             string str = StringTable.GetString(735638);
 

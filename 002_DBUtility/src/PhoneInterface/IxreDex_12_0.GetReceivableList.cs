@@ -25,7 +25,7 @@ namespace DBUtility.PhoneInterface
             {
                 if (string.Equals(dsJJ.Rows[IntConstants.GetInt(315904)][IntConstants.GetInt(315908)].ToString(), ""))
                 {
-                    beforedata = SingletonSentinel083.ToDecimal(dsJJ.Rows[IntConstants.GetInt(315912)][IntConstants.GetInt(315916)].ToString());
+                    beforedata = Convert.ToDecimal(dsJJ.Rows[IntConstants.GetInt(315912)][IntConstants.GetInt(315916)].ToString());
                 }
             }
             string sql = string.Format(string.Concat(StringTable.GetString(5790239), beforedata.ToString(), StringTable.GetString(7956229)), SqlText(Convert.ToString(SingletonHolder0093.GetEndDate(model))), Holder058.GetEffSql(model), SqlText(Convert.ToString(SelfHolder035.GetEffectiveDate(model))));
@@ -42,7 +42,7 @@ namespace DBUtility.PhoneInterface
             {
                 if (string.Equals(ds.Rows[IntConstants.GetInt(315920)][IntConstants.GetInt(315924)].ToString(), ""))
                 {
-                    beforedata = SingletonSentinel083.ToDecimal(ds.Rows[IntConstants.GetInt(315928)][IntConstants.GetInt(315932)].ToString());
+                    beforedata = Convert.ToDecimal(ds.Rows[IntConstants.GetInt(315928)][IntConstants.GetInt(315932)].ToString());
                 }
             }
             string sql = string.Format(string.Concat(StringTable.GetString(5790239), beforedata.ToString(), StringTable.GetString(7962977)), SqlText(Convert.ToString(SingletonHolder0093.GetEndDate(model))), Holder058.GetEffSql(model), SqlText(Convert.ToString(SelfHolder035.GetEffectiveDate(model))));

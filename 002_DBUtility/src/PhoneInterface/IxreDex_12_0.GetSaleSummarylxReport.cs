@@ -13,7 +13,7 @@ namespace DBUtility.PhoneInterface
 			string sqlReplace = "";
 			string where = "";
 			string attrTable = "";
-			DataSet ds = InstanceHolder0612.CreateDataSet();
+			DataSet ds = new DataSet();
 			if (string.Equals(Marker058.GetDbNameSub(m), StringTable.GetString(139170)))
 			{
 				SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetDbName(m), Marker058.GetDbNameSub(m));
@@ -54,8 +54,8 @@ namespace DBUtility.PhoneInterface
 			}
 			sql = string.Format(StringTable.GetString(7945294), where, attrTable);
 			ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sql.ToString());
-			SingletonSentinel088.SetItem(list, IntConstants.GetInt(315788), ds.Tables[IntConstants.GetInt(315792)].Rows[IntConstants.GetInt(315796)][StringTable.GetString(4199994)].ToString());
-			SingletonSentinel088.SetItem(list, IntConstants.GetInt(315800), ds.Tables[IntConstants.GetInt(315804)].Rows[IntConstants.GetInt(315808)][StringTable.GetString(4200007)].ToString());
+			list.Insert(IntConstants.GetInt(315788), ds.Tables[IntConstants.GetInt(315792)].Rows[IntConstants.GetInt(315796)][StringTable.GetString(4199994)].ToString());
+			list.Insert(IntConstants.GetInt(315800), ds.Tables[IntConstants.GetInt(315804)].Rows[IntConstants.GetInt(315808)][StringTable.GetString(4200007)].ToString());
 			return ds.Tables[IntConstants.GetInt(315812)];
 		}
 
@@ -65,7 +65,7 @@ namespace DBUtility.PhoneInterface
 			string branchNoWhere = "";
 			string sqlReplace = "";
 			string attrTable = "";
-			DataSet ds = InstanceHolder0612.CreateDataSet();
+			DataSet ds = new DataSet();
 			if (string.Equals(Marker058.GetDbNameSub(m), StringTable.GetString(38968)))
 			{
 				SingletonHolder0344.ReportLogger(this, SingletonHolder1074.GetDbName(m), Marker058.GetDbNameSub(m));
@@ -100,8 +100,8 @@ namespace DBUtility.PhoneInterface
 			sqlArgs[IntConstants.GetInt(315868)] = sqlReplace;
 			sql = string.Format(sqlTemplate, sqlArgs);
 			ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sql.ToString());
-			SingletonSentinel088.SetItem(list, IntConstants.GetInt(315872), ds.Tables[IntConstants.GetInt(315876)].Rows[IntConstants.GetInt(315880)][StringTable.GetString(4199994)].ToString());
-			SingletonSentinel088.SetItem(list, IntConstants.GetInt(315884), ds.Tables[IntConstants.GetInt(315888)].Rows[IntConstants.GetInt(315892)][StringTable.GetString(4200007)].ToString());
+			list.Insert(IntConstants.GetInt(315872), ds.Tables[IntConstants.GetInt(315876)].Rows[IntConstants.GetInt(315880)][StringTable.GetString(4199994)].ToString());
+			list.Insert(IntConstants.GetInt(315884), ds.Tables[IntConstants.GetInt(315888)].Rows[IntConstants.GetInt(315892)][StringTable.GetString(4200007)].ToString());
 			return ds.Tables[IntConstants.GetInt(315896)];
 		}
 		public DataTable GetQiChuDatA(string DbName, string BTypeID_)

@@ -122,7 +122,7 @@ namespace DBUtility.PhoneInterface
             StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016292), EscapeSqlText(StaticHolder025.GetValue(m)), StringTable.GetString(47756));
             if ((!string.Equals(InstanceHolder061.GetValue(m), StringTable.GetString(38968)) ? IntConstants.GetInt(317048) : ((string.IsNullOrEmpty(InstanceHolder061.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(317044) ? 1 : 0)) != 0)
             {
-                count = InstanceHolder029.ToInt(InstanceHolder061.GetValue(m)) + IntConstants.GetInt(317052);
+                count = InstanceHolder061.GetValue(m).Length + IntConstants.GetInt(317052);
                 StockID = SingletonHolder28.AppendCondition(StockID, StringTable.GetString(8016339), InstanceHolder061.GetValue(m), StringTable.GetString(47756));
             }
             else

@@ -33,7 +33,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                SelfHolder0132.Add(hashObject, StringTable.GetString(4751952), InstanceHolder0883.ConvertRow(SelfHolder095.GetInstance(), dataTable, AmberCradle.NewRow(dataTable)));
+                SelfHolder0132.Add(hashObject, StringTable.GetString(4751952), InstanceHolder0883.ConvertRow(SelfHolder095.GetInstance(), dataTable, dataTable.NewRow()));
             }
             text2 = string.Format(StringTable.GetString(8439976), text);
             dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(model)), text2).Tables[IntConstants.GetInt(325204)];
@@ -43,7 +43,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                SelfHolder0132.Add(hashObject, StringTable.GetString(4754787), InstanceHolder0883.ConvertRow(SelfHolder095.GetInstance(), dataTable, AmberCradle.NewRow(dataTable)));
+                SelfHolder0132.Add(hashObject, StringTable.GetString(4754787), InstanceHolder0883.ConvertRow(SelfHolder095.GetInstance(), dataTable, dataTable.NewRow()));
             }
             text2 = string.Format(StringTable.GetString(4754814), text);
             dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(model)), text2).Tables[IntConstants.GetInt(325216)];

@@ -20,9 +20,9 @@ namespace DBUtility.PhoneInterface
             string purchasemoney = "";
             string billnum = "";
             string billmoney = "";
-            DataSet ds = InstanceHolder0612.CreateDataSet();
+            DataSet ds = new DataSet();
             StringBuilder strWhere = new StringBuilder();
-            Dictionary<string, object> dic = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> dic = new Dictionary<string, object>();
             #endregion
             StaticHolder088.LoadModuleFlags(this, SingletonHolder1074.GetUserName(model), Marker058.GetUserPwd(model), ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
             if (string.Equals(ANum, StringTable.GetString(913)))
@@ -108,7 +108,7 @@ namespace DBUtility.PhoneInterface
             string time = "";
             string oidandiv = "";
             DataTable dt = new DataTable();
-            Dictionary<string, object> dic = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> dic = new Dictionary<string, object>();
             #endregion
             if (string.Equals(Type, StringTable.GetString(4564091)))
             {
@@ -134,7 +134,7 @@ namespace DBUtility.PhoneInterface
             dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserName(model)), strWhere).Tables[IntConstants.GetInt(323076)];
             if (dt.Rows.Count > IntConstants.GetInt(323080))
             {
-                times = SingletonHolder0414.GetCell(dt.Rows[IntConstants.GetInt(323084)], IntConstants.GetInt(323088)).ToString();
+                times = dt.Rows[IntConstants.GetInt(323084)][IntConstants.GetInt(323088)].ToString();
             }
             if (string.Equals(InstanceHolder0973.GetModuleFlag(model), StringTable.GetString(4565938)))
             {

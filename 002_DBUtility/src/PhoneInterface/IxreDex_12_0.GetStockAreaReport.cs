@@ -61,7 +61,7 @@ namespace DBUtility.PhoneInterface
                         {
                             userFilter = "";
                             sqlWhere = string.Concat(StringTable.GetString(8057085),
-                                InstanceHolder1442.Replace(userSetting, StringTable.GetString(248), StringTable.GetString(190214)),
+                                userSetting.Replace(StringTable.GetString(248), StringTable.GetString(190214)),
                                 StringTable.GetString(90400));
                         }
                     }
@@ -150,9 +150,7 @@ namespace DBUtility.PhoneInterface
             returnDT = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sql, pars).Tables[IntConstants.GetInt(317728)];
             if (returnDT.Rows.Count > IntConstants.GetInt(317732))
             {
-                BeforeData = SingletonHolder0414.GetItem(
-                        returnDT.Rows[IntConstants.GetInt(317736)],
-                        IntConstants.GetInt(317740)).ToString(
+                BeforeData = returnDT.Rows[IntConstants.GetInt(317736)][IntConstants.GetInt(317740)].ToString(
 );
             }
 
@@ -179,7 +177,7 @@ namespace DBUtility.PhoneInterface
         {
             string dat = DuskyOutpost.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4233039),
                 IntConstants.GetInt(317776));
-            if (InstanceHolder029.GetLength(dat) == IntConstants.GetInt(317780))
+            if (dat.Length == IntConstants.GetInt(317780))
             {
                 return StringTable.GetString(7212);
             }

@@ -107,7 +107,7 @@ namespace DBUtility.PhoneInterface
 
             if (dtState.Rows.Count > IntConstants.GetInt(324680))
             {
-                return SingletonHolder0414.GetItem(dtState.Rows[IntConstants.GetInt(324684)], IntConstants.GetInt(324688)).ToString();
+                return dtState.Rows[IntConstants.GetInt(324684)][IntConstants.GetInt(324688)].ToString();
             }
             else
                 return StringHolder.Empty;

@@ -13,8 +13,8 @@ namespace DBUtility.PhoneInterface
         #region GetWorkBenchBTypeColligate
         public override Dictionary<string, object> GetWorkBenchBTypeColligateData(GetWorkBenchBTypeColligateDataObject queryModel)
         {
-            DataSet ds = InstanceHolder0612.Create();
-            Dictionary<string, object> _Dic = SingletonHolder0332.Create();
+            DataSet ds = new DataSet();
+            Dictionary<string, object> _Dic = new Dictionary<string, object>();
             string sql = string.Empty;
             sql = string.Format(StringTable.GetString(8381268), SentinelPrimary093.ToJson(queryModel));
             // The connection key comes from the request, so the query runs against the database

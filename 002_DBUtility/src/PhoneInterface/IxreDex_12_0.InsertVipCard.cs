@@ -21,8 +21,8 @@ namespace DBUtility.PhoneInterface
         {
             try
             {
-                Dictionary<string, object> parameter = InstanceHolder1223.CopyParameters(insertVipCard);
-                Dictionary<string, object> vipCards = SingletonHolder0332.CreateDictionary();
+                Dictionary<string, object> parameter = new Dictionary<string, object>(insertVipCard);
+                Dictionary<string, object> vipCards = new Dictionary<string, object>();
                 DataTable vipTable = new DataTable();
                 parameter.Add(StringTable.GetString(8085516), StringTable.GetString(14169));
                 parameter.Add(StringTable.GetString(8085533), "");
@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface
                 string result = "";
                 if (vipTable.Rows.Count > IntConstants.GetInt(318132))
                 {
-                    result = SingletonHolder0414.GetItem(vipTable.Rows[IntConstants.GetInt(318136)], IntConstants.GetInt(318140)).ToString().Trim();
+                    result = vipTable.Rows[IntConstants.GetInt(318136)][IntConstants.GetInt(318140)].ToString().Trim();
                 }
                 else
                 {
@@ -68,7 +68,7 @@ namespace DBUtility.PhoneInterface
                     DataTable resultTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sqlStr).Tables[IntConstants.GetInt(318168)];
                     if (resultTable.Rows.Count > IntConstants.GetInt(318172))
                     {
-                        result = SingletonHolder0414.GetItem(resultTable.Rows[IntConstants.GetInt(318176)], IntConstants.GetInt(318180)).ToString();
+                        result = resultTable.Rows[IntConstants.GetInt(318176)][IntConstants.GetInt(318180)].ToString();
                     }
                     else
                     {
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
                 }
                 else
                 {
-                    SingletonHolder32.Process(vipTable);
+                    vipTable.Clear();
                     return result;
                 }
             }
@@ -186,7 +186,7 @@ namespace DBUtility.PhoneInterface
             }
 
             #endregion
-            Dictionary<string, object> duq = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> duq = new Dictionary<string, object>();
             duq.Add(StringTable.GetString(7267), IntConstants.GetInt(318232) != 0);
             duq.Add(StringTable.GetString(7292), pageIndex);
             duq.Add(StringTable.GetString(7313), pageSize);

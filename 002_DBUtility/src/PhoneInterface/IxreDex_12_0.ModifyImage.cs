@@ -60,7 +60,7 @@ namespace DBUtility.PhoneInterface
 						int ReturnCode = InstanceHolder0273.ExecuteNonQuery(
 							InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)),
 							aNum,
-							SingletonHolder099.GetAt(olist, IntConstants.GetInt(315128)).ToString());
+							olist[IntConstants.GetInt(315128)].ToString());
 						if (i == IntConstants.GetInt(315132))
 						{
 							aNum = string.Concat(StringTable.GetString(7905371),
@@ -79,7 +79,7 @@ namespace DBUtility.PhoneInterface
 							}
 							int ReturnCode2 = InstanceHolder64.ExecuteNonQuery(
 								InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)),
-								aNum, ByteArrayCast.Cast(SingletonHolder099.GetAt(olist, IntConstants.GetInt(315144))));
+								aNum, ByteArrayCast.Cast(olist[IntConstants.GetInt(315144)]));
 						}
 					}
 				}

@@ -31,11 +31,11 @@ namespace DBUtility.PhoneInterface
         if ((string.IsNullOrEmpty(StaticHolder070.Invoke(UPback)) ? 1 : 0) == IntConstants.GetInt(314324))
           stringBuilder1.Append(StringTable.GetString(7900845));
         stringBuilder1.Append(StringTable.GetString(7900898));
-        InstanceHolder054.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), InstanceHolder1442.Invoke(stringBuilder1.ToString(), StringTable.GetString(5787050), StringTable.GetString(13790)), sqlParameterArray1);
-        ProtectedHolder141.Invoke(stringBuilder1);
-        SingletonHolder065.Invoke(stringBuilder1, StringTable.GetString(7900947), EscapeSqlValue(SelfHolder1052.Invoke(UPback)));
+        InstanceHolder054.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), stringBuilder1.ToString().Replace(StringTable.GetString(5787050), StringTable.GetString(13790)), sqlParameterArray1);
+        stringBuilder1.Clear();
+        stringBuilder1.AppendFormat(StringTable.GetString(7900947), EscapeSqlValue(SelfHolder1052.Invoke(UPback)));
         StaticHolder052.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), stringBuilder1.ToString());
-        ProtectedHolder141.Invoke(stringBuilder1);
+        stringBuilder1.Clear();
         if (Marker040.Invoke(ProtectedHolder051.Invoke(UPback)) > IntConstants.GetInt(314328))
         {
           for (int index1 = IntConstants.GetInt(314332); index1 < Marker040.Invoke(ProtectedHolder051.Invoke(UPback)); index1 += IntConstants.GetInt(314516))
@@ -69,7 +69,7 @@ namespace DBUtility.PhoneInterface
               enumerator.Dispose();
             }
             checkSql = string.Format(StringTable.GetString(7901269), EscapeSqlValue(SelfHolder1052.Invoke(UPback)), index1);
-            if (GildedDais.Invoke(SingletonHolder0173.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), checkSql)) > IntConstants.GetInt(314388))
+            if (Convert.ToInt32(SingletonHolder0173.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), checkSql)) > IntConstants.GetInt(314388))
             {
               string[] strArray1 = StringArrayFactory.CreateArray(IntConstants.GetInt(314392));
               strArray1[IntConstants.GetInt(314396)] = StringTable.GetString(7901423);

@@ -25,7 +25,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override Dictionary<string, object> ZENMEFENGetAPARCheckBillDataOfATypeBill(Model.GetAPARStrModel.ZENMEFENGetAPARCheckBillDataOfATypeBill Model, ref string ResCode, ref string ResMessage)
         {
-            Dictionary<string, object> object_Dic = SingletonHolder0332.Create();
+            Dictionary<string, object> object_Dic = new Dictionary<string, object>();
 
             string sql = string.Format(StringTable.GetString(8650601), InstanceHolder0222.GetValue(Model));
             DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetValue(Model)), sql);

@@ -58,7 +58,7 @@ namespace DBUtility.PhoneInterface
             System.Data.DataTable totals = Support.SingletonHolder0686.QueryTotal(this, Support.ModelSerializer.GetValue(Model), Support.GildedUpland.GetValue(Model), Support.SupplierCodeReader.GetValue(Model));
             if (totals.Rows.Count > Support.IntConstants.GetInt(326620))
             {
-                BeforeApArTotal = Support.SingletonHolder0414.GetItem(totals.Rows[Support.IntConstants.GetInt(326624)], Support.IntConstants.GetInt(326628)).ToString();
+                BeforeApArTotal = totals.Rows[Support.IntConstants.GetInt(326624)][Support.IntConstants.GetInt(326628)].ToString();
             }
             else
             {
@@ -67,12 +67,12 @@ namespace DBUtility.PhoneInterface
             IxreDex_12_0 owner = this;
             string dbName = Support.ModelSerializer.GetValue(Model);
             string state = Support.GildedUpland.GetValue(Model);
-            System.DateTime endDate = Support.Marker120.ToDateTime(Support.Holder023.GetValue(Model));
+            System.DateTime endDate = Convert.ToDateTime(Support.Holder023.GetValue(Model));
             endDate = Support.InstanceHolder0702.AddDays(ref endDate, Support.IntConstants.GetDouble(326632));
             totals = Support.SingletonHolder0686.QueryTotal(owner, dbName, state, Support.SingletonHolder0503.FormatDate(ref endDate));
             if (totals.Rows.Count > Support.IntConstants.GetInt(326640))
             {
-                SumApArTotal = Support.SingletonHolder0414.GetItem(totals.Rows[Support.IntConstants.GetInt(326644)], Support.IntConstants.GetInt(326648)).ToString();
+                SumApArTotal = totals.Rows[Support.IntConstants.GetInt(326644)][Support.IntConstants.GetInt(326648)].ToString();
             }
             else
             {
@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface
         }
         public override System.Collections.Generic.Dictionary<string, object> ZENMEFENGetAPARCheckBillHeadOfPTypeBill(Model.GetAPARStrModel.ZENMEFENGetAPARCheckBillHeadOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {
-            System.Collections.Generic.Dictionary<string, object> dicText = Support.SingletonHolder0332.CreateDictionary();
+            System.Collections.Generic.Dictionary<string, object> dicText = new Dictionary<string, object>();
             string sqlWhere = string.Format(Support.StringTable.GetString(8643625), Support.SingletonHolder1213.GetValue(Model), Support.SingletonHolder0896.GetValue(Model));
             System.Data.DataTable head = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetValue(Model)), sqlWhere).Tables[Support.IntConstants.GetInt(326652)];
             sqlWhere = string.Format(Support.StringTable.GetString(8646791), Support.SingletonHolder1213.GetValue(Model), Support.SingletonHolder047.Compose(Support.SingletonHolder0896.GetValue(Model), Support.ModelSerializer.GetValue(Model)));

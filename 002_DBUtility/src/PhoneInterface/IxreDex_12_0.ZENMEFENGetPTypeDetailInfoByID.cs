@@ -20,7 +20,7 @@ namespace DBUtility.PhoneInterface
             string Condition = "";
             string Clause = "";
 
-            Dictionary<string, object> di = SingletonHolder0332.CreateResult();
+            Dictionary<string, object> di = new Dictionary<string, object>();
 
             #endregion
 
@@ -34,7 +34,7 @@ namespace DBUtility.PhoneInterface
             {
                 string SourceText = SingletonHolder048.ReadText(Model);
                 string LookupSql = string.Format(
-                    string.Concat(StringTable.GetString(8046722), InstanceHolder1442.Replace(SourceText, StringTable.GetString(139170), StringTable.GetString(8047130)), StringTable.GetString(7386)),
+                    string.Concat(StringTable.GetString(8046722), SourceText.Replace(StringTable.GetString(139170), StringTable.GetString(8047130)), StringTable.GetString(7386)),
                     ObjectArrayFactory.CreateArray(IntConstants.GetInt(326768)));
                 DataTable LookupTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), LookupSql).Tables[IntConstants.GetInt(326772)];
                 var LookupRow = LookupTable.Rows[IntConstants.GetInt(326776)];
@@ -62,7 +62,7 @@ namespace DBUtility.PhoneInterface
             {
                 string ListSourceText = SingletonHolder048.ReadText(Model);
                 string ListLookupSql = string.Format(
-                    string.Concat(StringTable.GetString(8046722), InstanceHolder1442.Replace(ListSourceText, StringTable.GetString(139170), StringTable.GetString(8047130)), StringTable.GetString(7386)),
+                    string.Concat(StringTable.GetString(8046722), ListSourceText.Replace(StringTable.GetString(139170), StringTable.GetString(8047130)), StringTable.GetString(7386)),
                     ObjectArrayFactory.CreateArray(IntConstants.GetInt(326808)));
                 DataTable ListLookupTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), ListLookupSql).Tables[IntConstants.GetInt(326812)];
                 var ListLookupRow = ListLookupTable.Rows[IntConstants.GetInt(326816)];

@@ -34,7 +34,7 @@ namespace DBUtility.PhoneInterface
             {
                 string countSql = string.Format(StringTable.GetString(5018627), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326412)));
                 int recordCount = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDataKey(model)), countSql);
-                int pageLen = SingletonHolder0994.ToInt32(SingletonHolder0543.ToDecimal(SingletonHolder1132.Ceiling(recordCount / IntConstants.GetDouble(326416))));
+                int pageLen = System.Convert.ToInt32(System.Convert.ToDecimal(System.Math.Ceiling(recordCount / IntConstants.GetDouble(326416))));
                 groupFields = SingletonHolder0104.Concat(groupFields, string.Format(StringTable.GetString(5018777), IntConstants.GetInt(326424)));
                 string tagSql;
                 DataTable tagTable;
@@ -53,7 +53,7 @@ namespace DBUtility.PhoneInterface
             {
                 string countSql = string.Format(string.Concat(StringTable.GetString(5020982), BriskCradle.GetClassName(model), StringTable.GetString(1928)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326460)));
                 int recordCount = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDataKey(model)), countSql);
-                int pageLen = SingletonHolder0994.ToInt32(SingletonHolder0543.ToDecimal(SingletonHolder1132.Ceiling(recordCount / IntConstants.GetDouble(326464))));
+                int pageLen = System.Convert.ToInt32(System.Convert.ToDecimal(System.Math.Ceiling(recordCount / IntConstants.GetDouble(326464))));
                 groupFields = SingletonHolder0104.Concat(groupFields, string.Format(StringTable.GetString(5021156), BriskCradle.GetClassName(model), IntConstants.GetInt(326472)));
                 for (int i = IntConstants.GetInt(326476); i < pageLen; i += IntConstants.GetInt(326488))
                 {
@@ -96,7 +96,7 @@ namespace DBUtility.PhoneInterface
             countTable = ds.Tables[IntConstants.GetInt(326544)];
             if (countTable.Rows.Count > IntConstants.GetInt(326548))
             {
-                RowCount = (int)SingletonHolder0414.GetItem(countTable.Rows[IntConstants.GetInt(326552)], IntConstants.GetInt(326556));
+                RowCount = (int)countTable.Rows[IntConstants.GetInt(326552)][IntConstants.GetInt(326556)];
             }
             return ds.Tables[IntConstants.GetInt(326560)];
         }

@@ -34,7 +34,7 @@ namespace DBUtility.PhoneInterface
 				parm[IntConstants.GetInt(326168)] = new SqlParameter(StringTable.GetString(5005937), InstanceHolder88.ReadValue(Model));
 				parm[IntConstants.GetInt(326172)] = new SqlParameter(StringTable.GetString(5005952), SentinelPrimary014.ReadValue(Model));
 
-				StringBuilder cmd = SingletonHolder065.AppendFormat(SqlStr, StringTable.GetString(8606107), strzhk);
+				StringBuilder cmd = SqlStr.AppendFormat(StringTable.GetString(8606107), strzhk);
 				retData = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), SqlStr.ToString(), parm).Tables[IntConstants.GetInt(326176)];
 
 				if (retData.Rows.Count > IntConstants.GetInt(326180))
@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
 			{
 				ResCode = StringTable.GetString(70850);
 				ResMessage = StringTable.GetString(4095800);
-				Holder031.WriteErrorLog(InstanceHolder026.GetMessage(ex));
+				Holder031.WriteErrorLog(ex.Message);
 			}
 			return retData;
 		}
@@ -144,8 +144,7 @@ namespace DBUtility.PhoneInterface
 				else
 				{
 					string openidzhk = StringTable.GetString(139170);
-					SingletonHolder065.AppendFormat(sbReVal
-						, StringTable.GetString(5043900), EscapeSqlText(Token129.ReadValue(Model)));
+					sbReVal.AppendFormat(StringTable.GetString(5043900), EscapeSqlText(Token129.ReadValue(Model)));
 
 					dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), sbReVal.ToString());
 					if (dt.Rows.Count > IntConstants.GetInt(326364))
@@ -160,12 +159,11 @@ namespace DBUtility.PhoneInterface
 					}
 					Conditions = string.Format(StringTable.GetString(8622658), openidzhk);
 					Pagination = StringTable.GetString(8623490);
-					ProtectedHolder141.Clear(sbReVal);
+					sbReVal.Clear();
 				}
 
 
-				InstanceHolder0922.AppendFormat(sbReVal
-					, StringTable.GetString(8623880), Pagination, Conditions);
+				sbReVal.AppendFormat(StringTable.GetString(8623880), Pagination, Conditions);
 
 				Pagination = sbReVal.ToString();
 				Pagination = SingletonHolder0104.Concat(Pagination, string.Format(StringTable.GetString(8627480),
@@ -189,7 +187,7 @@ namespace DBUtility.PhoneInterface
 			{
 				ResCode = StringTable.GetString(70850);
 				ResMessage = StringTable.GetString(4095800);
-				Holder031.WriteErrorLog(InstanceHolder026.GetMessage(ex));
+				Holder031.WriteErrorLog(ex.Message);
 			}
 			return dt;
 		}

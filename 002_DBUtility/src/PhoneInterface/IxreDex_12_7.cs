@@ -79,7 +79,7 @@ namespace DBUtility.PhoneInterface
             DataTable dt = new DataTable();
             string option = StringTable.GetString(487087);
 
-            if (InstanceHolder147.Contains(ProtectedHolder034.GetValue(m), StringTable.GetString(4078)))
+            if (ProtectedHolder034.GetValue(m).Contains(StringTable.GetString(4078)))
             {
                 checkSql = StringTable.GetString(4612901);
                 dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
@@ -122,11 +122,11 @@ namespace DBUtility.PhoneInterface
                     groupStr = StringTable.GetString(7625102);
             }
 
-            if (InstanceHolder147.Contains(joinStr, string.Concat(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
+            if (joinStr.Contains(string.Concat(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
             {
                 dsMa = string.Format(StringTable.GetString(7625316), ObjectArrayFactory.CreateArray(IntConstants.GetInt(310828)));
                 sumStr = string.Format(SingletonHolder0104.Concat(groupStr, StringTable.GetString(7626982)), SumTotal);
-                dateStr = string.Format(StringTable.GetString(7627412), string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? "" : InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), nowStr);
+                dateStr = string.Format(StringTable.GetString(7627412), string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? "" : SingletonHolder1346.GetValue(m).Replace(StringTable.GetString(248), StringTable.GetString(190214)), nowStr);
             }
             else
             {
@@ -138,7 +138,7 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(310836)] = dsMa;
             args[IntConstants.GetInt(310840)] = sumStr;
             args[IntConstants.GetInt(310844)] = dateStr;
-            args[IntConstants.GetInt(310848)] = string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? "" : string.Concat(StringTable.GetString(7636582), InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+            args[IntConstants.GetInt(310848)] = string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? "" : string.Concat(StringTable.GetString(7636582), SingletonHolder1346.GetValue(m).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
             sqlStr = string.Format(format, args);
 
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqlStr).Tables[IntConstants.GetInt(310852)];

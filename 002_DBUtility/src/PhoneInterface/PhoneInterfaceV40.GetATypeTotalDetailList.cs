@@ -23,7 +23,7 @@ namespace DBUtility.PhoneInterface
 
         public override List<object> AddBtype(AddNewBtypeRootObject model, string UpdateReason, string Distance, string DataType)
         {
-            Dictionary<string, object> dic = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> dic = new Dictionary<string, object>();
             DataTable dt = new DataTable();
 
             dic.Add(StringTable.GetString(229550), CoralTether.Read(model));
@@ -31,13 +31,13 @@ namespace DBUtility.PhoneInterface
             dic.Add(StringTable.GetString(229458), Token028.Read(model));
             dic.Add(StringTable.GetString(229574), ModelCodeReader.Read(model));
             string code;
-            if (InstanceHolder029.GetNumber(ModelCodeReader.Read(model)) <= IntConstants.GetInt(329452))
+            if (ModelCodeReader.Read(model).Length <= IntConstants.GetInt(329452))
             {
                 code = ModelCodeReader.Read(model);
             }
             else
             {
-                code = SingletonSentinel100.Slice(ModelCodeReader.Read(model), IntConstants.GetInt(329456), IntConstants.GetInt(329460));
+                code = ModelCodeReader.Read(model).Substring(IntConstants.GetInt(329456), IntConstants.GetInt(329460));
             }
             dic.Add(StringTable.GetString(229610), code);
             dic.Add(StringTable.GetString(27952), string.Empty);
@@ -89,7 +89,7 @@ namespace DBUtility.PhoneInterface
             dic.Add(StringTable.GetString(230504), SingletonHolder0503.FormatDate(ref now));
             dic.Add(StringTable.GetString(230525), StringTable.GetString(913));
             dic.Add(StringTable.GetString(230544), StringTable.GetString(913));
-            dic.Add(StringTable.GetString(230561), InternalHolder067.Transform(ModelCodeReader.Read(model)));
+            dic.Add(StringTable.GetString(230561), Convert.ToInt32(ModelCodeReader.Read(model)));
             dic.Add(StringTable.GetString(230591), StringTable.GetString(70850));
             dic.Add(StringTable.GetString(230619), "");
             dic.Add(StringTable.GetString(230640), StringTable.GetString(70850));

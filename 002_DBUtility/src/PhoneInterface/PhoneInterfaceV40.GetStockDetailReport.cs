@@ -30,7 +30,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override DataTable GetSTypeCYList(string DbName, string strWhere)
         {
-            throw NotSupportedFactory.Create();
+            throw new NotSupportedException();
         }
         #endregion
 
@@ -104,7 +104,7 @@ namespace DBUtility.PhoneInterface
                 {
                     if (dt.Rows[i][StringTable.GetString(9630)].ToString() == dt.Rows[IntConstants.GetInt(330012)][StringTable.GetString(9630)].ToString())
                     {
-                        RowRemover.Remove(dt.Rows[i]);
+                        dt.Rows[i].Delete();
                     }
                 }
             }
@@ -121,7 +121,7 @@ namespace DBUtility.PhoneInterface
                 {
                     if (dt1.Rows[i][StringTable.GetString(8711355)].ToString() == dt1.Rows[IntConstants.GetInt(330028)][StringTable.GetString(8711355)].ToString())
                     {
-                        RowRemover.Remove(dt1.Rows[i]);
+                        dt1.Rows[i].Delete();
                     }
                 }
             }

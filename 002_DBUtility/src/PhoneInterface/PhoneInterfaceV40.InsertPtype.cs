@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
 	    dt_cnt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), strsql).Tables[IntConstants.GetInt(330508)];
 	    if (dt_cnt.Rows.Count == IntConstants.GetInt(330512))
 	    {
-		str = SingletonHolder0414.GetItem(dt_cnt.Rows[IntConstants.GetInt(330516)], IntConstants.GetInt(330520)).ToString();
+		str = dt_cnt.Rows[IntConstants.GetInt(330516)][IntConstants.GetInt(330520)].ToString();
 	    }
 	    DataTable pubCxtab = new DataTable();
 	    pubCxtab = CoralQuarry.Load(SingletonSentinel063.Read(UPback));
@@ -114,7 +114,7 @@ namespace DBUtility.PhoneInterface
 			    DateTime dt = DateTime.Now;
 			    dco = string.Format(dzb, dzc, dzd, SingletonHolder0503.ToText(ref dt));
 			}
-			int dzm = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), dco, SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330596)).ToString());
+			int dzm = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), dco, InsertSQLList[IntConstants.GetInt(330596)].ToString());
 		    }
 		    catch
 		    {
@@ -131,7 +131,7 @@ namespace DBUtility.PhoneInterface
 			    eaf[IntConstants.GetInt(330612)] = StringTable.GetString(8725971);
 			    string[] eaj = eaf;
 			    int eak = IntConstants.GetInt(330616);
-			    byte[] eam = ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330620)));
+			    byte[] eam = ByteArrayCast.Cast(InsertSQLList[IntConstants.GetInt(330620)]);
 			    string ean;
 			    if (eam == null)
 			    {
@@ -143,7 +143,7 @@ namespace DBUtility.PhoneInterface
 			    eaf[IntConstants.GetInt(330624)] = StringTable.GetString(8726076);
 			    string[] ear = eaf;
 			    int eas = IntConstants.GetInt(330628);
-			    db = ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330632))));
+			    db = ByteArrayCast.Cast(InsertSQLList[IntConstants.GetInt(330632)]).Length;
 			    ear[eas] = SingletonHolder0116.ToStringFromRef(ref db);
 			    eaf[IntConstants.GetInt(330636)] = StringTable.GetString(8726097);
 			    eaf[IntConstants.GetInt(330640)] = str;
@@ -154,9 +154,9 @@ namespace DBUtility.PhoneInterface
 			}
 			else
 			{
-			    fs = string.Format(StringTable.GetString(8726163), str, ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330660))), ByteArrayLength.GetLength(ByteArrayCast.Cast(SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330664)))));
+			    fs = string.Format(StringTable.GetString(8726163), str, ByteArrayCast.Cast(InsertSQLList[IntConstants.GetInt(330660)]), ByteArrayCast.Cast(InsertSQLList[IntConstants.GetInt(330664)]).Length);
 			}
-			int ecc = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), fs, SingletonHolder099.GetItem(InsertSQLList, IntConstants.GetInt(330668)).ToString());
+			int ecc = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), fs, InsertSQLList[IntConstants.GetInt(330668)].ToString());
 		    }
 		    catch
 		    {

@@ -26,10 +26,10 @@ namespace DBUtility.PhoneInterface
             DataTable table = new DataTable();
             if ((string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? 1 : 0) == IntConstants.GetInt(281740))
             {
-                InitTotal = SingletonHolder28.AppendCondition(InitTotal, StringTable.GetString(4612864), InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+                InitTotal = SingletonHolder28.AppendCondition(InitTotal, StringTable.GetString(4612864), SingletonHolder1346.GetValue(m).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
             }
             string setting = StringTable.GetString(487087);
-            if (InstanceHolder147.Contains(ProtectedHolder034.GetValue(m), StringTable.GetString(4078)))
+            if (ProtectedHolder034.GetValue(m).Contains(StringTable.GetString(4078)))
             {
                 PageTotalAPAR = StringTable.GetString(4612901);
                 table = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), PageTotalAPAR);
@@ -59,11 +59,11 @@ namespace DBUtility.PhoneInterface
             {
                 if (string.Equals(pul, StringTable.GetString(253293))) pul = StringTable.GetString(5929184); else pul = StringTable.GetString(5929416);
             }
-            if (InstanceHolder147.Contains(APAR, string.Concat(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
+            if (APAR.Contains(string.Concat(StringTable.GetString(248), ProtectedHolder034.GetValue(m), StringTable.GetString(248))))
             {
                 totalSql = string.Format(StringTable.GetString(5929628), ObjectArrayFactory.CreateArray(IntConstants.GetInt(281768)));
                 sumSql = string.Format(SingletonHolder0104.Append(pul, StringTable.GetString(5931900)), SumTotal);
-                whereSql = string.Format(StringTable.GetString(5932328), string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? "" : string.Concat(StringTable.GetString(5936402), InstanceHolder1442.Replace(SingletonHolder1346.GetValue(m), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400)));
+                whereSql = string.Format(StringTable.GetString(5932328), string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? "" : string.Concat(StringTable.GetString(5936402), SingletonHolder1346.GetValue(m).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400)));
             }
             else
             {

@@ -100,7 +100,7 @@ namespace DBUtility.PhoneInterface
                 char[] trimChars = CharArrayFactory.CreateArray(IntConstants.GetInt(282360));
                 trimChars[IntConstants.GetInt(282364)] = (char)IntConstants.GetInt(282368);
                 trimChars[IntConstants.GetInt(282372)] = (char)IntConstants.GetInt(282376);
-                no_send_bill = SingletonHolder0104.Concat(FallowLantern.TrimChars(trimmed, trimChars), StringTable.GetString(88472));
+                no_send_bill = SingletonHolder0104.Concat(trimmed.TrimEnd(trimChars), StringTable.GetString(88472));
             }
             string[] strDataSql = StringArrayFactory.CreateArray(IntConstants.GetInt(282380));
             strDataSql[IntConstants.GetInt(282384)] = no_send_bill;
@@ -111,7 +111,7 @@ namespace DBUtility.PhoneInterface
             strDataSql[IntConstants.GetInt(282404)] = StringTable.GetString(47756);
             no_send_bill = string.Concat(strDataSql);
             strSql = string.Format(StringTable.GetString(5951271), no_send_bill);
-            parameters = SingletonHolder0332.Create();
+            parameters = new Dictionary<string, object>();
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(282408) != 0);
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(282412) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);

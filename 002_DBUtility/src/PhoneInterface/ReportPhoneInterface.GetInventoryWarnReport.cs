@@ -49,7 +49,7 @@ namespace DBUtility.PhoneInterface
                 else
                 {
                     sqlR = string.Format(StringTable.GetString(5856610), xNum, xRank,
-                        InstanceHolder1442.Replace(InstanceHolder1442.Replace(xGoodsCNT, StringTable.GetString(4524279), StringTable.GetString(4524292)), StringTable.GetString(229458), StringTable.GetString(5075324)));
+                        xGoodsCNT.Replace(StringTable.GetString(4524279), StringTable.GetString(4524292)).Replace(StringTable.GetString(229458), StringTable.GetString(5075324)));
                 }
             }
             else
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
                     sqlArgs[IntConstants.GetInt(280816)] = xNum;
                     sqlArgs[IntConstants.GetInt(280820)] = xRank;
                     sqlArgs[IntConstants.GetInt(280824)] = SingletonHolder0865.GetCondition(this, StringTable.GetString(4526857), Token133.GetValue(model));
-                    sqlArgs[IntConstants.GetInt(280828)] = InstanceHolder1442.Replace(InstanceHolder1442.Replace(xGoodsCNT, StringTable.GetString(4524279), StringTable.GetString(4524292)), StringTable.GetString(229458), StringTable.GetString(5075324));
+                    sqlArgs[IntConstants.GetInt(280828)] = xGoodsCNT.Replace(StringTable.GetString(4524279), StringTable.GetString(4524292)).Replace(StringTable.GetString(229458), StringTable.GetString(5075324));
                     sqlR = string.Format(sqlFormat, sqlArgs);
                 }
             }

@@ -59,7 +59,7 @@ namespace DBUtility.PhoneInterface
                 {
                     typeWhere = typeWhere + StringTable.GetString(4407821) + EscapeSql(item) + StringTable.GetString(1196787);
                 }
-                typeWhere = FallowLantern.TrimChars(typeWhere, new char[] { (char)IntConstants.GetInt(271128), (char)IntConstants.GetInt(271136) }) + StringTable.GetString(88472);
+                typeWhere = typeWhere.TrimEnd(new char[] { (char)IntConstants.GetInt(271128), (char)IntConstants.GetInt(271136) }) + StringTable.GetString(88472);
             }
             typeWhere = typeWhere + StringTable.GetString(4673730) + EscapeSql(Convert.ToString(json.BranchID)) + StringTable.GetString(47756);
             typeWhere = typeWhere + StringTable.GetString(5344426) + EscapeSql(Convert.ToString(json.Complete)) + StringTable.GetString(47756);

@@ -129,7 +129,7 @@ namespace DBUtility.PhoneInterface
 
             SQLStrIndex = SingletonHolder28.AppendCondition(StringTable.GetString(1310269), SQLStr, StringTable.GetString(5870132), OrderStr);
 
-            Dictionary<string, object> ParamDic = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> ParamDic = new Dictionary<string, object>();
             ParamDic.Add(StringTable.GetString(7267), IntConstants.GetInt(280956) != 0);
             ParamDic.Add(StringTable.GetString(7292), pageIndex);
             ParamDic.Add(StringTable.GetString(7313), pageSize);

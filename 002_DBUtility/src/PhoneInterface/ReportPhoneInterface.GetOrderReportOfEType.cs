@@ -129,7 +129,7 @@ namespace DBUtility.PhoneInterface
             }
             sqlPage = SingletonHolder28.AppendCondition(StringTable.GetString(1310269), sqlBase, StringTable.GetString(5870132), orderBy);
 
-            Dictionary<string, object> parameters = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(281188) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);

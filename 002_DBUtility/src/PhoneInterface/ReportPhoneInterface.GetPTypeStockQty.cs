@@ -8,7 +8,7 @@ namespace DBUtility.PhoneInterface
     {
         public override DataTable GetPTypeStockQty(GetPTypeStockQtyObject back)
         {
-            SingletonHolder1217.ExecuteProcedure(back, string.Concat(StringTable.GetString(1928), InstanceHolder1442.ReplaceText(EscapeSqlText(SingletonHolder0433.GetValue(back)), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(1928)));
+            SingletonHolder1217.ExecuteProcedure(back, string.Concat(StringTable.GetString(1928), EscapeSqlText(SingletonHolder0433.GetValue(back)).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(1928)));
             string mySql_ = string.Format(StringTable.GetString(5807280), SingletonHolder0433.GetValue(back), EscapeSqlText(SelfHolder107.GetValue(back)));
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder086.GetValue(back)), mySql_).Tables[IntConstants.GetInt(279384)];
         }

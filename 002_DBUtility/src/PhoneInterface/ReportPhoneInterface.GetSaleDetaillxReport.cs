@@ -53,8 +53,8 @@ namespace DBUtility.PhoneInterface
             param[3] = ptypevalue;
             result = string.Format(sqlstr, param);
             ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), result.ToString());
-            SingletonSentinel088.InsertItem(list, IntConstants.GetInt(272608), ds.Tables[IntConstants.GetInt(272612)].Rows[IntConstants.GetInt(272616)][StringTable.GetString(4199994)].ToString());
-            SingletonSentinel088.InsertItem(list, IntConstants.GetInt(272620), ds.Tables[IntConstants.GetInt(272624)].Rows[IntConstants.GetInt(272628)][StringTable.GetString(4200007)].ToString());
+            list.Insert(IntConstants.GetInt(272608), ds.Tables[IntConstants.GetInt(272612)].Rows[IntConstants.GetInt(272616)][StringTable.GetString(4199994)].ToString());
+            list.Insert(IntConstants.GetInt(272620), ds.Tables[IntConstants.GetInt(272624)].Rows[IntConstants.GetInt(272628)][StringTable.GetString(4200007)].ToString());
             return ds.Tables[IntConstants.GetInt(272632)];
         }
 

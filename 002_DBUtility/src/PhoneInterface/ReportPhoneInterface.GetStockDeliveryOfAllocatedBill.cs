@@ -47,7 +47,7 @@ namespace DBUtility.PhoneInterface
                 char[] trimChars = CharArrayFactory.CreateArray(IntConstants.GetInt(282476));
                 trimChars[IntConstants.GetInt(282480)] = (char)IntConstants.GetInt(282484);
                 trimChars[IntConstants.GetInt(282488)] = (char)IntConstants.GetInt(282492);
-                MSQL = SingletonHolder0104.Concat(FallowLantern.TrimChars(MSQL, trimChars), StringTable.GetString(88472));
+                MSQL = SingletonHolder0104.Concat(MSQL.TrimEnd(trimChars), StringTable.GetString(88472));
             }
 
             string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(282496));
@@ -63,7 +63,7 @@ namespace DBUtility.PhoneInterface
 
             if ((string.IsNullOrEmpty(SentinelPrimary066.GetValue(model)) ? 1 : 0) == IntConstants.GetInt(282532))
             {
-                MSQL = SingletonHolder28.AppendCondition(MSQL, StringTable.GetString(4663377), InstanceHolder1442.Replace(EscapeSqlLiteral(SentinelPrimary066.GetValue(model)), StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+                MSQL = SingletonHolder28.AppendCondition(MSQL, StringTable.GetString(4663377), EscapeSqlLiteral(SentinelPrimary066.GetValue(model)).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
             }
 
             if (string.Equals(SingletonHolder242.GetValue(model), StringTable.GetString(70850)))
@@ -80,7 +80,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string query = string.Format(StringTable.GetString(5953517), MSQL);
-            Dictionary<string, object> parameters = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(282536) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);
@@ -122,7 +122,7 @@ namespace DBUtility.PhoneInterface
                 char[] trimChars = CharArrayFactory.CreateArray(IntConstants.GetInt(282600));
                 trimChars[IntConstants.GetInt(282604)] = (char)IntConstants.GetInt(282608);
                 trimChars[IntConstants.GetInt(282612)] = (char)IntConstants.GetInt(282616);
-                MSQL = SingletonHolder0104.Concat(FallowLantern.TrimChars(MSQL, trimChars), StringTable.GetString(88472));
+                MSQL = SingletonHolder0104.Concat(MSQL.TrimEnd(trimChars), StringTable.GetString(88472));
             }
 
             string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(282620));
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
             MSQL = string.Concat(parts);
 
             string query = string.Format(StringTable.GetString(5956117), MSQL);
-            Dictionary<string, object> parameters = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(282656) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);

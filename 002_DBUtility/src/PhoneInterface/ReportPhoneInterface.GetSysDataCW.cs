@@ -64,7 +64,7 @@ namespace DBUtility.PhoneInterface
                             DateTime curtime = DateTime.Now;
                             sql = string.Format(backup, PTypeId, photoID, SingletonHolder0503.FormatDate(ref curtime));
                         }
-                        int result = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, SingletonHolder099.GetAt(pubCLSp, IntConstants.GetInt(278408)).ToString());
+                        int result = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, pubCLSp[IntConstants.GetInt(278408)].ToString());
                         try
                         {
                             string[] str = StringArrayFactory.CreateStringArray(IntConstants.GetInt(278412));
@@ -81,18 +81,18 @@ namespace DBUtility.PhoneInterface
                             if (dt.Rows.Count > IntConstants.GetInt(278444))
                             {
                                 sql = string.Concat(StringTable.GetString(5790539), dt.Rows[IntConstants.GetInt(278448)][StringTable.GetString(5790634)].ToString().Trim(), StringTable.GetString(7386));
-                                result = InstanceHolder64.ExecuteWithBlob(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(SingletonHolder099.GetAt(pubCLSp, IntConstants.GetInt(278452))));
+                                result = InstanceHolder64.ExecuteWithBlob(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(pubCLSp[IntConstants.GetInt(278452)]));
                             }
                             else
                             {
                                 sql = string.Format(StringTable.GetString(5790659), ptypeId);
-                                result = InstanceHolder64.ExecuteWithBlob(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(SingletonHolder099.GetAt(pubCLSp, IntConstants.GetInt(278456))));
+                                result = InstanceHolder64.ExecuteWithBlob(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(pubCLSp[IntConstants.GetInt(278456)]));
                                 int backUp = IntConstants.GetInt(278460);
                                 string PTypeP = StringTable.GetString(5790750);
                                 DataTable dtChange = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), PTypeP).Tables[IntConstants.GetInt(278464)];
                                 if (dtChange.Rows.Count > IntConstants.GetInt(278468))
                                 {
-                                    backUp = SingletonHolder1065.ParseInt(SingletonHolder0414.GetCell(dtChange.Rows[IntConstants.GetInt(278472)], IntConstants.GetInt(278476)).ToString());
+                                    backUp = SingletonHolder1065.ParseInt(dtChange.Rows[IntConstants.GetInt(278472)][IntConstants.GetInt(278476)].ToString());
                                 }
                                 else
                                 {
@@ -110,7 +110,7 @@ namespace DBUtility.PhoneInterface
                                 photoSql[IntConstants.GetInt(278512)] = SingletonHolder0116.ToStringFromRef(ref backUp);
                                 photoSql[IntConstants.GetInt(278516)] = StringTable.GetString(148622);
                                 sql = string.Concat(photoSql);
-                                result = InstanceHolder64.ExecuteWithBlob(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(SingletonHolder099.GetAt(pubCLSp, IntConstants.GetInt(278520))));
+                                result = InstanceHolder64.ExecuteWithBlob(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(pubCLSp[IntConstants.GetInt(278520)]));
                             }
                         }
                         catch { }

@@ -13,7 +13,7 @@ namespace DBUtility.PhoneInterface
 		public override Dictionary<string, object> GetWorkBenchBTypeColligateData(GetWorkBenchBTypeColligateDataObject m)
 		{
 			DataSet dataSetsql_sel_Select_BTypeSupV = new DataSet();
-			Dictionary<string, object> dictionaryVersion = SingletonHolder0332.Create();
+			Dictionary<string, object> dictionaryVersion = new Dictionary<string, object>();
 			string sql = string.Empty;
 			sql = string.Format(StringTable.GetString(5946205), SentinelPrimary093.GetQueryArgument(m));
 			dataSetsql_sel_Select_BTypeSupV = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDBName(m)), sql);

@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
                             DateTime now = DateTime.Now;
                             chirdstr = string.Format(insertPrefix, recordKey, itemKey, SingletonHolder0503.FormatDate(ref now));
                         }
-                        int logResult = InstanceHolder0273.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, SingletonHolder099.GetElement(lo, IntConstants.GetInt(278596)).ToString());
+                        int logResult = InstanceHolder0273.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, lo[IntConstants.GetInt(278596)].ToString());
 
                         string[] lookupParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(278600));
                         lookupParts[IntConstants.GetInt(278604)] = StringTable.GetString(5790393);
@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
                         {
                             string attachmentId = idtModifyImage.Rows[IntConstants.GetInt(278636)][StringTable.GetString(5790634)].ToString().Trim();
                             chirdstr = string.Concat(StringTable.GetString(5790539), attachmentId, StringTable.GetString(7386));
-                            int updateResult = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(SingletonHolder099.GetElement(lo, IntConstants.GetInt(278640))));
+                            int updateResult = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(lo[IntConstants.GetInt(278640)]));
                         }
                         else
                         {
@@ -87,14 +87,14 @@ namespace DBUtility.PhoneInterface
                             int deleteResult = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr);
 
                             chirdstr = string.Format(StringTable.GetString(5790659), recordKey);
-                            int insertResult = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(SingletonHolder099.GetElement(lo, IntConstants.GetInt(278672))));
+                            int insertResult = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(lo[IntConstants.GetInt(278672)]));
 
                             int sequence = IntConstants.GetInt(278676);
                             string sequenceSql = StringTable.GetString(5790750);
                             DataTable sequenceTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), sequenceSql).Tables[IntConstants.GetInt(278680)];
                             if (sequenceTable.Rows.Count > IntConstants.GetInt(278684))
                             {
-                                sequence = SingletonHolder1065.ParseInt(SingletonHolder0414.GetColumn(sequenceTable.Rows[IntConstants.GetInt(278688)], IntConstants.GetInt(278692)).ToString());
+                                sequence = SingletonHolder1065.ParseInt(sequenceTable.Rows[IntConstants.GetInt(278688)][IntConstants.GetInt(278692)].ToString());
                             }
                             else
                             {
@@ -112,7 +112,7 @@ namespace DBUtility.PhoneInterface
                             linkParts[IntConstants.GetInt(278728)] = SingletonHolder0116.ToStringFromRef(ref sequence);
                             linkParts[IntConstants.GetInt(278732)] = StringTable.GetString(148622);
                             chirdstr = string.Concat(linkParts);
-                            int linkResult = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(SingletonHolder099.GetElement(lo, IntConstants.GetInt(278736))));
+                            int linkResult = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(lo[IntConstants.GetInt(278736)]));
                         }
                     }
                 }

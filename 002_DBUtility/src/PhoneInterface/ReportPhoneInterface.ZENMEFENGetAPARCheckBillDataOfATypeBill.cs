@@ -18,7 +18,7 @@ namespace DBUtility.PhoneInterface
         /// <returns>查询结果集</returns>
         public override Dictionary<string, object> ZENMEFENGetAPARCheckBillDataOfATypeBill(ZENMEFENGetAPARCheckBillDataOfATypeBill Model, ref string ResCode, ref string ResMessage)
         {
-            Dictionary<string, object> r_Dictionary = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> r_Dictionary = new Dictionary<string, object>();
 
             string DictionarySql = string.Format(StringTable.GetString(6194834), InstanceHolder0222.GetValue(Model));
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Serialize(Model)), DictionarySql).Tables[IntConstants.GetInt(285140)];

@@ -15,7 +15,7 @@ namespace DBUtility.PhoneInterface
 
         public override Dictionary<string, object> ZENMEFENGetAPARCheckBillHeadOfPTypeBill(ZENMEFENGetAPARCheckBillHeadOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {
-            Dictionary<string, object> dictionary = SingletonHolder0332.CreateDictionary();
+            Dictionary<string, object> dictionary = new Dictionary<string, object>();
             string str = string.Format(StringTable.GetString(6188448), SingletonHolder1213.GetKeyValue(Model), SingletonHolder0896.GetFilterValue(Model));
             DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseName(Model)), str).Tables[IntConstants.GetInt(285072)];
             str = string.Format(StringTable.GetString(6191582), SingletonHolder1213.GetKeyValue(Model), SingletonHolder047.BuildCondition(SingletonHolder0896.GetFilterValue(Model), ModelSerializer.GetDatabaseName(Model)));

@@ -40,7 +40,7 @@ namespace DBUtility.PhoneInterface
                 }
                 else
                 {
-                    SingletonHolder065.AppendFormat(strSql, StringTable.GetString(6178390), EscapeSqlText(Token129.Get(Model)));
+                    strSql.AppendFormat(StringTable.GetString(6178390), EscapeSqlText(Token129.Get(Model)));
                     DataTable lookupTable = SingletonHolder022.ExecuteDataSet(
                                 InstanceHolder1363.GetDbHelper(ModelSerializer.GetUserIdentity(Model)),
                                 strSql.ToString()).Tables[IntConstants.GetInt(284908)];
@@ -56,9 +56,9 @@ namespace DBUtility.PhoneInterface
                     parts[IntConstants.GetInt(284940)] = lookupValue;
                     parts[IntConstants.GetInt(284944)] = StringTable.GetString(6178851);
                     sqlText = string.Concat(parts);
-                    ProtectedHolder141.ClearBuilder(strSql);
+                    strSql.Clear();
                 }
-                InstanceHolder0922.AppendFormat(strSql, StringTable.GetString(6178930), sqlText, warehouseCode);
+                strSql.AppendFormat(StringTable.GetString(6178930), sqlText, warehouseCode);
                 sqlText = strSql.ToString();
                 sqlText = SingletonHolder0104.Concat(sqlText, string.Format(StringTable.GetString(5048633), ObjectArrayFactory.CreateArray(IntConstants.GetInt(284948))));
 
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
                 ResCode = StringTable.GetString(70850);
                 ResMessage = StringTable.GetString(4095800);
 
-                Holder031.WriteLog(SingletonHolder28.AppendCondition(StringTable.GetString(5007711), SingletonHolder0212.PackData(Model), StringTable.GetString(5048878), InstanceHolder026.Describe(e)));
+                Holder031.WriteLog(SingletonHolder28.AppendCondition(StringTable.GetString(5007711), SingletonHolder0212.PackData(Model), StringTable.GetString(5048878), e.Message));
 
             }
 
@@ -175,7 +175,7 @@ namespace DBUtility.PhoneInterface
                 DataTable j = SingletonHolder1185.QueryApArTotal(this, ModelSerializer.GetUserIdentity(Model), SupplierCodeReader.Get(Model), Holder023.Get(Model), GildedUpland.Get(Model), StringTable.GetString(913));
                 if (j.Rows.Count > IntConstants.GetInt(285040))
                 {
-                    BeforeApArTotal = SingletonHolder0414.GetItem(j.Rows[IntConstants.GetInt(285044)], IntConstants.GetInt(285048)).ToString();
+                    BeforeApArTotal = j.Rows[IntConstants.GetInt(285044)][IntConstants.GetInt(285048)].ToString();
                 }
                 else
                 {
@@ -184,12 +184,12 @@ namespace DBUtility.PhoneInterface
 
                 //期间欠款总额
                 string p = ModelSerializer.GetUserIdentity(Model);
-                DateTime q = Marker120.ToDateTime(Holder023.Get(Model));
+                DateTime q = Convert.ToDateTime(Holder023.Get(Model));
                 q = InstanceHolder0702.AddDays(ref q, IntConstants.GetDouble(285052));
                 j = SingletonHolder1185.QueryApArTotal(this, p, SingletonHolder0503.ToDateString(ref q), Holder023.Get(Model), GildedUpland.Get(Model), StringTable.GetString(913));
                 if (j.Rows.Count > IntConstants.GetInt(285060))
                 {
-                    SumApArTotal = SingletonHolder0414.GetItem(j.Rows[IntConstants.GetInt(285064)], IntConstants.GetInt(285068)).ToString();
+                    SumApArTotal = j.Rows[IntConstants.GetInt(285064)][IntConstants.GetInt(285068)].ToString();
                 }
                 else
                 {

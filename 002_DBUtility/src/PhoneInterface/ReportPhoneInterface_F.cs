@@ -10,7 +10,7 @@ namespace DBUtility.PhoneInterface
 		public override Dictionary<string, object> ZENMEFENGetPTypeDetailInfoByID(ZENMEFENGetPTypeDetailInfoByIDModel Model, ref string ResCode, ref string ResMessage)
 		{
 			string titleInFieldDispForPType = DefaultHolder28.GetTitleInFieldDispForPType(this, ModelSerializer.GetCompanyID(Model));
-			Dictionary<string, object> dictionary = SingletonHolder0332.CreateDictionary();
+			Dictionary<string, object> dictionary = new Dictionary<string, object>();
 			string priceTypeFilter = "";
 			string condition = "";
 			string strSql;

@@ -5,7 +5,7 @@ namespace DBUtility.WEBEditionName
         public static void UpdateBtypeUpdateTag(string DbName, string typeid)
         {
             var safeTypeid = typeid == null ? null : typeid.Replace("'", "''");
-            var sql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(1427355), safeTypeid.ToString());
+            var sql = string.Format(Lookups.LiteralStrings.GetString(1427355), safeTypeid.ToString());
             var i = Lookups.ProcedureInvoker.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DbName), sql);
         }
     }

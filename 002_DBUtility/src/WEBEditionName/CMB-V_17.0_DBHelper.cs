@@ -41,7 +41,7 @@ namespace DBUtility.WEBEditionName
 
             if (dt.Rows.Count > Lookups.IntLookup.GetInt(90052))
             {
-                blx = OtherHelper.DecryptPwd(Lookups.ColumnSelector.GetRow(dt.Rows, Lookups.IntLookup.GetInt(90056))[Lookups.LiteralStrings.GetString(199566)].ToString());
+                blx = OtherHelper.DecryptPwd(dt.Rows[Lookups.IntLookup.GetInt(90056)][Lookups.LiteralStrings.GetString(199566)].ToString());
 
                 char[] separator = new char[Lookups.IntLookup.GetInt(90060)];
                 separator[Lookups.IntLookup.GetInt(90064)] = (char)Lookups.IntLookup.GetInt(90068);
@@ -138,7 +138,7 @@ namespace DBUtility.WEBEditionName
             queryArgs[Lookups.IntLookup.GetInt(90240)] = gerenSD;
             queryArgs[Lookups.IntLookup.GetInt(90244)] = dateWhere;
 
-            return Lookups.DbCommandFactory.ExecuteDataSet(dbHelper, Lookups.QueryFormatter.BuildSql(queryFormat, queryArgs)).Tables[Lookups.IntLookup.GetInt(90248)];
+            return Lookups.DbCommandFactory.ExecuteDataSet(dbHelper, string.Format(queryFormat, queryArgs)).Tables[Lookups.IntLookup.GetInt(90248)];
         }
         #endregion
 
@@ -149,7 +149,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="sql">Sql验证语句。</param>
         public override DataTable GetCheckTableList(string sql, string DBName)
         {
-            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlFormatter.FormatSql(Lookups.LiteralStrings.GetString(1542507), sql)).Tables[Lookups.IntLookup.GetInt(90488)];
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), string.Format(Lookups.LiteralStrings.GetString(1542507), sql)).Tables[Lookups.IntLookup.GetInt(90488)];
         }
     }
 }

@@ -23,7 +23,7 @@ namespace DBUtility.WEBEditionName
                 string loadFormat = string.Concat(StringTable.GetString(3476833), loginId, StringTable.GetString(3477819));
                 object[] loadArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(211644));
                 loadArgs[IntConstants.GetInt(211648)] = BtypeIdSource.GetBtypeId(editBtype);
-                loadArgs[IntConstants.GetInt(211652)] = InstanceHolder1442.Replace(tmp, StringTable.GetString(248), StringTable.GetString(190214));
+                loadArgs[IntConstants.GetInt(211652)] = tmp.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                 loadArgs[IntConstants.GetInt(211656)] = loginId;
                 now = DateTime.Now;
                 loadArgs[IntConstants.GetInt(211660)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762));
@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
 
                 string[] billParts = StringArrayFactory.CreateArray(IntConstants.GetInt(211668));
                 billParts[IntConstants.GetInt(211672)] = StringTable.GetString(3478511);
-                billParts[IntConstants.GetInt(211676)] = InstanceHolder1442.Replace(tmp, StringTable.GetString(248), StringTable.GetString(190214));
+                billParts[IntConstants.GetInt(211676)] = tmp.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                 billParts[IntConstants.GetInt(211680)] = StringTable.GetString(213010);
                 billParts[IntConstants.GetInt(211684)] = loginId;
                 billParts[IntConstants.GetInt(211688)] = StringTable.GetString(3479073);
@@ -124,7 +124,7 @@ namespace DBUtility.WEBEditionName
                     }
                     char[] t4 = CharArrayFactory.CreateArray(IntConstants.GetInt(211868));
                     t4[IntConstants.GetInt(211872)] = (char)IntConstants.GetInt(211876);
-                    memo = FallowLantern.TrimChars(memo, t4);
+                    memo = memo.TrimEnd(t4);
 
                     string[] head = StringArrayFactory.CreateArray(IntConstants.GetInt(211880));
                     head[IntConstants.GetInt(211884)] = StringTable.GetString(218521);
@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
                     head[IntConstants.GetInt(211892)] = StringTable.GetString(218622);
                     head[IntConstants.GetInt(211896)] = loginId;
                     head[IntConstants.GetInt(211900)] = StringTable.GetString(218653);
-                    head[IntConstants.GetInt(211904)] = InstanceHolder1442.Replace(tmp, StringTable.GetString(248), StringTable.GetString(190214));
+                    head[IntConstants.GetInt(211904)] = tmp.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                     head[IntConstants.GetInt(211908)] = StringTable.GetString(218698);
                     u_sql = string.Concat(head);
 

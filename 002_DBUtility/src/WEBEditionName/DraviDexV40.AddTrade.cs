@@ -84,7 +84,7 @@ namespace DBUtility.WEBEditionName
             System.Data.DataTable dsCounted = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Counted).Tables[Helpers.IntConstants.GetInt(228448)];
 
 
-            count = Helpers.SingletonHolder1065.ParseInt(Helpers.SingletonHolder0414.GetItem(dsCounted.Rows[Helpers.IntConstants.GetInt(228452)], Helpers.IntConstants.GetInt(228456)).ToString());
+            count = Helpers.SingletonHolder1065.ParseInt(dsCounted.Rows[Helpers.IntConstants.GetInt(228452)][Helpers.IntConstants.GetInt(228456)].ToString());
 
 
             System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), term).Tables[Helpers.IntConstants.GetInt(228500)];
@@ -171,7 +171,7 @@ namespace DBUtility.WEBEditionName
 
             System.Data.DataTable dataTable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), CountedAll).Tables[Helpers.IntConstants.GetInt(228536)];
 
-            count = Helpers.SingletonHolder1065.ParseInt(Helpers.SingletonHolder0414.GetItem(dataTable.Rows[Helpers.IntConstants.GetInt(228540)], Helpers.IntConstants.GetInt(228544)).ToString());
+            count = Helpers.SingletonHolder1065.ParseInt(dataTable.Rows[Helpers.IntConstants.GetInt(228540)][Helpers.IntConstants.GetInt(228544)].ToString());
 
             string defsel = string.Format(Helpers.StringTable.GetString(659605), pageSize, page, condition);
 
@@ -227,7 +227,7 @@ namespace DBUtility.WEBEditionName
 
             System.Data.DataTable dataTable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), CountedAll).Tables[Helpers.IntConstants.GetInt(228568)];
 
-            count = Helpers.SingletonHolder1065.ParseInt(Helpers.SingletonHolder0414.GetItem(dataTable.Rows[Helpers.IntConstants.GetInt(228572)], Helpers.IntConstants.GetInt(228576)).ToString());
+            count = Helpers.SingletonHolder1065.ParseInt(dataTable.Rows[Helpers.IntConstants.GetInt(228572)][Helpers.IntConstants.GetInt(228576)].ToString());
 
             System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defSel).Tables[Helpers.IntConstants.GetInt(228580)];
 

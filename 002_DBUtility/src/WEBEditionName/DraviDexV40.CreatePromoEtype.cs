@@ -64,7 +64,7 @@ namespace DBUtility.WEBEditionName
                 string strSql;
                 for (int i = IntConstants.GetInt(230400); i < btypeidarry.Length; i += IntConstants.GetInt(230420))
                 {
-                    string strstr = SingletonSentinel100.Substring(btypeidarry[i], IntConstants.GetInt(230404), SingletonHolder0473.IndexOf(btypeidarry[i], (char)IntConstants.GetInt(230408)));
+                    string strstr = btypeidarry[i].Substring(IntConstants.GetInt(230404), btypeidarry[i].IndexOf((char)IntConstants.GetInt(230408)));
                     if (string.Equals(strstr, StringTable.GetString(38968)))
                     {
                         promoStr = SingletonHolder0104.Concat(promoStr, string.Format(StringTable.GetString(449832), IntConstants.GetInt(230412)));
@@ -188,7 +188,7 @@ namespace DBUtility.WEBEditionName
         public override bool BoolPtomoPtype(string billNumberId, string DBName, string billType, string TypeUseruuID)
         {
             string strSql = string.Format(StringTable.GetString(3585881), EscapeSqlLiteral(billNumberId), EscapeSqlLiteral(billType), EscapeSqlLiteral(TypeUseruuID));
-            return GildedDais.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strSql)) > IntConstants.GetInt(230592);
+            return Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strSql)) > IntConstants.GetInt(230592);
         }
     }
 }

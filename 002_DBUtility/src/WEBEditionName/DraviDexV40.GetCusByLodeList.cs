@@ -67,11 +67,11 @@ namespace DBUtility.WEBEditionName
 
         public override System.Data.DataTable GetTableBtypeLodeBysale(int page, int pagesize, ref int count, string strWhere, string DBName)
         {
-            var countsql = Lookups.SqlFormatter.Combine(Lookups.LiteralStrings.GetString(545034), strWhere);
+            var countsql = string.Format(Lookups.LiteralStrings.GetString(545034), strWhere);
 
             count = (int)Lookups.ProcedureCaller.GetSingle(Lookups.ConnectionFactory.GetDbHelper(DBName), countsql);
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(545244), strWhere, page + Lookups.IntLookup.GetInt(224380), page + pagesize));
+            strSql.Append(string.Format(Lookups.LiteralStrings.GetString(545244), strWhere, page + Lookups.IntLookup.GetInt(224380), page + pagesize));
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql.ToString()).Tables[Lookups.IntLookup.GetInt(224384)];
 
         }
@@ -79,16 +79,16 @@ namespace DBUtility.WEBEditionName
         public override System.Data.DataTable GetCustomeresByLode(string strWhere, string DBName)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(Lookups.SqlFormatter.Combine(Lookups.LiteralStrings.GetString(3541310), strWhere));
+            strSql.Append(string.Format(Lookups.LiteralStrings.GetString(3541310), strWhere));
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql.ToString()).Tables[Lookups.IntLookup.GetInt(224388)];
 
         }
 
         public override System.Data.DataTable Getlodecus(int page, int pagesize, ref int count, string strWhere, string DBName)
         {
-            var where = Lookups.SqlFormatter.Combine(Lookups.LiteralStrings.GetString(547850), strWhere);
+            var where = string.Format(Lookups.LiteralStrings.GetString(547850), strWhere);
             count = (int)Lookups.ProcedureCaller.GetSingle(Lookups.ConnectionFactory.GetDbHelper(DBName), where);
-            string strSql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(3542510), pagesize, page, strWhere);
+            string strSql = string.Format(Lookups.LiteralStrings.GetString(3542510), pagesize, page, strWhere);
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql).Tables[Lookups.IntLookup.GetInt(224392)];
         }
 

@@ -88,7 +88,7 @@ namespace DBUtility.WEBEditionName
 			DataTable result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text).Tables[IntConstants.GetInt(228668)];
 			string sql = string.Concat(StringTable.GetString(666372), EscapeSqlValue(billnumberid), StringTable.GetString(7386));
 			DataTable dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(228672)];
-			count = SingletonHolder1065.ParseInt(SingletonHolder0414.GetItem(dataTable.Rows[IntConstants.GetInt(228676)], IntConstants.GetInt(228680)).ToString());
+			count = SingletonHolder1065.ParseInt(dataTable.Rows[IntConstants.GetInt(228676)][IntConstants.GetInt(228680)].ToString());
 
 			return result;
         }

@@ -99,7 +99,7 @@ namespace DBUtility.WEBEditionName
             strSql_updates = new StringBuilder();
             strSql_updates.Append(StringTable.GetString(805449));
             DataTable dt = QueryTable(DbName, strSql_updates.ToString(), IntConstants.GetInt(237244));
-            List<Belrator_UpimageModel> u_imglist = Holder118.Create();
+            List<Belrator_UpimageModel> u_imglist = new List<Model.Belrator_UpimageModel>();
             if ((dt == null ? IntConstants.GetInt(237252) : (CountRows(dt) > IntConstants.GetInt(237248) ? 1 : 0)) != 0)
             {
                 Belrator_UpimageModel u_img = BelratorUpImageHolder.EmptyUpimage;
@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
                         SingletonHolder025.Set(u_img, ReadCell(dt, k, StringTable.GetString(804992)));
                         string strDetaSql = string.Concat(StringTable.GetString(805580), ReadCell(dt, k, StringTable.GetString(584936)), StringTable.GetString(805685));
                         DataTable u_imgdetadt = QueryTable(DbName, strDetaSql, IntConstants.GetInt(237260));
-                        List<Belrator_UpimageDetaModel> u_imgdetalst = InstanceHolder1192.Create();
+                        List<Belrator_UpimageDetaModel> u_imgdetalst = new List<Model.Belrator_UpimageDetaModel>();
                         Belrator_UpimageDetaModel u_imgdeta = UpimageDetaHolder.Value;
                         if ((u_imgdetadt == null ? IntConstants.GetInt(237268) : (CountRows(u_imgdetadt) > IntConstants.GetInt(237264) ? 1 : 0)) != 0)
                         {
@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
                             }
                         }
                         Holder149.Set(u_img, u_imgdetalst);
-                        UpimageListAdder.Add(u_imglist, u_img);
+                        u_imglist.Add(u_img);
                     }
                 }
             }

@@ -31,10 +31,10 @@ namespace DBUtility.WEBEditionName
                 whereStr = Lookups.FilterAppender.Append(whereStr, Lookups.LiteralStrings.Get(152065), EscapeSql(Lookups.ThirdFilterValueReader.Read(db)), Lookups.LiteralStrings.Get(90400));
             }
             string sql = "";
-            sql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.Get(3458474), whereStr);
+            sql = string.Format(Lookups.LiteralStrings.Get(3458474), whereStr);
             count = Lookups.DbCommandFactory.Query(
                                 Lookups.ConnectionFactory.GetDbHelper(DBName),
-                                Lookups.SqlFormatter.Format(Lookups.LiteralStrings.Get(3474000), whereStr)).Tables[Lookups.IntLookup.Get(207368)].Rows.Count;
+                                string.Format(Lookups.LiteralStrings.Get(3474000), whereStr)).Tables[Lookups.IntLookup.Get(207368)].Rows.Count;
             DbHelperSQL dba = Lookups.ConnectionFactory.GetDbHelper(DBName);
             string dbsql = Lookups.LiteralStrings.Get(3475090);
             object[] ps = Lookups.ObjectArrayFactory.Create(Lookups.IntLookup.Get(207372));
@@ -42,7 +42,7 @@ namespace DBUtility.WEBEditionName
             ps[Lookups.IntLookup.Get(207380)] = whereStr;
             ps[Lookups.IntLookup.Get(207384)] = start;
             ps[Lookups.IntLookup.Get(207388)] = sql;
-            return Lookups.DbCommandFactory.Query(dba, Lookups.QueryFormatter.Format(dbsql, ps)).Tables[Lookups.IntLookup.Get(207392)];
+            return Lookups.DbCommandFactory.Query(dba, string.Format(dbsql, ps)).Tables[Lookups.IntLookup.Get(207392)];
         }
 
     }

@@ -36,7 +36,7 @@ namespace DBUtility.WEBEditionName
             string[] dataarr = monthtext.Split(separator);
             int year = Helpers.SingletonHolder1065.Parse(dataarr[Lookups.IntLookup.GetInt(225972)]);
             int nowmonth = Helpers.SingletonHolder1065.Parse(dataarr[Lookups.IntLookup.GetInt(225976)]);
-            int yan = Helpers.SingletonHolder1032.Compare(Helpers.SingletonHolder512.ToText(Helpers.SingletonHolder0245.Transform(Helpers.SingletonHolder0033.GetValue())), year, nowmonth);
+            int yan = System.Threading.Thread.CurrentThread.CurrentCulture.Calendar.GetDaysInMonth(year, nowmonth);
             if (yan == Lookups.IntLookup.GetInt(225980))
             {
                 stime = Lookups.LiteralStrings.GetString(601612);
@@ -75,7 +75,7 @@ namespace DBUtility.WEBEditionName
             sb.Append(Lookups.LiteralStrings.GetString(605429));
             sb.Append(Lookups.LiteralStrings.GetString(605599));
             sb.Append(string.Concat(Lookups.LiteralStrings.GetString(605771), etime));
-            Helpers.InstanceHolder0922.AppendFormat(sb, Lookups.LiteralStrings.GetString(605812), monthtime, whereand);
+            sb.AppendFormat(Lookups.LiteralStrings.GetString(605812), monthtime, whereand);
             DataTable dt = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sb.ToString()).Tables[Lookups.IntLookup.GetInt(225992)];
             DataTable dt2 = Helpers.SingletonSentinel030.Build(this, dt, Lookups.LiteralStrings.GetString(611942), Lookups.LiteralStrings.GetString(611963), Lookups.LiteralStrings.GetString(611972));
             StringBuilder sql = new StringBuilder();
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
             int i = Lookups.IntLookup.GetInt(226040);
             while (i < dt2.Rows.Count)
             {
-                var current = Lookups.ColumnSelector.GetRow(dt2.Rows, i);
+                var current = dt2.Rows[i];
                 double api = Lookups.IntLookup.GetDouble(226044);
                 double cid = Lookups.IntLookup.GetDouble(226052);
                 int cmd = Lookups.IntLookup.GetInt(226060);
@@ -127,7 +127,7 @@ namespace DBUtility.WEBEditionName
                     {
                         addsql = Helpers.SingletonHolder0116.ToStringFromRef(ref a1);
                     }
-                    if (!Helpers.InstanceHolder147.Test(Helpers.WillowHaven.Invoke(this, Lookups.ConditionBuilder.BuildSelectSql(month, Lookups.LiteralStrings.GetString(6467), addsql), DBName), addsql))
+                    if (!Helpers.WillowHaven.Invoke(this, Lookups.ConditionBuilder.BuildSelectSql(month, Lookups.LiteralStrings.GetString(6467), addsql), DBName).Contains(addsql))
                     {
                         DateTime now = DateTime.Now;
                         string today = Helpers.SingletonSentinel141.Format(ref now, Lookups.LiteralStrings.GetString(613084));
@@ -147,7 +147,7 @@ namespace DBUtility.WEBEditionName
                                 Helpers.InstanceHolder125.SetColumnValue(current, addsql, Lookups.LiteralStrings.GetString(613103));
                                 doc += Lookups.IntLookup.GetDouble(226104);
                             }
-                            else if (Helpers.InstanceHolder147.Test(kqstamp, Lookups.LiteralStrings.GetString(10884)))
+                            else if (kqstamp.Contains(Lookups.LiteralStrings.GetString(10884)))
                             {
                                 char[] s1 = Helpers.CharArrayFactory.CreateCharArray(Lookups.IntLookup.GetInt(226112));
                                 s1[Lookups.IntLookup.GetInt(226116)] = (char)Lookups.IntLookup.GetInt(226120);

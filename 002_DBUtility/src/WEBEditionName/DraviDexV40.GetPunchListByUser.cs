@@ -15,7 +15,7 @@ namespace DBUtility.WEBEditionName
                 DateTime dt = DateTime.Now;
                 strDate = InstanceHolder1172.FormatDate(ref dt);
             }
-            DateTime d = Marker120.ParseDate(strDate);
+            DateTime d = Convert.ToDateTime(strDate);
             string strMonth = SingletonSentinel141.Format(ref d, StringTable.GetString(614739));
 
             string strWhere = "";
@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                StringBuilder strtemp4 = SingletonHolder065.AppendFormat(strtemp3, StringTable.GetString(763990), EscapeSqlText(aLoginID));
+                StringBuilder strtemp4 = strtemp3.AppendFormat(StringTable.GetString(763990), EscapeSqlText(aLoginID));
             }
 
             StringBuilder topsql = new StringBuilder();
@@ -46,8 +46,8 @@ namespace DBUtility.WEBEditionName
                     int tt = SingletonHolder1065.Parse(sday[IntConstants.GetInt(235760)]);
                     int tt2 = SingletonHolder1065.Parse(sday[IntConstants.GetInt(235764)]);
 
-                    StringBuilder strtemp6 = InstanceHolder0922.AppendFormat(topsql, StringTable.GetString(764156), tt, tt2);
-                    StringBuilder strtemp7 = InstanceHolder0922.AppendFormat(topsqls, StringTable.GetString(764454), tt, tt2);
+                    StringBuilder strtemp6 = topsql.AppendFormat(StringTable.GetString(764156), tt, tt2);
+                    StringBuilder strtemp7 = topsqls.AppendFormat(StringTable.GetString(764454), tt, tt2);
                 }
 
                 strWhere = StringTable.GetString(764748);
@@ -66,19 +66,19 @@ namespace DBUtility.WEBEditionName
                 //查询团队卡
                 if ((string.IsNullOrEmpty(teamid) ? 1 : 0) == IntConstants.GetInt(235780))
                 {
-                    StringBuilder strtemp8 = SingletonHolder065.AppendFormat(topsql, StringTable.GetString(764813), EscapeSqlText(teamid));
-                    StringBuilder strtemp9 = SingletonHolder065.AppendFormat(topsqls, StringTable.GetString(764813), EscapeSqlText(teamid));
+                    StringBuilder strtemp8 = topsql.AppendFormat(StringTable.GetString(764813), EscapeSqlText(teamid));
+                    StringBuilder strtemp9 = topsqls.AppendFormat(StringTable.GetString(764813), EscapeSqlText(teamid));
                 }
 
                 if (string.IsNullOrEmpty(aStrDate) ? IntConstants.GetInt(235788) != 0 : (string.IsNullOrEmpty(aEndDate) ? 1 : 0) == IntConstants.GetInt(235784))
                 {
-                    StringBuilder strtemp10 = InstanceHolder0922.AppendFormat(topsql, StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
-                    StringBuilder strtemp11 = InstanceHolder0922.AppendFormat(topsqls, StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
+                    StringBuilder strtemp10 = topsql.AppendFormat(StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
+                    StringBuilder strtemp11 = topsqls.AppendFormat(StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
                 }
                 else if ((string.IsNullOrEmpty(aStrDate) ? 1 : 0) == IntConstants.GetInt(235792))
                 {
-                    StringBuilder strtemp12 = SingletonHolder065.AppendFormat(topsql, StringTable.GetString(765050), EscapeSqlText(aStrDate));
-                    StringBuilder strtemp13 = SingletonHolder065.AppendFormat(topsqls, StringTable.GetString(765050), EscapeSqlText(aStrDate));
+                    StringBuilder strtemp12 = topsql.AppendFormat(StringTable.GetString(765050), EscapeSqlText(aStrDate));
+                    StringBuilder strtemp13 = topsqls.AppendFormat(StringTable.GetString(765050), EscapeSqlText(aStrDate));
                 }
             }
 
@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
 
             DataTable dt3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlGetMaxID).Tables[IntConstants.GetInt(235828)];
 
-            recordCount = SingletonHolder1065.Parse(SingletonHolder0414.GetValue(dt3.Rows[IntConstants.GetInt(235832)], IntConstants.GetInt(235836)).ToString());
+            recordCount = SingletonHolder1065.Parse(dt3.Rows[IntConstants.GetInt(235832)][IntConstants.GetInt(235836)].ToString());
 
             sqlGetMaxID = string.Format(StringTable.GetString(774228), page + IntConstants.GetInt(235840), page + pageSize);
 

@@ -86,7 +86,7 @@ namespace DBUtility.WEBEditionName
                 separators[IntConstants.GetInt(238764)] = (char)IntConstants.GetInt(238768);
                 SingletonHolder1447.SetValue(clbs,
                     string.Concat(StringTable.GetString(1928),
-                    SingletonHolder1367.Join(StringTable.GetString(190214), GildedPylon.GetValue(clbs).Split(separators).ToArray()),
+                    string.Join(StringTable.GetString(190214), GildedPylon.GetValue(clbs).Split(separators).ToArray()),
                     StringTable.GetString(1928)));
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(949684), GildedPylon.GetValue(clbs), StringTable.GetString(27700));
             }
@@ -97,7 +97,7 @@ namespace DBUtility.WEBEditionName
                 separators[IntConstants.GetInt(238780)] = (char)IntConstants.GetInt(238784);
                 DuskySpire.SetValue(clbs,
                     string.Concat(StringTable.GetString(1928),
-                    SingletonHolder1367.Join(StringTable.GetString(190214), CarLoadStringReader.GetValue(clbs).Split(separators).ToArray()),
+                    string.Join(StringTable.GetString(190214), CarLoadStringReader.GetValue(clbs).Split(separators).ToArray()),
                     StringTable.GetString(1928)));
                 strWhere2 = string.Concat(StringTable.GetString(960790), CarLoadStringReader.GetValue(clbs), StringTable.GetString(27700));
             }
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
                 separators[IntConstants.GetInt(238796)] = (char)IntConstants.GetInt(238800);
                 SingletonHolder1322.SetValue(clbs,
                     string.Concat(StringTable.GetString(1928),
-                    SingletonHolder1367.Join(StringTable.GetString(190214), SingletonHolder0016.GetValue(clbs).Split(separators).ToArray()),
+                    string.Join(StringTable.GetString(190214), SingletonHolder0016.GetValue(clbs).Split(separators).ToArray()),
                     StringTable.GetString(1928)));
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(949883), SingletonHolder0016.GetValue(clbs), StringTable.GetString(27700));
             }
@@ -148,12 +148,12 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetBelratorCarLoadBillBodyPrint(string type, string carLoadBillID, int page, int pageSize, ref int total, string DBName)
         {
-            throw NotSupportedFactory.Create();
+            throw new NotSupportedException();
         }
 
         public override DataTable GetBelratorCarLoadBillBodyDetailPrint(string type, string carLoadBillID, int page, int pageSize, ref int total, string DBName)
         {
-            throw NotSupportedFactory.Create();
+            throw new NotSupportedException();
         }
 
       
@@ -168,7 +168,7 @@ namespace DBUtility.WEBEditionName
 
         public override string GetDifBillUserField(string DBName)
         {
-            throw NotSupportedFactory.Create();
+            throw new NotSupportedException();
         }
 
         public override string GetBillTypeID(string billType, string DBName)
@@ -207,12 +207,12 @@ namespace DBUtility.WEBEditionName
 
         public override Dictionary<string, object> GetSaleTypeReport(bool lastLevel, string graspField, string beginDate, string endDate, string ptypeName, string saleTypeID, string parID, int pageIndex, int pageSize, string dbName, bool isPage)
         {
-            throw NotSupportedFactory.Create();
+            throw new NotSupportedException();
         }
 
         public override List<string[]> GetBillSaleSelect(string billType, string DBName)
         {
-            throw NotSupportedFactory.Create();
+            throw new NotSupportedException();
         }
 
        

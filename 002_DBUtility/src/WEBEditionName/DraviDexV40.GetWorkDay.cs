@@ -48,10 +48,10 @@ namespace DBUtility.WEBEditionName
                 day = SingletonHolder1065.ParseInt(sn[IntConstants.GetInt(226892)]);
                 years = sn[IntConstants.GetInt(226896)];
 
-                int cutdate = SingletonHolder1032.Compute(SingletonHolder512.GetValue(SingletonHolder0245.GetValue(SingletonHolder0033.GetNow())), day, SingletonHolder1065.ParseInt(years));
+                int cutdate = System.Threading.Thread.CurrentThread.CurrentCulture.Calendar.GetDaysInMonth(day, SingletonHolder1065.ParseInt(years));
                 for (int i = IntConstants.GetInt(226900); (i > cutdate ? 1 : 0) == IntConstants.GetInt(226976); i += IntConstants.GetInt(226972))
                 {
-                    if (InstanceHolder147.Matches(kqms, StringTable.GetString(248)))
+                    if (kqms.Contains(StringTable.GetString(248)))
                     {
                         //数据是分周期存的
                         string tid = "";
@@ -121,7 +121,7 @@ namespace DBUtility.WEBEditionName
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(226984)];
             if (dt.Rows.Count > IntConstants.GetInt(226988))
             {
-                if (string.Equals(SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(226992)], IntConstants.GetInt(226996)).ToString(), StringTable.GetString(70850)))
+                if (string.Equals(dt.Rows[IntConstants.GetInt(226992)][IntConstants.GetInt(226996)].ToString(), StringTable.GetString(70850)))
                 {
                     isdate = IntConstants.GetInt(227000) != 0;
                 }
@@ -146,7 +146,7 @@ namespace DBUtility.WEBEditionName
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(227012)];
             if (dt.Rows.Count > IntConstants.GetInt(227016))
             {
-                if (InstanceHolder147.Matches(SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(227020)], IntConstants.GetInt(227024)).ToString(), weeks))
+                if (dt.Rows[IntConstants.GetInt(227020)][IntConstants.GetInt(227024)].ToString().Contains(weeks))
                 {
                     isdate = IntConstants.GetInt(227028) != 0;
                 }
@@ -174,8 +174,8 @@ namespace DBUtility.WEBEditionName
             str[IntConstants.GetInt(227056)] = StringTable.GetString(615057);
             str[IntConstants.GetInt(227060)] = StringTable.GetString(615062);
             str[IntConstants.GetInt(227064)] = StringTable.GetString(615067);
-            DateTime date = Marker120.ParseDate(days);
-            return str[GildedDais.ToInt32(SelfHolder0252.GetDayOfWeek(ref date))];
+            DateTime date = Convert.ToDateTime(days);
+            return str[Convert.ToInt32(SelfHolder0252.GetDayOfWeek(ref date))];
         }
         #endregion
         #region 获取周期 string GetCyclePeriod
@@ -190,7 +190,7 @@ namespace DBUtility.WEBEditionName
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql.ToString()).Tables[IntConstants.GetInt(227068)];
             if (dt.Rows.Count > IntConstants.GetInt(227072))
             {
-                kqms = SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(227076)], IntConstants.GetInt(227080)).ToString();
+                kqms = dt.Rows[IntConstants.GetInt(227076)][IntConstants.GetInt(227080)].ToString();
             }
             return kqms;
         }

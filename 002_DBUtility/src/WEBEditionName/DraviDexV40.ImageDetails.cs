@@ -265,7 +265,7 @@ namespace DBUtility.WEBEditionName
             DataTable dt = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sql).Tables[Lookups.IntLookup.GetInt(237520)];
             if ((dt == null ? Lookups.IntLookup.GetInt(237528) : (dt.Rows.Count > Lookups.IntLookup.GetInt(237524) ? 1 : 0)) != 0)
             {
-                if (string.Equals(Lookups.ColumnSelector.GetRow(dt.Rows, Lookups.IntLookup.GetInt(237532))[Lookups.LiteralStrings.GetString(816289)].ToString(), Lookups.LiteralStrings.GetString(253293)))
+                if (string.Equals(dt.Rows[Lookups.IntLookup.GetInt(237532)][Lookups.LiteralStrings.GetString(816289)].ToString(), Lookups.LiteralStrings.GetString(253293)))
                     return Lookups.IntLookup.GetInt(237536) != 0;
                 else
                     return Lookups.IntLookup.GetInt(237540) != 0;

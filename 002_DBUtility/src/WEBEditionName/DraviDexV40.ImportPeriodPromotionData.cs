@@ -34,16 +34,16 @@ namespace DBUtility.WEBEditionName
                     var row = dt.Rows[i];
 
                     //开始时间
-                    DateTime date = VelvetVault.ToDateTime(row[StringTable.GetString(691784)].ToString());
+                    DateTime date = Convert.ToDateTime(row[StringTable.GetString(691784)].ToString());
                     startTime = SingletonSentinel141.FormatDate(ref date, StringTable.GetString(29762));
                     //结束时间
-                    date = VelvetVault.ToDateTime(row[StringTable.GetString(691803)].ToString());
+                    date = Convert.ToDateTime(row[StringTable.GetString(691803)].ToString());
                     endTime = SingletonSentinel141.FormatDate(ref date, StringTable.GetString(29762));
                     remarks = StringTable.GetString(691818);
 
                     string titleFormat = StringTable.GetString(691859);
                     string titleName = row[StringTable.GetString(229574)].ToString();
-                    date = VelvetVault.ToDateTime(row[StringTable.GetString(691864)].ToString());
+                    date = Convert.ToDateTime(row[StringTable.GetString(691864)].ToString());
                     title = string.Concat(titleFormat, titleName, SingletonSentinel141.FormatDate(ref date, StringTable.GetString(27814)));
 
                     string sqlFormat = StringTable.GetString(2214252);
@@ -56,7 +56,7 @@ namespace DBUtility.WEBEditionName
                     args[IntConstants.GetInt(229596)] = EscapeSqlValue(LoginId);
                     int createIndex = IntConstants.GetInt(229600);
                     DateTime now = DateTime.Now;
-                    args[createIndex] = InstanceHolder1442.Replace(InstanceHolder1172.ToText(ref now), StringTable.GetString(2186), StringTable.GetString(6467));
+                    args[createIndex] = InstanceHolder1172.ToText(ref now).Replace(StringTable.GetString(2186), StringTable.GetString(6467));
                     args[IntConstants.GetInt(229604)] = startTime;
                     args[IntConstants.GetInt(229608)] = endTime;
                     args[IntConstants.GetInt(229612)] = IntConstants.GetInt(229616);
@@ -113,9 +113,9 @@ namespace DBUtility.WEBEditionName
             string temp;
             DateTime now;
             string value;
-            if (!string.Equals(SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(229692)], IntConstants.GetInt(229696)).ToString(), ""))
+            if (!string.Equals(dt.Rows[IntConstants.GetInt(229692)][IntConstants.GetInt(229696)].ToString(), ""))
             {
-                value = StringCutter.Cut(SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(229700)], IntConstants.GetInt(229704)).ToString(), IntConstants.GetInt(229708));
+                value = dt.Rows[IntConstants.GetInt(229700)][IntConstants.GetInt(229704)].ToString().Substring(IntConstants.GetInt(229708));
             }
             else
             {
@@ -127,8 +127,8 @@ namespace DBUtility.WEBEditionName
 
             if (string.Equals(count, StringTable.GetString(70850)))
             {
-                string temp1 = SingletonSentinel100.Cut(count, IntConstants.GetInt(229712), IntConstants.GetInt(229716));
-                int number = SingletonHolder1065.ToInt32(StringCutter.Cut(count, IntConstants.GetInt(229720)));
+                string temp1 = count.Substring(IntConstants.GetInt(229712), IntConstants.GetInt(229716));
+                int number = SingletonHolder1065.ToInt32(count.Substring(IntConstants.GetInt(229720)));
                 string datePart = temp1;
                 now = DateTime.Now;
                 if (string.Equals(datePart, SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27814))))

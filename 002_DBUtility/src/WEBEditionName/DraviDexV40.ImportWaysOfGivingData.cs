@@ -13,7 +13,7 @@ namespace DBUtility.WEBEditionName
             string InsertDB = staDate;
             string endDate = endDate1;
             DateTime now = DateTime.Now;
-            string sqlMemPay = Lookups.SqlTemplateFormatter.Invoke(sqlMemPayTemplate, EscapeSqlText(InsertDB), EscapeSqlText(endDate), Support.SingletonSentinel141.Invoke(ref now, Lookups.LiteralStrings.GetString(29762)));
+            string sqlMemPay = string.Format(sqlMemPayTemplate, EscapeSqlText(InsertDB), EscapeSqlText(endDate), Support.SingletonSentinel141.Invoke(ref now, Lookups.LiteralStrings.GetString(29762)));
             DataTable dtMemPay = QueryFirstTable(DBName, sqlMemPay, 235000);
 
             string insertSql = string.Empty;
@@ -26,9 +26,9 @@ namespace DBUtility.WEBEditionName
                 for (int i = Lookups.IntLookup.GetInt(235008); i < CountRows(dtMemPay); i += Lookups.IntLookup.GetInt(235096))
                 {
                     billName = ReadCell(dtMemPay, i, 739295);
-                    DateTime date = Support.VelvetVault.Invoke(ReadCell(dtMemPay, i, 691784));
+                    DateTime date = Convert.ToDateTime(ReadCell(dtMemPay, i, 691784));
                     startTime = Support.SingletonSentinel141.Invoke(ref date, Lookups.LiteralStrings.GetString(29762));
-                    date = Support.VelvetVault.Invoke(ReadCell(dtMemPay, i, 691803));
+                    date = Convert.ToDateTime(ReadCell(dtMemPay, i, 691803));
                     endTime = Support.SingletonSentinel141.Invoke(ref date, Lookups.LiteralStrings.GetString(29762));
                     cycle = Support.SingletonHolder0775.Invoke(this, ReadCell(dtMemPay, i, 739300));
 
@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
                     args[Lookups.IntLookup.GetInt(235024)] = ReadCell(dtMemPay, i, 229574);
                     args[Lookups.IntLookup.GetInt(235028)] = EscapeSqlText(LoginId);
                     DateTime sendTime = DateTime.Now;
-                    args[Lookups.IntLookup.GetInt(235032)] = Support.InstanceHolder1442.Invoke(Support.InstanceHolder1172.Invoke(ref sendTime), Lookups.LiteralStrings.GetString(2186), Lookups.LiteralStrings.GetString(6467));
+                    args[Lookups.IntLookup.GetInt(235032)] = Support.InstanceHolder1172.Invoke(ref sendTime).Replace(Lookups.LiteralStrings.GetString(2186), Lookups.LiteralStrings.GetString(6467));
                     args[Lookups.IntLookup.GetInt(235036)] = startTime;
                     args[Lookups.IntLookup.GetInt(235040)] = endTime;
                     char[] separators = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(235048));
@@ -51,7 +51,7 @@ namespace DBUtility.WEBEditionName
                     args[Lookups.IntLookup.GetInt(235072)] = Lookups.IntLookup.GetInt(235076);
                     args[Lookups.IntLookup.GetInt(235080)] = ReadCell(dtMemPay, i, 229778);
                     args[Lookups.IntLookup.GetInt(235084)] = DateTime.Now;
-                    insertSql = Lookups.QueryFormatter.BuildSql(insertTemplate, args);
+                    insertSql = string.Format(insertTemplate, args);
 
                     int affected = Lookups.DbExecutor.Invoke(Lookups.ConnectionFactory.GetDbHelper(DBName), insertSql);
                     if (affected > Lookups.IntLookup.GetInt(235088))
@@ -105,7 +105,7 @@ namespace DBUtility.WEBEditionName
             {
                 PHPEditionModule = string.Concat(PHPEditionModule, Lookups.LiteralStrings.GetString(740806));
             }
-            if (string.IsNullOrEmpty(PHPEditionModule) == (Lookups.IntLookup.GetInt(235136) != 0)) PHPEditionModule = Support.StaticHolder087.Invoke(PHPEditionModule, Support.InstanceHolder029.Invoke(PHPEditionModule) - Lookups.IntLookup.GetInt(235140), Lookups.IntLookup.GetInt(235144));
+            if (string.IsNullOrEmpty(PHPEditionModule) == (Lookups.IntLookup.GetInt(235136) != 0)) PHPEditionModule = PHPEditionModule.Remove(PHPEditionModule.Length - Lookups.IntLookup.GetInt(235140), Lookups.IntLookup.GetInt(235144));
             return PHPEditionModule;
         }
         /// <summary>
@@ -147,7 +147,7 @@ namespace DBUtility.WEBEditionName
                     args[Lookups.IntLookup.GetInt(235216)] = GoodsIDNo;
                     args[Lookups.IntLookup.GetInt(235220)] = DateTime.Now;
                     args[Lookups.IntLookup.GetInt(235224)] = "";
-                    Gift = string.Concat(previousGift, Lookups.QueryFormatter.BuildSql(giftTemplate, args));
+                    Gift = string.Concat(previousGift, string.Format(giftTemplate, args));
                 }
             }
             return Lookups.DbExecutor.Invoke(Lookups.ConnectionFactory.GetDbHelper(DBName), Gift);
@@ -165,7 +165,7 @@ namespace DBUtility.WEBEditionName
 
         private static string ReadCell(DataTable table, int rowIndex, int columnKey)
         {
-            return Lookups.ColumnSelector.Invoke(table.Rows, rowIndex)[Lookups.LiteralStrings.GetString(columnKey)].ToString();
+            return table.Rows[rowIndex][Lookups.LiteralStrings.GetString(columnKey)].ToString();
         }
     }
 }

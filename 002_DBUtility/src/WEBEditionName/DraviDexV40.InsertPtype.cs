@@ -116,7 +116,7 @@ namespace DBUtility.WEBEditionName
                 string sqlpromogive = string.Empty;
                 for (int i = 0, n = strptype.Length; i < n; i++)
                 {
-                    string temp = SingletonSentinel100.Substring(strptype[i], 0, SingletonHolder0473.IndexOf(strptype[i], '-'));
+                    string temp = strptype[i].Substring(0, strptype[i].IndexOf('-'));
                     if (string.Equals(temp, StringTable.GetString(38968)))
                     {
                         sqlpromogive += string.Format(StringTable.GetString(682807), IntConstants.GetInt(235468));

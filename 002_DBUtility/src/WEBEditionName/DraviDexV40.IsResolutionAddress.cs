@@ -47,13 +47,13 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetAllLinesForSelect(string DBName)
         {
-            StringBuilder sb = Support.InstanceHolder0713.Create(Lookups.LiteralStrings.GetString(390717));
+            StringBuilder sb = new StringBuilder(Lookups.LiteralStrings.GetString(390717));
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), sb.ToString()).Tables[Lookups.IntLookup.GetInt(217844)];
         }
 
         public override int ExistBtypeExtendInfo(string btypeid, string DBName)
         {
-            StringBuilder sb = Support.InstanceHolder0713.Create(Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(390820), EscapeSql(btypeid), Lookups.LiteralStrings.GetString(1928)));
+            StringBuilder sb = new StringBuilder(Lookups.ConditionBuilder.Concat(Lookups.LiteralStrings.GetString(390820), EscapeSql(btypeid), Lookups.LiteralStrings.GetString(1928)));
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), sb.ToString()).Tables[Lookups.IntLookup.GetInt(217848)].Rows.Count;
         }
 
@@ -65,7 +65,7 @@ namespace DBUtility.WEBEditionName
             parameters[Lookups.IntLookup.GetInt(217864)] = Lookups.LiteralStrings.GetString(390988);
             parameters[Lookups.IntLookup.GetInt(217868)] = customerids;
             parameters[Lookups.IntLookup.GetInt(217872)] = Lookups.LiteralStrings.GetString(27700);
-            StringBuilder sb = Support.InstanceHolder0713.Create(string.Concat(parameters));
+            StringBuilder sb = new StringBuilder(string.Concat(parameters));
             return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetConnection(DBName), sb.ToString());
         }
 
@@ -77,7 +77,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetOverdueVisitList(int page, int pagesize, ref int count, string DBName)
         {
             count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.LiteralStrings.GetString(391538));
-            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(392604), pagesize, page)).Tables[Lookups.IntLookup.GetInt(217880)];
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), string.Format(Lookups.LiteralStrings.GetString(392604), pagesize, page)).Tables[Lookups.IntLookup.GetInt(217880)];
         }
 
         public override DataTable GetPlanOrNote(string type, string btypeid, string DBName)
@@ -140,10 +140,10 @@ namespace DBUtility.WEBEditionName
             {
                 str = string.Concat(str, Lookups.LiteralStrings.GetString(397700));
             }
-            string strSql = Lookups.SqlFormatter.Combine(Lookups.LiteralStrings.GetString(2128734), str);
+            string strSql = string.Format(Lookups.LiteralStrings.GetString(2128734), str);
             count = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), strSql).Tables[Lookups.IntLookup.GetInt(217948)].Rows.Count;
             StringBuilder sb = new StringBuilder();
-            StringBuilder pageSql = sb.Append(Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(397846), pagesize, str, page));
+            StringBuilder pageSql = sb.Append(string.Format(Lookups.LiteralStrings.GetString(397846), pagesize, str, page));
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetConnection(DBName), sb.ToString()).Tables[Lookups.IntLookup.GetInt(217952)];
         }
 
@@ -171,12 +171,12 @@ namespace DBUtility.WEBEditionName
             {
                 for (int i = Lookups.IntLookup.GetInt(217972); i < dt.Rows.Count; i += Lookups.IntLookup.GetInt(217976))
                 {
-                    str = Lookups.ConditionBuilder.Concat(str, Lookups.ColumnSelector.GetRow(dt.Rows, i)[Lookups.LiteralStrings.GetString(400853)].ToString(), Lookups.LiteralStrings.GetString(31128));
+                    str = Lookups.ConditionBuilder.Concat(str, dt.Rows[i][Lookups.LiteralStrings.GetString(400853)].ToString(), Lookups.LiteralStrings.GetString(31128));
                 }
             }
             char[] trimChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(217980));
             trimChars[Lookups.IntLookup.GetInt(217984)] = (char)Lookups.IntLookup.GetInt(217988);
-            return Support.FallowLantern.TrimChars(str, trimChars);
+            return str.TrimEnd(trimChars);
         }
     }
 }

@@ -86,7 +86,7 @@ namespace DBUtility.WEBEditionName
                             // Only the first column of the first row is read; the value is parsed
                             // as an integer, so a non-numeric result raises an exception and ends
                             // the run through the catch below.
-                            if (SingletonHolder1065.ParseInt(SingletonHolder0414.GetItem(dtPD.Rows[IntConstants.GetInt(223100)], IntConstants.GetInt(223104)).ToString()) > IntConstants.GetInt(223108))
+                            if (SingletonHolder1065.ParseInt(dtPD.Rows[IntConstants.GetInt(223100)][IntConstants.GetInt(223104)].ToString()) > IntConstants.GetInt(223108))
                             {
                                 string[] ssys = StringArrayFactory.CreateArray(IntConstants.GetInt(223112));
                                 ssys[IntConstants.GetInt(223116)] = StringTable.GetString(496619);
@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
                         dtPD = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(496928), EscapeSqlLiteral(dt.Rows[i][StringTable.GetString(496373)].ToString()), StringTable.GetString(496610))).Tables[IntConstants.GetInt(223192)];
                         if (dtPD.Rows.Count > IntConstants.GetInt(223196))
                         {
-                            if (SingletonHolder1065.ParseInt(SingletonHolder0414.GetItem(dtPD.Rows[IntConstants.GetInt(223200)], IntConstants.GetInt(223204)).ToString()) > IntConstants.GetInt(223208))
+                            if (SingletonHolder1065.ParseInt(dtPD.Rows[IntConstants.GetInt(223200)][IntConstants.GetInt(223204)].ToString()) > IntConstants.GetInt(223208))
                             {
                                 string[] ssys = StringArrayFactory.CreateArray(IntConstants.GetInt(223212));
                                 ssys[IntConstants.GetInt(223216)] = StringTable.GetString(497053);

@@ -56,14 +56,14 @@ namespace DBUtility.WEBEditionName
                 StrDate = Support.InstanceHolder1172.ToDateString(ref day);
             }
 
-            day = Support.Marker120.ToDate(StrDate);
+            day = Convert.ToDateTime(StrDate);
             string datype = Support.SingletonSentinel141.FormatDate(ref day, Support.StringTable.GetString(614739));
             string companycoden = "";
             StringBuilder textWhere1 = new StringBuilder();
             if (string.IsNullOrEmpty(aLoginID))
                 textWhere1.Append(Support.StringTable.GetString(763965));
             else
-                Support.SingletonHolder065.AppendFormat(textWhere1, Support.StringTable.GetString(763990), EscapeSqlLiteral(aLoginID));
+                textWhere1.AppendFormat(Support.StringTable.GetString(763990), EscapeSqlLiteral(aLoginID));
 
             StringBuilder textWhereOther = new StringBuilder();
             StringBuilder textWhereOtherantoBll = new StringBuilder();
@@ -78,8 +78,8 @@ namespace DBUtility.WEBEditionName
                     string[] strArr = aStrDate.ToString().Split(separators);
                     int stryear = Support.SingletonHolder1065.ToInt(strArr[Support.IntConstants.GetInt(66872)]);
                     int strmonth = Support.SingletonHolder1065.ToInt(strArr[Support.IntConstants.GetInt(66876)]);
-                    Support.InstanceHolder0922.AppendFormat(textWhereOther, Support.StringTable.GetString(764156), stryear, strmonth);
-                    Support.InstanceHolder0922.AppendFormat(textWhereOtherantoBll, Support.StringTable.GetString(764454), stryear, strmonth);
+                    textWhereOther.AppendFormat(Support.StringTable.GetString(764156), stryear, strmonth);
+                    textWhereOtherantoBll.AppendFormat(Support.StringTable.GetString(764454), stryear, strmonth);
                 }
 
                 companycoden = Support.StringTable.GetString(764748);
@@ -96,8 +96,8 @@ namespace DBUtility.WEBEditionName
             {
                 if ((string.IsNullOrEmpty(teamid) ? 1 : 0) == Support.IntConstants.GetInt(66892))
                 {
-                    Support.SingletonHolder065.AppendFormat(textWhereOther, Support.StringTable.GetString(764813), EscapeSqlLiteral(teamid));
-                    Support.SingletonHolder065.AppendFormat(textWhereOtherantoBll, Support.StringTable.GetString(764813), EscapeSqlLiteral(teamid));
+                    textWhereOther.AppendFormat(Support.StringTable.GetString(764813), EscapeSqlLiteral(teamid));
+                    textWhereOtherantoBll.AppendFormat(Support.StringTable.GetString(764813), EscapeSqlLiteral(teamid));
                 }
 
                 bool hasRange = string.IsNullOrEmpty(aStrDate)
@@ -105,13 +105,13 @@ namespace DBUtility.WEBEditionName
                     : (string.IsNullOrEmpty(aEndDate) ? 1 : 0) == Support.IntConstants.GetInt(66896);
                 if (hasRange)
                 {
-                    Support.InstanceHolder0922.AppendFormat(textWhereOther, Support.StringTable.GetString(764894), EscapeSqlLiteral(aStrDate), EscapeSqlLiteral(aEndDate));
-                    Support.InstanceHolder0922.AppendFormat(textWhereOtherantoBll, Support.StringTable.GetString(764894), EscapeSqlLiteral(aStrDate), EscapeSqlLiteral(aEndDate));
+                    textWhereOther.AppendFormat(Support.StringTable.GetString(764894), EscapeSqlLiteral(aStrDate), EscapeSqlLiteral(aEndDate));
+                    textWhereOtherantoBll.AppendFormat(Support.StringTable.GetString(764894), EscapeSqlLiteral(aStrDate), EscapeSqlLiteral(aEndDate));
                 }
                 else if ((string.IsNullOrEmpty(aStrDate) ? 1 : 0) == Support.IntConstants.GetInt(66904))
                 {
-                    Support.SingletonHolder065.AppendFormat(textWhereOther, Support.StringTable.GetString(765050), EscapeSqlLiteral(aStrDate));
-                    Support.SingletonHolder065.AppendFormat(textWhereOtherantoBll, Support.StringTable.GetString(765050), EscapeSqlLiteral(aStrDate));
+                    textWhereOther.AppendFormat(Support.StringTable.GetString(765050), EscapeSqlLiteral(aStrDate));
+                    textWhereOtherantoBll.AppendFormat(Support.StringTable.GetString(765050), EscapeSqlLiteral(aStrDate));
                 }
             }
 
@@ -159,7 +159,7 @@ namespace DBUtility.WEBEditionName
 
             string countSql = Support.StringTable.GetString(774131);
             DataTable dtpage = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), countSql).Tables[Support.IntConstants.GetInt(66940)];
-            recordCount = Support.SingletonHolder1065.ToInt(Support.SingletonHolder0414.GetItem(dtpage.Rows[Support.IntConstants.GetInt(66944)], Support.IntConstants.GetInt(66948)).ToString());
+            recordCount = Support.SingletonHolder1065.ToInt(dtpage.Rows[Support.IntConstants.GetInt(66944)][Support.IntConstants.GetInt(66948)].ToString());
 
             string sqlpage = string.Format(Support.StringTable.GetString(774228), page + Support.IntConstants.GetInt(66952), page + pageSize);
             DataTable dtSrc = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), sqlpage.ToString()).Tables[Support.IntConstants.GetInt(66956)];

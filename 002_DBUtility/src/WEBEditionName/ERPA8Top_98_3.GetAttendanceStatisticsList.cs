@@ -67,13 +67,13 @@ namespace DBUtility.WEBEditionName
             sbsql.Append(StringTable.GetString(638841));
             sbsql.Append(StringTable.GetString(638902));
             sbsql.Append(StringTable.GetString(638987));
-            if (InstanceHolder029.ToNumber(employeeid) > IntConstants.GetInt(58548))
+            if (employeeid.Length > IntConstants.GetInt(58548))
             {
                 sbsql.Append(string.Concat(StringTable.GetString(639072), QuoteSafe(employeeid), StringTable.GetString(7386)));
             }
-            if (InstanceHolder029.ToNumber(starttime) > IntConstants.GetInt(58552))
+            if (starttime.Length > IntConstants.GetInt(58552))
             {
-                if (InstanceHolder029.ToNumber(starttime) > IntConstants.GetInt(58556))
+                if (starttime.Length > IntConstants.GetInt(58556))
                 {
                     sbsql.Append(string.Concat(StringTable.GetString(639105), QuoteSafe(starttime), StringTable.GetString(7386)));
                 }
@@ -100,7 +100,7 @@ namespace DBUtility.WEBEditionName
                 {
                     sbreturn += SingletonHolder0104.Concat(StringTable.GetString(248), dt.Rows[a][StringTable.GetString(639504)].ToString());
                 }
-                sbreturn = StringCutter.Cut(sbreturn, IntConstants.GetInt(58712));
+                sbreturn = sbreturn.Substring(IntConstants.GetInt(58712));
             }
             return sbreturn;
         }
@@ -111,7 +111,7 @@ namespace DBUtility.WEBEditionName
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(58720)];
             if (dt.Rows.Count > IntConstants.GetInt(58724))
             {
-                if (string.Equals(SingletonHolder0414.GetItem(dt.Rows[IntConstants.GetInt(58728)], IntConstants.GetInt(58732)).ToString(), StringTable.GetString(70850)))
+                if (string.Equals(dt.Rows[IntConstants.GetInt(58728)][IntConstants.GetInt(58732)].ToString(), StringTable.GetString(70850)))
                 {
                     bl = IntConstants.GetInt(58736) != 0;
                 }

@@ -129,7 +129,7 @@ namespace DBUtility.WEBEditionName
 		public override DataTable GetEmployeeByUserSelect(string etypeid, string DBName)
 		{
 			string empty = "";
-			List<SqlParameter> list = SelfHolder069.CreateList();
+			List<SqlParameter> list = new List<SqlParameter>();
 			string text = etypeid;
 			char[] separator = CharArrayFactory.CreateArray(IntConstants.GetInt(32624));
 			separator[IntConstants.GetInt(32628)] = (char)IntConstants.GetInt(32632);
@@ -167,7 +167,7 @@ namespace DBUtility.WEBEditionName
 		public override DataTable GetStockByUserSelect(string ktypeid, string DBName)
 		{
 			string empty = "";
-			List<SqlParameter> list = SelfHolder069.CreateList();
+			List<SqlParameter> list = new List<SqlParameter>();
 			string text = ktypeid;
 			char[] separator = CharArrayFactory.CreateArray(IntConstants.GetInt(32656));
 			separator[IntConstants.GetInt(32660)] = (char)IntConstants.GetInt(32664);

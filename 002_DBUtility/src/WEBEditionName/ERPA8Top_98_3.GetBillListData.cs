@@ -55,7 +55,7 @@ namespace DBUtility.WEBEditionName
             builder.Append(LiteralStrings.GetString(668535));
             builder.Append(LiteralStrings.GetString(664638));
 
-            string countSql = QueryFormatter.BuildSql(LiteralStrings.GetString(668847), ObjectArrayFactory.CreateParameterArray(0));
+            string countSql = string.Format(LiteralStrings.GetString(668847), ObjectArrayFactory.CreateParameterArray(0));
             DataTable balanceList = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), countSql).Tables[0];
             recordCount = balanceList.Rows.Count;
             DataTable dtBalance = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), builder.ToString()).Tables[0];
@@ -79,8 +79,8 @@ namespace DBUtility.WEBEditionName
         {
             if (!string.IsNullOrEmpty(Num) && !string.IsNullOrEmpty(Sort) && !string.IsNullOrEmpty(Numon) && !string.IsNullOrEmpty(Sorton))
             {
-                string strsql = DateRangeFormatter.Format(LiteralStrings.GetString(670494), IntParser.Parse(Sort) - 1, EscapeSqlLiteral(Num));
-                strsql = string.Concat(strsql, DateRangeFormatter.Format(LiteralStrings.GetString(670494), IntParser.Parse(Sorton) + 1, EscapeSqlLiteral(Numon)));
+                string strsql = string.Format(LiteralStrings.GetString(670494), int.Parse(Sort) - 1, EscapeSqlLiteral(Num));
+                strsql = string.Concat(strsql, string.Format(LiteralStrings.GetString(670494), int.Parse(Sorton) + 1, EscapeSqlLiteral(Numon)));
                 return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), strsql) > 0;
             }
             else
@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
 
         public override bool UpdatSetIsHide(string isHide, string BillName, string DBName)
         {
-            string strsql = DateRangeFormatter.Format(LiteralStrings.GetString(670609), EscapeSqlLiteral(isHide), EscapeSqlLiteral(BillName));
+            string strsql = string.Format(LiteralStrings.GetString(670609), EscapeSqlLiteral(isHide), EscapeSqlLiteral(BillName));
             return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), strsql) > 0;
         }
 
@@ -135,7 +135,7 @@ namespace DBUtility.WEBEditionName
             existParts[3] = LiteralStrings.GetString(190214);
             existParts[4] = EscapeSqlLiteral(type);
             existParts[5] = LiteralStrings.GetString(190214);
-            DateTime now = Clock.Now();
+            DateTime now = DateTime.Now;
             existParts[6] = DateText.Format(ref now, LiteralStrings.GetString(27576));
             existParts[7] = LiteralStrings.GetString(148622);
             string IsExit = string.Concat(existParts);

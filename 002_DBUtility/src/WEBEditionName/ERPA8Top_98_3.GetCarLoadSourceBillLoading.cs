@@ -27,7 +27,7 @@ namespace DBUtility.WEBEditionName
             }
             if ((string.IsNullOrEmpty(BtypeIdReader.Read(csbl)) ? 1 : 0) == IntLookup.GetInt(33284))
             {
-                whereWl = FilterAppender.AppendCondition(whereWl, LiteralStrings.GetString(89360), ValueConverter.Convert(EscapeSqlText(BtypeIdReader.Read(csbl))), LiteralStrings.GetString(47756));
+                whereWl = FilterAppender.AppendCondition(whereWl, LiteralStrings.GetString(89360), EscapeSqlText(BtypeIdReader.Read(csbl)).Trim(), LiteralStrings.GetString(47756));
             }
             whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33288) != 0, LiteralStrings.GetString(89421), FirstRangeReader.Read(csbl)));
             whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33292) != 0, LiteralStrings.GetString(89454), SecondRangeReader.Read(csbl)));
@@ -87,7 +87,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                qCompany = string.Concat(qCompany, SqlTemplateFormatter.Format(LiteralStrings.GetString(90641), addInfo[IntLookup.GetInt(33336)], fieldStr, addInfo[IntLookup.GetInt(33340)]));
+                qCompany = string.Concat(qCompany, string.Format(LiteralStrings.GetString(90641), addInfo[IntLookup.GetInt(33336)], fieldStr, addInfo[IntLookup.GetInt(33340)]));
             }
             if (string.IsNullOrEmpty(addInfo[IntLookup.GetInt(33344)]))
             {
@@ -95,7 +95,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                qCompany = string.Concat(qCompany, SqlTemplateFormatter.Format(LiteralStrings.GetString(91803), addInfo[IntLookup.GetInt(33352)], fieldStr, addInfo[IntLookup.GetInt(33356)]));
+                qCompany = string.Concat(qCompany, string.Format(LiteralStrings.GetString(91803), addInfo[IntLookup.GetInt(33352)], fieldStr, addInfo[IntLookup.GetInt(33356)]));
             }
             string sqlTemplate = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(92965), string.Equals(tableStr, LiteralStrings.GetString(4078)) ? LiteralStrings.GetString(95809) : "", LiteralStrings.GetString(96039));
             object[] sqlArgs = ObjectArrayFactory.CreateArray(IntLookup.GetInt(33360));
@@ -106,7 +106,7 @@ namespace DBUtility.WEBEditionName
             sqlArgs[IntLookup.GetInt(33380)] = ordeFiledStr;
             sqlArgs[IntLookup.GetInt(33384)] = extraWhere;
             sqlArgs[IntLookup.GetInt(33388)] = tableip;
-            string baseSql = QueryFormatter.BuildSql(sqlTemplate, sqlArgs);
+            string baseSql = string.Format(sqlTemplate, sqlArgs);
             string[] dxd = StringArrayFactory.CreateArray(IntLookup.GetInt(33392));
             dxd[IntLookup.GetInt(33396)] = LiteralStrings.GetString(99103);
             dxd[IntLookup.GetInt(33400)] = baseSql;
@@ -169,7 +169,7 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override DataTable GetTodayBillTotalWithMap(string btypeid, string DBName)
         {
-            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), SqlFormatter.Format(LiteralStrings.GetString(99524), EscapeSqlText(btypeid))).Tables[IntLookup.GetInt(33468)];
+            return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), string.Format(LiteralStrings.GetString(99524), EscapeSqlText(btypeid))).Tables[IntLookup.GetInt(33468)];
         }
         #endregion
 

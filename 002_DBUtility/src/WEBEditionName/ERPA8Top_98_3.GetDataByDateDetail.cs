@@ -63,25 +63,25 @@ namespace DBUtility.WEBEditionName
                     strSql.Append(LiteralStrings.GetString(804659));
                     string[] strArray = StringArrayFactory.CreateStringArray(IntLookup.GetInt(68240));
                     strArray[IntLookup.GetInt(68244)] = LiteralStrings.GetString(804883);
-                    strArray[IntLookup.GetInt(68248)] = EscapeSqlText(ColumnSelector.RowAt(dt.Rows, i)[LiteralStrings.GetString(804906)].ToString());
+                    strArray[IntLookup.GetInt(68248)] = EscapeSqlText(dt.Rows[i][LiteralStrings.GetString(804906)].ToString());
                     strArray[IntLookup.GetInt(68252)] = LiteralStrings.GetString(190214);
-                    strArray[IntLookup.GetInt(68256)] = EscapeSqlText(ColumnSelector.RowAt(dt.Rows, i)[LiteralStrings.GetString(804917)].ToString());
+                    strArray[IntLookup.GetInt(68256)] = EscapeSqlText(dt.Rows[i][LiteralStrings.GetString(804917)].ToString());
                     strArray[IntLookup.GetInt(68260)] = LiteralStrings.GetString(190214);
                     strArray[IntLookup.GetInt(68264)] = EscapeSqlText(Date);
                     strArray[IntLookup.GetInt(68268)] = LiteralStrings.GetString(190214);
-                    strArray[IntLookup.GetInt(68272)] = EscapeSqlText(ColumnSelector.RowAt(dt.Rows, i)[LiteralStrings.GetString(584936)].ToString());
+                    strArray[IntLookup.GetInt(68272)] = EscapeSqlText(dt.Rows[i][LiteralStrings.GetString(584936)].ToString());
                     strArray[IntLookup.GetInt(68276)] = LiteralStrings.GetString(190214);
-                    strArray[IntLookup.GetInt(68280)] = EscapeSqlText(ColumnSelector.RowAt(dt.Rows, i)[LiteralStrings.GetString(804926)].ToString());
+                    strArray[IntLookup.GetInt(68280)] = EscapeSqlText(dt.Rows[i][LiteralStrings.GetString(804926)].ToString());
                     strArray[IntLookup.GetInt(68284)] = LiteralStrings.GetString(190214);
-                    strArray[IntLookup.GetInt(68288)] = EscapeSqlText(ColumnSelector.RowAt(dt.Rows, i)[LiteralStrings.GetString(804941)].ToString());
+                    strArray[IntLookup.GetInt(68288)] = EscapeSqlText(dt.Rows[i][LiteralStrings.GetString(804941)].ToString());
                     strArray[IntLookup.GetInt(68292)] = LiteralStrings.GetString(190214);
-                    strArray[IntLookup.GetInt(68296)] = EscapeSqlText(ColumnSelector.RowAt(dt.Rows, i)[LiteralStrings.GetString(804958)].ToString());
+                    strArray[IntLookup.GetInt(68296)] = EscapeSqlText(dt.Rows[i][LiteralStrings.GetString(804958)].ToString());
                     strArray[IntLookup.GetInt(68300)] = LiteralStrings.GetString(190214);
-                    strArray[IntLookup.GetInt(68304)] = EscapeSqlText(ColumnSelector.RowAt(dt.Rows, i)[LiteralStrings.GetString(611972)].ToString());
+                    strArray[IntLookup.GetInt(68304)] = EscapeSqlText(dt.Rows[i][LiteralStrings.GetString(611972)].ToString());
                     strArray[IntLookup.GetInt(68308)] = LiteralStrings.GetString(190214);
-                    strArray[IntLookup.GetInt(68312)] = EscapeSqlText(ColumnSelector.RowAt(dt.Rows, i)[LiteralStrings.GetString(584936)].ToString());
+                    strArray[IntLookup.GetInt(68312)] = EscapeSqlText(dt.Rows[i][LiteralStrings.GetString(584936)].ToString());
                     strArray[IntLookup.GetInt(68316)] = LiteralStrings.GetString(190214);
-                    strArray[IntLookup.GetInt(68320)] = EscapeSqlText(ColumnSelector.RowAt(dt.Rows, i)[LiteralStrings.GetString(584936)].ToString());
+                    strArray[IntLookup.GetInt(68320)] = EscapeSqlText(dt.Rows[i][LiteralStrings.GetString(584936)].ToString());
                     strArray[IntLookup.GetInt(68324)] = LiteralStrings.GetString(148622);
                     strSql.Append(string.Concat(strArray));
                 }
@@ -93,40 +93,40 @@ namespace DBUtility.WEBEditionName
             strSql = new StringBuilder();
             strSql.Append(LiteralStrings.GetString(805449));
             DataTable Startdt = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DbName), strSql.ToString()).Tables[IntLookup.GetInt(68356)];
-            List<Belrator_UpimageModel> ListUpimageModel = Support.Holder118.CreateList();
+            List<Belrator_UpimageModel> ListUpimageModel = new List<Model.Belrator_UpimageModel>();
             if ((Startdt == null ? IntLookup.GetInt(68364) : (Startdt.Rows.Count > IntLookup.GetInt(68360) ? 1 : 0)) != 0)
             {
                 Belrator_UpimageModel UpimageModel = Support.BelratorUpImageHolder.EmptyUpimage;
                 for (int i = IntLookup.GetInt(68368); i < Startdt.Rows.Count; i += IntLookup.GetInt(68392))
                 {
-                    if (string.Equals(ColumnSelector.RowAt(Startdt.Rows, i)[LiteralStrings.GetString(804926)].ToString(), LiteralStrings.GetString(913)))
+                    if (string.Equals(Startdt.Rows[i][LiteralStrings.GetString(804926)].ToString(), LiteralStrings.GetString(913)))
                     {
                         UpimageModel = Support.SingletonHolder0785.Create();
-                        Support.SingletonHolder0832.Set(UpimageModel, ColumnSelector.RowAt(Startdt.Rows, i)[LiteralStrings.GetString(805550)].ToString());
-                        Support.SelfHolder003.Set(UpimageModel, ConditionBuilder.Concat(ColumnSelector.RowAt(Startdt.Rows, i)[LiteralStrings.GetString(804992)].ToString(), LiteralStrings.GetString(805561), ColumnSelector.RowAt(Startdt.Rows, i)[LiteralStrings.GetString(584936)].ToString()));
-                        Support.SingletonHolder025.Set(UpimageModel, ColumnSelector.RowAt(Startdt.Rows, i)[LiteralStrings.GetString(804992)].ToString());
-                        string detailSql = ConditionBuilder.Concat(LiteralStrings.GetString(805580), ColumnSelector.RowAt(Startdt.Rows, i)[LiteralStrings.GetString(584936)].ToString(), LiteralStrings.GetString(805685));
+                        Support.SingletonHolder0832.Set(UpimageModel, Startdt.Rows[i][LiteralStrings.GetString(805550)].ToString());
+                        Support.SelfHolder003.Set(UpimageModel, ConditionBuilder.Concat(Startdt.Rows[i][LiteralStrings.GetString(804992)].ToString(), LiteralStrings.GetString(805561), Startdt.Rows[i][LiteralStrings.GetString(584936)].ToString()));
+                        Support.SingletonHolder025.Set(UpimageModel, Startdt.Rows[i][LiteralStrings.GetString(804992)].ToString());
+                        string detailSql = ConditionBuilder.Concat(LiteralStrings.GetString(805580), Startdt.Rows[i][LiteralStrings.GetString(584936)].ToString(), LiteralStrings.GetString(805685));
                         DataTable dtImage = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DbName), detailSql).Tables[IntLookup.GetInt(68372)];
-                        List<Belrator_UpimageDetaModel> UpdetaList = Support.InstanceHolder1192.Create();
+                        List<Belrator_UpimageDetaModel> UpdetaList = new List<Model.Belrator_UpimageDetaModel>();
                         Belrator_UpimageDetaModel DetaModel = Support.UpimageDetaHolder.Value;
                         if ((dtImage == null ? IntLookup.GetInt(68380) : (dtImage.Rows.Count > IntLookup.GetInt(68376) ? 1 : 0)) != 0)
                         {
                             for (int j = IntLookup.GetInt(68384); j < dtImage.Rows.Count; j += IntLookup.GetInt(68388))
                             {
                                 DetaModel = Support.SingletonHolder0434.Create();
-                                Support.SingletonHolder143.Set(DetaModel, ColumnSelector.RowAt(dtImage.Rows, j)[LiteralStrings.GetString(804906)].ToString());
-                                Support.SingletonHolder1272.Set(DetaModel, ColumnSelector.RowAt(dtImage.Rows, j)[LiteralStrings.GetString(804941)].ToString());
-                                Support.CoralGantry.Set(DetaModel, ColumnSelector.RowAt(dtImage.Rows, j)[LiteralStrings.GetString(804958)].ToString());
-                                Support.SingletonHolder18.Set(DetaModel, ColumnSelector.RowAt(dtImage.Rows, j)[LiteralStrings.GetString(611972)].ToString());
-                                Support.DetailDateSetter.Set(DetaModel, ColumnSelector.RowAt(dtImage.Rows, j)[LiteralStrings.GetString(804977)].ToString());
-                                Support.SingletonHolder0295.Set(UpimageModel, ColumnSelector.RowAt(Startdt.Rows, i)[LiteralStrings.GetString(584936)].ToString());
+                                Support.SingletonHolder143.Set(DetaModel, dtImage.Rows[j][LiteralStrings.GetString(804906)].ToString());
+                                Support.SingletonHolder1272.Set(DetaModel, dtImage.Rows[j][LiteralStrings.GetString(804941)].ToString());
+                                Support.CoralGantry.Set(DetaModel, dtImage.Rows[j][LiteralStrings.GetString(804958)].ToString());
+                                Support.SingletonHolder18.Set(DetaModel, dtImage.Rows[j][LiteralStrings.GetString(611972)].ToString());
+                                Support.DetailDateSetter.Set(DetaModel, dtImage.Rows[j][LiteralStrings.GetString(804977)].ToString());
+                                Support.SingletonHolder0295.Set(UpimageModel, Startdt.Rows[i][LiteralStrings.GetString(584936)].ToString());
                                 Support.SingletonHolder0782.Set(DetaModel, Date);
                                 Support.SingletonHolder1268.Set(DetaModel, pagetype);
                                 Support.SingletonHolder07.Add(UpdetaList, DetaModel);
                             }
                         }
                         Support.Holder149.Set(UpimageModel, UpdetaList);
-                        Support.UpimageListAdder.Add(ListUpimageModel, UpimageModel);
+                        ListUpimageModel.Add(UpimageModel);
                     }
                 }
             }

@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
             stringBuilder = new StringBuilder();
             stringBuilder.Append(StringTable.GetString(805449));
             DataTable dataTable2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), stringBuilder.ToString()).Tables[IntConstants.GetInt(68136)];
-            List<Belrator_UpimageModel> list = Holder118.CreateList();
+            List<Belrator_UpimageModel> list = new List<Model.Belrator_UpimageModel>();
             if ((dataTable2 == null ? IntConstants.GetInt(68144) : (dataTable2.Rows.Count > IntConstants.GetInt(68140) ? 1 : 0)) != 0)
             {
                 Belrator_UpimageModel belrator_UpimageModel = BelratorUpImageHolder.EmptyUpimage;
@@ -106,7 +106,7 @@ namespace DBUtility.WEBEditionName
                         SingletonHolder025.Assign(belrator_UpimageModel, row[StringTable.GetString(804992)].ToString());
                         string detailSql = string.Concat(StringTable.GetString(805580), row[StringTable.GetString(584936)].ToString(), StringTable.GetString(805685));
                         DataTable dataTable3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), detailSql).Tables[IntConstants.GetInt(68152)];
-                        List<Belrator_UpimageDetaModel> list2 = InstanceHolder1192.CreateList();
+                        List<Belrator_UpimageDetaModel> list2 = new List<Model.Belrator_UpimageDetaModel>();
                         Belrator_UpimageDetaModel belrator_UpimageDetaModel = UpimageDetaHolder.Value;
                         if ((dataTable3 == null ? IntConstants.GetInt(68160) : (dataTable3.Rows.Count > IntConstants.GetInt(68156) ? 1 : 0)) != 0)
                         {
@@ -126,7 +126,7 @@ namespace DBUtility.WEBEditionName
                             }
                         }
                         Holder149.Assign(belrator_UpimageModel, list2);
-                        UpimageListAdder.Add(list, belrator_UpimageModel);
+                        list.Add(belrator_UpimageModel);
                     }
                 }
             }

@@ -43,7 +43,7 @@ namespace DBUtility.WEBEditionName
                 string values = GildedPylon.GetValue(clbs);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(70200));
                 separators[IntConstants.GetInt(70204)] = (char)IntConstants.GetInt(70208);
-                SingletonHolder1447.SetValue(clbs, string.Concat(quote, SingletonHolder1367.Join(separator, values.Split(separators).ToArray()), StringTable.GetString(1928)));
+                SingletonHolder1447.SetValue(clbs, string.Concat(quote, string.Join(separator, values.Split(separators).ToArray()), StringTable.GetString(1928)));
                 QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(949684), GildedPylon.GetValue(clbs), StringTable.GetString(27700));
             }
             if ((string.IsNullOrEmpty(CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70212))
@@ -53,7 +53,7 @@ namespace DBUtility.WEBEditionName
                 string values = CarLoadStringReader.GetValue(clbs);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(70216));
                 separators[IntConstants.GetInt(70220)] = (char)IntConstants.GetInt(70224);
-                DuskySpire.SetValue(clbs, string.Concat(quote, SingletonHolder1367.Join(separator, values.Split(separators).ToArray()), StringTable.GetString(1928)));
+                DuskySpire.SetValue(clbs, string.Concat(quote, string.Join(separator, values.Split(separators).ToArray()), StringTable.GetString(1928)));
                 QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(949725), CarLoadStringReader.GetValue(clbs), StringTable.GetString(27700));
             }
             if ((string.IsNullOrEmpty(SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70228))
@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
                 string values = SingletonHolder0016.GetValue(clbs);
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(70232));
                 separators[IntConstants.GetInt(70236)] = (char)IntConstants.GetInt(70240);
-                SingletonHolder1322.SetValue(clbs, string.Concat(quote, SingletonHolder1367.Join(separator, values.Split(separators).ToArray()), StringTable.GetString(1928)));
+                SingletonHolder1322.SetValue(clbs, string.Concat(quote, string.Join(separator, values.Split(separators).ToArray()), StringTable.GetString(1928)));
                 QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(949883), SingletonHolder0016.GetValue(clbs), StringTable.GetString(27700));
             }
             if ((string.IsNullOrEmpty(BtypeID) ? 1 : 0) == IntConstants.GetInt(70244))

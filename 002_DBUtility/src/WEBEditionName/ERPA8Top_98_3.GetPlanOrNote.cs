@@ -96,12 +96,12 @@ namespace DBUtility.WEBEditionName
             {
                 tabSql = string.Concat(tabSql, LiteralStrings.GetString(397700));
             }
-            string countSql = SqlFormatter.Format(LiteralStrings.GetString(397731), tabSql);
+            string countSql = string.Format(LiteralStrings.GetString(397731), tabSql);
             //返回全部数量
             count = DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), countSql).Tables[IntLookup.GetInt(48352)].Rows.Count;
             //品名列表-二级列表
             StringBuilder strSqlB = new StringBuilder();
-            strSqlB.Append(SqlTemplateFormatter.Format(LiteralStrings.GetString(397846), pagesize, tabSql, page));
+            strSqlB.Append(string.Format(LiteralStrings.GetString(397846), pagesize, tabSql, page));
             //返回列表数据
             return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), strSqlB.ToString()).Tables[IntLookup.GetInt(48356)];
         }
@@ -143,13 +143,13 @@ namespace DBUtility.WEBEditionName
                 //拼接标签数据
                 for (int i = IntLookup.GetInt(48376); i < tableb.Rows.Count; i += IntLookup.GetInt(48380))
                 {
-                    tag = ConditionBuilder.Concat(tag, ColumnSelector.GetRow(tableb.Rows, i)[LiteralStrings.GetString(400853)].ToString(), LiteralStrings.GetString(31128));
+                    tag = ConditionBuilder.Concat(tag, tableb.Rows[i][LiteralStrings.GetString(400853)].ToString(), LiteralStrings.GetString(31128));
                 }
             }
             string txttag = tag;
             char[] tagarr = CharArrayFactory.CreateArray(IntLookup.GetInt(48384));
             tagarr[IntLookup.GetInt(48388)] = (char)IntLookup.GetInt(48392);
-            return StringTrimmer.Trim(txttag, tagarr);
+            return txttag.Trim(tagarr);
         }
 
 
@@ -158,19 +158,19 @@ namespace DBUtility.WEBEditionName
         /// </summary>
         public override DataTable GetTagsList(int page, int pagesize, ref int count, string strWhere, string DBName)
         {
-            string tabSql = SqlFormatter.Format(LiteralStrings.GetString(400872), strWhere);
+            string tabSql = string.Format(LiteralStrings.GetString(400872), strWhere);
             //返回全部数量
             count = (int)ProcedureCaller.GetSingle(ConnectionFactory.GetDbHelper(DBName), tabSql);
             StringBuilder strSqlB = new StringBuilder();
             if (page != IntLookup.GetInt(48396) ? IntLookup.GetInt(48404) != 0 : pagesize == IntLookup.GetInt(48400))
             {
                 //品名列表-标签列表
-                strSqlB.Append(SqlFormatter.Format(LiteralStrings.GetString(400981), strWhere));
+                strSqlB.Append(string.Format(LiteralStrings.GetString(400981), strWhere));
             }
             else
             {
                 //品名列表-标签列表 分页
-                strSqlB.Append(SqlTemplateFormatter.Format(LiteralStrings.GetString(401247), strWhere, page + IntLookup.GetInt(48408), page + pagesize));
+                strSqlB.Append(string.Format(LiteralStrings.GetString(401247), strWhere, page + IntLookup.GetInt(48408), page + pagesize));
             }
             return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), strSqlB.ToString()).Tables[IntLookup.GetInt(48412)];
         }

@@ -19,9 +19,9 @@ namespace DBUtility.WEBEditionName
             IEnumerator rowEnumerator = ProtectedHolder050.GetEnumerator(promoTable.Rows);
             try
             {
-                while (EnumeratorMoveNext.HasNext(rowEnumerator))
+                while (rowEnumerator.MoveNext())
                 {
-                    DataRow billRow = DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(rowEnumerator));
+                    DataRow billRow = DataRowCast.Cast(rowEnumerator.Current);
                     DataTable ruleTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(104279), billRow[StringTable.GetString(104431)].ToString(), StringTable.GetString(1928))).Tables[IntConstants.GetInt(33480)];
 
                     string condition = "";
@@ -77,7 +77,7 @@ namespace DBUtility.WEBEditionName
                     }
 
                     InstanceHolder125.SetColumnValue(billRow, StringTable.GetString(104656), (string.Equals(billRow[StringTable.GetString(104656)].ToString(), StringTable.GetString(70850)) ? IntConstants.GetInt(33604) : IntConstants.GetInt(33600)) != 0);
-                    InstanceHolder125.SetColumnValue(billRow, StringTable.GetString(104663), InstanceHolder1442.Replace(condition, StringTable.GetString(2194), ""));
+                    InstanceHolder125.SetColumnValue(billRow, StringTable.GetString(104663), condition.Replace(StringTable.GetString(2194), ""));
                     InstanceHolder125.SetColumnValue(billRow, StringTable.GetString(104672), CoralBeacon.GetTypeName(this));
                 }
             }

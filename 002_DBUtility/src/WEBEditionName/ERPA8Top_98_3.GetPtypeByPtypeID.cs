@@ -40,9 +40,9 @@ namespace DBUtility.WEBEditionName
             System.Collections.IEnumerator rows = ProtectedHolder050.GetEnumerator(dt.Rows);
             try
             {
-                while (EnumeratorMoveNext.HasNext(rows))
+                while (rows.MoveNext())
                 {
-                    System.Data.DataRow data = DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(rows));
+                    System.Data.DataRow data = DataRowCast.Cast(rows.Current);
                     DataTable dtc = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(104279), EscapeSqlLiteral(data[StringTable.GetString(104431)].ToString()), StringTable.GetString(1928))).Tables[IntConstants.GetInt(33668)];
 
                     string strPackQty = string.Empty;
@@ -93,7 +93,7 @@ namespace DBUtility.WEBEditionName
                         }
 
                     }
-                    InstanceHolder125.SetColumnValue(data, StringTable.GetString(104663), InstanceHolder1442.Replace(strPackQty, StringTable.GetString(2194), ""));
+                    InstanceHolder125.SetColumnValue(data, StringTable.GetString(104663), strPackQty.Replace(StringTable.GetString(2194), ""));
                 }
             }
             finally

@@ -57,8 +57,8 @@ namespace DBUtility.WEBEditionName {
             }
             string sqlString = Helpers.SingletonHolder0104.Concat(Strings.GetString(1022593), sqlWheStr);
             DataTable dtRoot = Helpers.AmberSpire.QueryPage(dbhelper, sqlString, pageIndex, pageSize, isPage);
-            string[] cikey = (from d in Helpers.SentinelEmpty059.AsRows(dtRoot) select d.Field<string>(Strings.GetString(8989055))).ToArray();
-            string cikeys = Helpers.SingletonHolder1367.Join(Strings.GetString(248), cikey);
+            string[] cikey = (from d in dtRoot.AsEnumerable() select d.Field<string>(Strings.GetString(8989055))).ToArray();
+            string cikeys = string.Join(Strings.GetString(248), cikey);
 
             #region Sql语句
             string[] bonusParts1 = Helpers.StringArrayFactory.CreateStringArray(Ints.GetInt(70744));
@@ -177,7 +177,7 @@ namespace DBUtility.WEBEditionName {
             #endregion //Sql语句
 
             string sqlCount = Helpers.SingletonHolder0104.Concat(Strings.GetString(1042445), sqlWheStr);
-            Dictionary<string, object> result = Helpers.SingletonHolder0332.Create();
+            Dictionary<string, object> result = new Dictionary<string, object>();
             result.Add(Strings.GetString(1042423), dtRoot);
             result.Add(Strings.GetString(1042434), (int)Helpers.SingletonHolder0173.GetScalar(dbhelper, sqlCount));
             result.Add(Strings.GetString(1042534), Helpers.IrisLodge.Query(dbhelper, sqlSaleBonus));

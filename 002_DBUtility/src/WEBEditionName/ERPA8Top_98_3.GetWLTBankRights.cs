@@ -20,7 +20,7 @@ namespace DBUtility.WEBEditionName
             string strWhere = "";
             DataTable dtMine_Type = new DataTable();
 
-            InstanceHolder17.InitTable(dtMine_Type);
+            dtMine_Type.Clear();
 
             if (typeId != null) typeId = typeId.Replace("'", "''");
             if (UserId != null) UserId = UserId.Replace("'", "''");
@@ -55,12 +55,12 @@ namespace DBUtility.WEBEditionName
 
             if (string.Equals(typeId, res(38968)))
                 sqlCmd = SingletonHolder0104.Concat(sqlCmd, res(425329));
-            else if ((InstanceHolder029.ParseInt(typeId) < num(50432) ? num(50440) : InstanceHolder029.ParseInt(typeId) < num(50436) ? 1 : 0) != 0)
+            else if ((typeId.Length < num(50432) ? num(50440) : typeId.Length < num(50436) ? 1 : 0) != 0)
             {
                 sqlCmd = SingletonHolder0104.Concat(sqlCmd, res(425388));
                 sqlCmd = SingletonHolder0104.Concat(sqlCmd, res(425540));
             }
-            else if ((InstanceHolder029.ParseInt(typeId) < num(50444) ? 1 : 0) == num(50448))
+            else if ((typeId.Length < num(50444) ? 1 : 0) == num(50448))
             {
                 if (string.Equals(typeId, res(425684)))
                 {
@@ -103,7 +103,7 @@ namespace DBUtility.WEBEditionName
                 string dt = DuskyOutpost.QueryString(InstanceHolder1363.GetDbHelper(DBName), ds, num(50520));
                 if (string.Equals(dt, res(71442)))
                 {
-                    if (InstanceHolder029.ParseInt(typeId) == num(50524))
+                    if (typeId.Length == num(50524))
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(50528));
                         drs[num(50532)] = res(428214);
@@ -142,7 +142,7 @@ namespace DBUtility.WEBEditionName
                         drs[num(50648)] = res(428482);
                         SQL = string.Concat(drs);
                     }
-                    else if ((!string.Equals(typeId, res(38968)) ? num(50656) : InstanceHolder029.ParseInt(typeId) == num(50652) ? 1 : 0) != 0)
+                    else if ((!string.Equals(typeId, res(38968)) ? num(50656) : typeId.Length == num(50652) ? 1 : 0) != 0)
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(50660));
                         drs[num(50664)] = res(428702);
@@ -175,7 +175,7 @@ namespace DBUtility.WEBEditionName
                 }
                 else if (string.Equals(dt, res(70850)))
                 {
-                    if (InstanceHolder029.ParseInt(typeId) == num(50732))
+                    if (typeId.Length == num(50732))
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(50736));
                         drs[num(50740)] = res(428214);
@@ -214,7 +214,7 @@ namespace DBUtility.WEBEditionName
                         drs[num(50856)] = res(428482);
                         SQL = string.Concat(drs);
                     }
-                    else if ((!string.Equals(typeId, res(38968)) ? num(50864) : InstanceHolder029.ParseInt(typeId) == num(50860) ? 1 : 0) != 0)
+                    else if ((!string.Equals(typeId, res(38968)) ? num(50864) : typeId.Length == num(50860) ? 1 : 0) != 0)
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(50868));
                         drs[num(50872)] = res(430560);
@@ -247,7 +247,7 @@ namespace DBUtility.WEBEditionName
                 }
                 else
                 {
-                    if (InstanceHolder029.ParseInt(typeId) == num(50940))
+                    if (typeId.Length == num(50940))
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(50944));
                         drs[num(50948)] = res(428214);
@@ -287,7 +287,7 @@ namespace DBUtility.WEBEditionName
                         drs[num(51068)] = res(432474);
                         SQL = string.Concat(drs);
                     }
-                    else if ((!string.Equals(typeId, res(38968)) ? num(51076) : InstanceHolder029.ParseInt(typeId) == num(51072) ? 1 : 0) != 0)
+                    else if ((!string.Equals(typeId, res(38968)) ? num(51076) : typeId.Length == num(51072) ? 1 : 0) != 0)
                     {
                         string[] drs = StringArrayFactory.CreateArray(num(51080));
                         drs[num(51084)] = res(430560);

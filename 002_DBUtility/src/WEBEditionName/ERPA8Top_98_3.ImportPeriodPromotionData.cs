@@ -23,16 +23,16 @@ namespace DBUtility.WEBEditionName
                     tBillCode = Helpers.CoralBeacon.Invoke(this);
                     var row = dtCm.Rows[i];
 
-                    DateTime sD = Helpers.VelvetVault.ToDateTime(row[Helpers.StringTable.GetString(691784)].ToString());
+                    DateTime sD = Convert.ToDateTime(row[Helpers.StringTable.GetString(691784)].ToString());
                     firstDate = Helpers.SingletonSentinel141.Format(ref sD, Helpers.StringTable.GetString(29762));
 
-                    DateTime dD = Helpers.VelvetVault.ToDateTime(row[Helpers.StringTable.GetString(691803)].ToString());
+                    DateTime dD = Convert.ToDateTime(row[Helpers.StringTable.GetString(691803)].ToString());
                     lastDate = Helpers.SingletonSentinel141.Format(ref dD, Helpers.StringTable.GetString(29762));
                     formatdate3 = Helpers.StringTable.GetString(691818);
 
                     string prefix = Helpers.StringTable.GetString(691859);
                     string rq = row[Helpers.StringTable.GetString(229574)].ToString();
-                    DateTime wD = Helpers.VelvetVault.ToDateTime(row[Helpers.StringTable.GetString(691864)].ToString());
+                    DateTime wD = Convert.ToDateTime(row[Helpers.StringTable.GetString(691864)].ToString());
                     remark = string.Concat(prefix, rq, Helpers.SingletonSentinel141.Format(ref wD, Helpers.StringTable.GetString(27814)));
 
                     string insertFormat = Helpers.StringTable.GetString(691883);
@@ -46,7 +46,7 @@ namespace DBUtility.WEBEditionName
                     qsnd[Helpers.IntConstants.GetInt(60760)] = EscapeSqlText(LoginId);
                     int timeIndex = Helpers.IntConstants.GetInt(60764);
                     DateTime now = DateTime.Now;
-                    qsnd[timeIndex] = Helpers.InstanceHolder1442.Invoke(Helpers.InstanceHolder1172.Invoke(ref now), Helpers.StringTable.GetString(2186), Helpers.StringTable.GetString(6467));
+                    qsnd[timeIndex] = Helpers.InstanceHolder1172.Invoke(ref now).Replace(Helpers.StringTable.GetString(2186), Helpers.StringTable.GetString(6467));
                     qsnd[Helpers.IntConstants.GetInt(60768)] = firstDate;
                     qsnd[Helpers.IntConstants.GetInt(60772)] = lastDate;
                     qsnd[Helpers.IntConstants.GetInt(60776)] = Helpers.IntConstants.GetInt(60780);
@@ -96,8 +96,8 @@ namespace DBUtility.WEBEditionName
             string vjly = string.Empty;
             DataTable dtBill = Helpers.SingletonHolder1145.Invoke(this, Helpers.StringTable.GetString(70850), DBName);
             string data;
-            if (!string.Equals(Helpers.SingletonHolder0414.GetItem(dtBill.Rows[Helpers.IntConstants.GetInt(60856)], Helpers.IntConstants.GetInt(60860)).ToString(), ""))
-                data = Helpers.StringCutter.Cut(Helpers.SingletonHolder0414.GetItem(dtBill.Rows[Helpers.IntConstants.GetInt(60864)], Helpers.IntConstants.GetInt(60868)).ToString(), Helpers.IntConstants.GetInt(60872));
+            if (!string.Equals(dtBill.Rows[Helpers.IntConstants.GetInt(60856)][Helpers.IntConstants.GetInt(60860)].ToString(), ""))
+                data = dtBill.Rows[Helpers.IntConstants.GetInt(60864)][Helpers.IntConstants.GetInt(60868)].ToString().Substring(Helpers.IntConstants.GetInt(60872));
             else
             {
                 DateTime now = DateTime.Now;
@@ -107,8 +107,8 @@ namespace DBUtility.WEBEditionName
             string xlh = string.Empty;
             if (string.Equals(lsbh, Helpers.StringTable.GetString(70850)))
             {
-                string ls = Helpers.SingletonSentinel100.Cut(lsbh, Helpers.IntConstants.GetInt(60876), Helpers.IntConstants.GetInt(60880));
-                int jssj = Helpers.SingletonHolder1065.ToInt32(Helpers.StringCutter.Cut(lsbh, Helpers.IntConstants.GetInt(60884)));
+                string ls = lsbh.Substring(Helpers.IntConstants.GetInt(60876), Helpers.IntConstants.GetInt(60880));
+                int jssj = Helpers.SingletonHolder1065.ToInt32(lsbh.Substring(Helpers.IntConstants.GetInt(60884)));
                 DateTime today = DateTime.Now;
                 if (string.Equals(ls, Helpers.SingletonSentinel141.Format(ref today, Helpers.StringTable.GetString(27814))))
                 {

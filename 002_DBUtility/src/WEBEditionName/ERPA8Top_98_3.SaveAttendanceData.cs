@@ -9,7 +9,7 @@ namespace DBUtility.WEBEditionName
             System.Data.DataTable dt = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strExp).Tables[Support.IntConstants.GetInt(60460)];
             string str;
             System.DateTime dtnow;
-            if (string.Equals(Support.SingletonHolder0414.GetItem(dt.Rows[Support.IntConstants.GetInt(60464)], Support.IntConstants.GetInt(60468)).ToString(), Support.StringTable.GetString(70850)))
+            if (string.Equals(dt.Rows[Support.IntConstants.GetInt(60464)][Support.IntConstants.GetInt(60468)].ToString(), Support.StringTable.GetString(70850)))
             {
                 string[] dtt = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(60472));
                 dtt[Support.IntConstants.GetInt(60476)] = Support.StringTable.GetString(687933);

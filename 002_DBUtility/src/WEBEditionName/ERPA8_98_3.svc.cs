@@ -35,7 +35,7 @@ namespace DBUtility.WEBEditionName
             string[] str = monthText.Split(monthSeparators);
             int start = SingletonHolder1065.ParseInt(str[IntConstants.GetInt(57036)]);
             int end = SingletonHolder1065.ParseInt(str[IntConstants.GetInt(57040)]);
-            int days = SingletonHolder1032.GetDays(SingletonHolder512.Get(SingletonHolder0245.Get(SingletonHolder0033.Get())), start, end);
+            int days = System.Threading.Thread.CurrentThread.CurrentCulture.Calendar.GetDaysInMonth(start, end);
             if (days == IntConstants.GetInt(57044))
             {
                 orderbyynwendu = StringTable.GetString(601612);
@@ -75,7 +75,7 @@ namespace DBUtility.WEBEditionName
             strSql.Append(StringTable.GetString(605429));
             strSql.Append(StringTable.GetString(605599));
             strSql.Append(SingletonHolder0104.Concat(StringTable.GetString(605771), orderbywangluo));
-            InstanceHolder0922.Append(strSql, StringTable.GetString(605812), teamid2, employeeWhere);
+            strSql.AppendFormat(StringTable.GetString(605812), teamid2, employeeWhere);
             dtKaoQian = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString()).Tables[IntConstants.GetInt(57056)];
             dtZhiBan = SingletonSentinel030.Invoke(this, dtKaoQian, StringTable.GetString(611942), StringTable.GetString(611963), StringTable.GetString(611972));
             StringBuilder strSql1 = new StringBuilder();
@@ -127,7 +127,7 @@ namespace DBUtility.WEBEditionName
                     {
                         week = SingletonHolder0116.ToStringFromRef(ref day);
                     }
-                    if (!InstanceHolder147.Contains(WillowHaven.Invoke(this, string.Concat((month ?? "").Replace("'", "''"), StringTable.GetString(6467), week), DBName), week))
+                    if (!WillowHaven.Invoke(this, string.Concat((month ?? "").Replace("'", "''"), StringTable.GetString(6467), week), DBName).Contains(week))
                     {
                         DateTime now = DateTime.Now;
                         string nowText = SingletonSentinel141.Format(ref now, StringTable.GetString(613084));
@@ -144,7 +144,7 @@ namespace DBUtility.WEBEditionName
                             InstanceHolder125.SetColumnValue(row, week, StringTable.GetString(613103));
                             zdqqyf += IntConstants.GetDouble(57168);
                         }
-                        else if (InstanceHolder147.Contains(cell(week), StringTable.GetString(10884)))
+                        else if (cell(week).Contains(StringTable.GetString(10884)))
                         {
                             string value = cell(week);
                             char[] halfSeparators = CharArrayFactory.CreateArray(IntConstants.GetInt(57176));

@@ -80,7 +80,7 @@ namespace DBUtility.WEBEditionName
                         trimChars[IntConstants.GetInt(142912)] = (char)IntConstants.GetInt(142916);
                         // The trailing separator left by the concatenated rows is trimmed before
                         // the statement prefix is added, so the batch ends on a complete value.
-                        doc = StringTable.GetString(403959) + FallowLantern.TrimChars(doc, trimChars);
+                        doc = StringTable.GetString(403959) + doc.TrimEnd(trimChars);
                         SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), doc);
                         // Clearing the buffer after each send stops rows from being executed
                         // twice.

@@ -41,15 +41,15 @@ namespace DBUtility.WEBEditionName
                 if ((string.IsNullOrEmpty(dtTmp.Rows[Support.IntConstants.GetInt(140932)][Support.StringTable.GetString(253272)].ToString()) ? 1 : 0) == Support.IntConstants.GetInt(140936))
                 {
                     //查询条件
-                    strSQL = string.Format(string.Concat(Support.StringTable.GetString(292522), Support.InstanceHolder1442.Replace(dtTmp.Rows[Support.IntConstants.GetInt(140940)][Support.StringTable.GetString(253272)].ToString(), Support.StringTable.GetString(248), Support.StringTable.GetString(190214)), Support.StringTable.GetString(90400)), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(140944)));
+                    strSQL = string.Format(string.Concat(Support.StringTable.GetString(292522), dtTmp.Rows[Support.IntConstants.GetInt(140940)][Support.StringTable.GetString(253272)].ToString().Replace(Support.StringTable.GetString(248), Support.StringTable.GetString(190214)), Support.StringTable.GetString(90400)), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(140944)));
                     dtTmp = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL).Tables[Support.IntConstants.GetInt(140948)];
 
                     System.Collections.IEnumerator rowEnumerator = Support.ProtectedHolder050.GetEnumerator(dtTmp.Rows);
                     try
                     {
-                        while (Support.EnumeratorMoveNext.HasNext(rowEnumerator))
+                        while (rowEnumerator.MoveNext())
                         {
-                            DataRow ItemDT = Support.DataRowCast.Cast(Support.SingletonHolder1216.GetCurrentItem(rowEnumerator));
+                            DataRow ItemDT = Support.DataRowCast.Cast(rowEnumerator.Current);
                             if ((string.IsNullOrEmpty(ItemDT[Support.StringTable.GetString(292710)].ToString()) ? 1 : 0) == Support.IntConstants.GetInt(140952))
                             {
                                 strTmp = string.Concat(strTmp, ItemDT[Support.StringTable.GetString(292710)].ToString(), Support.StringTable.GetString(248));
@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
                     }
                     char[] trimChars = Support.CharArrayFactory.CreateArray(Support.IntConstants.GetInt(140956));
                     trimChars[Support.IntConstants.GetInt(140960)] = (char)Support.IntConstants.GetInt(140964);
-                    strTmp = Support.FallowLantern.TrimChars(strTmp, trimChars);
+                    strTmp = strTmp.TrimEnd(trimChars);
                 }
             }
 
@@ -85,7 +85,7 @@ namespace DBUtility.WEBEditionName
 
             string strWhereKtype = "";
 
-            strCounts = string.Concat(Support.StringTable.GetString(293069), Support.InstanceHolder1442.Replace(strTmp, Support.StringTable.GetString(248), Support.StringTable.GetString(190214)), Support.StringTable.GetString(148622));
+            strCounts = string.Concat(Support.StringTable.GetString(293069), strTmp.Replace(Support.StringTable.GetString(248), Support.StringTable.GetString(190214)), Support.StringTable.GetString(148622));
 
             if ((string.IsNullOrEmpty(beginDate) ? Support.IntConstants.GetInt(140988) : ((string.IsNullOrEmpty(endDate) ? 1 : 0) == Support.IntConstants.GetInt(140984) ? 1 : 0)) != 0)
             {

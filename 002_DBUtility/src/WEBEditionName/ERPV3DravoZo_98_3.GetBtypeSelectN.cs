@@ -14,13 +14,13 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetBelratorCarLoadBillBody(string billid, string DBName)
         {
-            string sqlstr_where = Lookups.SqlFormatter.Concat(Lookups.LiteralStrings.GetString(49601), EscapeSqlLiteral(billid));
+            string sqlstr_where = string.Format(Lookups.LiteralStrings.GetString(49601), EscapeSqlLiteral(billid));
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlstr_where).Tables[Lookups.IntLookup.GetInt(127364)];
         }
 
         public override DataTable GetBelratorCarLoadBillBodyDetailExcel(string billid, string DBName)
         {
-            string sqlstr_where = Lookups.SqlFormatter.Concat(Lookups.LiteralStrings.GetString(59887), EscapeSqlLiteral(billid));
+            string sqlstr_where = string.Format(Lookups.LiteralStrings.GetString(59887), EscapeSqlLiteral(billid));
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlstr_where).Tables[Lookups.IntLookup.GetInt(127368)];
         }
 
@@ -66,7 +66,7 @@ namespace DBUtility.WEBEditionName
                     string typeids = array[i];
                     StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70575), EscapeSqlLiteral(typeids), Lookups.LiteralStrings.GetString(70656));
                 }
-                StrWhere = Support.SingletonSentinel100.Substring(StrWhere, Lookups.IntLookup.GetInt(127448), Support.InstanceHolder029.GetLength(StrWhere) - Lookups.IntLookup.GetInt(127452));
+                StrWhere = StrWhere.Substring(Lookups.IntLookup.GetInt(127448), StrWhere.Length - Lookups.IntLookup.GetInt(127452));
                 StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(70669));
             }
             if ((string.IsNullOrEmpty(Support.SingletonSentinel084.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127456))
@@ -82,7 +82,7 @@ namespace DBUtility.WEBEditionName
                     string typeids2 = array2[j];
                     StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70676), EscapeSqlLiteral(typeids2), Lookups.LiteralStrings.GetString(70656));
                 }
-                StrWhere = Support.SingletonSentinel100.Substring(StrWhere, Lookups.IntLookup.GetInt(127480), Support.InstanceHolder029.GetLength(StrWhere) - Lookups.IntLookup.GetInt(127484));
+                StrWhere = StrWhere.Substring(Lookups.IntLookup.GetInt(127480), StrWhere.Length - Lookups.IntLookup.GetInt(127484));
                 StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(70669));
             }
             if (string.IsNullOrEmpty(Support.SingletonHolder0382.Get(clbi)) ? Lookups.IntLookup.GetInt(127492) != 0 : (string.IsNullOrEmpty(Support.SingletonHolder1324.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127488))
@@ -141,10 +141,10 @@ namespace DBUtility.WEBEditionName
                     StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(71648));
                 }
             }
-            string sqlstr_where = Lookups.SqlFormatter.Concat(Lookups.LiteralStrings.GetString(71739), StrWhere);
+            string sqlstr_where = string.Format(Lookups.LiteralStrings.GetString(71739), StrWhere);
             count = (int)Lookups.ProcedureCaller.GetCount(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlstr_where);
             string pagination_base_sql = "";
-            pagination_base_sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(1290383), page, pageSize, StrWhere);
+            pagination_base_sql = string.Format(Lookups.LiteralStrings.GetString(1290383), page, pageSize, StrWhere);
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), pagination_base_sql).Tables[Lookups.IntLookup.GetInt(127536)];
         }
 

@@ -48,7 +48,7 @@ namespace DBUtility.WEBEditionName
 			string[] array = str11.Split(separator);
 			for (int i = IntConstants.GetInt(154316); i < array.Length; i += IntConstants.GetInt(154336))
 			{
-				string str12 = EscapeSql(SingletonSentinel100.Substring(array[i], IntConstants.GetInt(154320), SingletonHolder0473.IndexOf(array[i], (char)IntConstants.GetInt(154324))));
+				string str12 = EscapeSql(array[i].Substring(IntConstants.GetInt(154320), array[i].IndexOf((char)IntConstants.GetInt(154324))));
 				if (string.Equals(str12, StringTable.GetString(38968)))
 				{
 					str9 = SingletonHolder0104.Concat(str9, string.Format(StringTable.GetString(682807), IntConstants.GetInt(154328)));

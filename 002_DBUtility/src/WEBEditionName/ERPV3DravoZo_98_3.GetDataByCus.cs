@@ -27,7 +27,7 @@ namespace DBUtility.WEBEditionName
             args[IntLookup.GetInt(161672)] = str;
             args[IntLookup.GetInt(161676)] = EscapeSqlValue(staDate);
             args[IntLookup.GetInt(161680)] = EscapeSqlValue(TypeUseruuID);
-            string query = QueryFormatter.Format(LiteralStrings.GetString(2252117), args);
+            string query = string.Format(LiteralStrings.GetString(2252117), args);
             return ((DbExecutor.ExecuteScalar(ConnectionFactory.GetConnection(DBName), query) > IntLookup.GetInt(161684)) ? IntLookup.GetInt(161692) : IntLookup.GetInt(161688)) != 0;
         }
 

@@ -320,12 +320,11 @@ namespace DBUtility.WEBEditionName
             // The count is read from one row and one column of the count table. An empty table
             // throws when the row is read. A value that is not a boxed int, or is DBNull, throws
             // InvalidCastException on the cast.
-            Total = (int)SingletonHolder0414.GetItem(
-                countTable.Rows[
+            Total = (int)countTable.Rows[
                     IntConstants.GetInt(166988)
-                ],
+                ][
                 IntConstants.GetInt(166992)
-            );
+            ];
             // The returned table is the page of rows. Its column set follows the cloumname chosen
             // in the branches above.
             return ds.Tables[

@@ -47,7 +47,7 @@ namespace DBUtility.WEBEditionName
             {
                 // The table piece str is chosen above from the bill type, so this text must be
                 // built after that branch runs.
-                str4 = string.Concat(str4, Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.Get(83979), strArray[Lookups.IntLookup.Get(127548)], str, strArray[Lookups.IntLookup.Get(127552)]));
+                str4 = string.Concat(str4, string.Format(Lookups.LiteralStrings.Get(83979), strArray[Lookups.IntLookup.Get(127548)], str, strArray[Lookups.IntLookup.Get(127552)]));
             }
             if (string.IsNullOrEmpty(strArray[Lookups.IntLookup.Get(127556)]))
             {
@@ -55,7 +55,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                str4 = string.Concat(str4, Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.Get(85095), strArray[Lookups.IntLookup.Get(127564)], str, strArray[Lookups.IntLookup.Get(127568)]));
+                str4 = string.Concat(str4, string.Format(Lookups.LiteralStrings.Get(85095), strArray[Lookups.IntLookup.Get(127564)], str, strArray[Lookups.IntLookup.Get(127568)]));
             }
             // The query is built by joining fixed template pieces with the values between them.
             // Keep the slot order as it is, because each value fills the gap left by the template

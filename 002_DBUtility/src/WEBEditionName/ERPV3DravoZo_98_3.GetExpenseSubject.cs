@@ -19,7 +19,7 @@ namespace DBUtility.WEBEditionName
                     , LiteralStrings.GetString(1928));
             }
             DataTable data = QueryTable(ConnectionFactory.GetDbHelper(DBName),
-                    SqlFormatter.Format(LiteralStrings.GetString(2067752),
+                    string.Format(LiteralStrings.GetString(2067752),
                     where), IntLookup.GetInt(128628));
 
             return data;
@@ -118,7 +118,7 @@ namespace DBUtility.WEBEditionName
                 string typeList = TypeListValue.Get(qu);
                 char[] separators = CharArrayFactory.CreateArray(IntLookup.GetInt(128740));
                 separators[IntLookup.GetInt(128744)] = (char)IntLookup.GetInt(128748);
-                string[] types = StringSplitter.Split(typeList, separators);
+                string[] types = typeList.Split(separators);
 
                 for (int i = IntLookup.GetInt(128752); i < types.Length; i += IntLookup.GetInt(128764))
                 {
@@ -172,7 +172,7 @@ namespace DBUtility.WEBEditionName
             pageParts[IntLookup.GetInt(128808)] = whereCmd;
             pageParts[IntLookup.GetInt(128812)] = LiteralStrings.GetString(149893);
 
-            string sql = QueryFormatter.BuildSql(string.Concat(pageParts),
+            string sql = string.Format(string.Concat(pageParts),
                 ObjectArrayFactory.CreateArray(IntLookup.GetInt(128816)));
 
             return QueryTable(ConnectionFactory.GetDbHelper(DBName), sql, IntLookup.GetInt(128820));
@@ -210,7 +210,7 @@ namespace DBUtility.WEBEditionName
             prams1[IntLookup.GetInt(128864)] = EscapeSqlValue(STypeID);
             prams1[IntLookup.GetInt(128868)] = EscapeSqlValue(OperatorID);
 
-            return QueryTable(DBConOA, QueryFormatter.BuildSql(browseClear, prams1), IntLookup.GetInt(128872));
+            return QueryTable(DBConOA, string.Format(browseClear, prams1), IntLookup.GetInt(128872));
         }
 
 
@@ -223,13 +223,13 @@ namespace DBUtility.WEBEditionName
             prams[IntLookup.GetInt(128880)] = LiteralStrings.GetString(150420);
 
             int startIndex = IntLookup.GetInt(128884);
-            DateTime day = DateConverter.Parse(date);
+            DateTime day = DateTime.Parse(date);
             prams[startIndex] = DateFormatter.Format(ref day, LiteralStrings.GetString(29762));
 
             prams[IntLookup.GetInt(128888)] = LiteralStrings.GetString(47559);
 
             int endIndex = IntLookup.GetInt(128892);
-            day = DateConverter.Parse(date);
+            day = DateTime.Parse(date);
             prams[endIndex] = DateFormatter.Format(ref day, LiteralStrings.GetString(29762));
 
             prams[IntLookup.GetInt(128896)] = LiteralStrings.GetString(1928);

@@ -31,7 +31,7 @@ namespace DBUtility.WEBEditionName
             string[] monthParts = SplitKaoQianText(month.ToString(), 151172);
             int year = SingletonHolder1065.ParseInt(monthParts[IntConstants.GetInt(151184)]);
             int monthNumber = SingletonHolder1065.ParseInt(monthParts[IntConstants.GetInt(151188)]);
-            int daysInMonth = SingletonHolder1032.GetDays(SingletonHolder512.GetCalendar(SingletonHolder0245.GetFormat(SingletonHolder0033.GetCurrent())), year, monthNumber);
+            int daysInMonth = System.Threading.Thread.CurrentThread.CurrentCulture.Calendar.GetDaysInMonth(year, monthNumber);
             if (daysInMonth == IntConstants.GetInt(151192))
             {
                 dayColumns = StringTable.GetString(601612);
@@ -62,7 +62,7 @@ namespace DBUtility.WEBEditionName
                 querySql.Append(StringTable.GetString(textId));
             }
             querySql.Append(SingletonHolder0104.Concat(StringTable.GetString(605771), dayColumnsTail));
-            InstanceHolder0922.AppendAll(querySql, StringTable.GetString(605812), monthFilter, employeeFilter);
+            querySql.AppendFormat(StringTable.GetString(605812), monthFilter, employeeFilter);
             DataTable sourceTable = QueryKaoQianTable(DBName, querySql.ToString(), 151204);
             DataTable attendanceTable = SingletonSentinel030.Transform(this, sourceTable, StringTable.GetString(611942), StringTable.GetString(611963), StringTable.GetString(611972));
 
@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
                     {
                         dayKey = SingletonHolder0116.ToStringFromRef(ref dayNumber);
                     }
-                    if (!InstanceHolder147.Matches(WillowHaven.Lookup(this, string.Concat(month, StringTable.GetString(6467), dayKey), DBName), dayKey))
+                    if (!WillowHaven.Lookup(this, string.Concat(month, StringTable.GetString(6467), dayKey), DBName).Contains(dayKey))
                     {
                         DateTime now = DateTime.Now;
                         string today = SingletonSentinel141.Format(ref now, StringTable.GetString(613084));
@@ -127,7 +127,7 @@ namespace DBUtility.WEBEditionName
                             InstanceHolder125.SetColumnValue(row, dayKey, StringTable.GetString(613103));
                             thirdTotal += IntConstants.GetDouble(151316);
                         }
-                        else if (InstanceHolder147.Matches(ReadKaoQianCell(row, dayKey), StringTable.GetString(10884)))
+                        else if (ReadKaoQianCell(row, dayKey).Contains(StringTable.GetString(10884)))
                         {
                             string cellText = ReadKaoQianCell(row, dayKey);
                             string[] halves = SplitKaoQianText(cellText, 151324);

@@ -43,21 +43,21 @@ namespace DBUtility.WEBEditionName
 			{
 				char[] separator = CharArrayFactory.CreateCharArray(IntConstants.GetInt(164972));
 				separator[IntConstants.GetInt(164976)] = (char)IntConstants.GetInt(164980);
-				SingletonHolder1447.SetValue(clbs, string.Concat(StringTable.GetString(1928), SingletonHolder1367.Join(StringTable.GetString(190214), GildedPylon.GetValue(clbs).Split(separator).ToArray()), StringTable.GetString(1928)));
+				SingletonHolder1447.SetValue(clbs, string.Concat(StringTable.GetString(1928), string.Join(StringTable.GetString(190214), GildedPylon.GetValue(clbs).Split(separator).ToArray()), StringTable.GetString(1928)));
 				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(949684), GildedPylon.GetValue(clbs), StringTable.GetString(27700));
 			}
 			if ((string.IsNullOrEmpty(CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(164984))
 			{
 				char[] separator = CharArrayFactory.CreateCharArray(IntConstants.GetInt(164988));
 				separator[IntConstants.GetInt(164992)] = (char)IntConstants.GetInt(164996);
-				DuskySpire.SetValue(clbs, string.Concat(StringTable.GetString(1928), SingletonHolder1367.Join(StringTable.GetString(190214), CarLoadStringReader.GetValue(clbs).Split(separator).ToArray()), StringTable.GetString(1928)));
+				DuskySpire.SetValue(clbs, string.Concat(StringTable.GetString(1928), string.Join(StringTable.GetString(190214), CarLoadStringReader.GetValue(clbs).Split(separator).ToArray()), StringTable.GetString(1928)));
 				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(2281502), CarLoadStringReader.GetValue(clbs), StringTable.GetString(27700));
 			}
 			if ((string.IsNullOrEmpty(SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(165000))
 			{
 				char[] separator = CharArrayFactory.CreateCharArray(IntConstants.GetInt(165004));
 				separator[IntConstants.GetInt(165008)] = (char)IntConstants.GetInt(165012);
-				SingletonHolder1322.SetValue(clbs, string.Concat(StringTable.GetString(1928), SingletonHolder1367.Join(StringTable.GetString(190214), SingletonHolder0016.GetValue(clbs).Split(separator).ToArray()), StringTable.GetString(1928)));
+				SingletonHolder1322.SetValue(clbs, string.Concat(StringTable.GetString(1928), string.Join(StringTable.GetString(190214), SingletonHolder0016.GetValue(clbs).Split(separator).ToArray()), StringTable.GetString(1928)));
 				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(949883), SingletonHolder0016.GetValue(clbs), StringTable.GetString(27700));
 			}
 			if ((string.IsNullOrEmpty(BtypeID) ? 1 : 0) == IntConstants.GetInt(165016))

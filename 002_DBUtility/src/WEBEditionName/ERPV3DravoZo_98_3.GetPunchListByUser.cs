@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
                 now = DateTime.Now;
                 date = Helpers.InstanceHolder1172.FormatDate(ref now);
             }
-            now = Helpers.Marker120.ParseDate(date);
+            now = Convert.ToDateTime(date);
             rvalueDate = Helpers.SingletonSentinel141.FormatDate(ref now, Helpers.StringTable.GetString(614739));
             rvalueCond = "";
             strSelect = new StringBuilder();
@@ -42,7 +42,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                Helpers.SingletonHolder065.AppendFormat(strSelect, Helpers.StringTable.GetString(763990), EscapeSqlText(aLoginID));
+                strSelect.AppendFormat(Helpers.StringTable.GetString(763990), EscapeSqlText(aLoginID));
             }
             strWhere = new StringBuilder();
             strWhereDate = new StringBuilder();
@@ -58,8 +58,8 @@ namespace DBUtility.WEBEditionName
                     string[] dateParts = dateText.Split(separators);
                     int firstPart = Helpers.SingletonHolder1065.ParseInt(dateParts[Helpers.IntConstants.GetInt(161060)]);
                     int secondPart = Helpers.SingletonHolder1065.ParseInt(dateParts[Helpers.IntConstants.GetInt(161064)]);
-                    Helpers.InstanceHolder0922.AppendFormat(strWhere, Helpers.StringTable.GetString(764156), firstPart, secondPart);
-                    Helpers.InstanceHolder0922.AppendFormat(strWhereDate, Helpers.StringTable.GetString(764454), firstPart, secondPart);
+                    strWhere.AppendFormat(Helpers.StringTable.GetString(764156), firstPart, secondPart);
+                    strWhereDate.AppendFormat(Helpers.StringTable.GetString(764454), firstPart, secondPart);
                 }
                 rvalueCond = Helpers.StringTable.GetString(764748);
                 dtDepartment = Helpers.SingletonHolder1057.QueryTable(this, Helpers.StringTable.GetString(71442), rvalueDate, DBName);
@@ -75,19 +75,19 @@ namespace DBUtility.WEBEditionName
             {
                 if ((string.IsNullOrEmpty(teamid) ? 1 : 0) == Helpers.IntConstants.GetInt(161080))
                 {
-                    Helpers.SingletonHolder065.AppendFormat(strWhere, Helpers.StringTable.GetString(764813), EscapeSqlText(teamid));
-                    Helpers.SingletonHolder065.AppendFormat(strWhereDate, Helpers.StringTable.GetString(764813), EscapeSqlText(teamid));
+                    strWhere.AppendFormat(Helpers.StringTable.GetString(764813), EscapeSqlText(teamid));
+                    strWhereDate.AppendFormat(Helpers.StringTable.GetString(764813), EscapeSqlText(teamid));
                 }
                 int hasDateRange = string.IsNullOrEmpty(aStrDate) ? Helpers.IntConstants.GetInt(161088) : ((string.IsNullOrEmpty(aEndDate) ? 1 : 0) == Helpers.IntConstants.GetInt(161084) ? 1 : 0);
                 if (hasDateRange != 0)
                 {
-                    Helpers.InstanceHolder0922.AppendFormat(strWhere, Helpers.StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
-                    Helpers.InstanceHolder0922.AppendFormat(strWhereDate, Helpers.StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
+                    strWhere.AppendFormat(Helpers.StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
+                    strWhereDate.AppendFormat(Helpers.StringTable.GetString(764894), EscapeSqlText(aStrDate), EscapeSqlText(aEndDate));
                 }
                 else if ((string.IsNullOrEmpty(aStrDate) ? 1 : 0) == Helpers.IntConstants.GetInt(161092))
                 {
-                    Helpers.SingletonHolder065.AppendFormat(strWhere, Helpers.StringTable.GetString(765050), EscapeSqlText(aStrDate));
-                    Helpers.SingletonHolder065.AppendFormat(strWhereDate, Helpers.StringTable.GetString(765050), EscapeSqlText(aStrDate));
+                    strWhere.AppendFormat(Helpers.StringTable.GetString(765050), EscapeSqlText(aStrDate));
+                    strWhereDate.AppendFormat(Helpers.StringTable.GetString(765050), EscapeSqlText(aStrDate));
                 }
             }
             string sqlTemplate = Helpers.StringTable.GetString(2239916);
@@ -130,7 +130,7 @@ namespace DBUtility.WEBEditionName
             Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), rvalueInsertSQL);
             rvalueQuery = Helpers.StringTable.GetString(774131);
             dtResult = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), rvalueQuery).Tables[Helpers.IntConstants.GetInt(161128)];
-            recordCount = Helpers.SingletonHolder1065.ParseInt(Helpers.SingletonHolder0414.GetItem(dtResult.Rows[Helpers.IntConstants.GetInt(161132)], Helpers.IntConstants.GetInt(161136)).ToString());
+            recordCount = Helpers.SingletonHolder1065.ParseInt(dtResult.Rows[Helpers.IntConstants.GetInt(161132)][Helpers.IntConstants.GetInt(161136)].ToString());
             rvalueQuery = string.Format(Helpers.StringTable.GetString(774228), page + Helpers.IntConstants.GetInt(161140), page + pageSize);
             dtResult = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), rvalueQuery.ToString()).Tables[Helpers.IntConstants.GetInt(161144)];
             return dtResult;

@@ -66,7 +66,7 @@ namespace DBUtility.WEBEditionName
             }
             string orderStatement = SingletonHolder0104.Concat(StringTable.GetString(1022593), whereStatement);
             var dataTable = AmberSpire.QueryPage(sqlDbWeb, orderStatement, pageIndex, pageSize, isPage);
-            var typeIds = SentinelEmpty059.AsRows(dataTable).Select(d => d.Field<string>(StringTable.GetString(8989055))).ToArray();
+            var typeIds = dataTable.AsEnumerable().Select(d => d.Field<string>(StringTable.GetString(8989055))).ToArray();
             var saleTypeIds = string.Join(StringTable.GetString(248), typeIds);
 
             string[] detailParts = StringArrayFactory.CreateArray(IntConstants.GetInt(165608));
@@ -135,7 +135,7 @@ namespace DBUtility.WEBEditionName
             summaryParts[IntConstants.GetInt(165844)] = StringTable.GetString(1035117);
             var sql2 = string.Concat(summaryParts);
 
-            var dictionary = SingletonHolder0332.Create();
+            var dictionary = new Dictionary<string, object>();
             dictionary.Add(StringTable.GetString(1042423), dataTable);
             dictionary.Add(StringTable.GetString(1042434), (int)SingletonHolder0173.GetSingle(sqlDbWeb, SingletonHolder0104.Concat(StringTable.GetString(1042445), whereStatement)));
             dictionary.Add(StringTable.GetString(1042534), IrisLodge.Query(sqlDbWeb, sql1));

@@ -69,7 +69,7 @@ namespace DBUtility.WEBEditionName
 				string pointList = Support.GildedPylon.GetValue(clbs);
 				char[] splitChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165196));
 				splitChars[Lookups.IntLookup.GetInt(165200)] = (char)Lookups.IntLookup.GetInt(165204);
-				Support.SingletonHolder1447.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, pointList.Split(splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
+				Support.SingletonHolder1447.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, string.Join(separator, pointList.Split(splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
 				strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(949684), EscapeSqlText(Support.GildedPylon.GetValue(clbs)), Lookups.LiteralStrings.GetString(27700));
 			}
 			if ((string.IsNullOrEmpty(Support.CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165208))
@@ -79,7 +79,7 @@ namespace DBUtility.WEBEditionName
 				string pointList = Support.CarLoadStringReader.GetValue(clbs);
 				char[] splitChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165212));
 				splitChars[Lookups.IntLookup.GetInt(165216)] = (char)Lookups.IntLookup.GetInt(165220);
-				Support.DuskySpire.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, pointList.Split(splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
+				Support.DuskySpire.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, string.Join(separator, pointList.Split(splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
 				strWhere2 = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(960790), EscapeSqlText(Support.CarLoadStringReader.GetValue(clbs)), Lookups.LiteralStrings.GetString(27700));
 			}
 			if ((string.IsNullOrEmpty(Support.SingletonHolder0016.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165224))
@@ -89,7 +89,7 @@ namespace DBUtility.WEBEditionName
 				string pointList = Support.SingletonHolder0016.GetValue(clbs);
 				char[] splitChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165228));
 				splitChars[Lookups.IntLookup.GetInt(165232)] = (char)Lookups.IntLookup.GetInt(165236);
-				Support.SingletonHolder1322.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, Support.SingletonHolder1367.Join(separator, pointList.Split(splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
+				Support.SingletonHolder1322.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, string.Join(separator, pointList.Split(splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
 				strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(949883), EscapeSqlText(Support.SingletonHolder0016.GetValue(clbs)), Lookups.LiteralStrings.GetString(27700));
 			}
 			if ((string.IsNullOrEmpty(Support.SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165240))
@@ -118,7 +118,7 @@ namespace DBUtility.WEBEditionName
 			SQLArgs[Lookups.IntLookup.GetInt(165288)] = BillCTable;
 			SQLArgs[Lookups.IntLookup.GetInt(165292)] = BillColumn;
 			SQLArgs[Lookups.IntLookup.GetInt(165296)] = strWhere2;
-			Body = Lookups.QueryFormatter.BuildSql(SQLStr, SQLArgs);
+			Body = string.Format(SQLStr, SQLArgs);
 			return Body;
 		}
 
@@ -127,10 +127,10 @@ namespace DBUtility.WEBEditionName
 			string strWhere;
 			if (page == Lookups.IntLookup.GetInt(165300))
 			{
-				string strSql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(970149), EscapeSqlText(carLoadBillID));
+				string strSql = string.Format(Lookups.LiteralStrings.GetString(970149), EscapeSqlText(carLoadBillID));
 				total = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql);
 			}
-			strWhere = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(979325), EscapeSqlText(carLoadBillID), page * pageSize + Lookups.IntLookup.GetInt(165304), page * pageSize + pageSize);
+			strWhere = string.Format(Lookups.LiteralStrings.GetString(979325), EscapeSqlText(carLoadBillID), page * pageSize + Lookups.IntLookup.GetInt(165304), page * pageSize + pageSize);
 			return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strWhere).Tables[Lookups.IntLookup.GetInt(165308)];
 		}
 
@@ -138,24 +138,24 @@ namespace DBUtility.WEBEditionName
 		{
 			if (page == Lookups.IntLookup.GetInt(165312))
 			{
-				string strSql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(989859), EscapeSqlText(carLoadBillID));
+				string strSql = string.Format(Lookups.LiteralStrings.GetString(989859), EscapeSqlText(carLoadBillID));
 				total = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql);
 			}
-			string strWhere = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(998355), EscapeSqlText(carLoadBillID), page * pageSize + Lookups.IntLookup.GetInt(165316), page * pageSize + pageSize);
-			strWhere = string.Concat(strWhere, Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(1008941), EscapeSqlText(carLoadBillID), page * pageSize + Lookups.IntLookup.GetInt(165320), page * pageSize + pageSize));
+			string strWhere = string.Format(Lookups.LiteralStrings.GetString(998355), EscapeSqlText(carLoadBillID), page * pageSize + Lookups.IntLookup.GetInt(165316), page * pageSize + pageSize);
+			strWhere = string.Concat(strWhere, string.Format(Lookups.LiteralStrings.GetString(1008941), EscapeSqlText(carLoadBillID), page * pageSize + Lookups.IntLookup.GetInt(165320), page * pageSize + pageSize));
 			DataSet carLoasWeiZHi = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strWhere);
 			DataTable dtCarLoasWeiZHi = carLoasWeiZHi.Tables[Lookups.IntLookup.GetInt(165324)];
 			DataTable dtCarLoadSecondDetails = carLoasWeiZHi.Tables[Lookups.IntLookup.GetInt(165328)];
-			if ((Support.InstanceHolder0412.Contains(Support.Token057.GetColumns(dtCarLoasWeiZHi), Lookups.LiteralStrings.GetString(1018089)) ? 1 : 0) == Lookups.IntLookup.GetInt(165332))
+			if ((dtCarLoasWeiZHi.Columns.Contains(Lookups.LiteralStrings.GetString(1018089)) ? 1 : 0) == Lookups.IntLookup.GetInt(165332))
 			{
-				Support.SingletonHolder009.AddColumn(Support.Token057.GetColumns(dtCarLoasWeiZHi), Lookups.LiteralStrings.GetString(1018089), Support.SingletonSentinel035.GetTypeFromHandle(Support.DataTableTypeHandle.GetTypeHandle()));
+				dtCarLoasWeiZHi.Columns.Add(Lookups.LiteralStrings.GetString(1018089), Support.SingletonSentinel035.GetTypeFromHandle(Support.DataTableTypeHandle.GetTypeHandle()));
 			}
 			foreach (object item in dtCarLoasWeiZHi.Rows)
 			{
 				RowFilter BillRow = Support.DefaultHolder78.Create();
 				BillRow.Row = Support.DataRowCast.Cast(item);
 				Support.InstanceHolder125.SetColumnValue(BillRow.Row, Lookups.LiteralStrings.GetString(1018089), new DataTable());
-				IEnumerable<DataRow> carLoadAgoList = Support.SentinelEmpty059.AsEnumerable(dtCarLoadSecondDetails).Where(new Func<DataRow, bool>(BillRow.MatchesRow));
+				IEnumerable<DataRow> carLoadAgoList = dtCarLoadSecondDetails.AsEnumerable().Where(new Func<DataRow, bool>(BillRow.MatchesRow));
 				Support.InstanceHolder125.SetColumnValue(BillRow.Row, Lookups.LiteralStrings.GetString(1018089), carLoadAgoList.Any() ? DataTableExtensions.CopyToDataTable<DataRow>(carLoadAgoList) : dtCarLoadSecondDetails.Clone());
 			}
 			return dtCarLoasWeiZHi;
@@ -165,7 +165,7 @@ namespace DBUtility.WEBEditionName
 		{
 			string BillName = Support.SingletonHolder1086.GetBillName(this, type, DBName);
 			string strSql = "";
-			strSql = Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(2298945), BillName, EscapeSqlText(type));
+			strSql = string.Format(Lookups.LiteralStrings.GetString(2298945), BillName, EscapeSqlText(type));
 			return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql).Tables[Lookups.IntLookup.GetInt(165368)];
 		}
 

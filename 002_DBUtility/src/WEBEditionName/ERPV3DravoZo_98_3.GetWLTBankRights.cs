@@ -24,7 +24,7 @@ namespace DBUtility.WEBEditionName
             string userIdValue = UserId == null ? null : UserId.Replace("'", "''");
             string typeIdValue = typeId == null ? null : typeId.Replace("'", "''");
             DataTable dt = new DataTable();
-            InstanceHolder17.InitData(dt);
+            dt.Clear();
             if (string.Equals(typeId, ""))
             {
                 whereTypeIdstr = string.Concat(StringTable.GetString(424548), typeIdValue,
@@ -55,13 +55,13 @@ namespace DBUtility.WEBEditionName
             {
                 whereTypeIdstr = SingletonHolder0104.Append(whereTypeIdstr, StringTable.GetString(425329));
             }
-            else if (InstanceHolder029.ToInt(typeId) < IntConstants.GetInt(144640) ||
-                InstanceHolder029.ToInt(typeId) < IntConstants.GetInt(144644))
+            else if (typeId.Length < IntConstants.GetInt(144640) ||
+                typeId.Length < IntConstants.GetInt(144644))
             {
                 whereTypeIdstr = SingletonHolder0104.Append(whereTypeIdstr, StringTable.GetString(425388));
                 whereTypeIdstr = SingletonHolder0104.Append(whereTypeIdstr, StringTable.GetString(425540));
             }
-            else if ((InstanceHolder029.ToInt(typeId) < IntConstants.GetInt(144652) ? 1 : 0) == IntConstants.GetInt(144656))
+            else if ((typeId.Length < IntConstants.GetInt(144652) ? 1 : 0) == IntConstants.GetInt(144656))
             {
                 if (string.Equals(typeId, StringTable.GetString(425684)))
                 {
@@ -104,7 +104,7 @@ namespace DBUtility.WEBEditionName
                 string where = DuskyOutpost.GetFieldCodes(InstanceHolder1363.GetDbHelper(DBName), cxright, IntConstants.GetInt(144728));
                 if (string.Equals(where, StringTable.GetString(71442)))
                 {
-                    if (InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(144732))
+                    if (typeId.Length == IntConstants.GetInt(144732))
                     {
                         string[] dvc = StringArrayFactory.CreateArray(IntConstants.GetInt(144736));
                         dvc[IntConstants.GetInt(144740)] = StringTable.GetString(428214);
@@ -143,7 +143,7 @@ namespace DBUtility.WEBEditionName
                         dwc[IntConstants.GetInt(144856)] = StringTable.GetString(428482);
                         sqlcodes = string.Concat(dwc);
                     }
-                    else if (!string.Equals(typeId, StringTable.GetString(38968)) || InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(144860))
+                    else if (!string.Equals(typeId, StringTable.GetString(38968)) || typeId.Length == IntConstants.GetInt(144860))
                     {
                         string[] dxh = StringArrayFactory.CreateArray(IntConstants.GetInt(144868));
                         dxh[IntConstants.GetInt(144872)] = StringTable.GetString(2135231);
@@ -176,7 +176,7 @@ namespace DBUtility.WEBEditionName
                 }
                 else if (string.Equals(where, StringTable.GetString(70850)))
                 {
-                    if (InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(144940))
+                    if (typeId.Length == IntConstants.GetInt(144940))
                     {
                         string[] dyv = StringArrayFactory.CreateArray(IntConstants.GetInt(144944));
                         dyv[IntConstants.GetInt(144948)] = StringTable.GetString(428214);
@@ -215,7 +215,7 @@ namespace DBUtility.WEBEditionName
                         dzv[IntConstants.GetInt(145064)] = StringTable.GetString(428482);
                         sqlcodes = string.Concat(dzv);
                     }
-                    else if (!string.Equals(typeId, StringTable.GetString(38968)) || InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(145068))
+                    else if (!string.Equals(typeId, StringTable.GetString(38968)) || typeId.Length == IntConstants.GetInt(145068))
                     {
                         string[] eba = StringArrayFactory.CreateArray(IntConstants.GetInt(145076));
                         eba[IntConstants.GetInt(145080)] = StringTable.GetString(2135903);
@@ -248,7 +248,7 @@ namespace DBUtility.WEBEditionName
                 }
                 else
                 {
-                    if (InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(145148))
+                    if (typeId.Length == IntConstants.GetInt(145148))
                     {
                         string[] ecl = StringArrayFactory.CreateArray(IntConstants.GetInt(145152));
                         ecl[IntConstants.GetInt(145156)] = StringTable.GetString(428214);
@@ -289,7 +289,7 @@ namespace DBUtility.WEBEditionName
                         sqlcodes = string.Concat(edo);
                     }
                     else if (!string.Equals(typeId, StringTable.GetString(38968))
-                        || InstanceHolder029.ToInt(typeId) == IntConstants.GetInt(145280))
+                        || typeId.Length == IntConstants.GetInt(145280))
                     {
                         string[] eet = StringArrayFactory.CreateArray(IntConstants.GetInt(145288));
                         eet[IntConstants.GetInt(145292)] = StringTable.GetString(2135903);

@@ -7,7 +7,7 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetZENMEFENUserPtype(GetZENMEFENUserPtypeModel model, ref int Total, string DBName)
         {
-            string sqlU8AccUser = Lookups.QueryFormatter.BuildSql(Lookups.LiteralStrings.GetString(1152744), Lookups.ObjectArrayFactory.CreateParameterArray(Lookups.IntLookup.GetInt(166220)));
+            string sqlU8AccUser = string.Format(Lookups.LiteralStrings.GetString(1152744), Lookups.ObjectArrayFactory.CreateParameterArray(Lookups.IntLookup.GetInt(166220)));
             int count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlU8AccUser);
             DataTable dtZENMEFENUser = new DataTable();
             if (count > Lookups.IntLookup.GetInt(166224))
@@ -21,7 +21,7 @@ namespace DBUtility.WEBEditionName
                 {
                     strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(1152903), Support.SingletonHolder0116.ToStringFromRef(ref count), Lookups.LiteralStrings.GetString(7386));
                 }
-                string sqlFilterWhere = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(1152970), strWhere);
+                string sqlFilterWhere = string.Format(Lookups.LiteralStrings.GetString(1152970), strWhere);
                 Total = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlFilterWhere);
                 string strZENMEFENUser = Lookups.LiteralStrings.GetString(1153610);
                 object[] objZENMEFENUser = Lookups.ObjectArrayFactory.CreateParameterArray(Lookups.IntLookup.GetInt(166232));
@@ -29,7 +29,7 @@ namespace DBUtility.WEBEditionName
                 objZENMEFENUser[Lookups.IntLookup.GetInt(166240)] = Support.CoralAnchor.GetSize(model);
                 objZENMEFENUser[Lookups.IntLookup.GetInt(166244)] = (Support.SentinelPrimary113.GetIndex(model) - Lookups.IntLookup.GetInt(166248)) * Support.CoralAnchor.GetSize(model);
                 objZENMEFENUser[Lookups.IntLookup.GetInt(166252)] = Support.SingletonHolder1258.GetOrder(model);
-                string strSql = Lookups.QueryFormatter.BuildSql(strZENMEFENUser, objZENMEFENUser);
+                string strSql = string.Format(strZENMEFENUser, objZENMEFENUser);
                 dtZENMEFENUser = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql).Tables[Lookups.IntLookup.GetInt(166256)];
             }
             else

@@ -45,11 +45,11 @@ namespace DBUtility.WEBEditionName {
 			byte[] bytes;
 			int j;
 			{
-				System.Guid guid = Support.SelfHolder119.NewGuid();
+				System.Guid guid = Guid.NewGuid();
 				bytes = Support.EmberForge.ToByteArray(ref guid);
 				j = Lookups.IntLookup.GetInt(150568);
 			}
-			while (j < Support.ByteArrayLength.GetLength(bytes)) {
+			while (j < bytes.Length) {
 				byte c = bytes[j];
 				i *= c + Lookups.IntLookup.GetInt(150572);
 				j += Lookups.IntLookup.GetInt(150576);
@@ -60,7 +60,7 @@ namespace DBUtility.WEBEditionName {
 				System.DateTime startDate = DateTime.Now;
 				dtstart = Support.AmberRampart.GetTicks(ref startDate);
 			}
-			return Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(587967), unique - dtstart);
+			return string.Format(Lookups.LiteralStrings.GetString(587967), unique - dtstart);
 		}
 
 		public override DataTable GetLodeCusList(string lode, string DBName) {

@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
             string dt3 = staDate;
             string dt4 = endDate1;
             DateTime now = DateTime.Now;
-            string strPromoInfo = SqlTemplateFormatter.Format(strDDID, EscapeSqlText(dt3), EscapeSqlText(dt4), Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(29762)));
+            string strPromoInfo = string.Format(strDDID, EscapeSqlText(dt3), EscapeSqlText(dt4), Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(29762)));
             DataTable table = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), strPromoInfo).Tables[IntLookup.GetInt(160300)];
             string sqlInsert = string.Empty;
             string startDate = string.Empty;
@@ -27,21 +27,21 @@ namespace DBUtility.WEBEditionName
             }
             for (int i = IntLookup.GetInt(160308); i < table.Rows.Count; i += IntLookup.GetInt(160396))
             {
-                billNumberID = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(739295)].ToString();
-                now = Support.VelvetVault.ToDateTime(ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(691784)].ToString());
+                billNumberID = table.Rows[i][LiteralStrings.GetString(739295)].ToString();
+                now = Convert.ToDateTime(table.Rows[i][LiteralStrings.GetString(691784)].ToString());
                 startDate = Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(29762));
-                now = Support.VelvetVault.ToDateTime(ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(691803)].ToString());
+                now = Convert.ToDateTime(table.Rows[i][LiteralStrings.GetString(691803)].ToString());
                 endDate = Support.SingletonSentinel141.FormatDate(ref now, LiteralStrings.GetString(29762));
-                cycleText = Support.SingletonHolder0713.Invoke(this, ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(739300)].ToString());
+                cycleText = Support.SingletonHolder0713.Invoke(this, table.Rows[i][LiteralStrings.GetString(739300)].ToString());
                 string strInsert = LiteralStrings.GetString(739317);
                 object[] values = ObjectArrayFactory.CreateArray(IntLookup.GetInt(160312));
                 values[IntLookup.GetInt(160316)] = billNumberID;
-                values[IntLookup.GetInt(160320)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(740713)].ToString();
-                values[IntLookup.GetInt(160324)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(229574)].ToString();
+                values[IntLookup.GetInt(160320)] = table.Rows[i][LiteralStrings.GetString(740713)].ToString();
+                values[IntLookup.GetInt(160324)] = table.Rows[i][LiteralStrings.GetString(229574)].ToString();
                 values[IntLookup.GetInt(160328)] = EscapeSqlText(LoginId);
                 int madeDateIndex = IntLookup.GetInt(160332);
                 now = DateTime.Now;
-                values[madeDateIndex] = Support.InstanceHolder1442.Transform(Support.InstanceHolder1172.Convert(ref now), LiteralStrings.GetString(2186), LiteralStrings.GetString(6467));
+                values[madeDateIndex] = Support.InstanceHolder1172.Convert(ref now).Replace(LiteralStrings.GetString(2186), LiteralStrings.GetString(6467));
                 values[IntLookup.GetInt(160336)] = startDate;
                 values[IntLookup.GetInt(160340)] = endDate;
                 int countIndex = IntLookup.GetInt(160344);
@@ -49,12 +49,12 @@ namespace DBUtility.WEBEditionName
                 separator[IntLookup.GetInt(160352)] = (char)IntLookup.GetInt(160356);
                 values[countIndex] = cycleText.Split(separator).Length;
                 values[IntLookup.GetInt(160360)] = cycleText;
-                values[IntLookup.GetInt(160364)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(740730)].ToString();
-                values[IntLookup.GetInt(160368)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(740749)].ToString();
+                values[IntLookup.GetInt(160364)] = table.Rows[i][LiteralStrings.GetString(740730)].ToString();
+                values[IntLookup.GetInt(160368)] = table.Rows[i][LiteralStrings.GetString(740749)].ToString();
                 values[IntLookup.GetInt(160372)] = IntLookup.GetInt(160376);
-                values[IntLookup.GetInt(160380)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(229778)].ToString();
+                values[IntLookup.GetInt(160380)] = table.Rows[i][LiteralStrings.GetString(229778)].ToString();
                 values[IntLookup.GetInt(160384)] = DateTime.Now;
-                sqlInsert = QueryFormatter.BuildSql(strInsert, values);
+                sqlInsert = string.Format(strInsert, values);
                 int affected = DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), sqlInsert);
                 if (affected > IntLookup.GetInt(160388))
                 {
@@ -104,7 +104,7 @@ namespace DBUtility.WEBEditionName
             }
             if ((string.IsNullOrEmpty(str) ? 1 : 0) == IntLookup.GetInt(160436))
             {
-                str = Support.StaticHolder087.Slice(str, Support.InstanceHolder029.GetLength(str) - IntLookup.GetInt(160440), IntLookup.GetInt(160444));
+                str = str.Remove(str.Length - IntLookup.GetInt(160440), IntLookup.GetInt(160444));
             }
             return str;
         }
@@ -123,13 +123,13 @@ namespace DBUtility.WEBEditionName
                 {
                     str9 = string.Empty;
                     str10 = string.Empty;
-                    str8 = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(740943)].ToString();
+                    str8 = table.Rows[i][LiteralStrings.GetString(740943)].ToString();
                     string str5 = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(693621), str8, LiteralStrings.GetString(1928));
                     DataTable table2 = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), str5).Tables[IntLookup.GetInt(160460)];
                     if (table2.Rows.Count > IntLookup.GetInt(160464))
                     {
-                        str9 = ColumnSelector.GetRow(table2.Rows, IntLookup.GetInt(160468))[LiteralStrings.GetString(104475)].ToString();
-                        str10 = ColumnSelector.GetRow(table2.Rows, IntLookup.GetInt(160472))[LiteralStrings.GetString(104523)].ToString();
+                        str9 = table2.Rows[IntLookup.GetInt(160468)][LiteralStrings.GetString(104475)].ToString();
+                        str10 = table2.Rows[IntLookup.GetInt(160472)][LiteralStrings.GetString(104523)].ToString();
                     }
                     string str6 = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(2236404), str8, LiteralStrings.GetString(1928));
                     DataTable table3 = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), str6).Tables[IntLookup.GetInt(160476)];
@@ -137,14 +137,14 @@ namespace DBUtility.WEBEditionName
                     object[] objArray2 = ObjectArrayFactory.CreateArray(IntLookup.GetInt(160480));
                     objArray2[IntLookup.GetInt(160484)] = BillNumberID;
                     objArray2[IntLookup.GetInt(160488)] = str8;
-                    objArray2[IntLookup.GetInt(160492)] = ColumnSelector.GetRow(table3.Rows, IntLookup.GetInt(160496))[LiteralStrings.GetString(229441)].ToString();
-                    objArray2[IntLookup.GetInt(160500)] = ColumnSelector.GetRow(table3.Rows, IntLookup.GetInt(160504))[LiteralStrings.GetString(404510)].ToString();
-                    objArray2[IntLookup.GetInt(160508)] = ColumnSelector.GetRow(table.Rows, i)[LiteralStrings.GetString(9630)].ToString();
+                    objArray2[IntLookup.GetInt(160492)] = table3.Rows[IntLookup.GetInt(160496)][LiteralStrings.GetString(229441)].ToString();
+                    objArray2[IntLookup.GetInt(160500)] = table3.Rows[IntLookup.GetInt(160504)][LiteralStrings.GetString(404510)].ToString();
+                    objArray2[IntLookup.GetInt(160508)] = table.Rows[i][LiteralStrings.GetString(9630)].ToString();
                     objArray2[IntLookup.GetInt(160512)] = str9;
                     objArray2[IntLookup.GetInt(160516)] = str10;
                     objArray2[IntLookup.GetInt(160520)] = DateTime.Now;
                     objArray2[IntLookup.GetInt(160524)] = "";
-                    strGift = string.Concat(strGift, QueryFormatter.BuildSql(str11, objArray2));
+                    strGift = string.Concat(strGift, string.Format(str11, objArray2));
                 }
             }
             return DbExecutor.Execute(ConnectionFactory.GetDbHelper(DBName), strGift);

@@ -22,7 +22,7 @@ namespace DBUtility.WEBEditionName
                 DateTime now;
                 string[] strCmdLines = StringArrayFactory.CreateArray(IntConstants.GetInt(133512));
                 strCmdLines[IntConstants.GetInt(133516)] = StringTable.GetString(212460);
-                strCmdLines[IntConstants.GetInt(133520)] = InstanceHolder1442.Replace(btypeTagExtend, StringTable.GetString(248), StringTable.GetString(190214));
+                strCmdLines[IntConstants.GetInt(133520)] = btypeTagExtend.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                 strCmdLines[IntConstants.GetInt(133524)] = StringTable.GetString(213010);
                 strCmdLines[IntConstants.GetInt(133528)] = profileId;
                 strCmdLines[IntConstants.GetInt(133532)] = StringTable.GetString(213055);
@@ -33,7 +33,7 @@ namespace DBUtility.WEBEditionName
                 strCmdLines[IntConstants.GetInt(133548)] = StringTable.GetString(213414);
                 strCmdLines[IntConstants.GetInt(133552)] = BtypeIdSource.GetBtypeId(editBtype);
                 strCmdLines[IntConstants.GetInt(133556)] = StringTable.GetString(214058);
-                strCmdLines[IntConstants.GetInt(133560)] = InstanceHolder1442.Replace(btypeTagExtend, StringTable.GetString(248), StringTable.GetString(190214));
+                strCmdLines[IntConstants.GetInt(133560)] = btypeTagExtend.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                 strCmdLines[IntConstants.GetInt(133564)] = StringTable.GetString(213010);
                 strCmdLines[IntConstants.GetInt(133568)] = profileId;
                 strCmdLines[IntConstants.GetInt(133572)] = StringTable.GetString(214884);
@@ -57,9 +57,9 @@ namespace DBUtility.WEBEditionName
                     IEnumerator enumerator = ProtectedHolder050.GetEnumerator(dtEBtypeTagExtends.Rows);
                     try
                     {
-                        while (EnumeratorMoveNext.HasNext(enumerator))
+                        while (enumerator.MoveNext())
                         {
-                            DataRow dr = DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(enumerator));
+                            DataRow dr = DataRowCast.Cast(enumerator.Current);
                             object[] linkArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(133612));
                             linkArgs[IntConstants.GetInt(133616)] = dr[StringTable.GetString(216623)];
                             linkArgs[IntConstants.GetInt(133620)] = BtypeIdSource.GetBtypeId(editBtype);
@@ -88,9 +88,9 @@ namespace DBUtility.WEBEditionName
                         IEnumerator enumerator5 = ProtectedHolder050.GetEnumerator(dt.Rows);
                         try
                         {
-                            while (EnumeratorMoveNext.HasNext(enumerator5))
+                            while (enumerator5.MoveNext())
                             {
-                                DataRow selectData = DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(enumerator5));
+                                DataRow selectData = DataRowCast.Cast(enumerator5.Current);
                                 ktag_id = selectData[StringTable.GetString(216775)].ToString();
                             }
                         }
@@ -128,9 +128,9 @@ namespace DBUtility.WEBEditionName
                     IEnumerator enumerator4 = ProtectedHolder050.GetEnumerator(dtCheckBtypeId.Rows);
                     try
                     {
-                        while (EnumeratorMoveNext.HasNext(enumerator4))
+                        while (enumerator4.MoveNext())
                         {
-                            DataRow dr = DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(enumerator4));
+                            DataRow dr = DataRowCast.Cast(enumerator4.Current);
                             if ((string.IsNullOrEmpty(dr[StringTable.GetString(218508)].ToString()) ? 1 : 0) == IntConstants.GetInt(133716))
                             {
                                 btype_tag_extend_date = string.Concat(btype_tag_extend_date, dr[StringTable.GetString(218508)].ToString(), StringTable.GetString(248));
@@ -147,14 +147,14 @@ namespace DBUtility.WEBEditionName
                     }
                     char[] strCaches = CharArrayFactory.CreateArray(IntConstants.GetInt(133720));
                     strCaches[IntConstants.GetInt(133724)] = (char) IntConstants.GetInt(133728);
-                    btype_tag_extend_date = FallowLantern.TrimChars(btype_tag_extend_date, strCaches);
+                    btype_tag_extend_date = btype_tag_extend_date.TrimEnd(strCaches);
                     string[] strUpdateLines = StringArrayFactory.CreateArray(IntConstants.GetInt(133732));
                     strUpdateLines[IntConstants.GetInt(133736)] = StringTable.GetString(218521);
                     strUpdateLines[IntConstants.GetInt(133740)] = BtypeIdSource.GetBtypeId(editBtype);
                     strUpdateLines[IntConstants.GetInt(133744)] = StringTable.GetString(218622);
                     strUpdateLines[IntConstants.GetInt(133748)] = profileId;
                     strUpdateLines[IntConstants.GetInt(133752)] = StringTable.GetString(218653);
-                    strUpdateLines[IntConstants.GetInt(133756)] = InstanceHolder1442.Replace(btypeTagExtend, StringTable.GetString(248), StringTable.GetString(190214));
+                    strUpdateLines[IntConstants.GetInt(133756)] = btypeTagExtend.Replace(StringTable.GetString(248), StringTable.GetString(190214));
                     strUpdateLines[IntConstants.GetInt(133760)] = StringTable.GetString(218698);
                     paramAddBtypeSQL = string.Concat(strUpdateLines);
                     if (string.Equals(btype_tag_extend_date, InstanceHolder1282.GetTagExtend(editBtype)))

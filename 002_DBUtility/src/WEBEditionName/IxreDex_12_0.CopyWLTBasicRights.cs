@@ -85,9 +85,9 @@ namespace DBUtility.WEBEditionName
         #region 根据权限组查，获取此组限制的基础信息集合
         public override DataTable GetLimitGroupSet(int pagesize, int page, string LimitId, ref int count, string DBName)
         {
-            string countSql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(444036), EscapeSql(LimitId));
+            string countSql = string.Format(Lookups.LiteralStrings.GetString(444036), EscapeSql(LimitId));
             count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), countSql);
-            string sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2794583), EscapeSql(LimitId), pagesize, page);
+            string sql = string.Format(Lookups.LiteralStrings.GetString(2794583), EscapeSql(LimitId), pagesize, page);
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[Lookups.IntLookup.GetInt(184616)];
         }
         #endregion
@@ -116,7 +116,7 @@ namespace DBUtility.WEBEditionName
             args[Lookups.IntLookup.GetInt(184656)] = pagesize;
             args[Lookups.IntLookup.GetInt(184660)] = page;
             args[Lookups.IntLookup.GetInt(184664)] = LimitId;
-            string sql = Lookups.QueryFormatter.BuildSql(template, args);
+            string sql = string.Format(template, args);
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[Lookups.IntLookup.GetInt(184668)];
         }
         #endregion
@@ -129,16 +129,16 @@ namespace DBUtility.WEBEditionName
             parameters[Lookups.IntLookup.GetInt(184680)] = EscapeSql(LimitId);
             parameters[Lookups.IntLookup.GetInt(184684)] = EscapeSql(Sort);
             parameters[Lookups.IntLookup.GetInt(184688)] = EscapeSql(LimitType);
-            sql = Lookups.QueryFormatter.BuildSql(sql, parameters);
+            sql = string.Format(sql, parameters);
             return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), sql) > Lookups.IntLookup.GetInt(184692);
         }
         #endregion
         #region 更新权限组里面的单个编码
         public override bool UpdateLimitGroupSetList(string LimitValue, string LimitId, string LimitType, string DBName)
         {
-            string _sql = Support.InstanceHolder1442.Concat(EscapeSql(LimitType), Lookups.LiteralStrings.GetString(248), Lookups.LiteralStrings.GetString(190214));
+            string _sql = EscapeSql(LimitType).Replace(Lookups.LiteralStrings.GetString(248), Lookups.LiteralStrings.GetString(190214));
             _sql = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(1928), _sql, Lookups.LiteralStrings.GetString(1928));
-            string sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(446650), EscapeSql(LimitValue), EscapeSql(LimitId), _sql);
+            string sql = string.Format(Lookups.LiteralStrings.GetString(446650), EscapeSql(LimitValue), EscapeSql(LimitId), _sql);
             return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), sql) > Lookups.IntLookup.GetInt(184696);
         }
         #endregion
@@ -147,16 +147,16 @@ namespace DBUtility.WEBEditionName
         {
             string countSql = Lookups.LiteralStrings.GetString(447296);
             count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), countSql);
-            string sql = Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(2796965), pagesize, page);
+            string sql = string.Format(Lookups.LiteralStrings.GetString(2796965), pagesize, page);
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[Lookups.IntLookup.GetInt(184700)];
         }
         #endregion
         #region 获取对应货品组的基础信息
         public override DataTable GetPtypeGroupSet(string PtypeCode, int pagesize, int page, ref int count, string DBName)
         {
-            string countSql = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2797847), EscapeSql(PtypeCode));
+            string countSql = string.Format(Lookups.LiteralStrings.GetString(2797847), EscapeSql(PtypeCode));
             count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), countSql);
-            string sql = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2798005), pagesize, page, EscapeSql(PtypeCode));
+            string sql = string.Format(Lookups.LiteralStrings.GetString(2798005), pagesize, page, EscapeSql(PtypeCode));
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[Lookups.IntLookup.GetInt(184704)];
         }
         #endregion
@@ -184,7 +184,7 @@ namespace DBUtility.WEBEditionName
             parameters[Lookups.IntLookup.GetInt(184756)] = EscapeSql(comment);
             DateTime now = DateTime.Now;
             parameters[Lookups.IntLookup.GetInt(184760)] = Support.SingletonHolder0503.ToText(ref now);
-            string Sql = Lookups.QueryFormatter.BuildSql(template, parameters);
+            string Sql = string.Format(template, parameters);
             return Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), Sql) > Lookups.IntLookup.GetInt(184764);
         }
         #endregion

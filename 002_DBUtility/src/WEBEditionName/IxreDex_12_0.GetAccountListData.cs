@@ -25,8 +25,7 @@ namespace DBUtility.WEBEditionName
                     sql = string.Format(
                         string.Concat(
                             StringTable.GetString(292522),
-                            InstanceHolder1442.Replace(
-                                settingTable.Rows[IntConstants.GetInt(179596)][StringTable.GetString(253272)].ToString(),
+                            settingTable.Rows[IntConstants.GetInt(179596)][StringTable.GetString(253272)].ToString().Replace(
                                 StringTable.GetString(248),
                                 StringTable.GetString(190214)),
                             StringTable.GetString(90400)),
@@ -36,9 +35,9 @@ namespace DBUtility.WEBEditionName
                     IEnumerator rowEnumerator = ProtectedHolder050.GetEnumerator(settingTable.Rows);
                     try
                     {
-                        while (EnumeratorMoveNext.HasNext(rowEnumerator))
+                        while (rowEnumerator.MoveNext())
                         {
-                            DataRow row = DataRowCast.ToDataRow(SingletonHolder1216.GetCurrentItem(rowEnumerator));
+                            DataRow row = DataRowCast.ToDataRow(rowEnumerator.Current);
                             if ((string.IsNullOrEmpty(row[StringTable.GetString(292710)].ToString()) ? 1 : 0) == IntConstants.GetInt(179608))
                             {
                                 idList = string.Concat(idList, row[StringTable.GetString(292710)].ToString(), StringTable.GetString(248));
@@ -54,7 +53,7 @@ namespace DBUtility.WEBEditionName
 
                     char[] trimChars = CharArrayFactory.CreateCharArray(IntConstants.GetInt(179612));
                     trimChars[IntConstants.GetInt(179616)] = (char)IntConstants.GetInt(179620);
-                    idList = FallowLantern.TrimChars(idList, trimChars);
+                    idList = idList.TrimEnd(trimChars);
                 }
             }
 
@@ -68,9 +67,9 @@ namespace DBUtility.WEBEditionName
                 settingValue = modeTable.Rows[IntConstants.GetInt(179636)][StringTable.GetString(253272)].ToString();
             }
 
-            string whereMain = string.Concat(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
-            string whereDetail = string.Concat(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
-            string whereExtra = string.Concat(StringTable.GetString(1456007), InstanceHolder1442.Replace(idList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+            string whereMain = string.Concat(StringTable.GetString(1456007), idList.Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+            string whereDetail = string.Concat(StringTable.GetString(1456007), idList.Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+            string whereExtra = string.Concat(StringTable.GetString(1456007), idList.Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
 
             bool hasDateRange = string.IsNullOrEmpty(beginDate)
                 ? IntConstants.GetInt(179644) != 0

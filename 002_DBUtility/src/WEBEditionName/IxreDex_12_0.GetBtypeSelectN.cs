@@ -75,7 +75,7 @@ namespace DBUtility.WEBEditionName
                     string ds = dateStrs[i];
                     whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70575), EscapeSqlValue(ds), StringTable.GetString(70656));
                 }
-                whereStr = SingletonSentinel100.Substring(whereStr, IntConstants.GetInt(167880), InstanceHolder029.GetLength(whereStr) - IntConstants.GetInt(167884));
+                whereStr = whereStr.Substring(IntConstants.GetInt(167880), whereStr.Length - IntConstants.GetInt(167884));
                 whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(70669));
             }
             if ((string.IsNullOrEmpty(SingletonSentinel084.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167888))
@@ -90,7 +90,7 @@ namespace DBUtility.WEBEditionName
                     string ds = dayStrs[i];
                     whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70676), EscapeSqlValue(ds), StringTable.GetString(70656));
                 }
-                whereStr = SingletonSentinel100.Substring(whereStr, IntConstants.GetInt(167912), InstanceHolder029.GetLength(whereStr) - IntConstants.GetInt(167916));
+                whereStr = whereStr.Substring(IntConstants.GetInt(167912), whereStr.Length - IntConstants.GetInt(167916));
                 whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(70669));
             }
             if (string.IsNullOrEmpty(SingletonHolder0382.Get(clbi))

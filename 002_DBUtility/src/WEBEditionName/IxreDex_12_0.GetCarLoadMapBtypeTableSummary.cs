@@ -138,7 +138,7 @@ namespace DBUtility.WEBEditionName
                 sumClp[Lookups.IntLookup.GetInt(202780)] = Lookups.LiteralStrings.GetString(950749);
             }
 
-            string sqlStr = Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(3220592), cockStr, Loadoutbills);
+            string sqlStr = string.Format(Lookups.LiteralStrings.GetString(3220592), cockStr, Loadoutbills);
             count = (int)Lookups.ProcedureCaller.ExecuteScalar(Lookups.ConnectionFactory.GetDbHelper(DBName), sqlStr);
 
             string[] loadResult = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(202784));
@@ -159,7 +159,7 @@ namespace DBUtility.WEBEditionName
             loadArgs[Lookups.IntLookup.GetInt(202860)] = Loadoutbills;
             loadArgs[Lookups.IntLookup.GetInt(202864)] = selectStr;
             loadArgs[Lookups.IntLookup.GetInt(202868)] = ncol;
-            string loadSql = Lookups.QueryFormatter.BuildSql(loadFormat, loadArgs);
+            string loadSql = string.Format(loadFormat, loadArgs);
             return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), loadSql).Tables[Lookups.IntLookup.GetInt(202872)];
         }
 

@@ -20,7 +20,7 @@ namespace DBUtility.WEBEditionName
                if ((string.IsNullOrEmpty(firstName) ? 1 : 0) == IntConstants.GetInt(179844))
                {
                    string nameList = ChecktablenameListResult.Rows[IntConstants.GetInt(179848)][StringTable.GetString(253272)].ToString();
-                   string nameListSql = string.Concat(StringTable.GetString(292522), InstanceHolder1442.Replace(nameList, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
+                   string nameListSql = string.Concat(StringTable.GetString(292522), nameList.Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
 
                    ChecktablenameListSql = string.Format(nameListSql, ObjectArrayFactory.CreateArray(IntConstants.GetInt(179852)));
                    ChecktablenameListResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ChecktablenameListSql).Tables[IntConstants.GetInt(179856)];
@@ -28,9 +28,9 @@ namespace DBUtility.WEBEditionName
                    IEnumerator rowEnumerator = ProtectedHolder050.GetEnumerator(ChecktablenameListResult.Rows);
                    try
                    {
-                       while (EnumeratorMoveNext.HasNext(rowEnumerator))
+                       while (rowEnumerator.MoveNext())
                        {
-                           DataRow dr = DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(rowEnumerator));
+                           DataRow dr = DataRowCast.Cast(rowEnumerator.Current);
 
                            if ((string.IsNullOrEmpty(dr[StringTable.GetString(292710)].ToString()) ? 1 : 0) == IntConstants.GetInt(179860))
                            {
@@ -49,7 +49,7 @@ namespace DBUtility.WEBEditionName
 
                    char[] trimChars = CharArrayFactory.CreateArray(IntConstants.GetInt(179864));
                    trimChars[IntConstants.GetInt(179868)] = (char)IntConstants.GetInt(179872);
-                   getBillIdListSql = FallowLantern.TrimChars(getBillIdListSql, trimChars);
+                   getBillIdListSql = getBillIdListSql.TrimEnd(trimChars);
                }
            }
 
@@ -60,8 +60,8 @@ namespace DBUtility.WEBEditionName
            string sqlwhere = "";
            string sqlwhereother = "";
 
-           sqlwhere = SingletonHolder28.AppendCondition(sqlwhere, StringTable.GetString(1456007), InstanceHolder1442.Replace(getBillIdListSql, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
-           sqlwhereother = SingletonHolder28.AppendCondition(sqlwhereother, StringTable.GetString(1456007), InstanceHolder1442.Replace(getBillIdListSql, StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+           sqlwhere = SingletonHolder28.AppendCondition(sqlwhere, StringTable.GetString(1456007), getBillIdListSql.Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
+           sqlwhereother = SingletonHolder28.AppendCondition(sqlwhereother, StringTable.GetString(1456007), getBillIdListSql.Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(148622));
 
            if ((string.IsNullOrEmpty(Date) ? 1 : 0) == IntConstants.GetInt(179876))
            {

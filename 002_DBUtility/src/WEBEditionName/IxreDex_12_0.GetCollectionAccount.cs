@@ -16,7 +16,7 @@ namespace DBUtility.WEBEditionName
             {
                 text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(2438280), EscapeSqlText(TypeID), Lookups.LiteralStrings.GetString(1928));
             }
-            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2438309), text)).Tables[Lookups.IntLookup.GetInt(169108)];
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), string.Format(Lookups.LiteralStrings.GetString(2438309), text)).Tables[Lookups.IntLookup.GetInt(169108)];
         }
 
         public override DataTable GetExpenseSubject(string TypeID, string DBName)
@@ -26,7 +26,7 @@ namespace DBUtility.WEBEditionName
             {
                 text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(2438280), EscapeSqlText(TypeID), Lookups.LiteralStrings.GetString(1928));
             }
-            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(2439523), text)).Tables[Lookups.IntLookup.GetInt(169116)];
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), string.Format(Lookups.LiteralStrings.GetString(2439523), text)).Tables[Lookups.IntLookup.GetInt(169116)];
         }
 
         public override DataTable GetBillBodyByBillId(string DBName, string BillId)
@@ -110,7 +110,7 @@ namespace DBUtility.WEBEditionName
             {
                 text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(148579), EscapeSqlText(Helpers.SingletonSentinel034.GetValue(qu)), Lookups.LiteralStrings.GetString(148622));
             }
-            if (Helpers.BriskGantry.Check(Helpers.StaticHolder103.GetValue(qu)))
+            if (string.IsNullOrEmpty(Helpers.StaticHolder103.GetValue(qu)))
             {
                 text = string.Concat(text, Lookups.LiteralStrings.GetString(2445813));
             }
@@ -147,7 +147,7 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetBossOneTable(string beginDate, string endDate, string STypeID, string OperatorID, string DBName)
         {
-            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(2447183), EscapeSqlText(beginDate), EscapeSqlText(endDate), EscapeSqlText(OperatorID))).Tables[Lookups.IntLookup.GetInt(169336)];
+            return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), string.Format(Lookups.LiteralStrings.GetString(2447183), EscapeSqlText(beginDate), EscapeSqlText(endDate), EscapeSqlText(OperatorID))).Tables[Lookups.IntLookup.GetInt(169336)];
         }
 
         public override int GetNewCustomerCount(string date, string DBName)
@@ -157,12 +157,12 @@ namespace DBUtility.WEBEditionName
             array[Lookups.IntLookup.GetInt(169344)] = Lookups.LiteralStrings.GetString(1359826);
             string[] array2 = array;
             int num = Lookups.IntLookup.GetInt(169348);
-            DateTime dateTime = Helpers.Marker120.Parse(date);
+            DateTime dateTime = Convert.ToDateTime(date);
             array2[num] = Helpers.SingletonSentinel141.Format(ref dateTime, Lookups.LiteralStrings.GetString(29762));
             array[Lookups.IntLookup.GetInt(169352)] = Lookups.LiteralStrings.GetString(47559);
             string[] array3 = array;
             int num2 = Lookups.IntLookup.GetInt(169356);
-            dateTime = Helpers.Marker120.Parse(date);
+            dateTime = Convert.ToDateTime(date);
             array3[num2] = Helpers.SingletonSentinel141.Format(ref dateTime, Lookups.LiteralStrings.GetString(29762));
             array[Lookups.IntLookup.GetInt(169360)] = Lookups.LiteralStrings.GetString(2447643);
             return Lookups.DbCommandFactory.ExecuteDataSet(db, string.Concat(array)).Tables[Lookups.IntLookup.GetInt(169364)].Rows.Count;

@@ -53,7 +53,7 @@ namespace DBUtility.WEBEditionName
                 string[] pstr = ptypeList.Split(pstrwhere);
                 for (int i = Helpers.IntConstants.GetInt(192720); i < pstr.Length; i += Helpers.IntConstants.GetInt(192740))
                 {
-                    string ptypes = Helpers.SingletonSentinel100.Substring(pstr[i], Helpers.IntConstants.GetInt(192724), Helpers.SingletonHolder0473.IndexOf(pstr[i], (char)Helpers.IntConstants.GetInt(192728)));
+                    string ptypes = pstr[i].Substring(Helpers.IntConstants.GetInt(192724), pstr[i].IndexOf((char)Helpers.IntConstants.GetInt(192728)));
                     if (string.Equals(ptypes, Helpers.StringTable.GetString(38968)))
                     {
                         joinsql = Helpers.SingletonHolder0104.Concat(joinsql, string.Format(Helpers.StringTable.GetString(682807), Helpers.IntConstants.GetInt(192732)));

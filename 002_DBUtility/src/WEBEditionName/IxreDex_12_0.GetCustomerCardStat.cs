@@ -79,7 +79,7 @@ namespace DBUtility.WEBEditionName
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str).Tables[IntConstants.GetInt(192380)];
             string sql = string.Concat(StringTable.GetString(666372), EscapeSql(billnumberid), StringTable.GetString(7386));
             DataTable countTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(192384)];
-            count = SingletonHolder1065.ParseInt(SingletonHolder0414.GetItem(countTable.Rows[IntConstants.GetInt(192388)], IntConstants.GetInt(192392)).ToString());
+            count = SingletonHolder1065.ParseInt(countTable.Rows[IntConstants.GetInt(192388)][IntConstants.GetInt(192392)].ToString());
             return dt;
         }
 

@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
                 var separator = Lookups.LiteralStrings.GetString(190214);
                 for (int i = Lookups.IntLookup.GetInt(200288); i < detailRows.Count; i += Lookups.IntLookup.GetInt(200380))
                 {
-                    var row = Lookups.ColumnSelector.GetRow(detailRows, i);
+                    var row = detailRows[i];
                     sb.Append(Lookups.LiteralStrings.GetString(804659));
                     var values = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(200292));
                     values[Lookups.IntLookup.GetInt(200296)] = Lookups.LiteralStrings.GetString(804883);
@@ -100,13 +100,13 @@ namespace DBUtility.WEBEditionName
             sb.Append(Lookups.LiteralStrings.GetString(805449));
             var imageTable = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), sb.ToString()).Tables[Lookups.IntLookup.GetInt(200408)];
 
-            var list = Support.Holder118.CreateList();
+            var list = new List<Model.Belrator_UpimageModel>();
             if (imageTable != null && imageTable.Rows.Count > Lookups.IntLookup.GetInt(200412))
             {
                 var imageRows = imageTable.Rows;
                 for (int i = Lookups.IntLookup.GetInt(200420); i < imageRows.Count; i += Lookups.IntLookup.GetInt(200444))
                 {
-                    var imageRow = Lookups.ColumnSelector.GetRow(imageRows, i);
+                    var imageRow = imageRows[i];
                     if (string.Equals(columnText(imageRow, 804926), Lookups.LiteralStrings.GetString(913)))
                     {
                         var upimage = Support.SingletonHolder0785.Create();
@@ -117,13 +117,13 @@ namespace DBUtility.WEBEditionName
                         var detailSql = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(805580), columnText(imageRow, 584936), Lookups.LiteralStrings.GetString(805685));
                         var detailTable = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), detailSql).Tables[Lookups.IntLookup.GetInt(200424)];
 
-                        var details = Support.InstanceHolder1192.Create();
+                        var details = new List<Model.Belrator_UpimageDetaModel>();
                         if (detailTable != null && detailTable.Rows.Count > Lookups.IntLookup.GetInt(200428))
                         {
                             var detailTableRows = detailTable.Rows;
                             for (int j = Lookups.IntLookup.GetInt(200436); j < detailTableRows.Count; j += Lookups.IntLookup.GetInt(200440))
                             {
-                                var detailRow = Lookups.ColumnSelector.GetRow(detailTableRows, j);
+                                var detailRow = detailTableRows[j];
                                 var detail = Support.SingletonHolder0434.Create();
                                 Support.SingletonHolder143.Set(detail, columnText(detailRow, 804906));
                                 Support.SingletonHolder1272.Set(detail, columnText(detailRow, 804941));
@@ -137,7 +137,7 @@ namespace DBUtility.WEBEditionName
                             }
                         }
                         Support.Holder149.Set(upimage, details);
-                        Support.UpimageListAdder.Add(list, upimage);
+                        list.Add(upimage);
                     }
                 }
             }

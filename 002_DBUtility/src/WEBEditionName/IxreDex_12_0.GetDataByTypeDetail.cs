@@ -62,7 +62,7 @@ namespace DBUtility.WEBEditionName
 			{
 				for (int i = Lookups.IntLookup.GetInt(200512); i < dataTable.Rows.Count; i += Lookups.IntLookup.GetInt(200604))
 				{
-					var row = Lookups.ColumnSelector.GetRow(dataTable.Rows, i);
+					var row = dataTable.Rows[i];
 					stringBuilder.Append(Lookups.LiteralStrings.GetString(804659));
 					string[] value2 = Lookups.StringArrayFactory.CreateStringArray(Lookups.IntLookup.GetInt(200516));
 					value2[Lookups.IntLookup.GetInt(200520)] = Lookups.LiteralStrings.GetString(804883);
@@ -96,12 +96,12 @@ namespace DBUtility.WEBEditionName
 			stringBuilder = new StringBuilder();
 			stringBuilder.Append(Lookups.LiteralStrings.GetString(805449));
 			DataTable dataTable3 = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), stringBuilder.ToString()).Tables[Lookups.IntLookup.GetInt(200632)];
-			List<Belrator_UpimageModel> list3 = Support.Holder118.CreateList();
+			List<Belrator_UpimageModel> list3 = new List<Model.Belrator_UpimageModel>();
 			if (dataTable3 == null ? Lookups.IntLookup.GetInt(200640) != 0 : dataTable3.Rows.Count > Lookups.IntLookup.GetInt(200636))
 			{
 				for (int j = Lookups.IntLookup.GetInt(200644); j < dataTable3.Rows.Count; j += Lookups.IntLookup.GetInt(200668))
 				{
-					var row = Lookups.ColumnSelector.GetRow(dataTable3.Rows, j);
+					var row = dataTable3.Rows[j];
 					if (string.Equals(row[Lookups.LiteralStrings.GetString(804926)].ToString(), Lookups.LiteralStrings.GetString(913)))
 					{
 						Belrator_UpimageModel belrator_UpimageModel = Support.SingletonHolder0785.Create();
@@ -110,12 +110,12 @@ namespace DBUtility.WEBEditionName
 						Support.SingletonHolder025.Assign(belrator_UpimageModel, row[Lookups.LiteralStrings.GetString(804992)].ToString());
 						string text4 = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(805580), row[Lookups.LiteralStrings.GetString(584936)].ToString(), Lookups.LiteralStrings.GetString(805685));
 						DataTable dataTable4 = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DbName), text4).Tables[Lookups.IntLookup.GetInt(200648)];
-						List<Belrator_UpimageDetaModel> list4 = Support.InstanceHolder1192.CreateList();
+						List<Belrator_UpimageDetaModel> list4 = new List<Model.Belrator_UpimageDetaModel>();
 						if (dataTable4 == null ? Lookups.IntLookup.GetInt(200656) != 0 : dataTable4.Rows.Count > Lookups.IntLookup.GetInt(200652))
 						{
 							for (int k = Lookups.IntLookup.GetInt(200660); k < dataTable4.Rows.Count; k += Lookups.IntLookup.GetInt(200664))
 							{
-								var detailRow = Lookups.ColumnSelector.GetRow(dataTable4.Rows, k);
+								var detailRow = dataTable4.Rows[k];
 								Belrator_UpimageDetaModel belrator_UpimageDetaModel2 = Support.SingletonHolder0434.Create();
 								Support.SingletonHolder143.Assign(belrator_UpimageDetaModel2, detailRow[Lookups.LiteralStrings.GetString(804906)].ToString());
 								Support.SingletonHolder1272.Assign(belrator_UpimageDetaModel2, detailRow[Lookups.LiteralStrings.GetString(804941)].ToString());
@@ -129,7 +129,7 @@ namespace DBUtility.WEBEditionName
 							}
 						}
 						Support.Holder149.Assign(belrator_UpimageModel, list4);
-						Support.UpimageListAdder.Add(list3, belrator_UpimageModel);
+						list3.Add(belrator_UpimageModel);
 					}
 				}
 			}

@@ -54,11 +54,11 @@ namespace DBUtility.WEBEditionName
 
             string sCount = "";
 
-            sCount = SqlFormatter.Format(LiteralStrings.GetString(2462680), OrderStr);
+            sCount = string.Format(LiteralStrings.GetString(2462680), OrderStr);
 
             count = DbCommandFactory.ExecuteDataSet(
                                 ConnectionFactory.GetDbHelper(DBName),
-                                SqlFormatter.Format(LiteralStrings.GetString(183249), Field)).Tables[IntLookup.GetInt(169760)].Rows.Count;
+                                string.Format(LiteralStrings.GetString(183249), Field)).Tables[IntLookup.GetInt(169760)].Rows.Count;
 
             string sOrderGoods = LiteralStrings.GetString(2484994);
 
@@ -70,7 +70,7 @@ namespace DBUtility.WEBEditionName
             objArray1[IntLookup.GetInt(169788)] = Where;
             objArray1[IntLookup.GetInt(169792)] = OrderStr;
 
-            string sql = QueryFormatter.BuildSql(sOrderGoods, objArray1);
+            string sql = string.Format(sOrderGoods, objArray1);
 
             return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql).Tables[IntLookup.GetInt(169796)];
 		}

@@ -51,7 +51,7 @@ namespace DBUtility.WEBEditionName
             string[] b = addtime.Split(a);
             int yearid = SingletonHolder1065.ParseInt(b[IntConstants.GetInt(189548)]);
             int monthid = SingletonHolder1065.ParseInt(b[IntConstants.GetInt(189552)]);
-            int count1 = SingletonHolder1032.GetDaysInMonth(SingletonHolder512.GetCalendar(SingletonHolder0245.GetCulture(SingletonHolder0033.GetInstance())), yearid, monthid);
+            int count1 = System.Threading.Thread.CurrentThread.CurrentCulture.Calendar.GetDaysInMonth(yearid, monthid);
             if (count1 == IntConstants.GetInt(189556))
             {
                 begintime = StringTable.GetString(601612);
@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
             sqlstringtable.Append(StringTable.GetString(605429));
             sqlstringtable.Append(StringTable.GetString(605599));
             sqlstringtable.Append(SingletonHolder0104.Concat(StringTable.GetString(605771), endtime));
-            InstanceHolder0922.AppendFormat(sqlstringtable, StringTable.GetString(605812), monthsql, andsql);
+            sqlstringtable.AppendFormat(StringTable.GetString(605812), monthsql, andsql);
             DataTable dtyuangong = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlstringtable.ToString()).Tables[IntConstants.GetInt(189568)];
             DataTable returntable = SingletonSentinel030.FilterTable(this, dtyuangong, StringTable.GetString(611942), StringTable.GetString(611963), StringTable.GetString(611972));
 
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
                     {
                         workCard = SingletonHolder0116.ToStringFromRef(ref j);
                     }
-                    if (InstanceHolder147.Contains(WillowHaven.GetDayRecord(this, string.Concat(month, StringTable.GetString(6467), workCard), DBName), workCard))
+                    if (WillowHaven.GetDayRecord(this, string.Concat(month, StringTable.GetString(6467), workCard), DBName).Contains(workCard))
                     {
                         continue;
                     }
@@ -162,7 +162,7 @@ namespace DBUtility.WEBEditionName
                         InstanceHolder125.SetColumnValue(row, workCard, StringTable.GetString(613103));
                         dsum += IntConstants.GetDouble(189680);
                     }
-                    else if (InstanceHolder147.Contains(cardText, StringTable.GetString(10884)))
+                    else if (cardText.Contains(StringTable.GetString(10884)))
                     {
                         char[] table = CharArrayFactory.CreateArray(IntConstants.GetInt(189688));
                         table[IntConstants.GetInt(189692)] = (char)IntConstants.GetInt(189696);

@@ -70,7 +70,7 @@ namespace DBUtility.WEBEditionName
 					}
 				}
 			}
-			string text2 = SqlTemplateFormatter.Format(LiteralStrings.GetString(2831921), pagesize, page, text);
+			string text2 = string.Format(LiteralStrings.GetString(2831921), pagesize, page, text);
 			return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), text2).Tables[IntLookup.GetInt(187080)];
 		}
 
@@ -129,9 +129,9 @@ namespace DBUtility.WEBEditionName
 				}
 				text = string.Concat(text, LiteralStrings.GetString(2835178));
 			}
-			string text3 = SqlFormatter.Format(LiteralStrings.GetString(2835217), text);
+			string text3 = string.Format(LiteralStrings.GetString(2835217), text);
 			total = Convert.ToInt32(ProcedureCaller.ExecuteScalar(ConnectionFactory.GetDbHelper(DBName), text3));
-			string text4 = SqlTemplateFormatter.Format(LiteralStrings.GetString(2836777), text, pageSize, (page - IntLookup.GetInt(187088)) * pageSize);
+			string text4 = string.Format(LiteralStrings.GetString(2836777), text, pageSize, (page - IntLookup.GetInt(187088)) * pageSize);
 			return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), text4).Tables[IntLookup.GetInt(187092)];
 		}
 
@@ -188,8 +188,8 @@ namespace DBUtility.WEBEditionName
 					}
 				}
 			}
-			string text2 = QueryFormatter.BuildSql(string.Concat(LiteralStrings.GetString(2840945), text), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(187100)));
-			return ScalarConverter.ToInt32(ProcedureCaller.ExecuteScalar(ConnectionFactory.GetDbHelper(DBName), text2));
+			string text2 = string.Format(string.Concat(LiteralStrings.GetString(2840945), text), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(187100)));
+			return Convert.ToInt32(ProcedureCaller.ExecuteScalar(ConnectionFactory.GetDbHelper(DBName), text2));
 		}
 
 		public override System.Data.DataTable GetBackcustomerSelect(int pagesize, int page, string parid, string DBName)
@@ -199,7 +199,7 @@ namespace DBUtility.WEBEditionName
 			{
 				parid = LiteralStrings.GetString(38968);
 			}
-			string text = SqlTemplateFormatter.Format(LiteralStrings.GetString(2842087), pagesize, page, EscapeSqlLiteral(parid));
+			string text = string.Format(LiteralStrings.GetString(2842087), pagesize, page, EscapeSqlLiteral(parid));
 			return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), text).Tables[IntLookup.GetInt(187104)];
 		}
 
@@ -211,14 +211,14 @@ namespace DBUtility.WEBEditionName
 				parid = LiteralStrings.GetString(38968);
 			}
 			string text = ConditionBuilder.BuildSelectSql(LiteralStrings.GetString(2845423), EscapeSqlLiteral(parid), LiteralStrings.GetString(90400));
-			return ScalarConverter.ToInt32(ProcedureCaller.ExecuteScalar(ConnectionFactory.GetDbHelper(DBName), text));
+			return Convert.ToInt32(ProcedureCaller.ExecuteScalar(ConnectionFactory.GetDbHelper(DBName), text));
 		}
 
 		public override System.Data.DataTable GetCusBySelect(string typeids, string DBName)
 		{
 			char[] separator = CharArrayFactory.CreateCharArray(IntLookup.GetInt(187108));
 			separator[IntLookup.GetInt(187112)] = (char)IntLookup.GetInt(187116);
-			string[] array = StringSplitter.Split(typeids, separator);
+			string[] array = typeids.Split(separator);
 			string text = LiteralStrings.GetString(373035);
 			bool flag = string.Equals(typeids, LiteralStrings.GetString(38968));
 			if (flag)
@@ -271,7 +271,7 @@ namespace DBUtility.WEBEditionName
 
 		public override int DeleteCollectionInfo(string nub, string DBName)
 		{
-			string text = SqlFormatter.Format(LiteralStrings.GetString(519631), EscapeSqlLiteral(nub));
+			string text = string.Format(LiteralStrings.GetString(519631), EscapeSqlLiteral(nub));
 			return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), text);
 		}
 

@@ -18,7 +18,7 @@ namespace DBUtility.WEBEditionName
                     Lookups.LiteralStrings.GetString(7386));
             }
 
-            string Q2 = Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(645225),
+            string Q2 = string.Format(Lookups.LiteralStrings.GetString(645225),
                 EscapeSqlValue(BillId),
                 EscapeSqlValue(typename));
 

@@ -95,7 +95,7 @@ namespace DBUtility.WEBEditionName
             DataTable tb = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), commod).Tables[Lookups.IntLookup.GetInt(192616)];
             // The total is read from one cell of the count query's result and parsed as an
             // integer. A non-numeric value there makes the parse fail before any page is returned.
-            count = Lookups.IntParser.Parse(Lookups.ColumnSelector.Select(tb.Rows, Lookups.IntLookup.GetInt(192620))[Lookups.IntLookup.GetInt(192624)].ToString());
+            count = int.Parse(tb.Rows[Lookups.IntLookup.GetInt(192620)][Lookups.IntLookup.GetInt(192624)].ToString());
 
             // The paging command is joined from alternating fixed text and the two numbers, page
             // size then page number. Their slots must stay in this order for the command to read

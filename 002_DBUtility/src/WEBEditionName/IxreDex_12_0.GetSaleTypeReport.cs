@@ -77,7 +77,7 @@ namespace DBUtility.WEBEditionName
             DataTable dataTable = AmberSpire.GetPagingTable(dbHelperSQL, sql, pageIndex, pageSize, isPage);
 
             string[] ids = dataTable.AsEnumerable().Select(d => d.Field<string>(StringTable.GetString(8989055))).ToArray();
-            string ids2 = SingletonHolder1367.Join(StringTable.GetString(248), ids);
+            string ids2 = string.Join(StringTable.GetString(248), ids);
             string strBuilder2 = StringTable.GetString(3282986) +
                     seachGroupBy +
                     StringTable.GetString(3283262) +

@@ -178,7 +178,7 @@ namespace DBUtility.WEBEditionName
         /// <returns></returns>
         public override DataTable GetSelectCustomersToSimple(string customerid, string billid, string DBName)
         {
-            string[] strArrayIDS = Lookups.StringArrayFactory.CreateArray(Support.InstanceHolder029.GetLength(customerid));
+            string[] strArrayIDS = Lookups.StringArrayFactory.CreateArray(customerid.Length);
 
             string containWhere = string.Empty;
 
@@ -219,7 +219,7 @@ namespace DBUtility.WEBEditionName
 
                 }
             }
-            containWhere = Support.StaticHolder087.Remove(containWhere, Support.InstanceHolder029.GetLength(containWhere) - Lookups.IntLookup.GetInt(189316), Lookups.IntLookup.GetInt(189320));
+            containWhere = containWhere.Remove(containWhere.Length - Lookups.IntLookup.GetInt(189316), Lookups.IntLookup.GetInt(189320));
 
             string[] parts = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(189324));
             parts[Lookups.IntLookup.GetInt(189328)] = Lookups.LiteralStrings.GetString(2914171);

@@ -181,7 +181,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
             countSql = countSql + " FROM DBA.SYSTABUP LE WHERE LE.CODE IS NOT NULL " + leaf + "";
-            return TypeParser.ObjectToInt32(DBHelperSQLite.GetSingle(Common.GetDataSource(DBName), countSql));
+            return Convert.ToInt32(DBHelperSQLite.GetSingle(Common.GetDataSource(DBName), countSql));
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace DBUtility.WEBEditionName
         {
             string countSql = "";
             countSql = countSql + " FROM DBA.SYSTAB  WHERE 1=1 " + parid + "";
-            return TypeParser.ObjectToInt32(DBHelperSQLite.GetSingle(Common.GetDataSource(DBName), countSql));
+            return Convert.ToInt32(DBHelperSQLite.GetSingle(Common.GetDataSource(DBName), countSql));
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
                     }
                     else
                     {
-                        supplierids = StaticHolder087.Substring(dtPromotion.Rows[idx][StringTable.GetString(2982122)].ToString(), IntConstants.GetInt(193264), IntConstants.GetInt(193268)).Replace((char)IntConstants.GetInt(193272), (char)IntConstants.GetInt(193276));
+                        supplierids = dtPromotion.Rows[idx][StringTable.GetString(2982122)].ToString().Remove(IntConstants.GetInt(193264), IntConstants.GetInt(193268)).Replace((char)IntConstants.GetInt(193272), (char)IntConstants.GetInt(193276));
                     }
 
                     string insertSQL = StringTable.GetString(2982139);

@@ -24,7 +24,7 @@ namespace DBUtility.WEBEditionName
                 string sqlCarLoadMan = Lookups.ConditionBuilder.Format(Literal(933765), carLoadBillID, Literal(934939));
                 DataTable dtCarLoadMan = QueryTable(DBName, sqlCarLoadMan, 201816);
 
-                string sqlCarLoadDetails = Lookups.SqlFormatter.Format(Literal(935014), carLoadBillID);
+                string sqlCarLoadDetails = string.Format(Literal(935014), carLoadBillID);
                 DataTable dtCarLoadDetails = QueryTable(DBName, sqlCarLoadDetails, 201820);
 
                 string firstSuffix = IsEmpty(CellText(dtCarLoadDetails, 201824, 936050)) ? "" : string.Concat(CellText(dtCarLoadDetails, 201828, 936050), Literal(10884));
@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
                                 detailParts[Constant(201928)] = Literal(937441);
                                 detailParts[Constant(201932)] = RowText(drMan, 936129);
                                 detailParts[Constant(201936)] = Literal(3213283);
-                                detailSql = string.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), firstSuffix));
+                                detailSql = string.Concat(detailSql, string.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), firstSuffix));
                             }
                             if (string.Equals(RowText(drMan, 936150), Literal(937732)))
                             {
@@ -75,7 +75,7 @@ namespace DBUtility.WEBEditionName
                                 detailParts[Constant(201960)] = Literal(937441);
                                 detailParts[Constant(201964)] = RowText(drMan, 936129);
                                 detailParts[Constant(201968)] = Literal(3213559);
-                                detailSql = string.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), secondSuffix));
+                                detailSql = string.Concat(detailSql, string.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), secondSuffix));
                             }
                             if (string.Equals(RowText(drMan, 936150), Literal(936104)))
                             {
@@ -87,7 +87,7 @@ namespace DBUtility.WEBEditionName
                                 detailParts[Constant(201992)] = Literal(937441);
                                 detailParts[Constant(201996)] = RowText(drMan, 936129);
                                 detailParts[Constant(202000)] = Literal(3213283);
-                                detailSql = string.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), thirdSuffix));
+                                detailSql = string.Concat(detailSql, string.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), thirdSuffix));
                             }
                             if (string.Equals(RowText(drMan, 936150), Literal(937755)))
                             {
@@ -100,7 +100,7 @@ namespace DBUtility.WEBEditionName
                                 detailParts[Constant(202028)] = RowText(drMan, 936129);
                                 detailParts[Constant(202032)] = Literal(3213833);
                                 string filterSuffix = IsEmpty(filterTemplate) ? "" : Lookups.FilterAppender.Append(filterTemplate, Literal(937788), RowText(drMan, 937793), Literal(937806));
-                                detailSql = string.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), filterSuffix));
+                                detailSql = string.Concat(detailSql, string.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), filterSuffix));
                             }
                             if (string.Equals(RowText(drMan, 936150), Literal(937811)))
                             {
@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
                                 detailParts[Constant(202056)] = Literal(937441);
                                 detailParts[Constant(202060)] = RowText(drMan, 936129);
                                 detailParts[Constant(202064)] = Literal(3213283);
-                                detailSql = string.Concat(detailSql, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), fifthSuffix));
+                                detailSql = string.Concat(detailSql, string.Format(string.Concat(detailParts), RowText(drMan, 232795), RowText(drMan, 292710), fifthSuffix));
                             }
                         }
                     }
@@ -130,7 +130,7 @@ namespace DBUtility.WEBEditionName
             else
             {
                 billID = SqlText(billID);
-                string sqlCheckOut = Lookups.DateRangeFormatter.Format(Literal(937832), billID, SqlText(billType));
+                string sqlCheckOut = string.Format(Literal(937832), billID, SqlText(billType));
                 DataTable dtCheckOut = QueryTable(DBName, sqlCheckOut, 202076);
 
                 string filterCondition = "";
@@ -147,7 +147,7 @@ namespace DBUtility.WEBEditionName
                 }
                 if (RowCount(dtCheckOut) == 0) return;
 
-                string sqlMain = Lookups.SqlFormatter.Format(Literal(2280616), CellText(dtCheckOut, 202092, 939477));
+                string sqlMain = string.Format(Literal(2280616), CellText(dtCheckOut, 202092, 939477));
                 dtCheckOut = QueryTable(DBName, sqlMain, 202096);
 
                 string firstValue = CellText(dtCheckOut, 202100, 936050);
@@ -185,7 +185,7 @@ namespace DBUtility.WEBEditionName
                         detailParts[Constant(202200)] = Literal(937441);
                         detailParts[Constant(202204)] = CellText(dtCheckOut, 202208, 936129);
                         detailParts[Constant(202212)] = Literal(3214119);
-                        sqlMain = Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), billID, billTypeValue, firstValue);
+                        sqlMain = string.Format(string.Concat(detailParts), billID, billTypeValue, firstValue);
                     }
                 }
 
@@ -214,7 +214,7 @@ namespace DBUtility.WEBEditionName
                         detailParts[Constant(202300)] = Literal(937441);
                         detailParts[Constant(202304)] = CellText(dtCheckOut, 202308, 936129);
                         detailParts[Constant(202312)] = Literal(1880982);
-                        sqlMain = string.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), billID, billTypeValue, secondValue));
+                        sqlMain = string.Concat(sqlMain, string.Format(string.Concat(detailParts), billID, billTypeValue, secondValue));
                     }
                 }
 
@@ -243,7 +243,7 @@ namespace DBUtility.WEBEditionName
                         detailParts[Constant(202400)] = Literal(937441);
                         detailParts[Constant(202404)] = CellText(dtCheckOut, 202408, 936129);
                         detailParts[Constant(202412)] = Literal(3214119);
-                        sqlMain = string.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), billID, billTypeValue, thirdValue));
+                        sqlMain = string.Concat(sqlMain, string.Format(string.Concat(detailParts), billID, billTypeValue, thirdValue));
                     }
                 }
 
@@ -272,7 +272,7 @@ namespace DBUtility.WEBEditionName
                         detailParts[Constant(202500)] = Literal(937441);
                         detailParts[Constant(202504)] = CellText(dtCheckOut, 202508, 936129);
                         detailParts[Constant(202512)] = Literal(3214397);
-                        sqlMain = string.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), billID, billTypeValue, filterCondition));
+                        sqlMain = string.Concat(sqlMain, string.Format(string.Concat(detailParts), billID, billTypeValue, filterCondition));
                     }
                 }
 
@@ -301,7 +301,7 @@ namespace DBUtility.WEBEditionName
                         detailParts[Constant(202600)] = Literal(937441);
                         detailParts[Constant(202604)] = CellText(dtCheckOut, 202608, 936129);
                         detailParts[Constant(202612)] = Literal(3214119);
-                        sqlMain = string.Concat(sqlMain, Lookups.SqlTemplateFormatter.Format(string.Concat(detailParts), billID, billTypeValue, fifthValue));
+                        sqlMain = string.Concat(sqlMain, string.Format(string.Concat(detailParts), billID, billTypeValue, fifthValue));
                     }
                 }
 
@@ -347,7 +347,7 @@ namespace DBUtility.WEBEditionName
 
         private static object CellValue(DataTable table, int rowKey, int columnKey)
         {
-            return Lookups.ColumnSelector.GetRow(TableRows(table), Constant(rowKey))[Literal(columnKey)];
+            return TableRows(table)[Constant(rowKey)][Literal(columnKey)];
         }
 
         private static string CellText(DataTable table, int rowKey, int columnKey)

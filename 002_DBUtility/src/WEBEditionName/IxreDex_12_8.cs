@@ -18,8 +18,8 @@ namespace DBUtility.WEBEditionName
                 
                 string beginDate = staDate == null ? null : staDate.Replace("'", "''");
                 string endDate = endDate1 == null ? null : endDate1.Replace("'", "''");
-                DateTime now = Lookups.Clock.Current();
-                string strSQL = Lookups.SqlTemplateFormatter.Format(SQL, beginDate, endDate, Lookups.DateFormatter.Format(ref now, Lookups.LiteralStrings.GetString(29762)));
+                DateTime now = DateTime.Now;
+                string strSQL = string.Format(SQL, beginDate, endDate, Lookups.DateFormatter.Format(ref now, Lookups.LiteralStrings.GetString(29762)));
                 
                 DataTable dtypeyn = Lookups.DbCommandFactory.Query(Lookups.ConnectionFactory.Create(DBName), strSQL).Tables[Lookups.IntLookup.GetInt(204672)];
                 string strExecutesql = string.Empty, SQL1 = string.Empty, oid = string.Empty, strSQL2null = string.Empty, strsqlOut = string.Empty;
@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
                 {
                     for (int i = Lookups.IntLookup.GetInt(204680); i < dtypeyn.Rows.Count; i += Lookups.IntLookup.GetInt(204844))
                     {
-                        var row = Lookups.ColumnSelector.GetRow(dtypeyn.Rows, i);
+                        var row = dtypeyn.Rows[i];
                         strsqlOut = row[Lookups.LiteralStrings.GetString(2982034)].ToString();
                             SQL1 = row[Lookups.LiteralStrings.GetString(2982049)].ToString();
                             oid = row[Lookups.LiteralStrings.GetString(2982078)].ToString();
@@ -36,14 +36,12 @@ namespace DBUtility.WEBEditionName
                             {
 
                             strSQL2null = Lookups.LiteralStrings.GetString(1277495);
-                            strSQL2null = Lookups.CharReplacer.Replace(strSQL2null, (char)Lookups.IntLookup.GetInt(204684), (char)Lookups.IntLookup.GetInt(204688));
+                            strSQL2null = strSQL2null.Replace((char)Lookups.IntLookup.GetInt(204684), (char)Lookups.IntLookup.GetInt(204688));
 
                             }
                             else
                             {
-                            strSQL2null = Lookups.CharReplacer.Replace(
-                                row[Lookups.LiteralStrings.GetString(2982122)].ToString().Remove(Lookups.IntLookup.GetInt(204692), Lookups.IntLookup.GetInt(204696)),
-                                (char)Lookups.IntLookup.GetInt(204700), (char)Lookups.IntLookup.GetInt(204704));
+                            strSQL2null = row[Lookups.LiteralStrings.GetString(2982122)].ToString().Remove(Lookups.IntLookup.GetInt(204692), Lookups.IntLookup.GetInt(204696)).Replace((char)Lookups.IntLookup.GetInt(204700), (char)Lookups.IntLookup.GetInt(204704));
                             }
                         string strSonSQL = Lookups.LiteralStrings.GetString(2982139);
                         object[] objsqlout = Lookups.ObjectArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204708));
@@ -52,21 +50,21 @@ namespace DBUtility.WEBEditionName
                         objsqlout[Lookups.IntLookup.GetInt(204720)] = row[Lookups.LiteralStrings.GetString(1277888)].ToString();
                         objsqlout[Lookups.IntLookup.GetInt(204724)] = LoginId;
                         int dateIndex = Lookups.IntLookup.GetInt(204728);
-                        now = Lookups.Clock.Current();
-                        objsqlout[dateIndex] = Lookups.TextReplacer.Replace(Lookups.DateReader.Read(ref now), Lookups.LiteralStrings.GetString(2186), Lookups.LiteralStrings.GetString(6467));
+                        now = DateTime.Now;
+                        objsqlout[dateIndex] = Lookups.DateReader.Read(ref now).Replace(Lookups.LiteralStrings.GetString(2186), Lookups.LiteralStrings.GetString(6467));
                         objsqlout[Lookups.IntLookup.GetInt(204732)] = SQL1;
                         objsqlout[Lookups.IntLookup.GetInt(204736)] = oid;
                         int partCountIndex = Lookups.IntLookup.GetInt(204740);
                         char[] separators = Lookups.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204744));
                         separators[Lookups.IntLookup.GetInt(204748)] = (char)Lookups.IntLookup.GetInt(204752);
-                        objsqlout[partCountIndex] = Lookups.ArrayLength.GetLength(Lookups.StringSplitter.Split(strSQL2null, separators));
+                        objsqlout[partCountIndex] = strSQL2null.Split(separators).Length;
                         objsqlout[Lookups.IntLookup.GetInt(204756)] = strSQL2null;
                         objsqlout[Lookups.IntLookup.GetInt(204760)] = row[Lookups.LiteralStrings.GetString(2983458)].ToString();
                         objsqlout[Lookups.IntLookup.GetInt(204764)] = row[Lookups.LiteralStrings.GetString(2983487)].ToString();
                         objsqlout[Lookups.IntLookup.GetInt(204768)] = row[Lookups.LiteralStrings.GetString(2983512)].ToString();
                         objsqlout[Lookups.IntLookup.GetInt(204772)] = row[Lookups.LiteralStrings.GetString(2983533)].ToString();
-                        objsqlout[Lookups.IntLookup.GetInt(204776)] = Lookups.Clock.Current();
-                        strExecutesql = Lookups.QueryFormatter.BuildSql(strSonSQL, objsqlout);
+                        objsqlout[Lookups.IntLookup.GetInt(204776)] = DateTime.Now;
+                        strExecutesql = string.Format(strSonSQL, objsqlout);
 
                         string[] sqlParts = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204780));
                         sqlParts[Lookups.IntLookup.GetInt(204784)] = strExecutesql;
@@ -74,7 +72,7 @@ namespace DBUtility.WEBEditionName
                         sqlParts[Lookups.IntLookup.GetInt(204792)] = strsqlOut;
                         sqlParts[Lookups.IntLookup.GetInt(204796)] = Lookups.LiteralStrings.GetString(190214);
                         int timeIndex = Lookups.IntLookup.GetInt(204800);
-                        now = Lookups.Clock.Current();
+                        now = DateTime.Now;
                         sqlParts[timeIndex] = Lookups.DateText.ToText(ref now);
                         sqlParts[Lookups.IntLookup.GetInt(204804)] = Lookups.LiteralStrings.GetString(693514);
                         strExecutesql = string.Concat(sqlParts);
@@ -134,7 +132,7 @@ namespace DBUtility.WEBEditionName
                 {
                     for (int i = Lookups.IntLookup.GetInt(204860); i < dt.Rows.Count; i += Lookups.IntLookup.GetInt(204940))
                     {
-                        var row = Lookups.ColumnSelector.GetRow(dt.Rows, i);
+                        var row = dt.Rows[i];
                         goodsfiled = row[Lookups.LiteralStrings.GetString(2984030)].ToString();
                         goodstypeids = row[Lookups.LiteralStrings.GetString(2984041)].ToString();
                         string[] strSQL2 = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(204864));
@@ -148,8 +146,8 @@ namespace DBUtility.WEBEditionName
                     if (DTPTYPEHEADData.Rows.Count > Lookups.IntLookup.GetInt(204892))
                     {
 
-                        strstaticfield = Lookups.ColumnSelector.GetRow(DTPTYPEHEADData.Rows, Lookups.IntLookup.GetInt(204896))[Lookups.LiteralStrings.GetString(104475)].ToString();
-                        strptypefile = Lookups.ColumnSelector.GetRow(DTPTYPEHEADData.Rows, Lookups.IntLookup.GetInt(204900))[Lookups.LiteralStrings.GetString(229574)].ToString();
+                        strstaticfield = DTPTYPEHEADData.Rows[Lookups.IntLookup.GetInt(204896)][Lookups.LiteralStrings.GetString(104475)].ToString();
+                        strptypefile = DTPTYPEHEADData.Rows[Lookups.IntLookup.GetInt(204900)][Lookups.LiteralStrings.GetString(229574)].ToString();
                     }
                     else
                     {
@@ -167,9 +165,9 @@ namespace DBUtility.WEBEditionName
                         insertArgs[Lookups.IntLookup.GetInt(204928)] = goodstypeids;
                         insertArgs[Lookups.IntLookup.GetInt(204932)] = row[Lookups.LiteralStrings.GetString(2984804)].ToString();
                         int timeIndex = Lookups.IntLookup.GetInt(204936);
-                        DateTime now = Lookups.Clock.Current();
+                        DateTime now = DateTime.Now;
                         insertArgs[timeIndex] = Lookups.DateText.ToText(ref now);
-                        strSQL = string.Concat(strSQL, Lookups.QueryFormatter.BuildSql(strInsertFormat, insertArgs));
+                        strSQL = string.Concat(strSQL, string.Format(strInsertFormat, insertArgs));
                     }
                 }
 
@@ -184,8 +182,8 @@ namespace DBUtility.WEBEditionName
             if (string.IsNullOrEmpty(etypeid))
             {
                 string strFormat = Lookups.LiteralStrings.GetString(2985491);
-                now = Lookups.Clock.Current();
-                strSQL1 = Lookups.SqlTemplateFormatter.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204944), Lookups.DateText.ToText(ref now));
+                now = DateTime.Now;
+                strSQL1 = string.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204944), Lookups.DateText.ToText(ref now));
             }
             else
             {
@@ -195,9 +193,9 @@ namespace DBUtility.WEBEditionName
                 args[Lookups.IntLookup.GetInt(204956)] = etypeid;
                 args[Lookups.IntLookup.GetInt(204960)] = (char)Lookups.IntLookup.GetInt(204964);
                 int timeIndex = Lookups.IntLookup.GetInt(204968);
-                now = Lookups.Clock.Current();
+                now = DateTime.Now;
                 args[timeIndex] = Lookups.DateText.ToText(ref now);
-                strSQL1 = Lookups.QueryFormatter.BuildSql(strFormat, args);
+                strSQL1 = string.Format(strFormat, args);
             }
             
             return Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strSQL1);
@@ -213,14 +211,14 @@ namespace DBUtility.WEBEditionName
                 if (Btypedt.Rows.Count == Lookups.IntLookup.GetInt(204976))
                 {
                     string strFormat = Lookups.LiteralStrings.GetString(3418627);
-                    now = Lookups.Clock.Current();
-                    strSQL1 = Lookups.SqlTemplateFormatter.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204980), Lookups.DateText.ToText(ref now));
+                    now = DateTime.Now;
+                    strSQL1 = string.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204980), Lookups.DateText.ToText(ref now));
                 }
                 else
                 {
                     string strFormat = Lookups.LiteralStrings.GetString(3418981);
-                    now = Lookups.Clock.Current();
-                    strSQL1 = Lookups.SqlTemplateFormatter.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204984), Lookups.DateText.ToText(ref now));
+                    now = DateTime.Now;
+                    strSQL1 = string.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204984), Lookups.DateText.ToText(ref now));
                 }
 
             return Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strSQL1);
@@ -236,14 +234,14 @@ namespace DBUtility.WEBEditionName
                 if (Stocktypedt.Rows.Count == Lookups.IntLookup.GetInt(204992))
                 {
                     string strFormat = Lookups.LiteralStrings.GetString(3419380);
-                    now = Lookups.Clock.Current();
-                    strSQL = Lookups.SqlTemplateFormatter.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204996), Lookups.DateText.ToText(ref now));
+                    now = DateTime.Now;
+                    strSQL = string.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(204996), Lookups.DateText.ToText(ref now));
                 }
                 else
                 {
                     string strFormat = Lookups.LiteralStrings.GetString(3419734);
-                    now = Lookups.Clock.Current();
-                    strSQL = Lookups.SqlTemplateFormatter.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(205000), Lookups.DateText.ToText(ref now));
+                    now = DateTime.Now;
+                    strSQL = string.Format(strFormat, billNumberID, (char)Lookups.IntLookup.GetInt(205000), Lookups.DateText.ToText(ref now));
                 }
 
             return Lookups.DbExecutor.Execute(Lookups.ConnectionFactory.Create(DBName), strSQL);

@@ -81,13 +81,13 @@ namespace DBUtility.WEBEditionName
         itemsql.Append(StringTable.GetString(638841));
         itemsql.Append(StringTable.GetString(638902));
         itemsql.Append(StringTable.GetString(638987));
-        if (InstanceHolder029.GetLength(employeeid) > IntConstants.GetInt(101716))
+        if (employeeid.Length > IntConstants.GetInt(101716))
         {
             itemsql.Append(string.Concat(StringTable.GetString(639072), EscapeSqlLiteral(employeeid), StringTable.GetString(7386)));
         }
-        if (InstanceHolder029.GetLength(starttime) > IntConstants.GetInt(101720))
+        if (starttime.Length > IntConstants.GetInt(101720))
         {
-            if (InstanceHolder029.GetLength(starttime) > IntConstants.GetInt(101724))
+            if (starttime.Length > IntConstants.GetInt(101724))
             {
                 itemsql.Append(string.Concat(StringTable.GetString(1739589), EscapeSqlLiteral(starttime), StringTable.GetString(7386)));
             }
@@ -114,7 +114,7 @@ namespace DBUtility.WEBEditionName
             {
                 strdate += SingletonHolder0104.Concat(StringTable.GetString(248), dtEmployee.Rows[i][StringTable.GetString(639504)].ToString());
             }
-            strdate = StringCutter.Cut(strdate, IntConstants.GetInt(101880));
+            strdate = strdate.Substring(IntConstants.GetInt(101880));
         }
         return strdate;
     }
@@ -127,7 +127,7 @@ namespace DBUtility.WEBEditionName
         DataTable dtEmployee = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ifdatesql).Tables[IntConstants.GetInt(101888)];
         if (dtEmployee.Rows.Count > IntConstants.GetInt(101892))
         {
-            if (string.Equals(SingletonHolder0414.GetItem(dtEmployee.Rows[IntConstants.GetInt(101896)], IntConstants.GetInt(101900)).ToString(), StringTable.GetString(70850)))
+            if (string.Equals(dtEmployee.Rows[IntConstants.GetInt(101896)][IntConstants.GetInt(101900)].ToString(), StringTable.GetString(70850)))
             {
                 settimeljb = IntConstants.GetInt(101904) != 0;
             }

@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
 
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(102868)];
 
-            count = SingletonHolder1065.ToInt(SingletonHolder0414.GetValue(dt.Rows[IntConstants.GetInt(102872)], IntConstants.GetInt(102876)).ToString());
+            count = SingletonHolder1065.ToInt(dt.Rows[IntConstants.GetInt(102872)][IntConstants.GetInt(102876)].ToString());
 
             string bigsql = "";
 
@@ -65,7 +65,7 @@ namespace DBUtility.WEBEditionName
             string selsql = SingletonHolder0104.Concat(StringTable.GetString(662099), strWhere);
 
             DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), selsql).Tables[IntConstants.GetInt(102900)];
-            count = SingletonHolder1065.ToInt(SingletonHolder0414.GetValue(dt.Rows[IntConstants.GetInt(102904)], IntConstants.GetInt(102908)).ToString());
+            count = SingletonHolder1065.ToInt(dt.Rows[IntConstants.GetInt(102904)][IntConstants.GetInt(102908)].ToString());
             return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(102912)];
         }
 
@@ -158,7 +158,7 @@ namespace DBUtility.WEBEditionName
             string selsql = string.Concat(StringTable.GetString(666372), safeBillNumber, StringTable.GetString(7386));
 
             DataTable selDt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), selsql).Tables[IntConstants.GetInt(103004)];
-            count = SingletonHolder1065.ToInt(SingletonHolder0414.GetValue(selDt.Rows[IntConstants.GetInt(103008)], IntConstants.GetInt(103012)).ToString());
+            count = SingletonHolder1065.ToInt(selDt.Rows[IntConstants.GetInt(103008)][IntConstants.GetInt(103012)].ToString());
 
             return dt;
         }

@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
 			stringBuilder = new StringBuilder();
 			stringBuilder.Append(Lookups.LiteralStrings.GetString(805449));
 			DataTable dataTable2 = QueryDetailTable(DbName, stringBuilder.ToString(), 110672);
-			List<Belrator_UpimageModel> list = Holder118.CreateList();
+			List<Belrator_UpimageModel> list = new List<Model.Belrator_UpimageModel>();
 			// Both sides are cast to uint, so the row count is compared as unsigned. A null table
 			// skips the loop and leaves the result list empty.
 			if (dataTable2 != null && (uint)dataTable2.Rows.Count > (uint)Lookups.IntLookup.GetInt(110676))
@@ -131,7 +131,7 @@ namespace DBUtility.WEBEditionName
 						// detail query.
 						string detailSql = Lookups.ConditionBuilder.BuildSelectSql(Lookups.LiteralStrings.GetString(805580), EscapeDetailSqlValue(ReadDetailColumn(dataTable2, i, 584936)), Lookups.LiteralStrings.GetString(805685));
 						DataTable detailTable = QueryDetailTable(DbName, detailSql, 110688);
-						List<Belrator_UpimageDetaModel> list2 = InstanceHolder1192.CreateDetailList();
+						List<Belrator_UpimageDetaModel> list2 = new List<Model.Belrator_UpimageDetaModel>();
 						// A record whose detail query returns null or no rows still gets added,
 						// with an empty detail list.
 						if (detailTable != null && (uint)detailTable.Rows.Count > (uint)Lookups.IntLookup.GetInt(110692))
@@ -155,7 +155,7 @@ namespace DBUtility.WEBEditionName
 						// The detail list is attached before the record is added, so callers never
 						// see a record without its list.
 						Holder149.Set(belrator_UpimageModel, list2);
-						UpimageListAdder.Add(list, belrator_UpimageModel);
+						list.Add(belrator_UpimageModel);
 					}
 				}
 			}
@@ -182,7 +182,7 @@ namespace DBUtility.WEBEditionName
 		/// </summary>
 		private static string ReadDetailColumn(DataTable table, int rowIndex, int columnNameId)
 		{
-			return Lookups.ColumnSelector.GetRow(table.Rows, rowIndex)[Lookups.LiteralStrings.GetString(columnNameId)].ToString();
+			return table.Rows[rowIndex][Lookups.LiteralStrings.GetString(columnNameId)].ToString();
 		}
 
 		/// <summary>

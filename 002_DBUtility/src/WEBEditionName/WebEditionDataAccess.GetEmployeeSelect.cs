@@ -109,8 +109,8 @@ namespace DBUtility.WEBEditionName
             foreach (DataRow dataRow in query.Rows)
             {
                 string columnName = LiteralStrings.GetString(139503);
-                string value = FallowLantern.TrimChars(dataRow[LiteralStrings.GetString(139503)].ToString(), new[] { (char)IntLookup.GetInt(78172) });
-                dataRow[columnName] = FallowLantern.TrimChars(value, new[] { (char)IntLookup.GetInt(78184) });
+                string value = dataRow[LiteralStrings.GetString(139503)].ToString().TrimEnd(new[] { (char)IntLookup.GetInt(78172) });
+                dataRow[columnName] = value.TrimEnd(new[] { (char)IntLookup.GetInt(78184) });
             }
 
             return query;

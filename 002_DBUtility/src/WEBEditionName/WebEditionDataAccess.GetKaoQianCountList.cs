@@ -48,7 +48,7 @@ namespace DBUtility.WEBEditionName
 
             int year = Support.SingletonHolder1065.ToInt(monthSplit[IntLookup.GetInt(100204)]);
             int monthNo = Support.SingletonHolder1065.ToInt(monthSplit[IntLookup.GetInt(100208)]);
-            int dayCount = Support.SingletonHolder1032.GetDaysInMonth(Support.SingletonHolder512.GetValue(Support.SingletonHolder0245.GetValue(Support.SingletonHolder0033.GetCurrent())), year, monthNo);
+            int dayCount = System.Threading.Thread.CurrentThread.CurrentCulture.Calendar.GetDaysInMonth(year, monthNo);
             if (dayCount == IntLookup.GetInt(100212))
             {
                 holidaySysid = LiteralStrings.GetString(601612);
@@ -88,7 +88,7 @@ namespace DBUtility.WEBEditionName
             sql.Append(LiteralStrings.GetString(605429));
             sql.Append(LiteralStrings.GetString(605599));
             sql.Append(string.Concat(LiteralStrings.GetString(605771), holidayImpor1));
-            Support.InstanceHolder0922.AppendFormat(sql, LiteralStrings.GetString(605812), holidayImpor, holidayImporType);
+            sql.AppendFormat(LiteralStrings.GetString(605812), holidayImpor, holidayImporType);
             EmployeeDt = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), sql.ToString()).Tables[IntLookup.GetInt(100224)];
             ReturnDt = Support.SingletonSentinel030.Invoke(this, EmployeeDt, LiteralStrings.GetString(611942), LiteralStrings.GetString(611963), LiteralStrings.GetString(611972));
 
@@ -121,7 +121,7 @@ namespace DBUtility.WEBEditionName
             int rowIndex = IntLookup.GetInt(100272);
             while (rowIndex < ReturnDt.Rows.Count)
             {
-                DataRow row = ColumnSelector.GetRow(ReturnDt.Rows, rowIndex);
+                DataRow row = ReturnDt.Rows[rowIndex];
                 double firstMarkDays = IntLookup.GetDouble(100276);
                 double secondMarkDays = IntLookup.GetDouble(100284);
                 int missingMarks = IntLookup.GetInt(100292);
@@ -140,7 +140,7 @@ namespace DBUtility.WEBEditionName
                     {
                         dayColumn = Support.SingletonHolder0116.ToStringFromRef(ref day);
                     }
-                    if (!Support.InstanceHolder147.Contains(Support.WillowHaven.Invoke(this, ConditionBuilder.BuildSelectSql(month, LiteralStrings.GetString(6467), dayColumn), DBName), dayColumn))
+                    if (!Support.WillowHaven.Invoke(this, ConditionBuilder.BuildSelectSql(month, LiteralStrings.GetString(6467), dayColumn), DBName).Contains(dayColumn))
                     {
                         DateTime now = DateTime.Now;
                         string today = Support.SingletonSentinel141.Format(ref now, LiteralStrings.GetString(613084));
@@ -160,7 +160,7 @@ namespace DBUtility.WEBEditionName
                                 Support.InstanceHolder125.SetColumnValue(row, dayColumn, LiteralStrings.GetString(613103));
                                 otherDays += IntLookup.GetDouble(100336);
                             }
-                            else if (Support.InstanceHolder147.Contains(cellText, LiteralStrings.GetString(10884)))
+                            else if (cellText.Contains(LiteralStrings.GetString(10884)))
                             {
                                 char[] halfSeparator = Support.CharArrayFactory.CreateArray(IntLookup.GetInt(100344));
                                 halfSeparator[IntLookup.GetInt(100348)] = (char)IntLookup.GetInt(100352);

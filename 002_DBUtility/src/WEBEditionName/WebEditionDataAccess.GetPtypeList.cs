@@ -16,7 +16,7 @@ namespace DBUtility.WEBEditionName
 			{
 				// Both sides are cast to uint, so a negative parse result counts as a very large
 				// value and also passes this check.
-				if ((uint)InstanceHolder029.ParseInt(parid) > (uint)IntConstants.GetInt(99916))
+				if ((uint)parid.Length > (uint)IntConstants.GetInt(99916))
 				{
 					text = string.Concat(StringTable.GetString(596292), EscapeSqlLiteral(parid), StringTable.GetString(7386));
 				}
@@ -166,7 +166,7 @@ namespace DBUtility.WEBEditionName
 			int result;
 			try
 			{
-				result = GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), value));
+				result = Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), value));
 			}
 			catch (System.Exception ex)
 			{
@@ -215,7 +215,7 @@ namespace DBUtility.WEBEditionName
 			// Only parid is used in the count; text above does not affect the result. Any database
 			// error reaches the caller.
 			value = SingletonHolder28.AppendCondition(value, StringTable.GetString(598487), EscapeSqlLiteral(parid), StringTable.GetString(148622));
-			return GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), value));
+			return Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), value));
 		}
 		public override System.Data.DataTable GetBranch(string selType, string nameORcode, int pagesize, int page, string parid, string DBName)
 		{
@@ -297,7 +297,7 @@ namespace DBUtility.WEBEditionName
 			int result;
 			try
 			{
-				result = GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), value));
+				result = Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), value));
 			}
 			catch (System.Exception ex)
 			{

@@ -64,7 +64,7 @@ namespace DBUtility.WEBEditionName
 				strs[IntLookup.GetInt(94632)] = LiteralStrings.GetString(421379);
 				strs[IntLookup.GetInt(94636)] = sql;
 
-				sqlwhere = QueryFormatter.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94640)));
+				sqlwhere = string.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94640)));
 			}
 			else
 			{
@@ -87,7 +87,7 @@ namespace DBUtility.WEBEditionName
 					strs[IntLookup.GetInt(94692)] = LiteralStrings.GetString(434960);
 					strs[IntLookup.GetInt(94696)] = sql;
 
-					sqlwhere = QueryFormatter.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94700)));
+					sqlwhere = string.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94700)));
 				}
 				else if (string.Equals(Role, LiteralStrings.GetString(70850)))
 				{
@@ -105,7 +105,7 @@ namespace DBUtility.WEBEditionName
 					strs[IntLookup.GetInt(94748)] = LiteralStrings.GetString(435067);
 					strs[IntLookup.GetInt(94752)] = sql;
 
-					sqlwhere = QueryFormatter.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94756)));
+					sqlwhere = string.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94756)));
 				}
 				else
 				{
@@ -127,7 +127,7 @@ namespace DBUtility.WEBEditionName
 					strs[IntLookup.GetInt(94820)] = LiteralStrings.GetString(421379);
 					strs[IntLookup.GetInt(94824)] = sql;
 
-					sqlwhere = QueryFormatter.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94828)));
+					sqlwhere = string.Format(string.Concat(strs), ObjectArrayFactory.Create(IntLookup.GetInt(94828)));
 				}
 			}
 

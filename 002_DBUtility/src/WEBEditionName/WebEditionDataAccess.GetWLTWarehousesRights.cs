@@ -66,7 +66,7 @@ namespace DBUtility.WEBEditionName
                 tsSql1[IntLookup.GetInt(93736)] = EscapeSqlValue(UserId);
                 tsSql1[IntLookup.GetInt(93740)] = LiteralStrings.GetString(423848);
                 tsSql1[IntLookup.GetInt(93744)] = tsqlWhere;
-                qx = QueryFormatter.BuildSql(string.Concat(tsSql1), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93748)));
+                qx = string.Format(string.Concat(tsSql1), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93748)));
             }
             else
             {
@@ -87,7 +87,7 @@ namespace DBUtility.WEBEditionName
                     tsSql2[IntLookup.GetInt(93796)] = sqlPart3;
                     tsSql2[IntLookup.GetInt(93800)] = LiteralStrings.GetString(424043);
                     tsSql2[IntLookup.GetInt(93804)] = tsqlWhere;
-                    qx = QueryFormatter.BuildSql(string.Concat(tsSql2), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93808)));
+                    qx = string.Format(string.Concat(tsSql2), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93808)));
                 }
                 else if (string.Equals(userScope, LiteralStrings.GetString(70850)))
                 {
@@ -104,7 +104,7 @@ namespace DBUtility.WEBEditionName
                     tsSql3[IntLookup.GetInt(93852)] = sqlPart3;
                     tsSql3[IntLookup.GetInt(93856)] = LiteralStrings.GetString(424197);
                     tsSql3[IntLookup.GetInt(93860)] = tsqlWhere;
-                    qx = QueryFormatter.BuildSql(string.Concat(tsSql3), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93864)));
+                    qx = string.Format(string.Concat(tsSql3), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93864)));
                 }
                 else
                 {
@@ -125,7 +125,7 @@ namespace DBUtility.WEBEditionName
                     tsSql4[IntLookup.GetInt(93924)] = EscapeSqlValue(UserId);
                     tsSql4[IntLookup.GetInt(93928)] = LiteralStrings.GetString(423848);
                     tsSql4[IntLookup.GetInt(93932)] = tsqlWhere;
-                    qx = QueryFormatter.BuildSql(string.Concat(tsSql4), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93936)));
+                    qx = string.Format(string.Concat(tsSql4), ObjectArrayFactory.CreateParameterArray(IntLookup.GetInt(93936)));
                 }
             }
             return DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), qx).Tables[IntLookup.GetInt(93940)];

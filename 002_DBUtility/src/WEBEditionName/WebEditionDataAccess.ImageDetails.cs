@@ -270,7 +270,7 @@ namespace DBUtility.WEBEditionName
             {
                 // Only the first row's named column is read. Its text form must equal the fixed
                 // literal exactly for the first result.
-                if (string.Equals(Lookups.ColumnSelector.GetRow(dt.Rows, Lookups.IntLookup.GetInt(111400))[Lookups.LiteralStrings.GetString(816289)].ToString(), Lookups.LiteralStrings.GetString(253293)))
+                if (string.Equals(dt.Rows[Lookups.IntLookup.GetInt(111400)][Lookups.LiteralStrings.GetString(816289)].ToString(), Lookups.LiteralStrings.GetString(253293)))
                 {
                     return Lookups.IntLookup.GetInt(111404) != 0;
                 }

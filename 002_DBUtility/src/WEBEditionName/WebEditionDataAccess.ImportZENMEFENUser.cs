@@ -72,7 +72,7 @@ namespace DBUtility.WEBEditionName
                         {
                             return SelfHolder042.GetMessage(result);
                         }
-                        if (InstanceHolder029.GetLength(SelfHolder042.GetMessage(result)) > IntConstants.GetInt(114184))
+                        if (SelfHolder042.GetMessage(result).Length > IntConstants.GetInt(114184))
                         {
                             FirstMobileFilter filter = new FirstMobileFilter();
                             filter.mobile = string.Concat(StringTable.GetString(248), SelfHolder042.GetMessage(result), StringTable.GetString(248));
@@ -156,7 +156,7 @@ namespace DBUtility.WEBEditionName
                         {
                             return SelfHolder042.GetMessage(result);
                         }
-                        if (InstanceHolder029.GetLength(SelfHolder042.GetMessage(result)) > IntConstants.GetInt(114348))
+                        if (SelfHolder042.GetMessage(result).Length > IntConstants.GetInt(114348))
                         {
                             MobileFilterTwo filter = new MobileFilterTwo();
                             filter.mobile = string.Concat(StringTable.GetString(248), SelfHolder042.GetMessage(result), StringTable.GetString(248));

@@ -11,37 +11,37 @@ namespace DBUtility.WEBEditionName
 	{
 		public int SavePromoPtype(string billNumberId, string DBName, string billType, string TypeUseruuID)
 		{
-			string text = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(1765624), billNumberId, billType, TypeUseruuID);
+			string text = string.Format(Lookups.LiteralStrings.GetString(1765624), billNumberId, billType, TypeUseruuID);
 			return Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), text);
 		}
 
 		public bool SavePromoStock(string billNumberId, string DBName, string billType, string TypeUseruuID)
 		{
-			string text = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(730568), billNumberId, billType, TypeUseruuID);
+			string text = string.Format(Lookups.LiteralStrings.GetString(730568), billNumberId, billType, TypeUseruuID);
 			int num = Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), text);
 			return Lookups.IntLookup.GetInt(109228) != 0;
 		}
 
 		public bool SavePromoBtype(string billNumberID, string DBName, string billType, string TypeUseruuID)
 		{
-			string text = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(1767606), billNumberID, billType, TypeUseruuID);
+			string text = string.Format(Lookups.LiteralStrings.GetString(1767606), billNumberID, billType, TypeUseruuID);
 			int num = Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), text);
 			return Lookups.IntLookup.GetInt(109232) != 0;
 		}
 
 		public bool SavePromoEmploee(string billNumberID, string DBName, string billType, string TypeUseruuID)
 		{
-			string text = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(1768706), billNumberID, billType, TypeUseruuID);
+			string text = string.Format(Lookups.LiteralStrings.GetString(1768706), billNumberID, billType, TypeUseruuID);
 			int num = Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), text);
 			return Lookups.IntLookup.GetInt(109236) != 0;
 		}
 
 		public bool SavePromoRule_list(string billNumberID, string DBName, string billType, string TypeUseruuID)
 		{
-			string text = Lookups.SqlTemplateFormatter.Format(Lookups.LiteralStrings.GetString(1769614), billNumberID, billType, TypeUseruuID);
+			string text = string.Format(Lookups.LiteralStrings.GetString(1769614), billNumberID, billType, TypeUseruuID);
 			if ((Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), text) > Lookups.IntLookup.GetInt(109240) ? 1 : 0) == Lookups.IntLookup.GetInt(109244))
 			{
-				string text2 = Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(735236), billNumberID);
+				string text2 = string.Format(Lookups.LiteralStrings.GetString(735236), billNumberID);
 				int num = Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), text2);
 			}
 			return Lookups.IntLookup.GetInt(109248) != 0;
@@ -53,19 +53,19 @@ namespace DBUtility.WEBEditionName
 			string value = "";
 			if ((string.IsNullOrEmpty(name) ? 1 : 0) == Lookups.IntLookup.GetInt(109252))
 			{
-				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735464), Lookups.ValueTransformer.Transform(name), Lookups.LiteralStrings.GetString(47756));
+				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735464), name.Trim(), Lookups.LiteralStrings.GetString(47756));
 			}
 			if ((string.IsNullOrEmpty(type) ? 1 : 0) == Lookups.IntLookup.GetInt(109256))
 			{
-				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735509), Lookups.ValueTransformer.Transform(type), Lookups.LiteralStrings.GetString(47756));
+				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735509), type.Trim(), Lookups.LiteralStrings.GetString(47756));
 			}
 			if ((string.IsNullOrEmpty(tel) ? 1 : 0) == Lookups.IntLookup.GetInt(109260))
 			{
-				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735556), Lookups.ValueTransformer.Transform(tel), Lookups.LiteralStrings.GetString(47756));
+				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735556), tel.Trim(), Lookups.LiteralStrings.GetString(47756));
 			}
 			if ((string.IsNullOrEmpty(imie) ? 1 : 0) == Lookups.IntLookup.GetInt(109264))
 			{
-				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735601), Lookups.ValueTransformer.Transform(imie), Lookups.LiteralStrings.GetString(47756));
+				text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(735601), imie.Trim(), Lookups.LiteralStrings.GetString(47756));
 			}
 			value = Lookups.LiteralStrings.GetString(735638);
 			string[] parts = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(109268));
@@ -127,22 +127,22 @@ namespace DBUtility.WEBEditionName
 			{
 				char[] separators = Lookups.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(109320));
 				separators[Lookups.IntLookup.GetInt(109324)] = (char)Lookups.IntLookup.GetInt(109328);
-				string[] array = Lookups.StringSplitter.Split(btypeid, separators);
+				string[] array = btypeid.Split(separators);
 				string text = string.Empty;
 				for (int i = Lookups.IntLookup.GetInt(109332); i < array.Length; i += Lookups.IntLookup.GetInt(109352))
 				{
-					string text2 = Lookups.SubstringExtractor.Extract(array[i], Lookups.IntLookup.GetInt(109336), Lookups.CharIndexFinder.Find(array[i], (char)Lookups.IntLookup.GetInt(109340)));
+					string text2 = array[i].Substring(Lookups.IntLookup.GetInt(109336), array[i].IndexOf((char)Lookups.IntLookup.GetInt(109340)));
 					if (string.Equals(text2, Lookups.LiteralStrings.GetString(38968)))
 					{
-						text = string.Concat(text, Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(682807), Lookups.IntLookup.GetInt(109344)));
+						text = string.Concat(text, string.Format(Lookups.LiteralStrings.GetString(682807), Lookups.IntLookup.GetInt(109344)));
 					}
 					else if (i == Lookups.IntLookup.GetInt(109348))
 					{
-						text = string.Concat(text, Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(1771750), text2));
+						text = string.Concat(text, string.Format(Lookups.LiteralStrings.GetString(1771750), text2));
 					}
 					else
 					{
-						text = string.Concat(text, Lookups.SqlFormatter.Format(Lookups.LiteralStrings.GetString(1771841), text2));
+						text = string.Concat(text, string.Format(Lookups.LiteralStrings.GetString(1771841), text2));
 					}
 				}
 				string text3 = Lookups.LiteralStrings.GetString(1771942);
@@ -150,10 +150,10 @@ namespace DBUtility.WEBEditionName
 				args[Lookups.IntLookup.GetInt(109360)] = text;
 				args[Lookups.IntLookup.GetInt(109364)] = billNid;
 				args[Lookups.IntLookup.GetInt(109368)] = TypeUseruuID;
-				DateTime now = Lookups.DateTimeProvider.GetNow();
+				DateTime now = DateTime.Now;
 				args[Lookups.IntLookup.GetInt(109372)] = Lookups.DateFormatter.Format(ref now, Lookups.LiteralStrings.GetString(29762));
 				args[Lookups.IntLookup.GetInt(109376)] = BillType;
-				string text4 = Lookups.QueryFormatter.BuildSql(text3, args);
+				string text4 = string.Format(text3, args);
 				int num = Lookups.DbExecutor.ExecuteSql(Lookups.ConnectionFactory.GetDbHelper(DBName), text4);
 				result = Lookups.IntLookup.GetInt(109380) != 0;
 			}
@@ -178,8 +178,8 @@ namespace DBUtility.WEBEditionName
 			args[Lookups.IntLookup.GetInt(109408)] = billNid;
 			args[Lookups.IntLookup.GetInt(109412)] = BillType;
 			args[Lookups.IntLookup.GetInt(109416)] = TypeUseruuID;
-			string text2 = Lookups.QueryFormatter.BuildSql(text, args);
-			count = (int)Lookups.ProcedureCaller.GetSingle(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.DateRangeFormatter.Format(Lookups.LiteralStrings.GetString(1774984), BillType, TypeUseruuID));
+			string text2 = string.Format(text, args);
+			count = (int)Lookups.ProcedureCaller.GetSingle(Lookups.ConnectionFactory.GetDbHelper(DBName), string.Format(Lookups.LiteralStrings.GetString(1774984), BillType, TypeUseruuID));
 			return Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), text2).Tables[Lookups.IntLookup.GetInt(109420)];
 		}
 	}

@@ -29,9 +29,9 @@ namespace DBUtility.WEBEditionName
                 IEnumerator data = ProtectedHolder050.GetEnumerator(dt_CarLoadFiles.Rows);
                 try
                 {
-                    while (EnumeratorMoveNext.HasNext(data))
+                    while (data.MoveNext())
                     {
-                        DataRow dr = DataRowCast.ToDataRow(SingletonHolder1216.GetCurrentItem(data));
+                        DataRow dr = DataRowCast.ToDataRow(data.Current);
                         string fileId = CellText(dr, 936129);
                         if ((IsBlank(fileId) ? 1 : 0) == LookupNumber(112088))
                         {

@@ -68,13 +68,13 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetAllLinesForSelect(string DBName)
         {
-            StringBuilder sql = Support.InstanceHolder0713.Create(LiteralStrings.GetString(390717));
+            StringBuilder sql = new StringBuilder(LiteralStrings.GetString(390717));
             return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql.ToString()).Tables[IntLookup.GetInt(91896)];
         }
 
         public override int ExistBtypeExtendInfo(string btypeid, string DBName)
         {
-            StringBuilder sql = Support.InstanceHolder0713.Create(ConditionBuilder.Concat(LiteralStrings.GetString(390820), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928)));
+            StringBuilder sql = new StringBuilder(ConditionBuilder.Concat(LiteralStrings.GetString(390820), EscapeSqlLiteral(btypeid), LiteralStrings.GetString(1928)));
             DataTable table = DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql.ToString()).Tables[IntLookup.GetInt(91900)];
             return table.Rows.Count;
         }
@@ -87,7 +87,7 @@ namespace DBUtility.WEBEditionName
             parts[IntLookup.GetInt(91916)] = LiteralStrings.GetString(390988);
             parts[IntLookup.GetInt(91920)] = customerids;
             parts[IntLookup.GetInt(91924)] = LiteralStrings.GetString(27700);
-            StringBuilder sql = Support.InstanceHolder0713.Create(string.Concat(parts));
+            StringBuilder sql = new StringBuilder(string.Concat(parts));
             return DbExecutor.ExecuteNonQuery(ConnectionFactory.GetDbHelper(DBName), sql.ToString());
         }
 
@@ -100,7 +100,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetOverdueVisitList(int page, int pagesize, ref int count, string DBName)
         {
             count = (int)ProcedureCaller.ExecuteScalar(ConnectionFactory.GetDbHelper(DBName), LiteralStrings.GetString(391538));
-            string sql = DateRangeFormatter.Format(LiteralStrings.GetString(392604), pagesize, page);
+            string sql = string.Format(LiteralStrings.GetString(392604), pagesize, page);
             return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql).Tables[IntLookup.GetInt(91932)];
         }
 
@@ -168,11 +168,11 @@ namespace DBUtility.WEBEditionName
             {
                 filter = string.Concat(filter, LiteralStrings.GetString(397700));
             }
-            string countSql = SqlFormatter.Concat(LiteralStrings.GetString(397731), filter);
+            string countSql = string.Format(LiteralStrings.GetString(397731), filter);
             DataTable countTable = DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), countSql).Tables[IntLookup.GetInt(92000)];
             count = countTable.Rows.Count;
             StringBuilder sql = new StringBuilder();
-            sql.Append(SqlTemplateFormatter.Format(LiteralStrings.GetString(397846), pagesize, filter, page));
+            sql.Append(string.Format(LiteralStrings.GetString(397846), pagesize, filter, page));
             return DbCommandFactory.Query(ConnectionFactory.GetDbHelper(DBName), sql.ToString()).Tables[IntLookup.GetInt(92004)];
         }
 

@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
        /// <returns></returns>
        public override DataTable GetWLTUserRightsList(int page ,int pagesize,ref int count, string where, string DBName)
        {
-           StringBuilder strSql = InstanceHolder0713.Create("");
+           StringBuilder strSql = new StringBuilder("");
            if ((string.IsNullOrEmpty(where) ? 1 : 0) == IntConstants.GetInt(114772))
            {
                string[] condition = StringArrayFactory.CreateArray(IntConstants.GetInt(114776));
@@ -96,7 +96,7 @@ namespace DBUtility.WEBEditionName
                string[] list = etypeid.Split(separators);
                for (int i = IntConstants.GetInt(114828); i < list.Length; i += IntConstants.GetInt(114848))
                {
-                   string name = SingletonSentinel100.Substring(list[i], IntConstants.GetInt(114832), SingletonHolder0473.IndexOf(list[i], (char)IntConstants.GetInt(114836)));
+                   string name = list[i].Substring(IntConstants.GetInt(114832), list[i].IndexOf((char)IntConstants.GetInt(114836)));
                    if (string.Equals(name, StringTable.GetString(38968)))
                    {
                        titleSheet = SingletonHolder0104.Concat(titleSheet, string.Format(StringTable.GetString(405137), IntConstants.GetInt(114840)));
@@ -151,7 +151,7 @@ namespace DBUtility.WEBEditionName
                string existsSql = string.Concat(StringTable.GetString(408043), code, StringTable.GetString(408158));
                if (QueryTable(DBName, existsSql, 114900).Rows.Count == IntConstants.GetInt(114904))
                {
-                   string MaxID = SelfHolder119.NewGuid().ToString();
+                   string MaxID = Guid.NewGuid().ToString();
                    string[] values = StringArrayFactory.CreateArray(IntConstants.GetInt(114908));
                    values[IntConstants.GetInt(114912)] = StringTable.GetString(408219);
                    values[IntConstants.GetInt(114916)] = MaxID;
@@ -214,9 +214,9 @@ namespace DBUtility.WEBEditionName
            IEnumerator enumerator = ProtectedHolder050.GetEnumerator(table.Rows);
            try
            {
-               while (EnumeratorMoveNext.HasNext(enumerator))
+               while (enumerator.MoveNext())
                {
-                   rows.Add(DataRowCast.Cast(SingletonHolder1216.GetCurrentItem(enumerator)));
+                   rows.Add(DataRowCast.Cast(enumerator.Current));
                }
            }
            finally
