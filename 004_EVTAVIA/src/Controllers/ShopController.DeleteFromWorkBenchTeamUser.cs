@@ -10,7 +10,7 @@ namespace EVTAVIA.Controllers
     {
         public ActionResult DeleteFromWorkBenchTeamUser()
         {
-            if (string.IsNullOrEmpty(SentinelHolder1222.Invoke(this)))
+            if (string.IsNullOrEmpty(this.LoginId))
             {
                 return Holder052.Invoke(this, StringTable.GetString(117799), StringTable.GetString(65724));
             }
@@ -23,7 +23,7 @@ namespace EVTAVIA.Controllers
                 i += IntConstants.GetInt(92716);
             }
 
-            if (SentinelHolder041.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), items) > IntConstants.GetInt(92784))
+            if (SentinelHolder041.Call(DBUtility.DBManager.SQLDBManger.getDbHelper(this.DBName), items) > IntConstants.GetInt(92784))
             {
                 return EmberCatalog.Invoke(this, StringTable.GetString(99980));
             }

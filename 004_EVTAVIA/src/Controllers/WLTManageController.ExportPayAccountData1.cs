@@ -18,7 +18,7 @@ namespace EVTAVIA.Controllers {
         /// </summary>
         public string ExportPayAccountData1(string Business_ID, string Date, string TradeBillID, string Pay_Type, string Status, string BusinessName, string TypeName, string StatusName) {
             FileResult excelfile;
-            excelfile = InstanceHolder0897.ExportPayAccountFile(this, Business_ID, Date, TradeBillID, Pay_Type, Status, BusinessName, TypeName, StatusName);
+            excelfile = this.ExportPayAccountData(Business_ID, Date, TradeBillID, Pay_Type, Status, BusinessName, TypeName, StatusName);
             // The returned text comes from a fixed string-table entry regardless of the export
             // outcome; the FileResult is never sent to the client.
             return StringTable.GetString(537167);

@@ -15,8 +15,8 @@ namespace EVTAVIA.Controllers
     {
         public ActionResult UserConfiguration()
         {
-            DataTable settingTable = ConfigTableLoader.Load(SingletonHolder0503.Get(StaticHolder1042.Get(this)), Singletons.ControllerContext.Get(this));
-            string sign = StaticHolder022.Get(this).ToString();
+            DataTable settingTable = ConfigTableLoader.Load(SingletonHolder0503.Get(StaticHolder1042.Get(this)), this.DBName);
+            string sign = this.SysType.ToString();
             int expected = IntConstants.GetInt(119416);
             if (SingletonHolder0868.AreEqual(sign, Holder0993.Format(ref expected)))
             {
@@ -33,7 +33,7 @@ namespace EVTAVIA.Controllers
                 settingTable.Rows.Add(newRow);
             }
 
-            DataTable listTable = StaticHolder0563.Load(SingletonHolder0503.Get(StaticHolder1042.Get(this)), Singletons.ControllerContext.Get(this));
+            DataTable listTable = StaticHolder0563.Load(SingletonHolder0503.Get(StaticHolder1042.Get(this)), this.DBName);
             BlankAnchor.Convert(DataToJson, listTable);
 
             string splitThree = "";

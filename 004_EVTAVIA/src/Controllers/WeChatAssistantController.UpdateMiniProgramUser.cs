@@ -35,7 +35,7 @@ namespace EVTAVIA.Controllers
                 string rs;
                 if ((string.IsNullOrEmpty(strID) ? 1 : 0) == IntConstants.GetInt(103448))
                 {
-                    dt = SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(260899), strID, StringTable.GetString(28575)));
+                    dt = _db.GetMiniProgramUsers(this.DBName, string.Concat(StringTable.GetString(260899), strID, StringTable.GetString(28575)));
                     if (dt.Rows.Count > IntConstants.GetInt(103452))
                     {
                         Sentinel120.Call(dt.Rows[IntConstants.GetInt(103456)], StringTable.GetString(62230), checkCode);
@@ -46,8 +46,8 @@ namespace EVTAVIA.Controllers
                 else
                 {
                     sessionkey = StringTable.GetString(12103);
-                    DataTable wxdt = Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), string.Concat(StringTable.GetString(260924), _txttel, StringTable.GetString(28575))).Tables[IntConstants.GetInt(103460)];
-                    DataTable wxadt = Holder008.Call(InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this)), string.Concat(StringTable.GetString(261035), _password, StringTable.GetString(261146))).Tables[IntConstants.GetInt(103464)];
+                    DataTable wxdt = Holder008.Call(DBUtility.DBManager.SQLDBManger.getDbHelper(this.DBName), string.Concat(StringTable.GetString(260924), _txttel, StringTable.GetString(28575))).Tables[IntConstants.GetInt(103460)];
+                    DataTable wxadt = Holder008.Call(DBUtility.DBManager.SQLDBManger.getDbHelper(this.DBName), string.Concat(StringTable.GetString(261035), _password, StringTable.GetString(261146))).Tables[IntConstants.GetInt(103464)];
                     if (wxdt.Rows.Count > IntConstants.GetInt(103468))
                     {
                         return EmberCatalog.Invoke(this, StringTable.GetString(261201));
@@ -57,7 +57,7 @@ namespace EVTAVIA.Controllers
                         return EmberCatalog.Invoke(this, StringTable.GetString(261238));
                     }
 
-                    DbHelperSQL getdbsql = InstanceHolder432.Invoke(Singletons.ControllerContext.Invoke(this));
+                    DbHelperSQL getdbsql = DBUtility.DBManager.SQLDBManger.getDbHelper(this.DBName);
 
                     string[] sqlarr = StringArrayFactory.Create(IntConstants.GetInt(103476));
                     sqlarr[IntConstants.GetInt(103480)] = StringTable.GetString(261271);
@@ -75,7 +75,7 @@ namespace EVTAVIA.Controllers
                     sqlarr[IntConstants.GetInt(103528)] = StringTable.GetString(261413);
                     dt = Holder008.Call(getdbsql, string.Concat(sqlarr)).Tables[IntConstants.GetInt(103532)];
                 }
-                rs = Holder1142.Invoke(this, dt, sessionkey, _txtcmarks, _txtperson);
+                rs = this.UploadMiniProgramUserInfo(dt, sessionkey, _txtcmarks, _txtperson);
                 if (SingletonHolder0868.Invoke(rs, StringTable.GetString(137511)))
                 {
                     bool isSaved = SingletonHolder108.Invoke(this, wxuserid, _txtcmarks, _txttel, _password, _cblogin, checkCode);
@@ -98,21 +98,21 @@ namespace EVTAVIA.Controllers
         {
             BaseWEBEditionName _db = SingletonHolder0503.Invoke(StaticHolder1042.Invoke(this));
 
-            DataTable dt = SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(260899), wxuserid, StringTable.GetString(28575)));
+            DataTable dt = _db.GetMiniProgramUsers(this.DBName, string.Concat(StringTable.GetString(260899), wxuserid, StringTable.GetString(28575)));
             bool exists = dt == null ? IntConstants.GetInt(103540) != 0 : dt.Rows.Count > IntConstants.GetInt(103536);
             if (exists)
             {
-                return VacantSignal.Call(_db, Singletons.ControllerContext.Invoke(this), wxuserid, _password, _cblogin, _txttel, _txtperson, _txtcmarks, StringTable.GetString(202064));
+                return _db.UpdateMiniProgramUsers(this.DBName, wxuserid, _password, _cblogin, _txttel, _txtperson, _txtcmarks, StringTable.GetString(202064));
             }
             else
             {
-                if (SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(261432), _txttel, StringTable.GetString(28575))).Rows.Count > IntConstants.GetInt(103544))
+                if (_db.GetMiniProgramUsers(this.DBName, string.Concat(StringTable.GetString(261432), _txttel, StringTable.GetString(28575))).Rows.Count > IntConstants.GetInt(103544))
                 {
                     return IntConstants.GetInt(103548) != 0;
                 }
                 else
                 {
-                    return VacantSignal.Call(_db, Singletons.ControllerContext.Invoke(this), wxuserid, _password, _cblogin, _txttel, _txtperson, _txtcmarks, StringTable.GetString(12103));
+                    return _db.UpdateMiniProgramUsers(this.DBName, wxuserid, _password, _cblogin, _txttel, _txtperson, _txtcmarks, StringTable.GetString(12103));
                 }
             }
         }
@@ -125,11 +125,11 @@ namespace EVTAVIA.Controllers
         {
             string strID = this.Request[StringTable.GetString(259771)];
             BaseWEBEditionName _db = SingletonHolder0503.Invoke(StaticHolder1042.Invoke(this));
-            string dt = Holder1142.Invoke(this, SingletonHolder0197.Call(_db, Singletons.ControllerContext.Invoke(this), string.Concat(StringTable.GetString(260899), strID, StringTable.GetString(28575))), StringTable.GetString(261459), "", "");
+            string dt = this.UploadMiniProgramUserInfo(_db.GetMiniProgramUsers(this.DBName, string.Concat(StringTable.GetString(260899), strID, StringTable.GetString(28575))), StringTable.GetString(261459), "", "");
             bool wxkip = IntConstants.GetInt(103552) != 0;
             if (SingletonHolder0868.Invoke(dt, StringTable.GetString(261472)))
             {
-                wxkip = UnbindInvoker.Call(_db, Singletons.ControllerContext.Invoke(this), strID);
+                wxkip = _db.DeleteMiniProgramUsers(this.DBName, strID);
             }
             if (wxkip)
             {

@@ -1,5 +1,0 @@
-// Call-forwarding classes the obfuscated files call.
-namespace DBUtility.WEBEditionName.Lookups
-{
-    public class SecondFilterValueReader : Support.SecondFilterValueReader { }
-}

@@ -1,8 +1,0 @@
-// Call-forwarding classes the obfuscated files call.
-namespace Support
-{
-    public class SingletonHolder0222
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.RedAccountMustTodayBill;
-    }
-}

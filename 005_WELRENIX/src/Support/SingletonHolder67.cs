@@ -1,8 +1,0 @@
-// Call-forwarding classes the obfuscated files call.
-namespace Support
-{
-    public class SingletonHolder67
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.SqlDbs;
-    }
-}

@@ -1,8 +1,0 @@
-// Call-forwarding classes the obfuscated files call.
-namespace WELRENIX
-{
-    internal class SingletonHolder1332
-    {
-        public static string Invoke(WELRENIX.Initial_SQLTableInstallData installData) => installData.DispatchDeliveryBillWorkMode;
-    }
-}
