@@ -21,7 +21,7 @@ namespace DBUtility
             {
                 string sqlList = "";
                 int mode = IntConstants.GetInt(39072);
-                Func<string, int, DataTable> query = (sql, tableIndex) => SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(editBtype)), sql).Tables[tableIndex];
+                Func<string, int, DataTable> query = (sql, tableIndex) => SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(editBtype)), sql).Tables[tableIndex];
 
                 if ((string.IsNullOrEmpty(InstanceHolder1282.GetValue(editBtype)) ? 1 : 0) == IntConstants.GetInt(39076))
                 {
@@ -179,7 +179,7 @@ namespace DBUtility
                             checkParts[IntConstants.GetInt(39456)] = innRvPara;
                             checkParts[IntConstants.GetInt(39460)] = StringTable.GetString(228227);
                             string checkCmd = string.Concat(checkParts);
-                            if ((int)SingletonHolder0173.Call(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(editBtype)), checkCmd) == IntConstants.GetInt(39464))
+                            if ((int)SingletonHolder0173.Call(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(editBtype)), checkCmd) == IntConstants.GetInt(39464))
                             {
                                 object[] args = new object[IntConstants.GetInt(39468)];
                                 args[IntConstants.GetInt(39472)] = innRvPara;
@@ -194,7 +194,7 @@ namespace DBUtility
                 }
                 if ((string.IsNullOrEmpty(sqlList) ? 1 : 0) == IntConstants.GetInt(39492))
                 {
-                    int LastErrNumber = SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(editBtype)), sqlList);
+                    int LastErrNumber = SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(editBtype)), sqlList);
                 }
             }
             #endregion

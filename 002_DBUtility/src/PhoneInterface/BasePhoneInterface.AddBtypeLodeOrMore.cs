@@ -53,7 +53,7 @@ namespace DBUtility.PhoneInterface
                 queryParts[IntConstants.GetInt(265124)] = Marker058.GetTableName(editBtype);
                 queryParts[IntConstants.GetInt(265128)] = StringTable.GetString(215362);
                 string selectSql = string.Format(string.Concat(queryParts), ObjectArrayFactory.CreateArray(IntConstants.GetInt(265132)));
-                DataTable sourceTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), selectSql).Tables[IntConstants.GetInt(265136)];
+                DataTable sourceTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(editBtype)), selectSql).Tables[IntConstants.GetInt(265136)];
 
                 if (string.Equals(Token114.GetOperateType(editBtype), StringTable.GetString(70850)))
                 {
@@ -84,7 +84,7 @@ namespace DBUtility.PhoneInterface
                         string id = idList[index];
                         string value = "";
                         string valueSql = string.Concat(StringTable.GetString(216636), id, StringTable.GetString(216768));
-                        DataTable valueTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), valueSql).Tables[IntConstants.GetInt(265188)];
+                        DataTable valueTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(editBtype)), valueSql).Tables[IntConstants.GetInt(265188)];
                         foreach (DataRow valueRow in valueTable.Rows)
                         {
                             value = valueRow[StringTable.GetString(216775)].ToString();
@@ -113,7 +113,7 @@ namespace DBUtility.PhoneInterface
                 {
                     string existingIds = "";
                     string idSql = string.Format(StringTable.GetString(218262), BtypeIdSource.GetBtypeId(editBtype), Marker058.GetTableName(editBtype));
-                    DataTable idTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), idSql).Tables[IntConstants.GetInt(265252)];
+                    DataTable idTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(editBtype)), idSql).Tables[IntConstants.GetInt(265252)];
                     foreach (DataRow idRow in idTable.Rows)
                     {
                         if ((string.IsNullOrEmpty(idRow[StringTable.GetString(218508)].ToString()) ? 1 : 0) == IntConstants.GetInt(265256))
@@ -140,11 +140,11 @@ namespace DBUtility.PhoneInterface
                         string oldFormat = StringTable.GetString(218709);
                         now = DateTime.Now;
                         string oldSql = string.Format(oldFormat, SingletonSentinel141.Format(ref now, StringTable.GetString(29762)), BtypeIdSource.GetBtypeId(editBtype), Marker058.GetTableName(editBtype));
-                        DataTable oldTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), oldSql).Tables[IntConstants.GetInt(265304)];
+                        DataTable oldTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(editBtype)), oldSql).Tables[IntConstants.GetInt(265304)];
                         string newFormat = StringTable.GetString(219829);
                         now = DateTime.Now;
                         string newSql = string.Format(newFormat, SingletonSentinel141.Format(ref now, StringTable.GetString(29762)), idList[IntConstants.GetInt(265308)], Marker058.GetTableName(editBtype));
-                        DataTable newTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), newSql).Tables[IntConstants.GetInt(265312)];
+                        DataTable newTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(editBtype)), newSql).Tables[IntConstants.GetInt(265312)];
 
                         for (int oldIndex = IntConstants.GetInt(265316); oldIndex < oldTable.Rows.Count; oldIndex += IntConstants.GetInt(265384))
                         {
@@ -186,7 +186,7 @@ namespace DBUtility.PhoneInterface
                         countParts[IntConstants.GetInt(265420)] = id;
                         countParts[IntConstants.GetInt(265424)] = StringTable.GetString(5217300);
                         string countSql = string.Concat(countParts);
-                        if ((int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), countSql) == IntConstants.GetInt(265428))
+                        if ((int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(editBtype)), countSql) == IntConstants.GetInt(265428))
                         {
                             object[] insertArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(265432));
                             insertArgs[IntConstants.GetInt(265436)] = id;
@@ -201,7 +201,7 @@ namespace DBUtility.PhoneInterface
             }
             if ((string.IsNullOrEmpty(InputValueString) ? 1 : 0) == IntConstants.GetInt(265456))
             {
-                SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(editBtype)), InputValueString);
+                SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(editBtype)), InputValueString);
             }
         }
     }

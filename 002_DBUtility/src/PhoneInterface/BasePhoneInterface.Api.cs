@@ -19,7 +19,7 @@ namespace DBUtility.PhoneInterface
         {
             string Loginid = string.Empty;  //用户标志
             Loginid = string.Format(QP.StringTable.GetString(5148342), QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264128)));
-            if (Convert.ToInt32(QP.SingletonHolder0173.ExecuteScalar(QP.InstanceHolder1363.GetDbHelper(QP.SingletonHolder1074.GetDbName(model)), Loginid)) > QP.IntConstants.GetInt(264132))
+            if (Convert.ToInt32(QP.SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(QP.SingletonHolder1074.GetDbName(model)), Loginid)) > QP.IntConstants.GetInt(264132))
             {
                 string cus = QP.StringTable.GetString(5148542);
                 object[] doc = QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264136));
@@ -30,7 +30,7 @@ namespace DBUtility.PhoneInterface
                 date = QP.SingletonHolder0792.GetDate(model);
                 doc[QP.IntConstants.GetInt(264152)] = QP.QuartzAtlas.FormatDate(ref date);
                 Loginid = string.Format(cus, doc);
-                return QP.SingletonHolder0173.ExecuteScalar(QP.InstanceHolder1363.GetDbHelper(QP.SingletonHolder1074.GetDbName(model)), Loginid).ToString();
+                return QP.SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(QP.SingletonHolder1074.GetDbName(model)), Loginid).ToString();
             }
             return "";
         }
@@ -44,7 +44,7 @@ namespace DBUtility.PhoneInterface
 
             string warpperSkin = "";//装单皮
             string Loginid = string.Format(QP.StringTable.GetString(292348), QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264156)));//用户名
-            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), Loginid.ToString(), new DataTable());      //指定类型
+            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), Loginid.ToString(), new DataTable());      //指定类型
             if (dtBillType.Rows.Count > QP.IntConstants.GetInt(264160))
             {
                 if ((string.IsNullOrEmpty(dtBillType.Rows[QP.IntConstants.GetInt(264164)][QP.StringTable.GetString(253272)].ToString()) ? 1 : 0) == QP.IntConstants.GetInt(264168))
@@ -57,7 +57,7 @@ namespace DBUtility.PhoneInterface
                     for (int iARRAY = QP.IntConstants.GetInt(264188); iARRAY < arrARRAY.Length; iARRAY += QP.IntConstants.GetInt(264196))
                     {
                         //将表中的类型ID转换成子查询的字符串
-                        string sqlsubBill = QP.EagerKeel.ConvertToString(QP.SingletonHolder047.GetBillTypeCondition(arrARRAY[iARRAY], DbName)/*根据类型ID获取单据类型*/);
+                        string sqlsubBill = QP.EagerKeel.ConvertToString(Billtype.GetBIllId(arrARRAY[iARRAY], DbName)/*根据类型ID获取单据类型*/);
                         if ((string.IsNullOrEmpty(sqlsubBill) ? 1 : 0) == QP.IntConstants.GetInt(264192))
                         {
                             condition = string.Concat(condition, sqlsubBill, QP.StringTable.GetString(248));
@@ -84,7 +84,7 @@ namespace DBUtility.PhoneInterface
         public string GetBelratorDefEtypeID(string DbName, string loginid)
         {
             string Loginid = string.Format(string.Concat(QP.StringTable.GetString(5148948), loginid == null ? loginid : loginid.Replace("'", "''"), QP.StringTable.GetString(1928)), QP.ObjectArrayFactory.CreateArray(QP.IntConstants.GetInt(264212)));//用户名
-            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), Loginid.ToString(), new DataTable());      //指定类型
+            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), Loginid.ToString(), new DataTable());      //指定类型
             if (dtBillType.Rows.Count > QP.IntConstants.GetInt(264216))
             {
                 return dtBillType.Rows[QP.IntConstants.GetInt(264220)][QP.StringTable.GetString(5149063)].ToString();
@@ -112,7 +112,7 @@ namespace DBUtility.PhoneInterface
             Doc[QP.IntConstants.GetInt(264240)] = QP.SingletonHolder0483.GetValue(model);
             Doc[QP.IntConstants.GetInt(264244)] = QP.Token034.GetValue(model);
             string Conditions = string.Format(cus, Doc);//序列化及添加方法         
-            return QP.SingletonHolder022.ExecuteDataSet(QP.InstanceHolder1363.GetDbHelper(QP.SingletonHolder1074.GetDbName(model)), Conditions);
+            return QP.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(QP.SingletonHolder1074.GetDbName(model)), Conditions);
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace DBUtility.PhoneInterface
             Doc[QP.IntConstants.GetInt(264272)] = QP.SingletonHolder19.GetValue(model);
             Doc[QP.IntConstants.GetInt(264276)] = QP.SentinelPrimary144.GetValue(model);
             string Conditions = string.Format(cus, Doc);//序列化及添加方法         
-            return QP.SingletonHolder022.ExecuteDataSet(QP.InstanceHolder1363.GetDbHelper(QP.SingletonHolder1074.GetDbName(model)), Conditions);
+            return QP.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(QP.SingletonHolder1074.GetDbName(model)), Conditions);
         }
         /// <summary>
         /// 判断红冲等记账凭证是否为当日
@@ -148,7 +148,7 @@ namespace DBUtility.PhoneInterface
         public static bool RedAccountMustTodayBill(string DbName)
         {
             string sql_RedAccountMustTodayBill = QP.StringTable.GetString(5204838);
-            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), sql_RedAccountMustTodayBill.ToString(), new DataTable());      //指定类型
+            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql_RedAccountMustTodayBill.ToString(), new DataTable());      //指定类型
             if (dtBillType.Rows.Count > QP.IntConstants.GetInt(264768))
             {
                 if (string.Equals(dtBillType.Rows[QP.IntConstants.GetInt(264772)][QP.StringTable.GetString(253272)].ToString(), QP.StringTable.GetString(253293)))
@@ -177,7 +177,7 @@ namespace DBUtility.PhoneInterface
             string sql = "";
             if (string.Equals(BaseInfo, QP.StringTable.GetString(5205000))) { BaseInfo = QP.StringTable.GetString(5205023); }
             sql = string.Concat(QP.StringTable.GetString(5205068), BaseInfo == null ? BaseInfo : BaseInfo.Replace("'", "''"), QP.StringTable.GetString(5205189));
-            if (Convert.ToInt32(QP.SingletonHolder0173.ExecuteScalar(QP.InstanceHolder1363.GetDbHelper(DbName), sql)) > QP.IntConstants.GetInt(264792))
+            if (Convert.ToInt32(QP.SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql)) > QP.IntConstants.GetInt(264792))
             {
                 Flag = QP.IntConstants.GetInt(264796) != 0;
             }
@@ -193,7 +193,7 @@ namespace DBUtility.PhoneInterface
         {
             string flag = "";
             string Loginid = string.Concat(QP.StringTable.GetString(5205232), loginid == null ? loginid : loginid.Replace("'", "''"), QP.StringTable.GetString(1928));//用户名
-            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), Loginid.ToString(), new DataTable());      //指定类型
+            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), Loginid.ToString(), new DataTable());      //指定类型
             if (dtBillType.Rows.Count > QP.IntConstants.GetInt(264800))
             {
                 if ((string.IsNullOrEmpty(dtBillType.Rows[QP.IntConstants.GetInt(264804)][QP.StringTable.GetString(5205327)].ToString()) ? 1 : 0) == QP.IntConstants.GetInt(264808))
@@ -213,7 +213,7 @@ namespace DBUtility.PhoneInterface
         {
             bool flag = QP.IntConstants.GetInt(264816) != 0;
             string sql = QP.StringTable.GetString(5205364);
-            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(QP.InstanceHolder1363.GetDbHelper(DbName), sql.ToString(), new DataTable());      //指定类型
+            DataTable dtBillType = QP.SingletonHolder0995.GetDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql.ToString(), new DataTable());      //指定类型
             if (dtBillType.Rows.Count > QP.IntConstants.GetInt(264820))
             {
                 if (string.Equals(dtBillType.Rows[QP.IntConstants.GetInt(264824)][QP.StringTable.GetString(253272)].ToString(), QP.StringTable.GetString(253293)))

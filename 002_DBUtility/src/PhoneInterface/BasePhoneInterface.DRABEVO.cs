@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface
             infoParam[IntConstants.GetInt(322264)] = SelfHolder105.GetValue(m)?.Replace("'", "''");
             infoParam[IntConstants.GetInt(322268)] = BTypeArAPSqlString;
             sql = string.Format(_sqlInfo, infoParam);
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(m)), sql.ToString());
+            ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0673.GetValue(m)), sql.ToString());
             SumBeforeTotal = ds.Tables[IntConstants.GetInt(322272)].Rows[IntConstants.GetInt(322276)][StringTable.GetString(4889648)].ToString();
             SumAddTotal = ds.Tables[IntConstants.GetInt(322280)].Rows[IntConstants.GetInt(322284)][StringTable.GetString(4889677)].ToString();
             SumReduceTotal = ds.Tables[IntConstants.GetInt(322288)].Rows[IntConstants.GetInt(322292)][StringTable.GetString(4889700)].ToString();
@@ -87,7 +87,7 @@ namespace DBUtility.PhoneInterface
             infoParam[IntConstants.GetInt(322328)] = SingletonHolder1133.Lookup(this, StringTable.GetString(4000), StringTable.GetString(8203876));
             infoParam[IntConstants.GetInt(322332)] = ysyfTzSql;
             sql = string.Format(_sqlInfo, infoParam);
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(m)), sql.ToString());
+            ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonSentinel097.GetValue(m)), sql.ToString());
             if (ds.Tables[IntConstants.GetInt(322336)].Rows.Count > IntConstants.GetInt(322340))
             {
                 beforeTotal = ds.Tables[IntConstants.GetInt(322344)].Rows[IntConstants.GetInt(322348)][StringTable.GetString(8203907)].ToString();
@@ -107,7 +107,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetBTypeBrandYSTotal(BTypeBrandYSTotal m)
         {
             string sql = string.Format(StringTable.GetString(8243075), BrandModelReader.GetValue(m)?.Replace("'", "''"));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder101.GetValue(m)), sql.ToString()).Tables[IntConstants.GetInt(322356)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder101.GetValue(m)), sql.ToString()).Tables[IntConstants.GetInt(322356)];
         }
 
         #endregion
@@ -182,7 +182,7 @@ namespace DBUtility.PhoneInterface
             sumSql = SingletonHolder0104.Concat(sumSql, sql);
             SumQty = StringTable.GetString(70850);
             SumTotal = StringTable.GetString(70850);
-            DataTable sumTable = SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), sumSql.ToString(), new DataTable());
+            DataTable sumTable = SingletonHolder0995.ExecuteDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), sumSql.ToString(), new DataTable());
             if (sumTable.Rows.Count > IntConstants.GetInt(322368))
             {
                 SumQty = sumTable.Rows[IntConstants.GetInt(322372)][StringTable.GetString(4199994)].ToString();
@@ -193,7 +193,7 @@ namespace DBUtility.PhoneInterface
             pageParams.Add(StringTable.GetString(7267), IntConstants.GetInt(322380) != 0);
             pageParams.Add(StringTable.GetString(7292), pageIndex);
             pageParams.Add(StringTable.GetString(7313), pageSize);
-            DataTable _dt = DataQueryExecutor.ExecutePaged(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), pageSql.ToString(), new DataTable(), pageParams);
+            DataTable _dt = DataQueryExecutor.ExecutePaged(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), pageSql.ToString(), new DataTable(), pageParams);
             return _dt;
         }
 

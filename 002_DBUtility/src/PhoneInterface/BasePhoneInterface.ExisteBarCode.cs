@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
                 InputValue[IntConstants.GetInt(259756)] = EscapeSqlValue(DbValue);
                 InputValue[IntConstants.GetInt(259760)] = StringTable.GetString(189262);
                 string tColValue = string.Concat(InputValue);
-                if (Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue)) > IntConstants.GetInt(259764))
+                if (Convert.ToInt32(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), tColValue)) > IntConstants.GetInt(259764))
                 {
                     if ((autoIntegerID ? 1 : 0) == IntConstants.GetInt(259768))
                     {
@@ -42,7 +42,7 @@ namespace DBUtility.PhoneInterface
                     else
                     {
                         tColValue = string.Concat(StringTable.GetString(5094947), string.Equals(DbTableType, StringTable.GetString(229475)) ? StringTable.GetString(1197454) : StringTable.GetString(1198015), StringTable.GetString(1928));
-                        IntegerID = SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue).ToString();
+                        IntegerID = SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), tColValue).ToString();
                         MSOrder = SingletonHolder1065.ToInt32(DbValue.Substring(IntegerID.Length, DbValue.Length - IntegerID.Length));
                         string[] InputValue1 = StringArrayFactory.CreateArray(IntConstants.GetInt(259776));
                         InputValue1[IntConstants.GetInt(259780)] = StringTable.GetString(1197499);
@@ -52,9 +52,9 @@ namespace DBUtility.PhoneInterface
                         InputValue1[IntConstants.GetInt(259796)] = string.Equals(DbTableType, StringTable.GetString(229475)) ? StringTable.GetString(1197409) : StringTable.GetString(1197970);
                         InputValue1[IntConstants.GetInt(259800)] = StringTable.GetString(1928);
                         tColValue = string.Concat(InputValue1);
-                        StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), tColValue);
+                        StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), tColValue);
                         tColValue = string.Concat(StringTable.GetString(5094947), string.Equals(DbTableType, StringTable.GetString(229475)) ? StringTable.GetString(1197409) : StringTable.GetString(1197970), StringTable.GetString(1928));
-                        MSOrder = Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), tColValue));
+                        MSOrder = Convert.ToInt32(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), tColValue));
                         DbValue = SingletonHolder0104.Concat(IntegerID, HexFormats.PadLeft(SingletonHolder0116.ToStringFromRef(ref MSOrder), IntConstants.GetInt(259804), (char)IntConstants.GetInt(259808)));
                         UserMode += IntConstants.GetInt(259812);
                     }
@@ -97,7 +97,7 @@ namespace DBUtility.PhoneInterface
                 limits = StringTable.GetString(5095401);
             }
             string so = string.Format(StringTable.GetString(5095422), limits, EscapeSqlValue(loginID));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), so).Tables[IntConstants.GetInt(259872)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(dbName), so).Tables[IntConstants.GetInt(259872)];
         }
         #endregion
 
@@ -114,7 +114,7 @@ namespace DBUtility.PhoneInterface
                 IntegerID = string.Concat(StringTable.GetString(5095918), EscapeSqlValue(BTypeID), StringTable.GetString(5096318));
             }
 
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), IntegerID).Tables[IntConstants.GetInt(259900)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), IntegerID).Tables[IntConstants.GetInt(259900)];
             if (dt.Rows.Count > IntConstants.GetInt(259904))
             {
                 return dt.Rows[IntConstants.GetInt(259908)][StringTable.GetString(232795)].ToString();

@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
             string sqlstr = string.Format(StringTable.GetString(5092578), EscapeSqlValue(loginId));
             try
             {
-                ObneniaId = SingletonHolder0173.GetSingle(InstanceHolder1363.GetDbHelper(dbName), sqlstr).ToString();
+                ObneniaId = SingletonHolder0173.GetSingle(DBUtility.DBManager.SQLDBManger.getDbHelper(dbName), sqlstr).ToString();
             }
             catch (Exception)
             {
@@ -88,7 +88,7 @@ namespace DBUtility.PhoneInterface
                 SqlParameter[] paramsinfo = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(259468));
                 paramsinfo[IntConstants.GetInt(259472)] = new SqlParameter(StringTable.GetString(5092774), LoginId);
                 string sqlstr = string.Format(StringTable.GetString(5092791), ObjectArrayFactory.CreateArray(IntConstants.GetInt(259476)));
-                DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), sqlstr, paramsinfo), IntConstants.GetInt(259480)));
+                DataTable dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlstr, paramsinfo), IntConstants.GetInt(259480)));
                 if (dt.Rows.Count > IntConstants.GetInt(259484))
                 {
                     string Oplist = dt.Rows[IntConstants.GetInt(259488)][StringTable.GetString(5093035)].ToString();
@@ -142,7 +142,7 @@ namespace DBUtility.PhoneInterface
             string sql = StringTable.GetString(5093979);
             try
             {
-                dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(DbName), sql);
+                dt = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql);
                 if (dt.Rows.Count > IntConstants.GetInt(259548))
                 {
                     if (string.Equals(dt.Rows[IntConstants.GetInt(259552)][StringTable.GetString(4235679)].ToString(), StringTable.GetString(913)))
@@ -171,7 +171,7 @@ namespace DBUtility.PhoneInterface
             str[IntConstants.GetInt(259576)] = EscapeSqlValue(DispatchType);
             str[IntConstants.GetInt(259580)] = StringTable.GetString(1928);
             string sqlstr = string.Concat(str);
-            return (int)SingletonHolder0173.GetSingle(InstanceHolder1363.GetDbHelper(dbName), sqlstr) > IntConstants.GetInt(259584);
+            return (int)SingletonHolder0173.GetSingle(DBUtility.DBManager.SQLDBManger.getDbHelper(dbName), sqlstr) > IntConstants.GetInt(259584);
         }
         /// <summary>
         /// 判断客户端传递来的调价单的审核人是兼经销商的员工还是经销商负责人，如果是，则返回经销商编码，如果不是，则返回空；
@@ -189,7 +189,7 @@ namespace DBUtility.PhoneInterface
             str[IntConstants.GetInt(259604)] = EscapeSqlValue(DispatchType);
             str[IntConstants.GetInt(259608)] = StringTable.GetString(5094620);
             string sqlstr = string.Concat(str);
-            DataTable udt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(Marker104.Query(InstanceHolder1363.GetDbHelper(DbName), sqlstr, IntConstants.GetInt(259612)), IntConstants.GetInt(259616)));
+            DataTable udt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(Marker104.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sqlstr, IntConstants.GetInt(259612)), IntConstants.GetInt(259616)));
             if (udt.Rows.Count > IntConstants.GetInt(259620))
             {
                 return udt.Rows[IntConstants.GetInt(259624)][StringTable.GetString(804958)].ToString();
@@ -206,7 +206,7 @@ namespace DBUtility.PhoneInterface
         /// <returns>为True成功，为False失败；</returns>
         public bool SubDispatchUserBill(DispatchUserGetBillObject model)
         {
-            string dispatchKey = SingletonHolder047.Resolve(SelfHolder067.Get(model), SingletonHolder1074.Get(model));
+            string dispatchKey = Billtype.GetBIllId(SelfHolder067.Get(model), SingletonHolder1074.Get(model));
             DataTable DT = GetDispatchUserBillTable(dispatchKey, InstanceHolder16.Get(model), SingletonHolder1074.Get(model));
             string salesreportdispatchIdlist = "";
             foreach (DataRow dr in DT.Rows)
@@ -236,7 +236,7 @@ namespace DBUtility.PhoneInterface
             str[IntConstants.GetInt(259700)] = salesreportdispatchIdlist;
             str[IntConstants.GetInt(259704)] = StringTable.GetString(190322);
             string sqlstr = string.Concat(str);
-            return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), sqlstr) > IntConstants.GetInt(259708);
+            return SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Get(model)), sqlstr) > IntConstants.GetInt(259708);
         }
 
     }

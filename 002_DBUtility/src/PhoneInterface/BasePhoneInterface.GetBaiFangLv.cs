@@ -26,7 +26,7 @@ namespace DBUtility.PhoneInterface
             DataTable dt = new DataTable();
             StringBuilder sbl = new StringBuilder();
             string sql = StringTable.GetString(5118494);
-            string setValue = DuskyOutpost.GetValue(InstanceHolder1363.GetDbHelper(DbName), sql, IntConstants.GetInt(262756));
+            string setValue = DuskyOutpost.GetValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql, IntConstants.GetInt(262756));
             int count;
             string where;
             DataTable dtFirst, dtSecond;
@@ -34,7 +34,7 @@ namespace DBUtility.PhoneInterface
             {
                 sbl = new StringBuilder();
                 sbl.Append(StringTable.GetString(5118603));
-                int result = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString()) > IntConstants.GetInt(262760) ? IntConstants.GetInt(262768) : IntConstants.GetInt(262764);
+                int result = StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sbl.ToString()) > IntConstants.GetInt(262760) ? IntConstants.GetInt(262768) : IntConstants.GetInt(262764);
             }
 
             sbl = new StringBuilder();
@@ -45,15 +45,15 @@ namespace DBUtility.PhoneInterface
             sbl.Append(StringTable.GetString(804276));
             sbl.Append(StringTable.GetString(5118813));
             sbl.Append(StringTable.GetString(5118896));
-            count = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString());
+            count = StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sbl.ToString());
 
             sql = StringTable.GetString(5118953);
-            setValue = DuskyOutpost.GetValue(InstanceHolder1363.GetDbHelper(DbName), sql, IntConstants.GetInt(262772));
+            setValue = DuskyOutpost.GetValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql, IntConstants.GetInt(262772));
             if (setValue == StringTable.GetString(913))
             {
                 sbl = new StringBuilder();
                 sbl.Append(StringTable.GetString(5119062));
-                int result = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString()) > IntConstants.GetInt(262776) ? IntConstants.GetInt(262784) : IntConstants.GetInt(262780);
+                int result = StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sbl.ToString()) > IntConstants.GetInt(262776) ? IntConstants.GetInt(262784) : IntConstants.GetInt(262780);
             }
 
             sbl = new StringBuilder();
@@ -64,7 +64,7 @@ namespace DBUtility.PhoneInterface
             sbl.Append(StringTable.GetString(804276));
             sbl.Append(StringTable.GetString(5119158));
             sbl.Append(StringTable.GetString(5118896));
-            count = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString());
+            count = StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sbl.ToString());
 
             where = "";
             if (eid.Trim() != "")
@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface
             sbl = new StringBuilder();
             sbl.Append(StringTable.GetString(5119348) + where);
             sbl.Append(StringTable.GetString(5119648));
-            dtFirst = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString()).Tables[IntConstants.GetInt(262788)];
+            dtFirst = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sbl.ToString()).Tables[IntConstants.GetInt(262788)];
             if (dtFirst.Rows.Count > IntConstants.GetInt(262792))
             {
                 for (int i = IntConstants.GetInt(262796); i < dtFirst.Rows.Count; i += IntConstants.GetInt(262840))
@@ -101,7 +101,7 @@ namespace DBUtility.PhoneInterface
                     parts[IntConstants.GetInt(262832)] = EscapeSqlValueMySql(dtFirst.Rows[i][StringTable.GetString(5119930)].ToString());
                     parts[IntConstants.GetInt(262836)] = StringTable.GetString(148622);
                     sbl.Append(string.Concat(parts));
-                    count = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString());
+                    count = StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sbl.ToString());
                 }
             }
 
@@ -125,7 +125,7 @@ namespace DBUtility.PhoneInterface
             sbl.Append(StringTable.GetString(5120579));
             sbl.Append(StringTable.GetString(5120692) + where);
             sbl.Append(StringTable.GetString(5120799));
-            dtSecond = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString()).Tables[IntConstants.GetInt(262844)];
+            dtSecond = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sbl.ToString()).Tables[IntConstants.GetInt(262844)];
             if (dtSecond.Rows.Count > IntConstants.GetInt(262848))
             {
                 for (int i = IntConstants.GetInt(262852); i < dtSecond.Rows.Count; i += IntConstants.GetInt(262896))
@@ -143,13 +143,13 @@ namespace DBUtility.PhoneInterface
                     parts[IntConstants.GetInt(262888)] = EscapeSqlValueMySql(dtSecond.Rows[i][StringTable.GetString(5121033)].ToString());
                     parts[IntConstants.GetInt(262892)] = StringTable.GetString(148622);
                     sbl.Append(string.Concat(parts));
-                    count = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString());
+                    count = StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sbl.ToString());
                 }
             }
 
             sbl = new StringBuilder();
             sbl.Append(StringTable.GetString(5121052));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sbl.ToString()).Tables[IntConstants.GetInt(262900)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sbl.ToString()).Tables[IntConstants.GetInt(262900)];
         }
 
         private static string EscapeSqlValueMySql(string value)

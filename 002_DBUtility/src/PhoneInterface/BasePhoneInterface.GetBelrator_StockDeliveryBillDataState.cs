@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
                 filter = string.Concat(pList);
             }
             string strsql = string.Format(StringTable.GetString(5218862), EscapeSqlLiteral(Convert.ToString(model.objectCode)), EscapeSqlLiteral(Convert.ToString(model.objectType)), filter);
-            DataTable Lookups = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.DbName), strsql).Tables[IntConstants.GetInt(265596)];
+            DataTable Lookups = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DbName), strsql).Tables[IntConstants.GetInt(265596)];
             if (Lookups.Rows.Count > IntConstants.GetInt(265600))
             {
                 count = Lookups.Rows.Count;
@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
                 {
                     filter2 = "";
                     string strsql2 = string.Format(StringTable.GetString(5219816), EscapeSqlLiteral(Convert.ToString(model.objectType)), EscapeSqlLiteral(Convert.ToString(model.objectCode)), EscapeSqlLiteral(Convert.ToString(Lookups.Rows[i][StringTable.GetString(5220058)])));
-                    DataTable temp = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.DbName), strsql2).Tables[IntConstants.GetInt(265608)];
+                    DataTable temp = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DbName), strsql2).Tables[IntConstants.GetInt(265608)];
                     DataTable Lookups2;
                     if (temp.Rows.Count > IntConstants.GetInt(265612))
                     {
@@ -42,7 +42,7 @@ namespace DBUtility.PhoneInterface
                         }
                     }
                     strsql = string.Format(StringTable.GetString(5220090), EscapeSqlLiteral(Convert.ToString(model.objectCode)), EscapeSqlLiteral(Convert.ToString(Lookups.Rows[i][StringTable.GetString(5220798)])));
-                    Lookups2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.DbName), strsql).Tables[IntConstants.GetInt(265624)];
+                    Lookups2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DbName), strsql).Tables[IntConstants.GetInt(265624)];
                     rtnData = new Dictionary<string, object>();
                     rtnData.Add(StringTable.GetString(5220798), Convert.ToString(Lookups.Rows[i][StringTable.GetString(5220798)]));
                     rtnData.Add(StringTable.GetString(5220058), Convert.ToString(Lookups.Rows[i][StringTable.GetString(5220058)]));
@@ -68,7 +68,7 @@ namespace DBUtility.PhoneInterface
             Parameters[IntConstants.GetInt(265648)] = BillType;
             Parameters[IntConstants.GetInt(265652)] = StringTable.GetString(7386);
             string strsql = string.Concat(Parameters);
-            rtnData = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strsql).Tables[IntConstants.GetInt(265656)];
+            rtnData = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strsql).Tables[IntConstants.GetInt(265656)];
             if (rtnData.Rows.Count > IntConstants.GetInt(265660))
             {
                 return Convert.ToString(rtnData.Rows[IntConstants.GetInt(265664)][IntConstants.GetInt(265668)]);
@@ -86,7 +86,7 @@ namespace DBUtility.PhoneInterface
             System.Text.StringBuilder endSql = parameters.Append(StringTable.GetString(5221761));
             try
             {
-                result = IrisLodge.Query(InstanceHolder1363.GetDbHelper(Model.DbName), parameters.ToString());
+                result = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(Model.DbName), parameters.ToString());
             }
             catch (Exception e)
             {

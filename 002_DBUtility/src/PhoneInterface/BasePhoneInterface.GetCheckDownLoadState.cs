@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
                 proc[IntConstants.GetInt(263828)] = SingletonHolder572.GetValue(model);
                 proc[IntConstants.GetInt(263832)] = StringTable.GetString(7386);
                 string sqlstat = string.Concat(proc);
-                System.Data.DataTable dt = SingletonHolder0995.GetDataTable(InstanceHolder1363.GetDbHelper(InstanceHolder0622.GetValue(model)), sqlstat.ToString(), SingletonHolder0573.Create());
+                System.Data.DataTable dt = SingletonHolder0995.GetDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0622.GetValue(model)), sqlstat.ToString(), SingletonHolder0573.Create());
                 int rows;
                 System.DateTime sysTime;
                 if(dt.Rows.Count > IntConstants.GetInt(263836))
@@ -76,7 +76,7 @@ namespace DBUtility.PhoneInterface
                     proc1[IntConstants.GetInt(263988)] = StringTable.GetString(5147792);
                     sqlstat = string.Concat(proc1);
                 }
-                rows = StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(InstanceHolder0622.GetValue(model)), sqlstat.ToString());
+                rows = StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0622.GetValue(model)), sqlstat.ToString());
                 if(rows > IntConstants.GetInt(263992))
                 {
                     result = IntConstants.GetInt(263996) != 0;

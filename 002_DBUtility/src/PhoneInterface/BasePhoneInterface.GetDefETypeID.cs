@@ -62,7 +62,7 @@ namespace DBUtility.PhoneInterface
                 strSql.Append(StringTable.GetString(5223830));
             }
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(265784)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(265784)];
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace DBUtility.PhoneInterface
         {
 
             string strSql = string.Format(StringTable.GetString(5225546), LoginID == null ? null : LoginID.Replace("'", "''"));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[IntConstants.GetInt(265788)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql).Tables[IntConstants.GetInt(265788)];
 
             if (dt.Rows.Count > IntConstants.GetInt(265792))
             {
@@ -97,22 +97,22 @@ namespace DBUtility.PhoneInterface
             {
                 string SqlStr = StringTable.GetString(3772751);
                 string unitsValue = UnitsType == null ? null : UnitsType.Replace("'", "''");
-                DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr).Tables[IntConstants.GetInt(265800)];
+                DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr).Tables[IntConstants.GetInt(265800)];
 
                 if (dt.Rows.Count > IntConstants.GetInt(265804))
                 {
-                    if (SingletonHolder0173.GetSingle(InstanceHolder1363.GetDbHelper(DbName), SqlStr).ToString() == StringTable.GetString(253293))
+                    if (SingletonHolder0173.GetSingle(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr).ToString() == StringTable.GetString(253293))
                     {
-                        StatementExecutor.Execute(InstanceHolder1363.GetDbHelper(DbName), string.Concat(StringTable.GetString(5225722), unitsValue, StringTable.GetString(1928)));
+                        StatementExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), string.Concat(StringTable.GetString(5225722), unitsValue, StringTable.GetString(1928)));
                     }
                     else
                     {
-                        StatementExecutor.Execute(InstanceHolder1363.GetDbHelper(DbName), string.Concat(StringTable.GetString(5225785), unitsValue, StringTable.GetString(1928)));
+                        StatementExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), string.Concat(StringTable.GetString(5225785), unitsValue, StringTable.GetString(1928)));
                     }
                 }
                 else
                 {
-                    StatementExecutor.Execute(InstanceHolder1363.GetDbHelper(DbName), string.Concat(StringTable.GetString(5225836), unitsValue, StringTable.GetString(1928)));
+                    StatementExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), string.Concat(StringTable.GetString(5225836), unitsValue, StringTable.GetString(1928)));
                 }
             }
             catch (Exception)
@@ -135,7 +135,7 @@ namespace DBUtility.PhoneInterface
         {
             string SqlStr = string.Format(StringTable.GetString(5225889), FallowRampart.GetValue(Model));
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(Model)), SqlStr).Tables[IntConstants.GetInt(265812)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(Model)), SqlStr).Tables[IntConstants.GetInt(265812)];
         }
 
         #endregion

@@ -44,7 +44,7 @@ namespace DBUtility.PhoneInterface
             temp1[IntConstants.GetInt(266100)] = Holder075.GetColumn(pubcls, InstanceHolder019.GetValue(model), StringTable.GetString(27926), StringTable.GetString(231077));
             temp1[IntConstants.GetInt(266104)] = StringTable.GetString(5234462);
             string sql = string.Format(string.Concat(temp1), sqlWhere);
-            DataTable dt = SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1158.GetValue(model)), sql.ToString(), new DataTable());
+            DataTable dt = SingletonHolder0995.ExecuteTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1158.GetValue(model)), sql.ToString(), new DataTable());
             SelfHolder0132.Add(back, StringTable.GetString(5234638), Holder067.Convert(SelfHolder095.Create(), dt));
 
             sqlWhere = StringTable.GetString(735638);
@@ -89,7 +89,7 @@ namespace DBUtility.PhoneInterface
             temp4[IntConstants.GetInt(266216)] = sqlWhere;
             temp4[IntConstants.GetInt(266220)] = StringTable.GetString(5237648);
             sql = string.Format(string.Concat(temp4), firstFilter, secondFilter);
-            dt = SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1158.GetValue(model)), sql.ToString(), new DataTable());
+            dt = SingletonHolder0995.ExecuteTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1158.GetValue(model)), sql.ToString(), new DataTable());
             SelfHolder0132.Add(back, StringTable.GetString(5237842), Holder067.Convert(SelfHolder095.Create(), dt));
             return InstanceHolder1052.BuildResult(StringTable.GetString(913), "", "", back);
         }
@@ -102,7 +102,7 @@ namespace DBUtility.PhoneInterface
             try
             {
                 string ConditionList = string.Concat(StringTable.GetString(5237873), SelfHolder1342.GetValue(Model), StringTable.GetString(5238107));
-                return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(Model)), ConditionList).Tables[IntConstants.GetInt(266224)];
+                return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(Model)), ConditionList).Tables[IntConstants.GetInt(266224)];
             }
             catch (Exception ex)
             { throw new Exception(ex.Message); }
@@ -110,7 +110,7 @@ namespace DBUtility.PhoneInterface
 
         public bool DownLoadGoodsStocksDB(Model.PubInterModel Model, string ConnectStr)
         {
-            DataTable dt = SingletonHolder0466.BuildTable(this, SingletonHolder1074.GetValue(Model), StringHolder.Empty);
+            DataTable dt = this.GetGoodsstocksCYList(Model.DBName, StringHolder.Empty);
             bool Flag = SingletonHolder27.CopyTable(dt, StringTable.GetString(3772990), ConnectStr);
             if ((Flag ? 1 : 0) == IntConstants.GetInt(266232))
             { return IntConstants.GetInt(266236) != 0; }
@@ -121,7 +121,7 @@ namespace DBUtility.PhoneInterface
         public DataTable GetTaskScheduleYearList(Model.JsonClass.GetTaskScheduleYearListObject back)
         {
             string Sql = string.Format(StringTable.GetString(5238142), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(266244)));
-            return SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), Sql.ToString(), new DataTable());
+            return SingletonHolder0995.ExecuteTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), Sql.ToString(), new DataTable());
         }
         /// <summary>
         /// 获取任务年份列表
@@ -147,7 +147,7 @@ namespace DBUtility.PhoneInterface
                 sqlWhere = string.Concat(temp);
             }
             string Sql = string.Format(StringTable.GetString(5238551), sqlWhere);
-            return SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(DbName), Sql.ToString(), new DataTable());
+            return SingletonHolder0995.ExecuteTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), Sql.ToString(), new DataTable());
         }
     }
 }

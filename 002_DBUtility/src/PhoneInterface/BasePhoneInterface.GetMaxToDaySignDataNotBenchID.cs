@@ -20,26 +20,26 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public string GetMaxToDaySignDataNotBenchID(string DbName,Belrator_UserSignData model)
         {
-            string strSql = string.Format(StringTable.GetString(5114509), EscapeSqlText(InstanceHolder1353.GetUserID(model)), EscapeSqlText(DataFormatter.GetSystemTabCode(model)));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262380)];
+            string strSql = string.Format(StringTable.GetString(5114509), EscapeSqlText(model.LoginID), EscapeSqlText(model.SignByWorkBenchID));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262380)];
             if (dt.Rows.Count > IntConstants.GetInt(262384))
             {
                 string getTimeSpace = SelfHolder029.GetSettingValue(DbName, StringTable.GetString(5115101));
                 string getMaxDistance = SelfHolder029.GetSettingValue(DbName, StringTable.GetString(5115130));
-                double Distance = SingletonSentinel027.GetDistance(
+                double Distance = BasePhoneInterface.GetDistance(
                     Token027.ToDouble(dt.Rows[IntConstants.GetInt(262388)][StringTable.GetString(231505)].ToString()),
                     Token027.ToDouble(dt.Rows[IntConstants.GetInt(262392)][StringTable.GetString(231486)].ToString()),
-                    Token027.ToDouble(SingletonSentinel145.GetLngX(model)),
-                    Token027.ToDouble(SelfHolder122.GetLatY(model)));
+                    Token027.ToDouble(model.Longitude),
+                    Token027.ToDouble(model.Latitude));
                 long interval = StaticHolder026.TimeDiff(this,
                     Convert.ToDateTime(dt.Rows[IntConstants.GetInt(262396)][StringTable.GetString(5103983)].ToString()),
-                    Convert.ToDateTime(DuskyEmber.GetSignTime(model)));
+                    Convert.ToDateTime(model.SignTime));
                 if ((interval <= Convert.ToDouble(getTimeSpace) ? IntConstants.GetInt(262400)
                     : (Distance < Token027.ToDouble(getMaxDistance) ? 1 : 0)) != 0)
                 {
                     strSql = string.Format(StringTable.GetString(5115165), FallowJetty.LongToString(ref interval),
                        dt.Rows[IntConstants.GetInt(262404)][StringTable.GetString(1021529)].ToString());
-                    StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), strSql);
+                    StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql);
                     return FallowJetty.LongToString(ref interval);
                 }
                 else
@@ -61,9 +61,9 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public string IsSignDataEmBaiCusPlan(string DbName, Belrator_UserSignData model)
         {
-            string strSql = string.Format(StringTable.GetString(5115299), EscapeSqlText(InstanceHolder1353.GetUserID(model)),
+            string strSql = string.Format(StringTable.GetString(5115299), EscapeSqlText(model.LoginID),
                EscapeSqlText(StaticHolder114.GetBelongPlatForm(model)));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262408)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262408)];
             if (dt.Rows.Count > IntConstants.GetInt(262412))
             {
                 return StringTable.GetString(70850);
@@ -82,13 +82,13 @@ namespace DBUtility.PhoneInterface
         public string IsBelratorUserSign(string DbName,Belrator_UserSignData model)
         {
             string strSql = string.Format(StringTable.GetString(5116103)
-                , EscapeSqlText(InstanceHolder1353.GetUserID(model)), EscapeSqlText(DataFormatter.GetSystemTabCode(model)), EscapeSqlText(Holder018.GetMakeDate(model)));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262416)];
+                , EscapeSqlText(model.LoginID), EscapeSqlText(model.SignByWorkBenchID), EscapeSqlText(Holder018.GetMakeDate(model)));
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262416)];
             if (dt.Rows.Count > IntConstants.GetInt(262420))
             {
                 long interval = StaticHolder026.TimeDiff(this,
                     Convert.ToDateTime(dt.Rows[IntConstants.GetInt(262424)][StringTable.GetString(5103983)].ToString()),
-                    Convert.ToDateTime(SingletonHolder016.GetSignTime(model)));
+                    Convert.ToDateTime(model.SignTime));
                 return FallowJetty.LongToString(ref interval);
             }
             return StringTable.GetString(70850);
@@ -120,20 +120,20 @@ namespace DBUtility.PhoneInterface
             string[] arrWhere = StringArrayFactory.CreateArray(IntConstants.GetInt(262444));
             arrWhere[IntConstants.GetInt(262448)] = StringTable.GetString(5116687);
             arrWhere[IntConstants.GetInt(262452)] = 
-                EscapeSqlText(InstanceHolder1353.GetUserID(model));
+                EscapeSqlText(model.LoginID);
             arrWhere[IntConstants.GetInt(262456)] = StringTable.GetString(5107107);
-            arrWhere[IntConstants.GetInt(262460)] = EscapeSqlText(DataFormatter.GetSystemTabCode(model));
+            arrWhere[IntConstants.GetInt(262460)] = EscapeSqlText(model.SignByWorkBenchID);
             arrWhere[IntConstants.GetInt(262464)] = StringTable.GetString(5116883);
             string strSql = string.Concat(arrWhere);
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262468)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql).Tables[IntConstants.GetInt(262468)];
             if (dt.Rows.Count > IntConstants.GetInt(262472))
             {
                 string[] strSign = arrDistance;
                 int index = IntConstants.GetInt(262476);
-                double distance = SingletonSentinel027.GetDistance(
+                double distance = BasePhoneInterface.GetDistance(
                     Token027.ToDouble(dt.Rows[IntConstants.GetInt(262480)][StringTable.GetString(231505)].ToString()),
                     Token027.ToDouble(dt.Rows[IntConstants.GetInt(262484)][StringTable.GetString(231486)].ToString()), 
-                    Token027.ToDouble(SingletonSentinel145.GetLngX(model)), Token027.ToDouble(SelfHolder122.GetLatY(model)));
+                    Token027.ToDouble(model.Longitude), Token027.ToDouble(model.Latitude));
                 strSign[index] = SingletonHolder0232.DoubleToString(ref distance);
                 if (string.Equals(dt.Rows[IntConstants.GetInt(262488)][StringTable.GetString(4764415)].ToString(), ""))
                 {
@@ -194,7 +194,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder strSql = new StringBuilder();
             strSql.Append(StringTable.GetString(5117101));
             strSql.Append(string.Concat(StringTable.GetString(5117184), EscapeSqlText(BillNumberID), StringTable.GetString(7386)));
-            return SingletonHolder0522.Exists(InstanceHolder1363.GetDbHelper(DbName), strSql.ToString());
+            return SingletonHolder0522.Exists(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql.ToString());
         } 
         #endregion
 
@@ -207,7 +207,7 @@ namespace DBUtility.PhoneInterface
         {
             DataTable dt = new DataTable();
             string strSql = string.Concat(StringTable.GetString(5117415), EscapeSqlText(id), StringTable.GetString(5117549));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(262608)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(262608)];
         }
         #endregion
 

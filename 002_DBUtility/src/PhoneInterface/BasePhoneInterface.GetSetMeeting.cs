@@ -15,7 +15,7 @@ namespace DBUtility.PhoneInterface
 
             string sql = StringTable.GetString(1456165);
             
-            DataTable back = SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), sql.ToString(), new DataTable());
+            DataTable back = SingletonHolder0995.ExecuteDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql.ToString(), new DataTable());
           
             return back.Rows[IntConstants.GetInt(264832)][StringTable.GetString(253272)].ToString();
 
@@ -40,7 +40,7 @@ namespace DBUtility.PhoneInterface
 
             string sql = string.Format(sqlStr, objArray);
 
-            return (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), sql) > IntConstants.GetInt(265012) ? IntConstants.GetInt(265020) : IntConstants.GetInt(265016)) != 0;
+            return (StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql) > IntConstants.GetInt(265012) ? IntConstants.GetInt(265020) : IntConstants.GetInt(265016)) != 0;
         }
     }
 }

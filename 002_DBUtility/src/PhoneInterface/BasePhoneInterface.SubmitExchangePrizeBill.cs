@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
             var bill = SingletonSentinel087.GetValue(back);
 
             string nameSql = string.Concat(StringTable.GetString(5245968), EscapeSqlText(Marker058.GetValue(back)), StringTable.GetString(1928));
-            DataTable nameTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), nameSql).Tables[IntConstants.GetInt(266900)];
+            DataTable nameTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), nameSql).Tables[IntConstants.GetInt(266900)];
             tableName = nameTable.Rows[IntConstants.GetInt(266904)][StringTable.GetString(804958)].ToString();
 
             string userSql = string.Concat(StringTable.GetString(5246079), EscapeSqlText(SingletonSentinel093.GetValue(bill)), StringTable.GetString(1928));
@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
             {
                 userSql = string.Concat(StringTable.GetString(5246178), EscapeSqlText(SingletonSentinel093.GetValue(bill)), StringTable.GetString(1928));
             }
-            DataTable userTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), userSql).Tables[IntConstants.GetInt(266908)];
+            DataTable userTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), userSql).Tables[IntConstants.GetInt(266908)];
             tableName1 = userTable.Rows[IntConstants.GetInt(266912)][StringTable.GetString(229574)].ToString();
 
             string billTable = StringTable.GetString(5246305);
@@ -78,7 +78,7 @@ namespace DBUtility.PhoneInterface
             Sql.Add(sql);
             Sql.Add(sql2);
 
-            object result = SingletonHolder056.ExecuteTransaction(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), Sql);
+            object result = SingletonHolder056.ExecuteTransaction(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), Sql);
             int query = IntConstants.GetInt(267028);
             if (result == ObjectHolder.Value)
             {
@@ -94,7 +94,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string CodeSql = string.Format(StringTable.GetString(5251993), EscapeSqlText(InstanceHolder0092.GetValue(bill)));
-            DataTable dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), CodeSql).Tables[IntConstants.GetInt(267048)];
+            DataTable dataTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), CodeSql).Tables[IntConstants.GetInt(267048)];
             if (dataTable.Rows.Count > IntConstants.GetInt(267052))
             {
                 string alist = "";
@@ -113,7 +113,7 @@ namespace DBUtility.PhoneInterface
                         alist = SingletonHolder0104.Concat(alist, string.Format(StringTable.GetString(5252830), EscapeSqlText(rowValue), EscapeSqlText(InstanceHolder0092.GetValue(bill))));
                     }
                 }
-                StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), alist);
+                StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), alist);
             }
             return IntConstants.GetInt(267064) != 0;
         }

@@ -33,7 +33,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string StrSql = string.Concat(StringTable.GetString(8923813), TimeStr, StringTable.GetString(8923922));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), StrSql).Tables[IntConstants.GetInt(341020)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrSql).Tables[IntConstants.GetInt(341020)];
         }
     }
 }

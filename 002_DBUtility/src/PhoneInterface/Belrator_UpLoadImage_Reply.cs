@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
                 aa[5] = EscapeSql(Comment);
                 strSql = string.Format(strSql, aa);
                 string value;
-                if (InstanceHolder1363.GetDbHelper(DbName).ExecuteNonQuery(strSql) > 0)
+                if (DBUtility.DBManager.SQLDBManger.getDbHelper(DbName).ExecuteNonQuery(strSql) > 0)
                 {
                     value = StringTable.GetString(913);
                 }
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
         public DataTable GetPhotoReplyList(string DbName, string BillID, string LoginID,string ImageTypeID)
         {
             string strSql = string.Format(StringTable.GetString(8929391), EscapeSql(BillID), EscapeSql(ImageTypeID));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql).Tables[0];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql).Tables[0];
             return dt;
         }
 

@@ -18,7 +18,7 @@ namespace DBUtility.PhoneInterface
             // a different signature resolves to a different password for the same account.
             string cPassword = string.Format(UserCode, Marker058.GetSignature(back));
             // The service address also comes from the request.
-            return Marker104.DataTableQuery(InstanceHolder1363.GetDbHelper(
+            return Marker104.DataTableQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(
                 SingletonHolder1074.GetServiceAddress(back)), cPassword, IntConstants.GetInt(269092)).Tables[IntConstants.GetInt(269096)];
         }
     }

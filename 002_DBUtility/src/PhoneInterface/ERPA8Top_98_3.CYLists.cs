@@ -38,7 +38,7 @@ namespace DBUtility.PhoneInterface
             strSearch[2] = Support.StringTable.GetString(3788476);
             strSearch[3] = strIxverixTable;
             strSearch[4] = strUnitWhere;
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), String.Concat(strSearch)).Tables[Support.IntConstants.GetInt(241168)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), String.Concat(strSearch)).Tables[Support.IntConstants.GetInt(241168)];
         }
 
 
@@ -72,7 +72,7 @@ namespace DBUtility.PhoneInterface
             strSearch[2] = Support.StringTable.GetString(3793877);
             strSearch[3] = strIxverixTable;
             strSearch[4] = strUnitWhere;
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), String.Concat(strSearch)).Tables[Support.IntConstants.GetInt(241232)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), String.Concat(strSearch)).Tables[Support.IntConstants.GetInt(241232)];
         }
         #region 基础资料
 
@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface
                 strWhere = string.Format(Support.StringTable.GetString(3799493), strWhere);
             }
             string strSearch = String.Format(Support.StringTable.GetString(3799540), strWhere, Support.StringTable.GetString(3800290), strWhere);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241240)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241240)];
         }
 
         public override DataTable GetBTypeCYList(string DbName, string strWhere)
@@ -98,7 +98,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string strSearch = String.Format(Support.StringTable.GetString(3801228), strWhere);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241248)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241248)];
         }
 
         public override DataTable GetEmployeeCYList(string DbName, string strWhere)
@@ -113,7 +113,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string strSearch = String.Format(Support.StringTable.GetString(3805684), strWhere);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241256)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241256)];
         }
         public override DataTable GetStockCYList(string DbName, string strWhere)
         {
@@ -127,7 +127,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string strSearch = String.Format(Support.StringTable.GetString(3806598), strWhere, Support.StringTable.GetString(3807206));
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241264)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241264)];
         }
 
         public override DataTable GetDepartmentCYList(string DbName, string strWhere)
@@ -142,13 +142,13 @@ namespace DBUtility.PhoneInterface
             }
 
             string strSearch = String.Format(Support.StringTable.GetString(3807280), strWhere);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241272)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241272)];
         }
         public override DataTable GetGoodsstocksCYList(string DbName, string strWhere)      //查询商品库存表
         {
             string strSearch = string.Empty;
             strSearch = Support.StringTable.GetString(3807898);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241276)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241276)];
         }
 
         public override DataTable GetBelratorVipCardInfoCYList(string DbName, string strWhere)
@@ -159,12 +159,12 @@ namespace DBUtility.PhoneInterface
             }
             string strCyTableName = string.Format(Support.StringTable.GetString(3809755), strWhere);
 
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), strCyTableName).Tables[Support.IntConstants.GetInt(241280)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strCyTableName).Tables[Support.IntConstants.GetInt(241280)];
         }
         public DataTable GetBelrator_CommentCYList(string DbName, string strWhere)
         {
             string strCyTableName = Support.StringTable.GetString(3811323);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), strCyTableName).Tables[Support.IntConstants.GetInt(241284)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strCyTableName).Tables[Support.IntConstants.GetInt(241284)];
         }
 
         public override DataTable GetCargoInfoCYList(string DbName, string strWhere)
@@ -178,7 +178,7 @@ namespace DBUtility.PhoneInterface
                 strWhere = Support.StringTable.GetString(3811616);
             }
             string strSearch = String.Format(Support.StringTable.GetString(3811651), strWhere);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241292)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241292)];
         }
        
         public DataTable GetBillBusineTypeCYList(string DbName, string strWhere)
@@ -188,7 +188,7 @@ namespace DBUtility.PhoneInterface
                 strWhere = String.Format(Support.StringTable.GetString(3812323), strWhere);
             }
             string strSearch = Support.StringTable.GetString(3812366);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241300)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241300)];
         }
 
         public override DataTable GetBrandInfoCYList(string DbName, string strWhere)
@@ -198,7 +198,7 @@ namespace DBUtility.PhoneInterface
                 strWhere = string.Format(Support.StringTable.GetString(3813230), strWhere);
             }
             string strSearch = string.Format(Support.StringTable.GetString(3813277), strWhere);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241308)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSearch).Tables[Support.IntConstants.GetInt(241308)];
         }
         #endregion
     }

@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
             {
                 yearMonth = StringTable.GetString(4318866);
             }
-            string filterValue = Token146.GetFilterValue(this, SingletonHolder1074.GetValue(back));
+            string filterValue = this.GetBusinessReportByBillTypes(SingletonHolder1074.GetValue(back));
             if ((string.IsNullOrEmpty(filterValue) ? 1 : 0) == IntConstants.GetInt(247740))
             {
                 wheres = SingletonHolder28.AppendCondition(wheres, StringTable.GetString(4318895), filterValue, StringTable.GetString(27700));
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
             sqlArgs[IntConstants.GetInt(247796)] = StationNo;
             sqlArgs[IntConstants.GetInt(247800)] = yearMonth;
             result = string.Format(sqlFormat, sqlArgs);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), result.ToString());
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), result.ToString());
         }
     }
 }

@@ -40,7 +40,7 @@ namespace DBUtility.PhoneInterface
 			if (ProtectedHolder034.GetValue(m).Contains(StringTable.GetString(4078)))
 			{
 				text9 = StringTable.GetString(4612901);
-				dataTable = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text9);
+				dataTable = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), text9);
 				if (dataTable.Rows.Count > IntConstants.GetInt(254668))
 				{
 					text10 = dataTable.Rows[IntConstants.GetInt(254672)][StringTable.GetString(253272)].ToString();
@@ -56,14 +56,14 @@ namespace DBUtility.PhoneInterface
 			}
 			string text11 = string.Empty;
 			text9 = StringTable.GetString(4613297);
-			dataTable = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text9);
+			dataTable = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), text9);
 			if (dataTable.Rows.Count > IntConstants.GetInt(254676))
 			{
 				text11 = dataTable.Rows[IntConstants.GetInt(254680)][StringTable.GetString(253272)].ToString();
 			}
 			string text12 = string.Empty;
 			text9 = StringTable.GetString(4613501);
-			dataTable = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text9);
+			dataTable = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), text9);
 			if (dataTable.Rows.Count > IntConstants.GetInt(254684))
 			{
 				text12 = dataTable.Rows[IntConstants.GetInt(254688)][StringTable.GetString(253272)].ToString();
@@ -91,7 +91,7 @@ namespace DBUtility.PhoneInterface
 			{
 				text = string.Format(StringTable.GetString(4614935), ObjectArrayFactory.CreateArray(IntConstants.GetInt(254692)));
 				text2 = string.Format(SingletonHolder0104.Concat(text12, StringTable.GetString(4616601)), SumTotal);
-				text4 = SingletonHolder0584.Check(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), StringTable.GetString(4617023)) ? StringTable.GetString(4617056) : "";
+				text4 = SingletonHolder0584.Check(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), StringTable.GetString(4617023)) ? StringTable.GetString(4617056) : "";
 				text3 = SingletonHolder0104.Concat(text3, string.Format(StringTable.GetString(4617870), text7, text4));
 			}
 			else
@@ -105,7 +105,7 @@ namespace DBUtility.PhoneInterface
 			parameter[IntConstants.GetInt(254708)] = text3;
 			parameter[IntConstants.GetInt(254712)] = text6;
 			text5 = string.Format(st, parameter);
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text5).Tables[IntConstants.GetInt(254716)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), text5).Tables[IntConstants.GetInt(254716)];
 		}
 
 		public override DataTable BillBodyGetPTypeSerial(BillBodyGetPTypeSerialObject m)
@@ -144,7 +144,7 @@ namespace DBUtility.PhoneInterface
 				}
 			}
 			text = string.Format(StringTable.GetString(4630402), EscapeSqlText(Holder055.GetValue(m)), text2);
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), text).Tables[IntConstants.GetInt(254748)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), text).Tables[IntConstants.GetInt(254748)];
 		}
 
 		public override DataTable GetPTypeStockCargoQty(GetPTypeStockCargoQtyObject model)
@@ -173,7 +173,7 @@ namespace DBUtility.PhoneInterface
 			parameter[IntConstants.GetInt(254784)] = EscapeSqlText(ProtectedHolder136.GetValue(model));
 			parameter[IntConstants.GetInt(254788)] = StringTable.GetString(4632896);
 			string text2 = string.Format(string.Concat(parameter), text);
-			return SingletonHolder0995.Fill(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), text2.ToString(), new DataTable());
+			return SingletonHolder0995.Fill(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), text2.ToString(), new DataTable());
 		}
 	}
 }

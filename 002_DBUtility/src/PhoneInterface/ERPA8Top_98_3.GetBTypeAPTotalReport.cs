@@ -107,7 +107,7 @@ namespace DBUtility.PhoneInterface
             datas[IntConstants.GetInt(244852)] = deptIdList;
             datas[IntConstants.GetInt(244856)] = stateSql;
             string msql = string.Format(sql, datas);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.userId), msql).Tables[IntConstants.GetInt(244860)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.userId), msql).Tables[IntConstants.GetInt(244860)];
         }
     }
 }

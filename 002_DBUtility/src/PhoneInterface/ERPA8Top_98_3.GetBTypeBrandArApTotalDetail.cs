@@ -38,13 +38,13 @@ namespace DBUtility.PhoneInterface {
             string strPageSql = string.Format(StringTable.GetString(4941534), strSelect, StaticHolder074.GetValue(uPback), BriskRampart.GetValue(uPback));
             string strResult = string.Format(StringTable.GetString(4942580), strPageSql);
 
-            _dtResult = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(uPback)), strTotalSql), IntConstants.GetInt(257912)));
+            _dtResult = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonSentinel097.GetValue(uPback)), strTotalSql), IntConstants.GetInt(257912)));
             beforeTotal = _dtResult.Rows[IntConstants.GetInt(257916)][IntConstants.GetInt(257920)].ToString();
             Dictionary<string, object> _parameters = new Dictionary<string, object>();
             _parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(257924) != 0);
             _parameters.Add(StringTable.GetString(7292), pageIndex);
             _parameters.Add(StringTable.GetString(7313), pageSize);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(uPback)), strResult), IntConstants.GetInt(257928)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonSentinel097.GetValue(uPback)), strResult), IntConstants.GetInt(257928)));
         }
 
 
@@ -84,7 +84,7 @@ namespace DBUtility.PhoneInterface {
             string strResult = string.Format(StringTable.GetString(4949458), strSumSql);
 
             DataTable _dtResult = new DataTable();
-            _dtResult = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(uPback)), strResult), IntConstants.GetInt(257964)));
+            _dtResult = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0673.GetValue(uPback)), strResult), IntConstants.GetInt(257964)));
 
             SumBeforeTotal = _dtResult.Rows[IntConstants.GetInt(257968)][StringTable.GetString(4900549)].ToString();
             SumAddTotal = _dtResult.Rows[IntConstants.GetInt(257972)][StringTable.GetString(4900578)].ToString();
@@ -96,7 +96,7 @@ namespace DBUtility.PhoneInterface {
             _parameters.Add(StringTable.GetString(7292), pageIndex);
             _parameters.Add(StringTable.GetString(7313), pageSize);
             strSumSql = SingletonHolder0104.Concat(StringTable.GetString(4950118), strSumSql);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(uPback)), strSumSql.ToString()), IntConstants.GetInt(257988)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0673.GetValue(uPback)), strSumSql.ToString()), IntConstants.GetInt(257988)));
         }
     }
 }

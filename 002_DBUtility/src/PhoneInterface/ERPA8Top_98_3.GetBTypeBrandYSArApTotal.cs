@@ -53,13 +53,13 @@ namespace DBUtility.PhoneInterface
             string sTotalSql = string.Format(StringTable.GetString(4900285), StrSQL);
 
             DataTable dtTotal = new DataTable();
-            dtTotal = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.Get(uPback)), sTotalSql).Tables[IntConstants.GetInt(257784)];
+            dtTotal = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0673.Get(uPback)), sTotalSql).Tables[IntConstants.GetInt(257784)];
             SumBeforeTotal = dtTotal.Rows[IntConstants.GetInt(257788)][StringTable.GetString(4900549)].ToString();
             SumAddTotal = dtTotal.Rows[IntConstants.GetInt(257792)][StringTable.GetString(4900578)].ToString();
             SumReduceTotal = dtTotal.Rows[IntConstants.GetInt(257796)][StringTable.GetString(4900601)].ToString();
             SumTotal = dtTotal.Rows[IntConstants.GetInt(257800)][StringTable.GetString(4200007)].ToString();
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.Get(uPback)), StrSQL.ToString()).Tables[IntConstants.GetInt(257808)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0673.Get(uPback)), StrSQL.ToString()).Tables[IntConstants.GetInt(257808)];
         }
 
 
@@ -106,10 +106,10 @@ namespace DBUtility.PhoneInterface
             string sPageSql = string.Format(StringTable.GetString(4910371), sLindSql, StaticHolder074.Get(uPback), BriskRampart.Get(uPback));
             string StrSQL = string.Format(StringTable.GetString(4911433), sPageSql);
 
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.Get(uPback)), sTotalSql).Tables[IntConstants.GetInt(257860)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonSentinel097.Get(uPback)), sTotalSql).Tables[IntConstants.GetInt(257860)];
             beforeTotal = dt.Rows[IntConstants.GetInt(257864)][IntConstants.GetInt(257868)].ToString();
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.Get(uPback)), StrSQL.ToString()).Tables[IntConstants.GetInt(257876)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonSentinel097.Get(uPback)), StrSQL.ToString()).Tables[IntConstants.GetInt(257876)];
         }
     }
 }

@@ -17,7 +17,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(247144)];
+                DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(247144)];
                 if (dt.Rows.Count > IntConstants.GetInt(247148))
                 {
                     typeFlag = dt.Rows[IntConstants.GetInt(247152)][StringTable.GetString(253272)].ToString();
@@ -25,7 +25,7 @@ namespace DBUtility.PhoneInterface
                 if (string.Equals(typeFlag, StringTable.GetString(253293)))
                 {
                     sql = string.Format(string.Concat(StringTable.GetString(4283681), EscapeSqlValue(LoginID), StringTable.GetString(4283808)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(247156)));
-                    if ((int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), sql) > IntConstants.GetInt(247160))
+                    if ((int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql) > IntConstants.GetInt(247160))
                     {
                         fieldne = StringTable.GetString(70850);
                     }
@@ -38,7 +38,7 @@ namespace DBUtility.PhoneInterface
             if (string.Equals(fieldne, StringTable.GetString(70850)))
             {
                 string querySql = string.Concat(StringTable.GetString(4283907), EscapeSqlValue(BTypeID), StringTable.GetString(1928));
-                return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), querySql).Tables[IntConstants.GetInt(247164)];
+                return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), querySql).Tables[IntConstants.GetInt(247164)];
             }
             else
             {
@@ -49,7 +49,7 @@ namespace DBUtility.PhoneInterface
                 temlist[IntConstants.GetInt(247184)] = EscapeSqlValue(BTypeID);
                 temlist[IntConstants.GetInt(247188)] = StringTable.GetString(1928);
                 string querySql = string.Concat(temlist);
-                return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), querySql).Tables[IntConstants.GetInt(247192)];
+                return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), querySql).Tables[IntConstants.GetInt(247192)];
             }
         }
 
@@ -58,14 +58,14 @@ namespace DBUtility.PhoneInterface
             string strsql = string.Empty;
             string filterSql = "";
             strsql = string.Format(StringTable.GetString(4286157), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(247196)));
-            bool matched = DeltaVault.IsMatch(ProtectedHolder138.GetDbName(model), VelvetLodge.GetLoginId(model));
-            if (GildedDais.ToNumber(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ProtectedHolder138.GetDbName(model)), strsql)) > IntConstants.GetInt(247200))
+            bool matched = BasePhoneInterface.IsStockAreaNoContrlInfoLimit(ProtectedHolder138.GetDbName(model), VelvetLodge.GetLoginId(model));
+            if (GildedDais.ToNumber(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ProtectedHolder138.GetDbName(model)), strsql)) > IntConstants.GetInt(247200))
             {
                 int proceed = !string.Equals(VelvetLodge.GetLoginId(model), StringTable.GetString(139170)) ? IntConstants.GetInt(247208) : ((matched ? 1 : 0) == IntConstants.GetInt(247204) ? 1 : 0);
                 if ((byte)proceed != 0)
                 {
                     strsql = string.Format(string.Concat(StringTable.GetString(4286341), EscapeSqlValue(VelvetLodge.GetLoginId(model)), StringTable.GetString(4286458)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(247212)));
-                    if ((GildedDais.ToNumber(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ProtectedHolder138.GetDbName(model)), strsql)) > IntConstants.GetInt(247216) ? 1 : 0) == IntConstants.GetInt(247220))
+                    if ((GildedDais.ToNumber(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ProtectedHolder138.GetDbName(model)), strsql)) > IntConstants.GetInt(247216) ? 1 : 0) == IntConstants.GetInt(247220))
                     {
                         filterSql = string.Format(StringTable.GetString(4286527), EscapeSqlValue(VelvetLodge.GetLoginId(model)));
                     }
@@ -75,13 +75,13 @@ namespace DBUtility.PhoneInterface
             strsql = SingletonHolder0104.Combine(strsql, string.Format(StringTable.GetString(4288973), SentinelPrimary145.GetFilter(model)));
             strsql = SingletonHolder0104.Combine(strsql, string.Format(StringTable.GetString(4289603), SentinelPrimary145.GetFilter(model), EscapeSqlValue(VelvetLodge.GetLoginId(model))));
             strsql = SingletonHolder0104.Combine(strsql, string.Format(StringTable.GetString(4293095), filterSql, SentinelPrimary145.GetFilter(model)));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder138.GetDbName(model)), strsql);
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ProtectedHolder138.GetDbName(model)), strsql);
         }
 
         public override DataTable GetPTypeUnitList(string DBName, string LoginID, string PTypeID)
         {
             string sql = string.Concat(StringTable.GetString(4296358), EscapeSqlValue(PTypeID), StringTable.GetString(189262));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(247392)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(247392)];
         }
 
         public override DataTable GetBillFileList(string DbName, string IsBusiness, string LoginID, string BillID, string BillType, string BillTypeID)
@@ -104,7 +104,7 @@ namespace DBUtility.PhoneInterface
                 return d;
             }
             string sql = string.Format(StringTable.GetString(4298912), wheresql);
-            d = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(247496)];
+            d = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(247496)];
             return d;
         }
 
@@ -136,7 +136,7 @@ namespace DBUtility.PhoneInterface
                 return d;
             }
             string sql = string.Format(StringTable.GetString(4300095), wheresql);
-            d = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(247536)];
+            d = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(247536)];
             return d;
         }
     }

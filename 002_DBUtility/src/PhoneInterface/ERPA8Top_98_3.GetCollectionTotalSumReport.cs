@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
 			objects[4] = business3;
 			objects[5] = business4;
 			string business6 = string.Format(business5, objects);
-			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(back.Account), business6.ToString()), 0));
+			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(back.Account), business6.ToString()), 0));
 		}
 
 		public override DataSet GetCollectionTotalDetailReport(GetCollectionTotalSumReportObj back)
@@ -110,7 +110,7 @@ namespace DBUtility.PhoneInterface
 			back2[7] = business5;
 			back2[8] = StringTable.GetString(4318362);
 			express = string.Format(string.Concat(back2), business, business2, business3);
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(back.Account), express.ToString());
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(back.Account), express.ToString());
 		}
 	}
 }

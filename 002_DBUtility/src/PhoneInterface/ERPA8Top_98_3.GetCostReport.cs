@@ -49,7 +49,7 @@ namespace DBUtility.PhoneInterface
             }
             string guiNum = "";
             string sql = StringTable.GetString(4098088);
-            System.Data.DataTable dtTrackType = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(UPback.DBNum), sql).Tables[IntConstants.GetInt(243400)];
+            System.Data.DataTable dtTrackType = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(UPback.DBNum), sql).Tables[IntConstants.GetInt(243400)];
             if (dtTrackType.Rows.Count > IntConstants.GetInt(243404))
             {
                 guiNum = dtTrackType.Rows[IntConstants.GetInt(243408)][StringTable.GetString(691784)].ToString();
@@ -107,7 +107,7 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(243520)] = des;
             str = string.Format(sqlFormat, args);
 
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(UPback.DBNum), str).Tables[IntConstants.GetInt(243524)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(UPback.DBNum), str).Tables[IntConstants.GetInt(243524)];
             return dt;
         }
     }

@@ -48,7 +48,7 @@ namespace DBUtility.PhoneInterface
             string sqlPart6 = StringTable.GetString(4795168);
             string sqlPart7 = StringTable.GetString(4795241);
 
-            string extraCondition = Token146.Invoke(this, SingletonHolder1074.GetDatabaseId(back));
+            string extraCondition = this.GetBusinessReportByBillTypes(SingletonHolder1074.GetDatabaseId(back));
             if ((string.IsNullOrEmpty(extraCondition) ? 1 : 0) == IntConstants.GetInt(256900))
             {
                 whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(4795533), extraCondition, StringTable.GetString(27700));
@@ -57,7 +57,7 @@ namespace DBUtility.PhoneInterface
             string sqlStr = SingletonHolder342.BuildQuery(this, StringTable.GetString(230655), SingletonHolder1074.GetDatabaseId(back), whereStr, timeStr, sqlPart1, sqlPart2, sqlPart3, sqlPart4, sqlPart5, sqlPart6, sqlPart7);
             sqlStr = SingletonHolder0104.Concat(sqlStr, string.Format(string.Concat(StringTable.GetString(4802332), SingletonHolder0284.GetValue(back), StringTable.GetString(4805710)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(256904))));
 
-            var dbHelper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabaseId(back));
+            var dbHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabaseId(back));
             var dataSet = SingletonHolder022.ExecuteDataSet(dbHelper, sqlStr.ToString());
             DataTable returnData = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(dataSet, IntConstants.GetInt(256908)));
             return returnData;

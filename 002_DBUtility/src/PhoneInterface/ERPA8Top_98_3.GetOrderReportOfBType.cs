@@ -135,7 +135,7 @@ namespace DBUtility.PhoneInterface
             SumReachTotal = StringTable.GetString(70850);
             SumUnTotal = StringTable.GetString(70850);
 
-            DataTable dt_count = SingletonHolder0995.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), selectSql2.ToString(), new DataTable());
+            DataTable dt_count = SingletonHolder0995.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), selectSql2.ToString(), new DataTable());
             if (dt_count.Rows.Count > IntConstants.GetInt(253224))
             {
                 SumOrderQty = dt_count.Rows[IntConstants.GetInt(253228)][StringTable.GetString(4541183)].ToString();
@@ -150,7 +150,7 @@ namespace DBUtility.PhoneInterface
             dic.Add(StringTable.GetString(7267), IntConstants.GetInt(253252) != 0);
             dic.Add(StringTable.GetString(7292), pageIndex);
             dic.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), ReachSql.ToString(), new DataTable(), dic);
+            return DataQueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), ReachSql.ToString(), new DataTable(), dic);
         }
     }
 }

@@ -69,7 +69,7 @@ namespace DBUtility.PhoneInterface
 
                 if (string.Equals(BTypeID.Trim().ToString(), ""))
                 {
-                    ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4359174) + BTypeID + StringTable.GetString(4359275));
+                    ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(4359174) + BTypeID + StringTable.GetString(4359275));
                     if (ds.Tables[IntConstants.GetInt(248028)].Rows.Count > IntConstants.GetInt(248032))
                     {
                         if (ds.Tables[IntConstants.GetInt(248036)].Rows.Count > IntConstants.GetInt(248040))
@@ -126,7 +126,7 @@ namespace DBUtility.PhoneInterface
             #endregion
 
     
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), StrSql.ToString(), Dt);
+            return SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrSql.ToString(), Dt);
         }
     }
 }

@@ -86,7 +86,7 @@ namespace DBUtility.PhoneInterface
             parameters[IntConstants.GetInt(245032)] = str11;
             parameters[IntConstants.GetInt(245036)] = str12;
             string sql = string.Format(sqlFormat, parameters);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder038.GetValue(back)), sql).Tables[IntConstants.GetInt(245040)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(StaticHolder038.GetValue(back)), sql).Tables[IntConstants.GetInt(245040)];
         }
     }
 }

@@ -61,7 +61,7 @@ namespace DBUtility.PhoneInterface
             }
 
             sqlStr = string.Format(StringTable.GetString(4197178), sourceStr, groupByField);
-            rsResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqlStr);
+            rsResult = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), sqlStr);
 
             list.Insert(IntConstants.GetInt(244616), rsResult.Tables[0].Rows[0][StringTable.GetString(4199994)].ToString());
             list.Insert(IntConstants.GetInt(244628), rsResult.Tables[0].Rows[0][StringTable.GetString(4200007)].ToString());
@@ -114,7 +114,7 @@ namespace DBUtility.PhoneInterface
             sqlArgs[3] = sqlExt2;
             sqlStr = string.Format(sqlFormat, sqlArgs);
 
-            rsResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqlStr);
+            rsResult = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), sqlStr);
 
             list.Insert(IntConstants.GetInt(244704), rsResult.Tables[0].Rows[0][StringTable.GetString(4199994)].ToString());
             list.Insert(IntConstants.GetInt(244716), rsResult.Tables[0].Rows[0][StringTable.GetString(4200007)].ToString());
@@ -129,7 +129,7 @@ namespace DBUtility.PhoneInterface
             string strSQL = string.Concat(StringTable.GetString(4204168), EscapeSqlValue(BillNumberID), StringTable.GetString(4204606));
 
             DataTable ds = new DataTable();
-            return SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), strSQL, ds);
+            return SingletonHolder0995.ExecuteDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSQL, ds);
         }
 
     }

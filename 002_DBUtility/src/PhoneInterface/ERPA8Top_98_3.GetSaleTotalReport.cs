@@ -56,7 +56,7 @@ namespace DBUtility.PhoneInterface
             StringBuilder dvb = sb.Append(StringTable.GetString(4239498) + startDate);
             StringBuilder dve = sb.Append(StringTable.GetString(4239644));
 
-            return SingletonHolder0995.QueryTable(InstanceHolder1363.GetDbHelper(SingletonHolder1426.GetValue(m)), sb.ToString(), dt_back);
+            return SingletonHolder0995.QueryTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1426.GetValue(m)), sb.ToString(), dt_back);
         }
 
     }

@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
 			var sql = string.Format(StringTable.GetString(4749944), where);
 
 			DataTable dt = SingletonHolder022.ExecuteDataSet(
-				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(256636)];
+				DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(256636)];
 			if (dt.Rows.Count > IntConstants.GetInt(256640))
 			{
 				SelfHolder0132.SetValue(decoded, StringTable.GetString(4751952),
@@ -47,7 +47,7 @@ namespace DBUtility.PhoneInterface
 
 			sql = string.Format(StringTable.GetString(4751971), where);
 			dt = SingletonHolder022.ExecuteDataSet(
-				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(256648)];
+				DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(256648)];
 			if (dt.Rows.Count > IntConstants.GetInt(256652))
 			{
 				SelfHolder0132.SetValue(decoded, StringTable.GetString(4754787),
@@ -62,7 +62,7 @@ namespace DBUtility.PhoneInterface
 
 			sql = string.Format(StringTable.GetString(4754814), where);
 			dt = SingletonHolder022.ExecuteDataSet(
-				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(256660)];
+				DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(256660)];
 			SelfHolder0132.SetValue(decoded, StringTable.GetString(4755910),
 				Holder067.ConvertTable(SelfHolder095.GetInstance(), dt));
 
@@ -115,7 +115,7 @@ namespace DBUtility.PhoneInterface
 					Holder136.GetValue(model), StringTable.GetString(1928));
 			}
 
-			string filter = Token146.GetFilter(this, SingletonHolder1074.GetValue(model));
+			string filter = this.GetBusinessReportByBillTypes(SingletonHolder1074.GetValue(model));
 			if ((string.IsNullOrEmpty(filter) ? 1 : 0) == IntConstants.GetInt(256848))
 			{
 				where = SingletonHolder28.AppendCondition(where, StringTable.GetString(4769996),
@@ -146,7 +146,7 @@ namespace DBUtility.PhoneInterface
 				ObjectArrayFactory.CreateArray(IntConstants.GetInt(256856))));
 
 			return SingletonHolder022.ExecuteDataSet(
-				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql.ToString()).Tables[IntConstants.GetInt(256860)];
+				DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sql.ToString()).Tables[IntConstants.GetInt(256860)];
 		}
 		public override Dt1725Table GetDaySaleBTypeList(GetDaySaleBTypeList back)
 		{
@@ -189,7 +189,7 @@ namespace DBUtility.PhoneInterface
 			string segment6 = StringTable.GetString(4795168);
 			string segment7 = StringTable.GetString(4795241);
 
-			string filter = Token146.GetFilter(this, SingletonHolder1074.GetValue(back));
+			string filter = this.GetBusinessReportByBillTypes(SingletonHolder1074.GetValue(back));
 			if ((string.IsNullOrEmpty(filter) ? 1 : 0) == IntConstants.GetInt(256876))
 			{
 				data = SingletonHolder28.AppendCondition(data, StringTable.GetString(4795533),
@@ -203,7 +203,7 @@ namespace DBUtility.PhoneInterface
 				ObjectArrayFactory.CreateArray(IntConstants.GetInt(256880))));
 
 			return SingletonHolder022.ExecuteDataSet(
-				InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), where.ToString()).Tables[IntConstants.GetInt(256884)];
+				DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), where.ToString()).Tables[IntConstants.GetInt(256884)];
 		}
 	}
 }

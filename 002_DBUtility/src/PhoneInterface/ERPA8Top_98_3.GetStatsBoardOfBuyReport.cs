@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
                 conDate = SingletonHolder0104.Append(conDate, StringTable.GetString(27700));
             }
             strSql = string.Format(StringTable.GetString(4562453), conModel, conDate);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUid(model)), strSql).Tables[IntConstants.GetInt(253780)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUid(model)), strSql).Tables[IntConstants.GetInt(253780)];
         }
         #endregion
         #region 进销存_采购明细统计表  采购趋势
@@ -124,7 +124,7 @@ namespace DBUtility.PhoneInterface
             parts[IntConstants.GetInt(253872)] = StringTable.GetString(7386);
             parts[IntConstants.GetInt(253876)] = conDate;
             strSql = string.Concat(parts);
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUid(model)), strSql).Tables[IntConstants.GetInt(253880)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUid(model)), strSql).Tables[IntConstants.GetInt(253880)];
 
             if (dt.Rows.Count > IntConstants.GetInt(253884))
             {
@@ -154,7 +154,7 @@ namespace DBUtility.PhoneInterface
                 trendArgs[IntConstants.GetInt(253944)] = conDate;
                 strSql = string.Format(trendFormat, trendArgs);
             }
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUid(model)), strSql).Tables[IntConstants.GetInt(253948)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUid(model)), strSql).Tables[IntConstants.GetInt(253948)];
             dic.Add(StringTable.GetString(4200007), firstTime);
             dic.Add(StringTable.GetString(4569375), dt);
 

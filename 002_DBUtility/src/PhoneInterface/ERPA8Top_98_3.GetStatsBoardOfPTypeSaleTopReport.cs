@@ -31,7 +31,7 @@ namespace DBUtility.PhoneInterface
             string sqlStr = "Str_GetStatsBoardOfPTypeSaleTopReport";
             object[] Arrstr = { ERPConnectionStr, EndTime, BeginTime, dstcsubsystem };
             string sql = string.Format(sqlStr, Arrstr);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(model.DType), sql).Tables[0];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DType), sql).Tables[0];
         }
     }
 }

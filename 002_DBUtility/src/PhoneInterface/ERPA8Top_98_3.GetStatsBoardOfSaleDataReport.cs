@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
 
             string dec = GetUser.Get_jqdec(this, StringTable.GetString(4579176), SingletonHolder1312.GetValue(model));
 
-            Func<string, System.Data.DataTable> query = text => Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(GetStoreGoaByID.GetStorenum(model)), text), 0));
+            Func<string, System.Data.DataTable> query = text => Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(GetStoreGoaByID.GetStorenum(model)), text), 0));
 
             string sql = string.Format(StringTable.GetString(4579203) + StoreNum
                 + StringTable.GetString(4579933) + StoreNum

@@ -272,7 +272,7 @@ namespace DBUtility.PhoneInterface
 
             SqlStr = string.Format(StringTable.GetString(4573608), StoreWhereStr, EscapeSqlValue(EndTime), TypeWhereStr);
 
-            DataSet StatsBoardTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.UserID), SqlStr);
+            DataSet StatsBoardTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.UserID), SqlStr);
             return StatsBoardTable.Tables[IntConstants.GetInt(254144)];
         }
 

@@ -37,7 +37,7 @@ namespace DBUtility.PhoneInterface
 			array[IntConstants.GetInt(245644)] = text2;
 			array[IntConstants.GetInt(245648)] = StringTable.GetString(4240247);
 			sql = string.Format(string.Concat(array), SingletonHolder0104.Concat(text6, text7));
-			dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245652)];
+			dataTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245652)];
 			if ((dataTable.Columns.Contains(StringTable.GetString(4240352)) ? 1 : 0) == IntConstants.GetInt(245656))
 			{
 				dataTable.Columns.Add(StringTable.GetString(4240352), SingletonSentinel035.GetTypeFromHandle(StringTypeHandle.GetTypeHandle()));
@@ -49,7 +49,7 @@ namespace DBUtility.PhoneInterface
 			array2[IntConstants.GetInt(245676)] = text2.Replace(StringTable.GetString(4239749), StringTable.GetString(4240853));
 			array2[IntConstants.GetInt(245680)] = StringTable.GetString(4240874);
 			sql = string.Format(string.Concat(array2), text6.Replace(StringTable.GetString(4239749), StringTable.GetString(4240853)));
-			DataTable dataTable2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245684)];
+			DataTable dataTable2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245684)];
 			if (dataTable2.Rows.Count > IntConstants.GetInt(245688))
 			{
 				IEnumerator enumerator = ProtectedHolder050.GetEnumerator(dataTable.Rows);
@@ -85,7 +85,7 @@ namespace DBUtility.PhoneInterface
 			array3[IntConstants.GetInt(245724)] = text2.Replace(StringTable.GetString(4242466), "");
 			array3[IntConstants.GetInt(245728)] = StringTable.GetString(4242471);
 			sql = string.Format(string.Concat(array3), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(245732)));
-			DataTable dataTable3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245736)];
+			DataTable dataTable3 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(245736)];
 			if (dataTable3.Rows.Count > IntConstants.GetInt(245740))
 			{
 				IEnumerator enumerator2 = ProtectedHolder050.GetEnumerator(dataTable.Rows);
@@ -135,7 +135,7 @@ namespace DBUtility.PhoneInterface
 			dictionary.Add(StringTable.GetString(7267), IntConstants.GetInt(245792) != 0);
 			dictionary.Add(StringTable.GetString(7292), pageIndex);
 			dictionary.Add(StringTable.GetString(7313), pageSize);
-			return DataQueryExecutor.LoadTable(InstanceHolder1363.GetDbHelper(DbName), stringBuilder.ToString(), result, dictionary);
+			return DataQueryExecutor.LoadTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), stringBuilder.ToString(), result, dictionary);
 		}
 		public override string VipCardRecharge(string DbName, string CardNO, string ETypeID_, string STypeID_, string PayAtypeID_, string PayMoney, string Preferential, string Comment, string LoginID, string BillCode)
 		{

@@ -62,7 +62,7 @@ namespace DBUtility.PhoneInterface
 			objparam[IntConstants.GetInt(258196)] = SingletonHolder1002.GetValue(back);
 			objparam[IntConstants.GetInt(258200)] = CreatorType;
 			sql = string.Format(sqlTemplate, objparam);
-			var dbHelper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back));
+			var dbHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back));
 			var dataSet = SingletonHolder022.ExecuteDataSet(dbHelper, sql);
 			return dataSet.Tables[IntConstants.GetInt(258204)];
 		}
@@ -95,7 +95,7 @@ namespace DBUtility.PhoneInterface
 			string sqlPart5 = StringTable.GetString(4795083);
 			string sqlPart6 = StringTable.GetString(4795168);
 			string sqlPart7 = StringTable.GetString(4795241);
-			string userFilter = Token146.GetFilter(this, SingletonHolder1074.GetValue(back));
+			string userFilter = this.GetBusinessReportByBillTypes(SingletonHolder1074.GetValue(back));
 			if ((string.IsNullOrEmpty(userFilter) ? 1 : 0) == IntConstants.GetInt(258220))
 			{
 				whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(4795533), userFilter, StringTable.GetString(27700));
@@ -109,7 +109,7 @@ namespace DBUtility.PhoneInterface
 			string sql = SingletonHolder342.BuildReportSql(this, StringTable.GetString(496373), SingletonHolder1074.GetValue(back), whereStr, billFilter, sqlPart1, sqlPart2, sqlPart3, sqlPart4, sqlPart5, sqlPart6, sqlPart7);
 			string stateSql = string.Concat(StringTable.GetString(4992304), stateFilter, StringTable.GetString(4997194));
 			sql = SingletonHolder0104.Append(sql, string.Format(stateSql, ObjectArrayFactory.CreateArray(IntConstants.GetInt(258224))));
-			var dbHelper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back));
+			var dbHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back));
 			var dataSet = SingletonHolder022.ExecuteDataSet(dbHelper, sql.ToString());
 			return dataSet.Tables[IntConstants.GetInt(258228)];
 		}

@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
             string queryStrpd = string.Concat(param);
 
             DataTable dt = new DataTable();
-            dt = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), queryStrpd.ToString(), dt);
+            dt = SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), queryStrpd.ToString(), dt);
 
             if (dt.Rows.Count > IntConstants.GetInt(244328))
             {
@@ -70,7 +70,7 @@ namespace DBUtility.PhoneInterface
                 pds3 = string.Concat(param1);
             }
 
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), pds3.ToString(), dtkk);
+            return SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), pds3.ToString(), dtkk);
         }
 
         public override DataTable GetATypeTotalDetailList(Model.JsonClass.GetATypeTotalDetailReportRootObject model)
@@ -115,7 +115,7 @@ namespace DBUtility.PhoneInterface
 
             date = string.Concat(StringTable.GetString(4186759), EscapeSqlValue(InstanceHolder02.GetInvcode(model)), StringTable.GetString(1928));
 
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDbName(model)), date).Tables[IntConstants.GetInt(244536)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Marker063.GetDbName(model)), date).Tables[IntConstants.GetInt(244536)];
 
             if (dt.Rows.Count > IntConstants.GetInt(244540))
             {
@@ -130,7 +130,7 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(244568)] = wh;
             date = string.Format(sqlFormat, args);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDbName(model)), date).Tables[IntConstants.GetInt(244572)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Marker063.GetDbName(model)), date).Tables[IntConstants.GetInt(244572)];
         }
 
     }

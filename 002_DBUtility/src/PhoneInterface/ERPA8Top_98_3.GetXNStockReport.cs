@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
             prams[IntConstants.GetInt(245468)] = StringTable.GetString(1928);
             string sqlString = string.Concat(prams);
             DataTable ret = new DataTable();
-            ret = SingletonHolder0995.GetDataTableBySqlUsesDt(InstanceHolder1363.GetDbHelper(DbName), sqlString, ret);
+            ret = SingletonHolder0995.GetDataTableBySqlUsesDt(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sqlString, ret);
             if (ret != null && ret.Rows.Count > IntConstants.GetInt(245472))
             {
                 string find = ret.Rows[IntConstants.GetInt(245480)][StringTable.GetString(4233623)].ToString();
@@ -70,7 +70,7 @@ namespace DBUtility.PhoneInterface
 
             StaticHolder088.appendZero(this, DbName, LoginID, ref PNum, ref BNum, ref KNum, ref ANum, ref SNum, ref ENum);
             string sqlMinDate = StringTable.GetString(4235349);
-            DataTable dtTmpMinDate = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sqlMinDate).Tables[IntConstants.GetInt(245548)];
+            DataTable dtTmpMinDate = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sqlMinDate).Tables[IntConstants.GetInt(245548)];
             string tmpMinDate = StringTable.GetString(4235501);
 
             if (dtTmpMinDate.Rows.Count > IntConstants.GetInt(245552))
@@ -93,7 +93,7 @@ namespace DBUtility.PhoneInterface
 
 
             DataTable resultTabRet = new DataTable();
-            return CommandBuilder.FromStoredProcedure(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4235910)
+            return CommandBuilder.FromStoredProcedure(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(4235910)
                 , resultTabRet
                 , prams
                 );
@@ -130,7 +130,7 @@ namespace DBUtility.PhoneInterface
 
             string DocDateMin = "";
             string sqlDocDate = StringTable.GetString(4236176);
-            DataTable tmpDataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sqlDocDate).Tables[IntConstants.GetInt(245560)];
+            DataTable tmpDataTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sqlDocDate).Tables[IntConstants.GetInt(245560)];
 
             try
             {
@@ -144,7 +144,7 @@ namespace DBUtility.PhoneInterface
 
             string DocDateMax = "";
             sqlDocDate = StringTable.GetString(4236404);
-            DataTable tmpDataTableMax = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sqlDocDate).Tables[IntConstants.GetInt(245576)];
+            DataTable tmpDataTableMax = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sqlDocDate).Tables[IntConstants.GetInt(245576)];
 
             try
             {
@@ -174,7 +174,7 @@ namespace DBUtility.PhoneInterface
 
 
             string sqlMinDate = StringTable.GetString(4235349);
-            DataTable resultTabRet = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sqlMinDate).Tables[IntConstants.GetInt(245592)];
+            DataTable resultTabRet = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sqlMinDate).Tables[IntConstants.GetInt(245592)];
             string tmpMinDate = StringTable.GetString(4235501);
             if (resultTabRet.Rows.Count > IntConstants.GetInt(245596))
             {
@@ -197,7 +197,7 @@ namespace DBUtility.PhoneInterface
             prams.Add(StringTable.GetString(4236660), NotZero);
 
             resultTabRet = new DataTable();
-            return CommandBuilder.FromStoredProcedure(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4236675), resultTabRet, prams);
+            return CommandBuilder.FromStoredProcedure(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(4236675), resultTabRet, prams);
         }
     }
 }

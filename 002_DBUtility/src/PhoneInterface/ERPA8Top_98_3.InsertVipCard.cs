@@ -41,7 +41,7 @@ internal partial class ERPA8Top_98_3 : BasePhoneInterface
                 SPParam.Add(StringTable.GetString(4256780), NumberValueFormatter.Format(back));
                 SPParam.Add(StringTable.GetString(4256791), Convert.ToInt32(NumberValueFormatter.Format(back)));
                 SPParam.Add(StringTable.GetString(230504), SentinelPrimary128.GetValue(back));
-                SPParam.Add(StringTable.GetString(691803), SingletonHolder1373.GetValue(back));
+                SPParam.Add(StringTable.GetString(691803), back.Mobile);
                 SPParam.Add(StringTable.GetString(4256804), Marker017.GetValue(back));
                 SPParam.Add(StringTable.GetString(4256819), SingletonHolder1065.Convert(SentinelPrimary015.GetValue(back)));
                 SPParam.Add(StringTable.GetString(4256834), ReturnValue);
@@ -72,7 +72,7 @@ internal partial class ERPA8Top_98_3 : BasePhoneInterface
                 SPParam.Add(StringTable.GetString(4257140), StringTable.GetString(70850));
                 try
                 {
-                    Dt = SelfHolder047.Execute(CommandBuilder.Build(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4257159), Dt, SPParam));
+                    Dt = SelfHolder047.Execute(CommandBuilder.Build(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(4257159), Dt, SPParam));
                 }
                 catch
                 {
@@ -92,7 +92,7 @@ internal partial class ERPA8Top_98_3 : BasePhoneInterface
                     Dr[IntConstants.GetInt(246096)] = (NumberValueFormatter.Format(back) ?? "").Replace("'", "''");
                     Dr[IntConstants.GetInt(246100)] = StringTable.GetString(7386);
                     Sign = string.Concat(Dr);
-                    Dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), Sign).Tables[IntConstants.GetInt(246104)];
+                    Dt2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), Sign).Tables[IntConstants.GetInt(246104)];
                     if (Dt2.Rows.Count > IntConstants.GetInt(246108))
                     {
                         ErrMsg = Dt2.Rows[IntConstants.GetInt(246112)][IntConstants.GetInt(246116)].ToString();

@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
                 TabName = string.Format(Support.StringTable.GetString(4860840), EscapeSqlText(BillID), EscapeSqlText(BillTypeID));
             else
                 TabName = string.Format(Support.StringTable.GetString(4861022), EscapeSqlText(BillID), EscapeSqlText(BillTypeID));
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), TabName).Tables[Support.IntConstants.GetInt(257424)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), TabName).Tables[Support.IntConstants.GetInt(257424)];
         }
 
 
@@ -69,7 +69,7 @@ namespace DBUtility.PhoneInterface
 
                 string text = string.Format(sql, sqlParams);
 
-                billInfoTable = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetDBName(model)), text).Tables[Support.IntConstants.GetInt(257460)];
+                billInfoTable = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.SingletonHolder1074.GetDBName(model)), text).Tables[Support.IntConstants.GetInt(257460)];
 
             }
 
@@ -109,7 +109,7 @@ namespace DBUtility.PhoneInterface
 
                 string text = string.Format(sql, sqlParams);
 
-                billInfoTable = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetDBName(model)), text).Tables[Support.IntConstants.GetInt(257496)];
+                billInfoTable = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.SingletonHolder1074.GetDBName(model)), text).Tables[Support.IntConstants.GetInt(257496)];
 
             }
 
@@ -210,7 +210,7 @@ namespace DBUtility.PhoneInterface
             sqlSumParams[Support.IntConstants.GetInt(257708)] = redt;
             string sqlSumText = string.Format(sqlSum, sqlSumParams);
             DataTable dtGoods = new DataTable();
-            dtGoods = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.InstanceHolder0673.GetDBName(uPback)), sqlSumText).Tables[Support.IntConstants.GetInt(257712)];
+            dtGoods = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.InstanceHolder0673.GetDBName(uPback)), sqlSumText).Tables[Support.IntConstants.GetInt(257712)];
             sumBeforeTotal = dtGoods.Rows[Support.IntConstants.GetInt(257716)][Support.StringTable.GetString(4889648)].ToString();
             sumAddTotal = dtGoods.Rows[Support.IntConstants.GetInt(257720)][Support.StringTable.GetString(4889677)].ToString();
             sumReduceTotal = dtGoods.Rows[Support.IntConstants.GetInt(257724)][Support.StringTable.GetString(4889700)].ToString();
@@ -221,7 +221,7 @@ namespace DBUtility.PhoneInterface
             pagerParam.Add(Support.StringTable.GetString(7292), pageIndex);
             pagerParam.Add(Support.StringTable.GetString(7313), pageSize);
 
-            DataTable dt = Support.DataQueryExecutor.ExecutePager(Support.InstanceHolder1363.GetDbHelper(Support.InstanceHolder0673.GetDBName(uPback)), DamFilePathsql, dtGoods, pagerParam);
+            DataTable dt = Support.DataQueryExecutor.ExecutePager(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.InstanceHolder0673.GetDBName(uPback)), DamFilePathsql, dtGoods, pagerParam);
             return dt;
         }
     }

@@ -218,7 +218,7 @@ namespace DBUtility.PhoneInterface
             }
             if ((string.IsNullOrEmpty(strSql) ? 1 : 0) == IntConstants.GetInt(248956))
             {
-                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), strSql);
+                StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(UPback)), strSql);
             }
         }
     }

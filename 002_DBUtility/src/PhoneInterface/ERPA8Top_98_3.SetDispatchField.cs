@@ -26,7 +26,7 @@ namespace DBUtility.PhoneInterface
             string qmye = ReadDispatchCell(dtdata, 251296, 936089);
             string entname = ReadDispatchCell(dtdata, 251300, 936104);
             string driver = ReadDispatchCell(dtdata, 251304, 229574);
-            string zhxbz = SingletonHolder047.Combine(StaticHolder133.GetAreaId(model), SingletonHolder1074.GetConnectionKey(model));
+            string zhxbz = Billtype.GetBIllId(StaticHolder133.GetAreaId(model), SingletonHolder1074.GetConnectionKey(model));
             string sqlstr = sqlUseID;
 
             string x = string.Concat(StringTable.GetString(939504), StaticHolder133.GetAreaId(model), StringTable.GetString(939660));
@@ -123,12 +123,12 @@ namespace DBUtility.PhoneInterface
                 }
             }
 
-            SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sqlstr);
+            SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionKey(model)), sqlstr);
         }
 
         private static DataTable QueryDispatchTable(DispatchBill model, string sql, int tableKey)
         {
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(tableKey)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(tableKey)];
         }
 
         private static bool HasDispatchRows(DataTable table, int countKey)

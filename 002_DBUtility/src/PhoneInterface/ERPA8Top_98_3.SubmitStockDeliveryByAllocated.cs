@@ -18,13 +18,13 @@ namespace DBUtility.PhoneInterface
                 Dictionary<string, object> dic = new Dictionary<string, object>();
 
                 string sql = string.Format(StringTable.GetString(4668993), Convert.ToString(SingletonHolder1427.GetRecords(model)[i]));
-                DataTable dt_docketReport = SingletonHolder0995.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), sql.ToString(), new DataTable());
+                DataTable dt_docketReport = SingletonHolder0995.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetSource(model)), sql.ToString(), new DataTable());
                 if (dt_docketReport.Rows.Count > IntConstants.GetInt(255876))
                 {
                     if (string.Equals(dt_docketReport.Rows[IntConstants.GetInt(255880)][StringTable.GetString(4446565)].ToString(), StringTable.GetString(913)))
                     {
                         sql = string.Format(StringTable.GetString(4669123), Marker058.GetModelValue(model), SelfHolder145.GetModelText(model), Convert.ToString(SingletonHolder1427.GetRecords(model)[i]));
-                        int count = StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), sql);
+                        int count = StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetSource(model)), sql);
                         if (count > IntConstants.GetInt(255884))
                         {
                             dic.Add(StringTable.GetString(4446565), StringTable.GetString(913));
@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
                         dmys[IntConstants.GetInt(255912)] = Marker058.GetModelValue(model);
                         dmys[IntConstants.GetInt(255916)] = StringTable.GetString(4670415);
                         sql = string.Format(string.Concat(dmys), Convert.ToString(SingletonHolder1427.GetRecords(model)[i]));
-                        int count = StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), sql);
+                        int count = StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetSource(model)), sql);
                         if (count > IntConstants.GetInt(255920))
                         {
                             dic.Add(StringTable.GetString(4446565), StringTable.GetString(913));
@@ -77,7 +77,7 @@ namespace DBUtility.PhoneInterface
                     dmyss[IntConstants.GetInt(255940)] = Marker058.GetModelValue(model);
                     dmyss[IntConstants.GetInt(255944)] = StringTable.GetString(4670415);
                     sql = string.Format(string.Concat(dmyss), Convert.ToString(SingletonHolder1427.GetRecords(model)[i]));
-                    int count = StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), sql);
+                    int count = StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetSource(model)), sql);
                     if (count > IntConstants.GetInt(255948))
                     {
                         dic.Add(StringTable.GetString(4446565), StringTable.GetString(913));

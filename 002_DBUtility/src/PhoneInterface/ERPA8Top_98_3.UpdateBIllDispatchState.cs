@@ -17,7 +17,7 @@ namespace DBUtility.PhoneInterface
             string Isbizvip = SentinelEmpty136.CheckRemindIsBizvip(this, SingletonHolder1074.GetDbKey(model));
             if (string.Equals(Isbizvip, StringTable.GetString(481436)))
             {
-                if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(256124)].Rows.Count > IntConstants.GetInt(256128))
+                if (SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(256124)].Rows.Count > IntConstants.GetInt(256128))
                 {
                     CustId = string.Format(StringTable.GetString(4680484), Marker058.GetBillId(model));
                     SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
@@ -25,7 +25,7 @@ namespace DBUtility.PhoneInterface
                     SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
                     type = string.Format(StringTable.GetString(4685234), Marker058.GetBillId(model));
                 }
-                else if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(256132)].Rows.Count > IntConstants.GetInt(256136))
+                else if (SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(256132)].Rows.Count > IntConstants.GetInt(256136))
                 {
                     CustId = string.Format(StringTable.GetString(4687996), Marker058.GetBillId(model));
                     SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
@@ -44,7 +44,7 @@ namespace DBUtility.PhoneInterface
             }
             else if (string.Equals(Isbizvip, StringTable.GetString(481314)))
             {
-                if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(256140)].Rows.Count > IntConstants.GetInt(256144))
+                if (SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(256140)].Rows.Count > IntConstants.GetInt(256144))
                 {
                     CustId = string.Format(StringTable.GetString(4702552), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256148)));
                     SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
                     SendTable2 = InstanceHolder1402.QueryTable(this, CustId2, SingletonHolder1074.GetDbKey(model));
                     type = string.Format(StringTable.GetString(4707874), Marker058.GetBillId(model));
                 }
-                else if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(256156)].Rows.Count > IntConstants.GetInt(256160))
+                else if (SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(256156)].Rows.Count > IntConstants.GetInt(256160))
                 {
                     CustId = string.Format(StringTable.GetString(4709584), ObjectArrayFactory.CreateArray(IntConstants.GetInt(256164)));
                     SendTable = InstanceHolder1402.QueryTable(this, CustId, SingletonHolder1074.GetDbKey(model));
@@ -69,9 +69,9 @@ namespace DBUtility.PhoneInterface
                     type = string.Format(StringTable.GetString(4721898), Marker058.GetBillId(model));
                 }
             }
-            if (SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), type) > IntConstants.GetInt(256180))
+            if (SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(model)), type) > IntConstants.GetInt(256180))
             {
-                SendMessageXG smsHelper = DefaultHolder31.CreateSender();
+                SendMessageXG smsHelper = new DBUtility.PhoneInterface.SendMessageXG();
                 SingletonHolder0810.SendMessages(smsHelper, SendTable, IntConstants.GetInt(256184), IntConstants.GetInt(256188), IntConstants.GetInt(256192), IntConstants.GetInt(256196), Marker058.GetBillId(model), InstanceHolder0073.BuildContent(this, Marker058.GetBillId(model), SingletonHolder1074.GetDbKey(model)), SingletonHolder1074.GetDbKey(model), InstanceHolder0652.GetUser(model), "");
                 SingletonHolder0810.SendMessages(smsHelper, SendTable2, IntConstants.GetInt(256200), IntConstants.GetInt(256204), IntConstants.GetInt(256208), IntConstants.GetInt(256212), Marker058.GetBillId(model), InstanceHolder0073.BuildContent(this, Marker058.GetBillId(model), SingletonHolder1074.GetDbKey(model)), SingletonHolder1074.GetDbKey(model), InstanceHolder0652.GetUser(model), "");
             }
@@ -80,7 +80,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetVipCardTypeList(GetGetVipCardTypeListObject m)
         {
             string str = StringTable.GetString(4723594);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(m)), str).Tables[IntConstants.GetInt(256216)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(m)), str).Tables[IntConstants.GetInt(256216)];
         }
     }
 }

@@ -17,12 +17,12 @@ namespace DBUtility.PhoneInterface
             Dictionary<string, object> TdicCheckBillDataReturn = new Dictionary<string, object>();
             string TStrFilter = "";
 
-            TStrFilter = InternalHolder129.GetFilterValue(this, ModelSerializer.GetDatabaseKey(Model), StringTable.GetString(1231415), SingletonSentinel031.GetTypeCode(Model));
+            TStrFilter = InternalHolder129.GetFilterValue(this, ModelSerializer.GetDatabaseKey(Model), StringTable.GetString(1231415), Model.BillType);
             string TStrSql = string.Format(StringTable.GetString(5062627), InstanceHolder0222.GetQueryValue(Model));
-            DataTable TLangdtCheckBill = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql).Tables[IntConstants.GetInt(258900)];
+            DataTable TLangdtCheckBill = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql).Tables[IntConstants.GetInt(258900)];
 
             TStrSql = string.Format(string.Concat(StringTable.GetString(5063951), TStrFilter, StringTable.GetString(5064299)), InstanceHolder0222.GetQueryValue(Model));
-            DataTable TLangdtDetail = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql).Tables[IntConstants.GetInt(258904)];
+            DataTable TLangdtDetail = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql).Tables[IntConstants.GetInt(258904)];
 
             string TStrKey = StringTable.GetString(5059018);
             TdicCheckBillDataReturn.Add(TStrKey, TLangdtCheckBill.Rows[IntConstants.GetInt(258908)][TStrKey].ToString());
@@ -51,7 +51,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable KHTPTypeSerialTrace(KHTPTypeSerialTrace Model, ref string ResCode, ref string ResMessage)
         {
             string TStrSql = string.Format(StringTable.GetString(5064621), TraceValueReader.GetQueryValue(Model));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql).Tables[IntConstants.GetInt(258944)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDatabaseKey(Model)), TStrSql).Tables[IntConstants.GetInt(258944)];
         }
 
 

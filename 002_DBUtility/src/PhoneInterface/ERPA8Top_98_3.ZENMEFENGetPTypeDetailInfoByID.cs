@@ -8,15 +8,15 @@ namespace DBUtility.PhoneInterface {
         public override Dictionary<string, object> ZENMEFENGetPTypeDetailInfoByID(ZENMEFENGetPTypeDetailInfoByIDModel Model, ref string ResCode, ref string ResMessage) {
             string baseKey = DefaultHolder28.Resolve(this, ModelSerializer.GetDatabaseKey(Model));
             string secondValue = StringTable.GetString(913);
-            string firstValue = SingletonHolder87.GetValue(Model);
+            string firstValue = Model.PriceType;
             DefaultHolder100.Fill(this, ModelSerializer.GetDatabaseKey(Model), ref firstValue, ref secondValue);
-            string thirdValue = SelfHolder141.Resolve(this, ModelSerializer.GetDatabaseKey(Model), SingletonHolder1448.GetValue(Model));
+            string thirdValue = SelfHolder141.Resolve(this, ModelSerializer.GetDatabaseKey(Model), Model.PTypeID);
             string selectPart = "";
             string joinPart = "";
             Dictionary<string, object> result = new Dictionary<string, object>();
             string sql;
             DataTable detailTable, extraTable, lastTable;
-            bool directMode = string.Equals(InstanceHolder0672.GetValue(Model), StringTable.GetString(5043482));
+            bool directMode = string.Equals(Model.PriceRule, StringTable.GetString(5043482));
 
             if (directMode) {
                 selectPart = string.Format(StringTable.GetString(5067221), firstValue, secondValue, thirdValue);
@@ -29,7 +29,7 @@ namespace DBUtility.PhoneInterface {
 
             string detailTemplate = string.Concat(StringTable.GetString(5067832), joinPart, StringTable.GetString(5068526));
             object[] detailArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(258964));
-            detailArgs[IntConstants.GetInt(258968)] = StaticHolder022.GetValue(Model);
+            detailArgs[IntConstants.GetInt(258968)] = Model.PTypeID;
             detailArgs[IntConstants.GetInt(258972)] = baseKey;
             detailArgs[IntConstants.GetInt(258976)] = selectPart;
             detailArgs[IntConstants.GetInt(258980)] = FalconAtlas.GetValue(Model);
@@ -39,7 +39,7 @@ namespace DBUtility.PhoneInterface {
             if (directMode) {
                 string extraTemplate = StringTable.GetString(5070982);
                 object[] extraArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(258988));
-                extraArgs[IntConstants.GetInt(258992)] = StaticHolder022.GetValue(Model);
+                extraArgs[IntConstants.GetInt(258992)] = Model.PTypeID;
                 extraArgs[IntConstants.GetInt(258996)] = firstValue;
                 extraArgs[IntConstants.GetInt(259000)] = secondValue;
                 extraArgs[IntConstants.GetInt(259004)] = thirdValue;
@@ -54,11 +54,11 @@ namespace DBUtility.PhoneInterface {
                 extraParts[IntConstants.GetInt(259040)] = StringTable.GetString(5072896);
                 extraParts[IntConstants.GetInt(259044)] = otherFilterValue;
                 extraParts[IntConstants.GetInt(259048)] = StringTable.GetString(5072979);
-                sql = string.Format(string.Concat(extraParts), StaticHolder022.GetValue(Model));
+                sql = string.Format(string.Concat(extraParts), Model.PTypeID);
             }
             extraTable = QueryTable(Model, sql.ToString(), IntConstants.GetInt(259052));
 
-            sql = string.Format(StringTable.GetString(5074557), StaticHolder022.GetValue(Model), baseKey);
+            sql = string.Format(StringTable.GetString(5074557), Model.PTypeID, baseKey);
             lastTable = QueryTable(Model, sql.ToString(), IntConstants.GetInt(259056));
 
             int[] columnIds = { 403862, 5075315, 5075324, 5075343, 1018402, 1018419, 27952, 1278283, 1216173, 104573, 104523, 5075362, 5075381, 5075396, 229778, 5075421, 5075444, 5075467, 5075492 };
@@ -73,7 +73,7 @@ namespace DBUtility.PhoneInterface {
 
         private string LookupFilterValue(ZENMEFENGetPTypeDetailInfoByIDModel model, int argsConstant, int tableConstant, int rowConstant) {
             string filterValue = StringTable.GetString(4127097);
-            string filterKey = SingletonHolder048.GetValue(model);
+            string filterKey = model.GraspKTypeID;
             if (string.Equals(filterKey, StringTable.GetString(4127136))) {
                 string lookupSql = string.Format(string.Concat(StringTable.GetString(4126828), filterKey, StringTable.GetString(4127048)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(argsConstant)));
                 DataTable lookupTable = QueryTable(model, lookupSql, IntConstants.GetInt(tableConstant));
@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface {
         }
 
         private DataTable QueryTable(ZENMEFENGetPTypeDetailInfoByIDModel model, string sql, int tableIndex) {
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseKey(model)), sql).Tables[tableIndex];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDatabaseKey(model)), sql).Tables[tableIndex];
         }
 
         private static string ReadCell(DataTable table, int rowIndex, string column) {

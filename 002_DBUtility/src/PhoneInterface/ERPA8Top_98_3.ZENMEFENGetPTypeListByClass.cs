@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
             string dm = MapleVault.GetClassNo(model);
             DefaultHolder100.CheckCustType(this, ModelSerializer.GetCustNo(model), ref dm, ref czzt);
 
-            string isexist = SelfHolder141.IsExistCustInfo(this, ModelSerializer.GetCustNo(model), BriskCradle.GetLoginNo(model));
+            string isexist = SelfHolder141.IsExistCustInfo(this, ModelSerializer.GetCustNo(model), model.ZENMEFENUserID);
 
             int AllCount = IntConstants.GetInt(258324);
 
@@ -45,10 +45,10 @@ namespace DBUtility.PhoneInterface
             DataSet p_ds;
             DataTable p_dt;
 
-            if (string.IsNullOrEmpty(BriskCradle.GetLoginNo(model)))
+            if (string.IsNullOrEmpty(model.ZENMEFENUserID))
             {
                 string countSql = string.Format(StringTable.GetString(5018627), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258328)));
-                int RecordsNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), countSql);
+                int RecordsNum = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetCustNo(model)), countSql);
                 int total = System.Convert.ToInt32(System.Convert.ToDecimal(System.Math.Ceiling(RecordsNum / IntConstants.GetDivisor(258332))));
                 pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5018777), IntConstants.GetInt(258340)));
                 for (int id = IntConstants.GetInt(258344); id < total; id += IntConstants.GetInt(258356))
@@ -56,7 +56,7 @@ namespace DBUtility.PhoneInterface
                     pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5019743), (id + IntConstants.GetInt(258348)) * IntConstants.GetInt(258352)));
                 }
                 string mainSql = string.Format(StringTable.GetString(5020731), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258360)));
-                DataTable mainTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), mainSql).Tables[IntConstants.GetInt(258364)];
+                DataTable mainTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetCustNo(model)), mainSql).Tables[IntConstants.GetInt(258364)];
                 if (mainTable.Rows.Count > IntConstants.GetInt(258368))
                 {
                     FERPINMain = mainTable.Rows[IntConstants.GetInt(258372)][StringTable.GetString(5020965)].ToString();
@@ -64,13 +64,13 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                string countSql = string.Format(string.Concat(StringTable.GetString(5020982), EscapeSqlValue(BriskCradle.GetLoginNo(model)), StringTable.GetString(1928)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258376)));
-                int RecordsNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), countSql);
+                string countSql = string.Format(string.Concat(StringTable.GetString(5020982), EscapeSqlValue(model.ZENMEFENUserID), StringTable.GetString(1928)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258376)));
+                int RecordsNum = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetCustNo(model)), countSql);
                 int total = System.Convert.ToInt32(System.Convert.ToDecimal(System.Math.Ceiling(RecordsNum / IntConstants.GetDivisor(258380))));
-                pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5021156), EscapeSqlValue(BriskCradle.GetLoginNo(model)), IntConstants.GetInt(258388)));
+                pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5021156), EscapeSqlValue(model.ZENMEFENUserID), IntConstants.GetInt(258388)));
                 for (int id = IntConstants.GetInt(258392); id < total; id += IntConstants.GetInt(258404))
                 {
-                    pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5022176), EscapeSqlValue(BriskCradle.GetLoginNo(model)), (id + IntConstants.GetInt(258396)) * IntConstants.GetInt(258400)));
+                    pcjh = SingletonHolder0104.Concat(pcjh, string.Format(StringTable.GetString(5022176), EscapeSqlValue(model.ZENMEFENUserID), (id + IntConstants.GetInt(258396)) * IntConstants.GetInt(258400)));
                 }
             }
 
@@ -83,9 +83,9 @@ namespace DBUtility.PhoneInterface
             {
                 DataTable dt1 = new DataTable();
                 string ztsql = StringTable.GetString(4366187);
-                string sql3 = string.Format(string.Concat(StringTable.GetString(4126828), EscapeSqlValue(SingletonSentinel010.GetValue(model)), StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258408)));
-                dt1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), sql3).Tables[IntConstants.GetInt(258412)];
-                if (string.Equals(SingletonSentinel010.GetValue(model), StringTable.GetString(4127136)))
+                string sql3 = string.Format(string.Concat(StringTable.GetString(4126828), EscapeSqlValue(model.PriceType), StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(258408)));
+                dt1 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetCustNo(model)), sql3).Tables[IntConstants.GetInt(258412)];
+                if (string.Equals(model.PriceType, StringTable.GetString(4127136)))
                 {
                     ztsql = StringTable.GetString(4127097);
                 }
@@ -121,7 +121,7 @@ namespace DBUtility.PhoneInterface
             sqlArgs[IntConstants.GetInt(258464)] = (SelfHolder109.GetPageNo(model) - IntConstants.GetInt(258468)) * AllCount;
             sqlArgs[IntConstants.GetInt(258472)] = sldf;
             sql1 = string.Format(sqlFormat, sqlArgs);
-            p_ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCustNo(model)), sql1);
+            p_ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetCustNo(model)), sql1);
             p_dt = p_ds.Tables[IntConstants.GetInt(258476)];
             if (p_dt.Rows.Count > IntConstants.GetInt(258480))
             {

@@ -9,9 +9,9 @@ namespace DBUtility.PhoneInterface
         {
             string accountName = Support.DefaultHolder28.GetValue(this, Support.ModelSerializer.GetDbKey(Model));
            string DBConnection = Support.StringTable.GetString(913);
-string accountNo = Support.InstanceHolder1403.GetValue(Model);
+string accountNo = Model.BTypeID;
 Support.DefaultHolder100.Resolve(this, Support.ModelSerializer.GetDbKey(Model), ref accountNo, ref DBConnection);
-string productGUID = Support.SelfHolder141.GetValue(this, Support.ModelSerializer.GetDbKey(Model), Support.SingletonHolder1036.GetValue(Model));
+string productGUID = Support.SelfHolder141.GetValue(this, Support.ModelSerializer.GetDbKey(Model), Model.SearchValue);
             string sql5 = Support.StringTable.GetString(5075528);
 string sql1 = "";
             string sql2 = "";
@@ -47,16 +47,16 @@ string sql1 = "";
             else
             {
                 string sForeignCurrency = Support.StringTable.GetString(4127097);
-                string sCcyno = Support.InstanceHolder0863.GetValue(Model);
+                string sCcyno = Model.PriceType;
                 if (string.Equals(sCcyno, Support.StringTable.GetString(4127136)))
                 {
                     string funcExRate = string.Format(string.Concat(Support.StringTable.GetString(4126828), EscapeSqlLiteral(sCcyno), Support.StringTable.GetString(4127048)), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259180)));
-                    sForeignCurrency = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetDbKey(Model)), funcExRate).Tables[Support.IntConstants.GetInt(259184)].Rows[Support.IntConstants.GetInt(259188)][Support.StringTable.GetString(229531)].ToString();
+                    sForeignCurrency = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.ModelSerializer.GetDbKey(Model)), funcExRate).Tables[Support.IntConstants.GetInt(259184)].Rows[Support.IntConstants.GetInt(259188)][Support.StringTable.GetString(229531)].ToString();
                 }
                 sql2 = string.Format(Support.StringTable.GetString(5067578), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259192)));
                 sql1 = string.Concat(Support.StringTable.GetString(5067754), sForeignCurrency, Support.StringTable.GetString(5067775));
             }
-            if(string.IsNullOrEmpty(Support.SingletonHolder1036.GetValue(Model)))
+            if(string.IsNullOrEmpty(Model.SearchValue))
             {
                 whereSql = string.Format(Support.StringTable.GetString(5076696), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259196)));
                 orderSql = Support.StringTable.GetString(5077962);
@@ -65,9 +65,9 @@ string sql1 = "";
             {               
                 string[] textList1 = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(259200));
                 textList1[Support.IntConstants.GetInt(259204)] = Support.StringTable.GetString(5078102);
-                textList1[Support.IntConstants.GetInt(259208)] = EscapeSqlLiteral(Support.SingletonHolder1036.GetValue(Model));
+                textList1[Support.IntConstants.GetInt(259208)] = EscapeSqlLiteral(Model.SearchValue);
                 textList1[Support.IntConstants.GetInt(259212)] = Support.StringTable.GetString(5078728);
-                textList1[Support.IntConstants.GetInt(259216)] = EscapeSqlLiteral(Support.SingletonHolder1036.GetValue(Model));
+                textList1[Support.IntConstants.GetInt(259216)] = EscapeSqlLiteral(Model.SearchValue);
                 textList1[Support.IntConstants.GetInt(259220)] = Support.StringTable.GetString(190322);
                 whereSql = string.Format(string.Concat(textList1), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259224)));
                 orderSql = Support.StringTable.GetString(5079694);
@@ -83,9 +83,9 @@ string sql1 = "";
             formatArgs[Support.IntConstants.GetInt(259256)] = sql5;
             formatArgs[Support.IntConstants.GetInt(259260)] = accountName;
             formatArgs[Support.IntConstants.GetInt(259264)] = sql2;
-            formatArgs[Support.IntConstants.GetInt(259268)] = EscapeSqlLiteral(Support.SingletonHolder127.GetValue(Model).ToString());
+            formatArgs[Support.IntConstants.GetInt(259268)] = EscapeSqlLiteral(Model.SearchType.ToString());
             sql = Support.SingletonHolder0104.Concat(whereSql, string.Format(selectSql, formatArgs));
-            DataTable dt = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.ModelSerializer.GetDbKey(Model)), sql.ToString()).Tables[Support.IntConstants.GetInt(259272)];
+            DataTable dt = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.ModelSerializer.GetDbKey(Model)), sql.ToString()).Tables[Support.IntConstants.GetInt(259272)];
             return dt;
         }
                 public override DataTable WeChatLoginGetInfo(Model.PubInterModel model)
@@ -93,7 +93,7 @@ string sql1 = "";
                         SqlParameter[] arrSqlPara = Support.SqlParameterArrayFactory.CreateArray(Support.IntConstants.GetInt(259276));
                         arrSqlPara[Support.IntConstants.GetInt(259280)] = new SqlParameter(Support.StringTable.GetString(4436347), Support.Marker058.GetValue(model));
                         string sql = string.Format(Support.StringTable.GetString(5082996), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(259284)));
-                        return Support.QueryExecutor.Execute(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetDbKey(model)), sql, arrSqlPara).Tables[Support.IntConstants.GetInt(259288)];
+                        return Support.QueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DBName), sql, arrSqlPara).Tables[Support.IntConstants.GetInt(259288)];
         }
 
         private static string EscapeSqlLiteral(string value)

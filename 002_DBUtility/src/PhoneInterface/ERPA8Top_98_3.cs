@@ -173,7 +173,7 @@ namespace DBUtility.PhoneInterface
 
                 if ((TN.Contains(StringTable.GetString(3772732)) ? 1 : 0) == IntConstants.GetInt(240776))
                 {
-                    dt = Token070.Load(this, DbName, StringHolder.Empty);
+                    dt = this.GetATypeCYList(DbName, StringHolder.Empty);
                     //检查是否有实际数据
                     isok = SingletonHolder27.TableExist(dt, StringTable.GetString(3772732), connectstr);
                     if ((isok ? 1 : 0) == IntConstants.GetInt(240780))
@@ -190,7 +190,7 @@ namespace DBUtility.PhoneInterface
                     // This paged table is copied only when the scalar returned by the query
                     // matches the expected string; the scalar is converted to a string before the
                     // comparison.
-                    if (string.Equals(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), sql).ToString(), StringTable.GetString(253293)))
+                    if (string.Equals(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).ToString(), StringTable.GetString(253293)))
                     {
                         // hasMore was cleared when the previous paged loop ended; it is set again
                         // here, otherwise this loop would never run.
@@ -238,7 +238,7 @@ namespace DBUtility.PhoneInterface
 
                 if ((TN.Contains(StringTable.GetString(229475)) ? 1 : 0) == IntConstants.GetInt(240828))
                 {
-                    dt = SingletonHolder1203.Load(this, DbName, StringHolder.Empty);
+                    dt = this.GetBTypeCYList(DbName, StringHolder.Empty);
                     //检查是否有实际数据
                     isok = SingletonHolder27.TableExist(dt, StringTable.GetString(229475), connectstr);
                     if ((isok ? 1 : 0) == IntConstants.GetInt(240832))
@@ -257,7 +257,7 @@ namespace DBUtility.PhoneInterface
                     return IntConstants.GetInt(240844) != 0;
                 }
 
-                dt = SingletonHolder562.Load(this, DbName, StringHolder.Empty);
+                dt = this.GetStockCYList(DbName, StringHolder.Empty);
                 //检查是否有实际数据
                 isok = SingletonHolder27.TableExist(dt, StringTable.GetString(27989), connectstr);
                 if ((isok ? 1 : 0) == IntConstants.GetInt(240848))
@@ -265,7 +265,7 @@ namespace DBUtility.PhoneInterface
                     return IntConstants.GetInt(240852) != 0;
                 }
 
-                dt = Holder115.Load(this, DbName, StringHolder.Empty);
+                dt = this.GetBTypeCYList(DbName, StringHolder.Empty);
                 //检查是否有实际数据
                 isok = SingletonHolder27.TableExist(dt, StringTable.GetString(28000), connectstr);
                 if ((isok ? 1 : 0) == IntConstants.GetInt(240856))
@@ -273,7 +273,7 @@ namespace DBUtility.PhoneInterface
                     return IntConstants.GetInt(240860) != 0;
                 }
 
-                dt = SingletonHolder0466.Load(this, DbName, StringHolder.Empty);
+                dt = this.GetGoodsstocksCYList(DbName, StringHolder.Empty);
                 //检查是否有实际数据
                 isok = SingletonHolder27.TableExist(dt, StringTable.GetString(3772990), connectstr);
                 if ((isok ? 1 : 0) == IntConstants.GetInt(240864))
@@ -297,7 +297,7 @@ namespace DBUtility.PhoneInterface
                     return IntConstants.GetInt(240884) != 0;
                 }
 
-                dt = Marker087.Load(this, DbName, StringHolder.Empty);
+                dt = this.GetGoodsstocksCYList(DbName, StringHolder.Empty);
                 //检查是否有实际数据
                 isok = SingletonHolder27.TableExist(dt, StringTable.GetString(3773087), connectstr);
                 if ((isok ? 1 : 0) == IntConstants.GetInt(240888))
@@ -313,7 +313,7 @@ namespace DBUtility.PhoneInterface
                     return IntConstants.GetInt(240900) != 0;
                 }
 
-                dt = Holder079.Load(this, DbName, StringHolder.Empty);
+                dt = this.GetBelrator_CommentCYList(DbName, StringHolder.Empty);
                 //检查是否有实际数据
                 isok = SingletonHolder27.TableExist(dt, StringTable.GetString(3773135), connectstr);
                 if ((isok ? 1 : 0) == IntConstants.GetInt(240904))

@@ -50,7 +50,7 @@ namespace DBUtility.PhoneInterface
                 // conversion, under another parameter name.
                 Pars.Add(StringTable.GetString(4256791), Convert.ToInt32(NumberValueFormatter.Format(back)));
                 Pars.Add(StringTable.GetString(230504), SentinelPrimary128.GetValue(back));
-                Pars.Add(StringTable.GetString(691803), SingletonHolder1373.GetValue(back));
+                Pars.Add(StringTable.GetString(691803), back.Mobile);
                 Pars.Add(StringTable.GetString(4256804), Marker017.GetValue(back));
                 Pars.Add(StringTable.GetString(4256819), SingletonHolder1065.Convert(SentinelPrimary015.GetValue(back)));
                 Pars.Add(StringTable.GetString(4256834), num);
@@ -89,7 +89,7 @@ namespace DBUtility.PhoneInterface
                     // A failure of the stored procedure call is swallowed and leaves dt as it was,
                     // empty, so the code falls through to the lookup branch instead of aborting
                     // the registration.
-                    dt = SelfHolder047.GetDataTable(CommandBuilder.Build(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4257159), dt, Pars));
+                    dt = SelfHolder047.GetDataTable(CommandBuilder.Build(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(4257159), dt, Pars));
                 }
                 catch (Exception)
                 {
@@ -114,7 +114,7 @@ namespace DBUtility.PhoneInterface
                     arr[IntConstants.GetInt(259344)] = EscapeSqlValue(NumberValueFormatter.Format(back));
                     arr[IntConstants.GetInt(259348)] = StringTable.GetString(7386);
                     string sql = string.Concat(arr);
-                    DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(259352)];
+                    DataTable dt2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(259352)];
                     if (dt2.Rows.Count > IntConstants.GetInt(259356))
                     {
                         msg = dt2.Rows[IntConstants.GetInt(259360)][IntConstants.GetInt(259364)].ToString();

@@ -65,7 +65,7 @@ namespace DBUtility.PhoneInterface
 
             sql = string.Format(StringTable.GetString(4630402), SqlText(m.DbName), filter);
 
-            return InstanceHolder1363.GetDbHelper(m.BaseAcc).ExecuteDataSet(sql).Tables[0];
+            return DBUtility.DBManager.SQLDBManger.getDbHelper(m.BaseAcc).ExecuteDataSet(sql).Tables[0];
         }
         #endregion
 
@@ -103,7 +103,7 @@ namespace DBUtility.PhoneInterface
 
             string selMenu = string.Format(string.Concat(strArr), filter);
 
-            return InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(selMenu, new DataTable());
+            return DBUtility.DBManager.SQLDBManger.getDbHelper(model.BaseAcc).ExecuteDataTable(selMenu, new DataTable());
         }
         #endregion
 
@@ -149,7 +149,7 @@ namespace DBUtility.PhoneInterface
 
             string selMenu = string.Format(StringTable.GetString(4633745), filter);
 
-            return InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(selMenu, new DataTable());
+            return DBUtility.DBManager.SQLDBManger.getDbHelper(model.BaseAcc).ExecuteDataTable(selMenu, new DataTable());
         }
         #endregion
 
@@ -176,7 +176,7 @@ namespace DBUtility.PhoneInterface
             string tsqlselect2 = string.Format(StringTable.GetString(4634937), SqlText(model.CurrentUserId));
             string tsql2 = "";
 
-            DataTable tdt = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataSet(tsqlselect2).Tables[0];
+            DataTable tdt = DBUtility.DBManager.SQLDBManger.getDbHelper(model.BaseAcc).ExecuteDataSet(tsqlselect2).Tables[0];
 
             if (tdt.Rows.Count > 0)
             {
@@ -194,7 +194,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string tsqlselect_u_r = string.Format(string.Concat(StringTable.GetString(4635614), tsql2, StringTable.GetString(7160382)), tfilter, SqlText(model.SignDate), tfilter2);
-            DataTable rtn = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(tsqlselect_u_r, new DataTable());
+            DataTable rtn = DBUtility.DBManager.SQLDBManger.getDbHelper(model.BaseAcc).ExecuteDataTable(tsqlselect_u_r, new DataTable());
 
             return rtn;
         }
@@ -218,11 +218,11 @@ namespace DBUtility.PhoneInterface
             }
             string tsqlselect_u_r = string.Format(StringTable.GetString(4637051), SqlText(model.SignDate), tfilter, SqlText(model.Sid));
 
-            SignCounts = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteScalar(tsqlselect_u_r).ToString();
+            SignCounts = DBUtility.DBManager.SQLDBManger.getDbHelper(model.BaseAcc).ExecuteScalar(tsqlselect_u_r).ToString();
 
 
             tsqlselect_u_r = string.Format(StringTable.GetString(4637449), SqlText(model.SignDate), tfilter, SqlText(model.Sid));
-            DataTable rtn = InstanceHolder1363.GetDbHelper(model.BaseAcc).ExecuteDataTable(tsqlselect_u_r, new DataTable());
+            DataTable rtn = DBUtility.DBManager.SQLDBManger.getDbHelper(model.BaseAcc).ExecuteDataTable(tsqlselect_u_r, new DataTable());
 
             return rtn;
         }

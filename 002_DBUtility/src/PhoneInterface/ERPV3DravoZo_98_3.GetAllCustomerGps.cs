@@ -16,14 +16,14 @@ namespace DBUtility.PhoneInterface
 				text = SingletonHolder0104.Concat(text, SingletonHolder1294.LoadAllPhoneCustomers(this, BNum, StringTable.GetString(3813691), StringTable.GetString(4638837), Marker058.GetModel(model)));
 			}
 			string strSql = string.Format(string.Concat(StringTable.GetString(4638858), text, StringTable.GetString(4639280)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(304600)));
-			return SingletonHolder0995.GetLocation(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(model)), strSql.ToString(), new DataTable());
+			return SingletonHolder0995.GetLocation(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DBName), strSql.ToString(), new DataTable());
 		}
 		public override bool UpdateOldBtype(BelratorUpdateCustomerObject cus)
 		{
 			string customerCode = (Convert.ToString(SingletonHolder0626.GetCustomerCode(cus)) ?? "").Replace("'", "''");
 			string text = string.Format(StringTable.GetString(4639622), customerCode);
 			string text2 = string.Format(StringTable.GetString(4640712), customerCode);
-			DataTable dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text2).Tables[IntConstants.GetInt(304604)];
+			DataTable dataTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text2).Tables[IntConstants.GetInt(304604)];
 			string text3;
 			string text5;
 			DataTable dataTable2;
@@ -35,7 +35,7 @@ namespace DBUtility.PhoneInterface
 			text = SingletonHolder0104.Concat(text, string.Format(StringTable.GetString(4641001), customerCode));
 			text3 = "";
 			text5 = string.Format(StringTable.GetString(4641731), customerCode);
-			dataTable2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text5).Tables[IntConstants.GetInt(304632)];
+			dataTable2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text5).Tables[IntConstants.GetInt(304632)];
 			if (dataTable2.Rows.Count > IntConstants.GetInt(304636))
 			{
 				for (int num = IntConstants.GetInt(304640); num < dataTable2.Rows.Count; num += IntConstants.GetInt(304644))
@@ -48,7 +48,7 @@ namespace DBUtility.PhoneInterface
 				text3 = dta.TrimEnd(dtb);
 			}
 			text = SingletonHolder0104.Concat(text, string.Format(StringTable.GetString(4641922), text3, customerCode));
-			return (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text) > IntConstants.GetInt(304660) ? IntConstants.GetInt(304668) : IntConstants.GetInt(304664)) != 0;
+			return (StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(UpdateCustomerAccessor.GetDbKey(cus)), text) > IntConstants.GetInt(304660) ? IntConstants.GetInt(304668) : IntConstants.GetInt(304664)) != 0;
 		}
 		public string PrePrice(string type, string btypetype, string selepricetype, string buypricetype)
 		{

@@ -85,7 +85,7 @@ namespace DBUtility.PhoneInterface
             arrProcedure[IntConstants.GetInt(298040)] = Marker070.Get(model);
             arrProcedure[IntConstants.GetInt(298044)] = ProtectedHolder063.Get(model);
             string strSql = string.Format(string.Concat(arrProcedure), Holder047.Get(model), iFlag, BTypeIDS);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker044.Get(model)), strSql).Tables[IntConstants.GetInt(298048)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Marker044.Get(model)), strSql).Tables[IntConstants.GetInt(298048)];
         }
 
         public override DataTable GetBTypeAPTotalLinerReport(Model.JsonClass.GetBTypeAPTotalLinearReportRootObject model)
@@ -146,7 +146,7 @@ namespace DBUtility.PhoneInterface
             arrProcedure[IntConstants.GetInt(298116)] = SingletonHolder1033.Get(model);
 
             string strSql = string.Format(string.Concat(arrProcedure), DuskyCradle.Get(model), strDate1);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder023.Get(model)), strSql).Tables[IntConstants.GetInt(298120)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(StaticHolder023.Get(model)), strSql).Tables[IntConstants.GetInt(298120)];
         }
         
     }

@@ -28,14 +28,14 @@ namespace DBUtility.PhoneInterface
             string strDetail = string.Format(StringTable.GetString(4910371), strMostSql, StaticHolder074.GetValue(uPback), BriskRampart.GetValue(uPback));
             string strPageSql = string.Format(StringTable.GetString(7251658), strDetail);
 
-            dt1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(uPback)), strSum).Tables[IntConstants.GetInt(307248)];
+            dt1 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonSentinel097.GetValue(uPback)), strSum).Tables[IntConstants.GetInt(307248)];
             beforeTotal = dt1.Rows[IntConstants.GetInt(307252)][IntConstants.GetInt(307256)].ToString();
 
             Dictionary<string, object> otherWhere = new Dictionary<string, object>();
             otherWhere.Add(StringTable.GetString(7267), IntConstants.GetInt(307260) != 0);
             otherWhere.Add(StringTable.GetString(7292), pageIndex);
             otherWhere.Add(StringTable.GetString(7313), pageSize);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonSentinel097.GetValue(uPback)), strPageSql.ToString()).Tables[IntConstants.GetInt(307264)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonSentinel097.GetValue(uPback)), strPageSql.ToString()).Tables[IntConstants.GetInt(307264)];
         }
 
         public override DataTable GetBTypeBrandArApSumTotal(Model.JsonClass.BTypeBrandYSArApSumTotal uPback, ref string sumBeforeTotal, ref string sumAddTotal, ref string sumReduceTotal, ref string sumTotal, ref int count, int pageSize, int pageIndex)
@@ -107,7 +107,7 @@ namespace DBUtility.PhoneInterface
             string strSqlSum = string.Format(strSumFormat, sumArgs);
 
             DataTable dtSum = new DataTable();
-            dtSum = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(uPback)), strSqlSum).Tables[IntConstants.GetInt(307352)];
+            dtSum = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0673.GetValue(uPback)), strSqlSum).Tables[IntConstants.GetInt(307352)];
             sumBeforeTotal = dtSum.Rows[IntConstants.GetInt(307356)][StringTable.GetString(4889648)].ToString();
             sumAddTotal = dtSum.Rows[IntConstants.GetInt(307360)][StringTable.GetString(4889677)].ToString();
             sumReduceTotal = dtSum.Rows[IntConstants.GetInt(307364)][StringTable.GetString(4889700)].ToString();
@@ -117,7 +117,7 @@ namespace DBUtility.PhoneInterface
             otherWhere.Add(StringTable.GetString(7267), IntConstants.GetInt(307372) != 0);
             otherWhere.Add(StringTable.GetString(7292), pageIndex);
             otherWhere.Add(StringTable.GetString(7313), pageSize);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetValue(uPback)), strDetailSql.ToString()).Tables[IntConstants.GetInt(307376)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0673.GetValue(uPback)), strDetailSql.ToString()).Tables[IntConstants.GetInt(307376)];
         }
     }
 }

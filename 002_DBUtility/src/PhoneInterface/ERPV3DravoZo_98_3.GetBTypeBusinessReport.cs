@@ -49,7 +49,7 @@ namespace DBUtility.PhoneInterface
             sqlParts[9] = storeConsumeDate;
             sqlParts[10] = StringTable.GetString(4642526);
             string sql = string.Concat(sqlParts);
-            dsF = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.DBName), sql);
+            dsF = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DBName), sql);
             if (dsF.Tables[0].Rows.Count > 0)
             {
                 monthStoreConsume = dsF.Tables[0].Rows[0][StringTable.GetString(4642958)].ToString();
@@ -69,7 +69,7 @@ namespace DBUtility.PhoneInterface
             formatArgs[2] = EscapeSqlLiteral(model.HRId);
             formatArgs[3] = EscapeSqlLiteral(model.Schema);
             sql = string.Format(sqlFormat, formatArgs);
-            dtstoreConsume = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.DBName), sql).Tables[0];
+            dtstoreConsume = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DBName), sql).Tables[0];
             if (dtstoreConsume.Rows.Count > 0)
             {
                 monthHopper = dtstoreConsume.Rows[0][StringTable.GetString(4644818)].ToString();
@@ -103,7 +103,7 @@ namespace DBUtility.PhoneInterface
             para[3] = signDate;
             para[4] = businessBeginDate;
             string sql = string.Format(sqlFormat, para);
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.DBName), sql).Tables[0];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DBName), sql).Tables[0];
             return dt;
         }
         #endregion

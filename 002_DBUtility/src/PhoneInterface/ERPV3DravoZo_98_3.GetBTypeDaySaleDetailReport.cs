@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface
             string sqlPart6 = StringTable.GetString(4795168);
             string sqlPart7 = StringTable.GetString(4795241);
 
-            string extraCondition = Token146.Invoke(this, SingletonHolder1074.Get(back));
+            string extraCondition = this.GetBusinessReportByBillTypes(SingletonHolder1074.Get(back));
             if ((string.IsNullOrEmpty(extraCondition) ? 1 : 0) == IntConstants.GetInt(307732))
             {
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(4795533), extraCondition, StringTable.GetString(27700));
@@ -74,7 +74,7 @@ namespace DBUtility.PhoneInterface
                 string.Concat(StringTable.GetString(5000602), groupBy, StringTable.GetString(5003300)),
                 ObjectArrayFactory.CreateArray(IntConstants.GetInt(307736))));
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(back)),
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Get(back)),
                 sqlstr.ToString()).Tables[IntConstants.GetInt(307740)];
         }
 
@@ -99,7 +99,7 @@ namespace DBUtility.PhoneInterface
                     strWhereCustCom = SingletonHolder0104.Concat(strWhereCustCom, StringTable.GetString(5005796));
                 }
 
-                if ((InstanceHolder036.IsSet(Model) ? 1 : 0) == IntConstants.GetInt(307748))
+                if ((Model.IsOneLogin ? 1 : 0) == IntConstants.GetInt(307748))
                 {
 
                     if ((Marker093.IsSet(Model) ? 1 : 0) == IntConstants.GetInt(307752))
@@ -110,12 +110,12 @@ namespace DBUtility.PhoneInterface
 
                 SqlParameter[] parameters = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(307756));
                 parameters[IntConstants.GetInt(307760)] = new SqlParameter(StringTable.GetString(5005918), KestrelLodge.Get(Model));
-                parameters[IntConstants.GetInt(307764)] = new SqlParameter(StringTable.GetString(5005937), InstanceHolder88.Get(Model));
-                parameters[IntConstants.GetInt(307768)] = new SqlParameter(StringTable.GetString(5005952), SentinelPrimary014.Get(Model));
+                parameters[IntConstants.GetInt(307764)] = new SqlParameter(StringTable.GetString(5005937), Model.Mobile);
+                parameters[IntConstants.GetInt(307768)] = new SqlParameter(StringTable.GetString(5005952), Model.PassWord);
 
                 cmdInfo.AppendFormat(StringTable.GetString(5005971), strWhereCustCom);
 
-                t_Table = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(Model)),
+                t_Table = QueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.Get(Model)),
                     cmdInfo.ToString(), parameters).Tables[IntConstants.GetInt(307772)];
 
                 if (t_Table.Rows.Count > IntConstants.GetInt(307776))
@@ -150,44 +150,44 @@ namespace DBUtility.PhoneInterface
             int iPTQAN = IntConstants.GetInt(307780);
 
             //第一次为空的时候强制执行父类查询
-            if (string.IsNullOrEmpty(StaticHolder024.Get(model)))
+            if (string.IsNullOrEmpty(model.ParID))
             {
                 StaticHolder116.Set(model, StringTable.GetString(38968));
             }
 
-            if (string.Equals(StaticHolder024.Get(model), StringTable.GetString(38968)))  //第一次执行查父类
+            if (string.Equals(model.ParID, StringTable.GetString(38968)))  //第一次执行查父类
             {
-                if (string.IsNullOrEmpty(SentinelPrimary043.Get(model)))
+                if (string.IsNullOrEmpty(model.ZENMEFENUserID))
                 {
                     string countSql = string.Format(StringTable.GetString(5007779), ObjectArrayFactory.CreateArray(IntConstants.GetInt(307784)));
-                    int classCount = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), countSql);
+                    int classCount = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.Get(model)), countSql);
                     strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(5007959), SingletonHolder0116.ToStringFromRef(ref classCount), StringTable.GetString(7386));
                 }
                 else
                 {
                     string countSql = string.Format(StringTable.GetString(5008006), ObjectArrayFactory.CreateArray(IntConstants.GetInt(307788)));
-                    int classCount = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), countSql);
+                    int classCount = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.Get(model)), countSql);
                     strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(5008196), SingletonHolder0116.ToStringFromRef(ref classCount), StringTable.GetString(7386));
                 }
                 iPTQAN = IntConstants.GetInt(307792);
             }
             else
             {
-                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(1152874), StaticHolder024.Get(model).Replace("'", "''"), StringTable.GetString(7386));
+                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(1152874), model.ParID.Replace("'", "''"), StringTable.GetString(7386));
                 iPTQAN = IntConstants.GetInt(307796);
             }
 
             string sqlstr = "";
-            if (string.IsNullOrEmpty(SentinelPrimary043.Get(model)))
+            if (string.IsNullOrEmpty(model.ZENMEFENUserID))
             {
                 sqlstr = string.Format(StringTable.GetString(7326889), strWhere, iPTQAN);
             }
             else
             {
-                sqlstr = string.Format(StringTable.GetString(7329309), strWhere, iPTQAN, SentinelPrimary043.Get(model).Replace("'", "''"));
+                sqlstr = string.Format(StringTable.GetString(7329309), strWhere, iPTQAN, model.ZENMEFENUserID.Replace("'", "''"));
             }
 
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), sqlstr).Tables[IntConstants.GetInt(307800)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.Get(model)), sqlstr).Tables[IntConstants.GetInt(307800)];
             return dt;
         }
 
@@ -202,23 +202,23 @@ namespace DBUtility.PhoneInterface
         {
            DataTable dt = new DataTable();
 
-            if ((string.IsNullOrEmpty(SentinelPrimary106.Get(model)) ? 1 : 0) == IntConstants.GetInt(307804))
+            if ((string.IsNullOrEmpty(model.ParID) ? 1 : 0) == IntConstants.GetInt(307804))
             {
                 string strWhere = "";
                 string sqlstr = "";
 
                 if (string.IsNullOrEmpty(ModelSearchReader.Get(model)))
                 {
-                    strWhere = string.Concat(StringTable.GetString(5013203), SentinelPrimary106.Get(model).Replace("'", "''"), StringTable.GetString(267125));
+                    strWhere = string.Concat(StringTable.GetString(5013203), model.ParID.Replace("'", "''"), StringTable.GetString(267125));
                     sqlstr = string.Format(StringTable.GetString(5013250), strWhere);
                 }
                 else
                 {
-                    strWhere = string.Concat(StringTable.GetString(5015826), SentinelPrimary106.Get(model).Replace("'", "''"), StringTable.GetString(267125));
+                    strWhere = string.Concat(StringTable.GetString(5015826), model.ParID.Replace("'", "''"), StringTable.GetString(267125));
                     sqlstr = string.Format(StringTable.GetString(7331845), strWhere, ModelSearchReader.Get(model).Replace("'", "''"));
                 }
 
-                dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Get(model)), sqlstr).Tables[IntConstants.GetInt(307808)];
+                dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.Get(model)), sqlstr).Tables[IntConstants.GetInt(307808)];
             }
 
             return dt;

@@ -57,7 +57,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string sQL = string.Format(string.Concat(StringTable.GetString(7167672), otherCondition, StringTable.GetString(7170848)), BTypeNumberCondition, whereSearch);
-            ds_Data = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sQL.ToString());
+            ds_Data = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(m)), sQL.ToString());
 
             var tables = ds_Data.Tables;
             returnDictionary.Add(StringTable.GetString(4658783), tables[IntConstants.GetInt(305072)].Rows[IntConstants.GetInt(305076)][IntConstants.GetInt(305080)]);
@@ -70,12 +70,12 @@ namespace DBUtility.PhoneInterface
         public override object GetARAPTotal(string DBName, string BillNumberID, string BillType)
         {
             string condition = string.Format(StringTable.GetString(4658866), (BillNumberID ?? string.Empty).Replace("'", "''"));
-            DataTable dtBillSource = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), condition).Tables[IntConstants.GetInt(305112)];
+            DataTable dtBillSource = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), condition).Tables[IntConstants.GetInt(305112)];
             PrintARAP m = PrintARAPHolder.Value;
             var rows = dtBillSource.Rows;
             if (rows.Count > IntConstants.GetInt(305116))
             {
-                PrintARAP mobj = SelfHolder131.CreatePrintARAP();
+                PrintARAP mobj = new Model.PrintARAP();
                 BillNumberSetter.SetBillNumberID(mobj, BillNumberID);
                 Holder121.SetDbName(mobj, DBName);
                 EagerSpire.SetWType(mobj, StringTable.GetString(70850));

@@ -49,7 +49,7 @@ namespace DBUtility.PhoneInterface
             string sql2 = string.Concat(new string[]{ StringTable.GetString(4314374), res, StringTable.GetString(7000849), ress,
                                                                     StringTable.GetString(4317540), ress, StringTable.GetString(4318362)});
             msg = string.Format(sql2, massglobs, SupplierNo, RootcompanyCode);
-            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), msg.ToString());
+            DataSet ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), msg.ToString());
             return ds;
         }
 
@@ -104,7 +104,7 @@ namespace DBUtility.PhoneInterface
             {
                 KeyWord = StringTable.GetString(4318866);
             }
-            string sqlU = Token146.GetFilterValue(this, SingletonHolder1074.GetValue(back));
+            string sqlU = this.GetBusinessReportByBillTypes(SingletonHolder1074.GetValue(back));
             if (!string.IsNullOrEmpty(sqlU))
             {
                 massglobs = SingletonHolder28.AppendCondition(massglobs, StringTable.GetString(4318895), sqlU, StringTable.GetString(27700));
@@ -125,7 +125,7 @@ namespace DBUtility.PhoneInterface
             sqlUu[6] = StringTable.GetString(4324556);
             string sql1 = string.Concat(sqlUu);
             msg = string.Format(sql1, new object[] { massglobs, SupplierNo, RootcompanyCode, KeyWord });
-            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), msg.ToString());
+            DataSet ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), msg.ToString());
             return ds;
         }
 
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetBTypeARAPTotalBalance(string dbName, string loginID, string sTypeID_, string bTypeID_)
         {
             string sql3 = string.Format(StringTable.GetString(7033213), (bTypeID_ ?? string.Empty).Replace("'", "''"));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), sql3).Tables[IntConstants.GetInt(301668)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(dbName), sql3).Tables[IntConstants.GetInt(301668)];
         }
     }
 }

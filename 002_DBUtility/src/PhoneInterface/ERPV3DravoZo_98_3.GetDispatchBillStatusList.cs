@@ -134,14 +134,14 @@ namespace DBUtility.PhoneInterface
             sqlParts[IntConstants.GetInt(306240)] = subQuery;
             sqlParts[IntConstants.GetInt(306244)] = StringTable.GetString(4745765);
             string tSql = string.Format(string.Concat(sqlParts), ptable, pfieldlist, where);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), tSql), IntConstants.GetInt(306248)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Get(model)), tSql), IntConstants.GetInt(306248)));
         }
 
         public override bool SubmitGraspBillPrintSuccess(SubmitGraspBillPrintSuccess model)
         {
-            string billKey = EscapeSqlValue(SingletonHolder047.Combine(SingletonHolder0432.Get(model), SingletonHolder1074.Get(model)));
+            string billKey = EscapeSqlValue(Billtype.GetBIllId(SingletonHolder0432.Get(model), SingletonHolder1074.Get(model)));
             string tSql = string.Format(StringTable.GetString(7212976), EscapeSqlValue(SelfHolder088.Get(model)), billKey);
-            int affected = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), tSql);
+            int affected = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Get(model)), tSql);
             return IntConstants.GetInt(306252) != 0;
         }
 

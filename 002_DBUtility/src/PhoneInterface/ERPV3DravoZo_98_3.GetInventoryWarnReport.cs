@@ -97,7 +97,7 @@ namespace DBUtility.PhoneInterface
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(303644) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Query(InstanceHolder1363.GetDbHelper(model.LoginEmp), sql.ToString(), dt, parameters);
+            return DataQueryExecutor.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(model.LoginEmp), sql.ToString(), dt, parameters);
         }
     }
 }

@@ -106,7 +106,7 @@ namespace DBUtility.PhoneInterface
             SumOrderTotal = StringTable.GetString(70850);
             SumReachTotal = StringTable.GetString(70850);
             SumUnTotal = StringTable.GetString(70850);
-            DataTable dt = SingletonHolder0995.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), Sql.ToString(), new DataTable());
+            DataTable dt = SingletonHolder0995.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), Sql.ToString(), new DataTable());
             if (dt.Rows.Count > IntConstants.GetInt(303720))
             {
                 SumOrderQty = dt.Rows[IntConstants.GetInt(303724)][StringTable.GetString(4541183)].ToString();
@@ -121,7 +121,7 @@ namespace DBUtility.PhoneInterface
             outputobjects.Add(StringTable.GetString(7267), IntConstants.GetInt(303748) != 0);
             outputobjects.Add(StringTable.GetString(7292), pageIndex);
             outputobjects.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), pageSql.ToString(), new DataTable(), outputobjects);
+            return DataQueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), pageSql.ToString(), new DataTable(), outputobjects);
         }
     }
 }

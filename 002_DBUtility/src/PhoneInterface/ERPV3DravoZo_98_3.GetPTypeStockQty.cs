@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
                 conditions[IntConstants.GetInt(301924)] = StringTable.GetString(7047127);
                 strSql = string.Join("", conditions);
             }
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(GetConnectionString(back)), strSql).Tables[IntConstants.GetInt(301928)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(GetConnectionString(back)), strSql).Tables[IntConstants.GetInt(301928)];
         }
     }
 }

@@ -39,7 +39,7 @@ namespace DBUtility.PhoneInterface
             s.AppendLine(StringTable.GetString(6855491) + BTypeID_ + StringTable.GetString(6855534) + PTypeID_ + StringTable.GetString(6855577));
             s.AppendLine(StringTable.GetString(6855592));
             s.AppendLine(StringTable.GetString(6855744));
-            return SingletonHolder0995.GetDataTable(InstanceHolder1363.GetDbHelper(DbName), s.ToString(), dt);
+            return SingletonHolder0995.GetDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), s.ToString(), dt);
         }
         /// <summary>
         /// 库存账
@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface
             {
                 paraName = StringTable.GetString(4135210);
             }
-            bool IsUseTransaction = DeltaVault.CheckedUseTransaction(m.DbName, m.Data.PCode);
+            bool IsUseTransaction = BasePhoneInterface.IsStockAreaNoContrlInfoLimit(m.DbName, m.Data.PCode);
             if (m.Data.PCode != StringTable.GetString(139170) && IsUseTransaction == true)
             {
                 SingletonHolder0344.ReportLogger(this, m.DbName, m.Data.PCode);
@@ -90,7 +90,7 @@ namespace DBUtility.PhoneInterface
                 if (m.Data.WH == StringTable.GetString(913))
                 {
                     WeightUnitID = InstanceHolder121.CheckedReadWeight(m.DbName, m.Data.PCode);
-                    bool IsExist = Marker013.CheckedHasWeight(m.DbName);
+                    bool IsExist = BasePhoneInterface.CheckBaseAutoCode(m.DbName);
                     if (IsExist == true)
                     {
                         if (string.IsNullOrEmpty(WeightUnitID) == false)
@@ -109,12 +109,12 @@ namespace DBUtility.PhoneInterface
             selectSql = string.Format(StringTable.GetString(6861444) + where + StringTable.GetString(6863602), m.Data.Sort, sqlWhere + paraName);
             string detailSql = selectSql + StringTable.GetString(4138953);
             string sumSql = selectSql + string.Format(StringTable.GetString(4139028));
-            DataTable dtSum = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(m.DbName), sumSql).Tables[0];
+            DataTable dtSum = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(m.DbName), sumSql).Tables[0];
             if (dtSum.Rows.Count > 0)
             {
                 SumAuxUnitQty = dtSum.Rows[0][StringTable.GetString(4139638)].ToString();
             }
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(m.DbName), detailSql).Tables[0];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(m.DbName), detailSql).Tables[0];
         }
     }
 }

@@ -57,7 +57,7 @@ namespace DBUtility.PhoneInterface
             }
             if (string.Equals(BTypeID.Trim().ToString(), ""))
             {
-                _PriceROut = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), string.Concat(StringTable.GetString(4359174), BTypeID, StringTable.GetString(4359275)));
+                _PriceROut = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), string.Concat(StringTable.GetString(4359174), BTypeID, StringTable.GetString(4359275)));
                 if (_PriceROut.Tables[IntConstants.GetInt(295208)].Rows.Count > IntConstants.GetInt(295212))
                 {
                     if (_PriceROut.Tables[IntConstants.GetInt(295216)].Rows.Count > IntConstants.GetInt(295220))
@@ -110,7 +110,7 @@ namespace DBUtility.PhoneInterface
             strZZSql.Append(StringTable.GetString(4364652));
             strZZSql.Append(StringTable.GetString(4364737));
             strZZSql.Append(StringTable.GetString(4365121));
-            return SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), strZZSql.ToString(), _TypeNoPriceExNoRate);
+            return SingletonHolder0995.ExecuteDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strZZSql.ToString(), _TypeNoPriceExNoRate);
         }
     }
 }

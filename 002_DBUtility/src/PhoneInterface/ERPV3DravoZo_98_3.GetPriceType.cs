@@ -133,7 +133,7 @@ namespace DBUtility.PhoneInterface
             int startRow = (Convert.ToInt32(model.PageIndex) - IntConstants.GetInt(303356)) * IntConstants.GetInt(303360);
             Sql.Append(StringTable.GetString(7071551) + startRow.ToString() + StringTable.GetString(4502233) + typeWhere + StringTable.GetString(7071674));
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.Username), Sql.ToString()).Tables[IntConstants.GetInt(303376)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.Username), Sql.ToString()).Tables[IntConstants.GetInt(303376)];
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetBillGatherData(GetBillGatherData model)
         {
             string sql = string.Format(StringTable.GetString(4502313), SqlText(model.OrgCode));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.Username), sql).Tables[IntConstants.GetInt(303380)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.Username), sql).Tables[IntConstants.GetInt(303380)];
         }
         #endregion
 

@@ -13,15 +13,15 @@ namespace DBUtility.PhoneInterface
             string query = string.Empty;
             string fileSql = "";
             query = string.Format(StringTable.GetString(4286157), ObjectArrayFactory.CreateArray(IntConstants.GetInt(300888)));
-            bool isExitPic = DeltaVault.Check(ProtectedHolder138.GetDbName(model), VelvetLodge.GetPTypeId(model));
+            bool isExitPic = BasePhoneInterface.IsStockAreaNoContrlInfoLimit(ProtectedHolder138.GetDbName(model), VelvetLodge.GetPTypeId(model));
 
-            if (GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ProtectedHolder138.GetDbName(model)), query)) > IntConstants.GetInt(300892))
+            if (GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ProtectedHolder138.GetDbName(model)), query)) > IntConstants.GetInt(300892))
             {
                 if (!string.Equals(VelvetLodge.GetPTypeId(model), StringTable.GetString(139170)) ? IntConstants.GetInt(300900) != 0 : (isExitPic ? 1 : 0) == IntConstants.GetInt(300896))
                 {
                     query = string.Format(string.Concat(StringTable.GetString(4286341), EscapeSql(VelvetLodge.GetPTypeId(model)), StringTable.GetString(4286458)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(300904)));
 
-                    if ((GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ProtectedHolder138.GetDbName(model)), query)) > IntConstants.GetInt(300908) ? 1 : 0) == IntConstants.GetInt(300912))
+                    if ((GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ProtectedHolder138.GetDbName(model)), query)) > IntConstants.GetInt(300908) ? 1 : 0) == IntConstants.GetInt(300912))
                     {
                         fileSql = string.Format(StringTable.GetString(4286527), EscapeSql(VelvetLodge.GetPTypeId(model)));
                     }
@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
             query = SingletonHolder0104.Concat(query, string.Format(StringTable.GetString(4288973), SentinelPrimary145.GetKeyId(model)));
             query = SingletonHolder0104.Concat(query, string.Format(StringTable.GetString(4289603), SentinelPrimary145.GetKeyId(model), EscapeSql(VelvetLodge.GetPTypeId(model))));
             query = SingletonHolder0104.Concat(query, string.Format(StringTable.GetString(4293095), fileSql, SentinelPrimary145.GetKeyId(model)));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder138.GetDbName(model)), query);
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ProtectedHolder138.GetDbName(model)), query);
         }
 
         public override DataSet GetBtypeLastUserSign(string DbName, string sqlwhere, string SignType)
@@ -54,13 +54,13 @@ namespace DBUtility.PhoneInterface
             builder.Append(StringTable.GetString(4256171));
             builder.Append(StringTable.GetString(6983506));
             builder.Append(StringTable.GetString(4256647));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), builder.ToString());
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), builder.ToString());
         }
 
         public override DataTable GetPTypeUnitList(string DBName, string LoginID, string PTypeID)
         {
             string sql = string.Concat(StringTable.GetString(4296358), EscapeSql(PTypeID), StringTable.GetString(189262));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(301084)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(301084)];
         }
 
         public override DataTable GetBillFileList(string DbName, string IsBusiness, string LoginID, string BillID, string BillType, string BillTypeID)
@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface
                 return table;
             }
             string sql = string.Format(StringTable.GetString(4298912), where);
-            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(301188)];
+            table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(301188)];
             return table;
         }
 
@@ -113,7 +113,7 @@ namespace DBUtility.PhoneInterface
                 return table;
             }
             string sql = string.Format(StringTable.GetString(4300095), where);
-            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(301228)];
+            table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(301228)];
             return table;
         }
 
@@ -152,7 +152,7 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(301284)] = employeeLimit;
             args[IntConstants.GetInt(301288)] = accountLimit;
             string sql = string.Format(format, args);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(back)), sql.ToString()).Tables[IntConstants.GetInt(301292)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(back)), sql.ToString()).Tables[IntConstants.GetInt(301292)];
         }
 
     }

@@ -73,7 +73,7 @@ namespace DBUtility.PhoneInterface {
 
             sql = string.Format(string.Concat(StringTable.GetString(4403927), powerSql, StringTable.GetString(6956016)), sqlWhere + btypeSql);
 
-            var dbHelper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(m));
+            var dbHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(m));
             var tables = SingletonHolder022.ExecuteDataSet(dbHelper, sql).Tables;
             return tables[IntConstants.GetInt(299168)];
         }
@@ -120,7 +120,7 @@ namespace DBUtility.PhoneInterface {
             sql.Append(StringTable.GetString(4239498) + sqlWhere);
             sql.Append(StringTable.GetString(4239644));
 
-            var dbHelper = InstanceHolder1363.GetDbHelper(SingletonHolder1426.GetDatabase(m));
+            var dbHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1426.GetDatabase(m));
             return SingletonHolder0995.FillTable(dbHelper, sql.ToString(), dt);
         }
     }

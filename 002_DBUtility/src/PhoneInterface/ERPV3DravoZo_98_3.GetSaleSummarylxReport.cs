@@ -50,7 +50,7 @@ namespace DBUtility.PhoneInterface
                 str4 = string.Format(Support.StringTable.GetString(6917601), str2, str3, Support.StaticHolder123.GetValue(m));
             }
             str = string.Format(Support.StringTable.GetString(6919055), str4, str5);
-            ds = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(m)), str.ToString());
+            ds = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.SingletonHolder1074.GetValue(m)), str.ToString());
             DataTable totals = ds.Tables[Support.IntConstants.GetInt(298168)];
             list.Insert(Support.IntConstants.GetInt(298164), totals.Rows[Support.IntConstants.GetInt(298172)][Support.StringTable.GetString(4199994)].ToString());
             totals = ds.Tables[Support.IntConstants.GetInt(298180)];
@@ -87,7 +87,7 @@ namespace DBUtility.PhoneInterface
             }
             string format = Support.StringTable.GetString(6921873); object[] va = Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(298232)); va[Support.IntConstants.GetInt(298236)] = str2; va[Support.IntConstants.GetInt(298240)] = Support.SingletonHolder1133.BuildExpression(this, Support.StringTable.GetString(4925), Support.StringTable.GetString(4204141)); va[Support.IntConstants.GetInt(298244)] = str4; va[Support.IntConstants.GetInt(298248)] = str3;
             str = string.Format(format, va);
-            ds = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(m)), str.ToString());
+            ds = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.SingletonHolder1074.GetValue(m)), str.ToString());
             DataTable totals = ds.Tables[Support.IntConstants.GetInt(298256)];
             list.Insert(Support.IntConstants.GetInt(298252), totals.Rows[Support.IntConstants.GetInt(298260)][Support.StringTable.GetString(4199994)].ToString());
             totals = ds.Tables[Support.IntConstants.GetInt(298268)];

@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
                 pr[Support.IntConstants.GetInt(307532)] = Support.Marker058.GetValue(model);
                 pr[Support.IntConstants.GetInt(307536)] = firstOption;
                 string sql = string.Format(sqlTemplate, pr);
-                result = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(model)), sql).Tables[Support.IntConstants.GetInt(307540)];
+                result = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.SingletonHolder1074.GetValue(model)), sql).Tables[Support.IntConstants.GetInt(307540)];
             }
             return result;
         }
@@ -43,7 +43,7 @@ namespace DBUtility.PhoneInterface
             {
                 GetSQLString = string.Format(Support.StringTable.GetString(4861022), BillTypeID, BillID);
             }
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), GetSQLString).Tables[Support.IntConstants.GetInt(307544)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), GetSQLString).Tables[Support.IntConstants.GetInt(307544)];
         }
 
         public override DataTable GetSendMessageDispatchInfo(DispatchUserGetBillObject model)
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
                 pr[Support.IntConstants.GetInt(307572)] = Support.Marker058.GetValue(model);
                 pr[Support.IntConstants.GetInt(307576)] = firstOption;
                 string sql = string.Format(sqlTemplate, pr);
-                result = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(model)), sql).Tables[Support.IntConstants.GetInt(307580)];
+                result = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.SingletonHolder1074.GetValue(model)), sql).Tables[Support.IntConstants.GetInt(307580)];
             }
             return result;
         }
@@ -102,7 +102,7 @@ namespace DBUtility.PhoneInterface
             field5 = Support.StringTable.GetString(4795083);
             field6 = Support.StringTable.GetString(4795168);
             field7 = Support.StringTable.GetString(4795241);
-            resolvedFilter = Support.Token146.Resolve(this, Support.SingletonHolder1074.GetValue(back));
+            resolvedFilter = this.GetBusinessReportByBillTypes(Support.SingletonHolder1074.GetValue(back));
             if ((string.IsNullOrEmpty(resolvedFilter) ? 1 : 0) == Support.IntConstants.GetInt(307708))
             {
                 condition = Support.SingletonHolder28.AppendCondition(condition, Support.StringTable.GetString(4795533), resolvedFilter, Support.StringTable.GetString(27700));
@@ -117,7 +117,7 @@ namespace DBUtility.PhoneInterface
             }
             sql = Support.HollowEmber.Build(this, Support.StringTable.GetString(496373), Support.SingletonHolder1074.GetValue(back), condition, extraCondition, field1, field2, field3, field4, field5, field6, field7);
             sql = Support.SingletonHolder0104.Append(sql, string.Format(string.Concat(Support.StringTable.GetString(4992304), listFilter, Support.StringTable.GetString(4997194)), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(307712))));
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(back)), sql.ToString()).Tables[Support.IntConstants.GetInt(307716)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.SingletonHolder1074.GetValue(back)), sql.ToString()).Tables[Support.IntConstants.GetInt(307716)];
         }
     }
 }

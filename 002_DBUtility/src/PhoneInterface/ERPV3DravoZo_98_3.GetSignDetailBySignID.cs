@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
             string where = string.Format(StringTable.GetString(4749944), displayMember);
 
             var dt = SingletonHolder022.ExecuteDataSet(
-                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), where).Tables[IntConstants.GetInt(306264)];
+                DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Get(model)), where).Tables[IntConstants.GetInt(306264)];
 
             if (dt.Rows.Count > IntConstants.GetInt(306268))
             {
@@ -42,7 +42,7 @@ namespace DBUtility.PhoneInterface
 
             where = string.Format(StringTable.GetString(7217044), displayMember);
             dt = SingletonHolder022.ExecuteDataSet(
-                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), where).Tables[IntConstants.GetInt(306276)];
+                DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Get(model)), where).Tables[IntConstants.GetInt(306276)];
 
             if (dt.Rows.Count > IntConstants.GetInt(306280))
             {
@@ -57,7 +57,7 @@ namespace DBUtility.PhoneInterface
 
             where = string.Format(StringTable.GetString(4754814), displayMember);
             dt = SingletonHolder022.ExecuteDataSet(
-                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), where).Tables[IntConstants.GetInt(306288)];
+                DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Get(model)), where).Tables[IntConstants.GetInt(306288)];
             SelfHolder0132.Add(hash, StringTable.GetString(4755910), Holder067.Convert(SelfHolder095.Instance(), dt));
 
             return InstanceHolder1052.Build(StringTable.GetString(913), "", "", hash);
@@ -99,7 +99,7 @@ namespace DBUtility.PhoneInterface
                     Holder136.Get(model), StringTable.GetString(1928));
             }
 
-            string after93 = Token146.Check(this, SingletonHolder1074.Get(model));
+            string after93 = this.GetBusinessReportByBillTypes(SingletonHolder1074.Get(model));
             if ((string.IsNullOrEmpty(after93) ? 1 : 0) == IntConstants.GetInt(306476))
             {
                 baseWhere = SingletonHolder28.AppendCondition(baseWhere, StringTable.GetString(4769996),
@@ -128,7 +128,7 @@ namespace DBUtility.PhoneInterface
                 ObjectArrayFactory.CreateArray(IntConstants.GetInt(306484))));
 
             return SingletonHolder022.ExecuteDataSet(
-                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(model)), where.ToString()).Tables[IntConstants.GetInt(306488)];
+                DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Get(model)), where.ToString()).Tables[IntConstants.GetInt(306488)];
         }
 
         public override DataTable GetDaySaleBTypeList(GetDaySaleBTypeList back)
@@ -166,7 +166,7 @@ namespace DBUtility.PhoneInterface
             string sql6 = StringTable.GetString(4795168);
             string sql7 = StringTable.GetString(4795241);
 
-            string after93 = Token146.Check(this, SingletonHolder1074.Get(back));
+            string after93 = this.GetBusinessReportByBillTypes(SingletonHolder1074.Get(back));
             if ((string.IsNullOrEmpty(after93) ? 1 : 0) == IntConstants.GetInt(306504))
             {
                 baseWhere = SingletonHolder28.AppendCondition(baseWhere, StringTable.GetString(4795533),
@@ -179,7 +179,7 @@ namespace DBUtility.PhoneInterface
                 ObjectArrayFactory.CreateArray(IntConstants.GetInt(306508))));
 
             return SingletonHolder022.ExecuteDataSet(
-                InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(back)), where.ToString()).Tables[IntConstants.GetInt(306512)];
+                DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Get(back)), where.ToString()).Tables[IntConstants.GetInt(306512)];
         }
     }
 }

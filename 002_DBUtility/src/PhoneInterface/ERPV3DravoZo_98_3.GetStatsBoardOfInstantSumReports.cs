@@ -94,7 +94,7 @@ namespace DBUtility.PhoneInterface
             sb.Append(StringTable.GetString(4561535));
             sb.Append(StringTable.GetString(4561725));
 
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.ApplicationType), sb.ToString());
+            ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.ApplicationType), sb.ToString());
 
             dic.Add(StringTable.GetString(4561969), ds.Tables[IntConstants.GetInt(303960)]);
             dic.Add(StringTable.GetString(4561990), ds.Tables[IntConstants.GetInt(303964)]);
@@ -119,7 +119,7 @@ namespace DBUtility.PhoneInterface
             }
             SqlStr = string.Format(StringTable.GetString(7106184), JsonStr);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.ApplicationType), SqlStr).Tables[IntConstants.GetInt(304004)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.ApplicationType), SqlStr).Tables[IntConstants.GetInt(304004)];
 
         }
 
@@ -155,7 +155,7 @@ namespace DBUtility.PhoneInterface
             strArr[IntConstants.GetInt(304040)] = EndTime;
             strArr[IntConstants.GetInt(304044)] = StringTable.GetString(1928);
             sql = string.Concat(strArr);
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.ApplicationType), sql).Tables[IntConstants.GetInt(304048)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.ApplicationType), sql).Tables[IntConstants.GetInt(304048)];
             if (dt.Rows.Count > IntConstants.GetInt(304052))
             {
                 TradeRate = dt.Rows[IntConstants.GetInt(304056)][IntConstants.GetInt(304060)].ToString();
@@ -174,7 +174,7 @@ namespace DBUtility.PhoneInterface
             {
                 sql = string.Format(StringTable.GetString(7109572), BeginTime, GroupName, ToolTip);
             }
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.ApplicationType), sql).Tables[IntConstants.GetInt(304084)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.ApplicationType), sql).Tables[IntConstants.GetInt(304084)];
 
             dic.Add(StringTable.GetString(4200007), TradeRate);
             dic.Add(StringTable.GetString(4569375), dt);

@@ -22,7 +22,7 @@ namespace DBUtility.PhoneInterface
 
             strSql = string.Format(strSql, param1);
 
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), strSql).Tables[0];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetSource(model)), strSql).Tables[0];
 
             if (dt.Rows.Count > 0)
             {
@@ -44,19 +44,19 @@ namespace DBUtility.PhoneInterface
             string szPlaceholder = StringTable.GetString(4599444);
 
             string szSql1 = szSql.Replace(szPlaceholder, StringTable.GetString(4005));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), szSql1).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetSource(model)), szSql1).Tables[0];
             htmp.Add(StringTable.GetString(4599461), dt);
 
             string szSql2 = szSql.Replace(szPlaceholder, StringTable.GetString(4127)).Replace(StringTable.GetString(4599496), StringTable.GetString(4599525));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), szSql2).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetSource(model)), szSql2).Tables[0];
             htmp.Add(StringTable.GetString(4599552), dt);
 
             string szSql3 = szSql.Replace(szPlaceholder, StringTable.GetString(4451));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), szSql3).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetSource(model)), szSql3).Tables[0];
             htmp.Add(StringTable.GetString(4599595), dt);
 
             strSql = string.Format(StringTable.GetString(7139122), BeginTime, EndTime);
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), strSql).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetSource(model)), strSql).Tables[0];
             htmp.Add(StringTable.GetString(4601306), dt);
 
             string szSql4 = szSql.Replace(szPlaceholder, StringTable.GetString(4499231));
@@ -68,7 +68,7 @@ namespace DBUtility.PhoneInterface
             parts[4] = StringTable.GetString(4601526);
             szSql4 = string.Concat(parts);
 
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), szSql4).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetSource(model)), szSql4).Tables[0];
             htmp.Add(StringTable.GetString(4601625), dt);
 
             return htmp;
@@ -91,7 +91,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string szSql = string.Format(StringTable.GetString(4601834), szTime);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetSource(model)), szSql).Tables[0];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetSource(model)), szSql).Tables[0];
         }
     }
 }

@@ -72,7 +72,7 @@ namespace DBUtility.PhoneInterface
             dirPara.Add(StringTable.GetString(7267), IntConstants.GetInt(305440) != 0);
             dirPara.Add(StringTable.GetString(7292), pageIndex);
             dirPara.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), strQuery.ToString(), SingletonHolder0573.Create(), dirPara);
+            return DataQueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), strQuery.ToString(), SingletonHolder0573.Create(), dirPara);
         }
         
         /// <summary>
@@ -125,7 +125,7 @@ namespace DBUtility.PhoneInterface
             dirPara.Add(StringTable.GetString(7267), IntConstants.GetInt(305560) != 0);
             dirPara.Add(StringTable.GetString(7292), pageIndex);
             dirPara.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), strQuery.ToString(), SingletonHolder0573.Create(), dirPara);
+            return DataQueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), strQuery.ToString(), SingletonHolder0573.Create(), dirPara);
         }
     }
 }

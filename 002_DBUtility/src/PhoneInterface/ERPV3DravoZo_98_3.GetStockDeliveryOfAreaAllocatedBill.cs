@@ -74,7 +74,7 @@ namespace DBUtility.PhoneInterface
                 Tsql = StringTable.GetString(4676986) + FilterMx;
             }
 
-            DataTable dta = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), Tsql).Tables[IntConstants.GetInt(305776)];
+            DataTable dta = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), Tsql).Tables[IntConstants.GetInt(305776)];
             return dta;
         }
 
@@ -96,7 +96,7 @@ namespace DBUtility.PhoneInterface
             args[2] = billtype;
             args[3] = EscapeSql(BillCode);
             Sql = string.Format(FilterSql, args);
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), Sql).Tables[IntConstants.GetInt(305800)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), Sql).Tables[IntConstants.GetInt(305800)];
             if (dt.Rows.Count > IntConstants.GetInt(305804))
             {
                 return dt.Rows[IntConstants.GetInt(305808)][IntConstants.GetInt(305812)].ToString();

@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
 
             #region 判断是否存在
             sql = StringTable.GetString(3773180);
-            if (int.Parse(HashDBBll.InitCeShiIndex(InstanceHolder1363.GetDbHelper(DbName), sql)) < IntConstants.GetInt(292248))
+            if (int.Parse(HashDBBll.InitCeShiIndex(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql)) < IntConstants.GetInt(292248))
             {
 
                 return IntConstants.GetInt(292252) != 0;
@@ -67,21 +67,21 @@ namespace DBUtility.PhoneInterface
             #region 执行事务
             sql = unionSqlStr + fieldStr;
 
-            if (int.Parse(HashDBBll.InitCeShiIndex(InstanceHolder1363.GetDbHelper(DbName), sql)) < IntConstants.GetInt(292352))
+            if (int.Parse(HashDBBll.InitCeShiIndex(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql)) < IntConstants.GetInt(292352))
             {
 
                 return IntConstants.GetInt(292356) != 0;
             }
             sql = StringTable.GetString(3773820);
 
-            if (int.Parse(HashDBBll.InitCeShiIndex(InstanceHolder1363.GetDbHelper(DbName), sql)) < IntConstants.GetInt(292360))
+            if (int.Parse(HashDBBll.InitCeShiIndex(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql)) < IntConstants.GetInt(292360))
             {
 
                 return IntConstants.GetInt(292364) != 0;
             }
             sql = StringTable.GetString(3774774);
 
-            if (int.Parse(HashDBBll.InitCeShiIndex(InstanceHolder1363.GetDbHelper(DbName), sql)) < IntConstants.GetInt(292368))
+            if (int.Parse(HashDBBll.InitCeShiIndex(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql)) < IntConstants.GetInt(292368))
             {
 
                 return IntConstants.GetInt(292372) != 0;
@@ -90,13 +90,13 @@ namespace DBUtility.PhoneInterface
             fieldStr = StringTable.GetString(3775174);
             DateTime d = DateTime.Now;
             sql = fieldStr + d.ToString(StringTable.GetString(27576)) + StringTable.GetString(3775624);
-            int createCount = int.Parse(HashDBBll.InitCeShiIndex(InstanceHolder1363.GetDbHelper(DbName), sql));
+            int createCount = int.Parse(HashDBBll.InitCeShiIndex(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql));
 
             fieldStr = StringTable.GetString(3775719);
             d = DateTime.Now;
             sql = fieldStr + d.ToString(StringTable.GetString(27576)) + StringTable.GetString(3776137);
 
-            if (int.Parse(HashDBBll.InitCeShiIndex(InstanceHolder1363.GetDbHelper(DbName), sql)) < IntConstants.GetInt(292376))
+            if (int.Parse(HashDBBll.InitCeShiIndex(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql)) < IntConstants.GetInt(292376))
             {
 
                 return IntConstants.GetInt(292380) != 0;
@@ -130,7 +130,7 @@ namespace DBUtility.PhoneInterface
                 XW = StringTable.GetString(3807245);
             }
             string sql = StringTable.GetString(6602230) + XW;
-            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(292392)]);
+            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql.ToString()).Tables[IntConstants.GetInt(292392)]);
         }
 
 
@@ -152,7 +152,7 @@ namespace DBUtility.PhoneInterface
             string sql = ProductLocationTableAll(DbName, StringTable.GetString(3776719), StringTable.GetString(3776744), StringTable.GetString(3776753), StringTable.GetString(3776753));
             string dkTableName = StringTable.GetString(3776768) + sql + StringTable.GetString(3776833) + strWhere;
 
-            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), dkTableName.ToString()).Tables[IntConstants.GetInt(292400)]);
+            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), dkTableName.ToString()).Tables[IntConstants.GetInt(292400)]);
         }
 
 
@@ -173,7 +173,7 @@ namespace DBUtility.PhoneInterface
                 strWhere = StringTable.GetString(6604484);
             }
             string sql = StringTable.GetString(6604523) + strWhere + StringTable.GetString(3783798);
-            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(292408)]);
+            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(292408)]);
 
 
         }
@@ -189,7 +189,7 @@ namespace DBUtility.PhoneInterface
                 strWhere = StringTable.GetString(6604484);
             }
             string sql = StringTable.GetString(6605441) + strWhere + StringTable.GetString(3783798);
-            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(292416)]);
+            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(292416)]);
         }
 
         public override DataTable GetIncomeCYList(string DbName, string strWhere)
@@ -203,7 +203,7 @@ namespace DBUtility.PhoneInterface
                 strWhere = StringTable.GetString(6604484);
             }
             string sql = StringTable.GetString(6607149) + strWhere + StringTable.GetString(3783798);
-            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(292424)]);
+            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(292424)]);
         }
 
         public override DataTable GetSTypeCYList(string DbName, string strWhere)
@@ -229,7 +229,7 @@ namespace DBUtility.PhoneInterface
             sql = sql + StringTable.GetString(6608352) + strWhere;
 
 
-            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(292432)]);
+            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(292432)]);
         }
 
         public override DataTable GetPTypeUnitCYList(string DbName, string IxverixMaxNumber)
@@ -248,7 +248,7 @@ namespace DBUtility.PhoneInterface
                 strWhere = StringTable.GetString(3780263);
             }
             string sql = StringTable.GetString(3780292) + strWhere;
-            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(292436)]);
+            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(292436)]);
 
 
         }
@@ -257,7 +257,7 @@ namespace DBUtility.PhoneInterface
         public DataTable GetGroupSalePTypeDetailCYList(string DbName, string strWhere)
         {
             string sql = StringTable.GetString(3781886);
-            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(292440)]);
+            return Marker009.ToDataTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(292440)]);
         }
     }
 }

@@ -111,7 +111,7 @@ namespace DBUtility.PhoneInterface
 
             // 汇总列
             DataTable dtSum = new DataTable();
-            dtSum = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetDbName(uPback)), sumSql).Tables[IntConstants.GetInt(307140)];
+            dtSum = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0673.GetDbName(uPback)), sumSql).Tables[IntConstants.GetInt(307140)];
 
             sumBeforeTotal = dtSum.Rows[IntConstants.GetInt(307144)][StringTable.GetString(4889648)].ToString();
             sumAddTotal = dtSum.Rows[IntConstants.GetInt(307148)][StringTable.GetString(4889677)].ToString();
@@ -123,7 +123,7 @@ namespace DBUtility.PhoneInterface
             extraParams.Add(StringTable.GetString(7292), pageIndex);
             extraParams.Add(StringTable.GetString(7313), pageSize);
 
-            return DataQueryExecutor.GetPaginationData(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetDbName(uPback)), pageSql, dtSum, extraParams);
+            return DataQueryExecutor.GetPaginationData(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0673.GetDbName(uPback)), pageSql, dtSum, extraParams);
         }
         #endregion
 
@@ -160,7 +160,7 @@ namespace DBUtility.PhoneInterface
 
             // 汇总列
             DataTable dt = new DataTable();
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetDbName(uPback)), SelectSql).Tables[IntConstants.GetInt(307192)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0673.GetDbName(uPback)), SelectSql).Tables[IntConstants.GetInt(307192)];
 
             SumBeforeTotal = dt.Rows[IntConstants.GetInt(307196)][StringTable.GetString(4900549)].ToString();
             SumAddTotal = dt.Rows[IntConstants.GetInt(307200)][StringTable.GetString(4900578)].ToString();
@@ -172,7 +172,7 @@ namespace DBUtility.PhoneInterface
             extraParams.Add(StringTable.GetString(7292), pageIndex);
             extraParams.Add(StringTable.GetString(7313), pageSize);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(InstanceHolder0673.GetDbName(uPback)), resultSql1.ToString()).Tables[IntConstants.GetInt(307216)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(InstanceHolder0673.GetDbName(uPback)), resultSql1.ToString()).Tables[IntConstants.GetInt(307216)];
         }
     }
 }

@@ -25,7 +25,7 @@ namespace DBUtility.PhoneInterface
                         string name = CoralJetty.GetItemName(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index)).ToString().Trim();
                         string prefix = SingletonHolder0195.GetPrefix(UPback);
                         int number = index + IntConstants.GetInt(295828);
-                        List<object> param = GraniteQuarry.LoadImage(pb, name, SingletonHolder0104.Concat(prefix, SingletonHolder0116.ToStringFromRef(ref number)), SingletonHolder1074.GetConnectionName(UPback));
+                        List<object> param = pb.PtypeImage(name, SingletonHolder0104.Concat(prefix, SingletonHolder0116.ToStringFromRef(ref number)), SingletonHolder1074.GetConnectionName(UPback));
                         string[] ss = StringArrayFactory.CreateArray(IntConstants.GetInt(295832));
                         ss[IntConstants.GetInt(295836)] = StringTable.GetString(4374123);
                         ss[IntConstants.GetInt(295840)] = ptypeId;
@@ -33,7 +33,7 @@ namespace DBUtility.PhoneInterface
                         ss[IntConstants.GetInt(295848)] = InstanceHolder0752.GetItemCode(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index));
                         ss[IntConstants.GetInt(295852)] = StringTable.GetString(8784);
                         times = string.Concat(ss);
-                        if (Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times), IntConstants.GetInt(295856))).Rows.Count > IntConstants.GetInt(295860))
+                        if (Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times), IntConstants.GetInt(295856))).Rows.Count > IntConstants.GetInt(295860))
                         {
                             string[] s = StringArrayFactory.CreateArray(IntConstants.GetInt(295864));
                             s[IntConstants.GetInt(295868)] = StringTable.GetString(4374259);
@@ -51,9 +51,9 @@ namespace DBUtility.PhoneInterface
                             DateTime d = DateTime.Now;
                             times = string.Format(a, b, c, SingletonHolder0503.DateToString(ref d));
                         }
-                        int i = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times, param[IntConstants.GetInt(295888)].ToString());
+                        int i = InstanceHolder0273.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times, param[IntConstants.GetInt(295888)].ToString());
                         times = SingletonHolder28.AppendCondition(StringTable.GetString(4374652), ptypeId, StringTable.GetString(4374908), InstanceHolder0752.GetItemCode(SingletonHolder672.GetItem(SingletonSentinel063.GetData(UPback), index)));
-                        dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times), IntConstants.GetInt(295892)));
+                        dt = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times), IntConstants.GetInt(295892)));
                         if (dt.Rows.Count > IntConstants.GetInt(295896))
                         {
                             string w = StringTable.GetString(4374953);
@@ -68,7 +68,7 @@ namespace DBUtility.PhoneInterface
                         {
                             times = string.Format(StringTable.GetString(6866436), ptypeId, param[IntConstants.GetInt(295932)].ToString(), ByteArrayCast.Cast(param[IntConstants.GetInt(295936)]).Length);
                         }
-                        int g = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times, ByteArrayCast.Cast(param[IntConstants.GetInt(295940)]));
+                        int g = InstanceHolder64.ExecuteWithImage(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionName(UPback)), times, ByteArrayCast.Cast(param[IntConstants.GetInt(295940)]));
                     }
                 }
             }

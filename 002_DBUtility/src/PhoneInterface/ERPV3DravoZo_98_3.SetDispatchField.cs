@@ -14,7 +14,7 @@ namespace DBUtility.PhoneInterface
         private void SetDispatchField(DispatchBill model)
         {
             string sql = string.Format(StringTable.GetString(937832), GraniteForge.ReadFirstField(model), StaticHolder133.ReadSecondField(model));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabaseName(model)), sql).Tables[IntConstants.GetInt(302176)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabaseName(model)), sql).Tables[IntConstants.GetInt(302176)];
             string condition = "";
             if (dt.Rows.Count > IntConstants.GetInt(302180))
             {
@@ -36,16 +36,16 @@ namespace DBUtility.PhoneInterface
                 return;
             }
             sql = string.Format(StringTable.GetString(7047353), dt.Rows[IntConstants.GetInt(302192)][StringTable.GetString(939477)].ToString());
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabaseName(model)), sql).Tables[IntConstants.GetInt(302196)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabaseName(model)), sql).Tables[IntConstants.GetInt(302196)];
             string firstValue = dt.Rows[IntConstants.GetInt(302200)][StringTable.GetString(936050)].ToString();
             string secondValue = dt.Rows[IntConstants.GetInt(302204)][StringTable.GetString(936089)].ToString();
             string thirdValue = dt.Rows[IntConstants.GetInt(302208)][StringTable.GetString(936104)].ToString();
             string fourthValue = dt.Rows[IntConstants.GetInt(302212)][StringTable.GetString(229574)].ToString();
-            string combinedKey = SingletonHolder047.Combine(StaticHolder133.ReadSecondField(model), SingletonHolder1074.GetDatabaseName(model));
+            string combinedKey = Billtype.GetBIllId(StaticHolder133.ReadSecondField(model), SingletonHolder1074.GetDatabaseName(model));
 
             string flagSql = "";
             flagSql = string.Concat(StringTable.GetString(939504), StaticHolder133.ReadSecondField(model), StringTable.GetString(939660));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabaseName(model)), flagSql).Tables[IntConstants.GetInt(302216)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabaseName(model)), flagSql).Tables[IntConstants.GetInt(302216)];
             if (dt.Rows.Count > IntConstants.GetInt(302220))
             {
                 if ((string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(302224)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(302228))
@@ -63,7 +63,7 @@ namespace DBUtility.PhoneInterface
             }
 
             flagSql = string.Concat(StringTable.GetString(939504), StaticHolder133.ReadSecondField(model), StringTable.GetString(940003));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabaseName(model)), flagSql).Tables[IntConstants.GetInt(302276)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabaseName(model)), flagSql).Tables[IntConstants.GetInt(302276)];
             if (dt.Rows.Count > IntConstants.GetInt(302280))
             {
                 if ((string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(302284)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(302288))
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
             }
 
             flagSql = string.Concat(StringTable.GetString(939504), StaticHolder133.ReadSecondField(model), StringTable.GetString(940064));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabaseName(model)), flagSql).Tables[IntConstants.GetInt(302336)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabaseName(model)), flagSql).Tables[IntConstants.GetInt(302336)];
             if (dt.Rows.Count > IntConstants.GetInt(302340))
             {
                 if ((string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(302344)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(302348))
@@ -99,7 +99,7 @@ namespace DBUtility.PhoneInterface
             }
 
             flagSql = string.Concat(StringTable.GetString(939504), StaticHolder133.ReadSecondField(model), StringTable.GetString(940127));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabaseName(model)), flagSql).Tables[IntConstants.GetInt(302396)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabaseName(model)), flagSql).Tables[IntConstants.GetInt(302396)];
             if (dt.Rows.Count > IntConstants.GetInt(302400))
             {
                 if ((string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(302404)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(302408))
@@ -117,7 +117,7 @@ namespace DBUtility.PhoneInterface
             }
 
             flagSql = string.Concat(StringTable.GetString(939504), StaticHolder133.ReadSecondField(model), StringTable.GetString(940484));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabaseName(model)), flagSql).Tables[IntConstants.GetInt(302456)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabaseName(model)), flagSql).Tables[IntConstants.GetInt(302456)];
             if (dt.Rows.Count > IntConstants.GetInt(302460))
             {
                 if ((string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(302464)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(302468))
@@ -134,7 +134,7 @@ namespace DBUtility.PhoneInterface
                 }
             }
 
-            int count = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabaseName(model)), sql);
+            int count = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabaseName(model)), sql);
         }
     }
 }

@@ -133,7 +133,7 @@ namespace DBUtility.PhoneInterface
 			stringBuilder.AppendLine(StringTable.GetString(4111978) + text + StringTable.GetString(4110953) + EscapeSql(Marker083.GetAction(UPback)) + StringTable.GetString(4110988) + EscapeSql(SingletonHolder0533.GetUserId(UPback)) + StringTable.GetString(6874616));
 			stringBuilder.AppendLine(StringTable.GetString(6874641));
 			stringBuilder.AppendLine(StringTable.GetString(6874841) + EscapeSql(Marker083.GetAction(UPback)) + StringTable.GetString(4110988) + EscapeSql(SingletonHolder0533.GetUserId(UPback)) + StringTable.GetString(4112327));
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKey(UPback)), stringBuilder.ToString()).Tables[IntConstants.GetInt(297432)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKey(UPback)), stringBuilder.ToString()).Tables[IntConstants.GetInt(297432)];
 		}
 
 	}

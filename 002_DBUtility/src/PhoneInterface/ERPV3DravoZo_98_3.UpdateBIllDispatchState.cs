@@ -26,7 +26,7 @@ namespace DBUtility.PhoneInterface
                 // Linked-order check: a row exists only when the bill has at least one detail row
                 // joined on LPKDID. The dispatch tables are checked before the reject tables, so a
                 // PKID found in both takes this branch.
-                if (Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  ds.JoinYsSaleID 发货关联销售订单主键 from  LD_S_SaleDispatch as ds inner join LD_S_SaleDispatchDetail as dsd on ds.LPKID=dsd.LPKDID  where ds.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)//有业务订单
+                if (DBUtility.DBManager.SQLDBManger.getDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  ds.JoinYsSaleID 发货关联销售订单主键 from  LD_S_SaleDispatch as ds inner join LD_S_SaleDispatchDetail as dsd on ds.LPKID=dsd.LPKDID  where ds.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)//有业务订单
                 {
                     strSql = string.Format("", model.PKID);
                     stuffData = this.GetDataSet(strSql, PublicSQLService.GetModel(model));
@@ -36,7 +36,7 @@ namespace DBUtility.PhoneInterface
 
                     mkt = string.Format("", model.PKID);
                 }
-                else if (Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  bd.JoinYsSaleRejectID 退货关联销售订单主键 from  LD_S_SaleReject as bd inner join LD_S_SaleRejectDetail as bdd on bd.LPKID=bdd.LPKEID  where bd.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)
+                else if (DBUtility.DBManager.SQLDBManger.getDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  bd.JoinYsSaleRejectID 退货关联销售订单主键 from  LD_S_SaleReject as bd inner join LD_S_SaleRejectDetail as bdd on bd.LPKID=bdd.LPKEID  where bd.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)
                 {
                     strSql = string.Format("", model.PKID);
                     stuffData = this.GetDataSet(strSql, PublicSQLService.GetModel(model));
@@ -63,7 +63,7 @@ namespace DBUtility.PhoneInterface
             {
                 // Under a return the same two existence checks run in the same order, so dispatch
                 // linkage still wins over reject linkage.
-                if (Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  ds.JoinYsSaleID 发货关联销售订单主键 from  LD_S_SaleDispatch as ds inner join LD_S_SaleDispatchDetail as dsd on ds.LPKID=dsd.LPKDID  where ds.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)//有业务订单
+                if (DBUtility.DBManager.SQLDBManger.getDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  ds.JoinYsSaleID 发货关联销售订单主键 from  LD_S_SaleDispatch as ds inner join LD_S_SaleDispatchDetail as dsd on ds.LPKID=dsd.LPKDID  where ds.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)//有业务订单
                 {
                     strSql = string.Format("");
                     stuffData = this.GetDataSet(strSql, PublicSQLService.GetModel(model));
@@ -73,7 +73,7 @@ namespace DBUtility.PhoneInterface
 
                     mkt = string.Format("", model.PKID);
                 }
-                else if (Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  bd.JoinYsSaleRejectID 退货关联销售订单主键 from  LD_S_SaleReject as bd inner join LD_S_SaleRejectDetail as bdd on bd.LPKID=bdd.LPKEID  where bd.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)
+                else if (DBUtility.DBManager.SQLDBManger.getDbHelper(PublicSQLService.GetModel(model)).ExecuteDataSet("select top 1  bd.JoinYsSaleRejectID 退货关联销售订单主键 from  LD_S_SaleReject as bd inner join LD_S_SaleRejectDetail as bdd on bd.LPKID=bdd.LPKEID  where bd.LPKID=@pkid", new System.Data.SqlClient.SqlParameter("@pkid", model.PKID ?? "")).Tables[0].Rows.Count > 0)
                 {
                     strSql = string.Format("");
                     stuffData = this.GetDataSet(strSql, PublicSQLService.GetModel(model));
@@ -102,7 +102,7 @@ namespace DBUtility.PhoneInterface
 
             // Notifications are queued only when the statement in mkt changes at least one row.
             // Zero affected rows sends nothing.
-            if (Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(model)).ExecuteSql(mkt) > 0)
+            if (DBUtility.DBManager.SQLDBManger.getDbHelper(PublicSQLService.GetModel(model)).ExecuteSql(mkt) > 0)
             {
 
                 // One message object is reused for both calls below.
@@ -127,7 +127,7 @@ namespace DBUtility.PhoneInterface
             var sql = "select *,customType as CustomTypeName from dbo.V_ShowCusCardType where sType=-1";
 
             // Only the first result table is returned.
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(PublicSQLService.GetModel(m)), sql).Tables[0];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(PublicSQLService.GetModel(m)), sql).Tables[0];
         }
 
 

@@ -25,10 +25,10 @@ namespace DBUtility.PhoneInterface
             string SqlWhere = StringAddOne(StringTable.GetString(5062627), Model.OrgId);//单据主数据条件
             #endregion
 
-            DataTable data = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Model.OptUser), SqlWhere).Tables[IntConstants.GetInt(308348)];
+            DataTable data = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Model.OptUser), SqlWhere).Tables[IntConstants.GetInt(308348)];
 
             SqlWhere = StringAddOne(string.Concat(StringTable.GetString(5063951), SqlOid, StringTable.GetString(5064299)), Model.OrgId);
-            DataTable OriginalRow = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Model.OptUser), SqlWhere).Tables[IntConstants.GetInt(308352)];//单据行数据
+            DataTable OriginalRow = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Model.OptUser), SqlWhere).Tables[IntConstants.GetInt(308352)];//单据行数据
 
             #region 输出赋值
             int[] keyIds = { 5059018, 3874012, 1231415, 1277888, 740713, 5059112, 4763821, 4097893, 229778 };
@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable KHTPTypeSerialTrace(KHTPTypeSerialTrace Model, ref string ResCode, ref string ResMessage)
         {
             string SqlWhere = StringAddOne(StringTable.GetString(5064621), Model.DataOid);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Model.OptUser), SqlWhere).Tables[IntConstants.GetInt(308392)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Model.OptUser), SqlWhere).Tables[IntConstants.GetInt(308392)];
         }
     }
 }

@@ -25,9 +25,9 @@ namespace DBUtility.PhoneInterface
     {
       string FCPicNames = DefaultHolder28.GetPicNames(this, ModelSerializer.GetDbKey(Model));
       string JSSpec = StringTable.GetString(913);
-      string FVideo = SingletonHolder87.GetVideo(Model);
+      string FVideo = Model.PriceType;
       DefaultHolder100.CleanSpec(this, ModelSerializer.GetDbKey(Model), ref FVideo, ref JSSpec);
-      string FUseStockNoProcess = SelfHolder141.GetUseStockNoProcess(this, ModelSerializer.GetDbKey(Model), SingletonHolder1448.GetPicHDURL(Model));
+      string FUseStockNoProcess = SelfHolder141.GetUseStockNoProcess(this, ModelSerializer.GetDbKey(Model), Model.PTypeID);
 
       string SqlPicWhere = "";
       string SqlSpec = "";
@@ -35,7 +35,7 @@ namespace DBUtility.PhoneInterface
       string Sql;
       DataTable dtDetail, dtPic, dtSpec;
 
-      if (string.Equals(InstanceHolder0672.GetRelationFID(Model), StringTable.GetString(5043482)))
+      if (string.Equals(Model.PriceRule, StringTable.GetString(5043482)))
       {
         SqlPicWhere = string.Format(StringTable.GetString(7356153), FVideo, JSSpec, FUseStockNoProcess);
         SqlSpec = StringTable.GetString(5067507);
@@ -43,11 +43,11 @@ namespace DBUtility.PhoneInterface
       else
       {
         string FRelationInterID = StringTable.GetString(4127097);
-        string FRelationNumber = SingletonHolder048.GetRelationNumber(Model);
+        string FRelationNumber = Model.GraspKTypeID;
         if (string.Equals(FRelationNumber, StringTable.GetString(4127136)))
         {
           string SqlRelation = string.Format(string.Concat(StringTable.GetString(4126828), FRelationNumber, StringTable.GetString(4127048)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308396)));
-          FRelationInterID = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), SqlRelation).Tables[IntConstants.GetInt(308400)].Rows[IntConstants.GetInt(308404)][StringTable.GetString(229531)].ToString();
+          FRelationInterID = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDbKey(Model)), SqlRelation).Tables[IntConstants.GetInt(308400)].Rows[IntConstants.GetInt(308404)][StringTable.GetString(229531)].ToString();
         }
         SqlPicWhere = string.Format(StringTable.GetString(5067578), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308408)));
         SqlSpec = string.Concat(StringTable.GetString(5067754), FRelationInterID, StringTable.GetString(5067775));
@@ -55,18 +55,18 @@ namespace DBUtility.PhoneInterface
 
       string SqlFormat = string.Concat(StringTable.GetString(7356437), SqlSpec, StringTable.GetString(5068526));
       object[] SqlArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308412));
-      SqlArgs[IntConstants.GetInt(308416)] = StaticHolder022.GetInterID(Model);
+      SqlArgs[IntConstants.GetInt(308416)] = Model.PTypeID;
       SqlArgs[IntConstants.GetInt(308420)] = FCPicNames;
       SqlArgs[IntConstants.GetInt(308424)] = SqlPicWhere;
       SqlArgs[IntConstants.GetInt(308428)] = FalconAtlas.GetFilterValue(Model);
       Sql = string.Format(SqlFormat, SqlArgs);
-      dtDetail = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), Sql.ToString()).Tables[IntConstants.GetInt(308432)];
+      dtDetail = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDbKey(Model)), Sql.ToString()).Tables[IntConstants.GetInt(308432)];
 
-      if (string.Equals(InstanceHolder0672.GetRelationFID(Model), StringTable.GetString(5043482)))
+      if (string.Equals(Model.PriceRule, StringTable.GetString(5043482)))
       {
         string PicFormat = StringTable.GetString(7357129);
         object[] PicArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308436));
-        PicArgs[IntConstants.GetInt(308440)] = StaticHolder022.GetInterID(Model);
+        PicArgs[IntConstants.GetInt(308440)] = Model.PTypeID;
         PicArgs[IntConstants.GetInt(308444)] = FVideo;
         PicArgs[IntConstants.GetInt(308448)] = JSSpec;
         PicArgs[IntConstants.GetInt(308452)] = FUseStockNoProcess;
@@ -75,11 +75,11 @@ namespace DBUtility.PhoneInterface
       else
       {
         string FRelationInterID = StringTable.GetString(4127097);
-        string FRelationNumber = SingletonHolder048.GetRelationNumber(Model);
+        string FRelationNumber = Model.GraspKTypeID;
         if (string.Equals(FRelationNumber, StringTable.GetString(4127136)))
         {
           string SqlRelation = string.Format(string.Concat(StringTable.GetString(4126828), FRelationNumber, StringTable.GetString(4127048)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(308456)));
-          FRelationInterID = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), SqlRelation).Tables[IntConstants.GetInt(308460)].Rows[IntConstants.GetInt(308464)][StringTable.GetString(229531)].ToString();
+          FRelationInterID = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDbKey(Model)), SqlRelation).Tables[IntConstants.GetInt(308460)].Rows[IntConstants.GetInt(308464)][StringTable.GetString(229531)].ToString();
         }
         string[] PicParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(308468));
         PicParts[IntConstants.GetInt(308472)] = StringTable.GetString(5072576);
@@ -89,12 +89,12 @@ namespace DBUtility.PhoneInterface
         PicParts[IntConstants.GetInt(308488)] = StringTable.GetString(5072896);
         PicParts[IntConstants.GetInt(308492)] = FRelationInterID;
         PicParts[IntConstants.GetInt(308496)] = StringTable.GetString(5072979);
-        Sql = string.Format(string.Concat(PicParts), StaticHolder022.GetInterID(Model));
+        Sql = string.Format(string.Concat(PicParts), Model.PTypeID);
       }
-      dtPic = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), Sql.ToString()).Tables[IntConstants.GetInt(308500)];
+      dtPic = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDbKey(Model)), Sql.ToString()).Tables[IntConstants.GetInt(308500)];
 
-      Sql = string.Format(StringTable.GetString(5074557), StaticHolder022.GetInterID(Model), FCPicNames);
-      dtSpec = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDbKey(Model)), Sql.ToString()).Tables[IntConstants.GetInt(308504)];
+      Sql = string.Format(StringTable.GetString(5074557), Model.PTypeID, FCPicNames);
+      dtSpec = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDbKey(Model)), Sql.ToString()).Tables[IntConstants.GetInt(308504)];
 
       var detailRows = dtDetail.Rows;
       mm.Add(StringTable.GetString(403862), detailRows[IntConstants.GetInt(308508)][StringTable.GetString(403862)].ToString());

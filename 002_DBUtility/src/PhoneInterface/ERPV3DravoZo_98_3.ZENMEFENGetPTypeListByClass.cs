@@ -26,21 +26,21 @@ namespace DBUtility.PhoneInterface {
             }
             if (string.IsNullOrEmpty(model.MainSortCondition) == true) {
                 String strCountSql = String.Format(StringTable.GetString(5018627), new object[IntConstants.GetInt(307816)]);
-                int nCount = (int)InstanceHolder1363.GetDbHelper(model.ComId).GetSingle(strCountSql);
+                int nCount = (int)DBUtility.DBManager.SQLDBManger.getDbHelper(model.ComId).GetSingle(strCountSql);
                 int nPageCount = Convert.ToInt32(Math.Ceiling(nCount * 1.0f / IntConstants.GetInt(307820)));
                 res = res + String.Format(StringTable.GetString(5018777), IntConstants.GetInt(307828));
                 for (int i = IntConstants.GetInt(307832); i < nPageCount; i += IntConstants.GetInt(307844)) {
                     res = res + String.Format(StringTable.GetString(5019743), (i + IntConstants.GetInt(307836)) * IntConstants.GetInt(307840));
                 }
                 String strRowCount22 = String.Format(StringTable.GetString(5020731), new object[IntConstants.GetInt(307848)]);
-                DataTable dt = InstanceHolder1363.GetDbHelper(model.ComId).Query(strRowCount22).Tables[IntConstants.GetInt(307852)];
+                DataTable dt = DBUtility.DBManager.SQLDBManger.getDbHelper(model.ComId).Query(strRowCount22).Tables[IntConstants.GetInt(307852)];
                 if (dt.Rows.Count > IntConstants.GetInt(307856)) {
                     P_MainSortCondition = Convert.ToString(dt.Rows[IntConstants.GetInt(307860)][StringTable.GetString(5020965)]);
                 }
             }
             else {
                 String strCountSql11 = String.Format(StringTable.GetString(5020982) + EscapeSqlText(model.MainSortCondition) + StringTable.GetString(1928), new object[IntConstants.GetInt(307864)]);
-                int nCount11 = (int)InstanceHolder1363.GetDbHelper(model.ComId).GetSingle(strCountSql11);
+                int nCount11 = (int)DBUtility.DBManager.SQLDBManger.getDbHelper(model.ComId).GetSingle(strCountSql11);
                 int nPageCount11 = Convert.ToInt32(Math.Ceiling(nCount11 * 1.0f / IntConstants.GetInt(307868)));
                 res = res + String.Format(StringTable.GetString(5021156), EscapeSqlText(model.MainSortCondition), IntConstants.GetInt(307876));
                 for (int i = IntConstants.GetInt(307880); i < nPageCount11; i += IntConstants.GetInt(307892)) {
@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface {
                 DataTable dtP = new DataTable();
                 String pWz = StringTable.GetString(4366187);
                 String sql = String.Format(StringTable.GetString(4126828) + EscapeSqlText(model.PriceType) + StringTable.GetString(4127048), new object[IntConstants.GetInt(307896)]);
-                dtP = InstanceHolder1363.GetDbHelper(model.ComId).Query(sql).Tables[IntConstants.GetInt(307900)];
+                dtP = DBUtility.DBManager.SQLDBManger.getDbHelper(model.ComId).Query(sql).Tables[IntConstants.GetInt(307900)];
                 if (String.Equals(model.PriceType, StringTable.GetString(4127136)) == true) pWz = StringTable.GetString(4127097);
                 if (dtP.Rows.Count > IntConstants.GetInt(307904)) {
                     pWz = Convert.ToString(dtP.Rows[IntConstants.GetInt(307908)][StringTable.GetString(229531)]);
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface {
             paramsSqls[IntConstants.GetInt(307952)] = (model.PagingPage - IntConstants.GetInt(307956)) * PageSize;
             paramsSqls[IntConstants.GetInt(307960)] = strszdwUid;
             String selectGoodsSql = String.Format(StringTable.GetString(7335297), paramsSqls);
-            DataSet sqlParams = InstanceHolder1363.GetDbHelper(model.ComId).Query(selectGoodsSql);
+            DataSet sqlParams = DBUtility.DBManager.SQLDBManger.getDbHelper(model.ComId).Query(selectGoodsSql);
 
             DataTable returndt = sqlParams.Tables[IntConstants.GetInt(307964)];
             if (returndt.Rows.Count > IntConstants.GetInt(307968)) {

@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
             }
 
             sql = string.Concat(StringTable.GetString(4186759), SqlText(InstanceHolder02.GetValue(model)), StringTable.GetString(1928));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDatabase(model)), sql).Tables[IntConstants.GetInt(298280)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Marker063.GetDatabase(model)), sql).Tables[IntConstants.GetInt(298280)];
 
             if (dt.Rows.Count > IntConstants.GetInt(298284))
             {
@@ -41,7 +41,7 @@ namespace DBUtility.PhoneInterface
                 SqlText(DuskyTether.GetValue(model)),
                 SqlText(InstanceHolder02.GetValue(model)));
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker063.GetDatabase(model)), sql).Tables[IntConstants.GetInt(298296)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Marker063.GetDatabase(model)), sql).Tables[IntConstants.GetInt(298296)];
         }
         #endregion
 
@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
             sql.Append(StringTable.GetString(4113266));
             sql.Append(StringTable.GetString(4113353));
 
-            if (string.Equals(DuskyOutpost.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(back)), StringTable.GetString(4113517), IntConstants.GetInt(298304)), StringTable.GetString(70850)))
+            if (string.Equals(DuskyOutpost.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(back)), StringTable.GetString(4113517), IntConstants.GetInt(298304)), StringTable.GetString(70850)))
             {
                 sql.Append(StringTable.GetString(6874981));
             }
@@ -91,7 +91,7 @@ namespace DBUtility.PhoneInterface
             sql.Append(StringTable.GetString(4114247));
             sql.Append(StringTable.GetString(6933098));
 
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(back)), sql.ToString(), dt);
+            return SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(back)), sql.ToString(), dt);
         }
         #endregion
 
@@ -170,7 +170,7 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(298348)] = QueryBill;
             string sql = string.Format(sqlFormat, args);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder038.GetDatabase(back)), sql).Tables[IntConstants.GetInt(298352)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(StaticHolder038.GetDatabase(back)), sql).Tables[IntConstants.GetInt(298352)];
         }
         #endregion
     }

@@ -77,7 +77,7 @@ namespace DBUtility.PhoneInterface
 					// Any failure of the insert procedure is swallowed here, so dataTable keeps
 					// its empty initial table and control falls through to the lookup by card code
 					// and type.
-					dataTable = SelfHolder047.GetTable(CommandBuilder.RunProcedure(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4257159), dataTable, dictionary));
+					dataTable = SelfHolder047.GetTable(CommandBuilder.RunProcedure(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(4257159), dataTable, dictionary));
 				}
 				catch
 				{
@@ -101,7 +101,7 @@ namespace DBUtility.PhoneInterface
 					string text2 = string.Concat(array);
 					// This query is not wrapped by the inner catch; if it throws, the outer catch
 					// returns the generic error text instead of an empty-result message.
-					DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), text2).Tables[IntConstants.GetInt(308800)];
+					DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), text2).Tables[IntConstants.GetInt(308800)];
 					if (table.Rows.Count > IntConstants.GetInt(308804))
 					{
 						text = table.Rows[IntConstants.GetInt(308808)][IntConstants.GetInt(308812)].ToString();

@@ -64,7 +64,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string resultSql = string.Format(StringTable.GetString(7888879), auditSql, dispLordEorr, msg);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), resultSql).Tables[IntConstants.GetInt(313648)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), resultSql).Tables[IntConstants.GetInt(313648)];
         }
 
         public override DataTable GetAuditBillQty(Model.JsonClass.GetAuditBillQty model)
@@ -87,7 +87,7 @@ namespace DBUtility.PhoneInterface
             strParams[IntConstants.GetInt(313700)] = SingletonSentinel126.CreateParameter(StringTable.GetString(1221471), "");
             strParams[IntConstants.GetInt(313704)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378257), "");
             strParams[IntConstants.GetInt(313708)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378359), StringTable.GetString(913));
-            dt = DataAccess.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), StringTable.GetString(7888292), strParams, dt);
+            dt = DataAccess.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), StringTable.GetString(7888292), strParams, dt);
 
             IDataParameter[] strParams2 = DataParameterArrayFactory.CreateArray(IntConstants.GetInt(313712));
             strParams2[IntConstants.GetInt(313716)] = SingletonSentinel126.CreateParameter(StringTable.GetString(5631694), StringTable.GetString(7888245));
@@ -104,7 +104,7 @@ namespace DBUtility.PhoneInterface
             strParams2[IntConstants.GetInt(313760)] = SingletonSentinel126.CreateParameter(StringTable.GetString(1221471), "");
             strParams2[IntConstants.GetInt(313764)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378257), "");
             strParams2[IntConstants.GetInt(313768)] = SingletonSentinel126.CreateParameter(StringTable.GetString(4378359), StringTable.GetString(913));
-            tdt = DataAccess.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), StringTable.GetString(7888357), strParams2, tdt);
+            tdt = DataAccess.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), StringTable.GetString(7888357), strParams2, tdt);
 
             if (tdt.Rows.Count > IntConstants.GetInt(313772))
             {

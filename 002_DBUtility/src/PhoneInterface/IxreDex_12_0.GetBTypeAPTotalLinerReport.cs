@@ -70,7 +70,7 @@ namespace DBUtility.PhoneInterface
             dtr[IntConstants.GetInt(316344)] = ProtectedHolder115.GetValue(model);
             dtr[IntConstants.GetInt(316348)] = SingletonHolder1033.GetValue(model);
             string pagedSql = string.Format(string.Concat(dtr), DuskyCradle.GetValue(model), channelIdSqlStr);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(StaticHolder023.GetValue(model)), pagedSql).Tables[IntConstants.GetInt(316352)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(StaticHolder023.GetValue(model)), pagedSql).Tables[IntConstants.GetInt(316352)];
         }
         public override System.Data.DataTable GetGoodsNumber(GetGoodsNumberRootObject back)
         {
@@ -113,7 +113,7 @@ namespace DBUtility.PhoneInterface
                 api.Append(StringTable.GetString(7454008));
                 api.Append(SingletonHolder0104.Concat(StringTable.GetString(764748), strChannelID));
             }
-            return SingletonHolder0995.Fill(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), api.ToString(), dt);
+            return SingletonHolder0995.Fill(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), api.ToString(), dt);
         }
     }
 }

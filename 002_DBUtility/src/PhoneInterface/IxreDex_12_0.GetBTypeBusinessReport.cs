@@ -35,7 +35,7 @@ namespace DBUtility.PhoneInterface
             sqlz[IntConstants.GetInt(323632)] = EscapeSqlValue(model.store_id);
             sqlz[IntConstants.GetInt(323636)] = StringTable.GetString(8375366);
             string sql = string.Concat(sqlz);
-            o = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.user_ticket), sql);
+            o = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.user_ticket), sql);
 
             if (o.Tables[IntConstants.GetInt(323640)].Rows.Count > IntConstants.GetInt(323644))
             {
@@ -56,7 +56,7 @@ namespace DBUtility.PhoneInterface
             cadsz[IntConstants.GetInt(323684)] = EscapeSqlValue(model.end_consume_date);
             cadsz[IntConstants.GetInt(323688)] = EscapeSqlValue(model.store_id);
             sql = string.Format(cadzz, cadsz);
-            p = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.user_ticket), sql).Tables[IntConstants.GetInt(323692)];
+            p = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.user_ticket), sql).Tables[IntConstants.GetInt(323692)];
 
             if (p.Rows.Count > IntConstants.GetInt(323696))
             {
@@ -84,7 +84,7 @@ namespace DBUtility.PhoneInterface
             adsz[IntConstants.GetInt(323716)] = d;
             adsz[IntConstants.GetInt(323720)] = c;
             string sql = string.Format(l, adsz);
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.user_ticket), sql).Tables[IntConstants.GetInt(323724)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.user_ticket), sql).Tables[IntConstants.GetInt(323724)];
 
             return dt;
         }

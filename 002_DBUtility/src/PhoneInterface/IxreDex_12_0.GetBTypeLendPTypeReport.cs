@@ -56,7 +56,7 @@ namespace DBUtility.PhoneInterface
 			args[IntConstants.GetInt(323944)] = selectedFilter;
 			args[IntConstants.GetInt(323948)] = bankSql;
 			string sql = string.Format(template, args);
-			dataSet = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDBName(m)), sql.ToString());
+			dataSet = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDBName(m)), sql.ToString());
 			result.Add(StringTable.GetString(4658783), dataSet.Tables[IntConstants.GetInt(323952)].Rows[IntConstants.GetInt(323956)][IntConstants.GetInt(323960)]);
 			result.Add(StringTable.GetString(4658804), dataSet.Tables[IntConstants.GetInt(323964)].Rows[IntConstants.GetInt(323968)][IntConstants.GetInt(323972)]);
 			result.Add(StringTable.GetString(4658833), dataSet.Tables[IntConstants.GetInt(323976)].Rows[IntConstants.GetInt(323980)][IntConstants.GetInt(323984)]);
@@ -72,11 +72,11 @@ namespace DBUtility.PhoneInterface
 		{
 			string billNumber = BillNumberID == null ? null : BillNumberID.Replace("'", "''");
 			string query = string.Format(StringTable.GetString(8392652), billNumber);
-			DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query).Tables[IntConstants.GetInt(323992)];
+			DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), query).Tables[IntConstants.GetInt(323992)];
 			Model.PrintARAP printArap = PrintARAPHolder.Value;
 			if (table.Rows.Count > IntConstants.GetInt(323996))
 			{
-				Model.PrintARAP newPrintArap = SelfHolder131.Create();
+				Model.PrintARAP newPrintArap = new Model.PrintARAP();
 				BillNumberSetter.Set(newPrintArap, BillNumberID);
 				Holder121.Set(newPrintArap, DBName);
 				EagerSpire.Set(newPrintArap, StringTable.GetString(70850));

@@ -123,7 +123,7 @@ namespace DBUtility.PhoneInterface
             oSB.Append(string.Concat(StringTable.GetString(8250402), SingletonHolder0116.ToStringFromRef(ref skipRows), StringTable.GetString(8250527)));
             oSB.Append(StringTable.GetString(8250574));
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetToken(model)), oSB.ToString()), IntConstants.GetInt(322432)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetToken(model)), oSB.ToString()), IntConstants.GetInt(322432)));
         }
         #endregion
 
@@ -147,7 +147,7 @@ namespace DBUtility.PhoneInterface
             }
             string str = string.Format(string.Concat(StringTable.GetString(8250673), temp, StringTable.GetString(8252829)), EscapeSqlText(SingletonHolder1038.GetBillKey(model)));
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetToken(model)), str), IntConstants.GetInt(322436)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetToken(model)), str), IntConstants.GetInt(322436)));
         }
         #endregion
     }

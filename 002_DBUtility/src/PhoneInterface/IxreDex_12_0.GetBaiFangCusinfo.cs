@@ -24,13 +24,13 @@ namespace DBUtility.PhoneInterface
 
             StringBuilder sOrderData = new StringBuilder();
             string orderOrTowTable = StringTable.GetString(4276203);
-            string Settle_Supply_Info_Cnt = DuskyOutpost.IsHHOrTowTable(InstanceHolder1363.GetDbHelper(DbName), orderOrTowTable, IntConstants.GetInt(318424));
+            string Settle_Supply_Info_Cnt = DuskyOutpost.IsHHOrTowTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), orderOrTowTable, IntConstants.GetInt(318424));
             if (Settle_Supply_Info_Cnt.Equals("1"))
             {
                 sOrderData = new StringBuilder();
                 sOrderData.Append(StringTable.GetString(4276298));
                 int count = 0;
-                if (StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sOrderData.ToString()) > IntConstants.GetInt(318428))
+                if (StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sOrderData.ToString()) > IntConstants.GetInt(318428))
                     count = IntConstants.GetInt(318436);
                 else
                     count = IntConstants.GetInt(318432);
@@ -46,10 +46,10 @@ namespace DBUtility.PhoneInterface
             sb.Append(StringTable.GetString(8104233));
             sb.Append(StringTable.GetString(8104485));
             sb.Append(StringTable.GetString(8104623));
-            bool bol = (StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sb.ToString()) > IntConstants.GetInt(318440) ? IntConstants.GetInt(318448) : IntConstants.GetInt(318444)) != 0;
-            DataTable ZZts = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4278733) + EscapeSqlValue(Btypeid) + StringTable.GetString(7386)).Tables[IntConstants.GetInt(318452)];
+            bool bol = (StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sb.ToString()) > IntConstants.GetInt(318440) ? IntConstants.GetInt(318448) : IntConstants.GetInt(318444)) != 0;
+            DataTable ZZts = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(4278733) + EscapeSqlValue(Btypeid) + StringTable.GetString(7386)).Tables[IntConstants.GetInt(318452)];
             string sql = StringTable.GetString(4278804);
-            int result = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), sql);
+            int result = StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql);
             #endregion
             return ZZts;
             }
@@ -72,7 +72,7 @@ namespace DBUtility.PhoneInterface
             param["CountStatus"] = IntConstants.GetInt(319080) != 0;
             param["PageNum"] = pageIndex;
             param["PageSize"] = pageSize;
-            return DataQueryExecutor.GetSqlData(InstanceHolder1363.GetDbHelper(DBName), sqlWhere, dt, param);
+            return DataQueryExecutor.GetSqlData(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlWhere, dt, param);
 
         }
         #endregion
@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetBTypeDetailInfo(string DbName, string BTypeID, string LoginID)
         {
             string sql = StringTable.GetString(8108533) + EscapeSqlValue(BTypeID) + StringTable.GetString(1928);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(319084)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(319084)];
         }
         #endregion
         #region  查询商品信息
@@ -104,13 +104,13 @@ namespace DBUtility.PhoneInterface
             string select = string.Empty;
             string lrpj = "";
             select = string.Format(StringTable.GetString(4286157));
-            bool isSoft = DeltaVault.JudgeOperateIsSoft(model.DbName, model.LoginID);
-            if (Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(model.DbName), select)) > IntConstants.GetInt(319092))
+            bool isSoft = BasePhoneInterface.IsStockAreaNoContrlInfoLimit(model.DbName, model.LoginID);
+            if (Convert.ToInt32(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DbName), select)) > IntConstants.GetInt(319092))
             {
                 if ((model.LoginID == StringTable.GetString(38968) ? IntConstants.GetInt(319100) : ((isSoft ? 1 : 0) == IntConstants.GetInt(319096) ? 1 : 0)) != 0)
                 {
                     select = string.Format(StringTable.GetString(4286341) + EscapeSqlValue(model.LoginID) + StringTable.GetString(4286458));
-                    if ((Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(model.DbName), select)) > IntConstants.GetInt(319108) ? 1 : 0) == IntConstants.GetInt(319112))
+                    if ((Convert.ToInt32(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DbName), select)) > IntConstants.GetInt(319108) ? 1 : 0) == IntConstants.GetInt(319112))
                     {
                         lrpj = string.Format(StringTable.GetString(8109201), EscapeSqlValue(model.LoginID));
                     }
@@ -120,7 +120,7 @@ namespace DBUtility.PhoneInterface
             sql = sql + string.Format(StringTable.GetString(8111475), EscapeSqlValue(model.PTypeID));
             sql = sql + string.Format(StringTable.GetString(8111775), EscapeSqlValue(model.LoginID), EscapeSqlValue(model.PTypeID));
             sql = sql + string.Format(StringTable.GetString(8113201), lrpj, EscapeSqlValue(model.PTypeID));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.DbName), sql);
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.DbName), sql);
         }
         #endregion
         #region 查询商品单位
@@ -130,7 +130,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetPTypeUnitList(string DBName, string LoginID, string PTypeID)
         {
             string UnitSql = StringTable.GetString(8116682) + EscapeSqlValue(PTypeID) + StringTable.GetString(189262);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), UnitSql).Tables[IntConstants.GetInt(319292)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), UnitSql).Tables[IntConstants.GetInt(319292)];
         }
         #endregion
 
@@ -158,7 +158,7 @@ namespace DBUtility.PhoneInterface
             sql.Append(StringTable.GetString(4256383));
             sql.Append(StringTable.GetString(4256647));
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql.ToString());
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql.ToString());
         }
         #endregion
         #region 查询客户附件
@@ -177,7 +177,7 @@ namespace DBUtility.PhoneInterface
                 return dt;
             string sql = string.Format(StringTable.GetString(8119797), sqlWhere);
 
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(319400)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(319400)];
             return dt;
         }
         #endregion

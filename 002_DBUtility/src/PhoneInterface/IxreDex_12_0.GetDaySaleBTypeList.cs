@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface {
                                 " order by a.MAuto " +
 
                                 "", 13,20);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(back)), Sql.ToString()).Tables[Support.IntConstants.GetInt(325452)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.SingletonHolder1074.GetValue(back)), Sql.ToString()).Tables[Support.IntConstants.GetInt(325452)];
         }
         #endregion
 
@@ -185,7 +185,7 @@ namespace DBUtility.PhoneInterface {
             dtd[Support.IntConstants.GetInt(325484)] = EscapeSqlLiteral(back.BNum);
             dtd[Support.IntConstants.GetInt(325488)] = Support.StringTable.GetString(8506909);
             dtc = Support.SingletonHolder0104.WrapSql(dtc, string.Format(string.Concat(dtd), Support.ObjectArrayFactory.CreateParameterArray(Support.IntConstants.GetInt(325492))));
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(Support.SingletonHolder1074.GetValue(back)), dtc.ToString()).Tables[Support.IntConstants.GetInt(325496)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Support.SingletonHolder1074.GetValue(back)), dtc.ToString()).Tables[Support.IntConstants.GetInt(325496)];
         }
         #endregion
 

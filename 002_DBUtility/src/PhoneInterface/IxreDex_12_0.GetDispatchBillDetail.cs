@@ -21,7 +21,7 @@ namespace DBUtility.PhoneInterface
             parameter = string.Concat(param);
             strSql = string.Format(StringTable.GetString(8189779), parameter);
             strSql = strSql + string.Format(StringTable.GetString(4451591), parameter);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.CorpID), strSql);
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.CorpID), strSql);
         }
 
         public override bool SetDispatchAssignmentFJImg(DispatchBill model, List<ImageLists> DisImgeList)
@@ -33,18 +33,18 @@ namespace DBUtility.PhoneInterface
             string filePath1 = "";
             var strSql = string.Empty;
             strSql = StringTable.GetString(4447386);
-            parameter = InstanceHolder1363.GetDbHelper(model.CorpID).GetSingle(strSql).ToString();
+            parameter = DBUtility.DBManager.SQLDBManger.getDbHelper(model.CorpID).GetSingle(strSql).ToString();
             if (model.DispatchPackAssignment.VehicleVipName == StringTable.GetString(4447507))
             {
                 strSql1 = StringTable.GetString(4005);
                 strSql = StringTable.GetString(8190581) + EscapeSqlLiteral(model.DispatchPackID) + StringTable.GetString(5814944);
-                filePath1 = InstanceHolder1363.GetDbHelper(model.CorpID).GetSingle(strSql).ToString();
+                filePath1 = DBUtility.DBManager.SQLDBManger.getDbHelper(model.CorpID).GetSingle(strSql).ToString();
             }
             else
             {
                 strSql1 = StringTable.GetString(4075);
                 strSql = StringTable.GetString(8190791) + EscapeSqlLiteral(model.DispatchPackID) + StringTable.GetString(8191005);
-                filePath1 = InstanceHolder1363.GetDbHelper(model.CorpID).GetSingle(strSql).ToString();
+                filePath1 = DBUtility.DBManager.SQLDBManger.getDbHelper(model.CorpID).GetSingle(strSql).ToString();
             }
             string suffix = "";
             for (int i = 0; i < DisImgeList.Count; i++)
@@ -70,7 +70,7 @@ namespace DBUtility.PhoneInterface
                 strarr1[8] = suffix;
                 strarr1[9] = StringTable.GetString(8191339);
                 strSql = string.Concat(strarr1);
-                int result = InstanceHolder1363.GetDbHelper(model.CorpID).DBOperation(strSql, src);
+                int result = DBUtility.DBManager.SQLDBManger.getDbHelper(model.CorpID).DBOperation(strSql, src);
             }
             return true;
         }
@@ -94,7 +94,7 @@ namespace DBUtility.PhoneInterface
             parStr[3] = this.MoveToSX_ArapType_ALL(StringTable.GetString(4000), StringTable.GetString(8203876));
             parStr[4] = UnitID;
             parameters = string.Format(strsql, parStr);
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(m.CorpID), parameters);
+            ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(m.CorpID), parameters);
 
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
             parStr[4] = EscapeSqlLiteral(m.BTypeBrand);
             parStr[5] = brandFilter;
             parameters = string.Format(strsql, parStr);
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(m.CorpID), parameters);
+            ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(m.CorpID), parameters);
 
             SumBeforeTotal = ds.Tables[0].Rows[0][StringTable.GetString(4889648)].ToString();
             SumAddTotal = ds.Tables[0].Rows[0][StringTable.GetString(4889677)].ToString();

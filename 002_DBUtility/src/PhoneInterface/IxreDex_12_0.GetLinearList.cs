@@ -96,7 +96,7 @@ namespace DBUtility.PhoneInterface
             sb.Append(StringTable.GetString(4251324));
             sb.Append(StringTable.GetString(4251449));
             postsql = string.Concat(sb.ToString(), strBuilder.ToString());
-            dt = SingletonHolder0995.Fill(InstanceHolder1363.GetDbHelper(DbName), postsql, dt);
+            dt = SingletonHolder0995.Fill(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), postsql, dt);
             count = IntConstants.GetInt(318008);
             SumQty = StringTable.GetString(70850);
             SumTotal = StringTable.GetString(70850);
@@ -124,7 +124,7 @@ namespace DBUtility.PhoneInterface
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(318036) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(DbName), postsql, dt, parameters);
+            return DataQueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), postsql, dt, parameters);
         }
     }
 }

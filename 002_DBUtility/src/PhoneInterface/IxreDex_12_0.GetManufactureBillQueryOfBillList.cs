@@ -59,7 +59,7 @@ namespace DBUtility.PhoneInterface
             string text = InstanceHolder0643.GetBillCondition(this, SingletonHolder1074.GetParameterId(Model), "scom.FManufactureID", "scom.mBillNumber", "ICManufactureBill", " and scom.FCancellation=0 and FClosernov=0 ");
             string str2 = StringTable.GetString(7851626);
             string str3 = "";
-            if (InstanceHolder1373.IsInterId(this, SingletonHolder1074.GetParameterId(Model), "scom.FManufactureID", "ICManufactureBill"))
+            if (this.IfEXistsBillcode(SingletonHolder1074.GetParameterId(Model), "scom.FManufactureID", "ICManufactureBill"))
             {
                 str2 = StringTable.GetString(7851661);
                 str3 = StringTable.GetString(7851716);
@@ -72,13 +72,13 @@ namespace DBUtility.PhoneInterface
             values[IntConstants.GetInt(313052)] = str3;
             values[IntConstants.GetInt(313056)] = StringTable.GetString(7853575);
             string strSql = string.Format(string.Concat(values), BillHeadJsonReader.Read(Model));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetParameterId(Model)), strSql), IntConstants.GetInt(313060)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetParameterId(Model)), strSql), IntConstants.GetInt(313060)));
         }
 
         public override DataTable GetManufactureBillQueryOfBillBody(GetManufactureBillQueryOfBillBody Model)
         {
             string strSql = string.Format(StringTable.GetString(7853707), InstanceHolder0223.Read(Model));
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetParameterId(Model)), strSql), IntConstants.GetInt(313064)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetParameterId(Model)), strSql), IntConstants.GetInt(313064)));
         }
 
         public override DataTable SubmitPickBillData(SubmitPickBillData Model)
@@ -120,14 +120,14 @@ namespace DBUtility.PhoneInterface
         {
             string strSql = " Select FFeeStandard from T_Organization where FItemClassID ='4' and FParentID=@FParentID";
             SqlParameter[] commandParameters = new SqlParameter[] { new SqlParameter("@FParentID", bTypeID_) };
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), strSql, commandParameters), IntConstants.GetInt(313148)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(QueryExecutor.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(dbName), strSql, commandParameters), IntConstants.GetInt(313148)));
         }
 
         public override DataTable GetOrderCallBodyList(GetOrderCallBodyList json)
         {
             string strSql = "";
             DataTable table = new DataTable();
-            string identification = SingletonHolder047.GetIdentification(SingletonHolder1283.GetKey(json), SingletonHolder1074.GetParameterId(json));
+            string identification = Billtype.GetBIllId(SingletonHolder1283.GetKey(json), SingletonHolder1074.GetParameterId(json));
             if (string.Equals(SingletonHolder1283.GetKey(json), StringTable.GetString(4665)))
             {
                 strSql = string.Format(StringTable.GetString(7867514), SingletonHolder86.GetValue(json), identification);
@@ -141,13 +141,13 @@ namespace DBUtility.PhoneInterface
                 }
                 strSql = string.Format(StringTable.GetString(7876402), SingletonHolder86.GetValue(json), identification, outContractEntry);
             }
-            return SingletonHolder0995.ReplaceDataTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetParameterId(json)), strSql.ToString(), table);
+            return SingletonHolder0995.ReplaceDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetParameterId(json)), strSql.ToString(), table);
         }
 
         public override DataTable GetCheckPhoneBType(GetCheckPhoneBTypeObject back)
         {
             string strSql = string.Concat(StringTable.GetString(2511015), BackModelReader.Read(back), StringTable.GetString(1928));
-            return SingletonHolder0995.ReplaceDataTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetParameterId(back)), strSql.ToString(), new DataTable());
+            return SingletonHolder0995.ReplaceDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetParameterId(back)), strSql.ToString(), new DataTable());
         }
     }
 }

@@ -21,10 +21,10 @@ namespace DBUtility.PhoneInterface
             var sqlConditionStrKey = "";
             var countCondition = "";
             sqlConditionStrKey = string.Format(StringTable.GetString(4286157), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(318236)));
-            if (Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey)) > IntConstants.GetInt(318240))
+            if (Convert.ToInt32(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey)) > IntConstants.GetInt(318240))
             {
                 sqlConditionStrKey = string.Format(string.Concat(StringTable.GetString(4286341), EscapeSqlLiteral(Marker058.GetValue(model)), StringTable.GetString(4286458)), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(318244)));
-                if ((Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey)) > IntConstants.GetInt(318248) ? 1 : 0) == IntConstants.GetInt(318252))
+                if ((Convert.ToInt32(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey)) > IntConstants.GetInt(318248) ? 1 : 0) == IntConstants.GetInt(318252))
                 {
                     countCondition = string.Format(StringTable.GetString(8086558), EscapeSqlLiteral(Marker058.GetValue(model)));
                 }
@@ -38,7 +38,7 @@ namespace DBUtility.PhoneInterface
                 sqlConditionStrKey = "";
             }
             sqlConditionStrKey = SingletonHolder0104.ConcatText(sqlConditionStrKey, string.Format(StringTable.GetString(8087606), countCondition, EscapeSqlLiteral(SingletonHolder070.GetValue(model)).Replace(StringTable.GetString(248), StringTable.GetString(190214)), EscapeSqlLiteral(SentinelPrimary067.GetValue(model))));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey);
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(model)), sqlConditionStrKey);
         }
 		 
 		/// <summary>
@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
             sqlParts[IntConstants.GetInt(318336)] = sqlConditionStr;
             sqlParts[IntConstants.GetInt(318340)] = StringTable.GetString(4263732);
             var sqlok = string.Concat(sqlParts);
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sqlok, dsr);
+            return SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(m)), sqlok, dsr);
         }
         /// <summary>
         /// 获取拜访报表列表
@@ -143,7 +143,7 @@ namespace DBUtility.PhoneInterface
             parameters.Add(StringTable.GetString(7313), PageSize);
 
             //返回数据集          
-            return DataQueryExecutor.FillTable(InstanceHolder1363.GetDbHelper(DbName), strSql, dsr, parameters);
+            return DataQueryExecutor.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql, dsr, parameters);
         }
         
 		/// <summary>
@@ -170,7 +170,7 @@ namespace DBUtility.PhoneInterface
             strSql.Append(string.Concat(whereParts));
             strSql.Append(StringTable.GetString(8102646));
             strSql.Append(StringTable.GetString(8102826));
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), strSql.ToString(), dtVal);
+            return SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql.ToString(), dtVal);
         }
 
 		#endregion

@@ -62,7 +62,7 @@ namespace DBUtility.PhoneInterface
             AppendPriceTrackParts(strSql, 7934853, 7935860, 7935579, 4104695);
             strSql.Append(SingletonHolder0104.FormatText(StringTable.GetString(7936098), whereIn));
             AppendPriceTrackParts(strSql, 7936360, 7936445, 7936675);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(315728)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(315728)];
         }
 
         private static string ReplaceMarkers(string text)
@@ -104,7 +104,7 @@ namespace DBUtility.PhoneInterface
             DataTable result;
             if ((string.IsNullOrEmpty(Token130.GetSecondFilter(UPback)) ? 1 : 0) == IntConstants.GetInt(315736))
             {
-                string num = SingletonHolder047.BuildRangeValue(Token130.GetSecondFilter(UPback), SingletonHolder1074.GetDbName(UPback));
+                string num = Billtype.GetBIllId(Token130.GetSecondFilter(UPback), SingletonHolder1074.GetDbName(UPback));
                 str = SingletonHolder28.AppendCondition(str, StringTable.GetString(7936919), num, StringTable.GetString(7386));
             }
             if ((string.IsNullOrEmpty(SingletonHolder0464.GetThirdFilter(UPback)) ? 1 : 0) == IntConstants.GetInt(315740))
@@ -113,7 +113,7 @@ namespace DBUtility.PhoneInterface
             }
 
             dateTime = string.Format(StringTable.GetString(7936993), str);
-            result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), dateTime.ToString()).Tables[IntConstants.GetInt(315744)];
+            result = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(UPback)), dateTime.ToString()).Tables[IntConstants.GetInt(315744)];
 
             return result;
         }

@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
 			X2[IntConstants.GetInt(316664)] = strProjectID;
 			X2[IntConstants.GetInt(316668)] = strOrderNumCondition;
 			string newls3 = string.Format(newls7, X2);
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder083.Get(back)), newls3).Tables[IntConstants.GetInt(316672)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ProtectedHolder083.Get(back)), newls3).Tables[IntConstants.GetInt(316672)];
 		}
 
 
@@ -146,7 +146,7 @@ namespace DBUtility.PhoneInterface
 			X[IntConstants.GetInt(316760)] = SingletonHolder1105.Get(back);
 			X[IntConstants.GetInt(316764)] = InstanceHolder1423.Get(back);
 			string newls3 = string.Format(newls7, X);
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1106.Get(back)), newls3).Tables[IntConstants.GetInt(316768)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1106.Get(back)), newls3).Tables[IntConstants.GetInt(316768)];
 		}
 
 	}

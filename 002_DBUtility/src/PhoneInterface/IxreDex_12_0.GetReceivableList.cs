@@ -20,7 +20,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetReceivableList(GetReceivableListReportRootObject model, ref decimal beforedata)
         {
             DataTable result = new DataTable();
-            DataTable dsJJ = SingletonHolder0686.GetCustomerAccountByTime(this, StaticHolder034.GetInUid(model), SelfHolder035.GetEffectiveDate(model), SingletonHolder0093.GetEndDate(model));
+            DataTable dsJJ = this.GetBeforeData(StaticHolder034.GetInUid(model), SelfHolder035.GetEffectiveDate(model), SingletonHolder0093.GetEndDate(model));
             if (dsJJ.Rows.Count > IntConstants.GetInt(315900))
             {
                 if (string.Equals(dsJJ.Rows[IntConstants.GetInt(315904)][IntConstants.GetInt(315908)].ToString(), ""))
@@ -29,7 +29,7 @@ namespace DBUtility.PhoneInterface
                 }
             }
             string sql = string.Format(string.Concat(StringTable.GetString(5790239), beforedata.ToString(), StringTable.GetString(7956229)), SqlText(Convert.ToString(SingletonHolder0093.GetEndDate(model))), Holder058.GetEffSql(model), SqlText(Convert.ToString(SelfHolder035.GetEffectiveDate(model))));
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(StaticHolder034.GetInUid(model)), sql, result);
+            return SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(StaticHolder034.GetInUid(model)), sql, result);
 
         }
 
@@ -37,7 +37,7 @@ namespace DBUtility.PhoneInterface
         {
             DataTable result = new DataTable();
             beforedata = 0;
-            DataTable ds = SingletonHolder0686.GetCustomerAccountByTime(this, StaticHolder034.GetInUid(model), SelfHolder035.GetEffectiveDate(model), SingletonHolder0093.GetEndDate(model));
+            DataTable ds = this.GetBeforeData(StaticHolder034.GetInUid(model), SelfHolder035.GetEffectiveDate(model), SingletonHolder0093.GetEndDate(model));
             if (ds.Rows.Count > IntConstants.GetInt(315920))
             {
                 if (string.Equals(ds.Rows[IntConstants.GetInt(315920)][IntConstants.GetInt(315924)].ToString(), ""))
@@ -46,7 +46,7 @@ namespace DBUtility.PhoneInterface
                 }
             }
             string sql = string.Format(string.Concat(StringTable.GetString(5790239), beforedata.ToString(), StringTable.GetString(7962977)), SqlText(Convert.ToString(SingletonHolder0093.GetEndDate(model))), Holder058.GetEffSql(model), SqlText(Convert.ToString(SelfHolder035.GetEffectiveDate(model))));
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(StaticHolder034.GetInUid(model)), sql, result);
+            return SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(StaticHolder034.GetInUid(model)), sql, result);
         }
 
         public override DataTable GetXuyifang(string ename, string edate, string DbName)
@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
             s[IntConstants.GetInt(315968)] = w2;
             s[IntConstants.GetInt(315972)] = StringTable.GetString(7970467);
             stree = string.Concat(s);
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), stree, ds);
+            return SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), stree, ds);
         }
 
         public override DataTable GetWeifang(string ename, string edate, string DbName)
@@ -94,7 +94,7 @@ namespace DBUtility.PhoneInterface
             }
 
             DataTable ds = new DataTable();
-            ds = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), sh4, ds);
+            ds = SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sh4, ds);
             if (ds.Rows.Count > IntConstants.GetInt(316000))
             {
                 if (string.Equals(ds.Rows[IntConstants.GetInt(316004)][IntConstants.GetInt(316008)].ToString(), ""))
@@ -135,7 +135,7 @@ namespace DBUtility.PhoneInterface
                 dsy[IntConstants.GetInt(316104)] = StringTable.GetString(7972845);
                 w3 = string.Concat(dsy);
             }
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(DbName), w3, result);
+            return SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), w3, result);
         }
 
         private static string SqlText(string value)

@@ -84,7 +84,7 @@ namespace DBUtility.PhoneInterface
             }
 
             strSql = string.Format(string.Concat(StringTable.GetString(8041305), strPLBH, StringTable.GetString(8043597)), SingletonHolder0104.Concat(strWhere, strOrderBy));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), strSql).Tables[IntConstants.GetInt(317332)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), strSql).Tables[IntConstants.GetInt(317332)];
         }
 
         public DataTable GetKwStockAreaReport(string DbName, string SortID, string KTypeID_, string PTypeID_, string STypeID_, string KNum,

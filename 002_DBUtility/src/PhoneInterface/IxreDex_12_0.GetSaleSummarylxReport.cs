@@ -53,7 +53,7 @@ namespace DBUtility.PhoneInterface
 				where = string.Format(StringTable.GetString(7943692), branchNoWhere, sqlReplace, EscapeSqlLiteral(StaticHolder123.GetPValue(m)));
 			}
 			sql = string.Format(StringTable.GetString(7945294), where, attrTable);
-			ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sql.ToString());
+			ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(m)), sql.ToString());
 			list.Insert(IntConstants.GetInt(315788), ds.Tables[IntConstants.GetInt(315792)].Rows[IntConstants.GetInt(315796)][StringTable.GetString(4199994)].ToString());
 			list.Insert(IntConstants.GetInt(315800), ds.Tables[IntConstants.GetInt(315804)].Rows[IntConstants.GetInt(315808)][StringTable.GetString(4200007)].ToString());
 			return ds.Tables[IntConstants.GetInt(315812)];
@@ -99,7 +99,7 @@ namespace DBUtility.PhoneInterface
 			sqlArgs[IntConstants.GetInt(315864)] = attrTable;
 			sqlArgs[IntConstants.GetInt(315868)] = sqlReplace;
 			sql = string.Format(sqlTemplate, sqlArgs);
-			ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sql.ToString());
+			ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(m)), sql.ToString());
 			list.Insert(IntConstants.GetInt(315872), ds.Tables[IntConstants.GetInt(315876)].Rows[IntConstants.GetInt(315880)][StringTable.GetString(4199994)].ToString());
 			list.Insert(IntConstants.GetInt(315884), ds.Tables[IntConstants.GetInt(315888)].Rows[IntConstants.GetInt(315892)][StringTable.GetString(4200007)].ToString());
 			return ds.Tables[IntConstants.GetInt(315896)];
@@ -112,7 +112,7 @@ namespace DBUtility.PhoneInterface
 			EscapeSqlLiteral(BTypeID_),
 			StringTable.GetString(7386));
 			return SingletonHolder0995.FillDataTable(
-			InstanceHolder1363.GetDbHelper(DbName),
+			DBUtility.DBManager.SQLDBManger.getDbHelper(DbName),
 			strSql.ToString(),
 			dt);
 		}
@@ -124,7 +124,7 @@ namespace DBUtility.PhoneInterface
 			StringTable.GetString(7386));
 			DataTable dt = new DataTable();
 			dt = SingletonHolder0995.FillDataTable(
-			InstanceHolder1363.GetDbHelper(DbName),
+			DBUtility.DBManager.SQLDBManger.getDbHelper(DbName),
 			strSql.ToString(),
 			dt);
 			return dt;
@@ -138,7 +138,7 @@ namespace DBUtility.PhoneInterface
 			EscapeSqlLiteral(BTypeID_),
 			EscapeSqlLiteral(BeginDate));
 			return SingletonHolder0995.FillDataTable(
-			InstanceHolder1363.GetDbHelper(DbName),
+			DBUtility.DBManager.SQLDBManger.getDbHelper(DbName),
 			strSql.ToString(),
 			dt);
 		}

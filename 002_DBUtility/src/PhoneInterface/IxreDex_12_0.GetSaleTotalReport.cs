@@ -44,7 +44,7 @@ namespace DBUtility.PhoneInterface
             sqd.Append(StringTable.GetString(8008321));
             sqd.Append(SingletonHolder0104.Concat(StringTable.GetString(8008829), StockID));
             sqd.Append(StringTable.GetString(5634545));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1426.GetValue(m)), sqd.ToString()).Tables[IntConstants.GetInt(316796)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1426.GetValue(m)), sqd.ToString()).Tables[IntConstants.GetInt(316796)];
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace DBUtility.PhoneInterface
                 sqld = SingletonHolder0104.Concat(sqld, string.Format(StringTable.GetString(8021565), addWhere, StockID));
             }
             sqld = string.Format(SingletonHolder28.AppendCondition(StringTable.GetString(8025769), sqld, StringTable.GetString(515425), order), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(317084)));
-            DataTable qtable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqld).Tables[IntConstants.GetInt(317088)];
+            DataTable qtable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), sqld).Tables[IntConstants.GetInt(317088)];
             return qtable;
         }
     }

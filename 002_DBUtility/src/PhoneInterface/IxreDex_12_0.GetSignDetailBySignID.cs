@@ -26,7 +26,7 @@ namespace DBUtility.PhoneInterface
                 text = SingletonHolder28.AppendCondition(text, StringTable.GetString(4749911), EscapeSqlValue(SecondSignAccessor.GetValue(model)), StringTable.GetString(1928));
             }
             string text2 = string.Format(StringTable.GetString(8437968), text);
-            DataTable dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(model)), text2).Tables[IntConstants.GetInt(325192)];
+            DataTable dataTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(model)), text2).Tables[IntConstants.GetInt(325192)];
             if (dataTable.Rows.Count > IntConstants.GetInt(325196))
             {
                 SelfHolder0132.Add(hashObject, StringTable.GetString(4751952), InstanceHolder0883.ConvertRow(SelfHolder095.GetInstance(), dataTable, dataTable.Rows[IntConstants.GetInt(325200)]));
@@ -36,7 +36,7 @@ namespace DBUtility.PhoneInterface
                 SelfHolder0132.Add(hashObject, StringTable.GetString(4751952), InstanceHolder0883.ConvertRow(SelfHolder095.GetInstance(), dataTable, dataTable.NewRow()));
             }
             text2 = string.Format(StringTable.GetString(8439976), text);
-            dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(model)), text2).Tables[IntConstants.GetInt(325204)];
+            dataTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(model)), text2).Tables[IntConstants.GetInt(325204)];
             if (dataTable.Rows.Count > IntConstants.GetInt(325208))
             {
                 SelfHolder0132.Add(hashObject, StringTable.GetString(4754787), InstanceHolder0883.ConvertRow(SelfHolder095.GetInstance(), dataTable, dataTable.Rows[IntConstants.GetInt(325212)]));
@@ -46,7 +46,7 @@ namespace DBUtility.PhoneInterface
                 SelfHolder0132.Add(hashObject, StringTable.GetString(4754787), InstanceHolder0883.ConvertRow(SelfHolder095.GetInstance(), dataTable, dataTable.NewRow()));
             }
             text2 = string.Format(StringTable.GetString(4754814), text);
-            dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(model)), text2).Tables[IntConstants.GetInt(325216)];
+            dataTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(model)), text2).Tables[IntConstants.GetInt(325216)];
             SelfHolder0132.Add(hashObject, StringTable.GetString(4755910), Holder067.ConvertTable(SelfHolder095.GetInstance(), dataTable));
             return InstanceHolder1052.GetResult(StringTable.GetString(913), "", "", hashObject);
         }
@@ -65,7 +65,7 @@ namespace DBUtility.PhoneInterface
                 SingletonSentinel025.SetValue(model, text3);
             }
             text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4769918), EscapeSqlValue(InstanceHolder048.GetValue(model)), StringTable.GetString(1928));
-            string text4 = Token146.Lookup(this, SingletonHolder1074.GetDatabase(model));
+            string text4 = this.GetBusinessReportByBillTypes(SingletonHolder1074.GetDatabase(model));
             if ((string.IsNullOrEmpty(text4) ? 1 : 0) == IntConstants.GetInt(325396))
             {
                 text2 = SingletonHolder28.AppendCondition(text2, StringTable.GetString(4769996), text4, StringTable.GetString(27700));
@@ -151,7 +151,7 @@ namespace DBUtility.PhoneInterface
                 text11 = string.Format(string.Concat(StringTable.GetString(8489318), text9, StringTable.GetString(6051106)), text2, text12);
             }
             text11 = SingletonHolder0104.Concat(text11, string.Format(StringTable.GetString(8492872), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(325428))));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(model)), text11.ToString()).Tables[IntConstants.GetInt(325432)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(model)), text11.ToString()).Tables[IntConstants.GetInt(325432)];
         }
     }
 }

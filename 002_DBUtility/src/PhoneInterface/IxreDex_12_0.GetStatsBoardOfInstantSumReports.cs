@@ -70,7 +70,7 @@ namespace DBUtility.PhoneInterface
             strWhere.Append(StringTable.GetString(5884465));
             strWhere.Append(StringTable.GetString(4561535));
             strWhere.Append(StringTable.GetString(8297992));
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserName(model)), strWhere.ToString());
+            ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserName(model)), strWhere.ToString());
             dic.Add(StringTable.GetString(4561969), ds.Tables[IntConstants.GetInt(322988)]);
             dic.Add(StringTable.GetString(4561990), ds.Tables[IntConstants.GetInt(322992)]);
             dic.Add(StringTable.GetString(4562017), ds.Tables[IntConstants.GetInt(322996)]);
@@ -96,7 +96,7 @@ namespace DBUtility.PhoneInterface
                 oidandiv = string.Concat(Fields);
             }
             strWhere = string.Format(StringTable.GetString(8298238), oidandiv);
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserName(model)), strWhere).Tables[IntConstants.GetInt(323032)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserName(model)), strWhere).Tables[IntConstants.GetInt(323032)];
             return dt;
         }
 
@@ -131,7 +131,7 @@ namespace DBUtility.PhoneInterface
             Fields[IntConstants.GetInt(323068)] = EndTime;
             Fields[IntConstants.GetInt(323072)] = StringTable.GetString(1928);
             strWhere = string.Concat(Fields);
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserName(model)), strWhere).Tables[IntConstants.GetInt(323076)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserName(model)), strWhere).Tables[IntConstants.GetInt(323076)];
             if (dt.Rows.Count > IntConstants.GetInt(323080))
             {
                 times = dt.Rows[IntConstants.GetInt(323084)][IntConstants.GetInt(323088)].ToString();
@@ -151,7 +151,7 @@ namespace DBUtility.PhoneInterface
                 strWhere = string.Format(StringTable.GetString(8301448), BeginTime, oidandiv, time);
             }
             strWhere = SingletonHolder0104.Concat(strWhere, StringTable.GetString(8303668));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserName(model)), strWhere).Tables[IntConstants.GetInt(323112)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserName(model)), strWhere).Tables[IntConstants.GetInt(323112)];
             dic.Add(StringTable.GetString(4200007), times);
             dic.Add(StringTable.GetString(4569375), dt);
             return dic;

@@ -41,7 +41,7 @@ namespace DBUtility.PhoneInterface
                 ct = string.Concat(cluz);
             }
             storSql.Append(string.Concat(StringTable.GetString(6959427), ct, StringTable.GetString(8045487), ce));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), storSql.ToString()).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), storSql.ToString()).Tables[0];
 
             if (!dt.Columns.Contains(StringTable.GetString(4240352)))
             {
@@ -62,7 +62,7 @@ namespace DBUtility.PhoneInterface
                 ct = StringTable.GetString(8045578) + safeLoginid + StringTable.GetString(8045734);
             }
             storSql.Append(StringTable.GetString(8045755) + ct + StringTable.GetString(8045850));
-            DataTable secondDt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), storSql.ToString()).Tables[0];
+            DataTable secondDt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), storSql.ToString()).Tables[0];
             if (secondDt.Rows.Count > 0)
             {
                 foreach (DataRow row in dt.Rows)
@@ -93,7 +93,7 @@ namespace DBUtility.PhoneInterface
                 ct = StringTable.GetString(8046051) + safeLoginid + StringTable.GetString(8045734);
             }
             storSql.Append(StringTable.GetString(8046207) + ct + StringTable.GetString(8046345));
-            DataTable thirdDt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), storSql.ToString()).Tables[0];
+            DataTable thirdDt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), storSql.ToString()).Tables[0];
             if (thirdDt.Rows.Count > 0)
             {
                 foreach (DataRow row in dt.Rows)

@@ -44,7 +44,7 @@ namespace DBUtility.PhoneInterface
                 typeWhere = StringTable.GetString(8056989);
             }
 
-            bool isChecked = DeltaVault.Check(SingletonHolder1074.GetDbName(m), Marker058.GetUserId(m));
+            bool isChecked = BasePhoneInterface.IsStockAreaNoContrlInfoLimit(SingletonHolder1074.GetDbName(m), Marker058.GetUserId(m));
             if ((!string.Equals(Marker058.GetUserId(m), StringTable.GetString(38968))
                     ? IntConstants.GetInt(317628)
                     : ((isChecked ? 1 : 0) == IntConstants.GetInt(317624) ? 1 : 0)) != 0)
@@ -54,7 +54,7 @@ namespace DBUtility.PhoneInterface
                 if (string.Equals(SingletonHolder0634.GetValue(m), StringTable.GetString(913)))
                 {
                     userSetting = InstanceHolder121.GetUserSetting(SingletonHolder1074.GetDbName(m), Marker058.GetUserId(m));
-                    bool flag = Marker013.Check(SingletonHolder1074.GetDbName(m));
+                    bool flag = BasePhoneInterface.CheckBaseAutoCode(SingletonHolder1074.GetDbName(m));
                     if ((flag ? 1 : 0) == IntConstants.GetInt(317632))
                     {
                         if ((string.IsNullOrEmpty(userSetting) ? 1 : 0) == IntConstants.GetInt(317636))
@@ -92,14 +92,14 @@ namespace DBUtility.PhoneInterface
             string dataSql = SingletonHolder0104.Concat(sql, StringTable.GetString(4138953));
             string totalSql = SingletonHolder0104.Concat(sql,
                 string.Format(StringTable.GetString(8060823), ObjectArrayFactory.CreateArray(IntConstants.GetInt(317688))));
-            DataTable totalTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), totalSql).Tables[IntConstants.GetInt(317692)];
+            DataTable totalTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(m)), totalSql).Tables[IntConstants.GetInt(317692)];
             if (totalTable.Rows.Count > IntConstants.GetInt(317696))
             {
                 SumAuxUnitQty = totalTable.Rows[IntConstants.GetInt(317700)][StringTable.GetString(4139638)].ToString(
 );
             }
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), dataSql).Tables[IntConstants.GetInt(317704)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(m)), dataSql).Tables[IntConstants.GetInt(317704)];
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace DBUtility.PhoneInterface
             para[IntConstants.GetInt(317720)] = new SqlParameter(StringTable.GetString(4367715), InstanceHolder0442.GetValue(m));
             para[IntConstants.GetInt(317724)] = new SqlParameter(StringTable.GetString(4378325), InstanceHolder62.GetValue(m));
             pars = para;
-            returnDT = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sql, pars).Tables[IntConstants.GetInt(317728)];
+            returnDT = QueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(m)), sql, pars).Tables[IntConstants.GetInt(317728)];
             if (returnDT.Rows.Count > IntConstants.GetInt(317732))
             {
                 BeforeData = returnDT.Rows[IntConstants.GetInt(317736)][IntConstants.GetInt(317740)].ToString(
@@ -167,7 +167,7 @@ namespace DBUtility.PhoneInterface
             parameters[IntConstants.GetInt(317768)] = new SqlParameter(StringTable.GetString(4378325),
                 SingletonHolder0104.Concat(InstanceHolder62.GetValue(m), StringTable.GetString(27686)));
             pars = parameters;
-            return QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(m)), sql, pars).Tables[IntConstants.GetInt(317772)];
+            return QueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(m)), sql, pars).Tables[IntConstants.GetInt(317772)];
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override string GetTimes(string DbName)
         {
-            string dat = DuskyOutpost.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4233039),
+            string dat = DuskyOutpost.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(4233039),
                 IntConstants.GetInt(317776));
             if (dat.Length == IntConstants.GetInt(317780))
             {

@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
             {
                 sql = SingletonHolder0104.Concat(StringTable.GetString(8407540), whereSql);
             }
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Get(m)), sql).Tables[IntConstants.GetInt(324652)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Get(m)), sql).Tables[IntConstants.GetInt(324652)];
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace DBUtility.PhoneInterface
             sqlValues[IntConstants.GetInt(324672)] = EscapeSqlLiteral(BillCode);
             sCommand = string.Format(sqlFormat, sqlValues);
 
-            dtState = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sCommand).Tables[IntConstants.GetInt(324676)];
+            dtState = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sCommand).Tables[IntConstants.GetInt(324676)];
 
             if (dtState.Rows.Count > IntConstants.GetInt(324680))
             {

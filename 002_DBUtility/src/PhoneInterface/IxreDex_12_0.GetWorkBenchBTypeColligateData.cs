@@ -19,7 +19,7 @@ namespace DBUtility.PhoneInterface
             sql = string.Format(StringTable.GetString(8381268), SentinelPrimary093.ToJson(queryModel));
             // The connection key comes from the request, so the query runs against the database
             // chosen for that caller.
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(queryModel)), sql.ToString());
+            ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionKey(queryModel)), sql.ToString());
             // Each call adds one first-row value keyed by its column name; calls are independent,
             // so their order only affects dictionary insertion order.
             SetCellValue(_Dic, ds, StringTable.GetString(4649363), IntConstants.GetInt(323728), IntConstants.GetInt(323732), IntConstants.GetInt(323736), IntConstants.GetInt(323740));

@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
                 parameter.Add(StringTable.GetString(8085533), "");
                 parameter.Add(StringTable.GetString(8085546), DateValueFormatter.Format(back));
                 parameter.Add(StringTable.GetString(8085559), SentinelPrimary128.GetValue(back));
-                parameter.Add(StringTable.GetString(8085582), SingletonHolder1373.GetValue(back));
+                parameter.Add(StringTable.GetString(8085582), back.Mobile);
                 parameter.Add(StringTable.GetString(8085601), SingletonHolder1065.ConvertValue(SentinelPrimary015.GetValue(back)));
                 parameter.Add(StringTable.GetString(8085622), StringTable.GetString(70850));
                 parameter.Add(StringTable.GetString(8085641), NumberValueFormatter.Format(back));
@@ -47,7 +47,7 @@ namespace DBUtility.PhoneInterface
                 #region 调用
                 try
                 {
-                    vipTable = SelfHolder047.LoadTable(SingletonHolder012.Execute(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(8085841), vipTable, parameter));
+                    vipTable = SelfHolder047.LoadTable(SingletonHolder012.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(8085841), vipTable, parameter));
                 }
                 catch { }
                 #endregion
@@ -65,7 +65,7 @@ namespace DBUtility.PhoneInterface
                     sqlList[IntConstants.GetInt(318160)] = NumberValueFormatter.Format(back);
                     sqlList[IntConstants.GetInt(318164)] = StringTable.GetString(496610);
                     string sqlStr = string.Concat(sqlList);
-                    DataTable resultTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sqlStr).Tables[IntConstants.GetInt(318168)];
+                    DataTable resultTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sqlStr).Tables[IntConstants.GetInt(318168)];
                     if (resultTable.Rows.Count > IntConstants.GetInt(318172))
                     {
                         result = resultTable.Rows[IntConstants.GetInt(318176)][IntConstants.GetInt(318180)].ToString();
@@ -191,7 +191,7 @@ namespace DBUtility.PhoneInterface
             duq.Add(StringTable.GetString(7292), pageIndex);
             duq.Add(StringTable.GetString(7313), pageSize);
             Dictionary<string, object> parameter = duq;
-            return DataQueryExecutor.QueryPage(InstanceHolder1363.GetDbHelper(DbName), stb.ToString(), dt, parameter);
+            return DataQueryExecutor.QueryPage(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), stb.ToString(), dt, parameter);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace DBUtility.PhoneInterface
 						List<object> olist;
 						DataTable ptable;
 						int ni = i + IntConstants.GetInt(315068);
-						olist = GraniteQuarry.GetImageList(c, ptypeId,
+						olist = c.PtypeImage(ptypeId,
 							SingletonHolder0104.Concat(ptype_ctype, SingletonHolder0116.ToStringFromRef(ref ni)),
 							SingletonHolder1074.GetDatabase(UPback));
 						string[] jsonparment = StringArrayFactory.CreateArray(IntConstants.GetInt(315072));
@@ -37,7 +37,7 @@ namespace DBUtility.PhoneInterface
 						jsonparment[IntConstants.GetInt(315092)] = StringTable.GetString(7386);
 						aNum = string.Concat(jsonparment);
 						ptable = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
-							SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)), aNum),
+							SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(UPback)), aNum),
 							IntConstants.GetInt(315096)));
 						if (ptable.Rows.Count > IntConstants.GetInt(315100))
 						{
@@ -58,7 +58,7 @@ namespace DBUtility.PhoneInterface
 							aNum = string.Format(sqlText, cityCode, itemId, SingletonHolder0503.ToText(ref localtime));
 						}
 						int ReturnCode = InstanceHolder0273.ExecuteNonQuery(
-							InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)),
+							DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(UPback)),
 							aNum,
 							olist[IntConstants.GetInt(315128)].ToString());
 						if (i == IntConstants.GetInt(315132))
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
 								SelfHolder1052.GetCode(UPback),
 								StringTable.GetString(1928));
 							if (Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
-								SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)), aNum),
+								SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(UPback)), aNum),
 								IntConstants.GetInt(315136))).Rows.Count > IntConstants.GetInt(315140))
 							{
 								aNum = string.Concat(StringTable.GetString(7905452),
@@ -78,7 +78,7 @@ namespace DBUtility.PhoneInterface
 								aNum = string.Format(StringTable.GetString(7905559), SelfHolder1052.GetCode(UPback));
 							}
 							int ReturnCode2 = InstanceHolder64.ExecuteNonQuery(
-								InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)),
+								DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(UPback)),
 								aNum, ByteArrayCast.Cast(olist[IntConstants.GetInt(315144)]));
 						}
 					}
@@ -92,13 +92,13 @@ namespace DBUtility.PhoneInterface
 		public void UpdatePtypeUpdateTag(string DbName, string typeid)
 		{
 			string Json = string.Format(StringTable.GetString(7905717), typeid.ToString());
-			int count = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), Json);
+			int count = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), Json);
 		}
 
 		public static void UpdateBtypeUpdateTag(string DbName, string typeid)
 		{
 			string Json = string.Format(StringTable.GetString(2511242), typeid.ToString());
-			int count = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), Json);
+			int count = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), Json);
 		}
 
 		public override DataTable GetCostReport(GetCostReportRootObject UPback)
@@ -125,7 +125,7 @@ namespace DBUtility.PhoneInterface
 			System.Data.DataTable dt_UsedTime = new System.Data.DataTable();
 			FileName = string.Format(StringTable.GetString(7906932), ObjectArrayFactory.CreateArray(IntConstants.GetInt(315228)));
 			dt_UsedTime = Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
-				QueryExecutor.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)), FileName, param),
+				QueryExecutor.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(UPback)), FileName, param),
 				IntConstants.GetInt(315232)));
 			if (dt_UsedTime.Rows.Count > IntConstants.GetInt(315236))
 			{
@@ -159,7 +159,7 @@ namespace DBUtility.PhoneInterface
 			sqlParts[IntConstants.GetInt(315308)] = StringTable.GetString(7916949);
 			FileName = string.Format(string.Concat(sqlParts), orderSql);
 			return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(
-				QueryExecutor.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDatabase(UPback)), FileName, param),
+				QueryExecutor.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDatabase(UPback)), FileName, param),
 				IntConstants.GetInt(315312)));
 		}
 	}

@@ -16,7 +16,7 @@ namespace DBUtility.PhoneInterface
         {
             string sql = string.Format(StringTable.GetString(937832),
                 EscapeSqlText(GraniteForge.GetValue(model)), EscapeSqlText(StaticHolder133.GetValue(model)));
-            DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(320824)];
+            DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(320824)];
 
             string condition = "";
             if (table.Rows.Count > IntConstants.GetInt(320828))
@@ -38,18 +38,18 @@ namespace DBUtility.PhoneInterface
 
             string lookupValue = table.Rows[IntConstants.GetInt(320840)][StringTable.GetString(939477)].ToString();
             sql = string.Format(StringTable.GetString(4446884), lookupValue);
-            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(320844)];
+            table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(320844)];
 
             string columnA = table.Rows[IntConstants.GetInt(320848)][StringTable.GetString(936050)].ToString();
             string columnB = table.Rows[IntConstants.GetInt(320852)][StringTable.GetString(936089)].ToString();
             string columnC = table.Rows[IntConstants.GetInt(320856)][StringTable.GetString(936104)].ToString();
             string columnD = table.Rows[IntConstants.GetInt(320860)][StringTable.GetString(229574)].ToString();
-            string key = SingletonHolder047.BuildKey(StaticHolder133.GetValue(model), SingletonHolder1074.GetValue(model));
+            string key = Billtype.GetBIllId(StaticHolder133.GetValue(model), SingletonHolder1074.GetValue(model));
 
             string querySql = "";
             querySql = string.Concat(StringTable.GetString(939504),
                 StaticHolder133.GetValue(model), StringTable.GetString(939660));
-            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), querySql).Tables[IntConstants.GetInt(320864)];
+            table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), querySql).Tables[IntConstants.GetInt(320864)];
             if (table.Rows.Count > IntConstants.GetInt(320868))
             {
                 bool enabled = string.IsNullOrEmpty(table.Rows[IntConstants.GetInt(320872)][StringTable.GetString(936129)].ToString());
@@ -70,7 +70,7 @@ namespace DBUtility.PhoneInterface
 
             querySql = string.Concat(StringTable.GetString(939504),
                 StaticHolder133.GetValue(model), StringTable.GetString(940003));
-            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), querySql).Tables[IntConstants.GetInt(320924)];
+            table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), querySql).Tables[IntConstants.GetInt(320924)];
             if (table.Rows.Count > IntConstants.GetInt(320928))
             {
                 bool enabled = string.IsNullOrEmpty(table.Rows[IntConstants.GetInt(320932)][StringTable.GetString(936129)].ToString());
@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
 
             querySql = string.Concat(StringTable.GetString(939504),
                 StaticHolder133.GetValue(model), StringTable.GetString(940064));
-            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), querySql).Tables[IntConstants.GetInt(320984)];
+            table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), querySql).Tables[IntConstants.GetInt(320984)];
             if (table.Rows.Count > IntConstants.GetInt(320988))
             {
                 bool enabled = string.IsNullOrEmpty(table.Rows[IntConstants.GetInt(320992)][StringTable.GetString(936129)].ToString());
@@ -114,7 +114,7 @@ namespace DBUtility.PhoneInterface
 
             querySql = string.Concat(StringTable.GetString(939504),
                 StaticHolder133.GetValue(model), StringTable.GetString(940127));
-            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), querySql).Tables[IntConstants.GetInt(321044)];
+            table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), querySql).Tables[IntConstants.GetInt(321044)];
             if (table.Rows.Count > IntConstants.GetInt(321048))
             {
                 bool enabled = string.IsNullOrEmpty(table.Rows[IntConstants.GetInt(321052)][StringTable.GetString(936129)].ToString());
@@ -136,7 +136,7 @@ namespace DBUtility.PhoneInterface
 
             querySql = string.Concat(StringTable.GetString(939504),
                 StaticHolder133.GetValue(model), StringTable.GetString(940484));
-            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), querySql).Tables[IntConstants.GetInt(321104)];
+            table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), querySql).Tables[IntConstants.GetInt(321104)];
             if (table.Rows.Count > IntConstants.GetInt(321108))
             {
                 bool enabled = string.IsNullOrEmpty(table.Rows[IntConstants.GetInt(321112)][StringTable.GetString(936129)].ToString());
@@ -157,7 +157,7 @@ namespace DBUtility.PhoneInterface
             }
 
             int affected = SingletonHolder482.ExecuteNonQuery(
-                InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql);
+                DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sql);
         }
     }
 }

@@ -159,7 +159,7 @@ namespace DBUtility.PhoneInterface
             SQL.Append(string.Concat(StringTable.GetString(7924945), Marker083.GetFirstKey(UPback), StringTable.GetString(7386)));
             SQL.Append(string.Concat(StringTable.GetString(7924889), SingletonHolder0533.GetSecondKey(UPback), StringTable.GetString(7925367)));
 
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionName(UPback)), SQL.ToString()), IntConstants.GetInt(315548)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionName(UPback)), SQL.ToString()), IntConstants.GetInt(315548)));
         }
     }
 }

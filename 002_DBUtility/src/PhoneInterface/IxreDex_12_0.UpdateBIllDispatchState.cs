@@ -84,7 +84,7 @@ namespace DBUtility
                     }
                 }
 
-                if (SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserNo(model)), sMsg) > IntConstants.GetInt(324748))
+                if (SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserNo(model)), sMsg) > IntConstants.GetInt(324748))
                 {
                     SendMessageXG _MessageHelper = new SendMessageXG();
                     SingletonHolder0810.Send(_MessageHelper, lblist, IntConstants.GetInt(324752), IntConstants.GetInt(324756), IntConstants.GetInt(324760), IntConstants.GetInt(324764), Marker058.GetBillNo(model), InstanceHolder0073.GetReceiver(this, Marker058.GetBillNo(model), SingletonHolder1074.GetUserNo(model)), SingletonHolder1074.GetUserNo(model), InstanceHolder0652.GetTag(model), "");
@@ -96,7 +96,7 @@ namespace DBUtility
 
             private int QueryFirstValue(GetDispatchBillListModel model, string sql, int tableIndex)
             {
-                var helper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserNo(model));
+                var helper = DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserNo(model));
                 DataTable table = SingletonHolder022.ExecuteDataSet(helper, sql).Tables[tableIndex];
                 return table.Rows.Count;
             }
@@ -104,7 +104,7 @@ namespace DBUtility
             public override DataTable GetVipCardTypeList(GetGetVipCardTypeListObject m)
             {
                 string sSql = StringTable.GetString(8419876);
-                var helper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserNo(m));
+                var helper = DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserNo(m));
                 return SingletonHolder022.ExecuteDataSet(helper, sSql).Tables[IntConstants.GetInt(324784)];
             }
         }

@@ -31,10 +31,10 @@ namespace DBUtility.PhoneInterface
         if ((string.IsNullOrEmpty(StaticHolder070.Invoke(UPback)) ? 1 : 0) == IntConstants.GetInt(314324))
           stringBuilder1.Append(StringTable.GetString(7900845));
         stringBuilder1.Append(StringTable.GetString(7900898));
-        InstanceHolder054.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), stringBuilder1.ToString().Replace(StringTable.GetString(5787050), StringTable.GetString(13790)), sqlParameterArray1);
+        InstanceHolder054.Invoke(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Invoke(UPback)), stringBuilder1.ToString().Replace(StringTable.GetString(5787050), StringTable.GetString(13790)), sqlParameterArray1);
         stringBuilder1.Clear();
         stringBuilder1.AppendFormat(StringTable.GetString(7900947), EscapeSqlValue(SelfHolder1052.Invoke(UPback)));
-        StaticHolder052.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), stringBuilder1.ToString());
+        StaticHolder052.Invoke(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Invoke(UPback)), stringBuilder1.ToString());
         stringBuilder1.Clear();
         if (Marker040.Invoke(ProtectedHolder051.Invoke(UPback)) > IntConstants.GetInt(314328))
         {
@@ -69,7 +69,7 @@ namespace DBUtility.PhoneInterface
               enumerator.Dispose();
             }
             checkSql = string.Format(StringTable.GetString(7901269), EscapeSqlValue(SelfHolder1052.Invoke(UPback)), index1);
-            if (Convert.ToInt32(SingletonHolder0173.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), checkSql)) > IntConstants.GetInt(314388))
+            if (Convert.ToInt32(SingletonHolder0173.Invoke(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Invoke(UPback)), checkSql)) > IntConstants.GetInt(314388))
             {
               string[] strArray1 = StringArrayFactory.CreateArray(IntConstants.GetInt(314392));
               strArray1[IntConstants.GetInt(314396)] = StringTable.GetString(7901423);
@@ -115,8 +115,8 @@ namespace DBUtility.PhoneInterface
             }
           }
           if ((string.IsNullOrEmpty(stringBuilder1.ToString()) ? 1 : 0) == IntConstants.GetInt(314520))
-            StaticHolder052.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), stringBuilder1.ToString());
-          StaticHolder052.Invoke(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Invoke(UPback)), stringBuilder2.ToString());
+            StaticHolder052.Invoke(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Invoke(UPback)), stringBuilder1.ToString());
+          StaticHolder052.Invoke(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Invoke(UPback)), stringBuilder2.ToString());
         }
         InstanceHolder003.Invoke(this, UPback);
         SentinelEmpty078.Invoke(this, SingletonHolder1074.Invoke(UPback), SelfHolder1052.Invoke(UPback));

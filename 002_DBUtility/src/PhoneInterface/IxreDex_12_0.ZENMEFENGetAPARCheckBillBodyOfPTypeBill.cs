@@ -15,8 +15,8 @@ namespace DBUtility.PhoneInterface
         public override DataTable ZENMEFENGetAPARCheckBillBodyOfPTypeBill(Model.GetAPARStrModel.ZENMEFENGetAPARCheckBillBodyOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {
             string condition = DefaultHolder28.Invoke(this, ModelSerializer.GetValue(Model));
-            string sql = string.Format(StringTable.GetString(8647721), EagerBeacon.GetValue(Model), condition);
-            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetValue(Model)), sql);
+            string sql = string.Format(StringTable.GetString(8647721), Model.GraspBillID, condition);
+            DataSet ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetValue(Model)), sql);
             return ds.Tables[IntConstants.GetInt(326716)];
         }
 
@@ -28,11 +28,11 @@ namespace DBUtility.PhoneInterface
             Dictionary<string, object> object_Dic = new Dictionary<string, object>();
 
             string sql = string.Format(StringTable.GetString(8650601), InstanceHolder0222.GetValue(Model));
-            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetValue(Model)), sql);
+            DataSet ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetValue(Model)), sql);
             DataTable headTable = ds.Tables[IntConstants.GetInt(326720)];
 
-            sql = string.Format(StringTable.GetString(8652507), InstanceHolder0222.GetValue(Model), SingletonHolder047.Invoke(SingletonSentinel031.GetValue(Model), ModelSerializer.GetValue(Model)));
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetValue(Model)), sql);
+            sql = string.Format(StringTable.GetString(8652507), InstanceHolder0222.GetValue(Model), Billtype.GetBIllId(Model.BillType, ModelSerializer.GetValue(Model)));
+            ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetValue(Model)), sql);
             DataTable bodyTable = ds.Tables[IntConstants.GetInt(326724)];
 
             int[] keyIds = { 5059018, 3874012, 1231415, 1277888, 740713, 5059112, 4763821, 4097893, 229778 };
@@ -54,8 +54,8 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override DataTable KHTPTypeSerialTrace(Model.GetAPARStrModel.KHTPTypeSerialTrace Model, ref string ResCode, ref string ResMessage)
         {
-            string sql = string.Format(StringTable.GetString(8653321), FirstValueReader.GetValue(Model), SecondValueReader.GetValue(Model));
-            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetValue(Model)), sql);
+            string sql = string.Format(StringTable.GetString(8653321), Model.Serial, Model.Serial);
+            DataSet ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetValue(Model)), sql);
             return ds.Tables[IntConstants.GetInt(326764)];
         }
     }

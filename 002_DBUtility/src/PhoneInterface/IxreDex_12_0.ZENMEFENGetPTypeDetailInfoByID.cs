@@ -25,18 +25,18 @@ namespace DBUtility.PhoneInterface
             #endregion
 
             #region 逻辑
-            if (string.Equals(InstanceHolder0672.ReadMode(Model), StringTable.GetString(5043482)))
+            if (string.Equals(Model.PriceRule, StringTable.GetString(5043482)))
             {
-                Condition = string.Format(StringTable.GetString(8655915), SingletonHolder87.ReadValue(Model));
+                Condition = string.Format(StringTable.GetString(8655915), Model.PriceType);
                 Clause = StringTable.GetString(8656213);
             }
             else
             {
-                string SourceText = SingletonHolder048.ReadText(Model);
+                string SourceText = Model.GraspKTypeID;
                 string LookupSql = string.Format(
                     string.Concat(StringTable.GetString(8046722), SourceText.Replace(StringTable.GetString(139170), StringTable.GetString(8047130)), StringTable.GetString(7386)),
                     ObjectArrayFactory.CreateArray(IntConstants.GetInt(326768)));
-                DataTable LookupTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), LookupSql).Tables[IntConstants.GetInt(326772)];
+                DataTable LookupTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.ReadKey(Model)), LookupSql).Tables[IntConstants.GetInt(326772)];
                 var LookupRow = LookupTable.Rows[IntConstants.GetInt(326776)];
                 string LookupValue = LookupRow[StringTable.GetString(4127147)].ToString();
                 Condition = string.Format(
@@ -47,24 +47,24 @@ namespace DBUtility.PhoneInterface
 
             string DetailFormat = string.Concat(StringTable.GetString(8656732), Clause, StringTable.GetString(8657388));
             object[] DetailArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(326784));
-            DetailArgs[IntConstants.GetInt(326788)] = StaticHolder022.ReadCode(Model);
+            DetailArgs[IntConstants.GetInt(326788)] = Model.PTypeID;
             DetailArgs[IntConstants.GetInt(326792)] = BaseValue;
             DetailArgs[IntConstants.GetInt(326796)] = Condition;
             DetailArgs[IntConstants.GetInt(326800)] = FalconAtlas.ReadName(Model);
             string strSql = string.Format(DetailFormat, DetailArgs);
-            DataTable dtDetail = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), strSql.ToString()).Tables[IntConstants.GetInt(326804)];
+            DataTable dtDetail = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.ReadKey(Model)), strSql.ToString()).Tables[IntConstants.GetInt(326804)];
 
-            if (string.Equals(InstanceHolder0672.ReadMode(Model), StringTable.GetString(5043482)))
+            if (string.Equals(Model.PriceRule, StringTable.GetString(5043482)))
             {
-                strSql = string.Format(StringTable.GetString(8659622), StaticHolder022.ReadCode(Model), SingletonHolder87.ReadValue(Model));
+                strSql = string.Format(StringTable.GetString(8659622), Model.PTypeID, Model.PriceType);
             }
             else
             {
-                string ListSourceText = SingletonHolder048.ReadText(Model);
+                string ListSourceText = Model.GraspKTypeID;
                 string ListLookupSql = string.Format(
                     string.Concat(StringTable.GetString(8046722), ListSourceText.Replace(StringTable.GetString(139170), StringTable.GetString(8047130)), StringTable.GetString(7386)),
                     ObjectArrayFactory.CreateArray(IntConstants.GetInt(326808)));
-                DataTable ListLookupTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), ListLookupSql).Tables[IntConstants.GetInt(326812)];
+                DataTable ListLookupTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.ReadKey(Model)), ListLookupSql).Tables[IntConstants.GetInt(326812)];
                 var ListLookupRow = ListLookupTable.Rows[IntConstants.GetInt(326816)];
                 string ListLookupValue = ListLookupRow[StringTable.GetString(4127147)].ToString();
 
@@ -74,12 +74,12 @@ namespace DBUtility.PhoneInterface
                 SqlParts[IntConstants.GetInt(326832)] = StringTable.GetString(8662218);
                 SqlParts[IntConstants.GetInt(326836)] = ListLookupValue;
                 SqlParts[IntConstants.GetInt(326840)] = StringTable.GetString(8662652);
-                strSql = string.Format(string.Concat(SqlParts), StaticHolder022.ReadCode(Model));
+                strSql = string.Format(string.Concat(SqlParts), Model.PTypeID);
             }
-            DataTable dtList = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), strSql.ToString()).Tables[IntConstants.GetInt(326844)];
+            DataTable dtList = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.ReadKey(Model)), strSql.ToString()).Tables[IntConstants.GetInt(326844)];
 
-            strSql = string.Format(StringTable.GetString(5074557), StaticHolder022.ReadCode(Model), BaseValue);
-            DataTable dtBanner = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.ReadKey(Model)), strSql.ToString()).Tables[IntConstants.GetInt(326848)];
+            strSql = string.Format(StringTable.GetString(5074557), Model.PTypeID, BaseValue);
+            DataTable dtBanner = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.ReadKey(Model)), strSql.ToString()).Tables[IntConstants.GetInt(326848)];
 
             #endregion
 

@@ -33,7 +33,7 @@ namespace DBUtility.PhoneInterface
             if (string.IsNullOrEmpty(BriskCradle.GetClassName(model)))
             {
                 string countSql = string.Format(StringTable.GetString(5018627), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326412)));
-                int recordCount = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDataKey(model)), countSql);
+                int recordCount = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDataKey(model)), countSql);
                 int pageLen = System.Convert.ToInt32(System.Convert.ToDecimal(System.Math.Ceiling(recordCount / IntConstants.GetDouble(326416))));
                 groupFields = SingletonHolder0104.Concat(groupFields, string.Format(StringTable.GetString(5018777), IntConstants.GetInt(326424)));
                 string tagSql;
@@ -43,7 +43,7 @@ namespace DBUtility.PhoneInterface
                     groupFields = SingletonHolder0104.Concat(groupFields, string.Format(StringTable.GetString(5019743), (leftNum + IntConstants.GetInt(326432)) * IntConstants.GetInt(326436)));
                 }
                 tagSql = string.Format(StringTable.GetString(5020731), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326444)));
-                tagTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDataKey(model)), tagSql).Tables[IntConstants.GetInt(326448)];
+                tagTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDataKey(model)), tagSql).Tables[IntConstants.GetInt(326448)];
                 if (tagTable.Rows.Count > IntConstants.GetInt(326452))
                 {
                     firstValue = tagTable.Rows[IntConstants.GetInt(326456)][StringTable.GetString(5020965)].ToString();
@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
             else
             {
                 string countSql = string.Format(string.Concat(StringTable.GetString(5020982), BriskCradle.GetClassName(model), StringTable.GetString(1928)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326460)));
-                int recordCount = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDataKey(model)), countSql);
+                int recordCount = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDataKey(model)), countSql);
                 int pageLen = System.Convert.ToInt32(System.Convert.ToDecimal(System.Math.Ceiling(recordCount / IntConstants.GetDouble(326464))));
                 groupFields = SingletonHolder0104.Concat(groupFields, string.Format(StringTable.GetString(5021156), BriskCradle.GetClassName(model), IntConstants.GetInt(326472)));
                 for (int i = IntConstants.GetInt(326476); i < pageLen; i += IntConstants.GetInt(326488))
@@ -66,7 +66,7 @@ namespace DBUtility.PhoneInterface
             }
             if (string.Equals(Marker109.GetSortType(model), StringTable.GetString(5023272)))
             {
-                filter = SingletonHolder0104.Concat(filter, string.Format(StringTable.GetString(8627721), SingletonSentinel010.GetSortField(model)));
+                filter = SingletonHolder0104.Concat(filter, string.Format(StringTable.GetString(8627721), model.PriceType));
                 if (string.Equals(firstValue, StringTable.GetString(253293)))
                 {
                     orderBy = string.Format(StringTable.GetString(8628261), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326492)));
@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(326532)] = (SelfHolder109.GetCurrPage(model) - IntConstants.GetInt(326536)) * pageSize;
             args[IntConstants.GetInt(326540)] = logFlag;
             sql = string.Format(sqlFormat, args);
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDataKey(model)), sql);
+            ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDataKey(model)), sql);
             countTable = ds.Tables[IntConstants.GetInt(326544)];
             if (countTable.Rows.Count > IntConstants.GetInt(326548))
             {
@@ -106,12 +106,12 @@ namespace DBUtility.PhoneInterface
 
             string logFlag = DefaultHolder28.BaseStructPrepare(this, ModelSerializer.GetDataKey(Model));
             string sql = StringTable.GetString(735638);
-            if ((string.IsNullOrEmpty(StaticHolder013.GetDateFlag(Model)) ? 1 : 0) == IntConstants.GetInt(326564))
+            if ((string.IsNullOrEmpty(Model.BillID) ? 1 : 0) == IntConstants.GetInt(326564))
             {
-                sql = SingletonHolder28.AppendCondition(sql, StringTable.GetString(5048957), StaticHolder013.GetDateFlag(Model), StringTable.GetString(1928));
+                sql = SingletonHolder28.AppendCondition(sql, StringTable.GetString(5048957), Model.BillID, StringTable.GetString(1928));
             }
             string dt = string.Format(StringTable.GetString(8636557), sql, logFlag);
-            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDataKey(Model)), dt.ToString());
+            DataSet ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDataKey(Model)), dt.ToString());
             return ds.Tables[IntConstants.GetInt(326568)];
         }
     }

@@ -21,7 +21,7 @@ namespace DBUtility.PhoneInterface
 				{
 					strzhk = SingletonHolder0104.Concat(strzhk, StringTable.GetString(5005796));
 				}
-				if ((InstanceHolder036.IsSet(Model) ? 1 : 0) == IntConstants.GetInt(326152))
+				if ((Model.IsOneLogin ? 1 : 0) == IntConstants.GetInt(326152))
 				{
 					if ((Marker093.IsSet(Model) ? 1 : 0) == IntConstants.GetInt(326156))
 					{
@@ -31,11 +31,11 @@ namespace DBUtility.PhoneInterface
 
 				SqlParameter[] parm = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(326160));
 				parm[IntConstants.GetInt(326164)] = new SqlParameter(StringTable.GetString(5005918), KestrelLodge.ReadValue(Model));
-				parm[IntConstants.GetInt(326168)] = new SqlParameter(StringTable.GetString(5005937), InstanceHolder88.ReadValue(Model));
-				parm[IntConstants.GetInt(326172)] = new SqlParameter(StringTable.GetString(5005952), SentinelPrimary014.ReadValue(Model));
+				parm[IntConstants.GetInt(326168)] = new SqlParameter(StringTable.GetString(5005937), Model.Mobile);
+				parm[IntConstants.GetInt(326172)] = new SqlParameter(StringTable.GetString(5005952), Model.PassWord);
 
 				StringBuilder cmd = SqlStr.AppendFormat(StringTable.GetString(8606107), strzhk);
-				retData = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), SqlStr.ToString(), parm).Tables[IntConstants.GetInt(326176)];
+				retData = QueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetToken(Model)), SqlStr.ToString(), parm).Tables[IntConstants.GetInt(326176)];
 
 				if (retData.Rows.Count > IntConstants.GetInt(326180))
 				{
@@ -62,64 +62,64 @@ namespace DBUtility.PhoneInterface
 			string columns = "";
 			int docNum = IntConstants.GetInt(326184);
 
-			if (string.IsNullOrEmpty(StaticHolder024.ReadValue(model)))
+			if (string.IsNullOrEmpty(model.ParID))
 			{
 				StaticHolder116.WriteValue(model, StringTable.GetString(38968));
 			}
 
-			if (string.Equals(StaticHolder024.ReadValue(model), StringTable.GetString(38968)))
+			if (string.Equals(model.ParID, StringTable.GetString(38968)))
 			{
-				if (string.IsNullOrEmpty(SentinelPrimary043.ReadValue(model)))
+				if (string.IsNullOrEmpty(model.ZENMEFENUserID))
 				{
 					string TopDocCount = string.Format(StringTable.GetString(5007779), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326188)));
-					int topdocNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), TopDocCount);
+					int topdocNum = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetToken(model)), TopDocCount);
 					columns = SingletonHolder28.AppendCondition(columns, StringTable.GetString(5007959), SingletonHolder0116.ToStringFromRef(ref topdocNum), StringTable.GetString(7386));
 				}
 				else
 				{
 					string TopDocCount = string.Format(StringTable.GetString(5008006), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326192)));
-					int topdocNum = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), TopDocCount);
+					int topdocNum = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetToken(model)), TopDocCount);
 					columns = SingletonHolder28.AppendCondition(columns, StringTable.GetString(5008196), SingletonHolder0116.ToStringFromRef(ref topdocNum), StringTable.GetString(7386));
 				}
 				docNum = IntConstants.GetInt(326196);
 			}
 			else
 			{
-				columns = SingletonHolder28.AppendCondition(columns, StringTable.GetString(1152874), EscapeSqlText(StaticHolder024.ReadValue(model)), StringTable.GetString(7386));
+				columns = SingletonHolder28.AppendCondition(columns, StringTable.GetString(1152874), EscapeSqlText(model.ParID), StringTable.GetString(7386));
 				docNum = IntConstants.GetInt(326200);
 			}
 			string sql = "";
-			if (string.IsNullOrEmpty(SentinelPrimary043.ReadValue(model)))
+			if (string.IsNullOrEmpty(model.ZENMEFENUserID))
 			{
 				sql = string.Format(StringTable.GetString(8607359), columns, docNum);
 			}
 			else
 			{
-				sql = string.Format(StringTable.GetString(8609791), columns, docNum, SentinelPrimary043.ReadValue(model));
+				sql = string.Format(StringTable.GetString(8609791), columns, docNum, model.ZENMEFENUserID);
 			}
 
-			DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), sql).Tables[IntConstants.GetInt(326204)];
+			DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetToken(model)), sql).Tables[IntConstants.GetInt(326204)];
 			return dt;
 		}
 
 		public override DataTable ZENMEFENGetPTypeClassTopList(Model.ShoppingClassModel.GetPTypeClassTopModel model)
 		{
 			DataTable dt = new DataTable();
-			if ((string.IsNullOrEmpty(SentinelPrimary106.ReadValue(model)) ? 1 : 0) == IntConstants.GetInt(326208))
+			if ((string.IsNullOrEmpty(model.ParID) ? 1 : 0) == IntConstants.GetInt(326208))
 			{
 				string sorts = "";
 				string sql = "";
 				if (string.IsNullOrEmpty(ModelSearchReader.ReadValue(model)))
 				{
-					sorts = string.Concat(StringTable.GetString(5013203), EscapeSqlText(SentinelPrimary106.ReadValue(model)), StringTable.GetString(267125));
+					sorts = string.Concat(StringTable.GetString(5013203), EscapeSqlText(model.ParID), StringTable.GetString(267125));
 					sql = string.Format(StringTable.GetString(8612339), sorts);
 				}
 				else
 				{
-					sorts = string.Concat(StringTable.GetString(5015826), EscapeSqlText(SentinelPrimary106.ReadValue(model)), StringTable.GetString(267125));
+					sorts = string.Concat(StringTable.GetString(5015826), EscapeSqlText(model.ParID), StringTable.GetString(267125));
 					sql = string.Format(StringTable.GetString(8614933), sorts, EscapeSqlText(ModelSearchReader.ReadValue(model)));
 				}
-				dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(model)), sql).Tables[IntConstants.GetInt(326212)];
+				dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetToken(model)), sql).Tables[IntConstants.GetInt(326212)];
 			}
 			return dt;
 		}
@@ -136,7 +136,7 @@ namespace DBUtility.PhoneInterface
 				string Conditions = string.Empty;
 				string Pagination = string.Empty;
 				string openid = DefaultHolder28.GetOpenId(this, ModelSerializer.GetToken(Model));
-				if (string.Equals(InstanceHolder0112.ReadValue(Model), StringTable.GetString(5043482)))
+				if (string.Equals(Model.PriceRule, StringTable.GetString(5043482)))
 				{
 					Conditions = string.Format(StringTable.GetString(8622211), ObjectArrayFactory.CreateArray(IntConstants.GetInt(326360)));
 					Pagination = StringTable.GetString(8622531);
@@ -146,7 +146,7 @@ namespace DBUtility.PhoneInterface
 					string openidzhk = StringTable.GetString(139170);
 					sbReVal.AppendFormat(StringTable.GetString(5043900), EscapeSqlText(Token129.ReadValue(Model)));
 
-					dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), sbReVal.ToString());
+					dt = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetToken(Model)), sbReVal.ToString());
 					if (dt.Rows.Count > IntConstants.GetInt(326364))
 					{
 						openidzhk = dt.Rows[IntConstants.GetInt(326368)][StringTable.GetString(4127147)].ToString();
@@ -172,13 +172,13 @@ namespace DBUtility.PhoneInterface
 
 				SqlParameter[] parm = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(326376));
 				parm[IntConstants.GetInt(326380)] = new SqlParameter(StringTable.GetString(5031736), LanternForge.ReadValue(Model));
-				parm[IntConstants.GetInt(326384)] = new SqlParameter(StringTable.GetString(4378308), InstanceHolder112.ReadValue(Model));
+				parm[IntConstants.GetInt(326384)] = new SqlParameter(StringTable.GetString(4378308), Model.GraspKTypeID);
 				parm[IntConstants.GetInt(326388)] = new SqlParameter(StringTable.GetString(4378325), JuniperQuarry.ReadValue(Model));
 				parm[IntConstants.GetInt(326392)] = new SqlParameter(StringTable.GetString(5048829), Token129.ReadValue(Model));
-				parm[IntConstants.GetInt(326396)] = new SqlParameter(StringTable.GetString(5048850), InstanceHolder146.ReadValue(Model));
+				parm[IntConstants.GetInt(326396)] = new SqlParameter(StringTable.GetString(5048850), Model.CartType);
 				parm[IntConstants.GetInt(326400)] = new SqlParameter(StringTable.GetString(5048869), openid);
 
-				dt = QueryExecutor.Execute(InstanceHolder1363.GetDbHelper(ModelSerializer.GetToken(Model)), Pagination, parm).Tables[IntConstants.GetInt(326404)];
+				dt = QueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetToken(Model)), Pagination, parm).Tables[IntConstants.GetInt(326404)];
 
 				ResCode = StringTable.GetString(913);
 				ResMessage = "";

@@ -63,7 +63,7 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(310796)] = strWhere;
             dsMa = string.Format(format, args);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), dsMa).Tables[IntConstants.GetInt(310800)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), dsMa).Tables[IntConstants.GetInt(310800)];
         }
 
         public override DataTable GetBTypeAPARTotal(GetBTypeAPARTotalObject m, string SumTotal)
@@ -82,7 +82,7 @@ namespace DBUtility.PhoneInterface
             if (ProtectedHolder034.GetValue(m).Contains(StringTable.GetString(4078)))
             {
                 checkSql = StringTable.GetString(4612901);
-                dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
+                dt = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
                 if (dt.Rows.Count > IntConstants.GetInt(310804))
                     option = dt.Rows[IntConstants.GetInt(310808)][StringTable.GetString(253272)].ToString();
             }
@@ -97,13 +97,13 @@ namespace DBUtility.PhoneInterface
 
             string firstSetting = string.Empty;
             checkSql = StringTable.GetString(4613297);
-            dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
+            dt = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
             if (dt.Rows.Count > IntConstants.GetInt(310812))
                 firstSetting = dt.Rows[IntConstants.GetInt(310816)][StringTable.GetString(253272)].ToString();
 
             string groupStr = string.Empty;
             checkSql = StringTable.GetString(4613501);
-            dt = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
+            dt = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), checkSql);
             if (dt.Rows.Count > IntConstants.GetInt(310820))
                 groupStr = dt.Rows[IntConstants.GetInt(310824)][StringTable.GetString(253272)].ToString();
 
@@ -141,7 +141,7 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(310848)] = string.IsNullOrEmpty(SingletonHolder1346.GetValue(m)) ? "" : string.Concat(StringTable.GetString(7636582), SingletonHolder1346.GetValue(m).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
             sqlStr = string.Format(format, args);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sqlStr).Tables[IntConstants.GetInt(310852)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), sqlStr).Tables[IntConstants.GetInt(310852)];
         }
     }
 }

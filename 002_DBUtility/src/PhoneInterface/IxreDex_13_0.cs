@@ -90,7 +90,7 @@ namespace DBUtility.PhoneInterface
             string strSql = string.Empty;
             strSql = StringTable.GetString(7508653);
             // The query is fixed, so strWhere and EditionName do not change the rows returned.
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(311060)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(311060)];
         }
         /// <summary>
         /// 获取 团队产品验票种类统计详情
@@ -103,7 +103,7 @@ namespace DBUtility.PhoneInterface
         {
             string strSql = string.Empty;
             strSql = StringTable.GetString(7510165);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(311064)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql.ToString()).Tables[IntConstants.GetInt(311064)];
         }
         public override List<object> InsertPtype(Model.JsonClass.PTypeRootObject UPback)
         {

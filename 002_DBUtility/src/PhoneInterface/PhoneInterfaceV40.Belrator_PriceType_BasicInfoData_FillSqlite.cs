@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731339));
             // Each ExecuteNonQuery result is compared against its own threshold; a statement below
             // it stops the whole build and later tables are never created.
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
+            value = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331036))
             {
                 return dataHaveChanged_;
@@ -60,7 +60,7 @@ namespace DBUtility.PhoneInterface
                 command[IntConstants.GetInt(331076)] = SingletonHolder0116.ToStringFromRef(ref j);
                 command[IntConstants.GetInt(331080)] = StringTable.GetString(8731629);
                 StrCreatTableBasic_InfoSqlite101.Append(string.Concat(command));
-                value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
+                value = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
                 if (value < IntConstants.GetInt(331084))
                 {
                     return dataHaveChanged_;
@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface
                 command2[IntConstants.GetInt(331132)] = StringTable.GetString(189262);
                 StrCreatTableBasic_InfoSqlite101.Append(string.Concat(command2));
             }
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
+            value = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331144))
             {
                 return dataHaveChanged_;
@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
             SingletonSentinel139.SetLength(StrCreatTableBasic_InfoSqlite101, IntConstants.GetInt(331148));
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731848));
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731992));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
+            value = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331152))
             {
                 return dataHaveChanged_;
@@ -107,7 +107,7 @@ namespace DBUtility.PhoneInterface
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8732170));
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8731848));
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8732257));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
+            value = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331160))
             {
                 return dataHaveChanged_;
@@ -115,7 +115,7 @@ namespace DBUtility.PhoneInterface
 
             SingletonSentinel139.SetLength(StrCreatTableBasic_InfoSqlite101, IntConstants.GetInt(331164));
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(5304029));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
+            value = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331168))
             {
                 return dataHaveChanged_;
@@ -123,7 +123,7 @@ namespace DBUtility.PhoneInterface
 
             SingletonSentinel139.SetLength(StrCreatTableBasic_InfoSqlite101, IntConstants.GetInt(331172));
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8732348));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
+            value = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331176))
             {
                 return dataHaveChanged_;
@@ -139,7 +139,7 @@ namespace DBUtility.PhoneInterface
             // The current local time is formatted and placed inside the statement text, so the
             // stamp records when this database was built.
             StrCreatTableBasic_InfoSqlite101.Append(string.Concat(timeStatement, SingletonSentinel141.FormatDate(ref now, StringTable.GetString(27576)), StringTable.GetString(8732984)));
-            StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
+            StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
 
             // From here on, early returns carry this new value instead of the starting one, so
             // failures after the time stamp report differently from failures before it.
@@ -152,7 +152,7 @@ namespace DBUtility.PhoneInterface
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733440));
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(7646586));
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(7646681));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
+            value = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331188))
             {
                 return dataHaveChanged_;
@@ -164,7 +164,7 @@ namespace DBUtility.PhoneInterface
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733793));
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(7646586));
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733904));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
+            value = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331196))
             {
                 return dataHaveChanged_;
@@ -177,7 +177,7 @@ namespace DBUtility.PhoneInterface
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8733965));
             StrCreatTableBasic_InfoSqlite101.Append(StringTable.GetString(8734044));
             StrCreatTableBasic_InfoSqlite101.Append(string.Concat(StringTable.GetString(8734153), ls_Address, StringTable.GetString(189262)));
-            value = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
+            value = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StrCreatTableBasic_InfoSqlite101.ToString());
             if (value < IntConstants.GetInt(331204))
             {
                 return dataHaveChanged_;
@@ -189,7 +189,7 @@ namespace DBUtility.PhoneInterface
             {
                 IDataParameter[] parmeterValues = DataParameterArrayFactory.CreateArray(IntConstants.GetInt(331212));
                 parmeterValues[IntConstants.GetInt(331216)] = SingletonSentinel126.MakeInParam(StringTable.GetString(8734190), (char)IntConstants.GetInt(331220));
-                dataHaveChanged_ = InstanceHolder1002.ExecuteWithParameters(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(8734207), parmeterValues);
+                dataHaveChanged_ = InstanceHolder1002.ExecuteWithParameters(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(8734207), parmeterValues);
             }
             catch
             {
@@ -208,7 +208,7 @@ namespace DBUtility.PhoneInterface
                     string ls_SelectTNData = StringTable.GetString(selectIds[k]);
                     // The loaded table is shaped with a per-step value taken at a stride of 12
                     // from a fixed base, so each k reads its own group of constants.
-                    DataTable dt_new_Find = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), ls_SelectTNData.ToString()).Tables[IntConstants.GetInt(331228 + k * 12)];
+                    DataTable dt_new_Find = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), ls_SelectTNData.ToString()).Tables[IntConstants.GetInt(331228 + k * 12)];
                     bool flag = SingletonHolder27.SyncTable(dt_new_Find, StringTable.GetString(tableIds[k]), connectstr);
                     // The first push whose result matches this step's expected value ends the loop
                     // and returns that step's own result; later tables are not pushed.

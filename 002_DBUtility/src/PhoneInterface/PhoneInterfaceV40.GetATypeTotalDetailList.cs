@@ -17,7 +17,7 @@ namespace DBUtility.PhoneInterface
         {
             DataTable table = new DataTable();
             string sqlCY = StringTable.GetString(8686146);
-            var dt = SingletonHolder0995.FillDataTable(InstanceHolder1363.GetDbHelper(DbName), sqlCY.ToString(), table);
+            var dt = SingletonHolder0995.FillDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sqlCY.ToString(), table);
             return dt;
         }
 
@@ -101,11 +101,11 @@ namespace DBUtility.PhoneInterface
             dic.Add(StringTable.GetString(3480324), "");
             dic.Add(StringTable.GetString(3480343), string.Empty);
 
-            dt = SelfHolder047.Unwrap(InstanceHolder42.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(model)), StringTable.GetString(230940), dt, dic));
+            dt = SelfHolder047.Unwrap(InstanceHolder42.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Read(model)), StringTable.GetString(230940), dt, dic));
 
             if (dt.Rows.Count > IntConstants.GetInt(329464))
             {
-                DbHelperSQL helper = InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(model));
+                DbHelperSQL helper = DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Read(model));
                 string[] Strarray = StringArrayFactory.CreateStringArray(IntConstants.GetInt(329468));
                 Strarray[IntConstants.GetInt(329472)] = StringTable.GetString(230961);
                 Strarray[IntConstants.GetInt(329476)] = EscapeSqlText(Token028.Read(model));
@@ -121,7 +121,7 @@ namespace DBUtility.PhoneInterface
         public override DataTable GetCheckPhoneBType(GetCheckPhoneBTypeObject back)
         {
             string sql = string.Concat(StringTable.GetString(1427181), EscapeSqlText(BackModelReader.Read(back)), StringTable.GetString(1928));
-            var dt = SingletonHolder0995.FillDataTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(back)), sql.ToString(), new DataTable());
+            var dt = SingletonHolder0995.FillDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Read(back)), sql.ToString(), new DataTable());
             return dt;
         }
     }

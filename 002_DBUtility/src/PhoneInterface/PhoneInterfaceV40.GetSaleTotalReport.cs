@@ -56,7 +56,7 @@ namespace DBUtility.PhoneInterface
             con.Append(StringTable.GetString(8706098) + EscapeSqlText(m.BeginDate) + StringTable.GetString(4110988) + EscapeSqlText(m.EndDate) + StringTable.GetString(8784));
             con.Append(StringTable.GetString(8706330));
 
-            return InstanceHolder1363.GetDbHelper(m.DbName).FillDataTable(con.ToString(), dt);
+            return DBUtility.DBManager.SQLDBManger.getDbHelper(m.DbName).FillDataTable(con.ToString(), dt);
         }
 
         #endregion
@@ -76,7 +76,7 @@ namespace DBUtility.PhoneInterface
                 new SqlParameter("@cmd", m.vaStrSn),
                 new SqlParameter("@cw", JsonConvert.SerializeObject(m))
             };
-            return InstanceHolder1363.GetDbHelper(m.DbName).ExecuteDataSet(cmd, zcd).Tables[0];
+            return DBUtility.DBManager.SQLDBManger.getDbHelper(m.DbName).ExecuteDataSet(cmd, zcd).Tables[0];
         }
 
         #endregion
@@ -121,7 +121,7 @@ namespace DBUtility.PhoneInterface
         {
             string cmd = CommonUtils.Format(StringTable.GetString(8706669), EscapeSqlText(DBUtility.Common.MyJson(model)), "");
             DataTable dt = new DataTable();
-            return InstanceHolder1363.GetDbHelper(model.DbName).FillDataTable(cmd, dt);
+            return DBUtility.DBManager.SQLDBManger.getDbHelper(model.DbName).FillDataTable(cmd, dt);
         }
         #endregion
 

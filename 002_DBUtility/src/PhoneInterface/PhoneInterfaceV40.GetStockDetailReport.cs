@@ -40,7 +40,7 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override string GetTimes(string DbName)
         {
-            string returnValue = DuskyOutpost.QueryValue(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(4233039), IntConstants.GetInt(329980));
+            string returnValue = DuskyOutpost.QueryValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(4233039), IntConstants.GetInt(329980));
             if (returnValue.Length == IntConstants.GetInt(329984))
             {
                 return StringTable.GetString(7212);
@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface
             dic.Add(StringTable.GetString(7267), pageIndex != 0);
             dic.Add(StringTable.GetString(7292), pageIndex);
             dic.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.LocalDataTable(InstanceHolder1363.GetDbHelper(DbName), sb.ToString(), table, dic);
+            return DataQueryExecutor.LocalDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sb.ToString(), table, dic);
         }
         #endregion
 
@@ -164,7 +164,7 @@ namespace DBUtility.PhoneInterface
             m.Add(StringTable.GetString(4097878), StypeId);
             m.Add(StringTable.GetString(4097893), "");
             m.Add(StringTable.GetString(229778), "");
-            dt = SelfHolder047.LocalDataTable(Marker118.LocalDataTable(InstanceHolder1363.GetDbHelper(DbName), StringTable.GetString(8711401), dt, m));
+            dt = SelfHolder047.LocalDataTable(Marker118.LocalDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), StringTable.GetString(8711401), dt, m));
             return dt; 
         }
         #endregion

@@ -31,7 +31,7 @@ namespace DBUtility.PhoneInterface
             frist2parmer[IntConstants.GetInt(330356)] = secondQuery;
             frist2parmer[IntConstants.GetInt(330360)] = StringTable.GetString(4181013);
             SQLTEXT = string.Concat(frist2parmer);
-            return SingletonHolder0995.ExecuteDataTable(InstanceHolder1363.GetDbHelper(DbName), SQLTEXT.ToString(), dttable);
+            return SingletonHolder0995.ExecuteDataTable(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SQLTEXT.ToString(), dttable);
         }
 
         public override bool ifDataTrue(string DbName, string billnumberid, string BillTypeID)

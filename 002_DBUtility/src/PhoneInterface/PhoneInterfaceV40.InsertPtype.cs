@@ -59,7 +59,7 @@ namespace DBUtility.PhoneInterface
 	    parameters.Add(StringTable.GetString(8725786), IntConstants.GetInt(330472));
 	    parameters.Add(StringTable.GetString(8725803), IntConstants.GetInt(330476));
 	    parameters.Add(StringTable.GetString(8725820), IntConstants.GetInt(330480));
-	    dtpramsType = SelfHolder047.ToTable(InstanceHolder42.RunProcedure(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), StringTable.GetString(4367015), dtpramsType, parameters));
+	    dtpramsType = SelfHolder047.ToTable(InstanceHolder42.RunProcedure(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Read(UPback)), StringTable.GetString(4367015), dtpramsType, parameters));
 	    string[] sqlupType = StringArrayFactory.CreateArray(IntConstants.GetInt(330484));
 	    sqlupType[IntConstants.GetInt(330488)] = StringTable.GetString(4367042);
 	    sqlupType[IntConstants.GetInt(330492)] = EscapeSqlText(SingletonHolder1063.Read(UPback));
@@ -68,7 +68,7 @@ namespace DBUtility.PhoneInterface
 	    sqlupType[IntConstants.GetInt(330504)] = StringTable.GetString(7386);
 	    DataTable dt_cnt;
 	    string strsql = string.Concat(sqlupType);
-	    dt_cnt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), strsql).Tables[IntConstants.GetInt(330508)];
+	    dt_cnt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Read(UPback)), strsql).Tables[IntConstants.GetInt(330508)];
 	    if (dt_cnt.Rows.Count == IntConstants.GetInt(330512))
 	    {
 		str = dt_cnt.Rows[IntConstants.GetInt(330516)][IntConstants.GetInt(330520)].ToString();
@@ -85,7 +85,7 @@ namespace DBUtility.PhoneInterface
 		    string dxe = pubCxtab.Rows[i][StringTable.GetString(404499)].ToString().Trim();
 		    string dxf = SingletonHolder0195.Read(UPback);
 		    int db = i + IntConstants.GetInt(330532);
-		    InsertSQLList = GraniteQuarry.InsertPrice(dwy, dxe, SingletonHolder0104.Combine(dxf, SingletonHolder0116.ToStringFromRef(ref db)), SingletonHolder1074.Read(UPback));
+		    InsertSQLList = dwy.PtypeImage(dxe, SingletonHolder0104.Combine(dxf, SingletonHolder0116.ToStringFromRef(ref db)), SingletonHolder1074.Read(UPback));
 		    try
 		    {
 			string[] dxk = StringArrayFactory.CreateArray(IntConstants.GetInt(330536));
@@ -95,7 +95,7 @@ namespace DBUtility.PhoneInterface
 			dxk[IntConstants.GetInt(330552)] = EscapeSqlText(pubCxtab.Rows[i][StringTable.GetString(404812)].ToString());
 			dxk[IntConstants.GetInt(330556)] = StringTable.GetString(8784);
 			string dco = string.Concat(dxk);
-			DataTable dtretl5 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), dco).Tables[IntConstants.GetInt(330560)];
+			DataTable dtretl5 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Read(UPback)), dco).Tables[IntConstants.GetInt(330560)];
 			if (dtretl5.Rows.Count > IntConstants.GetInt(330564))
 			{
 			    string[] dyj = StringArrayFactory.CreateArray(IntConstants.GetInt(330568));
@@ -114,7 +114,7 @@ namespace DBUtility.PhoneInterface
 			    DateTime dt = DateTime.Now;
 			    dco = string.Format(dzb, dzc, dzd, SingletonHolder0503.ToText(ref dt));
 			}
-			int dzm = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), dco, InsertSQLList[IntConstants.GetInt(330596)].ToString());
+			int dzm = InstanceHolder0273.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Read(UPback)), dco, InsertSQLList[IntConstants.GetInt(330596)].ToString());
 		    }
 		    catch
 		    {
@@ -124,7 +124,7 @@ namespace DBUtility.PhoneInterface
 		    try
 		    {
 			fs = SingletonHolder28.AppendCondition(StringTable.GetString(4374652), str, StringTable.GetString(4374908), EscapeSqlText(pubCxtab.Rows[i][StringTable.GetString(404812)].ToString().Trim()));
-			DataTable dtretprice = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), fs).Tables[IntConstants.GetInt(330600)];
+			DataTable dtretprice = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Read(UPback)), fs).Tables[IntConstants.GetInt(330600)];
 			if (dtretprice.Rows.Count > IntConstants.GetInt(330604))
 			{
 			    string[] eaf = StringArrayFactory.CreateArray(IntConstants.GetInt(330608));
@@ -156,7 +156,7 @@ namespace DBUtility.PhoneInterface
 			{
 			    fs = string.Format(StringTable.GetString(8726163), str, ByteArrayCast.Cast(InsertSQLList[IntConstants.GetInt(330660)]), ByteArrayCast.Cast(InsertSQLList[IntConstants.GetInt(330664)]).Length);
 			}
-			int ecc = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.Read(UPback)), fs, InsertSQLList[IntConstants.GetInt(330668)].ToString());
+			int ecc = InstanceHolder0273.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.Read(UPback)), fs, InsertSQLList[IntConstants.GetInt(330668)].ToString());
 		    }
 		    catch
 		    {

@@ -34,7 +34,7 @@ namespace DBUtility.PhoneInterface
             parameters[IntConstants.GetInt(272024)] = new SqlParameter(StringTable.GetString(4378257), "");
             parameters[IntConstants.GetInt(272028)] = new SqlParameter(StringTable.GetString(4378359), StringTable.GetString(913));
 
-            dt = DataAccess.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), StringTable.GetString(5547181), parameters, dt);
+            dt = DataAccess.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), StringTable.GetString(5547181), parameters, dt);
             return dt;
         }
         public DataTable GetAuditProgress(GetApprovedRootObject model)
@@ -108,7 +108,7 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(272096)] = num1;
             string query = string.Format(template, args);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), query).Tables[IntConstants.GetInt(272100)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), query).Tables[IntConstants.GetInt(272100)];
         }
 
         public override bool GetIfAudit(string DbName, string ETypeID_, string BillType)

@@ -32,7 +32,7 @@ namespace DBUtility.PhoneInterface
             if (ProtectedHolder034.GetValue(m).Contains(StringTable.GetString(4078)))
             {
                 PageTotalAPAR = StringTable.GetString(4612901);
-                table = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), PageTotalAPAR);
+                table = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), PageTotalAPAR);
                 if (table.Rows.Count > IntConstants.GetInt(281744)) setting = table.Rows[IntConstants.GetInt(281748)][StringTable.GetString(253272)].ToString();
             }
             if (SingletonHolder0856.Matches(setting, StringTable.GetString(253293)))
@@ -45,11 +45,11 @@ namespace DBUtility.PhoneInterface
             }
             string firstFlag = string.Empty;
             PageTotalAPAR = StringTable.GetString(4613297);
-            table = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), PageTotalAPAR);
+            table = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), PageTotalAPAR);
             if (table.Rows.Count > IntConstants.GetInt(281752)) firstFlag = table.Rows[IntConstants.GetInt(281756)][StringTable.GetString(253272)].ToString();
             string pul = string.Empty;
             PageTotalAPAR = StringTable.GetString(4613501);
-            table = IrisLodge.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), PageTotalAPAR);
+            table = IrisLodge.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), PageTotalAPAR);
             if (table.Rows.Count > IntConstants.GetInt(281760)) pul = table.Rows[IntConstants.GetInt(281764)][StringTable.GetString(253272)].ToString();
             if (string.Equals(firstFlag, StringTable.GetString(253293)))
             {
@@ -76,7 +76,7 @@ namespace DBUtility.PhoneInterface
             args[IntConstants.GetInt(281784)] = whereSql;
             args[IntConstants.GetInt(281788)] = InitTotal;
             sql = string.Format(sqlFormat, args);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sql).Tables[IntConstants.GetInt(281792)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), sql).Tables[IntConstants.GetInt(281792)];
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace DBUtility.PhoneInterface
             para[IntConstants.GetInt(281836)] = new SqlParameter(StringTable.GetString(5937847), HollowDais.GetValue(m));
             para[IntConstants.GetInt(281840)] = new SqlParameter(StringTable.GetString(5937872), InstanceHolder0022.GetValue(m));
             para[IntConstants.GetInt(281844)] = new SqlParameter(StringTable.GetString(5937895), string.Concat(StringTable.GetString(27686), Holder055.GetValue(m), StringTable.GetString(27686)));
-            return QueryExecutor.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), sql, para).Tables[IntConstants.GetInt(281848)];
+            return QueryExecutor.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), sql, para).Tables[IntConstants.GetInt(281848)];
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace DBUtility.PhoneInterface
             string userSql = string.Concat(StringTable.GetString(4634912), EscapeSqlValue(Marker058.GetValue(model)), StringTable.GetString(7386));
             string checkSql = string.Format(StringTable.GetString(4634937), EscapeSqlValue(Marker058.GetValue(model)));
             string columnSql = "";
-            DataTable checkTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), checkSql.ToString()).Tables[IntConstants.GetInt(281852)];
+            DataTable checkTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), checkSql.ToString()).Tables[IntConstants.GetInt(281852)];
             if (checkTable.Rows.Count > IntConstants.GetInt(281856))
             {
                 columnSql = string.Format(StringTable.GetString(4635079), ObjectArrayFactory.CreateArray(IntConstants.GetInt(281860)));
@@ -161,13 +161,13 @@ namespace DBUtility.PhoneInterface
             {
                 columnSql = string.Format(StringTable.GetString(4635521), ObjectArrayFactory.CreateArray(IntConstants.GetInt(281864)));
             }
-            ImageQueryService pubcls = SingletonHolder1194.GetInstance();
-            if (SentinelPrimary077.Check(pubcls, SingletonHolder1074.GetValue(model), Marker058.GetValue(model)))
+            ImageQueryService pubcls = new DBUtility.ImageQueryService();
+            if (pubcls.IsBelratorAdmin(SingletonHolder1074.GetValue(model), Marker058.GetValue(model)))
             {
                 userSql = StringTable.GetString(735638);
             }
             string sql = string.Format(string.Concat(StringTable.GetString(5937920), columnSql, StringTable.GetString(5938216)), signTypeSql, EscapeSqlValue(FalconHaven.GetValue(model)), userSql);
-            return SingletonHolder0995.Query(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql.ToString(), new DataTable());
+            return SingletonHolder0995.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sql.ToString(), new DataTable());
         }
     }
 }

@@ -65,7 +65,7 @@ namespace DBUtility.PhoneInterface
       strArray1[IntConstants.GetInt(272800)] = model.Bdat;
       strArray1[IntConstants.GetInt(272804)] = model.Edat;
       string nonMlString = string.Format(string.Concat(strArray1), model.typ, TypeRows);
-      return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.Cid), nonMlString).Tables[IntConstants.GetInt(272808)];
+      return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.Cid), nonMlString).Tables[IntConstants.GetInt(272808)];
     }
 
     /// <summary>
@@ -129,7 +129,7 @@ namespace DBUtility.PhoneInterface
       stringBuilder.Append(StringTable.GetString(5597497));
       stringBuilder.Append(StringTable.GetString(5597845));
       stringBuilder.Append(string.Concat(StringTable.GetString(5597950), s, StringTable.GetString(5598073)));
-      return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCid(back)), stringBuilder.ToString(), dataTable);
+      return SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetCid(back)), stringBuilder.ToString(), dataTable);
     }
   }
 }

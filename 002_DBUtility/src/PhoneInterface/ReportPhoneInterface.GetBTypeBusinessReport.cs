@@ -45,7 +45,7 @@ namespace DBUtility.PhoneInterface
                 StringTable.GetString(5941248)
             };
             string sql = string.Concat(parms);
-            dataSet = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.Oper), sql);
+            dataSet = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.Oper), sql);
             if (dataSet.Tables[0].Rows.Count > 0)
             {
                 str = dataSet.Tables[0].Rows[0]["dt"].ToString();
@@ -59,7 +59,7 @@ namespace DBUtility.PhoneInterface
                 str2 = "0.00";
             }
             sql = StringTable.GetString(5830337) + str4 + string.Format(StringTable.GetString(5941682), str6, EscapeSqlLiteral(model.User_ID), EscapeSqlLiteral(model.S_Time), EscapeSqlLiteral(model.E_Time));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.Oper), sql).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.Oper), sql).Tables[0];
             if (dt.Rows.Count > 0)
             {
                 str3 = dt.Rows[0]["total_turnover"].ToString();
@@ -87,7 +87,7 @@ namespace DBUtility.PhoneInterface
             string text = "";
             text = text + this.GetWhereSqlForMallID(StringTable.GetString(5944467), model.User_ID);
             string cmdText = string.Format(StringTable.GetString(5944492) + text + StringTable.GetString(5946082), EscapeSqlLiteral(model.S_Time), EscapeSqlLiteral(model.E_Time), str3, str);
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.Oper), cmdText).Tables[0];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.Oper), cmdText).Tables[0];
             return dt;
         }
     }

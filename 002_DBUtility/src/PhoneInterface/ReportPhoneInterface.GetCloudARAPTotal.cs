@@ -31,7 +31,7 @@ namespace DBUtility.PhoneInterface
             pr = PrintARAPHolder.Value;
             if (dtValue.Rows.Count > IntConstants.GetInt(282264))
             {
-                Model.PrintARAP txtt = SelfHolder131.Create();
+                Model.PrintARAP txtt = new Model.PrintARAP();
                 BillNumberSetter.Set(txtt, BirchHaven.Get(UmberVault.Get(subModel)));
                 Holder121.Set(txtt, SingletonHolder1074.GetCode(subModel));
                 EagerSpire.Set(txtt, StringTable.GetString(913));
@@ -49,7 +49,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                Model.CloudPrintARAP cpARAP = SingletonHolder0704.Create();
+                Model.CloudPrintARAP cpARAP = new Model.CloudPrintARAP();
                 InstanceHolder1342.Set(cpARAP, StringTable.GetString(70850));
                 SingletonHolder0883.Set(cpARAP, StringTable.GetString(70850));
                 InstanceHolder0822.Set(cpARAP, StringTable.GetString(70850));
@@ -116,7 +116,7 @@ namespace DBUtility.PhoneInterface
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(282412) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCode(model)), strSql.ToString(), new DataTable(), parameters);
+            return DataQueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetCode(model)), strSql.ToString(), new DataTable(), parameters);
         }
 
     }

@@ -20,7 +20,7 @@ namespace DBUtility.PhoneInterface
             wheresql = string.Concat(StringTable.GetString(4450705), (model.Chr_Encode ?? "").Replace("'", "''"), StringTable.GetString(4450736), (model.Billno ?? "").Replace("'", "''"), StringTable.GetString(1928));
             sql = string.Format(StringTable.GetString(5813946), wheresql);
             sql += string.Format(StringTable.GetString(4451591), wheresql);
-            return InstanceHolder1363.GetDbHelper(model.Chr_Id).ExecuteDataSet(sql);
+            return DBUtility.DBManager.SQLDBManger.getDbHelper(model.Chr_Id).ExecuteDataSet(sql);
         }
 
         /// <summary>
@@ -42,18 +42,18 @@ namespace DBUtility.PhoneInterface
                     ImageQueryService p = new ImageQueryService();
                     byte[] bytes = null;
                     sql = StringTable.GetString(4447386);
-                    fjId = InstanceHolder1363.GetDbHelper(model.Chr_Id).ExecuteScalar(sql).ToStr();
+                    fjId = DBUtility.DBManager.SQLDBManger.getDbHelper(model.Chr_Id).ExecuteScalar(sql).ToStr();
                     if (model.State.ToString().Equals(StringTable.GetString(4447507)))
                     {
                         type = StringTable.GetString(4005);
                         sql = string.Concat(StringTable.GetString(5814738), (model.FHD_ID ?? "").Replace("'", "''"), StringTable.GetString(5814944));
-                        imgs = InstanceHolder1363.GetDbHelper(model.Chr_Id).ExecuteScalar(sql).ToStr();
+                        imgs = DBUtility.DBManager.SQLDBManger.getDbHelper(model.Chr_Id).ExecuteScalar(sql).ToStr();
                     }
                     else
                     {
                         type = StringTable.GetString(4708);
                         sql = string.Concat(StringTable.GetString(5814987), (model.FHD_ID ?? "").Replace("'", "''"), StringTable.GetString(5815197));
-                        imgs = InstanceHolder1363.GetDbHelper(model.Chr_Id).ExecuteScalar(sql).ToStr();
+                        imgs = DBUtility.DBManager.SQLDBManger.getDbHelper(model.Chr_Id).ExecuteScalar(sql).ToStr();
                     }
                     string FJType = "";
                     for (int i = 0; i < DisImgeList.Count; i += 1)
@@ -75,9 +75,9 @@ namespace DBUtility.PhoneInterface
                         param.Add(StringTable.GetString(5815272), StringTable.GetString(5815285));
                         param.Add(StringTable.GetString(229778), "");
                         param.Add(StringTable.GetString(5815292), "");
-                        bool isTure = InstanceHolder1363.GetDbHelper(model.Chr_Id).ExecuteNonQuery(StringTable.GetString(5815311), param);
+                        bool isTure = DBUtility.DBManager.SQLDBManger.getDbHelper(model.Chr_Id).ExecuteNonQuery(StringTable.GetString(5815311), param);
                         sql = string.Concat(StringTable.GetString(5815350), (model.FHD_ID ?? "").Replace("'", "''"), StringTable.GetString(5815728), type, StringTable.GetString(5123322));
-                        int rows = InstanceHolder1363.GetDbHelper(model.Chr_Id).ExecuteSql(sql, bytes);
+                        int rows = DBUtility.DBManager.SQLDBManger.getDbHelper(model.Chr_Id).ExecuteSql(sql, bytes);
                     }
                 } catch
                 {
@@ -87,7 +87,7 @@ namespace DBUtility.PhoneInterface
             if (DisImgeList.Count > 1)
             {
                 string MainlySql = string.Format(StringTable.GetString(5815763), (model.FHD_ID ?? "").Replace("'", "''"));
-                int count = InstanceHolder1363.GetDbHelper(model.Chr_Id).ExecuteSql(MainlySql);
+                int count = DBUtility.DBManager.SQLDBManger.getDbHelper(model.Chr_Id).ExecuteSql(MainlySql);
             }
             return 1 != 0;
         }
@@ -185,7 +185,7 @@ namespace DBUtility.PhoneInterface
             int offset = (int.Parse(model.PageIndex) - IntConstants.GetInt(280592)) * IntConstants.GetInt(280596);
             sql += string.Format(StringTable.GetString(5837073) + offset.ToString() + StringTable.GetString(5838557), innerSql);
             sql += StringTable.GetString(5838656);
-            return InstanceHolder1363.GetDbHelper(model.Chr_Id).ExecuteDataSet(sql).Tables[0];
+            return DBUtility.DBManager.SQLDBManger.getDbHelper(model.Chr_Id).ExecuteDataSet(sql).Tables[0];
         }
     }
 }

@@ -109,16 +109,16 @@ namespace DBUtility.PhoneInterface
                 + StringTable.GetString(6022380) + SelectPart + StringTable.GetString(6023320),
                 EntName, Query);
 
-            DataTable tableStatus = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(model.EmployCode), SqlString).Tables[IntConstants.GetInt(283344)];
+            DataTable tableStatus = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(model.EmployCode), SqlString).Tables[IntConstants.GetInt(283344)];
 
             return tableStatus;
         }
 
         public override bool SubmitGraspBillPrintSuccess(SubmitGraspBillPrintSuccess model)
         {
-            string AllSelect = SingletonHolder047.Invoke(SingletonHolder0432.GetValue(model), model.EmployCode);
+            string AllSelect = Billtype.GetBIllId(SingletonHolder0432.GetValue(model), model.EmployCode);
             string SqlString = string.Format(Sql.SignatureRecord_NonParam4_13_1_4, SelfHolder088.GetValue(model), AllSelect);
-            int Result = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(model.EmployCode), SqlString);
+            int Result = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(model.EmployCode), SqlString);
             return IntConstants.GetInt(283348) != 0;
         }
     }

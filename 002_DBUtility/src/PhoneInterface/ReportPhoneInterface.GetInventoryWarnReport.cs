@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
             sqlParams.Add(StringTable.GetString(7267), IntConstants.GetInt(280832) != 0);
             sqlParams.Add(StringTable.GetString(7292), pageIndex);
             sqlParams.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.Execute(InstanceHolder1363.GetDbHelper(InventoryModelReader.GetValue(model)), sqlR.ToString(), table, sqlParams);
+            return DataQueryExecutor.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(InventoryModelReader.GetValue(model)), sqlR.ToString(), table, sqlParams);
         }
     }
 }

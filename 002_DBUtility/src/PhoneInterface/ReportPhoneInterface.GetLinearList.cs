@@ -162,7 +162,7 @@ namespace DBUtility.PhoneInterface
             str.Append(" SELECT count (1) as count,");
             str.Append(" SUM(ISNULL(qty,0)) as sumcqty, SUM(ISNULL(qty,0)*ISNULL(Price,0)) as sumzje");
             SUM = str.ToString() + Sql1.ToString();
-            dt = SingletonHolder0995.Fill(InstanceHolder1363.GetDbHelper(DbName), SUM, dt);
+            dt = SingletonHolder0995.Fill(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SUM, dt);
 
             // The ref outputs are reset first, so a result with no rows still reports 0.
             count = 0;
@@ -200,7 +200,7 @@ namespace DBUtility.PhoneInterface
             param.Add("PageSize", pageSize);
             // The same DataTable filled by the totals query is handed on to the paged query.
             // Paging uses PageIndex and PageSize from the caller.
-            return DataQueryExecutor.QueryPage(InstanceHolder1363.GetDbHelper(DbName), SUM, dt, param);
+            return DataQueryExecutor.QueryPage(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SUM, dt, param);
         }
 
         /// <summary>

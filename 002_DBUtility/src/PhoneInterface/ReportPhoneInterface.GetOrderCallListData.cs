@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                if ((string.IsNullOrEmpty(HollowGantry.GetValue(json.DbName, StringTable.GetString(3814425), StringTable.GetString(253293))) ? 1 : 0) == IntConstants.GetInt(271232))
+                if ((string.IsNullOrEmpty(BasePhoneInterface.IsGetSysDataValues(json.DbName, StringTable.GetString(3814425), StringTable.GetString(253293))) ? 1 : 0) == IntConstants.GetInt(271232))
                 {
                     storagelimit = "";
                     organizationlimit = "";
@@ -100,7 +100,7 @@ namespace DBUtility.PhoneInterface
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(271264) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);
-            return InstanceHolder1363.GetDbHelper(json.DbName).Query(strSql.ToString(), dataTable, parameters);
+            return DBUtility.DBManager.SQLDBManger.getDbHelper(json.DbName).Query(strSql.ToString(), dataTable, parameters);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace DBUtility.PhoneInterface
                 strSQL = string.Format(StringTable.GetString(5523232), EscapeSql(json.BillCode), printLinkMan, cgType, cgCondition);
             }
 
-            return InstanceHolder1363.GetDbHelper(json.DbName).Query(strSQL.ToString(), dataTable);
+            return DBUtility.DBManager.SQLDBManger.getDbHelper(json.DbName).Query(strSQL.ToString(), dataTable);
         }
 
         /// <summary>

@@ -114,7 +114,7 @@ namespace DBUtility.PhoneInterface
             SumReachTotal = StringTable.GetString(70850);
             SumUnTotal = StringTable.GetString(70850);
 
-            DataTable dt = SingletonHolder0995.ExecuteTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), SQLStrCount.ToString(), new DataTable());
+            DataTable dt = SingletonHolder0995.ExecuteTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), SQLStrCount.ToString(), new DataTable());
 
             var rows = dt.Rows;
             if (rows.Count > IntConstants.GetInt(280928))
@@ -134,7 +134,7 @@ namespace DBUtility.PhoneInterface
             ParamDic.Add(StringTable.GetString(7292), pageIndex);
             ParamDic.Add(StringTable.GetString(7313), pageSize);
 
-            return DataQueryExecutor.QueryPage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), SQLStrIndex.ToString(), new DataTable(), ParamDic);
+            return DataQueryExecutor.QueryPage(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), SQLStrIndex.ToString(), new DataTable(), ParamDic);
         }
     }
 }

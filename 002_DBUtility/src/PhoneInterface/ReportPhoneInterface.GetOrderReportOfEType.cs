@@ -117,7 +117,7 @@ namespace DBUtility.PhoneInterface
             SumOrderTotal = StringTable.GetString(70850);
             SumReachTotal = StringTable.GetString(70850);
             SumUnTotal = StringTable.GetString(70850);
-            DataTable sumTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), sqlSum.ToString()).Tables[IntConstants.GetInt(281156)];
+            DataTable sumTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), sqlSum.ToString()).Tables[IntConstants.GetInt(281156)];
             if (sumTable.Rows.Count > IntConstants.GetInt(281160))
             {
                 SumOrderQty = sumTable.Rows[IntConstants.GetInt(281164)][StringTable.GetString(4541183)].ToString();
@@ -133,7 +133,7 @@ namespace DBUtility.PhoneInterface
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(281188) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.GetPagedData(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(back)), sqlPage.ToString(), new DataTable(), parameters);
+            return DataQueryExecutor.GetPagedData(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(back)), sqlPage.ToString(), new DataTable(), parameters);
         }
         #endregion
         #region 采购执行统计
@@ -157,7 +157,7 @@ namespace DBUtility.PhoneInterface
             }
 
             sql = string.Format(StringTable.GetString(5884715), SqlWhere);
-            table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(281292)];
+            table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sql).Tables[IntConstants.GetInt(281292)];
             return table;
         }
 

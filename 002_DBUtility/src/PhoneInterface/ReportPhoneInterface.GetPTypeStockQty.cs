@@ -10,7 +10,7 @@ namespace DBUtility.PhoneInterface
         {
             SingletonHolder1217.ExecuteProcedure(back, string.Concat(StringTable.GetString(1928), EscapeSqlText(SingletonHolder0433.GetValue(back)).Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(1928)));
             string mySql_ = string.Format(StringTable.GetString(5807280), SingletonHolder0433.GetValue(back), EscapeSqlText(SelfHolder107.GetValue(back)));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder086.GetValue(back)), mySql_).Tables[IntConstants.GetInt(279384)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ProtectedHolder086.GetValue(back)), mySql_).Tables[IntConstants.GetInt(279384)];
         }
     }
 }

@@ -106,7 +106,7 @@ namespace DBUtility.PhoneInterface
             dbcontext[IntConstants.GetInt(273172)] = sqlWhere2;
             var SQLJoin = string.Format(sqlBodyAll, dbcontext);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ProtectedHolder083.GetValue(back)), SQLJoin).Tables[IntConstants.GetInt(273176)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ProtectedHolder083.GetValue(back)), SQLJoin).Tables[IntConstants.GetInt(273176)];
         }
 
         /// <summary>
@@ -176,7 +176,7 @@ namespace DBUtility.PhoneInterface
             dbcontext[IntConstants.GetInt(273268)] = EscapeSqlValue(InstanceHolder1423.GetValue(back));
             var SQLJoin = string.Format(sqlBodyAll, dbcontext);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1106.GetValue(back)), SQLJoin).Tables[IntConstants.GetInt(273272)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1106.GetValue(back)), SQLJoin).Tables[IntConstants.GetInt(273272)];
         }
 
     }

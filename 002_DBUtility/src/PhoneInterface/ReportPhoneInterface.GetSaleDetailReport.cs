@@ -88,7 +88,7 @@ namespace DBUtility.PhoneInterface
                 title = SingletonHolder0104.Concat(title, StringTable.GetString(4388745));
             }
             strsql = string.Format(string.Concat(StringTable.GetString(5627787), ItemNumber, StringTable.GetString(5630091)), SingletonHolder0104.Concat(title, WareHouseName));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(m)), strsql).Tables[IntConstants.GetInt(273764)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(m)), strsql).Tables[IntConstants.GetInt(273764)];
         }
         #endregion
         #region 进销存报表
@@ -123,7 +123,7 @@ namespace DBUtility.PhoneInterface
             sql.Append(StringTable.GetString(5634251));
             sql.Append(SingletonHolder0104.Concat(StringTable.GetString(11311), title));
             sql.Append(StringTable.GetString(5634545));
-            return SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1426.GetValue(m)), sql.ToString(), dt);
+            return SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1426.GetValue(m)), sql.ToString(), dt);
         }
         #endregion
 

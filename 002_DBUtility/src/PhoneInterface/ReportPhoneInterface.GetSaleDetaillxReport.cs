@@ -52,7 +52,7 @@ namespace DBUtility.PhoneInterface
             param[2] = paymentvalue;
             param[3] = ptypevalue;
             result = string.Format(sqlstr, param);
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), result.ToString());
+            ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), result.ToString());
             list.Insert(IntConstants.GetInt(272608), ds.Tables[IntConstants.GetInt(272612)].Rows[IntConstants.GetInt(272616)][StringTable.GetString(4199994)].ToString());
             list.Insert(IntConstants.GetInt(272620), ds.Tables[IntConstants.GetInt(272624)].Rows[IntConstants.GetInt(272628)][StringTable.GetString(4200007)].ToString());
             return ds.Tables[IntConstants.GetInt(272632)];
@@ -149,7 +149,7 @@ namespace DBUtility.PhoneInterface
             sqlParts[12] = ProtectedHolder063.GetValue(model);
 
             result = string.Format(string.Concat(sqlParts), Holder047.GetValue(model), AFormat, paymentValue);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(Marker044.GetValue(model)), result).Tables[IntConstants.GetInt(272736)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Marker044.GetValue(model)), result).Tables[IntConstants.GetInt(272736)];
         }
     }
 }

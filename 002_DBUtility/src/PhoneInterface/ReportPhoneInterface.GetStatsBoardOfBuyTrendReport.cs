@@ -47,7 +47,7 @@ namespace DBUtility.PhoneInterface
             paraName[IntConstants.GetInt(281332)] = StringTable.GetString(1928);
             sql = string.Concat(paraName);
 
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(281336)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(281336)];
             // The first result cell is read only when a row comes back. Otherwise range keeps its
             // starting text.
             if (dt.Rows.Count > IntConstants.GetInt(281340))
@@ -74,7 +74,7 @@ namespace DBUtility.PhoneInterface
                 sql = string.Format(StringTable.GetString(5887861), EscapeSql(BeginTime), groupBy, selStr);
             }
 
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(281372)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(281372)];
             resultDic.Add(StringTable.GetString(4200007), range);
             resultDic.Add(StringTable.GetString(4569375), dt);
             return resultDic;
@@ -90,7 +90,7 @@ namespace DBUtility.PhoneInterface
             // The result of this lookup query decides which of the two fragments below is
             // appended. ExecuteScalar has to return a non-null value, because ToString is called
             // on it directly.
-            if (SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).ToString() == StringTable.GetString(70850))
+            if (SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).ToString() == StringTable.GetString(70850))
             {
                 btypeOrPType = StringTable.GetString(70850);
             }
@@ -123,7 +123,7 @@ namespace DBUtility.PhoneInterface
                 System.Text.StringBuilder dsp = reCondition.Append(SingletonHolder0104.Combine(StringTable.GetString(5891000), string.IsNullOrEmpty(InstanceHolder0973.GetCtypeId(model)) ? "" : string.Concat(StringTable.GetString(5891220), EscapeSql(BeginTime), StringTable.GetString(1928))));
             }
             System.Text.StringBuilder dsf = reCondition.Append(StringTable.GetString(5891261));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), reCondition.ToString()).Tables[IntConstants.GetInt(281404)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionKey(model)), reCondition.ToString()).Tables[IntConstants.GetInt(281404)];
         }
         public override Dictionary<string, object> GetStatsBoardOfARAPTotalReport(GetStatsBoardOfInstantSumReportsObject model)
         {
@@ -136,7 +136,7 @@ namespace DBUtility.PhoneInterface
             // The format arguments are an array of nulls, and string.Format renders null arguments
             // as empty text.
             string sql = string.Format(StringTable.GetString(5891507), new object[IntConstants.GetInt(281408)]);
-            ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql);
+            ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql);
 
             // The first table's first row, first column supplies the receivable figure, so the
             // batch must return at least one row there or the indexer throws.
@@ -159,7 +159,7 @@ namespace DBUtility.PhoneInterface
             // Only the end time reaches this query. Any start of the period comes from the SQL
             // text itself.
             string sql = string.Format(StringTable.GetString(5892789), EscapeSql(EndTime));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(281444)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(281444)];
         }
         public override DataTable GetStatsBoardOfPTypeSaleTopReport(GetStatsBoardOfBuyReportObject model, string BeginTime, string EndTime)
         {
@@ -168,7 +168,7 @@ namespace DBUtility.PhoneInterface
             // expects.
             sql = string.Format(StringTable.GetString(5894247), EscapeSql(EndTime), EscapeSql(BeginTime));
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(281448)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnectionKey(model)), sql).Tables[IntConstants.GetInt(281448)];
         }
 
         private static string EscapeSql(string value)

@@ -26,7 +26,7 @@ namespace DBUtility.PhoneInterface
             parameterValueArr[3] = LastEndTime;
             string jsonData = string.Format(spQueryStr, parameterValueArr);
 
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCompanyId(model)), jsonData).Tables[0];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetCompanyId(model)), jsonData).Tables[0];
 
             if (dt.Rows.Count > 0)
             {
@@ -53,20 +53,20 @@ namespace DBUtility.PhoneInterface
             string thirdSql = baseSql;
 
             firstSql = firstSql.Replace(StringTable.GetString(4599444), StringTable.GetString(4005));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCompanyId(model)), firstSql).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetCompanyId(model)), firstSql).Tables[0];
             dicAll.Add(StringTable.GetString(4599461), dt);
 
             secondSql = secondSql.Replace(StringTable.GetString(4599444), StringTable.GetString(4127));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCompanyId(model)), secondSql).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetCompanyId(model)), secondSql).Tables[0];
             dicAll.Add(StringTable.GetString(4599552), dt);
             dicAll.Add(StringTable.GetString(4599595), new DataTable());
 
             thirdSql = thirdSql.Replace(StringTable.GetString(4599444), StringTable.GetString(5915561));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCompanyId(model)), thirdSql).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetCompanyId(model)), thirdSql).Tables[0];
             dicAll.Add(StringTable.GetString(4601625), dt);
 
             jsonData = string.Format(StringTable.GetString(5915572), BeginTime, EndTime);
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCompanyId(model)), jsonData).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetCompanyId(model)), jsonData).Tables[0];
             dicAll.Add(StringTable.GetString(4601306), dt);
 
             return dicAll;
@@ -91,7 +91,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string spQueryStr = string.Format(StringTable.GetString(4601834), spQueryURLStr);
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCompanyId(model)), spQueryStr).Tables[0];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetCompanyId(model)), spQueryStr).Tables[0];
             return dt;
         }
      
@@ -118,7 +118,7 @@ namespace DBUtility.PhoneInterface
 
             spQueryStr = string.Format(StringTable.GetString(5917176), spQueryURLStr);
 
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetCompanyId(model)), spQueryStr).Tables[0];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetCompanyId(model)), spQueryStr).Tables[0];
             return dt;
         }
         #endregion

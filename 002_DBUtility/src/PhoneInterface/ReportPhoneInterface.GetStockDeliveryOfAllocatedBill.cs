@@ -84,7 +84,7 @@ namespace DBUtility.PhoneInterface
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(282536) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.ExecuteQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), query.ToString(), new DataTable(), parameters);
+            return DataQueryExecutor.ExecuteQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), query.ToString(), new DataTable(), parameters);
         }
 
         public override DataTable GetStockDeliveryOfDeliveredBill(GetStockDeliveryOfDeliveredBillObject model, int pageSize, int pageIndex)
@@ -141,7 +141,7 @@ namespace DBUtility.PhoneInterface
             parameters.Add(StringTable.GetString(7267), IntConstants.GetInt(282656) != 0);
             parameters.Add(StringTable.GetString(7292), pageIndex);
             parameters.Add(StringTable.GetString(7313), pageSize);
-            return DataQueryExecutor.ExecuteQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), query.ToString(), new DataTable(), parameters);
+            return DataQueryExecutor.ExecuteQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), query.ToString(), new DataTable(), parameters);
         }
 
     }

@@ -11,7 +11,7 @@ namespace DBUtility.PhoneInterface
         {
             string CurChange = StringTable.GetString(913);
             string sqlStr = StringTable.GetString(5787838);
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sqlStr).Tables[IntConstants.GetInt(277876)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sqlStr).Tables[IntConstants.GetInt(277876)];
             if (dt.Rows.Count > IntConstants.GetInt(277880))
             {
                 CurChange = dt.Rows[IntConstants.GetInt(277884)][StringTable.GetString(9050)].ToString();
@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
         public void SaveImage(Model.JsonClass.PTypeRootObject UPback, string ptypeId)
         {
             DataTable dt = new DataTable();
-            ImageQueryService PubClass = SingletonHolder1194.CreateService();
+            ImageQueryService PubClass = new DBUtility.ImageQueryService();
             string sql = "";
             try
             {
@@ -37,7 +37,7 @@ namespace DBUtility.PhoneInterface
                         string BackUP = SingletonHolder0195.GetName(UPback);
                         List<object> pubCLSp;
                         int DAKA_max = i + IntConstants.GetInt(278348);
-                        pubCLSp = GraniteQuarry.Query(pubClsClass, strSql, SingletonHolder0104.Concat(BackUP, SingletonHolder0116.ToStringFromRef(ref DAKA_max)), SingletonHolder1074.GetDbName(UPback));
+                        pubCLSp = pubClsClass.PtypeImage(strSql, SingletonHolder0104.Concat(BackUP, SingletonHolder0116.ToStringFromRef(ref DAKA_max)), SingletonHolder1074.GetDbName(UPback));
                         string[] value = StringArrayFactory.CreateStringArray(IntConstants.GetInt(278352));
                         value[IntConstants.GetInt(278356)] = StringTable.GetString(4374123);
                         value[IntConstants.GetInt(278360)] = ptypeId;
@@ -45,7 +45,7 @@ namespace DBUtility.PhoneInterface
                         value[IntConstants.GetInt(278368)] = InstanceHolder0752.GetId(SingletonHolder672.GetAt(SingletonSentinel063.GetItems(UPback), i)).ToString();
                         value[IntConstants.GetInt(278372)] = StringTable.GetString(8784);
                         sql = string.Concat(value);
-                        dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql).Tables[IntConstants.GetInt(278376)];
+                        dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(UPback)), sql).Tables[IntConstants.GetInt(278376)];
                         if (dt.Rows.Count > IntConstants.GetInt(278380))
                         {
                             string[] strs = StringArrayFactory.CreateStringArray(IntConstants.GetInt(278384));
@@ -64,7 +64,7 @@ namespace DBUtility.PhoneInterface
                             DateTime curtime = DateTime.Now;
                             sql = string.Format(backup, PTypeId, photoID, SingletonHolder0503.FormatDate(ref curtime));
                         }
-                        int result = InstanceHolder0273.Execute(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, pubCLSp[IntConstants.GetInt(278408)].ToString());
+                        int result = InstanceHolder0273.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, pubCLSp[IntConstants.GetInt(278408)].ToString());
                         try
                         {
                             string[] str = StringArrayFactory.CreateStringArray(IntConstants.GetInt(278412));
@@ -77,19 +77,19 @@ namespace DBUtility.PhoneInterface
                             myNewString[backUpIndex] = SingletonHolder0116.ToStringFromRef(ref DAKA_max);
                             str[IntConstants.GetInt(278436)] = StringTable.GetString(8784);
                             sql = string.Concat(str);
-                            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql).Tables[IntConstants.GetInt(278440)];
+                            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(UPback)), sql).Tables[IntConstants.GetInt(278440)];
                             if (dt.Rows.Count > IntConstants.GetInt(278444))
                             {
                                 sql = string.Concat(StringTable.GetString(5790539), dt.Rows[IntConstants.GetInt(278448)][StringTable.GetString(5790634)].ToString().Trim(), StringTable.GetString(7386));
-                                result = InstanceHolder64.ExecuteWithBlob(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(pubCLSp[IntConstants.GetInt(278452)]));
+                                result = InstanceHolder64.ExecuteWithBlob(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(pubCLSp[IntConstants.GetInt(278452)]));
                             }
                             else
                             {
                                 sql = string.Format(StringTable.GetString(5790659), ptypeId);
-                                result = InstanceHolder64.ExecuteWithBlob(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(pubCLSp[IntConstants.GetInt(278456)]));
+                                result = InstanceHolder64.ExecuteWithBlob(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(pubCLSp[IntConstants.GetInt(278456)]));
                                 int backUp = IntConstants.GetInt(278460);
                                 string PTypeP = StringTable.GetString(5790750);
-                                DataTable dtChange = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), PTypeP).Tables[IntConstants.GetInt(278464)];
+                                DataTable dtChange = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(UPback)), PTypeP).Tables[IntConstants.GetInt(278464)];
                                 if (dtChange.Rows.Count > IntConstants.GetInt(278468))
                                 {
                                     backUp = SingletonHolder1065.ParseInt(dtChange.Rows[IntConstants.GetInt(278472)][IntConstants.GetInt(278476)].ToString());
@@ -110,7 +110,7 @@ namespace DBUtility.PhoneInterface
                                 photoSql[IntConstants.GetInt(278512)] = SingletonHolder0116.ToStringFromRef(ref backUp);
                                 photoSql[IntConstants.GetInt(278516)] = StringTable.GetString(148622);
                                 sql = string.Concat(photoSql);
-                                result = InstanceHolder64.ExecuteWithBlob(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(pubCLSp[IntConstants.GetInt(278520)]));
+                                result = InstanceHolder64.ExecuteWithBlob(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(UPback)), sql, ByteArrayCast.Cast(pubCLSp[IntConstants.GetInt(278520)]));
                             }
                         }
                         catch { }

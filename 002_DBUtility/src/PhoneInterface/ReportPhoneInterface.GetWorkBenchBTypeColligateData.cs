@@ -16,7 +16,7 @@ namespace DBUtility.PhoneInterface
 			Dictionary<string, object> dictionaryVersion = new Dictionary<string, object>();
 			string sql = string.Empty;
 			sql = string.Format(StringTable.GetString(5946205), SentinelPrimary093.GetQueryArgument(m));
-			dataSetsql_sel_Select_BTypeSupV = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDBName(m)), sql);
+			dataSetsql_sel_Select_BTypeSupV = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDBName(m)), sql);
 			Dictionary<string, object> dictionary = dictionaryVersion;
 			string key = StringTable.GetString(4649363);
 			string value = ((dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282060)].Rows.Count <= IntConstants.GetInt(282064)) ? "" : dataSetsql_sel_Select_BTypeSupV.Tables[IntConstants.GetInt(282068)].Rows[IntConstants.GetInt(282072)][StringTable.GetString(4649363)].ToString());
@@ -36,7 +36,7 @@ namespace DBUtility.PhoneInterface
 		public override object GetARAPTotal(string DBName, string BillNumberID, string BillType)
 		{
 			string sql = string.Format(StringTable.GetString(5949123), (BillNumberID ?? string.Empty).Replace("'", "''"));
-			DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(282208)];
+			DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(282208)];
 			if (table.Rows.Count > IntConstants.GetInt(282212))
 			{
 				return SelfHolder1302.Invoke(this, new PrintARAP

@@ -60,7 +60,7 @@ namespace DBUtility.PhoneInterface
                 StateParts[7] = StringTable.GetString(5681328);
                 Sql = string.Concat(StateParts);
             }
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), Sql).Tables[0];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), Sql).Tables[0];
             if (dt.Rows.Count > 0)
             {
                 CurMsg = dt.Rows[0][StringTable.GetString(9656)].ToString();

@@ -14,7 +14,7 @@ namespace DBUtility.PhoneInterface
         public void ModifyImage(PTypeRootObject UPback)
         {
             DataTable idtModifyImage = new DataTable();
-            ImageQueryService cl = SingletonHolder1194.CreateService();
+            ImageQueryService cl = new DBUtility.ImageQueryService();
             string chirdstr = "";
             try
             {
@@ -26,7 +26,7 @@ namespace DBUtility.PhoneInterface
                     {
                         string imagePath = SingletonHolder0195.GetImagePath(UPback);
                         int alen = i + IntConstants.GetInt(278536);
-                        List<object> lo = GraniteQuarry.BuildImageParameters(cl, imageData, SingletonHolder0104.ConcatPath(imagePath, SingletonHolder0116.ToStringFromRef(ref alen)), SingletonHolder1074.GetConnection(UPback));
+                        List<object> lo = cl.PtypeImage(imageData, SingletonHolder0104.ConcatPath(imagePath, SingletonHolder0116.ToStringFromRef(ref alen)), SingletonHolder1074.GetConnection(UPback));
 
                         string recordKey = EscapeSqlText(SelfHolder1052.GetRecordKey(UPback));
                         string itemKey = EscapeSqlText(InstanceHolder0752.GetItemKey(imageItem).ToString());
@@ -38,7 +38,7 @@ namespace DBUtility.PhoneInterface
                         selectParts[IntConstants.GetInt(278556)] = itemKey;
                         selectParts[IntConstants.GetInt(278560)] = StringTable.GetString(8784);
                         chirdstr = string.Concat(selectParts);
-                        idtModifyImage = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr).Tables[IntConstants.GetInt(278564)];
+                        idtModifyImage = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr).Tables[IntConstants.GetInt(278564)];
                         if (idtModifyImage.Rows.Count > IntConstants.GetInt(278568))
                         {
                             string[] existingParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(278572));
@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
                             DateTime now = DateTime.Now;
                             chirdstr = string.Format(insertPrefix, recordKey, itemKey, SingletonHolder0503.FormatDate(ref now));
                         }
-                        int logResult = InstanceHolder0273.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, lo[IntConstants.GetInt(278596)].ToString());
+                        int logResult = InstanceHolder0273.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, lo[IntConstants.GetInt(278596)].ToString());
 
                         string[] lookupParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(278600));
                         lookupParts[IntConstants.GetInt(278604)] = StringTable.GetString(5790393);
@@ -66,12 +66,12 @@ namespace DBUtility.PhoneInterface
                         lookupParts[lookupIndex] = SingletonHolder0116.ToStringFromRef(ref alen);
                         lookupParts[IntConstants.GetInt(278624)] = StringTable.GetString(8784);
                         chirdstr = string.Concat(lookupParts);
-                        idtModifyImage = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr).Tables[IntConstants.GetInt(278628)];
+                        idtModifyImage = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr).Tables[IntConstants.GetInt(278628)];
                         if (idtModifyImage.Rows.Count > IntConstants.GetInt(278632))
                         {
                             string attachmentId = idtModifyImage.Rows[IntConstants.GetInt(278636)][StringTable.GetString(5790634)].ToString().Trim();
                             chirdstr = string.Concat(StringTable.GetString(5790539), attachmentId, StringTable.GetString(7386));
-                            int updateResult = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(lo[IntConstants.GetInt(278640)]));
+                            int updateResult = InstanceHolder64.ExecuteWithImage(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(lo[IntConstants.GetInt(278640)]));
                         }
                         else
                         {
@@ -84,14 +84,14 @@ namespace DBUtility.PhoneInterface
                             deleteParts[deleteIndex] = SingletonHolder0116.ToStringFromRef(ref alen);
                             deleteParts[IntConstants.GetInt(278668)] = StringTable.GetString(388785);
                             chirdstr = string.Concat(deleteParts);
-                            int deleteResult = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr);
+                            int deleteResult = StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr);
 
                             chirdstr = string.Format(StringTable.GetString(5790659), recordKey);
-                            int insertResult = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(lo[IntConstants.GetInt(278672)]));
+                            int insertResult = InstanceHolder64.ExecuteWithImage(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(lo[IntConstants.GetInt(278672)]));
 
                             int sequence = IntConstants.GetInt(278676);
                             string sequenceSql = StringTable.GetString(5790750);
-                            DataTable sequenceTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), sequenceSql).Tables[IntConstants.GetInt(278680)];
+                            DataTable sequenceTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(UPback)), sequenceSql).Tables[IntConstants.GetInt(278680)];
                             if (sequenceTable.Rows.Count > IntConstants.GetInt(278684))
                             {
                                 sequence = SingletonHolder1065.ParseInt(sequenceTable.Rows[IntConstants.GetInt(278688)][IntConstants.GetInt(278692)].ToString());
@@ -112,7 +112,7 @@ namespace DBUtility.PhoneInterface
                             linkParts[IntConstants.GetInt(278728)] = SingletonHolder0116.ToStringFromRef(ref sequence);
                             linkParts[IntConstants.GetInt(278732)] = StringTable.GetString(148622);
                             chirdstr = string.Concat(linkParts);
-                            int linkResult = InstanceHolder64.ExecuteWithImage(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(lo[IntConstants.GetInt(278736)]));
+                            int linkResult = InstanceHolder64.ExecuteWithImage(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(UPback)), chirdstr, ByteArrayCast.Cast(lo[IntConstants.GetInt(278736)]));
                         }
                     }
                 }

@@ -16,7 +16,7 @@ namespace DBUtility.PhoneInterface
         private void SetDispatchField(Model.JsonClass.DispatchBill model)
         {
             string sqlUpdate = string.Format(StringTable.GetString(937832), GraniteForge.GetValue(model), StaticHolder133.GetValue(model));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sqlUpdate).Tables[IntConstants.GetInt(279632)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sqlUpdate).Tables[IntConstants.GetInt(279632)];
             string combinedValue = "";
             if (dt.Rows.Count > IntConstants.GetInt(279636))
             {
@@ -26,17 +26,17 @@ namespace DBUtility.PhoneInterface
             }
 
             sqlUpdate = string.Format(StringTable.GetString(4446884), dt.Rows[IntConstants.GetInt(279648)][StringTable.GetString(939477)].ToString());
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sqlUpdate).Tables[IntConstants.GetInt(279652)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sqlUpdate).Tables[IntConstants.GetInt(279652)];
             string fieldValue1 = dt.Rows[IntConstants.GetInt(279656)][StringTable.GetString(936050)].ToString();
             string fieldValue2 = dt.Rows[IntConstants.GetInt(279660)][StringTable.GetString(936089)].ToString();
             string fieldValue3 = dt.Rows[IntConstants.GetInt(279664)][StringTable.GetString(936104)].ToString();
             string fieldValue4 = dt.Rows[IntConstants.GetInt(279668)][StringTable.GetString(229574)].ToString();
-            string billKey = SingletonHolder047.Combine(StaticHolder133.GetValue(model), SingletonHolder1074.GetValue(model));
+            string billKey = Billtype.GetBIllId(StaticHolder133.GetValue(model), SingletonHolder1074.GetValue(model));
             string flagColumn = StringTable.GetString(936129);
 
             //第一项设置
             string checkSql = string.Concat(StringTable.GetString(939504), StaticHolder133.GetValue(model), StringTable.GetString(939660));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), checkSql).Tables[IntConstants.GetInt(279672)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), checkSql).Tables[IntConstants.GetInt(279672)];
             if (dt.Rows.Count > IntConstants.GetInt(279676))
             {
                 if ((string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(279680)][flagColumn].ToString()) ? 1 : 0) == IntConstants.GetInt(279684))
@@ -57,7 +57,7 @@ namespace DBUtility.PhoneInterface
 
             //第二项设置
             checkSql = string.Concat(StringTable.GetString(939504), StaticHolder133.GetValue(model), StringTable.GetString(940003));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), checkSql).Tables[IntConstants.GetInt(279744)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), checkSql).Tables[IntConstants.GetInt(279744)];
             if (dt.Rows.Count > IntConstants.GetInt(279748))
             {
                 if ((string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(279752)][flagColumn].ToString()) ? 1 : 0) == IntConstants.GetInt(279756))
@@ -79,7 +79,7 @@ namespace DBUtility.PhoneInterface
 
             //第三项设置
             checkSql = string.Concat(StringTable.GetString(939504), StaticHolder133.GetValue(model), StringTable.GetString(940064));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), checkSql).Tables[IntConstants.GetInt(279816)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), checkSql).Tables[IntConstants.GetInt(279816)];
             if (dt.Rows.Count > IntConstants.GetInt(279820))
             {
                 if ((string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(279824)][flagColumn].ToString()) ? 1 : 0) == IntConstants.GetInt(279828))
@@ -101,7 +101,7 @@ namespace DBUtility.PhoneInterface
 
             //第四项设置
             checkSql = string.Concat(StringTable.GetString(939504), StaticHolder133.GetValue(model), StringTable.GetString(940127));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), checkSql).Tables[IntConstants.GetInt(279888)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), checkSql).Tables[IntConstants.GetInt(279888)];
             if (dt.Rows.Count > IntConstants.GetInt(279892))
             {
                 if ((string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(279896)][flagColumn].ToString()) ? 1 : 0) == IntConstants.GetInt(279900))
@@ -123,7 +123,7 @@ namespace DBUtility.PhoneInterface
 
             //第五项设置
             checkSql = string.Concat(StringTable.GetString(939504), StaticHolder133.GetValue(model), StringTable.GetString(940484));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), checkSql).Tables[IntConstants.GetInt(279960)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), checkSql).Tables[IntConstants.GetInt(279960)];
             if (dt.Rows.Count > IntConstants.GetInt(279964))
             {
                 if ((string.IsNullOrEmpty(dt.Rows[IntConstants.GetInt(279968)][flagColumn].ToString()) ? 1 : 0) == IntConstants.GetInt(279972))
@@ -143,7 +143,7 @@ namespace DBUtility.PhoneInterface
                 }
             }
 
-            SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetValue(model)), sqlUpdate);//更新字段
+            SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetValue(model)), sqlUpdate);//更新字段
         }
         #endregion
     }

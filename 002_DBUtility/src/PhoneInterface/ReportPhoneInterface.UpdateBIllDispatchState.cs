@@ -24,7 +24,7 @@ namespace DBUtility.PhoneInterface
 
             if (string.Equals(printSetting, StringTable.GetString(481436)))
             {
-                if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(282908)].Rows.Count > IntConstants.GetInt(282912))
+                if (SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(282908)].Rows.Count > IntConstants.GetInt(282912))
                 {
                     tableName2 = string.Format(StringTable.GetString(5968882), Marker058.GetValue(model));
                     dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
@@ -34,7 +34,7 @@ namespace DBUtility.PhoneInterface
 
                     tableName = string.Format(StringTable.GetString(5973532), Marker058.GetValue(model));
                 }
-                else if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(282916)].Rows.Count > IntConstants.GetInt(282920))
+                else if (SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(282916)].Rows.Count > IntConstants.GetInt(282920))
                 {
                     tableName2 = string.Format(StringTable.GetString(5976020), Marker058.GetValue(model));
                     dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
@@ -57,7 +57,7 @@ namespace DBUtility.PhoneInterface
             }
             else if (string.Equals(printSetting, StringTable.GetString(481314)))
             {
-                if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(282924)].Rows.Count > IntConstants.GetInt(282928))
+                if (SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4680280)).Tables[IntConstants.GetInt(282924)].Rows.Count > IntConstants.GetInt(282928))
                 {
                     tableName2 = string.Format(StringTable.GetString(5990342), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282932)));
                     dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
@@ -67,7 +67,7 @@ namespace DBUtility.PhoneInterface
 
                     tableName = string.Format(StringTable.GetString(5995548), Marker058.GetValue(model));
                 }
-                else if (SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(282940)].Rows.Count > IntConstants.GetInt(282944))
+                else if (SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserCode(model)), StringTable.GetString(4687796)).Tables[IntConstants.GetInt(282940)].Rows.Count > IntConstants.GetInt(282944))
                 {
                     tableName2 = string.Format(StringTable.GetString(5997210), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(282948)));
                     dtCopies2 = InstanceHolder1402.QueryTable(this, tableName2, SingletonHolder1074.GetUserCode(model));
@@ -89,9 +89,9 @@ namespace DBUtility.PhoneInterface
                 }
             }
 
-            if (SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetUserCode(model)), tableName) > IntConstants.GetInt(282964))
+            if (SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetUserCode(model)), tableName) > IntConstants.GetInt(282964))
             {
-                SendMessageXG db = DefaultHolder31.Create();
+                SendMessageXG db = new DBUtility.PhoneInterface.SendMessageXG();
                 SingletonHolder0810.Send(db, dtCopies2,
                     IntConstants.GetInt(282968), IntConstants.GetInt(282972), IntConstants.GetInt(282976), IntConstants.GetInt(282980),
                     Marker058.GetValue(model),

@@ -21,10 +21,10 @@ namespace DBUtility.PhoneInterface
             Dictionary<string, object> r_Dictionary = new Dictionary<string, object>();
 
             string DictionarySql = string.Format(StringTable.GetString(6194834), InstanceHolder0222.GetValue(Model));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Serialize(Model)), DictionarySql).Tables[IntConstants.GetInt(285140)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.Serialize(Model)), DictionarySql).Tables[IntConstants.GetInt(285140)];
 
-            DictionarySql = string.Format(StringTable.GetString(6196168), InstanceHolder0222.GetValue(Model), SingletonHolder047.Combine(SingletonSentinel031.GetValue(Model), ModelSerializer.Serialize(Model)));
-            DataTable dict = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Serialize(Model)), DictionarySql).Tables[IntConstants.GetInt(285144)];
+            DictionarySql = string.Format(StringTable.GetString(6196168), InstanceHolder0222.GetValue(Model), Billtype.GetBIllId(Model.BillType, ModelSerializer.Serialize(Model)));
+            DataTable dict = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.Serialize(Model)), DictionarySql).Tables[IntConstants.GetInt(285144)];
 
             AddRowValue(r_Dictionary, dt, 5059018, 285148);
             AddRowValue(r_Dictionary, dt, 3874012, 285152);
@@ -44,8 +44,8 @@ namespace DBUtility.PhoneInterface
         /// </summary>
         public override DataTable KHTPTypeSerialTrace(KHTPTypeSerialTrace Model, ref string ResCode, ref string ResMessage)
         {
-            string where = string.Format(StringTable.GetString(6196848), SerialTraceValueReader.GetValue(Model));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.Serialize(Model)), where).Tables[IntConstants.GetInt(285184)];
+            string where = string.Format(StringTable.GetString(6196848), Model.Serial);
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.Serialize(Model)), where).Tables[IntConstants.GetInt(285184)];
         }
 
         /// <summary>

@@ -16,10 +16,10 @@ namespace DBUtility.PhoneInterface
         public override Dictionary<string, object> ZENMEFENGetAPARCheckBillHeadOfPTypeBill(ZENMEFENGetAPARCheckBillHeadOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {
             Dictionary<string, object> dictionary = new Dictionary<string, object>();
-            string str = string.Format(StringTable.GetString(6188448), SingletonHolder1213.GetKeyValue(Model), SingletonHolder0896.GetFilterValue(Model));
-            DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseName(Model)), str).Tables[IntConstants.GetInt(285072)];
-            str = string.Format(StringTable.GetString(6191582), SingletonHolder1213.GetKeyValue(Model), SingletonHolder047.BuildCondition(SingletonHolder0896.GetFilterValue(Model), ModelSerializer.GetDatabaseName(Model)));
-            DataTable table2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseName(Model)), str).Tables[IntConstants.GetInt(285076)];
+            string str = string.Format(StringTable.GetString(6188448), Model.GraspBillID, Model.BillType);
+            DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDatabaseName(Model)), str).Tables[IntConstants.GetInt(285072)];
+            str = string.Format(StringTable.GetString(6191582), Model.GraspBillID, Billtype.GetBIllId(Model.BillType, ModelSerializer.GetDatabaseName(Model)));
+            DataTable table2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDatabaseName(Model)), str).Tables[IntConstants.GetInt(285076)];
             for (int i = 0; i < HeadFieldKeys.Length; i++)
             {
                 string key = StringTable.GetString(HeadFieldKeys[i]);
@@ -33,8 +33,8 @@ namespace DBUtility.PhoneInterface
         public override DataTable ZENMEFENGetAPARCheckBillBodyOfPTypeBill(ZENMEFENGetAPARCheckBillBodyOfPTypeBill Model, ref string ResCode, ref string ResMessage)
         {
             string filter = DefaultHolder28.BuildFilter(this, ModelSerializer.GetDatabaseName(Model));
-            string str2 = string.Format(StringTable.GetString(6192244), EagerBeacon.GetBillId(Model), filter);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetDatabaseName(Model)), str2).Tables[IntConstants.GetInt(285136)];
+            string str2 = string.Format(StringTable.GetString(6192244), Model.GraspBillID, filter);
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetDatabaseName(Model)), str2).Tables[IntConstants.GetInt(285136)];
         }
     }
 }

@@ -33,7 +33,7 @@ namespace DBUtility.PhoneInterface
                 string warehouseCode = string.Empty;
                 string sqlText = string.Empty;
                 string strWhere = DefaultHolder28.GetScopeWhere(this, ModelSerializer.GetUserIdentity(Model));
-                if (string.Equals(InstanceHolder0112.Get(Model), StringTable.GetString(5043482)))
+                if (string.Equals(Model.PriceRule, StringTable.GetString(5043482)))
                 {
                     warehouseCode = string.Format(StringTable.GetString(6177930), ObjectArrayFactory.CreateArray(IntConstants.GetInt(284904)));
                     sqlText = StringTable.GetString(6178080);
@@ -42,7 +42,7 @@ namespace DBUtility.PhoneInterface
                 {
                     strSql.AppendFormat(StringTable.GetString(6178390), EscapeSqlText(Token129.Get(Model)));
                     DataTable lookupTable = SingletonHolder022.ExecuteDataSet(
-                                InstanceHolder1363.GetDbHelper(ModelSerializer.GetUserIdentity(Model)),
+                                DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetUserIdentity(Model)),
                                 strSql.ToString()).Tables[IntConstants.GetInt(284908)];
                     string lookupValue = lookupTable.Rows[IntConstants.GetInt(284912)][StringTable.GetString(229531)].ToString(
 );
@@ -64,14 +64,14 @@ namespace DBUtility.PhoneInterface
 
                 SqlParameter[] workParamB = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(284952));
                 workParamB[IntConstants.GetInt(284956)] = new SqlParameter(StringTable.GetString(5031736), LanternForge.Get(Model));
-                workParamB[IntConstants.GetInt(284960)] = new SqlParameter(StringTable.GetString(4378308), InstanceHolder112.Get(Model));
+                workParamB[IntConstants.GetInt(284960)] = new SqlParameter(StringTable.GetString(4378308), Model.GraspKTypeID);
                 workParamB[IntConstants.GetInt(284964)] = new SqlParameter(StringTable.GetString(4378325), JuniperQuarry.Get(Model));
                 workParamB[IntConstants.GetInt(284968)] = new SqlParameter(StringTable.GetString(5048829), Token129.Get(Model));
-                workParamB[IntConstants.GetInt(284972)] = new SqlParameter(StringTable.GetString(5048850), InstanceHolder146.Get(Model));
+                workParamB[IntConstants.GetInt(284972)] = new SqlParameter(StringTable.GetString(5048850), Model.CartType);
                 workParamB[IntConstants.GetInt(284976)] = new SqlParameter(StringTable.GetString(5048869), strWhere);
 
                 shop = QueryExecutor.Execute(
-                            InstanceHolder1363.GetDbHelper(ModelSerializer.GetUserIdentity(Model)),
+                            DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetUserIdentity(Model)),
                             sqlText,
                             workParamB).Tables[IntConstants.GetInt(284980)];
                 ResCode = StringTable.GetString(913);
@@ -103,14 +103,14 @@ namespace DBUtility.PhoneInterface
 
             string end = StringTable.GetString(735638);
 
-            if ((string.IsNullOrEmpty(StaticHolder013.Get(Model)) ? 1 : 0) == IntConstants.GetInt(284984))
+            if ((string.IsNullOrEmpty(Model.BillID) ? 1 : 0) == IntConstants.GetInt(284984))
             {
-                end = SingletonHolder28.AppendCondition(end, StringTable.GetString(5048957), EscapeSqlText(StaticHolder013.Get(Model)), StringTable.GetString(1928));
+                end = SingletonHolder28.AppendCondition(end, StringTable.GetString(5048957), EscapeSqlText(Model.BillID), StringTable.GetString(1928));
             }
 
             string strSql = string.Format(StringTable.GetString(6182310), end, scopeWhere);
             DataTable dt = SingletonHolder022.ExecuteDataSet(
-                        InstanceHolder1363.GetDbHelper(ModelSerializer.GetUserIdentity(Model)),
+                        DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetUserIdentity(Model)),
                         strSql.ToString()).Tables[IntConstants.GetInt(284988)];
 
             return dt;
@@ -130,49 +130,49 @@ namespace DBUtility.PhoneInterface
         public override DataTable ZENMEFENGetAPARCheckReport(Model.GetAPARStrModel.ZENMEFENGetAPARCheckReport Model, ref string ResCode, ref string ResMessage, ref string BeforeApArTotal, ref string SumApArTotal)
         {
                 string end = "";
-                bool hasRange = string.IsNullOrEmpty(SupplierCodeReader.Get(Model))
+                bool hasRange = string.IsNullOrEmpty(Model.BeginDate)
                     ? IntConstants.GetInt(284996) != 0
-                    : (string.IsNullOrEmpty(Holder023.Get(Model)) ? 1 : 0) == IntConstants.GetInt(284992);
+                    : (string.IsNullOrEmpty(Model.EndDate) ? 1 : 0) == IntConstants.GetInt(284992);
                 if (hasRange)
                 {
                     string[] strwhere = StringArrayFactory.CreateArray(IntConstants.GetInt(285000));
                     strwhere[IntConstants.GetInt(285004)] = end;
                     strwhere[IntConstants.GetInt(285008)] = StringTable.GetString(6184722);
-                    strwhere[IntConstants.GetInt(285012)] = EscapeSqlText(SupplierCodeReader.Get(Model));
+                    strwhere[IntConstants.GetInt(285012)] = EscapeSqlText(Model.BeginDate);
                     strwhere[IntConstants.GetInt(285016)] = StringTable.GetString(6184811);
-                    strwhere[IntConstants.GetInt(285020)] = EscapeSqlText(Holder023.Get(Model));
+                    strwhere[IntConstants.GetInt(285020)] = EscapeSqlText(Model.EndDate);
                     strwhere[IntConstants.GetInt(285024)] = StringTable.GetString(7386);
                     end = string.Concat(strwhere);
                 }
 
-                if ((string.IsNullOrEmpty(GildedUpland.Get(Model)) ? 1 : 0) == IntConstants.GetInt(285028))
+                if ((string.IsNullOrEmpty(Model.BTypeID) ? 1 : 0) == IntConstants.GetInt(285028))
                 {
-                    end = SingletonHolder28.AppendCondition(end, StringTable.GetString(6184902), EscapeSqlText(GildedUpland.Get(Model)), StringTable.GetString(7386));
+                    end = SingletonHolder28.AppendCondition(end, StringTable.GetString(6184902), EscapeSqlText(Model.BTypeID), StringTable.GetString(7386));
                 }
                 if ((string.IsNullOrEmpty(SingletonHolder0155.Get(Model)) ? 1 : 0) == IntConstants.GetInt(285032))
                 {
                     end = SingletonHolder28.AppendCondition(end, StringTable.GetString(5051725), EscapeSqlText(SingletonHolder0155.Get(Model)), StringTable.GetString(7386));
                 }
 
-                if (string.Equals(SentinelPrimary124.Get(Model), StringTable.GetString(913)))
+                if (string.Equals(Model.BillGatherStatus, StringTable.GetString(913)))
                 {
                     end = SingletonHolder0104.Concat(end, StringTable.GetString(6184955));
                 }
-                else if (string.Equals(SentinelPrimary124.Get(Model), StringTable.GetString(71442)))
+                else if (string.Equals(Model.BillGatherStatus, StringTable.GetString(71442)))
                 {
                     end = SingletonHolder0104.Concat(end, StringTable.GetString(6185048));
                 }
-                else if (string.Equals(SentinelPrimary124.Get(Model), StringTable.GetString(498496)))
+                else if (string.Equals(Model.BillGatherStatus, StringTable.GetString(498496)))
                 {
                     end = SingletonHolder0104.Concat(end, StringTable.GetString(6185330));
                 }
 
                 string str = string.Format(StringTable.GetString(6185556), end);
                 DataTable dt1 = SingletonHolder022.ExecuteDataSet(
-                            InstanceHolder1363.GetDbHelper(ModelSerializer.GetUserIdentity(Model)),
+                            DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetUserIdentity(Model)),
                             str.ToString()).Tables[IntConstants.GetInt(285036)];
 
-                DataTable j = SingletonHolder1185.QueryApArTotal(this, ModelSerializer.GetUserIdentity(Model), SupplierCodeReader.Get(Model), Holder023.Get(Model), GildedUpland.Get(Model), StringTable.GetString(913));
+                DataTable j = this.GetCmyingshou(ModelSerializer.GetUserIdentity(Model), Model.BeginDate, Model.EndDate, Model.BTypeID, StringTable.GetString(913));
                 if (j.Rows.Count > IntConstants.GetInt(285040))
                 {
                     BeforeApArTotal = j.Rows[IntConstants.GetInt(285044)][IntConstants.GetInt(285048)].ToString();
@@ -184,9 +184,9 @@ namespace DBUtility.PhoneInterface
 
                 //期间欠款总额
                 string p = ModelSerializer.GetUserIdentity(Model);
-                DateTime q = Convert.ToDateTime(Holder023.Get(Model));
+                DateTime q = Convert.ToDateTime(Model.EndDate);
                 q = InstanceHolder0702.AddDays(ref q, IntConstants.GetDouble(285052));
-                j = SingletonHolder1185.QueryApArTotal(this, p, SingletonHolder0503.ToDateString(ref q), Holder023.Get(Model), GildedUpland.Get(Model), StringTable.GetString(913));
+                j = this.GetCmyingshou(p, SingletonHolder0503.ToDateString(ref q), Model.EndDate, Model.BTypeID, StringTable.GetString(913));
                 if (j.Rows.Count > IntConstants.GetInt(285060))
                 {
                     SumApArTotal = j.Rows[IntConstants.GetInt(285064)][IntConstants.GetInt(285068)].ToString();

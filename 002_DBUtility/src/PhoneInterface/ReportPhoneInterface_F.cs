@@ -17,35 +17,35 @@ namespace DBUtility.PhoneInterface
 			DataTable detailTable;
 			DataTable priceTable;
 			DataTable relatedTable;
-			if (string.Equals(InstanceHolder0672.GetSellerUserID(Model), StringTable.GetString(5043482)))
+			if (string.Equals(Model.PriceRule, StringTable.GetString(5043482)))
 			{
-				priceTypeFilter = string.Format(StringTable.GetString(6199160), EscapeSqlValue(SingletonHolder87.GetPriceType(Model)));
+				priceTypeFilter = string.Format(StringTable.GetString(6199160), EscapeSqlValue(Model.PriceType));
 				condition = StringTable.GetString(6199304);
 			}
 			else
 			{
-				string shopStyle = EscapeSqlValue(SingletonHolder048.GetShopStyle(Model));
+				string shopStyle = EscapeSqlValue(Model.GraspKTypeID);
 				string pTypeSql = string.Format(string.Concat(StringTable.GetString(4126828), shopStyle, StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(285188)));
-				string pTypeValue = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), pTypeSql).Tables[IntConstants.GetInt(285192)].Rows[IntConstants.GetInt(285196)][StringTable.GetString(229531)].ToString();
+				string pTypeValue = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetCompanyID(Model)), pTypeSql).Tables[IntConstants.GetInt(285192)].Rows[IntConstants.GetInt(285196)][StringTable.GetString(229531)].ToString();
 				condition = string.Concat(StringTable.GetString(6199379), pTypeValue, StringTable.GetString(6199402));
 			}
 			string sqlFormat = string.Concat(StringTable.GetString(6199467), condition, StringTable.GetString(6200155));
 			object[] parameters = ObjectArrayFactory.CreateArray(IntConstants.GetInt(285200));
-			parameters[IntConstants.GetInt(285204)] = EscapeSqlValue(StaticHolder022.GetGoodID(Model));
+			parameters[IntConstants.GetInt(285204)] = EscapeSqlValue(Model.PTypeID);
 			parameters[IntConstants.GetInt(285208)] = titleInFieldDispForPType;
 			parameters[IntConstants.GetInt(285212)] = priceTypeFilter;
 			parameters[IntConstants.GetInt(285216)] = EscapeSqlValue(FalconAtlas.GetGoodType(Model));
 			strSql = string.Format(sqlFormat, parameters);
-			detailTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), strSql.ToString()).Tables[IntConstants.GetInt(285220)];
-			if (string.Equals(InstanceHolder0672.GetSellerUserID(Model), StringTable.GetString(5043482)))
+			detailTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetCompanyID(Model)), strSql.ToString()).Tables[IntConstants.GetInt(285220)];
+			if (string.Equals(Model.PriceRule, StringTable.GetString(5043482)))
 			{
-				strSql = string.Format(StringTable.GetString(6202423), EscapeSqlValue(StaticHolder022.GetGoodID(Model)), EscapeSqlValue(SingletonHolder87.GetPriceType(Model)));
+				strSql = string.Format(StringTable.GetString(6202423), EscapeSqlValue(Model.PTypeID), EscapeSqlValue(Model.PriceType));
 			}
 			else
 			{
-				string shopStyle = EscapeSqlValue(SingletonHolder048.GetShopStyle(Model));
+				string shopStyle = EscapeSqlValue(Model.GraspKTypeID);
 				string pTypeSql = string.Format(string.Concat(StringTable.GetString(4126828), shopStyle, StringTable.GetString(4127048)), ObjectArrayFactory.CreateArray(IntConstants.GetInt(285224)));
-				string pTypeValue = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), pTypeSql).Tables[IntConstants.GetInt(285228)].Rows[IntConstants.GetInt(285232)][StringTable.GetString(229531)].ToString();
+				string pTypeValue = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetCompanyID(Model)), pTypeSql).Tables[IntConstants.GetInt(285228)].Rows[IntConstants.GetInt(285232)][StringTable.GetString(229531)].ToString();
 				string[] sqlParts = StringArrayFactory.CreateArray(IntConstants.GetInt(285236));
 				sqlParts[IntConstants.GetInt(285240)] = StringTable.GetString(6203829);
 				sqlParts[IntConstants.GetInt(285244)] = pTypeValue;
@@ -54,11 +54,11 @@ namespace DBUtility.PhoneInterface
 				sqlParts[IntConstants.GetInt(285256)] = StringTable.GetString(6204153);
 				sqlParts[IntConstants.GetInt(285260)] = pTypeValue;
 				sqlParts[IntConstants.GetInt(285264)] = StringTable.GetString(6204246);
-				strSql = string.Format(string.Concat(sqlParts), EscapeSqlValue(StaticHolder022.GetGoodID(Model)));
+				strSql = string.Format(string.Concat(sqlParts), EscapeSqlValue(Model.PTypeID));
 			}
-			priceTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), strSql.ToString()).Tables[IntConstants.GetInt(285268)];
-			strSql = string.Format(StringTable.GetString(5074557), EscapeSqlValue(StaticHolder022.GetGoodID(Model)), titleInFieldDispForPType);
-			relatedTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(ModelSerializer.GetCompanyID(Model)), strSql.ToString()).Tables[IntConstants.GetInt(285272)];
+			priceTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetCompanyID(Model)), strSql.ToString()).Tables[IntConstants.GetInt(285268)];
+			strSql = string.Format(StringTable.GetString(5074557), EscapeSqlValue(Model.PTypeID), titleInFieldDispForPType);
+			relatedTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(ModelSerializer.GetCompanyID(Model)), strSql.ToString()).Tables[IntConstants.GetInt(285272)];
 			int[] keyIds = new int[]
 			{
 				403862, 5075315, 5075324, 5075343, 1018402, 1018419, 27952, 1278283, 1216173, 104573,

@@ -19,7 +19,7 @@ namespace DBUtility.PhoneInterface
             DataTable dtback = new DataTable();
 
             string sql = string.Format(StringTable.GetString(6209102), InstanceHolder0202.GetBillKey(UPback));
-            dtback = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKind(UPback)), sql.ToString(), dtback);
+            dtback = SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKind(UPback)), sql.ToString(), dtback);
 
             if (dtback.Rows.Count > IntConstants.GetInt(287420))
             {
@@ -44,7 +44,7 @@ namespace DBUtility.PhoneInterface
                 sqlParts[IntConstants.GetInt(287444)] = SingletonHolder1218.GetSecondKey(UPback);
                 sqlParts[IntConstants.GetInt(287448)] = StringTable.GetString(5538068);
                 string detailSql = string.Concat(sqlParts);
-                dtback = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKind(UPback)), detailSql.ToString(), dtback);
+                dtback = SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKind(UPback)), detailSql.ToString(), dtback);
             }
             else if (string.Equals(billType, StringTable.GetString(83887)))
             {
@@ -55,7 +55,7 @@ namespace DBUtility.PhoneInterface
                 sqlParts[IntConstants.GetInt(287468)] = SingletonHolder1218.GetSecondKey(UPback);
                 sqlParts[IntConstants.GetInt(287472)] = StringTable.GetString(6209539);
                 string detailSql = string.Concat(sqlParts);
-                dtback = SingletonHolder0995.FillTable(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbKind(UPback)), detailSql.ToString(), dtback);
+                dtback = SingletonHolder0995.FillTable(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbKind(UPback)), detailSql.ToString(), dtback);
             }
 
             return dtback;

@@ -16,7 +16,7 @@ namespace DBUtility.PhoneInterface
         {
             DataTable dt = new DataTable();
             string sql = StringTable.GetString(8852186);
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(337656)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(337656)];
             return dt;
         }
     }

@@ -117,7 +117,7 @@ namespace DBUtility.PhoneInterface
                 // when the scalar result matches the fixed text the job has no right and an empty
                 // table is returned without reading the user rows.
                 SqlStr = "Select * FROM " + TableName + " Where len('' || Rtrim(cCusName) || '') = 0 " + LoginId + XW;
-                if (string.Equals(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DbName), SqlStr).ToString(), StringTable.GetString(70850)) == true)
+                if (string.Equals(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr).ToString(), StringTable.GetString(70850)) == true)
                     return new DataTable();
             }
 
@@ -126,7 +126,7 @@ namespace DBUtility.PhoneInterface
 
             // The filters are joined into the SQL text, not passed as parameters, so any value
             // reaching them must go through the quote doubling above.
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338708)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338708)));
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
             // Every table returned from this class starts with blank cUserXW and cUserName
             // columns, so all results share the same two leading columns.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cCompetenceXW,cCompetenceName,cIsSign From tAutoSignSetChild";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338712)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338712)));
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace DBUtility.PhoneInterface
             // The job fragment is placed before the user fragment in the fixed query text, and
             // both have been quote-escaped above.
             string SqlStr = string.Concat(StringTable.GetString(8872132), XW, LoginId);
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338724)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338724)));
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace DBUtility.PhoneInterface
             // Num is always 0 and stitle always blank here; only the type code and class come from
             // the table.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cpTypeCodeClass,cpTypeClass,0 As Num,'' As stitle From tpTypeClassCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338728)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338728)));
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_PtypeClass_RelatedCYH(string DbName, string XW)
         {
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cpTypeCode From tpTypeClass_RelatedCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338732)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338732)));
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_PtypeCollectionCYH(string DbName, string XW)
         {
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cpTypeCode,cpTypeName,cBillTypeCode,cBillTypeName,cErrNo From tpTypeCollectionCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338736)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338736)));
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace DBUtility.PhoneInterface
             // Rows come back in cYear order, so callers that read them in sequence see them oldest
             // year first if cYear is numeric.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cCustomerID,cCompanyUser,iQuickShow,'' As cUserXW,'' As cUserName From tBTypeRelated Where cXW in (" + XW + ") Order By cYear";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338740)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338740)));
         }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace DBUtility.PhoneInterface
 
             // Sorted by iMin so the area ranges come back in ascending order of their lower bound.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,iArea,iMin,iMax,cNameAS From tBTypeArea Where cXW in (" + XW + ") Order By iMin";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338744)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338744)));
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace DBUtility.PhoneInterface
             XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(14143) : string.Concat(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(7386)));
 
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cFieldName,cFieldValue From tBTypeExtend Where cXW in (" + XW + ")";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338748)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338748)));
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace DBUtility.PhoneInterface
             XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(8861939) : ""); //例外条件
 
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cOffClass,cStartAm,iLastAm,cStartPm,iLastPm,cTimeType,cCompanyLeader From tUserKaoQinTimeCYH Where cCompanyLeader in (" + XW + ")";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338752)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338752)));
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_CusVisitReasonCYH(string DbName, string XW)
         {
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cCusVisitReason From tCusVisitReasonCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338756)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338756)));
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace DBUtility.PhoneInterface
             XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(8861939) : "");
 
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cFieldName,cFieldValue From tContactsInfoCYH Where cXW in (" + XW + ")";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338760)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338760)));
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace DBUtility.PhoneInterface
             XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(8861939) : string.Concat(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(1928))); //例外条件
             // Num is always a blank text column in this result.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cCustomerID,iCusType,iStart,iEnd,iCusTypeAs,'' As Num From tBTypeLevelCYH Where cXW in (" + XW + ")";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338764)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338764)));
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace DBUtility.PhoneInterface
         {
             // The XW argument is not used here; every currency row is returned.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cMoneyType,cMoneyTypeName,iLawful,cMoneyTypeNameAs,iOrderBy,iDigit,iMoneyRate From tMoneyTypeCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338768)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338768)));
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace DBUtility.PhoneInterface
             // This reads the money audit settings; like the currency query, every row is returned
             // regardless of XW.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cMoneyType,iOrder,cMoneyTypeName,cErrNo From tMoneyAuditSetCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338772)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338772)));
         }
 
         /// <summary>
@@ -311,7 +311,7 @@ namespace DBUtility.PhoneInterface
             XW = (string.IsNullOrEmpty(XW) == true ? StringTable.GetString(8861939) : string.Concat(StringTable.GetString(8861896), XW.Replace("'", "''"), StringTable.GetString(7386)));
 
             string SqlStr = "Select '' As cUserXW,'' As cUserName,iorder,iImageType,cImageText From tBTypeImageTypeCYH Where cXW in (" + XW + ")Order By iOrder";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338776)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338776)));
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace DBUtility.PhoneInterface
         {
             // Reads every sign-in audit type; XW is not used.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cQianDaoTypeCode,cQianDaoTypeName,cErrNo From tUserKaoQinAuditTypeCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338780)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338780)));
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace DBUtility.PhoneInterface
         {
             // Reads every sign-in audit setting row; XW is not used.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cQianDaoType,iOrder,cPostName From tUserKaoQinAuditSetCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338784)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338784)));
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace DBUtility.PhoneInterface
         {
             // Reads every vehicle row for sign-in audit; XW is not used.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cQianDaoType,cStartPlace,cEndPlace,cVehicleMode,iDefault,cErrNo From tUserKaoQinAuditVehicleCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338788)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338788)));
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace DBUtility.PhoneInterface
         {
             // Reads every document name row; XW is not used.
             string SqlStr = "Select '' As cUserXW,'' As cUserName,cBillNameGrasp,iTab,cTabName,cPrintID,iBillClass,cBillClass From tBillNameGraspCYH";
-            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338792)));
+            return Marker009.ToDataTable(DataSetBuilder.SelectFirstTable(SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), SqlStr.ToString()), IntConstants.GetInt(338792)));
         }
     }
 }

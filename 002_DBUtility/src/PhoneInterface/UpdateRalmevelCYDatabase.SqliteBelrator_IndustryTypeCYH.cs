@@ -17,7 +17,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Sys_Id " : "";
             string sqlJuri = "Select * From Belrator_IndustryType " + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338576)];
         }
 
@@ -27,7 +27,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_MyCustomerCommunicateCYH(string DbName, string XW)
         {
             string sqlJuri = " Order By Sys_Id ";
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338580)];
         }
 
@@ -38,7 +38,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum " : " Where " + XW + " Order By Job_SerialNum ";
             string sqlJuri = "Select * From Belrator_PromoRule " + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338588)];
         }
 
@@ -49,7 +49,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum,ChildID " : " Where " + XW + " Order By Job_SerialNum,ChildID ";
             string sqlJuri = "Select * From Belrator_PromoRule_list " + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338596)];
         }
 
@@ -57,7 +57,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum,ChildID,PtypeChildID " : " Where " + XW + " Order By Job_SerialNum,ChildID,PtypeChildID ";
             string sqlJuri = "Select * From Belrator_PromoPtype " + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338604)];
         }
 
@@ -68,7 +68,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum,ChildID,EtypeID,Sys_Id " : " Where " + XW + " Order By Job_SerialNum,ChildID,EtypeID,Sys_Id ";
             string sqlJuri = "Select * From Belrator_PromoEtype " + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338612)];
         }
 
@@ -79,7 +79,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum,ChildID,PtypeChildID,StockSysId " : " Where " + XW + " Order By Job_SerialNum,ChildID,PtypeChildID,StockSysId ";
             string sqlJuri = "Select * From Belrator_PromoStock " + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338620)];
         }
 
@@ -90,7 +90,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Job_SerialNum,ChildID,PtypeChildID,BtypeBeginAmount " : " Where " + XW + " Order By Job_SerialNum,ChildID,PtypeChildID,BtypeBeginAmount ";
             string sqlJuri = "Select * From Belrator_PromoBtype " + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338628)];
         }
 
@@ -101,7 +101,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Item_Preferential " : " Where " + XW + " Order By Item_Preferential ";
             string sqlJuri = "Select Sys_Id,CName,EName Key,Type,Glass_Type,Print_Switch,Isnull(SelectType,0) SelectType From Belrator_BillSaleItem " + XW + StringTable.GetString(8867539);
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338636)];
         }
 
@@ -111,7 +111,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_SignTypeCYH(string DbName, string XW)
         {
             string sqlJuri = "Select * From Belrator_SignType";
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338640)];
         }
 
@@ -122,7 +122,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Sys_Id " : " Where " + XW + " Order By Sys_Id ";
             string sqlJuri = "Select * From Belrator_ImageType " + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338644)];
         }
 
@@ -133,7 +133,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Web_Show_Order " : " Where " + XW + " Order By Web_Show_Order ";
             string sqlJuri = "Select *,Case When SellNewG=0 Then '新增' Else '非新增' End CSellNewG From Belrator_HttpBillindex " + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338652)];
         }
 
@@ -144,7 +144,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Web_Show_Order,Web_ChildId " : " Where " + XW + " Order By Web_Show_Order,Web_ChildId ";
             string sqlJuri = "Select * From Belrator_HttpBillindex_list " + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338660)];
         }
 
@@ -155,7 +155,7 @@ namespace DBUtility.PhoneInterface
         {
             XW = string.IsNullOrEmpty(XW) ? " Order By Sys_id " : " Where " + XW + " Order By Sys_id ";
             string sqlJuri = "Select * From Belrator_User " + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338668)];
         }
 
@@ -175,7 +175,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string sqlJuri = "Select * From Belrator_UserLimitMain" + XW + LoginID;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338680)];
         }
 
@@ -185,7 +185,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_BillNameCYH(string DbName, string XW)
         {
             string sqlJuri = "Select * From Belrator_BillName";
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338684)];
         }
 
@@ -200,7 +200,7 @@ namespace DBUtility.PhoneInterface
             }
 
             string sqlJuri = "Select * From Belrator_Units" + XW;
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338692)];
         }
 
@@ -210,7 +210,7 @@ namespace DBUtility.PhoneInterface
         public static DataTable SqliteBelrator_PriceTypeCYH(string DbName, string XW)
         {
             string sqlJuri = "Select * From Belrator_PriceType";
-            var conn = InstanceHolder1363.GetDbHelper(DbName);
+            var conn = DBUtility.DBManager.SQLDBManger.getDbHelper(DbName);
             return SingletonHolder022.ExecuteDataSet(conn, sqlJuri.ToString()).Tables[IntConstants.GetInt(338696)];
         }
 

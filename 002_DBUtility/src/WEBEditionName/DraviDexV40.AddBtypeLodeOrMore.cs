@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
                 now = DateTime.Now;
                 loadArgs[IntConstants.GetInt(211660)] = SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762));
                 string m = string.Format(loadFormat, loadArgs);
-                DataTable t1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(editBtype)), m).Tables[IntConstants.GetInt(211664)];
+                DataTable t1 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(editBtype)), m).Tables[IntConstants.GetInt(211664)];
 
                 string[] billParts = StringArrayFactory.CreateArray(IntConstants.GetInt(211668));
                 billParts[IntConstants.GetInt(211672)] = StringTable.GetString(3478511);
@@ -42,7 +42,7 @@ namespace DBUtility.WEBEditionName
                 billParts[IntConstants.GetInt(211700)] = loginId;
                 billParts[IntConstants.GetInt(211704)] = StringTable.GetString(215362);
                 string s = string.Format(string.Concat(billParts), ObjectArrayFactory.CreateArray(IntConstants.GetInt(211708)));
-                DataTable t2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(editBtype)), s).Tables[IntConstants.GetInt(211712)];
+                DataTable t2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(editBtype)), s).Tables[IntConstants.GetInt(211712)];
 
                 if (string.Equals(Token114.GetValue(editBtype), StringTable.GetString(70850)))
                 {
@@ -85,7 +85,7 @@ namespace DBUtility.WEBEditionName
                         string va = xs[i];
                         string id = "";
                         string idSql = string.Concat(StringTable.GetString(216636), va, StringTable.GetString(216768));
-                        DataTable t3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(editBtype)), idSql).Tables[IntConstants.GetInt(211796)];
+                        DataTable t3 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(editBtype)), idSql).Tables[IntConstants.GetInt(211796)];
                         foreach (DataRow hs in t3.Rows)
                         {
                             id = hs[StringTable.GetString(216775)].ToString();
@@ -114,7 +114,7 @@ namespace DBUtility.WEBEditionName
                 {
                     string memo = "";
                     string memoSql = string.Format(StringTable.GetString(218262), BtypeIdSource.GetBtypeId(editBtype), loginId);
-                    DataTable t3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(editBtype)), memoSql).Tables[IntConstants.GetInt(211860)];
+                    DataTable t3 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(editBtype)), memoSql).Tables[IntConstants.GetInt(211860)];
                     foreach (DataRow hs in t3.Rows)
                     {
                         if ((string.IsNullOrEmpty(hs[StringTable.GetString(218508)].ToString()) ? 1 : 0) == IntConstants.GetInt(211864))
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
                         string lodeFormat = StringTable.GetString(218709);
                         now = DateTime.Now;
                         string lodeSql = string.Format(lodeFormat, SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), BtypeIdSource.GetBtypeId(editBtype), loginId);
-                        DataTable t5 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(editBtype)), lodeSql).Tables[IntConstants.GetInt(211912)];
+                        DataTable t5 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(editBtype)), lodeSql).Tables[IntConstants.GetInt(211912)];
                         foreach (DataRow rk in t5.Rows)
                         {
                             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(211916));
@@ -166,7 +166,7 @@ namespace DBUtility.WEBEditionName
                         parts[IntConstants.GetInt(211968)] = va;
                         parts[IntConstants.GetInt(211972)] = StringTable.GetString(228227);
                         string countSql = string.Concat(parts);
-                        if ((int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(editBtype)), countSql) == IntConstants.GetInt(211976))
+                        if ((int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(editBtype)), countSql) == IntConstants.GetInt(211976))
                         {
                             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(211980));
                             args[IntConstants.GetInt(211984)] = va;
@@ -182,7 +182,7 @@ namespace DBUtility.WEBEditionName
 
             if ((string.IsNullOrEmpty(u_sql) ? 1 : 0) == IntConstants.GetInt(212004))
             {
-                SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetConnection(editBtype)), u_sql);
+                SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetConnection(editBtype)), u_sql);
             }
         }
     }

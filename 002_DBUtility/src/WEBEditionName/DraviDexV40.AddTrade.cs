@@ -7,7 +7,7 @@ namespace DBUtility.WEBEditionName
         public override bool AddTrade(string tradeName, string DBName)
         {
             string defsel = string.Format(Helpers.StringTable.GetString(654431), EscapeSql(tradeName));
-            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defsel).Tables[Helpers.IntConstants.GetInt(228384)];
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), defsel).Tables[Helpers.IntConstants.GetInt(228384)];
 
             int rowState = dt == null
                 ? Helpers.IntConstants.GetInt(228392)
@@ -18,7 +18,7 @@ namespace DBUtility.WEBEditionName
                 if (string.Equals(dt.Rows[Helpers.IntConstants.GetInt(228396)][Helpers.StringTable.GetString(654597)].ToString(), Helpers.StringTable.GetString(913)))
                 {
                     string result = string.Format(Helpers.StringTable.GetString(654612), EscapeSql(dt.Rows[Helpers.IntConstants.GetInt(228400)][Helpers.StringTable.GetString(233366)].ToString()));
-                    int identsNewCount = Helpers.SingletonHolder482.Execute(Helpers.InstanceHolder1363.GetDbHelper(DBName), result);
+                    int identsNewCount = Helpers.SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), result);
 
                     return (identsNewCount > Helpers.IntConstants.GetInt(228404) ? Helpers.IntConstants.GetInt(228412) : Helpers.IntConstants.GetInt(228408)) != 0;
                 }
@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
             {
 
                 string defselStr = string.Format(Helpers.StringTable.GetString(654729), EscapeSql(tradeName));
-                int identsCount = Helpers.SingletonHolder482.Execute(Helpers.InstanceHolder1363.GetDbHelper(DBName), defselStr);
+                int identsCount = Helpers.SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), defselStr);
 
                 if (identsCount > Helpers.IntConstants.GetInt(228420))
                 {
@@ -81,13 +81,13 @@ namespace DBUtility.WEBEditionName
 
             string Counted = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(656423), condition);
 
-            System.Data.DataTable dsCounted = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Counted).Tables[Helpers.IntConstants.GetInt(228448)];
+            System.Data.DataTable dsCounted = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), Counted).Tables[Helpers.IntConstants.GetInt(228448)];
 
 
             count = Helpers.SingletonHolder1065.ParseInt(dsCounted.Rows[Helpers.IntConstants.GetInt(228452)][Helpers.IntConstants.GetInt(228456)].ToString());
 
 
-            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), term).Tables[Helpers.IntConstants.GetInt(228500)];
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), term).Tables[Helpers.IntConstants.GetInt(228500)];
 
 
             return dt;
@@ -124,7 +124,7 @@ namespace DBUtility.WEBEditionName
             string QPconter = string.Format(Helpers.StringTable.GetString(657974), condition);
 
 
-            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), QPconter).Tables[Helpers.IntConstants.GetInt(228516)];
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), QPconter).Tables[Helpers.IntConstants.GetInt(228516)];
 
             return dt;
         }
@@ -135,7 +135,7 @@ namespace DBUtility.WEBEditionName
         {
             string defSel = Helpers.StringTable.GetString(659024);
 
-            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defSel).Tables[Helpers.IntConstants.GetInt(228520)];
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), defSel).Tables[Helpers.IntConstants.GetInt(228520)];
 
             return dt;
         }
@@ -169,13 +169,13 @@ namespace DBUtility.WEBEditionName
 
             string CountedAll = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(659289), condition);
 
-            System.Data.DataTable dataTable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), CountedAll).Tables[Helpers.IntConstants.GetInt(228536)];
+            System.Data.DataTable dataTable = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), CountedAll).Tables[Helpers.IntConstants.GetInt(228536)];
 
             count = Helpers.SingletonHolder1065.ParseInt(dataTable.Rows[Helpers.IntConstants.GetInt(228540)][Helpers.IntConstants.GetInt(228544)].ToString());
 
             string defsel = string.Format(Helpers.StringTable.GetString(659605), pageSize, page, condition);
 
-            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defsel).Tables[Helpers.IntConstants.GetInt(228548)];
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), defsel).Tables[Helpers.IntConstants.GetInt(228548)];
 
 
 
@@ -225,11 +225,11 @@ namespace DBUtility.WEBEditionName
 
             string CountedAll = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(662099), condition);
 
-            System.Data.DataTable dataTable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), CountedAll).Tables[Helpers.IntConstants.GetInt(228568)];
+            System.Data.DataTable dataTable = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), CountedAll).Tables[Helpers.IntConstants.GetInt(228568)];
 
             count = Helpers.SingletonHolder1065.ParseInt(dataTable.Rows[Helpers.IntConstants.GetInt(228572)][Helpers.IntConstants.GetInt(228576)].ToString());
 
-            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), defSel).Tables[Helpers.IntConstants.GetInt(228580)];
+            System.Data.DataTable dt = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), defSel).Tables[Helpers.IntConstants.GetInt(228580)];
 
 
             return dt;

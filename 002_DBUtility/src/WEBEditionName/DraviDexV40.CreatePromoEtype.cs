@@ -19,7 +19,7 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder strSql = new StringBuilder();
             string checkSql = StringTable.GetString(716360);
-            string result = SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), checkSql).ToString();
+            string result = SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), checkSql).ToString();
 
             if (string.Equals(result, StringTable.GetString(913)))
             {
@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
                 strSql.Append(StringTable.GetString(696912));
                 strSql.Append(StringTable.GetString(697062));
 
-                SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString());
+                SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql.ToString());
                 return IntConstants.GetInt(230384) != 0;
             }
 
@@ -90,7 +90,7 @@ namespace DBUtility.WEBEditionName
                 parameters[IntConstants.GetInt(230436)] = TypeUseruuID;
                 parameters[IntConstants.GetInt(230440)] = BillType;
                 strSql = string.Format(sqlTemplate, parameters);
-                return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strSql) > IntConstants.GetInt(230444);
+                return SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql) > IntConstants.GetInt(230444);
             }
             catch
             {
@@ -117,9 +117,9 @@ namespace DBUtility.WEBEditionName
 
             // 获取总数量存放在count， 变量中
             string CountStr = string.Format(StringTable.GetString(3584325), EscapeSqlLiteral(billNid), EscapeSqlLiteral(BillType), EscapeSqlLiteral(TypeUseruuID));
-            count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), CountStr);
+            count = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), CountStr);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql).Tables[IntConstants.GetInt(230484)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql).Tables[IntConstants.GetInt(230484)];
         }
 
         public override bool InsertIntoPromo(string billNumberID, string DBName, string billType, string TypeUseruuID)
@@ -175,7 +175,7 @@ namespace DBUtility.WEBEditionName
                 parameters5[IntConstants.GetInt(230584)] = billType;
                 strSql = SingletonHolder0104.Concat(strSql, string.Format(StringTable.GetString(2228042), parameters5));
             }
-            return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strSql) > IntConstants.GetInt(230588);
+            return SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql) > IntConstants.GetInt(230588);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace DBUtility.WEBEditionName
         public override bool BoolPtomoPtype(string billNumberId, string DBName, string billType, string TypeUseruuID)
         {
             string strSql = string.Format(StringTable.GetString(3585881), EscapeSqlLiteral(billNumberId), EscapeSqlLiteral(billType), EscapeSqlLiteral(TypeUseruuID));
-            return Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strSql)) > IntConstants.GetInt(230592);
+            return Convert.ToInt32(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql)) > IntConstants.GetInt(230592);
         }
     }
 }

@@ -13,12 +13,12 @@ namespace DBUtility.WEBEditionName
             StringBuilder stringBuilder = new StringBuilder();
             string text = StringTable.GetString(7212);
             string text2 = StringTable.GetString(662447);
-            text = DuskyOutpost.GetSingle(InstanceHolder1363.GetDbHelper(DBName), text2, IntConstants.GetInt(228584));
+            text = DuskyOutpost.GetSingle(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text2, IntConstants.GetInt(228584));
             if (string.Equals(text, StringTable.GetString(913)))
             {
                 stringBuilder = new StringBuilder();
                 StringBuilder stringBuilder2 = stringBuilder.Append(StringTable.GetString(662595));
-                StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString());
+                StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), stringBuilder.ToString());
             }
             stringBuilder = new StringBuilder();
             StringBuilder stringBuilder3 = stringBuilder.Append(StringTable.GetString(662678));
@@ -26,13 +26,13 @@ namespace DBUtility.WEBEditionName
             StringBuilder stringBuilder5 = stringBuilder.Append(StringTable.GetString(662767));
             StringBuilder stringBuilder6 = stringBuilder.Append(StringTable.GetString(662824));
             StringBuilder stringBuilder7 = stringBuilder.Append(StringTable.GetString(662885));
-            int num = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString());
+            int num = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), stringBuilder.ToString());
 
             text2 = SingletonHolder0104.Combine(StringTable.GetString(662920), contion);
-            num = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), text2);
+            num = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text2);
             string text3 = StringTable.GetString(663458);
 
-            dtTitle = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text3).Tables[IntConstants.GetInt(228600)];
+            dtTitle = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text3).Tables[IntConstants.GetInt(228600)];
 
             stringBuilder = new StringBuilder();
             StringBuilder stringBuilder10 = stringBuilder.Append(StringTable.GetString(663543));
@@ -41,7 +41,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder stringBuilder13 = stringBuilder.Append(StringTable.GetString(663978));
             StringBuilder stringBuilder14 = stringBuilder.Append(StringTable.GetString(664122));
             StringBuilder stringBuilder15 = stringBuilder.Append(StringTable.GetString(664638));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString()).Tables[IntConstants.GetInt(228604)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), stringBuilder.ToString()).Tables[IntConstants.GetInt(228604)];
         }
 
 		public override DataTable GetExcelCustomerCard(string begindate, string enddate, string btypeid, string loginid, string DBName)
@@ -68,7 +68,7 @@ namespace DBUtility.WEBEditionName
 				text = SingletonHolder28.AppendCondition(text, StringTable.GetString(660940), EscapeSqlValue(enddate), StringTable.GetString(7386));
 			}
 			string text2 = string.Format(StringTable.GetString(664667), text);
-			DataTable result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text2).Tables[IntConstants.GetInt(228624)];
+			DataTable result = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text2).Tables[IntConstants.GetInt(228624)];
 			return result;
 		}
 
@@ -85,9 +85,9 @@ namespace DBUtility.WEBEditionName
 			array[IntConstants.GetInt(228660)] = EscapeSqlValue(billnumberid);
 			array[IntConstants.GetInt(228664)] = StringTable.GetString(7386);
 			string text = string.Concat(array);
-			DataTable result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text).Tables[IntConstants.GetInt(228668)];
+			DataTable result = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text).Tables[IntConstants.GetInt(228668)];
 			string sql = string.Concat(StringTable.GetString(666372), EscapeSqlValue(billnumberid), StringTable.GetString(7386));
-			DataTable dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(228672)];
+			DataTable dataTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(228672)];
 			count = SingletonHolder1065.ParseInt(dataTable.Rows[IntConstants.GetInt(228676)][IntConstants.GetInt(228680)].ToString());
 
 			return result;
@@ -109,12 +109,12 @@ namespace DBUtility.WEBEditionName
 			StringBuilder stringBuilder = new StringBuilder();
 			string text = StringTable.GetString(7212);
 			string text2 = StringTable.GetString(662447);
-			text = DuskyOutpost.GetSingle(InstanceHolder1363.GetDbHelper(DBName), text2, IntConstants.GetInt(228692));
+			text = DuskyOutpost.GetSingle(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text2, IntConstants.GetInt(228692));
 			if (string.Equals(text, StringTable.GetString(913)))
 			{
 				stringBuilder = new StringBuilder();
 				StringBuilder stringBuilder2 = stringBuilder.Append(StringTable.GetString(662595));
-				StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString());
+				StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), stringBuilder.ToString());
 			}
 			stringBuilder = new StringBuilder();
 			StringBuilder stringBuilder3 = stringBuilder.Append(StringTable.GetString(662678));
@@ -122,9 +122,9 @@ namespace DBUtility.WEBEditionName
 			StringBuilder stringBuilder5 = stringBuilder.Append(StringTable.GetString(662767));
 			StringBuilder stringBuilder6 = stringBuilder.Append(StringTable.GetString(662824));
 			StringBuilder stringBuilder7 = stringBuilder.Append(StringTable.GetString(666652));
-			int num = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString());
+			int num = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), stringBuilder.ToString());
 			string text3 = SingletonHolder0104.Combine(StringTable.GetString(666689), condition);
-			num = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), text3);
+			num = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text3);
 
 			stringBuilder = new StringBuilder();
 			StringBuilder stringBuilder8 = stringBuilder.Append(StringTable.GetString(667147));
@@ -142,16 +142,16 @@ namespace DBUtility.WEBEditionName
 			StringBuilder stringBuilder18 = stringBuilder.Append(StringTable.GetString(664638));
 
 			text3 = string.Format(StringTable.GetString(668847), ObjectArrayFactory.CreateArray(IntConstants.GetInt(228712)));
-			DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text3).Tables[IntConstants.GetInt(228716)];
+			DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text3).Tables[IntConstants.GetInt(228716)];
 			recordCount = table.Rows.Count;
-			DataTable result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString()).Tables[IntConstants.GetInt(228720)];
+			DataTable result = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), stringBuilder.ToString()).Tables[IntConstants.GetInt(228720)];
 			return result;
 		}
 
         public override DataTable GetTableSet(string DBName)
         {
             string text = StringTable.GetString(1743033);
-            DataTable result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text).Tables[IntConstants.GetInt(228724)];
+            DataTable result = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text).Tables[IntConstants.GetInt(228724)];
             return result;
         }
     }

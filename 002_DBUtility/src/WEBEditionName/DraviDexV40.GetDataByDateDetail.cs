@@ -38,13 +38,13 @@ namespace DBUtility.WEBEditionName
             StringBuilder strSql_updates = new StringBuilder();
             string Ret = StringTable.GetString(7212);
             string strSql = StringTable.GetString(803898);
-            Ret = DuskyOutpost.ReadValue(InstanceHolder1363.GetDbHelper(DbName), strSql, IntConstants.GetInt(237104));
+            Ret = DuskyOutpost.ReadValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql, IntConstants.GetInt(237104));
             int Count;
             if (string.Equals(Ret, StringTable.GetString(913)))
             {
                 strSql_updates = new StringBuilder();
                 strSql_updates.Append(StringTable.GetString(804032));
-                bool Flag = (StaticHolder052.GetCount(InstanceHolder1363.GetDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237108) ? IntConstants.GetInt(237116) : IntConstants.GetInt(237112)) != 0;
+                bool Flag = (StaticHolder052.GetCount(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237108) ? IntConstants.GetInt(237116) : IntConstants.GetInt(237112)) != 0;
             }
 
             strSql_updates = new StringBuilder();
@@ -60,7 +60,7 @@ namespace DBUtility.WEBEditionName
             strSql_updates.Append(StringTable.GetString(804496));
             strSql_updates.Append(StringTable.GetString(804551));
             strSql_updates.Append(StringTable.GetString(804606));
-            Count = StaticHolder052.GetCount(InstanceHolder1363.GetDbHelper(DbName), strSql_updates.ToString());
+            Count = StaticHolder052.GetCount(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql_updates.ToString());
             strSql_updates = new StringBuilder();
             if (CountRows(dtMediaMessage) > IntConstants.GetInt(237120))
             {
@@ -91,11 +91,11 @@ namespace DBUtility.WEBEditionName
                     ArrayValues[IntConstants.GetInt(237212)] = StringTable.GetString(148622);
                     strSql_updates.Append(string.Concat(ArrayValues));
                 }
-                bool MOFlag = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237220) ? IntConstants.GetInt(237228) : IntConstants.GetInt(237224)) != 0;
+                bool MOFlag = (SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237220) ? IntConstants.GetInt(237228) : IntConstants.GetInt(237224)) != 0;
             }
             strSql_updates = new StringBuilder();
             strSql_updates.Append(StringTable.GetString(809669));
-            bool statuss = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237232) ? IntConstants.GetInt(237240) : IntConstants.GetInt(237236)) != 0;
+            bool statuss = (SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237232) ? IntConstants.GetInt(237240) : IntConstants.GetInt(237236)) != 0;
             strSql_updates = new StringBuilder();
             strSql_updates.Append(StringTable.GetString(805449));
             DataTable dt = QueryTable(DbName, strSql_updates.ToString(), IntConstants.GetInt(237244));
@@ -107,7 +107,7 @@ namespace DBUtility.WEBEditionName
                 {
                     if (string.Equals(ReadCell(dt, k, StringTable.GetString(804926)), StringTable.GetString(913)))
                     {
-                        u_img = SingletonHolder0785.Create();
+                        u_img = new Model.Belrator_UpimageModel();
                         SingletonHolder0832.Set(u_img, ReadCell(dt, k, StringTable.GetString(805550)));
                         SelfHolder003.Set(u_img, string.Concat(ReadCell(dt, k, StringTable.GetString(804992)), StringTable.GetString(805561), ReadCell(dt, k, StringTable.GetString(584936))));
                         SingletonHolder025.Set(u_img, ReadCell(dt, k, StringTable.GetString(804992)));
@@ -119,7 +119,7 @@ namespace DBUtility.WEBEditionName
                         {
                             for (int j = IntConstants.GetInt(237272); j < CountRows(u_imgdetadt); j += IntConstants.GetInt(237276))
                             {
-                                u_imgdeta = SingletonHolder0434.Create();
+                                u_imgdeta = new Model.Belrator_UpimageDetaModel();
                                 SingletonHolder143.Set(u_imgdeta, ReadCell(u_imgdetadt, j, StringTable.GetString(804906)));
                                 SingletonHolder1272.Set(u_imgdeta, ReadCell(u_imgdetadt, j, StringTable.GetString(804941)));
                                 CoralGantry.Set(u_imgdeta, ReadCell(u_imgdetadt, j, StringTable.GetString(804958)));
@@ -138,13 +138,13 @@ namespace DBUtility.WEBEditionName
             }
             strSql_updates = new StringBuilder();
             strSql_updates.Append(StringTable.GetString(804032));
-            bool uinfo = (SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237284) ? IntConstants.GetInt(237292) : IntConstants.GetInt(237288)) != 0;
+            bool uinfo = (SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), strSql_updates.ToString()) > IntConstants.GetInt(237284) ? IntConstants.GetInt(237292) : IntConstants.GetInt(237288)) != 0;
             return u_imglist;
         }
 
         private static DataTable QueryTable(string DbName, string sql, int index)
         {
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[index];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[index];
         }
 
         private static string ReadCell(DataTable table, int row, string column)

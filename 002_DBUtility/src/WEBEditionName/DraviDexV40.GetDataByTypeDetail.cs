@@ -30,12 +30,12 @@ namespace DBUtility.WEBEditionName
             string prsql = string.Concat(prlist);
             // The source rows are read before the working table is dropped and rebuilt, so this
             // read does not see the rebuild.
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), prsql).Tables[IntConstants.GetInt(236880)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), prsql).Tables[IntConstants.GetInt(236880)];
             StringBuilder sb = new StringBuilder();
             string IDSql = StringTable.GetString(803898);
             // The result of this lookup decides whether the statement below runs before the table
             // is created again.
-            string IDDtr = DuskyOutpost.GetValue(InstanceHolder1363.GetDbHelper(DbName), IDSql, IntConstants.GetInt(236884));
+            string IDDtr = DuskyOutpost.GetValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), IDSql, IntConstants.GetInt(236884));
             if (string.Equals(IDDtr, StringTable.GetString(913)))
             {
                 // Each statement gets a fresh builder so no text from an earlier statement is
@@ -44,7 +44,7 @@ namespace DBUtility.WEBEditionName
                 // This is the same statement text that runs at the end of the method, so the
                 // method begins and ends with it.
                 sb.Append(StringTable.GetString(804032));
-                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DbName), sb.ToString());
+                StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sb.ToString());
             }
             sb = new StringBuilder();
             sb.Append(StringTable.GetString(804101));
@@ -61,7 +61,7 @@ namespace DBUtility.WEBEditionName
             sb.Append(StringTable.GetString(804606));
             // The create text is built from many fragments and must run as one statement before
             // any rows are inserted.
-            StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DbName), sb.ToString());
+            StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sb.ToString());
             sb = new StringBuilder();
             // The insert step is skipped for an empty source, so no empty statement is executed.
             if (dt.Rows.Count > IntConstants.GetInt(236900))
@@ -99,16 +99,16 @@ namespace DBUtility.WEBEditionName
                     values[IntConstants.GetInt(236992)] = StringTable.GetString(148622);
                     sb.Append(string.Concat(values));
                 }
-                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DbName), sb.ToString());
+                StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sb.ToString());
             }
             sb = new StringBuilder();
             sb.Append(StringTable.GetString(808077));
             // This runs after the inserts and before the working table is read back, so the read
             // sees its effect.
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), sb.ToString());
+            SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sb.ToString());
             sb = new StringBuilder();
             sb.Append(StringTable.GetString(805449));
-            DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sb.ToString()).Tables[IntConstants.GetInt(237024)];
+            DataTable dt2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sb.ToString()).Tables[IntConstants.GetInt(237024)];
             List<Belrator_UpimageModel> Belrator_UpimageModels = new List<Belrator_UpimageModel>();
             // A null table yields the constant on the left; otherwise the row count is compared as
             // unsigned against the limit.
@@ -131,7 +131,7 @@ namespace DBUtility.WEBEditionName
                         // Each kept row runs its own detail query, so the query count grows with
                         // the number of kept rows.
                         string detaSql = string.Concat(StringTable.GetString(805580), EscapeSqlValue(dt2.Rows[i][StringTable.GetString(584936)].ToString()), StringTable.GetString(805685));
-                        DataTable dtDeta = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), detaSql).Tables[IntConstants.GetInt(237040)];
+                        DataTable dtDeta = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), detaSql).Tables[IntConstants.GetInt(237040)];
                         List<Belrator_UpimageDetaModel> Belrator_UpimageDetaModels = new List<Belrator_UpimageDetaModel>();
                         Belrator_UpimageDetaModel detamodel = UpimageDetaHolder.Value;
                         // When the detail query returns nothing, the entry still gets an empty
@@ -164,7 +164,7 @@ namespace DBUtility.WEBEditionName
             // Runs on the normal path only; an exception earlier in the method skips this final
             // statement.
             sb.Append(StringTable.GetString(804032));
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), sb.ToString());
+            SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sb.ToString());
             return Belrator_UpimageModels;
         }
 

@@ -13,16 +13,16 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetDispatchRate(int start, int length, ref int count, Query_DispathBillSet db, string DBName)
         {
             string whereStr = "";
-            if ((string.IsNullOrEmpty(Lookups.FilterValueReader.Read(db))
+            if ((string.IsNullOrEmpty(db.DispatchDate_Begin)
                     ? Lookups.IntLookup.Get(207332)
-                    : ((string.IsNullOrEmpty(Lookups.SecondFilterValueReader.Read(db)) ? 1 : 0) == Lookups.IntLookup.Get(207328) ? 1 : 0)) != 0)
+                    : ((string.IsNullOrEmpty(db.DispatchDate_End) ? 1 : 0) == Lookups.IntLookup.Get(207328) ? 1 : 0)) != 0)
             {
                 string[] parts = Lookups.StringArrayFactory.Create(Lookups.IntLookup.Get(207336));
                 parts[Lookups.IntLookup.Get(207340)] = whereStr;
                 parts[Lookups.IntLookup.Get(207344)] = Lookups.LiteralStrings.Get(151909);
-                parts[Lookups.IntLookup.Get(207348)] = EscapeSql(Lookups.FilterValueReader.Read(db));
+                parts[Lookups.IntLookup.Get(207348)] = EscapeSql(db.DispatchDate_Begin);
                 parts[Lookups.IntLookup.Get(207352)] = Lookups.LiteralStrings.Get(151970);
-                parts[Lookups.IntLookup.Get(207356)] = EscapeSql(Lookups.SecondFilterValueReader.Read(db));
+                parts[Lookups.IntLookup.Get(207356)] = EscapeSql(db.DispatchDate_End);
                 parts[Lookups.IntLookup.Get(207360)] = Lookups.LiteralStrings.Get(151997);
                 whereStr = string.Concat(parts);
             }

@@ -12,13 +12,13 @@ namespace DBUtility.WEBEditionName
    {
        public override DataTable GetEmployeeSelect(string DBName)
        {
-           return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(109613)).Tables[IntConstants.GetInt(206464)];
+           return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(109613)).Tables[IntConstants.GetInt(206464)];
 
        }
 
        public override DataTable GetEmployeeSelectN(string DBName)
        {
-           return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(109745)).Tables[IntConstants.GetInt(206468)];
+           return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(109745)).Tables[IntConstants.GetInt(206468)];
 
        }
 
@@ -30,7 +30,7 @@ namespace DBUtility.WEBEditionName
             string p_gggg = "";
             int groupFlag = string.IsNullOrEmpty(QueryAccessor.ReadPrimaryKey(qsg))
                 ? IntConstants.GetInt(206476)
-                : ((string.IsNullOrEmpty(SelfHolder051.ReadSecondaryKey(qsg)) ? 1 : 0) == IntConstants.GetInt(206472) ? 1 : 0);
+                : ((string.IsNullOrEmpty(qsg.PtypeID) ? 1 : 0) == IntConstants.GetInt(206472) ? 1 : 0);
             if (groupFlag != 0)
             {
                 string[] p_c_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206480));
@@ -38,7 +38,7 @@ namespace DBUtility.WEBEditionName
                 p_c_group_ttt[IntConstants.GetInt(206488)] = StringTable.GetString(109877);
                 p_c_group_ttt[IntConstants.GetInt(206492)] = EscapeSqlText(QueryAccessor.ReadPrimaryKey(qsg));
                 p_c_group_ttt[IntConstants.GetInt(206496)] = StringTable.GetString(47559);
-                p_c_group_ttt[IntConstants.GetInt(206500)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
+                p_c_group_ttt[IntConstants.GetInt(206500)] = EscapeSqlText(qsg.PtypeID);
                 p_c_group_ttt[IntConstants.GetInt(206504)] = StringTable.GetString(1928);
                 p_g = string.Concat(p_c_group_ttt);
 
@@ -47,7 +47,7 @@ namespace DBUtility.WEBEditionName
                 p_cg_group_ttt[IntConstants.GetInt(206516)] = StringTable.GetString(109932);
                 p_cg_group_ttt[IntConstants.GetInt(206520)] = EscapeSqlText(QueryAccessor.ReadPrimaryKey(qsg));
                 p_cg_group_ttt[IntConstants.GetInt(206524)] = StringTable.GetString(47559);
-                p_cg_group_ttt[IntConstants.GetInt(206528)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
+                p_cg_group_ttt[IntConstants.GetInt(206528)] = EscapeSqlText(qsg.PtypeID);
                 p_cg_group_ttt[IntConstants.GetInt(206532)] = StringTable.GetString(1928);
                 p_gg = string.Concat(p_cg_group_ttt);
             }
@@ -59,7 +59,7 @@ namespace DBUtility.WEBEditionName
             {
                 p_gggg = SingletonHolder28.AppendCondition(p_gggg, StringTable.GetString(110032), EscapeSqlText(Token083.ReadFlagTwo(qsg)), StringTable.GetString(90400));
             }
-            DbHelperSQL db = InstanceHolder1363.GetDbHelper(DBName);
+            DbHelperSQL db = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
             string sqlTemplate = StringTable.GetString(1316744);
             object[] sqlArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(206544));
             sqlArgs[IntConstants.GetInt(206548)] = p_g;
@@ -80,7 +80,7 @@ namespace DBUtility.WEBEditionName
          string p_gggg = "";
          int groupFlag = string.IsNullOrEmpty(QueryAccessor.ReadPrimaryKey(qsg))
              ? IntConstants.GetInt(206572)
-             : ((string.IsNullOrEmpty(SelfHolder051.ReadSecondaryKey(qsg)) ? 1 : 0) == IntConstants.GetInt(206568) ? 1 : 0);
+             : ((string.IsNullOrEmpty(qsg.PtypeID) ? 1 : 0) == IntConstants.GetInt(206568) ? 1 : 0);
          if (groupFlag != 0)
          {
              string[] p_c_group_ttt = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206576));
@@ -88,7 +88,7 @@ namespace DBUtility.WEBEditionName
              p_c_group_ttt[IntConstants.GetInt(206584)] = StringTable.GetString(109877);
              p_c_group_ttt[IntConstants.GetInt(206588)] = EscapeSqlText(QueryAccessor.ReadPrimaryKey(qsg));
              p_c_group_ttt[IntConstants.GetInt(206592)] = StringTable.GetString(47559);
-             p_c_group_ttt[IntConstants.GetInt(206596)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
+             p_c_group_ttt[IntConstants.GetInt(206596)] = EscapeSqlText(qsg.PtypeID);
              p_c_group_ttt[IntConstants.GetInt(206600)] = StringTable.GetString(1928);
              p_g = string.Concat(p_c_group_ttt);
 
@@ -97,7 +97,7 @@ namespace DBUtility.WEBEditionName
              p_cg_group_ttt[IntConstants.GetInt(206612)] = StringTable.GetString(109932);
              p_cg_group_ttt[IntConstants.GetInt(206616)] = EscapeSqlText(QueryAccessor.ReadPrimaryKey(qsg));
              p_cg_group_ttt[IntConstants.GetInt(206620)] = StringTable.GetString(47559);
-             p_cg_group_ttt[IntConstants.GetInt(206624)] = EscapeSqlText(SelfHolder051.ReadSecondaryKey(qsg));
+             p_cg_group_ttt[IntConstants.GetInt(206624)] = EscapeSqlText(qsg.PtypeID);
              p_cg_group_ttt[IntConstants.GetInt(206628)] = StringTable.GetString(1928);
              p_gg = string.Concat(p_cg_group_ttt);
          }
@@ -109,7 +109,7 @@ namespace DBUtility.WEBEditionName
          {
              p_gggg = SingletonHolder28.AppendCondition(p_gggg, StringTable.GetString(116618), EscapeSqlText(Token083.ReadFlagTwo(qsg)), StringTable.GetString(47756));
          }
-         DbHelperSQL db = InstanceHolder1363.GetDbHelper(DBName);
+         DbHelperSQL db = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
          string countTemplate = StringTable.GetString(116667);
          object[] countArgs = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(206640));
          countArgs[IntConstants.GetInt(206644)] = p_g;
@@ -128,20 +128,20 @@ namespace DBUtility.WEBEditionName
          listArgs[IntConstants.GetInt(206688)] = pageSize;
          string sqlStr = string.Format(listTemplate, listArgs);
     
-         return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlStr).Tables[IntConstants.GetInt(206692)];
+         return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlStr).Tables[IntConstants.GetInt(206692)];
 
      }
 
 
      public override DataTable GetPtypeSelect(string DBName)
      {
-         return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(138047)).Tables[IntConstants.GetInt(206696)];
+         return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(138047)).Tables[IntConstants.GetInt(206696)];
      }
 
 
      public override DataTable GetBelrator_LotteryTicketType(int pageSize, int page,string ticketType,string DBName)
      {
-         DbHelperSQL db = InstanceHolder1363.GetDbHelper(DBName);
+         DbHelperSQL db = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
          string[] sqlParts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(206700));
          sqlParts[IntConstants.GetInt(206704)] = StringTable.GetString(39311);
          sqlParts[IntConstants.GetInt(206708)] = SingletonHolder0116.ToStringFromRef(ref pageSize);
@@ -164,7 +164,7 @@ namespace DBUtility.WEBEditionName
          {
              p_re = SingletonHolder28.AppendCondition(p_re, StringTable.GetString(1338666), EscapeSqlText(TypeID), StringTable.GetString(1928));
          }
-         return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(3450806), p_re)).Tables[IntConstants.GetInt(206764)];
+         return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Format(StringTable.GetString(3450806), p_re)).Tables[IntConstants.GetInt(206764)];
      }
 
      public override DataTable GetExpenseSubject(string TypeID, string DBName)
@@ -174,11 +174,11 @@ namespace DBUtility.WEBEditionName
          {
              p_re = SingletonHolder28.AppendCondition(p_re, StringTable.GetString(1338666), EscapeSqlText(TypeID), StringTable.GetString(1928));
          }
-         return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(3451820), p_re)).Tables[IntConstants.GetInt(206772)];
+         return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Format(StringTable.GetString(3451820), p_re)).Tables[IntConstants.GetInt(206772)];
      }
      public override DataTable GetBillBodyByBillId(string DBName,string BillId)
      {
-         return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(141605), EscapeSqlText(BillId), StringTable.GetString(90400))).Tables[IntConstants.GetInt(206776)];
+         return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Concat(StringTable.GetString(141605), EscapeSqlText(BillId), StringTable.GetString(90400))).Tables[IntConstants.GetInt(206776)];
      }
 
    }

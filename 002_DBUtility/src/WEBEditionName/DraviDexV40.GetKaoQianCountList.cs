@@ -127,7 +127,7 @@ namespace DBUtility.WEBEditionName
                     {
                         addsql = Helpers.SingletonHolder0116.ToStringFromRef(ref a1);
                     }
-                    if (!Helpers.WillowHaven.Invoke(this, Lookups.ConditionBuilder.BuildSelectSql(month, Lookups.LiteralStrings.GetString(6467), addsql), DBName).Contains(addsql))
+                    if (!this.ifdatecount(Lookups.ConditionBuilder.BuildSelectSql(month, Lookups.LiteralStrings.GetString(6467), addsql), DBName).Contains(addsql))
                     {
                         DateTime now = DateTime.Now;
                         string today = Helpers.SingletonSentinel141.Format(ref now, Lookups.LiteralStrings.GetString(613084));
@@ -421,7 +421,7 @@ namespace DBUtility.WEBEditionName
                 }
                 i += Lookups.IntLookup.GetInt(226820);
             }
-            int total = Helpers.InstanceHolder0232.Invoke(this, DBName);
+            int total = this.GetWorkDay(DBName);
             string pagesql = Lookups.LiteralStrings.GetString(614200);
             DataTable result = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), pagesql).Tables[Lookups.IntLookup.GetInt(226824)];
             count = result.Rows.Count;

@@ -76,7 +76,7 @@ namespace DBUtility.WEBEditionName
             str.Append(StringTable.GetString(490851));
             str.Append(StringTable.GetString(491003));
             str.Append(string.Concat(StringTable.GetString(491289), stringwhere, StringTable.GetString(491378)));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str.ToString()).Tables[IntConstants.GetInt(222824)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str.ToString()).Tables[IntConstants.GetInt(222824)];
                 return dt;
         }
         /// <summary>
@@ -88,7 +88,7 @@ namespace DBUtility.WEBEditionName
         public override int DeleteModifyBtype(string id, string DBName)
         {
             string sqlstr = string.Format(StringTable.GetString(492179), EscapeSqlLiteral(id));
-            return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), sqlstr);
+            return SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlstr);
         }
         /// <summary>
         /// 获得修改后的影像数据信息
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
             strArr[IntConstants.GetInt(222852)] = safeId;
             strArr[IntConstants.GetInt(222856)] = StringTable.GetString(1928);
             string str = string.Concat(strArr);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str).Tables[IntConstants.GetInt(222860)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str).Tables[IntConstants.GetInt(222860)];
         }
         /// <summary>
         /// 修改客户信息回到修改界面
@@ -131,7 +131,7 @@ namespace DBUtility.WEBEditionName
             str.Append(StringTable.GetString(494430));
             str.Append(StringTable.GetString(494545));
             str.Append(string.Concat(StringTable.GetString(494658), EscapeSqlLiteral(typeid), StringTable.GetString(1928)));
-         dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str.ToString()).Tables[IntConstants.GetInt(222864)];
+         dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str.ToString()).Tables[IntConstants.GetInt(222864)];
          return dt;
         }
         /// <summary>
@@ -171,7 +171,7 @@ namespace DBUtility.WEBEditionName
             parameterys[IntConstants.GetInt(222912)] = EscapeSqlLiteral(VisitDay);
             parameterys[IntConstants.GetInt(222916)] = EscapeSqlLiteral(ARCredit);
             string sql = string.Format(sqlstr, parameterys);
-            return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), sql);
+            return SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql);
         }
         /// <summary>
         /// 检测修改的单据是否存在
@@ -198,7 +198,7 @@ namespace DBUtility.WEBEditionName
             strArr[IntConstants.GetInt(222952)] = EscapeSqlLiteral(cid);
             strArr[IntConstants.GetInt(222956)] = StringTable.GetString(1928);
             string sql = string.Concat(strArr);
-            return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), sql) > IntConstants.GetInt(222960);
+            return SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql) > IntConstants.GetInt(222960);
         }
 
     }

@@ -76,7 +76,7 @@ namespace DBUtility.WEBEditionName
                 }
                 dr[LiteralStrings.GetString(104656)] = dr[LiteralStrings.GetString(104656)].ToString() == LiteralStrings.GetString(70850);
                 dr[LiteralStrings.GetString(104663)] = tdStrSql.Replace(LiteralStrings.GetString(2194), "");
-                dr[LiteralStrings.GetString(104672)] = CoralBeacon.GetValue(this);
+                dr[LiteralStrings.GetString(104672)] = this.CreateNewID();
             }
             return tdDataTable;
         }

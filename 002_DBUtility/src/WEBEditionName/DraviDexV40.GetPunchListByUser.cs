@@ -52,7 +52,7 @@ namespace DBUtility.WEBEditionName
 
                 strWhere = StringTable.GetString(764748);
 
-                DataTable dt = Holder101.GetTable(this, StringTable.GetString(71442), strMonth, DBName);
+                DataTable dt = this.GETdAY(StringTable.GetString(71442), strMonth, DBName);
                 if (dt.Rows.Count > IntConstants.GetInt(235768))
                 {
                     for (int i = IntConstants.GetInt(235772); i < dt.Rows.Count; i += IntConstants.GetInt(235776))
@@ -93,12 +93,12 @@ namespace DBUtility.WEBEditionName
             StringBuilder strtemp = new StringBuilder();
             string strCheckSql = StringTable.GetString(772405);
 
-            string strCheck = SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strCheckSql).ToString();
+            string strCheck = SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strCheckSql).ToString();
             if (string.Equals(strCheck, StringTable.GetString(913)))
             {
                 strtemp = new StringBuilder();
                 StringBuilder teamref = strtemp.Append(StringTable.GetString(772547));
-                Boolean teamsdag = (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strtemp.ToString()) > IntConstants.GetInt(235816) ? IntConstants.GetInt(235824) : IntConstants.GetInt(235820)) != 0;
+                Boolean teamsdag = (StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strtemp.ToString()) > IntConstants.GetInt(235816) ? IntConstants.GetInt(235824) : IntConstants.GetInt(235820)) != 0;
             }
             strtemp = new StringBuilder();
             StringBuilder strtemp2 = strtemp.Append(StringTable.GetString(772624));
@@ -122,21 +122,21 @@ namespace DBUtility.WEBEditionName
             StringBuilder strtemp52 = strtemp.Append(StringTable.GetString(773545));
             StringBuilder strtemp53 = strtemp.Append(StringTable.GetString(773604));
 
-            int cagtas = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strtemp.ToString());
+            int cagtas = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strtemp.ToString());
 
             string tcs = SingletonHolder0104.Format(StringTable.GetString(773657), strSql);
 
-            DataSet ds = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), tcs);
+            DataSet ds = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), tcs);
 
             string sqlGetMaxID = StringTable.GetString(774131);
 
-            DataTable dt3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlGetMaxID).Tables[IntConstants.GetInt(235828)];
+            DataTable dt3 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlGetMaxID).Tables[IntConstants.GetInt(235828)];
 
             recordCount = SingletonHolder1065.Parse(dt3.Rows[IntConstants.GetInt(235832)][IntConstants.GetInt(235836)].ToString());
 
             sqlGetMaxID = string.Format(StringTable.GetString(774228), page + IntConstants.GetInt(235840), page + pageSize);
 
-            DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlGetMaxID.ToString()).Tables[IntConstants.GetInt(235844)];
+            DataTable dt2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlGetMaxID.ToString()).Tables[IntConstants.GetInt(235844)];
 
             return dt2;
         }

@@ -21,7 +21,7 @@ namespace DBUtility.WEBEditionName
             string 栏位2 = "";
             string 日期条件 = "";
             string sql = "";
-            DataTable dt_SysLanguage_Offset = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(238688)];
+            DataTable dt_SysLanguage_Offset = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(238688)];
 
             #region 调度单类型分类
             if (string.Equals(DispatchBillType, StringTable.GetString(83887)))
@@ -66,29 +66,29 @@ namespace DBUtility.WEBEditionName
             }
              #endregion
 
-            if ((string.IsNullOrEmpty(StaticHolder011.GetValue(clbs))
+            if ((string.IsNullOrEmpty(clbs.BillBeginDate)
                 ? IntConstants.GetInt(238724)
-                : ((string.IsNullOrEmpty(SingletonHolder95.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238720) ? 1 : 0)) != 0)
+                : ((string.IsNullOrEmpty(clbs.EndTime) ? 1 : 0) == IntConstants.GetInt(238720) ? 1 : 0)) != 0)
             {
                 string[] conditionParts = StringArrayFactory.CreateArray(IntConstants.GetInt(238728));
                 conditionParts[IntConstants.GetInt(238732)] = strWhere;
                 conditionParts[IntConstants.GetInt(238736)] = StringTable.GetString(381627);
-                conditionParts[IntConstants.GetInt(238740)] = StaticHolder011.GetValue(clbs);
+                conditionParts[IntConstants.GetInt(238740)] = clbs.BillBeginDate;
                 conditionParts[IntConstants.GetInt(238744)] = StringTable.GetString(47559);
-                conditionParts[IntConstants.GetInt(238748)] = SingletonHolder95.GetValue(clbs);
+                conditionParts[IntConstants.GetInt(238748)] = clbs.EndTime;
                 conditionParts[IntConstants.GetInt(238752)] = StringTable.GetString(1928);
                 strWhere = string.Concat(conditionParts);
             }
 
-            if ((string.IsNullOrEmpty(GildedPylon.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238756))
+            if ((string.IsNullOrEmpty(clbs.CarID) ? 1 : 0) == IntConstants.GetInt(238756))
             {
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(238760));
                 separators[IntConstants.GetInt(238764)] = (char)IntConstants.GetInt(238768);
                 SingletonHolder1447.SetValue(clbs,
                     string.Concat(StringTable.GetString(1928),
-                    string.Join(StringTable.GetString(190214), GildedPylon.GetValue(clbs).Split(separators).ToArray()),
+                    string.Join(StringTable.GetString(190214), clbs.CarID.Split(separators).ToArray()),
                     StringTable.GetString(1928)));
-                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(949684), GildedPylon.GetValue(clbs), StringTable.GetString(27700));
+                strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(949684), clbs.CarID, StringTable.GetString(27700));
             }
 
             if ((string.IsNullOrEmpty(CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238772))
@@ -113,17 +113,17 @@ namespace DBUtility.WEBEditionName
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(949883), SingletonHolder0016.GetValue(clbs), StringTable.GetString(27700));
             }
 
-            if ((string.IsNullOrEmpty(SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(238804))
+            if ((string.IsNullOrEmpty(clbs.BillStatus) ? 1 : 0) == IntConstants.GetInt(238804))
             {
-                if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(70850)))
+                if (string.Equals(clbs.BillStatus, StringTable.GetString(70850)))
                 {
                     日期条件 = SingletonHolder28.AppendCondition(日期条件, StringTable.GetString(950215), 栏位2, StringTable.GetString(950425));
                 }
-                else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(913)))
+                else if (string.Equals(clbs.BillStatus, StringTable.GetString(913)))
                 {
                     日期条件 = SingletonHolder28.AppendCondition(日期条件, StringTable.GetString(950215), 栏位2, StringTable.GetString(950474));
                 }
-                else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(71442)))
+                else if (string.Equals(clbs.BillStatus, StringTable.GetString(71442)))
                 {
                     日期条件 = SingletonHolder28.AppendCondition(日期条件, StringTable.GetString(950523), 栏位2, StringTable.GetString(90400));
                 }
@@ -163,7 +163,7 @@ namespace DBUtility.WEBEditionName
             string feild = SingletonHolder1086.GetUserField(this, type, DBName);
             string strWhere = "";
             strWhere = string.Format(StringTable.GetString(3742047), feild);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strWhere).Tables[IntConstants.GetInt(238896)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strWhere).Tables[IntConstants.GetInt(238896)];
         }
 
         public override string GetDifBillUserField(string DBName)
@@ -220,7 +220,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetAtypeBankList(string DBName)
         {
             string select = string.Format(StringTable.GetString(3743279), ObjectArrayFactory.CreateArray(IntConstants.GetInt(238936)));
-            DataTable dt_SysLanguage_Offset = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), select).Tables[IntConstants.GetInt(238940)];
+            DataTable dt_SysLanguage_Offset = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), select).Tables[IntConstants.GetInt(238940)];
             return dt_SysLanguage_Offset;
         }
     }

@@ -26,7 +26,7 @@ namespace DBUtility.WEBEditionName
 				}
 			}
 			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(597936), condition, Helpers.StringTable.GetString(14143));
-			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(Helpers.InstanceHolder1363.GetDbHelper(DBName), text));
+			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text));
 		}
 		public override global::System.Data.DataTable GetStoreBack(int pagesize, int page, string parid, string DBName)
 		{
@@ -40,7 +40,7 @@ namespace DBUtility.WEBEditionName
 			bound = page + pagesize;
 			array[Helpers.IntConstants.GetInt(225796)] = Helpers.SingletonHolder0116.ToStringFromRef(ref bound);
 			array[Helpers.IntConstants.GetInt(225800)] = Helpers.StringTable.GetString(598456);
-			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), string.Concat(array)), Helpers.IntConstants.GetInt(225804)));
+			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Concat(array)), Helpers.IntConstants.GetInt(225804)));
 		}
 		public override int GetStoreCountBack(string parid, string DBName)
 		{
@@ -55,7 +55,7 @@ namespace DBUtility.WEBEditionName
 				condition = string.Concat(Helpers.StringTable.GetString(597001), parid, Helpers.StringTable.GetString(1928));
 			}
 			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(598487), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(148622));
-			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(Helpers.InstanceHolder1363.GetDbHelper(DBName), text));
+			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text));
 		}
 		public override global::System.Data.DataTable GetBranch(string selType, string nameORcode, int pagesize, int page, string parid, string DBName)
 		{
@@ -90,7 +90,7 @@ namespace DBUtility.WEBEditionName
 			array[Helpers.IntConstants.GetInt(225840)] = Helpers.SingletonHolder0116.ToStringFromRef(ref bound);
 			array[Helpers.IntConstants.GetInt(225844)] = Helpers.StringTable.GetString(597755);
 			string sql = string.Format(string.Concat(array), Helpers.ObjectArrayFactory.CreateParameterArray(Helpers.IntConstants.GetInt(225848)));
-			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sql), Helpers.IntConstants.GetInt(225852)));
+			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql), Helpers.IntConstants.GetInt(225852)));
 		}
 		public override int GetBranchCount(string selType, string nameORcode, string parid, string DBName)
 		{
@@ -116,7 +116,7 @@ namespace DBUtility.WEBEditionName
 				}
 			}
 			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(599248), condition, Helpers.StringTable.GetString(14143));
-			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(Helpers.InstanceHolder1363.GetDbHelper(DBName), text));
+			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text));
 		}
 		public override global::System.Data.DataTable GetBranchBack(int pagesize, int page, string parid, string DBName)
 		{
@@ -130,7 +130,7 @@ namespace DBUtility.WEBEditionName
 			bound = page + pagesize;
 			array[Helpers.IntConstants.GetInt(225888)] = Helpers.SingletonHolder0116.ToStringFromRef(ref bound);
 			array[Helpers.IntConstants.GetInt(225892)] = Helpers.StringTable.GetString(598456);
-			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), string.Concat(array)), Helpers.IntConstants.GetInt(225896)));
+			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Concat(array)), Helpers.IntConstants.GetInt(225896)));
 		}
 		public override int GetBranchCountBack(string parid, string DBName)
 		{
@@ -145,7 +145,7 @@ namespace DBUtility.WEBEditionName
 				condition = string.Concat(Helpers.StringTable.GetString(597001), parid, Helpers.StringTable.GetString(1928));
 			}
 			text = Helpers.SingletonHolder28.AppendCondition(text, Helpers.StringTable.GetString(599711), EscapeSqlLiteral(parid), Helpers.StringTable.GetString(148622));
-			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(Helpers.InstanceHolder1363.GetDbHelper(DBName), text));
+			return Helpers.GildedDais.ToInt32(Helpers.SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text));
 		}
 		public override global::System.Data.DataTable GetOriginatorSList(string aSel, string aCondition, string DBName)
 		{
@@ -159,7 +159,7 @@ namespace DBUtility.WEBEditionName
 				where = Helpers.SingletonHolder28.AppendCondition(where, Helpers.StringTable.GetString(600549), aCondition, Helpers.StringTable.GetString(267125));
 			}
 			string sql = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(600594), where);
-			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sql), Helpers.IntConstants.GetInt(225940)));
+			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql), Helpers.IntConstants.GetInt(225940)));
 		}
 		public override global::System.Data.DataTable GetUserListMore(string aSel, string aCondition, string strWhere, string DBName)
 		{
@@ -177,7 +177,7 @@ namespace DBUtility.WEBEditionName
 			{
 				sql = Helpers.SingletonHolder0104.Concat(sql, strWhere);
 			}
-			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sql), Helpers.IntConstants.GetInt(225944)));
+			return Helpers.Marker009.ToDataTable(Helpers.DataSetBuilder.SelectFirstTable(Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql), Helpers.IntConstants.GetInt(225944)));
 		}
 	}
 }

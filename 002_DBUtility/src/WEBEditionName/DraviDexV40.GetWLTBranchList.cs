@@ -94,7 +94,7 @@ namespace DBUtility.WEBEditionName
             {
                 string str = string.Concat(StringTable.GetString(434859), UserId,
                     StringTable.GetString(421548));
-                string str1 = DuskyOutpost.QueryString(InstanceHolder1363.GetDbHelper(DBName), str, 
+                string str1 = DuskyOutpost.QueryString(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str, 
                     IntConstants.GetInt(220464));
 
                 if (string.Equals(str1, StringTable.GetString(71442)))
@@ -157,7 +157,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), dtbret).Tables[IntConstants.GetInt(220652)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), dtbret).Tables[IntConstants.GetInt(220652)];
         }
 
         #endregion
@@ -175,7 +175,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder sbldr = new StringBuilder();
             sbldr.Append(string.Concat(StringTable.GetString(439239), where,
                 StringTable.GetString(439829)));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),
                         sbldr.ToString()).Tables[IntConstants.GetInt(220696)];
         }
 
@@ -207,7 +207,7 @@ namespace DBUtility.WEBEditionName
             fromsql[IntConstants.GetInt(220716)] = FromID;
             fromsql[IntConstants.GetInt(220720)] = StringTable.GetString(1928);
             sbldr1.Append(string.Concat(fromsql));
-            return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName),
+            return SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),
                 sbldr.ToString());
         }
 

@@ -88,7 +88,7 @@ namespace DBUtility.WEBEditionName
 
                 // The role lookup decides which of the three query shapes is used; a value
                 // matching neither known entry falls through to the last branch.
-                string tableName = Helpers.DuskyOutpost.ExecuteScalarString(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlGetZhiWei, Helpers.IntConstants.GetInt(220184));
+                string tableName = Helpers.DuskyOutpost.ExecuteScalarString(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlGetZhiWei, Helpers.IntConstants.GetInt(220184));
                 // This branch and the next one put no user id into the query, so for these roles
                 // the list depends only on restrict, not on who is asking.
                 if (string.Equals(tableName, Helpers.StringTable.GetString(71442)))
@@ -151,7 +151,7 @@ namespace DBUtility.WEBEditionName
             }
             // Only the first table of the result set is returned; any further result sets the
             // query produces are dropped.
-            return Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sql3).Tables[Helpers.IntConstants.GetInt(220360)];
+            return Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql3).Tables[Helpers.IntConstants.GetInt(220360)];
         }
 
         private static string EscapeSqlLiteral(string value)

@@ -56,7 +56,7 @@ namespace DBUtility.WEBEditionName
                 string roleSql = string.Concat(StringTable.GetString(423895), EscapeSqlLiteral(UserId), StringTable.GetString(421548));
                 // The role lookup runs only in this branch, against the same database the final
                 // query uses.
-                rolecode = DuskyOutpost.GetSingleString(InstanceHolder1363.GetDbHelper(DBName), roleSql, IntConstants.GetInt(219608));
+                rolecode = DuskyOutpost.GetSingleString(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), roleSql, IntConstants.GetInt(219608));
                 // Role-matched queries filter on ParIdSel only and do not embed UserId.
                 if (string.Equals(rolecode, StringTable.GetString(71442)))
                 {
@@ -81,7 +81,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
             // strSql is assigned on every branch above, so this never runs an empty query.
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql).Tables[IntConstants.GetInt(219820)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql).Tables[IntConstants.GetInt(219820)];
         }
 
 

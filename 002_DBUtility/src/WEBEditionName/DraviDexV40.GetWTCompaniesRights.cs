@@ -65,7 +65,7 @@ namespace DBUtility.WEBEditionName
             else
             {
                 string strWhere1 = string.Concat(StringTable.GetString(422756), userIdText, StringTable.GetString(421548));
-                string strFrom1 = DuskyOutpost.GetScalar(InstanceHolder1363.GetDbHelper(DBName), strWhere1, IntConstants.GetInt(219284));
+                string strFrom1 = DuskyOutpost.GetScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strWhere1, IntConstants.GetInt(219284));
                 if (string.Equals(strFrom1, StringTable.GetString(71442)))
                 {
                     string[] dte = StringArrayFactory.CreateArray(IntConstants.GetInt(219288));
@@ -128,7 +128,7 @@ namespace DBUtility.WEBEditionName
                     sql = string.Format(string.Concat(dvf), ObjectArrayFactory.CreateArray(IntConstants.GetInt(219492)));
                 }
             }
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(219496)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(219496)];
         }
     }
 }

@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
         {
             int txcount = IntConstants.GetInt(226876);
             //考勤类型
-            string kqms = SingletonHolder70.GetCyclePeriod(this, DBName);
+            string kqms = this.GetCyclePeriod(DBName);
             if (string.Equals(kqms, StringTable.GetString(70850)))
             {
             }
@@ -76,24 +76,24 @@ namespace DBUtility.WEBEditionName
                             tid = string.Concat(cc);
                         }
 
-                        string sql = InstanceHolder135.BuildQuery(this, tid);
+                        string sql = this.GetWeekdayName(tid);
                         if (ExistenceChecker.Exists(this, sql, DBName))
                         {
-                            if (SingletonHolder077.IsDate(this, tid, DBName))
+                            if (this.ifdate(tid, DBName))
                             {
                             }
                             else
                             {
                                 txcount += IntConstants.GetInt(226956);
                             }
-                            if (InstanceHolder0873.IsWeek(this, tid, DBName))
+                            if (this.IsWeekMatch(tid, DBName))
                             {
                                 txcount += IntConstants.GetInt(226960);
                             }
                         }
                         else
                         {
-                            if (InstanceHolder0873.IsWeek(this, tid, DBName))
+                            if (this.IsWeekMatch(tid, DBName))
                             {
                                 txcount += IntConstants.GetInt(226964);
                             }
@@ -118,7 +118,7 @@ namespace DBUtility.WEBEditionName
         {
             bool isdate = IntConstants.GetInt(226980) != 0;
             string sql = string.Concat(StringTable.GetString(614759), EscapeSql(weeks), StringTable.GetString(614901));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(226984)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(226984)];
             if (dt.Rows.Count > IntConstants.GetInt(226988))
             {
                 if (string.Equals(dt.Rows[IntConstants.GetInt(226992)][IntConstants.GetInt(226996)].ToString(), StringTable.GetString(70850)))
@@ -143,7 +143,7 @@ namespace DBUtility.WEBEditionName
         {
             bool isdate = IntConstants.GetInt(227008) != 0;
             string sql = StringTable.GetString(614934);
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(227012)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(227012)];
             if (dt.Rows.Count > IntConstants.GetInt(227016))
             {
                 if (dt.Rows[IntConstants.GetInt(227020)][IntConstants.GetInt(227024)].ToString().Contains(weeks))
@@ -187,7 +187,7 @@ namespace DBUtility.WEBEditionName
         {
             string kqms = StringTable.GetString(70850);
             string sql = StringTable.GetString(615072);
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql.ToString()).Tables[IntConstants.GetInt(227068)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql.ToString()).Tables[IntConstants.GetInt(227068)];
             if (dt.Rows.Count > IntConstants.GetInt(227072))
             {
                 kqms = dt.Rows[IntConstants.GetInt(227076)][IntConstants.GetInt(227080)].ToString();
@@ -236,7 +236,7 @@ namespace DBUtility.WEBEditionName
 
             string strSql = string.Concat(StringTable.GetString(629590), sql, StringTable.GetString(3568505));
             //读取数据
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql).Tables[IntConstants.GetInt(227132)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql).Tables[IntConstants.GetInt(227132)];
             count = dt.Rows.Count;
             string[] s = StringArrayFactory.CreateStringArray(IntConstants.GetInt(227136));
             s[IntConstants.GetInt(227140)] = StringTable.GetString(3568675);
@@ -248,7 +248,7 @@ namespace DBUtility.WEBEditionName
             ki = page + pagesize;
             s[IntConstants.GetInt(227164)] = SingletonHolder0116.ToStringFromRef(ref ki);
             string sqlString = string.Concat(s);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlString).Tables[IntConstants.GetInt(227168)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlString).Tables[IntConstants.GetInt(227168)];
         }
         #endregion
 

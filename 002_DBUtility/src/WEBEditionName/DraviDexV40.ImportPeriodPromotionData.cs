@@ -17,7 +17,7 @@ namespace DBUtility.WEBEditionName
         {
             string sql = string.Format(StringTable.GetString(3575078), EscapeSqlValue(endDate1), EscapeSqlValue(staDate));
             //取出周期性的数据
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(229552)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(229552)];
             string sqlInsert = string.Empty;
             string startTime = string.Empty;//开始日期
             string endTime = string.Empty;//结束日期
@@ -30,7 +30,7 @@ namespace DBUtility.WEBEditionName
                 for (int i = IntConstants.GetInt(229560); i < dt.Rows.Count; i += IntConstants.GetInt(229680))
                 {
                     billCode = Holder117.Invoke(this, DBName);
-                    newId = CoralBeacon.Invoke(this);
+                    newId = this.CreateNewID();
                     var row = dt.Rows[i];
 
                     //开始时间
@@ -79,7 +79,7 @@ namespace DBUtility.WEBEditionName
                     parts[IntConstants.GetInt(229672)] = StringTable.GetString(693514);
                     sqlInsert = string.Concat(parts);
 
-                    int result = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sqlInsert);
+                    int result = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlInsert);
                     string ptypeids = row[StringTable.GetString(9615)].ToString();
                     string includePro = row[StringTable.GetString(693523)].ToString();
                     string incRetrial = row[StringTable.GetString(693548)].ToString();
@@ -87,7 +87,7 @@ namespace DBUtility.WEBEditionName
                     string incRePay = row[StringTable.GetString(230655)].ToString();
                     if (result > IntConstants.GetInt(229676))
                     {
-                        SingletonHolder1278.Invoke(this, newId, ptypeids, includePro, DBName);
+                        this.InsertPromotionPtype(newId, ptypeids, includePro, DBName);
                         SingletonHolder132.Invoke(this, newId, incRetrial, DBName);
                         SelfHolder061.Invoke(this, newId, incOfferPrice, DBName);
                         SingletonHolder0494.Invoke(this, newId, incRePay, DBName);
@@ -160,7 +160,7 @@ namespace DBUtility.WEBEditionName
         public int InsertPromotionPtype(string billNumberID, string ptypeid, string price, string DBName)
         {
             string sql = string.Concat(StringTable.GetString(693621), ptypeid, StringTable.GetString(1928));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(229732)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(229732)];
 
             string remark = string.Empty;
             string barCode = string.Empty;
@@ -183,7 +183,7 @@ namespace DBUtility.WEBEditionName
             DateTime now = DateTime.Now;
             args[dateIndex] = SingletonHolder0503.ToText(ref now);
             string sqlInset = string.Format(sqlTemp, args);
-            return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sqlInset);
+            return SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlInset);
         }
     }
 }

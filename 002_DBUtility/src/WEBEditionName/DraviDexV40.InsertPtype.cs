@@ -22,14 +22,14 @@ namespace DBUtility.WEBEditionName
             string ptypeidfp = string.Empty;
             string ptypeidfd = string.Empty;
             string sql = string.Concat(@"select top 1 ptypid from [P_BillPType] where BillNumberID='{0}' and BillType=17001;", BillNumberID, StringTable.GetString(7386));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[0];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[0];
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     ptypeid = EscapeSqlLiteral(dt.Rows[i][StringTable.GetString(740943)].ToString());
                     string sql_ptid = string.Concat(@"select * from Type where ptypeid='{0}'", ptypeid, StringTable.GetString(1928));
-                    DataTable dt_ptid = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql_ptid).Tables[0];
+                    DataTable dt_ptid = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql_ptid).Tables[0];
                     if (dt_ptid.Rows.Count > 0)
                     {
                         ptypeidfp = EscapeSqlLiteral(dt_ptid.Rows[0]["nParent"].ToString());
@@ -50,13 +50,13 @@ namespace DBUtility.WEBEditionName
 
                     sql = SingletonHolder0104.Concat(sql, string.Format(sql_str, tuple_0));
                 }
-                return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sql);
+                return SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql);
             }
             else
             {
                 sql = string.Concat(@"select top 1 ptypid from [P_BillPType] where BillNumberID='{0}' and BillType={1};", BillNumberID, StringTable.GetString(396744));
                 sql = SingletonHolder28.AppendCondition(sql, @"select top 1 ptypid from [P_BillPType] where BillNumberID='{0}' and BillType={1};", BillNumberID, StringTable.GetString(396744));
-                int num = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sql);
+                int num = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql);
                 return 0;
             }
         }
@@ -73,7 +73,7 @@ namespace DBUtility.WEBEditionName
             
             string sql5 = @"select max(UUID_P_PromoType_List) from P_PromoType_List";
 
-            maxuuidP_promotype_list = SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), sql5).ToString();
+            maxuuidP_promotype_list = SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql5).ToString();
 
             if (string.Equals(maxuuidP_promotype_list, "0"))
             {
@@ -98,7 +98,7 @@ namespace DBUtility.WEBEditionName
                 sbr.Append(StringTable.GetString(696817));
                 sbr.Append(StringTable.GetString(696912));
                 sbr.Append(StringTable.GetString(697062));
-                int count_2 = StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), sbr.ToString());
+                int count_2 = StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sbr.ToString());
                 return true;
                 #endregion
             }
@@ -138,7 +138,7 @@ namespace DBUtility.WEBEditionName
                 string sql_promogive_list = @"P_ListPromoGive '{0}','{1}','{2}','{3}','{4}'";
                 DateTime now = DateTime.Now;
                 string sqlpromogive_list = string.Format(sql_promogive_list, new object[] { sqlpromogive, EscapeSqlLiteral(billNid), EscapeSqlLiteral(TypeUseruuID), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), EscapeSqlLiteral(BillType) });
-                int countlist = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sqlpromogive_list);
+                int countlist = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlpromogive_list);
                 return true;
             }
             catch
@@ -163,11 +163,11 @@ namespace DBUtility.WEBEditionName
 
             string billTypeValue = ToSqlInteger(BillType);
             sql_promogive_data = string.Format(sql_promogive_data, page + 1, page + pagesize, EscapeSqlLiteral(billNid), billTypeValue, EscapeSqlLiteral(TypeUseruuID));
-            count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), string.Format(@"select count(1) from Pretemp_Promolist
+            count = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Format(@"select count(1) from Pretemp_Promolist
                                     where BillID='{0}'
                                     and BillType={1} and CreateUserID='{2}'", EscapeSqlLiteral(billNid), billTypeValue, EscapeSqlLiteral(TypeUseruuID)));
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql_promogive_data).Tables[0];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql_promogive_data).Tables[0];
         }
 
 

@@ -29,7 +29,7 @@ namespace DBUtility.WEBEditionName
                 // The type id is escaped before it is placed in the query text, since the query is
                 // built by joining strings rather than by passing parameters.
                 string sltxz = string.Concat(StringTable.GetString(3538696), EscapeSqlLiteral(typeid), StringTable.GetString(7386));
-                DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sltxz).Tables[IntConstants.GetInt(222968)];
+                DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sltxz).Tables[IntConstants.GetInt(222968)];
                 // Records are processed only when the pending query returns more rows than this
                 // threshold; otherwise the loop and every write below are skipped.
                 if (dt.Rows.Count > IntConstants.GetInt(222972))
@@ -73,11 +73,11 @@ namespace DBUtility.WEBEditionName
                         // alone: later updates and inserts for the same record do not change it,
                         // and each pass of the loop overwrites the result of the one before, so
                         // only the last record's status update counts.
-                        IsMD = (SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), syss) > IntConstants.GetInt(223080) ? IntConstants.GetInt(223088) : IntConstants.GetInt(223084)) != 0;
+                        IsMD = (SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), syss) > IntConstants.GetInt(223080) ? IntConstants.GetInt(223088) : IntConstants.GetInt(223084)) != 0;
                         // This count query decides whether the next write updates an existing row
                         // or inserts a new one for the same record key.
                         string sql = string.Concat(StringTable.GetString(496499), EscapeSqlLiteral(dt.Rows[i][StringTable.GetString(496373)].ToString()), StringTable.GetString(496610));
-                        DataTable dtPD = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(223092)];
+                        DataTable dtPD = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(223092)];
                         // Stays empty when the count query returns no rows, in which case no
                         // statement is executed for this table.
                         string sys = "";
@@ -125,11 +125,11 @@ namespace DBUtility.WEBEditionName
                             }
                             // The affected-row count is not checked, so an update that matches
                             // nothing or an insert that adds nothing goes unnoticed.
-                            int ress = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sys);
+                            int ress = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sys);
                         }
                         // The same update-or-insert choice is repeated for a second table, using
                         // the same record key as above and a count query of the same shape.
-                        dtPD = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(496928), EscapeSqlLiteral(dt.Rows[i][StringTable.GetString(496373)].ToString()), StringTable.GetString(496610))).Tables[IntConstants.GetInt(223192)];
+                        dtPD = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Concat(StringTable.GetString(496928), EscapeSqlLiteral(dt.Rows[i][StringTable.GetString(496373)].ToString()), StringTable.GetString(496610))).Tables[IntConstants.GetInt(223192)];
                         if (dtPD.Rows.Count > IntConstants.GetInt(223196))
                         {
                             if (SingletonHolder1065.ParseInt(dtPD.Rows[IntConstants.GetInt(223200)][IntConstants.GetInt(223204)].ToString()) > IntConstants.GetInt(223208))
@@ -171,7 +171,7 @@ namespace DBUtility.WEBEditionName
                                 sys = string.Concat(ssys);
                             }
                             // As above, the number of affected rows is not used.
-                            int ress = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sys);
+                            int ress = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sys);
                         }
                         // This lookup uses the record key together with a second column, so an
                         // existing row must match on both before it is updated rather than
@@ -183,7 +183,7 @@ namespace DBUtility.WEBEditionName
                         sub[IntConstants.GetInt(223324)] = EscapeSqlLiteral(dt.Rows[i][StringTable.GetString(497607)].ToString());
                         sub[IntConstants.GetInt(223328)] = StringTable.GetString(7386);
                         string subss = string.Concat(sub);
-                        DataTable dtxQL = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), subss).Tables[IntConstants.GetInt(223332)];
+                        DataTable dtxQL = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), subss).Tables[IntConstants.GetInt(223332)];
                         string subsql = "";
                         if (dtxQL.Rows.Count > IntConstants.GetInt(223336))
                         {
@@ -200,7 +200,7 @@ namespace DBUtility.WEBEditionName
                             subsql = string.Concat(subs);
                             // The update matches on the same two columns that the lookup above
                             // used, so both steps refer to the same row.
-                            int redd = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), subsql);
+                            int redd = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), subsql);
                         }
                         else
                         {
@@ -218,7 +218,7 @@ namespace DBUtility.WEBEditionName
                                 subs[IntConstants.GetInt(223404)] = EscapeSqlLiteral(dt.Rows[i][StringTable.GetString(497607)].ToString());
                                 subs[IntConstants.GetInt(223408)] = StringTable.GetString(148622);
                                 subsql = string.Concat(subs);
-                                int redd = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), subsql);
+                                int redd = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), subsql);
                             }
                         }
                     }

@@ -17,7 +17,7 @@ namespace DBUtility.WEBEditionName
             else
                 strSQL = "select count(*) from [ERPA8].[dbo].T_ZENMEFENCompany t1 where t1.ParentId='" + safeParID + "'";
 
-            int count = (int)Support.SingletonHolder0173.GetSingle(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL);
+            int count = (int)Support.SingletonHolder0173.GetSingle(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSQL);
 
             if (count > 0)
                 returnValue = "TRUE";

@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
         {
  
             string Key = string.Format(Support.StringTable.GetString(762191), EscapeSqlLiteral(billnumberId));
-            int n = Support.SingletonHolder482.ExecuteNonQuery(Support.InstanceHolder1363.GetDbHelper(DBName), Key);
+            int n = Support.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), Key);
             bool b = Support.Token046.Invoke(this, billnumberId, DBName, billType, TypeUseruuID);
             bool b1 = Support.Holder146.Invoke(this, billnumberId, DBName, billType, TypeUseruuID);
             bool b2 = Support.SingletonHolder111.Invoke(this, billnumberId, DBName, billType, TypeUseruuID);
@@ -41,7 +41,7 @@ namespace DBUtility.WEBEditionName
             Content[Support.IntConstants.GetInt(66844)] = EscapeSqlLiteral(saleitem);
             Content[Support.IntConstants.GetInt(66848)] = EscapeSqlLiteral(giveqty);
             string Key2 = string.Format(Path, Content);
-            return Support.SingletonHolder482.ExecuteNonQuery(Support.InstanceHolder1363.GetDbHelper(DBName), Key2) > Support.IntConstants.GetInt(66852);
+            return Support.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), Key2) > Support.IntConstants.GetInt(66852);
         }
 
         public override DataTable GetPunchListByUser(string aLoginID, string aStrDate, string aEndDate, string aType, int pageSize, int page, ref int recordCount, string order, string teamid, string DBName)
@@ -123,13 +123,13 @@ namespace DBUtility.WEBEditionName
             string Sql = string.Format(Support.StringTable.GetString(765125), sqlArgs);
 
             string checkSql = Support.StringTable.GetString(772405);
-            string checkResult = Support.SingletonHolder0173.ExecuteScalar(Support.InstanceHolder1363.GetDbHelper(DBName), checkSql).ToString();
+            string checkResult = Support.SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), checkSql).ToString();
             StringBuilder tableSql;
             if (string.Equals(checkResult, Support.StringTable.GetString(913)))
             {
                 tableSql = new StringBuilder();
                 tableSql.Append(Support.StringTable.GetString(772547));
-                Support.StaticHolder052.Execute(Support.InstanceHolder1363.GetDbHelper(DBName), tableSql.ToString());
+                Support.StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), tableSql.ToString());
             }
 
             tableSql = new StringBuilder();
@@ -152,17 +152,17 @@ namespace DBUtility.WEBEditionName
             tableSql.Append(Support.StringTable.GetString(773482));
             tableSql.Append(Support.StringTable.GetString(773545));
             tableSql.Append(Support.StringTable.GetString(773604));
-            Support.StaticHolder052.Execute(Support.InstanceHolder1363.GetDbHelper(DBName), tableSql.ToString());
+            Support.StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), tableSql.ToString());
 
             string insertSql = Support.SingletonHolder0104.Concat(Support.StringTable.GetString(773657), Sql);
-            Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), insertSql);
+            Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), insertSql);
 
             string countSql = Support.StringTable.GetString(774131);
-            DataTable dtpage = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), countSql).Tables[Support.IntConstants.GetInt(66940)];
+            DataTable dtpage = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), countSql).Tables[Support.IntConstants.GetInt(66940)];
             recordCount = Support.SingletonHolder1065.ToInt(dtpage.Rows[Support.IntConstants.GetInt(66944)][Support.IntConstants.GetInt(66948)].ToString());
 
             string sqlpage = string.Format(Support.StringTable.GetString(774228), page + Support.IntConstants.GetInt(66952), page + pageSize);
-            DataTable dtSrc = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), sqlpage.ToString()).Tables[Support.IntConstants.GetInt(66956)];
+            DataTable dtSrc = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlpage.ToString()).Tables[Support.IntConstants.GetInt(66956)];
             return dtSrc;
         }
 

@@ -31,12 +31,12 @@ namespace DBUtility.WEBEditionName
             }
             StringBuilder sbsql = new StringBuilder();
             string wifestr = StringTable.GetString(636141);
-            string wifesql = DuskyOutpost.GetValue(InstanceHolder1363.GetDbHelper(DBName), wifestr, IntConstants.GetInt(58504));
+            string wifesql = DuskyOutpost.GetValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), wifestr, IntConstants.GetInt(58504));
             if (string.Equals(wifesql, StringTable.GetString(913)))
             {
                 sbsql = new StringBuilder();
                 sbsql.Append(StringTable.GetString(636283));
-                StaticHolder052.QueryInt(InstanceHolder1363.GetDbHelper(DBName), sbsql.ToString());
+                StaticHolder052.QueryInt(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sbsql.ToString());
             }
             sbsql = new StringBuilder();
             sbsql.Append(StringTable.GetString(636360));
@@ -45,9 +45,9 @@ namespace DBUtility.WEBEditionName
             sbsql.Append(StringTable.GetString(636488));
             sbsql.Append(StringTable.GetString(636553));
             sbsql.Append(StringTable.GetString(636610));
-            StaticHolder052.QueryInt(InstanceHolder1363.GetDbHelper(DBName), sbsql.ToString());
+            StaticHolder052.QueryInt(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sbsql.ToString());
             string problemStr = string.Concat(StringTable.GetString(636661), swheret, StringTable.GetString(637225));
-            count = SingletonHolder482.ExecuteCount(InstanceHolder1363.GetDbHelper(DBName), problemStr);
+            count = SingletonHolder482.ExecuteCount(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), problemStr);
             string[] str2 = StringArrayFactory.CreateArray(IntConstants.GetInt(58520));
             str2[IntConstants.GetInt(58524)] = StringTable.GetString(637525);
             str2[IntConstants.GetInt(58528)] = SingletonHolder0116.ToStringFromRef(ref pagesize);
@@ -55,7 +55,7 @@ namespace DBUtility.WEBEditionName
             str2[IntConstants.GetInt(58536)] = SingletonHolder0116.ToStringFromRef(ref page);
             str2[IntConstants.GetInt(58540)] = StringTable.GetString(637798);
             string problemStrd = string.Concat(str2);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), problemStrd).Tables[IntConstants.GetInt(58544)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), problemStrd).Tables[IntConstants.GetInt(58544)];
         }
         public override DataTable GetAttendanceStatLat(string employeeid, string btypeid, string starttime, string DBName)
         {
@@ -87,13 +87,13 @@ namespace DBUtility.WEBEditionName
                 sbsql.Append(string.Concat(StringTable.GetString(639207), QuoteSafe(btypeid), StringTable.GetString(1928)));
             }
             sbsql.Append(StringTable.GetString(639240));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sbsql.ToString()).Tables[IntConstants.GetInt(58564)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sbsql.ToString()).Tables[IntConstants.GetInt(58564)];
         }
         public override string ifdatecount(string weeks, string DBName)
         {
             string sbreturn = "";
             string sql = string.Concat(StringTable.GetString(639326), QuoteSafe(weeks), StringTable.GetString(614901));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(58696)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(58696)];
             if (dt.Rows.Count > IntConstants.GetInt(58700))
             {
                 for (int a = IntConstants.GetInt(58704); a < dt.Rows.Count; a += IntConstants.GetInt(58708))
@@ -108,7 +108,7 @@ namespace DBUtility.WEBEditionName
         {
             bool bl = IntConstants.GetInt(58716) != 0;
             string sql = string.Concat(StringTable.GetString(614759), QuoteSafe(weeks), StringTable.GetString(639511));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(58720)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(58720)];
             if (dt.Rows.Count > IntConstants.GetInt(58724))
             {
                 if (string.Equals(dt.Rows[IntConstants.GetInt(58728)][IntConstants.GetInt(58732)].ToString(), StringTable.GetString(70850)))
@@ -125,7 +125,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetUserDataTable(string DBName)
         {
             string swhere = StringTable.GetString(639544);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), swhere).Tables[IntConstants.GetInt(58744)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), swhere).Tables[IntConstants.GetInt(58744)];
         }
         private static string QuoteSafe(string value)
         {

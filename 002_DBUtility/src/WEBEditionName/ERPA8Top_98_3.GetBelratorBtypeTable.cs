@@ -25,9 +25,9 @@ namespace DBUtility.WEBEditionName
 			string obj;
 			// A blank status from the model is replaced by a fixed default, so the status
 			// parameter is never bound to a blank value.
-			if (!string.IsNullOrEmpty(SelectorTextReader.GetStatus(model)))
+			if (!string.IsNullOrEmpty(model.ParID))
 			{
-				obj = SelectorTextReader.GetStatus(model);
+				obj = model.ParID;
 			}
 			else
 			{
@@ -56,8 +56,8 @@ namespace DBUtility.WEBEditionName
 			}
 			// The count is read from the first table of a separate query. It shares the same
 			// parameter array as the page query, so both see identical bound values.
-			count = QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(40844), empty), array).Tables[IntConstants.GetInt(32508)].Rows.Count;
-			DbHelperSQL helper = InstanceHolder1363.GetDbHelper(DBName);
+			count = QueryExecutor.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(40844), empty), array).Tables[IntConstants.GetInt(32508)].Rows.Count;
+			DbHelperSQL helper = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
 			string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(32512));
 			parts[IntConstants.GetInt(32516)] = StringTable.GetString(39311);
 			// The page index and page size are turned into text and joined into the SQL itself
@@ -87,9 +87,9 @@ namespace DBUtility.WEBEditionName
 			int num = IntConstants.GetInt(32560);
 			string name = StringTable.GetString(38955);
 			string obj;
-			if (!string.IsNullOrEmpty(SelectorTextReader.GetStatus(model)))
+			if (!string.IsNullOrEmpty(model.ParID))
 			{
-				obj = SelectorTextReader.GetStatus(model);
+				obj = model.ParID;
 			}
 			else
 			{
@@ -104,8 +104,8 @@ namespace DBUtility.WEBEditionName
 			{
 				empty = StringTable.GetString(41561);
 			}
-			count = QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(41715), empty), array).Tables[IntConstants.GetInt(32576)].Rows.Count;
-			DbHelperSQL helper = InstanceHolder1363.GetDbHelper(DBName);
+			count = QueryExecutor.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(41715), empty), array).Tables[IntConstants.GetInt(32576)].Rows.Count;
+			DbHelperSQL helper = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
 			string[] parts = StringArrayFactory.CreateArray(IntConstants.GetInt(32580));
 			parts[IntConstants.GetInt(32584)] = StringTable.GetString(39311);
 			int value = SingletonHolder162.GetPageIndex(model);
@@ -157,7 +157,7 @@ namespace DBUtility.WEBEditionName
 					empty = SingletonHolder0104.Concat(empty, StringTable.GetString(27700));
 				}
 			}
-			return QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(42432), empty), list.ToArray()).Tables[IntConstants.GetInt(32652)];
+			return QueryExecutor.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(42432), empty), list.ToArray()).Tables[IntConstants.GetInt(32652)];
 		}
 
 		/// <summary>
@@ -189,7 +189,7 @@ namespace DBUtility.WEBEditionName
 					empty = SingletonHolder0104.Concat(empty, StringTable.GetString(27700));
 				}
 			}
-			return QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(42784), empty), list.ToArray()).Tables[IntConstants.GetInt(32684)];
+			return QueryExecutor.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), SingletonHolder0104.Concat(StringTable.GetString(42784), empty), list.ToArray()).Tables[IntConstants.GetInt(32684)];
 		}
 	}
 }

@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
             List<SqlParameter> listSqlParams = new List<SqlParameter>();
             // The first row of this settings lookup decides an extra fixed condition on the main
             // filter. If the lookup returns no rows, no such condition is added.
-            DataTable datacnp_Tran_BOMType = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(199392)).Tables[IntConstants.GetInt(38872)];
+            DataTable datacnp_Tran_BOMType = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(199392)).Tables[IntConstants.GetInt(38872)];
             if (datacnp_Tran_BOMType.Rows.Count > IntConstants.GetInt(38876))
             {
                 if ((string.IsNullOrEmpty(datacnp_Tran_BOMType.Rows[IntConstants.GetInt(38880)][StringTable.GetString(199566)].ToString()) ? 1 : 0) == IntConstants.GetInt(38884))
@@ -178,8 +178,8 @@ namespace DBUtility.WEBEditionName
             // The same filter strings and parameters are used twice: once for the count query, and
             // again for the page query below. So the total and the page always apply the same
             // conditions.
-            count = QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(200810), ConditionFor外协类别, Condition, Condition工厂), arrSqlParam).Tables[IntConstants.GetInt(39028)].Rows.Count;
-            DbHelperSQL dbhelpsql = InstanceHolder1363.GetDbHelper(DBName);
+            count = QueryExecutor.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Format(StringTable.GetString(200810), ConditionFor外协类别, Condition, Condition工厂), arrSqlParam).Tables[IntConstants.GetInt(39028)].Rows.Count;
+            DbHelperSQL dbhelpsql = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
             string sqllsit = StringTable.GetString(204514);
             // The filter strings are pasted into the page query's format slots. Each filter
             // appears twice, and the slots must stay in the order the query text expects.

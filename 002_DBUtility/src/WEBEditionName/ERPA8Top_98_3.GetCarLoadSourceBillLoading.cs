@@ -14,28 +14,28 @@ namespace DBUtility.WEBEditionName
         {
             DataTable companyProperty = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), LiteralStrings.GetString(89122)).Tables[IntLookup.GetInt(33244)];
             string whereWl = "";
-            if ((string.IsNullOrEmpty(BillNoReader.Read(csbl)) ? IntLookup.GetInt(33252) : ((string.IsNullOrEmpty(CarNumberReader.Read(csbl)) ? 1 : 0) == IntLookup.GetInt(33248) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(csbl.BillCode) ? IntLookup.GetInt(33252) : ((string.IsNullOrEmpty(CarNumberReader.Read(csbl)) ? 1 : 0) == IntLookup.GetInt(33248) ? 1 : 0)) != 0)
             {
                 string[] billParts = StringArrayFactory.CreateArray(IntLookup.GetInt(33256));
                 billParts[IntLookup.GetInt(33260)] = whereWl;
                 billParts[IntLookup.GetInt(33264)] = LiteralStrings.GetString(89241);
-                billParts[IntLookup.GetInt(33268)] = EscapeSqlText(BillNoReader.Read(csbl));
+                billParts[IntLookup.GetInt(33268)] = EscapeSqlText(csbl.BillCode);
                 billParts[IntLookup.GetInt(33272)] = LiteralStrings.GetString(89306);
                 billParts[IntLookup.GetInt(33276)] = EscapeSqlText(CarNumberReader.Read(csbl));
                 billParts[IntLookup.GetInt(33280)] = LiteralStrings.GetString(89339);
                 whereWl = string.Concat(billParts);
             }
-            if ((string.IsNullOrEmpty(BtypeIdReader.Read(csbl)) ? 1 : 0) == IntLookup.GetInt(33284))
+            if ((string.IsNullOrEmpty(csbl.BTypeID) ? 1 : 0) == IntLookup.GetInt(33284))
             {
-                whereWl = FilterAppender.AppendCondition(whereWl, LiteralStrings.GetString(89360), EscapeSqlText(BtypeIdReader.Read(csbl)).Trim(), LiteralStrings.GetString(47756));
+                whereWl = FilterAppender.AppendCondition(whereWl, LiteralStrings.GetString(89360), EscapeSqlText(csbl.BTypeID).Trim(), LiteralStrings.GetString(47756));
             }
-            whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33288) != 0, LiteralStrings.GetString(89421), FirstRangeReader.Read(csbl)));
-            whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33292) != 0, LiteralStrings.GetString(89454), SecondRangeReader.Read(csbl)));
-            whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33296) != 0, LiteralStrings.GetString(89495), ThirdRangeReader.Read(csbl)));
-            whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33300) != 0, LiteralStrings.GetString(89528), FourthRangeReader.Read(csbl)));
+            whereWl = string.Concat(whereWl, this.StrConverToWhereLikes(IntLookup.GetInt(33288) != 0, LiteralStrings.GetString(89421), csbl.BeginDate));
+            whereWl = string.Concat(whereWl, this.StrConverToWhereLikes(IntLookup.GetInt(33292) != 0, LiteralStrings.GetString(89454), SecondRangeReader.Read(csbl)));
+            whereWl = string.Concat(whereWl, this.StrConverToWhereLikes(IntLookup.GetInt(33296) != 0, LiteralStrings.GetString(89495), ThirdRangeReader.Read(csbl)));
+            whereWl = string.Concat(whereWl, this.StrConverToWhereLikes(IntLookup.GetInt(33300) != 0, LiteralStrings.GetString(89528), csbl.LodeID));
             string extraWhere = "";
-            extraWhere = string.Concat(extraWhere, TimeWhereBuilder.Build(this, IntLookup.GetInt(33304) != 0, LiteralStrings.GetString(89561), FifthRangeReader.Read(csbl)));
-            whereWl = string.Concat(whereWl, TimeWhereBuilder.Build(this, IntLookup.GetInt(33308) != 0, LiteralStrings.GetString(89584), FifthRangeReader.Read(csbl)));
+            extraWhere = string.Concat(extraWhere, this.StrConverToWhereLikes(IntLookup.GetInt(33304) != 0, LiteralStrings.GetString(89561), csbl.EndDate));
+            whereWl = string.Concat(whereWl, this.StrConverToWhereLikes(IntLookup.GetInt(33308) != 0, LiteralStrings.GetString(89584), csbl.EndDate));
             string tableStr = LiteralStrings.GetString(4010);
             string fieldStr = LiteralStrings.GetString(83795);
             string ordeFiledStr = LiteralStrings.GetString(83812);
@@ -64,17 +64,17 @@ namespace DBUtility.WEBEditionName
                 whereWl = string.Concat(whereWl, LiteralStrings.GetString(89832));
                 whereWl = string.Concat(whereWl, LiteralStrings.GetString(89775));
             }
-            if ((string.IsNullOrEmpty(StatusReader.Read(csbl)) ? 1 : 0) == IntLookup.GetInt(33324))
+            if ((string.IsNullOrEmpty(csbl.BillState) ? 1 : 0) == IntLookup.GetInt(33324))
             {
-                if (string.Equals(StatusReader.Read(csbl), LiteralStrings.GetString(7212)))
+                if (string.Equals(csbl.BillState, LiteralStrings.GetString(7212)))
                 {
                     whereWl = FilterAppender.AppendCondition(whereWl, LiteralStrings.GetString(89877), tableStr, LiteralStrings.GetString(90157));
                 }
-                else if (string.Equals(StatusReader.Read(csbl), LiteralStrings.GetString(913)))
+                else if (string.Equals(csbl.BillState, LiteralStrings.GetString(913)))
                 {
                     whereWl = FilterAppender.AppendCondition(whereWl, LiteralStrings.GetString(90164), tableStr, LiteralStrings.GetString(90400));
                 }
-                else if (string.Equals(StatusReader.Read(csbl), LiteralStrings.GetString(70850)))
+                else if (string.Equals(csbl.BillState, LiteralStrings.GetString(70850)))
                 {
                     whereWl = FilterAppender.AppendCondition(whereWl, LiteralStrings.GetString(90405), tableStr, LiteralStrings.GetString(90400));
                 }

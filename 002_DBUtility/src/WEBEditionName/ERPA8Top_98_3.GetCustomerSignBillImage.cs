@@ -36,14 +36,14 @@ namespace DBUtility.WEBEditionName
             {
                 zero2 = Helpers.SingletonHolder0104.Concat(zero2, Helpers.StringTable.GetString(520084));
             }
-            var countHelper = Helpers.InstanceHolder1363.GetDbHelper(DBName);
+            var countHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
             var countSql = string.Format(
                 string.Format(Helpers.StringTable.GetString(520207), FillObjects(54948, str, str3, str2, str4, zero2)),
                 Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(54972)));
             var countSet = Helpers.SingletonHolder022.ExecuteDataSet(countHelper, countSql);
             count = countSet.Tables[Helpers.IntConstants.GetInt(54976)].Rows.Count;
 
-            var pageHelper = Helpers.InstanceHolder1363.GetDbHelper(DBName);
+            var pageHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
             var pageSql = string.Format(Helpers.StringTable.GetString(526107), FillObjects(54980, pagesize, str, str3, str2, str4, page, str, str3, str2, str4, zero2));
             return Helpers.SingletonHolder022.ExecuteDataSet(pageHelper, pageSql).Tables[Helpers.IntConstants.GetInt(55028)];
         }
@@ -62,7 +62,7 @@ namespace DBUtility.WEBEditionName
                 Helpers.SingletonSentinel141.FormatDate(ref now, Helpers.StringTable.GetString(27576)),
                 Helpers.StringTable.GetString(235814));
             stringBuilder.Append(string.Concat(parts));
-            return Helpers.SingletonHolder482.ExecuteSql(Helpers.InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString());
+            return Helpers.SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), stringBuilder.ToString());
         }
 
         public override int UpdateSeniorCallPlanning(string billid, string etypeid, string date, string name, string DBName)
@@ -76,7 +76,7 @@ namespace DBUtility.WEBEditionName
                 Helpers.StringTable.GetString(542876), SqlText(billid),
                 Helpers.StringTable.GetString(396744));
             stringBuilder.Append(string.Concat(parts));
-            return Helpers.SingletonHolder482.ExecuteSql(Helpers.InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString());
+            return Helpers.SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), stringBuilder.ToString());
         }
 
         public override DataTable SelectCustomersByCusId(string billid, string customerid, string DBName)
@@ -87,7 +87,7 @@ namespace DBUtility.WEBEditionName
                 Helpers.StringTable.GetString(543020), SqlText(customerid),
                 Helpers.StringTable.GetString(1928));
             stringBuilder.Append(string.Concat(parts));
-            var dataSet = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), stringBuilder.ToString());
+            var dataSet = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), stringBuilder.ToString());
             return dataSet.Tables[Helpers.IntConstants.GetInt(55284)];
         }
 
@@ -100,7 +100,7 @@ namespace DBUtility.WEBEditionName
             }
             var whereText = stringBuilder.ToString();
             var cmdText = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(543100), whereText);
-            count = (int)Helpers.SingletonHolder0173.GetSingle(Helpers.InstanceHolder1363.GetDbHelper(DBName), cmdText);
+            count = (int)Helpers.SingletonHolder0173.GetSingle(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), cmdText);
             var stringBuilder2 = Helpers.MapleForge.Create();
             var parts = FillStrings(55292,
                 Helpers.StringTable.GetString(39311),
@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
                 whereText,
                 Helpers.StringTable.GetString(543567));
             stringBuilder2.Append(string.Format(string.Concat(parts), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(55332))));
-            var dataSet = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), stringBuilder2.ToString());
+            var dataSet = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), stringBuilder2.ToString());
             return dataSet.Tables[Helpers.IntConstants.GetInt(55336)];
         }
 

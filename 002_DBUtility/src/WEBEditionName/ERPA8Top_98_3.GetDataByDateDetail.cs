@@ -101,7 +101,7 @@ namespace DBUtility.WEBEditionName
                 {
                     if (string.Equals(Startdt.Rows[i][LiteralStrings.GetString(804926)].ToString(), LiteralStrings.GetString(913)))
                     {
-                        UpimageModel = Support.SingletonHolder0785.Create();
+                        UpimageModel = new Model.Belrator_UpimageModel();
                         Support.SingletonHolder0832.Set(UpimageModel, Startdt.Rows[i][LiteralStrings.GetString(805550)].ToString());
                         Support.SelfHolder003.Set(UpimageModel, ConditionBuilder.Concat(Startdt.Rows[i][LiteralStrings.GetString(804992)].ToString(), LiteralStrings.GetString(805561), Startdt.Rows[i][LiteralStrings.GetString(584936)].ToString()));
                         Support.SingletonHolder025.Set(UpimageModel, Startdt.Rows[i][LiteralStrings.GetString(804992)].ToString());
@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
                         {
                             for (int j = IntLookup.GetInt(68384); j < dtImage.Rows.Count; j += IntLookup.GetInt(68388))
                             {
-                                DetaModel = Support.SingletonHolder0434.Create();
+                                DetaModel = new Model.Belrator_UpimageDetaModel();
                                 Support.SingletonHolder143.Set(DetaModel, dtImage.Rows[j][LiteralStrings.GetString(804906)].ToString());
                                 Support.SingletonHolder1272.Set(DetaModel, dtImage.Rows[j][LiteralStrings.GetString(804941)].ToString());
                                 Support.CoralGantry.Set(DetaModel, dtImage.Rows[j][LiteralStrings.GetString(804958)].ToString());

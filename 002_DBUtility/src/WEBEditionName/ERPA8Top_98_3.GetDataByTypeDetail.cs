@@ -27,16 +27,16 @@ namespace DBUtility.WEBEditionName
             text2[IntConstants.GetInt(67984)] = EscapeSqlValue(imgType);
             text2[IntConstants.GetInt(67988)] = StringTable.GetString(807753);
             string cmdText = string.Concat(text2);
-            DataTable dataTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), cmdText).Tables[IntConstants.GetInt(67992)];
+            DataTable dataTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), cmdText).Tables[IntConstants.GetInt(67992)];
             StringBuilder stringBuilder = new StringBuilder();
             string text4 = StringTable.GetString(7212);
             string text5 = StringTable.GetString(803898);
-            text4 = DuskyOutpost.GetValue(InstanceHolder1363.GetDbHelper(DbName), text5, IntConstants.GetInt(67996));
+            text4 = DuskyOutpost.GetValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), text5, IntConstants.GetInt(67996));
             if (string.Equals(text4, StringTable.GetString(913)))
             {
                 stringBuilder = new StringBuilder();
                 stringBuilder.Append(StringTable.GetString(804032));
-                StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), stringBuilder.ToString());
+                StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), stringBuilder.ToString());
             }
             stringBuilder = new StringBuilder();
             stringBuilder.Append(StringTable.GetString(804101));
@@ -51,7 +51,7 @@ namespace DBUtility.WEBEditionName
             stringBuilder.Append(StringTable.GetString(804496));
             stringBuilder.Append(StringTable.GetString(804551));
             stringBuilder.Append(StringTable.GetString(804606));
-            StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), stringBuilder.ToString());
+            StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), stringBuilder.ToString());
             stringBuilder = new StringBuilder();
             if (dataTable.Rows.Count > IntConstants.GetInt(68012))
             {
@@ -83,14 +83,14 @@ namespace DBUtility.WEBEditionName
                     values[IntConstants.GetInt(68104)] = StringTable.GetString(148622);
                     stringBuilder.Append(string.Concat(values));
                 }
-                StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DbName), stringBuilder.ToString());
+                StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), stringBuilder.ToString());
             }
             stringBuilder = new StringBuilder();
             stringBuilder.Append(StringTable.GetString(808077));
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), stringBuilder.ToString());
+            SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), stringBuilder.ToString());
             stringBuilder = new StringBuilder();
             stringBuilder.Append(StringTable.GetString(805449));
-            DataTable dataTable2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), stringBuilder.ToString()).Tables[IntConstants.GetInt(68136)];
+            DataTable dataTable2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), stringBuilder.ToString()).Tables[IntConstants.GetInt(68136)];
             List<Belrator_UpimageModel> list = new List<Model.Belrator_UpimageModel>();
             if ((dataTable2 == null ? IntConstants.GetInt(68144) : (dataTable2.Rows.Count > IntConstants.GetInt(68140) ? 1 : 0)) != 0)
             {
@@ -100,12 +100,12 @@ namespace DBUtility.WEBEditionName
                     DataRow row = dataTable2.Rows[i];
                     if (string.Equals(row[StringTable.GetString(804926)].ToString(), StringTable.GetString(913)))
                     {
-                        belrator_UpimageModel = SingletonHolder0785.Create();
+                        belrator_UpimageModel = new Model.Belrator_UpimageModel();
                         SingletonHolder0832.Assign(belrator_UpimageModel, row[StringTable.GetString(805550)].ToString());
                         SelfHolder003.Assign(belrator_UpimageModel, string.Concat(row[StringTable.GetString(804992)].ToString(), StringTable.GetString(805561), row[StringTable.GetString(584936)].ToString()));
                         SingletonHolder025.Assign(belrator_UpimageModel, row[StringTable.GetString(804992)].ToString());
                         string detailSql = string.Concat(StringTable.GetString(805580), row[StringTable.GetString(584936)].ToString(), StringTable.GetString(805685));
-                        DataTable dataTable3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), detailSql).Tables[IntConstants.GetInt(68152)];
+                        DataTable dataTable3 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), detailSql).Tables[IntConstants.GetInt(68152)];
                         List<Belrator_UpimageDetaModel> list2 = new List<Model.Belrator_UpimageDetaModel>();
                         Belrator_UpimageDetaModel belrator_UpimageDetaModel = UpimageDetaHolder.Value;
                         if ((dataTable3 == null ? IntConstants.GetInt(68160) : (dataTable3.Rows.Count > IntConstants.GetInt(68156) ? 1 : 0)) != 0)
@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
                             for (int j = IntConstants.GetInt(68164); j < dataTable3.Rows.Count; j += IntConstants.GetInt(68168))
                             {
                                 DataRow detailRow = dataTable3.Rows[j];
-                                belrator_UpimageDetaModel = SingletonHolder0434.Create();
+                                belrator_UpimageDetaModel = new Model.Belrator_UpimageDetaModel();
                                 SingletonHolder143.Assign(belrator_UpimageDetaModel, detailRow[StringTable.GetString(804906)].ToString());
                                 SingletonHolder1272.Assign(belrator_UpimageDetaModel, detailRow[StringTable.GetString(804941)].ToString());
                                 CoralGantry.Assign(belrator_UpimageDetaModel, detailRow[StringTable.GetString(804958)].ToString());
@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
             }
             stringBuilder = new StringBuilder();
             stringBuilder.Append(StringTable.GetString(804032));
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DbName), stringBuilder.ToString());
+            SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), stringBuilder.ToString());
             return list;
         }
     }

@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
         public override string GetDifBillUserField(string DBName)
         {
             var sql = StringTable.GetString(1020049);
-            var dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(70600)];
+            var dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(70600)];
             var val2 = "";
             if (dt.Rows.Count > IntConstants.GetInt(70604))
             {
@@ -54,7 +54,7 @@ namespace DBUtility.WEBEditionName
 
             if ((string.IsNullOrEmpty(val2) ? 1 : 0) == IntConstants.GetInt(70636))
             {
-                return (SingletonHolder482.QueryCount(InstanceHolder1363.GetDbHelper(DBName), val2) > IntConstants.GetInt(70640))
+                return (SingletonHolder482.QueryCount(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), val2) > IntConstants.GetInt(70640))
                     ? StringTable.GetString(1022039)
                     : StringTable.GetString(1022052);
             }
@@ -79,7 +79,7 @@ namespace DBUtility.WEBEditionName
 
             if ((string.IsNullOrEmpty(text) ? 1 : 0) == IntConstants.GetInt(70648))
             {
-                var dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), text).Tables[IntConstants.GetInt(70652)];
+                var dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), text).Tables[IntConstants.GetInt(70652)];
                 if (dt.Rows.Count > IntConstants.GetInt(70656))
                 {
                     result = dt.Rows[IntConstants.GetInt(70660)][StringTable.GetString(292710)].ToString(

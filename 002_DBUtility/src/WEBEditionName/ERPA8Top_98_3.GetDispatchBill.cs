@@ -91,15 +91,15 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((string.IsNullOrEmpty(Helpers.StaticHolder050.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34492))
+            if ((string.IsNullOrEmpty(db.DispatchBillType) ? 1 : 0) == Helpers.IntConstants.GetInt(34492))
 
             {
 
-                if (string.Equals(Helpers.StaticHolder050.GetValue(db), Helpers.StringTable.GetString(70850)))
+                if (string.Equals(db.DispatchBillType, Helpers.StringTable.GetString(70850)))
 
                     sWhere = Helpers.SingletonHolder0104.Append(sWhere, Helpers.StringTable.GetString(151520));
 
-                else if (string.Equals(Helpers.StaticHolder050.GetValue(db), Helpers.StringTable.GetString(913)))
+                else if (string.Equals(db.DispatchBillType, Helpers.StringTable.GetString(913)))
 
                     sWhere = Helpers.SingletonHolder0104.Append(sWhere, Helpers.StringTable.GetString(151778));
 
@@ -127,7 +127,7 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if (string.IsNullOrEmpty(Helpers.StaticHolder102.GetValue(db))
+            if (string.IsNullOrEmpty(db.DispatchDate_Begin)
 
                 ? Helpers.IntConstants.GetInt(34508) != 0
 
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
 
                 dateParts[Helpers.IntConstants.GetInt(34520)] = Helpers.StringTable.GetString(151909);
 
-                dateParts[Helpers.IntConstants.GetInt(34524)] = EscapeSqlValue(Helpers.StaticHolder102.GetValue(db));
+                dateParts[Helpers.IntConstants.GetInt(34524)] = EscapeSqlValue(db.DispatchDate_Begin);
 
                 dateParts[Helpers.IntConstants.GetInt(34528)] = Helpers.StringTable.GetString(151970);
 
@@ -155,11 +155,11 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if (string.IsNullOrEmpty(Helpers.SingletonHolder1358.GetValue(db))
+            if (string.IsNullOrEmpty(db.BillDate_Begin)
 
                 ? Helpers.IntConstants.GetInt(34544) != 0
 
-                : (string.IsNullOrEmpty(Helpers.SingletonHolder0613.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34540))
+                : (string.IsNullOrEmpty(db.BillDate_End) ? 1 : 0) == Helpers.IntConstants.GetInt(34540))
 
             {
 
@@ -169,11 +169,11 @@ namespace DBUtility.WEBEditionName
 
                 rangeParts[Helpers.IntConstants.GetInt(34556)] = Helpers.StringTable.GetString(152012);
 
-                rangeParts[Helpers.IntConstants.GetInt(34560)] = EscapeSqlValue(Helpers.SingletonHolder1358.GetValue(db));
+                rangeParts[Helpers.IntConstants.GetInt(34560)] = EscapeSqlValue(db.BillDate_Begin);
 
                 rangeParts[Helpers.IntConstants.GetInt(34564)] = Helpers.StringTable.GetString(89306);
 
-                rangeParts[Helpers.IntConstants.GetInt(34568)] = EscapeSqlValue(Helpers.SingletonHolder0613.GetValue(db));
+                rangeParts[Helpers.IntConstants.GetInt(34568)] = EscapeSqlValue(db.BillDate_End);
 
                 rangeParts[Helpers.IntConstants.GetInt(34572)] = Helpers.StringTable.GetString(89339);
 
@@ -269,11 +269,11 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((string.IsNullOrEmpty(Helpers.BillLabelField.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34652))
+            if ((string.IsNullOrEmpty(db.BillCode) ? 1 : 0) == Helpers.IntConstants.GetInt(34652))
 
             {
 
-                string values = Helpers.BillLabelField.GetValue(db);
+                string values = db.BillCode;
 
                 char[] separators = Helpers.CharArrayFactory.CreateArray(Helpers.IntConstants.GetInt(34656));
 
@@ -307,15 +307,15 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((string.IsNullOrEmpty(Helpers.SelfHolder1432.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34688))
+            if ((string.IsNullOrEmpty(db.DispatchType) ? 1 : 0) == Helpers.IntConstants.GetInt(34688))
 
             {
 
-                if (string.Equals(Helpers.SelfHolder1432.GetValue(db), Helpers.StringTable.GetString(70850)))
+                if (string.Equals(db.DispatchType, Helpers.StringTable.GetString(70850)))
 
                     sWhere = Helpers.SingletonHolder0104.Append(sWhere, Helpers.StringTable.GetString(152535));
 
-                else if (string.Equals(Helpers.SelfHolder1432.GetValue(db), Helpers.StringTable.GetString(913)))
+                else if (string.Equals(db.DispatchType, Helpers.StringTable.GetString(913)))
 
                     sWhere = Helpers.SingletonHolder0104.Append(sWhere, Helpers.StringTable.GetString(152767));
 
@@ -323,11 +323,11 @@ namespace DBUtility.WEBEditionName
 
 
 
-            if ((string.IsNullOrEmpty(Helpers.GildedVestry.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34692))
+            if ((string.IsNullOrEmpty(db.Overdue) ? 1 : 0) == Helpers.IntConstants.GetInt(34692))
 
             {
 
-                if (string.Equals(Helpers.GildedVestry.GetValue(db), Helpers.StringTable.GetString(70850)))
+                if (string.Equals(db.Overdue, Helpers.StringTable.GetString(70850)))
 
                 {
 
@@ -335,13 +335,13 @@ namespace DBUtility.WEBEditionName
 
                 }
 
-                else if (string.Equals(Helpers.GildedVestry.GetValue(db), Helpers.StringTable.GetString(913)))
+                else if (string.Equals(db.Overdue, Helpers.StringTable.GetString(913)))
 
                 {
 
-                    if ((string.IsNullOrEmpty(Helpers.InstanceHolder1153.GetValue(db)) ? 1 : 0) == Helpers.IntConstants.GetInt(34696))
+                    if ((string.IsNullOrEmpty(db.BillCode) ? 1 : 0) == Helpers.IntConstants.GetInt(34696))
 
-                        sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(153779), EscapeSqlValue(Helpers.InstanceHolder1153.GetValue(db)), Helpers.StringTable.GetString(7386));
+                        sWhere = Helpers.SingletonHolder28.AppendCondition(sWhere, Helpers.StringTable.GetString(153779), EscapeSqlValue(db.BillCode), Helpers.StringTable.GetString(7386));
 
                     else
 
@@ -359,7 +359,7 @@ namespace DBUtility.WEBEditionName
 
             string countStr = Helpers.SingletonHolder28.AppendCondition(Helpers.StringTable.GetString(155386), EscapeSqlValue(Helpers.CoralDais.GetValue(db)), Helpers.StringTable.GetString(155443), sWhere);
 
-            count = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), countStr).Tables[Helpers.IntConstants.GetInt(34700)].Rows.Count;
+            count = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), countStr).Tables[Helpers.IntConstants.GetInt(34700)].Rows.Count;
 
 
 
@@ -399,7 +399,7 @@ namespace DBUtility.WEBEditionName
 
 
 
-            return Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlstr).Tables[Helpers.IntConstants.GetInt(34768)];
+            return Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlstr).Tables[Helpers.IntConstants.GetInt(34768)];
 
         }
 

@@ -17,12 +17,12 @@ namespace DBUtility.WEBEditionName
             string CntQuery = "";
             string sql = "";
 
-            if ((string.IsNullOrEmpty(StaticHolder102.GetValue(db)) ? IntConstants.GetInt(34776) : (string.IsNullOrEmpty(Token049.GetValue(db)) ? 1 : 0)) == IntConstants.GetInt(34772))
+            if ((string.IsNullOrEmpty(db.DispatchDate_Begin) ? IntConstants.GetInt(34776) : (string.IsNullOrEmpty(Token049.GetValue(db)) ? 1 : 0)) == IntConstants.GetInt(34772))
             {
                 string[] RstGZ = StringArrayFactory.CreateArray(IntConstants.GetInt(34780));
                 RstGZ[IntConstants.GetInt(34784)] = where;
                 RstGZ[IntConstants.GetInt(34788)] = StringTable.GetString(151909);
-                RstGZ[IntConstants.GetInt(34792)] = EscapeSqlLiteral(StaticHolder102.GetValue(db));
+                RstGZ[IntConstants.GetInt(34792)] = EscapeSqlLiteral(db.DispatchDate_Begin);
                 RstGZ[IntConstants.GetInt(34796)] = StringTable.GetString(151970);
                 RstGZ[IntConstants.GetInt(34800)] = EscapeSqlLiteral(Token049.GetValue(db));
                 RstGZ[IntConstants.GetInt(34804)] = StringTable.GetString(160526);
@@ -31,11 +31,11 @@ namespace DBUtility.WEBEditionName
                 string[] RstCntQuery = StringArrayFactory.CreateArray(IntConstants.GetInt(34808));
                 RstCntQuery[IntConstants.GetInt(34812)] = CntQuery;
                 RstCntQuery[IntConstants.GetInt(34816)] = StringTable.GetString(160543);
-                RstCntQuery[IntConstants.GetInt(34820)] = EscapeSqlLiteral(StaticHolder102.GetValue(db));
+                RstCntQuery[IntConstants.GetInt(34820)] = EscapeSqlLiteral(db.DispatchDate_Begin);
                 RstCntQuery[IntConstants.GetInt(34824)] = StringTable.GetString(151970);
                 RstCntQuery[IntConstants.GetInt(34828)] = EscapeSqlLiteral(Token049.GetValue(db));
                 RstCntQuery[IntConstants.GetInt(34832)] = StringTable.GetString(160606);
-                RstCntQuery[IntConstants.GetInt(34836)] = EscapeSqlLiteral(StaticHolder102.GetValue(db));
+                RstCntQuery[IntConstants.GetInt(34836)] = EscapeSqlLiteral(db.DispatchDate_Begin);
                 RstCntQuery[IntConstants.GetInt(34840)] = StringTable.GetString(89306);
                 RstCntQuery[IntConstants.GetInt(34844)] = EscapeSqlLiteral(Token049.GetValue(db));
                 RstCntQuery[IntConstants.GetInt(34848)] = StringTable.GetString(160679);
@@ -44,7 +44,7 @@ namespace DBUtility.WEBEditionName
                 string[] Rsty = StringArrayFactory.CreateArray(IntConstants.GetInt(34852));
                 Rsty[IntConstants.GetInt(34856)] = sql;
                 Rsty[IntConstants.GetInt(34860)] = StringTable.GetString(160706);
-                Rsty[IntConstants.GetInt(34864)] = EscapeSqlLiteral(StaticHolder102.GetValue(db));
+                Rsty[IntConstants.GetInt(34864)] = EscapeSqlLiteral(db.DispatchDate_Begin);
                 Rsty[IntConstants.GetInt(34868)] = StringTable.GetString(89306);
                 Rsty[IntConstants.GetInt(34872)] = EscapeSqlLiteral(Token049.GetValue(db));
                 Rsty[IntConstants.GetInt(34876)] = StringTable.GetString(148466);
@@ -62,7 +62,7 @@ namespace DBUtility.WEBEditionName
             #endregion
 
             #region 构造前后条数
-            count = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(183249), where)).Tables[IntConstants.GetInt(34884)].Rows.Count;
+            count = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Format(StringTable.GetString(183249), where)).Tables[IntConstants.GetInt(34884)].Rows.Count;
             #endregion
 
             string strFormat = StringTable.GetString(184375);
@@ -76,7 +76,7 @@ namespace DBUtility.WEBEditionName
             string Mrst = string.Format(strFormat, Rstct);
 
             #region 查询，返回结果集
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), Mrst).Tables[IntConstants.GetInt(34920)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), Mrst).Tables[IntConstants.GetInt(34920)];
             #endregion
         }
     }

@@ -24,27 +24,27 @@ namespace DBUtility.WEBEditionName
             string SqlString = "";
             int type = IntConstants.GetInt(70152);
 
-            DataTable dtquery = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(70156)];
-            if ((string.IsNullOrEmpty(StaticHolder011.GetValue(clbs)) ? IntConstants.GetInt(70164) : ((string.IsNullOrEmpty(SingletonHolder95.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70160) ? 1 : 0)) != 0)
+            DataTable dtquery = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(70156)];
+            if ((string.IsNullOrEmpty(clbs.BillBeginDate) ? IntConstants.GetInt(70164) : ((string.IsNullOrEmpty(clbs.EndTime) ? 1 : 0) == IntConstants.GetInt(70160) ? 1 : 0)) != 0)
             {
                 string[] str = StringArrayFactory.CreateArray(IntConstants.GetInt(70168));
                 str[IntConstants.GetInt(70172)] = QueryDateSql;
                 str[IntConstants.GetInt(70176)] = StringTable.GetString(381627);
-                str[IntConstants.GetInt(70180)] = StaticHolder011.GetValue(clbs);
+                str[IntConstants.GetInt(70180)] = clbs.BillBeginDate;
                 str[IntConstants.GetInt(70184)] = StringTable.GetString(47559);
-                str[IntConstants.GetInt(70188)] = SingletonHolder95.GetValue(clbs);
+                str[IntConstants.GetInt(70188)] = clbs.EndTime;
                 str[IntConstants.GetInt(70192)] = StringTable.GetString(1928);
                 QueryDateSql = string.Concat(str);
             }
-            if ((string.IsNullOrEmpty(GildedPylon.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70196))
+            if ((string.IsNullOrEmpty(clbs.CarID) ? 1 : 0) == IntConstants.GetInt(70196))
             {
                 string quote = StringTable.GetString(1928);
                 string separator = StringTable.GetString(190214);
-                string values = GildedPylon.GetValue(clbs);
+                string values = clbs.CarID;
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(70200));
                 separators[IntConstants.GetInt(70204)] = (char)IntConstants.GetInt(70208);
                 SingletonHolder1447.SetValue(clbs, string.Concat(quote, string.Join(separator, values.Split(separators).ToArray()), StringTable.GetString(1928)));
-                QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(949684), GildedPylon.GetValue(clbs), StringTable.GetString(27700));
+                QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(949684), clbs.CarID, StringTable.GetString(27700));
             }
             if ((string.IsNullOrEmpty(CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70212))
             {
@@ -98,17 +98,17 @@ namespace DBUtility.WEBEditionName
                     QueryDateSql = SingletonHolder0104.Append(QueryDateSql, StringTable.GetString(950180));
                 }
             }
-            if ((string.IsNullOrEmpty(SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(70264))
+            if ((string.IsNullOrEmpty(clbs.BillStatus) ? 1 : 0) == IntConstants.GetInt(70264))
             {
-                if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(70850)))
+                if (string.Equals(clbs.BillStatus, StringTable.GetString(70850)))
                 {
                     QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(950215), FieldName, StringTable.GetString(950425));
                 }
-                else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(913)))
+                else if (string.Equals(clbs.BillStatus, StringTable.GetString(913)))
                 {
                     QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(950215), FieldName, StringTable.GetString(950474));
                 }
-                else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(71442)))
+                else if (string.Equals(clbs.BillStatus, StringTable.GetString(71442)))
                 {
                     QueryDateSql = SingletonHolder28.AppendCondition(QueryDateSql, StringTable.GetString(950523), FieldName, StringTable.GetString(90400));
                 }
@@ -126,7 +126,7 @@ namespace DBUtility.WEBEditionName
             }
 
             SqlString = string.Format(StringTable.GetString(950760), QueryDateSql, DenyDateSql);
-            count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), SqlString);
+            count = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), SqlString);
 
             string StrSql1 = StringTable.GetString(952582);
             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(70292));
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
             args[IntConstants.GetInt(70344)] = type;
             SqlString1 = string.Format(StrSql1, args);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), SqlString1).Tables[IntConstants.GetInt(70348)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), SqlString1).Tables[IntConstants.GetInt(70348)];
         }
     }
 }

@@ -67,7 +67,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder dtm = strsql.AppendLine(Support.StringTable.GetString(491003));
             StringBuilder dts = strsql.AppendLine(string.Concat(Support.StringTable.GetString(491289), searchwherestr, Support.StringTable.GetString(491378)));
 
-            dt = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strsql.ToString()).Tables[Support.IntConstants.GetInt(53904)];
+            dt = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strsql.ToString()).Tables[Support.IntConstants.GetInt(53904)];
             return dt;
         }
 
@@ -83,13 +83,13 @@ namespace DBUtility.WEBEditionName
             parts[Support.IntConstants.GetInt(53932)] = safeId;
             parts[Support.IntConstants.GetInt(53936)] = Support.StringTable.GetString(1928);
             string selsql = string.Concat(parts);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), selsql).Tables[Support.IntConstants.GetInt(53940)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), selsql).Tables[Support.IntConstants.GetInt(53940)];
         }
 
         public override int DeleteModifyBtype(string id, string DBName)
         {
             string sql = string.Format(Support.StringTable.GetString(492179), QuoteSafe(id));
-            return Support.SingletonHolder482.ExecuteSql(Support.InstanceHolder1363.GetDbHelper(DBName), sql);
+            return Support.SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql);
         }
 
         public override DataTable UpdateBtypeModify(string typeid, string DBName)
@@ -110,7 +110,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder line12 = strsql.AppendLine(Support.StringTable.GetString(494545));
             StringBuilder line13 = strsql.AppendLine(string.Concat(Support.StringTable.GetString(494658), QuoteSafe(typeid), Support.StringTable.GetString(1928)));
 
-            dt = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strsql.ToString()).Tables[Support.IntConstants.GetInt(53944)];
+            dt = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strsql.ToString()).Tables[Support.IntConstants.GetInt(53944)];
             return dt;
         }
 
@@ -134,7 +134,7 @@ namespace DBUtility.WEBEditionName
             parameters[Support.IntConstants.GetInt(53992)] = QuoteSafe(VisitDay);
             parameters[Support.IntConstants.GetInt(53996)] = QuoteSafe(ARCredit);
             sql = string.Format(updatesql, parameters);
-            return Support.SingletonHolder482.ExecuteSql(Support.InstanceHolder1363.GetDbHelper(DBName), sql);
+            return Support.SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql);
         }
 
         public override bool CustomerCheck(string cid, string loginId, string DBName)
@@ -160,19 +160,19 @@ namespace DBUtility.WEBEditionName
             parts[Support.IntConstants.GetInt(54048)] = QuoteSafe(cid);
             parts[Support.IntConstants.GetInt(54052)] = Support.StringTable.GetString(1928);
             StringBuilder insertLine = target.AppendLine(string.Format(string.Concat(parts), Support.ObjectArrayFactory.CreateParameterArray(Support.IntConstants.GetInt(54056))));
-            return Support.SentinelPrimary116.ExecuteSql(Support.InstanceHolder1363.GetDbHelper(DBName), cmd.ToString()) > Support.IntConstants.GetInt(54060);
+            return Support.SentinelPrimary116.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), cmd.ToString()) > Support.IntConstants.GetInt(54060);
         }
 
         public override DataTable GetLoginUserList(string DbName)
         {
             string sql = Support.StringTable.GetString(497868);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), sql).Tables[Support.IntConstants.GetInt(54564)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[Support.IntConstants.GetInt(54564)];
         }
 
         public override DataTable GetAllLinesTemplateForSelect(string DbName, string loginUser)
         {
             string sql = string.Concat(Support.StringTable.GetString(498112), QuoteSafe(loginUser), Support.StringTable.GetString(1928));
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DbName), sql).Tables[Support.IntConstants.GetInt(54568)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[Support.IntConstants.GetInt(54568)];
         }
 
     }

@@ -47,7 +47,7 @@ namespace DBUtility.WEBEditionName{
 		{
 			BillNumberID=EscapeSqlValue(BillNumberID);
 			string SQL=string.Concat(Helpers.StringTable.GetString(740813),BillNumberID,Helpers.StringTable.GetString(396744));
-			System.Data.DataTable dt=Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL).Tables[Helpers.IntConstants.GetInt(66260)];
+			System.Data.DataTable dt=Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),SQL).Tables[Helpers.IntConstants.GetInt(66260)];
 			string POPKeyID=string.Empty;
 			string Gifts=string.Empty;
 			string GiftInfo=string.Empty;
@@ -60,14 +60,14 @@ namespace DBUtility.WEBEditionName{
 					GiftInfo=string.Empty;
 					POPKeyID=EscapeSqlValue(dt.Rows[i][Helpers.StringTable.GetString(740943)].ToString());
 					string SQLGift=string.Concat(Helpers.StringTable.GetString(693621),POPKeyID,Helpers.StringTable.GetString(1928));
-					DataTable dtGift=Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLGift).Tables[Helpers.IntConstants.GetInt(66272)];
+					DataTable dtGift=Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),SQLGift).Tables[Helpers.IntConstants.GetInt(66272)];
 					if(dtGift.Rows.Count>Helpers.IntConstants.GetInt(66276))
 					{
 						Gifts=EscapeSqlValue(dtGift.Rows[Helpers.IntConstants.GetInt(66280)][Helpers.StringTable.GetString(104475)].ToString());
 						GiftInfo=EscapeSqlValue(dtGift.Rows[Helpers.IntConstants.GetInt(66284)][Helpers.StringTable.GetString(104523)].ToString());
 					}
 					string SQLPack=string.Concat(Helpers.StringTable.GetString(740958),POPKeyID,Helpers.StringTable.GetString(1928));
-					DataTable dtPack=Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLPack).Tables[Helpers.IntConstants.GetInt(66288)];
+					DataTable dtPack=Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),SQLPack).Tables[Helpers.IntConstants.GetInt(66288)];
 					string dsSQL=Helpers.StringTable.GetString(741090);
 					object[] objectItem=Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(66292));
 					objectItem[Helpers.IntConstants.GetInt(66296)]=BillNumberID;
@@ -82,7 +82,7 @@ namespace DBUtility.WEBEditionName{
 					SQL=Helpers.SingletonHolder0104.Concat(SQL,string.Format(dsSQL,objectItem));
 				}
 			}
-			return Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL);
+			return Helpers.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),SQL);
 		}
 
 		public int InsertPtype (string BillNumberID,string DBName)
@@ -92,7 +92,7 @@ namespace DBUtility.WEBEditionName{
 			string Gifts=string.Empty;
 			string GiftInfo=string.Empty;
 			string SQL=string.Concat(Helpers.StringTable.GetString(741624),BillNumberID,Helpers.StringTable.GetString(7386));
-			DataTable dtBill=Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL).Tables[Helpers.IntConstants.GetInt(66344)];
+			DataTable dtBill=Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),SQL).Tables[Helpers.IntConstants.GetInt(66344)];
 			if(dtBill.Rows.Count>Helpers.IntConstants.GetInt(66348))
 			{
 				for(int i=Helpers.IntConstants.GetInt(66352);i<dtBill.Rows.Count;i+=Helpers.IntConstants.GetInt(66408))
@@ -101,7 +101,7 @@ namespace DBUtility.WEBEditionName{
 					GiftInfo=string.Empty;
 					POPKeyID=EscapeSqlValue(dtBill.Rows[i][Helpers.StringTable.GetString(740943)].ToString());
 					string SQLGift=string.Concat(Helpers.StringTable.GetString(693621),POPKeyID,Helpers.StringTable.GetString(1928));
-					DataTable dtGift=Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQLGift).Tables[Helpers.IntConstants.GetInt(66356)];
+					DataTable dtGift=Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),SQLGift).Tables[Helpers.IntConstants.GetInt(66356)];
 					if(dtGift.Rows.Count>Helpers.IntConstants.GetInt(66360))
 					{
 						Gifts=EscapeSqlValue(dtGift.Rows[Helpers.IntConstants.GetInt(66364)][Helpers.StringTable.GetString(104475)].ToString());
@@ -121,13 +121,13 @@ namespace DBUtility.WEBEditionName{
 					objectItem[timeIndex]=Helpers.SingletonHolder0503.FormatDateTime(ref now);
 					SQL=Helpers.SingletonHolder0104.Concat(SQL,string.Format(dsSQL,objectItem));
 				}
-				return Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL);
+				return Helpers.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),SQL);
 			}
 			else
 			{
 				SQL=string.Concat(Helpers.StringTable.GetString(742499),BillNumberID,Helpers.StringTable.GetString(396744));
 				SQL=Helpers.SingletonHolder28.AppendCondition(SQL,Helpers.StringTable.GetString(742606),BillNumberID,Helpers.StringTable.GetString(396744));
-				Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName),SQL);
+				Helpers.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),SQL);
 				return Helpers.IntConstants.GetInt(66412);
 			}
 		}

@@ -14,7 +14,7 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetPromoPtype(string billnumberid, string DBName)
         {
-            DataTable promoTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(103444), billnumberid, StringTable.GetString(104244))).Tables[IntConstants.GetInt(33476)];
+            DataTable promoTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Concat(StringTable.GetString(103444), billnumberid, StringTable.GetString(104244))).Tables[IntConstants.GetInt(33476)];
 
             IEnumerator rowEnumerator = ProtectedHolder050.GetEnumerator(promoTable.Rows);
             try
@@ -22,7 +22,7 @@ namespace DBUtility.WEBEditionName
                 while (rowEnumerator.MoveNext())
                 {
                     DataRow billRow = DataRowCast.Cast(rowEnumerator.Current);
-                    DataTable ruleTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(104279), billRow[StringTable.GetString(104431)].ToString(), StringTable.GetString(1928))).Tables[IntConstants.GetInt(33480)];
+                    DataTable ruleTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Concat(StringTable.GetString(104279), billRow[StringTable.GetString(104431)].ToString(), StringTable.GetString(1928))).Tables[IntConstants.GetInt(33480)];
 
                     string condition = "";
 
@@ -78,7 +78,7 @@ namespace DBUtility.WEBEditionName
 
                     InstanceHolder125.SetColumnValue(billRow, StringTable.GetString(104656), (string.Equals(billRow[StringTable.GetString(104656)].ToString(), StringTable.GetString(70850)) ? IntConstants.GetInt(33604) : IntConstants.GetInt(33600)) != 0);
                     InstanceHolder125.SetColumnValue(billRow, StringTable.GetString(104663), condition.Replace(StringTable.GetString(2194), ""));
-                    InstanceHolder125.SetColumnValue(billRow, StringTable.GetString(104672), CoralBeacon.GetTypeName(this));
+                    InstanceHolder125.SetColumnValue(billRow, StringTable.GetString(104672), this.CreateNewID());
                 }
             }
             finally

@@ -35,7 +35,7 @@ namespace DBUtility.WEBEditionName
                 }
 
             }
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(104757), ptypeWhere, StringTable.GetString(105073))).Tables[IntConstants.GetInt(33664)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Concat(StringTable.GetString(104757), ptypeWhere, StringTable.GetString(105073))).Tables[IntConstants.GetInt(33664)];
 
             System.Collections.IEnumerator rows = ProtectedHolder050.GetEnumerator(dt.Rows);
             try
@@ -43,7 +43,7 @@ namespace DBUtility.WEBEditionName
                 while (rows.MoveNext())
                 {
                     System.Data.DataRow data = DataRowCast.Cast(rows.Current);
-                    DataTable dtc = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(104279), EscapeSqlLiteral(data[StringTable.GetString(104431)].ToString()), StringTable.GetString(1928))).Tables[IntConstants.GetInt(33668)];
+                    DataTable dtc = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Concat(StringTable.GetString(104279), EscapeSqlLiteral(data[StringTable.GetString(104431)].ToString()), StringTable.GetString(1928))).Tables[IntConstants.GetInt(33668)];
 
                     string strPackQty = string.Empty;
 
@@ -108,32 +108,32 @@ namespace DBUtility.WEBEditionName
         {
             string lockup = string.Empty;
 
-            if ((string.IsNullOrEmpty(QueryAccessor.ReadPrimaryKey(sgb)) ? IntConstants.GetInt(33792) : ((string.IsNullOrEmpty(SelfHolder051.ReadSecondaryKey(sgb)) ? 1 : 0) == IntConstants.GetInt(33788) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(QueryAccessor.ReadPrimaryKey(sgb)) ? IntConstants.GetInt(33792) : ((string.IsNullOrEmpty(sgb.PtypeID) ? 1 : 0) == IntConstants.GetInt(33788) ? 1 : 0)) != 0)
             {
                 string[] light = StringArrayFactory.CreateArray(IntConstants.GetInt(33796));
                 light[IntConstants.GetInt(33800)] = lockup;
                 light[IntConstants.GetInt(33804)] = StringTable.GetString(105128);
                 light[IntConstants.GetInt(33808)] = EscapeSqlLiteral(QueryAccessor.ReadPrimaryKey(sgb));
                 light[IntConstants.GetInt(33812)] = StringTable.GetString(47559);
-                light[IntConstants.GetInt(33816)] = EscapeSqlLiteral(SelfHolder051.ReadSecondaryKey(sgb));
+                light[IntConstants.GetInt(33816)] = EscapeSqlLiteral(sgb.PtypeID);
                 light[IntConstants.GetInt(33820)] = StringTable.GetString(1928);
                 lockup = string.Concat(light);
             }
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(105183), lockup)).Tables[IntConstants.GetInt(33824)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Format(StringTable.GetString(105183), lockup)).Tables[IntConstants.GetInt(33824)];
         }
 
         public override System.Data.DataTable GetExchangePrizeReport(Model.Web_Query.Query_SaleGiftExchangeGiveBackReport sgb, int pageSize, int page, ref int count, string DBName)
         {
             string lockrl = string.Empty;
 
-            if ((string.IsNullOrEmpty(QueryAccessor.ReadPrimaryKey(sgb)) ? IntConstants.GetInt(33832) : ((string.IsNullOrEmpty(SelfHolder051.ReadSecondaryKey(sgb)) ? 1 : 0) == IntConstants.GetInt(33828) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(QueryAccessor.ReadPrimaryKey(sgb)) ? IntConstants.GetInt(33832) : ((string.IsNullOrEmpty(sgb.PtypeID) ? 1 : 0) == IntConstants.GetInt(33828) ? 1 : 0)) != 0)
             {
                 string[] left = StringArrayFactory.CreateArray(IntConstants.GetInt(33836));
                 left[IntConstants.GetInt(33840)] = lockrl;
                 left[IntConstants.GetInt(33844)] = StringTable.GetString(106065);
                 left[IntConstants.GetInt(33848)] = EscapeSqlLiteral(QueryAccessor.ReadPrimaryKey(sgb));
                 left[IntConstants.GetInt(33852)] = StringTable.GetString(47559);
-                left[IntConstants.GetInt(33856)] = EscapeSqlLiteral(SelfHolder051.ReadSecondaryKey(sgb));
+                left[IntConstants.GetInt(33856)] = EscapeSqlLiteral(sgb.PtypeID);
                 left[IntConstants.GetInt(33860)] = StringTable.GetString(1928);
                 lockrl = string.Concat(left);
             }
@@ -141,8 +141,8 @@ namespace DBUtility.WEBEditionName
             {
                 lockrl = SingletonHolder28.AppendCondition(lockrl, StringTable.GetString(106124), EscapeSqlLiteral(SingletonHolder0156.ReadFlagOne(sgb)), StringTable.GetString(1928));
             }
-            count = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(106163), lockrl)).Tables[IntConstants.GetInt(33868)].Rows.Count;
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(106549), lockrl, page, pageSize)).Tables[IntConstants.GetInt(33872)];
+            count = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Format(StringTable.GetString(106163), lockrl)).Tables[IntConstants.GetInt(33868)].Rows.Count;
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Format(StringTable.GetString(106549), lockrl, page, pageSize)).Tables[IntConstants.GetInt(33872)];
         }
 
     }

@@ -8,7 +8,7 @@ namespace DBUtility.WEBEditionName {
         public override Dictionary<string, object> GetSaleTypeReport(bool lastLevel, string graspField, string beginDate,
                                                     string endDate, string ptypeName, string saleTypeID, string parID,
                                                     int pageIndex, int pageSize, string dbName, bool isPage) {
-            var dbhelper = Helpers.InstanceHolder1363.GetDbHelper(dbName);
+            var dbhelper = DBUtility.DBManager.SQLDBManger.getDbHelper(dbName);
             string sqlWheStr = string.Empty, sqlParivateKeyUnionALL = string.Empty;
             string safeParID = EscapeSqlValue(parID), safePtypeName = EscapeSqlValue(ptypeName);
             string safeBeginDate = EscapeSqlValue(beginDate), safeEndDate = EscapeSqlValue(endDate);

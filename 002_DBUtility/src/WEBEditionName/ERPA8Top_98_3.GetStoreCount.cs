@@ -49,7 +49,7 @@ namespace DBUtility.WEBEditionName
             }
 
             strCon = SingletonHolder28.AppendCondition(strCon, StringTable.GetString(597936), strCondition, StringTable.GetString(14143));
-            return GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strCon));
+            return GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strCon));
         }
         #endregion
 
@@ -70,7 +70,7 @@ namespace DBUtility.WEBEditionName
             senArr[IntConstants.GetInt(56844)] = SingletonHolder0116.ToStringFromRef(ref position);
             senArr[IntConstants.GetInt(56848)] = StringTable.GetString(598456);
             string strSen = string.Concat(senArr);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSen).Tables[IntConstants.GetInt(56852)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSen).Tables[IntConstants.GetInt(56852)];
         }
         #endregion
 
@@ -80,7 +80,7 @@ namespace DBUtility.WEBEditionName
         {
             string strCon = "";
             strCon = SingletonHolder28.AppendCondition(strCon, StringTable.GetString(598487), EscapeSqlLiteral(parid), StringTable.GetString(148622));
-            return GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strCon));
+            return GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strCon));
         }
         #endregion
         #endregion
@@ -133,7 +133,7 @@ namespace DBUtility.WEBEditionName
             d[IntConstants.GetInt(56888)] = SingletonHolder0116.ToStringFromRef(ref position);
             d[IntConstants.GetInt(56892)] = StringTable.GetString(597755);
             string sql = string.Format(string.Concat(d), ObjectArrayFactory.CreateArray(IntConstants.GetInt(56896)));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(56900)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(56900)];
         }
         #endregion
 
@@ -171,7 +171,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
             strCon = SingletonHolder28.AppendCondition(strCon, StringTable.GetString(599248), strCondition, StringTable.GetString(14143));
-            return GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strCon));
+            return GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strCon));
         }
         #endregion
 
@@ -198,7 +198,7 @@ namespace DBUtility.WEBEditionName
             d[IntConstants.GetInt(56940)] = StringTable.GetString(598456);
 
             string sql = string.Concat(d);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(56944)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(56944)];
         }
         #endregion
 
@@ -208,7 +208,7 @@ namespace DBUtility.WEBEditionName
         {
             string strCon = "";
             strCon = SingletonHolder28.AppendCondition(strCon, StringTable.GetString(599711), EscapeSqlLiteral(parid), StringTable.GetString(148622));
-            return GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strCon));
+            return GildedDais.ToInt(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strCon));
         }
         #endregion
         #endregion
@@ -226,7 +226,7 @@ namespace DBUtility.WEBEditionName
                 jStr9 = SingletonHolder28.AppendCondition(jStr9, StringTable.GetString(600549), aCondition, StringTable.GetString(597831));
             }
             string strCon = SingletonHolder0104.Append(StringTable.GetString(600594), jStr9);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strCon).Tables[IntConstants.GetInt(57004)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strCon).Tables[IntConstants.GetInt(57004)];
         }
 
         //条件查询用户
@@ -246,7 +246,7 @@ namespace DBUtility.WEBEditionName
             {
                 strCon = SingletonHolder0104.Append(strCon, strWhere);
             }
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strCon).Tables[IntConstants.GetInt(57008)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strCon).Tables[IntConstants.GetInt(57008)];
         }
         #endregion
     }

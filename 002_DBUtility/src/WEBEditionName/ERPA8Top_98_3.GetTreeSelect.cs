@@ -53,7 +53,7 @@ namespace DBUtility.WEBEditionName
 				empty = StringTable.GetString(198163);
 			}
 			SqlParameter sqlParameter = new SqlParameter(StringTable.GetString(99511), id);
-			DbHelperSQL dbHelper = InstanceHolder1363.GetDbHelper(DBName);
+			DbHelperSQL dbHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
 			string cus = empty;
 			SqlParameter[] array = new SqlParameter[1];
 			array[0] = sqlParameter;
@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
 				empty = StringTable.GetString(199163);
 			}
 			SqlParameter sqlParameter = new SqlParameter(StringTable.GetString(199377), id);
-			DbHelperSQL dbHelper = InstanceHolder1363.GetDbHelper(DBName);
+			DbHelperSQL dbHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
 			string cus = empty;
 			SqlParameter[] array = new SqlParameter[1];
 			array[0] = sqlParameter;

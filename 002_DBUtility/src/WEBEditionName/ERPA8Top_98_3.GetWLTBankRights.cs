@@ -100,7 +100,7 @@ namespace DBUtility.WEBEditionName
             else
             {
                 string ds = string.Concat(res(428113), UserId, res(421548));
-                string dt = DuskyOutpost.QueryString(InstanceHolder1363.GetDbHelper(DBName), ds, num(50520));
+                string dt = DuskyOutpost.QueryString(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ds, num(50520));
                 if (string.Equals(dt, res(71442)))
                 {
                     if (typeId.Length == num(50524))
@@ -320,7 +320,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
             return
-                SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), SQL).Tables[num(51152)];
+                SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), SQL).Tables[num(51152)];
         }
     }
 }

@@ -70,7 +70,7 @@ namespace DBUtility.WEBEditionName
             else
             {
                 string sqlCost = string.Concat(StringTable.GetString(434859), SqlQuote(UserId), StringTable.GetString(421548));
-                string oleDb = DuskyOutpost.GetScalarString(InstanceHolder1363.GetDbHelper(DBName), sqlCost, IntConstants.GetInt(51536));
+                string oleDb = DuskyOutpost.GetScalarString(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlCost, IntConstants.GetInt(51536));
                 if (string.Equals(oleDb, StringTable.GetString(71442)))
                 {
                     string[] dtb = StringArrayFactory.CreateArray(IntConstants.GetInt(51540));
@@ -127,7 +127,7 @@ namespace DBUtility.WEBEditionName
                     sqlSource = string.Format(string.Concat(duw), ObjectArrayFactory.CreateArray(IntConstants.GetInt(51720)));
                 }
             }
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlSource).Tables[IntConstants.GetInt(51724)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlSource).Tables[IntConstants.GetInt(51724)];
         }
         /// <summary>
         /// 查询模块授权列表
@@ -136,7 +136,7 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(string.Concat(StringTable.GetString(439239), where, StringTable.GetString(439829)));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString()).Tables[IntConstants.GetInt(51768)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql.ToString()).Tables[IntConstants.GetInt(51768)];
         }
         /// <summary>
         /// 授权管理
@@ -152,7 +152,7 @@ namespace DBUtility.WEBEditionName
             sqlParts[IntConstants.GetInt(51788)] = SqlQuote(FromID);
             sqlParts[IntConstants.GetInt(51792)] = StringTable.GetString(1928);
             strSql.Append(string.Concat(sqlParts));
-            return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString());
+            return SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql.ToString());
         }
 
     }

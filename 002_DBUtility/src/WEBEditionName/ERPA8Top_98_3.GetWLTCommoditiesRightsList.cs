@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
             else
             {
                 string vubCarNo = string.Concat(Helpers.StringTable.GetString(421447), EscapeSqlLiteral(UserId), Helpers.StringTable.GetString(421548));
-                string vusGetWlt = Helpers.DuskyOutpost.GetneedbackValue(Helpers.InstanceHolder1363.GetDbHelper(DBName), vubCarNo, Helpers.IntConstants.GetInt(49536));
+                string vusGetWlt = Helpers.DuskyOutpost.GetneedbackValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), vubCarNo, Helpers.IntConstants.GetInt(49536));
                 if (string.Equals(vusGetWlt, Helpers.StringTable.GetString(71442)))
                 {
                     string[] Sqls = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49540));
@@ -126,14 +126,14 @@ namespace DBUtility.WEBEditionName
                     strWrite = string.Format(string.Concat(Sqls), Helpers.ObjectArrayFactory.CreateArray(Helpers.IntConstants.GetInt(49744)));
                 }
             }
-            return Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), strWrite).Tables[Helpers.IntConstants.GetInt(49748)];
+            return Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strWrite).Tables[Helpers.IntConstants.GetInt(49748)];
         }
 
         public override DataTable GetCommoditiesByGroup(string PtypeCode, string DBName)
         {
             StringBuilder sbFrom = new StringBuilder();
             sbFrom.Append(string.Format(Helpers.StringTable.GetString(422065), EscapeSqlLiteral(PtypeCode)));
-            return Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sbFrom.ToString()).Tables[Helpers.IntConstants.GetInt(49752)];
+            return Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sbFrom.ToString()).Tables[Helpers.IntConstants.GetInt(49752)];
         }
 
     }

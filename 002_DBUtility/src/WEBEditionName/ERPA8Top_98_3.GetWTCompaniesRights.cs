@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
             else
             {
                 string selRole = string.Concat(StringTable.GetString(422756), EscapeSql(UserId), StringTable.GetString(421548));
-                string vartype = DuskyOutpost.getDbItem(InstanceHolder1363.GetDbHelper(DBName), selRole, IntConstants.GetInt(49864));
+                string vartype = DuskyOutpost.getDbItem(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), selRole, IntConstants.GetInt(49864));
                 if (string.Equals(vartype, StringTable.GetString(71442)))
                 {
 
@@ -128,7 +128,7 @@ namespace DBUtility.WEBEditionName
                     sql = string.Format(string.Concat(arrs_dvs), ObjectArrayFactory.CreateArray(IntConstants.GetInt(50072)));
                 }
             }
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(50076)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(50076)];
         }
 
     }

@@ -8,7 +8,7 @@ namespace DBUtility.WEBEditionName
         public override bool ImportPeriodPromotionData(string billCode, string staDate, string endDate1, string btypeids, string LoginId, string DBName)
         {
             string sqlSelectCms = string.Format(Helpers.StringTable.GetString(689208), EscapeSqlText(endDate1), EscapeSqlText(staDate));
-            DataTable dtCm = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlSelectCms).Tables[Helpers.IntConstants.GetInt(60716)];
+            DataTable dtCm = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlSelectCms).Tables[Helpers.IntConstants.GetInt(60716)];
             string sqlInsert = string.Empty;
             string firstDate = string.Empty;
             string lastDate = string.Empty;
@@ -20,7 +20,7 @@ namespace DBUtility.WEBEditionName
                 for (var i = Helpers.IntConstants.GetInt(60724); i < dtCm.Rows.Count; i += Helpers.IntConstants.GetInt(60844))
                 {
                     billCode = Helpers.SelfHolder075.Invoke(this, DBName);
-                    tBillCode = Helpers.CoralBeacon.Invoke(this);
+                    tBillCode = this.CreateNewID();
                     var row = dtCm.Rows[i];
 
                     DateTime sD = Convert.ToDateTime(row[Helpers.StringTable.GetString(691784)].ToString());
@@ -69,7 +69,7 @@ namespace DBUtility.WEBEditionName
                     parts[Helpers.IntConstants.GetInt(60836)] = Helpers.StringTable.GetString(693514);
                     sqlInsert = string.Concat(parts);
                     //调用导入
-                    int inserted = Helpers.SingletonHolder482.Execute(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlInsert);
+                    int inserted = Helpers.SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlInsert);
 
                     string aa = row[Helpers.StringTable.GetString(9615)].ToString();
                     string bb = row[Helpers.StringTable.GetString(693523)].ToString();
@@ -138,7 +138,7 @@ namespace DBUtility.WEBEditionName
         public int InsertPromotionPtype(string billNumberID, string ptypeid, string price, string DBName)
         {
             string sqlPtype = string.Concat(Helpers.StringTable.GetString(693621), EscapeSqlText(ptypeid), Helpers.StringTable.GetString(1928));
-            DataTable dtPType = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlPtype).Tables[Helpers.IntConstants.GetInt(60896)];
+            DataTable dtPType = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlPtype).Tables[Helpers.IntConstants.GetInt(60896)];
             string modelName = string.Empty;
             string sizeName = string.Empty;
             if (dtPType.Rows.Count > Helpers.IntConstants.GetInt(60900))
@@ -159,7 +159,7 @@ namespace DBUtility.WEBEditionName
             DateTime now = DateTime.Now;
             values[timeIndex] = Helpers.SingletonHolder0503.Invoke(ref now);
             string sql = string.Format(insertFormat, values);
-            return Helpers.SingletonHolder482.Execute(Helpers.InstanceHolder1363.GetDbHelper(DBName), sql);
+            return Helpers.SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql);
         }
 
     }

@@ -6,7 +6,7 @@ namespace DBUtility.WEBEditionName
         {
             bool result = Support.IntConstants.GetInt(60456) != 0;
             string strExp = Support.StringTable.GetString(687842);
-            System.Data.DataTable dt = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strExp).Tables[Support.IntConstants.GetInt(60460)];
+            System.Data.DataTable dt = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strExp).Tables[Support.IntConstants.GetInt(60460)];
             string str;
             System.DateTime dtnow;
             if (string.Equals(dt.Rows[Support.IntConstants.GetInt(60464)][Support.IntConstants.GetInt(60468)].ToString(), Support.StringTable.GetString(70850)))
@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
                 dtt[Support.IntConstants.GetInt(60568)] = EscapeSql(ifPhoto);
                 dtt[Support.IntConstants.GetInt(60572)] = Support.StringTable.GetString(148622);
                 str = string.Concat(dtt);
-                result = (Support.SingletonHolder482.ExecuteNonQuery(Support.InstanceHolder1363.GetDbHelper(DBName), str) > Support.IntConstants.GetInt(60576) ? Support.IntConstants.GetInt(60584) : Support.IntConstants.GetInt(60580)) != 0;
+                result = (Support.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str) > Support.IntConstants.GetInt(60576) ? Support.IntConstants.GetInt(60584) : Support.IntConstants.GetInt(60580)) != 0;
             }
             else
             {
@@ -71,7 +71,7 @@ namespace DBUtility.WEBEditionName
                 dttt[Support.IntConstants.GetInt(60684)] = EscapeSql(ifPhoto);
                 dttt[Support.IntConstants.GetInt(60688)] = Support.StringTable.GetString(8784);
                 str = string.Concat(dttt);
-                result = (Support.SingletonHolder482.ExecuteNonQuery(Support.InstanceHolder1363.GetDbHelper(DBName), str) > Support.IntConstants.GetInt(60692) ? Support.IntConstants.GetInt(60700) : Support.IntConstants.GetInt(60696)) != 0;
+                result = (Support.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str) > Support.IntConstants.GetInt(60692) ? Support.IntConstants.GetInt(60700) : Support.IntConstants.GetInt(60696)) != 0;
             }
             return result;
         }
@@ -80,7 +80,7 @@ namespace DBUtility.WEBEditionName
         {
             string datebsaeGuid = Support.StringTable.GetString(687842);
             string flagstr = string.Empty;
-            if ((int)Support.SingletonHolder0173.ExecuteScalar(Support.InstanceHolder1363.GetDbHelper(DBName), datebsaeGuid) > Support.IntConstants.GetInt(60704))
+            if ((int)Support.SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), datebsaeGuid) > Support.IntConstants.GetInt(60704))
             {
                 flagstr = string.Format(Support.StringTable.GetString(688850), EscapeSql(lonLat));
             }
@@ -91,13 +91,13 @@ namespace DBUtility.WEBEditionName
                 System.DateTime dtnow = System.DateTime.Now;
                 flagstr = string.Format(str1, str2, Support.SingletonSentinel141.FormatDateTime(ref dtnow, Support.StringTable.GetString(27576)));
             }
-            return Support.SingletonHolder482.ExecuteNonQuery(Support.InstanceHolder1363.GetDbHelper(DBName), flagstr) > Support.IntConstants.GetInt(60708);
+            return Support.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), flagstr) > Support.IntConstants.GetInt(60708);
         }
 
         public override System.Data.DataTable GetAttendanceSetting(string DBName)
         {
             string str = Support.StringTable.GetString(689131);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), str).Tables[Support.IntConstants.GetInt(60712)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str).Tables[Support.IntConstants.GetInt(60712)];
         }
 
     }

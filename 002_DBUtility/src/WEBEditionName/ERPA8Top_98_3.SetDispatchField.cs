@@ -17,10 +17,10 @@ namespace DBUtility.WEBEditionName
                 string GetInSidtribSql = string.Concat(StringTable.GetString(933765),
                                                                         carLoadBillID,
                                                                         StringTable.GetString(934939));
-                DataTable GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql).Tables[IntConstants.GetInt(69280)];
+                DataTable GetInSidtrib = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), GetInSidtribSql).Tables[IntConstants.GetInt(69280)];
                 string GetFlagSql = string.Format(StringTable.GetString(935014),
                                                        carLoadBillID);
-                DataTable GetFlag = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetFlagSql).Tables[IntConstants.GetInt(69284)];
+                DataTable GetFlag = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), GetFlagSql).Tables[IntConstants.GetInt(69284)];
                 string ForeString = string.IsNullOrEmpty(GetFlag.Rows[IntConstants.GetInt(69288)][StringTable.GetString(936050)].ToString())
                     ? "" : SingletonHolder0104.Combine(GetFlag.Rows[IntConstants.GetInt(69292)][StringTable.GetString(936050)].ToString(), StringTable.GetString(10884));
                 string ForeString1 = string.IsNullOrEmpty(GetFlag.Rows[IntConstants.GetInt(69296)][StringTable.GetString(936089)].ToString())
@@ -120,8 +120,8 @@ namespace DBUtility.WEBEditionName
                         }
                     }
                 }
-                if ((string.IsNullOrEmpty(ForeCombineSql) ? 1 : 0) == IntConstants.GetInt(69532)) SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), ForeCombineSql);
-                if ((string.IsNullOrEmpty(LaterCombineSql) ? 1 : 0) == IntConstants.GetInt(69536)) SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), LaterCombineSql);
+                if ((string.IsNullOrEmpty(ForeCombineSql) ? 1 : 0) == IntConstants.GetInt(69532)) SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ForeCombineSql);
+                if ((string.IsNullOrEmpty(LaterCombineSql) ? 1 : 0) == IntConstants.GetInt(69536)) SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), LaterCombineSql);
             }
             else
             {
@@ -130,7 +130,7 @@ namespace DBUtility.WEBEditionName
                 string GetInSidtribSql = string.Format(StringTable.GetString(937832),
                                                                  billID,
                                                                  EscapeSqlText(billType));
-                DataTable GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql).Tables[IntConstants.GetInt(69540)];
+                DataTable GetInSidtrib = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), GetInSidtribSql).Tables[IntConstants.GetInt(69540)];
                 string OnlyLastName = "";
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69544))
                 {
@@ -145,19 +145,19 @@ namespace DBUtility.WEBEditionName
 
                 GetInSidtribSql = string.Format(StringTable.GetString(938575),
                                                      GetInSidtrib.Rows[IntConstants.GetInt(69556)][StringTable.GetString(939477)].ToString());
-                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql).Tables[IntConstants.GetInt(69560)];
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), GetInSidtribSql).Tables[IntConstants.GetInt(69560)];
 
                 string OnlyStringString = GetInSidtrib.Rows[IntConstants.GetInt(69564)][StringTable.GetString(936050)].ToString();
                 string OnlyStringString1 = GetInSidtrib.Rows[IntConstants.GetInt(69568)][StringTable.GetString(936089)].ToString();
                 string OnlyStringString2 = GetInSidtrib.Rows[IntConstants.GetInt(69572)][StringTable.GetString(936104)].ToString();
                 string OnlyStringString3 = GetInSidtrib.Rows[IntConstants.GetInt(69576)][StringTable.GetString(229574)].ToString();
 
-                string FlagValueString = SingletonHolder047.GetCodeTypeValue(billType, DBName);
+                string FlagValueString = Billtype.GetBIllId(billType, DBName);
                 string ForeCombine = "";
                 string ForeCombine1 = "";
 
                 ForeCombine = string.Concat(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(939660));
-                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69580)];
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69580)];
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69584))
                 {
                     if ((string.IsNullOrEmpty(GetInSidtrib.Rows[IntConstants.GetInt(69588)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69592))
@@ -186,7 +186,7 @@ namespace DBUtility.WEBEditionName
                 }
 
                 ForeCombine = string.Concat(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940003));
-                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69680)];
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69680)];
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69684))
                 {
                     if ((string.IsNullOrEmpty(GetInSidtrib.Rows[IntConstants.GetInt(69688)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69692))
@@ -216,7 +216,7 @@ namespace DBUtility.WEBEditionName
                 }
 
                 ForeCombine = string.Concat(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940064));
-                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69780)];
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69780)];
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69784))
                 {
                     if ((string.IsNullOrEmpty(GetInSidtrib.Rows[IntConstants.GetInt(69788)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69792))
@@ -246,7 +246,7 @@ namespace DBUtility.WEBEditionName
                 }
 
                 ForeCombine = string.Concat(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940127));
-                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69880)];
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69880)];
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69884))
                 {
                     if ((string.IsNullOrEmpty(GetInSidtrib.Rows[IntConstants.GetInt(69888)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69892))
@@ -276,7 +276,7 @@ namespace DBUtility.WEBEditionName
                 }
 
                 ForeCombine = string.Concat(StringTable.GetString(939504), EscapeSqlText(billType), StringTable.GetString(940484));
-                GetInSidtrib = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69980)];
+                GetInSidtrib = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ForeCombine).Tables[IntConstants.GetInt(69980)];
                 if (GetInSidtrib.Rows.Count > IntConstants.GetInt(69984))
                 {
                     if ((string.IsNullOrEmpty(GetInSidtrib.Rows[IntConstants.GetInt(69988)][StringTable.GetString(936129)].ToString()) ? 1 : 0) == IntConstants.GetInt(69992))
@@ -305,8 +305,8 @@ namespace DBUtility.WEBEditionName
                     }
                 }
 
-                if ((string.IsNullOrEmpty(ForeCombine1) ? 1 : 0) == IntConstants.GetInt(70080)) SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), ForeCombine1);
-                SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), GetInSidtribSql);
+                if ((string.IsNullOrEmpty(ForeCombine1) ? 1 : 0) == IntConstants.GetInt(70080)) SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ForeCombine1);
+                SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), GetInSidtribSql);
             }
         }
     }

@@ -76,16 +76,16 @@ namespace DBUtility.WEBEditionName
             strSql.Append(StringTable.GetString(605599));
             strSql.Append(SingletonHolder0104.Concat(StringTable.GetString(605771), orderbywangluo));
             strSql.AppendFormat(StringTable.GetString(605812), teamid2, employeeWhere);
-            dtKaoQian = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString()).Tables[IntConstants.GetInt(57056)];
+            dtKaoQian = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql.ToString()).Tables[IntConstants.GetInt(57056)];
             dtZhiBan = SingletonSentinel030.Invoke(this, dtKaoQian, StringTable.GetString(611942), StringTable.GetString(611963), StringTable.GetString(611972));
             StringBuilder strSql1 = new StringBuilder();
             string settingSql = StringTable.GetString(611983);
-            string setting = DuskyOutpost.GetValue(InstanceHolder1363.GetDbHelper(DBName), settingSql, IntConstants.GetInt(57060));
+            string setting = DuskyOutpost.GetValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), settingSql, IntConstants.GetInt(57060));
             if (string.Equals(setting, StringTable.GetString(913)))
             {
                 strSql1 = new StringBuilder();
                 strSql1.Append(StringTable.GetString(612123));
-                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DBName), strSql1.ToString());
+                StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql1.ToString());
             }
             strSql1 = new StringBuilder();
             strSql1.Append(StringTable.GetString(612198));
@@ -102,7 +102,7 @@ namespace DBUtility.WEBEditionName
             strSql1.Append(StringTable.GetString(612685));
             strSql1.Append(StringTable.GetString(612744));
             strSql1.Append(StringTable.GetString(612801));
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), strSql1.ToString());
+            SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql1.ToString());
             int k = IntConstants.GetInt(57104);
             while (k < dtZhiBan.Rows.Count)
             {
@@ -127,7 +127,7 @@ namespace DBUtility.WEBEditionName
                     {
                         week = SingletonHolder0116.ToStringFromRef(ref day);
                     }
-                    if (!WillowHaven.Invoke(this, string.Concat((month ?? "").Replace("'", "''"), StringTable.GetString(6467), week), DBName).Contains(week))
+                    if (!this.ifdatecount(string.Concat((month ?? "").Replace("'", "''"), StringTable.GetString(6467), week), DBName).Contains(week))
                     {
                         DateTime now = DateTime.Now;
                         string nowText = SingletonSentinel141.Format(ref now, StringTable.GetString(613084));
@@ -430,14 +430,14 @@ namespace DBUtility.WEBEditionName
                         totals[IntConstants.GetInt(57868)] = StringTable.GetString(90400);
                         strSql1.Append(string.Concat(totals));
                     }
-                    SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), strSql1.ToString());
+                    SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql1.ToString());
                 }
                 k += IntConstants.GetInt(57884);
             }
 
-            int pageOption = InstanceHolder0232.Invoke(this, DBName);
+            int pageOption = this.GetWorkDay(DBName);
             string sqlCount2 = StringTable.GetString(614200);
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlCount2).Tables[IntConstants.GetInt(57888)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlCount2).Tables[IntConstants.GetInt(57888)];
             count = dt.Rows.Count;
 
             string[] pageParts = StringArrayFactory.CreateArray(IntConstants.GetInt(57892));
@@ -449,10 +449,10 @@ namespace DBUtility.WEBEditionName
             pageParts[IntConstants.GetInt(57916)] = SingletonHolder0116.ToStringFromRef(ref page);
             pageParts[IntConstants.GetInt(57920)] = StringTable.GetString(614654);
             sqlCount2 = string.Concat(pageParts);
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlCount2).Tables[IntConstants.GetInt(57924)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlCount2).Tables[IntConstants.GetInt(57924)];
             strSql1 = new StringBuilder();
             strSql1.Append(StringTable.GetString(612123));
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), strSql1.ToString());
+            SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql1.ToString());
             return dt;
         }
     }

@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
                 DateTime now;
                 // The product id is escaped because it is spliced directly into the query text.
                 doc = StringTable.GetString(2131614) + EscapeSql(ptypeId) + StringTable.GetString(403808);
-                data_handler = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), doc).Tables[IntConstants.GetInt(142832)];
+                data_handler = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), doc).Tables[IntConstants.GetInt(142832)];
                 doc = "";
                 int i = IntConstants.GetInt(142836);
                 for (; i < data_handler.Rows.Count; i += IntConstants.GetInt(142920))
@@ -81,7 +81,7 @@ namespace DBUtility.WEBEditionName
                         // The trailing separator left by the concatenated rows is trimmed before
                         // the statement prefix is added, so the batch ends on a complete value.
                         doc = StringTable.GetString(403959) + doc.TrimEnd(trimChars);
-                        SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), doc);
+                        SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), doc);
                         // Clearing the buffer after each send stops rows from being executed
                         // twice.
                         doc = "";
@@ -89,7 +89,7 @@ namespace DBUtility.WEBEditionName
                 }
 
                 doc = StringTable.GetString(404109) + EscapeSql(ptypeId) + StringTable.GetString(47756);
-                data_handler = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), doc).Tables[IntConstants.GetInt(142924)];
+                data_handler = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), doc).Tables[IntConstants.GetInt(142924)];
                 doc = "";
                 for (int j = IntConstants.GetInt(142928); j < data_handler.Rows.Count; j += IntConstants.GetInt(142948))
                 {
@@ -105,7 +105,7 @@ namespace DBUtility.WEBEditionName
                         EscapeSql(row[StringTable.GetString(404812)].ToString()));
                     if ((j % IntConstants.GetInt(142936) == 0 ? IntConstants.GetInt(142944) : (j == data_handler.Rows.Count - IntConstants.GetInt(142940) ? 1 : 0)) != 0)
                     {
-                        SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DbName), doc);
+                        SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), doc);
                         doc = "";
                     }
                 }
@@ -146,7 +146,7 @@ namespace DBUtility.WEBEditionName
             doc.Append(string.Concat(parts));
             // The result of ExecuteSql is returned unchanged, and this method has no catch of its
             // own.
-            return SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), doc.ToString());
+            return SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), doc.ToString());
         }
         #endregion
 

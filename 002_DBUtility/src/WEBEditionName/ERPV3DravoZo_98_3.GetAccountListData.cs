@@ -31,7 +31,7 @@ namespace DBUtility.WEBEditionName
             ktypeID = EscapeSqlLiteral(ktypeID);
 
             string strSQL = string.Format(Support.StringTable.GetString(292348), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(140920)));
-            DataTable dtTmp = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL).Tables[Support.IntConstants.GetInt(140924)];
+            DataTable dtTmp = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSQL).Tables[Support.IntConstants.GetInt(140924)];
 
             string strTmp = "";
 
@@ -42,7 +42,7 @@ namespace DBUtility.WEBEditionName
                 {
                     //查询条件
                     strSQL = string.Format(string.Concat(Support.StringTable.GetString(292522), dtTmp.Rows[Support.IntConstants.GetInt(140940)][Support.StringTable.GetString(253272)].ToString().Replace(Support.StringTable.GetString(248), Support.StringTable.GetString(190214)), Support.StringTable.GetString(90400)), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(140944)));
-                    dtTmp = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL).Tables[Support.IntConstants.GetInt(140948)];
+                    dtTmp = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSQL).Tables[Support.IntConstants.GetInt(140948)];
 
                     System.Collections.IEnumerator rowEnumerator = Support.ProtectedHolder050.GetEnumerator(dtTmp.Rows);
                     try
@@ -71,7 +71,7 @@ namespace DBUtility.WEBEditionName
 
             //符合条件的单据总数量
             string strCountSQL = string.Format(Support.StringTable.GetString(292772), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(140968)));
-            DataTable dtCountsTmp = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strCountSQL).Tables[Support.IntConstants.GetInt(140972)];
+            DataTable dtCountsTmp = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strCountSQL).Tables[Support.IntConstants.GetInt(140972)];
 
             string SumMoney = Support.StringTable.GetString(293046);
             if (dtCountsTmp.Rows.Count > Support.IntConstants.GetInt(140976))
@@ -136,7 +136,7 @@ namespace DBUtility.WEBEditionName
 			Conditions[Support.IntConstants.GetInt(141072)] = strCounts;
 			strSQL = string.Format(Support.StringTable.GetString(293363), Conditions);
 
-			return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), strSQL).Tables[Support.IntConstants.GetInt(141076)];
+			return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSQL).Tables[Support.IntConstants.GetInt(141076)];
 		}
 
         #endregion
@@ -144,7 +144,7 @@ namespace DBUtility.WEBEditionName
         #region 获取审核数据的表
         public override DataTable GetCheckTableList(string sql, string DBName)
         {
-			return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), string.Format(Support.StringTable.GetString(334307), sql)).Tables[Support.IntConstants.GetInt(141080)];
+			return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Format(Support.StringTable.GetString(334307), sql)).Tables[Support.IntConstants.GetInt(141080)];
         }
         #endregion
     }

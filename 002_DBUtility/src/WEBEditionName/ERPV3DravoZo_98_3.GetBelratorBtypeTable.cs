@@ -20,7 +20,7 @@ namespace DBUtility.WEBEditionName
             var sp = new SqlParameter[IntConstants.GetInt(126912)];
             // A blank selector text falls back to a fixed default, so this parameter always has a
             // value.
-            sp[IntConstants.GetInt(126916)] = new SqlParameter(StringTable.GetString(38955), !string.IsNullOrEmpty(SelectorTextReader.GetText(model)) ? SelectorTextReader.GetText(model) : StringTable.GetString(38968));
+            sp[IntConstants.GetInt(126916)] = new SqlParameter(StringTable.GetString(38955), !string.IsNullOrEmpty(model.ParID) ? model.ParID : StringTable.GetString(38968));
             // This and the next parameter get the same wrapped value; when Token095 is empty both
             // are bound to an empty string rather than left out.
             sp[IntConstants.GetInt(126920)] = new SqlParameter(StringTable.GetString(38979), !string.IsNullOrEmpty(Token095.GetValue(model)) ? StringTable.GetString(27686) + Token095.GetValue(model).Trim() + StringTable.GetString(27686) : "");
@@ -41,8 +41,8 @@ namespace DBUtility.WEBEditionName
             }
             // The total comes from running the count query and counting every returned row, so its
             // cost grows with the full result, not the page size.
-            count = QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(40844) + where, sp).Tables[IntConstants.GetInt(126936)].Rows.Count;
-            DbHelperSQL db = InstanceHolder1363.GetDbHelper(DBName);
+            count = QueryExecutor.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(40844) + where, sp).Tables[IntConstants.GetInt(126936)].Rows.Count;
+            DbHelperSQL db = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
             var sql = new string[IntConstants.GetInt(126940)];
             sql[IntConstants.GetInt(126944)] = StringTable.GetString(39311);
             // The page values are joined into the SQL text as numbers from ToString, not bound as
@@ -67,7 +67,7 @@ namespace DBUtility.WEBEditionName
         {
             var where = "";
             SqlParameter[] sp = new SqlParameter[IntConstants.GetInt(126984)];
-            sp[IntConstants.GetInt(126988)] = new SqlParameter(StringTable.GetString(38955), !string.IsNullOrEmpty(SelectorTextReader.GetText(model)) ? SelectorTextReader.GetText(model) : StringTable.GetString(38968));
+            sp[IntConstants.GetInt(126988)] = new SqlParameter(StringTable.GetString(38955), !string.IsNullOrEmpty(model.ParID) ? model.ParID : StringTable.GetString(38968));
             sp[IntConstants.GetInt(126992)] = new SqlParameter(StringTable.GetString(38979), !string.IsNullOrEmpty(Token095.GetValue(model)) ? StringTable.GetString(27686) + Token095.GetValue(model).Trim() + StringTable.GetString(27686) : "");
             sp[IntConstants.GetInt(126996)] = new SqlParameter(StringTable.GetString(38998), !string.IsNullOrEmpty(Token095.GetValue(model)) ? StringTable.GetString(27686) + Token095.GetValue(model).Trim() + StringTable.GetString(27686) : "");
             where = where + StringTable.GetString(41522);
@@ -77,8 +77,8 @@ namespace DBUtility.WEBEditionName
                 where = StringTable.GetString(41561);
             }
             // Counts all matching rows by loading them, independent of the page requested.
-            count = QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(41715) + where, sp).Tables[IntConstants.GetInt(127004)].Rows.Count;
-            DbHelperSQL db = InstanceHolder1363.GetDbHelper(DBName);
+            count = QueryExecutor.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(41715) + where, sp).Tables[IntConstants.GetInt(127004)].Rows.Count;
+            DbHelperSQL db = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
             var sql = new string[IntConstants.GetInt(127008)];
             sql[IntConstants.GetInt(127012)] = StringTable.GetString(39311);
             sql[IntConstants.GetInt(127016)] = SingletonHolder162.GetValue(model).ToString();
@@ -123,7 +123,7 @@ namespace DBUtility.WEBEditionName
                     where = where + StringTable.GetString(27700);
                 }
             }
-            return QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(42432) + where, sp.ToArray()).Tables[IntConstants.GetInt(127080)];
+            return QueryExecutor.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(42432) + where, sp.ToArray()).Tables[IntConstants.GetInt(127080)];
         }
         /// <summary>
         /// Same per-id parameter scheme as the staff lookup, applied to warehouses.
@@ -149,7 +149,7 @@ namespace DBUtility.WEBEditionName
                     where = where + StringTable.GetString(27700);
                 }
             }
-            return QueryExecutor.Query(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(42784) + where, sp.ToArray()).Tables[IntConstants.GetInt(127112)];
+            return QueryExecutor.Query(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(42784) + where, sp.ToArray()).Tables[IntConstants.GetInt(127112)];
         }
     }
 }

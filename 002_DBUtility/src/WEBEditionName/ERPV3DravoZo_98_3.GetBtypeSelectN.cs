@@ -27,14 +27,14 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetBelratorCarLoadBillIndex(Model.Web_Query.Query_CarLoadBillIndex clbi, int page, int pageSize, ref int count, string DBName)
         {
             string StrWhere = "";
-            if (string.IsNullOrEmpty(Support.GildedGantry.Get(clbi)) ? Lookups.IntLookup.GetInt(127376) != 0 : (string.IsNullOrEmpty(Support.CoralVestry.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127372))
+            if (string.IsNullOrEmpty(clbi.BeginDate) ? Lookups.IntLookup.GetInt(127376) != 0 : (string.IsNullOrEmpty(clbi.EndDate) ? 1 : 0) == Lookups.IntLookup.GetInt(127372))
             {
                 string[] sbj = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(127380));
                 sbj[Lookups.IntLookup.GetInt(127384)] = StrWhere;
                 sbj[Lookups.IntLookup.GetInt(127388)] = Lookups.LiteralStrings.GetString(70309);
-                sbj[Lookups.IntLookup.GetInt(127392)] = EscapeSqlLiteral(Support.GildedGantry.Get(clbi));
+                sbj[Lookups.IntLookup.GetInt(127392)] = EscapeSqlLiteral(clbi.BeginDate);
                 sbj[Lookups.IntLookup.GetInt(127396)] = Lookups.LiteralStrings.GetString(47559);
-                sbj[Lookups.IntLookup.GetInt(127400)] = EscapeSqlLiteral(Support.CoralVestry.Get(clbi));
+                sbj[Lookups.IntLookup.GetInt(127400)] = EscapeSqlLiteral(clbi.EndDate);
                 sbj[Lookups.IntLookup.GetInt(127404)] = Lookups.LiteralStrings.GetString(1928);
                 StrWhere = string.Concat(sbj);
             }
@@ -46,20 +46,20 @@ namespace DBUtility.WEBEditionName
             {
                 StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70411), EscapeSqlLiteral(Support.SingletonHolder0342.Get(clbi)), Lookups.LiteralStrings.GetString(47756));
             }
-            if ((string.IsNullOrEmpty(Support.StaticHolder037.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127416))
+            if ((string.IsNullOrEmpty(clbi.KTypeID) ? 1 : 0) == Lookups.IntLookup.GetInt(127416))
             {
-                StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70464), EscapeSqlLiteral(Support.StaticHolder037.Get(clbi)), Lookups.LiteralStrings.GetString(27700));
+                StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70464), EscapeSqlLiteral(clbi.KTypeID), Lookups.LiteralStrings.GetString(27700));
             }
-            if ((string.IsNullOrEmpty(Support.InstanceHolder1193.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127420))
+            if ((string.IsNullOrEmpty(clbi.BillCode) ? 1 : 0) == Lookups.IntLookup.GetInt(127420))
             {
-                StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70505), EscapeSqlLiteral(Support.InstanceHolder1193.Get(clbi)), Lookups.LiteralStrings.GetString(27700));
+                StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(70505), EscapeSqlLiteral(clbi.BillCode), Lookups.LiteralStrings.GetString(27700));
             }
-            if ((string.IsNullOrEmpty(Support.InstanceHolder060.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127424))
+            if ((string.IsNullOrEmpty(clbi.BeginDate) ? 1 : 0) == Lookups.IntLookup.GetInt(127424))
             {
                 StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(70560));
                 char[] ssSplit = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(127428));
                 ssSplit[Lookups.IntLookup.GetInt(127432)] = (char)Lookups.IntLookup.GetInt(127436);
-                string[] ss = Support.InstanceHolder060.Get(clbi).Split(ssSplit);
+                string[] ss = clbi.BeginDate.Split(ssSplit);
                 string[] array = ss;
                 for (int i = Lookups.IntLookup.GetInt(127440); i < array.Length; i += Lookups.IntLookup.GetInt(127444))
                 {
@@ -69,9 +69,9 @@ namespace DBUtility.WEBEditionName
                 StrWhere = StrWhere.Substring(Lookups.IntLookup.GetInt(127448), StrWhere.Length - Lookups.IntLookup.GetInt(127452));
                 StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(70669));
             }
-            if ((string.IsNullOrEmpty(Support.SingletonSentinel084.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127456))
+            if ((string.IsNullOrEmpty(clbi.LodeID) ? 1 : 0) == Lookups.IntLookup.GetInt(127456))
             {
-                string btypesIDhome = Support.SingletonSentinel084.Get(clbi);
+                string btypesIDhome = clbi.LodeID;
                 char[] btypesIDhomeSplit = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(127460));
                 btypesIDhomeSplit[Lookups.IntLookup.GetInt(127464)] = (char)Lookups.IntLookup.GetInt(127468);
                 string[] r = btypesIDhome.Split(btypesIDhomeSplit);
@@ -111,17 +111,17 @@ namespace DBUtility.WEBEditionName
                     StrWhere = Lookups.FilterAppender.AppendCondition(StrWhere, Lookups.LiteralStrings.GetString(71100), EscapeSqlLiteral(Support.SingletonHolder0555.Get(clbi)), Lookups.LiteralStrings.GetString(1928));
                 }
             }
-            if ((string.IsNullOrEmpty(Support.StaticHolder032.Get(clbi)) ? 1 : 0) == Lookups.IntLookup.GetInt(127528))
+            if ((string.IsNullOrEmpty(clbi.DistributeState) ? 1 : 0) == Lookups.IntLookup.GetInt(127528))
             {
-                if (string.Equals(Support.StaticHolder032.Get(clbi), Lookups.LiteralStrings.GetString(70850)))
+                if (string.Equals(clbi.DistributeState, Lookups.LiteralStrings.GetString(70850)))
                 {
                     StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(71157));
                 }
-                else if (string.Equals(Support.StaticHolder032.Get(clbi), Lookups.LiteralStrings.GetString(913)))
+                else if (string.Equals(clbi.DistributeState, Lookups.LiteralStrings.GetString(913)))
                 {
                     StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(71381));
                 }
-                else if (string.Equals(Support.StaticHolder032.Get(clbi), Lookups.LiteralStrings.GetString(71442)))
+                else if (string.Equals(clbi.DistributeState, Lookups.LiteralStrings.GetString(71442)))
                 {
                     StrWhere = string.Concat(StrWhere, Lookups.LiteralStrings.GetString(71445));
                 }

@@ -13,22 +13,22 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetCarLoadSourceBillLoading(Model.Web_Query.Query_CarLoadSourceBillLoading csbl, int page, int pageSize, ref int count, string DBName, string dispatchBillType)
         {
-            DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(127664)];
+            DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(127664)];
             string coption = "";
-            if ((string.IsNullOrEmpty(SingletonHolder0024.GetValue(csbl)) ? IntConstants.GetInt(127672) : ((string.IsNullOrEmpty(SelfHolder087.GetValue(csbl)) ? 1 : 0) == IntConstants.GetInt(127668) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(SingletonHolder0024.GetValue(csbl)) ? IntConstants.GetInt(127672) : ((string.IsNullOrEmpty(csbl.BillCode) ? 1 : 0) == IntConstants.GetInt(127668) ? 1 : 0)) != 0)
             {
                 string[] strArray1 = StringArrayFactory.CreateArray(IntConstants.GetInt(127676));
                 strArray1[IntConstants.GetInt(127680)] = coption;
                 strArray1[IntConstants.GetInt(127684)] = StringTable.GetString(89241);
                 strArray1[IntConstants.GetInt(127688)] = QuoteLiteral(SingletonHolder0024.GetValue(csbl));
                 strArray1[IntConstants.GetInt(127692)] = StringTable.GetString(89306);
-                strArray1[IntConstants.GetInt(127696)] = QuoteLiteral(SelfHolder087.GetValue(csbl));
+                strArray1[IntConstants.GetInt(127696)] = QuoteLiteral(csbl.BillCode);
                 strArray1[IntConstants.GetInt(127700)] = StringTable.GetString(89339);
                 coption = string.Concat(strArray1);
             }
-            if ((string.IsNullOrEmpty(InstanceHolder145.GetValue(csbl)) ? 1 : 0) == IntConstants.GetInt(127704))
+            if ((string.IsNullOrEmpty(csbl.BTypeID) ? 1 : 0) == IntConstants.GetInt(127704))
             {
-                coption = SingletonHolder28.AppendCondition(coption, StringTable.GetString(89360), QuoteLiteral(InstanceHolder145.GetValue(csbl).Trim()), StringTable.GetString(47756));
+                coption = SingletonHolder28.AppendCondition(coption, StringTable.GetString(89360), QuoteLiteral(csbl.BTypeID.Trim()), StringTable.GetString(47756));
             }
             coption = SingletonHolder0104.Concat(coption, InstanceHolder0243.BuildCondition(this, IntConstants.GetInt(127708) != 0, StringTable.GetString(89421), SingletonHolder1214.GetValue(csbl)));
             coption = SingletonHolder0104.Concat(coption, InstanceHolder0243.BuildCondition(this, IntConstants.GetInt(127712) != 0, StringTable.GetString(1300615), SelfHolder134.GetValue(csbl)));
@@ -119,13 +119,13 @@ namespace DBUtility.WEBEditionName
             int num3 = page + pageSize;
             strArray4[IntConstants.GetInt(127840)] = SingletonHolder0116.ToStringFromRef(ref num3);
             str8 = string.Concat(strArray4);
-            count = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(127844)].Rows.Count;
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str8).Tables[IntConstants.GetInt(127848)];
+            count = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(127844)].Rows.Count;
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str8).Tables[IntConstants.GetInt(127848)];
         }
 
         public override int UpdateBtypeAddress(string address, string btypeid, string DBName)
         {
-            DbHelperSQL baseDbHelper = InstanceHolder1363.GetDbHelper(DBName);
+            DbHelperSQL baseDbHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
             string[] sqlParts = StringArrayFactory.CreateArray(IntConstants.GetInt(127852));
             sqlParts[IntConstants.GetInt(127856)] = StringTable.GetString(99200);
             sqlParts[IntConstants.GetInt(127860)] = address == null ? null : address.Replace("'", "''");
@@ -148,7 +148,7 @@ namespace DBUtility.WEBEditionName
                 return new DataTable();
             }
             SqlParameter spidTest = new SqlParameter(StringTable.GetString(99511), id);
-            DbHelperSQL baseDbHelper = InstanceHolder1363.GetDbHelper(DBName);
+            DbHelperSQL baseDbHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
             SqlParameter[] parameters = SqlParameterArrayFactory.CreateArray(IntConstants.GetInt(127876));
             parameters[IntConstants.GetInt(127880)] = spidTest;
             return QueryExecutor.Query(baseDbHelper, returnstr, parameters).Tables[IntConstants.GetInt(127884)];
@@ -156,12 +156,12 @@ namespace DBUtility.WEBEditionName
 
         public override DataTable GetTodayBillTotalWithMap(string btypeid, string DBName)
         {
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(99524), QuoteLiteral(btypeid))).Tables[IntConstants.GetInt(127888)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Format(StringTable.GetString(99524), QuoteLiteral(btypeid))).Tables[IntConstants.GetInt(127888)];
         }
 
         public override DataTable GetCustomerInfoWithMap(string btypeid, string DBName)
         {
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(102764), QuoteLiteral(btypeid), StringTable.GetString(7386))).Tables[IntConstants.GetInt(127892)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Concat(StringTable.GetString(102764), QuoteLiteral(btypeid), StringTable.GetString(7386))).Tables[IntConstants.GetInt(127892)];
         }
 
         private static string QuoteLiteral(string value)

@@ -10,7 +10,7 @@ namespace DBUtility.WEBEditionName
 		{
 			btypeid = EscapeSql(btypeid);
 			string str = string.Concat(StringTable.GetString(681355), btypeid, StringTable.GetString(451871));
-			DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str).Tables[IntConstants.GetInt(154260)];
+			DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str).Tables[IntConstants.GetInt(154260)];
 			string str2 = string.Empty;
 			if (table.Rows.Count > IntConstants.GetInt(154264))
 			{
@@ -18,7 +18,7 @@ namespace DBUtility.WEBEditionName
 			}
 			else
 			{
-				str2 = CoralBeacon.GetValue(this);
+				str2 = this.CreateNewID();
 				string[] commandTexts = StringArrayFactory.CreateArray(IntConstants.GetInt(154272));
 				commandTexts[IntConstants.GetInt(154276)] = StringTable.GetString(681499);
 				commandTexts[IntConstants.GetInt(154280)] = str2;
@@ -26,7 +26,7 @@ namespace DBUtility.WEBEditionName
 				commandTexts[IntConstants.GetInt(154288)] = btypeid;
 				commandTexts[IntConstants.GetInt(154292)] = StringTable.GetString(681677);
 				str = string.Concat(commandTexts);
-				SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), str);
+				SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str);
 			}
 			string condition = "";
 			if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) == IntConstants.GetInt(154296))
@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
 			if (string.IsNullOrEmpty(ptypeid))
 			{
 				columnsSql = string.Format(StringTable.GetString(2208688), condition);
-				table3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), columnsSql).Tables[IntConstants.GetInt(154300)];
+				table3 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), columnsSql).Tables[IntConstants.GetInt(154300)];
 				return table3;
 			}
 			string str11 = ptypeid;
@@ -63,7 +63,7 @@ namespace DBUtility.WEBEditionName
 				}
 			}
 			string alarmSql = string.Format(StringTable.GetString(2209746), str9, btypeid);
-			DataTable table2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), alarmSql).Tables[IntConstants.GetInt(154340)];
+			DataTable table2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), alarmSql).Tables[IntConstants.GetInt(154340)];
 			if (table2.Rows.Count > IntConstants.GetInt(154344))
 			{
 				string updateSql = string.Empty;
@@ -78,10 +78,10 @@ namespace DBUtility.WEBEditionName
 					updateParts[IntConstants.GetInt(154376)] = StringTable.GetString(684246);
 					updateSql = string.Concat(updateParts);
 				}
-				SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), updateSql);
+				SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), updateSql);
 			}
 			columnsSql = string.Format(StringTable.GetString(2208688), condition);
-			table3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), columnsSql).Tables[IntConstants.GetInt(154384)];
+			table3 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), columnsSql).Tables[IntConstants.GetInt(154384)];
 			return table3;
 		}
 
@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
 			builder.Append(StringTable.GetString(677735));
 			builder.Append(StringTable.GetString(677929));
 			builder.Append(StringTable.GetString(685361));
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), builder.ToString()).Tables[IntConstants.GetInt(154404)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), builder.ToString()).Tables[IntConstants.GetInt(154404)];
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace DBUtility.WEBEditionName
         public override string GetDifBillUserField(string DBName)
         {
             string sql = StringTable.GetString(2300373);
-            DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(165372)];
+            DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(165372)];
             string proValue = "";
             if (table.Rows.Count > IntConstants.GetInt(165376))
             {
@@ -65,7 +65,7 @@ namespace DBUtility.WEBEditionName
             {
                 // The two outcomes return different status texts, chosen by the affected-row count
                 // returned by the batch.
-                if (SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), proValue) > IntConstants.GetInt(165412))
+                if (SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), proValue) > IntConstants.GetInt(165412))
                 {
                     return StringTable.GetString(1022039);
                 }
@@ -101,7 +101,7 @@ namespace DBUtility.WEBEditionName
             }
             if ((string.IsNullOrEmpty(whereStr) ? 1 : 0) == IntConstants.GetInt(165420))
             {
-                DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), whereStr).Tables[IntConstants.GetInt(165424)];
+                DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), whereStr).Tables[IntConstants.GetInt(165424)];
                 if (table.Rows.Count > IntConstants.GetInt(165428))
                 {
                     // Only the first matching row is read; any further matches are ignored.

@@ -55,13 +55,13 @@ namespace DBUtility.WEBEditionName
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(151483));
                 }
             }
-            if ((string.IsNullOrEmpty(StaticHolder050.Get(db)) ? 1 : 0) == IntConstants.GetInt(128908))
+            if ((string.IsNullOrEmpty(db.DispatchBillType) ? 1 : 0) == IntConstants.GetInt(128908))
             {
-                if (string.Equals(StaticHolder050.Get(db), StringTable.GetString(70850)))
+                if (string.Equals(db.DispatchBillType, StringTable.GetString(70850)))
                 {
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(151520));
                 }
-                else if (string.Equals(StaticHolder050.Get(db), StringTable.GetString(913)))
+                else if (string.Equals(db.DispatchBillType, StringTable.GetString(913)))
                 {
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(151778));
                 }
@@ -74,25 +74,25 @@ namespace DBUtility.WEBEditionName
             {
                 ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(151864), EscapeSqlValue(SingletonHolder001.Get(db)), StringTable.GetString(90400));
             }
-            if ((string.IsNullOrEmpty(StaticHolder102.Get(db)) ? IntConstants.GetInt(128924) : ((string.IsNullOrEmpty(Token049.Get(db)) ? 1 : 0) == IntConstants.GetInt(128920) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(db.DispatchDate_Begin) ? IntConstants.GetInt(128924) : ((string.IsNullOrEmpty(Token049.Get(db)) ? 1 : 0) == IntConstants.GetInt(128920) ? 1 : 0)) != 0)
             {
                 string[] str2 = StringArrayFactory.CreateArray(IntConstants.GetInt(128928));
                 str2[IntConstants.GetInt(128932)] = ORDER;
                 str2[IntConstants.GetInt(128936)] = StringTable.GetString(151909);
-                str2[IntConstants.GetInt(128940)] = EscapeSqlValue(StaticHolder102.Get(db));
+                str2[IntConstants.GetInt(128940)] = EscapeSqlValue(db.DispatchDate_Begin);
                 str2[IntConstants.GetInt(128944)] = StringTable.GetString(151970);
                 str2[IntConstants.GetInt(128948)] = EscapeSqlValue(Token049.Get(db));
                 str2[IntConstants.GetInt(128952)] = StringTable.GetString(151997);
                 ORDER = string.Concat(str2);
             }
-            if ((string.IsNullOrEmpty(SingletonHolder1358.Get(db)) ? IntConstants.GetInt(128960) : ((string.IsNullOrEmpty(SingletonHolder0613.Get(db)) ? 1 : 0) == IntConstants.GetInt(128956) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(db.BillDate_Begin) ? IntConstants.GetInt(128960) : ((string.IsNullOrEmpty(db.BillDate_End) ? 1 : 0) == IntConstants.GetInt(128956) ? 1 : 0)) != 0)
             {
                 string[] str3 = StringArrayFactory.CreateArray(IntConstants.GetInt(128964));
                 str3[IntConstants.GetInt(128968)] = ORDER;
                 str3[IntConstants.GetInt(128972)] = StringTable.GetString(152012);
-                str3[IntConstants.GetInt(128976)] = EscapeSqlValue(SingletonHolder1358.Get(db));
+                str3[IntConstants.GetInt(128976)] = EscapeSqlValue(db.BillDate_Begin);
                 str3[IntConstants.GetInt(128980)] = StringTable.GetString(89306);
-                str3[IntConstants.GetInt(128984)] = EscapeSqlValue(SingletonHolder0613.Get(db));
+                str3[IntConstants.GetInt(128984)] = EscapeSqlValue(db.BillDate_End);
                 str3[IntConstants.GetInt(128988)] = StringTable.GetString(89339);
                 ORDER = string.Concat(str3);
             }
@@ -152,9 +152,9 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            if ((string.IsNullOrEmpty(BillLabelField.Get(db)) ? 1 : 0) == IntConstants.GetInt(129068))
+            if ((string.IsNullOrEmpty(db.BillCode) ? 1 : 0) == IntConstants.GetInt(129068))
             {
-                string aa = BillLabelField.Get(db);
+                string aa = db.BillCode;
                 char[] sep = CharArrayFactory.CreateArray(IntConstants.GetInt(129072));
                 sep[IntConstants.GetInt(129076)] = (char)IntConstants.GetInt(129080);
                 string[] StringList = aa.Split(sep);
@@ -178,28 +178,28 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            if ((string.IsNullOrEmpty(SelfHolder1432.Get(db)) ? 1 : 0) == IntConstants.GetInt(129104))
+            if ((string.IsNullOrEmpty(db.DispatchType) ? 1 : 0) == IntConstants.GetInt(129104))
             {
-                if (string.Equals(SelfHolder1432.Get(db), StringTable.GetString(70850)))
+                if (string.Equals(db.DispatchType, StringTable.GetString(70850)))
                 {
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(152535));
                 }
-                else if (string.Equals(SelfHolder1432.Get(db), StringTable.GetString(913)))
+                else if (string.Equals(db.DispatchType, StringTable.GetString(913)))
                 {
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(152767));
                 }
             }
-            if ((string.IsNullOrEmpty(GildedVestry.Get(db)) ? 1 : 0) == IntConstants.GetInt(129108))
+            if ((string.IsNullOrEmpty(db.Overdue) ? 1 : 0) == IntConstants.GetInt(129108))
             {
-                if (string.Equals(GildedVestry.Get(db), StringTable.GetString(70850)))
+                if (string.Equals(db.Overdue, StringTable.GetString(70850)))
                 {
                     ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(152989));
                 }
-                else if (string.Equals(GildedVestry.Get(db), StringTable.GetString(913)))
+                else if (string.Equals(db.Overdue, StringTable.GetString(913)))
                 {
-                    if ((string.IsNullOrEmpty(InstanceHolder1153.Get(db)) ? 1 : 0) == IntConstants.GetInt(129112))
+                    if ((string.IsNullOrEmpty(db.BillCode) ? 1 : 0) == IntConstants.GetInt(129112))
                     {
-                        ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(153779), EscapeSqlValue(InstanceHolder1153.Get(db)), StringTable.GetString(7386));
+                        ORDER = SingletonHolder28.AppendCondition(ORDER, StringTable.GetString(153779), EscapeSqlValue(db.BillCode), StringTable.GetString(7386));
                     }
                     else
                     {
@@ -211,7 +211,7 @@ namespace DBUtility.WEBEditionName
 
             ORDER = SingletonHolder0104.Append(ORDER, StringTable.GetString(155353));
             strwhere = string.Format(SingletonHolder28.AppendCondition(StringTable.GetString(155386), EscapeSqlValue(CoralDais.Get(db)), StringTable.GetString(2068844), ORDER), ObjectArrayFactory.CreateArray(IntConstants.GetInt(129116)));
-            count = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strwhere).Tables[IntConstants.GetInt(129120)].Rows.Count;
+            count = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strwhere).Tables[IntConstants.GetInt(129120)].Rows.Count;
             string[] para = StringArrayFactory.CreateArray(IntConstants.GetInt(129124));
             para[IntConstants.GetInt(129128)] = StringTable.GetString(39311);
             para[IntConstants.GetInt(129132)] = SingletonHolder0116.ToStringFromRef(ref length);
@@ -229,7 +229,7 @@ namespace DBUtility.WEBEditionName
             para[IntConstants.GetInt(129180)] = ORDER;
             para[IntConstants.GetInt(129184)] = StringTable.GetString(160475);
             MyValue = string.Concat(para);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), MyValue).Tables[IntConstants.GetInt(129188)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), MyValue).Tables[IntConstants.GetInt(129188)];
         }
 
         }

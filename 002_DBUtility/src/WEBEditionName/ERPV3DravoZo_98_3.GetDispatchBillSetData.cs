@@ -95,7 +95,7 @@ namespace DBUtility.WEBEditionName
             if (
                 string.IsNullOrEmpty(SingletonHolder57.Get(data))
                     ? IntConstants.GetInt(166860) != 0
-                    : (string.IsNullOrEmpty(FieldAccessor.Get(data)) ? 1 : 0)
+                    : (string.IsNullOrEmpty(data.DispatchBillType) ? 1 : 0)
                         == IntConstants.GetInt(166856)
             )
             {
@@ -107,7 +107,7 @@ namespace DBUtility.WEBEditionName
             // The if and else-if test one value against two constants, so at most one of the two
             // fragments is appended.
             if (
-                SelfHolder097.Get(data)
+                data.OverdueState
                 == IntConstants.GetInt(166864)
             )
             {
@@ -117,7 +117,7 @@ namespace DBUtility.WEBEditionName
                 );
             }
             else if (
-                SelfHolder097.Get(data)
+                data.OverdueState
                 == IntConstants.GetInt(166868)
             )
             {
@@ -128,7 +128,7 @@ namespace DBUtility.WEBEditionName
             }
             // At most one fragment is appended here as well, for the same reason.
             if (
-                ValueAccessor.Get(data)
+                data.DispathState
                 == IntConstants.GetInt(166872)
             )
             {
@@ -138,7 +138,7 @@ namespace DBUtility.WEBEditionName
                 );
             }
             else if (
-                ValueAccessor.Get(data)
+                data.DispathState
                 == IntConstants.GetInt(166876)
             )
             {
@@ -148,7 +148,7 @@ namespace DBUtility.WEBEditionName
                 );
             }
             if (
-                InstanceHolder57.Get(data)
+                data.DispathState
                 == IntConstants.GetInt(166880)
             )
             {
@@ -163,7 +163,7 @@ namespace DBUtility.WEBEditionName
                 );
             }
             else if (
-                InstanceHolder57.Get(data)
+                data.DispathState
                 == IntConstants.GetInt(166888)
             )
             {
@@ -212,7 +212,7 @@ namespace DBUtility.WEBEditionName
                     IntConstants.GetInt(166908) != 0,
                     StringTable.GetString(14169),
                     StringTable.GetString(1182076),
-                    SelfHolder0372.Get(data)
+                    data.DispatchUserID
                 )
             );
             scope = SingletonHolder0104.Concat(
@@ -227,8 +227,7 @@ namespace DBUtility.WEBEditionName
             );
             DeductionRate = SingletonHolder0104.Concat(
                 DeductionRate,
-                Token005.BuildSearch(
-                    this,
+                this.StrConverToWhereLikes(
                     IntConstants.GetInt(166916) != 0,
                     StringTable.GetString(14169),
                     StringTable.GetString(1182118),
@@ -273,7 +272,7 @@ namespace DBUtility.WEBEditionName
             cmdParms[IntConstants.GetInt(166944)] = new SqlParameter(
                 StringTable.GetString(1182347),
                 SingletonHolder0104.Concat(
-                    FieldAccessor.Get(data),
+                    data.DispatchBillType,
                     StringTable.GetString(1182382)
                 )
             );
@@ -298,19 +297,19 @@ namespace DBUtility.WEBEditionName
             object[] formatArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(166956));
             formatArgs[IntConstants.GetInt(166960)] = scope;
             formatArgs[IntConstants.GetInt(166964)] = DeductionRate;
-            formatArgs[IntConstants.GetInt(166968)] = InstanceHolder0733.Get(data);
+            formatArgs[IntConstants.GetInt(166968)] = data.PageSize;
             // Row offset = (page value minus a constant) times page size. For example, with a page
             // value of 3, a constant of 1 and a page size of 20, the offset is 2 * 20 = 40 rows. A
             // page value below the constant gives a negative offset.
             formatArgs[IntConstants.GetInt(166972)] =
-                (Token113.Get(data) - IntConstants.GetInt(166976)) * InstanceHolder0733.Get(data);
+                (data.DistributionState - IntConstants.GetInt(166976)) * data.PageSize;
             formatArgs[IntConstants.GetInt(166980)] = cloumname;
             string txtSql = string.Format(sqlTemplate, formatArgs);
 
             // A single call returns both result sets. The count and the page rows are then read
             // from the same DataSet by different indexes.
             DataSet ds = QueryExecutor.GetDataSet(
-                InstanceHolder1363.GetDbHelper(DBName),
+                DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),
                 txtSql,
                 cmdParms
             );

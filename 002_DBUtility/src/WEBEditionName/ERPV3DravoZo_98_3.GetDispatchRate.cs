@@ -11,7 +11,7 @@ namespace DBUtility.WEBEditionName
             string sWhere = "";
             string sWhere1 = "";
             string sWhere2 = "";
-            int hasRange = string.IsNullOrEmpty(StaticHolder102.GetStartValue(db))
+            int hasRange = string.IsNullOrEmpty(db.DispatchDate_Begin)
                 ? IntConstants.GetInt(129196)
                 : ((string.IsNullOrEmpty(Token049.GetEndValue(db)) ? 1 : 0) == IntConstants.GetInt(129192) ? 1 : 0);
             if ((byte)hasRange != 0)
@@ -19,7 +19,7 @@ namespace DBUtility.WEBEditionName
                 string[] range = StringArrayFactory.CreateArray(IntConstants.GetInt(129200));
                 range[IntConstants.GetInt(129204)] = sWhere;
                 range[IntConstants.GetInt(129208)] = StringTable.GetString(151909);
-                range[IntConstants.GetInt(129212)] = EscapeSqlValue(StaticHolder102.GetStartValue(db));
+                range[IntConstants.GetInt(129212)] = EscapeSqlValue(db.DispatchDate_Begin);
                 range[IntConstants.GetInt(129216)] = StringTable.GetString(151970);
                 range[IntConstants.GetInt(129220)] = EscapeSqlValue(Token049.GetEndValue(db));
                 range[IntConstants.GetInt(129224)] = StringTable.GetString(151997);
@@ -28,11 +28,11 @@ namespace DBUtility.WEBEditionName
                 string[] range1 = StringArrayFactory.CreateArray(IntConstants.GetInt(129228));
                 range1[IntConstants.GetInt(129232)] = sWhere1;
                 range1[IntConstants.GetInt(129236)] = StringTable.GetString(160543);
-                range1[IntConstants.GetInt(129240)] = EscapeSqlValue(StaticHolder102.GetStartValue(db));
+                range1[IntConstants.GetInt(129240)] = EscapeSqlValue(db.DispatchDate_Begin);
                 range1[IntConstants.GetInt(129244)] = StringTable.GetString(151970);
                 range1[IntConstants.GetInt(129248)] = EscapeSqlValue(Token049.GetEndValue(db));
                 range1[IntConstants.GetInt(129252)] = StringTable.GetString(160606);
-                range1[IntConstants.GetInt(129256)] = EscapeSqlValue(StaticHolder102.GetStartValue(db));
+                range1[IntConstants.GetInt(129256)] = EscapeSqlValue(db.DispatchDate_Begin);
                 range1[IntConstants.GetInt(129260)] = StringTable.GetString(89306);
                 range1[IntConstants.GetInt(129264)] = EscapeSqlValue(Token049.GetEndValue(db));
                 range1[IntConstants.GetInt(129268)] = StringTable.GetString(160679);
@@ -41,7 +41,7 @@ namespace DBUtility.WEBEditionName
                 string[] range2 = StringArrayFactory.CreateArray(IntConstants.GetInt(129272));
                 range2[IntConstants.GetInt(129276)] = sWhere2;
                 range2[IntConstants.GetInt(129280)] = StringTable.GetString(160706);
-                range2[IntConstants.GetInt(129284)] = EscapeSqlValue(StaticHolder102.GetStartValue(db));
+                range2[IntConstants.GetInt(129284)] = EscapeSqlValue(db.DispatchDate_Begin);
                 range2[IntConstants.GetInt(129288)] = StringTable.GetString(89306);
                 range2[IntConstants.GetInt(129292)] = EscapeSqlValue(Token049.GetEndValue(db));
                 range2[IntConstants.GetInt(129296)] = StringTable.GetString(148466);
@@ -54,7 +54,7 @@ namespace DBUtility.WEBEditionName
             }
             string join_s = "";
             join_s = string.Format(StringTable.GetString(2073768), sWhere2);
-            DataSet countSet = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Format(StringTable.GetString(183249), sWhere));
+            DataSet countSet = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Format(StringTable.GetString(183249), sWhere));
             count = countSet.Tables[IntConstants.GetInt(129304)].Rows.Count;
             string sql = StringTable.GetString(2096234);
             object[] args = ObjectArrayFactory.CreateArray(IntConstants.GetInt(129308));
@@ -65,7 +65,7 @@ namespace DBUtility.WEBEditionName
             args[IntConstants.GetInt(129332)] = sWhere1;
             args[IntConstants.GetInt(129336)] = sWhere2;
             string find_value = string.Format(sql, args);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), find_value).Tables[IntConstants.GetInt(129340)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), find_value).Tables[IntConstants.GetInt(129340)];
         }
     }
 }

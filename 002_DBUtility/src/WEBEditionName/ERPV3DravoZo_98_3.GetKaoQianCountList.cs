@@ -67,13 +67,13 @@ namespace DBUtility.WEBEditionName
             DataTable attendanceTable = SingletonSentinel030.Transform(this, sourceTable, StringTable.GetString(611942), StringTable.GetString(611963), StringTable.GetString(611972));
 
             string columnCheckSql = StringTable.GetString(611983);
-            string columnCheck = DuskyOutpost.QueryValue(InstanceHolder1363.GetDbHelper(DBName), columnCheckSql, IntConstants.GetInt(151208));
+            string columnCheck = DuskyOutpost.QueryValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), columnCheckSql, IntConstants.GetInt(151208));
             StringBuilder commandSql;
             if (string.Equals(columnCheck, StringTable.GetString(913)))
             {
                 commandSql = new StringBuilder();
                 commandSql.Append(StringTable.GetString(612123));
-                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DBName), commandSql.ToString());
+                StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), commandSql.ToString());
             }
 
             commandSql = new StringBuilder();
@@ -89,7 +89,7 @@ namespace DBUtility.WEBEditionName
             {
                 commandSql.Append(StringTable.GetString(textId));
             }
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), commandSql.ToString());
+            SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), commandSql.ToString());
 
             int rowIndex = IntConstants.GetInt(151252);
             while (rowIndex < attendanceTable.Rows.Count)
@@ -113,7 +113,7 @@ namespace DBUtility.WEBEditionName
                     {
                         dayKey = SingletonHolder0116.ToStringFromRef(ref dayNumber);
                     }
-                    if (!WillowHaven.Lookup(this, string.Concat(month, StringTable.GetString(6467), dayKey), DBName).Contains(dayKey))
+                    if (!this.ifdatecount(string.Concat(month, StringTable.GetString(6467), dayKey), DBName).Contains(dayKey))
                     {
                         DateTime now = DateTime.Now;
                         string today = SingletonSentinel141.Format(ref now, StringTable.GetString(613084));
@@ -314,12 +314,12 @@ namespace DBUtility.WEBEditionName
                             SingletonHolder0232.FormatDouble(ref firstTotal),
                             StringTable.GetString(90400)));
                     }
-                    SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), commandSql.ToString());
+                    SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), commandSql.ToString());
                 }
                 rowIndex += IntConstants.GetInt(152032);
             }
 
-            int pagingValue = InstanceHolder0232.GetValue(this, DBName);
+            int pagingValue = this.GetWorkDay(DBName);
             string pageSql = StringTable.GetString(614200);
             DataTable resultTable = QueryKaoQianTable(DBName, pageSql, 152036);
             count = resultTable.Rows.Count;
@@ -334,7 +334,7 @@ namespace DBUtility.WEBEditionName
             resultTable = QueryKaoQianTable(DBName, pageSql, 152072);
             commandSql = new StringBuilder();
             commandSql.Append(StringTable.GetString(612123));
-            SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(DBName), commandSql.ToString());
+            SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), commandSql.ToString());
             return resultTable;
         }
 
@@ -382,7 +382,7 @@ namespace DBUtility.WEBEditionName
 
         private static DataTable QueryKaoQianTable(string DBName, string sql, int constantId)
         {
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(constantId)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(constantId)];
         }
     }
 }

@@ -26,25 +26,25 @@ namespace DBUtility.WEBEditionName
 			string sql = "";
 			string sql2 = "";
 			int businessbilltypes = IntConstants.GetInt(164924);
-			DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(164928)];
+			DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(89122)).Tables[IntConstants.GetInt(164928)];
 
-			if (string.IsNullOrEmpty(StaticHolder011.GetBeginDate(clbs)) ? IntConstants.GetInt(164936) != 0 : (string.IsNullOrEmpty(SingletonHolder95.GetEndDate(clbs)) ? 1 : 0) == IntConstants.GetInt(164932))
+			if (string.IsNullOrEmpty(clbs.BillBeginDate) ? IntConstants.GetInt(164936) != 0 : (string.IsNullOrEmpty(clbs.EndTime) ? 1 : 0) == IntConstants.GetInt(164932))
 			{
 				string[] parts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(164940));
 				parts[IntConstants.GetInt(164944)] = condition;
 				parts[IntConstants.GetInt(164948)] = StringTable.GetString(381627);
-				parts[IntConstants.GetInt(164952)] = StaticHolder011.GetBeginDate(clbs);
+				parts[IntConstants.GetInt(164952)] = clbs.BillBeginDate;
 				parts[IntConstants.GetInt(164956)] = StringTable.GetString(47559);
-				parts[IntConstants.GetInt(164960)] = SingletonHolder95.GetEndDate(clbs);
+				parts[IntConstants.GetInt(164960)] = clbs.EndTime;
 				parts[IntConstants.GetInt(164964)] = StringTable.GetString(1928);
 				condition = string.Concat(parts);
 			}
-			if ((string.IsNullOrEmpty(GildedPylon.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(164968))
+			if ((string.IsNullOrEmpty(clbs.CarID) ? 1 : 0) == IntConstants.GetInt(164968))
 			{
 				char[] separator = CharArrayFactory.CreateCharArray(IntConstants.GetInt(164972));
 				separator[IntConstants.GetInt(164976)] = (char)IntConstants.GetInt(164980);
-				SingletonHolder1447.SetValue(clbs, string.Concat(StringTable.GetString(1928), string.Join(StringTable.GetString(190214), GildedPylon.GetValue(clbs).Split(separator).ToArray()), StringTable.GetString(1928)));
-				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(949684), GildedPylon.GetValue(clbs), StringTable.GetString(27700));
+				SingletonHolder1447.SetValue(clbs, string.Concat(StringTable.GetString(1928), string.Join(StringTable.GetString(190214), clbs.CarID.Split(separator).ToArray()), StringTable.GetString(1928)));
+				condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(949684), clbs.CarID, StringTable.GetString(27700));
 			}
 			if ((string.IsNullOrEmpty(CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(164984))
 			{
@@ -92,17 +92,17 @@ namespace DBUtility.WEBEditionName
 					condition = SingletonHolder0104.Append(condition, StringTable.GetString(950180));
 				}
 			}
-			if ((string.IsNullOrEmpty(SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == IntConstants.GetInt(165036))
+			if ((string.IsNullOrEmpty(clbs.BillStatus) ? 1 : 0) == IntConstants.GetInt(165036))
 			{
-				if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(70850)))
+				if (string.Equals(clbs.BillStatus, StringTable.GetString(70850)))
 				{
 					condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(950215), btypetable, StringTable.GetString(950425));
 				}
-				else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(913)))
+				else if (string.Equals(clbs.BillStatus, StringTable.GetString(913)))
 				{
 					condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(950215), btypetable, StringTable.GetString(950474));
 				}
-				else if (string.Equals(SingletonSentinel018.GetValue(clbs), StringTable.GetString(71442)))
+				else if (string.Equals(clbs.BillStatus, StringTable.GetString(71442)))
 				{
 					condition = SingletonHolder28.AppendCondition(condition, StringTable.GetString(950523), btypetable, StringTable.GetString(90400));
 				}
@@ -121,7 +121,7 @@ namespace DBUtility.WEBEditionName
 
 			sql2 = string.Format(StringTable.GetString(950760), condition, btypejoin);
 
-			count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), sql2);
+			count = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql2);
 			string item = StringTable.GetString(2281575);
 			object[] parameters = ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(165064));
 			parameters[IntConstants.GetInt(165068)] = condition;
@@ -134,7 +134,7 @@ namespace DBUtility.WEBEditionName
 			parameters[IntConstants.GetInt(165112)] = btypetable;
 			parameters[IntConstants.GetInt(165116)] = businessbilltypes;
 			sql = string.Format(item, parameters);
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(165120)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(165120)];
 		}
 	}
 }

@@ -45,7 +45,7 @@ namespace DBUtility.WEBEditionName
                 }
                 r[LiteralStrings.GetString(104656)] = (r[LiteralStrings.GetString(104656)].ToString() == LiteralStrings.GetString(70850) ? IntLookup.GetInt(128024) : IntLookup.GetInt(128020)) != 0;
                 r[LiteralStrings.GetString(104663)] = iids.Replace(LiteralStrings.GetString(2194), "");
-                r[LiteralStrings.GetString(104672)] = MemberReader.Read(this);
+                r[LiteralStrings.GetString(104672)] = this.CreateNewID();
             }
             return at;
         }

@@ -62,7 +62,7 @@ namespace DBUtility.WEBEditionName
                     strWhereDate.AppendFormat(Helpers.StringTable.GetString(764454), firstPart, secondPart);
                 }
                 rvalueCond = Helpers.StringTable.GetString(764748);
-                dtDepartment = Helpers.SingletonHolder1057.QueryTable(this, Helpers.StringTable.GetString(71442), rvalueDate, DBName);
+                dtDepartment = this.GETdAY(Helpers.StringTable.GetString(71442), rvalueDate, DBName);
                 if (dtDepartment.Rows.Count > Helpers.IntConstants.GetInt(161068))
                 {
                     for (int i = Helpers.IntConstants.GetInt(161072); i < dtDepartment.Rows.Count; i += Helpers.IntConstants.GetInt(161076))
@@ -98,12 +98,12 @@ namespace DBUtility.WEBEditionName
             sqlArgs[Helpers.IntConstants.GetInt(161112)] = rvalueCond;
             rvalueSQL = string.Format(sqlTemplate, sqlArgs);
             rvalueCheckSQL = Helpers.StringTable.GetString(772405);
-            rvalueExists = Helpers.SingletonHolder0173.ExecuteScalar(Helpers.InstanceHolder1363.GetDbHelper(DBName), rvalueCheckSQL).ToString();
+            rvalueExists = Helpers.SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), rvalueCheckSQL).ToString();
             if (string.Equals(rvalueExists, Helpers.StringTable.GetString(913)))
             {
                 strSQL = new StringBuilder();
                 strSQL.Append(Helpers.StringTable.GetString(772547));
-                Helpers.StaticHolder052.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName), strSQL.ToString());
+                Helpers.StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSQL.ToString());
             }
             strSQL = new StringBuilder();
             strSQL.Append(Helpers.StringTable.GetString(772624));
@@ -125,14 +125,14 @@ namespace DBUtility.WEBEditionName
             strSQL.Append(Helpers.StringTable.GetString(773482));
             strSQL.Append(Helpers.StringTable.GetString(773545));
             strSQL.Append(Helpers.StringTable.GetString(773604));
-            Helpers.StaticHolder052.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName), strSQL.ToString());
+            Helpers.StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSQL.ToString());
             rvalueInsertSQL = Helpers.SingletonHolder0104.Concat(Helpers.StringTable.GetString(773657), rvalueSQL);
-            Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), rvalueInsertSQL);
+            Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), rvalueInsertSQL);
             rvalueQuery = Helpers.StringTable.GetString(774131);
-            dtResult = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), rvalueQuery).Tables[Helpers.IntConstants.GetInt(161128)];
+            dtResult = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), rvalueQuery).Tables[Helpers.IntConstants.GetInt(161128)];
             recordCount = Helpers.SingletonHolder1065.ParseInt(dtResult.Rows[Helpers.IntConstants.GetInt(161132)][Helpers.IntConstants.GetInt(161136)].ToString());
             rvalueQuery = string.Format(Helpers.StringTable.GetString(774228), page + Helpers.IntConstants.GetInt(161140), page + pageSize);
-            dtResult = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), rvalueQuery.ToString()).Tables[Helpers.IntConstants.GetInt(161144)];
+            dtResult = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), rvalueQuery.ToString()).Tables[Helpers.IntConstants.GetInt(161144)];
             return dtResult;
         }
 

@@ -18,7 +18,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="saleTypeID">销售类型主键ID</param>
         public override Dictionary<string, object> GetSaleTypeReport(bool lastLevel, string graspField, string beginDate, string endDate, string ptypeName, string saleTypeID, string parID, int pageIndex, int pageSize, string dbName, bool isPage)
         {
-            var sqlDbWeb = InstanceHolder1363.GetDbHelper(dbName);
+            var sqlDbWeb = DBUtility.DBManager.SQLDBManger.getDbHelper(dbName);
             string whereStatement = string.Empty;
             string condition = string.Empty;
             if (string.IsNullOrEmpty(ptypeName.Trim()))

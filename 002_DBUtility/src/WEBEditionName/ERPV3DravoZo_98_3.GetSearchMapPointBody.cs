@@ -51,26 +51,26 @@ namespace DBUtility.WEBEditionName
 				BodyFields[Lookups.IntLookup.GetInt(165148)] = Lookups.LiteralStrings.GetString(27961);
 				BodyFields[Lookups.IntLookup.GetInt(165152)] = Lookups.LiteralStrings.GetString(950749);
 			}
-			if ((string.IsNullOrEmpty(Support.StaticHolder011.GetValue(clbs)) ? Lookups.IntLookup.GetInt(165160) : ((string.IsNullOrEmpty(Support.SingletonHolder95.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165156) ? 1 : 0)) != 0)
+			if ((string.IsNullOrEmpty(clbs.BillBeginDate) ? Lookups.IntLookup.GetInt(165160) : ((string.IsNullOrEmpty(clbs.EndTime) ? 1 : 0) == Lookups.IntLookup.GetInt(165156) ? 1 : 0)) != 0)
 			{
 				string[] whereParts = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165164));
 				whereParts[Lookups.IntLookup.GetInt(165168)] = strWhere;
 				whereParts[Lookups.IntLookup.GetInt(165172)] = Lookups.LiteralStrings.GetString(381627);
-				whereParts[Lookups.IntLookup.GetInt(165176)] = EscapeSqlText(Support.StaticHolder011.GetValue(clbs));
+				whereParts[Lookups.IntLookup.GetInt(165176)] = EscapeSqlText(clbs.BillBeginDate);
 				whereParts[Lookups.IntLookup.GetInt(165180)] = Lookups.LiteralStrings.GetString(47559);
-				whereParts[Lookups.IntLookup.GetInt(165184)] = EscapeSqlText(Support.SingletonHolder95.GetValue(clbs));
+				whereParts[Lookups.IntLookup.GetInt(165184)] = EscapeSqlText(clbs.EndTime);
 				whereParts[Lookups.IntLookup.GetInt(165188)] = Lookups.LiteralStrings.GetString(1928);
 				strWhere = string.Concat(whereParts);
 			}
-			if ((string.IsNullOrEmpty(Support.GildedPylon.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165192))
+			if ((string.IsNullOrEmpty(clbs.CarID) ? 1 : 0) == Lookups.IntLookup.GetInt(165192))
 			{
 				string quoteFormat = Lookups.LiteralStrings.GetString(1928);
 				string separator = Lookups.LiteralStrings.GetString(190214);
-				string pointList = Support.GildedPylon.GetValue(clbs);
+				string pointList = clbs.CarID;
 				char[] splitChars = Support.CharArrayFactory.CreateArray(Lookups.IntLookup.GetInt(165196));
 				splitChars[Lookups.IntLookup.GetInt(165200)] = (char)Lookups.IntLookup.GetInt(165204);
 				Support.SingletonHolder1447.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, string.Join(separator, pointList.Split(splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
-				strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(949684), EscapeSqlText(Support.GildedPylon.GetValue(clbs)), Lookups.LiteralStrings.GetString(27700));
+				strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(949684), EscapeSqlText(clbs.CarID), Lookups.LiteralStrings.GetString(27700));
 			}
 			if ((string.IsNullOrEmpty(Support.CarLoadStringReader.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165208))
 			{
@@ -92,17 +92,17 @@ namespace DBUtility.WEBEditionName
 				Support.SingletonHolder1322.SetValue(clbs, Lookups.ConditionBuilder.BuildSelectSql(quoteFormat, string.Join(separator, pointList.Split(splitChars).ToArray()), Lookups.LiteralStrings.GetString(1928)));
 				strWhere = Lookups.FilterAppender.AppendCondition(strWhere, Lookups.LiteralStrings.GetString(949883), EscapeSqlText(Support.SingletonHolder0016.GetValue(clbs)), Lookups.LiteralStrings.GetString(27700));
 			}
-			if ((string.IsNullOrEmpty(Support.SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(165240))
+			if ((string.IsNullOrEmpty(clbs.BillStatus) ? 1 : 0) == Lookups.IntLookup.GetInt(165240))
 			{
-				if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(70850)))
+				if (string.Equals(clbs.BillStatus, Lookups.LiteralStrings.GetString(70850)))
 				{
 					BillCTable = Lookups.FilterAppender.AppendCondition(BillCTable, Lookups.LiteralStrings.GetString(950215), strWhere1, Lookups.LiteralStrings.GetString(950425));
 				}
-				else if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(913)))
+				else if (string.Equals(clbs.BillStatus, Lookups.LiteralStrings.GetString(913)))
 				{
 					BillCTable = Lookups.FilterAppender.AppendCondition(BillCTable, Lookups.LiteralStrings.GetString(950215), strWhere1, Lookups.LiteralStrings.GetString(950474));
 				}
-				else if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(71442)))
+				else if (string.Equals(clbs.BillStatus, Lookups.LiteralStrings.GetString(71442)))
 				{
 					BillCTable = Lookups.FilterAppender.AppendCondition(BillCTable, Lookups.LiteralStrings.GetString(950523), strWhere1, Lookups.LiteralStrings.GetString(90400));
 				}

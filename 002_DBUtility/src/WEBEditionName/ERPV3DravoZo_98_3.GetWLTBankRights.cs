@@ -101,7 +101,7 @@ namespace DBUtility.WEBEditionName
             else
             {
                 string cxright = string.Concat(StringTable.GetString(428113), userIdValue, StringTable.GetString(421548));
-                string where = DuskyOutpost.GetFieldCodes(InstanceHolder1363.GetDbHelper(DBName), cxright, IntConstants.GetInt(144728));
+                string where = DuskyOutpost.GetFieldCodes(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), cxright, IntConstants.GetInt(144728));
                 if (string.Equals(where, StringTable.GetString(71442)))
                 {
                     if (typeId.Length == IntConstants.GetInt(144732))
@@ -321,7 +321,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlcodes).Tables[IntConstants.GetInt(145360)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlcodes).Tables[IntConstants.GetInt(145360)];
         }
 
     }

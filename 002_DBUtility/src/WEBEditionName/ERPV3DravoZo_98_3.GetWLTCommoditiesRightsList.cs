@@ -73,7 +73,7 @@ namespace DBUtility.WEBEditionName
                 UserId = EscapeSqlLiteral(UserId);
                 string GetControlRangeStr = string.Concat(StringTable.GetString(421447), UserId, StringTable.GetString(421548));
 
-                string sqlDownload = DuskyOutpost.GetScalarString(InstanceHolder1363.GetDbHelper(DBName), GetControlRangeStr, IntConstants.GetInt(143744));
+                string sqlDownload = DuskyOutpost.GetScalarString(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), GetControlRangeStr, IntConstants.GetInt(143744));
 
                 if (string.Equals(sqlDownload, StringTable.GetString(71442)))
                 {
@@ -149,7 +149,7 @@ namespace DBUtility.WEBEditionName
 
 
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strsql).Tables[IntConstants.GetInt(143956)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strsql).Tables[IntConstants.GetInt(143956)];
         }
 
         public override DataTable GetCommoditiesByGroup(string PtypeCode, string DBName)
@@ -161,7 +161,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder sbSql = sb.Append(string.Format(StringTable.GetString(422065), EscapeSqlLiteral(PtypeCode)));
            
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sb.ToString()).Tables[IntConstants.GetInt(143960)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sb.ToString()).Tables[IntConstants.GetInt(143960)];
         }
     }
 }

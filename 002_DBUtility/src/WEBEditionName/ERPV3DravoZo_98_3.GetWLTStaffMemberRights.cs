@@ -75,7 +75,7 @@ namespace DBUtility.WEBEditionName
             else
             {
                 string orgSql = string.Concat(StringTable.GetString(434038), EscapeSqlValue(UserId), StringTable.GetString(421548));
-                string qOrgId = DuskyOutpost.QueryScalar(InstanceHolder1363.GetDbHelper(DBName), orgSql, IntConstants.GetInt(145464));
+                string qOrgId = DuskyOutpost.QueryScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), orgSql, IntConstants.GetInt(145464));
 
                 if (string.Equals(qOrgId, StringTable.GetString(71442)))
                 {
@@ -134,7 +134,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql).Tables[IntConstants.GetInt(145640)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql).Tables[IntConstants.GetInt(145640)];
         }
 
     }

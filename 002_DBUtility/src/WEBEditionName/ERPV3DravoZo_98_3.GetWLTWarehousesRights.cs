@@ -65,7 +65,7 @@ namespace DBUtility.WEBEditionName
 			else
 			{
 				string userQuery = string.Concat(StringTable.GetString(423895), EscapeSql(UserId), StringTable.GetString(421548));
-				string userType = DuskyOutpost.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), userQuery, IntConstants.GetInt(144396));
+				string userType = DuskyOutpost.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), userQuery, IntConstants.GetInt(144396));
 				if (string.Equals(userType, StringTable.GetString(71442)))
 				{
 					string[] parts = StringArrayFactory.CreateStringArray(IntConstants.GetInt(144400));
@@ -128,7 +128,7 @@ namespace DBUtility.WEBEditionName
 					sql = string.Format(string.Concat(parts), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(144604)));
 				}
 			}
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(144608)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(144608)];
 		}
 
 		private static void SetPart(string[] parts, int indexKey, string value)

@@ -64,7 +64,7 @@ namespace DBUtility.WEBEditionName
             else
             {
                 string userWhere = string.Concat(Support.StringTable.GetString(422756), userIdText, Support.StringTable.GetString(421548));
-                string idS = Support.DuskyOutpost.GetFieldValue(Support.InstanceHolder1363.GetDbHelper(DBName), userWhere, Support.IntConstants.GetInt(144072));
+                string idS = Support.DuskyOutpost.GetFieldValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), userWhere, Support.IntConstants.GetInt(144072));
 
                 if (string.Equals(idS, Support.StringTable.GetString(71442)))
                 {
@@ -131,7 +131,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), resDT).Tables[Support.IntConstants.GetInt(144284)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), resDT).Tables[Support.IntConstants.GetInt(144284)];
         }
     }
 }

@@ -27,8 +27,8 @@ namespace DBUtility.WEBEditionName
                 object[] objZENMEFENUser = Lookups.ObjectArrayFactory.CreateParameterArray(Lookups.IntLookup.GetInt(166232));
                 objZENMEFENUser[Lookups.IntLookup.GetInt(166236)] = strWhere;
                 objZENMEFENUser[Lookups.IntLookup.GetInt(166240)] = Support.CoralAnchor.GetSize(model);
-                objZENMEFENUser[Lookups.IntLookup.GetInt(166244)] = (Support.SentinelPrimary113.GetIndex(model) - Lookups.IntLookup.GetInt(166248)) * Support.CoralAnchor.GetSize(model);
-                objZENMEFENUser[Lookups.IntLookup.GetInt(166252)] = Support.SingletonHolder1258.GetOrder(model);
+                objZENMEFENUser[Lookups.IntLookup.GetInt(166244)] = (model.Page - Lookups.IntLookup.GetInt(166248)) * Support.CoralAnchor.GetSize(model);
+                objZENMEFENUser[Lookups.IntLookup.GetInt(166252)] = model.ParID;
                 string strSql = string.Format(strZENMEFENUser, objZENMEFENUser);
                 dtZENMEFENUser = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql).Tables[Lookups.IntLookup.GetInt(166256)];
             }

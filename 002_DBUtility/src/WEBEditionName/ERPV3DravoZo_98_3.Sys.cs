@@ -43,7 +43,7 @@ namespace DBUtility.WEBEditionName
                 strCmdLines[IntConstants.GetInt(133584)] = profileId;
                 strCmdLines[IntConstants.GetInt(133588)] = StringTable.GetString(215362);
                 string strSQL = string.Format(string.Concat(strCmdLines), ObjectArrayFactory.CreateArray(IntConstants.GetInt(133592)));
-                DataTable dtEBtypeTagExtends = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strSQL).Tables[IntConstants.GetInt(133596)];
+                DataTable dtEBtypeTagExtends = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(editBtype)), strSQL).Tables[IntConstants.GetInt(133596)];
                 if (string.Equals(Token114.GetMode(editBtype), StringTable.GetString(70850)))
                 {
                     boxchoice = IntConstants.GetInt(133600);
@@ -84,7 +84,7 @@ namespace DBUtility.WEBEditionName
                         string strBtypeTagExtend = strArray[index];
                         string ktag_id = "";
                         string strSelectSQL = string.Concat(StringTable.GetString(216636), strBtypeTagExtend, StringTable.GetString(216768));
-                        DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strSelectSQL).Tables[IntConstants.GetInt(133648)];
+                        DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(editBtype)), strSelectSQL).Tables[IntConstants.GetInt(133648)];
                         IEnumerator enumerator5 = ProtectedHolder050.GetEnumerator(dt.Rows);
                         try
                         {
@@ -124,7 +124,7 @@ namespace DBUtility.WEBEditionName
                 {
                     string btype_tag_extend_date = "";
                     string strCheckSQL = string.Format(StringTable.GetString(218262), BtypeIdSource.GetBtypeId(editBtype), profileId);
-                    DataTable dtCheckBtypeId = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strCheckSQL).Tables[IntConstants.GetInt(133712)];
+                    DataTable dtCheckBtypeId = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(editBtype)), strCheckSQL).Tables[IntConstants.GetInt(133712)];
                     IEnumerator enumerator4 = ProtectedHolder050.GetEnumerator(dtCheckBtypeId.Rows);
                     try
                     {
@@ -161,10 +161,10 @@ namespace DBUtility.WEBEditionName
                     {
                         now = DateTime.Now;
                         string strTagSQL = string.Format(StringTable.GetString(218709), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), BtypeIdSource.GetBtypeId(editBtype), profileId);
-                        DataTable dtEBtypeTags = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strTagSQL).Tables[IntConstants.GetInt(133764)];
+                        DataTable dtEBtypeTags = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(editBtype)), strTagSQL).Tables[IntConstants.GetInt(133764)];
                         now = DateTime.Now;
                         string strTagSQL2 = string.Format(StringTable.GetString(219829), SingletonSentinel141.FormatDate(ref now, StringTable.GetString(29762)), strArray[IntConstants.GetInt(133768)], profileId);
-                        DataTable dtEBtypeTags2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strTagSQL2).Tables[IntConstants.GetInt(133772)];
+                        DataTable dtEBtypeTags2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(editBtype)), strTagSQL2).Tables[IntConstants.GetInt(133772)];
                         for (int num = IntConstants.GetInt(133776); num < dtEBtypeTags.Rows.Count; num += IntConstants.GetInt(133844))
                         {
                             if (num == IntConstants.GetInt(133780))
@@ -202,7 +202,7 @@ namespace DBUtility.WEBEditionName
                         strCmdLines2[IntConstants.GetInt(133876)] = strBtypeTagExtend;
                         strCmdLines2[IntConstants.GetInt(133880)] = StringTable.GetString(228227);
                         string strCountSQL = string.Concat(strCmdLines2);
-                        if ((int) SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), strCountSQL) == IntConstants.GetInt(133884))
+                        if ((int) SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(editBtype)), strCountSQL) == IntConstants.GetInt(133884))
                         {
                             object[] tagArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(133888));
                             tagArgs[IntConstants.GetInt(133892)] = strBtypeTagExtend;
@@ -217,7 +217,7 @@ namespace DBUtility.WEBEditionName
             }
             if ((string.IsNullOrEmpty(paramAddBtypeSQL) ? 1 : 0) == IntConstants.GetInt(133912))
             {
-                int result = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(SingletonHolder1074.GetDbName(editBtype)), paramAddBtypeSQL);
+                int result = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(SingletonHolder1074.GetDbName(editBtype)), paramAddBtypeSQL);
             }
         }
     }

@@ -15,7 +15,7 @@ namespace DBUtility.WEBEditionName
             string groupPart = StringTable.GetString(2543824);
 
             string sql = string.Format(StringTable.GetString(292348), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179576)));
-            DataTable settingTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(179580)];
+            DataTable settingTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(179580)];
 
             string idList = "";
             if (settingTable.Rows.Count > IntConstants.GetInt(179584))
@@ -30,7 +30,7 @@ namespace DBUtility.WEBEditionName
                                 StringTable.GetString(190214)),
                             StringTable.GetString(90400)),
                         ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179600)));
-                    settingTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(179604)];
+                    settingTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(179604)];
 
                     IEnumerator rowEnumerator = ProtectedHolder050.GetEnumerator(settingTable.Rows);
                     try
@@ -59,7 +59,7 @@ namespace DBUtility.WEBEditionName
 
             string tablePart = "";
             string modeSql = string.Format(StringTable.GetString(292772), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(179624)));
-            DataTable modeTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), modeSql).Tables[IntConstants.GetInt(179628)];
+            DataTable modeTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), modeSql).Tables[IntConstants.GetInt(179628)];
 
             string settingValue = StringTable.GetString(293046);
             if (modeTable.Rows.Count > IntConstants.GetInt(179632))
@@ -189,7 +189,7 @@ namespace DBUtility.WEBEditionName
             queryArgs[IntConstants.GetInt(179820)] = appendPart;
 
             string querySql = string.Format(queryTemplate, queryArgs);
-            DataTable result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), querySql).Tables[IntConstants.GetInt(179824)];
+            DataTable result = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), querySql).Tables[IntConstants.GetInt(179824)];
             return result;
         }
 

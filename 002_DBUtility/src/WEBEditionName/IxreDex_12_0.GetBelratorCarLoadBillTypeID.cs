@@ -50,7 +50,7 @@ namespace DBUtility.WEBEditionName
                 sqlPars[IntConstants.GetInt(201800)] = BillID.Replace("'", "''");
                 sqlPars[IntConstants.GetInt(201804)] = "Undeclared_Epidemic";
                 strSql = string.Concat(sqlPars);
-                return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql).Tables[IntConstants.GetInt(201808)];
+                return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql).Tables[IntConstants.GetInt(201808)];
             }
             else return new DataTable();
 

@@ -14,36 +14,36 @@ namespace DBUtility.WEBEditionName
     {
         public override DataTable GetBtypeSelectN(string DBName)
         {
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),
                                     StringTable.GetString(2364445)).Tables[IntConstants.GetInt(167792)];
         }
 
         public override DataTable GetBelratorCarLoadBillBody(string billid, string DBName)
         {
             string strSql = string.Format(StringTable.GetString(2364609), EscapeSqlValue(billid));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),
                                     strSql).Tables[IntConstants.GetInt(167796)];
         }
 
         public override DataTable GetBelratorCarLoadBillBodyDetailExcel(string billid, string DBName)
         {
             string strSql = string.Format(StringTable.GetString(2368431), EscapeSqlValue(billid));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),
                                     strSql).Tables[IntConstants.GetInt(167800)];
         }
         public override DataTable GetBelratorCarLoadBillIndex(Query_CarLoadBillIndex clbi, int page, int pageSize, ref int count, string DBName)
         {
             string whereStr = "";
-            if (string.IsNullOrEmpty(GildedGantry.Get(clbi))
+            if (string.IsNullOrEmpty(clbi.BeginDate)
                     ? IntConstants.GetInt(167808) != 0
-                    : (string.IsNullOrEmpty(CoralVestry.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167804))
+                    : (string.IsNullOrEmpty(clbi.EndDate) ? 1 : 0) == IntConstants.GetInt(167804))
             {
                 string[] paras = StringArrayFactory.CreateArray(IntConstants.GetInt(167812));
                 paras[IntConstants.GetInt(167816)] = whereStr;
                 paras[IntConstants.GetInt(167820)] = StringTable.GetString(70309);
-                paras[IntConstants.GetInt(167824)] = EscapeSqlValue(GildedGantry.Get(clbi));
+                paras[IntConstants.GetInt(167824)] = EscapeSqlValue(clbi.BeginDate);
                 paras[IntConstants.GetInt(167828)] = StringTable.GetString(47559);
-                paras[IntConstants.GetInt(167832)] = EscapeSqlValue(CoralVestry.Get(clbi));
+                paras[IntConstants.GetInt(167832)] = EscapeSqlValue(clbi.EndDate);
                 paras[IntConstants.GetInt(167836)] = StringTable.GetString(1928);
                 whereStr = string.Concat(paras);
             }
@@ -55,17 +55,17 @@ namespace DBUtility.WEBEditionName
             {
                 whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70366), EscapeSqlValue(CarLoadBillDriver.Get(clbi)), StringTable.GetString(27700));
             }
-            if ((string.IsNullOrEmpty(StaticHolder037.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167848))
+            if ((string.IsNullOrEmpty(clbi.KTypeID) ? 1 : 0) == IntConstants.GetInt(167848))
             {
-                whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70464), EscapeSqlValue(StaticHolder037.Get(clbi)), StringTable.GetString(27700));
+                whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70464), EscapeSqlValue(clbi.KTypeID), StringTable.GetString(27700));
             }
-            if ((string.IsNullOrEmpty(InstanceHolder1193.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167852))
+            if ((string.IsNullOrEmpty(clbi.BillCode) ? 1 : 0) == IntConstants.GetInt(167852))
             {
-                whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70505), EscapeSqlValue(InstanceHolder1193.Get(clbi)), StringTable.GetString(27700));
+                whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(70505), EscapeSqlValue(clbi.BillCode), StringTable.GetString(27700));
             }
-            if ((string.IsNullOrEmpty(InstanceHolder060.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167856))
+            if ((string.IsNullOrEmpty(clbi.BeginDate) ? 1 : 0) == IntConstants.GetInt(167856))
             {
-                string date0 = InstanceHolder060.Get(clbi);
+                string date0 = clbi.BeginDate;
                 char[] dates = CharArrayFactory.CreateArray(IntConstants.GetInt(167860));
                 dates[IntConstants.GetInt(167864)] = (char)IntConstants.GetInt(167868);
                 string[] dateStrs = date0.Split(dates);
@@ -78,9 +78,9 @@ namespace DBUtility.WEBEditionName
                 whereStr = whereStr.Substring(IntConstants.GetInt(167880), whereStr.Length - IntConstants.GetInt(167884));
                 whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(70669));
             }
-            if ((string.IsNullOrEmpty(SingletonSentinel084.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167888))
+            if ((string.IsNullOrEmpty(clbi.LodeID) ? 1 : 0) == IntConstants.GetInt(167888))
             {
-                string date1 = SingletonSentinel084.Get(clbi);
+                string date1 = clbi.LodeID;
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(167892));
                 separators[IntConstants.GetInt(167896)] = (char)IntConstants.GetInt(167900);
                 string[] dayStrs = date1.Split(separators);
@@ -121,17 +121,17 @@ namespace DBUtility.WEBEditionName
                     whereStr = SingletonHolder28.AppendCondition(whereStr, StringTable.GetString(71100), EscapeSqlValue(SingletonHolder0555.Get(clbi)), StringTable.GetString(1928));
                 }
             }
-            if ((string.IsNullOrEmpty(StaticHolder032.Get(clbi)) ? 1 : 0) == IntConstants.GetInt(167960))
+            if ((string.IsNullOrEmpty(clbi.DistributeState) ? 1 : 0) == IntConstants.GetInt(167960))
             {
-                if (string.Equals(StaticHolder032.Get(clbi), StringTable.GetString(70850)))
+                if (string.Equals(clbi.DistributeState, StringTable.GetString(70850)))
                 {
                     whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(71157));
                 }
-                else if (string.Equals(StaticHolder032.Get(clbi), StringTable.GetString(913)))
+                else if (string.Equals(clbi.DistributeState, StringTable.GetString(913)))
                 {
                     whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(71381));
                 }
-                else if (string.Equals(StaticHolder032.Get(clbi), StringTable.GetString(71442)))
+                else if (string.Equals(clbi.DistributeState, StringTable.GetString(71442)))
                 {
                     whereStr = SingletonHolder0104.Append(whereStr, StringTable.GetString(71445));
                 }
@@ -153,9 +153,9 @@ namespace DBUtility.WEBEditionName
             }
 
             string strWhere = string.Format(StringTable.GetString(2373089), whereStr);
-            count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), strWhere);
+            count = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strWhere);
             string strSql = string.Format(StringTable.GetString(2375543), page, pageSize, whereStr);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName),
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName),
                                     strSql).Tables[IntConstants.GetInt(167968)];
         }
 

@@ -63,14 +63,14 @@ namespace DBUtility.WEBEditionName
             string cockStr = "", LoadBillName = "", Loadoutbills = "", selectStr = "";
             int ncol = Lookups.IntLookup.GetInt(202684);
             System.Data.DataTable dttmp = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), Lookups.LiteralStrings.GetString(3220403)).Tables[Lookups.IntLookup.GetInt(202688)];
-            if (string.IsNullOrEmpty(Support.StaticHolder011.GetValue(clbs)) ? Lookups.IntLookup.GetInt(202696) != 0 : (string.IsNullOrEmpty(Support.SingletonHolder95.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(202692))
+            if (string.IsNullOrEmpty(clbs.BillBeginDate) ? Lookups.IntLookup.GetInt(202696) != 0 : (string.IsNullOrEmpty(clbs.EndTime) ? 1 : 0) == Lookups.IntLookup.GetInt(202692))
             {
                 string[] mulparas = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(202700));
                 mulparas[Lookups.IntLookup.GetInt(202704)] = cockStr;
                 mulparas[Lookups.IntLookup.GetInt(202708)] = Lookups.LiteralStrings.GetString(1888010);
-                mulparas[Lookups.IntLookup.GetInt(202712)] = EscapeSqlLiteral(Support.StaticHolder011.GetValue(clbs));
+                mulparas[Lookups.IntLookup.GetInt(202712)] = EscapeSqlLiteral(clbs.BillBeginDate);
                 mulparas[Lookups.IntLookup.GetInt(202716)] = Lookups.LiteralStrings.GetString(47559);
-                mulparas[Lookups.IntLookup.GetInt(202720)] = EscapeSqlLiteral(Support.SingletonHolder95.GetValue(clbs));
+                mulparas[Lookups.IntLookup.GetInt(202720)] = EscapeSqlLiteral(clbs.EndTime);
                 mulparas[Lookups.IntLookup.GetInt(202724)] = Lookups.LiteralStrings.GetString(1928);
                 cockStr = string.Concat(mulparas);
             }
@@ -110,17 +110,17 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if ((string.IsNullOrEmpty(Support.SingletonSentinel018.GetValue(clbs)) ? 1 : 0) == Lookups.IntLookup.GetInt(202756))
+            if ((string.IsNullOrEmpty(clbs.BillStatus) ? 1 : 0) == Lookups.IntLookup.GetInt(202756))
             {
-                if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(70850)))
+                if (string.Equals(clbs.BillStatus, Lookups.LiteralStrings.GetString(70850)))
                 {
                     cockStr = Lookups.FilterAppender.AppendCondition(cockStr, Lookups.LiteralStrings.GetString(1888442), selectStr, Lookups.LiteralStrings.GetString(950425));
                 }
-                else if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(913)))
+                else if (string.Equals(clbs.BillStatus, Lookups.LiteralStrings.GetString(913)))
                 {
                     cockStr = Lookups.FilterAppender.AppendCondition(cockStr, Lookups.LiteralStrings.GetString(1888442), selectStr, Lookups.LiteralStrings.GetString(950474));
                 }
-                else if (string.Equals(Support.SingletonSentinel018.GetValue(clbs), Lookups.LiteralStrings.GetString(71442)))
+                else if (string.Equals(clbs.BillStatus, Lookups.LiteralStrings.GetString(71442)))
                 {
                     cockStr = Lookups.FilterAppender.AppendCondition(cockStr, Lookups.LiteralStrings.GetString(1888642), selectStr, Lookups.LiteralStrings.GetString(90400));
                 }

@@ -9,7 +9,7 @@ namespace DBUtility.WEBEditionName
        public  override  DataTable GetCheckTableListData(string Date, string userID, string ktypeID, string DBName)
        {
            string ChecktablenameListSql = string.Format(StringTable.GetString(292348), ObjectArrayFactory.CreateArray(IntConstants.GetInt(179828)));
-           DataTable ChecktablenameListResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ChecktablenameListSql).Tables[IntConstants.GetInt(179832)];
+           DataTable ChecktablenameListResult = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ChecktablenameListSql).Tables[IntConstants.GetInt(179832)];
 
            string getBillIdListSql = "";
 
@@ -23,7 +23,7 @@ namespace DBUtility.WEBEditionName
                    string nameListSql = string.Concat(StringTable.GetString(292522), nameList.Replace(StringTable.GetString(248), StringTable.GetString(190214)), StringTable.GetString(90400));
 
                    ChecktablenameListSql = string.Format(nameListSql, ObjectArrayFactory.CreateArray(IntConstants.GetInt(179852)));
-                   ChecktablenameListResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ChecktablenameListSql).Tables[IntConstants.GetInt(179856)];
+                   ChecktablenameListResult = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ChecktablenameListSql).Tables[IntConstants.GetInt(179856)];
 
                    IEnumerator rowEnumerator = ProtectedHolder050.GetEnumerator(ChecktablenameListResult.Rows);
                    try
@@ -85,7 +85,7 @@ namespace DBUtility.WEBEditionName
            }
 
            string checkTypeSql = string.Format(StringTable.GetString(292772), ObjectArrayFactory.CreateArray(IntConstants.GetInt(179888)));
-           DataTable checkTypeResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), checkTypeSql).Tables[IntConstants.GetInt(179892)];
+           DataTable checkTypeResult = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), checkTypeSql).Tables[IntConstants.GetInt(179892)];
 
            string checkType = StringTable.GetString(293046);
            if (checkTypeResult.Rows.Count > IntConstants.GetInt(179896))
@@ -159,7 +159,7 @@ namespace DBUtility.WEBEditionName
 
            string sqlbillListselectByWhere = string.Format(billListFormat, billListArgs);
 
-           DataTable billListselectByWhereResult = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlbillListselectByWhere).Tables[IntConstants.GetInt(179976)];
+           DataTable billListselectByWhereResult = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlbillListselectByWhere).Tables[IntConstants.GetInt(179976)];
 
            return billListselectByWhereResult;
        }

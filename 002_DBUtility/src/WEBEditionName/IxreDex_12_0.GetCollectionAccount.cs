@@ -46,9 +46,9 @@ namespace DBUtility.WEBEditionName
             {
                 text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(146809), EscapeSqlText(Helpers.ProtectedHolder130.GetValue(qt)), Lookups.LiteralStrings.GetString(47756));
             }
-            if ((string.IsNullOrEmpty(Helpers.EmberQuarry.GetValue(qt)) ? 1 : 0) == Lookups.IntLookup.GetInt(169132))
+            if ((string.IsNullOrEmpty(qt.TaskName) ? 1 : 0) == Lookups.IntLookup.GetInt(169132))
             {
-                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(146860), EscapeSqlText(Helpers.EmberQuarry.GetValue(qt)), Lookups.LiteralStrings.GetString(90400));
+                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(146860), EscapeSqlText(qt.TaskName), Lookups.LiteralStrings.GetString(90400));
             }
             count = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), string.Concat(Lookups.LiteralStrings.GetString(146950), text)).Tables[Lookups.IntLookup.GetInt(169136)].Rows.Count;
             DbHelperSQL db = Lookups.ConnectionFactory.GetDbHelper(DBName);
@@ -73,14 +73,14 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetUploadImages(Query_UploadImages qu, int page, int pageSize, ref int count, string DBName)
         {
             string text = "";
-            if ((string.IsNullOrEmpty(Helpers.InstanceHolder1063.GetValue(qu)) ? Lookups.IntLookup.GetInt(169192) : ((string.IsNullOrEmpty(Helpers.SingletonHolder0992.GetValue(qu)) ? 1 : 0) == Lookups.IntLookup.GetInt(169188) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(Helpers.InstanceHolder1063.GetValue(qu)) ? Lookups.IntLookup.GetInt(169192) : ((string.IsNullOrEmpty(qu.EndDate) ? 1 : 0) == Lookups.IntLookup.GetInt(169188) ? 1 : 0)) != 0)
             {
                 string[] array = Lookups.StringArrayFactory.CreateArray(Lookups.IntLookup.GetInt(169196));
                 array[Lookups.IntLookup.GetInt(169200)] = text;
                 array[Lookups.IntLookup.GetInt(169204)] = Lookups.LiteralStrings.GetString(148413);
                 array[Lookups.IntLookup.GetInt(169208)] = EscapeSqlText(Helpers.InstanceHolder1063.GetValue(qu));
                 array[Lookups.IntLookup.GetInt(169212)] = Lookups.LiteralStrings.GetString(89306);
-                array[Lookups.IntLookup.GetInt(169216)] = EscapeSqlText(Helpers.SingletonHolder0992.GetValue(qu));
+                array[Lookups.IntLookup.GetInt(169216)] = EscapeSqlText(qu.EndDate);
                 array[Lookups.IntLookup.GetInt(169220)] = Lookups.LiteralStrings.GetString(148466);
                 text = string.Concat(array);
             }
@@ -106,11 +106,11 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            if ((string.IsNullOrEmpty(Helpers.SingletonSentinel034.GetValue(qu)) ? 1 : 0) == Lookups.IntLookup.GetInt(169256))
+            if ((string.IsNullOrEmpty(qu.BeginDate) ? 1 : 0) == Lookups.IntLookup.GetInt(169256))
             {
-                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(148579), EscapeSqlText(Helpers.SingletonSentinel034.GetValue(qu)), Lookups.LiteralStrings.GetString(148622));
+                text = Lookups.FilterAppender.AppendCondition(text, Lookups.LiteralStrings.GetString(148579), EscapeSqlText(qu.BeginDate), Lookups.LiteralStrings.GetString(148622));
             }
-            if (string.IsNullOrEmpty(Helpers.StaticHolder103.GetValue(qu)))
+            if (string.IsNullOrEmpty(qu.ModuleID))
             {
                 text = string.Concat(text, Lookups.LiteralStrings.GetString(2445813));
             }

@@ -9,7 +9,7 @@ namespace DBUtility.WEBEditionName
             btypeid = EscapeSql(btypeid);
             string sqlAlarm = string.Concat(Helpers.StringTable.GetString(681355), btypeid, Helpers.StringTable.GetString(451871));
 
-            DataTable Dtable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlAlarm).Tables[Helpers.IntConstants.GetInt(192664)];
+            DataTable Dtable = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlAlarm).Tables[Helpers.IntConstants.GetInt(192664)];
 
             string systime = string.Empty;
             if (Dtable.Rows.Count > Helpers.IntConstants.GetInt(192668))
@@ -18,7 +18,7 @@ namespace DBUtility.WEBEditionName
             }
             else
             {
-                systime = Helpers.CoralBeacon.GetServerTime(this);
+                systime = this.CreateNewID();
                 string[] sAlarm = Helpers.StringArrayFactory.CreateArray(Helpers.IntConstants.GetInt(192676));
                 sAlarm[Helpers.IntConstants.GetInt(192680)] = Helpers.StringTable.GetString(681499);
                 sAlarm[Helpers.IntConstants.GetInt(192684)] = systime;
@@ -28,7 +28,7 @@ namespace DBUtility.WEBEditionName
 
                 sqlAlarm = string.Concat(sAlarm);
 
-                int nAlarm = Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlAlarm);
+                int nAlarm = Helpers.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlAlarm);
             }
 
             string wheresqlPtype = "";
@@ -42,7 +42,7 @@ namespace DBUtility.WEBEditionName
             if (string.IsNullOrEmpty(ptypeid))
             {
                 sqlWhere = string.Format(Helpers.StringTable.GetString(2977182), wheresqlPtype);
-                Datatable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlWhere).Tables[Helpers.IntConstants.GetInt(192704)];
+                Datatable = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlWhere).Tables[Helpers.IntConstants.GetInt(192704)];
                 return Datatable;
             }
             else
@@ -68,7 +68,7 @@ namespace DBUtility.WEBEditionName
                     }
                 }
                 string sqlPtype = string.Format(Helpers.StringTable.GetString(2978424), joinsql, btypeid);
-                DataTable ptypeTable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlPtype).Tables[Helpers.IntConstants.GetInt(192744)];
+                DataTable ptypeTable = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlPtype).Tables[Helpers.IntConstants.GetInt(192744)];
 
                 if (ptypeTable.Rows.Count > Helpers.IntConstants.GetInt(192748))
                 {
@@ -86,10 +86,10 @@ namespace DBUtility.WEBEditionName
 
                         sqls = string.Concat(sampaPtype);
                     }
-                    int Num = Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqls);
+                    int Num = Helpers.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqls);
                 }
                 sqlWhere = string.Format(Helpers.StringTable.GetString(2979414), wheresqlPtype);
-                Datatable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlWhere).Tables[Helpers.IntConstants.GetInt(192788)];
+                Datatable = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlWhere).Tables[Helpers.IntConstants.GetInt(192788)];
                 return Datatable;
             }
         }
@@ -148,7 +148,7 @@ namespace DBUtility.WEBEditionName
 
                 sqlUpdate = string.Concat(TsUpdate);
             }
-            int nAlarm = Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName), sqlUpdate);
+            int nAlarm = Helpers.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlUpdate);
             return nAlarm;
         }
 
@@ -164,7 +164,7 @@ namespace DBUtility.WEBEditionName
             Delentity[Helpers.IntConstants.GetInt(192916)] = Helpers.StringTable.GetString(1928);
 
             string delSql = string.Concat(Delentity);
-            bool isDel = (Helpers.SingletonHolder482.ExecuteNonQuery(Helpers.InstanceHolder1363.GetDbHelper(DBName), delSql) > Helpers.IntConstants.GetInt(192920) ? Helpers.IntConstants.GetInt(192928) : Helpers.IntConstants.GetInt(192924)) != 0;
+            bool isDel = (Helpers.SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), delSql) > Helpers.IntConstants.GetInt(192920) ? Helpers.IntConstants.GetInt(192928) : Helpers.IntConstants.GetInt(192924)) != 0;
             return isDel;
         }
 
@@ -172,21 +172,21 @@ namespace DBUtility.WEBEditionName
         {
             //查询此客户这个类别是否有维护自定义表
             string Rulesql = string.Format(Helpers.StringTable.GetString(2980472), EscapeSql(btypeid));
-            DataTable theCheck = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), Rulesql).Tables[Helpers.IntConstants.GetInt(192932)];
+            DataTable theCheck = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), Rulesql).Tables[Helpers.IntConstants.GetInt(192932)];
             return theCheck;
         }
 
         public override DataTable GetPersonList(string teamid, string DBName)
         {
             string alarmSql = string.Concat(Helpers.StringTable.GetString(686962), EscapeSql(teamid), Helpers.StringTable.GetString(1747681));
-            DataTable Dtable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), alarmSql).Tables[Helpers.IntConstants.GetInt(192936)];
+            DataTable Dtable = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), alarmSql).Tables[Helpers.IntConstants.GetInt(192936)];
             return Dtable;
         }
 
         public override int IsHavePerson(string LoginID, string DBName)
         {
             string alarmSql = string.Concat(Helpers.StringTable.GetString(687302), EscapeSql(LoginID), Helpers.StringTable.GetString(1928));
-            DataTable Dtable = Helpers.SingletonHolder022.ExecuteDataSet(Helpers.InstanceHolder1363.GetDbHelper(DBName), alarmSql).Tables[Helpers.IntConstants.GetInt(192940)];
+            DataTable Dtable = Helpers.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), alarmSql).Tables[Helpers.IntConstants.GetInt(192940)];
             return Dtable.Rows.Count;
         }
     }

@@ -12,12 +12,12 @@ namespace DBUtility.WEBEditionName
         {
             StringBuilder builder = new StringBuilder();
             string typeSql = StringTable.GetString(662447);
-            string str3 = DuskyOutpost.GetScalar(InstanceHolder1363.GetDbHelper(DBName), typeSql, IntConstants.GetInt(192296));
+            string str3 = DuskyOutpost.GetScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), typeSql, IntConstants.GetInt(192296));
             if (string.Equals(str3, StringTable.GetString(913)))
             {
                 builder = new StringBuilder();
                 builder.Append(StringTable.GetString(662595));
-                StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), builder.ToString());
+                StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), builder.ToString());
             }
             builder = new StringBuilder();
             builder.Append(StringTable.GetString(662678));
@@ -25,11 +25,11 @@ namespace DBUtility.WEBEditionName
             builder.Append(StringTable.GetString(662767));
             builder.Append(StringTable.GetString(662824));
             builder.Append(StringTable.GetString(662885));
-            StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), builder.ToString());
+            StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), builder.ToString());
             string conditionSql = SingletonHolder0104.Concat(StringTable.GetString(2964712), contion);
-            StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), conditionSql);
+            StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), conditionSql);
             string titleSql = StringTable.GetString(663458);
-            dtTitle = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), titleSql).Tables[IntConstants.GetInt(192312)];
+            dtTitle = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), titleSql).Tables[IntConstants.GetInt(192312)];
             builder = new StringBuilder();
             builder.Append(StringTable.GetString(663543));
             builder.Append(StringTable.GetString(2965244));
@@ -37,7 +37,7 @@ namespace DBUtility.WEBEditionName
             builder.Append(StringTable.GetString(663978));
             builder.Append(StringTable.GetString(2965410));
             builder.Append(StringTable.GetString(664638));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), builder.ToString()).Tables[IntConstants.GetInt(192316)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), builder.ToString()).Tables[IntConstants.GetInt(192316)];
         }
 
         public override DataTable GetExcelCustomerCard(string begindate, string enddate, string btypeid, string loginid, string DBName)
@@ -60,7 +60,7 @@ namespace DBUtility.WEBEditionName
                 sql = SingletonHolder28.AppendCondition(sql, StringTable.GetString(660940), EscapeSql(enddate), StringTable.GetString(7386));
             }
             string str2 = string.Format(StringTable.GetString(2965920), sql);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str2).Tables[IntConstants.GetInt(192336)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str2).Tables[IntConstants.GetInt(192336)];
         }
 
         public override DataTable GetDetails(string billnumberid, int pageSize, int page, ref int count, string DBName)
@@ -76,9 +76,9 @@ namespace DBUtility.WEBEditionName
             vs[IntConstants.GetInt(192372)] = EscapeSql(billnumberid);
             vs[IntConstants.GetInt(192376)] = StringTable.GetString(7386);
             string str = string.Concat(vs);
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), str).Tables[IntConstants.GetInt(192380)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str).Tables[IntConstants.GetInt(192380)];
             string sql = string.Concat(StringTable.GetString(666372), EscapeSql(billnumberid), StringTable.GetString(7386));
-            DataTable countTable = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(192384)];
+            DataTable countTable = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(192384)];
             count = SingletonHolder1065.ParseInt(countTable.Rows[IntConstants.GetInt(192388)][IntConstants.GetInt(192392)].ToString());
             return dt;
         }
@@ -96,12 +96,12 @@ namespace DBUtility.WEBEditionName
             }
             StringBuilder builder = new StringBuilder();
             string typeSql = StringTable.GetString(662447);
-            string str3 = DuskyOutpost.GetScalar(InstanceHolder1363.GetDbHelper(DBName), typeSql, IntConstants.GetInt(192404));
+            string str3 = DuskyOutpost.GetScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), typeSql, IntConstants.GetInt(192404));
             if (string.Equals(str3, StringTable.GetString(913)))
             {
                 builder = new StringBuilder();
                 builder.Append(StringTable.GetString(662595));
-                StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), builder.ToString());
+                StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), builder.ToString());
             }
             builder = new StringBuilder();
             builder.Append(StringTable.GetString(662678));
@@ -109,9 +109,9 @@ namespace DBUtility.WEBEditionName
             builder.Append(StringTable.GetString(662767));
             builder.Append(StringTable.GetString(662824));
             builder.Append(StringTable.GetString(666652));
-            StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), builder.ToString());
+            StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), builder.ToString());
             string cmdText = SingletonHolder0104.Concat(StringTable.GetString(666689), arg);
-            StaticHolder052.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), cmdText);
+            StaticHolder052.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), cmdText);
             builder = new StringBuilder();
             builder.Append(StringTable.GetString(667147));
             builder.Append(string.Concat(StringTable.GetString(667212), SingletonHolder0116.ToStringFromRef(ref pageSize), StringTable.GetString(2967382)));
@@ -125,21 +125,21 @@ namespace DBUtility.WEBEditionName
             builder.Append(StringTable.GetString(2968442));
             builder.Append(StringTable.GetString(664638));
             cmdText = string.Format(StringTable.GetString(2968718), ObjectArrayFactory.CreateParameterArray(IntConstants.GetInt(192424)));
-            DataTable table = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), cmdText).Tables[IntConstants.GetInt(192428)];
+            DataTable table = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), cmdText).Tables[IntConstants.GetInt(192428)];
             recordCount = table.Rows.Count;
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), builder.ToString()).Tables[IntConstants.GetInt(192432)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), builder.ToString()).Tables[IntConstants.GetInt(192432)];
         }
 
         public override DataTable GetTableSet(string DBName)
         {
             string sql = StringTable.GetString(1743033);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(192436)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(192436)];
         }
 
         public override DataTable GetTableSetAll(string DbName)
         {
             string sql = StringTable.GetString(670391);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DbName), sql).Tables[IntConstants.GetInt(192440)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DbName), sql).Tables[IntConstants.GetInt(192440)];
         }
 
     }

@@ -109,7 +109,7 @@ namespace DBUtility.WEBEditionName
                     var imageRow = imageRows[i];
                     if (string.Equals(columnText(imageRow, 804926), Lookups.LiteralStrings.GetString(913)))
                     {
-                        var upimage = Support.SingletonHolder0785.Create();
+                        var upimage = new Model.Belrator_UpimageModel();
                         Support.SingletonHolder0832.Set(upimage, columnText(imageRow, 805550));
                         Support.SelfHolder003.Set(upimage, Lookups.ConditionBuilder.BuildSelectSql(columnText(imageRow, 804992), Lookups.LiteralStrings.GetString(805561), columnText(imageRow, 584936)));
                         Support.SingletonHolder025.Set(upimage, columnText(imageRow, 804992));
@@ -124,7 +124,7 @@ namespace DBUtility.WEBEditionName
                             for (int j = Lookups.IntLookup.GetInt(200436); j < detailTableRows.Count; j += Lookups.IntLookup.GetInt(200440))
                             {
                                 var detailRow = detailTableRows[j];
-                                var detail = Support.SingletonHolder0434.Create();
+                                var detail = new Model.Belrator_UpimageDetaModel();
                                 Support.SingletonHolder143.Set(detail, columnText(detailRow, 804906));
                                 Support.SingletonHolder1272.Set(detail, columnText(detailRow, 804941));
                                 Support.CoralGantry.Set(detail, columnText(detailRow, 804958));

@@ -104,7 +104,7 @@ namespace DBUtility.WEBEditionName
 					var row = dataTable3.Rows[j];
 					if (string.Equals(row[Lookups.LiteralStrings.GetString(804926)].ToString(), Lookups.LiteralStrings.GetString(913)))
 					{
-						Belrator_UpimageModel belrator_UpimageModel = Support.SingletonHolder0785.Create();
+						Belrator_UpimageModel belrator_UpimageModel = new Model.Belrator_UpimageModel();
 						Support.SingletonHolder0832.Assign(belrator_UpimageModel, row[Lookups.LiteralStrings.GetString(805550)].ToString());
 						Support.SelfHolder003.Assign(belrator_UpimageModel, Lookups.ConditionBuilder.BuildSelectSql(row[Lookups.LiteralStrings.GetString(804992)].ToString(), Lookups.LiteralStrings.GetString(805561), row[Lookups.LiteralStrings.GetString(584936)].ToString()));
 						Support.SingletonHolder025.Assign(belrator_UpimageModel, row[Lookups.LiteralStrings.GetString(804992)].ToString());
@@ -116,7 +116,7 @@ namespace DBUtility.WEBEditionName
 							for (int k = Lookups.IntLookup.GetInt(200660); k < dataTable4.Rows.Count; k += Lookups.IntLookup.GetInt(200664))
 							{
 								var detailRow = dataTable4.Rows[k];
-								Belrator_UpimageDetaModel belrator_UpimageDetaModel2 = Support.SingletonHolder0434.Create();
+								Belrator_UpimageDetaModel belrator_UpimageDetaModel2 = new Model.Belrator_UpimageDetaModel();
 								Support.SingletonHolder143.Assign(belrator_UpimageDetaModel2, detailRow[Lookups.LiteralStrings.GetString(804906)].ToString());
 								Support.SingletonHolder1272.Assign(belrator_UpimageDetaModel2, detailRow[Lookups.LiteralStrings.GetString(804941)].ToString());
 								Support.CoralGantry.Assign(belrator_UpimageDetaModel2, detailRow[Lookups.LiteralStrings.GetString(804958)].ToString());

@@ -26,7 +26,7 @@ namespace DBUtility.WEBEditionName
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(2447747));
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(83906));
 
-                    DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2447786)).Tables[IntConstants.GetInt(169372)];
+                    DataTable dt2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(2447786)).Tables[IntConstants.GetInt(169372)];
                     if (dt2.Rows.Count > IntConstants.GetInt(169376))
                     {
                         whereStr1 = SingletonHolder28.AppendCondition(whereStr1, StringTable.GetString(2447891),
@@ -49,7 +49,7 @@ namespace DBUtility.WEBEditionName
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(2447706));
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(2447747));
 
-                    DataTable dt3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2447991)).Tables[IntConstants.GetInt(169384)];
+                    DataTable dt3 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(2447991)).Tables[IntConstants.GetInt(169384)];
                     if (dt3.Rows.Count > IntConstants.GetInt(169388))
                     {
                         if (string.Equals(dt3.Rows[IntConstants.GetInt(169392)][StringTable.GetString(2448076)].ToString(), StringTable.GetString(70850)))
@@ -60,13 +60,13 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if ((string.IsNullOrEmpty(StaticHolder050.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169396))
+            if ((string.IsNullOrEmpty(db.DispatchBillType) ? 1 : 0) == IntConstants.GetInt(169396))
             {
-                if (string.Equals(StaticHolder050.GetValue(db), StringTable.GetString(70850)))
+                if (string.Equals(db.DispatchBillType, StringTable.GetString(70850)))
                 {
                     whereStr2 = SingletonHolder0104.Append(whereStr2, StringTable.GetString(1360278));
                 }
-                else if (string.Equals(StaticHolder050.GetValue(db), StringTable.GetString(913)))
+                else if (string.Equals(db.DispatchBillType, StringTable.GetString(913)))
                 {
                     whereStr2 = SingletonHolder0104.Append(whereStr2, StringTable.GetString(151778));
                 }
@@ -82,30 +82,30 @@ namespace DBUtility.WEBEditionName
                 whereStr2 = SingletonHolder28.AppendCondition(whereStr2, StringTable.GetString(151864), EscapeSqlValue(SingletonHolder001.GetValue(db)), StringTable.GetString(90400));
             }
 
-            if ((string.IsNullOrEmpty(StaticHolder102.GetValue(db))
+            if ((string.IsNullOrEmpty(db.DispatchDate_Begin)
                 ? IntConstants.GetInt(169412)
                 : ((string.IsNullOrEmpty(Token049.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169408) ? 1 : 0)) != 0)
             {
                 string[] Lltemp11 = StringArrayFactory.CreateArray(IntConstants.GetInt(169416));
                 Lltemp11[IntConstants.GetInt(169420)] = whereStr2;
                 Lltemp11[IntConstants.GetInt(169424)] = StringTable.GetString(151909);
-                Lltemp11[IntConstants.GetInt(169428)] = EscapeSqlValue(StaticHolder102.GetValue(db));
+                Lltemp11[IntConstants.GetInt(169428)] = EscapeSqlValue(db.DispatchDate_Begin);
                 Lltemp11[IntConstants.GetInt(169432)] = StringTable.GetString(151970);
                 Lltemp11[IntConstants.GetInt(169436)] = EscapeSqlValue(Token049.GetValue(db));
                 Lltemp11[IntConstants.GetInt(169440)] = StringTable.GetString(151997);
                 whereStr2 = string.Concat(Lltemp11);
             }
 
-            if ((string.IsNullOrEmpty(SingletonHolder1358.GetValue(db))
+            if ((string.IsNullOrEmpty(db.BillDate_Begin)
                 ? IntConstants.GetInt(169448)
-                : ((string.IsNullOrEmpty(SingletonHolder0613.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169444) ? 1 : 0)) != 0)
+                : ((string.IsNullOrEmpty(db.BillDate_End) ? 1 : 0) == IntConstants.GetInt(169444) ? 1 : 0)) != 0)
             {
                 string[] Lltemp4 = StringArrayFactory.CreateArray(IntConstants.GetInt(169452));
                 Lltemp4[IntConstants.GetInt(169456)] = whereStr1;
                 Lltemp4[IntConstants.GetInt(169460)] = StringTable.GetString(1360569);
-                Lltemp4[IntConstants.GetInt(169464)] = EscapeSqlValue(SingletonHolder1358.GetValue(db));
+                Lltemp4[IntConstants.GetInt(169464)] = EscapeSqlValue(db.BillDate_Begin);
                 Lltemp4[IntConstants.GetInt(169468)] = StringTable.GetString(47559);
-                Lltemp4[IntConstants.GetInt(169472)] = EscapeSqlValue(SingletonHolder0613.GetValue(db));
+                Lltemp4[IntConstants.GetInt(169472)] = EscapeSqlValue(db.BillDate_End);
                 Lltemp4[IntConstants.GetInt(169476)] = StringTable.GetString(1928);
                 whereStr1 = string.Concat(Lltemp4);
             }
@@ -169,9 +169,9 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if ((string.IsNullOrEmpty(BillLabelField.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169556))
+            if ((string.IsNullOrEmpty(db.BillCode) ? 1 : 0) == IntConstants.GetInt(169556))
             {
-                string listText = BillLabelField.GetValue(db);
+                string listText = db.BillCode;
                 char[] separators = CharArrayFactory.CreateArray(IntConstants.GetInt(169560));
                 separators[IntConstants.GetInt(169564)] = (char)IntConstants.GetInt(169568);
                 string[] items = listText.Split(separators);
@@ -196,29 +196,29 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if ((string.IsNullOrEmpty(SelfHolder1432.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169592))
+            if ((string.IsNullOrEmpty(db.DispatchType) ? 1 : 0) == IntConstants.GetInt(169592))
             {
-                if (string.Equals(SelfHolder1432.GetValue(db), StringTable.GetString(70850)))
+                if (string.Equals(db.DispatchType, StringTable.GetString(70850)))
                 {
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(1360749));
                 }
-                else if (string.Equals(SelfHolder1432.GetValue(db), StringTable.GetString(913)))
+                else if (string.Equals(db.DispatchType, StringTable.GetString(913)))
                 {
                     whereStr1 = SingletonHolder0104.Append(whereStr1, StringTable.GetString(1360969));
                 }
             }
 
-            if ((string.IsNullOrEmpty(GildedVestry.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169596))
+            if ((string.IsNullOrEmpty(db.Overdue) ? 1 : 0) == IntConstants.GetInt(169596))
             {
-                if (string.Equals(GildedVestry.GetValue(db), StringTable.GetString(70850)))
+                if (string.Equals(db.Overdue, StringTable.GetString(70850)))
                 {
                     whereStr2 = SingletonHolder0104.Append(whereStr2, StringTable.GetString(152989));
                 }
-                else if (string.Equals(GildedVestry.GetValue(db), StringTable.GetString(913)))
+                else if (string.Equals(db.Overdue, StringTable.GetString(913)))
                 {
-                    if ((string.IsNullOrEmpty(InstanceHolder1153.GetValue(db)) ? 1 : 0) == IntConstants.GetInt(169600))
+                    if ((string.IsNullOrEmpty(db.BillCode) ? 1 : 0) == IntConstants.GetInt(169600))
                     {
-                        whereStr2 = SingletonHolder28.AppendCondition(whereStr2, StringTable.GetString(153779), EscapeSqlValue(InstanceHolder1153.GetValue(db)), StringTable.GetString(7386));
+                        whereStr2 = SingletonHolder28.AppendCondition(whereStr2, StringTable.GetString(153779), EscapeSqlValue(db.BillCode), StringTable.GetString(7386));
                     }
                     else
                     {
@@ -228,7 +228,7 @@ namespace DBUtility.WEBEditionName
             }
 
             string countSql = string.Format(string.Concat(StringTable.GetString(2448134), EscapeSqlValue(CoralDais.GetValue(db)), StringTable.GetString(2449278)), whereStr1, whereStr2);
-            count = (int)SingletonHolder0173.GetCount(InstanceHolder1363.GetDbHelper(DBName), countSql);
+            count = (int)SingletonHolder0173.GetCount(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), countSql);
 
             string[] lltemp5 = StringArrayFactory.CreateArray(IntConstants.GetInt(169604));
             lltemp5[IntConstants.GetInt(169608)] = StringTable.GetString(2451978);
@@ -242,7 +242,7 @@ namespace DBUtility.WEBEditionName
             lltemp5[IntConstants.GetInt(169640)] = StringTable.GetString(2460614);
             string Query = string.Format(string.Concat(lltemp5), whereStr1, whereStr2);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), Query).Tables[IntConstants.GetInt(169644)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), Query).Tables[IntConstants.GetInt(169644)];
         }
 
     }

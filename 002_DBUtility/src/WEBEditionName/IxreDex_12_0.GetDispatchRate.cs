@@ -10,14 +10,14 @@ namespace DBUtility.WEBEditionName
             string Field = "";
             string OrderStr = "";
             string Where = "";
-            if (string.IsNullOrEmpty(Support.StaticHolder102.GetValue(db))
+            if (string.IsNullOrEmpty(db.DispatchDate_Begin)
                 ? IntLookup.GetInt(169652) != 0
                 : (string.IsNullOrEmpty(Support.Token049.GetValue(db)) ? 1 : 0) == IntLookup.GetInt(169648))
             {
                 string[] S = StringArrayFactory.CreateStringArray(IntLookup.GetInt(169656));
                 S[IntLookup.GetInt(169660)] = Field;
                 S[IntLookup.GetInt(169664)] = LiteralStrings.GetString(151909);
-                S[IntLookup.GetInt(169668)] = EscapeSqlValue(Support.StaticHolder102.GetValue(db));
+                S[IntLookup.GetInt(169668)] = EscapeSqlValue(db.DispatchDate_Begin);
                 S[IntLookup.GetInt(169672)] = LiteralStrings.GetString(151970);
                 S[IntLookup.GetInt(169676)] = EscapeSqlValue(Support.Token049.GetValue(db));
                 S[IntLookup.GetInt(169680)] = LiteralStrings.GetString(151997);
@@ -26,11 +26,11 @@ namespace DBUtility.WEBEditionName
                 string[] A1 = StringArrayFactory.CreateStringArray(IntLookup.GetInt(169684));
                 A1[IntLookup.GetInt(169688)] = Where;
                 A1[IntLookup.GetInt(169692)] = LiteralStrings.GetString(160543);
-                A1[IntLookup.GetInt(169696)] = EscapeSqlValue(Support.StaticHolder102.GetValue(db));
+                A1[IntLookup.GetInt(169696)] = EscapeSqlValue(db.DispatchDate_Begin);
                 A1[IntLookup.GetInt(169700)] = LiteralStrings.GetString(151970);
                 A1[IntLookup.GetInt(169704)] = EscapeSqlValue(Support.Token049.GetValue(db));
                 A1[IntLookup.GetInt(169708)] = LiteralStrings.GetString(160606);
-                A1[IntLookup.GetInt(169712)] = EscapeSqlValue(Support.StaticHolder102.GetValue(db));
+                A1[IntLookup.GetInt(169712)] = EscapeSqlValue(db.DispatchDate_Begin);
                 A1[IntLookup.GetInt(169716)] = LiteralStrings.GetString(89306);
                 A1[IntLookup.GetInt(169720)] = EscapeSqlValue(Support.Token049.GetValue(db));
                 A1[IntLookup.GetInt(169724)] = LiteralStrings.GetString(160679);
@@ -39,7 +39,7 @@ namespace DBUtility.WEBEditionName
                 string[] D = StringArrayFactory.CreateStringArray(IntLookup.GetInt(169728));
                 D[IntLookup.GetInt(169732)] = OrderStr;
                 D[IntLookup.GetInt(169736)] = LiteralStrings.GetString(160706);
-                D[IntLookup.GetInt(169740)] = EscapeSqlValue(Support.StaticHolder102.GetValue(db));
+                D[IntLookup.GetInt(169740)] = EscapeSqlValue(db.DispatchDate_Begin);
                 D[IntLookup.GetInt(169744)] = LiteralStrings.GetString(89306);
                 D[IntLookup.GetInt(169748)] = EscapeSqlValue(Support.Token049.GetValue(db));
                 D[IntLookup.GetInt(169752)] = LiteralStrings.GetString(148466);

@@ -103,19 +103,19 @@ namespace DBUtility.WEBEditionName
             dsi[IntConstants.GetInt(168076)] = vchcode == null ? null : vchcode.Replace("'", "''");
             dsi[IntConstants.GetInt(168080)] = StringTable.GetString(2388809);
             string strSqlSentences = string.Format(string.Concat(dsi), ObjectArrayFactory.CreateArray(IntConstants.GetInt(168084)));
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSqlSentences).Tables[IntConstants.GetInt(168088)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSqlSentences).Tables[IntConstants.GetInt(168088)];
             return dt;
             #endregion 数据表处理
         }
 
         public override DataTable GetStockSelect(string STypeID, string DBName)
         {
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2389171)).Tables[IntConstants.GetInt(168092)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(2389171)).Tables[IntConstants.GetInt(168092)];
         }
 
         public override DataTable GetStockSelectN(string DBName, string stypeId)
         {
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(2389335)).Tables[IntConstants.GetInt(168096)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(2389335)).Tables[IntConstants.GetInt(168096)];
         }
 
         #endregion

@@ -92,16 +92,16 @@ namespace DBUtility.WEBEditionName
             sqlstringtable.Append(StringTable.GetString(605599));
             sqlstringtable.Append(SingletonHolder0104.Concat(StringTable.GetString(605771), endtime));
             sqlstringtable.AppendFormat(StringTable.GetString(605812), monthsql, andsql);
-            DataTable dtyuangong = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sqlstringtable.ToString()).Tables[IntConstants.GetInt(189568)];
+            DataTable dtyuangong = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlstringtable.ToString()).Tables[IntConstants.GetInt(189568)];
             DataTable returntable = SingletonSentinel030.FilterTable(this, dtyuangong, StringTable.GetString(611942), StringTable.GetString(611963), StringTable.GetString(611972));
 
             StringBuilder sbwhere = new StringBuilder();
-            string tablename = DuskyOutpost.GetScalarText(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(611983), IntConstants.GetInt(189572));
+            string tablename = DuskyOutpost.GetScalarText(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(611983), IntConstants.GetInt(189572));
             if (string.Equals(tablename, StringTable.GetString(913)))
             {
                 sbwhere = new StringBuilder();
                 sbwhere.Append(StringTable.GetString(612123));
-                StaticHolder052.Execute(InstanceHolder1363.GetDbHelper(DBName), sbwhere.ToString());
+                StaticHolder052.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sbwhere.ToString());
             }
 
             sbwhere = new StringBuilder();
@@ -119,7 +119,7 @@ namespace DBUtility.WEBEditionName
             sbwhere.Append(StringTable.GetString(612685));
             sbwhere.Append(StringTable.GetString(612744));
             sbwhere.Append(StringTable.GetString(612801));
-            SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sbwhere.ToString());
+            SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sbwhere.ToString());
 
             for (int i = IntConstants.GetInt(189616); i < returntable.Rows.Count; i += IntConstants.GetInt(190396))
             {
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
                     {
                         workCard = SingletonHolder0116.ToStringFromRef(ref j);
                     }
-                    if (WillowHaven.GetDayRecord(this, string.Concat(month, StringTable.GetString(6467), workCard), DBName).Contains(workCard))
+                    if (this.ifdatecount(string.Concat(month, StringTable.GetString(6467), workCard), DBName).Contains(workCard))
                     {
                         continue;
                     }
@@ -326,22 +326,22 @@ namespace DBUtility.WEBEditionName
                         StringTable.GetString(388972), SingletonHolder0232.ToStringFromRef(ref wdaysum),
                         StringTable.GetString(90400)));
                 }
-                SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sbwhere.ToString());
+                SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sbwhere.ToString());
             }
 
-            int total = InstanceHolder0232.GetTotal(this, DBName);
+            int total = this.GetWorkDay(DBName);
             string sql = StringTable.GetString(614200);
-            DataTable table1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(190400)];
+            DataTable table1 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(190400)];
             count = table1.Rows.Count;
             sql = JoinKaoQianParts(190404,
                 StringTable.GetString(614305), SingletonHolder0116.ToStringFromRef(ref pagesize),
                 StringTable.GetString(614334), SingletonHolder0116.ToStringFromRef(ref total),
                 StringTable.GetString(614502), SingletonHolder0116.ToStringFromRef(ref page),
                 StringTable.GetString(614654));
-            table1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(190436)];
+            table1 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(190436)];
             sbwhere = new StringBuilder();
             sbwhere.Append(StringTable.GetString(612123));
-            SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sbwhere.ToString());
+            SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sbwhere.ToString());
             return table1;
         }
 

@@ -62,7 +62,7 @@ namespace DBUtility.WEBEditionName
                     strWhereSUCID2.AppendFormat(Lookups.LiteralStrings.GetString(764454), y, y2);
                 }
                 teamStr = Lookups.LiteralStrings.GetString(764748);
-                DataTable teamTable = Support.SelfHolder027.GetTable(this, Lookups.LiteralStrings.GetString(71442), fullCutDate, DBName);
+                DataTable teamTable = this.GETdAY(Lookups.LiteralStrings.GetString(71442), fullCutDate, DBName);
                 if (teamTable.Rows.Count > Lookups.IntLookup.GetInt(199376))
                 {
                     for (int i = Lookups.IntLookup.GetInt(199380); i < teamTable.Rows.Count; i += Lookups.IntLookup.GetInt(199384))

@@ -24,7 +24,7 @@ namespace DBUtility.WEBEditionName
         /// <param name="pageSize">分頁大小</param>
         /// <returns></returns>
         public override Dictionary<string, object> GetSaleTypeReport(bool lastLevel, string graspField, string beginDate, string endDate, string ptypeName, string saleTypeID, string parID, int pageIndex, int pageSize, string dbName, bool isPage) { 
-            DbHelperSQL dbHelperSQL = InstanceHolder1363.GetDbHelper(dbName);
+            DbHelperSQL dbHelperSQL = DBUtility.DBManager.SQLDBManger.getDbHelper(dbName);
             ptypeName = EscapeSqlValue(ptypeName);
             beginDate = EscapeSqlValue(beginDate);
             endDate = EscapeSqlValue(endDate);

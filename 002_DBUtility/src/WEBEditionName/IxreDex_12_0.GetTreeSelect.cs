@@ -54,7 +54,7 @@ namespace DBUtility.WEBEditionName
                 sqlText = StringTable.GetString(198163);
             }
             #endregion
-            DbHelperSQL dbHelper = InstanceHolder1363.GetDbHelper(DBName);
+            DbHelperSQL dbHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
             string cmdTextCus = sqlText;
             // Only the first result table is returned, and any further result sets are dropped.
             var dt = dbHelper.GetTreeSelect(cmdTextCus, paraRunCode).Tables[0];
@@ -91,7 +91,7 @@ namespace DBUtility.WEBEditionName
                 sqlText = StringTable.GetString(199163);
             }
             #endregion
-            DbHelperSQL dbHelper = InstanceHolder1363.GetDbHelper(DBName);
+            DbHelperSQL dbHelper = DBUtility.DBManager.SQLDBManger.getDbHelper(DBName);
             string cmdTextCus = sqlText;
             var dt = dbHelper.GetTreeSelect(cmdTextCus, paraRunCode).Tables[0];
             return dt;

@@ -67,7 +67,7 @@ namespace DBUtility.WEBEditionName
 			else
 			{
 				string FComId = string.Concat(StringTable.GetString(421447), EscapeSqlValue(UserId), StringTable.GetString(421548));
-				string com = DuskyOutpost.GetValue(InstanceHolder1363.GetDbHelper(DBName), FComId, IntConstants.GetInt(182524));
+				string com = DuskyOutpost.GetValue(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), FComId, IntConstants.GetInt(182524));
 				if (com.EqualsTo(StringTable.GetString(71442)))
 				{
 					if (ParId.EqualsTo(StringTable.GetString(38968)))
@@ -170,13 +170,13 @@ namespace DBUtility.WEBEditionName
 					strSql = string.Concat(sqlFormat);
 				}
 			}
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql).Tables[IntConstants.GetInt(182808)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql).Tables[IntConstants.GetInt(182808)];
 		}
 		public override DataTable GetCommoditiesByGroup(string PtypeCode, string DBName)
 		{
 			StringBuilder strSql = new StringBuilder();
 			strSql.Append(string.Format(StringTable.GetString(422065), EscapeSqlValue(PtypeCode)));
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strSql.ToString()).Tables[IntConstants.GetInt(182812)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSql.ToString()).Tables[IntConstants.GetInt(182812)];
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace DBUtility.WEBEditionName
             DateTime now = DateTime.Now;
             string querySql = string.Format(str, startDate, endDate, now.ToString(StringTable.GetString(29762)));
 
-            DataTable dtPromotion = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), querySql).Tables[IntConstants.GetInt(193244)];
+            DataTable dtPromotion = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), querySql).Tables[IntConstants.GetInt(193244)];
 
             string tmp = string.Empty;
             string secondValue = string.Empty;
@@ -73,7 +73,7 @@ namespace DBUtility.WEBEditionName
                     sqlParts[IntConstants.GetInt(193376)] = StringTable.GetString(693514);
                     tmp = string.Concat(sqlParts);
 
-                    int resultPromotionInster = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), tmp);
+                    int resultPromotionInster = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), tmp);
 
                     string processValue1 = dtPromotion.Rows[idx][StringTable.GetString(693548)].ToString();
                     string processValue2 = dtPromotion.Rows[idx][StringTable.GetString(693563)].ToString();
@@ -81,7 +81,7 @@ namespace DBUtility.WEBEditionName
 
                     string supplieridsSQL = string.Concat(StringTable.GetString(2983548), pId, StringTable.GetString(1928));
 
-                    DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), supplieridsSQL).Tables[IntConstants.GetInt(193380)];
+                    DataTable dt2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), supplieridsSQL).Tables[IntConstants.GetInt(193380)];
 
                     if (resultPromotionInster > IntConstants.GetInt(193384))
                     {
@@ -90,7 +90,7 @@ namespace DBUtility.WEBEditionName
                         {
                             tmp = string.Concat(StringTable.GetString(742499), pId, StringTable.GetString(396744));
                             tmp = string.Concat(tmp, StringTable.GetString(742606), pId, StringTable.GetString(396744));
-                            int resultInsert = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), tmp);
+                            int resultInsert = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), tmp);
                         }
                         else
                         {
@@ -101,7 +101,7 @@ namespace DBUtility.WEBEditionName
                             updateParts[IntConstants.GetInt(193408)] = pId;
                             updateParts[IntConstants.GetInt(193412)] = StringTable.GetString(396744);
                             tmp = string.Concat(updateParts);
-                            int resultUpdate = SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), tmp);
+                            int resultUpdate = SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), tmp);
 
                             int outInt = ImportFirstPorcess(dt2, DBName);
                             int outIntHistoryPromotionModel = ImportSecondPorcess(pId, processValue1, DBName);

@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
             try
             {
                 string sql = string.Concat(StringTable.GetString(2830389), EscapeSqlLiteral(typeid), StringTable.GetString(7386));
-                DataTable dt1 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[0];
+                DataTable dt1 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[0];
                 if (dt1.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt1.Rows.Count; i++)
@@ -43,10 +43,10 @@ namespace DBUtility.WEBEditionName
                             StringTable.GetString(496727),
                             dt1.Rows[i][StringTable.GetString(496373)].ToString(),
                             StringTable.GetString(7386));
-                        isreturn = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strSqkind) > 0;
+                        isreturn = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strSqkind) > 0;
 
                         string strExec = "";
-                        DataTable dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(496928), dt1.Rows[i][StringTable.GetString(496373)].ToString(), StringTable.GetString(496610))).Tables[0];
+                        DataTable dt2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Concat(StringTable.GetString(496928), dt1.Rows[i][StringTable.GetString(496373)].ToString(), StringTable.GetString(496610))).Tables[0];
                         if (dt2.Rows.Count > 0)
                         {
                             if (Convert.ToInt32(dt2.Rows[0][0].ToString()) > 0)
@@ -81,10 +81,10 @@ namespace DBUtility.WEBEditionName
                                     now.ToString(StringTable.GetString(27576)),
                                     StringTable.GetString(148622));
                             }
-                            SingletonHolder482.ExecuteSql(InstanceHolder1363.GetDbHelper(DBName), strExec);
+                            SingletonHolder482.ExecuteSql(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strExec);
                         }
 
-                        dt2 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), string.Concat(StringTable.GetString(496499), dt1.Rows[i][StringTable.GetString(496373)].ToString(), StringTable.GetString(496610))).Tables[0];
+                        dt2 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), string.Concat(StringTable.GetString(496499), dt1.Rows[i][StringTable.GetString(496373)].ToString(), StringTable.GetString(496610))).Tables[0];
                         if (dt2.Rows.Count > 0)
                         {
                             if (Convert.ToInt32(dt2.Rows[0][0].ToString()) > 0)
@@ -117,7 +117,7 @@ namespace DBUtility.WEBEditionName
                                     now.ToString(StringTable.GetString(27576)),
                                     StringTable.GetString(148622));
                             }
-                            StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strExec);
+                            StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strExec);
                         }
 
                         string strQuery = string.Concat(
@@ -126,7 +126,7 @@ namespace DBUtility.WEBEditionName
                             StringTable.GetString(497576),
                             dt1.Rows[i][StringTable.GetString(497607)].ToString(),
                             StringTable.GetString(7386));
-                        DataTable dt3 = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), strQuery).Tables[0];
+                        DataTable dt3 = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strQuery).Tables[0];
                         string strUpdate = "";
                         if (dt3.Rows.Count > 0)
                         {
@@ -140,7 +140,7 @@ namespace DBUtility.WEBEditionName
                                 StringTable.GetString(497576),
                                 dt1.Rows[i][StringTable.GetString(497607)].ToString(),
                                 StringTable.GetString(7386));
-                            StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strUpdate);
+                            StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strUpdate);
                         }
                         else
                         {
@@ -154,7 +154,7 @@ namespace DBUtility.WEBEditionName
                                     StringTable.GetString(190214),
                                     dt1.Rows[i][StringTable.GetString(497607)].ToString(),
                                     StringTable.GetString(148622));
-                                StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), strUpdate);
+                                StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), strUpdate);
                             }
                         }
                     }

@@ -154,7 +154,7 @@ namespace DBUtility.WEBEditionName
                 string secondValue = CellText(dtCheckOut, 202104, 936089);
                 string thirdValue = CellText(dtCheckOut, 202108, 936104);
                 string fifthValue = CellText(dtCheckOut, 202112, 229574);
-                string billTypeValue = Lookups.BillTypeLookup.Get(billType, DBName);
+                string billTypeValue = Billtype.GetBIllId(billType, DBName);
 
                 string updateSql = "";
                 updateSql = Literal(764748);

@@ -38,12 +38,12 @@ namespace DBUtility.WEBEditionName
         StringBuilder itemsql = new StringBuilder();
 
         string settingKey = StringTable.GetString(636141);
-        string setting = DuskyOutpost.GetScalarText(InstanceHolder1363.GetDbHelper(DBName), settingKey, IntConstants.GetInt(101672));
+        string setting = DuskyOutpost.GetScalarText(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), settingKey, IntConstants.GetInt(101672));
         if (string.Equals(setting, StringTable.GetString(913)))
         {
             itemsql = new StringBuilder();
             itemsql.Append(StringTable.GetString(636283));
-            StaticHolder052.ExecuteCount(InstanceHolder1363.GetDbHelper(DBName), itemsql.ToString());
+            StaticHolder052.ExecuteCount(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), itemsql.ToString());
         }
 
         itemsql = new StringBuilder();
@@ -53,10 +53,10 @@ namespace DBUtility.WEBEditionName
         itemsql.Append(StringTable.GetString(636488));
         itemsql.Append(StringTable.GetString(636553));
         itemsql.Append(StringTable.GetString(636610));
-        StaticHolder052.ExecuteCount(InstanceHolder1363.GetDbHelper(DBName), itemsql.ToString());
+        StaticHolder052.ExecuteCount(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), itemsql.ToString());
 
         string countsql = string.Concat(StringTable.GetString(1738465), where, StringTable.GetString(1739031));
-        count = SingletonHolder482.GetCount(InstanceHolder1363.GetDbHelper(DBName), countsql);
+        count = SingletonHolder482.GetCount(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), countsql);
 
         string[] pageArr = StringArrayFactory.CreateArray(IntConstants.GetInt(101688));
         pageArr[IntConstants.GetInt(101692)] = StringTable.GetString(637525);
@@ -66,7 +66,7 @@ namespace DBUtility.WEBEditionName
         pageArr[IntConstants.GetInt(101708)] = StringTable.GetString(637798);
         string pagesql = string.Concat(pageArr);
 
-        DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), pagesql).Tables[IntConstants.GetInt(101712)];
+        DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), pagesql).Tables[IntConstants.GetInt(101712)];
 
         return dt;
     }
@@ -101,13 +101,13 @@ namespace DBUtility.WEBEditionName
             itemsql.Append(string.Concat(StringTable.GetString(639207), EscapeSqlLiteral(btypeid), StringTable.GetString(1928)));
         }
         itemsql.Append(StringTable.GetString(1739683));
-        return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), itemsql.ToString()).Tables[IntConstants.GetInt(101732)];
+        return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), itemsql.ToString()).Tables[IntConstants.GetInt(101732)];
     }
     public override string ifdatecount(string weeks, string DBName)
     {
         string strdate = "";
         string ifdatesql = string.Concat(StringTable.GetString(639326), EscapeSqlLiteral(weeks), StringTable.GetString(614901));
-        DataTable dtEmployee = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ifdatesql).Tables[IntConstants.GetInt(101864)];
+        DataTable dtEmployee = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ifdatesql).Tables[IntConstants.GetInt(101864)];
         if (dtEmployee.Rows.Count > IntConstants.GetInt(101868))
         {
             for (int i = IntConstants.GetInt(101872); i < dtEmployee.Rows.Count; i += IntConstants.GetInt(101876))
@@ -124,7 +124,7 @@ namespace DBUtility.WEBEditionName
         bool settimeljb = IntConstants.GetInt(101884) != 0;
 
         string ifdatesql = string.Concat(StringTable.GetString(614759), EscapeSqlLiteral(weeks), StringTable.GetString(639511));
-        DataTable dtEmployee = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ifdatesql).Tables[IntConstants.GetInt(101888)];
+        DataTable dtEmployee = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ifdatesql).Tables[IntConstants.GetInt(101888)];
         if (dtEmployee.Rows.Count > IntConstants.GetInt(101892))
         {
             if (string.Equals(dtEmployee.Rows[IntConstants.GetInt(101896)][IntConstants.GetInt(101900)].ToString(), StringTable.GetString(70850)))
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
         public override DataTable GetUserDataTable(string DBName)
         {
             string sql = StringTable.GetString(639544);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(101912)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(101912)];
         }
 
         #region GetPhotoQueryUrl(获取照片查询链接)
@@ -171,7 +171,7 @@ namespace DBUtility.WEBEditionName
                 where = SingletonHolder0104.Concat(where, string.Format(StringTable.GetString(639942), EscapeSqlLiteral(imagetype)));
             }
             string sql1 = string.Format(StringTable.GetString(643030), where);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql1).Tables[IntConstants.GetInt(101936)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql1).Tables[IntConstants.GetInt(101936)];
         }
         #endregion
 

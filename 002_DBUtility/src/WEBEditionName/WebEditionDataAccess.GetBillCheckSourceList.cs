@@ -36,36 +36,36 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if ((string.IsNullOrEmpty(Holder027.Get(qbc)) ? IntLookup.GetInt(83060) : ((string.IsNullOrEmpty(InstanceHolder092.Get(qbc)) ? 1 : 0) == IntLookup.GetInt(83056) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(Holder027.Get(qbc)) ? IntLookup.GetInt(83060) : ((string.IsNullOrEmpty(qbc.BillDate_End) ? 1 : 0) == IntLookup.GetInt(83056) ? 1 : 0)) != 0)
             {
                 addSQL += LiteralStrings.GetString(1411526);
                 ammountsql += LiteralStrings.GetString(1411623);
                 parms.Add(new SqlParameter(LiteralStrings.GetString(199890), DateTime.Parse(Holder027.Get(qbc)).ToString(LiteralStrings.GetString(29762))));
-                parms.Add(new SqlParameter(LiteralStrings.GetString(199954), DateTime.Parse(InstanceHolder092.Get(qbc)).ToString(LiteralStrings.GetString(29762))));
+                parms.Add(new SqlParameter(LiteralStrings.GetString(199954), DateTime.Parse(qbc.BillDate_End).ToString(LiteralStrings.GetString(29762))));
                 parms.Add(new SqlParameter(LiteralStrings.GetString(200014), DateTime.Parse(Holder027.Get(qbc)).ToString(LiteralStrings.GetString(29762))));
-                parms.Add(new SqlParameter(LiteralStrings.GetString(200039), DateTime.Parse(InstanceHolder092.Get(qbc)).ToString(LiteralStrings.GetString(29762))));
+                parms.Add(new SqlParameter(LiteralStrings.GetString(200039), DateTime.Parse(qbc.BillDate_End).ToString(LiteralStrings.GetString(29762))));
             }
 
-            if ((string.IsNullOrEmpty(Token015.Get(qbc)) ? IntLookup.GetInt(83068) : ((string.IsNullOrEmpty(InstanceHolder0332.Get(qbc)) ? 1 : 0) == IntLookup.GetInt(83064) ? 1 : 0)) != 0)
+            if ((string.IsNullOrEmpty(Token015.Get(qbc)) ? IntLookup.GetInt(83068) : ((string.IsNullOrEmpty(qbc.Update_End) ? 1 : 0) == IntLookup.GetInt(83064) ? 1 : 0)) != 0)
             {
                 CostAmmt += LiteralStrings.GetString(200060);
                 parms.Add(new SqlParameter(LiteralStrings.GetString(200167), DateTime.Parse(Token015.Get(qbc)).ToString(LiteralStrings.GetString(199915))));
-                parms.Add(new SqlParameter(LiteralStrings.GetString(200194), DateTime.Parse(InstanceHolder0332.Get(qbc)).ToString(LiteralStrings.GetString(199975))));
+                parms.Add(new SqlParameter(LiteralStrings.GetString(200194), DateTime.Parse(qbc.Update_End).ToString(LiteralStrings.GetString(199975))));
             }
 
-            if ((string.IsNullOrEmpty(SelfHolder081.Get(qbc)) ? 1 : 0) == IntLookup.GetInt(83072))
+            if ((string.IsNullOrEmpty(qbc.BillState) ? 1 : 0) == IntLookup.GetInt(83072))
             {
                 addSQL += LiteralStrings.GetString(1411720);
                 ammountsql += LiteralStrings.GetString(1411783);
-                parms.Add(new SqlParameter(LiteralStrings.GetString(200351), LiteralStrings.GetString(27686) + SelfHolder081.Get(qbc) + LiteralStrings.GetString(27686)));
-                parms.Add(new SqlParameter(LiteralStrings.GetString(200374), LiteralStrings.GetString(27686) + SelfHolder081.Get(qbc) + LiteralStrings.GetString(27686)));
+                parms.Add(new SqlParameter(LiteralStrings.GetString(200351), LiteralStrings.GetString(27686) + qbc.BillState + LiteralStrings.GetString(27686)));
+                parms.Add(new SqlParameter(LiteralStrings.GetString(200374), LiteralStrings.GetString(27686) + qbc.BillState + LiteralStrings.GetString(27686)));
             }
 
-            if ((string.IsNullOrEmpty(InstanceHolder0893.Get(qbc)) ? 1 : 0) == IntLookup.GetInt(83076))
+            if ((string.IsNullOrEmpty(qbc.Btypeid) ? 1 : 0) == IntLookup.GetInt(83076))
             {
                 char[] firstSeparators = new char[IntLookup.GetInt(83080)];
                 firstSeparators[IntLookup.GetInt(83084)] = (char)IntLookup.GetInt(83088);
-                List<string> firstList = InstanceHolder0893.Get(qbc).Split(firstSeparators).ToList();
+                List<string> firstList = qbc.Btypeid.Split(firstSeparators).ToList();
                 for (int n = IntLookup.GetInt(83092); n < firstList.Count; n += IntLookup.GetInt(83096))
                 {
                     firstList[n] = LiteralStrings.GetString(1928) + firstList[n].Replace("'", "''") + LiteralStrings.GetString(1928);
@@ -75,11 +75,11 @@ namespace DBUtility.WEBEditionName
                 ammountsql += LiteralStrings.GetString(200438) + firstJoined + LiteralStrings.GetString(27700);
             }
 
-            if ((string.IsNullOrEmpty(SelfHolder0722.Get(qbc)) ? 1 : 0) == IntLookup.GetInt(83100))
+            if ((string.IsNullOrEmpty(qbc.KtypeID) ? 1 : 0) == IntLookup.GetInt(83100))
             {
                 char[] secondSeparators = new char[IntLookup.GetInt(83104)];
                 secondSeparators[IntLookup.GetInt(83108)] = (char)IntLookup.GetInt(83112);
-                List<string> secondList = SelfHolder0722.Get(qbc).Split(secondSeparators).ToList();
+                List<string> secondList = qbc.KtypeID.Split(secondSeparators).ToList();
                 for (int n = IntLookup.GetInt(83116); n < secondList.Count; n += IntLookup.GetInt(83120))
                 {
                     secondList[n] = LiteralStrings.GetString(1928) + secondList[n].Replace("'", "''") + LiteralStrings.GetString(1928);
@@ -89,11 +89,11 @@ namespace DBUtility.WEBEditionName
                 ammountsql += LiteralStrings.GetString(200520) + secondJoined + LiteralStrings.GetString(27700);
             }
 
-            if ((string.IsNullOrEmpty(InstanceHolder47.Get(qbc)) ? 1 : 0) == IntLookup.GetInt(83124))
+            if ((string.IsNullOrEmpty(qbc.ETypeID) ? 1 : 0) == IntLookup.GetInt(83124))
             {
                 char[] thirdSeparators = new char[IntLookup.GetInt(83128)];
                 thirdSeparators[IntLookup.GetInt(83132)] = (char)IntLookup.GetInt(83136);
-                List<string> thirdList = InstanceHolder47.Get(qbc).Split(thirdSeparators).ToList();
+                List<string> thirdList = qbc.ETypeID.Split(thirdSeparators).ToList();
                 for (int n = IntLookup.GetInt(83140); n < thirdList.Count; n += IntLookup.GetInt(83144))
                 {
                     thirdList[n] = LiteralStrings.GetString(1928) + thirdList[n].Replace("'", "''") + LiteralStrings.GetString(1928);

@@ -38,7 +38,7 @@ namespace DBUtility.WEBEditionName
             string SelectFromAppId = "";
             string SelectBillTypeSql = SingletonSentinel072.BuildBillTypeWhere(this, clbs, DispatchBillType, ref SelectAppId, ref SelectFromAppId, DBName);
             string CountSql = string.Concat(StringTable.GetString(940543), SelectBillTypeSql, StringTable.GetString(940741));
-            count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), CountSql);
+            count = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), CountSql);
             //生成查询待配载列表语句
             string[] sb = StringArrayFactory.CreateArray(IntConstants.GetInt(112892));
             sb[IntConstants.GetInt(112896)] = StringTable.GetString(941131);
@@ -56,7 +56,7 @@ namespace DBUtility.WEBEditionName
             sb[IntConstants.GetInt(112944)] = SelectFromAppId;
             sb[IntConstants.GetInt(112948)] = StringTable.GetString(946770);
             string ExecSql = string.Concat(sb);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ExecSql).Tables[IntConstants.GetInt(112952)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ExecSql).Tables[IntConstants.GetInt(112952)];
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace DBUtility.WEBEditionName
             SelectBillTypeSql,
             StringTable.GetString(949036)
             );
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ExecSql).Tables[IntConstants.GetInt(112956)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ExecSql).Tables[IntConstants.GetInt(112956)];
         }
 
         /// <summary>
@@ -99,19 +99,19 @@ namespace DBUtility.WEBEditionName
             string SearchWhere = "";
             string SQL = "";
             int Outputtype = IntConstants.GetInt(112960);
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), StringTable.GetString(1300369)).Tables[IntConstants.GetInt(112964)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), StringTable.GetString(1300369)).Tables[IntConstants.GetInt(112964)];
 
-            bool hasRange = string.IsNullOrEmpty(StaticHolder011.GetRangeStart(clbs))
+            bool hasRange = string.IsNullOrEmpty(clbs.BillBeginDate)
                 ? IntConstants.GetInt(112972) != 0
-                : (string.IsNullOrEmpty(SingletonHolder95.GetRangeEnd(clbs)) ? 1 : 0) == IntConstants.GetInt(112968);
+                : (string.IsNullOrEmpty(clbs.EndTime) ? 1 : 0) == IntConstants.GetInt(112968);
             if (hasRange)
             {
                 string[] rangeParts = StringArrayFactory.CreateArray(IntConstants.GetInt(112976));
                 rangeParts[IntConstants.GetInt(112980)] = SelectBillTypeSql;
                 rangeParts[IntConstants.GetInt(112984)] = StringTable.GetString(1888010);
-                rangeParts[IntConstants.GetInt(112988)] = EscapeSqlValue(StaticHolder011.GetRangeStart(clbs));
+                rangeParts[IntConstants.GetInt(112988)] = EscapeSqlValue(clbs.BillBeginDate);
                 rangeParts[IntConstants.GetInt(112992)] = StringTable.GetString(47559);
-                rangeParts[IntConstants.GetInt(112996)] = EscapeSqlValue(SingletonHolder95.GetRangeEnd(clbs));
+                rangeParts[IntConstants.GetInt(112996)] = EscapeSqlValue(clbs.EndTime);
                 rangeParts[IntConstants.GetInt(113000)] = StringTable.GetString(1928);
                 SelectBillTypeSql = string.Concat(rangeParts);
             }
@@ -154,17 +154,17 @@ namespace DBUtility.WEBEditionName
                 }
             }
 
-            if ((string.IsNullOrEmpty(SingletonSentinel018.GetState(clbs)) ? 1 : 0) == IntConstants.GetInt(113032))
+            if ((string.IsNullOrEmpty(clbs.BillStatus) ? 1 : 0) == IntConstants.GetInt(113032))
             {
-                if (string.Equals(SingletonSentinel018.GetState(clbs), StringTable.GetString(70850)))
+                if (string.Equals(clbs.BillStatus, StringTable.GetString(70850)))
                 {
                     SelectBillTypeSql = SingletonHolder28.AppendCondition(SelectBillTypeSql, StringTable.GetString(1888442), LogisticsModeWhere, StringTable.GetString(950425));
                 }
-                else if (string.Equals(SingletonSentinel018.GetState(clbs), StringTable.GetString(913)))
+                else if (string.Equals(clbs.BillStatus, StringTable.GetString(913)))
                 {
                     SelectBillTypeSql = SingletonHolder28.AppendCondition(SelectBillTypeSql, StringTable.GetString(1888442), LogisticsModeWhere, StringTable.GetString(950474));
                 }
-                else if (string.Equals(SingletonSentinel018.GetState(clbs), StringTable.GetString(71442)))
+                else if (string.Equals(clbs.BillStatus, StringTable.GetString(71442)))
                 {
                     SelectBillTypeSql = SingletonHolder28.AppendCondition(SelectBillTypeSql, StringTable.GetString(1888642), LogisticsModeWhere, StringTable.GetString(90400));
                 }
@@ -182,7 +182,7 @@ namespace DBUtility.WEBEditionName
                 SelectAppInfo[IntConstants.GetInt(113056)] = StringTable.GetString(950749);
             }
             SQL = string.Format(StringTable.GetString(1888858), SelectBillTypeSql, DispatchBillIDName);
-            count = (int)SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), SQL);
+            count = (int)SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), SQL);
 
             string searchFormat = StringTable.GetString(1890658);
             object[] searchArgs = ObjectArrayFactory.CreateArray(IntConstants.GetInt(113060));
@@ -196,7 +196,7 @@ namespace DBUtility.WEBEditionName
             searchArgs[IntConstants.GetInt(113108)] = LogisticsModeWhere;
             searchArgs[IntConstants.GetInt(113112)] = Outputtype;
             SearchWhere = string.Format(searchFormat, searchArgs);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), SearchWhere).Tables[IntConstants.GetInt(113116)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), SearchWhere).Tables[IntConstants.GetInt(113116)];
         }
 
         #endregion

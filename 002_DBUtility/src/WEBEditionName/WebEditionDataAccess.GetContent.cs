@@ -26,7 +26,7 @@ namespace DBUtility.WEBEditionName
             }
             string sql = SingletonHolder0104.Concat(StringTable.GetString(659289), strWhere);
 
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(102868)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(102868)];
 
             count = SingletonHolder1065.ToInt(dt.Rows[IntConstants.GetInt(102872)][IntConstants.GetInt(102876)].ToString());
 
@@ -34,7 +34,7 @@ namespace DBUtility.WEBEditionName
 
             bigsql = string.Format(StringTable.GetString(659605), pageSize, page, strWhere);
 
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), bigsql).Tables[IntConstants.GetInt(102880)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), bigsql).Tables[IntConstants.GetInt(102880)];
         }
 
 
@@ -64,9 +64,9 @@ namespace DBUtility.WEBEditionName
 
             string selsql = SingletonHolder0104.Concat(StringTable.GetString(662099), strWhere);
 
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), selsql).Tables[IntConstants.GetInt(102900)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), selsql).Tables[IntConstants.GetInt(102900)];
             count = SingletonHolder1065.ToInt(dt.Rows[IntConstants.GetInt(102904)][IntConstants.GetInt(102908)].ToString());
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(102912)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(102912)];
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace DBUtility.WEBEditionName
             StringBuilder sql = new StringBuilder();
             string cardsql = StringTable.GetString(7212);
             string ckSql = StringTable.GetString(662447);
-            cardsql = DuskyOutpost.GetScalar(InstanceHolder1363.GetDbHelper(DBName), ckSql, IntConstants.GetInt(102916));
+            cardsql = DuskyOutpost.GetScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ckSql, IntConstants.GetInt(102916));
             int result;
             string titleSql;
             string insertSql;
@@ -86,7 +86,7 @@ namespace DBUtility.WEBEditionName
             {
                 sql = new StringBuilder();
                 sql.Append(StringTable.GetString(662595));
-                bool IsTran = (StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sql.ToString()) > IntConstants.GetInt(102920) ? IntConstants.GetInt(102928) : IntConstants.GetInt(102924)) != 0;
+                bool IsTran = (StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql.ToString()) > IntConstants.GetInt(102920) ? IntConstants.GetInt(102928) : IntConstants.GetInt(102924)) != 0;
             }
             sql = new StringBuilder();
             sql.Append(StringTable.GetString(662678));
@@ -94,11 +94,11 @@ namespace DBUtility.WEBEditionName
             sql.Append(StringTable.GetString(662767));
             sql.Append(StringTable.GetString(662824));
             sql.Append(StringTable.GetString(662885));
-            result = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), sql.ToString());
+            result = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql.ToString());
             insertSql = SingletonHolder0104.Concat(StringTable.GetString(662920), contion);
-            result = StaticHolder052.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), insertSql);
+            result = StaticHolder052.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), insertSql);
             titleSql = StringTable.GetString(663458);
-            dtTitle = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), titleSql).Tables[IntConstants.GetInt(102932)];
+            dtTitle = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), titleSql).Tables[IntConstants.GetInt(102932)];
             sql = new StringBuilder();
             sql.Append(StringTable.GetString(663543));
             sql.Append(StringTable.GetString(1742355));
@@ -106,7 +106,7 @@ namespace DBUtility.WEBEditionName
             sql.Append(StringTable.GetString(663978));
             sql.Append(StringTable.GetString(1742521));
             sql.Append(StringTable.GetString(664638));
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql.ToString()).Tables[IntConstants.GetInt(102936)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql.ToString()).Tables[IntConstants.GetInt(102936)];
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace DBUtility.WEBEditionName
                 strWhere = SingletonHolder28.AppendCondition(strWhere, StringTable.GetString(660940), EscapeSqlValue(enddate), StringTable.GetString(7386));
             }
             string sql = string.Format(StringTable.GetString(664667), strWhere);
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(102956)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(102956)];
         }
 
         /// <summary>
@@ -153,11 +153,11 @@ namespace DBUtility.WEBEditionName
             args[IntConstants.GetInt(102996)] = StringTable.GetString(7386);
             string sql = string.Concat(args);
 
-            DataTable dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(103000)];
+            DataTable dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(103000)];
 
             string selsql = string.Concat(StringTable.GetString(666372), safeBillNumber, StringTable.GetString(7386));
 
-            DataTable selDt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), selsql).Tables[IntConstants.GetInt(103004)];
+            DataTable selDt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), selsql).Tables[IntConstants.GetInt(103004)];
             count = SingletonHolder1065.ToInt(selDt.Rows[IntConstants.GetInt(103008)][IntConstants.GetInt(103012)].ToString());
 
             return dt;

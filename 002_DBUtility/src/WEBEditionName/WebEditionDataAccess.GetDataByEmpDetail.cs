@@ -123,7 +123,7 @@ namespace DBUtility.WEBEditionName
 					// rows are skipped entirely.
 					if (string.Equals(ReadDetailColumn(dataTable2, i, 804926), Lookups.LiteralStrings.GetString(913)))
 					{
-						Belrator_UpimageModel belrator_UpimageModel = SingletonHolder0785.CreateModel();
+						Belrator_UpimageModel belrator_UpimageModel = new Model.Belrator_UpimageModel();
 						SingletonHolder0832.Set(belrator_UpimageModel, ReadDetailColumn(dataTable2, i, 805550));
 						SelfHolder003.Set(belrator_UpimageModel, Lookups.ConditionBuilder.BuildSelectSql(ReadDetailColumn(dataTable2, i, 804992), Lookups.LiteralStrings.GetString(805561), ReadDetailColumn(dataTable2, i, 584936)));
 						SingletonHolder025.Set(belrator_UpimageModel, ReadDetailColumn(dataTable2, i, 804992));
@@ -138,7 +138,7 @@ namespace DBUtility.WEBEditionName
 						{
 							for (int j = Lookups.IntLookup.GetInt(110700); j < detailTable.Rows.Count; j += Lookups.IntLookup.GetInt(110704))
 							{
-								Belrator_UpimageDetaModel belrator_UpimageDetaModel = SingletonHolder0434.CreateDetail();
+								Belrator_UpimageDetaModel belrator_UpimageDetaModel = new Model.Belrator_UpimageDetaModel();
 								SingletonHolder143.Set(belrator_UpimageDetaModel, ReadDetailColumn(detailTable, j, 804906));
 								SingletonHolder1272.Set(belrator_UpimageDetaModel, ReadDetailColumn(detailTable, j, 804941));
 								CoralGantry.Set(belrator_UpimageDetaModel, ReadDetailColumn(detailTable, j, 804958));

@@ -43,20 +43,20 @@ namespace DBUtility.WEBEditionName
                     db.ExtensionNu = Support.StringTable.GetString(1285926);
                     ConditionSql1 += Support.StringTable.GetString(1360150);
                     ConditionSql1 += Support.StringTable.GetString(1285870);
-                    dwl = Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), Support.StringTable.GetString(1360191)).Tables[0];
+                    dwl = Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), Support.StringTable.GetString(1360191)).Tables[0];
                     if (dwl.Rows.Count > 0)
                     {
                         ConditionSql1 += Support.StringTable.GetString(1285870);
                     }
                 }
             }
-            if (!string.IsNullOrWhiteSpace(Support.StaticHolder050.GetValue(db)))
+            if (!string.IsNullOrWhiteSpace(db.DispatchBillType))
             {
-                if (Support.StaticHolder050.GetValue(db) == Support.StringTable.GetString(70850))
+                if (db.DispatchBillType == Support.StringTable.GetString(70850))
                 {
                     ConditionSql2 += Support.StringTable.GetString(1360278);
                 }
-                else if (Support.StaticHolder050.GetValue(db) == Support.StringTable.GetString(913))
+                else if (db.DispatchBillType == Support.StringTable.GetString(913))
                 {
                     ConditionSql2 += Support.StringTable.GetString(151778);
                 }
@@ -69,25 +69,25 @@ namespace DBUtility.WEBEditionName
             {
                 ConditionSql2 = string.Concat(ConditionSql2, Support.StringTable.GetString(151864), EscapeSqlLiteral(db.ProductKID), Support.StringTable.GetString(90400));
             }
-            if (!string.IsNullOrWhiteSpace(Support.StaticHolder102.GetValue(db)) && !string.IsNullOrWhiteSpace(Support.Token049.GetValue(db)))
+            if (!string.IsNullOrWhiteSpace(db.DispatchDate_Begin) && !string.IsNullOrWhiteSpace(Support.Token049.GetValue(db)))
             {
                 string[] range2 = new string[6];
                 range2[0] = ConditionSql2;
                 range2[1] = Support.StringTable.GetString(151909);
-                range2[2] = EscapeSqlLiteral(Support.StaticHolder102.GetValue(db));
+                range2[2] = EscapeSqlLiteral(db.DispatchDate_Begin);
                 range2[3] = Support.StringTable.GetString(151970);
                 range2[4] = EscapeSqlLiteral(Support.Token049.GetValue(db));
                 range2[5] = Support.StringTable.GetString(151997);
                 ConditionSql2 = string.Concat(range2);
             }
-            if (!string.IsNullOrWhiteSpace(Support.SingletonHolder1358.GetValue(db)) && !string.IsNullOrWhiteSpace(Support.SingletonHolder0613.GetValue(db)))
+            if (!string.IsNullOrWhiteSpace(db.BillDate_Begin) && !string.IsNullOrWhiteSpace(db.BillDate_End))
             {
                 string[] range1 = new string[6];
                 range1[0] = ConditionSql1;
                 range1[1] = Support.StringTable.GetString(1360569);
-                range1[2] = EscapeSqlLiteral(Support.SingletonHolder1358.GetValue(db));
+                range1[2] = EscapeSqlLiteral(db.BillDate_Begin);
                 range1[3] = Support.StringTable.GetString(47559);
-                range1[4] = EscapeSqlLiteral(Support.SingletonHolder0613.GetValue(db));
+                range1[4] = EscapeSqlLiteral(db.BillDate_End);
                 range1[5] = Support.StringTable.GetString(1928);
                 ConditionSql1 = string.Concat(range1);
             }
@@ -147,9 +147,9 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            if (!string.IsNullOrWhiteSpace(Support.BillLabelField.GetValue(db)))
+            if (!string.IsNullOrWhiteSpace(db.BillCode))
             {
-                string labels = Support.BillLabelField.GetValue(db);
+                string labels = db.BillCode;
                 char[] labelSeparators = new char[1];
                 labelSeparators[0] = (char)Support.IntConstants.GetInt(78784);
                 string[] labelItems = labels.Split(labelSeparators);
@@ -173,28 +173,28 @@ namespace DBUtility.WEBEditionName
                     }
                 }
             }
-            if (!string.IsNullOrWhiteSpace(Support.SelfHolder1432.GetValue(db)))
+            if (!string.IsNullOrWhiteSpace(db.DispatchType))
             {
-                if (Support.SelfHolder1432.GetValue(db) == Support.StringTable.GetString(70850))
+                if (db.DispatchType == Support.StringTable.GetString(70850))
                 {
                     ConditionSql1 += Support.StringTable.GetString(1360749);
                 }
-                else if (Support.SelfHolder1432.GetValue(db) == Support.StringTable.GetString(913))
+                else if (db.DispatchType == Support.StringTable.GetString(913))
                 {
                     ConditionSql1 += Support.StringTable.GetString(1360969);
                 }
             }
-            if (!string.IsNullOrWhiteSpace(Support.GildedVestry.GetValue(db)))
+            if (!string.IsNullOrWhiteSpace(db.Overdue))
             {
-                if (Support.GildedVestry.GetValue(db) == Support.StringTable.GetString(70850))
+                if (db.Overdue == Support.StringTable.GetString(70850))
                 {
                     ConditionSql2 += Support.StringTable.GetString(152989);
                 }
-                else if (Support.GildedVestry.GetValue(db) == Support.StringTable.GetString(913))
+                else if (db.Overdue == Support.StringTable.GetString(913))
                 {
-                    if (!string.IsNullOrWhiteSpace(Support.InstanceHolder1153.GetValue(db)))
+                    if (!string.IsNullOrWhiteSpace(db.BillCode))
                     {
-                        ConditionSql2 = string.Concat(ConditionSql2, Support.StringTable.GetString(153779), EscapeSqlLiteral(Support.InstanceHolder1153.GetValue(db)), Support.StringTable.GetString(7386));
+                        ConditionSql2 = string.Concat(ConditionSql2, Support.StringTable.GetString(153779), EscapeSqlLiteral(db.BillCode), Support.StringTable.GetString(7386));
                     }
                     else
                     {
@@ -203,7 +203,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
             string query = string.Format(string.Concat(Support.StringTable.GetString(1361179), db.ExtensionNu, Support.StringTable.GetString(1362475)), ConditionSql1, ConditionSql2);
-            count = (int)Support.SingletonHolder0173.ExecuteScalar(Support.InstanceHolder1363.GetDbHelper(DBName), query);
+            count = (int)Support.SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), query);
             string[] bD = new string[9];
             bD[0] = Support.StringTable.GetString(1369396);
             bD[1] = db.ExtensionNu;
@@ -215,7 +215,7 @@ namespace DBUtility.WEBEditionName
             bD[7] = start.ToString();
             bD[8] = Support.StringTable.GetString(1377330);
             string str2 = string.Format(string.Concat(bD), ConditionSql1, ConditionSql2);
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), str2).Tables[0];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), str2).Tables[0];
         }
 
 

@@ -140,7 +140,7 @@ namespace DBUtility.WEBEditionName
                     {
                         dayColumn = Support.SingletonHolder0116.ToStringFromRef(ref day);
                     }
-                    if (!Support.WillowHaven.Invoke(this, ConditionBuilder.BuildSelectSql(month, LiteralStrings.GetString(6467), dayColumn), DBName).Contains(dayColumn))
+                    if (!this.ifdatecount(ConditionBuilder.BuildSelectSql(month, LiteralStrings.GetString(6467), dayColumn), DBName).Contains(dayColumn))
                     {
                         DateTime now = DateTime.Now;
                         string today = Support.SingletonSentinel141.Format(ref now, LiteralStrings.GetString(613084));
@@ -356,7 +356,7 @@ namespace DBUtility.WEBEditionName
                 }
                 rowIndex += IntLookup.GetInt(101052);
             }
-            int pagingValue = Support.InstanceHolder0232.Invoke(this, DBName);
+            int pagingValue = this.GetWorkDay(DBName);
             string pageSql = LiteralStrings.GetString(614200);
             ResultDt = DbCommandFactory.ExecuteDataSet(ConnectionFactory.GetDbHelper(DBName), pageSql).Tables[IntLookup.GetInt(101056)];
             count = ResultDt.Rows.Count;

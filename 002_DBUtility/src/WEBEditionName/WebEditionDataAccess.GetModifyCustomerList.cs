@@ -67,7 +67,7 @@ namespace DBUtility.WEBEditionName
             dss.Append(StringTable.GetString(1665415));
             dss.Append(StringTable.GetString(490701));
             dss.Append(string.Concat(StringTable.GetString(1665935), ssql, StringTable.GetString(491378)));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), dss.ToString()).Tables[IntConstants.GetInt(97052)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), dss.ToString()).Tables[IntConstants.GetInt(97052)];
 
             return dt;
         }
@@ -77,7 +77,7 @@ namespace DBUtility.WEBEditionName
             string ssql;
 
             ssql = string.Format(StringTable.GetString(492179), QuoteSqlValue(id));
-            return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), ssql);
+            return SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ssql);
         }
 
         public override DataTable GetUpdateCustomerImage(string id, string DBName)
@@ -93,7 +93,7 @@ namespace DBUtility.WEBEditionName
 
             string ssql = string.Concat(sqls);
  
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), ssql).Tables[IntConstants.GetInt(97088)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ssql).Tables[IntConstants.GetInt(97088)];
         }
 
         public override DataTable UpdateBtypeModify(string typeid, string DBName)
@@ -112,7 +112,7 @@ namespace DBUtility.WEBEditionName
             dss.Append(StringTable.GetString(494430));
             dss.Append(StringTable.GetString(494545));
             dss.Append(string.Concat(StringTable.GetString(494658), QuoteSqlValue(typeid), StringTable.GetString(1928)));
-            dt = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), dss.ToString()).Tables[IntConstants.GetInt(97092)];
+            dt = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), dss.ToString()).Tables[IntConstants.GetInt(97092)];
           
             return dt;
         }
@@ -139,7 +139,7 @@ namespace DBUtility.WEBEditionName
             objsp[IntConstants.GetInt(97144)] = QuoteSqlValue(ARCredit);
 
             ssql = string.Format(updatesqlf, objsp);
-           return SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), ssql);
+           return SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ssql);
         }
 
         public override bool CustomerCheck(string cid, string loginId, string DBName)
@@ -160,7 +160,7 @@ namespace DBUtility.WEBEditionName
             sqls[IntConstants.GetInt(97184)] = StringTable.GetString(1928);
 
             ssql = string.Concat(sqls);
-          return  SingletonHolder482.ExecuteNonQuery(InstanceHolder1363.GetDbHelper(DBName), ssql) > IntConstants.GetInt(97188);
+          return  SingletonHolder482.ExecuteNonQuery(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), ssql) > IntConstants.GetInt(97188);
         }
 
         private static string QuoteSqlValue(string value)

@@ -90,7 +90,7 @@ namespace DBUtility.WEBEditionName
                 // accept a bool.
                 dr[StringTable.GetString(104656)] = dr[StringTable.GetString(104656)].ToString() == StringTable.GetString(70850);
                 DataOP.SetDataSetValue(dr, "Ptype", ptype.Replace(StringTable.GetString(2194), ""));
-                dr[StringTable.GetString(104672)] = CoralBeacon.GetValue(this);
+                dr[StringTable.GetString(104672)] = this.CreateNewID();
             }
 
             return cardDT;

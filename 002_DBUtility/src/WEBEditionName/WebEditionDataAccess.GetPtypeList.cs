@@ -50,7 +50,7 @@ namespace DBUtility.WEBEditionName
 			System.Data.DataTable result;
 			try
 			{
-				result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query).Tables[IntConstants.GetInt(99928)];
+				result = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), query).Tables[IntConstants.GetInt(99928)];
 			}
 			catch (System.Exception ex)
 			{
@@ -69,7 +69,7 @@ namespace DBUtility.WEBEditionName
 				// Parid is placed in the SQL text as a quoted literal, so it must pass through the
 				// escape first.
 				query = string.Format(StringTable.GetString(596865), EscapeSqlLiteral(Parid));
-				result = SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), query).ToString();
+				result = SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), query).ToString();
 			}
 			catch (System.Exception ex)
 			{
@@ -129,7 +129,7 @@ namespace DBUtility.WEBEditionName
 			System.Data.DataTable result;
 			try
 			{
-				result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query).Tables[IntConstants.GetInt(99976)];
+				result = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), query).Tables[IntConstants.GetInt(99976)];
 			}
 			catch (System.Exception ex)
 			{
@@ -166,7 +166,7 @@ namespace DBUtility.WEBEditionName
 			int result;
 			try
 			{
-				result = Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), value));
+				result = Convert.ToInt32(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), value));
 			}
 			catch (System.Exception ex)
 			{
@@ -198,7 +198,7 @@ namespace DBUtility.WEBEditionName
 			value[IntConstants.GetInt(100016)] = StringTable.GetString(598456);
 			string query = string.Concat(value);
 			// Any exception from this call is passed on to the caller.
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query).Tables[IntConstants.GetInt(100020)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), query).Tables[IntConstants.GetInt(100020)];
 		}
 		public override int GetStoreCountBack(string parid, string DBName)
 		{
@@ -215,7 +215,7 @@ namespace DBUtility.WEBEditionName
 			// Only parid is used in the count; text above does not affect the result. Any database
 			// error reaches the caller.
 			value = SingletonHolder28.AppendCondition(value, StringTable.GetString(598487), EscapeSqlLiteral(parid), StringTable.GetString(148622));
-			return Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), value));
+			return Convert.ToInt32(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), value));
 		}
 		public override System.Data.DataTable GetBranch(string selType, string nameORcode, int pagesize, int page, string parid, string DBName)
 		{
@@ -259,7 +259,7 @@ namespace DBUtility.WEBEditionName
 			System.Data.DataTable result;
 			try
 			{
-				result = SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query).Tables[IntConstants.GetInt(100068)];
+				result = SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), query).Tables[IntConstants.GetInt(100068)];
 			}
 			catch (System.Exception ex)
 			{
@@ -297,7 +297,7 @@ namespace DBUtility.WEBEditionName
 			int result;
 			try
 			{
-				result = Convert.ToInt32(SingletonHolder0173.ExecuteScalar(InstanceHolder1363.GetDbHelper(DBName), value));
+				result = Convert.ToInt32(SingletonHolder0173.ExecuteScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), value));
 			}
 			catch (System.Exception ex)
 			{
@@ -325,7 +325,7 @@ namespace DBUtility.WEBEditionName
 			endTarget[endIndex] = SingletonHolder0116.ToStringFromRef(ref num);
 			value[IntConstants.GetInt(100108)] = StringTable.GetString(598456);
 			string query = string.Concat(value);
-			return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), query).Tables[IntConstants.GetInt(100112)];
+			return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), query).Tables[IntConstants.GetInt(100112)];
 		}
 	}
 }

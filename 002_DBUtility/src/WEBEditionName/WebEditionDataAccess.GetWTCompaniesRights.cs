@@ -62,7 +62,7 @@ namespace DBUtility.WEBEditionName
             else
             {
                 string userSql = string.Concat(Support.StringTable.GetString(422756), EscapeSqlLiteral(UserId), Support.StringTable.GetString(421548));
-                string queryResult = Support.DuskyOutpost.QueryScalar(Support.InstanceHolder1363.GetDbHelper(DBName), userSql, Support.IntConstants.GetInt(93460));
+                string queryResult = Support.DuskyOutpost.QueryScalar(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), userSql, Support.IntConstants.GetInt(93460));
                 if (string.Equals(queryResult, Support.StringTable.GetString(71442)))
                 {
                     string[] SqlCmd = Support.StringArrayFactory.CreateArray(Support.IntConstants.GetInt(93464));
@@ -119,7 +119,7 @@ namespace DBUtility.WEBEditionName
                     _sqlCompaniesRights = string.Format(string.Concat(SqlCmd), Support.ObjectArrayFactory.CreateArray(Support.IntConstants.GetInt(93644)));
                 }
             }
-            return Support.SingletonHolder022.ExecuteDataSet(Support.InstanceHolder1363.GetDbHelper(DBName), _sqlCompaniesRights).Tables[Support.IntConstants.GetInt(93648)];
+            return Support.SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), _sqlCompaniesRights).Tables[Support.IntConstants.GetInt(93648)];
         }
 
     }

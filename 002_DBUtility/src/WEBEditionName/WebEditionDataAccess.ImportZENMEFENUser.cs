@@ -67,16 +67,16 @@ namespace DBUtility.WEBEditionName
                     if (validRows.Count() > IntConstants.GetInt(114180))
                     {
                         checkdt = validRows.CopyToDataTable();
-                        ResultCode result = DefaultHolder27.CheckMobiles(this, StringTable.GetString(1160898), SingletonHolder0606.ToJson(checkdt));
-                        if (string.Equals(SentinelPrimary140.GetCode(result), StringTable.GetString(70850)))
+                        ResultCode result = this.GetPostData(StringTable.GetString(1160898), SingletonHolder0606.ToJson(checkdt));
+                        if (string.Equals(result.ResCode, StringTable.GetString(70850)))
                         {
-                            return SelfHolder042.GetMessage(result);
+                            return result.ResMessage;
                         }
-                        if (SelfHolder042.GetMessage(result).Length > IntConstants.GetInt(114184))
+                        if (result.ResMessage.Length > IntConstants.GetInt(114184))
                         {
                             FirstMobileFilter filter = new FirstMobileFilter();
-                            filter.mobile = string.Concat(StringTable.GetString(248), SelfHolder042.GetMessage(result), StringTable.GetString(248));
-                            sameMobile = SelfHolder042.GetMessage(result);
+                            filter.mobile = string.Concat(StringTable.GetString(248), result.ResMessage, StringTable.GetString(248));
+                            sameMobile = result.ResMessage;
                             DataRow[] sameRows = exdt.AsEnumerable().Where(filter.IsMobileMatchOne).ToArray();
                             exdt = new DataTable();
                             if (sameRows.Count() > IntConstants.GetInt(114188))
@@ -151,16 +151,16 @@ namespace DBUtility.WEBEditionName
                     if (validRows.Count() > IntConstants.GetInt(114344))
                     {
                         checkdt = validRows.CopyToDataTable();
-                        ResultCode result = DefaultHolder27.CheckMobiles(this, StringTable.GetString(1160898), SingletonHolder0606.ToJson(checkdt));
-                        if (string.Equals(SentinelPrimary140.GetCode(result), StringTable.GetString(70850)))
+                        ResultCode result = this.GetPostData(StringTable.GetString(1160898), SingletonHolder0606.ToJson(checkdt));
+                        if (string.Equals(result.ResCode, StringTable.GetString(70850)))
                         {
-                            return SelfHolder042.GetMessage(result);
+                            return result.ResMessage;
                         }
-                        if (SelfHolder042.GetMessage(result).Length > IntConstants.GetInt(114348))
+                        if (result.ResMessage.Length > IntConstants.GetInt(114348))
                         {
                             MobileFilterTwo filter = new MobileFilterTwo();
-                            filter.mobile = string.Concat(StringTable.GetString(248), SelfHolder042.GetMessage(result), StringTable.GetString(248));
-                            sameMobile = SelfHolder042.GetMessage(result);
+                            filter.mobile = string.Concat(StringTable.GetString(248), result.ResMessage, StringTable.GetString(248));
+                            sameMobile = result.ResMessage;
                             DataRow[] sameRows = excdt.AsEnumerable().Where(filter.IsMobileMatchTwo).ToArray();
                             excdt = new DataTable();
                             if (sameRows.Count() > IntConstants.GetInt(114352))

@@ -166,10 +166,10 @@ namespace DBUtility.WEBEditionName
 
 		public override DataTable SavePromoGive(ref int count, string btypeid, string billNid, int pagesize, int page, string DBName, string BillType, string TypeUseruuID)
 		{
-			bool flag = Lookups.PromoListInvoker.Invoke(this, DBName);
+			bool flag = this.CreatePromoPtype_List(DBName);
 			if ((string.IsNullOrEmpty(btypeid) ? 1 : 0) == Lookups.IntLookup.GetInt(109388))
 			{
-				bool flag2 = Lookups.PromoGiveInvoker.Invoke(this, btypeid, billNid, DBName, BillType, TypeUseruuID);
+				bool flag2 = this.SavePromoGive(btypeid, billNid, DBName, BillType, TypeUseruuID);
 			}
 			string text = Lookups.LiteralStrings.GetString(1773928);
 			object[] args = Lookups.ObjectArrayFactory.CreateArray(Lookups.IntLookup.GetInt(109392));

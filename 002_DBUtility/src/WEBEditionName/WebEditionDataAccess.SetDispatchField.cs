@@ -165,7 +165,7 @@ namespace DBUtility.WEBEditionName
                 string path2 = CellText(dt_SalesBill, 112356, 936089);
                 string path3 = CellText(dt_SalesBill, 112360, 936104);
                 string path5 = CellText(dt_SalesBill, 112364, 229574);
-                string billTypeValue = SingletonHolder047.Resolve(billType, DBName);
+                string billTypeValue = Billtype.GetBIllId(billType, DBName);
                 string QurSQL = "";
                 string insertSql = "";
 
@@ -330,7 +330,7 @@ namespace DBUtility.WEBEditionName
 
         private static DataTable QueryTable(string dbName, string sql, int tableKey)
         {
-            return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(dbName), sql).Tables[LookupNumber(tableKey)];
+            return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(dbName), sql).Tables[LookupNumber(tableKey)];
         }
 
         private static int RowCount(DataTable table)
@@ -355,7 +355,7 @@ namespace DBUtility.WEBEditionName
 
         private static int RunSql(string dbName, string sql)
         {
-            return SingletonHolder482.Execute(InstanceHolder1363.GetDbHelper(dbName), sql);
+            return SingletonHolder482.Execute(DBUtility.DBManager.SQLDBManger.getDbHelper(dbName), sql);
         }
     }
 }

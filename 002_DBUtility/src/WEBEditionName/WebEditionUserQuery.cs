@@ -51,7 +51,7 @@ namespace DBUtility.WEBEditionName
                strSql.Append(string.Concat(condition));
            }
            string sqlbz = SingletonHolder0104.Concat(StringTable.GetString(1628495), strSql.ToString());
-           count = (int)SingletonHolder0173.GetSingle(InstanceHolder1363.GetDbHelper(DBName), sqlbz);
+           count = (int)SingletonHolder0173.GetSingle(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sqlbz);
            StringBuilder strSql1 = new StringBuilder();
            strSql1.Append(string.Format(StringTable.GetString(2037313), page + IntConstants.GetInt(114800), page + pagesize, strSql));
            return QueryTable(DBName, strSql1.ToString(), 114804);
@@ -198,14 +198,14 @@ namespace DBUtility.WEBEditionName
            int rows = IntConstants.GetInt(115036);
            if ((string.IsNullOrEmpty(sbval.ToString()) ? 1 : 0) == IntConstants.GetInt(115040))
            {
-               rows = SingletonHolder482.ExecuteSqlTran(InstanceHolder1363.GetDbHelper(DBName), sbval.ToString());
+               rows = SingletonHolder482.ExecuteSqlTran(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sbval.ToString());
            }
            return rows;
        }
 
        private static DataTable QueryTable(string DBName, string sql, int tableKey)
        {
-           return SingletonHolder022.ExecuteDataSet(InstanceHolder1363.GetDbHelper(DBName), sql).Tables[IntConstants.GetInt(tableKey)];
+           return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(DBName), sql).Tables[IntConstants.GetInt(tableKey)];
        }
 
        private static List<DataRow> ReadRows(DataTable table)
